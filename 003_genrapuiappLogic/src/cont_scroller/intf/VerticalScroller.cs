@@ -1,0 +1,13 @@
+namespace genrap.ui.appLogic.cont_scroller.intf {
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface VerticalScroller {
+        
+        /// <summary>
+        /// px is a pixel offset.
+        /// </summary>
+        void scrollVertical(int px);
+    }
+}

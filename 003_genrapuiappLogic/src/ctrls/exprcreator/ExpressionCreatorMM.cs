@@ -1,0 +1,13 @@
+namespace genrap.ui.appLogic.ctrls.exprcreator {
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface ExpressionCreatorMM {
+        
+        /// <summary>
+        /// Receives the text of the expression that was built.
+        /// </summary>
+        void created(string expression);
+    }
+}

@@ -1,0 +1,14 @@
+namespace genrap.ui.appLogic.dialog {
+    using support.lang;
+    
+    
+    [JavaInterface(new string[] {
+            "genrap/ui/appLogic/dialog/Validator"})]
+    public interface StringValidator : Validator {
+        
+        // The string-typed form of the validation.
+        ValidationResult validateStr(string s);
+        
+        new ValidationResult validate(object o);
+    }
+}

@@ -1,0 +1,117 @@
+using com.ms.vjsharp.lang;
+using genrap.ui.appLogic.dialog.types;
+using ocean.common;
+using ocean.models;
+namespace genrap.ui.appLogic.dialog
+{
+/// <summary>
+/// Records one of four outcomes: valid with a value, semantically invalid with a value,
+/// syntactically invalid with an Invalid, or ignored with no value.
+/// </summary>
+public class ValidationResult
+{
+    private const int VALID = 0;
+    private const int SEM_INVALID = 1;
+    private const int SYN_INVALID = 2;
+    private const int IGNORED = 3;
+    private readonly object valueOrNull;
+    private readonly int variant;
+    
+    private ValidationResult(object value, int variant)
+    {
+        valueOrNull = value;
+        this.variant = variant;
+    }
+    
+    private ValidationResult(int variant)
+    {
+        valueOrNull = null;
+        this.variant = variant;
+    }
+    
+    public static ValidationResult createValid(object result)
+    {
+        // The literal must match VALID; the same goes for 1, 2 and 3 in the other factories.
+        ValidationResult ret = new ValidationResult(result, 0);
+        return ret;
+    }
+    
+    public static ValidationResult createSemInvalid(object result)
+    {
+        ValidationResult ret = new ValidationResult(result, 1);
+        return ret;
+    }
+    
+    public static ValidationResult createSynInvalid(Invalid result)
+    {
+        ValidationResult ret = new ValidationResult(result, 2);
+        return ret;
+    }
+    
+    public static ValidationResult createIgnored()
+    {
+        // Ignored carries no value, so none of the as methods applies to it.
+        ValidationResult ret = new ValidationResult(3);
+        return ret;
+    }
+    
+    public virtual object asValid()
+    {
+        // Each as method requires the matching variant and a non-null value, so a valid result
+        // created with null fails here.
+        Err.ensure(isValid());
+        object result = valueOrNull;
+        Err.errN(result);
+        object ret = result;
+        return ret;
+    }
+    
+    public virtual object asSemInvalid()
+    {
+        Err.ensure(isSemInvalid());
+        object result = valueOrNull;
+        Err.errN(result);
+        object ret = result;
+        return ret;
+    }
+    
+    public virtual Invalid asSynInvalid()
+    {
+        Err.ensure(isSynInvalid());
+        Invalid result = (Invalid)valueOrNull;
+        Err.errN(result);
+        Invalid ret = result;
+        return ret;
+    }
+    
+    public virtual bool isValid()
+    {
+        int currentVariant = variant;
+        int validFlag;
+        if (currentVariant == 0)
+            validFlag = 1;
+        else
+            validFlag = 0;
+        bool ret = (validFlag != 0);
+        return ret;
+    }
+    
+    public virtual bool isIgnored()
+    {
+        bool ret = (variant == 3)?true:false;
+        return ret;
+    }
+    
+    public virtual bool isSynInvalid()
+    {
+        bool ret = (variant == 2)?true:false;
+        return ret;
+    }
+    
+    public virtual bool isSemInvalid()
+    {
+        bool ret = (variant == 1)?true:false;
+        return ret;
+    }
+}
+}

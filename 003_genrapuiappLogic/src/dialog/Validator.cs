@@ -1,0 +1,13 @@
+namespace genrap.ui.appLogic.dialog {
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface Validator {
+        
+        /// <summary>
+        /// Checks a value and returns the outcome of the validation.
+        /// </summary>
+        ValidationResult validate(object o);
+    }
+}

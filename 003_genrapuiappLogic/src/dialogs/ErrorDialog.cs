@@ -1,0 +1,18 @@
+namespace genrap.ui.appLogic.dialogs {
+    using ocean.models;
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface ErrorDialog {
+        
+        void show(ocean.models.Model titleM, ocean.models.Model messageM);
+        
+        /// <summary>
+        /// detailsOrNull may be null, in which case no details are given.
+        /// </summary>
+        void showDetailedError(ocean.models.Model titleM, ocean.models.Model messageM, ocean.models.Model detailsOrNull);
+        
+        void showOperationFailed();
+    }
+}

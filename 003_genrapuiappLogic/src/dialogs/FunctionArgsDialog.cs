@@ -1,0 +1,21 @@
+namespace genrap.ui.appLogic.dialogs {
+    using genrap.odl.intf.types.erschema;
+    using genrap.odl.intf.types.expr;
+    using genrap.odl.intf.types.query;
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface FunctionArgsDialog {
+        
+        /// <summary>
+        /// constsOnly restricts the arguments to constants.
+        /// </summary>
+        ValueExprs tryGetArgs(string functionName, ExtendedEnv dropEnv, bool constsOnly);
+        
+        /// <summary>
+        /// noDialog is passed to the implementation to decide whether a dialog is shown.
+        /// </summary>
+        ValueExprs tryGetQueryArgs(FunctionParams @params, bool noDialog);
+    }
+}

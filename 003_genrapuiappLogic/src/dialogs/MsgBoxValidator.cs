@@ -1,0 +1,13 @@
+namespace genrap.ui.appLogic.dialogs {
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface MsgBoxValidator {
+        
+        /// <summary>
+        /// Decides whether the chosen message box result may close the box.
+        /// </summary>
+        bool isValid(MsgBoxResult result);
+    }
+}

@@ -1,0 +1,14 @@
+namespace genrap.ui.appLogic.dialogs {
+    using genrap.reportschema.clipboard;
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface SelectEntityFieldDialog {
+        
+        /// <summary>
+        /// The flags are passed through to the dialog.
+        /// </summary>
+        SelectedEntityFieldArray tryGetSelectEntityFieldsDialog(string entityName, bool save, bool special, bool cropToUFN, bool favourites);
+    }
+}

@@ -1,0 +1,14 @@
+namespace genrap.ui.appLogic.dialogs {
+    using genrap.reportschema;
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface SelectRemapperDialog {
+        
+        /// <summary>
+        /// Lets the user pick from the given remappers.
+        /// </summary>
+        SelectedRemapperArray trySelectRemapper(DataRemapperArray remaper);
+    }
+}

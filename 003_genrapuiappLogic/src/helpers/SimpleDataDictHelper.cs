@@ -1,0 +1,20 @@
+namespace genrap.ui.appLogic.helpers {
+  using genrap.lang.helpers;
+  using genrap.ui.lang;
+  using genrap.reportschema;
+  using ocean.lib;
+  using java.lang;
+  
+  
+  public class SimpleDataDictHelper {
+    
+    /// <summary>
+    /// Reads the data, no-data and area-too-small labels from the dictionary. Each lookup result is
+    /// cast to a string.
+    /// </summary>
+    public static genrap.reportschema.SimpleDataDict getSimpleDataDict(genrap.ui.lang.Dictionary dictionary) {
+      genrap.reportschema.SimpleDataDict result = SimpleDataDict.create(((System.String)(dictionary.get(ErrorDictLabelKeys.getData()).get())), ((System.String)(dictionary.get(ErrorDictLabelKeys.getNoData()).get())), ((System.String)(dictionary.get(ErrorDictLabelKeys.getAreaTooSmall()).get())));
+      return result;
+    }
+  }
+}

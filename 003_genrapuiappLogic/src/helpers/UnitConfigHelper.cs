@@ -1,0 +1,89 @@
+using System;
+using ocean.common;
+using processing.core;
+using genrap.column;
+using genrap.lang;
+using genrap.dataconv;
+using ocean.models;
+using genrap.ui.lang;
+using genrap.lang.helpers;
+using ocean.xml;
+using ocean.xpath;
+using genrap.reportschema;
+using genrap.renderschema;
+using genrap.table;
+using genrap.reportline;
+using ocean.wc.scan;
+using genrap.page;
+using genrap.graphic;
+using ocean.wc.core;
+using genrap.nativeSemantics;
+using genrap.feature;
+using genrap.flowchartRedesign;
+using genrap.flowchartRedesign.graphic;
+using genrap.comp;
+using ocean.wc.model;
+using genrap.featureFactory;
+
+using genrap.pdfClient;
+using ocean.pdf;
+using ocean.pdf.content;
+using ocean.pdf.content.graphic;
+using genrap.ui.appLogic.helpers;
+using ocean.ui.testRecording;
+using ocean.ui;
+using ocean.util;
+using genrap.ui.distribution;
+using genrap.ui.distribution.support;
+using ocean.common.err;
+using genrap.ui.framework.support.reg;
+using genrap.ui.framework.recording;
+using genrap.ui.framework.nativeOverride;
+using genrap.Properties;
+using genrap.Resources;
+using genrap.appLogic;
+using genrap.appLogic.support;
+using genrap.core;
+using java.lang;
+using genrap.ui.framework.types;
+using genrap.ui.framework.nativeClasses.basic;
+
+using Boolean = System.Boolean;
+using Byte = System.Byte;
+using Char = System.Char;
+using Double = System.Double;
+using Float = System.Single;
+using Int16 = System.Int16;
+using Int32 = System.Int32;
+using Int64 = System.Int64;
+using Object = System.Object;
+using String = System.String;
+using Single = System.Single;
+
+namespace genrap.ui.appLogic.helpers
+{
+	/// <summary>
+	/// Shared size constants for dialog and field layouts. Row units count visible text rows, and
+	/// char units count character widths.
+	/// </summary>
+	public class UnitConfigHelper
+	{
+		public readonly static RowGraphicUnit LIST_FIELD_VISIBLE_ROWS;
+		public readonly static RowGraphicUnit FONT_DIALOG_LIST_FIELD_VISIBLE_ROWS;
+		public readonly static CharGraphicUnit LIST_WIDTH;
+		public readonly static CharGraphicUnit MEDIUM_LIST_WIDTH;
+		public readonly static CharGraphicUnit WIDE_LIST_WIDTH;
+		public readonly static CharGraphicUnit SMALL_LIST_WIDTH;
+		public readonly static CharGraphicUnit TEXT_BOX_COLUMNS;
+		/// <summary>
+		/// Declared as a row unit even though the name says columns.
+		/// </summary>
+		public readonly static RowGraphicUnit SMALL_TEXT_BOX_COLUMNS;
+		public readonly static CharGraphicUnit EXPRESSION_FIELD_SIZE;
+		public readonly static CharGraphicUnit DBKEY_FIELD_SIZE;
+		public readonly static CharGraphicUnit EXPRESSION_ID_FIELD_SIZE;
+		public readonly static CharGraphicUnit EXPR_CREATOR_INFO_WIDTH;
+		public readonly static RowGraphicUnit EXPRESSION_BOX_ROWS;
+		public readonly static CharGraphicUnit STATUS_BAR_INFO_WIDTH;
+	}
+}

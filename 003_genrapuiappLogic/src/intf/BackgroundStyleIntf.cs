@@ -1,0 +1,14 @@
+namespace genrap.ui.appLogic.intf {
+    using genrap.logic.intf.types;
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface BackgroundStyleIntf {
+        
+        /// <summary>
+        /// The background style chosen, if any.
+        /// </summary>
+        genrap.logic.intf.types.BackgroundStyleModify tryGetBackgroundStyle();
+    }
+}

@@ -1,0 +1,16 @@
+namespace genrap.ui.appLogic.intf {
+    using genrap.reportschema.document;
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface BarcodeIntf {
+        
+        genrap.reportschema.document.BarcodeDesc tryGetBarcodeDesc();
+        
+        /// <summary>
+        /// The expression text of the barcode, if any.
+        /// </summary>
+        string tryGetExprStr();
+    }
+}

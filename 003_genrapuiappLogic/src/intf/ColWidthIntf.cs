@@ -1,0 +1,22 @@
+namespace genrap.ui.appLogic.intf {
+    using genrap.reportschema.@base;
+    using genrap.reportschema.document;
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface ColWidthIntf {
+        
+        /// <summary>
+        /// The column width settings, if any.
+        /// </summary>
+        genrap.reportschema.document.RSColsWidth tryGetColWidth();
+        
+        /// <summary>
+        /// The widths returned here use Length values.
+        /// </summary>
+        Length tryGetMaxColWidth();
+        
+        Length tryGetTableGridWidth();
+    }
+}

@@ -1,0 +1,30 @@
+namespace genrap.ui.appLogic.intf {
+    using genrap.convertschema;
+    using genrap.convertschema.rtf;
+    using genrap.logic.intf.types;
+    using genrap.renderschema;
+    using genrap.reportschema.document;
+    using support.lang;
+    
+    
+    [JavaInterface()]
+    public interface ConvertIntf {
+        
+        /// <summary>
+        /// Each export takes the report's data as a TreeDataOption.
+        /// </summary>
+        ConvertCellResult tryConvertReportToXLS(TreeDataOption dataOpt);
+        
+        HTMLPageResult tryConvertReportToHtml(string imgsDir, TreeDataOption dataOpt);
+        
+        RtfElems tryConvertReportToRtf(RtfExportDialogOptions options, TreeDataOption dataOpt);
+        
+        /// <summary>
+        /// The import methods return a ReportSchema and may return null when the import yields
+        /// nothing.
+        /// </summary>
+        ReportSchema tryImportHtml(HtmlData htmlData);
+        
+        ReportSchema tryImportRtf(RtfDocument rtfData);
+    }
+}

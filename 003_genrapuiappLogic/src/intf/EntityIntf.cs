@@ -1,0 +1,14 @@
+namespace genrap.ui.appLogic.intf {
+    using support.lang;
+    using System;
+    
+    
+    [JavaInterface()]
+    public interface EntityIntf {
+        
+        /// <summary>
+        /// A nullable Boolean, so the answer may be undecided.
+        /// </summary>
+        java.lang.Boolean tryCanRemoveEntityParam(string paramName);
+    }
+}

@@ -1,0 +1,18 @@
+namespace genrap.ui.appLogic.intf {
+    using genrap.ui.appLogic.intf.types;
+    using ocean.common;
+    using support.lang;
+    using System;
+    
+    
+    [JavaInterface()]
+    public interface ErrorIntf {
+        
+        ocean.common.UserError getError(GenrapError error, java.lang.Exception baseException);
+        
+        /// <summary>
+        /// throwException chooses between throwing the error and showing it.
+        /// </summary>
+        void throwOrShow(GenrapError error, java.lang.Exception baseException, bool throwException);
+    }
+}

@@ -1,0 +1,571 @@
+namespace genrap.ui.appLogic.main {
+	using genrap.config.ui.types;
+	using genrap.logic.intf.appliers;
+	using genrap.ui.appLogic.helpers;
+	using genrap.ui.appLogic.mgrs;
+	using java.lang;
+	using ocean.common;
+	using ocean.models;
+	
+	public partial class ActionsFactoryEnabledHelper {
+		
+		public class jr : Filter {
+			/// <summary>
+			/// Ignores its argument and always yields Boolean.TRUE.
+			/// </summary>
+			virtual public object filter(object o) {
+				object res = Boolean.TRUE;
+				return res;
+			}
+		}
+		
+		/// <summary>
+		/// Picks the enabled rule for a repository command. Commands that need the repository
+		/// return the constant-false filter when workWithRepository is false. Close, New, Open,
+		/// Save and SaveAs instead test whether reportRepositoryMgrOrNull is null. Any other
+		/// command throws.
+		/// </summary>
+		static Filter getEnabledFilter(RepositoryAction action, bool workWithRepository, ReportRepositoryMgr reportRepositoryMgrOrNull) {
+			Filter filter;
+			if (action.isAddLink()) {
+				if (workWithRepository) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pm();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isClose()) {
+				// This gate is the manager reference, not workWithRepository. Close can therefore
+				// still be enabled when workWithRepository is false, as long as a manager was
+				// passed in.
+				if (reportRepositoryMgrOrNull != null) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pn();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isCreateDir()) {
+				if (workWithRepository) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.po();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isCreateReport()) {
+				if (workWithRepository) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pp();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isDelete()) {
+				if (workWithRepository) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pq();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isEdit()) {
+				if (workWithRepository) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pr();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isEditLabel()) {
+				if (workWithRepository) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.ps();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isGotoLinked()) {
+				if (workWithRepository) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pt();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isMoveNode()) {
+				if (workWithRepository) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pu();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isNew()) {
+				// New has no selection-dependent rule: it is always enabled when a manager exists
+				// and always disabled when it does not.
+				if (reportRepositoryMgrOrNull != null) {
+					filter = FILTER_CONST_TRUE;
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isOpen()) {
+				// Open follows the same rule as New: enabled exactly when a manager exists.
+				if (reportRepositoryMgrOrNull != null) {
+					filter = FILTER_CONST_TRUE;
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isOpenReport()) {
+				if (workWithRepository) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pv();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isPasteNode()) {
+				if (workWithRepository) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pw();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isSave()) {
+				if (reportRepositoryMgrOrNull != null) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pz();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else if (action.isSaveAs()) {
+				if (reportRepositoryMgrOrNull != null) {
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qa();
+				}
+				else {
+					filter = FILTER_CONST_FALSE;
+				}
+			}
+			else {
+				// Err.errM is thrown rather than falling back to a default filter. A command added
+				// to RepositoryAction but not to this chain fails here instead of showing up
+				// silently enabled or disabled.
+				throw Err.errM(action);
+			}
+			return filter;
+		}
+		
+		/// <summary>
+		/// Only ChangeRowHeight is handled. Every other row command throws.
+		/// </summary>
+		static Filter getEnabledFilter(RowAction action) {
+			Filter filter;
+			if (action.isChangeRowHeight()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qb();
+			}
+			else {
+				throw Err.errM(action);
+			}
+			return filter;
+		}
+		
+		static Filter getEnabledFilter(SortAction action) {
+			Filter filter;
+			if (action.isAscending()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qc();
+			}
+			else if (action.isDescending()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qd();
+			}
+			else {
+				throw Err.errM(action);
+			}
+			return filter;
+		}
+		
+		/// <summary>
+		/// All formatting commands share the rule from getLogicEnabledFilter, so their enabled
+		/// state always changes together. ShowFontDialog is the only one with its own filter.
+		/// </summary>
+		static Filter getEnabledFilter(StyleAction action) {
+			Filter filter;
+			if (action.isAlignCenter()) {
+				// getLogicEnabledFilter builds a new filter object on every call, so each command
+				// gets its own instance.
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isAlignLeft()) {
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isAlignRight()) {
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isBold()) {
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isDoubleStrike()) {
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isItalic()) {
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isJustify()) {
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isShade()) {
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isShowFontDialog()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qe();
+			}
+			else if (action.isSingleStrike()) {
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isSub()) {
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isSup()) {
+				filter = getLogicEnabledFilter();
+			}
+			else if (action.isUnderline()) {
+				filter = getLogicEnabledFilter();
+			}
+			else {
+				throw Err.errM(action);
+			}
+			return filter;
+		}
+		
+		/// <summary>
+		/// CreateTable uses the same shared logic rule as the formatting commands.
+		/// </summary>
+		static Filter getEnabledFilter(TableAction action) {
+			Filter filter;
+			if (action.isCreateTable()) {
+				filter = getLogicEnabledFilter();
+			}
+			else {
+				throw Err.errM(action);
+			}
+			return filter;
+		}
+		
+		/// <summary>
+		/// flags is only read for AddOddlParam. For every other command the result does not depend
+		/// on flags.
+		/// </summary>
+		static Filter getEnabledFilter(UFSAction action, AvailableFlags flags) {
+			Filter filter;
+			if (action.isAddFilterEnt()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qf();
+			}
+			else if (action.isAddOddlParam()) {
+				// Any non-null value under "readonlyparams" disables AddOddlParam, whatever that
+				// value is. The key only has to be present.
+				if (flags.tryGet("readonlyparams") != null) {
+					filter = FILTER_CONST_FALSE;
+				}
+				else {
+					filter = getLogicEnabledFilter();
+				}
+			}
+			else if (action.isAddUFExpr()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qg();
+			}
+			else if (action.isAddUFExprFromReport()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qh();
+			}
+			else if (action.isAddUnion()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qi();
+			}
+			else if (action.isAddUserDefRel()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qj();
+			}
+			else if (action.isAutoAddUFNames()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qk();
+			}
+			else if (action.isClearFilterText()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.ql();
+			}
+			else if (action.isEditEntityUFFields()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qm();
+			}
+			else if (action.isEditUFFormat()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qn();
+			}
+			else if (action.isEditUFName()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qo();
+			}
+			else if (action.isMoveToFolder()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qp();
+			}
+			else if (action.isNewFolder()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qq();
+			}
+			else if (action.isPaste()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qr();
+			}
+			else if (action.isProperties()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qs();
+			}
+			else if (action.isRemove()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qt();
+			}
+			else if (action.isSetPrimaryKeys()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qu();
+			}
+			else if (action.isShowTreeFilterOptions()) {
+				// The tree option dialogs are always enabled, whatever the selection state is.
+				filter = FILTER_CONST_TRUE;
+			}
+			else if (action.isShowTreeOptions()) {
+				filter = FILTER_CONST_TRUE;
+			}
+			else if (action.isShowUFSPropertiesDialog()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qv();
+			}
+			else if (action.isSpecialPaste()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qw();
+			}
+			else {
+				throw Err.errM(action);
+			}
+			return filter;
+		}
+		
+		static Filter getEnabledFilter(UserQueriesAction action) {
+			Filter filter;
+			if (action.isAddUserQuery()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qx();
+			}
+			else {
+				throw Err.errM(action);
+			}
+			return filter;
+		}
+		
+		static Filter getEnabledFilter(ViewportAction action) {
+			Filter filter;
+			if (action.isNextPage()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qy();
+			}
+			else if (action.isPrevPage()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qz();
+			}
+			else if (action.isShowPageDialog()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.ra();
+			}
+			else if (action.isShowZoomDialog()) {
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.rb();
+			}
+			else {
+				throw Err.errM(action);
+			}
+			return filter;
+		}
+		
+		/// <summary>
+		/// Returns a new filter instance each time. Callers do not share one object.
+		/// </summary>
+		static Filter getLogicEnabledFilter() {
+			Filter filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.rd();
+			return filter;
+		}
+		
+		public class js : Filter {
+			/// <summary>
+			/// Ignores its argument and always yields Boolean.FALSE.
+			/// </summary>
+			virtual public object filter(object o) {
+				object res = Boolean.FALSE;
+				return res;
+			}
+		}
+		
+		public class jt : Filter {
+			virtual public object filter(object o) {
+				// Each filter below casts its argument to AppActionsEnabled. Any other type throws
+				// InvalidCastException, and a null argument fails when getLogic is called.
+				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanExpandAggregation());
+				return res;
+			}
+		}
+		
+		public class ju : Filter {
+			virtual public object filter(object o) {
+				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
+				return res;
+			}
+		}
+		
+		public class jv : Filter {
+			virtual public object filter(object o) {
+				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncGeneral());
+				return res;
+			}
+		}
+		
+		public class jw : Filter {
+			virtual public object filter(object o) {
+				// Same check as jv: both are enabled by getCanAddAgrFuncGeneral.
+				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncGeneral());
+				return res;
+			}
+		}
+		
+		public class jx : Filter {
+			virtual public object filter(object o) {
+				// jx, jy, jz and ju all read getCanAddAgrFuncMath, so they always agree.
+				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
+				return res;
+			}
+		}
+		
+		public class jy : Filter {
+			virtual public object filter(object o) {
+				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
+				return res;
+			}
+		}
+		
+		public class jz : Filter {
+			virtual public object filter(object o) {
+				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
+				return res;
+			}
+		}
+		
+		public class ka : Filter {
+			virtual public object filter(object o) {
+				// The analysis filters read getAnalysis rather than getLogic. Each one maps a
+				// single boolean flag straight to Boolean.TRUE or Boolean.FALSE.
+				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
+				object res;
+				if (analysisFlags.getBenfordOne()) {
+					res = Boolean.TRUE;
+				}
+				else {
+					res = Boolean.FALSE;
+				}
+				return res;
+			}
+		}
+		public class kb : Filter {
+			virtual public object filter(object o) {
+				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
+				object res;
+				if (analysisFlags.getBenfordThree()) {
+					res = Boolean.TRUE;
+				}
+				else {
+					res = Boolean.FALSE;
+				}
+				return res;
+			}
+		}
+		public class kc : Filter {
+			virtual public object filter(object o) {
+				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
+				object res;
+				if (analysisFlags.getBenfordTwo()) {
+					res = Boolean.TRUE;
+				}
+				else {
+					res = Boolean.FALSE;
+				}
+				return res;
+			}
+		}
+		public class kd : Filter {
+			virtual public object filter(object o) {
+				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
+				object res;
+				if (analysisFlags.getGapDetection()) {
+					res = Boolean.TRUE;
+				}
+				else {
+					res = Boolean.FALSE;
+				}
+				return res;
+			}
+		}
+		public class ke : Filter {
+			virtual public object filter(object o) {
+				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
+				object res;
+				if (analysisFlags.getDuplicateDetection()) {
+					res = Boolean.TRUE;
+				}
+				else {
+					res = Boolean.FALSE;
+				}
+				return res;
+			}
+		}
+		public class kf : Filter {
+			virtual public object filter(object o) {
+				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
+				object res;
+				if (analysisFlags.getStratification()) {
+					res = Boolean.TRUE;
+				}
+				else {
+					res = Boolean.FALSE;
+				}
+				return res;
+			}
+		}
+		public class kg : Filter {
+			virtual public object filter(object o) {
+				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
+				object res;
+				if (analysisFlags.getDateStratification()) {
+					res = Boolean.TRUE;
+				}
+				else {
+					res = Boolean.FALSE;
+				}
+				return res;
+			}
+		}
+		public class kh : Filter {
+			virtual public object filter(object o) {
+				AppActionsEnabled applierActions = (AppActionsEnabled)o;
+				// Wraps the flag in a new Boolean instead of going through BoolOptionHelper. The
+				// object is equal to Boolean.TRUE or Boolean.FALSE but is not the same instance,
+				// so callers must compare by value.
+				object res = new Boolean((applierActions.getLogic().getCanChangeBackgroundStyle()));
+				return res;
+			}
+		}
+		public class ki : Filter {
+			virtual public object filter(object o) {
+				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanEditBarcode());
+				return res;
+			}
+		}
+		public class kj : Filter {
+			virtual public object filter(object o) {
+				// Same flag as ki: both are enabled by getCanEditBarcode.
+				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanEditBarcode());
+				return res;
+			}
+		}
+		public partial class kk : Filter {
+			virtual public object filter(object o) {
+				AppActionsEnabled applierActions = (AppActionsEnabled)o;
+				// Like kh, this builds a new Boolean from getCanChangeBorders, so the result is
+				// not one of the shared TRUE and FALSE instances.
+				object res = new Boolean((applierActions.getLogic().getCanChangeBorders()));
+				return res;
+			}
+		}
+	}
+}

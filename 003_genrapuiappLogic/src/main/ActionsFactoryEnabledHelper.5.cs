@@ -1,0 +1,947 @@
+using System;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+
+namespace genrap.ui.appLogic.main
+{
+	public partial class ActionsFactoryEnabledHelper
+	{
+		public partial class mr : ocean.models.Filter
+		{
+			public virtual Object MemberwiseClone()
+			{
+				// ObjectImpl.clone runs on this instance before the copy is taken, and its return
+				// value is discarded, so only its side effects or exceptions matter here. Keep it
+				// ahead of the base call so any exception it raises stops the copy from being
+				// made.
+				ObjectImpl.clone(this);
+				// base.MemberwiseClone is the runtime's shallow copy: fields that hold references
+				// point at the same objects in the copy and the original. This method hides
+				// Object.MemberwiseClone rather than overriding it, so the static type at the call
+				// site decides which one runs.
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			/// <summary>
+			/// Leave this attribute value as it is. The J# runtime reads it, and nothing in this
+			/// file uses it.
+			/// </summary>
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				// ToString goes through the vjslib Java-style conversion so that the text matches
+				// what Java-side callers of toString get. Replacing it with the .NET default would
+				// change that text.
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class mt : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers whether changing column width is enabled, taken from the logic section of
+			/// the actions state.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				// filter casts its argument without checking it. An argument that is not an
+				// AppActionsEnabled throws InvalidCastException, and a null argument throws
+				// NullReferenceException at the first getter call, so callers must always pass the
+				// current actions state. The getter result goes through BoolOptionHelper.asBoolean
+				// instead of new java.lang.Boolean, so it is passed as returned and not wrapped
+				// directly.
+				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanChangeColumnWidth());
+				return enabled;
+			}
+
+			/// <summary>
+			/// This constructor has no state to set. Every filter is stateless, so one instance can
+			/// serve any number of calls.
+			/// </summary>
+			public mt() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class mu : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers whether a selection condition can be added, taken from the
+			/// condition-selection section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				// Each call wraps the flag in a new java.lang.Boolean, so two results with the
+				// same value are never the same object. Compare results with equals or
+				// booleanValue, not by reference.
+				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getAddCondSel());
+				return enabled;
+			}
+
+			public mu() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class mv : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getDeleteCondSel in the condition-selection section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getDeleteCondSel());
+				return enabled;
+			}
+
+			public mv() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class mw : ocean.models.Filter
+		{
+			/// <summary>
+			/// Reads the same getDeleteCondSel flag as mv, so both filters always give the same
+			/// answer for the same state.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getDeleteCondSel());
+				return enabled;
+			}
+
+			public mw() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class mx : ocean.models.Filter
+		{
+			/// <summary>
+			/// Also reads getDeleteCondSel, so this filter, mv and mw always agree for the same
+			/// state.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getDeleteCondSel());
+				return enabled;
+			}
+
+			public mx() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class my : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getMoveDownCondSel in the condition-selection section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getMoveDownCondSel());
+				return enabled;
+			}
+
+			public my() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class mz : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getMoveUpCondSel in the condition-selection section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getMoveUpCondSel());
+				return enabled;
+			}
+
+			public mz() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class na : ocean.models.Filter
+		{
+			/// <summary>
+			/// Paste is read from the condition-selection section, not from the document section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getPaste());
+				return enabled;
+			}
+
+			public na() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nb : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getShowCondSelDialog in the condition-selection section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getShowCondSelDialog());
+				return enabled;
+			}
+
+			public nb() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nc : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getSelectDataLimit in the document section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getDocument()).getSelectDataLimit());
+				return enabled;
+			}
+
+			public nc() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nd : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getAssociateReportWithUfn in the document section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getDocument()).getAssociateReportWithUfn());
+				return enabled;
+			}
+
+			public nd() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class ne : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getCloseGrs in the document section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getDocument()).getCloseGrs());
+				return enabled;
+			}
+
+			public ne() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nf : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getGoOffline in the document section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getDocument()).getGoOffline());
+				return enabled;
+			}
+
+			public nf() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class ng : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getMetaDataRetrieve in the document section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getDocument()).getMetaDataRetrieve());
+				return enabled;
+			}
+
+			public ng() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nh : ocean.models.Filter
+		{
+			/// <summary>
+			/// Redo is read through getLogic().getUndo(), so a null undo object throws
+			/// NullReferenceException here. The flag then goes through asBoolean, just as in nk.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = helpers.BoolOptionHelper.asBoolean(((actions).getLogic()).getUndo().getCanRedo());
+				return enabled;
+			}
+
+			public nh() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class ni : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getSaveUfn in the document section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getDocument()).getSaveUfn());
+				return enabled;
+			}
+
+			public ni() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nj : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getSelectDataSource in the document section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getDocument()).getSelectDataSource());
+				return enabled;
+			}
+
+			public nj() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nk : ocean.models.Filter
+		{
+			/// <summary>
+			/// Undo is read through getLogic().getUndo(), the same path as nh, and the flag goes
+			/// through asBoolean.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = helpers.BoolOptionHelper.asBoolean(((actions).getLogic()).getUndo().getCanUndo());
+				return enabled;
+			}
+
+			public nk() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nl : ocean.models.Filter
+		{
+			/// <summary>
+			/// getIsFormatExpr is wrapped directly with new java.lang.Boolean, unlike the other
+			/// logic-section flags, which go through asBoolean.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getLogic()).getIsFormatExpr());
+				return enabled;
+			}
+
+			public nl() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nm : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getAdd in the links section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getLinks()).getAdd());
+				return enabled;
+			}
+
+			public nm() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nn : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getDelete in the links section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getLinks()).getDelete());
+				return enabled;
+			}
+
+			public nn() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class no : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getEdit in the links section.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
+				Object enabled = new java.lang.Boolean(((actions).getLinks()).getEdit());
+				return enabled;
+			}
+
+			public no() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class np : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getCanAddGroupItemByEntity in the logic section, passed through
+			/// asBoolean. It has the same cast and null rules as mt.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanAddGroupItemByEntity());
+				return enabled;
+			}
+
+			public np() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nq : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getCanAddGroupItemByExpr in the logic section, passed through
+			/// asBoolean.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanAddGroupItemByExpr());
+				return enabled;
+			}
+
+			public nq() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nr : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getCanAddMultipleGroupItems in the logic section, passed through
+			/// asBoolean.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanAddMultipleGroupItems());
+				return enabled;
+			}
+
+			public nr() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class ns : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getCanGroupByEntity in the logic section, passed through asBoolean.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanGroupByEntity());
+				return enabled;
+			}
+
+			public ns() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public class nt : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getCanGroupByExpr in the logic section, passed through asBoolean.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanGroupByExpr());
+				return enabled;
+			}
+
+			public nt() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+
+			[JavaFlags(4227073)]
+			public override String ToString()
+			{
+				String text = ObjectImpl.jloToString(this);
+				return text;
+			}
+		}
+
+		[InnerAttribute]
+		public partial class nu : ocean.models.Filter
+		{
+			/// <summary>
+			/// Answers from getCanRemoveGroupItem in the logic section, passed through asBoolean.
+			/// Its ToString is not declared here, because the class is partial.
+			/// </summary>
+			public virtual Object filter(Object o)
+			{
+				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanRemoveGroupItem());
+				return enabled;
+			}
+
+			public nu() : base()
+			{
+			}
+
+			public virtual Object MemberwiseClone()
+			{
+				ObjectImpl.clone(this);
+				Object copy = base.MemberwiseClone();
+				return copy;
+			}
+		}
+	}
+}

@@ -1,0 +1,776 @@
+using genrap.config.ui.types;
+using ocean;
+using ocean.common;
+using ocean.models;
+using genrap.ui.appLogic.intf.converter.xls;
+using genrap.ui.appLogic.mgrs;
+
+namespace genrap.ui.appLogic.main
+{
+  public partial class ActionsFactoryEnabledHelper
+  {
+
+    #region Constants
+
+    /// <summary>
+    /// A shared filter that always reports the command as enabled. Commands that do not depend on
+    /// the editor state use it, such as keys, register, about, help, toolbox, config, privileges
+    /// and several document commands.
+    /// </summary>
+    private static readonly Filter FILTER_CONST_TRUE;
+    /// <summary>
+    /// A shared filter that always reports the command as disabled. It is used only when a needed
+    /// save procedure or Excel renderer capability is missing.
+    /// </summary>
+    private static readonly Filter FILTER_CONST_FALSE;
+
+    #endregion // Constants
+
+    /// <summary>
+    /// Maps one editor command to the filter that decides whether it is enabled in menus and
+    /// toolbars. Only the repository, UFS and document groups use the extra arguments:
+    /// workWithRepository and reportRepositoryMgrOrNull go to repository commands, flags to UFS
+    /// commands, and xlsRenderer and docMgr to document commands. For every other group they are
+    /// ignored, so a null there has no effect.
+    /// </summary>
+    public static Filter getEnabledFilter(
+        ActionType type,
+        AvailableFlags flags,
+        bool workWithRepository,
+        ReportRepositoryMgr reportRepositoryMgrOrNull,
+        XlsSheetRendererIntf xlsRenderer,
+        DocumentMgr docMgr
+        )
+    {
+      // The checks run in order and the first one that matches wins. A command type that matches
+      // none of the groups throws from the final else instead of falling back to a default. Adding
+      // a new group to ActionType therefore needs a branch here, or that command fails as soon as
+      // its filter is requested.
+      if (type.isAdvanced())
+        return getEnabledFilter(type.asAdvanced());
+      else if (type.isAdvancedFormat())
+        return getEnabledFilter(type.asAdvancedFormat());
+      else if (type.isAnalysis())
+        return getEnabledFilter(type.asAnalysis());
+      else if (type.isAnchor())
+        return getEnabledFilter(type.asAnchor());
+      else if (type.isBackgroundStyle())
+        return getEnabledFilter(type.asBackgroundStyle());
+      else if (type.isBarcode())
+        return getEnabledFilter(type.asBarcode());
+      else if (type.isBorders())
+        return getEnabledFilter(type.asBorders());
+      else if (type.isCellAlignment())
+        return getEnabledFilter(type.asCellAlignment());
+      else if (type.isChart())
+        return getEnabledFilter(type.asChart());
+      else if (type.isColumn())
+        return getEnabledFilter(type.asColumn());
+      else if (type.isCondSel())
+        return getEnabledFilter(type.asCondSel());
+      else if (type.isConfig())
+        return getEnabledFilter(type.asConfig());
+      else if (type.isDataLimit())
+        return getEnabledFilter(type.asDataLimit());
+      else if (type.isDoc())
+        return getEnabledFilter(type.asDoc(), xlsRenderer, docMgr);
+      else if (type.isExpression())
+        return getEnabledFilter(type.asExpression());
+      else if (type.isExternalLink())
+        return getEnabledFilter(type.asExternalLink());
+      else if (type.isFormat())
+        return getEnabledFilter(type.asFormat());
+      else if (type.isGroupBy())
+        return getEnabledFilter(type.asGroupBy());
+      else if (type.isImage())
+        return getEnabledFilter(type.asImage());
+      else if (type.isIterManip())
+        return getEnabledFilter(type.asIterManip());
+      else if (type.isKeys())
+        return FILTER_CONST_TRUE;
+      else if (type.isLogic())
+        return getEnabledFilter(type.asLogic());
+      else if (type.isMargin())
+        return getEnabledFilter(type.asMargin());
+      else if (type.isMetadataEditor())
+        return getEnabledFilter(type.asMetadataEditor());
+      else if (type.isOddlParams())
+        return getEnabledFilter(type.asOddlParams());
+      else if (type.isPrivileges())
+        return getEnabledFilter(type.asPrivileges());
+      else if (type.isRegister())
+        return FILTER_CONST_TRUE;
+      else if (type.isRepository())
+        return getEnabledFilter(type.asRepository(), workWithRepository, reportRepositoryMgrOrNull);
+      else if (type.isRow())
+        return getEnabledFilter(type.asRow());
+      else if (type.isShowAbout())
+        return FILTER_CONST_TRUE;
+      else if (type.isShowHelp())
+        return FILTER_CONST_TRUE;
+      else if (type.isShowSearchDialog())
+        return getLogicEnabledFilter();
+      else if (type.isShowToolbox())
+        return FILTER_CONST_TRUE;
+      else if (type.isSort())
+        return getEnabledFilter(type.asSort());
+      else if (type.isStyle())
+        return getEnabledFilter(type.asStyle());
+      else if (type.isTable())
+        return getEnabledFilter(type.asTable());
+      else if (type.isUFS())
+        return getEnabledFilter(type.asUFS(), flags);
+      else if (type.isUserQueries())
+        return getEnabledFilter(type.asUserQueries());
+      else if (type.isViewport())
+        return getEnabledFilter(type.asViewport());
+      else
+        throw Err.errM(type);
+    }
+
+    #region ActionTypes
+
+    /// <summary>
+    /// Each "replace with" aggregate command has a filter class of its own. An advanced action that
+    /// matches none of the checks throws.
+    /// </summary>
+    static Filter getEnabledFilter(AdvancedAction action)
+    {
+      if (action.isExpand())
+        return new _FilterExpand();
+      else if (action.isReplaceWithAvg())
+        return new _FilterReplaceWithAvg();
+      else if (action.isReplaceWithCount())
+        return new _FilterReplaceWithCount();
+      else if (action.isReplaceWithExists())
+        return new _FilterReplaceWithExists();
+      else if (action.isReplaceWithMax())
+        return new _FilterReplaceWithMax();
+      else if (action.isReplaceWithMin())
+        return new _FilterReplaceWithMin();
+      else if (action.isReplaceWithSum())
+        return new _FilterReplaceWithSum();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// Both paragraph-direction commands are enabled whenever the shared logic-enabled filter
+    /// allows it.
+    /// </summary>
+    static Filter getEnabledFilter(AdvancedFormatAction action)
+    {
+      if (action.isLeftToRightPar())
+        return getLogicEnabledFilter();
+      else if (action.isRightToLeftPar())
+        return getLogicEnabledFilter();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// Each analysis command has a filter class of its own. An analysis action that matches none of
+    /// the checks throws.
+    /// </summary>
+    static Filter getEnabledFilter(AnalysisAction action)
+    {
+      if (action.isBenfordOne())
+        return new _FilterBenfordOne();
+      else if (action.isBenfordThree())
+        return new _FilterBenfordThree();
+      else if (action.isBenfordTwo())
+        return new _FilterBenfordTwo();
+      else if (action.isDetectGap())
+        return new _FilterDetectGap();
+      else if (action.isDuplicateDetection())
+        return new _FilterDuplicateDetection();
+      else if (action.isStratification())
+        return new _FilterStratification();
+      else if (action.isStratificationDate())
+        return new _FilterStratificationDate();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// Creating and editing anchors both follow the shared logic-enabled filter.
+    /// </summary>
+    static Filter getEnabledFilter(AnchorAction action)
+    {
+      if (action.isCreateAnchor())
+        return getLogicEnabledFilter();
+      else if (action.isEditAnchor())
+        return getLogicEnabledFilter();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(BackgroundStyleAction action)
+    {
+      if (action.isShowBackgroundStyleDialog())
+        return new _FilterShowBackgroundStyle();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// Creating a barcode follows the shared logic-enabled filter. Editing a barcode and moving one
+    /// into an expression each have a filter of their own.
+    /// </summary>
+    static Filter getEnabledFilter(BarcodeAction action)
+    {
+      if (action.isBarcodeIntoExpression())
+        return new _FilterBarcodeIntoExpression();
+      else if (action.isCreate())
+        return getLogicEnabledFilter();
+      else if (action.isEdit())
+        return new _FilterBarcodeEdit();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(BordersAction action)
+    {
+      if (action.isAllBorders())
+        return new _FilterAllBorders();
+      else if (action.isBottomBorders())
+        return new _FilterBottomBorders();
+      else if (action.isHorizBorders())
+        return new _FilterHorizBorders();
+      else if (action.isInnerBorders())
+        return new _FilterInnerBorders();
+      else if (action.isLeftBorders())
+        return new _FilterLeftBorders();
+      else if (action.isNoneBorders())
+        return new _FilterNoneBorders();
+      else if (action.isOuterBorders())
+        return new _FilterOuterBorders();
+      else if (action.isRightBorders())
+        return new _FilterRightBorders();
+      else if (action.isShowBordersDialog())
+        return new _FilterShowBorders();
+      else if (action.isTopBorders())
+        return new _FilterTopBorders();
+      else if (action.isVertBorders())
+        return new _FilterVertBorders();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(CellAlignmentAction action)
+    {
+      if (action.isAlignBottomCenter())
+        return new _FilterAlignBottomCenter();
+      else if (action.isAlignBottomLeft())
+        return new _FilterAlignBottomLeft();
+      else if (action.isAlignBottomRight())
+        return new _FilterAlignBottomRight();
+      else if (action.isAlignMiddleCenter())
+        return new _FilterAlignMiddleCenter();
+      else if (action.isAlignMiddleLeft())
+        return new _FilterAlignMiddleLeft();
+      else if (action.isAlignMiddleRight())
+        return new _FilterAlignMiddleRight();
+      else if (action.isAlignTopCenter())
+        return new _FilterAlignTopCenter();
+      else if (action.isAlignTopLeft())
+        return new _FilterAlignTopLeft();
+      else if (action.isAlignTopRight())
+        return new _FilterAlignTopRight();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// Creating, inserting and deleting chart elements, editing the chart's conditional selection
+    /// and editing the axis label values all follow the shared logic-enabled filter. Every other
+    /// chart command has a filter class of its own.
+    /// </summary>
+    static Filter getEnabledFilter(ChartAction action)
+    {
+      if (action.isBarType())
+        return new _FilterBarType();
+      else if (action.isChartIntoGrid())
+        return new _FilterChartIntoGrid();
+      else if (action.isCreate())
+        return getLogicEnabledFilter();
+      else if (action.isDeleteBackground())
+        return new _FilterDeleteBackground();
+      else if (action.isDeleteChartElem())
+        return getLogicEnabledFilter();
+      else if (action.isDeleteDataArea())
+        return new _FilterDeleteDataArea();
+      else if (action.isDeleteHGrid())
+        return new _FilterDeleteHGrid();
+      else if (action.isDeleteHGridWall())
+        return new _FilterDeleteHGridWall();
+      else if (action.isDeleteLegend())
+        return new _FilterDeleteLegend();
+      else if (action.isDeleteTitle())
+        return new _FilterDeleteTitle();
+      else if (action.isDeleteVGrid())
+        return new _FilterDeleteVGrid();
+      else if (action.isDeleteVGridWall())
+        return new _FilterDeleteVGridWall();
+      else if (action.isDeleteXAxis())
+        return new _FilterDeleteXAxis();
+      else if (action.isDeleteXLabel())
+        return new _FilterDeleteXLabel();
+      else if (action.isDeleteYAxis())
+        return new _FilterDeleteYAxis();
+      else if (action.isDeleteYLabel())
+        return new _FilterDeleteYLabel();
+      else if (action.isEditBackground())
+        return new _FilterEditBackground();
+      else if (action.isEditCondSel())
+        return getLogicEnabledFilter();
+      else if (action.isEditData())
+        return new _FilterEditData();
+      else if (action.isEditDataArea())
+        return new _FilterEditDataArea();
+      else if (action.isEditFormatting())
+        return new _FilterEditFormatting();
+      else if (action.isEditHGrid())
+        return new _FilterEditHGrid();
+      else if (action.isEditHGridWall())
+        return new _FilterEditHGridWall();
+      else if (action.isEditLegend())
+        return new _FilterEditLegend();
+      else if (action.isEditSeries())
+        return new _FilterEditSeries();
+      else if (action.isEditTitle())
+        return new _FilterEditTitle();
+      else if (action.isEditType())
+        return new _FilterEditType();
+      else if (action.isEditVGrid())
+        return new _FilterEditVGrid();
+      else if (action.isEditVGridWall())
+        return new _FilterEditVGridWall();
+      else if (action.isEditXAxis())
+        return new _FilterEditXAxis();
+      else if (action.isEditXAxisContext())
+        return new _FilterEditXAxisContext();
+      else if (action.isEditXLabel())
+        return new _FilterEditXLabel();
+      else if (action.isEditXLabelValues())
+        return getLogicEnabledFilter();
+      else if (action.isEditYAxis())
+        return new _FilterEditYAxis();
+      else if (action.isEditYAxisContext())
+        return new _FilterEditYAxisContext();
+      else if (action.isEditYLabel())
+        return new _FilterEditYLabel();
+      else if (action.isEditYLabelValues())
+        return getLogicEnabledFilter();
+      else if (action.isGridIntoChart())
+        return new _FilterGridIntoChart();
+      else if (action.isInsert())
+        return getLogicEnabledFilter();
+      else if (action.isLineType())
+        return new _FilterLineType();
+      else if (action.isPieType())
+        return new _FilterPieType();
+      else if (action.isStackedBarType())
+        return new _FilterStackedBarType();
+      else if (action.isToogle3d())
+        return new _FilterToogle3d();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(ColumnAction action)
+    {
+      if (action.isChangeWidth())
+        return new _FilterChangeWidth();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// Showing a condition follows the shared logic-enabled filter. The other conditional-selection
+    /// commands each have a filter of their own.
+    /// </summary>
+    static Filter getEnabledFilter(CondSelAction action)
+    {
+      if (action.isAdd())
+        return new _FilterCondSelAdd();
+      else if (action.isCopy())
+        return new _FilterCondSelCopy();
+      else if (action.isDelete())
+        return new _FilterCondSelDelete();
+      else if (action.isGotoCondSel())
+        return new _FilterGotoCondSel();
+      else if (action.isMoveDown())
+        return new _FilterMoveDown();
+      else if (action.isMoveUp())
+        return new _FilterMoveUp();
+      else if (action.isPaste())
+        return new _FilterCondSelPaste();
+      else if (action.isShowCondition())
+        return getLogicEnabledFilter();
+      else if (action.isShowDialog())
+        return new _FilterCondSelShowDialog();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// All configuration commands are always enabled. Any configuration action not listed here
+    /// throws instead of being enabled.
+    /// </summary>
+    static Filter getEnabledFilter(ConfigAction action)
+    {
+      if (action.isOpen())
+        return FILTER_CONST_TRUE;
+      else if (action.isEdit())
+        return FILTER_CONST_TRUE;
+      else if (action.isReset())
+        return FILTER_CONST_TRUE;
+      else if (action.isSave())
+        return FILTER_CONST_TRUE;
+      else if (action.isSetSaveOnExit())
+        return FILTER_CONST_TRUE;
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(DataLimitAction action)
+    {
+      if (action.isShowDataLimitDialog())
+        return new _FilterShowDataLimit();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(DocAction action
+        , XlsSheetRendererIntf xlsRenderer
+        , DocumentMgr docMgr)
+    {
+      // Each document command is matched to one of three kinds of filter. Commands that must work
+      // with no report loaded, such as new, open, import, exit and the save-password options, are
+      // always enabled. The generate, print and save commands use the shared logic-enabled filter.
+      // The remaining commands get a filter of their own.
+      if (action.isAssociateWithUfn())
+        return new _FilterAssociateWithUfn();
+      else if (action.isCloseGrs())
+        return new _FilterCloseGrs();
+      else if (action.isExit())
+        return FILTER_CONST_TRUE;
+      else if (action.isGenerateGrsVer2006())
+      {
+        // Saving in the 2006 format is possible only when the document manager supplies a
+        // procedure for it. Without one the command is disabled outright, whatever state the
+        // editor is in. Otherwise it follows the shared logic-enabled filter.
+        var proc = docMgr.saveAsGrsVer2006ProcOrNull;
+        if (proc != null)
+          return getLogicEnabledFilter();
+        else
+          return FILTER_CONST_FALSE;
+      }
+      else if (action.isGenerateHtml())
+        return getLogicEnabledFilter();
+      else if (action.isGeneratePdf())
+        return getLogicEnabledFilter();
+      else if (action.isGeneratePdfAdvanced())
+        return getLogicEnabledFilter();
+      else if (action.isGeneratePs())
+        return getLogicEnabledFilter();
+      else if (action.isGenerateRtf())
+        return getLogicEnabledFilter();
+      else if (action.isGenerateRtfAdvanced())
+        return getLogicEnabledFilter();
+      else if (action.isGenerateUfnVer2006())
+        return getLogicEnabledFilter();
+      else if (action.isGenerateXls())
+      {
+        // Excel generation depends on the renderer reporting that it is available, and this is
+        // checked only once, when the filter is chosen. If availability changes later, the filter
+        // already returned does not change with it. When generation is not available the command
+        // stays disabled.
+        if (xlsRenderer.isGenerateAvailable())
+          return getLogicEnabledFilter();
+        else
+          return FILTER_CONST_FALSE;
+      }
+      else if (action.isGoOffline())
+        return new _FilterGoOffline();
+      else if (action.isImportHtml())
+        return FILTER_CONST_TRUE;
+      else if (action.isImportRtf())
+        return FILTER_CONST_TRUE;
+      else if (action.isMetaDataRetrieve())
+        return new _FilterMetaDataRetrieve();
+      else if (action.isNewGrs())
+        return FILTER_CONST_TRUE;
+      else if (action.isNewUfn())
+        return FILTER_CONST_TRUE;
+      else if (action.isOpenGrs())
+        return FILTER_CONST_TRUE;
+      else if (action.isOpenUfn())
+        return FILTER_CONST_TRUE;
+      else if (action.isRedo())
+        return new _FilterRedo();
+      else if (action.isReloadGrs())
+        return FILTER_CONST_TRUE;
+      else if (action.isSaveGrs())
+        return getLogicEnabledFilter();
+      else if (action.isSaveGrsAs())
+      {
+        // Save-as is disabled outright when the document manager has no save-as procedure. When
+        // one is present, the shared logic-enabled filter decides.
+        var proc = docMgr.saveAsProcOrNull;
+        if (proc == null)
+          return FILTER_CONST_FALSE;
+        else
+          return getLogicEnabledFilter();
+      }
+      else if (action.isSaveODDLInUfn())
+        return FILTER_CONST_TRUE;
+      else if (action.isSavePasswdInGrs())
+        return FILTER_CONST_TRUE;
+      else if (action.isSavePasswdInUnf())
+        return FILTER_CONST_TRUE;
+      else if (action.isSaveUfn())
+        return new _FilterSaveUfn();
+      else if (action.isSaveUfnAs())
+        return FILTER_CONST_TRUE;
+      else if (action.isSelectDataSource())
+        return new _FilterSelectDataSource();
+      else if (action.isShowPrintDialog())
+        return getLogicEnabledFilter();
+      else if (action.isShowPrintPreviewDialog())
+        return getLogicEnabledFilter();
+      else if (action.isUndo())
+        return new _FilterUndo();
+      else if (action.isXlsPreview())
+      {
+        // Excel preview uses the renderer's open availability, not its generate availability. Like
+        // Excel generation, it is checked once, when the filter is chosen.
+        return (xlsRenderer.isOpenAvailable())
+            ? getLogicEnabledFilter()
+                : FILTER_CONST_FALSE;
+      }
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// Accepting, creating and cancelling an expression follow the shared logic-enabled filter.
+    /// Only the expression format dialog has a filter of its own.
+    /// </summary>
+    static Filter getEnabledFilter(ExpressionAction action)
+    {
+      if (action.isAcceptExpression())
+        return getLogicEnabledFilter();
+      else if (action.isCreateExpression())
+        return getLogicEnabledFilter();
+      else if (action.isShowExprFormatDialog())
+        return new _FilterShowExprFormat();
+      else if (action.isCancelExpression())
+        return getLogicEnabledFilter();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(ExternalLinkAction action)
+    {
+      if (action.isAdd())
+        return new _FilterExternalLinkAdd();
+      else if (action.isDelete())
+        return new _FilterExternalLinkDelete();
+      else if (action.isEdit())
+        return new _FilterExternalLinkEdit();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// The paragraph dialog is the only format command handled here. Any other format action
+    /// throws.
+    /// </summary>
+    static Filter getEnabledFilter(FormatAction action)
+    {
+      if (action.isShowParDialog())
+        return getLogicEnabledFilter();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(GroupByAction action)
+    {
+      if (action.isAddItemByEntity())
+        return new _FilterAddItemByEntity();
+      else if (action.isAddItemByExpr())
+        return new _FilterAddItemByExpr();
+      else if (action.isAddMultipleItems())
+        return new _FilterAddMultipleItems();
+      else if (action.isGroupByEntity())
+        return new _FilterGroupByEntity();
+      else if (action.isGroupByExpr())
+        return new _FilterGroupByExpr();
+      else if (action.isRemoveItem())
+        return new _FilterRemoveItem();
+      else if (action.isShowDialog())
+        return new _FilterGroupByShowDialog();
+      else if (action.isUngroup())
+        return new _FilterUngroup();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(ImageAction action)
+    {
+      if (action.isShowImageSizeDialog())
+        return new _FilterShowImageSize();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(IterManipAction action)
+    {
+      if (action.isAvoidBreakingGridRows())
+        return new _FilterAvoidBreakingGridRows();
+      else if (action.isInsertRowNumber())
+        return new _FilterInsertRowNumber();
+      else if (action.isShowFilterDialog())
+        return new _FilterShowFilter();
+      else if (action.isShowFilterForExpressionDialog())
+        return new _FilterShowFilterForExpression();
+      else if (action.isShowHeaderFooterDialog())
+        return new _FilterShowHeaderFooter();
+      else if (action.isShowSortDialog())
+        return new _FilterShowSort();
+      else if (action.isShowDetailsRow())
+        return new _FilterShowDetailsRow();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// Commands that need a particular selection, such as the aggregate inserts, copy, cut, paste,
+    /// row and column inserts, and splitting or merging cells, have filters of their own. View
+    /// toggles, dialogs and the simple inserts follow the shared logic-enabled filter.
+    /// </summary>
+    static Filter getEnabledFilter(LogicAction action)
+    {
+      if (action.isAddAvg())
+        return new _FilterAddAvg();
+      else if (action.isAddCount())
+        return new _FilterAddCount();
+      else if (action.isAddExists())
+        return new _FilterAddExists();
+      else if (action.isAddFolioSum())
+        return new _FilterAddFolioSum();
+      else if (action.isAddMax())
+        return new _FilterAddMax();
+      else if (action.isAddMin())
+        return new _FilterAddMin();
+      else if (action.isAddSum())
+        return new _FilterAddSum();
+      else if (action.isCopy())
+        return new _FilterLogicCopy();
+      else if (action.isCopyAsRtf())
+        return new _FilterCopyAsRtf();
+      else if (action.isCut())
+        return new _FilterCut();
+      else if (action.isEditHeaderFooter())
+        return getLogicEnabledFilter();
+      else if (action.isExpand())
+        return getLogicEnabledFilter();
+      else if (action.isExpandInner())
+        return getLogicEnabledFilter();
+      else if (action.isInsertColAfter())
+        return new _FilterInsertColAfter();
+      else if (action.isInsertColBefore())
+        return new _FilterInsertColBefore();
+      else if (action.isInsertDate())
+        return getLogicEnabledFilter();
+      else if (action.isInsertImage())
+        return getLogicEnabledFilter();
+      else if (action.isInsertPageNumber())
+        return getLogicEnabledFilter();
+      else if (action.isInsertRowAbove())
+        return new _FilterInsertRowAbove();
+      else if (action.isInsertRowUnder())
+        return new _FilterInsertRowUnder();
+      else if (action.isPaste())
+        return new _FilterLogicPaste();
+      else if (action.isPasteFromClip())
+        return new _FilterPasteFromClip();
+      else if (action.isPasteSpecial())
+        return new _FilterPasteSpecial();
+      else if (action.isSelectAll())
+        return getLogicEnabledFilter();
+      else if (action.isShowAllVars())
+        return getLogicEnabledFilter();
+      else if (action.isShowFormulas())
+        return getLogicEnabledFilter();
+      else if (action.isShowHTabPosDialog())
+        return getLogicEnabledFilter();
+      else if (action.isShowPageSetupDialog())
+        return getLogicEnabledFilter();
+      else if (action.isShowSpecialSigns())
+        return getLogicEnabledFilter();
+      else if (action.isShowTableLines())
+        return getLogicEnabledFilter();
+      else if (action.isSplitCell())
+        return new _FilterSplitCell();
+      else if (action.isMergeCells())
+        return new _FilterMergeCells();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(MarginAction action)
+    {
+      if (action.isChangeCellMargins())
+        return new _FilterChangeCellMargins();
+      else
+        throw Err.errM(action);
+    }
+
+    static Filter getEnabledFilter(MetadataEditorAction action)
+    {
+      if (action.isShowEditor())
+        return new _FilterShowEditor();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// Each parameter navigation command and the refresh command have a filter class of their own.
+    /// An unlisted parameter action throws.
+    /// </summary>
+    static Filter getEnabledFilter(OddlParamsAction action)
+    {
+      if (action.isFirstParam())
+        return new _FilterFirstParam();
+      else if (action.isLastParam())
+        return new _FilterLastParam();
+      else if (action.isNextParam())
+        return new _FilterNextParam();
+      else if (action.isPrevParam())
+        return new _FilterPrevParam();
+      else if (action.isPromptAll())
+        return new _FilterPromptAll();
+      else if (action.isRefreshData())
+        return new _FilterRefreshData();
+      else
+        throw Err.errM(action);
+    }
+
+    /// <summary>
+    /// The privileges dialog is always enabled. Any other privileges action throws.
+    /// </summary>
+    static Filter getEnabledFilter(PrivilegesAction action)
+    {
+      if (action.isShowPrivilegesDialog())
+        return FILTER_CONST_TRUE;
+      else
+        throw Err.errM(action);
+    }
+
+    #endregion // ActionTypes
+  }
+
+}

@@ -1,0 +1,177 @@
+namespace genrap.ui.appLogic.metadataEditor
+{
+using genrap.odl.intf.types.datatypes;
+using genrap.odl.intf.types.erschema;
+using genrap.odl.intf.types.expr;
+using genrap.ui.appLogic.dialog;
+using genrap.ui.appLogic.dialog.types;
+using genrap.ui.appLogic.metadataEditor.types;
+using genrap.ui.lang;
+using ocean.common;
+using genrap.lang.helpers;
+
+public class AttrEditorDialogHelper
+{
+    private const string INITIAL_ORDINAL_POS_VALUE = "0";
+    public static genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogState createInitialState(genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.metadataEditor.types.AttrsData attrsData, bool isFunReturnTypeEditor)
+    {
+        // The same generated name fills both name inputs, the SQL mapping and the field type, so
+        // all parts of a fresh attribute start out agreeing; the type starts as a string mapped to
+        // VARCHAR with no primary-key columns.
+        genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogState initialState = genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogState.create(genrap.ui.appLogic.dialog.types.StringInput.createValid(getInitialName(dictionary, attrsData)), genrap.ui.appLogic.dialog.types.StringInput.createValid(getInitialName(dictionary, attrsData)), genrap.ui.appLogic.dialog.types.StringInput.createValid(createInitialMappingType()), genrap.ui.appLogic.dialog.types.StringInput.createValid(getInitialOrdPosValue(isFunReturnTypeEditor)), genrap.ui.appLogic.metadataEditor.types.AttrSQLMapping.create(getInitialName(dictionary, attrsData), getInitialName(dictionary, attrsData), createInitialMappingType(), null), genrap.ui.appLogic.metadataEditor.types.FieldAttrType.create(getInitialName(dictionary, attrsData), DataType.createString(), false), PKColumns.EMPTY);
+        return initialState;
+    }
+    
+    private static string createInitialMappingType()
+    {
+        string initialMappingType = "VARCHAR";
+        return initialMappingType;
+    }
+    
+    private static string getInitialName(genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.metadataEditor.types.AttrsData attrsData)
+    {
+        string name = genrap.lang.helpers.__Arrays.castToString(((genrap.ui.lang.DictVal)(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getMetadataNewAttrInitialName()))).get());
+        string initial = name;
+        int i = 1;
+        // Loops until the candidate matches no existing field name; with an empty attribute list
+        // the dictionary label is returned as is.
+        while (find(attrsData.getAttrs(), name))
+        {
+            // The suffix starts at 1 and is always appended to the base label, never to the
+            // previous candidate: for a base "attr" with "attr" and "attr1" taken, the loop tries
+            // "attr1" then "attr2" and returns "attr2".
+            name = (new java.lang.StringBuffer()).append(initial).append((i = i + 1) - 1).ToString();
+        }
+        string returnVal = name;
+        return returnVal;
+    }
+    
+    public static bool find(genrap.ui.appLogic.metadataEditor.types.RecAttrType attrs, string attrName)
+    {
+        int i = 0;
+        bool returnVal = false;
+        for ( ; i < attrs.size(); i++)
+        {
+            if (attrs.get(i).getFieldName().Equals(attrName))
+            {
+                returnVal = true;
+                break;
+            }
+        }
+        return returnVal;
+    }
+    
+    public static genrap.ui.appLogic.metadataEditor.types.FieldAttrType findAttr(genrap.ui.appLogic.metadataEditor.types.RecAttrType attrs, string attrName)
+    {
+        int i = 0;
+        for ( ; i < attrs.size(); i++)
+        {
+            if (attrs.get(i).getFieldName().Equals(attrName))
+            {
+                genrap.ui.appLogic.metadataEditor.types.FieldAttrType returnVal = attrs.get(i);
+                return returnVal;
+            }
+        }
+        // Callers must check with find first; a missing name ends in an error rather than null.
+        throw Err.err("attr not found");
+    }
+    
+    public static genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogState updatePKColumns(genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogState state, string oldName, string newName)
+    {
+        genrap.odl.intf.types.erschema.PKColumns pkCols = state.getPkCols();
+        int i = 0;
+        for ( ; i < pkCols.size(); i++)
+        {
+            genrap.odl.intf.types.erschema.PKColumn pkCol = pkCols.get(i);
+            if (pkCol.getAttrRef().getKey().Equals(oldName))
+            {
+                // PKColumns is replaced through put rather than changed in place, so the result
+                // must be kept in pkCols; every entry whose key matches oldName is renamed, not
+                // only the first.
+                pkCols = pkCols.put(i, pkCol.setAttrRef(pkCol.getAttrRef().setKey(newName)));
+            }
+        }
+        // The returned state carries the renamed keys; the state passed in is left to the caller.
+        genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogState updatedState = state.setPkCols(pkCols);
+        return updatedState;
+    }
+    
+    public static genrap.odl.intf.types.erschema.PKColumns addToPKCols(genrap.ui.appLogic.metadataEditor.types.AttrSQLMapping attr, genrap.odl.intf.types.erschema.PKColumns pkCols, genrap.odl.intf.types.datatypes.DataType erType)
+    {
+        // The new primary-key column takes its key from the attribute name and its SQL type from
+        // the mapping, so both must be final before it is added.
+        genrap.odl.intf.types.erschema.PKColumns updatedPKCols = pkCols.add(genrap.odl.intf.types.erschema.PKColumn.create(AttrRef.create(attr.getAttrName()), erType, attr.getSqlType()));
+        return updatedPKCols;
+    }
+    
+    public static genrap.odl.intf.types.erschema.PKColumns removeFromPKCols(string attrName, genrap.odl.intf.types.erschema.PKColumns pkCols)
+    {
+        // The list is rebuilt from empty, dropping every entry keyed by attrName and keeping the
+        // others in their order; an unknown name gives back an equal list.
+        genrap.odl.intf.types.erschema.PKColumns updatedPKCols = PKColumns.EMPTY;
+        int i = 0;
+        for ( ; i < pkCols.size(); i++)
+        {
+            genrap.odl.intf.types.erschema.PKColumn pkCol = pkCols.get(i);
+            if (!pkCol.getAttrRef().getKey().Equals(attrName))
+            {
+                updatedPKCols = updatedPKCols.add(pkCol);
+            }
+        }
+        genrap.odl.intf.types.erschema.PKColumns returnVal = updatedPKCols;
+        return returnVal;
+    }
+    
+    public static bool findAmongPKCols(string attrName, genrap.odl.intf.types.erschema.PKColumns pkCols)
+    {
+        int i = 0;
+        bool returnVal = false;
+        for ( ; i < pkCols.size(); i++)
+        {
+            if (pkCols.get(i).getAttrRef().getKey().Equals(attrName))
+            {
+                returnVal = true;
+                break;
+            }
+        }
+        return returnVal;
+    }
+    
+    public static string getInitialOrdPosValue(bool isFunReturnTypeEditor)
+    {
+        // Only the function return type editor gets a default ordinal position of "0"; other
+        // editors start with an empty input.
+        string returnValue = isFunReturnTypeEditor ? INITIAL_ORDINAL_POS_VALUE : "";
+        return returnValue;
+    }
+    
+    public static genrap.ui.appLogic.dialog.StringValidator getMappingTypeValidator(genrap.ui.lang.Dictionary dictionary)
+    {
+        // Any mapping type string is accepted; the validator only supplies the dictionary label
+        // for the field.
+        genrap.ui.appLogic.dialog.Validator validator = new AcceptAllValidator();
+        genrap.ui.appLogic.dialog.StringValidator mappingTypeValidator = genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(validator, dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getMetadataAttrTypeObject()), dictionary);
+        return mappingTypeValidator;
+    }
+    
+    public AttrEditorDialogHelper()
+    {
+    }
+    
+    public class AcceptAllValidator : genrap.ui.appLogic.dialog.Validator
+    {
+        /// <summary>
+        /// Every value, null included, is passed through as valid and unchanged.
+        /// </summary>
+        public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
+        {
+            genrap.ui.appLogic.dialog.ValidationResult returnValue = genrap.ui.appLogic.dialog.ValidationResult.createValid(o);
+            return returnValue;
+        }
+        
+        public AcceptAllValidator()
+        {
+        }
+    }
+}
+}

@@ -1,0 +1,199 @@
+using System;
+using com.ms.vjsharp.cor;
+using genrap.config;
+using genrap.ui.appLogic.mgrs.helpers;
+using ocean.cint;
+using genrap.ui.appLogic.mgrs.types;
+using java.lang;
+using ocean.common;
+using genrap.ui.compLib.@base;
+using genrap.ui.compLib.types;
+using ocean.schema;
+using ocean.ui.msg;
+using genrap;
+using genrap.library;
+using System.ComponentModel;
+
+namespace genrap.ui.appLogic.mgrs.dialogs.datasource
+{
+    public partial class DataSourceDialog
+    {
+        public partial class byn : ArgProc
+        {
+			/// <summary>
+			/// Turns a chosen file name into a Lotus step command that sets the database file name,
+			/// then passes it to the owning dialog.
+			/// </summary>
+			public virtual void run(System.Object o)
+            {
+                // The argument is cast to a string, so it must be a string or null; any other type
+                // throws here, not inside the command.
+                this.fxx.invokeNianioCmd(DataSourceCmd.createLotusStepCmd(DataSourceLotusStepCmd.createSetDBNameFileCmd(com.ms.vjsharp.lang.ObjectImpl.genCastToString(o))));
+            }
+
+            public byn(DataSourceDialog a)
+            {
+                this.fxx = a;
+                // A null dialog fails here instead of at first use: calling getClass on null
+                // throws, the same null check a Java inner class makes on its outer instance.
+                if (a == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(a);
+                }
+            }
+
+            [JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+            public virtual System.Object MemberwiseClone()
+            {
+                // The J# clone helper runs first and throws CloneNotSupportedException when the
+                // object is not cloneable; only then is the shallow copy made, so the copy shares
+                // its dialog reference.
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
+                System.Object a = base.MemberwiseClone();
+                return a;
+            }
+
+            [JavaFlags(4227073)]
+            public override System.String ToString()
+            {
+                // Gives the Java-style class name and hash text, not a description of the handler.
+                System.String a = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return a;
+            }
+
+        }
+
+        /// <summary>
+        /// Converts each stored DatabaseServerOption into a list entry whose only content is its
+        /// formatted text.
+        /// </summary>
+        [JavaFlags(32), InnerAttribute(), JavaInterfaces("1;genrap/ui/compLib/base/ListFilter;")]
+        public class ServerOptionListFilter : ListFilter
+        {
+            [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
+            private DataSourceDialog dialog;
+            [JavaFlags(16)]
+            public readonly bool prettyPrintFlag;
+            
+			public virtual ListItem convert(System.Object o)
+            {
+                // Every list element must be a DatabaseServerOption; any other type throws an
+                // InvalidCastException.
+                DatabaseServerOption a = (DatabaseServerOption)o;
+                // The flag picks plain or detailed formatting, and labels come from the dialog's
+                // dictionary, so the dialog must already hold it.
+                System.String b = DataSourceWizardHelper.prettyPrint(a, this.prettyPrintFlag, this.dialog.dictionary);
+                ListItem c = ListItem.create(b, null, null, null);
+                return c;
+            }
+
+            public ServerOptionListFilter(DataSourceDialog a, System.Boolean b)
+            {
+                this.dialog = a;
+                if (a == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(a);
+                }
+                // Set once at construction; a filter cannot switch format later, so another format
+                // needs another instance.
+                this.prettyPrintFlag = b;
+            }
+
+            [JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+            public virtual System.Object MemberwiseClone()
+            {
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
+                System.Object a = base.MemberwiseClone();
+                return a;
+            }
+
+            [JavaFlags(4227073)]
+            public override System.String ToString()
+            {
+                System.String a = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return a;
+            }
+
+        }
+
+        [JavaFlags(32), InnerAttribute(), JavaInterfaces("1;ocean/common/ArgProc;")]
+        public class ChooseFromHistoryProc : ArgProc
+        {
+            [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
+            private DataSourceDialog dialog;
+            
+			/// <summary>
+			/// The parameter must be a DatabaseServerOption, normally a history list entry; the
+			/// whole option goes into the command, not just its name.
+			/// </summary>
+			public virtual void run(System.Object param)
+            {
+                this.dialog.invokeNianioCmd(DataSourceCmd.createChooseFromHistoryListCmd((DatabaseServerOption)param));
+            }
+
+            public ChooseFromHistoryProc(DataSourceDialog a)
+            {
+                this.dialog = a;
+                if (a == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(a);
+                }
+            }
+
+            [JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+            public virtual System.Object MemberwiseClone()
+            {
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
+                System.Object a = base.MemberwiseClone();
+                return a;
+            }
+
+            [JavaFlags(4227073)]
+            public override System.String ToString()
+            {
+                System.String a = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return a;
+            }
+
+        }
+
+        [JavaFlags(32), InnerAttribute(), JavaInterfaces("1;ocean/common/Proc;")]
+        public class FlipRetrieveMetaDataProc : ocean.common.Proc
+        {
+            [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
+            private DataSourceDialog dialog;
+            
+			/// <summary>
+			/// Each call inverts the retrieve-metadata setting, so two calls restore it; the
+			/// handler never sets an explicit value.
+			/// </summary>
+			public virtual void run()
+            {
+                this.dialog.invokeNianioCmd(DataSourceCmd.createFlipRetrieveMetaDataCmd());
+            }
+
+            public FlipRetrieveMetaDataProc(DataSourceDialog a)
+            {
+                this.dialog = a;
+                if (a == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(a);
+                }
+            }
+
+            [JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+            public virtual System.Object MemberwiseClone()
+            {
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
+                System.Object a = base.MemberwiseClone();
+                return a;
+            }
+
+            [JavaFlags(4227073)]
+            public override System.String ToString()
+            {
+                System.String a = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return a;
+            }
+
+        }
+
+    }
+
+}

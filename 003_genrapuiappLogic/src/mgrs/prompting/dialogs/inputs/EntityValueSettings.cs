@@ -1,0 +1,225 @@
+namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
+    public class EntityValueSettings {
+        private readonly EntityValueSettings.EntityValueHandler intf;
+
+        private readonly genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput filterExprHandle;
+
+        private readonly genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput displayExprHandle;
+
+        private readonly genrap.ui.framework.CompHandle handle;
+
+        public EntityValueSettings(genrap.ui.compLib.@base.CompsFactory cFactory, genrap.ui.lang.Dictionary dictionary, EntityValueSettings.EntityValueHandler intf, ocean.models.Model m) {
+            EntityValueSettings self = this;
+            this.intf = intf;
+            // The display input is built before the filter input because the grid layout below
+            // reads both fields; both must exist before createCompHandle runs.
+            displayExprHandle = new genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput(cFactory, dictionary, self.createDisplExprMM(), genrap.ui.appLogic.mgrs.prompting.helper.DialogHelper.createCachedFilter(m, new EntityValueSettings.DisplayExprFilter(this)), dictionary.@get(genrap.lang.helpers.LabelDictLabelKeys.getPromptEvDisplay()));
+            filterExprHandle = new genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput(cFactory, dictionary, self.createFilterExprMM(), genrap.ui.appLogic.mgrs.prompting.helper.DialogHelper.createCachedFilter(m, new EntityValueSettings.FilterExprFilter(this)), dictionary.@get(genrap.lang.helpers.LabelDictLabelKeys.getPromptEvFilter()));
+            // Built last and only once, so getCompHandle always returns the same panel holding
+            // these two inputs.
+            handle = self.createCompHandle();
+        }
+        
+        private genrap.ui.framework.CompHandle createCompHandle() {
+            // Two-row grid: row 0 holds the display expression, row 1 the filter expression;
+            // column 0 is the label-like first handle, column 1 the editor.
+            genrap.ui.framework.Panel panel = genrap.ui.framework.FrameworkCreator.createPanelWithInsets(genrap.ui.appLogic.layouts.LayoutConstsFunc.MAIN_PANEL_MARGINS, (genrap.ui.framework.Layout)new genrap.ui.appLogic.layouts.NewGridLayout());
+            panel.@add(displayExprHandle.createFirstHandle(), genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(0, 1, 0, 1, genrap.ui.appLogic.layouts.LayoutConstsFunc.VERT_GROUP_HORIZ_CONN_INSETS, 0d, 0d));
+            // Weight 1 horizontally makes column 1 take all extra width, so the editors stretch
+            // while the first column keeps its natural size.
+            panel.@add(displayExprHandle.createSecondHandle(), genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(1, 2, 0, 1, genrap.ui.appLogic.layouts.LayoutConstsFunc.VERT_GROUP_HORIZ_ZERO_INSETS, 1d, 0d));
+            // The filter row uses zero vertical insets, while the display row above uses group
+            // insets, so the two rows sit as one group.
+            panel.@add(filterExprHandle.createFirstHandle(), genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(0, 1, 1, 2, genrap.ui.appLogic.layouts.LayoutConstsFunc.VERT_ZERO_HORIZ_CONN_INSETS, 0d, 0d));
+            // This overload takes no insets argument, unlike the other three cells.
+            panel.@add(filterExprHandle.createSecondHandle(), genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(1, 2, 1, 2, 1d, 0d));
+            genrap.ui.framework.CompHandle compHandle = panel.getHandle();
+            return compHandle;
+        }
+        
+        /// <summary>
+        /// Edits from the filter input are wrapped as filter-expression commands; swapping this
+        /// with the display handler would send edits to the wrong expression.
+        /// </summary>
+        private genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput.ExpressionInputHandler createFilterExprMM() {
+            genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput.ExpressionInputHandler handler = new EntityValueSettings.FilterExprHandler(this);
+            return handler;
+        }
+
+        private genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput.ExpressionInputHandler createDisplExprMM() {
+            genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput.ExpressionInputHandler handler = new EntityValueSettings.DisplayExprHandler(this);
+            return handler;
+        }
+
+        /// <summary>
+        /// Returns the panel built in the constructor; each call yields the same handle, not a new
+        /// panel.
+        /// </summary>
+        public virtual genrap.ui.framework.CompHandle getCompHandle() {
+            genrap.ui.framework.CompHandle result = handle;
+            return result;
+        }
+        
+        [com.ms.vjsharp.cor.JavaFlags(4227077)]
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        public virtual object MemberwiseClone() {
+            // This call runs before the base copy, so any exception it throws stops the clone and
+            // nothing is returned.
+            com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
+            object clone = base.MemberwiseClone();
+            return clone;
+        }
+        
+        [com.ms.vjsharp.cor.JavaFlags(4227073)]
+        public override string ToString() {
+            string text = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
+            return text;
+        }
+        
+        [com.ms.vjsharp.cor.InnerAttribute]
+        [com.ms.vjsharp.cor.JavaFlags(32)]
+        [com.ms.vjsharp.cor.JavaInterfaces(@"1;ocean/models/Filter;")]
+        public class DisplayExprFilter : ocean.models.Filter {
+            [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+            [com.ms.vjsharp.cor.JavaFlags(32770)]
+            private EntityValueSettings outer;
+            
+            public virtual object filter(object o) {
+                object expr = ((genrap.ui.appLogic.mgrs.prompting.types.PrompSetEntityUI)(o)).getDisplayExpr();
+                return expr;
+            }
+
+            public DisplayExprFilter(EntityValueSettings outer) {
+                this.outer = outer;
+                // Calling getClass on a null outer throws at once, so an inner object is never
+                // left holding a null outer reference.
+                if (outer == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(((object)(outer)));
+                }
+            }
+        
+            [com.ms.vjsharp.cor.JavaFlags(4227077)]
+            [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+            public virtual object MemberwiseClone() {
+                com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
+                object clone = base.MemberwiseClone();
+                return clone;
+            }
+        
+            [com.ms.vjsharp.cor.JavaFlags(4227073)]
+            public override string ToString() {
+                string text = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
+                return text;
+            }
+        }
+        
+        [com.ms.vjsharp.cor.JavaFlags(32)]
+        [com.ms.vjsharp.cor.JavaInterfaces(@"1;ocean/models/Filter;")]
+        [com.ms.vjsharp.cor.InnerAttribute]
+        public class FilterExprFilter : ocean.models.Filter {
+            [com.ms.vjsharp.cor.JavaFlags(32770)]
+            [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+            private EntityValueSettings outer;
+            
+            public virtual object filter(object o) {
+                object expr = ((genrap.ui.appLogic.mgrs.prompting.types.PrompSetEntityUI)(o)).getFilterExpr();
+                return expr;
+            }
+            
+            public FilterExprFilter(EntityValueSettings outer) {
+                this.outer = outer;
+                if (outer == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(((object)(outer)));
+                }
+            }
+            
+            [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+            [com.ms.vjsharp.cor.JavaFlags(4227077)]
+            public virtual object MemberwiseClone() {
+                com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
+                object clone = base.MemberwiseClone();
+                return clone;
+            }
+            
+            [com.ms.vjsharp.cor.JavaFlags(4227073)]
+            public override string ToString() {
+                string text = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
+                return text;
+            }
+        }
+        
+        [com.ms.vjsharp.cor.JavaFlags(32)]
+        [com.ms.vjsharp.cor.InnerAttribute]
+        [com.ms.vjsharp.cor.JavaInterfaces(@"1;genrap/ui/appLogic/mgrs/prompting/dialogs/inputs/subcomps/ExpressionInput+ExpressionInputHandler;")]
+        public class FilterExprHandler : genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput.ExpressionInputHandler {
+            [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+            [com.ms.vjsharp.cor.JavaFlags(32770)]
+            private EntityValueSettings outer;
+            
+            public virtual void post(genrap.ui.appLogic.mgrs.prompting.types.ExpressionInputCmd cmd) {
+                outer.intf.post(genrap.ui.appLogic.mgrs.prompting.types.PromptSetEntityCmd.createFilterExpr(cmd));
+            }
+
+            public FilterExprHandler(EntityValueSettings outer) {
+                this.outer = outer;
+                if (outer == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(((object)(outer)));
+                }
+            }
+                        
+            [com.ms.vjsharp.cor.JavaFlags(4227077)]
+            [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+            public virtual object MemberwiseClone() {
+                com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
+                object clone = base.MemberwiseClone();
+                return clone;
+            }
+            
+            [com.ms.vjsharp.cor.JavaFlags(4227073)]
+            public override string ToString() {
+                string text = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
+                return text;
+            }
+        }
+        
+        [com.ms.vjsharp.cor.JavaFlags(32)]
+        [com.ms.vjsharp.cor.JavaInterfaces(@"1;genrap/ui/appLogic/mgrs/prompting/dialogs/inputs/subcomps/ExpressionInput+ExpressionInputHandler;")]
+        [com.ms.vjsharp.cor.InnerAttribute]
+        public class DisplayExprHandler : genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput.ExpressionInputHandler {
+            [com.ms.vjsharp.cor.JavaFlags(32770)]
+            [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+            private EntityValueSettings outer;
+            
+            public virtual void post(genrap.ui.appLogic.mgrs.prompting.types.ExpressionInputCmd cmd) {
+                outer.intf.post(genrap.ui.appLogic.mgrs.prompting.types.PromptSetEntityCmd.createDisplayExpr(cmd));
+            }
+
+            public DisplayExprHandler(EntityValueSettings outer) {
+                this.outer = outer;
+                if (outer == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(((object)(outer)));
+                }
+            }
+                        
+            [com.ms.vjsharp.cor.JavaFlags(4227077)]
+            [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+            public virtual object MemberwiseClone() {
+                com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
+                object clone = base.MemberwiseClone();
+                return clone;
+            }
+            
+            [com.ms.vjsharp.cor.JavaFlags(4227073)]
+            public override string ToString() {
+                string text = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
+                return text;
+            }
+        }
+        
+        [com.ms.vjsharp.cor.JavaInterface]
+        [com.ms.vjsharp.cor.JavaFlags(1545)]
+        public interface EntityValueHandler {
+            void post(genrap.ui.appLogic.mgrs.prompting.types.PromptSetEntityCmd cmd);
+        }
+    }
+}

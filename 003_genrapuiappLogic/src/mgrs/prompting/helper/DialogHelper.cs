@@ -1,0 +1,117 @@
+using System;
+using ocean.models;
+using ocean.common;
+using genrap.odl.intf.types.datatypes;
+using genrap.ui.appLogic.ctrls.exprcreator.types;
+using genrap.ui.appLogic.helpers;
+namespace genrap.ui.appLogic.mgrs.prompting.helper
+{
+	public class DialogHelper
+	{
+
+		public static Model createCachedFilter(Model m, Filter f)
+		{
+			// Filtering runs first; the cache sits on top, so each filtered value is kept and
+			// later reads compare entries by equality.
+			Model _result = new CachedModel(new FilterModel(m, f), Comparators.getEqualsComparator());
+			return _result;
+		}
+
+		public static Model getNegatedBoolOptionModel(Model boolM)
+		{
+			Model _result = getBoolOptionModel(boolM, true);
+			return _result;
+		}
+
+		public static Model getBoolOptionModel(Model boolM)
+		{
+			Model _result = getBoolOptionModel(boolM, false);
+			return _result;
+		}
+
+		private static Model getBoolOptionModel(Model boolM, bool negate)
+		{
+            // The source model is left untouched; the returned model shows each yes/no value as a
+            // display option, flipped first when negate is true.
+            Model _result = new FilterModel(boolM, new BoolOptionFilter(negate));
+            return _result;
+		}
+
+		public class BoolOptionFilter : Filter
+		{
+
+			public readonly bool negated;
+
+			public virtual object filter(object o)
+			{
+				// Each value must be a java.lang.Boolean; any other type throws an
+				// InvalidCastException here.
+				java.lang.Boolean _val = (java.lang.Boolean)o;
+				if (negated)
+				{
+					_val = BoolOptionHelper.negate(_val);
+				}
+				object _result = BoolOptionHelper.getOption(_val);
+				return _result;
+			}
+
+			public BoolOptionFilter(bool negated)
+			{
+				this.negated = negated;
+			}
+		}
+
+		/// <summary>
+		/// Integer, boolean, decimal, string and datetime each map to the matching result type; an
+		/// error type and any other type both throw.
+		/// </summary>
+		public static ExpressionCreatorReturnType convertType(DataType paramType)
+		{
+			ExpressionCreatorReturnType resultType;
+			if (paramType.isInteger())
+			{
+				resultType = ExpressionCreatorReturnType.createInteger();
+			}
+			else
+			{
+				if (paramType.isBoolean())
+				{
+					resultType = ExpressionCreatorReturnType.createBoolean();
+				}
+				else
+				{
+					if (paramType.isDecimal())
+					{
+						resultType = ExpressionCreatorReturnType.createDecimal();
+					}
+					else
+					{
+						if (paramType.isString())
+						{
+							resultType = ExpressionCreatorReturnType.createString();
+						}
+						else
+						{
+							if (paramType.isDatetime())
+							{
+								resultType = ExpressionCreatorReturnType.createDatetime();
+							}
+							else
+							{
+								if (paramType.isError())
+								{
+									throw Err.err();
+								}
+								else
+								{
+									throw Err.errM(paramType);
+								}
+							}
+						}
+					}
+				}
+			}
+			return resultType;
+		}
+	}
+}

@@ -1,0 +1,247 @@
+using System;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+using com.ms.vjsharp.util;
+using genrap.config.ui.types;
+using genrap.ui.framework.types;
+using ocean.common;
+namespace genrap.ui.appLogic.resources{
+	/// <summary>
+	/// Holder of the designer's icon images plus a single lookup, convert, that loads an image by
+	/// icon kind. Nothing in this class assigns the static fields below and it declares no static
+	/// constructor, so code that reads them here gets null. Code that needs an icon should call
+	/// convert with the matching IconType instead.
+	/// </summary>
+	public class IconsFunc : Object{
+		/// <summary>
+		/// Static readonly fields of a reference type start as null. They can be assigned only in a
+		/// static initializer or static constructor of this class, never from outside it, so these
+		/// fields can't be filled in later by other code.
+		/// </summary>
+		static public readonly Image NEW_FILE;
+		static public readonly Image OPEN_FILE;
+		static public readonly Image SAVE_FILE;
+		static public readonly Image GENERATE_PDF;
+		static public readonly Image PRINT;
+		static public readonly Image PREVIEW;
+		static public readonly Image CUT;
+		static public readonly Image COPY;
+		static public readonly Image PASTE;
+		static public readonly Image UNDO;
+		static public readonly Image REDO;
+		static public readonly Image TABLE;
+		static public readonly Image PREV_PAGE;
+		static public readonly Image NEXT_PAGE;
+		static public readonly Image FIRST;
+		static public readonly Image PREVIOUS;
+		static public readonly Image NEXT;
+		static public readonly Image LAST;
+		static public readonly Image TORCH;
+		static public readonly Image SHOW_BODIES;
+		static public readonly Image PILCROW_SIGN;
+		static public readonly Image SHOW_LINES;
+		static public readonly Image SORT_ASCENDING;
+		static public readonly Image SORT_DESCENDING;
+		static public readonly Image FOLDER;
+		static public readonly Image COLUMN;
+		static public readonly Image ADDED_COLUMN;
+		static public readonly Image GRID;
+		static public readonly Image RELATED_GRID;
+		static public readonly Image ADDED_RELATED_GRID;
+		static public readonly Image FUNCTION_GRID;
+		static public readonly Image NEW_COND_SEL;
+		static public readonly Image EDIT;
+		static public readonly Image UP;
+		static public readonly Image DOWN;
+		static public readonly Image DELETE;
+		static public readonly Image EXPRESSION_CREATOR;
+		static public readonly Image DATE;
+		static public readonly Image NUM;
+		static public readonly Image BOOL;
+		static public readonly Image STRING;
+		static public readonly Image BOLD;
+		static public readonly Image ITALIC;
+		static public readonly Image UNDERLINE;
+		static public readonly Image ALIGN_LEFT;
+		static public readonly Image ALIGN_CENTER;
+		static public readonly Image ALIGN_RIGHT;
+		static public readonly Image ALIGN_JUSTIFY;
+		static public readonly Image DETAILS_INFO;
+		static public readonly Image BORDER_ALL;
+		static public readonly Image BORDER_OUTER;
+		static public readonly Image BORDER_INNER;
+		static public readonly Image BORDER_NONE;
+		static public readonly Image BORDER_TOP;
+		static public readonly Image BORDER_HORIZ_INNER;
+		static public readonly Image BORDER_BOTTOM;
+		static public readonly Image BORDER_LEFT;
+		static public readonly Image BORDER_VERT_INNER;
+		static public readonly Image BORDER_RIGHT;
+		static public readonly Image GREEN_TICK;
+		static public readonly Image REFRESH;
+		static public readonly Image TOOLBAR_SPACE;
+		static public readonly Image CELL_ALIGN_TOP_LEFT;
+		static public readonly Image CELL_ALIGN_TOP_CENTER;
+		static public readonly Image CELL_ALIGN_TOP_RIGHT;
+		static public readonly Image CELL_ALIGN_MIDDLE_LEFT;
+		static public readonly Image CELL_ALIGN_MIDDLE_CENTER;
+		static public readonly Image CELL_ALIGN_MIDDLE_RIGHT;
+		static public readonly Image CELL_ALIGN_BOTTOM_LEFT;
+		static public readonly Image CELL_ALIGN_BOTTOM_CENTER;
+		static public readonly Image CELL_ALIGN_BOTTOM_RIGHT;
+		static public readonly Image INSERT;
+		static public readonly Image INSERT_AS;
+		static public readonly Image LBLUE_PLUS;
+		static public readonly Image SIGMA_FOLIO;
+		static public readonly Image SIGMA;
+		static public readonly Image AVG;
+		static public readonly Image MIN;
+		static public readonly Image MAX;
+		static public readonly Image COUNT;
+		static public readonly Image EXISTS;
+		static public readonly Image PARAM_FROM_LIST;
+		static public readonly Image LIST;
+		static public readonly Image VALUE;
+		static public readonly Image FUNCTION;
+		static public readonly Image BULLET_ARROW;
+		static public readonly Image FIND;
+		static public readonly Image BULLET;
+		static public readonly Image LEFT_TO_RIGHT_PAR;
+		static public readonly Image RIGHT_TO_LEFT_PAR;
+		static public readonly Image XLS;
+		static public readonly Image GROUP;
+		static public readonly Image EYE;
+		static public readonly Image ADDED_GRID;
+		static public readonly Image CHART;
+		static public readonly Image WORKAROUND;
+		static public readonly Image REPOSITORY_NEW;
+		static public readonly Image REPOSITORY_OPEN;
+		static public readonly Image REPOSITORY_SAVE;
+		static public readonly Image CHART_PROPERTIES;
+		static public readonly Image ADD_ODDL_PARAM;
+		static public readonly Image COLUMN_WITH_UFNAME;
+		static public readonly Image GRID_WITH_UFNAME;
+		static public readonly Image RELATED_GRID_WITH_UFNAME_ONE_MANY;
+		static public readonly Image FUNCTION_GRID_WITH_UFNAME;
+		static public readonly Image RELATED_GRID_ONE_MANY;
+		static public readonly Image RELATED_GRID_ONE_ONE;
+		static public readonly Image ADDED_RELATED_GRID_ONE_MANY;
+		static public readonly Image ADDED_RELATED_GRID_ONE_ONE;
+		static public readonly Image RELATED_GRID_WITH_UFNAME_ONE_ONE;
+		static public readonly Image REPOSITORY_NEW_DIR;
+		static public readonly Image REPOSITORY_EDIT_REPORT;
+		static public readonly Image REPOSITORY_NEW_REPORT;
+		static public readonly Image REPOSITORY_DELETE;
+		static public readonly Image REPOSITORY_GOTO_LINK;
+		static public readonly Image ADD_LINK;
+		static public readonly Image ANCHOR;
+		static public readonly Image EXPRESSION;
+		static public readonly Image GENERATE_PS;
+		static public readonly Image EXISTS_DEL;
+		static public readonly Image SIGMA_DEL;
+		static public readonly Image AVG_DEL;
+		static public readonly Image MIN_DEL;
+		static public readonly Image MAX_DEL;
+		static public readonly Image COUNT_DEL;
+		static public readonly Image SHOW_AGGREGATION;
+		static public readonly Image BARCODE;
+		static public readonly Image ADDED_GRID_WITH_UF_NAME;
+		static public readonly Image HELP;
+		static public readonly Image INSERT_IMAGE;
+		static public readonly Image HTML_IMPORT;
+		static public readonly Image HTML_EXPORT;
+		static public readonly Image EXCEL_PREVIEW;
+		static public readonly Image HEADER_FOOTER;
+		static public readonly Image CHART_TO_LISTING;
+		static public readonly Image LISTING_TO_CHART;
+		static public readonly Image FORMAT_FONT;
+		static public readonly Image FORMAT_PARAGRAPH;
+		static public readonly Image INSERT_COLUMN_AFTER;
+		static public readonly Image INSERT_COLUMN_BEFORE;
+		static public readonly Image INSERT_ROW_ABOVE;
+		static public readonly Image INSERT_ROW_BELOW;
+		static public readonly Image BAR_CHART_ICON;
+		static public readonly Image STACKED_BAR_CHART_ICON;
+		static public readonly Image PIE_CHART_ICON;
+		static public readonly Image LINE_CHART_ICON;
+		static public readonly Image CHART_3D_CHANGER;
+		static public readonly Image CHART_TITLE_EDIT;
+		static public readonly Image CHART_LEGEND_EDIT;
+		static public readonly Image CHART_BACKGROUND_EDIT;
+		static public readonly Image CHART_X_AXIS_EDIT;
+		static public readonly Image CHART_Y_AXIS_EDIT;
+		static public readonly Image CHART_X_AXIS_LABELS_EDIT;
+		static public readonly Image CHART_Y_AXIS_LABELS_EDIT;
+		static public readonly Image CHART_DATA_AREA_EDIT;
+		static public readonly Image CHART_V_GRIDLINES_EDIT;
+		static public readonly Image CHART_H_GRIDLINES_EDIT;
+		static public readonly Image CHART_V_WALL_EDIT;
+		static public readonly Image CHART_H_WALL_EDIT;
+		static public readonly Image CHART_SERIES_EDIT;
+		static public readonly Image CHART_TITLE_DELETE;
+		static public readonly Image CHART_LEGEND_DELETE;
+		static public readonly Image CHART_BACKGROUND_DELETE;
+		static public readonly Image CHART_X_AXIS_DELETE;
+		static public readonly Image CHART_Y_AXIS_DELETE;
+		static public readonly Image CHART_X_AXIS_LABELS_DELETE;
+		static public readonly Image CHART_Y_AXIS_LABELS_DELETE;
+		static public readonly Image CHART_DATA_AREA_DELETE;
+		static public readonly Image CHART_V_GRIDLINES_DELETE;
+		static public readonly Image CHART_H_GRIDLINES_DELETE;
+		static public readonly Image CHART_V_WALL_DELETE;
+		static public readonly Image CHART_H_WALL_DELETE;
+		static public readonly Image CHART_DATA;
+		static public readonly Image GROUP_ICON;
+		static public readonly Image UNGROUP_ICON;
+		static public readonly Image TOOLBAR_FONT_COLOR_CHOOSER_ICON;
+		static public readonly Image TOOLBAR_FONT_BACKGROUND_COLOR_CHOOSER_ICON;
+		static public readonly Image TOOLBAR_BORDER_LINE_COLOR_CHOOSER_ICON;
+		static public readonly Image RTF_ICON;
+		static public readonly Image UFS_FILTER_CANCEL_FILTERING;
+		static public readonly Image UFS_FILTER_SETTINGS_ICON;
+		static public readonly Image PROMPT_FOR_ALL;
+		static public readonly Image SPLIT_CELL;
+		static public readonly Image MERGE_CELLS;
+		static public readonly Image REPORT_EXPR;
+		static public readonly Image UNSUPPORTED_EXPR;
+		static public readonly Image INTERNAL_EXPR;
+		/// <summary>
+		/// Looks up the resource name for the given icon kind and loads the image under that name.
+		/// Each call calls Image.create again; this class keeps no cache, so callers that want to
+		/// reuse an image must hold on to the result. A kind with no name mapping makes
+		/// convertToString throw before Image.create is reached. Whatever Image.create does with a
+		/// name that has no matching resource passes straight through to the caller.
+		/// </summary>
+		static public Image convert(IconType type){
+			// Only the name string links an icon kind to its image file. Renaming a resource means
+			// changing the string in IconTypeConverterFunc as well.
+			Image imageFromName = Image.create(IconTypeConverterFunc.convertToString(type));
+			return imageFromName;
+		}
+		/// <summary>
+		/// The Java-style clone hook. It first calls ObjectImpl.clone, then does a shallow
+		/// member-wise copy. The class has no instance fields, so the copy carries no state.
+		/// </summary>
+		[JavaFlags(4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		public new virtual Object MemberwiseClone(){
+			ObjectImpl.clone((Object)this);
+			Object jLOclone = base.MemberwiseClone();
+			return jLOclone;
+		}
+		/// <summary>
+		/// Delegates to the Java-side object string form, not the .NET default type name.
+		/// </summary>
+		[JavaFlags(4227073)]
+		public override String ToString(){
+			String stringValue = ObjectImpl.jloToString((Object)this);
+			return stringValue;
+		}
+		/// <summary>
+		/// The class has only static behaviour that matters, but the public constructor stays so
+		/// existing callers that create an instance still compile.
+		/// </summary>
+		public IconsFunc(){
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using com.ms.vjsharp.cor;
+using genrap.melvoro.types;
+namespace genrap.ui.appLogic.ufscomp{
+    
+    
+    public class UFSOptionsHelper
+    {
+        /// <summary>
+        /// Never assigned in the shown code, so getDefaultUFNUserOptions passes whatever value the
+        /// field holds to createCustom.
+        /// </summary>
+        private static readonly genrap.melvoro.types.CustomOptions userModeOptions;
+        
+        /// <summary>
+        /// Builds a fresh options value on every call, so callers do not share one instance.
+        /// </summary>
+        public static genrap.melvoro.types.UFSLorveNorions getDefaultUFNOptions()
+        {
+            genrap.melvoro.types.UFSLorveNorions out_Renamed = genrap.melvoro.types.UFSLorveNorions.create(genrap.melvoro.types.UFSWorkingMode.createFullEdit(), genrap.melvoro.types.PropertiesOptions.createNone());
+            return out_Renamed;
+        }
+        
+        /// <summary>
+        /// Differs from getDefaultUFNOptions only in the working mode, which is custom and driven
+        /// by userModeOptions.
+        /// </summary>
+        public static genrap.melvoro.types.UFSLorveNorions getDefaultUFNUserOptions()
+        {
+            genrap.melvoro.types.UFSLorveNorions out_Renamed = genrap.melvoro.types.UFSLorveNorions.create(genrap.melvoro.types.UFSWorkingMode.createCustom(userModeOptions), genrap.melvoro.types.PropertiesOptions.createNone());
+            return out_Renamed;
+        }
+        
+        public static genrap.melvoro.types.CustomOptions getDefaultTreeViewOptions()
+        {
+            // The argument order must match CustomOptions.create exactly, because most arguments
+            // are unlabeled booleans and swapping two still compiles.
+            genrap.melvoro.types.CustomOptions out_Renamed = genrap.melvoro.types.CustomOptions.create(true, genrap.melvoro.types.AddUFNames.createAuto(), true, true, true, genrap.melvoro.types.ShowUFNames.create(true, genrap.melvoro.types.SeparateUFN.createBoth(), true, true, true, true), true, true, genrap.melvoro.types.ShowParams.createFolder(), genrap.melvoro.types.ShowUserDefRel.create(false, true), true, true, true, false);
+            return out_Renamed;
+        }
+        
+        public virtual object MemberwiseClone()
+        {
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
+            System.Object o = base.MemberwiseClone();
+            return o;
+        }
+        
+        public override string ToString()
+        {
+            string out_Renamed = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
+            return out_Renamed;
+        }
+    }
+}

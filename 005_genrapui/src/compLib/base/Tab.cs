@@ -1,0 +1,42 @@
+namespace genrap.ui.compLib.@base
+{
+    using genrap.ui.framework;
+    using genrap.ui.framework.types;
+    using ocean.common;
+    using ocean.models;
+
+    public class Tab
+    {
+        public readonly ImageOption image;
+
+        public readonly CompHandle handle;
+
+        public readonly Model nameM;
+
+        public Tab(Model nameM, ImageOption image, CompHandle handle)
+        {
+            // The name model must hold a string, because the cast throws otherwise. The checks run
+            // before any field is assigned.
+            Err.errN((object)(string)nameM.get(), (object)image, (object)handle);
+            this.nameM = nameM;
+            this.image = image;
+            this.handle = handle;
+        }
+
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        [com.ms.vjsharp.cor.JavaFlags(4227077)]
+        public virtual new object MemberwiseClone()
+        {
+            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            object TempObject1 = base.MemberwiseClone();
+            return TempObject1;
+        }
+
+        [com.ms.vjsharp.cor.JavaFlags(4227073)]
+        public override string ToString()
+        {
+            string TempObject0 = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+            return TempObject0;
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+namespace genrap
+{
+	namespace manip
+	{
+		namespace impl
+		{
+			/// <summary>
+			/// Marks the class as implementing the Java interface GridManip for the J# runtime.
+			/// </summary>
+			[com.ms.vjsharp.cor.JavaInterfaces("1;genrap/manip/intf/GridManip;")]
+			public class GridManipImpl : genrap.manip.intf.GridManip
+			{
+				public virtual genrap.manip.intf.types.ManipResult toggleBreakRows(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets)
+				{
+					// Here the toggle runs before the report is validated, unlike insertDetailRow,
+					// which validates first; the validation therefore sees the already edited
+					// report.
+					genrap.manip.impl.types.NewManipResult res = genrap.manip.impl.simple.GridAvoidBreakRows.toggleBreakRows(report, sel);
+					genrap.manip.impl.validator.Validator.validate(report, breaks, sel);
+					// The result is validated only after conversion, so the check sees the
+					// caller's line breaks and carets, not the internal result.
+					genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(res, breaks, carets));
+					return result;
+				}
+				
+				
+				public virtual genrap.manip.intf.types.ManipResult insertDetailRow(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets)
+				{
+					// Validates report, breaks and selection before inserting, so the insert
+					// starts from a checked schema.
+					genrap.manip.impl.validator.Validator.validate(report, breaks, sel);
+					genrap.manip.impl.types.NewManipResult res = genrap.manip.impl.complex.DetailRowInserter.insertDetailRow(report, sel);
+					genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(res, breaks, carets));
+					return result;
+				}
+				
+				
+				public GridManipImpl()
+				{
+				}
+				
+				
+				/// <exception cref="java.lang.CloneNotSupportedException"></exception>
+				[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)]
+				public virtual object MemberwiseClone()
+				{
+					// Runs the runtime's Java clone step before the shallow copy is made.
+					com.ms.vjsharp.lang.ObjectImpl.clone(this);
+					object result = base.MemberwiseClone();
+					return result;
+				}
+				
+				
+				[com.ms.vjsharp.cor.JavaFlags(4227073)]
+				public override System.String ToString()
+				{
+					System.String example = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
+					return example;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using elmevio.geom.data;
+using elmevio.geom.data.types;
+using elmevio.geom.rdom.intf;
+using elmevio.reportschema.document;
+
+namespace elmevio.geom.rdom.impl
+{
+/// <summary>
+/// Page break node; holds no content, only parent and data context for visibility checks.
+/// </summary>
+public class PageBrNodeImpl : RDOM.PageBrNode {
+
+    private readonly ContentElemNodeImpl parent;
+    private readonly DataContext data;
+    
+    public PageBrNodeImpl(
+        ContentElemNodeImpl parent,
+        DataContext data
+    ) {
+        this.parent = parent;
+        this.data = data;
+    }
+
+    public virtual RDOM.ContentElemNode getParent() {
+        return parent;
+    }
+
+    public virtual bool isHidden(RSContentModifierArray modifiers, ExprValues selValues) {
+        return this.data.haveHiddenEfect(modifiers, selValues);
+    }
+}
+}

@@ -1,0 +1,97 @@
+namespace elmevio.odl_sql.engine.planner.common {
+    /// <summary>
+    /// Wraps a list of query parts as a stack whose top is the last list element; the alias
+    /// generator and device context travel with every part read from it.
+    /// </summary>
+    public class CoreStack {
+        private readonly elmevio.odl_sql.device.ODDL oddl;
+        private readonly elmevio.odl.meta.fog.AliasGen gen;
+        private elmevio.odl_sql.engine.planner.types.Cores cores;
+        private CoreStack(elmevio.odl_sql.engine.planner.types.Cores cores, elmevio.odl_sql.device.ODDL oddl, elmevio.odl.meta.fog.AliasGen gen) {
+            this.cores = cores;
+            this.oddl = oddl;
+            this.gen = gen;
+        }
+        public static elmevio.odl_sql.engine.planner.common.CoreStack wrap(elmevio.odl_sql.engine.planner.types.Cores cores, elmevio.odl_sql.device.ODDL oddl, elmevio.odl.meta.fog.AliasGen gen) {
+            elmevio.odl_sql.engine.planner.common.CoreStack result = new elmevio.odl_sql.engine.planner.common.CoreStack(cores, oddl, gen);
+            return result;
+        }
+        public virtual elmevio.odl_sql.engine.planner.types.Cores unwrap() {
+            elmevio.odl_sql.engine.planner.types.Cores result = this.cores;
+            return result;
+        }
+        public virtual elmevio.odl_sql.engine.planner.common.CoreObj getCore(int coreRef) {
+            // References count from the top: coreRef 0 is the last element, so with 3 parts
+            // coreRef 2 maps to index 0.
+            int ix = this.cores.size() - 1 - coreRef;
+            elmevio.odl_sql.engine.planner.common.CoreObj result = elmevio.odl_sql.engine.planner.common.CoreObj.wrap(this.cores.get(ix), this.oddl, this.gen);
+            return result;
+        }
+        public virtual void setCore(int coreRef, elmevio.odl_sql.engine.planner.common.CoreObj core) {
+            int ix = this.cores.size() - 1 - coreRef;
+            // The list is replaced rather than changed in place, so a list obtained earlier from
+            // unwrap keeps its old contents.
+            this.cores = this.cores.put(ix, core.unwrap());
+        }
+        public virtual void push(elmevio.odl_sql.engine.planner.common.CoreObj obj) {
+            this.cores = this.cores.add(obj.unwrap());
+        }
+        public virtual elmevio.odl_sql.device.ODDL getODDL() {
+            elmevio.odl_sql.device.ODDL result = this.oddl;
+            return result;
+        }
+        /// <summary>
+        /// Precondition: the stack is not empty, otherwise lastIx is -1.
+        /// </summary>
+        public virtual elmevio.odl_sql.engine.planner.common.CoreObj pop() {
+            int lastIx = this.cores.size() - 1;
+            elmevio.odl_sql.engine.planner.types.Core top = this.cores.get(lastIx);
+            this.cores = this.cores.remove(lastIx);
+            elmevio.odl_sql.engine.planner.common.CoreObj result = elmevio.odl_sql.engine.planner.common.CoreObj.wrap(top, this.oddl, this.gen);
+            return result;
+        }
+        public static elmevio.odl_sql.engine.planner.common.CoreStack create(elmevio.odl_sql.engine.planner.common.CoreObj core) {
+            // The new stack takes its device context and alias generator from the part it starts
+            // with.
+            elmevio.odl_sql.engine.planner.common.CoreStack result = elmevio.odl_sql.engine.planner.common.CoreStack.wrap(elmevio.odl_sql.engine.planner.types.Cores.EMPTY.add(core.unwrap()), core.getODDL(), core.getAliasGen());
+            return result;
+        }
+        public static elmevio.odl_sql.engine.planner.common.CoreStack createEmpty(elmevio.odl_sql.device.ODDL oddl, elmevio.odl.meta.fog.AliasGen gen) {
+            elmevio.odl_sql.engine.planner.common.CoreStack result = elmevio.odl_sql.engine.planner.common.CoreStack.wrap(elmevio.odl_sql.engine.planner.types.Cores.EMPTY, oddl, gen);
+            return result;
+        }
+        public virtual void popInto(elmevio.odl_sql.engine.planner.common.CoreObj core) {
+            core.set(this.pop());
+        }
+        public override string ToString() {
+            string res = "CoreStack[";
+            int i;
+            // Prints top first, so the label stack[0] matches coreRef 0 as used by getCore.
+            for (i = this.cores.size() - 1; i >= 0; i -= 1) {
+                if (this.cores.size() >= 1) {
+                    res = new java.lang.StringBuffer().append(res).append("\n").ToString();
+                }
+                res = new java.lang.StringBuffer().append(res).append("  stack[").append(this.cores.size() - i - 1).append("] : ").append((object)this.cores.get(i)).ToString();
+            }
+            if (this.cores.size() >= 1) {
+                res = new java.lang.StringBuffer().append(res).append("\n").ToString();
+            }
+            res = new java.lang.StringBuffer().append(res).append("]").ToString();
+            string result = res;
+            return result;
+        }
+        public virtual elmevio.odl.meta.fog.AliasGen getAliasGen() {
+            elmevio.odl.meta.fog.AliasGen result = this.gen;
+            return result;
+        }
+        [com.ms.vjsharp.cor.JavaFlags(4227077)]
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        public virtual object MemberwiseClone() {
+            // Called for the Java clone contract, which can throw CloneNotSupportedException; the
+            // returned object is a shallow copy.
+            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            object copy = base.MemberwiseClone();
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace genrap.geom.converter.txt
+{
+public  class TXTConverter
+{
+		/// <summary>
+		/// Converts the whole report content; the result starts from an empty buffer and uses
+		/// newline as the final separator, since the report is not inside a table.
+		/// </summary>
+		public static  string convertToTXT(genrap.geom.converter.evdom.intf.EVDOM.EVReport evReport)
+	{
+	        string res = genrap.geom.converter.txt.converters.TxtReportConverter.walk(evReport.getContent());
+	        return res;
+	}
+}
+}

@@ -1,0 +1,49 @@
+using java.lang;
+using genrap.geom.common;
+using genrap.geom.arrays.types;
+
+namespace genrap.geom.layout.translator.ligaturizer
+{
+	public class LigaturesData
+	{
+		/// <summary>
+		/// Returns null when the pattern is absent. LIG_KEYS must be sorted by ordinal comparison,
+		/// the same order used in the search.
+		/// </summary>
+		private static Character tryGetProperty(StringList KEYS, IntList VALS, string pattern)
+		{
+			Integer i = tryGetIndex(KEYS, pattern);
+			return i != null ? new Character((char) VALS.get(i.intValue())) : null;
+		}
+		public static Character tryGetLigature(string str)
+		{
+			Character ligature = tryGetProperty(LIG_KEYS, LIG_VALUES, str);
+			return ligature;
+		}
+		/// <summary>
+		/// As with the mirror search, on duplicate keys the highest matching index is returned.
+		/// </summary>
+		private static Integer tryGetIndex(StringList arr, string ch)
+		{
+			int f = 0, l = arr.size() - 1;
+			Integer pos = null;
+			while (f <= l)
+			{
+				int c = (f + l)/2;
+				int cmpRes = string.CompareOrdinal(ch, arr.get(c));
+				if (cmpRes < 0)
+					l = c - 1;
+				else if (cmpRes > 0)
+					f = c + 1;
+				else
+				{
+					f = c + 1;
+					pos = new Integer(c);
+				}
+			}
+			return pos;
+		}
+		private static readonly StringList LIG_KEYS;
+		private static readonly IntList LIG_VALUES;
+	}
+}

@@ -1,0 +1,51 @@
+using genrap.htmlparser.resourcereader;
+using genrap.htmlparser.parser.html;
+using genrap.htmlparser.parser.css;
+using genrap.htmlparser.parser.css.intf;
+using genrap.htmlparser.parser.html.intf;
+using genrap.htmlparser.runtimefactory;
+using genrap.convertschema;
+using genrap.reportschema.@base;
+
+namespace genrap.htmlparser
+{
+	using Err = ocean.common.Err;
+	/// <summary>
+	/// Holds the HTML parser, a CSS expander built from the CSS parser, and the download queue.
+	/// </summary>
+	public class HTMLParser
+	{
+		private ParserHtml htmlParser;
+		private genrap.htmlparser.parser.css.CSSNodeExpander cssNodeExpander;
+		private ocean.common.ProcQueue downloadQueue;
+		public HTMLParser(ParserHtml htmlParser, CSSParser cssParser, ocean.common.ProcQueue downloadQueue)
+		{
+			this.htmlParser = htmlParser;
+			this.cssNodeExpander = new genrap.htmlparser.parser.css.CSSNodeExpander(cssParser);
+			this.downloadQueue = downloadQueue;
+		}
+		
+		/// <summary>
+		/// Collects every downloaded resource that reads as an image, keyed by the resource key. A
+		/// resource that does not read as an image is skipped without an error.
+		/// </summary>
+		private static Resources extractImages(DownloadedResources d, ImageReader image)
+		{
+			Resources result = Resources.EMPTY;
+			{
+				System.Collections.IEnumerator i_14 = d.getAll().GetEnumerator();
+				while (i_14.MoveNext())
+				{
+					DownloadedResource kv = (DownloadedResource) i_14.Current;
+					Err.errN(kv);
+					RSImage img = image.tryReadImage(kv.getValue());
+					if (img != null)
+					{
+						result = result.put(genrap.convertschema.Resource.create(kv.getKey(), img));
+					}
+				}
+			}
+			return result;
+		}
+	}
+}

@@ -1,0 +1,54 @@
+namespace genrap.manip.impl {
+	using com.ms.vjsharp.cor;
+	using genrap.manip.impl.shape;
+	using genrap.manip.impl.simple;
+	using genrap.manip.impl.validator;
+	using genrap.manip.intf;
+	using genrap.manip.intf.types;
+	using genrap.reportschema;
+	using genrap.reportschema.document;
+	using genrap.reportschema.selAndPtrs;
+
+	/// <summary>
+	/// Applies and reads text, border and background styles for a selection.
+	/// </summary>
+	[JavaInterfaces("1;genrap/manip/intf/StyleManip;")]
+	public class StyleManipImpl : StyleManip {
+		/// <summary>
+		/// Each apply method checks the report, line breaks and selection before styling, and
+		/// checks the converted result afterwards, so a style never returns unchecked.
+		/// </summary>
+		public virtual ManipResult applyStyle(ManipParStyle modifier, ReportSchema report, RSSel sel, RSLinePtrs breaks, RSDualCaretArray carets) {
+			Validator.validate(report, breaks, sel);
+			ComposedResult result = StyleImpl.apply(report, sel, modifier);
+			ManipResult ret = Validator.validate(ResultConverter.convert(result, breaks, carets));
+			return ret;
+		}
+
+		/// <summary>
+		/// The font style passed in may be null, as its name says; it is handed on unchanged.
+		/// </summary>
+		public virtual ManipStyle getSelectionStyle(ReportSchema report, RSSel sel, ManipFontStyle styleOrNull) {
+			Validator.validate(report, sel);
+			ManipStyle ret;
+			ret = StyleImpl.getSelectionStyle(report, sel, styleOrNull);
+			return ret;
+		}
+
+		public virtual ManipResult applyBorderStyle(ModifierForBorder modifier, ReportSchema report, RSSel sel, RSLinePtrs breaks, RSDualCaretArray carets) {
+			Validator.validate(report, breaks, sel);
+            ComposedResult result;
+            result = BorderStyleManipImpl.applyBorderStyle(modifier, report, sel);
+            ManipResult ret = Validator.validate(ResultConverter.convert(result, breaks, carets)); 
+            return ret;
+		}
+
+		public virtual ManipResult applyBackgroundStyle(BackgroundStyleModifier modifier, ReportSchema report, RSSel sel, RSLinePtrs breaks, RSDualCaretArray carets) {
+			Validator.validate(report, breaks, sel);
+            ComposedResult result;
+            result = BackgroundStyleManipImpl.applyBackgroundStyle(modifier, report, sel);
+            ManipResult ret = Validator.validate(ResultConverter.convert(result, breaks, carets));
+            return ret;
+		}
+	}
+}

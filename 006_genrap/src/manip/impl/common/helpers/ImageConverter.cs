@@ -1,0 +1,23 @@
+using genrap.reportschema.@base;
+using genrap.reportschema.document;
+
+namespace genrap.manip.impl.common.helpers
+{
+	public class ImageConverter
+	{
+		/// <summary>
+		/// Chart images only hold pixel sizes, so the display width and height are set to the same
+		/// values in pixels.
+		/// </summary>
+		public static RSImage RSChartImageToRSImage(RSChartImage image)
+		{
+			RSImage result = RSImage.create(image.getWidth(), image.getHeigth(), LengthHelper.createPx(image.getWidth()), LengthHelper.createPx(image.getHeigth()), image.getData());
+			return result;
+		}
+		public static RSChartImage RSImageToRSChartImage(RSImage image)
+		{
+			RSChartImage result = RSChartImage.create(image.getWidth(), image.getHeigth(), image.getData());
+			return result;
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using genrap;
+using genrap.manip.impl.err;
+using genrap.odl.intf.types.query;
+
+namespace genrap.manip.impl.complex.common
+{
+    /// <summary>
+    /// Helpers that merge or strip expression dictionaries, returning the updated dictionary.
+    /// </summary>
+    public class ExprDictHelper
+    {
+        
+        public static ExprDict concat(ExprDict exprs, ExprDict exprsToInline)
+        {
+            // Entries are put in order, so an entry to inline replaces any existing entry with the
+            // same key, depending on the put semantics of ExprDict.
+            foreach (NamedExpr expr in exprsToInline.getAll())
+            {
+                if (expr == null)
+                {
+                    throw ManipErrors.internalError();
+                }
+                
+                exprs = exprs.put(expr);
+            }
+            
+            {
+                ExprDict result = exprs;
+                return result;
+            }
+        }
+        
+        /// <summary>
+        /// Removes entries by id, so only each expression's id matters here, not its body.
+        /// </summary>
+        public static ExprDict remove(ExprDict exprs, ExprDict exprsToRemove)
+        {
+            foreach (NamedExpr expr in exprsToRemove.getAll())
+            {
+                if (expr == null)
+                {
+                    throw ManipErrors.internalError();
+                }
+                
+                exprs = exprs.remove(expr.getId());
+            }
+            
+            {
+                ExprDict result = exprs;
+                return result;
+            }
+        }
+        
+        public ExprDictHelper()
+        {
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using genrap.reportschema.selAndPtrs;
+using genrap.manip.impl.shape.mappers;
+namespace genrap.manip.impl.shape.impl
+{
+	public class MapCaretHelper
+	{
+		/// <summary>
+		/// Maps the caret with a group-by mapper built from the pointer and position.
+		/// </summary>
+		public static RSCaret mapCaretGroupBy(RSCaret caret, RSReportContPtr ptr, int pos)
+		{
+			
+			MapperGroupBy mapper = new MapperGroupBy(ptr, pos);
+			RSCaret retCaret = mapper.map(caret);
+			return retCaret;
+		}
+		
+		/// <summary>
+		/// Same as mapCaretGroupBy, but the ungroup mapper also takes an element pointer.
+		/// </summary>
+		public static RSCaret mapCaretUngroup(RSCaret caret, RSReportContPtr ptr, int pos, RSContentElemPtr elemPtr)
+		{
+			
+			MapperUngroup mapper = new MapperUngroup(ptr, pos, elemPtr);
+			RSCaret retCaret = mapper.map(caret);
+			return retCaret;
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using genrap.odl.intf.types.expr;
+using genrap.odl.intf.types.expr.execenv.vsqlenv;
+using genrap.odl.intf.types.query;
+
+using ocean.common;
+
+namespace genrap.odl.helpers {
+  public class QueryPrettyPrinter {
+    //------------------------------------------------------------
+    public static string print(RSQuery query) {
+      // Each call builds a fresh ODL object just to print.
+      string result = ODLFactory.create().print(query);
+      return result;
+    }
+
+    //------------------------------------------------------------
+    public static string print(ForExpr fexpr) {
+      string result = ODLFactory.create().print(fexpr);
+      return result;
+    }
+  }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Generic;//uses import
+using System.Text;//uses import
+using ocean.collections;//uses import
+using genrap.odl_xml.resultSets.intf;//uses import
+using genrap.odl_xml.resultSets.impl;//uses import
+
+namespace genrap.odl_xml.resultSets{
+    public class ResultSetsReaderFactory{
+		/// <summary>
+		/// tables and masters are handed on unchanged to ResultSetsReaderImpl.
+		/// </summary>
+		public static ResultSetsReader create(ResultSet[] tables, string[] masters){
+			ResultSetsReader reader = new ResultSetsReaderImpl(tables, masters);
+			return reader;
+        }
+    }
+}

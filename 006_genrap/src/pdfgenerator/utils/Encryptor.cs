@@ -1,0 +1,215 @@
+using com.ms.vjsharp.lang;
+using java.security;
+using ocean.common;
+using genrap.pdfgenerator.utils;
+namespace genrap.pdfgenerator.utils {
+public class Encryptor {
+	private Encryptor(MessageDigest md5, string ownerPasswd, string userPasswd, bool flPrint, bool flModifyCont, bool flCopy, bool flModifyAnnot) {
+		
+		this.md5 = md5;
+		
+		flags = computeFlags(flPrint, flModifyCont, flCopy, flModifyAnnot);
+		
+		id = createId();
+		
+		paddedUser = padBytes(StringImpl.getBytes(userPasswd));
+		
+		if (ownerPasswd.Length == 0) {
+			paddedOwner = paddedUser;
+		} else {
+			paddedOwner = padBytes(StringImpl.getBytes(ownerPasswd));
+		}
+		
+		entryO = computeEntryO();
+		
+		encKey = computeEncKey();
+		
+		entryU = computeEntryU();
+	}
+
+	public sbyte[] getEntryU() {
+		return entryU;
+	}
+
+	
+	public sbyte[] getEntryO() {
+		return entryO;
+	}
+
+	
+	public int getFlags() {
+		return flags;
+	}
+
+	
+	public string printFullId() {
+		java.lang.StringBuffer sb = new java.lang.StringBuffer(128);
+		
+		string s = TextUtils.printHex(id);
+		
+		sb.append("[<");
+		sb.append(s);
+		sb.append("><");
+		sb.append(s);
+		sb.append(">]");
+		
+		return sb.ToString();
+	}
+
+	public sbyte[] encrypt(int objNo, int objGen, sbyte[] data, int dataSize) {
+		sbyte[] key = computeObjKey(objNo, objGen);
+		return processRC4(key, key.Length, data, 0, dataSize);
+	}
+
+	public sbyte[] encrypt(int objNo, int objGen, string str) {
+		sbyte[] key = computeObjKey(objNo, objGen);
+		sbyte[] bb = StringImpl.getBytes(str);
+		return processRC4(key, key.Length, bb, 0, bb.Length);
+	}
+
+	
+	private readonly MessageDigest md5;
+	
+	private const int RC4_KEY_SIZE = 5;
+	private const int OBJ_NO_SIZE = 3;
+	private const int OBJ_GEN_SIZE = 2;
+	private const int RC4_S_SIZE = 256;
+	private const int ID_RAND_SIZE = 64;
+	
+	
+	private const int FLAG_PRINT = 4;
+	private const int FLAG_MODIFY_CONT = 8;
+	private const int FLAG_COPY = 16;
+	private const int FLAG_MODIFY_ANNOT = 32;
+	private static readonly sbyte[] PADDING = new sbyte[] {40, -65, 78, 94, 78, 117, -118, 65, 100, 0, 78, 86, -1, -6, 1, 8, 46, 46, 0, -74, -48, 104, 62, -128, 47, 12, -87, -2, 100, 83, 105, 122};
+	
+	private readonly int flags;
+	private readonly sbyte[] id;
+	private readonly sbyte[] paddedOwner;
+	private readonly sbyte[] paddedUser;
+	private readonly sbyte[] encKey;
+	private readonly sbyte[] entryO;
+	private readonly sbyte[] entryU;
+	
+	private static sbyte[] padBytes(sbyte[] src) {
+		int len = PADDING.Length;
+		sbyte[] result = new sbyte[len];
+		if (src.Length >= len) {
+			java.lang.System.arraycopy(src, 0, result, 0, len);
+		} else {
+			int n = src.Length;
+			java.lang.System.arraycopy(src, 0, result, 0, n);
+			java.lang.System.arraycopy(PADDING, 0, result, n, len - n);
+		}
+		return result;
+	}
+
+	private sbyte[] createId() {
+		string s = TextUtils.getRandomName(ID_RAND_SIZE);
+		md5.reset();
+		return md5.digest(StringImpl.getBytes(s));
+	}
+
+	private sbyte[] computeEntryO() {
+		md5.reset();
+		sbyte[] bb = md5.digest(paddedOwner);
+		return processRC4(bb, RC4_KEY_SIZE, paddedUser);
+	}
+
+	private sbyte[] computeEntryU() {
+		return processRC4(encKey, RC4_KEY_SIZE, PADDING);
+	}
+
+	private sbyte[] computeEncKey() {
+		md5.reset();
+		md5.update(paddedUser);
+		md5.update(entryO);
+		md5.update(getLowOrderBytes(flags, 4));
+		md5.update(id);
+		sbyte[] tmp = md5.digest();
+		sbyte[] result = new sbyte[RC4_KEY_SIZE];
+		java.lang.System.arraycopy(tmp, 0, result, 0, RC4_KEY_SIZE);
+		return result;
+	}
+
+	private static sbyte[] getLowOrderBytes(int n, int c) {
+		sbyte[] result = new sbyte[c];
+		for (int i = 0, j = 0; i < c; i++, j += 8) {
+			result[i] = (sbyte)((n >> j) & 255);
+		}
+		return result;
+	}
+
+	private sbyte[] computeObjKey(int objNo, int objGen) {
+		md5.reset();
+		md5.update(encKey);
+		sbyte[] c2 = getLowOrderBytes(objNo, OBJ_NO_SIZE);
+		md5.update(c2);
+		c2 = getLowOrderBytes(objGen, OBJ_GEN_SIZE);
+		
+		md5.update(c2);
+		c2 = md5.digest();
+		sbyte[] ss = new sbyte[RC4_KEY_SIZE + OBJ_NO_SIZE + OBJ_GEN_SIZE];
+		java.lang.System.arraycopy(c2, 0, ss, 0, RC4_KEY_SIZE + OBJ_NO_SIZE + OBJ_GEN_SIZE);
+		return ss;
+	}
+
+	private sbyte[] processRC4(sbyte[] key, int keyLength, sbyte[] pt) {
+		return processRC4(key, keyLength, pt, 0, pt.Length);
+	}
+
+	private sbyte[] processRC4(sbyte[] key, int keyLength, sbyte[] pt, int ptOff, int ptLength) {
+		sbyte[] s = new sbyte[256];
+		int i, j, ii;
+		sbyte bb;
+		int x = 0;
+		int y = 0;
+		for (i = 0; i < s.Length; i++) {
+			s[i] = (sbyte) i;
+		}
+		j = 0;
+		y = 0;
+		for (i = 0; i < s.Length; ++i) {
+			y = (y + s[i] + key[j]) & 255;
+			bb = s[i];
+			s[i] = s[y];
+			s[y] = bb;
+			j = (j + 1) % keyLength;
+		}
+		y = 0;
+		sbyte[] res = new sbyte[ptLength];
+		for (int k = 0; k < ptLength; ++k) {
+			x = (x + 1) & 255;
+			y = (y + s[x]) & 255;
+			bb = s[x];
+			s[x] = s[y];
+			s[y] = bb;
+			ii = (s[x] + s[y]) & 255;
+			sbyte d = s[ii];
+			res[k] = (sbyte)((int)pt[k + ptOff] ^ (int)d);
+		}
+		return res;
+	}
+
+	private static int computeFlags(bool flPrint, bool flModifyCont, bool flCopy, bool flModifyAnnot) {
+		int flags = -64;
+		
+		if (flPrint) {
+			flags += FLAG_PRINT;
+		}
+		
+		if (flModifyCont) {
+			flags += FLAG_MODIFY_CONT;
+		}
+		
+		if (flCopy) {
+			flags += FLAG_COPY;
+		}
+		
+		if (flModifyAnnot) {
+			flags += FLAG_MODIFY_ANNOT;
+		}
+		return flags;
+	}
+}
+}

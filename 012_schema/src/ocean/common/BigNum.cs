@@ -1,0 +1,320 @@
+using System;
+
+namespace ocean.common
+{
+	/// <summary>
+	/// Immutable decimal value; every operation returns a new instance and never changes its
+	/// arguments.
+	/// </summary>
+	public class BigNum
+	{
+		private const bool DEBUG = false;
+		private decimal value;
+		public static BigNum ZERO;
+
+		//'''''''''''''''''''''''''''''''''
+		// * Constructors
+
+		private BigNum(decimal val)
+		{
+			value = val;
+		}
+
+		/// <summary>
+		/// The int, long and double factories are the only way to build a value from outside the
+		/// class.
+		/// </summary>
+		public static BigNum fromInt(int value)
+		{
+			BigNum result=new BigNum(new decimal(value));
+			return result;
+		}
+
+		public static BigNum fromLong(long value)
+		{
+			BigNum result=new BigNum(new decimal(value));
+			return result;
+		}
+
+		/// <summary>
+		/// Throws OverflowException for NaN, infinity or magnitudes beyond the decimal range.
+		/// </summary>
+		public static BigNum fromDouble(double value)
+		{
+			BigNum result=new BigNum(new decimal(value));
+			return result;
+		}
+
+		//'''''''''''''''''''''''''''''''''
+		//table of functions of class BigNum
+
+		public static BigNum add(BigNum a,BigNum b)
+		{
+			BigNum c=new BigNum(decimal.Add(a.value,b.value));
+			return c;
+		}
+
+
+
+		public static BigNum sub(BigNum a,BigNum b)
+		{
+			BigNum c=new BigNum(decimal.Subtract(a.value,b.value));
+			return c;
+		}
+
+
+
+		public static BigNum mul(BigNum a,BigNum b)
+		{
+			BigNum c=new BigNum(decimal.Multiply( a.value,b.value));
+			return c;
+		}
+
+
+		/// <summary>
+		/// Returns null instead of throwing when the divisor is zero, so callers must check the
+		/// result.
+		/// </summary>
+		public static BigNum tryDiv(BigNum a,BigNum b)
+		{
+			BigNum c;
+			if(b.value.Equals(decimal.Zero))
+			{
+				c=null;
+			}
+			else
+			{
+				c=new BigNum(decimal.Divide( a.value,b.value));
+			}
+
+			return c;
+		}
+
+
+
+		public static BigNum neg(BigNum a)
+		{
+			BigNum b=new BigNum(decimal.Negate(a.value));
+			return b;
+		}
+
+
+
+		/// <summary>
+		/// decimal.Round uses banker's rounding, so 2.5 rounded to 0 places gives 2 and 3.5 gives
+		/// 4.
+		/// </summary>
+		public static BigNum round(BigNum a,int places)
+		{
+			BigNum b=new BigNum(decimal.Round(a.value,places));
+			return b;
+		}
+
+
+
+		public static BigNum truncate(BigNum a)
+		{
+			BigNum b=new BigNum(decimal.Truncate(a.value));
+			return b;
+		}
+
+
+
+		public static int cmp(BigNum a,BigNum b)
+		{
+			int c=decimal.Compare(a.value,b.value);
+			return c;
+		}
+
+
+
+		/// <summary>
+		/// Fractional digits are dropped toward zero; values outside the long range throw
+		/// OverflowException.
+		/// </summary>
+		public virtual long toLong()
+		{
+			long a=decimal.ToInt64(value);
+			return a;
+		}
+
+
+
+		/// <summary>
+		/// The comma is replaced so a culture that prints a decimal comma still yields a point;
+		/// trailing fraction zeros are then removed, so 1.500 becomes "1.5".
+		/// </summary>
+		public static String toStringDecimal(BigNum a)
+		{
+			String s=a.value.ToString();
+			s=s.Replace(',','.');
+			String a_1=discardZeros(s);
+			return a_1;
+		}
+
+
+
+		public static String toStringInteger(BigNum a)
+		{
+			String s=truncate(a).value.ToString();
+			s=s.Replace(',','.');
+			return s;
+		}
+
+
+
+		/// <summary>
+		/// Strips trailing zeros after the point and the point itself if nothing follows it, so
+		/// "12.00" becomes "12" and ".0" becomes "0"; strings without a point are returned
+		/// unchanged.
+		/// </summary>
+		private static String discardZeros(String str)
+		{
+			if(str.IndexOf('.')==-1)
+			{
+				return str;
+			}
+			else
+			{
+				int i=str.Length-1;
+				for(;i>0&&str[i]=='0';i--);
+				if(str[i]=='.')
+				{
+					if(i==0)
+					{
+						return "0";
+					}
+					i--;
+				}
+				return str.Substring(0,i+1);
+			}
+		}
+
+
+
+		/// <summary>
+		/// The sign is taken through a double conversion, so a decimal too small for a double
+		/// compares as zero.
+		/// </summary>
+		public static BigNum sign(BigNum num)
+		{
+			BigNum result;
+			if(decimal.ToDouble(num.value)>0.0)
+			{
+				result=BigNum.fromInt(1);
+			}
+			else if(decimal.ToDouble(num.value)==0.0)
+			{
+				result=BigNum.fromInt(0);
+			}
+			else
+			{
+				result=BigNum.fromInt(-1);
+			}
+			return result;
+		}
+
+
+
+		public static BigNum sin(BigNum num)
+		{
+			BigNum retVal=BigNum.fromDouble(java.lang.Math.sin(decimal.ToDouble(num.value)));
+			return retVal;
+		}
+
+
+
+		public static BigNum cos(BigNum num)
+		{
+			BigNum retVal=BigNum.fromDouble(java.lang.Math.cos(decimal.ToDouble(num.value)));
+			return retVal;
+		}
+
+
+
+		///<summary>
+		/// Reminder after integer division
+		///</summary>
+		public static BigNum mod(BigNum n1,BigNum n2)
+		{
+			double x=decimal.ToDouble(n1.value);
+			double y=decimal.ToDouble(n2.value);
+			BigNum result=BigNum.fromDouble((x-y*java.lang.Math.floor(x/y)));
+			return result;
+		}
+
+
+		///<summary>
+		/// Result of integer division
+		///</summary>
+		public static BigNum div(BigNum n1,BigNum n2)
+		{
+			decimal result=decimal.Floor(decimal.Divide(n1.value, n2.value));
+			BigNum result1=new BigNum(result);
+			return result1;
+		}
+
+
+
+		/// <summary>
+		/// When the two values are equal, the first argument is returned.
+		/// </summary>
+		public static BigNum minimum(BigNum n1,BigNum n2)
+		{
+			int cmp=decimal.Compare(n1.value,n2.value);
+			BigNum result;
+			if(cmp>0)
+			{
+				result=n2;
+			}
+			else
+			{
+				result=n1;
+			}
+			return result;
+		}
+
+
+
+		/// <summary>
+		/// When the two values are equal, the first argument is returned.
+		/// </summary>
+		public static BigNum maximum(BigNum n1,BigNum n2)
+		{
+			int cmp=decimal.Compare(n1.value,n2.value);
+			BigNum result;
+			if (cmp<0)
+			{
+				result=n2;
+			}
+			else
+			{
+				result=n1;
+			}
+			return result;
+		}
+
+
+
+		///<summary>
+		/// Smallest integer greater or equal to num
+		///</summary>
+		public static BigNum ceil(BigNum num)
+		{
+			BigNum retVal=BigNum.fromDouble(java.lang.Math.ceil(decimal.ToDouble(num.value)));
+			return retVal;
+		}
+
+
+		///<summary>
+		/// Largest integer smaller or equal to num
+		///</summary>
+		public static BigNum floor(BigNum num)
+		{
+			BigNum retVal=BigNum.fromDouble(java.lang.Math.floor(decimal.ToDouble(num.value)));
+			return retVal;
+		}
+
+
+	}
+}

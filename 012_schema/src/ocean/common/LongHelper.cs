@@ -1,0 +1,33 @@
+using System;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.@lang;
+
+namespace ocean.common
+{
+	
+	/// <summary>
+	/// Holds no members of its own. Only the Object overrides are defined.
+	/// </summary>
+	public class LongHelper : System.Object
+	{
+		public LongHelper():base()
+		{
+		}
+		
+		[JavaFlags(4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		public virtual System.Object MemberwiseClone()
+		{
+			ObjectImpl.clone((System.Object) this);
+			System.Object _jvc = base.MemberwiseClone();
+			return _jvc;
+		}
+		
+		[JavaFlags(4227073)]
+		public override System.String ToString()
+		{
+			System.String _jvm = ObjectImpl.jloToString((System.Object) this);
+			return _jvm;
+		}
+	}
+}

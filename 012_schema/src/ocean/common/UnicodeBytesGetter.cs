@@ -1,0 +1,11 @@
+namespace ocean.common
+{
+	/// <summary>
+	/// Has no members.
+	/// </summary>
+	public class UnicodeBytesGetter
+	{
+
+	}
+
+}

@@ -1,0 +1,146 @@
+using ocean.common;
+
+namespace schema.runtime.accessors.constructors
+{
+	/// <summary>
+	/// Holds exactly one constructor kind, picked by which constructor was used; the other four
+	/// fields stay null. If null is passed in, no kind is set, so every is* check returns false.
+	/// </summary>
+	public class UntypedConstr
+	{
+		private readonly ArrayConstr acOrNull;
+		private readonly DictExtKeyElemConstr dcOrNull;
+		private readonly SimpleConstr simpleOrNull;
+		private readonly StructConstr scOrNull;
+		private readonly VariantConstr vcOrNull;
+
+		public UntypedConstr(ArrayConstr ac)
+		{
+			acOrNull = ac;
+			dcOrNull = null;
+			simpleOrNull = null;
+			scOrNull = null;
+			vcOrNull = null;
+		}
+
+		public UntypedConstr(DictExtKeyElemConstr dc)
+		{
+			acOrNull = null;
+			dcOrNull = dc;
+			simpleOrNull = null;
+			scOrNull = null;
+			vcOrNull = null;
+		}
+
+		public UntypedConstr(SimpleConstr simple)
+		{
+			acOrNull = null;
+			dcOrNull = null;
+			simpleOrNull = simple;
+			scOrNull = null;
+			vcOrNull = null;
+		}
+
+		public UntypedConstr(StructConstr sc)
+		{
+			acOrNull = null;
+			dcOrNull = null;
+			simpleOrNull = null;
+			scOrNull = sc;
+			vcOrNull = null;
+		}
+
+		public UntypedConstr(VariantConstr vc)
+		{
+			acOrNull = null;
+			dcOrNull = null;
+			simpleOrNull = null;
+			scOrNull = null;
+			vcOrNull = vc;
+		}
+
+		public virtual bool isStruct()
+		{
+			bool ret = scOrNull != null;
+			return ret;
+		}
+
+		public virtual bool isArray()
+		{
+			bool ret = acOrNull != null;
+			return ret;
+		}
+
+		public virtual bool isVariant()
+		{
+			bool ret = vcOrNull != null;
+			return ret;
+		}
+
+		public virtual bool isSimple()
+		{
+			bool ret = simpleOrNull != null;
+			return ret;
+		}
+
+		public virtual bool isDictExtKey()
+		{
+			bool ret = dcOrNull != null;
+			return ret;
+		}
+
+		/// <summary>
+		/// Calls Err.err() when this is not the struct kind; the return value after that depends on
+		/// what Err.err() does.
+		/// </summary>
+		public virtual StructConstr asStruct()
+		{
+			if (scOrNull == null)
+			{
+				Err.err();
+			}
+			StructConstr ret = scOrNull;
+			return ret;
+		}
+
+		public virtual ArrayConstr asArray()
+		{
+			if (acOrNull == null)
+			{
+				Err.err();
+			}
+			ArrayConstr ret = acOrNull;
+			return ret;
+		}
+
+		public virtual VariantConstr asVariant()
+		{
+			if (vcOrNull == null)
+			{
+				Err.err();
+			}
+			VariantConstr ret = vcOrNull;
+			return ret;
+		}
+
+		public virtual SimpleConstr asSimple()
+		{
+			if (simpleOrNull == null)
+			{
+				Err.err();
+			}
+			SimpleConstr ret = simpleOrNull;
+			return ret;
+		}
+
+		public virtual DictExtKeyElemConstr asDictExtKey()
+		{
+			if (dcOrNull == null)
+			{
+				Err.err();
+			}
+			DictExtKeyElemConstr ret = dcOrNull;
+			return ret;
+		}
+	}
+}

@@ -1,0 +1,145 @@
+#pragma warning disable 1591
+
+using System;
+using vjc = global::com.ms.vjsharp.cor;
+using vjl = global::com.ms.vjsharp.lang;
+using vju = global::com.ms.vjsharp.util;
+
+using schema.runtime.datatypes;
+using schema.runtime.err;
+using schema.runtime.@internal.datatypes;
+
+namespace schema.runtime.types
+{
+    /// <summary>
+    /// Immutable typed list of Hint. Every change returns a new HintArray.
+    /// </summary>
+    [vjc::JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
+    public class HintArray: ImmObject
+    {
+        public static readonly HintArray EMPTY;
+        /// <summary>
+        /// Holds only non-null Hint instances, which the insertion methods enforce.
+        /// </summary>
+        private readonly ObjectArray arr;
+        private HintArray(ObjectArray arr)
+        {
+            this.arr = arr;
+        }
+        public HintArray(): this(ObjectArray.ZERO)
+        {
+        }
+        /// <summary>
+        /// Throws if obj is null. Equals guards against that before calling this.
+        /// </summary>
+        virtual public bool eq(HintArray obj)
+        {
+            var ret = this.arr.Equals(obj.arr);
+            return ret;
+        }
+        public override bool Equals(System.Object obj)
+        {
+            var a = obj;
+            var ret = (a != null) && (a is HintArray && this.eq((HintArray) a));
+            return ret;
+        }
+        virtual public int size()
+        {
+            var ret = this.arr.size();
+            return ret;
+        }
+        /// <summary>
+        /// Appends at the end and returns the new list. A null element is rejected.
+        /// </summary>
+        virtual public HintArray add(Hint elem)
+        {
+            SchemaException.ensure(elem != null);
+            var ret = new HintArray(this.arr.add(elem));
+            return ret;
+        }
+        virtual public HintArray put(int i, Hint elem)
+        {
+            SchemaException.ensure(elem != null);
+            var ret = new HintArray(this.arr.put(i, elem));
+            return ret;
+        }
+        virtual public HintArray insert(int pos, Hint elem)
+        {
+            SchemaException.ensure(elem != null);
+            var ret = new HintArray(this.arr.insert(pos, elem));
+            return ret;
+        }
+        /// <summary>
+        /// Index checking is left to ObjectArray.
+        /// </summary>
+        virtual public HintArray remove(int index)
+        {
+            var ret = new HintArray(this.arr.remove(index));
+            return ret;
+        }
+        virtual public HintArray move(int oldpos, int newpos)
+        {
+            var ret = new HintArray(this.arr.move(oldpos, newpos));
+            return ret;
+        }
+        /// <summary>
+        /// Appends obj's elements in order, one new list per element. An empty obj returns this
+        /// same instance.
+        /// </summary>
+        virtual public HintArray concat(HintArray obj)
+        {
+            var b = this;
+            for (var i = 0; i < obj.size(); i++) {
+                b = b.add(obj.get(i));
+            }
+            var ret = b;
+            return ret;
+        }
+        virtual public Hint get(int ix)
+        {
+            var val = (Hint) this.arr.get(ix);
+            var ret = val;
+            return ret;
+        }
+        /// <summary>
+        /// Delegates to ObjectArray.find. The result for a missing element follows that method.
+        /// </summary>
+        virtual public int find(Hint elem)
+        {
+            var ret = this.arr.find(elem);
+            return ret;
+        }
+        public override System.String ToString()
+        {
+            var sb = new global::java.lang.StringBuffer();
+            sb.append("[");
+            for (var i = 0; i < this.size(); i++) {
+                sb.append((System.Object) this.get(i));
+                // The separator goes only between items. For example, two hints print as "[x, y]"
+                // and none prints as "[]".
+                if (i < (this.size() - 1)) {
+                    sb.append(", ");
+                }
+            }
+            sb.append("]");
+            var ret = sb.ToString();
+            return ret;
+        }
+        /// <summary>
+        /// Delegates to the underlying array, matching eq.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            var ret = this.arr.GetHashCode();
+            return ret;
+        }
+        [vjc::JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        [vjc::JavaFlags(4227077)]
+        virtual public Object MemberwiseClone()
+        {
+            vjl::ObjectImpl.clone(this);
+            var res_ = base.MemberwiseClone();
+            return res_;
+        }
+    }
+}

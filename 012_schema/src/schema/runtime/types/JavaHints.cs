@@ -1,0 +1,145 @@
+#pragma warning disable 1591
+
+using System;
+using vjc = global::com.ms.vjsharp.cor;
+using vjl = global::com.ms.vjsharp.lang;
+using vju = global::com.ms.vjsharp.util;
+
+using schema.runtime.datatypes;
+using schema.runtime.err;
+using schema.runtime.@internal.datatypes;
+
+namespace schema.runtime.types
+{
+    /// <summary>
+    /// Immutable typed list of JavaHint. Every change returns a new JavaHints.
+    /// </summary>
+    [vjc::JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
+    public class JavaHints: ImmObject
+    {
+        public static readonly JavaHints EMPTY;
+        /// <summary>
+        /// Holds only non-null JavaHint instances, which the insertion methods enforce.
+        /// </summary>
+        private readonly ObjectArray arr;
+        private JavaHints(ObjectArray arr)
+        {
+            this.arr = arr;
+        }
+        public JavaHints(): this(ObjectArray.ZERO)
+        {
+        }
+        /// <summary>
+        /// Throws if obj is null. Equals checks for null and the type first.
+        /// </summary>
+        virtual public bool eq(JavaHints obj)
+        {
+            var ret = this.arr.Equals(obj.arr);
+            return ret;
+        }
+        public override bool Equals(System.Object obj)
+        {
+            var a = obj;
+            var ret = (a != null) && (a is JavaHints && this.eq((JavaHints) a));
+            return ret;
+        }
+        virtual public int size()
+        {
+            var ret = this.arr.size();
+            return ret;
+        }
+        /// <summary>
+        /// Appends at the end and returns the new list. A null element is rejected.
+        /// </summary>
+        virtual public JavaHints add(JavaHint elem)
+        {
+            SchemaException.ensure(elem != null);
+            var ret = new JavaHints(this.arr.add(elem));
+            return ret;
+        }
+        virtual public JavaHints put(int i, JavaHint elem)
+        {
+            SchemaException.ensure(elem != null);
+            var ret = new JavaHints(this.arr.put(i, elem));
+            return ret;
+        }
+        virtual public JavaHints insert(int pos, JavaHint elem)
+        {
+            SchemaException.ensure(elem != null);
+            var ret = new JavaHints(this.arr.insert(pos, elem));
+            return ret;
+        }
+        /// <summary>
+        /// Index checking is left to ObjectArray.
+        /// </summary>
+        virtual public JavaHints remove(int index)
+        {
+            var ret = new JavaHints(this.arr.remove(index));
+            return ret;
+        }
+        virtual public JavaHints move(int oldpos, int newpos)
+        {
+            var ret = new JavaHints(this.arr.move(oldpos, newpos));
+            return ret;
+        }
+        /// <summary>
+        /// Appends obj's elements in order, building one new list per element. An empty obj returns
+        /// this instance.
+        /// </summary>
+        virtual public JavaHints concat(JavaHints obj)
+        {
+            var b = this;
+            for (var i = 0; i < obj.size(); i++) {
+                b = b.add(obj.get(i));
+            }
+            var ret = b;
+            return ret;
+        }
+        virtual public JavaHint get(int ix)
+        {
+            var val = (JavaHint) this.arr.get(ix);
+            var ret = val;
+            return ret;
+        }
+        /// <summary>
+        /// Delegates to ObjectArray.find. The result for a missing element follows that method.
+        /// </summary>
+        virtual public int find(JavaHint elem)
+        {
+            var ret = this.arr.find(elem);
+            return ret;
+        }
+        public override System.String ToString()
+        {
+            var sb = new global::java.lang.StringBuffer();
+            sb.append("[");
+            for (var i = 0; i < this.size(); i++) {
+                sb.append((System.Object) this.get(i));
+                // The separator goes only between items. For example, "[list, generateMeta]", and
+                // an empty list prints as "[]".
+                if (i < (this.size() - 1)) {
+                    sb.append(", ");
+                }
+            }
+            sb.append("]");
+            var ret = sb.ToString();
+            return ret;
+        }
+        /// <summary>
+        /// Delegates to the underlying array, consistent with eq.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            var ret = this.arr.GetHashCode();
+            return ret;
+        }
+        [vjc::JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        [vjc::JavaFlags(4227077)]
+        virtual public Object MemberwiseClone()
+        {
+            vjl::ObjectImpl.clone(this);
+            var res_ = base.MemberwiseClone();
+            return res_;
+        }
+    }
+}

@@ -1,0 +1,235 @@
+using System;
+using schema.runtime.datatypes;
+using schema.runtime.err;
+using schema.runtime.@internal.datatypes;
+using schema.runtime.types;
+
+namespace genrap.fileformat.types.erschema
+{
+	/// <summary>
+	/// Immutable ordered list of FunctionParam; every change returns a new list and leaves this one
+	/// unchanged.
+	/// </summary>
+	public class FunctionParams : ImmObject
+	{
+		/// <summary>
+		/// Shared empty instance; the builder starts from it.
+		/// </summary>
+		public static readonly FunctionParams EMPTY = new FunctionParams();
+		public static readonly Schema SCHEMA;
+		public const String TYPE_NAME = "FunctionParams";
+		readonly ObjectArray arr;
+
+		private FunctionParams(ObjectArray arr)
+		{
+			this.arr = arr;
+		}
+
+		public FunctionParams() : this(ObjectArray.ZERO)
+		{
+		}
+
+		/// <summary>
+		/// Equality and hashing are both delegated to the backing array, so they stay consistent
+		/// with each other. A null argument is not handled here.
+		/// </summary>
+		public virtual bool eq(FunctionParams obj)
+		{
+			return arr.Equals(obj.arr);
+		}
+
+		public override bool Equals(Object obj)
+		{
+			return obj is FunctionParams && eq((FunctionParams)obj);
+		}
+
+		public virtual int size()
+		{
+			return arr.size();
+		}
+
+		/// <summary>
+		/// Null elements are refused on every path that stores one, so get never returns null for a
+		/// stored slot.
+		/// </summary>
+		public virtual FunctionParams add(FunctionParam elem)
+		{
+			SchemaException.ensure(elem != null);
+			return new FunctionParams(arr.add(elem));
+		}
+
+		public virtual FunctionParams put(int i, FunctionParam elem)
+		{
+			SchemaException.ensure(elem != null);
+			return new FunctionParams(arr.put(i, elem));
+		}
+
+		public virtual FunctionParams insert(int pos, FunctionParam elem)
+		{
+			SchemaException.ensure(elem != null);
+			return new FunctionParams(arr.insert(pos, elem));
+		}
+
+		public virtual FunctionParams remove(int index)
+		{
+			return new FunctionParams(arr.remove(index));
+		}
+
+		public virtual FunctionParams move(int oldpos, int newpos)
+		{
+			return new FunctionParams(arr.move(oldpos, newpos));
+		}
+
+		/// <summary>
+		/// Appends one element at a time, so n elements create n intermediate lists. An empty
+		/// argument returns this same instance.
+		/// </summary>
+		public virtual FunctionParams concat(FunctionParams obj)
+		{
+			FunctionParams tmp = this;
+			for (int i = 0; i < obj.size(); i++)
+				tmp = tmp.add(obj.get(i));
+			return tmp;
+		}
+
+		public virtual FunctionParam get(int ix)
+		{
+			FunctionParam tmp;
+			tmp = (FunctionParam)arr.get(ix);
+			return tmp;
+		}
+
+		public virtual int find(FunctionParam elem)
+		{
+			return arr.find(elem);
+		}
+
+		public override String ToString()
+		{
+			java.lang.StringBuffer buf = new java.lang.StringBuffer();
+			buf.append("[");
+			for (int i = 0; i < size(); i++)
+			{
+				buf.append((Object)get(i));
+				// The separator goes between elements only, so an empty list prints as "[]".
+				if (i < size() - 1)
+				{
+					buf.append(", ");
+				}
+			}
+			buf.append("]");
+			return buf.ToString();
+		}
+
+		public override int GetHashCode()
+		{
+			return arr.GetHashCode();
+		}
+
+		public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser()
+		{
+			schema.runtime.accessors.traversers.ArrayTraverser arrayTraverser = new FunctionParams.ElemTraverser(this);
+			return new schema.runtime.accessors.traversers.SchemaTraverser(arrayTraverser);
+		}
+
+		public static Constr constructor()
+		{
+			return new Constr();
+		}
+
+		/// <summary>
+		/// Builder fed element by element; each element's sub-builder is kept open until the next
+		/// element starts or done is called.
+		/// </summary>
+		public class Constr
+		{
+			FunctionParams constructed;
+			bool isDone;
+
+			public Constr()
+			{
+				constructed = FunctionParams.EMPTY;
+				isDone = false;
+			}
+
+			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
+			{
+				schema.runtime.accessors.constructors.ArrayConstr arrayConstr = new FunctionParams.Constr.ElemsConstr(this);
+				return new schema.runtime.accessors.constructors.UntypedConstr(arrayConstr);
+			}
+
+			public virtual FunctionParams dispose()
+			{
+				SchemaException.ensure(isDone);
+				return constructed;
+			}
+
+			public class ElemsConstr : schema.runtime.accessors.constructors.ArrayConstr
+			{
+				private FunctionParam.Constr nextOrNull;
+				private FunctionParams.Constr owner;
+
+				public ElemsConstr(FunctionParams.Constr owner)
+				{
+					this.owner = owner;
+					nextOrNull = null;
+				}
+
+				/// <summary>
+				/// Adds the element built so far. The first call has nothing open and adds nothing.
+				/// </summary>
+				private void disposePrevious()
+				{
+					if (nextOrNull != null)
+						owner.constructed = owner.constructed.add(nextOrNull.dispose());
+				}
+
+				public virtual schema.runtime.accessors.constructors.UntypedConstr nextElemConstr()
+				{
+					disposePrevious();
+					nextOrNull = FunctionParam.constructor();
+					return nextOrNull.asUntyped();
+				}
+
+				/// <summary>
+				/// Closes the last open element. With no elements at all the result is the empty
+				/// list.
+				/// </summary>
+				public virtual void done()
+				{
+					SchemaException.ensure(!owner.isDone);
+					disposePrevious();
+					owner.isDone = true;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Single-pass cursor over the list; next throws once hasNext is false.
+		/// </summary>
+		public class ElemTraverser : schema.runtime.accessors.traversers.ArrayTraverser
+		{
+			private int i;
+			private FunctionParams owner;
+
+			public ElemTraverser(FunctionParams owner)
+			{
+				this.owner = owner;
+				i = 0;
+			}
+
+			public virtual schema.runtime.accessors.traversers.SchemaTraverser next()
+			{
+				SchemaException.ensure(hasNext());
+				i++;
+				// The index is advanced first, so i - 1 is the element being returned.
+				return owner.get(i - 1).traverser();
+			}
+
+			public virtual bool hasNext()
+			{
+				return i < owner.size();
+			}
+		}
+	}
+}

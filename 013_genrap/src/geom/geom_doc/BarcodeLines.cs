@@ -1,0 +1,158 @@
+#pragma warning disable 108
+using System;
+using java.lang;
+using com.ms.vjsharp.lang;
+using com.ms.vjsharp.io;
+using com.ms.vjsharp.util;
+using com.ms.vjsharp.lang.reflect;
+using schema.runtime.datatypes;
+using schema.runtime.predef;
+using schema.runtime.predef.st;
+using schema.runtime.err;
+using schema.runtime.err.@checked;
+using schema.runtime.err.@unchecked;
+using schema.runtime.err.java;
+using schema.runtime.cell;
+using schema.runtime.context;
+using schema.runtime.forall.collect;
+using schema.runtime.@internal.datatypes;
+using schema.runtime.debugger;
+
+namespace genrap.geom.geom_doc
+{
+  #pragma warning restore 108
+  /// <java:tag>type JavaFlags="96"</java:tag>
+  public class BarcodeLines
+    : global::schema.runtime.datatypes.ImmObject
+  {
+    /// <summary>
+    /// Shared empty list.
+    /// </summary>
+    public static readonly global::genrap.geom.geom_doc.BarcodeLines EMPTY;
+
+    /// <summary>
+    /// Backing array; every change builds a new BarcodeLines around a new array, leaving this one
+    /// untouched.
+    /// </summary>
+    private readonly global::schema.runtime.@internal.datatypes.ObjectArray arr;
+
+    private BarcodeLines(global::schema.runtime.@internal.datatypes.ObjectArray arr) 
+    {
+      this.arr = arr;
+    }
+
+    /// <summary>
+    /// Starts empty on the shared zero-length array.
+    /// </summary>
+    public BarcodeLines() : this(global::schema.runtime.@internal.datatypes.ObjectArray.ZERO)
+    {
+    }
+
+    /// <summary>
+    /// Dereferences obj without a null check, so a null argument throws instead of returning false.
+    /// </summary>
+    public virtual bool eq(global::genrap.geom.geom_doc.BarcodeLines obj)
+    {
+      return this.arr.Equals((object)obj.arr);
+    }
+
+    public override bool Equals(object obj)
+    {
+      return obj is global::genrap.geom.geom_doc.BarcodeLines && this.eq((global::genrap.geom.geom_doc.BarcodeLines)obj);
+    }
+
+    public virtual int size()
+    {
+      return this.arr.size();
+    }
+
+    /// <summary>
+    /// Null elements are rejected on add, put and insert, so get never yields null for stored
+    /// entries.
+    /// </summary>
+    public virtual global::genrap.geom.geom_doc.BarcodeLines @add(global::genrap.geom.geom_doc.BarcodeLine elem)
+    {
+      global::schema.runtime.err.SchemaException.ensure(elem != null);
+      return new global::genrap.geom.geom_doc.BarcodeLines(this.arr.@add(elem));
+    }
+
+    public virtual global::genrap.geom.geom_doc.BarcodeLines put(int i, global::genrap.geom.geom_doc.BarcodeLine elem)
+    {
+      global::schema.runtime.err.SchemaException.ensure(elem != null);
+      return new global::genrap.geom.geom_doc.BarcodeLines(this.arr.put(i, elem));
+    }
+
+    public virtual global::genrap.geom.geom_doc.BarcodeLines insert(int pos, global::genrap.geom.geom_doc.BarcodeLine elem)
+    {
+      global::schema.runtime.err.SchemaException.ensure(elem != null);
+      return new global::genrap.geom.geom_doc.BarcodeLines(this.arr.insert(pos, elem));
+    }
+
+    public virtual global::genrap.geom.geom_doc.BarcodeLines remove(int index)
+    {
+      return new global::genrap.geom.geom_doc.BarcodeLines(this.arr.remove(index));
+    }
+
+    public virtual global::genrap.geom.geom_doc.BarcodeLines move(int oldpos, int newpos)
+    {
+      return new global::genrap.geom.geom_doc.BarcodeLines(this.arr.move(oldpos, newpos));
+    }
+
+    /// <summary>
+    /// Appends elements of obj one at a time; each step creates a new list, so cost grows with
+    /// obj.size().
+    /// </summary>
+    public virtual global::genrap.geom.geom_doc.BarcodeLines concat(global::genrap.geom.geom_doc.BarcodeLines obj)
+    {
+      global::genrap.geom.geom_doc.BarcodeLines newArr = this;
+      for (int i = 0; i < obj.size(); i++)
+        newArr = newArr.@add(obj.@get(i));
+      return newArr;
+    }
+
+    /// <summary>
+    /// The cast holds because only BarcodeLine elements can be stored through add, put and insert.
+    /// </summary>
+    public virtual global::genrap.geom.geom_doc.BarcodeLine @get(int ix)
+    {
+      global::genrap.geom.geom_doc.BarcodeLine v = (global::genrap.geom.geom_doc.BarcodeLine)this.arr.@get(ix);
+      return v;
+    }
+
+    public virtual int find(global::genrap.geom.geom_doc.BarcodeLine elem)
+    {
+      return this.arr.find(elem);
+    }
+
+    /// <summary>
+    /// Commas go only between elements; an empty list prints as [].
+    /// </summary>
+    public override string ToString()
+    {
+      global::java.lang.StringBuffer buf = new global::java.lang.StringBuffer();
+      buf.append("[");
+      for (int i = 0; i < this.size(); i++)
+      {
+        buf.append((object)this.@get(i));
+        if (i < this.size() - 1)
+          buf.append(", ");
+      }
+
+      buf.append("]");
+      return buf.ToString();
+    }
+
+    public override int GetHashCode()
+    {
+      return this.arr.GetHashCode();
+    }
+
+    /// <summary>This member overrides Object.MemberwiseClone.</summary>
+    /// <java:flags>names=public final,</java:flags>
+    public virtual object MemberwiseClone()
+    {
+      global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
+      return base.MemberwiseClone();
+    }
+  }
+}

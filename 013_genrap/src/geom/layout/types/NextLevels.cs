@@ -1,0 +1,135 @@
+using System;
+using Microsoft.VisualJ.LangLib;
+using Microsoft.VisualJ;
+using schema.runtime.datatypes;
+using schema.runtime.err;
+using schema.runtime.io;
+using schema.runtime.lang;
+using schema.runtime.util;
+using schema.runtime.serializer;
+using ocean.util;
+using common.util;
+using java.lang;
+using schema.runtime.@internal.datatypes;
+
+namespace genrap.geom.layout.types
+{
+    /// <summary>
+    /// Immutable list of BidiLevel; add returns a new instance and leaves this one unchanged.
+    /// </summary>
+    [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
+    public class NextLevels : schema.runtime.datatypes.ImmObject
+    {
+        //
+        // Shared empty instance.
+        //
+        public static readonly NextLevels EMPTY;
+        //
+        // Instance variable.
+        //
+        private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
+        //
+        // Constructors.
+        //
+        private NextLevels(schema.runtime.@internal.datatypes.ListObjectArray arr)
+            : base()
+        {
+            this.arr = arr;
+        }
+        /// <summary>
+        /// A new instance starts from the shared ZERO list, so it is empty.
+        /// </summary>
+        public NextLevels()
+            : this(schema.runtime.@internal.datatypes.ListObjectArray.ZERO)
+        {
+        }
+        //
+        // Equality test, working also for nulls.
+        //
+        public virtual bool eq(NextLevels obj)
+        {
+            if (obj == null)
+            {
+                return false;
+            }
+            if (this == obj)
+            {
+                return true;
+            }
+            else
+            {
+                // Equality compares the backing lists element by element, not by reference.
+                return arr.Equals(obj.arr);
+            }
+        }
+        //
+        // Equality test, working also for nulls.
+        //
+        public override bool Equals(System.Object obj)
+        {
+            return (((obj is NextLevels) && eq((NextLevels) obj)) ? true : false);
+        }
+        //
+        // Get the number of elements in the array.
+        //
+        public virtual int size()
+        {
+            return arr.size();
+        }
+        //
+        // Add the given element to the array, and return a new collection.
+        //
+        public virtual NextLevels add(BidiLevel elem)
+        {
+            // Null elements are rejected, so get never returns null for a valid index.
+            SchemaException.ensure(!(elem == null));
+            return new NextLevels(arr.add(elem));
+        }
+        //
+        // Get the element at the given index.
+        //
+        public virtual BidiLevel get(int ix)
+        {
+            BidiLevel res = ((BidiLevel) arr.get(ix));
+            return res;
+        }
+        //
+        // Convert the object to a string representation.
+        //
+        public override System.String ToString()
+        {
+            StringBuffer sb = new StringBuffer();
+            sb.append("[");
+            {
+                int i = 0;
+                while (((i < size())))
+                {
+                    sb.append(get(i));
+                    // The separator goes between elements only, so an empty list prints as [].
+                    if ((i < ((size() - 1))))
+                    {
+                        sb.append(", ");
+                    }
+                    ++i;
+                }
+            }
+            sb.append("]");
+            return sb.ToString();
+        }
+        //
+        // Hash code.
+        //
+        public override int GetHashCode()
+        {
+            // Hashes through the backing list, which keeps it consistent with eq.
+            return arr.GetHashCode();
+        }
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        [com.ms.vjsharp.cor.JavaFlags(4227077)]
+        public virtual object MemberwiseClone()
+        {
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
+            return ((NextLevels) base.MemberwiseClone());
+        }
+    }
+}

@@ -1,0 +1,106 @@
+using genrap.reportschema.document;
+using schema.runtime.err;
+using schema.runtime.@internal.datatypes;
+using java.lang;
+using schema.runtime.datatypes;
+
+namespace genrap.manip.impl.types
+{
+	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
+	public class RSGridHeaders : ImmObject
+	{
+		public static readonly RSGridHeaders EMPTY;
+		private readonly ObjectArray arr;
+		private RSGridHeaders(ObjectArray arr)
+		{
+			this.arr = arr;
+		}
+		public RSGridHeaders() : this(ObjectArray.ZERO)
+		{
+		}
+		/// <summary>
+		/// Delegates to the backing array's equality, so header order takes part in equality and in
+		/// the hash.
+		/// </summary>
+		public virtual bool eq(RSGridHeaders obj)
+		{
+			return arr.Equals((object)obj.arr);
+		}
+		public override bool Equals(object obj)
+		{
+			return (obj is RSGridHeaders) ? this.eq((RSGridHeaders)obj) : false;
+		}
+		public virtual int size()
+		{
+			return arr.size();
+		}
+		public virtual RSGridHeaders add(RSGridHeader elem)
+		{
+			SchemaException.ensure(elem != null);
+			RSGridHeaders res = new RSGridHeaders(arr.add(elem));
+			return res;
+		}
+		public virtual RSGridHeaders put(int i, RSGridHeader elem)
+		{
+			SchemaException.ensure(elem != null);
+			RSGridHeaders res = new RSGridHeaders(arr.put(i, elem));
+			return res;
+		}
+		public virtual RSGridHeaders insert(int pos, RSGridHeader elem)
+		{
+			SchemaException.ensure(elem != null);
+			RSGridHeaders res = new RSGridHeaders(arr.insert(pos, elem));
+			return res;
+		}
+		public virtual RSGridHeaders remove(int index)
+		{
+			RSGridHeaders res = new RSGridHeaders(arr.remove(index));
+			return res;
+		}
+		public virtual RSGridHeaders move(int oldpos, int newpos)
+		{
+			RSGridHeaders res = new RSGridHeaders(arr.move(oldpos, newpos));
+			return res;
+		}
+		/// <summary>
+		/// Appends the argument's headers in order through add, so each passes its null check; an
+		/// empty argument returns this unchanged.
+		/// </summary>
+		public virtual RSGridHeaders concat(RSGridHeaders obj)
+		{
+			RSGridHeaders res = this;
+			for (int i = 0; i < obj.size(); i++)
+			{
+				res = res.add(obj.get(i));
+			}
+			return res;
+		}
+		public virtual RSGridHeader get(int ix)
+		{
+			RSGridHeader res = (RSGridHeader)(arr.get(ix));
+			return res;
+		}
+		public virtual int find(RSGridHeader elem)
+		{
+			return arr.find(elem);
+		}
+		public override string ToString()
+		{
+			StringBuffer s = new StringBuffer();
+			s.append("[");
+			for (int i = 0; i < size(); i++)
+			{
+				s.append((object)this.get(i));
+				// Only elements before the last are followed by a separator, so an empty list
+				// prints as "[]".
+				if (i < size() - 1) s.append(", ");
+			}
+			s.append("]");
+			return s.ToString();
+		}
+		public override int GetHashCode()
+		{
+			return arr.GetHashCode();
+		}
+	}
+}

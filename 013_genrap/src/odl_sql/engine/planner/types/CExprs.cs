@@ -1,0 +1,141 @@
+using System;
+using System.Text;
+namespace genrap.odl_sql.engine.planner.types
+{
+	using ObjectArray = schema.runtime.@internal.datatypes.ObjectArray;
+	using ImmObject = schema.runtime.datatypes.ImmObject;
+	using SchemaException = schema.runtime.err.SchemaException;
+	/// <summary> Cererea intrerogarii pentru semantic - lista de expresii
+	/// 
+	/// </summary>
+	public class CExprs : ImmObject
+	{
+		
+		/// <summary>
+		/// An immutable list of CExpr. Every mutator returns a new list and leaves this one
+		/// unchanged.
+		/// </summary>
+		public CExprs():this(ObjectArray.ZERO)
+		{
+		}
+
+		/// <summary> content equality predicate</summary>
+		public virtual bool eq(CExprs obj)
+		{
+			// Equality and hashing are both delegated to the underlying array, so the two stay
+			// consistent.
+			return arr.Equals(obj.arr);
+		}
+		
+
+		public override System.Boolean Equals(System.Object obj)
+		{
+			return (obj is CExprs && eq((CExprs) obj))?true:false;
+		}
+
+		
+		public virtual int size()
+		{
+			return arr.size();
+		}
+		
+		
+		public virtual CExprs add(CExpr elem)
+		{
+			// Null elements are rejected, so get never returns null for an index that is in range.
+			SchemaException.ensure(elem != null);
+			return new CExprs(arr.add(elem));
+		}
+		
+		
+		/// <summary>
+		/// Index checking for put, insert, remove, move and get is left to ObjectArray.
+		/// </summary>
+		public virtual CExprs put(int i, CExpr elem)
+		{
+			SchemaException.ensure(elem != null);
+			return new CExprs(arr.put(i, elem));
+		}
+		
+		
+		public virtual CExprs insert(int pos, CExpr elem)
+		{
+			SchemaException.ensure(elem != null);
+			return new CExprs(arr.insert(pos, elem));
+		}
+		
+		
+		public virtual CExprs remove(int index)
+		{
+			return new CExprs(arr.remove(index));
+		}
+		
+		
+		public virtual CExprs move(int oldpos, int newpos)
+		{
+			return new CExprs(arr.move(oldpos, newpos));
+		}
+		
+		
+		public virtual CExprs concat(CExprs obj)
+		{
+			// Builds the result one add at a time, creating a new list per element. The argument
+			// list is left untouched.
+			CExprs res = this;
+			for (int i = 0; i < obj.size(); i++)
+				res = res.add(obj.get(i));
+			return res;
+		}
+		
+		
+		public virtual CExpr get(int ix)
+		{
+			CExpr res = (CExpr)arr.get(ix);
+			return res;
+		}
+		
+		
+		public virtual int find(CExpr elem)
+		{
+			return arr.find(elem);
+		}
+		
+
+		/// <summary> string for printing</summary>
+		public override System.String ToString()
+		{   
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			sb.Append("[");
+			for (int i = 0; i < size(); i++)
+			{
+				sb.Append(get(i));
+				// Separators go only between elements, so an empty list prints "[]".
+				if (i < size() - 1)
+					sb.Append(", ");
+			}
+			sb.Append("]");
+			return sb.ToString();
+		}
+		
+		public override int GetHashCode()
+		{
+			return arr.GetHashCode();
+		}
+
+		public  virtual System.Object MemberwiseClone()
+		{
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
+			return base.MemberwiseClone();
+		}
+		
+		private CExprs(ObjectArray arr)
+		{
+			this.arr = arr;
+		}
+		/// <summary>
+		/// A shared empty list that can be used as the starting point for add.
+		/// </summary>
+		public static readonly CExprs EMPTY = new CExprs();
+		private readonly ObjectArray arr;
+	}
+}

@@ -1,0 +1,3 @@
+namespace seeshell.tree.intf.types
+{
+}

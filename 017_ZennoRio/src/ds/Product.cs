@@ -1,0 +1,642 @@
+using System;
+using com.ms.vjsharp.lang;
+using com.ms.vjsharp.util;
+using java.lang;
+using schema.runtime.accessors.constructors;
+using schema.runtime.accessors.traversers;
+using schema.runtime.accessors.types;
+using schema.runtime.@internal.datatypes;
+using schema.runtime.types;
+
+/*** This file is generated, do not edit ! ***/
+
+namespace ZennoRio.ds
+{
+	// ------------------------------- Product -------------------------------
+
+	public class Product : SchemaTraverser, schema.runtime.datatypes.ImmObject
+	{
+
+		/*** Schema of Product ***/
+
+		public static readonly schema.runtime.types.Schema SCHEMA;
+
+		public const string TYPE_NAME = "Product";
+
+		private int hash = 0;
+
+		private readonly int id;
+
+		private readonly System.String name;
+
+		private readonly System.String mu;
+
+		private readonly double netPrice;
+
+		private readonly double vatRate;
+
+		private Product(int id, System.String name, System.String mu, double netPrice, double vatRate)
+		{
+			this.hash = 0;
+			this.id = id;
+			this.name = name;
+			this.mu = mu;
+			this.netPrice = netPrice;
+			this.vatRate = vatRate;
+		}
+
+		public static Product create(int id, System.String name, System.String mu, double netPrice, double vatRate)
+		{
+			schema.runtime.err.SchemaException.ensure(true);
+			schema.runtime.err.SchemaException.ensure(name != null);
+			schema.runtime.err.SchemaException.ensure(mu != null);
+			schema.runtime.err.SchemaException.ensure(true);
+			schema.runtime.err.SchemaException.ensure(true);
+			Product result = new Product(id, name, mu, netPrice, vatRate);
+			return result;
+		}
+
+		public virtual int getId()
+		{
+			int r = id;
+			return r;
+		}
+
+		public virtual System.String getName()
+		{
+			System.String r = name;
+			return r;
+		}
+
+		public virtual System.String getMu()
+		{
+			System.String r = mu;
+			return r;
+		}
+
+		public virtual double getNetPrice()
+		{
+			double r = netPrice;
+			return r;
+		}
+
+		public virtual double getVatRate()
+		{
+			double r = vatRate;
+			return r;
+		}
+
+		public virtual Product setId(int id)
+		{
+			schema.runtime.err.SchemaException.ensure(true);
+			Product copy = new Product(id, name, mu, netPrice, vatRate);
+			return copy;
+		}
+
+		public virtual Product setName(System.String name)
+		{
+			schema.runtime.err.SchemaException.ensure(name != null);
+			Product copy = new Product(id, name, mu, netPrice, vatRate);
+			return copy;
+		}
+
+		public virtual Product setMu(System.String mu)
+		{
+			schema.runtime.err.SchemaException.ensure(mu != null);
+			Product copy = new Product(id, name, mu, netPrice, vatRate);
+			return copy;
+		}
+
+		public virtual Product setNetPrice(double netPrice)
+		{
+			schema.runtime.err.SchemaException.ensure(true);
+			Product copy = new Product(id, name, mu, netPrice, vatRate);
+			return copy;
+		}
+
+		public virtual Product setVatRate(double vatRate)
+		{
+			schema.runtime.err.SchemaException.ensure(true);
+			Product copy = new Product(id, name, mu, netPrice, vatRate);
+			return copy;
+		}
+
+		public override bool Equals(System.Object obj)
+		{
+			bool r = obj is Product ? eq((Product)obj) : false;
+			return r;
+		}
+
+		public virtual bool eq(Product obj)
+		{
+			bool r;
+			if (obj == null)
+			{
+				r = false;
+			}
+			else if ((object)this == obj)
+			{
+				r = true;
+			}
+			else
+			{
+				r = eqId(this, obj) && eqName(this, obj) && eqMu(this, obj) && eqNetPrice(this, obj) && eqVatRate(this, obj);
+			}
+			return r;
+		}
+
+		private static bool eqId(Product o1, Product o2)
+		{
+			int v1 = o1.getId();
+			int v2 = o2.getId();
+			bool r = v1 == v2;
+			return r;
+		}
+
+		private static bool eqName(Product o1, Product o2)
+		{
+			System.String v1 = o1.getName();
+			System.String v2 = o2.getName();
+			bool r = v1 == null ? v2 == null : v2 != null && StringImpl.equals(v1, v2);
+			return r;
+		}
+
+		private static bool eqMu(Product o1, Product o2)
+		{
+			System.String v1 = o1.getMu();
+			System.String v2 = o2.getMu();
+			bool r = v1 == null ? v2 == null : v2 != null && StringImpl.equals(v1, v2);
+			return r;
+		}
+
+		private static bool eqNetPrice(Product o1, Product o2)
+		{
+			double v1 = o1.getNetPrice();
+			double v2 = o2.getNetPrice();
+			bool r = v1 == v2;
+			return r;
+		}
+
+		private static bool eqVatRate(Product o1, Product o2)
+		{
+			double v1 = o1.getVatRate();
+			double v2 = o2.getVatRate();
+			bool r = v1 == v2;
+			return r;
+		}
+
+		public override System.String ToString()
+		{
+			System.Text.StringBuilder b = new System.Text.StringBuilder();
+			b.Append("{");
+			b.Append("id=");
+			b.Append(Convert.ToString(getId()));
+			b.Append(", ");
+			b.Append("name=");
+			b.Append(getName());
+			b.Append(", ");
+			b.Append("mu=");
+			b.Append(getMu());
+			b.Append(", ");
+			b.Append("netPrice=");
+			b.Append(java.lang.Double.toString(getNetPrice()));
+			b.Append(", ");
+			b.Append("vatRate=");
+			b.Append(java.lang.Double.toString(getVatRate()));
+			b.Append("}");
+			System.String r = b.ToString();
+			return r;
+		}
+		private const int TYPE_HASH = 1355179215;
+
+		public override int GetHashCode()
+		{
+
+			if (this.hash == 0)
+			{
+				int tmp = TYPE_HASH;
+				tmp = tmp ^ (id + -1345880469);
+				tmp = tmp ^ (StringImpl.hashCode(name) + -605825061);
+				tmp = tmp ^ (StringImpl.hashCode(mu) + -1345880328);
+				tmp = tmp ^ ((Utilities.doubleToInt(netPrice) ^ Utilities.doubleToInt(netPrice * -2.147483648e+09)) + -221853956);
+				tmp = tmp ^ ((Utilities.doubleToInt(vatRate) ^ Utilities.doubleToInt(vatRate * -2.147483648e+09)) + 2129243225);
+				this.hash = tmp != 0 ? tmp : TYPE_HASH;
+			}
+
+			int result = this.hash;
+			return result;
+		}
+
+		
+		public override bool schemaIsStruct()
+		{
+			bool r = true;
+			return r;
+		}
+
+		public override StructTraverser schemaStructTrav()
+		{
+			StructTraverser result = new AnonymousTraverser(this);
+			return result;
+		}
+
+		/*** Internal Constructor of Product ***/
+
+		public static Product.Constr constructor()
+		{
+			Product.Constr result = new Product.Constr();
+			return result;
+		}
+
+		public class Constr
+		{
+			private int next;
+
+			private bool isDone;
+
+			private SimpleConstr idConstrOrNull;
+
+			private SimpleConstr nameConstrOrNull;
+
+			private SimpleConstr muConstrOrNull;
+
+			private SimpleConstr netPriceConstrOrNull;
+
+			private SimpleConstr vatRateConstrOrNull;
+
+			private int idVal;
+
+			private System.String nameVal;
+
+			private System.String muVal;
+
+			private double netPriceVal;
+
+			private double vatRateVal;
+
+			public Constr()
+			{
+				next = 0;
+				isDone = false;
+				idConstrOrNull = null;
+				nameConstrOrNull = null;
+				muConstrOrNull = null;
+				netPriceConstrOrNull = null;
+				vatRateConstrOrNull = null;
+			}
+
+			public virtual UntypedConstr asUntyped()
+			{
+				UntypedConstr result = new AnonymousStructConstr(this);
+				return result;
+			}
+
+
+
+			/*** Disposer ***/
+
+			public virtual Product dispose()
+			{
+				schema.runtime.err.SchemaException.ensure(isDone);
+				Product r = Product.create(idVal, nameVal, muVal, netPriceVal, vatRateVal);
+				return r;
+			}
+
+			public class AnonymousStructConstr : StructConstr
+			{
+				private Product.Constr owner;
+
+				public AnonymousStructConstr(Product.Constr owner)
+				{
+					this.owner = owner;
+				}
+
+				private void disposePrevious()
+				{
+					int i = owner.next - 1;
+					switch (i)
+					{
+						case -1:  {
+							break;
+						}
+						case 0: 
+						{
+							schema.runtime.err.SchemaException.errN(owner.idConstrOrNull);
+							owner.idVal = owner.idConstrOrNull.dispose().asInt();
+							owner.idConstrOrNull = null;
+							break;
+						}
+						case 1: 
+						{
+							schema.runtime.err.SchemaException.errN(owner.nameConstrOrNull);
+							owner.nameVal = owner.nameConstrOrNull.dispose().asString();
+							owner.nameConstrOrNull = null;
+							break;
+						}
+						case 2: 
+						{
+							schema.runtime.err.SchemaException.errN(owner.muConstrOrNull);
+							owner.muVal = owner.muConstrOrNull.dispose().asString();
+							owner.muConstrOrNull = null;
+							break;
+						}
+						case 3: 
+						{
+							schema.runtime.err.SchemaException.errN(owner.netPriceConstrOrNull);
+							owner.netPriceVal = owner.netPriceConstrOrNull.dispose().asDouble();
+							owner.netPriceConstrOrNull = null;
+							break;
+						}
+						case 4: 
+						{
+							schema.runtime.err.SchemaException.errN(owner.vatRateConstrOrNull);
+							owner.vatRateVal = owner.vatRateConstrOrNull.dispose().asDouble();
+							owner.vatRateConstrOrNull = null;
+							break;
+						}
+						default: 
+						{
+							throw schema.runtime.err.SchemaException.err();
+						}
+					}
+				}
+
+				public override UntypedConstr nextFieldConstr()
+				{
+					disposePrevious();
+					int 
+					_sT_switch_expr_114
+					 = owner.next++
+					;
+					switch(
+					_sT_switch_expr_114
+
+					)
+					{
+						case 0:
+						{
+							owner.idConstrOrNull = SimpleConstr.create();
+							UntypedConstr result;
+							result = owner.idConstrOrNull;
+							return result;
+						}
+						case 1:
+						{
+							owner.nameConstrOrNull = SimpleConstr.create();
+							UntypedConstr result;
+							result = owner.nameConstrOrNull;
+							return result;
+						}
+						case 2:
+						{
+							owner.muConstrOrNull = SimpleConstr.create();
+							UntypedConstr result;
+							result = owner.muConstrOrNull;
+							return result;
+						}
+						case 3:
+						{
+							owner.netPriceConstrOrNull = SimpleConstr.create();
+							UntypedConstr result;
+							result = owner.netPriceConstrOrNull;
+							return result;
+						}
+						case 4:
+						{
+							owner.vatRateConstrOrNull = SimpleConstr.create();
+							UntypedConstr result;
+							result = owner.vatRateConstrOrNull;
+							return result;
+						}
+					}
+					throw schema.runtime.err.SchemaException.err();
+				}
+
+				public override void skipNextOptField()
+				{
+					disposePrevious();
+					int 
+					_sT_switch_expr_57
+					 = owner.next++
+					;
+					switch(
+					_sT_switch_expr_57
+
+					)
+					{
+						case 0:
+						{
+							throw schema.runtime.err.SchemaException.err();
+						}
+						case 1:
+						{
+							throw schema.runtime.err.SchemaException.err();
+						}
+						case 2:
+						{
+							throw schema.runtime.err.SchemaException.err();
+						}
+						case 3:
+						{
+							throw schema.runtime.err.SchemaException.err();
+						}
+						case 4:
+						{
+							throw schema.runtime.err.SchemaException.err();
+						}
+					}
+					throw schema.runtime.err.SchemaException.err();
+				}
+
+				public override void skipNextDefField()
+				{
+					throw schema.runtime.err.SchemaException.err();
+				}
+
+				
+				public override void done()
+				{
+					schema.runtime.err.SchemaException.ensure(owner.isDone == false);
+					schema.runtime.err.SchemaException.ensure(owner.next == 5);
+					disposePrevious();
+					owner.isDone = true;
+				}
+			}
+		}
+
+		/*** For internal use ***/
+
+		public class AnonymousTraverser : StructTraverser
+		{
+			private Product product;
+
+			public AnonymousTraverser(Product product)
+			{
+				this.product = product;
+			}
+
+			public override SchemaTraverser tryGetField(int fieldIndex)
+			{
+				int 
+				_sT_select_expr
+				 = fieldIndex
+				;
+				switch(
+				_sT_select_expr
+
+				)
+				{
+					case 0:
+					{
+						SchemaTraverser result;
+						result = new AnonymousTyped(this);
+						return result;
+					}
+					case 1:
+					{
+						SchemaTraverser result;
+						result = new AnonymousTyped2(this);
+						return result;
+					}
+					case 2:
+					{
+						SchemaTraverser result;
+						result = new AnonymousTyped3(this);
+						return result;
+					}
+					case 3:
+					{
+						SchemaTraverser result;
+						result = new AnonymousTyped32(this);
+						return result;
+					}
+					case 4:
+					{
+						SchemaTraverser result;
+						result = new AnonymousTyped322(this);
+						return result;
+					}
+				}
+				throw schema.runtime.err.SchemaException.err();
+			}
+
+			public override bool isDefault(int fieldIndex)
+			{
+				bool result = false;
+				return result;
+			}
+
+			public class AnonymousTyped : SchemaTraverser
+			{
+				private Product.AnonymousTraverser parent;
+
+				public AnonymousTyped(Product.AnonymousTraverser parent)
+				{
+					this.parent = parent;
+				}
+
+				public override SimpleVal schemaSimpleTrav()
+				{
+					SimpleVal result = SimpleVal.createInt(parent.product.getId());
+					return result;
+				}
+
+				public override bool schemaIsSimple()
+				{
+					bool r = true;
+					return r;
+				}
+			}
+
+			public class AnonymousTyped2 : SchemaTraverser
+			{
+				private Product.AnonymousTraverser parent;
+
+				public AnonymousTyped2(Product.AnonymousTraverser parent)
+				{
+					this.parent = parent;
+				}
+
+				public override SimpleVal schemaSimpleTrav()
+				{
+					SimpleVal result = SimpleVal.createString(parent.product.getName());
+					return result;
+				}
+
+				public override bool schemaIsSimple()
+				{
+					bool r = true;
+					return r;
+				}
+			}
+
+			public class AnonymousTyped3 : SchemaTraverser
+			{
+				private Product.AnonymousTraverser parent;
+
+				public AnonymousTyped3(Product.AnonymousTraverser parent)
+				{
+					this.parent = parent;
+				}
+
+				public override SimpleVal schemaSimpleTrav()
+				{
+					SimpleVal result = SimpleVal.createString(parent.product.getMu());
+					return result;
+				}
+
+				public override bool schemaIsSimple()
+				{
+					bool r = true;
+					return r;
+				}
+			}
+
+			public class AnonymousTyped32 : SchemaTraverser
+			{
+				private Product.AnonymousTraverser parent;
+
+				public AnonymousTyped32(Product.AnonymousTraverser parent)
+				{
+					this.parent = parent;
+				}
+
+				public override SimpleVal schemaSimpleTrav()
+				{
+					SimpleVal result = SimpleVal.createDouble(parent.product.getNetPrice());
+					return result;
+				}
+
+				public override bool schemaIsSimple()
+				{
+					bool r = true;
+					return r;
+				}
+			}
+
+			public class AnonymousTyped322 : SchemaTraverser
+			{
+				private Product.AnonymousTraverser parent;
+
+				public AnonymousTyped322(Product.AnonymousTraverser parent)
+				{
+					this.parent = parent;
+				}
+
+				public override SimpleVal schemaSimpleTrav()
+				{
+					SimpleVal result = SimpleVal.createDouble(parent.product.getVatRate());
+					return result;
+				}
+
+				public override bool schemaIsSimple()
+				{
+					bool r = true;
+					return r;
+				}
+			}
+		}
+
+	} // Product <datatype>
+
+}

@@ -1,0 +1,122 @@
+namespace ZennoRio.types {
+    using System;
+    using com.ms.vjsharp.lang;
+    using com.ms.vjsharp.cor;
+    
+    
+    /// <summary>
+    /// Immutable table row: its cells plus the id of the content it shows. Each setter returns a
+    /// new instance.
+    /// </summary>
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
+    public class Row : schema.runtime.datatypes.ImmObject {
+        
+        private const int TYPE_HASH = 82362;
+        
+        private int hash;
+        
+        private readonly Cells cells;
+        
+        private readonly int contentId;
+        
+        /// <summary>
+        /// No null check here; only create and the setters call this constructor, and they check
+        /// cells first.
+        /// </summary>
+        private Row(Cells cells, int contentId) {
+            this.hash = 0;
+            this.cells = cells;
+            this.contentId = contentId;
+        }
+        
+        public static Row create(Cells cells, int contentId) {
+            // cells must not be null, because GetHashCode calls cells.GetHashCode without a check.
+            schema.runtime.err.SchemaException.ensure((Object)cells != null);
+            // contentId has no range rule: any int, including zero and negatives, is accepted.
+            schema.runtime.err.SchemaException.ensure(true);
+            Row _t = new Row(cells, contentId);
+            return _t;
+        }
+        
+        public virtual Cells getCells() {
+            Cells _t = this.cells;
+            return _t;
+        }
+        
+        public virtual int getContentId() {
+            int _t = this.contentId;
+            return _t;
+        }
+        
+        public virtual Row setCells(Cells cells) {
+            schema.runtime.err.SchemaException.ensure((Object)cells != null);
+            Row _t = new Row(cells, this.contentId);
+            return _t;
+        }
+        
+        public virtual Row setContentId(int contentId) {
+            schema.runtime.err.SchemaException.ensure(true);
+            Row _t = new Row(this.cells, contentId);
+            return _t;
+        }
+        
+        public override bool Equals(object obj) {
+            bool _t = obj is Row && this.eq(((Row)(obj))) ? true : false;
+            return _t;
+        }
+        
+        public virtual bool eq(Row obj) {
+            // A reference match skips the field comparison. cells is compared with its own eq, and
+            // contentId by value.
+            bool _t = (Object)obj == null? false: (Object)this == (Object)obj? true: Row.eqCells(this, obj) && Row.eqContentId(this, obj)? true: false;
+            return _t;
+        }
+        
+        private static bool eqCells(Row o1, Row o2) {
+            bool _t = (Object)o1.getCells() == null? (Object)o2.getCells() == null? true: false: (Object)o2.getCells() == null || !o1.getCells().eq(o2.getCells())? false: true;
+            return _t;
+        }
+        
+        private static bool eqContentId(Row o1, Row o2) {
+            bool _t = o1.getContentId() == o2.getContentId()? true: false;
+            return _t;
+        }
+        
+        public override string ToString() {
+            StringBuffer _t = new StringBuffer();
+            _t.append("{");
+            _t.append("cells=");
+            _t.append(this.getCells());
+            _t.append(", ");
+            _t.append("contentId=");
+            _t.append(this.getContentId());
+            _t.append("}");
+            string _t1 = _t.ToString();
+            return _t1;
+        }
+        
+        public override int GetHashCode() {
+            // A hash of zero means "not yet computed". There is no lock, but every thread computes
+            // the same value, so a race only repeats work.
+            if (this.hash == 0) {
+                int _s = Row.TYPE_HASH;
+                _s ^= -1610747903 + this.cells.GetHashCode();
+                _s ^= 356612132 + this.contentId;
+                // If the result is zero, TYPE_HASH is stored instead, so the cached value is kept.
+                this.hash = _s != 0? _s: Row.TYPE_HASH;
+            }
+            int _t = this.hash;
+            return _t;
+        }
+        
+        [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        [JavaFlags(4227077)]
+        public virtual object MemberwiseClone() {
+            // This call runs before the shallow copy, so if it throws, no copy is returned. The
+            // copy shares cells and keeps the cached hash.
+            ObjectImpl.clone(this);
+            object _t = base.MemberwiseClone();
+            return _t;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+using java.io;
+using java.net;
+using java.util;
+
+namespace oracle.gss.util
+{
+	
+	[JavaFlags(0)]
+	internal class NLSMessage
+	{
+		[JavaFlags(4227072)]
+		public override string ToString()
+		{
+			return ObjectImpl.jloToString(this);
+		}
+		
+		/// <summary>
+		/// The message bundle name is fixed once per process; the bundle itself is never loaded
+		/// anywhere in this class.
+		/// </summary>
+		static NLSMessage()
+		{
+			{
+				oracle.gss.util.NLSMessage.messageFile = "oracle.gss.util.message.ORAMessages";
+			}
+		}
+		
+		public NLSMessage()
+		{
+		}
+		
+		
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[JavaFlags(4227076)]
+		public new virtual object MemberwiseClone()
+		{
+			ObjectImpl.clone(this);
+			return base.MemberwiseClone();
+		}
+		
+		private static ResourceBundle bundle;
+		
+		private static readonly System.String messageFile;
+	}
+}

@@ -1,0 +1,9 @@
+namespace oracle.jdbc.driver
+{
+	/// <summary>
+	/// Has no members.
+	/// </summary>
+	public class DMSFactory
+	{
+	}
+}
