@@ -1,0 +1,48 @@
+// J# runtime replacement (stand-in for vjslib): java.lang.Throwable and the base exception classes.
+// Throwable derives from System.Exception; getMessage() is null when no message was given.
+using System;
+
+namespace java.lang
+{
+	public class Throwable : System.Exception
+	{
+		private readonly string detailMessage;
+		private Throwable cause;
+
+		public Throwable() { }
+		public Throwable(string message) : base(message) { detailMessage = message; }
+		public Throwable(string message, System.Exception cause) : base(message, cause) { detailMessage = message; this.cause = cause as Throwable; }
+
+		public virtual string getMessage() { return detailMessage; }
+		public virtual string getLocalizedMessage() { return getMessage(); }
+		public virtual Throwable getCause() { return cause; }
+
+		public override string ToString()
+		{
+			string name = GetType().FullName;
+			string msg = getLocalizedMessage();
+			return msg != null ? name + ": " + msg : name;
+		}
+	}
+
+	public class Exception : Throwable
+	{
+		public Exception() { }
+		public Exception(string message) : base(message) { }
+		public Exception(string message, System.Exception cause) : base(message, cause) { }
+	}
+
+	public class RuntimeException : Exception
+	{
+		public RuntimeException() { }
+		public RuntimeException(string message) : base(message) { }
+		public RuntimeException(string message, System.Exception cause) : base(message, cause) { }
+	}
+
+	public class Error : Throwable
+	{
+		public Error() { }
+		public Error(string message) : base(message) { }
+		public Error(string message, System.Exception cause) : base(message, cause) { }
+	}
+}
