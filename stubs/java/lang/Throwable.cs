@@ -4,7 +4,7 @@ using System;
 
 namespace java.lang
 {
-	public class Throwable : System.Exception
+	public partial class Throwable : System.Exception
 	{
 		private readonly string detailMessage;
 		private Throwable cause;
