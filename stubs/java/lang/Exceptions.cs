@@ -50,6 +50,18 @@ namespace java.lang
 		public NullPointerException(string message) : base(message) { }
 	}
 
+	public class IllegalMonitorStateException : RuntimeException
+	{
+		public IllegalMonitorStateException() { }
+		public IllegalMonitorStateException(string message) : base(message) { }
+	}
+
+	public class IllegalThreadStateException : IllegalArgumentException
+	{
+		public IllegalThreadStateException() { }
+		public IllegalThreadStateException(string message) : base(message) { }
+	}
+
 	public class UnsupportedOperationException : RuntimeException
 	{
 		public UnsupportedOperationException() { }
@@ -114,6 +126,7 @@ namespace java.lang
 	{
 		public LinkageError() { }
 		public LinkageError(string message) : base(message) { }
+		public LinkageError(string message, global::System.Exception cause) : base(message, cause) { }
 	}
 
 	public class VirtualMachineError : Error

@@ -1,0 +1,24 @@
+// J# runtime replacement (stand-in for vjslib): java.lang.Number, the base of the numeric boxed types.
+using System;
+
+namespace java.lang
+{
+	[Serializable]
+	public abstract class Number
+	{
+		public abstract int intValue();
+		public abstract long longValue();
+		public abstract float floatValue();
+		public abstract double doubleValue();
+
+		public virtual sbyte byteValue()
+		{
+			return (sbyte)intValue();
+		}
+
+		public virtual short shortValue()
+		{
+			return (short)intValue();
+		}
+	}
+}
