@@ -51,11 +51,14 @@ namespace java.lang
 				return "-Infinity";
 			if (d == 0.0)
 				return (BitConverter.DoubleToInt64Bits(d) < 0) ? "-0.0" : "0.0";
+			// For normal values the 15-digit rounding of a shorter representation ends in zeros, which are
+			// trimmed below; subnormal values have fewer digits of precision and are tried from one digit up.
 			string e = null;
-			for (int p = 15; p <= 17; p++)
+			double back;
+			for (int p = (global::System.Math.Abs(d) < 2.2250738585072014E-308) ? 1 : 15; p <= 17; p++)
 			{
 				e = d.ToString("E" + (p - 1), inv);
-				if (p == 17 || double.Parse(e, NumberStyles.Float, inv) == d)
+				if (p == 17 || (double.TryParse(e, NumberStyles.Float, inv, out back) && back == d))
 					break;
 			}
 			return format(e, global::System.Math.Abs(d) >= 1.0E-3 && global::System.Math.Abs(d) < 1.0E7);
@@ -74,10 +77,11 @@ namespace java.lang
 				return (BitConverter.DoubleToInt64Bits((double)f) < 0) ? "-0.0" : "0.0";
 			double d = f;
 			string e = null;
-			for (int p = 6; p <= 9; p++)
+			double back;
+			for (int p = (global::System.Math.Abs(f) < 1.17549435E-38f) ? 1 : 6; p <= 9; p++)
 			{
 				e = d.ToString("E" + (p - 1), inv);
-				if (p == 9 || (float)double.Parse(e, NumberStyles.Float, inv) == f)
+				if (p == 9 || (double.TryParse(e, NumberStyles.Float, inv, out back) && (float)back == f))
 					break;
 			}
 			return format(e, global::System.Math.Abs(f) >= 1.0E-3f && global::System.Math.Abs(f) < 1.0E7f);
@@ -90,7 +94,7 @@ namespace java.lang
 			if (neg)
 				e = e.Substring(1);
 			int ePos = e.IndexOf('E');
-			string digits = e.Substring(0, 1) + e.Substring(2, ePos - 2);
+			string digits = (ePos > 1) ? e.Substring(0, 1) + e.Substring(2, ePos - 2) : e.Substring(0, 1);
 			int exp = int.Parse(e.Substring(ePos + 1), NumberStyles.AllowLeadingSign, inv);
 			digits = digits.TrimEnd('0');
 			if (digits.Length == 0)

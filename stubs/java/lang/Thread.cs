@@ -172,6 +172,12 @@ namespace java.lang
 			}
 		}
 
+		// Java's clone() as the J# mapping names it; converted subclasses override it.
+		public new virtual object MemberwiseClone()
+		{
+			return base.MemberwiseClone();
+		}
+
 		public override string ToString()
 		{
 			return "Thread[" + name + "," + priority + ",main]";

@@ -17,9 +17,15 @@ namespace java.lang
 		public virtual string getLocalizedMessage() { return getMessage(); }
 		public virtual Throwable getCause() { return cause; }
 
+		// Java's clone() as the J# mapping names it; converted subclasses override it.
+		public new virtual object MemberwiseClone()
+		{
+			return base.MemberwiseClone();
+		}
+
 		public override string ToString()
 		{
-			string name = GetType().FullName;
+			string name = Class.FromType(GetType()).getName();
 			string msg = getLocalizedMessage();
 			return msg != null ? name + ": " + msg : name;
 		}
