@@ -24,6 +24,9 @@ namespace java.lang
 				return floatToString((float)o);
 			if (o is char)
 				return ((char)o).ToString();
+			// Arrays print as Java's Object.toString does: "[I@1b6d3586".
+			if (o is global::System.Array)
+				return Class.FromType(o.GetType()).getName() + "@" + Integer.toHexString(o.GetHashCode());
 			if (o is int || o is long || o is short || o is sbyte || o is byte || o is ushort || o is uint || o is ulong)
 				return Convert.ToString(o, inv);
 			return o.ToString();

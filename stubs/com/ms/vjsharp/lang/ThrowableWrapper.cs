@@ -20,7 +20,7 @@ namespace com.ms.vjsharp.lang
 			if ((e is System.Reflection.TargetInvocationException || e is TypeInitializationException) && e.InnerException != null)
 				return wrapThrowable(e.InnerException);
 			string msg = e.Message;
-			if (e is NullReferenceException)
+			if (e is NullReferenceException || e is ArgumentNullException)
 				return new java.lang.NullPointerException();
 			if (e is IndexOutOfRangeException)
 				return new java.lang.ArrayIndexOutOfBoundsException();
@@ -48,7 +48,7 @@ namespace com.ms.vjsharp.lang
 				return new java.lang.IllegalArgumentException(msg);
 			if (e is InvalidOperationException)
 				return new java.lang.IllegalStateException(msg);
-			if (e is System.IO.IOException || e is UnauthorizedAccessException)
+			if (e is System.IO.IOException || e is UnauthorizedAccessException || e is System.Net.Sockets.SocketException)
 				return new java.io.IOException(msg);
 			if (e is TypeLoadException)
 				return new java.lang.NoClassDefFoundError(msg);
