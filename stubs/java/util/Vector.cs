@@ -1,5 +1,7 @@
-// J# runtime replacement (stand-in for vjslib): java.util.Vector and java.util.Stack (with EmptyStackException).
+// J# runtime replacement (stand-in for vjslib): java.util.Vector (synchronized on itself, as Java's) and java.util.Stack
+// (with EmptyStackException).
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace java.util
 {
@@ -31,18 +33,26 @@ namespace java.util
 				throw new java.lang.ArrayIndexOutOfBoundsException(index < 0 ? index.ToString() : index + " >= " + items.Count);
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual int capacity() { return items.Capacity; }
+
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override int size() { return items.Count; }
+
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override bool isEmpty() { return items.Count == 0; }
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual object elementAt(int index)
 		{
 			check(index);
 			return items[index];
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override object get(int index) { return elementAt(index); }
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual object firstElement()
 		{
 			if (items.Count == 0)
@@ -50,6 +60,7 @@ namespace java.util
 			return items[0];
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual object lastElement()
 		{
 			if (items.Count == 0)
@@ -57,9 +68,13 @@ namespace java.util
 			return items[items.Count - 1];
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual void addElement(object obj) { items.Add(obj); }
+
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override bool add(object o) { items.Add(o); return true; }
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual void insertElementAt(object obj, int index)
 		{
 			if (index < 0 || index > items.Count)
@@ -67,14 +82,17 @@ namespace java.util
 			items.Insert(index, obj);
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override void add(int index, object element) { insertElementAt(element, index); }
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual void setElementAt(object obj, int index)
 		{
 			check(index);
 			items[index] = obj;
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override object set(int index, object element)
 		{
 			check(index);
@@ -83,12 +101,14 @@ namespace java.util
 			return old;
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual void removeElementAt(int index)
 		{
 			check(index);
 			items.RemoveAt(index);
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override object remove(int index)
 		{
 			check(index);
@@ -97,6 +117,7 @@ namespace java.util
 			return old;
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual bool removeElement(object obj)
 		{
 			int i = indexOf(obj);
@@ -106,10 +127,16 @@ namespace java.util
 			return true;
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override bool remove(object o) { return removeElement(o); }
+
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual void removeAllElements() { items.Clear(); }
+
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override void clear() { items.Clear(); }
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual void setSize(int newSize)
 		{
 			if (newSize < 0)
@@ -121,18 +148,23 @@ namespace java.util
 					items.Add(null);
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual void ensureCapacity(int minCapacity)
 		{
 			if (minCapacity > items.Capacity)
 				items.Capacity = minCapacity;
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual void trimToSize() { items.TrimExcess(); }
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual void copyInto(object[] anArray) { items.CopyTo(anArray, 0); }
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override int indexOf(object o) { return indexOf(o, 0); }
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual int indexOf(object o, int index)
 		{
 			for (int i = index; i < items.Count; i++)
@@ -141,12 +173,15 @@ namespace java.util
 			return -1;
 		}
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override bool contains(object o) { return indexOf(o, 0) >= 0; }
 
 		public virtual Enumeration elements() { return new ListEnumeration(this); }
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override object[] toArray() { return items.ToArray(); }
 
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public override object[] toArray(object[] a)
 		{
 			object[] r = JavaHelper.arrayFor(a, items.Count);
@@ -155,6 +190,8 @@ namespace java.util
 		}
 
 		/// <summary>Java's clone: a new Vector holding the same elements.</summary>
+
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public virtual object MemberwiseClone()
 		{
 			Vector v = (Vector)base.MemberwiseClone();
