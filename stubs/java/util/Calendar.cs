@@ -138,9 +138,8 @@ namespace java.util
 
 		public void set(int field, int value)
 		{
+			// as Java (1.2 on): the other fields stay as they are, even when a setTimeZone has made them stale
 			checkField(field);
-			if (isTimeSet && !areFieldsSet)
-				complete();
 			fields[field] = value;
 			isSet[field] = true;
 			stamp[field] = nextStamp++;
@@ -183,8 +182,6 @@ namespace java.util
 		public void clear(int field)
 		{
 			checkField(field);
-			if (isTimeSet && !areFieldsSet)
-				complete();
 			fields[field] = 0;
 			isSet[field] = false;
 			stamp[field] = 0;
@@ -204,22 +201,35 @@ namespace java.util
 			return c != null && getTimeInMillis() > c.getTimeInMillis();
 		}
 
+		/// <summary>As Java: get() then reads the time in the new zone, while a set() before the next get() keeps the
+		/// old fields and reads them in the new zone.</summary>
 		public virtual void setTimeZone(TimeZone value)
 		{
-			if (isTimeSet && !areFieldsSet)
-				complete();
 			zone = value;
-			if (isTimeSet)
-				areFieldsSet = false;
+			areFieldsSet = false;
 		}
 
 		public virtual TimeZone getTimeZone() { return zone; }
 
 		public virtual void setLenient(bool lenient) { this.lenient = lenient; }
 		public virtual bool isLenient() { return lenient; }
-		public virtual void setFirstDayOfWeek(int value) { firstDayOfWeek = value; areFieldsSet = areFieldsSet && !isTimeSet; }
+		public virtual void setFirstDayOfWeek(int value)
+		{
+			if (firstDayOfWeek != value)
+			{
+				firstDayOfWeek = value;
+				areFieldsSet = false;
+			}
+		}
 		public virtual int getFirstDayOfWeek() { return firstDayOfWeek; }
-		public virtual void setMinimalDaysInFirstWeek(int value) { minimalDaysInFirstWeek = value; }
+		public virtual void setMinimalDaysInFirstWeek(int value)
+		{
+			if (minimalDaysInFirstWeek != value)
+			{
+				minimalDaysInFirstWeek = value;
+				areFieldsSet = false;
+			}
+		}
 		public virtual int getMinimalDaysInFirstWeek() { return minimalDaysInFirstWeek; }
 
 		public override bool Equals(object obj)
