@@ -55,7 +55,7 @@ namespace java.util
 		}
 
 		public virtual Set keySet() { return new HashStore.View(store, HashStore.KEYS); }
-		public virtual Collection values() { return new HashStore.View(store, HashStore.VALUES); }
+		public virtual Collection values() { return new HashStore.ValuesView(store); }
 		public virtual Set entrySet() { return new HashStore.View(store, HashStore.ENTRIES); }
 
 		public override string ToString() { return store.mapString(this); }

@@ -267,7 +267,20 @@ namespace java.util
 			}
 		}
 
-		/// <summary>The keySet()/values()/entrySet() views, backed by the table.</summary>
+		/// <summary>The values() view, backed by the table.</summary>
+		internal sealed class ValuesView : AbstractCollection
+		{
+			private readonly HashStore store;
+
+			internal ValuesView(HashStore store) { this.store = store; }
+
+			public override Iterator iterator() { return store.cursor(VALUES); }
+			public override int size() { return store.count; }
+			public override void clear() { store.clear(); }
+			public override bool contains(object o) { return store.containsValue(o); }
+		}
+
+		/// <summary>The keySet()/entrySet() views, backed by the table.</summary>
 		internal sealed class View : AbstractSet
 		{
 			private readonly HashStore store;
@@ -287,8 +300,6 @@ namespace java.util
 			{
 				if (kind == KEYS)
 					return store.find(o) != null;
-				if (kind == VALUES)
-					return store.containsValue(o);
 				Map.Entry me = o as Map.Entry;
 				if (me == null)
 					return false;

@@ -120,7 +120,7 @@ namespace java.util
 		}
 
 		public virtual Set keySet() { return new View(this, HashStore.KEYS); }
-		public virtual Collection values() { return new View(this, HashStore.VALUES); }
+		public virtual Collection values() { return new ValuesView(this); }
 		public virtual Set entrySet() { return new View(this, HashStore.ENTRIES); }
 
 		public override string ToString() { return JavaHelper.mapString(this); }
@@ -215,6 +215,18 @@ namespace java.util
 			}
 		}
 
+		private sealed class ValuesView : AbstractCollection
+		{
+			private readonly TreeMap map;
+
+			internal ValuesView(TreeMap map) { this.map = map; }
+
+			public override Iterator iterator() { return new Itr(map, HashStore.VALUES); }
+			public override int size() { return map.size(); }
+			public override void clear() { map.clear(); }
+			public override bool contains(object o) { return map.containsValue(o); }
+		}
+
 		private sealed class View : AbstractSet
 		{
 			private readonly TreeMap map;
@@ -234,8 +246,6 @@ namespace java.util
 			{
 				if (kind == HashStore.KEYS)
 					return map.containsKey(o);
-				if (kind == HashStore.VALUES)
-					return map.containsValue(o);
 				Map.Entry e = o as Map.Entry;
 				if (e == null)
 					return false;
