@@ -4,14 +4,14 @@ using System;
 
 namespace java.lang
 {
-	public partial class Throwable : System.Exception
+	public partial class Throwable : global::System.Exception
 	{
 		private readonly string detailMessage;
 		private Throwable cause;
 
 		public Throwable() { }
 		public Throwable(string message) : base(message) { detailMessage = message; }
-		public Throwable(string message, System.Exception cause) : base(message, cause) { detailMessage = message; this.cause = cause as Throwable; }
+		public Throwable(string message, global::System.Exception cause) : base(message, cause) { detailMessage = message; this.cause = cause as Throwable; }
 
 		public virtual string getMessage() { return detailMessage; }
 		public virtual string getLocalizedMessage() { return getMessage(); }
@@ -29,20 +29,20 @@ namespace java.lang
 	{
 		public Exception() { }
 		public Exception(string message) : base(message) { }
-		public Exception(string message, System.Exception cause) : base(message, cause) { }
+		public Exception(string message, global::System.Exception cause) : base(message, cause) { }
 	}
 
 	public class RuntimeException : Exception
 	{
 		public RuntimeException() { }
 		public RuntimeException(string message) : base(message) { }
-		public RuntimeException(string message, System.Exception cause) : base(message, cause) { }
+		public RuntimeException(string message, global::System.Exception cause) : base(message, cause) { }
 	}
 
 	public class Error : Throwable
 	{
 		public Error() { }
 		public Error(string message) : base(message) { }
-		public Error(string message, System.Exception cause) : base(message, cause) { }
+		public Error(string message, global::System.Exception cause) : base(message, cause) { }
 	}
 }

@@ -1,0 +1,94 @@
+// J# runtime replacement (stand-in for vjslib): TEMPORARY shapes of other helpers' types that jio's code needs (deleted at merge).
+using System;
+
+namespace java.lang
+{
+	public class System
+	{
+		public static java.io.PrintStream @out = new java.io.PrintStream(global::System.Console.OpenStandardOutput());
+		public static java.io.PrintStream err = new java.io.PrintStream(global::System.Console.OpenStandardError());
+		public static long currentTimeMillis() { return 0; }
+	}
+
+	public sealed class StringBuffer
+	{
+		private global::System.Text.StringBuilder sb = new global::System.Text.StringBuilder();
+		public StringBuffer() { }
+		public StringBuffer append(string s) { sb.Append(s); return this; }
+		public StringBuffer append(char c) { sb.Append(c); return this; }
+		public StringBuffer append(char[] c, int off, int len) { sb.Append(c, off, len); return this; }
+		public int length() { return sb.Length; }
+		public override string ToString() { return sb.ToString(); }
+	}
+
+	public sealed class Double
+	{
+		public static string toString(double d) { return d.ToString("R"); }
+	}
+
+	public sealed class Float
+	{
+		public static string toString(float d) { return d.ToString("R"); }
+	}
+
+	public interface Cloneable { }
+}
+
+namespace java.math
+{
+	public class BigDecimal { }
+}
+
+namespace java.util
+{
+	public interface Enumeration
+	{
+		bool hasMoreElements();
+		object nextElement();
+	}
+
+	public class Vector
+	{
+		private global::System.Collections.ArrayList l = new global::System.Collections.ArrayList();
+		public Vector() { }
+		public virtual void addElement(object o) { l.Add(o); }
+		public virtual bool removeElement(object o) { int i = l.IndexOf(o); if (i < 0) return false; l.RemoveAt(i); return true; }
+		public virtual int size() { return l.Count; }
+		public virtual object elementAt(int i) { return l[i]; }
+		public virtual Enumeration elements() { return null; }
+	}
+
+	public class Dictionary { }
+
+	public class Hashtable : Dictionary
+	{
+		public virtual object get(object key) { return null; }
+		public virtual object put(object key, object value) { return null; }
+	}
+
+	public class Properties : Hashtable
+	{
+		public Properties() { }
+		public virtual string getProperty(string key) { return null; }
+	}
+
+	public class Date
+	{
+		private long t;
+		public Date() { }
+		public Date(long t) { this.t = t; }
+		public virtual long getTime() { return t; }
+		public virtual void setTime(long t) { this.t = t; }
+	}
+
+	public abstract class Calendar
+	{
+		public const int YEAR = 1, MONTH = 2, DATE = 5, HOUR_OF_DAY = 11, MINUTE = 12, SECOND = 13, MILLISECOND = 14;
+		public static Calendar getInstance() { return null; }
+		public virtual void clear() { }
+		public virtual int get(int f) { return 0; }
+		public virtual void set(int f, int v) { }
+		public virtual long getTimeInMillis() { return 0; }
+		public virtual void setTimeInMillis(long t) { }
+	}
+}
