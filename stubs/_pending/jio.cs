@@ -32,6 +32,13 @@ namespace java.lang
 	}
 
 	public interface Cloneable { }
+
+	public sealed class Class
+	{
+		private global::System.Type t;
+		public static Class FromType(global::System.Type t) { Class c = new Class(); c.t = t; return c; }
+		public static global::System.Type ToType(Class c) { return c.t; }
+	}
 }
 
 namespace java.math
