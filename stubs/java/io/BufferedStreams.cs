@@ -52,7 +52,7 @@ namespace java.io
 				}
 				if (len > buf.Length - count)
 					flushBuffer();
-				Array.Copy(b, off, buf, count, len);
+				Buffer.BlockCopy(b, off, buf, count, len);
 				count += len;
 			}
 		}

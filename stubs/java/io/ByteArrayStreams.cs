@@ -45,7 +45,7 @@ namespace java.io
 					len = avail;
 				if (len <= 0)
 					return 0;
-				Array.Copy(buf, pos, b, off, len);
+				Buffer.BlockCopy(buf, pos, b, off, len);
 				pos += len;
 				return len;
 			}
@@ -112,7 +112,7 @@ namespace java.io
 			{
 				int newCapacity = Math.Max(buf.Length << 1, minCapacity);
 				sbyte[] nb = new sbyte[newCapacity];
-				Array.Copy(buf, nb, count);
+				Buffer.BlockCopy(buf, 0, nb, 0, count);
 				buf = nb;
 			}
 		}
@@ -133,7 +133,7 @@ namespace java.io
 			{
 				IOHelper.checkBounds(b.Length, off, len);
 				ensure(count + len);
-				Array.Copy(b, off, buf, count, len);
+				Buffer.BlockCopy(b, off, buf, count, len);
 				count += len;
 			}
 		}
@@ -155,7 +155,7 @@ namespace java.io
 			lock (this)
 			{
 				sbyte[] r = new sbyte[count];
-				Array.Copy(buf, r, count);
+				Buffer.BlockCopy(buf, 0, r, 0, count);
 				return r;
 			}
 		}

@@ -320,7 +320,7 @@ namespace java.io
 		{
 			if (count == 0)
 				return 0;
-			int n = i.read(IOHelper.S(buffer), offset, count);
+			int n = IOHelper.readInto(i, buffer, offset, count);
 			return n < 0 ? 0 : n;
 		}
 		public override long Seek(long offset, System.IO.SeekOrigin origin) { throw new NotSupportedException(); }

@@ -7,7 +7,23 @@ namespace java.io
 	internal static class IOHelper
 	{
 		internal static byte[] B(sbyte[] a) { return (byte[])(object)a; }
-		internal static sbyte[] S(byte[] a) { return (sbyte[])(object)a; }
+		/// <summary>A real sbyte[] copy (a reinterpreted byte[] would make Array.Copy in callers' code fail).</summary>
+		internal static sbyte[] S(byte[] a)
+		{
+			sbyte[] r = new sbyte[a.Length];
+			Buffer.BlockCopy(a, 0, r, 0, a.Length);
+			return r;
+		}
+
+		/// <summary>Reads from a Java stream into a .NET byte buffer through a real sbyte[].</summary>
+		internal static int readInto(InputStream @in, byte[] b, int off, int len)
+		{
+			sbyte[] tmp = new sbyte[len];
+			int n = @in.read(tmp, 0, len);
+			if (n > 0)
+				Buffer.BlockCopy(tmp, 0, b, off, n);
+			return n;
+		}
 
 		/// <summary>True for the .NET exceptions that an I/O call can raise and that Java reports as IOException.</summary>
 		internal static bool isIO(Exception e)

@@ -402,7 +402,7 @@ namespace java.io
 				blk.pos += n;
 				return n;
 			}
-			return @in.read(IOHelper.S(b), off, len);
+			return IOHelper.readInto(@in, b, off, len);
 		}
 
 		private void rawFully(byte[] b, int off, int len)
