@@ -7,7 +7,6 @@ namespace java.lang
 	{
 		public static java.io.PrintStream @out = new java.io.PrintStream(global::System.Console.OpenStandardOutput());
 		public static java.io.PrintStream err = new java.io.PrintStream(global::System.Console.OpenStandardError());
-		public static long currentTimeMillis() { return 0; }
 	}
 
 	public sealed class StringBuffer
@@ -17,7 +16,6 @@ namespace java.lang
 		public StringBuffer append(string s) { sb.Append(s); return this; }
 		public StringBuffer append(char c) { sb.Append(c); return this; }
 		public StringBuffer append(char[] c, int off, int len) { sb.Append(c, off, len); return this; }
-		public int length() { return sb.Length; }
 		public override string ToString() { return sb.ToString(); }
 	}
 
@@ -30,8 +28,6 @@ namespace java.lang
 	{
 		public static string toString(float d) { return d.ToString("R"); }
 	}
-
-	public interface Cloneable { }
 
 	public sealed class Class
 	{
@@ -59,9 +55,6 @@ namespace java.util
 		private global::System.Collections.ArrayList l = new global::System.Collections.ArrayList();
 		public Vector() { }
 		public virtual void addElement(object o) { l.Add(o); }
-		public virtual bool removeElement(object o) { int i = l.IndexOf(o); if (i < 0) return false; l.RemoveAt(i); return true; }
-		public virtual int size() { return l.Count; }
-		public virtual object elementAt(int i) { return l[i]; }
 		public virtual Enumeration elements() { return null; }
 	}
 
@@ -69,14 +62,12 @@ namespace java.util
 
 	public class Hashtable : Dictionary
 	{
-		public virtual object get(object key) { return null; }
 		public virtual object put(object key, object value) { return null; }
 	}
 
 	public class Properties : Hashtable
 	{
 		public Properties() { }
-		public virtual string getProperty(string key) { return null; }
 	}
 
 	public class Date
