@@ -8,7 +8,7 @@ namespace java.sql
 		private static readonly System.Collections.Generic.List<Driver> drivers = new System.Collections.Generic.List<Driver>();
 		private static int loginTimeout = 0;
 		private static java.io.PrintStream logStream = null;
-		private static bool discovered;
+		private static readonly System.Collections.Generic.HashSet<System.Reflection.Assembly> scanned = new System.Collections.Generic.HashSet<System.Reflection.Assembly>();
 
 		private DriverManager()
 		{
@@ -31,7 +31,7 @@ namespace java.sql
 				drivers.Remove(driver);
 		}
 
-		/// <summary>The registered drivers (after looking for driver classes in the loaded assemblies once).</summary>
+		/// <summary>The registered drivers (after looking for driver classes in newly loaded assemblies).</summary>
 		public static java.util.Enumeration getDrivers()
 		{
 			java.util.Vector result = new java.util.Vector();
@@ -45,15 +45,12 @@ namespace java.sql
 		}
 
 		/// <summary>J# did not run the drivers' registering static initialisers on Class.forName; the loaded assemblies
-		/// are searched once for public java.sql.Driver classes with a public no-argument constructor.</summary>
+		/// are searched (each once) for public java.sql.Driver classes with a public no-argument constructor.</summary>
 		private static void discover()
 		{
-			if (discovered)
-				return;
-			discovered = true;
 			foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
 			{
-				if (a == typeof(DriverManager).Assembly || a.IsDynamic)
+				if (!scanned.Add(a) || a == typeof(DriverManager).Assembly || a.IsDynamic || a.GlobalAssemblyCache)
 					continue;
 				Type[] types;
 				try
