@@ -24,8 +24,10 @@ namespace java.net
 				throw new MalformedURLException("null");
 			string s = spec.Trim();
 			Uri u;
-			if (Uri.TryCreate(s, UriKind.Absolute, out u) && u.Scheme.Length > 1)
+			if (hasProtocol(s))
 			{
+				if (!Uri.TryCreate(s, UriKind.Absolute, out u))
+					throw new MalformedURLException(spec);
 				uri = u;
 				form = s;
 				return;
@@ -38,10 +40,19 @@ namespace java.net
 			form = u.AbsoluteUri;
 		}
 
-		internal URL(Uri uri)
+		/// <summary>Java's test: the spec starts with "scheme:" (a letter, then letters, digits, '+', '-' or '.').</summary>
+		private static bool hasProtocol(string s)
 		{
-			this.uri = uri;
-			this.form = uri.AbsoluteUri;
+			int colon = s.IndexOf(':');
+			if (colon <= 0 || !char.IsLetter(s[0]) || s[0] > 'z')
+				return false;
+			for (int i = 1; i < colon; i++)
+			{
+				char c = s[i];
+				if (!((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z') || (c >= '0' && c <= '9') || c == '+' || c == '-' || c == '.'))
+					return false;
+			}
+			return true;
 		}
 
 		public string getProtocol() { return uri.Scheme; }
