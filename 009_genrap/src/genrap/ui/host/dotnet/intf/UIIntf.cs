@@ -25,7 +25,7 @@ using genrap.ui.appLogic.main;
 using genrap.ui.brireRelmpLib.@base;
 using genrap.ui.host.converter.xls;
 using genrap.registration.types;
-using genrap.appLogic.api;
+using genrap.ui.appLogic.api;
 using System.Windows.Forms;
 using genrap.branding;
 using genrap.lang;
