@@ -47,11 +47,18 @@ namespace org.apache.poi.hssf.usermodel
 			return f == null ? null : new HSSFFont(f);
 		}
 
-		/// <summary>Writes the whole .xls file to the stream (which stays open).</summary>
+		/// <summary>Writes the whole .xls file to the stream (which stays open); failures come as java.io.IOException.</summary>
 		public virtual void write(java.io.OutputStream stream)
 		{
 			System.IO.MemoryStream ms = new System.IO.MemoryStream();
-			wb.Write(ms, true);
+			try
+			{
+				wb.Write(ms, true);
+			}
+			catch (Exception e) when (!(e is java.lang.Throwable))
+			{
+				throw new java.io.IOException(e.Message);
+			}
 			byte[] data = ms.ToArray();
 			stream.write(java.io.IOHelper.S(data), 0, data.Length);
 			stream.flush();
