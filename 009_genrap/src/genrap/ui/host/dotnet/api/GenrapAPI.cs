@@ -13,6 +13,7 @@ namespace genrap.ui.host.dotnet.api
     using genrap.ui.host.dotnet.sqldriver;
     using genrap.pdfgenerator.elements;
     using java.lang;
+    using System = global::System;
     using genrap.config.runtime;
     using genrap.config.ui.types;
     using genrap.config.@ref;
