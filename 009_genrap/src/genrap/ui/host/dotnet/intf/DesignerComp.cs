@@ -441,6 +441,20 @@ namespace genrap.ui.host.dotnet.intf
                 this.dataSource = dataSource;
             }
 
+            /// <summary>
+            /// The optional cleanup proc is posted to the UI thread before handler.close, so it
+            /// runs first.
+            /// </summary>
+            public void run(object o)
+            {
+                ocean.common.Proc cleanupProc = (ocean.common.Proc)o;
+                if (cleanupProc != null)
+                {
+                    UIThread.postDlg(new ProcDlg(cleanupProc.run));
+                }
+                UIThread.postDlg(new ProcDlg(handler.close));
+            }
+
             private delegate void ProcDlg();
         }
 
