@@ -85,7 +85,7 @@ namespace genrap
                               }
                               else
                               {
-                                throw genrap.ocean.common.Err.errM(tmp3);
+                                throw ocean.common.Err.errM(tmp3);
                               }
                             }
                             else if (StmtChecker.isClientSideSupported(stmt))
@@ -168,7 +168,7 @@ namespace genrap
                             }
                             else
                             {
-                              throw genrap.ocean.common.Err.errM(queryExpr);
+                              throw ocean.common.Err.errM(queryExpr);
                             }
                           }
                         
@@ -254,7 +254,7 @@ namespace genrap
                               }
                         
                               genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem elem = rDict.tryGet(Convert.ToString(rootNodes.get(i)));
-                              genrap.ocean.common.Err.errN(elem);
+                              ocean.common.Err.errN(elem);
                               rowsetArray = rowsetArray.add(elem);
                             }
                         
@@ -354,7 +354,7 @@ namespace genrap
                         
                                 // The alias is the rDict and substitution key, so an alias must be
                                 // present.
-                                genrap.ocean.common.Err.errN(tableAlias);
+                                ocean.common.Err.errN(tableAlias);
                         
                                 genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem execRes =
                                     TableExecutor.execute(this.driver, this.@params, tableAliasExpr,
@@ -394,7 +394,7 @@ namespace genrap
                             }
                             else
                             {
-                              throw genrap.ocean.common.Err.errM(tableSource);
+                              throw ocean.common.Err.errM(tableSource);
                             }
                           }
                         
@@ -436,7 +436,7 @@ namespace genrap
                               }
                               else
                               {
-                                throw genrap.ocean.common.Err.errM(executionRes);
+                                throw ocean.common.Err.errM(executionRes);
                               }
                             }
                         

@@ -11,7 +11,7 @@ using ocean.models;
 using ocean.delegates;
 using Oceanconnector;
 using ZennoRio.program;
-using Dalnerix.Genrap.Engine;
+using genrap.engine;
 
 namespace ZennoRio
 {

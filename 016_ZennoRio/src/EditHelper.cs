@@ -5,7 +5,7 @@ using ZennoRio.types;
 using ZennoRio.ds;
 using ZennoRio.program;
 using System.Globalization;
-using Dalnerix.Genrap.Engine;
+using genrap.engine;
 
 namespace ZennoRio
 {

@@ -131,7 +131,7 @@ namespace genrap.convertschema
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(this);
+				throw ocean.common.Err.errM(this);
 			}
 		}
 
@@ -160,7 +160,7 @@ namespace genrap.convertschema
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(this);
+				throw ocean.common.Err.errM(this);
 			}
 		}
 

@@ -4,7 +4,7 @@ namespace genrap.convertschema
 	using System.Text;
 	using schema.runtime.err;
 	using schema.runtime.datatypes;
-	using genrap.ocean.common;
+	using ocean.common;
 	
 	/// <summary> <p>** Represents unmodifieable array of elements.</p>
 	/// 

@@ -81,7 +81,7 @@ namespace genrap.convertschema
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(this);
+				throw ocean.common.Err.errM(this);
 			}
 		}
 
@@ -97,7 +97,7 @@ namespace genrap.convertschema
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(this);
+				throw ocean.common.Err.errM(this);
 			}
 		}
 

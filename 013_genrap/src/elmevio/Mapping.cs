@@ -12,9 +12,9 @@ using schema_runtime_datatypes = schema.runtime.datatypes;
 using schema_runtime_err = schema.runtime.err;
 using schema_runtime_types = schema.runtime.types;
 
-using XMLSchema = elmevio.fileformat.types.xml.XMLSchema;
+using XMLSchema = genrap.fileformat.types.xml.XMLSchema;
 
-namespace elmevio {
+namespace genrap {
 	namespace fileformat {
 		namespace types {
 			namespace erschema {

@@ -5,7 +5,7 @@ using vjls = com.ms.vjsharp.lang;
 
 using schema_runtime_types = schema.runtime.types;
 
-namespace elmevio {
+namespace genrap {
 	namespace fileformat {
 		namespace types {
 			namespace erschema {

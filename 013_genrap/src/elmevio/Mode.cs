@@ -12,7 +12,7 @@ using schema_runtime_datatypes = schema.runtime.datatypes;
 using schema_runtime_err = schema.runtime.err;
 using schema_runtime_types = schema.runtime.types;
 
-namespace elmevio {
+namespace genrap {
 	namespace fileformat {
 		namespace types {
 			namespace erschema {

@@ -3,7 +3,7 @@ using genrap.logic.intf.types;
 using genrap.logic.reportinfo;
 using genrap.logic.types;
 using genrap.logic.types.selections;
-using genrap.ocean.common;
+using ocean.common;
 using genrap.geom.intf.types;
 using LengthUnit = genrap.reportschema.@base.LengthUnit;
 using genrap.reportschema.clipboard;
@@ -82,7 +82,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(running);
+				throw ocean.common.Err.errM(running);
 			}
 		}
 
@@ -229,7 +229,7 @@ namespace genrap.logic.impl
             }
             else
             {
-                throw genrap.ocean.common.Err.errM(dir);
+                throw ocean.common.Err.errM(dir);
             }
 	    }
 
@@ -269,7 +269,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(rsSel);
+				throw ocean.common.Err.errM(rsSel);
 			}
 			return result;
 		}
@@ -375,12 +375,12 @@ namespace genrap.logic.impl
 	            }
 	            else
 	            {
-	                throw genrap.ocean.common.Err.errM(borderPlace);
+	                throw ocean.common.Err.errM(borderPlace);
 	            }
 	        }
 	        else
 	        {
-	            throw genrap.ocean.common.Err.errM(chartElemPtr);
+	            throw ocean.common.Err.errM(chartElemPtr);
 	        }
 	    }
 
@@ -412,7 +412,7 @@ namespace genrap.logic.impl
                 }
 				else
 				{
-					throw genrap.ocean.common.Err.errM(chartPtr);
+					throw ocean.common.Err.errM(chartPtr);
 				}
 			}
 			else if (chartPlace == null)
@@ -447,7 +447,7 @@ namespace genrap.logic.impl
 				}
 				else
 				{
-					throw genrap.ocean.common.Err.errM(chartPtr);
+					throw ocean.common.Err.errM(chartPtr);
 				}
 			}
 			else if (chartPlace == null)
@@ -588,7 +588,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(clickedArea);
+				throw ocean.common.Err.errM(clickedArea);
 			}
 			return genrap.logic.types.ExecuteCmd.create(genrap.logic.types.LogicCmds.EMPTY, genrap.logic.intf.types.RemoteCmd.createReportCmd(reportCmd));
 		}
@@ -624,7 +624,7 @@ namespace genrap.logic.impl
 		    }
 		    else
 		    {
-		        throw genrap.ocean.common.Err.errM(clickedArea);
+		        throw ocean.common.Err.errM(clickedArea);
 		    }
 		}
 
@@ -990,7 +990,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(positionOrSizeCmd);
+				throw ocean.common.Err.errM(positionOrSizeCmd);
 			}
 			genrap.logic.types.LogicCmd logicCmd = genrap.logic.types.LogicCmd.createSetDrag(genrap.logic.intf.types.DragState.createNormal());
 			return genrap.logic.types.ExecuteCmd.create(cmds.add(logicCmd), remoteCmd);
@@ -1012,7 +1012,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(positionOrSize);
+				throw ocean.common.Err.errM(positionOrSize);
 			}
 		}
 
@@ -1341,7 +1341,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(xOpt);
+				throw ocean.common.Err.errM(xOpt);
 			}
 		}
 
@@ -1360,7 +1360,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(yOpt);
+				throw ocean.common.Err.errM(yOpt);
 			}
 		}
 

@@ -109,7 +109,7 @@ namespace genrap.ufscomp.types
             } else if( isLazy()) { //DEC matchCase:1257632763985
             } else if( isChildren()) { //DEC matchCase:1257632769256
             } else
-                throw genrap.ocean.common.Err.errM(this);
+                throw ocean.common.Err.errM(this);
         }
         
         //DEC primer:PrimSelectUnpack
@@ -121,7 +121,7 @@ namespace genrap.ufscomp.types
                 // Unpacks the payload only to trigger the variant check; the result is discarded.
                 asChildren();
             } else
-                throw   genrap.ocean.common.Err.errM(this);
+                throw   ocean.common.Err.errM(this);
         }
 
         //DEC primer:PrimToString

@@ -1,7 +1,7 @@
-using elmevio.lang.helpers;
+using genrap.lang.helpers;
 using com.ms.vjsharp.lang;
 
-namespace elmevio.lang.helpers
+namespace genrap.lang.helpers
 {
 	/// <summary>
 	/// Each static getter wraps one fixed dictionary key string, and every key ends in
@@ -4697,4 +4697,4 @@ namespace elmevio.lang.helpers
 			return dlk;
 		} //getXsdUri
 	} //OtherlabelDictLabelKeys
-} //namespace elmevio.lang.helpers
+} //namespace genrap.lang.helpers

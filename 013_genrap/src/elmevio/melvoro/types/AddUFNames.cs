@@ -1,4 +1,4 @@
-namespace elmevio.melvoro.types
+namespace genrap.melvoro.types
 {
 	using System;
 	using schema.runtime.err;

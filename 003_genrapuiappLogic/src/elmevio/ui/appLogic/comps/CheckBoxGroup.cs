@@ -1,13 +1,13 @@
 using ocean.common;
-using elmevio.ui.appLogic.comps.types;
-using elmevio.ui.appLogic.helpers;
-using elmevio.ui.appLogic.layouts;
-using elmevio.ui.compLib.@base;
-using elmevio.ui.framework;
-using elmevio.ui.framework.types;
+using genrap.ui.appLogic.comps.types;
+using genrap.ui.appLogic.helpers;
+using genrap.ui.appLogic.layouts;
+using genrap.ui.compLib.@base;
+using genrap.ui.framework;
+using genrap.ui.framework.types;
 using ocean.models;
 
-namespace elmevio.ui.appLogic.comps
+namespace genrap.ui.appLogic.comps
 {
     /// <summary>
     /// Lays out check boxes in a grid of cols columns, filling each row left to right; a box with a

@@ -1,11 +1,11 @@
 using ocean.common;
-using elmevio.ui.compLib.@base;
-using elmevio.ui.compLib.types;
-using elmevio.ui.framework;
-using elmevio.ui.framework.types;
+using genrap.ui.compLib.@base;
+using genrap.ui.compLib.types;
+using genrap.ui.framework;
+using genrap.ui.framework.types;
 using ocean.models;
 
-namespace elmevio.ui.appLogic.comps
+namespace genrap.ui.appLogic.comps
 {
     /// <summary>
     /// Binds a boolean model to a check box action.

@@ -1,14 +1,14 @@
-using elmevio.ui.appLogic.dialog;
-using elmevio.ui.appLogic.dialog.types;
-using elmevio.ui.appLogic.helpers;
-using elmevio.ui.appLogic.layouts;
-using elmevio.ui.compLib.@base;
-using elmevio.ui.framework;
-using elmevio.ui.framework.types;
+using genrap.ui.appLogic.dialog;
+using genrap.ui.appLogic.dialog.types;
+using genrap.ui.appLogic.helpers;
+using genrap.ui.appLogic.layouts;
+using genrap.ui.compLib.@base;
+using genrap.ui.framework;
+using genrap.ui.framework.types;
 using ocean.common;
 using ocean.models;
 
-namespace elmevio.ui.appLogic.comps
+namespace genrap.ui.appLogic.comps
 {
     public class EditBox
     {

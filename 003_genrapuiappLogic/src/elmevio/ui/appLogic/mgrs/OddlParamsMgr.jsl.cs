@@ -1,27 +1,27 @@
 using System;
-using elmevio.logic.intf.appliers;
-using elmevio.logic.intf.types;
-using elmevio.odl.intf;
-using elmevio.odl.intf.types.erschema;
-using elmevio.odl.intf.types.expr;
-using elmevio.odl.intf.types.query;
-using elmevio.reportschema.document;
-using elmevio.ufn.helpers;
-using elmevio.ufn.intf.types;
-using elmevio.ui.appLogic.ctrls.exprcreator;
-using elmevio.ui.appLogic.helpers;
-using elmevio.ui.appLogic.intf;
-using elmevio.ui.appLogic.mgrs.helpers;
-using elmevio.ui.appLogic.mgrs.prompting.dialogs;
-using elmevio.ui.appLogic.mgrs.prompting.types;
-using elmevio.ui.appLogic.mgrs.types;
-using elmevio.ui.compLib.@base;
-using elmevio.ui.framework;
-using elmevio.ui.lang;
+using genrap.logic.intf.appliers;
+using genrap.logic.intf.types;
+using genrap.odl.intf;
+using genrap.odl.intf.types.erschema;
+using genrap.odl.intf.types.expr;
+using genrap.odl.intf.types.query;
+using genrap.reportschema.document;
+using genrap.ufn.helpers;
+using genrap.ufn.intf.types;
+using genrap.ui.appLogic.ctrls.exprcreator;
+using genrap.ui.appLogic.helpers;
+using genrap.ui.appLogic.intf;
+using genrap.ui.appLogic.mgrs.helpers;
+using genrap.ui.appLogic.mgrs.prompting.dialogs;
+using genrap.ui.appLogic.mgrs.prompting.types;
+using genrap.ui.appLogic.mgrs.types;
+using genrap.ui.compLib.@base;
+using genrap.ui.framework;
+using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
 
-namespace elmevio.ui.appLogic.mgrs
+namespace genrap.ui.appLogic.mgrs
 {
 /// <summary>
 /// Class <code>OddlParamsMgr</code> manages the <code>ODDLParams</code> for a

@@ -1,45 +1,45 @@
-using elmevio.fileformat.mapper.helpers;
-using elmevio.odl.intf.types.datatypes;
-using elmevio.odl.intf.types.expr;
-using elmevio.odl.intf.types.query;
+using genrap.fileformat.mapper.helpers;
+using genrap.odl.intf.types.datatypes;
+using genrap.odl.intf.types.expr;
+using genrap.odl.intf.types.query;
 using ocean.common;
 using System;
-using BinaryExprKind = elmevio.fileformat.types.expr.BinaryExprKind;
-using DataLimit = elmevio.fileformat.types.query.DataLimit;
-using EmptyValueExpr = elmevio.fileformat.types.expr.EmptyValueExpr;
-using EnvRef = elmevio.fileformat.types.expr.EnvRef;
-using EnvRefKind = elmevio.fileformat.types.expr.EnvRefKind;
-using ForExpr = elmevio.fileformat.types.expr.ForExpr;
-using ForExprVal = elmevio.fileformat.types.expr.ForExprVal;
-using ForEntities = elmevio.fileformat.types.expr.ForEntities;
-using GroupByForExpr = elmevio.fileformat.types.expr.GroupByForExpr;
-using GroupByExpr = elmevio.fileformat.types.expr.GroupByExpr;
-using GroupItem = elmevio.fileformat.types.expr.GroupItem;
-using GroupItems = elmevio.fileformat.types.expr.GroupItems;
-using IdentExpr = elmevio.fileformat.types.query.IdentExpr;
-using IterGroupExpr = elmevio.fileformat.types.expr.IterGroupExpr;
-using LinkPath = elmevio.fileformat.types.expr.LinkPath;
-using LocalEnvRef = elmevio.fileformat.types.expr.LocalEnvRef;
-using OrderedForExpr = elmevio.fileformat.types.query.OrderedForExpr;
-using RelLink = elmevio.fileformat.types.expr.RelLink;
-using RSQuery = elmevio.fileformat.types.query.RSQuery;
-using RSQueryArg = elmevio.fileformat.types.query.RSQueryArg;
-using RSQueryArgs = elmevio.fileformat.types.query.RSQueryArgs;
-using RSQueryArgValue = elmevio.fileformat.types.query.RSQueryArgValue;
-using RSQueryBaseRef = elmevio.fileformat.types.query.RSQueryBaseRef;
-using RSQueryValueParams = elmevio.fileformat.types.query.RSQueryValueParams;
-using RSQueryVarRef = elmevio.fileformat.types.query.RSQueryVarRef;
-using SortOrder = elmevio.fileformat.types.query.SortOrder;
-using OrderExpr = elmevio.fileformat.types.query.OrderExpr;
-using UnaryExprKind = elmevio.fileformat.types.expr.UnaryExprKind;
-using UnaryMinusExpr = elmevio.fileformat.types.expr.UnaryMinusExpr;
-using UserDefRel = elmevio.fileformat.types.expr.UserDefRel;
-using UnaryValueExpr = elmevio.fileformat.types.expr.UnaryValueExpr;
-using ValueExpr = elmevio.fileformat.types.expr.ValueExpr;
-using ValueExprs = elmevio.fileformat.types.expr.ValueExprs;
+using BinaryExprKind = genrap.fileformat.types.expr.BinaryExprKind;
+using DataLimit = genrap.fileformat.types.query.DataLimit;
+using EmptyValueExpr = genrap.fileformat.types.expr.EmptyValueExpr;
+using EnvRef = genrap.fileformat.types.expr.EnvRef;
+using EnvRefKind = genrap.fileformat.types.expr.EnvRefKind;
+using ForExpr = genrap.fileformat.types.expr.ForExpr;
+using ForExprVal = genrap.fileformat.types.expr.ForExprVal;
+using ForEntities = genrap.fileformat.types.expr.ForEntities;
+using GroupByForExpr = genrap.fileformat.types.expr.GroupByForExpr;
+using GroupByExpr = genrap.fileformat.types.expr.GroupByExpr;
+using GroupItem = genrap.fileformat.types.expr.GroupItem;
+using GroupItems = genrap.fileformat.types.expr.GroupItems;
+using IdentExpr = genrap.fileformat.types.query.IdentExpr;
+using IterGroupExpr = genrap.fileformat.types.expr.IterGroupExpr;
+using LinkPath = genrap.fileformat.types.expr.LinkPath;
+using LocalEnvRef = genrap.fileformat.types.expr.LocalEnvRef;
+using OrderedForExpr = genrap.fileformat.types.query.OrderedForExpr;
+using RelLink = genrap.fileformat.types.expr.RelLink;
+using RSQuery = genrap.fileformat.types.query.RSQuery;
+using RSQueryArg = genrap.fileformat.types.query.RSQueryArg;
+using RSQueryArgs = genrap.fileformat.types.query.RSQueryArgs;
+using RSQueryArgValue = genrap.fileformat.types.query.RSQueryArgValue;
+using RSQueryBaseRef = genrap.fileformat.types.query.RSQueryBaseRef;
+using RSQueryValueParams = genrap.fileformat.types.query.RSQueryValueParams;
+using RSQueryVarRef = genrap.fileformat.types.query.RSQueryVarRef;
+using SortOrder = genrap.fileformat.types.query.SortOrder;
+using OrderExpr = genrap.fileformat.types.query.OrderExpr;
+using UnaryExprKind = genrap.fileformat.types.expr.UnaryExprKind;
+using UnaryMinusExpr = genrap.fileformat.types.expr.UnaryMinusExpr;
+using UserDefRel = genrap.fileformat.types.expr.UserDefRel;
+using UnaryValueExpr = genrap.fileformat.types.expr.UnaryValueExpr;
+using ValueExpr = genrap.fileformat.types.expr.ValueExpr;
+using ValueExprs = genrap.fileformat.types.expr.ValueExprs;
 
 
-namespace elmevio.fileformat.mapper.helpers {
+namespace genrap.fileformat.mapper.helpers {
     /// <summary>
     /// Maps query and expression trees from the file-format model into the engine's query model.
     /// Variants the engine cannot represent become named expression references or error nodes
@@ -52,7 +52,7 @@ namespace elmevio.fileformat.mapper.helpers {
         /// Expression used as the filter when a file holds the plain iteration-group form, which
         /// carries no filter of its own.
         /// </summary>
-        private static readonly elmevio.odl.intf.types.expr.ValueExpr TRUE_VALUE_EXPR = elmevio.odl.intf.types.expr.ValueExpr.createEmpty(elmevio.odl.intf.types.expr.EmptyValueExpr.createPi());
+        private static readonly genrap.odl.intf.types.expr.ValueExpr TRUE_VALUE_EXPR = genrap.odl.intf.types.expr.ValueExpr.createEmpty(genrap.odl.intf.types.expr.EmptyValueExpr.createPi());
 
         /// <summary>
         /// Placeholder names below are written as expression references, so the mapped query stays
@@ -73,16 +73,16 @@ namespace elmevio.fileformat.mapper.helpers {
 
         //-------------------
 
-        public static elmevio.odl.intf.types.expr.EnvRef tryMap(EnvRef @ref) {
+        public static genrap.odl.intf.types.expr.EnvRef tryMap(EnvRef @ref) {
             EnvRefKind ek = @ref.getRef();
             if (ek.isParam()) {
-                return elmevio.odl.intf.types.expr.EnvRef.createParam(ek.asParam());
+                return genrap.odl.intf.types.expr.EnvRef.createParam(ek.asParam());
             }
             else if (ek.isLocal()) {
-                return elmevio.odl.intf.types.expr.EnvRef.mkLocal(ek.asLocal(), 0);
+                return genrap.odl.intf.types.expr.EnvRef.mkLocal(ek.asLocal(), 0);
             }
             else if (ek.isLocalExt()) {
-                return elmevio.odl.intf.types.expr.EnvRef.createLocal(map(ek.asLocalExt()));
+                return genrap.odl.intf.types.expr.EnvRef.createLocal(map(ek.asLocalExt()));
             }
             else if (ek.isUnknownVariant()) {
                 return null;
@@ -92,22 +92,22 @@ namespace elmevio.fileformat.mapper.helpers {
             }
         }
 
-        private static elmevio.odl.intf.types.expr.LocalEnvRef map(LocalEnvRef @ref) {
-            return elmevio.odl.intf.types.expr.LocalEnvRef.create(@ref.getStackIx(), @ref.getItemIx());
+        private static genrap.odl.intf.types.expr.LocalEnvRef map(LocalEnvRef @ref) {
+            return genrap.odl.intf.types.expr.LocalEnvRef.create(@ref.getStackIx(), @ref.getItemIx());
         }
 
-        public static elmevio.odl.intf.types.query.RSQueryVarRef map(elmevio.fileformat.types.query.RSQueryVarRef r) {
-            return elmevio.odl.intf.types.query.RSQueryVarRef.create(MapperRSQueryFromFFHelper.map(r.getExpr()));
+        public static genrap.odl.intf.types.query.RSQueryVarRef map(genrap.fileformat.types.query.RSQueryVarRef r) {
+            return genrap.odl.intf.types.query.RSQueryVarRef.create(MapperRSQueryFromFFHelper.map(r.getExpr()));
         }
 
-        public static elmevio.odl.intf.types.query.RSQueryBaseRef map(elmevio.fileformat.types.query.RSQueryBaseRef r) {
-            return elmevio.odl.intf.types.query.RSQueryBaseRef.create(map(r.getExpr()));
+        public static genrap.odl.intf.types.query.RSQueryBaseRef map(genrap.fileformat.types.query.RSQueryBaseRef r) {
+            return genrap.odl.intf.types.query.RSQueryBaseRef.create(map(r.getExpr()));
         }
 
         //-------------------
 
-        public static elmevio.odl.intf.types.query.RSQueryValueParams map(RSQueryValueParams r) {
-            elmevio.odl.intf.types.query.RSQueryValueParams res = elmevio.odl.intf.types.query.RSQueryValueParams.EMPTY;
+        public static genrap.odl.intf.types.query.RSQueryValueParams map(RSQueryValueParams r) {
+            genrap.odl.intf.types.query.RSQueryValueParams res = genrap.odl.intf.types.query.RSQueryValueParams.EMPTY;
             foreach (RSQueryValueParams.Entry ee in r.getAll()) {
                 if (ee != null) {
                     res = res.put(ee.key, MapperOdlFromFF.mapParam(ee.value));
@@ -120,38 +120,38 @@ namespace elmevio.fileformat.mapper.helpers {
         /// Argument order from the file is kept; the result starts from EMPTY, so an empty file
         /// list gives EMPTY.
         /// </summary>
-        public static elmevio.odl.intf.types.query.RSQueryArgs map(RSQueryArgs r) {
-            elmevio.odl.intf.types.query.RSQueryArgs res = elmevio.odl.intf.types.query.RSQueryArgs.EMPTY;
+        public static genrap.odl.intf.types.query.RSQueryArgs map(RSQueryArgs r) {
+            genrap.odl.intf.types.query.RSQueryArgs res = genrap.odl.intf.types.query.RSQueryArgs.EMPTY;
             for (int i = 0; i < r.size(); i++) {
                 res = res.add(map(r.get(i)));
             }
             return res;
         }
 
-        private static elmevio.odl.intf.types.query.RSQueryArg map(RSQueryArg r) {
-            return elmevio.odl.intf.types.query.RSQueryArg.create(r.getName(), map(r.getValue()));
+        private static genrap.odl.intf.types.query.RSQueryArg map(RSQueryArg r) {
+            return genrap.odl.intf.types.query.RSQueryArg.create(r.getName(), map(r.getValue()));
         }
 
         /// <summary>
         /// An argument with no values becomes the explicit "none" value rather than an empty array;
         /// one or more values are copied in order into a value array.
         /// </summary>
-        private static elmevio.odl.intf.types.query.RSQueryArgValue map(RSQueryArgValue r) {
+        private static genrap.odl.intf.types.query.RSQueryArgValue map(RSQueryArgValue r) {
             if (r.size() == 0) {
-                return elmevio.odl.intf.types.query.RSQueryArgValue.createNone();
+                return genrap.odl.intf.types.query.RSQueryArgValue.createNone();
             }
             else {
-                elmevio.odl.intf.types.datatypes.DataValueArray dataValue = elmevio.odl.intf.types.datatypes.DataValueArray.EMPTY;
+                genrap.odl.intf.types.datatypes.DataValueArray dataValue = genrap.odl.intf.types.datatypes.DataValueArray.EMPTY;
                 for (int i = 0; i < r.size(); i++) {
                     dataValue = dataValue.add(r.get(i));
                 }
-                return elmevio.odl.intf.types.query.RSQueryArgValue.createValue(dataValue);
+                return genrap.odl.intf.types.query.RSQueryArgValue.createValue(dataValue);
             }
         }
 
         //-------------------
 
-        public static elmevio.odl.intf.types.query.DataLimit tryMap(DataLimit pOrNull) {
+        public static genrap.odl.intf.types.query.DataLimit tryMap(DataLimit pOrNull) {
             if (pOrNull == null) {
                 return null;
             }
@@ -160,15 +160,15 @@ namespace elmevio.fileformat.mapper.helpers {
             }
         }
 
-        private static elmevio.odl.intf.types.query.DataLimit map(DataLimit d) {
+        private static genrap.odl.intf.types.query.DataLimit map(DataLimit d) {
             if (d.isFetchAll()) {
-                return elmevio.odl.intf.types.query.DataLimit.createFetchAll();
+                return genrap.odl.intf.types.query.DataLimit.createFetchAll();
             }
             else if (d.isRowLimit()) {
-                return elmevio.odl.intf.types.query.DataLimit.createRowLimit(d.asRowLimit());
+                return genrap.odl.intf.types.query.DataLimit.createRowLimit(d.asRowLimit());
             }
             else if (d.isUnknownVariant()) {
-                return elmevio.odl.intf.types.query.DataLimit.createFetchAll();
+                return genrap.odl.intf.types.query.DataLimit.createFetchAll();
             }
             else {
                 throw Err.errM(d);
@@ -177,51 +177,51 @@ namespace elmevio.fileformat.mapper.helpers {
 
         //-------------------
 
-        private static elmevio.odl.intf.types.query.OrderedForExpr map(OrderedForExpr o) {
-            return elmevio.odl.intf.types.query.OrderedForExpr.create(map(o.getIter()), map(o.getSortOrder()));
+        private static genrap.odl.intf.types.query.OrderedForExpr map(OrderedForExpr o) {
+            return genrap.odl.intf.types.query.OrderedForExpr.create(map(o.getIter()), map(o.getSortOrder()));
         }
 
         /// <summary>
         /// Sort keys keep their file order, which sets their sort priority.
         /// </summary>
-        private static elmevio.odl.intf.types.query.SortOrder map(SortOrder r) {
-            elmevio.odl.intf.types.query.SortOrder res = elmevio.odl.intf.types.query.SortOrder.EMPTY;
+        private static genrap.odl.intf.types.query.SortOrder map(SortOrder r) {
+            genrap.odl.intf.types.query.SortOrder res = genrap.odl.intf.types.query.SortOrder.EMPTY;
             for (int i = 0; i < r.size(); i++) {
                 res = res.add(map(r.get(i)));
             }
             return res;
         }
 
-        private static elmevio.odl.intf.types.query.OrderExpr map(OrderExpr o) {
-            return elmevio.odl.intf.types.query.OrderExpr.create(MapperRSQueryFromFFHelper.map(o.getExpr()), o.getAscending());
+        private static genrap.odl.intf.types.query.OrderExpr map(OrderExpr o) {
+            return genrap.odl.intf.types.query.OrderExpr.create(MapperRSQueryFromFFHelper.map(o.getExpr()), o.getAscending());
         }
 
         //-------------------
 
-        public static elmevio.odl.intf.types.expr.ForExpr map(elmevio.fileformat.types.expr.ForExpr f) {
+        public static genrap.odl.intf.types.expr.ForExpr map(genrap.fileformat.types.expr.ForExpr f) {
             if (f.isForEntity()) {
-                elmevio.odl.intf.types.expr.ForEntity a = MapperRSQueryFromFFHelper.tryMap(f.asForEntity());
+                genrap.odl.intf.types.expr.ForEntity a = MapperRSQueryFromFFHelper.tryMap(f.asForEntity());
                 if (a != null) {
-                    return elmevio.odl.intf.types.expr.ForExpr.createForEntity(a);
+                    return genrap.odl.intf.types.expr.ForExpr.createForEntity(a);
                 }
             }
             else if (f.isForJoin()) {
-                elmevio.odl.intf.types.expr.ForEntities a = tryMap(f.asForJoin());
+                genrap.odl.intf.types.expr.ForEntities a = tryMap(f.asForJoin());
                 if (a != null) {
-                    return elmevio.odl.intf.types.expr.ForExpr.createForJoin(a);
+                    return genrap.odl.intf.types.expr.ForExpr.createForJoin(a);
                 }
             }
             else if (f.isGroupBy()) {
-                elmevio.odl.intf.types.expr.GroupByExpr a = tryMap(f.asGroupBy());
+                genrap.odl.intf.types.expr.GroupByExpr a = tryMap(f.asGroupBy());
                 if (a != null) {
-                    return elmevio.odl.intf.types.expr.ForExpr.createGroupBy(a);
+                    return genrap.odl.intf.types.expr.ForExpr.createGroupBy(a);
                 }
             }
             else if (f.isIterGroup()) {
-                return elmevio.odl.intf.types.expr.ForExpr.mkIterGroup(0, TRUE_VALUE_EXPR);
+                return genrap.odl.intf.types.expr.ForExpr.mkIterGroup(0, TRUE_VALUE_EXPR);
             }
             else if (f.isIterGroupExt()) {
-                return elmevio.odl.intf.types.expr.ForExpr.createIterGroup(map(f.asIterGroupExt()));
+                return genrap.odl.intf.types.expr.ForExpr.createIterGroup(map(f.asIterGroupExt()));
             }
             else if (f.isError() || f.isUnknownVariant()) {
                 //fallthrough
@@ -229,17 +229,17 @@ namespace elmevio.fileformat.mapper.helpers {
             else {
                 throw Err.errM(f);
             }
-            return elmevio.odl.intf.types.expr.ForExpr.createError(DataErrorInfo.createUnknown());
+            return genrap.odl.intf.types.expr.ForExpr.createError(DataErrorInfo.createUnknown());
         }
 
         /// <summary>
         /// All-or-nothing: if any joined entity cannot be mapped, the whole join is null and the
         /// caller falls back to an error ForExpr.
         /// </summary>
-        private static elmevio.odl.intf.types.expr.ForEntities tryMap(ForEntities r) {
-            elmevio.odl.intf.types.expr.ForEntities res = elmevio.odl.intf.types.expr.ForEntities.EMPTY;
+        private static genrap.odl.intf.types.expr.ForEntities tryMap(ForEntities r) {
+            genrap.odl.intf.types.expr.ForEntities res = genrap.odl.intf.types.expr.ForEntities.EMPTY;
             for (int i = 0; i < r.size(); i++) {
-                elmevio.odl.intf.types.expr.ForEntity e = MapperRSQueryFromFFHelper.tryMap(r.get(i));
+                genrap.odl.intf.types.expr.ForEntity e = MapperRSQueryFromFFHelper.tryMap(r.get(i));
                 if (e == null) {
                     return null;
                 }
@@ -252,10 +252,10 @@ namespace elmevio.fileformat.mapper.helpers {
         /// Null when the grouping iterator cannot be mapped; the caller then produces an error
         /// ForExpr.
         /// </summary>
-        private static elmevio.odl.intf.types.expr.GroupByExpr tryMap(GroupByExpr g) {
-            elmevio.odl.intf.types.expr.GroupByForExpr iter = tryMap(getIter(g));
+        private static genrap.odl.intf.types.expr.GroupByExpr tryMap(GroupByExpr g) {
+            genrap.odl.intf.types.expr.GroupByForExpr iter = tryMap(getIter(g));
             if (iter != null) {
-                return elmevio.odl.intf.types.expr.GroupByExpr.create(iter, map(getItems(g)), map(g.getFilter()));
+                return genrap.odl.intf.types.expr.GroupByExpr.create(iter, map(getItems(g)), map(g.getFilter()));
             }
             else {
                 return null;
@@ -290,15 +290,15 @@ namespace elmevio.fileformat.mapper.helpers {
         /// <summary>
         /// Null means the iterator is an unknown variant or its entity could not be mapped.
         /// </summary>
-        private static elmevio.odl.intf.types.expr.GroupByForExpr tryMap(GroupByForExpr expr) {
+        private static genrap.odl.intf.types.expr.GroupByForExpr tryMap(GroupByForExpr expr) {
             if (expr.isForEntity()) {
-                elmevio.odl.intf.types.expr.ForEntity fe = MapperRSQueryFromFFHelper.tryMap(expr.asForEntity());
+                genrap.odl.intf.types.expr.ForEntity fe = MapperRSQueryFromFFHelper.tryMap(expr.asForEntity());
                 if (fe != null) {
-                    return elmevio.odl.intf.types.expr.GroupByForExpr.createForEntity(fe);
+                    return genrap.odl.intf.types.expr.GroupByForExpr.createForEntity(fe);
                 }
             }
             else if (expr.isIterGroupExt()) {
-                return elmevio.odl.intf.types.expr.GroupByForExpr.createIterGroup(map(expr.asIterGroupExt()));
+                return genrap.odl.intf.types.expr.GroupByForExpr.createIterGroup(map(expr.asIterGroupExt()));
             }
             else if (expr.isUnknownVariant()) {
                 //fallthrough
@@ -309,18 +309,18 @@ namespace elmevio.fileformat.mapper.helpers {
             return null;
         }
 
-        private static elmevio.odl.intf.types.expr.IterGroupExpr map(IterGroupExpr expr) {
-            return elmevio.odl.intf.types.expr.IterGroupExpr.create(expr.getRef(), map(expr.getFilter()));
+        private static genrap.odl.intf.types.expr.IterGroupExpr map(IterGroupExpr expr) {
+            return genrap.odl.intf.types.expr.IterGroupExpr.create(expr.getRef(), map(expr.getFilter()));
         }
 
         /// <summary>
         /// Unknown group items are dropped, so the result can be shorter than the input and
         /// positions can shift.
         /// </summary>
-        private static elmevio.odl.intf.types.expr.GroupItems map(GroupItems items) {
-            elmevio.odl.intf.types.expr.GroupItems res = elmevio.odl.intf.types.expr.GroupItems.EMPTY;
+        private static genrap.odl.intf.types.expr.GroupItems map(GroupItems items) {
+            genrap.odl.intf.types.expr.GroupItems res = genrap.odl.intf.types.expr.GroupItems.EMPTY;
             for (int i = 0; i < items.size(); i++) {
-                elmevio.odl.intf.types.expr.GroupItem g = tryMap(items.get(i));
+                genrap.odl.intf.types.expr.GroupItem g = tryMap(items.get(i));
                 if (g != null) {
                     res = res.add(g);
                 }
@@ -328,12 +328,12 @@ namespace elmevio.fileformat.mapper.helpers {
             return res;
         }
 
-        private static elmevio.odl.intf.types.expr.GroupItem tryMap(GroupItem g) {
+        private static genrap.odl.intf.types.expr.GroupItem tryMap(GroupItem g) {
             if (g.isExpr()) {
-                return elmevio.odl.intf.types.expr.GroupItem.createExpr(map(g.asExpr()));
+                return genrap.odl.intf.types.expr.GroupItem.createExpr(map(g.asExpr()));
             }
             else if (g.isEntity()) {
-                return elmevio.odl.intf.types.expr.GroupItem.createEntity(map(g.asEntity()));
+                return genrap.odl.intf.types.expr.GroupItem.createEntity(map(g.asEntity()));
             }
             else if (g.isUnknownVariant()) {
                 return null;
@@ -345,8 +345,8 @@ namespace elmevio.fileformat.mapper.helpers {
 
         //-------------------
 
-        public static elmevio.odl.intf.types.expr.LinkPath map(elmevio.fileformat.types.expr.LinkPath r) {
-            elmevio.odl.intf.types.expr.LinkPath res = elmevio.odl.intf.types.expr.LinkPath.EMPTY;
+        public static genrap.odl.intf.types.expr.LinkPath map(genrap.fileformat.types.expr.LinkPath r) {
+            genrap.odl.intf.types.expr.LinkPath res = genrap.odl.intf.types.expr.LinkPath.EMPTY;
             for (int i = 0; i < r.size(); i++) {
                 res = res.add(map(r.get(i)));
             }
@@ -358,17 +358,17 @@ namespace elmevio.fileformat.mapper.helpers {
         /// placeholder name such as UNSUPPORTED_HIERARCHICAL_LINK_Orders for a relation named
         /// Orders, and any user-defined relation is discarded.
         /// </summary>
-        public static elmevio.odl.intf.types.expr.RelLink map(RelLink r) {
-            elmevio.odl.intf.types.expr.RelRef rr = MapperErschemaFromFF.map(r.getRelRef());
+        public static genrap.odl.intf.types.expr.RelLink map(RelLink r) {
+            genrap.odl.intf.types.expr.RelRef rr = MapperErschemaFromFF.map(r.getRelRef());
             if (r.getIterate()) {
-                return elmevio.odl.intf.types.expr.RelLink.create(elmevio.odl.intf.types.expr.RelRef.create(UNSUPPORTED_HIER_LINK_REF + "_" + rr.getRelName()), r.getForward(), null);
+                return genrap.odl.intf.types.expr.RelLink.create(genrap.odl.intf.types.expr.RelRef.create(UNSUPPORTED_HIER_LINK_REF + "_" + rr.getRelName()), r.getForward(), null);
             }
             else {
-                return elmevio.odl.intf.types.expr.RelLink.create(rr, r.getForward(), MapperErschemaFromFF.tryMap(r.tryGetUserDefRel()));
+                return genrap.odl.intf.types.expr.RelLink.create(rr, r.getForward(), MapperErschemaFromFF.tryMap(r.tryGetUserDefRel()));
             }
         }
 
-        public static elmevio.odl.intf.types.expr.ValueExprs tryMap(elmevio.fileformat.types.expr.ValueExprs pOrNull) {
+        public static genrap.odl.intf.types.expr.ValueExprs tryMap(genrap.fileformat.types.expr.ValueExprs pOrNull) {
             if (pOrNull == null) {
                 return null;
             }
@@ -377,8 +377,8 @@ namespace elmevio.fileformat.mapper.helpers {
             }
         }
 
-        public static elmevio.odl.intf.types.expr.ValueExprs map(elmevio.fileformat.types.expr.ValueExprs r) {
-            elmevio.odl.intf.types.expr.ValueExprs res = elmevio.odl.intf.types.expr.ValueExprs.EMPTY;
+        public static genrap.odl.intf.types.expr.ValueExprs map(genrap.fileformat.types.expr.ValueExprs r) {
+            genrap.odl.intf.types.expr.ValueExprs res = genrap.odl.intf.types.expr.ValueExprs.EMPTY;
             for (int i = 0; i < r.size(); i++) {
                 res = res.add(map(r.get(i)));
             }
@@ -388,12 +388,12 @@ namespace elmevio.fileformat.mapper.helpers {
         /// <summary>
         /// Null for an unknown variant; callers then fall back to the UNKNOWN_EXPRESSION reference.
         /// </summary>
-        private static elmevio.odl.intf.types.expr.ForExprVal tryMap(ForExprVal f) {
+        private static genrap.odl.intf.types.expr.ForExprVal tryMap(ForExprVal f) {
             if (f.isForExpr()) {
-                return elmevio.odl.intf.types.expr.ForExprVal.createForExpr(map(f.asForExpr()));
+                return genrap.odl.intf.types.expr.ForExprVal.createForExpr(map(f.asForExpr()));
             }
             else if (f.isRef()) {
-                return elmevio.odl.intf.types.expr.ForExprVal.createRef(f.asRef());
+                return genrap.odl.intf.types.expr.ForExprVal.createRef(f.asRef());
             }
             else if (f.isUnknownVariant()) {
                 return null;
@@ -405,22 +405,22 @@ namespace elmevio.fileformat.mapper.helpers {
 
         //-------------------
 
-        public static elmevio.odl.intf.types.query.IdentExpr tryMap(IdentExpr expr) {
-            elmevio.odl.intf.types.expr.EnvRef e = tryMap(expr.getEnvRef());
+        public static genrap.odl.intf.types.query.IdentExpr tryMap(IdentExpr expr) {
+            genrap.odl.intf.types.expr.EnvRef e = tryMap(expr.getEnvRef());
             if (e != null) {
-                return elmevio.odl.intf.types.query.IdentExpr.create(e, map(expr.getLinkPath()));
+                return genrap.odl.intf.types.query.IdentExpr.create(e, map(expr.getLinkPath()));
             }
             return null;
         }
 
         //-------------------
 
-        public static elmevio.odl.intf.types.expr.EmptyValueExpr tryMap(EmptyValueExpr expr) {
+        public static genrap.odl.intf.types.expr.EmptyValueExpr tryMap(EmptyValueExpr expr) {
             if (expr.isE()) {
-                return elmevio.odl.intf.types.expr.EmptyValueExpr.createE();
+                return genrap.odl.intf.types.expr.EmptyValueExpr.createE();
             }
             else if (expr.isPi()) {
-                return elmevio.odl.intf.types.expr.EmptyValueExpr.createPi();
+                return genrap.odl.intf.types.expr.EmptyValueExpr.createPi();
             }
             else if (expr.isUnknownVariant()) {
                 // fall through
@@ -433,26 +433,26 @@ namespace elmevio.fileformat.mapper.helpers {
 
         //-------------------
 
-        public static elmevio.odl.intf.types.expr.ValueExpr map(ValueExpr v) {
+        public static genrap.odl.intf.types.expr.ValueExpr map(ValueExpr v) {
             if (v.isConstVal()) {
-                return elmevio.odl.intf.types.expr.ValueExpr.createConstVal(MapperOdlFromFF.map(v.asConstVal()));
+                return genrap.odl.intf.types.expr.ValueExpr.createConstVal(MapperOdlFromFF.map(v.asConstVal()));
             }
             else if (v.isEmpty()) {
-                elmevio.odl.intf.types.expr.EmptyValueExpr e = tryMap(v.asEmpty());
+                genrap.odl.intf.types.expr.EmptyValueExpr e = tryMap(v.asEmpty());
                 if (e != null) {
-                    return elmevio.odl.intf.types.expr.ValueExpr.createEmpty(e);
+                    return genrap.odl.intf.types.expr.ValueExpr.createEmpty(e);
                 }
             }
             else if (v.isParentheses()) {
-                return elmevio.odl.intf.types.expr.ValueExpr.createParentheses(map(v.asParentheses()));
+                return genrap.odl.intf.types.expr.ValueExpr.createParentheses(map(v.asParentheses()));
             }
             else if (v.isValueParam()) {
-                return elmevio.odl.intf.types.expr.ValueExpr.createValueParam(v.asValueParam());
+                return genrap.odl.intf.types.expr.ValueExpr.createValueParam(v.asValueParam());
             }
             else if (v.isUnary()) {
-                elmevio.odl.intf.types.expr.UnaryValueExpr u = MapperRSQueryFromFFHelper.tryMap(v.asUnary());
+                genrap.odl.intf.types.expr.UnaryValueExpr u = MapperRSQueryFromFFHelper.tryMap(v.asUnary());
                 if (u != null) {
-                    return elmevio.odl.intf.types.expr.ValueExpr.createUnary(u);
+                    return genrap.odl.intf.types.expr.ValueExpr.createUnary(u);
                 }
             }
             else if (v.isBinaryExpr()) {
@@ -461,87 +461,87 @@ namespace elmevio.fileformat.mapper.helpers {
                 if (v.asBinaryExpr().getKind().eq(BinaryExprKind.createStrCat())) {
                     return mapStrCat(v.asBinaryExpr().getE1(), v.asBinaryExpr().getE2());
                 }
-                elmevio.odl.intf.types.expr.BinaryValueExpr e = MapperRSQueryFromFFHelper.tryMap(v.asBinaryExpr());
+                genrap.odl.intf.types.expr.BinaryValueExpr e = MapperRSQueryFromFFHelper.tryMap(v.asBinaryExpr());
                 if (e != null) {
-                    return elmevio.odl.intf.types.expr.ValueExpr.createBinaryExpr(e);
+                    return genrap.odl.intf.types.expr.ValueExpr.createBinaryExpr(e);
                 }
             }
             else if (v.isMultiExpr()) {
-                elmevio.odl.intf.types.expr.MultiValueExpr me = MapperRSQueryFromFFHelper.tryMap(v.asMultiExpr());
+                genrap.odl.intf.types.expr.MultiValueExpr me = MapperRSQueryFromFFHelper.tryMap(v.asMultiExpr());
                 if (me != null) {
-                    return elmevio.odl.intf.types.expr.ValueExpr.createMultiExpr(me);
+                    return genrap.odl.intf.types.expr.ValueExpr.createMultiExpr(me);
                 }
             }
             else if (v.isAttribute()) {
-                elmevio.odl.intf.types.expr.AttrValueExpr a = MapperRSQueryFromFFHelper.tryMap(v.asAttribute());
+                genrap.odl.intf.types.expr.AttrValueExpr a = MapperRSQueryFromFFHelper.tryMap(v.asAttribute());
                 if (a != null) {
-                    return elmevio.odl.intf.types.expr.ValueExpr.createAttribute(a);
+                    return genrap.odl.intf.types.expr.ValueExpr.createAttribute(a);
                 }
             }
             else if (v.isValueRef()) {
                 // The short value-reference form has no stack index, so it is mapped with index 0,
                 // matching the local reference mapping.
-                return elmevio.odl.intf.types.expr.ValueExpr.mkValueRef(v.asValueRef(), 0);
+                return genrap.odl.intf.types.expr.ValueExpr.mkValueRef(v.asValueRef(), 0);
             }
             else if (v.isValueRefExt()) {
-                return elmevio.odl.intf.types.expr.ValueExpr.createValueRef(map(v.asValueRefExt()));
+                return genrap.odl.intf.types.expr.ValueExpr.createValueRef(map(v.asValueRefExt()));
             }
             else if (v.isAggregation()) {
-                elmevio.odl.intf.types.expr.AggregationWithRefExpr a = MapperRSQueryFromFFHelper.tryMap(v.asAggregation());
+                genrap.odl.intf.types.expr.AggregationWithRefExpr a = MapperRSQueryFromFFHelper.tryMap(v.asAggregation());
                 if (a != null) {
-                    return elmevio.odl.intf.types.expr.ValueExpr.createAggregationWithRef(a);
+                    return genrap.odl.intf.types.expr.ValueExpr.createAggregationWithRef(a);
                 }
             }
             else if (v.isCmpMany()) {
                 // Both comparison-many forms, with and without reference, map to the same
                 // deprecated placeholder.
-                return elmevio.odl.intf.types.expr.ValueExpr.createExprRef(DEPRECATED_CMP_MANY_EXPRESSION);
+                return genrap.odl.intf.types.expr.ValueExpr.createExprRef(DEPRECATED_CMP_MANY_EXPRESSION);
             }
             else if (v.isExists()) {
                 // The older exists and count forms hold a bare ForExpr; it is wrapped so they
                 // produce the same node as the with-reference forms.
-                return elmevio.odl.intf.types.expr.ValueExpr.createExistsWithRef(elmevio.odl.intf.types.expr.ForExprVal.createForExpr(map(v.asExists())));
+                return genrap.odl.intf.types.expr.ValueExpr.createExistsWithRef(genrap.odl.intf.types.expr.ForExprVal.createForExpr(map(v.asExists())));
             }
             else if (v.isCount()) {
-                return elmevio.odl.intf.types.expr.ValueExpr.createCountWithRef(elmevio.odl.intf.types.expr.ForExprVal.createForExpr(map(v.asCount())));
+                return genrap.odl.intf.types.expr.ValueExpr.createCountWithRef(genrap.odl.intf.types.expr.ForExprVal.createForExpr(map(v.asCount())));
             }
             else if (v.isExprRef()) {
-                return elmevio.odl.intf.types.expr.ValueExpr.createExprRef(v.asExprRef());
+                return genrap.odl.intf.types.expr.ValueExpr.createExprRef(v.asExprRef());
             }
             else if (v.isError()) {
-                return elmevio.odl.intf.types.expr.ValueExpr.createError(DataErrorInfo.createUnknown());
+                return genrap.odl.intf.types.expr.ValueExpr.createError(DataErrorInfo.createUnknown());
             }
             else if (v.isSpecialSql()) {
-                return elmevio.odl.intf.types.expr.ValueExpr.createSpecialSql(v.asSpecialSql());
+                return genrap.odl.intf.types.expr.ValueExpr.createSpecialSql(v.asSpecialSql());
             }
             else if (v.isForExpr()) {
                 // Bare for-expressions used as values are deprecated and become a placeholder
                 // reference.
-                return elmevio.odl.intf.types.expr.ValueExpr.createExprRef(DEPRECATED_ENTIY_EXPRESSION);
+                return genrap.odl.intf.types.expr.ValueExpr.createExprRef(DEPRECATED_ENTIY_EXPRESSION);
             }
             else if (v.isAggregationWithRef()) {
-                elmevio.odl.intf.types.expr.AggregationWithRefExpr a = tryMap(v.asAggregationWithRef());
+                genrap.odl.intf.types.expr.AggregationWithRefExpr a = tryMap(v.asAggregationWithRef());
                 if (a != null) {
-                    return elmevio.odl.intf.types.expr.ValueExpr.createAggregationWithRef(a);
+                    return genrap.odl.intf.types.expr.ValueExpr.createAggregationWithRef(a);
                 }
             }
             else if (v.isCmpManyWithRef()) {
-                return elmevio.odl.intf.types.expr.ValueExpr.createExprRef(DEPRECATED_CMP_MANY_EXPRESSION);
+                return genrap.odl.intf.types.expr.ValueExpr.createExprRef(DEPRECATED_CMP_MANY_EXPRESSION);
             }
             else if (v.isExistsWithRef()) {
-                elmevio.odl.intf.types.expr.ForExprVal fe = tryMap(v.asExistsWithRef());
+                genrap.odl.intf.types.expr.ForExprVal fe = tryMap(v.asExistsWithRef());
                 if (fe != null) {
-                    return elmevio.odl.intf.types.expr.ValueExpr.createExistsWithRef(fe);
+                    return genrap.odl.intf.types.expr.ValueExpr.createExistsWithRef(fe);
                 }
             }
             else if (v.isCountWithRef()) {
-                elmevio.odl.intf.types.expr.ForExprVal fe = tryMap(v.asCountWithRef());
+                genrap.odl.intf.types.expr.ForExprVal fe = tryMap(v.asCountWithRef());
                 if (fe != null) {
-                    return elmevio.odl.intf.types.expr.ValueExpr.createCountWithRef(fe);
+                    return genrap.odl.intf.types.expr.ValueExpr.createCountWithRef(fe);
                 }
             }
             else if (v.isHierarchyExpr()) {
-                return elmevio.odl.intf.types.expr.ValueExpr.createExprRef(UNSUPPORTED_HIER_REF);
+                return genrap.odl.intf.types.expr.ValueExpr.createExprRef(UNSUPPORTED_HIER_REF);
             }
             else if (v.isUnknownVariant()) {
                 //fallthrough
@@ -549,35 +549,35 @@ namespace elmevio.fileformat.mapper.helpers {
             else {
                 throw Err.errM(v);
             }
-            return elmevio.odl.intf.types.expr.ValueExpr.createExprRef(UNKNOWN_EXPR);
+            return genrap.odl.intf.types.expr.ValueExpr.createExprRef(UNKNOWN_EXPR);
         }
 
         /// <summary>
         /// Builds a two-element multi-expression, e1 then e2. Nested concatenations stay nested and
         /// are not flattened; each operand goes through the full value mapping.
         /// </summary>
-        private static elmevio.odl.intf.types.expr.ValueExpr mapStrCat(ValueExpr e1, ValueExpr e2) {
-            elmevio.odl.intf.types.expr.ValueExprs vve = elmevio.odl.intf.types.expr.ValueExprs.EMPTY;
+        private static genrap.odl.intf.types.expr.ValueExpr mapStrCat(ValueExpr e1, ValueExpr e2) {
+            genrap.odl.intf.types.expr.ValueExprs vve = genrap.odl.intf.types.expr.ValueExprs.EMPTY;
             vve = vve.add(map(e1));
             vve = vve.add(map(e2));
-            return elmevio.odl.intf.types.expr.ValueExpr.mkMultiExpr(vve, elmevio.odl.intf.types.expr.MultiExprKind.createStrCat());
+            return genrap.odl.intf.types.expr.ValueExpr.mkMultiExpr(vve, genrap.odl.intf.types.expr.MultiExprKind.createStrCat());
         }
 
         /// <summary>
         /// Null for an unknown function, which makes the enclosing aggregation unmappable.
         /// </summary>
-        public static elmevio.odl.intf.types.expr.AggrFunction tryMap(elmevio.fileformat.types.expr.AggrFunction a) {
+        public static genrap.odl.intf.types.expr.AggrFunction tryMap(genrap.fileformat.types.expr.AggrFunction a) {
             if (a.isSum()) {
-                return elmevio.odl.intf.types.expr.AggrFunction.createSum();
+                return genrap.odl.intf.types.expr.AggrFunction.createSum();
             }
             else if (a.isAvg()) {
-                return elmevio.odl.intf.types.expr.AggrFunction.createAvg();
+                return genrap.odl.intf.types.expr.AggrFunction.createAvg();
             }
             else if (a.isMax()) {
-                return elmevio.odl.intf.types.expr.AggrFunction.createMax();
+                return genrap.odl.intf.types.expr.AggrFunction.createMax();
             }
             else if (a.isMin()) {
-                return elmevio.odl.intf.types.expr.AggrFunction.createMin();
+                return genrap.odl.intf.types.expr.AggrFunction.createMin();
             }
             else if (a.isUnknownVariant()) {
                 return null;
@@ -588,7 +588,7 @@ namespace elmevio.fileformat.mapper.helpers {
 
         }
 
-        public static elmevio.odl.intf.types.expr.ValueExpr tryMap(ValueExpr exprOrNull) {
+        public static genrap.odl.intf.types.expr.ValueExpr tryMap(ValueExpr exprOrNull) {
             if (exprOrNull == null) {
                 return null;
             }
@@ -602,11 +602,11 @@ namespace elmevio.fileformat.mapper.helpers {
         /// value mapping falls back to UNKNOWN_EXPRESSION. The inner expression is mapped only
         /// after both checks pass.
         /// </summary>
-        private static elmevio.odl.intf.types.expr.AggregationWithRefExpr tryMap(elmevio.fileformat.types.expr.AggregationWithRefExpr a) {
-            elmevio.odl.intf.types.expr.AggrFunction f = tryMap(a.getAggrFunc());
-            elmevio.odl.intf.types.expr.ForExprVal iter = tryMap(a.getIter());
+        private static genrap.odl.intf.types.expr.AggregationWithRefExpr tryMap(genrap.fileformat.types.expr.AggregationWithRefExpr a) {
+            genrap.odl.intf.types.expr.AggrFunction f = tryMap(a.getAggrFunc());
+            genrap.odl.intf.types.expr.ForExprVal iter = tryMap(a.getIter());
             if (f != null && iter != null) {
-                return elmevio.odl.intf.types.expr.AggregationWithRefExpr.create(iter, map(a.getExpr()), f);
+                return genrap.odl.intf.types.expr.AggregationWithRefExpr.create(iter, map(a.getExpr()), f);
             }
             return null;
 

@@ -1,12 +1,12 @@
 using System;
 
 
-namespace elmevio.geom.converter.rtfimport
+namespace genrap.geom.converter.rtfimport
 {
-    using elmevio.geom.converter.rtfimport.impl;
-    using elmevio.reportschema.clipboard;
-    using elmevio.reportschema.document;
-    using elmevio.convertschema.rtf;
+    using genrap.geom.converter.rtfimport.impl;
+    using genrap.reportschema.clipboard;
+    using genrap.reportschema.document;
+    using genrap.convertschema.rtf;
 
 /// <summary>
 /// Entry points that turn a parsed rich-text document into the report designer's model, either as a
@@ -25,7 +25,7 @@ public class RtfImport
     {
         ReportSchema evrs = EVToRSConverter.convertEVToRSReportSchema(RtfDocumentToEVReportConverter.convert(rtfData));
         RSContent rsc = evrs.getContent();
-        elmevio.reportschema.@base.Length dhts = evrs.getDefHTabSize();
+        genrap.reportschema.@base.Length dhts = evrs.getDefHTabSize();
         RSReportHeaders rsh = evrs.getHeaders();
         RSMargin rsm = evrs.getMargin();
         PageDim rspd = evrs.getPageSize();

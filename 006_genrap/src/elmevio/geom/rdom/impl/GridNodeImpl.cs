@@ -1,12 +1,12 @@
-using elmevio.geom.common;
-using elmevio.geom.data;
-using elmevio.geom.data.types;
-using elmevio.geom.rdom.intf;
-using elmevio.reportschema.document;
-using elmevio.reportschema.selAndPtrs;
+using genrap.geom.common;
+using genrap.geom.data;
+using genrap.geom.data.types;
+using genrap.geom.rdom.intf;
+using genrap.reportschema.document;
+using genrap.reportschema.selAndPtrs;
 using ocean.common;
 
-namespace elmevio.geom.rdom.impl
+namespace genrap.geom.rdom.impl
 {
 /// <summary>
 /// Grid node over one data-bound table; detail rows come from the data array named by the grid's

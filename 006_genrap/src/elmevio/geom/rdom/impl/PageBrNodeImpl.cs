@@ -1,9 +1,9 @@
-using elmevio.geom.data;
-using elmevio.geom.data.types;
-using elmevio.geom.rdom.intf;
-using elmevio.reportschema.document;
+using genrap.geom.data;
+using genrap.geom.data.types;
+using genrap.geom.rdom.intf;
+using genrap.reportschema.document;
 
-namespace elmevio.geom.rdom.impl
+namespace genrap.geom.rdom.impl
 {
 /// <summary>
 /// Page break node; holds no content, only parent and data context for visibility checks.

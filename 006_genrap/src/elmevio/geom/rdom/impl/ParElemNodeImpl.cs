@@ -1,12 +1,12 @@
-using elmevio.geom.common;
-using elmevio.geom.data;
-using elmevio.geom.data.formating;
-using elmevio.geom.data.types;
-using elmevio.geom.rdom.intf;
-using elmevio.reportschema.document;
+using genrap.geom.common;
+using genrap.geom.data;
+using genrap.geom.data.formating;
+using genrap.geom.data.types;
+using genrap.geom.rdom.intf;
+using genrap.reportschema.document;
 using ocean.common;
 
-namespace elmevio.geom.rdom.impl
+namespace genrap.geom.rdom.impl
 {
 /// <summary>
 /// One element of a paragraph, such as static text, expression, break, tab, non-breaking space,

@@ -1,17 +1,17 @@
-using Dalnerix.Genrap.Ocean.Reportschema.Clipboard;
-using Dalnerix.Genrap.Ocean.Reportschema.Document;
-using Genrap.Manip.impl.common;
-using Genrap.Manip.impl.complex.common;
-using Genrap.Manip.impl.data;
-using Genrap.Manip.impl.err;
-using Genrap.Manip.impl.helpers;
-using Genrap.Manip.impl.structmanip;
-using Genrap.Manip.impl.types;
-using Dalnerix.Genrap.Ocean.Odl.Intf.Types.Erschema;
-using Dalnerix.Genrap.Ocean.Odl.Intf.Types.Query;
-using Dalnerix.Genrap.Ocean.Reportschema.SelAndPtrs;
+using genrap.reportschema.clipboard;
+using genrap.reportschema.document;
+using genrap.manip.impl.common;
+using genrap.manip.impl.complex.common;
+using genrap.manip.impl.data;
+using genrap.manip.impl.err;
+using genrap.manip.impl.helpers;
+using genrap.manip.impl.structmanip;
+using genrap.manip.impl.types;
+using genrap.odl.intf.types.erschema;
+using genrap.odl.intf.types.query;
+using genrap.reportschema.selAndPtrs;
 
-namespace Genrap.Manip.impl.complex.cut
+namespace genrap.manip.impl.complex.cut
 {
     /// <summary>
     /// Cuts a rectangular region of a report table into a clipboard and returns the updated report,

@@ -1,10 +1,10 @@
-using Genrap.Manip.impl.structmanip;
-using Genrap.Manip.impl.err;
-using Genrap.Manip.impl.complex.cutandpaste.inside;
-using Dalnerix.Genrap.Ocean.Reportschema.Document;
-using Dalnerix.Genrap.Ocean.Reportschema.SelAndPtrs;
+using genrap.manip.impl.structmanip;
+using genrap.manip.impl.err;
+using genrap.manip.impl.complex.cutandpaste.inside;
+using genrap.reportschema.document;
+using genrap.reportschema.selAndPtrs;
 
-namespace Genrap.Manip.impl.complex.cutandpaste
+namespace genrap.manip.impl.complex.cutandpaste
 {
 	/// <summary>
 	/// Tells whether a target place lies within a selection, one checker per kind of place.

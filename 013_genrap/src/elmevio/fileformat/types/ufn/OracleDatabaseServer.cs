@@ -8,7 +8,7 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
 
-namespace elmevio.fileformat.types.ufn
+namespace genrap.fileformat.types.ufn
 {
 	/// <summary>
 	/// Immutable record of a database server connection: descriptor, user and commands are

@@ -9,7 +9,7 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
 
-namespace elmevio.fileformat.types.ufn
+namespace genrap.fileformat.types.ufn
 {
 	/// <summary>
 	/// Tagged union with three variants: jdbcThin (0, carries a descriptor), oracleClient (1,

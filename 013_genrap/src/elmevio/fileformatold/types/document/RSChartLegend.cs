@@ -7,7 +7,7 @@ using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 
-namespace elmevio.fileformatold.types.document {
+namespace genrap.fileformatold.types.document {
     /// <summary>
     /// Immutable value; setters return new instances, which keeps the cached hash valid.
     /// </summary>

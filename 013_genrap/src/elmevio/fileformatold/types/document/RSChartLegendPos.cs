@@ -8,7 +8,7 @@ using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 
-namespace elmevio.fileformatold.types.document {
+namespace genrap.fileformatold.types.document {
     /// <summary>
     /// Two-valued enumeration. Instances are shared singletons per variant, but equality compares
     /// the variant number rather than relying on reference identity.

@@ -1,4 +1,4 @@
-namespace elmevio.fileformatold.types.query {
+namespace genrap.fileformatold.types.query {
 
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
@@ -8,7 +8,7 @@ using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
 using VariantTraverser = schema.runtime.accessors.traversers.VariantTraverser;
 using UntypedConstr = schema.runtime.accessors.constructors.UntypedConstr;
 using VariantConstr = schema.runtime.accessors.constructors.VariantConstr;
-using EntityRef = elmevio.fileformatold.types.erschema.EntityRef;
+using EntityRef = genrap.fileformatold.types.erschema.EntityRef;
 using ocean.common;
 using SchemaException = schema.runtime.err.SchemaException;
 /// <summary>

@@ -1,4 +1,4 @@
-namespace elmevio.fileformatold.types.query {
+namespace genrap.fileformatold.types.query {
 
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
@@ -9,8 +9,8 @@ using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
 using VariantTraverser = schema.runtime.accessors.traversers.VariantTraverser;
 using UntypedConstr = schema.runtime.accessors.constructors.UntypedConstr;
 using VariantConstr = schema.runtime.accessors.constructors.VariantConstr;
-using EntityRef = elmevio.fileformatold.types.erschema.EntityRef;
-using FunctionRef = elmevio.fileformatold.types.erschema.FunctionRef;
+using EntityRef = genrap.fileformatold.types.erschema.EntityRef;
+using FunctionRef = genrap.fileformatold.types.erschema.FunctionRef;
 using ocean.common;
 using SchemaException = schema.runtime.err.SchemaException;
 /// <summary>

@@ -1,4 +1,4 @@
-namespace elmevio.logic.intf.appliers
+namespace genrap.logic.intf.appliers
 {
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.vjdotnetimpl;
@@ -30,33 +30,33 @@ namespace elmevio.logic.intf.appliers
 			/// Takes effect only while auto-scroll is running between startAutoScroll and
 			/// stopAutoScroll.
 			/// </summary>
-			void setAutoScrollLocation(elmevio.logic.intf.types.Loc value);
+			void setAutoScrollLocation(genrap.logic.intf.types.Loc value);
 
-			void processMouse(elmevio.logic.intf.types.ELMouseEvent value);
+			void processMouse(genrap.logic.intf.types.ELMouseEvent value);
 
-			void contextMenuClosed(elmevio.logic.intf.types.Pnt value);
+			void contextMenuClosed(genrap.logic.intf.types.Pnt value);
 
 			void processKey(string value);
 
 			void selectAll();
 
-			void modifyFont(elmevio.logic.intf.types.StyleModify value);
+			void modifyFont(genrap.logic.intf.types.StyleModify value);
 
-			void modifyBorder(elmevio.logic.intf.types.BorderModify value);
+			void modifyBorder(genrap.logic.intf.types.BorderModify value);
 
-			void modifyBackgroundStyle(elmevio.reportschema.document.BackgroundStyle value);
+			void modifyBackgroundStyle(genrap.reportschema.document.BackgroundStyle value);
 
 			/// <summary>
 			/// realExternal separates drags that come from outside the designer from those that
 			/// start inside it and pass through the same path.
 			/// </summary>
-			void externalDrag(elmevio.logic.intf.types.Loc loc, elmevio.reportschema.clipboard.RSClipboard clipboard, bool realExternal);
+			void externalDrag(genrap.logic.intf.types.Loc loc, genrap.reportschema.clipboard.RSClipboard clipboard, bool realExternal);
 
 			/// <summary>
 			/// Ends an externalDrag sequence; forcePasteAtPlace asks for the content to be placed
 			/// at loc as dropped.
 			/// </summary>
-			void externalDragStop(elmevio.logic.intf.types.Loc loc, elmevio.reportschema.clipboard.RSClipboard clipboard, elmevio.reportschema.SelectedRemapperArray selectedRemapper, bool realExternal, bool forcePasteAtPlace);
+			void externalDragStop(genrap.logic.intf.types.Loc loc, genrap.reportschema.clipboard.RSClipboard clipboard, genrap.reportschema.SelectedRemapperArray selectedRemapper, bool realExternal, bool forcePasteAtPlace);
 
 			/// <summary>
 			/// Ends an externalDrag sequence without dropping anything.
@@ -73,21 +73,21 @@ namespace elmevio.logic.intf.appliers
 
 			void toggleShowAllVariables();
 
-			void changeTextAlign(elmevio.reportschema.document.RSTextAlign value);
+			void changeTextAlign(genrap.reportschema.document.RSTextAlign value);
 
-			void changeHAlign(elmevio.reportschema.document.RSHAlign value);
+			void changeHAlign(genrap.reportschema.document.RSHAlign value);
 
-			void changeVAlign(elmevio.reportschema.document.RSVAlign value);
+			void changeVAlign(genrap.reportschema.document.RSVAlign value);
 
-			void changeParDirection(elmevio.reportschema.document.RSDirection value);
+			void changeParDirection(genrap.reportschema.document.RSDirection value);
 
-			void changeMargins(elmevio.logic.intf.types.MarginModify value);
+			void changeMargins(genrap.logic.intf.types.MarginModify value);
 
-			void changeHTabSettings(elmevio.logic.intf.types.HTabSettingsModify value);
+			void changeHTabSettings(genrap.logic.intf.types.HTabSettingsModify value);
 
-			void changeParSettings(elmevio.logic.intf.types.ParSettingsModify value);
+			void changeParSettings(genrap.logic.intf.types.ParSettingsModify value);
 
-			void insertHTabPos(elmevio.reportschema.document.RSHTabPos value);
+			void insertHTabPos(genrap.reportschema.document.RSHTabPos value);
 
 			/// <summary>
 			/// Takes a long position rather than an RSHTabPos, so the tab stop is removed by its
@@ -95,15 +95,15 @@ namespace elmevio.logic.intf.appliers
 			/// </summary>
 			void removeHTabPos(long value);
 
-			void changeBorderLine(elmevio.logic.intf.types.BorderLineModify value);
+			void changeBorderLine(genrap.logic.intf.types.BorderLineModify value);
 
-			void toggleBorder(elmevio.logic.intf.types.BorderQualifier value);
+			void toggleBorder(genrap.logic.intf.types.BorderQualifier value);
 
-			void setDocMargin(elmevio.logic.intf.types.MarginSide side, elmevio.reportschema.@base.Length value);
+			void setDocMargin(genrap.logic.intf.types.MarginSide side, genrap.reportschema.@base.Length value);
 
-			void changeHeaderFooterStyle(elmevio.logic.intf.types.HeaderFooterStyle value);
+			void changeHeaderFooterStyle(genrap.logic.intf.types.HeaderFooterStyle value);
 
-			void changeSpecialHeaders(elmevio.logic.intf.types.SpecialHeadersPresence value);
+			void changeSpecialHeaders(genrap.logic.intf.types.SpecialHeadersPresence value);
 
 			void undo();
 
@@ -111,21 +111,21 @@ namespace elmevio.logic.intf.appliers
 
 			void createTable(int columns, int rows);
 
-			void createChart(elmevio.reportschema.document.ChartDesc chart);
+			void createChart(genrap.reportschema.document.ChartDesc chart);
 
-			void editChart(elmevio.reportschema.document.ChartDesc chart);
+			void editChart(genrap.reportschema.document.ChartDesc chart);
 
-			void changeChartElemStyle(elmevio.reportschema.document.ChartStyleModify chartModify);
+			void changeChartElemStyle(genrap.reportschema.document.ChartStyleModify chartModify);
 
-			void deleteChartElem(elmevio.reportschema.document.ChartElemPtr chartElemPtr);
+			void deleteChartElem(genrap.reportschema.document.ChartElemPtr chartElemPtr);
 
-			void insertAnchor(elmevio.reportschema.document.RSAnchorData value);
+			void insertAnchor(genrap.reportschema.document.RSAnchorData value);
 
-			void editAnchor(elmevio.reportschema.document.RSAnchorData value);
+			void editAnchor(genrap.reportschema.document.RSAnchorData value);
 
-			void insertBarcode(elmevio.reportschema.document.BarcodeDesc barcode);
+			void insertBarcode(genrap.reportschema.document.BarcodeDesc barcode);
 
-			void editBarcode(elmevio.reportschema.document.BarcodeDesc barcode);
+			void editBarcode(genrap.reportschema.document.BarcodeDesc barcode);
 
 			/// <summary>
 			/// Accepts an expression string; the barcode content then comes from that expression
@@ -147,7 +147,7 @@ namespace elmevio.logic.intf.appliers
 
 			void showFooter();
 
-			void setData(elmevio.odl.intf.types.datatypes.LimitedTreeData value);
+			void setData(genrap.odl.intf.types.datatypes.LimitedTreeData value);
 
 			void toggleShowFormulas();
 
@@ -157,9 +157,9 @@ namespace elmevio.logic.intf.appliers
 			/// </summary>
 			void changeExpression(string baseExprId, string expr, string newExprId);
 
-			void changeExpressionFormat(elmevio.ufn.intf.types.ExprFormat value);
+			void changeExpressionFormat(genrap.ufn.intf.types.ExprFormat value);
 
-			void createRptLink(string title, elmevio.reportschema.RptLinkDest dest);
+			void createRptLink(string title, genrap.reportschema.RptLinkDest dest);
 
 			void modifyRptLing(ContentSelPos ptr, LinkModifier modifier);
 
@@ -171,7 +171,7 @@ namespace elmevio.logic.intf.appliers
 			/// gridCellsOrNull is a nullable boxed Boolean, so null is a third state distinct from
 			/// true and false.
 			/// </summary>
-			void createCondSel(string title, string expr, elmevio.reportschema.document.RSStyleModifier smod, java.lang.Boolean gridCellsOrNull);
+			void createCondSel(string title, string expr, genrap.reportschema.document.RSStyleModifier smod, java.lang.Boolean gridCellsOrNull);
 
 			/// <summary>
 			/// The index pairs (ix, ixx) used by the CondSel commands address one conditional
@@ -185,31 +185,31 @@ namespace elmevio.logic.intf.appliers
 
 			void moveDownCondSel(int ix, int ixx);
 
-			void changeCondSel(int ix, int ixx, elmevio.reportschema.CondSelModifierInfo mod);
+			void changeCondSel(int ix, int ixx, genrap.reportschema.CondSelModifierInfo mod);
 
 			void gotoCondSel(int ix, int ixx);
 
-			void setODDLParams(elmevio.logic.intf.types.EntityParamChangesDict qparams, elmevio.logic.intf.types.ValueParamChangesDict vparams);
+			void setODDLParams(genrap.logic.intf.types.EntityParamChangesDict qparams, genrap.logic.intf.types.ValueParamChangesDict vparams);
 
-			void removeOddlParams(elmevio.logic.intf.types.ODDLParamKeys value);
+			void removeOddlParams(genrap.logic.intf.types.ODDLParamKeys value);
 
-			void addArgsToUpdate(elmevio.logic.intf.types.ArgNamesDict value);
+			void addArgsToUpdate(genrap.logic.intf.types.ArgNamesDict value);
 
-			void removeArgsToUpdate(elmevio.logic.intf.types.ArgNamesDict value);
+			void removeArgsToUpdate(genrap.logic.intf.types.ArgNamesDict value);
 
 			/// <summary>
 			/// Combines addArgsToUpdate, removeArgsToUpdate, setODDLParams and prompt changes into
 			/// one command, so they arrive together rather than as separate steps.
 			/// </summary>
-			void updateArgsAndPromptingSettings(elmevio.logic.intf.types.ArgNamesDict addArgsToUpdate, elmevio.logic.intf.types.ArgNamesDict removeArgsToUpdate, elmevio.logic.intf.types.EntityParamChangesDict qparams, elmevio.logic.intf.types.ValueParamChangesDict vparams, elmevio.logic.intf.types.PromptChangesDict updatePrompt);
+			void updateArgsAndPromptingSettings(genrap.logic.intf.types.ArgNamesDict addArgsToUpdate, genrap.logic.intf.types.ArgNamesDict removeArgsToUpdate, genrap.logic.intf.types.EntityParamChangesDict qparams, genrap.logic.intf.types.ValueParamChangesDict vparams, genrap.logic.intf.types.PromptChangesDict updatePrompt);
 
-			void changeBaseRefOrderExpr(elmevio.odl.intf.types.query.SortOrderText value);
+			void changeBaseRefOrderExpr(genrap.odl.intf.types.query.SortOrderText value);
 
 			void defaultSort(bool value);
 
-			void changeBaseRefFilterExpr(elmevio.logic.intf.types.FilterExpr value);
+			void changeBaseRefFilterExpr(genrap.logic.intf.types.FilterExpr value);
 
-			void insertImage(elmevio.reportschema.@base.RSImage value);
+			void insertImage(genrap.reportschema.@base.RSImage value);
 
 			void toogleBreakGridRows();
 
@@ -229,83 +229,83 @@ namespace elmevio.logic.intf.appliers
 
 			void showPageHeader();
 
-			void setGridHeadersFooters(elmevio.logic.intf.types.HeaderFooterModify value);
+			void setGridHeadersFooters(genrap.logic.intf.types.HeaderFooterModify value);
 
 			void toggleEditHeaderFooter();
 
 			void cut();
 
-			void paste(elmevio.convertschema.ClipboardDataToPaste data, elmevio.reportschema.SelectedRemapperArray selectedRemapper);
+			void paste(genrap.convertschema.ClipboardDataToPaste data, genrap.reportschema.SelectedRemapperArray selectedRemapper);
 
 			void processDelete();
 
 			void processBackspace();
 
-			void processCaretMove(elmevio.logic.intf.types.CaretMove cm);
+			void processCaretMove(genrap.logic.intf.types.CaretMove cm);
 
-			void processParElem(elmevio.logic.intf.types.ParElem elem);
+			void processParElem(genrap.logic.intf.types.ParElem elem);
 
-			void addExpr(elmevio.logic.intf.types.AdvExprKind value);
+			void addExpr(genrap.logic.intf.types.AdvExprKind value);
 
-			void replaceGridWithExpr(elmevio.logic.intf.types.AdvExprKind value);
+			void replaceGridWithExpr(genrap.logic.intf.types.AdvExprKind value);
 
-			void setUFName(elmevio.ufn.intf.types.UFSchemaElem elem, elmevio.ufn.intf.types.UFName name, elmevio.ufn.intf.types.ExprFormat format, elmevio.ufn.intf.types.DefaultFields fields);
+			void setUFName(genrap.ufn.intf.types.UFSchemaElem elem, genrap.ufn.intf.types.UFName name, genrap.ufn.intf.types.ExprFormat format, genrap.ufn.intf.types.DefaultFields fields);
 
-			void autoSetUFNames(elmevio.ufn.intf.types.UFSchemaElems elems);
+			void autoSetUFNames(genrap.ufn.intf.types.UFSchemaElems elems);
 
-			void setServerOption(elmevio.ufn.intf.types.DatabaseServerOption value);
+			void setServerOption(genrap.ufn.intf.types.DatabaseServerOption value);
 
-			void setUFNames(elmevio.ufn.intf.types.UFNames value);
+			void setUFNames(genrap.ufn.intf.types.UFNames value);
 
-			void removeUFName(elmevio.ufn.intf.types.UFSchemaElem value);
+			void removeUFName(genrap.ufn.intf.types.UFSchemaElem value);
 
-			void setUFExpr(elmevio.ufn.intf.types.UFExpr value);
+			void setUFExpr(genrap.ufn.intf.types.UFExpr value);
 
-			void removeUFExprs(elmevio.odl.intf.types.erschema.EntityAttrRefs value);
+			void removeUFExprs(genrap.odl.intf.types.erschema.EntityAttrRefs value);
 
-			void addUFExprs(elmevio.ufn.intf.types.UFPotExprs value);
+			void addUFExprs(genrap.ufn.intf.types.UFPotExprs value);
 
-			void addUserDefRel(elmevio.ufn.intf.types.UFUserDefRel value);
+			void addUserDefRel(genrap.ufn.intf.types.UFUserDefRel value);
 
-			void newFolder(string name, elmevio.odl.intf.types.expr.EntityRef parent);
+			void newFolder(string name, genrap.odl.intf.types.expr.EntityRef parent);
 
-			void setFolderName(elmevio.ufn.intf.types.UFFolder folder, string name);
+			void setFolderName(genrap.ufn.intf.types.UFFolder folder, string name);
 
-			void removeFolders(elmevio.ufn.intf.types.UFFolderArray value);
+			void removeFolders(genrap.ufn.intf.types.UFFolderArray value);
 
-			void moveToFolder(elmevio.ufn.intf.types.UFFolderArray newFolders, elmevio.ufn.intf.types.AttrRefArray elems, elmevio.ufn.intf.types.UFFolderOption target, elmevio.odl.intf.types.expr.EntityRef parent);
+			void moveToFolder(genrap.ufn.intf.types.UFFolderArray newFolders, genrap.ufn.intf.types.AttrRefArray elems, genrap.ufn.intf.types.UFFolderOption target, genrap.odl.intf.types.expr.EntityRef parent);
 
-			void updateFolderForUFExpr(elmevio.odl.intf.types.erschema.EntityAttrRef exprRef, string newName);
+			void updateFolderForUFExpr(genrap.odl.intf.types.erschema.EntityAttrRef exprRef, string newName);
 
-			void removeUserDefRels(elmevio.logic.intf.types.StringArray value);
+			void removeUserDefRels(genrap.logic.intf.types.StringArray value);
 
-			void setUserDefRel(elmevio.ufn.intf.types.UFUserDefRel value);
+			void setUserDefRel(genrap.ufn.intf.types.UFUserDefRel value);
 
-			void putUserDefEnt(elmevio.ufn.intf.types.UFUserDefEnt value);
+			void putUserDefEnt(genrap.ufn.intf.types.UFUserDefEnt value);
 
 			/// <summary>
 			/// defKeyOrNull may be null; copyProps and copyRels choose which parts of the
 			/// user-defined entity are copied.
 			/// </summary>
-			void putUserDefEntExt(elmevio.ufn.intf.types.UFUserDefEnt userDefEnt, bool copyProps, bool copyRels, elmevio.ufn.intf.types.DefaultFields fields, elmevio.ufn.intf.types.UFUserDefRelArray rels, string baseName, elmevio.ufn.intf.types.UFFolderArray folders, elmevio.ufn.intf.types.UFExprs exprs, elmevio.ufn.intf.types.UFDefKey defKeyOrNull);
+			void putUserDefEntExt(genrap.ufn.intf.types.UFUserDefEnt userDefEnt, bool copyProps, bool copyRels, genrap.ufn.intf.types.DefaultFields fields, genrap.ufn.intf.types.UFUserDefRelArray rels, string baseName, genrap.ufn.intf.types.UFFolderArray folders, genrap.ufn.intf.types.UFExprs exprs, genrap.ufn.intf.types.UFDefKey defKeyOrNull);
 
-			void editEntFilter(string name, elmevio.odl.intf.types.expr.ValueExpr filterExpr);
+			void editEntFilter(string name, genrap.odl.intf.types.expr.ValueExpr filterExpr);
 
-			void removeUserDefEnts(elmevio.logic.intf.types.StringArray value);
+			void removeUserDefEnts(genrap.logic.intf.types.StringArray value);
 
-			void putUserDefKeys(elmevio.ufn.intf.types.UFDefKey value);
+			void putUserDefKeys(genrap.ufn.intf.types.UFDefKey value);
 
-			void setPrivileges(elmevio.odl.intf.types.erschema.SchemaPrivileges value);
+			void setPrivileges(genrap.odl.intf.types.erschema.SchemaPrivileges value);
 
-			void setViewportWindow(elmevio.logic.intf.types.ViewportWindow value);
+			void setViewportWindow(genrap.logic.intf.types.ViewportWindow value);
 
 			/// <summary>
 			/// initState takes the same arguments as insertInitReport minus the InitReport, so the
 			/// two must be kept in step when one gains a parameter.
 			/// </summary>
-			void initState(elmevio.reportschema.document.ReportSchema report, elmevio.odl.intf.types.datatypes.LimitedTreeData data, elmevio.ufn.intf.types.UFSchema ufn, bool convert, elmevio.odl.intf.types.erschema.ERSchema fileSchema, elmevio.reportschema.SimpleDataDict sdd, elmevio.config.VisualFlags vf, bool renderingInProgress);
+			void initState(genrap.reportschema.document.ReportSchema report, genrap.odl.intf.types.datatypes.LimitedTreeData data, genrap.ufn.intf.types.UFSchema ufn, bool convert, genrap.odl.intf.types.erschema.ERSchema fileSchema, genrap.reportschema.SimpleDataDict sdd, genrap.config.VisualFlags vf, bool renderingInProgress);
 
-			void initUfs(elmevio.ufn.intf.types.UFSchema value);
+			void initUfs(genrap.ufn.intf.types.UFSchema value);
 
 			void close();
 
@@ -325,13 +325,13 @@ namespace elmevio.logic.intf.appliers
 
 			void removeGroupItem();
 
-			void groupByMultipleItems(elmevio.odl.intf.types.expr.GroupByExpr value);
+			void groupByMultipleItems(genrap.odl.intf.types.expr.GroupByExpr value);
 
-			void changeBaseRefGroupByExpr(elmevio.odl.intf.types.expr.GroupByExpr value);
+			void changeBaseRefGroupByExpr(genrap.odl.intf.types.expr.GroupByExpr value);
 
-			void changePageSize(elmevio.reportschema.document.PageDim value);
+			void changePageSize(genrap.reportschema.document.PageDim value);
 
-			void find(elmevio.logic.intf.types.SearchParams value);
+			void find(genrap.logic.intf.types.SearchParams value);
 
 			void viewportCmd(ViewportCmd value);
 
@@ -348,27 +348,27 @@ namespace elmevio.logic.intf.appliers
 
 			void setZoom(Zoom value);
 
-			void applyTableGridCellMarginModify(elmevio.logic.intf.types.MarginModify value);
+			void applyTableGridCellMarginModify(genrap.logic.intf.types.MarginModify value);
 
-			void changeTableGridColsWidth(elmevio.reportschema.document.RSColsWidth value);
+			void changeTableGridColsWidth(genrap.reportschema.document.RSColsWidth value);
 
-			void changePageSetup(elmevio.logic.intf.types.PageSetup value);
+			void changePageSetup(genrap.logic.intf.types.PageSetup value);
 
-			void changeSimpleDataDict(elmevio.reportschema.SimpleDataDict value);
+			void changeSimpleDataDict(genrap.reportschema.SimpleDataDict value);
 
-			void changeGridIntoChart(elmevio.reportschema.document.ChartDesc desc);
+			void changeGridIntoChart(genrap.reportschema.document.ChartDesc desc);
 
 			void changeChartIntoGrid();
 
-			void setImageScale(elmevio.logic.intf.types.ImageScale value);
+			void setImageScale(genrap.logic.intf.types.ImageScale value);
 
 			void addExpression(string expr, string id);
 
 			void selectExpression(string value);
 
-			void doInsertPageNumberProc(elmevio.logic.intf.types.PageNumberPlace headerOrFooter, elmevio.logic.intf.types.PageNumberAlign pageAlign, elmevio.logic.intf.types.FirstLastInsertPgNr firstLastPgNr);
+			void doInsertPageNumberProc(genrap.logic.intf.types.PageNumberPlace headerOrFooter, genrap.logic.intf.types.PageNumberAlign pageAlign, genrap.logic.intf.types.FirstLastInsertPgNr firstLastPgNr);
 
-			void setVisualFlags(elmevio.config.VisualFlags value);
+			void setVisualFlags(genrap.config.VisualFlags value);
 
 			void insertConstDate(string date);
 
@@ -377,27 +377,27 @@ namespace elmevio.logic.intf.appliers
 			/// <summary>
 			/// Rendering is fed step by step; resetRendering clears that progress before a new run.
 			/// </summary>
-			void applyRenderingStep(elmevio.logic.intf.types.RenderingStep value);
+			void applyRenderingStep(genrap.logic.intf.types.RenderingStep value);
 
-			void changeUfnProperties(elmevio.ufn.intf.types.UFPropertyArray value);
+			void changeUfnProperties(genrap.ufn.intf.types.UFPropertyArray value);
 
-			void changeRowHeight(elmevio.reportschema.document.RSRowsHeight value);
+			void changeRowHeight(genrap.reportschema.document.RSRowsHeight value);
 
 			void expandAggregation();
 
 			void detectGap(GapDetectionSetup setup, string title);
 
-			void stratification(elmevio.logic.intf.types.Stratification strat);
+			void stratification(genrap.logic.intf.types.Stratification strat);
 
-			void stratificationDate(elmevio.logic.intf.types.StratificationDate strat);
+			void stratificationDate(genrap.logic.intf.types.StratificationDate strat);
 
-			void detectDuplicate(elmevio.odl.intf.types.expr.GroupByExpr value);
+			void detectDuplicate(genrap.odl.intf.types.expr.GroupByExpr value);
 
-			void benfordAnalysis(elmevio.logic.intf.types.BenfordOptions benfordOptions);
+			void benfordAnalysis(genrap.logic.intf.types.BenfordOptions benfordOptions);
 
-			void insertInitReport(elmevio.reportschema.document.InitReport initReport, elmevio.reportschema.document.ReportSchema report, elmevio.odl.intf.types.datatypes.LimitedTreeData data, elmevio.ufn.intf.types.UFSchema ufn, bool convert, elmevio.odl.intf.types.erschema.ERSchema fileSchema, elmevio.reportschema.SimpleDataDict sdd, elmevio.config.VisualFlags vf, bool renderingInProgress);
+			void insertInitReport(genrap.reportschema.document.InitReport initReport, genrap.reportschema.document.ReportSchema report, genrap.odl.intf.types.datatypes.LimitedTreeData data, genrap.ufn.intf.types.UFSchema ufn, bool convert, genrap.odl.intf.types.erschema.ERSchema fileSchema, genrap.reportschema.SimpleDataDict sdd, genrap.config.VisualFlags vf, bool renderingInProgress);
 
-			void editUnionEnt(elmevio.odl.intf.types.erschema.UnionEnt unionEnt);
+			void editUnionEnt(genrap.odl.intf.types.erschema.UnionEnt unionEnt);
 		}
 	}
 }

@@ -1,4 +1,4 @@
-namespace elmevio.logic.intf.appliers {
+namespace genrap.logic.intf.appliers {
 
     using System;
 
@@ -12,7 +12,7 @@ namespace elmevio.logic.intf.appliers {
         /// Create a NewFolder cmd; a new folder will be created with the given name under the
         /// folder <c>parent</c>.
         /// </summary>
-        public static LogicCmd mkNewFolder(String name, elmevio.odl.intf.types.expr.EntityRef parent) {
+        public static LogicCmd mkNewFolder(String name, genrap.odl.intf.types.expr.EntityRef parent) {
             // Wraps the NewFolderCmd payload in a LogicCmd of the NewFolder kind; the factories
             // below all pair a payload create call with a matching LogicCmd create call.
             return LogicCmd.createNewFolder(NewFolderCmd.create(name, parent));
@@ -21,7 +21,7 @@ namespace elmevio.logic.intf.appliers {
         /// <summary>
         /// Create a SetFolderName cmd; the name of the folder <c>folder</c> will be changed.
         /// </summary>
-        public static LogicCmd mkSetFolderName(elmevio.ufn.intf.types.UFFolder folder, String name) {
+        public static LogicCmd mkSetFolderName(genrap.ufn.intf.types.UFFolder folder, String name) {
             return LogicCmd.createSetFolderName(SetFolderNameCmd.create(folder, name));
         }
         
@@ -32,10 +32,10 @@ namespace elmevio.logic.intf.appliers {
         /// are newly created folders to which <c>elems</c> should go (to have clients do
         /// more than one change in one step).
         /// </summary>
-        public static LogicCmd mkMoveToFolder(elmevio.ufn.intf.types.UFFolderArray newFolders,
-                                              elmevio.ufn.intf.types.AttrRefArray elems,
-                                              elmevio.ufn.intf.types.UFFolderOption target,
-                                              elmevio.odl.intf.types.expr.EntityRef parent) {
+        public static LogicCmd mkMoveToFolder(genrap.ufn.intf.types.UFFolderArray newFolders,
+                                              genrap.ufn.intf.types.AttrRefArray elems,
+                                              genrap.ufn.intf.types.UFFolderOption target,
+                                              genrap.odl.intf.types.expr.EntityRef parent) {
             // All four arguments are passed in the same order into one payload, so the new
             // folders, the moved elements and the target travel as a single command and are
             // applied in one step.
@@ -45,7 +45,7 @@ namespace elmevio.logic.intf.appliers {
         /// <summary>
         /// Updates the folder of the expression <c>exprRef</c> using the name <c>newName</c>.
         /// </summary>
-        public static LogicCmd mkUpdateFolderForUFExpr(elmevio.odl.intf.types.erschema.EntityAttrRef exprRef,
+        public static LogicCmd mkUpdateFolderForUFExpr(genrap.odl.intf.types.erschema.EntityAttrRef exprRef,
                                                         String newName) {
             return LogicCmd.createUpdateFolderForUFExpr(UpdateFolderForUFExprCmd.create(exprRef,newName));
         }
@@ -56,15 +56,15 @@ namespace elmevio.logic.intf.appliers {
         /// The argument defKeyOrNull informs LogicEngine that the editor should
         /// enter a temporary editing state.
         /// </summary>
-        public static LogicCmd mkPutUserDefEntExt(elmevio.ufn.intf.types.UFUserDefEnt userDefEnt,
+        public static LogicCmd mkPutUserDefEntExt(genrap.ufn.intf.types.UFUserDefEnt userDefEnt,
                                                    bool copyProps,
                                                    bool copyRels,
-                                                   elmevio.ufn.intf.types.DefaultFields fields,
-                                                   elmevio.ufn.intf.types.UFUserDefRelArray rels,
+                                                   genrap.ufn.intf.types.DefaultFields fields,
+                                                   genrap.ufn.intf.types.UFUserDefRelArray rels,
                                                    String baseName,
-                                                   elmevio.ufn.intf.types.UFFolderArray folders,
-                                                   elmevio.ufn.intf.types.UFExprs exprs,
-                                                   elmevio.ufn.intf.types.UFDefKey defKeyOrNull) {
+                                                   genrap.ufn.intf.types.UFFolderArray folders,
+                                                   genrap.ufn.intf.types.UFExprs exprs,
+                                                   genrap.ufn.intf.types.UFDefKey defKeyOrNull) {
         // defKeyOrNull may be null; the shown code passes it on unchanged and does no null check,
         // so any handling of null belongs to the receiver of the command.
         return LogicCmd.createPutUserDefEntExt(PutUserDefEntExt.create(userDefEnt,copyProps,copyRels,
@@ -75,20 +75,20 @@ namespace elmevio.logic.intf.appliers {
         /// <summary>
         /// EditEntFilter command with name of filter entity as an argument and filter expression.
         /// </summary>
-        public static LogicCmd mkEditEntFilter(String name, elmevio.odl.intf.types.expr.ValueExpr filterExpr) {
+        public static LogicCmd mkEditEntFilter(String name, genrap.odl.intf.types.expr.ValueExpr filterExpr) {
             return LogicCmd.createEditEntFilter(EditFilterEnt.create(name,filterExpr));
         }
         
         /// <summary>
         /// This command sets the initial state <c>data</c> of all modules.
         /// </summary>
-        public static LogicCmd mkInitState(elmevio.reportschema.document.ReportSchema report,
-                                           elmevio.odl.intf.types.datatypes.LimitedTreeData data,
-                                           elmevio.ufn.intf.types.UFSchema ufn,
+        public static LogicCmd mkInitState(genrap.reportschema.document.ReportSchema report,
+                                           genrap.odl.intf.types.datatypes.LimitedTreeData data,
+                                           genrap.ufn.intf.types.UFSchema ufn,
                                            bool convert,
-                                           elmevio.odl.intf.types.erschema.ERSchema fileSchema,
-                                           elmevio.reportschema.SimpleDataDict sdd,
-                                           elmevio.config.VisualFlags vf,
+                                           genrap.odl.intf.types.erschema.ERSchema fileSchema,
+                                           genrap.reportschema.SimpleDataDict sdd,
+                                           genrap.config.VisualFlags vf,
                                            bool renderingInProgress) {
         // Every module's initial state is packed into one InitStateCmd; the argument order here
         // must match InitStateCmd.create.
@@ -108,7 +108,7 @@ namespace elmevio.logic.intf.appliers {
         /// Create a command that converts the grid selected in the report into a chart
         /// described by <c>desc</c>.
         /// </summary>
-        public static LogicCmd mkChangeGridIntoChart(elmevio.reportschema.document.ChartDesc desc) {
+        public static LogicCmd mkChangeGridIntoChart(genrap.reportschema.document.ChartDesc desc) {
             return LogicCmd.createChangeGridIntoChart(ChangeGridIntoChart.create(desc));
         }
         
@@ -123,9 +123,9 @@ namespace elmevio.logic.intf.appliers {
         /// This command inserst new procedure onto the paper.
         /// </summary>
         public static LogicCmd mkDoInsertPageNumberProc(
-            elmevio.logic.intf.types.PageNumberPlace headerOrFooter,
-            elmevio.logic.intf.types.PageNumberAlign pageAlign,
-            elmevio.logic.intf.types.FirstLastInsertPgNr firstLastPgNr) {
+            genrap.logic.intf.types.PageNumberPlace headerOrFooter,
+            genrap.logic.intf.types.PageNumberAlign pageAlign,
+            genrap.logic.intf.types.FirstLastInsertPgNr firstLastPgNr) {
                 return LogicCmd.createDoInsertPageNumberProc(DoInsertPageNumberProcCmd.create(headerOrFooter,pageAlign,firstLastPgNr));
         }
         
@@ -151,14 +151,14 @@ namespace elmevio.logic.intf.appliers {
         /// This command creates a procedure from given paramaters, inserts it onto the document
         /// then launches deferred analysis.
         /// </summary>
-        public static LogicCmd mkStratification(elmevio.logic.intf.types.Stratification strat) {
+        public static LogicCmd mkStratification(genrap.logic.intf.types.Stratification strat) {
             return LogicCmd.createStratification(StratificationCmd.create(strat));
         }
         
         /// <summary>
         /// Same as mkStratification but prepared for date values.
         /// </summary>
-        public static LogicCmd mkStratificationDate(elmevio.logic.intf.types.StratificationDate strat) {
+        public static LogicCmd mkStratificationDate(genrap.logic.intf.types.StratificationDate strat) {
             return LogicCmd.createStratificationDate(StratificationDateCmd.create(strat));
         }
         
@@ -166,7 +166,7 @@ namespace elmevio.logic.intf.appliers {
         /// Builds a BenfordAnalysis command from the given options, in the same way as the other
         /// analysis factories.
         /// </summary>
-        public static LogicCmd mkBenfordAnalysis(elmevio.logic.intf.types.BenfordOptions benfordOptions) {
+        public static LogicCmd mkBenfordAnalysis(genrap.logic.intf.types.BenfordOptions benfordOptions) {
             return LogicCmd.createBenfordAnalysis(BenfordAnalysisCmd.create(benfordOptions));
         }
         
@@ -177,14 +177,14 @@ namespace elmevio.logic.intf.appliers {
         /// were read from a file.
         /// </summary>
         public static LogicCmd mkInsertInitReport(
-            elmevio.reportschema.document.InitReport initReport,
-            elmevio.reportschema.document.ReportSchema report,
-            elmevio.odl.intf.types.datatypes.LimitedTreeData data,
-            elmevio.ufn.intf.types.UFSchema ufn,
+            genrap.reportschema.document.InitReport initReport,
+            genrap.reportschema.document.ReportSchema report,
+            genrap.odl.intf.types.datatypes.LimitedTreeData data,
+            genrap.ufn.intf.types.UFSchema ufn,
             bool convert,
-            elmevio.odl.intf.types.erschema.ERSchema fileSchema,
-            elmevio.reportschema.SimpleDataDict sdd,
-            elmevio.config.VisualFlags vf,
+            genrap.odl.intf.types.erschema.ERSchema fileSchema,
+            genrap.reportschema.SimpleDataDict sdd,
+            genrap.config.VisualFlags vf,
             bool renderingInProgress) {
         // Takes the same arguments as mkInitState in the same order, with initReport added first,
         // so the two factories must be kept in step when a parameter is added.
@@ -196,7 +196,7 @@ namespace elmevio.logic.intf.appliers {
         /// When User selected unionent &amp; click on edit button to change from this unionent
         /// will use this command
         /// </summary>
-        public static LogicCmd mkEditUnionEnt(elmevio.odl.intf.types.erschema.UnionEnt unionEnt) {
+        public static LogicCmd mkEditUnionEnt(genrap.odl.intf.types.erschema.UnionEnt unionEnt) {
             return LogicCmd.createEditUnionEnt(EditUnionEnt.create(unionEnt));
         }
         
@@ -223,12 +223,12 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 3);
         }
         
-        public virtual elmevio.logic.intf.types.Loc asSetAutoScrollLocation() {
+        public virtual genrap.logic.intf.types.Loc asSetAutoScrollLocation() {
             // Throws SchemaException when the command is not SetAutoScrollLocation, so callers
             // must test isSetAutoScrollLocation first; every as-accessor below follows the same
             // rule and casts the stored payload only after the kind check passes.
             schema.runtime.err.SchemaException.ensure(this.isSetAutoScrollLocation());
-            return (elmevio.logic.intf.types.Loc) this.value;
+            return (genrap.logic.intf.types.Loc) this.value;
         }
         
         //  CMD_ProcessMouse
@@ -236,9 +236,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 4);
         }
         
-        public virtual elmevio.logic.intf.types.ELMouseEvent asProcessMouse() {
+        public virtual genrap.logic.intf.types.ELMouseEvent asProcessMouse() {
             schema.runtime.err.SchemaException.ensure(this.isProcessMouse());
-            return (elmevio.logic.intf.types.ELMouseEvent) this.value;
+            return (genrap.logic.intf.types.ELMouseEvent) this.value;
         }
         
         //  CMD_ContextMenuClosed
@@ -246,9 +246,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 5);
         }
         
-        public virtual elmevio.logic.intf.types.Pnt asContextMenuClosed() {
+        public virtual genrap.logic.intf.types.Pnt asContextMenuClosed() {
             schema.runtime.err.SchemaException.ensure(this.isContextMenuClosed());
-            return (elmevio.logic.intf.types.Pnt) this.value;
+            return (genrap.logic.intf.types.Pnt) this.value;
         }
         
         //  CMD_ProcessKey
@@ -273,9 +273,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 8);
         }
         
-        public virtual elmevio.logic.intf.types.StyleModify asModifyFont() {
+        public virtual genrap.logic.intf.types.StyleModify asModifyFont() {
             schema.runtime.err.SchemaException.ensure(this.isModifyFont());
-            return (elmevio.logic.intf.types.StyleModify) this.value;
+            return (genrap.logic.intf.types.StyleModify) this.value;
         }
         
         //  CMD_ModifyBorder
@@ -283,9 +283,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 9);
         }
         
-        public virtual elmevio.logic.intf.types.BorderModify asModifyBorder() {
+        public virtual genrap.logic.intf.types.BorderModify asModifyBorder() {
             schema.runtime.err.SchemaException.ensure(this.isModifyBorder());
-            return (elmevio.logic.intf.types.BorderModify) this.value;
+            return (genrap.logic.intf.types.BorderModify) this.value;
         }
         
         //  CMD_ModifyBackgroundStyle
@@ -293,9 +293,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 10);
         }
         
-        public virtual elmevio.reportschema.document.BackgroundStyle asModifyBackgroundStyle() {
+        public virtual genrap.reportschema.document.BackgroundStyle asModifyBackgroundStyle() {
             schema.runtime.err.SchemaException.ensure(this.isModifyBackgroundStyle());
-            return (elmevio.reportschema.document.BackgroundStyle) this.value;
+            return (genrap.reportschema.document.BackgroundStyle) this.value;
         }
         
         //  CMD_ExternalDrag
@@ -360,9 +360,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 19);
         }
         
-        public virtual elmevio.reportschema.document.RSTextAlign asChangeTextAlign() {
+        public virtual genrap.reportschema.document.RSTextAlign asChangeTextAlign() {
             schema.runtime.err.SchemaException.ensure(this.isChangeTextAlign());
-            return (elmevio.reportschema.document.RSTextAlign) this.value;
+            return (genrap.reportschema.document.RSTextAlign) this.value;
         }
         
         //  CMD_ChangeHAlign
@@ -370,9 +370,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 20);
         }
         
-        public virtual elmevio.reportschema.document.RSHAlign asChangeHAlign() {
+        public virtual genrap.reportschema.document.RSHAlign asChangeHAlign() {
             schema.runtime.err.SchemaException.ensure(this.isChangeHAlign());
-            return (elmevio.reportschema.document.RSHAlign) this.value;
+            return (genrap.reportschema.document.RSHAlign) this.value;
         }
         
         //  CMD_ChangeVAlign
@@ -380,9 +380,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 21);
         }
         
-        public virtual elmevio.reportschema.document.RSVAlign asChangeVAlign() {
+        public virtual genrap.reportschema.document.RSVAlign asChangeVAlign() {
             schema.runtime.err.SchemaException.ensure(this.isChangeVAlign());
-            return (elmevio.reportschema.document.RSVAlign) this.value;
+            return (genrap.reportschema.document.RSVAlign) this.value;
         }
         
         //  CMD_ChangeParDirection
@@ -390,9 +390,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 22);
         }
         
-        public virtual elmevio.reportschema.document.RSDirection asChangeParDirection() {
+        public virtual genrap.reportschema.document.RSDirection asChangeParDirection() {
             schema.runtime.err.SchemaException.ensure(this.isChangeParDirection());
-            return (elmevio.reportschema.document.RSDirection) this.value;
+            return (genrap.reportschema.document.RSDirection) this.value;
         }
         
         //  CMD_ChangeMargins
@@ -400,9 +400,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 23);
         }
         
-        public virtual elmevio.logic.intf.types.MarginModify asChangeMargins() {
+        public virtual genrap.logic.intf.types.MarginModify asChangeMargins() {
             schema.runtime.err.SchemaException.ensure(this.isChangeMargins());
-            return (elmevio.logic.intf.types.MarginModify) this.value;
+            return (genrap.logic.intf.types.MarginModify) this.value;
         }
         
         //  CMD_ChangeHTabSettings
@@ -410,9 +410,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 24);
         }
         
-        public virtual elmevio.logic.intf.types.HTabSettingsModify asChangeHTabSettings() {
+        public virtual genrap.logic.intf.types.HTabSettingsModify asChangeHTabSettings() {
             schema.runtime.err.SchemaException.ensure(this.isChangeHTabSettings());
-            return (elmevio.logic.intf.types.HTabSettingsModify) this.value;
+            return (genrap.logic.intf.types.HTabSettingsModify) this.value;
         }
         
         //  CMD_ChangeParSettings
@@ -420,9 +420,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 25);
         }
         
-        public virtual elmevio.logic.intf.types.ParSettingsModify asChangeParSettings() {
+        public virtual genrap.logic.intf.types.ParSettingsModify asChangeParSettings() {
             schema.runtime.err.SchemaException.ensure(this.isChangeParSettings());
-            return (elmevio.logic.intf.types.ParSettingsModify) this.value;
+            return (genrap.logic.intf.types.ParSettingsModify) this.value;
         }
         
         //  CMD_InsertHTabPos
@@ -430,9 +430,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 26);
         }
         
-        public virtual elmevio.reportschema.document.RSHTabPos asInsertHTabPos() {
+        public virtual genrap.reportschema.document.RSHTabPos asInsertHTabPos() {
             schema.runtime.err.SchemaException.ensure(this.isInsertHTabPos());
-            return (elmevio.reportschema.document.RSHTabPos) this.value;
+            return (genrap.reportschema.document.RSHTabPos) this.value;
         }
         
         //  CMD_RemoveHTabPos
@@ -452,9 +452,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 28);
         }
         
-        public virtual elmevio.logic.intf.types.BorderLineModify asChangeBorderLine() {
+        public virtual genrap.logic.intf.types.BorderLineModify asChangeBorderLine() {
             schema.runtime.err.SchemaException.ensure(this.isChangeBorderLine());
-            return (elmevio.logic.intf.types.BorderLineModify) this.value;
+            return (genrap.logic.intf.types.BorderLineModify) this.value;
         }
         
         //  CMD_ToggleBorder
@@ -462,9 +462,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 29);
         }
         
-        public virtual elmevio.logic.intf.types.BorderQualifier asToggleBorder() {
+        public virtual genrap.logic.intf.types.BorderQualifier asToggleBorder() {
             schema.runtime.err.SchemaException.ensure(this.isToggleBorder());
-            return (elmevio.logic.intf.types.BorderQualifier) this.value;
+            return (genrap.logic.intf.types.BorderQualifier) this.value;
         }
         
         //  CMD_SetDocMargin
@@ -482,9 +482,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 31);
         }
         
-        public virtual elmevio.logic.intf.types.HeaderFooterStyle asChangeHeaderFooterStyle() {
+        public virtual genrap.logic.intf.types.HeaderFooterStyle asChangeHeaderFooterStyle() {
             schema.runtime.err.SchemaException.ensure(this.isChangeHeaderFooterStyle());
-            return (elmevio.logic.intf.types.HeaderFooterStyle) this.value;
+            return (genrap.logic.intf.types.HeaderFooterStyle) this.value;
         }
         
         //  CMD_ChangeSpecialHeaders
@@ -492,9 +492,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 32);
         }
         
-        public virtual elmevio.logic.intf.types.SpecialHeadersPresence asChangeSpecialHeaders() {
+        public virtual genrap.logic.intf.types.SpecialHeadersPresence asChangeSpecialHeaders() {
             schema.runtime.err.SchemaException.ensure(this.isChangeSpecialHeaders());
-            return (elmevio.logic.intf.types.SpecialHeadersPresence) this.value;
+            return (genrap.logic.intf.types.SpecialHeadersPresence) this.value;
         }
         
         //  CMD_Undo
@@ -566,9 +566,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 40);
         }
         
-        public virtual elmevio.reportschema.document.RSAnchorData asInsertAnchor() {
+        public virtual genrap.reportschema.document.RSAnchorData asInsertAnchor() {
             schema.runtime.err.SchemaException.ensure(this.isInsertAnchor());
-            return (elmevio.reportschema.document.RSAnchorData) this.value;
+            return (genrap.reportschema.document.RSAnchorData) this.value;
         }
         
         //  CMD_EditAnchor
@@ -580,9 +580,9 @@ namespace elmevio.logic.intf.appliers {
         /// InsertAnchor and EditAnchor both carry RSAnchorData; the kind alone decides whether an
         /// anchor is added or changed.
         /// </summary>
-        public virtual elmevio.reportschema.document.RSAnchorData asEditAnchor() {
+        public virtual genrap.reportschema.document.RSAnchorData asEditAnchor() {
             schema.runtime.err.SchemaException.ensure(this.isEditAnchor());
-            return (elmevio.reportschema.document.RSAnchorData) this.value;
+            return (genrap.reportschema.document.RSAnchorData) this.value;
         }
         
         //  CMD_InsertBarcode
@@ -672,9 +672,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 52);
         }
         
-        public virtual elmevio.odl.intf.types.datatypes.LimitedTreeData asSetData() {
+        public virtual genrap.odl.intf.types.datatypes.LimitedTreeData asSetData() {
             schema.runtime.err.SchemaException.ensure(this.isSetData());
-            return (elmevio.odl.intf.types.datatypes.LimitedTreeData) this.value;
+            return (genrap.odl.intf.types.datatypes.LimitedTreeData) this.value;
         }
         
         //  CMD_ToggleShowFormulas
@@ -697,9 +697,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 55);
         }
         
-        public virtual elmevio.ufn.intf.types.ExprFormat asChangeExpressionFormat() {
+        public virtual genrap.ufn.intf.types.ExprFormat asChangeExpressionFormat() {
             schema.runtime.err.SchemaException.ensure(this.isChangeExpressionFormat());
-            return (elmevio.ufn.intf.types.ExprFormat) this.value;
+            return (genrap.ufn.intf.types.ExprFormat) this.value;
         }
         
         //  CMD_CreateRptLink
@@ -833,9 +833,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 68);
         }
         
-        public virtual elmevio.logic.intf.types.ODDLParamKeys asRemoveOddlParams() {
+        public virtual genrap.logic.intf.types.ODDLParamKeys asRemoveOddlParams() {
             schema.runtime.err.SchemaException.ensure(this.isRemoveOddlParams());
-            return (elmevio.logic.intf.types.ODDLParamKeys) this.value;
+            return (genrap.logic.intf.types.ODDLParamKeys) this.value;
         }
         
         //  CMD_AddArgsToUpdate
@@ -847,9 +847,9 @@ namespace elmevio.logic.intf.appliers {
         /// AddArgsToUpdate and RemoveArgsToUpdate carry the same ArgNamesDict payload; the variant
         /// alone selects adding or removing.
         /// </summary>
-        public virtual elmevio.logic.intf.types.ArgNamesDict asAddArgsToUpdate() {
+        public virtual genrap.logic.intf.types.ArgNamesDict asAddArgsToUpdate() {
             schema.runtime.err.SchemaException.ensure(this.isAddArgsToUpdate());
-            return (elmevio.logic.intf.types.ArgNamesDict) this.value;
+            return (genrap.logic.intf.types.ArgNamesDict) this.value;
         }
         
         //  CMD_RemoveArgsToUpdate
@@ -857,9 +857,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 70);
         }
         
-        public virtual elmevio.logic.intf.types.ArgNamesDict asRemoveArgsToUpdate() {
+        public virtual genrap.logic.intf.types.ArgNamesDict asRemoveArgsToUpdate() {
             schema.runtime.err.SchemaException.ensure(this.isRemoveArgsToUpdate());
-            return (elmevio.logic.intf.types.ArgNamesDict) this.value;
+            return (genrap.logic.intf.types.ArgNamesDict) this.value;
         }
         
         //  CMD_UpdateArgsAndPromptingSettings
@@ -877,9 +877,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 72);
         }
         
-        public virtual elmevio.odl.intf.types.query.SortOrderText asChangeBaseRefOrderExpr() {
+        public virtual genrap.odl.intf.types.query.SortOrderText asChangeBaseRefOrderExpr() {
             schema.runtime.err.SchemaException.ensure(this.isChangeBaseRefOrderExpr());
-            return (elmevio.odl.intf.types.query.SortOrderText) this.value;
+            return (genrap.odl.intf.types.query.SortOrderText) this.value;
         }
         
         //  CMD_DefaultSort
@@ -899,9 +899,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 74);
         }
         
-        public virtual elmevio.logic.intf.types.FilterExpr asChangeBaseRefFilterExpr() {
+        public virtual genrap.logic.intf.types.FilterExpr asChangeBaseRefFilterExpr() {
             schema.runtime.err.SchemaException.ensure(this.isChangeBaseRefFilterExpr());
-            return (elmevio.logic.intf.types.FilterExpr) this.value;
+            return (genrap.logic.intf.types.FilterExpr) this.value;
         }
         
         //  CMD_InsertImage
@@ -909,9 +909,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 75);
         }
         
-        public virtual elmevio.reportschema.@base.RSImage asInsertImage() {
+        public virtual genrap.reportschema.@base.RSImage asInsertImage() {
             schema.runtime.err.SchemaException.ensure(this.isInsertImage());
-            return (elmevio.reportschema.@base.RSImage) this.value;
+            return (genrap.reportschema.@base.RSImage) this.value;
         }
         
         //  CMD_ToogleBreakGridRows
@@ -964,9 +964,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 85);
         }
         
-        public virtual elmevio.logic.intf.types.HeaderFooterModify asSetGridHeadersFooters() {
+        public virtual genrap.logic.intf.types.HeaderFooterModify asSetGridHeadersFooters() {
             schema.runtime.err.SchemaException.ensure(this.isSetGridHeadersFooters());
-            return (elmevio.logic.intf.types.HeaderFooterModify) this.value;
+            return (genrap.logic.intf.types.HeaderFooterModify) this.value;
         }
         
         //  CMD_ToggleEditHeaderFooter
@@ -1028,9 +1028,9 @@ namespace elmevio.logic.intf.appliers {
         /// AddExpr and ReplaceGridWithExpr share the AdvExprKind payload and differ only in their
         /// variant numbers, 93 and 94.
         /// </summary>
-        public virtual elmevio.logic.intf.types.AdvExprKind asAddExpr() {
+        public virtual genrap.logic.intf.types.AdvExprKind asAddExpr() {
             schema.runtime.err.SchemaException.ensure(this.isAddExpr());
-            return (elmevio.logic.intf.types.AdvExprKind) this.value;
+            return (genrap.logic.intf.types.AdvExprKind) this.value;
         }
         
         //  CMD_ReplaceGridWithExpr
@@ -1038,9 +1038,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 94);
         }
         
-        public virtual elmevio.logic.intf.types.AdvExprKind asReplaceGridWithExpr() {
+        public virtual genrap.logic.intf.types.AdvExprKind asReplaceGridWithExpr() {
             schema.runtime.err.SchemaException.ensure(this.isReplaceGridWithExpr());
-            return (elmevio.logic.intf.types.AdvExprKind) this.value;
+            return (genrap.logic.intf.types.AdvExprKind) this.value;
         }
         
         //  CMD_SetUFName
@@ -1068,9 +1068,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 97);
         }
         
-        public virtual elmevio.ufn.intf.types.DatabaseServerOption asSetServerOption() {
+        public virtual genrap.ufn.intf.types.DatabaseServerOption asSetServerOption() {
             schema.runtime.err.SchemaException.ensure(this.isSetServerOption());
-            return (elmevio.ufn.intf.types.DatabaseServerOption) this.value;
+            return (genrap.ufn.intf.types.DatabaseServerOption) this.value;
         }
         
         //  CMD_SetUFNames
@@ -1078,9 +1078,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 98);
         }
         
-        public virtual elmevio.ufn.intf.types.UFNames asSetUFNames() {
+        public virtual genrap.ufn.intf.types.UFNames asSetUFNames() {
             schema.runtime.err.SchemaException.ensure(this.isSetUFNames());
-            return (elmevio.ufn.intf.types.UFNames) this.value;
+            return (genrap.ufn.intf.types.UFNames) this.value;
         }
         
         //  CMD_RemoveUFName
@@ -1088,9 +1088,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 99);
         }
         
-        public virtual elmevio.ufn.intf.types.UFSchemaElem asRemoveUFName() {
+        public virtual genrap.ufn.intf.types.UFSchemaElem asRemoveUFName() {
             schema.runtime.err.SchemaException.ensure(this.isRemoveUFName());
-            return (elmevio.ufn.intf.types.UFSchemaElem) this.value;
+            return (genrap.ufn.intf.types.UFSchemaElem) this.value;
         }
         
         //  CMD_SetUFExpr
@@ -1098,9 +1098,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 100);
         }
         
-        public virtual elmevio.ufn.intf.types.UFExpr asSetUFExpr() {
+        public virtual genrap.ufn.intf.types.UFExpr asSetUFExpr() {
             schema.runtime.err.SchemaException.ensure(this.isSetUFExpr());
-            return (elmevio.ufn.intf.types.UFExpr) this.value;
+            return (genrap.ufn.intf.types.UFExpr) this.value;
         }
         
         //  CMD_RemoveUFExprs
@@ -1108,9 +1108,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 101);
         }
         
-        public virtual elmevio.odl.intf.types.erschema.EntityAttrRefs asRemoveUFExprs() {
+        public virtual genrap.odl.intf.types.erschema.EntityAttrRefs asRemoveUFExprs() {
             schema.runtime.err.SchemaException.ensure(this.isRemoveUFExprs());
-            return (elmevio.odl.intf.types.erschema.EntityAttrRefs) this.value;
+            return (genrap.odl.intf.types.erschema.EntityAttrRefs) this.value;
         }
         
         //  CMD_AddUFExprs
@@ -1118,9 +1118,9 @@ namespace elmevio.logic.intf.appliers {
             return (this.variant == 102);
         }
         
-        public virtual elmevio.ufn.intf.types.UFPotExprs asAddUFExprs() {
+        public virtual genrap.ufn.intf.types.UFPotExprs asAddUFExprs() {
             schema.runtime.err.SchemaException.ensure(this.isAddUFExprs());
-            return (elmevio.ufn.intf.types.UFPotExprs) this.value;
+            return (genrap.ufn.intf.types.UFPotExprs) this.value;
         }
         
         //  CMD_AddUserDefRel

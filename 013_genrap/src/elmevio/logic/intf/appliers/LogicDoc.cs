@@ -1,4 +1,4 @@
-namespace elmevio.logic.intf.appliers
+namespace genrap.logic.intf.appliers
 {
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.vjdotnetimpl;
@@ -24,13 +24,13 @@ namespace elmevio.logic.intf.appliers
 
 		private readonly ViewportDoc viewport;
 
-		private readonly elmevio.ufn.intf.types.UFSchema ufs;
+		private readonly genrap.ufn.intf.types.UFSchema ufs;
 
 		/// <summary>
 		/// The private constructor skips the null checks; every public path goes through create or
 		/// a setter, which do them.
 		/// </summary>
-		private LogicDoc(DocumentLogicState documentLogicState, ViewportDoc viewport, elmevio.ufn.intf.types.UFSchema ufs)
+		private LogicDoc(DocumentLogicState documentLogicState, ViewportDoc viewport, genrap.ufn.intf.types.UFSchema ufs)
 		{
 			hash = 0;
 			this.documentLogicState = documentLogicState;
@@ -42,7 +42,7 @@ namespace elmevio.logic.intf.appliers
 		/// The only public factory; all three parts must be non-null, and SchemaException.ensure
 		/// fails otherwise.
 		/// </summary>
-		public static LogicDoc create(DocumentLogicState documentLogicState, ViewportDoc viewport, elmevio.ufn.intf.types.UFSchema ufs)
+		public static LogicDoc create(DocumentLogicState documentLogicState, ViewportDoc viewport, genrap.ufn.intf.types.UFSchema ufs)
 		{
 			SchemaException.ensure(documentLogicState != null);
 			SchemaException.ensure(viewport != null);
@@ -60,7 +60,7 @@ namespace elmevio.logic.intf.appliers
 			return viewport;
 		}
 
-		public virtual elmevio.ufn.intf.types.UFSchema getUfs()
+		public virtual genrap.ufn.intf.types.UFSchema getUfs()
 		{
 			return ufs;
 		}
@@ -81,7 +81,7 @@ namespace elmevio.logic.intf.appliers
 			return new LogicDoc(documentLogicState, viewport, ufs);
 		}
 
-		public virtual LogicDoc setUfs(elmevio.ufn.intf.types.UFSchema ufs)
+		public virtual LogicDoc setUfs(genrap.ufn.intf.types.UFSchema ufs)
 		{
 			SchemaException.ensure(ufs != null);
 			return new LogicDoc(documentLogicState, viewport, ufs);
@@ -125,8 +125,8 @@ namespace elmevio.logic.intf.appliers
 
 		private static bool eqUfs(LogicDoc o1, LogicDoc o2)
 		{
-			elmevio.ufn.intf.types.UFSchema ufs = o1.getUfs();
-			elmevio.ufn.intf.types.UFSchema ufs2 = o2.getUfs();
+			genrap.ufn.intf.types.UFSchema ufs = o1.getUfs();
+			genrap.ufn.intf.types.UFSchema ufs2 = o2.getUfs();
 			return ((ufs != null) ? ((ufs2 != null && ufs.eq(ufs2)) ? 1 : 0) : ((ufs2 == null) ? 1 : 0)) != 0;
 		}
 

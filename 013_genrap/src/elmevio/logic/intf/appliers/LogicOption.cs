@@ -1,4 +1,4 @@
-namespace elmevio.logic.intf.appliers
+namespace genrap.logic.intf.appliers
 {
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.vjdotnetimpl;
@@ -56,7 +56,7 @@ namespace elmevio.logic.intf.appliers
 			return new LogicOption(1, value);
 		}
 
-		public static LogicOption mkLogic(LogicState state, elmevio.logic.intf.types.AutoScroll autoScrool, elmevio.logic.intf.types.ELOptions options, elmevio.reportschema.document.ReportSchema rs, elmevio.logic.intf.types.ExprInfoOption expr, elmevio.odl.intf.types.query.ExprDict exprs, elmevio.reportschema.document.ContentModifierDataArrays selections, elmevio.reportschema.document.RSContentLinksPath links, elmevio.odl.intf.types.query.EntityStack entityStack, bool isSelection, elmevio.reportschema.selAndPtrs.RSChartElemPtr chartSelection)
+		public static LogicOption mkLogic(LogicState state, genrap.logic.intf.types.AutoScroll autoScrool, genrap.logic.intf.types.ELOptions options, genrap.reportschema.document.ReportSchema rs, genrap.logic.intf.types.ExprInfoOption expr, genrap.odl.intf.types.query.ExprDict exprs, genrap.reportschema.document.ContentModifierDataArrays selections, genrap.reportschema.document.RSContentLinksPath links, genrap.odl.intf.types.query.EntityStack entityStack, bool isSelection, genrap.reportschema.selAndPtrs.RSChartElemPtr chartSelection)
 		{
 			return createLogic(Logic.create(state, autoScrool, options, rs, expr, exprs, selections, links, entityStack, isSelection, chartSelection));
 		}

@@ -1,4 +1,4 @@
-namespace elmevio.logic.intf.appliers
+namespace genrap.logic.intf.appliers
 {
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.vjdotnetimpl;
@@ -17,20 +17,20 @@ namespace elmevio.logic.intf.appliers
 
 		private int hash;
 
-		private readonly elmevio.logic.intf.types.ELStyle style;
+		private readonly genrap.logic.intf.types.ELStyle style;
 
-		private readonly elmevio.logic.intf.types.BdStyle bdStyle;
+		private readonly genrap.logic.intf.types.BdStyle bdStyle;
 
-		private readonly elmevio.logic.intf.types.LogicBackgroundStyle backgroundStyle;
+		private readonly genrap.logic.intf.types.LogicBackgroundStyle backgroundStyle;
 
-		private readonly elmevio.logic.intf.types.ActionsEnabled actionsEnabled;
+		private readonly genrap.logic.intf.types.ActionsEnabled actionsEnabled;
 
 		private readonly ContextMenuState contextMenuState;
 
 		/// <summary>
 		/// Assigns without checks; create and the setters do the null validation before calling it.
 		/// </summary>
-		private LogicState(elmevio.logic.intf.types.ELStyle style, elmevio.logic.intf.types.BdStyle bdStyle, elmevio.logic.intf.types.LogicBackgroundStyle backgroundStyle, elmevio.logic.intf.types.ActionsEnabled actionsEnabled, ContextMenuState contextMenuState)
+		private LogicState(genrap.logic.intf.types.ELStyle style, genrap.logic.intf.types.BdStyle bdStyle, genrap.logic.intf.types.LogicBackgroundStyle backgroundStyle, genrap.logic.intf.types.ActionsEnabled actionsEnabled, ContextMenuState contextMenuState)
 		{
 			hash = 0;
 			this.style = style;
@@ -44,7 +44,7 @@ namespace elmevio.logic.intf.appliers
 		/// Rejects any null part, so GetHashCode can call GetHashCode on every field without a null
 		/// check.
 		/// </summary>
-		public static LogicState create(elmevio.logic.intf.types.ELStyle style, elmevio.logic.intf.types.BdStyle bdStyle, elmevio.logic.intf.types.LogicBackgroundStyle backgroundStyle, elmevio.logic.intf.types.ActionsEnabled actionsEnabled, ContextMenuState contextMenuState)
+		public static LogicState create(genrap.logic.intf.types.ELStyle style, genrap.logic.intf.types.BdStyle bdStyle, genrap.logic.intf.types.LogicBackgroundStyle backgroundStyle, genrap.logic.intf.types.ActionsEnabled actionsEnabled, ContextMenuState contextMenuState)
 		{
 			SchemaException.ensure(style != null);
 			SchemaException.ensure(bdStyle != null);
@@ -54,22 +54,22 @@ namespace elmevio.logic.intf.appliers
 			return new LogicState(style, bdStyle, backgroundStyle, actionsEnabled, contextMenuState);
 		}
 
-		public virtual elmevio.logic.intf.types.ELStyle getStyle()
+		public virtual genrap.logic.intf.types.ELStyle getStyle()
 		{
 			return style;
 		}
 
-		public virtual elmevio.logic.intf.types.BdStyle getBdStyle()
+		public virtual genrap.logic.intf.types.BdStyle getBdStyle()
 		{
 			return bdStyle;
 		}
 
-		public virtual elmevio.logic.intf.types.LogicBackgroundStyle getBackgroundStyle()
+		public virtual genrap.logic.intf.types.LogicBackgroundStyle getBackgroundStyle()
 		{
 			return backgroundStyle;
 		}
 
-		public virtual elmevio.logic.intf.types.ActionsEnabled getActionsEnabled()
+		public virtual genrap.logic.intf.types.ActionsEnabled getActionsEnabled()
 		{
 			return actionsEnabled;
 		}
@@ -83,25 +83,25 @@ namespace elmevio.logic.intf.appliers
 		/// Each setter copies the other four fields into a new instance; add any new field to all
 		/// five setters and to the constructor.
 		/// </summary>
-		public virtual LogicState setStyle(elmevio.logic.intf.types.ELStyle style)
+		public virtual LogicState setStyle(genrap.logic.intf.types.ELStyle style)
 		{
 			SchemaException.ensure(style != null);
 			return new LogicState(style, bdStyle, backgroundStyle, actionsEnabled, contextMenuState);
 		}
 
-		public virtual LogicState setBdStyle(elmevio.logic.intf.types.BdStyle bdStyle)
+		public virtual LogicState setBdStyle(genrap.logic.intf.types.BdStyle bdStyle)
 		{
 			SchemaException.ensure(bdStyle != null);
 			return new LogicState(style, bdStyle, backgroundStyle, actionsEnabled, contextMenuState);
 		}
 
-		public virtual LogicState setBackgroundStyle(elmevio.logic.intf.types.LogicBackgroundStyle backgroundStyle)
+		public virtual LogicState setBackgroundStyle(genrap.logic.intf.types.LogicBackgroundStyle backgroundStyle)
 		{
 			SchemaException.ensure(backgroundStyle != null);
 			return new LogicState(style, bdStyle, backgroundStyle, actionsEnabled, contextMenuState);
 		}
 
-		public virtual LogicState setActionsEnabled(elmevio.logic.intf.types.ActionsEnabled actionsEnabled)
+		public virtual LogicState setActionsEnabled(genrap.logic.intf.types.ActionsEnabled actionsEnabled)
 		{
 			SchemaException.ensure(actionsEnabled != null);
 			return new LogicState(style, bdStyle, backgroundStyle, actionsEnabled, contextMenuState);
@@ -141,29 +141,29 @@ namespace elmevio.logic.intf.appliers
 		/// </summary>
 		private static bool eqStyle(LogicState o1, LogicState o2)
 		{
-			elmevio.logic.intf.types.ELStyle style = o1.getStyle();
-			elmevio.logic.intf.types.ELStyle style2 = o2.getStyle();
+			genrap.logic.intf.types.ELStyle style = o1.getStyle();
+			genrap.logic.intf.types.ELStyle style2 = o2.getStyle();
 			return ((style != null) ? ((style2 != null && style.eq(style2)) ? 1 : 0) : ((style2 == null) ? 1 : 0)) != 0;
 		}
 
 		private static bool eqBdStyle(LogicState o1, LogicState o2)
 		{
-			elmevio.logic.intf.types.BdStyle bdStyle = o1.getBdStyle();
-			elmevio.logic.intf.types.BdStyle bdStyle2 = o2.getBdStyle();
+			genrap.logic.intf.types.BdStyle bdStyle = o1.getBdStyle();
+			genrap.logic.intf.types.BdStyle bdStyle2 = o2.getBdStyle();
 			return ((bdStyle != null) ? ((bdStyle2 != null && bdStyle.eq(bdStyle2)) ? 1 : 0) : ((bdStyle2 == null) ? 1 : 0)) != 0;
 		}
 
 		private static bool eqBackgroundStyle(LogicState o1, LogicState o2)
 		{
-			elmevio.logic.intf.types.LogicBackgroundStyle backgroundStyle = o1.getBackgroundStyle();
-			elmevio.logic.intf.types.LogicBackgroundStyle backgroundStyle2 = o2.getBackgroundStyle();
+			genrap.logic.intf.types.LogicBackgroundStyle backgroundStyle = o1.getBackgroundStyle();
+			genrap.logic.intf.types.LogicBackgroundStyle backgroundStyle2 = o2.getBackgroundStyle();
 			return ((backgroundStyle != null) ? ((backgroundStyle2 != null && backgroundStyle.eq(backgroundStyle2)) ? 1 : 0) : ((backgroundStyle2 == null) ? 1 : 0)) != 0;
 		}
 
 		private static bool eqActionsEnabled(LogicState o1, LogicState o2)
 		{
-			elmevio.logic.intf.types.ActionsEnabled actionsEnabled = o1.getActionsEnabled();
-			elmevio.logic.intf.types.ActionsEnabled actionsEnabled2 = o2.getActionsEnabled();
+			genrap.logic.intf.types.ActionsEnabled actionsEnabled = o1.getActionsEnabled();
+			genrap.logic.intf.types.ActionsEnabled actionsEnabled2 = o2.getActionsEnabled();
 			return ((actionsEnabled != null) ? ((actionsEnabled2 != null && actionsEnabled.eq(actionsEnabled2)) ? 1 : 0) : ((actionsEnabled2 == null) ? 1 : 0)) != 0;
 		}
 

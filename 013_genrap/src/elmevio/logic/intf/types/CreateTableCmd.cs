@@ -5,7 +5,7 @@ using schema.runtime.ctx;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 
-namespace elmevio.logic.intf.types {
+namespace genrap.logic.intf.types {
     /// <summary>
     /// <p><pre>
     /// Reprezentuje polecenie utworzenia tabeli w el. raporcie.
@@ -56,23 +56,23 @@ namespace elmevio.logic.intf.types {
       /// </summary>
       private readonly String userId;
     
-      private readonly elmevio.odl.intf.types.erschema.ERSchema schema;
+      private readonly genrap.odl.intf.types.erschema.ERSchema schema;
     
       private readonly int cols;
     
       private readonly int rows;
     
-      private readonly elmevio.manip.intf.types.NewElemStyle style;
+      private readonly genrap.manip.intf.types.NewElemStyle style;
     
-      private readonly elmevio.reportschema.@base.RSBorderLine border;
+      private readonly genrap.reportschema.@base.RSBorderLine border;
     
       /// <summary>
       /// Private constructor with no checks. Every public path (create and the setters) validates
       /// before it reaches this point, so these checks must stay in place if new entry points are
       /// added.
       /// </summary>
-      private CreateTableCmd(String userId, elmevio.odl.intf.types.erschema.ERSchema schema,
-              int cols, int rows, elmevio.manip.intf.types.NewElemStyle style, elmevio.reportschema.@base.RSBorderLine border) {
+      private CreateTableCmd(String userId, genrap.odl.intf.types.erschema.ERSchema schema,
+              int cols, int rows, genrap.manip.intf.types.NewElemStyle style, genrap.reportschema.@base.RSBorderLine border) {
         this.userId = userId;
         this.schema = schema;
         this.cols = cols;
@@ -96,7 +96,7 @@ namespace elmevio.logic.intf.types {
       /// nowa instancja obiektu {@link CreateTableCmd}
       /// </returns>
       /// </summary>
-      public static CreateTableCmd create(String userId, elmevio.odl.intf.types.erschema.ERSchema schema, int cols, int rows, elmevio.manip.intf.types.NewElemStyle style, elmevio.reportschema.@base.RSBorderLine border) {
+      public static CreateTableCmd create(String userId, genrap.odl.intf.types.erschema.ERSchema schema, int cols, int rows, genrap.manip.intf.types.NewElemStyle style, genrap.reportschema.@base.RSBorderLine border) {
         // Null checks run before construction, so an instance never holds a null userId, schema,
         // style or border. GetHashCode relies on this when it calls members on those fields
         // without guards.
@@ -125,7 +125,7 @@ namespace elmevio.logic.intf.types {
       /// Getter atrybutu {@link CreateTableCmd#schema}.
       /// </p>
       /// </summary>
-      public virtual elmevio.odl.intf.types.erschema.ERSchema getSchema() {
+      public virtual genrap.odl.intf.types.erschema.ERSchema getSchema() {
         return schema;
       }
     
@@ -152,7 +152,7 @@ namespace elmevio.logic.intf.types {
       /// Getter atrybutu {@link CreateTableCmd#style}.
       /// </p>
       /// </summary>
-      public virtual elmevio.manip.intf.types.NewElemStyle getStyle() {
+      public virtual genrap.manip.intf.types.NewElemStyle getStyle() {
         return style;
       }
     
@@ -161,7 +161,7 @@ namespace elmevio.logic.intf.types {
       /// Getter atrybutu {@link CreateTableCmd#border}.
       /// </p>
       /// </summary>
-      public virtual elmevio.reportschema.@base.RSBorderLine getBorder() {
+      public virtual genrap.reportschema.@base.RSBorderLine getBorder() {
         return border;
       }
     
@@ -180,7 +180,7 @@ namespace elmevio.logic.intf.types {
       /// Ustawia pole.
       /// </summary>
       /// <param name="schema"> Schemat el. raportu. (notNull)</param>
-      public virtual CreateTableCmd setSchema(elmevio.odl.intf.types.erschema.ERSchema schema) {
+      public virtual CreateTableCmd setSchema(genrap.odl.intf.types.erschema.ERSchema schema) {
         SchemaException.ensure(schema != null);
         return new CreateTableCmd(userId, schema, cols, rows, style, border);
       }
@@ -208,7 +208,7 @@ namespace elmevio.logic.intf.types {
       /// Ustawia pole.
       /// </summary>
       /// <param name="style"> Style nowotworzonej tabeli. (notNull)</param>
-      public virtual CreateTableCmd setStyle(elmevio.manip.intf.types.NewElemStyle style) {
+      public virtual CreateTableCmd setStyle(genrap.manip.intf.types.NewElemStyle style) {
         SchemaException.ensure(style != null);
         return new CreateTableCmd(userId, schema, cols, rows, style, border);
       }
@@ -217,7 +217,7 @@ namespace elmevio.logic.intf.types {
       /// Ustawia pole.
       /// </summary>
       /// <param name="border"> Styl i grubosc ramki. (notNull)</param>
-      public virtual CreateTableCmd setBorder(elmevio.reportschema.@base.RSBorderLine border) {
+      public virtual CreateTableCmd setBorder(genrap.reportschema.@base.RSBorderLine border) {
         SchemaException.ensure(border != null);
         return new CreateTableCmd(userId, schema, cols, rows, style, border);
       }
@@ -261,8 +261,8 @@ namespace elmevio.logic.intf.types {
       }
     
       private static bool eqSchema(CreateTableCmd o1, CreateTableCmd o2) {
-        elmevio.odl.intf.types.erschema.ERSchema v1 = o1.getSchema();
-        elmevio.odl.intf.types.erschema.ERSchema v2 = o2.getSchema();
+        genrap.odl.intf.types.erschema.ERSchema v1 = o1.getSchema();
+        genrap.odl.intf.types.erschema.ERSchema v2 = o2.getSchema();
         return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
       }
     
@@ -279,14 +279,14 @@ namespace elmevio.logic.intf.types {
       }
     
       private static bool eqStyle(CreateTableCmd o1, CreateTableCmd o2) {
-        elmevio.manip.intf.types.NewElemStyle v1 = o1.getStyle();
-        elmevio.manip.intf.types.NewElemStyle v2 = o2.getStyle();
+        genrap.manip.intf.types.NewElemStyle v1 = o1.getStyle();
+        genrap.manip.intf.types.NewElemStyle v2 = o2.getStyle();
         return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
       }
     
       private static bool eqBorder(CreateTableCmd o1, CreateTableCmd o2) {
-        elmevio.reportschema.@base.RSBorderLine v1 = o1.getBorder();
-        elmevio.reportschema.@base.RSBorderLine v2 = o2.getBorder();
+        genrap.reportschema.@base.RSBorderLine v1 = o1.getBorder();
+        genrap.reportschema.@base.RSBorderLine v2 = o2.getBorder();
         return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
       }
     

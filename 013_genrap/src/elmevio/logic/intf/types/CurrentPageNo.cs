@@ -5,7 +5,7 @@ using schema.runtime.ctx;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 
-namespace elmevio.logic.intf.types {
+namespace genrap.logic.intf.types {
     /// <summary>
     /// Aktualny numer wyswietlanej strony.
     /// 

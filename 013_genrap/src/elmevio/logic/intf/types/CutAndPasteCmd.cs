@@ -5,7 +5,7 @@ using schema.runtime.ctx;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 
-namespace elmevio.logic.intf.types {
+namespace genrap.logic.intf.types {
     /// <summary>
     /// <p><pre>
     /// Polecenie wklejenia obiektu uprzednio wytnietego.
@@ -44,26 +44,26 @@ namespace elmevio.logic.intf.types {
     
       private readonly String userId;
     
-      private readonly elmevio.reportschema.selAndPtrs.RSPlace place;
+      private readonly genrap.reportschema.selAndPtrs.RSPlace place;
     
-      private readonly elmevio.odl.intf.types.erschema.ERSchema eRSchema;
+      private readonly genrap.odl.intf.types.erschema.ERSchema eRSchema;
     
       /// <summary>
       /// The remappers array is kept by reference. Equality and hashing delegate to its own eq and
       /// GetHashCode.
       /// </summary>
-      private readonly elmevio.reportschema.SelectedRemapperArray remappers;
+      private readonly genrap.reportschema.SelectedRemapperArray remappers;
     
       /// <summary>
       /// Styl nowego elementu.
       /// </summary>
-      private readonly elmevio.manip.intf.types.NewElemStyle style;
+      private readonly genrap.manip.intf.types.NewElemStyle style;
     
       /// <summary>
       /// Performs no validation. Only create and the setters check that the fields are non-null
       /// before calling it.
       /// </summary>
-      private CutAndPasteCmd(String userId, elmevio.reportschema.selAndPtrs.RSPlace place, elmevio.odl.intf.types.erschema.ERSchema eRSchema, elmevio.reportschema.SelectedRemapperArray remappers, elmevio.manip.intf.types.NewElemStyle style) {
+      private CutAndPasteCmd(String userId, genrap.reportschema.selAndPtrs.RSPlace place, genrap.odl.intf.types.erschema.ERSchema eRSchema, genrap.reportschema.SelectedRemapperArray remappers, genrap.manip.intf.types.NewElemStyle style) {
         this.userId = userId;
         this.place = place;
         this.eRSchema = eRSchema;
@@ -85,7 +85,7 @@ namespace elmevio.logic.intf.types {
       /// nowa instancja obiektu {@link CutAndPasteCmd}
       /// </returns>
       /// </summary>
-      public static CutAndPasteCmd create(String userId, elmevio.reportschema.selAndPtrs.RSPlace place, elmevio.odl.intf.types.erschema.ERSchema eRSchema, elmevio.reportschema.SelectedRemapperArray remappers, elmevio.manip.intf.types.NewElemStyle style) {
+      public static CutAndPasteCmd create(String userId, genrap.reportschema.selAndPtrs.RSPlace place, genrap.odl.intf.types.erschema.ERSchema eRSchema, genrap.reportschema.SelectedRemapperArray remappers, genrap.manip.intf.types.NewElemStyle style) {
         // All five fields must be non-null, including style. GetHashCode calls members on each
         // field without null guards and depends on these checks.
         SchemaException.ensure(userId != null);
@@ -110,7 +110,7 @@ namespace elmevio.logic.intf.types {
       /// Getter atrybutu {@link CutAndPasteCmd#place}.
       /// </p>
       /// </summary>
-      public virtual elmevio.reportschema.selAndPtrs.RSPlace getPlace() {
+      public virtual genrap.reportschema.selAndPtrs.RSPlace getPlace() {
         return place;
       }
     
@@ -119,7 +119,7 @@ namespace elmevio.logic.intf.types {
       /// Getter atrybutu {@link CutAndPasteCmd#eRSchema}.
       /// </p>
       /// </summary>
-      public virtual elmevio.odl.intf.types.erschema.ERSchema getERSchema() {
+      public virtual genrap.odl.intf.types.erschema.ERSchema getERSchema() {
         return eRSchema;
       }
     
@@ -128,7 +128,7 @@ namespace elmevio.logic.intf.types {
       /// Getter atrybutu {@link CutAndPasteCmd#remappers}.
       /// </p>
       /// </summary>
-      public virtual elmevio.reportschema.SelectedRemapperArray getRemappers() {
+      public virtual genrap.reportschema.SelectedRemapperArray getRemappers() {
         return remappers;
       }
     
@@ -140,7 +140,7 @@ namespace elmevio.logic.intf.types {
       /// <returns>
       /// Styl nowego elementu.
       /// </returns>
-      public virtual elmevio.manip.intf.types.NewElemStyle getStyle() {
+      public virtual genrap.manip.intf.types.NewElemStyle getStyle() {
         return style;
       }
     
@@ -159,7 +159,7 @@ namespace elmevio.logic.intf.types {
       /// Ustawia pole.
       /// </summary>
       /// <param name="place"> Wskazuje miejsce wklejenia. (notNull)</param>
-      public virtual CutAndPasteCmd setPlace(elmevio.reportschema.selAndPtrs.RSPlace place) {
+      public virtual CutAndPasteCmd setPlace(genrap.reportschema.selAndPtrs.RSPlace place) {
         SchemaException.ensure(place != null);
         return new CutAndPasteCmd(userId, place, eRSchema, remappers, style);
       }
@@ -168,7 +168,7 @@ namespace elmevio.logic.intf.types {
       /// Ustawia pole.
       /// </summary>
       /// <param name="eRSchema"> Schemat el. raportu. (notNull)</param>
-      public virtual CutAndPasteCmd setERSchema(elmevio.odl.intf.types.erschema.ERSchema eRSchema) {
+      public virtual CutAndPasteCmd setERSchema(genrap.odl.intf.types.erschema.ERSchema eRSchema) {
         SchemaException.ensure(eRSchema != null);
         return new CutAndPasteCmd(userId, place, eRSchema, remappers, style);
       }
@@ -177,7 +177,7 @@ namespace elmevio.logic.intf.types {
       /// Ustawia pole.
       /// </summary>
       /// <param name="remappers"> Tablica wypelniajaca mapy. (notNull)</param>
-      public virtual CutAndPasteCmd setRemappers(elmevio.reportschema.SelectedRemapperArray remappers) {
+      public virtual CutAndPasteCmd setRemappers(genrap.reportschema.SelectedRemapperArray remappers) {
         SchemaException.ensure(remappers != null);
         return new CutAndPasteCmd(userId, place, eRSchema, remappers, style);
       }
@@ -186,7 +186,7 @@ namespace elmevio.logic.intf.types {
       /// Ustawia pole.
       /// </summary>
       /// <param name="style"> Styl nowego elementu. (notNull)</param>
-      public virtual CutAndPasteCmd setStyle(elmevio.manip.intf.types.NewElemStyle style) {
+      public virtual CutAndPasteCmd setStyle(genrap.manip.intf.types.NewElemStyle style) {
         SchemaException.ensure(style != null);
         return new CutAndPasteCmd(userId, place, eRSchema, remappers, style);
       }
@@ -228,26 +228,26 @@ namespace elmevio.logic.intf.types {
       }
     
       private static bool eqPlace(CutAndPasteCmd o1, CutAndPasteCmd o2) {
-        elmevio.reportschema.selAndPtrs.RSPlace v1 = o1.getPlace();
-        elmevio.reportschema.selAndPtrs.RSPlace v2 = o2.getPlace();
+        genrap.reportschema.selAndPtrs.RSPlace v1 = o1.getPlace();
+        genrap.reportschema.selAndPtrs.RSPlace v2 = o2.getPlace();
         return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
       }
     
       private static bool eqERSchema(CutAndPasteCmd o1, CutAndPasteCmd o2) {
-        elmevio.odl.intf.types.erschema.ERSchema v1 = o1.getERSchema();
-        elmevio.odl.intf.types.erschema.ERSchema v2 = o2.getERSchema();
+        genrap.odl.intf.types.erschema.ERSchema v1 = o1.getERSchema();
+        genrap.odl.intf.types.erschema.ERSchema v2 = o2.getERSchema();
         return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
       }
     
       private static bool eqRemappers(CutAndPasteCmd o1, CutAndPasteCmd o2) {
-        elmevio.reportschema.SelectedRemapperArray v1 = o1.getRemappers();
-        elmevio.reportschema.SelectedRemapperArray v2 = o2.getRemappers();
+        genrap.reportschema.SelectedRemapperArray v1 = o1.getRemappers();
+        genrap.reportschema.SelectedRemapperArray v2 = o2.getRemappers();
         return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
       }
     
       private static bool eqStyle(CutAndPasteCmd o1, CutAndPasteCmd o2) {
-        elmevio.manip.intf.types.NewElemStyle v1 = o1.getStyle();
-        elmevio.manip.intf.types.NewElemStyle v2 = o2.getStyle();
+        genrap.manip.intf.types.NewElemStyle v1 = o1.getStyle();
+        genrap.manip.intf.types.NewElemStyle v2 = o2.getStyle();
         return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
       }
     

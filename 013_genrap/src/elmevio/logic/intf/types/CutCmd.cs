@@ -5,7 +5,7 @@ using schema.runtime.ctx;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 
-namespace elmevio.logic.intf.types {
+namespace genrap.logic.intf.types {
     /// <summary>
     /// <p><pre>
     /// Polecenie wykonania operacji Wytnij.
@@ -42,7 +42,7 @@ namespace elmevio.logic.intf.types {
     
       private readonly String userId;
     
-      private readonly elmevio.odl.intf.types.erschema.ERSchema schema;
+      private readonly genrap.odl.intf.types.erschema.ERSchema schema;
     
       /// <summary>
       /// true means the selection is removed permanently; false means only its colour is changed.
@@ -50,7 +50,7 @@ namespace elmevio.logic.intf.types {
       /// </summary>
       private readonly bool permanent;
     
-      private CutCmd(String userId, elmevio.odl.intf.types.erschema.ERSchema schema, bool permanent) {
+      private CutCmd(String userId, genrap.odl.intf.types.erschema.ERSchema schema, bool permanent) {
         this.userId = userId;
         this.schema = schema;
         this.permanent = permanent;
@@ -68,7 +68,7 @@ namespace elmevio.logic.intf.types {
       /// nowa instancja obiektu {@link CutCmd}
       /// </returns>
       /// </summary>
-      public static CutCmd create(String userId, elmevio.odl.intf.types.erschema.ERSchema schema, bool permanent) {
+      public static CutCmd create(String userId, genrap.odl.intf.types.erschema.ERSchema schema, bool permanent) {
         // userId and schema must be non-null. permanent has no precondition.
         SchemaException.ensure(userId != null);
         SchemaException.ensure(schema != null);
@@ -90,7 +90,7 @@ namespace elmevio.logic.intf.types {
       /// Getter atrybutu {@link CutCmd#schema}.
       /// </p>
       /// </summary>
-      public virtual elmevio.odl.intf.types.erschema.ERSchema getSchema() {
+      public virtual genrap.odl.intf.types.erschema.ERSchema getSchema() {
         return schema;
       }
     
@@ -117,7 +117,7 @@ namespace elmevio.logic.intf.types {
       /// Ustawia pole.
       /// </summary>
       /// <param name="schema"> schemat el. raportu, dla ktorego nalezy wykonac 'operacje' (notNull)</param>
-      public virtual CutCmd setSchema(elmevio.odl.intf.types.erschema.ERSchema schema) {
+      public virtual CutCmd setSchema(genrap.odl.intf.types.erschema.ERSchema schema) {
         SchemaException.ensure(schema != null);
         return new CutCmd(userId, schema, permanent);
       }
@@ -167,8 +167,8 @@ namespace elmevio.logic.intf.types {
       }
     
       private static bool eqSchema(CutCmd o1, CutCmd o2) {
-        elmevio.odl.intf.types.erschema.ERSchema v1 = o1.getSchema();
-        elmevio.odl.intf.types.erschema.ERSchema v2 = o2.getSchema();
+        genrap.odl.intf.types.erschema.ERSchema v1 = o1.getSchema();
+        genrap.odl.intf.types.erschema.ERSchema v2 = o2.getSchema();
         return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
       }
     

@@ -1,4 +1,4 @@
-namespace elmevio.melvoro.impl.types
+namespace genrap.melvoro.impl.types
 {
 	using System;
 	using schema.runtime.err;

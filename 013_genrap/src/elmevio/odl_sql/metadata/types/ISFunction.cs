@@ -1,4 +1,4 @@
-namespace elmevio.odl_sql.metadata.types
+namespace genrap.odl_sql.metadata.types
 {
 	using System;
 	

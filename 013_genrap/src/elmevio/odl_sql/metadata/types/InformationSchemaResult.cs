@@ -1,4 +1,4 @@
-namespace elmevio.odl_sql.metadata.types
+namespace genrap.odl_sql.metadata.types
 {
 	
 	#pragma warning disable CA1034

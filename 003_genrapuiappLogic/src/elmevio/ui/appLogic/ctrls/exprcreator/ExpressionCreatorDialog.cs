@@ -1,27 +1,27 @@
 using com.ms.vjsharp.lang;
-using elmevio.config;
-using elmevio.lang.helpers;
-using elmevio.logic.intf.types;
-using elmevio.odl.intf.types.erschema;
-using elmevio.odl.intf.types.query;
-using elmevio.ui.appLogic.comps;
-using elmevio.ui.appLogic.comps.types;
-using elmevio.ui.appLogic.ctrls.exprcreator.helpers;
-using elmevio.ui.appLogic.ctrls.exprcreator.types;
-using elmevio.ui.appLogic.dialogs;
-using elmevio.ui.appLogic.helpers;
-using elmevio.ui.appLogic.layouts;
-using elmevio.ui.compLib.@base;
-using elmevio.ui.compLib.types;
-using elmevio.ui.framework;
-using elmevio.ui.framework.types;
-using elmevio.ui.lang;
-using elmevio.ufn.intf.types;
+using genrap.config;
+using genrap.lang.helpers;
+using genrap.logic.intf.types;
+using genrap.odl.intf.types.erschema;
+using genrap.odl.intf.types.query;
+using genrap.ui.appLogic.comps;
+using genrap.ui.appLogic.comps.types;
+using genrap.ui.appLogic.ctrls.exprcreator.helpers;
+using genrap.ui.appLogic.ctrls.exprcreator.types;
+using genrap.ui.appLogic.dialogs;
+using genrap.ui.appLogic.helpers;
+using genrap.ui.appLogic.layouts;
+using genrap.ui.compLib.@base;
+using genrap.ui.compLib.types;
+using genrap.ui.framework;
+using genrap.ui.framework.types;
+using genrap.ui.lang;
+using genrap.ufn.intf.types;
 using java.lang;
 using ocean.common;
 using ocean.models;
 
-namespace elmevio.ui.appLogic.ctrls.exprcreator
+namespace genrap.ui.appLogic.ctrls.exprcreator
 {
 	/// <summary>
 	/// Modal formula editor. It has a functions tree and a fields tree, an expression box, and an

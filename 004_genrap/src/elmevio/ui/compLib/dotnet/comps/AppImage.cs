@@ -1,12 +1,12 @@
-namespace elmevio.ui.compLib.dotnet.comps
+namespace genrap.ui.compLib.dotnet.comps
 {
     using System;
     using System.Drawing;
 
-    using elmevio.ui.compLib.dotnet.helpers;
-    using elmevio.ui.compLib.types;
-    using elmevio.ui.framework;
-    using elmevio.ui.framework.types;
+    using genrap.ui.compLib.dotnet.helpers;
+    using genrap.ui.compLib.types;
+    using genrap.ui.framework;
+    using genrap.ui.framework.types;
 
     using ocean.common;
     using ocean.delegates;

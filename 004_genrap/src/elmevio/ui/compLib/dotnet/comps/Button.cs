@@ -1,34 +1,34 @@
-namespace elmevio.ui.compLib.dotnet.comps
+namespace genrap.ui.compLib.dotnet.comps
 {
     using System;
     using System.Drawing;
     using System.Windows.Forms;
     using ocean.common;
-    using elmevio.ui.compLib.dotnet.helpers;
-    using elmevio.ui.compLib.@base;
-    using elmevio.ui.framework;
+    using genrap.ui.compLib.dotnet.helpers;
+    using genrap.ui.compLib.@base;
+    using genrap.ui.framework;
     using ocean.delegates;
     using ocean.models;
 
     public class Button
     {
-        private delegate CompHandle Create(elmevio.ui.compLib.@base.Action action, Proc focusTransfer);
+        private delegate CompHandle Create(genrap.ui.compLib.@base.Action action, Proc focusTransfer);
 
         /// <summary>
         /// Creates the button on the UI thread through postDlg and returns its handle.
         /// </summary>
-        public static CompHandle create(elmevio.ui.compLib.@base.Action action, Proc focusTransfer)
+        public static CompHandle create(genrap.ui.compLib.@base.Action action, Proc focusTransfer)
         {
             Delegate d = new Create(invokeCreate);
             return (CompHandle)UIThread.postDlg(d, action, focusTransfer);
         }
 
-        private static CompHandle invokeCreate(elmevio.ui.compLib.@base.Action action, Proc focusTransfer) 
+        private static CompHandle invokeCreate(genrap.ui.compLib.@base.Action action, Proc focusTransfer) 
         {
             return new Button(action, focusTransfer).getHandle();
         }
 
-        private Button(elmevio.ui.compLib.@base.Action action, Proc focusTransfer) 
+        private Button(genrap.ui.compLib.@base.Action action, Proc focusTransfer) 
         {
             // Neither argument may be null; both are used later without checks.
             Err.errN(action, focusTransfer);
@@ -98,7 +98,7 @@ namespace elmevio.ui.compLib.dotnet.comps
 
         private readonly Proc focusTransfer;
         private readonly MultiDisposer disposer;
-        private readonly elmevio.ui.compLib.@base.Action action;
+        private readonly genrap.ui.compLib.@base.Action action;
 
         private void doClick(object sender, EventArgs e)
         {

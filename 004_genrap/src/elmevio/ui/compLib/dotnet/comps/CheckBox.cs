@@ -1,13 +1,13 @@
-namespace elmevio.ui.compLib.dotnet.comps
+namespace genrap.ui.compLib.dotnet.comps
 {
     using System;
     using System.Drawing;
     using System.Windows.Forms;
     using ocean.common;
-    using elmevio.ui.compLib.@base;
-    using elmevio.ui.compLib.dotnet.helpers;
-    using elmevio.ui.framework.types;
-    using elmevio.ui.framework;
+    using genrap.ui.compLib.@base;
+    using genrap.ui.compLib.dotnet.helpers;
+    using genrap.ui.framework.types;
+    using genrap.ui.framework;
     using ocean.delegates;
     using ocean.models;
 
@@ -15,23 +15,23 @@ namespace elmevio.ui.compLib.dotnet.comps
     public class CheckBox
     {
 
-        private delegate CompHandle Create(elmevio.ui.compLib.@base.Action action, Proc focusTransfer);
+        private delegate CompHandle Create(genrap.ui.compLib.@base.Action action, Proc focusTransfer);
 
         /// <summary>
         /// Creates the checkbox on the UI thread through postDlg and returns its handle.
         /// </summary>
-        public static CompHandle create(elmevio.ui.compLib.@base.Action action, Proc focusTransfer)
+        public static CompHandle create(genrap.ui.compLib.@base.Action action, Proc focusTransfer)
         {
             Delegate d = new Create(invokeCreate);
             return (CompHandle)UIThread.postDlg(d, action, focusTransfer);
         }
 
-        private static CompHandle invokeCreate(elmevio.ui.compLib.@base.Action action, Proc focusTransfer)
+        private static CompHandle invokeCreate(genrap.ui.compLib.@base.Action action, Proc focusTransfer)
         {
             return new CheckBox(action, focusTransfer).getHandle();
         }
 
-        private CheckBox(elmevio.ui.compLib.@base.Action action, Proc focusTransfer)
+        private CheckBox(genrap.ui.compLib.@base.Action action, Proc focusTransfer)
         {
             // Neither argument may be null; both are used later without checks.
             Err.errN(action, focusTransfer);
@@ -128,7 +128,7 @@ namespace elmevio.ui.compLib.dotnet.comps
         }
 
         private readonly MultiDisposer disposer;
-        private readonly elmevio.ui.compLib.@base.Action action;
+        private readonly genrap.ui.compLib.@base.Action action;
         private readonly System.Windows.Forms.CheckBox comp;
         private readonly Proc focusTransfer;
 

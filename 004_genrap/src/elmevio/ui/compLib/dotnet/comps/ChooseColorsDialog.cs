@@ -1,9 +1,9 @@
 using System.Windows.Forms;
 
-using elmevio.ui.compLib.dotnet.helpers;
-using elmevio.ui.compLib.types;
+using genrap.ui.compLib.dotnet.helpers;
+using genrap.ui.compLib.types;
 
-namespace elmevio.ui.compLib.dotnet.comps
+namespace genrap.ui.compLib.dotnet.comps
 {
 	class ChooseColorsDialog
 	{

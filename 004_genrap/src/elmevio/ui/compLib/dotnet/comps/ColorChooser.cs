@@ -1,20 +1,20 @@
-namespace elmevio.ui.compLib.dotnet.comps
+namespace genrap.ui.compLib.dotnet.comps
 {
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
 	using System.Drawing.Text;
 
-    using elmevio.logic.intf;
-    using elmevio.ui.compLib.@base;
-	using elmevio.ui.compLib.dotnet;
-	using elmevio.ui.compLib.@base.colors;
-	using elmevio.ui.compLib.@base.comps.colorChooser.factory;
-	using elmevio.ui.compLib.@base.comps.colorChooser.intf;
-	using elmevio.ui.compLib.dotnet.helpers;
-    using elmevio.ui.compLib.types;
-    using elmevio.ui.framework;
-    using elmevio.ui.lang;
+    using genrap.logic.intf;
+    using genrap.ui.compLib.@base;
+	using genrap.ui.compLib.dotnet;
+	using genrap.ui.compLib.@base.colors;
+	using genrap.ui.compLib.@base.comps.colorChooser.factory;
+	using genrap.ui.compLib.@base.comps.colorChooser.intf;
+	using genrap.ui.compLib.dotnet.helpers;
+    using genrap.ui.compLib.types;
+    using genrap.ui.framework;
+    using genrap.ui.lang;
 
     using ocean.common;
 
@@ -26,7 +26,7 @@ namespace elmevio.ui.compLib.dotnet.comps
 		/// The chooser's state and draw commands come from the factory; this control only forwards
 		/// input and applies the external commands that come back.
 		/// </summary>
-		public ColorChooser(ParentComp pc, ChoosedColorOption selected, RGBColors userColors, ArgProc invoker, RGBColors baseColors, FontMS fontMS, int colorsInColumn, elmevio.ui.compLib.types.RGBColorOption defaultColor, elmevio.ui.compLib.types.CCLabel defaultColorLabel, elmevio.ui.compLib.types.CCLabel moreColorsLabel, ColorChooser.ColorChooserHandler handler, Dictionary dictionary, elmevio.ui.compLib.types.RGBAColor selColor, elmevio.ui.compLib.types.RGBColor winColor, elmevio.ui.compLib.types.SSFont font)
+		public ColorChooser(ParentComp pc, ChoosedColorOption selected, RGBColors userColors, ArgProc invoker, RGBColors baseColors, FontMS fontMS, int colorsInColumn, genrap.ui.compLib.types.RGBColorOption defaultColor, genrap.ui.compLib.types.CCLabel defaultColorLabel, genrap.ui.compLib.types.CCLabel moreColorsLabel, ColorChooser.ColorChooserHandler handler, Dictionary dictionary, genrap.ui.compLib.types.RGBAColor selColor, genrap.ui.compLib.types.RGBColor winColor, genrap.ui.compLib.types.SSFont font)
 		{
 			this.parentComp = pc;
 			this.dictionary = dictionary;
@@ -76,7 +76,7 @@ namespace elmevio.ui.compLib.dotnet.comps
 			else if(e.Button == MouseButtons.Right)
 				gesture = MouseGesture.createRightClick();
 
-			MouseEvent ev = MouseEvent.create(false, false, false, gesture, elmevio.ui.compLib.types.Point.create(p.X, p.Y));
+			MouseEvent ev = MouseEvent.create(false, false, false, gesture, genrap.ui.compLib.types.Point.create(p.X, p.Y));
 			ColorChooserCmd c = ColorChooserCmd.createMouseEvent(ev);
 
 			doInvoke(c);
@@ -87,7 +87,7 @@ namespace elmevio.ui.compLib.dotnet.comps
 			int x = e.X;
 			int y = e.Y;
 
-			elmevio.ui.compLib.types.Point p = elmevio.ui.compLib.types.Point.create(x, y);
+			genrap.ui.compLib.types.Point p = genrap.ui.compLib.types.Point.create(x, y);
 			MouseEvent ev = MouseEvent.create(false, false, false, MouseGesture.createMove(), p);
 			ColorChooserCmd c = ColorChooserCmd.createMouseEvent(ev);
 
@@ -190,29 +190,29 @@ namespace elmevio.ui.compLib.dotnet.comps
 			applyExternal(c); // uebergibt die externen Cmds an die entsprechenden Handler.
 		}
 
-		public void setDefaultLabel(elmevio.ui.compLib.types.CCLabel defaultLabel)
+		public void setDefaultLabel(genrap.ui.compLib.types.CCLabel defaultLabel)
 		{
 			this.defaultLabel = defaultLabel;
 			doInvoke(ColorChooserCmd.createSetLabels(CCLabels.create(defaultLabel, moreColorsLabel)));
 		}
 
-		public void setMoreColorsLabel(elmevio.ui.compLib.types.CCLabel moreColorsLabel)
+		public void setMoreColorsLabel(genrap.ui.compLib.types.CCLabel moreColorsLabel)
 		{
 			this.moreColorsLabel = moreColorsLabel;
 			doInvoke(ColorChooserCmd.createSetLabels(CCLabels.create(defaultLabel, moreColorsLabel)));
 		}
 
-		public void setSelected(elmevio.ui.compLib.types.ChoosedColor selected)
+		public void setSelected(genrap.ui.compLib.types.ChoosedColor selected)
 		{
 			doInvoke(ColorChooserCmd.createSetSelected(selected));
 		}
 
-		public void setUserColors(elmevio.ui.compLib.types.RGBColors userColors)
+		public void setUserColors(genrap.ui.compLib.types.RGBColors userColors)
 		{
 			doInvoke(ColorChooserCmd.createSetUserColors(userColors));
 		}
 
-		public void setLook(elmevio.ui.compLib.types.RGBAColor newColor, elmevio.ui.compLib.types.RGBColor winColor, elmevio.ui.compLib.types.SSFont font)
+		public void setLook(genrap.ui.compLib.types.RGBAColor newColor, genrap.ui.compLib.types.RGBColor winColor, genrap.ui.compLib.types.SSFont font)
 		{
 			doInvoke(ColorChooserCmd.createSetLook(CCLookSettings.create(newColor, winColor, font)));
 		}
@@ -378,8 +378,8 @@ namespace elmevio.ui.compLib.dotnet.comps
 		private readonly ColorChooser.ColorChooserHandler handler;
 		private readonly Dictionary dictionary;
 
-		private elmevio.ui.compLib.types.CCLabel defaultLabel;
-		private elmevio.ui.compLib.types.CCLabel moreColorsLabel;
+		private genrap.ui.compLib.types.CCLabel defaultLabel;
+		private genrap.ui.compLib.types.CCLabel moreColorsLabel;
 
 		//--------------------------------------------------------------------------
 	}

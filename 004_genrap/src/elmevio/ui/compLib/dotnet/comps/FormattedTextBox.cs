@@ -1,20 +1,20 @@
-namespace elmevio.ui.compLib.dotnet.comps;
+namespace genrap.ui.compLib.dotnet.comps;
 
 using System;
 using System.Windows.Forms;
-using elmevio.ui.compLib;
-using elmevio.ui.compLib.types;
-using elmevio.ui.compLib.dotnet.helpers;
-using elmevio.ui.framework;
-using elmevio.ui.framework.types;
+using genrap.ui.compLib;
+using genrap.ui.compLib.types;
+using genrap.ui.compLib.dotnet.helpers;
+using genrap.ui.framework;
+using genrap.ui.framework.types;
 using ocean.common;
 using ocean.delegates;
 using ocean.models;
 
-using IHandle=elmevio.ui.compLib.@base.TextBoxHandle;
+using IHandle=genrap.ui.compLib.@base.TextBoxHandle;
 
 public class FormattedTextBox {
-	public static elmevio.ui.compLib.@base.TextBoxHandle createRich(RowGraphicUnit rows, CharGraphicUnit columns,
+	public static genrap.ui.compLib.@base.TextBoxHandle createRich(RowGraphicUnit rows, CharGraphicUnit columns,
 				Model textM,
 				ArgProc setText,
 				Model enabled,
@@ -36,7 +36,7 @@ public class FormattedTextBox {
 				caretActionOrNull);
 	}
 	
-	private static elmevio.ui.compLib.@base.TextBoxHandle invokeCreate(RowGraphicUnit rows, CharGraphicUnit columns,
+	private static genrap.ui.compLib.@base.TextBoxHandle invokeCreate(RowGraphicUnit rows, CharGraphicUnit columns,
 			Model textM,
 			ArgProc setText,
 			Model enabled,

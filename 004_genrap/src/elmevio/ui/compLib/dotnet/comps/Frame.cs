@@ -1,33 +1,33 @@
-namespace elmevio.ui.compLib.dotnet.comps;
+namespace genrap.ui.compLib.dotnet.comps;
 
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using elmevio.ui.compLib;
-using elmevio.ui.compLib.dotnet.helpers;
-using elmevio.ui.compLib.dotnet.resources;
-using elmevio.ui.framework;
+using genrap.ui.compLib;
+using genrap.ui.compLib.dotnet.helpers;
+using genrap.ui.compLib.dotnet.resources;
+using genrap.ui.framework;
 using ocean.common;
 using ocean.delegates;
 using ocean.models;
 
-using IHandle=elmevio.ui.compLib.@base.FrameHandle;
+using IHandle=genrap.ui.compLib.@base.FrameHandle;
 
 public class Frame {
-	private delegate IHandle Create(elmevio.ui.compLib.@base.FrameMM mm, ImageSet imageSet, Model titleM, int appMainIcon);
-	public static IHandle create(elmevio.ui.compLib.@base.FrameMM mm, ImageSet imageSet, Model titleM, int appMainIcon) {
+	private delegate IHandle Create(genrap.ui.compLib.@base.FrameMM mm, ImageSet imageSet, Model titleM, int appMainIcon);
+	public static IHandle create(genrap.ui.compLib.@base.FrameMM mm, ImageSet imageSet, Model titleM, int appMainIcon) {
 		// The frame is built on the UI thread, and this call waits for the handle from there.
 		Create dlg = invokeCreate;
 		return (IHandle) UIThread.postDlg(dlg, mm, imageSet, titleM, appMainIcon);
 	}
-	private static IHandle invokeCreate(elmevio.ui.compLib.@base.FrameMM mm, ImageSet imageSet, Model titleM, int appMainIcon) {
+	private static IHandle invokeCreate(genrap.ui.compLib.@base.FrameMM mm, ImageSet imageSet, Model titleM, int appMainIcon) {
 		return new Frame(mm, imageSet, titleM, appMainIcon).createHandle();
 	}
 	private readonly Monitor sync = new Monitor();
 
 	private bool disposing = false;
 	private readonly Form comp;
-	private readonly elmevio.ui.compLib.@base.FrameMM mm;
+	private readonly genrap.ui.compLib.@base.FrameMM mm;
 	private readonly ImageSet imageSet;
 	private readonly Model titleM;
 	private MultiDisposer disposer;
@@ -36,7 +36,7 @@ public class Frame {
 	
 	private bool menuOpened = false;
 
-	private Frame(elmevio.ui.compLib.@base.FrameMM mm, ImageSet imageSet, Model titleM, int appMainIcon) {
+	private Frame(genrap.ui.compLib.@base.FrameMM mm, ImageSet imageSet, Model titleM, int appMainIcon) {
 		this.mm = mm;
 		this.imageSet = imageSet;
 		this.titleM = titleM;
@@ -114,7 +114,7 @@ public class Frame {
 	/// <summary>
 	/// Replaces the whole menu bar; a null menu is rejected.
 	/// </summary>
-	private void setMenu(elmevio.ui.compLib.@base.Menu menu) {
+	private void setMenu(genrap.ui.compLib.@base.Menu menu) {
 		if(disposing) {
 			return;
 		}
@@ -150,18 +150,18 @@ public class Frame {
 		private readonly Disposable disposer;
 		private bool disposing = false;
 		private Form comp;
-		private elmevio.ui.compLib.@base.Menu menu;
+		private genrap.ui.compLib.@base.Menu menu;
 		private ImageSet imageSet;
-		public LangChangedListener(elmevio.ui.compLib.@base.Menu menu, ImageSet imageSet, Form comp, MultiDisposer menuDisposer) {
+		public LangChangedListener(genrap.ui.compLib.@base.Menu menu, ImageSet imageSet, Form comp, MultiDisposer menuDisposer) {
 			this.menu = menu;
 			this.imageSet = imageSet;
 			this.comp = comp;
 			this.menuDisposer = menuDisposer;
 			// Listens only to the title of the first submenu, taken as the signal that the
 			// language changed; with no submenu nothing is registered and disposer stays null.
-			elmevio.ui.compLib.@base.Menu.ItemArray items = menu.getItems();
+			genrap.ui.compLib.@base.Menu.ItemArray items = menu.getItems();
 			for(int i = 0, size = items.size(); i < size; i++) {
-				elmevio.ui.compLib.@base.Menu.Item item = items.get(i);
+				genrap.ui.compLib.@base.Menu.Item item = items.get(i);
 				if(item.isSubMenu()) {
 					Model titleM = item.asSubMenu().getTitleM();
 					// The rebuild is posted to the UI queue rather than run inside the model
@@ -232,7 +232,7 @@ public class Frame {
 		}
 		private delegate void SetTitleDlg(String title);
 		private void setMenuProc(Model menuM) {
-			elmevio.ui.compLib.@base.Menu menu = (elmevio.ui.compLib.@base.Menu) menuM.get();
+			genrap.ui.compLib.@base.Menu menu = (genrap.ui.compLib.@base.Menu) menuM.get();
 			parent.setMenu(menu);
 		}
 		public void setMenuM(Model menuM) {

@@ -1,16 +1,16 @@
 using System;
-using elmevio.ui.compLib.@base;
+using genrap.ui.compLib.@base;
 using ocean.models;
-using elmevio.ui.framework;
-using elmevio.ui.framework.types;
+using genrap.ui.framework;
+using genrap.ui.framework.types;
 using ocean.models.types;
 using ocean.common;
 using ocean.delegates;
-using elmevio.ui.compLib.types;
-using elmevio.ui.compLib.dotnet.helpers;
+using genrap.ui.compLib.types;
+using genrap.ui.compLib.dotnet.helpers;
 using java.lang;
 
-namespace elmevio.ui.compLib.dotnet.comps {
+namespace genrap.ui.compLib.dotnet.comps {
 /// <summary>
 /// Hosts a native tab panel whose pages hold the tabs' own components, and keeps tab titles and
 /// preferred size in step with each tab's models.
@@ -85,7 +85,7 @@ public class TabControl {
 
 		public MyTabControl(Tab[] tabs) {
 			this.tabs = tabs;
-			elmevio.ui.compLib.dotnet.helpers.CompHelper.initControl(this);
+			genrap.ui.compLib.dotnet.helpers.CompHelper.initControl(this);
 		}
 
 		/// <summary>
@@ -201,9 +201,9 @@ public class TabControl {
 	private static void addTab(System.Windows.Forms.ImageList list,
 			ImageSet images, Tab tab, System.Windows.Forms.TabControl comp) {
 		System.Windows.Forms.TabPage tabPage = new System.Windows.Forms.TabPage();
-		elmevio.ui.compLib.dotnet.helpers.CompHelper.initControl(tabPage);
+		genrap.ui.compLib.dotnet.helpers.CompHelper.initControl(tabPage);
 		tabPage.Text = (string) tab.nameM.get();
-		System.Windows.Forms.Control winComp = elmevio.ui.framework.FrameworkGetter.getNativeComp(tab.handle.getComp());
+		System.Windows.Forms.Control winComp = genrap.ui.framework.FrameworkGetter.getNativeComp(tab.handle.getComp());
 		if (!winComp.IsHandleCreated)
 			ocean.common.Err.info("control "+winComp+" doesn't have control created");
 		winComp.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -215,14 +215,14 @@ public class TabControl {
 			// The index is read before Add, so it names the image about to be appended, and tabs
 			// without images leave no gaps in the list.
 			tabPage.ImageIndex = list.Images.Count;
-			list.Images.Add(elmevio.ui.framework.FrameworkGetter.getNativeImage(images, tab.image.asImage()));
+			list.Images.Add(genrap.ui.framework.FrameworkGetter.getNativeImage(images, tab.image.asImage()));
 			return;
 		}
 		// A tab image that is neither none nor an image is treated as an error.
 		Err.err();
 	}
 
-	private static System.Windows.Forms.TabAlignment getWinAlignemnt(elmevio.ui.compLib.types.TabAlignment alignment) {
+	private static System.Windows.Forms.TabAlignment getWinAlignemnt(genrap.ui.compLib.types.TabAlignment alignment) {
 		if (alignment.isBottom())
 			return System.Windows.Forms.TabAlignment.Bottom;
 		if (alignment.isLeft())

@@ -1,16 +1,16 @@
 using System;
-using elmevio.ui.framework.types;
+using genrap.ui.framework.types;
 using ocean.models;
-using elmevio.ui.framework;
+using genrap.ui.framework;
 using ocean.common;
 using ocean.delegates;
 using System.Windows.Forms;
 using ocean.models.types;
 using java.lang;
-using elmevio.ui.compLib.dotnet.helpers;
-using elmevio.ui.compLib.@base;
+using genrap.ui.compLib.dotnet.helpers;
+using genrap.ui.compLib.@base;
 
-namespace elmevio.ui.compLib.dotnet.comps {
+namespace genrap.ui.compLib.dotnet.comps {
 /// <summary>
 /// Wraps a native text box. The model holds text with "\n" line breaks and the screen holds "\r\n",
 /// and every path between them converts.
@@ -300,7 +300,7 @@ public class TextBox {
 		doEditableChanged();
 		disposer.add(editable.addListener(WinFormsHelper.createWinFormsProc(comp, editableChanged)));
 
-		elmevio.ui.compLib.dotnet.helpers.CompHelper.initControl(comp);
+		genrap.ui.compLib.dotnet.helpers.CompHelper.initControl(comp);
 	}
 
 	private CompHandle getHandle() {

@@ -1,19 +1,19 @@
 #region Importy
 using System.Drawing;
-using elmevio.logic.intf;
-using elmevio.ui.compLib.@base;
-using elmevio.ui.compLib.dotnet.comps;
-using elmevio.ui.compLib.dotnet.resources;
-using elmevio.ui.compLib.dotnet.seeshell.wrappers;
-using elmevio.ui.compLib.types;
-using elmevio.ui.framework;
-using elmevio.ui.framework.types;
-using elmevio.ui.lang;
+using genrap.logic.intf;
+using genrap.ui.compLib.@base;
+using genrap.ui.compLib.dotnet.comps;
+using genrap.ui.compLib.dotnet.resources;
+using genrap.ui.compLib.dotnet.seeshell.wrappers;
+using genrap.ui.compLib.types;
+using genrap.ui.framework;
+using genrap.ui.framework.types;
+using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
 #endregion
 
-namespace elmevio.ui.compLib.dotnet.intf
+namespace genrap.ui.compLib.dotnet.intf
 {
 	/// <summary>
 	/// Windows Forms implementation of CompsFactory; every component it builds shares the one image
@@ -37,7 +37,7 @@ namespace elmevio.ui.compLib.dotnet.intf
 			this.fontMS = fms;
 		}
 
-		System.Drawing.Image getNativeImage(elmevio.ui.framework.types.Image image)
+		System.Drawing.Image getNativeImage(genrap.ui.framework.types.Image image)
 		{
 			System.Drawing.Image nativeImage = FrameworkGetter.getNativeImage(imageSet, image);
 			return nativeImage;

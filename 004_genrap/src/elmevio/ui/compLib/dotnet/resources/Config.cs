@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace elmevio.ui.compLib.dotnet.resources
+namespace genrap.ui.compLib.dotnet.resources
 {
 	public class Config
 	{		

@@ -6,16 +6,16 @@ using Dalnerix.Common.Extensions;
 using Dalnerix.Common.Serialization;
 using Dalnerix.Common.Serialization.Extensions;
 using Dalnerix.Genrap.Core;
-using Dalnerix.Genrap.Kernel.Geom.Common;
+using genrap.geom.common;
 using Dalnerix.Genrap.Kernel.Geom.DataTypes;
 using Dalnerix.Genrap.Kernel.Geom.GeomDoc;
 using Dalnerix.Genrap.Kernel.Geom.Halfway.RDom;
 using Dalnerix.Genrap.Kernel.Geom.Halfway.RDom.Objects;
 using Dalnerix.Genrap.Kernel.Geom.Intf.Cache;
 using Dalnerix.Genrap.Kernel.Geom.Intf.StaticData;
-using Dalnerix.Genrap.Kernel.Geom.Intf.Types;
+using genrap.geom.intf.types;
 using Dalnerix.Genrap.Kernel.Geom.Layout.CellsGenerator;
-using Dalnerix.Genrap.Kernel.Geom.Layout.Typeset;
+using genrap.geom.layout.typeset;
 using Dalnerix.Genrap.Kernel.Geom.Objects;
 using Dalnerix.Genrap.Kernel.Geom.Stuff;
 using Dalnerix.Genrap.Kernel.Geom.Stuff.DataAccess.Defaults;
@@ -30,7 +30,7 @@ using Dalnerix.Genrap.Kernel.Geom.Types;
 
 
 
-namespace Dalnerix.Genrap.Kernel.Geom.Layout
+namespace genrap.geom.layout
 {
     public class Layouter : Object
     {

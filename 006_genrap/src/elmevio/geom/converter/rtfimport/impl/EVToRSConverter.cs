@@ -1,14 +1,14 @@
 using System;
 
 
-namespace elmevio.geom.converter.rtfimport.impl
+namespace genrap.geom.converter.rtfimport.impl
 {
-    using elmevio.geom.converter.rtfimport.types;
-    using elmevio.odl.intf.types.datatypes;
-    using elmevio.odl.intf.types.expr;
-    using elmevio.odl.intf.types.query;
-    using elmevio.reportschema.@base;
-    using elmevio.reportschema.document;
+    using genrap.geom.converter.rtfimport.types;
+    using genrap.odl.intf.types.datatypes;
+    using genrap.odl.intf.types.expr;
+    using genrap.odl.intf.types.query;
+    using genrap.reportschema.@base;
+    using genrap.reportschema.document;
     using ocean.common;
 
 /// <summary>

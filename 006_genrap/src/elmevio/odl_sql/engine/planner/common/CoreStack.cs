@@ -1,66 +1,66 @@
-namespace elmevio.odl_sql.engine.planner.common {
+namespace genrap.odl_sql.engine.planner.common {
     /// <summary>
     /// Wraps a list of query parts as a stack whose top is the last list element; the alias
     /// generator and device context travel with every part read from it.
     /// </summary>
     public class CoreStack {
-        private readonly elmevio.odl_sql.device.ODDL oddl;
-        private readonly elmevio.odl.meta.fog.AliasGen gen;
-        private elmevio.odl_sql.engine.planner.types.Cores cores;
-        private CoreStack(elmevio.odl_sql.engine.planner.types.Cores cores, elmevio.odl_sql.device.ODDL oddl, elmevio.odl.meta.fog.AliasGen gen) {
+        private readonly genrap.odl_sql.device.ODDL oddl;
+        private readonly genrap.odl.meta.fog.AliasGen gen;
+        private genrap.odl_sql.engine.planner.types.Cores cores;
+        private CoreStack(genrap.odl_sql.engine.planner.types.Cores cores, genrap.odl_sql.device.ODDL oddl, genrap.odl.meta.fog.AliasGen gen) {
             this.cores = cores;
             this.oddl = oddl;
             this.gen = gen;
         }
-        public static elmevio.odl_sql.engine.planner.common.CoreStack wrap(elmevio.odl_sql.engine.planner.types.Cores cores, elmevio.odl_sql.device.ODDL oddl, elmevio.odl.meta.fog.AliasGen gen) {
-            elmevio.odl_sql.engine.planner.common.CoreStack result = new elmevio.odl_sql.engine.planner.common.CoreStack(cores, oddl, gen);
+        public static genrap.odl_sql.engine.planner.common.CoreStack wrap(genrap.odl_sql.engine.planner.types.Cores cores, genrap.odl_sql.device.ODDL oddl, genrap.odl.meta.fog.AliasGen gen) {
+            genrap.odl_sql.engine.planner.common.CoreStack result = new genrap.odl_sql.engine.planner.common.CoreStack(cores, oddl, gen);
             return result;
         }
-        public virtual elmevio.odl_sql.engine.planner.types.Cores unwrap() {
-            elmevio.odl_sql.engine.planner.types.Cores result = this.cores;
+        public virtual genrap.odl_sql.engine.planner.types.Cores unwrap() {
+            genrap.odl_sql.engine.planner.types.Cores result = this.cores;
             return result;
         }
-        public virtual elmevio.odl_sql.engine.planner.common.CoreObj getCore(int coreRef) {
+        public virtual genrap.odl_sql.engine.planner.common.CoreObj getCore(int coreRef) {
             // References count from the top: coreRef 0 is the last element, so with 3 parts
             // coreRef 2 maps to index 0.
             int ix = this.cores.size() - 1 - coreRef;
-            elmevio.odl_sql.engine.planner.common.CoreObj result = elmevio.odl_sql.engine.planner.common.CoreObj.wrap(this.cores.get(ix), this.oddl, this.gen);
+            genrap.odl_sql.engine.planner.common.CoreObj result = genrap.odl_sql.engine.planner.common.CoreObj.wrap(this.cores.get(ix), this.oddl, this.gen);
             return result;
         }
-        public virtual void setCore(int coreRef, elmevio.odl_sql.engine.planner.common.CoreObj core) {
+        public virtual void setCore(int coreRef, genrap.odl_sql.engine.planner.common.CoreObj core) {
             int ix = this.cores.size() - 1 - coreRef;
             // The list is replaced rather than changed in place, so a list obtained earlier from
             // unwrap keeps its old contents.
             this.cores = this.cores.put(ix, core.unwrap());
         }
-        public virtual void push(elmevio.odl_sql.engine.planner.common.CoreObj obj) {
+        public virtual void push(genrap.odl_sql.engine.planner.common.CoreObj obj) {
             this.cores = this.cores.add(obj.unwrap());
         }
-        public virtual elmevio.odl_sql.device.ODDL getODDL() {
-            elmevio.odl_sql.device.ODDL result = this.oddl;
+        public virtual genrap.odl_sql.device.ODDL getODDL() {
+            genrap.odl_sql.device.ODDL result = this.oddl;
             return result;
         }
         /// <summary>
         /// Precondition: the stack is not empty, otherwise lastIx is -1.
         /// </summary>
-        public virtual elmevio.odl_sql.engine.planner.common.CoreObj pop() {
+        public virtual genrap.odl_sql.engine.planner.common.CoreObj pop() {
             int lastIx = this.cores.size() - 1;
-            elmevio.odl_sql.engine.planner.types.Core top = this.cores.get(lastIx);
+            genrap.odl_sql.engine.planner.types.Core top = this.cores.get(lastIx);
             this.cores = this.cores.remove(lastIx);
-            elmevio.odl_sql.engine.planner.common.CoreObj result = elmevio.odl_sql.engine.planner.common.CoreObj.wrap(top, this.oddl, this.gen);
+            genrap.odl_sql.engine.planner.common.CoreObj result = genrap.odl_sql.engine.planner.common.CoreObj.wrap(top, this.oddl, this.gen);
             return result;
         }
-        public static elmevio.odl_sql.engine.planner.common.CoreStack create(elmevio.odl_sql.engine.planner.common.CoreObj core) {
+        public static genrap.odl_sql.engine.planner.common.CoreStack create(genrap.odl_sql.engine.planner.common.CoreObj core) {
             // The new stack takes its device context and alias generator from the part it starts
             // with.
-            elmevio.odl_sql.engine.planner.common.CoreStack result = elmevio.odl_sql.engine.planner.common.CoreStack.wrap(elmevio.odl_sql.engine.planner.types.Cores.EMPTY.add(core.unwrap()), core.getODDL(), core.getAliasGen());
+            genrap.odl_sql.engine.planner.common.CoreStack result = genrap.odl_sql.engine.planner.common.CoreStack.wrap(genrap.odl_sql.engine.planner.types.Cores.EMPTY.add(core.unwrap()), core.getODDL(), core.getAliasGen());
             return result;
         }
-        public static elmevio.odl_sql.engine.planner.common.CoreStack createEmpty(elmevio.odl_sql.device.ODDL oddl, elmevio.odl.meta.fog.AliasGen gen) {
-            elmevio.odl_sql.engine.planner.common.CoreStack result = elmevio.odl_sql.engine.planner.common.CoreStack.wrap(elmevio.odl_sql.engine.planner.types.Cores.EMPTY, oddl, gen);
+        public static genrap.odl_sql.engine.planner.common.CoreStack createEmpty(genrap.odl_sql.device.ODDL oddl, genrap.odl.meta.fog.AliasGen gen) {
+            genrap.odl_sql.engine.planner.common.CoreStack result = genrap.odl_sql.engine.planner.common.CoreStack.wrap(genrap.odl_sql.engine.planner.types.Cores.EMPTY, oddl, gen);
             return result;
         }
-        public virtual void popInto(elmevio.odl_sql.engine.planner.common.CoreObj core) {
+        public virtual void popInto(genrap.odl_sql.engine.planner.common.CoreObj core) {
             core.set(this.pop());
         }
         public override string ToString() {
@@ -80,8 +80,8 @@ namespace elmevio.odl_sql.engine.planner.common {
             string result = res;
             return result;
         }
-        public virtual elmevio.odl.meta.fog.AliasGen getAliasGen() {
-            elmevio.odl.meta.fog.AliasGen result = this.gen;
+        public virtual genrap.odl.meta.fog.AliasGen getAliasGen() {
+            genrap.odl.meta.fog.AliasGen result = this.gen;
             return result;
         }
         [com.ms.vjsharp.cor.JavaFlags(4227077)]

@@ -1,16 +1,16 @@
-namespace elmevio.odl_sql.engine.planner.common {
+namespace genrap.odl_sql.engine.planner.common {
     /// <summary>
     /// Moves the position of reported SQL query errors to a given location; other kinds of error
     /// pass through unchanged.
     /// </summary>
     public class ErrHelper {
-        public static elmevio.odl.intf.types.datatypes.DataErrorInfo changeLocation(elmevio.odl.intf.types.fixer.ErrorLocation loc, elmevio.odl.intf.types.datatypes.DataErrorInfo dataErrorInfo) {
+        public static genrap.odl.intf.types.datatypes.DataErrorInfo changeLocation(genrap.odl.intf.types.fixer.ErrorLocation loc, genrap.odl.intf.types.datatypes.DataErrorInfo dataErrorInfo) {
             if (dataErrorInfo.isSql()) {
-                elmevio.odl.intf.types.datatypes.SqlErrorInfo info = dataErrorInfo.asSql();
-                elmevio.odl.intf.types.datatypes.DataErrorInfo result = elmevio.odl.intf.types.datatypes.DataErrorInfo.createSql(elmevio.odl_sql.engine.planner.common.ErrHelper.changeLocation(loc, info));
+                genrap.odl.intf.types.datatypes.SqlErrorInfo info = dataErrorInfo.asSql();
+                genrap.odl.intf.types.datatypes.DataErrorInfo result = genrap.odl.intf.types.datatypes.DataErrorInfo.createSql(genrap.odl_sql.engine.planner.common.ErrHelper.changeLocation(loc, info));
                 return result;
             } else if (dataErrorInfo.isUnknown() || dataErrorInfo.isParser() || dataErrorInfo.isFixer() || dataErrorInfo.isXml() || dataErrorInfo.isLocal()) {
-                elmevio.odl.intf.types.datatypes.DataErrorInfo result = dataErrorInfo;
+                genrap.odl.intf.types.datatypes.DataErrorInfo result = dataErrorInfo;
                 return result;
             } else {
                 // A kind of error not listed here raises an error, so a new kind must be added to
@@ -19,14 +19,14 @@ namespace elmevio.odl_sql.engine.planner.common {
             }
         }
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/Error;")]
-        private static elmevio.odl.intf.types.datatypes.SqlErrorInfo changeLocation(elmevio.odl.intf.types.fixer.ErrorLocation loc, elmevio.odl.intf.types.datatypes.SqlErrorInfo info) {
+        private static genrap.odl.intf.types.datatypes.SqlErrorInfo changeLocation(genrap.odl.intf.types.fixer.ErrorLocation loc, genrap.odl.intf.types.datatypes.SqlErrorInfo info) {
             // Only query errors carry a location; untyped and the listed kinds fall through and
             // are returned as they are.
             if (info.isUntyped()) {
             } else if (info.isSqlQueryError()) {
-                elmevio.odl.intf.types.datatypes.SqlQueryErrorInfo sqlError = info.asSqlQueryError();
+                genrap.odl.intf.types.datatypes.SqlQueryErrorInfo sqlError = info.asSqlQueryError();
                 sqlError = sqlError.setLoc(loc);
-                info = elmevio.odl.intf.types.datatypes.SqlErrorInfo.createSqlQueryError(sqlError);
+                info = genrap.odl.intf.types.datatypes.SqlErrorInfo.createSqlQueryError(sqlError);
             } else if (info.isNoRowsetWithMetaData()
                     || info.isManyRowsetsWithMetaData()
                     || info.isDiffRowAndColSize()
@@ -41,7 +41,7 @@ namespace elmevio.odl_sql.engine.planner.common {
                 // through.
                 throw ocean.common.Err.errM(info);
             }
-            elmevio.odl.intf.types.datatypes.SqlErrorInfo result = info;
+            genrap.odl.intf.types.datatypes.SqlErrorInfo result = info;
             return result;
         }
     }

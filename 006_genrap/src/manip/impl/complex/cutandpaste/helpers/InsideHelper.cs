@@ -1,9 +1,9 @@
-using Genrap.Manip.impl.err;
-using Genrap.Manip.impl.structmanip;
-using Dalnerix.Genrap.Ocean.Reportschema.Document;
-using Dalnerix.Genrap.Ocean.Reportschema.SelAndPtrs;
+using genrap.manip.impl.err;
+using genrap.manip.impl.structmanip;
+using genrap.reportschema.document;
+using genrap.reportschema.selAndPtrs;
 
-namespace Genrap.Manip.impl.complex.cutandpaste.helpers
+namespace genrap.manip.impl.complex.cutandpaste.helpers
 {
 	public class InsideHelper
     {

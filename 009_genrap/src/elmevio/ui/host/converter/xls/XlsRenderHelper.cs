@@ -1,11 +1,11 @@
-namespace elmevio.ui.host.converter.xls {
+namespace genrap.ui.host.converter.xls {
     using System;
     using System.Collections;
     using System.Runtime.CompilerServices;
     using org.apache.poi.hssf.usermodel;
     using org.apache.poi.hssf.util;
     using ocean.common;
-    using elmevio.convertschema;
+    using genrap.convertschema;
     
     
     public class XlsRenderHelper {
@@ -14,7 +14,7 @@ namespace elmevio.ui.host.converter.xls {
         /// Sums every entry in the column schema, so a schema of [2, 1, 3] spans 6 discrete
         /// columns.
         /// </summary>
-        private static int getTotalDiscreteCols(elmevio.convertschema.ColSchema colSchema) {
+        private static int getTotalDiscreteCols(genrap.convertschema.ColSchema colSchema) {
             int res = 0;
             int i = 0;
             while ((i < colSchema.size())) {
@@ -28,7 +28,7 @@ namespace elmevio.ui.host.converter.xls {
         /// A paragraph cell occupies 1 discrete row; a grid cell occupies the sum of its rows'
         /// discrete row counts. Any other content raises an error. A grid with no rows yields 0.
         /// </summary>
-        public static int getTotalDiscreteRows(elmevio.convertschema.ConvertCell cell) {
+        public static int getTotalDiscreteRows(genrap.convertschema.ConvertCell cell) {
             int res = 0;
             ConvertCellContent content = cell.getContent();
             if (content.isPar()) {
@@ -54,7 +54,7 @@ namespace elmevio.ui.host.converter.xls {
         /// A paragraph is 1 column wide; a grid is as wide as its column schema total. Other
         /// content raises an error.
         /// </summary>
-        public static int getCellDiscreteWidth(elmevio.convertschema.ConvertCell cell) {
+        public static int getCellDiscreteWidth(genrap.convertschema.ConvertCell cell) {
             ConvertCellContent content = cell.getContent();
             if (content.isPar()) {
                 return 1;
@@ -71,7 +71,7 @@ namespace elmevio.ui.host.converter.xls {
         /// A row is as tall as its tallest cell, e.g. cells of 1, 3 and 2 rows give 3. A row with
         /// no cells gives 0.
         /// </summary>
-        public static int getRowDiscreteRows(elmevio.convertschema.ConvertGridRow row) {
+        public static int getRowDiscreteRows(genrap.convertschema.ConvertGridRow row) {
             int res = 0;
             int cols = row.getCells().size();
             int i = 0;
@@ -90,7 +90,7 @@ namespace elmevio.ui.host.converter.xls {
         /// styles, 2 and 3 give medium styles, and 4 or more always gives BORDER_THICK whatever the
         /// line style, even none.
         /// </summary>
-        public static short createBorderLineStyle(elmevio.convertschema.ConvertBorderLine line) {
+        public static short createBorderLineStyle(genrap.convertschema.ConvertBorderLine line) {
             short res = ((short)(0));
             if ((line.getThickness() < 2)) {
                 ConvertBorderLineStyle st = line.getLineStyle();
@@ -219,7 +219,7 @@ namespace elmevio.ui.host.converter.xls {
         /// True only for a none style, false for any drawn style; an unknown style raises an error
         /// instead of returning a value.
         /// </summary>
-        public static bool emptyLine(elmevio.convertschema.ConvertBorderLine line) {
+        public static bool emptyLine(genrap.convertschema.ConvertBorderLine line) {
             ConvertBorderLineStyle st = line.getLineStyle();
             if ((st.isDashed() || (st.isDotdash() 
                         || (st.isDotted() || st.isSolid())))) {

@@ -1,4 +1,4 @@
-namespace elmevio.ui.host.dotnet.lotusapi {
+namespace genrap.ui.host.dotnet.lotusapi {
     /// <summary>
     /// One cell value; null stands for a cell with no value.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace elmevio.ui.host.dotnet.lotusapi {
+namespace genrap.ui.host.dotnet.lotusapi {
     /// <summary>
     /// Describes one column of a view, identified only by its name.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace elmevio.ui.host.dotnet.lotusapi {
+namespace genrap.ui.host.dotnet.lotusapi {
     /// <summary>
     /// Access to Notes databases, where a null server means a local database file.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace elmevio.ui.host.dotnet.lotusapi {
+namespace genrap.ui.host.dotnet.lotusapi {
     /// <summary>
     /// One fetched row; the values follow the column order of the TableDesc used.
     /// </summary>

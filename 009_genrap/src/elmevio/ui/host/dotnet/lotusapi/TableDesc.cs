@@ -1,4 +1,4 @@
-namespace elmevio.ui.host.dotnet.lotusapi {
+namespace genrap.ui.host.dotnet.lotusapi {
     /// <summary>
     /// Describes one view of a database and the columns read from it.
     /// </summary>

@@ -5,12 +5,12 @@ using System;
 using System.Diagnostics;
 using System.Reflection;
 
-using elmevio.ui.appLogic.intf;
+using genrap.ui.appLogic.intf;
 using ocean.common;
 
 #endregion
 
-namespace elmevio.ui.host.dotnet.mail {
+namespace genrap.ui.host.dotnet.mail {
     /// <summary>
     /// Builds a mailto URL and hands it to the shell, which opens the user's default mail client.
     /// </summary>

@@ -3,10 +3,10 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using ocean.common;
-using elmevio.reportschema.@base;
+using genrap.reportschema.@base;
 
 
-namespace elmevio.geom.converter.evdom.types
+namespace genrap.geom.converter.evdom.types
 {
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class CoveredCell : schema.runtime.datatypes.ImmObject
@@ -16,13 +16,13 @@ namespace elmevio.geom.converter.evdom.types
 		/// </summary>
 		private const int TYPE_HASH = 2006300920;
 		private int hash;
-		private readonly elmevio.geom.converter.evdom.types.TableCellBorders borders;
+		private readonly genrap.geom.converter.evdom.types.TableCellBorders borders;
 		private readonly Length width;
 
 		/// <summary>
 		/// Takes no checks itself. create and the setters ensure that both fields are non-null.
 		/// </summary>
-		private CoveredCell(elmevio.geom.converter.evdom.types.TableCellBorders borders, Length width)
+		private CoveredCell(genrap.geom.converter.evdom.types.TableCellBorders borders, Length width)
 		{
 			this.hash = 0;
 			this.borders = borders;
@@ -30,7 +30,7 @@ namespace elmevio.geom.converter.evdom.types
 		}
 
 		//Translated from - public static CoveredCell create(TableCellBorders borders, Length width)
-		public static CoveredCell create(elmevio.geom.converter.evdom.types.TableCellBorders borders, Length width)
+		public static CoveredCell create(genrap.geom.converter.evdom.types.TableCellBorders borders, Length width)
 		{
 			// Neither field may be null. GetHashCode reads both without null checks.
 			schema.runtime.err.SchemaException.ensure(borders != null);
@@ -40,7 +40,7 @@ namespace elmevio.geom.converter.evdom.types
 
 		//Translated from - public TableCellBorders getBorders()
 		 ///<summary><p>Ramki wg. których scalana jest komórka. Atrybut obiektowy.</p></summary>
-		public virtual elmevio.geom.converter.evdom.types.TableCellBorders getBorders()
+		public virtual genrap.geom.converter.evdom.types.TableCellBorders getBorders()
 		{
 			return this.borders;
 		}
@@ -54,7 +54,7 @@ namespace elmevio.geom.converter.evdom.types
 
 		//Translated from - public CoveredCell setBorders(TableCellBorders borders)
 		 ///<summary><p>Ramki wg. których scalana jest komórka. Atrybut obiektowy.</p></summary>
-		public virtual CoveredCell setBorders(elmevio.geom.converter.evdom.types.TableCellBorders borders)
+		public virtual CoveredCell setBorders(genrap.geom.converter.evdom.types.TableCellBorders borders)
 		{
 			schema.runtime.err.SchemaException.ensure(borders != null);
 			// Immutable: this returns a copy with new borders and the same width.
@@ -98,8 +98,8 @@ namespace elmevio.geom.converter.evdom.types
 		//Translated from - private static boolean eqBorders(CoveredCell o1, CoveredCell o2)
 		private static bool eqBorders(CoveredCell o1, CoveredCell o2)
 		{
-			elmevio.geom.converter.evdom.types.TableCellBorders v1 = o1.getBorders();
-			elmevio.geom.converter.evdom.types.TableCellBorders v2 = o2.getBorders();
+			genrap.geom.converter.evdom.types.TableCellBorders v1 = o1.getBorders();
+			genrap.geom.converter.evdom.types.TableCellBorders v2 = o2.getBorders();
 			if (v1 == null?v2 == null:v1.eq(v2))
 			{
 				return true;

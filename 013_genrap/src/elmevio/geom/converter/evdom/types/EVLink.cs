@@ -3,11 +3,11 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using ocean.common;
-using elmevio.reportschema.@base;
-using elmevio.reportschema.@event;
+using genrap.reportschema.@base;
+using genrap.reportschema.@event;
 
 
-namespace elmevio.geom.converter.evdom.types
+namespace genrap.geom.converter.evdom.types
 {
 	 ///<summary><p>Link do wykazywania odwołań "w tył" z miejsca gdzie zapisany jest numer strony</p></summary> 
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
@@ -18,9 +18,9 @@ namespace elmevio.geom.converter.evdom.types
 		/// </summary>
 		private const int TYPE_HASH = 2057202763;
 		private int hash;
-		private readonly elmevio.geom.converter.evdom.types.EVLinkDest dest;
+		private readonly genrap.geom.converter.evdom.types.EVLinkDest dest;
 
-		private EVLink(elmevio.geom.converter.evdom.types.EVLinkDest dest)
+		private EVLink(genrap.geom.converter.evdom.types.EVLinkDest dest)
 		{
 			this.hash = 0;
 			this.dest = dest;
@@ -28,7 +28,7 @@ namespace elmevio.geom.converter.evdom.types
 
 		//Translated from - public static EVLink create(EVLinkDest dest)
 		 ///<summary><p>Link do wykazywania odwołań "w tył" z miejsca gdzie zapisany jest numer strony</p></summary>
-		public static EVLink create(elmevio.geom.converter.evdom.types.EVLinkDest dest)
+		public static EVLink create(genrap.geom.converter.evdom.types.EVLinkDest dest)
 		{
 			// The destination must never be null. GetHashCode reads it without a check.
 			schema.runtime.err.SchemaException.ensure(dest != null);
@@ -37,14 +37,14 @@ namespace elmevio.geom.converter.evdom.types
 
 		//Translated from - public EVLinkDest getDest()
 		 ///<summary><p>Link docelowy</p></summary>
-		public virtual elmevio.geom.converter.evdom.types.EVLinkDest getDest()
+		public virtual genrap.geom.converter.evdom.types.EVLinkDest getDest()
 		{
 			return this.dest;
 		}
 
 		//Translated from - public EVLink setDest(EVLinkDest dest)
 		 ///<summary><p>Link docelowy</p></summary>
-		public virtual EVLink setDest(elmevio.geom.converter.evdom.types.EVLinkDest dest)
+		public virtual EVLink setDest(genrap.geom.converter.evdom.types.EVLinkDest dest)
 		{
 			schema.runtime.err.SchemaException.ensure(dest != null);
 			// Immutable: this returns a new link and leaves the receiver unchanged.
@@ -76,8 +76,8 @@ namespace elmevio.geom.converter.evdom.types
 		//Translated from - private static boolean eqDest(EVLink o1, EVLink o2)
 		private static bool eqDest(EVLink o1, EVLink o2)
 		{
-			elmevio.geom.converter.evdom.types.EVLinkDest v1 = o1.getDest();
-			elmevio.geom.converter.evdom.types.EVLinkDest v2 = o2.getDest();
+			genrap.geom.converter.evdom.types.EVLinkDest v1 = o1.getDest();
+			genrap.geom.converter.evdom.types.EVLinkDest v2 = o2.getDest();
 			if (v1 == null?v2 == null:v1.eq(v2))
 			{
 				return true;

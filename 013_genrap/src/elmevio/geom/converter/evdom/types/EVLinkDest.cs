@@ -3,10 +3,10 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using ocean.common;
-using elmevio.reportschema.@event;
+using genrap.reportschema.@event;
 
 
-namespace elmevio.geom.converter.evdom.types
+namespace genrap.geom.converter.evdom.types
 {
 	 ///<summary><p>NParam - używać w konstrukcjach typu anchor(link1.err.PageOfAnchor(link1))</p></summary> 
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]

@@ -5,7 +5,7 @@ using com.ms.vjsharp.util;
 using ocean.common;
 
 
-namespace elmevio.geom.converter.evdom.types
+namespace genrap.geom.converter.evdom.types
 {
 	 ///<summary><p>Zmienne specyficzne tylko dla tego miejsca (strefa wyjściowa do PDF'a, numeracja stron zSumowaniem)</p></summary> 
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]

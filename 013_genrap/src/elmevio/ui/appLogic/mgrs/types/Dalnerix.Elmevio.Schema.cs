@@ -1,4 +1,4 @@
-namespace elmevio.ui.appLogic.mgrs.types
+namespace genrap.ui.appLogic.mgrs.types
 {
 	/// <summary>
 	/// A two-way choice: ok carries a non-null WizardsSetupConfig payload, cancel carries none.
@@ -10,7 +10,7 @@ namespace elmevio.ui.appLogic.mgrs.types
 		private const int TYPE_HASH = -1516550166;
 		private int hash;
 		
-		public static WizardsSetupOption createOk(elmevio.config.WizardsConfig value)
+		public static WizardsSetupOption createOk(genrap.config.WizardsConfig value)
 		{
 			return new WizardsSetupOption(0, (object) value);
 		}
@@ -47,10 +47,10 @@ namespace elmevio.ui.appLogic.mgrs.types
 		/// <summary>
 		/// Fails through ensure when called on a cancel, so callers must test isOk first.
 		/// </summary>
-		public virtual elmevio.config.WizardsConfig asOk()
+		public virtual genrap.config.WizardsConfig asOk()
 		{
 			schema.runtime.err.SchemaException.ensure(isOk());
-			return (elmevio.config.WizardsConfig) value;
+			return (genrap.config.WizardsConfig) value;
 		}
 		
 		public virtual bool isCancel()
@@ -175,7 +175,7 @@ namespace elmevio.ui.appLogic.mgrs.types
 		}
 	}
 }
-namespace elmevio.ui.appLogic.mgrs.types
+namespace genrap.ui.appLogic.mgrs.types
 {
 	/// <summary>
 	/// Immutable editor and page sizes kept as text together with an error status. All five fields
@@ -397,7 +397,7 @@ namespace elmevio.ui.appLogic.mgrs.types
 		}
 	}
 }
-namespace elmevio.ui.appLogic.mgrs.types
+namespace genrap.ui.appLogic.mgrs.types
 {
 	/// <summary>
 	/// Immutable pair of XML text and XSD text for an XML data source; neither may be null.
@@ -519,7 +519,7 @@ namespace elmevio.ui.appLogic.mgrs.types
 		}
 	}
 }
-namespace elmevio.ui.appLogic.portal.common.types
+namespace genrap.ui.appLogic.portal.common.types
 {
 	/// <summary>
 	/// Immutable named link expression; both the name and the expression text are required and kept
@@ -640,7 +640,7 @@ namespace elmevio.ui.appLogic.portal.common.types
 		}
 	}
 }
-namespace elmevio.ui.appLogic.portal.common.types
+namespace genrap.ui.appLogic.portal.common.types
 {
 	/// <summary>
 	/// Immutable position of a link, given by its index in the list, its index within its content,
@@ -807,7 +807,7 @@ namespace elmevio.ui.appLogic.portal.common.types
 		}
 	}
 }
-namespace elmevio.ui.appLogic.portal.common.types
+namespace genrap.ui.appLogic.portal.common.types
 {
 	/// <summary>
 	/// Optional LinkItem: none has no payload, while value always holds a non-null LinkItem.

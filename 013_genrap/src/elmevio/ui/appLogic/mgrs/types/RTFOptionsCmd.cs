@@ -1,7 +1,7 @@
-namespace elmevio.ui.appLogic.mgrs.types {
+namespace genrap.ui.appLogic.mgrs.types {
     using System;
     using com.ms.vjsharp.lang;
-    using gumga = elmevio.ui.appLogic.mgrs.types;
+    using gumga = genrap.ui.appLogic.mgrs.types;
     using java = com.ms.vjsharp.lang;
     using runtime = schema.runtime;
     

@@ -1,6 +1,6 @@
-namespace elmevio.ui.appLogic.mgrs.types {
+namespace genrap.ui.appLogic.mgrs.types {
     using com.ms.vjsharp.lang;
-    using gumga = elmevio.ui.appLogic.mgrs.types;
+    using gumga = genrap.ui.appLogic.mgrs.types;
     using java = com.ms.vjsharp.lang;
     using runtime = schema.runtime;
     

@@ -2,26 +2,26 @@ using schema.runtime.err;
 using schema.runtime.datatypes;
 
 
-namespace elmevio.ui.appLogic.mgrs.types {
+namespace genrap.ui.appLogic.mgrs.types {
     /// <summary>
     /// Immutable record of search settings; every set method returns a new instance and leaves this
     /// one unchanged, so instances can be shared freely.
     /// </summary>
     public class SearchInputs: schema.runtime.datatypes.ImmObject {
 
-        private readonly elmevio.ui.appLogic.dialog.types.StringInput text;
+        private readonly genrap.ui.appLogic.dialog.types.StringInput text;
         private readonly SearchDirection direction;
         private readonly bool caseSensitive;
         private readonly bool searchInData;
                     
         // ------------- constructor & factories ----------------
-        SearchInputs(elmevio.ui.appLogic.dialog.types.StringInput text, SearchDirection direction, bool caseSensitive, bool searchInData) {
+        SearchInputs(genrap.ui.appLogic.dialog.types.StringInput text, SearchDirection direction, bool caseSensitive, bool searchInData) {
             this.text = text;
             this.direction = direction;
             this.caseSensitive = caseSensitive;
             this.searchInData = searchInData;
         }
-        public static SearchInputs create(elmevio.ui.appLogic.dialog.types.StringInput text, SearchDirection direction, bool caseSensitive, bool searchInData) {
+        public static SearchInputs create(genrap.ui.appLogic.dialog.types.StringInput text, SearchDirection direction, bool caseSensitive, bool searchInData) {
             SchemaException.ensure(!(text == null));
             SchemaException.ensure(!(direction == null));
             // The two boolean fields accept any value, so these checks always pass.
@@ -30,7 +30,7 @@ namespace elmevio.ui.appLogic.mgrs.types {
             return new SearchInputs(text, direction, caseSensitive, searchInData);
         }
         // ------------- field support methods ----------------
-        public virtual elmevio.ui.appLogic.dialog.types.StringInput getText() {
+        public virtual genrap.ui.appLogic.dialog.types.StringInput getText() {
             return this.text;
         }
         public virtual SearchDirection getDirection() {
@@ -42,7 +42,7 @@ namespace elmevio.ui.appLogic.mgrs.types {
         public virtual bool getSearchInData() {
             return this.searchInData;
         }
-        public virtual SearchInputs setText(elmevio.ui.appLogic.dialog.types.StringInput text) {
+        public virtual SearchInputs setText(genrap.ui.appLogic.dialog.types.StringInput text) {
             SchemaException.ensure(!(text == null));
             return new SearchInputs(text, this.direction, this.caseSensitive, this.searchInData);
         }

@@ -4,7 +4,7 @@ using ocean.common;
 using schema.runtime.datatypes;
 
 
-namespace elmevio.ui.appLogic.mgrs.types {
+namespace genrap.ui.appLogic.mgrs.types {
     public partial class SelectedDSOption: schema.runtime.datatypes.ImmObject {
 
         private const int VARIANT_NONE = 0;
@@ -32,7 +32,7 @@ namespace elmevio.ui.appLogic.mgrs.types {
             return CONST_NONE;
         }
             
-        public static SelectedDSOption createDs(elmevio.odl.intf.types.server.DataSource value) {
+        public static SelectedDSOption createDs(genrap.odl.intf.types.server.DataSource value) {
             return new SelectedDSOption(VARIANT_DS, value);
         }
         // ------------- variants support methods ----------------
@@ -42,9 +42,9 @@ namespace elmevio.ui.appLogic.mgrs.types {
         public virtual bool isDs() {
             return (this.variant == VARIANT_DS);
         }
-        public virtual elmevio.odl.intf.types.server.DataSource asDs() {
+        public virtual genrap.odl.intf.types.server.DataSource asDs() {
             SchemaException.ensure(isDs());
-            return (elmevio.odl.intf.types.server.DataSource) this.value;
+            return (genrap.odl.intf.types.server.DataSource) this.value;
         }
         public virtual void match() {
             if (isNone()) {

@@ -4,7 +4,7 @@ using ocean.common;
 using schema.runtime.datatypes;
 
 
-namespace elmevio.ui.appLogic.mgrs.types {
+namespace genrap.ui.appLogic.mgrs.types {
     public partial class SelectedODBCParamOption: schema.runtime.datatypes.ImmObject {
 
         private const int VARIANT_NONE = 0;
@@ -32,7 +32,7 @@ namespace elmevio.ui.appLogic.mgrs.types {
             return CONST_NONE;
         }
             
-        public static SelectedODBCParamOption createParam(elmevio.odl.intf.types.server.ODBCParameter value) {
+        public static SelectedODBCParamOption createParam(genrap.odl.intf.types.server.ODBCParameter value) {
             return new SelectedODBCParamOption(VARIANT_PARAM, value);
         }
         // ------------- variants support methods ----------------
@@ -42,10 +42,10 @@ namespace elmevio.ui.appLogic.mgrs.types {
         public virtual bool isParam() {
             return (this.variant == VARIANT_PARAM);
         }
-        public virtual elmevio.odl.intf.types.server.ODBCParameter asParam() {
+        public virtual genrap.odl.intf.types.server.ODBCParameter asParam() {
             // Calling asParam on the none case fails this check instead of returning null.
             SchemaException.ensure(isParam());
-            return (elmevio.odl.intf.types.server.ODBCParameter) this.value;
+            return (genrap.odl.intf.types.server.ODBCParameter) this.value;
         }
         public virtual void match() {
             if (isNone()) {

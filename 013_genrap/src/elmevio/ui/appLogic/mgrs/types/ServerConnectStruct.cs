@@ -2,28 +2,28 @@ using schema.runtime.err;
 using schema.runtime.datatypes;
 
 
-namespace elmevio.ui.appLogic.mgrs.types {
+namespace genrap.ui.appLogic.mgrs.types {
     /// <summary>
     /// Payload of the connect case in ServerResult: the server to connect to and whether to
     /// retrieve metadata.
     /// </summary>
     public class ServerConnectStruct: schema.runtime.datatypes.ImmObject {
 
-        private readonly elmevio.odl.intf.types.server.Server server;
+        private readonly genrap.odl.intf.types.server.Server server;
         private readonly bool retrieveMetaData;
                     
         // ------------- constructor & factories ----------------
-        ServerConnectStruct(elmevio.odl.intf.types.server.Server server, bool retrieveMetaData) {
+        ServerConnectStruct(genrap.odl.intf.types.server.Server server, bool retrieveMetaData) {
             this.server = server;
             this.retrieveMetaData = retrieveMetaData;
         }
-        public static ServerConnectStruct create(elmevio.odl.intf.types.server.Server server, bool retrieveMetaData) {
+        public static ServerConnectStruct create(genrap.odl.intf.types.server.Server server, bool retrieveMetaData) {
             SchemaException.ensure(!(server == null));
             SchemaException.ensure(true);
             return new ServerConnectStruct(server, retrieveMetaData);
         }
         // ------------- field support methods ----------------
-        public virtual elmevio.odl.intf.types.server.Server getServer() {
+        public virtual genrap.odl.intf.types.server.Server getServer() {
             return this.server;
         }
         public virtual bool getRetrieveMetaData() {
@@ -32,7 +32,7 @@ namespace elmevio.ui.appLogic.mgrs.types {
         /// <summary>
         /// Returns a copy with the new server; the current instance is left unchanged.
         /// </summary>
-        public virtual ServerConnectStruct setServer(elmevio.odl.intf.types.server.Server server) {
+        public virtual ServerConnectStruct setServer(genrap.odl.intf.types.server.Server server) {
             SchemaException.ensure(!(server == null));
             return new ServerConnectStruct(server, this.retrieveMetaData);
         }

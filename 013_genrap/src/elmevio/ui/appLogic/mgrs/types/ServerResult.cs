@@ -4,7 +4,7 @@ using ocean.common;
 using schema.runtime.datatypes;
 
 
-namespace elmevio.ui.appLogic.mgrs.types {
+namespace genrap.ui.appLogic.mgrs.types {
     public partial class ServerResult: schema.runtime.datatypes.ImmObject {
 
         private const int VARIANT_CONNECT = 0;
@@ -31,7 +31,7 @@ namespace elmevio.ui.appLogic.mgrs.types {
         public static ServerResult createConnect(ServerConnectStruct value) {
             return new ServerResult(VARIANT_CONNECT, value);
         }
-        public static ServerResult createOffline(elmevio.odl.intf.types.server.Server value) {
+        public static ServerResult createOffline(genrap.odl.intf.types.server.Server value) {
             return new ServerResult(VARIANT_OFFLINE, value);
         }
         /// <summary>
@@ -45,7 +45,7 @@ namespace elmevio.ui.appLogic.mgrs.types {
         /// Shortcut that builds the connect payload, so the non-null server check in
         /// ServerConnectStruct.create applies here too.
         /// </summary>
-        public static ServerResult mkConnect(elmevio.odl.intf.types.server.Server server, bool retrieveMetaData) {
+        public static ServerResult mkConnect(genrap.odl.intf.types.server.Server server, bool retrieveMetaData) {
             return createConnect(ServerConnectStruct.create(server, retrieveMetaData));
         }
         // ------------- variants support methods ----------------
@@ -60,9 +60,9 @@ namespace elmevio.ui.appLogic.mgrs.types {
         public virtual bool isOffline() {
             return (this.variant == VARIANT_OFFLINE);
         }
-        public virtual elmevio.odl.intf.types.server.Server asOffline() {
+        public virtual genrap.odl.intf.types.server.Server asOffline() {
             SchemaException.ensure(isOffline());
-            return (elmevio.odl.intf.types.server.Server) this.value;
+            return (genrap.odl.intf.types.server.Server) this.value;
         }
         public virtual bool isNone() {
             return (this.variant == VARIANT_NONE);

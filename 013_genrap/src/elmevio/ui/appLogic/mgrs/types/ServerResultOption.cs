@@ -4,7 +4,7 @@ using ocean.common;
 using schema.runtime.datatypes;
 
 
-namespace elmevio.ui.appLogic.mgrs.types {
+namespace genrap.ui.appLogic.mgrs.types {
     public partial class ServerResultOption: schema.runtime.datatypes.ImmObject {
 
         private const int VARIANT_VALUE = 0;

@@ -3,7 +3,7 @@ using schema.runtime.err;
 using schema.runtime.datatypes;
 
 
-namespace elmevio.ui.appLogic.mgrs.types {
+namespace genrap.ui.appLogic.mgrs.types {
     /// <summary>
     /// Command carrying a new ODBC entry name and a flag named setPath; immutable, with copy-on-set
     /// methods.

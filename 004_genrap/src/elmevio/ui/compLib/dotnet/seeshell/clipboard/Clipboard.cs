@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using elmevio.ui.framework;
-using elmevio.ui.compLib.types;
+using genrap.ui.framework;
+using genrap.ui.compLib.types;
 using ocean.common;
 using seeshell.types;
 
-namespace elmevio.ui.compLib.dotnet.seeshell.clipboard
+namespace genrap.ui.compLib.dotnet.seeshell.clipboard
 {
 	public class Clipboard
 	{

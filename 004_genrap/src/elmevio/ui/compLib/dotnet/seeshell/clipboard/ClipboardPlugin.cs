@@ -1,9 +1,9 @@
-using elmevio.ui.compLib.types;
-using elmevio.ui.framework;
+using genrap.ui.compLib.types;
+using genrap.ui.framework;
 using ocean.common;
 using seeshell.types;
 
-namespace elmevio.ui.compLib.dotnet.seeshell.clipboard
+namespace genrap.ui.compLib.dotnet.seeshell.clipboard
 {
 	public class ClipboardPlugin
 	{

@@ -5,8 +5,8 @@ using Dalnerix.Common.Diagnostics;
 using Dalnerix.Common.Extensions;
 using Dalnerix.Common.Serialization;
 using Dalnerix.Common.Serialization.Extensions;
-using Dalnerix.Genrap.Kernel.Geom.Common;
-using Dalnerix.Genrap.Kernel.Geom.Data;
+using genrap.geom.common;
+using genrap.geom.data;
 using Dalnerix.Genrap.Kernel.Geom.DataTypes;
 using Dalnerix.Genrap.Kernel.Geom.Graphics.Impl;
 using Dalnerix.Genrap.Kernel.Geom.Intf.StaticData;
@@ -33,7 +33,7 @@ using Dalnerix.Genrap.Kernel.Geom.Templates.Intf.Objects;
 using Dalnerix.Genrap.Kernel.Geom.TtDocGenerator;
 
 
-namespace Dalnerix.Genrap.Kernel.Geom.Layout.Base
+namespace genrap.geom.layout.@base
 {
     public class ColumnWidths : Object
     {

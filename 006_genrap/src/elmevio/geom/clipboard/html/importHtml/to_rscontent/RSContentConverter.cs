@@ -1,12 +1,12 @@
-using elmevio.geom.clipboard.html.importHtml.helpers;
-using elmevio.geom.clipboard.html.importHtml.to_rscontent.columnwidths;
-using elmevio.geom.clipboard.html.importHtml.types;
-using elmevio.geom.common;
-using elmevio.reportschema.@base;
-using elmevio.reportschema.document;
+using genrap.geom.clipboard.html.importHtml.helpers;
+using genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths;
+using genrap.geom.clipboard.html.importHtml.types;
+using genrap.geom.common;
+using genrap.reportschema.@base;
+using genrap.reportschema.document;
 using java.lang;
 
-namespace elmevio.geom.clipboard.html.importHtml.to_rscontent {
+namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
   using ocean.common;
 
   public class RSContentConverter {

@@ -2,14 +2,14 @@
 
 using System;
 
-using elmevio.htmlparser.parser.css.intf;
-using elmevio.htmlparser.parser.css.intf.types;
+using genrap.htmlparser.parser.css.intf;
+using genrap.htmlparser.parser.css.intf.types;
 
 using org.w3c.css.sac;
 
 #endregion
 
-namespace elmevio.ui.host.dotnet.parser.css {
+namespace genrap.ui.host.dotnet.parser.css {
 
     /// <summary>
     /// Wraps the SAC parser and collects its callbacks into schema objects.
@@ -57,7 +57,7 @@ namespace elmevio.ui.host.dotnet.parser.css {
             return styleSheet;
         }
 
-        public elmevio.convertschema.StyleDeclaration
+        public genrap.convertschema.StyleDeclaration
               tryParseStyleDeclaration(String s) {
 
             // The text is wrapped in braces because the declaration parser expects a block like a
@@ -85,7 +85,7 @@ namespace elmevio.ui.host.dotnet.parser.css {
                 return null;
             }
 
-            elmevio.convertschema.StyleDeclaration decl =
+            genrap.convertschema.StyleDeclaration decl =
                 docHandler.getResultingStyleDeclaration();
 
             return decl;

@@ -1,13 +1,13 @@
 using System;
 
-using elmevio.convertschema;
-using reportschema = elmevio.reportschema;
-using elmevio.ui.host.dotnet.parser.css.helpers;
-using SelectorHelper = elmevio.ui.host.dotnet.parser.css.helpers.SelectorHelper;
+using genrap.convertschema;
+using reportschema = genrap.reportschema;
+using genrap.ui.host.dotnet.parser.css.helpers;
+using SelectorHelper = genrap.ui.host.dotnet.parser.css.helpers.SelectorHelper;
 using org.w3c.css.sac;
-using elmevio.htmlparser.parser.css.intf.types;
+using genrap.htmlparser.parser.css.intf.types;
 
-namespace elmevio.ui.host.dotnet.parser.css {
+namespace genrap.ui.host.dotnet.parser.css {
 
     /// <summary>
     /// Builds a style sheet from SAC callbacks, keeping the current rule's selectors, declaration
@@ -17,7 +17,7 @@ namespace elmevio.ui.host.dotnet.parser.css {
 
         StyleSheet curStyleSheet;
         Selectors curSelectors;
-        elmevio.convertschema.StyleDeclaration curDeclaration;
+        genrap.convertschema.StyleDeclaration curDeclaration;
         MediaList curMediaList;
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace elmevio.ui.host.dotnet.parser.css {
                 if (sacSelector == null)
                     continue;
 
-                elmevio.htmlparser.parser.css.intf.types.Selector selector =
+                genrap.htmlparser.parser.css.intf.types.Selector selector =
                     SelectorHelper.tryCreatingFromW3C(sacSelector);
 
                 // Unconvertible selectors are dropped one by one; the others in a comma list are
@@ -379,7 +379,7 @@ namespace elmevio.ui.host.dotnet.parser.css {
         /// <summary>
         /// Holds the declaration built by the last property callbacks.
         /// </summary>
-        public elmevio.convertschema.StyleDeclaration getResultingStyleDeclaration() {
+        public genrap.convertschema.StyleDeclaration getResultingStyleDeclaration() {
 
             return curDeclaration;
         }

@@ -1,15 +1,15 @@
 using System;
 
-using elmevio.convertschema;
-using elmevio.htmlparser.parser.html.intf;
+using genrap.convertschema;
+using genrap.htmlparser.parser.html.intf;
 
 using org.htmlparser;
 using org.htmlparser.nodes;
 using org.htmlparser.util;
 
-using Node = elmevio.convertschema.Node;
+using Node = genrap.convertschema.Node;
 
-namespace elmevio.ui.host.dotnet.parser.html {
+namespace genrap.ui.host.dotnet.parser.html {
 
     /// <summary>
     /// Turns HTML bytes into schema nodes, keeping tags, text and comments.

@@ -5,7 +5,7 @@ using com.ms.vjsharp.util;
 using ocean.common;
 
 
-namespace elmevio.geom.converter.evdom.impl.types
+namespace genrap.geom.converter.evdom.impl.types
 {
 	 ///<summary><p>Adres wiersza w siatce.</p></summary> 
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]

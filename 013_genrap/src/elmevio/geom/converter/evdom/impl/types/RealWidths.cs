@@ -3,10 +3,10 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using ocean.common;
-using elmevio.reportschema.@base;
+using genrap.reportschema.@base;
 
 
-namespace elmevio.geom.converter.evdom.impl.types
+namespace genrap.geom.converter.evdom.impl.types
 {
 	 ///<summary><p>Indeksy w tej tablicy odpowiadają indeksom w tablicy elKeepWidths (modyfikowanej w fazie 1).</p></summary>
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]

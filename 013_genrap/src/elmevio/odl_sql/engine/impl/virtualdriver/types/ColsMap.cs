@@ -1,6 +1,6 @@
-namespace elmevio.odl_sql.engine.impl.virtualdriver.types {
+namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 	using com.ms.vjsharp.lang;
-	using elmevio.odl.intf.types.datatypes;
+	using genrap.odl.intf.types.datatypes;
 	using java.lang;
 	using java.util;
 	using ocean.common;

@@ -1,9 +1,9 @@
 using System;
 
-using elmevio.htmlparser.parser.css.intf.types;
-using AttributeCondition = elmevio.htmlparser.parser.css.intf.types.AttributeCondition;
+using genrap.htmlparser.parser.css.intf.types;
+using AttributeCondition = genrap.htmlparser.parser.css.intf.types.AttributeCondition;
 
-namespace elmevio.ui.host.dotnet.parser.css.helpers {
+namespace genrap.ui.host.dotnet.parser.css.helpers {
 
     /// <summary>
     /// Maps a SAC attribute or ID condition onto the schema's AttributeCondition.

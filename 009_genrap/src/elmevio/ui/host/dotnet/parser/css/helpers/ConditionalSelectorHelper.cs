@@ -1,11 +1,11 @@
-using AttrConditionHelper = elmevio.ui.host.dotnet.parser.css.helpers.AttributeConditionHelper;
-using Condition = elmevio.htmlparser.parser.css.intf.types.Condition;
-using ConditionalSelector = elmevio.htmlparser.parser.css.intf.types.ConditionalSelector;
-using PseudoClassCond = elmevio.htmlparser.parser.css.intf.types.PseudoClassCondition;
-using Selector = elmevio.htmlparser.parser.css.intf.types.Selector;
-using SpaceAttrConditionHelper = elmevio.ui.host.dotnet.parser.css.helpers.SpaceAttrConditionHelper;
+using AttrConditionHelper = genrap.ui.host.dotnet.parser.css.helpers.AttributeConditionHelper;
+using Condition = genrap.htmlparser.parser.css.intf.types.Condition;
+using ConditionalSelector = genrap.htmlparser.parser.css.intf.types.ConditionalSelector;
+using PseudoClassCond = genrap.htmlparser.parser.css.intf.types.PseudoClassCondition;
+using Selector = genrap.htmlparser.parser.css.intf.types.Selector;
+using SpaceAttrConditionHelper = genrap.ui.host.dotnet.parser.css.helpers.SpaceAttrConditionHelper;
 
-namespace elmevio.ui.host.dotnet.parser.css.helpers {
+namespace genrap.ui.host.dotnet.parser.css.helpers {
 
     /// <summary>
     /// Converts a SAC conditional selector, a simple selector plus one condition, into the schema
@@ -43,7 +43,7 @@ namespace elmevio.ui.host.dotnet.parser.css.helpers {
                     org.w3c.css.sac.AttributeCondition w3cAttrCond =
                             (org.w3c.css.sac.AttributeCondition) w3cCond;
 
-                    elmevio.htmlparser.parser.css.intf.types.AttributeCondition attrCond =
+                    genrap.htmlparser.parser.css.intf.types.AttributeCondition attrCond =
                             AttrConditionHelper.tryCreatingFromW3C(w3cAttrCond);
 
                     if (attrCond == null)
@@ -62,7 +62,7 @@ namespace elmevio.ui.host.dotnet.parser.css.helpers {
                     org.w3c.css.sac.AttributeCondition w3cAttrCond =
                             (org.w3c.css.sac.AttributeCondition) w3cCond;
 
-                    elmevio.htmlparser.parser.css.intf.types.SpaceAttrCondition attrCond =
+                    genrap.htmlparser.parser.css.intf.types.SpaceAttrCondition attrCond =
                             SpaceAttrConditionHelper.tryCreatingFromW3C(w3cAttrCond);
 
                     if (attrCond == null)
@@ -79,7 +79,7 @@ namespace elmevio.ui.host.dotnet.parser.css.helpers {
                     org.w3c.css.sac.AttributeCondition w3cAttrCond =
                             (org.w3c.css.sac.AttributeCondition) w3cCond;
 
-                    elmevio.htmlparser.parser.css.intf.types.PipeAttrCondition attrCond =
+                    genrap.htmlparser.parser.css.intf.types.PipeAttrCondition attrCond =
                             PipeAttrConditionHelper.tryCreatingFromW3C(w3cAttrCond);
 
                     if (attrCond == null)

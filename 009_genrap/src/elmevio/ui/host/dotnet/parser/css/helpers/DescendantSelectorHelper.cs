@@ -1,7 +1,7 @@
-using elmevio.htmlparser.parser.css.intf.types;
-using Selector = elmevio.htmlparser.parser.css.intf.types.Selector;
+using genrap.htmlparser.parser.css.intf.types;
+using Selector = genrap.htmlparser.parser.css.intf.types.Selector;
 
-namespace elmevio.ui.host.dotnet.parser.css.helpers {
+namespace genrap.ui.host.dotnet.parser.css.helpers {
 
     /// <summary>
     /// Converts a SAC descendant selector into the schema type; any missing or unconvertible part

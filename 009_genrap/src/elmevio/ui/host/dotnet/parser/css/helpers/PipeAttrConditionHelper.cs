@@ -1,9 +1,9 @@
 using System;
 
-using elmevio.htmlparser.parser.css.intf.types;
-using PipeAttrCondition = elmevio.htmlparser.parser.css.intf.types.PipeAttrCondition;
+using genrap.htmlparser.parser.css.intf.types;
+using PipeAttrCondition = genrap.htmlparser.parser.css.intf.types.PipeAttrCondition;
 
-namespace elmevio.ui.host.dotnet.parser.css.helpers {
+namespace genrap.ui.host.dotnet.parser.css.helpers {
 
     /// <summary>
     /// Maps a begin-hyphen attribute condition; both the name and the value are required.

@@ -1,9 +1,9 @@
 using System;
 
-using elmevio.htmlparser.parser.css.intf.types;
-using PseudoClassCondition = elmevio.htmlparser.parser.css.intf.types.PseudoClassCondition;
+using genrap.htmlparser.parser.css.intf.types;
+using PseudoClassCondition = genrap.htmlparser.parser.css.intf.types.PseudoClassCondition;
 
-namespace elmevio.ui.host.dotnet.parser.css.helpers {
+namespace genrap.ui.host.dotnet.parser.css.helpers {
 
     /// <summary>
     /// Keeps only the pseudo-class name from the SAC condition; a missing name yields null.

@@ -1,15 +1,15 @@
 using System;
 
-using AttributeCondition = elmevio.ui.host.dotnet.parser.css.helpers.AttributeConditionHelper;
-using ChildSelector = elmevio.htmlparser.parser.css.intf.types.ChildSelector;
-using ConditionalSelector = elmevio.ui.host.dotnet.parser.css.helpers.ConditionalSelectorHelper;
-using DescendantSelector = elmevio.ui.host.dotnet.parser.css.helpers.DescendantSelectorHelper;
-using PipeAttrCondition = elmevio.ui.host.dotnet.parser.css.helpers.PipeAttrConditionHelper;
-using PseudoClassCondition = elmevio.ui.host.dotnet.parser.css.helpers.PseudoClassConditionHelper;
-using Selector = elmevio.htmlparser.parser.css.intf.types.Selector;
-using SiblingSelector = elmevio.ui.host.dotnet.parser.css.helpers.SiblingSelectorHelper;
+using AttributeCondition = genrap.ui.host.dotnet.parser.css.helpers.AttributeConditionHelper;
+using ChildSelector = genrap.htmlparser.parser.css.intf.types.ChildSelector;
+using ConditionalSelector = genrap.ui.host.dotnet.parser.css.helpers.ConditionalSelectorHelper;
+using DescendantSelector = genrap.ui.host.dotnet.parser.css.helpers.DescendantSelectorHelper;
+using PipeAttrCondition = genrap.ui.host.dotnet.parser.css.helpers.PipeAttrConditionHelper;
+using PseudoClassCondition = genrap.ui.host.dotnet.parser.css.helpers.PseudoClassConditionHelper;
+using Selector = genrap.htmlparser.parser.css.intf.types.Selector;
+using SiblingSelector = genrap.ui.host.dotnet.parser.css.helpers.SiblingSelectorHelper;
 
-namespace elmevio.ui.host.dotnet.parser.css.helpers {
+namespace genrap.ui.host.dotnet.parser.css.helpers {
 
     /// <summary>
     /// Dispatches a SAC selector to the helper for its type and returns null for anything
@@ -50,7 +50,7 @@ namespace elmevio.ui.host.dotnet.parser.css.helpers {
                     org.w3c.css.sac.ConditionalSelector w3cCondSel =
                         (org.w3c.css.sac.ConditionalSelector) w3cSelector;
 
-                    elmevio.htmlparser.parser.css.intf.types.ConditionalSelector condSel =
+                    genrap.htmlparser.parser.css.intf.types.ConditionalSelector condSel =
                         ConditionalSelector.tryCreatingFromW3C(w3cCondSel);
 
                     if (condSel != null)
@@ -64,7 +64,7 @@ namespace elmevio.ui.host.dotnet.parser.css.helpers {
                     org.w3c.css.sac.DescendantSelector w3cDescSel =
                         (org.w3c.css.sac.DescendantSelector) w3cSelector;
 
-                    elmevio.htmlparser.parser.css.intf.types.DescendantSelector descSel =
+                    genrap.htmlparser.parser.css.intf.types.DescendantSelector descSel =
                         DescendantSelector.tryCreatingFromW3C(w3cDescSel);
 
                     if (descSel != null)
@@ -94,7 +94,7 @@ namespace elmevio.ui.host.dotnet.parser.css.helpers {
                     org.w3c.css.sac.SiblingSelector w3cSiblSel =
                         (org.w3c.css.sac.SiblingSelector) w3cSelector;
 
-                    elmevio.htmlparser.parser.css.intf.types.SiblingSelector siblSel =
+                    genrap.htmlparser.parser.css.intf.types.SiblingSelector siblSel =
                         SiblingSelector.tryCreatingFromW3C(w3cSiblSel);
 
                     if (siblSel != null)

@@ -1,7 +1,7 @@
-using elmevio.htmlparser.parser.css.intf.types;
-using SiblingSelector = elmevio.htmlparser.parser.css.intf.types.SiblingSelector;
+using genrap.htmlparser.parser.css.intf.types;
+using SiblingSelector = genrap.htmlparser.parser.css.intf.types.SiblingSelector;
 
-namespace elmevio.ui.host.dotnet.parser.css.helpers {
+namespace genrap.ui.host.dotnet.parser.css.helpers {
 
     /// <summary>
     /// Converts a SAC direct-adjacent selector; both sides must convert or null is returned.

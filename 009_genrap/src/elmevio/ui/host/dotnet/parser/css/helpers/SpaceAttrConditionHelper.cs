@@ -1,9 +1,9 @@
 using System;
 
-using elmevio.htmlparser.parser.css.intf.types;
-using SpaceAttrCondition = elmevio.htmlparser.parser.css.intf.types.SpaceAttrCondition;
+using genrap.htmlparser.parser.css.intf.types;
+using SpaceAttrCondition = genrap.htmlparser.parser.css.intf.types.SpaceAttrCondition;
 
-namespace elmevio.ui.host.dotnet.parser.css.helpers {
+namespace genrap.ui.host.dotnet.parser.css.helpers {
 
     /// <summary>
     /// Maps class and one-of conditions, which match one word of a space-separated attribute value.
