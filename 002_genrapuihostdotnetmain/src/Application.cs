@@ -10,7 +10,6 @@ using genrap.ui.host.@base.images;
 using genrap.ui.host.dotnet.clipboard;
 using genrap.ui.host.dotnet.debug;
 using genrap.ui.host.dotnet.fileop;
-using genrap.ui.host.dotnet.http;
 using genrap.ui.host.dotnet.mail;
 using genrap.ui.host.dotnet.registration;
 using genrap.ui.host.dotnet.sqldriver;
@@ -24,7 +23,6 @@ using genrap.ui.host.resources;
 using genrap.ui.host.dotnet.lotusapi;
 using genrap.ui.host.converter.xls;
 
-using genrap.ocean.assert;
 using genrap.ui.appLogic.appargs;
 using genrap.ui.appLogic.appargs.types;
 using genrap.ui.appLogic.dialogs;
@@ -41,7 +39,6 @@ using genrap.ui.lang;
 
 using genrap.config.ui.types;
 using genrap.lang;
-using genrap.ocean.@base;
 using ocean.common;
 using ocean.delegates;
 using ocean.models;

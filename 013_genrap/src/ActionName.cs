@@ -4,12 +4,10 @@ using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
 using schema.runtime.datatypes;
-using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 using ocean.common;
 using ocean.meta.runtime.reflect;
-using schema.fileformat.ui;
 using genrap.lang;
 
 

@@ -9,7 +9,6 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 using ocean.common;
 using ocean.meta.runtime.reflect;
-using schema.fileformat.ui;
 
 
 namespace genrap

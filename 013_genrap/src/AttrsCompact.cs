@@ -8,7 +8,6 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 using schema.runtime.types;
 using ObjectRecord = schema.runtime.@internal.datatypes.ObjectRecord;
 using ProvidedConstr = schema.runtime.accessors.constructors.ProvidedConstr;

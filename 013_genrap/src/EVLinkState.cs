@@ -4,7 +4,6 @@ using genrap.convertschema.rtf;
 using genrap.reportschema.document;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using Element = schema.runtime.datatypes.ImmObject;
 namespace genrap {
 namespace convertschema {
 namespace rtf {

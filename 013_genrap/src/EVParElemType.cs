@@ -5,7 +5,6 @@ using java.lang;
 using ocean.common;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using Element = schema.runtime.datatypes.ImmObject;
 namespace genrap {
 namespace convertschema {
 namespace rtf {

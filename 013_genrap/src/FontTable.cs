@@ -6,7 +6,6 @@ using ocean.common;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using Element = schema.runtime.datatypes.ImmObject;
 namespace genrap {
 namespace convertschema {
 namespace rtf {

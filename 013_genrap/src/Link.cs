@@ -3,7 +3,6 @@ using genrap;
 using genrap.convertschema.rtf;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using Element = schema.runtime.datatypes.ImmObject;
 namespace genrap {
 namespace convertschema {
 namespace rtf {

@@ -5,7 +5,6 @@ namespace renderschema
 using schema.runtime.datatypes;
 using java.lang;
 using ocean.common;
-using schema.runtime.@internal.io;
 using java.io;
 using schema.runtime.err;
 

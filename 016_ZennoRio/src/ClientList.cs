@@ -9,8 +9,6 @@ using System.Globalization;
 using ocean;
 using ocean.models;
 using ocean.delegates;
-using Oceanconnector;
-using ZennoRio.program;
 using genrap.engine;
 
 namespace ZennoRio

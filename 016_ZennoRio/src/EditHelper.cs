@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Resources;
 using ZennoRio.types;
 using ZennoRio.ds;
-using ZennoRio.program;
 using System.Globalization;
 using genrap.engine;
 

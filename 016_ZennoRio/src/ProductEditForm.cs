@@ -6,19 +6,10 @@ using System.Resources;
 using System.Text;
 using System.Xml.Schema;
 using System.Globalization;
-using Dalnerix_Genrap_Engine;
-using Dalnerix_Genrap_Engine.Forms;
-using Dalnerix_Genrap_Engine.Grs;
 using ZennoRio.ds;
 using ocean;
-using ocean.util;
-using ocean.update;
 using ocean.models;
 using ocean.delegates;
-using ocean.io;
-using ocean.tcon;
-using ocean.gr;
-using ocean.xml;
 using ZennoRio.types;
 
 namespace ZennoRio {

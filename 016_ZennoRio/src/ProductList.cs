@@ -4,18 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using System.Globalization;
-using Dalnerix_Genrap_Engine;
-using Dalnerix_Genrap_Engine.Forms;
-using Dalnerix_Genrap_Engine.Grs;
 using ZennoRio.ds;
 using ocean;
 using ocean.models;
-using ocean.util;
-using ocean.report;
 using ocean.delegates;
-using ocean.gr;
-using ocean.math;
-using ocean.svg;
 using ZennoRio.types;
 
 namespace ZennoRio {

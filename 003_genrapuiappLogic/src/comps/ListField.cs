@@ -8,7 +8,6 @@ using genrap.ui.compLib.types;
 using genrap.ui.framework;
 using genrap.ui.framework.types;
 using ocean.common;
-using ocean.dict;
 using ocean.models;
 
 namespace genrap.ui.appLogic.comps

@@ -5,8 +5,6 @@ namespace genrap.ui.appLogic.comps
 	using com.ms.vjsharp;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
-	using vjsharp.runtime;
-	using schema.App;
 	using lang;
 	using ocean.common;
 	using ocean.models;
@@ -15,13 +13,7 @@ namespace genrap.ui.appLogic.comps
 	using genrap.ui.framework;
 	using genrap.ui.appLogic.comps.types;
 	using genrap.ui.appLogic.layouts;
-	using genrap.ui.compLib.value;
 	using genrap.ui.compLib.@base;
-	using genrap.ui.compLib.value.table.impl;
-	using genrap.ui.compLib.input;
-	using genrap.ui.compLib.command;
-	using genrap.ui.compLib.container;
-	using genrap.ui.compLib.projection;
 	using genrap.ui.appLogic.helpers;
 	using Action = genrap.ui.compLib.@base.Action;
 	

@@ -5,13 +5,11 @@ namespace genrap.ui.appLogic.comps
 	using com.ms.vjsharp;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
-	using vjsharp.runtime;
 	using System.Web;
 	using System.Web.SessionState;
 	using System.Web.UI;
 	using System.Web.UI.HtmlControls;
 	using System.Web.UI.WebControls;
-	using schema.App;
 	using lang;
 	using ocean.common;
 	using genrap.ui.framework.types;
@@ -19,13 +17,7 @@ namespace genrap.ui.appLogic.comps
 	using genrap.ui.framework;
 	using genrap.ui.appLogic.comps.types;
 	using genrap.ui.appLogic.layouts;
-	using genrap.ui.compLib.value;
 	using genrap.ui.compLib.@base;
-	using genrap.ui.compLib.value.table.impl;
-	using genrap.ui.compLib.input;
-	using genrap.ui.compLib.command;
-	using genrap.ui.compLib.container;
-	using genrap.ui.compLib.projection;
 	using genrap.ui.appLogic.helpers;
 	
 	public class SubComponent

@@ -1,4 +1,3 @@
-using genrap.ui.appLogic.dialog.algo;
 using genrap.ui.appLogic.dialog.impl;
 using genrap.ui.appLogic.dialog.types;
 using genrap.ui.appLogic.helpers;

@@ -1,5 +1,4 @@
 namespace genrap.ui.appLogic.dialog {
-    using support.lang;
     
     
     [JavaInterface()]

@@ -11,7 +11,6 @@ namespace genrap.ui.appLogic.dialog {
     using genrap.ui.framework.types;
     using ocean.common;
     using ocean.models;
-    using schema.runtime.datatypes;
     using genrap.ui.lang;
     using genrap.lang.helpers;
 using java.lang;

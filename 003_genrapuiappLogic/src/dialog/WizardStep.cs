@@ -2,7 +2,6 @@ namespace genrap.ui.appLogic.dialog {
     using genrap.ui.framework;
     using ocean.common;
     using ocean.models;
-    using support.lang;
     
     
     [JavaInterface(new string[] {

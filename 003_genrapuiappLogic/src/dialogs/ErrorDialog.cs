@@ -1,6 +1,5 @@
 namespace genrap.ui.appLogic.dialogs {
     using ocean.models;
-    using support.lang;
     
     
     [JavaInterface()]

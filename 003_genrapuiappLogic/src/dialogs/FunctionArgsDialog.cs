@@ -2,7 +2,6 @@ namespace genrap.ui.appLogic.dialogs {
     using genrap.odl.intf.types.erschema;
     using genrap.odl.intf.types.expr;
     using genrap.odl.intf.types.query;
-    using support.lang;
     
     
     [JavaInterface()]

@@ -1,5 +1,4 @@
 namespace genrap.ui.appLogic.dialogs {
-    using support.lang;
     
     
     [JavaInterface()]

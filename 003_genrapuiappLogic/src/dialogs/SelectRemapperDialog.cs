@@ -1,6 +1,5 @@
 namespace genrap.ui.appLogic.dialogs {
     using genrap.reportschema;
-    using support.lang;
     
     
     [JavaInterface()]

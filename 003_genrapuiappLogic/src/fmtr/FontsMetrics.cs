@@ -1,6 +1,5 @@
 namespace genrap.ui.appLogic.fmtr {
     using genrap.logic.intf;
-    using support.lang;
     
     
     [JavaInterface()]

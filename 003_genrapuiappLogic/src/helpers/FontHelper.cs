@@ -7,7 +7,6 @@ namespace genrap.ui.appLogic.helpers {
     using genrap.ui.appLogic.helpers;
     using genrap.ui.compLib.types;
     using ocean.common;
-    using ocean.util;
     
     
     public class FontHelper {

@@ -2,7 +2,6 @@ namespace genrap.ui.appLogic.helpers {
   using genrap.lang.helpers;
   using genrap.ui.lang;
   using genrap.reportschema;
-  using ocean.lib;
   using java.lang;
   
   

@@ -1,7 +1,6 @@
 namespace genrap.ui.appLogic.images {
     using genrap.reportschema.@base;
     using schema.runtime.datatypes;
-    using support.lang;
     
     
     [JavaInterface()]

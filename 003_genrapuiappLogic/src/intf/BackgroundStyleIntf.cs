@@ -1,6 +1,5 @@
 namespace genrap.ui.appLogic.intf {
     using genrap.logic.intf.types;
-    using support.lang;
     
     
     [JavaInterface()]

@@ -1,6 +1,5 @@
 namespace genrap.ui.appLogic.intf {
     using genrap.reportschema.document;
-    using support.lang;
     
     
     [JavaInterface()]

@@ -3,7 +3,6 @@ namespace genrap.ui.appLogic.intf {
     using genrap.logic.intf.types;
     using genrap.ui.appLogic.intf.types;
     using ocean.common;
-    using support.lang;
     
     
     [JavaInterface()]

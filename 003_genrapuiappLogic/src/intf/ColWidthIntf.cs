@@ -1,7 +1,6 @@
 namespace genrap.ui.appLogic.intf {
     using genrap.reportschema.@base;
     using genrap.reportschema.document;
-    using support.lang;
     
     
     [JavaInterface()]

@@ -4,7 +4,6 @@ namespace genrap.ui.appLogic.intf {
     using genrap.logic.intf.types;
     using genrap.renderschema;
     using genrap.reportschema.document;
-    using support.lang;
     
     
     [JavaInterface()]

@@ -1,5 +1,4 @@
 namespace genrap.ui.appLogic.intf {
-    using support.lang;
     using System;
     
     

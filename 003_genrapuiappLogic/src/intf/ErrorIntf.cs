@@ -1,7 +1,6 @@
 namespace genrap.ui.appLogic.intf {
     using genrap.ui.appLogic.intf.types;
     using ocean.common;
-    using support.lang;
     using System;
     
     

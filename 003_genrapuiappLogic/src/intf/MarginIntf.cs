@@ -1,4 +1,3 @@
-using ocean.lang;
 
 namespace genrap.ui.appLogic.intf
 {

@@ -1,5 +1,4 @@
 using System;
-using ocean.lang;
 
 namespace genrap.ui.appLogic.intf
 {

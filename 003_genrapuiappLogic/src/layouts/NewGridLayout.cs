@@ -4,7 +4,6 @@ using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using genrap.ui.framework;
 using ocean.common;
-using schema.runtime.datatypes;
 using genrap.ui.framework.types;
 using java.lang;
 

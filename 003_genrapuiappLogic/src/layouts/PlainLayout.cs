@@ -2,7 +2,6 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using genrap.ui.framework;
 using ocean.common;
-using schema.runtime.datatypes;
 using genrap.ui.framework.types;
 using java.lang;
 

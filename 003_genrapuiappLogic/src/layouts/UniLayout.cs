@@ -1,5 +1,4 @@
 using genrap.ui.framework;
-using schema.runtime.datatypes;
 using genrap.ui.framework.types;
 using zalvoza.ocean.geom;
 

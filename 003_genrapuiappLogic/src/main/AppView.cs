@@ -7,17 +7,14 @@ namespace genrap.ui.appLogic.main{
    using genrap.ui.brireRelmpLib.@base;
    using genrap.ui.brireRelmpLib.types;
    using genrap.ui.compLib.@base;
-   using genrap.ui.compLib.types.menu;
    using ocean.common;
    using genrap.reportschema.clipboard;
    using genrap.reportschema.document;
    using genrap.ui.appLogic.intf;
    using ocean.models;
    using genrap.config.ui.types;
-   using ocean.models.values;
    using genrap.ui.appLogic.dialogs;
    using genrap.ui.appLogic.helpers;
-   using genrap.ui.appLogic.types;
    using genrap.ui.appLogic.mgrs.operations;
    using genrap.ui.appLogic.cont_scroller;
    using genrap.ui.appLogic.cont_scroller.intf;

@@ -1,7 +1,6 @@
 using System;
 using ocean.common;
 using ocean.models;
-using ocean.ui.basictypes;
 using genrap;
 using genrap.config.ui.types;
 using genrap.ui.appLogic.helpers;

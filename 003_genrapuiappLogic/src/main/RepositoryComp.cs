@@ -1,6 +1,5 @@
 using ocean.common;
 using ocean.models;
-using ocean.ui.basictypes;
 using genrap.config.ui.types;
 using genrap.ui.appLogic.layouts;
 using genrap.ui.appLogic.portal.repository.impl;

@@ -6,7 +6,6 @@ using genrap.ui.appLogic.comps;
 using genrap.ui.appLogic.dialog.types;
 using genrap.ui.appLogic.dialog;
 using genrap.ui.appLogic.metadataEditor.types;
-using genrap.ui.appLogic.@base;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.layouts;
 using genrap.ui.compLib.types;

@@ -17,7 +17,6 @@ using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;
 using ocean.common;
 using ocean.models;
-using ocean.models.types;
 
 namespace genrap.ui.appLogic.metadataEditor
 {

@@ -4,13 +4,11 @@ using ocean.common;
 using ocean.models;
 
 using genrap;
-using ocean.collections;
 
 using genrap.odl.intf.types.datatypes;
 using genrap.ui.appLogic.metadataEditor.types;
 using genrap.ui.compLib.types;
 using genrap.ui.lang;
-using genrap.ui.lang.helpers;
 using genrap.lang.helpers;
 using genrap.ui.compLib.@base;
 

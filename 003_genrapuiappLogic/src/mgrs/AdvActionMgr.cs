@@ -2,7 +2,6 @@ namespace genrap.ui.appLogic.mgrs
 {
 	using System;
 	using System.ComponentModel;
-	using com.ms.vjsharp.io;
 	using com.ms.vjsharp.cor;
 	
 	/// <summary>

@@ -1,6 +1,5 @@
 using genrap.logic.intf.appliers;
 using genrap.lang.helpers;
-using genrap.ui.appLogic.ctrls.button;
 using genrap.ui.appLogic.ctrls.exprcreator;
 using genrap.ui.appLogic.ctrls.exprcreator.types;
 using genrap.ui.appLogic.dialog;

@@ -6,10 +6,6 @@ namespace genrap.ui.appLogic.mgrs {
 	using genrap.odl.intf.types.query;
 	using genrap.reportschema;
 	using genrap.reportschema.document;
-	using genrap.reportschema.document.rs;
-	using genrap.reportschema.figure.rs;
-	using genrap.reportschema.@object;
-	using genrap.reportschema.@object.rs;
 	using genrap.ui.appLogic.ctrls.exprcreator;
 	using genrap.ui.appLogic.dialog;
 	using genrap.ui.appLogic.dialog.types;

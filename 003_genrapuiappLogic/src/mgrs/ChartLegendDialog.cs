@@ -11,7 +11,6 @@ using genrap.ui.appLogic.layouts;
 using genrap.ui.framework;
 using genrap.ui.framework.types;
 using genrap.ui.lang;
-using genrap.ui.lang.helpers;
 using ocean.common;
 using ocean.models;
 using genrap.ui.compLib.@base;
@@ -22,9 +21,7 @@ using genrap.ui.appLogic.images;
 using genrap.ui.appLogic.helpers;
 using genrap.lang.helpers;
 using genrap.ui.appLogic.comps;
-using genrap.logic.intf.@base;
 using genrap.ui.appLogic.mgrs.types;
-using genrap.ui.appLogic.tables;
 using ChartSerieClass = genrap.ui.appLogic.mgrs.types.ChartSerie;
 using Action = genrap.ui.compLib.@base.Action;
 namespace genrap.ui.appLogic.mgrs

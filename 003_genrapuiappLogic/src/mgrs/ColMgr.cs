@@ -1,6 +1,5 @@
 using ocean.common;
 using ocean.models;
-using genrap.ui.@base;
 using genrap.reportschema.document;
 using genrap.reportschema.@base;
 using genrap.ui.compLib.@base;

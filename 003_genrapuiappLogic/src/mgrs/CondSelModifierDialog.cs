@@ -4,7 +4,6 @@ using com.ms.vjsharp.cor;
 using genrap.lang.helpers;
 using genrap.logic.intf.appliers.ConfigCmd;
 using genrap.logic.intf.types;
-using genrap.odl.intf.kernel.exprs;
 using genrap.odl.intf.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.query;
@@ -22,8 +21,6 @@ using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.appLogic.comps;
 using genrap.ui.appLogic.resources;
 using genrap.ui.compLib.@base;
-using genrap.ui.compLib.@base.prop;
-using genrap.ui.compLib.ext.interfaces;
 using genrap.ui.compLib.types;
 using genrap.ui.framework;
 using genrap.ui.framework.types;
@@ -32,8 +29,6 @@ using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
 using ocean.reflect;
-using ocean.strs;
-using ocean.utils;
 using Action = genrap.ui.compLib.@base.Action;
 namespace genrap.ui.appLogic.mgrs
 {

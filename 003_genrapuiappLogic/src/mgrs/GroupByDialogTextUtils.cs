@@ -1,5 +1,4 @@
 namespace genrap.ui.appLogic.mgrs {
-    using ocean.common.interfaces.functions;
     using genrap.ufn.intf.types;
     using genrap.odl.intf.types.query;
     using genrap.odl.intf.types.erschema;
@@ -9,8 +8,6 @@ namespace genrap.ui.appLogic.mgrs {
     using genrap.odl.helpers;
     using genrap.odl.intf.types.eoperations;
     using genrap.odl;
-    using genrap.odl.printers;
-    using genrap.odl.utils;
     /// <summary>Contains methods useful for group by dialog, but not dependable on GUI.</summary>
     public class GroupByDialogTextUtils {
         private readonly genrap.ui.appLogic.intf.ExprTextIntf exprTextFunc;

@@ -1,30 +1,15 @@
 namespace genrap.ui.appLogic.mgrs {
     using java.util;
-    using ocean.common.constr;
-    using genrap.ufs.intf;
-    using genrap.logic.intf.noExtRef;
     using genrap.ufn.intf.types;
     using genrap.odl.intf.types.expr;
-    using genrap.ui.appLogic.ctrls.gallery;
-    using genrap.ui.appLogic.rules;
     using genrap.logic.intf.appliers;
-    using genrap.ui.appLogic.commands;
     using genrap.ui.appLogic.intf;
     using genrap.ui.appLogic.intf.types;
-    using genrap.ui.appLogic.lang.manager;
     using genrap.ui.framework;
     using genrap.ui.lang;
-    using genrap.ui.appLogic.datachange;
     using genrap.ui.compLib.@base;    
-    using genrap.dict.schema;
     using System;
-    using ocean.common.interfaces.functions;
-    using ocean.schema;
-    using genrap.dict.language;
-    using genrap.logic.intf.graph;
-    using genrap.graphoperations.intf;
     using genrap.logic.intf;
-    using genrap.ui.appLogic.formeditors.stdsupport;
     using genrap.ui.appLogic.dialogs;
     using genrap.odl.intf.types.erschema;
     using genrap.odl.intf.types.query;
@@ -33,10 +18,7 @@ namespace genrap.ui.appLogic.mgrs {
     using genrap.odl.intf.types.expr;
     using genrap.ui.appLogic.ctrls.exprcreator;
     using genrap.lang.helpers;
-    using genrap.odl.intf.types.eoperations;
     using genrap.odl;
-    using genrap.odl.printers;
-     using genrap.odl.utils;
     using genrap.ufn.helpers;
     /// <summary>Manages group/ungroup interaction.</summary>
     public class GroupByMgr {

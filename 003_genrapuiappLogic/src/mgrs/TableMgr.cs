@@ -14,7 +14,6 @@ namespace genrap.ui.appLogic.mgrs
 	using genrap.ui.appLogic.mgrs.types;
 	using genrap.ui.framework;
 	using genrap.ui.framework.types;
-	using genrap.ui.compLib.dialog;
 	using genrap.ui.compLib.@base;
 	using genrap.ui.lang;
 	using MMIntf = genrap.logic.intf.appliers.LogicCmd.MMIntf;
@@ -24,11 +23,8 @@ namespace genrap.ui.appLogic.mgrs
 	using ocean.models;
 
 	using collections = genrap.collections;
-	using extensions = genrap.collections.extensions;
 	using helpers = genrap.lang.helpers;
 
-	using config = genrap.io.config;
-	using xml = genrap.io.config.xml;
 
 
 	public class TableMgr

@@ -3,13 +3,11 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using com.ms.util;
 using genrap.config;
 using ocean.controllers;
 using ocean.models;
 using ocean.common;
 using genrap.ui.compLib.@base;
-using repository.exceptions;
 using genrap.ui.appLogic;
 
 namespace genrap.ui.appLogic.mgrs

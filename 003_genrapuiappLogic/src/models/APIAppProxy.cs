@@ -1,4 +1,3 @@
-using com.ms.vjsharp.awt;
 using ocean.common;
 using genrap.config.ui.types;
 using genrap.lang;

@@ -1,7 +1,6 @@
 using genrap.logic.intf;
 using genrap.odl.intf.types.erschema;
 using genrap.ufn.intf.types;
-using genrap.schema.ufn;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.query;
 using genrap.odl.intf.types.expr;
@@ -12,7 +11,6 @@ using java.lang;
 using genrap.logic.intf.types;
 using genrap.ui.lang;
 using genrap.reportschema.document;
-using genrap.logic.intf.types.schemaRetrieving;
 using genrap.reportschema.clipboard;
 using genrap.reportschema.@base;
 

@@ -1,7 +1,6 @@
 using System;
 using genrap.logic.intf.types;
 using genrap.odl.intf.types.expr;
-using ocean.lang;
 
 namespace genrap.ui.appLogic.models
 {

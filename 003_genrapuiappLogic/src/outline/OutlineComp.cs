@@ -7,7 +7,6 @@ using genrap.ui.appLogic.resources;
 using genrap.ui.appLogic.layouts;
 using genrap.ui.framework;
 using genrap.ui.framework.types;
-using genrap.ui.lang.text;
 using genrap.ui.compLib.types;
 using genrap.ui.compLib.@base;
 

@@ -16,7 +16,6 @@ using genrap.ui.compLib.@base;
 using genrap.ui.appLogic.dialog.types;
 using genrap.ui.appLogic.dialog;
 using genrap.ui.appLogic.ufscomp.helperDialogs;
-using genrap.ui.appLogic.dialog.comps;
 using genrap.ui.compLib.types;
 
 namespace genrap.ui.appLogic.ufscomp

@@ -26,8 +26,6 @@ using genrap.odl.intf.types.query;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.server;
-using genrap.odl.intf.types.proc;
-using genrap.core;
 
 namespace genrap.ui.appLogic.updaters
 {

@@ -3,7 +3,6 @@ using genrap.htmlparser.parser.html;
 using genrap.htmlparser.parser.css;
 using genrap.htmlparser.parser.css.intf;
 using genrap.htmlparser.parser.html.intf;
-using genrap.htmlparser.runtimefactory;
 using genrap.convertschema;
 using genrap.reportschema.@base;
 

@@ -1,5 +1,4 @@
 using System;
-using genrap.odl.intf.core;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;

@@ -1,6 +1,5 @@
 namespace genrap.odl_sql
 {
-	using genrap.odl_sql_utils_intf;
 	using genrap.odl;
 	using genrap;
 	using genrap.odl.intf.types.query;

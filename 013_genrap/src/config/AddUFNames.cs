@@ -1,4 +1,3 @@
-using genrap.io;
 
 namespace genrap.config
 {
@@ -9,9 +8,6 @@ namespace genrap.config
 	using ocean.common;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using strzrn.jdk1_3;
-	using swinggui.common.actionVariants;
-	using swinggui.common.utility;
 
 	/// <summary>
 	/// Three-way choice held as an int variant: 0 ask, 1 auto, 2 never; only the three shared

@@ -1,4 +1,3 @@
-using genrap.io;
 
 namespace genrap.config
 {
@@ -8,9 +7,6 @@ namespace genrap.config
 	using java.lang;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using strzrn.jdk1_3;
-	using swinggui.common.actionVariants;
-	using swinggui.common.utility;
 
 	/// <summary>
 	/// Immutable wrapper for one flag; setShowConditions returns a new instance and leaves this one

@@ -1,4 +1,3 @@
-using genrap.io;
 
 namespace genrap.config
 {
@@ -9,9 +8,6 @@ namespace genrap.config
 	using ocean.common;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using strzrn.jdk1_3;
-	using swinggui.common.actionVariants;
-	using swinggui.common.utility;
 
 	/// <summary>
 	/// Two-way mode held as an int variant: 0 read-only, 1 read-write; the private constructor

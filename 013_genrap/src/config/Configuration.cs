@@ -1,4 +1,3 @@
-using genrap.io;
 
 namespace genrap.config
 {
@@ -8,8 +7,6 @@ namespace genrap.config
 	using java.lang;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using strzrn.jdk1_3;
-	using swinggui.common.utility;
 
 	/// <summary>
 	/// Immutable settings record with fourteen parts; create rejects any null part, and each set

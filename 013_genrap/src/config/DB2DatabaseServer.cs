@@ -2,8 +2,6 @@ namespace genrap.config {
 	using schema.runtime;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using schema.runtime.launching;
-	using schema.runtime.launching.patterns;
 	using java.lang;
 	using java.util;
 	using ocean.common;

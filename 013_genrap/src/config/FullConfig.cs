@@ -8,7 +8,6 @@ using schema.runtime;
 using schema.runtime.err;
 using java.lang;
 using schema.runtime.datatypes;
-using schema.runtime.@internal.pred;
 
       /// <summary>
       /// Immutable bundle of the whole application setup; every setter returns a new instance, so a

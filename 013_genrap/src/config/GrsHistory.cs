@@ -8,7 +8,6 @@ using schema.runtime.err;
 using java.lang;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.@internal.pred;
 
       /// <summary>
       /// Immutable ordered list of GrsWithLimit entries; every change returns a new list and leaves

@@ -7,7 +7,6 @@ using schema.runtime;
 using schema.runtime.err;
 using java.lang;
 using schema.runtime.datatypes;
-using schema.runtime.@internal.pred;
 
       /// <summary>
       /// Immutable pair of a report file path and its data limit. The setters return copies with

@@ -7,7 +7,6 @@ using schema.runtime;
 using schema.runtime.err;
 using java.lang;
 using schema.runtime.datatypes;
-using schema.runtime.@internal.pred;
 
       /// <summary>
       /// Immutable location of a Lotus database, given as a file name and a server name. Strings

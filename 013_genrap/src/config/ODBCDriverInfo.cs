@@ -7,7 +7,6 @@ using schema.runtime;
 using schema.runtime.err;
 using java.lang;
 using schema.runtime.datatypes;
-using schema.runtime.@internal.pred;
 
       /// <summary>
       /// Immutable description of an ODBC driver: its name, its parameters and its kind. Each

@@ -7,7 +7,6 @@ using schema.runtime;
 using schema.runtime.err;
 using java.lang;
 using schema.runtime.datatypes;
-using schema.runtime.@internal.pred;
 
       /// <summary>
       /// Closed set of three values, dsn, driver and fileDsn. Each factory returns a shared

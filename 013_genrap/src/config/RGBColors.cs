@@ -7,10 +7,6 @@ using schema.runtime.@internal.datatypes;
 using schema.runtime;
 
 using ocean.common;
-using ocean.runtime.orm.converter;
-using ocean.runtime;
-using ocean.text;
-using ocean.text.tree;
 
 using StringBuffer = java.lang.StringBuffer;
 using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfaces;

@@ -1,11 +1,9 @@
 using schema.runtime.@internal.datatypes;
-using schema.runtime.types.reflection.runtime;
 using schema.runtime.err;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 using schema.runtime.types;
 using schema.runtime.datatypes;
-using schema.runtime.types.schemautils;
 using System;
 using lang = java.lang;
 using System.ComponentModel;

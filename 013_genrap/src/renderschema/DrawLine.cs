@@ -3,7 +3,6 @@ namespace genrap.renderschema
     using System;
     using System.Runtime.CompilerServices;
     using System.Text;
-    using com.ms.vjsharp.tostring;
     using com.ms.vjsharp.cor;
     
     

@@ -4,7 +4,6 @@ namespace genrap.renderschema
     using System.Runtime.CompilerServices;
     using System.Text;
     using com.ms.vjsharp.lang;
-    using com.ms.vjsharp.tostring;
     using com.ms.vjsharp.cor;
     
     

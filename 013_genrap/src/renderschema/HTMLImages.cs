@@ -3,7 +3,6 @@ using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
-using Field=schema.runtime.meta.Field;
 using genrap.renderschema;
 namespace genrap.renderschema
 {

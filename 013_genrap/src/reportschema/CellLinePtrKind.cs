@@ -6,7 +6,6 @@ using ocean.common;
 using genrap.odl.intf.types.expr;
 using java.lang;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.@internal.comp;
 using genrap.odl.intf.types;
 using System;
 using com.ms.vjsharp.lang;

@@ -1,7 +1,6 @@
 using System;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
-using schema.runtime.logic;
 using java.util;
 using java.lang;
 

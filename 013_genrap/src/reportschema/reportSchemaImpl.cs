@@ -1,4 +1,3 @@
-using genrap.reportschema.misc;
 using ocean.common;
 using java.util;
 using java.lang;

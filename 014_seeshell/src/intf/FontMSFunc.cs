@@ -1,7 +1,4 @@
 using System;
-using Genrap;
-using Genrap.Epc;
-using ws.intf;
 using seeshell.intf;
 
 using ocean.common;

@@ -1,4 +1,3 @@
-using ocean.text;
 using ZennoRio.ds;
 using System.IO;
 using ZennoRio;
@@ -7,7 +6,6 @@ using ocean.common;
 using System;
 using System.Resources;
 using System.Reflection;
-using xmlbase;
 using System.Globalization;
 
 namespace ZennoRio.ds {

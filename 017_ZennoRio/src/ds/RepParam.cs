@@ -8,7 +8,6 @@ using schema.runtime.err;
 using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.runtime.accessors.constructors.untyped;
 using schema.generated.XMLSchema.Datatypes;
 
 

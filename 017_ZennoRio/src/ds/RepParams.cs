@@ -5,10 +5,8 @@ using schema.runtime.@internal.datatypes;
 using schema.runtime.types;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.runtime.accessors.constructors.untyped;
 using schema.generated.XMLSchema.Datatypes;
 
 

@@ -1,5 +1,4 @@
 namespace genrap.ui.appLogic.cont_scroller.intf {
-    using support.lang;
     
     
     [JavaInterface()]

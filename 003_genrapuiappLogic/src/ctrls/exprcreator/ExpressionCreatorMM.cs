@@ -1,5 +1,4 @@
 namespace genrap.ui.appLogic.ctrls.exprcreator {
-    using support.lang;
     
     
     [JavaInterface()]

@@ -1,9 +1,6 @@
 using System;
 using ocean;
 using ocean.common;
-using ocean.definition;
-using ocean.ext;
-using ocean.md;
 using ocean.models;
 using System.Runtime.CompilerServices;
 using com.ms.vjsharp.cor;

@@ -9,11 +9,9 @@ using genrap.reportschema.@base;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.framework;
 using genrap.ui.lang;
-using genrap.ui.lang.helpers;
 
 using genrap.lang.helpers;
 
-using genrap.ui.compLib.types.value;
 using genrap.ui.compLib.types;
 using genrap.ui.framework.types;
 

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 
 using com.ms.vjsharp.lang;
 
-using ocean.autogen;
 using ocean.models;
 using ocean.common;
 
-using genrap.common;
 
 using genrap.logic.intf.appliers;
 using genrap.ui.appLogic.comps;
@@ -17,17 +15,12 @@ using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.images;
 using genrap.ui.appLogic.layouts;
 using genrap.ui.appLogic.mgrs.types;
-using genrap.ui.appLogic.types;
-using genrap.ui.appLogic.vals.types;
 using genrap.ui.compLib.@base;
 using genrap.ui.compLib.types;
-using genrap.ui.compLib.types.value;
 using genrap.ui.framework;
 using genrap.ui.framework.types;
 using genrap.ui.brireRelmpLib.@base;
 using genrap.ui.lang;
-using genrap.ui.lang.types;
-using genrap.ui.lang.helpers;
 
 using genrap.lang.helpers;
 

@@ -4,11 +4,8 @@ namespace genrap.ui.appLogic.mgrs.charts
     
     using com.ms.vjsharp.lang;
     using com.ms.vjsharp.cor;
-    using com.ms.vjsharp.io;
-    using com.ms.lang;
     
     
-    using com.ms.win32;
 
 	using genrap.logic.intf.types;
 	using genrap.reportschema.document;

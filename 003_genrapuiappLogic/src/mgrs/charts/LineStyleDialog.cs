@@ -4,8 +4,6 @@ namespace genrap.ui.appLogic.mgrs.charts
     
     using com.ms.vjsharp.lang;
     using com.ms.vjsharp.cor;
-    using com.ms.vjsharp.io;
-    using com.ms.lang;
     
 
 	using ocean.common;

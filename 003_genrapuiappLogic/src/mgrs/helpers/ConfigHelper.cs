@@ -1,10 +1,8 @@
 namespace genrap.ui.appLogic.mgrs.helpers
 {
 	using System;
-	using genrap.odl.intf.@event;
 	using genrap.odl.intf.types.query;
 	using genrap.ui.appLogic.mgrs.types;
-	using genrap.ui.compLib.intf.events;
 	using ocean.common;
 
 	/// <summary>

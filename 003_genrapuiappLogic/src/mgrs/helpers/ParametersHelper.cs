@@ -9,10 +9,8 @@ using genrap.ui.appLogic.mgrs.prompting.dialogs;
 using genrap.ui.appLogic.mgrs.prompting.types;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.lang;
-using genrap.ui.lang.helpers;
 using ocean.common;
 using genrap.lang.helpers;
-using ocean.lang;
 
 namespace genrap.ui.appLogic.mgrs.helpers {
 

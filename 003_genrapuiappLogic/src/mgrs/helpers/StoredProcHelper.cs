@@ -5,10 +5,7 @@ using genrap.odl.intf;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;
-using genrap.ui.appLogic.mgrs.changes;
-using genrap.ui.appLogic.vmodel;
 using ocean.common;
-using ocean.lang;
 
 
 namespace genrap.ui.appLogic.mgrs.helpers {

@@ -1,8 +1,4 @@
 using System;
-using genrap.odl.intf.ast;
-using genrap.odl.intf.erschema;
-using genrap.odl.intf.erschema.builder;
-using genrap.odl.intf.privileges;
 using genrap.odl.intf.types.server;
 using genrap.odl.intf.types.erschema;
 using genrap.logic.intf.appliers;

@@ -2,14 +2,10 @@ using genrap.logic.intf.appliers;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.intf;
 using genrap.ui.appLogic.models.common;
-using genrap.ui.appLogic.templar;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.fileaccess;
 using ocean.models;
-using ocean.odl.value;
-using ocean.varsubst;
-using ocean.@base;
 
 namespace genrap.ui.appLogic.mgrs.operations {
 

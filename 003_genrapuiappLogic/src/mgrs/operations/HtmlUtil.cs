@@ -5,10 +5,8 @@ using genrap.logic.intf;
 using genrap.logic.intf.appliers;
 using genrap.logic.intf.types;
 using genrap.renderschema;
-using genrap.renderschema.charts;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.brireRelmpLib.@base;
-using genrap.ui.brireRelmpLib.impl;
 using java.io;
 
 namespace genrap.ui.appLogic.mgrs.operations {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using genrap.logic.intf.appliers;
 using genrap.odl.intf;
-using genrap.odl.intf.factories;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.server;
 using genrap.ui.appLogic.helpers;

@@ -1,5 +1,3 @@
-using genrap.odl.intf.entity;
-using genrap.odl.intf.misc;
 using genrap.odl.intf.types.misc;
 using genrap.ui.appLogic.dialogs;
 using genrap.ui.appLogic.helpers;

@@ -4,10 +4,6 @@ using java.io;
 using genrap.config;
 using ocean.common;
 using ocean.models;
-using ocean.observers;
-using ocean.rs;
-using ocean.types;
-using ocean.listeners;
 using genrap.logic.intf.appliers;
 using genrap.ui.compLib.@base;
 using genrap.ui.compLib.types;
@@ -18,8 +14,6 @@ using genrap.ui.lang;
 using genrap.ui.appLogic.intf;
 using genrap.ui.appLogic.dialogs;
 using genrap.ui.appLogic.helpers;
-using genrap.ui.appLogic.mgrs.validation;
-using genrap.ui.appLogic.mgrs.validation.impl;
 using FSPath = genrap.ui.compLib.types.FSPath;
 
 namespace genrap.ui.appLogic.mgrs.operations

@@ -19,7 +19,6 @@ using genrap.ui.brireRelmpLib.@base;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.fileaccess;
-using schema.runtime.datatypes;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {

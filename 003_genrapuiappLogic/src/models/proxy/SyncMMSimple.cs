@@ -2,7 +2,6 @@ using System;
 using java.lang;
 using ocean.common;
 using ocean.models;
-using ocean.lib.sched;
 using genrap.ui.appLogic.models.proxyintf;
 using genrap.ui.appLogic.intf;
 

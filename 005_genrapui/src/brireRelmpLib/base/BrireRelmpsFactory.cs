@@ -8,7 +8,6 @@ namespace genrap.ui.brireRelmpLib.@base {
     using genrap.ui.lang;
     using ocean.common;
     using ocean.models;
-    using schema.metaschema;
 
     /// <summary>
     /// Factory for report-specific widgets: report view, style views and the print dialog.

@@ -1,7 +1,6 @@
 namespace genrap.ui.brireRelmpLib.@base {
     using genrap.renderschema;
     using genrap.ui.brireRelmpLib.types;
-    using schema.metaschema;
 
     public interface PrintDocGetter {
 

@@ -4,7 +4,6 @@ namespace genrap.ui.compLib.@base {
     using genrap.ui.lang;
     using ocean.common;
     using ocean.models;
-    using schema.metaschema;
 
     /// <summary>
     /// The bool result lets the handler accept or refuse the close request.

@@ -6,7 +6,6 @@ namespace genrap.ui.compLib.@base {
     using genrap.ui.lang;
     using ocean.common;
     using ocean.models;
-    using schema.metaschema;
 
     /// <summary>
     /// Factory for the general widgets: frames, toolbars, selectors, lists, trees, dialogs and

@@ -3,7 +3,6 @@ namespace genrap.ui.compLib.@base {
     using genrap.ui.lang;
     using ocean.common;
     using ocean.models;
-    using schema.metaschema;
 
     /// <summary>
     /// A frame gets its content and menu set before show, and dispose destroys it.

@@ -1,5 +1,4 @@
 using java.lang;
-using com.ms.lang;
 
 using zalvoza.ocean.datatypes;
 using genrap.ui.compLib.@base.impl;

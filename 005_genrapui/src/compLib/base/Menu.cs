@@ -1,7 +1,6 @@
 using System;
 
 using java.lang;
-using com.ms.lang;
 using zalvoza.ocean.datatypes;
 
 using genrap.ui.framework.types;

@@ -1,4 +1,3 @@
-using ocean.@out;
 using ocean.common;
 using genrap.fileformat.mapper.helpers;
 using genrap.reportschema.fileFormat;

@@ -2,7 +2,6 @@ using System;
 using genrap.reportschema.document;
 using genrap.geom.geom_doc;
 using genrap.geom.common;
-using genrap.reportschema.managedocs;
 using genrap.reportschema.@base;
 using genrap.geom.data.types;
 using genrap.geom.data;

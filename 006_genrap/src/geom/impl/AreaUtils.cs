@@ -8,7 +8,6 @@ using rdom = genrap.geom.rdom;
 using selAndPtrs = genrap.reportschema.selAndPtrs;
 
 namespace genrap.geom.impl {
-	using ocean.lang;
 	using genrap.renderschema;
 
 	// Helper class for selection area computation.

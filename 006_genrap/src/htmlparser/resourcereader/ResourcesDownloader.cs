@@ -7,7 +7,6 @@ using genrap.convertschema;
 using genrap.htmlparser.urlreader.helpers;
 using genrap.htmlparser.urlreader.intf;
 using ocean.common;
-using schema.runtime.datatypes;
 
 
 public class ResourcesDownloader {

@@ -1,5 +1,3 @@
-using Genrap.Labels;
-using Genrap.Labels.Model;
 
 namespace genrap.lang.helpers
 {

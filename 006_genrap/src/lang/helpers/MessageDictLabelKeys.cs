@@ -1,6 +1,3 @@
-using Dalnerix.Genrap.Ocean.Properties;
-using Dalnerix.Genrap.Schema.Repository;
-using genrap.ocean.helpers;
 
 namespace genrap.lang.helpers
 {

@@ -1,4 +1,3 @@
-using genrap.dict;
 
 namespace genrap.lang.helpers
 {

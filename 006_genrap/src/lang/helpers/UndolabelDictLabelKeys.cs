@@ -1,5 +1,3 @@
-using ocean.collections.read;
-using ocean.text;
 
 namespace genrap.lang.helpers
 {

@@ -2,16 +2,13 @@ using ms = com.ms.vjsharp.lang;
 using ocean.common;
 using genrap.reportschema;
 using genrap.reportschema.document;
-using genrap.reportschema.delta;
 using genrap.reportschema.selAndPtrs;
 using genrap.reportschema.@base;
 using genrap.renderschema;
-using genrap.logic.util;
 using genrap.logic.intf.types;
 using genrap.geom.intf.types;
 using genrap.odl.intf.types;
 using genrap.odl.intf.types.datatypes;
-using genrap.ui.intf;
 namespace genrap.logic.common {
 /** Pomocna trida k ELState. 
 */

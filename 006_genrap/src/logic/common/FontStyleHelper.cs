@@ -1,6 +1,5 @@
 using ms = com.ms.vjsharp.lang;
 using genrap.logic.intf.types;
-using genrap.logic.intf.appliers.desiders;
 using genrap.geom.intf.types;
 using genrap.manip.intf.types;
 namespace genrap.logic.common {

@@ -11,7 +11,6 @@ using genrap.ufn.intf.types;
 using genrap.manip;
 using genrap.logic.impl.filter;
 using RS = genrap.reportschema;
-using ocean.collections;
 using genrap.logic.impl.helpers;
 using genrap.logic.intf.appliers;
 using genrap.logic.types;

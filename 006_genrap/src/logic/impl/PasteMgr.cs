@@ -11,7 +11,6 @@ using genrap.logic.common;
 using genrap.manip;
 using genrap.reportschema;
 using genrap.geom.intf.types;
-using genrap.regions.basicregions;
 using genrap.manip.intf.types;
 using genrap.odl.intf.types.erschema;
 using genrap.reportschema.selAndPtrs;

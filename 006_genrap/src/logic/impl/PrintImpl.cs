@@ -9,10 +9,8 @@ using genrap.logic.intf;
 using genrap.logic.impl.helpers;
 using genrap.logic.intf.types;
 using genrap.logic.common;
-using genrap.logic.intf.types.geom;
 using genrap.geom.intf.types;
 using genrap.renderschema;
-using genrap.resource.intf.geom;
 
 namespace genrap.logic.impl
 {

@@ -1,5 +1,4 @@
 using genrap.odl.intf.types.expr;
-using genrap.odl.intf.types.expr.execenv.vsqlenv;
 using genrap.odl.intf.types.query;
 
 using ocean.common;

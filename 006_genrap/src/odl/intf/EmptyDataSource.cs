@@ -3,7 +3,6 @@ using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.server;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.query;
-using genrap.odl.intf.types.frequest;
 using genrap.odl.intf.types.parameters;
 using genrap.odl.intf.types.misc;
 

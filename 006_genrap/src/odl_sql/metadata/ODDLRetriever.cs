@@ -3,7 +3,6 @@ namespace genrap.odl_sql.metadata
 	using genrap.log.fact;
 	using genrap.log.types;
 	using genrap.odl;
-	using genrap.odl.intf.@base;
 	using genrap.odl.intf.types.erschema;
 	using genrap.odl.intf.types.misc;
 	using genrap.odl.intf.types.server;

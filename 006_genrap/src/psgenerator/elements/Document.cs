@@ -4,14 +4,12 @@ using genrap.psgenerator.utils;
 using genrap.psgenerator.conf;
 using genrap.psgenerator.fonts;
 using genrap.renderschema;
-using genrap.renderschema.helpers;
 using java.io;
 using ocean.common;
 using PSReturnCode = genrap.psgenerator.errors.PSReturnCode;
 using Color = genrap.psgenerator.utils.Color;
 using genrap.pdfgenerator.utils;
 using genrap.psgenerator.fonts.intf;
-using schema.runtime.datatypes;
 
 namespace genrap.psgenerator.elements {
     /// <summary>

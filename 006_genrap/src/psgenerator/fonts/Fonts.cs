@@ -1,5 +1,4 @@
 using System;
-using schema.kernel.exceptions;
 using ByteArrayContainer = genrap.pdfgenerator.utils.ByteArrayContainer;
 using ByteBufferBuilder = genrap.pdfgenerator.utils.ByteBufferBuilder;
 using FontEntry = genrap.pdfgenerator.utils.FontEntry;

@@ -1,7 +1,6 @@
 using System;
 using genrap.pdfgenerator.fonts;
 using genrap.pdfgenerator.utils;
-using genrap.pdfgenerator.utils.compression;
 using genrap.psgenerator.fonts.intf;
 using genrap.psgenerator.fonts.ttf.ps;
 using ocean.common;

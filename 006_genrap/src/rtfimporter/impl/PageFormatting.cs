@@ -1,5 +1,4 @@
 using genrap.convertschema.rtf;
-using genrap.reportschema.core.length;
 using genrap.reportschema.document;
 using genrap.rtfimporter.types;
 using genrap.rtfimporter.utils;

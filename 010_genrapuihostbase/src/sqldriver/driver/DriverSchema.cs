@@ -2,8 +2,6 @@ using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using genrap.odl.intf.types.server;
-using genrap.ocean.utils;
-using genrap.odl_rt.utils;
 using genrap.odl_sql.sql.connection;
 using genrap.odl_sql.sql.types;
 using genrap.ui.host.@base.sqldriver.impl;

@@ -1,7 +1,6 @@
 using System;
 using ocean.common;
 using ocean.delegates;
-using schema.runtime.datatypes;
 namespace ocean.common
 {
 

@@ -4,11 +4,8 @@ using String = System.String;
 using System;
 using System.Resources;
 using ocean.common;
-using ocean.common.text;
 using ocean.fileaccess;
 using ocean.models;
-using ocean.visual;
-using ocean.visual.buttons;
 namespace ocean.common
 {
 	/// <summary>

@@ -5,8 +5,6 @@ using System.Resources;
 using ocean.common;
 using ocean.fileaccess;
 using ocean.models;
-using ocean.visual;
-using ocean.visual.buttons;
 namespace ocean.common
 {
 	/// WaitableProc to Runnable, which is started in another

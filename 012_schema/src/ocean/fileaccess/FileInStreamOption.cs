@@ -4,8 +4,6 @@ using System.Resources;
 using ocean.common;
 using ocean.fileaccess;
 using ocean.models;
-using ocean.visual;
-using ocean.visual.buttons;
 namespace ocean.fileaccess
 {
 	public class FileInStreamOption

@@ -4,8 +4,6 @@ using java.lang;
 using Object = java.lang.Object;
 using ocean.common;
 using ocean.models;
-using ocean.visual;
-using ocean.visual.buttons;
 namespace ocean.models
 {
 	/// <summary>

@@ -4,7 +4,6 @@ using com.ms.vjsharp.lang;
 using ocean.common;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.@internal.genimpl;
 using @base = genrap.reportschema.@base;
 
 namespace genrap.convertschema.rtf

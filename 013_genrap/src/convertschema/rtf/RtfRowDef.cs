@@ -1,8 +1,6 @@
 using genrap.reportschema.document;
 using genrap.reportschema.@base;
-using genrap.reportschema.zones;
 using ocean.common;
-using ocean.reportmodel;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using System.Runtime.CompilerServices;

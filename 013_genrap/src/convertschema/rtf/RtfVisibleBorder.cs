@@ -1,6 +1,5 @@
 using genrap.reportschema.@base;
 using ocean.common;
-using ocean.reportmodel;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using System.Runtime.CompilerServices;

@@ -7,7 +7,6 @@ namespace genrap.fileformat.ui {
     using java.util;
     using schema.runtime.accessors.constructors;
     using schema.runtime.accessors.traversers;
-    using schema.runtime.accessors.types;
     using schema.runtime.datatypes;
     using schema.runtime.err;
     using schema.runtime.@internal.datatypes;

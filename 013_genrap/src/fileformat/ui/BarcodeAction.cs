@@ -2,8 +2,6 @@ using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using ocean.common;
-using ocean.port.datatypes;
-using ocean.port.ordinals;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;

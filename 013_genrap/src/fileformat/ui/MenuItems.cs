@@ -5,7 +5,6 @@ using schema.runtime.err;
 using schema.runtime.types;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 

@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using com.ms.lang;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using genrap.fileformat.ui;
-using java.beans;
 using java.lang;
 using java.util;
 using schema;

@@ -1,8 +1,5 @@
 using System;
 using System.ComponentModel;
-using genrap.listener;
-using genrap.miscutil;
-using ocean.util;
 using genrap;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp;
@@ -16,15 +13,12 @@ using com.ms;
 namespace genrap.fileformat.ui {
 	using java.lang;
 	using schema.runtime;
-	using schema.runtime.lib;
 	using schema.runtime.err;
 	using schema.runtime.@internal;
 	using schema.runtime.@internal.datatypes;
-	using schema.runtime.@internal.datatypes.impl;
 	using schema.runtime.accessors;
 	using schema.runtime.accessors.traversers;
 	using schema.runtime.accessors.constructors;
-	using schema.runtime.accessors.updaters;
 	using com.ms.vjsharp.cor;
 	using schema.runtime.datatypes;
 

@@ -4,8 +4,6 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
-using schema.runtime.types.schemas;
-using schema.runtime.types.schemas.variant;
 using ocean.common;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;

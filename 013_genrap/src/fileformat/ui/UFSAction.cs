@@ -6,7 +6,6 @@ using schema.runtime.types;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.err;
-using schema.runtime.util;
 
 namespace genrap.fileformat.ui
 {

@@ -2,21 +2,10 @@
 using System;
 using java.lang;
 using com.ms.vjsharp.lang;
-using com.ms.vjsharp.io;
 using com.ms.vjsharp.util;
-using com.ms.vjsharp.lang.reflect;
 using schema.runtime.datatypes;
-using schema.runtime.predef;
-using schema.runtime.predef.st;
 using schema.runtime.err;
-using schema.runtime.err.@checked;
-using schema.runtime.err.@unchecked;
-using schema.runtime.err.java;
-using schema.runtime.cell;
-using schema.runtime.context;
-using schema.runtime.forall.collect;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.debugger;
 
 namespace genrap.geom.geom_doc
 {

@@ -1,7 +1,5 @@
 namespace genrap.geom.geom_doc {
 using System;
-using genrap.reportschema.properties;
-using genrap.reportschema.graph;
 public class Rect : schema.runtime.datatypes.ImmObject {
   /// <summary>
   /// The checks here always pass, so any long is accepted for every field, including negative or

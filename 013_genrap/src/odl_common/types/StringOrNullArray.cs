@@ -1,12 +1,9 @@
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using ocean.common;
-using ocean.runtime.datatypes;
-using ocean.runtime.obj;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using genrap.common.@internal;
 using genrap.odl_common.types;
 using genrap.odl.intf.types;
 

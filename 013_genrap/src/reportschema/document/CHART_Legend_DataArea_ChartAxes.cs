@@ -9,14 +9,6 @@ namespace genrap.reportschema.document
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
 	using ocean.common;
-	using ocean.document;
-	using ocean.bytecode.descriptor;
-	using ocean.math;
-	using ocean.math.value;
-	using ocean.bytecode;
-	using ocean.expression;
-	using ocean.expression.unary;
-	using ocean.expression.unary.normal;
 	using com.ms.vjsharp.cor;
 	
 	/// <summary>Axe of chart graph</summary>

@@ -1,9 +1,7 @@
 using System;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.@internal;
-using schema.runtime.debug;
 using ocean.common;
-using schema.runtime.util.xml.exceptions;
 using java.lang;
 using schema.runtime.err;
 using schema.runtime.datatypes;

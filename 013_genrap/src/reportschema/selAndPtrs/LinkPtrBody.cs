@@ -4,7 +4,6 @@ namespace genrap.reportschema.selAndPtrs
 using System;
 using ocean.common;
 using schema.runtime.err;
-using schema.runtime.datatypes.basic;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;

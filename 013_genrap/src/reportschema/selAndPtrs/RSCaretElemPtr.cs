@@ -6,7 +6,6 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.datatypes.basic;
 using ocean.common;
 using System;
 

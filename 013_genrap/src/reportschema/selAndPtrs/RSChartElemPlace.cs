@@ -7,9 +7,7 @@ using ocean.common;
 using schema.runtime;
 using schema.runtime.err;
 
-using schema.ops;
 using schema.runtime.@internal;
-using schema.runtime.@internal.jlObject;
 
 using schema.runtime.datatypes;
 

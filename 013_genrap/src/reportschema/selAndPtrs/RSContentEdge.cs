@@ -1,15 +1,12 @@
 using System;
 
-using schema.lang;
 
 using ocean.common;
 
 using schema.runtime;
 using schema.runtime.err;
 
-using schema.ops;
 using schema.runtime.@internal;
-using schema.runtime.@internal.jlObject;
 
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;

@@ -1,7 +1,6 @@
 using System;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.std;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;

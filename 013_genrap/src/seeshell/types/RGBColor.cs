@@ -5,7 +5,6 @@ namespace seeshell.types
   using java.lang;
   using java.util;
   using ocean.common;
-  using ocean.common.pp;
   using schema.runtime.datatypes;
   using schema.runtime.err;
   using schema.runtime.@internal;

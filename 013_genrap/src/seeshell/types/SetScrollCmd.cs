@@ -6,13 +6,6 @@ namespace seeshell.types
   using java.lang;
   using java.util;
   using ocean.common;
-  using ocean.common.pp;
-  using ocean.datatypes;
-  using ocean.env;
-  using ocean.io;
-  using ocean.java.io;
-  using ocean.metaInterpreter;
-  using ocean.schema;
   using schema.runtime.datatypes;
   using schema.runtime.err;
   using schema.runtime.@internal;

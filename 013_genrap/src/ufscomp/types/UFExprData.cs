@@ -4,7 +4,6 @@ using java.io;
 using java.lang;
 using java.math;
 using java.util;
-using com.ms.wfc.util;
 using schema.runtime.datatypes;
 using genrap.ufn.intf.types;
 

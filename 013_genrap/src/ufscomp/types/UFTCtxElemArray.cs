@@ -3,13 +3,8 @@ using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
 using schema.runtime;
-using schema.runtime.datatypes.lang.@internal;
-using schema.runtime.datatypes.lang.@internal.tag;
 using ocean.common;
 using System;
-using schema.runtime.datatypes.lang;
-using schema.runtime.datatypes.lang.@internal.@string;
-using schema.runtime.datatypes.lang.@internal.unicode;
 using java;
 using java.lang;
 

@@ -2,12 +2,7 @@ using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime;
-using schema.runtime.datatypes.lang.@internal;
-using schema.runtime.datatypes.lang.@internal.tag;
 using ocean.common;
-using schema.runtime.datatypes.lang;
-using schema.runtime.datatypes.lang.@internal.@string;
-using schema.runtime.datatypes.lang.@internal.unicode;
 using java;
 using java.lang;
 

@@ -1,5 +1,4 @@
 using System;
-using ocean.sets.types;
 using genrap.ufn.intf.types;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;

@@ -1,5 +1,4 @@
 using System;
-using ocean.sets.types;
 using schema.runtime.datatypes;
 using schema.runtime;
 using schema.runtime.@internal.datatypes;

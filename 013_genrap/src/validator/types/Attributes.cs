@@ -6,9 +6,6 @@ using schema.runtime;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.@internal.err;
-using schema.runtime.@internal.globalnames;
-using schema.runtime.@internal.services;
 
 using Strings = schema.runtime.StringUtils;
 using java.lang;

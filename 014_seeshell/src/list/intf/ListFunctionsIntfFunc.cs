@@ -1,12 +1,9 @@
 using java.util;
 using seeshell.helpers;
-using seeshell.helpers.gui;
 using seeshell.list.intf.types;
 using seeshell.types;
 using java.io;
-using seeshell.map.impl;
 using seeshell.intf;
-using seeshell.diff;
 namespace seeshell.list.intf
 {
   /// <summary>

@@ -1,18 +1,11 @@
-using Genrap;
-using Genrap.Epc;
-using seeshell.vfs;
-using seeshell.helpers.gui;
 using java.util;
 using seeshell.helpers;
 using seeshell.list.intf.types;
 using seeshell.types;
 using java.io;
 using seeshell.intf;
-using seeshell.logger.impl;
 using seeshell.list.intf;
-using seeshell.main.intf;
 
-using seeshell.map.impl;
 using seeshell.list.impl;
 
 using ocean.common;

@@ -1,15 +1,10 @@
 using java.util;
 using seeshell.helpers;
-using seeshell.helpers.gui;
 using seeshell.list.intf.types;
 using seeshell.types;
 using java.io;
-using seeshell.main.intf;
-using seeshell.libs.util;
 using seeshell.list.impl;
 using seeshell.intf;
-using seeshell.vfs;
-using seeshell.fs;
 using ocean.common;
 namespace seeshell.list.intf
 {

@@ -1,6 +1,5 @@
 using java.util;
 using seeshell.helpers;
-using seeshell.helpers.gui;
 using seeshell.scrollbar.intf.types;
 using seeshell.types;
 using java.io;

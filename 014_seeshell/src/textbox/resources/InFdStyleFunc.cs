@@ -1,5 +1,4 @@
 using System;
-using ocean.std;
 using guidefactoryschema;
 using seeshell.types;
 

@@ -1,5 +1,3 @@
-using ocean.std;
-using guidefactoryschema;
 using seeshell.intf;
 using seeshell.tree.intf;
 using seeshell.tree.impl;

@@ -1,4 +1,3 @@
-using ocean.std;
 using seeshell.tree.intf;
 using seeshell.tree.impl;
 

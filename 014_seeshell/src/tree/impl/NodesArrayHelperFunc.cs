@@ -1,6 +1,5 @@
 using System;
 using seeshell.textbox.intf.types;
-using seeshell.cursor.intf.types;
 using seeshell.helpers;
 using seeshell.tree.intf.types;
 using seeshell.types;

@@ -1,5 +1,4 @@
 using seeshell.textbox.intf.types;
-using seeshell.cursor.intf.types;
 using seeshell.helpers;
 using seeshell.tree.intf.types;
 using seeshell.types;

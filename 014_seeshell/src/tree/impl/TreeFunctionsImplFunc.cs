@@ -1,5 +1,4 @@
 using seeshell.textbox.intf.types;
-using seeshell.cursor.intf.types;
 using seeshell.tree.intf;
 using seeshell.tree.intf.types;
 using seeshell.types;

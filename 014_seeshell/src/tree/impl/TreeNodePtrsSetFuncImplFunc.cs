@@ -1,17 +1,6 @@
 using System;
-using Genrap;
-using Genrap.Epc;
-using seeshell.logger;
-using seeshell.main;
-using seeshell.tree.impl.commands.undoredo;
-using seeshell.vfs;
-using seeshell.helpers.gui;
 using java.lang;
 using java.util;
-using seeshell.logger.intf;
-using seeshell.main.impl;
-using seeshell.main.intf;
-using seeshell.tree.impl.commands;
 using seeshell.intf;
 
 using seeshell.tree.intf.types;

@@ -1,22 +1,12 @@
 using System;
 using java.util;
 using seeshell.helpers;
-using seeshell.helpers.gui;
 using seeshell.types;
 using java.io;
 using seeshell.intf;
 
-using Genrap;
-using Genrap.Epc;
 using seeshell.logger;
-using seeshell.main;
-using seeshell.tree.impl.commands.undoredo;
-using seeshell.vfs;
 using java.lang;
-using seeshell.logger.intf;
-using seeshell.main.impl;
-using seeshell.main.intf;
-using seeshell.tree.impl.commands;
 
 using seeshell.tree.intf.types;
 using seeshell.tree.intf;

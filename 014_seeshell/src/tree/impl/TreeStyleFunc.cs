@@ -1,6 +1,5 @@
 using java.util;
 using seeshell.helpers;
-using seeshell.helpers.gui;
 using seeshell.types;
 using java.io;
 using seeshell.intf;

@@ -3,7 +3,6 @@ namespace oracle.jdbc.util
 {
 	using java.sql;
 	using oracle.jdbc.driver;
-	using oracle.jdbc.dbtools;
 
 	using java.text;
 	using java.io;

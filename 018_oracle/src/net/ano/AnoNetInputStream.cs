@@ -7,7 +7,6 @@ using oracle.jdbc.oracore;
 
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using com.ms.vjsharp.io;
 using java.lang;
 using java.sql;
 using oracle.jdbc.driver;

@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-using OdlInterface;
-using Ocean;
 using Genrap.Types;
 using genrap.ui.appLogic.ctrls.exprcreator.types;
 using genrap.ui.brireRelmpLib.@base.regex;

@@ -1,5 +1,4 @@
 using com.ms.vjsharp.lang;
-using com.ms.lang;
 using ocean.common;
 using genrap.reportschema.document;
 using ocean.models;

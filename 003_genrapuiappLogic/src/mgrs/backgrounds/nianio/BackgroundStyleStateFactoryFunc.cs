@@ -1,5 +1,4 @@
 using System;
-using Microsoft.VisualJ.LangImpl;
 using com.ms.vjsharp;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;

@@ -9,7 +9,6 @@ using genrap.lang.helpers;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
-using ocean.texts;
 namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 {
 	public partial class DataSourceDialog

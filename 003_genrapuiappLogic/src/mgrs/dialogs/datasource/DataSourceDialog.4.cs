@@ -1,23 +1,14 @@
 using genrap.ui.framework;
 using ocean.common;
 using ocean.models;
-using genrap.prefs.intfs.observers;
-using ocean.models.events;
-using ocean.models.helpers;
-using ocean.models.table;
-using ocean.models.table.events;
-using ocean.messages;
 using genrap.ui.appLogic.dialogs;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.layouts;
 using genrap.ui.appLogic.mgrs.dialogs.datasource;
-using genrap.ui.appLogic.mgrs.dialogs.datasource.licence;
 using genrap.ui.appLogic.mgrs.dialogs.datasource.odbc_parameter;
 using genrap.ui.appLogic.mgrs.dialogs.datasource.nianio;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.appLogic.mgrs.helpers;
-using genrap.ui.appLogic.mgrs.types.events;
-using genrap.ui.appLogic.services;
 using genrap.ui.compLib.@base;
 using genrap.ui.compLib.types;
 using genrap.ui.framework.types;
@@ -25,10 +16,7 @@ using genrap.ui.lang;
 using genrap.odl.intf.types.server;
 using genrap.lang.helpers;
 using genrap.config;
-using odl.common;
-using genrap.panels.dialogs.services;
 using genrap.databasedemon;
-using genrap.ui.appLogic.mgrs.types.erroreval;
 
 
 namespace genrap.ui.appLogic.mgrs.dialogs.datasource

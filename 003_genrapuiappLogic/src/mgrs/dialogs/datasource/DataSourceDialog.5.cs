@@ -2,28 +2,15 @@ using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 
-using ocean.collections;
 using ocean.common;
 using ocean.models;
-using ocean.util;
 
-using genrap.@base;
-using genrap.cs_properties.coercions;
-using genrap.cs_properties.expressions;
 using genrap.lang.helpers;
-using genrap.lang.types;
-using genrap.odl.intf.types.client.nat;
-using genrap.odl.intf.types.client;
-using genrap.odl.intf.types.common;
 using genrap.odl.intf.types.server;
-using genrap.odl.intf.types.@base;
 using genrap.ui.appLogic.dialog.types;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.layouts;
 using genrap.ui.appLogic.mgrs.types;
-using genrap.ui.appLogic.mgrs.viewTypes;
-using genrap.ui.appLogic.gebuFile.mgrs;
-using genrap.ui.appLogic.mgrs.types.model;
 using genrap.ui.compLib.@base;
 using genrap.ui.framework.types;
 

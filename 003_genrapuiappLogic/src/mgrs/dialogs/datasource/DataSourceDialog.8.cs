@@ -2,16 +2,12 @@ using System;
 using com.ms.vjsharp.cor;
 using genrap.config;
 using genrap.ui.appLogic.mgrs.helpers;
-using ocean.cint;
 using genrap.ui.appLogic.mgrs.types;
 using java.lang;
 using ocean.common;
 using genrap.ui.compLib.@base;
 using genrap.ui.compLib.types;
-using ocean.schema;
-using ocean.ui.msg;
 using genrap;
-using genrap.library;
 using System.ComponentModel;
 
 namespace genrap.ui.appLogic.mgrs.dialogs.datasource

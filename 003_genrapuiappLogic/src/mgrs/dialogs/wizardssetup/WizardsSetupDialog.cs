@@ -1,12 +1,5 @@
 using ocean.common;
-using ocean.common.help;
-using ocean.common.help.attr;
-using ocean.compiler;
-using ocean.compiler.attr;
-using ocean.modifier;
-using ocean.modifier.attr;
 using ocean.models;
-using ocean.models.util;
 using genrap.config;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.layouts;

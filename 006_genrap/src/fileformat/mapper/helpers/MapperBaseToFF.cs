@@ -1,7 +1,6 @@
 using FF = genrap.fileformat.types.@base;
 using RS = genrap.reportschema.@base;
 using ocean.common;
-using schema.runtime.datatypes;
 namespace genrap.fileformat.mapper.helpers {
     /// <summary>
     /// Maps model values back to the file format. The model has no unknown variant, so any value

@@ -2,7 +2,6 @@ namespace genrap.fileformat.mapper.helpers
 {
 	using genrap.lang;
 	using ocean.common;
-	using ocean.lang;
 	using types = genrap.config.ui.types;
 	using ui = genrap.fileformat.ui;
 

@@ -3,7 +3,6 @@ namespace genrap.fileformat.mapper.helpers {
 
 	using ocean.common;
 
-	using ocean.collections.generic;
 
 	public class MapperRSFromFFHelperOne {
 		/// <summary>

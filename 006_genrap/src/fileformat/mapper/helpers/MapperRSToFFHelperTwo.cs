@@ -2,7 +2,6 @@ using ocean.common;
 using genrap.reportschema.document;
 using genrap.reportschema.@base;
 using genrap.fileformat.types.document;
-using genrap.reportschema.query;
 
 namespace genrap.fileformat.mapper.helpers
 {

@@ -1,4 +1,3 @@
-using genrap.fileformatoldgen;
 using genrap.fileformatold;
 
 namespace genrap.fileformatold.mapper.helpers

@@ -6,7 +6,6 @@ using genrap.geom.common;
 using genrap.geom.intf.types;
 using genrap.geom.rdom.@base;
 using ocean.common;
-using ocean.ofc2;
 using genrap.reportschema.@base;
 using genrap.geom.geom_doc;
 namespace genrap.geom.caret.locator

@@ -2,7 +2,6 @@ using ocean.common;
 using genrap.geom.rdom.intf.RDOM;
 using genrap.geom.common;
 using genrap.reportschema.selAndPtrs;
-using genrap.reportschema.id;
 using genrap.reportschema.document;
 using genrap.geom.caret.locator;
 

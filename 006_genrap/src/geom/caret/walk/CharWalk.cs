@@ -1,14 +1,11 @@
 using com.ms.vjsharp.lang;
 using ocean.common;
-using ocean.common.src;
 using genrap.geom.common;
 using genrap.geom.impltypes;
-using genrap.geom.intf.functions;
 using genrap.geom.intf.types;
 using genrap.geom.ldom.intf;
 using genrap.geom.ldom.intf.LDOM;
 using genrap.geom.rdom.@base;
-using genrap.geom.rdom.impl.nodes;
 using genrap.geom.rdom.intf.RDOM;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;

@@ -3,7 +3,6 @@ namespace genrap.geom.converter.xls
 using genrap.geom.intf.types;
 using genrap.reportschema.document;
 using System;
-using com.ms.lang;
 using ocean.common;
 using java.lang;
 public class XlsDataFormatConverter

@@ -4,7 +4,6 @@ using genrap.convertschema;
 using genrap.reportschema.@base;
 using genrap.reportschema.document;
 using System;
-using com.ms.lang;
 using ocean.common;
 using java.lang;
 /// <summary>

@@ -11,7 +11,6 @@ using genrap.geom.layout;
 using genrap.geom.data.formating;
 using genrap.reportschema;
 using genrap.geom.arrays.types;
-using genrap.geom.layout.serialization.geom;
 using genrap.geom.layout.helpers;
 using genrap.genrap.layout.types;
 

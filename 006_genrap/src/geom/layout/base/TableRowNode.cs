@@ -6,10 +6,8 @@ using genrap.geom.layout.typeset;
 using genrap.geom.geom_doc;
 using genrap.geom.arrays.types;
 using genrap.geom.data.formating;
-using genrap.geom.layout.serialization.geom;
 using genrap.geom.layout.helpers;
 using genrap.geom.layout.types;
-using genrap.genrap.layout.types;
 
 namespace genrap.geom.layout.@base
 {

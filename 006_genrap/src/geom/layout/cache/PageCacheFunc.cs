@@ -8,7 +8,6 @@ using genrap.geom.common;
 using genrap.reportschema;
 using genrap.reportschema.document;
 using ocean.common;
-using genrap.reportschema.RSdescLegacy;
 using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
 
 namespace genrap.geom.layout.cache

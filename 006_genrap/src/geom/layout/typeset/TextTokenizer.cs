@@ -10,7 +10,6 @@ using genrap.geom.layout.types;
 using genrap.reportschema;
 using genrap.reportschema.document;
 using ocean.common;
-using schema.runtime.datatypes;
 
 namespace genrap.geom.layout.typeset
 {

@@ -1,7 +1,4 @@
-using genrap.reportschema.common.sarrays;
 
-using ocean.app.impl;
-using ocean.meta.kinds.impl;
 
 using com.ms.vjsharp.util;
 
@@ -12,7 +9,6 @@ using genrap.geom.rdom.intf;
 
 using GeomDoc = genrap.geom.intf.types.GeomDoc;
 using LPageObj = genrap.geom.ldom.intf.LDOM.LPageObj;
-using Text = ocean.common.helpers.Text;
 
 namespace genrap.geom.ldom.impl
 {

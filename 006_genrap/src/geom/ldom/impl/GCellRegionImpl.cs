@@ -1,5 +1,3 @@
-using ocean.app.impl;
-using ocean.meta.kinds.impl;
 
 using com.ms.vjsharp.util;
 
@@ -10,7 +8,6 @@ using genrap.geom.ldom.intf;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 
-using Text = ocean.common.helpers.Text;
 
 namespace genrap.geom.ldom.impl
 {

@@ -1,6 +1,4 @@
-using ocean.app.impl;
 using ocean.common;
-using ocean.meta.kinds.impl;
 
 using com.ms.vjsharp.util;
 
@@ -8,14 +6,12 @@ using genrap.geom.common;
 using genrap.geom.geom_doc;
 using genrap.geom.ldom.helpers;
 using genrap.geom.ldom.intf;
-using genrap.geom.ldom.layout.utils;
 using genrap.geom.rdom.intf;
 using genrap.reportschema.@base;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 
 using LComputations = genrap.geom.ldom.helpers.LComputations;
-using Text = ocean.common.helpers.Text;
 
 namespace genrap.geom.ldom.impl
 {

@@ -1,5 +1,4 @@
 using ocean.common;
-using ocean.meta.kinds.impl;
 
 using com.ms.vjsharp.util;
 

@@ -1,11 +1,8 @@
 using System.Runtime.CompilerServices;
 
-using genrap.logic.intf.apprenderengine;
 using genrap.logic.intf.appliers;
-using genrap.logic.intf.portal;
 using genrap.logic.intf.types;
 using genrap.renderschema;
-using genrap.types.style;
 using reschema = genrap.reportschema.document;
 
 namespace genrap.logic.appliers.helpers

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using genrap;
 using grs = genrap.reportschema;
 using genrap.logic.intf.appliers;
-using genrap.logic.intf.portal;
 using genrap.logic.intf.types;
 using genrap.outlinecomp;
 using otr = genrap.outlinecomp.types;

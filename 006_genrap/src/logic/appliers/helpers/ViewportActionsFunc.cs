@@ -1,7 +1,6 @@
 using ms = com.ms.vjsharp.lang;
 using genrap.odl.intf.types.datatypes;
 using genrap.reportschema.document;
-using genrap.reportschema.delta;
 using genrap.reportschema.selAndPtrs;
 using genrap.reportschema.@base;
 using genrap.manip.intf;
@@ -10,7 +9,6 @@ using ocean.common;
 using genrap.odl.intf.types;
 using genrap.logic.common;
 using genrap.logic.intf.appliers;
-using genrap.logic.intf.appliers.desiders;
 using genrap.geom.intf.types;
 using genrap.renderschema;
 namespace genrap.logic.appliers.helpers {

@@ -1,4 +1,3 @@
-using genrap.odl.intf.types.exchange;
 using genrap.odl.intf.types.expr;
 using genrap.reportschema.document;
 using genrap.odl.intf.types.query;

@@ -1,11 +1,8 @@
 using System;
 
-using com.ms.lang;
 using com.ms.vjsharp.cor;
 
 using genrap;
-using genrap.io;
-using genrap.odl.impl.err;
 using genrap.manip.impl.err;
 using genrap.odl.intf.types;
 using genrap.manip.intf.types;
@@ -13,7 +10,6 @@ using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.query;
 using genrap.odl.intf.types.expr;
 using genrap.reportschema.document;
-using genrap.odl.intf.types.schema;
 
 namespace genrap.manip.impl.analysis
 {

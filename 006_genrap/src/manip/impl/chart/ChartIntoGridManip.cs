@@ -9,7 +9,6 @@ using genrap.manip.impl.helpers;
 using genrap.manip.impl.structmanip;
 using genrap.manip.impl.err;
 using genrap.manip.impl.common;
-using ocean.util;
 using genrap.manip.impl.common.helpers;
 
 

@@ -2,7 +2,6 @@ using genrap.manip.impl.common;
 using genrap.manip.impl.common.visitors;
 using genrap.manip.impl.err;
 using ocean.common;
-using ocean.coll;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.query;
 using genrap.reportschema.document;

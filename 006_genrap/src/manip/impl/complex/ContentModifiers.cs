@@ -7,8 +7,6 @@ using genrap.odl.intf.types.erschema;
 using genrap.reportschema.selAndPtrs;
 using genrap.manip.intf.types;
 using genrap.manip.impl.common;
-using genrap.manip.impl.mdiandpos;
-using genrap.manip.impl.selection;
 using genrap.manip.impl.structmanip;
 using genrap.reportschema.document;
 using genrap.manip.impl.helpers;
@@ -17,7 +15,6 @@ using genrap.manip.impl.common.visitors;
 using genrap.manip.impl.data;
 using genrap.manip.impl.err;
 using genrap.odl.intf.types.query;
-using genrap.odl.intf.types.dtype;
 
 
 namespace genrap.manip.impl.complex {

@@ -1,6 +1,5 @@
 namespace genrap.manip.impl.complex
 {
-    using genrap.manip.impl.@base.collections.cast;
     using genrap.manip.impl.common;
     using genrap.manip.impl.complex.common;
     using genrap.manip.impl.err;
@@ -10,7 +9,6 @@ namespace genrap.manip.impl.complex
     using genrap.manip.impl.structmanip.intf;
     using genrap.manip.impl.types;
 
-    using genrap.odl.helpers.query.envs.streams;
     using genrap.odl.intf.types.query;
 
     using genrap.reportschema.@base;

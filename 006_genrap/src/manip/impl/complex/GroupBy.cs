@@ -23,8 +23,6 @@ namespace genrap.manip.impl.complex
 	using genrap.odl.helpers;
 
 	using genrap.reportschema;
-	using genrap.common.types.ptrs;
-	using genrap.common.collection;
 
 	using genrap.manip.impl.types;
 	using genrap.odl.intf.types.expr;

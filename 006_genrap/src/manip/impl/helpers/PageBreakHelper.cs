@@ -1,7 +1,6 @@
 using genrap;
 using genrap.reportschema;
 using ocean.common;
-using genrap.reportschema.action;
 using genrap.manip.impl.err;
 
 namespace genrap.manip.impl.helpers

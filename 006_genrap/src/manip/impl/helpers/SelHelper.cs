@@ -8,13 +8,8 @@ namespace genrap.manip.impl.helpers
     using ocean.common;
     using genrap.reportschema;
     using genrap.manip.intf.types;
-    using genrap.reportschema.content;
-    using ocean.collections;
     using genrap.manip.impl;
-    using genrap.repscript.view;
 
-    using ocean.lang;
-    using ocean.printout.schema.sel;
 
     /// <summary>
     /// Static helpers that build caret and selection pointers into report content and read grid or

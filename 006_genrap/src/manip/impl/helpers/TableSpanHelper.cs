@@ -1,19 +1,9 @@
 using com.ms.vjsharp.lang;
-using genrap.exprschema;
 using genrap.manip.impl.err;
 using genrap.reportschema;
-using genrap.reportschema.condExpr;
-using genrap.reportschema.content;
 using genrap.reportschema.document;
-using genrap.reportschema.docvalid;
-using genrap.reportschema.exprbase;
-using genrap.reportschema.options;
 using genrap.reportschema.selAndPtrs;
-using genrap.reportschema.style;
-using ocean.collections;
 using ocean.common;
-using ocean.reflection;
-using ocean.xml;
 
 namespace genrap.manip.impl.helpers
 {

@@ -3,7 +3,6 @@ using genrap.manip.intf;
 using genrap.reportschema.selAndPtrs;
 using genrap.reportschema.document;
 using genrap.manip.impl;
-using ocean.collections;
 using ocean.common;
 namespace genrap.manip.impl.helpers
 {

@@ -1,9 +1,7 @@
 using System;
 
 using vjLanguageImpl;
-using vjOceanExtensions;
 
-using Dalnerix.Genrap.Ocean;
 
 using genrap.manip.impl.err;
 

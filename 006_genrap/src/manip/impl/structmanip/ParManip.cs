@@ -4,7 +4,6 @@ using genrap.manip.impl.err;
 using genrap.manip.impl.structmanip.mappers;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
-using genrap.common;
 
 namespace genrap.manip.impl.structmanip
 {

@@ -5,7 +5,6 @@ using genrap.manip.impl.err;
 using genrap.reportschema;
 using genrap.reportschema.selAndPtrs;
 using genrap.ufn.intf.types;
-using genrap.reportschema.document.builders;
 using genrap.odl.intf.types.query;
 using genrap.odl.intf.types.erschema;
 using genrap.manip.impl.structmanip;

@@ -1,4 +1,3 @@
-using ocean.collections;
 using ocean.common;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;

@@ -4,8 +4,6 @@
 using com.ms.vjsharp.cor;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.misc;
-using genrap.odl.intf.types.comaut;
-using genrap.odl.impl.ocean.expr;
 using ocean.common;
 
 namespace genrap.odl.impl.utils

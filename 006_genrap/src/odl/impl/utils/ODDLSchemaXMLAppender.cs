@@ -6,16 +6,7 @@ using com.ms.vjsharp.cor;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.misc;
-using genrap.odl.intf.types.comaut;
-using genrap.odl.impl.ocean.expr;
-using genrap.odl.intf.types.type;
 
-using ocean.xml;
-using ocean.xml.tree;
-using ocean.schema.xml.impl;
-using ocean.schema.sql.impl;
-using ocean.exec;
-using ocean.doc;
 using ocean.common;
 
 namespace genrap.odl.impl.utils

@@ -5,7 +5,6 @@ using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.misc;
 
 using ocean.common;
-using ocean.funs;
 
 namespace genrap.odl.impl.utils 
 {

@@ -1,14 +1,11 @@
-using Dalnerix.Genrap.Core;
 using ocean.common;
 using com.ms.vjsharp.lang;
 using Trans = genrap.trans;
 using genrap.odl.intf;
-using genrap.odl.intf.@abstract;
 using genrap.odl.intf.types.misc;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;
-using wsch = Dalnerix.Genrap.Schema.wsch;
 namespace genrap.odl.impl.utils
 {
 	/// <summary>* Sprawdźenie niespójności bazy danych ODDLa w kontekscie XML. </summary>

@@ -2,11 +2,9 @@ using System;
 using genrap.odl;
 using genrap.odl.intf;
 using genrap.odl.intf.types.query;
-using genrap.odl.intf.iface;
 using genrap.odl.intf.types.erschema;
 using genrap.odl_sql.engine.impl.virtualdriver.queryprocessor;
 using genrap.odl_sql.sql.types;
-using genrap.odl_sql.engine.impl.sqldict;
 using genrap.odl.intf.types.datatypes;
 using ocean.common;
 

@@ -5,7 +5,6 @@ using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;
-using genrap.odl.intf.iface;
 using genrap.odl_sql.common;
 using genrap.odl_sql.engine.impl.virtualdriver;
 using genrap.odl_sql.engine.impl.virtualdriver.queryprocessor;

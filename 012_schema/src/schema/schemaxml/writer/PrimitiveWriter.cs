@@ -2,7 +2,6 @@ namespace schema.schemaxml.writer
 {
 	using System;
 	using ocean.common;
-	using schema.runtime.accessors.types;
 	using schema.runtime.datatypes;
 	using schema.runtime.types;
 	using schema.schemaxml.common;

@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.cor;
-using zalvoza.ocean.adt;
 using zalvoza.ocean.common;
 
 namespace zalvoza.ocean.datatypes

@@ -2,7 +2,6 @@ using com.ms.vjsharp.lang;
 using java.util;
 using zalvoza.ocean.geom;
 using java.lang.reflect;
-using zalvoza.ocean.user;
 using java.io;
 
 namespace zalvoza.ocean.datatypes {

@@ -1,7 +1,6 @@
 using zalvoza.ocean.common;
 using java.io;
 using java.util;
-using zalvoza.ocean.adt;
 
 namespace zalvoza.ocean.datatypes {
   public class ImmRecord : ImmObj {

@@ -1,5 +1,4 @@
 using System;
-using zalvoza.ocean.adt;
 using zalvoza.ocean.common;
 
 namespace zalvoza.ocean.tests

@@ -4,19 +4,13 @@ namespace genrap.config.ui.types
 	using global::schema.runtime.datatypes;
 	using global::schema.runtime.err;
 	using global::schema.runtime.@internal.datatypes;
-	using global::schema.runtime.@internal.instances;
 	using java.lang;
 	using com.ms.vjsharp.lang;
 	using ocean.common;
-	using genrap.meta;
 	using genrap.lang;
 	using genrap.config.ui.types;
 	using genrap.config;
-	using genrap.brireRelnfig;
-	using genrap.option.schema;
-	using genrap.option.generator;
 	using genrap.config.ui;
-	using genrap.config.schema;
 	/// <summary>
 	/// Immutable record of the five parts of the external UI configuration. Every field is
 	/// non-null: create and each setter check their argument, so the null branches in the eq

@@ -4,18 +4,12 @@ namespace genrap.config.ui.types
 	using global::schema.runtime.datatypes;
 	using global::schema.runtime.err;
 	using global::schema.runtime.@internal.datatypes;
-	using global::schema.runtime.@internal.instances;
 	using com.ms.vjsharp.lang;
 	using ocean.common;
-	using genrap.meta;
 	using genrap.lang;
 	using genrap.config.ui.types;
 	using genrap.config;
-	using genrap.brireRelnfig;
-	using genrap.option.schema;
-	using genrap.option.generator;
 	using genrap.config.ui;
-	using genrap.config.schema;
 	/// <summary>
 	/// Enumeration-like type with a single variant, showParDialog, held as variant 0 in a shared
 	/// singleton.

@@ -5,19 +5,13 @@ namespace genrap.config.ui.types
 	using global::schema.runtime.datatypes;
 	using global::schema.runtime.err;
 	using global::schema.runtime.@internal.datatypes;
-	using global::schema.runtime.@internal.instances;
 	using java.lang;
 	using com.ms.vjsharp.lang;
 	using ocean.common;
-	using genrap.meta;
 	using genrap.lang;
 	using genrap.config.ui.types;
 	using genrap.config;
-	using genrap.brireRelnfig;
-	using genrap.option.schema;
-	using genrap.option.generator;
 	using genrap.config.ui;
-	using genrap.config.schema;
 	/// <summary>
 	/// Tagged union: 0 submenu, 1 action, 2 dynamic action, 3 separator. The payload in value
 	/// matches the tag, and value is null only for the separator.

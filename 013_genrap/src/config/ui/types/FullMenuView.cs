@@ -5,19 +5,13 @@ namespace genrap.config.ui.types
 	using global::schema.runtime.datatypes;
 	using global::schema.runtime.err;
 	using global::schema.runtime.@internal.datatypes;
-	using global::schema.runtime.@internal.instances;
 	using java.lang;
 	using com.ms.vjsharp.lang;
 	using ocean.common;
-	using genrap.meta;
 	using genrap.lang;
 	using genrap.config.ui.types;
 	using genrap.config;
-	using genrap.brireRelnfig;
-	using genrap.option.schema;
-	using genrap.option.generator;
 	using genrap.config.ui;
-	using genrap.config.schema;
 	/// <summary>
 	/// Immutable ordered list of top-level submenus. Every operation returns a new list and leaves
 	/// this one unchanged.

@@ -4,19 +4,13 @@ namespace genrap.config.ui.types
 	using global::schema.runtime.datatypes;
 	using global::schema.runtime.err;
 	using global::schema.runtime.@internal.datatypes;
-	using global::schema.runtime.@internal.instances;
 	using java.lang;
 	using com.ms.vjsharp.lang;
 	using ocean.common;
-	using genrap.meta;
 	using genrap.lang;
 	using genrap.config.ui.types;
 	using genrap.config;
-	using genrap.brireRelnfig;
-	using genrap.option.schema;
-	using genrap.option.generator;
 	using genrap.config.ui;
-	using genrap.config.schema;
 	/// <summary>
 	/// A labelled submenu: a dictionary label key plus its child items. Children may include
 	/// further submenus, which makes the menu a tree.

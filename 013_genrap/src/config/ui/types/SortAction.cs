@@ -4,7 +4,6 @@ namespace genrap.config.ui.types {
   using ocean.common;
   using schema.runtime.err;
   using schema.runtime.datatypes;
-  using schema.runtime.io;
   using java.io;
 
   using com.ms.vjsharp.cor;

@@ -5,7 +5,6 @@ namespace genrap.config.ui.types {
   using genrap.lang;
   using schema.runtime.err;
   using schema.runtime.datatypes;
-  using schema.runtime.io;
   using java.io;
 
   using com.ms.vjsharp.cor;

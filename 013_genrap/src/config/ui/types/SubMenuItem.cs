@@ -5,7 +5,6 @@ namespace genrap.config.ui.types {
   using System.Text;
   using ocean.common;
   using schema.runtime.datatypes;
-  using schema.runtime.io;
   using System;
   using genrap.lang;
 

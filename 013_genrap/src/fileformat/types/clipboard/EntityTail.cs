@@ -3,7 +3,6 @@ using schema.runtime.datatypes;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.types;
-using schema.runtime.tools;
 using schema.runtime.err;
 using schema.runtime.types;
 /*PROTECTED REGION ID(1468925071685) ENABLED START*/ using schema.comp;

@@ -4,8 +4,6 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.types;
 using schema.runtime.datatypes;
-using schema.runtime.namespaces;
-using schema.runtime.serializers;
 using schema.runtime.types;
 using Configuration = genrap.fileformat.types.config.Configuration;
 using DataLimit = genrap.fileformat.types.config.DataLimit;

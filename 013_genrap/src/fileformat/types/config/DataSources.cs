@@ -6,12 +6,10 @@ using System;
 using System.ComponentModel;
 using schema.runtime;
 using schema.runtime.types;
-using schema.runtime.types.element;
 using schema.runtime.datatypes;
 using schema.runtime.accessors;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.types.meta;
 
 namespace genrap.fileformat.types.config {
 

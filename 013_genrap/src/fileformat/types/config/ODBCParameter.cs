@@ -4,7 +4,6 @@ using System.Text;
 using schema.runtime;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.datatypes;
-using schema.runtime.datatypes.annotated;
 using schema.runtime.err;
 using schema.runtime.types;
 

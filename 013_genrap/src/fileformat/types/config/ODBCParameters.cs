@@ -4,13 +4,11 @@ using System.Text;
 using schema.runtime;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.datatypes;
-using schema.runtime.datatypes.annotated;
 using schema.runtime.err;
 using schema.runtime.types;
 
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 
 namespace genrap.fileformat.types.config
 {

@@ -3,7 +3,6 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using java.lang;
 using System.ComponentModel;
-using com.ms.vjsharp.io;
 using schema.runtime;
 using schema.runtime.err;
 

@@ -4,7 +4,6 @@ using com.ms.vjsharp.lang;
 using System;
 using java.lang;
 using System.ComponentModel;
-using com.ms.vjsharp.io;
 using schema.runtime;
 using schema.runtime.err;
 

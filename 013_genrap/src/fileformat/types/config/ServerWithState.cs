@@ -1,17 +1,13 @@
 using System;
 using System.ComponentModel;
-using com.ms.util;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;
 using schema.runtime.types;
 using schema.runtime.err;
-using schema.runtime.control;
 using schema.runtime.accessors;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.functions;
-using schema.builtin;
 using ocean.common;
 using StringBuffer = java.lang.StringBuffer;
 

@@ -6,7 +6,6 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.types;
 using schema.runtime.types;
-using stdintf = schema.runtime.datatypes.ImmObject;
 
 namespace genrap.fileformat.types.document {
 

@@ -11,7 +11,6 @@ using schema.runtime;
 using com.ms.vjsharp.lang;
 namespace genrap.fileformat.types.document {
 using genrap.fileformat.types;
-using genrap.fileformat.types.common;
 
 /// <summary>
 /// Immutable number-formatting value. Every "set" method returns a new instance, and create()

@@ -12,7 +12,6 @@ using schema.runtime;
 using com.ms.vjsharp.lang;
 namespace genrap.fileformat.types.document {
 using genrap.fileformat.types;
-using genrap.fileformat.types.common;
 
 /// <summary>
 /// Immutable tagged union. The variants are 0 none, 1 default, 2 define (carries a String value)

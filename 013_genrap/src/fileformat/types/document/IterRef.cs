@@ -9,8 +9,6 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.types;
 using schema.runtime.err;
-using schema.runtime.files;
-using schema.runtime.schemasys;
 using schema.runtime.types;
 
 

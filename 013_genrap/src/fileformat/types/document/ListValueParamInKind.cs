@@ -6,8 +6,6 @@ using schema.runtime.accessors;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.err;
-using schema.runtime.files;
-using schema.runtime.schemasys;
 using schema.runtime.types;
 
 

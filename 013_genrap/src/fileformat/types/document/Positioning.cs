@@ -8,7 +8,6 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.serialization.visitors;
 using schema.runtime.types;
 
 namespace genrap.fileformat.types.document {

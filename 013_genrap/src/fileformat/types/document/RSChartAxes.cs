@@ -7,7 +7,6 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.types;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.init;
 using schema.runtime.types;
 using genrap.fileformat.types.document;
 using java.lang;

@@ -4,7 +4,6 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.@internal.err;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;

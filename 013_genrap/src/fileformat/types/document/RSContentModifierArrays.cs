@@ -12,7 +12,6 @@ namespace genrap.fileformat.types.document
 	using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
 	using ArrayTraverser = schema.runtime.accessors.traversers.ArrayTraverser;
 	using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
-	using StringSimpleVal = schema.runtime.accessors.types.StringSimpleVal;
 
 	/// <summary>
 	/// Immutable list of content modifier groups. Every mutator returns a new instance and leaves

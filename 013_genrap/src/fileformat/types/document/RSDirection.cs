@@ -6,7 +6,6 @@ namespace genrap.fileformat.types.document
 	using System.ComponentModel;
 	using Err = ocean.common.Err;
 	using SchemaException = schema.runtime.err.SchemaException;
-	using SimpleVal = schema.runtime.accessors.types.SimpleVal;
 	using SimpleConstr = schema.runtime.accessors.constructors.SimpleConstr;
 	using SimpleArrayConstr = schema.runtime.accessors.constructors.SimpleArrayConstr;
 	using ArrayConstr = schema.runtime.accessors.constructors.ArrayConstr;
@@ -15,7 +14,6 @@ namespace genrap.fileformat.types.document
 	using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
 	using ArrayTraverser = schema.runtime.accessors.traversers.ArrayTraverser;
 	using VoidConstr = schema.runtime.accessors.constructors.VoidConstr;
-	using StringSimpleVal = schema.runtime.accessors.types.StringSimpleVal;
 	using VariantTraverser = schema.runtime.accessors.traversers.VariantTraverser;
 	using VariantConstr = schema.runtime.accessors.constructors.VariantConstr;
 

@@ -2,8 +2,6 @@ using java.lang;
 
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
-using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
 

@@ -1,13 +1,9 @@
 namespace genrap.fileformat.types.document {
 using System;
 using schema.runtime.types;
-using schema.runtime.schemasrc;
-using schema.runtime.util;
 using schema.runtime.err;
-using schema.runtime.settings;
 using schema.runtime.enums;
 using schema.runtime.datatypes;
-using schema.runtime.syntax;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 using ocean.common;

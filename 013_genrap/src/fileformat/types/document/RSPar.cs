@@ -1,6 +1,5 @@
 using System;
 
-using Dalnerix.Genrap.Ocean;
 
 using genrap.fileformat.types.document;
 using schema.runtime.accessors;

@@ -9,13 +9,7 @@ using schema.runtime.accessors.types;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
-using genrap.fileformat.types.color;
-using genrap.fileformat.types.colorscheme;
 using genrap.fileformat.types.document;
-using genrap.fileformat.types.frame;
-using genrap.fileformat.types.graphic;
-using genrap.fileformat.types.ndpcontent;
-using genrap.fileformat.types.text;
 using ocean.common;
 
 namespace genrap.fileformat.types.document

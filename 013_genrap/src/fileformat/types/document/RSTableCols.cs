@@ -5,7 +5,6 @@ namespace genrap.fileformat.types.document {
   using ObjectArray = schema.runtime.@internal.datatypes.ObjectArray;
   using Schema = schema.runtime.types.Schema;
   using SimpleConstr = schema.runtime.accessors.constructors.SimpleConstr;
-  using SimpleVal = schema.runtime.accessors.types.SimpleVal;
   using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
   using ArrayTraverser = schema.runtime.accessors.traversers.ArrayTraverser;
   using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;

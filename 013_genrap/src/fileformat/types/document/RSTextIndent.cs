@@ -5,7 +5,6 @@ using com.ms.vjsharp.cor;
 using schema.runtime.datatypes;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.runtime.accessors.updaters;
 using schema.runtime.err;
 using schema.runtime.types;
 using schema.runtime;

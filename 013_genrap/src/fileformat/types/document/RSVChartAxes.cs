@@ -10,7 +10,6 @@ using schema.runtime.types;
 using schema.runtime.datatypes;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 
 namespace genrap.fileformat.types.document {
     // ===================================================== Datatype

@@ -24,7 +24,6 @@ namespace genrap.fileformat.types.document
     using SimpleConstr = schema.runtime.accessors.constructors.SimpleConstr;
     using StructConstr = schema.runtime.accessors.constructors.StructConstr;
     using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
-    using SimpleVal = schema.runtime.accessors.types.SimpleVal;
 
     /// <summary>
     /// Immutable list of chart series. Every change returns a new instance and leaves this one

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using com.ms.vjsharp.lang;
-using com.ms.vjsharp.lang.io;
-using com.ms.vjsharp.lang.text;
 using com.ms.vjsharp.util;
 
 using schema.runtime.accessors.traversers;

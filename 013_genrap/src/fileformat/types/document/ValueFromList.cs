@@ -4,7 +4,6 @@ namespace genrap.fileformat.types.document
 	using System;
 	using schema.runtime;
 	using schema.runtime.types;
-	using schema.runtime.accessors.types;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
 	using schema.runtime.accessors;

@@ -3,16 +3,10 @@ namespace genrap.fileformat.types.erschema
 {
 	using schema.runtime.accessors.constructors;
 	using schema.runtime.accessors.traversers;
-	using schema.runtime.accessors.types;
 	using schema.runtime.@internal.datatypes;
-	using schema.runtime.@internal.utils;
-	using schema.runtime.time;
-	using schema.runtime.util;
-	using schema.runtime.util.stringmap;
 	using schema.runtime.err;
 	using schema.runtime.datatypes;
 	using schema.runtime.types;
-	using schema.runtime.schemas;
 	using System;
 	using java.util;
 	using com.ms.vjsharp.cor;

@@ -5,12 +5,9 @@ using genrap.lang;
 using schema.runtime;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.@internal.format;
 using schema.runtime.datatypes;
-using schema.runtime.platform;
 using schema.runtime.types;
 
 namespace genrap.fileformat.types.erschema

@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 using com.ms.vjsharp.cor;
-using com.ms.vjsharp.io;
 using com.ms.vjsharp.lang;
-using com.ms.vjsharp.reflection;
-using com.ms.vjsharp.util.conv;
 using ocean.common;
 using schema.runtime;
 using schema.runtime.accessors;
@@ -13,7 +10,6 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
-using schema.runtime.values;
 using java.lang;
 
 namespace genrap.fileformat.types.expr

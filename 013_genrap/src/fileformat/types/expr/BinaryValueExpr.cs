@@ -13,7 +13,6 @@ namespace genrap.fileformat.types.expr
 	using schema.runtime.accessors.traversers;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using schema.runtime.io;
 	using schema.runtime.types;
 	/// <summary>
 	/// Immutable node of two operand expressions and an operator kind; every setter returns a new

@@ -14,7 +14,6 @@ namespace genrap.fileformat.types.expr
 	using schema.runtime.accessors.traversers;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using schema.runtime.io;
 	using schema.runtime.types;
 	/// <summary>
 	/// Comparison kind held as a variant index 0 to 6. Instances are shared singletons, but

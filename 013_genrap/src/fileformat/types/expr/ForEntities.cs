@@ -1,12 +1,10 @@
 using System;
 using System.ComponentModel;
 using schema.runtime.types;
-using schema.runtime.rt;
 using schema.runtime.err;
 using schema.runtime.datatypes;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.runtime.schemautils;
 using schema.runtime.@internal.datatypes;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;

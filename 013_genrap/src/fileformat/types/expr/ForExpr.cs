@@ -4,8 +4,6 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using genrap.fileformat.types.expr;
-using genrap.fileformat.types.sud;
-using genrap.fileformat.types.vexpr;
 using java.io;
 using java.lang;
 namespace genrap.fileformat.types.expr

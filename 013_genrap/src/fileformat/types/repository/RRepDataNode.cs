@@ -6,11 +6,8 @@ using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.types;
 using schema.runtime.err;
-using schema.runtime.contexts;
-using schema.runtime.paths;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.runtime.builder;
 
 namespace genrap.fileformat.types.repository {
 

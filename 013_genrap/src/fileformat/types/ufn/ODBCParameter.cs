@@ -4,7 +4,6 @@ using System.ComponentModel;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;
-using schema.runtime.options;
 using schema.runtime.types;
 using schema.runtime.err;
 using schema.runtime.accessors.types;

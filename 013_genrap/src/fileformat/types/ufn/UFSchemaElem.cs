@@ -1,6 +1,5 @@
 using System;
 
-using ocean.lang;
 using genrap.fileformat.types.ufn;
 using genrap.fileformat.types.expr;
 
@@ -12,7 +11,6 @@ using schema.runtime.@internal.datatypes;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.types;
-using schema.runtime.schramod;
 using genrap.fileformat.types.erschema;
 
 namespace genrap.fileformat.types.ufn{

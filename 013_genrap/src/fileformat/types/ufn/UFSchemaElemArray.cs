@@ -1,6 +1,5 @@
 using System;
 
-using ocean.lang;
 using genrap.fileformat.types.ufn;
 
 using schema.runtime;
@@ -10,8 +9,6 @@ using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
-using schema.runtime.schramod;
 
 namespace genrap.fileformat.types.ufn{
 

@@ -3,7 +3,6 @@ using System;
 using schema.runtime.err;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.types;
 using schema.runtime.datatypes;

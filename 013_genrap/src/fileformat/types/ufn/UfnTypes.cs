@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.cor;
-using com.ms.vjsharp.io;
 using com.ms.vjsharp.lang;
 using java.lang;
 using ocean.common;

@@ -1,5 +1,4 @@
 using System;
-using genrap.fileformatold.types.display;
 using schema.runtime;
 using schema.runtime.accessors;
 using schema.runtime.accessors.constructors;
@@ -8,7 +7,6 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
 using com.ms.vjsharp.lang;
-using com.ms.vjsharp.util.iterationPatterns;
 
 namespace genrap.fileformatold.types.@base
 {

@@ -9,7 +9,6 @@ using schema.runtime.err;
 
 using schema.runtime.types;
 
-using schema.util;
 
 using schema.runtime.accessors.constructors;
 

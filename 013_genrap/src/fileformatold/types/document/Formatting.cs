@@ -6,7 +6,6 @@ using com.ms.vjsharp.cor;
 using java.lang;
 using schema.runtime.datatypes;
 using schema.runtime.types;
-using schema.runtime.accessors.types;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.err;

@@ -3,9 +3,7 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.types;
-using schema.runtime.accessors.values;
 using schema.runtime.err;
-using schema.runtime.printer;
 using schema.runtime.types;
 using StringBuffer = java.lang.StringBuffer;
 

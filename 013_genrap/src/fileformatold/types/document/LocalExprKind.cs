@@ -2,9 +2,7 @@ using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.values;
 using schema.runtime.err;
-using schema.runtime.printer;
 using schema.runtime.types;
 using ocean.common;
 

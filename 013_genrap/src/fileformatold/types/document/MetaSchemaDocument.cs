@@ -1,7 +1,6 @@
 using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using schema.runtime.printer;
 using schema.runtime.types;
 using ocean.common;
 

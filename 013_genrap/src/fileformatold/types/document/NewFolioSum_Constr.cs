@@ -6,7 +6,6 @@ using schema.runtime;
 using schema.runtime.accessors;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
 using java.lang;

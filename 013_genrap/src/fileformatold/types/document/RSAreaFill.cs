@@ -7,7 +7,6 @@ using schema.runtime.types;
 
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 using schema.runtime.@internal.datatypes;
 
 namespace  genrap.fileformatold.types.document

@@ -1,7 +1,6 @@
 using System;
 using schema.runtime.datatypes;
 using schema.runtime.types;
-using schema.runtime.io;
 using schema.runtime.err;
 using schema.runtime.accessors.types;
 using schema.runtime.accessors.constructors;

@@ -6,7 +6,6 @@ using ocean.common;
 
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;

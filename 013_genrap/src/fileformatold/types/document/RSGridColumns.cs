@@ -3,7 +3,6 @@ using com.ms.vjsharp.cor;
 using schema;
 using schema.runtime;
 using schema.runtime.types;
-using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 using schema.runtime.datatypes;

@@ -10,9 +10,6 @@ namespace genrap.fileformatold.types.document
 	using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
 	using UntypedTraverser = schema.runtime.accessors.traversers.UntypedTraverser;
 	using ImmObject = schema.runtime.datatypes.ImmObject;
-	using ImmList = schema.runtime.datatypes.ImmList;
-	using ImmMap = schema.runtime.datatypes.ImmMap;
-	using ImmVector = schema.runtime.datatypes.ImmVector;
 	using SchemaType = schema.runtime.types.SchemaType;
 	/// <summary>
 	/// Immutable selection range between two RSSelPtr pointers, with copying setters, cached

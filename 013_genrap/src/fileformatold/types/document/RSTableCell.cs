@@ -6,7 +6,6 @@ using schema.runtime.err;
 using System.ComponentModel;
 using java.lang;
 using schema.runtime.@internal.datatypes;
-using vjsharp;
 using schema.runtime.types;
 using schema.runtime.accessors.types;
 namespace genrap.fileformatold.types.document

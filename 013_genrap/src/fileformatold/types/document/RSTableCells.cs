@@ -7,7 +7,6 @@ using schema.runtime.err;
 using System.ComponentModel;
 using schema.runtime.@internal.datatypes;
 using java.lang;
-using vjsharp;
 using schema.runtime.types;
 using schema.runtime.accessors.types;
 namespace genrap.fileformatold.types.document

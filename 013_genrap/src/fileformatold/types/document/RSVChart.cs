@@ -6,8 +6,6 @@ namespace genrap.fileformatold.types.document {
 	using schema.runtime.err;
 	using schema.runtime.types;
 	using schema.runtime.datatypes;
-	using schema.runtime.datatypes.coll;
-	using schema.runtime.datatypes.map;
 
     /// <summary>
 	/// "Ogolna" czesc wykresu, niezaleznie od jego typu.

@@ -5,7 +5,6 @@ namespace genrap.fileformatold.types.document {
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.util;
 	using java.lang;
-	using schema.ixroro.oe.c3.impl;
 	using schema.runtime;
 	using schema.runtime.accessors.constructors;
 	using schema.runtime.accessors.traversers;

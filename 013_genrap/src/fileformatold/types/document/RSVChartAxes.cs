@@ -5,11 +5,9 @@ namespace genrap.fileformatold.types.document {
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.util;
 	using java.lang;
-	using schema.ixroro.oe.c3.impl;
 	using schema.runtime;
 	using schema.runtime.accessors.constructors;
 	using schema.runtime.accessors.traversers;
-	using schema.runtime.accessors.types;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
 	using schema.runtime.types;

@@ -1,8 +1,6 @@
 namespace genrap.fileformatold.types.document
 {
 	
-	using BinaryEncoding = genrap.fileformatold.types.document.encodings.BinaryEncoding;
-	using DataOut = schema.runtime.accessors.serializers.DataOut;
 	using StructConstr = schema.runtime.accessors.constructors.StructConstr;
 	using UntypedConstr = schema.runtime.accessors.constructors.UntypedConstr;
 	using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;

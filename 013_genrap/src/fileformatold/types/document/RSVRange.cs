@@ -2,7 +2,6 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using System;

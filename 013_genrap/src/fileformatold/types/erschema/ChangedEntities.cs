@@ -3,7 +3,6 @@ using System.ComponentModel;
 using java.lang;
 using java.util;
 using schema.runtime.accessors.constructors;
-using schema.runtime.@base;
 using schema.runtime.accessors.traversers;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;

@@ -1,6 +1,5 @@
 using System;
 using schema.runtime.err;
-using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 using schema.runtime.datatypes;

@@ -4,7 +4,6 @@ namespace genrap.fileformatold.types.erschema {
     using System.Resources;
     using com.ms.vjsharp.cor;
     using com.ms.vjsharp.lang;
-    using com.ms.vjsharp.lang.reflect;
     using java.lang;
     using schema.runtime.accessors.constructors;
     using schema.runtime.accessors.traversers;

@@ -4,7 +4,6 @@ using java.lang;
 using com.ms.vjsharp.lang;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;

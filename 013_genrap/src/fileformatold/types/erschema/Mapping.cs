@@ -14,7 +14,6 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
-using schema.runtime.util;
 using genrap.fileformatold.types.xml;[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class Mapping : ImmObject{
 /// <summary>

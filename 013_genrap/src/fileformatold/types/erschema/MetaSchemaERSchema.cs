@@ -11,10 +11,8 @@ using ocean.common;
 using schema.runtime;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
-using schema.runtime.util;
 using genrap.fileformatold.types.xml;public class MetaSchemaERSchema{
 /// <summary>
 /// Entry point for the ER schema's metadata. Only the schema field and the usual object members

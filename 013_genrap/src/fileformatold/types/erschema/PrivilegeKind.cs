@@ -4,12 +4,10 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.err;
 using schema.runtime.datatypes;
 using schema.runtime.accessors.constructors;
-using schema.runtime.deserialization;
 using ocean.common;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.cor;
 using java.lang;
-using schema.runtime.serialization;
 
 namespace genrap.fileformatold.types.erschema
 {

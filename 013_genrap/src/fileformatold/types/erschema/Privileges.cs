@@ -4,10 +4,8 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.err;
 using schema.runtime.datatypes;
 using schema.runtime.accessors.constructors;
-using schema.runtime.deserialization;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.cor;
-using schema.runtime.serialization;
 
 namespace genrap.fileformatold.types.erschema
 {

@@ -8,7 +8,6 @@ using ocean.common;
 using schema.runtime.err;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.traversersUntailor;
 using schema.runtime.accessors.types;
 
 namespace genrap.fileformatold.types.erschema

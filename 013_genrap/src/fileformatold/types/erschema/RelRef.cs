@@ -13,7 +13,6 @@ namespace genrap.fileformatold.types.erschema
 	using DictTraverser = schema.runtime.accessors.traversers.DictTraverser;
 	using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
 	using DictExtKeyElemTraverser = schema.runtime.accessors.traversers.DictExtKeyElemTraverser;
-	using SchemaVal = schema.runtime.accessors.types.SchemaVal;
 	using SimpleVal = schema.runtime.accessors.types.SimpleVal;
 	using ImmObject = schema.runtime.datatypes.ImmObject;
 	using ObjectRecord = schema.runtime.@internal.datatypes.ObjectRecord;

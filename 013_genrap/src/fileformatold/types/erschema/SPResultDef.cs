@@ -1,12 +1,10 @@
 using System;
 using System.ComponentModel;
-using Dalnerix.Genrap.Ocean;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using java.lang;
 using schema.runtime;
 using schema.runtime.datatypes;
-using schema.runtime.@internal.types;
 using schema.runtime.err;
 using schema.runtime.types;
 

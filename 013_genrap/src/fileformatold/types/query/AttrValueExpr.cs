@@ -4,7 +4,6 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.io;
 using schema.runtime.types;
 using System;
 using DataType = genrap.fileformatold.types.datatypes.DataType;

@@ -3,7 +3,6 @@ using java.lang;
 using schema.runtime;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;

@@ -2,7 +2,6 @@ using System;
 
 using schema.runtime;
 using schema.runtime.err;
-using schema.runtime.datatypes;
 using schema.runtime.accessors.constructors;
 
 namespace genrap.fileformatold.types.ufn

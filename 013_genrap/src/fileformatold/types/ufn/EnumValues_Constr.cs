@@ -1,6 +1,5 @@
 using schema.runtime;
 using schema.runtime.err;
-using schema.runtime.datatypes;
 using schema.runtime.accessors.constructors;
 
 namespace genrap.fileformatold.types.ufn

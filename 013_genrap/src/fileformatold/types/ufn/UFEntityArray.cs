@@ -8,7 +8,6 @@ using schema.runtime.err;
 using schema.runtime.accessors;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 
 
 namespace genrap.fileformatold.types.ufn {

@@ -7,7 +7,6 @@ using schema.runtime;
 using schema.runtime.accessors;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.types;
 using schema.runtime.datatypes;
 using schema.runtime.types;
 using schema.runtime.err;

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using schema.runtime.datatypes;
 using schema.runtime.accessors;
-using schema.runtime.accessors.types;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.err;

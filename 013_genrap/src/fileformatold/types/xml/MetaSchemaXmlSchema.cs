@@ -2,8 +2,6 @@ namespace genrap.fileformatold.types.xml;
 
 using common.schema;
 using schema.runtime;
-using script.schema;
-using ocean.schema;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.types;

@@ -7,7 +7,6 @@ namespace genrap.fileformatold.types.xml
 	using schema.runtime.err;
 	using schema.runtime.accessors.traversers;
 	using schema.runtime.accessors.constructors;
-	using schema.runtime.accessors.constructors.iters;
 	using schema.runtime.accessors.types;
 
 	/// <summary>
@@ -463,7 +462,6 @@ namespace genrap.fileformatold.types.xml
 	using schema.runtime.err;
 	using schema.runtime.accessors.traversers;
 	using schema.runtime.accessors.constructors;
-	using schema.runtime.accessors.constructors.iters;
 	using schema.runtime.accessors.types;
 
 	/// <summary>

@@ -8,8 +8,6 @@ namespace genrap.fileformatold.types.xml
 	using schema.runtime.err;
 	using schema.runtime.accessors.traversers;
 	using schema.runtime.accessors.constructors;
-	using schema.runtime.accessors.constructors.iters;
-	using schema.runtime.accessors.types;
 
 	/// <summary>
 	/// Immutable list of XPathField; add, put, insert, remove and move each return a new list.

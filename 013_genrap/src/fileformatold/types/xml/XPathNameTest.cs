@@ -11,8 +11,6 @@ using schema.runtime.accessors.types;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
-using schema.runtime.util;
-using schema.runtime2;
 using com.ms.vjsharp.lang;
 
 namespace genrap.fileformatold.types.xml {

@@ -5,7 +5,6 @@ using java.lang;
 using java.util;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.value;
 using schema.runtime.@internal.datatypes;
 
 namespace genrap.geom.chart.types

@@ -1,10 +1,8 @@
 using System;
 using ocean.common;
-using ocean.util;
 using schema.runtime.err;
 using vjo = com.ms.vjsharp.lang;
 using java.lang;
-using java.lang.@ref;
 using java.util;
 
 namespace genrap.geom.intf.types

@@ -4,11 +4,9 @@ namespace genrap.geom.intf.types {
     using com.ms.vjsharp.lang;
     using genrap.reportschema;
     using ocean.common;
-    using ocean.common.iterator;
     using schema.runtime;
     using schema.runtime.err;
     using schema.runtime.datatypes;
-    using schema.runtime.datatypes.helpers;
     using schema.runtime.@internal.datatypes;
     using Decimal = System.Decimal;
     using Object = System.Object;

@@ -2,11 +2,9 @@ namespace genrap.geom.intf.types {
     using System;
     using java.lang;
     using com.ms.vjsharp.lang;
-    using ocean.common.iterator;
     using schema.runtime;
     using schema.runtime.err;
     using schema.runtime.datatypes;
-    using schema.runtime.datatypes.helpers;
     using schema.runtime.@internal.datatypes;
     using Decimal = System.Decimal;
     using Object = System.Object;

@@ -1,14 +1,6 @@
 using System;
-using Microsoft.VisualJ.LangLib;
-using Microsoft.VisualJ;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.io;
-using schema.runtime.lang;
-using schema.runtime.util;
-using schema.runtime.serializer;
-using ocean.util;
-using common.util;
 using java.lang;
 using genrap.reportschema;
 

@@ -7,8 +7,6 @@ using genrap.config;
 using genrap.reportschema;
 using genrap.reportschema.document;
 using ocean.common;
-using ocean.common.namefilter;
-using ocean.datatypes;
 using com.ms.vjsharp.lang;
 
 namespace genrap.logic.intf.appliers {

@@ -1,15 +1,11 @@
 using System;
-using genrap.appl.chart;
 using genrap.config;
 using genrap.logic.intf.types;
 using genrap.odl.intf.types;
-using genrap.odl.intf.types.block;
 using genrap.odl.intf.types.datatypes;
-using genrap.odl.intf.types.erection;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;
-using genrap.rea.intf.types;
 using genrap.reportschema;
 using genrap.reportschema.@base;
 using genrap.reportschema.document;

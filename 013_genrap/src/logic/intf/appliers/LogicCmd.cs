@@ -18,8 +18,6 @@ using regtypes = genrap.reportschema.@base;
 
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.io;
-using schema.runtime.utils;
 
 namespace genrap.logic.intf.appliers {
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]

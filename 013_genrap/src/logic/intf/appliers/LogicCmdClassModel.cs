@@ -3,26 +3,11 @@ using System.Runtime.CompilerServices;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
-using genrap.binOceanSerializer;
-using genrap.expr;
-using genrap.expr.intf.categories;
-using genrap.logic.document;
 using genrap.reportschema.@base;
 using genrap.reportschema.clipboard;
-using genrap.reportschema.data;
 using genrap.reportschema.document;
-using genrap.reportschema.rendering;
-using genrap.reportschema.templ;
-using genrap.rschema;
-using genrap.xml;
-using ocean.binocean;
 using ocean.common;
-using ocean.deprecated;
-using ocean.xml;
-using schema.runtime.attributes;
-using schema.runtime.basics;
 using schema.runtime.datatypes;
-using schema.runtime.relschema;
 namespace genrap.logic.intf.appliers {
 public partial class LogicCmd : ImmObject {
 public partial class MMConv {

@@ -1,6 +1,5 @@
 using System;
 using schema.runtime.err;
-using ocean.common.collections;
 using genrap.reportschema.document;
 using genrap.reportschema.repository;
 using ocean.common;

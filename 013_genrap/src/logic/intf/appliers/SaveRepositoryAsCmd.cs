@@ -4,7 +4,6 @@ using genrap.odl.intf.types.server;
 using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using schema.runtime.basicTypes;
 namespace genrap.logic.intf.appliers {
 /// <summary>
 /// Immutable command holding a non-null FSPath. Its shape matches SaveGrsCmd, but the two types

@@ -4,7 +4,6 @@ using genrap.odl.intf.types.server;
 using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using schema.runtime.basicTypes;
 using genrap.reportschema.document;
 namespace genrap.logic.intf.appliers {
 /// <summary>

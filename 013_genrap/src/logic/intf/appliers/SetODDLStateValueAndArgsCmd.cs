@@ -1,7 +1,6 @@
 using System;
 using schema.runtime.datatypes;
 using com.ms.vjsharp.cor;
-using genrap.odl.runtime.@base;
 using java.lang;
 using genrap.outlinecomp.types;
 using genrap.odl.intf.types.query;

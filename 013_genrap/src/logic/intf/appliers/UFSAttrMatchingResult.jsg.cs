@@ -1,12 +1,9 @@
 using System;
 using java.io;
 using schema.runtime;
-using schema.runtime.ex;
 using schema.runtime.err;
 using genrap.logic.intf.types;
-using genrap.sess.intf.types;
 using genrap.logic.intf.appliers;
-using genrap.meta.logic.intf.types;
 using genrap.ufscomp.types;
 namespace genrap.logic.intf.appliers
 {

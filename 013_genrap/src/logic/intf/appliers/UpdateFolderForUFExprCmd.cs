@@ -3,7 +3,6 @@ using com.ms.vjsharp.lang;
 using genrap.odl.intf.types.erschema;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.util;
 
 namespace genrap.logic.intf.appliers {
    /// <summary>

@@ -6,7 +6,6 @@ using genrap.odl.intf.types.query;
 using genrap.reportschema.document;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.util;
 
 namespace genrap.logic.intf.appliers {
    /// <summary>

@@ -3,7 +3,6 @@ using com.ms.vjsharp.lang;
 using com.ms.vjsharp.cor;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.streaming;
 namespace genrap.logic.intf.types {
     /// <summary>
     /// This attribute declares the ImmObject interface for the J# runtime. Instances never change

@@ -2,7 +2,6 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
-using schema.runtime.@internal.js;
 using schema.runtime;
 using java.lang;
 namespace genrap.logic.intf.types

@@ -3,7 +3,6 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
-using schema.runtime.@internal.js;
 using schema.runtime;
 using schema.runtime.@internal;
 using java.lang;

@@ -1,16 +1,8 @@
 using System;
 using System.Text;
-using com.ms.lang;
-using schema.init;
 using schema.runtime;
-using schema.runtime.changeinterceptors;
-using schema.runtime.constraints;
 using schema.runtime.datatypes;
-using schema.runtime.@delegate;
 using schema.runtime.err;
-using schema.runtime.meta;
-using schema.runtime.rt;
-using schema.runtime.valueholders;
 using genrap.logic.intf.types;
 using System.Runtime.CompilerServices;
 using ocean.common;

@@ -7,7 +7,6 @@ using System.Text;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.@internal.err;
 
 /// <summary>
 /// &lt;generated/>

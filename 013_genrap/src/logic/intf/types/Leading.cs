@@ -1,21 +1,11 @@
-using genrap.sing.types.intf.types.psline;
 using genrap.odl.intf.types.erschema;
 using genrap.manip.intf.types;
 using schema.runtime.err;
 using java.lang;
-using jet.ocean.intf.types.coder;
-using genrap.manip.intf.types.copypaste;
-using genrap.manip.intf.types.strmatch;
-using genrap.manip.intf.types.locate;
-using genrap.manip.intf.types.paramfact;
-using genrap.manip.intf.types.srcrow;
 using ocean.common;
 using com.ms.vjsharp.lang;
-using genrap.platform.intf.types.proot;
 using schema.runtime.datatypes;
 using com.ms.vjsharp.cor;
-using jet.ocean.intf.types.datatypes.state;
-using jet.ocean.intf.types.docstate;
 
 namespace genrap.logic.intf.types
 {

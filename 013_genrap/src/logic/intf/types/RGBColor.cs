@@ -1,10 +1,6 @@
-using common;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 using ocean.common;
-using ocean.sql;
-using ocean.sql.err;
-using ocean.sql.expr;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using System;

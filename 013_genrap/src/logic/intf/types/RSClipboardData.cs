@@ -1,11 +1,7 @@
-using common;
 using genrap.reportschema.clipboard;
 using genrap.reportschema.@base;
 using genrap.renderschema;
 using ocean.common;
-using ocean.sql;
-using ocean.sql.err;
-using ocean.sql.expr;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using System;

@@ -3,7 +3,6 @@ namespace genrap.logic.intf.types {
 
     using com.ms.vjsharp.util;
     using com.ms.vjsharp.lang;
-    using com.ms.lang;
     using com.ms.vjsharp;
     using schema.runtime.datatypes;
     using schema.runtime.err;

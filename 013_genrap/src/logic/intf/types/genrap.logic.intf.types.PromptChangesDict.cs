@@ -4,7 +4,6 @@ using genrap.logic.intf.types;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.@internal.pathutil;
 
 namespace genrap.logic.intf.types
 {

@@ -5,7 +5,6 @@ using ocean.common;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.@internal.pathutil;
 
 namespace genrap.logic.intf.types
 {

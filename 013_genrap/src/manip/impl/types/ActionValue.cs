@@ -1,4 +1,3 @@
-using genrap.manip.@base;
 using schema.runtime;
 using schema.runtime.datatypes;
 using schema.runtime.err;

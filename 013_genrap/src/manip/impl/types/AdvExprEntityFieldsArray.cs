@@ -1,5 +1,4 @@
 using System;
-using genrap.manip.@base;
 using schema.runtime;
 using schema.runtime.datatypes;
 using schema.runtime.err;

@@ -1,6 +1,4 @@
 using System;
-using genrap.manip.@base;
-using genrap.batx.intf.types.datatypes;
 using schema.runtime;
 using schema.runtime.datatypes;
 using schema.runtime.err;
@@ -8,7 +6,6 @@ using schema.runtime.@internal.datatypes;
 using genrap.manip.intf.types;
 using genrap.manip.impl.types;
 using genrap.odl.intf.types.expr;
-using genrap.odl.intf.types.common;
 using java.lang;
 
 namespace genrap.manip.impl.types

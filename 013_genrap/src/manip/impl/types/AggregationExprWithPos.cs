@@ -2,7 +2,6 @@ using System;
 
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using ocean.common.impl;
 
 using com.ms.vjsharp.lang;
 using genrap.odl.intf.types.expr;

@@ -1,27 +1,10 @@
 using System;
 using System.Linq;
 using System.Text;
-using ocean.common.array;
-using ocean.common.io.indent;
-using ocean.common.io.serialize;
-using schema.codekit.check;
-using schema.codekit.codegen;
-using schema.codekit.codegen.symbol;
-using schema.codekit.exc;
-using schema.codekit.exc.check;
-using schema.codekit.io;
-using schema.codekit.meta;
-using schema.codekit.meta.util;
-using schema.codekit.odllib.expr;
-using schema.codekit.odllib.util;
-using schema.codekit.parser;
-using schema.codekit.parser.component;
-using schema.codekit.parser.util;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 using Genrap.ApacheCommonsLang;
-using J2CsCompletion;
 using ocean.common;
 
 namespace genrap.manip.impl.types

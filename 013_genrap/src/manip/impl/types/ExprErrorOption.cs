@@ -9,7 +9,6 @@ using _json_ = schema.runtime.json;
 using _xml_ = schema.runtime.xml;
 using _data_ = schema.runtime.data;
 using _browser_ = schema.runtime.browser;
-using _sql_ = schema.runtime.file.sql;
 using _rdbms_ = schema.runtime.rdbms;
 
 namespace genrap.manip.impl.types

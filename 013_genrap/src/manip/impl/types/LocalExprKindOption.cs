@@ -1,5 +1,4 @@
 using System;
-using Microsoft.VisualJ.LangSupport;
 namespace genrap.manip.impl.types
 {
 	

@@ -1,4 +1,3 @@
-using Microsoft.VisualJ.LangSupport;
 namespace genrap.manip.impl.types
 {
 	/// <summary>

@@ -3,9 +3,7 @@ using schema.runtime;
 using schema.runtime.@internal;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using genrap.manip.types.commons;
 using ocean.common;
-using com.ms.lang;
 using com.ms.vjsharp.lang;
 using java.lang;
 

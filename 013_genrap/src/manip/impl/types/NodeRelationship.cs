@@ -3,8 +3,6 @@ using schema.runtime;
 using schema.runtime.@internal;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using genrap.manip.types.commons;
-using com.ms.lang;
 using java.lang;
 
 namespace genrap.manip.impl.types

@@ -3,7 +3,6 @@ using System;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.@internal.operators;
 using com.ms.vjsharp.cor;
 
 namespace genrap.manip.impl.types {

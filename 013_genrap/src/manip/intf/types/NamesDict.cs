@@ -3,11 +3,8 @@ namespace genrap.manip.intf.types
     using com.ms.vjsharp.cor;
     using com.ms.vjsharp.lang;
     using schema.runtime.datatypes;
-    using schema.runtime.constraints;
     using schema.runtime.@internal.datatypes;
     using schema.runtime.err;
-    using schema.runtime.ser;
-    using schema.runtime.ser.defvis;
 
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class NamesDict : ImmObject

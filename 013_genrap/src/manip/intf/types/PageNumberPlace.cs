@@ -4,11 +4,8 @@ namespace genrap.manip.intf.types
     using ocean.common;
     using com.ms.vjsharp.lang;
     using schema.runtime.datatypes;
-    using schema.runtime.constraints;
     using schema.runtime.@internal.datatypes;
     using schema.runtime.err;
-    using schema.runtime.ser;
-    using schema.runtime.ser.defvis;
 
     /// <summary>
     /// A closed two-case choice: variant 0 is header and 1 is footer. Instances are obtained only

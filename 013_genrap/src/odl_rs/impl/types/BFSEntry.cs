@@ -1,8 +1,6 @@
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using ocean.common;
-using ocean.runtime.datatypes;
-using ocean.runtime.obj;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;

@@ -1,11 +1,8 @@
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using ocean.common;
-using ocean.runtime.datatypes;
-using ocean.runtime.obj;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using genrap.common.@internal;
 using genrap.odl_rs.impl.types;
 
 namespace genrap.odl_rs.impl.types {

@@ -8,10 +8,6 @@ namespace genrap.odl_sql.sql.types
     using java.lang;
     using java.util;
     using ocean.common;
-    using ocean.common.datatypes;
-    using ocean.common.datatypes.err;
-    using ocean.common.datatypes.@internal.datatypes;
-    using ocean.common.lang;
     using schema.runtime.datatypes;
     using schema.runtime.err;
     using schema.runtime.@internal.datatypes;

@@ -4,8 +4,6 @@ namespace genrap.odl_sql.sql.types
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.util;
-	using com.ms.win32;
-	using genrap.odl_sql.std;
 	using ocean.common;
 
 	/// <summary>

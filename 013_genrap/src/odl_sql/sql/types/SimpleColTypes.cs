@@ -8,24 +8,9 @@ using genrap.odl.intf.types;
 using genrap.odl.intf;
 using com.ms.vjsharp.lang;
 using ocean.common;
-using ocean.km.common;
-using ocean.km.con;
-using ocean.km.common;
-using ocean.km.eng;
-using ocean.odm.bckEnd;
 using com.ms.vjsharp.util;
-using genrap.util;
-using com.ms.vjsharp.io;
-using genrap.db;
-using genrap.@internal;
-using ocean.km;
 using java.io;
-using com.ms.vjsharp.util.zip;
-using schema.runtime.data;
-using schema.wb.common;
 using java.util;
-using schema.runtime.data.str;
-using ocean.km.em;
 
 namespace genrap.odl_sql.sql.types {
     /// <summary>

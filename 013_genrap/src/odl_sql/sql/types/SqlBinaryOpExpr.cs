@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using ocean.runtime.data.dependent;
 using schema.runtime;
 using schema.runtime.err;
 

@@ -1,5 +1,4 @@
 using System;
-using ocean.runtime.data.dependent;
 using schema.runtime;
 using schema.runtime.err;
 

@@ -1,5 +1,4 @@
 using System;
-using ocean.lang;
 using ocean.common;
 using schema.runtime.err;
 using java.io;

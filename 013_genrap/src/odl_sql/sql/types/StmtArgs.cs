@@ -2,7 +2,6 @@ using System;
 using java.io;
 using java.lang;
 using java.util;
-using ocean.lang;
 using ocean.common;
 using schema.runtime.err;
 

@@ -7,7 +7,6 @@ namespace genrap.ufn.intf.types
 	using ocean.common;
 	using schema.runtime.err;
 	using schema.runtime;
-	using schema.runtime.functions.@base;
 	
 	#if !__DALNERIX_NEW__VJ_CLASSES_ARE__PUBLIC_STATIC
 	public class OneWayRelName : ImmObject

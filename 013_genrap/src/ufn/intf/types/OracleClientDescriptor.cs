@@ -8,7 +8,6 @@ namespace genrap.ufn.intf.types
 
     using schema.runtime;
     using schema.runtime.err;
-    using schema.runtime.functions.@base;
 
 #if !__DALNERIX_NEW__VJ_CLASSES_ARE__PUBLIC_STATIC
 	public class OracleClientDescriptor : ImmObject

@@ -12,7 +12,6 @@ using genrap.odl.intf.types.expr;
 
 using genrap.odl.intf.types.erschema;
 
-using schema.runtime.primitives;
 
 using schema.runtime;
 

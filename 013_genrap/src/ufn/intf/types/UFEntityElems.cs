@@ -10,7 +10,6 @@ using schema.runtime.@internal.datatypes;
 
 using genrap.odl.intf.types.erschema;
 
-using schema.runtime.primitives;
 
 using schema.runtime;
 

@@ -10,9 +10,7 @@ using schema.runtime.@internal.datatypes;
 
 using genrap.odl.intf.types.expr;
 
-using genrap.odl.intf.types.dtypes;
 
-using genrap.odl.intf.types.display;
 using schema.runtime;
 
 namespace genrap.ufn.intf.types  {

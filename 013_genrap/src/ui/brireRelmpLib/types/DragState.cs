@@ -3,11 +3,7 @@ using java.lang;
 using genrap.ui.brireRelmpLib.types;
 using schema.runtime.err;
 using ocean.common;
-using ocean.data.classes;
 using schema.runtime.datatypes;
-using ocean.core;
-using schema.runtime.persistent;
-using schema.lang;
 using com.ms.vjsharp.lang;
 
 namespace genrap.ui.brireRelmpLib.types 

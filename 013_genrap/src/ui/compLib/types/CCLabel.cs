@@ -1,5 +1,4 @@
 using System;
-using genrap.io;
 using java.io;
 using java.lang;
 

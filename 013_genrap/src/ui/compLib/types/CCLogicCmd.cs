@@ -1,6 +1,5 @@
 using System;
 using ocean.common;
-using genrap.io;
 using java.io;
 using java.lang;
 

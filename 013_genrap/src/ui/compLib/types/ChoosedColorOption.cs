@@ -1,16 +1,10 @@
 using System;
 using schema.runtime;
-using schema.runtime.analyze;
-using schema.runtime.env;
 using schema.runtime.err;
-using schema.runtime.io;
 using schema.runtime.types;
 using genrap.ui.compLib.types; // for implicit /compLib/types
 using schema.runtime.datatypes;
 using java.lang;
-using schema.runtime.typesys.ser;
-using schema.runtime.typesys.serui;
-using schema.runtime.typesys;
 using java.util;
 
 namespace genrap.ui.compLib.types

@@ -3,7 +3,6 @@ namespace genrap.ui.compLib.types
 	
 	using DynamicEnvironment = schema.runtime.DynamicEnvironment;
 	using SchemaException = schema.runtime.err.SchemaException;
-	using TypeReprStr = schema.runtime.type.TypeReprStr;
 	using ImmObject = schema.runtime.datatypes.ImmObject;
 	using SSCmnTypes = seeshell.types;
 	using Err = ocean.common.Err;

@@ -9,7 +9,6 @@ using oracle.sql;
 
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using com.ms.vjsharp.io;
 using java.lang;
 using java.sql;
 using oracle.jdbc;

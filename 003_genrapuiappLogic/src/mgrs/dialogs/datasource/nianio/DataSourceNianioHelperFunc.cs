@@ -3,13 +3,6 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 	using System;
 	using com.ms.vjsharp.lang;
 	using ocean.common;
-	using ocean.nian.engine;
-	using ocean.ui.intf.dialogs;
-	using ocean.mcr.recorder.intf.events;
-	using ocean.mcr.recorder.types.evts;
-	using ocean.ui.engine;
-	using ocean.sharptranslate;
-	using ocean.sharptranslate.nian;
 	using genrap.config;
 	using genrap.ui.appLogic.intf.types;
 	using genrap.ui.appLogic.mgrs.helpers;

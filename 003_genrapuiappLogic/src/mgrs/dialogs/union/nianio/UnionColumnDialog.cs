@@ -12,7 +12,6 @@ using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.compLib.@base;
 using genrap.ui.compLib.types;
 using genrap.ui.framework;
-using genrap.ui.framework.events;
 using genrap.ui.framework.types;
 using genrap.ui.lang;
 using ocean.common;

@@ -1,6 +1,5 @@
 namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
     using System;
-    using com.ms.lang;
     using genrap.ui.appLogic.mgrs.prompting.types;
     
     

@@ -6,7 +6,6 @@ using genrap.odl.intf.types.erschema;
 using genrap.ufn.intf.types;
 using genrap.ui.appLogic.mgrs.prompting.types;
 using ocean.common;
-using ocean.odl.intf.types.schema;
 
 namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 {

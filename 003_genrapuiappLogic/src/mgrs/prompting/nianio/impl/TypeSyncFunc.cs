@@ -1,6 +1,4 @@
-using com.ms.vjsharp.awt;
 using ocean.common;
-using ocean.collection;
 using genrap.ui.appLogic.mgrs.prompting.types;
 using genrap.reportschema.document;
 namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl

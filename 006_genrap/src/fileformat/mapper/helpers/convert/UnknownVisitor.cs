@@ -1,5 +1,4 @@
 using System;
-using genrap.util.@string;
 using ocean.common;
 using genrap.fileformat.mapper.helpers.types;
 using genrap.fileformat.types.document;

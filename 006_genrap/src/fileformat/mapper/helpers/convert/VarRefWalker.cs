@@ -1,5 +1,4 @@
 using System;
-using genrap.util.@string;
 using ocean.common;
 using genrap.fileformat.types.document;
 using genrap.fileformat.types.expr;

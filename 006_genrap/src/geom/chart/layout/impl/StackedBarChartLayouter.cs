@@ -8,14 +8,11 @@ using genrap.geom.chart.intf.types.desc;
 using genrap.geom.chart.layout;
 using genrap.geom.chart.layout.impl.types;
 using genrap.geom.chart.types;
-using genrap.geom.chart.types.i18n;
 using genrap.reportschema.document;
-using genrap.reportschema.text;
 using genrap.reportschema;
 using genrap.reportschema.@base;
 
 using ocean.common;
-using ocean.runtime;
 
 using JavaRoot = com.ms.vjsharp.lang.ThreadRootImpl;
 

@@ -10,7 +10,6 @@ using genrap.geom.fontms;
 using genrap.reportschema.document;
 
 using ocean.common;
-using ocean.runtime;
 
 using JavaRoot = com.ms.vjsharp.lang.ThreadRootImpl;
 

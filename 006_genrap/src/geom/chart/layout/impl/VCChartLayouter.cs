@@ -3,7 +3,6 @@ using genrap.geom.chart.intf.types;
 using genrap.geom.chart.intf.types.desc;
 using genrap.geom.chart.layout.impl.types;
 using genrap.geom.chart.types;
-using genrap.images;
 using genrap.reportschema.@base;
 using genrap.reportschema.document;
 using ocean.common;

@@ -14,7 +14,6 @@ using genrap.reportschema.@base;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 using ocean.common;
-using ocean.types;
 
 namespace genrap.geom.converter.evdom.impl
 {

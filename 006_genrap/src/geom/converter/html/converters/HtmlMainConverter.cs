@@ -2,7 +2,6 @@ namespace genrap.geom.converter.html.converters {
     using System;
     using genrap.geom.converter.evdom.intf;
     using genrap.geom.converter.evdom.types;
-    using genrap.geom.converter.html.datatypes;
     using genrap.geom.converter.html.external;
     using genrap.geom.converter.html.helper;
     using genrap.geom.converter.html.types;

@@ -5,7 +5,6 @@ using genrap.geom.converter.html.external;
 using genrap.geom.converter.html.types;
 using genrap.reportschema.@base;
 using genrap.reportschema.document;
-using ocean.collection;
 using ocean.common;
 using Values = genrap.geom.converter.html.types.Values;
 

@@ -7,7 +7,6 @@ namespace genrap.htmlparser.parser.css.stylesheet {
   using genrap.htmlparser.parser.css.types;
   using genrap.htmlparser.resourcereader;
   using ocean.common;
-  using schema.runtime.datatypes;
   using System;
   /// <summary>
   /// Collects style rules from a parsed node tree: linked sheets and inline style blocks, filtered

@@ -7,7 +7,6 @@ using genrap.odl.helpers;
 using genrap.reportschema.document;
 using genrap.manip.impl.err;
 using ocean.common;
-using ocean.coll;
 using genrap.odl;
 
 namespace genrap.manip.impl.common.helpers

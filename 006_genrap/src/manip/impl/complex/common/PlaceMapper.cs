@@ -1,6 +1,5 @@
 using System;
 using genrap.reportschema;
-using genrap.reportschema.context;
 using genrap.reportschema.selAndPtrs;
 using genrap.manip.impl.helpers;
 using genrap.manip.impl.err;

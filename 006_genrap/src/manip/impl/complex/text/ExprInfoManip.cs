@@ -4,7 +4,6 @@ using genrap.manip.impl.common;
 using genrap.manip.impl.err;
 using genrap.manip.intf.types;
 using genrap.odl.intf.types.erschema;
-using genrap.odl.intf.types.proman;
 using genrap.reportschema;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;

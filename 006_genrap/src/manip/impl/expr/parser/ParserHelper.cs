@@ -3,7 +3,6 @@ using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;
-using genrap.odl.intf.types.queryset;
 using genrap.reportschema.document;
 using genrap.manip.impl.expr.common;
 using genrap.manip.impl.types;

@@ -7,16 +7,13 @@ namespace genrap.manip.impl.expr.parser
 	
 	using Manipulator = genrap.manip.Manipulator;
 	
-	using RpcRArray = genrap.manip.datacalc.RpcRArray;
 	using ErrorMessages = genrap.manip.impl.expr.common.ErrorMessages;
-	using Method = genrap.manip.impl.expr.types.Method;
 	using DatePartOption = genrap.manip.impl.types.DatePartOption;
 	using ValueExprOption = genrap.manip.impl.types.ValueExprOption;
 	using ValueExprsOption = genrap.manip.impl.types.ValueExprsOption;
 	using ValueExprWithPos = genrap.manip.impl.types.ValueExprWithPos;
 	using ValueExprsWithPos = genrap.manip.impl.types.ValueExprsWithPos;
 	
-	using ManipDatePartArgs = genrap.manip.intf.types.expr.ManipDatePartArgs;
 	using DatePart = genrap.odl.intf.types.datatypes.DatePart;
 	using TypedValue = genrap.odl.intf.types.datatypes.TypedValue;
 	using BinaryDataType = genrap.odl.intf.types.expr.BinaryDataType;
@@ -31,8 +28,6 @@ namespace genrap.manip.impl.expr.parser
 	using NaryValueExpr = genrap.odl.intf.types.expr.NaryValueExpr;
 	using UnaryExprKind = genrap.odl.intf.types.expr.UnaryExprKind;
 	using UnaryValueExpr = genrap.odl.intf.types.expr.UnaryValueExpr;
-	using UserException = genrap.ocean.exc.UserException;
-	using ValueType = genrap.schema.types.ValueType;
 	using genrap;
 
 	public class UnaryFunctionParser

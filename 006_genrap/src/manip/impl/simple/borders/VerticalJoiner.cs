@@ -1,15 +1,4 @@
 using System;
-using RefSharp;
-using com.ms.win32;
-using com.ms.dll;
-using com.ms.com;
-using com.ms.wfc.app;
-using com.ms.wfc.core;
-using com.ms.wfc.data;
-using com.ms.wfc.html;
-using com.ms.wfc.io;
-using com.ms.wfc.ui;
-using com.ms.wfc.util;
 using genrap.manip.impl.simple.borders;
 namespace genrap.manip.impl.simple.borders
 {

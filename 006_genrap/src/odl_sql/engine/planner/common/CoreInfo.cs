@@ -2,7 +2,6 @@ namespace genrap.odl_sql.engine.planner.common {
 using System;
 using ocean.common;
 using genrap.odl.intf;
-using genrap.odl.intf.impl;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl_sql.engine.planner.types;

@@ -2,12 +2,7 @@ namespace genrap.odl_sql.engine.planner.common {
 using System;
 using genrap.odl;
 using genrap.odl.intf;
-using genrap.odl.intf.impl;
 using genrap.odl.intf.types.expr;
-using genrap.odl.intf.rtypes;
-using genrap.odl.intf.rtypes.expr;
-using genrap.odl.engine;
-using genrap.odl_sql.engine.common;
 using genrap.odl_sql.engine.planner.types;
 using genrap.odl_sql.engine.planner.common;
 using LinkName = System.String;

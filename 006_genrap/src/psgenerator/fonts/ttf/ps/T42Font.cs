@@ -3,7 +3,6 @@ namespace genrap.psgenerator.fonts.ttf.ps
   using ocean.common;
   using genrap.psgenerator.fonts.intf;
   using genrap.pdfgenerator.utils;
-  using genrap.pdfgenerator.tttables;
   using genrap.pdfgenerator.resources;
     using java;
     using com.ms.vjsharp.cor;

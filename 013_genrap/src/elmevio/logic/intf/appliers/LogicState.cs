@@ -1,9 +1,7 @@
 namespace genrap.logic.intf.appliers
 {
 	using com.ms.vjsharp.lang;
-	using com.ms.vjsharp.vjdotnetimpl;
 	using schema.runtime.datatypes;
-	using schema.runtime.dispatch;
 	using schema.runtime.err;
 
 	/// <summary>

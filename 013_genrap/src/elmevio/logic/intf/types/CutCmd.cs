@@ -1,7 +1,6 @@
 //PROJECT RPM
 
 using System;
-using schema.runtime.ctx;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 

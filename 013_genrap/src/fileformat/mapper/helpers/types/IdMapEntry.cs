@@ -5,7 +5,6 @@ namespace genrap.fileformat.mapper.helpers.types
     using schema.runtime.types;
     using schema.runtime.err;
     using schema.runtime.datatypes;
-    using schema.runtime.accessors.types;
     using schema.runtime.accessors.traversers;
     using schema.runtime.accessors.constructors;
     using schema.runtime.@internal.datatypes;

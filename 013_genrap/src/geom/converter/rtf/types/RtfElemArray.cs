@@ -3,7 +3,6 @@ using ocean.common;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.@internal.cast;
 using com.ms.vjsharp.cor;
 using genrap.geom.converter.rtf;
 using genrap.geom.converter.rtf.types;

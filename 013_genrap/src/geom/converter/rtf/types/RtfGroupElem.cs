@@ -2,7 +2,6 @@ using System;
 using ocean.common;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.@internal.cast;
 using com.ms.vjsharp.cor;
 using genrap.geom.converter.rtf;
 using genrap.geom.converter.rtf.types;

@@ -1,19 +1,12 @@
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using genrap.reportschema.@base;
-using genrap.reportschema.box;
-using genrap.reportschema.report;
-using genrap.reportschema.report.elvisflow;
-using genrap.reportschema.report.elvisflow.table;
-using genrap.reportschema.report.elvisflow.text;
 using java.awt;
-using java.awt.geom;
 using java.io;
 using java.lang;
 using java.math;
 using java.util;
 using ocean.common;
-using ocean.tools.arraymagic;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 

@@ -1,11 +1,9 @@
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using java.awt.geom;
 using java.io;
 using java.lang;
 using java.math;
 using java.util;
-using ocean.tools.arraymagic;
 using schema.runtime.err;
 
 namespace genrap.geom.converter.rtfimport.types {

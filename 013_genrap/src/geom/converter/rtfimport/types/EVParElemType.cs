@@ -1,5 +1,4 @@
 using System;
-using com.ms.lang;
 
 namespace genrap.geom.converter.rtfimport.types {
     /// <summary>

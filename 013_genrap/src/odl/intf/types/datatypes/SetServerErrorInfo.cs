@@ -1,7 +1,6 @@
 using System;
 using schema.runtime;
 using schema.runtime.err;
-using schema.runtime.vj.datatypes;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
 using genrap.odl.intf.types;

@@ -1,7 +1,6 @@
 using System;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.cor;
-using com.ms.dll;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
 namespace genrap.odl.intf.types.erschema {

@@ -1,11 +1,9 @@
 using System;
 using System.Xml.Serialization;
-using com.ms.vsjlib;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
-using com.ms.vjsharp.upd;
 using java.lang;
 using java.util;
 using java.io;

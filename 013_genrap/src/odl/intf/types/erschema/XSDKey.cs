@@ -1,6 +1,5 @@
 namespace genrap.odl.intf.types.erschema {
     using System;
-    using genrap.odl.intf.types.identifiers;
     using java.lang;
     using ocean.common;
     using schema.runtime.datatypes;

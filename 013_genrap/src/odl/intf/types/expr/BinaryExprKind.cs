@@ -1,5 +1,4 @@
 using System;
-using com.ms.@internal;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using ocean.common;

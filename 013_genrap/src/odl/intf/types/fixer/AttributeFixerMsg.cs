@@ -7,8 +7,6 @@ namespace genrap.odl.intf.types.fixer
 
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using schema.runtime.utils;
-	using schema.runtime.co;
 
 	using java.lang;
 

@@ -7,10 +7,7 @@ namespace genrap.odl.intf.types.fixer
 
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using schema.runtime.utils;
-	using schema.runtime.co;
 
-	using genrap.odl.intf.types.table;
 
 	using java.lang;
 

@@ -5,7 +5,6 @@ using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using schema.runtime.utils;
 using schema.runtime.@internal;
 using schema.runtime.@internal.datatypes;
 

@@ -4,19 +4,11 @@ namespace genrap.odl.intf.types.misc {
 */
 using System;
 
-using datatypes_ImmObject = schema.runtime.datatypes.ImmObject;
-using ImmArray_Abstr = schema.runtime.datatypes.ImmArray_Abstr;
 using SchemaException = schema.runtime.err.SchemaException;
 using ObjectArray = schema.runtime.@internal.datatypes.ObjectArray;
-using ImmIteratorImpl_Abstr = schema.runtime.iterator.ImmIteratorImpl_Abstr;
-using ImmArray = schema.runtime.datatypes.ImmArray;
 using Err = ocean.common.Err;
-using MutableArray = schema.runtime.datatypes.MutableArray;
 using SchemaRuntime = schema.runtime.SchemaRuntime;
 using RTConst = schema.runtime.RTConst;
-using ObjectUtils = schema.runtime.interop.ObjectUtils;
-using PersQueue = schema.runtime.persistent.PersQueue;
-using PersQueueUtils = schema.runtime.persistent.PersQueueUtils;
 using StringBuffer = java.lang.StringBuffer;
 using StringImpl = com.ms.vjsharp.lang.StringImpl;
 using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;

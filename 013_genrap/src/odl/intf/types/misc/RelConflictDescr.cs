@@ -4,14 +4,10 @@ namespace genrap.odl.intf.types.misc {
 */
 using System;
 
-using datatypes_ImmObject = schema.runtime.datatypes.ImmObject;
 using SchemaException = schema.runtime.err.SchemaException;
 using Err = ocean.common.Err;
 using SchemaRuntime = schema.runtime.SchemaRuntime;
 using RTConst = schema.runtime.RTConst;
-using ObjectUtils = schema.runtime.interop.ObjectUtils;
-using PersQueue = schema.runtime.persistent.PersQueue;
-using PersQueueUtils = schema.runtime.persistent.PersQueueUtils;
 using StringBuffer = java.lang.StringBuffer;
 using StringImpl = com.ms.vjsharp.lang.StringImpl;
 using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;

@@ -10,8 +10,6 @@ namespace genrap.odl_sql.engine.planner.types
 	using com.ms.vjsharp.cor;
 	
 	using genrap.odl.intf.types.datatypes;
-	using ocean.@base;
-	using ocean.@base.meta;
 	using schema.runtime.err;
 	using schema.runtime.@internal.datatypes;
 

@@ -8,7 +8,6 @@ namespace genrap.odl_sql.engine.planner.types
 	using com.ms.vjsharp.cor;
 	
 	using genrap.odl.intf.types.datatypes;
-	using ocean.@base;
 	using ocean.common;
 	using schema.runtime.err;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Text;
-using schema.runtime.cls;
 using schema.runtime.err;
-using schema.runtime.intf.tools;
 using schema.runtime.@internal.datatypes;
 
 

@@ -3,21 +3,14 @@ using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;
-using schema.runtime.bytestream;
 using schema.runtime.err;
 using schema.runtime;
-using schema.runtime.annots;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.@internal.bytestream;
 using java.lang;
 using java.util;
 using java.io;
 
-using ocean.types;
 using ocean.common;
-using ocean.runtime;
-using ocean.services.common;
-using ocean.events;
 
 namespace seeshell.list.intf.types {
 /// <summary>

@@ -1,5 +1,4 @@
 using seeshell.types;
-using schema.runtime.allocation;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.datatypes;

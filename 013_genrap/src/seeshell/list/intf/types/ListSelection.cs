@@ -1,5 +1,4 @@
 using System;
-using schema.runtime.allocation;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.datatypes;

@@ -1,4 +1,3 @@
-using schema.runtime.allocation;
 using schema.runtime.err;
 using schema.runtime.datatypes;
 using com.ms.vjsharp.cor;

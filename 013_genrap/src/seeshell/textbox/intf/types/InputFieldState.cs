@@ -2,7 +2,6 @@ using java.lang;
 using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using schema.runtime.@internal.functions;
 using schema.runtime.@internal.datatypes;
 using com.ms.vjsharp.cor;
 namespace seeshell.textbox.intf.types {

@@ -3,7 +3,6 @@ using java.lang;
 using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using schema.runtime.@internal.functions;
 using schema.runtime.@internal.datatypes;
 using com.ms.vjsharp.cor;
 using ocean.common;

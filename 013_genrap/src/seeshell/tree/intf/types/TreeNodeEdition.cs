@@ -1,11 +1,7 @@
 using schema.runtime;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.str;
-using schema.runtime.io;
-using schema.runtime.jsn;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.m2o;
 
 
 namespace seeshell.tree.intf.types{

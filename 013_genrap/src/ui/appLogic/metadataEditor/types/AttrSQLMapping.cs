@@ -3,32 +3,12 @@ using java.lang;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using hydra.runtime;
-using sc.common;
-using schema.runtime.checks;
 using com.ms.vjsharp.cor;
 using genrap.ui.appLogic.dialog.types;
 using genrap.odl.intf.types.erschema;
 using com.ms.vjsharp.lang;
-using genrap.ui.appLogic.catalog.types;
-using genrap.ui.appLogic.treeBinding.types;
 using ocean.common;
-using genrap.odl.intf.types.change;
 using genrap.odl.intf.types.expr;
-using genrap.odl.intf.types.value;
-using genrap.odl.intf.types.@object;
-using genrap.odl.intf.types.update;
-using schema.ui.treeedit;
-using ui.appLogic.treeBinding.types;
-using genrap.odl.intf.types.erview;
-using genrap.odl.intf.types.schema;
-using genrap.odl.intf.types.search;
-using genrap.odl.intf.types.view;
-using genrap.ui.odl.intf;
-using genrap.odl.intf.types.attrsel;
-using genrap.intf.scientia;
-using genrap.odl.intf.types.token;
-using genrap.odl.intf.types.errhandling;
 namespace genrap.ui.appLogic.metadataEditor.types {
     
     

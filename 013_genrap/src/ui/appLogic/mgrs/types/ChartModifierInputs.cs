@@ -2,11 +2,6 @@ using genrap.ui.appLogic.dialog.types;
 using genrap.reportschema.document;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using schema.runtime.datatypes.primitives;
-using schema.runtime.datatypes.pair;
-using schema.runtime.datatypes.array;
-using schema.runtime.datatypes.set;
-using schema.runtime.datatypes.map;
 using ocean.common;
 using java.lang;
 namespace genrap.ui.appLogic.mgrs.types

@@ -3,11 +3,6 @@ using genrap.reportschema.document;
 using genrap.logic.intf.types;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using schema.runtime.datatypes.primitives;
-using schema.runtime.datatypes.pair;
-using schema.runtime.datatypes.array;
-using schema.runtime.datatypes.set;
-using schema.runtime.datatypes.map;
 using ocean.common;
 using java.lang;
 namespace genrap.ui.appLogic.mgrs.types

@@ -1,28 +1,8 @@
 namespace genrap.ui.appLogic.mgrs.types {
-using WList = ocean.adt.WList;
-using LList = ocean.adt.LList;
-using GList = ocean.adt.GList;
-using MList = ocean.adt.MList;
-using WSet = ocean.adt.WSet;
-using LSet = ocean.adt.LSet;
-using GSet = ocean.adt.GSet;
-using MSet = ocean.adt.MSet;
-using WDict = ocean.adt.WDict;
-using LDict = ocean.adt.LDict;
-using GDict = ocean.adt.GDict;
-using MDict = ocean.adt.MDict;
-using WMapping = ocean.adt.WMapping;
-using LMapping = ocean.adt.LMapping;
-using GMapping = ocean.adt.GMapping;
-using MMapping = ocean.adt.MMapping;
 using ocean;
 using java = java;
-using iheaj = iheaj;
 using schema = schema;
 using ocean = ocean;
-using ocean_client = ocean_client;
-using ocean_mgrs = ocean_mgrs;
-using ocean_server = ocean_server;
 
 using com.ms.vjsharp.lang;
 

@@ -1,18 +1,8 @@
 using System;
 using schema.runtime;
-using schema.runtime.objects;
-using schema.runtime.vdm;
-using schema.runtime.log;
-using schema.runtime.trg;
 using schema.runtime.datatypes;
-using schema.runtime.databases;
-using schema.runtime.exceptions;
-using schema.runtime.rdbms;
-using schema.runtime.rl;
 using schema.runtime.err;
-using ocean.fi;
 using genrap;
-using ocean.rmi;
 
 namespace genrap.ui.appLogic.mgrs.types
 {

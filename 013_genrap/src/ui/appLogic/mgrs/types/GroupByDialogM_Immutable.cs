@@ -131,9 +131,6 @@ namespace genrap.ui.appLogic.mgrs.types
     using genrap.logic.intf.appliers;
     using genrap.logic.intf.types;
     using genrap.odl.intf.types.expr;
-    using genrap.ui.appLogic.mgrs.appliers;
-    using genrap.ui.easycif.appliers;
-    using genrap.ui.logic.appliers;
 
     using ocean.common;
 
@@ -268,9 +265,6 @@ namespace genrap.ui.appLogic.mgrs.types
     using genrap.logic.intf.appliers;
     using genrap.logic.intf.types;
     using genrap.odl.intf.types.expr;
-    using genrap.ui.appLogic.mgrs.appliers;
-    using genrap.ui.easycif.appliers;
-    using genrap.ui.logic.appliers;
 
     using ocean.common;
 
@@ -402,9 +396,6 @@ namespace genrap.ui.appLogic.mgrs.types
     using genrap.logic.intf.appliers;
     using genrap.logic.intf.types;
     using genrap.odl.intf.types.expr;
-    using genrap.ui.appLogic.mgrs.appliers;
-    using genrap.ui.easycif.appliers;
-    using genrap.ui.logic.appliers;
 
     using ocean.common;
 
@@ -488,9 +479,6 @@ namespace genrap.ui.appLogic.mgrs.types
     using genrap.logic.intf.appliers;
     using genrap.logic.intf.types;
     using genrap.odl.intf.types.expr;
-    using genrap.ui.appLogic.mgrs.appliers;
-    using genrap.ui.easycif.appliers;
-    using genrap.ui.logic.appliers;
 
     using ocean.common;
 
@@ -622,9 +610,6 @@ namespace genrap.ui.appLogic.mgrs.types
     using genrap.logic.intf.appliers;
     using genrap.logic.intf.types;
     using genrap.odl.intf.types.expr;
-    using genrap.ui.appLogic.mgrs.appliers;
-    using genrap.ui.easycif.appliers;
-    using genrap.ui.logic.appliers;
 
     using ocean.common;
 
@@ -759,9 +744,6 @@ namespace genrap.ui.appLogic.mgrs.types
     using genrap.logic.intf.appliers;
     using genrap.logic.intf.types;
     using genrap.odl.intf.types.expr;
-    using genrap.ui.appLogic.mgrs.appliers;
-    using genrap.ui.easycif.appliers;
-    using genrap.ui.logic.appliers;
 
     using ocean.common;
 
@@ -896,9 +878,6 @@ namespace genrap.ui.appLogic.mgrs.types
     using genrap.logic.intf.appliers;
     using genrap.logic.intf.types;
     using genrap.odl.intf.types.expr;
-    using genrap.ui.appLogic.mgrs.appliers;
-    using genrap.ui.easycif.appliers;
-    using genrap.ui.logic.appliers;
 
     using ocean.common;
 

@@ -1,8 +1,6 @@
 namespace genrap.ui.appLogic.mgrs.types {
 	using System;
 	using schema.runtime.datatypes;
-	using core.runtime.datatypes;
-	using core.runtime.datatypes.collection;
 	using schema.runtime.err;
 	using genrap.odl.intf.types.erschema;
 

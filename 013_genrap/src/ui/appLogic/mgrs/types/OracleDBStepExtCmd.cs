@@ -3,10 +3,6 @@ using System;
 
 using schema.runtime.err;
 
-using ocean.data;
-using ocean.data.parser;
-using ocean.data.parser.json;
-using ocean.exec;
 using ocean.common;
 
 using genrap;
@@ -16,7 +12,6 @@ using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;
 
 using genrap.config;
-using genrap.authProxy;
 
 
 /// <summary>

@@ -1,17 +1,10 @@
 using System;
 using schema.runtime.err;
-using schema.storage;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
-using com.ms.vjsharp.io;
 using com.ms.vjsharp;
-using com.ms.vjsharp.reflect;
-using schema.runtime.transaction;
-using schema.runtime.reflect;
 using schema.runtime.datatypes;
-using schema.runtime.util;
 using schema.runtime;
-using schema.runtime.storage;
 
 namespace genrap.ui.appLogic.mgrs.types {
 

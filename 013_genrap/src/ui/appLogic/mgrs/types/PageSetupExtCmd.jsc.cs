@@ -3,7 +3,6 @@ using com.ms.vjsharp.cor;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.wrappers;
 
 namespace genrap.ui.appLogic.mgrs.types
 {

@@ -10,7 +10,6 @@ using schema.runtime.err;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;
 using schema.runtime.types;
-using schema.runtime.types.orightml;
 using com.ms.vjsharp;
 using schema.runtime.@internal;
 using java.lang;

@@ -2,15 +2,10 @@ namespace genrap.ui.appLogic.mgrs.types
 {
 	using System;
 	using ocean.common;
-	using ocean.common.util;
 	using schema.runtime;
-	using schema.runtime.adapter;
 	using schema.runtime.err;
-	using schema.runtime.@internal.compare;
 	using schema.runtime.datatypes;
 	using schema.runtime.types;
-	using schema.runtime.types.switcher;
-	using schema.runtime.validator;
 	using java.io;
 	using java.util;
 

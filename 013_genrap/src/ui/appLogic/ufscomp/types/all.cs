@@ -4,20 +4,14 @@ using System.Text;
 
 using schema;
 using schema.runtime.@internal;
-using schema.runtime.@internal.rttools;
-using schema.runtime.@internal.meta;
 using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 
 using ocean;
-using ocean.meta;
-using ocean.meta.rttools;
 using ocean.common;
 
 using genrap;
-using genrap.meta;
-using genrap.meta.rttools;
 
 using genrap.ui.appLogic.ufscomp.types;
 

@@ -2,20 +2,13 @@
 namespace genrap.ui.host.@base.xml
 {
 	using System;
-    using com.ms.win32;
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.cor;
 	using java.lang;
-	using genrap.odl.types.tlv;
-	using genrap.odl.types.tlv.format;
 	using ocean.common;
 	using schema.runtime.err;
-	using schema.runtime.util;
 	using schema.runtime.datatypes;
-	using schema.runtime.format;
-	using schema.runtime.format.json;
 	using schema.runtime.@internal.datatypes;
-	using schema.runtime.file;
 	
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SaxEndElementCmd : ImmObject

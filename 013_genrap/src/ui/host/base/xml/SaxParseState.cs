@@ -1,5 +1,4 @@
 using System;
-using common.util;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.erschema;
 using schema.runtime.datatypes;

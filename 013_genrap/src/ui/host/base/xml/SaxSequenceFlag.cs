@@ -1,4 +1,3 @@
-using common.util;
 using ocean.common;
 using schema.runtime.datatypes;
 using schema.runtime.err;

@@ -1,5 +1,4 @@
 using System;
-using common.util;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 namespace genrap.ui.host.@base.xml

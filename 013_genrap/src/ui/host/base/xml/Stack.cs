@@ -1,5 +1,4 @@
 using System;
-using common.util;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.datatypes;
 using schema.runtime.err;

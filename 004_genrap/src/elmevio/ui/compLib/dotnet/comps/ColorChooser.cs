@@ -8,7 +8,6 @@ namespace genrap.ui.compLib.dotnet.comps
     using genrap.logic.intf;
     using genrap.ui.compLib.@base;
 	using genrap.ui.compLib.dotnet;
-	using genrap.ui.compLib.@base.colors;
 	using genrap.ui.compLib.@base.comps.colorChooser.factory;
 	using genrap.ui.compLib.@base.comps.colorChooser.intf;
 	using genrap.ui.compLib.dotnet.helpers;

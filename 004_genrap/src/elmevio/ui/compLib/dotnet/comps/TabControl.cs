@@ -3,7 +3,6 @@ using genrap.ui.compLib.@base;
 using ocean.models;
 using genrap.ui.framework;
 using genrap.ui.framework.types;
-using ocean.models.types;
 using ocean.common;
 using ocean.delegates;
 using genrap.ui.compLib.types;

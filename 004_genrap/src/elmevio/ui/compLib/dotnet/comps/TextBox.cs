@@ -5,7 +5,6 @@ using genrap.ui.framework;
 using ocean.common;
 using ocean.delegates;
 using System.Windows.Forms;
-using ocean.models.types;
 using java.lang;
 using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.compLib.@base;

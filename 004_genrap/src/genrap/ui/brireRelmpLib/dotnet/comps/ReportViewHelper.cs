@@ -1,7 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using m2.core.api;
-using m2.log.api;
 using ocean.common;
 using genrap.logic.intf.types;
 

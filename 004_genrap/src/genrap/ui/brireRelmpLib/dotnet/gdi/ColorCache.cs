@@ -1,6 +1,4 @@
 using System;
-using zalvoza.ocean.gdi;
-using m2.core.api;
 using System.Globalization;
 using ocean.common;
 using static ocean.common.Err;

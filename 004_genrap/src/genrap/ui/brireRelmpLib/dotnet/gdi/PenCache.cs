@@ -1,7 +1,5 @@
 using System;
-using zalvoza.ocean.gdi;
 using System.Collections;
-using m2.core.api;
 using genrap.renderschema;
 using System.Collections.Specialized;
 using ocean.common;

@@ -2,7 +2,6 @@ using java.lang;
 using genrap.logic.intf;
 using genrap.logic.intf.types;
 using schema.runtime;
-using schema.common;
 using genrap.ui.brireRelmpLib.@base;
 using genrap.ui.brireRelmpLib.types;
 using genrap.ui.brireRelmpLib.dotnet.comps;

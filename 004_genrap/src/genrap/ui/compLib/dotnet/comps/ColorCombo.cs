@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ocean.common;
 using ocean.models;
 using ocean.delegates;
-using ocean.java;
 using genrap.lang.helpers;
 using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.framework;

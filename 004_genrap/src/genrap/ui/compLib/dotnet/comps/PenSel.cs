@@ -7,14 +7,12 @@ using ocean.delegates;
 using ocean.models;
 using global::seeshell.list.intf;
 using global::seeshell.types;
-using genrap.logic.core;
 using genrap.logic.intf;
 using genrap.ui.compLib.@base;
 using genrap.ui.compLib.types;
 using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.compLib.dotnet.seeshell.wrappers;
 using genrap.ui.framework;
-using genrap.ui.framework.traceWin;
 using scrollBarType = System.Int32;
 using genrap.ui.framework.types;
 

@@ -9,7 +9,6 @@ using genrap.ui.framework.types;
 using ocean.delegates;
 using ocean.models;
 using genrap.ui.compLib.dotnet.helpers;
-using genrap.ui.framework.enums;
 using ocean.common;
 using schema.runtime.datatypes;
 using Image = genrap.ui.framework.types.Image;

@@ -1,32 +1,10 @@
 using System;
 using Dalnerix.Common.Collections.XmlCollections;
-using Dalnerix.Common.Collections.XmlCollectionsExtensions;
-using Dalnerix.Common.Diagnostics;
-using Dalnerix.Common.Extensions;
-using Dalnerix.Common.Serialization;
-using Dalnerix.Common.Serialization.Extensions;
-using Dalnerix.Genrap.Core;
 using genrap.geom.common;
-using Dalnerix.Genrap.Kernel.Geom.DataTypes;
 using Dalnerix.Genrap.Kernel.Geom.GeomDoc;
 using Dalnerix.Genrap.Kernel.Geom.Halfway.RDom;
-using Dalnerix.Genrap.Kernel.Geom.Halfway.RDom.Objects;
-using Dalnerix.Genrap.Kernel.Geom.Intf.Cache;
-using Dalnerix.Genrap.Kernel.Geom.Intf.StaticData;
 using genrap.geom.intf.types;
-using Dalnerix.Genrap.Kernel.Geom.Layout.CellsGenerator;
 using genrap.geom.layout.typeset;
-using Dalnerix.Genrap.Kernel.Geom.Objects;
-using Dalnerix.Genrap.Kernel.Geom.Stuff;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.DataAccess.Defaults;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.Objects.Docs;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.Parameters.Enums;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.Parameters.ObjectValues;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.Parameters.Values;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.ReportSchema;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.SelAndPtrs;
-using Dalnerix.Genrap.Kernel.Geom.Templates.Intf.Objects;
-using Dalnerix.Genrap.Kernel.Geom.Types;
 
 
 

@@ -1,4 +1,3 @@
-using genrap.stdcorext;
 
 using genrap.reportschema;
 using genrap.reportschema.@base;

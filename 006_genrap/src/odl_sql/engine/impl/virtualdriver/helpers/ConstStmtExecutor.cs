@@ -5,7 +5,6 @@ using genrap.odl_sql.engine;
 using genrap.odl_sql.engine.impl.virtualdriver.types;
 using genrap.odl_sql.engine.impl.virtualdriver.exception;
 using genrap.odl_sql.ext.cachedimpl.types;
-using genrap.odl_sql.ext.drivers;
 using genrap.odl_sql.sql.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl_sql.engine.impl.virtualdriver.helpers;

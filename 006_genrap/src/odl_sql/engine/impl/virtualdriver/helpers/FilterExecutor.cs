@@ -1,7 +1,6 @@
 using genrap;
 using ocean.common;
 using genrap.odl_sql.engine.impl.virtualdriver.types;
-using genrap.odl_sql.ext.drivers;
 using genrap.odl_sql.sql.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl_sql.engine.impl.virtualdriver.exception;

@@ -1,6 +1,5 @@
 using System;
 using ocean.common;
-using genrap.odl.intf.@base;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl_sql.engine.impl.virtualdriver.exception;
 using genrap.odl_sql.engine.impl.virtualdriver.types;

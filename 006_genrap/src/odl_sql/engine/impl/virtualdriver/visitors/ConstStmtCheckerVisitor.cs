@@ -2,7 +2,6 @@ using System;
 using genrap.odl_sql.sql.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl_sql.engine.impl.virtualdriver.types;
-using ocean.lang;
 
 namespace genrap.odl_sql.engine.impl.virtualdriver.visitors
 {

@@ -1,5 +1,4 @@
 using System;
-using ocean.lang;
 using genrap.odl_sql.sql.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl_sql.engine.impl.virtualdriver.types;

@@ -3,7 +3,6 @@ using System.Text.RegularExpressions;
 using genrap.odl_sql.sql.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl_sql.engine.impl.virtualdriver.types;
-using ocean.lang;
 using ocean.common;
 using genrap.odl;
 using genrap.odl_sql.sql;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
-using org.apache.poi.hssf.record;
 using org.apache.poi.hssf.usermodel;
 using org.apache.poi.hssf.util;
 using genrap.convertschema;

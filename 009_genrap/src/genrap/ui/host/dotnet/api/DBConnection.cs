@@ -16,7 +16,6 @@ namespace genrap.ui.host.dotnet.api
     using genrap.ui.lang;
     using genrap.ui.host.converter.xls;
     using genrap.ui.host.dotnet.clipboard;
-    using genrap.ui.appLogic.main.title;
     using genrap.ui.appLogic.main;
     using genrap.ui.appLogic.dialogs;
     using ocean.models;
@@ -27,7 +26,6 @@ namespace genrap.ui.host.dotnet.api
     using genrap.odl_sql.sql.types;
     using genrap.odl.intf.types;
     using genrap.ui.appLogic.intf;
-    using genrap.ui.appLogic.@params.intf;
     using genrap.ui.appLogic.appargs.types;
     using genrap.ui.framework;
     using genrap.ui.host.resources;
@@ -36,52 +34,30 @@ namespace genrap.ui.host.dotnet.api
     using genrap.ui.compLib.@base;
     using genrap.renderschema;
     using genrap.pdfgenerator.elements;
-    using genrap.ui.host.dotnet.cust;
-    using genrap.ui.host.dotnet.sqldriver.multi;
     using genrap.ui.host.dotnet.sqldriver.mssql;
     using genrap.ui.host.@base.sqldriver.jdbc.oracle;
     using genrap.ui.host.dotnet.sqldriver.db2;
     using genrap.config.ui.types;
-    using genrap.ui.host.resources.impl;
     using File = java.io.File;
     using genrap.odl.intf.types.query;
     using genrap.odl.intf.types.datatypes;
     using ocean.common;
-    using genrap.ui.framework.render;
     using genrap.ui.host.@base.images;
     using genrap.odl_sql;
-    using genrap.odl.intf.types.change;
     using genrap.logic.intf;
     using genrap.ui.appLogic.api;
-    using genrap.ui.appLogic.main.toolbars;
-    using genrap.ui.appLogic.@params.intf.format;
     using System.IO;
-    using genrap.ui.appLogic.intf.repository;
     using genrap.config.ui;
-    using genrap.odl.intf.types.permission;
     using genrap.ui.appLogic.appargs;
     using genrap.ui.compLib.dotnet.intf;
-    using genrap.ui.appLogic.title;
     using System.Windows.Forms;
     using genrap.lang;
-    using genrap.config.runtime;
-    using genrap.ui.framework.widgets;
-    using genrap.ui.appLogic.deprecatedPrint;
     using genrap.ui.brireRelmpLib.types;
     using genrap.ui.appLogic.intf.types;
-    using genrap.ui.appLogic.dialogs.menu;
     using genrap.ui.appLogic.mgrs;
-    using ocean.common.types;
-    using genrap.ui.appLogic.main.toolbars.images;
     using genrap.ui.brireRelmpLib.@base.regex;
     using genrap.ui.brireRelmpLib.dotnet.regex;
-    using genrap.lan_packer.lang;
-    using genrap.config.xml;
-    using genrap.portal.cache;
-    using genrap.ui.appLogic.main.loader;
-    using genrap.ui.appLogic.main.caching;
     using genrap.ui.appLogic.api.impl;
-    using genrap.ui.appLogic.main.@params;
 
 
     /// <summary>

@@ -21,15 +21,12 @@ namespace genrap.ui.host.dotnet.api
     using genrap.ui.appLogic.intf.converter;
     using genrap.ui.appLogic.appargs.types;
     using genrap.ui.framework;
-    using genrap.ui.host.resources.impl;
     using genrap.ui.appLogic.fmtr;
     using genrap.ui.host.dotnet.fmtr;
     using genrap.ui.compLib.@base;
     using genrap.ui.host.@base.images;
     using genrap.ui.brireRelmpLib.@base.regex;
     using genrap.ui.brireRelmpLib.dotnet.regex;
-    using genrap.ui.host.dotnet.sqldriver.multi;
-    using genrap.ui.appLogic.main.@params;
     using System;
     using ocean.common;
     using ocean.models;

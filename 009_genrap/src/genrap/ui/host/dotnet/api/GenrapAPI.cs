@@ -1,28 +1,21 @@
 using genrap.lang;
 using genrap.ui.lang;
-using ocean.common.types;
 namespace genrap.ui.host.dotnet.api
 {
     using genrap.odl.intf;
     using genrap.renderschema;
     using genrap.ui.appLogic.fmtr;
     using genrap.ui.framework;
-    using genrap.ui.framework.render;
     using genrap.ui.host.dotnet.fmtr;
     using genrap.ui.host.dotnet.intf;
     using genrap.ui.host.dotnet.sqldriver;
     using genrap.pdfgenerator.elements;
     using java.lang;
-    using genrap.config.runtime;
     using genrap.config.ui.types;
-    using genrap.config.@ref;
-    using genrap.ui.appLogic.intf.repository;
     using genrap.ui.appLogic.systempaths;
     using genrap.ui.host.@base.sqldriver.jdbc.oracle;
-    using genrap.ui.host.dotnet.cust;
     using genrap.ui.host.dotnet.sqldriver.multi;
     using genrap.ui.host.resources;
-    using genrap.ui.host.resources.impl;
     using genrap.ui.compLib.@base;
     using System.Windows.Forms;
     using genrap.ui.brireRelmpLib.@base;

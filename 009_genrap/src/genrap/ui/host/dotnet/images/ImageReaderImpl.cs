@@ -14,7 +14,6 @@ using genrap.ui.compLib.types;
 using ocean.common;
 using schema.runtime;
 using schema.runtime.datatypes;
-using schema.runtime.basis;
 
 using genrap.reportschema;
 using genrap.reportschema.document;

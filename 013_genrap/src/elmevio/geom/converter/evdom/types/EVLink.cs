@@ -4,7 +4,6 @@ using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using ocean.common;
 using genrap.reportschema.@base;
-using genrap.reportschema.@event;
 
 
 namespace genrap.geom.converter.evdom.types

@@ -3,7 +3,6 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
 using ocean.common;
-using genrap.reportschema.@event;
 
 
 namespace genrap.geom.converter.evdom.types

@@ -3,11 +3,9 @@ namespace genrap.geom.intf.cache.layout.types
 using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using com.ms.lang;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
-using schema.runtime.proper;
 using java.util;
 using java.lang;
 

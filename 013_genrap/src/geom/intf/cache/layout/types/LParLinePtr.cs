@@ -1,6 +1,5 @@
 using genrap.reportschema;
 using ocean.common;
-using ocean.intf.util.types;
 using schema.runtime.datatypes;
 
 

@@ -1,9 +1,4 @@
-using Format = schema.runtime.util.Format;
-using HtmlUtil = schema.runtime.util.HtmlUtil;
-using IO = schema.runtime.util.IO;
-using Mime = schema.runtime.util.Mime;
 using SchemaException = schema.runtime.err.SchemaException;
-using StringUtil = schema.runtime.util.StringUtil;
 
 namespace genrap.htmlparser.parser.css.intf.types {
     /// <summary>

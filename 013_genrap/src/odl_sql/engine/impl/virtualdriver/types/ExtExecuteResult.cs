@@ -3,9 +3,7 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using java.lang;
 using java.util;
-using schema.runtime.@internal.api;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.tools;
 namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 	/// <summary>
 	/// Immutable wrapper adding a crossCut flag to an ExecuteRes; res is never null when built

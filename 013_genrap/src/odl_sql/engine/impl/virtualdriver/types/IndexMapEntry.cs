@@ -3,9 +3,7 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using java.lang;
 using java.util;
-using schema.runtime.@internal.api;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.tools;
 namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 	/// <summary>
 	/// Immutable pairing of a left and a right column name with a checkNull flag; the names are

@@ -4,20 +4,13 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 	using ocean.common;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using schema.runtime.expr;
-	using schema.runtime.modelApi;
-	using schema.runtime.modelBin;
-	using schema.runtime.modelDef;
-	using schema.runtime.persist;
 	using schema.runtime.@internal.datatypes;
-	using schema.runtime.@internal.template;
 	using System;
 
 	using Class = java.lang.Class;
 	using IllegalAccessException = java.lang.IllegalAccessException;
 	using Integer = java.lang.Integer;
 	using IllegalArgumentException = java.lang.IllegalArgumentException;
-	using IndentWriter = ocean.util.IndentWriter;
 	using PrintWriter = java.io.PrintWriter;
 	using StringBuffer = java.lang.StringBuffer;
 	using JavaFlags = com.ms.vjsharp.cor.JavaFlags;

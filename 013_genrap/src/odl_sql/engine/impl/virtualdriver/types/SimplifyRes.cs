@@ -1,35 +1,9 @@
-using odl.intf.impl;
-using intf.agroot.strings;
-using schema.runtime.buildin;
-using schema.runtime.types.datatypes;
-using genrap.types.stdtypelib.genparts;
-using genrap.types.stdtypelib;
-using genrap.builder.localtypes;
-using intf.impl.ssql.crt;
-using intf.agroot.trace;
-using inf.collections.intf.impl;
 using schema.runtime.err;
-using intf.agroot.ocean.trace;
-using inf.text.error.impl;
-using genrap.odl_sql.sql.utils;
-using genrap.odl_sql.sql.db;
 using genrap.odl_sql.sql.types;
-using ocean.common.msg;
-using genrap.odl_sql.sql.ast;
-using intf.agroot.default_project;
-using genrap.txieditgraph.ast;
-using genrap.builder.translate.absxtr.log;
-using intf.agroot.types;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
-using genrap.odl_sql.sql.types.industry;
-using genrap.odl.intf.types.variantromance;
-using inf.text.error;
-using odl.intf.impl.astproperties;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types;
-using schema.runtime.@internal.avltree;
-using intf.agroot.unpack;
 
 namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 /// <summary>

@@ -6,10 +6,8 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime;
 using schema.runtime.err;
-using schema.runtime.func;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.datatypes;
-using schema.runtime.stateful;
 using ocean.common;
 
 namespace genrap.ui.appLogic.mgrs.backgrounds.types

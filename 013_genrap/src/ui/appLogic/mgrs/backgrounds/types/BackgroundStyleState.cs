@@ -4,11 +4,8 @@ using java.lang;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime;
-using schema.runtime.func;
 using schema.runtime.err;
-using schema.runtime.util;
 using schema.runtime.datatypes;
-using schema.runtime.stateful;
 
 namespace genrap.ui.appLogic.mgrs.backgrounds.types
 {

@@ -1,7 +1,6 @@
 namespace genrap.ui.appLogic.mgrs.prompting.types
 {
 	using com.ms.vjsharp.lang;
-	using com.ms.vjsharp.lang.texts;
 	using java.lang;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;

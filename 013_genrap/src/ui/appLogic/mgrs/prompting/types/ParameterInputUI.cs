@@ -1,5 +1,4 @@
 using com.ms.vjsharp.lang;
-using com.ms.vjsharp.vm;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
 

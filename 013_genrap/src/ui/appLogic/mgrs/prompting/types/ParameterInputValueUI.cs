@@ -1,6 +1,5 @@
 using System;
 using com.ms.vjsharp.lang;
-using com.ms.vjsharp.vm;
 using genrap.reportschema.document;
 using ocean.common;
 using schema.runtime.err;

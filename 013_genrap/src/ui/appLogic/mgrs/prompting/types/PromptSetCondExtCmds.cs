@@ -6,7 +6,6 @@ using schema.runtime;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
-using schema.runtime.util;
 using ocean.common;
 
 namespace genrap.ui.appLogic.mgrs.prompting.types

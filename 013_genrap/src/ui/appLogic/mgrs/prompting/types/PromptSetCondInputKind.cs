@@ -3,7 +3,6 @@ using com.ms.vjsharp.lang;
 using schema.runtime;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.util;
 using ocean.common;
 
 namespace genrap.ui.appLogic.mgrs.prompting.types

@@ -5,7 +5,6 @@ using java.lang;
 using schema.runtime;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.util;
 
 namespace genrap.ui.appLogic.mgrs.prompting.types
 {

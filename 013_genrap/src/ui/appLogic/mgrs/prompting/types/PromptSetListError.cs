@@ -6,12 +6,6 @@ using com.ms.vjsharp.lang;
 using ocean.common;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using schema.ui;
-using ocean.ui;
-using schema.runtimedb;
-using schema.ui.util;
-using ocean.ui.context.data;
-using schema.runtime.estimate;
 using schema.runtime.@internal;
 using schema.runtime.@internal.datatypes;
 

@@ -6,7 +6,6 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
 	using schema.runtime;
 	using schema.runtime.err;
 	using schema.runtime.datatypes;
-	using schema.runtime.datatypes.array;
 
 	/// <summary>[generated from PromptingSettingsDialogExtCmd]</summary>
 	public class PromptingSettingsDialogExtCmd : ImmObject

@@ -4,7 +4,6 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
 	using genrap.logic.intf.appliers;
 	using schema.runtime.err;
 	using schema.runtime.datatypes;
-	using schema.runtime.datatypes.array;
 
 	/// <summary>[generated from PromptingSettingsDialogState]</summary>
 	public class PromptingSettingsDialogState : ImmObject

@@ -1,7 +1,6 @@
 using System.Drawing;
 using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.framework;
-using genrap.ui.framework.helpers;
 using java.util;
 using ocean.common;
 using seeshell.intf;

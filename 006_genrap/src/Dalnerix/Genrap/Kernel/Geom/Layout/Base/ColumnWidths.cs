@@ -1,36 +1,8 @@
 using System;
 using Dalnerix.Common.Collections.XmlCollections;
-using Dalnerix.Common.Collections.XmlCollectionsExtensions;
-using Dalnerix.Common.Diagnostics;
-using Dalnerix.Common.Extensions;
-using Dalnerix.Common.Serialization;
-using Dalnerix.Common.Serialization.Extensions;
 using genrap.geom.common;
 using genrap.geom.data;
-using Dalnerix.Genrap.Kernel.Geom.DataTypes;
 using Dalnerix.Genrap.Kernel.Geom.Graphics.Impl;
-using Dalnerix.Genrap.Kernel.Geom.Intf.StaticData;
-using Dalnerix.Genrap.Kernel.Geom.Layout.Aggregate;
-using Dalnerix.Genrap.Kernel.Geom.Layout.CellsGenerator.VisData;
-using Dalnerix.Genrap.Kernel.Geom.Layout.Typeset.Deprecated;
-using Dalnerix.Genrap.Kernel.Geom.Layout.Typeset.Tabs;
-using Dalnerix.Genrap.Kernel.Geom.Objects;
-using Dalnerix.Genrap.Kernel.Geom.Objects.LayoutModel.ReportSchemaElem;
-using Dalnerix.Genrap.Kernel.Geom.Stuff;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.GeomDoc.TtReport.Intf;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.Objects.Docs;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.Parameters.Enums;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.Parameters.ObjectValues;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.Parameters.Values;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.ReportSchema;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.ReportSchema.RSLineGetters;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.SelAndPtrs;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.Commands.Params;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.Objects.Docs.TtDoc;
-using Dalnerix.Genrap.Kernel.Geom.Stuff.VisData;
-using Dalnerix.Genrap.Kernel.Geom.Tables.TableSource;
-using Dalnerix.Genrap.Kernel.Geom.Templates.Intf.Objects;
-using Dalnerix.Genrap.Kernel.Geom.TtDocGenerator;
 
 
 namespace genrap.geom.layout.@base

@@ -1,7 +1,6 @@
 using System;
 
 using ocean.common;
-using ocean.core;
 
 using genrap.odl.intf;
 using genrap.odl.intf.types.server;
@@ -15,8 +14,6 @@ using genrap.logic.intf;
 using genrap.ui.appLogic.fmtr;	
 using genrap.ui.framework.types;	
 
-using schema.runtime.basis;
-using schema.runtime.datatypes;
 
 using genrap.ui.host.dotnet.intf;
 using genrap.ui.host.dotnet.xml;
@@ -36,7 +33,6 @@ using genrap.ui.host.dotnet.sqldriver;
 using genrap.odl_xml.lotus.intf;
 using genrap.odl_xml;	
 using genrap.odl_xml.xml;
-using genrap.odl_xml.common;
 
 using genrap.ui.host.@base.sqldriver.jdbc.oracle;
 

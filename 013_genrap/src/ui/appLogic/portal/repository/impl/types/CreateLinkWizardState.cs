@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using genrap.reportschema;
 using genrap.reportschema.document;
-using genrap.ui.instances.impl.types;
 using genrap.logic.intf.appliers;
 using schema.runtime.err;
 using schema.runtime.datatypes;

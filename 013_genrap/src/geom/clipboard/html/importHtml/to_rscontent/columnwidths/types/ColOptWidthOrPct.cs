@@ -6,7 +6,6 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
     using schema.runtime;
     using schema.runtime.@internal.datatypes;
     using schema.runtime.err;
-    using schema.runtime.terms;
     using schema.runtime.datatypes;
     /// <summary>
     /// Tagged union of a content width (0), an explicit width (1) or an explicit percentage

@@ -6,7 +6,6 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
     using schema.runtime;
     using schema.runtime.@internal.datatypes;
     using schema.runtime.err;
-    using schema.runtime.terms;
     using schema.runtime.datatypes;
     /// <summary>
     /// Immutable list of ColOptWidthOrPct; each edit returns a new list and the receiver stays as

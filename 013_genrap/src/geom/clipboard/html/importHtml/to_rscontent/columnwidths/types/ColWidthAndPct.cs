@@ -4,7 +4,6 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
     using schema.runtime.@internal.datatypes;
     using schema.runtime.err;
     using ocean.common;
-    using ocean.common.datatypes;
 
     /// <summary>
     /// Immutable pair of a column percentage and a column width. Both parts are required, so every

@@ -5,7 +5,6 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
     using schema.runtime.@internal.datatypes;
     using schema.runtime.err;
     using ocean.common;
-    using ocean.common.datatypes;
 
     /// <summary>
     /// Immutable ordered list of column widths backed by an ObjectArray. Every editing method

@@ -5,7 +5,6 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
     using schema.runtime.@internal.datatypes;
     using schema.runtime.err;
     using ocean.common;
-    using ocean.common.datatypes;
 
     /// <summary>
     /// Tagged choice between a width (variant 0) and a percentage (variant 1). The value is the

@@ -5,7 +5,6 @@ using java.util;
 using ocean.common;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.value;
 
 namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.scaling.tablescaling.types
 {

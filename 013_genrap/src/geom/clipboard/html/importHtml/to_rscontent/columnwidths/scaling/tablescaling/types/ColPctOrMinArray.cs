@@ -4,7 +4,6 @@ using java.lang;
 using java.util;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.value;
 using schema.runtime.@internal.datatypes;
 
 namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.scaling.tablescaling.types

@@ -6,7 +6,6 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.scalin
     using schema.runtime;
     using schema.runtime.@internal.datatypes;
     using schema.runtime.err;
-    using schema.runtime.terms;
     using schema.runtime.datatypes;
     /// <summary>
     /// Tagged union of a computed width, a minimum width or none; variant 0, 1 and 2 pick the case

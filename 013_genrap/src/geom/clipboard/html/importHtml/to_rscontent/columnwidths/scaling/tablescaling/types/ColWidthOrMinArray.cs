@@ -6,7 +6,6 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.scalin
     using schema.runtime;
     using schema.runtime.@internal.datatypes;
     using schema.runtime.err;
-    using schema.runtime.terms;
     using schema.runtime.datatypes;
     /// <summary>
     /// Immutable list of ColWidthOrMin; every change returns a new instance and leaves this one as
