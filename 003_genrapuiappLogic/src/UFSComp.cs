@@ -23,6 +23,10 @@ using ocean.common;
 using ocean.models;
 using Object = System.Object;
 using MultiSelTreeView = genrap.ui.compLib.types.MultiSelTreeView;
+using MultiSelection = genrap.ufscomp.types.MultiSelection;
+using SpecialKey = genrap.ui.compLib.types.SpecialKey;
+using TreeNodePtr = genrap.ui.compLib.types.TreeNodePtr;
+using TreeNodesPtr = genrap.ui.compLib.types.TreeNodesPtr;
 
 namespace genrap.ui.appLogic
 {

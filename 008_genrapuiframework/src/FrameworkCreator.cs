@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using genrap.ui.framework.types;
 using ocean.common;
 using ocean.models;
+using Image = System.Drawing.Image;
 
 namespace genrap.ui.framework
 {

@@ -14,6 +14,7 @@ using genrap.ui.host.dotnet.lotusapi;
 using genrap.ui.host.dotnet.main;
 using genrap.ui.host.dotnet.intf;
 using ocean.common;
+using DesignerComp = com.dalnerix.genrap.api.v1sdk.dotnet.DesignerComp;
 
 namespace genrap.designer {
 	public class GenRapDesignerExec {

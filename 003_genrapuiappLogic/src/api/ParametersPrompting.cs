@@ -17,6 +17,8 @@ using genrap.ui.appLogic.mgrs.helpers;
 using genrap.reportschema;
 using genrap.ui.appLogic.intf;
 using genrap.config.ui.types;
+using DataLimit = genrap.odl.intf.types.query.DataLimit;
+using FSPath = genrap.logic.intf.appliers.FSPath;
 
 namespace genrap.ui.appLogic.api
 {

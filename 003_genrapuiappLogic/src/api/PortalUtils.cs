@@ -13,6 +13,7 @@ using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.query;
 using genrap.logic.factory;
 using genrap.ui.appLogic.api.impl;
+using OracleClientDetailedDescriptor = genrap.ufn.intf.types.OracleClientDetailedDescriptor;
 
 namespace genrap.ui.appLogic.api
 {

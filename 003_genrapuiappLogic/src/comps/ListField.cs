@@ -9,6 +9,7 @@ using genrap.ui.framework;
 using genrap.ui.framework.types;
 using ocean.common;
 using ocean.models;
+using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 
 namespace genrap.ui.appLogic.comps
 {

@@ -17,6 +17,7 @@ using StringImpl = com.ms.vjsharp.lang.StringImpl;
 using __n214b0f1c28eed475ce67c68b = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b;
 using CloneNotSupportedException = java.lang.CloneNotSupportedException;
 using Double = java.lang.Double;
+using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 namespace genrap.ui.appLogic.dialog
 {
 	/// <summary>

@@ -9,6 +9,7 @@ using genrap.ui.brireRelmpLib.@base;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using StringHelper = genrap.ui.appLogic.helpers.StringHelper;
 
 /// <summary>
 /// Factory for the app's message boxes. Every box is shown through CustomMsgBox, and the returned

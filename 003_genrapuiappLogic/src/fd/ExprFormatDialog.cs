@@ -20,6 +20,7 @@ using genrap.ui.compLib.types;
 using genrap.ui.framework;
 using genrap.ui.framework.types;
 using genrap.ui.lang;
+using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 
 namespace genrap.ui.appLogic.fd
 {

@@ -15,6 +15,8 @@ using genrap.ui.appLogic.layouts;
 using genrap.ui.appLogic.dialogs;
 using genrap.ui.appLogic.filter.types;
 using java.lang;
+using ArgType = genrap.ui.appLogic.filter.types.ArgType;
+using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 
 namespace genrap.ui.appLogic.filter {
   

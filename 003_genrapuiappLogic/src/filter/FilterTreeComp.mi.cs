@@ -16,6 +16,7 @@ using genrap.ui.framework;
 using genrap.ui.framework.types;
 using ocean.common;
 using ocean.models;
+using Dim = genrap.ui.framework.types.Dim;
 
 namespace genrap.ui.appLogic.filter
 {

@@ -16,6 +16,7 @@ using genrap.ufn.intf.types;
 using ocean.common;
 
 using Entity = genrap.odl.intf.types.erschema.Entity;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 
 namespace genrap.ui.appLogic.helpers
 {

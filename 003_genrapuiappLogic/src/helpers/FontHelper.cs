@@ -7,6 +7,7 @@ namespace genrap.ui.appLogic.helpers {
     using genrap.ui.appLogic.helpers;
     using genrap.ui.compLib.types;
     using ocean.common;
+    using Color = genrap.reportschema.@base.Color;
     
     
     public class FontHelper {

@@ -27,6 +27,7 @@ using Int16 = System.Int16;
 using Int32 = System.Int32;
 using Int64 = System.Int64;
 using Number = System.Object;
+using Pnt = genrap.logic.intf.types.Pnt;
 
 namespace genrap.ui.appLogic.helpers
 {

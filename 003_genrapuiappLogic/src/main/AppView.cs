@@ -21,6 +21,7 @@ namespace genrap.ui.appLogic.main{
    using genrap.ui.framework;
    using genrap.ui.framework.types;
    using genrap.ui.appLogic.layouts;
+   using Pnt = genrap.logic.intf.types.Pnt;
 
    //
    //    AppView represents the viewport and also its surroundings like scrollbars, rulers ...

@@ -6,6 +6,7 @@ using genrap.ui.appLogic.ufscomp;
 using genrap.ui.compLib.@base;
 using genrap.ui.framework;
 using genrap.ui.lang;
+using Dictionary = genrap.ui.lang.Dictionary;
 
 namespace genrap.ui.appLogic.main {
 

@@ -17,6 +17,7 @@ namespace genrap.ui.appLogic.main {
 	using genrap.odl_xml.resultSets.intf;
 	using genrap.odl_xml.xml;
 	using ocean.common;
+	using DataLimit = genrap.odl.intf.types.query.DataLimit;
 
 	/// <summary>
 	/// Maps this class to the Java data source interface for the J# runtime.

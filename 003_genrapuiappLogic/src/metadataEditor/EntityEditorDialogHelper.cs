@@ -7,6 +7,10 @@ using genrap.ui.appLogic.mgrs.helpers;
 using genrap.ui.lang;
 using ocean.common;
 using com.ms.vjsharp.lang;
+using AttrSQLMapping = genrap.ui.appLogic.metadataEditor.types.AttrSQLMapping;
+using AttrsSQLMapping = genrap.ui.appLogic.metadataEditor.types.AttrsSQLMapping;
+using EntitySQLMapping = genrap.odl.intf.types.erschema.EntitySQLMapping;
+using FieldAttrType = genrap.ui.appLogic.metadataEditor.types.FieldAttrType;
 
 namespace genrap.ui.appLogic.metadataEditor
 {

@@ -17,6 +17,16 @@ using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;
 using ocean.common;
 using ocean.models;
+using AttrSQLMapping = genrap.ui.appLogic.metadataEditor.types.AttrSQLMapping;
+using AttrsSQLMapping = genrap.ui.appLogic.metadataEditor.types.AttrsSQLMapping;
+using ERSchema = genrap.ui.appLogic.metadataEditor.types.ERSchema;
+using EntitiesSQLMapping = genrap.ui.appLogic.metadataEditor.types.EntitiesSQLMapping;
+using Entity = genrap.ui.appLogic.metadataEditor.types.Entity;
+using EntityDefs = genrap.ui.appLogic.metadataEditor.types.EntityDefs;
+using EntitySQLMapping = genrap.ui.appLogic.metadataEditor.types.EntitySQLMapping;
+using FieldAttrType = genrap.ui.appLogic.metadataEditor.types.FieldAttrType;
+using RecAttrType = genrap.ufn.intf.types.RecAttrType;
+using SQLMapping = genrap.ui.appLogic.metadataEditor.types.SQLMapping;
 
 namespace genrap.ui.appLogic.metadataEditor
 {

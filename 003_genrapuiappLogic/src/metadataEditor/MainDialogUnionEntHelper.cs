@@ -25,6 +25,13 @@ namespace genrap.ui.appLogic.metadataEditor
 	using EntityDefs = genrap.ui.appLogic.metadataEditor.types.EntityDefs;
 	using Entity = genrap.ui.appLogic.metadataEditor.types.Entity;
 	using RecAttrType = genrap.ui.appLogic.metadataEditor.types.RecAttrType;
+	using AttrSQLMapping = genrap.ui.appLogic.metadataEditor.types.AttrSQLMapping;
+	using AttrsSQLMapping = genrap.ui.appLogic.metadataEditor.types.AttrsSQLMapping;
+	using EntitiesSQLMapping = genrap.ui.appLogic.metadataEditor.types.EntitiesSQLMapping;
+	using EntitySQLMapping = genrap.ui.appLogic.metadataEditor.types.EntitySQLMapping;
+	using FieldAttrType = genrap.ui.appLogic.metadataEditor.types.FieldAttrType;
+	using ODDLSchema = genrap.odl.intf.types.erschema.ODDLSchema;
+	using SQLMapping = genrap.ui.appLogic.metadataEditor.types.SQLMapping;
 
 	public class MainDialogUnionEntHelper
 	{

@@ -17,6 +17,7 @@ namespace genrap.ui.appLogic.metadataEditor
     using genrap.odl.intf.types.misc;
     using genrap.ui.appLogic.metadataEditor.types;
     using genrap.lang.helpers;
+    using ODDLSchema = genrap.odl.intf.types.erschema.ODDLSchema;
 
     public partial class MetadataEditorMgr
     {

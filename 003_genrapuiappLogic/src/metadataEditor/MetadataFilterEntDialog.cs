@@ -19,6 +19,7 @@ using genrap.ufn.intf.types;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using ListItem = genrap.ui.compLib.types.ListItem;
 
 namespace genrap.ui.appLogic.metadataEditor {
 

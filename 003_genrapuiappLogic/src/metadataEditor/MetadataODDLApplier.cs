@@ -19,6 +19,7 @@ using genrap.logic.intf.appliers;
 using genrap.logic.intf.appliers.DocumentCmd;
 
 using genrap.ui.appLogic.metadataEditor.types;
+using ODDLSchema = genrap.odl.intf.types.erschema.ODDLSchema;
 
 namespace genrap.ui.appLogic.metadataEditor
 {

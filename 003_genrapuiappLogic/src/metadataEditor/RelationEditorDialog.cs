@@ -18,6 +18,9 @@ using genrap.ui.lang;
 using genrap.ufscomp.types;
 using ocean.common;
 using ocean.models;
+using Entity = genrap.ui.appLogic.metadataEditor.types.Entity;
+using EntityDefs = genrap.ui.appLogic.metadataEditor.types.EntityDefs;
+using FieldAttrType = genrap.ui.appLogic.metadataEditor.types.FieldAttrType;
 
 namespace genrap.ui.appLogic.metadataEditor
 {

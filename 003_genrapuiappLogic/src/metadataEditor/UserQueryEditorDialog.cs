@@ -12,6 +12,7 @@ using genrap.ui.framework.types;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using Dim = genrap.ui.framework.types.Dim;
 
 namespace genrap.ui.appLogic.metadataEditor
 {

@@ -21,6 +21,8 @@ using genrap.reportschema.document;
 using genrap.reportschema.@base;
 using ocean.common;
 using ocean.models;
+using ListItem = genrap.ui.compLib.types.ListItem;
+using ValidationResult = genrap.ui.appLogic.dialog.ValidationResult;
 
 
 namespace genrap.ui.appLogic.mgrs {

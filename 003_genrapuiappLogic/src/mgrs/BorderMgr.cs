@@ -19,6 +19,7 @@ using Color = genrap.ui.compLib.types.Color;
 using ReportColor = genrap.reportschema.@base.Color;
 using RGBColors = genrap.logic.intf.types.RGBColors;
 using CompRGBColors = genrap.ui.compLib.types.RGBColors;
+using LineStyle = genrap.reportschema.@base.LineStyle;
 
 namespace genrap.ui.appLogic.mgrs
 {

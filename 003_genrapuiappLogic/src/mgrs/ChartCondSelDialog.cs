@@ -25,6 +25,7 @@ namespace genrap.ui.appLogic.mgrs {
 	using com.ms.vjsharp;
 	using System;
 	using Action = genrap.ui.compLib.@base.Action;
+	using ListItem = genrap.ui.compLib.types.ListItem;
 	
 	public class ChartCondSelDialog {
 	

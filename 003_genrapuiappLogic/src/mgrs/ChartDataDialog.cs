@@ -26,6 +26,7 @@ using ocean.@common;
 using ocean.models;
 using System;
 using System.ComponentModel;
+using ListItem = genrap.ui.compLib.types.ListItem;
 
 namespace genrap.ui.appLogic.mgrs
 {

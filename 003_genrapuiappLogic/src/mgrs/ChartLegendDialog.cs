@@ -24,6 +24,7 @@ using genrap.ui.appLogic.comps;
 using genrap.ui.appLogic.mgrs.types;
 using ChartSerieClass = genrap.ui.appLogic.mgrs.types.ChartSerie;
 using Action = genrap.ui.compLib.@base.Action;
+using ListItem = genrap.ui.compLib.types.ListItem;
 namespace genrap.ui.appLogic.mgrs
 {
 	/// <summary>

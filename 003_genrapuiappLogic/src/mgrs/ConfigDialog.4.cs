@@ -19,6 +19,13 @@ using genrap.ufscomp.helpers;
 using genrap.melvoro.types;
 using genrap.logic.intf;
 using genrap.logic.intf.appliers;
+using DataLimit = genrap.odl.intf.types.query.DataLimit;
+using Dim = genrap.ui.framework.types.Dim;
+using RGBColors = genrap.config.RGBColors;
+using UFSCompConfig = genrap.config.UFSCompConfig;
+using UFSFilterConfig = genrap.melvoro.types.UFSFilterConfig;
+using UFSLorveNorions = genrap.melvoro.types.UFSLorveNorions;
+using Zoom = genrap.logic.intf.appliers.Zoom;
 
 namespace genrap.ui.appLogic.mgrs
 {

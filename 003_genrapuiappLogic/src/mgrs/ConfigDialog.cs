@@ -23,6 +23,8 @@ using Action = genrap.ui.compLib.@base.Action;
 using Boolean = java.lang.Boolean;
 using Dictionary = genrap.ui.lang.Dictionary;
 using FSPath = genrap.config.FSPath;
+using DatabaseServerOption = genrap.ufn.intf.types.DatabaseServerOption;
+using RGBColor = genrap.ui.compLib.types.RGBColor;
 
 namespace genrap.ui.appLogic.mgrs
 {

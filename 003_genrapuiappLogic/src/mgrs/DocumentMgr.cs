@@ -23,6 +23,7 @@ using genrap.ui.brireRelmpLib.types;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using PrintDocOption = genrap.ui.brireRelmpLib.types.PrintDocOption;
 
 namespace genrap.ui.appLogic.mgrs
 {

@@ -15,6 +15,7 @@ using genrap.ui.appLogic.fd;
 using genrap.ui.appLogic.helpers;
 using genrap.reportschema.document;
 using genrap.ui.appLogic.ctrls.exprcreator;
+using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 
 namespace genrap.ui.appLogic.mgrs
 {

@@ -17,6 +17,7 @@ namespace genrap.ui.appLogic.mgrs
     using genrap.ui.framework.types;
     using genrap.ui.brireRelmpLib.@base;
     using genrap.ui.lang;
+    using RGBColor = genrap.ui.compLib.types.RGBColor;
     public class FontMgr
     {
         public readonly Proc boldActionProc;

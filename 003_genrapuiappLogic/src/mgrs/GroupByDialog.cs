@@ -18,6 +18,7 @@ using genrap.ui.framework.types;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 
 namespace genrap.ui.appLogic.mgrs
 {

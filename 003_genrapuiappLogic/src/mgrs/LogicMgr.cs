@@ -23,6 +23,7 @@ using genrap.ui.appLogic.mgrs.dialogs.pagesetup;
 using genrap.ui.appLogic.mgrs.helpers;
 using genrap.config;
 using genrap.ui.appLogic.mgrs.types;
+using FSPathOption = genrap.logic.intf.appliers.FSPathOption;
 
 public class LogicMgr {
 	public readonly Proc selectAllActionProc;

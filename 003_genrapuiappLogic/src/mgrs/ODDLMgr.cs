@@ -7,6 +7,7 @@ using genrap.ui.appLogic.mgrs.types;
 using ocean.common;
 using ocean.models;
 using static ocean.common.Err;
+using StringArray = genrap.logic.intf.appliers.StringArray;
 
 namespace genrap.ui.appLogic.mgrs
 {

@@ -10,6 +10,7 @@ using genrap.ui.framework.types;
 
 using ocean.common;
 using ocean.models;
+using ListItem = genrap.ui.compLib.types.ListItem;
 
 namespace genrap.ui.appLogic.mgrs {
     /// <summary>

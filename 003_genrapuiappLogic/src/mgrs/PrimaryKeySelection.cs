@@ -17,6 +17,7 @@ using genrap.ui.lang;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.comps;
 using genrap.lang.helpers;
+using ListItem = genrap.ui.compLib.types.ListItem;
 
 namespace genrap.ui.appLogic.mgrs
 {

@@ -18,6 +18,7 @@ using genrap.melvoro.factory;
 using genrap.melvoro.intf;
 using genrap.melvoro.types;
 using genrap.ui.compLib.@base;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 
 
 namespace genrap.ui.appLogic.mgrs

@@ -23,6 +23,8 @@ using genrap.odl.intf.types.expr;
 using genrap.lang.helpers;
 using ocean.common;
 using ocean.models;
+using Dim = genrap.ui.framework.types.Dim;
+using ListItem = genrap.ui.compLib.types.ListItem;
 
 namespace genrap.ui.appLogic.mgrs
 {

@@ -15,6 +15,8 @@ namespace genrap.ui.appLogic.mgrs
     using genrap.ui.lang;
     using ocean.common;
     using ocean.models;
+    using ListItem = genrap.ui.compLib.types.ListItem;
+    using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 
     /// <summary>
     /// Modal editor for a list of sort expressions. All list and selection state is one immutable

@@ -26,6 +26,7 @@ using genrap.ui.framework.types;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 
 
 namespace genrap.ui.appLogic.mgrs

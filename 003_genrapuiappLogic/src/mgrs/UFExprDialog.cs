@@ -24,6 +24,7 @@ using ocean.common;
 using ocean.models;
 using genrap.ui.appLogic.ufscomp;
 using Action = genrap.ui.compLib.@base.Action;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 namespace genrap.ui.appLogic.mgrs
 {
 	/// <summary>

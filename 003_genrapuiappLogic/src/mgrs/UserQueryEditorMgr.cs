@@ -22,6 +22,10 @@ using genrap.ui.appLogic.mgrs.dialogs.userquery;
 using genrap.ui.appLogic.dialogs;
 using genrap.ui.appLogic.mgrs.helpers;
 using genrap.ui.appLogic.helpers;
+using DataSource = genrap.odl.intf.types.server.DataSource;
+using DataSources = genrap.odl.intf.types.server.DataSources;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
+using StringArray = genrap.logic.intf.appliers.StringArray;
 
 namespace genrap.ui.appLogic.mgrs
 {

@@ -20,6 +20,7 @@ using genrap.ui.appLogic.comps;
 using genrap.ui.compLib.@base;
 using genrap.ufn.intf.types;
 using genrap.ufn.helpers;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 namespace genrap.ui.appLogic.ufscomp{
 public class 
 NewUFNameDialog

@@ -14,6 +14,7 @@ using genrap.ui.framework.types;
 using genrap.ui.lang;
 using genrap.ufn;
 using genrap.ufn.intf.types;
+using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 
 namespace genrap.ui.appLogic.ufscomp
 {

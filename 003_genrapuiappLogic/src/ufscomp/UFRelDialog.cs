@@ -25,6 +25,7 @@ using genrap.melvoro.intf;
 using genrap.melvoro.factory;
 using genrap.melvoro.types;
 using System.Text;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 
 namespace genrap.ui.appLogic.ufscomp{
 

@@ -14,6 +14,13 @@ using genrap.ui.framework;
 using genrap.ui.framework.types;
 using genrap.ui.lang;
 using genrap.lang.helpers;
+using EditableOption = genrap.ui.compLib.types.EditableOption;
+using MultiSelTreeView = genrap.ui.compLib.types.MultiSelTreeView;
+using TreeChildren = genrap.ui.compLib.types.TreeChildren;
+using TreeNodePtr = genrap.ui.compLib.types.TreeNodePtr;
+using TreeNodesPtr = genrap.ui.compLib.types.TreeNodesPtr;
+using TreeViewNode = genrap.ui.compLib.types.TreeViewNode;
+using TreeViewNodes = genrap.ui.compLib.types.TreeViewNodes;
 namespace genrap.ui.appLogic.ufscomp
 {
 public class UFSWorkingModeDialog

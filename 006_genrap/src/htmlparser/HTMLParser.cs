@@ -9,6 +9,7 @@ using genrap.reportschema.@base;
 namespace genrap.htmlparser
 {
 	using Err = ocean.common.Err;
+	using Resources = genrap.convertschema.Resources;
 	/// <summary>
 	/// Holds the HTML parser, a CSS expander built from the CSS parser, and the download queue.
 	/// </summary>

@@ -18,6 +18,7 @@ namespace genrap.odl_sql
 	using java.io;
 	using java.util;
 	using java.lang;
+	using DataLimit = genrap.odl.intf.types.query.DataLimit;
 	
 	
 	[com.ms.vjsharp.cor.JavaInterfaces("1;genrap/odl/intf/ODDLDataSource;")]

@@ -5,6 +5,7 @@ using oracle.jdbc.driver;
 using oracle.jdbc.@internal;
 using oracle.jdbc.dbaccess;
 using oracle.jdbc.oracore;
+using OracleTypes = oracle.jdbc.driver.OracleTypes;
 
 namespace oracle.sql
 {

@@ -2,6 +2,7 @@ using System;
 using java.math;
 using java.sql;
 using oracle.core.lmx;
+using Array = System.Array;
 
 namespace oracle.sql
 {

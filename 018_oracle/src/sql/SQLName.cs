@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using oracle.jdbc;
 using oracle.jdbc.dbaccess;
 using oracle.jdbc.driver;
+using OracleConnection = oracle.jdbc.OracleConnection;
 
 namespace oracle.sql
 {

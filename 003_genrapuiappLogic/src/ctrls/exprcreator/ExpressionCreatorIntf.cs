@@ -28,6 +28,8 @@ using genrap.reportschema;
 using genrap.config;
 using ocean.models;
 using genrap.ui.brireRelmpLib.@base.regex;
+using AttrRefArray = genrap.ufn.intf.types.AttrRefArray;
+using UFSCompConfig = genrap.melvoro.types.UFSCompConfig;
 
 namespace genrap.ui.appLogic.ctrls.exprcreator
 {

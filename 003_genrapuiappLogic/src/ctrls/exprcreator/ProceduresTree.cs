@@ -15,6 +15,7 @@ using genrap.melvoro.intf;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 using ocean.common;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 
 namespace genrap.ui.appLogic.ctrls.exprcreator
 {

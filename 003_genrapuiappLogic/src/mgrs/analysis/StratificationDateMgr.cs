@@ -24,6 +24,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
     using StratificationDateMinMaxKind = genrap.ui.appLogic.mgrs.types.StratificationDateMinMaxKind;
     using StratificationDateInputs = genrap.ui.appLogic.mgrs.types.StratificationDateInputs;
     using StratificationDateInterval = genrap.ui.appLogic.mgrs.types.StratificationDateInterval;
+    using ListItem = genrap.ui.compLib.types.ListItem;
 
     public class StratificationDateMgr {
         private readonly MMIntf logicMM;

@@ -21,6 +21,9 @@ namespace genrap.ui.appLogic.mgrs.charts
     using Color = genrap.reportschema.@base.Color;
     using LineStyle = genrap.reportschema.@base.LineStyle;
     using Gradient = genrap.reportschema.document.Gradient;
+    using Dim = genrap.renderschema.Dim;
+    using DrawLine = genrap.renderschema.DrawLine;
+    using Rect = genrap.renderschema.Rect;
     
     public class ChartDialogHelper
     {

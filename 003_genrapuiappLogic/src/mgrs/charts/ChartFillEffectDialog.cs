@@ -25,6 +25,9 @@ using genrap.renderschema;
 
 using ocean.common;
 using ocean.models;
+using Dim = genrap.renderschema.Dim;
+using RGBColor = genrap.ui.compLib.types.RGBColor;
+using RGBColors = genrap.ui.compLib.types.RGBColors;
 
 namespace genrap.ui.appLogic.mgrs.charts
 {

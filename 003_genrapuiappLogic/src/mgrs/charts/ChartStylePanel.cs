@@ -7,6 +7,7 @@ using genrap.ui.framework;
 using genrap.ui.framework.types;
 using genrap.ui.lang;
 using com.ms.vjsharp.lang;
+using ListItem = genrap.ui.compLib.types.ListItem;
 namespace genrap.ui.appLogic.mgrs.charts{
 /// <summary>
 /// A one-row panel with a caption and a drop-down of chart styles. Picking an entry rebuilds the

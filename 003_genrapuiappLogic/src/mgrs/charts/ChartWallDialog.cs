@@ -16,6 +16,7 @@ using ocean.common;
 using ocean.models;
 using Color = genrap.reportschema.@base.Color;
 using MMIntf = genrap.logic.intf.appliers.ConfigCmd.MMIntf;
+using LineStyle = genrap.reportschema.@base.LineStyle;
 
 namespace genrap.ui.appLogic.mgrs.charts
 {

@@ -23,6 +23,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 
 	using ocean.common;
 	using ocean.models;
+	using PasteCmd = genrap.logic.intf.appliers.PasteCmd;
 
 public class CutAndPasteOperations
 {

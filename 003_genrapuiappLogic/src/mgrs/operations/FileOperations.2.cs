@@ -19,6 +19,7 @@ using genrap.ui.framework;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using FSPath = genrap.logic.intf.appliers.FSPath;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {

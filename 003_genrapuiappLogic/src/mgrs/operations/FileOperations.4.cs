@@ -19,6 +19,17 @@ using genrap.config;
 using genrap.ufn;
 using genrap.ufn.intf.types;
 using genrap.lang.helpers;
+using DB2DatabaseServer = genrap.config.DB2DatabaseServer;
+using DatabaseServer = genrap.config.DatabaseServer;
+using DatabaseServerOption = genrap.ufn.intf.types.DatabaseServerOption;
+using FSPath = genrap.logic.intf.appliers.FSPath;
+using FSPathOption = genrap.logic.intf.appliers.FSPathOption;
+using OracleDatabaseServer = genrap.config.OracleDatabaseServer;
+using OracleDatabaseServerDescriptor = genrap.config.OracleDatabaseServerDescriptor;
+using SQLLogin = genrap.ufn.intf.types.SQLLogin;
+using ServerState = genrap.logic.intf.appliers.ServerState;
+using SupportedDataSource = genrap.ui.appLogic.mgrs.types.SupportedDataSource;
+using XMLFile = genrap.config.XMLFile;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {

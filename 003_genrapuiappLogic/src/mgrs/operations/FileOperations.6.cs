@@ -12,6 +12,8 @@ using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.compLib.types;
 using ocean.common;
 using ocean.models;
+using FSPath = genrap.logic.intf.appliers.FSPath;
+using ServerState = genrap.logic.intf.appliers.ServerState;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {

@@ -21,6 +21,8 @@ using genrap.ui.compLib.types;
 using genrap.ui.framework;
 using genrap.ui.lang;
 using genrap.logic.intf.appliers;
+using FSPath = genrap.ui.compLib.types.FSPath;
+using SupportedDataSources = genrap.ui.appLogic.mgrs.types.SupportedDataSources;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {

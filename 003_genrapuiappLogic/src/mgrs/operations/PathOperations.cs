@@ -15,6 +15,7 @@ using genrap.ui.appLogic.intf;
 using genrap.ui.appLogic.dialogs;
 using genrap.ui.appLogic.helpers;
 using FSPath = genrap.ui.compLib.types.FSPath;
+using FSPathOption = genrap.logic.intf.appliers.FSPathOption;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {

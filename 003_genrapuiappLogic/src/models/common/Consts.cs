@@ -13,6 +13,10 @@ using genrap.lang;
 using ocean.common;
 using genrap.ui.appLogic.helpers;
 using genrap.logic.factory;
+using DataLimit = genrap.odl.intf.types.query.DataLimit;
+using FSPathOption = genrap.logic.intf.appliers.FSPathOption;
+using ServerState = genrap.logic.intf.appliers.ServerState;
+using Zoom = genrap.config.Zoom;
 
 namespace genrap.ui.appLogic.models.common
 {

@@ -1,6 +1,7 @@
 using java.lang;
 using ocean.models;
 using genrap.ui.appLogic.models.proxyintf;
+using ModelProxy = genrap.ui.appLogic.models.proxyintf.ModelProxy;
 
 namespace genrap.ui.appLogic.models.proxy
 {

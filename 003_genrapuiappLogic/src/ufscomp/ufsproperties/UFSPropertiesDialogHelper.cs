@@ -13,6 +13,11 @@ using genrap.ui.compLib.types;
 using genrap.ui.appLogic.ufscomp.types;
 
 using genrap.ui.appLogic.helpers;
+using MultiSelTreeView = genrap.ui.compLib.types.MultiSelTreeView;
+using TreeNodePtr = genrap.ufscomp.types.TreeNodePtr;
+using TreeNodesPtr = genrap.ui.compLib.types.TreeNodesPtr;
+using TreeViewNode = genrap.ui.compLib.types.TreeViewNode;
+using TreeViewNodes = genrap.ui.compLib.types.TreeViewNodes;
 
 namespace genrap.ui.appLogic.ufscomp.ufsproperties
 {

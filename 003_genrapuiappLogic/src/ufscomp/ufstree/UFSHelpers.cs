@@ -8,6 +8,10 @@ using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.intf;
 using genrap.reportschema.clipboard;
 using schema.runtime.datatypes;
+using TreeNodePtr = genrap.ui.compLib.types.TreeNodePtr;
+using TreeNodesPtr = genrap.ui.compLib.types.TreeNodesPtr;
+using TreeViewNode = genrap.ui.compLib.types.TreeViewNode;
+using TreeViewNodes = genrap.ui.compLib.types.TreeViewNodes;
 
 /// <summary>
 /// Static helpers that read schema tree items and turn them into the values the report schema code

@@ -8,6 +8,7 @@ namespace genrap.ui.brireRelmpLib.@base {
     using genrap.ui.lang;
     using ocean.common;
     using ocean.models;
+    using Dim = genrap.logic.intf.types.Dim;
 
     /// <summary>
     /// Factory for report-specific widgets: report view, style views and the print dialog.

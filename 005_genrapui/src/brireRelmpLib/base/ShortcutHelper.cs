@@ -2,6 +2,7 @@ namespace genrap.ui.brireRelmpLib.@base {
     using genrap.logic.intf;
     using genrap.logic.intf.types;
     using genrap.ui.compLib.types;
+    using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
 
     /// <summary>
     /// Helper class allowing mapping between logical <code>Shortcut</code>

@@ -6,6 +6,8 @@ namespace genrap.geom.barcode {
     using genrap.renderschema;
     using genrap.reportschema.@base;
     using ocean.common;
+    using LineStyle = genrap.reportschema.@base.LineStyle;
+    using Rect = genrap.geom.geom_doc.Rect;
 
     /// <summary>
     /// Lays out one barcode region: background, bars, per-character captions, block captions and an

@@ -11,6 +11,7 @@ using genrap.geom.caret.locator;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 using genrap.renderschema;
+using NormalTableRowSelHelper = genrap.reportschema.document.NormalTableRowSelHelper;
 
 namespace genrap.geom.draw {
 /// <summary>

@@ -16,6 +16,7 @@ using ocean.common;
 using Color = genrap.reportschema.@base.Color;
 using Rect = genrap.geom.geom_doc.Rect;
 using LineStyle = genrap.renderschema.LineStyle;
+using RSWallpaper = genrap.geom.geom_doc.RSWallpaper;
 
 namespace genrap.geom.draw
 {

@@ -14,6 +14,10 @@ using genrap.reportschema.fileFormat;
 using genrap.ufn;
 using genrap.ufn.helpers;
 using genrap.ufn.intf.types;
+using DatabaseServerOption = genrap.ufn.intf.types.DatabaseServerOption;
+using FSPath = genrap.logic.intf.appliers.FSPath;
+using FSPathOption = genrap.logic.intf.appliers.FSPathOption;
+using ServerState = genrap.logic.intf.appliers.ServerState;
 namespace genrap.logic.appliers
 {
 	/// <summary>

@@ -6,6 +6,8 @@ namespace genrap.logic.appliers {
     using genrap.logic.intf.appliers;
     using genrap.logic.intf.types;
     using ocean.common;
+    using RGBColors = genrap.logic.intf.types.RGBColors;
+    using Zoom = genrap.config.Zoom;
     
     /// <summary>
     /// Owns the full configuration. Each change reads the inner Configuration, builds a changed

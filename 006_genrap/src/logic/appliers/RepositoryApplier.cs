@@ -6,6 +6,7 @@ using genrap.reportschema.document;
 using java.lang;
 using genrap.logic.impl;
 using ocean.common;
+using StringArray = genrap.reportschema.document.StringArray;
 namespace genrap.logic.appliers
 {
     /// <summary>

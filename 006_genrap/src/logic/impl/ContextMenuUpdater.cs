@@ -13,6 +13,8 @@ using genrap.logic.intf.types;
 using genrap.logic.common;
 using genrap.logic.reportinfo;
 using Enum=System.Enum;
+using CanSplit = genrap.manip.intf.types.CanSplit;
+using FunctionAction = genrap.logic.intf.types.FunctionAction;
 namespace genrap.logic.impl{
 	
 	

@@ -26,6 +26,8 @@ using genrap.reportschema.selAndPtrs;
 using genrap.ufn.helpers;
 using genrap.ufn.intf.types;
 using ocean.common;
+using CommonMargin = genrap.logic.intf.types.CommonMargin;
+using RepositoryLink = genrap.reportschema.document.RepositoryLink;
 
 namespace genrap.logic.impl {
 	/// <summary>

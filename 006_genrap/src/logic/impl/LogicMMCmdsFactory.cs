@@ -25,6 +25,16 @@ using genrap.reportschema.clipboard;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 using java.util;
+using AdvExprKind = genrap.logic.intf.types.AdvExprKind;
+using BenfordOptions = genrap.logic.intf.types.BenfordOptions;
+using ExprFormat = genrap.reportschema.document.ExprFormat;
+using FirstLastInsertPgNr = genrap.logic.intf.types.FirstLastInsertPgNr;
+using LogicCmd = genrap.logic.types.LogicCmd;
+using MarginModify = genrap.logic.intf.types.MarginModify;
+using PageNumberPlace = genrap.logic.intf.types.PageNumberPlace;
+using SelectedLink = genrap.logic.intf.types.SelectedLink;
+using Stratification = genrap.logic.intf.types.Stratification;
+using StratificationDate = genrap.logic.intf.types.StratificationDate;
 
 namespace genrap.logic.impl
 {

@@ -4,6 +4,7 @@ using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.query;
 using genrap.ufn.intf.types;
 using genrap.renderschema;
+using Dim = genrap.logic.intf.types.Dim;
 
 namespace genrap.logic.impl
 {

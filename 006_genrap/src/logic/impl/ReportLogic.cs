@@ -15,6 +15,10 @@ using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 using genrap.ufn.intf.types;
 using ocean.common;
+using FirstLastInsertPgNr = genrap.manip.intf.types.FirstLastInsertPgNr;
+using LogicCmd = genrap.logic.types.LogicCmd;
+using MarginModify = genrap.logic.intf.types.MarginModify;
+using PageNumberPlace = genrap.logic.intf.types.PageNumberPlace;
 
 namespace genrap.logic.impl
 {

@@ -4,6 +4,7 @@ namespace genrap.logic.impl
     using genrap.reportschema.document;
     using genrap.reportschema.repository;
     using ocean.common;
+    using StringArray = genrap.logic.intf.types.StringArray;
 
     /// <summary>
     /// Helpers for an immutable repository tree. The first element of a path is the root's id and

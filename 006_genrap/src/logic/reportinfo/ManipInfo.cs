@@ -16,6 +16,9 @@ using genrap.reportschema.selAndPtrs;
 using genrap.ufn.helpers;
 using genrap.ufn.intf.types;
 using ocean.common;
+using AdvExprKind = genrap.manip.intf.types.AdvExprKind;
+using CanSplit = genrap.manip.intf.types.CanSplit;
+using ExprCorrectOption = genrap.manip.intf.types.ExprCorrectOption;
 
 namespace genrap.logic.reportinfo
 {

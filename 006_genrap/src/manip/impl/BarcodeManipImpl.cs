@@ -18,6 +18,9 @@ using genrap.reportschema;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 using genrap.ufn.intf.types;
+using BreakSymbolFormat = genrap.reportschema.document.BreakSymbolFormat;
+using ExprFormat = genrap.reportschema.document.ExprFormat;
+using ExprFormatKind = genrap.reportschema.document.ExprFormatKind;
 
 namespace genrap.manip.impl
 {

@@ -16,6 +16,7 @@ using genrap.odl.intf.types.query;
 using genrap.manip.impl.err;
 using genrap.odl.intf.types;
 using genrap.odl.intf.types.datatypes;
+using ExprFormat = genrap.reportschema.document.ExprFormat;
 
 namespace genrap.manip.impl {
 

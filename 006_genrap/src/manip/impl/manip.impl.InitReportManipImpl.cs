@@ -22,6 +22,9 @@ using genrap.manip.impl.validator;
 using genrap.manip.intf;
 using genrap.manip.impl.structmanip;
 using genrap.manip.intf.types;
+using BreakSymbolFormat = genrap.reportschema.document.BreakSymbolFormat;
+using ExprFormatKind = genrap.reportschema.document.ExprFormatKind;
+using StringArray = genrap.reportschema.document.StringArray;
 namespace genrap.manip.impl
 {
 

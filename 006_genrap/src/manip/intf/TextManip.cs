@@ -7,6 +7,7 @@ namespace genrap.manip.intf {
     using genrap.reportschema.selAndPtrs;
     using genrap.ufn.intf.types;
     using com.ms.vjsharp.cor;
+    using ExprFormat = genrap.reportschema.document.ExprFormat;
     /// <summary>
     /// Class representing text manipulator interface
     /// </summary>

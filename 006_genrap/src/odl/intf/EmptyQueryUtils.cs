@@ -3,6 +3,7 @@ using genrap.odl.intf.types.query;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.parameters;
+using QueryArgsDict = genrap.odl.intf.types.query.QueryArgsDict;
 
 
 namespace genrap.odl.intf

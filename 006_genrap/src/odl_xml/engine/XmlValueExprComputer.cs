@@ -11,6 +11,7 @@ using genrap.odl_xml.helpers;
 using genrap.odl_xml.types;
 using java.lang;
 using ocean.common;
+using StringArray = genrap.odl_xml.types.StringArray;
 namespace genrap.odl_xml.engine
 {
 	public class XmlValueExprComputer

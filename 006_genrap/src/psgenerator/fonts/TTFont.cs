@@ -4,6 +4,8 @@ using genrap.pdfgenerator.utils;
 using genrap.psgenerator.fonts.intf;
 using genrap.psgenerator.fonts.ttf.ps;
 using ocean.common;
+using Font = genrap.psgenerator.fonts.intf.Font;
+using FontItem = genrap.psgenerator.fonts.intf.FontItem;
 
 namespace genrap.psgenerator.fonts
 {

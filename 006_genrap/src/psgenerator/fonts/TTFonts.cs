@@ -4,6 +4,7 @@ using genrap.pdfgenerator.resources;
 using genrap.pdfgenerator.utils;
 using genrap.psgenerator.fonts.intf;
 using ocean.common;
+using Font = genrap.pdfgenerator.fonts.Font;
 
 namespace genrap.psgenerator.fonts
 {

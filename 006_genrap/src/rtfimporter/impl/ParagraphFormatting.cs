@@ -5,6 +5,7 @@ using genrap.convertschema.rtf;
 using genrap.reportschema.document;
 
 using System;
+using BackgroundStyle = genrap.convertschema.rtf.BackgroundStyle;
 
 namespace genrap.rtfimporter.impl
 {

@@ -5,6 +5,7 @@ using genrap.odl.intf.types.server;
 using genrap.odl.intf.types.expr;
 using genrap.ufn.helpers;
 using genrap.ufn.impl;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 namespace genrap.ufn.helpers {
     /// <summary>
     /// Static helpers that look up, rebuild and remove user-friendly names through a fresh factory

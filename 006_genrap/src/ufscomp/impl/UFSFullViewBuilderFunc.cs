@@ -18,6 +18,7 @@ using UFExprArr = genrap.ufn.intf.types.UFExprs;
 using UFLinkArray = genrap.ufn.intf.types.UFUserDefRelArray;
 using UFSNames = genrap.ufn.intf.types.UFNames;
 using RFldType = genrap.odl.intf.types.erschema.FieldAttrType;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 
 
 namespace genrap.ufscomp.impl

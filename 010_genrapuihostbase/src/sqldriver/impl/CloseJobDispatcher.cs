@@ -6,6 +6,7 @@ using genrap.ui.host.@base.sqldriver.intf;
 using java.util;
 using zalvoza.ocean.common;
 using ocean.common;
+using WaitableProc = zalvoza.ocean.common.WaitableProc;
 
 namespace genrap.ui.host.@base.sqldriver.impl
 {

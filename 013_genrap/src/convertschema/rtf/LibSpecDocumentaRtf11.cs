@@ -13,6 +13,7 @@ using schema.runtime.@internal.datatypes;
 
 using genrap.reportschema.@base;
 using genrap.reportschema.document;
+using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 
 namespace genrap.convertschema.rtf
 {

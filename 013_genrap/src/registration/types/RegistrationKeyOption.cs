@@ -9,6 +9,7 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
+using Type = System.Type;
 
 namespace genrap.registration.types
 {

@@ -7,6 +7,7 @@ using ocean.common;
 using System;
 using java;
 using java.lang;
+using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 
 
 namespace genrap.ufscomp.types {

@@ -11,6 +11,7 @@ using java.util;
 namespace oracle.jdbc.oracore
 {
 using com.ms.vjsharp.cor;
+using OracleTypes = oracle.jdbc.driver.OracleTypes;
 
 	/// <summary>
 	/// Wraps a user-defined type and delegates conversion to the type in m_realType, choosing the

@@ -7,6 +7,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
     using genrap.lang.helpers;
     using genrap.ui.lang;
     using genrap.ui.appLogic.ctrls.exprcreator.types;
+    using Dictionary = genrap.ui.lang.Dictionary;
 
     public class FunctionHelper
     {

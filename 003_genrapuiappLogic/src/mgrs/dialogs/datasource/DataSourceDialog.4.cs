@@ -17,6 +17,8 @@ using genrap.odl.intf.types.server;
 using genrap.lang.helpers;
 using genrap.config;
 using genrap.databasedemon;
+using FSPath = genrap.ui.compLib.types.FSPath;
+using ODBCParameter = genrap.odl.intf.types.server.ODBCParameter;
 
 
 namespace genrap.ui.appLogic.mgrs.dialogs.datasource

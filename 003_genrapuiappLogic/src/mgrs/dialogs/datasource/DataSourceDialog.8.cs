@@ -9,6 +9,7 @@ using genrap.ui.compLib.@base;
 using genrap.ui.compLib.types;
 using genrap;
 using System.ComponentModel;
+using ListItem = genrap.ui.compLib.types.ListItem;
 
 namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 {

@@ -12,6 +12,7 @@ using genrap.ui.appLogic.mgrs.dialogs.datasource.nianio;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.odl.intf.types.server;
 using genrap.odl.intf.types.datatypes;
+using StringArray = genrap.ui.appLogic.mgrs.types.StringArray;
 
 namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 {

@@ -12,6 +12,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup {
 
     using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfaces;
     using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptions;
+    using Dim = genrap.ui.appLogic.mgrs.types.Dim;
 
     /// <summary>
     /// The runtime reads this attribute to see the class as implementing the J# command interface.

@@ -8,6 +8,7 @@ using genrap.ui.framework;
 using genrap.ui.framework.types;
 using ocean.common;
 using ocean.models;
+using Dim = genrap.ui.appLogic.mgrs.types.Dim;
 
 namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 {

@@ -23,6 +23,7 @@ using ocean.models;
 using System;
 using Action = genrap.ui.compLib.@base.Action;
 using Boolean = java.lang.Boolean;
+using ListItem = genrap.ui.compLib.types.ListItem;
 
 
 namespace genrap.ui.appLogic.mgrs.dialogs.union

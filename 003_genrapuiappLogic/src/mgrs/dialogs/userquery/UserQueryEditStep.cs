@@ -23,6 +23,9 @@ using java.lang;
 using ocean.common;
 using ocean.models;
 using System.ComponentModel;
+using ListItem = genrap.ui.compLib.types.ListItem;
+using QueryArg = genrap.odl.intf.types.query.QueryArg;
+using QueryArgsDict = genrap.odl.intf.types.query.QueryArgsDict;
 
 
 namespace genrap.ui.appLogic.mgrs.dialogs.userquery

@@ -13,6 +13,7 @@ using genrap.odl.intf.types.erschema;
 
 using ocean.models;
 using ocean.common;
+using Dim = genrap.ui.framework.types.Dim;
 
 namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 {

@@ -21,6 +21,7 @@ using genrap.ufn.intf.types;
 using genrap.ui.lang;
 using genrap.config;
 using java.lang;
+using DataLimit = genrap.odl.intf.types.query.DataLimit;
 namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 {
 	//////////////////////////////////////////////////////////////////////////

@@ -21,6 +21,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 	using genrap.ui.compLib.@base;
 	using genrap.ui.framework;
 	using genrap.ui.lang;
+	using FSPath = genrap.ui.compLib.types.FSPath;
 	
 	public class RepositoryMgr
 	{

@@ -10,6 +10,7 @@ using genrap.ui.appLogic.helpers;
 using ocean.common;
 using ocean.models;
 using genrap.lang.helpers;
+using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 
 namespace genrap.ui.appLogic.portal.repository.impl
 {

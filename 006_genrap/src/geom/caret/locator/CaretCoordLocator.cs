@@ -7,6 +7,7 @@ using genrap.renderschema;
 using genrap.reportschema;
 using genrap.reportschema.selAndPtrs;
 using ocean.common;
+using Rect = genrap.geom.geom_doc.Rect;
 
 namespace genrap.geom.caret.locator
 {

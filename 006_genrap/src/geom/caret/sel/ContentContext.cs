@@ -13,6 +13,7 @@ using ContentElemNode = genrap.geom.rdom.intf.RDOM.ContentElemNode;
 using TableNode = genrap.geom.rdom.intf.RDOM.TableNode;
 using GridNode = genrap.geom.rdom.intf.RDOM.GridNode;
 using ParNode = genrap.geom.rdom.intf.RDOM.ParNode;
+using NormalTableRowSelHelper = genrap.reportschema.document.NormalTableRowSelHelper;
 
 namespace genrap.geom.caret.sel {
     /// <summary>

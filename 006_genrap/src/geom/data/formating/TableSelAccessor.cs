@@ -1,6 +1,7 @@
 using genrap.reportschema.document;
 using genrap.geom.common;
 using genrap.geom.data.types;
+using NormalTableRowSelHelper = genrap.geom.common.NormalTableRowSelHelper;
 
 namespace genrap.geom.data.formating {
 /// <summary>

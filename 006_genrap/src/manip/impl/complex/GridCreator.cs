@@ -20,6 +20,8 @@ namespace genrap.manip.impl.complex
     using genrap.reportschema.selAndPtrs;
     using genrap.ufn;
     using genrap.ufn.intf.types;
+    using Col = genrap.reportschema.document.Col;
+    using ExprFormat = genrap.reportschema.document.ExprFormat;
 
     #endregion
 

@@ -43,6 +43,7 @@ namespace genrap.manip.impl.complex
 	using genrap.manip.impl.data;
 
 	using genrap.odl.intf.types.erschema;
+	using Stratification = genrap.manip.impl.types.Stratification;
 
 	/// <summary>
 	/// Builds group grids around a data grid, removes them again, and adds or removes grouping keys

@@ -6,6 +6,7 @@ using genrap.odl.intf.types.erschema;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 using genrap.ufn.intf.types;
+using ExprFormat = genrap.reportschema.document.ExprFormat;
 namespace genrap.manip.impl.complex {
 /// <summary>
 /// Forwards text edits and expression queries to the managers in the text package.

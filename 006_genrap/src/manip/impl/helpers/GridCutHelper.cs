@@ -1,6 +1,7 @@
 using genrap.manip.impl.err;
 using genrap.manip.impl.types;
 using genrap.reportschema.document;
+using RSGridHeaders = genrap.manip.impl.types.RSGridHeaders;
 namespace genrap.manip.impl.helpers
 {
 	/// <summary>

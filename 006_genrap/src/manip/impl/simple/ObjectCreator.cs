@@ -9,6 +9,7 @@
   using genrap.manip.impl.structmanip;
   using genrap.manip.impl.helpers;
   using genrap.manip.impl.types;
+  using SplitInfo = genrap.manip.impl.types.SplitInfo;
 
   namespace genrap.manip.impl.simple
   {

@@ -19,6 +19,7 @@ using genrap.reportschema.@base;
 using genrap.reportschema.document;
 
 using genrap.reportschema.selAndPtrs;
+using SplitInfo = genrap.manip.impl.types.SplitInfo;
 
 namespace genrap.manip.impl.structmanip
 {

@@ -6,6 +6,7 @@ using genrap.odl.intf.types.misc;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;
+using AttrRefs = genrap.odl.intf.types.misc.AttrRefs;
 namespace genrap.odl.impl.utils
 {
 	/// <summary>* Porównanie bazy ODDLa w kontekscie XML. 

@@ -14,6 +14,7 @@ using genrap.odl_sql.common;
 using genrap.odl_sql.engine.impl;
 using genrap.odl_sql.engine.sqlplan;
 using genrap.odl_sql.sql.types;
+using Sorter = genrap.odl.helpers.Sorter;
 
 namespace genrap.odl_sql.engine.impl
 {

@@ -7,6 +7,7 @@ using genrap.odl_sql.engine.impl.virtualdriver.queryprocessor;
 using genrap.odl_sql.sql.types;
 using genrap.odl.intf.types.datatypes;
 using ocean.common;
+using QueryArgsDict = genrap.odl.intf.types.query.QueryArgsDict;
 
 namespace genrap.odl_sql.engine.impl
 {

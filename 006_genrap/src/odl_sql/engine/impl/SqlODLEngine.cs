@@ -14,6 +14,7 @@ using genrap.odl_sql.engine.sqlplan;
 using genrap.odl_sql.sql.connection;
 using genrap.odl_sql.sql.types;
 using ocean.common;
+using DataLimit = genrap.odl.intf.types.query.DataLimit;
 
 namespace genrap.odl_sql.engine.impl
 {

@@ -10,6 +10,8 @@ using genrap.odl_sql.engine.planner.sqlproducer;
 using genrap.odl_sql.engine.sqlplan;
 using genrap.odl_sql.sql.types;
 using ocean.common;
+using DataLimit = genrap.odl_sql.sql.types.DataLimit;
+using GroupByExpr = genrap.odl.intf.types.expr.GroupByExpr;
 
 
 namespace genrap.odl_sql.engine.impl

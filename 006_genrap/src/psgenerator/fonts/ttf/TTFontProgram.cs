@@ -14,6 +14,7 @@ namespace genrap.psgenerator.fonts.ttf
     using java;
     using com.ms.vjsharp.cor;
     using com.ms.vjsharp.lang;
+    using FontItem = genrap.psgenerator.fonts.intf.FontItem;
 
     public partial class TTFontProgram
     {

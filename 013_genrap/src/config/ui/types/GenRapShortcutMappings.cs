@@ -6,6 +6,7 @@ namespace genrap.config.ui.types
 	using ocean.common;
 	using schema.runtime.@internal.datatypes;
 	using schema.runtime.err;
+	using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 
 	/// <summary>!classdoc!
 	/// <p>schema type GenRapShortCutMappings</p>

@@ -12,6 +12,7 @@ using schema.runtime.types;
 
 namespace genrap.geom.arrays.types {
   using s = schema.runtime;
+  using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 
   /// BoolList
   public class BoolList : ImmObject {

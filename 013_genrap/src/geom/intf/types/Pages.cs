@@ -5,6 +5,7 @@ using ocean.common;
 using genrap.@base;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
+using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 
 namespace genrap.geom.intf.types{public class Pages: ImmObject{
     public static readonly Pages EMPTY;

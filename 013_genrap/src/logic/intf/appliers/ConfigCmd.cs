@@ -13,6 +13,8 @@ namespace genrap.logic.intf.appliers
 {
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
+	using DataLimit = genrap.odl.intf.types.query.DataLimit;
+	using RGBColors = genrap.logic.intf.types.RGBColors;
 
 	[JavaInterfaces(new String[] {"1;schema/runtime/datatypes/ImmObject;"})]
 	public class ConfigCmd:ImmObject

@@ -18,6 +18,7 @@ using regtypes = genrap.reportschema.@base;
 
 using schema.runtime.datatypes;
 using schema.runtime.err;
+using ExprFormat = genrap.ufn.intf.types.ExprFormat;
 
 namespace genrap.logic.intf.appliers {
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]

@@ -6,6 +6,9 @@ using ocean.common;
 using genrap.config;
 
 using com.ms.vjsharp.lang;
+using OracleClientDescriptor = genrap.config.OracleClientDescriptor;
+using OracleClientDetailedDescriptor = genrap.config.OracleClientDetailedDescriptor;
+using SQLCommands = genrap.odl.intf.types.server.SQLCommands;
 
 namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio {
     

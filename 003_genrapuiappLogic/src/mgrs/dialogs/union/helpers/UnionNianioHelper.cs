@@ -6,6 +6,7 @@ using genrap.ui.appLogic.mgrs.types;
 using genrap.odl.intf.types.datatypes;
 using ocean.models;
 using genrap.odl.intf.types;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 
 namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 {

@@ -4,6 +4,7 @@ using genrap.odl.intf.types.erschema;
 using genrap.ufn.intf.types;
 using genrap.ui.appLogic.mgrs.types;
 using ocean.common;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 
 namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers {
 	public class UnionNianioHelperFunc {

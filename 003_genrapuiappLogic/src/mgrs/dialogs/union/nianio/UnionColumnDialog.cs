@@ -16,6 +16,7 @@ using genrap.ui.framework.types;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using ListItem = genrap.ui.compLib.types.ListItem;
 namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 {
 	/// <summary>

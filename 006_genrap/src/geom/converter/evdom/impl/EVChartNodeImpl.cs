@@ -10,6 +10,8 @@ using genrap.geom.fontms;
 using genrap.geom.converter.evdom.types;
 using genrap.geom.converter.evdom.helpers.types;
 using genrap.geom.converter.evdom.helpers;
+using Dim = genrap.geom.converter.evdom.helpers.types.Dim;
+using LineStyle = genrap.reportschema.@base.LineStyle;
 
 namespace genrap.geom.converter.evdom.impl
 {

@@ -14,6 +14,7 @@ using ParNode = genrap.geom.rdom.intf.RDOM.ParNode;
 using ParElemNode = genrap.geom.rdom.intf.RDOM.ParElemNode;
 using EVContentElemNode = genrap.geom.converter.evdom.intf.EVDOM.EVContentElemNode;
 using EVTableNode = genrap.geom.converter.evdom.intf.EVDOM.EVTableNode;
+using Dim = genrap.geom.converter.evdom.helpers.types.Dim;
 
 namespace genrap.geom.converter.evdom.impl {
 /// <summary>

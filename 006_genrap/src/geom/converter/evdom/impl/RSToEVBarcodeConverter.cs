@@ -10,6 +10,7 @@ using genrap.geom.barcode;
 using genrap.renderschema;
 using genrap.reportschema.document;
 using genrap.reportschema.@base;
+using Dim = genrap.geom.converter.evdom.helpers.types.Dim;
 
 namespace genrap.geom.converter.evdom.impl
 {

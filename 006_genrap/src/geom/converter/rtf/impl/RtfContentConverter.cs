@@ -9,6 +9,7 @@ namespace genrap.geom.converter.rtf.impl {
     using genrap.reportschema.document;
     using genrap.renderschema;
     using ocean.common;
+    using LineStyle = genrap.reportschema.@base.LineStyle;
 
     public class RtfContentConverter {
         /// <summary>

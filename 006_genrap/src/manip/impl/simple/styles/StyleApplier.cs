@@ -7,6 +7,7 @@ using genrap.reportschema;
 using genrap.reportschema.@base;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
+using SplitInfo = genrap.manip.impl.types.SplitInfo;
 namespace genrap.manip.impl.simple.styles
 {
   public class StyleApplier

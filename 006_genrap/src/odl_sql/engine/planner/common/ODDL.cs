@@ -9,6 +9,7 @@ using genrap.odl_sql.engine.planner.types;
 using genrap.odl_sql.engine.sqlplan;
 using genrap.odl_sql.sql.types;
 using ocean.common;
+using ColWithType = genrap.odl_sql.sql.types.ColWithType;
 
 namespace genrap.odl_sql.engine.planner.common
 {

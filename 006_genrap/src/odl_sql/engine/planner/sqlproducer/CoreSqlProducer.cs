@@ -9,6 +9,7 @@ using genrap.odl_sql.sql.types;
 using ocean.common;
 using SQLTableDriver = genrap.odl_sql.sql.types.SQLTableDriver;
 using UserTableDriver = genrap.odl.intf.types.erschema.SQLTableDriver;
+using ColWithType = genrap.odl_sql.engine.planner.types.ColWithType;
 
 namespace genrap.odl_sql.engine.planner.sqlproducer;
 

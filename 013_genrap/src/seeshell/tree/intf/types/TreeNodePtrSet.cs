@@ -5,6 +5,7 @@ using schema.runtime.err;
 using ocean.common;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
+using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 
 namespace seeshell.tree.intf.types {
    [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]

@@ -4,6 +4,8 @@ using genrap.config;
 using genrap.odl.intf.types.server;
 using System;
 using System.ComponentModel;
+using ODBCDriverKind = genrap.odl.intf.types.server.ODBCDriverKind;
+using ODBCParameter = genrap.odl.intf.types.server.ODBCParameter;
 
 namespace genrap.ui.appLogic.mgrs.types
 {

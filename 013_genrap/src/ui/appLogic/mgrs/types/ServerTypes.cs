@@ -13,6 +13,7 @@ using schema.runtime.types;
 using com.ms.vjsharp;
 using schema.runtime.@internal;
 using java.lang;
+using SQLCommands = genrap.odl.intf.types.server.SQLCommands;
 namespace genrap.ui.appLogic.mgrs.types
 {
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]

@@ -3,6 +3,7 @@ using genrap.ufn.intf.types;
 using genrap.ufscomp.types;
 using genrap.ui.compLib.types;
 using schema.runtime.err;
+using TreeNodesPtr = genrap.ui.compLib.types.TreeNodesPtr;
 
 namespace genrap.ui.appLogic.ufscomp.types
 {

@@ -7,6 +7,8 @@ using schema.runtime.err;
 using genrap.ufscomp.types;
 using genrap.ufn.intf.types;
 using genrap.ui.compLib.types;
+using TreeNodesPtr = genrap.ui.compLib.types.TreeNodesPtr;
+using TreeViewNodes = genrap.ui.compLib.types.TreeViewNodes;
 
 namespace genrap.ui.appLogic.ufscomp.types
 {

@@ -20,6 +20,7 @@ using genrap.ufn.intf.types;
 using java.lang;
 using ocean.common;
 using ocean.models;
+using Dim = genrap.ui.framework.types.Dim;
 
 namespace genrap.ui.appLogic.ctrls.exprcreator
 {

@@ -11,6 +11,9 @@ namespace genrap.ui.compLib.dotnet.comps
     using ocean.common;
     using ocean.delegates;
     using ocean.models;
+    using Color = System.Drawing.Color;
+    using Image = System.Drawing.Image;
+    using Size = System.Drawing.Size;
 
 
     public class AppImage

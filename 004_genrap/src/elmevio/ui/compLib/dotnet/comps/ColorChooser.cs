@@ -16,6 +16,7 @@ namespace genrap.ui.compLib.dotnet.comps
     using genrap.ui.lang;
 
     using ocean.common;
+    using Color = System.Drawing.Color;
 
 	//-----------------------------------------------------------------------
 

@@ -11,6 +11,7 @@ using genrap.ui.framework.types;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using Ruler = genrap.ui.compLib.types.Ruler;
 #endregion
 
 namespace genrap.ui.compLib.dotnet.intf

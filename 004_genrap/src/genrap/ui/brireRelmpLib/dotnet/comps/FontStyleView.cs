@@ -15,6 +15,9 @@ using System;
 using System.Drawing;
 using Font = System.Drawing.Font;
 using Color = genrap.reportschema.@base.Color;
+using Dim = genrap.ui.framework.types.Dim;
+using FontStyle = System.Drawing.FontStyle;
+using Painter = genrap.ui.brireRelmpLib.dotnet.helpers.Painter;
 
 namespace genrap.ui.brireRelmpLib.dotnet.comps
 {

@@ -25,6 +25,11 @@ using QueryContinueDragEventArgs = System.Windows.Forms.QueryContinueDragEventAr
 using Timer = System.Threading.Timer;
 using TimerCallback = System.Threading.TimerCallback;
 using WinFormsPoint = System.Drawing.Point;
+using DragState = genrap.ui.brireRelmpLib.types.DragState;
+using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
+using MouseGesture = genrap.logic.intf.types.MouseGesture;
+using Pnt = genrap.renderschema.Pnt;
+using SpecialKey = genrap.logic.intf.types.SpecialKey;
 
 namespace genrap.ui.brireRelmpLib.dotnet.comps {
     public class ReportView : ViewHandle {

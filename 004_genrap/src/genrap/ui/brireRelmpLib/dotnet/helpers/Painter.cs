@@ -12,6 +12,7 @@ using genrap.logic.intf;
 using genrap.ui.brireRelmpLib.dotnet.image;
 using genrap.ui.brireRelmpLib.types;
 using genrap.renderschema;
+using Rect = genrap.renderschema.Rect;
 
 namespace genrap.ui.brireRelmpLib.dotnet.helpers
 {

@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 
 using genrap.reportschema.@base;
+using Color = System.Drawing.Color;
 
 
 namespace genrap.ui.brireRelmpLib.dotnet.helpers

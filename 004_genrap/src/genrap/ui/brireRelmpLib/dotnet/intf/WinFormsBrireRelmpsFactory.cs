@@ -11,6 +11,7 @@ using genrap.ui.framework;
 using genrap.ui.framework.types;
 
 using genrap.ui.lang;
+using Dim = genrap.ui.framework.types.Dim;
 
 namespace genrap.ui.brireRelmpLib.dotnet.intf
 {

@@ -11,6 +11,7 @@ using genrap.ui.compLib.types;
 using genrap.ui.lang;
 using genrap.logic.intf;
 using genrap.logic.exc;
+using Size = System.Drawing.Size;
 
 namespace genrap.ui.compLib.dotnet.comps 
 	{

@@ -14,6 +14,7 @@ using genrap.ui.framework.types;
 using genrap.ui.framework;
 
 using Menu = genrap.ui.compLib.@base.Menu;
+using ContextMenu = System.Windows.Forms.ContextMenu;
 
 namespace genrap.ui.compLib.dotnet.comps {
 

@@ -10,6 +10,8 @@ namespace genrap.ui.compLib.dotnet.comps
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
+	using Color = System.Drawing.Color;
+	using Panel = System.Windows.Forms.Panel;
 	
 	public class Divider : Panel
 	{

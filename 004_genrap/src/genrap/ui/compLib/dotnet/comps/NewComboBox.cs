@@ -10,6 +10,7 @@ using System;
 using ocean.delegates;
 using genrap.ui.compLib.types;
 using Menu = genrap.ui.compLib.@base.Menu;
+using ContextMenu = System.Windows.Forms.ContextMenu;
 
 namespace genrap.ui.compLib.dotnet.comps
 {

@@ -15,6 +15,14 @@ using genrap.ui.compLib.dotnet.seeshell.wrappers;
 using genrap.ui.framework;
 using scrollBarType = System.Int32;
 using genrap.ui.framework.types;
+using Color = genrap.ui.compLib.types.Color;
+using DrawColor = seeshell.types.DrawColor;
+using LineStyle = genrap.ui.compLib.types.LineStyle;
+using RGBAColor = seeshell.types.RGBAColor;
+using Rect = genrap.ui.compLib.types.Rect;
+using SSDrawCmd = genrap.ui.compLib.types.SSDrawCmd;
+using SSDrawCmds = genrap.ui.compLib.types.SSDrawCmds;
+using Size = genrap.ui.compLib.types.Size;
 
 public class PenSel {
 

@@ -15,6 +15,8 @@ namespace genrap.ui.compLib.dotnet.comps {
     using Integer = java.lang.Integer;
     using Math = System.Math;
     using Orientation = genrap.ui.compLib.types.Orientation;
+    using Color = System.Drawing.Color;
+    using Size = System.Drawing.Size;
 
     /// <summary>
     /// Paints a ruler along one edge with the page area in white, the margins in gray, numbers

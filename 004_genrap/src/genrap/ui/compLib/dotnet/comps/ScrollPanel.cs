@@ -9,6 +9,7 @@ namespace genrap.ui.compLib.dotnet.comps {
     using System.Windows.Forms;
     using System.Drawing;
     using System.Runtime.InteropServices;
+    using Panel = System.Windows.Forms.Panel;
 
     /// <summary>
     /// Auto-scrolling panel that sizes its single view to at least the visible area and, when

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System;
 using ocean.models;
+using Panel = System.Windows.Forms.Panel;
 
 namespace genrap.ui.compLib.dotnet.comps {
 

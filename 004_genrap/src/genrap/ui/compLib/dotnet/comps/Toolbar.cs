@@ -6,6 +6,7 @@ using genrap.ui.framework;
 using genrap.ui.framework.types;
 using ocean.models;
 using ocean.common;
+using Image = System.Drawing.Image;
 
 namespace genrap.ui.compLib.dotnet.comps
 {

@@ -8,6 +8,7 @@ using genrap.ui.framework.types;
 using ocean.models;
 using ocean.common;
 using ocean.delegates;
+using Image = System.Drawing.Image;
 
 namespace genrap.ui.compLib.dotnet.comps
 {

@@ -14,6 +14,8 @@ using ocean.delegates;
 using ocean.models;
 using Action = genrap.ui.compLib.@base.Action;
 using Menu = genrap.ui.compLib.@base.Menu;
+using ContextMenu = System.Windows.Forms.ContextMenu;
+using Image = System.Drawing.Image;
 
 namespace genrap.ui.compLib.dotnet.comps
 {

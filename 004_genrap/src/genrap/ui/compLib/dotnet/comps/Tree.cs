@@ -14,6 +14,8 @@ using schema.runtime.datatypes;
 using Image = genrap.ui.framework.types.Image;
 using Menu = genrap.ui.compLib.@base.Menu;
 using TreeView = genrap.ui.compLib.types.TreeView;
+using ContextMenu = System.Windows.Forms.ContextMenu;
+using Point = System.Drawing.Point;
 
 namespace genrap.ui.compLib.dotnet.comps {
 	/// <summary>

@@ -7,6 +7,8 @@ using genrap.odl_sql.engine.impl.virtualdriver.exception;
 using genrap.odl_sql.engine.impl.virtualdriver.types;
 using genrap.odl_sql.sql.types;
 using java.lang;
+using ColWithType = genrap.odl_sql.engine.impl.virtualdriver.types.ColWithType;
+using ConnectionError = genrap.odl_sql.engine.impl.virtualdriver.exception.ConnectionError;
 
 
 namespace genrap.odl_sql.engine.impl.virtualdriver.helpers

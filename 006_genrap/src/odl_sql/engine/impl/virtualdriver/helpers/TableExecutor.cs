@@ -13,6 +13,7 @@ using genrap.odl_sql.sql.connection;
 using genrap.odl_sql.engine.impl.virtualdriver.queryprocessor;
 using java.lang;
 using java.util;
+using DataLimit = genrap.odl_sql.sql.types.DataLimit;
                                     
 
 namespace genrap.odl_sql.engine.impl.virtualdriver.helpers

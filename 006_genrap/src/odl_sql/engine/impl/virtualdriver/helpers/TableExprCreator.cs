@@ -6,6 +6,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
    using genrap.odl_sql.engine.impl.virtualdriver.exception;
    using genrap.odl_sql.engine.impl.virtualdriver.types;
    using genrap.odl_sql.sql.types;
+   using ColWithType = genrap.odl_sql.engine.impl.virtualdriver.types.ColWithType;
    
    /// <summary>
    /// Builds SELECT statements and aliased table expressions for the virtual driver; every

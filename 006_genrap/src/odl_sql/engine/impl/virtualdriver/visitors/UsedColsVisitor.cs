@@ -1,6 +1,7 @@
 using genrap.odl.intf.types.datatypes;
 using genrap.odl_sql.engine.impl.virtualdriver.types;
 using genrap.odl_sql.sql.types;
+using ColWithType = genrap.odl_sql.engine.impl.virtualdriver.types.ColWithType;
 
 namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 

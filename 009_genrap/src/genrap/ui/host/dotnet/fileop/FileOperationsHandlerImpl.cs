@@ -27,6 +27,7 @@ namespace genrap.ui.host.dotnet.fileop
     using genrap.ufn.intf.types;
     using genrap.fileformat.mapper;
     using genrap.fileformat.mapper.helpers;
+    using FSPath = genrap.ui.compLib.types.FSPath;
     /// <summary>
     /// Implements file operations for report definitions (grs), data-report schemas (ufn),
     /// repositories and settings as schema-driven XML files. Read and write failures are reported

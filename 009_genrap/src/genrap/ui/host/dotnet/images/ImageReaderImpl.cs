@@ -22,6 +22,8 @@ using genrap.ui.host.@base.images;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
+using Image = System.Drawing.Image;
+using StringArray = genrap.ui.appLogic.images.types.StringArray;
 
 namespace genrap.ui.host.dotnet.images
 {

@@ -18,6 +18,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 	using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptions;
 	using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
 	using StringImpl = com.ms.vjsharp.lang.StringImpl;
+	using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 	
 	/// <summary>
 	/// Immutable, ordered list of SQLFuncParam; add returns a new list.

@@ -19,6 +19,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 	using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptions;
 	using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
 	using StringImpl = com.ms.vjsharp.lang.StringImpl;
+	using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 	
 	/// <summary>
 	/// Immutable, ordered list of int node ids, stored boxed as Integer.

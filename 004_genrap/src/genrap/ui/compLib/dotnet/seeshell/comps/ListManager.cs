@@ -21,6 +21,22 @@ namespace genrap.ui.compLib.dotnet.seeshell.comps {
     using helpers;
     using System.Drawing.Drawing2D;
     using nativeComps;
+    using DashStyle = genrap.ui.compLib.types.DashStyle;
+    using ELSpecialKey = genrap.ui.compLib.types.ELSpecialKey;
+    using Key = genrap.ui.compLib.types.Key;
+    using KeyboardEvent = genrap.ui.compLib.types.KeyboardEvent;
+    using ListCmd = seeshell.list.intf.types.ListCmd;
+    using ListContent = genrap.ui.compLib.types.ListContent;
+    using MouseEvent = genrap.ui.compLib.types.MouseEvent;
+    using Orientation = genrap.ui.compLib.types.Orientation;
+    using Point = seeshell.types.Point;
+    using RGBAColor = seeshell.types.RGBAColor;
+    using RGBColor = seeshell.types.RGBColor;
+    using SSDrawCmds = genrap.ui.compLib.types.SSDrawCmds;
+    using SSFont = seeshell.types.SSFont;
+    using Size = seeshell.types.Size;
+    using SpecialKey = genrap.ui.compLib.types.SpecialKey;
+    using TrySetContentListCmd = genrap.ui.compLib.types.TrySetContentListCmd;
 
     class ListManager {
         private bool disposed = false;

@@ -10,6 +10,8 @@ namespace genrap.ui.compLib.dotnet.seeshell.comps {
     using global::seeshell.scrollbar.intf;
     using global::seeshell.scrollbar.intf.types;
     using global::seeshell.types;
+    using Orientation = genrap.ui.compLib.types.Orientation;
+    using Scroll = seeshell.types.Scroll;
 
     public class ScrollBarManager {
         private ScrollBarState state;

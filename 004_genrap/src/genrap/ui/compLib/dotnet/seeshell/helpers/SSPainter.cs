@@ -7,6 +7,7 @@ using seeshell.intf;
 using seeshell.intf.FontMSFunc;
 using seeshell.types;
 using Point = System.Drawing.Point;
+using Color = System.Drawing.Color;
 
 namespace genrap.ui.compLib.dotnet.seeshell.helpers
 {

@@ -9,6 +9,7 @@ using Complib = genrap.ui.compLib.types;
 namespace genrap.ui.compLib.dotnet.seeshell.helpers
 {
     using seeshell = global::seeshell;
+    using Color = System.Drawing.Color;
 
     /// <summary>
     /// Converts between the UI library's types and the rendering layer's types for trees, lists,

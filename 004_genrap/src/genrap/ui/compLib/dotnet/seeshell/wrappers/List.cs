@@ -16,6 +16,8 @@ using genrap.ui.compLib.dotnet.seeshell.comps;
 using seeshell.list.intf.types;
 using genrap.ui.compLib.dotnet.seeshell.helpers;
 using seeshell.list.intf;
+using ContextMenu = System.Windows.Forms.ContextMenu;
+using TrySetContentListCmd = genrap.ui.compLib.types.TrySetContentListCmd;
 
 namespace genrap.ui.compLib.dotnet.seeshell.wrappers {
     /// <summary>

@@ -12,6 +12,7 @@ using genrap.log.fact;
 using genrap.log.types;
 
 using ocean.common;
+using NamedParams = genrap.ui.host.@base.sqldriver.types.NamedParams;
 
 
 namespace genrap.ui.host.dotnet.sqldriver.mssql {

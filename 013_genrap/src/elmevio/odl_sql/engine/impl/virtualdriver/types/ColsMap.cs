@@ -8,6 +8,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 	using schema.runtime.err;
 	using schema.runtime.@internal.datatypes;
 	using System;
+	using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 	/// <summary>
 	/// Immutable list of booleans; each add returns a new list.
 	/// </summary>

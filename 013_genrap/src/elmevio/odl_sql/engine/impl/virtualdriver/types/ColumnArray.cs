@@ -8,6 +8,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 	using schema.runtime.err;
 	using schema.runtime.@internal.datatypes;
 	using System;
+	using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 	/// <summary>
 	/// Immutable ordered list of sort orders; add returns a new list and never stores null.
 	/// </summary>
