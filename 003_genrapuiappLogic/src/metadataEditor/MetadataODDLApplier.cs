@@ -16,7 +16,7 @@ using genrap.reportschema.document;
 
 using genrap.logic.intf;
 using genrap.logic.intf.appliers;
-using genrap.logic.intf.appliers.DocumentCmd;
+using static genrap.logic.intf.appliers.DocumentCmd;
 
 using genrap.ui.appLogic.metadataEditor.types;
 using ODDLSchema = genrap.odl.intf.types.erschema.ODDLSchema;

@@ -4,7 +4,7 @@ namespace genrap.ui.appLogic.metadataEditor
 	using genrap.ui.appLogic.dialog;
 	using compLib = genrap.ui.compLib.@base;
 	using framework = genrap.ui.framework;
-	using types = genrap.ui.framework.types;
+	using fwtypes = genrap.ui.framework.types;
 	using layouts = genrap.ui.appLogic.layouts;
 	using common = genrap.lang.helpers;
 	using data = genrap.odl.intf;
@@ -16,7 +16,7 @@ namespace genrap.ui.appLogic.metadataEditor
 	[com.ms.vjsharp.cor.JavaInterfaces("1;genrap/ui/appLogic/dialog/WizardStep;")]
 	public class UserQueryEditStep : WizardStep
 	{
-		private static readonly types.CharGraphicUnit TEXT_INPUT_SIZE;
+		private static readonly fwtypes.CharGraphicUnit TEXT_INPUT_SIZE;
 
 		private readonly compLib.CompsFactory cFactory;
 		private readonly genrap.ui.lang.Dictionary dictionary;
@@ -106,7 +106,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		private compLib.TextBoxHandle getQueryText()
 		{
-			compLib.TextBoxHandle queryText = this.cFactory.createRichTextBox(framework.types.RowGraphicUnit.create(7), types.CharGraphicUnit.create(50), querySM.getModel(), this.getQuerySetter(), appLogic.helpers.CompsHelper.MODEL_TRUE, null, true);
+			compLib.TextBoxHandle queryText = this.cFactory.createRichTextBox(framework.types.RowGraphicUnit.create(7), fwtypes.CharGraphicUnit.create(50), querySM.getModel(), this.getQuerySetter(), appLogic.helpers.CompsHelper.MODEL_TRUE, null, true);
 			return queryText;
 		}
 
@@ -128,7 +128,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			, dictionary.get(common.OtherlabelDictLabelKeys.getMetadataEntityNamedDriverNameObject()), dictionary);
 
 			InputField queryNameField = dialog.InputField.createStr(queryNameSM.getModel(), queryNameSM.getSetter(), dictionary.get(common.LabelDictLabelKeys.getUserQueryName()), getEmptyQueryNameValidator(), TEXT_INPUT_SIZE, getEditModeEnabled(), ToStringFilterHelper.getFromAny(), content);
-			types.CharGraphicUnit size = TEXT_INPUT_SIZE;
+			fwtypes.CharGraphicUnit size = TEXT_INPUT_SIZE;
 			InputField driverNameField = dialog.InputField.createStr(getNamedDriverNameModel(), getNamedDriverNameSetter(), dictionary.get(common.LabelDictLabelKeys.getMetadataEntityNamedDriverName()), nameValidator, size, getCanEditDriverName(), ToStringFilterHelper.getFromAny(), content);
 
 			fields = fields.add(queryNameField);
@@ -200,7 +200,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 			compLib.ListFilter filter = this.getEntityDriverConvertValueFilter();
 
-			InputField field = InputField.createDropDown(model, setter, this.dictionary.get(common.LabelDictLabelKeys.getMetadataEntityDriver()), types.CharGraphicUnit.create(0), nullOptionEnabled, filter, this.getEntityDriverModel());
+			InputField field = InputField.createDropDown(model, setter, this.dictionary.get(common.LabelDictLabelKeys.getMetadataEntityDriver()), fwtypes.CharGraphicUnit.create(0), nullOptionEnabled, filter, this.getEntityDriverModel());
 
 			return field;
 		}
@@ -605,11 +605,11 @@ namespace genrap.ui.appLogic.metadataEditor
 				object r;
 				if (b.booleanValue())
 				{
-					r = types.BoolOption.createTrue();
+					r = fwtypes.BoolOption.createTrue();
 				}
 				else
 				{
-					r = types.BoolOption.createFalse();
+					r = fwtypes.BoolOption.createFalse();
 				}
 
 				return r;
@@ -1099,7 +1099,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			[com.ms.vjsharp.cor.JavaFlags(4227077)]
-			public override object MemberwiseClone()
+			public new object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				object o = base.MemberwiseClone();
@@ -1181,7 +1181,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			[com.ms.vjsharp.cor.JavaFlags(4227077)]
-			public override object MemberwiseClone()
+			public new object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				object o = base.MemberwiseClone();
@@ -1367,7 +1367,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			[com.ms.vjsharp.cor.JavaFlags(4227077)]
-			public override object MemberwiseClone()
+			public new object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				object o = base.MemberwiseClone();

@@ -1,6 +1,6 @@
 using com.ms.vjsharp.util;
 using genrap.lang.helpers;
-using genrap.logic.intf.appliers.ConfigCmd;
+using static genrap.logic.intf.appliers.ConfigCmd;
 using genrap.logic.intf.types;
 using genrap.reportschema.@base;
 using genrap.ui.appLogic.dialogs;

@@ -2,7 +2,7 @@
 namespace genrap.ui.appLogic.mgrs {
 
 	using genrap.logic.intf;
-	using genrap.logic.intf.appliers.ConfigCmd;
+	using static genrap.logic.intf.appliers.ConfigCmd;
 	using genrap.odl.intf.types.query;
 	using genrap.reportschema;
 	using genrap.reportschema.document;

@@ -1,7 +1,7 @@
 using System;
 using genrap.reportschema.document;
 using genrap.logic.intf;
-using genrap.logic.intf.appliers.ConfigCmd;
+using static genrap.logic.intf.appliers.ConfigCmd;
 using genrap.logic.intf.types;
 using genrap.reportschema.@base;
 using genrap.ui.appLogic.mgrs.charts;

@@ -5,7 +5,7 @@ using genrap.reportschema.@base;
 using genrap.ui.compLib.@base;
 using genrap.ui.framework;
 using genrap.ui.lang;
-using genrap.logic.intf.appliers.LogicCmd;
+using static genrap.logic.intf.appliers.LogicCmd;
 using genrap.ui.appLogic.intf;
 using genrap.ui.appLogic.mgrs;
 using genrap.ui.appLogic.mgrs.types;

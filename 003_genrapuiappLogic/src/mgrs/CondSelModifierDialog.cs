@@ -2,7 +2,7 @@ using java.lang;
 using System;
 using com.ms.vjsharp.cor;
 using genrap.lang.helpers;
-using genrap.logic.intf.appliers.ConfigCmd;
+using static genrap.logic.intf.appliers.ConfigCmd;
 using genrap.logic.intf.types;
 using genrap.odl.intf.types;
 using genrap.odl.intf.types.datatypes;

@@ -22,7 +22,7 @@ using ufnintf = genrap.ufn.intf;
 using ui = genrap.ui;
 using uilang = genrap.ui.lang;
 using gi = genrap.logic.intf;
-using genrap.logic.intf.appliers.DocumentCmd;
+using static genrap.logic.intf.appliers.DocumentCmd;
 using genrap.ui.appLogic.dialogs;
 using genrap.ufn.intf;
 using genrap.odl.intf;

@@ -8,7 +8,7 @@ using genrap.ui.appLogic.ctrls.exprcreator;
 using genrap.ui.appLogic.filter;
 using genrap.ui.compLib.@base;
 using genrap.ui.lang;
-using genrap.logic.intf.appliers.LogicCmd;
+using static genrap.logic.intf.appliers.LogicCmd;
 using genrap.logic.intf.types;
 using genrap.odl.intf.types.query;
 using genrap.ui.appLogic.intf;

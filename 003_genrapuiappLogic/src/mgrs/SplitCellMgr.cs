@@ -1,5 +1,5 @@
 using com.ms.vjsharp.lang;
-using genrap.logic.intf.appliers.LogicCmd;
+using static genrap.logic.intf.appliers.LogicCmd;
 using genrap.logic.intf.types;
 using genrap.ui.appLogic.intf;
 using genrap.ui.compLib.@base;

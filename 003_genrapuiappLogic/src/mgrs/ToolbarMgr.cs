@@ -4,7 +4,7 @@ using com.ms.vjsharp.cor;
 using com.ms.vjsharp.util;
 using genrap.config;
 using genrap.config.ui.types;
-using genrap.logic.intf.appliers.ConfigCmd;
+using static genrap.logic.intf.appliers.ConfigCmd;
 using genrap.ui.compLib.@base;
 using genrap.ui.compLib.types;
 using genrap.ui.framework.types;

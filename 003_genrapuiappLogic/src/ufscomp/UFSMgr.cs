@@ -1989,7 +1989,7 @@ namespace genrap.ui.appLogic.ufscomp {
             
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
-            public override object MemberwiseClone() {
+            public new object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object o = base.MemberwiseClone();
                 return o;

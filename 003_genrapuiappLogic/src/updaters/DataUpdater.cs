@@ -2,7 +2,7 @@ using System;
 using java.lang;
 using ocean.common;
 using ocean.models;
-using genrap.logic.intf.appliers.DocumentCmd;
+using static genrap.logic.intf.appliers.DocumentCmd;
 using genrap.logic.intf.appliers;
 using genrap.logic.factory;
 using genrap.logic.intf;

@@ -44,7 +44,7 @@ namespace genrap.ui.host.@base.xml {
         /// <generated/>
         [JavaFlags(4227077)]
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-        public override Object MemberwiseClone() {
+        public new Object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
             object o = base.MemberwiseClone();
             return o;

@@ -2,7 +2,7 @@ using ocean.models;
 using genrap.reportschema.document;
 using genrap.ui.lang;
 using genrap.logic.intf.appliers;
-using genrap.logic.intf.appliers.ConfigCmd;
+using static genrap.logic.intf.appliers.ConfigCmd;
 
 namespace genrap.ui.appLogic.ctrls.exprcreator
 {

@@ -1,7 +1,7 @@
 using ocean.common;
 using genrap.reportschema.document;
 using genrap.reportschema.@base;
-using genrap.geom.ldom.intf.LDOM;
+using static genrap.geom.ldom.intf.LDOM;
 using genrap.geom.geom_doc;
 using genrap.geom.intf.types;
 using genrap.geom.caret.locator;

@@ -6,7 +6,7 @@ using ocean.common;
 using genrap.geom.common;
 using genrap.geom.geom_doc;
 using genrap.geom.ldom.intf;
-using genrap.geom.ldom.intf.LDOM;
+using static genrap.geom.ldom.intf.LDOM;
 using genrap.geom.caret.locator;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;

@@ -74,7 +74,6 @@ namespace genrap.geom.impl
 	using PageablePrinting = genrap.geom.print.PageablePrinting;
 	using DocumentSearcher = genrap.geom.search.DocumentSearcher;
 	using PBreaksGeom = genrap.geom.pbreaks.PBreaksGeom;
-	using AreaUtils = genrap.geom.utils.AreaUtils;
 	using PageCacheFunc = genrap.geom.layout.cache.PageCacheFunc;
 	using ParamValuesRetriever = genrap.geom.@params.ParamValuesRetriever;
 	using RSQueryArgs = genrap.odl.intf.types.query.RSQueryArgs;

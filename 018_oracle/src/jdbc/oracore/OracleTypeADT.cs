@@ -36,7 +36,6 @@ namespace oracle.jdbc.oracore
 	using STRUCT = oracle.sql.STRUCT;
 	using StructDescriptor = oracle.sql.StructDescriptor;
 	using TypeDescriptor = oracle.sql.TypeDescriptor;
-	using Util = oracle.sql.Util;
 	/// <summary>
 	/// Describes a type(either object or ADT) as expected by JDBC and manages
 	/// metadata info. Some information related to this object type can be

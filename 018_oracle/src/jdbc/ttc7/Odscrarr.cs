@@ -198,7 +198,7 @@ namespace oracle.jdbc.ttc7
         /// item limit (HSTITEMS), flags, name buffer limit (NBL), flag.
         /// </summary>
         [JavaThrownExceptions("1;java/io/IOException;")]
-        public override void marshal()
+        protected internal override void marshal()
         {
             marshalFunHeader();
             meg.marshalSWORD(cursor_id);

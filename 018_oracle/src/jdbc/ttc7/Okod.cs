@@ -259,7 +259,7 @@ namespace oracle.jdbc.ttc7
 			sqlparseversion = 2;
 		}
 		[JavaThrownExceptions("1;java/io/IOException;")]
-		public override void  marshal()
+		protected internal override void  marshal()
 		{
 			marshalFunHeader();
 			meg.marshalUB1((short) operationflags);

@@ -14,7 +14,7 @@ public class CryptoDataPacket : DataPacket, SQLnetDef {
     private C00 encryptionAlg;
 
     [JavaThrownExceptions("2;java/io/IOException;oracle/net/ns/NetException;")]
-    public override void receive() {
+    protected internal override void receive() {
         base.receive();
         // Only type 6 packets carry data that needs decrypting and checking.
         if (this.type == 6) {

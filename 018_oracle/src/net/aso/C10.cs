@@ -64,7 +64,7 @@ namespace oracle.net.aso
 		{
 		}
 		
-		public override void o(sbyte[] key, sbyte mode)
+		protected internal override void o(sbyte[] key, sbyte mode)
 		{
 			Array.Copy(key, 0, W, 0, 8);
 			b(W);

@@ -3,7 +3,6 @@ namespace oracle.net.ns
 	#region Imports
 
 	using System;
-	using SQLnetDef = oracle.net.ns.SQLnetDef;
 
 	#endregion
 

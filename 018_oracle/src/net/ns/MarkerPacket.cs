@@ -2,7 +2,6 @@ namespace oracle.net.ns
 {
 	#region Imports
 
-	using SQLnetDef = oracle.net.ns.SQLnetDef;
 
 	#endregion
 

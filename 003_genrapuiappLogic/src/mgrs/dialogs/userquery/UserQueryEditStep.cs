@@ -716,7 +716,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 			[JavaFlags(4227077)]
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-			public override object MemberwiseClone()
+			public new object MemberwiseClone()
 			{
 				object clone1;
 				ObjectImpl.clone((object)this);
@@ -797,7 +797,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 			[JavaFlags(4227077)]
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-			public override object MemberwiseClone()
+			public new object MemberwiseClone()
 			{
 				object clone1;
 				ObjectImpl.clone((object)this);
@@ -1099,7 +1099,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 			[JavaFlags(4227077)]
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-			public override object MemberwiseClone()
+			public new object MemberwiseClone()
 			{
 				object clone1;
 				ObjectImpl.clone((object)this);

@@ -10,7 +10,6 @@ namespace genrap.ui.appLogic.portal.repository.impl
 	using RepositoryDoc = genrap.logic.intf.appliers.RepositoryDoc;
 	using RepositoryDocOption = genrap.logic.intf.appliers.RepositoryDocOption;
 	using ReportRepository = genrap.reportschema.repository.ReportRepository;
-	using RepositoryTreeFunc = genrap.ui.appLogic.portal.repository.impl.func.RepositoryTreeFunc;
 	using RepositoryCompState = genrap.ui.appLogic.portal.repository.impl.types.RepositoryCompState;
 	using TreeNodePtr = genrap.ui.compLib.types.TreeNodePtr;
 	using TreeNodePtrSet = genrap.ui.compLib.types.TreeNodePtrSet;

@@ -2,7 +2,7 @@ namespace genrap.fileformat.mapper.helpers
 {
 	using genrap.lang;
 	using ocean.common;
-	using types = genrap.config.ui.types;
+	using cfgtypes = genrap.config.ui.types;
 	using ui = genrap.fileformat.ui;
 
 	/// <summary>
@@ -17,20 +17,20 @@ namespace genrap.fileformat.mapper.helpers
 		/// <summary>
 		/// Entry point for the main menu. Every submenu is kept, because a submenu itself cannot be
 		/// dropped; only unknown items inside it vanish. An empty file view yields
-		/// types.MainMenuView.EMPTY.
+		/// cfgtypes.MainMenuView.EMPTY.
 		/// </summary>
 		public static genrap.config.ui.types.MainMenuView map(genrap.fileformat.ui.MainMenuView ffView)
 		{
 			// The collection types are treated as immutable here: add returns a new instance, and
 			// the result has to be reassigned, or the item is lost.
-			types.MainMenuView externalView = types.MainMenuView.EMPTY;
+			cfgtypes.MainMenuView externalView = cfgtypes.MainMenuView.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < ffView.size(); ffIndex++)
 			{
 				ui.SubMenuItem ffItem = ffView.get(ffIndex);
 				// The submenu order of the file is kept, because items are appended in index
 				// order.
-				types.MainMenuView externalViewWithItem = externalView.add(map(ffItem));
+				cfgtypes.MainMenuView externalViewWithItem = externalView.add(map(ffItem));
 				externalView = externalViewWithItem;
 			}
 			return externalView;
@@ -44,7 +44,7 @@ namespace genrap.fileformat.mapper.helpers
 		{
 			genrap.lang.DictLabelKey subMenuId = subMenuItem.getId();
 			ui.MenuItems subMenuItems = subMenuItem.getItems();
-			return types.SubMenuItem.create(subMenuId, map(subMenuItems));
+			return cfgtypes.SubMenuItem.create(subMenuId, map(subMenuItems));
 		}
 
 		/// <summary>
@@ -53,15 +53,15 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.MenuItems map(genrap.fileformat.ui.MenuItems items)
 		{
-			types.MenuItems externalItems = types.MenuItems.EMPTY;
+			cfgtypes.MenuItems externalItems = cfgtypes.MenuItems.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < items.size(); ffIndex++)
 			{
 				ui.MenuItem ffItem = items.get(ffIndex);
-				types.MenuItem externalItem = tryMap(ffItem);
+				cfgtypes.MenuItem externalItem = tryMap(ffItem);
 				if (externalItem != null)
 				{
-					types.MenuItems externalItemsWithItem = externalItems.add(externalItem);
+					cfgtypes.MenuItems externalItemsWithItem = externalItems.add(externalItem);
 					externalItems = externalItemsWithItem;
 				}
 			}
@@ -75,15 +75,15 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.MenuItem tryMap(genrap.fileformat.ui.MenuItem menuItem)
 		{
-			types.MenuItem var_procBlockResult;
+			cfgtypes.MenuItem var_procBlockResult;
 			// The order of the checks matters only if more than one is-check could be true at
 			// once. The first match wins.
 			if (menuItem.isAction())
 			{
-				types.ActionType externalAction = tryMap(menuItem.asAction());
+				cfgtypes.ActionType externalAction = tryMap(menuItem.asAction());
 				if (externalAction != null)
 				{
-					var_procBlockResult = types.MenuItem.createAction(externalAction);
+					var_procBlockResult = cfgtypes.MenuItem.createAction(externalAction);
 				}
 				else
 				{
@@ -92,10 +92,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (menuItem.isDynamic())
 			{
-				types.DynamicItem externalDynamic = tryMap(menuItem.asDynamic());
+				cfgtypes.DynamicItem externalDynamic = tryMap(menuItem.asDynamic());
 				if (externalDynamic != null)
 				{
-					var_procBlockResult = types.MenuItem.createDynamic(externalDynamic);
+					var_procBlockResult = cfgtypes.MenuItem.createDynamic(externalDynamic);
 				}
 				else
 				{
@@ -104,13 +104,13 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (menuItem.isSeparator())
 			{
-				var_procBlockResult = types.MenuItem.createSeparator();
+				var_procBlockResult = cfgtypes.MenuItem.createSeparator();
 			}
 			else if (menuItem.isSubMenu())
 			{
 				// Submenus recurse through map, so a nested submenu is always kept even when all
 				// of its items are filtered out.
-				var_procBlockResult = types.MenuItem.createSubMenu(map(menuItem.asSubMenu()));
+				var_procBlockResult = cfgtypes.MenuItem.createSubMenu(map(menuItem.asSubMenu()));
 			}
 			else if (menuItem.isUnknownVariant())
 			{
@@ -134,22 +134,22 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.DynamicItem tryMap(genrap.fileformat.ui.DynamicItem item)
 		{
-			types.DynamicItem var_procBlockResult;
+			cfgtypes.DynamicItem var_procBlockResult;
 			if (item.isGrsHistory())
 			{
-				var_procBlockResult = types.DynamicItem.createGrsHistory();
+				var_procBlockResult = cfgtypes.DynamicItem.createGrsHistory();
 			}
 			else if (item.isLang())
 			{
-				var_procBlockResult = types.DynamicItem.createLang();
+				var_procBlockResult = cfgtypes.DynamicItem.createLang();
 			}
 			else if (item.isToolbars())
 			{
-				var_procBlockResult = types.DynamicItem.createToolbars();
+				var_procBlockResult = cfgtypes.DynamicItem.createToolbars();
 			}
 			else if (item.isUfnHistory())
 			{
-				var_procBlockResult = types.DynamicItem.createUfnHistory();
+				var_procBlockResult = cfgtypes.DynamicItem.createUfnHistory();
 			}
 			else if (item.isUnknownVariant())
 			{
@@ -169,13 +169,13 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ActionType tryMap(genrap.fileformat.ui.ActionType type)
 		{
-			types.ActionType var_procBlockResult;
+			cfgtypes.ActionType var_procBlockResult;
 			if (type.isAdvanced())
 			{
-				types.AdvancedAction externalAdvanced = tryMap(type.asAdvanced());
+				cfgtypes.AdvancedAction externalAdvanced = tryMap(type.asAdvanced());
 				if (externalAdvanced != null)
 				{
-					var_procBlockResult = types.ActionType.createAdvanced(externalAdvanced);
+					var_procBlockResult = cfgtypes.ActionType.createAdvanced(externalAdvanced);
 				}
 				else
 				{
@@ -184,10 +184,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isAdvancedFormat())
 			{
-				types.AdvancedFormatAction externalAdvancedFormat = tryMap(type.asAdvancedFormat());
+				cfgtypes.AdvancedFormatAction externalAdvancedFormat = tryMap(type.asAdvancedFormat());
 				if (externalAdvancedFormat != null)
 				{
-					var_procBlockResult = types.ActionType.createAdvancedFormat(externalAdvancedFormat);
+					var_procBlockResult = cfgtypes.ActionType.createAdvancedFormat(externalAdvancedFormat);
 				}
 				else
 				{
@@ -196,10 +196,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isAnalysis())
 			{
-				types.AnalysisAction externalAnalysis = tryMap(type.asAnalysis());
+				cfgtypes.AnalysisAction externalAnalysis = tryMap(type.asAnalysis());
 				if (externalAnalysis != null)
 				{
-					var_procBlockResult = types.ActionType.createAnalysis(externalAnalysis);
+					var_procBlockResult = cfgtypes.ActionType.createAnalysis(externalAnalysis);
 				}
 				else
 				{
@@ -208,10 +208,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isAnchor())
 			{
-				types.AnchorAction externalAnchor = tryMap(type.asAnchor());
+				cfgtypes.AnchorAction externalAnchor = tryMap(type.asAnchor());
 				if (externalAnchor != null)
 				{
-					var_procBlockResult = types.ActionType.createAnchor(externalAnchor);
+					var_procBlockResult = cfgtypes.ActionType.createAnchor(externalAnchor);
 				}
 				else
 				{
@@ -220,10 +220,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isBackgroundStyle())
 			{
-				types.BackgroundStyleAction externalBackgroundStyle = tryMap(type.asBackgroundStyle());
+				cfgtypes.BackgroundStyleAction externalBackgroundStyle = tryMap(type.asBackgroundStyle());
 				if (externalBackgroundStyle != null)
 				{
-					var_procBlockResult = types.ActionType.createBackgroundStyle(externalBackgroundStyle);
+					var_procBlockResult = cfgtypes.ActionType.createBackgroundStyle(externalBackgroundStyle);
 				}
 				else
 				{
@@ -232,10 +232,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isBarcode())
 			{
-				types.BarcodeAction externalBarcode = tryMap(type.asBarcode());
+				cfgtypes.BarcodeAction externalBarcode = tryMap(type.asBarcode());
 				if (externalBarcode != null)
 				{
-					var_procBlockResult = types.ActionType.createBarcode(externalBarcode);
+					var_procBlockResult = cfgtypes.ActionType.createBarcode(externalBarcode);
 				}
 				else
 				{
@@ -244,10 +244,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isBorders())
 			{
-				types.BordersAction externalBorders = tryMap(type.asBorders());
+				cfgtypes.BordersAction externalBorders = tryMap(type.asBorders());
 				if (externalBorders != null)
 				{
-					var_procBlockResult = types.ActionType.createBorders(externalBorders);
+					var_procBlockResult = cfgtypes.ActionType.createBorders(externalBorders);
 				}
 				else
 				{
@@ -256,10 +256,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isCellAlignment())
 			{
-				types.CellAlignmentAction externalCellAlignment = tryMap(type.asCellAlignment());
+				cfgtypes.CellAlignmentAction externalCellAlignment = tryMap(type.asCellAlignment());
 				if (externalCellAlignment != null)
 				{
-					var_procBlockResult = types.ActionType.createCellAlignment(externalCellAlignment);
+					var_procBlockResult = cfgtypes.ActionType.createCellAlignment(externalCellAlignment);
 				}
 				else
 				{
@@ -268,10 +268,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isChart())
 			{
-				types.ChartAction externalChart = tryMap(type.asChart());
+				cfgtypes.ChartAction externalChart = tryMap(type.asChart());
 				if (externalChart != null)
 				{
-					var_procBlockResult = types.ActionType.createChart(externalChart);
+					var_procBlockResult = cfgtypes.ActionType.createChart(externalChart);
 				}
 				else
 				{
@@ -280,10 +280,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isColumn())
 			{
-				types.ColumnAction externalColumn = tryMap(type.asColumn());
+				cfgtypes.ColumnAction externalColumn = tryMap(type.asColumn());
 				if (externalColumn != null)
 				{
-					var_procBlockResult = types.ActionType.createColumn(externalColumn);
+					var_procBlockResult = cfgtypes.ActionType.createColumn(externalColumn);
 				}
 				else
 				{
@@ -292,10 +292,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isCondSel())
 			{
-				types.CondSelAction externalCondSel = tryMap(type.asCondSel());
+				cfgtypes.CondSelAction externalCondSel = tryMap(type.asCondSel());
 				if (externalCondSel != null)
 				{
-					var_procBlockResult = types.ActionType.createCondSel(externalCondSel);
+					var_procBlockResult = cfgtypes.ActionType.createCondSel(externalCondSel);
 				}
 				else
 				{
@@ -304,10 +304,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isConfig())
 			{
-				types.ConfigAction externalConfig = tryMap(type.asConfig());
+				cfgtypes.ConfigAction externalConfig = tryMap(type.asConfig());
 				if (externalConfig != null)
 				{
-					var_procBlockResult = types.ActionType.createConfig(externalConfig);
+					var_procBlockResult = cfgtypes.ActionType.createConfig(externalConfig);
 				}
 				else
 				{
@@ -316,10 +316,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isDataLimit())
 			{
-				types.DataLimitAction externalDataLimit = tryMap(type.asDataLimit());
+				cfgtypes.DataLimitAction externalDataLimit = tryMap(type.asDataLimit());
 				if (externalDataLimit != null)
 				{
-					var_procBlockResult = types.ActionType.createDataLimit(externalDataLimit);
+					var_procBlockResult = cfgtypes.ActionType.createDataLimit(externalDataLimit);
 				}
 				else
 				{
@@ -328,10 +328,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isDoc())
 			{
-				types.DocAction externalDoc = tryMap(type.asDoc());
+				cfgtypes.DocAction externalDoc = tryMap(type.asDoc());
 				if (externalDoc != null)
 				{
-					var_procBlockResult = types.ActionType.createDoc(externalDoc);
+					var_procBlockResult = cfgtypes.ActionType.createDoc(externalDoc);
 				}
 				else
 				{
@@ -340,10 +340,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isExpression())
 			{
-				types.ExpressionAction externalExpression = tryMap(type.asExpression());
+				cfgtypes.ExpressionAction externalExpression = tryMap(type.asExpression());
 				if (externalExpression != null)
 				{
-					var_procBlockResult = types.ActionType.createExpression(externalExpression);
+					var_procBlockResult = cfgtypes.ActionType.createExpression(externalExpression);
 				}
 				else
 				{
@@ -352,10 +352,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isExternalLink())
 			{
-				types.ExternalLinkAction externalExternalLink = tryMap(type.asExternalLink());
+				cfgtypes.ExternalLinkAction externalExternalLink = tryMap(type.asExternalLink());
 				if (externalExternalLink != null)
 				{
-					var_procBlockResult = types.ActionType.createExternalLink(externalExternalLink);
+					var_procBlockResult = cfgtypes.ActionType.createExternalLink(externalExternalLink);
 				}
 				else
 				{
@@ -364,10 +364,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isFormat())
 			{
-				types.FormatAction externalFormat = tryMap(type.asFormat());
+				cfgtypes.FormatAction externalFormat = tryMap(type.asFormat());
 				if (externalFormat != null)
 				{
-					var_procBlockResult = types.ActionType.createFormat(externalFormat);
+					var_procBlockResult = cfgtypes.ActionType.createFormat(externalFormat);
 				}
 				else
 				{
@@ -376,10 +376,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isGroupBy())
 			{
-				types.GroupByAction externalGroupBy = tryMap(type.asGroupBy());
+				cfgtypes.GroupByAction externalGroupBy = tryMap(type.asGroupBy());
 				if (externalGroupBy != null)
 				{
-					var_procBlockResult = types.ActionType.createGroupBy(externalGroupBy);
+					var_procBlockResult = cfgtypes.ActionType.createGroupBy(externalGroupBy);
 				}
 				else
 				{
@@ -388,10 +388,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isImage())
 			{
-				types.ImageAction externalImage = tryMap(type.asImage());
+				cfgtypes.ImageAction externalImage = tryMap(type.asImage());
 				if (externalImage != null)
 				{
-					var_procBlockResult = types.ActionType.createImage(externalImage);
+					var_procBlockResult = cfgtypes.ActionType.createImage(externalImage);
 				}
 				else
 				{
@@ -400,10 +400,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isIterManip())
 			{
-				types.IterManipAction externalIterManip = tryMap(type.asIterManip());
+				cfgtypes.IterManipAction externalIterManip = tryMap(type.asIterManip());
 				if (externalIterManip != null)
 				{
-					var_procBlockResult = types.ActionType.createIterManip(externalIterManip);
+					var_procBlockResult = cfgtypes.ActionType.createIterManip(externalIterManip);
 				}
 				else
 				{
@@ -412,10 +412,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isKeys())
 			{
-				types.KeysAction externalKeys = tryMap(type.asKeys());
+				cfgtypes.KeysAction externalKeys = tryMap(type.asKeys());
 				if (externalKeys != null)
 				{
-					var_procBlockResult = types.ActionType.createKeys(externalKeys);
+					var_procBlockResult = cfgtypes.ActionType.createKeys(externalKeys);
 				}
 				else
 				{
@@ -424,10 +424,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isLogic())
 			{
-				types.LogicAction externalLogic = tryMap(type.asLogic());
+				cfgtypes.LogicAction externalLogic = tryMap(type.asLogic());
 				if (externalLogic != null)
 				{
-					var_procBlockResult = types.ActionType.createLogic(externalLogic);
+					var_procBlockResult = cfgtypes.ActionType.createLogic(externalLogic);
 				}
 				else
 				{
@@ -436,10 +436,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isMargin())
 			{
-				types.MarginAction externalMargin = tryMap(type.asMargin());
+				cfgtypes.MarginAction externalMargin = tryMap(type.asMargin());
 				if (externalMargin != null)
 				{
-					var_procBlockResult = types.ActionType.createMargin(externalMargin);
+					var_procBlockResult = cfgtypes.ActionType.createMargin(externalMargin);
 				}
 				else
 				{
@@ -448,10 +448,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isMetadataEditor())
 			{
-				types.MetadataEditorAction externalMetadataEditor = tryMap(type.asMetadataEditor());
+				cfgtypes.MetadataEditorAction externalMetadataEditor = tryMap(type.asMetadataEditor());
 				if (externalMetadataEditor != null)
 				{
-					var_procBlockResult = types.ActionType.createMetadataEditor(externalMetadataEditor);
+					var_procBlockResult = cfgtypes.ActionType.createMetadataEditor(externalMetadataEditor);
 				}
 				else
 				{
@@ -460,10 +460,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isOddlParams())
 			{
-				types.OddlParamsAction externalOddlParams = tryMap(type.asOddlParams());
+				cfgtypes.OddlParamsAction externalOddlParams = tryMap(type.asOddlParams());
 				if (externalOddlParams != null)
 				{
-					var_procBlockResult = types.ActionType.createOddlParams(externalOddlParams);
+					var_procBlockResult = cfgtypes.ActionType.createOddlParams(externalOddlParams);
 				}
 				else
 				{
@@ -472,10 +472,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isPrivileges())
 			{
-				types.PrivilegesAction externalPrivileges = tryMap(type.asPrivileges());
+				cfgtypes.PrivilegesAction externalPrivileges = tryMap(type.asPrivileges());
 				if (externalPrivileges != null)
 				{
-					var_procBlockResult = types.ActionType.createPrivileges(externalPrivileges);
+					var_procBlockResult = cfgtypes.ActionType.createPrivileges(externalPrivileges);
 				}
 				else
 				{
@@ -486,14 +486,14 @@ namespace genrap.fileformat.mapper.helpers
 			{
 				// Register, ShowAbout, ShowHelp, ShowSearchDialog and ShowToolbox carry no
 				// sub-action, so they can never be dropped except as unknown.
-				var_procBlockResult = types.ActionType.createRegister();
+				var_procBlockResult = cfgtypes.ActionType.createRegister();
 			}
 			else if (type.isRepository())
 			{
-				types.RepositoryAction externalRepository = tryMap(type.asRepository());
+				cfgtypes.RepositoryAction externalRepository = tryMap(type.asRepository());
 				if (externalRepository != null)
 				{
-					var_procBlockResult = types.ActionType.createRepository(externalRepository);
+					var_procBlockResult = cfgtypes.ActionType.createRepository(externalRepository);
 				}
 				else
 				{
@@ -502,10 +502,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isRow())
 			{
-				types.RowAction externalRow = tryMap(type.asRow());
+				cfgtypes.RowAction externalRow = tryMap(type.asRow());
 				if (externalRow != null)
 				{
-					var_procBlockResult = types.ActionType.createRow(externalRow);
+					var_procBlockResult = cfgtypes.ActionType.createRow(externalRow);
 				}
 				else
 				{
@@ -514,26 +514,26 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isShowAbout())
 			{
-				var_procBlockResult = types.ActionType.createShowAbout();
+				var_procBlockResult = cfgtypes.ActionType.createShowAbout();
 			}
 			else if (type.isShowHelp())
 			{
-				var_procBlockResult = types.ActionType.createShowHelp();
+				var_procBlockResult = cfgtypes.ActionType.createShowHelp();
 			}
 			else if (type.isShowSearchDialog())
 			{
-				var_procBlockResult = types.ActionType.createShowSearchDialog();
+				var_procBlockResult = cfgtypes.ActionType.createShowSearchDialog();
 			}
 			else if (type.isShowToolbox())
 			{
-				var_procBlockResult = types.ActionType.createShowToolbox();
+				var_procBlockResult = cfgtypes.ActionType.createShowToolbox();
 			}
 			else if (type.isSort())
 			{
-				types.SortAction externalSort = tryMap(type.asSort());
+				cfgtypes.SortAction externalSort = tryMap(type.asSort());
 				if (externalSort != null)
 				{
-					var_procBlockResult = types.ActionType.createSort(externalSort);
+					var_procBlockResult = cfgtypes.ActionType.createSort(externalSort);
 				}
 				else
 				{
@@ -542,10 +542,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isStyle())
 			{
-				types.StyleAction externalStyle = tryMap(type.asStyle());
+				cfgtypes.StyleAction externalStyle = tryMap(type.asStyle());
 				if (externalStyle != null)
 				{
-					var_procBlockResult = types.ActionType.createStyle(externalStyle);
+					var_procBlockResult = cfgtypes.ActionType.createStyle(externalStyle);
 				}
 				else
 				{
@@ -554,10 +554,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isTable())
 			{
-				types.TableAction externalTable = tryMap(type.asTable());
+				cfgtypes.TableAction externalTable = tryMap(type.asTable());
 				if (externalTable != null)
 				{
-					var_procBlockResult = types.ActionType.createTable(externalTable);
+					var_procBlockResult = cfgtypes.ActionType.createTable(externalTable);
 				}
 				else
 				{
@@ -566,10 +566,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isUFS())
 			{
-				types.UFSAction externalUFS = tryMap(type.asUFS());
+				cfgtypes.UFSAction externalUFS = tryMap(type.asUFS());
 				if (externalUFS != null)
 				{
-					var_procBlockResult = types.ActionType.createUFS(externalUFS);
+					var_procBlockResult = cfgtypes.ActionType.createUFS(externalUFS);
 				}
 				else
 				{
@@ -578,10 +578,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isUserQueries())
 			{
-				types.UserQueriesAction externalUserQueries = tryMap(type.asUserQueries());
+				cfgtypes.UserQueriesAction externalUserQueries = tryMap(type.asUserQueries());
 				if (externalUserQueries != null)
 				{
-					var_procBlockResult = types.ActionType.createUserQueries(externalUserQueries);
+					var_procBlockResult = cfgtypes.ActionType.createUserQueries(externalUserQueries);
 				}
 				else
 				{
@@ -590,10 +590,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isViewport())
 			{
-				types.ViewportAction externalViewport = tryMap(type.asViewport());
+				cfgtypes.ViewportAction externalViewport = tryMap(type.asViewport());
 				if (externalViewport != null)
 				{
-					var_procBlockResult = types.ActionType.createViewport(externalViewport);
+					var_procBlockResult = cfgtypes.ActionType.createViewport(externalViewport);
 				}
 				else
 				{
@@ -619,174 +619,174 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.KeysAction tryMap(genrap.fileformat.ui.KeysAction action)
 		{
-			types.KeysAction var_procBlockResult;
+			cfgtypes.KeysAction var_procBlockResult;
 			if (action.isBackspace())
 			{
-				var_procBlockResult = types.KeysAction.createBackspace();
+				var_procBlockResult = cfgtypes.KeysAction.createBackspace();
 			}
 			else if (action.isDelete())
 			{
-				var_procBlockResult = types.KeysAction.createDelete();
+				var_procBlockResult = cfgtypes.KeysAction.createDelete();
 			}
 			else if (action.isDeleteWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createDeleteWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createDeleteWithShift();
 			}
 			else if (action.isDown())
 			{
-				var_procBlockResult = types.KeysAction.createDown();
+				var_procBlockResult = cfgtypes.KeysAction.createDown();
 			}
 			else if (action.isDownWithCtrl())
 			{
-				var_procBlockResult = types.KeysAction.createDownWithCtrl();
+				var_procBlockResult = cfgtypes.KeysAction.createDownWithCtrl();
 			}
 			else if (action.isDownWithCtrlShift())
 			{
-				var_procBlockResult = types.KeysAction.createDownWithCtrlShift();
+				var_procBlockResult = cfgtypes.KeysAction.createDownWithCtrlShift();
 			}
 			else if (action.isDownWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createDownWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createDownWithShift();
 			}
 			else if (action.isEnd())
 			{
-				var_procBlockResult = types.KeysAction.createEnd();
+				var_procBlockResult = cfgtypes.KeysAction.createEnd();
 			}
 			else if (action.isEndWithCtrl())
 			{
-				var_procBlockResult = types.KeysAction.createEndWithCtrl();
+				var_procBlockResult = cfgtypes.KeysAction.createEndWithCtrl();
 			}
 			else if (action.isEndWithCtrlShift())
 			{
-				var_procBlockResult = types.KeysAction.createEndWithCtrlShift();
+				var_procBlockResult = cfgtypes.KeysAction.createEndWithCtrlShift();
 			}
 			else if (action.isEndWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createEndWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createEndWithShift();
 			}
 			else if (action.isEnter())
 			{
-				var_procBlockResult = types.KeysAction.createEnter();
+				var_procBlockResult = cfgtypes.KeysAction.createEnter();
 			}
 			else if (action.isEnterWithCtrl())
 			{
-				var_procBlockResult = types.KeysAction.createEnterWithCtrl();
+				var_procBlockResult = cfgtypes.KeysAction.createEnterWithCtrl();
 			}
 			else if (action.isEnterWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createEnterWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createEnterWithShift();
 			}
 			else if (action.isHome())
 			{
-				var_procBlockResult = types.KeysAction.createHome();
+				var_procBlockResult = cfgtypes.KeysAction.createHome();
 			}
 			else if (action.isHomeWithCtrl())
 			{
-				var_procBlockResult = types.KeysAction.createHomeWithCtrl();
+				var_procBlockResult = cfgtypes.KeysAction.createHomeWithCtrl();
 			}
 			else if (action.isHomeWithCtrlShift())
 			{
-				var_procBlockResult = types.KeysAction.createHomeWithCtrlShift();
+				var_procBlockResult = cfgtypes.KeysAction.createHomeWithCtrlShift();
 			}
 			else if (action.isHomeWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createHomeWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createHomeWithShift();
 			}
 			else if (action.isInsertWithCtrl())
 			{
-				var_procBlockResult = types.KeysAction.createInsertWithCtrl();
+				var_procBlockResult = cfgtypes.KeysAction.createInsertWithCtrl();
 			}
 			else if (action.isInsertWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createInsertWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createInsertWithShift();
 			}
 			else if (action.isKeyUp())
 			{
-				var_procBlockResult = types.KeysAction.createKeyUp();
+				var_procBlockResult = cfgtypes.KeysAction.createKeyUp();
 			}
 			else if (action.isKeyUpWithCtrl())
 			{
-				var_procBlockResult = types.KeysAction.createKeyUpWithCtrl();
+				var_procBlockResult = cfgtypes.KeysAction.createKeyUpWithCtrl();
 			}
 			else if (action.isKeyUpWithCtrlShift())
 			{
-				var_procBlockResult = types.KeysAction.createKeyUpWithCtrlShift();
+				var_procBlockResult = cfgtypes.KeysAction.createKeyUpWithCtrlShift();
 			}
 			else if (action.isKeyUpWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createKeyUpWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createKeyUpWithShift();
 			}
 			else if (action.isLeft())
 			{
-				var_procBlockResult = types.KeysAction.createLeft();
+				var_procBlockResult = cfgtypes.KeysAction.createLeft();
 			}
 			else if (action.isLeftWithCtrl())
 			{
-				var_procBlockResult = types.KeysAction.createLeftWithCtrl();
+				var_procBlockResult = cfgtypes.KeysAction.createLeftWithCtrl();
 			}
 			else if (action.isLeftWithCtrlShift())
 			{
-				var_procBlockResult = types.KeysAction.createLeftWithCtrlShift();
+				var_procBlockResult = cfgtypes.KeysAction.createLeftWithCtrlShift();
 			}
 			else if (action.isLeftWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createLeftWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createLeftWithShift();
 			}
 			else if (action.isPageDown())
 			{
-				var_procBlockResult = types.KeysAction.createPageDown();
+				var_procBlockResult = cfgtypes.KeysAction.createPageDown();
 			}
 			else if (action.isPageDownWithCtrlShift())
 			{
-				var_procBlockResult = types.KeysAction.createPageDownWithCtrlShift();
+				var_procBlockResult = cfgtypes.KeysAction.createPageDownWithCtrlShift();
 			}
 			else if (action.isPageDownWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createPageDownWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createPageDownWithShift();
 			}
 			else if (action.isPageUp())
 			{
-				var_procBlockResult = types.KeysAction.createPageUp();
+				var_procBlockResult = cfgtypes.KeysAction.createPageUp();
 			}
 			else if (action.isPageUpWithCtrlShift())
 			{
-				var_procBlockResult = types.KeysAction.createPageUpWithCtrlShift();
+				var_procBlockResult = cfgtypes.KeysAction.createPageUpWithCtrlShift();
 			}
 			else if (action.isPageUpWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createPageUpWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createPageUpWithShift();
 			}
 			else if (action.isRight())
 			{
-				var_procBlockResult = types.KeysAction.createRight();
+				var_procBlockResult = cfgtypes.KeysAction.createRight();
 			}
 			else if (action.isRightWithCtrl())
 			{
-				var_procBlockResult = types.KeysAction.createRightWithCtrl();
+				var_procBlockResult = cfgtypes.KeysAction.createRightWithCtrl();
 			}
 			else if (action.isRightWithCtrlShift())
 			{
-				var_procBlockResult = types.KeysAction.createRightWithCtrlShift();
+				var_procBlockResult = cfgtypes.KeysAction.createRightWithCtrlShift();
 			}
 			else if (action.isRightWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createRightWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createRightWithShift();
 			}
 			else if (action.isSpacebarWithCtrlShift())
 			{
-				var_procBlockResult = types.KeysAction.createSpacebarWithCtrlShift();
+				var_procBlockResult = cfgtypes.KeysAction.createSpacebarWithCtrlShift();
 			}
 			else if (action.isSpacebarWithoutShift())
 			{
-				var_procBlockResult = types.KeysAction.createSpacebarWithoutShift();
+				var_procBlockResult = cfgtypes.KeysAction.createSpacebarWithoutShift();
 			}
 			else if (action.isSpacebarWithShift())
 			{
-				var_procBlockResult = types.KeysAction.createSpacebarWithShift();
+				var_procBlockResult = cfgtypes.KeysAction.createSpacebarWithShift();
 			}
 			else if (action.isTab())
 			{
-				var_procBlockResult = types.KeysAction.createTab();
+				var_procBlockResult = cfgtypes.KeysAction.createTab();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -805,18 +805,18 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ExternalLinkAction tryMap(genrap.fileformat.ui.ExternalLinkAction action)
 		{
-			types.ExternalLinkAction var_procBlockResult;
+			cfgtypes.ExternalLinkAction var_procBlockResult;
 			if (action.isAdd())
 			{
-				var_procBlockResult = types.ExternalLinkAction.createAdd();
+				var_procBlockResult = cfgtypes.ExternalLinkAction.createAdd();
 			}
 			else if (action.isDelete())
 			{
-				var_procBlockResult = types.ExternalLinkAction.createDelete();
+				var_procBlockResult = cfgtypes.ExternalLinkAction.createDelete();
 			}
 			else if (action.isEdit())
 			{
-				var_procBlockResult = types.ExternalLinkAction.createEdit();
+				var_procBlockResult = cfgtypes.ExternalLinkAction.createEdit();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -831,34 +831,34 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.AdvancedAction tryMap(genrap.fileformat.ui.AdvancedAction action)
 		{
-			types.AdvancedAction var_procBlockResult;
+			cfgtypes.AdvancedAction var_procBlockResult;
 			if (action.isExpand())
 			{
-				var_procBlockResult = types.AdvancedAction.createExpand();
+				var_procBlockResult = cfgtypes.AdvancedAction.createExpand();
 			}
 			else if (action.isReplaceWithAvg())
 			{
-				var_procBlockResult = types.AdvancedAction.createReplaceWithAvg();
+				var_procBlockResult = cfgtypes.AdvancedAction.createReplaceWithAvg();
 			}
 			else if (action.isReplaceWithCount())
 			{
-				var_procBlockResult = types.AdvancedAction.createReplaceWithCount();
+				var_procBlockResult = cfgtypes.AdvancedAction.createReplaceWithCount();
 			}
 			else if (action.isReplaceWithExists())
 			{
-				var_procBlockResult = types.AdvancedAction.createReplaceWithExists();
+				var_procBlockResult = cfgtypes.AdvancedAction.createReplaceWithExists();
 			}
 			else if (action.isReplaceWithMax())
 			{
-				var_procBlockResult = types.AdvancedAction.createReplaceWithMax();
+				var_procBlockResult = cfgtypes.AdvancedAction.createReplaceWithMax();
 			}
 			else if (action.isReplaceWithMin())
 			{
-				var_procBlockResult = types.AdvancedAction.createReplaceWithMin();
+				var_procBlockResult = cfgtypes.AdvancedAction.createReplaceWithMin();
 			}
 			else if (action.isReplaceWithSum())
 			{
-				var_procBlockResult = types.AdvancedAction.createReplaceWithSum();
+				var_procBlockResult = cfgtypes.AdvancedAction.createReplaceWithSum();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -873,14 +873,14 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.AdvancedFormatAction tryMap(genrap.fileformat.ui.AdvancedFormatAction action)
 		{
-			types.AdvancedFormatAction var_procBlockResult;
+			cfgtypes.AdvancedFormatAction var_procBlockResult;
 			if (action.isLeftToRightPar())
 			{
-				var_procBlockResult = types.AdvancedFormatAction.createLeftToRightPar();
+				var_procBlockResult = cfgtypes.AdvancedFormatAction.createLeftToRightPar();
 			}
 			else if (action.isRightToLeftPar())
 			{
-				var_procBlockResult = types.AdvancedFormatAction.createRightToLeftPar();
+				var_procBlockResult = cfgtypes.AdvancedFormatAction.createRightToLeftPar();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -895,34 +895,34 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.AnalysisAction tryMap(genrap.fileformat.ui.AnalysisAction action)
 		{
-			types.AnalysisAction var_procBlockResult;
+			cfgtypes.AnalysisAction var_procBlockResult;
 			if (action.isBenfordOne())
 			{
-				var_procBlockResult = types.AnalysisAction.createBenfordOne();
+				var_procBlockResult = cfgtypes.AnalysisAction.createBenfordOne();
 			}
 			else if (action.isBenfordThree())
 			{
-				var_procBlockResult = types.AnalysisAction.createBenfordThree();
+				var_procBlockResult = cfgtypes.AnalysisAction.createBenfordThree();
 			}
 			else if (action.isBenfordTwo())
 			{
-				var_procBlockResult = types.AnalysisAction.createBenfordTwo();
+				var_procBlockResult = cfgtypes.AnalysisAction.createBenfordTwo();
 			}
 			else if (action.isDetectGap())
 			{
-				var_procBlockResult = types.AnalysisAction.createDetectGap();
+				var_procBlockResult = cfgtypes.AnalysisAction.createDetectGap();
 			}
 			else if (action.isDuplicateDetection())
 			{
-				var_procBlockResult = types.AnalysisAction.createDuplicateDetection();
+				var_procBlockResult = cfgtypes.AnalysisAction.createDuplicateDetection();
 			}
 			else if (action.isStratification())
 			{
-				var_procBlockResult = types.AnalysisAction.createStratification();
+				var_procBlockResult = cfgtypes.AnalysisAction.createStratification();
 			}
 			else if (action.isStratificationDate())
 			{
-				var_procBlockResult = types.AnalysisAction.createStratificationDate();
+				var_procBlockResult = cfgtypes.AnalysisAction.createStratificationDate();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -937,14 +937,14 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.AnchorAction tryMap(genrap.fileformat.ui.AnchorAction action)
 		{
-			types.AnchorAction var_procBlockResult;
+			cfgtypes.AnchorAction var_procBlockResult;
 			if (action.isCreateAnchor())
 			{
-				var_procBlockResult = types.AnchorAction.createCreateAnchor();
+				var_procBlockResult = cfgtypes.AnchorAction.createCreateAnchor();
 			}
 			else if (action.isEditAnchor())
 			{
-				var_procBlockResult = types.AnchorAction.createEditAnchor();
+				var_procBlockResult = cfgtypes.AnchorAction.createEditAnchor();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -959,10 +959,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.BackgroundStyleAction tryMap(genrap.fileformat.ui.BackgroundStyleAction action)
 		{
-			types.BackgroundStyleAction var_procBlockResult;
+			cfgtypes.BackgroundStyleAction var_procBlockResult;
 			if (action.isShowBackgroundStyleDialog())
 			{
-				var_procBlockResult = types.BackgroundStyleAction.createShowBackgroundStyleDialog();
+				var_procBlockResult = cfgtypes.BackgroundStyleAction.createShowBackgroundStyleDialog();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -977,18 +977,18 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.BarcodeAction tryMap(genrap.fileformat.ui.BarcodeAction action)
 		{
-			types.BarcodeAction var_procBlockResult;
+			cfgtypes.BarcodeAction var_procBlockResult;
 			if (action.isBarcodeIntoExpression())
 			{
-				var_procBlockResult = types.BarcodeAction.createBarcodeIntoExpression();
+				var_procBlockResult = cfgtypes.BarcodeAction.createBarcodeIntoExpression();
 			}
 			else if (action.isCreate())
 			{
-				var_procBlockResult = types.BarcodeAction.createCreate();
+				var_procBlockResult = cfgtypes.BarcodeAction.createCreate();
 			}
 			else if (action.isEdit())
 			{
-				var_procBlockResult = types.BarcodeAction.createEdit();
+				var_procBlockResult = cfgtypes.BarcodeAction.createEdit();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1003,50 +1003,50 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.BordersAction tryMap(genrap.fileformat.ui.BordersAction action)
 		{
-			types.BordersAction var_procBlockResult;
+			cfgtypes.BordersAction var_procBlockResult;
 			if (action.isAllBorders())
 			{
-				var_procBlockResult = types.BordersAction.createAllBorders();
+				var_procBlockResult = cfgtypes.BordersAction.createAllBorders();
 			}
 			else if (action.isBottomBorders())
 			{
-				var_procBlockResult = types.BordersAction.createBottomBorders();
+				var_procBlockResult = cfgtypes.BordersAction.createBottomBorders();
 			}
 			else if (action.isHorizBorders())
 			{
-				var_procBlockResult = types.BordersAction.createHorizBorders();
+				var_procBlockResult = cfgtypes.BordersAction.createHorizBorders();
 			}
 			else if (action.isInnerBorders())
 			{
-				var_procBlockResult = types.BordersAction.createInnerBorders();
+				var_procBlockResult = cfgtypes.BordersAction.createInnerBorders();
 			}
 			else if (action.isLeftBorders())
 			{
-				var_procBlockResult = types.BordersAction.createLeftBorders();
+				var_procBlockResult = cfgtypes.BordersAction.createLeftBorders();
 			}
 			else if (action.isNoneBorders())
 			{
-				var_procBlockResult = types.BordersAction.createNoneBorders();
+				var_procBlockResult = cfgtypes.BordersAction.createNoneBorders();
 			}
 			else if (action.isOuterBorders())
 			{
-				var_procBlockResult = types.BordersAction.createOuterBorders();
+				var_procBlockResult = cfgtypes.BordersAction.createOuterBorders();
 			}
 			else if (action.isRightBorders())
 			{
-				var_procBlockResult = types.BordersAction.createRightBorders();
+				var_procBlockResult = cfgtypes.BordersAction.createRightBorders();
 			}
 			else if (action.isShowBordersDialog())
 			{
-				var_procBlockResult = types.BordersAction.createShowBordersDialog();
+				var_procBlockResult = cfgtypes.BordersAction.createShowBordersDialog();
 			}
 			else if (action.isTopBorders())
 			{
-				var_procBlockResult = types.BordersAction.createTopBorders();
+				var_procBlockResult = cfgtypes.BordersAction.createTopBorders();
 			}
 			else if (action.isVertBorders())
 			{
-				var_procBlockResult = types.BordersAction.createVertBorders();
+				var_procBlockResult = cfgtypes.BordersAction.createVertBorders();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1065,42 +1065,42 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.CellAlignmentAction tryMap(genrap.fileformat.ui.CellAlignmentAction action)
 		{
-			types.CellAlignmentAction var_procBlockResult;
+			cfgtypes.CellAlignmentAction var_procBlockResult;
 			if (action.isAlignBottomCenter())
 			{
-				var_procBlockResult = types.CellAlignmentAction.createAlignBottomCenter();
+				var_procBlockResult = cfgtypes.CellAlignmentAction.createAlignBottomCenter();
 			}
 			else if (action.isAlignBottomLeft())
 			{
-				var_procBlockResult = types.CellAlignmentAction.createAlignBottomLeft();
+				var_procBlockResult = cfgtypes.CellAlignmentAction.createAlignBottomLeft();
 			}
 			else if (action.isAlignBottomRight())
 			{
-				var_procBlockResult = types.CellAlignmentAction.createAlignBottomRight();
+				var_procBlockResult = cfgtypes.CellAlignmentAction.createAlignBottomRight();
 			}
 			else if (action.isAlignMiddleCenter())
 			{
-				var_procBlockResult = types.CellAlignmentAction.createAlignMiddleCenter();
+				var_procBlockResult = cfgtypes.CellAlignmentAction.createAlignMiddleCenter();
 			}
 			else if (action.isAlignMiddleLeft())
 			{
-				var_procBlockResult = types.CellAlignmentAction.createAlignMiddleLeft();
+				var_procBlockResult = cfgtypes.CellAlignmentAction.createAlignMiddleLeft();
 			}
 			else if (action.isAlignMiddleRight())
 			{
-				var_procBlockResult = types.CellAlignmentAction.createAlignMiddleRight();
+				var_procBlockResult = cfgtypes.CellAlignmentAction.createAlignMiddleRight();
 			}
 			else if (action.isAlignTopCenter())
 			{
-				var_procBlockResult = types.CellAlignmentAction.createAlignTopCenter();
+				var_procBlockResult = cfgtypes.CellAlignmentAction.createAlignTopCenter();
 			}
 			else if (action.isAlignTopLeft())
 			{
-				var_procBlockResult = types.CellAlignmentAction.createAlignTopLeft();
+				var_procBlockResult = cfgtypes.CellAlignmentAction.createAlignTopLeft();
 			}
 			else if (action.isAlignTopRight())
 			{
-				var_procBlockResult = types.CellAlignmentAction.createAlignTopRight();
+				var_procBlockResult = cfgtypes.CellAlignmentAction.createAlignTopRight();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1119,180 +1119,180 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ChartAction tryMap(genrap.fileformat.ui.ChartAction action)
 		{
-			types.ChartAction var_procBlockResult;
+			cfgtypes.ChartAction var_procBlockResult;
 			if (action.isBarType())
 			{
-				var_procBlockResult = types.ChartAction.createBarType();
+				var_procBlockResult = cfgtypes.ChartAction.createBarType();
 			}
 			else if (action.isChartIntoGrid())
 			{
-				var_procBlockResult = types.ChartAction.createChartIntoGrid();
+				var_procBlockResult = cfgtypes.ChartAction.createChartIntoGrid();
 			}
 			else if (action.isCreate())
 			{
-				var_procBlockResult = types.ChartAction.createCreate();
+				var_procBlockResult = cfgtypes.ChartAction.createCreate();
 			}
 			else if (action.isDeleteBackground())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteBackground();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteBackground();
 			}
 			else if (action.isDeleteChartElem())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteChartElem();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteChartElem();
 			}
 			else if (action.isDeleteDataArea())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteDataArea();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteDataArea();
 			}
 			else if (action.isDeleteHGrid())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteHGrid();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteHGrid();
 			}
 			else if (action.isDeleteHGridWall())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteHGridWall();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteHGridWall();
 			}
 			else if (action.isDeleteLegend())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteLegend();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteLegend();
 			}
 			else if (action.isDeleteTitle())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteTitle();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteTitle();
 			}
 			else if (action.isDeleteVGrid())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteVGrid();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteVGrid();
 			}
 			else if (action.isDeleteVGridWall())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteVGridWall();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteVGridWall();
 			}
 			else if (action.isDeleteXAxis())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteXAxis();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteXAxis();
 			}
 			else if (action.isDeleteXLabel())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteXLabel();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteXLabel();
 			}
 			else if (action.isDeleteYAxis())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteYAxis();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteYAxis();
 			}
 			else if (action.isDeleteYLabel())
 			{
-				var_procBlockResult = types.ChartAction.createDeleteYLabel();
+				var_procBlockResult = cfgtypes.ChartAction.createDeleteYLabel();
 			}
 			else if (action.isEditBackground())
 			{
-				var_procBlockResult = types.ChartAction.createEditBackground();
+				var_procBlockResult = cfgtypes.ChartAction.createEditBackground();
 			}
 			else if (action.isEditCondSel())
 			{
-				var_procBlockResult = types.ChartAction.createEditCondSel();
+				var_procBlockResult = cfgtypes.ChartAction.createEditCondSel();
 			}
 			else if (action.isEditData())
 			{
-				var_procBlockResult = types.ChartAction.createEditData();
+				var_procBlockResult = cfgtypes.ChartAction.createEditData();
 			}
 			else if (action.isEditDataArea())
 			{
-				var_procBlockResult = types.ChartAction.createEditDataArea();
+				var_procBlockResult = cfgtypes.ChartAction.createEditDataArea();
 			}
 			else if (action.isEditFormatting())
 			{
-				var_procBlockResult = types.ChartAction.createEditFormatting();
+				var_procBlockResult = cfgtypes.ChartAction.createEditFormatting();
 			}
 			else if (action.isEditHGrid())
 			{
-				var_procBlockResult = types.ChartAction.createEditHGrid();
+				var_procBlockResult = cfgtypes.ChartAction.createEditHGrid();
 			}
 			else if (action.isEditHGridWall())
 			{
-				var_procBlockResult = types.ChartAction.createEditHGridWall();
+				var_procBlockResult = cfgtypes.ChartAction.createEditHGridWall();
 			}
 			else if (action.isEditLegend())
 			{
-				var_procBlockResult = types.ChartAction.createEditLegend();
+				var_procBlockResult = cfgtypes.ChartAction.createEditLegend();
 			}
 			else if (action.isEditSeries())
 			{
-				var_procBlockResult = types.ChartAction.createEditSeries();
+				var_procBlockResult = cfgtypes.ChartAction.createEditSeries();
 			}
 			else if (action.isEditTitle())
 			{
-				var_procBlockResult = types.ChartAction.createEditTitle();
+				var_procBlockResult = cfgtypes.ChartAction.createEditTitle();
 			}
 			else if (action.isEditType())
 			{
-				var_procBlockResult = types.ChartAction.createEditType();
+				var_procBlockResult = cfgtypes.ChartAction.createEditType();
 			}
 			else if (action.isEditVGrid())
 			{
-				var_procBlockResult = types.ChartAction.createEditVGrid();
+				var_procBlockResult = cfgtypes.ChartAction.createEditVGrid();
 			}
 			else if (action.isEditVGridWall())
 			{
-				var_procBlockResult = types.ChartAction.createEditVGridWall();
+				var_procBlockResult = cfgtypes.ChartAction.createEditVGridWall();
 			}
 			else if (action.isEditXAxis())
 			{
-				var_procBlockResult = types.ChartAction.createEditXAxis();
+				var_procBlockResult = cfgtypes.ChartAction.createEditXAxis();
 			}
 			else if (action.isEditXAxisContext())
 			{
-				var_procBlockResult = types.ChartAction.createEditXAxisContext();
+				var_procBlockResult = cfgtypes.ChartAction.createEditXAxisContext();
 			}
 			else if (action.isEditXLabel())
 			{
-				var_procBlockResult = types.ChartAction.createEditXLabel();
+				var_procBlockResult = cfgtypes.ChartAction.createEditXLabel();
 			}
 			else if (action.isEditXLabelValues())
 			{
-				var_procBlockResult = types.ChartAction.createEditXLabelValues();
+				var_procBlockResult = cfgtypes.ChartAction.createEditXLabelValues();
 			}
 			else if (action.isEditYAxis())
 			{
-				var_procBlockResult = types.ChartAction.createEditYAxis();
+				var_procBlockResult = cfgtypes.ChartAction.createEditYAxis();
 			}
 			else if (action.isEditYAxisContext())
 			{
-				var_procBlockResult = types.ChartAction.createEditYAxisContext();
+				var_procBlockResult = cfgtypes.ChartAction.createEditYAxisContext();
 			}
 			else if (action.isEditYLabel())
 			{
-				var_procBlockResult = types.ChartAction.createEditYLabel();
+				var_procBlockResult = cfgtypes.ChartAction.createEditYLabel();
 			}
 			else if (action.isEditYLabelValues())
 			{
-				var_procBlockResult = types.ChartAction.createEditYLabelValues();
+				var_procBlockResult = cfgtypes.ChartAction.createEditYLabelValues();
 			}
 			else if (action.isGridIntoChart())
 			{
-				var_procBlockResult = types.ChartAction.createGridIntoChart();
+				var_procBlockResult = cfgtypes.ChartAction.createGridIntoChart();
 			}
 			else if (action.isInsert())
 			{
-				var_procBlockResult = types.ChartAction.createInsert();
+				var_procBlockResult = cfgtypes.ChartAction.createInsert();
 			}
 			else if (action.isLineType())
 			{
-				var_procBlockResult = types.ChartAction.createLineType();
+				var_procBlockResult = cfgtypes.ChartAction.createLineType();
 			}
 			else if (action.isPieType())
 			{
-				var_procBlockResult = types.ChartAction.createPieType();
+				var_procBlockResult = cfgtypes.ChartAction.createPieType();
 			}
 			else if (action.isStackedBarType())
 			{
-				var_procBlockResult = types.ChartAction.createStackedBarType();
+				var_procBlockResult = cfgtypes.ChartAction.createStackedBarType();
 			}
 			else if (action.isToogle3d())
 			{
 				// The factory name is spelled to match the file-format predicate, so the two must
 				// stay in step if either is renamed.
-				var_procBlockResult = types.ChartAction.createToogle3d();
+				var_procBlockResult = cfgtypes.ChartAction.createToogle3d();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1307,10 +1307,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ColumnAction tryMap(genrap.fileformat.ui.ColumnAction action)
 		{
-			types.ColumnAction var_procBlockResult;
+			cfgtypes.ColumnAction var_procBlockResult;
 			if (action.isChangeWidth())
 			{
-				var_procBlockResult = types.ColumnAction.createChangeWidth();
+				var_procBlockResult = cfgtypes.ColumnAction.createChangeWidth();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1325,42 +1325,42 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.CondSelAction tryMap(genrap.fileformat.ui.CondSelAction action)
 		{
-			types.CondSelAction var_procBlockResult;
+			cfgtypes.CondSelAction var_procBlockResult;
 			if (action.isAdd())
 			{
-				var_procBlockResult = types.CondSelAction.createAdd();
+				var_procBlockResult = cfgtypes.CondSelAction.createAdd();
 			}
 			else if (action.isCopy())
 			{
-				var_procBlockResult = types.CondSelAction.createCopy();
+				var_procBlockResult = cfgtypes.CondSelAction.createCopy();
 			}
 			else if (action.isDelete())
 			{
-				var_procBlockResult = types.CondSelAction.createDelete();
+				var_procBlockResult = cfgtypes.CondSelAction.createDelete();
 			}
 			else if (action.isGotoCondSel())
 			{
-				var_procBlockResult = types.CondSelAction.createGotoCondSel();
+				var_procBlockResult = cfgtypes.CondSelAction.createGotoCondSel();
 			}
 			else if (action.isMoveDown())
 			{
-				var_procBlockResult = types.CondSelAction.createMoveDown();
+				var_procBlockResult = cfgtypes.CondSelAction.createMoveDown();
 			}
 			else if (action.isMoveUp())
 			{
-				var_procBlockResult = types.CondSelAction.createMoveUp();
+				var_procBlockResult = cfgtypes.CondSelAction.createMoveUp();
 			}
 			else if (action.isPaste())
 			{
-				var_procBlockResult = types.CondSelAction.createPaste();
+				var_procBlockResult = cfgtypes.CondSelAction.createPaste();
 			}
 			else if (action.isShowCondition())
 			{
-				var_procBlockResult = types.CondSelAction.createShowCondition();
+				var_procBlockResult = cfgtypes.CondSelAction.createShowCondition();
 			}
 			else if (action.isShowDialog())
 			{
-				var_procBlockResult = types.CondSelAction.createShowDialog();
+				var_procBlockResult = cfgtypes.CondSelAction.createShowDialog();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1375,26 +1375,26 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ConfigAction tryMap(genrap.fileformat.ui.ConfigAction action)
 		{
-			types.ConfigAction var_procBlockResult;
+			cfgtypes.ConfigAction var_procBlockResult;
 			if (action.isOpen())
 			{
-				var_procBlockResult = types.ConfigAction.createOpen();
+				var_procBlockResult = cfgtypes.ConfigAction.createOpen();
 			}
 			else if (action.isEdit())
 			{
-				var_procBlockResult = types.ConfigAction.createEdit();
+				var_procBlockResult = cfgtypes.ConfigAction.createEdit();
 			}
 			else if (action.isReset())
 			{
-				var_procBlockResult = types.ConfigAction.createReset();
+				var_procBlockResult = cfgtypes.ConfigAction.createReset();
 			}
 			else if (action.isSave())
 			{
-				var_procBlockResult = types.ConfigAction.createSave();
+				var_procBlockResult = cfgtypes.ConfigAction.createSave();
 			}
 			else if (action.isSetSaveOnExit())
 			{
-				var_procBlockResult = types.ConfigAction.createSetSaveOnExit();
+				var_procBlockResult = cfgtypes.ConfigAction.createSetSaveOnExit();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1409,10 +1409,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.DataLimitAction tryMap(genrap.fileformat.ui.DataLimitAction action)
 		{
-			types.DataLimitAction var_procBlockResult;
+			cfgtypes.DataLimitAction var_procBlockResult;
 			if (action.isShowDataLimitDialog())
 			{
-				var_procBlockResult = types.DataLimitAction.createShowDataLimitDialog();
+				var_procBlockResult = cfgtypes.DataLimitAction.createShowDataLimitDialog();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1431,142 +1431,142 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.DocAction tryMap(genrap.fileformat.ui.DocAction action)
 		{
-			types.DocAction var_procBlockResult;
+			cfgtypes.DocAction var_procBlockResult;
 			if (action.isAssociateWithUfn())
 			{
-				var_procBlockResult = types.DocAction.createAssociateWithUfn();
+				var_procBlockResult = cfgtypes.DocAction.createAssociateWithUfn();
 			}
 			else if (action.isCloseGrs())
 			{
-				var_procBlockResult = types.DocAction.createCloseGrs();
+				var_procBlockResult = cfgtypes.DocAction.createCloseGrs();
 			}
 			else if (action.isExit())
 			{
-				var_procBlockResult = types.DocAction.createExit();
+				var_procBlockResult = cfgtypes.DocAction.createExit();
 			}
 			else if (action.isGenerateGrsVer2006())
 			{
-				var_procBlockResult = types.DocAction.createGenerateGrsVer2006();
+				var_procBlockResult = cfgtypes.DocAction.createGenerateGrsVer2006();
 			}
 			else if (action.isGenerateHtml())
 			{
-				var_procBlockResult = types.DocAction.createGenerateHtml();
+				var_procBlockResult = cfgtypes.DocAction.createGenerateHtml();
 			}
 			else if (action.isGeneratePdf())
 			{
-				var_procBlockResult = types.DocAction.createGeneratePdf();
+				var_procBlockResult = cfgtypes.DocAction.createGeneratePdf();
 			}
 			else if (action.isGeneratePdfAdvanced())
 			{
-				var_procBlockResult = types.DocAction.createGeneratePdfAdvanced();
+				var_procBlockResult = cfgtypes.DocAction.createGeneratePdfAdvanced();
 			}
 			else if (action.isGeneratePs())
 			{
-				var_procBlockResult = types.DocAction.createGeneratePs();
+				var_procBlockResult = cfgtypes.DocAction.createGeneratePs();
 			}
 			else if (action.isGenerateRtf())
 			{
-				var_procBlockResult = types.DocAction.createGenerateRtf();
+				var_procBlockResult = cfgtypes.DocAction.createGenerateRtf();
 			}
 			else if (action.isGenerateRtfAdvanced())
 			{
-				var_procBlockResult = types.DocAction.createGenerateRtfAdvanced();
+				var_procBlockResult = cfgtypes.DocAction.createGenerateRtfAdvanced();
 			}
 			else if (action.isGenerateUfnVer2006())
 			{
-				var_procBlockResult = types.DocAction.createGenerateUfnVer2006();
+				var_procBlockResult = cfgtypes.DocAction.createGenerateUfnVer2006();
 			}
 			else if (action.isGenerateXls())
 			{
-				var_procBlockResult = types.DocAction.createGenerateXls();
+				var_procBlockResult = cfgtypes.DocAction.createGenerateXls();
 			}
 			else if (action.isGoOffline())
 			{
-				var_procBlockResult = types.DocAction.createGoOffline();
+				var_procBlockResult = cfgtypes.DocAction.createGoOffline();
 			}
 			else if (action.isImportHtml())
 			{
-				var_procBlockResult = types.DocAction.createImportHtml();
+				var_procBlockResult = cfgtypes.DocAction.createImportHtml();
 			}
 			else if (action.isImportRtf())
 			{
-				var_procBlockResult = types.DocAction.createImportRtf();
+				var_procBlockResult = cfgtypes.DocAction.createImportRtf();
 			}
 			else if (action.isMetaDataRetrieve())
 			{
-				var_procBlockResult = types.DocAction.createMetaDataRetrieve();
+				var_procBlockResult = cfgtypes.DocAction.createMetaDataRetrieve();
 			}
 			else if (action.isNewGrs())
 			{
-				var_procBlockResult = types.DocAction.createNewGrs();
+				var_procBlockResult = cfgtypes.DocAction.createNewGrs();
 			}
 			else if (action.isNewUfn())
 			{
-				var_procBlockResult = types.DocAction.createNewUfn();
+				var_procBlockResult = cfgtypes.DocAction.createNewUfn();
 			}
 			else if (action.isOpenGrs())
 			{
-				var_procBlockResult = types.DocAction.createOpenGrs();
+				var_procBlockResult = cfgtypes.DocAction.createOpenGrs();
 			}
 			else if (action.isOpenUfn())
 			{
-				var_procBlockResult = types.DocAction.createOpenUfn();
+				var_procBlockResult = cfgtypes.DocAction.createOpenUfn();
 			}
 			else if (action.isRedo())
 			{
-				var_procBlockResult = types.DocAction.createRedo();
+				var_procBlockResult = cfgtypes.DocAction.createRedo();
 			}
 			else if (action.isReloadGrs())
 			{
-				var_procBlockResult = types.DocAction.createReloadGrs();
+				var_procBlockResult = cfgtypes.DocAction.createReloadGrs();
 			}
 			else if (action.isSaveGrs())
 			{
-				var_procBlockResult = types.DocAction.createSaveGrs();
+				var_procBlockResult = cfgtypes.DocAction.createSaveGrs();
 			}
 			else if (action.isSaveGrsAs())
 			{
-				var_procBlockResult = types.DocAction.createSaveGrsAs();
+				var_procBlockResult = cfgtypes.DocAction.createSaveGrsAs();
 			}
 			else if (action.isSaveODDLInUfn())
 			{
-				var_procBlockResult = types.DocAction.createSaveODDLInUfn();
+				var_procBlockResult = cfgtypes.DocAction.createSaveODDLInUfn();
 			}
 			else if (action.isSavePasswdInGrs())
 			{
-				var_procBlockResult = types.DocAction.createSavePasswdInGrs();
+				var_procBlockResult = cfgtypes.DocAction.createSavePasswdInGrs();
 			}
 			else if (action.isSavePasswdInUnf())
 			{
-				var_procBlockResult = types.DocAction.createSavePasswdInUnf();
+				var_procBlockResult = cfgtypes.DocAction.createSavePasswdInUnf();
 			}
 			else if (action.isSaveUfn())
 			{
-				var_procBlockResult = types.DocAction.createSaveUfn();
+				var_procBlockResult = cfgtypes.DocAction.createSaveUfn();
 			}
 			else if (action.isSaveUfnAs())
 			{
-				var_procBlockResult = types.DocAction.createSaveUfnAs();
+				var_procBlockResult = cfgtypes.DocAction.createSaveUfnAs();
 			}
 			else if (action.isSelectDataSource())
 			{
-				var_procBlockResult = types.DocAction.createSelectDataSource();
+				var_procBlockResult = cfgtypes.DocAction.createSelectDataSource();
 			}
 			else if (action.isShowPrintDialog())
 			{
-				var_procBlockResult = types.DocAction.createShowPrintDialog();
+				var_procBlockResult = cfgtypes.DocAction.createShowPrintDialog();
 			}
 			else if (action.isShowPrintPreviewDialog())
 			{
-				var_procBlockResult = types.DocAction.createShowPrintPreviewDialog();
+				var_procBlockResult = cfgtypes.DocAction.createShowPrintPreviewDialog();
 			}
 			else if (action.isUndo())
 			{
-				var_procBlockResult = types.DocAction.createUndo();
+				var_procBlockResult = cfgtypes.DocAction.createUndo();
 			}
 			else if (action.isXlsPreview())
 			{
-				var_procBlockResult = types.DocAction.createXlsPreview();
+				var_procBlockResult = cfgtypes.DocAction.createXlsPreview();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1581,22 +1581,22 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ExpressionAction tryMap(genrap.fileformat.ui.ExpressionAction action)
 		{
-			types.ExpressionAction var_procBlockResult;
+			cfgtypes.ExpressionAction var_procBlockResult;
 			if (action.isAcceptExpression())
 			{
-				var_procBlockResult = types.ExpressionAction.createAcceptExpression();
+				var_procBlockResult = cfgtypes.ExpressionAction.createAcceptExpression();
 			}
 			else if (action.isCreateExpression())
 			{
-				var_procBlockResult = types.ExpressionAction.createCreateExpression();
+				var_procBlockResult = cfgtypes.ExpressionAction.createCreateExpression();
 			}
 			else if (action.isShowExprFormatDialog())
 			{
-				var_procBlockResult = types.ExpressionAction.createShowExprFormatDialog();
+				var_procBlockResult = cfgtypes.ExpressionAction.createShowExprFormatDialog();
 			}
 			else if (action.isCancelExpression())
 			{
-				var_procBlockResult = types.ExpressionAction.createCancelExpression();
+				var_procBlockResult = cfgtypes.ExpressionAction.createCancelExpression();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1611,10 +1611,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.FormatAction tryMap(genrap.fileformat.ui.FormatAction action)
 		{
-			types.FormatAction var_procBlockResult;
+			cfgtypes.FormatAction var_procBlockResult;
 			if (action.isShowParDialog())
 			{
-				var_procBlockResult = types.FormatAction.createShowParDialog();
+				var_procBlockResult = cfgtypes.FormatAction.createShowParDialog();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1629,38 +1629,38 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.GroupByAction tryMap(genrap.fileformat.ui.GroupByAction action)
 		{
-			types.GroupByAction var_procBlockResult;
+			cfgtypes.GroupByAction var_procBlockResult;
 			if (action.isAddItemByEntity())
 			{
-				var_procBlockResult = types.GroupByAction.createAddItemByEntity();
+				var_procBlockResult = cfgtypes.GroupByAction.createAddItemByEntity();
 			}
 			else if (action.isAddItemByExpr())
 			{
-				var_procBlockResult = types.GroupByAction.createAddItemByExpr();
+				var_procBlockResult = cfgtypes.GroupByAction.createAddItemByExpr();
 			}
 			else if (action.isAddMultipleItems())
 			{
-				var_procBlockResult = types.GroupByAction.createAddMultipleItems();
+				var_procBlockResult = cfgtypes.GroupByAction.createAddMultipleItems();
 			}
 			else if (action.isGroupByEntity())
 			{
-				var_procBlockResult = types.GroupByAction.createGroupByEntity();
+				var_procBlockResult = cfgtypes.GroupByAction.createGroupByEntity();
 			}
 			else if (action.isGroupByExpr())
 			{
-				var_procBlockResult = types.GroupByAction.createGroupByExpr();
+				var_procBlockResult = cfgtypes.GroupByAction.createGroupByExpr();
 			}
 			else if (action.isRemoveItem())
 			{
-				var_procBlockResult = types.GroupByAction.createRemoveItem();
+				var_procBlockResult = cfgtypes.GroupByAction.createRemoveItem();
 			}
 			else if (action.isShowDialog())
 			{
-				var_procBlockResult = types.GroupByAction.createShowDialog();
+				var_procBlockResult = cfgtypes.GroupByAction.createShowDialog();
 			}
 			else if (action.isUngroup())
 			{
-				var_procBlockResult = types.GroupByAction.createUngroup();
+				var_procBlockResult = cfgtypes.GroupByAction.createUngroup();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1675,10 +1675,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ImageAction tryMap(genrap.fileformat.ui.ImageAction action)
 		{
-			types.ImageAction var_procBlockResult;
+			cfgtypes.ImageAction var_procBlockResult;
 			if (action.isShowImageSizeDialog())
 			{
-				var_procBlockResult = types.ImageAction.createShowImageSizeDialog();
+				var_procBlockResult = cfgtypes.ImageAction.createShowImageSizeDialog();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1693,34 +1693,34 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.IterManipAction tryMap(genrap.fileformat.ui.IterManipAction action)
 		{
-			types.IterManipAction var_procBlockResult;
+			cfgtypes.IterManipAction var_procBlockResult;
 			if (action.isAvoidBreakingGridRows())
 			{
-				var_procBlockResult = types.IterManipAction.createAvoidBreakingGridRows();
+				var_procBlockResult = cfgtypes.IterManipAction.createAvoidBreakingGridRows();
 			}
 			else if (action.isInsertRowNumber())
 			{
-				var_procBlockResult = types.IterManipAction.createInsertRowNumber();
+				var_procBlockResult = cfgtypes.IterManipAction.createInsertRowNumber();
 			}
 			else if (action.isShowFilterDialog())
 			{
-				var_procBlockResult = types.IterManipAction.createShowFilterDialog();
+				var_procBlockResult = cfgtypes.IterManipAction.createShowFilterDialog();
 			}
 			else if (action.isShowFilterForExpressionDialog())
 			{
-				var_procBlockResult = types.IterManipAction.createShowFilterForExpressionDialog();
+				var_procBlockResult = cfgtypes.IterManipAction.createShowFilterForExpressionDialog();
 			}
 			else if (action.isShowHeaderFooterDialog())
 			{
-				var_procBlockResult = types.IterManipAction.createShowHeaderFooterDialog();
+				var_procBlockResult = cfgtypes.IterManipAction.createShowHeaderFooterDialog();
 			}
 			else if (action.isShowSortDialog())
 			{
-				var_procBlockResult = types.IterManipAction.createShowSortDialog();
+				var_procBlockResult = cfgtypes.IterManipAction.createShowSortDialog();
 			}
 			else if (action.isShowDetailsRow())
 			{
-				var_procBlockResult = types.IterManipAction.createShowDetailsRow();
+				var_procBlockResult = cfgtypes.IterManipAction.createShowDetailsRow();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1735,134 +1735,134 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.LogicAction tryMap(genrap.fileformat.ui.LogicAction action)
 		{
-			types.LogicAction var_procBlockResult;
+			cfgtypes.LogicAction var_procBlockResult;
 			if (action.isAddAvg())
 			{
-				var_procBlockResult = types.LogicAction.createAddAvg();
+				var_procBlockResult = cfgtypes.LogicAction.createAddAvg();
 			}
 			else if (action.isAddCount())
 			{
-				var_procBlockResult = types.LogicAction.createAddCount();
+				var_procBlockResult = cfgtypes.LogicAction.createAddCount();
 			}
 			else if (action.isAddExists())
 			{
-				var_procBlockResult = types.LogicAction.createAddExists();
+				var_procBlockResult = cfgtypes.LogicAction.createAddExists();
 			}
 			else if (action.isAddFolioSum())
 			{
-				var_procBlockResult = types.LogicAction.createAddFolioSum();
+				var_procBlockResult = cfgtypes.LogicAction.createAddFolioSum();
 			}
 			else if (action.isAddMax())
 			{
-				var_procBlockResult = types.LogicAction.createAddMax();
+				var_procBlockResult = cfgtypes.LogicAction.createAddMax();
 			}
 			else if (action.isAddMin())
 			{
-				var_procBlockResult = types.LogicAction.createAddMin();
+				var_procBlockResult = cfgtypes.LogicAction.createAddMin();
 			}
 			else if (action.isAddSum())
 			{
-				var_procBlockResult = types.LogicAction.createAddSum();
+				var_procBlockResult = cfgtypes.LogicAction.createAddSum();
 			}
 			else if (action.isCopy())
 			{
-				var_procBlockResult = types.LogicAction.createCopy();
+				var_procBlockResult = cfgtypes.LogicAction.createCopy();
 			}
 			else if (action.isCopyAsRtf())
 			{
-				var_procBlockResult = types.LogicAction.createCopyAsRtf();
+				var_procBlockResult = cfgtypes.LogicAction.createCopyAsRtf();
 			}
 			else if (action.isCut())
 			{
-				var_procBlockResult = types.LogicAction.createCut();
+				var_procBlockResult = cfgtypes.LogicAction.createCut();
 			}
 			else if (action.isEditHeaderFooter())
 			{
-				var_procBlockResult = types.LogicAction.createEditHeaderFooter();
+				var_procBlockResult = cfgtypes.LogicAction.createEditHeaderFooter();
 			}
 			else if (action.isExpand())
 			{
-				var_procBlockResult = types.LogicAction.createExpand();
+				var_procBlockResult = cfgtypes.LogicAction.createExpand();
 			}
 			else if (action.isExpandInner())
 			{
-				var_procBlockResult = types.LogicAction.createExpandInner();
+				var_procBlockResult = cfgtypes.LogicAction.createExpandInner();
 			}
 			else if (action.isInsertColAfter())
 			{
-				var_procBlockResult = types.LogicAction.createInsertColAfter();
+				var_procBlockResult = cfgtypes.LogicAction.createInsertColAfter();
 			}
 			else if (action.isInsertColBefore())
 			{
-				var_procBlockResult = types.LogicAction.createInsertColBefore();
+				var_procBlockResult = cfgtypes.LogicAction.createInsertColBefore();
 			}
 			else if (action.isInsertDate())
 			{
-				var_procBlockResult = types.LogicAction.createInsertDate();
+				var_procBlockResult = cfgtypes.LogicAction.createInsertDate();
 			}
 			else if (action.isInsertImage())
 			{
-				var_procBlockResult = types.LogicAction.createInsertImage();
+				var_procBlockResult = cfgtypes.LogicAction.createInsertImage();
 			}
 			else if (action.isInsertPageNumber())
 			{
-				var_procBlockResult = types.LogicAction.createInsertPageNumber();
+				var_procBlockResult = cfgtypes.LogicAction.createInsertPageNumber();
 			}
 			else if (action.isInsertRowAbove())
 			{
-				var_procBlockResult = types.LogicAction.createInsertRowAbove();
+				var_procBlockResult = cfgtypes.LogicAction.createInsertRowAbove();
 			}
 			else if (action.isInsertRowUnder())
 			{
-				var_procBlockResult = types.LogicAction.createInsertRowUnder();
+				var_procBlockResult = cfgtypes.LogicAction.createInsertRowUnder();
 			}
 			else if (action.isPaste())
 			{
-				var_procBlockResult = types.LogicAction.createPaste();
+				var_procBlockResult = cfgtypes.LogicAction.createPaste();
 			}
 			else if (action.isPasteFromClip())
 			{
-				var_procBlockResult = types.LogicAction.createPasteFromClip();
+				var_procBlockResult = cfgtypes.LogicAction.createPasteFromClip();
 			}
 			else if (action.isPasteSpecial())
 			{
-				var_procBlockResult = types.LogicAction.createPasteSpecial();
+				var_procBlockResult = cfgtypes.LogicAction.createPasteSpecial();
 			}
 			else if (action.isSelectAll())
 			{
-				var_procBlockResult = types.LogicAction.createSelectAll();
+				var_procBlockResult = cfgtypes.LogicAction.createSelectAll();
 			}
 			else if (action.isShowAllVars())
 			{
-				var_procBlockResult = types.LogicAction.createShowAllVars();
+				var_procBlockResult = cfgtypes.LogicAction.createShowAllVars();
 			}
 			else if (action.isShowFormulas())
 			{
-				var_procBlockResult = types.LogicAction.createShowFormulas();
+				var_procBlockResult = cfgtypes.LogicAction.createShowFormulas();
 			}
 			else if (action.isShowHTabPosDialog())
 			{
-				var_procBlockResult = types.LogicAction.createShowHTabPosDialog();
+				var_procBlockResult = cfgtypes.LogicAction.createShowHTabPosDialog();
 			}
 			else if (action.isShowPageSetupDialog())
 			{
-				var_procBlockResult = types.LogicAction.createShowPageSetupDialog();
+				var_procBlockResult = cfgtypes.LogicAction.createShowPageSetupDialog();
 			}
 			else if (action.isShowSpecialSigns())
 			{
-				var_procBlockResult = types.LogicAction.createShowSpecialSigns();
+				var_procBlockResult = cfgtypes.LogicAction.createShowSpecialSigns();
 			}
 			else if (action.isShowTableLines())
 			{
-				var_procBlockResult = types.LogicAction.createShowTableLines();
+				var_procBlockResult = cfgtypes.LogicAction.createShowTableLines();
 			}
 			else if (action.isSplitCell())
 			{
-				var_procBlockResult = types.LogicAction.createSplitCell();
+				var_procBlockResult = cfgtypes.LogicAction.createSplitCell();
 			}
 			else if (action.isMergeCells())
 			{
-				var_procBlockResult = types.LogicAction.createMergeCells();
+				var_procBlockResult = cfgtypes.LogicAction.createMergeCells();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1877,10 +1877,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.MarginAction tryMap(genrap.fileformat.ui.MarginAction action)
 		{
-			types.MarginAction var_procBlockResult;
+			cfgtypes.MarginAction var_procBlockResult;
 			if (action.isChangeCellMargins())
 			{
-				var_procBlockResult = types.MarginAction.createChangeCellMargins();
+				var_procBlockResult = cfgtypes.MarginAction.createChangeCellMargins();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1895,10 +1895,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.MetadataEditorAction tryMap(genrap.fileformat.ui.MetadataEditorAction action)
 		{
-			types.MetadataEditorAction var_procBlockResult;
+			cfgtypes.MetadataEditorAction var_procBlockResult;
 			if (action.isShowEditor())
 			{
-				var_procBlockResult = types.MetadataEditorAction.createShowEditor();
+				var_procBlockResult = cfgtypes.MetadataEditorAction.createShowEditor();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1913,30 +1913,30 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.OddlParamsAction tryMap(genrap.fileformat.ui.OddlParamsAction action)
 		{
-			types.OddlParamsAction var_procBlockResult;
+			cfgtypes.OddlParamsAction var_procBlockResult;
 			if (action.isFirstParam())
 			{
-				var_procBlockResult = types.OddlParamsAction.createFirstParam();
+				var_procBlockResult = cfgtypes.OddlParamsAction.createFirstParam();
 			}
 			else if (action.isLastParam())
 			{
-				var_procBlockResult = types.OddlParamsAction.createLastParam();
+				var_procBlockResult = cfgtypes.OddlParamsAction.createLastParam();
 			}
 			else if (action.isNextParam())
 			{
-				var_procBlockResult = types.OddlParamsAction.createNextParam();
+				var_procBlockResult = cfgtypes.OddlParamsAction.createNextParam();
 			}
 			else if (action.isPrevParam())
 			{
-				var_procBlockResult = types.OddlParamsAction.createPrevParam();
+				var_procBlockResult = cfgtypes.OddlParamsAction.createPrevParam();
 			}
 			else if (action.isPromptAll())
 			{
-				var_procBlockResult = types.OddlParamsAction.createPromptAll();
+				var_procBlockResult = cfgtypes.OddlParamsAction.createPromptAll();
 			}
 			else if (action.isRefreshData())
 			{
-				var_procBlockResult = types.OddlParamsAction.createRefreshData();
+				var_procBlockResult = cfgtypes.OddlParamsAction.createRefreshData();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1951,10 +1951,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.PrivilegesAction tryMap(genrap.fileformat.ui.PrivilegesAction action)
 		{
-			types.PrivilegesAction var_procBlockResult;
+			cfgtypes.PrivilegesAction var_procBlockResult;
 			if (action.isShowPrivilegesDialog())
 			{
-				var_procBlockResult = types.PrivilegesAction.createShowPrivilegesDialog();
+				var_procBlockResult = cfgtypes.PrivilegesAction.createShowPrivilegesDialog();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -1969,66 +1969,66 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.RepositoryAction tryMap(genrap.fileformat.ui.RepositoryAction action)
 		{
-			types.RepositoryAction var_procBlockResult;
+			cfgtypes.RepositoryAction var_procBlockResult;
 			if (action.isAddLink())
 			{
-				var_procBlockResult = types.RepositoryAction.createAddLink();
+				var_procBlockResult = cfgtypes.RepositoryAction.createAddLink();
 			}
 			else if (action.isClose())
 			{
-				var_procBlockResult = types.RepositoryAction.createClose();
+				var_procBlockResult = cfgtypes.RepositoryAction.createClose();
 			}
 			else if (action.isCreateDir())
 			{
-				var_procBlockResult = types.RepositoryAction.createCreateDir();
+				var_procBlockResult = cfgtypes.RepositoryAction.createCreateDir();
 			}
 			else if (action.isCreateReport())
 			{
-				var_procBlockResult = types.RepositoryAction.createCreateReport();
+				var_procBlockResult = cfgtypes.RepositoryAction.createCreateReport();
 			}
 			else if (action.isDelete())
 			{
-				var_procBlockResult = types.RepositoryAction.createDelete();
+				var_procBlockResult = cfgtypes.RepositoryAction.createDelete();
 			}
 			else if (action.isEdit())
 			{
-				var_procBlockResult = types.RepositoryAction.createEdit();
+				var_procBlockResult = cfgtypes.RepositoryAction.createEdit();
 			}
 			else if (action.isEditLabel())
 			{
-				var_procBlockResult = types.RepositoryAction.createEditLabel();
+				var_procBlockResult = cfgtypes.RepositoryAction.createEditLabel();
 			}
 			else if (action.isGotoLinked())
 			{
-				var_procBlockResult = types.RepositoryAction.createGotoLinked();
+				var_procBlockResult = cfgtypes.RepositoryAction.createGotoLinked();
 			}
 			else if (action.isMoveNode())
 			{
-				var_procBlockResult = types.RepositoryAction.createMoveNode();
+				var_procBlockResult = cfgtypes.RepositoryAction.createMoveNode();
 			}
 			else if (action.isNew())
 			{
-				var_procBlockResult = types.RepositoryAction.createNew();
+				var_procBlockResult = cfgtypes.RepositoryAction.createNew();
 			}
 			else if (action.isOpen())
 			{
-				var_procBlockResult = types.RepositoryAction.createOpen();
+				var_procBlockResult = cfgtypes.RepositoryAction.createOpen();
 			}
 			else if (action.isOpenReport())
 			{
-				var_procBlockResult = types.RepositoryAction.createOpenReport();
+				var_procBlockResult = cfgtypes.RepositoryAction.createOpenReport();
 			}
 			else if (action.isPasteNode())
 			{
-				var_procBlockResult = types.RepositoryAction.createPasteNode();
+				var_procBlockResult = cfgtypes.RepositoryAction.createPasteNode();
 			}
 			else if (action.isSave())
 			{
-				var_procBlockResult = types.RepositoryAction.createSave();
+				var_procBlockResult = cfgtypes.RepositoryAction.createSave();
 			}
 			else if (action.isSaveAs())
 			{
-				var_procBlockResult = types.RepositoryAction.createSaveAs();
+				var_procBlockResult = cfgtypes.RepositoryAction.createSaveAs();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -2043,10 +2043,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.RowAction tryMap(genrap.fileformat.ui.RowAction action)
 		{
-			types.RowAction var_procBlockResult;
+			cfgtypes.RowAction var_procBlockResult;
 			if (action.isChangeRowHeight())
 			{
-				var_procBlockResult = types.RowAction.createChangeRowHeight();
+				var_procBlockResult = cfgtypes.RowAction.createChangeRowHeight();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -2061,14 +2061,14 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.SortAction tryMap(genrap.fileformat.ui.SortAction action)
 		{
-			types.SortAction var_procBlockResult;
+			cfgtypes.SortAction var_procBlockResult;
 			if (action.isAscending())
 			{
-				var_procBlockResult = types.SortAction.createAscending();
+				var_procBlockResult = cfgtypes.SortAction.createAscending();
 			}
 			else if (action.isDescending())
 			{
-				var_procBlockResult = types.SortAction.createDescending();
+				var_procBlockResult = cfgtypes.SortAction.createDescending();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -2083,58 +2083,58 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.StyleAction tryMap(genrap.fileformat.ui.StyleAction action)
 		{
-			types.StyleAction var_procBlockResult;
+			cfgtypes.StyleAction var_procBlockResult;
 			if (action.isAlignCenter())
 			{
-				var_procBlockResult = types.StyleAction.createAlignCenter();
+				var_procBlockResult = cfgtypes.StyleAction.createAlignCenter();
 			}
 			else if (action.isAlignLeft())
 			{
-				var_procBlockResult = types.StyleAction.createAlignLeft();
+				var_procBlockResult = cfgtypes.StyleAction.createAlignLeft();
 			}
 			else if (action.isAlignRight())
 			{
-				var_procBlockResult = types.StyleAction.createAlignRight();
+				var_procBlockResult = cfgtypes.StyleAction.createAlignRight();
 			}
 			else if (action.isBold())
 			{
-				var_procBlockResult = types.StyleAction.createBold();
+				var_procBlockResult = cfgtypes.StyleAction.createBold();
 			}
 			else if (action.isDoubleStrike())
 			{
-				var_procBlockResult = types.StyleAction.createDoubleStrike();
+				var_procBlockResult = cfgtypes.StyleAction.createDoubleStrike();
 			}
 			else if (action.isItalic())
 			{
-				var_procBlockResult = types.StyleAction.createItalic();
+				var_procBlockResult = cfgtypes.StyleAction.createItalic();
 			}
 			else if (action.isJustify())
 			{
-				var_procBlockResult = types.StyleAction.createJustify();
+				var_procBlockResult = cfgtypes.StyleAction.createJustify();
 			}
 			else if (action.isShade())
 			{
-				var_procBlockResult = types.StyleAction.createShade();
+				var_procBlockResult = cfgtypes.StyleAction.createShade();
 			}
 			else if (action.isShowFontDialog())
 			{
-				var_procBlockResult = types.StyleAction.createShowFontDialog();
+				var_procBlockResult = cfgtypes.StyleAction.createShowFontDialog();
 			}
 			else if (action.isSingleStrike())
 			{
-				var_procBlockResult = types.StyleAction.createSingleStrike();
+				var_procBlockResult = cfgtypes.StyleAction.createSingleStrike();
 			}
 			else if (action.isSub())
 			{
-				var_procBlockResult = types.StyleAction.createSub();
+				var_procBlockResult = cfgtypes.StyleAction.createSub();
 			}
 			else if (action.isSup())
 			{
-				var_procBlockResult = types.StyleAction.createSup();
+				var_procBlockResult = cfgtypes.StyleAction.createSup();
 			}
 			else if (action.isUnderline())
 			{
-				var_procBlockResult = types.StyleAction.createUnderline();
+				var_procBlockResult = cfgtypes.StyleAction.createUnderline();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -2149,10 +2149,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.TableAction tryMap(genrap.fileformat.ui.TableAction action)
 		{
-			types.TableAction var_procBlockResult;
+			cfgtypes.TableAction var_procBlockResult;
 			if (action.isCreateTable())
 			{
-				var_procBlockResult = types.TableAction.createCreateTable();
+				var_procBlockResult = cfgtypes.TableAction.createCreateTable();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -2167,90 +2167,90 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.UFSAction tryMap(genrap.fileformat.ui.UFSAction action)
 		{
-			types.UFSAction var_procBlockResult;
+			cfgtypes.UFSAction var_procBlockResult;
 			if (action.isAddFilterEnt())
 			{
-				var_procBlockResult = types.UFSAction.createAddFilterEnt();
+				var_procBlockResult = cfgtypes.UFSAction.createAddFilterEnt();
 			}
 			else if (action.isAddOddlParam())
 			{
-				var_procBlockResult = types.UFSAction.createAddOddlParam();
+				var_procBlockResult = cfgtypes.UFSAction.createAddOddlParam();
 			}
 			else if (action.isAddUFExpr())
 			{
-				var_procBlockResult = types.UFSAction.createAddUFExpr();
+				var_procBlockResult = cfgtypes.UFSAction.createAddUFExpr();
 			}
 			else if (action.isAddUFExprFromReport())
 			{
-				var_procBlockResult = types.UFSAction.createAddUFExprFromReport();
+				var_procBlockResult = cfgtypes.UFSAction.createAddUFExprFromReport();
 			}
 			else if (action.isAddUnion())
 			{
-				var_procBlockResult = types.UFSAction.createAddUnion();
+				var_procBlockResult = cfgtypes.UFSAction.createAddUnion();
 			}
 			else if (action.isAddUserDefRel())
 			{
-				var_procBlockResult = types.UFSAction.createAddUserDefRel();
+				var_procBlockResult = cfgtypes.UFSAction.createAddUserDefRel();
 			}
 			else if (action.isAutoAddUFNames())
 			{
-				var_procBlockResult = types.UFSAction.createAutoAddUFNames();
+				var_procBlockResult = cfgtypes.UFSAction.createAutoAddUFNames();
 			}
 			else if (action.isClearFilterText())
 			{
-				var_procBlockResult = types.UFSAction.createClearFilterText();
+				var_procBlockResult = cfgtypes.UFSAction.createClearFilterText();
 			}
 			else if (action.isEditEntityUFFields())
 			{
-				var_procBlockResult = types.UFSAction.createEditEntityUFFields();
+				var_procBlockResult = cfgtypes.UFSAction.createEditEntityUFFields();
 			}
 			else if (action.isEditUFFormat())
 			{
-				var_procBlockResult = types.UFSAction.createEditUFFormat();
+				var_procBlockResult = cfgtypes.UFSAction.createEditUFFormat();
 			}
 			else if (action.isEditUFName())
 			{
-				var_procBlockResult = types.UFSAction.createEditUFName();
+				var_procBlockResult = cfgtypes.UFSAction.createEditUFName();
 			}
 			else if (action.isMoveToFolder())
 			{
-				var_procBlockResult = types.UFSAction.createMoveToFolder();
+				var_procBlockResult = cfgtypes.UFSAction.createMoveToFolder();
 			}
 			else if (action.isNewFolder())
 			{
-				var_procBlockResult = types.UFSAction.createNewFolder();
+				var_procBlockResult = cfgtypes.UFSAction.createNewFolder();
 			}
 			else if (action.isPaste())
 			{
-				var_procBlockResult = types.UFSAction.createPaste();
+				var_procBlockResult = cfgtypes.UFSAction.createPaste();
 			}
 			else if (action.isProperties())
 			{
-				var_procBlockResult = types.UFSAction.createProperties();
+				var_procBlockResult = cfgtypes.UFSAction.createProperties();
 			}
 			else if (action.isRemove())
 			{
-				var_procBlockResult = types.UFSAction.createRemove();
+				var_procBlockResult = cfgtypes.UFSAction.createRemove();
 			}
 			else if (action.isSetPrimaryKeys())
 			{
-				var_procBlockResult = types.UFSAction.createSetPrimaryKeys();
+				var_procBlockResult = cfgtypes.UFSAction.createSetPrimaryKeys();
 			}
 			else if (action.isShowTreeFilterOptions())
 			{
-				var_procBlockResult = types.UFSAction.createShowTreeFilterOptions();
+				var_procBlockResult = cfgtypes.UFSAction.createShowTreeFilterOptions();
 			}
 			else if (action.isShowTreeOptions())
 			{
-				var_procBlockResult = types.UFSAction.createShowTreeOptions();
+				var_procBlockResult = cfgtypes.UFSAction.createShowTreeOptions();
 			}
 			else if (action.isShowUFSPropertiesDialog())
 			{
-				var_procBlockResult = types.UFSAction.createShowUFSPropertiesDialog();
+				var_procBlockResult = cfgtypes.UFSAction.createShowUFSPropertiesDialog();
 			}
 			else if (action.isSpecialPaste())
 			{
-				var_procBlockResult = types.UFSAction.createSpecialPaste();
+				var_procBlockResult = cfgtypes.UFSAction.createSpecialPaste();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -2265,10 +2265,10 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.UserQueriesAction tryMap(genrap.fileformat.ui.UserQueriesAction action)
 		{
-			types.UserQueriesAction var_procBlockResult;
+			cfgtypes.UserQueriesAction var_procBlockResult;
 			if (action.isAddUserQuery())
 			{
-				var_procBlockResult = types.UserQueriesAction.createAddUserQuery();
+				var_procBlockResult = cfgtypes.UserQueriesAction.createAddUserQuery();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -2283,22 +2283,22 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ViewportAction tryMap(genrap.fileformat.ui.ViewportAction action)
 		{
-			types.ViewportAction var_procBlockResult;
+			cfgtypes.ViewportAction var_procBlockResult;
 			if (action.isNextPage())
 			{
-				var_procBlockResult = types.ViewportAction.createNextPage();
+				var_procBlockResult = cfgtypes.ViewportAction.createNextPage();
 			}
 			else if (action.isPrevPage())
 			{
-				var_procBlockResult = types.ViewportAction.createPrevPage();
+				var_procBlockResult = cfgtypes.ViewportAction.createPrevPage();
 			}
 			else if (action.isShowPageDialog())
 			{
-				var_procBlockResult = types.ViewportAction.createShowPageDialog();
+				var_procBlockResult = cfgtypes.ViewportAction.createShowPageDialog();
 			}
 			else if (action.isShowZoomDialog())
 			{
-				var_procBlockResult = types.ViewportAction.createShowZoomDialog();
+				var_procBlockResult = cfgtypes.ViewportAction.createShowZoomDialog();
 			}
 			else if (action.isUnknownVariant())
 			{
@@ -2314,19 +2314,19 @@ namespace genrap.fileformat.mapper.helpers
 		/// <summary>
 		/// Entry point for toolbars. A toolbar is dropped when its properties cannot be mapped,
 		/// which happens only when its ToolbarType is unknown. An empty toolbar set maps to
-		/// types.ToolbarsView.EMPTY.
+		/// cfgtypes.ToolbarsView.EMPTY.
 		/// </summary>
 		public static genrap.config.ui.types.ToolbarsView map(genrap.fileformat.ui.ToolbarsView loadedToolbar)
 		{
-			types.ToolbarsView externalSet = types.ToolbarsView.EMPTY;
+			cfgtypes.ToolbarsView externalSet = cfgtypes.ToolbarsView.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < loadedToolbar.size(); ffIndex++)
 			{
 				ui.ToolbarView ffLoadedToolbarView = loadedToolbar.get(ffIndex);
-				types.ToolbarView externalView = tryMap(ffLoadedToolbarView);
+				cfgtypes.ToolbarView externalView = tryMap(ffLoadedToolbarView);
 				if (externalView != null)
 				{
-					types.ToolbarsView externalSetWithItem = externalSet.add(externalView);
+					cfgtypes.ToolbarsView externalSetWithItem = externalSet.add(externalView);
 					externalSet = externalSetWithItem;
 				}
 			}
@@ -2341,13 +2341,13 @@ namespace genrap.fileformat.mapper.helpers
 		{
 			genrap.fileformat.ui.ToolbarProperties toolbarProperties = toolbarView.getProperties();
 			ui.ToolbarElems toolbarItems = toolbarView.getItems();
-			types.ToolbarView var_procBlockResult;
-			types.ToolbarProperties externalProperties = tryMap(toolbarProperties);
+			cfgtypes.ToolbarView var_procBlockResult;
+			cfgtypes.ToolbarProperties externalProperties = tryMap(toolbarProperties);
 			if (externalProperties != null)
 			{
 				// The items are mapped with map, so they are only filtered, never rejected. A
 				// toolbar can therefore end up with no elements.
-				var_procBlockResult = types.ToolbarView.create(externalProperties, map(toolbarItems));
+				var_procBlockResult = cfgtypes.ToolbarView.create(externalProperties, map(toolbarItems));
 			}
 			else
 			{
@@ -2362,11 +2362,11 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ToolbarProperties tryMap(genrap.fileformat.ui.ToolbarProperties properties)
 		{
-			types.ToolbarType externalToolbarType = tryMap(properties.getToolbarType());
-			types.ToolbarProperties var_procBlockResult;
+			cfgtypes.ToolbarType externalToolbarType = tryMap(properties.getToolbarType());
+			cfgtypes.ToolbarProperties var_procBlockResult;
 			if (externalToolbarType != null)
 			{
-				var_procBlockResult = types.ToolbarProperties.create(properties.getName(), properties.getAppMenuName(), externalToolbarType, map(properties.getAvailable()));
+				var_procBlockResult = cfgtypes.ToolbarProperties.create(properties.getName(), properties.getAppMenuName(), externalToolbarType, map(properties.getAvailable()));
 			}
 			else
 			{
@@ -2381,12 +2381,12 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ToolbarNonAvailableConditions map(genrap.fileformat.ui.ToolbarNonAvailableConditions available)
 		{
-			types.ToolbarNonAvailableConditions externalAvailable = types.ToolbarNonAvailableConditions.EMPTY;
+			cfgtypes.ToolbarNonAvailableConditions externalAvailable = cfgtypes.ToolbarNonAvailableConditions.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < available.size(); ffIndex++)
 			{
 				ui.ToolbarNonAvailableCondition ffCondition = available.get(ffIndex);
-				types.ToolbarNonAvailableConditions externalAvailableWithItem = externalAvailable.add(map(ffCondition));
+				cfgtypes.ToolbarNonAvailableConditions externalAvailableWithItem = externalAvailable.add(map(ffCondition));
 				externalAvailable = externalAvailableWithItem;
 			}
 			return externalAvailable;
@@ -2397,7 +2397,7 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ToolbarNonAvailableCondition map(genrap.fileformat.ui.ToolbarNonAvailableCondition condition)
 		{
-			return types.ToolbarNonAvailableCondition.create(condition.getKey());
+			return cfgtypes.ToolbarNonAvailableCondition.create(condition.getKey());
 		}
 
 		/// <summary>
@@ -2406,15 +2406,15 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ToolbarElems map(genrap.fileformat.ui.ToolbarElems items)
 		{
-			types.ToolbarElems externalItems = types.ToolbarElems.EMPTY;
+			cfgtypes.ToolbarElems externalItems = cfgtypes.ToolbarElems.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < items.size(); ffIndex++)
 			{
 				ui.ToolbarElem ffItem = items.get(ffIndex);
-				types.ToolbarElem externalItem = tryMap(ffItem);
+				cfgtypes.ToolbarElem externalItem = tryMap(ffItem);
 				if (externalItem != null)
 				{
-					types.ToolbarElems externalItemsWithItem = externalItems.add(externalItem);
+					cfgtypes.ToolbarElems externalItemsWithItem = externalItems.add(externalItem);
 					externalItems = externalItemsWithItem;
 				}
 			}
@@ -2427,13 +2427,13 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ToolbarElem tryMap(genrap.fileformat.ui.ToolbarElem elem)
 		{
-			types.ToolbarElem var_procBlockResult;
+			cfgtypes.ToolbarElem var_procBlockResult;
 			if (elem.isColorChooser())
 			{
-				types.ToolbarColorChooserElem externalColorChooser = tryMap(elem.asColorChooser());
+				cfgtypes.ToolbarColorChooserElem externalColorChooser = tryMap(elem.asColorChooser());
 				if (externalColorChooser != null)
 				{
-					var_procBlockResult = types.ToolbarElem.createColorChooser(externalColorChooser);
+					var_procBlockResult = cfgtypes.ToolbarElem.createColorChooser(externalColorChooser);
 				}
 				else
 				{
@@ -2442,10 +2442,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (elem.isComboBox())
 			{
-				types.ToolbarComboBoxElem externalComboBox = tryMap(elem.asComboBox());
+				cfgtypes.ToolbarComboBoxElem externalComboBox = tryMap(elem.asComboBox());
 				if (externalComboBox != null)
 				{
-					var_procBlockResult = types.ToolbarElem.createComboBox(externalComboBox);
+					var_procBlockResult = cfgtypes.ToolbarElem.createComboBox(externalComboBox);
 				}
 				else
 				{
@@ -2455,18 +2455,18 @@ namespace genrap.fileformat.mapper.helpers
 			else if (elem.isLabel())
 			{
 				// The label payload is passed directly to createLabel without conversion.
-				var_procBlockResult = types.ToolbarElem.createLabel(elem.asLabel());
+				var_procBlockResult = cfgtypes.ToolbarElem.createLabel(elem.asLabel());
 			}
 			else if (elem.isSeparator())
 			{
-				var_procBlockResult = types.ToolbarElem.createSeparator();
+				var_procBlockResult = cfgtypes.ToolbarElem.createSeparator();
 			}
 			else if (elem.isTextBox())
 			{
-				types.ToolbarTextBoxElem externalTextBox = tryMap(elem.asTextBox());
+				cfgtypes.ToolbarTextBoxElem externalTextBox = tryMap(elem.asTextBox());
 				if (externalTextBox != null)
 				{
-					var_procBlockResult = types.ToolbarElem.createTextBox(externalTextBox);
+					var_procBlockResult = cfgtypes.ToolbarElem.createTextBox(externalTextBox);
 				}
 				else
 				{
@@ -2477,10 +2477,10 @@ namespace genrap.fileformat.mapper.helpers
 			{
 				// A toolbar button reuses the full ActionType dispatch, so it follows the same
 				// dropping rules as a menu action.
-				types.ActionType externalToolbarButton = tryMap(elem.asToolbarButton());
+				cfgtypes.ActionType externalToolbarButton = tryMap(elem.asToolbarButton());
 				if (externalToolbarButton != null)
 				{
-					var_procBlockResult = types.ToolbarElem.createToolbarButton(externalToolbarButton);
+					var_procBlockResult = cfgtypes.ToolbarElem.createToolbarButton(externalToolbarButton);
 				}
 				else
 				{
@@ -2491,7 +2491,7 @@ namespace genrap.fileformat.mapper.helpers
 			{
 				// A combo is always created. Unknown actions inside it are removed, and if every
 				// action in it is unknown, the combo is left empty.
-				var_procBlockResult = types.ToolbarElem.createToolbarCombo(map(elem.asToolbarCombo()));
+				var_procBlockResult = cfgtypes.ToolbarElem.createToolbarCombo(map(elem.asToolbarCombo()));
 			}
 			else if (elem.isUnknownVariant())
 			{
@@ -2506,18 +2506,18 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ToolbarColorChooserElem tryMap(genrap.fileformat.ui.ToolbarColorChooserElem elem)
 		{
-			types.ToolbarColorChooserElem var_procBlockResult;
+			cfgtypes.ToolbarColorChooserElem var_procBlockResult;
 			if (elem.isBorderLineColor())
 			{
-				var_procBlockResult = types.ToolbarColorChooserElem.createBorderLineColor();
+				var_procBlockResult = cfgtypes.ToolbarColorChooserElem.createBorderLineColor();
 			}
 			else if (elem.isFontBackgroundColor())
 			{
-				var_procBlockResult = types.ToolbarColorChooserElem.createFontBackgroundColor();
+				var_procBlockResult = cfgtypes.ToolbarColorChooserElem.createFontBackgroundColor();
 			}
 			else if (elem.isFontColor())
 			{
-				var_procBlockResult = types.ToolbarColorChooserElem.createFontColor();
+				var_procBlockResult = cfgtypes.ToolbarColorChooserElem.createFontColor();
 			}
 			else if (elem.isUnknownVariant())
 			{
@@ -2532,38 +2532,38 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ToolbarComboBoxElem tryMap(genrap.fileformat.ui.ToolbarComboBoxElem elem)
 		{
-			types.ToolbarComboBoxElem var_procBlockResult;
+			cfgtypes.ToolbarComboBoxElem var_procBlockResult;
 			if (elem.isChartStyle())
 			{
-				var_procBlockResult = types.ToolbarComboBoxElem.createChartStyle();
+				var_procBlockResult = cfgtypes.ToolbarComboBoxElem.createChartStyle();
 			}
 			else if (elem.isEntityName())
 			{
-				var_procBlockResult = types.ToolbarComboBoxElem.createEntityName();
+				var_procBlockResult = cfgtypes.ToolbarComboBoxElem.createEntityName();
 			}
 			else if (elem.isFontName())
 			{
-				var_procBlockResult = types.ToolbarComboBoxElem.createFontName();
+				var_procBlockResult = cfgtypes.ToolbarComboBoxElem.createFontName();
 			}
 			else if (elem.isFontSize())
 			{
-				var_procBlockResult = types.ToolbarComboBoxElem.createFontSize();
+				var_procBlockResult = cfgtypes.ToolbarComboBoxElem.createFontSize();
 			}
 			else if (elem.isLineThickness())
 			{
-				var_procBlockResult = types.ToolbarComboBoxElem.createLineThickness();
+				var_procBlockResult = cfgtypes.ToolbarComboBoxElem.createLineThickness();
 			}
 			else if (elem.isLineType())
 			{
-				var_procBlockResult = types.ToolbarComboBoxElem.createLineType();
+				var_procBlockResult = cfgtypes.ToolbarComboBoxElem.createLineType();
 			}
 			else if (elem.isPageNumber())
 			{
-				var_procBlockResult = types.ToolbarComboBoxElem.createPageNumber();
+				var_procBlockResult = cfgtypes.ToolbarComboBoxElem.createPageNumber();
 			}
 			else if (elem.isZoom())
 			{
-				var_procBlockResult = types.ToolbarComboBoxElem.createZoom();
+				var_procBlockResult = cfgtypes.ToolbarComboBoxElem.createZoom();
 			}
 			else if (elem.isUnknownVariant())
 			{
@@ -2578,22 +2578,22 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ToolbarTextBoxElem tryMap(genrap.fileformat.ui.ToolbarTextBoxElem elem)
 		{
-			types.ToolbarTextBoxElem var_procBlockResult;
+			cfgtypes.ToolbarTextBoxElem var_procBlockResult;
 			if (elem.isEntityKey())
 			{
-				var_procBlockResult = types.ToolbarTextBoxElem.createEntityKey();
+				var_procBlockResult = cfgtypes.ToolbarTextBoxElem.createEntityKey();
 			}
 			else if (elem.isExpressionField())
 			{
-				var_procBlockResult = types.ToolbarTextBoxElem.createExpressionField();
+				var_procBlockResult = cfgtypes.ToolbarTextBoxElem.createExpressionField();
 			}
 			else if (elem.isExpressionId())
 			{
-				var_procBlockResult = types.ToolbarTextBoxElem.createExpressionId();
+				var_procBlockResult = cfgtypes.ToolbarTextBoxElem.createExpressionId();
 			}
 			else if (elem.isUfsFilter())
 			{
-				var_procBlockResult = types.ToolbarTextBoxElem.createUfsFilter();
+				var_procBlockResult = cfgtypes.ToolbarTextBoxElem.createUfsFilter();
 			}
 			else if (elem.isUnknownVariant())
 			{
@@ -2612,15 +2612,15 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ToolbarComboElem map(genrap.fileformat.ui.ToolbarComboElem elem)
 		{
-			types.ToolbarComboElem externalElem = types.ToolbarComboElem.EMPTY;
+			cfgtypes.ToolbarComboElem externalElem = cfgtypes.ToolbarComboElem.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < elem.size(); ffIndex++)
 			{
 				ui.ActionType ffActionType = elem.get(ffIndex);
-				types.ActionType externalActionType = tryMap(ffActionType);
+				cfgtypes.ActionType externalActionType = tryMap(ffActionType);
 				if (externalActionType != null)
 				{
-					types.ToolbarComboElem externalElemWithItem = externalElem.add(externalActionType);
+					cfgtypes.ToolbarComboElem externalElemWithItem = externalElem.add(externalActionType);
 					externalElem = externalElemWithItem;
 				}
 			}
@@ -2633,74 +2633,74 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ToolbarType tryMap(genrap.fileformat.ui.ToolbarType toolbarType)
 		{
-			types.ToolbarType var_procBlockResult;
+			cfgtypes.ToolbarType var_procBlockResult;
 			if (toolbarType.isAdvFormatting())
 			{
-				var_procBlockResult = types.ToolbarType.createAdvFormatting();
+				var_procBlockResult = cfgtypes.ToolbarType.createAdvFormatting();
 			}
 			else if (toolbarType.isAdvListingOper())
 			{
-				var_procBlockResult = types.ToolbarType.createAdvListingOper();
+				var_procBlockResult = cfgtypes.ToolbarType.createAdvListingOper();
 			}
 			else if (toolbarType.isCharts())
 			{
-				var_procBlockResult = types.ToolbarType.createCharts();
+				var_procBlockResult = cfgtypes.ToolbarType.createCharts();
 			}
 			else if (toolbarType.isCondSel())
 			{
-				var_procBlockResult = types.ToolbarType.createCondSel();
+				var_procBlockResult = cfgtypes.ToolbarType.createCondSel();
 			}
 			else if (toolbarType.isExpression())
 			{
-				var_procBlockResult = types.ToolbarType.createExpression();
+				var_procBlockResult = cfgtypes.ToolbarType.createExpression();
 			}
 			else if (toolbarType.isFormatting())
 			{
-				var_procBlockResult = types.ToolbarType.createFormatting();
+				var_procBlockResult = cfgtypes.ToolbarType.createFormatting();
 			}
 			else if (toolbarType.isLinks())
 			{
-				var_procBlockResult = types.ToolbarType.createLinks();
+				var_procBlockResult = cfgtypes.ToolbarType.createLinks();
 			}
 			else if (toolbarType.isListing())
 			{
-				var_procBlockResult = types.ToolbarType.createListing();
+				var_procBlockResult = cfgtypes.ToolbarType.createListing();
 			}
 			else if (toolbarType.isNavigation())
 			{
-				var_procBlockResult = types.ToolbarType.createNavigation();
+				var_procBlockResult = cfgtypes.ToolbarType.createNavigation();
 			}
 			else if (toolbarType.isOddl())
 			{
-				var_procBlockResult = types.ToolbarType.createOddl();
+				var_procBlockResult = cfgtypes.ToolbarType.createOddl();
 			}
 			else if (toolbarType.isRepository())
 			{
-				var_procBlockResult = types.ToolbarType.createRepository();
+				var_procBlockResult = cfgtypes.ToolbarType.createRepository();
 			}
 			else if (toolbarType.isRepositoryToolbox())
 			{
-				var_procBlockResult = types.ToolbarType.createRepositoryToolbox();
+				var_procBlockResult = cfgtypes.ToolbarType.createRepositoryToolbox();
 			}
 			else if (toolbarType.isStandard())
 			{
-				var_procBlockResult = types.ToolbarType.createStandard();
+				var_procBlockResult = cfgtypes.ToolbarType.createStandard();
 			}
 			else if (toolbarType.isTableAndBorder())
 			{
-				var_procBlockResult = types.ToolbarType.createTableAndBorder();
+				var_procBlockResult = cfgtypes.ToolbarType.createTableAndBorder();
 			}
 			else if (toolbarType.isView())
 			{
-				var_procBlockResult = types.ToolbarType.createView();
+				var_procBlockResult = cfgtypes.ToolbarType.createView();
 			}
 			else if (toolbarType.isUfsMain())
 			{
-				var_procBlockResult = types.ToolbarType.createUfsMain();
+				var_procBlockResult = cfgtypes.ToolbarType.createUfsMain();
 			}
 			else if (toolbarType.isUfsFilter())
 			{
-				var_procBlockResult = types.ToolbarType.createUfsFilter();
+				var_procBlockResult = cfgtypes.ToolbarType.createUfsFilter();
 			}
 			else if (toolbarType.isUnknownVariant())
 			{
@@ -2719,15 +2719,15 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		public static genrap.config.ui.types.IconMappings map(genrap.fileformat.ui.IconMappings type)
 		{
-			types.IconMappings externalType = types.IconMappings.EMPTY;
+			cfgtypes.IconMappings externalType = cfgtypes.IconMappings.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < type.size(); ffIndex++)
 			{
 				ui.IconMapping ffMapping = type.get(ffIndex);
-				types.IconMapping externalMapping = tryMap(ffMapping);
+				cfgtypes.IconMapping externalMapping = tryMap(ffMapping);
 				if (externalMapping != null)
 				{
-					types.IconMappings externalElemWithItem = externalType.add(externalMapping);
+					cfgtypes.IconMappings externalElemWithItem = externalType.add(externalMapping);
 					externalType = externalElemWithItem;
 				}
 			}
@@ -2736,13 +2736,13 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.IconMapping tryMap(genrap.fileformat.ui.IconMapping mapping)
 		{
-			types.IconMapping var_procBlockResult;
-			types.IconType externalKey = tryMap(mapping.getKey());
+			cfgtypes.IconMapping var_procBlockResult;
+			cfgtypes.IconType externalKey = tryMap(mapping.getKey());
 			if (externalKey != null)
 			{
 				// The icon index and the icon file are passed through unvalidated. Only the key is
 				// interpreted here.
-				var_procBlockResult = types.IconMapping.create(externalKey, mapping.getIconIx(), mapping.getIconFile());
+				var_procBlockResult = cfgtypes.IconMapping.create(externalKey, mapping.getIconIx(), mapping.getIconFile());
 			}
 			else
 			{
@@ -2757,754 +2757,754 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.IconType tryMap(genrap.fileformat.ui.IconType key)
 		{
-			types.IconType var_procBlockResult;
+			cfgtypes.IconType var_procBlockResult;
 			if (key.isAddedColumn())
 			{
-				var_procBlockResult = types.IconType.createAddedColumn();
+				var_procBlockResult = cfgtypes.IconType.createAddedColumn();
 			}
 			else if (key.isAddedGrid())
 			{
-				var_procBlockResult = types.IconType.createAddedGrid();
+				var_procBlockResult = cfgtypes.IconType.createAddedGrid();
 			}
 			else if (key.isAddedGridWithUfname())
 			{
-				var_procBlockResult = types.IconType.createAddedGridWithUfname();
+				var_procBlockResult = cfgtypes.IconType.createAddedGridWithUfname();
 			}
 			else if (key.isAddedRelatedGrid())
 			{
-				var_procBlockResult = types.IconType.createAddedRelatedGrid();
+				var_procBlockResult = cfgtypes.IconType.createAddedRelatedGrid();
 			}
 			else if (key.isAddedRelatedGridOneMany())
 			{
-				var_procBlockResult = types.IconType.createAddedRelatedGridOneMany();
+				var_procBlockResult = cfgtypes.IconType.createAddedRelatedGridOneMany();
 			}
 			else if (key.isAddedRelatedGridOneOne())
 			{
-				var_procBlockResult = types.IconType.createAddedRelatedGridOneOne();
+				var_procBlockResult = cfgtypes.IconType.createAddedRelatedGridOneOne();
 			}
 			else if (key.isAddLink())
 			{
-				var_procBlockResult = types.IconType.createAddLink();
+				var_procBlockResult = cfgtypes.IconType.createAddLink();
 			}
 			else if (key.isAddOddlParam())
 			{
-				var_procBlockResult = types.IconType.createAddOddlParam();
+				var_procBlockResult = cfgtypes.IconType.createAddOddlParam();
 			}
 			else if (key.isAlignCenter())
 			{
-				var_procBlockResult = types.IconType.createAlignCenter();
+				var_procBlockResult = cfgtypes.IconType.createAlignCenter();
 			}
 			else if (key.isAlignJustify())
 			{
-				var_procBlockResult = types.IconType.createAlignJustify();
+				var_procBlockResult = cfgtypes.IconType.createAlignJustify();
 			}
 			else if (key.isAlignLeft())
 			{
-				var_procBlockResult = types.IconType.createAlignLeft();
+				var_procBlockResult = cfgtypes.IconType.createAlignLeft();
 			}
 			else if (key.isAlignRight())
 			{
-				var_procBlockResult = types.IconType.createAlignRight();
+				var_procBlockResult = cfgtypes.IconType.createAlignRight();
 			}
 			else if (key.isAnchor())
 			{
-				var_procBlockResult = types.IconType.createAnchor();
+				var_procBlockResult = cfgtypes.IconType.createAnchor();
 			}
 			else if (key.isAvg())
 			{
-				var_procBlockResult = types.IconType.createAvg();
+				var_procBlockResult = cfgtypes.IconType.createAvg();
 			}
 			else if (key.isAvgDel())
 			{
-				var_procBlockResult = types.IconType.createAvgDel();
+				var_procBlockResult = cfgtypes.IconType.createAvgDel();
 			}
 			else if (key.isBarChart())
 			{
-				var_procBlockResult = types.IconType.createBarChart();
+				var_procBlockResult = cfgtypes.IconType.createBarChart();
 			}
 			else if (key.isBarcode())
 			{
-				var_procBlockResult = types.IconType.createBarcode();
+				var_procBlockResult = cfgtypes.IconType.createBarcode();
 			}
 			else if (key.isBold())
 			{
-				var_procBlockResult = types.IconType.createBold();
+				var_procBlockResult = cfgtypes.IconType.createBold();
 			}
 			else if (key.isBool())
 			{
-				var_procBlockResult = types.IconType.createBool();
+				var_procBlockResult = cfgtypes.IconType.createBool();
 			}
 			else if (key.isBorderAll())
 			{
-				var_procBlockResult = types.IconType.createBorderAll();
+				var_procBlockResult = cfgtypes.IconType.createBorderAll();
 			}
 			else if (key.isBorderBottom())
 			{
-				var_procBlockResult = types.IconType.createBorderBottom();
+				var_procBlockResult = cfgtypes.IconType.createBorderBottom();
 			}
 			else if (key.isBorderHorizInner())
 			{
-				var_procBlockResult = types.IconType.createBorderHorizInner();
+				var_procBlockResult = cfgtypes.IconType.createBorderHorizInner();
 			}
 			else if (key.isBorderInner())
 			{
-				var_procBlockResult = types.IconType.createBorderInner();
+				var_procBlockResult = cfgtypes.IconType.createBorderInner();
 			}
 			else if (key.isBorderLeft())
 			{
-				var_procBlockResult = types.IconType.createBorderLeft();
+				var_procBlockResult = cfgtypes.IconType.createBorderLeft();
 			}
 			else if (key.isBorderNone())
 			{
-				var_procBlockResult = types.IconType.createBorderNone();
+				var_procBlockResult = cfgtypes.IconType.createBorderNone();
 			}
 			else if (key.isBorderOuter())
 			{
-				var_procBlockResult = types.IconType.createBorderOuter();
+				var_procBlockResult = cfgtypes.IconType.createBorderOuter();
 			}
 			else if (key.isBorderRight())
 			{
-				var_procBlockResult = types.IconType.createBorderRight();
+				var_procBlockResult = cfgtypes.IconType.createBorderRight();
 			}
 			else if (key.isBorderTop())
 			{
-				var_procBlockResult = types.IconType.createBorderTop();
+				var_procBlockResult = cfgtypes.IconType.createBorderTop();
 			}
 			else if (key.isBorderVertInner())
 			{
-				var_procBlockResult = types.IconType.createBorderVertInner();
+				var_procBlockResult = cfgtypes.IconType.createBorderVertInner();
 			}
 			else if (key.isBullet())
 			{
-				var_procBlockResult = types.IconType.createBullet();
+				var_procBlockResult = cfgtypes.IconType.createBullet();
 			}
 			else if (key.isBulletArrow())
 			{
-				var_procBlockResult = types.IconType.createBulletArrow();
+				var_procBlockResult = cfgtypes.IconType.createBulletArrow();
 			}
 			else if (key.isCellAlignBottomCenter())
 			{
-				var_procBlockResult = types.IconType.createCellAlignBottomCenter();
+				var_procBlockResult = cfgtypes.IconType.createCellAlignBottomCenter();
 			}
 			else if (key.isCellAlignBottomLeft())
 			{
-				var_procBlockResult = types.IconType.createCellAlignBottomLeft();
+				var_procBlockResult = cfgtypes.IconType.createCellAlignBottomLeft();
 			}
 			else if (key.isCellAlignBottomRight())
 			{
-				var_procBlockResult = types.IconType.createCellAlignBottomRight();
+				var_procBlockResult = cfgtypes.IconType.createCellAlignBottomRight();
 			}
 			else if (key.isCellAlignMiddleCenter())
 			{
-				var_procBlockResult = types.IconType.createCellAlignMiddleCenter();
+				var_procBlockResult = cfgtypes.IconType.createCellAlignMiddleCenter();
 			}
 			else if (key.isCellAlignMiddleLeft())
 			{
-				var_procBlockResult = types.IconType.createCellAlignMiddleLeft();
+				var_procBlockResult = cfgtypes.IconType.createCellAlignMiddleLeft();
 			}
 			else if (key.isCellAlignMiddleRight())
 			{
-				var_procBlockResult = types.IconType.createCellAlignMiddleRight();
+				var_procBlockResult = cfgtypes.IconType.createCellAlignMiddleRight();
 			}
 			else if (key.isCellAlignTopCenter())
 			{
-				var_procBlockResult = types.IconType.createCellAlignTopCenter();
+				var_procBlockResult = cfgtypes.IconType.createCellAlignTopCenter();
 			}
 			else if (key.isCellAlignTopLeft())
 			{
-				var_procBlockResult = types.IconType.createCellAlignTopLeft();
+				var_procBlockResult = cfgtypes.IconType.createCellAlignTopLeft();
 			}
 			else if (key.isCellAlignTopRight())
 			{
-				var_procBlockResult = types.IconType.createCellAlignTopRight();
+				var_procBlockResult = cfgtypes.IconType.createCellAlignTopRight();
 			}
 			else if (key.isChart())
 			{
-				var_procBlockResult = types.IconType.createChart();
+				var_procBlockResult = cfgtypes.IconType.createChart();
 			}
 			else if (key.isChart3DChanger())
 			{
-				var_procBlockResult = types.IconType.createChart3DChanger();
+				var_procBlockResult = cfgtypes.IconType.createChart3DChanger();
 			}
 			else if (key.isChartBackgroundDelete())
 			{
-				var_procBlockResult = types.IconType.createChartBackgroundDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartBackgroundDelete();
 			}
 			else if (key.isChartBackgroundEdit())
 			{
-				var_procBlockResult = types.IconType.createChartBackgroundEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartBackgroundEdit();
 			}
 			else if (key.isChartData())
 			{
-				var_procBlockResult = types.IconType.createChartData();
+				var_procBlockResult = cfgtypes.IconType.createChartData();
 			}
 			else if (key.isChartDataAreaDelete())
 			{
-				var_procBlockResult = types.IconType.createChartDataAreaDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartDataAreaDelete();
 			}
 			else if (key.isChartDataAreaEdit())
 			{
-				var_procBlockResult = types.IconType.createChartDataAreaEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartDataAreaEdit();
 			}
 			else if (key.isChartHGridlinesDelete())
 			{
-				var_procBlockResult = types.IconType.createChartHGridlinesDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartHGridlinesDelete();
 			}
 			else if (key.isChartHGridlinesEdit())
 			{
-				var_procBlockResult = types.IconType.createChartHGridlinesEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartHGridlinesEdit();
 			}
 			else if (key.isChartHWallDelete())
 			{
-				var_procBlockResult = types.IconType.createChartHWallDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartHWallDelete();
 			}
 			else if (key.isChartHWallEdit())
 			{
-				var_procBlockResult = types.IconType.createChartHWallEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartHWallEdit();
 			}
 			else if (key.isChartLegendDelete())
 			{
-				var_procBlockResult = types.IconType.createChartLegendDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartLegendDelete();
 			}
 			else if (key.isChartLegendEdit())
 			{
-				var_procBlockResult = types.IconType.createChartLegendEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartLegendEdit();
 			}
 			else if (key.isChartProperties())
 			{
-				var_procBlockResult = types.IconType.createChartProperties();
+				var_procBlockResult = cfgtypes.IconType.createChartProperties();
 			}
 			else if (key.isChartSeriesEdit())
 			{
-				var_procBlockResult = types.IconType.createChartSeriesEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartSeriesEdit();
 			}
 			else if (key.isChartTitleDelete())
 			{
-				var_procBlockResult = types.IconType.createChartTitleDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartTitleDelete();
 			}
 			else if (key.isChartTitleEdit())
 			{
-				var_procBlockResult = types.IconType.createChartTitleEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartTitleEdit();
 			}
 			else if (key.isChartToListing())
 			{
-				var_procBlockResult = types.IconType.createChartToListing();
+				var_procBlockResult = cfgtypes.IconType.createChartToListing();
 			}
 			else if (key.isChartVGridlinesDelete())
 			{
-				var_procBlockResult = types.IconType.createChartVGridlinesDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartVGridlinesDelete();
 			}
 			else if (key.isChartVGridlinesEdit())
 			{
-				var_procBlockResult = types.IconType.createChartVGridlinesEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartVGridlinesEdit();
 			}
 			else if (key.isChartVWallDelete())
 			{
-				var_procBlockResult = types.IconType.createChartVWallDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartVWallDelete();
 			}
 			else if (key.isChartVWallEdit())
 			{
-				var_procBlockResult = types.IconType.createChartVWallEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartVWallEdit();
 			}
 			else if (key.isChartXAxisDelete())
 			{
-				var_procBlockResult = types.IconType.createChartXAxisDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartXAxisDelete();
 			}
 			else if (key.isChartXAxisEdit())
 			{
-				var_procBlockResult = types.IconType.createChartXAxisEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartXAxisEdit();
 			}
 			else if (key.isChartXAxisLabelsDelete())
 			{
-				var_procBlockResult = types.IconType.createChartXAxisLabelsDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartXAxisLabelsDelete();
 			}
 			else if (key.isChartXAxisLabelsEdit())
 			{
-				var_procBlockResult = types.IconType.createChartXAxisLabelsEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartXAxisLabelsEdit();
 			}
 			else if (key.isChartYAxisDelete())
 			{
-				var_procBlockResult = types.IconType.createChartYAxisDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartYAxisDelete();
 			}
 			else if (key.isChartYAxisEdit())
 			{
-				var_procBlockResult = types.IconType.createChartYAxisEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartYAxisEdit();
 			}
 			else if (key.isChartYAxisLabelsDelete())
 			{
-				var_procBlockResult = types.IconType.createChartYAxisLabelsDelete();
+				var_procBlockResult = cfgtypes.IconType.createChartYAxisLabelsDelete();
 			}
 			else if (key.isChartYAxisLabelsEdit())
 			{
-				var_procBlockResult = types.IconType.createChartYAxisLabelsEdit();
+				var_procBlockResult = cfgtypes.IconType.createChartYAxisLabelsEdit();
 			}
 			else if (key.isColumn())
 			{
-				var_procBlockResult = types.IconType.createColumn();
+				var_procBlockResult = cfgtypes.IconType.createColumn();
 			}
 			else if (key.isColumnWithUfname())
 			{
-				var_procBlockResult = types.IconType.createColumnWithUfname();
+				var_procBlockResult = cfgtypes.IconType.createColumnWithUfname();
 			}
 			else if (key.isCopy())
 			{
-				var_procBlockResult = types.IconType.createCopy();
+				var_procBlockResult = cfgtypes.IconType.createCopy();
 			}
 			else if (key.isCount())
 			{
-				var_procBlockResult = types.IconType.createCount();
+				var_procBlockResult = cfgtypes.IconType.createCount();
 			}
 			else if (key.isCountDel())
 			{
-				var_procBlockResult = types.IconType.createCountDel();
+				var_procBlockResult = cfgtypes.IconType.createCountDel();
 			}
 			else if (key.isCut())
 			{
-				var_procBlockResult = types.IconType.createCut();
+				var_procBlockResult = cfgtypes.IconType.createCut();
 			}
 			else if (key.isDate())
 			{
-				var_procBlockResult = types.IconType.createDate();
+				var_procBlockResult = cfgtypes.IconType.createDate();
 			}
 			else if (key.isDelete())
 			{
-				var_procBlockResult = types.IconType.createDelete();
+				var_procBlockResult = cfgtypes.IconType.createDelete();
 			}
 			else if (key.isDetailsInfo())
 			{
-				var_procBlockResult = types.IconType.createDetailsInfo();
+				var_procBlockResult = cfgtypes.IconType.createDetailsInfo();
 			}
 			else if (key.isDown())
 			{
-				var_procBlockResult = types.IconType.createDown();
+				var_procBlockResult = cfgtypes.IconType.createDown();
 			}
 			else if (key.isEdit())
 			{
-				var_procBlockResult = types.IconType.createEdit();
+				var_procBlockResult = cfgtypes.IconType.createEdit();
 			}
 			else if (key.isExcelPreview())
 			{
-				var_procBlockResult = types.IconType.createExcelPreview();
+				var_procBlockResult = cfgtypes.IconType.createExcelPreview();
 			}
 			else if (key.isExists())
 			{
-				var_procBlockResult = types.IconType.createExists();
+				var_procBlockResult = cfgtypes.IconType.createExists();
 			}
 			else if (key.isExistsDel())
 			{
-				var_procBlockResult = types.IconType.createExistsDel();
+				var_procBlockResult = cfgtypes.IconType.createExistsDel();
 			}
 			else if (key.isExpression())
 			{
-				var_procBlockResult = types.IconType.createExpression();
+				var_procBlockResult = cfgtypes.IconType.createExpression();
 			}
 			else if (key.isExpressionCreator())
 			{
-				var_procBlockResult = types.IconType.createExpressionCreator();
+				var_procBlockResult = cfgtypes.IconType.createExpressionCreator();
 			}
 			else if (key.isEye())
 			{
-				var_procBlockResult = types.IconType.createEye();
+				var_procBlockResult = cfgtypes.IconType.createEye();
 			}
 			else if (key.isFind())
 			{
-				var_procBlockResult = types.IconType.createFind();
+				var_procBlockResult = cfgtypes.IconType.createFind();
 			}
 			else if (key.isFirst())
 			{
-				var_procBlockResult = types.IconType.createFirst();
+				var_procBlockResult = cfgtypes.IconType.createFirst();
 			}
 			else if (key.isFolder())
 			{
-				var_procBlockResult = types.IconType.createFolder();
+				var_procBlockResult = cfgtypes.IconType.createFolder();
 			}
 			else if (key.isFormatFont())
 			{
-				var_procBlockResult = types.IconType.createFormatFont();
+				var_procBlockResult = cfgtypes.IconType.createFormatFont();
 			}
 			else if (key.isFormatParagraph())
 			{
-				var_procBlockResult = types.IconType.createFormatParagraph();
+				var_procBlockResult = cfgtypes.IconType.createFormatParagraph();
 			}
 			else if (key.isFunction())
 			{
-				var_procBlockResult = types.IconType.createFunction();
+				var_procBlockResult = cfgtypes.IconType.createFunction();
 			}
 			else if (key.isFunctionGrid())
 			{
-				var_procBlockResult = types.IconType.createFunctionGrid();
+				var_procBlockResult = cfgtypes.IconType.createFunctionGrid();
 			}
 			else if (key.isFunctionGridWithUfname())
 			{
-				var_procBlockResult = types.IconType.createFunctionGridWithUfname();
+				var_procBlockResult = cfgtypes.IconType.createFunctionGridWithUfname();
 			}
 			else if (key.isGeneratePdf())
 			{
-				var_procBlockResult = types.IconType.createGeneratePdf();
+				var_procBlockResult = cfgtypes.IconType.createGeneratePdf();
 			}
 			else if (key.isGeneratePs())
 			{
-				var_procBlockResult = types.IconType.createGeneratePs();
+				var_procBlockResult = cfgtypes.IconType.createGeneratePs();
 			}
 			else if (key.isGreenTick())
 			{
-				var_procBlockResult = types.IconType.createGreenTick();
+				var_procBlockResult = cfgtypes.IconType.createGreenTick();
 			}
 			else if (key.isGrid())
 			{
-				var_procBlockResult = types.IconType.createGrid();
+				var_procBlockResult = cfgtypes.IconType.createGrid();
 			}
 			else if (key.isGridWithUfname())
 			{
-				var_procBlockResult = types.IconType.createGridWithUfname();
+				var_procBlockResult = cfgtypes.IconType.createGridWithUfname();
 			}
 			else if (key.isGroup())
 			{
-				var_procBlockResult = types.IconType.createGroup();
+				var_procBlockResult = cfgtypes.IconType.createGroup();
 			}
 			else if (key.isGroupIcon())
 			{
-				var_procBlockResult = types.IconType.createGroupIcon();
+				var_procBlockResult = cfgtypes.IconType.createGroupIcon();
 			}
 			else if (key.isHeaderFooter())
 			{
-				var_procBlockResult = types.IconType.createHeaderFooter();
+				var_procBlockResult = cfgtypes.IconType.createHeaderFooter();
 			}
 			else if (key.isHelp())
 			{
-				var_procBlockResult = types.IconType.createHelp();
+				var_procBlockResult = cfgtypes.IconType.createHelp();
 			}
 			else if (key.isHtmlExport())
 			{
-				var_procBlockResult = types.IconType.createHtmlExport();
+				var_procBlockResult = cfgtypes.IconType.createHtmlExport();
 			}
 			else if (key.isHtmlImport())
 			{
-				var_procBlockResult = types.IconType.createHtmlImport();
+				var_procBlockResult = cfgtypes.IconType.createHtmlImport();
 			}
 			else if (key.isInsert())
 			{
-				var_procBlockResult = types.IconType.createInsert();
+				var_procBlockResult = cfgtypes.IconType.createInsert();
 			}
 			else if (key.isInsertAs())
 			{
-				var_procBlockResult = types.IconType.createInsertAs();
+				var_procBlockResult = cfgtypes.IconType.createInsertAs();
 			}
 			else if (key.isInsertColumnAfter())
 			{
-				var_procBlockResult = types.IconType.createInsertColumnAfter();
+				var_procBlockResult = cfgtypes.IconType.createInsertColumnAfter();
 			}
 			else if (key.isInsertColumnBefore())
 			{
-				var_procBlockResult = types.IconType.createInsertColumnBefore();
+				var_procBlockResult = cfgtypes.IconType.createInsertColumnBefore();
 			}
 			else if (key.isInsertImage())
 			{
-				var_procBlockResult = types.IconType.createInsertImage();
+				var_procBlockResult = cfgtypes.IconType.createInsertImage();
 			}
 			else if (key.isInsertRowAbove())
 			{
-				var_procBlockResult = types.IconType.createInsertRowAbove();
+				var_procBlockResult = cfgtypes.IconType.createInsertRowAbove();
 			}
 			else if (key.isInsertRowBelow())
 			{
-				var_procBlockResult = types.IconType.createInsertRowBelow();
+				var_procBlockResult = cfgtypes.IconType.createInsertRowBelow();
 			}
 			else if (key.isItalic())
 			{
-				var_procBlockResult = types.IconType.createItalic();
+				var_procBlockResult = cfgtypes.IconType.createItalic();
 			}
 			else if (key.isLast())
 			{
-				var_procBlockResult = types.IconType.createLast();
+				var_procBlockResult = cfgtypes.IconType.createLast();
 			}
 			else if (key.isLbluePlus())
 			{
-				var_procBlockResult = types.IconType.createLbluePlus();
+				var_procBlockResult = cfgtypes.IconType.createLbluePlus();
 			}
 			else if (key.isLeftToRightPar())
 			{
-				var_procBlockResult = types.IconType.createLeftToRightPar();
+				var_procBlockResult = cfgtypes.IconType.createLeftToRightPar();
 			}
 			else if (key.isLineChart())
 			{
-				var_procBlockResult = types.IconType.createLineChart();
+				var_procBlockResult = cfgtypes.IconType.createLineChart();
 			}
 			else if (key.isList())
 			{
-				var_procBlockResult = types.IconType.createList();
+				var_procBlockResult = cfgtypes.IconType.createList();
 			}
 			else if (key.isListingToChart())
 			{
-				var_procBlockResult = types.IconType.createListingToChart();
+				var_procBlockResult = cfgtypes.IconType.createListingToChart();
 			}
 			else if (key.isMax())
 			{
-				var_procBlockResult = types.IconType.createMax();
+				var_procBlockResult = cfgtypes.IconType.createMax();
 			}
 			else if (key.isMaxDel())
 			{
-				var_procBlockResult = types.IconType.createMaxDel();
+				var_procBlockResult = cfgtypes.IconType.createMaxDel();
 			}
 			else if (key.isMergeCells())
 			{
-				var_procBlockResult = types.IconType.createMergeCells();
+				var_procBlockResult = cfgtypes.IconType.createMergeCells();
 			}
 			else if (key.isMin())
 			{
-				var_procBlockResult = types.IconType.createMin();
+				var_procBlockResult = cfgtypes.IconType.createMin();
 			}
 			else if (key.isMinDel())
 			{
-				var_procBlockResult = types.IconType.createMinDel();
+				var_procBlockResult = cfgtypes.IconType.createMinDel();
 			}
 			else if (key.isNewCondSel())
 			{
-				var_procBlockResult = types.IconType.createNewCondSel();
+				var_procBlockResult = cfgtypes.IconType.createNewCondSel();
 			}
 			else if (key.isNewFile())
 			{
-				var_procBlockResult = types.IconType.createNewFile();
+				var_procBlockResult = cfgtypes.IconType.createNewFile();
 			}
 			else if (key.isNext())
 			{
-				var_procBlockResult = types.IconType.createNext();
+				var_procBlockResult = cfgtypes.IconType.createNext();
 			}
 			else if (key.isNextPage())
 			{
-				var_procBlockResult = types.IconType.createNextPage();
+				var_procBlockResult = cfgtypes.IconType.createNextPage();
 			}
 			else if (key.isNum())
 			{
-				var_procBlockResult = types.IconType.createNum();
+				var_procBlockResult = cfgtypes.IconType.createNum();
 			}
 			else if (key.isOpenFile())
 			{
-				var_procBlockResult = types.IconType.createOpenFile();
+				var_procBlockResult = cfgtypes.IconType.createOpenFile();
 			}
 			else if (key.isParamFromList())
 			{
-				var_procBlockResult = types.IconType.createParamFromList();
+				var_procBlockResult = cfgtypes.IconType.createParamFromList();
 			}
 			else if (key.isPaste())
 			{
-				var_procBlockResult = types.IconType.createPaste();
+				var_procBlockResult = cfgtypes.IconType.createPaste();
 			}
 			else if (key.isPieChart())
 			{
-				var_procBlockResult = types.IconType.createPieChart();
+				var_procBlockResult = cfgtypes.IconType.createPieChart();
 			}
 			else if (key.isPilcrowSign())
 			{
-				var_procBlockResult = types.IconType.createPilcrowSign();
+				var_procBlockResult = cfgtypes.IconType.createPilcrowSign();
 			}
 			else if (key.isPreview())
 			{
-				var_procBlockResult = types.IconType.createPreview();
+				var_procBlockResult = cfgtypes.IconType.createPreview();
 			}
 			else if (key.isPrevious())
 			{
-				var_procBlockResult = types.IconType.createPrevious();
+				var_procBlockResult = cfgtypes.IconType.createPrevious();
 			}
 			else if (key.isPrevPage())
 			{
-				var_procBlockResult = types.IconType.createPrevPage();
+				var_procBlockResult = cfgtypes.IconType.createPrevPage();
 			}
 			else if (key.isPrint())
 			{
-				var_procBlockResult = types.IconType.createPrint();
+				var_procBlockResult = cfgtypes.IconType.createPrint();
 			}
 			else if (key.isPromptForAll())
 			{
-				var_procBlockResult = types.IconType.createPromptForAll();
+				var_procBlockResult = cfgtypes.IconType.createPromptForAll();
 			}
 			else if (key.isRedo())
 			{
-				var_procBlockResult = types.IconType.createRedo();
+				var_procBlockResult = cfgtypes.IconType.createRedo();
 			}
 			else if (key.isRefresh())
 			{
-				var_procBlockResult = types.IconType.createRefresh();
+				var_procBlockResult = cfgtypes.IconType.createRefresh();
 			}
 			else if (key.isRelatedGrid())
 			{
-				var_procBlockResult = types.IconType.createRelatedGrid();
+				var_procBlockResult = cfgtypes.IconType.createRelatedGrid();
 			}
 			else if (key.isRelatedGridOneMany())
 			{
-				var_procBlockResult = types.IconType.createRelatedGridOneMany();
+				var_procBlockResult = cfgtypes.IconType.createRelatedGridOneMany();
 			}
 			else if (key.isRelatedGridOneOne())
 			{
-				var_procBlockResult = types.IconType.createRelatedGridOneOne();
+				var_procBlockResult = cfgtypes.IconType.createRelatedGridOneOne();
 			}
 			else if (key.isRelatedGridWithUfnameOneMany())
 			{
-				var_procBlockResult = types.IconType.createRelatedGridWithUfnameOneMany();
+				var_procBlockResult = cfgtypes.IconType.createRelatedGridWithUfnameOneMany();
 			}
 			else if (key.isRelatedGridWithUfnameOneOne())
 			{
-				var_procBlockResult = types.IconType.createRelatedGridWithUfnameOneOne();
+				var_procBlockResult = cfgtypes.IconType.createRelatedGridWithUfnameOneOne();
 			}
 			else if (key.isRepositoryDelete())
 			{
-				var_procBlockResult = types.IconType.createRepositoryDelete();
+				var_procBlockResult = cfgtypes.IconType.createRepositoryDelete();
 			}
 			else if (key.isRepositoryEditReport())
 			{
-				var_procBlockResult = types.IconType.createRepositoryEditReport();
+				var_procBlockResult = cfgtypes.IconType.createRepositoryEditReport();
 			}
 			else if (key.isRepositoryGotoLink())
 			{
-				var_procBlockResult = types.IconType.createRepositoryGotoLink();
+				var_procBlockResult = cfgtypes.IconType.createRepositoryGotoLink();
 			}
 			else if (key.isRepositoryNew())
 			{
-				var_procBlockResult = types.IconType.createRepositoryNew();
+				var_procBlockResult = cfgtypes.IconType.createRepositoryNew();
 			}
 			else if (key.isRepositoryNewDir())
 			{
-				var_procBlockResult = types.IconType.createRepositoryNewDir();
+				var_procBlockResult = cfgtypes.IconType.createRepositoryNewDir();
 			}
 			else if (key.isRepositoryNewReport())
 			{
-				var_procBlockResult = types.IconType.createRepositoryNewReport();
+				var_procBlockResult = cfgtypes.IconType.createRepositoryNewReport();
 			}
 			else if (key.isRepositoryOpen())
 			{
-				var_procBlockResult = types.IconType.createRepositoryOpen();
+				var_procBlockResult = cfgtypes.IconType.createRepositoryOpen();
 			}
 			else if (key.isRepositorySave())
 			{
-				var_procBlockResult = types.IconType.createRepositorySave();
+				var_procBlockResult = cfgtypes.IconType.createRepositorySave();
 			}
 			else if (key.isRightToLeftPar())
 			{
-				var_procBlockResult = types.IconType.createRightToLeftPar();
+				var_procBlockResult = cfgtypes.IconType.createRightToLeftPar();
 			}
 			else if (key.isRtf())
 			{
-				var_procBlockResult = types.IconType.createRtf();
+				var_procBlockResult = cfgtypes.IconType.createRtf();
 			}
 			else if (key.isSaveFile())
 			{
-				var_procBlockResult = types.IconType.createSaveFile();
+				var_procBlockResult = cfgtypes.IconType.createSaveFile();
 			}
 			else if (key.isShowAggregation())
 			{
-				var_procBlockResult = types.IconType.createShowAggregation();
+				var_procBlockResult = cfgtypes.IconType.createShowAggregation();
 			}
 			else if (key.isShowBodies())
 			{
-				var_procBlockResult = types.IconType.createShowBodies();
+				var_procBlockResult = cfgtypes.IconType.createShowBodies();
 			}
 			else if (key.isShowLines())
 			{
-				var_procBlockResult = types.IconType.createShowLines();
+				var_procBlockResult = cfgtypes.IconType.createShowLines();
 			}
 			else if (key.isSigma())
 			{
-				var_procBlockResult = types.IconType.createSigma();
+				var_procBlockResult = cfgtypes.IconType.createSigma();
 			}
 			else if (key.isSigmaDel())
 			{
-				var_procBlockResult = types.IconType.createSigmaDel();
+				var_procBlockResult = cfgtypes.IconType.createSigmaDel();
 			}
 			else if (key.isSigmaFolio())
 			{
-				var_procBlockResult = types.IconType.createSigmaFolio();
+				var_procBlockResult = cfgtypes.IconType.createSigmaFolio();
 			}
 			else if (key.isSortAscending())
 			{
-				var_procBlockResult = types.IconType.createSortAscending();
+				var_procBlockResult = cfgtypes.IconType.createSortAscending();
 			}
 			else if (key.isSortDescending())
 			{
-				var_procBlockResult = types.IconType.createSortDescending();
+				var_procBlockResult = cfgtypes.IconType.createSortDescending();
 			}
 			else if (key.isSplitCells())
 			{
-				var_procBlockResult = types.IconType.createSplitCells();
+				var_procBlockResult = cfgtypes.IconType.createSplitCells();
 			}
 			else if (key.isStackedBarChart())
 			{
-				var_procBlockResult = types.IconType.createStackedBarChart();
+				var_procBlockResult = cfgtypes.IconType.createStackedBarChart();
 			}
 			else if (key.isString())
 			{
-				var_procBlockResult = types.IconType.createString();
+				var_procBlockResult = cfgtypes.IconType.createString();
 			}
 			else if (key.isTable())
 			{
-				var_procBlockResult = types.IconType.createTable();
+				var_procBlockResult = cfgtypes.IconType.createTable();
 			}
 			else if (key.isToolbarBorderLineColorChooser())
 			{
-				var_procBlockResult = types.IconType.createToolbarBorderLineColorChooser();
+				var_procBlockResult = cfgtypes.IconType.createToolbarBorderLineColorChooser();
 			}
 			else if (key.isToolbarFontBackgroundColorChooser())
 			{
-				var_procBlockResult = types.IconType.createToolbarFontBackgroundColorChooser();
+				var_procBlockResult = cfgtypes.IconType.createToolbarFontBackgroundColorChooser();
 			}
 			else if (key.isToolbarFontColorChooser())
 			{
-				var_procBlockResult = types.IconType.createToolbarFontColorChooser();
+				var_procBlockResult = cfgtypes.IconType.createToolbarFontColorChooser();
 			}
 			else if (key.isToolbarSpace())
 			{
-				var_procBlockResult = types.IconType.createToolbarSpace();
+				var_procBlockResult = cfgtypes.IconType.createToolbarSpace();
 			}
 			else if (key.isTorch())
 			{
-				var_procBlockResult = types.IconType.createTorch();
+				var_procBlockResult = cfgtypes.IconType.createTorch();
 			}
 			else if (key.isUfsFilterCancelFiltering())
 			{
-				var_procBlockResult = types.IconType.createUfsFilterCancelFiltering();
+				var_procBlockResult = cfgtypes.IconType.createUfsFilterCancelFiltering();
 			}
 			else if (key.isUfsFilterSettings())
 			{
-				var_procBlockResult = types.IconType.createUfsFilterSettings();
+				var_procBlockResult = cfgtypes.IconType.createUfsFilterSettings();
 			}
 			else if (key.isUnderline())
 			{
-				var_procBlockResult = types.IconType.createUnderline();
+				var_procBlockResult = cfgtypes.IconType.createUnderline();
 			}
 			else if (key.isUndo())
 			{
-				var_procBlockResult = types.IconType.createUndo();
+				var_procBlockResult = cfgtypes.IconType.createUndo();
 			}
 			else if (key.isUngroupIcon())
 			{
-				var_procBlockResult = types.IconType.createUngroupIcon();
+				var_procBlockResult = cfgtypes.IconType.createUngroupIcon();
 			}
 			else if (key.isUp())
 			{
-				var_procBlockResult = types.IconType.createUp();
+				var_procBlockResult = cfgtypes.IconType.createUp();
 			}
 			else if (key.isValue())
 			{
-				var_procBlockResult = types.IconType.createValue();
+				var_procBlockResult = cfgtypes.IconType.createValue();
 			}
 			else if (key.isWorkaround())
 			{
-				var_procBlockResult = types.IconType.createWorkaround();
+				var_procBlockResult = cfgtypes.IconType.createWorkaround();
 			}
 			else if (key.isXls())
 			{
-				var_procBlockResult = types.IconType.createXls();
+				var_procBlockResult = cfgtypes.IconType.createXls();
 			}
 			else if (key.isUnsupportedExpr())
 			{
-				var_procBlockResult = types.IconType.createUnsupportedExpr();
+				var_procBlockResult = cfgtypes.IconType.createUnsupportedExpr();
 			}
 			else if (key.isInternalExpr())
 			{
-				var_procBlockResult = types.IconType.createInternalExpr();
+				var_procBlockResult = cfgtypes.IconType.createInternalExpr();
 			}
 			else if (key.isReportExpr())
 			{
-				var_procBlockResult = types.IconType.createReportExpr();
+				var_procBlockResult = cfgtypes.IconType.createReportExpr();
 			}
 			else if (key.isUnknownVariant())
 			{
@@ -3523,15 +3523,15 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		public static genrap.config.ui.types.GenRapShortCutMappings map(genrap.fileformat.ui.GenRapShortCutMappings type)
 		{
-			types.GenRapShortCutMappings resMappings = types.GenRapShortCutMappings.EMPTY;
+			cfgtypes.GenRapShortCutMappings resMappings = cfgtypes.GenRapShortCutMappings.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < type.size(); ffIndex++)
 			{
 				ui.GenRapShortcutMapping ffMapping = type.get(ffIndex);
-				types.GenRapShortcutMapping externalMapping = tryMap(ffMapping);
+				cfgtypes.GenRapShortcutMapping externalMapping = tryMap(ffMapping);
 				if (externalMapping != null)
 				{
-					types.GenRapShortCutMappings resWithItem = resMappings.add(externalMapping);
+					cfgtypes.GenRapShortCutMappings resWithItem = resMappings.add(externalMapping);
 					resMappings = resWithItem;
 				}
 			}
@@ -3544,19 +3544,19 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.GenRapShortcutMapping tryMap(genrap.fileformat.ui.GenRapShortcutMapping mapping)
 		{
-			types.GenRapShortcutMapping var_procBlockResult;
+			cfgtypes.GenRapShortcutMapping var_procBlockResult;
 			// Reads the optional value up front. It is used only if both the shortcut and the
 			// primary key map successfully.
 			genrap.fileformat.ui.ShortcutKeys additionalKeys = mapping.tryGetAdditionalKeys();
-			types.GenRapShortcut externalShortcut = tryMap(mapping.getShortcut());
+			cfgtypes.GenRapShortcut externalShortcut = tryMap(mapping.getShortcut());
 			if (externalShortcut != null)
 			{
 				// The primary key is checked only after the shortcut has mapped. Either one being
 				// unknown drops the mapping.
-				types.ShortcutKey externalKey = tryMap(mapping.getKey());
+				cfgtypes.ShortcutKey externalKey = tryMap(mapping.getKey());
 				if (externalKey != null)
 				{
-					var_procBlockResult = types.GenRapShortcutMapping.create(externalShortcut, externalKey, (additionalKeys == null ? null : map(additionalKeys)));
+					var_procBlockResult = cfgtypes.GenRapShortcutMapping.create(externalShortcut, externalKey, (additionalKeys == null ? null : map(additionalKeys)));
 				}
 				else
 				{
@@ -3572,286 +3572,286 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.GenRapShortcut tryMap(genrap.fileformat.ui.GenRapShortcut shortcut)
 		{
-			types.GenRapShortcut var_procBlockResult;
+			cfgtypes.GenRapShortcut var_procBlockResult;
 			if (shortcut.isBackspace())
 			{
-				var_procBlockResult = types.GenRapShortcut.createBackspace();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createBackspace();
 			}
 			else if (shortcut.isBold())
 			{
-				var_procBlockResult = types.GenRapShortcut.createBold();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createBold();
 			}
 			else if (shortcut.isCenter())
 			{
-				var_procBlockResult = types.GenRapShortcut.createCenter();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createCenter();
 			}
 			else if (shortcut.isCloseDocument())
 			{
-				var_procBlockResult = types.GenRapShortcut.createCloseDocument();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createCloseDocument();
 			}
 			else if (shortcut.isCopy())
 			{
-				var_procBlockResult = types.GenRapShortcut.createCopy();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createCopy();
 			}
 			else if (shortcut.isCopyAsRtf())
 			{
-				var_procBlockResult = types.GenRapShortcut.createCopyAsRtf();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createCopyAsRtf();
 			}
 			else if (shortcut.isCreateChart())
 			{
-				var_procBlockResult = types.GenRapShortcut.createCreateChart();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createCreateChart();
 			}
 			else if (shortcut.isCut())
 			{
-				var_procBlockResult = types.GenRapShortcut.createCut();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createCut();
 			}
 			else if (shortcut.isDelete())
 			{
-				var_procBlockResult = types.GenRapShortcut.createDelete();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createDelete();
 			}
 			else if (shortcut.isDeleteWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createDeleteWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createDeleteWithShift();
 			}
 			else if (shortcut.isDown())
 			{
-				var_procBlockResult = types.GenRapShortcut.createDown();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createDown();
 			}
 			else if (shortcut.isDownWithCtrl())
 			{
-				var_procBlockResult = types.GenRapShortcut.createDownWithCtrl();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createDownWithCtrl();
 			}
 			else if (shortcut.isDownWithCtrlShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createDownWithCtrlShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createDownWithCtrlShift();
 			}
 			else if (shortcut.isDownWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createDownWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createDownWithShift();
 			}
 			else if (shortcut.isEnd())
 			{
-				var_procBlockResult = types.GenRapShortcut.createEnd();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createEnd();
 			}
 			else if (shortcut.isEndWithCtrl())
 			{
-				var_procBlockResult = types.GenRapShortcut.createEndWithCtrl();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createEndWithCtrl();
 			}
 			else if (shortcut.isEndWithCtrlShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createEndWithCtrlShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createEndWithCtrlShift();
 			}
 			else if (shortcut.isEndWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createEndWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createEndWithShift();
 			}
 			else if (shortcut.isEnter())
 			{
-				var_procBlockResult = types.GenRapShortcut.createEnter();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createEnter();
 			}
 			else if (shortcut.isEnterWithCtrl())
 			{
-				var_procBlockResult = types.GenRapShortcut.createEnterWithCtrl();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createEnterWithCtrl();
 			}
 			else if (shortcut.isEnterWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createEnterWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createEnterWithShift();
 			}
 			else if (shortcut.isFont())
 			{
-				var_procBlockResult = types.GenRapShortcut.createFont();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createFont();
 			}
 			else if (shortcut.isGoto())
 			{
-				var_procBlockResult = types.GenRapShortcut.createGoto();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createGoto();
 			}
 			else if (shortcut.isHelp())
 			{
-				var_procBlockResult = types.GenRapShortcut.createHelp();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createHelp();
 			}
 			else if (shortcut.isHome())
 			{
-				var_procBlockResult = types.GenRapShortcut.createHome();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createHome();
 			}
 			else if (shortcut.isHomeWithCtrl())
 			{
-				var_procBlockResult = types.GenRapShortcut.createHomeWithCtrl();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createHomeWithCtrl();
 			}
 			else if (shortcut.isHomeWithCtrlShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createHomeWithCtrlShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createHomeWithCtrlShift();
 			}
 			else if (shortcut.isHomeWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createHomeWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createHomeWithShift();
 			}
 			else if (shortcut.isInsertWithCtrl())
 			{
-				var_procBlockResult = types.GenRapShortcut.createInsertWithCtrl();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createInsertWithCtrl();
 			}
 			else if (shortcut.isInsertWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createInsertWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createInsertWithShift();
 			}
 			else if (shortcut.isItalic())
 			{
-				var_procBlockResult = types.GenRapShortcut.createItalic();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createItalic();
 			}
 			else if (shortcut.isJustify())
 			{
-				var_procBlockResult = types.GenRapShortcut.createJustify();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createJustify();
 			}
 			else if (shortcut.isKeyUp())
 			{
-				var_procBlockResult = types.GenRapShortcut.createKeyUp();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createKeyUp();
 			}
 			else if (shortcut.isKeyUpWithCtrl())
 			{
-				var_procBlockResult = types.GenRapShortcut.createKeyUpWithCtrl();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createKeyUpWithCtrl();
 			}
 			else if (shortcut.isKeyUpWithCtrlShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createKeyUpWithCtrlShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createKeyUpWithCtrlShift();
 			}
 			else if (shortcut.isKeyUpWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createKeyUpWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createKeyUpWithShift();
 			}
 			else if (shortcut.isLeft())
 			{
-				var_procBlockResult = types.GenRapShortcut.createLeft();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createLeft();
 			}
 			else if (shortcut.isLeftAlign())
 			{
-				var_procBlockResult = types.GenRapShortcut.createLeftAlign();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createLeftAlign();
 			}
 			else if (shortcut.isLeftWithCtrl())
 			{
-				var_procBlockResult = types.GenRapShortcut.createLeftWithCtrl();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createLeftWithCtrl();
 			}
 			else if (shortcut.isLeftWithCtrlShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createLeftWithCtrlShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createLeftWithCtrlShift();
 			}
 			else if (shortcut.isLeftWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createLeftWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createLeftWithShift();
 			}
 			else if (shortcut.isNewDocument())
 			{
-				var_procBlockResult = types.GenRapShortcut.createNewDocument();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createNewDocument();
 			}
 			else if (shortcut.isOpenDocument())
 			{
-				var_procBlockResult = types.GenRapShortcut.createOpenDocument();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createOpenDocument();
 			}
 			else if (shortcut.isPageDown())
 			{
-				var_procBlockResult = types.GenRapShortcut.createPageDown();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createPageDown();
 			}
 			else if (shortcut.isPageDownWithCtrlShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createPageDownWithCtrlShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createPageDownWithCtrlShift();
 			}
 			else if (shortcut.isPageDownWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createPageDownWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createPageDownWithShift();
 			}
 			else if (shortcut.isPageUp())
 			{
-				var_procBlockResult = types.GenRapShortcut.createPageUp();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createPageUp();
 			}
 			else if (shortcut.isPageUpWithCtrlShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createPageUpWithCtrlShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createPageUpWithCtrlShift();
 			}
 			else if (shortcut.isPageUpWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createPageUpWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createPageUpWithShift();
 			}
 			else if (shortcut.isPaste())
 			{
-				var_procBlockResult = types.GenRapShortcut.createPaste();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createPaste();
 			}
 			else if (shortcut.isPrint())
 			{
-				var_procBlockResult = types.GenRapShortcut.createPrint();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createPrint();
 			}
 			else if (shortcut.isPrintPreview())
 			{
-				var_procBlockResult = types.GenRapShortcut.createPrintPreview();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createPrintPreview();
 			}
 			else if (shortcut.isPromptAll())
 			{
-				var_procBlockResult = types.GenRapShortcut.createPromptAll();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createPromptAll();
 			}
 			else if (shortcut.isRedo())
 			{
-				var_procBlockResult = types.GenRapShortcut.createRedo();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createRedo();
 			}
 			else if (shortcut.isRefresh())
 			{
-				var_procBlockResult = types.GenRapShortcut.createRefresh();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createRefresh();
 			}
 			else if (shortcut.isRight())
 			{
-				var_procBlockResult = types.GenRapShortcut.createRight();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createRight();
 			}
 			else if (shortcut.isRightAlign())
 			{
-				var_procBlockResult = types.GenRapShortcut.createRightAlign();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createRightAlign();
 			}
 			else if (shortcut.isRightWithCtrl())
 			{
-				var_procBlockResult = types.GenRapShortcut.createRightWithCtrl();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createRightWithCtrl();
 			}
 			else if (shortcut.isRightWithCtrlShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createRightWithCtrlShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createRightWithCtrlShift();
 			}
 			else if (shortcut.isRightWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createRightWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createRightWithShift();
 			}
 			else if (shortcut.isSaveAs())
 			{
-				var_procBlockResult = types.GenRapShortcut.createSaveAs();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createSaveAs();
 			}
 			else if (shortcut.isSaveDocument())
 			{
-				var_procBlockResult = types.GenRapShortcut.createSaveDocument();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createSaveDocument();
 			}
 			else if (shortcut.isSearch())
 			{
-				var_procBlockResult = types.GenRapShortcut.createSearch();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createSearch();
 			}
 			else if (shortcut.isSelectAll())
 			{
-				var_procBlockResult = types.GenRapShortcut.createSelectAll();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createSelectAll();
 			}
 			else if (shortcut.isSpacebarWithCtrlShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createSpacebarWithCtrlShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createSpacebarWithCtrlShift();
 			}
 			else if (shortcut.isSpacebarWithoutShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createSpacebarWithoutShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createSpacebarWithoutShift();
 			}
 			else if (shortcut.isSpacebarWithShift())
 			{
-				var_procBlockResult = types.GenRapShortcut.createSpacebarWithShift();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createSpacebarWithShift();
 			}
 			else if (shortcut.isTab())
 			{
-				var_procBlockResult = types.GenRapShortcut.createTab();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createTab();
 			}
 			else if (shortcut.isUnderline())
 			{
-				var_procBlockResult = types.GenRapShortcut.createUnderline();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createUnderline();
 			}
 			else if (shortcut.isUndo())
 			{
-				var_procBlockResult = types.GenRapShortcut.createUndo();
+				var_procBlockResult = cfgtypes.GenRapShortcut.createUndo();
 			}
 			else if (shortcut.isUnknownVariant())
 			{
@@ -3870,15 +3870,15 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ShortcutKeys map(genrap.fileformat.ui.ShortcutKeys keys)
 		{
-			types.ShortcutKeys resKeys = types.ShortcutKeys.EMPTY;
+			cfgtypes.ShortcutKeys resKeys = cfgtypes.ShortcutKeys.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < keys.size(); ffIndex++)
 			{
 				ui.ShortcutKey ffKey = keys.get(ffIndex);
-				types.ShortcutKey externalKey = tryMap(ffKey);
+				cfgtypes.ShortcutKey externalKey = tryMap(ffKey);
 				if (externalKey != null)
 				{
-					types.ShortcutKeys resWithKey = resKeys.add(externalKey);
+					cfgtypes.ShortcutKeys resWithKey = resKeys.add(externalKey);
 					resKeys = resWithKey;
 				}
 			}
@@ -3891,11 +3891,11 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ShortcutKey tryMap(genrap.fileformat.ui.ShortcutKey key)
 		{
-			types.ShortcutKey var_procBlockResult;
-			types.SpecialKey externalSpecialKey = tryMap(key.getKey());
+			cfgtypes.ShortcutKey var_procBlockResult;
+			cfgtypes.SpecialKey externalSpecialKey = tryMap(key.getKey());
 			if (externalSpecialKey != null)
 			{
-				var_procBlockResult = types.ShortcutKey.create(key.getAlt(), key.getCtrl(), key.getShift(), externalSpecialKey);
+				var_procBlockResult = cfgtypes.ShortcutKey.create(key.getAlt(), key.getCtrl(), key.getShift(), externalSpecialKey);
 			}
 			else
 			{
@@ -3906,120 +3906,120 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.SpecialKey tryMap(genrap.fileformat.ui.SpecialKey key)
 		{
-			types.SpecialKey var_procBlockResult;
+			cfgtypes.SpecialKey var_procBlockResult;
 			if (key.isBackspace())
 			{
-				var_procBlockResult = types.SpecialKey.createBackspace();
+				var_procBlockResult = cfgtypes.SpecialKey.createBackspace();
 			}
 			else if (key.isDelete())
 			{
-				var_procBlockResult = types.SpecialKey.createDelete();
+				var_procBlockResult = cfgtypes.SpecialKey.createDelete();
 			}
 			else if (key.isDown())
 			{
-				var_procBlockResult = types.SpecialKey.createDown();
+				var_procBlockResult = cfgtypes.SpecialKey.createDown();
 			}
 			else if (key.isEnd())
 			{
-				var_procBlockResult = types.SpecialKey.createEnd();
+				var_procBlockResult = cfgtypes.SpecialKey.createEnd();
 			}
 			else if (key.isEnter())
 			{
-				var_procBlockResult = types.SpecialKey.createEnter();
+				var_procBlockResult = cfgtypes.SpecialKey.createEnter();
 			}
 			else if (key.isEscape())
 			{
-				var_procBlockResult = types.SpecialKey.createEscape();
+				var_procBlockResult = cfgtypes.SpecialKey.createEscape();
 			}
 			else if (key.isF1())
 			{
-				var_procBlockResult = types.SpecialKey.createF1();
+				var_procBlockResult = cfgtypes.SpecialKey.createF1();
 			}
 			else if (key.isF10())
 			{
-				var_procBlockResult = types.SpecialKey.createF10();
+				var_procBlockResult = cfgtypes.SpecialKey.createF10();
 			}
 			else if (key.isF11())
 			{
-				var_procBlockResult = types.SpecialKey.createF11();
+				var_procBlockResult = cfgtypes.SpecialKey.createF11();
 			}
 			else if (key.isF12())
 			{
-				var_procBlockResult = types.SpecialKey.createF12();
+				var_procBlockResult = cfgtypes.SpecialKey.createF12();
 			}
 			else if (key.isF2())
 			{
-				var_procBlockResult = types.SpecialKey.createF2();
+				var_procBlockResult = cfgtypes.SpecialKey.createF2();
 			}
 			else if (key.isF3())
 			{
-				var_procBlockResult = types.SpecialKey.createF3();
+				var_procBlockResult = cfgtypes.SpecialKey.createF3();
 			}
 			else if (key.isF4())
 			{
-				var_procBlockResult = types.SpecialKey.createF4();
+				var_procBlockResult = cfgtypes.SpecialKey.createF4();
 			}
 			else if (key.isF5())
 			{
-				var_procBlockResult = types.SpecialKey.createF5();
+				var_procBlockResult = cfgtypes.SpecialKey.createF5();
 			}
 			else if (key.isF6())
 			{
-				var_procBlockResult = types.SpecialKey.createF6();
+				var_procBlockResult = cfgtypes.SpecialKey.createF6();
 			}
 			else if (key.isF7())
 			{
-				var_procBlockResult = types.SpecialKey.createF7();
+				var_procBlockResult = cfgtypes.SpecialKey.createF7();
 			}
 			else if (key.isF8())
 			{
-				var_procBlockResult = types.SpecialKey.createF8();
+				var_procBlockResult = cfgtypes.SpecialKey.createF8();
 			}
 			else if (key.isF9())
 			{
-				var_procBlockResult = types.SpecialKey.createF9();
+				var_procBlockResult = cfgtypes.SpecialKey.createF9();
 			}
 			else if (key.isHome())
 			{
-				var_procBlockResult = types.SpecialKey.createHome();
+				var_procBlockResult = cfgtypes.SpecialKey.createHome();
 			}
 			else if (key.isInsert())
 			{
-				var_procBlockResult = types.SpecialKey.createInsert();
+				var_procBlockResult = cfgtypes.SpecialKey.createInsert();
 			}
 			else if (key.isLeft())
 			{
-				var_procBlockResult = types.SpecialKey.createLeft();
+				var_procBlockResult = cfgtypes.SpecialKey.createLeft();
 			}
 			else if (key.isOrdinary())
 			{
 				// An ordinary key carries its character payload, which is passed through
 				// unchanged. It is the only special key with a payload.
-				var_procBlockResult = types.SpecialKey.createOrdinary(key.asOrdinary());
+				var_procBlockResult = cfgtypes.SpecialKey.createOrdinary(key.asOrdinary());
 			}
 			else if (key.isPageDown())
 			{
-				var_procBlockResult = types.SpecialKey.createPageDown();
+				var_procBlockResult = cfgtypes.SpecialKey.createPageDown();
 			}
 			else if (key.isPageUp())
 			{
-				var_procBlockResult = types.SpecialKey.createPageUp();
+				var_procBlockResult = cfgtypes.SpecialKey.createPageUp();
 			}
 			else if (key.isRight())
 			{
-				var_procBlockResult = types.SpecialKey.createRight();
+				var_procBlockResult = cfgtypes.SpecialKey.createRight();
 			}
 			else if (key.isSpacebar())
 			{
-				var_procBlockResult = types.SpecialKey.createSpacebar();
+				var_procBlockResult = cfgtypes.SpecialKey.createSpacebar();
 			}
 			else if (key.isTab())
 			{
-				var_procBlockResult = types.SpecialKey.createTab();
+				var_procBlockResult = cfgtypes.SpecialKey.createTab();
 			}
 			else if (key.isUp())
 			{
-				var_procBlockResult = types.SpecialKey.createUp();
+				var_procBlockResult = cfgtypes.SpecialKey.createUp();
 			}
 			else if (key.isUnknownVariant())
 			{
@@ -4038,15 +4038,15 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		public static genrap.config.ui.types.ActionDefinitions map(genrap.fileformat.ui.ActionDefinitions actions)
 		{
-			types.ActionDefinitions externalActions = types.ActionDefinitions.EMPTY;
+			cfgtypes.ActionDefinitions externalActions = cfgtypes.ActionDefinitions.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < actions.size(); ffIndex++)
 			{
 				ui.ActionDefinition ffAction = actions.get(ffIndex);
-				types.ActionDefinition externalAction = tryMap(ffAction);
+				cfgtypes.ActionDefinition externalAction = tryMap(ffAction);
 				if (externalAction != null)
 				{
-					types.ActionDefinitions externalActionsWithAction = externalActions.add(externalAction);
+					cfgtypes.ActionDefinitions externalActionsWithAction = externalActions.add(externalAction);
 					externalActions = externalActionsWithAction;
 				}
 			}
@@ -4062,15 +4062,15 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ActionDefinition tryMap(genrap.fileformat.ui.ActionDefinition definition)
 		{
-			types.ActionDefinition var_procBlockResult;
-			types.ActionDef externalType = tryMap(definition.getType());
+			cfgtypes.ActionDefinition var_procBlockResult;
+			cfgtypes.ActionDef externalType = tryMap(definition.getType());
 			if (externalType == null)
 			{
 				var_procBlockResult = null;
 			}
 			else
 			{
-				types.ActionName externalName = tryMap(definition.getName());
+				cfgtypes.ActionName externalName = tryMap(definition.getName());
 				if (externalName == null)
 				{
 					var_procBlockResult = null;
@@ -4080,7 +4080,7 @@ namespace genrap.fileformat.mapper.helpers
 					// An early return is used here instead of assigning var_procBlockResult. The
 					// effect is the same: the caller receives null.
 					genrap.fileformat.ui.ActionName ffContextMenuName = definition.tryGetContextMenuName();
-					types.ActionName externalContextMenuName = null;
+					cfgtypes.ActionName externalContextMenuName = null;
 					if (ffContextMenuName != null)
 					{
 						externalContextMenuName = tryMap(ffContextMenuName);
@@ -4090,7 +4090,7 @@ namespace genrap.fileformat.mapper.helpers
 						}
 					}
 					genrap.fileformat.ui.ActionName ffToolbarName = definition.tryGetToolbarName();
-					types.ActionName externalToolbarName = null;
+					cfgtypes.ActionName externalToolbarName = null;
 					if (ffToolbarName != null)
 					{
 						externalToolbarName = tryMap(ffToolbarName);
@@ -4104,7 +4104,7 @@ namespace genrap.fileformat.mapper.helpers
 					// without a null check.
 					genrap.fileformat.ui.ContextMenuActivatorSets ffContextMenu = definition.getContextMenu();
 					genrap.fileformat.ui.IconType ffIcon = definition.tryGetIcon();
-					types.IconType externalIconType = null;
+					cfgtypes.IconType externalIconType = null;
 					if (ffIcon != null)
 					{
 						externalIconType = tryMap(ffIcon);
@@ -4114,7 +4114,7 @@ namespace genrap.fileformat.mapper.helpers
 						}
 					}
 					genrap.fileformat.ui.GenRapShortcut ffShortcut = definition.tryGetShortcut();
-					types.GenRapShortcut externalShortcut = null;
+					cfgtypes.GenRapShortcut externalShortcut = null;
 					if (ffShortcut != null)
 					{
 						externalShortcut = tryMap(ffShortcut);
@@ -4126,7 +4126,7 @@ namespace genrap.fileformat.mapper.helpers
 					genrap.fileformat.ui.ActionNonAvailableConditions ffAvailable = definition.getAvailable();
 					// The context help is optional and stays null when absent. Unlike the other
 					// optional parts, it cannot be unknown.
-					var_procBlockResult = types.ActionDefinition.create(externalType, externalName, externalContextMenuName, externalToolbarName, (ffContextHelp == null ? null : map(ffContextHelp)), map(ffContextMenu), externalIconType, externalShortcut, map(ffAvailable));
+					var_procBlockResult = cfgtypes.ActionDefinition.create(externalType, externalName, externalContextMenuName, externalToolbarName, (ffContextHelp == null ? null : map(ffContextHelp)), map(ffContextMenu), externalIconType, externalShortcut, map(ffAvailable));
 				}
 			}
 			return var_procBlockResult;
@@ -4134,12 +4134,12 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ActionNonAvailableConditions map(genrap.fileformat.ui.ActionNonAvailableConditions available)
 		{
-			types.ActionNonAvailableConditions externalAvailable = types.ActionNonAvailableConditions.EMPTY;
+			cfgtypes.ActionNonAvailableConditions externalAvailable = cfgtypes.ActionNonAvailableConditions.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < available.size(); ffIndex++)
 			{
 				ui.ActionNonAvailableCondition ffCondition = available.get(ffIndex);
-				types.ActionNonAvailableConditions externalAvailableWithItem = externalAvailable.add(map(ffCondition));
+				cfgtypes.ActionNonAvailableConditions externalAvailableWithItem = externalAvailable.add(map(ffCondition));
 				externalAvailable = externalAvailableWithItem;
 			}
 			return externalAvailable;
@@ -4147,7 +4147,7 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ActionNonAvailableCondition map(genrap.fileformat.ui.ActionNonAvailableCondition condition)
 		{
-			return types.ActionNonAvailableCondition.create(condition.getKey());
+			return cfgtypes.ActionNonAvailableCondition.create(condition.getKey());
 		}
 
 		/// <summary>
@@ -4155,15 +4155,15 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ContextMenuActivatorSets map(genrap.fileformat.ui.ContextMenuActivatorSets contextMenu)
 		{
-			types.ContextMenuActivatorSets externalSets = types.ContextMenuActivatorSets.EMPTY;
+			cfgtypes.ContextMenuActivatorSets externalSets = cfgtypes.ContextMenuActivatorSets.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < contextMenu.size(); ffIndex++)
 			{
 				ui.ContextMenuActivatorSet ffSet = contextMenu.get(ffIndex);
-				types.ContextMenuActivatorSet externalSet = tryMap(ffSet);
+				cfgtypes.ContextMenuActivatorSet externalSet = tryMap(ffSet);
 				if (externalSet != null)
 				{
-					types.ContextMenuActivatorSets externalSetsWithSet = externalSets.add(externalSet);
+					cfgtypes.ContextMenuActivatorSets externalSetsWithSet = externalSets.add(externalSet);
 					externalSets = externalSetsWithSet;
 				}
 			}
@@ -4176,11 +4176,11 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ContextMenuActivatorSet tryMap(genrap.fileformat.ui.ContextMenuActivatorSet set)
 		{
-			types.ContextMenuActivatorSet var_procBlockResult;
-			types.ContextMenuType externalMenu = tryMap(set.getMenu());
+			cfgtypes.ContextMenuActivatorSet var_procBlockResult;
+			cfgtypes.ContextMenuType externalMenu = tryMap(set.getMenu());
 			if (externalMenu != null)
 			{
-				var_procBlockResult = types.ContextMenuActivatorSet.create(externalMenu, map(set.getActivators()));
+				var_procBlockResult = cfgtypes.ContextMenuActivatorSet.create(externalMenu, map(set.getActivators()));
 			}
 			else
 			{
@@ -4195,12 +4195,12 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.MenuItemActivators map(genrap.fileformat.ui.MenuItemActivators activators)
 		{
-			types.MenuItemActivators externalActivators = types.MenuItemActivators.EMPTY;
+			cfgtypes.MenuItemActivators externalActivators = cfgtypes.MenuItemActivators.EMPTY;
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < activators.size(); ffIndex++)
 			{
 				genrap.lang.DictLabelKey ffActivator = activators.get(ffIndex);
-				types.MenuItemActivators externalActivatorsWithActivator = externalActivators.add(ffActivator);
+				cfgtypes.MenuItemActivators externalActivatorsWithActivator = externalActivators.add(ffActivator);
 				externalActivators = externalActivatorsWithActivator;
 			}
 			return externalActivators;
@@ -4208,30 +4208,30 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ContextMenuType tryMap(genrap.fileformat.ui.ContextMenuType menu)
 		{
-			types.ContextMenuType var_procBlockResult;
+			cfgtypes.ContextMenuType var_procBlockResult;
 			if (menu.isCondSelList())
 			{
-				var_procBlockResult = types.ContextMenuType.createCondSelList();
+				var_procBlockResult = cfgtypes.ContextMenuType.createCondSelList();
 			}
 			else if (menu.isFiltersTree())
 			{
-				var_procBlockResult = types.ContextMenuType.createFiltersTree();
+				var_procBlockResult = cfgtypes.ContextMenuType.createFiltersTree();
 			}
 			else if (menu.isLinksList())
 			{
-				var_procBlockResult = types.ContextMenuType.createLinksList();
+				var_procBlockResult = cfgtypes.ContextMenuType.createLinksList();
 			}
 			else if (menu.isReport())
 			{
-				var_procBlockResult = types.ContextMenuType.createReport();
+				var_procBlockResult = cfgtypes.ContextMenuType.createReport();
 			}
 			else if (menu.isRepositoryTree())
 			{
-				var_procBlockResult = types.ContextMenuType.createRepositoryTree();
+				var_procBlockResult = cfgtypes.ContextMenuType.createRepositoryTree();
 			}
 			else if (menu.isUfTree())
 			{
-				var_procBlockResult = types.ContextMenuType.createUfTree();
+				var_procBlockResult = cfgtypes.ContextMenuType.createUfTree();
 			}
 			else if (menu.isUnknownVariant())
 			{
@@ -4246,7 +4246,7 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static genrap.config.ui.types.ContextHelpKey map(genrap.fileformat.ui.ContextHelpKey contextHelp)
 		{
-			return types.ContextHelpKey.create(contextHelp.getKey());
+			return cfgtypes.ContextHelpKey.create(contextHelp.getKey());
 		}
 
 		/// <summary>
@@ -4254,14 +4254,14 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ActionName tryMap(genrap.fileformat.ui.ActionName name)
 		{
-			types.ActionName var_procBlockResult;
+			cfgtypes.ActionName var_procBlockResult;
 			if (name.isDynamic())
 			{
-				var_procBlockResult = types.ActionName.createDynamic(name.asDynamic());
+				var_procBlockResult = cfgtypes.ActionName.createDynamic(name.asDynamic());
 			}
 			else if (name.isNormal())
 			{
-				var_procBlockResult = types.ActionName.createNormal(name.asNormal());
+				var_procBlockResult = cfgtypes.ActionName.createNormal(name.asNormal());
 			}
 			else if (name.isUnknownVariant())
 			{
@@ -4281,13 +4281,13 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		private static genrap.config.ui.types.ActionDef tryMap(genrap.fileformat.ui.ActionDef type)
 		{
-			types.ActionDef var_procBlockResult;
+			cfgtypes.ActionDef var_procBlockResult;
 			if (type.isDynamic())
 			{
-				types.DynamicItem externalDynamic = tryMap(type.asDynamic());
+				cfgtypes.DynamicItem externalDynamic = tryMap(type.asDynamic());
 				if (externalDynamic != null)
 				{
-					var_procBlockResult = types.ActionDef.createDynamic(externalDynamic);
+					var_procBlockResult = cfgtypes.ActionDef.createDynamic(externalDynamic);
 				}
 				else
 				{
@@ -4296,10 +4296,10 @@ namespace genrap.fileformat.mapper.helpers
 			}
 			else if (type.isNormal())
 			{
-				types.ActionType externalNormal = tryMap(type.asNormal());
+				cfgtypes.ActionType externalNormal = tryMap(type.asNormal());
 				if (externalNormal != null)
 				{
-					var_procBlockResult = types.ActionDef.createNormal(externalNormal);
+					var_procBlockResult = cfgtypes.ActionDef.createNormal(externalNormal);
 				}
 				else
 				{

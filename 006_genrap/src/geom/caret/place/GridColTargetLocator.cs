@@ -1,10 +1,10 @@
 using genrap.geom.arrays.types;
 using genrap.geom.caret.locator;
-using genrap.geom.ldom.intf.LDOM;
+using static genrap.geom.ldom.intf.LDOM;
 using genrap.geom.geom_doc;
 using genrap.geom.layout.@base;
 using genrap.geom.ldom.intf;
-using genrap.geom.rdom.intf.RDOM;
+using static genrap.geom.rdom.intf.RDOM;
 using genrap.reportschema;
 using genrap.reportschema.selAndPtrs;
 using ocean.common;

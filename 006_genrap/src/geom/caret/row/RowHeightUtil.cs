@@ -1,5 +1,5 @@
 using genrap.geom.common;
-using genrap.geom.ldom.intf.LDOM;
+using static genrap.geom.ldom.intf.LDOM;
 using genrap.geom.geom_doc;
 using ocean.common;
 using genrap.geom.intf.types;

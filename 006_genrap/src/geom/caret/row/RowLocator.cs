@@ -1,7 +1,7 @@
 using ocean.common;
 using genrap.geom.common;
 using genrap.geom.ldom.intf;
-using genrap.geom.ldom.intf.LDOM;
+using static genrap.geom.ldom.intf.LDOM;
 using genrap.geom.geom_doc;
 using genrap.geom.intf.types;
 using genrap.geom.caret.locator;

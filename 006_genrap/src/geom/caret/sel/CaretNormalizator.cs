@@ -1,5 +1,5 @@
 using ocean.common;
-using genrap.geom.rdom.intf.RDOM;
+using static genrap.geom.rdom.intf.RDOM;
 using genrap.geom.common;
 using genrap.reportschema.selAndPtrs;
 using genrap.reportschema.document;

@@ -1,7 +1,7 @@
 using ocean.common;
 using genrap.geom.geom_doc;
 using genrap.geom.common;
-using genrap.geom.ldom.intf.LDOM;
+using static genrap.geom.ldom.intf.LDOM;
 using genrap.geom.caret.locator;
 using genrap.geom.ldom.intf;
 using genrap.reportschema.selAndPtrs;

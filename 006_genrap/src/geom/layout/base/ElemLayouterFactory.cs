@@ -7,7 +7,7 @@ using genrap.geom.data.formating;
 using genrap.geom.fontms;
 using genrap.geom.intf.cache.layout.types;
 using genrap.geom.layout.typeset;
-using genrap.geom.rdom.intf.RDOM;
+using static genrap.geom.rdom.intf.RDOM;
 using genrap.reportschema;
 
 namespace genrap.geom.layout.@base

@@ -8,7 +8,7 @@ using genrap.geom.geom_doc;
 using genrap.geom.intf.types;
 using genrap.geom.layout.helpers;
 using genrap.geom.layout.typeset;
-using genrap.geom.rdom.intf.RDOM;
+using static genrap.geom.rdom.intf.RDOM;
 using genrap.reportschema;
 using genrap.reportschema.@base;
 using genrap.reportschema.document;

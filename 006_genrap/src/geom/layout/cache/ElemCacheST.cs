@@ -1,6 +1,6 @@
 using genrap.geom.intf.cache.layout.types;
 using genrap.geom.chart.intf.types.doc;
-using genrap.geom.rdom.intf.RDOM;
+using static genrap.geom.rdom.intf.RDOM;
 using genrap.reportschema;
 using genrap.geom.chart.intf.types.desc;
 using genrap.geom.chart.layout;

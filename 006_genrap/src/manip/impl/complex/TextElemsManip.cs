@@ -4,7 +4,7 @@ namespace genrap.manip.impl.complex
 	
 	using err = genrap.manip.impl.err;
 	using complex = genrap.manip.impl.complex;
-	using common = genrap.manip.impl.common;
+	using implcommon = genrap.manip.impl.common;
 	using data = genrap.manip.impl.data;
 	using expr = genrap.manip.impl.expr;
 	using complextext = genrap.manip.impl.complex.text;
@@ -601,7 +601,7 @@ namespace genrap.manip.impl.complex
 			// The expression environment comes from the data context at the caret, together with
 			// any enclosing grid, so the barcode expression can use names in scope there.
 			query.QueryEnv env = data.DataContextUtil.createInitialEnv(schema, data.DataContextUtil.getDataContext(report, caret.getPrefix()));
-			query.ExprDict dict = common.ExpressionExtractor.extract(report, schema);
+			query.ExprDict dict = implcommon.ExpressionExtractor.extract(report, schema);
 			query.QueryEnv gridEnv = data.GridEnvExtractor.getGridEnv(schema, env, report, caret.getPrefix());
 			expr.ExprParser parser = new expr.ExprParser(schema, env, gridEnv, ufn, dict);
 			types.ParsedExpr pExpr = parser.parse(barcode.getExpr());
@@ -729,7 +729,7 @@ namespace genrap.manip.impl.complex
 		{
 			
 			query.QueryEnv env = data.DataContextUtil.createInitialEnv(schema, data.DataContextUtil.getDataContext(report, caret.getPrefix()));
-			query.ExprDict dict = common.ExpressionExtractor.extract(report, schema);
+			query.ExprDict dict = implcommon.ExpressionExtractor.extract(report, schema);
 
 			query.QueryEnv gridEnv = data.GridEnvExtractor.getGridEnv(schema, env, report, caret.getPrefix());
 
@@ -871,7 +871,7 @@ namespace genrap.manip.impl.complex
 		{
 			document.RSParElems parElems = new document.RSParElems();
 			
-			query.ExprDict dict = common.ExpressionExtractor.extract(report, schema);
+			query.ExprDict dict = implcommon.ExpressionExtractor.extract(report, schema);
 
 			// Tworzymy pustego expra z lokalnym wyra¿eniem odwo³uj¹cym siê do numeru strony
 			document.NewLocalExpr locExp = document.NewLocalExpr.createPageNr();			
@@ -909,7 +909,7 @@ namespace genrap.manip.impl.complex
 		{
 			// The id is chosen against expressions already in the report so the new constant does
 			// not reuse one.
-			query.ExprDict dict = common.ExpressionExtractor.extract(report, schema);
+			query.ExprDict dict = implcommon.ExpressionExtractor.extract(report, schema);
 
 			// The date string is wrapped as a datetime constant value as given.
 			document.FormatExpr actualValueTypeDate = document.FormatExpr.create(document.Expr.create("", document.ExprKind.createGlobal(query.RSQueryVarRef.create(odlexpr.ValueExpr.createConstVal(datatypes.TypedValue.create(date, datatypes.DataType.createDatetime()))))), document.Formatting.create(document.ExprFormat.create(document.ExprFormatKind.createPlain(), document.BreakSymbolFormat.createDefault())));

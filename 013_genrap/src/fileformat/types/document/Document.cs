@@ -15,7 +15,6 @@ namespace genrap.fileformat.types.document
 	using Object = System.Object;
 	using String = System.String;
 	using Int32 = System.Int32;
-	using Void = System.Void;
 	using Boolean = System.Boolean;
 	using Char = System.Char;
 

@@ -1,4 +1,3 @@
-[assembly: System.Reflection.AssemblyVersion("4.0.10910.0")]
 
 namespace genrap.fileformat.types.xml
 {

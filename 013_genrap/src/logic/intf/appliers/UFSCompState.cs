@@ -18,8 +18,8 @@ public class UFSCompState : global::schema.runtime.datatypes.ImmObject {
 		/// changes after construction, which is what allows the hash to be cached.
 		/// </summary>
 		private readonly global::genrap.config.UFSCompConfig config;
-		private readonly global::ODDLValue oddl;
-		private readonly global::ODDLState oddlState;
+		private readonly ODDLValue oddl;
+		private readonly ODDLState oddlState;
 		private readonly global::genrap.ufn.intf.types.UFSchema ufs;
 		private readonly global::genrap.odl.intf.types.query.EntityStack entityStack;
 		private readonly global::genrap.odl.intf.types.query.ExprDict exprDict;
@@ -50,7 +50,7 @@ public class UFSCompState : global::schema.runtime.datatypes.ImmObject {
 		/// guarantees other members rely on, such as GetHashCode dereferencing fields directly,
 		/// come from those entry points.
 		/// </summary>
-		private UFSCompState(global::genrap.config.UFSCompConfig config, global::ODDLValue oddl, global::ODDLState oddlState, global::genrap.ufn.intf.types.UFSchema ufs, global::genrap.odl.intf.types.query.EntityStack entityStack, global::genrap.odl.intf.types.query.ExprDict exprDict, global::genrap.reportschema.document.RSEntityParams entParams, global::genrap.odl.intf.types.query.RSQueryValueParams valParams, global::genrap.ufscomp.types.UFSFullView fullView, global::genrap.ufscomp.types.UFSFullView filteredView, global::genrap.ufscomp.types.ExpandedNodes expanded, global::genrap.ufscomp.types.TreeViewNodes nodes, bool isTreeEditable, global::genrap.ufscomp.types.MultiSelection selection, global::genrap.ufscomp.types.TreeContextActions menu, global::genrap.ufscomp.types.UFSDict dict, global::genrap.logic.intf.appliers.UFSActionsEnabled actionsEnabled, string ufsFilterPattern, global::genrap.config.UFSFilterConfig ufsFilterConfig) {
+		private UFSCompState(global::genrap.config.UFSCompConfig config, ODDLValue oddl, ODDLState oddlState, global::genrap.ufn.intf.types.UFSchema ufs, global::genrap.odl.intf.types.query.EntityStack entityStack, global::genrap.odl.intf.types.query.ExprDict exprDict, global::genrap.reportschema.document.RSEntityParams entParams, global::genrap.odl.intf.types.query.RSQueryValueParams valParams, global::genrap.ufscomp.types.UFSFullView fullView, global::genrap.ufscomp.types.UFSFullView filteredView, global::genrap.ufscomp.types.ExpandedNodes expanded, global::genrap.ufscomp.types.TreeViewNodes nodes, bool isTreeEditable, global::genrap.ufscomp.types.MultiSelection selection, global::genrap.ufscomp.types.TreeContextActions menu, global::genrap.ufscomp.types.UFSDict dict, global::genrap.logic.intf.appliers.UFSActionsEnabled actionsEnabled, string ufsFilterPattern, global::genrap.config.UFSFilterConfig ufsFilterConfig) {
 			
 			this.config = config;
 			
@@ -96,7 +96,7 @@ public class UFSCompState : global::schema.runtime.datatypes.ImmObject {
 		/// SchemaException.ensure fails before anything is built, so a partially checked object is
 		/// never created. The filter pattern may be an empty string but not null.
 		/// </summary>
-		public static global::genrap.logic.intf.appliers.UFSCompState create(global::genrap.config.UFSCompConfig config, global::ODDLValue oddl, global::ODDLState oddlState, global::genrap.ufn.intf.types.UFSchema ufs, global::genrap.odl.intf.types.query.EntityStack entityStack, global::genrap.odl.intf.types.query.ExprDict exprDict, global::genrap.reportschema.document.RSEntityParams entParams, global::genrap.odl.intf.types.query.RSQueryValueParams valParams, global::genrap.ufscomp.types.UFSFullView fullView, global::genrap.ufscomp.types.UFSFullView filteredView, global::genrap.ufscomp.types.ExpandedNodes expanded, global::genrap.ufscomp.types.TreeViewNodes nodes, bool isTreeEditable, global::genrap.ufscomp.types.MultiSelection selection, global::genrap.ufscomp.types.TreeContextActions menu, global::genrap.ufscomp.types.UFSDict dict, global::genrap.logic.intf.appliers.UFSActionsEnabled actionsEnabled, string ufsFilterPattern, global::genrap.config.UFSFilterConfig ufsFilterConfig) {
+		public static global::genrap.logic.intf.appliers.UFSCompState create(global::genrap.config.UFSCompConfig config, ODDLValue oddl, ODDLState oddlState, global::genrap.ufn.intf.types.UFSchema ufs, global::genrap.odl.intf.types.query.EntityStack entityStack, global::genrap.odl.intf.types.query.ExprDict exprDict, global::genrap.reportschema.document.RSEntityParams entParams, global::genrap.odl.intf.types.query.RSQueryValueParams valParams, global::genrap.ufscomp.types.UFSFullView fullView, global::genrap.ufscomp.types.UFSFullView filteredView, global::genrap.ufscomp.types.ExpandedNodes expanded, global::genrap.ufscomp.types.TreeViewNodes nodes, bool isTreeEditable, global::genrap.ufscomp.types.MultiSelection selection, global::genrap.ufscomp.types.TreeContextActions menu, global::genrap.ufscomp.types.UFSDict dict, global::genrap.logic.intf.appliers.UFSActionsEnabled actionsEnabled, string ufsFilterPattern, global::genrap.config.UFSFilterConfig ufsFilterConfig) {
 			global::schema.runtime.err.SchemaException.ensure(config != null);
 			global::schema.runtime.err.SchemaException.ensure(oddl != null);
 			global::schema.runtime.err.SchemaException.ensure(oddlState != null);
@@ -126,11 +126,11 @@ public class UFSCompState : global::schema.runtime.datatypes.ImmObject {
 			return this.config;
 		}
 	
-		public virtual global::ODDLValue getOddl() {
+		public virtual ODDLValue getOddl() {
 			return oddl;
 		}
 	
-		public virtual global::ODDLState getOddlState() {
+		public virtual ODDLState getOddlState() {
 			return oddlState;
 		}
 	
@@ -212,12 +212,12 @@ public class UFSCompState : global::schema.runtime.datatypes.ImmObject {
 		/// Same pattern as setConfig: validate the single argument, then copy all other fields
 		/// unchanged.
 		/// </summary>
-		public virtual global::genrap.logic.intf.appliers.UFSCompState setOddl(global::ODDLValue oddl) {
+		public virtual global::genrap.logic.intf.appliers.UFSCompState setOddl(ODDLValue oddl) {
 			global::schema.runtime.err.SchemaException.ensure(oddl != null);
 			return new global::genrap.logic.intf.appliers.UFSCompState(config, oddl, oddlState, ufs, entityStack, exprDict, entParams, valParams, fullView, filteredView, expanded, nodes, isTreeEditable, selection, menu, dict, actionsEnabled, ufsFilterPattern, ufsFilterConfig);
 		}
 	
-		public virtual global::genrap.logic.intf.appliers.UFSCompState setOddlState(global::ODDLState oddlState) {
+		public virtual global::genrap.logic.intf.appliers.UFSCompState setOddlState(ODDLState oddlState) {
 			global::schema.runtime.err.SchemaException.ensure(oddlState != null);
 			return new global::genrap.logic.intf.appliers.UFSCompState(config, oddl, oddlState, ufs, entityStack, exprDict, entParams, valParams, fullView, filteredView, expanded, nodes, isTreeEditable, selection, menu, dict, actionsEnabled, ufsFilterPattern, ufsFilterConfig);
 		}
@@ -402,8 +402,8 @@ public class UFSCompState : global::schema.runtime.datatypes.ImmObject {
 		}
 
 		private static bool eqOddl(global::genrap.logic.intf.appliers.UFSCompState o1, global::genrap.logic.intf.appliers.UFSCompState o2) {
-			global::ODDLValue e1 = o1.getOddl();
-			global::ODDLValue e2 = o2.getOddl();
+			ODDLValue e1 = o1.getOddl();
+			ODDLValue e2 = o2.getOddl();
 			if (e1 == null) {
 				return e2 == null;
 			} else {
@@ -412,8 +412,8 @@ public class UFSCompState : global::schema.runtime.datatypes.ImmObject {
 		}
 
 		private static bool eqOddlState(global::genrap.logic.intf.appliers.UFSCompState o1, global::genrap.logic.intf.appliers.UFSCompState o2) {
-			global::ODDLState e1 = o1.getOddlState();
-			global::ODDLState e2 = o2.getOddlState();
+			ODDLState e1 = o1.getOddlState();
+			ODDLState e2 = o2.getOddlState();
 			if (e1 == null) {
 				return e2 == null;
 			} else {

@@ -2,7 +2,6 @@ namespace genrap.ufn.intf.types {
 using System;
 using EntityRef = genrap.odl.intf.types.expr.EntityRef;
 using AttrRef = genrap.odl.intf.types.expr.AttrRef;
-using ExprFormat = genrap.ufn.intf.types.ExprFormat;
 using ImmObject = schema.runtime.datatypes.ImmObject;
 using StringBuffer = java.lang.StringBuffer;
 using StringImpl = com.ms.vjsharp.lang.StringImpl;

@@ -29,7 +29,6 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 	using UFNHelpers = genrap.ufn.helpers.UFNHelpers;
 	using expr = genrap.odl.intf.types.expr;
 	using genrap.odl.intf.types;
-	using UnionNianioHelperFunc = genrap.ui.appLogic.mgrs.dialogs.union.utils.UnionNianioHelperFunc;
 	
 	public class UnionHelper
 	{

@@ -4,7 +4,7 @@ using genrap.ui.framework;
 using java.util;
 using ocean.common;
 using seeshell.intf;
-using seeshell.intf.FontMSFunc;
+using static seeshell.intf.FontMSFunc;
 using seeshell.types;
 using Point = System.Drawing.Point;
 using Color = System.Drawing.Color;
