@@ -283,43 +283,43 @@ namespace genrap.ui.appLogic.main {
 				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qh();
 			}
 			else if (action.isAddUnion()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qi();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.AddUnionEntFilter();
 			}
 			else if (action.isAddUserDefRel()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qj();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.AddUserDefRelFilter();
 			}
 			else if (action.isAutoAddUFNames()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qk();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.AutoAddUFNamesFilter();
 			}
 			else if (action.isClearFilterText()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.ql();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.ClearFilterTextFilter();
 			}
 			else if (action.isEditEntityUFFields()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qm();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.EditEntityUFFieldsFilter();
 			}
 			else if (action.isEditUFFormat()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qn();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.EditUFFormatFilter();
 			}
 			else if (action.isEditUFName()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qo();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.EditUFNameFilter();
 			}
 			else if (action.isMoveToFolder()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qp();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.MoveToFolderFilter();
 			}
 			else if (action.isNewFolder()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qq();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.NewFolderFilter();
 			}
 			else if (action.isPaste()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qr();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.PasteFilter();
 			}
 			else if (action.isProperties()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qs();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.PropertiesFilter();
 			}
 			else if (action.isRemove()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qt();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RemoveFilter();
 			}
 			else if (action.isSetPrimaryKeys()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qu();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.SetPrimaryKeysFilter();
 			}
 			else if (action.isShowTreeFilterOptions()) {
 				// The tree option dialogs are always enabled, whatever the selection state is.
@@ -329,10 +329,10 @@ namespace genrap.ui.appLogic.main {
 				filter = FILTER_CONST_TRUE;
 			}
 			else if (action.isShowUFSPropertiesDialog()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qv();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.ShowUfsPropertiesDialogFilter();
 			}
 			else if (action.isSpecialPaste()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qw();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.SpecialPasteFilter();
 			}
 			else {
 				throw Err.errM(action);
@@ -343,7 +343,7 @@ namespace genrap.ui.appLogic.main {
 		static Filter getEnabledFilter(UserQueriesAction action) {
 			Filter filter;
 			if (action.isAddUserQuery()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qx();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.AddUserQueryFilter();
 			}
 			else {
 				throw Err.errM(action);
@@ -354,16 +354,16 @@ namespace genrap.ui.appLogic.main {
 		static Filter getEnabledFilter(ViewportAction action) {
 			Filter filter;
 			if (action.isNextPage()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qy();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.NextPageFilter();
 			}
 			else if (action.isPrevPage()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qz();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.PrevPageFilter();
 			}
 			else if (action.isShowPageDialog()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.ra();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.ShowPageDialogFilter();
 			}
 			else if (action.isShowZoomDialog()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.rb();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.ShowZoomDialogFilter();
 			}
 			else {
 				throw Err.errM(action);
@@ -375,7 +375,7 @@ namespace genrap.ui.appLogic.main {
 		/// Returns a new filter instance each time. Callers do not share one object.
 		/// </summary>
 		static Filter getLogicEnabledFilter() {
-			Filter filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.rd();
+			Filter filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.EnabledFilter();
 			return filter;
 		}
 		

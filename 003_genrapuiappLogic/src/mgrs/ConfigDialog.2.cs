@@ -111,19 +111,19 @@ namespace genrap.ui.appLogic.mgrs
 		}
 
 		private genrap.ui.compLib.@base.Action createShowWizardsConfigAction(ocean.common.ArgProc configSetter) {
-			ocean.common.Proc proc = new genrap.ui.appLogic.mgrs.ConfigDialog.aok(this, configSetter);
+			ocean.common.Proc proc = new genrap.ui.appLogic.mgrs.ConfigDialog.ShowWizardsSetupProc(this, configSetter);
 			genrap.ui.compLib.@base.Action act = new genrap.ui.compLib.@base.Action(proc, dictionary.get( genrap.lang.helpers.ButtonDictLabelKeys.getConfigDialogSet() ), genrap.ui.framework.types.ImageOption.createNone());
 			return act;
 		}
 		
 		private genrap.ui.compLib.@base.Action createShowMoreColorsAction(ocean.common.ArgProc configSetter) {
-			ocean.common.Proc proc = new genrap.ui.appLogic.mgrs.ConfigDialog.aol(this, configSetter);
+			ocean.common.Proc proc = new genrap.ui.appLogic.mgrs.ConfigDialog.ShowMoreColorsProc(this, configSetter);
 			genrap.ui.compLib.@base.Action act = new genrap.ui.compLib.@base.Action(proc, dictionary.get( genrap.lang.helpers.ButtonDictLabelKeys.getConfigDialogAdd() ), genrap.ui.framework.types.ImageOption.createNone());
 			return act;
 		}
 		
 		private genrap.ui.compLib.@base.Action createShowTreeOptionsAction(ocean.common.ArgProc configSetter) {
-			ocean.common.Proc proc = new genrap.ui.appLogic.mgrs.ConfigDialog.aom(this, configSetter);
+			ocean.common.Proc proc = new genrap.ui.appLogic.mgrs.ConfigDialog.ShowUfsWorkingModeProc(this, configSetter);
 			genrap.ui.compLib.@base.Action act = new genrap.ui.compLib.@base.Action(proc, dictionary.get( genrap.lang.helpers.ButtonDictLabelKeys.getConfigDialogSet() ), genrap.ui.framework.types.ImageOption.createNone());
 			return act;
 		}
@@ -177,13 +177,13 @@ namespace genrap.ui.appLogic.mgrs
 		}
 
 		private genrap.ui.compLib.@base.Action createShowFilterOptsAction(ocean.common.ArgProc configSetter) {
-			ocean.common.Proc proc = new genrap.ui.appLogic.mgrs.ConfigDialog.aon(this, configSetter);
+			ocean.common.Proc proc = new genrap.ui.appLogic.mgrs.ConfigDialog.ShowUfsFilterConfigProc(this, configSetter);
 			genrap.ui.compLib.@base.Action act = new genrap.ui.compLib.@base.Action(proc, dictionary.get( genrap.lang.helpers.ButtonDictLabelKeys.getConfigDialogSet() ), genrap.ui.framework.types.ImageOption.createNone());
 			return act;
 		}
 		
 		private genrap.ui.compLib.@base.Action createShowDataLimitAction(ocean.common.ArgProc configSetter) {
-			ocean.common.Proc proc = new genrap.ui.appLogic.mgrs.ConfigDialog.aoo(this, configSetter);
+			ocean.common.Proc proc = new genrap.ui.appLogic.mgrs.ConfigDialog.ShowDataLimitProc(this, configSetter);
 			genrap.ui.compLib.@base.Action act = new genrap.ui.compLib.@base.Action(proc, dictionary.get( genrap.lang.helpers.ButtonDictLabelKeys.getConfigDialogSet() ), genrap.ui.framework.types.ImageOption.createNone());
 			return act;
 		}
@@ -230,7 +230,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// </summary>
 		private void addFirstPathField(genrap.ui.framework.Panel panel, string initialPath, ocean.common.ArgProc outerSetter) {
 			ocean.models.SimpleModel modelMO = new ocean.models.SimpleModel( initialPath );
-			ocean.models.Model modelM = new ocean.models.CachedModel( modelMO.getModel(), new genrap.ui.appLogic.mgrs.ConfigDialog.aop(this) );
+			ocean.models.Model modelM = new ocean.models.CachedModel( modelMO.getModel(), new genrap.ui.appLogic.mgrs.ConfigDialog.StringEqualsComparator() );
 			ocean.common.ArgProc setter = modelMO.getSetter();
 			genrap.ui.compLib.@base.TextBoxHandle textHC = cFactory.createRichTextBox( PATH_FIELD_ROWS, PATH_FIELD_WIDTH, modelM, setter, TRUE_MODEL, null, false );
 			genrap.ui.framework.CompHandle transfHC = genrap.ui.appLogic.helpers.CompHandleHelper.createHandleWithFocusTransfer( textHC.getHandle(), textHC.getFocusTransfer() );
@@ -241,7 +241,7 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private void addLastPathField(genrap.ui.framework.Panel panel, string initialPath, ocean.common.ArgProc outerSetter) {
 			ocean.models.SimpleModel modelMO = new ocean.models.SimpleModel( initialPath );
-			ocean.models.Model modelM = new ocean.models.CachedModel( modelMO.getModel(), new genrap.ui.appLogic.mgrs.ConfigDialog.aoq(this) );
+			ocean.models.Model modelM = new ocean.models.CachedModel( modelMO.getModel(), new genrap.ui.appLogic.mgrs.ConfigDialog.TextEqualsComparator() );
 			ocean.common.ArgProc setter = modelMO.getSetter();
 			genrap.ui.compLib.@base.TextBoxHandle textHC = cFactory.createRichTextBox( PATH_FIELD_ROWS, PATH_FIELD_WIDTH, modelM, setter, TRUE_MODEL, null, false );
 			genrap.ui.framework.CompHandle transfHC = genrap.ui.appLogic.helpers.CompHandleHelper.createHandleWithFocusTransfer( textHC.getHandle(), textHC.getFocusTransfer() );
@@ -251,7 +251,7 @@ namespace genrap.ui.appLogic.mgrs
 		}
 
 		private ocean.models.Model createVisualFlagsM() {
-			ocean.models.Model retVal  = new ocean.models.FilterModel( configSM.getModel(), new genrap.ui.appLogic.mgrs.ConfigDialog.aor(this) );
+			ocean.models.Model retVal  = new ocean.models.FilterModel( configSM.getModel(), new genrap.ui.appLogic.mgrs.ConfigDialog.VisualFlagsFilter() );
 			return retVal;
 		}
 		

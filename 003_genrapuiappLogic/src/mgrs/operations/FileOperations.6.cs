@@ -89,20 +89,6 @@ namespace genrap.ui.appLogic.mgrs.operations
 			private FileOperations owner;
 			public SaveAsUfn2006Proc(FileOperations a) { owner = a; }
 		}
-		public class OpenGrsProc : Proc
-		{
-			public virtual void  run()
-			{
-				owner.doOpenGrs(path);
-			}
-			private FileOperations owner;
-			public readonly FSPath path;
-			public OpenGrsProc(FileOperations a, FSPath b)
-			{
-				owner = a;
-				path = b;
-			}
-		}
 		public class OpenUfnProc : Proc
 		{
 			public virtual void  run()

@@ -408,8 +408,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         /// </summary>
         private genrap.ui.compLib.@base.ListAction getDatasourceTypeAction() {
             DataSourceDialog self = this;
-            ocean.common.ArgProc setter = new DataSourceDialog.bxu(this);
-            genrap.ui.compLib.@base.ListFilter conv = new DataSourceDialog.bxv(this);
+            ocean.common.ArgProc setter = new DataSourceDialog.OdbcDriverKindSelectHandler(this);
+            genrap.ui.compLib.@base.ListFilter conv = new DataSourceDialog.OdbcDriverKindListFilter(this);
             genrap.ui.compLib.@base.ListAction result = new genrap.ui.compLib.@base.ListAction(setter, selectedDSEnabledSM.getModel(), selectedTypeSM.getModel(), self.getDatasourceTypeValues(), conv);
             return result;
         }

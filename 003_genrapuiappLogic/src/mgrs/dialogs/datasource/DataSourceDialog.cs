@@ -372,20 +372,5 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			CompHandle result = formatsPanel.getHandle();
 			return result;
 		}
-
-		/// <summary>
-		/// Both constructor arguments are ignored, so the handler keeps no reference to the dialog.
-		/// </summary>
-		private class MyCloseHandler : genrap.ui.compLib.@base.CloseHandler
-		{
-			public MyCloseHandler(DataSourceDialog owner, DataSourceDialog param)
-			{
-			}
-
-			public override void closeRequested(DialogHandle dialog)
-			{
-				dialog.close();
-			}
-		}
 	}
 }

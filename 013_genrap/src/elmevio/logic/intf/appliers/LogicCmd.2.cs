@@ -7,8 +7,7 @@ namespace genrap.logic.intf.appliers
 	/// LogicCmd carries no state of its own and only hosts the MMIntf callback interface, so
 	/// equality and hashing are not defined here.
 	/// </summary>
-	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
-	public class LogicCmd : ImmObject
+	public partial class LogicCmd : ImmObject
 	{
 		/// <summary>
 		/// Every editing command the designer accepts is one method here; an implementation
