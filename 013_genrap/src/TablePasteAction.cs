@@ -17,7 +17,7 @@ namespace genrap
 				/// Immutable record of one table paste: every field is readonly, so each set method
 				/// returns a new instance and leaves this one unchanged.
 				/// </summary>
-				[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+				[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 				public class TablePasteAction : schema.runtime.datatypes.ImmObject
 				{
 					private const int TYPE_HASH = 1186984475;
@@ -291,7 +291,7 @@ namespace genrap
 						return hash;
 					}
 					
-					[com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+					[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                     [com.ms.vjsharp.cor.JavaFlags(4227077)]
                     public virtual System.Object MemberwiseClone()
 					{

@@ -17,7 +17,7 @@ namespace genrap
 				/// Immutable record of adding rows to a table; each set method returns a new
 				/// instance with one field changed.
 				/// </summary>
-				[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+				[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 				public class TableRowsAddAction : schema.runtime.datatypes.ImmObject
 				{
 					private const int TYPE_HASH = 1984468816;
@@ -199,7 +199,7 @@ namespace genrap
 						return hash;
 					}
 					
-					[com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+					[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                     [com.ms.vjsharp.cor.JavaFlags(4227077)]
                     public virtual System.Object MemberwiseClone()
 					{

@@ -17,7 +17,7 @@ namespace genrap
 				/// Immutable typed list of TableRowsCutAction. Every change returns a new wrapper
 				/// around a new ObjectArray, and this instance keeps its contents.
 				/// </summary>
-				[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+				[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 				public class TableRowsColsCutActionArray : schema.runtime.datatypes.ImmObject
 				{
 					
@@ -141,7 +141,7 @@ namespace genrap
 					}
 					
 					
-					[com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+					[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                     [com.ms.vjsharp.cor.JavaFlags(4227077)]
                     public virtual System.Object MemberwiseClone()
 					{

@@ -17,7 +17,7 @@ namespace genrap
 				/// Immutable record of cutting a range of rows from a table; each set method
 				/// returns a new instance.
 				/// </summary>
-				[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+				[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 				public class TableRowsCutAction : schema.runtime.datatypes.ImmObject
 				{
 					private const int TYPE_HASH = -752278479;
@@ -209,7 +209,7 @@ namespace genrap
 						return hash;
 					}
 					
-					[com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+					[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                     [com.ms.vjsharp.cor.JavaFlags(4227077)]
                     public virtual System.Object MemberwiseClone()
 					{

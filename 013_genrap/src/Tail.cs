@@ -17,7 +17,7 @@ namespace genrap
 				/// Holds exactly one of two kinds: variant 0 holds an EntityTail and variant 1
 				/// holds a ValueTail. The value is never null.
 				/// </summary>
-				[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+				[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 				public class Tail : schema.runtime.datatypes.ImmObject
 				{
 					private const int TYPE_HASH = 2599024;
@@ -186,7 +186,7 @@ namespace genrap
 						return hash;
 					}
 	
-					[com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+					[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                     [com.ms.vjsharp.cor.JavaFlags(4227077)]
                     public virtual System.Object MemberwiseClone()
 					{

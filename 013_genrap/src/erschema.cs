@@ -10,11 +10,11 @@ namespace genrap
 
 				using EditorBrowsableState = System.ComponentModel.EditorBrowsableState;
 
-				using JavaFlagsAttribute = com.ms.vjsharp.cor.JavaFlagsAttribute;
+				using JavaFlags = com.ms.vjsharp.cor.JavaFlags;
 
-				using JavaInterfacesAttribute = com.ms.vjsharp.cor.JavaInterfacesAttribute;
+				using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfaces;
 
-				using JavaThrownExceptionsAttribute = com.ms.vjsharp.cor.JavaThrownExceptionsAttribute;
+				using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptions;
 
 				using InnerAttribute = com.ms.vjsharp.cor.InnerAttribute;
 
@@ -498,11 +498,11 @@ namespace genrap
 
 				using EditorBrowsableState = System.ComponentModel.EditorBrowsableState;
 
-				using JavaFlagsAttribute = com.ms.vjsharp.cor.JavaFlagsAttribute;
+				using JavaFlags = com.ms.vjsharp.cor.JavaFlags;
 
-				using JavaInterfacesAttribute = com.ms.vjsharp.cor.JavaInterfacesAttribute;
+				using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfaces;
 
-				using JavaThrownExceptionsAttribute = com.ms.vjsharp.cor.JavaThrownExceptionsAttribute;
+				using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptions;
 
 				using InnerAttribute = com.ms.vjsharp.cor.InnerAttribute;
 

@@ -1,8 +1,8 @@
+using java.lang;
 namespace genrap.ui.appLogic.helpers {
   using genrap.lang.helpers;
   using genrap.ui.lang;
   using genrap.reportschema;
-  using java.lang;
   
   
   public class SimpleDataDictHelper {

@@ -1,5 +1,5 @@
+using java.lang;
 namespace genrap.ui.appLogic.updaters {
-    using java.lang;
     using System;
     
     

@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.odl_sql
 {
 	using genrap.odl;
@@ -17,7 +18,6 @@ namespace genrap.odl_sql
 	using System.Threading;
 	using java.io;
 	using java.util;
-	using java.lang;
 	using DataLimit = genrap.odl.intf.types.query.DataLimit;
 	
 	

@@ -5,7 +5,7 @@ namespace seeshell {
         /// Immutable draw command: exactly one of background rectangle, text, line or image, tagged
         /// by variant 0..3.
         /// </summary>
-        [com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+        [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
         public class SSDrawCmd : schema.runtime.datatypes.ImmObject {
             int hash;
             /// <summary>
@@ -161,8 +161,8 @@ namespace seeshell {
                 }
                 return hash;
             }
-            [com.ms.vjsharp.cor.JavaFlagsAttribute(4227077)]
-            [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+            [com.ms.vjsharp.cor.JavaFlags(4227077)]
+            [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual Object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();

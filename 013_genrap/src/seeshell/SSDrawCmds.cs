@@ -5,7 +5,7 @@ namespace seeshell {
         /// <summary>
         /// Immutable ordered list of draw commands. Adding returns a new list.
         /// </summary>
-        [com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+        [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
         public class SSDrawCmds : schema.runtime.datatypes.ImmObject {
             /// <summary>
             /// Shared empty list.
@@ -70,8 +70,8 @@ namespace seeshell {
             public override int GetHashCode() {
                 return arr.GetHashCode();
             }
-            [com.ms.vjsharp.cor.JavaFlagsAttribute(4227077)]
-            [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+            [com.ms.vjsharp.cor.JavaFlags(4227077)]
+            [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual Object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();

@@ -5,7 +5,7 @@ namespace seeshell {
         /// <summary>
         /// Immutable font settings. Each set* returns a new font with one field replaced.
         /// </summary>
-        [com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+        [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
         public class SSFont : schema.runtime.datatypes.ImmObject {
             /// <summary>
             /// Cached hash code. Zero means not yet computed.
@@ -191,8 +191,8 @@ namespace seeshell {
                 }
                 return hash;
             }
-            [com.ms.vjsharp.cor.JavaFlagsAttribute(4227077)]
-            [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+            [com.ms.vjsharp.cor.JavaFlags(4227077)]
+            [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual Object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();

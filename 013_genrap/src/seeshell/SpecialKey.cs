@@ -5,7 +5,7 @@ namespace seeshell {
         /// Immutable key value: one of 28 named keys, or an ordinary key carrying a non-null
         /// string. The variant number alone decides which kind it is.
         /// </summary>
-        [com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+        [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
         public class SpecialKey : schema.runtime.datatypes.ImmObject {
             /// <summary>
             /// Null for every named key; for the ordinary variant it holds the key's string.
@@ -371,8 +371,8 @@ namespace seeshell {
                 }
                 return hash;
             }
-            [com.ms.vjsharp.cor.JavaFlagsAttribute(4227077)]
-            [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+            [com.ms.vjsharp.cor.JavaFlags(4227077)]
+            [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual Object MemberwiseClone() {
                 // The J# clone check runs before the shallow .NET copy is returned.
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);

@@ -1,3 +1,4 @@
+using StringBuffer = java.lang.StringBuffer;
 namespace ZennoRio.types {
     using System;
     using com.ms.vjsharp.lang;

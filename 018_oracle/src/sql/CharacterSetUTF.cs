@@ -1,7 +1,7 @@
+using java.lang;
 namespace oracle.sql
 {
    using java.io;
-   using java.lang;
    using java.sql;
 
    using oracle.gss.util;

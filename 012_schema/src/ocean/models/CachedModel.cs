@@ -1,7 +1,7 @@
 using System;
 using System.Resources;
 using java.lang;
-using Object = java.lang.Object;
+using Object = object;
 using ocean.models;
 using ocean.common;
 using System.Threading;

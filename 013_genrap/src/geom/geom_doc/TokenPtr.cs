@@ -1,8 +1,8 @@
+using java.lang;
 namespace genrap.geom.geom_doc
 {
 using System;
 
-using java.lang;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 

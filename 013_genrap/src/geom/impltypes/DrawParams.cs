@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.geom.impltypes
 {
 using System;
@@ -7,7 +8,6 @@ using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
 using java.util;
-using java.lang;
 
 /// <summary>
 /// Immutable drawing options: two flags plus a required DisplayMode. Each setter returns a new

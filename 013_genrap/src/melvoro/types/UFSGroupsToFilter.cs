@@ -15,7 +15,7 @@ namespace genrap.melvoro.types
 	///     BNotions ma być filtrowany / przetwarzany.
 	///   
 	/// </summary>
-	[JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UFSGroupsToFilter : ImmObject
 	{
 		
@@ -227,8 +227,8 @@ namespace genrap.melvoro.types
 		private readonly bool filterRels;
 		private readonly bool filterFuncs;
 		
-		[JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
-		[JavaFlagsAttribute((System.Int32)4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[JavaFlags((System.Int32)4227077)]
 		public virtual System.Object  MemberwiseClone()
 		{
 			// The runtime clone check runs first, so it can throw CloneNotSupportedException

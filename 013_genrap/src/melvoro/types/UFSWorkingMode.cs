@@ -15,7 +15,7 @@ namespace genrap.melvoro.types
 	///     Typ wyliczeniowy, określający tryb widoku melvoro.UFSGroups.
 	///   
 	/// </summary>
-	[JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UFSWorkingMode : ImmObject
 	{
 		
@@ -262,8 +262,8 @@ namespace genrap.melvoro.types
 		private readonly int variant;
 		private readonly System.Object value;
 		
-		[JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
-		[JavaFlagsAttribute((System.Int32)4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[JavaFlags((System.Int32)4227077)]
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);

@@ -1,7 +1,7 @@
+using java.lang;
 namespace genrap.pdfgenerator.errors
 {
 	using System;
-	using java.lang;
 	
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class PDFError : schema.runtime.datatypes.ImmObject

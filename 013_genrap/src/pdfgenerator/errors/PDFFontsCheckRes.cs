@@ -1,7 +1,7 @@
+using java.lang;
 namespace genrap.pdfgenerator.errors
 {
 	using System;
-	using java.lang;
 	
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class PDFFontsCheckRes : schema.runtime.datatypes.ImmObject

@@ -1,9 +1,9 @@
+using java.lang;
 namespace genrap.reportschema.document
 {
 	using System;
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.util;
-	using java.lang;
 	using genrap.reportschema.@base;
 	using schema.runtime;
 	using schema.runtime.datatypes;

@@ -1,9 +1,9 @@
 using System;
+using java.lang;
 namespace oracle.jdbc.dbaccess
 {
     using System.Runtime.CompilerServices;
     using com.ms.vjsharp.lang;
-    using java.lang;
     using java.sql;
     using oracle.gss.util;
     using oracle.jdbc.driver;

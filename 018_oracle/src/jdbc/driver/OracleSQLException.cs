@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using SQLException = java.sql.SQLException;
 
 namespace oracle.jdbc.driver
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using oracle.jdbc.dbaccess;
+using StringBuffer = java.lang.StringBuffer;
 
 namespace oracle.jdbc.driver
 {

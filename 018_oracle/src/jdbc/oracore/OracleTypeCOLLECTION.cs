@@ -4,8 +4,8 @@ using System.Threading;
 
 namespace oracle.jdbc.oracore
 {
-	using NegativeArraySizeException = com.ms.vjsharp.lang.NegativeArraySizeException;
-	using StringBuffer = com.ms.vjsharp.lang.StringBuffer;
+	using NegativeArraySizeException = java.lang.NegativeArraySizeException;
+	using StringBuffer = java.lang.StringBuffer;
 	using StringImpl = com.ms.vjsharp.lang.StringImpl;
 	using ThrowableWrapper = com.ms.vjsharp.lang.ThrowableWrapper;
 	using JavaFlags = com.ms.vjsharp.cor.JavaFlags;

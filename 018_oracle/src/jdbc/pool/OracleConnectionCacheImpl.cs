@@ -7,7 +7,7 @@ using com.ms.vjsharp.lang;
 namespace oracle.jdbc.pool
 {
 
-[JavaInterfacesAttribute("3;oracle/jdbc/pool/OracleConnectionCache;java/io/Serializable;javax/naming/Referenceable;")]
+[JavaInterfaces("3;oracle/jdbc/pool/OracleConnectionCache;java/io/Serializable;javax/naming/Referenceable;")]
 public partial class OracleConnectionCacheImpl : OracleDataSource, OracleConnectionCache, java.io.Serializable, javax.naming.Referenceable
 {
 	/// <summary>

@@ -1,7 +1,7 @@
+using java.lang;
 namespace oracle.net.resolver
 {
     using System;
-    using java.lang;
     using java.util;
     using com.ms.vjsharp.cor;
     using com.ms.vjsharp.lang;

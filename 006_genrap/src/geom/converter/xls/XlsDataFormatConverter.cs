@@ -1,10 +1,10 @@
+using java.lang;
 namespace genrap.geom.converter.xls
 {
 using genrap.geom.intf.types;
 using genrap.reportschema.document;
 using System;
 using ocean.common;
-using java.lang;
 public class XlsDataFormatConverter
     {
         /// <summary>

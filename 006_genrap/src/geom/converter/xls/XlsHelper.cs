@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.geom.converter.xls
 {
 using genrap.convertschema;
@@ -5,7 +6,6 @@ using genrap.reportschema.@base;
 using genrap.reportschema.document;
 using System;
 using ocean.common;
-using java.lang;
 /// <summary>
 /// Helpers that map report styling to cell styles and size nested grids in discrete spreadsheet
 /// columns and rows.

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.@base
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSImage : ImmObject
 	{
-		public static readonly Schema SCHEMA = new Schema((new java.lang.String("Dalnerix.Genrap.Schema")), (new java.lang.String("4.0.10910.0")), (new java.lang.String("RSImage")), "1;genrap/fileformat/types/base/RSImage;getWidth;getHeigth;" +
+		public static readonly Schema SCHEMA = new Schema(((string)("Dalnerix.Genrap.Schema")), ((string)("4.0.10910.0")), ((string)("RSImage")), "1;genrap/fileformat/types/base/RSImage;getWidth;getHeigth;" +
 			"tryGetHorizontalScale;tryGetVerticalScale;tryGetHorizontalSize;tryGetVertical" +
 			"Size;getData;", "Dalnerix.Genrap.Ocean", "4.0.10910.0");
 

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.@base
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class Shade : ImmObject
 	{
-		public static readonly Schema SCHEMA = new Schema((new java.lang.String("Dalnerix.Genrap.Schema")), (new java.lang.String("4.0.10910.0")), (new java.lang.String("Shade")), "TUVUQURBVEFfX19oZWFkZXJfXwO+9y2vILhud3J5DoWd2KIWFL04FA2ZGFEl44pcmAxfL7" +
+		public static readonly Schema SCHEMA = new Schema(((string)("Dalnerix.Genrap.Schema")), ((string)("4.0.10910.0")), ((string)("Shade")), "TUVUQURBVEFfX19oZWFkZXJfXwO+9y2vILhud3J5DoWd2KIWFL04FA2ZGFEl44pcmAxfL7" +
 			"je8IXBTvk3f90wOTU5MDM1NjId5ZoP3FqGaMJgQMSTL9uYdZR6BlxDfrWcglvbWN1bkhXjmw4YQrp" +
 			"jWtUHxspgkhgIlimbm9uZRhzb21lHXVua25vd25WYXJpYW50GGluZGV4EnJlc3VsdAA=", "Dalnerix.Genrap.Ocean", "4.0.10910.0");
 

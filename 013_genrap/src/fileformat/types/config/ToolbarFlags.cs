@@ -1,6 +1,6 @@
+using java.lang;
 namespace genrap.fileformat.types.config
 {
-	using java.lang;
 	/// <summary>
 	/// An immutable record with eighteen flags, where table may be absent and seven fields have
 	/// defaults. Build it with create or with the Constr builder, and change it only through the

@@ -1,7 +1,7 @@
+using java.lang;
 namespace genrap.fileformat.types.document
 {
  using System;
- using java.lang;
  using schema.runtime.accessors;
  using schema.runtime.accessors.constructors;
  using schema.runtime.accessors.traversers;

@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.fileformat.types.document {
 using System;
 using schema.runtime.types;
@@ -7,7 +8,6 @@ using schema.runtime.datatypes;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 using ocean.common;
-using java.lang;
 using java.util;
 using java.net;
 using java.io;

@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.fileformat.types.document {
 	using System;
 	
@@ -8,7 +9,6 @@ namespace genrap.fileformat.types.document {
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
 	using schema.runtime.types;
-	using java.lang;
 	using com.ms.vjsharp.lang;
 	using genrap.fileformat.types.document;
 	

@@ -1,9 +1,9 @@
+using java.lang;
 #pragma warning disable 1591
 namespace genrap.fileformat.types.document
 {
 	using System;
 	using System.ComponentModel;
-	using java.lang;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
 	using schema.runtime;

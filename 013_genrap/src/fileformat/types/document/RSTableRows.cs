@@ -1,3 +1,4 @@
+using java.lang;
 #pragma warning disable 1591
 namespace genrap.fileformat.types.document
 {
@@ -5,7 +6,6 @@ namespace genrap.fileformat.types.document
 	using System.ComponentModel;
 	using System;
 	
-	using java.lang;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
 	

@@ -2,9 +2,9 @@ using System.ComponentModel;
 
 namespace genrap.fileformat.types.document
 {
-    using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfacesAttribute;
-    using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptionsAttribute;
-    using JavaFlags = com.ms.vjsharp.cor.JavaFlagsAttribute;
+    using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfaces;
+    using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptions;
+    using JavaFlags = com.ms.vjsharp.cor.JavaFlags;
     using InnerAttribute = com.ms.vjsharp.cor.InnerAttribute;
     using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
     using SchemaException = schema.runtime.err.SchemaException;

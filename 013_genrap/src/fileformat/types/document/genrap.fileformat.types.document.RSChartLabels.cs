@@ -1,8 +1,8 @@
+using java.lang;
 namespace genrap.fileformat.types.document
 {
     using System;
     using com.ms.vjsharp.lang;
-    using java.lang;
     
     
     /// <summary>

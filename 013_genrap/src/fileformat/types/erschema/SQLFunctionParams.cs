@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.fileformat.types.erschema {
 	
 	using schema.runtime.accessors.constructors;
@@ -10,7 +11,6 @@ namespace genrap.fileformat.types.erschema {
 	using types.erschema;
 	using datatypes;
 	
-	using java.lang;
 	
 	/// <summary>
 	/// Immutable ordered list of parameters; editing methods return a new list and leave this one

@@ -1,6 +1,6 @@
+using java.lang;
 namespace genrap.fileformat.types.erschema
 {
-	using java.lang;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
 	using genrap.fileformat.types.xml;

@@ -1,6 +1,6 @@
+using java.lang;
 namespace genrap.fileformat.types.expr
 {
-	using java.lang;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
 	using schema.runtime.accessors.constructors;

@@ -1,5 +1,5 @@
+using java.lang;
 namespace genrap.fileformat.types.expr {
-    using java.lang;
 
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class LinkExpr : schema.runtime.datatypes.ImmObject {

@@ -1,5 +1,5 @@
+using java.lang;
 namespace genrap.fileformat.types.expr {
-    using java.lang;
     using schema.runtime.err;
     using schema.runtime.@internal.datatypes;
     

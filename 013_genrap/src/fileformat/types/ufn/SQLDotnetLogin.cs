@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.fileformat.types.ufn
 {
 	using System;
@@ -5,7 +6,6 @@ namespace genrap.fileformat.types.ufn
 	using com.ms.vjsharp.cor;
 	using ocean.common;
 	using schema.runtime.err;
-	using java.lang;
 	
 	/// <summary>
 	/// Immutable tagged union over three variants kept in one int: 0 trusted, 1 usrpwd, 2

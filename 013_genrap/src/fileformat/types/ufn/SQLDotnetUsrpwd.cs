@@ -1,10 +1,10 @@
+using java.lang;
 namespace genrap.fileformat.types.ufn
 {
 	using System;
 	using System.ComponentModel;
 	using com.ms.vjsharp.cor;
 	using schema.runtime.err;
-	using java.lang;
 	
 	/// <summary>
 	/// Immutable user/password pair; user is never null through create or setUser, while password

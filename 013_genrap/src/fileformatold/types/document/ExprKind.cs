@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.fileformatold.types.document
 {
 	using ocean.common;
@@ -10,7 +11,6 @@ namespace genrap.fileformatold.types.document
 	using System.ComponentModel;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
-	using java.lang;
 	
 	/// <summary>
 	/// Immutable tagged union: holds exactly one of a query variable reference, a local expression,

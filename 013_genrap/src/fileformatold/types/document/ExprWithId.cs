@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.fileformatold.types.document
 {
 	using schema.runtime.accessors.constructors;
@@ -9,7 +10,6 @@ namespace genrap.fileformatold.types.document
 	using System.ComponentModel;
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
-	using java.lang;
 	
 	/// <summary>
 	/// Immutable pair of an identifier string and an expression. Both parts are required, so

@@ -1,7 +1,7 @@
+using java.lang;
 namespace genrap.fileformatold.types.document
 {
     using System;
-    using java.lang;
     using genrap.fileformatold.types.@base;
     using ocean.common;
     using schema.runtime.accessors.constructors;

@@ -1,7 +1,7 @@
+using java.lang;
 namespace genrap.fileformatold.types.document
 {
     using System;
-    using java.lang;
     using ocean.common;
     using schema.runtime.accessors.constructors;
     using schema.runtime.accessors.traversers;

@@ -1,10 +1,10 @@
 using genrap.fileformatold.types.@base;
+using java.lang;
 namespace genrap.fileformatold.types.document {
 	using System;
 	using System.ComponentModel;
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.util;
-	using java.lang;
 	using schema.runtime;
 	using schema.runtime.accessors.constructors;
 	using schema.runtime.accessors.traversers;

@@ -1,3 +1,4 @@
+using java.lang;
 #pragma warning disable 1591
 #pragma warning disable 0109
 #pragma warning disable 1574
@@ -6,7 +7,6 @@ namespace genrap.fileformatold.types.erschema{
 using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using java.lang;
 using ocean.common;
 using schema.runtime;
 using schema.runtime.accessors.constructors;

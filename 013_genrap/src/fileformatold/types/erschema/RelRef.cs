@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.fileformatold.types.erschema
 {
 	using SchemaException = schema.runtime.err.SchemaException;
@@ -18,7 +19,6 @@ namespace genrap.fileformatold.types.erschema
 	using ObjectRecord = schema.runtime.@internal.datatypes.ObjectRecord;
 	using StringImpl = com.ms.vjsharp.lang.StringImpl;
 	using java.util;
-	using java.lang;
 	
 	
 	/// <summary> Reference to a JST relation (Relation => Relation.id).

@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.fileformatold.types.erschema
 {
 	using SchemaException = schema.runtime.err.SchemaException;
@@ -18,7 +19,6 @@ namespace genrap.fileformatold.types.erschema
 	using StringImpl = com.ms.vjsharp.lang.StringImpl;
 	using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
 	using java.util;
-	using java.lang;
 	
 	
 	/// <summary> A map. Keys are strings, values are of type RelCompact.  <p>

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using imp = com.ms.vjsharp.lang.ObjectImpl;
-using jlo = java.lang.Object;
+using jlo = object;
 
 using com.ms.vjsharp.cor;
 

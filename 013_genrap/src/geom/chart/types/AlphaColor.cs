@@ -1,9 +1,9 @@
+using java.lang;
 namespace genrap.geom.chart.types {
     using System;
     
     using com.ms.vjsharp.cor;
     using com.ms.vjsharp.lang;
-    using java.lang;
     using schema.runtime.datatypes;
     using schema.runtime.err;
     

@@ -1,9 +1,9 @@
+using java.lang;
 namespace genrap.logic.intf.appliers {
 	using System;
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.util;
 	using java.io;
-	using java.lang;
 
 	using SchemaException=schema.runtime.err.SchemaException;
 	using ocean.common;

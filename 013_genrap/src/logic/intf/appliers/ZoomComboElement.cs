@@ -1,10 +1,10 @@
+using java.lang;
 namespace genrap.logic.intf.appliers {
 	using System;
 	using com.ms.vjsharp.lang;
 	using com.ms.vjsharp.util;
 	using System.Text;
 	using java.io;
-	using java.lang;
 
 	using SchemaException=schema.runtime.err.SchemaException;
 

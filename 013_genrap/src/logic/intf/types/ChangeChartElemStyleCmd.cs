@@ -7,7 +7,7 @@ namespace genrap.logic.intf.types {
     /// Immutable command: every field is fixed at construction and each setter returns a new
     /// instance, so an instance can be shared and used as a hash key.
     /// </summary>
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ChangeChartElemStyleCmd : schema.runtime.datatypes.ImmObject {
         
         /// <summary>

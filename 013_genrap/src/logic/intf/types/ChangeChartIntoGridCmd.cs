@@ -7,7 +7,7 @@ namespace genrap.logic.intf.types {
     /// Immutable command holding a user id and a style; setters return new instances and the hash
     /// is cached on first use.
     /// </summary>
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ChangeChartIntoGridCmd : schema.runtime.datatypes.ImmObject {
         
         private int hash;

@@ -7,7 +7,7 @@ namespace genrap.logic.intf.types {
     /// Immutable command with seven fields; every setter copies all the others unchanged into a new
     /// instance.
     /// </summary>
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ChangeCondSelCmd : schema.runtime.datatypes.ImmObject {
         
         /// <summary>

@@ -7,7 +7,7 @@ namespace genrap.logic.intf.types {
     /// Immutable command setting the default horizontal tab size as a Length together with the user
     /// id.
     /// </summary>
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ChangeDefHTabSizeCmd : schema.runtime.datatypes.ImmObject {
         
         private int hash;

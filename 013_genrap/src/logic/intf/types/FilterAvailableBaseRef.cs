@@ -1,10 +1,10 @@
+using java.lang;
 namespace genrap.logic.intf.types {
 	using System;
 	using genrap.odl.intf.types.expr;
 	using ocean.common;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using java.lang;
 
 	/// <summary>
 	/// Immutable record; every setter returns a new instance and leaves this one unchanged. Only

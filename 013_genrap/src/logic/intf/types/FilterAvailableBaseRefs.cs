@@ -1,10 +1,10 @@
+using java.lang;
 namespace genrap.logic.intf.types {
 	using System;
 	using ocean.common;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
 	using schema.runtime.@internal.datatypes;
-	using java.lang;
 
 	/// <summary>
 	/// Immutable list of base refs over ObjectArray; each change returns a new list.

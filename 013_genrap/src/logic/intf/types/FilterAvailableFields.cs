@@ -1,9 +1,9 @@
+using java.lang;
 namespace genrap.logic.intf.types {
 	using System;
 	using ocean.common;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
-	using java.lang;
 
 	/// <summary>
 	/// Immutable set of what a filter may reference: variable refs, base refs and an optional

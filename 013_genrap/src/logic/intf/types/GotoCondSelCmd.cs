@@ -1,7 +1,7 @@
+using java.lang;
 #pragma warning disable 108
 #pragma warning disable 162
 namespace genrap.logic.intf.types {
-	using java.lang;
 	using System;
 	/// <remarks>
 	/// * <em>

@@ -6,6 +6,7 @@ using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 using Genrap.ApacheCommonsLang;
 using ocean.common;
+using com.ms.vjsharp.lang;
 
 namespace genrap.manip.impl.types
 {

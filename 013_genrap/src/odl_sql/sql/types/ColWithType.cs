@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.odl_sql.sql.types
 {
     using System;
@@ -5,7 +6,6 @@ namespace genrap.odl_sql.sql.types
     using com.ms.vjsharp.lang;
     using genrap.odl.intf.types.datatypes;
     using genrap.odl_sql.sql;
-    using java.lang;
     using java.util;
     using ocean.common;
     using schema.runtime.datatypes;

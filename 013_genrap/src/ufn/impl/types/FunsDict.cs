@@ -1,7 +1,7 @@
+using java.lang;
 namespace genrap.ufn.impl.types
 {
 	using System;
-	using java.lang;
 	using java.util;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;

@@ -1,6 +1,6 @@
+using java.lang;
 namespace genrap.ui.compLib.types {
     using System;
-    using java.lang;
     using schema.runtime.datatypes;
     using schema.runtime.err;
     using ocean.common;

@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 {
 	using genrap.ui.appLogic.layouts;
@@ -12,7 +13,6 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 	using genrap.lang.helpers;
 	using ocean.common;
 	using ocean.models;
-	using java.lang;
 	using genrap.ui.appLogic.helpers;
 
 	/// <summary>

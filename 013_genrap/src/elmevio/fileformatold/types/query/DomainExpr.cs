@@ -1,10 +1,10 @@
+using java.lang;
 namespace genrap.fileformatold.types.query {
 
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;
 using schema.runtime.types;
-using java.lang;
 using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
 using VariantTraverser = schema.runtime.accessors.traversers.VariantTraverser;
 using UntypedConstr = schema.runtime.accessors.constructors.UntypedConstr;

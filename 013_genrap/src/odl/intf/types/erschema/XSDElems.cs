@@ -1,6 +1,6 @@
+using java.lang;
 namespace genrap.odl.intf.types.erschema {
     using System;
-    using java.lang;
     using ocean.common;
     using schema.runtime.datatypes;
     using schema.runtime.err;

@@ -4,7 +4,7 @@ using schema.runtime.datatypes;
 
 namespace genrap.odl.intf.types.erschema
 {
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class XSDKeys : ImmObject
     {
         /// <summary>

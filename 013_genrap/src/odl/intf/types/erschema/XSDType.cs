@@ -8,7 +8,7 @@ namespace genrap.odl.intf.types.erschema
     /// Immutable schema type: a variant plus its attributes and primary keys, none of which may be
     /// null.
     /// </summary>
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class XSDType : ImmObject
     {
         private const int TYPE_HASH = -1062413437;

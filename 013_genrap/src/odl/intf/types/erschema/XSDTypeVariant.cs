@@ -12,7 +12,7 @@ namespace genrap.odl.intf.types.erschema
     /// Tagged union over four shapes: 0 simple, 1 sequence, 2 choice, 3 all. The tag selects the
     /// cast that asX performs.
     /// </summary>
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class XSDTypeVariant : ImmObject
     {
         private const int TYPE_HASH = -1597611134;

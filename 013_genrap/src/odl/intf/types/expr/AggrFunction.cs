@@ -12,7 +12,7 @@ namespace genrap.odl.intf.types.expr
     /// Closed set of four aggregation functions, each a shared singleton: 0 sum, 1 avg, 2 max, 3
     /// min.
     /// </summary>
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class AggrFunction : ImmObject
     {
         private const int TYPE_HASH = -2108771671;

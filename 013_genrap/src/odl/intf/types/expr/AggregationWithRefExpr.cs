@@ -8,7 +8,7 @@ namespace genrap.odl.intf.types.expr
     /// Immutable aggregation over an iteration: iter supplies the values, expr is evaluated for
     /// each one, and aggrFunc combines the results. All three are required.
     /// </summary>
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class AggregationWithRefExpr : ImmObject
     {
         private const int TYPE_HASH = 1650191712;

@@ -10,7 +10,7 @@ namespace genrap.odl.intf.types.expr
     /// <summary>
     /// Immutable reference to an attribute by its string key; the key is never null.
     /// </summary>
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class AttrRef : ImmObject
     {
         private const int TYPE_HASH = 989785282;

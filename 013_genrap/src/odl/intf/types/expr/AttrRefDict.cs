@@ -13,7 +13,7 @@ namespace genrap.odl.intf.types.expr
     /// Immutable map from attribute key to AttrRef, keyed by AttrRef.getKey(); putting a second
     /// entry with the same key replaces the first.
     /// </summary>
-    [JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class AttrRefDict : ImmObject
     {
         public static readonly AttrRefDict EMPTY;

@@ -13,7 +13,7 @@ namespace genrap.ui.appLogic.appargs.types
 	/// Holds the start-up arguments as an immutable value. docs, config and ttfs are never null;
 	/// lang may be null.
 	/// </summary>
-	[JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class AppArgs : ImmObject
 	{
 		
@@ -388,8 +388,8 @@ namespace genrap.ui.appLogic.appargs.types
 		private readonly ArgsDirs ttfs;
 		private readonly System.String lang;
 		
-		[JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
-		[JavaFlagsAttribute((System.Int32)4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[JavaFlags((System.Int32)4227077)]
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);

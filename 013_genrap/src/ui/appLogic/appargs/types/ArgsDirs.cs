@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.appargs.types
 	///   Obsługa argumentów linii polecenia każda za sobą w kolejności.
 	///   
 	/// </summary>
-	[JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ArgsDirs : ImmObject
 	{
 		
@@ -270,8 +270,8 @@ namespace genrap.ui.appLogic.appargs.types
 		/// </summary>
 		public static readonly ArgsDirs EMPTY = new ArgsDirs();
 		
-		[JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
-		[JavaFlagsAttribute((System.Int32)4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[JavaFlags((System.Int32)4227077)]
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);

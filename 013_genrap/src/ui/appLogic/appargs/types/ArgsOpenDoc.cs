@@ -12,7 +12,7 @@ namespace genrap.ui.appLogic.appargs.types
 	/// <summary>
 	/// Describes the documents to open. ufn and grs are never null; repositoryFile may be null.
 	/// </summary>
-	[JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ArgsOpenDoc : ImmObject
 	{
 		
@@ -267,8 +267,8 @@ namespace genrap.ui.appLogic.appargs.types
 		private readonly bool apiMode;
 		private readonly bool retrieveSchema;
 		
-		[JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
-		[JavaFlagsAttribute((System.Int32)4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[JavaFlags((System.Int32)4227077)]
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);

@@ -9,7 +9,7 @@ namespace genrap.ui.appLogic.dialog.types
 	/// <summary>
 	/// Two-valued dialog result. Variant 0 is OK and variant 1 is CANCEL.
 	/// </summary>
-	[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class DialogResult : global::schema.runtime.datatypes.ImmObject
 	{
 		private readonly int variant;

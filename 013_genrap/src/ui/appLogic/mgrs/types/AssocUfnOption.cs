@@ -1,3 +1,4 @@
+using StringBuffer = java.lang.StringBuffer;
 #pragma warning disable 109
 #pragma warning disable 108
 

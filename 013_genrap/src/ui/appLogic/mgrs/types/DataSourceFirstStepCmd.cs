@@ -7,7 +7,7 @@ using java.lang;
 using ocean.common;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using CloneNotSupportedException = com.ms.vjsharp.lang.CloneNotSupportedException;
+using CloneNotSupportedException = java.lang.CloneNotSupportedException;
 
 namespace genrap.ui.appLogic.mgrs.types
 {

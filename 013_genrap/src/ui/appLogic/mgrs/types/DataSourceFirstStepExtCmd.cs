@@ -4,7 +4,7 @@ using com.ms.vjsharp.lang;
 using java.lang;
 using ocean.common;
 using schema.runtime.err;
-using CloneNotSupportedException = com.ms.vjsharp.lang.CloneNotSupportedException;
+using CloneNotSupportedException = java.lang.CloneNotSupportedException;
 
 namespace genrap.ui.appLogic.mgrs.types
 {

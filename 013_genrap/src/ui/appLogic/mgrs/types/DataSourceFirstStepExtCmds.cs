@@ -6,7 +6,7 @@ using ocean.common;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using CloneNotSupportedException = com.ms.vjsharp.lang.CloneNotSupportedException;
+using CloneNotSupportedException = java.lang.CloneNotSupportedException;
 
 namespace genrap.ui.appLogic.mgrs.types
 {

@@ -126,8 +126,8 @@ public class DataSourceFirstStepState : schema.runtime.datatypes.ImmObject
         }
         return hash;
     }
-    [com.ms.vjsharp.cor.JavaFlagsAttribute(unchecked((int)(4227077)))]
-    [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+    [com.ms.vjsharp.cor.JavaFlags(unchecked((int)(4227077)))]
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone()
     {
         object clone;

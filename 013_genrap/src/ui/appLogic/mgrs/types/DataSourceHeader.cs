@@ -153,8 +153,8 @@ public class DataSourceHeader : schema.runtime.datatypes.ImmObject
         }
         return hash;
     }
-    [com.ms.vjsharp.cor.JavaFlagsAttribute(unchecked((int)(4227077)))]
-    [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+    [com.ms.vjsharp.cor.JavaFlags(unchecked((int)(4227077)))]
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone()
     {
         object clone;

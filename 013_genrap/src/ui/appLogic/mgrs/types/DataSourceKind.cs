@@ -202,8 +202,8 @@ public class DataSourceKind : schema.runtime.datatypes.ImmObject
     {
         return variant * (variant - 79) + 1601 ^ TYPE_HASH;
     }
-    [com.ms.vjsharp.cor.JavaFlagsAttribute(unchecked((int)(4227077)))]
-    [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+    [com.ms.vjsharp.cor.JavaFlags(unchecked((int)(4227077)))]
+    [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone()
     {
         object clone;

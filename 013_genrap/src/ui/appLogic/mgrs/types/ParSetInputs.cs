@@ -16,6 +16,7 @@ using genrap.ui.appLogic.dialog;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.appLogic.mgrs;
 using genrap.odl.intf.types.query;
+using StringBuffer = java.lang.StringBuffer;
 
 
 namespace genrap.ui.appLogic.mgrs.types

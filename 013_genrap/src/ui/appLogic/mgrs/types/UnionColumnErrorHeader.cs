@@ -3,6 +3,7 @@ using schema.runtime;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
 
 namespace genrap.ui.appLogic.mgrs.types
 {

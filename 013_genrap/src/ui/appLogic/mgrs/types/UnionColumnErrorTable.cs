@@ -5,6 +5,7 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
 
 namespace genrap.ui.appLogic.mgrs.types
 {

@@ -1,8 +1,8 @@
+using java.lang;
 namespace genrap.ui.compLib.dotnet.comps {
     using ocean.common;
     using ocean.delegates;
     using ocean.models;
-    using java.lang;
     using genrap.ui.framework;
     using genrap.ui.framework.types;
     using genrap.ui.compLib.@base;

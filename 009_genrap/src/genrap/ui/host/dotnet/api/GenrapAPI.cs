@@ -1,5 +1,6 @@
 using genrap.lang;
 using genrap.ui.lang;
+using java.lang;
 namespace genrap.ui.host.dotnet.api
 {
     using genrap.odl.intf;
@@ -10,7 +11,6 @@ namespace genrap.ui.host.dotnet.api
     using genrap.ui.host.dotnet.intf;
     using genrap.ui.host.dotnet.sqldriver;
     using genrap.pdfgenerator.elements;
-    using java.lang;
     using genrap.config.ui.types;
     using genrap.ui.appLogic.systempaths;
     using genrap.ui.host.@base.sqldriver.jdbc.oracle;

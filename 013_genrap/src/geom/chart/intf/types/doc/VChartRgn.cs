@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.geom.chart.intf.types.doc {
     using System;
     
@@ -5,7 +6,6 @@ namespace genrap.geom.chart.intf.types.doc {
     using com.ms.vjsharp.lang;
     using genrap.geom.chart.types;
     using genrap.reportschema.document;
-    using java.lang;
     using ocean.common;
     using schema.runtime.datatypes;
     using schema.runtime.err;

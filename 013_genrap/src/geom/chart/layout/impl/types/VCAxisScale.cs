@@ -1,10 +1,10 @@
+using java.lang;
 namespace genrap.geom.chart.layout.impl.types {
     using System;
     
     using com.ms.vjsharp.cor;
     using com.ms.vjsharp.lang;
     using com.ms.vjsharp.util;
-    using java.lang;
     using schema.runtime.datatypes;
     using schema.runtime.err;
     

@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 	/// readonly and every setter returns a new instance, so an instance can be shared and used as a
 	/// hash key.
 	/// </summary>
-	[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class StackElem : global::schema.runtime.datatypes.ImmObject
 	{
 		private readonly global::genrap.odl.intf.types.query.EnvIdent ident;

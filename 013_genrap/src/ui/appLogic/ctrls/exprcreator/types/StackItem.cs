@@ -12,7 +12,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 	/// Two-way union. Variant 0 holds an EntityRefOption and variant 1 holds a DataType, and only
 	/// the two factories set the variant.
 	/// </summary>
-	[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class StackItem : global::schema.runtime.datatypes.ImmObject
 	{
 		private readonly int variant;

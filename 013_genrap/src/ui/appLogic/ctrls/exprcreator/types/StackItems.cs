@@ -12,7 +12,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 	/// Immutable list of StackItem backed by an ObjectArray. Every change returns a new list and
 	/// leaves this one as it is.
 	/// </summary>
-	[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class StackItems : global::schema.runtime.datatypes.ImmObject
 	{
 		public static readonly ui.appLogic.ctrls.exprcreator.types.StackItems EMPTY;

@@ -11,7 +11,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 	/// <summary>
 	/// Immutable list of strings backed by an ObjectArray. Every change returns a new list.
 	/// </summary>
-	[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class StringArray : global::schema.runtime.datatypes.ImmObject
 	{
 		public static readonly ui.appLogic.ctrls.exprcreator.types.StringArray EMPTY;

@@ -13,7 +13,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 	/// Two-way union of parameter descriptors. Variant 0 holds an EntityParam and variant 1 holds a
 	/// ValueParam.
 	/// </summary>
-	[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class VEParam : global::schema.runtime.datatypes.ImmObject
 	{
 		private readonly int variant;

@@ -11,7 +11,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 	/// Immutable descriptor of a value parameter: name, param, data type and a list flag. Setters
 	/// return new instances.
 	/// </summary>
-	[com.ms.vjsharp.cor.JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ValueParam : global::schema.runtime.datatypes.ImmObject
 	{
 		private readonly System.String name;

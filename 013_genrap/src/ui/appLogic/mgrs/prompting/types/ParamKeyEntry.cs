@@ -1,7 +1,7 @@
+using java.lang;
 namespace genrap.ui.appLogic.mgrs.prompting.types
 {
 	using com.ms.vjsharp.lang;
-	using java.lang;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
 	

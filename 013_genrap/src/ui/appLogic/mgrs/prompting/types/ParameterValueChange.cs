@@ -1,8 +1,8 @@
+using java.lang;
 namespace genrap.ui.appLogic.mgrs.prompting.types
 {
 	using com.ms.vjsharp.cor;
 	using com.ms.vjsharp.lang;
-	using java.lang;
 	using schema.runtime.datatypes;
 	using schema.runtime.err;
 	

@@ -156,8 +156,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
         {
             return arr.GetHashCode();
         }
-        [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
-        [com.ms.vjsharp.cor.JavaFlagsAttribute(4227077)]
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
             object tempRetVal190 = null;
@@ -173,8 +173,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
         /// Mutable builder that collects posted commands into a list; one instance yields one
         /// result.
         /// </summary>
-        [com.ms.vjsharp.cor.JavaInterfacesAttribute("1;genrap/ui/appLogic/mgrs/prompting/types/PromptSetExtCmds+AccIntfFunc;")]
-        [com.ms.vjsharp.cor.JavaFlagsAttribute(41)]
+        [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/ui/appLogic/mgrs/prompting/types/PromptSetExtCmds+AccIntfFunc;")]
+        [com.ms.vjsharp.cor.JavaFlags(41)]
         public class AccST : genrap.ui.appLogic.mgrs.prompting.types.PromptSetExtCmds.AccIntfFunc
         {
             private PromptSetExtCmds resOrNull;
@@ -224,8 +224,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
             {
                 resOrNull = genrap.ui.appLogic.mgrs.prompting.types.PromptSetExtCmds.EMPTY;
             }
-            [com.ms.vjsharp.cor.JavaFlagsAttribute(4227077)]
-            [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
+            [com.ms.vjsharp.cor.JavaFlags(4227077)]
+            [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone()
             {
                 object tempRetVal191 = null;
@@ -233,7 +233,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
                 tempRetVal191 = base.MemberwiseClone();
                 return tempRetVal191;
             }
-            [com.ms.vjsharp.cor.JavaFlagsAttribute(4227073)]
+            [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
                 string tempRetVal192 = null;
@@ -241,8 +241,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
                 return tempRetVal192;
             }
         }
-        [com.ms.vjsharp.cor.JavaInterfaceAttribute()]
-        [com.ms.vjsharp.cor.JavaFlagsAttribute(1545)]
+        [com.ms.vjsharp.cor.JavaInterface()]
+        [com.ms.vjsharp.cor.JavaFlags(1545)]
         public interface AccIntfFunc
         {
             void post(genrap.ui.appLogic.mgrs.prompting.types.PromptSetExtCmd cmd);

@@ -424,8 +424,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
             }
             return this.hash;
         }
-        [com.ms.vjsharp.cor.JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
-        [com.ms.vjsharp.cor.JavaFlagsAttribute(4227077)]
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
             object tempRetVal193 = null;
