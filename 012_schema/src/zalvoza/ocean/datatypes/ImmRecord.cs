@@ -1,6 +1,7 @@
 using zalvoza.ocean.common;
 using java.io;
 using java.util;
+using Comparator = java.util.Comparator;
 
 namespace zalvoza.ocean.datatypes {
   public class ImmRecord : ImmObj {

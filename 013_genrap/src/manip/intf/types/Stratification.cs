@@ -4,6 +4,7 @@ using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.util;
+using Double = java.lang.Double;
 
 namespace genrap.manip.intf.types
 {
