@@ -89,9 +89,7 @@ namespace zalvoza.ocean.common
 		public class Item
 		{
 			[JavaFlags(18)]
-			[JavaFlags(18)]
 			public readonly long time;
-			[JavaFlags(18)]
 			[JavaFlags(18)]
 			public readonly long id;
 			[JavaFlags(18)]
