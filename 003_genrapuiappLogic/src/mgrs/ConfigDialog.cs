@@ -4,12 +4,10 @@ using genrap.config.helpers;
 using genrap.lang;
 using genrap.lang.helpers;
 using genrap.logic.intf;
-using genrap.ufn.intf.helpers;
 using genrap.ufn.intf.types;
 using genrap.ui.appLogic.dialog;
 using genrap.ui.appLogic.dialog.types;
 using genrap.ui.appLogic.dialogs;
-using genrap.ui.appLogic.errors;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.intf;
 using genrap.ui.appLogic.layouts;
@@ -19,13 +17,14 @@ using genrap.ui.framework;
 using genrap.ui.framework.types;
 using genrap.ui.brireRelmpLib.@base;
 using genrap.ui.lang;
-using genrap.ui.lang.helpers;
 using ocean.common;
 using ocean.models;
 using Action = genrap.ui.compLib.@base.Action;
 using Boolean = java.lang.Boolean;
 using Dictionary = genrap.ui.lang.Dictionary;
 using FSPath = genrap.config.FSPath;
+using DatabaseServerOption = genrap.ufn.intf.types.DatabaseServerOption;
+using RGBColor = genrap.ui.compLib.types.RGBColor;
 
 namespace genrap.ui.appLogic.mgrs
 {

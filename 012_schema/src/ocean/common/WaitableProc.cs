@@ -1,12 +1,10 @@
 using java.lang;
-using Object = java.lang.Object;
+using Object = object;
 using System;
 using System.Resources;
 using ocean.common;
 using ocean.fileaccess;
 using ocean.models;
-using ocean.visual;
-using ocean.visual.buttons;
 namespace ocean.common
 {
 	/// WaitableProc to Runnable, which is started in another

@@ -1,11 +1,10 @@
+using java.lang;
 namespace genrap.geom.converter.xls
 {
 using genrap.geom.intf.types;
 using genrap.reportschema.document;
 using System;
-using com.ms.lang;
 using ocean.common;
-using java.lang;
 public class XlsDataFormatConverter
     {
         /// <summary>

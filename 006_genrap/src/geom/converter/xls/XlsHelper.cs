@@ -1,12 +1,11 @@
+using java.lang;
 namespace genrap.geom.converter.xls
 {
 using genrap.convertschema;
 using genrap.reportschema.@base;
 using genrap.reportschema.document;
 using System;
-using com.ms.lang;
 using ocean.common;
-using java.lang;
 /// <summary>
 /// Helpers that map report styling to cell styles and size nested grids in discrete spreadsheet
 /// columns and rows.

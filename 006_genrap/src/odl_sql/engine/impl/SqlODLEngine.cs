@@ -5,7 +5,6 @@ using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;
-using genrap.odl.intf.iface;
 using genrap.odl_sql.common;
 using genrap.odl_sql.engine.impl.virtualdriver;
 using genrap.odl_sql.engine.impl.virtualdriver.queryprocessor;
@@ -15,6 +14,7 @@ using genrap.odl_sql.engine.sqlplan;
 using genrap.odl_sql.sql.connection;
 using genrap.odl_sql.sql.types;
 using ocean.common;
+using DataLimit = genrap.odl.intf.types.query.DataLimit;
 
 namespace genrap.odl_sql.engine.impl
 {

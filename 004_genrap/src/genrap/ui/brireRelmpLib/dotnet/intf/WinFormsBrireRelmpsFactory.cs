@@ -2,7 +2,6 @@ using java.lang;
 using genrap.logic.intf;
 using genrap.logic.intf.types;
 using schema.runtime;
-using schema.common;
 using genrap.ui.brireRelmpLib.@base;
 using genrap.ui.brireRelmpLib.types;
 using genrap.ui.brireRelmpLib.dotnet.comps;
@@ -12,6 +11,7 @@ using genrap.ui.framework;
 using genrap.ui.framework.types;
 
 using genrap.ui.lang;
+using Dim = genrap.ui.framework.types.Dim;
 
 namespace genrap.ui.brireRelmpLib.dotnet.intf
 {

@@ -1,13 +1,13 @@
 using System.Drawing;
 using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.framework;
-using genrap.ui.framework.helpers;
 using java.util;
 using ocean.common;
 using seeshell.intf;
-using seeshell.intf.FontMSFunc;
+using static seeshell.intf.FontMSFunc;
 using seeshell.types;
 using Point = System.Drawing.Point;
+using Color = System.Drawing.Color;
 
 namespace genrap.ui.compLib.dotnet.seeshell.helpers
 {

@@ -1,6 +1,6 @@
-namespace elmevio.odl_sql.engine.impl.virtualdriver.types {
+namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 	using com.ms.vjsharp.lang;
-	using elmevio.odl.intf.types.datatypes;
+	using genrap.odl.intf.types.datatypes;
 	using java.lang;
 	using java.util;
 	using ocean.common;
@@ -8,6 +8,7 @@ namespace elmevio.odl_sql.engine.impl.virtualdriver.types {
 	using schema.runtime.err;
 	using schema.runtime.@internal.datatypes;
 	using System;
+	using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 	/// <summary>
 	/// Immutable ordered list of columns with their types; add returns a new list and never stores
 	/// null.
