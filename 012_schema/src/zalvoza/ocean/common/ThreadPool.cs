@@ -1,7 +1,7 @@
 // Own type restored from its callers: zalvoza.ocean.common.ThreadPool, starts runnables on background threads.
 using System;
 using System.Threading;
-using java.lang;
+using Runnable = java.lang.Runnable;
 
 namespace zalvoza.ocean.common
 {

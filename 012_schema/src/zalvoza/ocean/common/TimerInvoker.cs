@@ -2,6 +2,7 @@ using System.ComponentModel;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using java.lang;
+using Monitor = global::ocean.common.Monitor;
 
 namespace zalvoza.ocean.common
 {
@@ -89,9 +90,7 @@ namespace zalvoza.ocean.common
 		public class Item
 		{
 			[JavaFlags(18)]
-			[JavaFlags(18)]
 			public readonly long time;
-			[JavaFlags(18)]
 			[JavaFlags(18)]
 			public readonly long id;
 			[JavaFlags(18)]
@@ -117,8 +116,8 @@ namespace zalvoza.ocean.common
 				return result;
 			}
 		}
-		private static readonly java.util.Comparator ITEM_COMPARATOR;
-		private static readonly TimerInvoker INSTANCE;
+		private static readonly java.util.Comparator ITEM_COMPARATOR = new TimerInvoker.ItemComparator();
+		private static readonly TimerInvoker INSTANCE = new TimerInvoker();
 		private readonly Monitor @lock;
 		/// <summary>
 		/// Only changed under lock; ids grow by one per post, so a later post sorts after an

@@ -1,6 +1,7 @@
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using java.lang;
+using ClosableSem = global::ocean.common.ClosableSem;
 
 namespace zalvoza.ocean.common
 {

@@ -2,6 +2,7 @@ using System;
 using com.ms.vjsharp.cor;
 using zalvoza.ocean.adt;
 using zalvoza.ocean.common;
+using PersistentArray = zalvoza.ocean.adt.PersistentArray;
 
 namespace zalvoza.ocean.datatypes
 {	
@@ -11,7 +12,7 @@ namespace zalvoza.ocean.datatypes
     /// </summary>
     public sealed class ImmArray : ImmObj
 	{
-		public static readonly ImmArray ZERO;
+		public static readonly ImmArray ZERO = new ImmArray();
 		private PersistentArray arr;
 		private ImmArray() : 
 			base()

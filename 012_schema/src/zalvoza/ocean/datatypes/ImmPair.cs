@@ -1,4 +1,5 @@
 using zalvoza.ocean.common;
+using Err = global::ocean.common.Err;
 using java.io;
 using zalvoza.ocean.geom;
 using java.lang;

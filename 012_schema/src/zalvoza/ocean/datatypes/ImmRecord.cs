@@ -1,4 +1,7 @@
 using zalvoza.ocean.common;
+using Comparator = java.util.Comparator;
+using PersistentMap = zalvoza.ocean.adt.PersistentMap;
+using PersistentMapEntry = zalvoza.ocean.adt.PersistentMapEntry;
 using java.io;
 using java.util;
 using zalvoza.ocean.adt;

@@ -11,7 +11,7 @@ namespace zalvoza.ocean.geom
 	/// </summary>
 	public class RectInt : ScmObj
 	{
-		public static readonly RectInt ZERO;
+		public static readonly RectInt ZERO = new RectInt(0, 0, 0, 0);
 
 		public readonly int x;
 		public readonly int y;

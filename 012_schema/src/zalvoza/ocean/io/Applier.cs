@@ -2,6 +2,7 @@ namespace zalvoza.ocean.io
 {
 	using com.ms.vjsharp.cor;
 	using zalvoza.ocean.common;
+	using Err = global::ocean.common.Err;
 	using zalvoza.ocean.datatypes;
 	using java.lang;
 	using java.lang.reflect;

@@ -2,6 +2,7 @@ namespace zalvoza.ocean.io
 {
 	using com.ms.vjsharp.cor;
 	using zalvoza.ocean.common;
+	using Err = global::ocean.common.Err;
 	using zalvoza.ocean.net;
 	using java.io;
 	using java.lang;

@@ -2,6 +2,7 @@ namespace zalvoza.ocean.io
 {
 	using com.ms.vjsharp.cor;
 	using zalvoza.ocean.common;
+	using Monitor = global::ocean.common.Monitor;
 	using java.lang;
 	using java.lang.reflect;
 	using java.util;

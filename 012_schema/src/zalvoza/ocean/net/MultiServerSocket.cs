@@ -1,6 +1,7 @@
 using System;
 using zalvoza.ocean.common;
 using ocean.common;
+using WaitableProc = zalvoza.ocean.common.WaitableProc;
 
 namespace zalvoza.ocean.net
 {

@@ -1,6 +1,10 @@
 using System;
 using zalvoza.ocean.adt;
 using zalvoza.ocean.common;
+using Err = global::ocean.common.Err;
+using PersistentArray = zalvoza.ocean.adt.PersistentArray;
+using PersistentMap = zalvoza.ocean.adt.PersistentMap;
+using PersistentMapEntry = zalvoza.ocean.adt.PersistentMapEntry;
 
 namespace zalvoza.ocean.tests
 {

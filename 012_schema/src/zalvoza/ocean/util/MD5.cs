@@ -2,6 +2,7 @@ namespace zalvoza.ocean.util {
 	
 	using System;
 	using zalvoza.ocean.common;
+	using Err = global::ocean.common.Err;
 	
 	
 	/// <summary>

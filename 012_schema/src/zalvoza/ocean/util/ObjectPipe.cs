@@ -1,7 +1,7 @@
 namespace zalvoza.ocean.util {
 	
 	using System;
-	using ocean.common;
+	using global::ocean.common;
 	
 	/// <summary>
 	/// Unbounded FIFO hand-off between threads. level counts queued items minus waiting readers; a

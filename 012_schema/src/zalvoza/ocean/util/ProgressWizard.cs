@@ -2,6 +2,7 @@ namespace zalvoza.ocean.util {
 
 	using System;
 	using zalvoza.ocean.common;
+	using Monitor = global::ocean.common.Monitor;
 
 	/// <summary>
 	/// Shows progress without knowing real completion: it climbs toward 1 on a half-life curve,

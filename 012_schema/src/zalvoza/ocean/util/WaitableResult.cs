@@ -2,6 +2,7 @@ namespace zalvoza.ocean.util {
 
 	using System;
 	using zalvoza.ocean.common;
+	using Monitor = global::ocean.common.Monitor;
 	
 	
 	/// <summary>
@@ -21,10 +22,10 @@ namespace zalvoza.ocean.util {
 
 		public virtual void  setResult(System.Object res) {
 			lock (@lock) {
-				ocean.common.Err.errN(res);
+				global::ocean.common.Err.errN(res);
 				// Only one result may ever be set; a second call fails here.
-				ocean.common.Err.ensure(full ^ true);
-				ocean.common.Err.ensure(type.isInstance(res));
+				global::ocean.common.Err.ensure(full ^ true);
+				global::ocean.common.Err.ensure(type.isInstance(res));
 				
 				full = true;
 				pipe.write(res);

@@ -1,0 +1,26 @@
+// Own type restored from its callers: ocean.common.SpecialDirs, the user's special folders.
+using System;
+
+namespace ocean.common
+{
+	public class SpecialDirs
+	{
+		private SpecialDirs()
+		{
+		}
+
+		/// <summary>
+		/// The user's personal documents folder ("My Documents"); on systems without one, the home
+		/// folder.
+		/// </summary>
+		public static string getPersonalDir()
+		{
+			string dir = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+			if (dir == null || dir.Length == 0)
+			{
+				dir = Environment.GetEnvironmentVariable("HOME");
+			}
+			return dir;
+		}
+	}
+}
