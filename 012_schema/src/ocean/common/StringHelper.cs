@@ -1,5 +1,5 @@
 using java.lang;
-using Object = java.lang.Object;
+using Object = System.Object;
 using String = System.String;
 using System;
 using System.Resources;

@@ -1,7 +1,7 @@
 using System;
 using System.Resources;
 using java.lang;
-using Object = java.lang.Object;
+using Object = System.Object;
 using ocean.models;
 using ocean.common;
 using ocean.visual;
