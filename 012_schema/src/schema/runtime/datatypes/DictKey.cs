@@ -1,5 +1,4 @@
 // Own type restored from its callers: schema.runtime.datatypes.DictKey, the name of a dictionary a schema type is kept in (a JavaHint payload).
-using schema.runtime.err;
 using com.ms.vjsharp.lang;
 using java.lang;
 
@@ -9,7 +8,7 @@ namespace schema.runtime.datatypes
 	/// Immutable key naming a dictionary; equal keys have equal names. Same pattern as the other
 	/// generated records: create checks, eq compares, the hash is computed once.
 	/// </summary>
-	public class DictKey : ImmObject
+	public class DictKey
 	{
 		private const int TYPE_HASH = 1873201461;
 		private int hash;
@@ -23,7 +22,7 @@ namespace schema.runtime.datatypes
 
 		public static DictKey create(string name)
 		{
-			SchemaException.ensure((name != null));
+			global::ocean.common.Err.errN(name);
 			return new DictKey(name);
 		}
 
