@@ -166,6 +166,11 @@ namespace ocean.reflect
                 System.String ret = method.getName();
                 return ret;
             }
+
+            public virtual void invoke(System.Object o, System.Object[] args)
+            {
+                method.invoke(o, args);
+            }
         }
     }
 }
