@@ -3,9 +3,8 @@ using System.Windows.Forms;
 using System.Resources;
 using ZennoRio.types;
 using ZennoRio.ds;
-using ZennoRio.program;
 using System.Globalization;
-using Dalnerix.Genrap.Engine;
+using genrap.engine;
 
 namespace ZennoRio
 {

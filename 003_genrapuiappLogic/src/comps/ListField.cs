@@ -8,8 +8,8 @@ using genrap.ui.compLib.types;
 using genrap.ui.framework;
 using genrap.ui.framework.types;
 using ocean.common;
-using ocean.dict;
 using ocean.models;
+using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 
 namespace genrap.ui.appLogic.comps
 {

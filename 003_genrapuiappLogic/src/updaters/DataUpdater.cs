@@ -2,7 +2,7 @@ using System;
 using java.lang;
 using ocean.common;
 using ocean.models;
-using genrap.logic.intf.appliers.DocumentCmd;
+using static genrap.logic.intf.appliers.DocumentCmd;
 using genrap.logic.intf.appliers;
 using genrap.logic.factory;
 using genrap.logic.intf;
@@ -26,8 +26,6 @@ using genrap.odl.intf.types.query;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.server;
-using genrap.odl.intf.types.proc;
-using genrap.core;
 
 namespace genrap.ui.appLogic.updaters
 {

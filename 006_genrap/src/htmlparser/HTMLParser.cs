@@ -3,13 +3,13 @@ using genrap.htmlparser.parser.html;
 using genrap.htmlparser.parser.css;
 using genrap.htmlparser.parser.css.intf;
 using genrap.htmlparser.parser.html.intf;
-using genrap.htmlparser.runtimefactory;
 using genrap.convertschema;
 using genrap.reportschema.@base;
 
 namespace genrap.htmlparser
 {
 	using Err = ocean.common.Err;
+	using Resources = genrap.convertschema.Resources;
 	/// <summary>
 	/// Holds the HTML parser, a CSS expander built from the CSS parser, and the download queue.
 	/// </summary>

@@ -1,8 +1,4 @@
 using System;
-using genrap.odl.intf.ast;
-using genrap.odl.intf.erschema;
-using genrap.odl.intf.erschema.builder;
-using genrap.odl.intf.privileges;
 using genrap.odl.intf.types.server;
 using genrap.odl.intf.types.erschema;
 using genrap.logic.intf.appliers;
@@ -23,6 +19,7 @@ using genrap.ui.framework;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using FSPath = genrap.logic.intf.appliers.FSPath;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {

@@ -2,29 +2,17 @@ using genrap.logic.common;
 using genrap.logic.intf.types;
 using genrap.logic.reportinfo;
 using genrap.logic.types;
-using genrap.logic.types.selections;
-using genrap.ocean.common;
+using ocean.common;
 using genrap.geom.intf.types;
 using LengthUnit = genrap.reportschema.@base.LengthUnit;
 using genrap.reportschema.clipboard;
 using genrap.reportschema;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
-using genrap.reportschema.content;
-using genrap.reportschema.style;
 using genrap.logic.impl;
 using DateWithUnit = genrap.reportschema.@base.DateWithUnit;
-using genrap.logic.common.unitConversions.measureIO;
-using genrap.logic.common.relativeLength;
 using genrap.geom;
-using genrap.datamodel.selAndPtrs;
-using genrap.datamodel;
-using DataEmitter = genrap.logic.common.parameters.DataEmitter;
-using genrap.logic.common.parameters;
-using genrap.logic.common.style;
-using genrap.reportschema.common;
 using File = System.IO.File;
-using GeomCU = genrap.geom.dm2geom.GeomCU;
 using genrap.odl.intf.types.erschema;
 namespace genrap.logic.impl
 {
@@ -82,7 +70,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(running);
+				throw ocean.common.Err.errM(running);
 			}
 		}
 
@@ -229,7 +217,7 @@ namespace genrap.logic.impl
             }
             else
             {
-                throw genrap.ocean.common.Err.errM(dir);
+                throw ocean.common.Err.errM(dir);
             }
 	    }
 
@@ -269,7 +257,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(rsSel);
+				throw ocean.common.Err.errM(rsSel);
 			}
 			return result;
 		}
@@ -375,12 +363,12 @@ namespace genrap.logic.impl
 	            }
 	            else
 	            {
-	                throw genrap.ocean.common.Err.errM(borderPlace);
+	                throw ocean.common.Err.errM(borderPlace);
 	            }
 	        }
 	        else
 	        {
-	            throw genrap.ocean.common.Err.errM(chartElemPtr);
+	            throw ocean.common.Err.errM(chartElemPtr);
 	        }
 	    }
 
@@ -412,7 +400,7 @@ namespace genrap.logic.impl
                 }
 				else
 				{
-					throw genrap.ocean.common.Err.errM(chartPtr);
+					throw ocean.common.Err.errM(chartPtr);
 				}
 			}
 			else if (chartPlace == null)
@@ -447,7 +435,7 @@ namespace genrap.logic.impl
 				}
 				else
 				{
-					throw genrap.ocean.common.Err.errM(chartPtr);
+					throw ocean.common.Err.errM(chartPtr);
 				}
 			}
 			else if (chartPlace == null)
@@ -588,7 +576,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(clickedArea);
+				throw ocean.common.Err.errM(clickedArea);
 			}
 			return genrap.logic.types.ExecuteCmd.create(genrap.logic.types.LogicCmds.EMPTY, genrap.logic.intf.types.RemoteCmd.createReportCmd(reportCmd));
 		}
@@ -624,7 +612,7 @@ namespace genrap.logic.impl
 		    }
 		    else
 		    {
-		        throw genrap.ocean.common.Err.errM(clickedArea);
+		        throw ocean.common.Err.errM(clickedArea);
 		    }
 		}
 
@@ -990,7 +978,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(positionOrSizeCmd);
+				throw ocean.common.Err.errM(positionOrSizeCmd);
 			}
 			genrap.logic.types.LogicCmd logicCmd = genrap.logic.types.LogicCmd.createSetDrag(genrap.logic.intf.types.DragState.createNormal());
 			return genrap.logic.types.ExecuteCmd.create(cmds.add(logicCmd), remoteCmd);
@@ -1012,7 +1000,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(positionOrSize);
+				throw ocean.common.Err.errM(positionOrSize);
 			}
 		}
 
@@ -1341,7 +1329,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(xOpt);
+				throw ocean.common.Err.errM(xOpt);
 			}
 		}
 
@@ -1360,7 +1348,7 @@ namespace genrap.logic.impl
 			}
 			else
 			{
-				throw genrap.ocean.common.Err.errM(yOpt);
+				throw ocean.common.Err.errM(yOpt);
 			}
 		}
 

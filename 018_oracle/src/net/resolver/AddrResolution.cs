@@ -1,11 +1,10 @@
+using java.lang;
 namespace oracle.net.resolver
 {
     using System;
-    using java.lang;
     using java.util;
     using com.ms.vjsharp.cor;
     using com.ms.vjsharp.lang;
-    using oracle.net.jndi;
     using oracle.net.nl;
     using oracle.net.ns;
     using oracle.net.nt;

@@ -1,5 +1,4 @@
 using System;
-using zalvoza.ocean.adt;
 using zalvoza.ocean.common;
 using Err = global::ocean.common.Err;
 using PersistentArray = zalvoza.ocean.adt.PersistentArray;

@@ -5,13 +5,10 @@ using genrap.logic.intf;
 using genrap.logic.intf.types;
 using genrap.renderschema;
 using genrap.ui.compLib.dotnet.helpers;
-using genrap.ui.compLib.nonportable;
 using genrap.ui.compLib.types;
 using genrap.ui.framework;
 using genrap.ui.framework.types;
 using genrap.ui.brireRelmpLib.@base;
-using genrap.ui.brireRelmpLib.dotnet.comps.report;
-using genrap.ui.brireRelmpLib.dotnet.comps.report.caret;
 using genrap.ui.brireRelmpLib.dotnet.gdi;
 using genrap.ui.brireRelmpLib.dotnet.helpers;
 using genrap.ui.brireRelmpLib.dotnet.image;
@@ -20,7 +17,6 @@ using genrap.ui.brireRelmpLib.types;
 using zalvoza.ocean.geom;
 using ocean.common;
 using ocean.delegates;
-using ocean.listens;
 using ocean.models;
 using Component = System.ComponentModel.Component;
 using KeyEventArgs = System.Windows.Forms.KeyEventArgs;
@@ -29,6 +25,11 @@ using QueryContinueDragEventArgs = System.Windows.Forms.QueryContinueDragEventAr
 using Timer = System.Threading.Timer;
 using TimerCallback = System.Threading.TimerCallback;
 using WinFormsPoint = System.Drawing.Point;
+using DragState = genrap.ui.brireRelmpLib.types.DragState;
+using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
+using MouseGesture = genrap.logic.intf.types.MouseGesture;
+using Pnt = genrap.renderschema.Pnt;
+using SpecialKey = genrap.logic.intf.types.SpecialKey;
 
 namespace genrap.ui.brireRelmpLib.dotnet.comps {
     public class ReportView : ViewHandle {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ocean.common;
 using ocean.models;
 using ocean.delegates;
-using ocean.java;
 using genrap.lang.helpers;
 using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.framework;
@@ -12,6 +11,7 @@ using genrap.ui.compLib.types;
 using genrap.ui.lang;
 using genrap.logic.intf;
 using genrap.logic.exc;
+using Size = System.Drawing.Size;
 
 namespace genrap.ui.compLib.dotnet.comps 
 	{
