@@ -17,27 +17,22 @@ namespace ocean.common
 
 		/// <summary>
 		/// Releases the lock and waits until pulsed, then takes the lock back. An interrupt does
-		/// not end the wait early; it is kept and raised again at the next blocking call.
+		/// not end the wait: it is swallowed and the wait goes on, so callers never see
+		/// ThreadInterruptedException from here.
 		/// </summary>
 		public virtual void waitFully()
 		{
-			bool interrupted = false;
 			while (true)
 			{
 				try
 				{
 					System.Threading.Monitor.Wait(this);
-					break;
+					return;
 				}
 				catch (ThreadInterruptedException)
 				{
 					// The lock is held again here; the wait goes on as if nothing happened.
-					interrupted = true;
 				}
-			}
-			if (interrupted)
-			{
-				Thread.CurrentThread.Interrupt();
 			}
 		}
 
@@ -47,11 +42,6 @@ namespace ocean.common
 		/// </summary>
 		public virtual void waitFully(long millis)
 		{
-			if (millis <= 0)
-			{
-				return;
-			}
-			bool interrupted = false;
 			long end = DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond + millis;
 			long left = millis;
 			while (left > 0)
@@ -59,17 +49,12 @@ namespace ocean.common
 				try
 				{
 					System.Threading.Monitor.Wait(this, TimeSpan.FromMilliseconds(left));
-					break;
+					return;
 				}
 				catch (ThreadInterruptedException)
 				{
-					interrupted = true;
 					left = end - DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond;
 				}
-			}
-			if (interrupted)
-			{
-				Thread.CurrentThread.Interrupt();
 			}
 		}
 	}
