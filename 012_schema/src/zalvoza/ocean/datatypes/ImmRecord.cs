@@ -1,4 +1,6 @@
 using zalvoza.ocean.common;
+using PersistentMap = zalvoza.ocean.adt.PersistentMap;
+using PersistentMapEntry = zalvoza.ocean.adt.PersistentMapEntry;
 using java.io;
 using java.util;
 using Comparator = java.util.Comparator;
