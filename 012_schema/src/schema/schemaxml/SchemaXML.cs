@@ -187,6 +187,6 @@ namespace schema.schemaxml
 		/// <summary>
 		/// A single factory instance is shared by all read calls.
 		/// </summary>
-		private static readonly XMLScanFactory xmlScanFactory = new XMLScanFactory();
+		private static readonly XMLScanFactory xmlScanFactory = Config.DEFAULT_XML_SCAN_FACTORY;
 	}
 }
