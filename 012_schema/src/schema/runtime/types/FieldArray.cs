@@ -18,7 +18,7 @@ namespace schema.runtime.types
     [vjc::JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class FieldArray: ImmObject
     {
-        public static readonly FieldArray EMPTY;
+        public static readonly FieldArray EMPTY = new FieldArray();
         /// <summary>
         /// Holds only Field instances, because every insertion path below takes a non-null Field.
         /// </summary>

@@ -17,7 +17,7 @@ namespace schema.runtime.types
     [vjc::JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class HintArray: ImmObject
     {
-        public static readonly HintArray EMPTY;
+        public static readonly HintArray EMPTY = new HintArray();
         /// <summary>
         /// Holds only non-null Hint instances, which the insertion methods enforce.
         /// </summary>

@@ -24,10 +24,10 @@ namespace schema.runtime.types
         /// <summary>
         /// Shared instances for the payload-less variants, returned by the matching create methods.
         /// </summary>
-        private static readonly JavaHint CONST_MODELMANIPULATOR;
-        private static readonly JavaHint CONST_LIST;
-        private static readonly JavaHint CONST_GENERATEMETA;
-        private static readonly JavaHint CONST_NIANIOACC;
+        private static readonly JavaHint CONST_MODELMANIPULATOR = new JavaHint(1);
+        private static readonly JavaHint CONST_LIST = new JavaHint(3);
+        private static readonly JavaHint CONST_GENERATEMETA = new JavaHint(4);
+        private static readonly JavaHint CONST_NIANIOACC = new JavaHint(7);
         private readonly int variant;
         private readonly Object value;
         /// <summary>

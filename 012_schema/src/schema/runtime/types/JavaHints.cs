@@ -17,7 +17,7 @@ namespace schema.runtime.types
     [vjc::JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class JavaHints: ImmObject
     {
-        public static readonly JavaHints EMPTY;
+        public static readonly JavaHints EMPTY = new JavaHints();
         /// <summary>
         /// Holds only non-null JavaHint instances, which the insertion methods enforce.
         /// </summary>

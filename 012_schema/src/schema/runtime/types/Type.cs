@@ -32,7 +32,7 @@ namespace schema.runtime.types
         /// <summary>
         /// Primitive carries no payload, so one shared instance is handed out by createPrimitive.
         /// </summary>
-        private static readonly Type CONST_PRIMITIVE;
+        private static readonly Type CONST_PRIMITIVE = new Type(0);
         /// <summary>
         /// Tag 0 to 6, in order: primitive, array, alias, struct, variant, extern, dictExtKey. The
         /// is* tests and the create* factories depend on this numbering.

@@ -15,7 +15,7 @@ namespace schema.runtime.types
         /// <summary>
         /// The shared empty map returned by create. Every map grows from it through put.
         /// </summary>
-        public static readonly TypeDefMap EMPTY;
+        public static readonly TypeDefMap EMPTY = new TypeDefMap();
         private const int TYPE_HASH = 127070993;
         /// <summary>
         /// Keyed by TypeDef name. It holds the TypeDef objects themselves as values.
