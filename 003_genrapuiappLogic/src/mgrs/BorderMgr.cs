@@ -1,6 +1,6 @@
 using com.ms.vjsharp.util;
 using genrap.lang.helpers;
-using genrap.logic.intf.appliers.ConfigCmd;
+using static genrap.logic.intf.appliers.ConfigCmd;
 using genrap.logic.intf.types;
 using genrap.reportschema.@base;
 using genrap.ui.appLogic.dialogs;
@@ -19,6 +19,7 @@ using Color = genrap.ui.compLib.types.Color;
 using ReportColor = genrap.reportschema.@base.Color;
 using RGBColors = genrap.logic.intf.types.RGBColors;
 using CompRGBColors = genrap.ui.compLib.types.RGBColors;
+using LineStyle = genrap.reportschema.@base.LineStyle;
 
 namespace genrap.ui.appLogic.mgrs
 {

@@ -1,7 +1,7 @@
 using System;
 using genrap.reportschema.document;
 using genrap.logic.intf;
-using genrap.logic.intf.appliers.ConfigCmd;
+using static genrap.logic.intf.appliers.ConfigCmd;
 using genrap.logic.intf.types;
 using genrap.reportschema.@base;
 using genrap.ui.appLogic.mgrs.charts;
@@ -11,7 +11,6 @@ using genrap.ui.appLogic.layouts;
 using genrap.ui.framework;
 using genrap.ui.framework.types;
 using genrap.ui.lang;
-using genrap.ui.lang.helpers;
 using ocean.common;
 using ocean.models;
 using genrap.ui.compLib.@base;
@@ -22,11 +21,10 @@ using genrap.ui.appLogic.images;
 using genrap.ui.appLogic.helpers;
 using genrap.lang.helpers;
 using genrap.ui.appLogic.comps;
-using genrap.logic.intf.@base;
 using genrap.ui.appLogic.mgrs.types;
-using genrap.ui.appLogic.tables;
 using ChartSerieClass = genrap.ui.appLogic.mgrs.types.ChartSerie;
 using Action = genrap.ui.compLib.@base.Action;
+using ListItem = genrap.ui.compLib.types.ListItem;
 namespace genrap.ui.appLogic.mgrs
 {
 	/// <summary>

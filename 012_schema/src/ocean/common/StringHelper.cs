@@ -1,14 +1,11 @@
 using java.lang;
-using Object = java.lang.Object;
+using Object = object;
 using String = System.String;
 using System;
 using System.Resources;
 using ocean.common;
-using ocean.common.text;
 using ocean.fileaccess;
 using ocean.models;
-using ocean.visual;
-using ocean.visual.buttons;
 namespace ocean.common
 {
 	/// <summary>

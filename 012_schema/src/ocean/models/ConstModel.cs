@@ -1,11 +1,9 @@
 using System;
 using System.Resources;
 using java.lang;
-using Object = java.lang.Object;
+using Object = object;
 using ocean.common;
 using ocean.models;
-using ocean.visual;
-using ocean.visual.buttons;
 namespace ocean.models
 {
 	/// <summary>

@@ -4,12 +4,6 @@ using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.rt;
-using schema.runtime.typeeval;
-using schema.sqlj.datatypes;
-using ocean.app;
-using ocean.repository;
-using ocean.runtime.metaschema;
 using System;
 using java.util;
 using genrap.melvoro.types;
@@ -21,7 +15,7 @@ namespace genrap.melvoro.types
 	///     BNotions ma być filtrowany / przetwarzany.
 	///   
 	/// </summary>
-	[JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UFSGroupsToFilter : ImmObject
 	{
 		
@@ -233,8 +227,8 @@ namespace genrap.melvoro.types
 		private readonly bool filterRels;
 		private readonly bool filterFuncs;
 		
-		[JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
-		[JavaFlagsAttribute((System.Int32)4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[JavaFlags((System.Int32)4227077)]
 		public virtual System.Object  MemberwiseClone()
 		{
 			// The runtime clone check runs first, so it can throw CloneNotSupportedException

@@ -12,6 +12,7 @@ using genrap.ui.appLogic.mgrs.dialogs.datasource.nianio;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.odl.intf.types.server;
 using genrap.odl.intf.types.datatypes;
+using StringArray = genrap.ui.appLogic.mgrs.types.StringArray;
 
 namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 {
@@ -370,21 +371,6 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			formatsPanel.add(self.createContent(), GridLayout.createLocation(GridLocation.createCenter()));
 			CompHandle result = formatsPanel.getHandle();
 			return result;
-		}
-
-		/// <summary>
-		/// Both constructor arguments are ignored, so the handler keeps no reference to the dialog.
-		/// </summary>
-		private class MyCloseHandler : genrap.ui.compLib.@base.CloseHandler
-		{
-			public MyCloseHandler(DataSourceDialog owner, DataSourceDialog param)
-			{
-			}
-
-			public override void closeRequested(DialogHandle dialog)
-			{
-				dialog.close();
-			}
 		}
 	}
 }
