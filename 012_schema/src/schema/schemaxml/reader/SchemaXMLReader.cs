@@ -412,7 +412,7 @@ namespace schema.schemaxml.reader
 					else
 						readFromText(body, fldType, text, constr.nextFieldConstr());
 				}
-				else if (keyFieldNameOrNull == null && XmlMapping.isInlined(fld, fldType))
+				else if (XmlMapping.isInlined(fld, fldType))
 				{
 					readInlined(body, fldType, constr.nextFieldConstr());
 				}
