@@ -32,6 +32,13 @@ namespace schema.runtime.err
 			if(immOrNull==null) err("errN");
 		}
 
+		/// <summary>
+		/// The same check for any object; generated code passes its field constructors as object.
+		/// </summary>
+		public static void errN(object objOrNull) {
+			if(objOrNull==null) err("errN");
+		}
+
 
 	}
 
