@@ -7,7 +7,7 @@ namespace genrap.ui.appLogic.helpers {
     using genrap.ui.appLogic.helpers;
     using genrap.ui.compLib.types;
     using ocean.common;
-    using ocean.util;
+    using Color = genrap.reportschema.@base.Color;
     
     
     public class FontHelper {

@@ -6,8 +6,8 @@ using genrap.geom.draw_utils;
 using genrap.geom.geom_doc;
 using genrap.geom.impltypes;
 using genrap.geom.ldom.intf;
-using genrap.geom.ldom.intf.LDOM;
-using genrap.geom.rdom.intf.RDOM;
+using static genrap.geom.ldom.intf.LDOM;
+using static genrap.geom.rdom.intf.RDOM;
 using genrap.renderschema;
 using genrap.reportschema.@base;
 using genrap.reportschema.document;
@@ -16,6 +16,7 @@ using ocean.common;
 using Color = genrap.reportschema.@base.Color;
 using Rect = genrap.geom.geom_doc.Rect;
 using LineStyle = genrap.renderschema.LineStyle;
+using RSWallpaper = genrap.geom.geom_doc.RSWallpaper;
 
 namespace genrap.geom.draw
 {

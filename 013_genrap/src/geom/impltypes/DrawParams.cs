@@ -1,15 +1,13 @@
+using java.lang;
 namespace genrap.geom.impltypes
 {
 using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using com.ms.lang;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
-using schema.runtime.proper;
 using java.util;
-using java.lang;
 
 /// <summary>
 /// Immutable drawing options: two flags plus a required DisplayMode. Each setter returns a new

@@ -23,6 +23,9 @@ using java.lang;
 using ocean.common;
 using ocean.models;
 using System.ComponentModel;
+using ListItem = genrap.ui.compLib.types.ListItem;
+using QueryArg = genrap.odl.intf.types.query.QueryArg;
+using QueryArgsDict = genrap.odl.intf.types.query.QueryArgsDict;
 
 
 namespace genrap.ui.appLogic.mgrs.dialogs.userquery
@@ -713,7 +716,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 			[JavaFlags(4227077)]
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-			public override object MemberwiseClone()
+			public new object MemberwiseClone()
 			{
 				object clone1;
 				ObjectImpl.clone((object)this);
@@ -794,7 +797,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 			[JavaFlags(4227077)]
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-			public override object MemberwiseClone()
+			public new object MemberwiseClone()
 			{
 				object clone1;
 				ObjectImpl.clone((object)this);
@@ -1096,7 +1099,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 			[JavaFlags(4227077)]
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
-			public override object MemberwiseClone()
+			public new object MemberwiseClone()
 			{
 				object clone1;
 				ObjectImpl.clone((object)this);

@@ -23,8 +23,6 @@ namespace genrap.manip.impl.complex
 	using genrap.odl.helpers;
 
 	using genrap.reportschema;
-	using genrap.common.types.ptrs;
-	using genrap.common.collection;
 
 	using genrap.manip.impl.types;
 	using genrap.odl.intf.types.expr;
@@ -45,6 +43,7 @@ namespace genrap.manip.impl.complex
 	using genrap.manip.impl.data;
 
 	using genrap.odl.intf.types.erschema;
+	using Stratification = genrap.manip.impl.types.Stratification;
 
 	/// <summary>
 	/// Builds group grids around a data grid, removes them again, and adds or removes grouping keys

@@ -1,9 +1,7 @@
 using System;
 
 using vjLanguageImpl;
-using vjOceanExtensions;
 
-using Dalnerix.Genrap.Ocean;
 
 using genrap.manip.impl.err;
 
@@ -21,6 +19,7 @@ using genrap.reportschema.@base;
 using genrap.reportschema.document;
 
 using genrap.reportschema.selAndPtrs;
+using SplitInfo = genrap.manip.impl.types.SplitInfo;
 
 namespace genrap.manip.impl.structmanip
 {

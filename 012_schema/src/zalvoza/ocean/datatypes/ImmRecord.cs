@@ -1,7 +1,9 @@
 using zalvoza.ocean.common;
+using PersistentMap = zalvoza.ocean.adt.PersistentMap;
+using PersistentMapEntry = zalvoza.ocean.adt.PersistentMapEntry;
 using java.io;
 using java.util;
-using zalvoza.ocean.adt;
+using Comparator = java.util.Comparator;
 
 namespace zalvoza.ocean.datatypes {
   public class ImmRecord : ImmObj {

@@ -4,14 +4,11 @@ using java;
 using java.lang;
 using schema.runtime;
 using schema.runtime.accessors;
-using schema.runtime.accessors.adapters;
 using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.runtime.adapters;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using schema.runtime.comparators;
 using schema.runtime.types;
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.cor;
@@ -21,7 +18,7 @@ namespace genrap.fileformat.types.@base
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSImage : ImmObject
 	{
-		public static readonly Schema SCHEMA = new Schema((new java.lang.String("Dalnerix.Genrap.Schema")), (new java.lang.String("4.0.10910.0")), (new java.lang.String("RSImage")), "1;genrap/fileformat/types/base/RSImage;getWidth;getHeigth;" +
+		public static readonly Schema SCHEMA = new Schema(((string)("Dalnerix.Genrap.Schema")), ((string)("4.0.10910.0")), ((string)("RSImage")), "1;genrap/fileformat/types/base/RSImage;getWidth;getHeigth;" +
 			"tryGetHorizontalScale;tryGetVerticalScale;tryGetHorizontalSize;tryGetVertical" +
 			"Size;getData;", "Dalnerix.Genrap.Ocean", "4.0.10910.0");
 

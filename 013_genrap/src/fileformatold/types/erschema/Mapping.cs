@@ -1,3 +1,4 @@
+using java.lang;
 #pragma warning disable 1591
 #pragma warning disable 0109
 #pragma warning disable 1574
@@ -6,7 +7,6 @@ namespace genrap.fileformatold.types.erschema{
 using System;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using java.lang;
 using ocean.common;
 using schema.runtime;
 using schema.runtime.accessors.constructors;
@@ -14,7 +14,6 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
-using schema.runtime.util;
 using genrap.fileformatold.types.xml;[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class Mapping : ImmObject{
 /// <summary>

@@ -1,3 +1,4 @@
+using java.lang;
 namespace genrap.odl_sql.sql.types
 {
     using System;
@@ -5,13 +6,8 @@ namespace genrap.odl_sql.sql.types
     using com.ms.vjsharp.lang;
     using genrap.odl.intf.types.datatypes;
     using genrap.odl_sql.sql;
-    using java.lang;
     using java.util;
     using ocean.common;
-    using ocean.common.datatypes;
-    using ocean.common.datatypes.err;
-    using ocean.common.datatypes.@internal.datatypes;
-    using ocean.common.lang;
     using schema.runtime.datatypes;
     using schema.runtime.err;
     using schema.runtime.@internal.datatypes;

@@ -4,12 +4,6 @@ using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.rt;
-using schema.runtime.typeeval;
-using schema.sqlj.datatypes;
-using ocean.app;
-using ocean.repository;
-using ocean.runtime.metaschema;
 using System;
 using java.util;
 using genrap.ui.appLogic.appargs.types;
@@ -19,7 +13,7 @@ namespace genrap.ui.appLogic.appargs.types
 	/// Holds the start-up arguments as an immutable value. docs, config and ttfs are never null;
 	/// lang may be null.
 	/// </summary>
-	[JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class AppArgs : ImmObject
 	{
 		
@@ -394,8 +388,8 @@ namespace genrap.ui.appLogic.appargs.types
 		private readonly ArgsDirs ttfs;
 		private readonly System.String lang;
 		
-		[JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
-		[JavaFlagsAttribute((System.Int32)4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[JavaFlags((System.Int32)4227077)]
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);

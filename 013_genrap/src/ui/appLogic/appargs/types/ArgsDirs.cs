@@ -4,12 +4,6 @@ using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
-using schema.runtime.rt;
-using schema.runtime.typeeval;
-using schema.sqlj.datatypes;
-using ocean.app;
-using ocean.repository;
-using ocean.runtime.metaschema;
 using System;
 using java.util;
 using genrap.ui.appLogic.appargs.types;
@@ -20,7 +14,7 @@ namespace genrap.ui.appLogic.appargs.types
 	///   Obsługa argumentów linii polecenia każda za sobą w kolejności.
 	///   
 	/// </summary>
-	[JavaInterfacesAttribute("1;schema/runtime/datatypes/ImmObject;")]
+	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ArgsDirs : ImmObject
 	{
 		
@@ -276,8 +270,8 @@ namespace genrap.ui.appLogic.appargs.types
 		/// </summary>
 		public static readonly ArgsDirs EMPTY = new ArgsDirs();
 		
-		[JavaThrownExceptionsAttribute("1;java/lang/CloneNotSupportedException;")]
-		[JavaFlagsAttribute((System.Int32)4227077)]
+		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[JavaFlags((System.Int32)4227077)]
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);

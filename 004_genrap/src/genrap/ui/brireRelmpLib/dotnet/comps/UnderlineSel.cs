@@ -4,9 +4,6 @@ using genrap.ui.framework;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
-using m2.core.api;
-using m2.log.api;
-using ocean.api;
 using genrap.ui.compLib.types;
 using genrap.reportschema.@base;
 using genrap.ui.brireRelmpLib.dotnet.helpers;
@@ -15,6 +12,9 @@ using System.Drawing;
 using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.compLib.dotnet.comps;
 using genrap.lang.helpers;
+using Color = genrap.reportschema.@base.Color;
+using ComboBox = genrap.ui.compLib.dotnet.comps.ComboBox;
+using Menu = genrap.ui.compLib.@base.Menu;
 
 namespace genrap.ui.brireRelmpLib.dotnet.comps {
 	/// <summary>
