@@ -1,0 +1,398 @@
+namespace genrap.fileformatold.types.query
+{
+    using System.ComponentModel;
+    using com.ms.vjsharp.cor;
+
+    /// <summary>
+    /// Immutable, ordered list of RelLink items. Every mutator returns a new LinkPath and
+    /// leaves this one unchanged, and null elements are rejected on every path that adds one.
+    /// </summary>
+    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
+    public class LinkPath : schema.runtime.datatypes.ImmObject
+    {
+        /// <summary>
+        /// Shared empty list. It is safe to share because no instance is ever changed after
+        /// construction.
+        /// </summary>
+        public static readonly LinkPath EMPTY = new LinkPath(schema.runtime.@internal.datatypes.ObjectArray.ZERO);
+
+        /// <summary>
+        /// Array schema whose element type is RelLink.SCHEMA. Unlike the struct types it has no
+        /// field list, and its type hash is 0.
+        /// </summary>
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(schema.runtime.types.RefType.create("LinkPath"), schema.runtime.@internal.datatypes.ObjectArray.ZERO, null, 0, new schema.runtime.types.ArrayDef(RelLink.SCHEMA), null);
+
+        public const string TYPE_NAME = "LinkPath";
+
+        private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
+
+        private LinkPath(schema.runtime.@internal.datatypes.ObjectArray arr)
+        {
+            this.arr = arr;
+        }
+
+        public LinkPath()
+            : this(schema.runtime.@internal.datatypes.ObjectArray.ZERO)
+        {
+        }
+
+        /// <summary>
+        /// Equality is delegated to the backing array. It throws if obj is null, whereas Equals
+        /// never passes null here.
+        /// </summary>
+        public virtual bool eq(LinkPath obj)
+        {
+            return this.arr.Equals((object)obj.arr);
+        }
+
+        public override bool Equals(object obj)
+        {
+            int x;
+
+            if (!(obj is LinkPath) || !this.eq((LinkPath)obj))
+            {
+                x = 0;
+            }
+            else
+            {
+                x = 1;
+            }
+
+            return x != 0;
+        }
+
+        public virtual int size()
+        {
+            return this.arr.size();
+        }
+
+        /// <summary>
+        /// Fails with a SchemaException on a null element, so a list built through add never holds
+        /// null.
+        /// </summary>
+        public virtual LinkPath @add(RelLink elem)
+        {
+            int x;
+
+            if (elem == null)
+            {
+                x = 0;
+            }
+            else
+            {
+                x = 1;
+            }
+
+            schema.runtime.err.SchemaException.ensure(x != 0);
+
+            // Returns a new list one element longer. The original list keeps its size.
+            return new LinkPath(this.arr.@add((object)elem));
+        }
+
+        /// <summary>
+        /// Index checking is left entirely to ObjectArray.put. Only the null check is done here.
+        /// </summary>
+        public virtual LinkPath put(int i, RelLink elem)
+        {
+            int x;
+
+            if (elem == null)
+            {
+                x = 0;
+            }
+            else
+            {
+                x = 1;
+            }
+
+            schema.runtime.err.SchemaException.ensure(x != 0);
+            return new LinkPath(this.arr.put(i, (object)elem));
+        }
+
+        public virtual LinkPath insert(int pos, RelLink elem)
+        {
+            int x;
+
+            if (elem == null)
+            {
+                x = 0;
+            }
+            else
+            {
+                x = 1;
+            }
+
+            schema.runtime.err.SchemaException.ensure(x != 0);
+            return new LinkPath(this.arr.insert(pos, (object)elem));
+        }
+
+        /// <summary>
+        /// Any out-of-range index is handled by ObjectArray.remove, not here.
+        /// </summary>
+        public virtual LinkPath @remove(int index)
+        {
+            return new LinkPath(this.arr.@remove(index));
+        }
+
+        public virtual LinkPath move(int oldpos, int newpos)
+        {
+            return new LinkPath(this.arr.move(oldpos, newpos));
+        }
+
+        /// <summary>
+        /// Appends one element at a time, so n elements create n intermediate lists. Each element
+        /// passes the same null check as add. If obj is empty, this same instance is returned.
+        /// </summary>
+        public virtual LinkPath concat(LinkPath obj)
+        {
+            LinkPath valueExprs = this;
+
+            for (int i = 0; i < obj.size(); ++i)
+            {
+                valueExprs = valueExprs.@add(obj.@get(i));
+            }
+
+            return valueExprs;
+        }
+
+        public virtual RelLink @get(int ix)
+        {
+            return (RelLink)this.arr.@get(ix);
+        }
+
+        public virtual int find(RelLink elem)
+        {
+            return this.arr.find((object)elem);
+        }
+
+        /// <summary>
+        /// Elements are comma-separated inside brackets, e.g. "[a, b]". An empty list prints "[]".
+        /// </summary>
+        public override string ToString()
+        {
+            java.lang.StringBuffer stringBuffer = new java.lang.StringBuffer();
+            stringBuffer.append("[");
+
+            for (int i = 0; i < this.size(); ++i)
+            {
+                stringBuffer.append((object)this.@get(i));
+
+                if (i < this.size() - 1)
+                {
+                    stringBuffer.append(", ");
+                }
+            }
+
+            stringBuffer.append("]");
+            return stringBuffer.ToString();
+        }
+
+        /// <summary>
+        /// Consistent with eq, because both use the backing array.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return this.arr.GetHashCode();
+        }
+
+        public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser()
+        {
+            // Walks the elements in index order, yielding each element's own traverser.
+            return new schema.runtime.accessors.traversers.SchemaTraverser((schema.runtime.accessors.traversers.ArrayTraverser)new LinkPath.ElemTraverser(this));
+        }
+
+        [JavaFlags(25)]
+        public static LinkPath.Constr constructor()
+        {
+            return new LinkPath.Constr();
+        }
+
+        [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+        [JavaFlags(4227077)]
+        public virtual object MemberwiseClone()
+        {
+            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            return base.MemberwiseClone();
+        }
+
+        /// <summary>
+        /// Forward-only cursor over the owner's elements. The index starts at 0 and only ever
+        /// increases.
+        /// </summary>
+        [JavaInterfaces("1;schema/runtime/accessors/traversers/ArrayTraverser;")]
+        [InnerAttribute]
+        [JavaFlags(32)]
+        public class ElemTraverser : schema.runtime.accessors.traversers.ArrayTraverser
+        {
+            private int index;
+            [EditorBrowsable(EditorBrowsableState.Never)]
+            [JavaFlags(32770)]
+            private LinkPath owner;
+
+            public virtual schema.runtime.accessors.traversers.SchemaTraverser next()
+            {
+                // Calling next after the last element fails instead of reading past the end.
+                schema.runtime.err.SchemaException.ensure(this.hasNext());
+                ++this.index;
+                // The index is already incremented, so index - 1 is the element being returned.
+                return this.owner.@get(this.index - 1).traverser();
+            }
+
+            public virtual bool hasNext()
+            {
+                return (this.index < this.owner.size() ? 1 : 0) != 0;
+            }
+
+            public ElemTraverser(LinkPath owner)
+            {
+                this.owner = owner;
+
+                // Forces an exception when owner is null, so a traverser without a list is never
+                // left usable.
+                if (owner == null)
+                {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)null);
+                }
+
+                this.index = 0;
+            }
+
+            [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+            [JavaFlags(4227077)]
+            public virtual object MemberwiseClone()
+            {
+                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                return base.MemberwiseClone();
+            }
+
+            [JavaFlags(4227073)]
+            public override string ToString()
+            {
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+            }
+        }
+
+        /// <summary>
+        /// Step-by-step builder for a LinkPath. Elements are appended in the order their
+        /// constructors are requested. dispose is allowed only after done.
+        /// </summary>
+        [JavaFlags(41)]
+        public class Constr
+        {
+            private LinkPath constructed;
+            private bool isDone;
+
+            [JavaFlags(2)]
+            public Constr()
+            {
+                this.constructed = LinkPath.EMPTY;
+                this.isDone = false;
+            }
+
+            public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
+            {
+                return new schema.runtime.accessors.constructors.UntypedConstr((schema.runtime.accessors.constructors.ArrayConstr)new LinkPath.Constr.ElemConstr(this));
+            }
+
+            /// <summary>
+            /// Fails until done has run, so a partly built list is never handed out.
+            /// </summary>
+            public virtual LinkPath dispose()
+            {
+                schema.runtime.err.SchemaException.ensure(this.isDone);
+                return this.constructed;
+            }
+
+            [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+            [JavaFlags(4227077)]
+            public virtual object MemberwiseClone()
+            {
+                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                return base.MemberwiseClone();
+            }
+
+            [JavaFlags(4227073)]
+            public override string ToString()
+            {
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+            }
+
+            [JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;")]
+            [JavaFlags(32)]
+            [InnerAttribute]
+            public class ElemConstr : schema.runtime.accessors.constructors.ArrayConstr
+            {
+                /// <summary>
+                /// Constructor of the element currently being filled. It is null before the first
+                /// element.
+                /// </summary>
+                private RelLink.Constr nextOrNull;
+                [EditorBrowsable(EditorBrowsableState.Never)]
+                [JavaFlags(32770)]
+                private LinkPath.Constr owner;
+
+                /// <summary>
+                /// Commits the pending element, if any, to the list. It must run before a new
+                /// element starts and before done, or the last element would be lost.
+                /// </summary>
+                private void disposePrevious()
+                {
+                    if (this.nextOrNull != null)
+                    {
+                        this.owner.constructed = this.owner.constructed.@add(this.nextOrNull.dispose());
+                    }
+                }
+
+                /// <summary>
+                /// The previous element is committed before the next constructor replaces it. This
+                /// keeps the output order equal to the input order.
+                /// </summary>
+                public virtual schema.runtime.accessors.constructors.UntypedConstr nextElemConstr()
+                {
+                    LinkPath.Constr.ElemConstr elemConstr = this;
+                    elemConstr.disposePrevious();
+                    this.nextOrNull = RelLink.constructor();
+                    return this.nextOrNull.asUntyped();
+                }
+
+                public virtual void done()
+                {
+                    bool x = true;
+                    LinkPath.Constr.ElemConstr elemConstr = this;
+                    // This is owner.isDone XOR true, so done fails when called a second time.
+                    schema.runtime.err.SchemaException.ensure(this.owner.isDone ^ x);
+                    // Commits the final element. For an empty list nothing is pending and EMPTY is
+                    // kept.
+                    elemConstr.disposePrevious();
+                    this.owner.isDone = true;
+                }
+
+                public ElemConstr(LinkPath.Constr owner)
+                {
+                    this.owner = owner;
+
+                    if (owner == null)
+                    {
+                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)null);
+                    }
+
+                    this.nextOrNull = null;
+                }
+
+                [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+                [JavaFlags(4227077)]
+                public virtual object MemberwiseClone()
+                {
+                    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    return base.MemberwiseClone();
+                }
+
+                [JavaFlags(4227073)]
+                public override string ToString()
+                {
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                }
+            }
+        }
+    }
+}
