@@ -75,7 +75,7 @@ namespace genrap.validator.types
 	    return true;
 	  }
 	    
-		private static bool eqElem(genrap.odl.intf.types.SQLAttribute o1, genrap.odl.intf.types.SQLAttribute o2) {
+		private static bool eqElem(genrap.validator.types.SQLAttribute o1, genrap.validator.types.SQLAttribute o2) {
 			return 	  o1==null 
 			  ? o2==null 
 			  : o2!=null && o1.eq(o2);
@@ -85,10 +85,10 @@ namespace genrap.validator.types
   }
   
   public virtual bool hasKey(System.String key) { return map.hasField(key); }
-  private static genrap.odl.intf.types.SQLAttribute castElem(object obj) 
-      { return (genrap.odl.intf.types.SQLAttribute)obj; }
-	public virtual genrap.odl.intf.types.SQLAttribute tryGet(System.String key) 
-	  {return ((genrap.odl.intf.types.SQLAttribute ) map.get(key));}
+  private static genrap.validator.types.SQLAttribute castElem(object obj) 
+      { return (genrap.validator.types.SQLAttribute)obj; }
+	public virtual genrap.validator.types.SQLAttribute tryGet(System.String key) 
+	  {return ((genrap.validator.types.SQLAttribute ) map.get(key));}
 	public virtual genrap.validator.types.Attributes.Entry tryGetEntry(System.String key) { 
 		// Yields null only when the key is absent, so a stored value is never confused with a
 		// missing key.
@@ -105,9 +105,9 @@ namespace genrap.validator.types
 		return res;
 	}
 
-  public virtual genrap.odl.intf.types.SQLAttribute[] getAllValues() {
+  public virtual genrap.validator.types.SQLAttribute[] getAllValues() {
       int n = map.size();
-		genrap.odl.intf.types.SQLAttribute[] res = new genrap.odl.intf.types.SQLAttribute[n]; int i=0;
+		genrap.validator.types.SQLAttribute[] res = new genrap.validator.types.SQLAttribute[n]; int i=0;
 		Iterator it = map.iterator();
 		while (it.hasNext()) { 
 			object elem = (((ObjectRecord.Entry)it.next())).value;
@@ -116,7 +116,7 @@ namespace genrap.validator.types
 		return res;
 	}
 
-	public virtual genrap.validator.types.Attributes put(System.String key, genrap.odl.intf.types.SQLAttribute elem) {
+	public virtual genrap.validator.types.Attributes put(System.String key, genrap.validator.types.SQLAttribute elem) {
 	    // Null keys and values are rejected, so tryGet returning null always means the key is
 	    // absent.
 	    SchemaException.ensure(elem != null && key != null);
@@ -173,9 +173,9 @@ namespace genrap.validator.types
 		[JavaFlags((int)0x39)]
 		public sealed class Entry {
 			public readonly System.String key;
-			public readonly genrap.odl.intf.types.SQLAttribute value;
+			public readonly genrap.validator.types.SQLAttribute value;
 			
-			public Entry(System.String key, genrap.odl.intf.types.SQLAttribute value) {
+			public Entry(System.String key, genrap.validator.types.SQLAttribute value) {
 				this.key = key;
 				this.value = value;
 			}

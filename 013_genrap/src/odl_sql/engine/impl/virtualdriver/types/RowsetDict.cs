@@ -74,7 +74,7 @@ if(!(genrap.odl_sql.engine.impl.virtualdriver.types.RowsetDict.eqElem(genrap.odl
 return true;
 }
 
-private static bool eqElem(genrap.odl_sql.sql.types.ExtSqlRowsetElem o1, genrap.odl_sql.sql.types.ExtSqlRowsetElem o2) {
+private static bool eqElem(genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem o1, genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem o2) {
 return (o1 == null) ? (o2 == null) : ((o2 != null) && o1.eq(o2));
 }
 
@@ -87,13 +87,13 @@ public virtual bool hasKey(string key) {
 return map.hasField(key);
 }
 
-private static genrap.odl_sql.sql.types.ExtSqlRowsetElem castElem(object obj) {
-genrap.odl_sql.sql.types.ExtSqlRowsetElem res = (genrap.odl_sql.sql.types.ExtSqlRowsetElem)obj;
+private static genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem castElem(object obj) {
+genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem res = (genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem)obj;
 return res;
 }
 
-public virtual genrap.odl_sql.sql.types.ExtSqlRowsetElem tryGet(string key) {
-return (genrap.odl_sql.sql.types.ExtSqlRowsetElem)(map.get(key));
+public virtual genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem tryGet(string key) {
+return (genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem)(map.get(key));
 }
 
 public virtual genrap.odl_sql.engine.impl.virtualdriver.types.RowsetDict.Entry tryGetEntry(string key) {
@@ -117,9 +117,9 @@ res[idx++] = new Entry(entry.key,castElem(entry.value));
 return res;
 }
 
-public virtual genrap.odl_sql.sql.types.ExtSqlRowsetElem[] getAllValues() {
+public virtual genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem[] getAllValues() {
 int idx = 0;
-genrap.odl_sql.sql.types.ExtSqlRowsetElem[] res = new ExtSqlRowsetElem[map.size()];
+genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem[] res = new ExtSqlRowsetElem[map.size()];
 for(java.util.Iterator iterT = map.iterator(); iterT.hasNext();){
 object entry = ((schema.runtime.@internal.datatypes.ObjectRecord.Entry)iterT.next()).value;
 res[idx++] = castElem(entry);
@@ -128,7 +128,7 @@ res[idx++] = castElem(entry);
 return res;
 }
 
-public virtual genrap.odl_sql.engine.impl.virtualdriver.types.RowsetDict put(string key, genrap.odl_sql.sql.types.ExtSqlRowsetElem elem) {
+public virtual genrap.odl_sql.engine.impl.virtualdriver.types.RowsetDict put(string key, genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem elem) {
 // Null keys and elements are rejected, so eqElem never meets a stored null through put.
 schema.runtime.err.SchemaException.ensure((elem != null) && (key != null));
 return new RowsetDict(map.put(key,elem));
@@ -184,8 +184,8 @@ private const int TYPE_HASH = 1227322430;
 // ###### public nested types
 public sealed class Entry{
 public readonly string key;
-public readonly genrap.odl_sql.sql.types.ExtSqlRowsetElem value;
-public Entry(string key_, genrap.odl_sql.sql.types.ExtSqlRowsetElem value_) {
+public readonly genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem value;
+public Entry(string key_, genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem value_) {
 this.key = key_;
 this.value = value_;
 }
