@@ -6,7 +6,7 @@ namespace genrap.geom.search.types
 	[vjsharp::com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class TextElemEntry : schema.runtime.datatypes.ImmObject
 	{
-		private TextElemEntry(genrap.geom.intf.types.TextContentElem elem, genrap.geom.search.types.ParElemNodeS penode, int charPos)
+		private TextElemEntry(genrap.geom.search.types.TextContentElem elem, genrap.geom.search.types.ParElemNodeS penode, int charPos)
 		{
 			this.hash = 0;
 			this.elem = elem;
@@ -15,7 +15,7 @@ namespace genrap.geom.search.types
 		}
 
 		/// <exception cref="schema.runtime.err.SchemaException" />
-		public static genrap.geom.search.types.TextElemEntry create(genrap.geom.intf.types.TextContentElem elem, genrap.geom.search.types.ParElemNodeS penodeOrNull, int charPos)
+		public static genrap.geom.search.types.TextElemEntry create(genrap.geom.search.types.TextContentElem elem, genrap.geom.search.types.ParElemNodeS penodeOrNull, int charPos)
 		{
 			{
 				// elem must be non-null. GetHashCode calls elem.GetHashCode without a null check,
@@ -30,7 +30,7 @@ namespace genrap.geom.search.types
 			return new genrap.geom.search.types.TextElemEntry(elem, penodeOrNull, charPos);
 		}
 
-		public virtual genrap.geom.intf.types.TextContentElem getElem()
+		public virtual genrap.geom.search.types.TextContentElem getElem()
 		{
 			return elem;
 		}
@@ -46,7 +46,7 @@ namespace genrap.geom.search.types
 		}
 
 		/// <exception cref="schema.runtime.err.SchemaException" />
-		public virtual genrap.geom.search.types.TextElemEntry setElem(genrap.geom.intf.types.TextContentElem elem)
+		public virtual genrap.geom.search.types.TextElemEntry setElem(genrap.geom.search.types.TextContentElem elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
 			return new genrap.geom.search.types.TextElemEntry(elem, this.penode, this.charPos);
@@ -86,8 +86,8 @@ namespace genrap.geom.search.types
 
 		private static System.Boolean eqElem(genrap.geom.search.types.TextElemEntry o1, genrap.geom.search.types.TextElemEntry o2)
 		{
-			genrap.geom.intf.types.TextContentElem val_0 = o1.getElem();
-			genrap.geom.intf.types.TextContentElem val_00 = o2.getElem();
+			genrap.geom.search.types.TextContentElem val_0 = o1.getElem();
+			genrap.geom.search.types.TextContentElem val_00 = o2.getElem();
 			if (val_0 == null)
 				return val_00 == null;
 			return val_00 != null && val_0.eq(val_00);
@@ -165,7 +165,7 @@ namespace genrap.geom.search.types
 
 		private int hash;
 
-		private readonly genrap.geom.intf.types.TextContentElem elem;
+		private readonly genrap.geom.search.types.TextContentElem elem;
 
 		private readonly genrap.geom.search.types.ParElemNodeS penode;
 

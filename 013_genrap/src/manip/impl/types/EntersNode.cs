@@ -18,17 +18,17 @@ public class EntersNode : schema.runtime.datatypes.ImmObject
      ** key: EntersKey // ordering option
      * </pre>
      */
-    private readonly genrap.reportschema.clipboard.EntersKey key;
+    private readonly genrap.manip.impl.types.EntersKey key;
     /** <pre>
      ** value: NodePath
      * </pre>
      */
-    private readonly genrap.reportschema.clipboard.NodePath value;
+    private readonly genrap.manip.impl.types.NodePath value;
 
     /// <summary>
     /// Private so that every instance passes the null checks in create or the setters.
     /// </summary>
-    private EntersNode(genrap.reportschema.clipboard.EntersKey key, genrap.reportschema.clipboard.NodePath value) {
+    private EntersNode(genrap.manip.impl.types.EntersKey key, genrap.manip.impl.types.NodePath value) {
       hash = 0;
       this.key = key;
       this.value = value;
@@ -40,7 +40,7 @@ public class EntersNode : schema.runtime.datatypes.ImmObject
      **   value: NodePath
      * </pre>
      */
-    public static EntersNode create(genrap.reportschema.clipboard.EntersKey key, genrap.reportschema.clipboard.NodePath value) {
+    public static EntersNode create(genrap.manip.impl.types.EntersKey key, genrap.manip.impl.types.NodePath value) {
       schema.runtime.err.SchemaException.ensure(key != null);
       schema.runtime.err.SchemaException.ensure(value != null);
       return new EntersNode(key, value);
@@ -51,14 +51,14 @@ public class EntersNode : schema.runtime.datatypes.ImmObject
      ** key: EntersKey // ordering option
      * </pre>
      */
-    public virtual genrap.reportschema.clipboard.EntersKey getKey() {
+    public virtual genrap.manip.impl.types.EntersKey getKey() {
       return key;
     }
     /** <pre>
      ** value: NodePath
      * </pre>
      */
-    public virtual genrap.reportschema.clipboard.NodePath getValue() {
+    public virtual genrap.manip.impl.types.NodePath getValue() {
       return value;
     }
 
@@ -66,7 +66,7 @@ public class EntersNode : schema.runtime.datatypes.ImmObject
      ** key: EntersKey // ordering option
      * </pre>
      */
-    public virtual EntersNode setKey(genrap.reportschema.clipboard.EntersKey key) {
+    public virtual EntersNode setKey(genrap.manip.impl.types.EntersKey key) {
       schema.runtime.err.SchemaException.ensure(key != null);
       return new EntersNode(key, value);
     }
@@ -74,7 +74,7 @@ public class EntersNode : schema.runtime.datatypes.ImmObject
      ** value: NodePath
      * </pre>
      */
-    public virtual EntersNode setValue(genrap.reportschema.clipboard.NodePath value) {
+    public virtual EntersNode setValue(genrap.manip.impl.types.NodePath value) {
       schema.runtime.err.SchemaException.ensure(value != null);
       return new EntersNode(key, value);
     }
@@ -100,15 +100,15 @@ public class EntersNode : schema.runtime.datatypes.ImmObject
       return eqKey(this,obj) && eqValue(this,obj);
     }
     private static bool eqKey(EntersNode o1, EntersNode o2) {
-      genrap.reportschema.clipboard.EntersKey k1 = o1.getKey();
-      genrap.reportschema.clipboard.EntersKey k2 = o2.getKey();
+      genrap.manip.impl.types.EntersKey k1 = o1.getKey();
+      genrap.manip.impl.types.EntersKey k2 = o2.getKey();
       // Null branches cannot be taken for instances built through create, but keep the comparison
       // total.
       return k1 == null ? k2 == null : k2 != null && k1.eq(k2);
     }
     private static bool eqValue(EntersNode o1, EntersNode o2) {
-      genrap.reportschema.clipboard.NodePath v1 = o1.getValue();
-      genrap.reportschema.clipboard.NodePath v2 = o2.getValue();
+      genrap.manip.impl.types.NodePath v1 = o1.getValue();
+      genrap.manip.impl.types.NodePath v2 = o2.getValue();
       return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
     }
 

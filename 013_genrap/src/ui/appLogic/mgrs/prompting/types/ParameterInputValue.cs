@@ -74,7 +74,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
         /// Convenience builders that construct the payload and wrap it with the matching variant
         /// tag.
         /// </summary>
-        public static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue mkBooleanValue(bool canSetDefaultVal, genrap.reportschema.document.BooleanValue value, bool enabled)
+        public static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue mkBooleanValue(bool canSetDefaultVal, genrap.ui.appLogic.mgrs.prompting.types.BooleanValue value, bool enabled)
         {
             return genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue.createBooleanValue(genrap.ui.appLogic.mgrs.prompting.types.BooleanValueInput.create(canSetDefaultVal, value, enabled));
         }

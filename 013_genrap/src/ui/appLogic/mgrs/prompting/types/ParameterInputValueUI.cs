@@ -44,7 +44,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
             this.value = value;
         }
 
-        public static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValueUI createBooleanValue(genrap.reportschema.document.BooleanValue value)
+        public static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValueUI createBooleanValue(genrap.ui.appLogic.mgrs.prompting.types.BooleanValue value)
         {
             return new genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValueUI(0, value);
         }
@@ -99,11 +99,11 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
             return result;
         }
 
-        public virtual genrap.reportschema.document.BooleanValue asBooleanValue()
+        public virtual genrap.ui.appLogic.mgrs.prompting.types.BooleanValue asBooleanValue()
         {
             bool anyBool0 = this.isBooleanValue();
             schema.runtime.err.SchemaException.ensure(anyBool0);
-            return (genrap.reportschema.document.BooleanValue)this.value;
+            return (genrap.ui.appLogic.mgrs.prompting.types.BooleanValue)this.value;
         }
 
         public virtual bool isSingleValue()
@@ -242,7 +242,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
             bool anyBool0 = this.isBooleanValue();
             if (anyBool0)
             {
-                genrap.reportschema.document.BooleanValue bannedLocal0 = this.asBooleanValue();
+                genrap.ui.appLogic.mgrs.prompting.types.BooleanValue bannedLocal0 = this.asBooleanValue();
             }
             else
             {
