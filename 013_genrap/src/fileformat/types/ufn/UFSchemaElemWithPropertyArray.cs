@@ -1,6 +1,5 @@
 using System;
 
-using ocean.lang;
 using genrap.fileformat.types.ufn;
 
 using schema.runtime;
@@ -11,7 +10,6 @@ using schema.runtime.@internal.datatypes;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.types;
-using schema.runtime.schramod;
 
 namespace genrap.fileformat.types.ufn{
 

@@ -192,7 +192,7 @@ namespace genrap.fileformatold.types.query {
             [com.ms.vjsharp.cor.InnerAttribute]
             [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
             public class FieldConstr : schema.runtime.accessors.constructors.StructConstr {
-                [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
                 [com.ms.vjsharp.cor.JavaFlags(32770)]
                 private genrap.fileformatold.types.query.LinkExpr.Constr owner;
 
@@ -296,7 +296,7 @@ namespace genrap.fileformatold.types.query {
         [com.ms.vjsharp.cor.InnerAttribute]
         [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
         public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser {
-            [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+            [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
             [com.ms.vjsharp.cor.JavaFlags(32770)]
             private genrap.fileformatold.types.query.LinkExpr owner;
 
