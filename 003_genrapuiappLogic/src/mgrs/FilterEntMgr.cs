@@ -22,13 +22,15 @@ using ufnintf = genrap.ufn.intf;
 using ui = genrap.ui;
 using uilang = genrap.ui.lang;
 using gi = genrap.logic.intf;
-using genrap.logic.intf.appliers.DocumentCmd;
+using static genrap.logic.intf.appliers.DocumentCmd;
 using genrap.ui.appLogic.dialogs;
 using genrap.ufn.intf;
 using genrap.odl.intf;
 using genrap.ui.appLogic.ctrls.exprcreator;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.appLogic.filterEntHelper;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
+using StringArray = genrap.logic.intf.appliers.StringArray;
 
 namespace genrap.ui.appLogic.mgrs {
     public class FilterEntMgr {

@@ -1,6 +1,6 @@
+using java.lang;
 namespace genrap.odl_sql
 {
-	using genrap.odl_sql_utils_intf;
 	using genrap.odl;
 	using genrap;
 	using genrap.odl.intf.types.query;
@@ -18,7 +18,7 @@ namespace genrap.odl_sql
 	using System.Threading;
 	using java.io;
 	using java.util;
-	using java.lang;
+	using DataLimit = genrap.odl.intf.types.query.DataLimit;
 	
 	
 	[com.ms.vjsharp.cor.JavaInterfaces("1;genrap/odl/intf/ODDLDataSource;")]

@@ -1,10 +1,11 @@
 using System;
 using genrap.pdfgenerator.fonts;
 using genrap.pdfgenerator.utils;
-using genrap.pdfgenerator.utils.compression;
 using genrap.psgenerator.fonts.intf;
 using genrap.psgenerator.fonts.ttf.ps;
 using ocean.common;
+using Font = genrap.psgenerator.fonts.intf.Font;
+using FontItem = genrap.psgenerator.fonts.intf.FontItem;
 
 namespace genrap.psgenerator.fonts
 {

@@ -7,9 +7,9 @@ using System.Runtime.CompilerServices;
 
 namespace genrap.fileformat.types.document
 {
-    using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfacesAttribute;
-    using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptionsAttribute;
-    using JavaFlags = com.ms.vjsharp.cor.JavaFlagsAttribute;
+    using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfaces;
+    using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptions;
+    using JavaFlags = com.ms.vjsharp.cor.JavaFlags;
     using InnerAttribute = com.ms.vjsharp.cor.InnerAttribute;
     using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
     using SchemaException = schema.runtime.err.SchemaException;
@@ -24,7 +24,6 @@ namespace genrap.fileformat.types.document
     using SimpleConstr = schema.runtime.accessors.constructors.SimpleConstr;
     using StructConstr = schema.runtime.accessors.constructors.StructConstr;
     using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
-    using SimpleVal = schema.runtime.accessors.types.SimpleVal;
 
     /// <summary>
     /// Immutable list of chart series. Every change returns a new instance and leaves this one

@@ -7,16 +7,22 @@ using ocean.delegates;
 using ocean.models;
 using global::seeshell.list.intf;
 using global::seeshell.types;
-using genrap.logic.core;
 using genrap.logic.intf;
 using genrap.ui.compLib.@base;
 using genrap.ui.compLib.types;
 using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.compLib.dotnet.seeshell.wrappers;
 using genrap.ui.framework;
-using genrap.ui.framework.traceWin;
 using scrollBarType = System.Int32;
 using genrap.ui.framework.types;
+using Color = genrap.ui.compLib.types.Color;
+using DrawColor = seeshell.types.DrawColor;
+using LineStyle = genrap.ui.compLib.types.LineStyle;
+using RGBAColor = seeshell.types.RGBAColor;
+using Rect = genrap.ui.compLib.types.Rect;
+using SSDrawCmd = genrap.ui.compLib.types.SSDrawCmd;
+using SSDrawCmds = genrap.ui.compLib.types.SSDrawCmds;
+using Size = genrap.ui.compLib.types.Size;
 
 public class PenSel {
 
