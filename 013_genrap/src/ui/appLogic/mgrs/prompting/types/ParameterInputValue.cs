@@ -93,7 +93,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
             return genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue.createEditableValueList(genrap.ui.appLogic.mgrs.prompting.types.PromptSetFromStaticList.create(canSetEntries, defaultValue, selected, entries, lastValid));
         }
 
-        public static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue mkEntityValue(genrap.ui.appLogic.mgrs.prompting.types.EntityValueInputKind inputKind, string inputFieldValue, bool autoKindChangeAvl, int comboBoxValue, genrap.ui.appLogic.mgrs.prompting.types.PromptingEntityValues comboBoxValues, bool hasMoreValues, genrap.ui.appLogic.mgrs.PrimaryKeyCombination lastValidValue)
+        public static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue mkEntityValue(genrap.ui.appLogic.mgrs.prompting.types.EntityValueInputKind inputKind, string inputFieldValue, bool autoKindChangeAvl, int comboBoxValue, genrap.ui.appLogic.mgrs.prompting.types.PromptingEntityValues comboBoxValues, bool hasMoreValues, genrap.ui.appLogic.mgrs.prompting.types.PrimaryKeyCombination lastValidValue)
         {
             return genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue.createEntityValue(genrap.ui.appLogic.mgrs.prompting.types.EntityInput.create(inputKind, inputFieldValue, autoKindChangeAvl, comboBoxValue, comboBoxValues, hasMoreValues, lastValidValue));
         }
