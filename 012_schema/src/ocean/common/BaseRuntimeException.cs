@@ -10,6 +10,10 @@ namespace ocean.common
 	/// </summary>
 	public class BaseRuntimeException : RuntimeException
 	{
+		public BaseRuntimeException()
+		{
+		}
+
 		public BaseRuntimeException(string message) : base(message)
 		{
 		}

@@ -13,6 +13,21 @@ namespace ocean.common
 		public LongHelper():base()
 		{
 		}
+
+		/// <summary>
+		/// Returns null for text that is not a decimal long (as IntegerHelper.tryParse does for ints).
+		/// </summary>
+		public static java.lang.Long tryParse(System.String value_Renamed)
+		{
+			try
+			{
+				return new java.lang.Long(java.lang.Long.parseLong(value_Renamed));
+			}
+			catch (java.lang.NumberFormatException)
+			{
+				return null;
+			}
+		}
 		
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

@@ -39,5 +39,21 @@ namespace ocean.fileaccess
 		{
 			return getFileOutStreamOption(new java.io.File(filename));
 		}
+
+		/// <summary>
+		/// Returns either an open stream or an error message, as getFileInStreamOption does.
+		/// </summary>
+		public static FileOutStreamOption getFileOutStreamOption(java.io.File file)
+		{
+			try
+			{
+				return FileOutStreamOption.createFileInputStream(new java.io.FileOutputStream(file));
+			}
+			catch (java.io.IOException e)
+			{
+				System.String message = e.getMessage();
+				return FileOutStreamOption.createError(message != null ? message : "");
+			}
+		}
 	} // FileStreamManager
 } // ocean.fileaccess
