@@ -7,6 +7,7 @@ using zalvoza.ocean.datatypes;
 using genrap.ui.framework.types;
 using ocean.models;
 using ocean.common;
+using ObjectArray = schema.runtime.@internal.datatypes.ObjectArray;
 
 namespace genrap.ui.compLib.@base
 {

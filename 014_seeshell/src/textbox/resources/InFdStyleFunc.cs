@@ -20,7 +20,7 @@ namespace seeshell.textbox.resources
     public static readonly RGBColor TEXT_SELECTED = RGBColor.create(255, 255, 255, 255);
     public static readonly DrawColor SELECTION = DrawColor.createColor1(RGBColor.create(100, 150, 200, 200));
 
-    public static readonly LineStyle BORDER_STYLE = LineStyle.create(HllineEnum.createItem4(), TEXT_DEFAULT, 1);
+    public static readonly LineStyle BORDER_STYLE = LineStyle.createSolid();
 
     public const int BORDER_THICKNESS = 1;
 

@@ -12,8 +12,8 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.impl {
     /// default label font and column count.
     /// </summary>
     public class ColorChooserGeomHelper {
-        private static readonly RGBColor LINECOLOR = ConstructorHelper.Create<RGBColor>(((int) (0x000000)));
-        private static readonly Integer OPAQUE = ConstructorHelper.Create<Integer>(((int) (0xFF)));
+        private static readonly RGBColor LINECOLOR = RGBColor.create(0x00, 0x00, 0x00);
+        private static readonly Integer OPAQUE = new Integer(0xFF);
         private const int BORDERSPACE = 10;
         private const int LINEWIDTH = 1;
         private const int COLSQ = 12;

@@ -3,6 +3,8 @@ using ocean.common;
 using genrap.ui.compLib.types;
 using genrap.ui.compLib.@base.comps.colorChooser.intf;
 using genrap.logic.intf;
+using Labels = genrap.ui.compLib.types.CCLabels;
+using LookSettings = genrap.ui.compLib.types.CCLookSettings;
 
 namespace genrap.ui.compLib.@base.comps.colorChooser.impl
 {

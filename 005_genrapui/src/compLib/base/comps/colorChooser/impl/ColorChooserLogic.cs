@@ -1,6 +1,7 @@
 using schema.runtime.err;
 using ocean.common;
 using genrap.ui.compLib.types;
+using Labels = genrap.ui.compLib.types.CCLabels;
 
 namespace genrap.ui.compLib.@base.comps.colorChooser.impl
 {
