@@ -40,7 +40,7 @@ namespace genrap.ui.lang
 	/// Translated label for one key, optionally filled with values from argument models. The value
 	/// is derived from the labels model through a filter, so a language change yields a new label.
 	/// </summary>
-	public class DictionaryM : Model
+	public class DictionaryM : Model, DictVal
 	{
         private readonly Model labelsModel;
         private readonly Model[] models;
