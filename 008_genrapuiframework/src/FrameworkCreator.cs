@@ -5,6 +5,8 @@ using genrap.ui.framework.types;
 using ocean.common;
 using ocean.models;
 
+using Image = System.Drawing.Image;
+
 namespace genrap.ui.framework
 {
 	public class FrameworkCreator

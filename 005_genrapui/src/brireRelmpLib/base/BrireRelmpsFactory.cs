@@ -10,6 +10,8 @@ namespace genrap.ui.brireRelmpLib.@base {
     using ocean.models;
     using schema.metaschema;
 
+    using Dim = genrap.ui.framework.types.Dim;
+
     /// <summary>
     /// Factory for report-specific widgets: report view, style views and the print dialog.
     /// </summary>

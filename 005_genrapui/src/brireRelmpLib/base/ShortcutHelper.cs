@@ -3,6 +3,8 @@ namespace genrap.ui.brireRelmpLib.@base {
     using genrap.logic.intf.types;
     using genrap.ui.compLib.types;
 
+    using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
+
     /// <summary>
     /// Helper class allowing mapping between logical <code>Shortcut</code>
     /// and configuration one.

@@ -2,6 +2,8 @@ namespace genrap.ui.brireRelmpLib.@base {
     using genrap.logic.intf.types;
     using genrap.ui.brireRelmpLib.types;
 
+    using Pnt = genrap.logic.intf.types.Pnt;
+
     /// <summary>
     /// Callbacks from the report view for size, input, drag-and-drop and scrolling.
     /// </summary>

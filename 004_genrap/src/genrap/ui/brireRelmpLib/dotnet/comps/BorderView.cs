@@ -12,6 +12,10 @@ using genrap.ui.brireRelmpLib.dotnet.helpers;
 using genrap.logic.intf.types;
 using genrap.logic.intf;
 
+using Dim = genrap.ui.framework.types.Dim;
+
+using Painter = genrap.ui.brireRelmpLib.dotnet.helpers.Painter;
+
 /// <summary>
 /// Preview of the set border lines: outer, inner vertical, inner horizontal and edge lines inside a
 /// fixed margin.

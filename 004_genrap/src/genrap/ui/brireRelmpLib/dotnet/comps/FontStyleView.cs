@@ -16,6 +16,11 @@ using System.Drawing;
 using Font = System.Drawing.Font;
 using Color = genrap.reportschema.@base.Color;
 
+using Dim = genrap.ui.framework.types.Dim;
+
+using Painter = genrap.ui.brireRelmpLib.dotnet.helpers.Painter;
+using FontStyle = System.Drawing.FontStyle;
+
 namespace genrap.ui.brireRelmpLib.dotnet.comps
 {
 	public class FontStyleView

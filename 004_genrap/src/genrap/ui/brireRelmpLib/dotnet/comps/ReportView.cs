@@ -30,6 +30,13 @@ using Timer = System.Threading.Timer;
 using TimerCallback = System.Threading.TimerCallback;
 using WinFormsPoint = System.Drawing.Point;
 
+using DragState = genrap.ui.brireRelmpLib.types.DragState;
+using MouseGesture = genrap.logic.intf.types.MouseGesture;
+using Pnt = genrap.logic.intf.types.Pnt;
+
+using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
+using SpecialKey = genrap.logic.intf.types.SpecialKey;
+
 namespace genrap.ui.brireRelmpLib.dotnet.comps {
     public class ReportView : ViewHandle {
         private delegate ViewHandle Create(Model viewM, ViewMM viewMM, FontMS fms, Model contextActionM,
@@ -1353,7 +1360,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps {
         /// Centers the 32x32 rewind icon on the rewind base point. Nothing is drawn when no rewind
         /// is active.
         /// </summary>
-        private static void doDrawRewinder(System.Drawing.Graphics g, ImageSet imageSet, Pnt pointOrNull,
+        private static void doDrawRewinder(System.Drawing.Graphics g, ImageSet imageSet, genrap.ui.brireRelmpLib.types.Pnt pointOrNull,
             int contScrollIcon) { // Okay on WinForms thread.
             if (pointOrNull != null) {
                 var img = imageSet.getImage32x32(contScrollIcon);

@@ -16,6 +16,11 @@ using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.compLib.dotnet.comps;
 using genrap.lang.helpers;
 
+using Menu = genrap.ui.compLib.@base.Menu;
+
+using Color = System.Drawing.Color;
+using ComboBox = genrap.ui.compLib.dotnet.comps.ComboBox;
+
 namespace genrap.ui.brireRelmpLib.dotnet.comps {
 	/// <summary>
 	/// Combo box for choosing an underline style, where each entry is drawn as a sample line rather

@@ -13,6 +13,8 @@ using genrap.ui.brireRelmpLib.dotnet.image;
 using genrap.ui.brireRelmpLib.types;
 using genrap.renderschema;
 
+using Rect = genrap.renderschema.Rect;
+
 namespace genrap.ui.brireRelmpLib.dotnet.helpers
 {
     /// <summary>

@@ -6,6 +6,8 @@ using System.Drawing.Drawing2D;
 
 using genrap.reportschema.@base;
 
+using Color = System.Drawing.Color;
+
 
 namespace genrap.ui.brireRelmpLib.dotnet.helpers
 {

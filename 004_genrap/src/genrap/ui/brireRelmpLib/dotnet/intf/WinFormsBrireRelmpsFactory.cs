@@ -13,6 +13,8 @@ using genrap.ui.framework.types;
 
 using genrap.ui.lang;
 
+using Dim = genrap.ui.framework.types.Dim;
+
 namespace genrap.ui.brireRelmpLib.dotnet.intf
 {
     /// <summary>

@@ -13,6 +13,8 @@ using genrap.ui.lang;
 using genrap.logic.intf;
 using genrap.logic.exc;
 
+using Size = System.Drawing.Size;
+
 namespace genrap.ui.compLib.dotnet.comps 
 	{
 	

@@ -15,6 +15,8 @@ using genrap.ui.framework;
 
 using Menu = genrap.ui.compLib.@base.Menu;
 
+using ContextMenu = System.Windows.Forms.ContextMenu;
+
 namespace genrap.ui.compLib.dotnet.comps {
 
 public class ComboBox {

@@ -11,6 +11,10 @@ namespace genrap.ui.compLib.dotnet.comps
 	using System.Drawing;
 	using System.Windows.Forms;
 	
+	using Panel = System.Windows.Forms.Panel;
+
+	using Color = System.Drawing.Color;
+
 	public class Divider : Panel
 	{
 		private bool disposing;

@@ -11,6 +11,8 @@ using ocean.delegates;
 using genrap.ui.compLib.types;
 using Menu = genrap.ui.compLib.@base.Menu;
 
+using ContextMenu = System.Windows.Forms.ContextMenu;
+
 namespace genrap.ui.compLib.dotnet.comps
 {
 	/// <summary>

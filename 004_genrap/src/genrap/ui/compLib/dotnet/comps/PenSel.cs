@@ -18,6 +18,15 @@ using genrap.ui.framework.traceWin;
 using scrollBarType = System.Int32;
 using genrap.ui.framework.types;
 
+using Color = genrap.ui.compLib.types.Color;
+using DrawColor = seeshell.types.DrawColor;
+using LineStyle = seeshell.types.LineStyle;
+using RGBAColor = seeshell.types.RGBAColor;
+using Rect = seeshell.types.Rect;
+using SSDrawCmd = seeshell.types.SSDrawCmd;
+using SSDrawCmds = seeshell.types.SSDrawCmds;
+using Size = seeshell.types.Size;
+
 public class PenSel {
 
   private readonly ListAction action;

@@ -16,6 +16,9 @@ namespace genrap.ui.compLib.dotnet.comps {
     using Math = System.Math;
     using Orientation = genrap.ui.compLib.types.Orientation;
 
+    using Color = System.Drawing.Color;
+    using Size = System.Drawing.Size;
+
     /// <summary>
     /// Paints a ruler along one edge with the page area in white, the margins in gray, numbers
     /// every unit and, when the model carries tab positions, tab marks; margins are dragged and

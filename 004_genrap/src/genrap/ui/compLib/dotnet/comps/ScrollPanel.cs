@@ -10,6 +10,8 @@ namespace genrap.ui.compLib.dotnet.comps {
     using System.Drawing;
     using System.Runtime.InteropServices;
 
+    using Panel = System.Windows.Forms.Panel;
+
     /// <summary>
     /// Auto-scrolling panel that sizes its single view to at least the visible area and, when
     /// resizable, reports the view's preferred size plus scroll bar room, capped at maxW and maxH,

@@ -10,6 +10,8 @@ using System.Drawing;
 using System;
 using ocean.models;
 
+using Panel = System.Windows.Forms.Panel;
+
 namespace genrap.ui.compLib.dotnet.comps {
 
 public class SplitPanel: VSplitHandle, HSplitHandle {

@@ -7,6 +7,8 @@ using genrap.ui.framework.types;
 using ocean.models;
 using ocean.common;
 
+using Image = System.Drawing.Image;
+
 namespace genrap.ui.compLib.dotnet.comps
 {
 	/// <summary>

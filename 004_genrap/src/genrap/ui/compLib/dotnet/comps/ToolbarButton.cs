@@ -9,6 +9,8 @@ using ocean.models;
 using ocean.common;
 using ocean.delegates;
 
+using Image = System.Drawing.Image;
+
 namespace genrap.ui.compLib.dotnet.comps
 {
 	/// <summary>

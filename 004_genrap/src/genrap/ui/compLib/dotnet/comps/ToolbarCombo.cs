@@ -15,6 +15,10 @@ using ocean.models;
 using Action = genrap.ui.compLib.@base.Action;
 using Menu = genrap.ui.compLib.@base.Menu;
 
+using ContextMenu = System.Windows.Forms.ContextMenu;
+
+using Image = System.Drawing.Image;
+
 namespace genrap.ui.compLib.dotnet.comps
 {
 	public class ToolbarCombo

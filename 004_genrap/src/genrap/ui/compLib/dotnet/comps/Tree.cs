@@ -16,6 +16,10 @@ using Image = genrap.ui.framework.types.Image;
 using Menu = genrap.ui.compLib.@base.Menu;
 using TreeView = genrap.ui.compLib.types.TreeView;
 
+using Point = System.Drawing.Point;
+
+using ContextMenu = System.Windows.Forms.ContextMenu;
+
 namespace genrap.ui.compLib.dotnet.comps {
 	/// <summary>
 	/// Windows Forms tree bound to a tree model: the model owns the selection and node data, this

@@ -5,6 +5,7 @@ namespace genrap.ui.compLib.dotnet.helpers {
 	using genrap.ui.compLib.dotnet.comps.lists;
 	using genrap.ui.framework;
 	using ocean.common;
+	using ContextMenu = System.Windows.Forms.ContextMenu;
 	public class ContextMenuHelper {
 		public static ContextMenu createContextMenu(genrap.ui.compLib.@base.Menu menu, ImageSet imageSet, MultiDisposer disp, Control ctrl) {
 			return new MyContextMenu(menu, imageSet, disp, ctrl);

@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using genrap.logic.intf;
 using genrap.ui.compLib.types;
 
+using Color = System.Drawing.Color;
+using Point = System.Drawing.Point;
+
 namespace genrap.ui.compLib.dotnet.helpers
 {
 

@@ -22,6 +22,23 @@ namespace genrap.ui.compLib.dotnet.seeshell.comps {
     using System.Drawing.Drawing2D;
     using nativeComps;
 
+    using DashStyle = System.Drawing.Drawing2D.DashStyle;
+    using ELSpecialKey = seeshell.types.ELSpecialKey;
+    using Key = seeshell.types.Key;
+    using KeyboardEvent = seeshell.types.KeyboardEvent;
+    using ListCmd = seeshell.list.intf.types.ListCmd;
+    using ListContent = seeshell.list.intf.types.ListContent;
+    using MouseEvent = seeshell.types.MouseEvent;
+    using Orientation = seeshell.types.Orientation;
+    using Point = seeshell.types.Point;
+    using RGBAColor = seeshell.types.RGBAColor;
+    using RGBColor = seeshell.types.RGBColor;
+    using SSDrawCmds = seeshell.types.SSDrawCmds;
+    using SSFont = seeshell.types.SSFont;
+    using Size = seeshell.types.Size;
+    using SpecialKey = seeshell.types.SpecialKey;
+    using TrySetContentListCmd = seeshell.list.intf.types.TrySetContentListCmd;
+
     class ListManager {
         private bool disposed = false;
         private FontMS fm;

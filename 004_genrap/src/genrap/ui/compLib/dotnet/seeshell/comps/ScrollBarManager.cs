@@ -6,6 +6,8 @@ namespace genrap.ui.compLib.dotnet.seeshell.comps {
 
     using genrap.ui.compLib.types;
     using ocean.common;
+    using Orientation = seeshell.types.Orientation;
+    using Scroll = seeshell.types.Scroll;
     using global::seeshell.scrollbar.fact;
     using global::seeshell.scrollbar.intf;
     using global::seeshell.scrollbar.intf.types;

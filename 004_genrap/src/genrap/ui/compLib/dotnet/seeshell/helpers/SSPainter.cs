@@ -9,6 +9,8 @@ using seeshell.intf.FontMSFunc;
 using seeshell.types;
 using Point = System.Drawing.Point;
 
+using Color = System.Drawing.Color;
+
 namespace genrap.ui.compLib.dotnet.seeshell.helpers
 {
     /// <summary>

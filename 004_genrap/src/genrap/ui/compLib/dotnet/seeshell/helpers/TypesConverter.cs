@@ -10,6 +10,8 @@ namespace genrap.ui.compLib.dotnet.seeshell.helpers
 {
     using seeshell = global::seeshell;
 
+    using Color = System.Drawing.Color;
+
     /// <summary>
     /// Converts between the UI library's types and the rendering layer's types for trees, lists,
     /// icons, fonts, colours, node paths and text box content.

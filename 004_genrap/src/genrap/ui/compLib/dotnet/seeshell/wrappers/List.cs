@@ -17,6 +17,9 @@ using seeshell.list.intf.types;
 using genrap.ui.compLib.dotnet.seeshell.helpers;
 using seeshell.list.intf;
 
+using ContextMenu = System.Windows.Forms.ContextMenu;
+using TrySetContentListCmd = genrap.ui.compLib.types.TrySetContentListCmd;
+
 namespace genrap.ui.compLib.dotnet.seeshell.wrappers {
     /// <summary>
     /// Wraps a list view that is fed either by an observable list-content model or by a ListAction.
