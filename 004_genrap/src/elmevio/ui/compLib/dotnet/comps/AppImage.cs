@@ -12,6 +12,10 @@ namespace elmevio.ui.compLib.dotnet.comps
     using ocean.delegates;
     using ocean.models;
 
+    using Color = System.Drawing.Color;
+    using Image = System.Drawing.Image;
+    using Size = System.Drawing.Size;
+
 
     public class AppImage
     {

@@ -18,6 +18,8 @@ namespace elmevio.ui.compLib.dotnet.comps
 
     using ocean.common;
 
+    using Color = System.Drawing.Color;
+
 	//-----------------------------------------------------------------------
 
 	public class ColorChooser : System.Windows.Forms.Control

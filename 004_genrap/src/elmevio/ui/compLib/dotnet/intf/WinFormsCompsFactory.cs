@@ -11,6 +11,7 @@ using elmevio.ui.framework.types;
 using elmevio.ui.lang;
 using ocean.common;
 using ocean.models;
+using Ruler = genrap.ui.compLib.dotnet.comps.Ruler;
 #endregion
 
 namespace elmevio.ui.compLib.dotnet.intf
