@@ -10,7 +10,7 @@ namespace genrap.ui.framework
 {
 	public class UIQueue : ProcDispatcher
 	{
-		public static UIQueue INSTANCE;
+		public static UIQueue INSTANCE = new UIQueue();
 
 		private delegate void ProcDlg();
 

@@ -48,7 +48,7 @@ namespace genrap.ui.compLib.@base
         /// </summary>
         public class ItemArray
         {
-            public static readonly ItemArray ZERO;
+            public static readonly ItemArray ZERO = new ItemArray();
             private readonly ObjectArray array;
             private ItemArray(ObjectArray array)
             {
