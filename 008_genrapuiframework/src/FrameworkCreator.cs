@@ -18,7 +18,7 @@ namespace genrap.ui.framework
 
 		public const int HEADER_HORIZONTAL_SPACE = 5;
 
-		private static readonly Model emptyModel;
+		private static readonly Model emptyModel = new ConstModel(ImmOption.createNone());
 
 		public static CompHandle createComp(CompIntf icomp)
 		{
@@ -104,6 +104,30 @@ namespace genrap.ui.framework
 		public static ImageSet createImageSet(Image[] images, Image[] images32x32, Cursor[] cursors, Hashtable iconsOrNull, Image[] appImages, IconMappings mappings)
 		{
 			return new ImageSet(images, images32x32, cursors, iconsOrNull, appImages, mappings);
+		}
+
+		/// <summary>
+		/// Wraps a .NET action as a Proc; running the proc runs the action on the calling thread.
+		/// </summary>
+		public static Proc createSimpleProc(System.Action action)
+		{
+			Err.errN(action);
+			return new SimpleProc(action);
+		}
+
+		private class SimpleProc : Proc
+		{
+			private readonly System.Action action;
+
+			public SimpleProc(System.Action action)
+			{
+				this.action = action;
+			}
+
+			public virtual void run()
+			{
+				action();
+			}
 		}
 
 		private class MyCompHandle : CompHandle
