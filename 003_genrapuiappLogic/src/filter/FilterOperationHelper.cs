@@ -23,7 +23,7 @@ namespace genrap.ui.appLogic.filter
     using FilterExprOpKind = genrap.ui.appLogic.filter.types.FilterExprOpKind;
     using FilterExprOpKindOption = genrap.ui.appLogic.filter.types.FilterExprOpKindOption;
     using TypedValue = genrap.odl.intf.types.datatypes.TypedValue;
-    using KeyMessageDictionaryMapping = genrap.ui.lang.KeyMessageDictionaryMapping;
+    using KeyMessageDictionaryMapping = genrap.lang.helpers.MessageDictLabelKeys;
     using IdBasicFilterM = genrap.ui.appLogic.filter.types.IdBasicFilterM;
     using IdExtendedFilterM = genrap.ui.appLogic.filter.types.IdExtendedFilterM;
     using Err = ocean.common.Err;

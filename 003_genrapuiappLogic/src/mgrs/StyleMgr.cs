@@ -145,7 +145,7 @@ namespace genrap.ui.appLogic.mgrs {
          public virtual void modify(genrap.ui.appLogic.mgrs.types.FontModifyCmd cmd) {
             StyleModify m = mkEmptyStyle();
             if (cmd.isBgColor()) {
-               genrap.ui.framework.types.ColorOption bg = cmd.asBgColor();
+               genrap.ui.appLogic.mgrs.types.ColorOption bg = cmd.asBgColor();
                ocean.common.Err.ensure(bg.isValue());
                m = m.setBgColor(bg.asValue());
             } else if (cmd.isBold()) {
@@ -154,7 +154,7 @@ namespace genrap.ui.appLogic.mgrs {
                java.lang.Boolean bold = genrap.ui.appLogic.helpers.BoolOptionHelper.negate(this.getFontOption().tryGetBold());
                m = m.setBold(bold);
             } else if (cmd.isColor()) {
-               genrap.ui.framework.types.ColorOption color = cmd.asColor();
+               genrap.ui.appLogic.mgrs.types.ColorOption color = cmd.asColor();
                ocean.common.Err.ensure(color.isValue());
                m = m.setColor(color.asValue());
             } else if (cmd.isDoubleStrike()) {
@@ -167,11 +167,11 @@ namespace genrap.ui.appLogic.mgrs {
                   m = m.setStrike(Strike.createNone());
                }
             } else if (cmd.isFontName()) {
-               StringOption name = cmd.asFontName();
+               FontNameOption name = cmd.asFontName();
                ocean.common.Err.ensure(name.isValue());
                m = m.setFontName(name.asValue());
             } else if (cmd.isFontSize()) {
-               LengthOption size = cmd.asFontSize();
+               FontSizeOption size = cmd.asFontSize();
                ocean.common.Err.ensure(size.isValue());
                m = m.setFontSize(size.asValue());
             } else if (cmd.isDensity()) {
