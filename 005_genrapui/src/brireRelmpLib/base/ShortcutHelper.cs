@@ -4,6 +4,8 @@ namespace genrap.ui.brireRelmpLib.@base {
     using genrap.ui.compLib.types;
     using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
 
+    using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
+
     /// <summary>
     /// Helper class allowing mapping between logical <code>Shortcut</code>
     /// and configuration one.

@@ -15,6 +15,10 @@ namespace genrap.ui.compLib.dotnet.comps
     using Image = System.Drawing.Image;
     using Size = System.Drawing.Size;
 
+    using Color = System.Drawing.Color;
+    using Image = System.Drawing.Image;
+    using Size = System.Drawing.Size;
+
 
     public class AppImage
     {

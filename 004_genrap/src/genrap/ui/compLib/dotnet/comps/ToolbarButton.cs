@@ -10,6 +10,8 @@ using ocean.common;
 using ocean.delegates;
 using Image = System.Drawing.Image;
 
+using Image = System.Drawing.Image;
+
 namespace genrap.ui.compLib.dotnet.comps
 {
 	/// <summary>

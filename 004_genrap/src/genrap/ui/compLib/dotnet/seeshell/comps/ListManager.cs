@@ -38,6 +38,23 @@ namespace genrap.ui.compLib.dotnet.seeshell.comps {
     using SpecialKey = genrap.ui.compLib.types.SpecialKey;
     using TrySetContentListCmd = genrap.ui.compLib.types.TrySetContentListCmd;
 
+    using DashStyle = System.Drawing.Drawing2D.DashStyle;
+    using ELSpecialKey = seeshell.types.ELSpecialKey;
+    using Key = seeshell.types.Key;
+    using KeyboardEvent = seeshell.types.KeyboardEvent;
+    using ListCmd = seeshell.list.intf.types.ListCmd;
+    using ListContent = seeshell.list.intf.types.ListContent;
+    using MouseEvent = seeshell.types.MouseEvent;
+    using Orientation = seeshell.types.Orientation;
+    using Point = seeshell.types.Point;
+    using RGBAColor = seeshell.types.RGBAColor;
+    using RGBColor = seeshell.types.RGBColor;
+    using SSDrawCmds = seeshell.types.SSDrawCmds;
+    using SSFont = seeshell.types.SSFont;
+    using Size = seeshell.types.Size;
+    using SpecialKey = seeshell.types.SpecialKey;
+    using TrySetContentListCmd = seeshell.list.intf.types.TrySetContentListCmd;
+
     class ListManager {
         private bool disposed = false;
         private FontMS fm;

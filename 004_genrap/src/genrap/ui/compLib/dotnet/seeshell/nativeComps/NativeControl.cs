@@ -22,6 +22,18 @@ using SSDrawCmds = seeshell.types.SSDrawCmds;
 using Size = seeshell.types.Size;
 using SpecialKey = genrap.ui.compLib.types.SpecialKey;
 
+using BlinkingCursor = seeshell.types.BlinkingCursor;
+using ELSpecialKey = seeshell.types.ELSpecialKey;
+using Key = seeshell.types.Key;
+using KeyEvent = seeshell.types.KeyEvent;
+using KeyboardEvent = seeshell.types.KeyboardEvent;
+using MouseEvent = seeshell.types.MouseEvent;
+using MouseGesture = seeshell.types.MouseGesture;
+using Rect = seeshell.types.Rect;
+using SSDrawCmds = seeshell.types.SSDrawCmds;
+using Size = seeshell.types.Size;
+using SpecialKey = seeshell.types.SpecialKey;
+
 namespace genrap.ui.compLib.dotnet.seeshell.nativeComps
 {
 	public class NativeControl
