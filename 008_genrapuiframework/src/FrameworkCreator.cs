@@ -6,7 +6,6 @@ using ocean.common;
 using ocean.models;
 using Image = System.Drawing.Image;
 
-using Image = System.Drawing.Image;
 
 namespace genrap.ui.framework
 {

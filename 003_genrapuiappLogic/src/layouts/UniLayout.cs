@@ -2,6 +2,8 @@ using genrap.ui.framework;
 using genrap.ui.framework.types;
 using zalvoza.ocean.geom;
 
+using Dim = genrap.ui.framework.types.Dim;
+using Rect = genrap.ui.framework.types.Rect;
 namespace genrap.ui.appLogic.layouts
 {
 public class UniLayout : Layout

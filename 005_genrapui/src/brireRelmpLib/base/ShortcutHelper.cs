@@ -4,7 +4,6 @@ namespace genrap.ui.brireRelmpLib.@base {
     using genrap.ui.compLib.types;
     using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
 
-    using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
 
     /// <summary>
     /// Helper class allowing mapping between logical <code>Shortcut</code>

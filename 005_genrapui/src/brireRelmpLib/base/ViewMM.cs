@@ -3,7 +3,6 @@ namespace genrap.ui.brireRelmpLib.@base {
     using genrap.ui.brireRelmpLib.types;
     using Pnt = genrap.logic.intf.types.Pnt;
 
-    using Pnt = genrap.logic.intf.types.Pnt;
 
     /// <summary>
     /// Callbacks from the report view for size, input, drag-and-drop and scrolling.

@@ -15,9 +15,6 @@ namespace genrap.ui.compLib.dotnet.comps
     using Image = System.Drawing.Image;
     using Size = System.Drawing.Size;
 
-    using Color = System.Drawing.Color;
-    using Image = System.Drawing.Image;
-    using Size = System.Drawing.Size;
 
 
     public class AppImage

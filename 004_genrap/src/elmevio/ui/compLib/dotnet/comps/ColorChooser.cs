@@ -18,7 +18,6 @@ namespace genrap.ui.compLib.dotnet.comps
     using ocean.common;
     using Color = System.Drawing.Color;
 
-    using Color = System.Drawing.Color;
 
 	//-----------------------------------------------------------------------
 

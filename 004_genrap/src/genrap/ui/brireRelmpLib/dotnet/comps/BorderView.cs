@@ -14,9 +14,7 @@ using genrap.logic.intf;
 using Dim = genrap.ui.framework.types.Dim;
 using Painter = genrap.ui.brireRelmpLib.dotnet.helpers.Painter;
 
-using Dim = genrap.ui.framework.types.Dim;
 
-using Painter = genrap.ui.brireRelmpLib.dotnet.helpers.Painter;
 
 /// <summary>
 /// Preview of the set border lines: outer, inner vertical, inner horizontal and edge lines inside a

@@ -13,7 +13,6 @@ using genrap.ui.brireRelmpLib.dotnet.helpers;
 using genrap.logic.intf;
 using Dim = genrap.ui.framework.types.Dim;
 
-using Dim = genrap.ui.framework.types.Dim;
 
 /// <summary>
 /// Preview that renders the model's DrawCmds for a fill style.

@@ -19,10 +19,7 @@ using Dim = genrap.ui.framework.types.Dim;
 using FontStyle = System.Drawing.FontStyle;
 using Painter = genrap.ui.brireRelmpLib.dotnet.helpers.Painter;
 
-using Dim = genrap.ui.framework.types.Dim;
 
-using Painter = genrap.ui.brireRelmpLib.dotnet.helpers.Painter;
-using FontStyle = System.Drawing.FontStyle;
 
 namespace genrap.ui.brireRelmpLib.dotnet.comps
 {

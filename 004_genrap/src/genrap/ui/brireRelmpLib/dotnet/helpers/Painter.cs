@@ -14,7 +14,6 @@ using genrap.ui.brireRelmpLib.types;
 using genrap.renderschema;
 using Rect = genrap.renderschema.Rect;
 
-using Rect = genrap.renderschema.Rect;
 
 namespace genrap.ui.brireRelmpLib.dotnet.helpers
 {

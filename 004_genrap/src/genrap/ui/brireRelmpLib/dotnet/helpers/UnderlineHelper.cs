@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using genrap.reportschema.@base;
 using Color = System.Drawing.Color;
 
-using Color = System.Drawing.Color;
 
 
 namespace genrap.ui.brireRelmpLib.dotnet.helpers

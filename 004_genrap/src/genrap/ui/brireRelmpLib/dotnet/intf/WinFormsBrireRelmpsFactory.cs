@@ -13,7 +13,6 @@ using genrap.ui.framework.types;
 using genrap.ui.lang;
 using Dim = genrap.ui.framework.types.Dim;
 
-using Dim = genrap.ui.framework.types.Dim;
 
 namespace genrap.ui.brireRelmpLib.dotnet.intf
 {

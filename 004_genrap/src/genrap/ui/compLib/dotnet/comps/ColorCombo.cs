@@ -13,7 +13,6 @@ using genrap.logic.intf;
 using genrap.logic.exc;
 using Size = System.Drawing.Size;
 
-using Size = System.Drawing.Size;
 
 namespace genrap.ui.compLib.dotnet.comps 
 	{

@@ -16,7 +16,6 @@ using genrap.ui.framework;
 using Menu = genrap.ui.compLib.@base.Menu;
 using ContextMenu = System.Windows.Forms.ContextMenu;
 
-using ContextMenu = System.Windows.Forms.ContextMenu;
 
 namespace genrap.ui.compLib.dotnet.comps {
 

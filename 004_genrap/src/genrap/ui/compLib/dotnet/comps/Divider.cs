@@ -13,9 +13,7 @@ namespace genrap.ui.compLib.dotnet.comps
 	using Color = System.Drawing.Color;
 	using Panel = System.Windows.Forms.Panel;
 	
-	using Panel = System.Windows.Forms.Panel;
 
-	using Color = System.Drawing.Color;
 
 	public class Divider : Panel
 	{

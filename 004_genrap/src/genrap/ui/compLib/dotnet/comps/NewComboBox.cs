@@ -12,7 +12,6 @@ using genrap.ui.compLib.types;
 using Menu = genrap.ui.compLib.@base.Menu;
 using ContextMenu = System.Windows.Forms.ContextMenu;
 
-using ContextMenu = System.Windows.Forms.ContextMenu;
 
 namespace genrap.ui.compLib.dotnet.comps
 {

@@ -18,8 +18,6 @@ namespace genrap.ui.compLib.dotnet.comps {
     using Color = System.Drawing.Color;
     using Size = System.Drawing.Size;
 
-    using Color = System.Drawing.Color;
-    using Size = System.Drawing.Size;
 
     /// <summary>
     /// Paints a ruler along one edge with the page area in white, the margins in gray, numbers

@@ -11,7 +11,6 @@ namespace genrap.ui.compLib.dotnet.comps {
     using System.Runtime.InteropServices;
     using Panel = System.Windows.Forms.Panel;
 
-    using Panel = System.Windows.Forms.Panel;
 
     /// <summary>
     /// Auto-scrolling panel that sizes its single view to at least the visible area and, when

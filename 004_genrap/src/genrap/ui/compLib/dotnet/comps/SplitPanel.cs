@@ -11,7 +11,6 @@ using System;
 using ocean.models;
 using Panel = System.Windows.Forms.Panel;
 
-using Panel = System.Windows.Forms.Panel;
 
 namespace genrap.ui.compLib.dotnet.comps {
 

@@ -8,7 +8,6 @@ using ocean.models;
 using ocean.common;
 using Image = System.Drawing.Image;
 
-using Image = System.Drawing.Image;
 
 namespace genrap.ui.compLib.dotnet.comps
 {

@@ -10,7 +10,6 @@ using ocean.common;
 using ocean.delegates;
 using Image = System.Drawing.Image;
 
-using Image = System.Drawing.Image;
 
 namespace genrap.ui.compLib.dotnet.comps
 {

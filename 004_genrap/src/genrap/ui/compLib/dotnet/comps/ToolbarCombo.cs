@@ -17,9 +17,7 @@ using Menu = genrap.ui.compLib.@base.Menu;
 using ContextMenu = System.Windows.Forms.ContextMenu;
 using Image = System.Drawing.Image;
 
-using ContextMenu = System.Windows.Forms.ContextMenu;
 
-using Image = System.Drawing.Image;
 
 namespace genrap.ui.compLib.dotnet.comps
 {

@@ -17,9 +17,7 @@ using TreeView = genrap.ui.compLib.types.TreeView;
 using ContextMenu = System.Windows.Forms.ContextMenu;
 using Point = System.Drawing.Point;
 
-using Point = System.Drawing.Point;
 
-using ContextMenu = System.Windows.Forms.ContextMenu;
 
 namespace genrap.ui.compLib.dotnet.comps {
 	/// <summary>

@@ -7,8 +7,6 @@ using genrap.ui.compLib.types;
 using Color = System.Drawing.Color;
 using Point = System.Drawing.Point;
 
-using Color = System.Drawing.Color;
-using Point = System.Drawing.Point;
 
 namespace genrap.ui.compLib.dotnet.helpers
 {

@@ -9,7 +9,6 @@ using seeshell.types;
 using Point = System.Drawing.Point;
 using Color = System.Drawing.Color;
 
-using Color = System.Drawing.Color;
 
 namespace genrap.ui.compLib.dotnet.seeshell.helpers
 {

@@ -11,7 +11,6 @@ namespace genrap.ui.compLib.dotnet.seeshell.helpers
     using seeshell = global::seeshell;
     using Color = System.Drawing.Color;
 
-    using Color = System.Drawing.Color;
 
     /// <summary>
     /// Converts between the UI library's types and the rendering layer's types for trees, lists,

@@ -19,8 +19,6 @@ using seeshell.list.intf;
 using ContextMenu = System.Windows.Forms.ContextMenu;
 using TrySetContentListCmd = genrap.ui.compLib.types.TrySetContentListCmd;
 
-using ContextMenu = System.Windows.Forms.ContextMenu;
-using TrySetContentListCmd = genrap.ui.compLib.types.TrySetContentListCmd;
 
 namespace genrap.ui.compLib.dotnet.seeshell.wrappers {
     /// <summary>
