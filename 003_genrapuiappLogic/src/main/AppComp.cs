@@ -318,7 +318,7 @@ namespace genrap.ui.appLogic.main
             disposer.add(new CachedModel(new FilterModel(docM, new TitleFilter(dictionary)), Comparators.getEqualsComparator()).addListener(new TitleProc(this, docM, titleSetter)));
             new TitleProc(this, docM, titleSetter).run();
 
-            disposer.add(new DisposableProc(new DisposeProc(exitMgr, viewStatusUpdater, expressionUpdater, renderingUpdater, dataUpdater, fileOperations, htmlOperations, rtfOperations, pdfOperations, psOperations, docMgr, oddlParamsMgr, oddlToolbarMgr, exprMgr, reportRepositoryMgrOrNull, repositoryMgr, linksMgr, ecFactory, appToolbar, scrollQueue, printQueue, downloadQueue, errorHandler)));
+            disposer.add(new DisposableProc(new DisposeProc(exitMgr, viewStatusUpdater, expressionUpdater, renderingUpdater, dataUpdater, fileOperations, htmlOperations, rtfOperations, pdfOperations, psOperations, xlsOperations, mdManager, docMgr, oddlParamsMgr, oddlToolbarMgr, exprMgr, reportRepositoryMgrOrNull, repositoryMgr, linksMgr, ecFactory, appToolbar, scrollQueue, printQueue, downloadQueue, errorHandler)));
         }
 
         private AppView view;
@@ -866,6 +866,8 @@ namespace genrap.ui.appLogic.main
                     else if (o is RTFOperations) ((RTFOperations)o).dispose();
                     else if (o is PDFOperations) ((PDFOperations)o).dispose();
                     else if (o is PSOperations) ((PSOperations)o).dispose();
+                    else if (o is XlsOperations) ((XlsOperations)o).dispose();
+                    else if (o is MetaDataManager) ((MetaDataManager)o).dispose();
                     else if (o is OddlParamsMgr) ((OddlParamsMgr)o).dispose();
                     else if (o is OddlToolbarMgr) ((OddlToolbarMgr)o).dispose();
                     else if (o is ExpressionMgr) ((ExpressionMgr)o).dispose();
