@@ -9,9 +9,7 @@ using System.Globalization;
 using ocean;
 using ocean.models;
 using ocean.delegates;
-using Oceanconnector;
-using ZennoRio.program;
-using Dalnerix.Genrap.Engine;
+using genrap.engine;
 
 namespace ZennoRio
 {

@@ -1,6 +1,5 @@
 using genrap.logic.intf.appliers;
 using genrap.lang.helpers;
-using genrap.ui.appLogic.ctrls.button;
 using genrap.ui.appLogic.ctrls.exprcreator;
 using genrap.ui.appLogic.ctrls.exprcreator.types;
 using genrap.ui.appLogic.dialog;
@@ -22,6 +21,8 @@ using genrap.reportschema.document;
 using genrap.reportschema.@base;
 using ocean.common;
 using ocean.models;
+using ListItem = genrap.ui.compLib.types.ListItem;
+using ValidationResult = genrap.ui.appLogic.dialog.ValidationResult;
 
 
 namespace genrap.ui.appLogic.mgrs {

@@ -2,14 +2,10 @@
 namespace genrap.ui.appLogic.mgrs {
 
 	using genrap.logic.intf;
-	using genrap.logic.intf.appliers.ConfigCmd;
+	using static genrap.logic.intf.appliers.ConfigCmd;
 	using genrap.odl.intf.types.query;
 	using genrap.reportschema;
 	using genrap.reportschema.document;
-	using genrap.reportschema.document.rs;
-	using genrap.reportschema.figure.rs;
-	using genrap.reportschema.@object;
-	using genrap.reportschema.@object.rs;
 	using genrap.ui.appLogic.ctrls.exprcreator;
 	using genrap.ui.appLogic.dialog;
 	using genrap.ui.appLogic.dialog.types;
@@ -29,6 +25,7 @@ namespace genrap.ui.appLogic.mgrs {
 	using com.ms.vjsharp;
 	using System;
 	using Action = genrap.ui.compLib.@base.Action;
+	using ListItem = genrap.ui.compLib.types.ListItem;
 	
 	public class ChartCondSelDialog {
 	

@@ -12,6 +12,8 @@ using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.compLib.types;
 using ocean.common;
 using ocean.models;
+using FSPath = genrap.logic.intf.appliers.FSPath;
+using ServerState = genrap.logic.intf.appliers.ServerState;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {
@@ -86,20 +88,6 @@ namespace genrap.ui.appLogic.mgrs.operations
 			}
 			private FileOperations owner;
 			public SaveAsUfn2006Proc(FileOperations a) { owner = a; }
-		}
-		public class OpenGrsProc : Proc
-		{
-			public virtual void  run()
-			{
-				owner.doOpenGrs(path);
-			}
-			private FileOperations owner;
-			public readonly FSPath path;
-			public OpenGrsProc(FileOperations a, FSPath b)
-			{
-				owner = a;
-				path = b;
-			}
 		}
 		public class OpenUfnProc : Proc
 		{

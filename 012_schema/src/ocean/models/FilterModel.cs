@@ -1,11 +1,9 @@
 using System;
 using System.Resources;
 using java.lang;
-using Object = java.lang.Object;
+using Object = object;
 using ocean.models;
 using ocean.common;
-using ocean.visual;
-using ocean.visual.buttons;
 namespace ocean.models
 {
 	/// <summary>

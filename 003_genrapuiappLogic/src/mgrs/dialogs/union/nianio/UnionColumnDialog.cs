@@ -12,11 +12,11 @@ using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.compLib.@base;
 using genrap.ui.compLib.types;
 using genrap.ui.framework;
-using genrap.ui.framework.events;
 using genrap.ui.framework.types;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
+using ListItem = genrap.ui.compLib.types.ListItem;
 namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 {
 	/// <summary>

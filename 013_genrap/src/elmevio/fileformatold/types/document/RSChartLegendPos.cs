@@ -4,11 +4,10 @@ using schema.runtime.err;
 using schema.runtime.types;
 using schema.runtime.datatypes;
 using schema.runtime.accessors;
-using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 
-namespace elmevio.fileformatold.types.document {
+namespace genrap.fileformatold.types.document {
     /// <summary>
     /// Two-valued enumeration. Instances are shared singletons per variant, but equality compares
     /// the variant number rather than relying on reference identity.

@@ -10,10 +10,10 @@ using schema.runtime.err;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;
 using schema.runtime.types;
-using schema.runtime.types.orightml;
 using com.ms.vjsharp;
 using schema.runtime.@internal;
 using java.lang;
+using SQLCommands = genrap.odl.intf.types.server.SQLCommands;
 namespace genrap.ui.appLogic.mgrs.types
 {
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]

@@ -9,12 +9,13 @@ using genrap.ui.framework.types;
 using ocean.delegates;
 using ocean.models;
 using genrap.ui.compLib.dotnet.helpers;
-using genrap.ui.framework.enums;
 using ocean.common;
 using schema.runtime.datatypes;
 using Image = genrap.ui.framework.types.Image;
 using Menu = genrap.ui.compLib.@base.Menu;
 using TreeView = genrap.ui.compLib.types.TreeView;
+using ContextMenu = System.Windows.Forms.ContextMenu;
+using Point = System.Drawing.Point;
 
 namespace genrap.ui.compLib.dotnet.comps {
 	/// <summary>
