@@ -137,19 +137,19 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(AdvancedAction action)
     {
       if (action.isExpand())
-        return new _FilterExpand();
+        return new jt();
       else if (action.isReplaceWithAvg())
-        return new _FilterReplaceWithAvg();
+        return new ju();
       else if (action.isReplaceWithCount())
-        return new _FilterReplaceWithCount();
+        return new jv();
       else if (action.isReplaceWithExists())
-        return new _FilterReplaceWithExists();
+        return new jw();
       else if (action.isReplaceWithMax())
-        return new _FilterReplaceWithMax();
+        return new jx();
       else if (action.isReplaceWithMin())
-        return new _FilterReplaceWithMin();
+        return new jy();
       else if (action.isReplaceWithSum())
-        return new _FilterReplaceWithSum();
+        return new jz();
       else
         throw Err.errM(action);
     }
@@ -175,19 +175,19 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(AnalysisAction action)
     {
       if (action.isBenfordOne())
-        return new _FilterBenfordOne();
+        return new ka();
       else if (action.isBenfordThree())
-        return new _FilterBenfordThree();
+        return new kb();
       else if (action.isBenfordTwo())
-        return new _FilterBenfordTwo();
+        return new kc();
       else if (action.isDetectGap())
-        return new _FilterDetectGap();
+        return new kd();
       else if (action.isDuplicateDetection())
-        return new _FilterDuplicateDetection();
+        return new ke();
       else if (action.isStratification())
-        return new _FilterStratification();
+        return new kf();
       else if (action.isStratificationDate())
-        return new _FilterStratificationDate();
+        return new kg();
       else
         throw Err.errM(action);
     }
@@ -208,7 +208,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(BackgroundStyleAction action)
     {
       if (action.isShowBackgroundStyleDialog())
-        return new _FilterShowBackgroundStyle();
+        return new kh();
       else
         throw Err.errM(action);
     }
@@ -220,11 +220,11 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(BarcodeAction action)
     {
       if (action.isBarcodeIntoExpression())
-        return new _FilterBarcodeIntoExpression();
+        return new ki();
       else if (action.isCreate())
         return getLogicEnabledFilter();
       else if (action.isEdit())
-        return new _FilterBarcodeEdit();
+        return new kj();
       else
         throw Err.errM(action);
     }
@@ -232,27 +232,27 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(BordersAction action)
     {
       if (action.isAllBorders())
-        return new _FilterAllBorders();
+        return new kk();
       else if (action.isBottomBorders())
-        return new _FilterBottomBorders();
+        return new kl();
       else if (action.isHorizBorders())
-        return new _FilterHorizBorders();
+        return new km();
       else if (action.isInnerBorders())
-        return new _FilterInnerBorders();
+        return new kn();
       else if (action.isLeftBorders())
-        return new _FilterLeftBorders();
+        return new ko();
       else if (action.isNoneBorders())
-        return new _FilterNoneBorders();
+        return new kp();
       else if (action.isOuterBorders())
-        return new _FilterOuterBorders();
+        return new kq();
       else if (action.isRightBorders())
-        return new _FilterRightBorders();
+        return new kr();
       else if (action.isShowBordersDialog())
-        return new _FilterShowBorders();
+        return new ks();
       else if (action.isTopBorders())
-        return new _FilterTopBorders();
+        return new kt();
       else if (action.isVertBorders())
-        return new _FilterVertBorders();
+        return new ku();
       else
         throw Err.errM(action);
     }
@@ -260,23 +260,23 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(CellAlignmentAction action)
     {
       if (action.isAlignBottomCenter())
-        return new _FilterAlignBottomCenter();
+        return new kv();
       else if (action.isAlignBottomLeft())
-        return new _FilterAlignBottomLeft();
+        return new kw();
       else if (action.isAlignBottomRight())
-        return new _FilterAlignBottomRight();
+        return new kx();
       else if (action.isAlignMiddleCenter())
-        return new _FilterAlignMiddleCenter();
+        return new ky();
       else if (action.isAlignMiddleLeft())
-        return new _FilterAlignMiddleLeft();
+        return new kz();
       else if (action.isAlignMiddleRight())
-        return new _FilterAlignMiddleRight();
+        return new la();
       else if (action.isAlignTopCenter())
-        return new _FilterAlignTopCenter();
+        return new lb();
       else if (action.isAlignTopLeft())
-        return new _FilterAlignTopLeft();
+        return new lc();
       else if (action.isAlignTopRight())
-        return new _FilterAlignTopRight();
+        return new ld();
       else
         throw Err.errM(action);
     }
@@ -289,91 +289,91 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(ChartAction action)
     {
       if (action.isBarType())
-        return new _FilterBarType();
+        return new le();
       else if (action.isChartIntoGrid())
-        return new _FilterChartIntoGrid();
+        return new lf();
       else if (action.isCreate())
         return getLogicEnabledFilter();
       else if (action.isDeleteBackground())
-        return new _FilterDeleteBackground();
+        return new lg();
       else if (action.isDeleteChartElem())
         return getLogicEnabledFilter();
       else if (action.isDeleteDataArea())
-        return new _FilterDeleteDataArea();
+        return new lh();
       else if (action.isDeleteHGrid())
-        return new _FilterDeleteHGrid();
+        return new li();
       else if (action.isDeleteHGridWall())
-        return new _FilterDeleteHGridWall();
+        return new lj();
       else if (action.isDeleteLegend())
-        return new _FilterDeleteLegend();
+        return new lk();
       else if (action.isDeleteTitle())
-        return new _FilterDeleteTitle();
+        return new ll();
       else if (action.isDeleteVGrid())
-        return new _FilterDeleteVGrid();
+        return new lm();
       else if (action.isDeleteVGridWall())
-        return new _FilterDeleteVGridWall();
+        return new ln();
       else if (action.isDeleteXAxis())
-        return new _FilterDeleteXAxis();
+        return new lo();
       else if (action.isDeleteXLabel())
-        return new _FilterDeleteXLabel();
+        return new lp();
       else if (action.isDeleteYAxis())
-        return new _FilterDeleteYAxis();
+        return new lq();
       else if (action.isDeleteYLabel())
-        return new _FilterDeleteYLabel();
+        return new lr();
       else if (action.isEditBackground())
         return new _FilterEditBackground();
       else if (action.isEditCondSel())
         return getLogicEnabledFilter();
       else if (action.isEditData())
-        return new _FilterEditData();
+        return new lt();
       else if (action.isEditDataArea())
-        return new _FilterEditDataArea();
+        return new lu();
       else if (action.isEditFormatting())
-        return new _FilterEditFormatting();
+        return new lv();
       else if (action.isEditHGrid())
-        return new _FilterEditHGrid();
+        return new lx();
       else if (action.isEditHGridWall())
-        return new _FilterEditHGridWall();
+        return new ly();
       else if (action.isEditLegend())
-        return new _FilterEditLegend();
+        return new lz();
       else if (action.isEditSeries())
-        return new _FilterEditSeries();
+        return new ma();
       else if (action.isEditTitle())
-        return new _FilterEditTitle();
+        return new mb();
       else if (action.isEditType())
-        return new _FilterEditType();
+        return new mc();
       else if (action.isEditVGrid())
-        return new _FilterEditVGrid();
+        return new md();
       else if (action.isEditVGridWall())
-        return new _FilterEditVGridWall();
+        return new me();
       else if (action.isEditXAxis())
-        return new _FilterEditXAxis();
+        return new mf();
       else if (action.isEditXAxisContext())
-        return new _FilterEditXAxisContext();
+        return new mg();
       else if (action.isEditXLabel())
-        return new _FilterEditXLabel();
+        return new mh();
       else if (action.isEditXLabelValues())
         return getLogicEnabledFilter();
       else if (action.isEditYAxis())
-        return new _FilterEditYAxis();
+        return new mi();
       else if (action.isEditYAxisContext())
-        return new _FilterEditYAxisContext();
+        return new mj();
       else if (action.isEditYLabel())
-        return new _FilterEditYLabel();
+        return new ml();
       else if (action.isEditYLabelValues())
         return getLogicEnabledFilter();
       else if (action.isGridIntoChart())
-        return new _FilterGridIntoChart();
+        return new mn();
       else if (action.isInsert())
         return getLogicEnabledFilter();
       else if (action.isLineType())
-        return new _FilterLineType();
+        return new mo();
       else if (action.isPieType())
-        return new _FilterPieType();
+        return new mp();
       else if (action.isStackedBarType())
-        return new _FilterStackedBarType();
+        return new mq();
       else if (action.isToogle3d())
-        return new _FilterToogle3d();
+        return new mr();
       else
         throw Err.errM(action);
     }
@@ -381,7 +381,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(ColumnAction action)
     {
       if (action.isChangeWidth())
-        return new _FilterChangeWidth();
+        return new mt();
       else
         throw Err.errM(action);
     }
@@ -393,23 +393,23 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(CondSelAction action)
     {
       if (action.isAdd())
-        return new _FilterCondSelAdd();
+        return new mu();
       else if (action.isCopy())
-        return new _FilterCondSelCopy();
+        return new mv();
       else if (action.isDelete())
-        return new _FilterCondSelDelete();
+        return new mw();
       else if (action.isGotoCondSel())
-        return new _FilterGotoCondSel();
+        return new mx();
       else if (action.isMoveDown())
-        return new _FilterMoveDown();
+        return new my();
       else if (action.isMoveUp())
-        return new _FilterMoveUp();
+        return new mz();
       else if (action.isPaste())
-        return new _FilterCondSelPaste();
+        return new na();
       else if (action.isShowCondition())
         return getLogicEnabledFilter();
       else if (action.isShowDialog())
-        return new _FilterCondSelShowDialog();
+        return new nb();
       else
         throw Err.errM(action);
     }
@@ -437,7 +437,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(DataLimitAction action)
     {
       if (action.isShowDataLimitDialog())
-        return new _FilterShowDataLimit();
+        return new nc();
       else
         throw Err.errM(action);
     }
@@ -451,9 +451,9 @@ namespace genrap.ui.appLogic.main
       // always enabled. The generate, print and save commands use the shared logic-enabled filter.
       // The remaining commands get a filter of their own.
       if (action.isAssociateWithUfn())
-        return new _FilterAssociateWithUfn();
+        return new nd();
       else if (action.isCloseGrs())
-        return new _FilterCloseGrs();
+        return new ne();
       else if (action.isExit())
         return FILTER_CONST_TRUE;
       else if (action.isGenerateGrsVer2006())
@@ -493,13 +493,13 @@ namespace genrap.ui.appLogic.main
           return FILTER_CONST_FALSE;
       }
       else if (action.isGoOffline())
-        return new _FilterGoOffline();
+        return new nf();
       else if (action.isImportHtml())
         return FILTER_CONST_TRUE;
       else if (action.isImportRtf())
         return FILTER_CONST_TRUE;
       else if (action.isMetaDataRetrieve())
-        return new _FilterMetaDataRetrieve();
+        return new ng();
       else if (action.isNewGrs())
         return FILTER_CONST_TRUE;
       else if (action.isNewUfn())
@@ -509,7 +509,7 @@ namespace genrap.ui.appLogic.main
       else if (action.isOpenUfn())
         return FILTER_CONST_TRUE;
       else if (action.isRedo())
-        return new _FilterRedo();
+        return new nh();
       else if (action.isReloadGrs())
         return FILTER_CONST_TRUE;
       else if (action.isSaveGrs())
@@ -531,17 +531,17 @@ namespace genrap.ui.appLogic.main
       else if (action.isSavePasswdInUnf())
         return FILTER_CONST_TRUE;
       else if (action.isSaveUfn())
-        return new _FilterSaveUfn();
+        return new ni();
       else if (action.isSaveUfnAs())
         return FILTER_CONST_TRUE;
       else if (action.isSelectDataSource())
-        return new _FilterSelectDataSource();
+        return new nj();
       else if (action.isShowPrintDialog())
         return getLogicEnabledFilter();
       else if (action.isShowPrintPreviewDialog())
         return getLogicEnabledFilter();
       else if (action.isUndo())
-        return new _FilterUndo();
+        return new nk();
       else if (action.isXlsPreview())
       {
         // Excel preview uses the renderer's open availability, not its generate availability. Like
@@ -565,7 +565,7 @@ namespace genrap.ui.appLogic.main
       else if (action.isCreateExpression())
         return getLogicEnabledFilter();
       else if (action.isShowExprFormatDialog())
-        return new _FilterShowExprFormat();
+        return new nl();
       else if (action.isCancelExpression())
         return getLogicEnabledFilter();
       else
@@ -575,11 +575,11 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(ExternalLinkAction action)
     {
       if (action.isAdd())
-        return new _FilterExternalLinkAdd();
+        return new nm();
       else if (action.isDelete())
-        return new _FilterExternalLinkDelete();
+        return new nn();
       else if (action.isEdit())
-        return new _FilterExternalLinkEdit();
+        return new no();
       else
         throw Err.errM(action);
     }
@@ -599,21 +599,21 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(GroupByAction action)
     {
       if (action.isAddItemByEntity())
-        return new _FilterAddItemByEntity();
+        return new np();
       else if (action.isAddItemByExpr())
-        return new _FilterAddItemByExpr();
+        return new nq();
       else if (action.isAddMultipleItems())
-        return new _FilterAddMultipleItems();
+        return new nr();
       else if (action.isGroupByEntity())
-        return new _FilterGroupByEntity();
+        return new ns();
       else if (action.isGroupByExpr())
-        return new _FilterGroupByExpr();
+        return new nt();
       else if (action.isRemoveItem())
-        return new _FilterRemoveItem();
+        return new nu();
       else if (action.isShowDialog())
-        return new _FilterGroupByShowDialog();
+        return new CanShowGroupByDialogFilter();
       else if (action.isUngroup())
-        return new _FilterUngroup();
+        return new CanUngroupFilter();
       else
         throw Err.errM(action);
     }
@@ -621,7 +621,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(ImageAction action)
     {
       if (action.isShowImageSizeDialog())
-        return new _FilterShowImageSize();
+        return new IsImageFilter();
       else
         throw Err.errM(action);
     }
@@ -629,19 +629,19 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(IterManipAction action)
     {
       if (action.isAvoidBreakingGridRows())
-        return new _FilterAvoidBreakingGridRows();
+        return new IsGridBooleanFilter();
       else if (action.isInsertRowNumber())
-        return new _FilterInsertRowNumber();
+        return new IsGridFilter();
       else if (action.isShowFilterDialog())
-        return new _FilterShowFilter();
+        return new CanFilterFilter();
       else if (action.isShowFilterForExpressionDialog())
-        return new _FilterShowFilterForExpression();
+        return new CanExprFilterFilter();
       else if (action.isShowHeaderFooterDialog())
-        return new _FilterShowHeaderFooter();
+        return new IsGridFilter2();
       else if (action.isShowSortDialog())
-        return new _FilterShowSort();
+        return new CanSortFilter();
       else if (action.isShowDetailsRow())
-        return new _FilterShowDetailsRow();
+        return new CanShowDetailsRowFilter();
       else
         throw Err.errM(action);
     }
@@ -654,25 +654,25 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(LogicAction action)
     {
       if (action.isAddAvg())
-        return new _FilterAddAvg();
+        return new CanAddAgrFuncMathFilter();
       else if (action.isAddCount())
-        return new _FilterAddCount();
+        return new CanAddAgrFuncGeneralFilter();
       else if (action.isAddExists())
-        return new _FilterAddExists();
+        return new CanAddAgrFuncGeneralFilter2();
       else if (action.isAddFolioSum())
-        return new _FilterAddFolioSum();
+        return new CanAddAgrFuncMathFilter2();
       else if (action.isAddMax())
-        return new _FilterAddMax();
+        return new CanAddAgrFuncMathFilter3();
       else if (action.isAddMin())
-        return new _FilterAddMin();
+        return new CanAddAgrFuncMathFilter4();
       else if (action.isAddSum())
-        return new _FilterAddSum();
+        return new CanAddAgrFuncMathFilter5();
       else if (action.isCopy())
-        return new _FilterLogicCopy();
+        return new CanCopyFilter();
       else if (action.isCopyAsRtf())
-        return new _FilterCopyAsRtf();
+        return new CanCopyFilter2();
       else if (action.isCut())
-        return new _FilterCut();
+        return new CanCutFilter();
       else if (action.isEditHeaderFooter())
         return getLogicEnabledFilter();
       else if (action.isExpand())
@@ -680,9 +680,9 @@ namespace genrap.ui.appLogic.main
       else if (action.isExpandInner())
         return getLogicEnabledFilter();
       else if (action.isInsertColAfter())
-        return new _FilterInsertColAfter();
+        return new CanInsertColFilter();
       else if (action.isInsertColBefore())
-        return new _FilterInsertColBefore();
+        return new CanInsertColFilter2();
       else if (action.isInsertDate())
         return getLogicEnabledFilter();
       else if (action.isInsertImage())
@@ -690,15 +690,15 @@ namespace genrap.ui.appLogic.main
       else if (action.isInsertPageNumber())
         return getLogicEnabledFilter();
       else if (action.isInsertRowAbove())
-        return new _FilterInsertRowAbove();
+        return new CanInsertRowFilter();
       else if (action.isInsertRowUnder())
-        return new _FilterInsertRowUnder();
+        return new CanInsertRowFilter2();
       else if (action.isPaste())
-        return new _FilterLogicPaste();
+        return new CanPasteFilter();
       else if (action.isPasteFromClip())
-        return new _FilterPasteFromClip();
+        return new CanPasteFilter2();
       else if (action.isPasteSpecial())
-        return new _FilterPasteSpecial();
+        return new CanPasteFilter3();
       else if (action.isSelectAll())
         return getLogicEnabledFilter();
       else if (action.isShowAllVars())
@@ -714,9 +714,9 @@ namespace genrap.ui.appLogic.main
       else if (action.isShowTableLines())
         return getLogicEnabledFilter();
       else if (action.isSplitCell())
-        return new _FilterSplitCell();
+        return new CanSplitFilter();
       else if (action.isMergeCells())
-        return new _FilterMergeCells();
+        return new pa();
       else
         throw Err.errM(action);
     }
@@ -724,7 +724,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(MarginAction action)
     {
       if (action.isChangeCellMargins())
-        return new _FilterChangeCellMargins();
+        return new pd();
       else
         throw Err.errM(action);
     }
@@ -732,7 +732,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(MetadataEditorAction action)
     {
       if (action.isShowEditor())
-        return new _FilterShowEditor();
+        return new pe();
       else
         throw Err.errM(action);
     }
@@ -744,17 +744,17 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(OddlParamsAction action)
     {
       if (action.isFirstParam())
-        return new _FilterFirstParam();
+        return new pf();
       else if (action.isLastParam())
-        return new _FilterLastParam();
+        return new pg();
       else if (action.isNextParam())
-        return new _FilterNextParam();
+        return new ph();
       else if (action.isPrevParam())
-        return new _FilterPrevParam();
+        return new pj();
       else if (action.isPromptAll())
-        return new _FilterPromptAll();
+        return new pk();
       else if (action.isRefreshData())
-        return new _FilterRefreshData();
+        return new pl();
       else
         throw Err.errM(action);
     }
@@ -771,6 +771,18 @@ namespace genrap.ui.appLogic.main
     }
 
     #endregion // ActionTypes
+
+    /// <summary>
+    /// Editing the chart background needs a chart whose background is shown, as for deleting
+    /// it (lg); the other chart element editors follow the same rule.
+    /// </summary>
+    public class _FilterEditBackground : Filter
+    {
+      public virtual object filter(object o)
+      {
+        return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((genrap.logic.intf.appliers.AppActionsEnabled)o).getLogic().getIsChartBackgroundVisible());
+      }
+    }
   }
 
 }
