@@ -1,4 +1,5 @@
 namespace genrap.ui.appLogic.dialog {
+    using com.ms.vjsharp.cor;
     using genrap.ui.framework;
     using ocean.common;
     using ocean.models;

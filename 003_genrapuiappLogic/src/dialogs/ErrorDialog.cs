@@ -1,4 +1,5 @@
 namespace genrap.ui.appLogic.dialogs {
+    using com.ms.vjsharp.cor;
     using ocean.models;
     
     

@@ -1,4 +1,5 @@
 namespace genrap.ui.appLogic.dialogs {
+    using com.ms.vjsharp.cor;
     using genrap.odl.intf.types.erschema;
     using genrap.odl.intf.types.expr;
     using genrap.odl.intf.types.query;

@@ -1,4 +1,5 @@
 namespace genrap.ui.appLogic.images {
+    using com.ms.vjsharp.cor;
     using genrap.reportschema.@base;
     using schema.runtime.datatypes;
     

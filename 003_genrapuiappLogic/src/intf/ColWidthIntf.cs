@@ -1,4 +1,5 @@
 namespace genrap.ui.appLogic.intf {
+    using com.ms.vjsharp.cor;
     using genrap.reportschema.@base;
     using genrap.reportschema.document;
     

@@ -1,4 +1,5 @@
 namespace genrap.ui.appLogic.intf {
+    using com.ms.vjsharp.cor;
     using genrap.ui.appLogic.intf.types;
     using ocean.common;
     using System;

@@ -1,4 +1,5 @@
 namespace genrap.ui.appLogic.cont_scroller.intf {
+    using com.ms.vjsharp.cor;
     
     
     [JavaInterface()]

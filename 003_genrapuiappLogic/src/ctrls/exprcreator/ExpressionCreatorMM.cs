@@ -1,4 +1,5 @@
 namespace genrap.ui.appLogic.ctrls.exprcreator {
+    using com.ms.vjsharp.cor;
     
     
     [JavaInterface()]
