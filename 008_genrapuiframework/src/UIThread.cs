@@ -72,7 +72,6 @@ namespace genrap.ui.framework
 			object result;        
 			WrapperDlg wdlg = new WrapperDlg( new UIThread.Invoker(dlg, args).invoke );
 			result = UIThread.INSTANCE.post(wdlg, new Object[] { });		
-			// Invoker.NULL is never assigned in this file; a null result here makes Equals throw.
 			return !result.Equals(UIThread.Invoker.NULL) ? result : null;
 		}
 
