@@ -40,7 +40,7 @@ namespace ocean.common
 			}
 		}
 		
-		private static readonly Monitor listnersLock;
+		private static readonly Monitor listnersLock = new Monitor();
 		private static int listnersCount;
 		private ListObjectArray list;
 		private readonly Monitor @lock = new Monitor();
