@@ -689,7 +689,7 @@ namespace ZennoRio.ds
       /// </summary>
       public virtual UntypedConstr asUntyped()
       {
-        UntypedConstr local = (UntypedConstr) new Client.Constr.UntypedStructConstr(this);
+        UntypedConstr local = new UntypedConstr(new Client.Constr.UntypedStructConstr(this));
         return local;
       }
 
@@ -810,7 +810,7 @@ namespace ZennoRio.ds
         /// the previous field, then opens the next one and advances the counter. Requesting an
         /// eleventh field throws.
         /// </summary>
-        public override UntypedConstr nextFieldConstr()
+        public virtual UntypedConstr nextFieldConstr()
         {
           this.disposePrevious();
           int num = this.owner.next++;
@@ -819,43 +819,43 @@ namespace ZennoRio.ds
           {
             case 0:
               this.owner.idConstrOrNull = SimpleConstr.create();
-              local = (UntypedConstr) this.owner.idConstrOrNull;
+              local = new UntypedConstr(this.owner.idConstrOrNull);
               break;
             case 1:
               this.owner.firstnameConstrOrNull = SimpleConstr.create();
-              local = (UntypedConstr) this.owner.firstnameConstrOrNull;
+              local = new UntypedConstr(this.owner.firstnameConstrOrNull);
               break;
             case 2:
               this.owner.surnameConstrOrNull = SimpleConstr.create();
-              local = (UntypedConstr) this.owner.surnameConstrOrNull;
+              local = new UntypedConstr(this.owner.surnameConstrOrNull);
               break;
             case 3:
               this.owner.nameConstrOrNull = SimpleConstr.create();
-              local = (UntypedConstr) this.owner.nameConstrOrNull;
+              local = new UntypedConstr(this.owner.nameConstrOrNull);
               break;
             case 4:
               this.owner.streetConstrOrNull = SimpleConstr.create();
-              local = (UntypedConstr) this.owner.streetConstrOrNull;
+              local = new UntypedConstr(this.owner.streetConstrOrNull);
               break;
             case 5:
               this.owner.buildingNrConstrOrNull = SimpleConstr.create();
-              local = (UntypedConstr) this.owner.buildingNrConstrOrNull;
+              local = new UntypedConstr(this.owner.buildingNrConstrOrNull);
               break;
             case 6:
               this.owner.officeNrConstrOrNull = SimpleConstr.create();
-              local = (UntypedConstr) this.owner.officeNrConstrOrNull;
+              local = new UntypedConstr(this.owner.officeNrConstrOrNull);
               break;
             case 7:
               this.owner.cityConstrOrNull = SimpleConstr.create();
-              local = (UntypedConstr) this.owner.cityConstrOrNull;
+              local = new UntypedConstr(this.owner.cityConstrOrNull);
               break;
             case 8:
               this.owner.zipCodeConstrOrNull = SimpleConstr.create();
-              local = (UntypedConstr) this.owner.zipCodeConstrOrNull;
+              local = new UntypedConstr(this.owner.zipCodeConstrOrNull);
               break;
             case 9:
               this.owner.tinConstrOrNull = SimpleConstr.create();
-              local = (UntypedConstr) this.owner.tinConstrOrNull;
+              local = new UntypedConstr(this.owner.tinConstrOrNull);
               break;
             default:
               throw SchemaException.err();
@@ -868,7 +868,7 @@ namespace ZennoRio.ds
         /// counter has already advanced at that point, so the builder should not be reused after
         /// the error.
         /// </summary>
-        public override void skipNextOptField()
+        public virtual void skipNextOptField()
         {
           this.disposePrevious();
           int num = this.owner.next++;
@@ -880,7 +880,7 @@ namespace ZennoRio.ds
         /// <summary>
         /// This struct has no fields with defaults, so a default-skip is never valid.
         /// </summary>
-        public override void skipNextDefField()
+        public virtual void skipNextDefField()
         {
           throw SchemaException.err();
         }
@@ -890,7 +890,7 @@ namespace ZennoRio.ds
         /// were started or skipped. Only then close the last field and mark the builder finished,
         /// which lets dispose proceed.
         /// </summary>
-        public override void done()
+        public virtual void done()
         {
           int flag = 1;
           Client.Constr constr = this.owner;
@@ -932,7 +932,7 @@ namespace ZennoRio.ds
       /// returns null when the name is absent, which signals an unset optional field to the caller.
       /// All other indices always return a traverser, and indices outside 0 to 9 throw.
       /// </summary>
-      public override SchemaTraverser tryGetField(int fieldIndex)
+      public virtual SchemaTraverser tryGetField(int fieldIndex)
       {
         int local = fieldIndex;
         SchemaTraverser local1;
@@ -982,7 +982,7 @@ namespace ZennoRio.ds
       /// <summary>
       /// No field has a default value, so none is ever reported as default.
       /// </summary>
-      public override bool isDefault(int fieldIndex)
+      public virtual bool isDefault(int fieldIndex)
       {
         bool local = false;
         return local;

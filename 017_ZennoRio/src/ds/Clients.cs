@@ -212,7 +212,7 @@ namespace ZennoRio.ds
 
 			public virtual UntypedConstr asUntyped()
 			{
-				UntypedConstr result = new ElementsConstr(this);
+				UntypedConstr result = new UntypedConstr(new ElementsConstr(this));
 
 				return result;
 			}
@@ -267,7 +267,7 @@ namespace ZennoRio.ds
 					}
 				}
 
-				public override UntypedConstr nextElemConstr()
+				public virtual UntypedConstr nextElemConstr()
 				{
 					ElementsConstr self = this;
 
@@ -280,7 +280,7 @@ namespace ZennoRio.ds
 					return result;
 				}
 
-				public override void done()
+				public virtual void done()
 				{
 					bool flag = true;
 					ElementsConstr self = this;
@@ -318,7 +318,7 @@ namespace ZennoRio.ds
 			[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 			private Clients owner;
 
-			public override SchemaTraverser next()
+			public virtual SchemaTraverser next()
 			{
 				SchemaException.ensure(this.hasNext());
 				// The position moves past the element before it is read, so position - 1 is the
@@ -329,7 +329,7 @@ namespace ZennoRio.ds
 				return result;
 			}
 
-			public override bool hasNext()
+			public virtual bool hasNext()
 			{
 				// The size is read on every call, but the owner is immutable, so it cannot change
 				// during a walk.

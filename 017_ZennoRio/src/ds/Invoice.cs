@@ -343,7 +343,7 @@ public class Invoice : SchemaTraverser, ImmObject {
         /// paymentDate, salesmanId, buyerId, customerId, items. Constr expects the same order. Any
         /// other index throws.
         /// </summary>
-        public override SchemaTraverser tryGetField(int fieldIndex) {
+        public virtual SchemaTraverser tryGetField(int fieldIndex) {
             SchemaTraverser ret;
             switch (fieldIndex) {
                 case 0:
@@ -380,7 +380,7 @@ public class Invoice : SchemaTraverser, ImmObject {
         /// <summary>
         /// No field has a default value, so every field is always written out.
         /// </summary>
-        public override bool isDefault(int fieldIndex) {
+        public virtual bool isDefault(int fieldIndex) {
             bool ret = false;
             return ret;
         }
@@ -572,7 +572,7 @@ public class Invoice : SchemaTraverser, ImmObject {
         }
         virtual public UntypedConstr asUntyped() {
             asUntyped_1_object i = new asUntyped_1_object(this);
-            return i;
+            return new UntypedConstr(i);
         }
         public class asUntyped_1_object : StructConstr {
             [EditorBrowsable(EditorBrowsableState.Never)]
@@ -637,7 +637,7 @@ public class Invoice : SchemaTraverser, ImmObject {
             /// then advances next before building the new one. A ninth call fails in the default
             /// branch.
             /// </summary>
-            public override UntypedConstr nextFieldConstr() {
+            public virtual UntypedConstr nextFieldConstr() {
                 this.disposePrevious();
                 int t_next_6 = __env_param.next;
                 __env_param.next = __env_param.next + 1;
@@ -645,31 +645,31 @@ public class Invoice : SchemaTraverser, ImmObject {
                 switch (t_next_6) {
                     case 0:
                         this.__env_param.idConstrOrNull = SimpleConstr.create();
-                        ret = this.__env_param.idConstrOrNull;
+                        ret = new UntypedConstr(this.__env_param.idConstrOrNull);
                         break;
                     case 1:
                         this.__env_param.fullNumberConstrOrNull = SimpleConstr.create();
-                        ret = this.__env_param.fullNumberConstrOrNull;
+                        ret = new UntypedConstr(this.__env_param.fullNumberConstrOrNull);
                         break;
                     case 2:
                         this.__env_param.issueDateConstrOrNull = SimpleConstr.create();
-                        ret = this.__env_param.issueDateConstrOrNull;
+                        ret = new UntypedConstr(this.__env_param.issueDateConstrOrNull);
                         break;
                     case 3:
                         this.__env_param.paymentDateConstrOrNull = SimpleConstr.create();
-                        ret = this.__env_param.paymentDateConstrOrNull;
+                        ret = new UntypedConstr(this.__env_param.paymentDateConstrOrNull);
                         break;
                     case 4:
                         this.__env_param.salesmanIdConstrOrNull = SimpleConstr.create();
-                        ret = this.__env_param.salesmanIdConstrOrNull;
+                        ret = new UntypedConstr(this.__env_param.salesmanIdConstrOrNull);
                         break;
                     case 5:
                         this.__env_param.buyerIdConstrOrNull = SimpleConstr.create();
-                        ret = this.__env_param.buyerIdConstrOrNull;
+                        ret = new UntypedConstr(this.__env_param.buyerIdConstrOrNull);
                         break;
                     case 6:
                         this.__env_param.customerIdConstrOrNull = SimpleConstr.create();
-                        ret = this.__env_param.customerIdConstrOrNull;
+                        ret = new UntypedConstr(this.__env_param.customerIdConstrOrNull);
                         break;
                     // Items is a nested structure, so it gets its own typed builder. The untyped
                     // view of that builder is returned, and its typed form is kept so that
@@ -687,7 +687,7 @@ public class Invoice : SchemaTraverser, ImmObject {
             /// Every field is required, so skipping one always fails. The previous field is still
             /// closed and next still advances before the throw.
             /// </summary>
-            public override void skipNextOptField() {
+            public virtual void skipNextOptField() {
                 this.disposePrevious();
                 __env_param.next = __env_param.next + 1;
                 throw SchemaException.err();
@@ -696,7 +696,7 @@ public class Invoice : SchemaTraverser, ImmObject {
             /// No field has a default value, which matches isDefault always returning false, so
             /// skipping a defaulted field is always an error.
             /// </summary>
-            public override void skipNextDefField() {
+            public virtual void skipNextDefField() {
                 throw SchemaException.err();
             }
             /// <summary>
@@ -704,7 +704,7 @@ public class Invoice : SchemaTraverser, ImmObject {
             /// eight fields were started, then folds the last field (items) into its value before
             /// marking the builder finished.
             /// </summary>
-            public override void done() {
+            public virtual void done() {
                 SchemaException.ensure(__env_param.isDone ^ true);
                 SchemaException.ensure(__env_param.next == 8);
                 this.disposePrevious();

@@ -165,7 +165,7 @@ namespace ZennoRio.ds
 
 			public virtual UntypedConstr asUntyped()
 			{
-				UntypedConstr result = new AnonymousArrayConstr(this);
+				UntypedConstr result = new UntypedConstr(new AnonymousArrayConstr(this));
 				return result;
 			}
 
@@ -200,7 +200,7 @@ namespace ZennoRio.ds
 					}
 				}
 
-				public override UntypedConstr nextElemConstr()
+				public virtual UntypedConstr nextElemConstr()
 				{
 					disposePrevious();
 					nextOrNull = Item.constructor();
@@ -208,7 +208,7 @@ namespace ZennoRio.ds
 					return r;
 				}
 
-				public override void done()
+				public virtual void done()
 				{
 					schema.runtime.err.SchemaException.ensure(owner.isDone == false);
 					disposePrevious();
@@ -231,7 +231,7 @@ namespace ZennoRio.ds
 				cursor = 0;
 			}
 
-			public override SchemaTraverser next()
+			public virtual SchemaTraverser next()
 			{
 				schema.runtime.err.SchemaException.ensure(hasNext());
 				cursor++;
@@ -239,7 +239,7 @@ namespace ZennoRio.ds
 				return r;
 			}
 
-			public override bool hasNext()
+			public virtual bool hasNext()
 			{
 				bool r = cursor < items.size();
 				return r;

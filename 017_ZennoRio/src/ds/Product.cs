@@ -287,7 +287,7 @@ namespace ZennoRio.ds
 
 			public virtual UntypedConstr asUntyped()
 			{
-				UntypedConstr result = new AnonymousStructConstr(this);
+				UntypedConstr result = new UntypedConstr(new AnonymousStructConstr(this));
 				return result;
 			}
 
@@ -361,7 +361,7 @@ namespace ZennoRio.ds
 					}
 				}
 
-				public override UntypedConstr nextFieldConstr()
+				public virtual UntypedConstr nextFieldConstr()
 				{
 					disposePrevious();
 					int 
@@ -377,42 +377,42 @@ namespace ZennoRio.ds
 						{
 							owner.idConstrOrNull = SimpleConstr.create();
 							UntypedConstr result;
-							result = owner.idConstrOrNull;
+							result = new UntypedConstr(owner.idConstrOrNull);
 							return result;
 						}
 						case 1:
 						{
 							owner.nameConstrOrNull = SimpleConstr.create();
 							UntypedConstr result;
-							result = owner.nameConstrOrNull;
+							result = new UntypedConstr(owner.nameConstrOrNull);
 							return result;
 						}
 						case 2:
 						{
 							owner.muConstrOrNull = SimpleConstr.create();
 							UntypedConstr result;
-							result = owner.muConstrOrNull;
+							result = new UntypedConstr(owner.muConstrOrNull);
 							return result;
 						}
 						case 3:
 						{
 							owner.netPriceConstrOrNull = SimpleConstr.create();
 							UntypedConstr result;
-							result = owner.netPriceConstrOrNull;
+							result = new UntypedConstr(owner.netPriceConstrOrNull);
 							return result;
 						}
 						case 4:
 						{
 							owner.vatRateConstrOrNull = SimpleConstr.create();
 							UntypedConstr result;
-							result = owner.vatRateConstrOrNull;
+							result = new UntypedConstr(owner.vatRateConstrOrNull);
 							return result;
 						}
 					}
 					throw schema.runtime.err.SchemaException.err();
 				}
 
-				public override void skipNextOptField()
+				public virtual void skipNextOptField()
 				{
 					disposePrevious();
 					int 
@@ -448,13 +448,13 @@ namespace ZennoRio.ds
 					throw schema.runtime.err.SchemaException.err();
 				}
 
-				public override void skipNextDefField()
+				public virtual void skipNextDefField()
 				{
 					throw schema.runtime.err.SchemaException.err();
 				}
 
 				
-				public override void done()
+				public virtual void done()
 				{
 					schema.runtime.err.SchemaException.ensure(owner.isDone == false);
 					schema.runtime.err.SchemaException.ensure(owner.next == 5);
@@ -475,7 +475,7 @@ namespace ZennoRio.ds
 				this.product = product;
 			}
 
-			public override SchemaTraverser tryGetField(int fieldIndex)
+			public virtual SchemaTraverser tryGetField(int fieldIndex)
 			{
 				int 
 				_sT_select_expr
@@ -520,7 +520,7 @@ namespace ZennoRio.ds
 				throw schema.runtime.err.SchemaException.err();
 			}
 
-			public override bool isDefault(int fieldIndex)
+			public virtual bool isDefault(int fieldIndex)
 			{
 				bool result = false;
 				return result;

@@ -159,14 +159,14 @@ namespace ZennoRio.ds
 			private readonly Products unlock_this;
 			
 			
-			public override  SchemaTraverser next ()
+			public virtual  SchemaTraverser next ()
 			{
 				SchemaException.ensure (hasNext ());
 				_i++;
 				return unlock_this.get (_i - 1);
 			}
 			
-			public override  bool hasNext ()
+			public virtual  bool hasNext ()
 				{ return _i < unlock_this.size (); }
 			
 			public ArrayTravWrapper (Products unlock_this)
@@ -206,7 +206,7 @@ namespace ZennoRio.ds
 						unlock_this.constructed = unlock_this.constructed.add (nextOrNull.dispose ());
 				}
 				
-				public override UntypedConstr nextElemConstr ()
+				public virtual UntypedConstr nextElemConstr ()
 				{
 					disposePrevious ();
 					nextOrNull = Product.constructor ();
@@ -214,7 +214,7 @@ namespace ZennoRio.ds
 				}
 			
 				
-				public override void done ()
+				public virtual void done ()
 				{
 					SchemaException.ensure (!unlock_this.isDone);
 					disposePrevious (); 
@@ -237,7 +237,7 @@ namespace ZennoRio.ds
 			
 			public virtual UntypedConstr asUntyped ()
 			{
-				return new ArrayConstrWrapper1 (this);
+				return new UntypedConstr(new ArrayConstrWrapper1 (this));
 			}
 
 			public virtual Products dispose ()

@@ -186,7 +186,7 @@ namespace ZennoRio.ds
 			private readonly RepParam unlock_this;
 			
 			
-			public override  SchemaTraverser tryGetField (int fieldIndex)
+			public virtual  SchemaTraverser tryGetField (int fieldIndex)
 			{
 				switch (fieldIndex)
 				{
@@ -197,7 +197,7 @@ namespace ZennoRio.ds
 				}
 			}
 			
-			public override bool isDefault (int fieldIndex)
+			public virtual bool isDefault (int fieldIndex)
 				{ return false; }
 			
 			public StructTravWrapper (RepParam unlock_this)
@@ -312,7 +312,7 @@ namespace ZennoRio.ds
 					}
 				}
 				
-				public override UntypedConstr nextFieldConstr ()
+				public virtual UntypedConstr nextFieldConstr ()
 				{
 					disposePrevious ();
 					switch (unlock_this.next++)
@@ -320,11 +320,11 @@ namespace ZennoRio.ds
 					
 					case 0:
 						unlock_this.nameConstrOrNull = SimpleConstr.create ();
-						return unlock_this.nameConstrOrNull;
+						return new UntypedConstr(unlock_this.nameConstrOrNull);
 						
 					case 1:
 						unlock_this.valueConstrOrNull = SimpleConstr.create ();
-						return unlock_this.valueConstrOrNull;
+						return new UntypedConstr(unlock_this.valueConstrOrNull);
 						
 					case 2:
 						unlock_this.typeConstrOrNull = RepParamType.constructor ();
@@ -335,7 +335,7 @@ namespace ZennoRio.ds
 					}
 				}
 				
-				public override void skipNextOptField () 
+				public virtual void skipNextOptField () 
 				{
 					disposePrevious ();
 					switch (unlock_this.next++)
@@ -346,12 +346,12 @@ namespace ZennoRio.ds
 					}
 				}
 				
-				public override void skipNextDefField () 
+				public virtual void skipNextDefField () 
 				{
 					throw SchemaException.err ();
 				}
 				
-				public override void done ()
+				public virtual void done ()
 				{
 					SchemaException.ensure (!unlock_this.isDone);
 					SchemaException.ensure (unlock_this.next == 3);
@@ -372,7 +372,7 @@ namespace ZennoRio.ds
 			
 			public virtual UntypedConstr asUntyped ()
 			{
-				return new StructConstrWrapper1 (this);
+				return new UntypedConstr(new StructConstrWrapper1 (this));
 			}
 
 			public virtual RepParam dispose ()

@@ -132,7 +132,7 @@ namespace ZennoRio.ds {
             [JavaFlags(32770)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             readonly RepParamType outer;
-            public override SchemaTraverser tryGetValue() {
+            public virtual SchemaTraverser tryGetValue() {
                 // Only entity has a payload to traverse; the others report just their name.
                 if (outer.isDecimal()) return null;
                 if (outer.isBoolean()) return null;
@@ -141,7 +141,7 @@ namespace ZennoRio.ds {
                 if (outer.isEntity()) return new SchemaTraverserAnon0(this);
                 throw SchemaException.err();
             }
-            public override String getVariantName() {
+            public virtual String getVariantName() {
                 if (outer.isDecimal()) return "decimal";
                 if (outer.isBoolean()) return "boolean";
                 if (outer.isText()) return "text";
@@ -194,15 +194,15 @@ namespace ZennoRio.ds {
                 /// Only entity takes a payload, so it is the only name accepted here; payload-free
                 /// names go through untypedVariantConstr.
                 /// </summary>
-                public override UntypedConstr typedVariantConstr(String variantName) {
+                public virtual UntypedConstr typedVariantConstr(String variantName) {
                     SchemaException.ensure(outer.chosen == -1);
                     if (StringImpl.equals(variantName, "entity")) {
                         outer.chosen = 4;
-                        return outer.entityConstr = SimpleConstr.create();
+                        return new UntypedConstr(outer.entityConstr = SimpleConstr.create());
                     }
                     throw SchemaException.err();
                 }
-                public override void untypedVariantConstr(String variantName) {
+                public virtual void untypedVariantConstr(String variantName) {
                     SchemaException.ensure(outer.chosen == -1);
                     if (StringImpl.equals(variantName, "decimal")) {
                         outer.chosen = 0;
@@ -222,7 +222,7 @@ namespace ZennoRio.ds {
                     }
                     throw SchemaException.err();
                 }
-                public override void done() {
+                public virtual void done() {
                     // done may run only once; a second call finds a stored result and fails.
                     SchemaException.ensure(outer.resultOrNull == null);
                     switch (outer.chosen) {
@@ -253,7 +253,7 @@ namespace ZennoRio.ds {
                 }
             }
             public virtual UntypedConstr asUntyped() {
-                return new VariantConstrAnon0(this);
+                return new UntypedConstr(new VariantConstrAnon0(this));
             }
             public virtual RepParamType dispose() {
                 // Fails unless done has produced a result.

@@ -191,7 +191,7 @@ namespace ZennoRio.ds {
             /// Field indexes follow declaration order: 0 clients, 1 invoices, 2 products; any other
             /// index throws.
             /// </summary>
-            public override SchemaTraverser tryGetField(int fieldIndex) {
+            public virtual SchemaTraverser tryGetField(int fieldIndex) {
                 switch (fieldIndex) {
                 case 0: return outer.getClients();
                 case 1: return outer.getInvoices();
@@ -202,7 +202,7 @@ namespace ZennoRio.ds {
             /// <summary>
             /// No field has a default value, so none can be omitted when writing.
             /// </summary>
-            public override bool isDefault(int fieldIndex) { return false; }
+            public virtual bool isDefault(int fieldIndex) { return false; }
             public Traverser(XMLDataSource outer) {
                 this.outer = outer;
                 // Touching getClass on a null outer throws at once, so a traverser never holds a
@@ -263,7 +263,7 @@ namespace ZennoRio.ds {
                         throw SchemaException.err();
                     }
                 }
-                public override UntypedConstr nextFieldConstr() {
+                public virtual UntypedConstr nextFieldConstr() {
                     disposePrevious();
                     // Post-increment: the switch sees the current index, then next moves on. A
                     // fourth call reaches the throw with next already 4.
@@ -280,7 +280,7 @@ namespace ZennoRio.ds {
                     }
                     throw SchemaException.err();
                 }
-                public override void skipNextOptField() {
+                public virtual void skipNextOptField() {
                     disposePrevious();
                     // All three fields are mandatory, so skipping any field always throws.
                     switch (outer.next++) {
@@ -288,10 +288,10 @@ namespace ZennoRio.ds {
                         throw SchemaException.err();
                     }
                 }
-                public override void skipNextDefField() {
+                public virtual void skipNextDefField() {
                     throw SchemaException.err();
                 }
-                public override void done() {
+                public virtual void done() {
                     // done may run only once and only after all three fields were opened; it then
                     // closes the last one (products).
                     SchemaException.ensure(outer.isDone ^ true);
@@ -305,7 +305,7 @@ namespace ZennoRio.ds {
                 }
             }
             public virtual UntypedConstr asUntyped() {
-                return new StructConstrAnon(this);
+                return new UntypedConstr(new StructConstrAnon(this));
             }
             public virtual XMLDataSource dispose() {
                 // dispose before done fails; create re-checks that no field value is null.

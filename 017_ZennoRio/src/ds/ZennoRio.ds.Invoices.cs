@@ -240,7 +240,7 @@ namespace ZennoRio.ds
 			[JavaFlags(32770)][EditorBrowsable(EditorBrowsableState.Never)]private Invoices  list;
 
 			/// <summary>Returns the untyped constructor for the next element.</summary>
-			public override schema.runtime.accessors.traversers.SchemaTraverser  next()
+			public virtual schema.runtime.accessors.traversers.SchemaTraverser  next()
 			{
 				schema.runtime.accessors.traversers.SchemaTraverser tmp_ret_ = null;
 				schema.runtime.err.SchemaException.ensure(hasNext());
@@ -253,7 +253,7 @@ namespace ZennoRio.ds
 			}
 
 			/// <summary>Returns whether the traverser has next element.</summary>
-			public override System.Boolean  hasNext()
+			public virtual System.Boolean  hasNext()
 			{
 				System.Boolean tmp_ret_ = false;
 				// Traversal stops at the size of the list captured at construction. Because the
@@ -297,7 +297,7 @@ namespace ZennoRio.ds
 			public virtual UntypedConstr  asUntyped()
 			{
 				UntypedConstr tmp_ret_ = null;
-				tmp_ret_ = new ElementsConstr(this);
+				tmp_ret_ = new UntypedConstr(new ElementsConstr(this));
 				return tmp_ret_;
 			}
 
@@ -340,7 +340,7 @@ namespace ZennoRio.ds
 			{
 				#region Methods defined in class schema.runtime.accessors.constructors.ArrayConstr
 
-				public override UntypedConstr  nextElemConstr()
+				public virtual UntypedConstr  nextElemConstr()
 				{
 					UntypedConstr tmp_ret_ = null;
 					// The element started by the previous call is appended before a new element
@@ -351,7 +351,7 @@ namespace ZennoRio.ds
 					tmp_ret_ = nextOrNull.asUntyped();
 					return tmp_ret_;
 				}
-				public override void  done()
+				public virtual void  done()
 				{
 					System.Boolean tp;
 					tp = true;

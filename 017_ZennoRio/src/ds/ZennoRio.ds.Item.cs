@@ -450,7 +450,7 @@ namespace ZennoRio.ds
 			public virtual UntypedConstr  asUntyped()
 			{
 				UntypedConstr tmp_ret_ = null;
-				tmp_ret_ = new FieldsConstr(this);
+				tmp_ret_ = new UntypedConstr(new FieldsConstr(this));
 				return tmp_ret_;
 			}
 
@@ -525,7 +525,7 @@ namespace ZennoRio.ds
 				/// <p>Available i values: 0: <code>id</code>; 1: <code>invoiceId</code>;
 				/// 2: <code>productId</code>; 3: <code>quantity</code>; 4: <code>vatRate</code>;
 				/// 5: <code>grossPrice</code>; 6: <code>netPrice</code>.</p></summary>
-				public override UntypedConstr  nextFieldConstr()
+				public virtual UntypedConstr  nextFieldConstr()
 				{
 					UntypedConstr tmp_ret_ = null;
 					// The field finished by the previous call is folded into its value slot before
@@ -541,31 +541,31 @@ namespace ZennoRio.ds
 					{
 						case (int)(0):
 							owner.idConstrOrNull = SimpleConstr.create();
-							tmp_ret_ = owner.idConstrOrNull;
+							tmp_ret_ = new UntypedConstr(owner.idConstrOrNull);
 							break;
 						case (int)(1):
 							owner.invoiceIdConstrOrNull = SimpleConstr.create();
-							tmp_ret_ = owner.invoiceIdConstrOrNull;
+							tmp_ret_ = new UntypedConstr(owner.invoiceIdConstrOrNull);
 							break;
 						case (int)(2):
 							owner.productIdConstrOrNull = SimpleConstr.create();
-							tmp_ret_ = owner.productIdConstrOrNull;
+							tmp_ret_ = new UntypedConstr(owner.productIdConstrOrNull);
 							break;
 						case (int)(3):
 							owner.quantityConstrOrNull = SimpleConstr.create();
-							tmp_ret_ = owner.quantityConstrOrNull;
+							tmp_ret_ = new UntypedConstr(owner.quantityConstrOrNull);
 							break;
 						case (int)(4):
 							owner.vatRateConstrOrNull = SimpleConstr.create();
-							tmp_ret_ = owner.vatRateConstrOrNull;
+							tmp_ret_ = new UntypedConstr(owner.vatRateConstrOrNull);
 							break;
 						case (int)(5):
 							owner.grossPriceConstrOrNull = SimpleConstr.create();
-							tmp_ret_ = owner.grossPriceConstrOrNull;
+							tmp_ret_ = new UntypedConstr(owner.grossPriceConstrOrNull);
 							break;
 						case (int)(6):
 							owner.netPriceConstrOrNull = SimpleConstr.create();
-							tmp_ret_ = owner.netPriceConstrOrNull;
+							tmp_ret_ = new UntypedConstr(owner.netPriceConstrOrNull);
 							break;
 						default:
 							throw schema.runtime.err.SchemaException.err();
@@ -576,7 +576,7 @@ namespace ZennoRio.ds
 				/// Skipping fields is rejected: the index is consumed and then an error is thrown,
 				/// because Item declares no optional fields.
 				/// </summary>
-				public override void  skipNextOptField()
+				public virtual void  skipNextOptField()
 				{
 					disposePrevious();
 					System.Int32 tmpint1;
@@ -587,11 +587,11 @@ namespace ZennoRio.ds
 				/// No Item field has a default value, so skipping a defaulted field is always an
 				/// error.
 				/// </summary>
-				public override void  skipNextDefField()
+				public virtual void  skipNextDefField()
 				{
 					throw schema.runtime.err.SchemaException.err();
 				}
-				public override void  done()
+				public virtual void  done()
 				{
 					System.Boolean tp;
 					tp = true;
@@ -703,7 +703,7 @@ namespace ZennoRio.ds
 			/// <p>Available fieldIndex values: 0: <code>id</code>; 1: <code>invoiceId</code>;
 			/// 2: <code>productId</code>; 3: <code>quantity</code>; 4: <code>vatRate</code>;
 			/// 5: <code>grossPrice</code>; 6: <code>netPrice</code>.</p></summary>
-			public override schema.runtime.accessors.traversers.SchemaTraverser  tryGetField(System.Int32 fieldIndex)
+			public virtual schema.runtime.accessors.traversers.SchemaTraverser  tryGetField(System.Int32 fieldIndex)
 			{
 				schema.runtime.accessors.traversers.SchemaTraverser tmp_ret_ = null;
 				System.Int32 tmpint0;
@@ -745,7 +745,7 @@ namespace ZennoRio.ds
 			/// 2: <code>productId</code>; 3: <code>quantity</code>; 4: <code>vatRate</code>;
 			/// 5: <code>grossPrice</code>; 6: <code>netPrice</code>.</p></para>
 			/// <pre>(isDefault i) = false.</pre></summary>
-			public override System.Boolean  isDefault(System.Int32 fieldIndex)
+			public virtual System.Boolean  isDefault(System.Int32 fieldIndex)
 			{
 				System.Boolean tmp_ret_ = false;
 				// This agrees with the all-false default flags in SCHEMA.
