@@ -14,9 +14,9 @@ namespace ZennoRio.ds
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class Clients : SchemaTraverser, ImmObject
 	{
-		public static readonly Clients EMPTY;
+		public static readonly Clients EMPTY = new Clients();
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = MetaSchemaDatasource.SCHEMA;
 
 		public const string TYPE_NAME = "Clients";
 

@@ -13,7 +13,7 @@ using System.Text;
 /// always produce a new instance, so one instance can be shared between threads without locking.
 /// </summary>
 public class Invoice : SchemaTraverser, ImmObject {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = MetaSchemaDatasource.SCHEMA;
     public const System.String TYPE_NAME = "Invoice";
     /// <summary>
     /// Seeds the hash so that an Invoice and another schema type with the same field values are

@@ -16,11 +16,11 @@ namespace ZennoRio.ds
 
 		/*** Instance of Items ***/
 
-		public static readonly Items EMPTY;
+		public static readonly Items EMPTY = new Items();
 
 		/*** Schema of Items ***/
 
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = MetaSchemaDatasource.SCHEMA;
 
 		public const string TYPE_NAME = "Items";
 

@@ -19,7 +19,7 @@ namespace ZennoRio.ds
 
 		/*** Schema of Product ***/
 
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = MetaSchemaDatasource.SCHEMA;
 
 		public const string TYPE_NAME = "Product";
 

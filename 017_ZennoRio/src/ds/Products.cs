@@ -7,7 +7,6 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.generated.XMLSchema.Datatypes;
 
 
 namespace ZennoRio.ds
@@ -15,12 +14,8 @@ namespace ZennoRio.ds
 	public  class Products: SchemaTraverser, ImmObject
 	{
 #region Variables
-		public static readonly Products EMPTY = constructor ().dispose ();
-		public static readonly Schema SCHEMA = new Schema (Products.TYPE_NAME, 
-			new ArrayComponent (
-				Schema.namedType (Product.TYPE_NAME),
-				false, false, false, false,
-				null));
+		public static readonly Products EMPTY = new Products ();
+		public static readonly Schema SCHEMA = MetaSchemaDatasource.SCHEMA;
 		private readonly ObjectArray arr;
 #endregion
 

@@ -8,7 +8,6 @@ using schema.runtime.err;
 using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.generated.XMLSchema.Datatypes;
 
 
 namespace ZennoRio.ds
@@ -20,18 +19,7 @@ namespace ZennoRio.ds
 		private  const int TYPE_HASH = -391533040;		
 #endregion
 #region Variables		
-		public static readonly Schema SCHEMA = new Schema (RepParam.TYPE_NAME, 
-			new StructComponent (
-				new StructFieldComponent [] {
-					new StructFieldComponent ("name", Schema.builtinTypeName ("string"), 
-						false, false, false, false, 
-						null),
-					new StructFieldComponent ("value", Schema.builtinTypeName ("string"), 
-						false, false, false, false, 
-						null),
-					new StructFieldComponent ("type", Schema.namedType (RepParamType.TYPE_NAME), 
-						false, false, false, false, 
-						null) }));				
+		public static readonly Schema SCHEMA;				
 		private  int hash;	
 		
 		private readonly String name;

@@ -7,7 +7,6 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.generated.XMLSchema.Datatypes;
 
 
 namespace ZennoRio.ds
@@ -15,12 +14,8 @@ namespace ZennoRio.ds
 	public  class RepParams: SchemaTraverser, ImmObject
 	{
 #region Variables
-		public static readonly RepParams EMPTY = constructor ().dispose ();
-		public static readonly Schema SCHEMA = new Schema (RepParams.TYPE_NAME, 
-			new ArrayComponent (
-				Schema.namedType (RepParam.TYPE_NAME),
-				false, false, false, false,
-				null));
+		public static readonly RepParams EMPTY = new RepParams ();
+		public static readonly Schema SCHEMA;
 		private readonly ObjectArray arr;
 #endregion
 

@@ -25,7 +25,7 @@ namespace ZennoRio.ds {
         /// Schema descriptor for this type; it is never assigned in the code here, so it stays null
         /// unless set elsewhere.
         /// </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = MetaSchemaDatasource.SCHEMA;
         public const String TYPE_NAME = "XMLDataSource";
         const int TYPE_HASH = 1141392316;
         int hash = 0;

@@ -43,7 +43,7 @@ namespace ZennoRio.ds
 			schema.runtime.types.Schema tmp_ret_ = null;
 			// An Invoices value is either the empty case, bound to EMPTY, or a sequence of an
 			// Invoice followed by the rest of the list.
-			tmp_ret_ = schema.runtime.types.Schema.alt(schema.runtime.types.Schema.make("Invoices", EMPTY), schema.runtime.types.Schema.seq(schema.runtime.types.Schema.make("Invoices"), ZennoRio.ds.Invoice.SCHEMA, schema.runtime.types.Schema.make("Invoices")));
+			tmp_ret_ = ZennoRio.ds.MetaSchemaDatasource.SCHEMA;
 			return tmp_ret_;
 		}
 		/// <summary>Schema for Invoices</summary>

@@ -34,7 +34,7 @@ namespace ZennoRio.ds
 			// field-index order 0 to 6. That order must match the index switches in FieldsConstr
 			// and FieldsTraverser. Every default flag is false, which is why isDefault always
 			// answers false.
-			tmp_ret_ = schema.runtime.types.Schema.@struct("Item", new System.String[]{"id", "invoice_id", "product_id", "quantity", "vat_rate", "gross_price", "net_price"}, new System.String[]{"id", "invoiceId", "productId", "quantity", "vatRate", "grossPrice", "netPrice"}, new schema.runtime.types.Schema[]{schema.runtime.types.Schema.make("Int"), schema.runtime.types.Schema.make("Int"), schema.runtime.types.Schema.make("Int"), schema.runtime.types.Schema.make("Double"), schema.runtime.types.Schema.make("Double"), schema.runtime.types.Schema.make("Double"), schema.runtime.types.Schema.make("Double")}, new System.Boolean[]{false, false, false, false, false, false, false});
+			tmp_ret_ = ZennoRio.ds.MetaSchemaDatasource.SCHEMA;
 			return tmp_ret_;
 		}
 		/// <summary>Schema for Item</summary>

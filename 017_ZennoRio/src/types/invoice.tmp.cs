@@ -279,7 +279,7 @@ public class ComboElem : ImmObject {
 /// </summary>
 public class ComboElems : ImmObject {
     //:public
-    public static readonly ComboElems EMPTY;
+    public static readonly ComboElems EMPTY = new ComboElems();
     
     private readonly ObjectArray arr;
     
@@ -668,7 +668,7 @@ public class Header : ImmObject {
 /// </summary>
 public class Headers : ImmObject {
     //:public
-    public static readonly ZennoRio.types.Headers EMPTY;
+    public static readonly ZennoRio.types.Headers EMPTY = new ZennoRio.types.Headers();
     
     private readonly ObjectArray arr;
     
