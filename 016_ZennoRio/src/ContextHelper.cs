@@ -18,7 +18,7 @@ namespace ZennoRio
 		/// Built once at type initialization: ApplicationData + "\ExampleSoft\OCEAN Demo\4.0".
 		/// </summary>
 		static readonly string appPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + 
-			"\\ExampleSoft\\OCEAN Demo\\" + Config.VERSIONNUMBER;
+			"/ExampleSoft/OCEAN Demo/" + Config.VERSIONNUMBER;
 
 		/// <summary>
 		/// Each resource must be stored with the exact type cast here, or the cast throws. A name
@@ -49,7 +49,7 @@ namespace ZennoRio
 		public static string getInvoiceListPath(CultureInfo culture)
 		{
 			getRm();
-			return appPath + "\\" + culture.TwoLetterISOLanguageName + "\\invoice\\list";
+			return appPath + "/" + culture.TwoLetterISOLanguageName + "/invoice/list";
 		}
 
 		public static byte[][] getClientListBuiltInGrs(CultureInfo culture)
@@ -73,7 +73,7 @@ namespace ZennoRio
 		public static string getClientListPath(CultureInfo culture)
 		{
 			getRm();
-			return appPath + "\\" + culture.TwoLetterISOLanguageName + "\\client\\list";
+			return appPath + "/" + culture.TwoLetterISOLanguageName + "/client/list";
 		}
 
 		public static byte[][] getProductListBuiltInGrs(CultureInfo culture)
@@ -97,7 +97,7 @@ namespace ZennoRio
 		public static string getProductListPath(CultureInfo culture)
 		{
 			getRm();
-			return appPath + "\\" + culture.TwoLetterISOLanguageName + "\\product\\list";
+			return appPath + "/" + culture.TwoLetterISOLanguageName + "/product/list";
 		}
 
 		public static byte[][] getInvoiceEditBuiltInGrs(CultureInfo culture)
@@ -121,7 +121,7 @@ namespace ZennoRio
 		public static string getInvoiceEditPath(CultureInfo culture)
 		{
 			getRm();
-			return appPath + "\\" + culture.TwoLetterISOLanguageName + "\\invoice\\edit";
+			return appPath + "/" + culture.TwoLetterISOLanguageName + "/invoice/edit";
 		}
 
 		public static byte[][] getClientEditBuiltInGrs(CultureInfo culture)
@@ -145,7 +145,7 @@ namespace ZennoRio
 		public static string getClientEditPath(CultureInfo culture)
 		{
 			getRm();
-			return appPath + "\\" + culture.TwoLetterISOLanguageName + "\\client\\edit";
+			return appPath + "/" + culture.TwoLetterISOLanguageName + "/client/edit";
 		}
 
 		public static byte[][] getProductEditBuiltInGrs(CultureInfo culture)
@@ -169,7 +169,7 @@ namespace ZennoRio
 		public static string getProductEditPath(CultureInfo culture)
 		{
 			getRm();
-			return appPath + "\\" + culture.TwoLetterISOLanguageName + "\\product\\edit";
+			return appPath + "/" + culture.TwoLetterISOLanguageName + "/product/edit";
 		}
 
 		/// <summary>

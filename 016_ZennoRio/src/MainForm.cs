@@ -307,7 +307,7 @@ namespace ZennoRio {
         /// </summary>
         private void saveXml() {
             ResourceManager drm =  new ResourceManager(Config.DATA_RESOURCES, typeof(DataSet).Assembly);
-            string path = Config.DATA_DIR + "\\" + drm.GetString("ds_xml_filename", culture);
+            string path = Config.DATA_DIR + "/" + drm.GetString("ds_xml_filename", culture);
             src.writeXML(path);
         }
     }

@@ -134,7 +134,7 @@ namespace ZennoRio {
 			if( null!= (xsd=form.tryXsdUnavailable()) ) {
 				// The message shows the name under the executable's folder, while the check above
 				// uses the name as given.
-				string path=System.IO.Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location )+"\\"+xsd;
+				string path=System.IO.Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location )+"/"+xsd;
 				string msg=string.Format( rm.GetString("dialog_cant_find_ds_xsd", culture), path );
 				// Resource texts mark line breaks with "$".
 				msg= msg.Replace( "$", "\n" );
@@ -144,7 +144,7 @@ namespace ZennoRio {
 			
 			string ufn;
 			if( null!= (ufn=form.tryUfnUnavailable()) ) {
-				string path=System.IO.Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location )+"\\"+ufn;
+				string path=System.IO.Path.GetDirectoryName( System.Reflection.Assembly.GetExecutingAssembly().Location )+"/"+ufn;
 				string msg=string.Format( rm.GetString("dialog_cant_find_ufn", culture), path );
 				msg= msg.Replace( "$", "\n" );
 				Dialogs.errorMsg(msg,rm,culture );
@@ -217,7 +217,7 @@ namespace ZennoRio {
 
 		private string getFullFileName( string name ) {
 			// For example, "Invoice" becomes <context path>\Invoice.grs.
-			return ctx.getCtxPath()+"\\"+name+".grs";
+			return ctx.getCtxPath()+"/"+name+".grs";
 		}
 		
 		private string[] getUserRepNames() {
@@ -239,7 +239,7 @@ namespace ZennoRio {
 			// Assumes a four-character extension such as ".grs", so "C:\rep\Invoice.grs" becomes
 			// "Invoice".
 			fullPath= fullPath.Substring(0, fullPath.Length-4);
-			int backslash=fullPath.LastIndexOf('\\')+1;
+			int backslash=fullPath.LastIndexOfAny(new char[] { '\\', '/' })+1;
 			if( backslash>0 ) {
 				fullPath=fullPath.Substring(backslash);
 			}

@@ -60,11 +60,11 @@ namespace ZennoRio.ds {
             // The data and UFN file names come from localized resources, so each culture can use
             // its own file. The XSD name is fixed.
             String ds_file          =
-                Config.DATA_DIR + "\\" + data.GetString("ds_xml_filename", culture);
+                Config.DATA_DIR + "/" + data.GetString("ds_xml_filename", culture);
             String xsd_file         =
-                Config.DATA_DIR + "\\" + Config.XSD_FILE_NAME;
+                Config.DATA_DIR + "/" + Config.XSD_FILE_NAME;
             String ufn_file         =
-                Config.DATA_DIR + "\\" + data.GetString("ufn_file_name", culture);
+                Config.DATA_DIR + "/" + data.GetString("ufn_file_name", culture);
             //
             // try to load data from data set
             //
@@ -79,7 +79,7 @@ namespace ZennoRio.ds {
             catch(Exception e) {
                 // The dialog shows the data file path resolved against the executable's directory.
                 String path = Path.GetDirectoryName(
-                    Assembly.GetExecutingAssembly().Location) + "\\" + ds_file;
+                    Assembly.GetExecutingAssembly().Location) + "/" + ds_file;
 
                 String msg = String.Format(ui.GetString("dialog_cant_find_ds_xml", culture),
                                            path);
