@@ -14,6 +14,7 @@ using genrap.ui.brireRelmpLib.types;
 using genrap.renderschema;
 using Rect = genrap.renderschema.Rect;
 
+
 namespace genrap.ui.brireRelmpLib.dotnet.helpers
 {
     /// <summary>

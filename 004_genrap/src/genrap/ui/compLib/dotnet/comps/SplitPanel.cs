@@ -11,6 +11,7 @@ using System;
 using ocean.models;
 using Panel = System.Windows.Forms.Panel;
 
+
 namespace genrap.ui.compLib.dotnet.comps {
 
 public class SplitPanel: VSplitHandle, HSplitHandle {

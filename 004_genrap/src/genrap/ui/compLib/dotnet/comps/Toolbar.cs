@@ -8,6 +8,7 @@ using ocean.models;
 using ocean.common;
 using Image = System.Drawing.Image;
 
+
 namespace genrap.ui.compLib.dotnet.comps
 {
 	/// <summary>

@@ -17,6 +17,8 @@ using Menu = genrap.ui.compLib.@base.Menu;
 using ContextMenu = System.Windows.Forms.ContextMenu;
 using Image = System.Drawing.Image;
 
+
+
 namespace genrap.ui.compLib.dotnet.comps
 {
 	public class ToolbarCombo

@@ -19,6 +19,7 @@ using seeshell.list.intf;
 using ContextMenu = System.Windows.Forms.ContextMenu;
 using TrySetContentListCmd = genrap.ui.compLib.types.TrySetContentListCmd;
 
+
 namespace genrap.ui.compLib.dotnet.seeshell.wrappers {
     /// <summary>
     /// Wraps a list view that is fed either by an observable list-content model or by a ListAction.
