@@ -640,6 +640,14 @@ namespace oracle.sql {
 			// conversion.
 			return this;
         }
+
+        /// ARRAY.toJdbc() returns the ARRAY itself, so arrays of it are ARRAY[].
+        public  override System.Object makeJdbcArray(int arraySize)
+        {
+			if (arraySize <= -1)
+				throw new java.lang.NegativeArraySizeException();
+			return new ARRAY[arraySize];
+        }
         
         public  override bool isConvertibleTo(java.lang.Class jClass)
         {

@@ -224,6 +224,16 @@ namespace oracle.sql {
             }
             return base.getBytes();
         }
+
+        /// <summary>
+        /// toJdbc gives the raw bytes, so the JDBC array holds byte arrays.
+        /// </summary>
+        public override object makeJdbcArray(int arraySize) {
+            if (arraySize <= -1) {
+                throw new java.lang.NegativeArraySizeException();
+            }
+            return new sbyte[arraySize][];
+        }
         
         /// <summary>
         /// Only String, InputStream and Reader are reported, matched by exact class name. Every

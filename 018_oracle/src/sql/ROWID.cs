@@ -33,6 +33,16 @@ namespace oracle.sql
 			return this;
 		}
 
+		/// <summary>
+		/// toJdbc returns the ROWID itself, so the JDBC array is a ROWID[].
+		/// </summary>
+		override public object makeJdbcArray(int arraySize)
+		{
+			if (arraySize <= -1)
+				throw new java.lang.NegativeArraySizeException();
+			return new ROWID[arraySize];
+		}
+
 		override public bool isConvertibleTo(java.lang.Class a)
 		{
 			if (oracle.jdbc.driver.OracleLog.TRACE)

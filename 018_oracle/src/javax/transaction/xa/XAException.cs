@@ -2,25 +2,28 @@ namespace javax.transaction.xa {
     using System;
 
     /// <summary>
-    /// Placeholder type. Both constructors throw NoSuchMethodError, and the static constructor
-    /// throws ClassNotFoundException before either runs, so no instance can exist.
+    /// Error raised by an XA resource; errorCode holds the XA code (XA_* or XAER_*).
     /// </summary>
-    public class XAException {
-        static XAException() {
-			#pragma warning disable 162
-			throw new java.lang.ClassNotFoundException("You cann't use Dummy Type : javax.transaction.xa.XAException");
-			#pragma warning restore 162
-        }
+    public class XAException : java.lang.Exception {
+        public const int XA_OK = 0;
+        public const int XA_RDONLY = 3;
+        public const int XAER_ASYNC = -2;
+        public const int XAER_RMERR = -3;
+        public const int XAER_NOTA = -4;
+        public const int XAER_INVAL = -5;
+        public const int XAER_PROTO = -6;
+        public const int XAER_RMFAIL = -7;
+        public const int XAER_DUPID = -8;
+        public const int XAER_OUTSIDE = -9;
+        public int errorCode;
         public XAException(int errorCode)
 		{
-			#pragma warning disable 162
-			throw new java.lang.NoSuchMethodError("You cann't use Dummy public void javax.transaction.xa.XAException(int) of Ljavax/transaction/xa/XAException;");
-			#pragma warning restore 162
+			this.errorCode = errorCode;
 		}
         public XAException()
 		{
-			#pragma warning disable 162
-			throw new java.lang.NoSuchMethodError("You cann't use Dummy public void javax.transaction.xa.XAException() of Ljavax/transaction/xa/XAException;");
-			#pragma warning restore 162
+		}
+        public XAException(string message) : base(message)
+		{
 		}
 	}}
