@@ -1023,7 +1023,7 @@ namespace oracle.jdbc.dbaccess
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [com.ms.vjsharp.cor.JavaFlags(4227076)]
-        public virtual System.Object MemberwiseClone()
+        public virtual object MemberwiseClone()
         {
             // Called first so any exception it throws stops the copy before a shallow copy is
             // made.

@@ -15,6 +15,43 @@ namespace oracle.jdbc.dbaccess
 		{
 		}
 		
+		/// <summary>
+		/// The text for key from the message bundle (loaded once by class name); obj, when given,
+		/// is appended after a space. Without the bundle (not part of this port) the key stands in
+		/// for the text, as DBError does when no message class is loaded.
+		/// </summary>
+		public virtual System.String msg(System.String key, object obj)
+		{
+			if (bundle == null)
+			{
+				try
+				{
+					bundle = (java.util.ResourceBundle)java.lang.Class.forName(messageFile).newInstance();
+				}
+				catch (System.Exception)
+				{
+					bundle = null;
+				}
+			}
+			System.String text = null;
+			if (bundle != null)
+			{
+				try
+				{
+					text = bundle.getString(key);
+				}
+				catch (java.util.MissingResourceException)
+				{
+					text = null;
+				}
+			}
+			if (text == null)
+			{
+				text = key + ": (no message for error)";
+			}
+			return (obj == null) ? text : text + " " + obj;
+		}
+		
 		static Message11()
 		{
 			messageFile = "oracle.jdbc.dbaccess.Messages";

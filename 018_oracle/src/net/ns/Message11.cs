@@ -22,6 +22,34 @@ namespace oracle.net.ns {
 		public Message11() {
 		}
 		
+		/// <summary>
+		/// Looks the text up in the message bundle, loaded once by class name as a class-based
+		/// bundle. When the bundle is not there (it is not part of this port), the text names the
+		/// error number and the server text instead.
+		/// </summary>
+		public virtual string getMessage(int number, string serverMsg) {
+			if (rBundle == null) {
+				try {
+					rBundle = (java.util.ResourceBundle)java.lang.Class.forName(messageFile).newInstance();
+				} catch (System.Exception) {
+					rBundle = null;
+				}
+			}
+			if (rBundle == null) {
+				java.lang.StringBuffer sb = new java.lang.StringBuffer("Oracle Net error ");
+				sb.append(number);
+				if (serverMsg != null) {
+					sb.append(": ").append(serverMsg);
+				}
+				return sb.ToString();
+			}
+			try {
+				return number2string(number, serverMsg);
+			} catch (java.util.MissingResourceException) {
+				return new java.lang.StringBuffer("Oracle Net error ").append(number).append(serverMsg != null ? ": " + serverMsg : "").ToString();
+			}
+		}
+		
 		[JavaThrownExceptions("1;java/util/MissingResourceException;")]
 		private string number2string(int number, string serverMsg) {
 			String str;

@@ -79,6 +79,20 @@ namespace oracle.jdbc.xa.client
 			// actual connection work.
 			return getXAConnection(m_user, m_password);
 		}
+
+		/// <summary>
+		/// Opens a physical thin connection with the given credentials and wraps it in an XA
+		/// connection. The native (hetero) path needs the OCI XA library, which is not loaded here,
+		/// so the thin wrapper is used in both modes.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
+		public override javax.sql.XAConnection getXAConnection(string user, string password)
+		{
+			if (OracleLog.TRACE)
+				OracleLog.print(this, 256, 2, 1, "OracleXADataSource.getXAConnection(user = " + user + ", password = ****)");
+			java.sql.Connection pc = getConnection(user, password);
+			return new OracleXAConnection(pc);
+		}
 		
 		/// <summary> <p><b>setRmid method</b></p>
 		///
