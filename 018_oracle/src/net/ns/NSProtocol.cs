@@ -29,6 +29,65 @@ namespace oracle.net.ns {
         }
         
         /// <summary>
+        /// Resolves the address, opens the transport (NetException 20 when no address can be
+        /// reached), sends the connect packet and follows the reply: accept sets up the session
+        /// streams, refuse throws 206 with the server's text, redirect reconnects to the address
+        /// the listener names, resend sends the connect packet again. Native network services are
+        /// negotiated only when the properties ask for one.
+        /// </summary>
+        [com.ms.vjsharp.cor.JavaThrownExceptions("2;java/io/IOException;oracle/net/ns/NetException;")]
+        public virtual void  connect(string connectDescription, java.util.Properties info) {
+            if (this.sAtts.connected) {
+                throw new NetException(201);
+            }
+            if (connectDescription == null) {
+                throw new NetException(208);
+            }
+            this.addrRes = new oracle.net.resolver.AddrResolution(connectDescription, info);
+            string address = this.addrRes.connection_revised ? this.addrRes.getTNSAddress() : connectDescription;
+            this.sAtts.profile = new ClientProfile(info);
+            if (ACTIVATE_ANO && (this.sAtts.profile.getAuthenticationServices().Length > 0 || this.sAtts.profile.getEncryptionServices().Length > 0 || this.sAtts.profile.getDataIntegrityServices().Length > 0)) {
+                new oracle.net.ano.Ano().init(this.sAtts);
+                this.sAtts.anoEnabled = true;
+            }
+            if (this.establishConnection(address) == null) {
+                throw new NetException(20);
+            }
+            while (true) {
+                ConnectPacket connectPacket = new ConnectPacket(this.sAtts);
+                connectPacket.send();
+                this.packet = new Packet(this.sAtts, this.sAtts.getSDU());
+                this.packet.receive();
+                switch (this.packet.type) {
+                    case NSPTAC:
+                        new AcceptPacket(this.packet);
+                        this.sAtts.connected = true;
+                        this.setNetStreams();
+                        if (this.sAtts.anoEnabled) {
+                            this.sAtts.ano.negotiation();
+                        }
+                        return;
+                    case NSPTRF:
+                        RefusePacket refusePacket = new RefusePacket(this.packet);
+                        this.sAtts.cOption.nt.disconnect();
+                        throw new NetException(206, refusePacket.getData());
+                    case NSPTRD:
+                        RedirectPacket redirectPacket = new RedirectPacket(this.packet);
+                        this.sAtts.cOption.nt.disconnect();
+                        if (this.establishConnection(redirectPacket.getData()) == null) {
+                            throw new NetException(20);
+                        }
+                        break;
+                    case NSPTRS:
+                        break;
+                    default:
+                        this.sAtts.cOption.nt.disconnect();
+                        throw new NetException(205);
+                }
+            }
+        }
+        
+        /// <summary>
         /// Closes the packet stream first so its last packet goes out before the transport is
         /// disconnected.
         /// </summary>

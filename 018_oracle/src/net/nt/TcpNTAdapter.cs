@@ -76,6 +76,67 @@ namespace oracle.net.nt
             }
         }
 
+        /// <summary>
+        /// Opens the socket to host and port; a refused or unreachable address surfaces as the
+        /// socket's IOException, which ConnStrategy takes as "try the next address". The options
+        /// ConnStrategy collected are then applied: key 0 is TCP.NODELAY ("YES"/"NO") and key 3
+        /// the read timeout in milliseconds.
+        /// </summary>
+        [JavaThrownExceptions("1;java/io/IOException;")]
+        public virtual void connect()
+        {
+            socket = new Socket(host, port);
+            if (socketOptions == null)
+            {
+                return;
+            }
+            string noDelay = (string)socketOptions.get(new Integer(0));
+            if (noDelay != null)
+            {
+                setSocketFlag("setTcpNoDelay", StringImpl.equals(noDelay, "YES"));
+            }
+            string readTimeout = (string)socketOptions.get(new Integer(3));
+            if (readTimeout != null)
+            {
+                setOption(1, readTimeout);
+            }
+        }
+
+        /// <summary>
+        /// Same reflective call as setSocketTimeout, for a boolean socket setter; a runtime whose
+        /// Socket lacks the setter leaves the default.
+        /// </summary>
+        [JavaThrownExceptions("1;java/io/IOException;")]
+        private void setSocketFlag(string setterName, bool on)
+        {
+            try
+            {
+                Class socketType = (socketClass != null) ? socketClass : (socketClass = classForName("java.net.Socket"));
+                Class[] parameterTypes = new Class[1];
+                parameterTypes[0] = java.lang.Boolean.TYPE;
+                Method setter;
+                if ((setter = socketType.getMethod(setterName, parameterTypes)) != null)
+                {
+                    object[] arguments = new object[1];
+                    arguments[0] = new java.lang.Boolean(on);
+                    setter.invoke(socket, arguments);
+                }
+            }
+            catch (NoSuchMethodException)
+            {
+            }
+            catch (InvocationTargetException ex)
+            {
+                IOException ioException = new IOException(ex.getMessage());
+                throw ioException;
+            }
+            catch (IllegalAccessException ex)
+            {
+                IOException ioException = new IOException(ex.getMessage());
+                throw ioException;
+            }
+        }
+
         [JavaThrownExceptions("1;java/io/IOException;")]
         public virtual void disconnect()
         {

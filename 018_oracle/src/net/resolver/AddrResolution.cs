@@ -198,6 +198,81 @@ namespace oracle.net.resolver
             return;
         }
 
+        /// <summary>
+        /// "host:port:sid". Anything but three non-empty parts gives 115, a port that is not a
+        /// number 116.
+        /// </summary>
+        [JavaThrownExceptions("1;oracle/net/ns/NetException;")]
+        private void resolveSimple(string address)
+        {
+            int first = StringImpl.indexOf(address, ':');
+            int second = (first == -1) ? -1 : StringImpl.indexOf(address, ':', first + 1);
+            if (first <= 0 || second == -1 || second == first + 1 || second == StringImpl.length(address) - 1 || StringImpl.indexOf(address, ':', second + 1) != -1)
+            {
+                throw new NetException(115);
+            }
+            ConnOption connOption = new ConnOption();
+            connOption.protocol = "tcp";
+            connOption.host = StringImpl.substring(address, 0, first);
+            connOption.port = parsePort(StringImpl.substring(address, first + 1, second));
+            connOption.sid = StringImpl.substring(address, second + 1, StringImpl.length(address));
+            connOption.addr = new StringBuffer("(ADDRESS=(PROTOCOL=tcp)(HOST=").append(connOption.host).append(")(PORT=").append(connOption.port).append("))").ToString();
+            connOption.conn_data.append("(DESCRIPTION=(CONNECT_DATA=(SID=").append(connOption.sid).append(")(CID=(PROGRAM=)(HOST=__jdbc__)(USER=)))").append(connOption.addr).append(")");
+            connOption.done = true;
+            cs.addOption(connOption);
+        }
+
+        /// <summary>
+        /// "//host:port/service_name" (the port may be left out, then 1521). A malformed address
+        /// gives 117, a port that is not a number 116.
+        /// </summary>
+        [JavaThrownExceptions("1;oracle/net/ns/NetException;")]
+        private void resolveUrl(string address)
+        {
+            int start = StringImpl.indexOf(address, "//") + 2;
+            int slash = StringImpl.indexOf(address, '/', start);
+            if (slash == -1 || slash == start || slash == StringImpl.length(address) - 1)
+            {
+                throw new NetException(117);
+            }
+            string hostPort = StringImpl.substring(address, start, slash);
+            ConnOption connOption = new ConnOption();
+            connOption.protocol = "tcp";
+            int colon = StringImpl.indexOf(hostPort, ':');
+            if (colon == -1)
+            {
+                connOption.host = hostPort;
+                connOption.port = 1521;
+            }
+            else
+            {
+                connOption.host = StringImpl.substring(hostPort, 0, colon);
+                connOption.port = parsePort(StringImpl.substring(hostPort, colon + 1, StringImpl.length(hostPort)));
+            }
+            if (StringImpl.length(connOption.host) == 0)
+            {
+                throw new NetException(117);
+            }
+            connOption.service_name = StringImpl.substring(address, slash + 1, StringImpl.length(address));
+            connOption.addr = new StringBuffer("(ADDRESS=(PROTOCOL=tcp)(HOST=").append(connOption.host).append(")(PORT=").append(connOption.port).append("))").ToString();
+            connOption.conn_data.append("(DESCRIPTION=(CONNECT_DATA=(SERVICE_NAME=").append(connOption.service_name).append(")(CID=(PROGRAM=)(HOST=__jdbc__)(USER=)))").append(connOption.addr).append(")");
+            connOption.done = true;
+            cs.addOption(connOption);
+        }
+
+        [JavaThrownExceptions("1;oracle/net/ns/NetException;")]
+        private static int parsePort(string text)
+        {
+            try
+            {
+                return Integer.parseInt(text);
+            }
+            catch (NumberFormatException)
+            {
+                throw new NetException(116);
+            }
+        }
+
         [JavaThrownExceptions("1;oracle/net/ns/NetException;")]
         private void resolveAddrTree(string address)
         {
