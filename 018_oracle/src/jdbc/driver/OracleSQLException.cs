@@ -6,7 +6,7 @@ namespace oracle.jdbc.driver
     /// <summary>
     /// SQL exception that also carries an optional array of message parameters.
     /// </summary>
-    public class OracleSQLException : SQLException
+    public class OracleSQLException : java.sql.SQLException
     {
         private object[] m_parameters;
         public OracleSQLException() : this((string)null, (string)null, 0)

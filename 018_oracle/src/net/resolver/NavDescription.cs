@@ -56,6 +56,37 @@ namespace oracle.net.resolver
 			}
 		}
 
+		/// <summary>
+		/// Adds one connect option per address to try, each carrying the whole description text:
+		/// a lone plain address list is tried address by address, a source route goes through its
+		/// first hop, otherwise the children picked by the failover and load-balance settings are
+		/// navigated in turn. The connect data is appended to the new options at the end.
+		/// </summary>
+		public virtual void navigate(ConnStrategy cs, StringBuffer data)
+		{
+			int length = data.length();
+			data.append("(DESCRIPTION=");
+			if (backwardCompatibilityCase(children, cs))
+			{
+				setConnectionOption(cs, data);
+			}
+			else if (sourceRoute)
+			{
+				activeChildren = children;
+				((NavSchemaObject) activeChildren.elementAt(0)).navigate(cs, data);
+				for (int i = 1; i < activeChildren.size(); ++i)
+					((NavSchemaObject) activeChildren.elementAt(i)).addToString(cs);
+			}
+			else
+			{
+				activeChildren = NavDescriptionList.setActiveChildren(children, failover, loadBalance);
+				for (int i = 0; i < activeChildren.size(); ++i)
+					((NavSchemaObject) activeChildren.elementAt(i)).navigate(cs, data);
+			}
+			closeNVPair(cs);
+			data.setLength(length);
+		}
+
 		public virtual void addToString(ConnStrategy cs) 
 		{
 		}

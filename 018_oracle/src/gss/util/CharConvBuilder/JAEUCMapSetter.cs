@@ -43,6 +43,27 @@ namespace oracle.gss.util.CharConvBuilder
 				this.m_charConv.m_ucsCharLevel2[i] = arr[i];
 			}
 		}
+		/// <summary>
+		/// The JAEUC converter knows one leading code, 0x8F, at row offset 256 (its LEADINGCODE
+		/// and level pad); any other leading code in the mapping is reported.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaFlags(0)]
+		internal override void setLCTable()
+		{
+			for (int k = 0; k < this.m_lcTable.Length; k++)
+			{
+				if (this.m_lcTable[k][0] != oracle.sql.converter.CharacterConverterJAEUC.LEADINGCODE || this.m_lcTable[k][1] != 256)
+				{
+					this.printErrorMsg("***** Error: leading code " + intToHex(this.m_lcTable[k][0]) + " is not supported by the JAEUC converter");
+				}
+			}
+			this.m_charConv.m_ucsCharLeadingCode = this.m_lcTable;
+		}
+		[com.ms.vjsharp.cor.JavaFlags(0)]
+		internal override void setDuplicateMapping(java.util.Hashtable duplicateMappingTable)
+		{
+			this.m_charConv.extraUnicodeToOracleMapping = mergeDuplicates(this.m_charConv.extraUnicodeToOracleMapping, duplicateMappingTable);
+		}
 		[com.ms.vjsharp.cor.JavaFlags(0)]
 		internal override void setArray(char[] arr)
 		{

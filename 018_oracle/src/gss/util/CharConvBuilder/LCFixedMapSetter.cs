@@ -44,6 +44,16 @@ namespace oracle.gss.util.CharConvBuilder
 			}
 		}
 		[com.ms.vjsharp.cor.JavaFlags(0)]
+		internal override void setLCTable()
+		{
+			this.m_charConv.m_ucsCharLeadingCode = this.m_lcTable;
+		}
+		[com.ms.vjsharp.cor.JavaFlags(0)]
+		internal override void setDuplicateMapping(java.util.Hashtable duplicateMappingTable)
+		{
+			this.m_charConv.extraUnicodeToOracleMapping = mergeDuplicates(this.m_charConv.extraUnicodeToOracleMapping, duplicateMappingTable);
+		}
+		[com.ms.vjsharp.cor.JavaFlags(0)]
 		internal override void setArray(char[] arr)
 		{
 			this.m_charConv.m_ucsCharLevel1 = new char[arr.Length];

@@ -44,6 +44,16 @@ namespace oracle.gss.util.CharConvBuilder
             }
         }
 
+        internal override void setLCTable()
+        {
+            m_charConv.m_ucsCharLeadingCode = m_lcTable;
+        }
+
+        internal override void setDuplicateMapping(java.util.Hashtable duplicateMappingTable)
+        {
+            m_charConv.extraUnicodeToOracleMapping = mergeDuplicates(m_charConv.extraUnicodeToOracleMapping, duplicateMappingTable);
+        }
+
         internal override void setArray(char[] array)
         {
             int size = array.Length;
@@ -143,6 +153,144 @@ namespace oracle.gss.util.CharConvBuilder
             pairsForLC.addElement(pair);
 
             return true;
+        }
+
+        /// <summary>
+        /// {leading code, row offset} for every non-zero leading code, filled by buildMapping in
+        /// the order the rows are laid out.
+        /// </summary>
+        internal int[][] m_lcTable = new int[0][];
+
+        /// <summary>
+        /// Lays the collected pairs out as the converter's two-level table: 256 level-1 rows for
+        /// codes without a leading code, then 256 more per leading code in the order they were
+        /// seen; each used row gets a 256-entry block in level 2 (-1: unmapped), unused rows
+        /// 0xFFFF. A later pair for the same code wins. Unicode values with several codes keep the
+        /// lowest code as their duplicate mapping.
+        /// </summary>
+        internal virtual void buildMapping()
+        {
+            int[] rowOffset = new int[m_lcCount];
+            int rows = 256;
+            var lcTable = new java.util.Vector();
+            for (int j = 0; j < m_lcCount; j++)
+            {
+                if (m_leadingCode[j] == 0)
+                {
+                    rowOffset[j] = 0;
+                }
+                else
+                {
+                    rowOffset[j] = rows;
+                    lcTable.addElement(new int[] { m_leadingCode[j], rows });
+                    rows += 256;
+                }
+            }
+            m_lcTable = new int[lcTable.size()][];
+            for (int k = 0; k < m_lcTable.Length; k++)
+            {
+                m_lcTable[k] = (int[])lcTable.elementAt(k);
+            }
+
+            var codeToUcs = new System.Collections.Generic.SortedDictionary<long, int>();
+            var codeRow = new System.Collections.Generic.Dictionary<long, int>();
+            for (int j = 0; j < m_lcCount; j++)
+            {
+                if (m_mapStores[j] == null)
+                {
+                    continue;
+                }
+                for (int i = 0; i < m_mapStores[j].size(); i++)
+                {
+                    var pair = (int[])m_mapStores[j].elementAt(i);
+                    long code = pair[0] & 0xffffffffL;
+                    codeToUcs[code] = pair[1];
+                    codeRow[code] = ((pair[0] >> 8) & 0xFF) + rowOffset[j];
+                }
+            }
+
+            char[] level1 = new char[rows];
+            for (int r = 0; r < rows; r++)
+            {
+                level1[r] = '\uFFFF';
+            }
+            int blocks = 0;
+            foreach (var entry in codeToUcs)
+            {
+                int row = codeRow[entry.Key];
+                if (level1[row] == '\uFFFF')
+                {
+                    if (blocks * 256 >= MAXCHARVALUE)
+                    {
+                        printErrorMsg("***** Error: too many mapping rows for a leading code converter");
+                        return;
+                    }
+                    level1[row] = (char)(blocks * 256);
+                    blocks++;
+                }
+            }
+            int[] level2 = new int[blocks * 256];
+            for (int i = 0; i < level2.Length; i++)
+            {
+                level2[i] = INVALID_ORA_CHAR;
+            }
+            var firstCode = new java.util.Hashtable();
+            var duplicates = new java.util.Hashtable();
+            foreach (var entry in codeToUcs)
+            {
+                level2[level1[codeRow[entry.Key]] + (int)(entry.Key & 0xFF)] = entry.Value;
+                var ucs = new java.lang.Integer(entry.Value);
+                if (firstCode.get(ucs) == null)
+                {
+                    firstCode.put(ucs, new java.lang.Integer((int)entry.Key));
+                }
+                else
+                {
+                    duplicates.put(ucs, firstCode.get(ucs));
+                }
+            }
+
+            setArray(level1);
+            setArray2(level2);
+            setLCTable();
+            setDuplicateMapping(duplicates);
+        }
+
+        /// <summary>
+        /// The converter's extra {unicode, oracle} pairs plus one pair per duplicate (unicode to
+        /// its lowest code) for the Unicode values the extras do not already cover.
+        /// </summary>
+        internal static int[][] mergeDuplicates(int[][] extra, java.util.Hashtable duplicates)
+        {
+            var merged = new java.util.Vector();
+            var covered = new java.util.Hashtable();
+            if (extra != null)
+            {
+                for (int i = 0; i < extra.Length; i++)
+                {
+                    merged.addElement(extra[i]);
+                    covered.put(new java.lang.Integer(extra[i][0]), extra[i]);
+                }
+            }
+            var keys = duplicates.keys();
+            while (keys.hasMoreElements())
+            {
+                var ucs = (java.lang.Integer)keys.nextElement();
+                if (covered.get(ucs) == null)
+                {
+                    merged.addElement(new int[] { ucs.intValue(), ((java.lang.Integer)duplicates.get(ucs)).intValue() });
+                }
+            }
+            if (merged.size() == 0)
+            {
+                return null;
+            }
+            int[][] result = new int[merged.size()][];
+            for (int i = 0; i < result.Length; i++)
+            {
+                result[i] = (int[])merged.elementAt(i);
+            }
+            return result;
         }
 
         /// <summary>
