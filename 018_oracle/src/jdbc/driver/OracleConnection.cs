@@ -2467,7 +2467,7 @@ namespace oracle.jdbc.driver {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions
         .Synchronized)]
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
-    public virtual void registerTAFCallback(oracle.jdbc.driver.OracleOCIFailover callback, object
+    public virtual void registerTAFCallback(oracle.jdbc.OracleOCIFailover callback, object
        context) {
         if (db_access != null) {
             db_access.registerTAFCallback((java.sql.Connection)this, callback, context);

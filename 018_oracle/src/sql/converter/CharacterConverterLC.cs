@@ -29,10 +29,53 @@ namespace oracle.sql.converter
 			m_ucsCharLeadingCode = new int[0][];
 		}
 
+		/// <summary>
+		/// The packed Unicode value of an Oracle code; codes above 0xFFFF must carry a leading
+		/// code from m_ucsCharLeadingCode.
+		/// </summary>
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
-		internal abstract int toUnicode(int oracleChar);
+		internal virtual int toUnicode(int oracleChar)
+		{
+			int leadingCode = (oracleChar >> 16) & 0xFFFF;
+			int rowOffset = -1;
+			if (leadingCode == 0)
+			{
+				rowOffset = 0;
+			}
+			else if (m_ucsCharLeadingCode != null)
+			{
+				for (int k = 0; k < m_ucsCharLeadingCode.Length; k++)
+				{
+					if (m_ucsCharLeadingCode[k][0] == leadingCode)
+					{
+						rowOffset = m_ucsCharLeadingCode[k][1];
+						break;
+					}
+				}
+			}
+			if (rowOffset >= 0)
+			{
+				int level1Index = ((oracleChar >> 8) & 0xFF) + rowOffset;
+				int level2Offset = oracleChar & 0xFF;
+				if (level1Index < m_ucsCharLevel1.Length && m_ucsCharLevel1[level1Index] != 0xFFFF && m_ucsCharLevel2[m_ucsCharLevel1[level1Index] + level2Offset] != -1)
+				{
+					return m_ucsCharLevel2[m_ucsCharLevel1[level1Index] + level2Offset];
+				}
+			}
+			throw new java.sql.SQLException("Cannot map Oracle character to Unicode.");
+		}
 
-		internal abstract int toUnicodeWithReplacement(int oracleChar);
+		internal virtual int toUnicodeWithReplacement(int oracleChar)
+		{
+			try
+			{
+				return toUnicode(oracleChar);
+			}
+			catch (java.sql.SQLException)
+			{
+				return m_ucsCharReplacement;
+			}
+		}
 
 		/// <summary>
 		/// The leading codes this converter knows, in table order.

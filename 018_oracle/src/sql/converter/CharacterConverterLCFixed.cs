@@ -14,50 +14,8 @@ namespace oracle.sql.converter
 		}
 
 		/// <summary>
-		/// Row offset of the code's leading code; a leading code the converter does not know
-		/// throws.
-		/// </summary>
-		[JavaThrownExceptions("1;java/sql/SQLException;")]
-		private int rowOffset(int oracleChar)
-		{
-			int leadingCode = (oracleChar >> 16) & 0xFFFF;
-			for (int k = 0; k < m_ucsCharLeadingCode.Length; k++)
-			{
-				if (m_ucsCharLeadingCode[k][0] == leadingCode)
-				{
-					return m_ucsCharLeadingCode[k][1];
-				}
-			}
-			throw new java.sql.SQLException("Leading code invalid");
-		}
-
-		[JavaThrownExceptions("1;java/sql/SQLException;")]
-		internal override int toUnicode(int oracleChar)
-		{
-			int level1Index = ((oracleChar >> 8) & 0xFF) + rowOffset(oracleChar);
-			int level2Offset = oracleChar & 0xFF;
-			if (level1Index < m_ucsCharLevel1.Length && m_ucsCharLevel1[level1Index] != 0xFFFF && m_ucsCharLevel2[m_ucsCharLevel1[level1Index] + level2Offset] != -1)
-			{
-				return m_ucsCharLevel2[m_ucsCharLevel1[level1Index] + level2Offset];
-			}
-			throw new java.sql.SQLException("Cannot map Oracle character to Unicode.");
-		}
-
-		internal override int toUnicodeWithReplacement(int oracleChar)
-		{
-			try
-			{
-				return toUnicode(oracleChar);
-			}
-			catch (java.sql.SQLException)
-			{
-				return m_ucsCharReplacement;
-			}
-		}
-
-		/// <summary>
-		/// Only the one- and two-byte scan of the base makes no sense here: every code carries a
-		/// leading code, so only those are scanned.
+		/// Every code here carries a leading code, so only the codes under each leading code are
+		/// scanned.
 		/// </summary>
 		public override void extractCodepoints(java.util.Vector codepoints)
 		{
