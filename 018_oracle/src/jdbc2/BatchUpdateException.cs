@@ -72,7 +72,7 @@ namespace oracle.jdbc2 {
         /// </summary>
         /// <returns>an array of <code>int</code> update counts for the SQL
         /// statements which completed execution prior to this exception</returns>
-        public override int[] getUpdateCounts() {
+        public virtual int[] getUpdateCounts() {
             // Returns the stored reference itself, which is null for the no-argument constructor.
             // Callers must handle null, and any changes they make to the array alter the
             // exception.

@@ -86,7 +86,7 @@ namespace oracle.sql {
         /// <exception cref='SQLException'>
         /// SQLException
         /// </exception>
-        public  override sbyte[]  getBytes(long pos, int length)
+        public  virtual sbyte[]  getBytes(long pos, int length)
         {
             if (oracle.jdbc.driver.OracleLog.TRACE)
             {
@@ -146,7 +146,7 @@ namespace oracle.sql {
         /// <exception cref='SQLException'>
         /// SQLException
         /// </exception>
-        public  override int  getBytes(long pos, int length, sbyte[] buf)
+        public  virtual int  getBytes(long pos, int length, sbyte[] buf)
         {
             if (oracle.jdbc.driver.OracleLog.TRACE)
             {

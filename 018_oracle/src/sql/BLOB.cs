@@ -69,7 +69,7 @@ namespace oracle.sql
             return getDBAccess().length(this);
         }
     
-        public override sbyte[] getBytes(long pos, int length)  //throws java.sql.SQLException
+        public virtual sbyte[] getBytes(long pos, int length)  //throws java.sql.SQLException
         {
             if (oracle.jdbc.driver.OracleLog.TRACE) oracle.jdbc.driver.OracleLog.print(this, oracle.jdbc.driver.OracleLog.TRACE_ALL,
                 oracle.jdbc.driver.OracleLog.TRACE_FINE, "BLOB.getBytes( pos=" + pos + 
@@ -150,7 +150,7 @@ namespace oracle.sql
             return getDBAccess().position(this, (BLOB)pattern, start);
         }
     
-        public override int getBytes(long pos, int length, sbyte[] buffer)  //throws java.sql.SQLException
+        public virtual int getBytes(long pos, int length, sbyte[] buffer)  //throws java.sql.SQLException
         {
             if (oracle.jdbc.driver.OracleLog.TRACE) oracle.jdbc.driver.OracleLog.print(this, oracle.jdbc.driver.OracleLog.TRACE_ALL,
                 oracle.jdbc.driver.OracleLog.TRACE_FINE, "BLOB.getBytes( pos=" + pos + ", length=" + length + 
@@ -426,14 +426,14 @@ namespace oracle.sql
         /// Writing through the JDBC setBytes and setBinaryStream entry points, and truncate, is not
         /// supported. Use putBytes, getBinaryOutputStream or trim instead.
         /// </summary>
-        public override int setBytes(long position, sbyte[] data)  //throws java.sql.SQLException
+        public virtual int setBytes(long position, sbyte[] data)  //throws java.sql.SQLException
         {
             oracle.jdbc.dbaccess.DBError.throwUnsupportedFeatureSqlException();
             return -1;   // To support the compilers that don't understand 
                          // unreachable statements.
         }
     
-        public override int setBytes(long position, sbyte[] data, int datalen, int dataoffset)  //throws java.sql.SQLException
+        public virtual int setBytes(long position, sbyte[] data, int datalen, int dataoffset)  //throws java.sql.SQLException
         {
             oracle.jdbc.dbaccess.DBError.throwUnsupportedFeatureSqlException();
             return -1;   // To support the compilers that don't understand 

@@ -257,7 +257,7 @@ namespace oracle.sql
 			return toDate(this.getBytes());
 		}
 		
-		public override java.sql.Date dateValue(Calendar cal)
+		public virtual java.sql.Date dateValue(Calendar cal)
 		{
 			return toDate(this.getBytes(), cal);
 		}
@@ -459,7 +459,7 @@ namespace oracle.sql
 			return toTime(this.getBytes());
 		}
 		
-		public  override java.sql.Time timeValue(Calendar cal)
+		public  virtual java.sql.Time timeValue(Calendar cal)
 		{
 			return toTime(this.getBytes(), cal);
 		}
@@ -476,7 +476,7 @@ namespace oracle.sql
 			return toTimestamp(this.getBytes());
 		}
 		
-		public  override java.sql.Timestamp timestampValue(Calendar cal)
+		public  virtual java.sql.Timestamp timestampValue(Calendar cal)
 		{
 			return toTimestamp(this.getBytes(), cal);
 		}

@@ -93,6 +93,16 @@ using com.ms.vjsharp.cor;
 			return getPhysicalConnection().getWrapper();
 		}
 		
+		/// <summary>
+		/// The driver connection the value belongs to (the physical one, whose DBAccess does the
+		/// LOB and object calls).
+		/// </summary>
+		[JavaThrownExceptions("1;java/sql/SQLException;")]
+		public virtual oracle.jdbc.driver.OracleConnection getConnection()
+		{
+			return (oracle.jdbc.driver.OracleConnection)getPhysicalConnection();
+		}
+		
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
 		public virtual oracle.jdbc.@internal.OracleConnection getInternalConnection()
 		{

@@ -238,7 +238,7 @@ namespace oracle.sql
 		}
 
 		[vjco.JavaThrownExceptions("1;java/sql/SQLException;")]
-		public override System.Object toJdbc(Dictionary map)
+		public virtual System.Object toJdbc(Dictionary map)
 		{
 			if (OracleLog.TRACE)
 			{

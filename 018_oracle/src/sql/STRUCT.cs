@@ -337,7 +337,7 @@ namespace oracle.sql
         /// With a null map, or no class mapped for this type, the STRUCT itself is returned.
         /// Otherwise the value is converted to the mapped class.
         /// </summary>
-        public override System.Object toJdbc(java.util.Dictionary map)
+        public virtual System.Object toJdbc(java.util.Dictionary map)
         {
             if (oracle.jdbc.driver.OracleLog.TRACE)
             {

@@ -391,7 +391,7 @@ namespace oracle.sql
         }
 
         [JavaThrownExceptions("1;java/sql/SQLException;")]
-		public override java.sql.Timestamp timestampValue( java.sql.Connection conn,  java.util.Calendar cal)
+		public virtual java.sql.Timestamp timestampValue( java.sql.Connection conn,  java.util.Calendar cal)
 		{
 			 return toTimestamp(conn, this.getBytes(), cal);
 		}

@@ -253,7 +253,7 @@ namespace oracle.sql {
         }
 
         [JavaThrownExceptions("1;java/sql/SQLException;")]
-        public override Timestamp timestampValue(Connection conn)
+        public virtual Timestamp timestampValue(Connection conn)
         {
             return toTimestamp(conn, getBytes());
         }

@@ -13,7 +13,7 @@ namespace oracle.sql
 			_this.v = vector;
 		}
 		
-		public override void dispTable()
+		public virtual void dispTable()
 		{
 			{
 				for (int index = 0; index < v.size(); index = 1 + index)
@@ -22,7 +22,7 @@ namespace oracle.sql
 			}
 		}
 		
-		public override object getKey(int i)
+		public virtual object getKey(int i)
 		{
 			return v.elementAt(i);
 		}
@@ -31,7 +31,7 @@ namespace oracle.sql
 		/// the current value for the key is returned; otherwise the key is stored and null is
 		/// returned.
 		/// </summary>
-		public override object put(object key, java.lang.Integer index)
+		public virtual object put(object key, java.lang.Integer index)
 		{
 			if (v.size() < index.intValue() + 1)
                 v.setSize(index.intValue() + 1);

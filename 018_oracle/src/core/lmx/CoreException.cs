@@ -69,7 +69,7 @@ namespace oracle.core.lmx {
         {
         }
 
-        public override sbyte getErrorCode()
+        public virtual sbyte getErrorCode()
         {
             return this.ecode;
         }
@@ -102,7 +102,7 @@ namespace oracle.core.lmx {
             }
         }
 
-        public override void setErrorCode(sbyte errorCode)
+        public virtual void setErrorCode(sbyte errorCode)
         {
             this.ecode = errorCode;
         }

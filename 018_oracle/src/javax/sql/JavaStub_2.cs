@@ -13,7 +13,7 @@ namespace javax.sql {
             this.ex = exception;
             return;
         }
-        public override java.sql.SQLException getSQLException() {
+        public virtual java.sql.SQLException getSQLException() {
             return this.ex;
         }
         private java.sql.SQLException ex;

@@ -182,7 +182,7 @@ using com.ms.vjsharp.cor;
       /// <summary>Check if this stream is already opened</summary>
       [JavaFlags(0)]
       [JavaThrownExceptions("1;java/io/IOException;")]
-      internal override void ensureOpen()
+      internal virtual void ensureOpen()
       {
          try
          {

@@ -54,7 +54,7 @@ namespace oracle.jdbc.driver
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
 		[MethodImplAttribute(MethodImplOptions.Synchronized)]
-		public override void  registerOutParameter(int paramIndex, int jdbcTypeCode, string sqlName)
+		public virtual void  registerOutParameter(int paramIndex, int jdbcTypeCode, string sqlName)
 		{
 			oracle.jdbc.driver.OracleCallableStatement Self = this;
 			if (OracleLog.TRACE)
@@ -135,7 +135,7 @@ namespace oracle.jdbc.driver
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
 		[MethodImplAttribute(MethodImplOptions.Synchronized)]
-		public override void  registerOutParameterBytes(int paramIndex, int typecode, int scale, int maxLength)
+		public virtual void  registerOutParameterBytes(int paramIndex, int typecode, int scale, int maxLength)
 		{
 			oracle.jdbc.driver.OracleCallableStatement Self = this;
 			if (OracleLog.TRACE)
@@ -211,7 +211,7 @@ namespace oracle.jdbc.driver
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
 		[MethodImplAttribute(MethodImplOptions.Synchronized)]
-		public override void  registerOutParameterChars(int paramIndex, int sqlType, int scale, int maxLength)
+		public virtual void  registerOutParameterChars(int paramIndex, int sqlType, int scale, int maxLength)
 		{
 			if (OracleLog.TRACE)
 					OracleLog.print(this, OracleLog.SET_STMT, OracleLog.SS_TRACE, OracleLog.SF1, new java.lang.StringBuffer("OracleCallableStatement.registerOutParameterChars(paramIndex=").append(paramIndex).append(", sqlType=").append(sqlType).append(", scale=").append(scale).append(", maxLength=").append(maxLength).append(")").ToString());
@@ -234,7 +234,7 @@ namespace oracle.jdbc.driver
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
 		[MethodImplAttribute(MethodImplOptions.Synchronized)]
-		public override void  registerOutParameter(int paramIndex, int sqlType, int scale, int maxLength)
+		public virtual void  registerOutParameter(int paramIndex, int sqlType, int scale, int maxLength)
 		{
 			if (OracleLog.TRACE)
 					OracleLog.print(this, OracleLog.SET_STMT, OracleLog.SS_TRACE, OracleLog.SF1, new java.lang.StringBuffer("OracleCallableStatement.registerOutParameter(paramIndex=").append(paramIndex).append(", sqlType=").append(sqlType).append(", scale=").append(scale).append(", maxLength=").append(maxLength).append(")").ToString());
@@ -285,7 +285,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  registerOutParameter(int paramIndex, int sqlType)
+		public virtual void  registerOutParameter(int paramIndex, int sqlType)
 		{
 			// A maxLength of -1 means no explicit length, so the buffer length comes from
 			// max_field_size.
@@ -295,7 +295,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  registerOutParameter(int paramIndex, int sqlType, int scale)
+		public virtual void  registerOutParameter(int paramIndex, int sqlType, int scale)
 		{
 			registerOutParameter(paramIndex, sqlType, scale, - 1);
 		}
@@ -303,7 +303,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  bool  wasNull()
+		public virtual  bool  wasNull()
 		{
 			return wasNullValue();
 		}
@@ -311,7 +311,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  string  getString(int paramIndex)
+		public virtual  string  getString(int paramIndex)
 		{
 			return getStringValue(false, paramIndex);
 		}
@@ -319,7 +319,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.Datum  getOracleObject(int paramIndex)
+		public virtual  oracle.sql.Datum  getOracleObject(int paramIndex)
 		{
 			return getOracleObjectValue(false, paramIndex);
 		}
@@ -327,7 +327,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.ROWID  getROWID(int paramIndex)
+		public virtual  oracle.sql.ROWID  getROWID(int paramIndex)
 		{
 			return getROWIDValue(false, paramIndex);
 		}
@@ -335,7 +335,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.NUMBER  getNUMBER(int paramIndex)
+		public virtual  oracle.sql.NUMBER  getNUMBER(int paramIndex)
 		{
 			return getNUMBERValue(false, paramIndex);
 		}
@@ -343,7 +343,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.DATE  getDATE(int paramIndex)
+		public virtual  oracle.sql.DATE  getDATE(int paramIndex)
 		{
 			return getDATEValue(false, paramIndex);
 		}
@@ -351,7 +351,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.INTERVALYM  getINTERVALYM(int paramIndex)
+		public virtual  oracle.sql.INTERVALYM  getINTERVALYM(int paramIndex)
 		{
 			return getINTERVALYMValue(false, paramIndex);
 		}
@@ -359,7 +359,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.TIMESTAMP  getTIMESTAMP(int paramIndex)
+		public virtual  oracle.sql.TIMESTAMP  getTIMESTAMP(int paramIndex)
 		{
 			return getTIMESTAMPValue(false, paramIndex);
 		}
@@ -367,7 +367,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.TIMESTAMPTZ  getTIMESTAMPTZ(int paramIndex)
+		public virtual  oracle.sql.TIMESTAMPTZ  getTIMESTAMPTZ(int paramIndex)
 		{
 			return getTIMESTAMPTZValue(false, paramIndex);
 		}
@@ -375,7 +375,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.TIMESTAMPLTZ  getTIMESTAMPLTZ(int paramIndex)
+		public virtual  oracle.sql.TIMESTAMPLTZ  getTIMESTAMPLTZ(int paramIndex)
 		{
 			return getTIMESTAMPLTZValue(false, paramIndex);
 		}
@@ -383,7 +383,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.REF  getREF(int paramIndex)
+		public virtual  oracle.sql.REF  getREF(int paramIndex)
 		{
 			return getREFValue(false, paramIndex);
 		}
@@ -391,7 +391,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.ARRAY  getARRAY(int paramIndex)
+		public virtual  oracle.sql.ARRAY  getARRAY(int paramIndex)
 		{
 			return getARRAYValue(false, paramIndex);
 		}
@@ -399,7 +399,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.STRUCT  getSTRUCT(int paramIndex)
+		public virtual  oracle.sql.STRUCT  getSTRUCT(int paramIndex)
 		{
 			return getSTRUCTValue(false, paramIndex);
 		}
@@ -407,7 +407,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.OPAQUE  getOPAQUE(int paramIndex)
+		public virtual  oracle.sql.OPAQUE  getOPAQUE(int paramIndex)
 		{
 			return getOPAQUEValue(false, paramIndex);
 		}
@@ -415,7 +415,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.CHAR  getCHAR(int paramIndex)
+		public virtual  oracle.sql.CHAR  getCHAR(int paramIndex)
 		{
 			return getCHARValue(false, paramIndex);
 		}
@@ -423,7 +423,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.io.Reader  getCharacterStream(int paramIndex)
+		public virtual  java.io.Reader  getCharacterStream(int paramIndex)
 		{
 			return getCharacterStreamValue(false, paramIndex);
 		}
@@ -431,7 +431,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.RAW  getRAW(int paramIndex)
+		public virtual  oracle.sql.RAW  getRAW(int paramIndex)
 		{
 			return getRAWValue(false, paramIndex);
 		}
@@ -439,7 +439,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.BLOB  getBLOB(int paramIndex)
+		public virtual  oracle.sql.BLOB  getBLOB(int paramIndex)
 		{
 			return getBLOBValue(false, paramIndex);
 		}
@@ -447,7 +447,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.CLOB  getCLOB(int paramIndex)
+		public virtual  oracle.sql.CLOB  getCLOB(int paramIndex)
 		{
 			return getCLOBValue(false, paramIndex);
 		}
@@ -455,7 +455,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.sql.BFILE  getBFILE(int paramIndex)
+		public virtual  oracle.sql.BFILE  getBFILE(int paramIndex)
 		{
 			return getBFILEValue(false, paramIndex);
 		}
@@ -463,7 +463,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  bool  getBoolean(int paramIndex)
+		public virtual  bool  getBoolean(int paramIndex)
 		{
 			return getBooleanValue(false, paramIndex);
 		}
@@ -471,7 +471,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  sbyte  getByte(int paramIndex)
+		public virtual  sbyte  getByte(int paramIndex)
 		{
 			return getByteValue(false, paramIndex);
 		}
@@ -479,7 +479,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  short  getShort(int paramIndex)
+		public virtual  short  getShort(int paramIndex)
 		{
 			return getShortValue(false, paramIndex);
 		}
@@ -487,7 +487,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  int  getInt(int paramIndex)
+		public virtual  int  getInt(int paramIndex)
 		{
 			return getIntValue(false, paramIndex);
 		}
@@ -495,14 +495,14 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  long  getLong(int paramIndex)
+		public virtual  long  getLong(int paramIndex)
 		{
 			return getLongValue(false, paramIndex);
 		}
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  float  getFloat(int paramIndex)
+		public virtual  float  getFloat(int paramIndex)
 		{
 			return getFloatValue(false, paramIndex);
 		}
@@ -510,7 +510,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  double  getDouble(int paramIndex)
+		public virtual  double  getDouble(int paramIndex)
 		{
 			return getDoubleValue(false, paramIndex);
 		}
@@ -518,7 +518,7 @@ namespace oracle.jdbc.driver
 
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.math.BigDecimal  getBigDecimal(int paramIndex, int scale)
+		public virtual  java.math.BigDecimal  getBigDecimal(int paramIndex, int scale)
 		{
 			return getBigDecimalValue(false, paramIndex, scale);
 		}
@@ -526,7 +526,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  sbyte[]  getBytes(int paramIndex)
+		public virtual  sbyte[]  getBytes(int paramIndex)
 		{
 			return getBytesValue(false, paramIndex);
 		}
@@ -534,7 +534,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Date  getDate(int paramIndex)
+		public virtual  java.sql.Date  getDate(int paramIndex)
 		{
 			return getDateValue(false, paramIndex);
 		}
@@ -542,7 +542,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Time  getTime(int paramIndex)
+		public virtual  java.sql.Time  getTime(int paramIndex)
 		{
 			return getTimeValue(false, paramIndex);
 		}
@@ -550,7 +550,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Timestamp  getTimestamp(int paramIndex)
+		public virtual  java.sql.Timestamp  getTimestamp(int paramIndex)
 		{
 			return getTimestampValue(false, paramIndex);
 		}
@@ -558,7 +558,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.io.InputStream  getAsciiStream(int paramIndex)
+		public virtual  java.io.InputStream  getAsciiStream(int paramIndex)
 		{
 			return getAsciiStreamValue(false, paramIndex);
 		}
@@ -566,7 +566,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.io.InputStream  getUnicodeStream(int paramIndex)
+		public virtual  java.io.InputStream  getUnicodeStream(int paramIndex)
 		{
 			return getUnicodeStreamValue(false, paramIndex);
 		}
@@ -574,7 +574,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.io.InputStream  getBinaryStream(int paramIndex)
+		public virtual  java.io.InputStream  getBinaryStream(int paramIndex)
 		{
 			return getBinaryStreamValue(false, paramIndex);
 		}
@@ -582,14 +582,14 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  object  getObject(int paramIndex)
+		public virtual  object  getObject(int paramIndex)
 		{
 			return getObjectValue(false, paramIndex);
 		}
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  object  getAnyDataEmbeddedObject(int paramIndex)
+		public virtual  object  getAnyDataEmbeddedObject(int paramIndex)
 		{
 			oracle.jdbc.driver.OracleCallableStatement Self = this;
 
@@ -684,21 +684,21 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  object getCustomDatum(int parameterIndex, oracle.sql.CustomDatumFactory factory)
+		public virtual  object getCustomDatum(int parameterIndex, oracle.sql.CustomDatumFactory factory)
 		{
 			return getCustomDatumValue(false, parameterIndex, factory);
 		}
 
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  object getORAData(int parameterIndex, oracle.sql.ORADataFactory factory)
+		public virtual  object getORAData(int parameterIndex, oracle.sql.ORADataFactory factory)
 		{
 			return getORADataValue(false, parameterIndex, factory);
 		}
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.ResultSet  getCursor(int paramIndex)
+		public virtual  java.sql.ResultSet  getCursor(int paramIndex)
 		{
 			return getCursorValue(false, paramIndex);
 		}
@@ -722,42 +722,42 @@ namespace oracle.jdbc.driver
 
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  object getObject(int paramIndex, java.util.Dictionary map)
+		public virtual  object getObject(int paramIndex, java.util.Dictionary map)
 		{
 			return getObjectValue(false, paramIndex, map);
 		}
 
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.jdbc2.Ref getRef(int paramIndex)
+		public virtual  oracle.jdbc2.Ref getRef(int paramIndex)
 		{
 			return getREFValue(false, paramIndex);
 		}
 
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.jdbc2.Blob getBlob(int paramIndex)
+		public virtual  oracle.jdbc2.Blob getBlob(int paramIndex)
 		{
 			return getBLOBValue(false, paramIndex);
 		}
 	    
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.jdbc2.Clob getClob(int paramIndex)
+		public virtual  oracle.jdbc2.Clob getClob(int paramIndex)
 		{
 			return getCLOBValue(false, paramIndex);
 		}
 
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.jdbc2.Array getArray(int paramIndex)
+		public virtual  oracle.jdbc2.Array getArray(int paramIndex)
 		{
 			return getARRAYValue(false, paramIndex);
 		}
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.math.BigDecimal  getBigDecimal(int paramIndex)
+		public virtual  java.math.BigDecimal  getBigDecimal(int paramIndex)
 		{
 			// Without an explicit scale, BigDecimal is read with scale 0.
 			return getBigDecimalValue(false, paramIndex, 0);
@@ -766,7 +766,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Date  getDate(int paramIndex, java.util.Calendar cal)
+		public virtual  java.sql.Date  getDate(int paramIndex, java.util.Calendar cal)
 		{
 			return getDateValue(false, paramIndex, cal);
 		}
@@ -774,7 +774,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Time  getTime(int paramIndex, java.util.Calendar cal)
+		public virtual  java.sql.Time  getTime(int paramIndex, java.util.Calendar cal)
 		{
 			return getTimeValue(false, paramIndex, cal);
 		}
@@ -782,7 +782,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Timestamp  getTimestamp(int paramIndex, java.util.Calendar cal)
+		public virtual  java.sql.Timestamp  getTimestamp(int paramIndex, java.util.Calendar cal)
 		{
 			return getTimestampValue(false, paramIndex, cal);
 		}
@@ -842,7 +842,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  registerOutParameter(string paramName, int sqlType)
+		public virtual void  registerOutParameter(string paramName, int sqlType)
 		{
 			// Parameters can only be addressed by position; every name-based register, set and get
 			// below throws before doing anything.
@@ -852,7 +852,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  registerOutParameter(string paramName, int sqlType, int scale)
+		public virtual void  registerOutParameter(string paramName, int sqlType, int scale)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -860,7 +860,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  registerOutParameter(string paramName, int sqlType, string typeName)
+		public virtual void  registerOutParameter(string paramName, int sqlType, string typeName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -868,7 +868,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.net.URL  getURL(int paramIndex)
+		public virtual  java.net.URL  getURL(int paramIndex)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -877,22 +877,14 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setURL(string paramName, java.net.URL url)
+		public virtual void  setURL(string paramName, java.net.URL url)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setNull(string parameterName, int sqlType)
-		{
-			DBError.throwUnsupportedFeatureSqlException();
-		}
-
-		
-		/// <exception cref="java.sql.SQLException">
-		/// </exception>
-		public override void  setBoolean(string parameterName, bool x)
+		public virtual void  setNull(string parameterName, int sqlType)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -900,7 +892,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setByte(string parameterName, sbyte x)
+		public virtual void  setBoolean(string parameterName, bool x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -908,7 +900,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setShort(string parameterName, short x)
+		public virtual void  setByte(string parameterName, sbyte x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -916,7 +908,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setInt(string parameterName, int x)
+		public virtual void  setShort(string parameterName, short x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -924,14 +916,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setLong(string parameterName, long x)
-		{
-			DBError.throwUnsupportedFeatureSqlException();
-		}
-		
-		/// <exception cref="java.sql.SQLException">
-		/// </exception>
-		public override void  setFloat(string parameterName, float x)
+		public virtual void  setInt(string parameterName, int x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -939,7 +924,14 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setDouble(string parameterName, double x)
+		public virtual void  setLong(string parameterName, long x)
+		{
+			DBError.throwUnsupportedFeatureSqlException();
+		}
+		
+		/// <exception cref="java.sql.SQLException">
+		/// </exception>
+		public virtual void  setFloat(string parameterName, float x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -947,7 +939,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setBigDecimal(string parameterName, java.math.BigDecimal x)
+		public virtual void  setDouble(string parameterName, double x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -955,7 +947,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setString(string parameterName, string x)
+		public virtual void  setBigDecimal(string parameterName, java.math.BigDecimal x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -963,7 +955,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setBytes(string parameterName, sbyte[] x)
+		public virtual void  setString(string parameterName, string x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -971,7 +963,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setDate(string parameterName, java.sql.Date x)
+		public virtual void  setBytes(string parameterName, sbyte[] x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -979,7 +971,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setTime(string parameterName, java.sql.Time x)
+		public virtual void  setDate(string parameterName, java.sql.Date x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -987,7 +979,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setTimestamp(string parameterName, java.sql.Timestamp x)
+		public virtual void  setTime(string parameterName, java.sql.Time x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -995,7 +987,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setAsciiStream(string parameterName, java.io.InputStream x, int length)
+		public virtual void  setTimestamp(string parameterName, java.sql.Timestamp x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -1003,7 +995,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setBinaryStream(string parameterName, java.io.InputStream x, int length)
+		public virtual void  setAsciiStream(string parameterName, java.io.InputStream x, int length)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -1011,7 +1003,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setObject(string parameterName, object x, int targetSqlType, int scale)
+		public virtual void  setBinaryStream(string parameterName, java.io.InputStream x, int length)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -1019,7 +1011,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setObject(string parameterName, object x, int targetSqlType)
+		public virtual void  setObject(string parameterName, object x, int targetSqlType, int scale)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -1027,7 +1019,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setObject(string parameterName, object x)
+		public virtual void  setObject(string parameterName, object x, int targetSqlType)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -1035,7 +1027,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setCharacterStream(string parameterName, java.io.Reader reader, int length)
+		public virtual void  setObject(string parameterName, object x)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -1043,7 +1035,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setDate(string parameterName, java.sql.Date x, java.util.Calendar cal)
+		public virtual void  setCharacterStream(string parameterName, java.io.Reader reader, int length)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -1051,7 +1043,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setTime(string parameterName, java.sql.Time x, java.util.Calendar cal)
+		public virtual void  setDate(string parameterName, java.sql.Date x, java.util.Calendar cal)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -1059,7 +1051,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override void  setTimestamp(string parameterName, java.sql.Timestamp x, java.util.Calendar cal)
+		public virtual void  setTime(string parameterName, java.sql.Time x, java.util.Calendar cal)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 		}
@@ -1067,7 +1059,15 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  string  getString(string parameterName)
+		public virtual void  setTimestamp(string parameterName, java.sql.Timestamp x, java.util.Calendar cal)
+		{
+			DBError.throwUnsupportedFeatureSqlException();
+		}
+
+		
+		/// <exception cref="java.sql.SQLException">
+		/// </exception>
+		public virtual  string  getString(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1076,7 +1076,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  bool  getBoolean(string parameterName)
+		public virtual  bool  getBoolean(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return false;
@@ -1085,7 +1085,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  sbyte  getByte(string parameterName)
+		public virtual  sbyte  getByte(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return 0;
@@ -1094,7 +1094,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  short  getShort(string parameterName)
+		public virtual  short  getShort(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return 0;
@@ -1103,7 +1103,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  int  getInt(string parameterName)
+		public virtual  int  getInt(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return 0;
@@ -1112,7 +1112,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  long  getLong(string parameterName)
+		public virtual  long  getLong(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return 0;
@@ -1120,16 +1120,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  float  getFloat(string parameterName)
-		{
-			DBError.throwUnsupportedFeatureSqlException();
-			return 0;
-		}
-
-		
-		/// <exception cref="java.sql.SQLException">
-		/// </exception>
-		public override  double  getDouble(string parameterName)
+		public virtual  float  getFloat(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return 0;
@@ -1138,7 +1129,16 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  sbyte[]  getBytes(string parameterName)
+		public virtual  double  getDouble(string parameterName)
+		{
+			DBError.throwUnsupportedFeatureSqlException();
+			return 0;
+		}
+
+		
+		/// <exception cref="java.sql.SQLException">
+		/// </exception>
+		public virtual  sbyte[]  getBytes(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1147,7 +1147,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Date  getDate(string parameterName)
+		public virtual  java.sql.Date  getDate(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1156,7 +1156,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Time  getTime(string parameterName)
+		public virtual  java.sql.Time  getTime(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1165,7 +1165,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Timestamp  getTimestamp(string parameterName)
+		public virtual  java.sql.Timestamp  getTimestamp(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1174,7 +1174,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  object  getObject(string parameterName)
+		public virtual  object  getObject(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1183,7 +1183,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.math.BigDecimal  getBigDecimal(string parameterName)
+		public virtual  java.math.BigDecimal  getBigDecimal(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1192,7 +1192,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.jdbc2.Ref  getRef(string parameterName)
+		public virtual  oracle.jdbc2.Ref  getRef(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1201,7 +1201,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.jdbc2.Blob  getBlob(string parameterName)
+		public virtual  oracle.jdbc2.Blob  getBlob(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1210,7 +1210,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.jdbc2.Clob  getClob(string parameterName)
+		public virtual  oracle.jdbc2.Clob  getClob(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1219,7 +1219,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  oracle.jdbc2.Array  getArray(string parameterName)
+		public virtual  oracle.jdbc2.Array  getArray(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1228,7 +1228,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Date  getDate(string parameterName, java.util.Calendar cal)
+		public virtual  java.sql.Date  getDate(string parameterName, java.util.Calendar cal)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1237,7 +1237,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Time  getTime(string parameterName, java.util.Calendar cal)
+		public virtual  java.sql.Time  getTime(string parameterName, java.util.Calendar cal)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1246,7 +1246,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.sql.Timestamp  getTimestamp(string parameterName, java.util.Calendar cal)
+		public virtual  java.sql.Timestamp  getTimestamp(string parameterName, java.util.Calendar cal)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1255,7 +1255,7 @@ namespace oracle.jdbc.driver
 		
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
-		public override  java.net.URL  getURL(string parameterName)
+		public virtual  java.net.URL  getURL(string parameterName)
 		{
 			DBError.throwUnsupportedFeatureSqlException();
 			return null;
@@ -1264,7 +1264,7 @@ namespace oracle.jdbc.driver
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
 		[MethodImplAttribute(MethodImplOptions.Synchronized)]
-		public override void  registerIndexTableOutParameter(int paramIndex, int maxLen, int elemSqlType, int elemMaxLength)
+		public virtual void  registerIndexTableOutParameter(int paramIndex, int maxLen, int elemSqlType, int elemMaxLength)
 		{
 			oracle.jdbc.driver.OracleCallableStatement Self = this;
 			if (OracleLog.TRACE)
@@ -1289,7 +1289,7 @@ namespace oracle.jdbc.driver
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
 		[MethodImplAttribute(MethodImplOptions.Synchronized)]
-		public override  object  getPlsqlIndexTable(int paramIndex, Class arrayType)
+		public virtual  object  getPlsqlIndexTable(int paramIndex, Class arrayType)
 		{
 			// The index table is fetched, with its type checks, before arrayType is validated, so
 			// a bad parameter fails before a bad array type does.
@@ -1369,7 +1369,7 @@ namespace oracle.jdbc.driver
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
 		[MethodImplAttribute(MethodImplOptions.Synchronized)]
-		public override  oracle.sql.Datum[]  getOraclePlsqlIndexTable(int paramIndex)
+		public virtual  oracle.sql.Datum[]  getOraclePlsqlIndexTable(int paramIndex)
 		{
 			oracle.jdbc.driver.OracleCallableStatement Self = this;
 			if (OracleLog.TRACE)

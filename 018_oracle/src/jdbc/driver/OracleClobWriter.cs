@@ -190,7 +190,7 @@ namespace oracle.jdbc.driver
 		/// <summary> This routine throw for Closed Writer
 		/// </summary>
 		//
-		internal override void ensureOpen()
+		internal virtual void ensureOpen()
 		{
 			try
 			{

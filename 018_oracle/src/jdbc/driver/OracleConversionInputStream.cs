@@ -134,7 +134,7 @@ namespace oracle.jdbc.driver
 			if (OracleLog.TRACE)
 				OracleLog.print(this, 1, 16, "OracleConversionInputStream.OracleConversionInputStream: return");
 		}
-		public override void setFormOfUse(short csform)
+		public virtual void setFormOfUse(short csform)
 		{
 			if (OracleLog.TRACE)
 				OracleLog.print(this, 1, 16, "OracleConversionInputStream.setFormOfUse(csform=" + csform + ")");
@@ -178,7 +178,7 @@ namespace oracle.jdbc.driver
 		/// </bug>
 		//
 		
-		public override bool needBytesFromReader()
+		public virtual bool needBytesFromReader()
 		{
 			int i, nChars;		
 
@@ -249,7 +249,7 @@ namespace oracle.jdbc.driver
 			return true;
 		}
 		
-		public override bool needBytesFromStream()
+		public virtual bool needBytesFromStream()
 		{
 			// Once endOfStream is set, no further reads are attempted and false is returned.
 			if (!endOfStream)

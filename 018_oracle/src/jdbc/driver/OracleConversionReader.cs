@@ -95,7 +95,7 @@ namespace oracle.jdbc.driver
 				OracleLog.print(this, 1, 16, "OracleConversionReader.OracleConversionReader: return");
 		}
 		
-		public override void  setFormOfUse(short csform)
+		public virtual void  setFormOfUse(short csform)
 		{
 			if (OracleLog.TRACE)
 				OracleLog.print(this, 1, 16, "OracleConversionReader.setFormOfUse(csform=" + csform + ")");
@@ -153,7 +153,7 @@ namespace oracle.jdbc.driver
 		//	<summary> This function gets data from the stream into the char buffer
 		//	</summary>
 		//
-		protected internal override bool needChars()
+		protected internal virtual bool needChars()
 		{
 			ensureOpen();
 			
@@ -249,7 +249,7 @@ namespace oracle.jdbc.driver
 		//	<summary> This function copies converted chars from the char buffer into the caller's buffer.
 		//	</summary>
 		//
-		protected internal override int writeChars(char[] cbuf, int off, int num)
+		protected internal virtual int writeChars(char[] cbuf, int off, int num)
 		{
 			int nBytes = System.Math.Min(num, count - pos);
 			System.Array.Copy(buf, pos, cbuf, off, nBytes);
@@ -301,7 +301,7 @@ namespace oracle.jdbc.driver
 		/// <exception cref="IOException">if an error occurs
 		/// </exception>
 		//
-		internal override void  ensureOpen()
+		internal virtual void  ensureOpen()
 		{
 			if (OracleLog.TRACE)
 				OracleLog.print(this, 1, 1, "OracleConversionReader.ensureOpen(): isClosed=" + (isClosed ? "true" : "false"));

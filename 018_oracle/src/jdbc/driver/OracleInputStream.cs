@@ -95,7 +95,7 @@ public class OracleInputStream : OracleBufferedStream
         }
         return false;
     }
-    public override bool isClosed()
+    public virtual bool isClosed()
     { return closed; }
 
     [JavaThrownExceptions("1;java/io/IOException;")]
@@ -121,7 +121,7 @@ public class OracleInputStream : OracleBufferedStream
         }
     }
 
-    public override void resetLong()
+    public virtual void resetLong()
     {
         // This resets the whole chain so every stream of the row reopens with an empty buffer.
         if(previous_stream != null)

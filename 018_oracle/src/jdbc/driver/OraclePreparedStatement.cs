@@ -231,7 +231,7 @@ public partial class OraclePreparedStatement : OracleStatement, oracle.jdbc.@int
     }
 
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
-    public override java.sql.ResultSet executeQuery() {
+    public virtual java.sql.ResultSet executeQuery() {
         lock (connection) lock (this) {
             try {
                 executionType = 1;
@@ -262,7 +262,7 @@ public partial class OraclePreparedStatement : OracleStatement, oracle.jdbc.@int
     }
 
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
-    public override int executeUpdate() {
+    public virtual int executeUpdate() {
         lock (connection) lock (this) {
             try {
                 // executeQuery and execute set their own executionType before calling in. This
@@ -322,7 +322,7 @@ public partial class OraclePreparedStatement : OracleStatement, oracle.jdbc.@int
     }
 
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
-    public override bool execute() {
+    public virtual bool execute() {
         lock (connection) lock (this) {
             try {
                 executionType = 3;
@@ -2099,7 +2099,7 @@ public partial class OraclePreparedStatement : OracleStatement, oracle.jdbc.@int
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
-    public override void addBatch() {
+    public virtual void addBatch() {
         if (OracleLog.TRACE) {
             OracleLog.print(this, 1, 16, 1, "OraclePreparedStatement.addBatch()");
             OracleLog.print(this, 1, 16, 32, new java.lang.StringBuffer("Add batch: m_currentRank=").append(m_currentRank).ToString());

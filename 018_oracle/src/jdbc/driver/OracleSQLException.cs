@@ -26,7 +26,7 @@ namespace oracle.jdbc.driver
             this.m_parameters = paramArrayOfObject;
         }
 
-        public override object[] getParameters()
+        public virtual object[] getParameters()
         {
 
             if (OracleLog.TRACE)
@@ -40,7 +40,7 @@ namespace oracle.jdbc.driver
             return this.m_parameters;
         }
 
-        public override int getNumParameters()
+        public virtual int getNumParameters()
         {
             if (OracleLog.TRACE)
                 OracleLog.print(this, 1, 1, "OracleSQLException.getNumParameters()");
@@ -54,7 +54,7 @@ namespace oracle.jdbc.driver
         /// <summary>
         /// Stores the given array without copying; null is allowed and is read back as empty.
         /// </summary>
-        public override void setParameters(object[] paramArrayOfObject)
+        public virtual void setParameters(object[] paramArrayOfObject)
         {
             if (OracleLog.TRACE)
                 OracleLog.print(this, 1, 1, "OracleSQLException.setParameters(parameters=" + (null != paramArrayOfObject ? paramArrayOfObject.ToString() : "null") + ")");

@@ -4452,7 +4452,7 @@ namespace oracle.jdbc.driver
 		}
 		
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
-		private void checkIfJdbcBatchExists()
+		protected internal virtual void checkIfJdbcBatchExists()
 		{
 			// Direct execution is refused while addBatch items are pending, which keeps the
 			// statement text and the batch apart.

@@ -1811,7 +1811,7 @@ namespace oracle.jdbc.oracore
      * and shares the resulting bytes with the datum.
      */
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
-		public override sbyte[] pickle81(Datum dat)
+		public virtual sbyte[] pickle81(Datum dat)
 		{
 			if (OracleLog.TRACE)
 				OracleLog.print(this, 16, 8, 32, "OracleTypeADT.pickle81(" + dat + ") " + m_fullName + "m_status" + m_status);

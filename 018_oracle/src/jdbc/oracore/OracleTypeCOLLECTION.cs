@@ -159,7 +159,7 @@ namespace oracle.jdbc.oracore
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
-		public override Datum _unlinearize(sbyte[] a_image, long a_offset, Datum a_container, long a_first, int a_fetchsize, int a_version, Dictionary a_pickleTable)
+		public virtual Datum _unlinearize(sbyte[] a_image, long a_offset, Datum a_container, long a_first, int a_fetchsize, int a_version, Dictionary a_pickleTable)
 		{
 			if (OracleLog.TRACE)
 				OracleLog.print(this, 16, 16, 32, new StringBuffer("OracleTypeADT.unlinearize(").append(a_image).append(") ").append(m_fullName).ToString());
@@ -221,7 +221,7 @@ namespace oracle.jdbc.oracore
 
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
 		[JavaFlags(4)]
-		internal protected override ARRAY unpickle80(UnpickleContext a_ctx, ARRAY a_arr, int a_version, int a_mode, Dictionary a_pickleTable)
+		internal protected virtual ARRAY unpickle80(UnpickleContext a_ctx, ARRAY a_arr, int a_version, int a_mode, Dictionary a_pickleTable)
 		{
 			ARRAY result = unpickle80(a_ctx, a_arr, 1, -1, a_version, a_mode, a_pickleTable);
 			return result;
@@ -229,7 +229,7 @@ namespace oracle.jdbc.oracore
 
 		[JavaFlags(4)]
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
-		internal protected override ARRAY unpickle80(UnpickleContext a_ctx, ARRAY a_arr, long a_first, int a_fetchsize, int a_version, int a_mode, Dictionary a_pickleTable)
+		internal protected virtual ARRAY unpickle80(UnpickleContext a_ctx, ARRAY a_arr, long a_first, int a_fetchsize, int a_version, int a_mode, Dictionary a_pickleTable)
 		{
 			if (OracleLog.TRACE)
 				OracleLog.print(this, 16, 16, 32, new StringBuffer("OracleTypeCOLLECTION.unpickle(context = ").append(a_ctx).append(", container = ").append(a_arr).append(", m_fullName = ").append(m_fullName).ToString());
@@ -597,7 +597,7 @@ namespace oracle.jdbc.oracore
 
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
 		[JavaFlags(0)]
-		internal override ARRAY unpickle81(PickleContext a_ctx, ARRAY a_arr, int a_version, int a_mode, Dictionary a_pickleTable)
+		internal virtual ARRAY unpickle81(PickleContext a_ctx, ARRAY a_arr, int a_version, int a_mode, Dictionary a_pickleTable)
 		{
 			ARRAY result = unpickle81(a_ctx, a_arr, 1, -1, a_version, a_mode, a_pickleTable);
 			return result;
@@ -605,7 +605,7 @@ namespace oracle.jdbc.oracore
 
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
 		[JavaFlags(0)]
-		internal override ARRAY unpickle81(PickleContext a_ctx, ARRAY a_arr, long a_first, int a_fetchsize, int a_version, int a_mode, Dictionary a_pickleTable)
+		internal virtual ARRAY unpickle81(PickleContext a_ctx, ARRAY a_arr, long a_first, int a_fetchsize, int a_version, int a_mode, Dictionary a_pickleTable)
 		{
 			ARRAY arrDatum = a_arr;
 			if (arrDatum == null)

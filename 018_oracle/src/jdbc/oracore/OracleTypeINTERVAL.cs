@@ -92,7 +92,7 @@ namespace oracle.jdbc.oracore
 	  }
 
 	  // readObject(java.io.ObjectInputStream)
-	  public override void readObject(java.io.ObjectInputStream stream) // vbjthrowsJava_jo.IOException.ClassNotFoundException
+	  public virtual void readObject(java.io.ObjectInputStream stream) // vbjthrowsJava_jo.IOException.ClassNotFoundException
 	  {
 		if (OracleLog.TRACE)
 		{
@@ -195,7 +195,7 @@ namespace oracle.jdbc.oracore
 	  }
 
 	  // unpickle81rec(UnpickleContext, int, int, Hashtable)
-	  protected internal override object unpickle81rec(UnpickleContext uc, int format, int otype, Dictionary map) // throws SQLException
+	  protected internal virtual object unpickle81rec(UnpickleContext uc, int format, int otype, Dictionary map) // throws SQLException
 	  {
 		if (OracleLog.TRACE)
 		{

@@ -152,7 +152,7 @@ namespace oracle.jdbc.oracore {
 
         }
 
-        internal override OPAQUE unpickle81(PickleContext ctx, OPAQUE container, int style, java.util.Dictionary emem_map )
+        internal virtual OPAQUE unpickle81(PickleContext ctx, OPAQUE container, int style, java.util.Dictionary emem_map )
         {
             if (OracleLog.TRACE)
                 OracleLog.print(this,16,2,64,"unpickle81( context = "+ctx+", container = "+container+", style = "+style+", ememMap = "+emem_map+")");

@@ -53,7 +53,7 @@ using OracleTypes = oracle.jdbc.driver.OracleTypes;
 			}
 		}
 
-		public override Datum toDatum(object value, OracleConnection conn)
+		public override Datum toDatum(object value, oracle.jdbc.@internal.OracleConnection conn)
 		{
 			if (OracleLog.TRACE)
 			{
@@ -69,7 +69,7 @@ using OracleTypes = oracle.jdbc.driver.OracleTypes;
 			}
 		}
 
-		public override Datum[] toDatumArray(object value, OracleConnection conn, long maxLength, int dimension)
+		public override Datum[] toDatumArray(object value, oracle.jdbc.@internal.OracleConnection conn, long maxLength, int dimension)
 		{
 			if (OracleLog.TRACE)
 			{
@@ -523,7 +523,7 @@ using OracleTypes = oracle.jdbc.driver.OracleTypes;
 			m_realType = (OracleNamedType) @in.readObject();
 		}
 
-		public override void setConnection( OracleConnection conn )
+		public override void setConnection( oracle.jdbc.@internal.OracleConnection conn )
 		{
 			m_conn = conn;
 			// The connection is passed on to the wrapped type, so m_realType must not be null

@@ -34,7 +34,7 @@ namespace oracle.jdbc.oracore
 		/// current length of the output stream
 		/// </returns>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public override int offset()
+		public virtual int offset()
 		{
 			return count;
 		}
@@ -55,7 +55,7 @@ namespace oracle.jdbc.oracore
 		/// number of bytes to be copied
 		/// </param>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		public override void overwrite(int position, sbyte[] bytes, int start, int length)
+		public virtual void overwrite(int position, sbyte[] bytes, int start, int length)
 		{
 			// Checks the bytes against the allocated buffer, not against count, so the overwrite
 			// may reach past the bytes written so far without raising count. The test (start +

@@ -737,7 +737,7 @@ namespace oracle.jdbc.ttc7
       }
     }
 
-    public override void initNls(OracleConnection conn)
+    public override void initNls(oracle.jdbc.driver.OracleConnection conn)
     {
       lock (this)
       {
@@ -753,7 +753,7 @@ namespace oracle.jdbc.ttc7
     /// Estimated character count for a byte length, using integer division by the client-to-server
     /// ratio. For example, 4000 bytes with a ratio of 3 gives 1333.
     /// </summary>
-    public override int getMinAsciiStreamSize(OracleConnection conn, int dataByteLength)
+    public override int getMinAsciiStreamSize(oracle.jdbc.driver.OracleConnection conn, int dataByteLength)
     {
       int num = dataByteLength / this.getC2SNlsRatio();
       if (OracleLog.TRACE)

@@ -16,7 +16,7 @@ namespace oracle.jdbc.ttc7
 		
 		//customized for clob's
 		[com.ms.vjsharp.cor.JavaThrownExceptions("2;java/sql/SQLException;java/io/IOException;")]
-		public override long  read(sbyte[] lobLocator, long offset, long numChars, bool useNChars, char[] outBuffer) //throws IOException, SQLException
+		public virtual long  read(sbyte[] lobLocator, long offset, long numChars, bool useNChars, char[] outBuffer) //throws IOException, SQLException
 		{
 			if (OracleLog.TRACE)
 				OracleLog.print(this, 32, KPLOB_FILE_CLOSE, 16, "Entering v8TTIClob.read. lobLocator is " + lobLocator + ". offset is " + offset + ". numChars is " + numChars + ". outBuffer is " + new string(outBuffer));
@@ -107,7 +107,7 @@ namespace oracle.jdbc.ttc7
 		
 		// Write of ClOB data. Called by setCharBuffer.
 		[com.ms.vjsharp.cor.JavaThrownExceptions("2;java/sql/SQLException;java/io/IOException;")]
-		public override long  write(sbyte[] lobLocator, long offset, long numChars, bool useNChars, char[] inBuffer) //throws SQLException, IOException
+		public virtual long  write(sbyte[] lobLocator, long offset, long numChars, bool useNChars, char[] inBuffer) //throws SQLException, IOException
 		{
 			if (OracleLog.TRACE)
 				OracleLog.print(this, 32, KPLOB_FILE_CLOSE, 16, "Entering v8TTIClob.write. lobLocator is " + lobLocator + ". offset is " + offset + ". numChars is " + numChars + ". inBuffer is " + new string(inBuffer));
@@ -208,7 +208,7 @@ namespace oracle.jdbc.ttc7
 		}
 		
 		[com.ms.vjsharp.cor.JavaThrownExceptions("2;java/sql/SQLException;java/io/IOException;")]
-		public override oracle.sql.Datum createTemporaryLob(java.sql.Connection connection, bool cache, int duration, int lobType) //throws SQLException, IOException
+		public virtual oracle.sql.Datum createTemporaryLob(java.sql.Connection connection, bool cache, int duration, int lobType) //throws SQLException, IOException
 		{
 			if (OracleLog.TRACE)
 				OracleLog.print(this, 32, KPLOB_FILE_CLOSE, 16, "Entering v8TTIClob.createTemporaryLob. cache is " + (cache ? "true" : "false") + ". duration is " + duration);

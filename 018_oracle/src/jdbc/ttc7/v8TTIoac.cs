@@ -33,7 +33,7 @@ namespace oracle.jdbc.ttc7
 		}
 
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
-		public override void  setFieldsForBinds(int internalType, int numElements, short sqls)
+		public virtual void  setFieldsForBinds(int internalType, int numElements, short sqls)
 		{
 			if (numElements <= 0)
 				DBError.check_error(58, new java.lang.Integer(numElements));

@@ -44,22 +44,22 @@ namespace oracle.net.ns
 	/// <summary>
 	/// Gives an empty array when the stored list is "()".
 	/// </summary>
-	public override string[] getAuthenticationServices()
+	public virtual string[] getAuthenticationServices()
 		{
 			ClientProfile profile = this;
 			return profile.getServices((string)this.get("oracle.net.authentication_services"));
 		}
-	public override string[] getEncryptionServices()
+	public virtual string[] getEncryptionServices()
 		{
 			ClientProfile profile = this;
 			return profile.getServices((string)this.get("oracle.net.encryption_types_client"));
 		}
-	public override string[] getDataIntegrityServices()
+	public virtual string[] getDataIntegrityServices()
 		{
 			ClientProfile profile = this;
 			return profile.getServices((string)this.get("oracle.net.crypto_checksum_types_client"));
 		}
-	public override string getEncryptionLevel()
+	public virtual string getEncryptionLevel()
 		{
 			return (string)this.get("oracle.net.encryption_client");
 		}
@@ -67,16 +67,16 @@ namespace oracle.net.ns
 	/// Maps the level word to a number: ACCEPTED is 0, REQUESTED is 2 and REQUIRED is 3. The match
 	/// ignores case.
 	/// </summary>
-	public override int getEncryptionLevelNum()
+	public virtual int getEncryptionLevelNum()
 		{
 			ClientProfile profile = this;
 			return profile.translateAnoValue(this.getEncryptionLevel());
 		}
-	public override string getDataIntegrityLevel()
+	public virtual string getDataIntegrityLevel()
 		{
 			return (string)this.get("oracle.net.crypto_checksum_client");
 		}
-	public override int getDataIntegrityLevelNum()
+	public virtual int getDataIntegrityLevelNum()
 		{
 			ClientProfile profile = this;
 			return profile.translateAnoValue(this.getDataIntegrityLevel());
@@ -85,7 +85,7 @@ namespace oracle.net.ns
 	/// Writes to standard output. The loop goes over the same names that list has already printed,
 	/// pairing each key with its index.
 	/// </summary>
-	public override void print()
+	public virtual void print()
 		{
 			java.io.PrintStream headerOut = java.lang.System.@out;
 			headerOut.println(" ----------------------------------------");

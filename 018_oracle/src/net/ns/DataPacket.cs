@@ -50,7 +50,7 @@ namespace oracle.net.ns
 		/// Writes only the filled part, from offset 0 up to pktOffset, then resets to an empty
 		/// payload so the same buffer can be filled again.
 		/// </summary>
-		protected internal override void send(int flags)
+		protected internal virtual void send(int flags)
 		{
 			buffer[8] = (sbyte)(flags / 256);
 			buffer[9] = (sbyte)(flags % 256);

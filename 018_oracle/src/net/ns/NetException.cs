@@ -39,7 +39,7 @@ namespace oracle.net.ns {
 			userMsg = c;
 		}
 		
-		public override int getErrorNumber() {
+		public virtual int getErrorNumber() {
 			return errorNumber;
 		}
 		

@@ -71,7 +71,7 @@ namespace oracle.net.ns {
         }
         
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/io/IOException;")]
-        public override int available() {
+        public virtual int available() {
             return this.daPkt.availableBytesToSend;
         }
         

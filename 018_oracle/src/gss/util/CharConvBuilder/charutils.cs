@@ -318,6 +318,89 @@ namespace oracle.gss.util.CharConvBuilder
             m_setter = setter;
         }
 
+        /// <summary>
+        /// Reads "source : target" pairs separated by commas up to the closing brace and hands each
+        /// pair to the setter (BigMappingParser does the same with values above the int range). A
+        /// syntax error skips the rest of the block (or line, outside a block) and gives false.
+        /// </summary>
+        internal virtual bool buildMappingTable(StreamTokenizer tokenizer, int sequenceType)
+        {
+            // 0: expects a source or "}", 1: expects ":", 2: expects the target, 3: expects "," or "}"
+            var state = 0;
+            var source = 0;
+            var target = 0;
+            int tok;
+
+            while ((tok = tokenizer.nextToken()) != StreamTokenizer.TT_EOF)
+            {
+                var syntaxError = false;
+                switch (state)
+                {
+                    case 0:
+                        if (tok == StreamTokenizer.TT_NUMBER)
+                        {
+                            source = getInteger(tokenizer);
+                            state = 1;
+                        }
+                        else if (tok == '}')
+                        {
+                            return true;
+                        }
+                        break;
+                    case 1:
+                        syntaxError = tok != ':';
+                        state = 2;
+                        break;
+                    case 2:
+                        if (tok == StreamTokenizer.TT_NUMBER)
+                        {
+                            target = getInteger(tokenizer);
+                            state = 3;
+                        }
+                        else
+                        {
+                            syntaxError = true;
+                        }
+                        break;
+                    default:
+                        if (tok == ',' || tok == '}')
+                        {
+                            if (!m_setter.set(source, target))
+                            {
+                                m_setter.printErrorMsg("      Error at line " + tokenizer.lineno());
+                                return false;
+                            }
+                            if (tok == '}')
+                            {
+                                return true;
+                            }
+                            state = 0;
+                        }
+                        else
+                        {
+                            syntaxError = true;
+                        }
+                        break;
+                }
+
+                if (syntaxError)
+                {
+                    Console.Error.WriteLine("Syntax error at line " + tokenizer.lineno());
+                    if (sequenceType == 2)
+                    {
+                        skipToCloseBrace(tokenizer);
+                    }
+                    else
+                    {
+                        skipToEol(tokenizer);
+                    }
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
         /* Returns if parsing was successful */
         internal virtual bool parseMapping()
         {
@@ -636,7 +719,7 @@ namespace oracle.jdbc.driver
             return true;
         }
 
-        internal override void ensureOpen()
+        internal virtual void ensureOpen()
         {
             try
             {
