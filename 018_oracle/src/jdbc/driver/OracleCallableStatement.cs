@@ -1286,6 +1286,24 @@ namespace oracle.jdbc.driver
 
 		}
 
+		/// <summary>
+		/// The index table as an array of the elements' JDBC values (e.g. BigDecimal[] for NUMBER
+		/// elements, String[] for CHAR), built by the element Datum's makeJdbcArray and toJdbc.
+		/// </summary>
+		[MethodImplAttribute(MethodImplOptions.Synchronized)]
+		public virtual  object  getPlsqlIndexTable(int paramIndex)
+		{
+			Datum[] data = getOraclePlsqlIndexTable(paramIndex);
+			if (data == null)
+				return null;
+			if (data.Length == 0 || data[0] == null)
+				return new object[data.Length];
+			System.Array result = (System.Array) data[0].makeJdbcArray(data.Length);
+			for (int i = 0; i < data.Length; i++)
+				result.SetValue((data[i] == null) ? null : data[i].toJdbc(), i);
+			return result;
+		}
+
 		/// <exception cref="java.sql.SQLException">
 		/// </exception>
 		[MethodImplAttribute(MethodImplOptions.Synchronized)]
