@@ -24,6 +24,16 @@ namespace oracle.jdbc.ttc7
 		private sbyte[] realIOVector;
 				//  Actual IOVector sent to the binary block.
 
+		/// <summary>
+		/// bindDirections holds the IN/OUT bits the caller asked for per bind; the server's own
+		/// vector arrives later through setIOVector.
+		/// </summary>
+		public PlsqlTTCDataSet(PlsqlTTCColumn[] cols, sbyte[] bindDirections) : base(cols, 1)
+		{
+			columns = cols;
+			userIOVector = bindDirections;
+		}
+
 		[JavaFlags(4)]
 		[JavaThrownExceptions("2;java/sql/SQLException;java/io/IOException;")]
 		protected internal override void marshalRow()

@@ -78,6 +78,94 @@ namespace oracle.jdbc.ttc7
     }
 
     /// <summary>
+    /// Opens the link to database (host:port:sid, //host:port/service or a descriptor; the
+    /// default is localhost:1521:orcl), negotiates protocol and data types, logs user on in two
+    /// phases (the second sends the password encrypted with the session key from the first),
+    /// reads the server version and sets up the call objects. internal_logon=sysdba or sysoper in
+    /// info asks for that mode. A link that cannot be opened ends in the driver's I/O
+    /// SQLException. Returns the conversion negotiated for this session.
+    /// </summary>
+    public override DBConversion logon(string user, string password, string database, java.util.Properties info)
+    {
+      lock (this)
+      {
+        if (OracleLog.TRACE)
+          OracleLog.print((object) this, 32, 256, 16, "TTC7Protocol.logon(" + user + ", ****, " + database + ")");
+        if (this.state > (sbyte) 0)
+          DBError.check_error(428);
+        if (user == null || password == null)
+          DBError.check_error(433);
+        if (database == null || database.Length == 0)
+          database = TTC7Protocol.DEFAULT_CONNECT_STRING;
+        if (info == null)
+          info = new java.util.Properties();
+        string internalLogon = info.getProperty("internal_logon");
+        this.LOGON_MODE = 0L;
+        if (internalLogon != null && internalLogon.Equals("sysdba", System.StringComparison.OrdinalIgnoreCase))
+          this.LOGON_MODE = TTC7Protocol.SYSDBA;
+        else if (internalLogon != null && internalLogon.Equals("sysoper", System.StringComparison.OrdinalIgnoreCase))
+          this.LOGON_MODE = TTC7Protocol.SYSOPER;
+        try
+        {
+          this.connect(database, info);
+          this.dty = new TTIdty(this.MEngine);
+          this.dty.marshal();
+          this.dty.receive();
+          sbyte[] userBytes = this.MEngine.conv.StringToCharBytes(user);
+          string[] clientKeys = new string[] { "AUTH_TERMINAL", "AUTH_PROGRAM_NM", "AUTH_MACHINE", "AUTH_PID" };
+          sbyte[][] clientValues = new sbyte[][] {
+            this.MEngine.conv.StringToCharBytes("unknown"),
+            this.MEngine.conv.StringToCharBytes("GenRap"),
+            this.MEngine.conv.StringToCharBytes(System.Environment.MachineName),
+            this.MEngine.conv.StringToCharBytes(System.Diagnostics.Process.GetCurrentProcess().Id.ToString())
+          };
+          this.log1 = new O3log(this.MEngine, (sbyte) 81);
+          this.log1.init(userBytes, this.LOGON_MODE, clientKeys, clientValues);
+          this.log1.marshal();
+          this.log1.receive();
+          sbyte[] serverKey = this.log1.getValue("AUTH_SESSKEY");
+          if (serverKey == null)
+            DBError.check_error(401);
+          oracle.security.o3logon.O3LoginClientHelper helper = new oracle.security.o3logon.O3LoginClientHelper();
+          sbyte[] sessionKey = helper.getSessionKey(user, password, serverKey);
+          sbyte[] encryptedPassword = helper.getEPasswd(this.MEngine.conv.StringToCharBytes(password), sessionKey);
+          ((NSProtocol) this.net).setO3logSessionKey(sessionKey);
+          string[] authKeys = new string[] { "AUTH_PASSWORD", "AUTH_TERMINAL", "AUTH_PROGRAM_NM", "AUTH_MACHINE", "AUTH_PID" };
+          sbyte[][] authValues = new sbyte[][] { encryptedPassword, clientValues[0], clientValues[1], clientValues[2], clientValues[3] };
+          this.log2 = new O3log(this.MEngine, (sbyte) 82);
+          this.log2.init(userBytes, this.LOGON_MODE, authKeys, authValues);
+          this.log2.marshal();
+          this.log2.receive();
+          this.ver = new Oversion(this.MEngine);
+          this.ver.marshal();
+          this.ver.receive();
+          this.opencall = new Oopen(this.MEngine);
+          this.ae = new Odscrarr(this.MEngine);
+          this.all7 = new Oall7(this.MEngine);
+          this.af = new Oclose(this.MEngine);
+          this.commoncall = new Ocommoncall(this.MEngine);
+          this.bfileMsg = new v8TTIBfile(this.MEngine);
+          this.blobMsg = new v8TTIBlob(this.MEngine);
+          this.clobMsg = new v8TTIClob(this.MEngine);
+          this.state = this.TTC_LOGGEDON;
+        }
+        catch (IOException ex)
+        {
+          try
+          {
+            if (this.net != null)
+              this.net.disconnect();
+          }
+          catch (IOException)
+          {
+          }
+          DBError.throwSqlException(ex);
+        }
+        return (DBConversion) this.MEngine.conv;
+      }
+    }
+
+    /// <summary>
     /// Ends the session. The state drops back to 0 only after the logoff reply is read and the link
     /// is closed. A failure on the way leaves the state at 1, and handleIOException tears the
     /// connection down.
