@@ -2,11 +2,6 @@ using System;
 using vjco=com.ms.vjsharp.cor;
 using vjls=com.ms.vjsharp.lang;
 using vjus=com.ms.vjsharp.util;
-using vjjsql=com.ms.vjsharp.sql;
-using vjjloding=com.ms.vjsharp.lang.@ref;
-using vjio=com.ms.vjsharp.io;
-using vjjnet=com.ms.vjsharp.net;
-using vjjsecurity=com.ms.vjsharp.security;
 
 using java.util;
 

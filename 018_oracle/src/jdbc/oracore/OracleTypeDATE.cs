@@ -7,7 +7,7 @@ namespace oracle.jdbc.oracore
 	using OracleConnection = oracle.jdbc.@internal.OracleConnection;
 
 	using OracleLog = oracle.jdbc.driver.OracleLog;
-	using SQLStateMapping = oracle.jdbc.driver.SQLStateMapping;
+	using SQLStateMapping = oracle.jdbc.util.SQLStateMapping;
 	using DBError = oracle.jdbc.dbaccess.DBError;
 	using SQLException = java.sql.SQLException;
 	using BLOB = oracle.sql.BLOB;

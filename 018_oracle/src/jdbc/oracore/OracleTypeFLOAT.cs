@@ -7,7 +7,7 @@ namespace oracle.jdbc.oracore
 	using OracleConnection = oracle.jdbc.@internal.OracleConnection;
 
 	using OracleLog = oracle.jdbc.driver.OracleLog;
-	using SQLStateMapping = oracle.jdbc.driver.SQLStateMapping;
+	using SQLStateMapping = oracle.jdbc.util.SQLStateMapping;
 	using BLOB = oracle.sql.BLOB;
 	using CHAR = oracle.sql.CHAR;
 	using CLOB = oracle.sql.CLOB;

@@ -4,7 +4,7 @@ namespace oracle.jdbc.oracore
 	using Dictionary = java.util.Dictionary;
 	using OracleConnection = oracle.jdbc.@internal.OracleConnection;
 	using OracleLog = oracle.jdbc.driver.OracleLog;
-	using SQLStateMapping = oracle.jdbc.driver.SQLStateMapping;
+	using SQLStateMapping = oracle.jdbc.util.SQLStateMapping;
 	using DBError = oracle.jdbc.dbaccess.DBError;
 	using Datum = oracle.sql.Datum;
 	using INTERVALYM = oracle.sql.INTERVALYM;

@@ -1,9 +1,8 @@
 namespace oracle.jdbc.ttc7
 {
 	using DBError = oracle.jdbc.dbaccess.DBError;
-	using DBConversion = oracle.jdbc.driver.DBConversion;
+	using DBConversion = oracle.jdbc.dbaccess.DBConversion;
 	using OracleLog = oracle.jdbc.driver.OracleLog;
-	using ResultSetAccessor = oracle.jdbc.driver.ResultSetAccessor;
 
 	using ExceptionWithChainedException = com.ms.vjsharp.cor.ExceptionWithChainedException;
 	using JavaFlags = com.ms.vjsharp.cor.JavaFlags;

@@ -2,7 +2,7 @@ namespace oracle.jdbc.ttc7
 {
 	using DBError = oracle.jdbc.dbaccess.DBError;
 	using DBType = oracle.jdbc.dbaccess.DBType;
-	using DBConversion = oracle.jdbc.driver.DBConversion;
+	using DBConversion = oracle.jdbc.dbaccess.DBConversion;
 
 	using ExceptionWithChainedException = com.ms.vjsharp.cor.ExceptionWithChainedException;
 	using JavaFlags = com.ms.vjsharp.cor.JavaFlags;

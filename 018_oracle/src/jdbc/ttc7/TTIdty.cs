@@ -1,8 +1,6 @@
 namespace oracle.jdbc.ttc7
 {
-	using NumberCHAR = oracle.jdbc.driver.NumberCHAR;
 	using OracleLog = oracle.jdbc.driver.OracleLog;
-	using Debug = oracle.jdbc.driver.Debug;
 	using DBError = oracle.jdbc.dbaccess.DBError;
 	using DBType = oracle.jdbc.dbaccess.DBType;
 	using SQLException = java.sql.SQLException;

@@ -2,12 +2,11 @@ namespace oracle.jdbc.ttc7
 {
 	using DBError = oracle.jdbc.dbaccess.DBError;
 	using DBType = oracle.jdbc.dbaccess.DBType;
-	using DBConversion = oracle.jdbc.driver.DBConversion;
+	using DBConversion = oracle.jdbc.dbaccess.DBConversion;
 	using OracleLog = oracle.jdbc.driver.OracleLog;
 
 	using IOException = java.io.IOException;
 	using SQLException = java.sql.SQLException;
-	using Debug = oracle.jdbc.driver.Debug;
 
 	using ExceptionWithChainedException = com.ms.vjsharp.cor.ExceptionWithChainedException;
 	using JavaFlags = com.ms.vjsharp.cor.JavaFlags;

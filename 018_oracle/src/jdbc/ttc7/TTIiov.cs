@@ -2,7 +2,7 @@ namespace oracle.jdbc.ttc7
 {
 	using DBError = oracle.jdbc.dbaccess.DBError;
 	using DBType = oracle.jdbc.dbaccess.DBType;
-	using DBConversion = oracle.jdbc.driver.DBConversion;
+	using DBConversion = oracle.jdbc.dbaccess.DBConversion;
 	using OracleCallableStatement = oracle.jdbc.driver.OracleCallableStatement;
 
 	using ExceptionWithChainedException = com.ms.vjsharp.cor.ExceptionWithChainedException;

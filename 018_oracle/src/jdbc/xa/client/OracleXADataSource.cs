@@ -2,12 +2,9 @@ namespace oracle.jdbc.xa.client
 {
 	using System;
 	
-	using DBException = oracle.jdbc.dbaccess.DBException;
 	using DBError = oracle.jdbc.dbaccess.DBError;
 	using DBConversion = oracle.jdbc.dbaccess.DBConversion;
-	using DynamicByteArray = oracle.jdbc.dbaccess.DynamicByteArray;
 	
-	using T2CConnection = oracle.jdbc.driver.T2CConnection;
 
 	using OracleLog = oracle.jdbc.driver.OracleLog;
 
