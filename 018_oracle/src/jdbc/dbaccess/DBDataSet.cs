@@ -40,6 +40,11 @@ namespace oracle.jdbc.dbaccess
     /// <returns>The number of bind/define variables in the dbset
     /// </returns>
     public abstract int getNoOfArgs();
+
+    /// <summary>
+    /// The type of every bind/define variable, in position order.
+    /// </summary>
+    public abstract DBType[] getDBTypes();
       
     /// <summary>
     /// Sets how many define columns the set tracks.

@@ -1870,7 +1870,7 @@ namespace oracle.jdbc.dbaccess
 			}
 		}
 
-		public virtual DBType[] getDBTypes()
+		public override DBType[] getDBTypes()
 		{
 			if (OracleLog.TRACE)
 			{

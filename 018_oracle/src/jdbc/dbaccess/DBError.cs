@@ -402,6 +402,34 @@ namespace oracle.jdbc.dbaccess
 			throw new IOException(sqlexception.getMessage());
 		} // end of method SQLToIOException(SQLException)
 
+		/// <summary>
+		/// An I/O failure becomes the driver's "Io exception" (EOJ_IOEXCEPTION) with the I/O
+		/// message appended; a message that already names a server error ("ORA-nnnnn: ...") keeps
+		/// that number as the vendor code.
+		/// </summary>
+		[JavaThrownExceptions("1;java/sql/SQLException;")]
+		public static void throwSqlException(IOException ioexception)
+		{
+			if (OracleLog.TRACE)
+			{
+				OracleLog.print((Object) null, 1, 4, 16, new StringBuffer("DBError.throwSqlException(").append(ioexception).append(")").ToString());
+			}
+
+			String ioMessage = ioexception.getMessage();
+			if (ioMessage != null && StringImpl.startsWith(ioMessage, "ORA-") && StringImpl.length(ioMessage) >= 9)
+			{
+				try
+				{
+					int vendorCode = Integer.parseInt(StringImpl.substring(ioMessage, 4, 9));
+					throwSqlException(ioMessage, (String) null, vendorCode);
+				}
+				catch (NumberFormatException)
+				{
+				}
+			}
+			throwSqlException(EOJ_IOEXCEPTION, ioMessage);
+		} // end of method throwSqlException(IOException)
+
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
 		public static void check_error(IOException ioexception)
 		{

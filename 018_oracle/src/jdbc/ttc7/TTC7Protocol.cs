@@ -61,7 +61,7 @@ namespace oracle.jdbc.ttc7
     private v8TTIBfile bfileMsg;
     private v8TTIBlob blobMsg;
     private v8TTIClob clobMsg;
-    private OracleConnection m_connection;
+    private oracle.jdbc.driver.OracleConnection m_connection;
     private sbyte[] EMPTY_BYTE;
 
     /// <summary>

@@ -2,6 +2,7 @@ namespace oracle.jdbc.ttc7
 {
 	using System;
 	using oracle.jdbc.driver;
+	using DBConversion = oracle.jdbc.dbaccess.DBConversion;
 	
 	
 	/// <summary>

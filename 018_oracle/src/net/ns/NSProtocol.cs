@@ -59,7 +59,7 @@ namespace oracle.net.ns {
                 this.packet = new Packet(this.sAtts, this.sAtts.getSDU());
                 this.packet.receive();
                 switch (this.packet.type) {
-                    case NSPTAC:
+                    case SQLnetDef.NSPTAC:
                         new AcceptPacket(this.packet);
                         this.sAtts.connected = true;
                         this.setNetStreams();
@@ -67,18 +67,18 @@ namespace oracle.net.ns {
                             this.sAtts.ano.negotiation();
                         }
                         return;
-                    case NSPTRF:
+                    case SQLnetDef.NSPTRF:
                         RefusePacket refusePacket = new RefusePacket(this.packet);
                         this.sAtts.cOption.nt.disconnect();
                         throw new NetException(206, refusePacket.getData());
-                    case NSPTRD:
+                    case SQLnetDef.NSPTRD:
                         RedirectPacket redirectPacket = new RedirectPacket(this.packet);
                         this.sAtts.cOption.nt.disconnect();
                         if (this.establishConnection(redirectPacket.getData()) == null) {
                             throw new NetException(20);
                         }
                         break;
-                    case NSPTRS:
+                    case SQLnetDef.NSPTRS:
                         break;
                     default:
                         this.sAtts.cOption.nt.disconnect();

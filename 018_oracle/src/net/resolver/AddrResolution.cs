@@ -5,6 +5,7 @@ namespace oracle.net.resolver
     using java.util;
     using com.ms.vjsharp.cor;
     using com.ms.vjsharp.lang;
+    using oracle.net.jndi;
     using oracle.net.nl;
     using oracle.net.ns;
     using oracle.net.nt;
