@@ -129,6 +129,16 @@ public partial class OracleLog
 	public const int CATEGORY_LOW_VOL		= PROG_ERROR | ERROR | WARNING | SQL_STR;
 	public const int CATEGORY_MED_VOL		= USER_OPER | PROG_ERROR | ERROR | WARNING | SQL_STR;
 	public const int CATEGORY_HIGH_VOL		= CATEGORY_ALL;
+	// Short names some classes trace with: module / submodule / category.
+	public const int TRACE_ALL		= MODULE_ALL;
+	public const int TRACE_FINE		= FUNCTION;
+	public const int SET_STMT		= MODULE_DRIVER;
+	public const int SS_TRACE		= SUBMOD_DRVR_STMT;
+	public const int SF0			= USER_OPER;
+	public const int SF1			= FUNCTION;
+	public const int SF_PSTMT		= FUNCTION;
+	public const int SF_SQL			= SQL_STR;
+	public const int SF_PSTMT_SQL	= SQL_STR;
 
 	// ::::: fields for printing
 	public const int	FIELD_NONE		= 0;
