@@ -55,6 +55,19 @@ namespace oracle.sql
 		private const sbyte LDXTSE = 6;
 		
 		private static LdxLib _sldxlib;
+
+		/// <summary>
+		/// The date arithmetic library; the thin (managed) one, as the server library needs the
+		/// database's native code.
+		/// </summary>
+		private static LdxLib _getLdxLib()
+		{
+			if (_sldxlib == null)
+			{
+				_sldxlib = new LdxLibThin();
+			}
+			return _sldxlib;
+		}
 		
 		/// <summary>
 		/// A DATE made with no arguments starts from the fixed seven bytes built by _initDate.

@@ -318,6 +318,14 @@ internal static sbyte[] _fromLnxFmt(sbyte[] _array)
    return _temp;
 }
  
+/** The NUMBER arithmetic library: the thin (pure managed) one, the server library needing the database's native code. */
+static LnxLib _getLnxLib()
+{
+    if (_slnxlib == null)
+    _slnxlib = _getThinLib();
+    return _slnxlib;
+}
+
 /** Returns a reference to a LnxLib instance, creating one if neccessary. */
 static LnxLib _getThinLib()
 {
