@@ -2,16 +2,17 @@ namespace javax.naming {
     using System;
 
     /// <summary>
-    /// Placeholder type kept so Reference.add and get have a parameter and return type; first
-    /// access throws ClassNotFoundException.
+    /// One typed address of a Reference; subclasses carry the content.
     /// </summary>
-    public class RefAddr {
-        static RefAddr() {
-            #pragma warning disable 162
-			throw new java.lang.ClassNotFoundException("You cann't use Dummy Type : javax.naming.RefAddr");
-			#pragma warning restore 162
-        }
-        public RefAddr()
+    public abstract class RefAddr {
+        protected string addrType;
+        protected RefAddr(string addrType)
         {
+            this.addrType = addrType;
         }
+        public virtual string getType()
+        {
+            return addrType;
+        }
+        public abstract object getContent();
     }}

@@ -2,41 +2,51 @@ namespace javax.naming {
     using System;
 
     /// <summary>
-    /// Placeholder type. Every member throws, and the static constructor throws
-    /// ClassNotFoundException before any of them, so no call reaches its own NoSuchMethodError.
+    /// Names the class of an object bound in a directory, the factory that rebuilds it and the
+    /// addresses (properties) it is rebuilt from.
     /// </summary>
     public class Reference {
-        static Reference() {
-            #pragma warning disable 162
-			throw new java.lang.ClassNotFoundException("You cann't use Dummy Type : javax.naming.Reference");
-			#pragma warning restore 162
-        }
-        public static void add(RefAddr address)
+        private string className;
+        private string classFactory;
+        private string classFactoryLocation;
+        private java.util.Vector addrs = new java.util.Vector();
+        public virtual void add(RefAddr address)
 		{
-			#pragma warning disable 162
-			throw new java.lang.NoSuchMethodError("You cann't use Dummy public static void javax.naming.Reference.add(javax.naming.RefAddr) of Ljavax/naming/Reference;");
-			#pragma warning restore 162
+			addrs.addElement(address);
 		}
-        /// <summary>
-        /// Construction fails even if the type initializer were skipped, since this constructor
-        /// also throws.
-        /// </summary>
         public Reference(string className, string factory, string factoryLocation)
 		{
-			#pragma warning disable 162
-			throw new java.lang.NoSuchMethodError("You cann't use Dummy public void javax.naming.Reference(java.lang.String, java.lang.String, java.lang.String) of Ljavax/naming/Reference;");
-			#pragma warning restore 162
+			this.className = className;
+			this.classFactory = factory;
+			this.classFactoryLocation = factoryLocation;
 		}
-        public static string getClassName()
+        public virtual string getClassName()
 		{
-			#pragma warning disable 162
-			throw new java.lang.NoSuchMethodError("You cann't use Dummy public static java.lang.String javax.naming.Reference.getClassName() of Ljavax/naming/Reference;");
-			#pragma warning restore 162
+			return className;
 		}
-        public static RefAddr get(string addressType)
+        public virtual string getFactoryClassName()
 		{
-			#pragma warning disable 162
-			throw new java.lang.NoSuchMethodError("You cann't use Dummy public static javax.naming.RefAddr javax.naming.Reference.get(java.lang.String) of Ljavax/naming/Reference;");
-			#pragma warning restore 162
+			return classFactory;
+		}
+        public virtual string getFactoryClassLocation()
+		{
+			return classFactoryLocation;
+		}
+        /// <summary>
+        /// The first address of that type, or null.
+        /// </summary>
+        public virtual RefAddr get(string addressType)
+		{
+			for (int i = 0; i < addrs.size(); i++)
+			{
+				RefAddr address = (RefAddr) addrs.elementAt(i);
+				if (address.getType() == addressType || (address.getType() != null && address.getType().Equals(addressType)))
+					return address;
+			}
+			return null;
+		}
+        public virtual int size()
+		{
+			return addrs.size();
 		}
     }}

@@ -2,25 +2,16 @@ namespace javax.naming {
     using System;
 
     /// <summary>
-    /// Placeholder type. First access throws ClassNotFoundException from the static constructor;
-    /// the members throw NoSuchMethodError as a second guard.
+    /// An address whose content is a string.
     /// </summary>
-    internal class StringRefAddr {
-		static StringRefAddr() {
-			#pragma warning disable 162
-			throw new java.lang.ClassNotFoundException("You cann't use Dummy Type : javax.naming.StringRefAddr");
-			#pragma warning restore 162
-		}
-        public static object getContent()
+    public class StringRefAddr : RefAddr {
+        private string contents;
+        public override object getContent()
 		{
-			#pragma warning disable 162
-			throw new java.lang.NoSuchMethodError("You cann't use Dummy public static java.lang.Object javax.naming.StringRefAddr.getContent() of Ljavax/naming/StringRefAddr;");
-			#pragma warning restore 162
+			return contents;
 		}
-        public StringRefAddr(string addressType, string address)
+        public StringRefAddr(string addressType, string address) : base(addressType)
 		{
-			#pragma warning disable 162
-			throw new java.lang.NoSuchMethodError("You cann't use Dummy public void javax.naming.StringRefAddr(java.lang.String, java.lang.String) of Ljavax/naming/StringRefAddr;");
-			#pragma warning restore 162
+			contents = address;
 		}
     }}

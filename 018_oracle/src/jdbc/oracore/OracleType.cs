@@ -31,8 +31,33 @@ namespace oracle.jdbc.oracore
 		public const int FORMAT_COLL_ELEM = 2;
 		public const int FORMAT_COLL_ELEM_NO_INDICATOR = 3;
 
+		/// <summary>
+		/// The JDBC type code (OracleTypes), or 0 when the subclass answers getTypeCode itself.
+		/// </summary>
+		internal int m_typeCode;
+		/// <summary>
+		/// The server's internal type code, kept for copies of the descriptor.
+		/// </summary>
+		internal int m_dbtypeCode;
+		/// <summary>
+		/// Where this attribute's null indicator and its entry in the 8.0 linear data stream sit,
+		/// set by parseTDSrec.
+		/// </summary>
+		internal int null_offset;
+		internal int lds_offset;
+		/// <summary>
+		/// Size and alignment in the linear data stream, read from the FDO on first use.
+		/// </summary>
+		internal int size_for_lds;
+		internal int align_for_lds;
+
 		public OracleType()
 		{
+		}
+
+		public OracleType(int typeCode)
+		{
+			m_typeCode = typeCode;
 		}
 
 		/// <summary>
@@ -76,7 +101,7 @@ namespace oracle.jdbc.oracore
 		/// </summary>
 		public virtual int getTypeCode()
 		{
-			return oracle.jdbc.OracleTypes.OTHER;
+			return (m_typeCode != 0) ? m_typeCode : oracle.jdbc.OracleTypes.OTHER;
 		}
 
 		public virtual bool isObjectType()
@@ -126,13 +151,17 @@ namespace oracle.jdbc.oracore
 		}
 
 		/// <summary>
-		/// The common TDS record of a scalar attribute carries nothing beyond its type code, which
-		/// the caller has already read; types with more (length, precision, charset) read it after
-		/// calling this.
+		/// A scalar attribute takes the next null indicator and the next linear data stream slot;
+		/// types with more in their TDS record (length, precision, charset) read it after calling
+		/// this.
 		/// </summary>
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
 		public virtual void parseTDSrec(StreamInfo stream)
 		{
+			null_offset = stream.null_offset;
+			lds_offset = stream.lds_offset;
+			stream.null_offset++;
+			stream.lds_offset++;
 		}
 
 		/// <summary>
