@@ -17,6 +17,18 @@ using oracle.jdbc.oracore;
 namespace oracle.jdbc.driver {
 [com.ms.vjsharp.cor.JavaInterfaces("2;oracle/jdbc/internal/OraclePreparedStatement;oracle/jdbc/driver/ScrollRsetStatement;")]
 public partial class OraclePreparedStatement : OracleStatement, oracle.jdbc.@internal.OraclePreparedStatement, ScrollRsetStatement {
+    // Bind state of a prepared statement: type checks on setXXX, ref cursor OUT binds, which
+    // batching style is in use (0 none yet, 1 Oracle, 2 JDBC), the binds of the last batch, rows
+    // batched but not yet reported, and the byte sizes above which values go as streams.
+    internal bool check_bind_types;
+    internal bool has_ref_cursors;
+    internal int m_batchStyle;
+    internal oracle.jdbc.dbaccess.DBDataSet m_binds;
+    internal bool m_scrollRsetTypeSolved;
+    internal int premature_batch_count;
+    internal int min_binary_stream_size;
+    internal int min_ascii_stream_size;
+
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
     public OraclePreparedStatement(OracleConnection a, string b, int c, int d) : this(a, b, c, d, 1003, 1007) {
         if (OracleLog.TRACE) {

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using oracle.jdbc.dbaccess;
-using StringBuffer = java.lang.StringBuffer;
+using StringBuffer = System.Text.StringBuilder;
 
 namespace oracle.jdbc.driver
 {

@@ -21,6 +21,10 @@ namespace oracle.jdbc.driver
         internal bool m_isCachedRset;
 
         internal ScrollRsetStatement m_scrollStmt;
+        // Statements prepared on first use for deleteRow, insertRow and updateRow, kept until close.
+        private OraclePreparedStatement m_deleteStmt;
+        private OraclePreparedStatement m_insertStmt;
+        private OraclePreparedStatement m_updateStmt;
         internal java.sql.ResultSetMetaData m_metadata;
         // result set type
         private int m_type;
