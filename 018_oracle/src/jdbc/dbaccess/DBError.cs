@@ -926,6 +926,9 @@ namespace oracle.jdbc.dbaccess
 		public const int EOJ_STMT_CACHE_POOLC             = 96;
 		public const int EOJ_INVALID_ELEMENT_TYPE         = 97;
 		public const int EOJ_INVALID_EMPTYLOB_OP          = 98;
+		// Names the LOB classes use for the two errors above.
+		public const int DB_INVALID_ARGS = EOJ_INVALID_ARGUMENTS;
+		public const int DB_INVALID_EMPTY_LOB = EOJ_INVALID_EMPTYLOB_OP;
 		public const int EOJ_INVALID_INDEXTABLE_ARRAY_LENGTH = 99;
 
 		public const int EOJ_INVALID_JAVA_OBJECT          = 100;

@@ -14,6 +14,11 @@ namespace oracle.sql.converter
 	[JavaInterfaces("1;java/io/Serializable;")]
 	public abstract class CharacterConverter : java.io.Serializable
 	{
+		/// <summary>
+		/// The lead byte of a two-byte code.
+		/// </summary>
+		internal const int HIBYTEMASK = 0xFF00;
+
 		internal const string CONVERTERNAMEPREFIX = "/oracle/sql/converter_xcharset/CharacterConverter";
 
 		private static readonly java.util.Hashtable m_converterStore = new java.util.Hashtable();
