@@ -2039,6 +2039,16 @@ public static sbyte[] toBytes(bool x)
     return NUMBER.toBytes(0L);
 }
 
+/** Converts an Oracle internal format array of bytes to a Java double value; the infinities map to the double infinities. */
+public static double toDouble(sbyte[] number)
+{
+    if (_isPosInf(number))
+      return System.Double.PositiveInfinity;
+    if (_isNegInf(number))
+      return System.Double.NegativeInfinity;
+    return NUMBER.toBigDecimal(number).doubleValue();
+}
+
 /** Converts an Oracle internal format array of bytes to a Java float value. */
 public static float toFloat(sbyte[] number)
 {

@@ -2880,6 +2880,95 @@ namespace oracle.jdbc.driver
 			}
 		}
 		
+		/// <summary>
+		/// The column or OUT parameter as a double: NULL gives 0, character values are parsed
+		/// (type 96 trimmed first), numbers are converted; other types raise error 4.
+		/// </summary>
+		[JavaThrownExceptions("1;java/sql/SQLException;"), JavaFlags(0)]
+		internal virtual double getDoubleValue(bool getColumn, int index)
+		{
+			if (OracleLog.TRACE)
+			{
+				OracleLog.print(this, 1, 16, 16, new StringBuffer("OracleStatement.getDoubleValue(getColumn=").append(getColumn).append(", index=").append(index).append(")").ToString());
+			}
+			DBDataSet dBDataSet = (!getColumn) ? this.binds_out : this.defines;
+			this.prepare_for_new_get(getColumn, index);
+			sbyte[] bytesInternal = this.getBytesInternal(getColumn, index);
+			if (bytesInternal == null || bytesInternal.Length == 0)
+			{
+				return 0.0;
+			}
+			int num = dBDataSet.getType(index - 1);
+			switch (num)
+			{
+			case 1:
+			case 8:
+			case 96:
+				{
+					string text = this.connection.conversion.CharBytesToString(bytesInternal, bytesInternal.Length);
+					if (num == 96)
+					{
+						text = StringImpl.trim(text);
+					}
+					return java.lang.Double.valueOf(text).doubleValue();
+				}
+			case 2:
+			case 6:
+				return NUMBER.toDouble(bytesInternal);
+			default:
+				DBError.throwSqlException(4);
+				return 0.0;
+			}
+		}
+
+		[JavaThrownExceptions("1;java/sql/SQLException;"), JavaFlags(0)]
+		internal virtual float getFloatValue(bool getColumn, int index)
+		{
+			return (float)this.getDoubleValue(getColumn, index);
+		}
+
+		/// <summary>
+		/// The column or OUT parameter as a long: NULL gives 0, character values are parsed as
+		/// numbers and truncated, numbers are converted (error 26 when out of range).
+		/// </summary>
+		[JavaThrownExceptions("1;java/sql/SQLException;"), JavaFlags(0)]
+		internal virtual long getLongValue(bool getColumn, int index)
+		{
+			DBDataSet dBDataSet = (!getColumn) ? this.binds_out : this.defines;
+			this.prepare_for_new_get(getColumn, index);
+			sbyte[] bytesInternal = this.getBytesInternal(getColumn, index);
+			if (bytesInternal == null || bytesInternal.Length == 0)
+			{
+				return 0L;
+			}
+			switch (dBDataSet.getType(index - 1))
+			{
+			case 2:
+			case 6:
+				return NUMBER.toLong(bytesInternal);
+			default:
+				{
+					double value = this.getDoubleValue(getColumn, index);
+					if (value > 9.2233720368547758E18 || value < -9.2233720368547758E18)
+					{
+						DBError.throwSqlException(26);
+					}
+					return (long)value;
+				}
+			}
+		}
+
+		[JavaThrownExceptions("1;java/sql/SQLException;"), JavaFlags(0)]
+		internal virtual int getIntValue(bool getColumn, int index)
+		{
+			long longValue = this.getLongValue(getColumn, index);
+			if (longValue > 2147483647L || longValue < -2147483648L)
+			{
+				DBError.throwSqlException(26);
+			}
+			return (int)longValue;
+		}
+
 		[JavaThrownExceptions("1;java/sql/SQLException;"), JavaFlags(0)]
 		internal virtual sbyte getByteValue(bool getColumn, int index)
 		{
