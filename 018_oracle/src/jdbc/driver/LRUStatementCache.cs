@@ -364,7 +364,7 @@ namespace oracle.jdbc.driver
             // Update statement.
             // Because statement is going from a "cached" state to an "active" state
             // update its cache state.
-            stmt.exitImplicitCacheToActive();
+            current.statement.exitImplicitCacheToActive();
             // The statement is moved to the active state, not closed, because the caller takes
             // ownership of it.
             if (debug)
@@ -429,7 +429,7 @@ namespace oracle.jdbc.driver
             // Update statement.
             // Because statement is going from a "cached" state to an "active" state
             // update its cache state.
-            stmt.exitExplicitCacheToActive();
+            current.statement.exitExplicitCacheToActive();
             if (debug)
                printCache("searchExplicitCache, about to return success");
             return stmt;

@@ -20,6 +20,8 @@ namespace oracle.jdbc.driver
         /// </summary>
         internal bool onImplicit;
         internal string key;
+        // The cached prepared or callable statement.
+        internal OraclePreparedStatement statement;
 
         /// <summary>
         /// Writes the entry and its list neighbours to standard output for debugging.
