@@ -360,6 +360,28 @@ namespace oracle.sql
 		}
 
 		
+		/// <summary>
+		/// The descriptor of the named type for the connection (STRUCT, ARRAY or OPAQUE
+		/// descriptor), from the connection's cache or described by the server.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
+		public static TypeDescriptor getTypeDescriptor(System.String name, oracle.jdbc.OracleConnection conn)
+		{
+			oracle.jdbc.driver.OracleConnection physical = (oracle.jdbc.driver.OracleConnection) oracle.jdbc.driver.OracleConnection.physicalConnectionWithin(conn);
+			return (TypeDescriptor) SQLUtil.getTypeDescriptor(name, physical);
+		}
+
+		/// <summary>
+		/// As above for a value whose image names its own (sub)type; the type named in the image
+		/// wins over name.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
+		public static TypeDescriptor getTypeDescriptor(System.String name, oracle.jdbc.OracleConnection conn, sbyte[] image, long offset)
+		{
+			System.String subtype = getSubtypeName(conn, image, offset);
+			return getTypeDescriptor((subtype != null) ? subtype : name, conn);
+		}
+
 		/// returns the sql type name of type embedded in image. this name is obtained using the type name and type version stored in the
 		/// image.
 		public static System.String getSubtypeName(oracle.jdbc.OracleConnection conn, sbyte[] image, long offset)
