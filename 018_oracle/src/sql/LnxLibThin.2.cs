@@ -1,6 +1,7 @@
 namespace oracle.sql
 {
 	using System;
+	using static oracle.sql.NUMBER;
 	using java.lang;
 	using java.sql;
 	using oracle.core.lmx;

@@ -1,6 +1,7 @@
 namespace oracle.sql
 {
 	using System;
+	using static oracle.sql.NUMBER;
 
 	internal partial class LnxLibThin : LnxLib
 	{

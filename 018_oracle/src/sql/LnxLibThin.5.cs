@@ -1,4 +1,5 @@
 using System;
+using static oracle.sql.NUMBER;
 
 namespace oracle.sql
 {
