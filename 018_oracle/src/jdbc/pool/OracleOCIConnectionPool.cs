@@ -6,6 +6,7 @@ using java.util;
 using oracle.jdbc.dbaccess;
 using oracle.jdbc.driver;
 using oracle.jdbc.oci;
+using oracle.jdbc.oci8;
 using javax.naming;
 
 namespace oracle.jdbc.pool
