@@ -2445,6 +2445,43 @@ namespace oracle.jdbc.driver
             setRowBufferAt(columnIndex, app, null);
         }
 
+        /// <summary>
+        /// Stores a value (a Datum, or a stream to be read at bind time) for the column of the row
+        /// being updated or inserted; a null value sets the column's null indicator. info, when
+        /// given, is {length, ASCII_STREAM or BINARY_STREAM} for streams. Outside the insert row
+        /// this starts an update of the current row.
+        /// </summary>
+        private void setRowBufferAt(int columnIndex, Object value, Int32[] info)
+        {
+            if (columnIndex < 1 || columnIndex > (getColumnCount() - 1))
+            {
+                DBError.throwSqlException(68, "setRowBufferAt");
+            }
+            if (!m_isInserting)
+            {
+                m_isUpdating = true;
+            }
+            int numElems = getColumnCount();
+            if (m_rowBuffer == null)
+            {
+                m_rowBuffer = new Object[numElems];
+            }
+            if (m_nullIndicator == null)
+            {
+                m_nullIndicator = new bool[numElems];
+            }
+            m_rowBuffer[columnIndex] = value;
+            m_nullIndicator[columnIndex] = (value == null);
+            if (info != null)
+            {
+                if (m_typeInfo == null)
+                {
+                    m_typeInfo = new Int32[numElems][];
+                }
+                m_typeInfo[columnIndex] = info;
+            }
+        }
+
         // get Datum from row buffer
         private Datum getRowBufferDatumAt(int columnIndex)
         {
