@@ -325,6 +325,26 @@ public partial class OracleLog
 
 	// ::::: Initialization
 
+	// Tracing switched on from outside: oracle.jdbc.Trace=true starts logging to standard output,
+	// oracle.jdbc.LogVolume (1 to 3) sets the volume. A runtime that refuses property access
+	// leaves tracing off and notes it.
+	private static void setupFromSystemProperties() {
+	    try {
+	        string trace = java.lang.System.getProperty("oracle.jdbc.Trace");
+	        string volume = java.lang.System.getProperty("oracle.jdbc.LogVolume");
+	        if (trace != null && trace.Equals("true", System.StringComparison.OrdinalIgnoreCase)) {
+	            setTrace(true);
+	            startLogging();
+	        }
+	        if (volume != null) {
+	            setLogVolume(java.lang.Integer.parseInt(volume));
+	        }
+	    } catch (java.lang.SecurityException) {
+	        m_security_exception_getting_system_properties = true;
+	    } catch (java.lang.NumberFormatException) {
+	    }
+	}
+
 	private static void initialize() {
 
 	    // Perform sanity checks between related values

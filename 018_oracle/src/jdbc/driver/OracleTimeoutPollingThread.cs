@@ -105,6 +105,28 @@ namespace oracle.jdbc.driver
 			}
 		}
 
+		/// <summary>
+		/// One pass over the registered timeouts: each is handed the current time and interrupts
+		/// its statement when that statement has run past its limit. Empty slots (removed
+		/// timeouts) are skipped.
+		/// </summary>
+		private void pollOnce()
+		{
+			OracleTimeoutThreadPerVM[] timeouts;
+			lock (this)
+			{
+				timeouts = (OracleTimeoutThreadPerVM[]) this.knownTimeouts.Clone();
+			}
+			long now = java.lang.System.currentTimeMillis();
+			for (int i = 0; i < timeouts.Length; i++)
+			{
+				if (timeouts[i] != null)
+				{
+					timeouts[i].interruptIfAppropriate(now);
+				}
+			}
+		}
+
 		public override void run()
 		{
 			while (true)
