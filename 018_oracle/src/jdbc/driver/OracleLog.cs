@@ -339,7 +339,7 @@ public partial class OracleLog
 	        if (volume != null) {
 	            setLogVolume(java.lang.Integer.parseInt(volume));
 	        }
-	    } catch (java.lang.SecurityException) {
+	    } catch (System.Security.SecurityException) {
 	        m_security_exception_getting_system_properties = true;
 	    } catch (java.lang.NumberFormatException) {
 	    }
