@@ -1995,6 +1995,20 @@ namespace oracle.jdbc
          s_getLobPrecision = value;
       }
 
+      /// <summary>
+      /// Whether LOB columns report their maximum size as precision: set by setGetLobPrecision,
+      /// or on first use from the system property named by GET_LOB_PRECISION (default false).
+      /// </summary>
+      public static bool getGetLobPrecision()
+      {
+         if ((object)s_getLobPrecision == null)
+         {
+            string property = java.lang.System.getProperty(GET_LOB_PRECISION);
+            s_getLobPrecision = new java.lang.Boolean(property != null && property.Equals("true", System.StringComparison.OrdinalIgnoreCase));
+         }
+         return s_getLobPrecision.booleanValue();
+      }
+
       [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
       public static string getLobPrecision()
       {

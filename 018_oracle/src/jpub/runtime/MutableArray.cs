@@ -344,6 +344,18 @@ namespace oracle.jpub.runtime {
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
+        /// <summary>
+        /// count elements from index as Java objects (count past the end is cut to what is
+        /// there); a negative index gives null, as in getOracleArray.
+        /// </summary>
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
+        public virtual object[] getObjectArray(long index, int count) {
+            int num = this.sliceLength(index, count);
+            if (num < 0)
+                return (object[]) null;
+            return this.getObjectArray(index, new object[num]);
+        }
+
         public virtual object[] getObjectArray(long index, object[] array) {
             if (array == null)
                 return (object[]) null;
