@@ -343,7 +343,6 @@ namespace oracle.jpub.runtime {
             return this.getObjectArray(0L, 2147483647);
         }
 
-        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
         /// <summary>
         /// count elements from index as Java objects (count past the end is cut to what is
         /// there); a negative index gives null, as in getOracleArray.
@@ -356,6 +355,7 @@ namespace oracle.jpub.runtime {
             return this.getObjectArray(index, new object[num]);
         }
 
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
         public virtual object[] getObjectArray(long index, object[] array) {
             if (array == null)
                 return (object[]) null;
