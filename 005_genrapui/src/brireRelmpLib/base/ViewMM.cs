@@ -3,6 +3,7 @@ namespace genrap.ui.brireRelmpLib.@base {
     using genrap.ui.brireRelmpLib.types;
     using Pnt = genrap.logic.intf.types.Pnt;
 
+
     /// <summary>
     /// Callbacks from the report view for size, input, drag-and-drop and scrolling.
     /// </summary>

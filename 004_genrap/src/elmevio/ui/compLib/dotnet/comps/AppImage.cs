@@ -16,6 +16,7 @@ namespace genrap.ui.compLib.dotnet.comps
     using Size = System.Drawing.Size;
 
 
+
     public class AppImage
     {
         /// <summary>

@@ -19,6 +19,8 @@ using Dim = genrap.ui.framework.types.Dim;
 using FontStyle = System.Drawing.FontStyle;
 using Painter = genrap.ui.brireRelmpLib.dotnet.helpers.Painter;
 
+
+
 namespace genrap.ui.brireRelmpLib.dotnet.comps
 {
 	public class FontStyleView

@@ -10,6 +10,7 @@ using ocean.common;
 using ocean.delegates;
 using Image = System.Drawing.Image;
 
+
 namespace genrap.ui.compLib.dotnet.comps
 {
 	/// <summary>

@@ -17,6 +17,8 @@ using TreeView = genrap.ui.compLib.types.TreeView;
 using ContextMenu = System.Windows.Forms.ContextMenu;
 using Point = System.Drawing.Point;
 
+
+
 namespace genrap.ui.compLib.dotnet.comps {
 	/// <summary>
 	/// Windows Forms tree bound to a tree model: the model owns the selection and node data, this

@@ -7,6 +7,7 @@ using genrap.ui.compLib.types;
 using Color = System.Drawing.Color;
 using Point = System.Drawing.Point;
 
+
 namespace genrap.ui.compLib.dotnet.helpers
 {
 

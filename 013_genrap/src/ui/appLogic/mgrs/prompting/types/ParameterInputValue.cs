@@ -73,7 +73,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
         /// Convenience builders that construct the payload and wrap it with the matching variant
         /// tag.
         /// </summary>
-        public static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue mkBooleanValue(bool canSetDefaultVal, genrap.reportschema.document.BooleanValue value, bool enabled)
+        public static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue mkBooleanValue(bool canSetDefaultVal, genrap.ui.appLogic.mgrs.prompting.types.BooleanValue value, bool enabled)
         {
             return genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue.createBooleanValue(genrap.ui.appLogic.mgrs.prompting.types.BooleanValueInput.create(canSetDefaultVal, value, enabled));
         }
@@ -93,7 +93,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
             return genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue.createEditableValueList(genrap.ui.appLogic.mgrs.prompting.types.PromptSetFromStaticList.create(canSetEntries, defaultValue, selected, entries, lastValid));
         }
 
-        public static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue mkEntityValue(genrap.ui.appLogic.mgrs.prompting.types.EntityValueInputKind inputKind, string inputFieldValue, bool autoKindChangeAvl, int comboBoxValue, genrap.ui.appLogic.mgrs.prompting.types.PromptingEntityValues comboBoxValues, bool hasMoreValues, genrap.ui.appLogic.mgrs.PrimaryKeyCombination lastValidValue)
+        public static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue mkEntityValue(genrap.ui.appLogic.mgrs.prompting.types.EntityValueInputKind inputKind, string inputFieldValue, bool autoKindChangeAvl, int comboBoxValue, genrap.ui.appLogic.mgrs.prompting.types.PromptingEntityValues comboBoxValues, bool hasMoreValues, genrap.ui.appLogic.mgrs.prompting.types.PrimaryKeyCombination lastValidValue)
         {
             return genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue.createEntityValue(genrap.ui.appLogic.mgrs.prompting.types.EntityInput.create(inputKind, inputFieldValue, autoKindChangeAvl, comboBoxValue, comboBoxValues, hasMoreValues, lastValidValue));
         }
