@@ -361,6 +361,30 @@ namespace oracle.sql
 
 		
 		/// <summary>
+		/// Describes the named type through the connection and keeps the result as the pickler:
+		/// the server's type description is read into an OracleTypeADT, its attribute types are
+		/// inflated, and the top-level type must be of this descriptor's kind (a JAVA_STRUCT
+		/// counts as a STRUCT); any other kind raises error 1.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
+		internal virtual void initPickler()
+		{
+			oracle.jdbc.@internal.OracleConnection conn = this.getInternalConnection();
+			OracleTypeADT described = new OracleTypeADT(this.getName(), (java.sql.Connection) conn);
+			conn.getDBAccess().getOracleTypeADT(described);
+			described.init(conn);
+			OracleNamedType top = described.cleanup();
+			int actual = top.getTypeCode();
+			bool matches = (this is StructDescriptor) ? (actual == 2002 || actual == 2008)
+				: (this is ArrayDescriptor) ? (actual == 2003)
+				: (this is OpaqueDescriptor) && (actual == 2007);
+			if (!matches)
+				oracle.jdbc.dbaccess.DBError.throwSqlException(1, "Unrecognized type code");
+			this.m_pickler = top;
+			this.m_pickler.setDescriptor(this);
+		}
+
+		/// <summary>
 		/// The descriptor of the named type for the connection (STRUCT, ARRAY or OPAQUE
 		/// descriptor), from the connection's cache or described by the server.
 		/// </summary>
