@@ -469,7 +469,7 @@ namespace oracle.sql
 			if (oracle.jdbc.driver.OracleLog.TRACE)
 				oracle.jdbc.driver.OracleLog.print( this, 64, 16, "StructDescriptor.getMetaData()" );
 
-			java.sql.ResultSetMetaData result = new StructMetaData( this );
+			java.sql.ResultSetMetaData result = new oracle.jdbc.driver.StructMetaData( this );
 
 			if (oracle.jdbc.driver.OracleLog.TRACE)
 				oracle.jdbc.driver.OracleLog.print( this, 64, 16, "StructDescriptor.getMetaData: return" );
