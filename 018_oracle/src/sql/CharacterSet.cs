@@ -1269,9 +1269,9 @@ namespace oracle.sql
             public static readonly char[] NULL_CHARS = new char[1];
             public const char UTF16_REPLACEMENT_CHAR = '�';
             
-            public static readonly CharacterSet.CharacterConverterBehavior REPORT_ERROR = new CharacterConverterBehaviorReportError("Report Error");
+            public static readonly CharacterSet.CharacterConverterBehavior REPORT_ERROR = new StrictConverterBehavior("Report Error");
                 
-            public static readonly CharacterSet.CharacterConverterBehavior REPLACEMENT = new CharacterConverterBehaviorReplacement("Replacement");
+            public static readonly CharacterSet.CharacterConverterBehavior REPLACEMENT = new LenientConverterBehavior("Replacement");
             
             private readonly string m_name;
             
