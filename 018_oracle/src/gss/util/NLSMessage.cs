@@ -40,6 +40,43 @@ namespace oracle.gss.util
 			return base.MemberwiseClone();
 		}
 		
+		/// <summary>
+		/// The text for key from the message bundle (loaded once by class name), with args
+		/// appended after a space when given. Without the bundle (it is not part of this port)
+		/// the key stands in for the text.
+		/// </summary>
+		public static System.String msg(System.String key, System.Object args)
+		{
+			if (bundle == null)
+			{
+				try
+				{
+					bundle = (ResourceBundle) java.lang.Class.forName(messageFile).newInstance();
+				}
+				catch (System.Exception)
+				{
+					bundle = null;
+				}
+			}
+			System.String text = null;
+			if (bundle != null)
+			{
+				try
+				{
+					text = bundle.getString(key);
+				}
+				catch (MissingResourceException)
+				{
+					text = null;
+				}
+			}
+			if (text == null)
+			{
+				text = key;
+			}
+			return (args == null) ? text : text + " " + args;
+		}
+		
 		private static ResourceBundle bundle;
 		
 		private static readonly System.String messageFile;
