@@ -6,6 +6,71 @@ namespace oracle.sql
     public partial class ArrayDescriptor
     {
         /// <summary>
+        /// Elements beginIdx (1-based) onwards, count of them (-1: all), as a primitive array:
+        /// arrayType 4 int[], 5 double[], 6 float[], 7 long[], 8 short[]. NULL elements become 0;
+        /// any other arrayType raises error 23.
+        /// </summary>
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
+        internal virtual object toNumericArray(Datum[] datums, long beginIdx, int count, int arrayType)
+        {
+            int available = (int)(datums.Length - beginIdx + 1);
+            int len = (available <= 0) ? 0 : ((count == -1) ? available : System.Math.Min(available, count));
+            int first = (int)beginIdx - 1;
+            switch (arrayType)
+            {
+                case 4:
+                    {
+                        int[] values = new int[len];
+                        for (int i = 0; i < len; i++)
+                            values[i] = (datums[first + i] == null) ? 0 : NUMBER.toInt(datums[first + i].shareBytes());
+                        return values;
+                    }
+                case 5:
+                    {
+                        double[] values = new double[len];
+                        for (int i = 0; i < len; i++)
+                            values[i] = (datums[first + i] == null) ? 0.0 : NUMBER.toDouble(datums[first + i].shareBytes());
+                        return values;
+                    }
+                case 6:
+                    {
+                        float[] values = new float[len];
+                        for (int i = 0; i < len; i++)
+                            values[i] = (datums[first + i] == null) ? 0.0f : NUMBER.toFloat(datums[first + i].shareBytes());
+                        return values;
+                    }
+                case 7:
+                    {
+                        long[] values = new long[len];
+                        for (int i = 0; i < len; i++)
+                            values[i] = (datums[first + i] == null) ? 0L : NUMBER.toLong(datums[first + i].shareBytes());
+                        return values;
+                    }
+                case 8:
+                    {
+                        short[] values = new short[len];
+                        for (int i = 0; i < len; i++)
+                            values[i] = (datums[first + i] == null) ? (short)0 : NUMBER.toShort(datums[first + i].shareBytes());
+                        return values;
+                    }
+                default:
+                    oracle.jdbc.dbaccess.DBError.throwSqlException(23);
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// The same for a collection the server keeps behind a locator: the elements are fetched
+        /// first, then converted.
+        /// </summary>
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
+        internal virtual object toNumericArrayFromLocator(sbyte[] locator, long beginIdx, int count, int arrayType)
+        {
+            Datum[] datums = toOracleArrayFromLocator(locator, beginIdx, count, null);
+            return toNumericArray(datums, 1L, -1, arrayType);
+        }
+
+        /// <summary>
         /// An array of length elements typed as the JDBC values of that element type (String for
         /// character types, BigDecimal for numbers, Timestamp for dates and times, byte arrays
         /// for RAW, the java.sql LOB/ARRAY/REF interfaces, BFILE); other types get object[]. A
