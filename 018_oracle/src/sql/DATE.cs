@@ -55,6 +55,19 @@ namespace oracle.sql
 		private const sbyte LDXTSE = 6;
 		
 		private static LdxLib _sldxlib;
+
+		/// <summary>
+		/// The date arithmetic library; the thin (managed) one, as the server library needs the
+		/// database's native code.
+		/// </summary>
+		private static LdxLib _getLdxLib()
+		{
+			if (_sldxlib == null)
+			{
+				_sldxlib = new LdxLibThin();
+			}
+			return _sldxlib;
+		}
 		
 		/// <summary>
 		/// A DATE made with no arguments starts from the fixed seven bytes built by _initDate.
@@ -257,7 +270,7 @@ namespace oracle.sql
 			return toDate(this.getBytes());
 		}
 		
-		public override java.sql.Date dateValue(Calendar cal)
+		public virtual java.sql.Date dateValue(Calendar cal)
 		{
 			return toDate(this.getBytes(), cal);
 		}
@@ -459,7 +472,7 @@ namespace oracle.sql
 			return toTime(this.getBytes());
 		}
 		
-		public  override java.sql.Time timeValue(Calendar cal)
+		public  virtual java.sql.Time timeValue(Calendar cal)
 		{
 			return toTime(this.getBytes(), cal);
 		}
@@ -476,7 +489,7 @@ namespace oracle.sql
 			return toTimestamp(this.getBytes());
 		}
 		
-		public  override java.sql.Timestamp timestampValue(Calendar cal)
+		public  virtual java.sql.Timestamp timestampValue(Calendar cal)
 		{
 			return toTimestamp(this.getBytes(), cal);
 		}

@@ -318,6 +318,14 @@ internal static sbyte[] _fromLnxFmt(sbyte[] _array)
    return _temp;
 }
  
+/** The NUMBER arithmetic library: the thin (pure managed) one, the server library needing the database's native code. */
+static LnxLib _getLnxLib()
+{
+    if (_slnxlib == null)
+    _slnxlib = _getThinLib();
+    return _slnxlib;
+}
+
 /** Returns a reference to a LnxLib instance, creating one if neccessary. */
 static LnxLib _getThinLib()
 {
@@ -2029,6 +2037,16 @@ public static sbyte[] toBytes(bool x)
     if (x)
       return NUMBER.toBytes(1L);
     return NUMBER.toBytes(0L);
+}
+
+/** Converts an Oracle internal format array of bytes to a Java double value; the infinities map to the double infinities. */
+public static double toDouble(sbyte[] number)
+{
+    if (_isPosInf(number))
+      return System.Double.PositiveInfinity;
+    if (_isNegInf(number))
+      return System.Double.NegativeInfinity;
+    return NUMBER.toBigDecimal(number).doubleValue();
 }
 
 /** Converts an Oracle internal format array of bytes to a Java float value. */

@@ -129,6 +129,16 @@ public partial class OracleLog
 	public const int CATEGORY_LOW_VOL		= PROG_ERROR | ERROR | WARNING | SQL_STR;
 	public const int CATEGORY_MED_VOL		= USER_OPER | PROG_ERROR | ERROR | WARNING | SQL_STR;
 	public const int CATEGORY_HIGH_VOL		= CATEGORY_ALL;
+	// Short names some classes trace with: module / submodule / category.
+	public const int TRACE_ALL		= MODULE_ALL;
+	public const int TRACE_FINE		= FUNCTION;
+	public const int SET_STMT		= MODULE_DRIVER;
+	public const int SS_TRACE		= SUBMOD_DRVR_STMT;
+	public const int SF0			= USER_OPER;
+	public const int SF1			= FUNCTION;
+	public const int SF_PSTMT		= FUNCTION;
+	public const int SF_SQL			= SQL_STR;
+	public const int SF_PSTMT_SQL	= SQL_STR;
 
 	// ::::: fields for printing
 	public const int	FIELD_NONE		= 0;
@@ -314,6 +324,26 @@ public partial class OracleLog
 	}
 
 	// ::::: Initialization
+
+	// Tracing switched on from outside: oracle.jdbc.Trace=true starts logging to standard output,
+	// oracle.jdbc.LogVolume (1 to 3) sets the volume. A runtime that refuses property access
+	// leaves tracing off and notes it.
+	private static void setupFromSystemProperties() {
+	    try {
+	        string trace = java.lang.System.getProperty("oracle.jdbc.Trace");
+	        string volume = java.lang.System.getProperty("oracle.jdbc.LogVolume");
+	        if (trace != null && trace.Equals("true", System.StringComparison.OrdinalIgnoreCase)) {
+	            setTrace(true);
+	            startLogging();
+	        }
+	        if (volume != null) {
+	            setLogVolume(java.lang.Integer.parseInt(volume));
+	        }
+	    } catch (System.Security.SecurityException) {
+	        m_security_exception_getting_system_properties = true;
+	    } catch (java.lang.NumberFormatException) {
+	    }
+	}
 
 	private static void initialize() {
 

@@ -17,6 +17,18 @@ using oracle.jdbc.oracore;
 namespace oracle.jdbc.driver {
 [com.ms.vjsharp.cor.JavaInterfaces("2;oracle/jdbc/internal/OraclePreparedStatement;oracle/jdbc/driver/ScrollRsetStatement;")]
 public partial class OraclePreparedStatement : OracleStatement, oracle.jdbc.@internal.OraclePreparedStatement, ScrollRsetStatement {
+    // Bind state of a prepared statement: type checks on setXXX, ref cursor OUT binds, which
+    // batching style is in use (0 none yet, 1 Oracle, 2 JDBC), the binds of the last batch, rows
+    // batched but not yet reported, and the byte sizes above which values go as streams.
+    internal bool check_bind_types;
+    internal bool has_ref_cursors;
+    internal int m_batchStyle;
+    internal oracle.jdbc.dbaccess.DBDataSet m_binds;
+    internal bool m_scrollRsetTypeSolved;
+    internal int premature_batch_count;
+    internal int min_binary_stream_size;
+    internal int min_ascii_stream_size;
+
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
     public OraclePreparedStatement(OracleConnection a, string b, int c, int d) : this(a, b, c, d, 1003, 1007) {
         if (OracleLog.TRACE) {
@@ -231,7 +243,7 @@ public partial class OraclePreparedStatement : OracleStatement, oracle.jdbc.@int
     }
 
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
-    public override java.sql.ResultSet executeQuery() {
+    public virtual java.sql.ResultSet executeQuery() {
         lock (connection) lock (this) {
             try {
                 executionType = 1;
@@ -262,7 +274,7 @@ public partial class OraclePreparedStatement : OracleStatement, oracle.jdbc.@int
     }
 
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
-    public override int executeUpdate() {
+    public virtual int executeUpdate() {
         lock (connection) lock (this) {
             try {
                 // executeQuery and execute set their own executionType before calling in. This
@@ -322,7 +334,7 @@ public partial class OraclePreparedStatement : OracleStatement, oracle.jdbc.@int
     }
 
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
-    public override bool execute() {
+    public virtual bool execute() {
         lock (connection) lock (this) {
             try {
                 executionType = 3;
@@ -2099,7 +2111,7 @@ public partial class OraclePreparedStatement : OracleStatement, oracle.jdbc.@int
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
-    public override void addBatch() {
+    public virtual void addBatch() {
         if (OracleLog.TRACE) {
             OracleLog.print(this, 1, 16, 1, "OraclePreparedStatement.addBatch()");
             OracleLog.print(this, 1, 16, 32, new java.lang.StringBuffer("Add batch: m_currentRank=").append(m_currentRank).ToString());

@@ -1,9 +1,8 @@
 namespace oracle.jdbc.ttc7
 {
 	using DBError = oracle.jdbc.dbaccess.DBError;
-	using DBConversion = oracle.jdbc.driver.DBConversion;
+	using DBConversion = oracle.jdbc.dbaccess.DBConversion;
 	using OracleLog = oracle.jdbc.driver.OracleLog;
-	using ResultSetAccessor = oracle.jdbc.driver.ResultSetAccessor;
 
 	using ExceptionWithChainedException = com.ms.vjsharp.cor.ExceptionWithChainedException;
 	using JavaFlags = com.ms.vjsharp.cor.JavaFlags;
@@ -23,6 +22,16 @@ namespace oracle.jdbc.ttc7
 			//  bynary block.
 		private sbyte[] realIOVector;
 				//  Actual IOVector sent to the binary block.
+
+		/// <summary>
+		/// bindDirections holds the IN/OUT bits the caller asked for per bind; the server's own
+		/// vector arrives later through setIOVector.
+		/// </summary>
+		public PlsqlTTCDataSet(PlsqlTTCColumn[] cols, sbyte[] bindDirections) : base(cols, 1)
+		{
+			columns = cols;
+			userIOVector = bindDirections;
+		}
 
 		[JavaFlags(4)]
 		[JavaThrownExceptions("2;java/sql/SQLException;java/io/IOException;")]

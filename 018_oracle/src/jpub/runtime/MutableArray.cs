@@ -343,6 +343,18 @@ namespace oracle.jpub.runtime {
             return this.getObjectArray(0L, 2147483647);
         }
 
+        /// <summary>
+        /// count elements from index as Java objects (count past the end is cut to what is
+        /// there); a negative index gives null, as in getOracleArray.
+        /// </summary>
+        [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
+        public virtual object[] getObjectArray(long index, int count) {
+            int num = this.sliceLength(index, count);
+            if (num < 0)
+                return (object[]) null;
+            return this.getObjectArray(index, new object[num]);
+        }
+
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
         public virtual object[] getObjectArray(long index, object[] array) {
             if (array == null)

@@ -2,12 +2,9 @@ namespace oracle.jdbc.xa.client
 {
 	using System;
 	
-	using DBException = oracle.jdbc.dbaccess.DBException;
 	using DBError = oracle.jdbc.dbaccess.DBError;
 	using DBConversion = oracle.jdbc.dbaccess.DBConversion;
-	using DynamicByteArray = oracle.jdbc.dbaccess.DynamicByteArray;
 	
-	using T2CConnection = oracle.jdbc.driver.T2CConnection;
 
 	using OracleLog = oracle.jdbc.driver.OracleLog;
 
@@ -78,6 +75,20 @@ namespace oracle.jdbc.xa.client
 			// Uses the credentials stored on the data source; the two-argument overload does the
 			// actual connection work.
 			return getXAConnection(m_user, m_password);
+		}
+
+		/// <summary>
+		/// Opens a physical thin connection with the given credentials and wraps it in an XA
+		/// connection. The native (hetero) path needs the OCI XA library, which is not loaded here,
+		/// so the thin wrapper is used in both modes.
+		/// </summary>
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
+		public override javax.sql.XAConnection getXAConnection(string user, string password)
+		{
+			if (OracleLog.TRACE)
+				OracleLog.print(this, 256, 2, 1, "OracleXADataSource.getXAConnection(user = " + user + ", password = ****)");
+			java.sql.Connection pc = getConnection(user, password);
+			return new OracleXAConnection(pc);
 		}
 		
 		/// <summary> <p><b>setRmid method</b></p>
