@@ -7,6 +7,7 @@ using genrap.reportschema.@base;
 using genrap.logic.intf.types;
 using genrap.manip.intf.types;
 using ocean.common;
+using MarginModify = genrap.logic.intf.types.MarginModify;
 namespace genrap.logic.common {
 
 public class StyleUtils {
