@@ -8,6 +8,7 @@ namespace genrap.manip.impl {
     using genrap.manip.impl.structmanip;
     using genrap.manip.impl.types;
     using genrap.manip.impl.validator;
+    using ComposedResult = genrap.manip.impl.types.NewManipResult;
     using genrap.manip.intf;
     using genrap.manip.intf.types;
     using genrap.odl.intf.types.erschema;

@@ -3,6 +3,7 @@ namespace genrap.manip.impl {
 	using genrap.manip.impl.shape;
 	using genrap.manip.impl.simple;
 	using genrap.manip.impl.validator;
+	using ComposedResult = genrap.manip.impl.types.NewManipResult;
 	using genrap.manip.intf;
 	using genrap.manip.intf.types;
 	using genrap.reportschema;

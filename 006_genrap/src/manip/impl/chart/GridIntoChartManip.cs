@@ -778,7 +778,7 @@ namespace genrap.manip.impl.chart
 			}
 			else
 			{
-				genrap.reportschema.document.RSPar dummyPar = genrap.manip.impl.common.ChartManipUtils.getDefaultPar(null, font);
+				genrap.reportschema.document.RSPar dummyPar = genrap.manip.impl.chart.ChartManipUtils.getDefaultPar(null, font);
 				dummyPar = dummyPar.setAlign(textAlign);
 				retVal = dummyPar.setElems(pelems);
 			}

@@ -24,7 +24,7 @@ namespace genrap.manip.impl.complex.text
 		
 		public static genrap.manip.intf.types.ExprOption getExprInfo(genrap.odl.intf.types.erschema.ERSchema er, genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel)
 		{
-			genrap.reportschema.selAndPtrs.RSExprPtr exprPtrOrNull = genrap.manip.impl.structmanip.PtrConverter.tryGetExprPtr(report, sel);
+			genrap.reportschema.selAndPtrs.RSExprPtr exprPtrOrNull = genrap.manip.impl.complex.text.PtrConverter.tryGetExprPtr(report, sel);
 			
 			// Selections that do not point at an expression give an empty option rather than an
 			// error.
