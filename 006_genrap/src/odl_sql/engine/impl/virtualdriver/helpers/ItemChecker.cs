@@ -4,6 +4,9 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
 	using genrap.odl_sql.sql.types;
 	using genrap.odl_sql.sql.connection;
 	using ocean.common;
+	using ScalarSubqueryExpr = genrap.odl_sql.sql.types.ScalarQuery;
+	using UnaryExpr = genrap.odl_sql.sql.types.SqlUnaryOpExpr;
+	using ExistsPredicate = genrap.odl_sql.sql.types.RestrictedSelectStmt;
 
 	/// <summary>
 	/// Decides whether a select item, expression or predicate can be sent to the driver as is;

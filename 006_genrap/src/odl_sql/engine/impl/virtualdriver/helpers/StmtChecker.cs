@@ -3,6 +3,8 @@ using genrap.odl_sql.engine.impl.virtualdriver.types;
 using genrap.odl_sql.sql.connection;
 using genrap.odl_sql.sql.types;
 using ocean.common;
+using SelectItemElem = genrap.odl_sql.sql.types.SelectItem;
+using SqlFuncArg = genrap.odl_sql.sql.types.TypedSqlFuncArg;
 
 namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
 
