@@ -30,7 +30,7 @@ namespace genrap.odl_sql.engine.planner.common {
             return result;
         }
         public override string ToString() {
-            string result = genrap.odl_sql.engine.planner.types.CEnvPP.print(this.env);
+            string result = genrap.odl_sql.engine.planner.common.CEnvPP.print(this.env);
             return result;
         }
         public virtual genrap.odl_sql.engine.planner.types.CoreTblRef translateEntity(genrap.odl.intf.types.expr.EnvRef @ref) {
