@@ -1,87 +1,46 @@
+// Unique names for one SQL query being planned: table aliases, internal table references and
+// value references, each numbered from 1 with its own prefix so they never clash with each other
+// or with the planner's other aliases (v, c, sa).
 namespace genrap.odl_sql.engine.planner.common
 {
-	using System;
-
-	using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
-
-	/// <summary>
-	/// Generator aliasů,vr,ref - globální vzhledem ke konkrétnímu query.
-	/// </summary>
 	public class AliasGen
 	{
-		// odpovědnost : definice aliasu ve všech tabulkových výrazech (from, values, join)
-		private int nextAlias;
-		// odpovědnost : definice names ve with
-		private int nextValRef;
-		// odpovědnost : definice names ve with
-		private int nextTableRef;
+		private int aliasCount;
+		private int tblRefCount;
+		private int valRefCount;
 
-		/// <summary>
-		/// Used only by getCopy to carry the counters over as they stand.
-		/// </summary>
-		private AliasGen(int nextAlias, int nextValRef, int nextTableRef)
-		{
-			this.nextAlias = nextAlias;
-			this.nextValRef = nextValRef;
-			this.nextTableRef = nextTableRef;
-		}
-
-		/// <summary>
-		/// All three counters start at 1, so the first names are t1, vr1 and tr1.
-		/// </summary>
 		public AliasGen()
 		{
-			this.nextAlias = 1;
-			this.nextValRef = 1;
-			this.nextTableRef = 1;
+			aliasCount = 0;
+			tblRefCount = 0;
+			valRefCount = 0;
 		}
 
 		/// <summary>
-		/// Each counter only grows, so names from one generator never repeat; the t, vr and tr
-		/// prefixes keep the three sequences apart.
+		/// Table alias as written in the SQL text: "ta1", "ta2", ...
 		/// </summary>
 		public virtual string genAlias()
 		{
-			string result = "t" + nextAlias;
-			nextAlias++;
-			return result;
+			aliasCount++;
+			return "ta" + aliasCount;
 		}
-
-		public virtual string genValRef()
-		{
-			string result = "vr" + nextValRef;
-			nextValRef++;
-			return result;
-		}
-
-		public virtual string genTblRef()
-		{
-			string result = "tr" + nextTableRef;
-			nextTableRef++;
-			return result;
-		}
-
 
 		/// <summary>
-		/// The copy continues from the current counters but advances on its own, so names made from
-		/// the copy and from this generator can coincide.
+		/// Reference by which the planner finds a table of a core: "tr1", "tr2", ...
 		/// </summary>
-		public virtual AliasGen getCopy()
+		public virtual string genTblRef()
 		{
-			AliasGen aliasGen = new AliasGen(nextAlias, nextValRef, nextTableRef);
-			return aliasGen;
+			tblRefCount++;
+			return "tr" + tblRefCount;
 		}
 
-		virtual public object MemberwiseClone()
+		/// <summary>
+		/// Reference of a computed value (group-by key, aggregate): "gv1", "gv2", ...
+		/// </summary>
+		public virtual string genValRef()
 		{
-			ObjectImpl.clone((object)this);
-			object o = base.MemberwiseClone();
-			return o;
-		}
-		public override System.String ToString()
-		{
-			System.String s = ObjectImpl.jloToString((object)this);
-			return s;
+			valRefCount++;
+			return "gv" + valRefCount;
 		}
 	}
 }

@@ -4,15 +4,15 @@ namespace genrap.odl_sql.engine.planner.common {
     /// generator and device context travel with every part read from it.
     /// </summary>
     public class CoreStack {
-        private readonly genrap.odl_sql.device.ODDL oddl;
-        private readonly genrap.odl.meta.fog.AliasGen gen;
+        private readonly genrap.odl_sql.engine.planner.common.ODDL oddl;
+        private readonly genrap.odl_sql.engine.planner.common.AliasGen gen;
         private genrap.odl_sql.engine.planner.types.Cores cores;
-        private CoreStack(genrap.odl_sql.engine.planner.types.Cores cores, genrap.odl_sql.device.ODDL oddl, genrap.odl.meta.fog.AliasGen gen) {
+        private CoreStack(genrap.odl_sql.engine.planner.types.Cores cores, genrap.odl_sql.engine.planner.common.ODDL oddl, genrap.odl_sql.engine.planner.common.AliasGen gen) {
             this.cores = cores;
             this.oddl = oddl;
             this.gen = gen;
         }
-        public static genrap.odl_sql.engine.planner.common.CoreStack wrap(genrap.odl_sql.engine.planner.types.Cores cores, genrap.odl_sql.device.ODDL oddl, genrap.odl.meta.fog.AliasGen gen) {
+        public static genrap.odl_sql.engine.planner.common.CoreStack wrap(genrap.odl_sql.engine.planner.types.Cores cores, genrap.odl_sql.engine.planner.common.ODDL oddl, genrap.odl_sql.engine.planner.common.AliasGen gen) {
             genrap.odl_sql.engine.planner.common.CoreStack result = new genrap.odl_sql.engine.planner.common.CoreStack(cores, oddl, gen);
             return result;
         }
@@ -36,8 +36,8 @@ namespace genrap.odl_sql.engine.planner.common {
         public virtual void push(genrap.odl_sql.engine.planner.common.CoreObj obj) {
             this.cores = this.cores.add(obj.unwrap());
         }
-        public virtual genrap.odl_sql.device.ODDL getODDL() {
-            genrap.odl_sql.device.ODDL result = this.oddl;
+        public virtual genrap.odl_sql.engine.planner.common.ODDL getODDL() {
+            genrap.odl_sql.engine.planner.common.ODDL result = this.oddl;
             return result;
         }
         /// <summary>
@@ -56,7 +56,7 @@ namespace genrap.odl_sql.engine.planner.common {
             genrap.odl_sql.engine.planner.common.CoreStack result = genrap.odl_sql.engine.planner.common.CoreStack.wrap(genrap.odl_sql.engine.planner.types.Cores.EMPTY.add(core.unwrap()), core.getODDL(), core.getAliasGen());
             return result;
         }
-        public static genrap.odl_sql.engine.planner.common.CoreStack createEmpty(genrap.odl_sql.device.ODDL oddl, genrap.odl.meta.fog.AliasGen gen) {
+        public static genrap.odl_sql.engine.planner.common.CoreStack createEmpty(genrap.odl_sql.engine.planner.common.ODDL oddl, genrap.odl_sql.engine.planner.common.AliasGen gen) {
             genrap.odl_sql.engine.planner.common.CoreStack result = genrap.odl_sql.engine.planner.common.CoreStack.wrap(genrap.odl_sql.engine.planner.types.Cores.EMPTY, oddl, gen);
             return result;
         }
@@ -80,8 +80,8 @@ namespace genrap.odl_sql.engine.planner.common {
             string result = res;
             return result;
         }
-        public virtual genrap.odl.meta.fog.AliasGen getAliasGen() {
-            genrap.odl.meta.fog.AliasGen result = this.gen;
+        public virtual genrap.odl_sql.engine.planner.common.AliasGen getAliasGen() {
+            genrap.odl_sql.engine.planner.common.AliasGen result = this.gen;
             return result;
         }
         [com.ms.vjsharp.cor.JavaFlags(4227077)]

@@ -252,7 +252,7 @@ namespace genrap.odl_sql.engine.planner.common {
                 genrap.odl.intf.types.query.EntityRefOption result = this.resolveEntity(linkExpr.getEnvRef());
                 return result;
             } else {
-                genrap.odl.intf.types.query.EntityRefOption result = genrap.odl_sql.device.ODDL.getTargetEntity(this.er, linkPath.get(linkPath.size() - 1));
+                genrap.odl.intf.types.query.EntityRefOption result = genrap.odl_sql.engine.planner.common.ODDL.getTargetEntity(this.er, linkPath.get(linkPath.size() - 1));
                 return result;
             }
         }
