@@ -100,34 +100,34 @@ namespace genrap.fileformat.mapper.helpers
             // A tail kind must be one of stack, domain-all, param, iter-group or function.
             // Anything else throws.
             genrap.reportschema.clipboard.TailKind kind = value.getKind();
-            types.clipboard.TailKind mappedKind;
+            genrap.fileformat.types.clipboard.TailKind mappedKind;
             if (kind.isStack())
             {
-                mappedKind = types.clipboard.TailKind.createStack();
+                mappedKind = genrap.fileformat.types.clipboard.TailKind.createStack();
             }
             else
             {
                 if (kind.isDomainAll())
                 {
-                    mappedKind = types.clipboard.TailKind.createDomainAll();
+                    mappedKind = genrap.fileformat.types.clipboard.TailKind.createDomainAll();
                 }
                 else
                 {
                     if (kind.isParam())
                     {
-                        mappedKind = types.clipboard.TailKind.createParam();
+                        mappedKind = genrap.fileformat.types.clipboard.TailKind.createParam();
                     }
                     else
                     {
                         if (kind.isIterGroup())
                         {
-                            mappedKind = types.clipboard.TailKind.createIterGroup();
+                            mappedKind = genrap.fileformat.types.clipboard.TailKind.createIterGroup();
                         }
                         else
                         {
                             if (kind.isFunction())
                             {
-                                mappedKind = types.clipboard.TailKind.createFunction();
+                                mappedKind = genrap.fileformat.types.clipboard.TailKind.createFunction();
                             }
                             else
                             {
@@ -140,16 +140,16 @@ namespace genrap.fileformat.mapper.helpers
             // The ident is either none or an ident with its item index. Both values are copied
             // across so that the pair stays together.
             genrap.reportschema.clipboard.TailIdent ident = value.getIdent();
-            types.clipboard.TailIdent mappedIdent;
+            genrap.fileformat.types.clipboard.TailIdent mappedIdent;
             if (ident.isNone())
             {
-                mappedIdent = types.clipboard.TailIdent.createNone();
+                mappedIdent = genrap.fileformat.types.clipboard.TailIdent.createNone();
             }
             else
             {
                 if (ident.isIdent())
                 {
-                    mappedIdent = types.clipboard.TailIdent.createIdent(types.clipboard.TailIdentWithItemIx.create(ident.asIdent().getIdent(), ident.asIdent().getItemIx()));
+                    mappedIdent = genrap.fileformat.types.clipboard.TailIdent.createIdent(genrap.fileformat.types.clipboard.TailIdentWithItemIx.create(ident.asIdent().getIdent(), ident.asIdent().getItemIx()));
                 }
                 else
                 {
@@ -192,34 +192,34 @@ namespace genrap.fileformat.mapper.helpers
         private static EntityTail map(genrap.reportschema.clipboard.EntityTail value)
         {
             genrap.reportschema.clipboard.TailKind kind = value.getKind();
-            types.clipboard.TailKind mappedKind;
+            genrap.fileformat.types.clipboard.TailKind mappedKind;
             if (kind.isStack())
             {
-                mappedKind = types.clipboard.TailKind.createStack();
+                mappedKind = genrap.fileformat.types.clipboard.TailKind.createStack();
             }
             else
             {
                 if (kind.isDomainAll())
                 {
-                    mappedKind = types.clipboard.TailKind.createDomainAll();
+                    mappedKind = genrap.fileformat.types.clipboard.TailKind.createDomainAll();
                 }
                 else
                 {
                     if (kind.isParam())
                     {
-                        mappedKind = types.clipboard.TailKind.createParam();
+                        mappedKind = genrap.fileformat.types.clipboard.TailKind.createParam();
                     }
                     else
                     {
                         if (kind.isIterGroup())
                         {
-                            mappedKind = types.clipboard.TailKind.createIterGroup();
+                            mappedKind = genrap.fileformat.types.clipboard.TailKind.createIterGroup();
                         }
                         else
                         {
                             if (kind.isFunction())
                             {
-                                mappedKind = types.clipboard.TailKind.createFunction();
+                                mappedKind = genrap.fileformat.types.clipboard.TailKind.createFunction();
                             }
                             else
                             {
@@ -230,16 +230,16 @@ namespace genrap.fileformat.mapper.helpers
                 }
             }
             genrap.reportschema.clipboard.TailIdent ident = value.getIdent();
-            types.clipboard.TailIdent mappedIdent;
+            genrap.fileformat.types.clipboard.TailIdent mappedIdent;
             if (ident.isNone())
             {
-                mappedIdent = types.clipboard.TailIdent.createNone();
+                mappedIdent = genrap.fileformat.types.clipboard.TailIdent.createNone();
             }
             else
             {
                 if (ident.isIdent())
                 {
-                    mappedIdent = types.clipboard.TailIdent.createIdent(types.clipboard.TailIdentWithItemIx.create(ident.asIdent().getIdent(), ident.asIdent().getItemIx()));
+                    mappedIdent = genrap.fileformat.types.clipboard.TailIdent.createIdent(genrap.fileformat.types.clipboard.TailIdentWithItemIx.create(ident.asIdent().getIdent(), ident.asIdent().getItemIx()));
                 }
                 else
                 {
@@ -248,16 +248,16 @@ namespace genrap.fileformat.mapper.helpers
             }
             // The maximum tail quantity must be one or many. Any other variant throws.
             genrap.reportschema.clipboard.Qty qty = value.getMaxTailQty();
-            types.clipboard.Qty mappedQty;
+            genrap.fileformat.types.clipboard.Qty mappedQty;
             if (qty.isOne())
             {
-                mappedQty = types.clipboard.Qty.createOne();
+                mappedQty = genrap.fileformat.types.clipboard.Qty.createOne();
             }
             else
             {
                 if (qty.isMany())
                 {
-                    mappedQty = types.clipboard.Qty.createMany();
+                    mappedQty = genrap.fileformat.types.clipboard.Qty.createMany();
                 }
                 else
                 {
@@ -338,16 +338,16 @@ namespace genrap.fileformat.mapper.helpers
             // A selected field is either a plain attribute or a query expression. Any other
             // variant throws.
             genrap.reportschema.clipboard.SelectedAttrOrExpr attrOrExpr = field.getAttrOrExpr();
-            types.clipboard.SelectedAttrOrExpr mappedAttrOrExpr;
+            genrap.fileformat.types.clipboard.SelectedAttrOrExpr mappedAttrOrExpr;
             if (attrOrExpr.isAttr())
             {
-                mappedAttrOrExpr = types.clipboard.SelectedAttrOrExpr.createAttr(MapperErschemaToFF.map(attrOrExpr.asAttr()));
+                mappedAttrOrExpr = genrap.fileformat.types.clipboard.SelectedAttrOrExpr.createAttr(MapperErschemaToFF.map(attrOrExpr.asAttr()));
             }
             else
             {
                 if (attrOrExpr.isExpr())
                 {
-                    mappedAttrOrExpr = types.clipboard.SelectedAttrOrExpr.createExpr(MapperRSQueryToFF.map(attrOrExpr.asExpr()));
+                    mappedAttrOrExpr = genrap.fileformat.types.clipboard.SelectedAttrOrExpr.createExpr(MapperRSQueryToFF.map(attrOrExpr.asExpr()));
                 }
                 else
                 {
