@@ -115,7 +115,7 @@ namespace genrap.psgenerator.fonts
 			return scale(descent);
 		}
 		
-		public virtual System.Int32? tryGetWidth(char ch)
+		public virtual java.lang.Integer tryGetWidth(char ch)
 		{
 			
 			return core.tryGetPtWidth(ch);
@@ -237,11 +237,11 @@ namespace genrap.psgenerator.fonts
 					return null;
 				}
 				
-				System.Int32? width = owner.core.tryGetWidth(uCode);
+				java.lang.Integer width = owner.core.tryGetWidth(uCode);
 				Err.errN(width);
                 FontItem ret;
 				// Width falls back to 0 when the core returns none.
-				fontItemsList.Add(ret = new FontItem(uCode, false, 0, glyphIndex, width.GetValueOrDefault(), owner.fontRefNumber));
+				fontItemsList.Add(ret = new FontItem(uCode, false, 0, glyphIndex, (width != null ? width.intValue() : 0), owner.fontRefNumber));
 
 			    return ret;
 			}
