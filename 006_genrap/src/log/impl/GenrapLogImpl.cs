@@ -238,13 +238,13 @@ namespace genrap.log.impl
 		/// Exceptions are logged at level 2 without checking any flag, so they always reach the
 		/// output.
 		/// </summary>
-		public virtual void logException(System.Exception t, string msg)
+		public virtual void logException(java.lang.Throwable t, string msg)
 		{
 			doLog(2, msg);
 			logStackTrace(2, t);
 		}
 		
-		public virtual void logException(System.Exception t)
+		public virtual void logException(java.lang.Throwable t)
 		{
 			logStackTrace(2, t);
 		}

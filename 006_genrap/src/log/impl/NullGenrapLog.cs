@@ -23,11 +23,11 @@ namespace genrap.log.impl
 		{
 		}
 		
-		public virtual void logException(System.Exception t, string msg)
+		public virtual void logException(java.lang.Throwable t, string msg)
 		{
 		}
 		
-		public virtual void logException(System.Exception t)
+		public virtual void logException(java.lang.Throwable t)
 		{
 		}
 		#endregion
