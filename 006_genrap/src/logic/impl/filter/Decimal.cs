@@ -1,0 +1,29 @@
+// Decimal number of filter constants, kept as its canonical text: optional minus, digits, and a
+// fraction only when it is not zero (10, -2.5).
+namespace genrap.logic.impl.filter
+{
+	public class Decimal
+	{
+		private readonly System.Decimal value;
+
+		private Decimal(System.Decimal value)
+		{
+			this.value = value;
+		}
+
+		public static Decimal fromLong(long value)
+		{
+			return new Decimal(value);
+		}
+
+		public override string ToString()
+		{
+			string s = value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			if (s.IndexOf('.') >= 0)
+			{
+				s = s.TrimEnd('0').TrimEnd('.');
+			}
+			return s;
+		}
+	}
+}
