@@ -1,5 +1,5 @@
-// Decimal number of filter constants, kept as its canonical text: optional minus, digits, and a
-// fraction only when it is not zero (10, -2.5).
+// Decimal number of filter constants, kept as its canonical text: optional minus, digits and at
+// least one fraction digit, as the filter writes decimal literals (0.0, 10.0, -2.5).
 namespace genrap.logic.impl.filter
 {
 	public class Decimal
@@ -19,11 +19,12 @@ namespace genrap.logic.impl.filter
 		public override string ToString()
 		{
 			string s = value.ToString(System.Globalization.CultureInfo.InvariantCulture);
-			if (s.IndexOf('.') >= 0)
+			if (s.IndexOf('.') < 0)
 			{
-				s = s.TrimEnd('0').TrimEnd('.');
+				return s + ".0";
 			}
-			return s;
+			s = s.TrimEnd('0');
+			return s.EndsWith(".") ? s + "0" : s;
 		}
 	}
 }
