@@ -6,6 +6,7 @@ using zalvoza.ocean.datatypes;
 using genrap.ui.framework.types;
 using ocean.models;
 using ocean.common;
+using ObjectArray = schema.runtime.@internal.datatypes.ObjectArray;
 
 namespace genrap.ui.compLib.@base
 {
@@ -46,7 +47,7 @@ namespace genrap.ui.compLib.@base
         /// </summary>
         public class ItemArray
         {
-            public static readonly ItemArray ZERO;
+            public static readonly ItemArray ZERO = new ItemArray();
             private readonly ObjectArray array;
             private ItemArray(ObjectArray array)
             {

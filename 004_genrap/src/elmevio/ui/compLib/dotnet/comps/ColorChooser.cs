@@ -18,6 +18,7 @@ namespace genrap.ui.compLib.dotnet.comps
     using ocean.common;
     using Color = System.Drawing.Color;
 
+
 	//-----------------------------------------------------------------------
 
 	public class ColorChooser : System.Windows.Forms.Control

@@ -8,6 +8,7 @@ using genrap.reportschema.@base;
 using Color = System.Drawing.Color;
 
 
+
 namespace genrap.ui.brireRelmpLib.dotnet.helpers
 {
     public class UnderlineHelper

@@ -13,6 +13,8 @@ namespace genrap.ui.compLib.dotnet.comps
 	using Color = System.Drawing.Color;
 	using Panel = System.Windows.Forms.Panel;
 	
+
+
 	public class Divider : Panel
 	{
 		private bool disposing;

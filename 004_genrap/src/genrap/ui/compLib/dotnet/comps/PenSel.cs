@@ -24,6 +24,15 @@ using SSDrawCmd = genrap.ui.compLib.types.SSDrawCmd;
 using SSDrawCmds = genrap.ui.compLib.types.SSDrawCmds;
 using Size = genrap.ui.compLib.types.Size;
 
+using Color = genrap.ui.compLib.types.Color;
+using DrawColor = seeshell.types.DrawColor;
+using LineStyle = seeshell.types.LineStyle;
+using RGBAColor = seeshell.types.RGBAColor;
+using Rect = seeshell.types.Rect;
+using SSDrawCmd = seeshell.types.SSDrawCmd;
+using SSDrawCmds = seeshell.types.SSDrawCmds;
+using Size = seeshell.types.Size;
+
 public class PenSel {
 
   private readonly ListAction action;

@@ -9,6 +9,7 @@ using seeshell.types;
 using Point = System.Drawing.Point;
 using Color = System.Drawing.Color;
 
+
 namespace genrap.ui.compLib.dotnet.seeshell.helpers
 {
     /// <summary>
