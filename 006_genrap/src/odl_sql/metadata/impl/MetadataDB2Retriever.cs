@@ -8,6 +8,7 @@ namespace genrap.odl_sql.metadata.impl
 	using genrap.odl_sql.sql.connection;
 	using genrap.odl_sql.sql.types;
 	using ocean.common;
+	using QueryMetaRes = genrap.odl.intf.types.misc.QueryMetaRes;
 	using ocean.types;
 	using System;
 	

@@ -6,13 +6,13 @@ namespace genrap.geom.layout.translator.ligaturizer
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterface]public interface ArabicFormIntf
 	{
-		java.lang.Character tryGetMedial(char ch);
+		char? tryGetMedial(char ch);
 		/// <summary>
 		/// Overload that picks the medial form from the letter that comes before.
 		/// </summary>
-		java.lang.Character tryGetMedial(char ch, char before);
-		java.lang.Character tryGetFinal(char ch);
-		java.lang.Character tryGetBegin(char ch);
-		java.lang.Character tryGetIsolated(char ch);
+		char? tryGetMedial(char ch, char before);
+		char? tryGetFinal(char ch);
+		char? tryGetBegin(char ch);
+		char? tryGetIsolated(char ch);
 	}
 }
