@@ -84,6 +84,45 @@ public class URLReaderImpl : URLReader {
 
 
     /// <summary>
+    /// Reads the whole resource the URI names (any protocol java.net.URL opens, file: included)
+    /// in blocks of BLOCK_SIZE. A malformed URI or a failed read gives null; zero-byte reads are
+    /// retried until TIMEOUT passes, as in getBytes.
+    /// </summary>
+    public virtual sbyte[]/*%*/ tryReadResource(string uri) {
+        if (uri == null)
+            return null;
+        java.io.InputStream @is = null;
+        try {
+            @is = new java.net.URL(uri).openStream();
+            java.io.ByteArrayOutputStream @out = new java.io.ByteArrayOutputStream(BLOCK_SIZE);
+            sbyte[] block = new sbyte[BLOCK_SIZE];
+            Stopper stopper = new Stopper();
+            while (true) {
+                int bytesRead = @is.read(block, 0, BLOCK_SIZE);
+                if (bytesRead == -1)
+                    break;
+                if (bytesRead == 0) {
+                    if (stopper.getTime() < TIMEOUT)
+                        continue;
+                    return null;
+                }
+                @out.write(block, 0, bytesRead);
+            }
+            return @out.toByteArray();
+        } catch (java.io.IOException) {
+            return null;
+        } finally {
+            if (@is != null) {
+                try {
+                    @is.close();
+                } catch (java.io.IOException) {
+                }
+            }
+        }
+    }
+
+
+    /// <summary>
     /// Delegates to URLHelper, so this follows the same resolving rules.
     /// </summary>
     public virtual string tryResolveURL(string @base, string child) {
