@@ -30,12 +30,30 @@ namespace genrap.pdfgenerator.fonts {
             public readonly int searchRange;
             public readonly int entrySelector;
             public readonly int rangeShift;
+            /// <summary>
+            /// The binary-search fields of a TrueType table directory with numTables entries:
+            /// searchRange is 16 times the largest power of two not above numTables, entrySelector
+            /// its base-2 logarithm, rangeShift the rest (9 tables give 128, 3, 16).
+            /// </summary>
+            public Ranges(int numTables)
+            {
+                int pow = 1;
+                int log = 0;
+                while (pow * 2 <= numTables)
+                {
+                    pow *= 2;
+                    log++;
+                }
+                this.searchRange = pow * 16;
+                this.entrySelector = log;
+                this.rangeShift = numTables * 16 - this.searchRange;
+            }
         }
         /// <summary>
         /// Tables copied unchanged into the subset. loca and glyf are rebuilt and appended after
         /// them, hence the count + 2.
         /// </summary>
-        private static readonly string[] TT_PROG_TABLES;
+        private static readonly string[] TT_PROG_TABLES = new string[] { "cvt ", "fpgm", "head", "hhea", "hmtx", "maxp", "prep" };
         /// <summary>
         /// Flag bits of composite glyph components. The parser below tests the same values as
         /// literals.

@@ -209,7 +209,7 @@ namespace genrap.pdfgenerator.fonts
 		/// <summary>
 		/// This static map is shared across instances and is not guarded by the instance lock.
 		/// </summary>
-		private static readonly java.util.HashMap fontCores;
+		private static readonly java.util.HashMap fontCores = new java.util.HashMap();
 
 		private java.util.HashMap fonts;
 		private global::ocean.common.Monitor @lock;

@@ -27,13 +27,22 @@ namespace genrap.pdfgenerator.resources
 		public const string FN_AFM_TIMES = "Times-Roman.afm.txt";
 		public const string FN_AFM_ZAPFDINGBATS = "ZapfDingbats.afm.txt";
 		/// <summary>
-		/// These arrays are declared without a value here, so they stay null unless assigned in
-		/// code outside this class.
+		/// The system's font folder (on Windows the Fonts folder), when the platform names one.
+		/// SID_TABLE is declared without a value here, so it stays null unless assigned in code
+		/// outside this class.
 		/// </summary>
-		public static readonly string[] TT_FONTS_COMMON_DIRS;
+		public static readonly string[] TT_FONTS_COMMON_DIRS = getCommonFontDirs();
 		public static readonly string[] SID_TABLE;
 		public Config() 
 		{
+		}
+
+		private static string[] getCommonFontDirs()
+		{
+			string dir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Fonts);
+			if (string.IsNullOrEmpty(dir))
+				return new string[0];
+			return new string[] { dir };
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]

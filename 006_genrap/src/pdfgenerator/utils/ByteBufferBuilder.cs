@@ -53,6 +53,21 @@ namespace genrap.pdfgenerator.utils
 			return this;
 		}
 
+		public virtual ByteBufferBuilder append(sbyte b)
+		{
+			ensure(1);
+			buffer[count++] = b;
+			return this;
+		}
+
+		/// <summary>
+		/// Appends what other holds so far; other itself is left as it is.
+		/// </summary>
+		public virtual ByteBufferBuilder append(ByteBufferBuilder other)
+		{
+			return append(other.buffer, 0, other.count);
+		}
+
 		public virtual ByteBufferBuilder append(sbyte[] bytes)
 		{
 			return append(bytes, 0, bytes.Length);
