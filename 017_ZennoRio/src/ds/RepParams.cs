@@ -7,7 +7,6 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.generated.XMLSchema.Datatypes;
 
 
 namespace ZennoRio.ds
@@ -15,12 +14,8 @@ namespace ZennoRio.ds
 	public  class RepParams: SchemaTraverser, ImmObject
 	{
 #region Variables
-		public static readonly RepParams EMPTY = constructor ().dispose ();
-		public static readonly Schema SCHEMA = new Schema (RepParams.TYPE_NAME, 
-			new ArrayComponent (
-				Schema.namedType (RepParam.TYPE_NAME),
-				false, false, false, false,
-				null));
+		public static readonly RepParams EMPTY = new RepParams ();
+		public static readonly Schema SCHEMA;
 		private readonly ObjectArray arr;
 #endregion
 
@@ -159,14 +154,14 @@ namespace ZennoRio.ds
 			private readonly RepParams unlock_this;
 			
 			
-			public override  SchemaTraverser next ()
+			public virtual  SchemaTraverser next ()
 			{
 				SchemaException.ensure (hasNext ());
 				_i++;
 				return unlock_this.get (_i - 1);
 			}
 			
-			public override  bool hasNext ()
+			public virtual  bool hasNext ()
 				{ return _i < unlock_this.size (); }
 			
 			public ArrayTravWrapper (RepParams unlock_this)
@@ -206,7 +201,7 @@ namespace ZennoRio.ds
 						unlock_this.constructed = unlock_this.constructed.add (nextOrNull.dispose ());
 				}
 				
-				public override UntypedConstr nextElemConstr ()
+				public virtual UntypedConstr nextElemConstr ()
 				{
 					disposePrevious ();
 					nextOrNull = RepParam.constructor ();
@@ -214,7 +209,7 @@ namespace ZennoRio.ds
 				}
 			
 				
-				public override void done ()
+				public virtual void done ()
 				{
 					SchemaException.ensure (!unlock_this.isDone);
 					disposePrevious (); 
@@ -237,7 +232,7 @@ namespace ZennoRio.ds
 			
 			public virtual UntypedConstr asUntyped ()
 			{
-				return new ArrayConstrWrapper1 (this);
+				return new UntypedConstr(new ArrayConstrWrapper1 (this));
 			}
 
 			public virtual RepParams dispose ()
