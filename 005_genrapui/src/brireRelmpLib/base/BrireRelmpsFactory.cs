@@ -8,7 +8,6 @@ namespace genrap.ui.brireRelmpLib.@base {
     using genrap.ui.lang;
     using ocean.common;
     using ocean.models;
-    using Dim = genrap.logic.intf.types.Dim;
 
     using Dim = genrap.ui.framework.types.Dim;
 

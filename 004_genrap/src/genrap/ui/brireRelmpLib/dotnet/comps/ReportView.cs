@@ -28,15 +28,10 @@ using WinFormsPoint = System.Drawing.Point;
 using DragState = genrap.ui.brireRelmpLib.types.DragState;
 using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
 using MouseGesture = genrap.logic.intf.types.MouseGesture;
-using Pnt = genrap.renderschema.Pnt;
 using SpecialKey = genrap.logic.intf.types.SpecialKey;
 
-using DragState = genrap.ui.brireRelmpLib.types.DragState;
-using MouseGesture = genrap.logic.intf.types.MouseGesture;
 using Pnt = genrap.logic.intf.types.Pnt;
 
-using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
-using SpecialKey = genrap.logic.intf.types.SpecialKey;
 
 namespace genrap.ui.brireRelmpLib.dotnet.comps {
     public class ReportView : ViewHandle {

@@ -12,14 +12,11 @@ using System.Drawing;
 using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.compLib.dotnet.comps;
 using genrap.lang.helpers;
-using Color = genrap.reportschema.@base.Color;
 using ComboBox = genrap.ui.compLib.dotnet.comps.ComboBox;
 using Menu = genrap.ui.compLib.@base.Menu;
 
-using Menu = genrap.ui.compLib.@base.Menu;
 
 using Color = System.Drawing.Color;
-using ComboBox = genrap.ui.compLib.dotnet.comps.ComboBox;
 
 namespace genrap.ui.brireRelmpLib.dotnet.comps {
 	/// <summary>

@@ -16,22 +16,14 @@ using genrap.ui.framework;
 using scrollBarType = System.Int32;
 using genrap.ui.framework.types;
 using Color = genrap.ui.compLib.types.Color;
-using DrawColor = seeshell.types.DrawColor;
-using LineStyle = genrap.ui.compLib.types.LineStyle;
-using RGBAColor = seeshell.types.RGBAColor;
-using Rect = genrap.ui.compLib.types.Rect;
-using SSDrawCmd = genrap.ui.compLib.types.SSDrawCmd;
-using SSDrawCmds = genrap.ui.compLib.types.SSDrawCmds;
-using Size = genrap.ui.compLib.types.Size;
+using DrawColor = global::seeshell.types.DrawColor;
+using RGBAColor = global::seeshell.types.RGBAColor;
 
-using Color = genrap.ui.compLib.types.Color;
-using DrawColor = seeshell.types.DrawColor;
-using LineStyle = seeshell.types.LineStyle;
-using RGBAColor = seeshell.types.RGBAColor;
-using Rect = seeshell.types.Rect;
-using SSDrawCmd = seeshell.types.SSDrawCmd;
-using SSDrawCmds = seeshell.types.SSDrawCmds;
-using Size = seeshell.types.Size;
+using LineStyle = global::seeshell.types.LineStyle;
+using Rect = global::seeshell.types.Rect;
+using SSDrawCmd = global::seeshell.types.SSDrawCmd;
+using SSDrawCmds = global::seeshell.types.SSDrawCmds;
+using Size = global::seeshell.types.Size;
 
 public class PenSel {
 

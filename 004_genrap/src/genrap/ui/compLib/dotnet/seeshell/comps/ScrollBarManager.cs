@@ -6,14 +6,12 @@ namespace genrap.ui.compLib.dotnet.seeshell.comps {
 
     using genrap.ui.compLib.types;
     using ocean.common;
-    using Orientation = seeshell.types.Orientation;
-    using Scroll = seeshell.types.Scroll;
+    using Orientation = global::seeshell.types.Orientation;
+    using Scroll = global::seeshell.types.Scroll;
     using global::seeshell.scrollbar.fact;
     using global::seeshell.scrollbar.intf;
     using global::seeshell.scrollbar.intf.types;
     using global::seeshell.types;
-    using Orientation = genrap.ui.compLib.types.Orientation;
-    using Scroll = seeshell.types.Scroll;
 
     public class ScrollBarManager {
         private ScrollBarState state;

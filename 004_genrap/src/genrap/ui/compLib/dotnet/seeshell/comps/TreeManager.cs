@@ -24,31 +24,18 @@ using Size = seeshell.types.Size;
 using Point = seeshell.types.Point;
 using Orientation = seeshell.types.Orientation;
 using BlinkingCursor = seeshell.types.BlinkingCursor;
-using Color = genrap.ui.compLib.types.Color;
 using DashStyle = System.Drawing.Drawing2D.DashStyle;
-using ELSpecialKey = genrap.ui.compLib.types.ELSpecialKey;
-using Key = genrap.ui.compLib.types.Key;
 using KeyboardEvent = seeshell.types.KeyboardEvent;
 using MouseEvent = seeshell.types.MouseEvent;
 using Panel = System.Windows.Forms.Panel;
 using RGBAColor = seeshell.types.RGBAColor;
-using Rect = genrap.ui.compLib.types.Rect;
 using SSDrawCmds = seeshell.types.SSDrawCmds;
 using SSFont = seeshell.types.SSFont;
-using SpecialKey = genrap.ui.compLib.types.SpecialKey;
 
-using BlinkingCursor = seeshell.types.BlinkingCursor;
 using Color = System.Drawing.Color;
-using DashStyle = System.Drawing.Drawing2D.DashStyle;
 using ELSpecialKey = seeshell.types.ELSpecialKey;
 using Key = seeshell.types.Key;
-using KeyboardEvent = seeshell.types.KeyboardEvent;
-using MouseEvent = seeshell.types.MouseEvent;
-using Panel = System.Windows.Forms.Panel;
-using RGBAColor = seeshell.types.RGBAColor;
 using Rect = seeshell.types.Rect;
-using SSDrawCmds = seeshell.types.SSDrawCmds;
-using SSFont = seeshell.types.SSFont;
 using SpecialKey = seeshell.types.SpecialKey;
 
 

@@ -11,27 +11,16 @@ using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.brireRelmpLib.dotnet.gdi;
 using SSPoint = global::seeshell.types.Point;
 using BlinkingCursor = seeshell.types.BlinkingCursor;
-using ELSpecialKey = genrap.ui.compLib.types.ELSpecialKey;
-using Key = genrap.ui.compLib.types.Key;
-using KeyEvent = genrap.ui.compLib.types.KeyEvent;
-using KeyboardEvent = genrap.ui.compLib.types.KeyboardEvent;
 using MouseEvent = seeshell.types.MouseEvent;
 using MouseGesture = seeshell.types.MouseGesture;
 using Rect = seeshell.types.Rect;
 using SSDrawCmds = seeshell.types.SSDrawCmds;
 using Size = seeshell.types.Size;
-using SpecialKey = genrap.ui.compLib.types.SpecialKey;
 
-using BlinkingCursor = seeshell.types.BlinkingCursor;
 using ELSpecialKey = seeshell.types.ELSpecialKey;
 using Key = seeshell.types.Key;
 using KeyEvent = seeshell.types.KeyEvent;
 using KeyboardEvent = seeshell.types.KeyboardEvent;
-using MouseEvent = seeshell.types.MouseEvent;
-using MouseGesture = seeshell.types.MouseGesture;
-using Rect = seeshell.types.Rect;
-using SSDrawCmds = seeshell.types.SSDrawCmds;
-using Size = seeshell.types.Size;
 using SpecialKey = seeshell.types.SpecialKey;
 
 namespace genrap.ui.compLib.dotnet.seeshell.nativeComps
