@@ -1,5 +1,4 @@
 using System;
-using guidefactoryschema;
 using seeshell.types;
 
 namespace seeshell.textbox.resources

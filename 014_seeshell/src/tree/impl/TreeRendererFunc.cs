@@ -5,7 +5,6 @@ using seeshell.types;
 using java.io;
 using seeshell.intf;
 
-using seeshell.logger;
 using java.lang;
 
 using seeshell.tree.intf.types;

@@ -10,7 +10,6 @@ using genrap.ui.framework;
 using genrap.ui.compLib.types;
 using genrap.ui.lang;
 using genrap.logic.intf;
-using genrap.logic.exc;
 using Size = System.Drawing.Size;
 
 

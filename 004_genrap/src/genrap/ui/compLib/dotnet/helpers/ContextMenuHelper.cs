@@ -2,7 +2,6 @@ namespace genrap.ui.compLib.dotnet.helpers {
 	using System;
 	using System.Windows.Forms;
 	using genrap.ui.compLib.@base;
-	using genrap.ui.compLib.dotnet.comps.lists;
 	using genrap.ui.framework;
 	using ocean.common;
 	using ContextMenu = System.Windows.Forms.ContextMenu;

@@ -29,6 +29,7 @@ namespace genrap.ui.compLib.dotnet.seeshell.comps {
     using Size = global::seeshell.types.Size;
 
     using DashStyle = System.Drawing.Drawing2D.DashStyle;
+    using Panel = System.Windows.Forms.Panel;
     using ELSpecialKey = global::seeshell.types.ELSpecialKey;
     using Key = global::seeshell.types.Key;
     using KeyboardEvent = global::seeshell.types.KeyboardEvent;
