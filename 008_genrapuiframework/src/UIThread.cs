@@ -58,10 +58,20 @@ namespace genrap.ui.framework
 			return postDlg(dlg, new Object[] {o1, o2, o3, o4, o5});
 		}	
 
+		public static object postDlg(System.Delegate dlg, object o1, object o2, object o3, object o4, object o5, object o6)
+		{
+			return postDlg(dlg, new Object[] {o1, o2, o3, o4, o5, o6});
+		}
+
 		public static object postDlg(System.Delegate dlg, object o1, object o2, object o3, object o4, object o5, object o6, object o7)
 		{
 			return postDlg(dlg, new Object[] {o1, o2, o3, o4, o5, o6, o7});
 		}	
+
+		public static object postDlg(System.Delegate dlg, object o1, object o2, object o3, object o4, object o5, object o6, object o7, object o8)
+		{
+			return postDlg(dlg, new Object[] {o1, o2, o3, o4, o5, o6, o7, o8});
+		}
 
 		/// <summary>
 		/// Runs dlg through an Invoker and returns its result; Invoker.NULL marks a null result and

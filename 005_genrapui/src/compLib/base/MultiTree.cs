@@ -213,7 +213,7 @@ namespace genrap.ui.compLib.@base
             {
                 for (int j = 0; j < sibs.size(); j++)
                 {
-                    if (StringImpl.equals((object)sibs.get(j).getId(), (object)ptr.get(i)))
+                    if (StringImpl.equals(sibs.get(j).getId(), (object)ptr.get(i)))
                     {
                         sibs = this.getChildren(sibs.get(j));
                         break;
@@ -277,7 +277,7 @@ namespace genrap.ui.compLib.@base
         {
             for (int i = 0; i < siblings.size(); i++)
             {
-                if (StringImpl.equals((object)siblings.get(i).getId(), (object)ptr.get(ptr.size() - 1)))
+                if (StringImpl.equals(siblings.get(i).getId(), (object)ptr.get(ptr.size() - 1)))
                 {
                     return i;
                 }

@@ -9,14 +9,14 @@ namespace seeshell.textbox.resources
     /// Colours are given as RGBA, and an alpha of 255 is opaque. The selection uses an alpha of 200
     /// so the text under it still shows.
     /// </summary>
-    public static readonly DrawColor FIELD_DISABLED = DrawColor.createColor1(RGBColor.create(240, 240, 240, 255));
-    public static readonly DrawColor FIELD_ENABLED = DrawColor.createColor1(RGBColor.create(255, 255, 255, 255));
-    public static readonly DrawColor FIELD_BORDER = DrawColor.createColor1(RGBColor.create(40, 40, 40, 255));
-    public static readonly DrawColor FIELD_BORDER_DISABLED = DrawColor.createColor1(RGBColor.create(226, 223, 213, 255));
+    public static readonly DrawColor FIELD_DISABLED = DrawColor.create(RGBAColor.create(240, 240, 240, 255), null);
+    public static readonly DrawColor FIELD_ENABLED = DrawColor.create(RGBAColor.create(255, 255, 255, 255), null);
+    public static readonly DrawColor FIELD_BORDER = DrawColor.create(RGBAColor.create(40, 40, 40, 255), null);
+    public static readonly DrawColor FIELD_BORDER_DISABLED = DrawColor.create(RGBAColor.create(226, 223, 213, 255), null);
 
-    public static readonly RGBColor TEXT_DEFAULT = RGBColor.create(0, 0, 0, 255);
-    public static readonly RGBColor TEXT_SELECTED = RGBColor.create(255, 255, 255, 255);
-    public static readonly DrawColor SELECTION = DrawColor.createColor1(RGBColor.create(100, 150, 200, 200));
+    public static readonly RGBColor TEXT_DEFAULT = RGBColor.create(0, 0, 0);
+    public static readonly RGBColor TEXT_SELECTED = RGBColor.create(255, 255, 255);
+    public static readonly DrawColor SELECTION = DrawColor.create(RGBAColor.create(100, 150, 200, 200), null);
 
     public static readonly LineStyle BORDER_STYLE = LineStyle.createSolid();
 
@@ -35,7 +35,7 @@ namespace seeshell.textbox.resources
     ///THE CURSOR is here a line
     public const int CURSOR_THICKNESS = 1;
 
-    public static readonly DrawColor CURSOR_COLOR = DrawColor.createColor1(RGBColor.create(0, 0, 0, 255));
+    public static readonly DrawColor CURSOR_COLOR = DrawColor.create(RGBAColor.create(0, 0, 0, 255), null);
 
     public const String FONT_NAME = "Tahoma";
     public const int FONT_SIZE = 11;

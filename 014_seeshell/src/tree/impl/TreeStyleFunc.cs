@@ -13,15 +13,15 @@ namespace seeshell.tree.impl
   /// </summary>
   public class TreeStyleFunc
   {
-    public static readonly DrawColor TREE_BACKGROUND = DrawColor.create(RGBAColor.WHITE, null);
+    public static readonly DrawColor TREE_BACKGROUND = DrawColor.create(RGBAColor.create(255, 255, 255, 255), null);
 
-    public static readonly DrawColor LINK_COLOR = DrawColor.create(RGBAColor.DARK_GREY, null);
-    public static readonly DrawColor TOGGLE_COLOR = DrawColor.create(RGBAColor.DARK_GREY, null);
-    public static readonly DrawColor TOGGLE_SYMBOL_COLOR = DrawColor.create(RGBColor.GREEN, null);
-    public static readonly DrawColor BOX_COLOR = DrawColor.create(RGBColor.DARK_BLUE, null);
-    public static readonly DrawColor FOCUS_COLOR = DrawColor.create(RGBAColor.BLACK, null);
-    public static readonly DrawColor FOCUS_SELECTION_COLOR = DrawColor.create(RGBAColor.BLACK, RGBAColor.BLUE);
-    public static readonly RGBColor SELECTION_TEXT_COLOR = RGBColor.WHITE;
+    public static readonly DrawColor LINK_COLOR = DrawColor.create(RGBAColor.create(169, 169, 169, 255), null);
+    public static readonly DrawColor TOGGLE_COLOR = DrawColor.create(RGBAColor.create(169, 169, 169, 255), null);
+    public static readonly DrawColor TOGGLE_SYMBOL_COLOR = DrawColor.create(RGBAColor.create(0, 128, 0, 255), null);
+    public static readonly DrawColor BOX_COLOR = DrawColor.create(RGBAColor.create(0, 0, 139, 255), null);
+    public static readonly DrawColor FOCUS_COLOR = DrawColor.create(RGBAColor.create(0, 0, 0, 255), null);
+    public static readonly DrawColor FOCUS_SELECTION_COLOR = DrawColor.create(RGBAColor.create(0, 0, 0, 255), RGBAColor.create(0, 0, 255, 255));
+    public static readonly RGBColor SELECTION_TEXT_COLOR = RGBColor.create(255, 255, 255);
     public static readonly LineStyle BORDER_STYLE = LineStyle.createSolid();
     public static readonly LineStyle LINK_STYLE = LineStyle.createDotted();
     public static readonly LineStyle TOGGLE_STYLE = LineStyle.createSolid();

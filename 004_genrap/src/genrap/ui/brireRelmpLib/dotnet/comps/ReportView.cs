@@ -1365,7 +1365,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps {
                 // checked makes an out-of-range point throw instead of wrapping to a far-off
                 // position.
                 checked {
-                    g.DrawImage(img, pointOrNull.getX() - xOffset, pointOrNull.getY() - yOffset, img.Width, img.Height);
+                    g.DrawImage(img, (int)pointOrNull.getX() - xOffset, (int)pointOrNull.getY() - yOffset, img.Width, img.Height);
                 }
             }
         }

@@ -9,6 +9,11 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps {
             return pnt.getY() - point.Y;
         }
 
+        /// <summary>The view's rewind base holds doubles; the fraction is dropped.</summary>
+        public static int yDif(genrap.ui.brireRelmpLib.types.Pnt pnt, Point point) {
+            return (int)pnt.getY() - point.Y;
+        }
+
         /// <summary>
         /// Differences beyond 11 in either direction pick up or down; anything from -11 to 11
         /// counts as middle. For example, 12 gives up, 11 gives middle and -12 gives down.

@@ -27,7 +27,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.helpers
 
         public static PageSettings getBestPageSettings(PrintDocument printDocument, RenderDocDim dim)
         {
-            DpiTranslator dpt = new DpiTranslator(dim.getLogPxDpi(), PRINTER_RESOLUTION);
+            DpiTranslator dpt = new DpiTranslator((float)dim.getLogPxDpi(), PRINTER_RESOLUTION);
             PrinterSettings.PaperSizeCollection coll = printDocument.PrinterSettings.PaperSizes;
             return doGetBestPageSettings(coll, dim, dpt);
         }

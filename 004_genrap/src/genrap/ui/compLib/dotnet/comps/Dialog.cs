@@ -288,8 +288,8 @@ namespace genrap.ui.compLib.dotnet.comps
 			// open.
 			if (e.KeyCode.Equals(Keys.Escape)) {
 				Control ctrl = dialog.ActiveControl;
-				if (ctrl is ComboBox) {
-					ComboBox cb = (ComboBox)ctrl;
+				if (ctrl is System.Windows.Forms.ComboBox) {
+					System.Windows.Forms.ComboBox cb = (System.Windows.Forms.ComboBox)ctrl;
 					if (!cb.DroppedDown) {
 						dialog.requestClose();
 					}

@@ -10,6 +10,7 @@ using genrap.ui.compLib.types;
 using genrap.ui.compLib.dotnet.helpers;
 using genrap.ui.brireRelmpLib.dotnet.gdi;
 using SSPoint = global::seeshell.types.Point;
+using Dim = genrap.ui.framework.types.Dim;
 using BlinkingCursor = seeshell.types.BlinkingCursor;
 using MouseEvent = seeshell.types.MouseEvent;
 using MouseGesture = seeshell.types.MouseGesture;
