@@ -28,15 +28,10 @@ using WinFormsPoint = System.Drawing.Point;
 using DragState = genrap.ui.brireRelmpLib.types.DragState;
 using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
 using MouseGesture = genrap.logic.intf.types.MouseGesture;
-using Pnt = genrap.renderschema.Pnt;
 using SpecialKey = genrap.logic.intf.types.SpecialKey;
 
-using DragState = genrap.ui.brireRelmpLib.types.DragState;
-using MouseGesture = genrap.logic.intf.types.MouseGesture;
 using Pnt = genrap.logic.intf.types.Pnt;
 
-using ELSpecialKey = genrap.logic.intf.types.ELSpecialKey;
-using SpecialKey = genrap.logic.intf.types.SpecialKey;
 
 namespace genrap.ui.brireRelmpLib.dotnet.comps {
     public class ReportView : ViewHandle {
@@ -1370,7 +1365,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps {
                 // checked makes an out-of-range point throw instead of wrapping to a far-off
                 // position.
                 checked {
-                    g.DrawImage(img, pointOrNull.getX() - xOffset, pointOrNull.getY() - yOffset, img.Width, img.Height);
+                    g.DrawImage(img, (int)pointOrNull.getX() - xOffset, (int)pointOrNull.getY() - yOffset, img.Width, img.Height);
                 }
             }
         }
