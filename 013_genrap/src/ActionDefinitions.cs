@@ -7,7 +7,6 @@ using schema.runtime.datatypes;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 using ocean.common;
-using ocean.meta.runtime.reflect;
 
 
 namespace genrap

@@ -8,7 +8,6 @@ using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
 using ocean.common;
-using ocean.meta.runtime.reflect;
 
 
 namespace genrap

@@ -11,7 +11,6 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.types;
 using schema.runtime.types;
 using ObjectRecord = schema.runtime.@internal.datatypes.ObjectRecord;
-using ProvidedConstr = schema.runtime.accessors.constructors.ProvidedConstr;
 using java.lang;
 using c = java.lang.System;
 using Math = System.Math;

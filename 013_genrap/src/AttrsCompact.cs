@@ -10,7 +10,6 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.types;
 using ObjectRecord = schema.runtime.@internal.datatypes.ObjectRecord;
-using ProvidedConstr = schema.runtime.accessors.constructors.ProvidedConstr;
 using java.lang;
 using java.util;
 using c = java.lang.System;

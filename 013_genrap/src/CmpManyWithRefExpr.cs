@@ -2,7 +2,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.CompilerServices;
 using java = global::java;
 using javax = global::javax;
-using compat = global::schema.runtime.compat;
 using schema = global::schema;
 using ocean = global::ocean;
 using genrap = global::genrap;

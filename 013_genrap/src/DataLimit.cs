@@ -1,7 +1,6 @@
 using System.Runtime.ExceptionServices;
 using System.Runtime.CompilerServices;
 using javax = global::javax;
-using compat = global::schema.runtime.compat;
 using ocean = global::ocean;
 using genrap = global::genrap;
 

@@ -5,7 +5,6 @@ using java.lang;
 using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using Schema = schema.runtime.Schema;
 
 using ocean.common;
 using genrap.odl.intf.types.datatypes;

@@ -6,7 +6,6 @@ namespace seeshell.types
   using java.lang;
   using java.util;
   using ocean.common;
-  using ocean.datatypes;
   using schema.runtime.datatypes;
   using schema.runtime.err;
   using schema.runtime.@internal;

@@ -7,7 +7,6 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 
-using Strings = schema.runtime.StringUtils;
 using java.lang;
 using java.util;
 

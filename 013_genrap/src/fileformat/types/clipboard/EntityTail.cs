@@ -5,7 +5,7 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.types;
 using schema.runtime.err;
 using schema.runtime.types;
-/*PROTECTED REGION ID(1468925071685) ENABLED START*/ using schema.comp;
+/*PROTECTED REGION ID(1468925071685) ENABLED START*/
 /*PROTECTED REGION END*/
 
 namespace genrap.fileformat.types.clipboard

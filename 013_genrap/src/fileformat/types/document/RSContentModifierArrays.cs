@@ -8,7 +8,6 @@ namespace genrap.fileformat.types.document
 	using SchemaException = schema.runtime.err.SchemaException;
 	using UntypedConstr = schema.runtime.accessors.constructors.UntypedConstr;
 	using SimpleConstr = schema.runtime.accessors.constructors.SimpleConstr;
-	using VoidConstr = schema.runtime.accessors.constructors.VoidConstr;
 	using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
 	using ArrayTraverser = schema.runtime.accessors.traversers.ArrayTraverser;
 	using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;

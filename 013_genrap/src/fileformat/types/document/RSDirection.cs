@@ -7,13 +7,11 @@ namespace genrap.fileformat.types.document
 	using Err = ocean.common.Err;
 	using SchemaException = schema.runtime.err.SchemaException;
 	using SimpleConstr = schema.runtime.accessors.constructors.SimpleConstr;
-	using SimpleArrayConstr = schema.runtime.accessors.constructors.SimpleArrayConstr;
 	using ArrayConstr = schema.runtime.accessors.constructors.ArrayConstr;
 	using UntypedConstr = schema.runtime.accessors.constructors.UntypedConstr;
 	using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
 	using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
 	using ArrayTraverser = schema.runtime.accessors.traversers.ArrayTraverser;
-	using VoidConstr = schema.runtime.accessors.constructors.VoidConstr;
 	using VariantTraverser = schema.runtime.accessors.traversers.VariantTraverser;
 	using VariantConstr = schema.runtime.accessors.constructors.VariantConstr;
 

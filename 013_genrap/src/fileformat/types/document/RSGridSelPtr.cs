@@ -6,7 +6,6 @@ namespace genrap.fileformat.types.document
 	using com.ms.vjsharp.lang;
 	
 	using Stack = java.util.Stack;
-	using Genrap = genrap.Genrap;
 	using Err = ocean.common.Err;
 	using Schema = schema.runtime.types.Schema;
 	using ImmObject = schema.runtime.datatypes.ImmObject;
@@ -150,7 +149,7 @@ namespace genrap.fileformat.types.document
 		{
 			private int next;
 			private bool isDone;
-			private genrap.schema.runtime.accessors.constructors.SimpleConstr colConstrOrNull;
+			private global::schema.runtime.accessors.constructors.SimpleConstr colConstrOrNull;
 			private RSIterRow.Constr rowConstrOrNull;
 			private int colVal;
 			private RSIterRow rowVal;
@@ -221,7 +220,7 @@ namespace genrap.fileformat.types.document
 					{
 						
 						case 0:  {
-							owner.colConstrOrNull = genrap.schema.runtime.accessors.constructors.SimpleConstr.create();
+							owner.colConstrOrNull = global::schema.runtime.accessors.constructors.SimpleConstr.create();
 							return new UntypedConstr(owner.colConstrOrNull);
 						}
 						

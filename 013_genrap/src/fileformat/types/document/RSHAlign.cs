@@ -6,7 +6,6 @@ namespace genrap.fileformat.types.document
 	using com.ms.vjsharp.lang;
 	
 	using Stack = java.util.Stack;
-	using Genrap = genrap.Genrap;
 	using Err = ocean.common.Err;
 	using Schema = schema.runtime.types.Schema;
 	using ImmObject = schema.runtime.datatypes.ImmObject;

@@ -3,7 +3,6 @@ namespace genrap.fileformat.types.document {
 using System;
 using schema.runtime.types;
 using schema.runtime.err;
-using schema.runtime.enums;
 using schema.runtime.datatypes;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;

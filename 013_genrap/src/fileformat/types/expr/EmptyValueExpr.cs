@@ -5,7 +5,6 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.io;
 using schema.runtime.types;
 namespace genrap.fileformat.types.expr
 {

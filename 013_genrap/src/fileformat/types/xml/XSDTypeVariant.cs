@@ -8,7 +8,6 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.err;
 using schema.runtime.types;
-using schema.runtime.types.descriptions;
 
 namespace genrap.fileformat.types.xml
 {

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Text;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using genrap.io;
 using genrap.fileformatold.types.document;
 using schema.runtime;
 using schema.runtime.accessors.constructors;

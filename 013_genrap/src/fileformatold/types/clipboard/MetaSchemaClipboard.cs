@@ -1,6 +1,5 @@
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
-using genrap.io;
 using schema.runtime;
 using schema.runtime.types;
 

@@ -5,7 +5,6 @@ using schema.runtime.accessors;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.types;
-using schema.runtime.accessors.upcasters;
 using schema.runtime.datatypes;
 using schema.runtime.types;
 using java.util;

@@ -4,7 +4,6 @@ using schema.runtime.err;
 using schema.runtime.accessors;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.traversers;
-using schema.runtime.accessors.upcasters;
 using schema.runtime.datatypes;
 using schema.runtime.types;
 using ocean.common;

@@ -1,16 +1,11 @@
 namespace genrap.fileformatold.types.document
 {
-	using AccessException = schema.runtime.err.AccessException;
 	using SchemaException = schema.runtime.err.SchemaException;
-	using UnknownException = schema.runtime.err.UnknownException;
-	using SchemaConstr = schema.runtime.accessors.constructors.SchemaConstr;
 	using StructConstr = schema.runtime.accessors.constructors.StructConstr;
 	using UntypedConstr = schema.runtime.accessors.constructors.UntypedConstr;
 	using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
 	using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
-	using UntypedTraverser = schema.runtime.accessors.traversers.UntypedTraverser;
 	using ImmObject = schema.runtime.datatypes.ImmObject;
-	using SchemaType = schema.runtime.types.SchemaType;
 	/// <summary>
 	/// Immutable record of four page margin lengths; every setter returns a new instance, so an
 	/// instance can be shared freely and its cached hash stays valid.

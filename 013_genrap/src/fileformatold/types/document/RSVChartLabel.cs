@@ -8,8 +8,6 @@ namespace genrap.fileformatold.types.document
 	using SimpleVal = schema.runtime.accessors.types.SimpleVal;
 	using ImmObject = schema.runtime.datatypes.ImmObject;
 	using SchemaException = schema.runtime.err.SchemaException;
-	using SchemasRetriever = schema.runtime.types.SchemasRetriever;
-	using StructSchema = schema.runtime.types.StructSchema;
 	using Schema = schema.runtime.types.Schema;
 	
 	/// <summary>

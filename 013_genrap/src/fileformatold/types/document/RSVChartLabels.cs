@@ -7,8 +7,6 @@ namespace genrap.fileformatold.types.document
 	using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
 	using ImmObject = schema.runtime.datatypes.ImmObject;
 	using SchemaException = schema.runtime.err.SchemaException;
-	using SchemasRetriever = schema.runtime.types.SchemasRetriever;
-	using StructSchema = schema.runtime.types.StructSchema;
 	using Schema = schema.runtime.types.Schema;
 	
 	/// <summary>

@@ -2,7 +2,6 @@ using genrap.fileformatold.types.document;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.accessors.constructors;
-using schema.runtime.@internal.compact;
 using schema.runtime.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.@internal;

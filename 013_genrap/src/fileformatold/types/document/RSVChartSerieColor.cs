@@ -1,7 +1,6 @@
 using schema.runtime.datatypes;
 using schema.runtime.accessors.constructors;
 using schema.runtime.accessors.types;
-using schema.runtime.@internal.compact;
 using schema.runtime.types;
 using schema.runtime.accessors.traversers;
 using genrap.fileformatold.types.document;

@@ -14,7 +14,7 @@ using schema.runtime.accessors.traversers;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.types;
-using schema.runtime.util;[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
+[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class Mode : ImmObject{
 public static readonly Schema SCHEMA;
 public const string TYPE_NAME = "Mode";

@@ -6,12 +6,10 @@ namespace genrap.fileformatold.types.erschema
 	using SimpleConstr = schema.runtime.accessors.constructors.SimpleConstr;
 	using StructConstr = schema.runtime.accessors.constructors.StructConstr;
 	using ArrayConstr = schema.runtime.accessors.constructors.ArrayConstr;
-	using DictConstr = schema.runtime.accessors.constructors.DictConstr;
 	using DictExtKeyElemConstr = schema.runtime.accessors.constructors.DictExtKeyElemConstr;
 	using UntypedConstr = schema.runtime.accessors.constructors.UntypedConstr;
 	using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
 	using ArrayTraverser = schema.runtime.accessors.traversers.ArrayTraverser;
-	using DictTraverser = schema.runtime.accessors.traversers.DictTraverser;
 	using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
 	using DictExtKeyElemTraverser = schema.runtime.accessors.traversers.DictExtKeyElemTraverser;
 	using ImmObject = schema.runtime.datatypes.ImmObject;

@@ -7,7 +7,6 @@ namespace genrap.fileformatold.types.query
 	using FunctionRef = genrap.fileformatold.types.erschema.FunctionRef;
 	using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
 	using VariantTraverser = schema.runtime.accessors.traversers.VariantTraverser;
-	using SchemaConstr = schema.runtime.accessors.constructors.SchemaConstr;
 	using UntypedConstr = schema.runtime.accessors.constructors.UntypedConstr;
 	using VariantConstr = schema.runtime.accessors.constructors.VariantConstr;
 	using Schema = schema.runtime.types.Schema;

@@ -7,7 +7,6 @@ namespace genrap.fileformatold.types.query
 	using StringBuffer = java.lang.StringBuffer;
 	using SchemaTraverser = schema.runtime.accessors.traversers.SchemaTraverser;
 	using StructTraverser = schema.runtime.accessors.traversers.StructTraverser;
-	using SchemaConstr = schema.runtime.accessors.constructors.SchemaConstr;
 	using StructConstr = schema.runtime.accessors.constructors.StructConstr;
 	using UntypedConstr = schema.runtime.accessors.constructors.UntypedConstr;
 	using Schema = schema.runtime.types.Schema;

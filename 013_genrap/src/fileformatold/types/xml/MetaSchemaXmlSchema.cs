@@ -1,6 +1,5 @@
 namespace genrap.fileformatold.types.xml;
 
-using common.schema;
 using schema.runtime;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using schema.runtime.err;
-using genrap.@base;
 using genrap.reportschema;
 using schema.runtime.datatypes;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using schema.runtime.err;
-using genrap.@base;
 using schema.runtime.datatypes;
 
 namespace genrap.geom.intf.types{

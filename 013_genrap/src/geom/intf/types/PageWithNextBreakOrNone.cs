@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using ocean.common;
 using schema.runtime.err;
-using genrap.@base;
 using schema.runtime.datatypes;
 
 namespace genrap.geom.intf.types{

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using schema.runtime.err;
 using ocean.common;
-using genrap.@base;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
 using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;

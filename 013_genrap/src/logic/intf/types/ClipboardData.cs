@@ -3,7 +3,6 @@ using System.Text;
 using schema.runtime;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using schema.runtime.meta;
 using genrap.reportschema.clipboard;
 using genrap.reportschema.@base;
 using System.Runtime.CompilerServices;

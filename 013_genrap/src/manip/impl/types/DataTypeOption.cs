@@ -2,7 +2,6 @@ using System;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using Genrap.ApacheCommonsLang;
 using ocean.common;
 using com.ms.vjsharp.lang;
 

@@ -4,7 +4,6 @@ using System.Text;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
-using Genrap.ApacheCommonsLang;
 using ocean.common;
 using com.ms.vjsharp.lang;
 

@@ -43,7 +43,7 @@ public class EntersKeySpec : schema.runtime.datatypes.ImmObject
     public static EntersKeySpec createLink(EntersKeyLink value) {
       return new EntersKeySpec(EntersKeySpec.V_LINK, value);
     }
-    public static EntersKeySpec mkLink(bool forward, genrap.odl.intf.types.meta.RelationshipName rel) {
+    public static EntersKeySpec mkLink(bool forward, RelationshipName rel) {
       return EntersKeySpec.createLink(EntersKeyLink.create(forward, rel));
     }
 

@@ -3,13 +3,6 @@ using schema.runtime.err;
 using schema.runtime.datatypes;
 using _root_ = genrap.manip.impl.types;
 using _intf_ = genrap.manip.intf.types;
-using _species_ = genrap.manip.species;
-using _file_ = genrap.manip.file;
-using _json_ = schema.runtime.json;
-using _xml_ = schema.runtime.xml;
-using _data_ = schema.runtime.data;
-using _browser_ = schema.runtime.browser;
-using _rdbms_ = schema.runtime.rdbms;
 
 namespace genrap.manip.impl.types
 {

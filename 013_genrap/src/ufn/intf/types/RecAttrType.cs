@@ -4,6 +4,7 @@ using System.Text;
 using schema.runtime.@internal.datatypes;
 using schema.runtime.err;
 using schema.runtime.datatypes;
+using FieldAttrType = genrap.ui.appLogic.metadataEditor.types.FieldAttrType;
 
 namespace genrap.ufn.intf.types{
 /// <summary>

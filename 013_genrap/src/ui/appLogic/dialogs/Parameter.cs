@@ -1,6 +1,5 @@
 using genrap.odl.intf.types;
 using genrap.odl.intf.types.expr;
-using genrap.odl.intf.types.file;
 using genrap.ufn.intf.types;
 using ocean.common;
 using schema.runtime;
@@ -8,6 +7,7 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 using System;
+using Implements = com.ms.vjsharp.cor.JavaInterfaces;
 
 namespace genrap.ui.appLogic.dialogs
 {

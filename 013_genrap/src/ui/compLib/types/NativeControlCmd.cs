@@ -1,7 +1,6 @@
 namespace genrap.ui.compLib.types
 {
 	
-	using DynamicEnvironment = schema.runtime.DynamicEnvironment;
 	using SchemaException = schema.runtime.err.SchemaException;
 	using ImmObject = schema.runtime.datatypes.ImmObject;
 	using SSCmnTypes = seeshell.types;

@@ -7,7 +7,6 @@ using schema.runtime.datatypes;
 
 #region Imports
 
-using PanelContext = genrap.ui.framework.PanelContext;
 using java.awt;
 using com.ms.vjsharp.lang;
 

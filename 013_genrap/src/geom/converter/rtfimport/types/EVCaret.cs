@@ -17,7 +17,7 @@ namespace genrap.geom.converter.rtfimport.types {
 
     private const int TYPE_HASH = (-659770030);
     private int hash;
-    private EVCaret(int contElemIx, int parElemIx, genrap.reportschema.report.elvisflow.EVParElemType parElemType)
+    private EVCaret(int contElemIx, int parElemIx, EVParElemType parElemType)
       : base() {
       hash = 0;
       this.contElemIx = contElemIx;
@@ -28,7 +28,7 @@ namespace genrap.geom.converter.rtfimport.types {
     /// <summary>
     /// Only the element type is validated; contElemIx and parElemIx are taken as given.
     /// </summary>
-    public static EVCaret create(int contElemIx, int parElemIx, genrap.reportschema.report.elvisflow.EVParElemType parElemType) {
+    public static EVCaret create(int contElemIx, int parElemIx, EVParElemType parElemType) {
       SchemaException.ensure(true);
       SchemaException.ensure(true);
       SchemaException.ensure(parElemType != null);
@@ -50,9 +50,9 @@ namespace genrap.geom.converter.rtfimport.types {
     }
 
 
-    private readonly genrap.reportschema.report.elvisflow.EVParElemType parElemType;
+    private readonly EVParElemType parElemType;
 
-    public virtual genrap.reportschema.report.elvisflow.EVParElemType getParElemType() {
+    public virtual EVParElemType getParElemType() {
       return this.parElemType;
     }
 
@@ -67,7 +67,7 @@ namespace genrap.geom.converter.rtfimport.types {
       return new EVCaret(contElemIx, parElemIx, parElemType);
     }
 
-    public virtual EVCaret setParElemType(genrap.reportschema.report.elvisflow.EVParElemType parElemType) {
+    public virtual EVCaret setParElemType(EVParElemType parElemType) {
       SchemaException.ensure(parElemType != null);
       return new EVCaret(contElemIx, parElemIx, parElemType);
     }
@@ -103,8 +103,8 @@ namespace genrap.geom.converter.rtfimport.types {
     }
 
     private static bool eqParElemType(EVCaret o1, EVCaret o2) {
-      genrap.reportschema.report.elvisflow.EVParElemType v1 = o1.getParElemType();
-      genrap.reportschema.report.elvisflow.EVParElemType v2 = o2.getParElemType();
+      EVParElemType v1 = o1.getParElemType();
+      EVParElemType v2 = o2.getParElemType();
       if (v1 == null) {
         if (v2 != null) return false;
       }

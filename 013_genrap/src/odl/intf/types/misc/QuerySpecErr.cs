@@ -6,8 +6,6 @@ using System;
 
 using SchemaException = schema.runtime.err.SchemaException;
 using Err = ocean.common.Err;
-using SchemaRuntime = schema.runtime.SchemaRuntime;
-using RTConst = schema.runtime.RTConst;
 using StringBuffer = java.lang.StringBuffer;
 using StringImpl = com.ms.vjsharp.lang.StringImpl;
 using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;

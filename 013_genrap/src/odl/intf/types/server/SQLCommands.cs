@@ -5,7 +5,6 @@ using com.ms.vjsharp.lang;
 using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using Schema = schema.runtime.Schema;
 using schema.runtime.@internal.datatypes;
 
 namespace genrap.odl.intf.types.server {

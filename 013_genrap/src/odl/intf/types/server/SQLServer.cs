@@ -5,7 +5,6 @@ using java.util;
 using schema.runtime;
 using schema.runtime.err;
 using schema.runtime.datatypes;
-using Schema = schema.runtime.Schema;
 
 namespace genrap.odl.intf.types.server {
 

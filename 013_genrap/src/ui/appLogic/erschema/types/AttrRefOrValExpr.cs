@@ -1,7 +1,6 @@
 using genrap.odl.intf.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.expr;
-using genrap.odl.intf.types.file;
 using genrap.ufn.intf.types;
 using ocean.common;
 using schema.runtime;
@@ -9,6 +8,7 @@ using schema.runtime.datatypes;
 using schema.runtime.err;
 using schema.runtime.@internal.datatypes;
 using System;
+using Implements = com.ms.vjsharp.cor.JavaInterfaces;
 
 namespace genrap.ui.appLogic.erschema.types
 {

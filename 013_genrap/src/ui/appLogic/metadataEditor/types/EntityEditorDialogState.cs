@@ -3,10 +3,10 @@ using com.ms.vjsharp.lang;
 using java.lang;
 using schema.runtime.datatypes;
 using schema.runtime.err;
-using erschema = genrap.odl.intf.types.erschema;
 
 namespace genrap.ui.appLogic.metadataEditor.types
 {
+	using erschema = genrap.odl.intf.types.erschema;
 	/// <summary>
 	/// Immutable state of the entity editor dialog: every setter returns a new instance and never
 	/// changes this one, so states can be shared and compared freely.

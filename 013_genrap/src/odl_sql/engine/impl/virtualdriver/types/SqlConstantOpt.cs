@@ -2,7 +2,6 @@ using schema.runtime.err;
 using genrap.odl_sql.sql.types;
 using schema.runtime.datatypes;
 using schema.runtime.@internal.datatypes;
-using genrap.odl_sql.sql.types.industry;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types;
 
@@ -49,12 +48,12 @@ public static genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt crea
 return CONST_NULL;
 }
 
-public static genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt createBigNumVal(genrap.odl_sql.sql.types.industry.BigNumVal value) {
+public static genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt createBigNumVal(BigNumVal value) {
 return new SqlConstantOpt(3, value);
 }
 
 public static genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt mkBigNumVal(string bigNum, bool dec) {
-return genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt.createBigNumVal(genrap.odl_sql.sql.types.industry.BigNumVal.create(bigNum,dec));
+return genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt.createBigNumVal(BigNumVal.create(bigNum,dec));
 }
 
 
@@ -87,9 +86,9 @@ public virtual bool isBigNumVal() {
 return variant == 3;
 }
 
-public virtual genrap.odl_sql.sql.types.industry.BigNumVal asBigNumVal() {
+public virtual BigNumVal asBigNumVal() {
 schema.runtime.err.SchemaException.ensure(isBigNumVal());
-return (genrap.odl_sql.sql.types.industry.BigNumVal)value;
+return (BigNumVal)value;
 }
 
 public virtual void match() {

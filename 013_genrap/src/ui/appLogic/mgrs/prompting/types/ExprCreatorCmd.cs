@@ -3,6 +3,7 @@ using java.lang;
 
 using com.ms.vjsharp.lang;
 using com.ms.vjsharp.cor;
+using ExtendedEnv = genrap.odl.intf.types.query.ExtendedEnv;
 
 using schema.runtime.datatypes;
 using schema.runtime.err;
