@@ -5,12 +5,12 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.types;
 using schema.runtime.datatypes;
 using System;
-using lang = java.lang;
 using System.ComponentModel;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 
 namespace genrap.fileformat{
+using lang = java.lang;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class StoreNodes:ImmObject{
 

@@ -61,7 +61,7 @@ public partial class SelEntityKind : schema.runtime.datatypes.ImmObject
 
     /// Singelton constant for <mm>other</mm>.
     ///
-    private static readonly SelEntityKind CONST_OTHER = createMetaOther();
+    private static readonly SelEntityKind CONST_OTHER = new SelEntityKind(2);
 
     /// Creation method for <mm>other</mm>.
     ///

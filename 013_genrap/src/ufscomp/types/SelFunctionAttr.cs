@@ -58,7 +58,7 @@ public partial class SelFunctionAttr : schema.runtime.datatypes.ImmObject
 
     /// Singelton constant for <mm>none</mm>.
     ///
-    private static readonly SelFunctionAttr CONST_NONE = createMetaNone();
+    private static readonly SelFunctionAttr CONST_NONE = new SelFunctionAttr(2);
 
     /// Creation method for <mm>none</mm>.
     ///

@@ -287,7 +287,7 @@ namespace genrap.fileformat.types.document
 				{
 					
 					case 0: 
-						return new SchemaTraverser(genrap.schema.runtime.accessors.types.SimpleVal.createInt(target.getCol()));
+						return new SchemaTraverser(global::schema.runtime.accessors.types.SimpleVal.createInt(target.getCol()));
 					
 					case 1: 
 						return target.getRow().traverser();

@@ -413,7 +413,7 @@ namespace genrap.fileformatold.types.erschema
 			int count = size();
 			// The array is sized from size() before iterating, so the map must report exactly as
 			// many entries as its iterator yields.
-			ChangedEntities.Entry[] oe = (count >= 0)?(new ChangedEntities.Entry[count]):(throw new NegativeArraySizeException());
+			ChangedEntities.Entry[] oe = (count >= 0)?(new ChangedEntities.Entry[count]): throw new NegativeArraySizeException();
 			int i = 0;
 			Iterator it = map.iterator();
 			while (it.hasNext())
@@ -426,7 +426,7 @@ namespace genrap.fileformatold.types.erschema
 		public virtual ChangedAttributes[] getAllValues()
 		{
 			int count = size();
-			ChangedAttributes[] oj = (count >= 0)?(new ChangedAttributes[count]):(throw new NegativeArraySizeException());
+			ChangedAttributes[] oj = (count >= 0)?(new ChangedAttributes[count]): throw new NegativeArraySizeException();
 			int i = 0;
 			Iterator it = map.iterator();
 			while (it.hasNext())

@@ -415,7 +415,7 @@ namespace genrap.logic.intf.appliers
 				/// </summary>
 				public virtual void putUserDefEntExt(genrap.ufn.intf.types.UFUserDefEnt userDefEnt, bool copyProps, bool copyRels, genrap.ufn.intf.types.DefaultFields fields, genrap.ufn.intf.types.UFUserDefRelArray rels, string baseName, genrap.ufn.intf.types.UFFolderArray folders, genrap.ufn.intf.types.UFExprs exprs, genrap.ufn.intf.types.UFDefKey defKeyOrNull)
 				{
-					this.mm.invoke(LogicCmd.createPutUserDefEntExt(PutUserDefEntExt.create(userDefEnt, copyProps, copyRels, fields, rels, baseName, folders, exprs, defKeyOrNull)));
+					this.mm.invoke(LogicCmd.createPutUserDefEntExt(genrap.logic.intf.appliers.PutUserDefEntExt.create(userDefEnt, copyProps, copyRels, fields, rels, baseName, folders, exprs, defKeyOrNull)));
 				}
 				
 				public virtual void editEntFilter(string name, genrap.odl.intf.types.expr.ValueExpr filterExpr)
@@ -591,7 +591,7 @@ namespace genrap.logic.intf.appliers
 				/// </summary>
 				public virtual void changeGridIntoChart(genrap.reportschema.document.ChartDesc desc)
 				{
-					this.mm.invoke(LogicCmd.createChangeGridIntoChart(ChangeGridIntoChart.create(desc)));
+					this.mm.invoke(LogicCmd.createChangeGridIntoChart(genrap.logic.intf.appliers.ChangeGridIntoChart.create(desc)));
 				}
 				
 				public virtual void changeChartIntoGrid()
@@ -710,7 +710,7 @@ namespace genrap.logic.intf.appliers
 				
 				public virtual void editUnionEnt(genrap.odl.intf.types.erschema.UnionEnt unionEnt)
 				{
-					this.mm.invoke(LogicCmd.createEditUnionEnt(EditUnionEnt.create(unionEnt)));
+					this.mm.invoke(LogicCmd.createEditUnionEnt(genrap.logic.intf.appliers.EditUnionEnt.create(unionEnt)));
 				}
 			}
 		}

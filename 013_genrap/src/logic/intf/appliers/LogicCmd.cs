@@ -913,7 +913,7 @@ namespace genrap.logic.intf.appliers {
 		// --------------------------------------------------------------
 		// Variant "RemoveUserDefRels" factory method
 
-		public static LogicCmd createRemoveUserDefRels(StringArray value) {
+		public static LogicCmd createRemoveUserDefRels(genrap.logic.intf.types.StringArray value) {
 			// Removing relations and removing entities both take a StringArray. The variants are
 			// 109 and 114.
 			return new LogicCmd(109, value);
@@ -950,7 +950,7 @@ namespace genrap.logic.intf.appliers {
 		// --------------------------------------------------------------
 		// Variant "RemoveUserDefEnts" factory method
 
-		public static LogicCmd createRemoveUserDefEnts(StringArray value) {
+		public static LogicCmd createRemoveUserDefEnts(genrap.logic.intf.types.StringArray value) {
 			return new LogicCmd(114, value);
 		}
 

@@ -1,9 +1,9 @@
 using System;
 using vjsharp = com.ms.vjsharp;
-using lang = com.ms.vjsharp.lang;
 
 namespace genrap.logic.intf.types
 {
+    using lang = com.ms.vjsharp.lang;
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class MouseContextActionType : schema.runtime.datatypes.ImmObject
     {

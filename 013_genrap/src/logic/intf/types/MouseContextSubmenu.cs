@@ -1,9 +1,9 @@
 using System;
 using vjsharp = com.ms.vjsharp;
-using lang = com.ms.vjsharp.lang;
 
 namespace genrap.logic.intf.types
 {
+    using lang = com.ms.vjsharp.lang;
 	/// <summary>
 	/// Immutable submenu entry: a submenu type and the list of entries it holds. Both are always
 	/// non-null.

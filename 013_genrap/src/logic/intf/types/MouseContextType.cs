@@ -1,8 +1,8 @@
 using vjsharp = com.ms.vjsharp;
-using lang = com.ms.vjsharp.lang;
 
 namespace genrap.logic.intf.types
 {
+    using lang = com.ms.vjsharp.lang;
     /// <summary>
     /// Immutable menu entry: a separator (0), a single action (1) or a nested submenu (2).
     /// </summary>

@@ -1,8 +1,8 @@
 using vjsharp = com.ms.vjsharp;
-using lang = com.ms.vjsharp.lang;
 
 namespace genrap.logic.intf.types
 {
+    using lang = com.ms.vjsharp.lang;
 	/// <summary>
 	/// Immutable list of menu entries. Every modifier returns a new list wrapping a new
 	/// ObjectArray, and the receiver is left unchanged.

@@ -4,6 +4,7 @@ using java.lang;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 namespace genrap.logic.intf.types{
+using AdvExprKind = genrap.manip.intf.types.AdvExprKind;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ReplaceGridWithExprCmd:ImmObject{
 private const int TYPE_HASH=1856606981;

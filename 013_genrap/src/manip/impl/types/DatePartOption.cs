@@ -147,7 +147,7 @@ namespace genrap.manip.impl.types
 				int h = variant * (variant - 79) + 1601;
 				if (value != null)
 				{
-					h ^= value is System.String?StringHelper.GetHashCode((System.String) value):ObjectImpl.GetHashCode(value);
+					h ^= value is System.String?StringImpl.hashCode((System.String) value):ObjectImpl.hashCode(value);
 				}
 				else
 				{

@@ -63,10 +63,10 @@ namespace genrap.odl_sql.engine.sqlplan
             {
                 return false;
             }
-            IEnumerator it = this.map.iterator();
-            while (it.MoveNext())
+            java.util.Iterator it = this.map.iterator();
+            while (it.hasNext())
             {
-                ObjectRecord.Entry el = (ObjectRecord.Entry) it.Current;
+                ObjectRecord.Entry el = (ObjectRecord.Entry) it.next();
                 Entry other = obj.tryGetEntry(el.key);
                 if (other == null)
                 {
@@ -133,10 +133,10 @@ namespace genrap.odl_sql.engine.sqlplan
             // the index overruns.
             Entry[] ret = new Entry[this.map.size()];
             int i = 0;
-            IEnumerator it = this.map.iterator();
-            while (it.MoveNext())
+            java.util.Iterator it = this.map.iterator();
+            while (it.hasNext())
             {
-                ObjectRecord.Entry el = (ObjectRecord.Entry) it.Current;
+                ObjectRecord.Entry el = (ObjectRecord.Entry) it.next();
                 ret[i++] = new Entry(el.key, castElem(el.value));
             }
             return ret;
@@ -149,10 +149,10 @@ namespace genrap.odl_sql.engine.sqlplan
         {
             int[] ret = new int[this.map.size()];
             int i = 0;
-            IEnumerator it = this.map.iterator();
-            while (it.MoveNext())
+            java.util.Iterator it = this.map.iterator();
+            while (it.hasNext())
             {
-                Object value = ((ObjectRecord.Entry) it.Current).value;
+                Object value = ((ObjectRecord.Entry) it.next()).value;
                 ret[i++] = castElem(value);
             }
             return ret;
@@ -211,10 +211,10 @@ namespace genrap.odl_sql.engine.sqlplan
             if (this.hash == 0)
             {
                 int result = 1;
-                IEnumerator it = this.map.iterator();
-                while (it.MoveNext())
+                java.util.Iterator it = this.map.iterator();
+                while (it.hasNext())
                 {
-                    ObjectRecord.Entry ix0 = (ObjectRecord.Entry) it.Current;
+                    ObjectRecord.Entry ix0 = (ObjectRecord.Entry) it.next();
                     int keyHash = ix0.key.GetHashCode();
                     Object obj = ix0.value;
                     int hashVal = (obj is String) ? (((String) obj).GetHashCode()): (obj.GetHashCode());

@@ -4,13 +4,13 @@ using System;
 
 using schema.runtime.datatypes;
 using io = java.io;
-using lang = java.lang;
 using util = java.util;
 using text = java.text;
 using com.ms.vjsharp.lang;
 
 
 namespace genrap.ufn.intf.types{
+using lang = java.lang;
 
     /// <summary>
     /// Immutable user-and-password login; the user is required and the password may be null.

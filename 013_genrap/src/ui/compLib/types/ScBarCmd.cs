@@ -8,6 +8,8 @@ using seeshell.types;
 
 namespace genrap.ui.compLib.types
 {
+	using Point = seeshell.types.Point;
+	using Size = seeshell.types.Size;
 	/// <summary>
 	/// Immutable scrollbar command, a tagged union: 0 setScroll, 1 setScrollOffset (boxed int), 2
 	/// setSize, 3 setBounds.

@@ -5,6 +5,7 @@ using seeshell.tree.intf.types;
 using seeshell.types;
 
 namespace genrap.ui.compLib.types {
+	using TreeNodePtr = seeshell.tree.intf.types.TreeNodePtr;
 
 	/// <summary>
 	/// Immutable union of events the tree reports: 0 setContent, 1 accept, 2 startDrag, 3 expand, 4

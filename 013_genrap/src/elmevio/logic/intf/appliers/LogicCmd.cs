@@ -67,7 +67,7 @@ namespace genrap.logic.intf.appliers {
                                                    genrap.ufn.intf.types.UFDefKey defKeyOrNull) {
         // defKeyOrNull may be null; the shown code passes it on unchanged and does no null check,
         // so any handling of null belongs to the receiver of the command.
-        return LogicCmd.createPutUserDefEntExt(PutUserDefEntExt.create(userDefEnt,copyProps,copyRels,
+        return LogicCmd.createPutUserDefEntExt(genrap.logic.intf.appliers.PutUserDefEntExt.create(userDefEnt,copyProps,copyRels,
                                                                        fields,rels,baseName,folders,
                                                                        exprs,defKeyOrNull));
         }
@@ -109,7 +109,7 @@ namespace genrap.logic.intf.appliers {
         /// described by <c>desc</c>.
         /// </summary>
         public static LogicCmd mkChangeGridIntoChart(genrap.reportschema.document.ChartDesc desc) {
-            return LogicCmd.createChangeGridIntoChart(ChangeGridIntoChart.create(desc));
+            return LogicCmd.createChangeGridIntoChart(genrap.logic.intf.appliers.ChangeGridIntoChart.create(desc));
         }
         
         /// <summary>
@@ -197,7 +197,7 @@ namespace genrap.logic.intf.appliers {
         /// will use this command
         /// </summary>
         public static LogicCmd mkEditUnionEnt(genrap.odl.intf.types.erschema.UnionEnt unionEnt) {
-            return LogicCmd.createEditUnionEnt(EditUnionEnt.create(unionEnt));
+            return LogicCmd.createEditUnionEnt(genrap.logic.intf.appliers.EditUnionEnt.create(unionEnt));
         }
         
         //  CMD_ResetState

@@ -6,12 +6,12 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.types;
 using schema.runtime.datatypes;
 using System;
-using lang = java.lang;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using Iterator = java.util.Iterator;
 
 namespace genrap.fileformat.mapper.helpers.types{
+using lang = java.lang;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class IdDict:ImmObject{
 

@@ -6,11 +6,11 @@ using schema.runtime.accessors.constructors;
 using schema.runtime.types;
 using schema.runtime.datatypes;
 using System;
-using lang = java.lang;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 
 namespace genrap.fileformat.mapper.helpers.types{
+using lang = java.lang;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class IdEntry:ImmObject{
 

@@ -9,7 +9,7 @@ namespace genrap.ui.appLogic.filter.types {
         /// Shared empty instance; since every mutator returns a new object, one copy can be reused
         /// by all callers.
         /// </summary>
-        public static readonly genrap.ui.appLogic.filter.types.FilterExprOpArgs EMPTY = new genrap.ui.appLogic.filter.types.FilterExprOpArgs(new schema.runtime.@internal.datatypes.ObjectArray());
+        public static readonly genrap.ui.appLogic.filter.types.FilterExprOpArgs EMPTY = new genrap.ui.appLogic.filter.types.FilterExprOpArgs(schema.runtime.@internal.datatypes.ObjectArray.ZERO);
 
         /// <summary>
         /// Never modified after construction; every operation wraps the array returned by the

@@ -27,7 +27,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// <summary>
         /// The none case has no payload, so a single shared instance is handed out by createNone.
         /// </summary>
-        private static readonly SelectedDSOption CONST_NONE = create_createNone();
+        private static readonly SelectedDSOption CONST_NONE = new SelectedDSOption(VARIANT_NONE);
         public static SelectedDSOption createNone() {
             return CONST_NONE;
         }

@@ -27,7 +27,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// <summary>
         /// The none case is a single shared instance, so no payload is ever attached to it.
         /// </summary>
-        private static readonly SelectedODBCParamOption CONST_NONE = create_createNone();
+        private static readonly SelectedODBCParamOption CONST_NONE = new SelectedODBCParamOption(VARIANT_NONE);
         public static SelectedODBCParamOption createNone() {
             return CONST_NONE;
         }

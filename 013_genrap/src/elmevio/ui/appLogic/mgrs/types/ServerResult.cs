@@ -37,7 +37,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// <summary>
         /// The none case is one shared instance because it carries no data.
         /// </summary>
-        private static readonly ServerResult CONST_NONE = create_createNone();
+        private static readonly ServerResult CONST_NONE = new ServerResult(VARIANT_NONE);
         public static ServerResult createNone() {
             return CONST_NONE;
         }

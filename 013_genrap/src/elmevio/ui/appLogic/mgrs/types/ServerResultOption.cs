@@ -35,7 +35,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// Shared singleton for none, so any none compares equal to another by reference as well as
         /// by eq.
         /// </summary>
-        private static readonly ServerResultOption CONST_NONE = create_createNone();
+        private static readonly ServerResultOption CONST_NONE = new ServerResultOption(VARIANT_NONE);
         public static ServerResultOption createNone() {
             return CONST_NONE;
         }
