@@ -583,8 +583,8 @@ namespace genrap.fileformatold.types.document
         static RSSelElemPtr()
         {
             SCHEMA = RSSelElemPtr.mkSchema();
-            CONST_PAGEBR = RSSelElemPtr.createPageBr0();
-            CONST_CHART = RSSelElemPtr.createChart0();
+            CONST_PAGEBR = new RSSelElemPtr(4);
+            CONST_CHART = new RSSelElemPtr(5);
         }
     }
 }

@@ -428,7 +428,7 @@ namespace genrap.fileformatold.types.document
         static RSSelParPtr()
         {
             SCHEMA = RSSelParPtr.mkSchema();
-            CONST_PAREND = RSSelParPtr.createParEnd0();
+            CONST_PAREND = new RSSelParPtr(0);
         }
     }
 }

@@ -4,15 +4,14 @@ using java.lang;
 using schema.runtime.datatypes;
 using schema.runtime.err;
 namespace genrap.logic.intf.types{
-using AdvExprKind = genrap.manip.intf.types.AdvExprKind;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ReplaceGridWithExprCmd:ImmObject{
 private const int TYPE_HASH=1856606981;
 private int hash;
 private readonly string userId;
 private readonly NewElemStyle style;
-private readonly AdvExprKind kind;
-private ReplaceGridWithExprCmd(string userId,NewElemStyle style,AdvExprKind kind){
+private readonly genrap.manip.intf.types.AdvExprKind kind;
+private ReplaceGridWithExprCmd(string userId,NewElemStyle style,genrap.manip.intf.types.AdvExprKind kind){
 this.userId=userId;
 this.style=style;
 this.kind=kind;
@@ -20,7 +19,7 @@ this.kind=kind;
 /// <summary>
 /// All three fields must be non-null. GetHashCode and ToString read them without null checks.
 /// </summary>
-public static ReplaceGridWithExprCmd create(string userId,NewElemStyle style,AdvExprKind kind){
+public static ReplaceGridWithExprCmd create(string userId,NewElemStyle style,genrap.manip.intf.types.AdvExprKind kind){
 SchemaException.ensure((userId!=null)!=false);
 SchemaException.ensure((style!=null)!=false);
 SchemaException.ensure((kind!=null)!=false);
@@ -32,7 +31,7 @@ return userId;
 public virtual NewElemStyle getStyle(){
 return style;
 }
-public virtual AdvExprKind getKind(){
+public virtual genrap.manip.intf.types.AdvExprKind getKind(){
 return kind;
 }
 /// <summary>
@@ -47,7 +46,7 @@ public virtual genrap.logic.intf.types.ReplaceGridWithExprCmd setStyle(NewElemSt
 SchemaException.ensure((style!=null)!=false);
 return new ReplaceGridWithExprCmd(userId,style,kind);
 }
-public virtual genrap.logic.intf.types.ReplaceGridWithExprCmd setKind(AdvExprKind kind){
+public virtual genrap.logic.intf.types.ReplaceGridWithExprCmd setKind(genrap.manip.intf.types.AdvExprKind kind){
 SchemaException.ensure((kind!=null)!=false);
 return new ReplaceGridWithExprCmd(userId,style,kind);
 }
@@ -126,8 +125,8 @@ result=true;
 return result;
 }
 private static bool eqKind(genrap.logic.intf.types.ReplaceGridWithExprCmd o1,genrap.logic.intf.types.ReplaceGridWithExprCmd o2){
-AdvExprKind a=o1.getKind();
-AdvExprKind b=o2.getKind();
+genrap.manip.intf.types.AdvExprKind a=o1.getKind();
+genrap.manip.intf.types.AdvExprKind b=o2.getKind();
 bool result;
 if(a==null){
 if(b!=null){

@@ -8,8 +8,6 @@ using seeshell.types;
 
 namespace genrap.ui.compLib.types
 {
-	using Point = seeshell.types.Point;
-	using Size = seeshell.types.Size;
 	/// <summary>
 	/// Immutable scrollbar command, a tagged union: 0 setScroll, 1 setScrollOffset (boxed int), 2
 	/// setSize, 3 setBounds.
@@ -44,7 +42,7 @@ namespace genrap.ui.compLib.types
 			return new ScBarCmd(1, (Int32) value);
 		}
 		
-		public static ScBarCmd createSetSize(Size value)
+		public static ScBarCmd createSetSize(global::seeshell.types.Size value)
 		{
 			return new ScBarCmd(2, value);
 		}
@@ -54,7 +52,7 @@ namespace genrap.ui.compLib.types
 			return new ScBarCmd(3, value);
 		}
 		
-		public static ScBarCmd mkSetBounds(Point location, Size size)
+		public static ScBarCmd mkSetBounds(global::seeshell.types.Point location, global::seeshell.types.Size size)
 		{
 			// Builds a single Bounds value; the adapters split it back into location and size.
 			return ScBarCmd.createSetBounds(Bounds.create(location, size));
@@ -87,10 +85,10 @@ namespace genrap.ui.compLib.types
 			return variant == 2;
 		}
 		
-		public virtual Size asSetSize()
+		public virtual global::seeshell.types.Size asSetSize()
 		{
 			SchemaException.ensure(isSetSize());
-			return (Size) value;
+			return (global::seeshell.types.Size) value;
 		}
 		
 		public virtual bool isSetBounds()
@@ -249,8 +247,8 @@ namespace genrap.ui.compLib.types
 		{
 			void setScroll(SetScrollCmd value);
 			void setScrollOffset(int value);
-			void setSize(Size value);
-			void setBounds(Point location, Size size);
+			void setSize(global::seeshell.types.Size value);
+			void setBounds(global::seeshell.types.Point location, global::seeshell.types.Size size);
 		}
 		/// <summary>
 		/// Converts between the two callback styles; a round trip wraps the callback twice and does
@@ -359,7 +357,7 @@ namespace genrap.ui.compLib.types
 					mm.invoke(ScBarCmd.createSetScrollOffset(value));
 				}
 				
-				public virtual void setSize(Size value)
+				public virtual void setSize(global::seeshell.types.Size value)
 				{
 					mm.invoke(ScBarCmd.createSetSize(value));
 				}
@@ -367,7 +365,7 @@ namespace genrap.ui.compLib.types
 				/// <summary>
 				/// Recombines the two arguments into one Bounds, mirroring how MyMM splits it.
 				/// </summary>
-				public virtual void setBounds(Point location, Size size)
+				public virtual void setBounds(global::seeshell.types.Point location, global::seeshell.types.Size size)
 				{
 					mm.invoke(ScBarCmd.createSetBounds(Bounds.create(location, size)));
 				}

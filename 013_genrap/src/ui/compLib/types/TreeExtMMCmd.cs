@@ -5,7 +5,6 @@ using seeshell.tree.intf.types;
 using seeshell.types;
 
 namespace genrap.ui.compLib.types {
-	using TreeNodePtr = seeshell.tree.intf.types.TreeNodePtr;
 
 	/// <summary>
 	/// Immutable union of events the tree reports: 0 setContent, 1 accept, 2 startDrag, 3 expand, 4
@@ -49,7 +48,7 @@ namespace genrap.ui.compLib.types {
 		/// expand and collapse both carry a TreeNodePtr; only the variant number tells them apart,
 		/// so eq never treats them as equal.
 		/// </summary>
-		public static TreeExtMMCmd createExpand(TreeNodePtr value) {
+		public static TreeExtMMCmd createExpand(global::seeshell.tree.intf.types.TreeNodePtr value) {
 			return new TreeExtMMCmd(3, value);
 		}
 
@@ -65,14 +64,14 @@ namespace genrap.ui.compLib.types {
 			return new TreeExtMMCmd(6, value);
 		}
 
-		public static TreeExtMMCmd createCollapse(TreeNodePtr value) {
+		public static TreeExtMMCmd createCollapse(global::seeshell.tree.intf.types.TreeNodePtr value) {
 			return new TreeExtMMCmd(7, value);
 		}
 
 		/// <summary>
 		/// Builds the Rename payload from its parts, matching the two-argument setName in MMIntf.
 		/// </summary>
-		public static TreeExtMMCmd mkSetName(System.String text, TreeNodePtr ptr) {
+		public static TreeExtMMCmd mkSetName(System.String text, global::seeshell.tree.intf.types.TreeNodePtr ptr) {
 			return TreeExtMMCmd.createSetName(Rename.create(text, ptr));
 		}
 
@@ -107,9 +106,9 @@ namespace genrap.ui.compLib.types {
 			return this.variant == 3;
 		}
 
-		public virtual TreeNodePtr asExpand() {
+		public virtual global::seeshell.tree.intf.types.TreeNodePtr asExpand() {
 			SchemaException.ensure(this.isExpand());
-			return (TreeNodePtr)this.value;
+			return (global::seeshell.tree.intf.types.TreeNodePtr)this.value;
 		}
 
 		public virtual System.Boolean isShowContextMenu() {
@@ -143,9 +142,9 @@ namespace genrap.ui.compLib.types {
 			return this.variant == 7;
 		}
 
-		public virtual TreeNodePtr asCollapse() {
+		public virtual global::seeshell.tree.intf.types.TreeNodePtr asCollapse() {
 			SchemaException.ensure(this.isCollapse());
-			return (TreeNodePtr)this.value;
+			return (global::seeshell.tree.intf.types.TreeNodePtr)this.value;
 		}
 
 		/// <summary>
@@ -349,7 +348,7 @@ namespace genrap.ui.compLib.types {
 					this.mm.invoke(TreeExtMMCmd.createStartDrag(value));
 				}
 
-				public virtual void expand(TreeNodePtr value) {
+				public virtual void expand(global::seeshell.tree.intf.types.TreeNodePtr value) {
 					this.mm.invoke(TreeExtMMCmd.createExpand(value));
 				}
 
@@ -357,7 +356,7 @@ namespace genrap.ui.compLib.types {
 					this.mm.invoke(TreeExtMMCmd.createShowContextMenu(value));
 				}
 
-				public virtual void setName(System.String text, TreeNodePtr ptr) {
+				public virtual void setName(System.String text, global::seeshell.tree.intf.types.TreeNodePtr ptr) {
 					this.mm.invoke(TreeExtMMCmd.createSetName(Rename.create(text, ptr)));
 				}
 
@@ -365,7 +364,7 @@ namespace genrap.ui.compLib.types {
 					this.mm.invoke(TreeExtMMCmd.createKeyPressed(value));
 				}
 
-				public virtual void collapse(TreeNodePtr value) {
+				public virtual void collapse(global::seeshell.tree.intf.types.TreeNodePtr value) {
 					this.mm.invoke(TreeExtMMCmd.createCollapse(value));
 				}
 
@@ -389,15 +388,15 @@ namespace genrap.ui.compLib.types {
 
 			void startDrag(Drag value);
 
-			void expand(TreeNodePtr value);
+			void expand(global::seeshell.tree.intf.types.TreeNodePtr value);
 
 			void showContextMenu(Point value);
 
-			void setName(System.String text, TreeNodePtr ptr);
+			void setName(System.String text, global::seeshell.tree.intf.types.TreeNodePtr ptr);
 
 			void keyPressed(TreeKey value);
 
-			void collapse(TreeNodePtr value);
+			void collapse(global::seeshell.tree.intf.types.TreeNodePtr value);
 		}
 	}
 }
