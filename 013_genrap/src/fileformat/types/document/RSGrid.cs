@@ -51,9 +51,9 @@ namespace genrap.fileformat.types.document
 		/// Defaults used when a field is skipped while building field by field, and when isDefault
 		/// tests a field.
 		/// </summary>
-		private static readonly RSHAlign DEFAULT_HALIGN_VALUE = RSHAlign.createCENTER();
+		private static readonly RSHAlign DEFAULT_HALIGN_VALUE = RSHAlign.createCenter();
 		
-		private static readonly Length DEFAULT_INDENT_VALUE = Length.createPTS(0);
+		private static readonly Length DEFAULT_INDENT_VALUE = Length.create(0, "pt");
 		
 		/// <summary>
 		/// The default margin uses the percent style on both sides.

@@ -45,7 +45,7 @@ namespace genrap.fileformat.types.document
 		/// These default values are used both when reading (skipNextDefField) and when writing
 		/// (isDefault). Changing one changes how stored tables without that field are read back.
 		/// </summary>
-		private static readonly RSHAlign DEFAULT_HALIGN_VALUE = RSHAlign.LEFT;
+		private static readonly RSHAlign DEFAULT_HALIGN_VALUE = RSHAlign.createLeft();
 		private static readonly Length DEFAULT_INDENT_VALUE = Length.create("850");
 		private static readonly RSMargin DEFAULT_MARGIN_VALUE = RSMargin.create(Length.create("240"), Length.create("240"), Length.create("240"), Length.create("240"));
 		private const bool DEFAULT_ADDBORDERTHICKNESS_VALUE = false;
