@@ -1,3 +1,4 @@
+using schema.runtime.@internal.datatypes;
 using genrap.ui.appLogic.dialog.types;
 using genrap.ui.framework;
 using genrap.ui.framework.types;

@@ -1,3 +1,4 @@
+using schema.runtime.@internal.datatypes;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.compLib.@base;
 using genrap.ui.appLogic.layouts;

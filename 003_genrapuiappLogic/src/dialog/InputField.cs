@@ -1,3 +1,4 @@
+using schema.runtime.@internal.datatypes;
 using genrap.ui.appLogic.dialog.impl;
 using genrap.ui.appLogic.dialog.types;
 using genrap.ui.appLogic.helpers;

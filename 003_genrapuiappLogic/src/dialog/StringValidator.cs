@@ -2,7 +2,7 @@ namespace genrap.ui.appLogic.dialog {
     using com.ms.vjsharp.cor;
     
     
-    [JavaInterface(new string[] {
+    [JavaInterfaces(new string[] {
             "genrap/ui/appLogic/dialog/Validator"})]
     public interface StringValidator : Validator {
         

@@ -5,7 +5,7 @@ namespace genrap.ui.appLogic.dialog {
     using ocean.models;
     
     
-    [JavaInterface(new string[] {
+    [JavaInterfaces(new string[] {
             "ocean/common/Disposable"})]
     public interface WizardStep : ocean.common.Disposable {
         

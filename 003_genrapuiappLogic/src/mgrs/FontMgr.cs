@@ -879,6 +879,27 @@ namespace genrap.ui.appLogic.mgrs
         {
             private FontMgr owner;
 
+            /// <summary>
+            /// A typed size is read as whole points, like the entries of the size list; text that is
+            /// no positive whole number parses to null.
+            /// </summary>
+            public virtual object tryGetParserResult(string item)
+            {
+                java.lang.Integer size = IntegerHelper.tryParse(item.Trim());
+                object result;
+
+                if (size == null || size.intValue() <= 0)
+                {
+                    result = null;
+                }
+                else
+                {
+                    result = size;
+                }
+
+                return result;
+            }
+
             public FontSizeParser(FontMgr enclosing_instance)
             {
                 this.owner = enclosing_instance;

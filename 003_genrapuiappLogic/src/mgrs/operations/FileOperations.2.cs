@@ -230,7 +230,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				this.owner = owner;
 				this.apiMode = apiMode;
 			}
-			public void Run()
+			public void run()
 			{
 				owner.retrieveDataSetComplextDependencies(apiMode);
 			}
