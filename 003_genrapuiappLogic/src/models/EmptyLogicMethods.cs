@@ -438,6 +438,65 @@ namespace genrap.ui.appLogic.models {
 			return _this_cp;
 		}
 
+		/// <summary>
+		/// The expression services below need no open report: they parse, print and type against
+		/// the schema given to the constructor, like LogicMethods does.
+		/// </summary>
+		public virtual ValueExpr tryParseValueExpr(string text, ExtendedEnv env, genrap.ufn.intf.types.UFNames ufn) {
+			return createLogicFunc().tryParseValueExpr(text, env, ufn);
+		}
+
+		public virtual ForExpr tryParseForExpr(string text, ExtendedEnv env, genrap.ufn.intf.types.UFNames ufn) {
+			return createLogicFunc().tryParseForExpr(text, env, ufn);
+		}
+
+		public virtual ExprKind tryParseExprKind(string text, ExtendedEnv env, genrap.ufn.intf.types.UFNames ufn) {
+			return createLogicFunc().parseExprKind(text, env, ufn);
+		}
+
+		public virtual string tryPrettyPrintValueExpr(ValueExpr expr, genrap.ufn.intf.types.UFNames ufn, ExtendedEnv env) {
+			return createLogicFunc().prettyPrintExpr(expr, ufn, env);
+		}
+
+		public virtual string tryNicePrettyPrintValueExpr(ValueExpr expr, genrap.ufn.intf.types.UFNames ufn, ExtendedEnv env) {
+			return createLogicFunc().prettyNicePrintExpr(expr, ufn, env);
+		}
+
+		public virtual string tryPrettyPrintExpr(ExprKind expr, ExtendedEnv env, ExtendedEnv folioEnv, genrap.ufn.intf.types.UFNames ufn) {
+			return createLogicFunc().prettyPrintExpr(expr, env, folioEnv, ufn);
+		}
+
+		public virtual string tryPrettyPrintForExpr(ForExpr expr, ExtendedEnv env, genrap.ufn.intf.types.UFNames ufn) {
+			return createLogicFunc().prettyPrintForExpr(expr, env, ufn);
+		}
+
+		public virtual string tryNicePrettyPrintForExpr(ForExpr forExpr, genrap.ufn.intf.types.UFNames ufn, ExtendedEnv env) {
+			return createLogicFunc().prettyNicePrintForExpr(forExpr, ufn, env);
+		}
+
+		public virtual string prettyPrintFunction(genrap.odl.intf.types.fixer.Functions function) {
+			return createLogicFunc().prettyPrintFunction(function);
+		}
+
+		public virtual DataType tryGetDataType(ValueExpr expr, ExtendedEnv env) {
+			return createLogicFunc().tryGetDataType(expr, env);
+		}
+
+		public virtual GridAccessibleExprs tryGetGridAccessibleExprs(ExtendedEnv env, ExtendedEnv folioEnv) {
+			return createLogicFunc().getGridAccessibleExprs(env, folioEnv);
+		}
+
+		public virtual ValueExpr tryRemapExpr(ValueExpr expr, EntityRef entityRef, EnvRef envRef, LinkPath path, ExtendedEnv env) {
+			return createLogicFunc().tryRemapExpr(expr, entityRef, envRef, path, env);
+		}
+
+		/// <summary>
+		/// With no report open the answer is the same internal error as the one-argument check.
+		/// </summary>
+		public virtual ExprCorrectOption checkExprCorrect(string expr, ExtendedEnv env, ExtendedEnv folioEnv) {
+			return checkExprCorrect(expr);
+		}
+
 		public virtual SplitInfo tryGetSplitInfo() {
 			return null;
 		}

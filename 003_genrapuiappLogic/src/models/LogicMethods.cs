@@ -840,6 +840,167 @@ namespace genrap.ui.appLogic.models {
             }
             return splitInfo;
         }
+        public virtual genrap.odl.intf.types.expr.ForExpr tryParseForExpr(string text, genrap.odl.intf.types.query.ExtendedEnv env, genrap.ufn.intf.types.UFNames ufn) {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().tryParseForExpr(text, env, ufn);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual genrap.reportschema.document.ExprKind tryParseExprKind(string text, genrap.odl.intf.types.query.ExtendedEnv env, genrap.ufn.intf.types.UFNames ufn) {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().parseExprKind(text, env, ufn);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual string tryNicePrettyPrintForExpr(genrap.odl.intf.types.expr.ForExpr forExpr, genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.query.ExtendedEnv env) {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().prettyNicePrintForExpr(forExpr, ufn, env);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual string prettyPrintFunction(genrap.odl.intf.types.fixer.Functions function) {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().prettyPrintFunction(function);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual genrap.logic.intf.types.ImageSize tryGetImageSize() {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().tryGetImageSize(this.els);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual genrap.logic.intf.types.CommonMargin tryGetCellSelCommonMargin() {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().getCellSelCommonMargin(this.els);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual genrap.reportschema.document.RSColsWidth tryGetTableGridColsWidth() {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().getTableGridColsWidth(this.els);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual genrap.reportschema.@base.Length tryGetTableGridWidth() {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().getTableGridWidth(this.els);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual genrap.reportschema.@base.Length tryGetMaxColWidth() {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().getMaxColWidth(this.els);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual genrap.reportschema.@base.Length tryGetMaxRowHeight() {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().getMaxRowHeight(this.els);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual genrap.reportschema.document.RSRowsHeightArray tryGetTableRowHeight() {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().tryGetTableRowHeight(this.els);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual genrap.reportschema.document.RSAnchorData tryGetAnchor() {
+            LogicMethods self = this;
+            try {
+                return self.createLogicFunc().tryGetAnchor(this.els);
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        public virtual java.lang.Boolean tryGetIsFontAvailable() {
+            LogicMethods self = this;
+            try {
+                return new java.lang.Boolean(self.createLogicFunc().isFontAvailable(this.els));
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
+        /// <summary>
+        /// The selection in every clipboard format the logic offers: own, HTML, text and RTF (no
+        /// image). Copying as RTF leaves the own format out, so a paste, even back into the
+        /// designer, takes the rich text.
+        /// </summary>
+        public virtual genrap.logic.intf.types.RSClipboardData tryGetClipboardData(bool asRtf) {
+            LogicMethods self = this;
+            try {
+                genrap.logic.intf.LogicIntf logicIntf = self.createLogicFunc();
+                genrap.reportschema.clipboard.RSClipboard own = asRtf ? null : logicIntf.tryGetSelectedContentDataAsOwn(this.els);
+                return genrap.logic.intf.types.RSClipboardData.create(own, logicIntf.tryGetSelectedContentDataAsHtml(this.els), logicIntf.tryGetSelectedContentDataAsTxt(this.els), null, logicIntf.getSelectedContentDataAsRtf(this.els));
+            } catch (System.Exception ex) {
+                System.Exception throwable;
+                throwable = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(ex);
+                ocean.common.Err.info(throwable);
+                return null;
+            }
+        }
         /// <summary>
         /// Declared to throw CloneNotSupportedException. The copy is a shallow memberwise copy, so
         /// the clone shares the same readonly references to state, schema and font metrics.
