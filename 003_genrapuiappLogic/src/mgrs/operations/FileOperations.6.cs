@@ -12,7 +12,7 @@ using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.compLib.types;
 using ocean.common;
 using ocean.models;
-using FSPath = genrap.logic.intf.appliers.FSPath;
+using FSPath = genrap.ui.compLib.types.FSPath;
 using ServerState = genrap.logic.intf.appliers.ServerState;
 
 namespace genrap.ui.appLogic.mgrs.operations
@@ -99,8 +99,8 @@ namespace genrap.ui.appLogic.mgrs.operations
 				owner.applyResult(ufnResult, false, checkRetrMetadata(ufnResult, false));
 			}
 			private FileOperations owner;
-			public readonly FSPath path;
-			public OpenUfnProc(FileOperations a, FSPath b)
+			public readonly genrap.logic.intf.appliers.FSPath path;
+			public OpenUfnProc(FileOperations a, genrap.logic.intf.appliers.FSPath b)
 			{
 				owner = a;
 				path = b;

@@ -295,6 +295,18 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
         public partial class DialogArgHandler : ocean.common.ArgProc
         {
             private DataSourceDialog dialog;
+            /// <summary>
+            /// Hands a ready-made command to the dialog, the way the step handlers above hand
+            /// the commands they build.
+            /// </summary>
+            public virtual void run(object o)
+            {
+                dialog.invokeNianioCmd((genrap.ui.appLogic.mgrs.types.DataSourceCmd) o);
+            }
+
+            public DialogArgHandler(DataSourceDialog a) {
+                dialog = a;
+            }
         }
     }
 }
