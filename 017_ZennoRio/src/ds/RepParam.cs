@@ -8,7 +8,6 @@ using schema.runtime.err;
 using schema.runtime.accessors.types;
 using schema.runtime.accessors.traversers;
 using schema.runtime.accessors.constructors;
-using schema.generated.XMLSchema.Datatypes;
 
 
 namespace ZennoRio.ds
@@ -20,18 +19,7 @@ namespace ZennoRio.ds
 		private  const int TYPE_HASH = -391533040;		
 #endregion
 #region Variables		
-		public static readonly Schema SCHEMA = new Schema (RepParam.TYPE_NAME, 
-			new StructComponent (
-				new StructFieldComponent [] {
-					new StructFieldComponent ("name", Schema.builtinTypeName ("string"), 
-						false, false, false, false, 
-						null),
-					new StructFieldComponent ("value", Schema.builtinTypeName ("string"), 
-						false, false, false, false, 
-						null),
-					new StructFieldComponent ("type", Schema.namedType (RepParamType.TYPE_NAME), 
-						false, false, false, false, 
-						null) }));				
+		public static readonly Schema SCHEMA;				
 		private  int hash;	
 		
 		private readonly String name;
@@ -186,7 +174,7 @@ namespace ZennoRio.ds
 			private readonly RepParam unlock_this;
 			
 			
-			public override  SchemaTraverser tryGetField (int fieldIndex)
+			public virtual  SchemaTraverser tryGetField (int fieldIndex)
 			{
 				switch (fieldIndex)
 				{
@@ -197,7 +185,7 @@ namespace ZennoRio.ds
 				}
 			}
 			
-			public override bool isDefault (int fieldIndex)
+			public virtual bool isDefault (int fieldIndex)
 				{ return false; }
 			
 			public StructTravWrapper (RepParam unlock_this)
@@ -312,7 +300,7 @@ namespace ZennoRio.ds
 					}
 				}
 				
-				public override UntypedConstr nextFieldConstr ()
+				public virtual UntypedConstr nextFieldConstr ()
 				{
 					disposePrevious ();
 					switch (unlock_this.next++)
@@ -320,11 +308,11 @@ namespace ZennoRio.ds
 					
 					case 0:
 						unlock_this.nameConstrOrNull = SimpleConstr.create ();
-						return unlock_this.nameConstrOrNull;
+						return new UntypedConstr(unlock_this.nameConstrOrNull);
 						
 					case 1:
 						unlock_this.valueConstrOrNull = SimpleConstr.create ();
-						return unlock_this.valueConstrOrNull;
+						return new UntypedConstr(unlock_this.valueConstrOrNull);
 						
 					case 2:
 						unlock_this.typeConstrOrNull = RepParamType.constructor ();
@@ -335,7 +323,7 @@ namespace ZennoRio.ds
 					}
 				}
 				
-				public override void skipNextOptField () 
+				public virtual void skipNextOptField () 
 				{
 					disposePrevious ();
 					switch (unlock_this.next++)
@@ -346,12 +334,12 @@ namespace ZennoRio.ds
 					}
 				}
 				
-				public override void skipNextDefField () 
+				public virtual void skipNextDefField () 
 				{
 					throw SchemaException.err ();
 				}
 				
-				public override void done ()
+				public virtual void done ()
 				{
 					SchemaException.ensure (!unlock_this.isDone);
 					SchemaException.ensure (unlock_this.next == 3);
@@ -372,7 +360,7 @@ namespace ZennoRio.ds
 			
 			public virtual UntypedConstr asUntyped ()
 			{
-				return new StructConstrWrapper1 (this);
+				return new UntypedConstr(new StructConstrWrapper1 (this));
 			}
 
 			public virtual RepParam dispose ()
