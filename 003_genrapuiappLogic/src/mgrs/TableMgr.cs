@@ -22,7 +22,6 @@ namespace genrap.ui.appLogic.mgrs
 	using ocean.common;
 	using ocean.models;
 
-	using collections = genrap.collections;
 	using helpers = genrap.lang.helpers;
 
 

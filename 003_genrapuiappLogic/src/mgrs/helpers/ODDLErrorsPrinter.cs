@@ -1,7 +1,6 @@
 using System;
 using C = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b;
 using R= java.lang.RuntimeException;
-using ArrStr = ocean.lang.ArrayStable<ocean.lang.String>;
 using Arr = com.ms.vjsharp.lang.ArrayStable;
 
 namespace genrap.ui.appLogic.mgrs.helpers

@@ -9,7 +9,6 @@ using genrap.reportschema.document;
 using genrap.logic.factory;
 using genrap.ui.appLogic.mgrs.prompting.dialogs;
 using ocean.common;
-using ocean.lang;
 
 namespace genrap.ui.appLogic.mgrs.helpers {
     /// <summary>
@@ -25,7 +24,7 @@ namespace genrap.ui.appLogic.mgrs.helpers {
         RSQuery          rsQuery  = LogicFactory.createQueryExtractor().extractQuery(rs, ERSchemaWithPKInfo.create(er, epk), null,
                                                                                      oddl.getMapping());
         RSQuery          paramsQuery = createParamsQuery(rs, oddl);
-        ODDLFactory      oddlFac    = ODLFactory.create();
+        ODLIntf          oddlFac    = ODLFactory.create();
         // The report query and the prompt queries are narrowed separately, so that something only
         // a prompt uses still survives in the result.
         ERSchema         er1        = oddlFac.extractSupport(rsQuery,    oddl);
