@@ -8,6 +8,7 @@ using org.htmlparser.nodes;
 using org.htmlparser.util;
 
 using Node = genrap.convertschema.Node;
+using Attribute = org.htmlparser.Attribute;
 
 namespace genrap.ui.host.dotnet.parser.html {
 
