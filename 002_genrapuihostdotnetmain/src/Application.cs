@@ -43,7 +43,6 @@ using ocean.common;
 using ocean.delegates;
 using ocean.models;
 using genrap.odl.intf;
-using genrap.odl.ora;
 using genrap.odl_sql.sql.connection;
 using genrap.odl_xml.lotus.intf;
 using genrap.odl_xml.xml;
