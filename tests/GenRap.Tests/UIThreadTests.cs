@@ -4,24 +4,20 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// The designer, the designer exec and the API all start by posting their work through UIThread.
+	// The designer, the designer exec and the API all start by posting their work through UIThread. The
+	// thread that first touches UIThread owns it, so the checks stay in one test (one thread).
 	public class UIThreadTests
 	{
 		private delegate object Get();
 
 		[Fact]
-		public void syncPostDlgReturnsTheResultAndKeepsANullResultNull()
-		{
-			Assert.Equal("done", UIThread.syncPostDlg(new Get(() => "done"), new object[0]));
-			Assert.Null(UIThread.syncPostDlg(new Get(() => null), new object[0]));
-		}
-
-		[Fact]
-		public void postDlgRunsTheDelegateWithItsArguments()
+		public void postedWorkRunsWithItsArgumentsAndResults()
 		{
 			string seen = null;
 			UIThread.postDlg(new Action<string, int>((s, n) => seen = s + n), "page", 2);
 			Assert.Equal("page2", seen);
+			Assert.Equal("done", UIThread.syncPostDlg(new Get(() => "done"), new object[0]));
+			Assert.Null(UIThread.syncPostDlg(new Get(() => null), new object[0]));
 		}
 	}
 }
