@@ -5,8 +5,8 @@ namespace java.lang
 {
 	public sealed class System
 	{
-		public static readonly java.io.PrintStream @out = new java.io.PrintStream(global::System.Console.OpenStandardOutput());
-		public static readonly java.io.PrintStream err = new java.io.PrintStream(global::System.Console.OpenStandardError());
+		public static readonly java.io.PrintStream @out = new java.io.PrintStream(new java.io.ConsoleStream(false));
+		public static readonly java.io.PrintStream err = new java.io.PrintStream(new java.io.ConsoleStream(true));
 
 		private static readonly global::System.DateTime epoch = new global::System.DateTime(1970, 1, 1, 0, 0, 0, global::System.DateTimeKind.Utc);
 		private static readonly object propsLock = new object();
