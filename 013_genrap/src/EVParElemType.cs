@@ -23,7 +23,7 @@ public class EVParElemType : ImmObject
     /// <summary>
     /// Shared single instance returned by createOther; it is not assigned in the code shown here.
     /// </summary>
-    private static readonly EVParElemType CONST_OTHER;
+    private static readonly EVParElemType CONST_OTHER = new EVParElemType(0);
     /// <summary>
     /// 0 means other and 1 means text; no other value is produced by the factories.
     /// </summary>

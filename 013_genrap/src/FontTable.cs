@@ -18,7 +18,7 @@ public class FontTable : ImmObject
     /// <summary>
     /// Shared empty table returned by create; it is not assigned in the code shown here.
     /// </summary>
-    public static readonly FontTable EMPTY;
+    public static readonly FontTable EMPTY = new FontTable();
 
     private const int TYPE_HASH = 453359775;
     /// <summary>

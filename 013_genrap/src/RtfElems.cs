@@ -11,7 +11,7 @@ using schema.runtime.err;
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class RtfElems : ImmObject
 {
-	public static readonly RtfElems EMPTY;
+	public static readonly RtfElems EMPTY = new RtfElems();
 
 	private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -11,7 +11,7 @@ using schema.runtime.err;
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class SelectionArea : ImmObject
 {
-	public static readonly SelectionArea EMPTY;
+	public static readonly SelectionArea EMPTY = new SelectionArea();
 
 	private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -24,7 +24,7 @@ namespace genrap
 					/// <summary>
 					/// Never assigned in this class, so it keeps its default value of null.
 					/// </summary>
-					public static readonly TableRowsColsCutActionArray EMPTY;
+					public static readonly TableRowsColsCutActionArray EMPTY = new TableRowsColsCutActionArray();
 					
 					private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 					private TableRowsColsCutActionArray(schema.runtime.@internal.datatypes.ObjectArray arr) : base()

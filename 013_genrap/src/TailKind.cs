@@ -22,17 +22,17 @@ namespace genrap
 					public const string /* gen#string-literal */TYPE_NAME = "TailKind";
 					// Variants
 					/// <summary>Stack </summary>
-					private static readonly TailKind CONST_STACK;
+					private static readonly TailKind CONST_STACK = new TailKind(0);
 					/// <summary>DomainAll </summary>
-					private static readonly TailKind CONST_DOMAINALL;
+					private static readonly TailKind CONST_DOMAINALL = new TailKind(1);
 					/// <summary>param </summary>
-					private static readonly TailKind CONST_PARAM;
+					private static readonly TailKind CONST_PARAM = new TailKind(2);
 					/// <summary>iterGroup </summary>
-					private static readonly TailKind CONST_ITERGROUP;
+					private static readonly TailKind CONST_ITERGROUP = new TailKind(3);
 					/// <summary>function </summary>
-					private static readonly TailKind CONST_FUNCTION;
+					private static readonly TailKind CONST_FUNCTION = new TailKind(4);
 					/// <summary>tak nie powinno byc, istnieje gdyby do bazy wszedl nowy wariant </summary>
-					private static readonly TailKind CONST_UNKNOWNVARIANT;
+					private static readonly TailKind CONST_UNKNOWNVARIANT = new TailKind(5);
 					// Private pola
 					private readonly int variant;
 					private const int TYPE_HASH = -631136220;

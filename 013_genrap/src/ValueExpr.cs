@@ -33,8 +33,8 @@ namespace genrap
 					/// These two are shared instances. createError and createUnknownVariant always
 					/// return the same object, so callers must not expect distinct instances.
 					/// </summary>
-					private static readonly ValueExpr CONST_ERROR;
-					private static readonly ValueExpr CONST_UNKNOWNVARIANT;
+					private static readonly ValueExpr CONST_ERROR = new ValueExpr(15);
+					private static readonly ValueExpr CONST_UNKNOWNVARIANT = new ValueExpr(23);
 					/// <summary>
 					/// The variant tag ranges from 0 to 23. It selects both the meaning of the
 					/// payload and its runtime type. Tags 15 (error) and 23 (unknownVariant) have

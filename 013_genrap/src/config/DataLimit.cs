@@ -19,7 +19,7 @@ namespace genrap.config {
 		/// <summary>
 		/// Shared fetch-all instance returned by createFetchAll.
 		/// </summary>
-		private static readonly DataLimit CONST_FETCHALL;
+		private static readonly DataLimit CONST_FETCHALL = new DataLimit(0);
 		private readonly int variant;
 		private readonly object value;
 	

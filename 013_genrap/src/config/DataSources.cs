@@ -16,7 +16,7 @@ namespace genrap.config {
 		/// <summary>
 		/// Shared empty map returned by create.
 		/// </summary>
-		public static readonly DataSources EMPTY;
+		public static readonly DataSources EMPTY = new DataSources();
 		private const int TYPE_HASH = -1835214706;
 		private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
 		private int hash = 0;

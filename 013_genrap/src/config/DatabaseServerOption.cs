@@ -27,7 +27,7 @@ namespace genrap.config {
 		/// <summary>
 		/// Shared instance returned by createNone, so every none value is the same object.
 		/// </summary>
-		private static readonly DatabaseServerOption CONST_NONE;
+		private static readonly DatabaseServerOption CONST_NONE = new DatabaseServerOption(0);
 		private readonly int variant;
 		private readonly object value;
 	

@@ -17,7 +17,7 @@ namespace genrap.config
         /// EMPTY is never assigned here, so it stays null. Use the public constructor for an empty
         /// history.
         /// </summary>
-        public static readonly FSPathHistory EMPTY;
+        public static readonly FSPathHistory EMPTY = new FSPathHistory();
         private readonly ObjectArray arr;
         
         private FSPathHistory(ObjectArray arr)

@@ -17,7 +17,7 @@ namespace genrap.config
         /// EMPTY is never assigned here, so it holds null. Use new FileHistoryArray() for an empty
         /// list.
         /// </summary>
-        public static readonly FileHistoryArray EMPTY;
+        public static readonly FileHistoryArray EMPTY = new FileHistoryArray();
         private readonly ObjectArray arr;
         
         private FileHistoryArray(ObjectArray arr)

@@ -15,7 +15,7 @@ using schema.runtime.@internal.datatypes;
       /// </summary>
       public class GrsHistory : ImmObject
       {
-      public static readonly GrsHistory EMPTY;
+      public static readonly GrsHistory EMPTY = new GrsHistory();
       
       private readonly ObjectArray arr;
       

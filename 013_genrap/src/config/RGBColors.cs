@@ -20,7 +20,7 @@ namespace genrap.config
 	public class RGBColors : ImmObject
 	{
 
-		public static readonly RGBColors EMPTY;
+		public static readonly RGBColors EMPTY = new RGBColors();
 		private readonly ObjectArray arr;
 		private RGBColors(ObjectArray arr) {
 			this.arr = arr;

@@ -21,7 +21,7 @@ namespace genrap.config
 	public class ServerHistory : ImmObject
 	{
 
-		public static readonly ServerHistory EMPTY;
+		public static readonly ServerHistory EMPTY = new ServerHistory();
 		private readonly ObjectArray arr;
 		private ServerHistory(ObjectArray arr) {
 			this.arr = arr;

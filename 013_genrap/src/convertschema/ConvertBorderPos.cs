@@ -4,10 +4,10 @@ namespace genrap.convertschema
   public class ConvertBorderPos : schema.runtime.datatypes.ImmObject
   {
     private const int TYPE_HASH = -2006104523;
-    private static readonly ConvertBorderPos CONST_TOP;
-    private static readonly ConvertBorderPos CONST_RIGHT;
-    private static readonly ConvertBorderPos CONST_BOTTOM;
-    private static readonly ConvertBorderPos CONST_LEFT;
+    private static readonly ConvertBorderPos CONST_TOP = new ConvertBorderPos(0);
+    private static readonly ConvertBorderPos CONST_RIGHT = new ConvertBorderPos(1);
+    private static readonly ConvertBorderPos CONST_BOTTOM = new ConvertBorderPos(2);
+    private static readonly ConvertBorderPos CONST_LEFT = new ConvertBorderPos(3);
 
     /// <summary>
     /// Tag 0 to 3 selects top, right, bottom or left; any other value makes match and ToString

@@ -3,7 +3,7 @@ namespace genrap.convertschema
   [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class ConvertCellArray : schema.runtime.datatypes.ImmObject
   {
-    public static readonly ConvertCellArray EMPTY;
+    public static readonly ConvertCellArray EMPTY = new ConvertCellArray();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
     private ConvertCellArray(schema.runtime.@internal.datatypes.ObjectArray arr)

@@ -9,7 +9,7 @@ namespace genrap.convertschema
     /// The single shared instance for the data error case, since it has no payload to tell
     /// instances apart.
     /// </summary>
-    private static readonly ConvertCellResult CONST_DATAERROR;
+    private static readonly ConvertCellResult CONST_DATAERROR = new ConvertCellResult(0);
     private readonly int variant;
     private readonly object value;
 

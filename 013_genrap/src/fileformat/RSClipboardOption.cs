@@ -23,9 +23,9 @@ namespace genrap.fileformat {
         /// Shared instances for the two value-less variants; createNone and createUnknownVariant
         /// always return these, so reference equality holds between them.
         /// </summary>
-        private static readonly RSClipboardOption CONST_NONE;
+        private static readonly RSClipboardOption CONST_NONE = new RSClipboardOption(0);
         
-        private static readonly RSClipboardOption CONST_UNKNOWNVARIANT;
+        private static readonly RSClipboardOption CONST_UNKNOWNVARIANT = new RSClipboardOption(2);
 
         public static readonly Schema SCHEMA;
         /// <summary>

@@ -24,7 +24,7 @@ namespace genrap.fileformatold {
         /// Shared instance for the none variant; createNone always returns it, so all "none" values
         /// share one reference.
         /// </summary>
-        private static readonly RSClipboardOption CONST_NONE;
+        private static readonly RSClipboardOption CONST_NONE = new RSClipboardOption(0);
         
         private readonly int variant;
         

@@ -5,7 +5,7 @@ namespace genrap.fileformatold {
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class StoreNodes : schema.runtime.datatypes.ImmObject {
 
-    public static readonly StoreNodes EMPTY;
+    public static readonly StoreNodes EMPTY = new StoreNodes();
 
     public const string TYPE_NAME = "StoreNodes";
 

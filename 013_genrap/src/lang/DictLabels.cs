@@ -18,7 +18,7 @@ namespace genrap.lang
 	/// </summary>
 	public class DictLabels : ImmObject
 	{
-		public static readonly DictLabels EMPTY;
+		public static readonly DictLabels EMPTY = new DictLabels();
 
 		private DictLabels(ObjectRecord map)
 		{

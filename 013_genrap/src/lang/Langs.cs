@@ -17,7 +17,7 @@ namespace genrap.lang
     public class Langs : ImmObject
     {
         //Schema variant generated in 'DataTypesCSharpAssoc' generator
-        public static readonly Langs EMPTY;
+        public static readonly Langs EMPTY = new Langs();
         public static readonly Schema SCHEMA;
         public const String TYPE_NAME = "Langs";
         private readonly ObjectArray arr;

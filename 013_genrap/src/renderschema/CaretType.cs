@@ -10,8 +10,8 @@ namespace genrap.renderschema
 	public class CaretType : schema.runtime.datatypes.ImmObject
 	{
 		private const int TYPE_HASH = 1806012733;
-		private static readonly CaretType CONST_CARET;
-		private static readonly CaretType CONST_SEL;
+		private static readonly CaretType CONST_CARET = new CaretType(0);
+		private static readonly CaretType CONST_SEL = new CaretType(1);
 
 		private readonly int variant;
 

@@ -12,7 +12,7 @@ namespace genrap.renderschema
 /// </summary>
 public class DrawCmds : ImmObject
 { 
-	public static readonly DrawCmds EMPTY;
+	public static readonly DrawCmds EMPTY = new DrawCmds();
 	private readonly ListObjectArray arr;
 	private DrawCmds(ListObjectArray arr) : base()
 	{

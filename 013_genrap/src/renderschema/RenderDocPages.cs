@@ -8,7 +8,7 @@ namespace genrap.renderschema
         /// Never assigned in this class, so it stays null here; use the parameterless constructor
         /// for an empty list.
         /// </summary>
-        public static readonly RenderDocPages EMPTY;
+        public static readonly RenderDocPages EMPTY = new RenderDocPages();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private RenderDocPages(schema.runtime.@internal.datatypes.ObjectArray arr)
         {

@@ -11,7 +11,7 @@ namespace genrap.reportschema
     /// </summary>
     public class DataRemapperArray : ImmObject
     {
-        public static readonly DataRemapperArray EMPTY;
+        public static readonly DataRemapperArray EMPTY = new DataRemapperArray();
 
         private readonly ObjectArray arr;
 

@@ -14,7 +14,7 @@ namespace genrap.reportschema {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ExprsText : ImmObject {
-        public static readonly ExprsText EMPTY;
+        public static readonly ExprsText EMPTY = new ExprsText();
         const int TYPE_HASH = -1782735029;
 
         /// <summary>

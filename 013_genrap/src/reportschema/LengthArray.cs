@@ -18,7 +18,7 @@ namespace genrap.reportschema
 	/// </summary>
 	public class LengthArray : ImmObject
 	{
-		public static readonly LengthArray EMPTY;
+		public static readonly LengthArray EMPTY = new LengthArray();
 		private readonly ObjectArray arr;
 
 		private LengthArray(ObjectArray arr) 

@@ -19,7 +19,7 @@ namespace genrap.reportschema
 		private const long TYPE_HASH = 1253309806;		
 		private int hash = 0;
 
-		private static readonly LineType CONST_BEFOREELEM;
+		private static readonly LineType CONST_BEFOREELEM = new LineType(3);
 	
 		private readonly int variant;
 		private readonly Object value;

@@ -16,7 +16,7 @@ namespace genrap.reportschema
 	/// </summary>
 	public class LinkParams : ImmObject
 	{
-		public static readonly LinkParams EMPTY;
+		public static readonly LinkParams EMPTY = new LinkParams();
 		private const long TYPE_HASH = 2733313600;		
 		private readonly ObjectRecord map;
 		private int hash = 0;

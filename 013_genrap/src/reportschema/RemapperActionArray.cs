@@ -17,7 +17,7 @@ namespace genrap.reportschema
       /// Never assigned in this class, so it stays null; use the parameterless constructor for an
       /// empty array.
       /// </summary>
-      public static readonly RemapperActionArray EMPTY;
+      public static readonly RemapperActionArray EMPTY = new RemapperActionArray();
       /// <summary>
       /// Shared backing store; each change returns a new wrapper over a new ObjectArray, and the
       /// current instance is left as it is.

@@ -69,7 +69,7 @@ namespace genrap.reportschema {
         /// Shared empty list; adding or removing never changes it, since every mutator returns a
         /// new array.
         /// </summary>
-        public static readonly SelectedRemapperArray EMPTY;
+        public static readonly SelectedRemapperArray EMPTY = new SelectedRemapperArray();
         private readonly ObjectArray arr;
         private SelectedRemapperArray(ObjectArray arr) {
             this.arr = arr;
@@ -185,11 +185,11 @@ namespace genrap.reportschema {
         /// One shared instance per variant; createSize and createBorders hand these out, so any two
         /// TableErrors of the same kind are equal by variant, not necessarily by reference.
         /// </summary>
-        private static readonly TableError CONST_SIZE;
+        private static readonly TableError CONST_SIZE = new TableError(0);
         public static TableError createSize() {
             return CONST_SIZE;
         }
-        private static readonly TableError CONST_BORDERS;
+        private static readonly TableError CONST_BORDERS = new TableError(1);
         public static TableError createBorders() {
             return CONST_BORDERS;
         }

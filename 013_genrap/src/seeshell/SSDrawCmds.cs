@@ -10,7 +10,7 @@ namespace seeshell {
             /// <summary>
             /// Shared empty list.
             /// </summary>
-            public static readonly SSDrawCmds EMPTY;
+            public static readonly SSDrawCmds EMPTY = new SSDrawCmds();
             /// <summary>
             /// Element storage. This wrapper never changes it after construction.
             /// </summary>

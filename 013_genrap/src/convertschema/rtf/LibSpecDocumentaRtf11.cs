@@ -815,7 +815,7 @@ namespace genrap.convertschema.rtf
 	{
 		private const int TYPE_HASH = 1715106722;
 		private int hash;
-		private static readonly EVCurrentLink CONST_NONE;
+		private static readonly EVCurrentLink CONST_NONE = new EVCurrentLink(2);
 		
 		/// <summary>
 		/// 0 is start, 1 is fullLink and 2 is none. The is/as members and match all rely on this

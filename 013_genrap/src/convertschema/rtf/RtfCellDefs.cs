@@ -12,7 +12,7 @@ namespace genrap.convertschema.rtf
     /// </summary>
     public class RtfCellDefs: ImmObject
     {
-        public static readonly RtfCellDefs EMPTY;
+        public static readonly RtfCellDefs EMPTY = new RtfCellDefs();
     
         private readonly ListObjectArray arr;
     

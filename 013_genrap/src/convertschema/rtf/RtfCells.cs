@@ -13,7 +13,7 @@ namespace genrap.convertschema.rtf
     /// </summary>
     public class RtfCells: ImmObject
     {
-        public static readonly RtfCells EMPTY;
+        public static readonly RtfCells EMPTY = new RtfCells();
     
         private readonly ListObjectArray arr;
     

@@ -11,7 +11,7 @@ namespace genrap.convertschema.rtf
     /// </summary>
     public class RtfContentElems: ImmObject
     {
-        public static readonly RtfContentElems EMPTY;
+        public static readonly RtfContentElems EMPTY = new RtfContentElems();
     
         private readonly ObjectArray arr;
     

@@ -17,7 +17,7 @@ namespace genrap.fileformat.ui
 		/// </summary>
 		private int hash;
 		
-		private static readonly ActionDef CONST_UNKNOWNVARIANT;
+		private static readonly ActionDef CONST_UNKNOWNVARIANT = new ActionDef(2);
 		
 		/// <summary>
 		/// 0 is normal, 1 is dynamic and 2 is the unknown variant; every dispatch below relies on

@@ -19,7 +19,7 @@ namespace genrap.fileformat.ui
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ActionNonAvailableConditions : ImmObject
     {
-        public static readonly ActionNonAvailableConditions EMPTY;
+        public static readonly ActionNonAvailableConditions EMPTY = new ActionNonAvailableConditions();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "ActionNonAvailableConditions";
         private readonly ObjectArray arr;

@@ -13,14 +13,14 @@ namespace genrap.fileformat.ui {
 public class AdvancedAction : ImmObject {
 public static readonly Schema SCHEMA;
 public const string TYPE_NAME = "AdvancedAction";
-private static readonly AdvancedAction CONST_EXPAND;
-private static readonly AdvancedAction CONST_REPLACEWITHAVG;
-private static readonly AdvancedAction CONST_REPLACEWITHCOUNT;
-private static readonly AdvancedAction CONST_REPLACEWITHEXISTS;
-private static readonly AdvancedAction CONST_REPLACEWITHMAX;
-private static readonly AdvancedAction CONST_REPLACEWITHMIN;
-private static readonly AdvancedAction CONST_REPLACEWITHSUM;
-private static readonly AdvancedAction CONST_UNKNOWNVARIANT;
+private static readonly AdvancedAction CONST_EXPAND = new AdvancedAction(0);
+private static readonly AdvancedAction CONST_REPLACEWITHAVG = new AdvancedAction(1);
+private static readonly AdvancedAction CONST_REPLACEWITHCOUNT = new AdvancedAction(2);
+private static readonly AdvancedAction CONST_REPLACEWITHEXISTS = new AdvancedAction(3);
+private static readonly AdvancedAction CONST_REPLACEWITHMAX = new AdvancedAction(4);
+private static readonly AdvancedAction CONST_REPLACEWITHMIN = new AdvancedAction(5);
+private static readonly AdvancedAction CONST_REPLACEWITHSUM = new AdvancedAction(6);
+private static readonly AdvancedAction CONST_UNKNOWNVARIANT = new AdvancedAction(7);
 // it's private to prevent instantiation in third parties
 private readonly int variant;
 private AdvancedAction(int variant) {

@@ -13,9 +13,9 @@ namespace genrap.fileformat.ui {
 public class AdvancedFormatAction : ImmObject {
 public static readonly Schema SCHEMA;
 public const string TYPE_NAME = "AdvancedFormatAction";
-private static readonly AdvancedFormatAction CONST_LEFTTORIGHTPAR;
-private static readonly AdvancedFormatAction CONST_RIGHTTOLEFTPAR;
-private static readonly AdvancedFormatAction CONST_UNKNOWNVARIANT;
+private static readonly AdvancedFormatAction CONST_LEFTTORIGHTPAR = new AdvancedFormatAction(0);
+private static readonly AdvancedFormatAction CONST_RIGHTTOLEFTPAR = new AdvancedFormatAction(1);
+private static readonly AdvancedFormatAction CONST_UNKNOWNVARIANT = new AdvancedFormatAction(2);
 // it's private to prevent instantiation in third parties
 private readonly int variant;
 private AdvancedFormatAction(int variant) {

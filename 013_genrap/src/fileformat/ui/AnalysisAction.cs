@@ -34,42 +34,42 @@ namespace genrap.fileformat.ui {
         /// <summary>
         /// The const detectgap
         /// </summary>
-        private static readonly AnalysisAction CONST_DETECTGAP;
+        private static readonly AnalysisAction CONST_DETECTGAP = new AnalysisAction(0);
 
         /// <summary>
         /// The const duplicatedetection
         /// </summary>
-        private static readonly AnalysisAction CONST_DUPLICATEDETECTION;
+        private static readonly AnalysisAction CONST_DUPLICATEDETECTION = new AnalysisAction(1);
 
         /// <summary>
         /// The const benfordone
         /// </summary>
-        private static readonly AnalysisAction CONST_BENFORDONE;
+        private static readonly AnalysisAction CONST_BENFORDONE = new AnalysisAction(2);
 
         /// <summary>
         /// The const benfordtwo
         /// </summary>
-        private static readonly AnalysisAction CONST_BENFORDTWO;
+        private static readonly AnalysisAction CONST_BENFORDTWO = new AnalysisAction(3);
 
         /// <summary>
         /// The const benfordthree
         /// </summary>
-        private static readonly AnalysisAction CONST_BENFORDTHREE;
+        private static readonly AnalysisAction CONST_BENFORDTHREE = new AnalysisAction(4);
 
         /// <summary>
         /// The const stratification
         /// </summary>
-        private static readonly AnalysisAction CONST_STRATIFICATION;
+        private static readonly AnalysisAction CONST_STRATIFICATION = new AnalysisAction(5);
 
         /// <summary>
         /// The const stratificationdate
         /// </summary>
-        private static readonly AnalysisAction CONST_STRATIFICATIONDATE;
+        private static readonly AnalysisAction CONST_STRATIFICATIONDATE = new AnalysisAction(6);
 
         /// <summary>
         /// The const unknownvariant
         /// </summary>
-        private static readonly AnalysisAction CONST_UNKNOWNVARIANT;
+        private static readonly AnalysisAction CONST_UNKNOWNVARIANT = new AnalysisAction(7);
 
         /// <summary>
         /// The variant

@@ -34,17 +34,17 @@ namespace genrap.fileformat.ui {
         /// <summary>
         /// The const create anchor
         /// </summary>
-        private static readonly AnchorAction CONST_CREATEANCHOR;
+        private static readonly AnchorAction CONST_CREATEANCHOR = new AnchorAction(0);
 
         /// <summary>
         /// The const edit anchor
         /// </summary>
-        private static readonly AnchorAction CONST_EDITANCHOR;
+        private static readonly AnchorAction CONST_EDITANCHOR = new AnchorAction(1);
 
         /// <summary>
         /// The const unknownvariant
         /// </summary>
-        private static readonly AnchorAction CONST_UNKNOWNVARIANT;
+        private static readonly AnchorAction CONST_UNKNOWNVARIANT = new AnchorAction(2);
 
         /// <summary>
         /// The variant

@@ -19,7 +19,7 @@ namespace genrap.fileformat.ui {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class AppToolbars : ImmObject {
         
-        public static readonly AppToolbars EMPTY;
+        public static readonly AppToolbars EMPTY = new AppToolbars();
         private const int TYPE_HASH = 1432598905;
         
         public static readonly Schema SCHEMA;

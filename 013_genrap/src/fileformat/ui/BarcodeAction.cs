@@ -93,9 +93,9 @@ namespace genrap.fileformat.ui
 		/// One shared instance per variant, returned by the factory methods.
 		/// </summary>
 		private static readonly BarcodeAction CONST_CREATE;
-		private static readonly BarcodeAction CONST_EDIT;
-		private static readonly BarcodeAction CONST_BARCODEINTOEXPRESSION;
-		private static readonly BarcodeAction CONST_UNKNOWNVARIANT;
+		private static readonly BarcodeAction CONST_EDIT = new BarcodeAction(1);
+		private static readonly BarcodeAction CONST_BARCODEINTOEXPRESSION = new BarcodeAction(2);
+		private static readonly BarcodeAction CONST_UNKNOWNVARIANT = new BarcodeAction(3);
 
 		public static BarcodeAction createCreate()
 		{

@@ -167,16 +167,16 @@ namespace genrap.fileformat.ui
 		/// One shared instance per variant, returned by the matching factory method.
 		/// </summary>
 		private static readonly BordersAction CONST_SHOWBORDERSDIALOG;
-		private static readonly BordersAction CONST_ALLBORDERS;
-		private static readonly BordersAction CONST_OUTERBORDERS;
-		private static readonly BordersAction CONST_INNERBORDERS;
-		private static readonly BordersAction CONST_NONEBORDERS;
-		private static readonly BordersAction CONST_TOPBORDERS;
-		private static readonly BordersAction CONST_HORIZBORDERS;
-		private static readonly BordersAction CONST_BOTTOMBORDERS;
-		private static readonly BordersAction CONST_LEFTBORDERS;
-		private static readonly BordersAction CONST_VERTBORDERS;
-		private static readonly BordersAction CONST_RIGHTBORDERS;
+		private static readonly BordersAction CONST_ALLBORDERS = new BordersAction(1);
+		private static readonly BordersAction CONST_OUTERBORDERS = new BordersAction(2);
+		private static readonly BordersAction CONST_INNERBORDERS = new BordersAction(3);
+		private static readonly BordersAction CONST_NONEBORDERS = new BordersAction(4);
+		private static readonly BordersAction CONST_TOPBORDERS = new BordersAction(5);
+		private static readonly BordersAction CONST_HORIZBORDERS = new BordersAction(6);
+		private static readonly BordersAction CONST_BOTTOMBORDERS = new BordersAction(7);
+		private static readonly BordersAction CONST_LEFTBORDERS = new BordersAction(8);
+		private static readonly BordersAction CONST_VERTBORDERS = new BordersAction(9);
+		private static readonly BordersAction CONST_RIGHTBORDERS = new BordersAction(10);
 		private static readonly BordersAction CONST_UNKNOWNVARIANT;
 
 		public static BordersAction createShowBordersDialog()

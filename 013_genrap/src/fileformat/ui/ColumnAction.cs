@@ -25,7 +25,7 @@ namespace genrap.fileformat.ui
   
           private static readonly ColumnAction CONST_CHANGEWIDTH;
   
-          private static readonly ColumnAction CONST_UNKNOWNVARIANT;
+          private static readonly ColumnAction CONST_UNKNOWNVARIANT = new ColumnAction(1);
   
           private readonly int variant;
           // Only the static constants below should call this; each variant exists as one shared

@@ -27,23 +27,23 @@ namespace genrap.fileformat.ui
   
           private static readonly CondSelAction CONST_ADD;
   
-          private static readonly CondSelAction CONST_DELETE;
+          private static readonly CondSelAction CONST_DELETE = new CondSelAction(1);
   
-          private static readonly CondSelAction CONST_MOVEDOWN;
+          private static readonly CondSelAction CONST_MOVEDOWN = new CondSelAction(2);
   
-          private static readonly CondSelAction CONST_MOVEUP;
+          private static readonly CondSelAction CONST_MOVEUP = new CondSelAction(3);
   
-          private static readonly CondSelAction CONST_SHOWDIALOG;
+          private static readonly CondSelAction CONST_SHOWDIALOG = new CondSelAction(4);
   
-          private static readonly CondSelAction CONST_COPY;
+          private static readonly CondSelAction CONST_COPY = new CondSelAction(5);
   
-          private static readonly CondSelAction CONST_PASTE;
+          private static readonly CondSelAction CONST_PASTE = new CondSelAction(6);
 
-          private static readonly CondSelAction CONST_SHOWCONDITION;
+          private static readonly CondSelAction CONST_SHOWCONDITION = new CondSelAction(7);
   
-          private static readonly CondSelAction CONST_GOTOCONDSEL;
+          private static readonly CondSelAction CONST_GOTOCONDSEL = new CondSelAction(8);
   
-          private static readonly CondSelAction CONST_UNKNOWNVARIANT;
+          private static readonly CondSelAction CONST_UNKNOWNVARIANT = new CondSelAction(9);
   
           private readonly int variant;
           // Only the static constants below should call this; each create method returns the one

@@ -15,8 +15,8 @@ namespace genrap.fileformat.ui {
         public const String TYPE_NAME = "FormatAction";
         private const int TYPE_HASH = 1556980013;
         
-        private static readonly FormatAction CONST_SHOWPARDIALOG;
-        private static readonly FormatAction CONST_UNKNOWNVARIANT;
+        private static readonly FormatAction CONST_SHOWPARDIALOG = new FormatAction(0);
+        private static readonly FormatAction CONST_UNKNOWNVARIANT = new FormatAction(1);
         /// <summary>
         /// 0 means showParDialog and 1 means unknownVariant. eq, GetHashCode and the builder all
         /// rely on this numbering.

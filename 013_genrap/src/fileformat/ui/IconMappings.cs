@@ -16,7 +16,7 @@ namespace genrap.fileformat.ui
 	public class IconMappings : ImmObject
 	{
 		
-		public static readonly IconMappings EMPTY;
+		public static readonly IconMappings EMPTY = new IconMappings();
 		
 		public static readonly Schema SCHEMA;
 		

@@ -193,7 +193,7 @@ namespace genrap.fileformat.ui
 		/// </summary>
 		private const int TYPE_HASH = -982709423;
 		private static readonly ImageAction CONST_SHOWIMAGESIZEDIALOG;
-		private static readonly ImageAction CONST_UNKNOWNVARIANT;
+		private static readonly ImageAction CONST_UNKNOWNVARIANT = new ImageAction(1);
 		private readonly int variant;
 
 		private ImageAction(int variant)

@@ -236,13 +236,13 @@ namespace genrap.fileformat.ui
 		/// </summary>
 		private const int TYPE_HASH = -1047728321;
 		private static readonly IterManipAction CONST_AVOIDBREAKINGGRIDROWS;
-		private static readonly IterManipAction CONST_INSERTROWNUMBER;
-		private static readonly IterManipAction CONST_SHOWFILTERDIALOG;
-		private static readonly IterManipAction CONST_SHOWHEADERFOOTERDIALOG;
-		private static readonly IterManipAction CONST_SHOWSORTDIALOG;
-		private static readonly IterManipAction CONST_SHOWFILTERFOREXPRESSIONDIALOG;
-		private static readonly IterManipAction CONST_SHOWDETAILSROW;
-		private static readonly IterManipAction CONST_UNKNOWNVARIANT;
+		private static readonly IterManipAction CONST_INSERTROWNUMBER = new IterManipAction(1);
+		private static readonly IterManipAction CONST_SHOWFILTERDIALOG = new IterManipAction(2);
+		private static readonly IterManipAction CONST_SHOWHEADERFOOTERDIALOG = new IterManipAction(3);
+		private static readonly IterManipAction CONST_SHOWSORTDIALOG = new IterManipAction(4);
+		private static readonly IterManipAction CONST_SHOWFILTERFOREXPRESSIONDIALOG = new IterManipAction(5);
+		private static readonly IterManipAction CONST_SHOWDETAILSROW = new IterManipAction(6);
+		private static readonly IterManipAction CONST_UNKNOWNVARIANT = new IterManipAction(7);
 		private readonly int variant;
 
 		private IterManipAction(int variant)

@@ -4,7 +4,7 @@ namespace genrap.fileformat.ui
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class MainMenuView: schema.runtime.datatypes.ImmObject
 {
-    public static readonly MainMenuView EMPTY;
+    public static readonly MainMenuView EMPTY = new MainMenuView();
     public static readonly schema.runtime.types.Schema SCHEMA;
     public const string TYPE_NAME = "MainMenuView";
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

@@ -7,8 +7,8 @@ public class MarginAction: schema.runtime.datatypes.ImmObject
     public static readonly schema.runtime.types.Schema SCHEMA;
     public const string TYPE_NAME = "MarginAction";
     private const int TYPE_HASH = -164574812;
-    private static readonly MarginAction CONST_CHANGECELLMARGINS;
-    private static readonly MarginAction CONST_UNKNOWNVARIANT;
+    private static readonly MarginAction CONST_CHANGECELLMARGINS = new MarginAction(0);
+    private static readonly MarginAction CONST_UNKNOWNVARIANT = new MarginAction(1);
     private readonly int variant;
 
     private MarginAction(int variant)

@@ -11,8 +11,8 @@ public class MenuItem: schema.runtime.datatypes.ImmObject
     /// Cached hash; 0 means not computed yet, so GetHashCode never returns 0.
     /// </summary>
     private int hash;
-    private static readonly MenuItem CONST_SEPARATOR;
-    private static readonly MenuItem CONST_UNKNOWNVARIANT;
+    private static readonly MenuItem CONST_SEPARATOR = new MenuItem(3);
+    private static readonly MenuItem CONST_UNKNOWNVARIANT = new MenuItem(4);
     private readonly int variant;
     private readonly System.Object value;
 

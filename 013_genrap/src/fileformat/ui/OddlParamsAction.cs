@@ -15,13 +15,13 @@ namespace genrap.fileformat.ui
         public static readonly Schema SCHEMA;
         public const System.String TYPE_NAME = "OddlParamsAction";
         private const int TYPE_HASH = -883854023;
-        private static readonly OddlParamsAction CONST_PROMPTALL;
-        private static readonly OddlParamsAction CONST_REFRESHDATA;
-        private static readonly OddlParamsAction CONST_FIRSTPARAM;
-        private static readonly OddlParamsAction CONST_PREVPARAM;
-        private static readonly OddlParamsAction CONST_NEXTPARAM;
-        private static readonly OddlParamsAction CONST_LASTPARAM;
-        private static readonly OddlParamsAction CONST_UNKNOWNVARIANT;
+        private static readonly OddlParamsAction CONST_PROMPTALL = new OddlParamsAction(0);
+        private static readonly OddlParamsAction CONST_REFRESHDATA = new OddlParamsAction(1);
+        private static readonly OddlParamsAction CONST_FIRSTPARAM = new OddlParamsAction(2);
+        private static readonly OddlParamsAction CONST_PREVPARAM = new OddlParamsAction(3);
+        private static readonly OddlParamsAction CONST_NEXTPARAM = new OddlParamsAction(4);
+        private static readonly OddlParamsAction CONST_LASTPARAM = new OddlParamsAction(5);
+        private static readonly OddlParamsAction CONST_UNKNOWNVARIANT = new OddlParamsAction(6);
         private readonly int variant;
         private OddlParamsAction(int variant)
         {

@@ -15,8 +15,8 @@ namespace genrap.fileformat.ui
         public static readonly Schema SCHEMA;
         public const System.String TYPE_NAME = "PrivilegesAction";
         private const int TYPE_HASH = 1247386840;
-        private static readonly PrivilegesAction CONST_SHOWPRIVILEGESDIALOG;
-        private static readonly PrivilegesAction CONST_UNKNOWNVARIANT;
+        private static readonly PrivilegesAction CONST_SHOWPRIVILEGESDIALOG = new PrivilegesAction(0);
+        private static readonly PrivilegesAction CONST_UNKNOWNVARIANT = new PrivilegesAction(1);
         private readonly int variant;
         private PrivilegesAction(int variant)
         {

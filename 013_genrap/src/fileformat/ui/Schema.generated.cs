@@ -405,7 +405,7 @@ public class GenRapShortcutMapping : ImmObject
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class GenRapShortCutMappings : ImmObject
 {
-	public static readonly GenRapShortCutMappings EMPTY;
+	public static readonly GenRapShortCutMappings EMPTY = new GenRapShortCutMappings();
 	public static readonly Schema SCHEMA;
 	public const String TYPE_NAME = "GenRapShortCutMappings";
 	private readonly ListObjectArray arr;

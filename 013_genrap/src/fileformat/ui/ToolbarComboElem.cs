@@ -6,7 +6,7 @@ namespace genrap.fileformat.ui
 	/// </summary>
 	public class ToolbarComboElem : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly ToolbarComboElem EMPTY;
+		public static readonly ToolbarComboElem EMPTY = new ToolbarComboElem();
 		public static readonly schema.runtime.types.Schema SCHEMA;
 		public const System.String TYPE_NAME = "ToolbarComboElem";
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

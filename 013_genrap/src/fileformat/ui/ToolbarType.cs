@@ -25,41 +25,41 @@ namespace genrap.fileformat.ui {
 
         private const int TYPE_HASH = -811269835;
 
-        private static readonly ToolbarType CONST_REPOSITORY;
+        private static readonly ToolbarType CONST_REPOSITORY = new ToolbarType(0);
 
-        private static readonly ToolbarType CONST_STANDARD;
+        private static readonly ToolbarType CONST_STANDARD = new ToolbarType(1);
 
-        private static readonly ToolbarType CONST_VIEW;
+        private static readonly ToolbarType CONST_VIEW = new ToolbarType(2);
 
-        private static readonly ToolbarType CONST_NAVIGATION;
+        private static readonly ToolbarType CONST_NAVIGATION = new ToolbarType(3);
 
-        private static readonly ToolbarType CONST_ODDL;
+        private static readonly ToolbarType CONST_ODDL = new ToolbarType(4);
 
-        private static readonly ToolbarType CONST_EXPRESSION;
+        private static readonly ToolbarType CONST_EXPRESSION = new ToolbarType(5);
 
-        private static readonly ToolbarType CONST_CHARTS;
+        private static readonly ToolbarType CONST_CHARTS = new ToolbarType(6);
 
-        private static readonly ToolbarType CONST_FORMATTING;
+        private static readonly ToolbarType CONST_FORMATTING = new ToolbarType(7);
 
-        private static readonly ToolbarType CONST_ADVFORMATTING;
+        private static readonly ToolbarType CONST_ADVFORMATTING = new ToolbarType(8);
 
-        private static readonly ToolbarType CONST_LISTING;
+        private static readonly ToolbarType CONST_LISTING = new ToolbarType(9);
 
-        private static readonly ToolbarType CONST_ADVLISTINGOPER;
+        private static readonly ToolbarType CONST_ADVLISTINGOPER = new ToolbarType(10);
 
-        private static readonly ToolbarType CONST_TABLEANDBORDER;
+        private static readonly ToolbarType CONST_TABLEANDBORDER = new ToolbarType(11);
 
-        private static readonly ToolbarType CONST_REPOSITORYTOOLBOX;
+        private static readonly ToolbarType CONST_REPOSITORYTOOLBOX = new ToolbarType(12);
 
-        private static readonly ToolbarType CONST_UFSMAIN;
+        private static readonly ToolbarType CONST_UFSMAIN = new ToolbarType(13);
 
-        private static readonly ToolbarType CONST_UFSFILTER;
+        private static readonly ToolbarType CONST_UFSFILTER = new ToolbarType(14);
 
-        private static readonly ToolbarType CONST_CONDSEL;
+        private static readonly ToolbarType CONST_CONDSEL = new ToolbarType(15);
 
-        private static readonly ToolbarType CONST_LINKS;
+        private static readonly ToolbarType CONST_LINKS = new ToolbarType(16);
 
-        private static readonly ToolbarType CONST_UNKNOWNVARIANT;
+        private static readonly ToolbarType CONST_UNKNOWNVARIANT = new ToolbarType(17);
 
 
         /// <summary>

@@ -467,7 +467,7 @@ namespace genrap.geom.geom_doc {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class Heights : schema.runtime.datatypes.ImmObject {
-        public static readonly Heights EMPTY;
+        public static readonly Heights EMPTY = new Heights();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
         private Heights(schema.runtime.@internal.datatypes.ObjectArray arr) : base() {
@@ -749,7 +749,7 @@ namespace genrap.geom.geom_doc {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ImageRgns : schema.runtime.datatypes.ImmObject {
-        public static readonly ImageRgns EMPTY;
+        public static readonly ImageRgns EMPTY = new ImageRgns();
         private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
 
         private ImageRgns(schema.runtime.@internal.datatypes.ListObjectArray arr) : base() {

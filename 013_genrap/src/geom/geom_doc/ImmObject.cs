@@ -358,7 +358,7 @@ namespace genrap.geom.geom_doc
         /// <summary>
         /// Shared empty list declared for callers that need one.
         /// </summary>
-        public static readonly TextLines EMPTY;
+        public static readonly TextLines EMPTY = new TextLines();
     }
 
     /// <summary> <code>

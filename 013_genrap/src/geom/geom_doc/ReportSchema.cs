@@ -235,7 +235,7 @@ public class RenderLine : schema.runtime.datatypes.ImmObject {
   }
 }
 public class RenderLines : schema.runtime.datatypes.ImmObject {
-  public static readonly RenderLines EMPTY;
+  public static readonly RenderLines EMPTY = new RenderLines();
   public virtual bool eq(RenderLines obj) {
     // Equality and hashing both come entirely from the backing array, so two lists with the same
     // elements in the same order are equal.

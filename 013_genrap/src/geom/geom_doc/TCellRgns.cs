@@ -11,7 +11,7 @@ namespace genrap.geom.geom_doc
 		/// <summary>
 		/// Shared instance of the empty list; no value is assigned to it in this class.
 		/// </summary>
-		public static readonly TCellRgns EMPTY;
+		public static readonly TCellRgns EMPTY = new TCellRgns();
 
 		private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
 

@@ -17,7 +17,7 @@ using genrap.reportschema.selAndPtrs;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class RSCaretArray : ImmObject
 {
-    public static readonly RSCaretArray EMPTY;
+    public static readonly RSCaretArray EMPTY = new RSCaretArray();
     private readonly ObjectArray arr;
 
     private RSCaretArray(ObjectArray arr)

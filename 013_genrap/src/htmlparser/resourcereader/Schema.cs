@@ -20,7 +20,7 @@ namespace genrap.htmlparser.resourcereader
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class DownloadedResources : ImmObject
 {
-    public static readonly DownloadedResources EMPTY;
+    public static readonly DownloadedResources EMPTY = new DownloadedResources();
     private const int TYPE_HASH = -1391104354;
     private readonly ObjectRecord map;
     private int hash;
@@ -293,7 +293,7 @@ public class Resource : ImmObject
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class Resources : ImmObject
 {
-    public static readonly Resources EMPTY;
+    public static readonly Resources EMPTY = new Resources();
     private const int TYPE_HASH = 20897285;
     private readonly ObjectRecord map;
     private int hash;
@@ -461,7 +461,7 @@ namespace genrap.lang
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ArgsArray : ImmObject
 {
-    public static readonly ArgsArray EMPTY;
+    public static readonly ArgsArray EMPTY = new ArgsArray();
     public const string TYPE_NAME = "ArgsArray";
     public static readonly Schema SCHEMA;
     private readonly ObjectArray arr;
@@ -759,7 +759,7 @@ public class ArgsArray : ImmObject
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class Dictionary : ImmObject
 {
-    public static readonly Dictionary EMPTY;
+    public static readonly Dictionary EMPTY = new Dictionary();
     private const int TYPE_HASH = -1854452554;
     public static readonly Schema SCHEMA;
     public const string TYPE_NAME = "Dictionary";

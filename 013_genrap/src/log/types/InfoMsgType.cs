@@ -15,10 +15,10 @@ namespace genrap.log.types
     public class InfoMsgType : ImmObject
     {
         private const int TYPE_HASH = 1039981997;
-        private static readonly InfoMsgType CONST_QUERY;
-        private static readonly InfoMsgType CONST_APPINFO;
-        private static readonly InfoMsgType CONST_EXPRERROR;
-        private static readonly InfoMsgType CONST_MNEMONICCOLLISION;
+        private static readonly InfoMsgType CONST_QUERY = new InfoMsgType(0);
+        private static readonly InfoMsgType CONST_APPINFO = new InfoMsgType(1);
+        private static readonly InfoMsgType CONST_EXPRERROR = new InfoMsgType(2);
+        private static readonly InfoMsgType CONST_MNEMONICCOLLISION = new InfoMsgType(3);
         private readonly int variant;
         private  InfoMsgType(int variant)
         {

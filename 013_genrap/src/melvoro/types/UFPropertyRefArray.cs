@@ -10,7 +10,7 @@ namespace genrap.melvoro.types {
         /// <summary>
         /// Never assigned in the code shown, so it keeps the default value null.
         /// </summary>
-        public static readonly UFPropertyRefArray EMPTY;
+        public static readonly UFPropertyRefArray EMPTY = new UFPropertyRefArray();
         
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         

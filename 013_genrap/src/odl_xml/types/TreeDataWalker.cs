@@ -1078,7 +1078,7 @@ namespace genrap.odl_xml.types
 	public class TreePositions : schema.runtime.datatypes.ImmObject
 	{
 		
-		public static readonly TreePositions EMPTY;
+		public static readonly TreePositions EMPTY = new TreePositions();
 		
 		/// <summary>
 		/// This is the ordered backing store. Every mutator returns a new TreePositions wrapping

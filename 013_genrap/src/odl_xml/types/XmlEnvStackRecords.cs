@@ -18,7 +18,7 @@ namespace genrap.odl_xml.types
 		/// EMPTY is never assigned in this class, so it stays null; use the parameterless
 		/// constructor for an empty list.
 		/// </summary>
-		public static readonly XmlEnvStackRecords EMPTY;
+		public static readonly XmlEnvStackRecords EMPTY = new XmlEnvStackRecords();
 		/// <summary>
 		/// Every operation returns a new instance wrapping a new array; this one is never modified.
 		/// </summary>

@@ -19,7 +19,7 @@ namespace genrap.odl_xml.types
         /// <summary>
         /// EMPTY is never assigned in this class, so it stays null unless set elsewhere.
         /// </summary>
-        public static readonly XmlGroups EMPTY;
+        public static readonly XmlGroups EMPTY = new XmlGroups();
 
         /// 
         /// Type designator ("magic number")

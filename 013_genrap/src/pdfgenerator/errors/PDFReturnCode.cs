@@ -23,7 +23,7 @@ public class PDFReturnCode : ImmObject
     /// Shared ok instance, so createOk never allocates; callers must compare with isOk or eq, not
     /// by reference alone.
     /// </summary>
-    private static readonly PDFReturnCode CONST_OK;
+    private static readonly PDFReturnCode CONST_OK = new PDFReturnCode(0);
 
     private readonly int variant;
     private readonly Object value;

@@ -30,7 +30,7 @@ namespace genrap.psgenerator.errors
 		/// <summary>
 		/// Shared instance for the valueless "ok" variant, so createOk never allocates.
 		/// </summary>
-		private static readonly PSFontsCheckRes CONST_OK;
+		private static readonly PSFontsCheckRes CONST_OK = new PSFontsCheckRes(0);
 		#endregion
 		/// <summary>
 		/// 0 = ok, 1 = wrong. Every accessor and the hash key off this number.

@@ -27,9 +27,9 @@ namespace genrap.registration.types
 
 		private int hash;
 
-		private static readonly RegistrationKeyOption CONST_ERROR;
+		private static readonly RegistrationKeyOption CONST_ERROR = new RegistrationKeyOption(1);
 
-		private static readonly RegistrationKeyOption CONST_WRONGKEY;
+		private static readonly RegistrationKeyOption CONST_WRONGKEY = new RegistrationKeyOption(2);
 
 		private readonly int variant;
 

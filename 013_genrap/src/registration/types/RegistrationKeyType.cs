@@ -17,9 +17,9 @@ namespace genrap.registration.types
 		/// Shared instances returned by the create methods; a kind is identified by its tag, not by
 		/// reference, so eq and Equals compare tags.
 		/// </summary>
-		private static readonly RegistrationKeyType CONST_SDK;
-		private static readonly RegistrationKeyType CONST_GENRAP;
-		private static readonly RegistrationKeyType CONST_SPECIAL;
+		private static readonly RegistrationKeyType CONST_SDK = new RegistrationKeyType(0);
+		private static readonly RegistrationKeyType CONST_GENRAP = new RegistrationKeyType(1);
+		private static readonly RegistrationKeyType CONST_SPECIAL = new RegistrationKeyType(2);
 
 		private readonly int variant;
 

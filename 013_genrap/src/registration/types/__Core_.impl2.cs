@@ -40,7 +40,7 @@ namespace genrap.registration.types
 	public class RegisteredData : schema.runtime.datatypes.ImmObject
 	{
 		#region For class
-		public static readonly RegisteredData EMPTY;
+		public static readonly RegisteredData EMPTY = new RegisteredData();
 		public static readonly schema.runtime.types.Schema SCHEMA;
 		/// <summary>
 		/// Nazwa typu RegisteredData w adapterze
@@ -361,8 +361,8 @@ namespace genrap.registration.types
 		/// Shared instances for the two valueless variants, so their factory methods never
 		/// allocate.
 		/// </summary>
-		private static readonly RegistrationData CONST_UNREGISTERED;
-		private static readonly RegistrationData CONST_NONEEDTOREGISTER;
+		private static readonly RegistrationData CONST_UNREGISTERED = new RegistrationData(0);
+		private static readonly RegistrationData CONST_NONEEDTOREGISTER = new RegistrationData(2);
 		#endregion
 		/// <summary>
 		/// 0 = unregistered, 1 = registered, 2 = noNeedToRegister. Only variant 1 holds a value,

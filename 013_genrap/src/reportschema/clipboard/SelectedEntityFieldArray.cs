@@ -17,7 +17,7 @@ namespace genrap.reportschema.clipboard
         /// EMPTY is never assigned here, so it stays null; use the public constructor for an empty
         /// array.
         /// </summary>
-        public static readonly SelectedEntityFieldArray EMPTY;
+        public static readonly SelectedEntityFieldArray EMPTY = new SelectedEntityFieldArray();
 
         private SelectedEntityFieldArray(ObjectArray arr)
         {

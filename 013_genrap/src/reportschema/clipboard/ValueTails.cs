@@ -13,7 +13,7 @@ namespace genrap.reportschema.clipboard
         /// EMPTY is never assigned here and so stays null; the public constructor gives an empty
         /// map.
         /// </summary>
-        public static readonly ValueTails EMPTY;
+        public static readonly ValueTails EMPTY = new ValueTails();
         private const int TYPE_HASH = -268898478;
 
         /**

@@ -11,14 +11,14 @@ namespace genrap.reportschema.document
     {
         private const int TYPE_HASH = -1892362213;
 
-        private static readonly BorderPlace CONST_LEFT;
-        private static readonly BorderPlace CONST_RIGHT;
-        private static readonly BorderPlace CONST_TOP;
-        private static readonly BorderPlace CONST_BOTTOM;
-        private static readonly BorderPlace CONST_ANGLETOPLEFT;
-        private static readonly BorderPlace CONST_ANGLETOPRIGHT;
-        private static readonly BorderPlace CONST_ANGLEBOTTOMLEFT;
-        private static readonly BorderPlace CONST_ANGLEBOTTOMRIGHT;
+        private static readonly BorderPlace CONST_LEFT = new BorderPlace(0);
+        private static readonly BorderPlace CONST_RIGHT = new BorderPlace(1);
+        private static readonly BorderPlace CONST_TOP = new BorderPlace(2);
+        private static readonly BorderPlace CONST_BOTTOM = new BorderPlace(3);
+        private static readonly BorderPlace CONST_ANGLETOPLEFT = new BorderPlace(4);
+        private static readonly BorderPlace CONST_ANGLETOPRIGHT = new BorderPlace(5);
+        private static readonly BorderPlace CONST_ANGLEBOTTOMLEFT = new BorderPlace(6);
+        private static readonly BorderPlace CONST_ANGLEBOTTOMRIGHT = new BorderPlace(7);
 
         /// <summary>
         /// Variant codes: 0 left, 1 right, 2 top, 3 bottom, 4 to 7 the corners in the order

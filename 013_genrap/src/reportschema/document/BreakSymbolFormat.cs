@@ -11,8 +11,8 @@ namespace genrap.reportschema.document
     {
         private const int TYPE_HASH = 1976512046;
 
-        private static readonly BreakSymbolFormat CONST_NONE;
-        private static readonly BreakSymbolFormat CONST_DEFAULT;
+        private static readonly BreakSymbolFormat CONST_NONE = new BreakSymbolFormat(0);
+        private static readonly BreakSymbolFormat CONST_DEFAULT = new BreakSymbolFormat(1);
 
         private readonly int variant;
         /// <summary>

@@ -11,8 +11,8 @@ namespace genrap.reportschema.document
     {
         private const int TYPE_HASH = -188600302;
 
-        private static readonly CalendarKind CONST_GREGORIAN;
-        private static readonly CalendarKind CONST_PERSIAN;
+        private static readonly CalendarKind CONST_GREGORIAN = new CalendarKind(0);
+        private static readonly CalendarKind CONST_PERSIAN = new CalendarKind(1);
 
         private readonly int variant;
 

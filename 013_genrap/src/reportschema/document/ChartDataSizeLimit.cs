@@ -10,7 +10,7 @@ namespace genrap.reportschema.document
     {
         private const int TYPE_HASH = -331755374;
 
-        private static readonly ChartDataSizeLimit CONST_NOLIMIT;
+        private static readonly ChartDataSizeLimit CONST_NOLIMIT = new ChartDataSizeLimit(0);
 
         private readonly int variant;
         /// <summary>

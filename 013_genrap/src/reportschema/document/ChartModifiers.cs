@@ -17,7 +17,7 @@ public class ChartModifiers
     /// Not assigned in the code shown here, so it stays null unless set elsewhere; the public
     /// constructor gives an empty list.
     /// </summary>
-    public static readonly ChartModifiers EMPTY;
+    public static readonly ChartModifiers EMPTY = new ChartModifiers();
     private readonly ObjectArray arr;
     private ChartModifiers(ObjectArray arr)
     {

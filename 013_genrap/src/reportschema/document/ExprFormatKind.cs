@@ -29,7 +29,7 @@ namespace genrap.reportschema.document
         /// </summary>
         private int hash;
         
-        private static readonly ExprFormatKind CONST_PLAIN;
+        private static readonly ExprFormatKind CONST_PLAIN = new ExprFormatKind(0);
         
         private readonly int variant;
         private readonly Object value;

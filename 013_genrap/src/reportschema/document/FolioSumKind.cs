@@ -24,9 +24,9 @@ namespace genrap.reportschema.document
         /// <summary>
         /// The create methods hand back these shared instances instead of allocating new ones.
         /// </summary>
-        private static readonly FolioSumKind CONST_CURPAGE;
-        private static readonly FolioSumKind CONST_BEFOREPAGE;
-        private static readonly FolioSumKind CONST_BEFORENEXTPAGE;
+        private static readonly FolioSumKind CONST_CURPAGE = new FolioSumKind(0);
+        private static readonly FolioSumKind CONST_BEFOREPAGE = new FolioSumKind(1);
+        private static readonly FolioSumKind CONST_BEFORENEXTPAGE = new FolioSumKind(2);
         
         private readonly int variant;
         

@@ -7,7 +7,7 @@ namespace genrap.reportschema.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class InitReportEntityParams : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly InitReportEntityParams EMPTY;
+		public static readonly InitReportEntityParams EMPTY = new InitReportEntityParams();
 		private const int TYPE_HASH = 1068513261;
 		private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
 		private int hash;

@@ -24,7 +24,7 @@ namespace genrap.reportschema.document
 		/// <summary>
 		/// Shared instance returned by createAuto, so every auto value is the same object.
 		/// </summary>
-		private static readonly RSChartRangeValue CONST_AUTO;
+		private static readonly RSChartRangeValue CONST_AUTO = new RSChartRangeValue(0);
 
 		/// <summary>
 		/// 0 means auto and 1 means value. The isAuto and isValue checks depend on these numbers.

@@ -20,7 +20,7 @@ namespace genrap.reportschema.document
 		/// <summary>
 		/// Shared empty list. The public constructor builds an empty list from ObjectArray.ZERO.
 		/// </summary>
-		public static readonly RSChartSerieArray EMPTY;
+		public static readonly RSChartSerieArray EMPTY = new RSChartSerieArray();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -24,7 +24,7 @@ namespace genrap.reportschema.document
 		/// <summary>
 		/// Shared instance returned by createDefault, so all default colours are the same object.
 		/// </summary>
-		private static readonly RSChartSerieColor CONST_DEFAULT;
+		private static readonly RSChartSerieColor CONST_DEFAULT = new RSChartSerieColor(0);
 
 		/// <summary>
 		/// 0 means default and 1 means custom. The is-checks compare against these numbers.

@@ -22,13 +22,13 @@ namespace genrap.reportschema.document
 		/// <summary>
 		/// Each kind has one shared instance, which the create methods return.
 		/// </summary>
-		private static readonly RSChartType CONST_PIE;
+		private static readonly RSChartType CONST_PIE = new RSChartType(0);
 
-		private static readonly RSChartType CONST_BAR;
+		private static readonly RSChartType CONST_BAR = new RSChartType(1);
 
-		private static readonly RSChartType CONST_STACKEDBAR;
+		private static readonly RSChartType CONST_STACKEDBAR = new RSChartType(2);
 
-		private static readonly RSChartType CONST_LINE;
+		private static readonly RSChartType CONST_LINE = new RSChartType(3);
 
 		/// <summary>
 		/// 0 is pie, 1 is bar, 2 is stackedBar and 3 is line. Any other number makes match and

@@ -13,7 +13,7 @@ class RSColsWidth: schema.runtime.datatypes.ImmObject
     /// <summary>
     /// EMPTY is never assigned here and stays null; use the public constructor for an empty list.
     /// </summary>
-    public static readonly RSColsWidth EMPTY;
+    public static readonly RSColsWidth EMPTY = new RSColsWidth();
     readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     RSColsWidth(schema.runtime.@internal.datatypes.ObjectArray arr)
     {

@@ -14,7 +14,7 @@ class RSContentElems: schema.runtime.datatypes.ImmObject
     /// <summary>
     /// Never assigned in this class, so it stays null; the public constructor gives an empty list.
     /// </summary>
-    public static readonly RSContentElems EMPTY;
+    public static readonly RSContentElems EMPTY = new RSContentElems();
     readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     RSContentElems(schema.runtime.@internal.datatypes.ObjectArray arr)
     {

@@ -8,7 +8,7 @@ namespace genrap.reportschema.document {
     /// returns a new instance.
     /// </summary>
     public class RSEntitiesWithParams : ImmObject {
-        public static readonly RSEntitiesWithParams EMPTY;
+        public static readonly RSEntitiesWithParams EMPTY = new RSEntitiesWithParams();
         private const int TYPE_HASH = -1607358290;
         private readonly ObjectRecord map;
         private int hash;

@@ -8,7 +8,7 @@ namespace genrap.reportschema.document {
     /// taken from the value.
     /// </summary>
     public class RSEntityParams : ImmObject {
-        public static readonly RSEntityParams EMPTY;
+        public static readonly RSEntityParams EMPTY = new RSEntityParams();
         private const int TYPE_HASH = -588310486;
         private readonly ObjectRecord map;
         private int hash;

@@ -12,7 +12,7 @@ namespace genrap.reportschema.document {
         private int hash;
         private readonly int variant;
         private readonly object value;
-        private static readonly RSEntityParamsOption CONST_NONE;
+        private static readonly RSEntityParamsOption CONST_NONE = new RSEntityParamsOption(0);
         private RSEntityParamsOption(int variant) {
             hash = 0;
             this.variant = variant;

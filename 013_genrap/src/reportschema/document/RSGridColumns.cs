@@ -15,7 +15,7 @@ namespace genrap.reportschema.document
         /// <summary>
         /// EMPTY is declared but never assigned in this class.
         /// </summary>
-        public static readonly RSGridColumns EMPTY;
+        public static readonly RSGridColumns EMPTY = new RSGridColumns();
 
         private readonly ObjectArray arr;
 

@@ -11,9 +11,9 @@ namespace genrap.reportschema.document
     public class RSHAlign : schema.runtime.datatypes.ImmObject
     {
 	   private const int TYPE_HASH = -345429730;
-	   private static readonly RSHAlign CONST_LEFT;
-	   private static readonly RSHAlign CONST_CENTER;
-	   private static readonly RSHAlign CONST_RIGHT;
+	   private static readonly RSHAlign CONST_LEFT = new RSHAlign(0);
+	   private static readonly RSHAlign CONST_CENTER = new RSHAlign(1);
+	   private static readonly RSHAlign CONST_RIGHT = new RSHAlign(2);
 	   private readonly int variant;
 	   private RSHAlign(int variant)
 	   {

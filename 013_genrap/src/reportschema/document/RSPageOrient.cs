@@ -13,8 +13,8 @@ namespace genrap.reportschema.document
 	{
 
 		private const int TYPE_HASH = 2040748245;
-		private static readonly RSPageOrient CONST_PORTRAIT;
-		private static readonly RSPageOrient CONST_LANDSCAPE;
+		private static readonly RSPageOrient CONST_PORTRAIT = new RSPageOrient(0);
+		private static readonly RSPageOrient CONST_LANDSCAPE = new RSPageOrient(1);
 		private readonly int variant;
 
 		private RSPageOrient(int variant)

@@ -7,7 +7,7 @@ namespace genrap.reportschema.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSTableCells : schema.runtime.datatypes.ImmObject {
         
-        public static readonly RSTableCells EMPTY;
+        public static readonly RSTableCells EMPTY = new RSTableCells();
         
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         

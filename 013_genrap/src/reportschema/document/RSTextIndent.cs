@@ -8,7 +8,7 @@ namespace genrap.reportschema.document
     {
         private const int TYPE_HASH = -1865116326;
 		private int hash;
-		private static readonly RSTextIndent CONST_NONE;
+		private static readonly RSTextIndent CONST_NONE = new RSTextIndent(0);
 		public static RSTextIndent createNone()
 		{
 			return CONST_NONE;

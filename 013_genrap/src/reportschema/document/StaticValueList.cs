@@ -12,7 +12,7 @@ namespace genrap.reportschema.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class StaticValueList : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly StaticValueList EMPTY;
+		public static readonly StaticValueList EMPTY = new StaticValueList();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
 		private StaticValueList(schema.runtime.@internal.datatypes.ObjectArray arr)

@@ -12,7 +12,7 @@ namespace genrap.reportschema.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class StringArray : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly StringArray EMPTY;
+		public static readonly StringArray EMPTY = new StringArray();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
 		private StringArray(schema.runtime.@internal.datatypes.ObjectArray arr)

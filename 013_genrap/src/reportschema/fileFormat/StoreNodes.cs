@@ -11,7 +11,7 @@ namespace genrap.reportschema.fileFormat {
 	/// ObjectArray's operation returns.
 	/// </summary>
 	public class StoreNodes : schema.runtime.datatypes.ImmObject{
-		public static readonly StoreNodes EMPTY;
+		public static readonly StoreNodes EMPTY = new StoreNodes();
 
 		private readonly ObjectArray arr;
 

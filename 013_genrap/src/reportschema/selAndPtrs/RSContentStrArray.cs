@@ -10,7 +10,7 @@ namespace genrap.reportschema.selAndPtrs
 	/// </summary>
 	public class RSContentStrArray : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly RSContentStrArray EMPTY;
+		public static readonly RSContentStrArray EMPTY = new RSContentStrArray();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
 		private RSContentStrArray(schema.runtime.@internal.datatypes.ObjectArray arr)

@@ -10,8 +10,8 @@ namespace genrap.reportschema.selAndPtrs
 	{
 		private const int TYPE_HASH =  - 144627756;
 		private static readonly RSGridPlaceKind CONST_GRIDVLINE;
-		private static readonly RSGridPlaceKind CONST_GRIDCROSS;
-		private static readonly RSGridPlaceKind CONST_GRIDHLINE;
+		private static readonly RSGridPlaceKind CONST_GRIDCROSS = new RSGridPlaceKind(1);
+		private static readonly RSGridPlaceKind CONST_GRIDHLINE = new RSGridPlaceKind(2);
 		private readonly int variant;
 
 		private RSGridPlaceKind(int variant)

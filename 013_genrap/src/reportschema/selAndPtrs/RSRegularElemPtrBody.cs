@@ -19,7 +19,7 @@ namespace genrap.reportschema.selAndPtrs {
         /// </summary>
         private int hash;
         
-        private static readonly RSRegularElemPtrBody CONST_GRID;
+        private static readonly RSRegularElemPtrBody CONST_GRID = new RSRegularElemPtrBody(2);
         
         private readonly int variant;
         

@@ -10,7 +10,7 @@ namespace genrap.reportschema.selAndPtrs {
         
         private static readonly Side CONST_LEFT;
         
-        private static readonly Side CONST_RIGHT;
+        private static readonly Side CONST_RIGHT = new Side(1);
         
         private readonly int variant;
         

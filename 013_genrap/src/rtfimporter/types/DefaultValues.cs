@@ -9,7 +9,7 @@ namespace genrap.rtfimporter.types
 		/// The shared empty collection that create() returns, so every empty set is the same
 		/// instance.
 		/// </summary>
-		public static readonly DefaultValues EMPTY;
+		public static readonly DefaultValues EMPTY = new DefaultValues();
 		private const int TYPE_HASH = 1840913059;
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectRecord map;

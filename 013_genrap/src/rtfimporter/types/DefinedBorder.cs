@@ -10,11 +10,11 @@ namespace genrap.rtfimporter.types
 		/// Five shared instances, one per side. The factory methods return these, so instances with
 		/// the same side are always the same object.
 		/// </summary>
-		private static readonly DefinedBorder CONST_TOP;
-		private static readonly DefinedBorder CONST_BOTTOM;
-		private static readonly DefinedBorder CONST_LEFT;
-		private static readonly DefinedBorder CONST_RIGHT;
-		private static readonly DefinedBorder CONST_BETWEEN;
+		private static readonly DefinedBorder CONST_TOP = new DefinedBorder(0);
+		private static readonly DefinedBorder CONST_BOTTOM = new DefinedBorder(1);
+		private static readonly DefinedBorder CONST_LEFT = new DefinedBorder(2);
+		private static readonly DefinedBorder CONST_RIGHT = new DefinedBorder(3);
+		private static readonly DefinedBorder CONST_BETWEEN = new DefinedBorder(4);
 		/// <summary>
 		/// 0 top, 1 bottom, 2 left, 3 right, 4 between. isX, ToString and match all depend on this
 		/// numbering.

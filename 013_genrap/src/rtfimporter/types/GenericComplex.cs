@@ -20,7 +20,7 @@ namespace genrap.rtfimporter.types
 		/// most once per instance.
 		/// </summary>
 		private int hash = 0;
-		private static readonly GenericComplex CONST_UNKNOWN;
+		private static readonly GenericComplex CONST_UNKNOWN = new GenericComplex(5);
 	
 		private readonly int variant;
 		private readonly object value;

@@ -21,7 +21,7 @@ namespace genrap.rtfimporter.types
 		/// zero.
 		/// </summary>
 		private int hash = 0;
-		private static readonly GenericContent CONST_UNKNOWN;
+		private static readonly GenericContent CONST_UNKNOWN = new GenericContent(5);
 	
 		private readonly int variant;
 		private readonly object value;

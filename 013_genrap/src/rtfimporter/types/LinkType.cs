@@ -13,9 +13,9 @@ namespace genrap.rtfimporter.types
 	{
 	
 		private const int TYPE_HASH = 1258850932;
-		private static readonly LinkType CONST_NONE;
-		private static readonly LinkType CONST_WEBLINK;
-		private static readonly LinkType CONST_ANCHORLINK;
+		private static readonly LinkType CONST_NONE = new LinkType(0);
+		private static readonly LinkType CONST_WEBLINK = new LinkType(1);
+		private static readonly LinkType CONST_ANCHORLINK = new LinkType(2);
 	
 		private readonly int variant;
 	

@@ -26,7 +26,7 @@ namespace seeshell.types
         
         private int hash;
         
-        private static readonly ClipboardExtCmd CONST_PASTE;
+        private static readonly ClipboardExtCmd CONST_PASTE = new ClipboardExtCmd(1);
         
         private readonly int variant;
         

@@ -25,7 +25,7 @@ namespace seeshell.types
         
         private int hash;
         
-        private static readonly Color CONST_TRANSPARENT;
+        private static readonly Color CONST_TRANSPARENT = new Color(0);
         
         private readonly int variant;
         

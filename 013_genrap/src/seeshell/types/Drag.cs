@@ -17,11 +17,11 @@ namespace seeshell.types
         
         private const int TYPE_HASH = 2138452;
         
-        private static readonly Drag CONST_LEFT;
+        private static readonly Drag CONST_LEFT = new Drag(0);
         
-        private static readonly Drag CONST_RIGHT;
+        private static readonly Drag CONST_RIGHT = new Drag(1);
         
-        private static readonly Drag CONST_NONE;
+        private static readonly Drag CONST_NONE = new Drag(2);
         
         private readonly int variant;
         

@@ -2,7 +2,7 @@ namespace seeshell.types{
     using System;
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class Icons : schema.runtime.datatypes.ImmObject {
-        public static readonly Icons EMPTY;
+        public static readonly Icons EMPTY = new Icons();
         private const int TYPE_HASH = unchecked((int)(70476538));
         private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
         private int hash;

@@ -18,7 +18,7 @@ namespace seeshell.types
   public class RGBColors :
     ImmObject
   {
-    public static readonly RGBColors EMPTY;
+    public static readonly RGBColors EMPTY = new RGBColors();
     private readonly ObjectArray arr;
 
     private RGBColors(

@@ -88,7 +88,7 @@ namespace seeshell.types
     
 		private readonly int variant;
 		private const int TYPE_HASH = 1345526795;
-		private static readonly Transfer CONST_FORWARD;
-		private static readonly Transfer CONST_BACKWARD;
+		private static readonly Transfer CONST_FORWARD = new Transfer(0);
+		private static readonly Transfer CONST_BACKWARD = new Transfer(1);
 	}
 }

@@ -119,9 +119,9 @@ namespace seeshell.types
     
 		private readonly int variant;
 		private const int TYPE_HASH = 600980929;
-		private static readonly TreeKey CONST_DELETE;
-		private static readonly TreeKey CONST_ESCAPE;
-		private static readonly TreeKey CONST_F3;
-		private static readonly TreeKey CONST_SAVE;
+		private static readonly TreeKey CONST_DELETE = new TreeKey(0);
+		private static readonly TreeKey CONST_ESCAPE = new TreeKey(1);
+		private static readonly TreeKey CONST_F3 = new TreeKey(2);
+		private static readonly TreeKey CONST_SAVE = new TreeKey(3);
 	}
 }

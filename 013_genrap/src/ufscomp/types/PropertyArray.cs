@@ -13,7 +13,7 @@ namespace genrap.ufscomp.types
 			/// This field is never assigned in the code shown, so it reads as null. The
 			/// parameterless constructor gives an empty array instead.
 			/// </summary>
-			public static readonly PropertyArray EMPTY;
+			public static readonly PropertyArray EMPTY = new PropertyArray();
 			private readonly ObjectArray arr;
 			
 			

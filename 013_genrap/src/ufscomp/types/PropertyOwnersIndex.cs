@@ -17,7 +17,7 @@ namespace genrap.ufscomp.types
 			/// <summary>
 			/// create returns this field, which is not assigned in the code shown.
 			/// </summary>
-			public static readonly PropertyOwnersIndex EMPTY;
+			public static readonly PropertyOwnersIndex EMPTY = new PropertyOwnersIndex();
 			
 			private const int TYPE_HASH = -1085705379;
 			

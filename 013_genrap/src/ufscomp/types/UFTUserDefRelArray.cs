@@ -4,7 +4,7 @@ namespace genrap.ufscomp.types {
 	using System.Runtime;
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UFTUserDefRelArray : schema.runtime.datatypes.ImmObject {
-		public static readonly UFTUserDefRelArray EMPTY;
+		public static readonly UFTUserDefRelArray EMPTY = new UFTUserDefRelArray();
 		private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
 		private UFTUserDefRelArray(schema.runtime.@internal.datatypes.ListObjectArray arr) {
 			this.arr = arr;

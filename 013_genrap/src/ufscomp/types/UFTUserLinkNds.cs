@@ -4,7 +4,7 @@ namespace genrap.ufscomp.types {
 	using System.Runtime;
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UFTUserLinkNds : schema.runtime.datatypes.ImmObject {
-		public static readonly UFTUserLinkNds EMPTY;
+		public static readonly UFTUserLinkNds EMPTY = new UFTUserLinkNds();
 		private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
 		private UFTUserLinkNds(schema.runtime.@internal.datatypes.ListObjectArray arr) {
 			this.arr = arr;

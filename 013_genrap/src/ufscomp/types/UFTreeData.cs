@@ -16,7 +16,7 @@ namespace genrap.ufscomp.types {
 		/// Shared instance for the payload-free "other" variant, returned by createOther so every
 		/// such node is the same object.
 		/// </summary>
-		private static readonly UFTreeData CONST_OTHER;
+		private static readonly UFTreeData CONST_OTHER = new UFTreeData(11);
 		private UFTreeData(int variant) {
 			this.hash = 0;
 			this.variant = variant;

@@ -4,7 +4,7 @@ namespace genrap.ufscomp.types {
 	using System.Runtime;
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UFTreeDatas : schema.runtime.datatypes.ImmObject {
-		public static readonly UFTreeDatas EMPTY;
+		public static readonly UFTreeDatas EMPTY = new UFTreeDatas();
 		private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
 		private UFTreeDatas(schema.runtime.@internal.datatypes.ListObjectArray arr) {
 			this.arr = arr;

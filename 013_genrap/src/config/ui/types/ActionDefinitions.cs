@@ -16,7 +16,7 @@ public class ActionDefinitions : ImmObject
     /// <summary>
     /// Shared empty list.
     /// </summary>
-    public static readonly ActionDefinitions EMPTY;
+    public static readonly ActionDefinitions EMPTY = new ActionDefinitions();
 
     /// <summary>
     /// Every operation returns a new wrapper around the array that the underlying call returns;

@@ -8,12 +8,12 @@ namespace genrap.config.ui.types
 	{
 		private const int TYPE_HASH = -479691496;
 		private static readonly AdvancedAction CONST_EXPAND;
-		private static readonly AdvancedAction CONST_REPLACEWITHAVG;
-		private static readonly AdvancedAction CONST_REPLACEWITHCOUNT;
-		private static readonly AdvancedAction CONST_REPLACEWITHEXISTS;
-		private static readonly AdvancedAction CONST_REPLACEWITHMAX;
-		private static readonly AdvancedAction CONST_REPLACEWITHMIN;
-		private static readonly AdvancedAction CONST_REPLACEWITHSUM;
+		private static readonly AdvancedAction CONST_REPLACEWITHAVG = new AdvancedAction(1);
+		private static readonly AdvancedAction CONST_REPLACEWITHCOUNT = new AdvancedAction(2);
+		private static readonly AdvancedAction CONST_REPLACEWITHEXISTS = new AdvancedAction(3);
+		private static readonly AdvancedAction CONST_REPLACEWITHMAX = new AdvancedAction(4);
+		private static readonly AdvancedAction CONST_REPLACEWITHMIN = new AdvancedAction(5);
+		private static readonly AdvancedAction CONST_REPLACEWITHSUM = new AdvancedAction(6);
 		private readonly int variant;
 		private AdvancedAction(int variant)
 		{

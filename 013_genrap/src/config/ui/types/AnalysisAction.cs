@@ -8,12 +8,12 @@ namespace genrap.config.ui.types
 	{
 		private const int TYPE_HASH = 1966658642;
 		private static readonly AnalysisAction CONST_DETECTGAP;
-		private static readonly AnalysisAction CONST_DUPLICATEDETECTION;
-		private static readonly AnalysisAction CONST_BENFORDONE;
-		private static readonly AnalysisAction CONST_BENFORDTWO;
-		private static readonly AnalysisAction CONST_BENFORDTHREE;
-		private static readonly AnalysisAction CONST_STRATIFICATION;
-		private static readonly AnalysisAction CONST_STRATIFICATIONDATE;
+		private static readonly AnalysisAction CONST_DUPLICATEDETECTION = new AnalysisAction(1);
+		private static readonly AnalysisAction CONST_BENFORDONE = new AnalysisAction(2);
+		private static readonly AnalysisAction CONST_BENFORDTWO = new AnalysisAction(3);
+		private static readonly AnalysisAction CONST_BENFORDTHREE = new AnalysisAction(4);
+		private static readonly AnalysisAction CONST_STRATIFICATION = new AnalysisAction(5);
+		private static readonly AnalysisAction CONST_STRATIFICATIONDATE = new AnalysisAction(6);
 		private readonly int variant;
 		private AnalysisAction(int variant)
 		{

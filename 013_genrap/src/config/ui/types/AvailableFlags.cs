@@ -7,7 +7,7 @@ namespace genrap.config.ui.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class AvailableFlags : ImmObject
 	{
-		public static readonly AvailableFlags EMPTY;
+		public static readonly AvailableFlags EMPTY = new AvailableFlags();
 		private const int TYPE_HASH = 1215731038;
 		private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
 		private int hash;

@@ -27,7 +27,7 @@ namespace genrap.config.ui.types
 		{
 			return CONST_SHOWIMAGESIZEDIALOG;
 		}
-		private static readonly ImageAction CONST_SHOWIMAGESIZEDIALOG;
+		private static readonly ImageAction CONST_SHOWIMAGESIZEDIALOG = new ImageAction(0);
 
 		/// <summary>
 		/// The variant number is the whole identity of a value. The isX tests, ToString, eq and
@@ -128,43 +128,43 @@ namespace genrap.config.ui.types
 		{
 			return CONST_AVOIDBREAKINGGRIDROWS;
 		}
-		private static readonly IterManipAction CONST_AVOIDBREAKINGGRIDROWS;
+		private static readonly IterManipAction CONST_AVOIDBREAKINGGRIDROWS = new IterManipAction(0);
 
 		public static IterManipAction createInsertRowNumber()
 		{
 			return CONST_INSERTROWNUMBER;
 		}
-		private static readonly IterManipAction CONST_INSERTROWNUMBER;
+		private static readonly IterManipAction CONST_INSERTROWNUMBER = new IterManipAction(1);
 
 		public static IterManipAction createShowFilterDialog()
 		{
 			return CONST_SHOWFILTERDIALOG;
 		}
-		private static readonly IterManipAction CONST_SHOWFILTERDIALOG;
+		private static readonly IterManipAction CONST_SHOWFILTERDIALOG = new IterManipAction(2);
 
 		public static IterManipAction createShowHeaderFooterDialog()
 		{
 			return CONST_SHOWHEADERFOOTERDIALOG;
 		}
-		private static readonly IterManipAction CONST_SHOWHEADERFOOTERDIALOG;
+		private static readonly IterManipAction CONST_SHOWHEADERFOOTERDIALOG = new IterManipAction(3);
 
 		public static IterManipAction createShowSortDialog()
 		{
 			return CONST_SHOWSORTDIALOG;
 		}
-		private static readonly IterManipAction CONST_SHOWSORTDIALOG;
+		private static readonly IterManipAction CONST_SHOWSORTDIALOG = new IterManipAction(4);
 
 		public static IterManipAction createShowFilterForExpressionDialog()
 		{
 			return CONST_SHOWFILTERFOREXPRESSIONDIALOG;
 		}
-		private static readonly IterManipAction CONST_SHOWFILTERFOREXPRESSIONDIALOG;
+		private static readonly IterManipAction CONST_SHOWFILTERFOREXPRESSIONDIALOG = new IterManipAction(5);
 
 		public static IterManipAction createShowDetailsRow()
 		{
 			return CONST_SHOWDETAILSROW;
 		}
-		private static readonly IterManipAction CONST_SHOWDETAILSROW;
+		private static readonly IterManipAction CONST_SHOWDETAILSROW = new IterManipAction(6);
 
 		/// <summary>
 		/// Private, so the only values are the ones the static create methods hand out. Variant
@@ -308,253 +308,253 @@ namespace genrap.config.ui.types
 		{
 			return CONST_KEYUPWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_KEYUPWITHSHIFT;
+		private static readonly KeysAction CONST_KEYUPWITHSHIFT = new KeysAction(0);
 
 		public static KeysAction createKeyUpWithCtrlShift()
 		{
 			return CONST_KEYUPWITHCTRLSHIFT;
 		}
-		private static readonly KeysAction CONST_KEYUPWITHCTRLSHIFT;
+		private static readonly KeysAction CONST_KEYUPWITHCTRLSHIFT = new KeysAction(1);
 
 		public static KeysAction createKeyUp()
 		{
 			return CONST_KEYUP;
 		}
-		private static readonly KeysAction CONST_KEYUP;
+		private static readonly KeysAction CONST_KEYUP = new KeysAction(2);
 
 		public static KeysAction createKeyUpWithCtrl()
 		{
 			return CONST_KEYUPWITHCTRL;
 		}
-		private static readonly KeysAction CONST_KEYUPWITHCTRL;
+		private static readonly KeysAction CONST_KEYUPWITHCTRL = new KeysAction(3);
 
 		public static KeysAction createTab()
 		{
 			return CONST_TAB;
 		}
-		private static readonly KeysAction CONST_TAB;
+		private static readonly KeysAction CONST_TAB = new KeysAction(4);
 
 		public static KeysAction createSpacebarWithShift()
 		{
 			return CONST_SPACEBARWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_SPACEBARWITHSHIFT;
+		private static readonly KeysAction CONST_SPACEBARWITHSHIFT = new KeysAction(5);
 
 		public static KeysAction createSpacebarWithoutShift()
 		{
 			return CONST_SPACEBARWITHOUTSHIFT;
 		}
-		private static readonly KeysAction CONST_SPACEBARWITHOUTSHIFT;
+		private static readonly KeysAction CONST_SPACEBARWITHOUTSHIFT = new KeysAction(6);
 
 		public static KeysAction createSpacebarWithCtrlShift()
 		{
 			return CONST_SPACEBARWITHCTRLSHIFT;
 		}
-		private static readonly KeysAction CONST_SPACEBARWITHCTRLSHIFT;
+		private static readonly KeysAction CONST_SPACEBARWITHCTRLSHIFT = new KeysAction(7);
 
 		public static KeysAction createRightWithShift()
 		{
 			return CONST_RIGHTWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_RIGHTWITHSHIFT;
+		private static readonly KeysAction CONST_RIGHTWITHSHIFT = new KeysAction(8);
 
 		public static KeysAction createRight()
 		{
 			return CONST_RIGHT;
 		}
-		private static readonly KeysAction CONST_RIGHT;
+		private static readonly KeysAction CONST_RIGHT = new KeysAction(9);
 
 		public static KeysAction createRightWithCtrlShift()
 		{
 			return CONST_RIGHTWITHCTRLSHIFT;
 		}
-		private static readonly KeysAction CONST_RIGHTWITHCTRLSHIFT;
+		private static readonly KeysAction CONST_RIGHTWITHCTRLSHIFT = new KeysAction(10);
 
 		public static KeysAction createRightWithCtrl()
 		{
 			return CONST_RIGHTWITHCTRL;
 		}
-		private static readonly KeysAction CONST_RIGHTWITHCTRL;
+		private static readonly KeysAction CONST_RIGHTWITHCTRL = new KeysAction(11);
 
 		public static KeysAction createPageUp()
 		{
 			return CONST_PAGEUP;
 		}
-		private static readonly KeysAction CONST_PAGEUP;
+		private static readonly KeysAction CONST_PAGEUP = new KeysAction(12);
 
 		public static KeysAction createPageUpWithShift()
 		{
 			return CONST_PAGEUPWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_PAGEUPWITHSHIFT;
+		private static readonly KeysAction CONST_PAGEUPWITHSHIFT = new KeysAction(13);
 
 		public static KeysAction createPageUpWithCtrlShift()
 		{
 			return CONST_PAGEUPWITHCTRLSHIFT;
 		}
-		private static readonly KeysAction CONST_PAGEUPWITHCTRLSHIFT;
+		private static readonly KeysAction CONST_PAGEUPWITHCTRLSHIFT = new KeysAction(14);
 
 		public static KeysAction createPageDown()
 		{
 			return CONST_PAGEDOWN;
 		}
-		private static readonly KeysAction CONST_PAGEDOWN;
+		private static readonly KeysAction CONST_PAGEDOWN = new KeysAction(15);
 
 		public static KeysAction createPageDownWithShift()
 		{
 			return CONST_PAGEDOWNWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_PAGEDOWNWITHSHIFT;
+		private static readonly KeysAction CONST_PAGEDOWNWITHSHIFT = new KeysAction(16);
 
 		public static KeysAction createPageDownWithCtrlShift()
 		{
 			return CONST_PAGEDOWNWITHCTRLSHIFT;
 		}
-		private static readonly KeysAction CONST_PAGEDOWNWITHCTRLSHIFT;
+		private static readonly KeysAction CONST_PAGEDOWNWITHCTRLSHIFT = new KeysAction(17);
 
 		public static KeysAction createLeftWithShift()
 		{
 			return CONST_LEFTWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_LEFTWITHSHIFT;
+		private static readonly KeysAction CONST_LEFTWITHSHIFT = new KeysAction(18);
 
 		public static KeysAction createLeft()
 		{
 			return CONST_LEFT;
 		}
-		private static readonly KeysAction CONST_LEFT;
+		private static readonly KeysAction CONST_LEFT = new KeysAction(19);
 
 		public static KeysAction createLeftWithCtrl()
 		{
 			return CONST_LEFTWITHCTRL;
 		}
-		private static readonly KeysAction CONST_LEFTWITHCTRL;
+		private static readonly KeysAction CONST_LEFTWITHCTRL = new KeysAction(20);
 
 		public static KeysAction createLeftWithCtrlShift()
 		{
 			return CONST_LEFTWITHCTRLSHIFT;
 		}
-		private static readonly KeysAction CONST_LEFTWITHCTRLSHIFT;
+		private static readonly KeysAction CONST_LEFTWITHCTRLSHIFT = new KeysAction(21);
 
 		public static KeysAction createInsertWithCtrl()
 		{
 			return CONST_INSERTWITHCTRL;
 		}
-		private static readonly KeysAction CONST_INSERTWITHCTRL;
+		private static readonly KeysAction CONST_INSERTWITHCTRL = new KeysAction(22);
 
 		public static KeysAction createInsertWithShift()
 		{
 			return CONST_INSERTWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_INSERTWITHSHIFT;
+		private static readonly KeysAction CONST_INSERTWITHSHIFT = new KeysAction(23);
 
 		public static KeysAction createHomeWithShift()
 		{
 			return CONST_HOMEWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_HOMEWITHSHIFT;
+		private static readonly KeysAction CONST_HOMEWITHSHIFT = new KeysAction(24);
 
 		public static KeysAction createHomeWithCtrl()
 		{
 			return CONST_HOMEWITHCTRL;
 		}
-		private static readonly KeysAction CONST_HOMEWITHCTRL;
+		private static readonly KeysAction CONST_HOMEWITHCTRL = new KeysAction(25);
 
 		public static KeysAction createHomeWithCtrlShift()
 		{
 			return CONST_HOMEWITHCTRLSHIFT;
 		}
-		private static readonly KeysAction CONST_HOMEWITHCTRLSHIFT;
+		private static readonly KeysAction CONST_HOMEWITHCTRLSHIFT = new KeysAction(26);
 
 		public static KeysAction createHome()
 		{
 			return CONST_HOME;
 		}
-		private static readonly KeysAction CONST_HOME;
+		private static readonly KeysAction CONST_HOME = new KeysAction(27);
 
 		public static KeysAction createEnter()
 		{
 			return CONST_ENTER;
 		}
-		private static readonly KeysAction CONST_ENTER;
+		private static readonly KeysAction CONST_ENTER = new KeysAction(28);
 
 		public static KeysAction createEnterWithShift()
 		{
 			return CONST_ENTERWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_ENTERWITHSHIFT;
+		private static readonly KeysAction CONST_ENTERWITHSHIFT = new KeysAction(29);
 
 		public static KeysAction createEnterWithCtrl()
 		{
 			return CONST_ENTERWITHCTRL;
 		}
-		private static readonly KeysAction CONST_ENTERWITHCTRL;
+		private static readonly KeysAction CONST_ENTERWITHCTRL = new KeysAction(30);
 
 		public static KeysAction createEnd()
 		{
 			return CONST_END;
 		}
-		private static readonly KeysAction CONST_END;
+		private static readonly KeysAction CONST_END = new KeysAction(31);
 
 		public static KeysAction createEndWithCtrl()
 		{
 			return CONST_ENDWITHCTRL;
 		}
-		private static readonly KeysAction CONST_ENDWITHCTRL;
+		private static readonly KeysAction CONST_ENDWITHCTRL = new KeysAction(32);
 
 		public static KeysAction createEndWithCtrlShift()
 		{
 			return CONST_ENDWITHCTRLSHIFT;
 		}
-		private static readonly KeysAction CONST_ENDWITHCTRLSHIFT;
+		private static readonly KeysAction CONST_ENDWITHCTRLSHIFT = new KeysAction(33);
 
 		public static KeysAction createEndWithShift()
 		{
 			return CONST_ENDWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_ENDWITHSHIFT;
+		private static readonly KeysAction CONST_ENDWITHSHIFT = new KeysAction(34);
 
 		public static KeysAction createDown()
 		{
 			return CONST_DOWN;
 		}
-		private static readonly KeysAction CONST_DOWN;
+		private static readonly KeysAction CONST_DOWN = new KeysAction(35);
 
 		public static KeysAction createDownWithCtrl()
 		{
 			return CONST_DOWNWITHCTRL;
 		}
-		private static readonly KeysAction CONST_DOWNWITHCTRL;
+		private static readonly KeysAction CONST_DOWNWITHCTRL = new KeysAction(36);
 
 		public static KeysAction createDownWithShift()
 		{
 			return CONST_DOWNWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_DOWNWITHSHIFT;
+		private static readonly KeysAction CONST_DOWNWITHSHIFT = new KeysAction(37);
 
 		public static KeysAction createDownWithCtrlShift()
 		{
 			return CONST_DOWNWITHCTRLSHIFT;
 		}
-		private static readonly KeysAction CONST_DOWNWITHCTRLSHIFT;
+		private static readonly KeysAction CONST_DOWNWITHCTRLSHIFT = new KeysAction(38);
 
 		public static KeysAction createDelete()
 		{
 			return CONST_DELETE;
 		}
-		private static readonly KeysAction CONST_DELETE;
+		private static readonly KeysAction CONST_DELETE = new KeysAction(39);
 
 		public static KeysAction createDeleteWithShift()
 		{
 			return CONST_DELETEWITHSHIFT;
 		}
-		private static readonly KeysAction CONST_DELETEWITHSHIFT;
+		private static readonly KeysAction CONST_DELETEWITHSHIFT = new KeysAction(40);
 
 		public static KeysAction createBackspace()
 		{
 			return CONST_BACKSPACE;
 		}
-		private static readonly KeysAction CONST_BACKSPACE;
+		private static readonly KeysAction CONST_BACKSPACE = new KeysAction(41);
 
 		/// <summary>
 		/// Private. Variants 0 to 41 are the only ones the isX tests, match and ToString recognise.

@@ -8,145 +8,145 @@ namespace genrap.config.ui.types
 	public class GenRapShortcut : schema.runtime.datatypes.ImmObject
 	{
 
-		private static readonly GenRapShortcut CONST_BOLD;
+		private static readonly GenRapShortcut CONST_BOLD = new GenRapShortcut(0);
 
-		private static readonly GenRapShortcut CONST_ITALIC;
+		private static readonly GenRapShortcut CONST_ITALIC = new GenRapShortcut(1);
 
-		private static readonly GenRapShortcut CONST_NEWDOCUMENT;
+		private static readonly GenRapShortcut CONST_NEWDOCUMENT = new GenRapShortcut(2);
 
-		private static readonly GenRapShortcut CONST_OPENDOCUMENT;
+		private static readonly GenRapShortcut CONST_OPENDOCUMENT = new GenRapShortcut(3);
 
-		private static readonly GenRapShortcut CONST_SAVEDOCUMENT;
+		private static readonly GenRapShortcut CONST_SAVEDOCUMENT = new GenRapShortcut(4);
 
-		private static readonly GenRapShortcut CONST_CLOSEDOCUMENT;
+		private static readonly GenRapShortcut CONST_CLOSEDOCUMENT = new GenRapShortcut(5);
 
-		private static readonly GenRapShortcut CONST_SELECTALL;
+		private static readonly GenRapShortcut CONST_SELECTALL = new GenRapShortcut(6);
 
-		private static readonly GenRapShortcut CONST_COPY;
+		private static readonly GenRapShortcut CONST_COPY = new GenRapShortcut(7);
 
-		private static readonly GenRapShortcut CONST_PASTE;
+		private static readonly GenRapShortcut CONST_PASTE = new GenRapShortcut(8);
 
-		private static readonly GenRapShortcut CONST_CUT;
+		private static readonly GenRapShortcut CONST_CUT = new GenRapShortcut(9);
 
-		private static readonly GenRapShortcut CONST_REDO;
+		private static readonly GenRapShortcut CONST_REDO = new GenRapShortcut(10);
 
-		private static readonly GenRapShortcut CONST_UNDO;
+		private static readonly GenRapShortcut CONST_UNDO = new GenRapShortcut(11);
 
-		private static readonly GenRapShortcut CONST_PRINT;
+		private static readonly GenRapShortcut CONST_PRINT = new GenRapShortcut(12);
 
-		private static readonly GenRapShortcut CONST_SEARCH;
+		private static readonly GenRapShortcut CONST_SEARCH = new GenRapShortcut(13);
 
-		private static readonly GenRapShortcut CONST_GOTO;
+		private static readonly GenRapShortcut CONST_GOTO = new GenRapShortcut(14);
 
-		private static readonly GenRapShortcut CONST_FONT;
+		private static readonly GenRapShortcut CONST_FONT = new GenRapShortcut(15);
 
-		private static readonly GenRapShortcut CONST_CENTER;
+		private static readonly GenRapShortcut CONST_CENTER = new GenRapShortcut(16);
 
-		private static readonly GenRapShortcut CONST_LEFTALIGN;
+		private static readonly GenRapShortcut CONST_LEFTALIGN = new GenRapShortcut(17);
 
-		private static readonly GenRapShortcut CONST_RIGHTALIGN;
+		private static readonly GenRapShortcut CONST_RIGHTALIGN = new GenRapShortcut(18);
 
-		private static readonly GenRapShortcut CONST_JUSTIFY;
+		private static readonly GenRapShortcut CONST_JUSTIFY = new GenRapShortcut(19);
 
-		private static readonly GenRapShortcut CONST_UNDERLINE;
+		private static readonly GenRapShortcut CONST_UNDERLINE = new GenRapShortcut(20);
 
-		private static readonly GenRapShortcut CONST_KEYUPWITHSHIFT;
+		private static readonly GenRapShortcut CONST_KEYUPWITHSHIFT = new GenRapShortcut(21);
 
-		private static readonly GenRapShortcut CONST_KEYUPWITHCTRL;
+		private static readonly GenRapShortcut CONST_KEYUPWITHCTRL = new GenRapShortcut(22);
 
-		private static readonly GenRapShortcut CONST_KEYUPWITHCTRLSHIFT;
+		private static readonly GenRapShortcut CONST_KEYUPWITHCTRLSHIFT = new GenRapShortcut(23);
 
-		private static readonly GenRapShortcut CONST_KEYUP;
+		private static readonly GenRapShortcut CONST_KEYUP = new GenRapShortcut(24);
 
-		private static readonly GenRapShortcut CONST_TAB;
+		private static readonly GenRapShortcut CONST_TAB = new GenRapShortcut(25);
 
-		private static readonly GenRapShortcut CONST_SPACEBARWITHSHIFT;
+		private static readonly GenRapShortcut CONST_SPACEBARWITHSHIFT = new GenRapShortcut(26);
 
-		private static readonly GenRapShortcut CONST_SPACEBARWITHOUTSHIFT;
+		private static readonly GenRapShortcut CONST_SPACEBARWITHOUTSHIFT = new GenRapShortcut(27);
 
-		private static readonly GenRapShortcut CONST_SPACEBARWITHCTRLSHIFT;
+		private static readonly GenRapShortcut CONST_SPACEBARWITHCTRLSHIFT = new GenRapShortcut(28);
 
-		private static readonly GenRapShortcut CONST_RIGHTWITHSHIFT;
+		private static readonly GenRapShortcut CONST_RIGHTWITHSHIFT = new GenRapShortcut(29);
 
-		private static readonly GenRapShortcut CONST_RIGHT;
+		private static readonly GenRapShortcut CONST_RIGHT = new GenRapShortcut(30);
 
-		private static readonly GenRapShortcut CONST_RIGHTWITHCTRLSHIFT;
+		private static readonly GenRapShortcut CONST_RIGHTWITHCTRLSHIFT = new GenRapShortcut(31);
 
-		private static readonly GenRapShortcut CONST_RIGHTWITHCTRL;
+		private static readonly GenRapShortcut CONST_RIGHTWITHCTRL = new GenRapShortcut(32);
 
-		private static readonly GenRapShortcut CONST_PAGEUP;
+		private static readonly GenRapShortcut CONST_PAGEUP = new GenRapShortcut(33);
 
-		private static readonly GenRapShortcut CONST_PAGEUPWITHSHIFT;
+		private static readonly GenRapShortcut CONST_PAGEUPWITHSHIFT = new GenRapShortcut(34);
 
-		private static readonly GenRapShortcut CONST_PAGEUPWITHCTRLSHIFT;
+		private static readonly GenRapShortcut CONST_PAGEUPWITHCTRLSHIFT = new GenRapShortcut(35);
 
-		private static readonly GenRapShortcut CONST_PAGEDOWN;
+		private static readonly GenRapShortcut CONST_PAGEDOWN = new GenRapShortcut(36);
 
-		private static readonly GenRapShortcut CONST_PAGEDOWNWITHSHIFT;
+		private static readonly GenRapShortcut CONST_PAGEDOWNWITHSHIFT = new GenRapShortcut(37);
 
-		private static readonly GenRapShortcut CONST_PAGEDOWNWITHCTRLSHIFT;
+		private static readonly GenRapShortcut CONST_PAGEDOWNWITHCTRLSHIFT = new GenRapShortcut(38);
 
-		private static readonly GenRapShortcut CONST_LEFTWITHSHIFT;
+		private static readonly GenRapShortcut CONST_LEFTWITHSHIFT = new GenRapShortcut(39);
 
-		private static readonly GenRapShortcut CONST_LEFT;
+		private static readonly GenRapShortcut CONST_LEFT = new GenRapShortcut(40);
 
-		private static readonly GenRapShortcut CONST_LEFTWITHCTRL;
+		private static readonly GenRapShortcut CONST_LEFTWITHCTRL = new GenRapShortcut(41);
 
-		private static readonly GenRapShortcut CONST_LEFTWITHCTRLSHIFT;
+		private static readonly GenRapShortcut CONST_LEFTWITHCTRLSHIFT = new GenRapShortcut(42);
 
-		private static readonly GenRapShortcut CONST_INSERTWITHCTRL;
+		private static readonly GenRapShortcut CONST_INSERTWITHCTRL = new GenRapShortcut(43);
 
-		private static readonly GenRapShortcut CONST_INSERTWITHSHIFT;
+		private static readonly GenRapShortcut CONST_INSERTWITHSHIFT = new GenRapShortcut(44);
 
-		private static readonly GenRapShortcut CONST_HOMEWITHSHIFT;
+		private static readonly GenRapShortcut CONST_HOMEWITHSHIFT = new GenRapShortcut(45);
 
-		private static readonly GenRapShortcut CONST_HOME;
+		private static readonly GenRapShortcut CONST_HOME = new GenRapShortcut(46);
 
-		private static readonly GenRapShortcut CONST_HOMEWITHCTRL;
+		private static readonly GenRapShortcut CONST_HOMEWITHCTRL = new GenRapShortcut(47);
 
-		private static readonly GenRapShortcut CONST_HOMEWITHCTRLSHIFT;
+		private static readonly GenRapShortcut CONST_HOMEWITHCTRLSHIFT = new GenRapShortcut(48);
 
-		private static readonly GenRapShortcut CONST_ENTER;
+		private static readonly GenRapShortcut CONST_ENTER = new GenRapShortcut(49);
 
-		private static readonly GenRapShortcut CONST_ENTERWITHSHIFT;
+		private static readonly GenRapShortcut CONST_ENTERWITHSHIFT = new GenRapShortcut(50);
 
-		private static readonly GenRapShortcut CONST_ENTERWITHCTRL;
+		private static readonly GenRapShortcut CONST_ENTERWITHCTRL = new GenRapShortcut(51);
 
-		private static readonly GenRapShortcut CONST_END;
+		private static readonly GenRapShortcut CONST_END = new GenRapShortcut(52);
 
-		private static readonly GenRapShortcut CONST_ENDWITHSHIFT;
+		private static readonly GenRapShortcut CONST_ENDWITHSHIFT = new GenRapShortcut(53);
 
-		private static readonly GenRapShortcut CONST_ENDWITHCTRL;
+		private static readonly GenRapShortcut CONST_ENDWITHCTRL = new GenRapShortcut(54);
 
-		private static readonly GenRapShortcut CONST_ENDWITHCTRLSHIFT;
+		private static readonly GenRapShortcut CONST_ENDWITHCTRLSHIFT = new GenRapShortcut(55);
 
-		private static readonly GenRapShortcut CONST_DOWNWITHSHIFT;
+		private static readonly GenRapShortcut CONST_DOWNWITHSHIFT = new GenRapShortcut(56);
 
-		private static readonly GenRapShortcut CONST_DOWNWITHCTRL;
+		private static readonly GenRapShortcut CONST_DOWNWITHCTRL = new GenRapShortcut(57);
 
-		private static readonly GenRapShortcut CONST_DOWNWITHCTRLSHIFT;
+		private static readonly GenRapShortcut CONST_DOWNWITHCTRLSHIFT = new GenRapShortcut(58);
 
-		private static readonly GenRapShortcut CONST_DOWN;
+		private static readonly GenRapShortcut CONST_DOWN = new GenRapShortcut(59);
 
-		private static readonly GenRapShortcut CONST_DELETE;
+		private static readonly GenRapShortcut CONST_DELETE = new GenRapShortcut(60);
 
-		private static readonly GenRapShortcut CONST_DELETEWITHSHIFT;
+		private static readonly GenRapShortcut CONST_DELETEWITHSHIFT = new GenRapShortcut(61);
 
-		private static readonly GenRapShortcut CONST_BACKSPACE;
+		private static readonly GenRapShortcut CONST_BACKSPACE = new GenRapShortcut(62);
 
-		private static readonly GenRapShortcut CONST_PRINTPREVIEW;
+		private static readonly GenRapShortcut CONST_PRINTPREVIEW = new GenRapShortcut(63);
 
-		private static readonly GenRapShortcut CONST_REFRESH;
+		private static readonly GenRapShortcut CONST_REFRESH = new GenRapShortcut(64);
 
-		private static readonly GenRapShortcut CONST_HELP;
+		private static readonly GenRapShortcut CONST_HELP = new GenRapShortcut(65);
 
-		private static readonly GenRapShortcut CONST_CREATECHART;
+		private static readonly GenRapShortcut CONST_CREATECHART = new GenRapShortcut(66);
 
-		private static readonly GenRapShortcut CONST_SAVEAS;
+		private static readonly GenRapShortcut CONST_SAVEAS = new GenRapShortcut(67);
 
-		private static readonly GenRapShortcut CONST_COPYASRTF;
+		private static readonly GenRapShortcut CONST_COPYASRTF = new GenRapShortcut(68);
 
-		private static readonly GenRapShortcut CONST_PROMPTALL;
+		private static readonly GenRapShortcut CONST_PROMPTALL = new GenRapShortcut(69);
 
 		/// <summary>
 		/// This constant is mixed into every hash of this type by XOR. Changing it changes all hash

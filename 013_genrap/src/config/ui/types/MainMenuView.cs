@@ -5,7 +5,7 @@ namespace genrap.config.ui.types {
 	/// the list returns a new instance and leaves this one as it was.
 	/// </summary>
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")] public class MainMenuView : schema.runtime.datatypes.ImmObject {
-		public static readonly MainMenuView EMPTY;
+		public static readonly MainMenuView EMPTY = new MainMenuView();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private MainMenuView(schema.runtime.@internal.datatypes.ObjectArray arr) {
 			this.arr = arr;

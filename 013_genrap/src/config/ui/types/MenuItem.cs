@@ -11,7 +11,7 @@ namespace genrap.config.ui.types {
 		/// readonly.
 		/// </summary>
 		private int hash;
-		private static readonly MenuItem CONST_SEPARATOR;
+		private static readonly MenuItem CONST_SEPARATOR = new MenuItem(3);
 		private readonly int variant;
 		private readonly object value;
 		private MenuItem(int variant) {

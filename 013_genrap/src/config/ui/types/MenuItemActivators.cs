@@ -5,7 +5,7 @@ namespace genrap.config.ui.types {
 	/// new instance.
 	/// </summary>
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")] public class MenuItemActivators : schema.runtime.datatypes.ImmObject {
-		public static readonly MenuItemActivators EMPTY;
+		public static readonly MenuItemActivators EMPTY = new MenuItemActivators();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private MenuItemActivators(schema.runtime.@internal.datatypes.ObjectArray arr) {
 			this.arr = arr;

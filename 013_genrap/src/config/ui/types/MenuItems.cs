@@ -4,7 +4,7 @@ namespace genrap.config.ui.types {
 	/// Immutable ordered list of menu entries; the entries of a submenu are stored in this type.
 	/// </summary>
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")] public class MenuItems : schema.runtime.datatypes.ImmObject {
-		public static readonly MenuItems EMPTY;
+		public static readonly MenuItems EMPTY = new MenuItems();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private MenuItems(schema.runtime.@internal.datatypes.ObjectArray arr) {
 			this.arr = arr;

@@ -15,7 +15,7 @@ public class ToolbarComboElem : schema.runtime.datatypes.ImmObject
 	/// <summary>
 	/// Shared empty list; all operations return new lists, so sharing it cannot leak changes.
 	/// </summary>
-	public static readonly ToolbarComboElem EMPTY;
+	public static readonly ToolbarComboElem EMPTY = new ToolbarComboElem();
 	private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
 	private ToolbarComboElem(schema.runtime.@internal.datatypes.ObjectArray arr)

@@ -31,7 +31,7 @@ public class ToolbarElem : schema.runtime.datatypes.ImmObject
 	/// keep the cache from recomputing.
 	/// </summary>
 	private int hash;
-	private static readonly ToolbarElem CONST_SEPARATOR;
+	private static readonly ToolbarElem CONST_SEPARATOR = new ToolbarElem(6);
 	private readonly int variant;
 	/// <summary>
 	/// Null only for the separator variant; every other variant is built through the two-argument

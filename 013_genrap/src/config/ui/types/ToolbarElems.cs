@@ -16,7 +16,7 @@ public class ToolbarElems : schema.runtime.datatypes.ImmObject
 	/// <summary>
 	/// Shared empty list; every change builds a new list, so the shared instance never changes.
 	/// </summary>
-	public static readonly ToolbarElems EMPTY;
+	public static readonly ToolbarElems EMPTY = new ToolbarElems();
 	private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
 	private ToolbarElems(schema.runtime.@internal.datatypes.ObjectArray arr)

@@ -15,7 +15,7 @@ public class ToolbarNonAvailableConditions : schema.runtime.datatypes.ImmObject
 	/// <summary>
 	/// Shared empty list; no operation modifies an instance, so sharing is harmless.
 	/// </summary>
-	public static readonly ToolbarNonAvailableConditions EMPTY;
+	public static readonly ToolbarNonAvailableConditions EMPTY = new ToolbarNonAvailableConditions();
 	private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
 	private ToolbarNonAvailableConditions(schema.runtime.@internal.datatypes.ObjectArray arr)

@@ -9,13 +9,13 @@ namespace genrap.config.ui.types {
     public class ToolbarTextBoxElem : schema.runtime.datatypes.ImmObject {
         private const int TYPE_HASH = -1449155662;
         
-        private static readonly ToolbarTextBoxElem CONST_EXPRESSIONID;
+        private static readonly ToolbarTextBoxElem CONST_EXPRESSIONID = new ToolbarTextBoxElem(0);
         
-        private static readonly ToolbarTextBoxElem CONST_EXPRESSIONFIELD;
+        private static readonly ToolbarTextBoxElem CONST_EXPRESSIONFIELD = new ToolbarTextBoxElem(1);
         
-        private static readonly ToolbarTextBoxElem CONST_ENTITYKEY;
+        private static readonly ToolbarTextBoxElem CONST_ENTITYKEY = new ToolbarTextBoxElem(2);
         
-        private static readonly ToolbarTextBoxElem CONST_UFSFILTER;
+        private static readonly ToolbarTextBoxElem CONST_UFSFILTER = new ToolbarTextBoxElem(3);
         
         private readonly int variant;
         

@@ -8,7 +8,7 @@ namespace genrap.config.ui.types {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ToolbarsProperties : schema.runtime.datatypes.ImmObject {
-        public static readonly ToolbarsProperties EMPTY;
+        public static readonly ToolbarsProperties EMPTY = new ToolbarsProperties();
         
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         

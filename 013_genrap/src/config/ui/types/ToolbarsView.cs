@@ -8,7 +8,7 @@ namespace genrap.config.ui.types {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ToolbarsView : schema.runtime.datatypes.ImmObject {
-        public static readonly ToolbarsView EMPTY;
+        public static readonly ToolbarsView EMPTY = new ToolbarsView();
         
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         

@@ -9,47 +9,47 @@ namespace genrap.config.ui.types {
     public class UFSAction : schema.runtime.datatypes.ImmObject {
         private const int TYPE_HASH = 1032110264;
         
-        private static readonly UFSAction CONST_PASTE;
+        private static readonly UFSAction CONST_PASTE = new UFSAction(0);
         
-        private static readonly UFSAction CONST_SPECIALPASTE;
+        private static readonly UFSAction CONST_SPECIALPASTE = new UFSAction(1);
         
-        private static readonly UFSAction CONST_SHOWUFSPROPERTIESDIALOG;
+        private static readonly UFSAction CONST_SHOWUFSPROPERTIESDIALOG = new UFSAction(2);
         
-        private static readonly UFSAction CONST_SHOWTREEOPTIONS;
+        private static readonly UFSAction CONST_SHOWTREEOPTIONS = new UFSAction(3);
         
-        private static readonly UFSAction CONST_AUTOADDUFNAMES;
+        private static readonly UFSAction CONST_AUTOADDUFNAMES = new UFSAction(4);
         
-        private static readonly UFSAction CONST_EDITUFNAME;
+        private static readonly UFSAction CONST_EDITUFNAME = new UFSAction(5);
         
-        private static readonly UFSAction CONST_ADDUFEXPR;
+        private static readonly UFSAction CONST_ADDUFEXPR = new UFSAction(6);
         
-        private static readonly UFSAction CONST_ADDUSERDEFREL;
+        private static readonly UFSAction CONST_ADDUSERDEFREL = new UFSAction(7);
         
-        private static readonly UFSAction CONST_EDITUFFORMAT;
+        private static readonly UFSAction CONST_EDITUFFORMAT = new UFSAction(8);
         
-        private static readonly UFSAction CONST_EDITENTITYUFFIELDS;
+        private static readonly UFSAction CONST_EDITENTITYUFFIELDS = new UFSAction(9);
         
-        private static readonly UFSAction CONST_ADDODDLPARAM;
+        private static readonly UFSAction CONST_ADDODDLPARAM = new UFSAction(10);
         
-        private static readonly UFSAction CONST_SETPRIMARYKEYS;
+        private static readonly UFSAction CONST_SETPRIMARYKEYS = new UFSAction(11);
         
-        private static readonly UFSAction CONST_REMOVE;
+        private static readonly UFSAction CONST_REMOVE = new UFSAction(12);
         
-        private static readonly UFSAction CONST_PROPERTIES;
+        private static readonly UFSAction CONST_PROPERTIES = new UFSAction(13);
         
-        private static readonly UFSAction CONST_ADDFILTERENT;
+        private static readonly UFSAction CONST_ADDFILTERENT = new UFSAction(14);
         
-        private static readonly UFSAction CONST_MOVETOFOLDER;
+        private static readonly UFSAction CONST_MOVETOFOLDER = new UFSAction(15);
         
-        private static readonly UFSAction CONST_NEWFOLDER;
+        private static readonly UFSAction CONST_NEWFOLDER = new UFSAction(16);
         
-        private static readonly UFSAction CONST_ADDUFEXPRFROMREPORT;
+        private static readonly UFSAction CONST_ADDUFEXPRFROMREPORT = new UFSAction(17);
         
-        private static readonly UFSAction CONST_ADDUNION;
+        private static readonly UFSAction CONST_ADDUNION = new UFSAction(18);
         
-        private static readonly UFSAction CONST_SHOWTREEFILTEROPTIONS;
+        private static readonly UFSAction CONST_SHOWTREEFILTEROPTIONS = new UFSAction(19);
         
-        private static readonly UFSAction CONST_CLEARFILTERTEXT;
+        private static readonly UFSAction CONST_CLEARFILTERTEXT = new UFSAction(20);
         
         private readonly int variant;
         

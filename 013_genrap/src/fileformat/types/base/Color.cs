@@ -33,8 +33,8 @@ namespace genrap.fileformat.types.@base
         /// Shared instances for the two payload-free variants. createTransparent and
         /// createUnknownVariant return these rather than allocating.
         /// </summary>
-        private static readonly Color CONST_TRANSPARENT;
-        private static readonly Color CONST_UNKNOWNVARIANT;
+        private static readonly Color CONST_TRANSPARENT = new Color(0);
+        private static readonly Color CONST_UNKNOWNVARIANT = new Color(2);
         readonly int variant;
         readonly object value;
 

@@ -28,10 +28,10 @@ namespace genrap.fileformat.types.@base
 		/// all of them together.
 		/// </summary>
 		private readonly int variant;
-		private static readonly Strike CONST_NONE;
-		private static readonly Strike CONST_SINGLE;
-		private static readonly Strike CONST_DOUBLE;
-		private static readonly Strike CONST_UNKNOWNVARIANT;
+		private static readonly Strike CONST_NONE = new Strike(0);
+		private static readonly Strike CONST_SINGLE = new Strike(1);
+		private static readonly Strike CONST_DOUBLE = new Strike(2);
+		private static readonly Strike CONST_UNKNOWNVARIANT = new Strike(3);
 
 		private Strike(int variant)
 		{

@@ -26,10 +26,10 @@ namespace genrap.fileformat.types.@base
 		/// traverser and the builder all depend on this numbering.
 		/// </summary>
 		private readonly int variant;
-		private static readonly SubSup CONST_NONE;
-		private static readonly SubSup CONST_SUB;
-		private static readonly SubSup CONST_SUP;
-		private static readonly SubSup CONST_UNKNOWNVARIANT;
+		private static readonly SubSup CONST_NONE = new SubSup(0);
+		private static readonly SubSup CONST_SUB = new SubSup(1);
+		private static readonly SubSup CONST_SUP = new SubSup(2);
+		private static readonly SubSup CONST_UNKNOWNVARIANT = new SubSup(3);
 
 		private SubSup(int variant)
 		{

@@ -27,13 +27,13 @@ namespace genrap.fileformat.types.@base
 		/// do not line up with the codes used by Strike or SubSup.
 		/// </summary>
 		private readonly int variant;
-		private static readonly Underline CONST_NONE;
-		private static readonly Underline CONST_SINGLE;
-		private static readonly Underline CONST_DOUBLE;
-		private static readonly Underline CONST_STRONG;
-		private static readonly Underline CONST_DOTTED;
-		private static readonly Underline CONST_DASHED;
-		private static readonly Underline CONST_UNKNOWNVARIANT;
+		private static readonly Underline CONST_NONE = new Underline(0);
+		private static readonly Underline CONST_SINGLE = new Underline(1);
+		private static readonly Underline CONST_DOUBLE = new Underline(2);
+		private static readonly Underline CONST_STRONG = new Underline(3);
+		private static readonly Underline CONST_DOTTED = new Underline(4);
+		private static readonly Underline CONST_DASHED = new Underline(5);
+		private static readonly Underline CONST_UNKNOWNVARIANT = new Underline(6);
 
 		private Underline(int variant)
 		{

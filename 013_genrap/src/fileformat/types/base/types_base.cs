@@ -354,12 +354,12 @@ namespace genrap.fileformat.types.@base
 		/// One shared instance per variant; create* methods return these, so callers may get the
 		/// same object repeatedly.
 		/// </summary>
-		private static readonly LineStyle CONST_NONE;
-		private static readonly LineStyle CONST_SOLID;
-		private static readonly LineStyle CONST_DOTTED;
-		private static readonly LineStyle CONST_DASHED;
-		private static readonly LineStyle CONST_DOTDASH;
-		private static readonly LineStyle CONST_UNKNOWNVARIANT;
+		private static readonly LineStyle CONST_NONE = new LineStyle(0);
+		private static readonly LineStyle CONST_SOLID = new LineStyle(1);
+		private static readonly LineStyle CONST_DOTTED = new LineStyle(2);
+		private static readonly LineStyle CONST_DASHED = new LineStyle(3);
+		private static readonly LineStyle CONST_DOTDASH = new LineStyle(4);
+		private static readonly LineStyle CONST_UNKNOWNVARIANT = new LineStyle(5);
 
 		/// <summary>
 		/// Variant numbers 0..5 map to none, solid, dotted, dashed, dotdash, unknownVariant. The

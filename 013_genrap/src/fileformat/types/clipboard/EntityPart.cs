@@ -23,7 +23,7 @@ namespace genrap.fileformat.types.clipboard
 
 		private int hash;
 
-		private static readonly EntityPart CONST_UNKNOWNVARIANT;
+		private static readonly EntityPart CONST_UNKNOWNVARIANT = new EntityPart(3);
 
 		private readonly int variant;
 

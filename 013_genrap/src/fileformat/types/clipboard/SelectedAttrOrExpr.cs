@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.clipboard {
         
         private int hash;
         
-        private static readonly SelectedAttrOrExpr CONST_UNKNOWNVARIANT;
+        private static readonly SelectedAttrOrExpr CONST_UNKNOWNVARIANT = new SelectedAttrOrExpr(2);
         
         private readonly int variant;
         

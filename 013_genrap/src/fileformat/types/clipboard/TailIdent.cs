@@ -38,7 +38,7 @@ namespace genrap.fileformat.types.clipboard
 
         private static readonly TailIdent CONST_NONE;
 
-        private static readonly TailIdent CONST_UNKNOWNVARIANT;
+        private static readonly TailIdent CONST_UNKNOWNVARIANT = new TailIdent(2);
 
         private readonly int variant;
 

@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.clipboard
   [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class ValueTails : ImmObject
   {
-    public static readonly ValueTails EMPTY;
+    public static readonly ValueTails EMPTY = new ValueTails();
     /// <summary>
     /// This is the hash used when the mixed entry hash comes out as zero, because zero in the hash
     /// field means "not yet computed".

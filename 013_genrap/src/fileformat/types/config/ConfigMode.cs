@@ -27,9 +27,9 @@ namespace genrap.fileformat.types.config
 		/// <summary>
 		/// Each variant has a single shared instance, so the create methods never allocate.
 		/// </summary>
-		private static readonly ConfigMode CONST_READONLY;
-		private static readonly ConfigMode CONST_READWRITE;
-		private static readonly ConfigMode CONST_UNKNOWNVARIANT;
+		private static readonly ConfigMode CONST_READONLY = new ConfigMode(0);
+		private static readonly ConfigMode CONST_READWRITE = new ConfigMode(1);
+		private static readonly ConfigMode CONST_UNKNOWNVARIANT = new ConfigMode(2);
 		/// <summary>
 		/// Variant codes: 0 read-only, 1 read-write, 2 unknown; the is methods, ToString, the
 		/// builder and the traverser all rely on this numbering.

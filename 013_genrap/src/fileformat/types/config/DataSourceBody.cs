@@ -30,7 +30,7 @@ namespace genrap.fileformat.types.config {
 		private new const int TYPE_HASH = 2051021767;
 		[NonSerialized]
 		private int hash = 0;
-		private static readonly DataSourceBody CONST_UNKNOWNVARIANT;
+		private static readonly DataSourceBody CONST_UNKNOWNVARIANT = new DataSourceBody(1);
 		private readonly int variant;
 		private readonly Object value;
 		private DataSourceBody(int variant) {

@@ -33,9 +33,9 @@ public class DatabaseServerOption : ImmObject
   /// </summary>
   private int hash;
 
-  private static readonly DatabaseServerOption CONST_NONE;
+  private static readonly DatabaseServerOption CONST_NONE = new DatabaseServerOption(0);
 
-  private static readonly DatabaseServerOption CONST_UNKNOWNVARIANT;
+  private static readonly DatabaseServerOption CONST_UNKNOWNVARIANT = new DatabaseServerOption(9);
 
   /// <summary>
   /// Variant tag: 0 none, 1 server, 2 deprecatedSqlJava, 3 deprecatedSqlDotnet, 4 db2, 5 xml, 6

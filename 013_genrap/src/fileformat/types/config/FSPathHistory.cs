@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.config {
     /// unchanged.
     /// </summary>
     public class FSPathHistory : ImmObject {
-        public static readonly FSPathHistory EMPTY;
+        public static readonly FSPathHistory EMPTY = new FSPathHistory();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "FSPathHistory";
         private readonly ObjectArray arr;

@@ -12,7 +12,7 @@ namespace genrap.fileformat.types.config {
         /// <summary>
         /// Shared empty list; builders start from it.
         /// </summary>
-        public static readonly RGBColors EMPTY;
+        public static readonly RGBColors EMPTY = new RGBColors();
         
         public static readonly schema.runtime.types.Schema SCHEMA;
         

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.config
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SQLCommands : ImmObject
 	{
-		public static readonly SQLCommands EMPTY;
+		public static readonly SQLCommands EMPTY = new SQLCommands();
 
 		public static readonly Schema SCHEMA;
 

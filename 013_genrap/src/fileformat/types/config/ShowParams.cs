@@ -30,11 +30,11 @@ namespace genrap.fileformat.types.config
         /// </summary>
         private readonly /* final  */int variant;
         
-        private static readonly ShowParams CONST_NONE;
+        private static readonly ShowParams CONST_NONE = new ShowParams(0);
         
-        private static readonly ShowParams CONST_FOLDER;
+        private static readonly ShowParams CONST_FOLDER = new ShowParams(1);
         
-        private static readonly ShowParams CONST_UNKNOWNVARIANT;
+        private static readonly ShowParams CONST_UNKNOWNVARIANT = new ShowParams(2);
         
         private ShowParams(int variant)
         {

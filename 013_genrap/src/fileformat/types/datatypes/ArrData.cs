@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.datatypes
     public class ArrData : schema.runtime.datatypes.ImmObject
     {
         public static readonly schema.runtime.types.Schema SCHEMA;
-        public static readonly ArrData EMPTY;
+        public static readonly ArrData EMPTY = new ArrData();
 
         /** The name of this type. */
         public const string TYPE_NAME = "ArrData";

@@ -238,19 +238,19 @@ namespace genrap.fileformat.types.datatypes
             }
         }
 
-        private static readonly DataType CONST_INTEGER;
-        private static readonly DataType CONST_BOOLEAN;
-        private static readonly DataType CONST_DECIMAL;
-        private static readonly DataType CONST_STRING;
-        private static readonly DataType CONST_DATETIME;
-        private static readonly DataType CONST_ERROR;
-        private static readonly DataType CONST_INTEGERLIST;
-        private static readonly DataType CONST_BOOLEANLIST;
-        private static readonly DataType CONST_DECIMALLIST;
-        private static readonly DataType CONST_STRINGLIST;
-        private static readonly DataType CONST_DATETIMELIST;
-        private static readonly DataType CONST_ERRORLIST;
-        private static readonly DataType CONST_UNKNOWNVARIANT;
+        private static readonly DataType CONST_INTEGER = new DataType(0);
+        private static readonly DataType CONST_BOOLEAN = new DataType(1);
+        private static readonly DataType CONST_DECIMAL = new DataType(2);
+        private static readonly DataType CONST_STRING = new DataType(3);
+        private static readonly DataType CONST_DATETIME = new DataType(4);
+        private static readonly DataType CONST_ERROR = new DataType(5);
+        private static readonly DataType CONST_INTEGERLIST = new DataType(6);
+        private static readonly DataType CONST_BOOLEANLIST = new DataType(7);
+        private static readonly DataType CONST_DECIMALLIST = new DataType(8);
+        private static readonly DataType CONST_STRINGLIST = new DataType(9);
+        private static readonly DataType CONST_DATETIMELIST = new DataType(10);
+        private static readonly DataType CONST_ERRORLIST = new DataType(11);
+        private static readonly DataType CONST_UNKNOWNVARIANT = new DataType(12);
         public const System.String TYPE_NAME = (System.String)("DataType");
         private const int TYPE_HASH = (int)1853714980;
         private readonly int variant;

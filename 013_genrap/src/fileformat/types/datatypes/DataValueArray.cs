@@ -121,7 +121,7 @@ namespace genrap.fileformat.types.datatypes
             }
         }
 
-        public static readonly DataValueArray EMPTY;
+        public static readonly DataValueArray EMPTY = new DataValueArray();
         private readonly ObjectArray arr;
         public static readonly Schema SCHEMA;
         public const System.String TYPE_NAME = (System.String)("DataValueArray");

@@ -35,11 +35,11 @@ namespace genrap.fileformat.types.datatypes
         /// </summary>
         private int hash = 0;
         
-        private static readonly FieldData CONST_NULL;
+        private static readonly FieldData CONST_NULL = new FieldData(3);
         
-        private static readonly FieldData CONST_ERROR;
+        private static readonly FieldData CONST_ERROR = new FieldData(4);
         
-        private static readonly FieldData CONST_UNKNOWNVARIANT;
+        private static readonly FieldData CONST_UNKNOWNVARIANT = new FieldData(5);
         
         private readonly int variant;
         

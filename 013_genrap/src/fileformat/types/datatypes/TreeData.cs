@@ -25,7 +25,7 @@ namespace genrap.fileformat.types.datatypes
         
         private const int TYPE_HASH = 1450327176;
         
-        public static readonly TreeData EMPTY;
+        public static readonly TreeData EMPTY = new TreeData();
         
         /// <summary>
         /// Holds FieldData values only, because put is the sole writer and it rejects null keys and

@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.datatypes
     public class TreeDataLimits : ImmObject
     {
         /// <summary> Predefined empty immutable dictionary of object </summary>
-        public static readonly TreeDataLimits EMPTY;
+        public static readonly TreeDataLimits EMPTY = new TreeDataLimits();
 
         /// <summary> Hash code used when the computed hash is zero </summary>
         private const int TYPE_HASH = -791687488;

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.datatypes
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class TreeDataLimitsArray : ImmObject
     {
-        public static readonly TreeDataLimitsArray EMPTY;
+        public static readonly TreeDataLimitsArray EMPTY = new TreeDataLimitsArray();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "TreeDataLimitsArray";
         private readonly ObjectArray arr;

@@ -467,7 +467,7 @@ namespace genrap.fileformat.types.document {
         /// </summary>
         private static readonly GroupFormat CONST_NONE;
         
-        private static readonly GroupFormat CONST_UNKNOWNVARIANT;
+        private static readonly GroupFormat CONST_UNKNOWNVARIANT = new GroupFormat(3);
         
         private readonly int variant;
         

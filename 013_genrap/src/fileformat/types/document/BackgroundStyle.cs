@@ -75,7 +75,7 @@ namespace genrap.fileformat.types.document
 			return BackgroundStyle.CONST_UNKNOWNVARIANT;
 		}
 
-		private static readonly BackgroundStyle CONST_UNKNOWNVARIANT;
+		private static readonly BackgroundStyle CONST_UNKNOWNVARIANT = new BackgroundStyle(3);
 
 		/// <summary>
 		/// A convenience method that builds the Gradient from two colour strings and wraps it as

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ReposedReportPath : ImmObject
     {
-        public static readonly ReposedReportPath EMPTY;
+        public static readonly ReposedReportPath EMPTY = new ReposedReportPath();
         public static readonly Schema SCHEMA;
         public const String TYPE_NAME = "ReposedReportPath";
         private readonly ObjectArray arr;

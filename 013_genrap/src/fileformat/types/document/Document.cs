@@ -742,7 +742,7 @@ namespace genrap.fileformat.types.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSHTabPosArray : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly RSHTabPosArray EMPTY;
+		public static readonly RSHTabPosArray EMPTY = new RSHTabPosArray();
 		public static readonly schema.runtime.types.Schema SCHEMA;
 		public const String TYPE_NAME = "RSHTabPosArray";
 

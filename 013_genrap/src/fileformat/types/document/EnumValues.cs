@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.document {
     /// </summary>
     public class EnumValues : ImmObject {
         
-        public static readonly EnumValues EMPTY;
+        public static readonly EnumValues EMPTY = new EnumValues();
         
         private const int TYPE_HASH = 627996067;
         

@@ -24,7 +24,7 @@ namespace genrap.fileformat.types.document {
         /// <summary>
         /// Shared instance for the payload-free variant 4, returned by createUnknownVariant.
         /// </summary>
-        private static readonly Expr CONST_UNKNOWNVARIANT;
+        private static readonly Expr CONST_UNKNOWNVARIANT = new Expr(4);
         
         public const string TYPE_NAME = "Expr";
         

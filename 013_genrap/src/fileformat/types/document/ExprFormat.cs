@@ -610,9 +610,9 @@ public class ExprFormat : ImmObject
 		}
 	}
 	
-	private static readonly ExprFormat CONST_PLAIN;
+	private static readonly ExprFormat CONST_PLAIN = new ExprFormat(0);
 	
-	private static readonly ExprFormat CONST_UNKNOWNVARIANT;
+	private static readonly ExprFormat CONST_UNKNOWNVARIANT = new ExprFormat(7);
 	
 	private readonly int variant;
 	

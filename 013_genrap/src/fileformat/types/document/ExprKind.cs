@@ -415,7 +415,7 @@ public class ExprKind : ImmObject
 		}
 	}
 	
-	private static readonly ExprKind CONST_UNKNOWNVARIANT;
+	private static readonly ExprKind CONST_UNKNOWNVARIANT = new ExprKind(3);
 	
 	private readonly int variant;
 	

@@ -22,13 +22,13 @@ public class NewLocalExprKind : ImmObject
     public const string TYPE_NAME = "NewLocalExprKind";
     private const int TYPE_HASH = -1823375852;
     private int hash;
-    private static readonly NewLocalExprKind CONST_PAGENR;
-    private static readonly NewLocalExprKind CONST_PAGESCOUNT;
-    private static readonly NewLocalExprKind CONST_ROWNR;
-    private static readonly NewLocalExprKind CONST_ROWSCOUNT;
-    private static readonly NewLocalExprKind CONST_EVENROW;
-    private static readonly NewLocalExprKind CONST_ODDROW;
-    private static readonly NewLocalExprKind CONST_UNKNOWNVARIANT;
+    private static readonly NewLocalExprKind CONST_PAGENR = new NewLocalExprKind(1);
+    private static readonly NewLocalExprKind CONST_PAGESCOUNT = new NewLocalExprKind(2);
+    private static readonly NewLocalExprKind CONST_ROWNR = new NewLocalExprKind(3);
+    private static readonly NewLocalExprKind CONST_ROWSCOUNT = new NewLocalExprKind(4);
+    private static readonly NewLocalExprKind CONST_EVENROW = new NewLocalExprKind(6);
+    private static readonly NewLocalExprKind CONST_ODDROW = new NewLocalExprKind(7);
+    private static readonly NewLocalExprKind CONST_UNKNOWNVARIANT = new NewLocalExprKind(8);
     private readonly int variant;
     private readonly object value;
 

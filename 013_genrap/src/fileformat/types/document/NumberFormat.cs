@@ -18,10 +18,10 @@ public class NumberFormat : ImmObject
     public static readonly Schema SCHEMA;
     public const string TYPE_NAME = "NumberFormat";
     private const int TYPE_HASH = 843036864;
-    private static readonly NumberFormat CONST_EUROPEAN;
-    private static readonly NumberFormat CONST_ARABICINDIC;
-    private static readonly NumberFormat CONST_EASTERNARABICINDIC;
-    private static readonly NumberFormat CONST_UNKNOWNVARIANT;
+    private static readonly NumberFormat CONST_EUROPEAN = new NumberFormat(0);
+    private static readonly NumberFormat CONST_ARABICINDIC = new NumberFormat(1);
+    private static readonly NumberFormat CONST_EASTERNARABICINDIC = new NumberFormat(2);
+    private static readonly NumberFormat CONST_UNKNOWNVARIANT = new NumberFormat(3);
     private readonly int variant;
 
     private NumberFormat(int variant)

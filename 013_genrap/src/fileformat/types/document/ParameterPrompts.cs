@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.document
     {
         private const int TYPE_HASH = 1180122054;
 
-        public static readonly ParameterPrompts EMPTY;
+        public static readonly ParameterPrompts EMPTY = new ParameterPrompts();
 
         public static readonly Schema SCHEMA;
 

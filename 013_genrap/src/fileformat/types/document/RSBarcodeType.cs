@@ -13,9 +13,9 @@ namespace genrap.fileformat.types.document
     public static readonly schema.runtime.types.Schema SCHEMA;
     public const string TYPE_NAME = "RSBarcodeType";
     private const int TYPE_HASH = -1441265959;
-    private static readonly RSBarcodeType CONST_EAN8;
-    private static readonly RSBarcodeType CONST_EAN13;
-    private static readonly RSBarcodeType CONST_UNKNOWNVARIANT;
+    private static readonly RSBarcodeType CONST_EAN8 = new RSBarcodeType(0);
+    private static readonly RSBarcodeType CONST_EAN13 = new RSBarcodeType(1);
+    private static readonly RSBarcodeType CONST_UNKNOWNVARIANT = new RSBarcodeType(2);
     
     /// <summary>
     /// Valid values are 0, 1 and 2. The private constructor and the three constants keep any other

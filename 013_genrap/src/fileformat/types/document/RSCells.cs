@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.document {
     /// rejected on add, put and insert.
     /// </summary>
     public class RSCells : ImmObject {
-        public static readonly RSCells EMPTY;
+        public static readonly RSCells EMPTY = new RSCells();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "RSCells";
 

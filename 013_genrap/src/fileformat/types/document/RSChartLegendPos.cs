@@ -399,10 +399,10 @@ namespace genrap.fileformat.types.document
 		/// this file.
 		/// </summary>
 		private static readonly RSChartLegendPos CONST_RIGHT;
-		private static readonly RSChartLegendPos CONST_LEFT;
-		private static readonly RSChartLegendPos CONST_BOTTOM;
-		private static readonly RSChartLegendPos CONST_TOP;
-		private static readonly RSChartLegendPos CONST_UNKNOWNVARIANT;
+		private static readonly RSChartLegendPos CONST_LEFT = new RSChartLegendPos(1);
+		private static readonly RSChartLegendPos CONST_BOTTOM = new RSChartLegendPos(2);
+		private static readonly RSChartLegendPos CONST_TOP = new RSChartLegendPos(3);
+		private static readonly RSChartLegendPos CONST_UNKNOWNVARIANT = new RSChartLegendPos(4);
 		
 		private readonly int variant;
 	}

@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.document {
     [global::com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSChartSerieArray : global::schema.runtime.datatypes.ImmObject {
         
-        public static readonly RSChartSerieArray EMPTY;
+        public static readonly RSChartSerieArray EMPTY = new RSChartSerieArray();
         
         public static readonly global::schema.runtime.types.Schema SCHEMA;
         

@@ -23,15 +23,15 @@ namespace genrap.fileformat.types.document
         /// </summary>
         private const int TYPE_HASH = -1161573641;
 
-        private static readonly RSChartType CONST_PIE;
+        private static readonly RSChartType CONST_PIE = new RSChartType(0);
 
-        private static readonly RSChartType CONST_BAR;
+        private static readonly RSChartType CONST_BAR = new RSChartType(1);
 
-        private static readonly RSChartType CONST_STACKEDBAR;
+        private static readonly RSChartType CONST_STACKEDBAR = new RSChartType(2);
 
-        private static readonly RSChartType CONST_LINE;
+        private static readonly RSChartType CONST_LINE = new RSChartType(3);
 
-        private static readonly RSChartType CONST_UNKNOWNVARIANT;
+        private static readonly RSChartType CONST_UNKNOWNVARIANT = new RSChartType(4);
 
         /// <summary>
         /// Variant 0 is pie, 1 is bar, 2 is stackedBar, 3 is line and 4 is unknownVariant. The is*

@@ -29,7 +29,7 @@ namespace genrap.fileformat.types.document
         /// </summary>
         private int hash;
 
-        private static readonly RSCondSel CONST_UNKNOWNVARIANT;
+        private static readonly RSCondSel CONST_UNKNOWNVARIANT = new RSCondSel(5);
 
         /// <summary>
         /// Variant 0 is normal, 1 grid, 2 table, 3 iter, 4 gridCells and 5 unknownVariant. The is*

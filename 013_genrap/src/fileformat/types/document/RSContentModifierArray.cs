@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.document {
 	/// </summary>
 	public class RSContentModifierArray : ImmObject {
 			
-		public static readonly RSContentModifierArray EMPTY;
+		public static readonly RSContentModifierArray EMPTY = new RSContentModifierArray();
 
 		// static data
 		public static readonly Schema SCHEMA;

@@ -27,9 +27,9 @@ namespace genrap.fileformat.types.document
 		public const System.String TYPE_NAME = "RSHAlign";
 		private const int TYPE_HASH = - 345429730;
 		
-		private static readonly RSHAlign CONST_LEFT;
-		private static readonly RSHAlign CONST_CENTER;
-		private static readonly RSHAlign CONST_RIGHT;
+		private static readonly RSHAlign CONST_LEFT = new RSHAlign(0);
+		private static readonly RSHAlign CONST_CENTER = new RSHAlign(1);
+		private static readonly RSHAlign CONST_RIGHT = new RSHAlign(2);
 		private static readonly RSHAlign CONST_UNKNOWNVARIANT;
 		
 		private readonly int variant;

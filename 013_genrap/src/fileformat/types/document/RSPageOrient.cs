@@ -42,13 +42,13 @@ namespace genrap.fileformat.types.document{
 
 			private static readonly RSPageOrient CONST_PORTRAIT;
 
-			private static readonly RSPageOrient CONST_LANDSCAPE;
+			private static readonly RSPageOrient CONST_LANDSCAPE = new RSPageOrient(1);
 
 			/// <summary>
 			/// One shared instance per variant; the create methods return these, so no new
 			/// instances are ever made.
 			/// </summary>
-			private static readonly RSPageOrient CONST_UNKNOWNVARIANT;
+			private static readonly RSPageOrient CONST_UNKNOWNVARIANT = new RSPageOrient(2);
 
 		// attributes
 

@@ -27,10 +27,10 @@ namespace genrap.fileformat.types.document
         /// The payload-free variants are shared instances, so createBr and the others hand back the
         /// same object on every call.
         /// </summary>
-        private static readonly RSParElemKind CONST_BR;
-        private static readonly RSParElemKind CONST_HTAB;
-        private static readonly RSParElemKind CONST_NBSP;
-        private static readonly RSParElemKind CONST_UNKNOWNVARIANT;
+        private static readonly RSParElemKind CONST_BR = new RSParElemKind(2);
+        private static readonly RSParElemKind CONST_HTAB = new RSParElemKind(3);
+        private static readonly RSParElemKind CONST_NBSP = new RSParElemKind(4);
+        private static readonly RSParElemKind CONST_UNKNOWNVARIANT = new RSParElemKind(8);
         private readonly int variant;
         private readonly object value;
         /// <summary>

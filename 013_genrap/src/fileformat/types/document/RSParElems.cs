@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSParElems : ImmObject
     {
-        public static readonly RSParElems EMPTY;
+        public static readonly RSParElems EMPTY = new RSParElems();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "RSParElems";
         private readonly ObjectArray arr;

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.document
     /// </summary>
     public class RSTableCells : ImmObject
     {
-        public static readonly RSTableCells EMPTY;
+        public static readonly RSTableCells EMPTY = new RSTableCells();
         public static readonly schema.runtime.types.Schema SCHEMA = RSTableCellsInternal.SCHEMA;
         public const string TYPE_NAME = "RSTableCells";
         private readonly ObjectArray arr = default;

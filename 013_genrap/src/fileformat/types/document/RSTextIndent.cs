@@ -71,8 +71,8 @@ namespace genrap.fileformat.types.document
         #endregion
 
         #region ==================== инварианты ====================
-        private static readonly RSTextIndent CONST_NONE;
-        private static readonly RSTextIndent CONST_UNKNOWNVARIANT;
+        private static readonly RSTextIndent CONST_NONE = new RSTextIndent(0);
+        private static readonly RSTextIndent CONST_UNKNOWNVARIANT = new RSTextIndent(3);
         #endregion
 
         #region ==================== порождающие функции ====================

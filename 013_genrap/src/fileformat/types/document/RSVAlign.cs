@@ -44,10 +44,10 @@ namespace genrap.fileformat.types.document
         #endregion
 
         #region ==================== инварианты ====================
-        private static readonly RSVAlign CONST_TOP;
-        private static readonly RSVAlign CONST_BOTTOM;
-        private static readonly RSVAlign CONST_MIDDLE;
-        private static readonly RSVAlign CONST_UNKNOWNVARIANT;
+        private static readonly RSVAlign CONST_TOP = new RSVAlign(0);
+        private static readonly RSVAlign CONST_BOTTOM = new RSVAlign(1);
+        private static readonly RSVAlign CONST_MIDDLE = new RSVAlign(2);
+        private static readonly RSVAlign CONST_UNKNOWNVARIANT = new RSVAlign(3);
         #endregion
 
         #region ==================== порождающие функции ====================

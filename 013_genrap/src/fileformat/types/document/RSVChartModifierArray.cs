@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSVChartModifierArray : ImmObject
 	{
-		public static readonly RSVChartModifierArray EMPTY;
+		public static readonly RSVChartModifierArray EMPTY = new RSVChartModifierArray();
 
 		public static readonly Schema SCHEMA;
 

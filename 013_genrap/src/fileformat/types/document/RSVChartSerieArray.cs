@@ -32,7 +32,7 @@ namespace genrap.fileformat.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSVChartSerieArray : ImmObject
     {
-        public static readonly RSVChartSerieArray EMPTY;
+        public static readonly RSVChartSerieArray EMPTY = new RSVChartSerieArray();
 
         public static readonly Schema SCHEMA;
 

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document
 public class RSGridColumns : ImmObject
 {
 private readonly ObjectArray arr;
-public static readonly RSGridColumns EMPTY;
+public static readonly RSGridColumns EMPTY = new RSGridColumns();
 public static readonly Schema SCHEMA;
 
 public const string

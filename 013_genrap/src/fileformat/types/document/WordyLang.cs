@@ -12,15 +12,15 @@ namespace genrap.fileformat.types.document
         
         private const int TYPE_HASH = -1378070243;
         
-        private static readonly WordyLang CONST_PL;
+        private static readonly WordyLang CONST_PL = new WordyLang(0);
         
-        private static readonly WordyLang CONST_EN;
+        private static readonly WordyLang CONST_EN = new WordyLang(1);
         
-        private static readonly WordyLang CONST_FR;
+        private static readonly WordyLang CONST_FR = new WordyLang(2);
         
-        private static readonly WordyLang CONST_DE;
+        private static readonly WordyLang CONST_DE = new WordyLang(3);
         
-        private static readonly WordyLang CONST_UNKNOWNVARIANT;
+        private static readonly WordyLang CONST_UNKNOWNVARIANT = new WordyLang(4);
         
         /// <summary>
         /// Variant number: 0 pl, 1 en, 2 fr, 3 de, 4 unknownVariant; the same numbering is used by

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document
         /// Empty immutable instance of RSBorderLines.
         /// </summary>
         
-        public static readonly RSBorderLines EMPTY;
+        public static readonly RSBorderLines EMPTY = new RSBorderLines();
         /// <summary>
         /// Schema descriptor for the  RSBorderLines type.
         /// </summary>
@@ -266,7 +266,7 @@ namespace genrap.fileformat.types.document
         /// Empty immutable instance of RSBorderLinesArray.
         /// </summary>
         
-        public static readonly RSBorderLinesArray EMPTY;
+        public static readonly RSBorderLinesArray EMPTY = new RSBorderLinesArray();
         /// <summary>
         /// Schema descriptor for the  RSBorderLinesArray type.
         /// </summary>

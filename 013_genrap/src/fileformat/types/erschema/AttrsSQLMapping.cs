@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.erschema
         /// <summary>
         /// Shared empty instance the builder starts from.
         /// </summary>
-        public static readonly AttrsSQLMapping EMPTY;
+        public static readonly AttrsSQLMapping EMPTY = new AttrsSQLMapping();
 
         private const int TYPE_HASH = 367069506;
 

@@ -34,7 +34,7 @@ namespace genrap.fileformat.types.erschema
 		/// <summary>
 		/// Shared empty set; create always returns it, and the builder starts from it.
 		/// </summary>
-		public static readonly Entities EMPTY;
+		public static readonly Entities EMPTY = new Entities();
 		
 		private const int TYPE_HASH = 733815306;
 		

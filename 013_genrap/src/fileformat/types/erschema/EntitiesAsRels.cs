@@ -35,7 +35,7 @@ namespace genrap.fileformat.types.erschema
 		/// <summary>
 		/// Shared empty list; the builder starts from it and adds one name per element.
 		/// </summary>
-		public static readonly EntitiesAsRels EMPTY;
+		public static readonly EntitiesAsRels EMPTY = new EntitiesAsRels();
 		
 		public static readonly schema.runtime.types.Schema SCHEMA;
 		

@@ -28,7 +28,7 @@ namespace genrap.fileformat.types.erschema
 		/// Shared empty instance. Constr starts from it, so a builder with no elements yields this
 		/// value.
 		/// </summary>
-		public static readonly EntitiesCompact EMPTY;
+		public static readonly EntitiesCompact EMPTY = new EntitiesCompact();
 		private const int TYPE_HASH = - 277661694;
 		public static readonly Schema SCHEMA;
 		public const string TYPE_NAME = "EntitiesCompact";

@@ -28,7 +28,7 @@ namespace genrap.fileformat.types.erschema
 		/// Shared empty instance. Constr starts from it, so a builder with no elements yields this
 		/// value.
 		/// </summary>
-		public static readonly EntitiesSQLMapping EMPTY;
+		public static readonly EntitiesSQLMapping EMPTY = new EntitiesSQLMapping();
 		private const int TYPE_HASH = 1458230753;
 		public static readonly Schema SCHEMA;
 		public const string TYPE_NAME = "EntitiesSQLMapping";

@@ -46,7 +46,7 @@ namespace genrap.fileformat.types.erschema
 
 		//  Generated immutable collection type for 'EntityXMLMapping'
 		// The empty generated collection type, i.e., collection of length 0
-		public static readonly EntitiesXMLMapping EMPTY;
+		public static readonly EntitiesXMLMapping EMPTY = new EntitiesXMLMapping();
 
 		//  Create a new instance of the EntitiesXMLMapping immutable collection
 		[JavaFlags(25)]

@@ -315,7 +315,7 @@ public class EntityDefs : ImmObject
 		return base.MemberwiseClone();
 	}
 
-	public static readonly EntityDefs EMPTY;
+	public static readonly EntityDefs EMPTY = new EntityDefs();
 
 	private EntityDefs(ObjectRecord map)
 	{

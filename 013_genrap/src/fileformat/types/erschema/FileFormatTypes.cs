@@ -353,7 +353,7 @@ namespace genrap.fileformat.types.erschema
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntityAttrRefs : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly EntityAttrRefs EMPTY;
+		public static readonly EntityAttrRefs EMPTY = new EntityAttrRefs();
 
 		public static readonly schema.runtime.types.Schema SCHEMA;
 

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class PKColumns : ImmObject
 	{
-		public static readonly PKColumns EMPTY;
+		public static readonly PKColumns EMPTY = new PKColumns();
 		public static readonly Schema SCHEMA;
 		public const string TYPE_NAME = "PKColumns";
 		private readonly ObjectArray arr;

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class PKColumnsCompact : ImmObject
 	{
-		public static readonly PKColumnsCompact EMPTY;
+		public static readonly PKColumnsCompact EMPTY = new PKColumnsCompact();
 		public static readonly Schema SCHEMA;
 		public const string TYPE_NAME = "PKColumnsCompact";
 		private readonly ObjectArray arr;

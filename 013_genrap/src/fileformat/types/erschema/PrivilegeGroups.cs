@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.erschema
 		/// <summary>
 		/// Shared empty instance; create always returns it rather than allocating.
 		/// </summary>
-		public static readonly PrivilegeGroups EMPTY;
+		public static readonly PrivilegeGroups EMPTY = new PrivilegeGroups();
 		
 		private const int TYPE_HASH = -758191163;
 		

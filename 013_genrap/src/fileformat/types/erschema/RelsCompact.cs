@@ -307,7 +307,7 @@ namespace genrap.fileformat.types.erschema
 				}
 			}
 		}
-		public static readonly RelsCompact EMPTY;
+		public static readonly RelsCompact EMPTY = new RelsCompact();
 
 		private const System.Int32 TYPE_HASH = (-450841943);
 		

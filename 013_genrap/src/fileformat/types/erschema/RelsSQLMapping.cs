@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.erschema{
 /// new instance, so one instance can be shared freely.
 /// </summary>
 public class RelsSQLMapping : ImmObject{
-    public static readonly RelsSQLMapping EMPTY;
+    public static readonly RelsSQLMapping EMPTY = new RelsSQLMapping();
     private const int TYPE_HASH = 501155290;
     public static readonly Schema SCHEMA;
     public const System.String TYPE_NAME = "RelsSQLMapping";

@@ -12,7 +12,7 @@ namespace genrap.fileformat.types.erschema
     /// </summary>
     public class SPResultColArray : ImmObject
     {
-        public static readonly SPResultColArray EMPTY;
+        public static readonly SPResultColArray EMPTY = new SPResultColArray();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "SPResultColArray";
         private readonly ObjectArray arr;

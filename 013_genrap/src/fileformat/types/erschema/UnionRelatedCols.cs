@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.erschema {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UnionRelatedCols : schema.runtime.datatypes.ImmObject {
         
-        public static readonly UnionRelatedCols EMPTY;
+        public static readonly UnionRelatedCols EMPTY = new UnionRelatedCols();
         
         [JavaFlags(26)]
         private const int TYPE_HASH = -2071183473;

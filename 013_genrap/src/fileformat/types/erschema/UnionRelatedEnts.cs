@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.erschema {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UnionRelatedEnts : schema.runtime.datatypes.ImmObject {
-        public static readonly UnionRelatedEnts EMPTY;
+        public static readonly UnionRelatedEnts EMPTY = new UnionRelatedEnts();
         
         public static readonly schema.runtime.types.Schema SCHEMA;
         

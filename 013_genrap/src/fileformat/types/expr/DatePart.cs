@@ -12,17 +12,17 @@ namespace genrap.fileformat.types.expr
         public static readonly schema.runtime.types.Schema SCHEMA;
         public const string TYPE_NAME = "DatePart";
         private const int TYPE_HASH = 1857266913;
-        private static readonly DatePart CONST_YEAR;
-        private static readonly DatePart CONST_QUARTER;
-        private static readonly DatePart CONST_MONTH;
-        private static readonly DatePart CONST_DAYOFYEAR;
-        private static readonly DatePart CONST_DAY;
-        private static readonly DatePart CONST_WEEK;
-        private static readonly DatePart CONST_HOUR;
-        private static readonly DatePart CONST_MINUTE;
-        private static readonly DatePart CONST_SECOND;
-        private static readonly DatePart CONST_MILIS;
-        private static readonly DatePart CONST_UNKNOWNVARIANT;
+        private static readonly DatePart CONST_YEAR = new DatePart(0);
+        private static readonly DatePart CONST_QUARTER = new DatePart(1);
+        private static readonly DatePart CONST_MONTH = new DatePart(2);
+        private static readonly DatePart CONST_DAYOFYEAR = new DatePart(3);
+        private static readonly DatePart CONST_DAY = new DatePart(4);
+        private static readonly DatePart CONST_WEEK = new DatePart(5);
+        private static readonly DatePart CONST_HOUR = new DatePart(6);
+        private static readonly DatePart CONST_MINUTE = new DatePart(7);
+        private static readonly DatePart CONST_SECOND = new DatePart(8);
+        private static readonly DatePart CONST_MILIS = new DatePart(9);
+        private static readonly DatePart CONST_UNKNOWNVARIANT = new DatePart(10);
         /// <summary>
         /// Variant code from 0 to 10; the is methods, ToString, the builder and the traverser all
         /// use this same numbering and must change together.

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.expr
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntityRefs:ImmObject
 	{
-		public static readonly EntityRefs EMPTY;
+		public static readonly EntityRefs EMPTY = new EntityRefs();
 		public static readonly Schema SCHEMA;
 		public const System.String TYPE_NAME = "EntityRefs";
 		private readonly ObjectArray arr;

@@ -25,7 +25,7 @@ namespace genrap.fileformat.types.expr {
 
 
    /** @jword.md.attribute disabled=true */
-  private static readonly EnvRefKind CONST_UNKNOWNVARIANT;
+  private static readonly EnvRefKind CONST_UNKNOWNVARIANT = new EnvRefKind(3);
 
   /// <summary>
   /// Variant tag: 0 is param, 1 is local, 2 is localExt and 3 is unknownVariant. The is* checks,

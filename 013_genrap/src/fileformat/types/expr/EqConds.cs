@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.expr {
 /// </summary>
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class EqConds: ImmObject {
-    public static readonly EqConds EMPTY;
+    public static readonly EqConds EMPTY = new EqConds();
     public static readonly Schema SCHEMA;
     public const String TYPE_NAME = "EqConds";
     private readonly ObjectArray arr;

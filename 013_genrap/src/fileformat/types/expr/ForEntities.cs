@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.expr {
 /// </summary>
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ForEntities: ImmObject {
-    public static readonly ForEntities EMPTY;
+    public static readonly ForEntities EMPTY = new ForEntities();
     public static readonly Schema SCHEMA;
     public const String TYPE_NAME = "ForEntities";
     private readonly ObjectArray arr;

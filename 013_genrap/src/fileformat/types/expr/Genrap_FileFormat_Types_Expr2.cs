@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.expr
 	public class ValueExprs : ImmObject
 	{
 		
-		public static readonly ValueExprs EMPTY;
+		public static readonly ValueExprs EMPTY = new ValueExprs();
 
 		public static readonly Schema SCHEMA;
 

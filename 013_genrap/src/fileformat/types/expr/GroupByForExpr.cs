@@ -25,7 +25,7 @@ public class GroupByForExpr : ImmObject {
     /// It is never assigned here, so createUnknownVariant returns whatever this field holds rather
     /// than a fresh instance.
     /// </summary>
-    private static readonly GroupByForExpr CONST_UNKNOWNVARIANT;
+    private static readonly GroupByForExpr CONST_UNKNOWNVARIANT = new GroupByForExpr(2);
     private readonly int variant;
     private readonly object value;
 

@@ -24,7 +24,7 @@ public class GroupItem : ImmObject {
     /// <summary>
     /// It is never assigned here, so createUnknownVariant returns whatever this field holds.
     /// </summary>
-    private static readonly GroupItem CONST_UNKNOWNVARIANT;
+    private static readonly GroupItem CONST_UNKNOWNVARIANT = new GroupItem(2);
     private readonly int variant;
     private readonly object value;
 

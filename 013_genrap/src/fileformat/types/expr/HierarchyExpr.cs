@@ -623,8 +623,8 @@ namespace genrap.fileformat.types.expr
         /// The value-less variants are shared instances, so createLevel and createUnknownVariant
         /// never allocate and can match by reference in eq.
         /// </summary>
-        private static readonly HierarchyExprKind CONST_LEVEL;
-        private static readonly HierarchyExprKind CONST_UNKNOWNVARIANT;
+        private static readonly HierarchyExprKind CONST_LEVEL = new HierarchyExprKind(1);
+        private static readonly HierarchyExprKind CONST_UNKNOWNVARIANT = new HierarchyExprKind(2);
         private readonly int variant;
         private readonly object value;
         private HierarchyExprKind(int variant)

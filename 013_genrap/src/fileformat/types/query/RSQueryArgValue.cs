@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.query
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSQueryArgValue : ImmObject
     {
-        public static readonly RSQueryArgValue EMPTY;
+        public static readonly RSQueryArgValue EMPTY = new RSQueryArgValue();
 
         public static readonly Schema SCHEMA;
 

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.query
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSQueryArgs : ImmObject
     {
-        public static readonly RSQueryArgs EMPTY;
+        public static readonly RSQueryArgs EMPTY = new RSQueryArgs();
 
         public static readonly Schema SCHEMA;
 

@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.query
         /// Shared singleton for the unknown variant, so createUnknownVariant always returns the
         /// same instance.
         /// </summary>
-        private static readonly ScalarLinkPath CONST_UNKNOWNVARIANT;
+        private static readonly ScalarLinkPath CONST_UNKNOWNVARIANT = new ScalarLinkPath(2);
         private readonly int variant;
         private readonly object value;
 

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.query
     /// </summary>
     public class SortOrder : ImmObject
     {
-        public static readonly SortOrder EMPTY;
+        public static readonly SortOrder EMPTY = new SortOrder();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "SortOrder";
 

@@ -23,9 +23,9 @@ namespace genrap.fileformat.types.query
   /// factory methods. Callers must not depend on identity versus rowLimit instances, which are
   /// fresh on every call.
   /// </summary>
-  private static readonly DataLimit CONST_FETCHALL;
+  private static readonly DataLimit CONST_FETCHALL = new DataLimit(0);
 
-  private static readonly DataLimit CONST_UNKNOWNVARIANT;
+  private static readonly DataLimit CONST_UNKNOWNVARIANT = new DataLimit(2);
 
   /// <summary>
   /// Variant codes: 0 is fetchAll, 1 is rowLimit, 2 is unknownVariant. The same codes appear in

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.repository {
     /// one unchanged.
     /// </summary>
     public class RRepDataNodes : ImmObject {
-        public static readonly RRepDataNodes EMPTY;
+        public static readonly RRepDataNodes EMPTY = new RRepDataNodes();
         public static readonly Schema SCHEMA;
         public const String TYPE_NAME = "RRepDataNodes";
 

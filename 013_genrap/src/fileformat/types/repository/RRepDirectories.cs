@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.repository {
     /// this one unchanged.
     /// </summary>
     public class RRepDirectories : ImmObject {
-        public static readonly RRepDirectories EMPTY;
+        public static readonly RRepDirectories EMPTY = new RRepDirectories();
         public static readonly Schema SCHEMA;
         public const String TYPE_NAME = "RRepDirectories";
 

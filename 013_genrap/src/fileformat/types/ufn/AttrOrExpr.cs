@@ -32,7 +32,7 @@ namespace genrap.fileformat.types.ufn
     /// <summary>
     /// Shared instance for variant 2, so createUnknownVariant never allocates.
     /// </summary>
-    private static readonly AttrOrExpr CONST_UNKNOWNVARIANT;
+    private static readonly AttrOrExpr CONST_UNKNOWNVARIANT = new AttrOrExpr(2);
     private readonly int variant;
     private readonly object value;
 

@@ -11,7 +11,7 @@ namespace genrap.fileformat.types.ufn
 	{	/// <summary>
 		/// Empty value.
 		/// </summary>
-		public static readonly AttrRefArray EMPTY;
+		public static readonly AttrRefArray EMPTY = new AttrRefArray();
 		/// <summary>
 		/// Virtual self-consistent Schema.
 		/// </summary>

@@ -25,7 +25,7 @@ namespace genrap.fileformat.types.ufn
 		/// No value is assigned here. The builder starts from this instance, so it has to be set
 		/// before any builder is used.
 		/// </summary>
-		public static readonly DefaultFields EMPTY;
+		public static readonly DefaultFields EMPTY = new DefaultFields();
 		
 		public static readonly Schema SCHEMA;
 		

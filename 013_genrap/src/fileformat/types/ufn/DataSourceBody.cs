@@ -28,7 +28,7 @@ namespace genrap.fileformat.types.ufn
 		private const int TYPE_HASH = 2051021767;
 		
 		// Cached values.
-	    private static readonly DataSourceBody CONST_UNKNOWNVARIANT;
+	    private static readonly DataSourceBody CONST_UNKNOWNVARIANT = new DataSourceBody(1);
 		#endregion Static Fields
 
         private int hash;

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.ufn
 		/// <summary>
 		/// An empty instance of DataSources
 		/// </summary>
-		public static readonly DataSources EMPTY;
+		public static readonly DataSources EMPTY = new DataSources();
 
 
 		#region Static Fields

@@ -34,8 +34,8 @@ namespace genrap.fileformat.types.ufn
         /// Shared instance for the payload-free variant, so createNone hands out the same object
         /// each time.
         /// </summary>
-        private static readonly DatabaseServerOption CONST_NONE;
-        private static readonly DatabaseServerOption CONST_UNKNOWNVARIANT;
+        private static readonly DatabaseServerOption CONST_NONE = new DatabaseServerOption(0);
+        private static readonly DatabaseServerOption CONST_UNKNOWNVARIANT = new DatabaseServerOption(9);
         /// <summary>
         /// The variant numbers are 0 none, 1 server, 2 deprecatedSqlJava, 3 deprecatedSqlDotnet, 4
         /// db2, 5 xml, 6 oracle, 7 multi, 8 lotus, and 9 unknownVariant. The factories, the is

@@ -21,9 +21,9 @@
          /// Shared instances for the payload-free variants; createNone and createUnknownVariant
          /// hand out these, so callers must not rely on reference identity to tell creations apart.
          /// </summary>
-         private static readonly EnumDefault CONST_NONE;
+         private static readonly EnumDefault CONST_NONE = new EnumDefault(0);
 
-         private static readonly EnumDefault CONST_UNKNOWNVARIANT;
+         private static readonly EnumDefault CONST_UNKNOWNVARIANT = new EnumDefault(2);
 
          private readonly int variant;
 

@@ -531,7 +531,7 @@ namespace genrap.fileformat.types.ufn
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UFPropertyArray : ImmObject
     {
-        public static readonly UFPropertyArray EMPTY;
+        public static readonly UFPropertyArray EMPTY = new UFPropertyArray();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "UFPropertyArray";
         private readonly ObjectArray arr;

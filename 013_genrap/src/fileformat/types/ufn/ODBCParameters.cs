@@ -23,7 +23,7 @@ namespace genrap.fileformat.types.ufn
 		/// <summary>
 		/// Shared empty instance; create() and new builders start from it.
 		/// </summary>
-		public static readonly ODBCParameters EMPTY;
+		public static readonly ODBCParameters EMPTY = new ODBCParameters();
 
 		private const int TYPE_HASH = -1810891936;
 

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.ufn
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class SQLCommands: schema.runtime.datatypes.ImmObject
     {
-        public static readonly SQLCommands EMPTY;
+        public static readonly SQLCommands EMPTY = new SQLCommands();
         public static readonly Schema SCHEMA;
         
         public const String TYPE_NAME = "SQLCommands";

@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.ufn
         /// Shared empty instance that the constructor starts from. Safe to share, because every
         /// operation returns a new array.
         /// </summary>
-        public static readonly UFAttrArray EMPTY;
+        public static readonly UFAttrArray EMPTY = new UFAttrArray();
         public static readonly schema.runtime.types.Schema SCHEMA;
         public const string TYPE_NAME = "UFAttrArray";
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

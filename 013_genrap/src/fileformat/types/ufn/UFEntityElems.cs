@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.ufn {
 /// receiver untouched.
 /// </summary>
 public class UFEntityElems : ImmObject {
-  public static readonly UFEntityElems EMPTY;
+  public static readonly UFEntityElems EMPTY = new UFEntityElems();
   public static readonly Schema SCHEMA;
   public const String TYPE_NAME = "UFEntityElems";
   

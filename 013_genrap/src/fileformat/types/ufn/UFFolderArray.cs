@@ -13,7 +13,7 @@ using schema.runtime.types;
 namespace genrap.fileformat.types.ufn {
   [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class UFFolderArray: schema.runtime.datatypes.ImmObject {
-    public static readonly UFFolderArray EMPTY;
+    public static readonly UFFolderArray EMPTY = new UFFolderArray();
     public static readonly Schema SCHEMA;
     public const System.String TYPE_NAME = "UFFolderArray";
     private readonly ObjectArray arr;

@@ -29,7 +29,7 @@ namespace genrap.fileformat.types.ufn{
 		private const int TYPE_HASH = -1600970175;
 
 		private int hash;
-		private static readonly UFSchemaElem CONST_UNKNOWNVARIANT;
+		private static readonly UFSchemaElem CONST_UNKNOWNVARIANT = new UFSchemaElem(6);
 
 		// by value variant
 		private readonly int variant; //0: entity, 1: attr, 2: ufExpr, 3: link, 4: userdefRel, 5: fun, 6: unknownVariant, _ Throws

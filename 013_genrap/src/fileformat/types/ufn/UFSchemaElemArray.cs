@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.ufn{
 	/// </summary>
 	public class UFSchemaElemArray : ImmObject {
 
-		public static readonly UFSchemaElemArray EMPTY;
+		public static readonly UFSchemaElemArray EMPTY = new UFSchemaElemArray();
 		public static readonly schema.runtime.types.Schema SCHEMA;
 
 	

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.ufn{
 	/// </summary>
 	public class UFSchemaElemWithPropertyArray : ImmObject {
 
-		public static readonly UFSchemaElemWithPropertyArray EMPTY;
+		public static readonly UFSchemaElemWithPropertyArray EMPTY = new UFSchemaElemWithPropertyArray();
 		public static readonly schema.runtime.types.Schema SCHEMA;
 
 	

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.ufn {
     
     public class UFUserDefEntArray : ImmObject {
         
-        public static readonly UFUserDefEntArray EMPTY;
+        public static readonly UFUserDefEntArray EMPTY = new UFUserDefEntArray();
         
         public static readonly Schema SCHEMA;
         

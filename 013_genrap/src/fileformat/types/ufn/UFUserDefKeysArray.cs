@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.ufn {
         /// Starting value for Constr, so an array built with no elements starts out as this
         /// instance.
         /// </summary>
-        public static readonly UFUserDefKeysArray EMPTY;
+        public static readonly UFUserDefKeysArray EMPTY = new UFUserDefKeysArray();
         
         public static readonly schema.runtime.types.Schema SCHEMA;
         

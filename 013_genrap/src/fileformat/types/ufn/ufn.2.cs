@@ -701,7 +701,7 @@ namespace genrap.fileformat.types.ufn
     public class UFExprs : ImmObject
     {
         
-        public static readonly UFExprs EMPTY;
+        public static readonly UFExprs EMPTY = new UFExprs();
         
         public static readonly Schema SCHEMA;
         

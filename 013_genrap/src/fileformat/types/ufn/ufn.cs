@@ -14,8 +14,8 @@ namespace genrap.fileformat.types.ufn
 		public const System.String TYPE_NAME = "GroupFormat";
 		private const int TYPE_HASH = 2050385718;
 		private int hash;
-		private static readonly GroupFormat CONST_NONE;
-		private static readonly GroupFormat CONST_UNKNOWNVARIANT;
+		private static readonly GroupFormat CONST_NONE = new GroupFormat(0);
+		private static readonly GroupFormat CONST_UNKNOWNVARIANT = new GroupFormat(3);
 		private readonly int variant;
 		private readonly System.Object value;
 		private GroupFormat(int variant)

@@ -27,7 +27,7 @@ public class XPathFieldAccessor : schema.runtime.datatypes.ImmObject
 	/// Shared instance for the value-less variant, so createUnknownVariant hands back the same
 	/// object each time.
 	/// </summary>
-	private static readonly XPathFieldAccessor CONST_UNKNOWNVARIANT;
+	private static readonly XPathFieldAccessor CONST_UNKNOWNVARIANT = new XPathFieldAccessor(2);
 
 	private readonly int variant;
 

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.xml
     {
         public const String TYPE_NAME = "XPathFields";
 
-        public static readonly XPathFields EMPTY;
+        public static readonly XPathFields EMPTY = new XPathFields();
         public static readonly Schema SCHEMA;
 
         private readonly ObjectArray arr;

@@ -30,9 +30,9 @@ namespace genrap.fileformat.types.xml
         /// </summary>
         private int hash;
 
-        private static readonly XPathNameTest CONST_ALL;
+        private static readonly XPathNameTest CONST_ALL = new XPathNameTest(0);
 
-        private static readonly XPathNameTest CONST_UNKNOWNVARIANT;
+        private static readonly XPathNameTest CONST_UNKNOWNVARIANT = new XPathNameTest(3);
 
         private readonly int variant;
 

@@ -10,7 +10,7 @@ namespace genrap.fileformat.types.xml {
     
     public class XPathSelector : ImmObject {
         
-        public static readonly XPathSelector EMPTY;
+        public static readonly XPathSelector EMPTY = new XPathSelector();
         
         public static readonly Schema SCHEMA;
         

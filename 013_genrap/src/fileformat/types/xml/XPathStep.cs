@@ -30,9 +30,9 @@ namespace genrap.fileformat.types.xml
         /// Shared instances for the payload-free variants, so createThisStep and
         /// createUnknownVariant always return the same object.
         /// </summary>
-        private static readonly XPathStep CONST_THISSTEP;
+        private static readonly XPathStep CONST_THISSTEP = new XPathStep(0);
 
-        private static readonly XPathStep CONST_UNKNOWNVARIANT;
+        private static readonly XPathStep CONST_UNKNOWNVARIANT = new XPathStep(2);
 
         /// <summary>
         /// Variant tag: 0 is thisStep, 1 is nameTest, 2 is unknownVariant. The builder, traverser

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.xml
         /// Empty list used as the starting value by Constr; it is declared here but assigned
         /// outside the shown code.
         /// </summary>
-        public static readonly XPathSteps EMPTY;
+        public static readonly XPathSteps EMPTY = new XPathSteps();
         public static readonly schema.runtime.types.Schema SCHEMA;
         public const String TYPE_NAME = "XPathSteps";
         private readonly ObjectArray arr;

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.xml
         /// Shared empty list that new builders start from; operations return new lists instead of
         /// changing this one.
         /// </summary>
-        public static readonly XSDKeys EMPTY;
+        public static readonly XSDKeys EMPTY = new XSDKeys();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "XSDKeys";
         private readonly ObjectArray arr;

@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.@base {
     public const string TYPE_NAME = "Color";
     private const int TYPE_HASH = 65290051;
     private int hash;
-    private static readonly Color CONST_TRANSPARENT;
+    private static readonly Color CONST_TRANSPARENT = new Color(0);
     /// <summary>
     /// Variant 0 is transparent with a null value; variant 1 is a colour whose value is a non-null
     /// string.

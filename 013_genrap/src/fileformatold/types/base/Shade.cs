@@ -18,9 +18,9 @@ namespace genrap.fileformatold.types.@base
         
         private const int TYPE_HASH = 79846925;
         
-        private static readonly Shade CONST_NONE;
+        private static readonly Shade CONST_NONE = new Shade(0);
         
-        private static readonly Shade CONST_SOME;
+        private static readonly Shade CONST_SOME = new Shade(1);
         
         private readonly int variant;
         

@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.datatypes
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class DataValueArray : ImmObject
 	{
-		public static readonly DataValueArray EMPTY;
+		public static readonly DataValueArray EMPTY = new DataValueArray();
 
 		public static readonly global::schema.runtime.types.Schema SCHEMA;
 

@@ -30,9 +30,9 @@ namespace genrap.fileformatold.types.datatypes
 		/// </summary>
 		private int hash;
 
-		private static readonly FieldData CONST_NULL;
+		private static readonly FieldData CONST_NULL = new FieldData(3);
 
-		private static readonly FieldData CONST_ERROR;
+		private static readonly FieldData CONST_ERROR = new FieldData(4);
 
 		private readonly int variant;
 

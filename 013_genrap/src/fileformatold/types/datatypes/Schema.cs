@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.datatypes{
 
 public class TreeData : ImmObject {
 
-  public static readonly TreeData EMPTY;
+  public static readonly TreeData EMPTY = new TreeData();
 
   private const int TYPE_HASH = 1450327176;
 
@@ -306,7 +306,7 @@ public class TreeData : ImmObject {
 
 public class TreeDataLimits : ImmObject {
 
-  public static readonly TreeDataLimits EMPTY;
+  public static readonly TreeDataLimits EMPTY = new TreeDataLimits();
 
   private const int TYPE_HASH = -791687488;
 

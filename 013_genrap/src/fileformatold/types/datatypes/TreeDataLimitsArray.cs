@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.datatypes
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class TreeDataLimitsArray : ImmObject
 	{
-		public static readonly TreeDataLimitsArray EMPTY;
+		public static readonly TreeDataLimitsArray EMPTY = new TreeDataLimitsArray();
 		
 		public static readonly Schema SCHEMA;
 		

@@ -9,8 +9,8 @@ namespace genrap.fileformatold.types.document {
 		public const System.String TYPE_NAME = "BreakSymbolFormat";
 		private const int TYPE_HASH = 1976512046;
 		private int hash;
-		private static readonly BreakSymbolFormat CONST_NONE;
-		private static readonly BreakSymbolFormat CONST_DEFAULT;
+		private static readonly BreakSymbolFormat CONST_NONE = new BreakSymbolFormat(0);
+		private static readonly BreakSymbolFormat CONST_DEFAULT = new BreakSymbolFormat(1);
 		private readonly int variant;
 		private readonly System.Object value;
 

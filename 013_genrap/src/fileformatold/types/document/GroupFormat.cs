@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.document {
         public const string TYPE_NAME = "GroupFormat";
         private const int TYPE_HASH = 2050385718;
         private int hash;
-        private static readonly GroupFormat CONST_NONE;
+        private static readonly GroupFormat CONST_NONE = new GroupFormat(0);
         private readonly int variant;
         private readonly object value;
 

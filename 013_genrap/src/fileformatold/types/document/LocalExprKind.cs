@@ -17,16 +17,16 @@ namespace genrap.fileformatold.types.document
     {
         // ------- STATIC
 
-        private static readonly LocalExprKind CONST_PAGENR;
+        private static readonly LocalExprKind CONST_PAGENR = new LocalExprKind(1);
 
 
-        private static readonly LocalExprKind CONST_PAGESCOUNT;
+        private static readonly LocalExprKind CONST_PAGESCOUNT = new LocalExprKind(2);
 
 
-        private static readonly LocalExprKind CONST_ROWNR;
+        private static readonly LocalExprKind CONST_ROWNR = new LocalExprKind(3);
 
 
-        private static readonly LocalExprKind CONST_ROWSCOUNT;
+        private static readonly LocalExprKind CONST_ROWSCOUNT = new LocalExprKind(4);
 
         public static readonly Schema SCHEMA;
 

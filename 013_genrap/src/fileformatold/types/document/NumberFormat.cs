@@ -22,9 +22,9 @@ namespace genrap.fileformatold.types.document
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "NumberFormat";
         private const int TYPE_HASH = 843036864;
-        private static readonly NumberFormat CONST_EUROPEAN;
-        private static readonly NumberFormat CONST_ARABICINDIC;
-        private static readonly NumberFormat CONST_EASTERNARABICINDIC;
+        private static readonly NumberFormat CONST_EUROPEAN = new NumberFormat(0);
+        private static readonly NumberFormat CONST_ARABICINDIC = new NumberFormat(1);
+        private static readonly NumberFormat CONST_EASTERNARABICINDIC = new NumberFormat(2);
         /// <summary>
         /// Tag index shared by the is* tests, the builder's chosen field and the hash; changing a
         /// number changes all three.

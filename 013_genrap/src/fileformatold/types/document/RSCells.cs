@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.document
 	/// </summary>
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSCells : ImmObject {
-		public static readonly RSCells EMPTY;
+		public static readonly RSCells EMPTY = new RSCells();
 		public static readonly Schema SCHEMA;
 		public const string TYPE_NAME = "RSCells";
 		readonly ObjectArray arr;

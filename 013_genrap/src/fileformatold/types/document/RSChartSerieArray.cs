@@ -9,7 +9,7 @@ namespace genrap.fileformatold.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSChartSerieArray : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly RSChartSerieArray EMPTY;
+		public static readonly RSChartSerieArray EMPTY = new RSChartSerieArray();
 		public static readonly schema.runtime.types.Schema SCHEMA;
 		public const string TYPE_NAME = "RSChartSerieArray";
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

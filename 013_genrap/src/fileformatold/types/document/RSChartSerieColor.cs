@@ -32,7 +32,7 @@ public class RSChartSerieColor : schema.runtime.datatypes.ImmObject
 	/// Shared instance returned by createDefault, so every default colour is the same object; it is
 	/// never assigned in the shown code.
 	/// </summary>
-	private static readonly RSChartSerieColor CONST_DEFAULT;
+	private static readonly RSChartSerieColor CONST_DEFAULT = new RSChartSerieColor(0);
 	private readonly int variant;
 	private readonly object value;
 	private RSChartSerieColor(int variant)

@@ -29,10 +29,10 @@ public class RSChartType : schema.runtime.datatypes.ImmObject
 	/// These shared instances are returned by the create methods. None of them is assigned in the
 	/// shown code.
 	/// </summary>
-	private static readonly RSChartType CONST_PIE;
-	private static readonly RSChartType CONST_BAR;
-	private static readonly RSChartType CONST_STACKEDBAR;
-	private static readonly RSChartType CONST_LINE;
+	private static readonly RSChartType CONST_PIE = new RSChartType(0);
+	private static readonly RSChartType CONST_BAR = new RSChartType(1);
+	private static readonly RSChartType CONST_STACKEDBAR = new RSChartType(2);
+	private static readonly RSChartType CONST_LINE = new RSChartType(3);
 	private readonly int variant;
 	private RSChartType(int variant)
 	{

@@ -23,7 +23,7 @@ namespace genrap.fileformatold.types.document {
 		/// <summary>
 		/// Starting value for every list builder; assigned outside the code shown here.
 		/// </summary>
-		public static readonly RSContentLinks EMPTY;
+		public static readonly RSContentLinks EMPTY = new RSContentLinks();
 		public static readonly Schema SCHEMA;
 
 		public const string TYPE_NAME = "RSContentLinks";

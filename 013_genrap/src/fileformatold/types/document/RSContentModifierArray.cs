@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.document {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public  class RSContentModifierArray : ImmObject {
-        public static readonly RSContentModifierArray EMPTY;
+        public static readonly RSContentModifierArray EMPTY = new RSContentModifierArray();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "RSContentModifierArray";
         readonly ObjectArray arr;

@@ -25,7 +25,7 @@ namespace genrap.fileformatold.types.document
 		/// Shared empty list; the builder starts from it, so every built list grows from the same
 		/// zero-length value.
 		/// </summary>
-		public static readonly RSContentModifierArrays EMPTY;
+		public static readonly RSContentModifierArrays EMPTY = new RSContentModifierArrays();
 		public static readonly schema.runtime.types.Schema SCHEMA;
 		public const String TYPE_NAME = "RSContentModifierArrays";
 

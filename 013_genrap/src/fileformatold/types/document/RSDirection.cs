@@ -30,8 +30,8 @@ namespace genrap.fileformatold.types.document
 		/// The only two instances; both factories hand these out, so a built or created direction
 		/// is always one of them.
 		/// </summary>
-		private static readonly RSDirection CONST_LEFTTORIGHT;
-		private static readonly RSDirection CONST_RIGHTTOLEFT;
+		private static readonly RSDirection CONST_LEFTTORIGHT = new RSDirection(0);
+		private static readonly RSDirection CONST_RIGHTTOLEFT = new RSDirection(1);
 
 		/// <summary>
 		/// 0 stands for leftToRight and 1 for rightToLeft; the private constructor keeps any other

@@ -24,7 +24,7 @@ namespace genrap.fileformatold.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSEntityParams : ImmObject
     {
-        public static readonly RSEntityParams EMPTY;
+        public static readonly RSEntityParams EMPTY = new RSEntityParams();
 
         /// <summary>
         /// Stands in for a computed hash of 0, so that 0 can keep meaning "not yet computed" in the

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.document
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class RSGridColumns : ImmObject
 {
-    public static readonly RSGridColumns EMPTY;
+    public static readonly RSGridColumns EMPTY = new RSGridColumns();
 
     public static readonly Schema SCHEMA;
 

@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.document {
 	/// </summary>
 	public class RSHTabPosArray : ImmObject
 	{
-		public static readonly RSHTabPosArray EMPTY;
+		public static readonly RSHTabPosArray EMPTY = new RSHTabPosArray();
 		
 		public static readonly schema.runtime.types.Schema SCHEMA;
 		

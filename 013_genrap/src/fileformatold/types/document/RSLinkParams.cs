@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSLinkParams : ImmObject
     {
-        public static readonly RSLinkParams EMPTY;
+        public static readonly RSLinkParams EMPTY = new RSLinkParams();
 
         public static readonly Schema SCHEMA;
 

@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSTableRows : ImmObject
     {
-        public static readonly RSTableRows EMPTY;
+        public static readonly RSTableRows EMPTY = new RSTableRows();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "RSTableRows";
         private readonly ObjectArray arr;

@@ -32,7 +32,7 @@ namespace genrap.fileformatold.types.document
 		/// Shared instance, so createNone returns the same object every time and none keeps a null
 		/// value.
 		/// </summary>
-		private static readonly RSTextIndent CONST_NONE;
+		private static readonly RSTextIndent CONST_NONE = new RSTextIndent(0);
 
 		private readonly int variant;
 

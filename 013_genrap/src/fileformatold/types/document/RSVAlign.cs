@@ -26,11 +26,11 @@ namespace genrap.fileformatold.types.document
 		/// <summary>
 		/// Each alignment has one shared instance, so the create methods never allocate.
 		/// </summary>
-		private static readonly RSVAlign CONST_TOP;
+		private static readonly RSVAlign CONST_TOP = new RSVAlign(0);
 
-		private static readonly RSVAlign CONST_BOTTOM;
+		private static readonly RSVAlign CONST_BOTTOM = new RSVAlign(1);
 
-		private static readonly RSVAlign CONST_MIDDLE;
+		private static readonly RSVAlign CONST_MIDDLE = new RSVAlign(2);
 
 		private readonly int variant;
 

@@ -24,7 +24,7 @@ public class RSVRangeValue : ImmObject {
   /// The one shared auto instance; createAuto always returns it, so auto carries no state of its
   /// own.
   /// </summary>
-  private static readonly RSVRangeValue CONST_AUTO;
+  private static readonly RSVRangeValue CONST_AUTO = new RSVRangeValue(0);
   /// <summary>
   /// 0 means auto with a null value; 1 means value, holding a boxed java.lang.Double.
   /// </summary>

@@ -30,7 +30,7 @@ namespace genrap.fileformatold.types.document
 		/// <summary>
 		/// Shared instance, so createAuto returns the same object every time.
 		/// </summary>
-		private static readonly RSValueRange CONST_AUTO;
+		private static readonly RSValueRange CONST_AUTO = new RSValueRange(0);
 
 		private readonly int variant;
 

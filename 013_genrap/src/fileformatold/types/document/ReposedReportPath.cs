@@ -23,7 +23,7 @@ namespace  genrap.fileformatold.types.document
     {
         
         
-        public static readonly ReposedReportPath EMPTY;
+        public static readonly ReposedReportPath EMPTY = new ReposedReportPath();
         
         public static readonly Schema SCHEMA;
         

@@ -347,7 +347,7 @@ namespace genrap.fileformatold.types.document {
 
    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
    public class EnumValues : schema.runtime.datatypes.ImmObject {
-      public static readonly EnumValues EMPTY;
+      public static readonly EnumValues EMPTY = new EnumValues();
       private const int TYPE_HASH = 627996067;
       public static readonly schema.runtime.types.Schema SCHEMA;
       public const string TYPE_NAME = "EnumValues";

@@ -3,7 +3,7 @@ namespace genrap.fileformatold.types.erschema;
    [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class AttrsSQLMapping : schema.runtime.datatypes.ImmObject {
     private const int TYPE_HASH = 367069506;
-    public static readonly AttrsSQLMapping EMPTY;
+    public static readonly AttrsSQLMapping EMPTY = new AttrsSQLMapping();
     public static readonly schema.runtime.types.Schema SCHEMA;
     public const string TYPE_NAME = "AttrsSQLMapping";
     private readonly schema.runtime.@internal.datatypes.ObjectRecord map;

@@ -3,7 +3,7 @@ namespace genrap.fileformatold.types.erschema;
    [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ChangedAttributes : schema.runtime.datatypes.ImmObject {
     private const int TYPE_HASH = -1857399029;
-    public static readonly ChangedAttributes EMPTY;
+    public static readonly ChangedAttributes EMPTY = new ChangedAttributes();
     public static readonly schema.runtime.types.Schema SCHEMA;
     public const string TYPE_NAME = "ChangedAttributes";
     private readonly schema.runtime.@internal.datatypes.ObjectRecord map;

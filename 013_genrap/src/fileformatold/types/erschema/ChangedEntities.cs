@@ -319,7 +319,7 @@ namespace genrap.fileformatold.types.erschema
 		/// <summary>
 		/// Shared empty instance that every builder starts from.
 		/// </summary>
-		public static readonly ChangedEntities EMPTY;
+		public static readonly ChangedEntities EMPTY = new ChangedEntities();
 		
 		private const int TYPE_HASH = - 1362570635;
 		

@@ -5,7 +5,7 @@
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class Entities : schema.runtime.datatypes.ImmObject
     {
-        public static readonly Entities EMPTY;
+        public static readonly Entities EMPTY = new Entities();
         /// <summary>
         /// Fallback hash for when the XOR of the element hashes comes out as 0. Because 0 means
         /// "not yet computed", this keeps the cached value from being recomputed on every call.

@@ -6,7 +6,7 @@
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class EntitiesAsRels : schema.runtime.datatypes.ImmObject
     {
-        public static readonly EntitiesAsRels EMPTY;
+        public static readonly EntitiesAsRels EMPTY = new EntitiesAsRels();
         public static readonly schema.runtime.types.Schema SCHEMA;
         public const string TYPE_NAME = ".aType2";
         /// <summary>

@@ -219,7 +219,7 @@ namespace genrap.fileformatold.types.erschema
 		/// <summary>
 		/// EMPTY: obiectul nul pentru tipul EntitiesXMLMapping
 		/// </summary>
-		public static readonly EntitiesXMLMapping EMPTY;
+		public static readonly EntitiesXMLMapping EMPTY = new EntitiesXMLMapping();
 
 		/// <summary>Constructorul primar</summary>
 		/// <param name="map">container-ul care mapeaza ENTITY_NAME-EntityXMLMapping</param>

@@ -22,7 +22,7 @@ namespace genrap.fileformatold.types.erschema {
 		/// Shared starting value for builders. It is assigned nowhere in this file, so it holds
 		/// null until static setup elsewhere sets it.
 		/// </summary>
-		public static readonly EntityDefs EMPTY;
+		public static readonly EntityDefs EMPTY = new EntityDefs();
 
 		private const int TYPE_HASH = 509970353;
 

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.erschema
 		/// <summary>
 		/// Shared empty collection. The builder starts from it.
 		/// </summary>
-		public static readonly FunctionDefs EMPTY;
+		public static readonly FunctionDefs EMPTY = new FunctionDefs();
 		private const int TYPE_HASH = -47346394;
 		public static readonly Schema SCHEMA;
 		public const System.String TYPE_NAME = "FunctionDefs";

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.erschema
 {
     public class FunctionParams : ImmObject
     {
-        public static readonly FunctionParams EMPTY;
+        public static readonly FunctionParams EMPTY = new FunctionParams();
 
         new public static readonly Schema SCHEMA;
 

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.erschema
 {
     public class FunctionRefs : ImmObject
     {
-        public static readonly FunctionRefs EMPTY;
+        public static readonly FunctionRefs EMPTY = new FunctionRefs();
 
         new public static readonly Schema SCHEMA;
 

@@ -24,8 +24,8 @@ private const int TYPE_HASH = 2403779;
 /// objects, so each mode has a single instance.
 /// </summary>
 private static readonly Mode CONST_IN;
-private static readonly Mode CONST_OUT;
-private static readonly Mode CONST_INOUT;
+private static readonly Mode CONST_OUT = new Mode(1);
+private static readonly Mode CONST_INOUT = new Mode(2);
 private readonly int variant;
 /// <summary>
 /// Variant 0 means in, 1 means out, and 2 means inout; no payload is stored.

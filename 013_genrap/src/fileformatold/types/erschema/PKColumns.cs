@@ -22,7 +22,7 @@ public class PKColumns : ImmObject
     /// <summary>
     /// Shared instance with no elements; Constr starts every build from it.
     /// </summary>
-    public static readonly PKColumns EMPTY;
+    public static readonly PKColumns EMPTY = new PKColumns();
     public static readonly Schema SCHEMA;
     public const String TYPE_NAME = "PKColumns";
 

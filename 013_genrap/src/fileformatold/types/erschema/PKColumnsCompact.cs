@@ -24,7 +24,7 @@ public class PKColumnsCompact : ImmObject
     /// <summary>
     /// Shared instance with no elements; Constr starts every build from it.
     /// </summary>
-    public static readonly PKColumnsCompact EMPTY;
+    public static readonly PKColumnsCompact EMPTY = new PKColumnsCompact();
     public static readonly Schema SCHEMA;
     public const String TYPE_NAME = "PKColumnsCompact";
 

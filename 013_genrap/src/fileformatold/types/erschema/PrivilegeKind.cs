@@ -27,7 +27,7 @@ namespace genrap.fileformatold.types.erschema
 		
 		private int hash;
 		
-		private static readonly PrivilegeKind CONST_NEGATIVE;
+		private static readonly PrivilegeKind CONST_NEGATIVE = new PrivilegeKind(1);
 		
 		private readonly int variant;
 		

@@ -7,7 +7,7 @@ namespace genrap.fileformatold.types.erschema
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RecAttrType : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly RecAttrType EMPTY;
+		public static readonly RecAttrType EMPTY = new RecAttrType();
 		public static readonly schema.runtime.types.Schema SCHEMA;
 		public const System.String TYPE_NAME = "RecAttrType";
 		private const int TYPE_HASH = -1919831717;

@@ -26,9 +26,9 @@ namespace genrap.fileformatold.types.erschema
         /// Shared singletons, so each quantity kind is a single instance and the factory methods
         /// never allocate.
         /// </summary>
-        private static readonly RelQty CONST_ONE;
-        private static readonly RelQty CONST_ONEORNONE;
-        private static readonly RelQty CONST_MANY;
+        private static readonly RelQty CONST_ONE = new RelQty(0);
+        private static readonly RelQty CONST_ONEORNONE = new RelQty(1);
+        private static readonly RelQty CONST_MANY = new RelQty(2);
 
         private readonly int variant;
 

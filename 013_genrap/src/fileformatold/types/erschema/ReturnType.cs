@@ -15,8 +15,8 @@ public class ReturnType : schema.runtime.datatypes.ImmObject {
     /// Shared instances for the cases without a payload, so createTable and createUnknown never
     /// allocate.
     /// </summary>
-    private static readonly ReturnType CONST_TABLE;
-    private static readonly ReturnType CONST_UNKNOWN;
+    private static readonly ReturnType CONST_TABLE = new ReturnType(1);
+    private static readonly ReturnType CONST_UNKNOWN = new ReturnType(2);
     private readonly int variant;
     private readonly object value;
 

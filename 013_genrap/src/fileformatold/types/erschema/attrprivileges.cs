@@ -20,7 +20,7 @@ public class AttrPrivileges : schema.runtime.datatypes.ImmObject {
 	/// Shared instance behind createAll, so every "all" value is this one object and compares equal
 	/// by reference too.
 	/// </summary>
-	private static readonly AttrPrivileges CONST_ALL;
+	private static readonly AttrPrivileges CONST_ALL = new AttrPrivileges(0);
 
 	private readonly int variant;
 	private readonly object value;

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.erschema {
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class AttrRefs : schema.runtime.datatypes.ImmObject {
 	
-	public static readonly AttrRefs EMPTY;
+	public static readonly AttrRefs EMPTY = new AttrRefs();
 	public static readonly schema.runtime.types.Schema SCHEMA;
 	public const string TYPE_NAME = "AttrRefs";
 	private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

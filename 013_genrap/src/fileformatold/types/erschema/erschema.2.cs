@@ -300,7 +300,7 @@ namespace genrap.fileformatold.types.erschema {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RelsSQLMapping : ImmObject {
-        public static readonly RelsSQLMapping EMPTY;
+        public static readonly RelsSQLMapping EMPTY = new RelsSQLMapping();
         private const int TYPE_HASH = 501155290;
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "RelsSQLMapping";

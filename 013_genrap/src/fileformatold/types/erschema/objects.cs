@@ -249,7 +249,7 @@ namespace genrap.fileformatold.types.erschema
     ///</summary>
     public class EntityRefs : schema.runtime.datatypes.ImmObject
     {
-        public static readonly EntityRefs EMPTY;
+        public static readonly EntityRefs EMPTY = new EntityRefs();
         public static readonly schema.runtime.types.Schema SCHEMA;
         public const String TYPE_NAME = "EntityRefs";
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

@@ -44,10 +44,10 @@ namespace genrap.fileformatold.types.query
 		/// The four values are shared singletons; every creator returns one of them, so at most
 		/// four AggrFunction instances exist through the public creators.
 		/// </summary>
-		private static readonly AggrFunction CONST_SUM;
-		private static readonly AggrFunction CONST_AVG;
-		private static readonly AggrFunction CONST_MAX;
-		private static readonly AggrFunction CONST_MIN;
+		private static readonly AggrFunction CONST_SUM = new AggrFunction(0);
+		private static readonly AggrFunction CONST_AVG = new AggrFunction(1);
+		private static readonly AggrFunction CONST_MAX = new AggrFunction(2);
+		private static readonly AggrFunction CONST_MIN = new AggrFunction(3);
 
 		/// <summary>
 		/// Variant index: 0 sum, 1 avg, 2 max, 3 min. Every is-check, the text form and the hash

@@ -27,27 +27,27 @@ namespace genrap.fileformatold.types.query
 		/// Payload-free kinds are shared single instances, so reference comparison works for them
 		/// but not for payload-carrying kinds.
 		/// </summary>
-		private static readonly BinaryExprKind CONST_ADD;
+		private static readonly BinaryExprKind CONST_ADD = new BinaryExprKind(0);
 
-		private static readonly BinaryExprKind CONST_SUB;
+		private static readonly BinaryExprKind CONST_SUB = new BinaryExprKind(1);
 
-		private static readonly BinaryExprKind CONST_MUL;
+		private static readonly BinaryExprKind CONST_MUL = new BinaryExprKind(2);
 
-		private static readonly BinaryExprKind CONST_DIV;
+		private static readonly BinaryExprKind CONST_DIV = new BinaryExprKind(3);
 
-		private static readonly BinaryExprKind CONST_AND;
+		private static readonly BinaryExprKind CONST_AND = new BinaryExprKind(4);
 
-		private static readonly BinaryExprKind CONST_OR;
+		private static readonly BinaryExprKind CONST_OR = new BinaryExprKind(5);
 
-		private static readonly BinaryExprKind CONST_NVL;
+		private static readonly BinaryExprKind CONST_NVL = new BinaryExprKind(6);
 
-		private static readonly BinaryExprKind CONST_STRCAT;
+		private static readonly BinaryExprKind CONST_STRCAT = new BinaryExprKind(8);
 
-		private static readonly BinaryExprKind CONST_STRPREFIX;
+		private static readonly BinaryExprKind CONST_STRPREFIX = new BinaryExprKind(9);
 
-		private static readonly BinaryExprKind CONST_STRSUFFIX;
+		private static readonly BinaryExprKind CONST_STRSUFFIX = new BinaryExprKind(10);
 
-		private static readonly BinaryExprKind CONST_STRPOS;
+		private static readonly BinaryExprKind CONST_STRPOS = new BinaryExprKind(11);
 
 		/// <summary>
 		/// Variant numbers run 0 to 13 and must stay in step with the is methods, match, ToString,

@@ -16,8 +16,8 @@ namespace genrap.fileformatold.types.query {
 		/// Lazily cached hash code. A value of 0 means it has not been computed yet.
 		/// </summary>
 		private int hash;
-		private static readonly ForExpr CONST_ITERGROUP;
-		private static readonly ForExpr CONST_ERROR;
+		private static readonly ForExpr CONST_ITERGROUP = new ForExpr(3);
+		private static readonly ForExpr CONST_ERROR = new ForExpr(5);
 		private readonly int variant;
 		/// <summary>
 		/// Null exactly for the payload-free cases 3 (iterGroup) and 5 (error). The payload

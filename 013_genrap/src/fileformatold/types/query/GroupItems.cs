@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.query {
         /// <summary>
         /// Used as the starting value by Constr.
         /// </summary>
-        public static readonly GroupItems EMPTY;
+        public static readonly GroupItems EMPTY = new GroupItems();
         public const string TYPE_NAME = "GroupItems";
         public static readonly Schema SCHEMA = Schema.parseBuiltIn("_TFkmMrh_rOd69DaQ0IVOA");
 

@@ -26,7 +26,7 @@ namespace genrap.fileformatold.types.query
 	public class HierarchyExprKind : ImmObject
 	{
 		public static readonly Schema SCHEMA = hier_.ResourceSchema.SCHEMA.getType(TYPE_NAME);
-		private static readonly HierarchyExprKind CONST_LEVEL;
+		private static readonly HierarchyExprKind CONST_LEVEL = new HierarchyExprKind(1);
 
 		public const string TYPE_NAME = "HierarchyExprKind";
 		private const int TYPE_HASH = -2122999714;

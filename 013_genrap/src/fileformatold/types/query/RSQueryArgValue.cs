@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.query
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSQueryArgValue : ImmObject
 	{
-		public static readonly RSQueryArgValue EMPTY;
+		public static readonly RSQueryArgValue EMPTY = new RSQueryArgValue();
 		public static readonly Schema SCHEMA;
 		public const string TYPE_NAME = "RSQueryArgValue";
 		private readonly ObjectArray arr;

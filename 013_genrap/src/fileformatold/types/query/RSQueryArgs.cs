@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.query
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSQueryArgs : ImmObject
 	{
-		public static readonly RSQueryArgs EMPTY;
+		public static readonly RSQueryArgs EMPTY = new RSQueryArgs();
 		public static readonly Schema SCHEMA;
 		public const string TYPE_NAME = "RSQueryArgs";
 		private readonly ObjectArray arr;

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.query
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSQueryValueParams : ImmObject
 	{
-		public static readonly RSQueryValueParams EMPTY;
+		public static readonly RSQueryValueParams EMPTY = new RSQueryValueParams();
 		private const int TYPE_HASH = -1939714864;
 		public static readonly Schema SCHEMA;
 		public const string TYPE_NAME = "RSQueryValueParams";

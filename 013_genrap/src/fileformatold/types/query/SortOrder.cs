@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.query {
         /// <summary>
         /// Shared empty list and the builder's starting value.
         /// </summary>
-        public static readonly SortOrder EMPTY;
+        public static readonly SortOrder EMPTY = new SortOrder();
         public static readonly Schema SCHEMA;
 
         public const string TYPE_NAME = "SortOrder";

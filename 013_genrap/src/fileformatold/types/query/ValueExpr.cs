@@ -135,7 +135,7 @@ namespace genrap.fileformatold.types.query
 		/// Shared payload-less instance, so every error node returned by createError is the same
 		/// object.
 		/// </summary>
-		private static readonly ValueExpr CONST_ERROR;
+		private static readonly ValueExpr CONST_ERROR = new ValueExpr(14);
 
 		/// <summary>
 		/// Always returns the shared instance instead of creating a new node.

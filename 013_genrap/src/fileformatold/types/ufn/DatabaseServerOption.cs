@@ -8,7 +8,7 @@ namespace genrap.fileformatold.types.ufn {
         /// <summary>
         /// A shared instance is used for none, so createNone never allocates.
         /// </summary>
-        private static readonly DatabaseServerOption CONST_NONE;
+        private static readonly DatabaseServerOption CONST_NONE = new DatabaseServerOption(0);
         private readonly int variant;
         private readonly object value;
         public static DatabaseServerOption createNone(){

@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.ufn
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class DefaultFields : ImmObject
     {
-        public static readonly DefaultFields EMPTY;
+        public static readonly DefaultFields EMPTY = new DefaultFields();
         public static readonly Schema SCHEMA;
 
         public const string TYPE_NAME = "DefaultFields";

@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.ufn
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class DefaultFieldsOld : ImmObject
     {
-        public static readonly DefaultFieldsOld EMPTY;
+        public static readonly DefaultFieldsOld EMPTY = new DefaultFieldsOld();
         public static readonly Schema SCHEMA;
 
         public const string TYPE_NAME = "DefaultFieldsOld";

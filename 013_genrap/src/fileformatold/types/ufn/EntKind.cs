@@ -29,7 +29,7 @@ namespace genrap.fileformatold.types.ufn
         /// Shared instance for stProc, since that variant carries no data; createStProc always
         /// returns it.
         /// </summary>
-        private static readonly EntKind CONST_STPROC;
+        private static readonly EntKind CONST_STPROC = new EntKind(0);
         private readonly int variant;
         private readonly object value;
 

@@ -26,7 +26,7 @@ namespace genrap.fileformatold.types.ufn
 		/// CONST_NONE is never assigned here, so createNone returns whatever the other part of this
 		/// partial class stores in it; if nothing does, it returns null.
 		/// </summary>
-		private static readonly EnumDefault CONST_NONE;
+		private static readonly EnumDefault CONST_NONE = new EnumDefault(0);
 		
 		private readonly int variant;
 		private readonly System.Object value;

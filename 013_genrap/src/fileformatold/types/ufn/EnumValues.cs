@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.ufn
 		/// <summary>
 		/// Shared empty instance. create() always returns it rather than allocating a new one.
 		/// </summary>
-		public static readonly EnumValues EMPTY;
+		public static readonly EnumValues EMPTY = new EnumValues();
 
 		private const int TYPE_HASH = 627996067;
 		public static readonly Schema SCHEMA;

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.ufn {
         /// Shared instance returned by every createPlain call, so plain values may be the same
         /// reference; it is assigned outside the code shown here.
         /// </summary>
-        private static readonly ExprFormat CONST_PLAIN;
+        private static readonly ExprFormat CONST_PLAIN = new ExprFormat(0);
         
         private readonly int variant;
         

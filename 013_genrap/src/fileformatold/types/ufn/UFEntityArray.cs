@@ -19,7 +19,7 @@ public class UFEntityArray : ImmObject
     /// Shared empty array that every fresh Constr starts from; it is declared here but its value is
     /// set outside this file.
     /// </summary>
-    public static readonly UFEntityArray EMPTY;
+    public static readonly UFEntityArray EMPTY = new UFEntityArray();
     public static readonly Schema SCHEMA;
 
     public const string TYPE_NAME = "UFEntityArray";

@@ -4,7 +4,7 @@ namespace genrap.fileformatold.types.ufn
 {
 	public class UFExprs : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly UFExprs EMPTY;
+		public static readonly UFExprs EMPTY = new UFExprs();
 		public static readonly schema.runtime.types.Schema SCHEMA;
 		public const System.String TYPE_NAME = "UFExprs";
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.ufn {
     /// </summary>
     public class UFFunArray : ImmObject {
         
-        public static readonly UFFunArray EMPTY;
+        public static readonly UFFunArray EMPTY = new UFFunArray();
         
         public static readonly Schema SCHEMA;
         

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.ufn {
     /// </summary>
     public class UFRelArray : ImmObject {
         
-        public static readonly UFRelArray EMPTY;
+        public static readonly UFRelArray EMPTY = new UFRelArray();
         
         public static readonly Schema SCHEMA;
         

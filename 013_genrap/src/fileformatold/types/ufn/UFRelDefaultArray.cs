@@ -22,7 +22,7 @@ namespace genrap.fileformatold.types.ufn
 		/// <summary>
 		///  Empty array.
 		/// </summary>
-		public static readonly UFRelDefaultArray EMPTY;
+		public static readonly UFRelDefaultArray EMPTY = new UFRelDefaultArray();
 
 		/// <summary>
 		///  Schema of this type.

@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.ufn
 {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UFUserDefEntArray : ImmObject {
-        public static readonly UFUserDefEntArray EMPTY;
+        public static readonly UFUserDefEntArray EMPTY = new UFUserDefEntArray();
         public static readonly Schema SCHEMA;
         public const string TYPE_NAME = "UFUserDefEntArray";
         /// <summary>

@@ -320,7 +320,7 @@ namespace genrap.fileformatold.types.ufn
 			}
 		}
 		
-		public static readonly UFUserDefKeysArray EMPTY;
+		public static readonly UFUserDefKeysArray EMPTY = new UFUserDefKeysArray();
 		
 		public static readonly Schema SCHEMA;
 		public const String TYPE_NAME = "UFUserDefKeysArray";

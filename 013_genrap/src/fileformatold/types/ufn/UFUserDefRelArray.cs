@@ -298,7 +298,7 @@ public class UFUserDefRelArray : ImmObject
 		}
 	}
 
-	public static readonly UFUserDefRelArray EMPTY;
+	public static readonly UFUserDefRelArray EMPTY = new UFUserDefRelArray();
 	public static readonly Schema SCHEMA = Schema.create(UFUserDefRelArray.constructor().asUntyped());
 	public const string TYPE_NAME = "UFUserDefRelArray";
 	private readonly ObjectArray arr;

@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.xml
 	public class XPathFields : ImmObject
 	{
 		#region Static fields
-		public static readonly XPathFields EMPTY;
+		public static readonly XPathFields EMPTY = new XPathFields();
 		
 		public static readonly Schema SCHEMA;
 

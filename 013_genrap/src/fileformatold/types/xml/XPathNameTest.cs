@@ -23,7 +23,7 @@ namespace genrap.fileformatold.types.xml {
         public static readonly schema.runtime.types.Schema SCHEMA;
         public const string TYPE_NAME = "XPathNameTest";
         private const int TYPE_HASH = 769218938;
-        private static readonly XPathNameTest CONST_ALL;
+        private static readonly XPathNameTest CONST_ALL = new XPathNameTest(0);
 
         private readonly int variant;
 

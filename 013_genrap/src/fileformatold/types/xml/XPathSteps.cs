@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.xml
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class XPathSteps : ImmObject
 	{
-		public static readonly XPathSteps EMPTY;
+		public static readonly XPathSteps EMPTY = new XPathSteps();
 		public static readonly Schema SCHEMA;
 
 		public const string TYPE_NAME = "XPathSteps";

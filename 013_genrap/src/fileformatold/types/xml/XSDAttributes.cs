@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.xml
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class XSDAttributes : ImmObject
 	{
-		public static readonly XSDAttributes EMPTY;
+		public static readonly XSDAttributes EMPTY = new XSDAttributes();
 		/// <summary>
 		/// Fallback hash used only when the XOR of the element hashes is 0, such as for the empty
 		/// set.

@@ -25,7 +25,7 @@ namespace genrap.fileformatold.types.xml
 		{
 			hash = 0;
 		}
-		public static readonly XSDElemMap EMPTY;
+		public static readonly XSDElemMap EMPTY = new XSDElemMap();
 
 		private const int TYPE_HASH = -1554373020;
 

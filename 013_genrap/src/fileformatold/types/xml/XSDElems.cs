@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.xml
 	/// </summary>
 	public class XSDElems : ImmObject
 	{
-		public static readonly XSDElems EMPTY;
+		public static readonly XSDElems EMPTY = new XSDElems();
 		
 		public static readonly Schema SCHEMA;
 		

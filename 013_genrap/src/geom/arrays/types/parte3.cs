@@ -18,7 +18,7 @@ namespace genrap.geom.arrays.types {
   public class BoolList : ImmObject {
 
     /// EMPTY
-    public static readonly BoolList EMPTY;
+    public static readonly BoolList EMPTY = new BoolList();
 
     /// arr
     private readonly s::@internal.datatypes.ListObjectArray arr;
@@ -129,7 +129,7 @@ namespace genrap.geom.arrays.types {
   public class DoubleList : ImmObject {
 
     /// EMPTY
-    public static readonly DoubleList EMPTY;
+    public static readonly DoubleList EMPTY = new DoubleList();
 
     /// arr
     private readonly s::@internal.datatypes.ListObjectArray arr;
@@ -236,7 +236,7 @@ namespace genrap.geom.arrays.types {
   public class IntList : ImmObject {
 
     /// EMPTY
-    public static readonly IntList EMPTY;
+    public static readonly IntList EMPTY = new IntList();
 
     /// arr
     private readonly s::@internal.datatypes.ListObjectArray arr;
@@ -342,7 +342,7 @@ namespace genrap.geom.arrays.types {
   public class LongList : ImmObject {
 
     /// EMPTY
-    public static readonly LongList EMPTY;
+    public static readonly LongList EMPTY = new LongList();
 
     /// arr
     private readonly s::@internal.datatypes.ListObjectArray arr;
@@ -448,7 +448,7 @@ namespace genrap.geom.arrays.types {
   public class MultiBoolList : ImmObject {
 
     /// EMPTY
-    public static readonly MultiBoolList EMPTY;
+    public static readonly MultiBoolList EMPTY = new MultiBoolList();
 
     /// arr
     private readonly s::@internal.datatypes.ListObjectArray arr;
@@ -556,7 +556,7 @@ namespace genrap.geom.arrays.types {
   public class MultiDoubleList : ImmObject {
 
     /// EMPTY
-    public static readonly MultiDoubleList EMPTY;
+    public static readonly MultiDoubleList EMPTY = new MultiDoubleList();
 
     /// arr
     private readonly s::@internal.datatypes.ListObjectArray arr;
@@ -662,7 +662,7 @@ namespace genrap.geom.arrays.types {
   public class MultiStringList : ImmObject {
 
     /// EMPTY
-    public static readonly MultiStringList EMPTY;
+    public static readonly MultiStringList EMPTY = new MultiStringList();
 
     /// arr
     private readonly s::@internal.datatypes.ListObjectArray arr;
@@ -768,7 +768,7 @@ namespace genrap.geom.arrays.types {
   public class QubicStringList : ImmObject {
 
     /// EMPTY
-    public static readonly QubicStringList EMPTY;
+    public static readonly QubicStringList EMPTY = new QubicStringList();
 
     /// arr
     private readonly s::@internal.datatypes.ListObjectArray arr;
@@ -875,7 +875,7 @@ namespace genrap.geom.arrays.types {
   public class StringList : ImmObject {
 
     /// EMPTY
-    public static readonly StringList EMPTY;
+    public static readonly StringList EMPTY = new StringList();
 
     /// arr
     private readonly s::@internal.datatypes.ListObjectArray arr;

@@ -19,7 +19,7 @@ namespace genrap.geom.chart.types
 		/// Nothing in this class assigns CONST_NONE, so createNone returns whatever value the field
 		/// holds.
 		/// </summary>
-		private static readonly PiePartsDesc CONST_NONE;
+		private static readonly PiePartsDesc CONST_NONE = new PiePartsDesc(0);
 		
 		private readonly int variant;
 		

@@ -16,7 +16,7 @@ namespace genrap.geom.chart.types
 		/// Nothing in this class assigns EMPTY, so it is not a reliable empty list; new Pieparts()
 		/// starts from ObjectArray.ZERO instead.
 		/// </summary>
-		public static readonly Pieparts EMPTY;
+		public static readonly Pieparts EMPTY = new Pieparts();
 		
 		private readonly ObjectArray arr;
 		

@@ -16,7 +16,7 @@ namespace genrap.geom.chart.types
 		/// Nothing in this class assigns EMPTY; use new Pies() for an empty list built on
 		/// ObjectArray.ZERO.
 		/// </summary>
-		public static readonly Pies EMPTY;
+		public static readonly Pies EMPTY = new Pies();
 		
 		private readonly ObjectArray arr;
 		

@@ -11,9 +11,9 @@ namespace genrap.geom.chart.types {
         {
         private const int TYPE_HASH = -2077693135;
 
-        private static readonly VCAxisDirection CONST_HORIZONTAL;
+        private static readonly VCAxisDirection CONST_HORIZONTAL = new VCAxisDirection(0);
 
-        private static readonly VCAxisDirection CONST_VERTICAL;
+        private static readonly VCAxisDirection CONST_VERTICAL = new VCAxisDirection(1);
 
         private readonly int variant;
 

@@ -16,7 +16,7 @@ namespace genrap.geom.chart.types
   [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class VCLegendElemRgns : ImmObject
   {
-    public static readonly VCLegendElemRgns EMPTY;
+    public static readonly VCLegendElemRgns EMPTY = new VCLegendElemRgns();
     private readonly ObjectArray arr;
     /// <summary>
     /// Takes ownership of the given array; only the public constructor and the copy-on-change

@@ -16,7 +16,7 @@ namespace genrap.geom.chart.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class YLabels : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly YLabels EMPTY;
+		public static readonly YLabels EMPTY = new YLabels();
 
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -8,7 +8,7 @@ namespace genrap.geom.converter.helper {
 		/// <summary>
 		/// Not assigned here. Use the parameterless constructor for a guaranteed empty list.
 		/// </summary>
-		public static readonly BoolArray EMPTY;
+		public static readonly BoolArray EMPTY = new BoolArray();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private BoolArray(schema.runtime.@internal.datatypes.ObjectArray arr) {
 			this.arr = arr;

@@ -8,7 +8,7 @@ namespace genrap.geom.converter.helper {
 		/// <summary>
 		/// Not assigned here. The parameterless constructor always gives an empty list.
 		/// </summary>
-		public static readonly HCellArray EMPTY;
+		public static readonly HCellArray EMPTY = new HCellArray();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private HCellArray(schema.runtime.@internal.datatypes.ObjectArray arr) {
 			this.arr = arr;

@@ -8,7 +8,7 @@ namespace genrap.geom.converter.helper {
 		/// <summary>
 		/// Not assigned here. Use the parameterless constructor for an empty list.
 		/// </summary>
-		public static readonly IntArray EMPTY;
+		public static readonly IntArray EMPTY = new IntArray();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private IntArray(schema.runtime.@internal.datatypes.ObjectArray arr) {
 			this.arr = arr;

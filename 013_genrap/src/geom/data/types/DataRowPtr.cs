@@ -12,7 +12,7 @@ namespace genrap.geom.data.types
         /// <summary>
         /// No initializer is shown, so this may be null; new DataRowPtr() gives an empty pointer.
         /// </summary>
-        public static readonly DataRowPtr EMPTY;
+        public static readonly DataRowPtr EMPTY = new DataRowPtr();
 
         private readonly ObjectArray arr;
 

@@ -9,11 +9,11 @@ namespace genrap.geom.intf.types {
 		
 		private const int TYPE_HASH = 411332832;
 		
-		private static readonly CaretCmpResult CONST_LESS;
+		private static readonly CaretCmpResult CONST_LESS = new CaretCmpResult(0);
 		
-		private static readonly CaretCmpResult CONST_EQUAL;
+		private static readonly CaretCmpResult CONST_EQUAL = new CaretCmpResult(1);
 		
-		private static readonly CaretCmpResult CONST_GREATER;
+		private static readonly CaretCmpResult CONST_GREATER = new CaretCmpResult(2);
 		
 		private readonly int variant;
 

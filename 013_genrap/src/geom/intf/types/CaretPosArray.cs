@@ -21,7 +21,7 @@ using schema.runtime;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class CaretPosArray : ImmObject
 {
-	public static readonly CaretPosArray EMPTY;
+	public static readonly CaretPosArray EMPTY = new CaretPosArray();
 	
 	private readonly ObjectArray arr;
 

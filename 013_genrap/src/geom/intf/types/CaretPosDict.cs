@@ -19,7 +19,7 @@ using schema.runtime;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class CaretPosDict : ImmObject
 {
-	public static readonly CaretPosDict EMPTY;
+	public static readonly CaretPosDict EMPTY = new CaretPosDict();
 
 	private const int TYPE_HASH = 330564423;
 	

@@ -29,9 +29,9 @@ public class ClickedAreaKind : ImmObject
 	
 	private static readonly ClickedAreaKind CONST_HEADER;
 	
-	private static readonly ClickedAreaKind CONST_FOOTER;
+	private static readonly ClickedAreaKind CONST_FOOTER = new ClickedAreaKind(1);
 	
-	private static readonly ClickedAreaKind CONST_MAINCONTENT;
+	private static readonly ClickedAreaKind CONST_MAINCONTENT = new ClickedAreaKind(2);
 	
 	private readonly int variant;
 	

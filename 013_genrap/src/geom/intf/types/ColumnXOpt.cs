@@ -26,7 +26,7 @@ public class ColumnXOpt : ImmObject
 	
 	private int hash;
 	
-	private static readonly ColumnXOpt CONST_NONE;
+	private static readonly ColumnXOpt CONST_NONE = new ColumnXOpt(1);
 	
 	private readonly int variant;
 	

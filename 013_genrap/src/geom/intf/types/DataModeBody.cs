@@ -24,11 +24,11 @@ namespace genrap.geom.intf.types
 		/// </summary>
 		private  int hash;
 
-		private static readonly DataModeBody CONST_ERRORINDATA;
+		private static readonly DataModeBody CONST_ERRORINDATA = new DataModeBody(2);
 
-		private static readonly DataModeBody CONST_EMPTYDATA;
+		private static readonly DataModeBody CONST_EMPTYDATA = new DataModeBody(3);
 
-		private static readonly DataModeBody CONST_MOREDATA;
+		private static readonly DataModeBody CONST_MOREDATA = new DataModeBody(4);
 
 		private readonly  int variant;
 

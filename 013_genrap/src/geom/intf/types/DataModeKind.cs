@@ -15,9 +15,9 @@ namespace genrap.geom.intf.types
 	{
 		private const int TYPE_HASH = 871546305;
 
-		private static readonly DataModeKind CONST_NORMAL;
+		private static readonly DataModeKind CONST_NORMAL = new DataModeKind(0);
 
-		private static readonly DataModeKind CONST_FORPRINTING;
+		private static readonly DataModeKind CONST_FORPRINTING = new DataModeKind(1);
 
 		private readonly  int variant;
 

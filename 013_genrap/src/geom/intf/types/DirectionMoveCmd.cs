@@ -19,9 +19,9 @@ namespace genrap.geom.intf.types
 
 		private  int hash;
 
-		private static readonly DirectionMoveCmd CONST_LEFT;
+		private static readonly DirectionMoveCmd CONST_LEFT = new DirectionMoveCmd(0);
 
-		private static readonly DirectionMoveCmd CONST_RIGHT;
+		private static readonly DirectionMoveCmd CONST_RIGHT = new DirectionMoveCmd(1);
 
 		private readonly  int variant;
 

@@ -23,7 +23,7 @@ namespace genrap.geom.intf.types
 		/// <summary>
 		/// The only shared instance; every payload case allocates a new object.
 		/// </summary>
-		private static readonly DragVis CONST_NONE;
+		private static readonly DragVis CONST_NONE = new DragVis(0);
 
 		private readonly  int variant;
 

@@ -11,7 +11,7 @@ namespace genrap.geom.intf.types{
 // PageLimits=PageLimit[]
 ///</summary>
 public class PageLimits: ImmObject{
-    public static readonly PageLimits EMPTY;
+    public static readonly PageLimits EMPTY = new PageLimits();
     /// <summary>
     /// Every operation returns a new PageLimits wrapping the ObjectArray result. This instance's
     /// contents never change.

@@ -7,7 +7,7 @@ using schema.runtime.@internal.datatypes;
 using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 
 namespace genrap.geom.intf.types{public class Pages: ImmObject{
-    public static readonly Pages EMPTY;
+    public static readonly Pages EMPTY = new Pages();
     /// <summary>
     /// The list is append-only through this API. Each add wraps a new ListObjectArray and leaves
     /// this instance unchanged.

@@ -16,7 +16,7 @@ namespace genrap.geom.layout.types
         //
         // Shared empty instance.
         //
-        public static readonly IntArray EMPTY;
+        public static readonly IntArray EMPTY = new IntArray();
         //
         // Instance variable.
         //

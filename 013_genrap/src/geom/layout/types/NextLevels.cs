@@ -15,7 +15,7 @@ namespace genrap.geom.layout.types
         //
         // Shared empty instance.
         //
-        public static readonly NextLevels EMPTY;
+        public static readonly NextLevels EMPTY = new NextLevels();
         //
         // Instance variable.
         //

@@ -16,7 +16,7 @@ namespace genrap.geom.layout.types
         //
         // Shared empty instance.
         //
-        public static readonly NextLevelsForParElem EMPTY;
+        public static readonly NextLevelsForParElem EMPTY = new NextLevelsForParElem();
         //
         // Instance variable.
         //

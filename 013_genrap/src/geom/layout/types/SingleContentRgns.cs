@@ -16,7 +16,7 @@ namespace genrap.geom.layout.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SingleContentRgns : ImmObject
 	{
-		public static readonly SingleContentRgns EMPTY;
+		public static readonly SingleContentRgns EMPTY = new SingleContentRgns();
 		private readonly ListObjectArray arr;
 		private SingleContentRgns(ListObjectArray arr)
 		{

@@ -16,7 +16,7 @@ namespace genrap.geom.layout.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SingleGCellRgns : ImmObject
 	{
-		public static readonly SingleGCellRgns EMPTY;
+		public static readonly SingleGCellRgns EMPTY = new SingleGCellRgns();
 		private readonly ListObjectArray arr;
 		private SingleGCellRgns(ListObjectArray arr)
 		{

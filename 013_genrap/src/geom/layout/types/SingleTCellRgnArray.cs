@@ -6,7 +6,7 @@ namespace genrap.geom.layout.types {
 	public class SingleTCellRgnArray : schema.runtime.datatypes.ImmObject {
 		
 		
-		public static readonly SingleTCellRgnArray EMPTY; 
+		public static readonly SingleTCellRgnArray EMPTY = new SingleTCellRgnArray();
 		
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr; 

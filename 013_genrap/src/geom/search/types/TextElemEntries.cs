@@ -9,7 +9,7 @@ namespace genrap.geom.search.types {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class TextElemEntries : schema.runtime.datatypes.ImmObject {
-        public static readonly TextElemEntries EMPTY;
+        public static readonly TextElemEntries EMPTY = new TextElemEntries();
 
         private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
 

@@ -23,7 +23,7 @@ namespace genrap.logic.intf.appliers
 		/// This is the shared Closed instance returned by createClosed. Closed carries no payload,
 		/// so one object serves every caller.
 		/// </summary>
-		private static readonly ContextMenuState CONST_CLOSED;
+		private static readonly ContextMenuState CONST_CLOSED = new ContextMenuState(0);
 
 		private readonly int variant;
 

@@ -24,7 +24,7 @@ namespace genrap.logic.intf.appliers
 		/// This is the shared Closed instance returned by createClosed. Closed carries no payload,
 		/// so one object serves every caller.
 		/// </summary>
-		private static readonly ContextMenuStateWithEnabled CONST_CLOSED;
+		private static readonly ContextMenuStateWithEnabled CONST_CLOSED = new ContextMenuStateWithEnabled(0);
 
 		private readonly int variant;
 

@@ -13,7 +13,7 @@ namespace genrap.logic.intf.appliers {
 		
 		private int hash = 0;
 		
-		private static readonly FSPathOption CONST_NONE;
+		private static readonly FSPathOption CONST_NONE = new FSPathOption(0);
 		
 		private readonly int variant;
 		

@@ -14,7 +14,7 @@ namespace genrap.logic.intf.appliers {
 		
 		private int hash = 0;
 		
-		private static readonly GapDetectionResult CONST_NONE;
+		private static readonly GapDetectionResult CONST_NONE = new GapDetectionResult(1);
 		
 		private readonly int variant;
 		

@@ -9,7 +9,7 @@ using com.ms.vjsharp.lang;
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class StringArray : ImmObject
 {
-    public static readonly StringArray EMPTY;
+    public static readonly StringArray EMPTY = new StringArray();
 
     private readonly ObjectArray arr;
 

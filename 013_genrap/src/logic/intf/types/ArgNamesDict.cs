@@ -6,7 +6,7 @@ namespace genrap.logic.intf.types {
 
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ArgNamesDict : schema.runtime.datatypes.ImmObject {
-        public static readonly ArgNamesDict EMPTY;
+        public static readonly ArgNamesDict EMPTY = new ArgNamesDict();
         private const int TYPE_HASH = 1300278664;
         private readonly ObjectRecord map;
         private int hash;

@@ -18,25 +18,25 @@ namespace genrap.logic.intf.types
 
 		private readonly int variant;
 
-		private static readonly BorderQualifier CONST_OUTER;
+		private static readonly BorderQualifier CONST_OUTER = new BorderQualifier(0);
 
-		private static readonly BorderQualifier CONST_INNER;
+		private static readonly BorderQualifier CONST_INNER = new BorderQualifier(1);
 
-		private static readonly BorderQualifier CONST_ALL;
+		private static readonly BorderQualifier CONST_ALL = new BorderQualifier(2);
 
-		private static readonly BorderQualifier CONST_NONE;
+		private static readonly BorderQualifier CONST_NONE = new BorderQualifier(3);
 
-		private static readonly BorderQualifier CONST_TOP;
+		private static readonly BorderQualifier CONST_TOP = new BorderQualifier(4);
 
-		private static readonly BorderQualifier CONST_BOTTOM;
+		private static readonly BorderQualifier CONST_BOTTOM = new BorderQualifier(5);
 
-		private static readonly BorderQualifier CONST_LEFT;
+		private static readonly BorderQualifier CONST_LEFT = new BorderQualifier(6);
 
-		private static readonly BorderQualifier CONST_RIGHT;
+		private static readonly BorderQualifier CONST_RIGHT = new BorderQualifier(7);
 
-		private static readonly BorderQualifier CONST_HORIZINNER;
+		private static readonly BorderQualifier CONST_HORIZINNER = new BorderQualifier(8);
 
-		private static readonly BorderQualifier CONST_VERTINNER;
+		private static readonly BorderQualifier CONST_VERTINNER = new BorderQualifier(9);
 
 		/// <summary>
 		/// Private so only the shared CONST_* instances exist; callers get them through the create*

@@ -15,7 +15,7 @@ namespace genrap.logic.intf.types
 	/// </summary>
 	public class BordersStyleArray : ImmObject
 	{
-		public static readonly BordersStyleArray EMPTY;
+		public static readonly BordersStyleArray EMPTY = new BordersStyleArray();
 		private readonly ObjectArray arr;
 		private BordersStyleArray(ObjectArray arr) : base()
 		{

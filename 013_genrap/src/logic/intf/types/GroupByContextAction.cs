@@ -20,61 +20,61 @@ namespace genrap.logic.intf.types
 		/// The instances are shared, one per variant. Callers get the same object from each create
 		/// method, and eq still compares by variant.
 		/// </summary>
-		private static readonly GroupByContextAction CONST_GROUPBYEXPR;
+		private static readonly GroupByContextAction CONST_GROUPBYEXPR = new GroupByContextAction(0);
 		/// <returns>Akcja group by expr.</returns>
 		public static GroupByContextAction createGroupByExpr()
 		{
 			return CONST_GROUPBYEXPR;
 		}
-		private static readonly GroupByContextAction CONST_GROUPBYREL;
+		private static readonly GroupByContextAction CONST_GROUPBYREL = new GroupByContextAction(1);
 		/// <returns>Akcja group by rel.</returns>
 		public static GroupByContextAction createGroupByRel()
 		{
 			return CONST_GROUPBYREL;
 		}
-		private static readonly GroupByContextAction CONST_ADDMULTIGROUPS;
+		private static readonly GroupByContextAction CONST_ADDMULTIGROUPS = new GroupByContextAction(2);
 		/// <returns>Akcja add multi groups.</returns>
 		public static GroupByContextAction createAddMultiGroups()
 		{
 			return CONST_ADDMULTIGROUPS;
 		}
-		private static readonly GroupByContextAction CONST_GROUPBYDIALOG;
+		private static readonly GroupByContextAction CONST_GROUPBYDIALOG = new GroupByContextAction(3);
 		/// <returns>Akcja grupowanie przez okno.</returns>
 		public static GroupByContextAction createGroupByDialog()
 		{
 			return CONST_GROUPBYDIALOG;
 		}
-		private static readonly GroupByContextAction CONST_ADDGROUPITEM;
+		private static readonly GroupByContextAction CONST_ADDGROUPITEM = new GroupByContextAction(4);
 		/// <returns>Akcja Dodanie grupy.</returns>
 		public static GroupByContextAction createAddGroupItem()
 		{
 			return CONST_ADDGROUPITEM;
 		}
-		private static readonly GroupByContextAction CONST_ADDGROUPBYRELITEM;
+		private static readonly GroupByContextAction CONST_ADDGROUPBYRELITEM = new GroupByContextAction(5);
 		/// <returns>Akcja dodanie grupy dla zależności.</returns>
 		public static GroupByContextAction createAddGroupByRelItem()
 		{
 			return CONST_ADDGROUPBYRELITEM;
 		}
-		private static readonly GroupByContextAction CONST_REMOVEGROUPBY;
+		private static readonly GroupByContextAction CONST_REMOVEGROUPBY = new GroupByContextAction(6);
 		/// <returns>Akcja usunięcia grupowania.</returns>
 		public static GroupByContextAction createRemoveGroupBy()
 		{
 			return CONST_REMOVEGROUPBY;
 		}
-		private static readonly GroupByContextAction CONST_UNGROUP;
+		private static readonly GroupByContextAction CONST_UNGROUP = new GroupByContextAction(7);
 		/// <returns>ungroup.</returns>
 		public static GroupByContextAction createUnGroup()
 		{
 			return CONST_UNGROUP;
 		}
-		private static readonly GroupByContextAction CONST_STRATIFICATION;
+		private static readonly GroupByContextAction CONST_STRATIFICATION = new GroupByContextAction(8);
 		/// <returns>Akcja stratyfyikacja.</returns>
 		public static GroupByContextAction createStratification()
 		{
 			return CONST_STRATIFICATION;
 		}
-		private static readonly GroupByContextAction CONST_STRATIFICATIONDATE;
+		private static readonly GroupByContextAction CONST_STRATIFICATIONDATE = new GroupByContextAction(9);
 		/// <returns>Akcja stratyfyikacji datowej.</returns>
 		public static GroupByContextAction createStratificationDate()
 		{

@@ -18,9 +18,9 @@ namespace genrap.logic.intf.types
     {
         private const int TYPE_HASH = 1715012326;
 
-        private static readonly Leading CONST_ONE;
-        private static readonly Leading CONST_TWO;
-        private static readonly Leading CONST_THREE;
+        private static readonly Leading CONST_ONE = new Leading(0);
+        private static readonly Leading CONST_TWO = new Leading(1);
+        private static readonly Leading CONST_THREE = new Leading(2);
 
         private readonly int variant;
 

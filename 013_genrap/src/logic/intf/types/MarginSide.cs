@@ -12,11 +12,11 @@ namespace genrap.logic.intf.types {
         /// </summary>
         private static readonly MarginSide CONST_LEFT;
         
-        private static readonly MarginSide CONST_RIGHT;
+        private static readonly MarginSide CONST_RIGHT = new MarginSide(1);
         
-        private static readonly MarginSide CONST_TOP;
+        private static readonly MarginSide CONST_TOP = new MarginSide(2);
         
-        private static readonly MarginSide CONST_BOTTOM;
+        private static readonly MarginSide CONST_BOTTOM = new MarginSide(3);
         
         private readonly int variant;
         

@@ -13,7 +13,7 @@ namespace genrap.logic.intf.types
 		/// <summary>
 		/// Shared empty list.
 		/// </summary>
-		public static readonly MouseContextTypeArr EMPTY;
+		public static readonly MouseContextTypeArr EMPTY = new MouseContextTypeArr();
 		/// <summary>
 		/// The element storage. Equality, hashing, size and lookup are all delegated to it.
 		/// </summary>

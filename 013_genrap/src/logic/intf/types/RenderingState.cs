@@ -12,7 +12,7 @@ private const int TYPE_HASH=1554903429;
 /// Lazily cached hash. Zero means "not computed yet", so GetHashCode never stores zero.
 /// </summary>
 private int hash;
-private static readonly RenderingState CONST_IGNORE;
+private static readonly RenderingState CONST_IGNORE = new RenderingState(3);
 private readonly int variant;
 private readonly object value;
 /// <summary>

@@ -207,18 +207,18 @@ namespace genrap.logic.intf.types
 		}
 		
 		private const int TYPE_HASH = - 1738826696;
-		private static readonly SelectCaretMove CONST_UP;
-		private static readonly SelectCaretMove CONST_DOWN;
-		private static readonly SelectCaretMove CONST_LEFT;
-		private static readonly SelectCaretMove CONST_RIGHT;
-		private static readonly SelectCaretMove CONST_END;
-		private static readonly SelectCaretMove CONST_HOME;
-		private static readonly SelectCaretMove CONST_NEXTWORD;
-		private static readonly SelectCaretMove CONST_PREVWORD;
-		private static readonly SelectCaretMove CONST_DOCBEGIN;
-		private static readonly SelectCaretMove CONST_DOCEND;
-		private static readonly SelectCaretMove CONST_PAGEUP;
-		private static readonly SelectCaretMove CONST_PAGEDOWN;
+		private static readonly SelectCaretMove CONST_UP = new SelectCaretMove(0);
+		private static readonly SelectCaretMove CONST_DOWN = new SelectCaretMove(1);
+		private static readonly SelectCaretMove CONST_LEFT = new SelectCaretMove(2);
+		private static readonly SelectCaretMove CONST_RIGHT = new SelectCaretMove(3);
+		private static readonly SelectCaretMove CONST_END = new SelectCaretMove(4);
+		private static readonly SelectCaretMove CONST_HOME = new SelectCaretMove(5);
+		private static readonly SelectCaretMove CONST_NEXTWORD = new SelectCaretMove(6);
+		private static readonly SelectCaretMove CONST_PREVWORD = new SelectCaretMove(7);
+		private static readonly SelectCaretMove CONST_DOCBEGIN = new SelectCaretMove(8);
+		private static readonly SelectCaretMove CONST_DOCEND = new SelectCaretMove(9);
+		private static readonly SelectCaretMove CONST_PAGEUP = new SelectCaretMove(10);
+		private static readonly SelectCaretMove CONST_PAGEDOWN = new SelectCaretMove(11);
 		private readonly int variant;
 		
 		/// <summary>

@@ -6,8 +6,8 @@ namespace genrap.logic.intf.types {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class SubmenuType : schema.runtime.datatypes.ImmObject {
         private const int TYPE_HASH = -1980991655;
-        private static readonly SubmenuType CONST_GROUP;
-        private static readonly SubmenuType CONST_FUNCTIONS;
+        private static readonly SubmenuType CONST_GROUP = new SubmenuType(0);
+        private static readonly SubmenuType CONST_FUNCTIONS = new SubmenuType(1);
         private readonly int variant;
         private SubmenuType(int variant) {
             this.variant = variant;

@@ -7,8 +7,8 @@ namespace genrap.logic.intf.types {
     public class TreeDataOption : schema.runtime.datatypes.ImmObject {
         private const int TYPE_HASH = -699127011;
         private int hash;
-        private static readonly TreeDataOption CONST_ERROR;
-        private static readonly TreeDataOption CONST_USECURRENTDATA;
+        private static readonly TreeDataOption CONST_ERROR = new TreeDataOption(1);
+        private static readonly TreeDataOption CONST_USECURRENTDATA = new TreeDataOption(2);
         private readonly int variant;
         private readonly object value;
         /// <summary>

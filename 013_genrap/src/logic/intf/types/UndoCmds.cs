@@ -25,7 +25,7 @@ namespace genrap.logic.intf.types
 		{
 		}
 		
-		public static readonly UndoCmds EMPTY;
+		public static readonly UndoCmds EMPTY = new UndoCmds();
 		private readonly ObjectArray arr;
 		
 		public virtual bool eq(UndoCmds obj)

@@ -77,7 +77,7 @@ namespace genrap.logic.intf.types
         {
         }
         
-        public static readonly ValueParamChangesDict EMPTY;
+        public static readonly ValueParamChangesDict EMPTY = new ValueParamChangesDict();
         
         public virtual bool hasKey(System.String key)
         {

@@ -15,7 +15,7 @@ namespace genrap.logic.intf.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class PromptChangesDict : ImmObject
 {
-	public static readonly PromptChangesDict EMPTY;
+	public static readonly PromptChangesDict EMPTY = new PromptChangesDict();
 	private const int TYPE_HASH = -1589751563;
 	private readonly ObjectRecord map;
 

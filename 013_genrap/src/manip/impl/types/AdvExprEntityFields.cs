@@ -16,7 +16,7 @@ namespace genrap.manip.impl.types
 public class AdvExprEntityFields : ImmObject
 {
 	
-	public static readonly AdvExprEntityFields EMPTY;
+	public static readonly AdvExprEntityFields EMPTY = new AdvExprEntityFields();
 	
 	private readonly ObjectArray arr;
 	

@@ -15,7 +15,7 @@ namespace genrap.manip.impl.types
 public class AdvExprEntityFieldsArray : ImmObject
 {
 	
-	public static readonly AdvExprEntityFieldsArray EMPTY;
+	public static readonly AdvExprEntityFieldsArray EMPTY = new AdvExprEntityFieldsArray();
 	
 	private readonly ObjectArray arr;
 	

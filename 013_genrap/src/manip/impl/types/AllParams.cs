@@ -15,7 +15,7 @@ namespace genrap.manip.impl.types
     /// </summary>
     public class AllParams : ImmObject
     {
-        public static readonly AllParams EMPTY;
+        public static readonly AllParams EMPTY = new AllParams();
 
         private AllParams(ObjectRecord map)
         {

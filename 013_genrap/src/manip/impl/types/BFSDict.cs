@@ -15,7 +15,7 @@ namespace genrap.manip.impl.types
     /// </summary>
     public class BFSDict : ImmObject
     {
-        public static readonly BFSDict EMPTY;
+        public static readonly BFSDict EMPTY = new BFSDict();
 
         private BFSDict(ObjectRecord map)
         {

@@ -15,7 +15,7 @@ namespace genrap.manip.impl.types
     /// </summary>
     public class BoolArray : ImmObject
     {
-        public static readonly BoolArray EMPTY;
+        public static readonly BoolArray EMPTY = new BoolArray();
 
         private BoolArray(ObjectArray arr)
         {

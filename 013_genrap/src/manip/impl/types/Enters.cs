@@ -16,7 +16,7 @@ namespace genrap.manip.impl.types
 	[J2CsMapping(new System.String[] {"schema/runtime/datatypes/ImmObject"})]
 	public class Enters : ImmObject
 	{
-		public static readonly Enters EMPTY;
+		public static readonly Enters EMPTY = new Enters();
 		private readonly ObjectArray arr;
 		private Enters(ObjectArray arr)
 		{

@@ -11,7 +11,7 @@ public class EntityInfoArray : schema.runtime.datatypes.ImmObject
     /// Not assigned in this code, so it stays null unless set elsewhere; the public constructor
     /// gives an empty array.
     /// </summary>
-    public static readonly EntityInfoArray EMPTY;
+    public static readonly EntityInfoArray EMPTY = new EntityInfoArray();
 
 
 

@@ -24,7 +24,7 @@ namespace genrap.manip.impl.types
 				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
-		public static readonly IntDict EMPTY;
+		public static readonly IntDict EMPTY = new IntDict();
 		private schema.runtime.@internal.datatypes.ObjectRecord map;
 		private IntDict(schema.runtime.@internal.datatypes.ObjectRecord map)
 		{

@@ -6,7 +6,7 @@ namespace genrap.manip.impl.types
 	/// </summary>
 	public class IntList : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly IntList EMPTY;
+		public static readonly IntList EMPTY = new IntList();
 		private schema.runtime.@internal.datatypes.ListObjectArray arr;
 		private IntList(schema.runtime.@internal.datatypes.ListObjectArray arr)
 		{

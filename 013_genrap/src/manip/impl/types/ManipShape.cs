@@ -17,7 +17,7 @@ namespace genrap.manip.impl.types
 		/// EMPTY is assigned nowhere in this class, so it holds null. Use new ManipShape() for an
 		/// empty list.
 		/// </summary>
-		public static readonly ManipShape EMPTY;
+		public static readonly ManipShape EMPTY = new ManipShape();
 
 		private readonly ObjectArray arr;
 

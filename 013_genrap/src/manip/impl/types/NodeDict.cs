@@ -22,7 +22,7 @@ namespace genrap.manip.impl.types
 		/// Never assigned in the shown code, so it stays null; use new NodeDict() for an empty
 		/// dictionary.
 		/// </summary>
-		public static readonly NodeDict EMPTY;
+		public static readonly NodeDict EMPTY = new NodeDict();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
 		

@@ -19,7 +19,7 @@ namespace genrap.manip.impl.types
 		/// <summary>
 		/// Never assigned in the shown code, so it is null; use new NodeMap().
 		/// </summary>
-		public static readonly NodeMap EMPTY;
+		public static readonly NodeMap EMPTY = new NodeMap();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

@@ -18,7 +18,7 @@ namespace genrap.manip.impl.types
 		/// <summary>
 		/// Never assigned in the shown code, so it is null; use new NodePathArray().
 		/// </summary>
-		public static readonly NodePathArray EMPTY;
+		public static readonly NodePathArray EMPTY = new NodePathArray();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

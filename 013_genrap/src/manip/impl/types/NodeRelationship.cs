@@ -17,7 +17,7 @@ namespace genrap.manip.impl.types
 		/// <summary>
 		/// Never assigned in the shown code, so it is null; use new NodeRelationship().
 		/// </summary>
-		public static readonly NodeRelationship EMPTY;
+		public static readonly NodeRelationship EMPTY = new NodeRelationship();
 
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

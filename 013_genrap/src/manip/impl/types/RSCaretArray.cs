@@ -9,7 +9,7 @@ namespace genrap.manip.impl.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSCaretArray : ImmObject
 	{
-		public static readonly RSCaretArray EMPTY;
+		public static readonly RSCaretArray EMPTY = new RSCaretArray();
 		private readonly ObjectArray arr;
 		private RSCaretArray(ObjectArray arr)
 		{

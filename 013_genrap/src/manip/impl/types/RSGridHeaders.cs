@@ -9,7 +9,7 @@ namespace genrap.manip.impl.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSGridHeaders : ImmObject
 	{
-		public static readonly RSGridHeaders EMPTY;
+		public static readonly RSGridHeaders EMPTY = new RSGridHeaders();
 		private readonly ObjectArray arr;
 		private RSGridHeaders(ObjectArray arr)
 		{

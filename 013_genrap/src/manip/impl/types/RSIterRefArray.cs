@@ -21,7 +21,7 @@ namespace genrap.manip.impl.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class RSIterRefArray : ImmObject
 {
-	public static readonly RSIterRefArray EMPTY;
+	public static readonly RSIterRefArray EMPTY = new RSIterRefArray();
 	readonly ObjectArray arr;
 
 	/// <summary>

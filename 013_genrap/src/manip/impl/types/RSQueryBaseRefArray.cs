@@ -21,7 +21,7 @@ namespace genrap.manip.impl.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class RSQueryBaseRefArray : ImmObject
 {
-	public static readonly RSQueryBaseRefArray EMPTY;
+	public static readonly RSQueryBaseRefArray EMPTY = new RSQueryBaseRefArray();
 	readonly ObjectArray arr;
 
 	/// <summary>

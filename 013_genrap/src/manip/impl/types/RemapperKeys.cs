@@ -22,7 +22,7 @@ namespace genrap.manip.impl.types {
         /// Declared but never assigned here, so it stays null. Use the parameterless constructor
         /// for an empty list.
         /// </summary>
-        public static readonly RemapperKeys EMPTY;
+        public static readonly RemapperKeys EMPTY = new RemapperKeys();
         public RemapperKeys() : this(ObjectArray.ZERO) {
         }
 

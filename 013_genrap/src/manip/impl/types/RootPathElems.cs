@@ -8,7 +8,7 @@ namespace genrap.manip.impl.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RootPathElems : ImmObject
 	{
-		public static readonly RootPathElems EMPTY;
+		public static readonly RootPathElems EMPTY = new RootPathElems();
 		private readonly ObjectArray arr;
 		private RootPathElems(ObjectArray arr)
 		{

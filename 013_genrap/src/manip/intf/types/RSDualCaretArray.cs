@@ -131,6 +131,6 @@ namespace genrap.manip.intf.types
 		}
 
 		private readonly ObjectArray arr;
-		public static readonly RSDualCaretArray EMPTY;
+		public static readonly RSDualCaretArray EMPTY = new RSDualCaretArray();
 	}
 }

@@ -167,12 +167,12 @@ namespace genrap.manip.intf.types
 		}
 
 		private const int TYPE_HASH = 455452819;
-		private static readonly RSIterSelection CONST_HEADER;
-		private static readonly RSIterSelection CONST_PAGEHEADER;
-		private static readonly RSIterSelection CONST_DETAIL;
-		private static readonly RSIterSelection CONST_PAGEFOOTER;
-		private static readonly RSIterSelection CONST_FOOTER;
-		private static readonly RSIterSelection CONST_OTHER;
+		private static readonly RSIterSelection CONST_HEADER = new RSIterSelection(0);
+		private static readonly RSIterSelection CONST_PAGEHEADER = new RSIterSelection(1);
+		private static readonly RSIterSelection CONST_DETAIL = new RSIterSelection(2);
+		private static readonly RSIterSelection CONST_PAGEFOOTER = new RSIterSelection(3);
+		private static readonly RSIterSelection CONST_FOOTER = new RSIterSelection(4);
+		private static readonly RSIterSelection CONST_OTHER = new RSIterSelection(5);
 		private readonly int variant;
 	}
 }

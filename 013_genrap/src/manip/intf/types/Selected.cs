@@ -139,6 +139,6 @@ namespace genrap.manip.intf.types
 		private int hash;
 		private readonly int variant;
 		private readonly object value;
-		private static readonly Selected CONST_NONE;
+		private static readonly Selected CONST_NONE = new Selected(1);
 	}
 }

@@ -18,7 +18,7 @@ namespace genrap.manip.intf.types
 		
 		private int hash;
 		
-		private static readonly StratificationDateExpr CONST_NONE;
+		private static readonly StratificationDateExpr CONST_NONE = new StratificationDateExpr(0);
 		
 		private readonly int variant;
 		

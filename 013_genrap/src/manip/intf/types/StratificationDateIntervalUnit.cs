@@ -17,11 +17,11 @@ namespace genrap.manip.intf.types
 	{
 		private const  int TYPE_HASH = -542478415;
 		
-		private static readonly StratificationDateIntervalUnit CONST_YEAR;
+		private static readonly StratificationDateIntervalUnit CONST_YEAR = new StratificationDateIntervalUnit(0);
 		
-		private static readonly StratificationDateIntervalUnit CONST_MONTH;
+		private static readonly StratificationDateIntervalUnit CONST_MONTH = new StratificationDateIntervalUnit(1);
 		
-		private static readonly StratificationDateIntervalUnit CONST_DAY;
+		private static readonly StratificationDateIntervalUnit CONST_DAY = new StratificationDateIntervalUnit(2);
 		
 		private readonly int variant;
 		

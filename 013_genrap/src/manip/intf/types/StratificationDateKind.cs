@@ -18,7 +18,7 @@ namespace genrap.manip.intf.types
 		
 		private int hash;
 		
-		private static readonly StratificationDateKind CONST_NONE;
+		private static readonly StratificationDateKind CONST_NONE = new StratificationDateKind(0);
 		
 		private readonly int variant;
 		

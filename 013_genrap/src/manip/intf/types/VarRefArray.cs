@@ -19,7 +19,7 @@ namespace genrap.manip.intf.types
 		/// EMPTY is declared but not assigned in this type; the public constructor gives an empty
 		/// list through ObjectArray.ZERO.
 		/// </summary>
-		public static readonly VarRefArray EMPTY;
+		public static readonly VarRefArray EMPTY = new VarRefArray();
 		
 		private readonly ObjectArray arr;
 		

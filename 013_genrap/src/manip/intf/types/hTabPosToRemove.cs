@@ -21,7 +21,7 @@ public class HTabPosToRemove : ImmObject
     /// <summary>
     /// Shared instance for the "all" variant, so createAll hands out the same object on every call.
     /// </summary>
-    private static readonly HTabPosToRemove CONST_ALL;
+    private static readonly HTabPosToRemove CONST_ALL = new HTabPosToRemove(0);
     private readonly int variant;
     private readonly Object value;
     private HTabPosToRemove(int variant)

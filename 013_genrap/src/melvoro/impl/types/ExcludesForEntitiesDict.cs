@@ -10,7 +10,7 @@ namespace genrap.melvoro.impl.types {
         /// Shared empty instance returned by create, so callers do not allocate a new empty
         /// dictionary.
         /// </summary>
-        public static readonly ExcludesForEntitiesDict EMPTY;
+        public static readonly ExcludesForEntitiesDict EMPTY = new ExcludesForEntitiesDict();
         
         private const int TYPE_HASH = 1378361159;
         

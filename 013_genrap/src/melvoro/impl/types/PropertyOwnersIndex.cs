@@ -9,7 +9,7 @@ namespace genrap.melvoro.impl.types {
         /// <summary>
         /// Shared empty index returned by create.
         /// </summary>
-        public static readonly PropertyOwnersIndex EMPTY;
+        public static readonly PropertyOwnersIndex EMPTY = new PropertyOwnersIndex();
         
         private const int TYPE_HASH = -1085705379;
         

@@ -10,7 +10,7 @@ namespace genrap.melvoro.impl.types {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class PropertyOwnersIndexWithNames : schema.runtime.datatypes.ImmObject {
         
-        public static readonly PropertyOwnersIndexWithNames EMPTY;
+        public static readonly PropertyOwnersIndexWithNames EMPTY = new PropertyOwnersIndexWithNames();
         
         /// <summary>
         /// Hash and equality are delegated to ObjectArray, so this type keeps no cached hash of its

@@ -15,7 +15,7 @@ namespace genrap.odl_sql.engine.sqlplan
         /// <summary>
         /// Pusta tablica indeksów
         /// </summary>
-        public static readonly ArrIndex EMPTY;
+        public static readonly ArrIndex EMPTY = new ArrIndex();
 
         /// <summary>
         /// Substituted when the computed hash is zero, because zero marks the cached hash as not

@@ -13,7 +13,7 @@ namespace genrap.odl_sql.engine.sqlplan
         /// <summary>
         /// Pusta tablica identyfikatorów
         /// </summary>
-        public static readonly IdentArr EMPTY;
+        public static readonly IdentArr EMPTY = new IdentArr();
 
         private readonly ObjectArray arr;
 

@@ -13,7 +13,7 @@ namespace genrap.odl_sql.engine.sqlplan
         /// <summary>
         /// Pusta tablica błędów
         /// </summary>
-        public static readonly PlanErrors EMPTY;
+        public static readonly PlanErrors EMPTY = new PlanErrors();
 
         private readonly ObjectArray arr;
 

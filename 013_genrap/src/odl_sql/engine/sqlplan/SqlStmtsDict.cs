@@ -28,7 +28,7 @@ namespace genrap.odl_sql.engine.sqlplan
 		public SqlStmtsDict() : this(ObjectRecord.ZERO)
 		{
 		}
-		public static readonly SqlStmtsDict EMPTY;
+		public static readonly SqlStmtsDict EMPTY = new SqlStmtsDict();
 		public virtual bool eq(SqlStmtsDict obj)
 		{
 			if (obj == null)

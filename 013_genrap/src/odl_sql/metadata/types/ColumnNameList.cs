@@ -24,7 +24,7 @@ namespace genrap.odl_sql.metadata.types
 		public ColumnNameList() : this(ObjectArray.ZERO)
 		{
 		}
-		public static readonly ColumnNameList EMPTY;
+		public static readonly ColumnNameList EMPTY = new ColumnNameList();
 		/// <summary>
 		/// This throws on a null argument, unlike the eq methods of the dictionary and row types.
 		/// The comparison is delegated to the underlying array.

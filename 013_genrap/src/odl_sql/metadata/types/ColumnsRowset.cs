@@ -22,7 +22,7 @@ namespace genrap.odl_sql.metadata.types
 		public ColumnsRowset() : this(ObjectArray.ZERO)
 		{
 		}
-		public static readonly ColumnsRowset EMPTY;
+		public static readonly ColumnsRowset EMPTY = new ColumnsRowset();
 		/// <summary>
 		/// This throws on a null argument; the comparison is delegated to the underlying array.
 		/// </summary>

@@ -8,7 +8,7 @@ namespace genrap.odl_sql.metadata.types {
 	/// the ObjectArray operation returns.
 	/// </summary>
 	public class ConstraintsRowset : ImmObject {
-		public static readonly ConstraintsRowset EMPTY;
+		public static readonly ConstraintsRowset EMPTY = new ConstraintsRowset();
 		private readonly ObjectArray arr;
 		private ConstraintsRowset(ObjectArray arr) {
 			this.arr = arr;

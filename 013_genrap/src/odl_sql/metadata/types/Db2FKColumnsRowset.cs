@@ -8,7 +8,7 @@ namespace genrap.odl_sql.metadata.types {
 	/// new rowset and leave this one unchanged.
 	/// </summary>
 	public class Db2FKColumnsRowset : ImmObject {
-		public static readonly Db2FKColumnsRowset EMPTY;
+		public static readonly Db2FKColumnsRowset EMPTY = new Db2FKColumnsRowset();
 		private readonly ObjectArray arr;
 		private Db2FKColumnsRowset(ObjectArray arr) {
 			this.arr = arr;

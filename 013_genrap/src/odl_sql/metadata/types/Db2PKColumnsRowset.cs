@@ -16,7 +16,7 @@ public class Db2PKColumnsRowset : schema.runtime.datatypes.ImmObject
     /// EMPTY is never assigned here, so it stays null. Use the public constructor for an empty
     /// rowset.
     /// </summary>
-    public static readonly Db2PKColumnsRowset EMPTY;
+    public static readonly Db2PKColumnsRowset EMPTY = new Db2PKColumnsRowset();
     private readonly S arr;
     private Db2PKColumnsRowset(S arr)
     {

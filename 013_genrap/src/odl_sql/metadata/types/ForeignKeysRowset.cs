@@ -14,7 +14,7 @@ public class ForeignKeysRowset : schema.runtime.datatypes.ImmObject
     /// <summary>
     /// EMPTY is never assigned here and stays null. The public constructor gives an empty rowset.
     /// </summary>
-    public static readonly ForeignKeysRowset EMPTY;
+    public static readonly ForeignKeysRowset EMPTY = new ForeignKeysRowset();
     private readonly S arr;
     private ForeignKeysRowset(S arr)
     {

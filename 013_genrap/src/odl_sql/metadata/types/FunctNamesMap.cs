@@ -12,7 +12,7 @@ using M=schema.runtime.@internal.datatypes.ObjectRecord;
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class FunctNamesMap : schema.runtime.datatypes.ImmObject
 {
-    public static readonly FunctNamesMap EMPTY;
+    public static readonly FunctNamesMap EMPTY = new FunctNamesMap();
     private const int TYPE_HASH = -816887004;
     private readonly M map;
     /// <summary>

@@ -15,7 +15,7 @@ namespace genrap.odl_sql.metadata.types
 		/// Never assigned in this class, so it holds null; the parameterless constructor gives an
 		/// empty rowset.
 		/// </summary>
-		public static readonly OracleParametersRowset EMPTY;
+		public static readonly OracleParametersRowset EMPTY = new OracleParametersRowset();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

@@ -14,7 +14,7 @@ namespace genrap.odl_sql.metadata.types
 		/// Never assigned in this class, so it holds null; use the parameterless constructor for an
 		/// empty rowset.
 		/// </summary>
-		public static readonly OracleRoutinesRowset EMPTY;
+		public static readonly OracleRoutinesRowset EMPTY = new OracleRoutinesRowset();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

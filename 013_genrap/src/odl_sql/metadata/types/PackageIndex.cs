@@ -10,7 +10,7 @@ namespace genrap.odl_sql.metadata.types
    public class PackageIndex : ImmObject
    {
 
-      public static readonly PackageIndex EMPTY;
+      public static readonly PackageIndex EMPTY = new PackageIndex();
       /// <summary>Type  !!SEMANTIC CHECKSUM 
       /// (generated before removing semantic comments) </summary>
       private const int TYPE_HASH = -1733159860;

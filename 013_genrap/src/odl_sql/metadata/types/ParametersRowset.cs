@@ -9,7 +9,7 @@ namespace genrap.odl_sql.metadata.types
    public class ParametersRowset : ImmObject
    {
 
-      public static readonly ParametersRowset EMPTY;
+      public static readonly ParametersRowset EMPTY = new ParametersRowset();
       private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
       private ParametersRowset(schema.runtime.@internal.datatypes.ObjectArray arr)
       {

@@ -9,7 +9,7 @@ namespace genrap.odl_sql.metadata.types
    public class QNameIndex : ImmObject
    {
 
-      public static readonly QNameIndex EMPTY;
+      public static readonly QNameIndex EMPTY = new QNameIndex();
       /// <summary>Type  !!SEMANTIC CHECKSUM 
       /// (generated before removing semantic comments) </summary>
       private const int TYPE_HASH = 184649654;

@@ -5,7 +5,7 @@ using genrap.odl_sql.metadata;
 /// <summary>Immutable-collection-like object.</summary>
 public class RoutinesRowset : schema.runtime.datatypes.ImmObject
 {
-    public static readonly RoutinesRowset EMPTY;
+    public static readonly RoutinesRowset EMPTY = new RoutinesRowset();
 
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -7,7 +7,7 @@ using schema.runtime.@internal.datatypes;
 /// <summary>Immutable-map-like object.</summary>
 public class UsedNames : schema.runtime.datatypes.ImmObject
 {
-    public static readonly UsedNames EMPTY;
+    public static readonly UsedNames EMPTY = new UsedNames();
 
     private const int TYPE_HASH = 1926424939;
 

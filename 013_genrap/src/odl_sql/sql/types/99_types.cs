@@ -350,8 +350,8 @@ namespace genrap.odl_sql.sql.types
 			return hash;
 		}
 		
-		private static readonly LimitedSqlRowsetRes CONST_CONNECTIONERROR;
-		private static readonly LimitedSqlRowsetRes CONST_CANCEL;
+		private static readonly LimitedSqlRowsetRes CONST_CONNECTIONERROR = new LimitedSqlRowsetRes(0);
+		private static readonly LimitedSqlRowsetRes CONST_CANCEL = new LimitedSqlRowsetRes(3);
 	}
 	
 	/// <summary>
@@ -442,8 +442,8 @@ namespace genrap.odl_sql.sql.types
 			return (variant * (variant - 79) + 1601) ^ TYPE_HASH;
 		}
 		
-		private static readonly MultiKind CONST_ALL;
-		private static readonly MultiKind CONST_DISTINCT;
+		private static readonly MultiKind CONST_ALL = new MultiKind(0);
+		private static readonly MultiKind CONST_DISTINCT = new MultiKind(1);
 	}
 	
 	/// <summary>
@@ -703,7 +703,7 @@ namespace genrap.odl_sql.sql.types
 			return arr.GetHashCode();
 		}
 		
-		public static readonly NamedParams EMPTY;
+		public static readonly NamedParams EMPTY = new NamedParams();
 	}
 	
 	/// <summary>
@@ -814,7 +814,7 @@ namespace genrap.odl_sql.sql.types
 			return arr.GetHashCode();
 		}
 		
-		public static readonly OrderByClause EMPTY;
+		public static readonly OrderByClause EMPTY = new OrderByClause();
 	}
 	
 	/// <summary>

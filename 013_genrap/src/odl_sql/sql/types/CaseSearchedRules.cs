@@ -5,7 +5,7 @@ using genrap.odl_sql.sql;
 /// <summary>Immutable-collection-like object.</summary>
 public class CaseSearchedRules : schema.runtime.datatypes.ImmObject
 {
-    public static readonly CaseSearchedRules EMPTY;
+    public static readonly CaseSearchedRules EMPTY = new CaseSearchedRules();
 
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -352,7 +352,7 @@ namespace genrap.odl_sql.sql.types
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class CaseSimpleRules : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly CaseSimpleRules EMPTY;
+		public static readonly CaseSimpleRules EMPTY = new CaseSimpleRules();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		
 		private CaseSimpleRules(schema.runtime.@internal.datatypes.ObjectArray arr)

@@ -24,21 +24,21 @@ namespace genrap.odl_sql.sql.types
 		/// Shared instances for the variants without a payload. They are compared by variant, not
 		/// by reference, so a new instance with the same tag is still equal.
 		/// </summary>
-		private static readonly ClientSideBinaryExprKind CONST_ADD;
-		private static readonly ClientSideBinaryExprKind CONST_SUB;
-		private static readonly ClientSideBinaryExprKind CONST_MUL;
-		private static readonly ClientSideBinaryExprKind CONST_DIV;
-		private static readonly ClientSideBinaryExprKind CONST_STRPREFIX;
-		private static readonly ClientSideBinaryExprKind CONST_STRSUFFIX;
-		private static readonly ClientSideBinaryExprKind CONST_STRPOS;
-		private static readonly ClientSideBinaryExprKind CONST_POW;
-		private static readonly ClientSideBinaryExprKind CONST_LOG;
-		private static readonly ClientSideBinaryExprKind CONST_ROOT;
-		private static readonly ClientSideBinaryExprKind CONST_MOD;
-		private static readonly ClientSideBinaryExprKind CONST_DIVIDE;
-		private static readonly ClientSideBinaryExprKind CONST_MINIMUM;
-		private static readonly ClientSideBinaryExprKind CONST_MAXIMUM;
-		private static readonly ClientSideBinaryExprKind CONST_EXTRACT;
+		private static readonly ClientSideBinaryExprKind CONST_ADD = new ClientSideBinaryExprKind(0);
+		private static readonly ClientSideBinaryExprKind CONST_SUB = new ClientSideBinaryExprKind(1);
+		private static readonly ClientSideBinaryExprKind CONST_MUL = new ClientSideBinaryExprKind(2);
+		private static readonly ClientSideBinaryExprKind CONST_DIV = new ClientSideBinaryExprKind(3);
+		private static readonly ClientSideBinaryExprKind CONST_STRPREFIX = new ClientSideBinaryExprKind(4);
+		private static readonly ClientSideBinaryExprKind CONST_STRSUFFIX = new ClientSideBinaryExprKind(5);
+		private static readonly ClientSideBinaryExprKind CONST_STRPOS = new ClientSideBinaryExprKind(6);
+		private static readonly ClientSideBinaryExprKind CONST_POW = new ClientSideBinaryExprKind(9);
+		private static readonly ClientSideBinaryExprKind CONST_LOG = new ClientSideBinaryExprKind(10);
+		private static readonly ClientSideBinaryExprKind CONST_ROOT = new ClientSideBinaryExprKind(11);
+		private static readonly ClientSideBinaryExprKind CONST_MOD = new ClientSideBinaryExprKind(12);
+		private static readonly ClientSideBinaryExprKind CONST_DIVIDE = new ClientSideBinaryExprKind(13);
+		private static readonly ClientSideBinaryExprKind CONST_MINIMUM = new ClientSideBinaryExprKind(14);
+		private static readonly ClientSideBinaryExprKind CONST_MAXIMUM = new ClientSideBinaryExprKind(15);
+		private static readonly ClientSideBinaryExprKind CONST_EXTRACT = new ClientSideBinaryExprKind(16);
 		private readonly int variant;
 		private readonly object value;
 		

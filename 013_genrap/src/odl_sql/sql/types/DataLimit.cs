@@ -18,9 +18,9 @@ namespace genrap.odl_sql.sql.types
 		/// <summary> Content hash.</summary>
 		private int hash;
 		/// <summary> all variant.</summary>
-		private static readonly DataLimit CONST_ALL;
+		private static readonly DataLimit CONST_ALL = new DataLimit(0);
 		/// <summary> forTest variant.</summary>
-		private static readonly DataLimit CONST_FORTEST;
+		private static readonly DataLimit CONST_FORTEST = new DataLimit(2);
 		/// <summary> Variant tag.</summary>
 		private readonly int variant;
 		/// <summary> Variant data.</summary>

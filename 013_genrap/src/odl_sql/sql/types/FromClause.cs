@@ -16,7 +16,7 @@ namespace genrap.odl_sql.sql.types
 		/// <summary>
 		/// Shared instance for an empty FROM clause.
 		/// </summary>
-		public static readonly FromClause EMPTY;
+		public static readonly FromClause EMPTY = new FromClause();
 		/// <summary> Content array.
 		/// 
 		/// </summary>

@@ -17,7 +17,7 @@ namespace genrap.odl_sql.sql.types
 		/// <summary> Content hash.</summary>
 		private int hash;
 		/// <summary> empty variant.</summary>
-		private static readonly FromList CONST_EMPTY;
+		private static readonly FromList CONST_EMPTY = new FromList(0);
 		/// <summary> Variant tag.</summary>
 		private readonly int variant;
 		/// <summary> Variant data.</summary>

@@ -15,7 +15,7 @@ namespace genrap.odl_sql.sql.types
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class PredicateList : ImmObject
     {
-        public static readonly PredicateList EMPTY;
+        public static readonly PredicateList EMPTY = new PredicateList();
         private readonly ObjectArray arr;
 
         private PredicateList(ObjectArray arr)

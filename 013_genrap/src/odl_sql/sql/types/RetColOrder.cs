@@ -16,7 +16,7 @@ namespace genrap.odl_sql.sql.types
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RetColOrder : ImmObject
     {
-        public static readonly RetColOrder EMPTY;
+        public static readonly RetColOrder EMPTY = new RetColOrder();
         private readonly ObjectArray arr;
 
         private RetColOrder(ObjectArray arr)

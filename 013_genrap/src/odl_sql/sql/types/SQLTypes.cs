@@ -675,7 +675,7 @@ public class SqlExprs : ImmObject
 /// Code that needs an empty list can use the public constructor, which starts from
 /// ObjectArray.ZERO.
 /// </summary>
-public static readonly SqlExprs EMPTY;
+public static readonly SqlExprs EMPTY = new SqlExprs();
 private readonly ObjectArray arr;
 private SqlExprs(ObjectArray arr)
 {
@@ -778,9 +778,9 @@ public class SqlFormatType : ImmObject
 {
 private const int TYPE_HASH = 343902239;
 private int hash;
-private static readonly SqlFormatType CONST_MSSQL;
-private static readonly SqlFormatType CONST_DB2;
-private static readonly SqlFormatType CONST_ODBC;
+private static readonly SqlFormatType CONST_MSSQL = new SqlFormatType(0);
+private static readonly SqlFormatType CONST_DB2 = new SqlFormatType(2);
+private static readonly SqlFormatType CONST_ODBC = new SqlFormatType(3);
 private readonly int variant;
 private readonly System.Object value;
 private SqlFormatType(int variant)
@@ -941,7 +941,7 @@ public class SQLFunctKind : ImmObject
 {
 private const int TYPE_HASH =  - 1882837034;
 private int hash;
-private static readonly SQLFunctKind CONST_FUNC;
+private static readonly SQLFunctKind CONST_FUNC = new SQLFunctKind(0);
 private readonly int variant;
 private readonly System.Object value;
 private SQLFunctKind(int variant)

@@ -8,7 +8,7 @@ namespace genrap.odl_sql.sql.types {
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class TypedSqlExprs : schema.runtime.datatypes.ImmObject {
 
-		public static readonly TypedSqlExprs EMPTY;
+		public static readonly TypedSqlExprs EMPTY = new TypedSqlExprs();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
 		private TypedSqlExprs(schema.runtime.@internal.datatypes.ObjectArray arr) {

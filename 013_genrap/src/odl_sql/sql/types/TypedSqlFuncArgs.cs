@@ -8,7 +8,7 @@ namespace genrap.odl_sql.sql.types {
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class TypedSqlFuncArgs : schema.runtime.datatypes.ImmObject {
 
-		public static readonly TypedSqlFuncArgs EMPTY;
+		public static readonly TypedSqlFuncArgs EMPTY = new TypedSqlFuncArgs();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
 		private TypedSqlFuncArgs(schema.runtime.@internal.datatypes.ObjectArray arr) {

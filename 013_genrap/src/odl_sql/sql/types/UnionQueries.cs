@@ -8,7 +8,7 @@ namespace genrap.odl_sql.sql.types {
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UnionQueries : schema.runtime.datatypes.ImmObject {
 
-		public static readonly UnionQueries EMPTY;
+		public static readonly UnionQueries EMPTY = new UnionQueries();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
 		private UnionQueries(schema.runtime.@internal.datatypes.ObjectArray arr) {

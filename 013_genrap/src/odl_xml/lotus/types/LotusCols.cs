@@ -13,7 +13,7 @@ namespace genrap.odl_xml.lotus.types
         /// Never assigned here, so it stays null; use the parameterless constructor for an empty
         /// list.
         /// </summary>
-        public static readonly LotusCols EMPTY;
+        public static readonly LotusCols EMPTY = new LotusCols();
 
         private readonly ObjectArray arr;
 

@@ -18,7 +18,7 @@ using ocean.common;
 public class GlyphIndexes : ImmObject
 {
 
-    public static readonly GlyphIndexes EMPTY;
+    public static readonly GlyphIndexes EMPTY = new GlyphIndexes();
 
     private readonly ObjectArray arr;
 

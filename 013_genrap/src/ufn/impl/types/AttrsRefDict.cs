@@ -16,7 +16,7 @@ namespace genrap.ufn.impl.types
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class AttrsRefDict : ImmObject
     {
-        public static readonly AttrsRefDict EMPTY;
+        public static readonly AttrsRefDict EMPTY = new AttrsRefDict();
         private readonly ObjectRecord map;
         private int hash;
         private const int TYPE_HASH = 1903830023;

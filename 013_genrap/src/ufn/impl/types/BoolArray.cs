@@ -15,7 +15,7 @@ namespace genrap.ufn.impl.types
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class BoolArray : ImmObject
     {
-        public static readonly BoolArray EMPTY;
+        public static readonly BoolArray EMPTY = new BoolArray();
         private readonly ObjectArray arr;
         
         private BoolArray(ObjectArray arr)

@@ -16,7 +16,7 @@ namespace genrap.ufn.impl.types
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class EntitiesAttrsRefDict : ImmObject
     {
-        public static readonly EntitiesAttrsRefDict EMPTY;
+        public static readonly EntitiesAttrsRefDict EMPTY = new EntitiesAttrsRefDict();
         private readonly ObjectRecord map;
         private int hash;
         private const int TYPE_HASH = -1182202264;

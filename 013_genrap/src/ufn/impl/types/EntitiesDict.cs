@@ -20,7 +20,7 @@ namespace genrap.ufn.impl.types
 		:  ImmObject
 	{
 		/// <summary> The empty immutable data structure.  </summary>
-		public static readonly EntitiesDict EMPTY;
+		public static readonly EntitiesDict EMPTY = new EntitiesDict();
 		/// <summary> Constant for the hashCode computation. </summary>
 		private const int TYPE_HASH = 96752439;
 		

@@ -20,7 +20,7 @@ namespace genrap.ufn.impl.types
 		:  ImmObject
 	{
 		/// <summary> The empty immutable data structure.  </summary>
-		public static readonly FunsDict EMPTY;
+		public static readonly FunsDict EMPTY = new FunsDict();
 		/// <summary> Constant for the hashCode computation. </summary>
 		private const int TYPE_HASH = 1458928842;
 		

@@ -19,7 +19,7 @@ namespace genrap.ufn.impl.types
 		:  ImmObject
 	{
 		/// <summary> Empty immutable array instance.  </summary>
-		public static readonly RelNameArray EMPTY;
+		public static readonly RelNameArray EMPTY = new RelNameArray();
 		
 		/// <summary> This is the actual representation of this. </summary>
 		private readonly ObjectArray arr;

@@ -20,7 +20,7 @@ namespace genrap.ufn.impl.types
 		:  ImmObject
 	{
 		/// <summary> The empty immutable data structure.  </summary>
-		public static readonly RelRefsDict EMPTY;
+		public static readonly RelRefsDict EMPTY = new RelRefsDict();
 		/// <summary> Constant for the hashCode computation. </summary>
 		private const int TYPE_HASH = 2022888879;
 		

@@ -209,7 +209,7 @@ namespace genrap.ufn.intf.types
 			return base.MemberwiseClone();
 		}
 
-		public static readonly EnumValues EMPTY;
+		public static readonly EnumValues EMPTY = new EnumValues();
 
 		private const int TYPE_HASH = 627996067;
 

@@ -22,7 +22,7 @@ using lang = java.lang;
         /// Declared but not assigned in any shown initializer, so code reading EMPTY must not
         /// assume it is set; the public constructor gives an empty list.
         /// </summary>
-        public static readonly OrderedStringArray EMPTY;
+        public static readonly OrderedStringArray EMPTY = new OrderedStringArray();
 
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

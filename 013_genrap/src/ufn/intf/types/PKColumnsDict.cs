@@ -22,7 +22,7 @@ using lang = java.lang;
         /// Not assigned in any shown initializer, so create(), which returns it, may return null
         /// here.
         /// </summary>
-        public static readonly PKColumnsDict EMPTY;
+        public static readonly PKColumnsDict EMPTY = new PKColumnsDict();
         private const int TYPE_HASH = -55966664;
     
         private readonly schema.runtime.@internal.datatypes.ObjectRecord map;

@@ -20,7 +20,7 @@ using lang = java.lang;
         /// <summary>
         /// Not assigned in any shown initializer; use the public constructor to get an empty list.
         /// </summary>
-        public static readonly SQLCommands EMPTY;
+        public static readonly SQLCommands EMPTY = new SQLCommands();
 
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

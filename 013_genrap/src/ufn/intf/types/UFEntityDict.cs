@@ -17,7 +17,7 @@ namespace genrap.ufn.intf.types  {
 	/// </summary>
 	public class UFEntityDict:ImmObject {
 		
-		public static readonly UFEntityDict EMPTY;
+		public static readonly UFEntityDict EMPTY = new UFEntityDict();
 		
 		const int TYPE_HASH = 1659527082;
 		

@@ -19,7 +19,7 @@ namespace genrap.ufn.intf.types  {
 	/// </summary>
 	public class UFEntityElems:ImmObject {
 		
-		public static readonly UFEntityElems EMPTY;
+		public static readonly UFEntityElems EMPTY = new UFEntityElems();
 		
 		readonly ObjectArray arr;
 		

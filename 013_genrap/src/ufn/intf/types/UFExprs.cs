@@ -9,7 +9,7 @@ namespace genrap.ufn.intf.types {
 
     public partial class UFExprs : schema.runtime.datatypes.ImmObject {
 
-        public static readonly UFExprs EMPTY;
+        public static readonly UFExprs EMPTY = new UFExprs();
 
         /// <summary>
         /// Backing store shared between instances. Every mutator returns a new UFExprs around the

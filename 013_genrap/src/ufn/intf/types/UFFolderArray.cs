@@ -9,7 +9,7 @@ namespace genrap.ufn.intf.types {
 
     public partial class UFFolderArray : schema.runtime.datatypes.ImmObject {
 
-        public static readonly UFFolderArray EMPTY;
+        public static readonly UFFolderArray EMPTY = new UFFolderArray();
 
         /// <summary>
         /// Persistent backing array; each operation wraps the new array returned by the store.

@@ -2,7 +2,7 @@ namespace genrap.ufn.intf.types {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UFFunArray : schema.runtime.datatypes.ImmObject {
         
-        public static readonly UFFunArray EMPTY;
+        public static readonly UFFunArray EMPTY = new UFFunArray();
         
         private   readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         

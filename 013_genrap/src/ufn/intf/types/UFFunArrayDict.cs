@@ -4,7 +4,7 @@ namespace genrap.ufn.intf.types {
         
         private const int TYPE_HASH = 2006678561;
         
-        public static readonly UFFunArrayDict EMPTY;
+        public static readonly UFFunArrayDict EMPTY = new UFFunArrayDict();
         
         private   readonly schema.runtime.@internal.datatypes.ObjectRecord map;
         

@@ -4,7 +4,7 @@ namespace genrap.ufn.intf.types {
         
         private const int TYPE_HASH = -418058748;
         
-        public static readonly UFFunDict EMPTY;
+        public static readonly UFFunDict EMPTY = new UFFunDict();
         
         private   readonly schema.runtime.@internal.datatypes.ObjectRecord map;
         

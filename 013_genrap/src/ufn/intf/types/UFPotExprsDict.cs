@@ -14,7 +14,7 @@ namespace genrap.ufn.intf.types
 	/// </summary>
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]public class UFPotExprsDict : ImmObject
 	{
-		public static readonly UFPotExprsDict EMPTY;
+		public static readonly UFPotExprsDict EMPTY = new UFPotExprsDict();
 		private const int TYPE_HASH = 1948422224;
 		/// <summary>
 		/// Only put() adds values and it rejects null keys and values, so stored values are

@@ -14,7 +14,7 @@ namespace genrap.ufn.intf.types
 	/// </summary>
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]public class UFPropertyArray : ImmObject
 	{
-		public static readonly UFPropertyArray EMPTY;
+		public static readonly UFPropertyArray EMPTY = new UFPropertyArray();
 		private readonly ObjectArray arr;
 		private UFPropertyArray(ObjectArray arr):base()
 		{

@@ -14,7 +14,7 @@ namespace genrap.ufn.intf.types
 	/// </summary>
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]public class UFRelArray : ImmObject
 	{
-		public static readonly UFRelArray EMPTY;
+		public static readonly UFRelArray EMPTY = new UFRelArray();
 		private readonly ObjectArray arr;
 		private UFRelArray(ObjectArray arr):base()
 		{

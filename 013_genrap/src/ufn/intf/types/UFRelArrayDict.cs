@@ -14,7 +14,7 @@ namespace genrap.ufn.intf.types
 	/// </summary>
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]public class UFRelArrayDict : ImmObject
 	{
-		public static readonly UFRelArrayDict EMPTY;
+		public static readonly UFRelArrayDict EMPTY = new UFRelArrayDict();
 		private const int TYPE_HASH = -1659818425;
 		private readonly ObjectRecord map;
 		/// <summary>

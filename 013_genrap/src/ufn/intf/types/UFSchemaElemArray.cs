@@ -169,7 +169,7 @@ namespace genrap.ufn.intf.types
 		/// Declared but never assigned in this class, so it stays null unless set elsewhere. Use
 		/// new UFSchemaElemArray() for an empty list.
 		/// </summary>
-		public static readonly UFSchemaElemArray EMPTY;
+		public static readonly UFSchemaElemArray EMPTY = new UFSchemaElemArray();
 
 		private readonly ObjectArray arr;
 	}

@@ -7,7 +7,7 @@ namespace  genrap.ui.appLogic.dialogs{
 	/// </summary>
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class MsgBoxButtons  : schema.runtime.datatypes.ImmObject {
-		public static readonly MsgBoxButtons EMPTY;
+		public static readonly MsgBoxButtons EMPTY = new MsgBoxButtons();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private MsgBoxButtons(schema.runtime.@internal.datatypes.ObjectArray arr){
 			this.arr=arr;

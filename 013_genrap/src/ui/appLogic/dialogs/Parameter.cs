@@ -161,7 +161,7 @@ namespace genrap.ui.appLogic.dialogs
 	[Implements("1;schema/runtime/datatypes/ImmObject;")]
 	public class ParameterArray: ImmObject
 	{
-		public static readonly ParameterArray EMPTY;
+		public static readonly ParameterArray EMPTY = new ParameterArray();
 		private readonly ObjectArray arr;
 		private ParameterArray(ObjectArray arr) : base()
 		{

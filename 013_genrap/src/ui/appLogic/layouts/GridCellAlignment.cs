@@ -23,7 +23,7 @@ namespace genrap.ui.appLogic.layouts
 		/// Shared singleton for the payload-free case, so createStretch always returns the same
 		/// reference.
 		/// </summary>
-		private static readonly GridCellAlignment CONST_STRETCH;
+		private static readonly GridCellAlignment CONST_STRETCH = new GridCellAlignment(0);
 
 		private readonly int variant;
 		

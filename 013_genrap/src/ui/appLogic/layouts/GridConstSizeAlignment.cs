@@ -19,9 +19,9 @@ namespace genrap.ui.appLogic.layouts
 		
 		private const int TYPE_HASH = 81171013;
 
-		private static readonly GridConstSizeAlignment CONST_BEGIN;
-		private static readonly GridConstSizeAlignment CONST_END;
-		private static readonly GridConstSizeAlignment CONST_CENTER;
+		private static readonly GridConstSizeAlignment CONST_BEGIN = new GridConstSizeAlignment(0);
+		private static readonly GridConstSizeAlignment CONST_END = new GridConstSizeAlignment(1);
+		private static readonly GridConstSizeAlignment CONST_CENTER = new GridConstSizeAlignment(2);
 		
 		private readonly int variant;
 		

@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.layouts
 	public class GridPartialElems : schema.runtime.datatypes.ImmObject
 	{
 
-		public static readonly GridPartialElems EMPTY;
+		public static readonly GridPartialElems EMPTY = new GridPartialElems();
 		private readonly ListObjectArray arr;
 
         private GridPartialElems(ListObjectArray arr)

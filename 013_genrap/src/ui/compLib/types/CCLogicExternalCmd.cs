@@ -27,7 +27,7 @@ namespace genrap.ui.compLib.types
     /// Shared instance handed out by createCancel. Cancel has no payload, so one instance serves
     /// every caller.
     /// </summary>
-    private static readonly CCLogicExternalCmd CONST_CANCEL;
+    private static readonly CCLogicExternalCmd CONST_CANCEL = new CCLogicExternalCmd(0);
 
     /// <summary>
     /// 0 = cancel, 1 = accept. The is/as methods, match, ToString, eq and the hash all depend on

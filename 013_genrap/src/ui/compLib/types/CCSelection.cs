@@ -24,9 +24,9 @@ namespace genrap.ui.compLib.types
     /// Payload-free variants are single shared instances, returned by createDefault and
     /// createMoreColors.
     /// </summary>
-    private static readonly CCSelection CONST_DEFAULT;
+    private static readonly CCSelection CONST_DEFAULT = new CCSelection(0);
 
-    private static readonly CCSelection CONST_MORECOLORS;
+    private static readonly CCSelection CONST_MORECOLORS = new CCSelection(3);
 
     private readonly int variant;
 

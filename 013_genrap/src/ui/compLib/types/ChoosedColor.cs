@@ -19,7 +19,7 @@ namespace genrap.ui.compLib.types
 
     private int hash;
 
-    private static readonly ChoosedColor CONST_DEFAULT;
+    private static readonly ChoosedColor CONST_DEFAULT = new ChoosedColor(0);
 
     private readonly int variant;
 

@@ -23,7 +23,7 @@ namespace genrap.ui.compLib.types
     /// <summary>
     /// Single shared instance returned by createNone.
     /// </summary>
-    private static readonly ChoosedColorOption CONST_NONE;
+    private static readonly ChoosedColorOption CONST_NONE = new ChoosedColorOption(0);
 
     private readonly int variant;
 

@@ -22,7 +22,7 @@ namespace genrap.ui.compLib.types
     /// <summary>
     /// Single shared instance returned by createTransparent.
     /// </summary>
-    private static readonly Color CONST_TRANSPARENT;
+    private static readonly Color CONST_TRANSPARENT = new Color(0);
 
     private readonly int variant;
 

@@ -359,7 +359,7 @@ public class MoreColorsResult : schema.runtime.datatypes.ImmObject
 	private const int TYPE_HASH = 2955714;
 	private int hash;
 	
-	private static readonly MoreColorsResult CONST_CANCEL;
+	private static readonly MoreColorsResult CONST_CANCEL = new MoreColorsResult(0);
 	
 	private readonly int variant;
 	
@@ -686,25 +686,25 @@ public class MouseGesture : schema.runtime.datatypes.ImmObject
 	private const int TYPE_HASH = 2054977796;
 	private int hash;
 	
-	private static readonly MouseGesture CONST_MOVE;
+	private static readonly MouseGesture CONST_MOVE = new MouseGesture(0);
 	
-	private static readonly MouseGesture CONST_LEFTCLICK;
+	private static readonly MouseGesture CONST_LEFTCLICK = new MouseGesture(1);
 	
-	private static readonly MouseGesture CONST_RIGHTCLICK;
+	private static readonly MouseGesture CONST_RIGHTCLICK = new MouseGesture(2);
 	
-	private static readonly MouseGesture CONST_DOUBLECLICK;
+	private static readonly MouseGesture CONST_DOUBLECLICK = new MouseGesture(3);
 	
-	private static readonly MouseGesture CONST_DRAGSTART;
+	private static readonly MouseGesture CONST_DRAGSTART = new MouseGesture(5);
 	
-	private static readonly MouseGesture CONST_DRAGMOVE;
+	private static readonly MouseGesture CONST_DRAGMOVE = new MouseGesture(6);
 	
-	private static readonly MouseGesture CONST_DRAGEND;
+	private static readonly MouseGesture CONST_DRAGEND = new MouseGesture(7);
 	
-	private static readonly MouseGesture CONST_LEAVE;
+	private static readonly MouseGesture CONST_LEAVE = new MouseGesture(8);
 	
-	private static readonly MouseGesture CONST_MIDDLECLICK;
+	private static readonly MouseGesture CONST_MIDDLECLICK = new MouseGesture(9);
 	
-	private static readonly MouseGesture CONST_ENTER;
+	private static readonly MouseGesture CONST_ENTER = new MouseGesture(10);
 	
 	private readonly int variant;
 	

@@ -14,7 +14,7 @@ namespace genrap.ui.compLib.types {
 		/// No initializer is shown, so this field's value can't be relied on; the public
 		/// constructor gives an empty list.
 		/// </summary>
-		public static readonly TreeExtMMCmds EMPTY;
+		public static readonly TreeExtMMCmds EMPTY = new TreeExtMMCmds();
 
 		private readonly ObjectArray arr;
 

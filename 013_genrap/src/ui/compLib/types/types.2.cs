@@ -11,7 +11,7 @@ namespace genrap.ui.compLib.types {
 /// added through add, put or insert.
 /// </summary>
 public class NativeControlEvents: schema.runtime.datatypes.ImmObject {
-public static readonly NativeControlEvents EMPTY;
+public static readonly NativeControlEvents EMPTY = new NativeControlEvents();
 private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 private NativeControlEvents(schema.runtime.@internal.datatypes.ObjectArray arr) {
 

@@ -256,7 +256,7 @@ public class ELSpecialKey : ImmObject {
 /// the ObjectArray operation, and an empty list starts from ObjectArray.ZERO.
 /// </summary>
 public class ExtensionFilter : ImmObject {
-	public static readonly ExtensionFilter EMPTY;
+	public static readonly ExtensionFilter EMPTY = new ExtensionFilter();
 
 	readonly ObjectArray arr;
 	ExtensionFilter(ObjectArray arr)
@@ -416,7 +416,7 @@ public class ExtensionFilterEntry : ImmObject {
 /// ExtensionFilter; null strings are rejected.
 /// </summary>
 public class Extensions : ImmObject {
-	public static readonly Extensions EMPTY;
+	public static readonly Extensions EMPTY = new Extensions();
 
 	readonly ObjectArray arr;
 	Extensions(ObjectArray arr)
@@ -672,7 +672,7 @@ public class FSPath : ImmObject {
 /// Immutable list of keys with the same copy-on-change list operations as ExtensionFilter.
 /// </summary>
 public class GlobalKeys : ImmObject {
-	public static readonly GlobalKeys EMPTY;
+	public static readonly GlobalKeys EMPTY = new GlobalKeys();
 
 	readonly ObjectArray arr;
 	GlobalKeys(ObjectArray arr)

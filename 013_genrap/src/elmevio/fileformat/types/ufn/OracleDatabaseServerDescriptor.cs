@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.ufn
 		/// <summary>
 		/// Shared single instance for unknownVariant, so that variant never allocates.
 		/// </summary>
-		private static readonly OracleDatabaseServerDescriptor CONST_UNKNOWNVARIANT;
+		private static readonly OracleDatabaseServerDescriptor CONST_UNKNOWNVARIANT = new OracleDatabaseServerDescriptor(2);
 
 		private readonly int variant;
 		private readonly object value;

@@ -24,7 +24,7 @@ namespace genrap.logic.intf.appliers
 		/// <summary>
 		/// One shared none instance, so createNone allocates nothing.
 		/// </summary>
-		private static readonly LogicOption CONST_NONE;
+		private static readonly LogicOption CONST_NONE = new LogicOption(0);
 
 		private LogicOption(int variant)
 		{

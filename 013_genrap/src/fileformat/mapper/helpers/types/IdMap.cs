@@ -21,7 +21,7 @@ namespace genrap.fileformat.mapper.helpers.types
         /// <summary>
         /// Shared empty instance. create() hands this out instead of allocating.
         /// </summary>
-        public static readonly IdMap EMPTY;
+        public static readonly IdMap EMPTY = new IdMap();
 
         private const int TYPE_HASH = 70473249;
 

@@ -14,11 +14,11 @@ namespace genrap.geom.converter.html.types {
 
 		private const int TYPE_HASH = unchecked((int)0x7ebac423);
 		private int hash;
-		private static readonly HTMLTagKind CONST_BEGIN;
+		private static readonly HTMLTagKind CONST_BEGIN = new HTMLTagKind(0);
 
-		private static readonly HTMLTagKind CONST_END;
+		private static readonly HTMLTagKind CONST_END = new HTMLTagKind(1);
 
-		private static readonly HTMLTagKind CONST_EMPTY;
+		private static readonly HTMLTagKind CONST_EMPTY = new HTMLTagKind(2);
 
 		/// <summary>
 		/// The variant number drives every test, equality check and hash. Renumbering it changes

@@ -15,7 +15,7 @@ namespace genrap.geom.converter.html.types {
 	/// </summary>
 	public class HTMLTagParams : ImmObject {
 
-		public static readonly HTMLTagParams EMPTY;
+		public static readonly HTMLTagParams EMPTY = new HTMLTagParams();
 		private readonly ObjectArray arr;
 
 		HTMLTagParams(ObjectArray arr) {

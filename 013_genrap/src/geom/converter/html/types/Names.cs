@@ -16,7 +16,7 @@ namespace genrap.geom.converter.html.types {
 	/// </summary>
 	public class Names : ImmObject {
 
-		public static readonly Names EMPTY;
+		public static readonly Names EMPTY = new Names();
 		private readonly ObjectArray arr;
 
 		Names(ObjectArray arr) {

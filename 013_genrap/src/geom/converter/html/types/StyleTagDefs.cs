@@ -17,7 +17,7 @@ namespace genrap.geom.converter.html.types {
 	/// </summary>
 	public class StyleTagDefs : ImmObject {
 
-		public static readonly StyleTagDefs EMPTY;
+		public static readonly StyleTagDefs EMPTY = new StyleTagDefs();
 		private readonly ObjectArray arr;
 
 		StyleTagDefs(ObjectArray arr) {

@@ -17,7 +17,7 @@ namespace genrap.geom.converter.html.types {
 	/// </summary>
 	public class Values : ImmObject {
 
-		public static readonly Values EMPTY;
+		public static readonly Values EMPTY = new Values();
 		private readonly ObjectArray arr;
 
 		Values(ObjectArray arr) {

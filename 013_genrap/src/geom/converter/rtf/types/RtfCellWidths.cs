@@ -20,7 +20,7 @@ namespace genrap.geom.converter.rtf.types
 		/// EMPTY is never assigned in this class, so it stays null; use new RtfCellWidths() for an
 		/// empty list.
 		/// </summary>
-		public static readonly RtfCellWidths EMPTY;
+		public static readonly RtfCellWidths EMPTY = new RtfCellWidths();
 
 		private readonly ObjectArray arr;
 

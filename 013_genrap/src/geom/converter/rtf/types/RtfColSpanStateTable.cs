@@ -19,7 +19,7 @@ namespace genrap.geom.converter.rtf.types
 		/// EMPTY is never assigned in this class and stays null; construct with new
 		/// RtfColSpanStateTable() for an empty table.
 		/// </summary>
-		public static readonly RtfColSpanStateTable EMPTY;
+		public static readonly RtfColSpanStateTable EMPTY = new RtfColSpanStateTable();
 
 		private readonly ObjectArray arr;
 

@@ -19,7 +19,7 @@ namespace genrap.geom.converter.rtf.types
 		/// EMPTY is never assigned in this class and stays null; use new RtfElemArray() for an
 		/// empty list.
 		/// </summary>
-		public static readonly RtfElemArray EMPTY;
+		public static readonly RtfElemArray EMPTY = new RtfElemArray();
 
 		private readonly ObjectArray arr;
 

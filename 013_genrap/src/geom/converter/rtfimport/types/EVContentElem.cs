@@ -12,7 +12,7 @@ namespace genrap.geom.converter.rtfimport.types
 		
 		private int hash;
 
-		private static readonly EVContentElem CONST_PAGEBR;
+		private static readonly EVContentElem CONST_PAGEBR = new EVContentElem(2);
 
 		private readonly int variant;
 

@@ -4,7 +4,7 @@ namespace genrap.geom.converter.rtfimport.types
 {
 	public class EVContentElems: schema.runtime.datatypes.ImmObject
 	{
-		public static readonly EVContentElems EMPTY;
+		public static readonly EVContentElems EMPTY = new EVContentElems();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -12,7 +12,7 @@ namespace genrap.geom.converter.rtfimport.types
 		
 		private int hash;
 
-		private static readonly EVCurrentLink CONST_NONE;
+		private static readonly EVCurrentLink CONST_NONE = new EVCurrentLink(2);
 
 		private readonly int variant;
 

@@ -13,7 +13,7 @@ namespace genrap.geom.converter.rtfimport.types
         /// Declared without an initializer here, so reading it yields null unless it is assigned
         /// elsewhere; use new RowAccumulator() for an empty list.
         /// </summary>
-        public static readonly RowAccumulator EMPTY;
+        public static readonly RowAccumulator EMPTY = new RowAccumulator();
 
         private readonly ListObjectArray arr;
 

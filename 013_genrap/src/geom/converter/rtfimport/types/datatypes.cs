@@ -784,9 +784,9 @@ namespace genrap.geom.converter.rtfimport.types {
         /// comparison would work too. eq still compares the variant so that instances made through
         /// MemberwiseClone also count as equal.
         /// </summary>
-        private static readonly EVLocalExpr CONST_PAGENR;
+        private static readonly EVLocalExpr CONST_PAGENR = new EVLocalExpr(0);
 
-        private static readonly EVLocalExpr CONST_PAGESCOUNT;
+        private static readonly EVLocalExpr CONST_PAGESCOUNT = new EVLocalExpr(1);
 
         private readonly int variant;
 

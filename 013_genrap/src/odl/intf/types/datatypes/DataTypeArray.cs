@@ -10,7 +10,7 @@ namespace genrap.odl.intf.types.datatypes
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class DataTypeArray : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly DataTypeArray EMPTY;
+		public static readonly DataTypeArray EMPTY = new DataTypeArray();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private DataTypeArray(schema.runtime.@internal.datatypes.ObjectArray arr)
 		{

@@ -10,7 +10,7 @@ namespace genrap.odl.intf.types.datatypes
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class DataValueArray : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly DataValueArray EMPTY;
+		public static readonly DataValueArray EMPTY = new DataValueArray();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private DataValueArray(schema.runtime.@internal.datatypes.ObjectArray arr)
 		{

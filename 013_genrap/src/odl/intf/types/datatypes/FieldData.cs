@@ -14,7 +14,7 @@ namespace genrap.odl.intf.types.datatypes
 	{
 		private const int TYPE_HASH = - 1026287708;
 		private int hash;
-		private static readonly FieldData CONST_NULL;
+		private static readonly FieldData CONST_NULL = new FieldData(3);
 		private readonly int variant;
 		private readonly object value;
 		/// <summary>

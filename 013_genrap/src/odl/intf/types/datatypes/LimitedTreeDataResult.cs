@@ -14,8 +14,8 @@ namespace genrap.odl.intf.types.datatypes
 	{
 		private const int TYPE_HASH = 1883060927;
 		private int hash;
-		private static readonly LimitedTreeDataResult CONST_CANCEL;
-		private static readonly LimitedTreeDataResult CONST_ERROR;
+		private static readonly LimitedTreeDataResult CONST_CANCEL = new LimitedTreeDataResult(0);
+		private static readonly LimitedTreeDataResult CONST_ERROR = new LimitedTreeDataResult(1);
 		private readonly int variant;
 		private readonly object value;
 		private LimitedTreeDataResult(int variant)

@@ -30,7 +30,7 @@ namespace genrap.odl.intf.types.datatypes
         /// <summary>
         /// EMPTY is never assigned here and stays null. Use new TreeData() for an empty tree.
         /// </summary>
-        public static readonly TreeData EMPTY;
+        public static readonly TreeData EMPTY = new TreeData();
 
         private readonly ObjectRecord map;
 

@@ -8,7 +8,7 @@ namespace genrap.odl.intf.types.datatypes
 	/// </summary>
 	public  class TreeDataLimits : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly TreeDataLimits EMPTY;
+		public static readonly TreeDataLimits EMPTY = new TreeDataLimits();
 		/// <summary>
 		/// Starts from the shared empty ObjectRecord, so a new instance holds no keys.
 		/// </summary>

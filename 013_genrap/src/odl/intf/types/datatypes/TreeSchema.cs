@@ -7,7 +7,7 @@ namespace genrap.odl.intf.types.datatypes
 	/// </summary>
 	public  class TreeSchema : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly TreeSchema EMPTY;
+		public static readonly TreeSchema EMPTY = new TreeSchema();
 		public TreeSchema() : this(schema.runtime.@internal.datatypes.ObjectArray.ZERO)
 		{
 		}

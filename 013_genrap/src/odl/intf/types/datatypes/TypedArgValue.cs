@@ -9,7 +9,7 @@ namespace genrap.odl.intf.types.datatypes
 	{
 		private const int TYPE_HASH = - 115863771;
 		private int hash_;
-		private static readonly TypedArgValue CONST_NONE;
+		private static readonly TypedArgValue CONST_NONE = new TypedArgValue(0);
 		/// <summary>
 		/// Only the none variant is built here, leaving value null.
 		/// </summary>

@@ -7,7 +7,7 @@ namespace genrap.odl.intf.types.datatypes
 	/// </summary>
 	public  class TypedSqlValues : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly TypedSqlValues EMPTY;
+		public static readonly TypedSqlValues EMPTY = new TypedSqlValues();
 		public TypedSqlValues() : this(schema.runtime.@internal.datatypes.ObjectArray.ZERO)
 		{
 		}

@@ -20,7 +20,7 @@ namespace genrap.odl.intf.types.datatypes
 /// </summary>
 [JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
 public class ArrData : ImmObject {
-    public static readonly ArrData EMPTY;
+    public static readonly ArrData EMPTY = new ArrData();
 
     private readonly ObjectArray arr;
     /// <summary>

@@ -188,7 +188,7 @@ namespace genrap.odl.intf.types.datatypes
 	public class TypedValues : schema.runtime.datatypes.ImmObject
 	{
 		
-		public static readonly TypedValues EMPTY;
+		public static readonly TypedValues EMPTY = new TypedValues();
 		private readonly ObjectArray arr;
 		
 		private TypedValues(ObjectArray arr)

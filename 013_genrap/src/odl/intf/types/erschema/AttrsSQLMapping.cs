@@ -18,7 +18,7 @@ using schema.runtime.err;
 /// </summary>
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class AttrsSQLMapping : ImmObject {
-    public static readonly AttrsSQLMapping EMPTY;
+    public static readonly AttrsSQLMapping EMPTY = new AttrsSQLMapping();
     private const int TYPE_HASH = 367069506;
     private readonly ObjectRecord map;
     /// <summary>

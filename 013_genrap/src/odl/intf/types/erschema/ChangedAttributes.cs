@@ -18,7 +18,7 @@ using schema.runtime.err;
 /// </summary>
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ChangedAttributes : ImmObject {
-    public static readonly ChangedAttributes EMPTY;
+    public static readonly ChangedAttributes EMPTY = new ChangedAttributes();
     private const int TYPE_HASH = -1857399029;
     private readonly ObjectRecord map;
     /// <summary>

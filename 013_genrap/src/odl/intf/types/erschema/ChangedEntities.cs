@@ -18,7 +18,7 @@ using schema.runtime.err;
 /// </summary>
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ChangedEntities : ImmObject {
-    public static readonly ChangedEntities EMPTY;
+    public static readonly ChangedEntities EMPTY = new ChangedEntities();
     private const int TYPE_HASH = -1362570635;
     private readonly ObjectRecord map;
     /// <summary>

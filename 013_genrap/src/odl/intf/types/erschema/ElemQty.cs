@@ -17,8 +17,8 @@ using schema.runtime.err;
 public class ElemQty : ImmObject {
     private const int TYPE_HASH = 1797255;
     private static readonly ElemQty CONST_ONE;
-    private static readonly ElemQty CONST_ONEORNONE;
-    private static readonly ElemQty CONST_MANY;
+    private static readonly ElemQty CONST_ONEORNONE = new ElemQty(1);
+    private static readonly ElemQty CONST_MANY = new ElemQty(2);
     private readonly int variant;
     private ElemQty(int variant) {
         this.variant = variant;

@@ -28,7 +28,7 @@ namespace  genrap.odl.intf.types.erschema
 		/// Attributes)
 		/// 
 		/// </summary>
-		public static readonly EntitiesXMLMapping EMPTY;
+		public static readonly EntitiesXMLMapping EMPTY = new EntitiesXMLMapping();
 		
 		private readonly ObjectRecord map;
 		

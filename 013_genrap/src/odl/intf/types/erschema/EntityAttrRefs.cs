@@ -20,7 +20,7 @@ namespace  genrap.odl.intf.types.erschema
 		/// <summary> Empty constant.
 		/// 
 		/// </summary>
-		public static readonly EntityAttrRefs EMPTY;
+		public static readonly EntityAttrRefs EMPTY = new EntityAttrRefs();
 		
 		/// <summary>
 		/// Ordered list that allows duplicates; each mutator returns a new instance wrapping the

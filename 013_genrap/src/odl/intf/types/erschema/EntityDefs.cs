@@ -24,7 +24,7 @@ namespace  genrap.odl.intf.types.erschema
 		private const int TYPE_HASH = 509970353;
 
 		/// <summary> Defines long hand generated entity (ERViewExpandedWithLongHand entity) for each of following entities: EntityDef Entity Schema Definition</summary>
-		public static readonly EntityDefs EMPTY;
+		public static readonly EntityDefs EMPTY = new EntityDefs();
 		
 		private readonly ObjectRecord map;
 		

@@ -20,7 +20,7 @@ namespace genrap.odl.intf.types.erschema
         /// <summary>
         /// This static field is never assigned here, so it stays null.
         /// </summary>
-        public static readonly FunctionDefs EMPTY;
+        public static readonly FunctionDefs EMPTY = new FunctionDefs();
 
         private readonly ObjectRecord map;
 

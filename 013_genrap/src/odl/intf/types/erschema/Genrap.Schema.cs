@@ -644,7 +644,7 @@ namespace genrap.odl.intf.types.erschema
     /// Shared empty set handed out by create(); every non-empty set is built from an empty one
     /// through put, each step returning a new EntsWithoutPK.
     /// </summary>
-    public static readonly EntsWithoutPK EMPTY;
+    public static readonly EntsWithoutPK EMPTY = new EntsWithoutPK();
     
     private const int TYPE_HASH = 2063579291;
     

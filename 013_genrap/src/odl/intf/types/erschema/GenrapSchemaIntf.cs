@@ -174,7 +174,7 @@ namespace genrap.odl.intf.types.erschema
   /// </summary>
   public class SPResultColArray : ImmObject
   {
-    public static readonly SPResultColArray EMPTY;
+    public static readonly SPResultColArray EMPTY = new SPResultColArray();
     private readonly ObjectArray arr;
 
     private SPResultColArray(ObjectArray arr)
@@ -285,7 +285,7 @@ namespace genrap.odl.intf.types.erschema
   {
     private const int TYPE_HASH = 1035485704;
     private int hash;
-    private static readonly SPResultColArrayOption CONST_NONE;
+    private static readonly SPResultColArrayOption CONST_NONE = new SPResultColArrayOption(0);
     private readonly int variant;
     private readonly object value;
 
@@ -488,8 +488,8 @@ namespace genrap.odl.intf.types.erschema
   {
     private const int TYPE_HASH = -1213034296;
     private int hash;
-    private static readonly SPResultDefResult CONST_CANCEL;
-    private static readonly SPResultDefResult CONST_ERROR;
+    private static readonly SPResultDefResult CONST_CANCEL = new SPResultDefResult(0);
+    private static readonly SPResultDefResult CONST_ERROR = new SPResultDefResult(1);
     private readonly int variant;
     private readonly object value;
 
@@ -840,7 +840,7 @@ namespace genrap.odl.intf.types.erschema
   /// </summary>
   public class SQLFunctionParams : ImmObject
   {
-    public static readonly SQLFunctionParams EMPTY;
+    public static readonly SQLFunctionParams EMPTY = new SQLFunctionParams();
     private readonly ObjectArray arr;
 
     private SQLFunctionParams(ObjectArray arr)

@@ -1106,7 +1106,7 @@ namespace genrap.odl.intf.types.erschema
 		private const int TYPE_HASH = -271978789;
 		private int hash;
 		private static readonly ODDLSchemaResult CONST_CANCEL;
-		private static readonly ODDLSchemaResult CONST_ERROR;
+		private static readonly ODDLSchemaResult CONST_ERROR = new ODDLSchemaResult(1);
 		private readonly int variant;
 		
 		private readonly System.Object value;

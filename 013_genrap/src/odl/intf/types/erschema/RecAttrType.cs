@@ -14,7 +14,7 @@ namespace genrap.odl.intf.types.erschema {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RecAttrType : ImmObject {
-        public static readonly RecAttrType EMPTY;
+        public static readonly RecAttrType EMPTY = new RecAttrType();
         private const int TYPE_HASH = -1919831717;
         private readonly ObjectRecord map;
         private int hash;

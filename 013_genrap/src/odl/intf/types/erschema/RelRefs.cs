@@ -16,7 +16,7 @@ namespace genrap.odl.intf.types.erschema {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RelRefs : ImmObject {
-        public static readonly RelRefs EMPTY;
+        public static readonly RelRefs EMPTY = new RelRefs();
         private readonly ObjectArray arr;
 
         private RelRefs(ObjectArray arr) {

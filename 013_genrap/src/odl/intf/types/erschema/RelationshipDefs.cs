@@ -15,7 +15,7 @@ namespace genrap.odl.intf.types.erschema {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RelationshipDefs : ImmObject {
-        public static readonly RelationshipDefs EMPTY;
+        public static readonly RelationshipDefs EMPTY = new RelationshipDefs();
         private const int TYPE_HASH = 1848856454;
         private readonly ObjectRecord map;
         private int hash;

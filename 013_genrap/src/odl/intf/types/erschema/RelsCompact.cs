@@ -16,7 +16,7 @@ namespace genrap.odl.intf.types.erschema
 			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
-		public static readonly RelsCompact EMPTY;
+		public static readonly RelsCompact EMPTY = new RelsCompact();
 		private const int TYPE_HASH = - 450841943;
 		private readonly ObjectRecord map;
 		/// <summary>

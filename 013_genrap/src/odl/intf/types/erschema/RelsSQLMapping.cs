@@ -16,7 +16,7 @@ namespace genrap.odl.intf.types.erschema
 			return base.MemberwiseClone();
 		}
 
-		public static readonly RelsSQLMapping EMPTY;
+		public static readonly RelsSQLMapping EMPTY = new RelsSQLMapping();
 		private const int TYPE_HASH = 501155290;
 		private readonly ObjectRecord map;
 		/// <summary>

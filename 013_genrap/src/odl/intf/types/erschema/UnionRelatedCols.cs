@@ -8,7 +8,7 @@ namespace genrap.odl.intf.types.erschema
     /// </summary>
     public class UnionRelatedCols : schema.runtime.datatypes.ImmObject
     {
-        public static readonly UnionRelatedCols EMPTY;
+        public static readonly UnionRelatedCols EMPTY = new UnionRelatedCols();
 
         private const int TYPE_HASH = -2071183473;
         private readonly schema.runtime.@internal.datatypes.ObjectRecord map;

@@ -16,7 +16,7 @@ namespace genrap.odl.intf.types.erschema
         /// <summary>
         /// Shared empty instance; create() always hands back this same object.
         /// </summary>
-        public static readonly XMLPrimKeyMap EMPTY;
+        public static readonly XMLPrimKeyMap EMPTY = new XMLPrimKeyMap();
 
         /// <summary>
         /// Cached hash, where 0 means not yet computed; a computed 0 is stored as TYPE_HASH, so the

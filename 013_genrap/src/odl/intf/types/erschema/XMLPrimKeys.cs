@@ -19,7 +19,7 @@ namespace genrap.odl.intf.types.erschema
         /// </summary>
         private int hash;
 
-        private static readonly XMLPrimKeys CONST_NONE;
+        private static readonly XMLPrimKeys CONST_NONE = new XMLPrimKeys(1);
 
         private readonly int variant;
 

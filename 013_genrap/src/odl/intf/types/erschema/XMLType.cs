@@ -16,19 +16,19 @@ namespace genrap.odl.intf.types.erschema
         /// Shared singletons returned by the create methods; equality still goes by variant, not by
         /// identity.
         /// </summary>
-        private static readonly XMLType CONST_STRING;
+        private static readonly XMLType CONST_STRING = new XMLType(0);
 
-        private static readonly XMLType CONST_DATE;
+        private static readonly XMLType CONST_DATE = new XMLType(1);
 
-        private static readonly XMLType CONST_TIME;
+        private static readonly XMLType CONST_TIME = new XMLType(2);
 
-        private static readonly XMLType CONST_DATETIME;
+        private static readonly XMLType CONST_DATETIME = new XMLType(3);
 
-        private static readonly XMLType CONST_DECIMAL;
+        private static readonly XMLType CONST_DECIMAL = new XMLType(4);
 
-        private static readonly XMLType CONST_BOOLEAN;
+        private static readonly XMLType CONST_BOOLEAN = new XMLType(5);
 
-        private static readonly XMLType CONST_INTEGER;
+        private static readonly XMLType CONST_INTEGER = new XMLType(6);
 
         private readonly int variant;
 

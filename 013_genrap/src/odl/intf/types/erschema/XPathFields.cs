@@ -11,7 +11,7 @@ namespace genrap.odl.intf.types.erschema
     /// </summary>
     public class XPathFields : ImmObject
     {
-        public static readonly XPathFields EMPTY;
+        public static readonly XPathFields EMPTY = new XPathFields();
 
         private readonly ObjectArray arr;
 

@@ -11,7 +11,7 @@ namespace genrap.odl.intf.types.erschema
 	/// </summary>
 	public class XSDAttributes: schema.runtime.datatypes.ImmObject
 	{
-		public static readonly XSDAttributes EMPTY;
+		public static readonly XSDAttributes EMPTY = new XSDAttributes();
 		const int TYPE_HASH = -1755194656;
 		readonly ObjectRecord map;
 		int hash;

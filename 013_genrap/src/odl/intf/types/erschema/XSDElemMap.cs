@@ -150,7 +150,7 @@ namespace genrap.odl.intf.types.erschema {
             return hash;
         }
 
-        public static readonly XSDElemMap EMPTY;
+        public static readonly XSDElemMap EMPTY = new XSDElemMap();
 
         public static XSDElemMap create() {
             return EMPTY;

@@ -99,6 +99,6 @@ namespace genrap.odl.intf.types.erschema {
             return arr.GetHashCode();
         }
 
-        public static readonly XSDElems EMPTY;
+        public static readonly XSDElems EMPTY = new XSDElems();
     }
 }

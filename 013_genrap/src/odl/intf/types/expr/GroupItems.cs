@@ -14,7 +14,7 @@ namespace genrap.odl.intf.types.expr {
 /// </summary>
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class GroupItems : ImmObject {
-    public static readonly GroupItems EMPTY;
+    public static readonly GroupItems EMPTY = new GroupItems();
 
     private readonly ObjectArray arr;
 

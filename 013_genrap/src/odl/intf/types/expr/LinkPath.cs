@@ -14,7 +14,7 @@ namespace genrap.odl.intf.types.expr {
 /// </summary>
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class LinkPath : ImmObject {
-    public static readonly LinkPath EMPTY;
+    public static readonly LinkPath EMPTY = new LinkPath();
 
     private readonly ObjectArray arr;
 

@@ -18,27 +18,27 @@ public class MultiExprKind : ImmObject {
 
     private int hash;
 
-    private static readonly MultiExprKind CONST_SUBSTRING;
+    private static readonly MultiExprKind CONST_SUBSTRING = new MultiExprKind(0);
 
-    private static readonly MultiExprKind CONST_INLIST;
+    private static readonly MultiExprKind CONST_INLIST = new MultiExprKind(1);
 
-    private static readonly MultiExprKind CONST_IFELSE;
+    private static readonly MultiExprKind CONST_IFELSE = new MultiExprKind(2);
 
-    private static readonly MultiExprKind CONST_TODAY;
+    private static readonly MultiExprKind CONST_TODAY = new MultiExprKind(4);
 
-    private static readonly MultiExprKind CONST_CREATEDATE;
+    private static readonly MultiExprKind CONST_CREATEDATE = new MultiExprKind(5);
 
-    private static readonly MultiExprKind CONST_CREATETIME;
+    private static readonly MultiExprKind CONST_CREATETIME = new MultiExprKind(6);
 
-    private static readonly MultiExprKind CONST_STRCAT;
+    private static readonly MultiExprKind CONST_STRCAT = new MultiExprKind(7);
 
-    private static readonly MultiExprKind CONST_INFIXSTRCAT;
+    private static readonly MultiExprKind CONST_INFIXSTRCAT = new MultiExprKind(8);
 
-    private static readonly MultiExprKind CONST_REPLACE;
+    private static readonly MultiExprKind CONST_REPLACE = new MultiExprKind(9);
 
-    private static readonly MultiExprKind CONST_LPAD;
+    private static readonly MultiExprKind CONST_LPAD = new MultiExprKind(10);
 
-    private static readonly MultiExprKind CONST_RPAD;
+    private static readonly MultiExprKind CONST_RPAD = new MultiExprKind(11);
 
     private readonly int variant;
 

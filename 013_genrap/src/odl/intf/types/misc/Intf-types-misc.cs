@@ -15,7 +15,7 @@ namespace genrap.odl.intf.types.misc
 
 		private int hash;
 
-		private static readonly CompareConflictOption CONST_NOCONFLICT;
+		private static readonly CompareConflictOption CONST_NOCONFLICT = new CompareConflictOption(1);
 
 		private readonly int variant;
 		private readonly Object value;
@@ -191,7 +191,7 @@ namespace genrap.odl.intf.types.misc
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class CompareConflicts:ImmObject
 	{
-		public static readonly CompareConflicts EMPTY;
+		public static readonly CompareConflicts EMPTY = new CompareConflicts();
 
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
@@ -328,8 +328,8 @@ namespace genrap.odl.intf.types.misc
 		/// <summary>
 		/// Singletons for the two payload-free variants, 0 and 1.
 		/// </summary>
-		private static readonly EntError CONST_MAPPLACK;
-		private static readonly EntError CONST_DEFLACK;
+		private static readonly EntError CONST_MAPPLACK = new EntError(0);
+		private static readonly EntError CONST_DEFLACK = new EntError(1);
 
 		private readonly int variant;
 		private readonly Object value;
@@ -718,7 +718,7 @@ namespace genrap.odl.intf.types.misc
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntErrors:ImmObject
 	{
-		public static readonly EntErrors EMPTY;
+		public static readonly EntErrors EMPTY = new EntErrors();
 
 		private const int TYPE_HASH = 230713366;
 
@@ -1089,11 +1089,11 @@ namespace genrap.odl.intf.types.misc
 		/// Singletons for the five payload-free variants. Only variant 1, DiffAttrsPK, carries a
 		/// value.
 		/// </summary>
-		private static readonly EntityConflictDescr CONST_NEWENT;
-		private static readonly EntityConflictDescr CONST_DIFFTABLETYPE;
-		private static readonly EntityConflictDescr CONST_DIFFSQLQUERY;
-		private static readonly EntityConflictDescr CONST_DIFFENTWITHFILTER;
-		private static readonly EntityConflictDescr CONST_DIFFUNIONENT;
+		private static readonly EntityConflictDescr CONST_NEWENT = new EntityConflictDescr(0);
+		private static readonly EntityConflictDescr CONST_DIFFTABLETYPE = new EntityConflictDescr(2);
+		private static readonly EntityConflictDescr CONST_DIFFSQLQUERY = new EntityConflictDescr(3);
+		private static readonly EntityConflictDescr CONST_DIFFENTWITHFILTER = new EntityConflictDescr(4);
+		private static readonly EntityConflictDescr CONST_DIFFUNIONENT = new EntityConflictDescr(5);
 
 		private readonly int variant;
 		private readonly Object value;

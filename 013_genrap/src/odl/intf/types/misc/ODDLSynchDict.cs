@@ -18,7 +18,7 @@ namespace genrap.odl.intf.types.misc
 		private readonly ObjectRecord map;
 		private int hash = 0;
 
-		public static readonly ODDLSynchDict EMPTY;
+		public static readonly ODDLSynchDict EMPTY = new ODDLSynchDict();
 
 		private ODDLSynchDict(ObjectRecord map)
 		{

@@ -19,7 +19,7 @@ using __n214b0f1c28eed475ce67c68b = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c
         /// Shared empty instance; it is declared without an initializer here, so code that reads it
         /// must not assume it is set.
         /// </summary>
-        public static readonly PkColErrors EMPTY;
+        public static readonly PkColErrors EMPTY = new PkColErrors();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         /// <summary>
         /// Every mutator builds a new instance around the array that the underlying call returns,

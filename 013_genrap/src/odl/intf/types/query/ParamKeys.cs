@@ -16,7 +16,7 @@ namespace genrap.odl.intf.types.query
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ParamKeys : ImmObject
     {
-        public static readonly ParamKeys EMPTY;
+        public static readonly ParamKeys EMPTY = new ParamKeys();
 
         private const int TYPE_HASH = -337327103;
 

@@ -22,7 +22,7 @@ namespace genrap.odl.intf.types.query
         /// <summary>
         /// The single shared "none" instance returned by createNone.
         /// </summary>
-        private static readonly PrevElem CONST_NONE;
+        private static readonly PrevElem CONST_NONE = new PrevElem(1);
 
         private readonly int variant;
         private readonly System.Object value;

@@ -15,7 +15,7 @@ namespace genrap.odl.intf.types.query
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ProcAgrs : ImmObject
     {
-        public static readonly ProcAgrs EMPTY;
+        public static readonly ProcAgrs EMPTY = new ProcAgrs();
 
         private readonly ObjectArray arr;
 

@@ -15,7 +15,7 @@ namespace genrap.odl.intf.types.query
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class QueryArgsDict : ImmObject
     {
-        public static readonly QueryArgsDict EMPTY;
+        public static readonly QueryArgsDict EMPTY = new QueryArgsDict();
         private const int TYPE_HASH = 1004011259;
 
         private readonly ObjectRecord map;	/* key:String -> QueryArg (not null)*/

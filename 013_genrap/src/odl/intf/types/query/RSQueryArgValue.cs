@@ -23,7 +23,7 @@ namespace genrap.odl.intf.types.query {
         /// createNone hands out this shared field. It is not assigned in this class, so createNone
         /// returns whatever the field holds.
         /// </summary>
-        private static readonly RSQueryArgValue CONST_NONE;
+        private static readonly RSQueryArgValue CONST_NONE = new RSQueryArgValue(0);
         
         private readonly int variant;
         

@@ -17,7 +17,7 @@ namespace genrap.odl.intf.types.query {
         /// <summary>
         /// EMPTY is declared here but given no value anywhere in this class.
         /// </summary>
-        public static readonly RSQueryArgs EMPTY;
+        public static readonly RSQueryArgs EMPTY = new RSQueryArgs();
         
         private readonly ObjectArray arr;
         

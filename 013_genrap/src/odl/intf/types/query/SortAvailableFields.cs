@@ -24,7 +24,7 @@ namespace genrap.odl.intf.types.query {
       /// Lazily cached hash. Zero means "not computed yet", so GetHashCode never stores zero.
       /// </summary>
       private int hash;
-      private static readonly SortAvailableFields CONST_NONE;
+      private static readonly SortAvailableFields CONST_NONE = new SortAvailableFields(0);
       private readonly int variant;
       private readonly Object value;
       

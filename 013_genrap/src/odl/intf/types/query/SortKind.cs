@@ -16,9 +16,9 @@ namespace genrap.odl.intf.types.query {
 
 
       private const int TYPE_HASH = 1726220914;
-      private static readonly SortKind CONST_LEXICAL;
-      private static readonly SortKind CONST_NUMBERS;
-      private static readonly SortKind CONST_DATETIME;
+      private static readonly SortKind CONST_LEXICAL = new SortKind(0);
+      private static readonly SortKind CONST_NUMBERS = new SortKind(1);
+      private static readonly SortKind CONST_DATETIME = new SortKind(2);
       private readonly int variant;
       
       private SortKind(int variant) {

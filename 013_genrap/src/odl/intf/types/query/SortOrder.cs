@@ -12,7 +12,7 @@ namespace genrap.odl.intf.types.query {
    /// </summary>
    public class SortOrder : ImmObject {
       
-      public static readonly SortOrder EMPTY;
+      public static readonly SortOrder EMPTY = new SortOrder();
 
 
       

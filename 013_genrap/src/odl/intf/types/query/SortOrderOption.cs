@@ -20,7 +20,7 @@ namespace genrap.odl.intf.types.query {
       /// Lazily cached hash. Zero marks "not computed", so a computed zero is never stored.
       /// </summary>
       private int hash;
-      private static readonly SortOrderOption CONST_NONE;
+      private static readonly SortOrderOption CONST_NONE = new SortOrderOption(0);
       private readonly int variant;
       private readonly Object value;
       

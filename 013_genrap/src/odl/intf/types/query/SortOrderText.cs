@@ -12,7 +12,7 @@ namespace genrap.odl.intf.types.query {
    /// </summary>
    public class SortOrderText : ImmObject {
       
-      public static readonly SortOrderText EMPTY;
+      public static readonly SortOrderText EMPTY = new SortOrderText();
 
 
       

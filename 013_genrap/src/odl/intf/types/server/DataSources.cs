@@ -15,7 +15,7 @@ namespace genrap.odl.intf.types.server
         /// <summary>
         /// Shared empty set returned by create.
         /// </summary>
-        public static readonly DataSources EMPTY;
+        public static readonly DataSources EMPTY = new DataSources();
         private const int TYPE_HASH = -1835214706;
 
         private readonly schema.runtime.@internal.datatypes.ObjectRecord map;

@@ -12,9 +12,9 @@ namespace genrap.odl.intf.types.server
     {
 
         private const int TYPE_HASH = -1675612846;
-        private static readonly ODBCDriverKind CONST_DSN;
-        private static readonly ODBCDriverKind CONST_DRIVER;
-        private static readonly ODBCDriverKind CONST_FILEDSN;
+        private static readonly ODBCDriverKind CONST_DSN = new ODBCDriverKind(0);
+        private static readonly ODBCDriverKind CONST_DRIVER = new ODBCDriverKind(1);
+        private static readonly ODBCDriverKind CONST_FILEDSN = new ODBCDriverKind(2);
 
         private readonly int variant;
 

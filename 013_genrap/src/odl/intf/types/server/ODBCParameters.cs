@@ -17,7 +17,7 @@ namespace genrap.odl.intf.types.server
         /// Shared empty instance returned by create(); it is never assigned in the shown code, so
         /// create() returns whatever this field holds.
         /// </summary>
-        public static readonly ODBCParameters EMPTY;
+        public static readonly ODBCParameters EMPTY = new ODBCParameters();
         
         private const int TYPE_HASH = -1810891936;
         

@@ -10,7 +10,7 @@ namespace genrap.odl_sql.engine.planner.types {
 	/// one as it was.
 	/// </summary>
 	public class CEnvGBItems : ImmObject {
-		public static readonly CEnvGBItems EMPTY;
+		public static readonly CEnvGBItems EMPTY = new CEnvGBItems();
 		readonly ObjectArray arr;
 
 		CEnvGBItems(ObjectArray arr) {

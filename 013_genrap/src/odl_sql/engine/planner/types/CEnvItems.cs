@@ -9,7 +9,7 @@ namespace genrap.odl_sql.engine.planner.types {
 	/// Copy-on-change list of environment items; changes return new instances.
 	/// </summary>
 	public class CEnvItems : ImmObject {
-		public static readonly CEnvItems EMPTY;
+		public static readonly CEnvItems EMPTY = new CEnvItems();
 		readonly ObjectArray arr;
 
 		CEnvItems(ObjectArray arr) {

@@ -12,7 +12,7 @@ namespace genrap.odl_sql.engine.planner.types
 /// </summary>
 public class SpecialTableChangeMap : ICloneable, schema.runtime.datatypes.ImmObject 
 {
-  public static readonly SpecialTableChangeMap EMPTY;
+  public static readonly SpecialTableChangeMap EMPTY = new SpecialTableChangeMap();
 
   private const int TYPE_HASH = 2040245335;
   private readonly ObjectRecord map;

@@ -11,7 +11,7 @@ namespace genrap.odl_sql.engine.planner.types
 /// </summary>
 public class SqlEqConds : ICloneable, schema.runtime.datatypes.ImmObject 
 {
-  public static readonly SqlEqConds EMPTY;
+  public static readonly SqlEqConds EMPTY = new SqlEqConds();
 
   private readonly ObjectArray arr;
 

@@ -18,7 +18,7 @@ namespace genrap.odl_sql.engine.planner.types {
         /// EMPTY is never assigned here, so it stays null; use the public constructor for an empty
         /// list.
         /// </summary>
-        public static readonly TblColAliases EMPTY;
+        public static readonly TblColAliases EMPTY = new TblColAliases();
         
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         

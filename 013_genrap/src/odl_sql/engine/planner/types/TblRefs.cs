@@ -18,7 +18,7 @@ namespace genrap.odl_sql.engine.planner.types {
         /// EMPTY is never assigned here, so it stays null; the public constructor gives an empty
         /// list.
         /// </summary>
-        public static readonly TblRefs EMPTY;
+        public static readonly TblRefs EMPTY = new TblRefs();
         
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         

@@ -9,7 +9,7 @@ public class NullInfoSelectList : ImmObject {
     /// Never assigned in the shown code, so it stays null; use the public constructor for an empty
     /// list.
     /// </summary>
-    public static readonly NullInfoSelectList EMPTY;
+    public static readonly NullInfoSelectList EMPTY = new NullInfoSelectList();
     private readonly ObjectArray arr;
     private NullInfoSelectList(ObjectArray arr) {
         this.arr = arr;

@@ -7,7 +7,7 @@ public class ParamIdents : ImmObject {
     /// <summary>
     /// Never assigned in the shown code, so it stays null.
     /// </summary>
-    public static readonly ParamIdents EMPTY;
+    public static readonly ParamIdents EMPTY = new ParamIdents();
     private readonly ObjectArray arr;
     private ParamIdents(ObjectArray arr) {
         this.arr = arr;

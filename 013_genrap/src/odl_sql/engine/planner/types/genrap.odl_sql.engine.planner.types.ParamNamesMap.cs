@@ -7,7 +7,7 @@ public class ParamNamesMap : ImmObject {
     /// <summary>
     /// Never assigned in the shown code, so it stays null.
     /// </summary>
-    public static readonly ParamNamesMap EMPTY;
+    public static readonly ParamNamesMap EMPTY = new ParamNamesMap();
     private const int TYPE_HASH = -475168639;
     private readonly ObjectRecord map;
     private int hash;

@@ -15,7 +15,7 @@ namespace genrap.odl_xml.lotus.intf.types
         /// <summary>
         /// Never assigned here, so it holds null; an empty list comes from the public constructor.
         /// </summary>
-        public static readonly ColumnData EMPTY;
+        public static readonly ColumnData EMPTY = new ColumnData();
 
         private readonly ObjectArray arr;
 

@@ -11,7 +11,7 @@ namespace genrap.odl_xml.lotus.intf.types
         /// <summary>
         /// Never assigned here, so it stays null; use the public constructor for an empty list.
         /// </summary>
-        public static readonly ColumnMetas EMPTY;
+        public static readonly ColumnMetas EMPTY = new ColumnMetas();
         private readonly ObjectArray arr;
 
         ColumnMetas(ObjectArray arr) : base()

@@ -11,7 +11,7 @@ namespace genrap.odl_xml.lotus.intf.types
         /// <summary>
         /// Left null by this class; the public constructor is the empty value.
         /// </summary>
-        public static readonly EntitiesCols EMPTY;
+        public static readonly EntitiesCols EMPTY = new EntitiesCols();
         private readonly ObjectArray arr;
 
         EntitiesCols(ObjectArray arr) : base()

@@ -15,7 +15,7 @@ namespace genrap.odl_xml.lotus.intf.types
         /// <summary>
         /// Not initialized here and so null; build empty lists with the public constructor.
         /// </summary>
-        public static readonly LotusColNames EMPTY;
+        public static readonly LotusColNames EMPTY = new LotusColNames();
         private readonly ObjectArray arr;
 
         LotusColNames(ObjectArray arr) : base()

@@ -8,7 +8,7 @@ namespace genrap.odl_xml.lotus.intf.types {
         /// <summary>
         /// EMPTY is never assigned here. Use the public constructor to get an empty row set.
         /// </summary>
-        public static readonly LotusRowset EMPTY;
+        public static readonly LotusRowset EMPTY = new LotusRowset();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private LotusRowset(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

@@ -7,7 +7,7 @@ namespace genrap.odl_xml.lotus.intf.types {
         /// <summary>
         /// EMPTY is never assigned here. Use the public constructor to get an empty list.
         /// </summary>
-        public static readonly TColLotusName EMPTY;
+        public static readonly TColLotusName EMPTY = new TColLotusName();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private TColLotusName(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

@@ -8,7 +8,7 @@ namespace genrap.odl_xml.lotus.intf.types {
         /// <summary>
         /// EMPTY is never assigned here. Use the public constructor to get an empty list.
         /// </summary>
-        public static readonly TColMetaID EMPTY;
+        public static readonly TColMetaID EMPTY = new TColMetaID();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private TColMetaID(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

@@ -14,7 +14,7 @@ namespace genrap.odl_xml.lotus.intf.types
         /// Declared but never assigned here, so it stays null; use the parameterless constructor
         /// for an empty list.
         /// </summary>
-        public static readonly TColMetaName EMPTY;
+        public static readonly TColMetaName EMPTY = new TColMetaName();
 
         private readonly ObjectArray arr;
 

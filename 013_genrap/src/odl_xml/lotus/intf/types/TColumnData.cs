@@ -13,7 +13,7 @@ namespace genrap.odl_xml.lotus.intf.types
         /// Never assigned here, so it stays null; an empty list comes from the parameterless
         /// constructor.
         /// </summary>
-        public static readonly TColumnData EMPTY;
+        public static readonly TColumnData EMPTY = new TColumnData();
 
         private readonly ObjectArray arr;
 

@@ -12,7 +12,7 @@ namespace genrap.odl_xml.lotus.intf.types
         /// <summary>
         /// Not assigned here and so null; build empty lists with the parameterless constructor.
         /// </summary>
-        public static readonly TRowsData EMPTY;
+        public static readonly TRowsData EMPTY = new TRowsData();
 
         private readonly ObjectArray arr;
 

@@ -7,7 +7,7 @@ namespace genrap.odl_xml.lotus.intf.types {
         /// <summary>
         /// EMPTY is never assigned here. Use the public constructor to get an empty list.
         /// </summary>
-        public static readonly TableDescript EMPTY;
+        public static readonly TableDescript EMPTY = new TableDescript();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private TableDescript(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

@@ -12,7 +12,7 @@ namespace genrap.odl_xml.lotus.intf.types
         /// <summary>
         /// Left null because nothing here assigns it; use the parameterless constructor instead.
         /// </summary>
-        public static readonly ViewNames EMPTY;
+        public static readonly ViewNames EMPTY = new ViewNames();
 
         private readonly ObjectArray arr;
 

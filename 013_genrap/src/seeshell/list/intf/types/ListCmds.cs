@@ -20,7 +20,7 @@ namespace seeshell.list.intf.types {
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ListCmds : ImmObject
 {
-    public static readonly ListCmds EMPTY;
+    public static readonly ListCmds EMPTY = new ListCmds();
     
 
 

@@ -19,7 +19,7 @@ namespace seeshell.list.intf.types {
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ListExternalCmds : ImmObject
 {
-    public static readonly ListExternalCmds EMPTY;
+    public static readonly ListExternalCmds EMPTY = new ListExternalCmds();
     
 
 

@@ -19,7 +19,7 @@ namespace seeshell.list.intf.types {
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ListItems : ImmObject
 {
-    public static readonly ListItems EMPTY;
+    public static readonly ListItems EMPTY = new ListItems();
     
 
 

@@ -83,7 +83,7 @@ namespace seeshell.list.intf.types
             }
         }
 
-        public static readonly ListLogicExtCmds EMPTY;
+        public static readonly ListLogicExtCmds EMPTY = new ListLogicExtCmds();
 
         private readonly ObjectArray arr;
 

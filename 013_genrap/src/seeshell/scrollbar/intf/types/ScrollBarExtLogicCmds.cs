@@ -71,7 +71,7 @@ namespace seeshell.scrollbar.intf.types
 			void  post(ScrollBarExtLogicCmd cmd);
 		}
 
-		public static readonly ScrollBarExtLogicCmds EMPTY;
+		public static readonly ScrollBarExtLogicCmds EMPTY = new ScrollBarExtLogicCmds();
 		private readonly ObjectArray arr;
 
 		public virtual bool eq(ScrollBarExtLogicCmds obj)

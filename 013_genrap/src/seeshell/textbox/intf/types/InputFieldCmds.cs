@@ -13,7 +13,7 @@ namespace seeshell.textbox.intf.types {
         /// <summary>
         /// Declared without an initializer here, so it stays null unless assigned elsewhere.
         /// </summary>
-        public static readonly InputFieldCmds EMPTY;
+        public static readonly InputFieldCmds EMPTY = new InputFieldCmds();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
         private InputFieldCmds(schema.runtime.@internal.datatypes.ObjectArray arr) {

@@ -17,7 +17,7 @@ namespace seeshell.textbox.intf.types {
         /// Shared instance returned by createCancel; it is not initialized here, so createCancel
         /// returns null unless it is assigned elsewhere.
         /// </summary>
-        private static readonly InputFieldExternalCmd CONST_CANCEL;
+        private static readonly InputFieldExternalCmd CONST_CANCEL = new InputFieldExternalCmd(1);
 
         private readonly int variant;
         private readonly object value;

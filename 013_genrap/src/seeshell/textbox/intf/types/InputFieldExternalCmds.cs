@@ -16,7 +16,7 @@ namespace seeshell.textbox.intf.types
         /// Declared without an initializer here, so it stays null unless assigned elsewhere; AccST
         /// starts from it.
         /// </summary>
-        public static readonly InputFieldExternalCmds EMPTY;
+        public static readonly InputFieldExternalCmds EMPTY = new InputFieldExternalCmds();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
         private InputFieldExternalCmds(schema.runtime.@internal.datatypes.ObjectArray arr)

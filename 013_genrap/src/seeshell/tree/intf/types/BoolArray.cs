@@ -9,7 +9,7 @@ namespace seeshell.tree.intf.types {
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class BoolArray : ImmObject {
 
-	public static readonly BoolArray EMPTY;
+	public static readonly BoolArray EMPTY = new BoolArray();
 
 	readonly ObjectArray arr;
 

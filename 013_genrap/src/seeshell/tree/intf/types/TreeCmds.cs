@@ -18,7 +18,7 @@ namespace seeshell.tree.intf.types
 		/// Shared empty list; it is never assigned in this file, so prefer new TreeCmds() when
 		/// EMPTY may not be set.
 		/// </summary>
-		public static readonly TreeCmds EMPTY;
+		public static readonly TreeCmds EMPTY = new TreeCmds();
 		private readonly ObjectArray arr;
 
 		private TreeCmds(ObjectArray arr)

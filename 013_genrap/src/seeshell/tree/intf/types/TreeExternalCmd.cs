@@ -23,7 +23,7 @@ namespace seeshell.tree.intf.types
 		/// Singleton for the payload-free cancelRename case, tag 13; it is never assigned in this
 		/// file.
 		/// </summary>
-		private static readonly TreeExternalCmd CONST_CANCELRENAME;
+		private static readonly TreeExternalCmd CONST_CANCELRENAME = new TreeExternalCmd(13);
 
 		private readonly int variant;
 

@@ -53,7 +53,7 @@ namespace seeshell.tree.intf.types
 			}
 		}
 
-		public static readonly TreeExternalCmds EMPTY;
+		public static readonly TreeExternalCmds EMPTY = new TreeExternalCmds();
 		private readonly ObjectArray arr;
 
 		private TreeExternalCmds(ObjectArray arr)

@@ -25,9 +25,9 @@ namespace seeshell.tree.intf.types {
     /// return these instead of allocating, so reference and value equality agree for them. They are
     /// declared readonly but never assigned in this file, so they hold null unless set elsewhere.
     /// </summary>
-    private static readonly TreeLogicCmd CONST_COLLAPSE;
-    private static readonly TreeLogicCmd CONST_DELETE;
-    private static readonly TreeLogicCmd CONST_RENAME;
+    private static readonly TreeLogicCmd CONST_COLLAPSE = new TreeLogicCmd(7);
+    private static readonly TreeLogicCmd CONST_DELETE = new TreeLogicCmd(8);
+    private static readonly TreeLogicCmd CONST_RENAME = new TreeLogicCmd(11);
     
     
     /// <summary>

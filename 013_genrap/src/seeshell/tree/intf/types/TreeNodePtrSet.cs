@@ -10,7 +10,7 @@ using ListObjectArray = schema.runtime.@internal.datatypes.ListObjectArray;
 namespace seeshell.tree.intf.types {
    [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
    public class TreeNodePtrSet : ImmObject {
-      public static readonly TreeNodePtrSet EMPTY;
+      public static readonly TreeNodePtrSet EMPTY = new TreeNodePtrSet();
       private static readonly int TYPE_HASH = -731725420;
       private readonly ObjectRecord map;
       private int hash;
@@ -280,7 +280,7 @@ namespace seeshell.tree.intf.types {
 
    [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
    public class TreeNodes : ImmObject {
-      public static readonly TreeNodes EMPTY;
+      public static readonly TreeNodes EMPTY = new TreeNodes();
       private readonly ListObjectArray arr;
       private TreeNodes(ListObjectArray arr) {
          this.arr = arr;
@@ -454,7 +454,7 @@ namespace seeshell.tree.intf.types {
       /// <summary>
       /// Variant 0 carries no value, so one shared instance serves every createNone call.
       /// </summary>
-      private static readonly TreePtr CONST_NONE;
+      private static readonly TreePtr CONST_NONE = new TreePtr(0);
       private readonly int variant;
       private readonly object value;
       private TreePtr(int variant) {

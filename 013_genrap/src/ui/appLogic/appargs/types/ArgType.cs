@@ -12,18 +12,18 @@ namespace genrap.ui.appLogic.appargs.types
 
 		private readonly int variant;
 
-		private static readonly ArgType CONST_UFN;
-		private static readonly ArgType CONST_GRS;
-		private static readonly ArgType CONST_LANG;
-		private static readonly ArgType CONST_REPOSITORY;
-		private static readonly ArgType CONST_USERMODE;
-		private static readonly ArgType CONST_UNKNOWN;
-		private static readonly ArgType CONST_LOGSQL;
-		private static readonly ArgType CONST_TTFS;
-		private static readonly ArgType CONST_CONFIG;
-		private static readonly ArgType CONST_QUIETMODE;
-		private static readonly ArgType CONST_CONFREADONLY;
-		private static readonly ArgType CONST_READONLYPARAMSMODE;
+		private static readonly ArgType CONST_UFN = new ArgType(0);
+		private static readonly ArgType CONST_GRS = new ArgType(1);
+		private static readonly ArgType CONST_LANG = new ArgType(2);
+		private static readonly ArgType CONST_REPOSITORY = new ArgType(3);
+		private static readonly ArgType CONST_USERMODE = new ArgType(4);
+		private static readonly ArgType CONST_UNKNOWN = new ArgType(5);
+		private static readonly ArgType CONST_LOGSQL = new ArgType(6);
+		private static readonly ArgType CONST_TTFS = new ArgType(7);
+		private static readonly ArgType CONST_CONFIG = new ArgType(8);
+		private static readonly ArgType CONST_QUIETMODE = new ArgType(9);
+		private static readonly ArgType CONST_CONFREADONLY = new ArgType(10);
+		private static readonly ArgType CONST_READONLYPARAMSMODE = new ArgType(11);
 
 		/// <summary>
 		/// Only the factories construct this, so variant always lies in 0 to 11 and matches the isX

@@ -20,8 +20,8 @@ namespace genrap.ui.appLogic.appargs.types
 		/// These two payloadless cases are shared instances, so callers must compare with eq or
 		/// Equals rather than relying on a fresh object.
 		/// </summary>
-		private static readonly ArgsOpenGrs CONST_NONE;
-		private static readonly ArgsOpenGrs CONST_EMPTY;
+		private static readonly ArgsOpenGrs CONST_NONE = new ArgsOpenGrs(0);
+		private static readonly ArgsOpenGrs CONST_EMPTY = new ArgsOpenGrs(1);
 
 		private ArgsOpenGrs(int variant) {
 			hash = 0;

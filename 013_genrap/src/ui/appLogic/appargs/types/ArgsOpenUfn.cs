@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.appargs.types
 		private readonly object value;
 		private int hash;
 
-		private static readonly ArgsOpenUfn CONST_NONE;
+		private static readonly ArgsOpenUfn CONST_NONE = new ArgsOpenUfn(0);
 
 		private ArgsOpenUfn(int variant) {
 			hash = 0;

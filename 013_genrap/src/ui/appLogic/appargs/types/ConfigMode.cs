@@ -11,8 +11,8 @@ namespace genrap.ui.appLogic.appargs.types
 
 		private readonly int variant;
 
-		private static readonly ConfigMode CONST_READONLY;
-		private static readonly ConfigMode CONST_READWRITE;
+		private static readonly ConfigMode CONST_READONLY = new ConfigMode(0);
+		private static readonly ConfigMode CONST_READWRITE = new ConfigMode(1);
 
 		private ConfigMode(int variant) {
 			this.variant = variant;

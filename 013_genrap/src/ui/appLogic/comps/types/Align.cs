@@ -12,9 +12,9 @@ namespace genrap.ui.appLogic.comps.types
 
 		private readonly int variant;
 
-		private static readonly Align CONST_LEFT;
-		private static readonly Align CONST_BOTTOM;
-		private static readonly Align CONST_TOGETHER;
+		private static readonly Align CONST_LEFT = new Align(0);
+		private static readonly Align CONST_BOTTOM = new Align(1);
+		private static readonly Align CONST_TOGETHER = new Align(2);
 
 		private Align(int variant) {
 			this.variant = variant;

@@ -335,7 +335,7 @@ namespace genrap.ui.appLogic.erschema.types
 	[Implements("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntityAttrArray: ImmObject
 	{
-		public static readonly EntityAttrArray EMPTY;
+		public static readonly EntityAttrArray EMPTY = new EntityAttrArray();
 		private readonly ObjectArray arr;
 		private EntityAttrArray(ObjectArray arr) : base()
 		{

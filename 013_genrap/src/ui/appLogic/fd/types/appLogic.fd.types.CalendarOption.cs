@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.fd.types {
         /// createNone returns this field, but no initializer for it appears here. As declared, it
         /// holds null until something assigns it.
         /// </summary>
-        private static readonly CalendarOption CONST_NONE;
+        private static readonly CalendarOption CONST_NONE = new CalendarOption(0);
         
         private readonly int variant;
         

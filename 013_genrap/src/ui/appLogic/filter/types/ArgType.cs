@@ -14,8 +14,8 @@ public class ArgType : ImmObject
     private const int TYPE_HASH = 919665296;
     
     private int hash;
-    private static readonly ArgType CONST_MONTH;
-    private static readonly ArgType CONST_YEAR;
+    private static readonly ArgType CONST_MONTH = new ArgType(1);
+    private static readonly ArgType CONST_YEAR = new ArgType(2);
     private readonly int variant;
     private readonly object value;
 

@@ -14,9 +14,9 @@ public class ArgumentKind : ImmObject
     private const int TYPE_HASH = 716618769;
 
     private int hash;
-    private static readonly ArgumentKind CONST_VALUE;
-    private static readonly ArgumentKind CONST_PARAM;
-    private static readonly ArgumentKind CONST_EXPRESION;
+    private static readonly ArgumentKind CONST_VALUE = new ArgumentKind(1);
+    private static readonly ArgumentKind CONST_PARAM = new ArgumentKind(2);
+    private static readonly ArgumentKind CONST_EXPRESION = new ArgumentKind(3);
     private readonly int variant;
     private readonly object value;
 

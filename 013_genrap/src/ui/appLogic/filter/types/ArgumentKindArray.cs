@@ -11,7 +11,7 @@ using schema.runtime.@internal.datatypes;
 /// </summary>
 public class ArgumentKindArray : ImmObject
 {
-    public static readonly ArgumentKindArray EMPTY;
+    public static readonly ArgumentKindArray EMPTY = new ArgumentKindArray();
 
     private readonly ObjectArray arr;
 

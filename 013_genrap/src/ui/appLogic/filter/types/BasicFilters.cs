@@ -10,7 +10,7 @@ using schema.runtime.@internal.datatypes;
 /// </summary>
 public class BasicFilters : ImmObject
 {
-    public static readonly BasicFilters EMPTY;
+    public static readonly BasicFilters EMPTY = new BasicFilters();
 
     private readonly ObjectArray arr;
 

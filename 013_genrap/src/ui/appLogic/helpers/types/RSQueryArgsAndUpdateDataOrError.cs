@@ -20,7 +20,7 @@ namespace genrap.ui.appLogic.helpers.types
         /// A shared instance for the payload-free variant. Its initialisation is not shown here, so
         /// createNotFound returns whatever this field holds.
         /// </summary>
-        private static readonly RSQueryArgsAndUpdateDataOrError CONST_NOTFOUND;
+        private static readonly RSQueryArgsAndUpdateDataOrError CONST_NOTFOUND = new RSQueryArgsAndUpdateDataOrError(2);
         private readonly int variant;
         private readonly Object value;
         /// <summary>

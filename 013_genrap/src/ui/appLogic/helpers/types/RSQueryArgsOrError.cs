@@ -18,7 +18,7 @@ namespace genrap.ui.appLogic.helpers.types
         /// Shared instance returned for not found. It is set up outside the code shown here, so
         /// equality among not-found values does not depend on it being one object.
         /// </summary>
-        private static readonly RSQueryArgsOrError CONST_NOTFOUND;
+        private static readonly RSQueryArgsOrError CONST_NOTFOUND = new RSQueryArgsOrError(2);
         private readonly int variant;
         private readonly Object value;
         private RSQueryArgsOrError(int variant) : base()

@@ -19,8 +19,8 @@ namespace genrap.ui.appLogic.images.types
         /// <summary>
         /// Shared instances for the two payload-free outcomes, returned by their factories.
         /// </summary>
-        private static readonly CheckImageResult CONST_FILENOTEXISTS;
-        private static readonly CheckImageResult CONST_WRONGIMAGE;
+        private static readonly CheckImageResult CONST_FILENOTEXISTS = new CheckImageResult(1);
+        private static readonly CheckImageResult CONST_WRONGIMAGE = new CheckImageResult(2);
         private readonly int variant;
         private readonly Object value;
         private CheckImageResult(int variant) : base()

@@ -13,7 +13,7 @@ namespace genrap.ui.appLogic.images.types
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class StringArray : schema.runtime.datatypes.ImmObject
     {
-        public static readonly StringArray EMPTY;
+        public static readonly StringArray EMPTY = new StringArray();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private StringArray(  schema.runtime.@internal.datatypes.ObjectArray arr) : base()
         {

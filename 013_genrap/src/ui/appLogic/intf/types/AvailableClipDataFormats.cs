@@ -13,7 +13,7 @@ namespace genrap.ui.appLogic.intf.types
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class AvailableClipDataFormats : schema.runtime.datatypes.ImmObject
     {
-        public static readonly AvailableClipDataFormats EMPTY;
+        public static readonly AvailableClipDataFormats EMPTY = new AvailableClipDataFormats();
         private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
         private AvailableClipDataFormats(schema.runtime.@internal.datatypes.ListObjectArray arr) : base()
         {

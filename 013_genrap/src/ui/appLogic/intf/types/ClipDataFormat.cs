@@ -19,11 +19,11 @@ namespace genrap.ui.appLogic.intf.types
         /// One shared instance per format, returned by the factories. Equality still compares by
         /// variant, so a separate instance with the same variant compares equal.
         /// </summary>
-        private static readonly ClipDataFormat CONST_OWN;
-        private static readonly ClipDataFormat CONST_HTML;
-        private static readonly ClipDataFormat CONST_RTF;
-        private static readonly ClipDataFormat CONST_TXT;
-        private static readonly ClipDataFormat CONST_IMAGE;
+        private static readonly ClipDataFormat CONST_OWN = new ClipDataFormat(0);
+        private static readonly ClipDataFormat CONST_HTML = new ClipDataFormat(1);
+        private static readonly ClipDataFormat CONST_RTF = new ClipDataFormat(2);
+        private static readonly ClipDataFormat CONST_TXT = new ClipDataFormat(3);
+        private static readonly ClipDataFormat CONST_IMAGE = new ClipDataFormat(4);
         private readonly int variant;
         private ClipDataFormat(int variant) : base()
         {

@@ -98,28 +98,28 @@ private const int TYPE_HASH = 1920073111;
 private int hash;
 private readonly int variant;
 private readonly object value;
-private static readonly GenrapError CONST_GRSREADERROR;
-private static readonly GenrapError CONST_GRSWRITEERROR;
-private static readonly GenrapError CONST_REPREADERROR;
-private static readonly GenrapError CONST_REPWRITEERROR;
-private static readonly GenrapError CONST_UFNREADERROR;
-private static readonly GenrapError CONST_UFNWRITEERROR;
-private static readonly GenrapError CONST_XMLREADERROR;
-private static readonly GenrapError CONST_XSDBADMAINELEMERROR;
-private static readonly GenrapError CONST_XSDEMPTYSCHEMAERROR;
-private static readonly GenrapError CONST_XSDBADREFERENCEERROR;
-private static readonly GenrapError CONST_XSDNODEEXPECTEDERROR;
-private static readonly GenrapError CONST_XSDNOATTRIBUTESERROR;
-private static readonly GenrapError CONST_XSDMISSINGNAMESPACEERROR;
-private static readonly GenrapError CONST_XSDBADCOMPLEXTYPEERROR;
-private static readonly GenrapError CONST_XSDINVALIDKEYERROR;
-private static readonly GenrapError CONST_XSDNOFIELDERROR;
-private static readonly GenrapError CONST_XSDBADXPATHERROR;
-private static readonly GenrapError CONST_UNSUPPORTEDENCODING;
-private static readonly GenrapError CONST_DATASOURCEREADERROR;
-private static readonly GenrapError CONST_INCORRECTREPORTPARAMETERS;
-private static readonly GenrapError CONST_CONFIGREADERROR;
-private static readonly GenrapError CONST_CONFIGWRITEERROR;
+private static readonly GenrapError CONST_GRSREADERROR = new GenrapError(0);
+private static readonly GenrapError CONST_GRSWRITEERROR = new GenrapError(1);
+private static readonly GenrapError CONST_REPREADERROR = new GenrapError(2);
+private static readonly GenrapError CONST_REPWRITEERROR = new GenrapError(3);
+private static readonly GenrapError CONST_UFNREADERROR = new GenrapError(4);
+private static readonly GenrapError CONST_UFNWRITEERROR = new GenrapError(5);
+private static readonly GenrapError CONST_XMLREADERROR = new GenrapError(6);
+private static readonly GenrapError CONST_XSDBADMAINELEMERROR = new GenrapError(12);
+private static readonly GenrapError CONST_XSDEMPTYSCHEMAERROR = new GenrapError(13);
+private static readonly GenrapError CONST_XSDBADREFERENCEERROR = new GenrapError(14);
+private static readonly GenrapError CONST_XSDNODEEXPECTEDERROR = new GenrapError(16);
+private static readonly GenrapError CONST_XSDNOATTRIBUTESERROR = new GenrapError(17);
+private static readonly GenrapError CONST_XSDMISSINGNAMESPACEERROR = new GenrapError(18);
+private static readonly GenrapError CONST_XSDBADCOMPLEXTYPEERROR = new GenrapError(20);
+private static readonly GenrapError CONST_XSDINVALIDKEYERROR = new GenrapError(21);
+private static readonly GenrapError CONST_XSDNOFIELDERROR = new GenrapError(22);
+private static readonly GenrapError CONST_XSDBADXPATHERROR = new GenrapError(23);
+private static readonly GenrapError CONST_UNSUPPORTEDENCODING = new GenrapError(27);
+private static readonly GenrapError CONST_DATASOURCEREADERROR = new GenrapError(28);
+private static readonly GenrapError CONST_INCORRECTREPORTPARAMETERS = new GenrapError(29);
+private static readonly GenrapError CONST_CONFIGREADERROR = new GenrapError(30);
+private static readonly GenrapError CONST_CONFIGWRITEERROR = new GenrapError(31);
 
 /// <summary>
 /// This constructor is used for payload-free variants, so value stays null. Eq and GetHashCode rely
@@ -924,14 +924,14 @@ public class SupportedDataSource : schema.runtime.datatypes.ImmObject {
 
 private const int TYPE_HASH = 308827027;
 private readonly int variant;
-private static readonly SupportedDataSource CONST_MSSQL;
-private static readonly SupportedDataSource CONST_MSSQLTRUSTED;
-private static readonly SupportedDataSource CONST_ORACLE;
-private static readonly SupportedDataSource CONST_ORACLECLIENT;
-private static readonly SupportedDataSource CONST_DB2;
-private static readonly SupportedDataSource CONST_XML;
-private static readonly SupportedDataSource CONST_LOTUS;
-private static readonly SupportedDataSource CONST_MULTI;
+private static readonly SupportedDataSource CONST_MSSQL = new SupportedDataSource(0);
+private static readonly SupportedDataSource CONST_MSSQLTRUSTED = new SupportedDataSource(1);
+private static readonly SupportedDataSource CONST_ORACLE = new SupportedDataSource(2);
+private static readonly SupportedDataSource CONST_ORACLECLIENT = new SupportedDataSource(3);
+private static readonly SupportedDataSource CONST_DB2 = new SupportedDataSource(4);
+private static readonly SupportedDataSource CONST_XML = new SupportedDataSource(5);
+private static readonly SupportedDataSource CONST_LOTUS = new SupportedDataSource(6);
+private static readonly SupportedDataSource CONST_MULTI = new SupportedDataSource(7);
 
 private SupportedDataSource(int variant)
 {

@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.intf.types
 	/// </summary>
 	public class SupportedDataSources : ImmObject
 	{
-		public static readonly SupportedDataSources EMPTY;
+		public static readonly SupportedDataSources EMPTY = new SupportedDataSources();
 	
 		private readonly ObjectArray arr;
 		

@@ -22,7 +22,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// <summary>
         /// Shared empty list. Nothing shown here assigns it.
         /// </summary>
-        public static readonly AttrsSQLMapping EMPTY;
+        public static readonly AttrsSQLMapping EMPTY = new AttrsSQLMapping();
         
         private readonly ObjectArray arr;
         

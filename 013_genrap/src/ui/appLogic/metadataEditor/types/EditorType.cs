@@ -26,7 +26,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// <summary>
         /// Shared instance returned by createNew, so every "new" mode is the same object.
         /// </summary>
-        private static readonly EditorType CONST_NEW;
+        private static readonly EditorType CONST_NEW = new EditorType(1);
         
         private readonly int variant;
         

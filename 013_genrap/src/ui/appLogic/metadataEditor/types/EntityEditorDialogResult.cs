@@ -23,7 +23,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// <summary>
         /// Shared instance returned for the payload-free "cancel" case.
         /// </summary>
-        private static readonly EntityEditorDialogResult CONST_CANCEL;
+        private static readonly EntityEditorDialogResult CONST_CANCEL = new EntityEditorDialogResult(1);
         
         private readonly int variant;
         

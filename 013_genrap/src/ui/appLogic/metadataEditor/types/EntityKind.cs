@@ -14,9 +14,9 @@ namespace genrap.ui.appLogic.metadataEditor.types
 	public class EntityKind : ImmObject
 	{
 		private const int TYPE_HASH = 510182967;
-		private static readonly EntityKind CONST_TABLE;
-		private static readonly EntityKind CONST_FILTERENT;
-		private static readonly EntityKind CONST_SQLDEFENT;
+		private static readonly EntityKind CONST_TABLE = new EntityKind(0);
+		private static readonly EntityKind CONST_FILTERENT = new EntityKind(1);
+		private static readonly EntityKind CONST_SQLDEFENT = new EntityKind(2);
 		private readonly int variant;
 
 		/// <summary>

@@ -18,7 +18,7 @@ namespace genrap.ui.appLogic.metadataEditor.types
         /// Cancel carries no data, so all cancel results share this one instance; createCancel
         /// never allocates.
         /// </summary>
-        private static readonly FunctionEditorDialogResult CONST_CANCEL;
+        private static readonly FunctionEditorDialogResult CONST_CANCEL = new FunctionEditorDialogResult(1);
 
         private readonly int variant;
         private readonly object value;

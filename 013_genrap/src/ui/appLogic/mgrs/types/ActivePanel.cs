@@ -14,8 +14,8 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// <summary>
 		/// Only these two instances exist, so reference equality also holds between equal panels.
 		/// </summary>
-		private static readonly ActivePanel CONST_EXPR;
-		private static readonly ActivePanel CONST_FIELDS;
+		private static readonly ActivePanel CONST_EXPR = new ActivePanel(0);
+		private static readonly ActivePanel CONST_FIELDS = new ActivePanel(1);
 		
 		private readonly int variant;
 		

@@ -23,7 +23,7 @@ namespace genrap.ui.appLogic.mgrs.types
 			: schema.runtime.datatypes.ImmObject
 		{
 			/// <summary> Cached instance to avoid frequent allocation of empty instances</summary>
-			public static readonly BarcodeTypes EMPTY;
+			public static readonly BarcodeTypes EMPTY = new BarcodeTypes();
 			/// <summary>
 			/// Every mutating method returns a new instance built around the array that the array
 			/// operation returns; this field is never reassigned after construction.

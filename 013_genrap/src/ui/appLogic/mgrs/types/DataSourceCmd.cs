@@ -29,13 +29,13 @@ namespace genrap.ui.appLogic.mgrs.types
         /// </summary>
         private int hash;
 
-        private static readonly DataSourceCmd CONST_INITCMD;
+        private static readonly DataSourceCmd CONST_INITCMD = new DataSourceCmd(0);
           
-        private static readonly DataSourceCmd CONST_NEXTCMD;
+        private static readonly DataSourceCmd CONST_NEXTCMD = new DataSourceCmd(10);
           
-        private static readonly DataSourceCmd CONST_PREVCMD;
+        private static readonly DataSourceCmd CONST_PREVCMD = new DataSourceCmd(11);
 
-        private static readonly DataSourceCmd CONST_FLIPRETRIEVEMETADATACMD;
+        private static readonly DataSourceCmd CONST_FLIPRETRIEVEMETADATACMD = new DataSourceCmd(15);
 
         /// <summary>
         /// Case tag. The numbers must stay in step across the create*, is* and as* methods, and

@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// Lazily cached hash. Zero means not computed yet, so GetHashCode never stores zero.
         /// </summary>
         private int hash;
-        private static readonly DataSourceDBStepCmd CONST_SWITCHTRUSTEDCMD;
+        private static readonly DataSourceDBStepCmd CONST_SWITCHTRUSTEDCMD = new DataSourceDBStepCmd(2);
         /// <summary>
         /// Variant codes: 0 server, 1 db, 2 switch trusted, 3 user, 4 password, 5 last history
         /// chosen, 6 user/password enabled, 7 SQL commands. The factories, is-tests, ToString and

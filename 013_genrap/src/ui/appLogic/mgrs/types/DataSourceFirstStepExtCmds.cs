@@ -254,7 +254,7 @@ namespace genrap.ui.appLogic.mgrs.types
             return base.MemberwiseClone();
         }
 
-        public static readonly DataSourceFirstStepExtCmds EMPTY;
+        public static readonly DataSourceFirstStepExtCmds EMPTY = new DataSourceFirstStepExtCmds();
 
         private readonly ObjectArray arr;
     }

@@ -13,14 +13,14 @@ public class DataSourceKind : schema.runtime.datatypes.ImmObject
     /// Nothing shown here assigns these fields, so the create methods return whatever the static
     /// initialization provides.
     /// </summary>
-    private static readonly DataSourceKind CONST_NONE;
-    private static readonly DataSourceKind CONST_MSSQL;
-    private static readonly DataSourceKind CONST_ORACLE;
-    private static readonly DataSourceKind CONST_DB2;
-    private static readonly DataSourceKind CONST_XML;
-    private static readonly DataSourceKind CONST_MULTI;
-    private static readonly DataSourceKind CONST_HISTORY;
-    private static readonly DataSourceKind CONST_LOTUS;
+    private static readonly DataSourceKind CONST_NONE = new DataSourceKind(0);
+    private static readonly DataSourceKind CONST_MSSQL = new DataSourceKind(1);
+    private static readonly DataSourceKind CONST_ORACLE = new DataSourceKind(2);
+    private static readonly DataSourceKind CONST_DB2 = new DataSourceKind(3);
+    private static readonly DataSourceKind CONST_XML = new DataSourceKind(4);
+    private static readonly DataSourceKind CONST_MULTI = new DataSourceKind(5);
+    private static readonly DataSourceKind CONST_HISTORY = new DataSourceKind(6);
+    private static readonly DataSourceKind CONST_LOTUS = new DataSourceKind(7);
     private readonly int variant;
     /// <summary>
     /// Private, so new kinds can only come from the shared constants.

@@ -838,10 +838,10 @@ private  readonly NianioMMFunc mm;
 
 		private int hash;
 		// Constants
-		private static readonly DataSourceMultiDSStepCmd CONST_REMOVEDSBUTTONPRESSEDCMD;
-		private static readonly DataSourceMultiDSStepCmd CONST_EDITODBCPARAMBUTTONPRESSEDCMD;
-		private static readonly DataSourceMultiDSStepCmd CONST_REMOVEODBCPARAMBUTTONPRESSEDCMD;
-		private static readonly DataSourceMultiDSStepCmd CONST_DSNFILEBUTTONPRESSEDCMD;
+		private static readonly DataSourceMultiDSStepCmd CONST_REMOVEDSBUTTONPRESSEDCMD = new DataSourceMultiDSStepCmd(8);
+		private static readonly DataSourceMultiDSStepCmd CONST_EDITODBCPARAMBUTTONPRESSEDCMD = new DataSourceMultiDSStepCmd(10);
+		private static readonly DataSourceMultiDSStepCmd CONST_REMOVEODBCPARAMBUTTONPRESSEDCMD = new DataSourceMultiDSStepCmd(11);
+		private static readonly DataSourceMultiDSStepCmd CONST_DSNFILEBUTTONPRESSEDCMD = new DataSourceMultiDSStepCmd(12);
 		/// <summary>
 		/// variant is the tag of this tagged union, and every is* method tests one fixed number.
 		/// The numbers used by the create* methods must stay in step with those tests. Changing one

@@ -19,7 +19,7 @@ namespace genrap.ui.appLogic.mgrs.types {
     public class DataSourceMultiDSStepExtCmd : schema.runtime.datatypes.ImmObject {
         private int hash;
         private const int TYPE_HASH = 1890513128;
-        private static readonly DataSourceMultiDSStepExtCmd CONST_RUNMULTIDSSTEPINITIALFOCUSEXTCMD;
+        private static readonly DataSourceMultiDSStepExtCmd CONST_RUNMULTIDSSTEPINITIALFOCUSEXTCMD = new DataSourceMultiDSStepExtCmd(0);
         private readonly int variant;
         private readonly object value;
         /// <summary>
@@ -426,7 +426,7 @@ namespace genrap.ui.appLogic.mgrs.types {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class DataSourceMultiDSStepExtCmds : schema.runtime.datatypes.ImmObject {
-        public static readonly DataSourceMultiDSStepExtCmds EMPTY;
+        public static readonly DataSourceMultiDSStepExtCmds EMPTY = new DataSourceMultiDSStepExtCmds();
         private readonly ObjectArray arr;
         private DataSourceMultiDSStepExtCmds(ObjectArray arr) {
             this.arr = arr;

@@ -18,7 +18,7 @@ public class DataSourcePasswdDialogExtCmds : schema.runtime.datatypes.ImmObject{
     /// Shared empty list; AccST starts from it, so it must be set before any accumulator is
     /// created.
     /// </summary>
-    public static readonly DataSourcePasswdDialogExtCmds EMPTY;
+    public static readonly DataSourcePasswdDialogExtCmds EMPTY = new DataSourcePasswdDialogExtCmds();
     
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

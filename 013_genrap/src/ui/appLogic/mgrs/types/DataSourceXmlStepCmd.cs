@@ -12,8 +12,8 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// instead of allocating, so reference equality holds between two browse commands of the
 		/// same kind.
 		/// </summary>
-		private static readonly DataSourceXmlStepCmd CONST_XMLBROWSEBUTTONPRESSEDCMD;
-		private static readonly DataSourceXmlStepCmd CONST_XSDBROWSEBUTTONPRESSEDCMD;
+		private static readonly DataSourceXmlStepCmd CONST_XMLBROWSEBUTTONPRESSEDCMD = new DataSourceXmlStepCmd(2);
+		private static readonly DataSourceXmlStepCmd CONST_XSDBROWSEBUTTONPRESSEDCMD = new DataSourceXmlStepCmd(3);
 		private readonly int variant;
 		private readonly object value;
 		

@@ -16,7 +16,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// EMPTY is never assigned here, so it is only usable once the static initialisation has
 		/// set it; AccST starts from it.
 		/// </summary>
-		public static readonly DataSourceXmlStepExtCmds EMPTY;
+		public static readonly DataSourceXmlStepExtCmds EMPTY = new DataSourceXmlStepExtCmds();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

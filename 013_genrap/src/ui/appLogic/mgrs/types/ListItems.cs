@@ -11,7 +11,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		// Constants
 		//--------------------------------------------------------
 
-		public static readonly ListItems EMPTY;
+		public static readonly ListItems EMPTY = new ListItems();
 
 		//------------------------------------------------------
 		// Explicit fields

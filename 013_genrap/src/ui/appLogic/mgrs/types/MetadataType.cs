@@ -13,8 +13,8 @@ namespace genrap.ui.appLogic.mgrs.types
 
 		private const int TYPE_HASH = 1484890921;
 
-		private static readonly MetadataType CONST_parameters;
-		private static readonly MetadataType CONST_columns;
+		private static readonly MetadataType CONST_parameters = new MetadataType(0);
+		private static readonly MetadataType CONST_columns = new MetadataType(1);
 
 		//--------------------------------------------------------
 		// Variables

@@ -12,8 +12,8 @@ namespace genrap.ui.appLogic.mgrs.types
 
 		private const int TYPE_HASH = -1244756862;
 
-		private static readonly MsgColor CONST_black;
-		private static readonly MsgColor CONST_red;
+		private static readonly MsgColor CONST_black = new MsgColor(0);
+		private static readonly MsgColor CONST_red = new MsgColor(1);
 
 		//--------------------------------------------------------
 		// Variables

@@ -13,9 +13,9 @@ namespace genrap.ui.appLogic.mgrs.types
 
 		private const int TYPE_HASH = 2407730;
 
-		private static readonly Msgs CONST_info;
-		private static readonly Msgs CONST_errGapValue;
-		private static readonly Msgs CONST_errExpr;
+		private static readonly Msgs CONST_info = new Msgs(0);
+		private static readonly Msgs CONST_errGapValue = new Msgs(1);
+		private static readonly Msgs CONST_errExpr = new Msgs(2);
 
 		//--------------------------------------------------------
 		// Variables

@@ -30,8 +30,8 @@ namespace genrap.ui.appLogic.mgrs.types
 	        return base.MemberwiseClone();
 	    }
 
-        private static readonly MultiKind CONST_DISTINCT;
-        private static readonly MultiKind CONST_ALL;
+        private static readonly MultiKind CONST_DISTINCT = new MultiKind(0);
+        private static readonly MultiKind CONST_ALL = new MultiKind(1);
 
 		public static MultiKind createDistinct()
 		{

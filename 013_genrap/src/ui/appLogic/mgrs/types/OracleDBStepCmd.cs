@@ -13,10 +13,10 @@ namespace genrap.ui.appLogic.mgrs.types
         /// This holds the cached hash, where 0 means not yet computed. See GetHashCode.
         /// </summary>
         private int hash;
-        private static readonly OracleDBStepCmd CONST_SETNATIVECMD;
-        private static readonly OracleDBStepCmd CONST_SETCLIENTCMD;
-        private static readonly OracleDBStepCmd CONST_SETTNSNAMEDESCRCMD;
-        private static readonly OracleDBStepCmd CONST_SETDETAILEDDESCRCMD;
+        private static readonly OracleDBStepCmd CONST_SETNATIVECMD = new OracleDBStepCmd(0);
+        private static readonly OracleDBStepCmd CONST_SETCLIENTCMD = new OracleDBStepCmd(1);
+        private static readonly OracleDBStepCmd CONST_SETTNSNAMEDESCRCMD = new OracleDBStepCmd(2);
+        private static readonly OracleDBStepCmd CONST_SETDETAILEDDESCRCMD = new OracleDBStepCmd(3);
         /// <summary>
         /// This tag selects the command kind. 0 to 3 carry nothing; 4 to 8 carry a string; 9
         /// carries a DatabaseServerOption; 10 to 12 carry a boxed boolean; 13 carries SQLCommands.

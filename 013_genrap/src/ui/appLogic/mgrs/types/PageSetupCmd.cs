@@ -27,19 +27,19 @@ namespace genrap.ui.appLogic.mgrs.types
 		private int hash;
 		
 		
-		private static readonly PageSetupCmd CONST_INITCMD;
+		private static readonly PageSetupCmd CONST_INITCMD = new PageSetupCmd(0);
 		
 		
-		private static readonly PageSetupCmd CONST_SETORIENTPORTRAITCMD;
+		private static readonly PageSetupCmd CONST_SETORIENTPORTRAITCMD = new PageSetupCmd(4);
 		
 		
-		private static readonly PageSetupCmd CONST_SETORIENTLANDSCAPECMD;
+		private static readonly PageSetupCmd CONST_SETORIENTLANDSCAPECMD = new PageSetupCmd(5);
 		
 		
-		private static readonly PageSetupCmd CONST_SETFIRSTPAGECMD;
+		private static readonly PageSetupCmd CONST_SETFIRSTPAGECMD = new PageSetupCmd(12);
 		
 		
-		private static readonly PageSetupCmd CONST_SETLASTPAGECMD;
+		private static readonly PageSetupCmd CONST_SETLASTPAGECMD = new PageSetupCmd(13);
 		
 		
 		/// <summary>

@@ -34,7 +34,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// Cached hash. Zero means "not yet computed".
 		/// </summary>
 		private int hash;
-		private static readonly ParamsWithArgsOption CONST_NONE;
+		private static readonly ParamsWithArgsOption CONST_NONE = new ParamsWithArgsOption(1);
 		private readonly int variant;
 		private readonly object value;
 

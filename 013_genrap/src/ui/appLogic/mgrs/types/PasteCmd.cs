@@ -18,10 +18,10 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// These shared instances are never assigned in this class, so they hold null;
 		/// createOpenCmd and the other payload-free factories return that value as it stands.
 		/// </summary>
-		private static readonly PasteCmd CONST_OPENCMD;
-		private static readonly PasteCmd CONST_CLOSECMD;
-		private static readonly PasteCmd CONST_OKPRESSEDCMD;
-		private static readonly PasteCmd CONST_CANCELPRESSEDCMD;
+		private static readonly PasteCmd CONST_OPENCMD = new PasteCmd(0);
+		private static readonly PasteCmd CONST_CLOSECMD = new PasteCmd(2);
+		private static readonly PasteCmd CONST_OKPRESSEDCMD = new PasteCmd(3);
+		private static readonly PasteCmd CONST_CANCELPRESSEDCMD = new PasteCmd(4);
 
 		/// <summary>
 		/// Variant tag; every is* test compares against it, so the numbers 0 to 4 must stay in step

@@ -17,7 +17,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// This shared instance is never assigned in this class, so createCloseDialogExtCmd returns
 		/// its null value.
 		/// </summary>
-		private static readonly PasteExtCmd CONST_CLOSEDIALOGEXTCMD;
+		private static readonly PasteExtCmd CONST_CLOSEDIALOGEXTCMD = new PasteExtCmd(0);
 
 		private readonly int variant;
 		private readonly object value;

@@ -11,7 +11,7 @@ namespace genrap.ui.appLogic.mgrs.types
         /// Shared instance for the empty list. AccST starts every accumulation from it, so it must
         /// hold a list and not null.
         /// </summary>
-        public static readonly PasteExtCmds EMPTY;
+        public static readonly PasteExtCmds EMPTY = new PasteExtCmds();
         
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         

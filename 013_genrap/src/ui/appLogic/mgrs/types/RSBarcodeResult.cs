@@ -16,7 +16,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// <summary>
         /// The error state has no payload, so one shared instance serves for all.
         /// </summary>
-        private static readonly RSBarcodeResult CONST_ERROR;
+        private static readonly RSBarcodeResult CONST_ERROR = new RSBarcodeResult(1);
         
         private readonly int variant;
         

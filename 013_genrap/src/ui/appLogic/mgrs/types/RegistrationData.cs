@@ -17,11 +17,11 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// <summary>
         /// The payload-free states are shared instances; only registered carries a value.
         /// </summary>
-        private static readonly RegistrationData CONST_ERROR;
+        private static readonly RegistrationData CONST_ERROR = new RegistrationData(0);
         
-        private static readonly RegistrationData CONST_UNREGISTERED;
+        private static readonly RegistrationData CONST_UNREGISTERED = new RegistrationData(1);
         
-        private static readonly RegistrationData CONST_NONEEDTOREGISTER;
+        private static readonly RegistrationData CONST_NONEEDTOREGISTER = new RegistrationData(3);
         
         private readonly int variant;
         

@@ -10,7 +10,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// <summary>
         /// Shared empty instance returned by create().
         /// </summary>
-        public static readonly RelDecisions EMPTY;
+        public static readonly RelDecisions EMPTY = new RelDecisions();
         
         private const int TYPE_HASH = -790813794;
         

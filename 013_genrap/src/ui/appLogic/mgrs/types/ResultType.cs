@@ -8,9 +8,9 @@ namespace genrap.ui.appLogic.mgrs.types {
         
         private const int TYPE_HASH = 1421627671;
         
-        private static readonly ResultType CONST_SELECT;
+        private static readonly ResultType CONST_SELECT = new ResultType(0);
         
-        private static readonly ResultType CONST_FILTER;
+        private static readonly ResultType CONST_FILTER = new ResultType(1);
         
         private readonly int variant;
         

@@ -19,7 +19,7 @@ namespace genrap.ui.appLogic.mgrs.types
         /// <summary>
         /// Shared none instance; its initialization is not in this file.
         /// </summary>
-        private static readonly SPResultDefOption CONST_NONE;
+        private static readonly SPResultDefOption CONST_NONE = new SPResultDefOption(0);
         private readonly int variant;
         private readonly Object value;
         /// <summary>

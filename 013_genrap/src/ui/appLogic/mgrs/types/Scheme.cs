@@ -140,7 +140,7 @@ namespace genrap.ui.appLogic.mgrs.types
         /// Shared empty instance returned by create(); no public constructor exists, so all sets
         /// grow from this one.
         /// </summary>
-        public static readonly FuncDecisions EMPTY;
+        public static readonly FuncDecisions EMPTY = new FuncDecisions();
         private const int TYPE_HASH = -1150298733;
         private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
         private int hash;
@@ -481,7 +481,7 @@ namespace genrap.ui.appLogic.mgrs.types
         /// <summary>
         /// Shared empty list; the public constructor also starts from the empty backing array.
         /// </summary>
-        public static readonly FunctionParameterArray EMPTY;
+        public static readonly FunctionParameterArray EMPTY = new FunctionParameterArray();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private FunctionParameterArray(schema.runtime.@internal.datatypes.ObjectArray arr)
         {
@@ -610,16 +610,16 @@ namespace genrap.ui.appLogic.mgrs.types
         /// Payload-free kinds are shared singletons, so create methods for them return the same
         /// instance every time.
         /// </summary>
-        private static readonly GapDetectionDlgCmd CONST_START;
-        private static readonly GapDetectionDlgCmd CONST_OKPRESSED;
-        private static readonly GapDetectionDlgCmd CONST_FORMATPRESSED;
-        private static readonly GapDetectionDlgCmd CONST_CANCEL;
-        private static readonly GapDetectionDlgCmd CONST_SETSHOWGAP;
-        private static readonly GapDetectionDlgCmd CONST_SETSHOWGAPRANGE;
-        private static readonly GapDetectionDlgCmd CONST_SETNULLASGAP;
-        private static readonly GapDetectionDlgCmd CONST_SHOWEXPRPANEL;
-        private static readonly GapDetectionDlgCmd CONST_SHOWFIELDPANEL;
-        private static readonly GapDetectionDlgCmd CONST_SHOWEXPRCREATOR;
+        private static readonly GapDetectionDlgCmd CONST_START = new GapDetectionDlgCmd(0);
+        private static readonly GapDetectionDlgCmd CONST_OKPRESSED = new GapDetectionDlgCmd(1);
+        private static readonly GapDetectionDlgCmd CONST_FORMATPRESSED = new GapDetectionDlgCmd(2);
+        private static readonly GapDetectionDlgCmd CONST_CANCEL = new GapDetectionDlgCmd(4);
+        private static readonly GapDetectionDlgCmd CONST_SETSHOWGAP = new GapDetectionDlgCmd(6);
+        private static readonly GapDetectionDlgCmd CONST_SETSHOWGAPRANGE = new GapDetectionDlgCmd(7);
+        private static readonly GapDetectionDlgCmd CONST_SETNULLASGAP = new GapDetectionDlgCmd(8);
+        private static readonly GapDetectionDlgCmd CONST_SHOWEXPRPANEL = new GapDetectionDlgCmd(13);
+        private static readonly GapDetectionDlgCmd CONST_SHOWFIELDPANEL = new GapDetectionDlgCmd(14);
+        private static readonly GapDetectionDlgCmd CONST_SHOWEXPRCREATOR = new GapDetectionDlgCmd(15);
         /// <summary>
         /// Variant codes: 0 start, 1 okPressed, 2 formatPressed, 3 setColor, 4 cancel, 5
         /// selectResult, 6 setShowGap, 7 setShowGapRange, 8 setNullAsGap, 9 setDataType, 10

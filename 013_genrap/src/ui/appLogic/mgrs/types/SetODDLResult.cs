@@ -21,7 +21,7 @@ namespace genrap.ui.appLogic.mgrs.types
         /// Shared cancel instance; its initialization is not in this file, so createCancel returns
         /// whatever it was set to.
         /// </summary>
-        private static readonly SetODDLResult CONST_CANCEL;
+        private static readonly SetODDLResult CONST_CANCEL = new SetODDLResult(1);
         private readonly int variant;
         private readonly Object value;
         /// <summary>

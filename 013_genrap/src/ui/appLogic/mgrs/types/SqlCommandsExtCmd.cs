@@ -25,7 +25,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// Shared instance for the payload-free variant 6; it is never assigned in the lines here,
         /// so createRunSqlCommnadsStepInitialFocusExtCmd returns whatever this field holds.
         /// </summary>
-        private static readonly SqlCommandsExtCmd CONST_RUNSQLCOMMNADSSTEPINITIALFOCUSEXTCMD;
+        private static readonly SqlCommandsExtCmd CONST_RUNSQLCOMMNADSSTEPINITIALFOCUSEXTCMD = new SqlCommandsExtCmd(6);
         
         private readonly int variant;
         

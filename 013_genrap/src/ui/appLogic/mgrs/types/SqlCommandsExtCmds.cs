@@ -12,7 +12,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// <summary>
         /// Shared empty list, the starting point for AccST; it is not assigned in the lines here.
         /// </summary>
-        public static readonly SqlCommandsExtCmds EMPTY;
+        public static readonly SqlCommandsExtCmds EMPTY = new SqlCommandsExtCmds();
         
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         

@@ -9,7 +9,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// <summary>
         /// Shared empty set returned by create; it is not assigned in the lines here.
         /// </summary>
-        public static readonly StatItems EMPTY;
+        public static readonly StatItems EMPTY = new StatItems();
         
         private const int TYPE_HASH = -106830420;
         

@@ -6,8 +6,8 @@ namespace genrap.ui.appLogic.mgrs.types {
     public class UnionColumnCmd : schema.runtime.datatypes.ImmObject {
         private const int TYPE_HASH = 554449941;
         private int hash;
-        private static readonly UnionColumnCmd CONST_INITCMD;
-        private static readonly UnionColumnCmd CONST_SETPRIMARYKEYCMD;
+        private static readonly UnionColumnCmd CONST_INITCMD = new UnionColumnCmd(0);
+        private static readonly UnionColumnCmd CONST_SETPRIMARYKEYCMD = new UnionColumnCmd(4);
         /// <summary>
         /// The variant selects the command kind: 0 init, 1 close, 2 set name, 3 set type, 4 set
         /// primary key, 5 set selected columns. Every is.../as... pair, ToString and both

@@ -7,7 +7,7 @@ namespace genrap.ui.appLogic.mgrs.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UnionColumnExtCmds : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly UnionColumnExtCmds EMPTY;
+		public static readonly UnionColumnExtCmds EMPTY = new UnionColumnExtCmds();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private UnionColumnExtCmds(schema.runtime.@internal.datatypes.ObjectArray arr)
 		{

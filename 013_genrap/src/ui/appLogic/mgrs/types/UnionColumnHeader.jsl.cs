@@ -9,7 +9,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// </summary>
 		private int hash;
 		
-		private static readonly UnionColumnHeader CONST_NORMAL;
+		private static readonly UnionColumnHeader CONST_NORMAL = new UnionColumnHeader(0);
 		
 		private readonly int variant;
 		private readonly object value;

@@ -6,7 +6,7 @@ namespace genrap.ui.appLogic.mgrs.types
         private const int TYPE_HASH = -707011140;
 		private int hash;
 		
-		private static readonly UnionColumnResultType CONST_NONE;
+		private static readonly UnionColumnResultType CONST_NONE = new UnionColumnResultType(1);
 		
 		private readonly int variant;
 		private readonly object value;

@@ -3,7 +3,7 @@ namespace genrap.ui.appLogic.mgrs.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UnionColumns : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly UnionColumns EMPTY;
+		public static readonly UnionColumns EMPTY = new UnionColumns();
         private const int TYPE_HASH = 1117894190;
 		private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
 		private int hash;

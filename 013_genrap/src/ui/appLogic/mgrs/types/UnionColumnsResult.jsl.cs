@@ -3,7 +3,7 @@ namespace genrap.ui.appLogic.mgrs.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UnionColumnsResult : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly UnionColumnsResult EMPTY;
+		public static readonly UnionColumnsResult EMPTY = new UnionColumnsResult();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private UnionColumnsResult(schema.runtime.@internal.datatypes.ObjectArray arr)
 		{

@@ -5,8 +5,8 @@ namespace genrap.ui.appLogic.mgrs.types
 	{
         private const int TYPE_HASH = -875035714;
 		
-		private static readonly UnionDefaultButtonType CONST_OK;
-		private static readonly UnionDefaultButtonType CONST_NEXT;
+		private static readonly UnionDefaultButtonType CONST_OK = new UnionDefaultButtonType(0);
+		private static readonly UnionDefaultButtonType CONST_NEXT = new UnionDefaultButtonType(1);
 		
 		private readonly int variant;
 		private UnionDefaultButtonType(int variant)

@@ -190,7 +190,7 @@ namespace genrap.ui.appLogic.mgrs.types {
 /// leave this one unchanged.
 /// </summary>
 public class UnionEntities : ImmObject {
-	public static readonly UnionEntities EMPTY;
+	public static readonly UnionEntities EMPTY = new UnionEntities();
 
 	private static readonly int TYPE_HASH = -1183714416;
 	private readonly ObjectRecord map;
@@ -594,7 +594,7 @@ public class UnionEntityColumn : ImmObject {
 /// same columns in a different order compare as unequal.
 /// </summary>
 public class UnionEntityColumns : ImmObject {
-	public static readonly UnionEntityColumns EMPTY;
+	public static readonly UnionEntityColumns EMPTY = new UnionEntityColumns();
 
 	private readonly ObjectArray arr;
 
@@ -695,15 +695,15 @@ public class UnionErrorHeader : ImmObject {
 	private static readonly int TYPE_HASH = -379090810;
 	private int hash = 0;
 
-	private static readonly UnionErrorHeader CONST_EMPTYNAME;
+	private static readonly UnionErrorHeader CONST_EMPTYNAME = new UnionErrorHeader(0);
 
-	private static readonly UnionErrorHeader CONST_EXISTINGNAME;
+	private static readonly UnionErrorHeader CONST_EXISTINGNAME = new UnionErrorHeader(1);
 
-	private static readonly UnionErrorHeader CONST_DIFFRENTSCHEMA;
+	private static readonly UnionErrorHeader CONST_DIFFRENTSCHEMA = new UnionErrorHeader(2);
 
-	private static readonly UnionErrorHeader CONST_EMPTYCOLUMNS;
+	private static readonly UnionErrorHeader CONST_EMPTYCOLUMNS = new UnionErrorHeader(3);
 
-	private static readonly UnionErrorHeader CONST_EMPTYDATASETS;
+	private static readonly UnionErrorHeader CONST_EMPTYDATASETS = new UnionErrorHeader(4);
 
 	private readonly int variant;
 	private readonly Object value;

@@ -16,7 +16,7 @@ namespace genrap.ui.appLogic.mgrs.types
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UnionErrorTable : ImmObject
 	{
-		public static readonly UnionErrorTable EMPTY;
+		public static readonly UnionErrorTable EMPTY = new UnionErrorTable();
 		
 		private readonly ObjectArray arr;
 		

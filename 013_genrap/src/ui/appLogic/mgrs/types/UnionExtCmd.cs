@@ -23,7 +23,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// Close dialog carries no payload, so one shared instance is returned by every call to
 		/// createCloseDialogExtCmd.
 		/// </summary>
-		private static readonly UnionExtCmd CONST_CLOSEDIALOGEXTCMD;
+		private static readonly UnionExtCmd CONST_CLOSEDIALOGEXTCMD = new UnionExtCmd(9);
 		
 		private readonly int variant;
 		

@@ -16,7 +16,7 @@ namespace genrap.ui.appLogic.mgrs.types
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UnionExtCmds : ImmObject
 	{
-		public static readonly UnionExtCmds EMPTY;
+		public static readonly UnionExtCmds EMPTY = new UnionExtCmds();
 		
 		private readonly ObjectArray arr;
 		

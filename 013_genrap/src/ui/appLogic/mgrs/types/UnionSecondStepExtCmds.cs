@@ -13,7 +13,7 @@ namespace genrap.ui.appLogic.mgrs.types {
 	public class UnionSecondStepExtCmds :
 		dt::ImmObject
 	{
-		public static readonly UnionSecondStepExtCmds EMPTY;
+		public static readonly UnionSecondStepExtCmds EMPTY = new UnionSecondStepExtCmds();
 		private readonly il::ObjectArray arr;
 
 		private UnionSecondStepExtCmds(il::ObjectArray arr) {

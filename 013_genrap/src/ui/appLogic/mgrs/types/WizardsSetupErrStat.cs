@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		private const int TYPE_HASH = 1243268;
 
 		private int hash;
-		private static readonly WizardsSetupErrStat CONST_OK;
+		private static readonly WizardsSetupErrStat CONST_OK = new WizardsSetupErrStat(0);
 
 		private readonly int variant;
 		private readonly object value;

@@ -15,18 +15,18 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// These instances are handed out by the create methods, so callers may compare them by
 		/// reference as well as by eq.
 		/// </summary>
-		private static readonly WizardsSetupError CONST_ECWIDTHOUTOFRANGE;
-		private static readonly WizardsSetupError CONST_ECWIDTHNOTGIVEN;
-		private static readonly WizardsSetupError CONST_ECWIDTHINVALID;
-		private static readonly WizardsSetupError CONST_ECHEIGHTOUTOFRANGE;
-		private static readonly WizardsSetupError CONST_ECHEIGHTNOTGIVEN;
-		private static readonly WizardsSetupError CONST_ECHEIGHTINVALID;
-		private static readonly WizardsSetupError CONST_PDWIDTHOUTOFRANGE;
-		private static readonly WizardsSetupError CONST_PDWIDTHNOTGIVEN;
-		private static readonly WizardsSetupError CONST_PDWIDTHINVALID;
-		private static readonly WizardsSetupError CONST_PDHEIGHTOUTOFRANGE;
-		private static readonly WizardsSetupError CONST_PDHEIGHTNOTGIVEN;
-		private static readonly WizardsSetupError CONST_PDHEIGHTINVALID;
+		private static readonly WizardsSetupError CONST_ECWIDTHOUTOFRANGE = new WizardsSetupError(0);
+		private static readonly WizardsSetupError CONST_ECWIDTHNOTGIVEN = new WizardsSetupError(1);
+		private static readonly WizardsSetupError CONST_ECWIDTHINVALID = new WizardsSetupError(2);
+		private static readonly WizardsSetupError CONST_ECHEIGHTOUTOFRANGE = new WizardsSetupError(3);
+		private static readonly WizardsSetupError CONST_ECHEIGHTNOTGIVEN = new WizardsSetupError(4);
+		private static readonly WizardsSetupError CONST_ECHEIGHTINVALID = new WizardsSetupError(5);
+		private static readonly WizardsSetupError CONST_PDWIDTHOUTOFRANGE = new WizardsSetupError(6);
+		private static readonly WizardsSetupError CONST_PDWIDTHNOTGIVEN = new WizardsSetupError(7);
+		private static readonly WizardsSetupError CONST_PDWIDTHINVALID = new WizardsSetupError(8);
+		private static readonly WizardsSetupError CONST_PDHEIGHTOUTOFRANGE = new WizardsSetupError(9);
+		private static readonly WizardsSetupError CONST_PDHEIGHTNOTGIVEN = new WizardsSetupError(10);
+		private static readonly WizardsSetupError CONST_PDHEIGHTINVALID = new WizardsSetupError(11);
 
 		/// <summary>
 		/// Ranges from 0 to 11. The order is ecWidth, ecHeight, pdWidth, pdHeight, and within each

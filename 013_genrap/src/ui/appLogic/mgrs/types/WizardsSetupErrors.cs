@@ -13,7 +13,7 @@ namespace genrap.ui.appLogic.mgrs.types
 	/// </summary>
 	public class WizardsSetupErrors : ImmObject
 	{
-		public static readonly WizardsSetupErrors EMPTY;
+		public static readonly WizardsSetupErrors EMPTY = new WizardsSetupErrors();
 
 		private readonly ObjectArray arr;
 

@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		private const int TYPE_HASH = -1795490098;
 
 		private int hash;
-		private static readonly WizardsSetupExtCmd CONST_CLOSEDIALOGEXTCMD;
+		private static readonly WizardsSetupExtCmd CONST_CLOSEDIALOGEXTCMD = new WizardsSetupExtCmd(1);
 
 		private readonly int variant;
 		private readonly object value;

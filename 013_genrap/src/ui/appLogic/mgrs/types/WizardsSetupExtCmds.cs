@@ -13,7 +13,7 @@ namespace genrap.ui.appLogic.mgrs.types
 	/// </summary>
 	public class WizardsSetupExtCmds : ImmObject
 	{
-		public static readonly WizardsSetupExtCmds EMPTY;
+		public static readonly WizardsSetupExtCmds EMPTY = new WizardsSetupExtCmds();
 
 		private readonly ObjectArray arr;
 

@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.ufscomp.types
       /// <summary>
       /// An empty array.
       /// </summary>
-      public static readonly FolderOptionArray EMPTY;
+      public static readonly FolderOptionArray EMPTY = new FolderOptionArray();
       /// <summary>
       /// The backing ObjectArray is never changed in place. Every change wraps the new array that
       /// the ObjectArray operation returns.

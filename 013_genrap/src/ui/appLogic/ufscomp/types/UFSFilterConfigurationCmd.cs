@@ -21,27 +21,27 @@ namespace genrap.ui.appLogic.ufscomp.types
         /// </summary>
         private int hash;
 
-        private static readonly UFSFilterConfigurationCmd CONST_OPENCMD;
+        private static readonly UFSFilterConfigurationCmd CONST_OPENCMD = new UFSFilterConfigurationCmd(0);
 
-        private static readonly UFSFilterConfigurationCmd CONST_SETCASESENSITIVE;
+        private static readonly UFSFilterConfigurationCmd CONST_SETCASESENSITIVE = new UFSFilterConfigurationCmd(1);
 
-        private static readonly UFSFilterConfigurationCmd CONST_SETFILTERENTS;
+        private static readonly UFSFilterConfigurationCmd CONST_SETFILTERENTS = new UFSFilterConfigurationCmd(2);
 
-        private static readonly UFSFilterConfigurationCmd CONST_SETFILTERATTRS;
+        private static readonly UFSFilterConfigurationCmd CONST_SETFILTERATTRS = new UFSFilterConfigurationCmd(3);
 
-        private static readonly UFSFilterConfigurationCmd CONST_SETFILTERRELS;
+        private static readonly UFSFilterConfigurationCmd CONST_SETFILTERRELS = new UFSFilterConfigurationCmd(4);
 
-        private static readonly UFSFilterConfigurationCmd CONST_SETFILTERFUNCS;
+        private static readonly UFSFilterConfigurationCmd CONST_SETFILTERFUNCS = new UFSFilterConfigurationCmd(5);
 
-        private static readonly UFSFilterConfigurationCmd CONST_CLOSECMD;
+        private static readonly UFSFilterConfigurationCmd CONST_CLOSECMD = new UFSFilterConfigurationCmd(7);
 
-        private static readonly UFSFilterConfigurationCmd CONST_RESETPRESSEDCMD;
+        private static readonly UFSFilterConfigurationCmd CONST_RESETPRESSEDCMD = new UFSFilterConfigurationCmd(8);
 
-        private static readonly UFSFilterConfigurationCmd CONST_OKPRESSEDCMD;
+        private static readonly UFSFilterConfigurationCmd CONST_OKPRESSEDCMD = new UFSFilterConfigurationCmd(9);
 
-        private static readonly UFSFilterConfigurationCmd CONST_CANCELPRESSEDCMD;
+        private static readonly UFSFilterConfigurationCmd CONST_CANCELPRESSEDCMD = new UFSFilterConfigurationCmd(10);
 
-        private static readonly UFSFilterConfigurationCmd CONST_SETPREFIXMODE;
+        private static readonly UFSFilterConfigurationCmd CONST_SETPREFIXMODE = new UFSFilterConfigurationCmd(11);
 
         /// <summary>
         /// Variant tag from 0 to 11. Each is* method tests exactly one value, and the dispatch code

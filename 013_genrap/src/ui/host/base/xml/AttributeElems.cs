@@ -13,7 +13,7 @@ namespace genrap.ui.host.@base.xml
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class AttributeElems : ImmObject
 	{
-		public static readonly AttributeElems EMPTY;
+		public static readonly AttributeElems EMPTY = new AttributeElems();
 		
 		private readonly ObjectArray arr;
 		

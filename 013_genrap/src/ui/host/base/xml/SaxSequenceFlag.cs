@@ -96,8 +96,8 @@ namespace genrap.ui.host.@base.xml
 
 		private readonly int variant;
 		private const int TYPE_HASH = -1098818633;
-		private static readonly SaxSequenceFlag CONST_ADDSIMPLEELEM;
-		private static readonly SaxSequenceFlag CONST_ADDSEQUENCEELEM;
-		private static readonly SaxSequenceFlag CONST_ADDELEM;
+		private static readonly SaxSequenceFlag CONST_ADDSIMPLEELEM = new SaxSequenceFlag(0);
+		private static readonly SaxSequenceFlag CONST_ADDSEQUENCEELEM = new SaxSequenceFlag(1);
+		private static readonly SaxSequenceFlag CONST_ADDELEM = new SaxSequenceFlag(2);
 	}
 }

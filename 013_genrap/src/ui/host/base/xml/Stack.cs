@@ -110,7 +110,7 @@ namespace genrap.ui.host.@base.xml
 		}
 
 		/// <summary> Konstanta, reprezentujici prazdny <code>zasobnik</code> </summary>
-		public static readonly Stack EMPTY;
+		public static readonly Stack EMPTY = new Stack();
 		private readonly ObjectArray arr;
 	}
 }

@@ -166,7 +166,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		}
 		private readonly int variant;
 		private readonly object value;
-		private static readonly WizardsSetupOption CONST_CANCEL;
+		private static readonly WizardsSetupOption CONST_CANCEL = new WizardsSetupOption(1);
 		[com.ms.vjsharp.cor.JavaFlags(4227077)][com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual System.Object MemberwiseClone()
 		{
@@ -968,7 +968,7 @@ namespace genrap.ui.appLogic.portal.common.types
 		}
 		private readonly int variant;
 		private readonly object value;
-		private static readonly LinkItemOption CONST_NONE;
+		private static readonly LinkItemOption CONST_NONE = new LinkItemOption(0);
 		[com.ms.vjsharp.cor.JavaFlags(4227077)][com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual System.Object MemberwiseClone()
 		{

@@ -17,15 +17,15 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
 		private static readonly RepeatOpt CONST_NONE;
 
-		private static readonly RepeatOpt CONST_UNKNOWN;
+		private static readonly RepeatOpt CONST_UNKNOWN = new RepeatOpt(1);
 
-		private static readonly RepeatOpt CONST_REPEAT;
+		private static readonly RepeatOpt CONST_REPEAT = new RepeatOpt(2);
 
-		private static readonly RepeatOpt CONST_NO_REPEAT;
+		private static readonly RepeatOpt CONST_NO_REPEAT = new RepeatOpt(3);
 
-		private static readonly RepeatOpt CONST_REPEAT_X;
+		private static readonly RepeatOpt CONST_REPEAT_X = new RepeatOpt(4);
 
-		private static readonly RepeatOpt CONST_REPEAT_Y;
+		private static readonly RepeatOpt CONST_REPEAT_Y = new RepeatOpt(5);
 
 		private readonly int variant;
 

@@ -21,9 +21,9 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
 		private static readonly SimplifiedCSSBackgroundSizeOption CONST_NONE;
 
-		private static readonly SimplifiedCSSBackgroundSizeOption CONST_UNKNOWN;
+		private static readonly SimplifiedCSSBackgroundSizeOption CONST_UNKNOWN = new SimplifiedCSSBackgroundSizeOption(1);
 
-		private static readonly SimplifiedCSSBackgroundSizeOption CONST_AUTO;
+		private static readonly SimplifiedCSSBackgroundSizeOption CONST_AUTO = new SimplifiedCSSBackgroundSizeOption(2);
 
 		private readonly int variant;
 

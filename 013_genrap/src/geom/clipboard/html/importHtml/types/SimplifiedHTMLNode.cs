@@ -18,7 +18,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
         /// EMPTY is declared without an initializer in this class, so it stays null; use the public
         /// constructor for an empty node.
         /// </summary>
-        public static readonly SimplifiedHTMLNode EMPTY;
+        public static readonly SimplifiedHTMLNode EMPTY = new SimplifiedHTMLNode();
         private readonly ObjectArray arr;
 
         private SimplifiedHTMLNode(ObjectArray arr) : base()

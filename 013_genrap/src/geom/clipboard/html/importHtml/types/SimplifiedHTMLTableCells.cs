@@ -14,7 +14,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
         /// Never assigned in the code shown, so it holds null; use the public constructor for an
         /// empty list.
         /// </summary>
-        public static readonly SimplifiedHTMLTableCells EMPTY;
+        public static readonly SimplifiedHTMLTableCells EMPTY = new SimplifiedHTMLTableCells();
 
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -16,7 +16,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
         /// Never assigned in the code shown, so it stays null; create empty lists with the public
         /// constructor.
         /// </summary>
-        public static readonly SimplifiedHTMLTableRows EMPTY;
+        public static readonly SimplifiedHTMLTableRows EMPTY = new SimplifiedHTMLTableRows();
 
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -13,7 +13,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SimplifiedHTMLTextElems : ImmObject
 	{
-		public static readonly SimplifiedHTMLTextElems EMPTY;
+		public static readonly SimplifiedHTMLTextElems EMPTY = new SimplifiedHTMLTextElems();
 
 		private readonly ObjectArray arr;
 

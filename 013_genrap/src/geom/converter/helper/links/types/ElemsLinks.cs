@@ -18,7 +18,7 @@ public class ElemsLinks : ImmObject
     /// Never assigned in the code shown, so it stays null; use the public constructor for an empty
     /// list.
     /// </summary>
-    public static readonly ElemsLinks EMPTY;
+    public static readonly ElemsLinks EMPTY = new ElemsLinks();
     private readonly ObjectArray arr;
     private ElemsLinks(ObjectArray arr) { this.arr = arr; }
     

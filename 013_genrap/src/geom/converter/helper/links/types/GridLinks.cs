@@ -18,7 +18,7 @@ public class GridLinks : ImmObject
     /// Never assigned in the code shown and so stays null; empty lists come from the public
     /// constructor.
     /// </summary>
-    public static readonly GridLinks EMPTY;
+    public static readonly GridLinks EMPTY = new GridLinks();
     private readonly ObjectArray arr;
     private GridLinks(ObjectArray arr) { this.arr = arr; }
     

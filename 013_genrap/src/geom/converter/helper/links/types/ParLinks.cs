@@ -17,7 +17,7 @@ public class ParLinks : ImmObject
     /// <summary>
     /// Never assigned in the code shown, so it reads as null; start from new ParLinks().
     /// </summary>
-    public static readonly ParLinks EMPTY;
+    public static readonly ParLinks EMPTY = new ParLinks();
     private readonly ObjectArray arr;
     private ParLinks(ObjectArray arr) { this.arr = arr; }
     

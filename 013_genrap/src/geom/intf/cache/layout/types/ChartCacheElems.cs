@@ -15,7 +15,7 @@ using java.lang;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ChartCacheElems : ImmObject
 {
-    public static readonly ChartCacheElems EMPTY;
+    public static readonly ChartCacheElems EMPTY = new ChartCacheElems();
     private readonly ListObjectArray arr;
 
     private ChartCacheElems(ListObjectArray arr)

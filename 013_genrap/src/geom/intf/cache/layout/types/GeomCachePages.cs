@@ -29,7 +29,7 @@ namespace genrap.geom.intf.cache.layout.types {
 				(
 					ObjectRecord.ZERO
 				) {}
-		public static readonly GeomCachePages EMPTY;
+		public static readonly GeomCachePages EMPTY = new GeomCachePages();
 		[com.ms.vjsharp.cor.JavaFlags(0x00000019)]
 		public static GeomCachePages create() {
 			return EMPTY;

@@ -18,7 +18,7 @@ namespace genrap.htmlparser.parser.css.intf.types
 		/// <summary>
 		/// Shared empty list.
 		/// </summary>
-		public static readonly MediaList EMPTY;
+		public static readonly MediaList EMPTY = new MediaList();
 
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

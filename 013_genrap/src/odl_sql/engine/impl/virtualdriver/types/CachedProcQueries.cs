@@ -16,7 +16,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		/// <summary>
 		/// Shared empty instance returned by create.
 		/// </summary>
-		public static readonly CachedProcQueries EMPTY;
+		public static readonly CachedProcQueries EMPTY = new CachedProcQueries();
 		private const int TYPE_HASH = - 2114618226;
 		private readonly ObjectRecord map;
 		private int hash = 0;

@@ -16,7 +16,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		/// <summary>
 		/// Shared empty instance returned by create.
 		/// </summary>
-		public static readonly CachedQueries EMPTY;
+		public static readonly CachedQueries EMPTY = new CachedQueries();
 		private const int TYPE_HASH = - 971295804;
 		private readonly ObjectRecord map;
 		private int hash = 0;

@@ -11,7 +11,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 	/// </summary>
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class IndexPosMap : schema.runtime.datatypes.ImmObject {
-		public static readonly IndexPosMap EMPTY;
+		public static readonly IndexPosMap EMPTY = new IndexPosMap();
 		private readonly ListObjectArray arr;
 		private IndexPosMap(ListObjectArray arr) {
 			this.arr = arr;

@@ -31,7 +31,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		/// This is never assigned here, so it reads null unless set elsewhere; the public
 		/// constructor builds the empty row instead.
 		/// </summary>
-		public static readonly IndexSearchRow EMPTY;
+		public static readonly IndexSearchRow EMPTY = new IndexSearchRow();
 		private readonly ListObjectArray arr;
 		private IndexSearchRow(ListObjectArray arr)
 		{

@@ -30,7 +30,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		/// This is never assigned here, so it reads null unless set elsewhere; use the public
 		/// constructor for an empty list.
 		/// </summary>
-		public static readonly ParamArray EMPTY;
+		public static readonly ParamArray EMPTY = new ParamArray();
 		private readonly ListObjectArray arr;
 		private ParamArray(ListObjectArray arr)
 		{

@@ -31,7 +31,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		/// This is never assigned here, so it reads null unless set elsewhere; the public
 		/// constructor gives the empty list.
 		/// </summary>
-		public static readonly RootNodes EMPTY;
+		public static readonly RootNodes EMPTY = new RootNodes();
 		private readonly ListObjectArray arr;
 		private RootNodes(ListObjectArray arr)
 		{

@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types {
   [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class AttrRefArray : ImmObject {
     private readonly ObjectArray arr;
-    public static readonly AttrRefArray EMPTY;
+    public static readonly AttrRefArray EMPTY = new AttrRefArray();
 
     private AttrRefArray(ObjectArray arr) {
       this.arr = arr;

@@ -20,7 +20,7 @@ using java.lang;		// StringBuffer
 /// Class for ... EntityRelArray.
 /// </summary>
 public class EntityRelArray : ImmObject {
-  public static readonly EntityRelArray EMPTY;
+  public static readonly EntityRelArray EMPTY = new EntityRelArray();
   private readonly ObjectArray arr;
 
   /// <summary>

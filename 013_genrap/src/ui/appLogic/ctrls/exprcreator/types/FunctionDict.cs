@@ -8,7 +8,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types {
     /// </summary>
     public class FunctionDict : schema.runtime.datatypes.ImmObject {
         
-        public static readonly FunctionDict EMPTY;
+        public static readonly FunctionDict EMPTY = new FunctionDict();
         
         private const int TYPE_HASH = -47342642;
         

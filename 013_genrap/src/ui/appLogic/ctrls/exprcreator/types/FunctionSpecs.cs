@@ -7,7 +7,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class FunctionSpecs : schema.runtime.datatypes.ImmObject
     {
-        public static readonly FunctionSpecs EMPTY;
+        public static readonly FunctionSpecs EMPTY = new FunctionSpecs();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private FunctionSpecs(schema.runtime.@internal.datatypes.ObjectArray arr)
         {

@@ -7,7 +7,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class FunctionTypes : schema.runtime.datatypes.ImmObject
     {
-        public static readonly FunctionTypes EMPTY;
+        public static readonly FunctionTypes EMPTY = new FunctionTypes();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private FunctionTypes(schema.runtime.@internal.datatypes.ObjectArray arr)
         {

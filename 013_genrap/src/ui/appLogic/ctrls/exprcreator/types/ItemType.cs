@@ -22,7 +22,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
         /// Shared instance for variant 0; nothing in this file assigns it, so createValue returns
         /// whatever it was set to elsewhere.
         /// </summary>
-        private static readonly ItemType CONST_VALUE;
+        private static readonly ItemType CONST_VALUE = new ItemType(0);
         private readonly int variant;
         private readonly System.Object value;
 

@@ -20,7 +20,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
         /// Nothing in this file assigns EMPTY; the public constructor gives an empty list over
         /// ObjectArray.ZERO.
         /// </summary>
-        public static readonly Links EMPTY;
+        public static readonly Links EMPTY = new Links();
         private readonly ObjectArray arr;
 
         private Links(ObjectArray arr)

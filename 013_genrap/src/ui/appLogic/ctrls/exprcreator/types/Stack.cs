@@ -19,7 +19,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
         /// <summary>
         /// Nothing in this file assigns EMPTY; use the public constructor for an empty stack.
         /// </summary>
-        public static readonly Stack EMPTY;
+        public static readonly Stack EMPTY = new Stack();
         private readonly ObjectArray arr;
 
         private Stack(ObjectArray arr)

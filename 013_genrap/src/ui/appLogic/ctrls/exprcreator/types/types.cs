@@ -131,7 +131,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
    /// </summary>
    public class ArgArr : ImmObject 
    {
-       public static readonly ArgArr EMPTY;
+       public static readonly ArgArr EMPTY = new ArgArr();
        private readonly ObjectArray arr;
        private ArgArr(ObjectArray arr)
        {
@@ -630,7 +630,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
    /// </summary>
    public class ArgSpecArr : ImmObject 
    {
-       public static readonly ArgSpecArr EMPTY;
+       public static readonly ArgSpecArr EMPTY = new ArgSpecArr();
        private readonly ObjectArray arr;
        private ArgSpecArr(ObjectArray arr)
        {

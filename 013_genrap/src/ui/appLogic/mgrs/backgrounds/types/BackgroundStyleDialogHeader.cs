@@ -7,13 +7,13 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.types {
     public class BackgroundStyleDialogHeader : schema.runtime.datatypes.ImmObject {
         private const int TYPE_HASH = 1900165784;
     
-        private static readonly BackgroundStyleDialogHeader CONST_DISPLPROMPT;
+        private static readonly BackgroundStyleDialogHeader CONST_DISPLPROMPT = new BackgroundStyleDialogHeader(0);
         
-        private static readonly BackgroundStyleDialogHeader CONST_DISPLNOSELECTION;
+        private static readonly BackgroundStyleDialogHeader CONST_DISPLNOSELECTION = new BackgroundStyleDialogHeader(1);
         
-        private static readonly BackgroundStyleDialogHeader CONST_DISPLERRORIMAGEFILEPATH;
+        private static readonly BackgroundStyleDialogHeader CONST_DISPLERRORIMAGEFILEPATH = new BackgroundStyleDialogHeader(2);
         
-        private static readonly BackgroundStyleDialogHeader CONST_DISPLERRORNOIMAGEFILEPATH;
+        private static readonly BackgroundStyleDialogHeader CONST_DISPLERRORNOIMAGEFILEPATH = new BackgroundStyleDialogHeader(3);
         
         /// <summary>
         /// 0 prompt, 1 no selection, 2 image path error, 3 no image path; every is/ToString/match

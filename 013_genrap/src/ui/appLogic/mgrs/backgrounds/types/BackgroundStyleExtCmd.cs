@@ -11,9 +11,9 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.types {
     
         private int hash;
         
-        private static readonly BackgroundStyleExtCmd CONST_CLOSEDIALOGEXTCMD;
+        private static readonly BackgroundStyleExtCmd CONST_CLOSEDIALOGEXTCMD = new BackgroundStyleExtCmd(0);
         
-        private static readonly BackgroundStyleExtCmd CONST_BROWSEIMAGEFILEPATHEXTCMD;
+        private static readonly BackgroundStyleExtCmd CONST_BROWSEIMAGEFILEPATHEXTCMD = new BackgroundStyleExtCmd(3);
         
         /// <summary>
         /// 0 close, 1 create result, 2 check path, 3 browse; variants 1 and 2 carry a non-null

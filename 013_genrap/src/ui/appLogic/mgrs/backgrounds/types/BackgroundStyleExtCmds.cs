@@ -24,7 +24,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.types
         /// Never assigned in the shown code, so AccST starts from whatever this holds; if it stays
         /// null, the first post fails its check.
         /// </summary>
-        public static readonly BackgroundStyleExtCmds EMPTY;
+        public static readonly BackgroundStyleExtCmds EMPTY = new BackgroundStyleExtCmds();
 
         private readonly ObjectArray arr;
 

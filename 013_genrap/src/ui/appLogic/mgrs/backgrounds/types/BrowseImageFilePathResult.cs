@@ -24,7 +24,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.types
         /// The canceled case carries no data, so createCanceled always returns this one shared
         /// instance.
         /// </summary>
-        private static readonly BrowseImageFilePathResult CONST_CANCELED;
+        private static readonly BrowseImageFilePathResult CONST_CANCELED = new BrowseImageFilePathResult(0);
         private readonly int variant;
         private readonly Object value;
 

@@ -17,25 +17,25 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     private const int TYPE_HASH = -1859510545;
 
     // Generated singleton instance
-    private static readonly ExprType CONST_ENTITY;
+    private static readonly ExprType CONST_ENTITY = new ExprType(0);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_VALUE;
+    private static readonly ExprType CONST_VALUE = new ExprType(0);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_STRING;
+    private static readonly ExprType CONST_STRING = new ExprType(0);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_INTEGER;
+    private static readonly ExprType CONST_INTEGER = new ExprType(0);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_DECIMAL;
+    private static readonly ExprType CONST_DECIMAL = new ExprType(0);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_DATETIME;
+    private static readonly ExprType CONST_DATETIME = new ExprType(0);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_BOOLEAN;
+    private static readonly ExprType CONST_BOOLEAN = new ExprType(0);
 
     /// <summary>
     /// Variant tag from 0 to 6 in declaration order. The is* tests, ToString and the hash all

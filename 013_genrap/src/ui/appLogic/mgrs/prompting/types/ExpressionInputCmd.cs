@@ -145,9 +145,9 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
 		/// Payload-free variants are shared singletons, so createToggleEnabled and
 		/// createCreatorPressed always return the same instance.
 		/// </summary>
-		private static readonly ExpressionInputCmd CONST_TOGGLEENABLED;
+		private static readonly ExpressionInputCmd CONST_TOGGLEENABLED = new ExpressionInputCmd(0);
 		
-		private static readonly ExpressionInputCmd CONST_CREATORPRESSED;
+		private static readonly ExpressionInputCmd CONST_CREATORPRESSED = new ExpressionInputCmd(2);
 		
 		private readonly int variant;
 		

@@ -16,9 +16,9 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
 		
 		private const int TYPE_HASH = -2134500042;
 		
-		private static readonly ExpressionInputError CONST_INVALIDEXPR;
+		private static readonly ExpressionInputError CONST_INVALIDEXPR = new ExpressionInputError(0);
 		
-		private static readonly ExpressionInputError CONST_WRONGTYPE;
+		private static readonly ExpressionInputError CONST_WRONGTYPE = new ExpressionInputError(1);
 		
 		private readonly int variant;
 		

@@ -24,7 +24,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     private int hash;
 
     // Generated singleton instance
-    private static readonly FetchDataCmd CONST_CANCEL;
+    private static readonly FetchDataCmd CONST_CANCEL = new FetchDataCmd(0);
 
     /// <summary>
     /// 0 means cancel and carries no value, 1 means fetch and carries a FetchDataQueryCmd.

@@ -17,7 +17,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
   public class FetchDataCmds : ImmObject
   {
     // Empty value
-    public static readonly FetchDataCmds EMPTY;
+    public static readonly FetchDataCmds EMPTY = new FetchDataCmds();
     private readonly ObjectArray arr;
 
     private FetchDataCmds(ObjectArray arr) : base()

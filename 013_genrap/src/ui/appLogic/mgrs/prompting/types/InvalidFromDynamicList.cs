@@ -16,13 +16,13 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     private const int TYPE_HASH = -999902052;
 
     // Generated singleton instance
-    private static readonly InvalidFromDynamicList CONST_INVALIDFOREXPR;
+    private static readonly InvalidFromDynamicList CONST_INVALIDFOREXPR = new InvalidFromDynamicList(0);
 
     // Generated singleton instance
-    private static readonly InvalidFromDynamicList CONST_INVALIDCOLUMNEXPR;
+    private static readonly InvalidFromDynamicList CONST_INVALIDCOLUMNEXPR = new InvalidFromDynamicList(0);
 
     // Generated singleton instance
-    private static readonly InvalidFromDynamicList CONST_WRONGTYPE;
+    private static readonly InvalidFromDynamicList CONST_WRONGTYPE = new InvalidFromDynamicList(0);
 
     /// <summary>
     /// 0 is invalidForExpr, 1 is invalidColumnExpr, 2 is wrongType. ToString and the hash depend on

@@ -17,10 +17,10 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     private const int TYPE_HASH = -736365128;
 
     // Generated singleton instance
-    private static readonly InvalidNewDefault CONST_INVALIDEXPR;
+    private static readonly InvalidNewDefault CONST_INVALIDEXPR = new InvalidNewDefault(0);
 
     // Generated singleton instance
-    private static readonly InvalidNewDefault CONST_WRONGTYPE;
+    private static readonly InvalidNewDefault CONST_WRONGTYPE = new InvalidNewDefault(0);
 
     private readonly int variant;
 

@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ParamKeyWithNames : ImmObject
 	{
-		public static readonly ParamKeyWithNames EMPTY;
+		public static readonly ParamKeyWithNames EMPTY = new ParamKeyWithNames();
 		private readonly ObjectArray arr;
 		
 		private ParamKeyWithNames(ObjectArray arr)

@@ -8,7 +8,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
 /// Immutable map of ParamValue keyed by getName(); put and remove return new collections.
 /// </summary>
 public class ParamValues : ImmObject {
-	  public static readonly ParamValues EMPTY;
+	  public static readonly ParamValues EMPTY = new ParamValues();
 
 	  private const int TYPE_HASH = -1737954321;
 

@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ParameterKeySet : ImmObject
 	{
-		public static readonly ParameterKeySet EMPTY;
+		public static readonly ParameterKeySet EMPTY = new ParameterKeySet();
 		private const int TYPE_HASH = -809547156;
 		
 		private readonly ObjectRecord map;

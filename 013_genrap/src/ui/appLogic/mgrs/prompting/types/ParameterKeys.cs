@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ParameterKeys : ImmObject
 	{
-		public static readonly ParameterKeys EMPTY;
+		public static readonly ParameterKeys EMPTY = new ParameterKeys();
 		private readonly ObjectArray arr;
 		
 		private ParameterKeys(ObjectArray arr)

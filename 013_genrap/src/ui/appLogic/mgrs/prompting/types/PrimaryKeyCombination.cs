@@ -9,7 +9,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
 /// returns a new instance.
 /// </summary>
 public class PrimaryKeyCombination : ImmObject {
-	  public static readonly PrimaryKeyCombination EMPTY;
+	  public static readonly PrimaryKeyCombination EMPTY = new PrimaryKeyCombination();
 
 	  private const int TYPE_HASH = -1002348174;
 

@@ -686,7 +686,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 		#region Fields
 		private int hash;
 		private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
-		public static readonly PromptingDataFetchResults EMPTY;
+		public static readonly PromptingDataFetchResults EMPTY = new PromptingDataFetchResults();
 		#endregion Fields
 
 		#region Constructors

@@ -335,7 +335,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
         /// Nothing in this file assigns it, so createOpen returns whatever the class initializer
         /// provides.
         /// </summary>
-        private static readonly PromptSetCmd CONST_OPEN;
+        private static readonly PromptSetCmd CONST_OPEN = new PromptSetCmd(4);
         private int hash;
         private PromptSetCmd(int variant)
         {

@@ -23,8 +23,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
         /// Shared instances for the valueless variants, so createInputKindChange and
         /// createExprCreatorPressed return the same object every time.
         /// </summary>
-        private static readonly PromptSetCondCmd CONST_INPUTKINDCHANGE;
-        private static readonly PromptSetCondCmd CONST_EXPRCREATORPRESSED;
+        private static readonly PromptSetCondCmd CONST_INPUTKINDCHANGE = new PromptSetCondCmd(0);
+        private static readonly PromptSetCondCmd CONST_EXPRCREATORPRESSED = new PromptSetCondCmd(4);
         private readonly int variant;
         private readonly System.Object value;
         /// <summary>

@@ -14,8 +14,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     public class PromptSetCondError : schema.runtime.datatypes.ImmObject
     {
         private const int TYPE_HASH = 2122841448;
-        private static readonly PromptSetCondError CONST_INVALIDEXPRESSION;
-        private static readonly PromptSetCondError CONST_NOTBOOLEANTYPE;
+        private static readonly PromptSetCondError CONST_INVALIDEXPRESSION = new PromptSetCondError(0);
+        private static readonly PromptSetCondError CONST_NOTBOOLEANTYPE = new PromptSetCondError(1);
         private readonly int variant;
         private PromptSetCondError(int variant)
         {

@@ -78,7 +78,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 			}
 		}
 
-		public static readonly PromptSetListExtCmds EMPTY;
+		public static readonly PromptSetListExtCmds EMPTY = new PromptSetListExtCmds();
 
 		private readonly ObjectArray arr;
 

@@ -19,7 +19,7 @@ public class PromptSetSingleExtCmds : ImmObject
 /// Never assigned in the code shown, so any use of it, including the accumulator's starting value,
 /// depends on it being set elsewhere.
 /// </summary>
-public static readonly PromptSetSingleExtCmds EMPTY;
+public static readonly PromptSetSingleExtCmds EMPTY = new PromptSetSingleExtCmds();
 private readonly ObjectArray arr;
 
 private PromptSetSingleExtCmds(ObjectArray arr)

@@ -16,8 +16,8 @@ private const int TYPE_HASH = 820202050;
 /// <summary>
 /// Never assigned in the code shown, so the factories return whatever is set elsewhere.
 /// </summary>
-private static readonly PromptSetStaticCondKind CONST_NEVER;
-private static readonly PromptSetStaticCondKind CONST_ALWAYS;
+private static readonly PromptSetStaticCondKind CONST_NEVER = new PromptSetStaticCondKind(0);
+private static readonly PromptSetStaticCondKind CONST_ALWAYS = new PromptSetStaticCondKind(1);
 private readonly int variant;
 private PromptSetStaticCondKind(int variant)
 { 

@@ -46,10 +46,10 @@ public class PromptingDialogCmd : schema.runtime.datatypes.ImmObject
         hash = 0;
     }
     
-    private static readonly PromptingDialogCmd CONST_OPEN;
-    private static readonly PromptingDialogCmd CONST_OKPRESSED;
-    private static readonly PromptingDialogCmd CONST_CANCELPRESSED;
-    private static readonly PromptingDialogCmd CONST_REQUESTCLOSE;
+    private static readonly PromptingDialogCmd CONST_OPEN = new PromptingDialogCmd(0);
+    private static readonly PromptingDialogCmd CONST_OKPRESSED = new PromptingDialogCmd(6);
+    private static readonly PromptingDialogCmd CONST_CANCELPRESSED = new PromptingDialogCmd(7);
+    private static readonly PromptingDialogCmd CONST_REQUESTCLOSE = new PromptingDialogCmd(8);
     
     // Static factory methods for immutable objects without parameters.
     public static PromptingDialogCmd createOpen()

@@ -26,9 +26,9 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
         /// Shared instances, one per variant; the create methods hand these out, so no other
         /// instances are made by the shown code.
         /// </summary>
-        private static readonly PromptingDialogDsNotReady CONST_NOTCONNECTED;
+        private static readonly PromptingDialogDsNotReady CONST_NOTCONNECTED = new PromptingDialogDsNotReady(0);
 
-        private static readonly PromptingDialogDsNotReady CONST_RETRIEVING;
+        private static readonly PromptingDialogDsNotReady CONST_RETRIEVING = new PromptingDialogDsNotReady(1);
         
         private readonly int variant;
 

@@ -23,7 +23,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
         /// <summary>
         /// Shared instance for the ready case, which carries no value.
         /// </summary>
-        private static readonly PromptingDialogDsStatus CONST_READY;
+        private static readonly PromptingDialogDsStatus CONST_READY = new PromptingDialogDsStatus(0);
         
         private readonly int variant;
         

@@ -20,7 +20,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
         /// <summary>
         /// Shared instance for close, the only variant without a value.
         /// </summary>
-        private static readonly PromptingDialogExtCmd CONST_CLOSE;
+        private static readonly PromptingDialogExtCmd CONST_CLOSE = new PromptingDialogExtCmd(3);
         
         private readonly int variant;
         

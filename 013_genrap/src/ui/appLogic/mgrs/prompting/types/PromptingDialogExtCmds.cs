@@ -18,7 +18,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
         /// <summary>
         /// Shared empty list; AccST starts from it.
         /// </summary>
-        public static readonly PromptingDialogExtCmds EMPTY;
+        public static readonly PromptingDialogExtCmds EMPTY = new PromptingDialogExtCmds();
         
         [JavaInterface]
         [JavaFlags(1545)]

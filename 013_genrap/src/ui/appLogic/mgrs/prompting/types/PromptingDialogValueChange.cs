@@ -27,8 +27,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
         /// Assigned outside the shown code; createToggleSet and createRequestFocus return these, so
         /// they must be set before either is called.
         /// </summary>
-        private static readonly PromptingDialogValueChange CONST_TOGGLESET;
-        private static readonly PromptingDialogValueChange CONST_REQUESTFOCUS;
+        private static readonly PromptingDialogValueChange CONST_TOGGLESET = new PromptingDialogValueChange(0);
+        private static readonly PromptingDialogValueChange CONST_REQUESTFOCUS = new PromptingDialogValueChange(3);
         private readonly int variant;
         private readonly object value;
 

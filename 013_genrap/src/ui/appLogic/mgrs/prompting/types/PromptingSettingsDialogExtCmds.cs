@@ -81,7 +81,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
 		/// Nothing shown assigns EMPTY, yet AccST starts from it and its post requires it to be
 		/// non-null.
 		/// </summary>
-		public static readonly PromptingSettingsDialogExtCmds EMPTY; 
+		public static readonly PromptingSettingsDialogExtCmds EMPTY = new PromptingSettingsDialogExtCmds();
 
 		private PromptingSettingsDialogExtCmds(ObjectArray arr) { this.arr = arr; }
 

@@ -104,7 +104,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
 		/// <summary>
 		/// Nothing shown assigns this field; createDisplOk returns whatever it holds.
 		/// </summary>
-		private static readonly PromptingSettingsHeader CONST_DISPLOK;
+		private static readonly PromptingSettingsHeader CONST_DISPLOK = new PromptingSettingsHeader(0);
 
 		/// <summary>
 		/// This payload-free constructor is used only for the displOk singleton.

@@ -17,11 +17,11 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     public class PromptingValidationProblem : ImmObject
     {
 
-        private static readonly PromptingValidationProblem CONST_REQUIREDNOTSET;
-        private static readonly PromptingValidationProblem CONST_NOTONLIST;
-        private static readonly PromptingValidationProblem CONST_NOENTRYSELECTED;
-        private static readonly PromptingValidationProblem CONST_WRONGPKCOUNT;
-        private static readonly PromptingValidationProblem CONST_NOTVALIDENTITY;
+        private static readonly PromptingValidationProblem CONST_REQUIREDNOTSET = new PromptingValidationProblem(0);
+        private static readonly PromptingValidationProblem CONST_NOTONLIST = new PromptingValidationProblem(1);
+        private static readonly PromptingValidationProblem CONST_NOENTRYSELECTED = new PromptingValidationProblem(2);
+        private static readonly PromptingValidationProblem CONST_WRONGPKCOUNT = new PromptingValidationProblem(3);
+        private static readonly PromptingValidationProblem CONST_NOTVALIDENTITY = new PromptingValidationProblem(6);
         const int TYPE_HASH = 1856031656;
         private int hash;
 

@@ -18,7 +18,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
 
         private int hash;
 
-        private static readonly PromptingSettingsToDialogCmd CONST_DOCLOSEDIALOG;
+        private static readonly PromptingSettingsToDialogCmd CONST_DOCLOSEDIALOG = new PromptingSettingsToDialogCmd(0);
 
         private readonly int variant;
 

@@ -14,8 +14,8 @@ namespace genrap.ui.host.@base.sqldriver.types
     {
         private const int TYPE_HASH = 1473801331;
         private static readonly ActiveServerQueryKind CONST_QUERY;
-        private static readonly ActiveServerQueryKind CONST_PROC;
-        private static readonly ActiveServerQueryKind CONST_METADATA;
+        private static readonly ActiveServerQueryKind CONST_PROC = new ActiveServerQueryKind(1);
+        private static readonly ActiveServerQueryKind CONST_METADATA = new ActiveServerQueryKind(2);
 
         private readonly int variant;
 

@@ -13,7 +13,7 @@ namespace genrap.ui.host.@base.sqldriver.types
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ActiveServerQuerys : schema.runtime.datatypes.ImmObject
     {
-        public static readonly ActiveServerQuerys EMPTY;
+        public static readonly ActiveServerQuerys EMPTY = new ActiveServerQuerys();
 
         private readonly ObjectArray arr;
 

@@ -12,7 +12,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types {
 /// </summary>
 public class IntArray : ImmObject
 {
-	public static readonly IntArray EMPTY;
+	public static readonly IntArray EMPTY = new IntArray();
 
 	private readonly ObjectArray arr;
 

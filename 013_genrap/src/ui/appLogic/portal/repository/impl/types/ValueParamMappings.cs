@@ -15,7 +15,7 @@ public class ValueParamMappings : ImmObject
     // Fields
     //
     
-    public static readonly ValueParamMappings EMPTY;
+    public static readonly ValueParamMappings EMPTY = new ValueParamMappings();
     
     private const int TYPE_HASH = (int)1915919169;
     

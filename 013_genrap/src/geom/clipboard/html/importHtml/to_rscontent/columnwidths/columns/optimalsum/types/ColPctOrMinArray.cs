@@ -14,7 +14,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ColPctOrMinArray : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly ColPctOrMinArray EMPTY;
+		public static readonly ColPctOrMinArray EMPTY = new ColPctOrMinArray();
 
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

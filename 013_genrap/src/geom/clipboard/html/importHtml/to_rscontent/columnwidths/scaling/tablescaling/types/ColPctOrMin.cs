@@ -22,7 +22,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.scalin
 		/// <summary>
 		/// Shared instance returned by createNone, so every none value is this single object.
 		/// </summary>
-		private static readonly ColPctOrMin CONST_NONE;
+		private static readonly ColPctOrMin CONST_NONE = new ColPctOrMin(2);
 
 		private readonly int variant;
 

@@ -1,0 +1,62 @@
+#!/usr/bin/env python3
+"""Keeps build/excluded.txt and build/waiting.txt for the projects named (default: all, bottom up).
+
+usage: python3 build/lists.py [build/X/X.csproj ...]
+
+Like ../shared/excluded --retry: every file of the folders a project names comes back in, the project is built,
+and the files with compile errors go out, round after round, until it builds. A first-commit file goes to
+build/excluded.txt; a new file (a missing type written for the build) that fails because a first-commit file it
+needs is still listed goes to build/waiting.txt instead of stopping the run.
+"""
+import os, re, subprocess, sys
+
+def git(*a):
+    return subprocess.run(['git', *a], capture_output=True, text=True, check=True).stdout
+
+top = git('rev-parse', '--show-toplevel').strip()
+os.chdir(top)
+root = git('rev-list', '--max-parents=0', 'HEAD').split()[-1]
+first = set(git('ls-tree', '-r', '--name-only', root).splitlines())
+ERR = re.compile(r'^\s*(.+?)\((\d+),(\d+)\): error (CS\d+): ')
+# its #line directives report errors under a file that does not exist, so it only comes in when it compiles
+LINE_MAPPED = '006_genrap/src/manip/impl/complex/text/BaseRefFunctions.cs'
+
+def read(name):
+    p = os.path.join('build', name)
+    return set(l.strip() for l in open(p) if l.strip()) if os.path.exists(p) else set()
+
+def write(name, paths):
+    with open(os.path.join('build', name), 'w') as f:
+        f.write(''.join(p + '\n' for p in sorted(paths)))
+
+def refresh(proj):
+    folders = set(re.findall(r'\b(\d{3})_', open(proj).read()))
+    excluded = {p for p in read('excluded.txt') if p[:3] not in folders}
+    waiting = {p for p in read('waiting.txt') if p[:3] not in folders}
+    line_mapped = LINE_MAPPED[:3] in folders
+    if line_mapped:
+        excluded.add(LINE_MAPPED)
+    while True:
+        write('excluded.txt', excluded)
+        write('waiting.txt', waiting)
+        r = subprocess.run(['dotnet', 'build', proj, '-nologo', '-v', 'q', '-clp:ErrorsOnly;NoSummary'],
+                           capture_output=True, text=True)
+        failing = set()
+        for line in (r.stdout + r.stderr).splitlines():
+            m = ERR.match(line)
+            if m:
+                failing.add(os.path.relpath(os.path.realpath(m.group(1)), top))
+        if r.returncode == 0 or not failing:
+            break
+        old = {p for p in failing if p in first}
+        if old:
+            excluded |= old
+        else:
+            waiting |= failing
+        print(f'{proj}: {len(old)} first-commit files out, {len(failing - old) if not old else 0} new files waiting', flush=True)
+    print(f'{proj}: builds; {len(excluded)} listed in build/excluded.txt, {len(waiting)} in build/waiting.txt')
+
+for proj in sys.argv[1:] or ['build/Core/Core.csproj', 'build/Oracle/Oracle.csproj', 'build/Sdk/Sdk.csproj',
+                             'build/Main/Main.csproj', 'build/Engine/Engine.csproj', 'build/Designer/Designer.csproj',
+                             'build/ZennoRio/ZennoRio.csproj']:
+    refresh(proj)
