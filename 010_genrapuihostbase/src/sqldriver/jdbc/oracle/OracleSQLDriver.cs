@@ -400,7 +400,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.oracle
 
                     try
                     {
-                        SqlRowsetWithMetadata sqlRowsetWithMeta = DataUtil.fetchData(resultSet, stmt, limitOrNull);
+                        SqlRowset sqlRowsetWithMeta = DataUtil.fetchData(resultSet, stmt, limitOrNull);
 
                         return SQLQueryResult.createData(sqlRowsetWithMeta);
                     }
