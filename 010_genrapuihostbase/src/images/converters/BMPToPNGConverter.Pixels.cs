@@ -65,6 +65,8 @@ namespace genrap.ui.host.@base.images.converters {
         private static genrap.ui.host.@base.images.types.PixelArray getDifferentPixels(java.io.ByteArrayInputStream data, genrap.ui.host.@base.images.types.ColorPalette paletteOrNull) {
             genrap.ui.host.@base.images.types.PixelArray ret = genrap.ui.host.@base.images.types.PixelArray.EMPTY;
             int escape = genrap.ui.host.@base.images.helpers.ByteReader.readUInt1(data);
+            // Data that ends inside a row throws, rather than giving no pixels forever.
+            ocean.common.Err.ensure((escape >= 0));
             if ((escape >= 3)) {
                 int bytes = ((escape + 1) / 2);
                 for (int i = 0; (i < bytes); i = (i + 1)) {
