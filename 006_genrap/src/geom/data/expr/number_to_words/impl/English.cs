@@ -128,7 +128,7 @@ namespace genrap.geom.data.expr.number_to_words.impl
 					if (0 != curr)
 					{
 						string tmp = convertLessThanOneThousand(curr);
-						sb = tmp + English.majorNames.get(i) + ((0 != sb.Length) ? ", " : "") + sb;
+						sb = tmp + English.majorNames.get(i) + ((0 != sb.Length) ? "," : "") + sb;
 					}
 					
 					number /= 1000;
