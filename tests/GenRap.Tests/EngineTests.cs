@@ -3,6 +3,7 @@ using genrap.geom.data.expr.number_to_words;
 using genrap.odl_sql.sql.formatter;
 using genrap.odl_sql.sql.types;
 using genrap.odl.intf.types.datatypes;
+using genrap.pdfgenerator.fonts;
 using Xunit;
 
 namespace GenRap.Tests
@@ -39,6 +40,34 @@ namespace GenRap.Tests
 			Assert.Equal("SELECT DISTINCT COUNT(*)\n  FROM dual ", countRows(SqlFormatType.createOracle(false), 5));
 			Assert.Equal("SELECT DISTINCT COUNT(*)\n  FROM SYSIBM.SYSDUMMY1", countRows(SqlFormatType.createDb2(), 5));
 			Assert.Equal("'O''Neil'", SqlWriter.quoteApos("O'Neil"));
+		}
+	
+
+		// PDF export reads the TrueType fonts it embeds: the face's name and style from the header, then
+		// glyph widths and kerning when text is laid out.
+		[Fact]
+		public void aTrueTypeFontIsReadForPdf()
+		{
+			TTFontCore font = TTFontCore.tryCreate(FONTS + "DejaVuSans.ttf");
+			Assert.Equal("DejaVuSans", font.getFontNames().fontName);
+			Assert.False(font.isBold());
+			Assert.True(TTFontCore.tryCreate(FONTS + "DejaVuSans-Bold.ttf").isBold());
+			font.checkTablesRead();
+			Assert.Equal(1401, font.tryGetWidth('A').intValue());
+			Assert.Equal(684, font.tryGetPtWidth('A').intValue());
+			Assert.Equal(-63, font.getKerning((char)font.getGlyphIndex('A'), (char)font.getGlyphIndex('V')));
+			Assert.Null(font.tryGetWidth(0xE000));
+		}
+
+		private const string FONTS = "/usr/share/fonts/truetype/dejavu/";
+
+		// A file in a font folder that is not TrueType is logged and skipped, not taken as a font.
+		[Fact]
+		public void aFileThatIsNotTrueTypeIsRefusedAsAFont()
+		{
+			// The designer sets up its log at start, as AppMain does.
+			genrap.log.fact.GenrapLogFact.initLog(genrap.log.types.LogConfig.create(false, false, false, true, false, false, false, false, true, false));
+			Assert.Null(TTFontCore.tryCreate(typeof(EngineTests).Assembly.Location));
 		}
 	}
 }
