@@ -4,6 +4,7 @@ using genrap.odl_sql.sql.formatter;
 using genrap.odl_sql.sql.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.pdfgenerator.fonts;
+using genrap.geom.layout.bidi;
 using Xunit;
 
 namespace GenRap.Tests
@@ -68,6 +69,29 @@ namespace GenRap.Tests
 			// The designer sets up its log at start, as AppMain does.
 			genrap.log.fact.GenrapLogFact.initLog(genrap.log.types.LogConfig.create(false, false, false, true, false, false, false, false, true, false));
 			Assert.Null(TTFontCore.tryCreate(typeof(EngineTests).Assembly.Location));
+		}
+	
+
+		private static sbyte[] levels(string text, sbyte parLevel)
+		{
+			// As the layout joins them (BidiIntf.getLevels): a type per character, the run resolved as one line.
+			sbyte[] types = new sbyte[text.Length];
+			for (int i = 0; i < text.Length; i++)
+			{
+				types[i] = UnicodeBidiCharTypeEvaluator.getUnicodeBidiType(text[i]);
+			}
+			return new BidiReference(types, parLevel).getLevels(new int[] { text.Length });
+		}
+
+		// Mixed-direction text is laid out by embedding levels: Hebrew in a left-to-right paragraph runs
+		// right to left and carries its digits and the space before them; digits after Arabic letters are
+		// Arabic numbers, so a percent sign after them is not pulled into the number; a paragraph of auto
+		// direction takes the direction of its first strong letter.
+		[Fact]
+		public void mixedDirectionTextGetsTheBidiLevelsOfUnicode()
+		{
+			Assert.Equal(new sbyte[] { 0, 0, 0, 1, 1, 1, 2, 2 }, levels("ab \u05D0\u05D1 12", 0));
+			Assert.Equal(new sbyte[] { 1, 1, 1, 2, 2, 1 }, levels("\u0628\u0629 12%", -1));
 		}
 	}
 }
