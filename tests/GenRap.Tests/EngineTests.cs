@@ -1,0 +1,112 @@
+using genrap.reportschema.document;
+using genrap.geom.data.expr.number_to_words;
+using genrap.odl_sql.sql.formatter;
+using genrap.odl_sql.sql.types;
+using genrap.odl.intf.types.datatypes;
+using genrap.pdfgenerator.fonts;
+using genrap.geom.layout.bidi;
+using genrap.geom.exprformatter.impl.calendar;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// 006: the report engine's own rules.
+	public class EngineTests
+	{
+		// An amount printed in words (a "wordy" field) is spelled by the converter of the field's language.
+		[Fact]
+		public void aWordyAmountIsSpelledInTheFieldsLanguage()
+		{
+			Assert.Equal("one million, two thousand, three hundred forty five",
+				NumberToWordsFactory.createConverter(WordyLang.createEn()).tryConvert(1002345));
+			Assert.Equal("zweitausendeins", NumberToWordsFactory.createConverter(WordyLang.createDe()).tryConvert(2001));
+		}
+	
+
+		private static string countRows(SqlFormatType dialect, int limit)
+		{
+			SelectList list = SelectList.EMPTY.add(SelectItem.create(
+				SelectItemBody.createColumn(ColumnItem.createCountRows()), SqlDataType.createInteger()));
+			SqlWriter sw = new SqlWriter();
+			new QueryFormatter(sw, null, dialect).writeQuery(QueryExpr.createSelect(
+				QuerySpec.create(MultiKind.createDistinct(), new java.lang.Integer(limit), list, null, null, null)));
+			return sw.getString();
+		}
+
+		// A query is written in the data source's dialect: SQL Server limits rows with TOP, and a select
+		// without tables needs Oracle's and DB2's dummy tables.
+		[Fact]
+		public void aQueryIsWrittenInTheSourcesDialect()
+		{
+			Assert.Equal("SELECT DISTINCT TOP 5 COUNT(*)", countRows(SqlFormatType.createMssql(), 5));
+			Assert.Equal("SELECT DISTINCT COUNT(*)\n  FROM dual ", countRows(SqlFormatType.createOracle(false), 5));
+			Assert.Equal("SELECT DISTINCT COUNT(*)\n  FROM SYSIBM.SYSDUMMY1", countRows(SqlFormatType.createDb2(), 5));
+			Assert.Equal("'O''Neil'", SqlWriter.quoteApos("O'Neil"));
+		}
+	
+
+		// PDF export reads the TrueType fonts it embeds: the face's name and style from the header, then
+		// glyph widths and kerning when text is laid out.
+		[Fact]
+		public void aTrueTypeFontIsReadForPdf()
+		{
+			TTFontCore font = TTFontCore.tryCreate(FONTS + "DejaVuSans.ttf");
+			Assert.Equal("DejaVuSans", font.getFontNames().fontName);
+			Assert.False(font.isBold());
+			Assert.True(TTFontCore.tryCreate(FONTS + "DejaVuSans-Bold.ttf").isBold());
+			font.checkTablesRead();
+			Assert.Equal(1401, font.tryGetWidth('A').intValue());
+			Assert.Equal(684, font.tryGetPtWidth('A').intValue());
+			Assert.Equal(-63, font.getKerning((char)font.getGlyphIndex('A'), (char)font.getGlyphIndex('V')));
+			Assert.Null(font.tryGetWidth(0xE000));
+		}
+
+		private const string FONTS = "/usr/share/fonts/truetype/dejavu/";
+
+		// A file in a font folder that is not TrueType is logged and skipped, not taken as a font.
+		[Fact]
+		public void aFileThatIsNotTrueTypeIsRefusedAsAFont()
+		{
+			// The designer sets up its log at start, as AppMain does.
+			genrap.log.fact.GenrapLogFact.initLog(genrap.log.types.LogConfig.create(false, false, false, true, false, false, false, false, true, false));
+			Assert.Null(TTFontCore.tryCreate(typeof(EngineTests).Assembly.Location));
+		}
+	
+
+		private static sbyte[] levels(string text, sbyte parLevel)
+		{
+			// As the layout joins them (BidiIntf.getLevels): a type per character, the run resolved as one line.
+			sbyte[] types = new sbyte[text.Length];
+			for (int i = 0; i < text.Length; i++)
+			{
+				types[i] = UnicodeBidiCharTypeEvaluator.getUnicodeBidiType(text[i]);
+			}
+			return new BidiReference(types, parLevel).getLevels(new int[] { text.Length });
+		}
+
+		// Mixed-direction text is laid out by embedding levels: Hebrew in a left-to-right paragraph runs
+		// right to left and carries its digits and the space before them; digits after Arabic letters are
+		// Arabic numbers, so a percent sign after them is not pulled into the number; a paragraph of auto
+		// direction takes the direction of its first strong letter.
+		[Fact]
+		public void mixedDirectionTextGetsTheBidiLevelsOfUnicode()
+		{
+			Assert.Equal(new sbyte[] { 0, 0, 0, 1, 1, 1, 2, 2 }, levels("ab \u05D0\u05D1 12", 0));
+			Assert.Equal(new sbyte[] { 1, 1, 1, 2, 2, 1 }, levels("\u0628\u0629 12%", -1));
+		}
+	
+
+		// A date field set to the Persian calendar prints the Persian day, month and year; the time of day
+		// is kept. 20 March 2024 was Nowruz, 1 Farvardin 1403; 19 March 2024 the last day of 1402.
+		[Fact]
+		public void aDateIsShownInThePersianCalendar()
+		{
+			var nowruz = CalendarConverter.tryConvert(genrap.geom.exprformatter.impl.types.Date.create(0, 0, 30, 14, 20, 3, 2024),
+				CalendarKind.createPersian());
+			Assert.Equal(new[] { 1, 1, 1403, 14, 30 }, new[] { nowruz.getDay(), nowruz.getMonth(), nowruz.getYear(), nowruz.getHour(), nowruz.getMin() });
+			var eve = CalendarConverter.tryConvert(genrap.geom.exprformatter.impl.types.Date.create(0, 0, 0, 0, 19, 3, 2024),
+				CalendarKind.createPersian());
+			Assert.Equal(new[] { 29, 12, 1402 }, new[] { eve.getDay(), eve.getMonth(), eve.getYear() });
+		}
+	}
+}
