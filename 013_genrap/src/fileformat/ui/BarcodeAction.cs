@@ -92,7 +92,7 @@ namespace genrap.fileformat.ui
 		/// <summary>
 		/// One shared instance per variant, returned by the factory methods.
 		/// </summary>
-		private static readonly BarcodeAction CONST_CREATE;
+		private static readonly BarcodeAction CONST_CREATE = new BarcodeAction(0);
 		private static readonly BarcodeAction CONST_EDIT = new BarcodeAction(1);
 		private static readonly BarcodeAction CONST_BARCODEINTOEXPRESSION = new BarcodeAction(2);
 		private static readonly BarcodeAction CONST_UNKNOWNVARIANT = new BarcodeAction(3);

@@ -166,7 +166,7 @@ namespace genrap.fileformat.ui
 		/// <summary>
 		/// One shared instance per variant, returned by the matching factory method.
 		/// </summary>
-		private static readonly BordersAction CONST_SHOWBORDERSDIALOG;
+		private static readonly BordersAction CONST_SHOWBORDERSDIALOG = new BordersAction(0);
 		private static readonly BordersAction CONST_ALLBORDERS = new BordersAction(1);
 		private static readonly BordersAction CONST_OUTERBORDERS = new BordersAction(2);
 		private static readonly BordersAction CONST_INNERBORDERS = new BordersAction(3);
@@ -177,7 +177,7 @@ namespace genrap.fileformat.ui
 		private static readonly BordersAction CONST_LEFTBORDERS = new BordersAction(8);
 		private static readonly BordersAction CONST_VERTBORDERS = new BordersAction(9);
 		private static readonly BordersAction CONST_RIGHTBORDERS = new BordersAction(10);
-		private static readonly BordersAction CONST_UNKNOWNVARIANT;
+		private static readonly BordersAction CONST_UNKNOWNVARIANT = new BordersAction(11);
 
 		public static BordersAction createShowBordersDialog()
 		{

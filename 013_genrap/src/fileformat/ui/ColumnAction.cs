@@ -23,7 +23,7 @@ namespace genrap.fileformat.ui
   
           private const int TYPE_HASH = (-817088180);
   
-          private static readonly ColumnAction CONST_CHANGEWIDTH;
+          private static readonly ColumnAction CONST_CHANGEWIDTH = new ColumnAction(0);
   
           private static readonly ColumnAction CONST_UNKNOWNVARIANT = new ColumnAction(1);
   

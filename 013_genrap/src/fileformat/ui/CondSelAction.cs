@@ -25,7 +25,7 @@ namespace genrap.fileformat.ui
   
           private const int TYPE_HASH = (-50167282);
   
-          private static readonly CondSelAction CONST_ADD;
+          private static readonly CondSelAction CONST_ADD = new CondSelAction(0);
   
           private static readonly CondSelAction CONST_DELETE = new CondSelAction(1);
   

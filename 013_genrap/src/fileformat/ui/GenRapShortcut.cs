@@ -8,7 +8,7 @@ namespace genrap.fileformat.ui{
 		/// with the same variant index.
 		/// </summary>
 		private const int TYPE_HASH = 452950583;
-		private static readonly GenRapShortcut CONST_BOLD;
+		private static readonly GenRapShortcut CONST_BOLD = new GenRapShortcut(0);
 		private static readonly GenRapShortcut CONST_ITALIC = new GenRapShortcut(1);
 		private static readonly GenRapShortcut CONST_NEWDOCUMENT = new GenRapShortcut(2);
 		private static readonly GenRapShortcut CONST_OPENDOCUMENT = new GenRapShortcut(3);

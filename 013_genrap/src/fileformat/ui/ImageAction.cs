@@ -192,7 +192,7 @@ namespace genrap.fileformat.ui
 		/// same variant number.
 		/// </summary>
 		private const int TYPE_HASH = -982709423;
-		private static readonly ImageAction CONST_SHOWIMAGESIZEDIALOG;
+		private static readonly ImageAction CONST_SHOWIMAGESIZEDIALOG = new ImageAction(0);
 		private static readonly ImageAction CONST_UNKNOWNVARIANT = new ImageAction(1);
 		private readonly int variant;
 

@@ -235,7 +235,7 @@ namespace genrap.fileformat.ui
 		/// hash differently.
 		/// </summary>
 		private const int TYPE_HASH = -1047728321;
-		private static readonly IterManipAction CONST_AVOIDBREAKINGGRIDROWS;
+		private static readonly IterManipAction CONST_AVOIDBREAKINGGRIDROWS = new IterManipAction(0);
 		private static readonly IterManipAction CONST_INSERTROWNUMBER = new IterManipAction(1);
 		private static readonly IterManipAction CONST_SHOWFILTERDIALOG = new IterManipAction(2);
 		private static readonly IterManipAction CONST_SHOWHEADERFOOTERDIALOG = new IterManipAction(3);

@@ -10,7 +10,7 @@ namespace genrap.fileformat.ui
 		public static readonly schema.runtime.types.Schema SCHEMA;
 		public const string TYPE_NAME = "LogicAction";
 		private const int TYPE_HASH = 1279165204;
-		private static readonly LogicAction CONST_ADDAVG;
+		private static readonly LogicAction CONST_ADDAVG = new LogicAction(0);
 		private static readonly LogicAction CONST_ADDCOUNT = new LogicAction(1);
 		private static readonly LogicAction CONST_ADDEXISTS = new LogicAction(2);
 		private static readonly LogicAction CONST_ADDFOLIOSUM = new LogicAction(3);
@@ -42,7 +42,7 @@ namespace genrap.fileformat.ui
 		private static readonly LogicAction CONST_SHOWPAGESETUPDIALOG = new LogicAction(29);
 		private static readonly LogicAction CONST_SHOWSPECIALSIGNS = new LogicAction(30);
 		private static readonly LogicAction CONST_SHOWTABLELINES = new LogicAction(31);
-		private static readonly LogicAction CONST_UNKNOWNVARIANT;
+		private static readonly LogicAction CONST_UNKNOWNVARIANT = new LogicAction(32);
 		private readonly int variant;
 		/// <summary>
 		/// Private, so new variants come only from the create* methods and the constructor object

@@ -775,7 +775,7 @@ namespace genrap.odl_xml.types
 	{
 		private const int TYPE_HASH = 1843686615;
 		private int hash;
-		private static readonly TreePositionNullOrError CONST_NULL;
+		private static readonly TreePositionNullOrError CONST_NULL = new TreePositionNullOrError(1);
 		/// <summary>
 		/// 0 is pos, 1 is null, and 2 is error. Every is/as method and the hash depend on these
 		/// three codes.

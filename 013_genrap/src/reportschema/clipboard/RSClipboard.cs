@@ -21,7 +21,7 @@ namespace genrap.reportschema.clipboard {
     /// <summary>
     /// The one shared empty instance; createEmpty always returns this object.
     /// </summary>
-    private static readonly RSClipboard CONST_EMPTY;
+    private static readonly RSClipboard CONST_EMPTY = new RSClipboard(0);
     private readonly int variant;
     private readonly object value;
     private RSClipboard(int variant) {

@@ -19,7 +19,7 @@ namespace genrap.reportschema.clipboard {
     /// <summary>
     /// The one shared empty instance; createEmpty always returns it rather than allocating.
     /// </summary>
-    private static readonly RSClipboardOld CONST_EMPTY;
+    private static readonly RSClipboardOld CONST_EMPTY = new RSClipboardOld(0);
     private readonly int variant;
     private readonly object value;
     private RSClipboardOld(int variant) {

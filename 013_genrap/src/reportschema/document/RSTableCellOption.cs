@@ -14,7 +14,7 @@ namespace genrap.reportschema.document {
         /// <summary>
         /// This field is the single shared instance returned by createCovered.
         /// </summary>
-        private static readonly RSTableCellOption CONST_COVERED;
+        private static readonly RSTableCellOption CONST_COVERED = new RSTableCellOption(1);
         
         private readonly int variant;
         

@@ -15,7 +15,7 @@ namespace genrap.reportschema.fileFormat {
 
 		private int hash;
 
-		private static readonly genrap.reportschema.fileFormat.RSClipboardOption CONST_NONE;
+		private static readonly genrap.reportschema.fileFormat.RSClipboardOption CONST_NONE = new RSClipboardOption(0);
 
 		private readonly int variant;
 		private readonly object value;

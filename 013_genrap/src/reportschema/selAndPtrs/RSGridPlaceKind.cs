@@ -9,7 +9,7 @@ namespace genrap.reportschema.selAndPtrs
 	public class RSGridPlaceKind : schema.runtime.datatypes.ImmObject
 	{
 		private const int TYPE_HASH =  - 144627756;
-		private static readonly RSGridPlaceKind CONST_GRIDVLINE;
+		private static readonly RSGridPlaceKind CONST_GRIDVLINE = new RSGridPlaceKind(0);
 		private static readonly RSGridPlaceKind CONST_GRIDCROSS = new RSGridPlaceKind(1);
 		private static readonly RSGridPlaceKind CONST_GRIDHLINE = new RSGridPlaceKind(2);
 		private readonly int variant;

@@ -8,7 +8,7 @@ namespace genrap.reportschema.selAndPtrs {
         
         private const int TYPE_HASH = 2576759;
         
-        private static readonly Side CONST_LEFT;
+        private static readonly Side CONST_LEFT = new Side(0);
         
         private static readonly Side CONST_RIGHT = new Side(1);
         

@@ -7,7 +7,7 @@ namespace genrap.config.ui.types
 	public class AdvancedAction : ImmObject
 	{
 		private const int TYPE_HASH = -479691496;
-		private static readonly AdvancedAction CONST_EXPAND;
+		private static readonly AdvancedAction CONST_EXPAND = new AdvancedAction(0);
 		private static readonly AdvancedAction CONST_REPLACEWITHAVG = new AdvancedAction(1);
 		private static readonly AdvancedAction CONST_REPLACEWITHCOUNT = new AdvancedAction(2);
 		private static readonly AdvancedAction CONST_REPLACEWITHEXISTS = new AdvancedAction(3);

@@ -7,7 +7,7 @@ namespace genrap.config.ui.types
 	public class AdvancedFormatAction : ImmObject
 	{
 		private const int TYPE_HASH = -1555752337;
-		private static readonly AdvancedFormatAction CONST_LEFTTORIGHTPAR;
+		private static readonly AdvancedFormatAction CONST_LEFTTORIGHTPAR = new AdvancedFormatAction(0);
 		private static readonly AdvancedFormatAction CONST_RIGHTTOLEFTPAR = new AdvancedFormatAction(1);
 		private readonly int variant;
 		private AdvancedFormatAction(int variant)

@@ -7,7 +7,7 @@ namespace genrap.config.ui.types
 	public class AnalysisAction : ImmObject
 	{
 		private const int TYPE_HASH = 1966658642;
-		private static readonly AnalysisAction CONST_DETECTGAP;
+		private static readonly AnalysisAction CONST_DETECTGAP = new AnalysisAction(0);
 		private static readonly AnalysisAction CONST_DUPLICATEDETECTION = new AnalysisAction(1);
 		private static readonly AnalysisAction CONST_BENFORDONE = new AnalysisAction(2);
 		private static readonly AnalysisAction CONST_BENFORDTWO = new AnalysisAction(3);

@@ -7,7 +7,7 @@ namespace genrap.config.ui.types
 	public class AnchorAction : ImmObject
 	{
 		private const int TYPE_HASH = -1336875669;
-		private static readonly AnchorAction CONST_CREATEANCHOR;
+		private static readonly AnchorAction CONST_CREATEANCHOR = new AnchorAction(0);
 		private static readonly AnchorAction CONST_EDITANCHOR = new AnchorAction(1);
 		private readonly int variant;
 		private AnchorAction(int variant)

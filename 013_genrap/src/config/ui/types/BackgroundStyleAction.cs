@@ -7,7 +7,7 @@ namespace genrap.config.ui.types
 	public class BackgroundStyleAction : ImmObject
 	{
 		private const int TYPE_HASH = 2102130969;
-		private static readonly BackgroundStyleAction CONST_SHOWBACKGROUNDSTYLEDIALOG;
+		private static readonly BackgroundStyleAction CONST_SHOWBACKGROUNDSTYLEDIALOG = new BackgroundStyleAction(0);
 		private readonly int variant;
 		private BackgroundStyleAction(int variant)
 		{

@@ -9,7 +9,7 @@ namespace genrap.config.ui.types {
 		/// The static constants are declared here but never assigned in this file, so each create
 		/// method returns whatever the static initialization leaves in these fields.
 		/// </summary>
-		private static readonly LogicAction CONST_ADDAVG;
+		private static readonly LogicAction CONST_ADDAVG = new LogicAction(0);
 		private static readonly LogicAction CONST_ADDCOUNT = new LogicAction(1);
 		private static readonly LogicAction CONST_ADDEXISTS = new LogicAction(2);
 		private static readonly LogicAction CONST_ADDFOLIOSUM = new LogicAction(3);

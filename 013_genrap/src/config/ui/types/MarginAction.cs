@@ -4,7 +4,7 @@ namespace genrap.config.ui.types {
 	/// </summary>
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")] public class MarginAction : schema.runtime.datatypes.ImmObject {
 		private const int TYPE_HASH = -164574812;
-		private static readonly MarginAction CONST_CHANGECELLMARGINS;
+		private static readonly MarginAction CONST_CHANGECELLMARGINS = new MarginAction(0);
 		private readonly int variant;
 		private MarginAction(int variant) {
 			this.variant = variant;

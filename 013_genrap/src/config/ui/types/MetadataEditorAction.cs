@@ -4,7 +4,7 @@ namespace genrap.config.ui.types {
 	/// </summary>
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")] public class MetadataEditorAction : schema.runtime.datatypes.ImmObject {
 		private const int TYPE_HASH = -21579022;
-		private static readonly MetadataEditorAction CONST_SHOWEDITOR;
+		private static readonly MetadataEditorAction CONST_SHOWEDITOR = new MetadataEditorAction(0);
 		private readonly int variant;
 		private MetadataEditorAction(int variant) {
 			this.variant = variant;

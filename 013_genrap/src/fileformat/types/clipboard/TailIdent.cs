@@ -36,7 +36,7 @@ namespace genrap.fileformat.types.clipboard
         /// </summary>
         private int hash = 0;
 
-        private static readonly TailIdent CONST_NONE;
+        private static readonly TailIdent CONST_NONE = new TailIdent(0);
 
         private static readonly TailIdent CONST_UNKNOWNVARIANT = new TailIdent(2);
 

@@ -20,10 +20,10 @@ namespace genrap.fileformat.types.config
     public static readonly Schema SCHEMA;
     public const string TYPE_NAME = "AddUFNames";
     private const int TYPE_HASH = -1850446954;
-    private static readonly AddUFNames CONST_ASK;
-    private static readonly AddUFNames CONST_AUTO;
-    private static readonly AddUFNames CONST_NEVER;
-    private static readonly AddUFNames CONST_UNKNOWNVARIANT;
+    private static readonly AddUFNames CONST_ASK = new AddUFNames(0);
+    private static readonly AddUFNames CONST_AUTO = new AddUFNames(1);
+    private static readonly AddUFNames CONST_NEVER = new AddUFNames(2);
+    private static readonly AddUFNames CONST_UNKNOWNVARIANT = new AddUFNames(3);
     /// <summary>
     /// Ask is 0, auto is 1, never is 2 and unknownVariant is 3. The constructor, the is-methods,
     /// the hash and the name strings all depend on this numbering.

@@ -28,13 +28,13 @@ namespace genrap.fileformat.types.config {
         /// <summary>
         /// One shared instance per variant, so the create methods never allocate.
         /// </summary>
-        private static readonly SearchNames CONST_UFNANDSCHEMA;
+        private static readonly SearchNames CONST_UFNANDSCHEMA = new SearchNames(0);
         
-        private static readonly SearchNames CONST_UFNONLY;
+        private static readonly SearchNames CONST_UFNONLY = new SearchNames(1);
         
-        private static readonly SearchNames CONST_SCHEMAONLY;
+        private static readonly SearchNames CONST_SCHEMAONLY = new SearchNames(2);
         
-        private static readonly SearchNames CONST_UNKNOWNVARIANT;
+        private static readonly SearchNames CONST_UNKNOWNVARIANT = new SearchNames(3);
         
         /// <summary>
         /// 0 = ufnAndSchema, 1 = ufnOnly, 2 = schemaOnly, 3 = unknownVariant; the is- methods,

@@ -465,7 +465,7 @@ namespace genrap.fileformat.types.document {
         /// Payload-free variants are shared singletons, so createNone and createUnknownVariant
         /// never allocate.
         /// </summary>
-        private static readonly GroupFormat CONST_NONE;
+        private static readonly GroupFormat CONST_NONE = new GroupFormat(0);
         
         private static readonly GroupFormat CONST_UNKNOWNVARIANT = new GroupFormat(3);
         

@@ -20,15 +20,15 @@ namespace genrap.fileformat.types.document {
         /// Payload-free variants are shared singletons, so the create methods for them never
         /// allocate.
         /// </summary>
-        private static readonly LocalExprKind CONST_PAGENR;
+        private static readonly LocalExprKind CONST_PAGENR = new LocalExprKind(1);
         
-        private static readonly LocalExprKind CONST_PAGESCOUNT;
+        private static readonly LocalExprKind CONST_PAGESCOUNT = new LocalExprKind(2);
         
-        private static readonly LocalExprKind CONST_ROWNR;
+        private static readonly LocalExprKind CONST_ROWNR = new LocalExprKind(3);
         
-        private static readonly LocalExprKind CONST_ROWSCOUNT;
+        private static readonly LocalExprKind CONST_ROWSCOUNT = new LocalExprKind(4);
         
-        private static readonly LocalExprKind CONST_UNKNOWNVARIANT;
+        private static readonly LocalExprKind CONST_UNKNOWNVARIANT = new LocalExprKind(5);
         
         /// <summary>
         /// Only the values 0 to 5 are recognised. Any other value makes match, ToString and the

@@ -14,11 +14,11 @@ namespace genrap.fileformat.types.document {
         /// Shared singletons. Since there is no payload, every value is one of these three
         /// instances.
         /// </summary>
-        private static readonly NegFormat CONST_MINUS;
+        private static readonly NegFormat CONST_MINUS = new NegFormat(0);
         
-        private static readonly NegFormat CONST_PARENTHESIS;
+        private static readonly NegFormat CONST_PARENTHESIS = new NegFormat(1);
         
-        private static readonly NegFormat CONST_UNKNOWNVARIANT;
+        private static readonly NegFormat CONST_UNKNOWNVARIANT = new NegFormat(2);
         
         private readonly int variant;
         

@@ -398,7 +398,7 @@ namespace genrap.fileformat.types.document
 		/// Shared instances behind the create methods; the static setup that fills them is not in
 		/// this file.
 		/// </summary>
-		private static readonly RSChartLegendPos CONST_RIGHT;
+		private static readonly RSChartLegendPos CONST_RIGHT = new RSChartLegendPos(0);
 		private static readonly RSChartLegendPos CONST_LEFT = new RSChartLegendPos(1);
 		private static readonly RSChartLegendPos CONST_BOTTOM = new RSChartLegendPos(2);
 		private static readonly RSChartLegendPos CONST_TOP = new RSChartLegendPos(3);

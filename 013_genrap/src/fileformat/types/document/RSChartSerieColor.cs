@@ -24,9 +24,9 @@ namespace genrap.fileformat.types.document {
         /// </summary>
         private int hash;
         
-        private static readonly RSChartSerieColor CONST_DEFAULT;
+        private static readonly RSChartSerieColor CONST_DEFAULT = new RSChartSerieColor(0);
         
-        private static readonly RSChartSerieColor CONST_UNKNOWNVARIANT;
+        private static readonly RSChartSerieColor CONST_UNKNOWNVARIANT = new RSChartSerieColor(2);
         
         private readonly int variant;
         

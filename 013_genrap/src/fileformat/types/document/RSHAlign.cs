@@ -30,7 +30,7 @@ namespace genrap.fileformat.types.document
 		private static readonly RSHAlign CONST_LEFT = new RSHAlign(0);
 		private static readonly RSHAlign CONST_CENTER = new RSHAlign(1);
 		private static readonly RSHAlign CONST_RIGHT = new RSHAlign(2);
-		private static readonly RSHAlign CONST_UNKNOWNVARIANT;
+		private static readonly RSHAlign CONST_UNKNOWNVARIANT = new RSHAlign(3);
 		
 		private readonly int variant;
 		private RSHAlign(int variant) : base()

@@ -40,7 +40,7 @@ namespace genrap.fileformat.types.document{
 
 		// constants
 
-			private static readonly RSPageOrient CONST_PORTRAIT;
+			private static readonly RSPageOrient CONST_PORTRAIT = new RSPageOrient(0);
 
 			private static readonly RSPageOrient CONST_LANDSCAPE = new RSPageOrient(1);
 

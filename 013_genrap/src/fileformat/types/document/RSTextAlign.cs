@@ -18,15 +18,15 @@ namespace genrap.fileformat.types.document {
         /// One shared instance per variant, so the create methods never allocate. Equality still
         /// compares variant, not reference.
         /// </summary>
-        private static readonly RSTextAlign CONST_LEFT;
+        private static readonly RSTextAlign CONST_LEFT = new RSTextAlign(0);
 
-        private static readonly RSTextAlign CONST_CENTER;
+        private static readonly RSTextAlign CONST_CENTER = new RSTextAlign(1);
 
-        private static readonly RSTextAlign CONST_RIGHT;
+        private static readonly RSTextAlign CONST_RIGHT = new RSTextAlign(2);
 
-        private static readonly RSTextAlign CONST_JUSTIFY;
+        private static readonly RSTextAlign CONST_JUSTIFY = new RSTextAlign(3);
 
-        private static readonly RSTextAlign CONST_UNKNOWNVARIANT;
+        private static readonly RSTextAlign CONST_UNKNOWNVARIANT = new RSTextAlign(4);
 
         private readonly int variant;
 

@@ -28,8 +28,8 @@ namespace genrap.fileformat.types.document
         /// 0.
         /// </summary>
         private int hash;
-        private static readonly RSVRangeValue CONST_AUTO;
-        private static readonly RSVRangeValue CONST_UNKNOWNVARIANT;
+        private static readonly RSVRangeValue CONST_AUTO = new RSVRangeValue(0);
+        private static readonly RSVRangeValue CONST_UNKNOWNVARIANT = new RSVRangeValue(2);
         private readonly int variant;
         private readonly object value;
         

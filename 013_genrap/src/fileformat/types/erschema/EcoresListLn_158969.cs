@@ -204,10 +204,10 @@ public class FunctKind : schema.runtime.datatypes.ImmObject {
     }
     [com.ms.vjsharp.cor.JavaFlags((int)0x0010 | (int)0x0008 | (int)0x0001)]
     public static Constr constructor() { return new Constr(); }
-    private static readonly genrap.fileformat.types.erschema.FunctKind CONST_FUNC;
-    private static readonly genrap.fileformat.types.erschema.FunctKind CONST_PROC;
-    private static readonly genrap.fileformat.types.erschema.FunctKind CONST_QUERY;
-    private static readonly genrap.fileformat.types.erschema.FunctKind CONST_UNKNOWNVARIANT;
+    private static readonly genrap.fileformat.types.erschema.FunctKind CONST_FUNC = new FunctKind(0);
+    private static readonly genrap.fileformat.types.erschema.FunctKind CONST_PROC = new FunctKind(1);
+    private static readonly genrap.fileformat.types.erschema.FunctKind CONST_QUERY = new FunctKind(2);
+    private static readonly genrap.fileformat.types.erschema.FunctKind CONST_UNKNOWNVARIANT = new FunctKind(3);
 
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     [com.ms.vjsharp.cor.JavaFlags((int)0x400000 | (int)0x8000 | (int)0x0004 | (int)0x0001)]
@@ -477,8 +477,8 @@ public class GroupOption : schema.runtime.datatypes.ImmObject {
     }
     [com.ms.vjsharp.cor.JavaFlags((int)0x0010 | (int)0x0008 | (int)0x0001)]
     public static Constr constructor() { return new Constr(); }
-    private static readonly genrap.fileformat.types.erschema.GroupOption CONST_NONE;
-    private static readonly genrap.fileformat.types.erschema.GroupOption CONST_UNKNOWNVARIANT;
+    private static readonly genrap.fileformat.types.erschema.GroupOption CONST_NONE = new GroupOption(0);
+    private static readonly genrap.fileformat.types.erschema.GroupOption CONST_UNKNOWNVARIANT = new GroupOption(3);
 
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     [com.ms.vjsharp.cor.JavaFlags((int)0x400000 | (int)0x8000 | (int)0x0004 | (int)0x0001)]

@@ -28,9 +28,9 @@ namespace genrap.fileformat.types.ufn
         /// Payload-free variants are shared instances, so createNone, createDefault and
         /// createUnknownVariant return the same object on every call.
         /// </summary>
-        private static readonly BreakSymbolFormat CONST_NONE;
-        private static readonly BreakSymbolFormat CONST_DEFAULT;
-        private static readonly BreakSymbolFormat CONST_UNKNOWNVARIANT;
+        private static readonly BreakSymbolFormat CONST_NONE = new BreakSymbolFormat(0);
+        private static readonly BreakSymbolFormat CONST_DEFAULT = new BreakSymbolFormat(1);
+        private static readonly BreakSymbolFormat CONST_UNKNOWNVARIANT = new BreakSymbolFormat(3);
         private readonly int _variant;
         private readonly Object _value;
         private BreakSymbolFormat(int variant)

@@ -22,9 +22,9 @@ namespace genrap.fileformat.types.ufn
         /// <summary>
         /// Each variant is a single shared instance returned by its create method.
         /// </summary>
-        private static readonly CalendarKind CONST_GREGORIAN;
-        private static readonly CalendarKind CONST_PERSIAN;
-        private static readonly CalendarKind CONST_UNKNOWNVARIANT;
+        private static readonly CalendarKind CONST_GREGORIAN = new CalendarKind(0);
+        private static readonly CalendarKind CONST_PERSIAN = new CalendarKind(1);
+        private static readonly CalendarKind CONST_UNKNOWNVARIANT = new CalendarKind(2);
         private readonly int _variant;
         private CalendarKind(int variant)
         {

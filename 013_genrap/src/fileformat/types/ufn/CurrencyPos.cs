@@ -22,9 +22,9 @@ namespace genrap.fileformat.types.ufn
         /// <summary>
         /// Each variant is a single shared instance returned by its create method.
         /// </summary>
-        private static readonly CurrencyPos CONST_BEFORE;
-        private static readonly CurrencyPos CONST_AFTER;
-        private static readonly CurrencyPos CONST_UNKNOWNVARIANT;
+        private static readonly CurrencyPos CONST_BEFORE = new CurrencyPos(0);
+        private static readonly CurrencyPos CONST_AFTER = new CurrencyPos(1);
+        private static readonly CurrencyPos CONST_UNKNOWNVARIANT = new CurrencyPos(2);
         private readonly int _variant;
         private CurrencyPos(int variant)
         {

@@ -32,7 +32,7 @@ namespace genrap.fileformatold.types.document
         /// <summary>
         /// Shared instance returned for every plain value.
         /// </summary>
-        private static readonly ExprFormat CONST_PLAIN;
+        private static readonly ExprFormat CONST_PLAIN = new ExprFormat(0);
 
         /// <summary>
         /// Variant tag: 0 plain, 1 datetimeNew, 2 deprecatedDatetime, 3 number, 4 price, 5 percent,

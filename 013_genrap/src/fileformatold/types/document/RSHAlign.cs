@@ -18,9 +18,9 @@ namespace genrap.fileformatold.types.document
 		private const int TYPE_HASH = - 345429730;
 
 		/// <summary> [ left | center | right ] </summary>
-		private static readonly RSHAlign CONST_LEFT;
-		private static readonly RSHAlign CONST_CENTER;
-		private static readonly RSHAlign CONST_RIGHT;
+		private static readonly RSHAlign CONST_LEFT = new RSHAlign(0);
+		private static readonly RSHAlign CONST_CENTER = new RSHAlign(1);
+		private static readonly RSHAlign CONST_RIGHT = new RSHAlign(2);
 
 		// Instance fields
 		private readonly int variant;

@@ -19,11 +19,11 @@ namespace genrap.fileformatold.types.document{
 		
 		private const int TYPE_HASH = - 723264633;
 		
-		private static readonly RSHPosType CONST_LEFT;
+		private static readonly RSHPosType CONST_LEFT = new RSHPosType(0);
 		
-		private static readonly RSHPosType CONST_RIGHT;
+		private static readonly RSHPosType CONST_RIGHT = new RSHPosType(1);
 		
-		private static readonly RSHPosType CONST_CENTER;
+		private static readonly RSHPosType CONST_CENTER = new RSHPosType(2);
 		
 		/// <summary>
 		/// 0 is left, 1 is right, 2 is center; the constructor in Constr and the is-methods must

@@ -23,7 +23,7 @@ private const int TYPE_HASH = 2403779;
 /// The three modes are shared singletons. Their factories return these fields rather than new
 /// objects, so each mode has a single instance.
 /// </summary>
-private static readonly Mode CONST_IN;
+private static readonly Mode CONST_IN = new Mode(0);
 private static readonly Mode CONST_OUT = new Mode(1);
 private static readonly Mode CONST_INOUT = new Mode(2);
 private readonly int variant;

@@ -11,17 +11,17 @@ namespace genrap.fileformatold.types.query
 
 		private const int TYPE_HASH = 1781943919;
 
-		private static readonly CmpExprKind CONST_EQ;
+		private static readonly CmpExprKind CONST_EQ = new CmpExprKind(0);
 
-		private static readonly CmpExprKind CONST_NEQ;
+		private static readonly CmpExprKind CONST_NEQ = new CmpExprKind(1);
 
-		private static readonly CmpExprKind CONST_GT;
+		private static readonly CmpExprKind CONST_GT = new CmpExprKind(2);
 
-		private static readonly CmpExprKind CONST_LT;
+		private static readonly CmpExprKind CONST_LT = new CmpExprKind(3);
 
-		private static readonly CmpExprKind CONST_GEQ;
+		private static readonly CmpExprKind CONST_GEQ = new CmpExprKind(4);
 
-		private static readonly CmpExprKind CONST_LEQ;
+		private static readonly CmpExprKind CONST_LEQ = new CmpExprKind(5);
 
 		/// <summary>
 		/// 0 = eq, 1 = neq, 2 = gt, 3 = lt, 4 = geq, 5 = leq; the is*, ToString, name and builder

@@ -27,7 +27,7 @@ public class ClickedAreaKind : ImmObject
 {
 	private const int TYPE_HASH = -1019148568;
 	
-	private static readonly ClickedAreaKind CONST_HEADER;
+	private static readonly ClickedAreaKind CONST_HEADER = new ClickedAreaKind(0);
 	
 	private static readonly ClickedAreaKind CONST_FOOTER = new ClickedAreaKind(1);
 	

@@ -28,11 +28,11 @@ namespace genrap.logic.intf.appliers {
         /// </summary>
         private int hash = 0;
         
-        private static readonly ODDLState CONST_RETRIEVING;
+        private static readonly ODDLState CONST_RETRIEVING = new ODDLState(1);
         
-        private static readonly ODDLState CONST_OFFLINE;
+        private static readonly ODDLState CONST_OFFLINE = new ODDLState(2);
         
-        private static readonly ODDLState CONST_NODATASOURCE;
+        private static readonly ODDLState CONST_NODATASOURCE = new ODDLState(3);
         
         /// <summary>
         /// Variant tag: 0 = online, 1 = retrieving, 2 = offline, 3 = noDataSource. The is* tests

@@ -100,8 +100,8 @@ ObjectImpl.clone((object) this);
 return base.MemberwiseClone();
 }
 private const int TYPE_HASH = -523928413;
-private static readonly genrap.logic.intf.types.AutoScrollRunning CONST_STARTED;
-private static readonly genrap.logic.intf.types.AutoScrollRunning CONST_STOPPED;
+private static readonly genrap.logic.intf.types.AutoScrollRunning CONST_STARTED = new AutoScrollRunning(0);
+private static readonly genrap.logic.intf.types.AutoScrollRunning CONST_STOPPED = new AutoScrollRunning(1);
 private readonly int variant;
 }
 }

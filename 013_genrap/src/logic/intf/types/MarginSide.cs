@@ -10,7 +10,7 @@ namespace genrap.logic.intf.types {
         /// These constants have no initializer shown here, so the create methods return whatever
         /// instance these fields hold.
         /// </summary>
-        private static readonly MarginSide CONST_LEFT;
+        private static readonly MarginSide CONST_LEFT = new MarginSide(0);
         
         private static readonly MarginSide CONST_RIGHT = new MarginSide(1);
         

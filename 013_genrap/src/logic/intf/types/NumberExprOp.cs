@@ -29,15 +29,15 @@ namespace genrap.logic.intf.types
 		/// Cases without an operand are served from shared instances, so the create methods for
 		/// them return the same object on every call.
 		/// </summary>
-		private static readonly NumberExprOp CONST_POSITIVE;
+		private static readonly NumberExprOp CONST_POSITIVE = new NumberExprOp(0);
 
-		private static readonly NumberExprOp CONST_NEGATIVE;
+		private static readonly NumberExprOp CONST_NEGATIVE = new NumberExprOp(1);
 
-		private static readonly NumberExprOp CONST_ZERO;
+		private static readonly NumberExprOp CONST_ZERO = new NumberExprOp(2);
 
-		private static readonly NumberExprOp CONST_ISNULL;
+		private static readonly NumberExprOp CONST_ISNULL = new NumberExprOp(10);
 
-		private static readonly NumberExprOp CONST_ISNOTNULL;
+		private static readonly NumberExprOp CONST_ISNOTNULL = new NumberExprOp(11);
 
 		private readonly int variant;
 

@@ -24,7 +24,7 @@ namespace genrap.logic.intf.types
 		/// One shared instance per variant. Each create* method returns its field instead of
 		/// building a new object.
 		/// </summary>
-		private static readonly ReportCmdGroupType CONST_NONE;
+		private static readonly ReportCmdGroupType CONST_NONE = new ReportCmdGroupType(0);
 		private static readonly ReportCmdGroupType CONST_WRITING = new ReportCmdGroupType(1);
 		private static readonly ReportCmdGroupType CONST_INSERTHTAB = new ReportCmdGroupType(2);
 		private static readonly ReportCmdGroupType CONST_CHANGEDEFHTABSIZE = new ReportCmdGroupType(3);
@@ -103,18 +103,18 @@ namespace genrap.logic.intf.types
 		private static readonly ReportCmdGroupType CONST_INSERTPAGENUMBER = new ReportCmdGroupType(76);
 		private static readonly ReportCmdGroupType CONST_RESIZECHART = new ReportCmdGroupType(77);
 		private static readonly ReportCmdGroupType CONST_SETCHARTINDENT = new ReportCmdGroupType(78);
-		private static readonly ReportCmdGroupType CONST_INSERTCONSTDATE;
+		private static readonly ReportCmdGroupType CONST_INSERTCONSTDATE = new ReportCmdGroupType(79);
 		private static readonly ReportCmdGroupType CONST_REPLACEGRIDWITHEXPR = new ReportCmdGroupType(80);
 		private static readonly ReportCmdGroupType CONST_EXPANDAGGREGATION = new ReportCmdGroupType(81);
 		private static readonly ReportCmdGroupType CONST_STRATIFICATION = new ReportCmdGroupType(82);
 		private static readonly ReportCmdGroupType CONST_STRATIFICATIONDATE = new ReportCmdGroupType(83);
 		private static readonly ReportCmdGroupType CONST_DETECTGAPS = new ReportCmdGroupType(84);
 		private static readonly ReportCmdGroupType CONST_DETECTDUPLICATE = new ReportCmdGroupType(85);
-		private static readonly ReportCmdGroupType CONST_BENFORDANALYS;
+		private static readonly ReportCmdGroupType CONST_BENFORDANALYS = new ReportCmdGroupType(86);
 		private static readonly ReportCmdGroupType CONST_INSERTINITREPORT = new ReportCmdGroupType(87);
 		private static readonly ReportCmdGroupType CONST_SPLITCELL = new ReportCmdGroupType(88);
 		private static readonly ReportCmdGroupType CONST_MERGECELLS = new ReportCmdGroupType(89);
-		private static readonly ReportCmdGroupType CONST_INSERTDETAILSROW;
+		private static readonly ReportCmdGroupType CONST_INSERTDETAILSROW = new ReportCmdGroupType(90);
 		
 		/// <summary>
 		/// The variant code, from 0 to 90, in the order the constants are declared. Every is*,

@@ -14,7 +14,7 @@ namespace genrap.logic.intf.types
         /// Shared instance returned by createNone, so every "none" value is the same object and
         /// compares equal by reference as well.
         /// </summary>
-        private static readonly StratificationDateKind CONST_NONE;
+        private static readonly StratificationDateKind CONST_NONE = new StratificationDateKind(0);
 
         private readonly int variant;
         private readonly object value;

@@ -16,7 +16,7 @@ using schema.runtime.err;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ElemQty : ImmObject {
     private const int TYPE_HASH = 1797255;
-    private static readonly ElemQty CONST_ONE;
+    private static readonly ElemQty CONST_ONE = new ElemQty(0);
     private static readonly ElemQty CONST_ONEORNONE = new ElemQty(1);
     private static readonly ElemQty CONST_MANY = new ElemQty(2);
     private readonly int variant;

@@ -156,9 +156,9 @@ namespace genrap.odl.intf.types.erschema
 
 		private readonly int variant;
 		private const int TYPE_HASH = 2403779;
-		private static readonly Mode CONST_IN;
-		private static readonly Mode CONST_OUT;
-		private static readonly Mode CONST_INOUT;
+		private static readonly Mode CONST_IN = new Mode(0);
+		private static readonly Mode CONST_OUT = new Mode(1);
+		private static readonly Mode CONST_INOUT = new Mode(2);
 
 		/// <summary>
 		/// This is private so that callers go through createIn, createOut and createInout.
@@ -1105,7 +1105,7 @@ namespace genrap.odl.intf.types.erschema
 
 		private const int TYPE_HASH = -271978789;
 		private int hash;
-		private static readonly ODDLSchemaResult CONST_CANCEL;
+		private static readonly ODDLSchemaResult CONST_CANCEL = new ODDLSchemaResult(0);
 		private static readonly ODDLSchemaResult CONST_ERROR = new ODDLSchemaResult(1);
 		private readonly int variant;
 		

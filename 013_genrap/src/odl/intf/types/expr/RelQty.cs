@@ -138,11 +138,11 @@ namespace genrap.odl.intf.types.expr
 		
 		private const int TYPE_HASH = -1850802307;
 		
-		private static readonly RelQty CONST_ONE;
+		private static readonly RelQty CONST_ONE = new RelQty(0);
 		
-		private static readonly RelQty CONST_ONEORNONE;
+		private static readonly RelQty CONST_ONEORNONE = new RelQty(1);
 		
-		private static readonly RelQty CONST_MANY;
+		private static readonly RelQty CONST_MANY = new RelQty(2);
 		
 		private readonly int variant;
 	}

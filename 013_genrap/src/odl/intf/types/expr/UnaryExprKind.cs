@@ -797,67 +797,67 @@ namespace genrap.odl.intf.types.expr
 		
 		private const int TYPE_HASH = 1487967576;
 		
-		private static readonly UnaryExprKind CONST_NEG;
+		private static readonly UnaryExprKind CONST_NEG = new UnaryExprKind(0);
 		
-		private static readonly UnaryExprKind CONST_NOT;
+		private static readonly UnaryExprKind CONST_NOT = new UnaryExprKind(1);
 		
-		private static readonly UnaryExprKind CONST_STRLEN;
+		private static readonly UnaryExprKind CONST_STRLEN = new UnaryExprKind(2);
 		
-		private static readonly UnaryExprKind CONST_TOSTRING;
+		private static readonly UnaryExprKind CONST_TOSTRING = new UnaryExprKind(3);
 		
-		private static readonly UnaryExprKind CONST_ROUND;
+		private static readonly UnaryExprKind CONST_ROUND = new UnaryExprKind(4);
 		
-		private static readonly UnaryExprKind CONST_TODECIMAL;
+		private static readonly UnaryExprKind CONST_TODECIMAL = new UnaryExprKind(5);
 		
-		private static readonly UnaryExprKind CONST_TOINTEGER;
+		private static readonly UnaryExprKind CONST_TOINTEGER = new UnaryExprKind(6);
 		
-		private static readonly UnaryExprKind CONST_ISNULL;
+		private static readonly UnaryExprKind CONST_ISNULL = new UnaryExprKind(8);
 		
-		private static readonly UnaryExprKind CONST_EXTRACTDATE;
+		private static readonly UnaryExprKind CONST_EXTRACTDATE = new UnaryExprKind(9);
 		
-		private static readonly UnaryExprKind CONST_EXTRACTTIME;
+		private static readonly UnaryExprKind CONST_EXTRACTTIME = new UnaryExprKind(10);
 		
-		private static readonly UnaryExprKind CONST_SQR;
+		private static readonly UnaryExprKind CONST_SQR = new UnaryExprKind(11);
 		
-		private static readonly UnaryExprKind CONST_CUBE;
+		private static readonly UnaryExprKind CONST_CUBE = new UnaryExprKind(12);
 		
-		private static readonly UnaryExprKind CONST_EXP;
+		private static readonly UnaryExprKind CONST_EXP = new UnaryExprKind(13);
 		
-		private static readonly UnaryExprKind CONST_ABS;
+		private static readonly UnaryExprKind CONST_ABS = new UnaryExprKind(14);
 		
-		private static readonly UnaryExprKind CONST_LN;
+		private static readonly UnaryExprKind CONST_LN = new UnaryExprKind(15);
 		
-		private static readonly UnaryExprKind CONST_LOG2;
+		private static readonly UnaryExprKind CONST_LOG2 = new UnaryExprKind(16);
 		
-		private static readonly UnaryExprKind CONST_LOG10;
+		private static readonly UnaryExprKind CONST_LOG10 = new UnaryExprKind(17);
 		
-		private static readonly UnaryExprKind CONST_SQRT;
+		private static readonly UnaryExprKind CONST_SQRT = new UnaryExprKind(18);
 		
-		private static readonly UnaryExprKind CONST_CBRT;
+		private static readonly UnaryExprKind CONST_CBRT = new UnaryExprKind(19);
 		
-		private static readonly UnaryExprKind CONST_SIGN;
+		private static readonly UnaryExprKind CONST_SIGN = new UnaryExprKind(20);
 		
-		private static readonly UnaryExprKind CONST_SIN;
+		private static readonly UnaryExprKind CONST_SIN = new UnaryExprKind(21);
 		
-		private static readonly UnaryExprKind CONST_COS;
+		private static readonly UnaryExprKind CONST_COS = new UnaryExprKind(22);
 		
-		private static readonly UnaryExprKind CONST_TAN;
+		private static readonly UnaryExprKind CONST_TAN = new UnaryExprKind(23);
 		
-		private static readonly UnaryExprKind CONST_COT;
+		private static readonly UnaryExprKind CONST_COT = new UnaryExprKind(24);
 		
-		private static readonly UnaryExprKind CONST_TODEGREES;
+		private static readonly UnaryExprKind CONST_TODEGREES = new UnaryExprKind(25);
 		
-		private static readonly UnaryExprKind CONST_TORADIANS;
+		private static readonly UnaryExprKind CONST_TORADIANS = new UnaryExprKind(26);
 		
-		private static readonly UnaryExprKind CONST_TRIM;
+		private static readonly UnaryExprKind CONST_TRIM = new UnaryExprKind(27);
 		
-		private static readonly UnaryExprKind CONST_LOWER;
+		private static readonly UnaryExprKind CONST_LOWER = new UnaryExprKind(28);
 		
-		private static readonly UnaryExprKind CONST_UPPER;
+		private static readonly UnaryExprKind CONST_UPPER = new UnaryExprKind(29);
 		
-		private static readonly UnaryExprKind CONST_FLOOR;
+		private static readonly UnaryExprKind CONST_FLOOR = new UnaryExprKind(30);
 		
-		private static readonly UnaryExprKind CONST_CEIL;
+		private static readonly UnaryExprKind CONST_CEIL = new UnaryExprKind(31);
 		
 		private readonly int variant;
 		

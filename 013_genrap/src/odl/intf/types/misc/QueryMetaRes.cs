@@ -24,8 +24,8 @@ using __n214b0f1c28eed475ce67c68b = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c
         /// on never change.
         /// </summary>
         private int hash;
-        private static readonly QueryMetaRes CONST_CONNERROR;
-        private static readonly QueryMetaRes CONST_CANCEL;
+        private static readonly QueryMetaRes CONST_CONNERROR = new QueryMetaRes(1);
+        private static readonly QueryMetaRes CONST_CANCEL = new QueryMetaRes(4);
         private readonly int variant;
         private readonly Object value;
         /// <summary>

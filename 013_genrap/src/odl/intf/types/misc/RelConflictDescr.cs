@@ -18,10 +18,10 @@ using __n214b0f1c28eed475ce67c68b = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c
         /// <summary>
         /// Each variant has exactly one shared instance, which the create* factories return.
         /// </summary>
-        private static readonly RelConflictDescr CONST_NEWREL;
-        private static readonly RelConflictDescr CONST_ENTCONFLICT;
-        private static readonly RelConflictDescr CONST_QTYCONFLICT;
-        private static readonly RelConflictDescr CONST_EQCOLSCONFLICT;
+        private static readonly RelConflictDescr CONST_NEWREL = new RelConflictDescr(0);
+        private static readonly RelConflictDescr CONST_ENTCONFLICT = new RelConflictDescr(1);
+        private static readonly RelConflictDescr CONST_QTYCONFLICT = new RelConflictDescr(2);
+        private static readonly RelConflictDescr CONST_EQCOLSCONFLICT = new RelConflictDescr(3);
         private readonly int variant;
         /// <summary>
         /// Equality and hashing depend only on variant, so whether instances are shared does not

@@ -19,10 +19,10 @@ using __n214b0f1c28eed475ce67c68b = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c
         /// </summary>
         private const int TYPE_HASH = - 515701489;
         private int hash;
-        private static readonly RelError CONST_MAPPLACK;
-        private static readonly RelError CONST_DEFLACK;
-        private static readonly RelError CONST_MISSINGEQCONDS;
-        private static readonly RelError CONST_MANYTOMANY;
+        private static readonly RelError CONST_MAPPLACK = new RelError(0);
+        private static readonly RelError CONST_DEFLACK = new RelError(1);
+        private static readonly RelError CONST_MISSINGEQCONDS = new RelError(4);
+        private static readonly RelError CONST_MANYTOMANY = new RelError(5);
         private readonly int variant;
         private readonly Object value;
         /// <summary>

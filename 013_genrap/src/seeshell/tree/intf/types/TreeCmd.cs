@@ -22,7 +22,7 @@ namespace seeshell.tree.intf.types
 		/// </summary>
 		private int hash;
 
-		private static readonly TreeCmd CONST_DRAW;
+		private static readonly TreeCmd CONST_DRAW = new TreeCmd(10);
 
 		/// <summary>
 		/// Tag of the case, 0 through 14, matching the order of the create methods. Every is/as

@@ -23,7 +23,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// <summary>
         /// Shared instance returned for the payload-free "new" case.
         /// </summary>
-        private static readonly EntityEditorDialogInput CONST_NEW;
+        private static readonly EntityEditorDialogInput CONST_NEW = new EntityEditorDialogInput(0);
         
         private readonly int variant;
         

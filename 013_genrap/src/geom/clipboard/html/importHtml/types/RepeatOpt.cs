@@ -15,7 +15,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
 	{
 		private const int TYPE_HASH = 733815304;
 
-		private static readonly RepeatOpt CONST_NONE;
+		private static readonly RepeatOpt CONST_NONE = new RepeatOpt(0);
 
 		private static readonly RepeatOpt CONST_UNKNOWN = new RepeatOpt(1);
 

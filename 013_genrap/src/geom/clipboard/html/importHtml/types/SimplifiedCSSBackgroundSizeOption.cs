@@ -19,7 +19,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
 	{
 		private int hash;
 
-		private static readonly SimplifiedCSSBackgroundSizeOption CONST_NONE;
+		private static readonly SimplifiedCSSBackgroundSizeOption CONST_NONE = new SimplifiedCSSBackgroundSizeOption(0);
 
 		private static readonly SimplifiedCSSBackgroundSizeOption CONST_UNKNOWN = new SimplifiedCSSBackgroundSizeOption(1);
 

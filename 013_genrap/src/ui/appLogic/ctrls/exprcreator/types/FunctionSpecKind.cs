@@ -13,7 +13,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
         /// Shared instance for the value kind, which carries no payload; createValue always hands
         /// out this one object.
         /// </summary>
-        private static readonly FunctionSpecKind CONST_VALUE;
+        private static readonly FunctionSpecKind CONST_VALUE = new FunctionSpecKind(0);
         private readonly int variant;
         private readonly object value;
         /// <summary>

@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 	{
 		private const int TYPE_HASH = 909602196;
 		private int hash;
-		private static readonly PromptSetFromListCmd CONST_TOGGLEENABLED;
+		private static readonly PromptSetFromListCmd CONST_TOGGLEENABLED = new PromptSetFromListCmd(0);
 		private readonly int variant;
 		private readonly object value;
 		private PromptSetFromListCmd(int variant)

@@ -21,7 +21,7 @@ namespace genrap.ui.host.@base.sqldriver.types
         /// <summary>
         /// Shared instance returned by createNone, so every none compares equal by reference.
         /// </summary>
-        private static readonly ActiveServer CONST_NONE;
+        private static readonly ActiveServer CONST_NONE = new ActiveServer(0);
 
         private readonly int variant;
 

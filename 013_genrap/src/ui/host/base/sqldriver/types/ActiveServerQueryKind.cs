@@ -13,7 +13,7 @@ namespace genrap.ui.host.@base.sqldriver.types
     public class ActiveServerQueryKind : schema.runtime.datatypes.ImmObject
     {
         private const int TYPE_HASH = 1473801331;
-        private static readonly ActiveServerQueryKind CONST_QUERY;
+        private static readonly ActiveServerQueryKind CONST_QUERY = new ActiveServerQueryKind(0);
         private static readonly ActiveServerQueryKind CONST_PROC = new ActiveServerQueryKind(1);
         private static readonly ActiveServerQueryKind CONST_METADATA = new ActiveServerQueryKind(2);
 
