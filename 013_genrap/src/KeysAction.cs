@@ -19,91 +19,91 @@ public class KeysAction: schema.runtime.datatypes.ImmObject
 								
 				private const int TYPE_HASH = 1643326826;
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_KEYUPWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_KEYUPWITHSHIFT = new KeysAction(0);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_KEYUPWITHCTRLSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_KEYUPWITHCTRLSHIFT = new KeysAction(1);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_KEYUP;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_KEYUP = new KeysAction(2);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_KEYUPWITHCTRL;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_KEYUPWITHCTRL = new KeysAction(3);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_TAB;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_TAB = new KeysAction(4);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_SPACEBARWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_SPACEBARWITHSHIFT = new KeysAction(5);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_SPACEBARWITHOUTSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_SPACEBARWITHOUTSHIFT = new KeysAction(6);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_SPACEBARWITHCTRLSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_SPACEBARWITHCTRLSHIFT = new KeysAction(7);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_RIGHTWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_RIGHTWITHSHIFT = new KeysAction(8);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_RIGHT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_RIGHT = new KeysAction(9);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_RIGHTWITHCTRLSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_RIGHTWITHCTRLSHIFT = new KeysAction(10);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_RIGHTWITHCTRL;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_RIGHTWITHCTRL = new KeysAction(11);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEUP;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEUP = new KeysAction(12);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEUPWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEUPWITHSHIFT = new KeysAction(13);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEUPWITHCTRLSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEUPWITHCTRLSHIFT = new KeysAction(14);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEDOWN;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEDOWN = new KeysAction(15);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEDOWNWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEDOWNWITHSHIFT = new KeysAction(16);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEDOWNWITHCTRLSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_PAGEDOWNWITHCTRLSHIFT = new KeysAction(17);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_LEFTWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_LEFTWITHSHIFT = new KeysAction(18);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_LEFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_LEFT = new KeysAction(19);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_LEFTWITHCTRL;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_LEFTWITHCTRL = new KeysAction(20);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_LEFTWITHCTRLSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_LEFTWITHCTRLSHIFT = new KeysAction(21);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_INSERTWITHCTRL;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_INSERTWITHCTRL = new KeysAction(22);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_INSERTWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_INSERTWITHSHIFT = new KeysAction(23);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_HOMEWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_HOMEWITHSHIFT = new KeysAction(24);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_HOMEWITHCTRL;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_HOMEWITHCTRL = new KeysAction(25);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_HOMEWITHCTRLSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_HOMEWITHCTRLSHIFT = new KeysAction(26);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_HOME;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_HOME = new KeysAction(27);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_ENTER;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_ENTER = new KeysAction(28);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_ENTERWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_ENTERWITHSHIFT = new KeysAction(29);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_ENTERWITHCTRL;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_ENTERWITHCTRL = new KeysAction(30);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_END;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_END = new KeysAction(31);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_ENDWITHCTRL;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_ENDWITHCTRL = new KeysAction(32);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_ENDWITHCTRLSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_ENDWITHCTRLSHIFT = new KeysAction(33);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_ENDWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_ENDWITHSHIFT = new KeysAction(34);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_DOWN;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_DOWN = new KeysAction(35);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_DOWNWITHCTRL;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_DOWNWITHCTRL = new KeysAction(36);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_DOWNWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_DOWNWITHSHIFT = new KeysAction(37);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_DOWNWITHCTRLSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_DOWNWITHCTRLSHIFT = new KeysAction(38);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_DELETE;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_DELETE = new KeysAction(39);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_DELETEWITHSHIFT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_DELETEWITHSHIFT = new KeysAction(40);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_BACKSPACE;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_BACKSPACE = new KeysAction(41);
 				
-				private static readonly genrap.fileformat.ui.KeysAction CONST_UNKNOWNVARIANT;
+				private static readonly genrap.fileformat.ui.KeysAction CONST_UNKNOWNVARIANT = new KeysAction(42);
 								
 				/// <summary>
 				/// Selects which key action this value is. The numbers 0 to 42 are fixed by the is*

@@ -13,11 +13,11 @@ namespace genrap.reportschema.document
         /// file, so reference comparison between instances is not guaranteed and eq compares the
         /// variant.
         /// </summary>
-        private static readonly genrap.reportschema.document.Positioning CONST_STRETCHED;
+        private static readonly genrap.reportschema.document.Positioning CONST_STRETCHED = new Positioning(0);
 
-        private static readonly genrap.reportschema.document.Positioning CONST_CENTERED;
+        private static readonly genrap.reportschema.document.Positioning CONST_CENTERED = new Positioning(1);
 
-        private static readonly genrap.reportschema.document.Positioning CONST_TILED;
+        private static readonly genrap.reportschema.document.Positioning CONST_TILED = new Positioning(2);
 
         private readonly int variant;
 

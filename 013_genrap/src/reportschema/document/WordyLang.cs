@@ -15,13 +15,13 @@ namespace genrap.reportschema.document
     /// <summary>
     /// Each factory returns one of these shared constants, so no per-call instance is made.
     /// </summary>
-    private static readonly genrap.reportschema.document.WordyLang CONST_PL;
+    private static readonly genrap.reportschema.document.WordyLang CONST_PL = new WordyLang(0);
 
-    private static readonly genrap.reportschema.document.WordyLang CONST_EN;
+    private static readonly genrap.reportschema.document.WordyLang CONST_EN = new WordyLang(1);
 
-    private static readonly genrap.reportschema.document.WordyLang CONST_FR;
+    private static readonly genrap.reportschema.document.WordyLang CONST_FR = new WordyLang(2);
 
-    private static readonly genrap.reportschema.document.WordyLang CONST_DE;
+    private static readonly genrap.reportschema.document.WordyLang CONST_DE = new WordyLang(3);
     private const int TYPE_HASH = -1378070243;
     private readonly int variant;
 

@@ -27,7 +27,7 @@ namespace genrap.fileformat.types.expr
 		/// work.
 		/// </summary>
 		private int hash;
-		private static readonly genrap.fileformat.types.expr.DomainExpr CONST_UNKNOWNVARIANT;
+		private static readonly genrap.fileformat.types.expr.DomainExpr CONST_UNKNOWNVARIANT = new DomainExpr(4);
 		/// <summary>
 		/// Variant tag: 0 link, 1 all, 2 where, 3 userFunct, 4 unknownVariant. The is... methods,
 		/// ToString, the traverser and the constructor all rely on this numbering, so it must not

@@ -24,9 +24,9 @@ namespace genrap.fileformat.types.expr
 		/// Shared instances. The create methods hand these out instead of allocating, so the three
 		/// variants are the only EmptyValueExpr values.
 		/// </summary>
-		private static readonly genrap.fileformat.types.expr.EmptyValueExpr CONST_E;
-		private static readonly genrap.fileformat.types.expr.EmptyValueExpr CONST_PI;
-		private static readonly genrap.fileformat.types.expr.EmptyValueExpr CONST_UNKNOWNVARIANT;
+		private static readonly genrap.fileformat.types.expr.EmptyValueExpr CONST_E = new EmptyValueExpr(0);
+		private static readonly genrap.fileformat.types.expr.EmptyValueExpr CONST_PI = new EmptyValueExpr(1);
+		private static readonly genrap.fileformat.types.expr.EmptyValueExpr CONST_UNKNOWNVARIANT = new EmptyValueExpr(2);
 		/// <summary>
 		/// Variant tag: 0 e, 1 pi, 2 unknownVariant. This numbering must stay in step with the
 		/// is... methods and the constructor.

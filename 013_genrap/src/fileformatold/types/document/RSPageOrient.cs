@@ -19,8 +19,8 @@ namespace genrap.fileformatold.types.document {
         /// Shared instances returned by the factory methods; the constructor is private and every
         /// path builds through these, so only these two values appear.
         /// </summary>
-        private static readonly genrap.fileformatold.types.document.RSPageOrient CONST_PORTRAIT;
-        private static readonly genrap.fileformatold.types.document.RSPageOrient CONST_LANDSCAPE;
+        private static readonly genrap.fileformatold.types.document.RSPageOrient CONST_PORTRAIT = new RSPageOrient(0);
+        private static readonly genrap.fileformatold.types.document.RSPageOrient CONST_LANDSCAPE = new RSPageOrient(1);
 
         private readonly int variant;
 

@@ -26,7 +26,7 @@ public class TableLayoutCmdStep: ImmObject {
     /// <summary>
     /// Shared end instance returned by createEnd, so end steps are normally the same object.
     /// </summary>
-    private static readonly genrap.geom.layout.types.TableLayoutCmdStep CONST_END;
+    private static readonly genrap.geom.layout.types.TableLayoutCmdStep CONST_END = new TableLayoutCmdStep(2);
 
     private readonly int variant;
     

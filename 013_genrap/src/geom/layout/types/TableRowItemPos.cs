@@ -26,7 +26,7 @@ public class TableRowItemPos: ImmObject {
     /// <summary>
     /// Single shared instance handed out by createLast.
     /// </summary>
-    private static readonly genrap.geom.layout.types.TableRowItemPos CONST_LAST;
+    private static readonly genrap.geom.layout.types.TableRowItemPos CONST_LAST = new TableRowItemPos(1);
 
     private readonly int variant;
     

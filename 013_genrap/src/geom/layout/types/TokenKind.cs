@@ -21,11 +21,11 @@ namespace genrap.geom.layout.types {
 public class TokenKind: ImmObject {
     private const int TYPE_HASH=2145182989;
 
-    private static readonly genrap.geom.layout.types.TokenKind CONST_SPACE;
+    private static readonly genrap.geom.layout.types.TokenKind CONST_SPACE = new TokenKind(0);
 
-    private static readonly genrap.geom.layout.types.TokenKind CONST_NEWLINE;
+    private static readonly genrap.geom.layout.types.TokenKind CONST_NEWLINE = new TokenKind(1);
 
-    private static readonly genrap.geom.layout.types.TokenKind CONST_TEXT;
+    private static readonly genrap.geom.layout.types.TokenKind CONST_TEXT = new TokenKind(2);
 
     private readonly int variant;
 

@@ -8,7 +8,7 @@ namespace genrap.logic.intf.appliers {
     /// </summary>
     public class PresentingType : schema.runtime.datatypes.ImmObject {
         private int m_hash;
-        private static readonly genrap.logic.intf.appliers.PresentingType CONST_FILTER;
+        private static readonly genrap.logic.intf.appliers.PresentingType CONST_FILTER = new PresentingType(1);
         private readonly int m_variant;
         private readonly object m_value;
 

@@ -6,8 +6,8 @@ namespace genrap.logic.intf.appliers {
     /// shared instances.
     /// </summary>
     public class PresentingTypeRadio : schema.runtime.datatypes.ImmObject {
-        private static readonly genrap.logic.intf.appliers.PresentingTypeRadio CONST_SELECT;
-        private static readonly genrap.logic.intf.appliers.PresentingTypeRadio CONST_FILTER;
+        private static readonly genrap.logic.intf.appliers.PresentingTypeRadio CONST_SELECT = new PresentingTypeRadio(0);
+        private static readonly genrap.logic.intf.appliers.PresentingTypeRadio CONST_FILTER = new PresentingTypeRadio(1);
         private readonly int m_variant;
 
         private PresentingTypeRadio(int variant) {

@@ -208,7 +208,7 @@ namespace genrap.logic.intf.appliers {
 		/// <summary>
 		/// The one shared instance for hide, because that case has no payload.
 		/// </summary>
-		private static readonly genrap.logic.intf.appliers.ViewportCmd CONST_HIDE;
+		private static readonly genrap.logic.intf.appliers.ViewportCmd CONST_HIDE = new ViewportCmd(7);
 		/// <summary>
 		/// 0 setLogX, 1 setLogY, 2 setViewSize, 3 setZoom, 4 setUserPage, 5 incPageNo, 6 show, 7
 		/// hide, 8 setRewind, 9 update.

@@ -13,8 +13,8 @@ namespace genrap.logic.intf.appliers {
 		/// <summary>
 		/// Shared singletons for the two payload-free modes.
 		/// </summary>
-		private static readonly genrap.logic.intf.appliers.Zoom CONST_PAGEWIDTH;
-		private static readonly genrap.logic.intf.appliers.Zoom CONST_ALLPAGE;
+		private static readonly genrap.logic.intf.appliers.Zoom CONST_PAGEWIDTH = new Zoom(1);
+		private static readonly genrap.logic.intf.appliers.Zoom CONST_ALLPAGE = new Zoom(2);
 		private int variant;
 		private System.Object value;
 		private const int TYPE_HASH = 2791411;

@@ -9,8 +9,8 @@ namespace genrap.logic.intf.types
 	{
 		private const int TYPE_HASH = 2128336932;
 		private int hash;
-		private static readonly genrap.logic.intf.types.DateExprOp CONST_ISNULL;
-		private static readonly genrap.logic.intf.types.DateExprOp CONST_ISNOTNULL;
+		private static readonly genrap.logic.intf.types.DateExprOp CONST_ISNULL = new DateExprOp(7);
+		private static readonly genrap.logic.intf.types.DateExprOp CONST_ISNOTNULL = new DateExprOp(8);
 		/// <summary>
 		/// Case tag, 0 to 8 in the order of the create methods; isX and asX test against these same
 		/// numbers, so renumbering one side alone breaks both.

@@ -18,7 +18,7 @@ namespace genrap.logic.intf.types
 		/// The shared none instance that createNone returns. This class never assigns it, so any
 		/// code relying on createNone needs it to have been set elsewhere.
 		/// </summary>
-		private static readonly genrap.logic.intf.types.ReportSchemaOption CONST_NONE;
+		private static readonly genrap.logic.intf.types.ReportSchemaOption CONST_NONE = new ReportSchemaOption(0);
 		private readonly int variant;
 		private readonly System.Object value_Renamed;
 		private int hash;

@@ -18,7 +18,7 @@ namespace genrap.logic.intf.types
 		/// The shared closed instance that createClosed returns. It is never assigned in this
 		/// class.
 		/// </summary>
-		private static readonly genrap.logic.intf.types.RepositoryState CONST_CLOSED;
+		private static readonly genrap.logic.intf.types.RepositoryState CONST_CLOSED = new RepositoryState(0);
 		private readonly int variant;
 		private readonly System.Object value_Renamed;
 		private int hash;

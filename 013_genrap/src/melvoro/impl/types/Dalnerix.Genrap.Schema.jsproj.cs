@@ -454,11 +454,11 @@ namespace genrap.melvoro.impl.types
 
 		private readonly int variant;
 
-		private static readonly genrap.melvoro.impl.types.ExcludeDirection CONST_FORWARD;
+		private static readonly genrap.melvoro.impl.types.ExcludeDirection CONST_FORWARD = new ExcludeDirection(0);
 
-		private static readonly genrap.melvoro.impl.types.ExcludeDirection CONST_BACKWARD;
+		private static readonly genrap.melvoro.impl.types.ExcludeDirection CONST_BACKWARD = new ExcludeDirection(1);
 
-		private static readonly genrap.melvoro.impl.types.ExcludeDirection CONST_BOTH;
+		private static readonly genrap.melvoro.impl.types.ExcludeDirection CONST_BOTH = new ExcludeDirection(2);
 
 		/// <summary>
 		/// variant is 0 for forward, 1 for backward and 2 for both, as the is* tests below read it.

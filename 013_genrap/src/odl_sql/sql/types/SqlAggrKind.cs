@@ -15,14 +15,14 @@ private const int TYPE_HASH = 107692691;
 
 // type constants
 
-private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_SUM;
-private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_AVG;
-private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_COUNT;
-private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_MAX;
-private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_MIN;
-private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_SUMDISTINCT;
-private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_AVGDISTINCT;
-private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_COUNTDISTINCT;
+private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_SUM = new SqlAggrKind(0);
+private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_AVG = new SqlAggrKind(1);
+private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_COUNT = new SqlAggrKind(2);
+private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_MAX = new SqlAggrKind(3);
+private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_MIN = new SqlAggrKind(4);
+private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_SUMDISTINCT = new SqlAggrKind(5);
+private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_AVGDISTINCT = new SqlAggrKind(6);
+private static readonly genrap.odl_sql.sql.types.SqlAggrKind CONST_COUNTDISTINCT = new SqlAggrKind(7);
 
 // fields
 

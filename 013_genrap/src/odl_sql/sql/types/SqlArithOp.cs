@@ -15,11 +15,11 @@ private const int TYPE_HASH = -1342239681;
 
 // type constants
 
-private static readonly genrap.odl_sql.sql.types.SqlArithOp CONST_ADD;
-private static readonly genrap.odl_sql.sql.types.SqlArithOp CONST_SUBTRACT;
-private static readonly genrap.odl_sql.sql.types.SqlArithOp CONST_MULTIPLY;
-private static readonly genrap.odl_sql.sql.types.SqlArithOp CONST_DIVIDE;
-private static readonly genrap.odl_sql.sql.types.SqlArithOp CONST_MODULO;
+private static readonly genrap.odl_sql.sql.types.SqlArithOp CONST_ADD = new SqlArithOp(0);
+private static readonly genrap.odl_sql.sql.types.SqlArithOp CONST_SUBTRACT = new SqlArithOp(1);
+private static readonly genrap.odl_sql.sql.types.SqlArithOp CONST_MULTIPLY = new SqlArithOp(2);
+private static readonly genrap.odl_sql.sql.types.SqlArithOp CONST_DIVIDE = new SqlArithOp(3);
+private static readonly genrap.odl_sql.sql.types.SqlArithOp CONST_MODULO = new SqlArithOp(4);
 
 // fields
 

@@ -19,8 +19,8 @@ private int hash = 0;
 
 // type constants
 
-private static readonly genrap.odl_sql.sql.types.SqlBinaryOp CONST_STRINGCONCAT;
-private static readonly genrap.odl_sql.sql.types.SqlBinaryOp CONST_NVL;
+private static readonly genrap.odl_sql.sql.types.SqlBinaryOp CONST_STRINGCONCAT = new SqlBinaryOp(2);
+private static readonly genrap.odl_sql.sql.types.SqlBinaryOp CONST_NVL = new SqlBinaryOp(3);
 
 // fields
 private readonly int variant;

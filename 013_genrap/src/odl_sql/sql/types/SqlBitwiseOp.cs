@@ -15,9 +15,9 @@ private const int TYPE_HASH = -454541596;
 
 // type constants
 
-private static readonly genrap.odl_sql.sql.types.SqlBitwiseOp CONST_BITWISEAND;
-private static readonly genrap.odl_sql.sql.types.SqlBitwiseOp CONST_BITWISEOR;
-private static readonly genrap.odl_sql.sql.types.SqlBitwiseOp CONST_BITWISEXOR;
+private static readonly genrap.odl_sql.sql.types.SqlBitwiseOp CONST_BITWISEAND = new SqlBitwiseOp(0);
+private static readonly genrap.odl_sql.sql.types.SqlBitwiseOp CONST_BITWISEOR = new SqlBitwiseOp(1);
+private static readonly genrap.odl_sql.sql.types.SqlBitwiseOp CONST_BITWISEXOR = new SqlBitwiseOp(2);
 
 // fields
 

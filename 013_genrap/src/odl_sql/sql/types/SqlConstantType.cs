@@ -14,10 +14,10 @@ private const int TYPE_HASH = 2026437068;
 
 // type constants
 
-private static readonly genrap.odl_sql.sql.types.SqlConstantType CONST_STRING;
-private static readonly genrap.odl_sql.sql.types.SqlConstantType CONST_NUMBER;
-private static readonly genrap.odl_sql.sql.types.SqlConstantType CONST_DATE;
-private static readonly genrap.odl_sql.sql.types.SqlConstantType CONST_DATETIME;
+private static readonly genrap.odl_sql.sql.types.SqlConstantType CONST_STRING = new SqlConstantType(0);
+private static readonly genrap.odl_sql.sql.types.SqlConstantType CONST_NUMBER = new SqlConstantType(1);
+private static readonly genrap.odl_sql.sql.types.SqlConstantType CONST_DATE = new SqlConstantType(2);
+private static readonly genrap.odl_sql.sql.types.SqlConstantType CONST_DATETIME = new SqlConstantType(3);
 
 // fields
 

@@ -17,8 +17,8 @@ namespace genrap.ufn.intf.types
 		/// Singletons for the two variants that carry no payload, so createNone and createDefault
 		/// return shared instances.
 		/// </summary>
-		private static readonly genrap.ufn.intf.types.BreakSymbolFormat CONST_NONE;
-		private static readonly genrap.ufn.intf.types.BreakSymbolFormat CONST_DEFAULT;
+		private static readonly genrap.ufn.intf.types.BreakSymbolFormat CONST_NONE = new BreakSymbolFormat(0);
+		private static readonly genrap.ufn.intf.types.BreakSymbolFormat CONST_DEFAULT = new BreakSymbolFormat(1);
 		/// <summary>
 		/// The variant is 0 for none, 1 for default and 2 for define; only define carries a value,
 		/// a non-null string.

@@ -13,8 +13,8 @@ namespace genrap.ufn.intf.types
 		/// <summary>
 		/// Only two instances ever exist, so the variant alone identifies a value.
 		/// </summary>
-		private static readonly genrap.ufn.intf.types.CalendarKind CONST_GREGORIAN;
-		private static readonly genrap.ufn.intf.types.CalendarKind CONST_PERSIAN;
+		private static readonly genrap.ufn.intf.types.CalendarKind CONST_GREGORIAN = new CalendarKind(0);
+		private static readonly genrap.ufn.intf.types.CalendarKind CONST_PERSIAN = new CalendarKind(1);
 		private readonly int variant;
 		/// <summary>
 		/// Private so that the shared constants are the only instances.

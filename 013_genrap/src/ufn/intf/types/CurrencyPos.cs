@@ -13,8 +13,8 @@ namespace genrap.ufn.intf.types
 		/// <summary>
 		/// Shared instances: before is variant 0 and after is variant 1.
 		/// </summary>
-		private static readonly genrap.ufn.intf.types.CurrencyPos CONST_BEFORE;
-		private static readonly genrap.ufn.intf.types.CurrencyPos CONST_AFTER;
+		private static readonly genrap.ufn.intf.types.CurrencyPos CONST_BEFORE = new CurrencyPos(0);
+		private static readonly genrap.ufn.intf.types.CurrencyPos CONST_AFTER = new CurrencyPos(1);
 		private readonly int variant;
 		/// <summary>
 		/// Private, so instances come only from the two factory methods.

@@ -125,8 +125,8 @@ namespace genrap.ui.compLib.types {
 /// </summary>
 public class Orientation: schema.runtime.datatypes.ImmObject {
 private const int TYPE_HASH = 228367792;
-private static readonly genrap.ui.compLib.types.Orientation CONST_VERTICAL;
-private static readonly genrap.ui.compLib.types.Orientation CONST_HORIZONTAL;
+private static readonly genrap.ui.compLib.types.Orientation CONST_VERTICAL = new Orientation(0);
+private static readonly genrap.ui.compLib.types.Orientation CONST_HORIZONTAL = new Orientation(1);
 private readonly int variant;
 private Orientation(int variant) {
 

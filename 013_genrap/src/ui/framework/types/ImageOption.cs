@@ -11,7 +11,7 @@ namespace genrap.ui.framework.types
 		private int hash;
 	
 		// Pre-computed constant variant instance for 'none':
-		private static readonly genrap.ui.framework.types.ImageOption CONST_NONE;
+		private static readonly genrap.ui.framework.types.ImageOption CONST_NONE = new ImageOption(0);
 	
 		private readonly int variant;
 		private readonly System.Object value;

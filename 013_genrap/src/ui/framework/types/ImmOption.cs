@@ -11,7 +11,7 @@ namespace genrap.ui.framework.types
 		private int hash;
 	
 		// Pre-computed constant variant instance for 'none':
-		private static readonly genrap.ui.framework.types.ImmOption CONST_NONE;
+		private static readonly genrap.ui.framework.types.ImmOption CONST_NONE = new ImmOption(0);
 	
 		private readonly int variant;
 		private readonly System.Object value;

@@ -21,7 +21,7 @@ namespace genrap.odl.intf.types.query
 		/// </summary>
 		private int hash;
 		
-		private static readonly genrap.odl.intf.types.query.EntityRefOption CONST_UNKNOWN;
+		private static readonly genrap.odl.intf.types.query.EntityRefOption CONST_UNKNOWN = new EntityRefOption(1);
 		
 		private int variant;
 		

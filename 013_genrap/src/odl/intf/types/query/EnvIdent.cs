@@ -19,7 +19,7 @@ namespace genrap.odl.intf.types.query
 		/// </summary>
 		private int hash;
 		
-		private static readonly genrap.odl.intf.types.query.EnvIdent CONST_UNKNOWN;
+		private static readonly genrap.odl.intf.types.query.EnvIdent CONST_UNKNOWN = new EnvIdent(1);
 		
 		private int variant;
 		

@@ -20,7 +20,7 @@ namespace genrap.odl.intf.types.query
 		/// Shared instance returned by createUnsupported; it is declared without an initializer
 		/// here.
 		/// </summary>
-		private static readonly genrap.odl.intf.types.query.NamedExprKind CONST_UNSUPPORTED;
+		private static readonly genrap.odl.intf.types.query.NamedExprKind CONST_UNSUPPORTED = new NamedExprKind(0);
 		private readonly int variant;
 		private readonly System.Object value;
 		private NamedExprKind(int variant) : base()

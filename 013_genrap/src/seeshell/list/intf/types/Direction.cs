@@ -12,15 +12,15 @@ namespace seeshell.list.intf.types {
 		private const int TYPE_HASH = 1041377119;
 		
 		private int hash;
-		private static readonly seeshell.list.intf.types.Direction CONST_NONE;
-		private static readonly seeshell.list.intf.types.Direction CONST_UP;
-		private static readonly seeshell.list.intf.types.Direction CONST_DOWN;
-		private static readonly seeshell.list.intf.types.Direction CONST_HOME;
-		private static readonly seeshell.list.intf.types.Direction CONST_END;
-		private static readonly seeshell.list.intf.types.Direction CONST_PAGEUP;
-		private static readonly seeshell.list.intf.types.Direction CONST_PAGEDOWN;
-		private static readonly seeshell.list.intf.types.Direction CONST_ALL;
-		private static readonly seeshell.list.intf.types.Direction CONST_EMPTY;
+		private static readonly seeshell.list.intf.types.Direction CONST_NONE = new Direction(0);
+		private static readonly seeshell.list.intf.types.Direction CONST_UP = new Direction(1);
+		private static readonly seeshell.list.intf.types.Direction CONST_DOWN = new Direction(2);
+		private static readonly seeshell.list.intf.types.Direction CONST_HOME = new Direction(3);
+		private static readonly seeshell.list.intf.types.Direction CONST_END = new Direction(4);
+		private static readonly seeshell.list.intf.types.Direction CONST_PAGEUP = new Direction(5);
+		private static readonly seeshell.list.intf.types.Direction CONST_PAGEDOWN = new Direction(6);
+		private static readonly seeshell.list.intf.types.Direction CONST_ALL = new Direction(9);
+		private static readonly seeshell.list.intf.types.Direction CONST_EMPTY = new Direction(10);
 		private readonly int variant;
 		private readonly object value;
 		

@@ -21,15 +21,15 @@ namespace seeshell.tree.intf.types
         /// Shared instances for the payload-free variants, so those factories always return the
         /// same object.
         /// </summary>
-        private static readonly seeshell.tree.intf.types.Direction CONST_NONE;
-        private static readonly seeshell.tree.intf.types.Direction CONST_UP;
-        private static readonly seeshell.tree.intf.types.Direction CONST_DOWN;
-        private static readonly seeshell.tree.intf.types.Direction CONST_HOME;
-        private static readonly seeshell.tree.intf.types.Direction CONST_END;
-        private static readonly seeshell.tree.intf.types.Direction CONST_PAGEUP;
-        private static readonly seeshell.tree.intf.types.Direction CONST_PAGEDOWN;
-        private static readonly seeshell.tree.intf.types.Direction CONST_LEVELUP;
-        private static readonly seeshell.tree.intf.types.Direction CONST_ALL;
+        private static readonly seeshell.tree.intf.types.Direction CONST_NONE = new Direction(0);
+        private static readonly seeshell.tree.intf.types.Direction CONST_UP = new Direction(1);
+        private static readonly seeshell.tree.intf.types.Direction CONST_DOWN = new Direction(2);
+        private static readonly seeshell.tree.intf.types.Direction CONST_HOME = new Direction(3);
+        private static readonly seeshell.tree.intf.types.Direction CONST_END = new Direction(4);
+        private static readonly seeshell.tree.intf.types.Direction CONST_PAGEUP = new Direction(5);
+        private static readonly seeshell.tree.intf.types.Direction CONST_PAGEDOWN = new Direction(6);
+        private static readonly seeshell.tree.intf.types.Direction CONST_LEVELUP = new Direction(7);
+        private static readonly seeshell.tree.intf.types.Direction CONST_ALL = new Direction(10);
         private Direction(int variant)
         {
             this.hash = 0;

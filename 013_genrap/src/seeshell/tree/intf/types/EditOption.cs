@@ -16,7 +16,7 @@ namespace seeshell.tree.intf.types
         /// <summary>
         /// The single shared No instance, so createNo always returns the same object.
         /// </summary>
-        private static readonly seeshell.tree.intf.types.EditOption CONST_NO;
+        private static readonly seeshell.tree.intf.types.EditOption CONST_NO = new EditOption(1);
         private EditOption(int variant)
         {
             this.hash = 0;

@@ -16,7 +16,7 @@ namespace seeshell.tree.intf.types
         /// <summary>
         /// The shared instance returned by createFocusedNode; it has no payload.
         /// </summary>
-        private static readonly seeshell.tree.intf.types.FocusOpt CONST_FOCUSEDNODE;
+        private static readonly seeshell.tree.intf.types.FocusOpt CONST_FOCUSEDNODE = new FocusOpt(0);
         private FocusOpt(int variant)
         {
             this.hash = 0;

@@ -12,7 +12,7 @@ namespace genrap.ui.appLogic.mgrs.types
         /// <summary>
         /// Single shared instance used for every cancel result.
         /// </summary>
-        private static readonly genrap.ui.appLogic.mgrs.types.FilterEntResult CONST_CANCEL;
+        private static readonly genrap.ui.appLogic.mgrs.types.FilterEntResult CONST_CANCEL = new FilterEntResult(1);
         private readonly int variant;
         private readonly object value;
         /// <summary>

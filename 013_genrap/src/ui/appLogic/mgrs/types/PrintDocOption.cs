@@ -19,7 +19,7 @@ public class PrintDocOption : ImmObject
 	/// Shared none instance returned by createNone. It is never assigned in the code shown, so
 	/// createNone returns whatever this static field holds.
 	/// </summary>
-	private static readonly genrap.ui.appLogic.mgrs.types.PrintDocOption CONST_NONE;
+	private static readonly genrap.ui.appLogic.mgrs.types.PrintDocOption CONST_NONE = new PrintDocOption(1);
 	private readonly int variant;
 	private readonly Object  value;
 	private PrintDocOption(int variant)

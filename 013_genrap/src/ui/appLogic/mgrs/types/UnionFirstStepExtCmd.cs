@@ -19,9 +19,9 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// A value of 0 means not yet computed. GetHashCode never stores 0.
 		/// </summary>
 		private int hash; // Note: non-final cache variable.
-		private static readonly genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmd CONST_SETDISTINCTEXTCMD;
-		private static readonly genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmd CONST_SETALLEXTCMD;
-		private static readonly genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmd CONST_RUNINITIALFOCUSTRANSFEREXTCMD;
+		private static readonly genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmd CONST_SETDISTINCTEXTCMD = new UnionFirstStepExtCmd(1);
+		private static readonly genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmd CONST_SETALLEXTCMD = new UnionFirstStepExtCmd(2);
+		private static readonly genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmd CONST_RUNINITIALFOCUSTRANSFEREXTCMD = new UnionFirstStepExtCmd(7);
 		private readonly int variant;
 		private readonly object value;
 		/// <summary>

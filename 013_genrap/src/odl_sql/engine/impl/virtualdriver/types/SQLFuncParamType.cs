@@ -17,8 +17,8 @@ private SQLFuncParamType(int variant) {
 this.variant = variant;
 }
 //  ###### public members
-private static readonly genrap.odl_sql.engine.impl.virtualdriver.types.SQLFuncParamType CONST_SUPPORTED;
-private static readonly genrap.odl_sql.engine.impl.virtualdriver.types.SQLFuncParamType CONST_OTHER;
+private static readonly genrap.odl_sql.engine.impl.virtualdriver.types.SQLFuncParamType CONST_SUPPORTED = new SQLFuncParamType(0);
+private static readonly genrap.odl_sql.engine.impl.virtualdriver.types.SQLFuncParamType CONST_OTHER = new SQLFuncParamType(1);
 // ###### public methods
 public static genrap.odl_sql.engine.impl.virtualdriver.types.SQLFuncParamType createSupported() {
 // The same shared instance is returned on every call, so identity also holds between equal kinds.
