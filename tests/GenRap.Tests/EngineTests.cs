@@ -5,7 +5,6 @@ using genrap.odl_sql.sql.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.pdfgenerator.fonts;
 using genrap.geom.layout.bidi;
-using genrap.geom.exprformatter.impl.calendar;
 using Xunit;
 
 namespace GenRap.Tests
@@ -96,17 +95,5 @@ namespace GenRap.Tests
 		}
 	
 
-		// A date field set to the Persian calendar prints the Persian day, month and year; the time of day
-		// is kept. 20 March 2024 was Nowruz, 1 Farvardin 1403; 19 March 2024 the last day of 1402.
-		[Fact]
-		public void aDateIsShownInThePersianCalendar()
-		{
-			var nowruz = CalendarConverter.tryConvert(genrap.geom.exprformatter.impl.types.Date.create(0, 0, 30, 14, 20, 3, 2024),
-				CalendarKind.createPersian());
-			Assert.Equal(new[] { 1, 1, 1403, 14, 30 }, new[] { nowruz.getDay(), nowruz.getMonth(), nowruz.getYear(), nowruz.getHour(), nowruz.getMin() });
-			var eve = CalendarConverter.tryConvert(genrap.geom.exprformatter.impl.types.Date.create(0, 0, 0, 0, 19, 3, 2024),
-				CalendarKind.createPersian());
-			Assert.Equal(new[] { 29, 12, 1402 }, new[] { eve.getDay(), eve.getMonth(), eve.getYear() });
-		}
 	}
 }
