@@ -4,7 +4,6 @@ using genrap.odl.intf.types.expr;
 using ocean.models;
 using ocean.common;
 using genrap.odl.intf.types.datatypes;
-using genrap.odl.intf.types.expr.xml;
 
 namespace genrap.ui.appLogic.filter {
 

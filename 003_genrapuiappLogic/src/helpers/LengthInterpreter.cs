@@ -4,6 +4,7 @@ namespace genrap.ui.appLogic.helpers {
     using genrap.reportschema.@base;
     using genrap.ui.appLogic.helpers.types;
     using ocean.common;
+    using LengthUnit = genrap.ui.appLogic.helpers.types.LengthUnit;
     
     
     /// <summary>

@@ -11,6 +11,7 @@ using AttrSQLMapping = genrap.ui.appLogic.metadataEditor.types.AttrSQLMapping;
 using AttrsSQLMapping = genrap.ui.appLogic.metadataEditor.types.AttrsSQLMapping;
 using EntitySQLMapping = genrap.odl.intf.types.erschema.EntitySQLMapping;
 using FieldAttrType = genrap.ui.appLogic.metadataEditor.types.FieldAttrType;
+using RecAttrType = genrap.ui.appLogic.metadataEditor.types.RecAttrType;
 
 namespace genrap.ui.appLogic.metadataEditor
 {

@@ -11,7 +11,30 @@ namespace genrap.ui.appLogic.mgrs
             : ocean.models.Filter
         {
 
+            [EditorBrowsable(EditorBrowsableState.Never)]
+            [com.ms.vjsharp.cor.JavaFlags(32770)]
+            private ConfigDialog dialog;
+
+            public aos(ConfigDialog dialog)
+            {
+                this.dialog = dialog;
+                if (dialog == null)
+                {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                }
+            }
+
             #region Methods
+
+            /// <summary>
+            /// The toolbar flags of the whole config held by the dialog.
+            /// </summary>
+            public virtual object filter(object o)
+            {
+                genrap.config.FullConfig fullConfig = (genrap.config.FullConfig)o;
+                object obj = fullConfig.getConfig().getToolbarFlags();
+                return obj;
+            }
 
             [com.ms.vjsharp.cor.JavaThrownExceptions(
                 "1;java/lang/CloneNotSupportedException;")]

@@ -6,7 +6,6 @@ namespace genrap.ui.appLogic.mgrs {
     using genrap.ui.appLogic.intf;
     using genrap.ui.appLogic.mgrs.types;
     using genrap.odl.helpers;
-    using genrap.odl.intf.types.eoperations;
     using genrap.odl;
     /// <summary>Contains methods useful for group by dialog, but not dependable on GUI.</summary>
     public class GroupByDialogTextUtils {

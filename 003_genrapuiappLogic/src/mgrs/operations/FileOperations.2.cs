@@ -2,7 +2,6 @@ using System;
 using genrap.odl.intf.types.server;
 using genrap.odl.intf.types.erschema;
 using genrap.logic.intf.appliers;
-using genrap.logic.intf.helpers;
 using genrap.logic.intf.types;
 using genrap.lang.helpers;
 using genrap.reportschema;

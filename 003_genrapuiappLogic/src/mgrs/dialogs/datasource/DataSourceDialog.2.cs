@@ -4,7 +4,6 @@ using genrap.ui.framework.types;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.layouts;
 using genrap.ui.appLogic.mgrs.types;
-using genrap.ui.compLib.appControlUtils;
 using genrap.lang.helpers;
 using genrap.ui.lang;
 using ocean.common;

@@ -16,7 +16,6 @@ using genrap.ui.lang;
 using genrap.odl.intf.types.server;
 using genrap.lang.helpers;
 using genrap.config;
-using genrap.databasedemon;
 using FSPath = genrap.ui.compLib.types.FSPath;
 using ODBCParameter = genrap.odl.intf.types.server.ODBCParameter;
 

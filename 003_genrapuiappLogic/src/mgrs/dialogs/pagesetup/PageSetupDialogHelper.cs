@@ -4,6 +4,7 @@ using genrap.reportschema.document;
 using genrap.ui.appLogic.helpers.types;
 using genrap.ui.appLogic.mgrs.types;
 using ocean.common;
+using LengthUnit = genrap.ui.appLogic.helpers.types.LengthUnit;
 namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 {
 
@@ -17,7 +18,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 		public static readonly Length EPSILON = LengthHelper.createCm(0.00999999977648258); //< 0.1 mm
 		public static readonly Length MAX_PAGE_LENGTH = LengthHelper.createCm(1000);
 		public static readonly Length MIN_PAGE_LENGTH = LengthHelper.createCm(1);
-		public static readonly LengthUnit PAGE_SIZE_UNIT = LengthUnit.createCm();
+		public static readonly LengthUnit PAGE_SIZE_UNIT = LengthUnit.createCentimiter();
 
 		/// <summary>
 		/// Tolerance in logical pixels, one above the epsilon's count so that rounding inside

@@ -26,14 +26,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 	using MelvoRoIntfFunc = genrap.melvoro.intf.MelvoRoIntfFunc;
 	using EntityXMLMapping = genrap.odl.intf.types.erschema.EntityXMLMapping;
 	using EntitiesXMLMapping = genrap.odl.intf.types.erschema.EntitiesXMLMapping;
-	using UnionOpKindEdit = genrap.ui.appLogic.mgrs.types.UnionOpKindEdit;
 	using SQLTableDef = genrap.odl.intf.types.erschema.SQLTableDef;
 	using EntitiesSQLMappingEntry = genrap.odl.intf.types.erschema.EntitiesSQLMapping.Entry;
 	using UnionRelatedEnts = genrap.odl.intf.types.erschema.UnionRelatedEnts;
 	using UnionRelatedEnt = genrap.odl.intf.types.erschema.UnionRelatedEnt;
-	using AttrSQLMappingMode = genrap.odl.intf.types.erschema.AttrSQLMappingMode;
 	using Filter = ocean.models.Filter;
-	using UnionOpKindAdd = genrap.ui.appLogic.mgrs.types.UnionOpKindAdd;
 	using EntityRef = genrap.odl.intf.types.expr.EntityRef;
 	using AttrRef = genrap.odl.intf.types.expr.AttrRef;
 	using MelvoRoFactoryFunc = genrap.melvoro.factory.MelvoRoFactoryFunc;
