@@ -125,6 +125,33 @@ namespace genrap.ui.appLogic.models
 			{
 				this.owner = owner;
 			}
+
+			/// <summary>
+			/// Applies the command to the held document. A failure goes to the error handler as a
+			/// bug report and the document keeps its previous state.
+			/// </summary>
+			public virtual void invoke(AppCmd cmd)
+			{
+				genrap.logic.intf.AppApplierIntf applier = genrap.logic.factory.LogicFactory.createAppApplier(owner.appDoc, owner.fms);
+				java.lang.Throwable T = null;
+				try
+				{
+					AppCmd.MMConv.asSimple(applier.getMM()).invoke(cmd);
+				}
+				catch (System.Exception e)
+				{
+					T = com.ms.vjsharp.lang.ThrowableWrapper.wrapThrowable(e);
+					Err.info(T);
+				}
+				finally
+				{
+					AppDoc doc = applier.dispose();
+					if (T == null)
+						owner.appDoc = doc;
+					else
+						owner.handler.notifyBugReport(T);
+				}
+			}
 		}
 	}
 }

@@ -331,6 +331,56 @@ namespace genrap.ui.appLogic.mgrs.operations {
             doOpenGrsFile(path, true, true, null, false, genrap.ui.appLogic.mgrs.types.AppendUfnServerOpt.createNone(), false);
         }
 
+        /// <summary>
+        /// First step of an import from another format: closes the current report (the user may
+        /// save it or cancel) and lets the user choose the file. Null when there is no file
+        /// handler (applet), the close or the choice is cancelled, or the dialog is refused.
+        /// </summary>
+        public virtual genrap.ui.compLib.types.FSPath tryChooseImportFile(genrap.ui.compLib.types.ExtensionFilter exts) {
+            if ((fileOpHandlerForAppletOrNull != null) || (fileOperationsHandlerOrNull == null)) {
+                return null;
+            }
+            if (!closeGrs()) {
+                return null;
+            }
+            genrap.ui.compLib.types.FSPath defaultPath = pathOperations.tryGetReportPath();
+            if (defaultPath == null) {
+                dialog.show(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getMessageError()), dictionary.get(genrap.lang.helpers.ErrorDictLabelKeys.getSecurityExceptionInfo()));
+                return null;
+            }
+            genrap.ui.compLib.types.FileDialogResult result = cFactory.showOpenFileDialog(parentComp, defaultPath, exts, dictionary);
+            if (result.isOK()) {
+                return result.asOK();
+            } else if (result.isCANCEL()) {
+                return null;
+            } else if (result.isSecurityException()) {
+                dialog.show(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getMessageWarning()), dictionary.get(genrap.lang.helpers.ErrorDictLabelKeys.getSecurityExceptionInfo()));
+                return null;
+            } else throw Err.errM(result);
+        }
+
+        /// <summary>
+        /// Null when the file cannot be read as HTML; images are fetched on the download queue.
+        /// </summary>
+        public virtual genrap.convertschema.HtmlData tryParseImportHTML(genrap.ui.compLib.types.FSPath path) {
+            return fileOperationsHandlerOrNull.tryParseHTML(path, downloadQueue);
+        }
+
+        public virtual genrap.convertschema.rtf.RtfDocument tryParseImportRTF(genrap.ui.compLib.types.FSPath path) {
+            return fileOperationsHandlerOrNull.tryParseRTF(path);
+        }
+
+        /// <summary>
+        /// Last step of an import: the report made from the imported file replaces the closed one
+        /// as a new document without a file path and without a data source.
+        /// </summary>
+        public virtual void openImportedReport(genrap.reportschema.document.ReportSchema report) {
+            genrap.reportschema.fileFormat.GenrapGrs grs = genrap.reportschema.fileFormat.GenrapGrs.create(report, null, null, genrap.odl.intf.types.query.RSQueryArgs.EMPTY, genrap.ufn.intf.types.DatabaseServerOption.createNone(), null);
+            appMM.closeGrs();
+            doClearCacheProc.run();
+            openGrsWithoutPath(grs, false, false, null, genrap.ui.appLogic.mgrs.types.AppendUfnServerOpt.createNone());
+        }
+
         public virtual  void doOpenUfnProc(string path) {
             genrap.ui.compLib.types.FSPath compLibPath = genrap.ui.compLib.types.FSPath.create(path);
             ocean.common.Proc proc = new cdm(this, compLibPath);

@@ -137,6 +137,29 @@ namespace genrap.ui.appLogic.mgrs.operations {
             }
         }
 
+        /// <summary>
+        /// Replaces the current report with one made from an HTML page the user chooses. False
+        /// when the choice is cancelled or the page cannot be read or converted; the failure shows
+        /// a message.
+        /// </summary>
+        private bool importHTML() {
+            string htmlDescr = (string)dictionary.get(OtherlabelDictLabelKeys.getHtmlFileFilterDescr()).get();
+            genrap.ui.compLib.types.ExtensionFilter filter = FileHelper.createSingleExtFilter(htmlDescr, "html");
+            filter = FileHelper.addExtension(filter, htmlDescr, "htm");
+            genrap.ui.compLib.types.FSPath pathOrNull = fileOperations.tryChooseImportFile(filter);
+            if (null == pathOrNull) {
+                return false;
+            }
+            genrap.convertschema.HtmlData htmlData = fileOperations.tryParseImportHTML(pathOrNull);
+            genrap.reportschema.document.ReportSchema reportOrNull = (null == htmlData) ? null : convertFunc.tryImportHtml(htmlData);
+            if (null == reportOrNull) {
+                this.dialog.show(dictionary.get(MessageDictLabelKeys.getFailureCaption()), dictionary.get(MessageDictLabelKeys.getImportHtmlFailure()));
+                return false;
+            }
+            fileOperations.openImportedReport(reportOrNull);
+            return true;
+        }
+
         private FSPath tryConvert(genrap.ui.compLib.types.FSPath pathOrNull) {
             FSPath converted;
             if (null == pathOrNull) {
@@ -199,6 +222,10 @@ namespace genrap.ui.appLogic.mgrs.operations {
         public class ImportHtmlProc : Proc {
 
             private HTMLOperations operations;
+
+            public virtual void run() {
+                operations.importHTML();
+            }
 
             public ImportHtmlProc(HTMLOperations operations) {
                 this.operations = operations;

@@ -246,6 +246,31 @@ namespace genrap.ui.appLogic.mgrs.operations
 			this.rtfOpRunner.run(new RTFOperations.GenerateRtfAdvancedProc(this), this.dictionary.get(MessageDictLabelKeys.getGeneratingRtf()), this.rtfStats);
 		}
 
+		/// <summary>
+		/// Replaces the current report with one made from an RTF document the user chooses. False
+		/// when the choice is cancelled or the document cannot be read or converted; the failure
+		/// shows a message.
+		/// </summary>
+		private Boolean importRTF()
+		{
+			string rtfDescr = (string)this.dictionary.get(OtherlabelDictLabelKeys.getRtfFileFilterDescr()).get();
+			ExtensionFilter filter = FileHelper.createSingleExtFilter(rtfDescr, "rtf");
+			genrap.ui.compLib.types.FSPath pathOrNull = this.fileOperations.tryChooseImportFile(filter);
+			if (pathOrNull == null)
+			{
+				return false;
+			}
+			genrap.convertschema.rtf.RtfDocument rtfData = this.fileOperations.tryParseImportRTF(pathOrNull);
+			genrap.reportschema.document.ReportSchema reportOrNull = (rtfData == null) ? null : this.convertFunc.tryImportRtf(rtfData);
+			if (reportOrNull == null)
+			{
+				this.dialog.show(this.dictionary.get(MessageDictLabelKeys.getFailureCaption()), this.dictionary.get(MessageDictLabelKeys.getImportRtfFailure()));
+				return false;
+			}
+			this.fileOperations.openImportedReport(reportOrNull);
+			return true;
+		}
+
 		public virtual void doImportRTFProc()
 		{
 			// The import is started without a progress message or status bar instance.
@@ -361,6 +386,11 @@ namespace genrap.ui.appLogic.mgrs.operations
 			[JavaFlags(32770)]
 			[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 			private RTFOperations owner;
+
+			public virtual void run()
+			{
+				this.owner.importRTF();
+			}
 
 			public ImportRtfProc(RTFOperations owner)
 			{
