@@ -633,7 +633,7 @@ namespace genrap.ui.appLogic.main
 
             public virtual void run(object o)
             {
-                configMM.setUFSCompConf((genrap.melvoro.types.UFSCompConfig)o);
+                configMM.setUFSCompConf((genrap.config.UFSCompConfig)o);
             }
         }
 
@@ -648,7 +648,7 @@ namespace genrap.ui.appLogic.main
 
             public virtual void run(object o)
             {
-                configMM.setUFSFilterOptions((genrap.melvoro.types.UFSFilterConfig)o);
+                configMM.setUFSFilterOptions((genrap.config.UFSFilterConfig)o);
             }
         }
 
@@ -872,8 +872,8 @@ namespace genrap.ui.appLogic.main
                     else if (o is OddlToolbarMgr) ((OddlToolbarMgr)o).dispose();
                     else if (o is ExpressionMgr) ((ExpressionMgr)o).dispose();
                     else if (o is ReportRepositoryMgr) ((ReportRepositoryMgr)o).dispose();
-                    else if (o is genrap.ui.appLogic.portal.repository.impl.RepositoryMgr) ((genrap.ui.appLogic.portal.repository.impl.RepositoryMgr)o).dispose();
-                    else if (o is genrap.ui.appLogic.portal.links.LinksMgr) ((genrap.ui.appLogic.portal.links.LinksMgr)o).dispose();
+                    else if (o is genrap.ui.appLogic.portal.repository.impl.RepositoryMgr) ((genrap.ui.appLogic.portal.repository.impl.RepositoryMgr)o).disposeState();
+                    else if (o is genrap.ui.appLogic.portal.links.LinksMgr) ((genrap.ui.appLogic.portal.links.LinksMgr)o).disposeState();
                     else if (o is genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorFactory) ((genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorFactory)o).dispose();
                     else if (o is AppToolbar) ((AppToolbar)o).getHandle().dispose();
                     else if (o is ProcQueue) ((ProcQueue)o).dispose();

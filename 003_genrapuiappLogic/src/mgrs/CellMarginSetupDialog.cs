@@ -7,6 +7,7 @@ using genrap.ui.appLogic.dialog;
 using genrap.ui.appLogic.dialog.types;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.helpers.types;
+using LengthUnit = genrap.ui.appLogic.helpers.types.LengthUnit;
 using genrap.ui.appLogic.layouts;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.compLib.@base;
@@ -22,7 +23,7 @@ namespace genrap.ui.appLogic.mgrs
     {
         //--- TRUE_M ---
 
-        private static readonly Model TRUE_M = Models.createBackdoor(true);
+        private static readonly Model TRUE_M = new ConstModel(java.lang.Boolean.TRUE);
         //--- cFactory ---
 
         private readonly CompsFactory cFactory;

@@ -16,6 +16,7 @@ namespace genrap.ui.appLogic.mgrs {
   using genrap.ui.appLogic.dialogs;
   using genrap.ui.appLogic.helpers;
   using genrap.ui.appLogic.helpers.types;
+  using LengthUnit = genrap.ui.appLogic.helpers.types.LengthUnit;
   using genrap.ui.appLogic.images;
   using genrap.ui.appLogic.intf;
   using genrap.ui.appLogic.mgrs.charts;

@@ -9,6 +9,7 @@ using genrap.ui.appLogic.dialog;
 using genrap.ui.appLogic.dialog.types;
 using genrap.ui.appLogic.helpers;
 using genrap.ui.appLogic.helpers.types;
+using LengthUnit = genrap.ui.appLogic.helpers.types.LengthUnit;
 using genrap.ui.appLogic.layouts;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.compLib.@base;

@@ -19,6 +19,8 @@ using genrap.ui.appLogic.helpers;
 
 using genrap.ui.appLogic.helpers.types;
 
+using LengthUnit = genrap.ui.appLogic.helpers.types.LengthUnit;
+
 using genrap.ui.appLogic.layouts;
 
 using genrap.ui.appLogic.mgrs.types;
@@ -45,7 +47,7 @@ namespace genrap.ui.appLogic.mgrs
 	{
 		private static readonly CharGraphicUnit DIALOG_WIDTH = CharGraphicUnit.create(40);
 		private const Int32 MIN_SCALE = 0;
-		private static readonly Model TRUE_M = ModelHelper.create(true);
+		private static readonly Model TRUE_M = new ConstModel(java.lang.Boolean.TRUE);
 		private readonly ParentComp parentComp;
 		private readonly CompsFactory cFactory;
 		private readonly ImageSize imageSize;

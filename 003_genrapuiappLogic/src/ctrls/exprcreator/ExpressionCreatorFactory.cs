@@ -39,6 +39,15 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			this.regexFactory = regexFactory;
 		}
 
+		/// <summary>
+		/// Called with the app's other managers on exit. The factory holds no listeners or threads
+		/// of its own (its cached model attaches to the logic model only while someone listens to
+		/// it), so there is nothing to release.
+		/// </summary>
+		public virtual void dispose()
+		{
+		}
+
 		private ocean.models.Model createPrivilegeGroupM()
 		{
 			ocean.models.Filter filter = new ExpressionCreatorFactory.PrivilegeGroupFilter(this);

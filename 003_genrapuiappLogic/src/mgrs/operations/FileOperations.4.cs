@@ -28,7 +28,7 @@ using OracleDatabaseServer = genrap.config.OracleDatabaseServer;
 using OracleDatabaseServerDescriptor = genrap.config.OracleDatabaseServerDescriptor;
 using SQLLogin = genrap.ufn.intf.types.SQLLogin;
 using ServerState = genrap.logic.intf.appliers.ServerState;
-using SupportedDataSource = genrap.ui.appLogic.mgrs.types.SupportedDataSource;
+using SupportedDataSource = genrap.ui.appLogic.intf.types.SupportedDataSource;
 using XMLFile = genrap.config.XMLFile;
 
 namespace genrap.ui.appLogic.mgrs.operations

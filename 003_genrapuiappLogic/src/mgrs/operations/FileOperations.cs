@@ -22,7 +22,7 @@ using genrap.ui.framework;
 using genrap.ui.lang;
 using genrap.logic.intf.appliers;
 using FSPath = genrap.ui.compLib.types.FSPath;
-using SupportedDataSources = genrap.ui.appLogic.mgrs.types.SupportedDataSources;
+using SupportedDataSources = genrap.ui.appLogic.intf.types.SupportedDataSources;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {
