@@ -3,6 +3,22 @@ namespace genrap.ui.appLogic.dialog
 	public partial class ValidatorHelper
 	{
 		public static readonly Validator EMPTY;
+		/// <summary>
+		/// The number in the text, or null when the text is not a whole number.
+		/// </summary>
+		public static java.lang.Integer tryParseInt(string s)
+		{
+			return ocean.common.IntegerHelper.tryParse(s);
+		}
+
+		/// <summary>
+		/// The number in the text (with '.' as the decimal point), or null when it is not a number.
+		/// </summary>
+		public static java.lang.Double tryParseDouble(string s)
+		{
+			return ocean.common.DoubleHelper.tryParse(s);
+		}
+
 		public static StringValidator getEmptyStringValidator()
 		{
 			StringValidator _sText = new ValidatorHelper.EmptyStringValidator();

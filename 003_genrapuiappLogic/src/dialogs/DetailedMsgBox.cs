@@ -24,7 +24,7 @@ namespace genrap.ui.appLogic.dialogs {
         /// Read-only: edits are not taken.
         /// </summary>
         internal static CompHandle createDetailsBox(CompsFactory cFactory, Model textM) {
-            return cFactory.createTextBox(RowGraphicUnit.create(12.0), CharGraphicUnit.create(60), textM, new IgnoreProc(), new ConstModel(java.lang.Boolean.FALSE));
+            return cFactory.createTextBox(RowGraphicUnit.create(12), CharGraphicUnit.create(60), textM, new IgnoreProc(), new ConstModel(java.lang.Boolean.FALSE));
         }
 
         private class IgnoreProc : ArgProc {

@@ -27,7 +27,7 @@ namespace genrap.ui.appLogic.fd
 		/// One shared always-true model, passed to every button, so that no button is ever
 		/// disabled.
 		/// </summary>
-		private static readonly Model TRUE_MODEL = Model.createTrue();
+		private static readonly Model TRUE_MODEL = new ConstModel(java.lang.Boolean.TRUE);
 
 		private readonly CompsFactory cFactory;
 		private readonly ocean.models.SimpleModel formatSM;

@@ -234,7 +234,7 @@ namespace genrap.ui.appLogic.helpers
         private static genrap.config.DataSources convert(genrap.ufn.intf.types.DataSources sources)
         {
             genrap.config.DataSources r = genrap.config.DataSources.EMPTY;
-            IEnumerator en = sources.getAll().iterator();
+            IEnumerator en = sources.getAll().GetEnumerator();
             while (en.MoveNext())
             {
                 genrap.ufn.intf.types.DataSource source = (genrap.ufn.intf.types.DataSource)en.Current;
@@ -304,7 +304,7 @@ namespace genrap.ui.appLogic.helpers
         private static genrap.config.ODBCParameters convert(genrap.ufn.intf.types.ODBCParameters parameters)
         {
             genrap.config.ODBCParameters r = genrap.config.ODBCParameters.EMPTY;
-            IEnumerator en = parameters.getAll().iterator();
+            IEnumerator en = parameters.getAll().GetEnumerator();
             while (en.MoveNext())
             {
                 genrap.ufn.intf.types.ODBCParameter param = (genrap.ufn.intf.types.ODBCParameter)en.Current;

@@ -24,7 +24,7 @@ namespace genrap.ui.appLogic.helpers
         public static genrap.odl.intf.types.server.DataSources convert(genrap.ufn.intf.types.DataSources sources)
         {
             genrap.odl.intf.types.server.DataSources r = genrap.odl.intf.types.server.DataSources.EMPTY;
-            IEnumerator en = sources.getAll().iterator();
+            IEnumerator en = sources.getAll().GetEnumerator();
             while (en.MoveNext())
             {
                 genrap.ufn.intf.types.DataSource source = (genrap.ufn.intf.types.DataSource)en.Current;
@@ -96,7 +96,7 @@ namespace genrap.ui.appLogic.helpers
         private static genrap.odl.intf.types.server.ODBCParameters convert(genrap.ufn.intf.types.ODBCParameters parameters)
         {
             genrap.odl.intf.types.server.ODBCParameters r = genrap.odl.intf.types.server.ODBCParameters.EMPTY;
-            IEnumerator en = parameters.getAll().iterator();
+            IEnumerator en = parameters.getAll().GetEnumerator();
             while (en.MoveNext())
             {
                 genrap.ufn.intf.types.ODBCParameter param = (genrap.ufn.intf.types.ODBCParameter)en.Current;

@@ -184,5 +184,12 @@ namespace genrap.ui.appLogic.helpers {
 
             return a;
         }
+
+        /// <summary>
+        /// True when the path names an existing directory on disk.
+        /// </summary>
+        private static bool isDirectory(string s) {
+            return new java.io.File(s).isDirectory();
+        }
     }
 }

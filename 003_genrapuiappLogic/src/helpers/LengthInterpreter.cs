@@ -109,7 +109,7 @@ namespace genrap.ui.appLogic.helpers {
             if (StringImpl.indexOf(value, 44) != -1) {
                 return null;
             }
-            return DoubleHelper.tryParseDouble(value);
+            return ocean.common.DoubleHelper.tryParse(value);
         }
         
         /// <summary>

@@ -51,7 +51,7 @@ namespace genrap.ui.appLogic.main
             applyConfigAndLang(args, appComp, fileOperationsHandler, sysPathsRetr, dict, externalUIState);
 
             frameH.setMenuM(appComp.getMenuM());
-            frameH.setContent(appComp.getComp());
+            frameH.setContent(appComp.getComp().getComp());
             frameH.show();
 
             // Focus is moved only after show(), once the frame is visible.

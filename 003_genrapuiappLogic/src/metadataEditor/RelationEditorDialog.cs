@@ -21,6 +21,7 @@ using ocean.models;
 using Entity = genrap.ui.appLogic.metadataEditor.types.Entity;
 using EntityDefs = genrap.ui.appLogic.metadataEditor.types.EntityDefs;
 using FieldAttrType = genrap.ui.appLogic.metadataEditor.types.FieldAttrType;
+using RecAttrType = genrap.ui.appLogic.metadataEditor.types.RecAttrType;
 
 namespace genrap.ui.appLogic.metadataEditor
 {

@@ -23,7 +23,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// Upper bound for a typed density; checkDensityRange accepts values up to and including
 		/// this length.
 		/// </summary>
-		private static readonly reportschema.@base.Length MAX_DENSITY_SIZE = reportschema.@base.Length.create(50, genrap.reportschema.@base.LengthUnit.createInch());
+		private static readonly reportschema.@base.Length MAX_DENSITY_SIZE = reportschema.@base.LengthHelper.createPt(50 * 72.0); // 50 inches
 		
 		public FontDialog(framework.ParentComp pc, compLib.@base.CompsFactory cFactory, genrap.ui.brireRelmpLib.@base.BrireRelmpsFactory gFactory, models.Model fontNamesM, lang.Dictionary dictionary, models.Model userColorM, genrap.logic.intf.appliers.ConfigCmd.MMIntf configMM, models.SimpleModel fontSM)
 		{

@@ -36,7 +36,7 @@ namespace genrap.ui.appLogic.mgrs
 		private readonly SimpleModel[] funcParams;
 		
 		private readonly Dictionary dictionary;
-		private static readonly CharGraphicUnit FIELD_WIDTH = new CharGraphicUnit(40);
+		private static readonly CharGraphicUnit FIELD_WIDTH = CharGraphicUnit.create(40);
 
 		private readonly ExpressionCreatorFactory ecFactory;
 		private readonly ExtendedEnv dropEnv;

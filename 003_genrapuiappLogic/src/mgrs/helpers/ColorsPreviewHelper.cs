@@ -16,7 +16,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 		private const int COLSQ = 10;
 		private const int SPACEBETWEENCOLORS = 4;
 		private const int DPI = 65536;
-		public static readonly genrap.ui.compLib.types.Size SIZE = genrap.ui.compLib.types.Size.create(123L, 15L);
+		public static readonly genrap.ui.compLib.types.Size SIZE = genrap.ui.compLib.types.Size.create(123, 15);
 		/// <summary>
 		/// Draws the preview strip at SIZE (123 x 15 px): background, outer border, then the colour
 		/// squares. Later commands are drawn over earlier ones, so the background must come first.

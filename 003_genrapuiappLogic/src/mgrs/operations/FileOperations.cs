@@ -83,8 +83,8 @@ namespace genrap.ui.appLogic.mgrs.operations
 		private const string CURRENT_DIR = "./";
 		private static readonly ArgProc EMPTY_ARG_PROC = _ => { };
 		private static readonly Proc EMPTY_PROC = () => { };
-		private static readonly RetrievingState RETR_ENABLED = RetrievingState.createEnabled();
-		private static readonly RetrievingState RETR_DISABLED = RetrievingState.createDisabled();
+		private static readonly RetrievingState RETR_ENABLED = RetrievingState.create(true);
+		private static readonly RetrievingState RETR_DISABLED = RetrievingState.create(false);
 
 		private readonly Proc dcf;
 		private readonly Proc dcg;

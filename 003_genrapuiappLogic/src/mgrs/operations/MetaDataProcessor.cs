@@ -23,9 +23,9 @@ namespace genrap.ui.appLogic.mgrs.operations
 		
 		private const string PROC_NAME = "MetaDataRetrieving";
 		
-		private static readonly RetrievingState RETR_ENABLED = RetrievingState.createEnabled();
+		private static readonly RetrievingState RETR_ENABLED = RetrievingState.create(true);
 		
-		private static readonly RetrievingState RETR_DISABLED = RetrievingState.createDisabled();
+		private static readonly RetrievingState RETR_DISABLED = RetrievingState.create(false);
 		
 		private readonly Monitor retrieveLock;
 		

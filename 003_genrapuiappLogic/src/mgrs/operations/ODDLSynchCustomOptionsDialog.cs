@@ -19,7 +19,7 @@ namespace genrap.ui.appLogic.mgrs.operations
   /// </summary>
   public class ODDLSynchCustomOptionsDialog
   {
-    private static readonly Model TRUE_MODEL = Model.createTrue();
+    private static readonly Model TRUE_MODEL = new ConstModel(java.lang.Boolean.TRUE);
     private const int SCROLL_W = 400, SCROLL_H = 250;
 
     private readonly Dictionary dictionary;

@@ -21,6 +21,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 		public static readonly LengthUnit PAGE_SIZE_UNIT = LengthUnit.createCentimiter();
 
 		/// <summary>
+		/// Text box widths of the page lengths: the whole centimetres of MAX_PAGE_LENGTH ("1000"),
+		/// and that plus the decimal point and the two decimals LengthInterpreter prints.
+		/// </summary>
+		public const int PAGE_LENGTH_WITHOUT_DECIMALS_CHAR_COUNT = 4;
+		public const int PAGE_LENGTH_WITH_DECIMALS_CHAR_COUNT = PAGE_LENGTH_WITHOUT_DECIMALS_CHAR_COUNT + 3;
+
+		/// <summary>
 		/// Tolerance in logical pixels, one above the epsilon's count so that rounding inside
 		/// calcLogPx cannot reject a size that differs by exactly 0.1 mm.
 		/// </summary>

@@ -36,8 +36,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
 
         private const int initialStepIndex = 0;
 
-        private static readonly BoolOption FALSE_OPT = BoolOption.v(false);
-        private static readonly BoolOption TRUE_OPT = BoolOption.v(true);
+        private static readonly BoolOption FALSE_OPT = BoolOption.createFalse();
+        private static readonly BoolOption TRUE_OPT = BoolOption.createTrue();
         private readonly ParentComp pc;
         private readonly CompsFactory cFactory;
         private readonly Dictionary dictionary;
