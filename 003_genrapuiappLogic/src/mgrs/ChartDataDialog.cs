@@ -286,7 +286,7 @@ namespace genrap.ui.appLogic.mgrs
             StringValidator validator = ValidatorHelper.getStringValidator(dictionary.get(OtherlabelDictLabelKeys.getChartSerieExprObject()), dictionary);
             Model getter = serieExprGetter;
             ArgProc setter = serieExprSetter;
-            string label = dictionary.get(LabelDictLabelKeys.getChartSerie());
+            Model label = dictionary.get(LabelDictLabelKeys.getChartSerie());
             ToStringFilter toStringFilter = ToStringFilterHelper.getFromAny();
             InputField result = InputField.createStrWithNeighbour(getter, setter, label, validator, fieldWidth, enabled, toStringFilter, content, handle);
             return result;

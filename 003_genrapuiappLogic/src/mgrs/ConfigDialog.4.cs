@@ -26,6 +26,7 @@ using UFSCompConfig = genrap.config.UFSCompConfig;
 using UFSFilterConfig = genrap.melvoro.types.UFSFilterConfig;
 using UFSLorveNorions = genrap.melvoro.types.UFSLorveNorions;
 using Zoom = genrap.logic.intf.appliers.Zoom;
+using ConfZoom = genrap.config.Zoom;
 
 namespace genrap.ui.appLogic.mgrs
 {
@@ -374,7 +375,7 @@ namespace genrap.ui.appLogic.mgrs
       ConfigDialog self = this;
       Model m = self.createBoolOptionM(self.saveToFileSM.getModel());
       Proc command = new FlipSaveOnOKProc(self);
-      string text = self.dictionary.get(OtherlabelDictLabelKeys.getConfigDialogSave());
+      Model text = self.dictionary.get(OtherlabelDictLabelKeys.getConfigDialogSave());
 
       CompHandle ch = self.createCheckBox(text, m, command);
       return ch;
@@ -417,7 +418,7 @@ namespace genrap.ui.appLogic.mgrs
       {
         VisualFlags visFlags = (VisualFlags)o;
         ConfZoom cz = visFlags.getZoom();
-        Zoom res = genrap.ui.appLogic.helpers.ConfigHelper.convertFromConf(cz);
+        Zoom res = genrap.ui.appLogic.helpers.ConfigHelper.convertToLogApp(cz);
         return res;
       }
     }
@@ -447,7 +448,7 @@ namespace genrap.ui.appLogic.mgrs
       {
         VisualFlags visFlags = (VisualFlags)o;
         ConfZoom cz = visFlags.getPrintPreviewZoom();
-        Zoom res = genrap.ui.appLogic.helpers.ConfigHelper.convertFromConf(cz);
+        Zoom res = genrap.ui.appLogic.helpers.ConfigHelper.convertToLogApp(cz);
         return res;
       }
     }

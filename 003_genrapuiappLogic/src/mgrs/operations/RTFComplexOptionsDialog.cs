@@ -236,7 +236,7 @@ namespace genrap.ui.appLogic.mgrs.operations
             
             Model modelFilePath = new CachedModel(new FilterModel(this.uiM, new FilePathFilter(this)), Comparators.getEqualsComparator());
             ArgProc onEditedFilePath = new FilePathEditedProc(this);
-            int minWidth = genrap.ui.appLogic.helpers.UnitHelper.ROW_1;
+            RowGraphicUnit minWidth = genrap.ui.appLogic.helpers.UnitHelper.ROW_1;
             // Each edit posts SetFileName, so the header colour and the OK enablement follow the
             // path as it is typed.
             return cFactory.createRichTextBox(minWidth, CharGraphicUnit.create(25), modelFilePath, onEditedFilePath, enabled, null, false).getHandle();
