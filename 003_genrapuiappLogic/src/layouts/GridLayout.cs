@@ -45,6 +45,24 @@ public partial class GridLayout: Object,Layout {
     return rdata_a;
   }
 
+  /// <summary>
+  /// Space the area has beyond the preferred size goes to the center column and the middle row,
+  /// so the edges keep their preferred size; a smaller area leaves the dimensions as they are.
+  /// </summary>
+  private Dimensions updateDimensions(Dimensions dims, Dim area) {
+    int extraW = area.getW() - dims.width;
+    int extraH = area.getH() - dims.height;
+    if (extraW > 0) {
+      dims.center += extraW;
+      dims.width += extraW;
+    }
+    if (extraH > 0) {
+      dims.middle += extraH;
+      dims.height += extraH;
+    }
+    return dims;
+  }
+
   private RectArray layout(LayoutDataComp ldata, Dimensions dims) {
     RectArray rects = new RectArray();
 

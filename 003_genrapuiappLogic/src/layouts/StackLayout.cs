@@ -42,6 +42,28 @@ public partial class StackLayout : Layout
         int r = (val1 < val2) ? val1 : val2;
         return r;
     }
+	/// <summary>
+	/// A w x h box placed in the area by its location: left, center or right across, top, middle or
+	/// bottom down.
+	/// </summary>
+	private Rect getRect(GridLocation align, Dim area, int w, int h)
+	{
+		int left = 0, center = (area.getW() - w) / 2, right = area.getW() - w;
+		int top = 0, middle = (area.getH() - h) / 2, bottom = area.getH() - h;
+		Rect rect;
+		if (align.isTopLeft()) rect = Rect.create(left, top, w, h);
+		else if (align.isTop()) rect = Rect.create(center, top, w, h);
+		else if (align.isTopRight()) rect = Rect.create(right, top, w, h);
+		else if (align.isLeft()) rect = Rect.create(left, middle, w, h);
+		else if (align.isCenter()) rect = Rect.create(center, middle, w, h);
+		else if (align.isRight()) rect = Rect.create(right, middle, w, h);
+		else if (align.isBottomLeft()) rect = Rect.create(left, bottom, w, h);
+		else if (align.isBottom()) rect = Rect.create(center, bottom, w, h);
+		else if (align.isBottomRight()) rect = Rect.create(right, bottom, w, h);
+		else throw ocean.common.Err.errM(align);
+		return rect;
+	}
+
 	public virtual RectArray layout(LayoutDataComp ldata, Dim area)
 	{
 

@@ -122,6 +122,26 @@ public partial class TableLayout : Layout
 	}
 
 
+	/// <summary>
+	/// The cell's rect, shrunk by the child's margin when it has one: the left and top values move
+	/// the child in, the horizontal and vertical totals come off the width and height.
+	/// </summary>
+	private Rect getRect(int x, int y, int width, int height, LayoutData data)
+	{
+		ImmOption constrain = data.getConstrain();
+		if (constrain.isValue())
+		{
+			TableMargin margin = ((TableMargin)constrain.asValue());
+			return Rect.create(x + margin.getLeft(), y + margin.getTop(), width - margin.getHorizontal(), height - margin.getVertical());
+		}
+		else if (constrain.isNone())
+		{
+			return Rect.create(x, y, width, height);
+		}
+		else throw ocean.common.Err.err();
+	}
+
+
 	private static Dim getSize(LayoutData data)
 	{
 		Dim size = data.getPrefSize();

@@ -255,6 +255,14 @@ namespace genrap.ui.appLogic.main{
       }
 
       /// <summary>
+      /// The rewind point in the view's own point type; null stays null.
+      /// </summary>
+      private static genrap.ui.brireRelmpLib.types.Pnt tryConvertPnt(genrap.logic.intf.types.Pnt pOrNull)
+      {
+         return (pOrNull == null) ? null : genrap.ui.brireRelmpLib.types.Pnt.create(pOrNull.getX(), pOrNull.getY());
+      }
+
+      /// <summary>
       /// Projects the viewport document into what the report view shows. A hidden viewport becomes
       /// None, and a shown one becomes a pixel-based View snapshot.
       /// </summary>
@@ -289,7 +297,7 @@ namespace genrap.ui.appLogic.main{
                                         ViewportHelper.getFPOffsetPx(view0),
                                         ViewportHelper.getFirstVisPage(view0),
                                         ViewportHelper.getFVisPOffsetPx(view0),
-                                        ViewportHelper.tryGetRewind(view0)
+                                        tryConvertPnt(ViewportHelper.tryGetRewind(view0))
                                       );
 
                vo = ViewOption.createView(view);

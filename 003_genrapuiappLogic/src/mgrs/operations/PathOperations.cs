@@ -336,6 +336,24 @@ namespace genrap.ui.appLogic.mgrs.operations
 			return c;
 		}
 		
+		/// <summary>
+		/// Tries the base path, then the base path with 1, 2, ... appended, each with the
+		/// extension, and gives the first that names no existing file; null when all
+		/// FILE_EXIST_TRIALS names are taken.
+		/// </summary>
+		private System.String tryGenerateNewUniqueFileName(System.String basePath, System.String ext)
+		{
+			for (int i = 0; i < FILE_EXIST_TRIALS; i++)
+			{
+				System.String name = fixExt((i == 0) ? basePath : (basePath + i), ext);
+				if (!new java.io.File(name).exists())
+				{
+					return name;
+				}
+			}
+			return null;
+		}
+
 		private System.String fixExt(System.String basePath, System.String ext)
 		{
 			FSPath a = FSPath.create(basePath);
