@@ -4,6 +4,7 @@ namespace genrap.ui.appLogic.helpers {
     using genrap.reportschema.@base;
     using genrap.ui.appLogic.helpers.types;
     using ocean.common;
+    using LengthUnit = genrap.ui.appLogic.helpers.types.LengthUnit;
     
     
     /// <summary>
@@ -108,7 +109,7 @@ namespace genrap.ui.appLogic.helpers {
             if (StringImpl.indexOf(value, 44) != -1) {
                 return null;
             }
-            return DoubleHelper.tryParseDouble(value);
+            return ocean.common.DoubleHelper.tryParse(value);
         }
         
         /// <summary>
