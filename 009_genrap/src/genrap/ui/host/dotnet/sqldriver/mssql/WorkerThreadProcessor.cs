@@ -449,7 +449,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
     }
 
     private static ConnectResult doConnect(Server server) {
-        convertToNetDriver(server);
+        server = convertToNetDriver(server);
         var sserv = getSQLServer(server);
         var connectStr = mkConnectString(sserv);
         try {
