@@ -110,6 +110,37 @@ namespace ocean.common
 			return b;
 		}
 
+		/// <summary>
+		/// As round, or null when places is outside what a decimal can hold (0 to 28).
+		/// </summary>
+		public static BigNum tryRound(BigNum a,int places)
+		{
+			return places >= 0 && places <= 28 ? round(a,places) : null;
+		}
+
+		/// <summary>
+		/// Parses an optionally signed number with a decimal point (never a culture's comma), or
+		/// returns null.
+		/// </summary>
+		public static BigNum tryParseDecimal(String str)
+		{
+			decimal d;
+			if (str == null || !decimal.TryParse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture, out d))
+				return null;
+			return new BigNum(d);
+		}
+
+		/// <summary>
+		/// Parses an optionally signed whole number, or returns null.
+		/// </summary>
+		public static BigNum tryParseInteger(String str)
+		{
+			decimal d;
+			if (str == null || !decimal.TryParse(str, System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture, out d))
+				return null;
+			return new BigNum(d);
+		}
+
 
 
 		public static BigNum truncate(BigNum a)
