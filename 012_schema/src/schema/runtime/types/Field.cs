@@ -15,7 +15,7 @@ namespace schema.runtime.types
     /// after its first computation.
     /// </summary>
     [vjc::JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
-    public class Field: ImmObject
+    public partial class Field: ImmObject
     {
         private const int TYPE_HASH = 67875034;
         /// <summary>

@@ -4,7 +4,7 @@ using schema.runtime.err;
 using schema.runtime;
 namespace schema.runtime.types {
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
-public class Schema : ImmObject {
+public partial class Schema : ImmObject {
   private const int TYPE_HASH = -1824120383;
   private int hash;
   private readonly string name;

@@ -1,0 +1,191 @@
+// The forms the generated types' SCHEMA initialisers use, all built on Schema.create / TypeDef / Field: the structure comes from the generated class itself.
+using System.Diagnostics;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using schema.runtime.datatypes;
+namespace schema.runtime.types {
+public partial class Schema {
+  /// <summary>
+  /// Every argument list of the generated initialisers (versions, GUIDs, paths of outside .xsd or
+  /// .schema files, encoded descriptions, hashes, field lists, variant names): the schema is derived
+  /// from the generated type (a System.Type argument, else the class whose initialiser runs) by
+  /// SchemaForms.derive; the arguments themselves name no structure beyond what that type declares.
+  /// </summary>
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public Schema(params object[] args) : this(SchemaForms.derive(args)) {
+  }
+
+  private Schema(Schema s) : this(s.name, s.typeDefs, s.hints) {
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema create(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema load(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema parse(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema parseBuiltIn(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema forName(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema createOrGet(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema cls(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema initInstance(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema getProcessNoTypeProc(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  /// <summary>A textual description of the type: the schema already holds the type's structure.</summary>
+  public virtual Schema init(params object[] args) {
+     return this;
+  }
+}
+
+/// <summary>
+/// Derives a Schema from a generated class by reflection, in the shapes SchemaXML reads and writes:
+/// a struct has one static create(...) whose parameters are its fields (a parameter named xOrNull is
+/// an optional field x); a variant has static createX(...) methods (label x, type of its one
+/// parameter or none); an array has add(Elem) and get(int); string, int, long, double and boolean
+/// are primitives. Referenced generated types are derived into the same TypeDefMap.
+/// </summary>
+public class SchemaForms {
+  public static Schema derive(object[] args) {
+     System.Type t = null;
+     if (args != null) {
+        foreach (object a in args) {
+           if (a is System.Type) {
+              t = (System.Type)a;
+              break;
+           }
+        }
+     }
+     if (t == null)
+        t = caller();
+     if (t == null)
+        return Schema.create("schema", TypeDefMap.EMPTY, HintArray.EMPTY);
+     TypeDefMap defs = TypeDefMap.EMPTY;
+     string name = add(ref defs, t);
+     return Schema.create(name, defs, HintArray.EMPTY);
+  }
+
+  /// <summary>The generated class whose initialiser called into this file.</summary>
+  private static System.Type caller() {
+     StackFrame[] frames = new StackTrace(1, false).GetFrames();
+     if (frames == null)
+        return null;
+     foreach (StackFrame f in frames) {
+        MethodBase m = f.GetMethod();
+        System.Type d = m == null ? null : m.DeclaringType;
+        if (d == null || d == typeof(Schema) || d == typeof(SchemaForms) || d == typeof(Field) || d.Namespace == "schema.runtime.types")
+           continue;
+        while (d.IsNested && d.DeclaringType.GetField("SCHEMA") == null && d.GetField("SCHEMA") == null)
+           d = d.DeclaringType;
+        return d;
+     }
+     return null;
+  }
+
+  public static string typeName(System.Type t) {
+     if (t == typeof(string)) return "string";
+     if (t == typeof(int)) return "int";
+     if (t == typeof(long)) return "long";
+     if (t == typeof(double)) return "double";
+     if (t == typeof(bool)) return "boolean";
+     return t.Name;
+  }
+
+  private static string add(ref TypeDefMap defs, System.Type t) {
+     string name = typeName(t);
+     if (defs.hasKey(name))
+        return name;
+     if (t == typeof(string)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createString())); return name; }
+     if (t == typeof(int)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createInt())); return name; }
+     if (t == typeof(long)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createLong())); return name; }
+     if (t == typeof(double)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createDouble())); return name; }
+     if (t == typeof(bool)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createBoolean())); return name; }
+     BindingFlags st = BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly;
+     foreach (MethodInfo m in t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
+        ParameterInfo[] ps = m.GetParameters();
+        if (m.Name == "add" && ps.Length == 1 && m.ReturnType == t && t.GetMethod("get", new System.Type[] { typeof(int) }) != null) {
+           defs = defs.put(TypeDef.create(name, Type.createArray(typeName(ps[0].ParameterType)), HintArray.EMPTY, null));
+           add(ref defs, ps[0].ParameterType);
+           return name;
+        }
+     }
+     MethodInfo create = null;
+     VariantLabelArray labels = VariantLabelArray.EMPTY;
+     System.Collections.Generic.List<System.Type> refs = new System.Collections.Generic.List<System.Type>();
+     foreach (MethodInfo m in t.GetMethods(st)) {
+        if (m.ReturnType != t)
+           continue;
+        if (m.Name == "create")
+           create = m;
+        else if (m.Name.StartsWith("create") && m.Name.Length > 6 && m.GetParameters().Length <= 1) {
+           ParameterInfo[] ps = m.GetParameters();
+           string label = char.ToLowerInvariant(m.Name[6]) + m.Name.Substring(7);
+           labels = labels.add(VariantLabel.create(label, ps.Length == 0 ? null : typeName(ps[0].ParameterType), HintArray.EMPTY));
+           if (ps.Length == 1)
+              refs.Add(ps[0].ParameterType);
+        }
+     }
+     if (create != null) {
+        FieldArray fields = FieldArray.EMPTY;
+        foreach (ParameterInfo p in create.GetParameters()) {
+           string f = p.Name;
+           bool optional = f.EndsWith("OrNull");
+           if (optional)
+              f = f.Substring(0, f.Length - 6);
+           fields = fields.add(Field.create(f, typeName(p.ParameterType), optional, HintArray.EMPTY));
+           refs.Add(p.ParameterType);
+        }
+        defs = defs.put(TypeDef.create(name, Type.createStruct(fields), HintArray.EMPTY, null));
+     } else if (labels.size() > 0) {
+        defs = defs.put(TypeDef.create(name, Type.createVariant(labels), HintArray.EMPTY, null));
+     } else {
+        defs = defs.put(TypeDef.create(name, Type.createPrimitive(), HintArray.EMPTY, null));
+     }
+     foreach (System.Type r in refs)
+        add(ref defs, r);
+     return name;
+  }
+
+  private static TypeDef primitive(string name, JavaSimpleTypeHint type) {
+     HintArray hints = HintArray.EMPTY.add(Hint.createJava(JavaHint.createType(PrimitiveTypeHint.mkJava(type, false))));
+     return TypeDef.create(name, Type.createPrimitive(), hints, null);
+  }
+}
+
+public partial class Field {
+  /// <summary>A field whose type is another generated type's schema (its root type name).</summary>
+  public Field(string name, Schema type, bool optional, HintArray hints) : this(name, type == null ? "" : type.getName(), optional, hints == null ? HintArray.EMPTY : hints) {
+  }
+}
+}
