@@ -67,6 +67,27 @@ public partial class Schema {
   public virtual Schema init(params object[] args) {
      return this;
   }
+
+  /// <summary>This schema: holders hand it out as their definitions.</summary>
+  public virtual Schema getSchema() {
+     return this;
+  }
+
+  /// <summary>The schema of the generated type whose initialiser asks (the name repeats it).</summary>
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public virtual Schema getType(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public virtual Schema getSchemaForType(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public virtual Schema typeForName(params object[] args) {
+     return SchemaForms.derive(args);
+  }
 }
 
 /// <summary>
@@ -96,19 +117,20 @@ public class SchemaForms {
      return Schema.create(name, defs, HintArray.EMPTY);
   }
 
-  /// <summary>The generated class whose initialiser called into this file.</summary>
+  /// <summary>
+  /// The generated class whose initialiser called in: the first frame up the stack whose class (or an
+  /// enclosing class) declares a static SCHEMA field; holders and this file declare none.
+  /// </summary>
   private static System.Type caller() {
      StackFrame[] frames = new StackTrace(1, false).GetFrames();
      if (frames == null)
         return null;
      foreach (StackFrame f in frames) {
         MethodBase m = f.GetMethod();
-        System.Type d = m == null ? null : m.DeclaringType;
-        if (d == null || d == typeof(Schema) || d == typeof(SchemaForms) || d == typeof(Field) || d.Namespace == "schema.runtime.types")
-           continue;
-        while (d.IsNested && d.DeclaringType.GetField("SCHEMA") == null && d.GetField("SCHEMA") == null)
-           d = d.DeclaringType;
-        return d;
+        for (System.Type d = m == null ? null : m.DeclaringType; d != null; d = d.DeclaringType) {
+           if (d != typeof(Schema) && d.GetField("SCHEMA", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly) != null)
+              return d;
+        }
      }
      return null;
   }

@@ -1,0 +1,134 @@
+// Holders the generated SCHEMA initialisers read their schemas from; each hands out the schema derived from the asking generated type (schema.runtime.types.SchemaForms).
+using System.Runtime.CompilerServices;
+using schema.runtime.datatypes;
+using schema.runtime.types;
+
+namespace genrap
+{
+	public class GeneratedSchema
+	{
+		/// <summary>The module schema; getSchemaForType derives the asking type's schema.</summary>
+		public static readonly Schema SCHEMA = Schema.create("genrap", TypeDefMap.EMPTY, HintArray.EMPTY);
+	}
+}
+
+namespace genrap.fileformat.ui
+{
+	public class GeneratedSchemas
+	{
+		public static Schema schema_ui
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
+	}
+
+	public class Module
+	{
+		/// <summary>The module schema; getType derives the asking type's schema.</summary>
+		public static readonly Schema SCHEMA = Schema.create("ui", TypeDefMap.EMPTY, HintArray.EMPTY);
+	}
+}
+
+namespace genrap.fileformat.types.document
+{
+	public class SchemaDefs
+	{
+		public static readonly Schema RSTableCol_defs = SchemaForms.derive(new object[] { typeof(RSTableCol) });
+		public static readonly Schema RSTableCols_defs = SchemaForms.derive(new object[] { typeof(RSTableCols) });
+		public static readonly Schema RSTableCondSel_defs = SchemaForms.derive(new object[] { typeof(RSTableCondSel) });
+	}
+
+	public class Schemas
+	{
+		public static readonly Schemas INSTANCE = new Schemas();
+
+		public virtual Schema DOCUMENT
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
+	}
+}
+
+namespace genrap.fileformatold.types.document
+{
+	public class RSTableSchema
+	{
+		public static Schema RSTableCol()
+		{
+			return SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.RSTableCol) });
+		}
+
+		public static Schema RSTableCols()
+		{
+			return SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.RSTableCols) });
+		}
+
+		public static Schema RSTableCondSel()
+		{
+			return SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.RSTableCondSel) });
+		}
+	}
+}
+
+namespace genrap.fileformatold.types.query
+{
+	public class Schemas
+	{
+		public static Schema SCHEMA_26
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
+
+		public static Schema SCHEMA_27
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
+	}
+}
+
+namespace genrap.fileformatold.types.xml
+{
+	public class XPathTypesSchema
+	{
+		public static Schema SCHEMA
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
+	}
+}
+
+namespace genrap.fileformat.types.erschema
+{
+	public class XSchemaImpl
+	{
+		public static Schema _SCHEMA(System.Type type)
+		{
+			return SchemaForms.derive(new object[] { type });
+		}
+	}
+}
+
+namespace genrap.fileformat.types.expr
+{
+	public class SchemaManager
+	{
+		private static readonly SchemaManager INSTANCE = new SchemaManager();
+		private static readonly Schema MODEL = Schema.create("expr", TypeDefMap.EMPTY, HintArray.EMPTY);
+
+		public static SchemaManager getInstance()
+		{
+			return INSTANCE;
+		}
+
+		/// <summary>The model schema; typeForName derives the asking type's schema.</summary>
+		public virtual Schema currentSchemaModel()
+		{
+			return MODEL;
+		}
+	}
+}
