@@ -211,3 +211,44 @@ public partial class Field {
   }
 }
 }
+
+namespace schema.runtime.types {
+/// <summary>A struct schema given by its fields; it is the schema derived from the asking generated type, whose create(...) has these fields.</summary>
+public class StructSchema : Schema {
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public StructSchema(SchemaField[] fields) : base(new object[0]) {
+  }
+}
+
+/// <summary>One field of a StructSchema: name, type schema, optional flag.</summary>
+public class SchemaField {
+  private readonly string name;
+  private readonly Schema type;
+  private readonly bool optional;
+
+  public SchemaField(string name, Schema type, bool optional) {
+    this.name = name;
+    this.type = type;
+    this.optional = optional;
+  }
+
+  public virtual Field toField() {
+    return new Field(name, type, optional, HintArray.EMPTY);
+  }
+}
+
+/// <summary>Schemas of the primitive types, named as SchemaXML's primitive TypeDefs.</summary>
+public class PrimType {
+  public static Schema getString() {
+    return SchemaForms.derive(new object[] { typeof(string) });
+  }
+}
+
+/// <summary>The schema of the asking generated type, derived from its class.</summary>
+public class SchemaImplementation {
+  public static Schema JAVA {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    get { return SchemaForms.derive(null); }
+  }
+}
+}
