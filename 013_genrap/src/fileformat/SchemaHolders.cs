@@ -132,3 +132,23 @@ namespace genrap.fileformat.types.expr
 		}
 	}
 }
+
+namespace genrap.fileformatold.types.erschema
+{
+	/// <summary>Field flags the older generated SCHEMA initialisers pass to Schema.Field.</summary>
+	public class Flags
+	{
+		public static readonly Flags ZERO = new Flags(0);
+		private readonly int bits;
+
+		private Flags(int bits)
+		{
+			this.bits = bits;
+		}
+
+		public virtual int getBits()
+		{
+			return bits;
+		}
+	}
+}

@@ -68,6 +68,67 @@ public partial class Schema {
      return this;
   }
 
+  /// <summary>The primitive schemas, named as SchemaXML's primitive TypeDefs.</summary>
+  public static readonly Schema STRING = SchemaForms.derive(new object[] { typeof(string) });
+  public static readonly Schema INT = SchemaForms.derive(new object[] { typeof(int) });
+
+  /// <summary>A builder over an outside .xsd definition; build() derives the asking type's schema.</summary>
+  public static SchemaBuilder builder(params object[] args) {
+     return new SchemaBuilder();
+  }
+
+  /// <summary>
+  /// Definitions the older generated initialisers pass to new Schema(...): a struct or union with its
+  /// fields, an array with its element schema, and the schemas it depends on. They repeat what the
+  /// generated class declares; the schema is derived from that class.
+  /// </summary>
+  public class Field {
+    public readonly string name;
+    public readonly Schema type;
+    public readonly bool optional;
+
+    public Field(string name, Schema type, bool optional, object defaultOrNull, bool inXml, object flags) {
+       this.name = name;
+       this.type = type;
+       this.optional = optional;
+    }
+  }
+
+  public class StructDef {
+    public readonly string name;
+    public readonly Field[] fields;
+
+    public StructDef(string name, Field[] fields, object hints) {
+       this.name = name;
+       this.fields = fields;
+    }
+  }
+
+  public class UnionDef : StructDef {
+    public UnionDef(string name, Field[] fields) : base(name, fields, null) {
+    }
+  }
+
+  public class ArrayDef {
+    public readonly string name;
+    public readonly Schema elem;
+
+    public ArrayDef(string name, Schema elem) {
+       this.name = name;
+       this.elem = elem;
+    }
+  }
+
+  public class Dep {
+    public readonly Schema schema;
+    public readonly bool weak;
+
+    public Dep(Schema schema, bool weak) {
+       this.schema = schema;
+       this.weak = weak;
+    }
+  }
+
   /// <summary>This schema: holders hand it out as their definitions.</summary>
   public virtual Schema getSchema() {
      return this;
@@ -249,6 +310,83 @@ public class SchemaImplementation {
   public static Schema JAVA {
     [MethodImpl(MethodImplOptions.NoInlining)]
     get { return SchemaForms.derive(null); }
+  }
+}
+}
+
+namespace schema.runtime.types {
+/// <summary>Builds the schema of a type named in an outside .xsd file: build() derives it from the asking generated type.</summary>
+public class SchemaBuilder {
+  public virtual SchemaBuilder addType(Type.Builder type) {
+    return this;
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public virtual Schema build() {
+    return SchemaForms.derive(null);
+  }
+}
+
+/// <summary>A qualified XML name: namespace URI and local name.</summary>
+public class QualifName {
+  private readonly string ns;
+  private readonly string local;
+
+  private QualifName(string ns, string local) {
+    this.ns = ns;
+    this.local = local;
+  }
+
+  public static QualifName create(string ns, string local) {
+    return new QualifName(ns, local);
+  }
+
+  public virtual string getNamespace() {
+    return ns;
+  }
+
+  public virtual string getLocalName() {
+    return local;
+  }
+}
+
+/// <summary>An XML element type of an outside .xsd description.</summary>
+public class ElementType {
+  public static Type.Builder create(QualifName name, int minOccurs, int maxOccurs) {
+    return new Type.Builder(name);
+  }
+}
+
+public partial class Type {
+  public const int FINAL_ATTR_RESTRICTION = 1;
+
+  /// <summary>One XML type of an outside .xsd description: its name and the members added to it.</summary>
+  public class Builder {
+    private readonly QualifName name;
+    private readonly System.Collections.Generic.List<object> members = new System.Collections.Generic.List<object>();
+
+    public Builder(QualifName name) {
+      this.name = name;
+    }
+
+    public virtual Builder addMember(QualifName member, Builder type) {
+      members.Add(member);
+      members.Add(type);
+      return this;
+    }
+  }
+
+  public static Builder simpleContents(QualifName type) {
+    return new Builder(type);
+  }
+
+  public static Builder simpleContents(QualifName type, int restriction) {
+    return new Builder(type);
+  }
+
+  /// <summary>Wraps a type in the element named ns:name.</summary>
+  public static Builder wrap_m(Builder inner, string ns, string name) {
+    return new Builder(QualifName.create(ns, name)).addMember(QualifName.create(ns, name), inner);
   }
 }
 }

@@ -21,7 +21,7 @@ namespace schema.runtime.types
     /// </code>
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
-    public class Type : ImmObject
+    public partial class Type : ImmObject
     {
         /// <summary>
         /// Used as the XOR term when there is no payload, and as the stored hash when the result
