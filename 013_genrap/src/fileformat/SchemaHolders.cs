@@ -152,3 +152,78 @@ namespace genrap.fileformatold.types.erschema
 		}
 	}
 }
+
+namespace genrap.fileformat.ui
+{
+	public class ContextMenuType_Schema : Schema
+	{
+		public ContextMenuType_Schema() : base(typeof(ContextMenuType))
+		{
+		}
+	}
+
+	public class ContextMenuActivatorSets_Schema : Schema
+	{
+		public ContextMenuActivatorSets_Schema() : base(typeof(ContextMenuActivatorSets))
+		{
+		}
+	}
+
+	public class DataLimitAction_Schema : Schema
+	{
+		public DataLimitAction_Schema() : base(typeof(DataLimitAction))
+		{
+		}
+	}
+}
+
+namespace genrap.fileformat.types.clipboard
+{
+	public class CompanySchema
+	{
+		public static Schema UzySchema
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
+	}
+}
+
+namespace genrap.fileformat.types.document
+{
+	public class SchemaClassImplementation
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Schema getSchema()
+		{
+			return SchemaForms.derive(null);
+		}
+	}
+}
+
+namespace genrap.fileformatold.types.document
+{
+	public class CalendarKindN
+	{
+		public class SCHEMA_Fields
+		{
+			public static readonly Schema CalendarKind = SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.CalendarKind) });
+		}
+	}
+
+	public class ChartDataSizeLimitN
+	{
+		public class SCHEMA_Fields
+		{
+			public static readonly Schema ChartDataSizeLimit = SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.ChartDataSizeLimit) });
+		}
+	}
+
+	public class DateFormatN
+	{
+		public class SCHEMA_Fields
+		{
+			public static readonly Schema DateFormat = SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.DateFormat) });
+		}
+	}
+}

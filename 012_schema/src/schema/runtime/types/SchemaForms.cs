@@ -59,6 +59,16 @@ public partial class Schema {
   }
 
   [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema compiledSchema(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema createUFN(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
   public static Schema getProcessNoTypeProc(params object[] args) {
      return SchemaForms.derive(args);
   }
@@ -382,6 +392,12 @@ public partial class Type {
 
   public static Builder simpleContents(QualifName type, int restriction) {
     return new Builder(type);
+  }
+
+  /// <summary>The schema of a generated root type (the class loader argument plays no part here).</summary>
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema createRootSchema(params object[] args) {
+    return SchemaForms.derive(args);
   }
 
   /// <summary>Wraps a type in the element named ns:name.</summary>

@@ -14,6 +14,11 @@ namespace schema.runtime.accessors.types
 	public class SimpleVal : ImmObject
 	{
 		private const int TYPE_HASH = -1606008964;
+
+		/// <summary>The schema of a simple value: one primitive type, SimpleVal.</summary>
+		public static readonly schema.runtime.types.Schema SCHEMA = schema.runtime.types.Schema.create("SimpleVal",
+			schema.runtime.types.TypeDefMap.EMPTY.put(schema.runtime.types.TypeDef.create("SimpleVal", schema.runtime.types.Type.createPrimitive(), schema.runtime.types.HintArray.EMPTY, null)),
+			schema.runtime.types.HintArray.EMPTY);
 		private int hash = 0;
 
 		private readonly int variant;
