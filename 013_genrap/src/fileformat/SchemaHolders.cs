@@ -227,3 +227,95 @@ namespace genrap.fileformatold.types.document
 		}
 	}
 }
+
+namespace genrap.fileformat.types.erschema
+{
+	public class RecAttrTypeSchema
+	{
+		public static Schema SCHEMA
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
+	}
+
+	public class RelationshipDefsSchema
+	{
+		public static Schema SCHEMA
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
+	}
+}
+
+namespace genrap.fileformat.types.ufn
+{
+	public class FileFormatSchema
+	{
+		private static readonly Schema INSTANCE = Schema.create("fileformat", TypeDefMap.EMPTY, HintArray.EMPTY);
+
+		/// <summary>The file format schema; getNestedSchema derives the asking type's schema.</summary>
+		public static Schema instance()
+		{
+			return INSTANCE;
+		}
+	}
+}
+
+namespace genrap.fileformatold.types.datatypes
+{
+	public class XmlSchemaLoader
+	{
+		public static Schema loadFromClass(System.Type type)
+		{
+			return SchemaForms.derive(new object[] { type });
+		}
+	}
+}
+
+namespace genrap.io
+{
+	/// <summary>Loads a type named in an outside XML schema file: the schema derived from the asking generated type.</summary>
+	public class XMLTypeLoader
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static Schema load(string file, string typeName)
+		{
+			return SchemaForms.derive(null);
+		}
+	}
+}
+
+namespace genrap.fileformat.types.config
+{
+	public class ConfigTypeCatalog
+	{
+		public static readonly ConfigTypeCatalog INSTANCE = new ConfigTypeCatalog();
+	}
+
+	/// <summary>Reads the config type catalogue at a given entry; schema() is the asking generated type's schema.</summary>
+	public class Parser
+	{
+		private readonly ConfigTypeCatalog catalog;
+		private int index;
+
+		public Parser(ConfigTypeCatalog catalog, int index, int line, int column)
+		{
+			this.catalog = catalog;
+			this.index = index;
+		}
+
+		public virtual Parser next()
+		{
+			index++;
+			return this;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public virtual Schema schema()
+		{
+			return SchemaForms.derive(null);
+		}
+	}
+}

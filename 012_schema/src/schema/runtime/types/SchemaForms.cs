@@ -156,6 +156,17 @@ public partial class Schema {
   }
 
   [MethodImpl(MethodImplOptions.NoInlining)]
+  public virtual Schema getNestedSchema(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  /// <summary>The schema of the asking generated ufn type.</summary>
+  public static Schema SCHEMA_UFN {
+     [MethodImpl(MethodImplOptions.NoInlining)]
+     get { return SchemaForms.derive(null); }
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
   public virtual Schema typeForName(params object[] args) {
      return SchemaForms.derive(args);
   }

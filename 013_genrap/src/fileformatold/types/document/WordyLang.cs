@@ -25,7 +25,7 @@ namespace genrap.fileformatold.types.document
 		/// en=1, fr=2, de=3) must match the variant numbers used in the is* checks and in the
 		/// builder.
 		/// </summary>
-		public static readonly Schema SCHEMA = Schema.create(J2CsHelper.CreateArray<string>(new string [] {"pl","en","fr","de"}), J2CsHelper.CreateArray<Schema>(new Schema [] {AttrCompact.SCHEMA, AttrCompact.SCHEMA, AttrCompact.SCHEMA, AttrCompact.SCHEMA}));
+		public static readonly Schema SCHEMA = Schema.create(new string [] {"pl","en","fr","de"}, new Schema [] {AttrCompact.SCHEMA, AttrCompact.SCHEMA, AttrCompact.SCHEMA, AttrCompact.SCHEMA});
 		public const System.String TYPE_NAME = "WordyLang";
 		private const int TYPE_HASH = -1378070243;
 		private static readonly genrap.fileformatold.types.document.WordyLang CONST_PL;

@@ -23,7 +23,7 @@ namespace genrap.fileformatold.types.erschema
 		/// Field order here fixes the indices 0..4 that the builder and the traverser switch on:
 		/// sqlCol=0, sqlType=1, type=2, optional=3, ordinalPos=4. Reordering the names breaks both.
 		/// </summary>
-		public static readonly Schema SCHEMA = Schema.create(J2CsHelper.CreateArray<string>(new string [] {"sqlCol","sqlType","type","optional","ordinalPos"}), J2CsHelper.CreateArray<Schema>(new Schema [] {SimpleVal.SCHEMA, SimpleVal.SCHEMA, DataType.SCHEMA, SimpleVal.SCHEMA, SimpleVal.SCHEMA}));
+		public static readonly Schema SCHEMA = Schema.create(new string [] {"sqlCol","sqlType","type","optional","ordinalPos"}, new Schema [] {SimpleVal.SCHEMA, SimpleVal.SCHEMA, DataType.SCHEMA, SimpleVal.SCHEMA, SimpleVal.SCHEMA});
 		public const System.String TYPE_NAME = "AttrCompact";
 		private const int TYPE_HASH = -1937719342;
 		/// <summary>
