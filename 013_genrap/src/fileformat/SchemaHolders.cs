@@ -319,3 +319,20 @@ namespace genrap.fileformat.types.config
 		}
 	}
 }
+
+namespace genrap.fileformatold.types.document
+{
+	public class SchemaForRSChartLegend : Schema
+	{
+		public SchemaForRSChartLegend() : base(typeof(RSChartLegend))
+		{
+		}
+	}
+
+	public class SchemaForRSChartLegendPos : Schema
+	{
+		public SchemaForRSChartLegendPos() : base(typeof(RSChartLegendPos))
+		{
+		}
+	}
+}

@@ -417,3 +417,28 @@ public partial class Type {
   }
 }
 }
+
+namespace schema.runtime.types {
+/// <summary>One variant of a variant schema: its label and the schema of its value (none for a bare label).</summary>
+public class VariantSchema {
+  private readonly string label;
+  private readonly Schema typeOrNull;
+
+  public VariantSchema(string label) : this(label, null) {
+  }
+
+  public VariantSchema(string label, Schema typeOrNull) {
+    this.label = label;
+    this.typeOrNull = typeOrNull;
+  }
+
+  public virtual VariantLabel toLabel() {
+    return VariantLabel.create(label, typeOrNull == null ? null : typeOrNull.getName(), HintArray.EMPTY);
+  }
+}
+
+/// <summary>Schemas of the primitive types, named as SchemaXML's primitive TypeDefs.</summary>
+public class SimpleSchema {
+  public static readonly Schema SCHEMA_DOUBLE = SchemaForms.derive(new object[] { typeof(double) });
+}
+}
