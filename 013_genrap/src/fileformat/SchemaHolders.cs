@@ -34,9 +34,21 @@ namespace genrap.fileformat.types.document
 {
 	public class SchemaDefs
 	{
-		public static readonly Schema RSTableCol_defs = SchemaForms.derive(new object[] { typeof(RSTableCol) });
-		public static readonly Schema RSTableCols_defs = SchemaForms.derive(new object[] { typeof(RSTableCols) });
-		public static readonly Schema RSTableCondSel_defs = SchemaForms.derive(new object[] { typeof(RSTableCondSel) });
+		public static Schema RSTableCol_defs
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
+		public static Schema RSTableCols_defs
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
+		public static Schema RSTableCondSel_defs
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get { return SchemaForms.derive(null); }
+		}
 	}
 
 	public class Schemas
@@ -55,19 +67,22 @@ namespace genrap.fileformatold.types.document
 {
 	public class RSTableSchema
 	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Schema RSTableCol()
 		{
-			return SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.RSTableCol) });
+			return SchemaForms.derive(null);
 		}
 
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Schema RSTableCols()
 		{
-			return SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.RSTableCols) });
+			return SchemaForms.derive(null);
 		}
 
+		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static Schema RSTableCondSel()
 		{
-			return SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.RSTableCondSel) });
+			return SchemaForms.derive(null);
 		}
 	}
 }
@@ -157,21 +172,24 @@ namespace genrap.fileformat.ui
 {
 	public class ContextMenuType_Schema : Schema
 	{
-		public ContextMenuType_Schema() : base(typeof(ContextMenuType))
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ContextMenuType_Schema() : base(new object[0])
 		{
 		}
 	}
 
 	public class ContextMenuActivatorSets_Schema : Schema
 	{
-		public ContextMenuActivatorSets_Schema() : base(typeof(ContextMenuActivatorSets))
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ContextMenuActivatorSets_Schema() : base(new object[0])
 		{
 		}
 	}
 
 	public class DataLimitAction_Schema : Schema
 	{
-		public DataLimitAction_Schema() : base(typeof(DataLimitAction))
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public DataLimitAction_Schema() : base(new object[0])
 		{
 		}
 	}
@@ -207,7 +225,11 @@ namespace genrap.fileformatold.types.document
 	{
 		public class SCHEMA_Fields
 		{
-			public static readonly Schema CalendarKind = SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.CalendarKind) });
+			public static Schema CalendarKind
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get { return SchemaForms.derive(null); }
+			}
 		}
 	}
 
@@ -215,7 +237,11 @@ namespace genrap.fileformatold.types.document
 	{
 		public class SCHEMA_Fields
 		{
-			public static readonly Schema ChartDataSizeLimit = SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.ChartDataSizeLimit) });
+			public static Schema ChartDataSizeLimit
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get { return SchemaForms.derive(null); }
+			}
 		}
 	}
 
@@ -223,7 +249,11 @@ namespace genrap.fileformatold.types.document
 	{
 		public class SCHEMA_Fields
 		{
-			public static readonly Schema DateFormat = SchemaForms.derive(new object[] { typeof(genrap.fileformatold.types.document.DateFormat) });
+			public static Schema DateFormat
+			{
+				[MethodImpl(MethodImplOptions.NoInlining)]
+				get { return SchemaForms.derive(null); }
+			}
 		}
 	}
 }
@@ -274,19 +304,6 @@ namespace genrap.fileformatold.types.datatypes
 	}
 }
 
-namespace genrap.io
-{
-	/// <summary>Loads a type named in an outside XML schema file: the schema derived from the asking generated type.</summary>
-	public class XMLTypeLoader
-	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static Schema load(string file, string typeName)
-		{
-			return SchemaForms.derive(null);
-		}
-	}
-}
-
 namespace genrap.fileformat.types.config
 {
 	public class ConfigTypeCatalog
@@ -324,14 +341,16 @@ namespace genrap.fileformatold.types.document
 {
 	public class SchemaForRSChartLegend : Schema
 	{
-		public SchemaForRSChartLegend() : base(typeof(RSChartLegend))
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public SchemaForRSChartLegend() : base(new object[0])
 		{
 		}
 	}
 
 	public class SchemaForRSChartLegendPos : Schema
 	{
-		public SchemaForRSChartLegendPos() : base(typeof(RSChartLegendPos))
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public SchemaForRSChartLegendPos() : base(new object[0])
 		{
 		}
 	}
