@@ -1,0 +1,444 @@
+// The forms the generated types' SCHEMA initialisers use, all built on Schema.create / TypeDef / Field: the structure comes from the generated class itself.
+using System.Diagnostics;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using schema.runtime.datatypes;
+namespace schema.runtime.types {
+public partial class Schema {
+  /// <summary>
+  /// Every argument list of the generated initialisers (versions, GUIDs, paths of outside .xsd or
+  /// .schema files, encoded descriptions, hashes, field lists, variant names): the schema is derived
+  /// from the generated type (a System.Type argument, else the class whose initialiser runs) by
+  /// SchemaForms.derive; the arguments themselves name no structure beyond what that type declares.
+  /// </summary>
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public Schema(params object[] args) : this(SchemaForms.derive(args)) {
+  }
+
+  private Schema(Schema s) : this(s.name, s.typeDefs, s.hints) {
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema create(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema load(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema parse(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema parseBuiltIn(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema forName(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema createOrGet(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema cls(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema initInstance(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema compiledSchema(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema createUFN(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema getProcessNoTypeProc(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  /// <summary>A textual description of the type: the schema already holds the type's structure.</summary>
+  public virtual Schema init(params object[] args) {
+     return this;
+  }
+
+  /// <summary>The primitive schemas, named as SchemaXML's primitive TypeDefs.</summary>
+  public static readonly Schema STRING = SchemaForms.derive(new object[] { typeof(string) });
+  public static readonly Schema INT = SchemaForms.derive(new object[] { typeof(int) });
+
+  /// <summary>A builder over an outside .xsd definition; build() derives the asking type's schema.</summary>
+  public static SchemaBuilder builder(params object[] args) {
+     return new SchemaBuilder();
+  }
+
+  /// <summary>
+  /// Definitions the older generated initialisers pass to new Schema(...): a struct or union with its
+  /// fields, an array with its element schema, and the schemas it depends on. They repeat what the
+  /// generated class declares; the schema is derived from that class.
+  /// </summary>
+  public class Field {
+    public readonly string name;
+    public readonly Schema type;
+    public readonly bool optional;
+
+    public Field(string name, Schema type, bool optional, object defaultOrNull, bool inXml, object flags) {
+       this.name = name;
+       this.type = type;
+       this.optional = optional;
+    }
+  }
+
+  public class StructDef {
+    public readonly string name;
+    public readonly Field[] fields;
+
+    public StructDef(string name, Field[] fields, object hints) {
+       this.name = name;
+       this.fields = fields;
+    }
+  }
+
+  public class UnionDef : StructDef {
+    public UnionDef(string name, Field[] fields) : base(name, fields, null) {
+    }
+  }
+
+  public class ArrayDef {
+    public readonly string name;
+    public readonly Schema elem;
+
+    public ArrayDef(string name, Schema elem) {
+       this.name = name;
+       this.elem = elem;
+    }
+  }
+
+  public class Dep {
+    public readonly Schema schema;
+    public readonly bool weak;
+
+    public Dep(Schema schema, bool weak) {
+       this.schema = schema;
+       this.weak = weak;
+    }
+  }
+
+  /// <summary>This schema: holders hand it out as their definitions.</summary>
+  public virtual Schema getSchema() {
+     return this;
+  }
+
+  /// <summary>The schema of the generated type whose initialiser asks (the name repeats it).</summary>
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public virtual Schema getType(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public virtual Schema getSchemaForType(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public virtual Schema getNestedSchema(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+
+  /// <summary>The schema of the asking generated ufn type.</summary>
+  public static Schema SCHEMA_UFN {
+     [MethodImpl(MethodImplOptions.NoInlining)]
+     get { return SchemaForms.derive(null); }
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public virtual Schema typeForName(params object[] args) {
+     return SchemaForms.derive(args);
+  }
+}
+
+/// <summary>
+/// Derives a Schema from a generated class by reflection, in the shapes SchemaXML reads and writes:
+/// a struct has one static create(...) whose parameters are its fields (a parameter named xOrNull is
+/// an optional field x); a variant has static createX(...) methods (label x, type of its one
+/// parameter or none); an array has add(Elem) and get(int); string, int, long, double and boolean
+/// are primitives. Referenced generated types are derived into the same TypeDefMap.
+/// </summary>
+public class SchemaForms {
+  public static Schema derive(object[] args) {
+     System.Type t = null;
+     if (args != null) {
+        foreach (object a in args) {
+           if (a is System.Type) {
+              t = (System.Type)a;
+              break;
+           }
+        }
+     }
+     if (t == null)
+        t = caller();
+     if (t == null)
+        return Schema.create("schema", TypeDefMap.EMPTY, HintArray.EMPTY);
+     TypeDefMap defs = TypeDefMap.EMPTY;
+     string name = add(ref defs, t);
+     return Schema.create(name, defs, HintArray.EMPTY);
+  }
+
+  /// <summary>
+  /// The generated class whose initialiser called in: the first frame up the stack whose class (or an
+  /// enclosing class) declares a static SCHEMA field; holders and this file declare none.
+  /// </summary>
+  private static System.Type caller() {
+     StackFrame[] frames = new StackTrace(1, false).GetFrames();
+     if (frames == null)
+        return null;
+     foreach (StackFrame f in frames) {
+        MethodBase m = f.GetMethod();
+        for (System.Type d = m == null ? null : m.DeclaringType; d != null; d = d.DeclaringType) {
+           if (d != typeof(Schema) && d.GetField("SCHEMA", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly) != null)
+              return d;
+        }
+     }
+     return null;
+  }
+
+  public static string typeName(System.Type t) {
+     if (t == typeof(string)) return "string";
+     if (t == typeof(int)) return "int";
+     if (t == typeof(long)) return "long";
+     if (t == typeof(double)) return "double";
+     if (t == typeof(bool)) return "boolean";
+     return t.Name;
+  }
+
+  private static string add(ref TypeDefMap defs, System.Type t) {
+     string name = typeName(t);
+     if (defs.hasKey(name))
+        return name;
+     if (t == typeof(string)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createString())); return name; }
+     if (t == typeof(int)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createInt())); return name; }
+     if (t == typeof(long)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createLong())); return name; }
+     if (t == typeof(double)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createDouble())); return name; }
+     if (t == typeof(bool)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createBoolean())); return name; }
+     BindingFlags st = BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly;
+     foreach (MethodInfo m in t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
+        ParameterInfo[] ps = m.GetParameters();
+        if (m.Name == "add" && ps.Length == 1 && m.ReturnType == t && t.GetMethod("get", new System.Type[] { typeof(int) }) != null) {
+           defs = defs.put(TypeDef.create(name, Type.createArray(typeName(ps[0].ParameterType)), HintArray.EMPTY, null));
+           add(ref defs, ps[0].ParameterType);
+           return name;
+        }
+     }
+     MethodInfo create = null;
+     VariantLabelArray labels = VariantLabelArray.EMPTY;
+     System.Collections.Generic.List<System.Type> refs = new System.Collections.Generic.List<System.Type>();
+     foreach (MethodInfo m in t.GetMethods(st)) {
+        if (m.ReturnType != t)
+           continue;
+        if (m.Name == "create")
+           create = m;
+        else if (m.Name.StartsWith("create") && m.Name.Length > 6 && m.GetParameters().Length <= 1) {
+           ParameterInfo[] ps = m.GetParameters();
+           string label = char.ToLowerInvariant(m.Name[6]) + m.Name.Substring(7);
+           labels = labels.add(VariantLabel.create(label, ps.Length == 0 ? null : typeName(ps[0].ParameterType), HintArray.EMPTY));
+           if (ps.Length == 1)
+              refs.Add(ps[0].ParameterType);
+        }
+     }
+     if (create != null) {
+        FieldArray fields = FieldArray.EMPTY;
+        foreach (ParameterInfo p in create.GetParameters()) {
+           string f = p.Name;
+           bool optional = f.EndsWith("OrNull");
+           if (optional)
+              f = f.Substring(0, f.Length - 6);
+           fields = fields.add(Field.create(f, typeName(p.ParameterType), optional, HintArray.EMPTY));
+           refs.Add(p.ParameterType);
+        }
+        defs = defs.put(TypeDef.create(name, Type.createStruct(fields), HintArray.EMPTY, null));
+     } else if (labels.size() > 0) {
+        defs = defs.put(TypeDef.create(name, Type.createVariant(labels), HintArray.EMPTY, null));
+     } else {
+        defs = defs.put(TypeDef.create(name, Type.createPrimitive(), HintArray.EMPTY, null));
+     }
+     foreach (System.Type r in refs)
+        add(ref defs, r);
+     return name;
+  }
+
+  private static TypeDef primitive(string name, JavaSimpleTypeHint type) {
+     HintArray hints = HintArray.EMPTY.add(Hint.createJava(JavaHint.createType(PrimitiveTypeHint.mkJava(type, false))));
+     return TypeDef.create(name, Type.createPrimitive(), hints, null);
+  }
+}
+
+public partial class Field {
+  /// <summary>A field whose type is another generated type's schema (its root type name).</summary>
+  public Field(string name, Schema type, bool optional, HintArray hints) : this(name, type == null ? "" : type.getName(), optional, hints == null ? HintArray.EMPTY : hints) {
+  }
+}
+}
+
+namespace schema.runtime.types {
+/// <summary>A struct schema given by its fields; it is the schema derived from the asking generated type, whose create(...) has these fields.</summary>
+public class StructSchema : Schema {
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public StructSchema(SchemaField[] fields) : base(new object[0]) {
+  }
+}
+
+/// <summary>One field of a StructSchema: name, type schema, optional flag.</summary>
+public class SchemaField {
+  private readonly string name;
+  private readonly Schema type;
+  private readonly bool optional;
+
+  public SchemaField(string name, Schema type, bool optional) {
+    this.name = name;
+    this.type = type;
+    this.optional = optional;
+  }
+
+  public virtual Field toField() {
+    return new Field(name, type, optional, HintArray.EMPTY);
+  }
+}
+
+/// <summary>Schemas of the primitive types, named as SchemaXML's primitive TypeDefs.</summary>
+public class PrimType {
+  public static Schema getString() {
+    return SchemaForms.derive(new object[] { typeof(string) });
+  }
+}
+
+/// <summary>The schema of the asking generated type, derived from its class.</summary>
+public class SchemaImplementation {
+  public static Schema JAVA {
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    get { return SchemaForms.derive(null); }
+  }
+}
+}
+
+namespace schema.runtime.types {
+/// <summary>Builds the schema of a type named in an outside .xsd file: build() derives it from the asking generated type.</summary>
+public class SchemaBuilder {
+  public virtual SchemaBuilder addType(Type.Builder type) {
+    return this;
+  }
+
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public virtual Schema build() {
+    return SchemaForms.derive(null);
+  }
+}
+
+/// <summary>A qualified XML name: namespace URI and local name.</summary>
+public class QualifName {
+  private readonly string ns;
+  private readonly string local;
+
+  private QualifName(string ns, string local) {
+    this.ns = ns;
+    this.local = local;
+  }
+
+  public static QualifName create(string ns, string local) {
+    return new QualifName(ns, local);
+  }
+
+  public virtual string getNamespace() {
+    return ns;
+  }
+
+  public virtual string getLocalName() {
+    return local;
+  }
+}
+
+/// <summary>An XML element type of an outside .xsd description.</summary>
+public class ElementType {
+  public static Type.Builder create(QualifName name, int minOccurs, int maxOccurs) {
+    return new Type.Builder(name);
+  }
+}
+
+public partial class Type {
+  public const int FINAL_ATTR_RESTRICTION = 1;
+
+  /// <summary>One XML type of an outside .xsd description: its name and the members added to it.</summary>
+  public class Builder {
+    private readonly QualifName name;
+    private readonly System.Collections.Generic.List<object> members = new System.Collections.Generic.List<object>();
+
+    public Builder(QualifName name) {
+      this.name = name;
+    }
+
+    public virtual Builder addMember(QualifName member, Builder type) {
+      members.Add(member);
+      members.Add(type);
+      return this;
+    }
+  }
+
+  public static Builder simpleContents(QualifName type) {
+    return new Builder(type);
+  }
+
+  public static Builder simpleContents(QualifName type, int restriction) {
+    return new Builder(type);
+  }
+
+  /// <summary>The schema of a generated root type (the class loader argument plays no part here).</summary>
+  [MethodImpl(MethodImplOptions.NoInlining)]
+  public static Schema createRootSchema(params object[] args) {
+    return SchemaForms.derive(args);
+  }
+
+  /// <summary>Wraps a type in the element named ns:name.</summary>
+  public static Builder wrap_m(Builder inner, string ns, string name) {
+    return new Builder(QualifName.create(ns, name)).addMember(QualifName.create(ns, name), inner);
+  }
+}
+}
+
+namespace schema.runtime.types {
+/// <summary>One variant of a variant schema: its label and the schema of its value (none for a bare label).</summary>
+public class VariantSchema {
+  private readonly string label;
+  private readonly Schema typeOrNull;
+
+  public VariantSchema(string label) : this(label, null) {
+  }
+
+  public VariantSchema(string label, Schema typeOrNull) {
+    this.label = label;
+    this.typeOrNull = typeOrNull;
+  }
+
+  public virtual VariantLabel toLabel() {
+    return VariantLabel.create(label, typeOrNull == null ? null : typeOrNull.getName(), HintArray.EMPTY);
+  }
+}
+
+/// <summary>Schemas of the primitive types, named as SchemaXML's primitive TypeDefs.</summary>
+public class SimpleSchema {
+  public static readonly Schema SCHEMA_DOUBLE = SchemaForms.derive(new object[] { typeof(double) });
+}
+}
