@@ -9,7 +9,6 @@ using genrap.rtfimporter.tokenizer;
 using genrap.rtfimporter.tokenizer.types;
 using genrap.rtfimporter.types;
 using genrap.rtfimporter.utils;
-using ocean.collection;
 using ocean.common;
 
 namespace genrap.rtfimporter

@@ -1,5 +1,4 @@
 using rs=genrap.reportschema;
-using pre=genrap.@base.prelogic;
 using rsbase=genrap.reportschema.@base;
 
 namespace genrap.geom.common
@@ -89,7 +88,7 @@ namespace genrap.geom.common
                 DEFAULT_UNDERLINE,
                 DEFAULT_STRIKE,
                 DEFAULT_SUBSUP,
-                pre.boolOps.f(),
+                java.lang.Boolean.FALSE,
                 DEFAULT_SHADE
             );
 
@@ -97,7 +96,7 @@ namespace genrap.geom.common
         /// <summary>
         /// False pro snazsi pouziti.
         /// </summary>
-        private static readonly java.lang.Boolean False = pre.boolOps.f();
+        private static readonly java.lang.Boolean False = java.lang.Boolean.FALSE;
 
         /// <summary>
         /// Navazne na rs.document.RSMargin.

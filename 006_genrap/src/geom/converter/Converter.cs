@@ -7,14 +7,12 @@ namespace genrap.geom.converter
 		using RSGrid = genrap.reportschema.document.RSGrid;
 		using RSCell = genrap.reportschema.document.RSCell;
 		using RSTable = genrap.reportschema.document.RSTable;
-		using RSColumn = genrap.reportschema.document.RSColumn;
 		using EVDOM = genrap.geom.converter.evdom.intf.EVDOM;
 		using EVReportFactory = genrap.geom.converter.evdom.EVReportFactory;
 		using DataMode = genrap.geom.intf.types.DataMode;
 		using ColumnWidths = genrap.geom.converter.evdom.helpers.ColumnWidths;
 		using DataContext = genrap.geom.data.DataContext;
 		using TextMetrics = genrap.geom.common.TextMetrics;
-		using RSGridCell = genrap.reportschema.document.RSGridCell;
 		using RSContent = genrap.reportschema.document.RSContent;
 		using RSChart = genrap.reportschema.document.RSChart;
 		using ContextWidth = genrap.geom.common.ContextWidth;

@@ -2,7 +2,6 @@ using cor = com.ms.vjsharp.cor;
 using vsl = com.ms.vjsharp.lang;
 using geom = genrap.geom;
 using intf = genrap.geom.intf;
-using olang = ocean.lang;
 using renderschema = genrap.renderschema;
 using rdom = genrap.geom.rdom;
 using selAndPtrs = genrap.reportschema.selAndPtrs;

@@ -10,7 +10,6 @@ using genrap.reportschema;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 using genrap.logic.impl;
-using DateWithUnit = genrap.reportschema.@base.DateWithUnit;
 using genrap.geom;
 using File = System.IO.File;
 using genrap.odl.intf.types.erschema;

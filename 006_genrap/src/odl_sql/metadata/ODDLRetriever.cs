@@ -13,7 +13,6 @@ namespace genrap.odl_sql.metadata
 	using genrap.odl_sql.sql.connection;
 	using genrap.odl_sql.sql.types;
 	using ocean.common;
-	using ocean.types;
 	using System;
 	
 	/// <summary>

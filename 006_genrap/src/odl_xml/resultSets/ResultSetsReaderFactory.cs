@@ -1,6 +1,5 @@
 using System.Collections.Generic;//uses import
 using System.Text;//uses import
-using ocean.collections;//uses import
 using genrap.odl_xml.resultSets.intf;//uses import
 using genrap.odl_xml.resultSets.impl;//uses import
 

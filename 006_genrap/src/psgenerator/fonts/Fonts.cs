@@ -8,7 +8,6 @@ using PSFontDesc = genrap.psgenerator.errors.PSFontDesc;
 using PSFontDescs = genrap.psgenerator.errors.PSFontDescs;
 using PSFontsCheckRes = genrap.psgenerator.errors.PSFontsCheckRes;
 using GenrapLogFact = genrap.log.fact.GenrapLogFact;
-using FatalLogMsgType = genrap.log.types.FatalLogMsgType;
 using HashMap = java.util.HashMap;
 
 namespace genrap.psgenerator.fonts

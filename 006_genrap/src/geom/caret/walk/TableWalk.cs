@@ -1,6 +1,5 @@
 using ArrayList = System.Collections.ArrayList;
 
-using Code = genrap.reportschema.selAndPtrs.RSDesignPtr;
 using RSCaret = genrap.reportschema.selAndPtrs.RSCaret;
 using RSCaretElemPtr = genrap.reportschema.selAndPtrs.RSCaretElemPtr;
 using RSCaretInsidePtr = genrap.reportschema.selAndPtrs.RSCaretInsidePtr;
@@ -15,34 +14,22 @@ using RSIterEdge = genrap.reportschema.selAndPtrs.RSIterEdge;
 using RSNormalSel = genrap.reportschema.selAndPtrs.RSNormalSel;
 using RSReportContPtr = genrap.reportschema.selAndPtrs.RSReportContPtr;
 using RSTableEdge = genrap.reportschema.selAndPtrs.RSTableEdge;
-using RSTablePtr = genrap.reportschema.selAndPtrs.RSTablePtr;
 using RSTableSel = genrap.reportschema.selAndPtrs.RSTableSel;
 
 using ContentElemNode = genrap.geom.rdom.intf.RDOM.ContentElemNode;
 using ContentNode = genrap.geom.rdom.intf.RDOM.ContentNode;
 using GridNode = genrap.geom.rdom.intf.RDOM.GridNode;
-using Node = genrap.geom.rdom.intf.RDOM.Node;
 using TableNode = genrap.geom.rdom.intf.RDOM.TableNode;
 
 using GeomErr = genrap.geom.common.GeomErr;
 using TextMetrics = genrap.geom.common.TextMetrics;
 using NormalTableRowSelHelper = genrap.geom.common.NormalTableRowSelHelper;
 
-using BorderType = genrap.geom.intf.types.BorderType;
 using CaretCmpResult = genrap.geom.intf.types.CaretCmpResult;
 using CaretPos = genrap.geom.intf.types.CaretPos;
 using DirectionMoveCmd = genrap.geom.intf.types.DirectionMoveCmd;
-using DoubleLine = genrap.geom.intf.types.DoubleLine;
-using Mark = genrap.geom.intf.types.Mark;
-using PdfSelDesc = genrap.geom.intf.types.PdfSelDesc;
-using ShapeType = genrap.geom.intf.types.ShapeType;
-using SingleLine = genrap.geom.intf.types.SingleLine;
-using SingleLineBorder = genrap.geom.intf.types.SingleLineBorder;
-using DoubleLineBorder = genrap.geom.intf.types.DoubleLineBorder;
-using ChartBorder = genrap.geom.intf.types.ChartBorder;
 
 using RSIterRow = genrap.reportschema.document.RSIterRow;
-using RSPageObj = genrap.reportschema.document.RSPageObj;
 using RSSelElemPtr = genrap.reportschema.document.RSSelElemPtr;
 using RSSelPtr = genrap.reportschema.document.RSSelPtr;
 using RSTable = genrap.reportschema.document.RSTable;
@@ -50,14 +37,8 @@ using RSTableCell = genrap.reportschema.document.RSTableCell;
 using RSTableCellOption = genrap.reportschema.document.RSTableCellOption;
 using RSTableSelPtr = genrap.reportschema.document.RSTableSelPtr;
 
-using GridTableOption = genrap.reportschema.document.GridTableOption;
 
-using ArrayListHelper = ocean.common.ArrayListHelper;
 using Err = ocean.common.Err;
-using IndentPrn = ocean.common.IndentPrn;
-using MyIter = ocean.common.MyIter;
-using ObjectUtil = ocean.common.ObjectUtil;
-using _String = ocean.common._String;
 
 
 

@@ -12,7 +12,6 @@ using genrap.geom.data.formating;
 using genrap.reportschema;
 using genrap.geom.arrays.types;
 using genrap.geom.layout.helpers;
-using genrap.genrap.layout.types;
 
 namespace genrap.geom.layout.@base
 {

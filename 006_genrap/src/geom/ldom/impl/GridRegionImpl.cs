@@ -11,7 +11,6 @@ using genrap.reportschema.@base;
 using genrap.reportschema.document;
 using genrap.reportschema.selAndPtrs;
 
-using LComputations = genrap.geom.ldom.helpers.LComputations;
 
 namespace genrap.geom.ldom.impl
 {

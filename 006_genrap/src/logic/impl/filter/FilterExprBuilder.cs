@@ -9,7 +9,6 @@ using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 using genrap.odl.intf.types.query;
 using ocean.common;
-using ocean.utils;
 
 namespace genrap.logic.impl.filter
 {

@@ -1,7 +1,5 @@
 using genrap.geom.intf.types;
-using PrintingScopeGeom = genrap.geom.intf.types.PrintingScope;
 using PagesGeom = genrap.geom.intf.types.Pages;
-using PagesScopeGeom = genrap.geom.intf.types.PagesScope;
 
 using genrap.logic.intf.types;
 using PrintingScopeLogic = genrap.logic.intf.types.PrintingScope;

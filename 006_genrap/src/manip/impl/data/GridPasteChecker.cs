@@ -2,8 +2,6 @@ namespace genrap.manip.impl.data
 {
 	using ManipErrors = genrap.manip.impl.err.ManipErrors;
 	using DatatypeComparator = genrap.odl.helpers.DatatypeComparator;
-	using IIterator = genrap.manip.impl.types.IIterator;
-	using ExprWalker = genrap.manip.impl.common.ExprWalker;
 	using ContextConverter = genrap.manip.impl.common.ContextConverter;
 	using ParamsFindVisitor = genrap.manip.impl.common.visitors.ParamsFindVisitor;
 	using VarRefWalker = genrap.manip.impl.common.visitors.VarRefWalker;

@@ -8,7 +8,6 @@ namespace genrap.manip.impl.helpers
 	using RSCaretElemPar = genrap.reportschema.selAndPtrs.RSCaretElemPar;
 	using RSParElemPtr = genrap.reportschema.selAndPtrs.RSParElemPtr;
 	using Side = genrap.reportschema.selAndPtrs.Side;
-	using RSTextPar = genrap.reportschema.document.RSTextPar;
 	using RSPar = genrap.reportschema.document.RSPar;
 	using RSParElemKind = genrap.reportschema.document.RSParElemKind;
 	using RSParTextPtr = genrap.reportschema.selAndPtrs.RSParTextPtr;
@@ -29,8 +28,6 @@ namespace genrap.manip.impl.helpers
 	using RSIterRow = genrap.reportschema.document.RSIterRow;
 	using RSSelParPtr = genrap.reportschema.document.RSSelParPtr;
 
-	using Code = genrap.manip.impl.err.Code;
-	using ResMsg = genrap.manip.impl.err.ResMsg;
 	using ManipErrors = genrap.manip.impl.err.ManipErrors;
 	public class CaretHelper
 	{

@@ -1,6 +1,5 @@
 using System;
 
-using vjLanguageImpl;
 
 
 using genrap.manip.impl.err;

@@ -1,5 +1,4 @@
 using System.Text;
-using genrap.common;
 using genrap.manip.impl.structmanip.intf;
 using genrap.manip.impl.structmanip.mappers;
 using genrap.manip.impl.types;

@@ -1,6 +1,5 @@
 using ocean.common;
 using com.ms.vjsharp.lang;
-using Trans = genrap.trans;
 using genrap.odl.intf;
 using genrap.odl.intf.types.misc;
 using genrap.odl.intf.types.erschema;

@@ -17,7 +17,6 @@ using genrap.odl_sql.engine.planner.common;
 
 using ValueExpr = genrap.odl.intf.types.expr.ValueExpr;
 using ValueExprs = genrap.odl.intf.types.expr.ValueExprs;
-using ValueExprHelpers = genrap.odl.helpers.ValueExprHelpers;
 
 public class CoreProcessing : System.Object
 {

@@ -9,7 +9,6 @@ namespace genrap.odl_sql.metadata.impl
 	using genrap.odl_sql.sql.types;
 	using ocean.common;
 	using QueryMetaRes = genrap.odl.intf.types.misc.QueryMetaRes;
-	using ocean.types;
 	using System;
 	
 	/// <summary>

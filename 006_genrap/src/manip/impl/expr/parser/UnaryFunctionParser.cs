@@ -3,9 +3,7 @@ using System;
 using com.ms.vjsharp.lang;
 namespace genrap.manip.impl.expr.parser
 {
-	using common = genrap.common;
 	
-	using Manipulator = genrap.manip.Manipulator;
 	
 	using ErrorMessages = genrap.manip.impl.expr.common.ErrorMessages;
 	using DatePartOption = genrap.manip.impl.types.DatePartOption;
@@ -14,18 +12,9 @@ namespace genrap.manip.impl.expr.parser
 	using ValueExprWithPos = genrap.manip.impl.types.ValueExprWithPos;
 	using ValueExprsWithPos = genrap.manip.impl.types.ValueExprsWithPos;
 	
-	using DatePart = genrap.odl.intf.types.datatypes.DatePart;
 	using TypedValue = genrap.odl.intf.types.datatypes.TypedValue;
-	using BinaryDataType = genrap.odl.intf.types.expr.BinaryDataType;
 	using BinaryExprKind = genrap.odl.intf.types.expr.BinaryExprKind;
 	using BinaryValueExpr = genrap.odl.intf.types.expr.BinaryValueExpr;
-	using ConditionExpr = genrap.odl.intf.types.expr.ConditionExpr;
-	using ConditionExprKind = genrap.odl.intf.types.expr.ConditionExprKind;
-	using ConstExpr = genrap.odl.intf.types.expr.ConstExpr;
-	using NaryAssocExprKind = genrap.odl.intf.types.expr.NaryAssocExprKind;
-	using NaryDataType = genrap.odl.intf.types.expr.NaryDataType;
-	using NaryExprKind = genrap.odl.intf.types.expr.NaryExprKind;
-	using NaryValueExpr = genrap.odl.intf.types.expr.NaryValueExpr;
 	using UnaryExprKind = genrap.odl.intf.types.expr.UnaryExprKind;
 	using UnaryValueExpr = genrap.odl.intf.types.expr.UnaryValueExpr;
 	using genrap;
