@@ -575,6 +575,22 @@ namespace genrap.logic.appliers {
                 owner.doConfigSetPrintPreviewZoom(value);
             }
             
+            // ConfigCmd hands over the logic's zoom type; it is stored as the configuration's zoom.
+            public virtual void configSetZoom(genrap.logic.intf.appliers.Zoom value) {
+                owner.doConfigSetZoom(toConfigZoom(value));
+            }
+            
+            public virtual void configSetPrintPreviewZoom(genrap.logic.intf.appliers.Zoom value) {
+                owner.doConfigSetPrintPreviewZoom(toConfigZoom(value));
+            }
+            
+            private static Zoom toConfigZoom(genrap.logic.intf.appliers.Zoom z) {
+                if (z.isNormal()) return Zoom.createNormal(z.asNormal());
+                if (z.isPageWidth()) return Zoom.createPageWidth();
+                if (z.isAllPage()) return Zoom.createAllPage();
+                throw ocean.common.Err.errM(z);
+            }
+            
             public virtual void setLang(string value) {
                 owner.doSetLang(value);
             }

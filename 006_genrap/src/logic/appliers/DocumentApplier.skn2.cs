@@ -779,10 +779,12 @@ setIsChangedUfn(true);
 /// User entities are removed from the logic before the ODDL is replaced, so the logic no longer
 /// refers to them when the new value arrives.
 /// </summary>
-public virtual void removeUserDefEnts(genrap.logic.intf.types.StringArray names,genrap.logic.intf.appliers.ServerState state,
+public virtual void removeUserDefEnts(genrap.logic.intf.appliers.StringArray names,genrap.logic.intf.appliers.ServerState state,
   genrap.logic.intf.appliers.ODDLValue value,bool checkChangedUfn) {
 LogicApplier logicApplier = owner.createLogicApplier();
-logicApplier.getMM().removeUserDefEnts(names);
+genrap.logic.intf.types.StringArray logicNames = new genrap.logic.intf.types.StringArray();
+for (int i = 0; i < names.size(); i++) logicNames = logicNames.add(names.get(i));
+logicApplier.getMM().removeUserDefEnts(logicNames);
 owner.doc = owner.doc.setLogic(logicApplier.dispose());
 setODDL(state,value,checkChangedUfn); }
 /// <summary>

@@ -1,10 +1,20 @@
 using System;
-using Dalnerix.Common.Collections.XmlCollections;
+using genrap.geom.layout.@base;
 using genrap.geom.common;
-using Dalnerix.Genrap.Kernel.Geom.GeomDoc;
-using Dalnerix.Genrap.Kernel.Geom.Halfway.RDom;
+using genrap.geom.geom_doc;
+using genrap.geom.rdom.intf;
 using genrap.geom.intf.types;
 using genrap.geom.layout.typeset;
+using genrap.geom.layout.types;
+using genrap.geom.intf.cache.layout.types;
+using genrap.geom.data.expr;
+using genrap.geom.data.formating;
+using genrap.reportschema;
+using genrap.reportschema.@base;
+using genrap.reportschema.document;
+using genrap.reportschema.selAndPtrs;
+using ocean.common;
+using static genrap.geom.rdom.intf.RDOM;
 
 
 
@@ -20,7 +30,7 @@ namespace genrap.geom.layout
 
         private readonly TextMetrics _tm;
 
-        private readonly Dalnerix.Genrap.Kernel.Geom.Halfway.RDom.Intf.RDOM.ReportRoot _root;
+        private readonly RDOM.ReportRoot _root;
 
         private readonly bool _editHeaderFooter;
 
@@ -30,42 +40,42 @@ namespace genrap.geom.layout
 
         private readonly PageLimit _limitOrNull;
 
-        private readonly Dalnerix.Genrap.Kernel.Geom.Layout.Base.ElemLayouter _elemLayouter;
+        private readonly ElemLayouter _elemLayouter;
 
         private readonly int _pageNo;
 
-        public static PageWithNextBreak CalculatePBreak(TextMetrics tm, ReportWithData rd, RSLinePtr start, bool isFirstPage,
+        public static PageWithNextBreak calculatePBreak(TextMetrics tm, ReportWithData rd, RSLinePtr start, bool isFirstPage,
             bool showHidden, bool editHeaderFooter)
         {
             // Page number and count are fixed placeholders here because this call only measures
             // where the break falls, using a size-only element layouter; any page-number field is
             // sized with these values rather than the real ones.
             Layouter layouter = new Layouter(tm, rd, start, showHidden, DEF_PAGE_NUM, DEF_PAGES_COUNTER, null,
-                Base.ElemLayouterFactory.CreateSizeOnly(), editHeaderFooter);
-            PageWithNextBreak result = layouter.LayoutPage(isFirstPage);
+                ElemLayouterFactory.createSizeOnly(), editHeaderFooter);
+            PageWithNextBreak result = layouter.layoutPage(isFirstPage);
 
             return result;
         }
 
-        public static PageWithNextBreak LayoutPageForPrinting(TextMetrics tm, ReportWithData rd, RSLinePtr start, int pageNo,
+        public static PageWithNextBreak layoutPageForPrinting(TextMetrics tm, ReportWithData rd, RSLinePtr start, int pageNo,
             int pagesCount, PageLimit limitOrNull)
         {
             bool isFirstPage = pageNo == 1;
 
             Layouter layouter = new Layouter(tm, rd, start, false, pageNo, pagesCount, limitOrNull,
-                Base.ElemLayouterFactory.CreateSimple(), false);
-            PageWithNextBreak result = layouter.LayoutPage(isFirstPage);
+                ElemLayouterFactory.createSimple(), false);
+            PageWithNextBreak result = layouter.layoutPage(isFirstPage);
 
             return result;
         }
 
-        public static PageWithNextBreak LayoutPageWithCache(TextMetrics tm, ReportWithData rd, RSLinePtr start, int pageNo,
-            int pagesCount, PageLimit limitOrNull, Base.ElemLayouter elem, bool editHeaderFooter)
+        public static PageWithNextBreak layoutPageWithCache(TextMetrics tm, ReportWithData rd, RSLinePtr start, int pageNo,
+            int pagesCount, PageLimit limitOrNull, ElemLayouter elem, bool editHeaderFooter)
         {
             bool isFirstPage = pageNo == 1;
 
             Layouter layouter = new Layouter(tm, rd, start, true, pageNo, pagesCount, limitOrNull, elem, editHeaderFooter);
-            PageWithNextBreak result = layouter.LayoutPage(isFirstPage);
+            PageWithNextBreak result = layouter.layoutPage(isFirstPage);
 
             return result;
         }
@@ -73,7 +83,7 @@ namespace genrap.geom.layout
         private Layouter(TextMetrics tm, ReportWithData rd, RSLinePtr start, bool showHidden, int pageNo,
             int pagesCount,
             PageLimit limitOrNull,
-            Base.ElemLayouter elemLayouter,
+            ElemLayouter elemLayouter,
             bool editHeaderFooter)
         {
             _tm = tm;
@@ -84,68 +94,68 @@ namespace genrap.geom.layout
             _elemLayouter = elemLayouter;
             _pageNo = pageNo;
 
-            ExprEnv env = ExprEnv.CreatePage(pageNo, pagesCount);
+            ExprEnv env = ExprEnv.createPage(pageNo, pagesCount);
 
-            _root = new Halfway.RDom.Base.Report(rd, env).Root;
+            _root = new genrap.geom.rdom.@base.Report(rd, env).getRoot();
         }
 
-        private PageWithNextBreak LayoutPage(bool isFirstPage)
+        private PageWithNextBreak layoutPage(bool isFirstPage)
         {
-            HeadersSimpleKind hfKind = FigureHFKind(isFirstPage);
-            PageAndBreak pageAndBreak = LayoutPage(hfKind);
+            HeadersSimpleKind hfKind = figureHFKind(isFirstPage);
+            PageAndBreak pageAndBreak = layoutPage(hfKind);
 
             // When the normal layout reaches the end of the report, the page is laid out again
             // with the last-page header and footer, keeping the already laid out content and its
             // height.
-            if (IncludeLastPageHF(pageAndBreak.NextBreak, _root, isFirstPage))
+            if (includeLastPageHF(pageAndBreak.getNextBreak(), _root, isFirstPage))
             {
-                pageAndBreak = RelayoutLastPage(pageAndBreak.Page.Content);
+                pageAndBreak = relayoutLastPage(pageAndBreak.getPage().getContent());
             }
 
-            LPage page = pageAndBreak.Page;
+            LPage page = pageAndBreak.getPage();
 
             // Positions are computed only after the final header and footer are chosen, so a
             // last-page relayout shifts the content by the heights actually used.
-            HeadersLimit hfLimit = CreateHFLimit(page.TryGetHeader(), page.TryGetFooter(), _limitOrNull);
-            page = UpdatePositions(page, _root.RS, hfLimit);
-            PageLimit pageLimit = PageLimit.Create(pageAndBreak.NextBreak, hfLimit);
+            HeadersLimit hfLimit = createHFLimit(page.tryGetHeader(), page.tryGetFooter(), _limitOrNull);
+            page = updatePositions(page, _root.getRS(), hfLimit);
+            PageLimit pageLimit = PageLimit.create(pageAndBreak.getNextBreak(), hfLimit);
 
-            PageWithNextBreak result = PageWithNextBreak.Create(page, pageLimit);
+            PageWithNextBreak result = PageWithNextBreak.create(page, pageLimit);
 
             return result;
         }
 
-        private PageAndBreak LayoutPage(HeadersSimpleKind hfKind)
+        private PageAndBreak layoutPage(HeadersSimpleKind hfKind)
         {
-            ReportSchema rpt = _root.RS;
+            ReportSchema rpt = _root.getRS();
 
             // The header is laid out first because the space left for the footer depends on the
             // header's height.
-            ContentRgn headerOrNull = TryLayoutHeader(hfKind, CalcInitialHeaderSpace(rpt, _limitOrNull, 0L));
-            ContentRgn footerOrNull = TryLayoutFooter(hfKind, CalcInitialFooterSpace(rpt, headerOrNull, _limitOrNull, 0L));
-            HeadersLimit hfLimit = CreateHFLimit(headerOrNull, footerOrNull, _limitOrNull);
+            ContentRgn headerOrNull = tryLayoutHeader(hfKind, calcInitialHeaderSpace(rpt, _limitOrNull, 0L));
+            ContentRgn footerOrNull = tryLayoutFooter(hfKind, calcInitialFooterSpace(rpt, headerOrNull, _limitOrNull, 0L));
+            HeadersLimit hfLimit = createHFLimit(headerOrNull, footerOrNull, _limitOrNull);
 
-            LayDim dim = new LayDim(_tm, CalcInitialPageSpace(rpt, hfLimit), rpt.GetDefHTabSize());
+            LayDim dim = new LayDim(_tm, calcInitialPageSpace(rpt, hfLimit), rpt.getDefHTabSize());
 
             // With a limit from an earlier pass, the content must stop at the same break it
             // stopped at before; EnsureBreakMatches throws if it does not.
-            LBreak breakOrNull = (_limitOrNull == null) ? null : _limitOrNull.GetNext();
-            SingleContentRgn resultNoHF = LayoutContent(_root.Content, dim, _start, breakOrNull, _elemLayouter, _showHidden);
+            LBreak breakOrNull = (_limitOrNull == null) ? null : _limitOrNull.getNext();
+            SingleContentRgn resultNoHF = layoutContent(_root.getContent(), dim, _start, breakOrNull, _elemLayouter, _showHidden);
 
-            EnsureBreakMatches(breakOrNull, resultNoHF.NextBreak);
-            LPage page = LPage.Create(resultNoHF.Content, headerOrNull, footerOrNull);
+            ensureBreakMatches(breakOrNull, resultNoHF.getNextBreak());
+            LPage page = LPage.create(resultNoHF.getContent(), headerOrNull, footerOrNull);
 
-            PageAndBreak result = PageAndBreak.Create(page, resultNoHF.NextBreak);
+            PageAndBreak result = PageAndBreak.create(page, resultNoHF.getNextBreak());
             return result;
         }
 
-        private void EnsureBreakMatches(LBreak expectedBreakOrNull, LBreak resultBreak)
+        private void ensureBreakMatches(LBreak expectedBreakOrNull, LBreak resultBreak)
         {
             // A null expected break means no earlier pass exists, so any resulting break is
             // accepted.
-            if ((expectedBreakOrNull != null) && (!expectedBreakOrNull.Eq(resultBreak)))
+            if ((expectedBreakOrNull != null) && (!expectedBreakOrNull.eq(resultBreak)))
             {
-                throw GeomErr.Err("Incorrect page break.");
+                throw GeomErr.err("Incorrect page break.");
             }
         }
 
@@ -154,76 +164,76 @@ namespace genrap.geom.layout
         /// variants fit around content that does not move; the break is always the end of the
         /// report.
         /// </summary>
-        private PageAndBreak RelayoutLastPage(ContentRgn mainContent)
+        private PageAndBreak relayoutLastPage(ContentRgn mainContent)
         {
-            ReportSchema rpt = _root.RS;
+            ReportSchema rpt = _root.getRS();
 
-            HeadersSimpleKind hfKind = HeadersSimpleKind.CreateLast();
-            long contentH = mainContent.H;
-            ContentRgn headerOrNull = TryLayoutHeader(hfKind, CalcInitialHeaderSpace(rpt, _limitOrNull, contentH));
-            ContentRgn footerOrNull = TryLayoutFooter(hfKind, CalcInitialFooterSpace(rpt, headerOrNull, _limitOrNull, contentH));
+            HeadersSimpleKind hfKind = HeadersSimpleKind.createLast();
+            long contentH = mainContent.getH();
+            ContentRgn headerOrNull = tryLayoutHeader(hfKind, calcInitialHeaderSpace(rpt, _limitOrNull, contentH));
+            ContentRgn footerOrNull = tryLayoutFooter(hfKind, calcInitialFooterSpace(rpt, headerOrNull, _limitOrNull, contentH));
 
-            LPage page = LPage.Create(mainContent, headerOrNull, footerOrNull);
-            PageAndBreak result = PageAndBreak.Create(page, LBreak.CreateEnd());
+            LPage page = LPage.create(mainContent, headerOrNull, footerOrNull);
+            PageAndBreak result = PageAndBreak.create(page, LBreak.createEnd());
             return result;
         }
 
-        private static bool IncludeLastPageHF(LBreak lbr, Halfway.RDom.Intf.RDOM.ReportRoot root, bool isFirstPage)
+        private static bool includeLastPageHF(LBreak lbr, RDOM.ReportRoot root, bool isFirstPage)
         {
             // Always true, so a page that is not the first needs only the last-page condition and
             // a last-page header or footer.
             bool dummy = true;
 
-            bool hasLastHF = root.HasHeaders(HeadersPtr.CreateLastPage());
-            bool hasFirstHF = root.HasHeaders(HeadersPtr.CreateFirstPage());
+            bool hasLastHF = root.hasHeaders(HeadersPtr.createLastPage());
+            bool hasFirstHF = root.hasHeaders(HeadersPtr.createFirstPage());
 
             // On the first page the last-page variant is used only when no first-page variant
             // exists, so a single-page report with both keeps its first-page header and footer.
-            return IsLastPage(lbr) && hasLastHF && (isFirstPage ? (!hasFirstHF) : dummy);
+            return isLastPage(lbr) && hasLastHF && (isFirstPage ? (!hasFirstHF) : dummy);
         }
 
-        private static bool IsLastPage(LBreak lbr)
+        private static bool isLastPage(LBreak lbr)
         {
             // Any break that is neither a page break nor the end of the report is treated as an
             // internal error.
-            if (lbr.IsBreak()) return false;
-            if (lbr.IsEnd()) return true;
-            throw GeomErr.ErrM((object) lbr);
+            if (lbr.isBreak()) return false;
+            if (lbr.isEnd()) return true;
+            throw GeomErr.errM((object) lbr);
         }
 
-        private static HeadersSimpleKind FigureHFKind(bool isFirstPage)
+        private static HeadersSimpleKind figureHFKind(bool isFirstPage)
         {
-            return isFirstPage ? HeadersSimpleKind.CreateFirst() : HeadersSimpleKind.CreateNormal();
+            return isFirstPage ? HeadersSimpleKind.createFirst() : HeadersSimpleKind.createNormal();
         }
 
-        private ContentRgn TryLayoutHeader(HeadersSimpleKind hfKind, LaySpace space)
+        private ContentRgn tryLayoutHeader(HeadersSimpleKind hfKind, LaySpace space)
         {
             Layouter.HeadersGetter getter = new HeaderGetter(this);
-            ContentRgn result = TryLayoutHF(_root, getter, hfKind, space);
+            ContentRgn result = tryLayoutHF(_root, getter, hfKind, space);
             return result;
         }
 
-        private ContentRgn TryLayoutFooter(HeadersSimpleKind hfKind, LaySpace space)
+        private ContentRgn tryLayoutFooter(HeadersSimpleKind hfKind, LaySpace space)
         {
             Layouter.HeadersGetter getter = new FooterGetter(this);
-            ContentRgn result = TryLayoutHF(_root, getter, hfKind, space);
+            ContentRgn result = tryLayoutHF(_root, getter, hfKind, space);
             return result;
         }
 
-        private ContentRgn TryLayoutHF(Halfway.RDom.Intf.RDOM.ReportRoot root, Layouter.HeadersGetter getter, HeadersSimpleKind hfKind, LaySpace space)
+        private ContentRgn tryLayoutHF(RDOM.ReportRoot root, Layouter.HeadersGetter getter, HeadersSimpleKind hfKind, LaySpace space)
         {
             // Page numbers are passed zero-based to the header and footer lookup.
-            ContentNode node = TryGetHF(getter, hfKind, _editHeaderFooter, _pageNo - 1);
+            ContentNode node = tryGetHF(getter, hfKind, _editHeaderFooter, _pageNo - 1);
 
             ContentRgn result;
 
             if (node != null)
             {
-                LayDim dim = new LayDim(_tm, space, root.RS.GetDefHTabSize());
+                LayDim dim = new LayDim(_tm, space, root.getRS().getDefHTabSize());
 
                 // Headers and footers always start from their first line and have no forced break,
                 // since they never continue across pages.
-                result = LayoutContent(node, dim, RSLinePtr.Create(0, LineType.CreateBeforeElem()), null, _elemLayouter, _showHidden).Content;
+                result = layoutContent(node, dim, RSLinePtr.create(0, LineType.createBeforeElem()), null, _elemLayouter, _showHidden).getContent();
             }
             else
             {
@@ -233,71 +243,71 @@ namespace genrap.geom.layout
             return result;
         }
 
-        private static SingleContentRgn LayoutContent(ContentNode node, LayDim dim, RSLinePtr start, LBreak nextBreakOrNull,
-            Base.ElemLayouter elemLayouter, bool showHidden)
+        private static SingleContentRgn layoutContent(ContentNode node, LayDim dim, RSLinePtr start, LBreak nextBreakOrNull,
+            ElemLayouter elemLayouter, bool showHidden)
         {
-            GeomErr.Ensure(dim.IsEmptyPage());
+            GeomErr.ensure(dim.getSpace().getIsEmptyPage());
 
-            SingleContentRgn result = Layout.Base.ContentLayouter.TryLayoutContent(node, dim, ContentSelAccessor.CreateEmpty(), start, nextBreakOrNull,
+            SingleContentRgn result = ContentLayouter.tryLayoutContent(node, dim, ContentSelAccessor.createEmpty(), start, nextBreakOrNull,
                 elemLayouter, showHidden);
 
-            GeomErr.ErrN(result);
+            GeomErr.errN(result);
 
             return result;
         }
 
-        private static ContentNode TryGetHF(Layouter.HeadersGetter getter, HeadersSimpleKind hfKind, bool editHeaderFooter,
+        private static ContentNode tryGetHF(Layouter.HeadersGetter getter, HeadersSimpleKind hfKind, bool editHeaderFooter,
             int pageNo)
         {
             // A missing first-page variant falls back to the normal header or footer for this
             // page; a missing last-page or normal variant simply leaves no header or footer.
-            ContentNode node = getter.TryGetHF(Convert(hfKind, pageNo));
+            ContentNode node = getter.tryGetHF(convert(hfKind, pageNo));
 
             if (node == null)
             {
-                if (hfKind.IsFirst())
+                if (hfKind.isFirst())
                 {
-                    node = getter.TryGetHF(HeadersPtr.CreateNormal(pageNo));
+                    node = getter.tryGetHF(HeadersPtr.createNormal(pageNo));
                 }
-                else if (!hfKind.IsLast() && !hfKind.IsNormal())
+                else if (!hfKind.isLast() && !hfKind.isNormal())
                 {
-                    throw GeomErr.ErrM((object) hfKind);
+                    throw GeomErr.errM((object) hfKind);
                 }
             }
 
-            ContentNode result = IsHFVisible(node, editHeaderFooter) ? node : null;
+            ContentNode result = isHFVisible(node, editHeaderFooter) ? node : null;
             return result;
         }
 
-        private static HeadersPtr Convert(HeadersSimpleKind hfKind, int pageNo)
+        private static HeadersPtr convert(HeadersSimpleKind hfKind, int pageNo)
         {
-            if (hfKind.IsFirst())
+            if (hfKind.isFirst())
             {
-                return HeadersPtr.CreateFirstPage();
+                return HeadersPtr.createFirstPage();
             }
-            else if (hfKind.IsLast())
+            else if (hfKind.isLast())
             {
-                return HeadersPtr.CreateLastPage();
+                return HeadersPtr.createLastPage();
             }
-            else if (hfKind.IsNormal())
+            else if (hfKind.isNormal())
             {
-                return HeadersPtr.CreateNormal(pageNo);
+                return HeadersPtr.createNormal(pageNo);
             }
             else
             {
-                throw GeomErr.ErrM((object) hfKind);
+                throw GeomErr.errM((object) hfKind);
             }
         }
 
-        private static bool IsHFVisible(ContentNode nodeOrNull, bool editHeaderFooter)
+        private static bool isHFVisible(ContentNode nodeOrNull, bool editHeaderFooter)
         {
             // An empty header or footer is dropped unless header and footer editing is on, so it
             // takes no space on the page and can still be edited when it does.
-            bool result = (nodeOrNull != null && (editHeaderFooter || nodeOrNull.RS.GetElems().Size() > 0));
+            bool result = (nodeOrNull != null && (editHeaderFooter || nodeOrNull.getRS().getElems().size() > 0));
             return result;
         }
 
-        private static HeadersLimit CreateHFLimit(ContentRgn headerOrNull, ContentRgn footerOrNull, PageLimit limitOrNull)
+        private static HeadersLimit createHFLimit(ContentRgn headerOrNull, ContentRgn footerOrNull, PageLimit limitOrNull)
         {
             long headerH = 0, footerH = 0;
 
@@ -305,154 +315,154 @@ namespace genrap.geom.layout
             // uses the same header and footer heights.
             if (limitOrNull == null)
             {
-                headerH = (headerOrNull == null) ? 0L : headerOrNull.H;
-                footerH = (footerOrNull == null) ? 0L : footerOrNull.H;
+                headerH = (headerOrNull == null) ? 0L : headerOrNull.getH();
+                footerH = (footerOrNull == null) ? 0L : footerOrNull.getH();
             }
             else
             {
-                headerH = limitOrNull.HeadersLimit.HeaderH;
-                footerH = limitOrNull.HeadersLimit.FooterH;
+                headerH = limitOrNull.getHeadersLimit().getHeaderH();
+                footerH = limitOrNull.getHeadersLimit().getFooterH();
             }
 
-            HeadersLimit result = HeadersLimit.Create(headerH, footerH);
+            HeadersLimit result = HeadersLimit.create(headerH, footerH);
 
             return result;
         }
 
-        private static LPage UpdatePositions(LPage page, ReportSchema rpt, HeadersLimit hfLimit)
+        private static LPage updatePositions(LPage page, ReportSchema rpt, HeadersLimit hfLimit)
         {
-            RSMargin margin = rpt.GetMargin();
+            RSMargin margin = rpt.getMargin();
 
-            long pdX = ToLogPx(margin.GetLeft());
+            long pdX = toLogPx(margin.getLeft());
 
-            long headerTopSpace = ToLogPx(rpt.GetHeaders().GetTopSpace());
+            long headerTopSpace = toLogPx(rpt.getHeaders().getTopSpace());
 
-            ContentRgn footerOrNull = page.TryGetFooter();
+            ContentRgn footerOrNull = page.tryGetFooter();
 
             if (footerOrNull != null)
             {
-                long pageHeight = ToLogPx(rpt.GetPageSize().GetHeight());
-                long footerBottomSpace = ToLogPx(rpt.GetHeaders().GetBottomSpace());
+                long pageHeight = toLogPx(rpt.getPageSize().getHeight());
+                long footerBottomSpace = toLogPx(rpt.getHeaders().getBottomSpace());
                 // The footer is anchored to the bottom of the page: for a page height of 1000,
                 // bottom space 20 and footer height 60, the footer starts at 920.
-                long y = pageHeight - footerBottomSpace - hfLimit.FooterH;
-                page = page.SetFooter(UpdateXY(footerOrNull, pdX, y));
+                long y = pageHeight - footerBottomSpace - hfLimit.getFooterH();
+                page = page.setFooter(updateXY(footerOrNull, pdX, y));
             }
 
-            ContentRgn headerOrNull = page.TryGetHeader();
+            ContentRgn headerOrNull = page.tryGetHeader();
 
             if (headerOrNull != null)
             {
-                page = page.SetHeader(UpdateXY(headerOrNull, pdX, headerTopSpace));
+                page = page.setHeader(updateXY(headerOrNull, pdX, headerTopSpace));
             }
 
-            long marginTop = ToLogPx(rpt.GetMargin().GetTop());
+            long marginTop = toLogPx(rpt.getMargin().getTop());
             // Content starts below the header when the header reaches further down than the top
             // margin.
-            long y2 = CalcMargin(marginTop, hfLimit.HeaderH, headerTopSpace);
-            page = page.SetContent(UpdateXY(page.GetContent(), pdX, y2));
+            long y2 = calcMargin(marginTop, hfLimit.getHeaderH(), headerTopSpace);
+            page = page.setContent(updateXY(page.getContent(), pdX, y2));
 
             return page;
         }
 
-        private static ContentRgn UpdateXY(ContentRgn rgn, long x, long y)
+        private static ContentRgn updateXY(ContentRgn rgn, long x, long y)
         {
-            ContentRgn result = rgn.SetX(x).SetY(y);
+            ContentRgn result = rgn.setX(x).setY(y);
             return result;
         }
 
-        private static LaySpace CalcInitialFooterSpace(ReportSchema rpt, ContentRgn headerOrNull, PageLimit limitOrNull,
+        private static LaySpace calcInitialFooterSpace(ReportSchema rpt, ContentRgn headerOrNull, PageLimit limitOrNull,
             long reservedPlace)
         {
             long footerH;
 
             if (limitOrNull == null)
             {
-                long headerTopSpace = ToLogPx(rpt.GetHeaders().GetTopSpace());
-                long headerH = (headerOrNull == null) ? 0L : headerOrNull.H;
-                long marginTop = ToLogPx(rpt.GetMargin().GetTop());
-                headerH = CalcMargin(marginTop, headerH, headerTopSpace);
-                long footerBottomSpace = ToLogPx(rpt.GetHeaders().GetBottomSpace());
-                long pageHeight = ToLogPx(rpt.GetPageSize().GetHeight());
+                long headerTopSpace = toLogPx(rpt.getHeaders().getTopSpace());
+                long headerH = (headerOrNull == null) ? 0L : headerOrNull.getH();
+                long marginTop = toLogPx(rpt.getMargin().getTop());
+                headerH = calcMargin(marginTop, headerH, headerTopSpace);
+                long footerBottomSpace = toLogPx(rpt.getHeaders().getBottomSpace());
+                long pageHeight = toLogPx(rpt.getPageSize().getHeight());
                 // The footer gets whatever height is left below the header region, above the
                 // bottom edge space and apart from the reserved content height.
                 footerH = pageHeight - (footerBottomSpace + headerH + reservedPlace);
             }
             else
             {
-                footerH = limitOrNull.HeadersLimit.FooterH;
+                footerH = limitOrNull.getHeadersLimit().getFooterH();
             }
 
-            LaySpace result = LaySpace.Create(GetPageWidthLogPx(rpt), footerH, true);
+            LaySpace result = LaySpace.create(getPageWidthLogPx(rpt), footerH, true);
             return result;
         }
 
-        private static LaySpace CalcInitialHeaderSpace(ReportSchema rpt, PageLimit limitOrNull, long reservedPlace)
+        private static LaySpace calcInitialHeaderSpace(ReportSchema rpt, PageLimit limitOrNull, long reservedPlace)
         {
             long headerH;
 
             if (limitOrNull == null)
             {
-                long headerTopSpace = ToLogPx(rpt.GetHeaders().GetTopSpace());
-                long pageHeight = ToLogPx(rpt.GetPageSize().GetHeight());
-                long marginBottom = ToLogPx(rpt.GetMargin().GetBottom());
+                long headerTopSpace = toLogPx(rpt.getHeaders().getTopSpace());
+                long pageHeight = toLogPx(rpt.getPageSize().getHeight());
+                long marginBottom = toLogPx(rpt.getMargin().getBottom());
                 // Limits the header to 80% of the free height, so the header can never take the
                 // whole page. For example, 1000 high, 100 reserved, top space 20 and bottom margin
                 // 80 give 640.
-                headerH = MathHelper.DoubleToLong(MAX_HEADER_FRACT * (pageHeight - reservedPlace - headerTopSpace - marginBottom));
+                headerH = MathHelper.doubleToLong(MAX_HEADER_FRACT * (pageHeight - reservedPlace - headerTopSpace - marginBottom));
             }
             else
             {
-                headerH = limitOrNull.HeadersLimit.HeaderH;
+                headerH = limitOrNull.getHeadersLimit().getHeaderH();
             }
 
-            LaySpace result = LaySpace.Create(GetPageWidthLogPx(rpt), headerH, true);
+            LaySpace result = LaySpace.create(getPageWidthLogPx(rpt), headerH, true);
             return result;
         }
 
-        private static LaySpace CalcInitialPageSpace(ReportSchema rpt, HeadersLimit hfLimit)
+        private static LaySpace calcInitialPageSpace(ReportSchema rpt, HeadersLimit hfLimit)
         {
-            long marginTop = ToLogPx(rpt.GetMargin().GetTop());
-            long headerTopSpace = ToLogPx(rpt.GetHeaders().GetTopSpace());
-            long topMargin = CalcMargin(marginTop, hfLimit.HeaderH, headerTopSpace);
+            long marginTop = toLogPx(rpt.getMargin().getTop());
+            long headerTopSpace = toLogPx(rpt.getHeaders().getTopSpace());
+            long topMargin = calcMargin(marginTop, hfLimit.getHeaderH(), headerTopSpace);
 
-            long marginBottom = ToLogPx(rpt.GetMargin().GetBottom());
-            long footerBottomSpace = ToLogPx(rpt.GetHeaders().GetBottomSpace());
-            long bottomMargin = CalcMargin(marginBottom, hfLimit.FooterH, footerBottomSpace);
+            long marginBottom = toLogPx(rpt.getMargin().getBottom());
+            long footerBottomSpace = toLogPx(rpt.getHeaders().getBottomSpace());
+            long bottomMargin = calcMargin(marginBottom, hfLimit.getFooterH(), footerBottomSpace);
 
-            long pageHeight = ToLogPx(rpt.GetPageSize().GetHeight());
+            long pageHeight = toLogPx(rpt.getPageSize().getHeight());
             long pageH = pageHeight - topMargin - bottomMargin;
 
             // A header and footer taller than the page leave zero content height instead of a
             // negative one.
             if (pageH < 0) pageH = 0;
 
-            LaySpace result = LaySpace.Create(GetPageWidthLogPx(rpt), pageH, true);
+            LaySpace result = LaySpace.create(getPageWidthLogPx(rpt), pageH, true);
 
             return result;
         }
 
-        private static long GetPageWidthLogPx(ReportSchema rpt)
+        private static long getPageWidthLogPx(ReportSchema rpt)
         {
-            long pdW = ToLogPx(rpt.GetPageSize().GetWidth());
-            long marginLeft = ToLogPx(rpt.GetMargin().GetLeft());
-            long marginRight = ToLogPx(rpt.GetMargin().GetRight());
+            long pdW = toLogPx(rpt.getPageSize().getWidth());
+            long marginLeft = toLogPx(rpt.getMargin().getLeft());
+            long marginRight = toLogPx(rpt.getMargin().getRight());
             long pgW = pdW - marginLeft - marginRight;
 
             return pgW;
         }
 
-        private static long CalcMargin(long margin, long hf, long edgeSpace)
+        private static long calcMargin(long margin, long hf, long edgeSpace)
         {
             // A zero-height header or footer leaves the plain margin. Otherwise the larger value
             // wins: margin 50, edge space 20 and header height 40 give 60.
-            long result = (hf == 0L) ? margin : MathHelper.Max(margin, (edgeSpace + hf));
+            long result = (hf == 0L) ? margin : MathHelper.max(margin, (edgeSpace + hf));
             return result;
         }
 
-        private static long ToLogPx(Length length)
+        private static long toLogPx(Length length)
         {
-            long result = LengthHelper.CalcLogPx(length);
+            long result = LengthHelper.calcLogPx(length);
             return result;
         }
 
@@ -465,9 +475,9 @@ namespace genrap.geom.layout
                 _owner = owner;
             }
 
-            public ContentNode TryGetHF(HeadersPtr kind)
+            public ContentNode tryGetHF(HeadersPtr kind)
             {
-                ContentNode result = _owner._root.TryGetHeader(kind);
+                ContentNode result = _owner._root.tryGetHeader(kind);
                 return result;
             }
         }
@@ -481,16 +491,16 @@ namespace genrap.geom.layout
                 _owner = owner;
             }
 
-            public ContentNode TryGetHF(HeadersPtr kind)
+            public ContentNode tryGetHF(HeadersPtr kind)
             {
-                ContentNode result = _owner._root.TryGetFooter(kind);
+                ContentNode result = _owner._root.tryGetFooter(kind);
                 return result;
             }
         }
 
         private interface HeadersGetter
         {
-            ContentNode TryGetHF(HeadersPtr kind);
+            ContentNode tryGetHF(HeadersPtr kind);
         }
     }
 }

@@ -1,8 +1,11 @@
 using System;
-using Dalnerix.Common.Collections.XmlCollections;
+using genrap.reportschema;
+using genrap.reportschema.@base;
+using genrap.reportschema.document;
 using genrap.geom.common;
 using genrap.geom.data;
-using Dalnerix.Genrap.Kernel.Geom.Graphics.Impl;
+using genrap.geom.arrays.types;
+using ocean.common;
 
 
 namespace genrap.geom.layout.@base
@@ -14,16 +17,16 @@ namespace genrap.geom.layout.@base
         /// </summary>
         private static readonly long MIN_WIDTH;
 
-        public static LengthArray CalcCellWidths(RSTable table, long width, BoolList cellVisible)
+        public static LengthArray calcCellWidths(RSTable table, long width, BoolList cellVisible)
         {
-            int count = table.GetCols().Size();
+            int count = table.getCols().size();
             int visible = count;
 
             // The count of hidden entries comes from the visibility list, which must be at least
             // as long as the column list, or Get fails.
-            for (int i = 0; i < cellVisible.Size(); i++)
+            for (int i = 0; i < cellVisible.size(); i++)
             {
-                if (!cellVisible.Get(i))
+                if (!cellVisible.get(i))
                 {
                     visible--;
                 }
@@ -35,43 +38,43 @@ namespace genrap.geom.layout.@base
 
             for (int i = 0; i < count; i++)
             {
-                if (cellVisible.Get(i))
+                if (cellVisible.get(i))
                 {
-                    partial[(k++)] = table.GetCols().Get(i).TryGetWidth();
+                    partial[(k++)] = table.getCols().get(i).tryGetWidth();
                 }
             }
 
-            LengthArray par = CalcWidths(partial, width);
+            LengthArray par = calcWidths(partial, width);
 
             LengthArray result = LengthArray.EMPTY;
 
             k = 0;
 
-            for (int i = 0; i < cellVisible.Size(); i++)
+            for (int i = 0; i < cellVisible.size(); i++)
             {
-                if (cellVisible.Get(i))
+                if (cellVisible.get(i))
                 {
                     // Hidden columns get zero width, so the result matches the visibility list
                     // index for index.
-                    result = result.Add(par.Get(k++));
+                    result = result.add(par.get(k++));
                 }
                 else
                 {
-                    result = result.Add(LengthHelper.CreateZero());
+                    result = result.add(LengthHelper.createZero());
                 }
             }
 
             return result;
         }
 
-        public static LengthArray CalcColWidths(RSGrid grid, long width, BoolList cellVisible)
+        public static LengthArray calcColWidths(RSGrid grid, long width, BoolList cellVisible)
         {
-            int count = grid.GetColumns().Size();
+            int count = grid.getColumns().size();
             int visible = count;
 
-            for (int i = 0; i < cellVisible.Size(); i++)
+            for (int i = 0; i < cellVisible.size(); i++)
             {
-                if (!cellVisible.Get(i))
+                if (!cellVisible.get(i))
                 {
                     visible--;
                 }
@@ -83,34 +86,34 @@ namespace genrap.geom.layout.@base
 
             for (int i = 0; i < count; i++)
             {
-                if (cellVisible.Get(i))
+                if (cellVisible.get(i))
                 {
-                    partial[(k++)] = grid.GetColumns().Get(i).TryGetWidth();
+                    partial[(k++)] = grid.getColumns().get(i).tryGetWidth();
                 }
             }
 
-            LengthArray par = CalcWidths(partial, width);
+            LengthArray par = calcWidths(partial, width);
 
             LengthArray result = LengthArray.EMPTY;
 
             k = 0;
 
-            for (int i = 0; i < cellVisible.Size(); i++)
+            for (int i = 0; i < cellVisible.size(); i++)
             {
-                if (cellVisible.Get(i))
+                if (cellVisible.get(i))
                 {
-                    result = result.Add(par.Get(k++));
+                    result = result.add(par.get(k++));
                 }
                 else
                 {
-                    result = result.Add(LengthHelper.CreateZero());
+                    result = result.add(LengthHelper.createZero());
                 }
             }
 
             return result;
         }
 
-        private static LengthArray CalcWidths(Length[] arr, long width)
+        private static LengthArray calcWidths(Length[] arr, long width)
         {
             int count = arr.Length;
 
@@ -127,9 +130,9 @@ namespace genrap.geom.layout.@base
                 {
                     // A defined width is resolved against the full available width, not the width
                     // that remains.
-                    long w = LengthHelper.CalcLogPxRelative(val, width);
+                    long w = LengthHelper.calcLogPxRelative(val, width);
                     if (w < MIN_WIDTH) w = MIN_WIDTH;
-                    arr2 = arr2.Add(w);
+                    arr2 = arr2.add(w);
                     curWidth -= w;
                 }
                 else
@@ -152,18 +155,18 @@ namespace genrap.geom.layout.@base
                     {
                         // Undefined widths are appended after all defined ones, so the output
                         // order differs from the input order when both kinds are present.
-                        arr2 = arr2.Add(w);
+                        arr2 = arr2.add(w);
                     }
                 }
             }
 
-            return TrimWidth(arr2, width);
+            return trimWidth(arr2, width);
         }
 
-        private static LengthArray TrimWidth(LongList w, long width)
+        private static LengthArray trimWidth(LongList w, long width)
         {
             LongList arr;
-            long sum = TotalSum(AsPtLength(w));
+            long sum = totalSum(asPtLength(w));
 
             if (sum > width)
             {
@@ -173,9 +176,9 @@ namespace genrap.geom.layout.@base
                 // proportion; 300 and 500 in a width of 400 become 150 and 250.
                 double mul = width / (double)sum;
 
-                for (int i = 0; i < w.Size(); i++)
+                for (int i = 0; i < w.size(); i++)
                 {
-                    arr = arr.Add(MathHelper.DoubleToLong(mul * w.Get(i)));
+                    arr = arr.add(MathHelper.doubleToLong(mul * w.get(i)));
                 }
             }
             else
@@ -183,76 +186,76 @@ namespace genrap.geom.layout.@base
                 arr = w;
             }
 
-            LengthArray result = AsPtLength(arr);
+            LengthArray result = asPtLength(arr);
             return result;
         }
 
-        public static LongList CalcX(LengthArray dims)
+        public static LongList calcX(LengthArray dims)
         {
-            LongList logPx = AsLogPx(dims);
+            LongList logPx = asLogPx(dims);
 
             // The running position is an int, so totals beyond the int range overflow.
             int x = 0;
             // The result has one more entry than there are columns: the left edge of each column,
             // then the right edge of the last one.
-            LongList arr2 = LongList.EMPTY.Add(x);
+            LongList arr2 = LongList.EMPTY.add(x);
 
-            for (int i = 0; i < logPx.Size(); i++)
+            for (int i = 0; i < logPx.size(); i++)
             {
-                x += (int)logPx.Get(i);
-                arr2 = arr2.Add(x);
+                x += (int)logPx.get(i);
+                arr2 = arr2.add(x);
             }
 
             LongList result = arr2;
             return result;
         }
 
-        public static long TotalSum(LengthArray dims)
+        public static long totalSum(LengthArray dims)
         {
-            LongList logPx = AsLogPx(dims);
+            LongList logPx = asLogPx(dims);
             long sum = 0;
 
-            for (int i = 0; i < logPx.Size(); i++)
+            for (int i = 0; i < logPx.size(); i++)
             {
-                sum += logPx.Get(i);
+                sum += logPx.get(i);
             }
 
             long result = sum;
             return result;
         }
 
-        public static long AsLogPx(Length width)
+        public static long asLogPx(Length width)
         {
-            long result = LengthHelper.CalcLogPx(width);
+            long result = LengthHelper.calcLogPx(width);
             return result;
         }
 
-        public static LongList AsLogPx(LengthArray widths)
+        public static LongList asLogPx(LengthArray widths)
         {
             LongList arr = LongList.EMPTY;
 
-            for (int i = 0; i < widths.Size(); i++)
+            for (int i = 0; i < widths.size(); i++)
             {
-                arr = arr.Add(AsLogPx(widths.Get(i)));
+                arr = arr.add(asLogPx(widths.get(i)));
             }
 
             LongList result = arr;
             return result;
         }
 
-        public static Length AsPtLength(long logPx)
+        public static Length asPtLength(long logPx)
         {
-            Length result = LengthHelper.CreatePt(LengthHelper.CalcPt(logPx));
+            Length result = LengthHelper.createPt(LengthHelper.calcPt(logPx));
             return result;
         }
 
-        public static LengthArray AsPtLength(LongList widths)
+        public static LengthArray asPtLength(LongList widths)
         {
             LengthArray arr = new LengthArray();
 
-            for (int i = 0; i < widths.Size(); i++)
+            for (int i = 0; i < widths.size(); i++)
             {
-                arr = arr.Add(AsPtLength(widths.Get(i)));
+                arr = arr.add(asPtLength(widths.get(i)));
             }
 
             LengthArray result = arr;
@@ -260,25 +263,25 @@ namespace genrap.geom.layout.@base
             return result;
         }
 
-        public static LengthArray CalcColWidths(RSGrid grid, long width)
+        public static LengthArray calcColWidths(RSGrid grid, long width)
         {
-            LengthArray result = CalcColWidths(grid, width, GetAllVisible(grid.GetColumns().Size()));
+            LengthArray result = calcColWidths(grid, width, getAllVisible(grid.getColumns().size()));
             return result;
         }
 
-        public static LengthArray CalcCellWidths(RSTable table, long width)
+        public static LengthArray calcCellWidths(RSTable table, long width)
         {
-            LengthArray result = CalcCellWidths(table, width, GetAllVisible(table.GetCols().Size()));
+            LengthArray result = calcCellWidths(table, width, getAllVisible(table.getCols().size()));
             return result;
         }
 
-        public static BoolList GetAllVisible(int size)
+        public static BoolList getAllVisible(int size)
         {
             BoolList arr = BoolList.EMPTY;
 
             for (int i = 0; i < size; i++)
             {
-                arr = arr.Add(true);
+                arr = arr.add(true);
             }
 
             BoolList result = arr;
