@@ -27,6 +27,18 @@ public class Encryptor {
 		entryU = computeEntryU();
 	}
 
+	/// <summary>
+	/// Null when there is nothing to protect: no passwords and every permission granted.
+	/// </summary>
+	public static Encryptor tryCreate(string ownerPasswd, string userPasswd, bool flPrint, bool flModifyCont, bool flCopy, bool flModifyAnnot) {
+		string owner = (ownerPasswd == null) ? "" : ownerPasswd;
+		string user = (userPasswd == null) ? "" : userPasswd;
+		if (owner.Length == 0 && user.Length == 0 && flPrint && flModifyCont && flCopy && flModifyAnnot) {
+			return null;
+		}
+		return new Encryptor(MessageDigest.getInstance("MD5"), owner, user, flPrint, flModifyCont, flCopy, flModifyAnnot);
+	}
+
 	public sbyte[] getEntryU() {
 		return entryU;
 	}

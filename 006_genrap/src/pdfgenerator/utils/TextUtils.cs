@@ -12,6 +12,14 @@ namespace genrap.pdfgenerator.utils
 		/// Formats d with at most three decimals and no exponent, as PDF and PostScript operands
 		/// need: 1.0 gives "1", 0.12345 gives "0.123", -0.0001 gives "0".
 		/// </summary>
+		/// <summary>
+		/// The nearest whole number (halves upward, as Java rounds) in plain decimal form.
+		/// </summary>
+		public static string intRoundNumber(double d)
+		{
+			return java.lang.Math.round(d).ToString(System.Globalization.CultureInfo.InvariantCulture);
+		}
+
 		public static string roundNumber(double d)
 		{
 			if (double.IsNaN(d) || double.IsInfinity(d))

@@ -4,6 +4,7 @@ using genrap.psgenerator.utils;
 using java.util;
 using ocean.common;
 using genrap.pdfgenerator.utils;
+using TextUtils = genrap.psgenerator.utils.TextUtils;
 
 namespace genrap.psgenerator.elements {
     /// <summary>

@@ -1,4 +1,5 @@
 using lang=com.ms.vjsharp.lang;
+using CommonSigns = genrap.geom.layout.typeset.CommonSigns;
 
 namespace genrap.geom.layout.@base
 {
@@ -983,14 +984,14 @@ public class ContentLayouter
   
   public virtual object MemberwiseClone()
   {
-    lang.ObjectImpl.clone((object)this);
+    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
     object a = base.MemberwiseClone();
     return a;
   }
 
   public override string ToString()
   {
-    string a = lang.ObjectImpl.jloToString((object)this);
+    string a = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
     return a;
   }
 }; // public class ContentLayouter

@@ -145,7 +145,7 @@ namespace genrap.geom.layout.@base
         private static TableLayoutCmd next(TableRowLinePtr start, RDOM.TableNode node, SingleSpannedTCellRgnArrayAndCellPtrs row, TableRowItemPos breakToFitOrNull, CellHeights cellHeights)
         {
             int rowIx = start.getRow();
-            bool isNextFromNewPage = isNextFromNewPage(row.getCells());
+            bool isNextFromNewPage = TableRowLayouter.isNextFromNewPage(row.getCells());
             int numRows = node.getNumRows();
             if (!isWholeRowLayouted(row.getCells()) || rowIx == numRows - 1 || isNextFromNewPage || lastPageBreakRow(start, breakToFitOrNull))
             {
@@ -372,7 +372,7 @@ namespace genrap.geom.layout.@base
             }
             else
             {
-                RSLength length = height.getHeight();
+                Length length = height.getHeight();
                 ret = LengthHelper.calcLogPx(length);
             }
             return ret;

@@ -198,7 +198,7 @@ namespace genrap.geom.layout
             // internal error.
             if (lbr.isBreak()) return false;
             if (lbr.isEnd()) return true;
-            throw GeomErr.errM((object) lbr);
+            throw GeomErr.errM(lbr);
         }
 
         private static HeadersSimpleKind figureHFKind(bool isFirstPage)
@@ -271,7 +271,7 @@ namespace genrap.geom.layout
                 }
                 else if (!hfKind.isLast() && !hfKind.isNormal())
                 {
-                    throw GeomErr.errM((object) hfKind);
+                    throw GeomErr.errM(hfKind);
                 }
             }
 
@@ -295,7 +295,7 @@ namespace genrap.geom.layout
             }
             else
             {
-                throw GeomErr.errM((object) hfKind);
+                throw GeomErr.errM(hfKind);
             }
         }
 
@@ -409,7 +409,7 @@ namespace genrap.geom.layout
                 // Limits the header to 80% of the free height, so the header can never take the
                 // whole page. For example, 1000 high, 100 reserved, top space 20 and bottom margin
                 // 80 give 640.
-                headerH = MathHelper.doubleToLong(MAX_HEADER_FRACT * (pageHeight - reservedPlace - headerTopSpace - marginBottom));
+                headerH = com.ms.vjsharp.util.Utilities.doubleToLong(MAX_HEADER_FRACT * (pageHeight - reservedPlace - headerTopSpace - marginBottom));
             }
             else
             {

@@ -178,7 +178,7 @@ namespace genrap.geom.layout.@base
 
                 for (int i = 0; i < w.size(); i++)
                 {
-                    arr = arr.add(MathHelper.doubleToLong(mul * w.get(i)));
+                    arr = arr.add(com.ms.vjsharp.util.Utilities.doubleToLong(mul * w.get(i)));
                 }
             }
             else
