@@ -63,6 +63,27 @@ namespace genrap.pdfgenerator.images
 			}
 			return null;
 		}
+		/// <summary>
+		/// Writes the image as an RGB image XObject, Flate-compressed and encrypted like every other
+		/// stream; pages refer to it as /img followed by the reference number.
+		/// </summary>
+		public virtual SimpleReference write(TextFileWriter writer, Encryptor encrOrNull)
+		{
+			lock (@lock)
+			{
+				ByteArrayContainer rgb = ImagePixels.toRgb(image, width, height);
+				sbyte[] output = new sbyte[ZipDeflater.countBufferSize(rgb.count)];
+				ZipDeflater deflater = new ZipDeflater();
+				int deflated = deflater.deflate(rgb, output);
+				deflater.end();
+				ByteBufferBuilder bb = new ByteBufferBuilder(deflated + 256);
+				bb.append(refNumber + " 0 obj\n").append("<</Type /XObject\n").append("/Subtype /Image\n").append("/Width " + width + "\n").append("/Height " + height + "\n").append("/ColorSpace /DeviceRGB\n").append("/BitsPerComponent 8\n").append("/Length " + deflated + "\n").append("/Filter /FlateDecode\n").append(">>\n").append("stream\n");
+				TextUtils.writeEncBytes(output, deflated, bb, encrOrNull, refNumber, 0);
+				bb.append("\nendstream\n").append("endobj\n");
+				int offset = writer.write(bb.dispose());
+				return new SimpleReference(refNumber, offset);
+			}
+		}
 		private readonly int height;
 		private readonly int width;
 		private readonly schema.runtime.datatypes.SchemaBinary image;

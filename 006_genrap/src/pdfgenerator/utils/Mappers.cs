@@ -37,7 +37,7 @@ public class Mappers {
 			}
 		}
 		if (!isOk) {
-			Err.ohNo();
+			throw Err.err();
 		}
 	}
 

@@ -4,7 +4,7 @@ using genrap.pdfgenerator.resources;
 using genrap.pdfgenerator.utils;
 using genrap.psgenerator.fonts.intf;
 using ocean.common;
-using Font = genrap.pdfgenerator.fonts.Font;
+using Font = genrap.psgenerator.fonts.intf.Font;
 
 namespace genrap.psgenerator.fonts
 {

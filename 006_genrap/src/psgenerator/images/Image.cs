@@ -20,6 +20,14 @@ public partial class Image
         this.image = image;
     }
 
+    /// <summary>
+    /// The pixels colorimage reads: 8-bit RGB rows, top to bottom.
+    /// </summary>
+    private ByteArrayContainer prepareData()
+    {
+        return genrap.pdfgenerator.images.ImagePixels.toRgb(this.image, this.width, this.height);
+    }
+
     private ByteArrayContainer getASCII85Streams()
     {
         var container = TextUtils.splitedASCII85String(ASCII85Encoder.encode(

@@ -79,6 +79,47 @@ namespace genrap.psgenerator.utils
             }
         }
 
+        /// <summary>
+        /// The ASCII85 digits of the bytes, without the "<~" and "~>" delimiters: every four bytes
+        /// become one group of five; a last group of n bytes is padded with zeros and gives n + 1
+        /// digits (never the zero shorthand).
+        /// </summary>
+        public static ByteArrayContainer encode(sbyte[] bytes)
+        {
+            ByteBufferBuilder builder = new ByteBufferBuilder();
+            int full = bytes.Length - bytes.Length % 4;
+            for (int i = 0; i < full; i += 4)
+            {
+                builder.append(convertWord(toWord(bytes, i, 4)));
+            }
+            int rest = bytes.Length - full;
+            if (rest > 0)
+            {
+                long word = toWord(bytes, full, rest);
+                sbyte[] digits = new sbyte[5];
+                for (int d = 4; d >= 0; d--)
+                {
+                    digits[d] = (sbyte)(word % 85L + 0x21L);
+                    word /= 85L;
+                }
+                builder.append(digits, rest + 1);
+            }
+            return builder.dispose();
+        }
+
+        /// <summary>
+        /// The big-endian value of count bytes from off, padded with zero bytes to four.
+        /// </summary>
+        private static long toWord(sbyte[] bytes, int off, int count)
+        {
+            long word = 0L;
+            for (int k = 0; k < 4; k++)
+            {
+                word = (word << 8) | (k < count ? (long)(bytes[off + k] & 0xFF) : 0L);
+            }
+            return word;
+        }
+
         public static ByteArrayContainer getDeflatedASCII85Stream(ByteArrayContainer @in)
         {
             int deflated = 0;

@@ -209,7 +209,7 @@ namespace genrap.psgenerator.fonts.ttf
         {
             long num = 0L;
             var numLongs = bb.count / 4;
-            ocean.common.RandomAccessArrayReader reader = new ocean.common.RandomAccessArrayReader(bb.content);
+            global::zalvoza.ocean.common.RandomAccessArrayReader reader = new global::zalvoza.ocean.common.RandomAccessArrayReader(bb.content);
             reader.skipBytes(bb.off);
             for (var i = 0; i < numLongs; i++)
             {
