@@ -18,7 +18,7 @@ namespace genrap.geom.common
         /// <summary>
         /// Neexistujici cara.
         /// </summary>
-        private static readonly rs.@base.RSBorderLine NO_LINE = rsbase.RSBorderLineHelper.createNone();
+        private static readonly rs.@base.RSBorderLine NO_LINE = rsbase.RSBorderLine.create(rsbase.LineStyle.createNone(), ZERO_LENGTH, rsbase.Color.createTransparent());
 
         /// <summary>
         /// Textova baze parametru pisma.
@@ -28,42 +28,42 @@ namespace genrap.geom.common
         /// <summary>
         /// Vychozi vetsi-nez baze se zde nastavi na 5cm.
         /// </summary>
-        private static readonly rs.@base.Length DEFAULT_FONTLENGTH = rsbase.LengthHelper.createCM(5.0);
+        private static readonly rs.@base.Length DEFAULT_FONTLENGTH = rsbase.LengthHelper.createCm(5.0);
 
         /// <summary>
         /// Hustota pisma je 1, nic se nemeni.
         /// </summary>
-        private static readonly rs.@base.Length DEFAULT_DENSITY = rsbase.LengthHelper.createEM(1.0);
+        private static readonly rs.@base.Length DEFAULT_DENSITY = rsbase.LengthHelper.createZero();
 
         /// <summary>
         /// Barva pisma je defaultne cerna.
         /// </summary>
-        private static readonly rs.@base.Color DEFAULT_FONTCOLOR = rsbase.ColorHelper.createBlack();
+        private static readonly rs.@base.Color DEFAULT_FONTCOLOR = rsbase.Color.createColor("#000000");
 
         /// <summary>
         /// Barva pozadi pisma je defaultne bila.
         /// </summary>
-        private static readonly rs.@base.Color DEFAULT_BGCOLOR = rsbase.ColorHelper.createWhite();
+        private static readonly rs.@base.Color DEFAULT_BGCOLOR = rsbase.Color.createColor("#FFFFFF");
 
         /// <summary>
         /// Odtrhavani pisma je pryc.
         /// </summary>
-        private static readonly rs.@base.Underline DEFAULT_UNDERLINE = rsbase.UnderlineHelper.createNoUnderline();
+        private static readonly rs.@base.Underline DEFAULT_UNDERLINE = rsbase.Underline.createNone();
 
         /// <summary>
         /// Precharkavani je pryc.
         /// </summary>
-        private static readonly rs.@base.Strike DEFAULT_STRIKE = rsbase.StrikeHelper.createNoStrike();
+        private static readonly rs.@base.Strike DEFAULT_STRIKE = rsbase.Strike.createNone();
 
         /// <summary>
         /// Horni a dolni index je pryc.
         /// </summary>
-        private static readonly rs.@base.SubSup DEFAULT_SUBSUP = rsbase.SubSupHelper.createNoSubSup();
+        private static readonly rs.@base.SubSup DEFAULT_SUBSUP = rsbase.SubSup.createNone();
         
         /// <summary>
         /// Stinovani je pryc.
         /// </summary>
-        private static readonly rs.@base.Shade DEFAULT_SHADE = rsbase.ShadeHelper.createNoShade();
+        private static readonly rs.@base.Shade DEFAULT_SHADE = rsbase.Shade.createNone();
 
         /// <summary>
         /// Pridava se border-tloustka.
@@ -73,7 +73,7 @@ namespace genrap.geom.common
         /// <summary>
         /// Nastavení tepovaného pozadí.
         /// </summary>
-        private static readonly rs.document.BackgroundStyle DEFAULT_BACKGROUND_STYLE = rs.document.BackgroundStyleHelper.createNoStyle();
+        private static readonly rs.document.BackgroundStyle DEFAULT_BACKGROUND_STYLE = rs.document.BackgroundStyle.createSolidFill(rsbase.Color.createTransparent());
 
         // **********************************************************************************
         // New defaults
@@ -81,16 +81,7 @@ namespace genrap.geom.common
         /// Navazne na rs.document.RSFont.
         /// </summary>
         private static readonly rs.document.RSFont DEFAULT_RSFONT = 
-            rs.document.RSFontHelper.createRSFont (
-                DEFAULT_FONTCOLOR,
-                DEFAULT_BGCOLOR,
-                DEFAULT_DENSITY,
-                DEFAULT_UNDERLINE,
-                DEFAULT_STRIKE,
-                DEFAULT_SUBSUP,
-                java.lang.Boolean.FALSE,
-                DEFAULT_SHADE
-            );
+            rs.document.RSFont.create(DEFAULT_FONTNAME, DEFAULT_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);
 
         // Toto je jen ulehcujici definice pro pouziti prlogiky.
         /// <summary>
@@ -102,58 +93,31 @@ namespace genrap.geom.common
         /// Navazne na rs.document.RSMargin.
         /// </summary>
         private static readonly rs.document.RSMargin DEFAULT_MARGIN = 
-            rs.document.RSMarginHelper.createRSMargin (
-                // sirka okraje odstavce
-                ZERO_LENGTH,
-                ZERO_LENGTH,
-                ZERO_LENGTH,
-                ZERO_LENGTH,
-                // mezery mezi riadkami
-                ZERO_LENGTH,
-                ZERO_LENGTH,
-                ZERO_LENGTH,
-                ZERO_LENGTH
-            );
+            rs.document.RSMargin.create(ZERO_LENGTH, ZERO_LENGTH, ZERO_LENGTH, ZERO_LENGTH);
 
         /// <summary>
         /// Navazne na rs.document.RSParBorder.
         /// </summary>
         private static readonly rs.document.RSParBorder DEFAULT_BORDER = 
-            rs.document.RSParBorderHelper.createRSParBorder (
-                // barva borderu
-                DEFAULT_BGCOLOR,
-                // spodni border
-                NO_LINE,
-                // horni border
-                NO_LINE,
-                // vpravo border
-                NO_LINE,
-                // vlevo border
-                NO_LINE,
-                // vzdalenost textu od okraje borderu
-                ZERO_LENGTH,
-                ZERO_LENGTH,
-                ZERO_LENGTH,
-                ZERO_LENGTH
-            );
+            rs.document.RSParBorder.create(NO_LINE, NO_LINE, NO_LINE, NO_LINE);
 
         /// <summary>
         /// Navazne na rs.document.RSTextAlign.
         /// </summary>
         private static readonly rs.document.RSTextAlign DEFAULT_ALIGN =
-            rs.document.RSTextAlignHelper.createBlocktext();
+            rs.document.RSTextAlign.createJustify();
         
         /// <summary>
         /// Navazne na rs.document.RSLineSpacing.
         /// </summary>
         private static readonly rs.document.RSLineSpacing DEFAULT_LINESPACING = 
-            rs.document.RSLineSpacingHelper.createSingle();
+            rs.document.RSLineSpacing.createMultiple(1.0);
 
         /// <summary>
         /// Navazne na rs.document.RSTextIndent.
         /// </summary>
         private static readonly rs.document.RSTextIndent DEFAULT_TEXTINDENT = 
-            rs.document.RSTextIndentHelper.createHanging(ZERO_LENGTH);
+            rs.document.RSTextIndent.createHanging(ZERO_LENGTH);
         // **********************************************************************************
 
         

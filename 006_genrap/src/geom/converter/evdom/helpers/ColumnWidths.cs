@@ -43,7 +43,7 @@ namespace genrap.geom.converter.evdom.helpers
                     }
                 }
 
-                LengthArray calcWidths = calcWidths(arr, width);
+                LengthArray calcWidths = ColumnWidths.calcWidths(arr, width);
 
                 LengthArray calcWidths2 = LengthArray.EMPTY;
 
@@ -85,7 +85,7 @@ namespace genrap.geom.converter.evdom.helpers
                     }
                 }
 
-                LengthArray calcWidths = calcWidths(arr, width);
+                LengthArray calcWidths = ColumnWidths.calcWidths(arr, width);
 
                 LengthArray calcWidths2 = LengthArray.EMPTY;
 
@@ -153,7 +153,7 @@ namespace genrap.geom.converter.evdom.helpers
 					}
 				}
 				
-				LengthArray trimWidth = trimWidth(w, width);
+				LengthArray trimWidth = ColumnWidths.trimWidth(w, width);
 				return trimWidth;
 			}
 			

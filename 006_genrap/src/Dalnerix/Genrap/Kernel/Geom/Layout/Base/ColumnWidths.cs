@@ -117,7 +117,7 @@ namespace genrap.geom.layout.@base
         {
             int count = arr.Length;
 
-            LongList arr2 = LongList.EMPTY;
+            long[] ws = new long[count];
             long curWidth = width;
 
             int undefinedCnt = 0;
@@ -132,7 +132,7 @@ namespace genrap.geom.layout.@base
                     // that remains.
                     long w = LengthHelper.calcLogPxRelative(val, width);
                     if (w < MIN_WIDTH) w = MIN_WIDTH;
-                    arr2 = arr2.add(w);
+                    ws[i2] = w;
                     curWidth -= w;
                 }
                 else
@@ -153,12 +153,14 @@ namespace genrap.geom.layout.@base
                 {
                     if (arr[i2] == null)
                     {
-                        // Undefined widths are appended after all defined ones, so the output
-                        // order differs from the input order when both kinds are present.
-                        arr2 = arr2.add(w);
+                        // Each undefined width keeps its column's place.
+                        ws[i2] = w;
                     }
                 }
             }
+
+            LongList arr2 = LongList.EMPTY;
+            for (int i2 = 0; i2 < count; i2++) arr2 = arr2.add(ws[i2]);
 
             return trimWidth(arr2, width);
         }
