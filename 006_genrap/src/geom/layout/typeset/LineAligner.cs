@@ -180,6 +180,23 @@ namespace genrap.geom.layout.typeset {
             return posToken;
         }
 
+        /// <summary>
+        /// Where the line starts: at minX for left and justified lines, against maxX for right
+        /// aligned ones, and halfway between for centred ones.
+        /// </summary>
+        private static double calcStartX(long minX, long maxX, long lineWidth, genrap.reportschema.document.RSTextAlign align) {
+            long free = maxX - minX - lineWidth;
+            double result;
+            if (align.isRight()) {
+                result = minX + free;
+            } else if (align.isCenter()) {
+                result = minX + free / 2.0;
+            } else {
+                result = minX;
+            }
+            return result;
+        }
+
         private static float calcSpread(long minX, long maxX, long lineWidth, genrap.geom.geom_doc.Tokens elems, int firstNotWhitespace, int lastNotWhitespace) {
             int whitespaceCount = 0;
             int i;
