@@ -7,13 +7,13 @@ namespace genrap.odl_common {
             DataErrorInfo.createXml(XmlErrorInfo.createDataKindMismatch());
 
         public static readonly DataErrorInfo INCORRECT_USER_RELATION =
-            DataErrorInfo.createXml(XmlErrorInfo.createIncorrectUserRelationship());
+            DataErrorInfo.createXml(XmlErrorInfo.createIncorrectUserRelation());
 
         public static readonly DataErrorInfo DIV_BY_ZERO =
-            DataErrorInfo.createXml(XmlErrorInfo.createDivByZeroArg());
+            DataErrorInfo.createXml(XmlErrorInfo.createDivByZero());
 
         public static readonly DataErrorInfo NULL_ARGUMENT =
-            DataErrorInfo.createXml(XmlErrorInfo.createNullArg());
+            DataErrorInfo.createXml(XmlErrorInfo.createNullArgument());
 
         public static readonly DataErrorInfo NO_DATA_FOR_ITER =
             DataErrorInfo.createXml(XmlErrorInfo.createNoDataForIter());

@@ -348,8 +348,8 @@ namespace genrap.odl_sql
 		static SQLDataSource()
 		{
 			{
-				ONE_ROW_LIMIT = genrap.odl.intf.types.query.DataLimit.createCount(1);
-				DATA_LIMIT = genrap.odl.intf.types.query.DataLimit.createNone();
+				ONE_ROW_LIMIT = genrap.odl.intf.types.query.DataLimit.createRowLimit(1);
+				DATA_LIMIT = genrap.odl.intf.types.query.DataLimit.createFetchAll();
 			}
 		}
 	}

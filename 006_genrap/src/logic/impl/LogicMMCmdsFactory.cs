@@ -32,7 +32,7 @@ using FirstLastInsertPgNr = genrap.logic.intf.types.FirstLastInsertPgNr;
 using LogicCmd = genrap.logic.types.LogicCmd;
 using MarginModify = genrap.logic.intf.types.MarginModify;
 using PageNumberPlace = genrap.logic.intf.types.PageNumberPlace;
-using SelectedLink = genrap.logic.intf.types.SelectedLink;
+using SelectedLink = genrap.logic.types.SelectedLink;
 using Stratification = genrap.logic.intf.types.Stratification;
 using StratificationDate = genrap.logic.intf.types.StratificationDate;
 
@@ -440,7 +440,7 @@ public class LogicMMCmdsFactory
 		}
 		return mem;
 	}
-	public virtual ExecuteCmd changeExpressionFormat(ELState els, ExprFormat exprf)
+	public virtual ExecuteCmd changeExpressionFormat(ELState els, genrap.ufn.intf.types.ExprFormat exprf)
 	{
 		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeExprFormat(els.getUserId(), ExprFormatUFNToRSMapper.convert(exprf))));
 		return mem;
@@ -877,7 +877,7 @@ public class LogicMMCmdsFactory
 			throw ocean.common.Err.errM(pageAlign);
 		}
 		style = style.setTextAlign(textAlign);
-		ExecuteCmd mem = reportLogic.insertPageNumber(state, headerOrFooter, pageAlign, firstLastPgNr, style);
+		ExecuteCmd mem = reportLogic.insertPageNumber(state, headerOrFooter, pageAlign, genrap.manip.intf.types.FirstLastInsertPgNr.create(firstLastPgNr.getFirst(), firstLastPgNr.getLast()), style);
 		return mem;
 	}
 	/// <summary>

@@ -12,17 +12,17 @@ namespace genrap.ufn.helpers {
     /// instance per call.
     /// </summary>
     public class UFNHelpers {
-        private readonly static UFAttrCol EMPTY_UFATTR_COL = UFAttrCol.EMPTY;
-        private readonly static UFFolderArray EMPTY_UFFOLDERS = UFFolderArray.EMPTY;
-        private readonly static UFRelCol EMPTY_UFREL_COL = UFRelCol.EMPTY;
-        private readonly static UFEntityCol EMPTY_UFENTITY_COL = UFEntityCol.EMPTY;
-        private readonly static UFFunCol EMPTY_UFFUN_COL = UFFunCol.EMPTY;
-        private readonly static UFPropertyArray EMPTY_PROPERTIES = UFPropertyArray.EMPTY;
+        private readonly static UFAttrCol EMPTY_UFATTR_COL = UFNCollections.createAttrCol(new UFAttrArray());
+        private readonly static UFFolderArray EMPTY_UFFOLDERS = new UFFolderArray();
+        private readonly static UFRelCol EMPTY_UFREL_COL = UFNCollections.createRelCol(new UFRelArray());
+        private readonly static UFEntityCol EMPTY_UFENTITY_COL = UFNCollections.createEntCol(new UFEntityArray());
+        private readonly static UFFunCol EMPTY_UFFUN_COL = UFNCollections.createFunCol(new UFFunArray());
+        private readonly static UFPropertyArray EMPTY_PROPERTIES = new UFPropertyArray();
 
         /// <summary>
         /// Shared empty names: every collection empty, both trailing optional parts null.
         /// </summary>
-        public readonly static UFNames EMPTY_UFNAMES = UFNames.create(EMPTY_UFENTITY_COL, EMPTY_UFATTR_COL, EMPTY_UFREL_COL, EMPTY_UFFUN_COL, EMPTY_UFFOLDERS, EMPTY_PROPERTIES, UFUserDefRelArray.EMPTY, null, null);
+        public readonly static UFNames EMPTY_UFNAMES = UFNames.create(EMPTY_UFENTITY_COL, EMPTY_UFATTR_COL, EMPTY_UFREL_COL, null, null, EMPTY_UFFOLDERS, EMPTY_PROPERTIES, EMPTY_UFFUN_COL);
         /// <summary>
         /// A null server, or one that converts to the none option, leaves the schema's server
         /// option null, so callers see "no server" in one form only.

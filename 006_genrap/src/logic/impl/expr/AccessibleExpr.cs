@@ -89,8 +89,8 @@ namespace genrap.logic.impl.expr
 
             StackItemAccessibleExprs r = StackItemAccessibleExprs.EMPTY;
             ExprDict e = env.getExprs();
-            for (int i = 0; i < e.getAll().size(); i++) {
-                NamedExpr expr = e.getAll().get(i);
+            for (int i = 0; i < e.getAll().Length; i++) {
+                NamedExpr expr = e.getAll()[i];
                 // A null entry in the dictionary fails here rather than later.
                 Err.errN(expr);
                 ValueExpr vexpr = tryGetValueExpr(expr.getKind());

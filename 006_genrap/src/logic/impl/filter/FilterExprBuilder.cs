@@ -21,7 +21,7 @@ namespace genrap.logic.impl.filter
         /// Shared starting point for every build; it is never mutated here, since each add goes
         /// through setBasic or setExtended and the result is returned.
         /// </summary>
-        private static readonly FilterExpr EMPTY = FilterExpr.create(TwoWaysList.create(), ListOfAny.create());
+        private static readonly FilterExpr EMPTY = FilterExpr.create(new BasicFilterExprs(), new genrap.odl.intf.types.expr.ValueExprs());
 
         private readonly ERSchema er;
         private readonly ExprDict dict;

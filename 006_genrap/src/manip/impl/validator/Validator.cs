@@ -173,9 +173,9 @@ namespace genrap.manip.impl.validator
         /// Reference seed for a report whose identifiers have not been generated yet. It is
         /// compared with eq, not by reference.
         /// </summary>
-        private static readonly IdentGenSeed DEFAULT_SEED = IdentGenSeed.create();
+        private static readonly IdentGenSeed DEFAULT_SEED = IdentGenSeed.create("", 0);
 
-        private static readonly QueryEnv EMPTY_ENV = QueryEnv.EMPTY;
+        private static readonly QueryEnv EMPTY_ENV = DataEnvHelpers.createEmpty();
 
 
         /// <summary>

@@ -109,6 +109,23 @@ public partial class RowsetSorter
   }
 
 	//===========================================================================
+  /// <summary>
+  /// The number the text holds, or def when it is null, empty or not a number.
+  /// </summary>
+  private static double asDouble(String s, double def)
+  {
+     if (s == null || s.Trim().Length == 0)
+        return def;
+     try
+     {
+        return java.lang.Double.parseDouble(s.Trim());
+     }
+     catch (System.Exception)
+     {
+        return def;
+     }
+  }
+
   private static int cmpDouble(double d, double e)
   {
     // NaN is neither less nor greater, so it compares equal to everything.
