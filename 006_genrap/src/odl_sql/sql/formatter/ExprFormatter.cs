@@ -536,7 +536,7 @@ namespace genrap.odl_sql.sql.formatter
                 // Any unquoted constant whose text is empty is written as a typed null. This
                 // covers real nulls and also an empty number, date or other value, each of which
                 // gets the null for its own constant type.
-                if( StringImpl.equals( (Object) val, (Object) "" ) )
+                if( StringImpl.equals( val, (Object) "" ) )
                 {
                     _this.writeNull( type );
                 }

@@ -52,7 +52,7 @@ namespace genrap.ui.compLib.types {
 			return new TreeExtMMCmd(3, value);
 		}
 
-		public static TreeExtMMCmd createShowContextMenu(Point value) {
+		public static TreeExtMMCmd createShowContextMenu(global::seeshell.types.Point value) {
 			return new TreeExtMMCmd(4, value);
 		}
 
@@ -60,7 +60,7 @@ namespace genrap.ui.compLib.types {
 			return new TreeExtMMCmd(5, value);
 		}
 
-		public static TreeExtMMCmd createKeyPressed(TreeKey value) {
+		public static TreeExtMMCmd createKeyPressed(global::seeshell.types.TreeKey value) {
 			return new TreeExtMMCmd(6, value);
 		}
 
@@ -115,9 +115,9 @@ namespace genrap.ui.compLib.types {
 			return this.variant == 4;
 		}
 
-		public virtual Point asShowContextMenu() {
+		public virtual global::seeshell.types.Point asShowContextMenu() {
 			SchemaException.ensure(this.isShowContextMenu());
-			return (Point)this.value;
+			return (global::seeshell.types.Point)this.value;
 		}
 
 		public virtual System.Boolean isSetName() {
@@ -133,9 +133,9 @@ namespace genrap.ui.compLib.types {
 			return this.variant == 6;
 		}
 
-		public virtual TreeKey asKeyPressed() {
+		public virtual global::seeshell.types.TreeKey asKeyPressed() {
 			SchemaException.ensure(this.isKeyPressed());
-			return (TreeKey)this.value;
+			return (global::seeshell.types.TreeKey)this.value;
 		}
 
 		public virtual System.Boolean isCollapse() {
@@ -352,7 +352,7 @@ namespace genrap.ui.compLib.types {
 					this.mm.invoke(TreeExtMMCmd.createExpand(value));
 				}
 
-				public virtual void showContextMenu(Point value) {
+				public virtual void showContextMenu(global::seeshell.types.Point value) {
 					this.mm.invoke(TreeExtMMCmd.createShowContextMenu(value));
 				}
 
@@ -360,7 +360,7 @@ namespace genrap.ui.compLib.types {
 					this.mm.invoke(TreeExtMMCmd.createSetName(Rename.create(text, ptr)));
 				}
 
-				public virtual void keyPressed(TreeKey value) {
+				public virtual void keyPressed(global::seeshell.types.TreeKey value) {
 					this.mm.invoke(TreeExtMMCmd.createKeyPressed(value));
 				}
 
@@ -390,11 +390,11 @@ namespace genrap.ui.compLib.types {
 
 			void expand(global::seeshell.tree.intf.types.TreeNodePtr value);
 
-			void showContextMenu(Point value);
+			void showContextMenu(global::seeshell.types.Point value);
 
 			void setName(System.String text, global::seeshell.tree.intf.types.TreeNodePtr ptr);
 
-			void keyPressed(TreeKey value);
+			void keyPressed(global::seeshell.types.TreeKey value);
 
 			void collapse(global::seeshell.tree.intf.types.TreeNodePtr value);
 		}
