@@ -13,7 +13,7 @@ namespace ui
 /// </summary>
 public class KeysAction: schema.runtime.datatypes.ImmObject
 				{
-								public static readonly schema.runtime.types.Schema SCHEMA;
+								public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(KeysAction));
 								
 				public const string TYPE_NAME = "KeysAction";
 								

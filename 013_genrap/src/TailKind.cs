@@ -18,7 +18,7 @@ namespace genrap
 				[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 				public class TailKind : ImmObject
 				{
-					public static readonly Schema SCHEMA;
+					public static readonly Schema SCHEMA = new Schema(typeof(TailKind));
 					public const string /* gen#string-literal */TYPE_NAME = "TailKind";
 					// Variants
 					/// <summary>Stack </summary>

@@ -21,7 +21,7 @@ namespace genrap
 				[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 				public class ValueClipboardExt : ImmObject
 				{
-					public static readonly Schema SCHEMA;
+					public static readonly Schema SCHEMA = new Schema(typeof(ValueClipboardExt));
 					public const string /* gen#string-literal */TYPE_NAME = "ValueClipboardExt";
 					/// <summary>
 					/// Lazily computed hash cache; 0 means not yet computed.

@@ -21,7 +21,7 @@ namespace genrap
 				[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 				public class ValueExpr : schema.runtime.datatypes.ImmObject
 				{
-					public static readonly schema.runtime.types.Schema SCHEMA;
+					public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ValueExpr));
 					public const System.String TYPE_NAME = "ValueExpr";
 					/// <summary>
 					/// This constant is mixed into the hash of payload-free forms. It also replaces

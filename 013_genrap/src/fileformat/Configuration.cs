@@ -3,7 +3,7 @@ using System;
 namespace genrap.fileformat {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class Configuration : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Configuration));
         public const string TYPE_NAME = "Configuration";
         private const int TYPE_HASH = -1563253546;
         private int hash;

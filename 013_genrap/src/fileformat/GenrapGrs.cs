@@ -14,7 +14,7 @@ using genrap.fileformat.types.document;
 namespace genrap.fileformat {
   [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class GenrapGrs: ImmObject {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(GenrapGrs));
     public const string TYPE_NAME = "GenrapGrs";
 
     private const int TYPE_HASH = -1647160265;

@@ -27,7 +27,7 @@ namespace genrap.fileformat {
         
         private static readonly RSClipboardOption CONST_UNKNOWNVARIANT = new RSClipboardOption(2);
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSClipboardOption));
         /// <summary>
         /// Single-use builder: exactly one variant may be chosen, done may run once, and dispose
         /// only succeeds after done.

@@ -19,7 +19,7 @@ namespace genrap.fileformat {
         
         private const int TYPE_HASH = -599203229;
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(StoreNode));
         /// <summary>
         /// Single-use builder filling fields strictly in order: text (0), clipboardOpt (1),
         /// children (2).

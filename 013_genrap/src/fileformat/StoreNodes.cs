@@ -15,7 +15,7 @@ using lang = java.lang;
 public class StoreNodes:ImmObject{
 
 	public static readonly StoreNodes EMPTY = new StoreNodes();
-	public static readonly schema.runtime.types.Schema SCHEMA;
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(StoreNodes));
 	public const String TYPE_NAME = "StoreNodes";
 	private readonly ObjectArray arr;
 	private StoreNodes(ObjectArray arr) {

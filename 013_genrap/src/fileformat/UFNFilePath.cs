@@ -16,7 +16,7 @@ using lang = java.lang;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class UFNFilePath:ImmObject{
 
-	public static readonly schema.runtime.types.Schema SCHEMA;
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFNFilePath));
 	public const String TYPE_NAME = "UFNFilePath";
 	private const int TYPE_HASH = (int)1088368318;
 	private int hash = 0;

@@ -13,7 +13,7 @@ namespace genrap.fileformatold {
     public class DataReport : schema.runtime.datatypes.ImmObject {
         public const System.String TYPE_NAME = "DataReport";
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DataReport));
         /// <summary>
         /// Seed of the cached hash. It is also the stored value when the mixed hash comes out as 0.
         /// </summary>

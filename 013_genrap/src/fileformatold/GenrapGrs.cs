@@ -10,7 +10,7 @@ namespace genrap.fileformatold
 public class GenrapGrs
 	: schema.runtime.datatypes.ImmObject
 {
-	public static readonly schema.runtime.types.Schema SCHEMA;
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(GenrapGrs));
 	public const System.String TYPE_NAME="GenrapGrs";
 	const int TYPE_HASH=-1647160265;
 	int hash;

@@ -11,7 +11,7 @@ namespace genrap.fileformatold {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class GenrapUfn : schema.runtime.datatypes.ImmObject {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(GenrapUfn));
         
         public const string TYPE_NAME = "GenrapUfn";
         

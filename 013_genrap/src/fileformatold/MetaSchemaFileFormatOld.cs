@@ -9,7 +9,7 @@ namespace genrap.fileformatold {
     /// </summary>
     public class MetaSchemaFileFormatOld {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MetaSchemaFileFormatOld));
         
         public MetaSchemaFileFormatOld() {
         }

@@ -12,7 +12,7 @@ namespace genrap.fileformatold {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSClipboardOption : schema.runtime.datatypes.ImmObject {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSClipboardOption));
         
         public const string TYPE_NAME = "RSClipboardOption";
         

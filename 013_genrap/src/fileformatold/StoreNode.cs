@@ -9,7 +9,7 @@ public class StoreNode : schema.runtime.datatypes.ImmObject {
 
     private const int TYPE_HASH = -599203229;
 
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(StoreNode));
 
     private readonly string text;
 

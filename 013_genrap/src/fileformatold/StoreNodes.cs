@@ -9,7 +9,7 @@ public class StoreNodes : schema.runtime.datatypes.ImmObject {
 
     public const string TYPE_NAME = "StoreNodes";
 
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(StoreNodes));
 
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -13,7 +13,7 @@ namespace genrap.fileformatold {
   /// Immutable pair of directory and file name; create rejects null for either value.
   /// </summary>
   public class UFNFilePath : ImmObject {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(UFNFilePath));
     public const string TYPE_NAME = "UFNFilePath";
     private const int TYPE_HASH = 1088368318;
     private int hash;

@@ -21,7 +21,7 @@ namespace genrap.lang
   public class DictLabel : ImmObject
   {
     
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(DictLabel));
     
     public const string TYPE_NAME = "DictLabel";
     

@@ -21,7 +21,7 @@ namespace genrap.lang
   public class DictionaryEntry : ImmObject
   {
     
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(DictionaryEntry));
     
     public const string TYPE_NAME = "DictionaryEntry";
     

@@ -19,7 +19,7 @@ namespace genrap.lang
     {
         //Schema variant generated in 'DataTypesCSharpAssoc' generator
         private const int TYPE_HASH = 2360846;
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(Lang));
         public const String TYPE_NAME = "Lang";
         /// <summary>
         /// Cached hash code; 0 means "not computed yet", which is why GetHashCode never stores 0.

@@ -18,7 +18,7 @@ namespace genrap.lang
     {
         //Schema variant generated in 'DataTypesCSharpAssoc' generator
         public static readonly Langs EMPTY = new Langs();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(Langs));
         public const String TYPE_NAME = "Langs";
         private readonly ObjectArray arr;
         private  Langs(ObjectArray arr)

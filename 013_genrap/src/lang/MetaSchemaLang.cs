@@ -7,6 +7,6 @@ namespace genrap.lang
     /// </summary>
     public class MetaSchemaLang
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaLang));
     }
 }

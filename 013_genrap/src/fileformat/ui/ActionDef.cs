@@ -6,7 +6,7 @@ namespace genrap.fileformat.ui
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ActionDef : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ActionDef));
 		
 		public const System.String TYPE_NAME = "ActionDef";
 		

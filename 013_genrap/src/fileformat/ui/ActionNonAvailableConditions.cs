@@ -20,7 +20,7 @@ namespace genrap.fileformat.ui
     public class ActionNonAvailableConditions : ImmObject
     {
         public static readonly ActionNonAvailableConditions EMPTY = new ActionNonAvailableConditions();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ActionNonAvailableConditions));
         public const string TYPE_NAME = "ActionNonAvailableConditions";
         private readonly ObjectArray arr;
         private ActionNonAvailableConditions(ObjectArray arr) {

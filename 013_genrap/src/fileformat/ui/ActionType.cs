@@ -18,7 +18,7 @@ namespace genrap.fileformat.ui
         /// <summary>
         /// Schemat encji w języku Schema.
         /// </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ActionType));
 
         ///<summary>
         /// Pełna nazwa niniejszego typu w Schemie.

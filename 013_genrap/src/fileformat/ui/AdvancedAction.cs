@@ -11,7 +11,7 @@ namespace genrap.fileformat.ui {
 /// shared instance per variant number, so the create methods hand out the same object every time.
 /// </summary>
 public class AdvancedAction : ImmObject {
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(AdvancedAction));
 public const string TYPE_NAME = "AdvancedAction";
 private static readonly AdvancedAction CONST_EXPAND = new AdvancedAction(0);
 private static readonly AdvancedAction CONST_REPLACEWITHAVG = new AdvancedAction(1);

@@ -11,7 +11,7 @@ namespace genrap.fileformat.ui {
 /// number.
 /// </summary>
 public class AdvancedFormatAction : ImmObject {
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(AdvancedFormatAction));
 public const string TYPE_NAME = "AdvancedFormatAction";
 private static readonly AdvancedFormatAction CONST_LEFTTORIGHTPAR = new AdvancedFormatAction(0);
 private static readonly AdvancedFormatAction CONST_RIGHTTOLEFTPAR = new AdvancedFormatAction(1);

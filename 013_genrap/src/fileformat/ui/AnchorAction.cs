@@ -19,7 +19,7 @@ namespace genrap.fileformat.ui {
         /// <summary>
         /// The schema
         /// </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(AnchorAction));
         
         /// <summary>
         /// The type name

@@ -19,7 +19,7 @@ namespace genrap.fileformat.ui {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class AppToolbar : ImmObject {
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(AppToolbar));
         
         public const string TYPE_NAME = "AppToolbar";
         private const int TYPE_HASH = 1985875514;

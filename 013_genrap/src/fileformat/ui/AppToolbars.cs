@@ -22,7 +22,7 @@ namespace genrap.fileformat.ui {
         public static readonly AppToolbars EMPTY = new AppToolbars();
         private const int TYPE_HASH = 1432598905;
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(AppToolbars));
         
         public const string TYPE_NAME = "AppToolbars";
         private readonly ObjectRecord map;

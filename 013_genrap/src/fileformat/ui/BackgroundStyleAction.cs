@@ -18,7 +18,7 @@ namespace genrap.fileformat.ui {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class BackgroundStyleAction : ImmObject {
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(BackgroundStyleAction));
         
         public const string TYPE_NAME = "BackgroundStyleAction";
         private const int TYPE_HASH = 2102130969;

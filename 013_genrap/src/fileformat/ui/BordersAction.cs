@@ -18,7 +18,7 @@ namespace genrap.fileformat.ui
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class BordersAction : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(BordersAction));
 
 
 

@@ -17,7 +17,7 @@ namespace genrap.fileformat.ui
       [JavaInterfaces(new string[]{"1;schema/runtime/datatypes/ImmObject;"})]
       public class ColumnAction:ImmObject
       {
-          public static readonly Schema SCHEMA;
+          public static readonly Schema SCHEMA = new Schema(typeof(ColumnAction));
 
           public const string TYPE_NAME = "ColumnAction";
   

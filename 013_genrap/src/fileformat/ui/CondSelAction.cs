@@ -19,7 +19,7 @@ namespace genrap.fileformat.ui
       [JavaInterfaces(new string[]{"1;schema/runtime/datatypes/ImmObject;"})]
       public class CondSelAction:ImmObject
       {
-          public static readonly Schema SCHEMA;
+          public static readonly Schema SCHEMA = new Schema(typeof(CondSelAction));
 
           public const string TYPE_NAME = "CondSelAction";
   

@@ -12,7 +12,7 @@ using schema.runtime.types;
 namespace genrap.fileformat.ui {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class DictionaryDef : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DictionaryDef));
         public const string TYPE_NAME = "DictionaryDef";
         /// <summary>
         /// Seed for GetHashCode and its fallback when the mixed value comes out as zero.

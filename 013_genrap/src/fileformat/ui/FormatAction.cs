@@ -11,7 +11,7 @@ using schema.runtime.err;
 namespace genrap.fileformat.ui {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class FormatAction : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(FormatAction));
         public const String TYPE_NAME = "FormatAction";
         private const int TYPE_HASH = 1556980013;
         

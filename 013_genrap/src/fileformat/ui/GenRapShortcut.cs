@@ -1,7 +1,7 @@
 namespace genrap.fileformat.ui{
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class GenRapShortcut : schema.runtime.datatypes.ImmObject{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(GenRapShortcut));
 		public const string TYPE_NAME = "GenRapShortcut";
 		/// <summary>
 		/// Mixed into GetHashCode so this type's hashes differ from those of other schema types

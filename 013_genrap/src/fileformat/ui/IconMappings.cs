@@ -18,7 +18,7 @@ namespace genrap.fileformat.ui
 		
 		public static readonly IconMappings EMPTY = new IconMappings();
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(IconMappings));
 		
 		public const string TYPE_NAME = "IconMappings";
 		

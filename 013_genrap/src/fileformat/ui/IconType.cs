@@ -21,7 +21,7 @@ namespace genrap.fileformat.ui {
     /// must change together.
     /// </summary>
     public class IconType : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(IconType));
         public const string TYPE_NAME = @"IconType";
         /// <summary>
         /// XORed into every hash so that IconType hashes are spread away from plain small integers.

@@ -124,7 +124,7 @@ namespace genrap.fileformat.ui
 
 		private const int TYPE_HASH = 73174740;
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Label));
 
 		private int hash;
 

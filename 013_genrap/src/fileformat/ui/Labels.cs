@@ -93,7 +93,7 @@ namespace genrap.fileformat.ui
 		/// </summary>
 		public static readonly Labels EMPTY = new Labels(ListObjectArray.ZERO);
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Labels));
 
 		private readonly ListObjectArray arr;
 

@@ -7,7 +7,7 @@ namespace genrap.fileformat.ui
 	/// </summary>
 	public class LogicAction : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(LogicAction));
 		public const string TYPE_NAME = "LogicAction";
 		private const int TYPE_HASH = 1279165204;
 		private static readonly LogicAction CONST_ADDAVG = new LogicAction(0);

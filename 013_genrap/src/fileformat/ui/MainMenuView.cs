@@ -5,7 +5,7 @@ namespace genrap.fileformat.ui
 public class MainMenuView: schema.runtime.datatypes.ImmObject
 {
     public static readonly MainMenuView EMPTY = new MainMenuView();
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MainMenuView));
     public const string TYPE_NAME = "MainMenuView";
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -4,7 +4,7 @@ namespace genrap.fileformat.ui
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class MarginAction: schema.runtime.datatypes.ImmObject
 {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MarginAction));
     public const string TYPE_NAME = "MarginAction";
     private const int TYPE_HASH = -164574812;
     private static readonly MarginAction CONST_CHANGECELLMARGINS = new MarginAction(0);

@@ -4,7 +4,7 @@ namespace genrap.fileformat.ui
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class MenuItem: schema.runtime.datatypes.ImmObject
 {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MenuItem));
     public const string TYPE_NAME = "MenuItem";
     private const int TYPE_HASH = -539451086;
     /// <summary>

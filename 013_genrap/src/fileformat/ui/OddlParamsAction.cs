@@ -12,7 +12,7 @@ namespace genrap.fileformat.ui
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class OddlParamsAction : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(OddlParamsAction));
         public const System.String TYPE_NAME = "OddlParamsAction";
         private const int TYPE_HASH = -883854023;
         private static readonly OddlParamsAction CONST_PROMPTALL = new OddlParamsAction(0);

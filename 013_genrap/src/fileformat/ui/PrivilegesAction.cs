@@ -12,7 +12,7 @@ namespace genrap.fileformat.ui
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class PrivilegesAction : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(PrivilegesAction));
         public const System.String TYPE_NAME = "PrivilegesAction";
         private const int TYPE_HASH = 1247386840;
         private static readonly PrivilegesAction CONST_SHOWPRIVILEGESDIALOG = new PrivilegesAction(0);

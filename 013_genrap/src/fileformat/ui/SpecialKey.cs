@@ -17,7 +17,7 @@ namespace genrap.fileformat.ui
 	/// </summary>
 	public class SpecialKey : ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SpecialKey));
 		
 		/// <summary>
 		/// Step-by-step builder used by generic readers: pick exactly one variant, call done()

@@ -16,7 +16,7 @@ namespace genrap.fileformat.ui {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class TableAction : ImmObject {
 	    
-	    public static readonly Schema SCHEMA;
+	    public static readonly Schema SCHEMA = new Schema(typeof(TableAction));
 	    
 	    public const String TYPE_NAME = "TableAction";
 	    

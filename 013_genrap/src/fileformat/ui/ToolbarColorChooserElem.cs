@@ -16,7 +16,7 @@ namespace genrap.fileformat.ui {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ToolbarColorChooserElem : ImmObject {
 	    
-	    public static readonly Schema SCHEMA;
+	    public static readonly Schema SCHEMA = new Schema(typeof(ToolbarColorChooserElem));
 	    
 	    public const String TYPE_NAME = "ToolbarColorChooserElem";
 	    

@@ -7,7 +7,7 @@ namespace genrap.fileformat.ui
 	public class ToolbarComboElem : schema.runtime.datatypes.ImmObject
 	{
 		public static readonly ToolbarComboElem EMPTY = new ToolbarComboElem();
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ToolbarComboElem));
 		public const System.String TYPE_NAME = "ToolbarComboElem";
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private ToolbarComboElem(schema.runtime.@internal.datatypes.ObjectArray arr) 

@@ -7,7 +7,7 @@ namespace genrap.fileformat.ui
 	/// </summary>
 	public class ToolbarElem : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ToolbarElem));
 		public const System.String TYPE_NAME = "ToolbarElem";
 		/// <summary>
 		/// Fallback hash: mixed in when there is no value, and substituted when the computed hash

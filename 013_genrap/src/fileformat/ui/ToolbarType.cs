@@ -18,7 +18,7 @@ namespace genrap.fileformat.ui {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ToolbarType : ImmObject  {
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ToolbarType));
 
     
         public const String TYPE_NAME = "ToolbarType";

@@ -13,7 +13,7 @@ namespace genrap.fileformat.ui
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UFSAction : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFSAction));
         public const string TYPE_NAME = "UFSAction";
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace genrap.fileformat.ui
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UserQueriesAction : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UserQueriesAction));
         public const string TYPE_NAME = "UserQueriesAction";
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace genrap.fileformat.ui {
         /// </summary>
         public const System.String TYPE_NAME = "ViewportAction";
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ViewportAction));
         /// <summary>
         /// Mixed into every hash so that a ViewportAction and another schema type with the same
         /// variant index are unlikely to collide.

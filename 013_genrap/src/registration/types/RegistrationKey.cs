@@ -19,7 +19,7 @@ namespace genrap.registration.types
 	/// </summary>
 	public class RegistrationKey : ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RegistrationKey));
 
 		public const string TYPE_NAME = "RegistrationKey";
 

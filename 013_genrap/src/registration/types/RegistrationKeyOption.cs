@@ -19,7 +19,7 @@ namespace genrap.registration.types
 	/// </summary>
 	public class RegistrationKeyOption : ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RegistrationKeyOption));
 
 		public const string TYPE_NAME = "RegistrationKeyOption";
 

@@ -10,7 +10,7 @@ namespace genrap.registration.types
 	[OC.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RegistrationKeyType : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RegistrationKeyType));
 		public const String TYPE_NAME = "RegistrationKeyType";
 		private const int TYPE_HASH = 114442016;
 		/// <summary>

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.@base
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class Color : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(Color));
         public const string TYPE_NAME = "Color";
         private const int TYPE_HASH = 65290051;
 

@@ -1,7 +1,7 @@
 namespace genrap.fileformat.types.@base {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSBorderLine : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSBorderLine));
         public const string TYPE_NAME = "RSBorderLine";
         private const int TYPE_HASH = -1600033951;
         private int hash = 0;

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.@base
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class Strike : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Strike));
 		public const string TYPE_NAME = "Strike";
 		private const int TYPE_HASH = -1808118830;
 		/// <summary>

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.@base
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SubSup : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(SubSup));
 		public const string TYPE_NAME = "SubSup";
 		private const int TYPE_HASH = -1807692786;
 		/// <summary>

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.@base
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class Underline : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Underline));
 		public const string TYPE_NAME = "Underline";
 		private const int TYPE_HASH = 977004204;
 		/// <summary>

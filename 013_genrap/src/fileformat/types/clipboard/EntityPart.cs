@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.clipboard
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntityPart : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntityPart));
 
 		public const string TYPE_NAME = "EntityPart";
 

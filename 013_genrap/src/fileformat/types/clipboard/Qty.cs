@@ -6,7 +6,7 @@ namespace genrap.fileformat.types.clipboard {
    /// constructor is private and every factory returns one of them.
    /// </summary>
    public class Qty: schema.runtime.datatypes.ImmObject {
-      public static readonly schema.runtime.types.Schema SCHEMA;
+      public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Qty));
       public const String TYPE_NAME = "Qty";
       const int TYPE_HASH = 81558;
 

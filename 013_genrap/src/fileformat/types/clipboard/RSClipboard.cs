@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.clipboard
 		/// The variant numbers run from 0 (empty) to 4 (unknownVariant), and the is, as, builder
 		/// and done code all assume this same numbering.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSClipboard));
 		public const string TYPE_NAME = "RSClipboard";
 		const int TYPE_HASH = -48305067;
 		/// <summary>

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.clipboard
 		/// RSClipboard, where unknownVariant is 4, so numbers must not be carried from one kind to
 		/// the other.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSClipboardOld));
 		public const string TYPE_NAME = "RSClipboardOld";
 		const int TYPE_HASH = -242127470;
 		/// <summary>

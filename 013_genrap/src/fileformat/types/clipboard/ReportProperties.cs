@@ -6,7 +6,7 @@ namespace genrap.fileformat.types.clipboard {
    /// new instance that copies the other three fields.
    /// </summary>
    public class ReportProperties: schema.runtime.datatypes.ImmObject {
-      public static readonly schema.runtime.types.Schema SCHEMA;
+      public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ReportProperties));
       public const String TYPE_NAME = "ReportProperties";
       const int TYPE_HASH = 343806375;
 

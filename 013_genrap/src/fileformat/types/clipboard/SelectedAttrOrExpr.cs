@@ -1,7 +1,7 @@
 namespace genrap.fileformat.types.clipboard {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class SelectedAttrOrExpr : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SelectedAttrOrExpr));
         
         public const string TYPE_NAME = "SelectedAttrOrExpr";
         

@@ -5,7 +5,7 @@ namespace genrap.fileformat.types.clipboard {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class SelectedEntityField : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SelectedEntityField));
         
         public const string TYPE_NAME = "SelectedEntityField";
         

@@ -25,7 +25,7 @@ namespace genrap.fileformat.types.clipboard
         /// Shared empty instance; the builder starts from it and grows it one element at a time.
         /// </summary>
         public static readonly SelectedEntityFieldArray EMPTY = new SelectedEntityFieldArray();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(SelectedEntityFieldArray));
         public const string TYPE_NAME = "SelectedEntityFieldArray";
 
         private readonly ObjectArray arr;

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.clipboard
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class TailIdent : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(TailIdent));
         public const string TYPE_NAME = "TailIdent";
 
         /// <summary>

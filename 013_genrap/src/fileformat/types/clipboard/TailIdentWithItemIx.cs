@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.clipboard
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class TailIdentWithItemIx : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(TailIdentWithItemIx));
         public const string TYPE_NAME = "TailIdentWithItemIx";
 
         /// <summary>

@@ -13,7 +13,7 @@ public class ValueTail:schema.runtime.datatypes.ImmObject
     /// <summary>
     /// Schema description for this type, declared static readonly.
     /// </summary>
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ValueTail));
     
     /// <summary>
     /// Type name as used by the schema runtime.

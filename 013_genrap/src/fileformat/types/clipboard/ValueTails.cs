@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.clipboard
     /// field means "not yet computed".
     /// </summary>
     private const int TYPE_HASH = -268898478;
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(ValueTails));
     public const string TYPE_NAME = "ValueTails";
     private readonly ObjectRecord map;
     /// <summary>

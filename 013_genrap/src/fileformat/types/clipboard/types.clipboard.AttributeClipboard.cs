@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.clipboard {
 /// </summary>
 public class AttributeClipboard : ImmObject
 {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(AttributeClipboard));
     public const String TYPE_NAME = "AttributeClipboard";
 
     private const int TYPE_HASH = 382353018;

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.clipboard {
 /// </summary>
 public class AttributeClipboardExt : ImmObject
 {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(AttributeClipboardExt));
     public const String TYPE_NAME = "AttributeClipboardExt";
 
     private const int TYPE_HASH = 425560391;

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.config
   [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class AddUFNames : ImmObject
   {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(AddUFNames));
     public const string TYPE_NAME = "AddUFNames";
     private const int TYPE_HASH = -1850446954;
     private static readonly AddUFNames CONST_ASK = new AddUFNames(0);

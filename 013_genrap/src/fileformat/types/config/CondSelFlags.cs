@@ -23,7 +23,7 @@ namespace genrap.fileformat.types.config
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class CondSelFlags : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(CondSelFlags));
 		public const string TYPE_NAME = "CondSelFlags";
 		private const int TYPE_HASH = -1105129553;
 		private int hash;

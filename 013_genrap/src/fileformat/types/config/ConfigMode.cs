@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.config
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ConfigMode : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ConfigMode));
 		public const string TYPE_NAME = "ConfigMode";
 		private const int TYPE_HASH = -1470194651;
 		/// <summary>

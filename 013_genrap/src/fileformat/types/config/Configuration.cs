@@ -22,7 +22,7 @@ using WizardsConfig = genrap.fileformat.types.config.WizardsConfig;
 
 namespace genrap.fileformat.types.config {
     public class Configuration : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(Configuration));
         public const String TYPE_NAME = "Configuration";
         const int TYPE_HASH = - 1563253546;
         /// <summary>

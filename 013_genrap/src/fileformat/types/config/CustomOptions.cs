@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.config
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class CustomOptions : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(CustomOptions));
 
 		public const string TYPE_NAME = "CustomOptions";
 

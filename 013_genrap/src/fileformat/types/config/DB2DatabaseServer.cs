@@ -4,7 +4,7 @@ namespace genrap.fileformat.types.config
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class DB2DatabaseServer : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DB2DatabaseServer));
         
         public const string TYPE_NAME = "DB2DatabaseServer";
         

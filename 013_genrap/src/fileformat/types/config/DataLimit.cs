@@ -29,7 +29,7 @@ public class DataLimit
         :
         ImmObject
     {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(DataLimit));
 
     public const String TYPE_NAME = "DataLimit";
 

@@ -29,7 +29,7 @@ public class DataSource
         :
         ImmObject
     {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(DataSource));
 
     public const String TYPE_NAME = "DataSource";
 

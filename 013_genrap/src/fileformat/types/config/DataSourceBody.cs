@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.config {
 	/// </summary>
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class DataSourceBody : ImmObject {
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(DataSourceBody));
 		public const String TYPE_NAME = "DataSourceBody";
 		/// <summary>
 		/// Mixed into the hash when there is no value, and used in place of a computed hash of 0.

@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.config {
 		/// </summary>
 		public static readonly DataSources EMPTY = new DataSources();
 		private new const int TYPE_HASH = -1835214706;
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(DataSources));
 		public const String TYPE_NAME = "DataSources";
 		private readonly ObjectRecord map;
 		[NonSerialized]

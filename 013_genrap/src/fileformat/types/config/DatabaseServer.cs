@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.config {
 	using schema.runtime.types;
 
 	public class DatabaseServer : ImmObject {
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(DatabaseServer));
 
 		public const string TYPE_NAME = "DatabaseServer";
 		const Int32 TYPE_HASH = 337948862;

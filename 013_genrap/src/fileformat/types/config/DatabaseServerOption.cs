@@ -22,7 +22,7 @@ public class DatabaseServerOption : ImmObject
     return base.MemberwiseClone();
   }
 
-  public static readonly Schema SCHEMA;
+  public static readonly Schema SCHEMA = new Schema(typeof(DatabaseServerOption));
 
   public const string TYPE_NAME = "DatabaseServerOption";
 

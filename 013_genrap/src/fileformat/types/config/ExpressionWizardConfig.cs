@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.config {
     /// an instance can be shared freely once built.
     /// </summary>
     public class ExpressionWizardConfig : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ExpressionWizardConfig));
         public const string TYPE_NAME = "ExpressionWizardConfig";
         private const int TYPE_HASH = 674834277;
         private int hash;

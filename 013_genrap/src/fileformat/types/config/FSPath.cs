@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.config {
     /// empty string is accepted.
     /// </summary>
     public class FSPath : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(FSPath));
         public const string TYPE_NAME = "FSPath";
         private const int TYPE_HASH = 2083173010;
         private int hash;

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.config {
     /// </summary>
     public class FSPathHistory : ImmObject {
         public static readonly FSPathHistory EMPTY = new FSPathHistory();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(FSPathHistory));
         public const string TYPE_NAME = "FSPathHistory";
         private readonly ObjectArray arr;
 

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.config{
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class FSPathOption : ImmObject
 {
-            public static readonly Schema SCHEMA;
+            public static readonly Schema SCHEMA = new Schema(typeof(FSPathOption));
             public const string TYPE_NAME = "FSPathOption";
             private const int TYPE_HASH = 39481767;
             private int hash;

@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.config{
         /// Shared empty list that builders start from.
         /// </summary>
         public static readonly GrsHistory EMPTY = ((GrsHistory)(new GrsHistory(ObjectArray.ZERO)));
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(GrsHistory));
         public const string TYPE_NAME = "GrsHistory";
         private readonly ObjectArray /*!!! JAVA: FINAL!!!*/ arr;
         private GrsHistory(ObjectArray arr) {

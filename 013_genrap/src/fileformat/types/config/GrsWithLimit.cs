@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.config{
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class GrsWithLimit : ImmObject{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(GrsWithLimit));
 		public const string TYPE_NAME = "GrsWithLimit";
 		private const int TYPE_HASH = -639459667;
 		private int hash;

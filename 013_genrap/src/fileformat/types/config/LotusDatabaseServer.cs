@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.config
 	public class LotusDatabaseServer : schema.runtime.datatypes.ImmObject
 	{
 		public const System.String TYPE_NAME = "LotusDatabaseServer";
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(LotusDatabaseServer));
 		private const int TYPE_HASH = 1613659149;
 		/// <summary>
 		/// Lazily computed hash cache; 0 means "not yet computed", which is why GetHashCode never

@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.config
 	/// </summary>
 	public class MetaSchemaConfiguration
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaConfiguration));
 		public MetaSchemaConfiguration() : base()
 		{
 		}

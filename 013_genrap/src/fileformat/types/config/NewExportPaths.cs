@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.config
 	public class NewExportPaths : schema.runtime.datatypes.ImmObject
 	{
 		public const System.String TYPE_NAME = "NewExportPaths";
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(NewExportPaths));
 		private const int TYPE_HASH = 1686819834;
 		/// <summary>
 		/// Cached hash, 0 meaning not yet computed; see GetHashCode.

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.config
 	/// </summary>
 	public class OracleClientDescriptor : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(OracleClientDescriptor));
 		public const String TYPE_NAME = "OracleClientDescriptor";
 		private const int TYPE_HASH = -323234984;
 		/// <summary>

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.config
   public class OracleClientDetailedDescriptor : ImmObject
   {
     #region fields
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(OracleClientDetailedDescriptor));
     public const System.String TYPE_NAME = "OracleClientDetailedDescriptor";
     private const System.Int32 TYPE_HASH = 508489512;
     /// <summary>

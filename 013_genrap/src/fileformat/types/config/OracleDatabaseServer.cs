@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.config
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class OracleDatabaseServer : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(OracleDatabaseServer));
         public const string TYPE_NAME = "OracleDatabaseServer";
         private const int TYPE_HASH = 1862757852;
         private int hash;

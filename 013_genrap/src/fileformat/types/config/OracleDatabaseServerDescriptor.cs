@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.config
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class OracleDatabaseServerDescriptor : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(OracleDatabaseServerDescriptor));
 		public const string TYPE_NAME = "OracleDatabaseServerDescriptor";
 		private const int TYPE_HASH = 824408683;
 		private int hash;

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.config {
     [global::com.ms.vjsharp.cor.JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
     public class RGBColor : schema.runtime.datatypes.ImmObject {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RGBColor));
         
         public const string TYPE_NAME = "RGBColor";
         

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.config {
         /// </summary>
         public static readonly RGBColors EMPTY = new RGBColors();
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RGBColors));
         
         public const string TYPE_NAME = "RGBColors";
         

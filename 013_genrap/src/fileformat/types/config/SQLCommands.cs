@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.config
 	{
 		public static readonly SQLCommands EMPTY = new SQLCommands();
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(SQLCommands));
 
 		public const string TYPE_NAME = "SQLCommands";
 

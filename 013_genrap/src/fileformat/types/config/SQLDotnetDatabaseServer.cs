@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.config
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SQLDotnetDatabaseServer : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(SQLDotnetDatabaseServer));
 
 		public const string TYPE_NAME = "SQLDotnetDatabaseServer";
 

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.config {
     [global::com.ms.vjsharp.cor.JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
     public class SearchNames : schema.runtime.datatypes.ImmObject {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SearchNames));
         
         /// <summary>
         /// The type name is used as it stands; it differs from the class name.

@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.config
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ServerWithState : ImmObject    {
         /// <summary> Schema </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ServerWithState));
         /// <summary> Type name </summary>
         public const  string TYPE_NAME = "ServerWithState";
         /// <summary>

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.config
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ShowParams : ImmObject    {
         /// <summary> Schema </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ShowParams));
         /// <summary> Type name </summary>
         public const  string TYPE_NAME = "ShowParams";
         private const  int TYPE_HASH = -1621841149;

@@ -3,7 +3,7 @@ using System;
 namespace genrap.fileformat.types.config {
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ShowUserDefRel : schema.runtime.datatypes.ImmObject {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ShowUserDefRel));
     public const String TYPE_NAME = "ShowUserDefRel";
 
     

@@ -6,7 +6,7 @@ namespace genrap.fileformat.types.config
 	/// </summary>
 	public class UFSCompConfig : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFSCompConfig));
 		
 		public const string TYPE_NAME = "UFSCompConfig";
 		

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.config
 	/// </summary>
 	public class UFSFilterConfig : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(UFSFilterConfig));
 		public const String TYPE_NAME = "UFSFilterConfig";
 		const int TYPE_HASH = (int) 1515887068;
 		int hash = 0;

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.config
 	/// </summary>
 	public class UFSGroupsToFilter : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(UFSGroupsToFilter));
 		public const String TYPE_NAME = "UFSGroupsToFilter";
 		const int TYPE_HASH = (int) -740784055;
 		int hash = 0;

@@ -5,7 +5,7 @@ namespace genrap.fileformat.types.config
 	/// </summary>
 	public class UFSLorveNorions : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFSLorveNorions));
 		
 		public const string TYPE_NAME = "UFSLorveNorions";
 		

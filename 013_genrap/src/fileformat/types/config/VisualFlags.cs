@@ -285,7 +285,7 @@ namespace genrap.fileformat.types.config
 
 		private const int TYPE_HASH = 321890055;
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(FieldTraverser));
 
 		/// <summary>
 		/// Lazily computed hash code; 0 means "not computed yet".

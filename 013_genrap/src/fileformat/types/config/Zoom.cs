@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.config
     /// </summary>
     public class Zoom : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Zoom));
 
         /** The name of this type. */
         public const string TYPE_NAME = "Zoom";

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.datatypes
     /// </summary>
     public class ArrData : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ArrData));
         public static readonly ArrData EMPTY = new ArrData();
 
         /** The name of this type. */

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.datatypes
     /// </summary>
     public class ArrDataLimits : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ArrDataLimits));
 
         /** The name of this type. */
         public const string TYPE_NAME = "ArrDataLimits";

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.datatypes
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class DataType : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(DataType));
 
         /// <summary>
         /// A single-use builder. A variant name is chosen once, done() is called once, and only

@@ -25,7 +25,7 @@ namespace genrap.fileformat.types.datatypes
     {
         public const string TYPE_NAME = "FieldData";
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(FieldData));
         
         private const int TYPE_HASH = -1026287708;
         

@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.datatypes
         /// <summary>
         /// Schema handle for this datatype group; the field is never assigned here.
         /// </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaDatatypes));
 
         public MetaSchemaDatatypes()
         {

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.datatypes
     {
         public const String TYPE_NAME = "TreeData";
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(TreeData));
         
         private const int TYPE_HASH = 1450327176;
         

@@ -33,7 +33,7 @@ namespace genrap.fileformat.types.datatypes
 
         /// <summary> Reference to the Schema object 
         /// which represents this type </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(TreeDataLimits));
 
         /// <summary> Name of the Schema type </summary>
         public const string TYPE_NAME = "TreeDataLimits";

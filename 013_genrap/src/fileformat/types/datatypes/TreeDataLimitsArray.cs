@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.datatypes
     public class TreeDataLimitsArray : ImmObject
     {
         public static readonly TreeDataLimitsArray EMPTY = new TreeDataLimitsArray();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(TreeDataLimitsArray));
         public const string TYPE_NAME = "TreeDataLimitsArray";
         private readonly ObjectArray arr;
 

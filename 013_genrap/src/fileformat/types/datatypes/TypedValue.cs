@@ -6,7 +6,7 @@ namespace genrap.fileformat.types.datatypes
     /// </summary>
     public class TypedValue : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(TypedValue));
         public const string TYPE_NAME = "TypedValue";
         private const int TYPE_HASH = 1029232455;
         /// <summary>

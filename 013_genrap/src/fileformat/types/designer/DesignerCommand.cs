@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.designer
 	/// </summary>
 	public class DesignerCommand : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(DesignerCommand));
 		public const String TYPE_NAME = ((System.String)"DesignerCommand");
 		private const int TYPE_HASH = (-2076685888);
 		/// <summary>

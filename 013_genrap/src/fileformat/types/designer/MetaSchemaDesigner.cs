@@ -8,6 +8,6 @@ namespace genrap.fileformat.types.designer
 	/// </summary>
 	public class MetaSchemaDesigner
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MetaSchemaDesigner));
 	}
 }

@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.document
 		public const string TYPE_NAME = "BackgroundStyle";
 		private const int TYPE_HASH = 305044739;
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(BackgroundStyle));
 
 		/// <summary>
 		/// The variant number is 0 for solidFill, 1 for gradientFill, 2 for imageBackground and 3

@@ -22,7 +22,7 @@ public class BaseNumberFormat : ImmObject {
   // schema
   // ----------------------------------------------------
 
-  public static readonly Schema SCHEMA;
+  public static readonly Schema SCHEMA = new Schema(typeof(BaseNumberFormat));
 
   // ----------------------------------------------------
   // constants

@@ -23,7 +23,7 @@ public class BreakSymbolFormat : ImmObject {
   // schema
   // ----------------------------------------------------
 
-  public static readonly Schema SCHEMA;
+  public static readonly Schema SCHEMA = new Schema(typeof(BreakSymbolFormat));
 
   // ----------------------------------------------------
   // constants

@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class DynamicValueList : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DynamicValueList));
 
         public const System.String TYPE_NAME = "DynamicValueList";
 

@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.document
 
 public const System.String TYPE_NAME = "EntityParamPrompt";
 
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(EntityParamPrompt));
 private const int TYPE_HASH = 1263323214;
 /// <summary>
 /// Lazily computed hash cache; 0 means not yet computed, which is why GetHashCode never stores 0.

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.document
 
 public const System.String TYPE_NAME = "EnumDefault";
 
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(EnumDefault));
 private const int TYPE_HASH = -693760544;
 private int hash;
 /// <summary>

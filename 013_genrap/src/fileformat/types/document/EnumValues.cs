@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.document {
         
         private const int TYPE_HASH = 627996067;
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(EnumValues));
         
         public const string TYPE_NAME = "EnumValues";
         

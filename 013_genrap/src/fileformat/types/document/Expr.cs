@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document {
     /// </summary>
     public class Expr : ImmObject {
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(Expr));
         
         /// <summary>
         /// Shared instance for the payload-free variant 4, returned by createUnknownVariant.

@@ -26,7 +26,7 @@ public class ExprFormat : ImmObject
     // Static
     //
 	
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(ExprFormat));
 	public const System.String TYPE_NAME = "ExprFormat";
 	
 	private const int TYPE_HASH = -693211540;

@@ -27,7 +27,7 @@ public class ExprKind : ImmObject
     // Static
     //
 	
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(ExprKind));
 	public const System.String TYPE_NAME = "ExprKind";
 	
 	private const int TYPE_HASH = -1859794103;

@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.document
 	/// </summary>
 	public class ExprWithId : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ExprWithId));
 		public const System.String TYPE_NAME = "ExprWithId";
 		private const System.Int32 TYPE_HASH = -212003082;
 		private System.Int32 hash;

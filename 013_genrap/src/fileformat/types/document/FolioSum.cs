@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.document
 	/// </summary>
 	public class FolioSum : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FolioSum));
 		public const System.String TYPE_NAME = "FolioSum";
 		private const System.Int32 TYPE_HASH = 363640962;
 		private System.Int32 hash;

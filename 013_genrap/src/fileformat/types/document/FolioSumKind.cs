@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.document
 	/// </summary>
 	public class FolioSumKind : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FolioSumKind));
 		public const System.String TYPE_NAME = "FolioSumKind";
 		private const System.Int32 TYPE_HASH = -2015602890;
 		/// <summary>

@@ -4,7 +4,7 @@ using javaimpl = com.ms.vjsharp.lang.ObjectImpl;
 namespace genrap.fileformat.types.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class FormatExpr : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FormatExpr));
         public const String TYPE_NAME = "FormatExpr";
         /// <summary>
         /// Seed for the hash so a FormatExpr and another type with the same field hashes still tend

@@ -4,7 +4,7 @@ using javaimpl = com.ms.vjsharp.lang.ObjectImpl;
 namespace genrap.fileformat.types.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class Formatting : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Formatting));
         public const String TYPE_NAME = "Formatting";
         private const int TYPE_HASH = -1976740987;
         private int hash;

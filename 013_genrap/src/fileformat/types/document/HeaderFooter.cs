@@ -11,7 +11,7 @@ namespace genrap.fileformat.types.document {
         /// Schema descriptor for this type. It is declared here but not assigned in this class
         /// body.
         /// </summary>
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(HeaderFooter));
         
         public const System.String TYPE_NAME = "HeaderFooter";
         

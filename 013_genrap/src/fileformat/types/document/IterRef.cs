@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.document
 	/// </summary>
 	public class IterRef : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(IterRef));
 		public const string TYPE_NAME = "IterRef";
 		const int TYPE_HASH = -513972677;
 		/// <summary>

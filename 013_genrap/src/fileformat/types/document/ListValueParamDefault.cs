@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document
 	/// </summary>
 	public class ListValueParamDefault : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ListValueParamDefault));
 		public const string TYPE_NAME = "ListValueParamDefault";
 		const int TYPE_HASH = -983711769;
 		int hash;

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.document
 	/// </summary>
 	public class ListValueParamInKind : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ListValueParamInKind));
 		public const string TYPE_NAME = "ListValueParamInKind";
 		/// <summary>
 		/// This type keeps no hash cache; the hash is a cheap expression over the variant code.

@@ -4,7 +4,7 @@ namespace genrap.fileformat.types.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class NegFormat : schema.runtime.datatypes.ImmObject {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(NegFormat));
         
         public const string TYPE_NAME = "NegFormat";
         

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class NewLocalExpr : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(NewLocalExpr));
 
 		private const int TYPE_HASH = -736887200;
 

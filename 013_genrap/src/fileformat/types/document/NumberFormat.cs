@@ -15,7 +15,7 @@ using ocean.common;
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class NumberFormat : ImmObject
 {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(NumberFormat));
     public const string TYPE_NAME = "NumberFormat";
     private const int TYPE_HASH = 843036864;
     private static readonly NumberFormat CONST_EUROPEAN = new NumberFormat(0);

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.document
     {
         private const int TYPE_HASH = 861078361;
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(PageDim));
 
         public const string TYPE_NAME = "PageDim";
 

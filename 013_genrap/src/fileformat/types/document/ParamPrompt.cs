@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.document {
     [JavaInterfaces(new System.String[] {
             "1;schema/runtime/datatypes/ImmObject;"})]
     public class ParamPrompt : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ParamPrompt));
         
         public const System.String TYPE_NAME = "ParamPrompt";
         

@@ -5,7 +5,7 @@ namespace genrap.fileformat.types.document
 
 public class ParamPromptCondition :  schema.runtime.datatypes.ImmObject
 {
-public static readonly schema.runtime.types.Schema SCHEMA;
+public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ParamPromptCondition));
 public const String TYPE_NAME = "ParamPromptCondition";
 private const int  TYPE_HASH = -389379094;
 private int  hash = 0;

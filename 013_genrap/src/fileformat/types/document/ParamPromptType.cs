@@ -5,7 +5,7 @@ namespace genrap.fileformat.types.document
 
 public class ParamPromptType :  schema.runtime.datatypes.ImmObject
 {
-public static readonly schema.runtime.types.Schema SCHEMA;
+public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ParamPromptType));
 public const String TYPE_NAME = "ParamPromptType";
 private const int  TYPE_HASH = -480040181;
 private int  hash = 0;

@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.document
 
         public static readonly ParameterPrompts EMPTY = new ParameterPrompts();
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ParameterPrompts));
 
         public const string TYPE_NAME = "ParameterPrompts";
 

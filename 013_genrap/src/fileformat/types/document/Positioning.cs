@@ -13,7 +13,7 @@ using schema.runtime.types;
 namespace genrap.fileformat.types.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class Positioning : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Positioning));
         public const string TYPE_NAME = ".aType6";
         /// <summary>
         /// Mixed into every hash code so that values of this type hash apart from other schema

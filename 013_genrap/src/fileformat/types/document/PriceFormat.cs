@@ -13,7 +13,7 @@ using schema.runtime.types;
 namespace genrap.fileformat.types.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class PriceFormat : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(PriceFormat));
         public const string TYPE_NAME = "PriceFormat";
         /// <summary>
         /// Seeds the hash so that it differs from other schema types with equal fields.

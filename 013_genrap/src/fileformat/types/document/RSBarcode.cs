@@ -12,7 +12,7 @@ namespace genrap.fileformat.types.document
   /// </summary>
   [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]public class RSBarcode : schema.runtime.datatypes.ImmObject
   {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSBarcode));
     public const string TYPE_NAME = "RSBarcode";
     private const int TYPE_HASH = 2068028159;
     /// <summary>

@@ -10,7 +10,7 @@ namespace genrap.fileformat.types.document
   /// </summary>
   [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]public class RSBarcodeType : schema.runtime.datatypes.ImmObject
   {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSBarcodeType));
     public const string TYPE_NAME = "RSBarcodeType";
     private const int TYPE_HASH = -1441265959;
     private static readonly RSBarcodeType CONST_EAN8 = new RSBarcodeType(0);

@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.document {
     /// returns a new instance.
     /// </summary>
     public class RSCell : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSCell));
         public const string TYPE_NAME = "RSCell";
 
         private const int TYPE_HASH = -1868628157;

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.document {
     /// </summary>
     public class RSCells : ImmObject {
         public static readonly RSCells EMPTY = new RSCells();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSCells));
         public const string TYPE_NAME = "RSCells";
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.document
 	{
 		
 		[SuppressMessage("JavaLangue.VJSharp2CS", "V2CS0300:class is using static constructor which is not guaranteed to be triggered by Chsarp runtime. Consider moving static initialization into another method and adding static constructor EXISTS marker to it."), SuppressMessage("JavaLangue.VJSharp2CS", "V2CS0301:assigning schema to public static field which is not guaranteed to be initialized by Chsarp runtime. Consider correcting initalization.")]
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSChartAxes));
 		
 		public const string TYPE_NAME = "RSChartAxes";
 		

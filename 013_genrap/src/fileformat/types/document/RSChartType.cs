@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.document
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSChartType : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSChartType));
 
         public const string TYPE_NAME = "RSChartType";
 

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.document
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSCondSel : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSCondSel));
 
         public const string TYPE_NAME = "RSCondSel";
 

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.document
 		/// <summary>
 		/// JVS FLAGS: (4)
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSContentElem));
 		
 		/// <summary>
 		/// JVS FLAGS: (25)

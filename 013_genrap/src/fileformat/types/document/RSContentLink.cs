@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.document
 			return new genrap.fileformat.types.document.RSContentLink.Constr();
 		}
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSContentLink));
 		public const System.String TYPE_NAME = "RSContentLink";
 		private const int TYPE_HASH = 818204434;
 		/// <summary>

@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.document
 		}
 
 		public static readonly genrap.fileformat.types.document.RSContentLinks EMPTY = new genrap.fileformat.types.document.RSContentLinks();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSContentLinks));
 		public const System.String TYPE_NAME = "RSContentLinks";
 		private readonly ObjectArray arr;
 

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.document {
 	public class RSContentModifier : ImmObject {
 
 			// static data
-			public static readonly Schema SCHEMA;
+			public static readonly Schema SCHEMA = new Schema(typeof(RSContentModifier));
 			public const string TYPE_NAME = "RSContentModifier";
 
 

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document {
 		public static readonly RSContentModifierArray EMPTY = new RSContentModifierArray();
 
 		// static data
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSContentModifierArray));
 		public const string TYPE_NAME = "RSContentModifierArray";
 
 		private readonly ObjectArray arr;

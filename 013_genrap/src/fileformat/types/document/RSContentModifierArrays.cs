@@ -24,7 +24,7 @@ namespace genrap.fileformat.types.document
 		/// equal to it.
 		/// </summary>
 		public static readonly RSContentModifierArrays EMPTY = new RSContentModifierArrays(ObjectArray.ZERO);
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSContentModifierArrays));
 		public const string TYPE_NAME = "RSContentModifierArrays";
 
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSDirection : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSDirection));
 		public const string TYPE_NAME = "RSDirection";
 		/// <summary>
 		/// Mixed into the hash so values of this type rarely collide with the same small integers

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSEntityParam : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSEntityParam));
 		public const string TYPE_NAME = "RSEntityParam";
 		private const int TYPE_HASH = -1820093079;
 

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSFont : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSFont));
 
 		public const  string TYPE_NAME = "RSFont";
 

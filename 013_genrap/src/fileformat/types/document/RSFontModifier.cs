@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSFontModifier : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSFontModifier));
 
 		public const System.String TYPE_NAME = "RSFontModifier";
 

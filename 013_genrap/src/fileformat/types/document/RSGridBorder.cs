@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.document {
 /// </summary>
 public class RSGridBorder : ImmObject {
 
-  public static readonly Schema SCHEMA;
+  public static readonly Schema SCHEMA = new Schema(typeof(RSGridBorder));
 
   public const string TYPE_NAME = "RSGridBorder";
 

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.document {
 /// </summary>
 public class RSGridColumn : ImmObject {
 
-  public static readonly Schema SCHEMA;
+  public static readonly Schema SCHEMA = new Schema(typeof(RSGridColumn));
 
   public const string TYPE_NAME = "RSGridColumn";
 

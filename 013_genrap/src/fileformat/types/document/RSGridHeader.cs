@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.document {
         /// Declared without an initializer in the shown code, so it stays null unless another part
         /// of the partial class assigns it.
         /// </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSGridHeader));
         public const string TYPE_NAME = "RSGridHeader";
         private const int TYPE_HASH = 1237915284;
 

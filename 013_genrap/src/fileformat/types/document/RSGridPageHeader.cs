@@ -13,7 +13,7 @@ using genrap.fileformat.types.document;
 
 namespace genrap.fileformat.types.document {
     public partial class RSGridPageHeader : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSGridPageHeader));
         public const string TYPE_NAME = "RSGridPageHeader";
         private const int TYPE_HASH = 1054122627;
 

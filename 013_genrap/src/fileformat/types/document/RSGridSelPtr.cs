@@ -23,7 +23,7 @@ namespace genrap.fileformat.types.document
 	public class RSGridSelPtr:ImmObject
 	{
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSGridSelPtr));
 		
 		public const System.String TYPE_NAME = "RSGridSelPtr";
 		private const int TYPE_HASH = 1553144891;

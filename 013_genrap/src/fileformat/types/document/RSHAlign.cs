@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.document
 	public class RSHAlign:ImmObject
 	{
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSHAlign));
 		
 		public const System.String TYPE_NAME = "RSHAlign";
 		private const int TYPE_HASH = - 345429730;

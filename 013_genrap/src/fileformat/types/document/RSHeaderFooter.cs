@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.document
 	public class RSHeaderFooter:ImmObject
 	{
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSHeaderFooter));
 		
 		public const System.String TYPE_NAME = "RSHeaderFooter";
 		private const int TYPE_HASH = 409381737;

@@ -11,7 +11,7 @@ namespace genrap.fileformat.types.document
   public class RSIter:
     schema.runtime.datatypes.ImmObject
   {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSIter));
     public const System.String TYPE_NAME = "RSIter";
     private const System.Int32 TYPE_HASH = -1868435207;
     private System.Int32 hash;

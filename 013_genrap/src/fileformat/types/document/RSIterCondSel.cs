@@ -11,7 +11,7 @@ namespace genrap.fileformat.types.document
   public class RSIterCondSel:
     schema.runtime.datatypes.ImmObject
   {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSIterCondSel));
     public const System.String TYPE_NAME = "RSIterCondSel";
     private const System.Int32 TYPE_HASH = 1748825759;
     private System.Int32 hash;

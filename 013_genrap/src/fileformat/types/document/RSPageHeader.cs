@@ -27,7 +27,7 @@ namespace genrap.fileformat.types.document{
 		/// <summary>
 		/// schema for the type RSPageHeader
 		/// </summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSPageHeader));
 
 		/// <summary>
 		/// the TYPE_NAME

@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.document{
 		/// <summary>
 		/// schema for the type RSPageHeaderFooter
 		/// </summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSPageHeaderFooter));
 
 		/// <summary>
 		/// the TYPE_NAME

@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.document{
 		/// <summary>
 		/// schema for the type RSPageOrient
 		/// </summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSPageOrient));
 
 		/// <summary>
 		/// the TYPE_NAME

@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.document
     /// </summary>
     public class RSPar : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSPar));
         public const String TYPE_NAME = "RSPar";
         /// <summary>
         /// Seed for GetHashCode. It also replaces a computed hash of zero.

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSParElemKind : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSParElemKind));
         public const string TYPE_NAME = "RSParElemKind";
         private const int TYPE_HASH = 94706307;
         /// <summary>

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document
     public class RSParElems : ImmObject
     {
         public static readonly RSParElems EMPTY = new RSParElems();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSParElems));
         public const string TYPE_NAME = "RSParElems";
         private readonly ObjectArray arr;
 

@@ -23,7 +23,7 @@ namespace genrap.fileformat.types.document {
 
     private const int TYPE_HASH = 540094515;
 
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RSTableCol));
 
     /// <summary>
     /// Cached hash code, where zero means not yet computed. GetHashCode never stores zero, so the

@@ -25,7 +25,7 @@ namespace genrap.fileformat.types.document {
 
     public const String TYPE_NAME = "RSTableCols";
 
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RSTableCols));
 
     private readonly ObjectArray arr;
 

@@ -23,7 +23,7 @@ namespace genrap.fileformat.types.document {
 
     private const int TYPE_HASH = 1194510091;
 
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RSTableCondSel));
 
     /// <summary>
     /// Hash cache, where zero means not computed yet. See GetHashCode.

@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.document
 		
 		public static readonly RSTableRows EMPTY = new RSTableRows();
 		
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSTableRows));
 		
 		public const string TYPE_NAME = "RSTableRows";
 		

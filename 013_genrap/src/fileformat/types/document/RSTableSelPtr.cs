@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.document {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSTableSelPtr : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSTableSelPtr));
 
         public const string TYPE_NAME = "RSTableSelPtr";
 

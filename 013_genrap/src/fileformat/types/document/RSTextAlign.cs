@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.document {
 
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSTextAlign : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSTextAlign));
 
         public const string TYPE_NAME = "RSTextAlign";
 

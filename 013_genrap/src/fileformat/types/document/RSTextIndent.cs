@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.document
     public class RSTextIndent : ImmObject
     {
         #region SCHEMA
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSTextIndent));
         #endregion
 
         #region ==================== постоянные инварианты ====================

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.document
     public class RSVAlign : ImmObject
     {
         #region SCHEMA
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSVAlign));
         #endregion
 
         #region ==================== постоянные инварианты ====================

@@ -1,7 +1,7 @@
 namespace genrap.fileformat.types.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSVChart : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSVChart));
         public const string TYPE_NAME = "RSVChart";
         /// <summary>
         /// Same value as the seed and zero fallback used in GetHashCode.

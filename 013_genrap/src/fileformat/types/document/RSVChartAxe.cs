@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.document {
 
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSVChartAxe : ImmObject{
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSVChartAxe));
 
         public const  string    TYPE_NAME = "RSVChartAxe";
         private const int       TYPE_HASH = 226972581;

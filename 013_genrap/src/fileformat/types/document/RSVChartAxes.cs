@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.document {
 
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSVChartAxes : ImmObject{
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSVChartAxes));
 
         public const  string    TYPE_NAME = "RSVChartAxes";
         private const int       TYPE_HASH = -1553784466;

@@ -27,7 +27,7 @@ namespace genrap.fileformat.types.document
 		: ImmObject
 	{
 		// The struct's "schema" 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSVChartDataArea));
 
 		// For when being serialized in XML contexts
 		public const String TYPE_NAME = "RSVChartDataArea";

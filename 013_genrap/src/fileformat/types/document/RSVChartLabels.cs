@@ -11,7 +11,7 @@ namespace genrap.fileformat.types.document
 	/// </summary>
 	public class RSVChartLabels:ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSVChartLabels));
 		public const System.String TYPE_NAME = "RSVChartLabels";
 		
 		private const int TYPE_HASH = 1755327496;

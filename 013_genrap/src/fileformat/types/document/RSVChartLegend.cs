@@ -11,7 +11,7 @@ namespace genrap.fileformat.types.document
 	/// </summary>
 	public class RSVChartLegend:ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSVChartLegend));
 		public const System.String TYPE_NAME = "RSVChartLegend";
 		
 		private const int TYPE_HASH = 1759170582;

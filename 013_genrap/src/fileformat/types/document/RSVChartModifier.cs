@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSVChartModifier : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSVChartModifier));
 
 		public const System.String TYPE_NAME = "RSVChartModifier";
 

@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.document
 	{
 		public static readonly RSVChartModifierArray EMPTY = new RSVChartModifierArray();
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSVChartModifierArray));
 
 		public const System.String TYPE_NAME = "RSVChartModifierArray";
 

@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSVChartSerie : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSVChartSerie));
 
         public const string TYPE_NAME = "RSVChartSerie";
 

@@ -34,7 +34,7 @@ namespace genrap.fileformat.types.document
     {
         public static readonly RSVChartSerieArray EMPTY = new RSVChartSerieArray();
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSVChartSerieArray));
 
         public const string TYPE_NAME = "RSVChartSerieArray";
 

@@ -5,7 +5,7 @@ namespace genrap.fileformat.types.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSVChartSerieColor : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSVChartSerieColor));
 
 		public const System.String TYPE_NAME = "RSVChartSerieColor";
 

@@ -5,7 +5,7 @@ namespace genrap.fileformat.types.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSVChartTitle : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSVChartTitle));
 
 		public const System.String TYPE_NAME = "RSVChartTitle";
 

@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSVGridWall : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSVGridWall));
 		public const string TYPE_NAME = "RSVGridWall";
 		private const int TYPE_HASH = -891348091;
 

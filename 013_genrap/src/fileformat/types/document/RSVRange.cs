@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSVRange : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSVRange));
 		public const string TYPE_NAME = "RSVRange";
 		private const int TYPE_HASH = 70755336;
 

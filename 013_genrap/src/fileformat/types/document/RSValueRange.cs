@@ -9,7 +9,7 @@ using schema.runtime.accessors.constructors;
 namespace genrap.fileformat.types.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSValueRange : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSValueRange));
         public const string TYPE_NAME = "RSValueRange";
         private const int TYPE_HASH = -1393967251;
         private int hash;

@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.document
 	public class SingleValueParamDefault : ImmObject
 	{
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(SingleValueParamDefault));
 
 		public const string TYPE_NAME = "SingleValueParamDefault";
 

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.document
 	public class SingleValueParamPrompt : ImmObject
 	{
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(SingleValueParamPrompt));
 
 		public const string TYPE_NAME = "SingleValueParamPrompt";
 

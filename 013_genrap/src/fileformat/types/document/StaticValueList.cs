@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.document
 
 	public class StaticValueList:ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(StaticValueList));
 		public const string TYPE_NAME = "StaticValueList";
 		static StaticValueList()
 		{

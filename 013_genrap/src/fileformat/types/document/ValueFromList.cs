@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.document
 
 	public class ValueFromList:ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ValueFromList));
 		public const string TYPE_NAME = "ValueFromList";
 		private const int TYPE_HASH = -1190757415;
 		private int hash;

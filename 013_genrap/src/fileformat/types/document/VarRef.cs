@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.document
 
 	public class VarRef:ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(VarRef));
 		public const string TYPE_NAME = "VarRef";
 		private const int TYPE_HASH = -1739800564;
 		private int hash;

@@ -6,7 +6,7 @@ namespace genrap.fileformat.types.document
     /// </summary>
     public class Wordy : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Wordy));
         
         public const string TYPE_NAME = "Wordy";
         

@@ -11,7 +11,7 @@ namespace genrap.fileformat.types.erschema
 	/// and its implementation. </remarks> 
 	public class AttrPrivileges : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(AttrPrivileges));
 		/// <summary><para> Schema type name. </para><para> This is the name
 		/// of the type as declared in the data schema. </para></summary> 
 		public const System.String TYPE_NAME = "AttrPrivileges";

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.erschema
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class AttrSQLMapping : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(AttrSQLMapping));
 
         public const string TYPE_NAME = "AttrSQLMapping";
 

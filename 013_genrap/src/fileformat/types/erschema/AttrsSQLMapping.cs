@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.erschema
 
         private const int TYPE_HASH = 367069506;
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(AttrsSQLMapping));
 
         public const string TYPE_NAME = "AttrsSQLMapping";
 

@@ -24,7 +24,7 @@ namespace genrap.fileformat.types.erschema
 		/// </summary>
 		public static readonly ChangedAttributes EMPTY = new ChangedAttributes(schema.runtime.@internal.datatypes.ObjectRecord.ZERO);
 		private const int TYPE_HASH = -1857399029;
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ChangedAttributes));
 		public const string TYPE_NAME = "ChangedAttributes";
 		private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
 		private int hash;

@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.erschema
 		
 		public static readonly ChangedEntities EMPTY = new ChangedEntities(schema.runtime.@internal.datatypes.ObjectRecord.ZERO);
 		private const int TYPE_HASH = -1362570635;
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ChangedEntities));
 		public const string TYPE_NAME = "ChangedEntities";
 		private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
 		private int hash;

@@ -32,7 +32,7 @@ namespace genrap.fileformat.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class DangerousFuncs : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DangerousFuncs));
 		
 		public const string TYPE_NAME = "DangerousFuncs";
 		

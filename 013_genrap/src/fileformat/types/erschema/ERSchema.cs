@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.erschema
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ERSchema : ImmObject {
 
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(ERSchema));
 public const String TYPE_NAME = "ERSchema";
 private const int TYPE_HASH = -2068433746;
 

@@ -38,7 +38,7 @@ namespace genrap.fileformat.types.erschema
 		
 		private const int TYPE_HASH = 733815306;
 		
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Entities));
 		
 		public const string TYPE_NAME = ".aType7";
 		

@@ -37,7 +37,7 @@ namespace genrap.fileformat.types.erschema
 		/// </summary>
 		public static readonly EntitiesAsRels EMPTY = new EntitiesAsRels();
 		
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EntitiesAsRels));
 		
 		public const string TYPE_NAME = ".aType4";
 		

@@ -30,7 +30,7 @@ namespace genrap.fileformat.types.erschema
 		/// </summary>
 		public static readonly EntitiesCompact EMPTY = new EntitiesCompact();
 		private const int TYPE_HASH = - 277661694;
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntitiesCompact));
 		public const string TYPE_NAME = "EntitiesCompact";
 		
 		private readonly ObjectRecord map;

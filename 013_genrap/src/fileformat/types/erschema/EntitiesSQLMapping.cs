@@ -30,7 +30,7 @@ namespace genrap.fileformat.types.erschema
 		/// </summary>
 		public static readonly EntitiesSQLMapping EMPTY = new EntitiesSQLMapping();
 		private const int TYPE_HASH = 1458230753;
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntitiesSQLMapping));
 		public const string TYPE_NAME = "EntitiesSQLMapping";
 		
 		private readonly ObjectRecord map;

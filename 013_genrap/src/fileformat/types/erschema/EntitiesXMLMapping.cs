@@ -263,7 +263,7 @@ namespace genrap.fileformat.types.erschema
 		private const int TYPE_HASH = -884453512;
 		public const string TYPE_NAME = "EntitiesXMLMapping";
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntitiesXMLMapping));
 
 		private EntitiesXMLMapping(ObjectRecord map)
 		{

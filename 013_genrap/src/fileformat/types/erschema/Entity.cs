@@ -176,7 +176,7 @@ namespace genrap.fileformat.types.erschema
 			return new SchemaTraverser(new Entity_Traverser(this));
 		}
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Entity));
 
 		//  Constructor API.
 		[JavaFlags(25)]

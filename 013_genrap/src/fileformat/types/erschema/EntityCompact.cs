@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.erschema
     public class EntityCompact : ImmObject
     {
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(EntityCompact));
         public const string TYPE_NAME = "EntityCompact";
         private const int TYPE_HASH = 632719776;
         private int hash;

@@ -404,7 +404,7 @@ public class EntityPrivilege : ImmObject
 		}
 	}
 
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(FieldsTraverser));
 
 	public const String TYPE_NAME = "EntityPrivilege";
 

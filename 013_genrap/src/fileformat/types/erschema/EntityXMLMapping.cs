@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.erschema
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class EntityXMLMapping : ImmObject {
 
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(EntityXMLMapping));
 public const String TYPE_NAME = "EntityXMLMapping";
 private const int TYPE_HASH = 1866412314;
 

@@ -11,7 +11,7 @@ namespace genrap.fileformat.types.erschema {
         /// Schema describing this type to the runtime; it is never assigned in this class, so it
         /// stays null here.
         /// </summary>
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Function));
         public const string TYPE_NAME = "Function";
         /// <summary>
         /// Seed for the hash; a computed hash that lands on zero is replaced by this value so zero

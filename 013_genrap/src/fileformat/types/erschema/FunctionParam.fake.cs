@@ -12,7 +12,7 @@ namespace genrap.fileformat.types.erschema
 	/// </summary>
 	public class FunctionParam : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(FunctionParam));
 		public const String TYPE_NAME = "FunctionParam";
 		private const int TYPE_HASH = -1456764043;
 		/// <summary>

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.erschema
 		/// Shared empty instance; the builder starts from it.
 		/// </summary>
 		public static readonly FunctionParams EMPTY = new FunctionParams();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(FunctionParams));
 		public const String TYPE_NAME = "FunctionParams";
 		readonly ObjectArray arr;
 

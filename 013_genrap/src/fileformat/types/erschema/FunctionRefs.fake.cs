@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.erschema
 		/// Shared empty instance; the builder starts from it.
 		/// </summary>
 		public static readonly FunctionRefs EMPTY = new FunctionRefs();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(FunctionRefs));
 		public const String TYPE_NAME = "FunctionRefs";
 		readonly ObjectArray arr;
 

@@ -5,7 +5,7 @@ namespace genrap.fileformat.types.erschema
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ODDLCompact : schema.runtime.datatypes.ImmObject
 {
-	public static readonly schema.runtime.types.Schema SCHEMA;
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ODDLCompact));
 	public const String TYPE_NAME = "ODDLCompact";
 	private const int TYPE_HASH = -1426335930;
 	private int hash;

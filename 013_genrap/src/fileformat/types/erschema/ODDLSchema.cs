@@ -5,7 +5,7 @@ namespace genrap.fileformat.types.erschema
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ODDLSchema : schema.runtime.datatypes.ImmObject
 {
-	public static readonly schema.runtime.types.Schema SCHEMA;
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ODDLSchema));
 	public const String TYPE_NAME = "ODDLSchema";
 	private const int TYPE_HASH = -1538848482;
 	private int hash;

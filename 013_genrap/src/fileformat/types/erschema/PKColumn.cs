@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.erschema
 	public class PKColumn : ImmObject
 	{
 		/// <summary> The schema of the type.</summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(PKColumn));
 		
 		/// <summary> The name of the type in the schema: "PKColumn".</summary>
 		public const System.String TYPE_NAME = "PKColumn";

@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.erschema
 	public class PKColumnCompact : ImmObject
 	{
 		/// <summary> The schema of the type.</summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(PKColumnCompact));
 		
 		/// <summary> The name of the type in the schema: "PKColumnCompact".</summary>
 		public const System.String TYPE_NAME = "PKColumnCompact";

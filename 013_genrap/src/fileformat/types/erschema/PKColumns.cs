@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.erschema
 	public class PKColumns : ImmObject
 	{
 		public static readonly PKColumns EMPTY = new PKColumns();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(PKColumns));
 		public const string TYPE_NAME = "PKColumns";
 		private readonly ObjectArray arr;
 		private PKColumns(ObjectArray arr)

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.erschema
 	public class PKColumnsCompact : ImmObject
 	{
 		public static readonly PKColumnsCompact EMPTY = new PKColumnsCompact();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(PKColumnsCompact));
 		public const string TYPE_NAME = "PKColumnsCompact";
 		private readonly ObjectArray arr;
 		private PKColumnsCompact(ObjectArray arr)

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.erschema
 	public class PrivilegeGroup : ImmObject
 	{
 
-	    public static readonly Schema SCHEMA;
+	    public static readonly Schema SCHEMA = new Schema(typeof(PrivilegeGroup));
 
 		public const string TYPE_NAME = "PrivilegeGroup";
 

@@ -25,7 +25,7 @@ namespace genrap.fileformat.types.erschema
 		
 		private const int TYPE_HASH = -758191163;
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(PrivilegeGroups));
 
 		public const string TYPE_NAME = "PrivilegeGroups";
 		

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.erschema
 	/// </summary>
 	public class Privileges : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Privileges));
 
 
 		public const string TYPE_NAME = "Privileges";

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.erschema {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RelCompact : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RelCompact));
         public const String TYPE_NAME = "RelCompact";
         private const int TYPE_HASH = 761579626;
         private int hash;

@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.erschema
     public class SPResultColArray : ImmObject
     {
         public static readonly SPResultColArray EMPTY = new SPResultColArray();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(SPResultColArray));
         public const string TYPE_NAME = "SPResultColArray";
         private readonly ObjectArray arr;
         private SPResultColArray(ObjectArray arr)

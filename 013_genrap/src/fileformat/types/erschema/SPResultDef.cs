@@ -10,7 +10,7 @@ namespace genrap.fileformat.types.erschema
     /// </summary>
     public class SPResultDef : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(SPResultDef));
         public const string TYPE_NAME = "SPResultDef";
         private const int TYPE_HASH = -1474895669;
         /// <summary>

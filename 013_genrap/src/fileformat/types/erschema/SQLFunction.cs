@@ -12,7 +12,7 @@ namespace genrap.fileformat.types.erschema
     /// </summary>
     public class SQLFunction : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(SQLFunction));
         public const string TYPE_NAME = "SQLFunction";
         private const int TYPE_HASH = -337802330;
         private int hash;

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.erschema {
 	/// field is ever null once built through create.
 	/// </summary>
 	public class SQLFunctionParam : ImmObject {
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(SQLFunctionParam));
 		public const System.String TYPE_NAME = "SQLFunctionParam";
 		private const System.Int32 TYPE_HASH = 1203434631;
 		

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.erschema {
 		/// Shared empty list, also the starting point of every builder.
 		/// </summary>
 		public static readonly SQLFunctionParams EMPTY = new SQLFunctionParams();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(SQLFunctionParams));
 		public const System.String TYPE_NAME = "SQLFunctionParams";
 		
 		private readonly ObjectArray arr;

@@ -23,7 +23,7 @@ namespace genrap.fileformat.types.erschema {
         [JavaFlags(26)]
         private const int TYPE_HASH = -2071183473;
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UnionRelatedCols));
         
         public const string TYPE_NAME = "UnionRelatedCols";
         

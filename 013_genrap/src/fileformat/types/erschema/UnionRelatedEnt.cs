@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.erschema {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UnionRelatedEnt : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UnionRelatedEnt));
         
         public const string TYPE_NAME = "UnionRelatedEnt";
         

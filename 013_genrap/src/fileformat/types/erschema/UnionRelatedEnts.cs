@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.erschema {
     public class UnionRelatedEnts : schema.runtime.datatypes.ImmObject {
         public static readonly UnionRelatedEnts EMPTY = new UnionRelatedEnts();
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UnionRelatedEnts));
         
         public const string TYPE_NAME = "UnionRelatedEnts";
 

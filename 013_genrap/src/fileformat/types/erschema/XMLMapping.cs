@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class XMLMapping : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XMLMapping));
 
 		public const string TYPE_NAME = "XMLMapping";
 

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.expr
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class AggregationExpr : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(AggregationExpr));
 
 		public const string TYPE_NAME = "AggregationExpr";
 

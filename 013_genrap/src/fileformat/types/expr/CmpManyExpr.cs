@@ -237,7 +237,7 @@ namespace genrap.fileformat.types.expr {
 		}
 		
 		// Schema.
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(StructTraverserImpl));
 		// Constructor.
 		[com.ms.vjsharp.cor.JavaFlags(25)]
 		public static Constr constructor() {

@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.expr
     /// </summary>
     public class CmpManyWithRefExpr : ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(CmpManyWithRefExpr));
         public const string TYPE_NAME = "CmpManyWithRefExpr";
         private const int TYPE_HASH = 130727837;
         private int hash;

@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.expr
     /// </summary>
     public class DatePart : ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DatePart));
         public const string TYPE_NAME = "DatePart";
         private const int TYPE_HASH = 1857266913;
         private static readonly DatePart CONST_YEAR = new DatePart(0);

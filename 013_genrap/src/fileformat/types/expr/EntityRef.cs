@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.expr
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntityRef:ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntityRef));
 		public const System.String TYPE_NAME = "EntityRef";
 		private const int TYPE_HASH = 1263390096;
 		private int hash;

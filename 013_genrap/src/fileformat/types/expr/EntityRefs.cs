@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.expr
 	public class EntityRefs:ImmObject
 	{
 		public static readonly EntityRefs EMPTY = new EntityRefs();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntityRefs));
 		public const System.String TYPE_NAME = "EntityRefs";
 		private readonly ObjectArray arr;
 		private EntityRefs(ObjectArray arr)

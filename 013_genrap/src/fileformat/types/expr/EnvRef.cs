@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.expr
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EnvRef:ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EnvRef));
 		public const System.String TYPE_NAME = "EnvRef";
 		private const int TYPE_HASH = 2080596102;
 		private int hash;

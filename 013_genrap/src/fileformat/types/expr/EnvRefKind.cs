@@ -10,7 +10,7 @@ namespace genrap.fileformat.types.expr {
 
   /*** PUBLIC_API start ***/
 
-  public static readonly schema.runtime.types.Schema SCHEMA;
+  public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EnvRefKind));
 
    /** @jword.md.attribute disabled=true */
   public const String TYPE_NAME = "EnvRefKind";

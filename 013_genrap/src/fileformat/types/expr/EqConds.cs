@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.expr {
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class EqConds: ImmObject {
     public static readonly EqConds EMPTY = new EqConds();
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(EqConds));
     public const String TYPE_NAME = "EqConds";
     private readonly ObjectArray arr;
     private EqConds(ObjectArray arr) {

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.expr {
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ForEntities: ImmObject {
     public static readonly ForEntities EMPTY = new ForEntities();
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(ForEntities));
     public const String TYPE_NAME = "ForEntities";
     private readonly ObjectArray arr;
     private ForEntities(ObjectArray arr) {

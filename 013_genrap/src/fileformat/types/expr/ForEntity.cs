@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.expr {
 /// </summary>
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ForEntity: ImmObject {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(ForEntity));
     public const String TYPE_NAME = "ForEntity";
     private const int TYPE_HASH = -1612578324;
     /// <summary>

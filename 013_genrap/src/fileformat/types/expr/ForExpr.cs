@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.expr
 	public class ForExpr
 	: schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ForExpr));
 		public const string TYPE_NAME = "ForExpr";
 		private const int TYPE_HASH = 986039870;
 		/// <summary>

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.expr
 	public class ForExprVal
 	: schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ForExprVal));
 		public const string TYPE_NAME = "ForExprVal";
 		private const int TYPE_HASH = 1832515587;
 		/// <summary>

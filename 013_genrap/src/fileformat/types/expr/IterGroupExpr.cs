@@ -3,7 +3,7 @@ namespace genrap.fileformat.types.expr {
 
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class IterGroupExpr : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(IterGroupExpr));
         public const string TYPE_NAME = "IterGroupExpr";
         /// <summary>
         /// Seed of the hash mix. It is also the fallback when the mix comes out as zero, because

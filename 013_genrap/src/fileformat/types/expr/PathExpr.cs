@@ -12,7 +12,7 @@ namespace genrap.fileformat.types.expr
     public class PathExpr : schema.runtime.datatypes.ImmObject
     {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(PathExpr));
         
         public const string TYPE_NAME = "PathExpr";
         

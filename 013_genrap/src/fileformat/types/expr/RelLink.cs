@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.expr {
   /// </summary>
   [JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
   public class RelLink : schema.runtime.datatypes.ImmObject {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RelLink));
     public const string TYPE_NAME = @"RelLink";
     private const int TYPE_HASH = -1540456429;
     private int hash;

@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.expr {
   /// </summary>
   [JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
   public class Relationship : schema.runtime.datatypes.ImmObject {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Relationship));
     public const string TYPE_NAME = @"Relationship";
     private const int TYPE_HASH = -97531304;
     private int hash;

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.expr
     /// </summary>
     public class UnaryExprKind : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UnaryExprKind));
         public const string TYPE_NAME = "UnaryExprKind";
         private const int TYPE_HASH = 1487967576;
         private int hash;

@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.expr
 	/// </summary>
 	public class UnaryValueExpr : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(UnaryValueExpr));
 		public const String TYPE_NAME = "UnaryValueExpr";
 		private const int TYPE_HASH = 1939224247;
 

@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.expr
 	/// </summary>
 	public class UserDefRel : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(UserDefRel));
 		public const String TYPE_NAME = "UserDefRel";
 		private const int TYPE_HASH = -1153043937;
 

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.filterent
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class BaseEntFilter : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(BaseEntFilter));
 		
 		public const System.String TYPE_NAME = "BaseEntFilter";
 		private const int TYPE_HASH = - 1161754542;

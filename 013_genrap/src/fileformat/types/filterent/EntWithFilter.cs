@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.filterent
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntWithFilter : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntWithFilter));
 		
 		public const System.String TYPE_NAME = "EntWithFilter";
 		private const int TYPE_HASH = - 246683895;

@@ -27,7 +27,7 @@ namespace genrap.fileformat.types.filterent
 
 		private const int TYPE_HASH = 195017311;
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntWithFilterDict));
 
 		public const string TYPE_NAME = "EntWithFilterDict";
 

@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.filterent
 	/// </summary>
 	public class MetaSchemaFilterEnt
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaFilterEnt));
 
 		public MetaSchemaFilterEnt()
 		{

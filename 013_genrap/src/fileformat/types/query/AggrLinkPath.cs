@@ -23,7 +23,7 @@ namespace genrap.fileformat.types.query
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class AggrLinkPath : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(AggrLinkPath));
 
 		public const string TYPE_NAME = "AggrLinkPath";
 

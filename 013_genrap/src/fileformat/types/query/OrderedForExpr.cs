@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.query
       /// <summary>
       /// Left unassigned here; any use of it depends on code that sets it elsewhere.
       /// </summary>
-      public static readonly Schema SCHEMA;
+      public static readonly Schema SCHEMA = new Schema(typeof(OrderedForExpr));
 
       public const String TYPE_NAME = (String)"OrderedForExpr";
 

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.query
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSQueryArg : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSQueryArg));
 		public const string TYPE_NAME = "RSQueryArg";
 		private const int TYPE_HASH = 268857807;
 		private int hash;

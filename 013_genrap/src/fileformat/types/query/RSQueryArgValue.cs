@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.query
     {
         public static readonly RSQueryArgValue EMPTY = new RSQueryArgValue();
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSQueryArgValue));
 
         public const string TYPE_NAME = "RSQueryArgValue";
 

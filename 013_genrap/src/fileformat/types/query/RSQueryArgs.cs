@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.query
     {
         public static readonly RSQueryArgs EMPTY = new RSQueryArgs();
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSQueryArgs));
 
         public const string TYPE_NAME = "RSQueryArgs";
 

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.query
     /// </summary>
     public class RSQueryVarRef : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSQueryVarRef));
         public const string TYPE_NAME = "RSQueryVarRef";
         private const int TYPE_HASH = 14843347;
 

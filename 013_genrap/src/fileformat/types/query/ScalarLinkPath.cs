@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.query
     /// </summary>
     public class ScalarLinkPath : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ScalarLinkPath));
         public const string TYPE_NAME = "ScalarLinkPath";
         private const int TYPE_HASH = 330473323;
 

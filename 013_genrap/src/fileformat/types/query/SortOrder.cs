@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.query
     public class SortOrder : ImmObject
     {
         public static readonly SortOrder EMPTY = new SortOrder();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(SortOrder));
         public const string TYPE_NAME = "SortOrder";
 
         private readonly ObjectArray arr;

@@ -7,7 +7,7 @@ namespace genrap.fileformat.types.repository
     /// </summary>
     public class MetaSchemaRepository
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaRepository));
 
         public MetaSchemaRepository()
         {

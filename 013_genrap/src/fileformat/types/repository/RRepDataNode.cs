@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.repository {
     /// instance, so a shared instance never changes and its cached hash stays valid.
     /// </summary>
     public class RRepDataNode : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RRepDataNode));
         public const String TYPE_NAME = "RRepDataNode";
 
         private const int TYPE_HASH = unchecked((int)0xd58cfcd7);

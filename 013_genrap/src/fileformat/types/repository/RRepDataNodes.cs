@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.repository {
     /// </summary>
     public class RRepDataNodes : ImmObject {
         public static readonly RRepDataNodes EMPTY = new RRepDataNodes();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RRepDataNodes));
         public const String TYPE_NAME = "RRepDataNodes";
 
         private readonly ObjectArray arr;

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.repository {
     /// </summary>
     public class RRepDirectories : ImmObject {
         public static readonly RRepDirectories EMPTY = new RRepDirectories();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RRepDirectories));
         public const String TYPE_NAME = "RRepDirectories";
 
         private readonly ObjectArray arr;

@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.repository
   [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class RRepDirectory : ImmObject
   {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RRepDirectory));
     public const string TYPE_NAME = "RRepDirectory";
     private const int TYPE_HASH = -1186115646;
 

@@ -24,7 +24,7 @@ namespace genrap.fileformat.types.ufn
   [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class AttrOrExpr : ImmObject
   {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(AttrOrExpr));
     public const string TYPE_NAME = "AttrOrExpr";
     private const int TYPE_HASH = 1668103145;
 

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.ufn
 		/// <summary>
 		/// Virtual self-consistent Schema.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(AttrRefArray));
 		/// <summary>
 		/// Schema name.
 		/// </summary>

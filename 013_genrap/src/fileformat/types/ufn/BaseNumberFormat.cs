@@ -12,7 +12,7 @@ namespace genrap.fileformat.types.ufn
 		/// <summary>
 		/// Virtual self-consistent Schema.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(BaseNumberFormat));
 		/// <summary>
 		/// Schema name.
 		/// </summary>

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.ufn
     public class BreakSymbolFormat : Object, ImmObject
     {
         #region type
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(BreakSymbolFormat));
         public const String TYPE_NAME = "BreakSymbolFormat";
         private const int TYPE_HASH = 1976512046;
         #endregion

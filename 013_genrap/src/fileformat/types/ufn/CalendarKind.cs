@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.ufn
     public class CalendarKind : Object, ImmObject
     {
         #region type
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(CalendarKind));
         public const String TYPE_NAME = "CalendarKind";
         private const int TYPE_HASH = -188600302;
         #endregion

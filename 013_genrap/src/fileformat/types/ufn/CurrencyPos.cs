@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.ufn
     public class CurrencyPos : Object, ImmObject
     {
         #region type
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(CurrencyPos));
         public const String TYPE_NAME = "CurrencyPos";
         private const int TYPE_HASH = -2040484765;
         #endregion

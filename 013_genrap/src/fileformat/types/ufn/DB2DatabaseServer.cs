@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.ufn
     /// </summary>
     public class DB2DatabaseServer : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(DB2DatabaseServer));
         public const String TYPE_NAME = "DB2DatabaseServer";
         /// <summary>
         /// Type-specific hash seed, distinct from other records' seeds.

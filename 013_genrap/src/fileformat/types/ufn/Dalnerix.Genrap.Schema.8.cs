@@ -33,7 +33,7 @@ namespace genrap.fileformat.types.ufn
 		/// Assigned nowhere in the code here, so it stays null unless a static initializer
 		/// elsewhere in the type sets it.
 		/// </summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(DefaultField));
 		
 		public const System.String TYPE_NAME = "DefaultField";
 		

@@ -27,7 +27,7 @@ namespace genrap.fileformat.types.ufn
 		/// </summary>
 		public static readonly DefaultFields EMPTY = new DefaultFields();
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(DefaultFields));
 		
 		public const System.String TYPE_NAME = "DefaultFields";
 		

@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.ufn
 
 		#region Static Fields
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DataSource));
 
         public const string TYPE_NAME = "DataSource";
 

@@ -27,7 +27,7 @@ namespace genrap.fileformat.types.ufn
 		// Cached type hash.
 		private const int TYPE_HASH = -1835214706;
 		
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DataSources));
 
         public const string TYPE_NAME = "DataSources";
 		

@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.ufn
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class DatabaseServer : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DatabaseServer));
 		public const System.String TYPE_NAME = "DatabaseServer";
 
 		private const int TYPE_HASH = unchecked((int) (337948862));

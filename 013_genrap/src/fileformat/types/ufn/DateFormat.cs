@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.ufn
     /// </summary>
     public class DateFormat : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(DateFormat));
         public const String TYPE_NAME = "DateFormat";
         /// <summary>
         /// Seed for the hash, so that a DateFormat and another record type with equal field hashes

@@ -7,7 +7,7 @@
       [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
       public class EnumFormat : schema.runtime.datatypes.ImmObject
       {
-         public static readonly schema.runtime.types.Schema SCHEMA;
+         public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EnumFormat));
 
          public const string TYPE_NAME = "EnumFormat";
 

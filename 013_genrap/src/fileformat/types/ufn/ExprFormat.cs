@@ -1,7 +1,7 @@
 namespace genrap.fileformat.types.ufn {
     [com.ms.vjsharp.cor.JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
     public class ExprFormat : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ExprFormat));
         public const string TYPE_NAME = "ExprFormat";
         const int TYPE_HASH = -693211540;
         int hash;

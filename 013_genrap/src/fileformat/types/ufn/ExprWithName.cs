@@ -1,7 +1,7 @@
 namespace genrap.fileformat.types.ufn {
     [com.ms.vjsharp.cor.JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
     public class ExprWithName : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ExprWithName));
         public const string TYPE_NAME = "ExprWithName";
         const int TYPE_HASH = -1871349338;
         int hash;

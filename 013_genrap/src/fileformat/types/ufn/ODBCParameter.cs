@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.ufn
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ODBCParameter : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ODBCParameter));
 
 		public const String TYPE_NAME = "ODBCParameter";
 

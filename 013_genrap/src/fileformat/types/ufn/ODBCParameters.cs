@@ -27,7 +27,7 @@ namespace genrap.fileformat.types.ufn
 
 		private const int TYPE_HASH = -1810891936;
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ODBCParameters));
 
 		public const String TYPE_NAME = "ODBCParameters";
 

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.ufn
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class PriceFormat:ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(PriceFormat));
 		/**
 		 * @hidden
 		 */

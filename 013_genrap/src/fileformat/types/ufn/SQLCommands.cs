@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.ufn
     public class SQLCommands: schema.runtime.datatypes.ImmObject
     {
         public static readonly SQLCommands EMPTY = new SQLCommands();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(SQLCommands));
         
         public const String TYPE_NAME = "SQLCommands";
         

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.ufn
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class SQLDotnetDatabaseServer: schema.runtime.datatypes.ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(SQLDotnetDatabaseServer));
 
         public const String TYPE_NAME = "SQLDotnetDatabaseServer";
         /// <summary>

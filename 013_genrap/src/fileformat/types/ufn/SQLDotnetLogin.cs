@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.ufn
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SQLDotnetLogin : System.Object, schema.runtime.datatypes.ImmObject
 	{		
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SQLDotnetLogin));
 		
 		public const System.String TYPE_NAME = "SQLDotnetLogin";
 		

@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.ufn
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SQLDotnetUsrpwd : System.Object, schema.runtime.datatypes.ImmObject
 	{		
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SQLDotnetUsrpwd));
 		
 		public const System.String TYPE_NAME = "SQLDotnetUsrpwd";
 		

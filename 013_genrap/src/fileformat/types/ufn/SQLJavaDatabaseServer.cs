@@ -3,7 +3,7 @@ namespace genrap.fileformat.types.ufn
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class SQLJavaDatabaseServer : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SQLJavaDatabaseServer));
         public const string TYPE_NAME = "SQLJavaDatabaseServer";
         /// <summary>
         /// Seed for GetHashCode, so two types with equal field values still tend to hash apart.

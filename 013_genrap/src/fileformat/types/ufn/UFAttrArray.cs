@@ -10,7 +10,7 @@ namespace genrap.fileformat.types.ufn
         /// operation returns a new array.
         /// </summary>
         public static readonly UFAttrArray EMPTY = new UFAttrArray();
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFAttrArray));
         public const string TYPE_NAME = "UFAttrArray";
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

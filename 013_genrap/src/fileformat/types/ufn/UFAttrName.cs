@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.ufn
 public class UFAttrName : ImmObject
 {
 
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(UFAttrName));
 	public const String TYPE_NAME = "UFAttrName";
 
 	/// <summary>

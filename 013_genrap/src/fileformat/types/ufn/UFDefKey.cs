@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.ufn
 public class UFDefKey : ImmObject
 {
 
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(UFDefKey));
 	public const String TYPE_NAME = "UFDefKey";
 
 	private const int TYPE_HASH = 1853910539;

@@ -172,7 +172,7 @@ namespace genrap.fileformat.types.ufn
 		}
 		public static readonly UFEntityArray EMPTY = new UFEntityArray();
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ArrayTraverserImpl));
 
 		public const string TYPE_NAME = "UFEntityArray";
 

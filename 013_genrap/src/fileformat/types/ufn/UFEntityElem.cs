@@ -292,7 +292,7 @@ namespace genrap.fileformat.types.ufn
 				return ObjectImpl.jloToString(this);
 			}
 		}
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(VariantTraverserImpl));
 
 		public const string TYPE_NAME = "UFEntityElem";
 

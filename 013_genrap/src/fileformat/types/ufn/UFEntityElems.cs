@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.ufn {
 /// </summary>
 public class UFEntityElems : ImmObject {
   public static readonly UFEntityElems EMPTY = new UFEntityElems();
-  public static readonly Schema SCHEMA;
+  public static readonly Schema SCHEMA = new Schema(typeof(UFEntityElems));
   public const String TYPE_NAME = "UFEntityElems";
   
   private readonly ObjectArray arr;

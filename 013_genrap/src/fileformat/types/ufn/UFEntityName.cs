@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.ufn {
 /// may be null), 3 defFields (has a default). Setters return copies.
 /// </summary>
 public class UFEntityName : ImmObject {
-  public static readonly Schema SCHEMA;
+  public static readonly Schema SCHEMA = new Schema(typeof(UFEntityName));
   public const String TYPE_NAME = "UFEntityName";
   private const int TYPE_HASH=1659817599;
   /// <summary>

@@ -15,7 +15,7 @@ using schema.runtime.types;
 namespace genrap.fileformat.types.ufn {
   [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class UFFolder: schema.runtime.datatypes.ImmObject {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(UFFolder));
     public const System.String TYPE_NAME = "UFFolder";
     private const int TYPE_HASH = 1920606815;
     /// <summary>

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.ufn {
   [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class UFFolderArray: schema.runtime.datatypes.ImmObject {
     public static readonly UFFolderArray EMPTY = new UFFolderArray();
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(UFFolderArray));
     public const System.String TYPE_NAME = "UFFolderArray";
     private readonly ObjectArray arr;
     

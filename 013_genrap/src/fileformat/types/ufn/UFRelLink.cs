@@ -17,7 +17,7 @@ public class UFRelLink : ImmObject
     // Static members
     // --------------
 
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(UFRelLink));
 
     public const string TYPE_NAME = "UFRelLink";
 

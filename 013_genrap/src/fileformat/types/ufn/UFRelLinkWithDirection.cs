@@ -17,7 +17,7 @@ public class UFRelLinkWithDirection : ImmObject
     // Static members
     // --------------
 
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(UFRelLinkWithDirection));
 
     public const string TYPE_NAME = "UFRelLinkWithDirection";
 

@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.ufn {
 	using schema.runtime.accessors.types;
 
   public class UFRelName : ImmObject {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(UFRelName));
     public const System.String TYPE_NAME = "UFRelName";
     private const int TYPE_HASH = 1182427891;
 

@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.ufn
         "1;schema/runtime/datatypes/ImmObject;"})]
   public class UFSchemaCompact : schema.runtime.datatypes.ImmObject
   {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFSchemaCompact));
     
     public const System.String TYPE_NAME = "UFSchemaCompact";
     

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.ufn{
 	/// </summary>
 	public class UFSchemaElem : ImmObject {
 
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFSchemaElem));
 
 	
 		public const String TYPE_NAME = "UFSchemaElem";

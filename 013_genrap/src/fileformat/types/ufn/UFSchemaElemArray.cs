@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.ufn{
 	public class UFSchemaElemArray : ImmObject {
 
 		public static readonly UFSchemaElemArray EMPTY = new UFSchemaElemArray();
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFSchemaElemArray));
 
 	
 		public const String TYPE_NAME = "UFSchemaElemArray";

@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.ufn{
 	/// </summary>
 	public class UFSchemaElemWithProperty : ImmObject {
 
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFSchemaElemWithProperty));
 
 		public const String TYPE_NAME = "UFSchemaElemWithProperty";
 

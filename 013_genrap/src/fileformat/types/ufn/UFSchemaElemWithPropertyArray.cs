@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.ufn{
 	public class UFSchemaElemWithPropertyArray : ImmObject {
 
 		public static readonly UFSchemaElemWithPropertyArray EMPTY = new UFSchemaElemWithPropertyArray();
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFSchemaElemWithPropertyArray));
 
 	
 		public const String TYPE_NAME = "UFSchemaElemWithPropertyArray";

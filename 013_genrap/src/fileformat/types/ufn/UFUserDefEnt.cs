@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.ufn {
     
     public class UFUserDefEnt : ImmObject {
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFUserDefEnt));
         
         public const String TYPE_NAME = "UFUserDefEnt";
         

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.ufn {
         
         public static readonly UFUserDefEntArray EMPTY = new UFUserDefEntArray();
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFUserDefEntArray));
         
         public const String TYPE_NAME = "UFUserDefEntArray";
         

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.ufn {
         /// </summary>
         public static readonly UFUserDefKeysArray EMPTY = new UFUserDefKeysArray();
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFUserDefKeysArray));
         
         public const string TYPE_NAME = "UFUserDefKeysArray";
         

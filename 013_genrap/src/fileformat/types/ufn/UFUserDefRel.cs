@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.ufn {
     /// </summary>
     public class UFUserDefRel : schema.runtime.datatypes.ImmObject {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFUserDefRel));
         
         public const string TYPE_NAME = "UFUserDefRel";
         

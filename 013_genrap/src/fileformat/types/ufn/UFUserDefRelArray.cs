@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.ufn
         /// ZERO backing array.
         /// </summary>
         public static readonly UFUserDefRelArray EMPTY = new UFUserDefRelArray(ObjectArray.ZERO);
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFUserDefRelArray));
         public const String TYPE_NAME = "UFUserDefRelArray";
         private readonly ObjectArray arr;
         private UFUserDefRelArray(ObjectArray arr)

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.ufn
     /// </summary>
     public class UserDefRelWithExcludeDirection : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UserDefRelWithExcludeDirection));
         public const String TYPE_NAME = "UserDefRelWithExcludeDirection";
         /// <summary>
         /// Seed for GetHashCode so values of this type hash apart from other types that hold the

@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.xml
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ElemQty : ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ElemQty));
 		
 		public const String TYPE_NAME = "ElemQty";
 		

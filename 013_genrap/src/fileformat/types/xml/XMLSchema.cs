@@ -92,7 +92,7 @@ public override int GetHashCode() {
   return hash;
 }
 public const string TYPE_NAME = "XMLSchema";
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(XMLSchema));
 private readonly XSDElemMap elems;
 private readonly string root;
 private readonly string targetNamespace;

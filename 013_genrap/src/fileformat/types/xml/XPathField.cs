@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.xml
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class XPathField : schema.runtime.datatypes.ImmObject
 {
-	public static readonly schema.runtime.types.Schema SCHEMA;
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XPathField));
 	public const string TYPE_NAME = "XPathField";
 	private const int TYPE_HASH = 1489641053;
 	private int hash = 0;

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.xml
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class XPathFieldAccessor : schema.runtime.datatypes.ImmObject
 {
-	public static readonly schema.runtime.types.Schema SCHEMA;
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XPathFieldAccessor));
 	public const string TYPE_NAME = "XPathFieldAccessor";
 	private const int TYPE_HASH = 1418907588;
 	private int hash = 0;

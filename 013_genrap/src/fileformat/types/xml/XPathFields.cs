@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.xml
         public const String TYPE_NAME = "XPathFields";
 
         public static readonly XPathFields EMPTY = new XPathFields();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XPathFields));
 
         private readonly ObjectArray arr;
 

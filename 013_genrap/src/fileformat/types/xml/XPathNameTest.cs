@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.xml
         /// </summary>
         private const int TYPE_HASH = 769218938;
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XPathNameTest));
 
         /// <summary>
         /// Cached hash, where 0 means not yet computed; GetHashCode never stores 0, so the hash is

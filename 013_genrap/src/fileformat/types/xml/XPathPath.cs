@@ -10,7 +10,7 @@ namespace genrap.fileformat.types.xml {
     
     public class XPathPath : ImmObject {
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XPathPath));
         
         public const string TYPE_NAME = "XPathPath";
         

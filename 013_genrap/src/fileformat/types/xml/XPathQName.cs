@@ -11,7 +11,7 @@ namespace genrap.fileformat.types.xml {
     
     public class XPathQName : ImmObject {
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XPathQName));
         
         public const string TYPE_NAME = "XPathQName";
         

@@ -12,7 +12,7 @@ namespace genrap.fileformat.types.xml {
         
         public static readonly XPathSelector EMPTY = new XPathSelector();
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XPathSelector));
         
         public const string TYPE_NAME = "XPathSelector";
         

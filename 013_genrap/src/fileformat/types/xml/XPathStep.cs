@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.xml
         /// Schema descriptor for this type; it is declared here but assigned outside the shown
         /// code.
         /// </summary>
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XPathStep));
         public const String TYPE_NAME = "XPathStep";
         /// <summary>
         /// Mixed into GetHashCode when there is no payload, and used as the fallback so a computed

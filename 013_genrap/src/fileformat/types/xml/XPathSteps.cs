@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.xml
         /// outside the shown code.
         /// </summary>
         public static readonly XPathSteps EMPTY = new XPathSteps();
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XPathSteps));
         public const String TYPE_NAME = "XPathSteps";
         private readonly ObjectArray arr;
         private XPathSteps(ObjectArray arr)

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.xml
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class XSDAttribute : schema.runtime.datatypes.ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XSDAttribute));
         public const String TYPE_NAME = "XSDAttribute";
         private const int TYPE_HASH = 1190306803;
         private int hash;

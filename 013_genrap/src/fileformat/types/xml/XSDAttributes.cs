@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.xml
         /// </summary>
         private const int TYPE_HASH = -1755194656;
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XSDAttributes));
 
         public const String TYPE_NAME = "XSDAttributes";
 

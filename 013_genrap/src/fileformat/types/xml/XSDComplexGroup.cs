@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.xml
 	/// </summary>
 	public class XSDComplexGroup : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XSDComplexGroup));
 
 		public const String TYPE_NAME = "XSDComplexGroup";
 

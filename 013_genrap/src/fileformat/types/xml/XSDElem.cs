@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.xml
    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
    public class XSDElem : ImmObject
    {
-      public static readonly Schema SCHEMA;
+      public static readonly Schema SCHEMA = new Schema(typeof(XSDElem));
 
       public const string TYPE_NAME = "XSDElem";
 

@@ -28,7 +28,7 @@ namespace genrap.fileformat.types.xml
 
       private const int TYPE_HASH = -1554373020;
 
-      public static readonly Schema SCHEMA;
+      public static readonly Schema SCHEMA = new Schema(typeof(XSDElemMap));
 
       public const string TYPE_NAME = "XSDElemMap";
 

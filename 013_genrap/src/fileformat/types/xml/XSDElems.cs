@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.xml
    {
       public static readonly XSDElems EMPTY = new XSDElems(ObjectArray.ZERO);
 
-      public static readonly Schema SCHEMA;
+      public static readonly Schema SCHEMA = new Schema(typeof(XSDElems));
 
       public const string TYPE_NAME = "XSDElems";
 

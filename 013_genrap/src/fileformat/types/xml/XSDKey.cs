@@ -10,7 +10,7 @@ namespace genrap.fileformat.types.xml
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class XSDKey : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XSDKey));
         public const string TYPE_NAME = "XSDKey";
         private const int TYPE_HASH = -1696848650;
         /// <summary>

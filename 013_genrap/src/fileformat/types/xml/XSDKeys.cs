@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.xml
         /// changing this one.
         /// </summary>
         public static readonly XSDKeys EMPTY = new XSDKeys();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XSDKeys));
         public const string TYPE_NAME = "XSDKeys";
         private readonly ObjectArray arr;
 

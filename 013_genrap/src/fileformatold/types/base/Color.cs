@@ -11,7 +11,7 @@ using schema.runtime.types;
 
 namespace genrap.fileformatold.types.@base {
   public class Color : ImmObject {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(Color));
     public const string TYPE_NAME = "Color";
     private const int TYPE_HASH = 65290051;
     private int hash;

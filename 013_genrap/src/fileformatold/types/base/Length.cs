@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.@base
 	public class Length : schema.runtime.datatypes.ImmObject
 	{
 		#region Static
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Length));
 		public const System.String TYPE_NAME = "Length";
 		private const System.Int32 TYPE_HASH = -2022496506;
 		

@@ -9,7 +9,7 @@ namespace genrap.fileformatold.types.@base
 	public class LineStyle : schema.runtime.datatypes.ImmObject
 	{
 		#region Static
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(LineStyle));
 		public const System.String TYPE_NAME = "LineStyle";
 		private const System.Int32 TYPE_HASH = 196834813;
 		/// <summary>

@@ -8,7 +8,7 @@ namespace genrap.fileformatold.types.@base
 	/// </summary>
 	public class MetaSchemaBaseTypes
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MetaSchemaBaseTypes));
 		
 		public MetaSchemaBaseTypes()
 		{

@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.@base
 
 public class RSBorderLine : ImmObject
 {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RSBorderLine));
     public const String TYPE_NAME = 
         "RSBorderLine";
     private const int TYPE_HASH = -1600033951;

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.@base
     public partial class RSImage : schema.runtime.datatypes.ImmObject
     {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSImage));
         
         public const string TYPE_NAME = "RSImage";
         

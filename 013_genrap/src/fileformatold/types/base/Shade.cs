@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.@base
     public partial class Shade : schema.runtime.datatypes.ImmObject
     {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Shade));
         
         public const string TYPE_NAME = "Shade";
         

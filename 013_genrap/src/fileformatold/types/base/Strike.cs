@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.@base
 		/// switch and the name tables. Renumbering one place without the others breaks
 		/// round-tripping.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Strike));
 		public const String TYPE_NAME = "Strike";
 		private const int TYPE_HASH = -1808118830;
 		private static readonly genrap.fileformatold.types.@base.Strike CONST_NONE;

@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.@base
 		/// Variants are numbered none 0, sub 1, sup 2. The is-methods, the constructor switch and
 		/// the name tables must all agree on this numbering.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SubSup));
 		public const String TYPE_NAME = "SubSup";
 		private const int TYPE_HASH = -1807692786;
 		private static readonly genrap.fileformatold.types.@base.SubSup CONST_NONE;

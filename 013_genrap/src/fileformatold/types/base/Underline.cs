@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.@base
 		/// is-methods, ToString, the constructor switch and getVariantName must all use this
 		/// numbering. A new style needs an entry in each.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Underline));
 		public const String TYPE_NAME = "Underline";
 		private const int TYPE_HASH = 977004204;
 		private static readonly genrap.fileformatold.types.@base.Underline CONST_NONE;

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.datatypes
 	{
 		public static readonly TreeDataLimitsArray EMPTY = new TreeDataLimitsArray();
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(TreeDataLimitsArray));
 		
 		public const string TYPE_NAME = "TreeDataLimitsArray";
 		

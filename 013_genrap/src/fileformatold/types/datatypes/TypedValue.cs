@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.datatypes
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class TypedValue : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(TypedValue));
 		
 		public const string TYPE_NAME = "TypedValue";
 		

@@ -9,7 +9,7 @@ namespace genrap.fileformatold.types.document {
 	/// </summary>
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class BaseNumberFormat : schema.runtime.datatypes.ImmObject {
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(BaseNumberFormat));
 		public const System.String TYPE_NAME = "BaseNumberFormat";
 		private const int TYPE_HASH = -162442703;
 		private int hash;

@@ -5,7 +5,7 @@ namespace genrap.fileformatold.types.document {
 
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class BreakSymbolFormat : schema.runtime.datatypes.ImmObject {
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(BreakSymbolFormat));
 		public const System.String TYPE_NAME = "BreakSymbolFormat";
 		private const int TYPE_HASH = 1976512046;
 		private int hash;

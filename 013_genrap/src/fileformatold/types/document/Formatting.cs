@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class Formatting:ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Formatting));
 		
 		public const System.String TYPE_NAME = "Formatting";
 		/// <summary>

@@ -24,7 +24,7 @@ namespace genrap.fileformatold.types.document
 		/// Schema description for this type; the schema-driven readers and writers use it along
 		/// with the Constr and FieldsTraverser below.
 		/// </summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Gradient));
 		
 		public const System.String TYPE_NAME = "Gradient";
 		/// <summary>

@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.document {
     /// boxed in value.
     /// </summary>
     public class GroupFormat : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(GroupFormat));
         public const string TYPE_NAME = "GroupFormat";
         private const int TYPE_HASH = 2050385718;
         private int hash;

@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.document {
     /// create, the setters or the builder.
     /// </summary>
     public class HeaderFooter : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(HeaderFooter));
         public const string TYPE_NAME = "HeaderFooter";
         private const int TYPE_HASH = 1793129128;
         private int hash;

@@ -6,7 +6,7 @@ namespace genrap.fileformatold.types.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class IdentGenSeed : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(IdentGenSeed));
 		public const System.String TYPE_NAME = "IdentGenSeed";
 		private const  int TYPE_HASH = - 506403343;
 		

@@ -6,7 +6,7 @@ namespace genrap.fileformatold.types.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class IterRef : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(IterRef));
 		public const System.String TYPE_NAME = "IterRef";
 		private const  int TYPE_HASH = - 513972677;
 		

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.document
     {
         // ------- STATIC
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(LocalExpr));
 
         public const String TYPE_NAME = "LocalExpr";
 

@@ -28,7 +28,7 @@ namespace genrap.fileformatold.types.document
 
         private static readonly LocalExprKind CONST_ROWSCOUNT = new LocalExprKind(4);
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(LocalExprKind));
 
         public const String TYPE_NAME = "LocalExprKind";
 

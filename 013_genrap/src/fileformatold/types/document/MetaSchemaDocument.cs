@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.document
     {
         // ------- STATIC
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaDocument));
 
         public MetaSchemaDocument()
         {

@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.document
         /// <summary>
         /// Schema metadata for this type; it is never assigned in the code shown here.
         /// </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(NewFolioSum));
         
         public const string TYPE_NAME = "NewFolioSum";
         

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.document
     //
     public partial class NewLocalExpr : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(NewLocalExpr));
         
         public const string TYPE_NAME = "NewLocalExpr";
         

@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class NewLocalExprKind : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(NewLocalExprKind));
         public const string TYPE_NAME = "NewLocalExprKind";
         private const int TYPE_HASH = -1823375852;
         private int hash;

@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.document
 		/// The page size holds three fields, width, height and orient. None of them is ever null,
 		/// because every instance comes from create or a setter, and both check for null.
 		/// </summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(PageDim));
 
 		public const string TYPE_NAME = "PageDim";
 

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.document
 		/// The price format holds two fields, a currency string and a number format. Neither is
 		/// ever null, because create and the setters reject null.
 		/// </summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(PriceFormat));
 
 		public const string TYPE_NAME = "PriceFormat";
 

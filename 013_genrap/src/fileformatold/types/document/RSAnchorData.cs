@@ -21,7 +21,7 @@ namespace  genrap.fileformatold.types.document
     {
         
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSAnchorData));
         
         public const string TYPE_NAME = "RSAnchorData";
         

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.document
 	/// </summary>
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSCell : ImmObject {
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSCell));
 		public const string TYPE_NAME = "RSCell";
 		/// <summary>
 		/// Seeds the hash so cells differ from other types with the same field hashes. It is also

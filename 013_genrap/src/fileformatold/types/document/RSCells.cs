@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSCells : ImmObject {
 		public static readonly RSCells EMPTY = new RSCells();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSCells));
 		public const string TYPE_NAME = "RSCells";
 		readonly ObjectArray arr;
 

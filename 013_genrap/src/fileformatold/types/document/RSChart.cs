@@ -9,7 +9,7 @@ namespace genrap.fileformatold.types.document
     public class RSChart
     : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSChart));
         public const string TYPE_NAME = "RSChart";
         /// <summary>
         /// The seed for GetHashCode. It is also used as the hash whenever the computed value comes

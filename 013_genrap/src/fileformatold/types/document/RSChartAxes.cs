@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.document
 	public class RSChartAxes : ImmObject
 	{
 		
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(RSChartAxes));
 		
 	public const String TYPE_NAME = "RSChartAxes";
 		

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.document
 	public class RSChartAxisLabel : ImmObject
 	{
 		
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(RSChartAxisLabel));
 		
 	public const String TYPE_NAME = "RSChartAxisLabel";
 		

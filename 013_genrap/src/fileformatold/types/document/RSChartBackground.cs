@@ -27,7 +27,7 @@ namespace genrap.fileformatold.types.document
         /// Schema descriptor for this type; it is never assigned in the code shown here, so it
         /// stays null unless set elsewhere.
         /// </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSChartBackground));
 
         public const string TYPE_NAME = "RSChartBackground";
 

@@ -27,7 +27,7 @@ namespace genrap.fileformatold.types.document
         /// <summary>
         /// Schema descriptor for this type; it is not assigned in the code shown here.
         /// </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSChartImage));
 
         public const string TYPE_NAME = "RSChartImage";
 

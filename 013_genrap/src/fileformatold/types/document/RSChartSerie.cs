@@ -8,7 +8,7 @@ namespace genrap.fileformatold.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSChartSerie : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSChartSerie));
 		public const string TYPE_NAME = "RSChartSerie";
 		private const int TYPE_HASH = -1650561697;
 		private int hash;

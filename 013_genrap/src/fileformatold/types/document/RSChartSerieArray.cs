@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.document
 	public class RSChartSerieArray : schema.runtime.datatypes.ImmObject
 	{
 		public static readonly RSChartSerieArray EMPTY = new RSChartSerieArray();
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSChartSerieArray));
 		public const string TYPE_NAME = "RSChartSerieArray";
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private RSChartSerieArray(schema.runtime.@internal.datatypes.ObjectArray arr)

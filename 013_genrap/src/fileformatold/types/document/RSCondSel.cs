@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.document{
   [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class RSCondSel : ImmObject {
     /* Schema */
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RSCondSel));
 
     /* TYPE_NAME */
     public const String TYPE_NAME = "RSCondSel";

@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.document{
   [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class RSContent : ImmObject {
     /* Schema */
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RSContent));
 
     /* TYPE_NAME */
     public const String TYPE_NAME = "RSContent";

@@ -22,7 +22,7 @@ namespace genrap.fileformatold.types.document {
 		/// Read through the static default fields below; no assignment to them appears in this
 		/// file, so their values come from elsewhere.
 		/// </summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSContentLink));
 		public const string TYPE_NAME = "RSContentLink";
 		private const int TYPE_HASH = 818204434;
 		/// <summary>

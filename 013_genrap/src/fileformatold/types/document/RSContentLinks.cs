@@ -24,7 +24,7 @@ namespace genrap.fileformatold.types.document {
 		/// Starting value for every list builder; assigned outside the code shown here.
 		/// </summary>
 		public static readonly RSContentLinks EMPTY = new RSContentLinks();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSContentLinks));
 
 		public const string TYPE_NAME = "RSContentLinks";
 

@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.document {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public  class RSContentModifier : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSContentModifier));
         public const string TYPE_NAME = "RSContentModifier";
         const int TYPE_HASH = (int)688707055;
         /// <summary>

@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.document {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public  class RSContentModifierArray : ImmObject {
         public static readonly RSContentModifierArray EMPTY = new RSContentModifierArray();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSContentModifierArray));
         public const string TYPE_NAME = "RSContentModifierArray";
         readonly ObjectArray arr;
         public RSContentModifierArray() : 

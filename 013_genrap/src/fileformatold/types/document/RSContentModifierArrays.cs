@@ -26,7 +26,7 @@ namespace genrap.fileformatold.types.document
 		/// zero-length value.
 		/// </summary>
 		public static readonly RSContentModifierArrays EMPTY = new RSContentModifierArrays();
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSContentModifierArrays));
 		public const String TYPE_NAME = "RSContentModifierArrays";
 
 		/// <summary>

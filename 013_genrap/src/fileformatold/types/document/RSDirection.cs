@@ -22,7 +22,7 @@ namespace genrap.fileformatold.types.document
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSDirection : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSDirection));
 		public const String TYPE_NAME = "RSDirection";
 
 		private const int TYPE_HASH = 589502014;

@@ -27,7 +27,7 @@ namespace genrap.fileformatold.types.document
 		/// Fields use the order title, ref, displayExpr; the builder and the traverser rely on
 		/// these indices 0, 1 and 2.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSEntityParam));
 		public const String TYPE_NAME = "RSEntityParam";
 
 		private const int TYPE_HASH = -1820093079;

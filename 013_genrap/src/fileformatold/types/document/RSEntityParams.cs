@@ -32,7 +32,7 @@ namespace genrap.fileformatold.types.document
         /// </summary>
         private const int TYPE_HASH = -588310486;
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSEntityParams));
 
         public const string TYPE_NAME = "RSEntityParams";
 

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.document
     public class RSFont : ImmObject
     {
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSFont));
 
         public const string TYPE_NAME = "RSFont";
 

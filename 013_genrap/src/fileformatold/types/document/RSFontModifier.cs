@@ -1,7 +1,7 @@
 namespace genrap.fileformatold.types.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSFontModifier : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSFontModifier));
         public const string TYPE_NAME = "RSFontModifier";
         private const int TYPE_HASH = 1560131879;
         /// <summary>

@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.document {
 /// </summary>
 public class RSGrid : ImmObject {
 
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RSGrid));
     public const string           TYPE_NAME = "RSGrid";
     private const int             TYPE_HASH = -1868496601;
     private int                   hash;

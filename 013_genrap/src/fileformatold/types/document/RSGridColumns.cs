@@ -19,7 +19,7 @@ public class RSGridColumns : ImmObject
 {
     public static readonly RSGridColumns EMPTY = new RSGridColumns();
 
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RSGridColumns));
 
     public const System.String TYPE_NAME = "RSGridColumns";
 

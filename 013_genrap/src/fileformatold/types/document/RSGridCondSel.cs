@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.document
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class RSGridCondSel : ImmObject
 {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RSGridCondSel));
 
     public const System.String TYPE_NAME = "RSGridCondSel";
 

@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.document
 	public class RSGridHeader : ImmObject
 	{
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSGridHeader));
 
 		public const string TYPE_NAME = "RSGridHeader";
 

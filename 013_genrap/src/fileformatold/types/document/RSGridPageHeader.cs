@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.document
 	public class RSGridPageHeader : ImmObject
 	{
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSGridPageHeader));
 
 		public const string TYPE_NAME = "RSGridPageHeader";
 

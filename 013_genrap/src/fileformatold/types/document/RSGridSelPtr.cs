@@ -9,7 +9,7 @@ namespace genrap.fileformatold.types.document
 	using schema.runtime.types;
 
 	public class RSGridSelPtr : ImmObject {
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSGridSelPtr));
 		public const  System.String TYPE_NAME = "RSGridSelPtr";
 		private const int TYPE_HASH = 1553144891;
 

@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.document
 	/// Closed choice of three alignments; variant 0 is left, 1 is center and 2 is right.
 	/// </summary>
 	public class RSHAlign : ImmObject {
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSHAlign));
 		public const  System.String TYPE_NAME = "RSHAlign";
 		private const int TYPE_HASH = - 345429730;
 

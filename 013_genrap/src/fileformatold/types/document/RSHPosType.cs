@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.document{
 	/// </summary>
 	public class RSHPosType : ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSHPosType));
 		
 		
 		

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.document {
 	/// </summary>
 	public class RSHTabPos : ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSHTabPos));
 		
 		/// <summary>
 		/// hash starts at 0, which means "not yet computed"; GetHashCode fills it in lazily.

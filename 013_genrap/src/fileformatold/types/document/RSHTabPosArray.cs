@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.document {
 	{
 		public static readonly RSHTabPosArray EMPTY = new RSHTabPosArray();
 		
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSHTabPosArray));
 		
 		private RSHTabPosArray(ObjectArray arr)
 		{

@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.document
     /// </summary>
     public class RSHeaderFooter : ImmObject 
 	{
-		public static readonly Schema SCHEMA; 
+		public static readonly Schema SCHEMA = new Schema(typeof(RSHeaderFooter)); 
 		public const System.String TYPE_NAME = "RSHeaderFooter";
 		private const int TYPE_HASH = 409381737;
 

@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.document
     /// </summary>
     public class RSLineSpacing : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSLineSpacing));
         public const string TYPE_NAME = "RSLineSpacing";
         private const int TYPE_HASH = (-417526610);
         /// <summary>

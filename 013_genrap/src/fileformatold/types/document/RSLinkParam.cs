@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.document
     /// </summary>
     public class RSLinkParam : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSLinkParam));
         public const string TYPE_NAME = "RSLinkParam";
         private const int TYPE_HASH = (-86609038);
         private int hash;

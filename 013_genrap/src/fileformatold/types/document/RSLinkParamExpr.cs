@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSLinkParamExpr : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSLinkParamExpr));
 
         public const string TYPE_NAME = "RSLinkParamExpr";
 

@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.document
     {
         public static readonly RSLinkParams EMPTY = new RSLinkParams();
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSLinkParams));
 
         public const string TYPE_NAME = "RSLinkParams";
 

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.document
 	/// </summary>
 	public class RSMargin : ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSMargin));
 		public const string TYPE_NAME = "RSMargin";
 		private const int TYPE_HASH = -172554417;
 		private int hash;

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.document
 	/// </summary>
 	public class RSNormalCondSel : ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSNormalCondSel));
 		public const string TYPE_NAME = "RSNormalCondSel";
 		private const int TYPE_HASH = -216720848;
 		private int hash;

@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.document {
     /// Immutable page header or footer: an "always show" flag plus content that must not be null.
     /// </summary>
     public class RSPageHeader : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSPageHeader));
                 
         public const System.String TYPE_NAME = "RSPageHeader";
         private const int TYPE_HASH = 1828098845;

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.document {
     /// RSPageHeader, and null means the part is absent.
     /// </summary>
     public class RSPageHeaderFooter : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSPageHeaderFooter));
                 
         public const System.String TYPE_NAME = "RSPageHeaderFooter";
         private const int TYPE_HASH = 206875416;

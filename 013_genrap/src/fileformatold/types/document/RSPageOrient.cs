@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.document {
     /// payload.
     /// </summary>
     public class RSPageOrient : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSPageOrient));
                 
         public const System.String TYPE_NAME = "RSPageOrient";
         private const int TYPE_HASH = 2040748245;

@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.document
 	/// </summary>
 	public class RSParBorder : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSParBorder));
 
 		public const String TYPE_NAME = "RSParBorder";
 

@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.document
 	/// </summary>
 	public class RSParElem : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSParElem));
 
 		public const String TYPE_NAME = "RSParElem";
 

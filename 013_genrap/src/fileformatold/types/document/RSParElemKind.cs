@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.document {
   
   
 public class RSParElemKind : schema.runtime.datatypes.ImmObject {
-  public static readonly schema.runtime.types.Schema SCHEMA;
+  public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSParElemKind));
   public const  string TYPE_NAME = "RSParElemKind";
   private const  int TYPE_HASH = 94706307;
   private           int hash;

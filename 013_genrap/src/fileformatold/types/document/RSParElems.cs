@@ -9,7 +9,7 @@ namespace genrap.fileformatold.types.document {
   
 public class RSParElems : schema.runtime.datatypes.ImmObject {
   public static readonly RSParElems EMPTY = new RSParElems();
-  public static readonly schema.runtime.types.Schema SCHEMA;
+  public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSParElems));
   public const  string TYPE_NAME = "RSParElems";
   private readonly       ObjectArray arr;
   private        RSParElems(ObjectArray arr) {

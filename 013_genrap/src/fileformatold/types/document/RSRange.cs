@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.document
 	//----- RSRANGE
 	public class RSRange : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSRange));
 		public const string TYPE_NAME = "RSRange";
 		private const int TYPE_HASH = -2079162500;
 		private int hash;

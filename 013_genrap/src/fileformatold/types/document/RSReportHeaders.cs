@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.document
 	//----- RSREPORTHEADERS
 	public class RSReportHeaders : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSReportHeaders));
 		public const string TYPE_NAME = "RSReportHeaders";
 		private const int TYPE_HASH = 759613169;
 		private int hash;

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.document
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public  class RSStyleModifier : ImmObject
 {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RSStyleModifier));
 
     public const  string TYPE_NAME = "RSStyleModifier";
     private const  int TYPE_HASH = -1586963737;

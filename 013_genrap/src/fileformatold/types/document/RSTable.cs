@@ -25,7 +25,7 @@ namespace genrap.fileformatold.types.document {
         /// Static fields such as SCHEMA and the DEFAULT_ values are readonly but assigned nowhere
         /// in the code shown, so they hold null unless set elsewhere.
         /// </summary>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSTable));
         
         public const string TYPE_NAME = "RSTable";
         

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSTableRow : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSTableRow));
         public const string TYPE_NAME = "RSTableRow";
         private const int TYPE_HASH = 540108941;
         private int hash;

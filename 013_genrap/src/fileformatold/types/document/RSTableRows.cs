@@ -21,7 +21,7 @@ namespace genrap.fileformatold.types.document
     public class RSTableRows : ImmObject
     {
         public static readonly RSTableRows EMPTY = new RSTableRows();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSTableRows));
         public const string TYPE_NAME = "RSTableRows";
         private readonly ObjectArray arr;
 

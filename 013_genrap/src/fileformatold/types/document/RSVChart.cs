@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.document {
 		/// <summary>
 		/// Schemat obiektu.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSVChart));
 		/// <summary>
 		/// Nazwa typu.
 		/// </summary>

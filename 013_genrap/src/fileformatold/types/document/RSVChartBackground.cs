@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.document
 /// </summary>
 public class RSVChartBackground : ImmObject {
 	
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(RSVChartBackground));
 	
 	public const string TYPE_NAME = "RSVChartBackground";
 	

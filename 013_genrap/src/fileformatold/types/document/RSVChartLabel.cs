@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSVChartLabel : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSVChartLabel));
 		public const System.String TYPE_NAME = "RSVChartLabel";
 		private const int TYPE_HASH = (int) (- 913207861);
 		/// <summary>

@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSVChartLabels : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSVChartLabels));
 		public const System.String TYPE_NAME = "RSVChartLabels";
 		private const int TYPE_HASH = 1755327496;
 		/// <summary>

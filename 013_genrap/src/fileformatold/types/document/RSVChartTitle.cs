@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.document {
     /// through create, the setters or Constr, which all reject a null title or area style.
     /// </summary>
     public class RSVChartTitle: ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSVChartTitle));
         public const string TYPE_NAME = "RSVChartTitle";
         private const int TYPE_HASH = -905563857;
 

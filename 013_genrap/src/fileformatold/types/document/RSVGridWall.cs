@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.document {
     /// fill color or line style.
     /// </summary>
     public class RSVGridWall: ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSVGridWall));
         public const string TYPE_NAME = "RSVGridWall";
         private const int TYPE_HASH = -891348091;
 

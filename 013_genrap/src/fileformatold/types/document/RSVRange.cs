@@ -14,7 +14,7 @@ public class RSVRange : ImmObject {
   /// Built as two sealed immutable classes; every setter returns a new RSVRange and leaves this one
   /// unchanged.
   /// </summary>
-  public static readonly schema.runtime.types.Schema SCHEMA;
+  public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSVRange));
   public const String TYPE_NAME = "RSVRange";
   private const int TYPE_HASH = 70755336;
   /// <summary>

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.document
 {
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class RSVRangeValue : ImmObject {
-  public static readonly schema.runtime.types.Schema SCHEMA;
+  public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSVRangeValue));
   public const String TYPE_NAME = "RSVRangeValue";
   /// <summary>
   /// Also stands in for a computed hash of 0, and is mixed in for the auto variant, which has no

@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ReportSchema : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ReportSchema));
 		public const String TYPE_NAME = "ReportSchema";
 		private const int TYPE_HASH = 751703061;
 		private int hash;

@@ -25,7 +25,7 @@ namespace  genrap.fileformatold.types.document
         
         public static readonly ReposedReportPath EMPTY = new ReposedReportPath();
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ReposedReportPath));
         
         public const string TYPE_NAME = "ReposedReportPath";
         

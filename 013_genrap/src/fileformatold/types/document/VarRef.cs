@@ -23,7 +23,7 @@ namespace genrap.fileformatold.types.document
 /// </summary>
 public class VarRef : ImmObject
 {
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(VarRef));
 	public const System.String TYPE_NAME = "VarRef";
 	private const int TYPE_HASH = -1739800564;
 	/// <summary>

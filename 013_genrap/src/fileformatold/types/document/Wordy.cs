@@ -22,7 +22,7 @@ namespace genrap.fileformatold.types.document
 /// </summary>
 public class Wordy : ImmObject
 {
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(Wordy));
 	public const System.String TYPE_NAME = "Wordy";
 	private const int TYPE_HASH = 83765903;
 	/// <summary>

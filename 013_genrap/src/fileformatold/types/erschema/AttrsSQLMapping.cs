@@ -4,7 +4,7 @@ namespace genrap.fileformatold.types.erschema;
 public class AttrsSQLMapping : schema.runtime.datatypes.ImmObject {
     private const int TYPE_HASH = 367069506;
     public static readonly AttrsSQLMapping EMPTY = new AttrsSQLMapping();
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(AttrsSQLMapping));
     public const string TYPE_NAME = "AttrsSQLMapping";
     private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
 

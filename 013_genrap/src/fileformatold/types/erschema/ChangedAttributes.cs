@@ -4,7 +4,7 @@ namespace genrap.fileformatold.types.erschema;
 public class ChangedAttributes : schema.runtime.datatypes.ImmObject {
     private const int TYPE_HASH = -1857399029;
     public static readonly ChangedAttributes EMPTY = new ChangedAttributes();
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ChangedAttributes));
     public const string TYPE_NAME = "ChangedAttributes";
     private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
 

@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.erschema
 	/// </summary>
 	public class ERSchema : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ERSchema));
 		public const string TYPE_NAME = "ERSchema";
 		
 		private const int TYPE_HASH = -2068433746;

@@ -11,7 +11,7 @@
         /// "not yet computed", this keeps the cached value from being recomputed on every call.
         /// </summary>
         private const int TYPE_HASH = 733815303;
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Entities));
         public const string TYPE_NAME = ".aType4";
         /// <summary>
         /// Holds the elements keyed by entity name. Every change returns a new Entities around a

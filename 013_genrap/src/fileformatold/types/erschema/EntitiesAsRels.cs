@@ -7,7 +7,7 @@
     public class EntitiesAsRels : schema.runtime.datatypes.ImmObject
     {
         public static readonly EntitiesAsRels EMPTY = new EntitiesAsRels();
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EntitiesAsRels));
         public const string TYPE_NAME = ".aType2";
         /// <summary>
         /// Ordered list of entity names. Every change returns a new instance, so an instance never

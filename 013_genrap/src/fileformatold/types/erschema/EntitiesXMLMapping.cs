@@ -239,7 +239,7 @@ namespace genrap.fileformatold.types.erschema
 		private const int TYPE_HASH = -884453512;
 
 		/// <summary>Schema tipului</summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntitiesXMLMapping));
 
 		/// <summary>Container-ul elementelor, dupa numele entitatii</summary>
 		private readonly ObjectRecord map;

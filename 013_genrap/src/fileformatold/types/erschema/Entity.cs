@@ -169,7 +169,7 @@ namespace genrap.fileformatold.types.erschema
 		private const int TYPE_HASH = 2080559107;
 
 		/// <summary>Schema tipului</summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Entity));
 
 		/// <summary>
 		/// valoarea campului acces: attr

@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.erschema {
         // entity, attr
 
         // definicja schemata datatypes/others/EntityAttrRef w genrap<<wersja>>
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(EntityAttrRef));
 
         // --------
         // konstruktor

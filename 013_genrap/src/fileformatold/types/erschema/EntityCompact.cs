@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.erschema {
 
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class EntityCompact : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(EntityCompact));
 
         public const string TYPE_NAME = "EntityCompact";
 

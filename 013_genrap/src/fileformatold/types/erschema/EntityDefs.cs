@@ -26,7 +26,7 @@ namespace genrap.fileformatold.types.erschema {
 
 		private const int TYPE_HASH = 509970353;
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntityDefs));
 
 		public const String TYPE_NAME = "EntityDefs";
 

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.erschema {
 	/// </summary>
 	public class EntityPrivilege : ImmObject {
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EntityPrivilege));
 
 		public const String TYPE_NAME = "EntityPrivilege";
 

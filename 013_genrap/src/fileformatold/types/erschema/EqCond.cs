@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.erschema
 	[JavaInterfaces(new System.String[]{"1;schema/runtime/datatypes/ImmObject;"})]
 	public class EqCond:ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EqCond));
 		
 		public const System.String TYPE_NAME = "EqCond";
 		

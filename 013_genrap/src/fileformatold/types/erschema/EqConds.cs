@@ -21,7 +21,7 @@ namespace genrap.fileformatold.types.erschema
 		// Shared empty instance, used as the starting point when building a list element by
 		// element.
 		public static readonly EqConds EMPTY = new EqConds();
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EqConds));
 		
 		public const System.String TYPE_NAME = "EqConds";
 		

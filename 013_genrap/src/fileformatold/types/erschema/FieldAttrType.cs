@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.erschema
 	/// </summary>
 	public class FieldAttrType : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(FieldAttrType));
 		public const string TYPE_NAME = "FieldAttrType";
 		
 		private const int TYPE_HASH = 1015158725;

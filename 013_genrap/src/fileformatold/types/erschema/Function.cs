@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class Function : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Function));
 		public const System.String TYPE_NAME = "Function";
 		private const int TYPE_HASH = 1445582840;
 		private int hash;

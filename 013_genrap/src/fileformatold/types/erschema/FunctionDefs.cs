@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.erschema
 		/// </summary>
 		public static readonly FunctionDefs EMPTY = new FunctionDefs();
 		private const int TYPE_HASH = -47346394;
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(FunctionDefs));
 		public const System.String TYPE_NAME = "FunctionDefs";
 		[JavaFlags(57)]
 		public sealed class Entry

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.erschema
 {
     public class FunctionRef : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(FunctionRef));
 
         new public const string TYPE_NAME = "FunctionRef";
 

@@ -167,7 +167,7 @@ namespace genrap.fileformatold.types.erschema {
         ///SCHEMA of GroupOption
         ///</summary>
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Builder));
 		
 		
 		public const string TYPE_NAME = "GroupOption";

@@ -189,7 +189,7 @@ namespace genrap.fileformatold.types.erschema {
         ///SCHEMA of GroupRef
         ///</summary>
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Builder));
 		
 		
 		public const string TYPE_NAME = "GroupRef";

@@ -19,7 +19,7 @@ public class Mapping : ImmObject{
 /// <summary>
 /// Holds the schema this type belongs to; it is not assigned in the code shown.
 /// </summary>
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(Mapping));
 public const string TYPE_NAME = ".aType1";
 private const int TYPE_HASH = 733815300;
 private int hash;

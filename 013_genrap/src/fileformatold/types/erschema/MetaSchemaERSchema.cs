@@ -18,7 +18,7 @@ using genrap.fileformatold.types.xml;public class MetaSchemaERSchema{
 /// Entry point for the ER schema's metadata. Only the schema field and the usual object members
 /// appear here, and no instance state is held.
 /// </summary>
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaERSchema));
 /// <summary>
 /// An instance holds no state; the schema is exposed through the static field.
 /// </summary>

@@ -16,7 +16,7 @@ using schema.runtime.err;
 using schema.runtime.types;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class Mode : ImmObject{
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(Mode));
 public const string TYPE_NAME = "Mode";
 private const int TYPE_HASH = 2403779;
 /// <summary>

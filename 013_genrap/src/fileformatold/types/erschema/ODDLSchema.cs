@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.erschema
         /// <summary>
         /// The schema for the type that this declared class represents. Can be used to allocate and inspect type objects at runtime.
         /// </summary>
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ODDLSchema));
 
         /// <summary>
         /// The name of the type that this declared class represents.

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.erschema
 	/// </java-interfaces>
 	public class PKColumn : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(PKColumn));
 		public const string TYPE_NAME = "PKColumn";
 		private const int TYPE_HASH = 1853169969;
 

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.erschema
 	/// </java-interfaces>
 	public class PKColumnCompact : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(PKColumnCompact));
 		public const string TYPE_NAME = "PKColumnCompact";
 		private const int TYPE_HASH = -659740494;
 

@@ -23,7 +23,7 @@ public class PKColumns : ImmObject
     /// Shared instance with no elements; Constr starts every build from it.
     /// </summary>
     public static readonly PKColumns EMPTY = new PKColumns();
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(PKColumns));
     public const String TYPE_NAME = "PKColumns";
 
 

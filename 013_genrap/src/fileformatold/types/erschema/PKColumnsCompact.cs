@@ -25,7 +25,7 @@ public class PKColumnsCompact : ImmObject
     /// Shared instance with no elements; Constr starts every build from it.
     /// </summary>
     public static readonly PKColumnsCompact EMPTY = new PKColumnsCompact();
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(PKColumnsCompact));
     public const String TYPE_NAME = "PKColumnsCompact";
 
 

@@ -8,7 +8,7 @@ namespace genrap.fileformatold.types.erschema
 	public class RecAttrType : schema.runtime.datatypes.ImmObject
 	{
 		public static readonly RecAttrType EMPTY = new RecAttrType();
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RecAttrType));
 		public const System.String TYPE_NAME = "RecAttrType";
 		private const int TYPE_HASH = -1919831717;
 

@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.erschema
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RelCompact : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RelCompact));
         public const System.String TYPE_NAME = "RelCompact";
 
         /// <summary>

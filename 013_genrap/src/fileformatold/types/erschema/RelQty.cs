@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.erschema
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RelQty : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RelQty));
         public const System.String TYPE_NAME = "RelQty";
 
         private const int TYPE_HASH = -1850802307;

@@ -7,7 +7,7 @@ namespace genrap.fileformatold.types.erschema
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class Relationship : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Relationship));
 		public const System.String TYPE_NAME = "Relationship";
 		private const int TYPE_HASH = -97531304;
 

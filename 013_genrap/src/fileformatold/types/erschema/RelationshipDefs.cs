@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.erschema
 
 		private const int TYPE_HASH = 1848856454;
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RelationshipDefs));
 
 		public const string TYPE_NAME = "RelationshipDefs";
 

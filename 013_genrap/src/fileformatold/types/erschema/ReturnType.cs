@@ -7,7 +7,7 @@ namespace genrap.fileformatold.types.erschema {
 /// </summary>
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ReturnType : schema.runtime.datatypes.ImmObject {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ReturnType));
     public const string TYPE_NAME = "ReturnType";
     private const int TYPE_HASH = -964295510;
     private int hash;

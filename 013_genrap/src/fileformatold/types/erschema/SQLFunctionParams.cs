@@ -27,7 +27,7 @@ namespace genrap.fileformatold.types.erschema
         /// equal value.
         /// </summary>
         public static readonly SQLFunctionParams EMPTY = new SQLFunctionParams(ObjectArray.ZERO);
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(SQLFunctionParams));
         public const string TYPE_NAME = "SQLFunctionParams";
 
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

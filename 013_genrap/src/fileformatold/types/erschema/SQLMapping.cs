@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.erschema
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class SQLMapping : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(SQLMapping));
         public const string TYPE_NAME = "SQLMapping";
         private const int TYPE_HASH = -1988833472;
 

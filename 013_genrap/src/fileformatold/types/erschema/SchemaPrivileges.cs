@@ -8,7 +8,7 @@ namespace genrap.fileformatold.types.erschema {
 /// </summary>
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class SchemaPrivileges : schema.runtime.datatypes.ImmObject {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SchemaPrivileges));
     public const string TYPE_NAME = "SchemaPrivileges";
     private const int TYPE_HASH = -2089721725;
     /// <summary>

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.erschema {
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class AttrPrivileges : schema.runtime.datatypes.ImmObject {
 	
-	public static readonly schema.runtime.types.Schema SCHEMA;
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(AttrPrivileges));
 	public const string TYPE_NAME = "AttrPrivileges";
 	private const int TYPE_HASH = 1262184659;
 	private int hash;

@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.erschema {
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class AttrRef : schema.runtime.datatypes.ImmObject {
 	
-	public static readonly schema.runtime.types.Schema SCHEMA;
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(AttrRef));
 	public const string TYPE_NAME = "AttrRef";
 	private const int TYPE_HASH = 989785282;
 	private int hash;

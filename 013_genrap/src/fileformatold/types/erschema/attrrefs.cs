@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.erschema {
 public class AttrRefs : schema.runtime.datatypes.ImmObject {
 	
 	public static readonly AttrRefs EMPTY = new AttrRefs();
-	public static readonly schema.runtime.types.Schema SCHEMA;
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(AttrRefs));
 	public const string TYPE_NAME = "AttrRefs";
 	private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 	

@@ -28,7 +28,7 @@ namespace genrap.fileformatold.types.query
 		/// <summary>
 		/// <see cref="Schema">Schema</see> of this type.
 		/// </summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(AggrFunction));
 
 		/// <summary>
 		/// <see cref="TypeName">TypeName</see> of this type.

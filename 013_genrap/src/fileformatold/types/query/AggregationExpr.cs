@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.query
 	public class AggregationExpr : schema.runtime.datatypes.ImmObject
 	{
 
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(AggregationExpr));
 		
 		public const string TYPE_NAME = "AggregationExpr";
 		private const int TYPE_HASH = - 762688553;

@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.query
 	public class AggregationWithRefExpr : schema.runtime.datatypes.ImmObject
 	{
 		
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(AggregationWithRefExpr));
 		
 		public const string TYPE_NAME = "AggregationWithRefExpr";
 		private const int TYPE_HASH = 1650191712;

@@ -5,7 +5,7 @@ namespace genrap.fileformatold.types.query
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class BinaryValueExpr : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(BinaryValueExpr));
 
 		public const string TYPE_NAME = "BinaryValueExpr";
 

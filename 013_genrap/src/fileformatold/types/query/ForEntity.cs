@@ -8,7 +8,7 @@ using schema.runtime.types;
 namespace genrap.fileformatold.types.query {
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ForEntity : schema.runtime.datatypes.ImmObject {
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ForEntity));
 		public const string TYPE_NAME = "ForEntity";
 		/// <summary>
 		/// Seed for GetHashCode. It is also the fallback value when the mixed hash comes out as 0,

@@ -9,7 +9,7 @@ using schema.runtime.types;
 namespace genrap.fileformatold.types.query {
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ForExpr : schema.runtime.datatypes.ImmObject {
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ForExpr));
 		public const string TYPE_NAME = "ForExpr";
 		private const int TYPE_HASH = 986039870;
 		/// <summary>

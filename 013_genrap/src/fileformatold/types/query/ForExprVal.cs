@@ -7,7 +7,7 @@ namespace genrap.fileformatold.types.query
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ForExprVal : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ForExprVal));
 		public const string TYPE_NAME = "ForExprVal";
 		private const int TYPE_HASH = 1832515587;
 		private int hash;

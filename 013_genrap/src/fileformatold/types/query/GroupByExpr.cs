@@ -7,7 +7,7 @@ namespace genrap.fileformatold.types.query
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class GroupByExpr : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(GroupByExpr));
 		public const string TYPE_NAME = "GroupByExpr";
 		private const int TYPE_HASH = 1943774763;
 		private int hash;

@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.query
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class IdentExpr:ImmObject
 {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(IdentExpr));
 
     public const System.String TYPE_NAME = "IdentExpr";
 

@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.query
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class IterGroupExpr:ImmObject
 {
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(IterGroupExpr));
 
     public const System.String TYPE_NAME = "IterGroupExpr";
 

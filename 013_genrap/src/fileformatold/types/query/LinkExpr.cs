@@ -3,7 +3,7 @@ namespace genrap.fileformatold.types.query {
 
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class LinkExpr : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(LinkExpr));
         public const string TYPE_NAME = "LinkExpr";
         /// <summary>
         /// Seed of the hash mix. It is also the fallback when the mix is zero, since zero marks the

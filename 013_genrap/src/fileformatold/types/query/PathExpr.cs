@@ -202,7 +202,7 @@ public class PathExpr : schema.runtime.datatypes.ImmObject
         }
     }
 
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(PathExpr));
     public const System.String TYPE_NAME = "PathExpr";
     private const int TYPE_HASH = 1298619354;
 

@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.query
 	public class RSQueryArgValue : ImmObject
 	{
 		public static readonly RSQueryArgValue EMPTY = new RSQueryArgValue();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSQueryArgValue));
 		public const string TYPE_NAME = "RSQueryArgValue";
 		private readonly ObjectArray arr;
 		private RSQueryArgValue(ObjectArray arr)

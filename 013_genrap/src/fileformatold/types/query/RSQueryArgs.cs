@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.query
 	public class RSQueryArgs : ImmObject
 	{
 		public static readonly RSQueryArgs EMPTY = new RSQueryArgs();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSQueryArgs));
 		public const string TYPE_NAME = "RSQueryArgs";
 		private readonly ObjectArray arr;
 		private RSQueryArgs(ObjectArray arr)

@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.query
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSQueryBaseRef : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSQueryBaseRef));
 		public const string TYPE_NAME = "RSQueryBaseRef";
 		private const int TYPE_HASH = -108589317;
 		/// <summary>

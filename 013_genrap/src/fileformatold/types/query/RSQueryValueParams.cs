@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.query
 	{
 		public static readonly RSQueryValueParams EMPTY = new RSQueryValueParams();
 		private const int TYPE_HASH = -1939714864;
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSQueryValueParams));
 		public const string TYPE_NAME = "RSQueryValueParams";
 		private readonly ObjectRecord map;
 		private int hash;

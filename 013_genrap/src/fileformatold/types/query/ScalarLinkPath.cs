@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.query {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ScalarLinkPath
         : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ScalarLinkPath));
 
         public const string TYPE_NAME = "ScalarLinkPath";
 

@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.query {
         /// Shared empty list and the builder's starting value.
         /// </summary>
         public static readonly SortOrder EMPTY = new SortOrder();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(SortOrder));
 
         public const string TYPE_NAME = "SortOrder";
 

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.query {
         public const String TYPE_NAME = "UnaryExprKind";
         private const int TYPE_HASH = 1487967576;
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UnaryExprKind));
 
         private int hash; // lazy hash
         private readonly Int32 variant;

@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.query {
         public const String TYPE_NAME = "UnaryValueExpr";
         private const int TYPE_HASH = 1939224247;
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UnaryValueExpr));
 
         private int hash;
 

@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.query
 	{
         #region static fields
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UserFunct));
 		public const string TYPE_NAME = /* NOI18N */ "UserFunct";
 		private const int TYPE_HASH = -1974525691;
 

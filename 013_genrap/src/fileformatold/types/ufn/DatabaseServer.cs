@@ -1,7 +1,7 @@
 namespace genrap.fileformatold.types.ufn {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class DatabaseServer : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DatabaseServer));
         public const string TYPE_NAME = "DatabaseServer";
         private const int TYPE_HASH = 337948862;
         /// <summary>

@@ -1,7 +1,7 @@
 namespace genrap.fileformatold.types.ufn {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class DatabaseServerOption : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DatabaseServerOption));
         public const string TYPE_NAME = "DatabaseServerOption";
         private const int TYPE_HASH = -2114969901;
         private int hash;

@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.ufn
 	[JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
 	public class DateFormat : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DateFormat));
 		public const String TYPE_NAME = @"DateFormat";
 		private const int TYPE_HASH = -2146257563;
 		

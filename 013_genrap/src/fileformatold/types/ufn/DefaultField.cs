@@ -12,7 +12,7 @@ namespace genrap.fileformatold.types.ufn
 	[JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
 	public class DefaultField : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DefaultField));
 		public const String TYPE_NAME = @"DefaultField";
 		private const int TYPE_HASH = -509350055;
 		

@@ -21,7 +21,7 @@ namespace genrap.fileformatold.types.ufn
     public class DefaultFields : ImmObject
     {
         public static readonly DefaultFields EMPTY = new DefaultFields();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(DefaultFields));
 
         public const string TYPE_NAME = "DefaultFields";
         private readonly ObjectArray arr;

@@ -21,7 +21,7 @@ namespace genrap.fileformatold.types.ufn
     public class DefaultFieldsOld : ImmObject
     {
         public static readonly DefaultFieldsOld EMPTY = new DefaultFieldsOld();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(DefaultFieldsOld));
 
         public const string TYPE_NAME = "DefaultFieldsOld";
         private readonly ObjectArray arr;

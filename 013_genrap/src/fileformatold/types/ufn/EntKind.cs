@@ -21,7 +21,7 @@ namespace genrap.fileformatold.types.ufn
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class EntKind : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(EntKind));
         public const string TYPE_NAME = "EntKind";
         private const int TYPE_HASH = 71918335;
         private int hash;

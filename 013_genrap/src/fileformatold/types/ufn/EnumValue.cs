@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.ufn
 		/// Immutable key/value entry. Every setter returns a new instance, and create rejects a
 		/// null key or value.
 		/// </summary>
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EnumValue));
 		public const string TYPE_NAME = "EnumValue";
 
 		private const int TYPE_HASH = -2057952048;

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.ufn
 		public static readonly EnumValues EMPTY = new EnumValues();
 
 		private const int TYPE_HASH = 627996067;
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(EnumValues));
 		public const string TYPE_NAME = "EnumValues";
 
 		private readonly ObjectRecord map;

@@ -3,7 +3,7 @@ using System;
 namespace genrap.fileformatold.types.ufn {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ExprFormat : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ExprFormat));
         public const String TYPE_NAME = "ExprFormat";
         
         private const int TYPE_HASH = -693211540;

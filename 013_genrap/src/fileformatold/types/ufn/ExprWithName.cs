@@ -3,7 +3,7 @@ using System;
 namespace genrap.fileformatold.types.ufn {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ExprWithName : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ExprWithName));
         public const String TYPE_NAME = "ExprWithName";
         
         private const int TYPE_HASH = -1871349338;

@@ -229,7 +229,7 @@ namespace genrap.fileformatold.types.ufn
 		#region EndGen
 		public static readonly UFAttrArray EMPTY;
 
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ElemTraverser));
 		public const System.String TYPE_NAME = "UFAttrArray";
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		#endregion EndGen

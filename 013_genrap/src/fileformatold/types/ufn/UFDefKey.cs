@@ -6,7 +6,7 @@ namespace genrap.fileformatold.types.ufn
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class UFDefKey :schema.runtime.datatypes.ImmObject
 {
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFDefKey));
     public const string TYPE_NAME = "UFDefKey";
     /// <summary>
     /// Seed for the hash mix; also used when the mix comes out as 0, so that 0 can keep meaning

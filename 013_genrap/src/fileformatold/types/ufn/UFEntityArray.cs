@@ -20,7 +20,7 @@ public class UFEntityArray : ImmObject
     /// set outside this file.
     /// </summary>
     public static readonly UFEntityArray EMPTY = new UFEntityArray();
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(UFEntityArray));
 
     public const string TYPE_NAME = "UFEntityArray";
 

@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.ufn {
 public class UFEntityName : ImmObject 
 {
 
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(UFEntityName));
 
     public const string TYPE_NAME = "UFEntityName";
 

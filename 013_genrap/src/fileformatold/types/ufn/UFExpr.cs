@@ -6,7 +6,7 @@ namespace genrap.fileformatold.types.ufn
 {
 	public class UFExpr : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFExpr));
 		public const System.String TYPE_NAME = "UFExpr";
 		private const int TYPE_HASH = -1794668506;
 		private int hash;

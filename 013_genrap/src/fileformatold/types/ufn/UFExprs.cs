@@ -5,7 +5,7 @@ namespace genrap.fileformatold.types.ufn
 	public class UFExprs : schema.runtime.datatypes.ImmObject
 	{
 		public static readonly UFExprs EMPTY = new UFExprs();
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFExprs));
 		public const System.String TYPE_NAME = "UFExprs";
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private UFExprs(schema.runtime.@internal.datatypes.ObjectArray arr)

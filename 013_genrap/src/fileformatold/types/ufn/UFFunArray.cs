@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.ufn {
         
         public static readonly UFFunArray EMPTY = new UFFunArray();
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFFunArray));
         
         public const string TYPE_NAME = "UFFunArray";
         

@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.ufn {
     /// </summary>
     public class UFFunName : ImmObject {
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFFunName));
         
         public const string TYPE_NAME = "UFFunName";
         

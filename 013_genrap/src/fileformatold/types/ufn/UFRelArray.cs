@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.ufn {
         
         public static readonly UFRelArray EMPTY = new UFRelArray();
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFRelArray));
         
         public const string TYPE_NAME = "UFRelArray";
         

@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.ufn
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UFUserDefEnt : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFUserDefEnt));
         public const string TYPE_NAME = "UFUserDefEnt";
         private const int TYPE_HASH = -3503166;
         /// <summary>

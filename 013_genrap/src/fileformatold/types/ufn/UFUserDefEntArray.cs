@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.ufn
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UFUserDefEntArray : ImmObject {
         public static readonly UFUserDefEntArray EMPTY = new UFUserDefEntArray();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFUserDefEntArray));
         public const string TYPE_NAME = "UFUserDefEntArray";
         /// <summary>
         /// Elements are added only through methods that reject null, so every stored element is a

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.xml
 		#region Static fields
 		public static readonly XPathFields EMPTY = new XPathFields();
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XPathFields));
 
 		#endregion
 

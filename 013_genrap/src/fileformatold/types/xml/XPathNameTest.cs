@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.xml {
         /// Cached hash code; 0 means not yet computed, so the computed value is never stored as 0.
         /// </summary>
         private int hash;
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XPathNameTest));
         public const string TYPE_NAME = "XPathNameTest";
         private const int TYPE_HASH = 769218938;
         private static readonly XPathNameTest CONST_ALL = new XPathNameTest(0);

@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.xml {
         /// Cached hash code; 0 means not yet computed, and a computed 0 is replaced.
         /// </summary>
         private int hash;
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XPathPath));
         public const string TYPE_NAME = "XPathPath";
         private const int TYPE_HASH = 1156722274;
         private readonly bool isAllPrefixed;

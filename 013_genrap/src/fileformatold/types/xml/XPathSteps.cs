@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.xml
 	public class XPathSteps : ImmObject
 	{
 		public static readonly XPathSteps EMPTY = new XPathSteps();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XPathSteps));
 
 		public const string TYPE_NAME = "XPathSteps";
 

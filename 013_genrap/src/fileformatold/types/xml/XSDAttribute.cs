@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.xml
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class XSDAttribute : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XSDAttribute));
 		public const string TYPE_NAME = "XSDAttribute";
 		/// <summary>
 		/// Seed mixed into the hash. It is also used as the hash whenever the mixed result would be

@@ -22,7 +22,7 @@ namespace genrap.fileformatold.types.xml
 		/// </summary>
 		const int TYPE_HASH = unchecked ((int)0x9761DAE0);
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XSDAttributes));
 		public const string TYPE_NAME = "XSDAttributes";
 
 		readonly ObjectRecord map;

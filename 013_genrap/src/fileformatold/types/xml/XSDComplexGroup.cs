@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.xml
     /// </summary>
     public class XSDComplexGroup : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XSDComplexGroup));
         public const String TYPE_NAME = "XSDComplexGroup";
         private const int TYPE_HASH = 1874330360;
         private int hash;

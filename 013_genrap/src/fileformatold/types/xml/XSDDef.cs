@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.xml
     /// </summary>
     public class XSDDef : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XSDDef));
         public const String TYPE_NAME = "XSDDef";
         private const int TYPE_HASH = -1696855396;
         private int hash;

@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.xml
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class XSDDefElem : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XSDDefElem));
 
 		public const string TYPE_NAME = "XSDDefElem";
 

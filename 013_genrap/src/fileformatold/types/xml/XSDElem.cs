@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.xml
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class XSDElem : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XSDElem));
 
 		public const string TYPE_NAME = "XSDElem";
 

@@ -29,7 +29,7 @@ namespace genrap.fileformatold.types.xml
 
 		private const int TYPE_HASH = -1554373020;
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XSDElemMap));
 
 		public const System.String TYPE_NAME = "XSDElemMap";
 

@@ -21,7 +21,7 @@ namespace genrap.fileformatold.types.xml
 	{
 		public static readonly XSDElems EMPTY = new XSDElems();
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XSDElems));
 		
 		public const System.String TYPE_NAME = "XSDElems";
 		

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.xml
 	/// </summary>
 	public class XSDKey : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XSDKey));
 		
 		public const System.String TYPE_NAME = "XSDKey";
 		

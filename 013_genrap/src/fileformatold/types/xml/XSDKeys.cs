@@ -27,7 +27,7 @@ namespace genrap.fileformatold.types.xml
         /// </summary>
         public static readonly XSDKeys EMPTY = new XSDKeys(ObjectArray.ZERO);
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XSDKeys));
         
         public const string TYPE_NAME = "XSDKeys";
         

@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.xml
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class XSDType : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XSDType));
         
         public const string TYPE_NAME = "XSDType";
         

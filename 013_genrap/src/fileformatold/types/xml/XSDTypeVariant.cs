@@ -30,7 +30,7 @@ namespace genrap.fileformatold.types.xml {
   public class XSDTypeVariant : ImmObject {
 
     /// SCHEMA
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(XSDTypeVariant));
 
     /// TYPE_NAME
     public const String TYPE_NAME = "XSDTypeVariant";

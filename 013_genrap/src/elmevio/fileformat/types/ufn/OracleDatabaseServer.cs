@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.ufn
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class OracleDatabaseServer : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(OracleDatabaseServer));
 		public const string TYPE_NAME = "OracleDatabaseServer";
 		private const int TYPE_HASH = 1862757852;
 		private int hash;

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.ufn
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class OracleDatabaseServerDescriptor : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(OracleDatabaseServerDescriptor));
 		public const string TYPE_NAME = "OracleDatabaseServerDescriptor";
 		private const int TYPE_HASH = 824408683;
 		private int hash;

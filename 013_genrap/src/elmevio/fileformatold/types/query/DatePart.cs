@@ -19,7 +19,7 @@ using SchemaException = schema.runtime.err.SchemaException;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class DatePart : ImmObject {
 
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(DatePart));
     public const System.String TYPE_NAME = "DatePart";
 
     private const int TYPE_HASH = 1857266913;

@@ -20,7 +20,7 @@ using SchemaException = schema.runtime.err.SchemaException;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class DomainExpr : ImmObject {
 
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(DomainExpr));
     public const System.String TYPE_NAME = "DomainExpr";
 
     private const int TYPE_HASH = 749133049;
