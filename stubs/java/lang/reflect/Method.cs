@@ -20,6 +20,15 @@ namespace java.lang.reflect
 			return info.Name;
 		}
 
+		public java.lang.Class[] getParameterTypes()
+		{
+			ParameterInfo[] ps = info.GetParameters();
+			java.lang.Class[] types = new java.lang.Class[ps.Length];
+			for (int i = 0; i < ps.Length; i++)
+				types[i] = java.lang.Class.FromType(ps[i].ParameterType);
+			return types;
+		}
+
 		// Java boxed arguments are unwrapped for primitive parameters; a primitive result comes back as its
 		// Java wrapper, void as null. Exceptions thrown by the method arrive wrapped in InvocationTargetException.
 		public object invoke(object obj, object[] args)

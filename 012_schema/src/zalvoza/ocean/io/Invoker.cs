@@ -65,5 +65,15 @@ namespace zalvoza.ocean.io
 			return method2;
 		}
 
+		/// <summary>
+		/// Calls the method named by msg on obj with msg's arguments converted to its parameter types.
+		/// </summary>
+		public virtual object invoke(object obj, InvokeMsg msg)
+		{
+			Method method = this.getMethod(msg.method);
+
+			return method.invoke(obj, msg.createArgsForParams(method.getParameterTypes()));
+		}
+
 	}
 }
