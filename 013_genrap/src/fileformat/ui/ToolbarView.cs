@@ -13,7 +13,7 @@ namespace genrap.fileformat.ui {
     /// </summary>
     public class ToolbarView : ImmObject {
     
-        public static readonly Schema SCHEMA = Schema.preDeserialize(new byte[] { (byte)19, (byte)29, (byte)8, (byte)0, (byte)25, (byte)0, (byte)10, (byte)58, (byte)40, (byte)84, (byte)111, (byte)111, (byte)108, (byte)98, (byte)97, (byte)114, (byte)86, (byte)105, (byte)101, (byte)119, (byte)9, (byte)58, (byte)10, (byte)70, (byte)101, (byte)97, (byte)116, (byte)117, (byte)114, (byte)101, (byte)115, (byte)5, (byte)58, (byte)16, (byte)84, (byte)111, (byte)111, (byte)108, (byte)98, (byte)97, (byte)114, (byte)80, (byte)114, (byte)111, (byte)112, (byte)101, (byte)114, (byte)116, (byte)105, (byte)101, (byte)115, (byte)5, (byte)58, (byte)10, (byte)84, (byte)111, (byte)111, (byte)108, (byte)98, (byte)97, (byte)114, (byte)69, (byte)108, (byte)101, (byte)109, (byte)115, (byte)0, (byte)1, (byte)0, (byte)0, (byte)0, (byte)2, (byte)0, (byte)195, (byte)129, (byte)223, (byte)216 });
+        public static readonly Schema SCHEMA = new Schema(typeof(ToolbarView));
         public const string TYPE_NAME = "ToolbarView";
         private const int TYPE_HASH = -811225952;
         private int hash;

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.clipboard
     public class ClipboardDataContext : ImmObject
     {
         #region Fields and constructor
-        public static readonly Schema SCHEMA = SchemaParser.Parse("schema Clipboard\n    type ClipboardDataContext:Q\n        params = {Q}|Q\n        vparams = Q|Q\n\n");
+        public static readonly Schema SCHEMA = new Schema(typeof(ClipboardDataContext));
         public const string TYPE_NAME = "ClipboardDataContext";
         private const int TYPE_HASH = -1376022705;
 

@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.clipboard
     public class ClipboardDataContextOld : ImmObject
     {
         #region Fields and constructor
-        public static readonly Schema SCHEMA = SchemaParser.Parse("schema Clipboard\n    default RSQueryValueParams DEFAULT_VPARAMS_VALUE = [,,()]\n    type ClipboardDataContextOld:Q\n        params = RSEntityParams|Q\n        vparams = (RSQueryValueParams|Q)=DEFAULT_VPARAMS_VALUE\n\n");
+        public static readonly Schema SCHEMA = new Schema(typeof(ClipboardDataContextOld));
         public const string TYPE_NAME = "ClipboardDataContextOld";
         private const int TYPE_HASH = -1924452264;
 
@@ -33,7 +33,7 @@ namespace genrap.fileformat.types.clipboard
         /// Mirrors the schema default [,,()]: two empty strings and an empty nested-list
         /// expression. It is shared by every reader that skips vparams.
         /// </summary>
-        private static readonly RSQueryValueParams DEFAULT_VPARAMS_VALUE =  RSQueryValueParams.create("","",EntityNestedListExpression.constructor().dispose());
+        private static readonly RSQueryValueParams DEFAULT_VPARAMS_VALUE =  RSQueryValueParams.EMPTY;
 
         /// <summary>
         /// Performs no checks. Use create or a setter so the non-null rule holds.

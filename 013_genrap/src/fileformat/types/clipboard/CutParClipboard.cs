@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.clipboard
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class CutParClipboard : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA = SchemaClipboard.SCHEMA_Schema.type("CutParClipboard");
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(CutParClipboard));
         
         public const string TYPE_NAME = "CutParClipboard";
         

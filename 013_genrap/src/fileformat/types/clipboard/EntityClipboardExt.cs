@@ -7,7 +7,7 @@ namespace genrap.fileformat.types.clipboard
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class EntityClipboardExt : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA = SchemaClipboard.SCHEMA_Schema.type("EntityClipboardExt");
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EntityClipboardExt));
         
         public const string TYPE_NAME = "EntityClipboardExt";
         

@@ -859,10 +859,10 @@ namespace genrap.fileformat.types.config {
         /// omissible.
         /// </summary>
         static Configuration() {
-            Configuration.DEFAULT_WIZARDS_VALUE = new WizardsConfig(null, schema.runtime.datatypes.BoolOpt.NONE,
-                schema.runtime.datatypes.BoolOpt.NONE);
-            Configuration.DEFAULT_DATALIMIT_VALUE = new DataLimit(((long)- 1));
-            Configuration.DEFAULT_UFSFILTERCONFIG_VALUE = new UFSFilterConfig(true);
+            Configuration.DEFAULT_WIZARDS_VALUE = WizardsConfig.create(ExpressionWizardConfig.create(0, 0, 0, 0),
+                PromptingDialogConfig.create(0, 0));
+            Configuration.DEFAULT_DATALIMIT_VALUE = DataLimit.createFetchAll();
+            Configuration.DEFAULT_UFSFILTERCONFIG_VALUE = UFSFilterConfig.create(true, UFSGroupsToFilter.create(true, true, true, true), SearchNames.createUfnAndSchema(), false);
         } // static
     } // Configuration
 }

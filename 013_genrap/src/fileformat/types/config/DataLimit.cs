@@ -38,11 +38,11 @@ public class DataLimit
     private int hash;
 
     private static readonly DataLimit
-        CONST_FETCHALL;
+        CONST_FETCHALL = new DataLimit(0);
 
 
     private static readonly DataLimit
-        CONST_UNKNOWNVARIANT;
+        CONST_UNKNOWNVARIANT = new DataLimit(2);
 
 
     /// <summary>

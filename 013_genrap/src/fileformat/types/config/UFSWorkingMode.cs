@@ -24,7 +24,7 @@ namespace genrap.fileformat.types.config
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UFSWorkingMode : ImmObject
 	{
-		public static readonly Schema SCHEMA = ClassSchema.evalInClass(new javaemul.lang.XClassCreator() { getXClass = () => typeof(UFSWorkingMode) });
+		public static readonly Schema SCHEMA = new Schema(typeof(UFSWorkingMode));
 		public const String TYPE_NAME = "UFSWorkingMode";
 		private const int TYPE_HASH = 539744050;
 		private int hash; // =0

@@ -123,7 +123,7 @@ namespace genrap.fileformat.types.datatypes
 
         public static readonly DataValueArray EMPTY = new DataValueArray();
         private readonly ObjectArray arr;
-        public static readonly Schema SCHEMA = new Schema(typeof(ArrayBuilder));
+        public static readonly Schema SCHEMA = new Schema(typeof(DataValueArray));
         public const System.String TYPE_NAME = (System.String)("DataValueArray");
 
         private DataValueArray(ObjectArray arr)

@@ -391,7 +391,7 @@ namespace genrap.fileformat.types.document
 				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ValueConstr));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSChartLegendPos));
 		public const System.String TYPE_NAME = "RSChartLegendPos";
 		private const System.Int32 TYPE_HASH = 1240543594;
 		/// <summary>

@@ -445,7 +445,7 @@ namespace genrap.fileformat.types.document
 			}
 		}
 		
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FieldConstr));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSChartSerie));
 		public const System.String TYPE_NAME = "RSChartSerie";
 		private const System.Int32 TYPE_HASH = - 1650561697;
 		

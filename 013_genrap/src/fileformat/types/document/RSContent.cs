@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document
         /// Schema identity used by the runtime when reading and writing this type; the encoded
         /// string is kept exactly as it stands.
         /// </summary>
-        public static readonly Schema SCHEMA = new Schema(Name.of("RSContent"), "9*2Ou>Nt0Gf000");
+        public static readonly Schema SCHEMA = new Schema(typeof(RSContent));
 
         public const string TYPE_NAME = "RSContent";
         private const int TYPE_HASH = -941824264;
@@ -32,7 +32,7 @@ namespace genrap.fileformat.types.document
         /// Value used for links when the file format omits the field; isDefault compares against it
         /// so a writer can leave it out.
         /// </summary>
-        private static readonly RSContentLinks DEFAULT_LINKS_VALUE = RSContentLinks.create(null);
+        private static readonly RSContentLinks DEFAULT_LINKS_VALUE = RSContentLinks.EMPTY;
         /// <summary>
         /// Performs no checks; callers go through create or a setter, which ensure every part is
         /// non-null.

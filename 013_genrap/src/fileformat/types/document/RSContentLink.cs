@@ -38,12 +38,12 @@ namespace genrap.fileformat.types.document
 		/// Value the builder uses when destRep is skipped as a default field; the traverser reports
 		/// a field equal to it as default, so both must stay in step.
 		/// </summary>
-		private static readonly genrap.fileformat.types.document.ReposedReportPath DEFAULT_DESTREP_VALUE = genrap.fileformat.types.document.ReposedReportPath.emptyReportPath();
+		private static readonly genrap.fileformat.types.document.ReposedReportPath DEFAULT_DESTREP_VALUE = genrap.fileformat.types.document.ReposedReportPath.EMPTY;
 		/// <summary>
 		/// Value the builder uses when params is skipped as a default field; it is also the value
 		/// isDefault compares against.
 		/// </summary>
-		private static readonly genrap.fileformat.types.document.RSLinkParams DEFAULT_PARAMS_VALUE = genrap.fileformat.types.document.RSReportLinkParams.allParams();
+		private static readonly genrap.fileformat.types.document.RSLinkParams DEFAULT_PARAMS_VALUE = genrap.fileformat.types.document.RSLinkParams.EMPTY;
 
 		private RSContentLink(System.String title, genrap.fileformat.types.document.RSCondSel selection, genrap.fileformat.types.document.ReposedReportPath destRep, genrap.fileformat.types.document.RSLinkParams @params, genrap.fileformat.types.document.ExprWithId externalLink)
 			: base()

@@ -58,13 +58,13 @@ namespace genrap.fileformat.types.document
 		/// <summary>
 		/// The default margin uses the percent style on both sides.
 		/// </summary>
-		private static readonly RSMargin DEFAULT_MARGIN_VALUE = RSMargin.create(RSMarginStyle.createPERCENT(), RSMarginStyle.createPERCENT());
+		private static readonly RSMargin DEFAULT_MARGIN_VALUE = RSMargin.create(Length.create(0, "%"), Length.create(0, "%"), Length.create(0, "%"), Length.create(0, "%"));
 		
 		private const bool DEFAULT_AVOIDBREAKINGROWS_VALUE = true;
 		
 		private const bool DEFAULT_ADDBORDERTHICKNESS_VALUE = false;
 		
-		private static readonly genrap.fileformat.types.document.BackgroundStyle DEFAULT_BACKGROUNDSTYLE_VALUE = genrap.fileformat.types.document.BackgroundStyle.CONTAINED;
+		private static readonly genrap.fileformat.types.document.BackgroundStyle DEFAULT_BACKGROUNDSTYLE_VALUE = genrap.fileformat.types.document.BackgroundStyle.createUnknownVariant();
 		
 		private RSGrid(IterRef baseRef, RSHAlign hAlign, Length indent, RSMargin margin, bool avoidBreakingRows, RSGridBorder border, RSGridColumns columns, RSGridHeader normalHeader, RSGridHeader normalFooter, RSGridPageHeader pageHeader, RSGridPageHeader pageFooter, bool addBorderThickness, genrap.fileformat.types.document.BackgroundStyle backgroundStyle)
 		{

@@ -23,7 +23,7 @@ namespace genrap.fileformat.types.document
 	public class RSSelParPtr : schema.runtime.datatypes.ImmObject
 	{
 
-		public static readonly schema.runtime.types.Schema SCHEMA = genrap.fileformat.types.document.Schema.SCHEMA.field("RSSelParPtr");
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSSelParPtr));
 		public const System.String TYPE_NAME = "RSSelParPtr";
 		private const int TYPE_HASH = -767015354;
 		/// <summary>

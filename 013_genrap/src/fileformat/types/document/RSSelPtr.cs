@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.document
 	public class RSSelPtr : schema.runtime.datatypes.ImmObject
 	{
 
-		public static readonly schema.runtime.types.Schema SCHEMA = genrap.fileformat.types.document.Schema.SCHEMA.field("RSSelPtr");
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSSelPtr));
 		public const System.String TYPE_NAME = "RSSelPtr";
 		private const int TYPE_HASH = 2714069;
 		/// <summary>

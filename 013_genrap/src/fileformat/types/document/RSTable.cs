@@ -25,7 +25,7 @@ namespace genrap.fileformat.types.document
 		/// through 8). The null at index 7 stands for the bool addBorderThickness, which has no
 		/// schema class.
 		/// </summary>
-		public static readonly Schema SCHEMA = new Schema(new Class[] {RSHAlign.SCHEMA.classObject, Length.SCHEMA.classObject, RSMargin.SCHEMA.classObject, RSBorderLinesArray.SCHEMA.classObject, RSBorderLinesArray.SCHEMA.classObject, RSTableCols.SCHEMA.classObject, RSTableRows.SCHEMA.classObject, null, BackgroundStyle.SCHEMA.classObject});
+		public static readonly Schema SCHEMA = new Schema(typeof(RSTable));
 
 		public const string TYPE_NAME = "RSTable";
 		private const int TYPE_HASH = -2077326835;
@@ -46,8 +46,8 @@ namespace genrap.fileformat.types.document
 		/// (isDefault). Changing one changes how stored tables without that field are read back.
 		/// </summary>
 		private static readonly RSHAlign DEFAULT_HALIGN_VALUE = RSHAlign.createLeft();
-		private static readonly Length DEFAULT_INDENT_VALUE = Length.create("850");
-		private static readonly RSMargin DEFAULT_MARGIN_VALUE = RSMargin.create(Length.create("240"), Length.create("240"), Length.create("240"), Length.create("240"));
+		private static readonly Length DEFAULT_INDENT_VALUE = Length.create(8.5, "mm");
+		private static readonly RSMargin DEFAULT_MARGIN_VALUE = RSMargin.create(Length.create(2.4, "mm"), Length.create(2.4, "mm"), Length.create(2.4, "mm"), Length.create(2.4, "mm"));
 		private const bool DEFAULT_ADDBORDERTHICKNESS_VALUE = false;
 		private static readonly BackgroundStyle DEFAULT_BACKGROUNDSTYLE_VALUE = null;
 

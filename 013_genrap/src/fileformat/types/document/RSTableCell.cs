@@ -17,7 +17,7 @@ namespace genrap.fileformat.types.document
     /// </summary>
     public class RSTableCell : ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA = RSTableCellInternal.SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSTableCell));
         public const string TYPE_NAME = "RSTableCell";
         private const int TYPE_HASH = -436948721;
         private int hash = 0;

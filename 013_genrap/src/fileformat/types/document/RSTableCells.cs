@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.document
     public class RSTableCells : ImmObject
     {
         public static readonly RSTableCells EMPTY = new RSTableCells();
-        public static readonly schema.runtime.types.Schema SCHEMA = RSTableCellsInternal.SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSTableCells));
         public const string TYPE_NAME = "RSTableCells";
         private readonly ObjectArray arr = default;
 

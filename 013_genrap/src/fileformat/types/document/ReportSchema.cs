@@ -12,7 +12,7 @@ namespace genrap.fileformat.types.document
 		/// reordering this list means renumbering both switch statements. seed is declared optional
 		/// and defHTabSize has a default.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(TYPE_NAME).addField("pageSize", genrap.fileformat.types.document.PageDim.SCHEMA).addField("margin", genrap.fileformat.types.document.RSMargin.SCHEMA).addField("content", genrap.fileformat.types.document.RSContent.SCHEMA).addField("headers", genrap.fileformat.types.document.RSReportHeaders.SCHEMA).addField("entityParams", genrap.fileformat.types.document.RSEntityParams.SCHEMA).addOptField("seed", genrap.fileformat.types.document.IdentGenSeed.SCHEMA).addDefField("defHTabSize", genrap.fileformat.types.@base.Length.SCHEMA).addField("valueParams", genrap.fileformat.types.query.RSQueryValueParams.SCHEMA).addOptField("promptingSettings", genrap.fileformat.types.document.ParameterPrompts.SCHEMA);
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ReportSchema));
 
 		public const string TYPE_NAME = "ReportSchema";
 
@@ -46,7 +46,7 @@ namespace genrap.fileformat.types.document
 		/// This is the value stored when the field at index 5 is skipped. isDefault compares
 		/// against it, so a writer may omit a seed equal to it.
 		/// </summary>
-		private static readonly genrap.fileformat.types.document.IdentGenSeed DEFAULT_SEED_VALUE = genrap.fileformat.types.document.IdentGenSeed.create(0, 0);
+		private static readonly genrap.fileformat.types.document.IdentGenSeed DEFAULT_SEED_VALUE = genrap.fileformat.types.document.IdentGenSeed.create("", 0);
 
 		/// <summary>
 		/// This constructor performs no checks. It is private so that every instance passes through

@@ -23,9 +23,6 @@ namespace genrap.fileformat.types.document
 		static StaticValueList()
 		{
 			{
-				// Static setup is handed to the namespace-wide initializer, which runs before any
-				// static member of this type is first used.
-				genrap.fileformat.types.document._Initializer._clinitImmutableTypes();
 			}
 		}
 		private readonly ObjectArray arr;

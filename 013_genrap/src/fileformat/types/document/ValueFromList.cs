@@ -23,7 +23,6 @@ namespace genrap.fileformat.types.document
 		static ValueFromList()
 		{
 			{
-				genrap.fileformat.types.document._Initializer._clinitImmutableTypes();
 			}
 		}
 		/// <summary>

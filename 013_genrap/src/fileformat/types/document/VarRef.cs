@@ -24,7 +24,6 @@ namespace genrap.fileformat.types.document
 		static VarRef()
 		{
 			{
-				genrap.fileformat.types.document._Initializer._clinitImmutableTypes();
 			}
 		}
 		private readonly System.String ident;

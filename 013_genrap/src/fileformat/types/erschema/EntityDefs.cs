@@ -512,7 +512,7 @@ public class EntityDefs : ImmObject
 		return new SchemaTraverser((ArrayTraverser) new EntriesTraverser(this));
 	}
 
-	public static readonly Schema SCHEMA = new Schema(typeof(EntryTraverser));
+	public static readonly Schema SCHEMA = new Schema(typeof(EntityDefs));
 
 	public const String TYPE_NAME = "EntityDefs";
 

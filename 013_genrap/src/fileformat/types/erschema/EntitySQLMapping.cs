@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.erschema {
     using schema.runtime.types;
 
     public partial class EntitySQLMapping : schema.runtime.datatypes.ImmObject {
-        public static readonly Schema SCHEMA = createSchema();
+        public static readonly Schema SCHEMA = new Schema(typeof(EntitySQLMapping));
         public const string TYPE_NAME = "EntitySQLMapping";
         private const int TYPE_HASH = -85870717;
         private int hash = 0;
@@ -27,7 +27,7 @@ namespace genrap.fileformat.types.erschema {
         /// This is the value restored when the driver field is skipped on reading, and the value
         /// isDefault compares against.
         /// </summary>
-        private static readonly SQLTableDriver DEFAULT_DRIVER_VALUE = SQLTableDriver.unknown.create();
+        private static readonly SQLTableDriver DEFAULT_DRIVER_VALUE = SQLTableDriver.createUnknownVariant();
         private const bool DEFAULT_HASEXTFILTER_VALUE = false;
 
         /// <summary>

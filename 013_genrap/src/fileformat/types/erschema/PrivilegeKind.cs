@@ -394,7 +394,7 @@ namespace genrap.fileformat.types.erschema
 		/// </summary>
 		static PrivilegeKind()
 		{
-			SCHEMA = new AnonymousSchemaImpl();
+			SCHEMA = new schema.runtime.types.Schema(typeof(PrivilegeKind));
 			CONST_NEGATIVE = new PrivilegeKind(1);
 			CONST_UNKNOWNVARIANT = new PrivilegeKind(2);
 		}

@@ -168,7 +168,7 @@ namespace genrap.fileformat.types.erschema
 			}
 		}
 
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(StructConstrImpl));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RelSQLMapping));
 		
 		public const System.String TYPE_NAME = "RelSQLMapping";
 

@@ -311,7 +311,7 @@ namespace genrap.fileformat.types.erschema
 
 		private const System.Int32 TYPE_HASH = (-450841943);
 		
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EntryTraverserImpl));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RelsCompact));
 		
 		public const System.String TYPE_NAME = "RelsCompact";
 

@@ -184,7 +184,7 @@ namespace genrap.fileformat.types.erschema
 			}
 		}
 
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FieldConstr));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SQLMapping));
 		public const string TYPE_NAME = "SQLMapping";
 		/// <summary>
 		/// Seed for GetHashCode and the value used when the mixed hash comes out as zero.

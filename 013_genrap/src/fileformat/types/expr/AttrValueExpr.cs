@@ -39,7 +39,7 @@ namespace genrap.fileformat.types.expr
     /// Default link path, built once by running an empty LinkPath constructor; used by
     /// skipNextDefField and isDefault, so LinkPath must accept zero fields.
     /// </summary>
-    private static readonly LinkPath DEFAULT_LINKPATH_VALUE = (LinkPath)LinkPath.constructor().asUntyped().dispose().asStruct();
+    private static readonly LinkPath DEFAULT_LINKPATH_VALUE = LinkPath.EMPTY;
 
     /// <summary>
     /// * Linia 34 Cod QC 34 - Valoare din atribut

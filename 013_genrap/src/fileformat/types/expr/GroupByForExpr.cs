@@ -17,7 +17,7 @@ using java.lang;
 /// iterGroupExt and 2 for unknownVariant, and only tags 0 and 1 carry a non-null value.
 /// </summary>
 public class GroupByForExpr : ImmObject {
-    public static readonly Schema SCHEMA = Ocean.Bootstrap.getSchema();
+    public static readonly Schema SCHEMA = new Schema(typeof(GroupByForExpr));
     public const string TYPE_NAME = "GroupByForExpr";
     private const int TYPE_HASH = -1419620760;
     private int hash;

@@ -17,7 +17,7 @@ using java.lang;
 /// path) and tag 2 is unknownVariant with no payload.
 /// </summary>
 public class GroupItem : ImmObject {
-    public static readonly Schema SCHEMA = Ocean.Bootstrap.getSchema();
+    public static readonly Schema SCHEMA = new Schema(typeof(GroupItem));
     public const string TYPE_NAME = "GroupItem";
     private const int TYPE_HASH = 520662546;
     private int hash;

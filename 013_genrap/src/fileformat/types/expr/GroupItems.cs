@@ -21,7 +21,7 @@ public class GroupItems : ImmObject {
     /// EMPTY is declared before SCHEMA, so it is initialized first in static field order.
     /// </summary>
     public static readonly GroupItems EMPTY = new GroupItems();
-    public static readonly Schema SCHEMA = Ocean.Bootstrap.getSchema();
+    public static readonly Schema SCHEMA = new Schema(typeof(GroupItems));
     public const string TYPE_NAME = "GroupItems";
     private readonly ObjectArray arr;
 

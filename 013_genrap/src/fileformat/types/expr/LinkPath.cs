@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.expr {
 
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class LinkPath : schema.runtime.datatypes.ImmObject {
-        public static readonly genrap.fileformat.types.expr.LinkPath EMPTY;
+        public static readonly genrap.fileformat.types.expr.LinkPath EMPTY = new genrap.fileformat.types.expr.LinkPath();
         public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(LinkPath));
         public const string TYPE_NAME = "LinkPath";
         /// <summary>

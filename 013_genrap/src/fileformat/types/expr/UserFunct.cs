@@ -135,7 +135,7 @@ namespace genrap.fileformat.types.expr
 				}
 			}
 		}
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FieldConstr));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UserFunct));
 		public const System.String TYPE_NAME = "UserFunct";
 		private const int TYPE_HASH = (- 1974525691);
 		

@@ -105,7 +105,7 @@ namespace genrap.fileformat.types.query
 		}
 		public const string TYPE_NAME = "RSQueryBaseRef";
 		private const int TYPE_HASH = -108589317;
-		public static readonly Schema SCHEMA = new Schema(typeof(FieldConstr));
+		public static readonly Schema SCHEMA = new Schema(typeof(RSQueryBaseRef));
 		private int hash;
 		private readonly OrderedForExpr expr;
 		private RSQueryBaseRef(OrderedForExpr expr)

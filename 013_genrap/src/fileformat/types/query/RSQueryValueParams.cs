@@ -142,7 +142,7 @@ namespace genrap.fileformat.types.query
 		public const string TYPE_NAME = "RSQueryValueParams";
 		public static readonly RSQueryValueParams EMPTY = new RSQueryValueParams(ObjectRecord.ZERO);
 		private readonly ObjectRecord map;
-		public static readonly Schema SCHEMA = new Schema(typeof(EntryTraverser));
+		public static readonly Schema SCHEMA = new Schema(typeof(RSQueryValueParams));
 		private int hash;
 		private RSQueryValueParams(ObjectRecord map)
 		{

@@ -246,7 +246,7 @@ namespace genrap.fileformat.types.ufn
 		/// </summary>
 		static DefaultFieldsOld()
 		{
-			SCHEMA = new schema.runtime.types.Schema("genrap/fileformat/types/ufn", new SimpleNameSchema("DefaultFieldsOld"), new ArraySchema(schema.runtime.@internal.datatypes.ArrayKind.ARRAY, false, new schema.runtime.types.Schema(schema.runtime.types.Frag.PACKED32, com.ms.vjsharp.lang.TypeImpl.FromType(typeof(schema.runtime.types.SchemaPrim)))));
+			SCHEMA = new schema.runtime.types.Schema(typeof(DefaultFieldsOld));
 			EMPTY = new genrap.fileformat.types.ufn.DefaultFieldsOld(schema.runtime.@internal.datatypes.ObjectArray.ZERO);
 		}
 

@@ -504,7 +504,7 @@ namespace genrap.fileformat.types.ufn
 		/// </summary>
 		static EntKind()
 		{
-			SCHEMA = new schema.runtime.types.Schema("genrap/fileformat/types/ufn", new SimpleNameSchema("EntKind"), new VariantSchema(new VariantSchema.Field[]{new VariantSchema.Field("stProc", schema.runtime.types.FragSchema.EMPTY), new VariantSchema.Field("userQuery", new schema.runtime.types.Schema(schema.runtime.types.Frag.PACKED32, com.ms.vjsharp.lang.TypeImpl.FromType(typeof(schema.runtime.types.SchemaPrim)))), new VariantSchema.Field("baseEntFilter", genrap.fileformat.types.filterent.BaseEntFilter.SCHEMA), new VariantSchema.Field("unionEnt", genrap.fileformat.types.erschema.UnionEnt.SCHEMA), new VariantSchema.Field("unknownVariant", schema.runtime.types.FragSchema.EMPTY)}));
+			SCHEMA = new schema.runtime.types.Schema(typeof(EntKind));
 			CONST_STPROC = new genrap.fileformat.types.ufn.EntKind(0);
 			CONST_UNKNOWNVARIANT = new genrap.fileformat.types.ufn.EntKind(4);
 		}

@@ -18,7 +18,7 @@ namespace genrap.fileformat.types.ufn {
 public class UFFunName
     : ImmObject {
 
-    public    static readonly Schema   SCHEMA = UFFunArray.SCHEMA.getElemSchema();
+    public    static readonly Schema   SCHEMA = new Schema(typeof(UFFunName));
     public const String TYPE_NAME = "UFFunName";
 
     /// <summary>

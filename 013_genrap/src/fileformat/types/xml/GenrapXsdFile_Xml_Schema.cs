@@ -16,7 +16,7 @@ using schema.runtime.types;
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class XSDDef : schema.runtime.datatypes.ImmObject
 {
-	public static readonly schema.runtime.types.Schema SCHEMA = XsdFileSchema.SCHEMA.lookupEU_rtdty("XSDDef");
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XSDDef));
 	public const System.String TYPE_NAME = "XSDDef";
 	private const int TYPE_HASH = -1696855396;
 	private int hash = 0;
@@ -348,7 +348,7 @@ public class XSDDef : schema.runtime.datatypes.ImmObject
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class XSDDefElem : schema.runtime.datatypes.ImmObject
 {
-	public static readonly schema.runtime.types.Schema SCHEMA = XsdFileSchema.SCHEMA.lookupEU_rtdty("XSDDefElem");
+	public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XSDDefElem));
 	public const System.String TYPE_NAME = "XSDDefElem";
 	private const int TYPE_HASH = 1652448331;
 	private int hash = 0;

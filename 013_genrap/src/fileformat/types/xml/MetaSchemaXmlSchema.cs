@@ -6,7 +6,7 @@ namespace genrap.fileformat.types.xml
 {
 	public class MetaSchemaXmlSchema
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA = new anj().build();
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MetaSchemaXmlSchema));
 		
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[JavaFlags(0x408005)]

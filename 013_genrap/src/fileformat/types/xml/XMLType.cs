@@ -249,7 +249,7 @@ public override int GetHashCode() {
 }
 private readonly int variant;
 public const string TYPE_NAME = "XMLType";
-public static readonly Schema SCHEMA = new Schema(typeof(VariantChoiceConstr));
+public static readonly Schema SCHEMA = new Schema(typeof(XMLType));
 
 private XMLType(int variant) {
   this.variant = variant;

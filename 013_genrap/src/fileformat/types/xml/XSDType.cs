@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.xml
         /// attributes, primaryKeys) must match the indices 0, 1, 2 in FieldConstr and
         /// FieldTraverser.
         /// </summary>
-        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(new schema.runtime.types.TypeSpec[]{new schema.runtime.types.TypeSpec("XSDType", new schema.runtime.types.descriptions.StructDesc((schema.runtime.types.descriptions.StructFieldDesc[])new schema.runtime.types.descriptions.StructFieldDesc[]{new schema.runtime.types.descriptions.StructFieldDesc("type", new schema.runtime.types.descriptions.RefDesc((String)"XSDTypeVariant"), (String)null), new schema.runtime.types.descriptions.StructFieldDesc("attributes", new schema.runtime.types.descriptions.RefDesc((String)"XSDAttributes"), (String)null), new schema.runtime.types.descriptions.StructFieldDesc("primaryKeys", new schema.runtime.types.descriptions.RefDesc((String)"XSDKeys"), (String)null)}))});
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XSDType));
         public const string TYPE_NAME = "XSDType";
         private const int TYPE_HASH = -1062413437;
         /// <summary>

@@ -22,7 +22,7 @@ namespace genrap.fileformat.types.xml
         /// Choice and all share the XSDComplexGroup payload type, so only the variant tag tells
         /// them apart.
         /// </summary>
-        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(new schema.runtime.types.TypeSpec[]{new schema.runtime.types.TypeSpec("XSDTypeVariant", new schema.runtime.types.descriptions.VariantDesc((schema.runtime.types.descriptions.VariantFieldDesc[])new schema.runtime.types.descriptions.VariantFieldDesc[]{new schema.runtime.types.descriptions.VariantFieldDesc("simple", new schema.runtime.types.descriptions.RefDesc((String)"XMLType"), (String)null), new schema.runtime.types.descriptions.VariantFieldDesc("sequence", new schema.runtime.types.descriptions.RefDesc((String)"XSDElems"), (String)null), new schema.runtime.types.descriptions.VariantFieldDesc("choice", new schema.runtime.types.descriptions.RefDesc((String)"XSDComplexGroup"), (String)null), new schema.runtime.types.descriptions.VariantFieldDesc("all", new schema.runtime.types.descriptions.RefDesc((String)"XSDComplexGroup"), (String)null), new schema.runtime.types.descriptions.VariantFieldDesc("unknownVariant", (schema.runtime.types.descriptions.TypeDesc)new schema.runtime.types.descriptions.VoidDesc(), (String)null)}))});
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XSDTypeVariant));
         public const string TYPE_NAME = "XSDTypeVariant";
         private const int TYPE_HASH = -1597611134;
         private int hash;
