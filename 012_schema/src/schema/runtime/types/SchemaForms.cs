@@ -177,7 +177,8 @@ public partial class Schema {
 /// a struct has one static create(...) whose parameters are its fields (a parameter named xOrNull is
 /// an optional field x); a variant has static createX(...) methods (label x, type of its one
 /// parameter or none); an array has add(Elem) and get(int); string, int, long, double and boolean
-/// are primitives. Referenced generated types are derived into the same TypeDefMap.
+/// are primitives; a dictionary with external string keys has put(string, Elem) and tryGet(string).
+/// Referenced generated types are derived into the same TypeDefMap.
 /// </summary>
 public class SchemaForms {
   public static Schema derive(object[] args) {
@@ -241,6 +242,11 @@ public class SchemaForms {
         if (m.Name == "add" && ps.Length == 1 && m.ReturnType == t && t.GetMethod("get", new System.Type[] { typeof(int) }) != null) {
            defs = defs.put(TypeDef.create(name, Type.createArray(typeName(ps[0].ParameterType)), HintArray.EMPTY, null));
            add(ref defs, ps[0].ParameterType);
+           return name;
+        }
+        if (m.Name == "put" && ps.Length == 2 && ps[0].ParameterType == typeof(string) && m.ReturnType == t && t.GetMethod("tryGet", new System.Type[] { typeof(string) }) != null) {
+           defs = defs.put(TypeDef.create(name, Type.createDictExtKey(typeName(ps[1].ParameterType)), HintArray.EMPTY, null));
+           add(ref defs, ps[1].ParameterType);
            return name;
         }
      }

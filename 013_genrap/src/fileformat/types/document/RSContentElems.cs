@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document
 		/// <summary>
 		/// JVS FLAGS: (4)
 		/// </summary>
-		public static readonly genrap.fileformat.types.document.RSContentElems EMPTY;
+		public static readonly genrap.fileformat.types.document.RSContentElems EMPTY = new genrap.fileformat.types.document.RSContentElems();
 		
 		/// <summary>
 		/// JVS FLAGS: (4)

@@ -31,7 +31,7 @@ namespace genrap.fileformat.types.erschema
             }
         }
 
-        public static readonly genrap.fileformat.types.erschema.FunctionDefs EMPTY;
+        public static readonly genrap.fileformat.types.erschema.FunctionDefs EMPTY = new genrap.fileformat.types.erschema.FunctionDefs();
 
         private const int TYPE_HASH = -47346394;
 
@@ -490,7 +490,7 @@ namespace genrap.fileformat.types.erschema
             }
         }
 
-        public static readonly genrap.fileformat.types.erschema.FunctionMapping EMPTY;
+        public static readonly genrap.fileformat.types.erschema.FunctionMapping EMPTY = new genrap.fileformat.types.erschema.FunctionMapping();
 
         private const int TYPE_HASH = 1840148918;
 
