@@ -422,7 +422,7 @@ namespace genrap
 						}
 					}
 					
-					public static readonly Schema SCHEMA = new Schema(typeof(FieldTraverser));
+					public static readonly Schema SCHEMA = new Schema(typeof(AttrSQLMapping));
 					
 					public const String TYPE_NAME = "AttrSQLMapping";
 					private const int TYPE_HASH = - 1065714671;

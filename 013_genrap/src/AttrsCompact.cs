@@ -535,7 +535,7 @@ namespace genrap
 					private const int TYPE_HASH = 1770235969;
 					
 					public const String TYPE_NAME = "AttrsCompact";
-					public static readonly Schema SCHEMA = new Schema(typeof(EntryTraverser));
+					public static readonly Schema SCHEMA = new Schema(typeof(AttrsCompact));
 					private readonly ObjectRecord map;
 					private int hash;
 				}

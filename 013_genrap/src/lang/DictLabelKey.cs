@@ -183,7 +183,7 @@ namespace genrap.lang
 			}
 		}
 
-		public static readonly Schema SCHEMA = new Schema(typeof(Traverser));
+		public static readonly Schema SCHEMA = new Schema(typeof(DictLabelKey));
 		public const string TYPE_NAME = "DictLabelKey";
 		private const int TYPE_HASH = 1400406209;
 

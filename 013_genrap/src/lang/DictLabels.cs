@@ -317,7 +317,7 @@ namespace genrap.lang
 
 		private const int TYPE_HASH = 1596986229;
 
-		public static readonly Schema SCHEMA = new Schema(typeof(Traverser));
+		public static readonly Schema SCHEMA = new Schema(typeof(DictLabels));
 		public const string TYPE_NAME = "DictLabels";
 
 		private readonly ObjectRecord map;

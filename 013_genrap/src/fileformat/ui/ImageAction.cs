@@ -185,7 +185,7 @@ namespace genrap.fileformat.ui
 			}
 		}
 
-		public static readonly Schema SCHEMA = new Schema(typeof(Traverser));
+		public static readonly Schema SCHEMA = new Schema(typeof(ImageAction));
 		public const string TYPE_NAME = "ImageAction";
 		/// <summary>
 		/// Mixed into every hash so that this type and IterManipAction give different codes for the

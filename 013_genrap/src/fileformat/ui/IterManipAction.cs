@@ -228,7 +228,7 @@ namespace genrap.fileformat.ui
 			}
 		}
 
-		public static readonly Schema SCHEMA = new Schema(typeof(Traverser));
+		public static readonly Schema SCHEMA = new Schema(typeof(IterManipAction));
 		public const string TYPE_NAME = "IterManipAction";
 		/// <summary>
 		/// Kept distinct from the ImageAction constant, so equal variant numbers in the two types

@@ -202,7 +202,7 @@ namespace genrap.fileformat.types.config
 		{
 			return new ToolbarFlags.Constr();
 		}
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(StructTraverserImpl));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ToolbarFlags));
 		public const string TYPE_NAME = "ToolbarFlags";
 		/// <summary>
 		/// This is a lazily filled hash cache, and zero means not yet computed. It is the only

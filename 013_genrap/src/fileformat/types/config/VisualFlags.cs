@@ -285,7 +285,7 @@ namespace genrap.fileformat.types.config
 
 		private const int TYPE_HASH = 321890055;
 
-		public static readonly Schema SCHEMA = new Schema(typeof(FieldTraverser));
+		public static readonly Schema SCHEMA = new Schema(typeof(VisualFlags));
 
 		/// <summary>
 		/// Lazily computed hash code; 0 means "not computed yet".

@@ -1110,7 +1110,7 @@ namespace genrap.fileformat.types.document
 		private static readonly RSHAlign DEFAULT_HALIGN_VALUE;
 		private static readonly Length DEFAULT_INDENTLENGTH_VALUE = null;
 		
-		public static readonly Schema SCHEMA = new Schema(typeof(StructTraverserImpl));
+		public static readonly Schema SCHEMA = new Schema(typeof(RSChart));
 		
 		/// <summary>
 		/// Name of this type in the schema.

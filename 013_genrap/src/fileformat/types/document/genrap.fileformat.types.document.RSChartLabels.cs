@@ -323,7 +323,7 @@ namespace genrap.fileformat.types.document
         #endregion
 
         
-        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FieldsTraverser));
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSChartLabels));
         
         public const string TYPE_NAME = "RSChartLabels";
         

@@ -279,7 +279,7 @@ namespace genrap.fileformat.types.document
         #endregion
 
         
-        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FieldsTraverser));
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSChartLegend));
         
         public const string TYPE_NAME = "RSChartLegend";
         

@@ -404,7 +404,7 @@ public class EntityPrivilege : ImmObject
 		}
 	}
 
-	public static readonly Schema SCHEMA = new Schema(typeof(FieldsTraverser));
+	public static readonly Schema SCHEMA = new Schema(typeof(EntityPrivilege));
 
 	public const String TYPE_NAME = "EntityPrivilege";
 

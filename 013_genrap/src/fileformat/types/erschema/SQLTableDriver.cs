@@ -194,7 +194,7 @@ namespace genrap.fileformat.types.erschema
 			}
 		}
 
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(VariantsTraverser));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SQLTableDriver));
 		public const string TYPE_NAME = "SQLTableDriver";
 		private const System.Int32 TYPE_HASH = (System.Int32)1417763592;
 		private System.Int32 hash;

@@ -237,7 +237,7 @@ namespace genrap.fileformat.types.expr {
 		}
 		
 		// Schema.
-		public static readonly Schema SCHEMA = new Schema(typeof(StructTraverserImpl));
+		public static readonly Schema SCHEMA = new Schema(typeof(CmpManyExpr));
 		// Constructor.
 		[com.ms.vjsharp.cor.JavaFlags(25)]
 		public static Constr constructor() {

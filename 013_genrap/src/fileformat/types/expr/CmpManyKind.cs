@@ -150,7 +150,7 @@ namespace genrap.fileformat.types.expr {
 		}
 		
 		// Schema.
-		public static readonly Schema SCHEMA = new Schema(typeof(VariantTraverserImpl));
+		public static readonly Schema SCHEMA = new Schema(typeof(CmpManyKind));
 		// Constructor.
 		[com.ms.vjsharp.cor.JavaFlags(25)]
 		public static Constr constructor() {

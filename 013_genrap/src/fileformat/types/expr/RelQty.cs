@@ -200,7 +200,7 @@ namespace genrap.fileformat.types.expr {
         }
 
 
-        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(VariantTraverserImpl));
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RelQty));
         public const System.String TYPE_NAME = "RelQty";
         /// <summary>
         /// Also written as a literal in GetHashCode; change both together.

@@ -205,7 +205,7 @@ namespace genrap.fileformat.types.expr {
         }
 
 
-        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(StructTraverserImpl));
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RelRef));
         public const System.String TYPE_NAME = "RelRef";
         private const System.Int32 TYPE_HASH = -1850801830;
         private readonly System.String relName;

@@ -172,7 +172,7 @@ namespace genrap.fileformat.types.ufn
 		}
 		public static readonly UFEntityArray EMPTY = new UFEntityArray();
 
-		public static readonly Schema SCHEMA = new Schema(typeof(ArrayTraverserImpl));
+		public static readonly Schema SCHEMA = new Schema(typeof(UFEntityArray));
 
 		public const string TYPE_NAME = "UFEntityArray";
 

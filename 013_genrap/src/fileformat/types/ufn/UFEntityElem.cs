@@ -292,7 +292,7 @@ namespace genrap.fileformat.types.ufn
 				return ObjectImpl.jloToString(this);
 			}
 		}
-		public static readonly Schema SCHEMA = new Schema(typeof(VariantTraverserImpl));
+		public static readonly Schema SCHEMA = new Schema(typeof(UFEntityElem));
 
 		public const string TYPE_NAME = "UFEntityElem";
 
