@@ -43,7 +43,7 @@ namespace genrap
 				{
 					private const int TYPE_HASH = 1840148918;
 					public static readonly FunctionMapping EMPTY;
-					public static readonly Schema SCHEMA;
+					public static readonly Schema SCHEMA = new Schema(typeof(FunctionMapping));
 					public const string TYPE_NAME = "FunctionMapping";
 					private readonly ObjectRecord map;
 					/// <summary>
@@ -525,7 +525,7 @@ namespace genrap
 				[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 				public class FunctionParam : schema.runtime.datatypes.ImmObject
 				{
-					public static readonly Schema SCHEMA;
+					public static readonly Schema SCHEMA = new Schema(typeof(FunctionParam));
 					public const string TYPE_NAME = "FunctionParam";
 					private const int TYPE_HASH = -1456764043;
 					private readonly string name;

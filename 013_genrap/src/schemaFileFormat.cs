@@ -17,7 +17,7 @@ namespace genrap
         [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
         public class GenrapUfn : schema.runtime.datatypes.ImmObject
         {
-            public static readonly schema.runtime.types.Schema SCHEMA;
+            public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(GenrapUfn));
             public const string TYPE_NAME = "GenrapUfn";
             private const int TYPE_HASH = -1647147188;
             private int hash;
@@ -361,7 +361,7 @@ namespace genrap
 
         public class MetaSchemaFileFormat
         {
-            public static readonly schema.runtime.types.Schema SCHEMA;
+            public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MetaSchemaFileFormat));
 
             public MetaSchemaFileFormat()
             {
@@ -389,7 +389,7 @@ namespace genrap
         [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
         public class ReportRepositoryFile : schema.runtime.datatypes.ImmObject
         {
-            public static readonly schema.runtime.types.Schema SCHEMA;
+            public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ReportRepositoryFile));
             public const string TYPE_NAME = "ReportRepositoryFile";
             private const int TYPE_HASH = 835107418;
             private int hash;

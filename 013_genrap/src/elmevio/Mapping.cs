@@ -23,7 +23,7 @@ namespace genrap {
 				public class Mapping : schema_runtime_datatypes.ImmObject {
 					#region Static members
 
-					public static readonly schema_runtime_types.Schema SCHEMA;
+					public static readonly schema_runtime_types.Schema SCHEMA = new schema_runtime_types.Schema(typeof(Mapping));
 					public const String TYPE_NAME = ".aType2";
 					const int TYPE_HASH = 733815301;
 

@@ -15,7 +15,7 @@ namespace genrap {
 				/// </summary>
 				public class MetaSchemaERSchema {
 					#region Static members
-					public static readonly schema_runtime_types.Schema SCHEMA;
+					public static readonly schema_runtime_types.Schema SCHEMA = new schema_runtime_types.Schema(typeof(MetaSchemaERSchema));
 					#endregion
 					#region Constructor
 

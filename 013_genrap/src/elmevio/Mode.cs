@@ -21,7 +21,7 @@ namespace genrap {
 				public class Mode : schema_runtime_datatypes.ImmObject {
 					#region Static members
 
-					public static readonly schema_runtime_types.Schema SCHEMA;
+					public static readonly schema_runtime_types.Schema SCHEMA = new schema_runtime_types.Schema(typeof(Mode));
 					public const String TYPE_NAME = "Mode";
 					const int TYPE_HASH = 2403779;
 

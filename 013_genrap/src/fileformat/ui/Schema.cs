@@ -14,7 +14,7 @@ using System.ComponentModel;
 namespace genrap.fileformat.ui {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class GroupByAction : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(GroupByAction));
 
         public const string TYPE_NAME = "GroupByAction";
 
@@ -415,7 +415,7 @@ namespace genrap.fileformat.ui {
 
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class IconMapping : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(IconMapping));
 
         public const string TYPE_NAME = "IconMapping";
 

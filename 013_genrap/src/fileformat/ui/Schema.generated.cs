@@ -19,7 +19,7 @@ using String = System.String;
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class GenRapShortcutMapping : ImmObject
 {
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(GenRapShortcutMapping));
 	public const String TYPE_NAME = "GenRapShortcutMapping";
 	private const int TYPE_HASH = - 1912038761;
 	private int hash;
@@ -406,7 +406,7 @@ public class GenRapShortcutMapping : ImmObject
 public class GenRapShortCutMappings : ImmObject
 {
 	public static readonly GenRapShortCutMappings EMPTY = new GenRapShortCutMappings();
-	public static readonly Schema SCHEMA;
+	public static readonly Schema SCHEMA = new Schema(typeof(GenRapShortCutMappings));
 	public const String TYPE_NAME = "GenRapShortCutMappings";
 	private readonly ListObjectArray arr;
 	private GenRapShortCutMappings(ListObjectArray arr)

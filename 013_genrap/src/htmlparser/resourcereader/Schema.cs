@@ -463,7 +463,7 @@ public class ArgsArray : ImmObject
 {
     public static readonly ArgsArray EMPTY = new ArgsArray();
     public const string TYPE_NAME = "ArgsArray";
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(ArgsArray));
     private readonly ObjectArray arr;
 
     private ArgsArray(ObjectArray arr)
@@ -761,7 +761,7 @@ public class Dictionary : ImmObject
 {
     public static readonly Dictionary EMPTY = new Dictionary();
     private const int TYPE_HASH = -1854452554;
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(Dictionary));
     public const string TYPE_NAME = "Dictionary";
     private readonly ObjectRecord map;
     private int hash;

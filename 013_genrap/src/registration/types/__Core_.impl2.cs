@@ -16,7 +16,7 @@ namespace genrap.registration.types
 		/// <summary>
 		/// Global schema information for the whole schema, held apart from the type definitions.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MetaSchemaRegistration));
 		#endregion
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
@@ -41,7 +41,7 @@ namespace genrap.registration.types
 	{
 		#region For class
 		public static readonly RegisteredData EMPTY = new RegisteredData();
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RegisteredData));
 		/// <summary>
 		/// Nazwa typu RegisteredData w adapterze
 		/// </summary>
@@ -343,7 +343,7 @@ namespace genrap.registration.types
 	public class RegistrationData : schema.runtime.datatypes.ImmObject
 	{
 		#region For class
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RegistrationData));
 		/// <summary>
 		/// Nazwa typu RegistrationData w adapterze
 		/// </summary>

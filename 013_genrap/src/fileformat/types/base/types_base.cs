@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.@base
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class Length : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(Length));
 
 		public const string TYPE_NAME = "Length";
 		private const int TYPE_HASH = -2022496506;
@@ -346,7 +346,7 @@ namespace genrap.fileformat.types.@base
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class LineStyle : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(LineStyle));
 		public const string TYPE_NAME = "LineStyle";
 		private const int TYPE_HASH = 196834813;
 
@@ -654,7 +654,7 @@ namespace genrap.fileformat.types.@base
 	}
 	public class MetaSchemaBaseTypes   
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaBaseTypes));
 
 		[JavaFlags(4227073)]
 		public override string ToString()

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.clipboard {
     /// </summary>
     public class ContentClipboard : ImmObject {
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ContentClipboard));
         public const System.String TYPE_NAME = "ContentClipboard";
         private const System.Int32 TYPE_HASH = -324270787;
         private System.Int32 hash;
@@ -320,7 +320,7 @@ namespace genrap.fileformat.types.clipboard {
     /// </summary>
     public class ContentClipboardExt : ImmObject {
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ContentClipboardExt));
         public const System.String TYPE_NAME = "ContentClipboardExt";
         private const System.Int32 TYPE_HASH = -969496668;
         private System.Int32 hash;

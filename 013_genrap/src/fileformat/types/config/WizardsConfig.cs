@@ -9,7 +9,7 @@ namespace genrap.fileformat.types.config
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class WizardsConfig : ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(WizardsConfig));
 
 		public const System.String TYPE_NAME = "WizardsConfig";
 		private const int TYPE_HASH = -1850402390;
@@ -299,7 +299,7 @@ namespace genrap.fileformat.types.config
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class XMLFile : ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(XMLFile));
 
 		public const System.String TYPE_NAME = "XMLFile";
 		private const int TYPE_HASH = -1227232749;

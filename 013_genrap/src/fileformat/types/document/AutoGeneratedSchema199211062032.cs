@@ -4,7 +4,7 @@ namespace genrap.fileformat.types.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class Gradient : schema.runtime.datatypes.ImmObject {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Gradient));
         
         public const string TYPE_NAME = "Gradient";
         
@@ -453,7 +453,7 @@ namespace genrap.fileformat.types.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class GroupFormat : schema.runtime.datatypes.ImmObject {
         
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(GroupFormat));
         
         public const string TYPE_NAME = "GroupFormat";
         

@@ -19,7 +19,7 @@ namespace genrap.fileformat.types.document
     public class ReposedReportPath : ImmObject
     {
         public static readonly ReposedReportPath EMPTY = new ReposedReportPath();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(ReposedReportPath));
         public const String TYPE_NAME = "ReposedReportPath";
         private readonly ObjectArray arr;
         private ReposedReportPath(ObjectArray arr)
@@ -272,7 +272,7 @@ namespace genrap.fileformat.types.document
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSAnchorData : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSAnchorData));
         public const String TYPE_NAME = "RSAnchorData";
         /// <summary>
         /// Seed for the hash. Label strings that are equal always give the same hash, so this hash

@@ -25,7 +25,7 @@ namespace genrap.fileformat.types.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSHPosType : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSHPosType));
 		public const String TYPE_NAME = "RSHPosType";
 		private const Int32 TYPE_HASH = -723264633;
 
@@ -371,7 +371,7 @@ namespace genrap.fileformat.types.document
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSHTabPos : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSHTabPos));
 		public const String TYPE_NAME = "RSHTabPos";
 		private const Int32 TYPE_HASH = -1584822394;
 		private Int32 hash;
@@ -743,7 +743,7 @@ namespace genrap.fileformat.types.document
 	public class RSHTabPosArray : schema.runtime.datatypes.ImmObject
 	{
 		public static readonly RSHTabPosArray EMPTY = new RSHTabPosArray();
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSHTabPosArray));
 		public const String TYPE_NAME = "RSHTabPosArray";
 
 		private readonly ObjectArray arr;

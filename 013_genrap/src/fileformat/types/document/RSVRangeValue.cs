@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.document
     {
         
         
-        public static readonly sys.types.Schema SCHEMA;
+        public static readonly sys.types.Schema SCHEMA = new sys.types.Schema(typeof(RSVRangeValue));
         
         
         public const String TYPE_NAME = "RSVRangeValue";

@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.document
     {
         
         
-        public static readonly sys.types.Schema SCHEMA;
+        public static readonly sys.types.Schema SCHEMA = new sys.types.Schema(typeof(RSWallpaper));
         
         
         public const String TYPE_NAME = "RSWallpaper";

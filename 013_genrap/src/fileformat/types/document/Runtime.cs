@@ -4,7 +4,7 @@ using com.ms.vjsharp.cor;
 namespace genrap.fileformat.types.document {
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSMargin : schema.runtime.datatypes.ImmObject {
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSMargin));
 		private int hash;
 		private readonly genrap.fileformat.types.@base.Length left;
 		private readonly genrap.fileformat.types.@base.Length right;
@@ -435,7 +435,7 @@ namespace genrap.fileformat.types.document {
 	
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSNormalCondSel : schema.runtime.datatypes.ImmObject {
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSNormalCondSel));
 		private int hash;
 		private readonly RSSelPtr begin;
 		private readonly RSSelPtr end;

@@ -24,7 +24,7 @@ namespace genrap.fileformat.types.document
         /// Schema descriptor for the  RSBorderLines type.
         /// </summary>
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSBorderLines));
 
         /// <summary>
         /// String representation of the  RSBorderLines type name.
@@ -271,7 +271,7 @@ namespace genrap.fileformat.types.document
         /// Schema descriptor for the  RSBorderLinesArray type.
         /// </summary>
 
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSBorderLinesArray));
 
         /// <summary>
         /// String representation of the  RSBorderLinesArray type name.

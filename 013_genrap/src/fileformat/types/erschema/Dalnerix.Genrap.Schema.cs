@@ -4,7 +4,7 @@ namespace genrap.fileformat.types.erschema {
     using com.ms.vjsharp.lang;
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class SchemaPrivileges : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SchemaPrivileges));
         public const String TYPE_NAME = "SchemaPrivileges";
         const int TYPE_HASH = -2089721725;
         private int hash;
@@ -282,7 +282,7 @@ namespace genrap.fileformat.types.erschema {
 
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class SPResultCol : schema.runtime.datatypes.ImmObject {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SPResultCol));
         public const String TYPE_NAME = "SPResultCol";
         const int TYPE_HASH = -1474896314;
         private int hash;

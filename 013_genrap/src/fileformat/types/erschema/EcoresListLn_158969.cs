@@ -12,7 +12,7 @@ public class FunctKind : schema.runtime.datatypes.ImmObject {
     /// variant uses indexes 0 = func, 1 = proc, 2 = query and 3 = unknownVariant. The same numbers
     /// are used in isX, done() and the hash.
     /// </summary>
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FunctKind));
     private readonly int variant;
     /*constructor*/
     private FunctKind(int variant) {
@@ -229,7 +229,7 @@ public class GroupOption : schema.runtime.datatypes.ImmObject {
     /// variant uses indexes 0 = none, 1 = group and 2 = unknownVariant. value holds a GroupRef only
     /// for group and is null otherwise.
     /// </summary>
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(GroupOption));
     private readonly int variant;
     /*constructor*/
     private GroupOption(int variant) {
@@ -494,7 +494,7 @@ public class GroupRef : schema.runtime.datatypes.ImmObject {
     /// Immutable value type. groupName is never null on instances made through create or
     /// setGroupName.
     /// </summary>
-    public static readonly schema.runtime.types.Schema SCHEMA;
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(GroupRef));
     private readonly String groupName;
     /*constructor*/
     private GroupRef(String groupName) {

@@ -7,7 +7,7 @@ namespace genrap.fileformat.types.erschema
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntityAttrRef : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EntityAttrRef));
 
 		public const System.String TYPE_NAME = "EntityAttrRef";
 
@@ -355,7 +355,7 @@ namespace genrap.fileformat.types.erschema
 	{
 		public static readonly EntityAttrRefs EMPTY = new EntityAttrRefs();
 
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EntityAttrRefs));
 
 		public const System.String TYPE_NAME = "EntityAttrRefs";
 

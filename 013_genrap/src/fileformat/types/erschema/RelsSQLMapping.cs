@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.erschema{
 public class RelsSQLMapping : ImmObject{
     public static readonly RelsSQLMapping EMPTY = new RelsSQLMapping();
     private const int TYPE_HASH = 501155290;
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(RelsSQLMapping));
     public const System.String TYPE_NAME = "RelsSQLMapping";
     readonly ObjectRecord map;
     int hash;
@@ -263,7 +263,7 @@ public class RelsSQLMapping : ImmObject{
 /// a null value.
 /// </summary>
 public class ReturnType : ImmObject{
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(ReturnType));
     public const System.String TYPE_NAME = "ReturnType";
     const int TYPE_HASH = -964295510;
     int hash;

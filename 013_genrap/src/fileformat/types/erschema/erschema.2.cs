@@ -35,7 +35,7 @@ namespace genrap.fileformat.types.erschema
 
         private const int TYPE_HASH = -47346394;
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FunctionDefs));
 
         public const string TYPE_NAME = "FunctionDefs";
 
@@ -494,7 +494,7 @@ namespace genrap.fileformat.types.erschema
 
         private const int TYPE_HASH = 1840148918;
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FunctionMapping));
 
         public const string TYPE_NAME = "FunctionMapping";
 

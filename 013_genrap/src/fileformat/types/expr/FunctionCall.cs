@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.expr {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class FunctionRef:ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(FunctionRef));
         /// <summary>
         /// The type name used by the schema runtime. The hash seed below is derived separately.
         /// </summary>
@@ -276,7 +276,7 @@ namespace genrap.fileformat.types.expr {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class GroupByExpr:ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(GroupByExpr));
         public const String TYPE_NAME = "GroupByExpr";
         private const int TYPE_HASH = 1943774763;
         private int hash;

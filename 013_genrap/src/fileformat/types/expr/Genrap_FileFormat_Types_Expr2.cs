@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.expr
 		
 		public static readonly ValueExprs EMPTY = new ValueExprs();
 
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ValueExprs));
 
 		public const string TYPE_NAME = "ValueExprs";
 
@@ -337,7 +337,7 @@ namespace genrap.fileformat.types.expr
 	public class ValueExprWithText : ImmObject
 	{
 		
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ValueExprWithText));
 
 		public const string TYPE_NAME = "ValueExprWithText";
 
@@ -734,7 +734,7 @@ namespace genrap.fileformat.types.expr
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class WhereDomain : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(WhereDomain));
 
 		public const string TYPE_NAME = "WhereDomain";
 

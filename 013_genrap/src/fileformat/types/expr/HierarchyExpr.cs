@@ -370,7 +370,7 @@ namespace genrap.fileformat.types.expr
             return new schema.runtime.accessors.traversers.SchemaTraverser(new StructTraverserImpl(this));
         }
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(HierarchyExpr));
         public const string TYPE_NAME = "HierarchyExpr";
         [com.ms.vjsharp.cor.JavaFlags(25)]
         public static Constr constructor()
@@ -615,7 +615,7 @@ namespace genrap.fileformat.types.expr
             }
         }
 
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(HierarchyExprKind));
         public const string TYPE_NAME = "HierarchyExprKind";
         private const int TYPE_HASH = -2122999714;
         private int hash;

@@ -8,7 +8,7 @@ namespace genrap.fileformat.types.query
  [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
  public class DataLimit : schema.runtime.datatypes.ImmObject
  {
-  public static readonly schema.runtime.types.Schema SCHEMA;
+  public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DataLimit));
 
   public const string TYPE_NAME = "DataLimit";
 
@@ -449,7 +449,7 @@ namespace genrap.fileformat.types.query
  [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
  public class IdentExpr : schema.runtime.datatypes.ImmObject
  {
-  public static readonly schema.runtime.types.Schema SCHEMA;
+  public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(IdentExpr));
 
   public const string TYPE_NAME = "IdentExpr";
 
@@ -800,7 +800,7 @@ namespace genrap.fileformat.types.query
 
  public class MetaSchemaRSQuery
  {
-  public static readonly schema.runtime.types.Schema SCHEMA;
+  public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MetaSchemaRSQuery));
   public MetaSchemaRSQuery()
   {
   }

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.ufn
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class UFProperty : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFProperty));
         private const int TYPE_HASH = 1874930566;
         public const string TYPE_NAME = "UFProperty";
         private readonly UFEntityElems excluded;
@@ -532,7 +532,7 @@ namespace genrap.fileformat.types.ufn
     public class UFPropertyArray : ImmObject
     {
         public static readonly UFPropertyArray EMPTY = new UFPropertyArray();
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFPropertyArray));
         public const string TYPE_NAME = "UFPropertyArray";
         private readonly ObjectArray arr;
 

@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.ufn {
   /// </summary>
   public class EnumValue : ImmObject {
     
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(EnumValue));
     public const string TYPE_NAME = "EnumValue";
     
     /// <summary>
@@ -333,7 +333,7 @@ namespace genrap.fileformat.types.ufn {
     public static readonly EnumValues EMPTY = new EnumValues();
     private const int TYPE_HASH = 627996067;
     
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(EnumValues));
     public const string TYPE_NAME = "EnumValues";
     
     /// <summary>
@@ -643,7 +643,7 @@ namespace genrap.fileformat.types.ufn {
   /// </summary>
   public class ExcludeDirection : ImmObject {
     
-    public static readonly Schema SCHEMA;
+    public static readonly Schema SCHEMA = new Schema(typeof(ExcludeDirection));
     public const string TYPE_NAME = "ExcludeDirection";
     
     private const int TYPE_HASH = 801669861;

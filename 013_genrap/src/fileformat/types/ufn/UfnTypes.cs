@@ -20,7 +20,7 @@ namespace genrap.fileformat.types.ufn
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ODBCDriverInfo : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ODBCDriverInfo));
 		public const System.String TYPE_NAME = "ODBCDriverInfo";
 
 		private int hash;
@@ -509,7 +509,7 @@ namespace genrap.fileformat.types.ufn
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ODBCDriverKind : ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(ODBCDriverKind));
 		public const System.String TYPE_NAME = "ODBCDriverKind";
 
 		private static readonly System.Int32 TYPE_HASH = -1675612846;

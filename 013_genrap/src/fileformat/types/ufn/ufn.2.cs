@@ -13,7 +13,7 @@ namespace genrap.fileformat.types.ufn
     public class UFExpr : ImmObject
     {
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFExpr));
         
         public const string TYPE_NAME = "UFExpr";
         
@@ -703,7 +703,7 @@ namespace genrap.fileformat.types.ufn
         
         public static readonly UFExprs EMPTY = new UFExprs();
         
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(UFExprs));
         
         public const string TYPE_NAME = "UFExprs";
         

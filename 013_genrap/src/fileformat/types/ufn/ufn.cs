@@ -10,7 +10,7 @@ namespace genrap.fileformat.types.ufn
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class GroupFormat : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(GroupFormat));
 		public const System.String TYPE_NAME = "GroupFormat";
 		private const int TYPE_HASH = 2050385718;
 		private int hash;
@@ -432,7 +432,7 @@ namespace genrap.fileformat.types.ufn
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class LotusDatabaseServer : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(LotusDatabaseServer));
 		public const System.String TYPE_NAME = "LotusDatabaseServer";
 		private const int TYPE_HASH = 1613659149;
 		private int hash;
@@ -770,7 +770,7 @@ namespace genrap.fileformat.types.ufn
 	}
 	public class MetaSchemaUFN
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(MetaSchemaUFN));
 		
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
