@@ -22,7 +22,7 @@ namespace genrap.config
 	{
 		private const int TYPE_HASH = -509009461;
 		private int hash = 0;
-		static readonly PropertiesOptions CONST_NONE;
+		static readonly PropertiesOptions CONST_NONE = new PropertiesOptions(0);
 		private readonly int variant;
 		private readonly Object value;
 		/// <summary>

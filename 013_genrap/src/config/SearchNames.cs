@@ -20,9 +20,9 @@ namespace genrap.config
 	public class SearchNames : ImmObject
 	{
 		private const int TYPE_HASH = 733815305;
-		static readonly SearchNames CONST_UFNANDSCHEMA;
-		static readonly SearchNames CONST_UFNONLY;
-		static readonly SearchNames CONST_SCHEMAONLY;
+		static readonly SearchNames CONST_UFNANDSCHEMA = new SearchNames(0);
+		static readonly SearchNames CONST_UFNONLY = new SearchNames(1);
+		static readonly SearchNames CONST_SCHEMAONLY = new SearchNames(2);
 		private readonly int variant;
 		private SearchNames(int variant) {
 			this.variant = variant;

@@ -20,9 +20,9 @@ namespace genrap.config
 	public class SeparateUFN : ImmObject
 	{
 		private const int TYPE_HASH = 469792186;
-		static readonly SeparateUFN CONST_YES;
-		static readonly SeparateUFN CONST_NO;
-		static readonly SeparateUFN CONST_BOTH;
+		static readonly SeparateUFN CONST_YES = new SeparateUFN(0);
+		static readonly SeparateUFN CONST_NO = new SeparateUFN(1);
+		static readonly SeparateUFN CONST_BOTH = new SeparateUFN(2);
 		private readonly int variant;
 		private SeparateUFN(int variant) {
 			this.variant = variant;

@@ -20,9 +20,9 @@ namespace genrap.config
 	public class ServerState : ImmObject
 	{
 		private const int TYPE_HASH = 898195182;
-		static readonly ServerState CONST_ONLINE;
-		static readonly ServerState CONST_OFFLINE;
-		static readonly ServerState CONST_NODATASOURCE;
+		static readonly ServerState CONST_ONLINE = new ServerState(0);
+		static readonly ServerState CONST_OFFLINE = new ServerState(1);
+		static readonly ServerState CONST_NODATASOURCE = new ServerState(2);
 		private readonly int variant;
 		private ServerState(int variant) {
 			this.variant = variant;

@@ -22,9 +22,9 @@ namespace genrap.fileformat.ui {
 	    
 	    private const int TYPE_HASH = 1400486788;
 	    
-	    private static readonly TableAction CONST_CREATETABLE;
+	    private static readonly TableAction CONST_CREATETABLE = new TableAction(0);
 	    
-	    private static readonly TableAction CONST_UNKNOWNVARIANT;
+	    private static readonly TableAction CONST_UNKNOWNVARIANT = new TableAction(1);
 	    
 	    /// <summary>
 	    /// Variant numbers: 0 is createTable and 1 is unknownVariant. The same numbering is used by

@@ -22,13 +22,13 @@ namespace genrap.fileformat.ui {
 	    
 	    private const int TYPE_HASH = 502896002;
 	    
-	    private static readonly ToolbarColorChooserElem CONST_FONTCOLOR;
+	    private static readonly ToolbarColorChooserElem CONST_FONTCOLOR = new ToolbarColorChooserElem(0);
 	    
-	    private static readonly ToolbarColorChooserElem CONST_FONTBACKGROUNDCOLOR;
+	    private static readonly ToolbarColorChooserElem CONST_FONTBACKGROUNDCOLOR = new ToolbarColorChooserElem(1);
 	    
-	    private static readonly ToolbarColorChooserElem CONST_BORDERLINECOLOR;
+	    private static readonly ToolbarColorChooserElem CONST_BORDERLINECOLOR = new ToolbarColorChooserElem(2);
 	    
-	    private static readonly ToolbarColorChooserElem CONST_UNKNOWNVARIANT;
+	    private static readonly ToolbarColorChooserElem CONST_UNKNOWNVARIANT = new ToolbarColorChooserElem(3);
 	    
 	    /// <summary>
 	    /// Variant numbers: 0 is fontColor, 1 is fontBackgroundColor, 2 is borderLineColor and 3 is

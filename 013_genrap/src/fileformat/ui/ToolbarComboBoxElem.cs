@@ -22,23 +22,23 @@ namespace genrap.fileformat.ui {
 	    
 	    private const int TYPE_HASH = -704769657;
 	    
-	    private static readonly ToolbarComboBoxElem CONST_FONTNAME;
+	    private static readonly ToolbarComboBoxElem CONST_FONTNAME = new ToolbarComboBoxElem(0);
 	    
-	    private static readonly ToolbarComboBoxElem CONST_FONTSIZE;
+	    private static readonly ToolbarComboBoxElem CONST_FONTSIZE = new ToolbarComboBoxElem(1);
 	    
-	    private static readonly ToolbarComboBoxElem CONST_ZOOM;
+	    private static readonly ToolbarComboBoxElem CONST_ZOOM = new ToolbarComboBoxElem(2);
 	    
-	    private static readonly ToolbarComboBoxElem CONST_LINETYPE;
+	    private static readonly ToolbarComboBoxElem CONST_LINETYPE = new ToolbarComboBoxElem(3);
 	    
-	    private static readonly ToolbarComboBoxElem CONST_LINETHICKNESS;
+	    private static readonly ToolbarComboBoxElem CONST_LINETHICKNESS = new ToolbarComboBoxElem(4);
 	    
-	    private static readonly ToolbarComboBoxElem CONST_ENTITYNAME;
+	    private static readonly ToolbarComboBoxElem CONST_ENTITYNAME = new ToolbarComboBoxElem(5);
 	    
-	    private static readonly ToolbarComboBoxElem CONST_PAGENUMBER;
+	    private static readonly ToolbarComboBoxElem CONST_PAGENUMBER = new ToolbarComboBoxElem(6);
 	    
-	    private static readonly ToolbarComboBoxElem CONST_CHARTSTYLE;
+	    private static readonly ToolbarComboBoxElem CONST_CHARTSTYLE = new ToolbarComboBoxElem(7);
 	    
-	    private static readonly ToolbarComboBoxElem CONST_UNKNOWNVARIANT;
+	    private static readonly ToolbarComboBoxElem CONST_UNKNOWNVARIANT = new ToolbarComboBoxElem(8);
 	    
 	    /// <summary>
 	    /// Variant numbers: 0 fontName, 1 fontSize, 2 zoom, 3 lineType, 4 lineThickness, 5

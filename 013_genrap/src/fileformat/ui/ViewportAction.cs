@@ -33,11 +33,11 @@ namespace genrap.fileformat.ui {
         /// One shared instance per variant. The create* methods return these rather than new
         /// objects, so callers never get a fresh allocation.
         /// </summary>
-        private static readonly ViewportAction CONST_NEXTPAGE; /* nextPage */
-        private static readonly ViewportAction CONST_PREVPAGE; /* prevPage */
-        private static readonly ViewportAction CONST_SHOWPAGEDIALOG; /* showPageDialog */
-        private static readonly ViewportAction CONST_SHOWZOOMDIALOG; /* showZoomDialog */
-        private static readonly ViewportAction CONST_UNKNOWNVARIANT; /* unknownVariant */
+        private static readonly ViewportAction CONST_NEXTPAGE = new ViewportAction(0); /* nextPage */
+        private static readonly ViewportAction CONST_PREVPAGE = new ViewportAction(1); /* prevPage */
+        private static readonly ViewportAction CONST_SHOWPAGEDIALOG = new ViewportAction(2); /* showPageDialog */
+        private static readonly ViewportAction CONST_SHOWZOOMDIALOG = new ViewportAction(3); /* showZoomDialog */
+        private static readonly ViewportAction CONST_UNKNOWNVARIANT = new ViewportAction(4); /* unknownVariant */
 
         /*------------------------------------------ ctor. */
         private ViewportAction(int variant) {

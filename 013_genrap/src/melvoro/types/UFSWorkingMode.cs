@@ -254,10 +254,10 @@ namespace genrap.melvoro.types
 		private const int TYPE_HASH = 539744050;
 		private int hash;
 		
-		private static readonly UFSWorkingMode CONST_FULLEDIT;
-		private static readonly UFSWorkingMode CONST_WITHREADY;
-		private static readonly UFSWorkingMode CONST_READONLY;
-		private static readonly UFSWorkingMode CONST_ONLYUFN;
+		private static readonly UFSWorkingMode CONST_FULLEDIT = new UFSWorkingMode(0);
+		private static readonly UFSWorkingMode CONST_WITHREADY = new UFSWorkingMode(1);
+		private static readonly UFSWorkingMode CONST_READONLY = new UFSWorkingMode(2);
+		private static readonly UFSWorkingMode CONST_ONLYUFN = new UFSWorkingMode(3);
 		
 		private readonly int variant;
 		private readonly System.Object value;

@@ -6,7 +6,7 @@ namespace genrap.reportschema.document {
     public class InitReportType : schema.runtime.datatypes.ImmObject {
         private const int TYPE_HASH = 1845073886;
         private int hash;
-        private static readonly genrap.reportschema.document.InitReportType CONST_BLANK;
+        private static readonly genrap.reportschema.document.InitReportType CONST_BLANK = new genrap.reportschema.document.InitReportType(0);
         private readonly int variant;
         private readonly System.Object value;
         private InitReportType(int variant) {

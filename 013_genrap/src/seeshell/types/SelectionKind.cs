@@ -20,9 +20,9 @@ namespace seeshell.types
   {
     private const int TYPE_HASH = 1838132000;
     private readonly int variant;
-    private static readonly SelectionKind CONST_SINGLE;
-    private static readonly SelectionKind CONST_RANGE;
-    private static readonly SelectionKind CONST_MULTIPLERANGE;
+    private static readonly SelectionKind CONST_SINGLE = new SelectionKind(0);
+    private static readonly SelectionKind CONST_RANGE = new SelectionKind(1);
+    private static readonly SelectionKind CONST_MULTIPLERANGE = new SelectionKind(2);
 
     private SelectionKind(
       int variant)

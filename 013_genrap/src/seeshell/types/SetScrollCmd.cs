@@ -26,7 +26,7 @@ namespace seeshell.types
     /// </summary>
     private readonly int variant;
     private readonly object value;
-    private static readonly SetScrollCmd CONST_NONE;
+    private static readonly SetScrollCmd CONST_NONE = new SetScrollCmd(0);
 
     private SetScrollCmd(
       int variant)

@@ -14,11 +14,11 @@ namespace genrap.ufscomp.types
     #region fields
 
     const int TYPE_HASH = 1980584485;
-    static readonly UFSModeInput CONST_FULLEDIT;
-    static readonly UFSModeInput CONST_WORKWITHREADY;
-    static readonly UFSModeInput CONST_READONLY;
-    static readonly UFSModeInput CONST_ONLYUFN;
-    static readonly UFSModeInput CONST_CUSTOM;
+    static readonly UFSModeInput CONST_FULLEDIT = new UFSModeInput(0);
+    static readonly UFSModeInput CONST_WORKWITHREADY = new UFSModeInput(1);
+    static readonly UFSModeInput CONST_READONLY = new UFSModeInput(2);
+    static readonly UFSModeInput CONST_ONLYUFN = new UFSModeInput(3);
+    static readonly UFSModeInput CONST_CUSTOM = new UFSModeInput(4);
     readonly int variant;
 
 

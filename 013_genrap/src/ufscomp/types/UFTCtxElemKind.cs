@@ -23,7 +23,7 @@ public class UFTCtxElemKind : schema.runtime.datatypes.ImmObject {
 	/// <summary>
 	/// Unknown entity holds no value, so createUnknownEntity hands back this one shared instance.
 	/// </summary>
-	private static readonly UFTCtxElemKind CONST_UNKNOWNENTITY;
+	private static readonly UFTCtxElemKind CONST_UNKNOWNENTITY = new UFTCtxElemKind(1);
 
 	private readonly int variant;
 

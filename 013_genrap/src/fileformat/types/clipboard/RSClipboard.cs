@@ -24,8 +24,8 @@ namespace genrap.fileformat.types.clipboard
 		/// result.
 		/// </summary>
 		int hash;
-		static readonly RSClipboard CONST_EMPTY;
-		static readonly RSClipboard CONST_UNKNOWNVARIANT;
+		static readonly RSClipboard CONST_EMPTY = new RSClipboard(0);
+		static readonly RSClipboard CONST_UNKNOWNVARIANT = new RSClipboard(4);
 
 
 		/// <summary>

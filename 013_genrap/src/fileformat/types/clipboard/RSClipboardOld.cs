@@ -27,8 +27,8 @@ namespace genrap.fileformat.types.clipboard
 		/// result.
 		/// </summary>
 		int hash;
-		static readonly RSClipboardOld CONST_EMPTY;
-		static readonly RSClipboardOld CONST_UNKNOWNVARIANT;
+		static readonly RSClipboardOld CONST_EMPTY = new RSClipboardOld(0);
+		static readonly RSClipboardOld CONST_UNKNOWNVARIANT = new RSClipboardOld(6);
 		readonly int variant;
 		/// <summary>
 		/// This is null only for empty (0) and unknownVariant (6). The other five variants always

@@ -26,8 +26,8 @@ namespace genrap.fileformat.types.config{
             /// Shared instances for the payload-free cases, so createNone and createUnknownVariant
             /// never allocate.
             /// </summary>
-            private static readonly FSPathOption CONST_NONE;
-            private static readonly FSPathOption CONST_UNKNOWNVARIANT;
+            private static readonly FSPathOption CONST_NONE = new FSPathOption(0);
+            private static readonly FSPathOption CONST_UNKNOWNVARIANT = new FSPathOption(2);
             private readonly int variant;
             private readonly Object value;
 

@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.config
 		/// Cached hash; zero means not yet computed, so a computed hash is never stored as zero.
 		/// </summary>
 		int hash;
-		static readonly OracleClientDescriptor CONST_UNKNOWNVARIANT;
+		static readonly OracleClientDescriptor CONST_UNKNOWNVARIANT = new OracleClientDescriptor(2);
 		private readonly int variant;
 		private readonly Object value;
 

@@ -36,9 +36,9 @@ public class BreakSymbolFormat : ImmObject {
   /// Shared instances for the valueless variants. The matching create methods always return the
   /// same object.
   /// </summary>
-  private static readonly BreakSymbolFormat CONST_NONE;
-  private static readonly BreakSymbolFormat CONST_DEFAULT;
-  private static readonly BreakSymbolFormat CONST_UNKNOWNVARIANT;
+  private static readonly BreakSymbolFormat CONST_NONE = new BreakSymbolFormat(0);
+  private static readonly BreakSymbolFormat CONST_DEFAULT = new BreakSymbolFormat(1);
+  private static readonly BreakSymbolFormat CONST_UNKNOWNVARIANT = new BreakSymbolFormat(3);
 
   // ----------------------------------------------------
   // representation

@@ -9,9 +9,9 @@ public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.t
 public const String TYPE_NAME = "ParamPromptCondition";
 private const int  TYPE_HASH = -389379094;
 private int  hash = 0;
-private static readonly ParamPromptCondition  CONST_NEVER;
-private static readonly ParamPromptCondition  CONST_ALLWAYS;
-private static readonly ParamPromptCondition  CONST_UNKNOWNVARIANT;
+private static readonly ParamPromptCondition  CONST_NEVER = new ParamPromptCondition(0);
+private static readonly ParamPromptCondition  CONST_ALLWAYS = new ParamPromptCondition(1);
+private static readonly ParamPromptCondition  CONST_UNKNOWNVARIANT = new ParamPromptCondition(3);
 private readonly int  variant;
 private readonly Object  value;
 private  ParamPromptCondition(int  variant) {

@@ -9,7 +9,7 @@ public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.t
 public const String TYPE_NAME = "ParamPromptType";
 private const int  TYPE_HASH = -480040181;
 private int  hash = 0;
-private static readonly ParamPromptType  CONST_UNKNOWNVARIANT;
+private static readonly ParamPromptType  CONST_UNKNOWNVARIANT = new ParamPromptType(3);
 private readonly int  variant;
 private readonly Object  value;
 private  ParamPromptType(int  variant) {

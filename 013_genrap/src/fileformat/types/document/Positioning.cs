@@ -20,10 +20,10 @@ namespace genrap.fileformat.types.document {
         /// types with the same variant index.
         /// </summary>
         const int TYPE_HASH = 733815305;
-        static readonly Positioning CONST_STRETCHED;
-        static readonly Positioning CONST_CENTERED;
-        static readonly Positioning CONST_TILED;
-        static readonly Positioning CONST_UNKNOWNVARIANT;
+        static readonly Positioning CONST_STRETCHED = new Positioning(0);
+        static readonly Positioning CONST_CENTERED = new Positioning(1);
+        static readonly Positioning CONST_TILED = new Positioning(2);
+        static readonly Positioning CONST_UNKNOWNVARIANT = new Positioning(3);
         /// <summary>
         /// Variant index: 0 stretched, 1 centered, 2 tiled, 3 unknownVariant. Every is*, ToString,
         /// hash and builder method depends on this mapping.

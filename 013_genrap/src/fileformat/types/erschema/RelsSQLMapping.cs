@@ -267,9 +267,9 @@ public class ReturnType : ImmObject{
     public const System.String TYPE_NAME = "ReturnType";
     const int TYPE_HASH = -964295510;
     int hash;
-    static readonly ReturnType CONST_TABLE;
-    static readonly ReturnType CONST_UNKNOWN;
-    static readonly ReturnType CONST_UNKNOWNVARIANT;
+    static readonly ReturnType CONST_TABLE = new ReturnType(1);
+    static readonly ReturnType CONST_UNKNOWN = new ReturnType(2);
+    static readonly ReturnType CONST_UNKNOWNVARIANT = new ReturnType(3);
     readonly int variant;
     readonly System.Object value;
     /// <summary>

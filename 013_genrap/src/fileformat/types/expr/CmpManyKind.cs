@@ -18,9 +18,9 @@ namespace genrap.fileformat.types.expr {
 		private const int TYPE_HASH = -443984423;
 
 		// Constants.
-		private static readonly CmpManyKind CONST_ALL;
-		private static readonly CmpManyKind CONST_ANY;
-		private static readonly CmpManyKind CONST_UNKNOWNVARIANT;
+		private static readonly CmpManyKind CONST_ALL = new CmpManyKind(0);
+		private static readonly CmpManyKind CONST_ANY = new CmpManyKind(1);
+		private static readonly CmpManyKind CONST_UNKNOWNVARIANT = new CmpManyKind(2);
 
 		// Fields.
 		private readonly int variant;

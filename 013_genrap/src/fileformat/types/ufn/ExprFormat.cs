@@ -5,8 +5,8 @@ namespace genrap.fileformat.types.ufn {
         public const string TYPE_NAME = "ExprFormat";
         const int TYPE_HASH = -693211540;
         int hash;
-        static readonly ExprFormat CONST_PLAIN;
-        static readonly ExprFormat CONST_UNKNOWNVARIANT;
+        static readonly ExprFormat CONST_PLAIN = new ExprFormat(0);
+        static readonly ExprFormat CONST_UNKNOWNVARIANT = new ExprFormat(7);
         /// <summary>
         /// Variant numbers run 0 to 7 in this order: plain, datetimeNew, deprecatedDatetime,
         /// number, price, percent, enum, unknownVariant. The is/as methods, the builder switch and

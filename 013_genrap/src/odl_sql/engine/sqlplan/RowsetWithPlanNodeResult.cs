@@ -18,8 +18,8 @@ public class RowsetWithPlanNodeResult : ImmObject {
 
 
 
-    private static readonly RowsetWithPlanNodeResult CONST_ERROR;
-    private static readonly RowsetWithPlanNodeResult CONST_CANCEL;
+    private static readonly RowsetWithPlanNodeResult CONST_ERROR = new RowsetWithPlanNodeResult(0);
+    private static readonly RowsetWithPlanNodeResult CONST_CANCEL = new RowsetWithPlanNodeResult(1);
 
     #endregion
 

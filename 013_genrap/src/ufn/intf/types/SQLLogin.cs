@@ -25,7 +25,7 @@ using lang = java.lang;
         /// <summary>
         /// Not assigned in any shown initializer, so createTrusted may return null here.
         /// </summary>
-        private static readonly SQLLogin CONST_TRUSTED;
+        private static readonly SQLLogin CONST_TRUSTED = new SQLLogin(0);
 
         private readonly int variant;
 

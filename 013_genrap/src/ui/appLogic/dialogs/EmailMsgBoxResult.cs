@@ -9,9 +9,9 @@ namespace  genrap.ui.appLogic.dialogs{
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class EmailMsgBoxResult  : schema.runtime.datatypes.ImmObject {
 		private const int TYPE_HASH = 920853731;
-		private static readonly EmailMsgBoxResult CONST_SEND;
-		private static readonly EmailMsgBoxResult CONST_CANCEL;
-		private static readonly EmailMsgBoxResult CONST_DIALOGCANCEL;
+		private static readonly EmailMsgBoxResult CONST_SEND = new EmailMsgBoxResult(0);
+		private static readonly EmailMsgBoxResult CONST_CANCEL = new EmailMsgBoxResult(1);
+		private static readonly EmailMsgBoxResult CONST_DIALOGCANCEL = new EmailMsgBoxResult(2);
 		/// <summary>
 		/// 0 means SEND, 1 means CANCEL and 2 means dialogCancel.
 		/// </summary>

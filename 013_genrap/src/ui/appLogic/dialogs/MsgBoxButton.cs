@@ -8,11 +8,11 @@ namespace  genrap.ui.appLogic.dialogs{
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class MsgBoxButton  : schema.runtime.datatypes.ImmObject {
 		private const int TYPE_HASH = 70351484;
-		private static readonly MsgBoxButton CONST_OK;
-		private static readonly MsgBoxButton CONST_CANCEL;
-		private static readonly MsgBoxButton CONST_YES;
-		private static readonly MsgBoxButton CONST_NO;
-		private static readonly MsgBoxButton CONST_APPLY;
+		private static readonly MsgBoxButton CONST_OK = new MsgBoxButton(0);
+		private static readonly MsgBoxButton CONST_CANCEL = new MsgBoxButton(1);
+		private static readonly MsgBoxButton CONST_YES = new MsgBoxButton(2);
+		private static readonly MsgBoxButton CONST_NO = new MsgBoxButton(3);
+		private static readonly MsgBoxButton CONST_APPLY = new MsgBoxButton(4);
 		/// <summary>
 		/// 0 means OK, 1 CANCEL, 2 YES, 3 NO and 4 APPLY. The order also fixes each variant's hash.
 		/// </summary>

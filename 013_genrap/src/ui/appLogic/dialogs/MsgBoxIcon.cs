@@ -8,10 +8,10 @@ namespace  genrap.ui.appLogic.dialogs{
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class MsgBoxIcon  : schema.runtime.datatypes.ImmObject {
 		private const int TYPE_HASH = 1206966851;
-		private static readonly MsgBoxIcon CONST_QUESTION;
-		private static readonly MsgBoxIcon CONST_INFORMATION;
-		private static readonly MsgBoxIcon CONST_ERROR;
-		private static readonly MsgBoxIcon CONST_WARNING;
+		private static readonly MsgBoxIcon CONST_QUESTION = new MsgBoxIcon(0);
+		private static readonly MsgBoxIcon CONST_INFORMATION = new MsgBoxIcon(1);
+		private static readonly MsgBoxIcon CONST_ERROR = new MsgBoxIcon(2);
+		private static readonly MsgBoxIcon CONST_WARNING = new MsgBoxIcon(3);
 		/// <summary>
 		/// 0 means QUESTION, 1 INFORMATION, 2 ERROR and 3 WARNING.
 		/// </summary>

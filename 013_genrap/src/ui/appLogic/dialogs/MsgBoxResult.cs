@@ -8,12 +8,12 @@ namespace  genrap.ui.appLogic.dialogs{
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class MsgBoxResult  : schema.runtime.datatypes.ImmObject {
 		private const int TYPE_HASH = 513612647;
-		private static readonly MsgBoxResult CONST_OK;
-		private static readonly MsgBoxResult CONST_CANCEL;
-		private static readonly MsgBoxResult CONST_YES;
-		private static readonly MsgBoxResult CONST_NO;
-		private static readonly MsgBoxResult CONST_APPLY;
-		private static readonly MsgBoxResult CONST_DIALOGCANCEL;
+		private static readonly MsgBoxResult CONST_OK = new MsgBoxResult(0);
+		private static readonly MsgBoxResult CONST_CANCEL = new MsgBoxResult(1);
+		private static readonly MsgBoxResult CONST_YES = new MsgBoxResult(2);
+		private static readonly MsgBoxResult CONST_NO = new MsgBoxResult(3);
+		private static readonly MsgBoxResult CONST_APPLY = new MsgBoxResult(4);
+		private static readonly MsgBoxResult CONST_DIALOGCANCEL = new MsgBoxResult(5);
 		/// <summary>
 		/// 0 to 4 follow the MsgBoxButton order (OK, CANCEL, YES, NO, APPLY), and 5 means
 		/// dialogCancel.

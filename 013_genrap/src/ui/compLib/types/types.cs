@@ -13,7 +13,7 @@ namespace genrap.ui.compLib.types {
 public class EditableOption : ImmObject {
 	const int TYPE_HASH = 1014879257;
 	int hash;
-	static readonly EditableOption CONST_NO;
+	static readonly EditableOption CONST_NO = new EditableOption(1);
 
 	readonly int variant;
 	readonly Object value;
@@ -492,8 +492,8 @@ public class Extensions : ImmObject {
 public class FileDialogResult : ImmObject {
 	const int TYPE_HASH = 181063489;
 	int hash;
-	static readonly FileDialogResult CONST_CANCEL;
-	static readonly FileDialogResult CONST_SECURITYEXCEPTION;
+	static readonly FileDialogResult CONST_CANCEL = new FileDialogResult(1);
+	static readonly FileDialogResult CONST_SECURITYEXCEPTION = new FileDialogResult(2);
 
 	readonly int variant;
 	readonly Object value;
@@ -748,9 +748,9 @@ public class GlobalKeys : ImmObject {
 public class HPosType : ImmObject {
 	const int TYPE_HASH = -2094161338;
 
-	static readonly HPosType CONST_LEFT;
-	static readonly HPosType CONST_RIGHT;
-	static readonly HPosType CONST_CENTER;
+	static readonly HPosType CONST_LEFT = new HPosType(0);
+	static readonly HPosType CONST_RIGHT = new HPosType(1);
+	static readonly HPosType CONST_CENTER = new HPosType(2);
 	readonly int variant;
 	HPosType(int variant)
 	{

@@ -12,7 +12,7 @@ namespace genrap.odl.intf.types.erschema
 	{
 		const int TYPE_HASH = 769218938;
 		int hash;
-		static readonly XPathNameTest CONST_ALL;
+		static readonly XPathNameTest CONST_ALL = new XPathNameTest(0);
 		readonly int variant;
 		readonly Object value;
 		private XPathNameTest(int variant) {

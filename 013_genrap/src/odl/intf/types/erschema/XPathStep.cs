@@ -11,7 +11,7 @@ namespace genrap.odl.intf.types.erschema
 	{
 		const int TYPE_HASH = 1156829449;
 		int hash;
-		static readonly XPathStep CONST_THISSTEP;
+		static readonly XPathStep CONST_THISSTEP = new XPathStep(0);
 		readonly int variant;
 		readonly Object value;
 		private XPathStep(int variant) {

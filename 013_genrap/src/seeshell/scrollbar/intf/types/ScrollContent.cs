@@ -14,7 +14,7 @@ namespace seeshell.scrollbar.intf.types {
         /// Cached hash code. Zero means not yet computed, so GetHashCode never stores zero.
         /// </summary>
         private int hash;
-        private static readonly ScrollContent CONST_NONE;
+        private static readonly ScrollContent CONST_NONE = new ScrollContent(0);
         private readonly int variant;
         private readonly object value;
         /// <summary>

@@ -9,9 +9,9 @@ namespace seeshell.textbox.intf.types {
         /// One shared instance per command. Only the three factories below hand instances out, so
         /// each value is a singleton.
         /// </summary>
-        private static readonly ClipboardCmd CONST_COPY;
-        private static readonly ClipboardCmd CONST_CUT;
-        private static readonly ClipboardCmd CONST_PASTE;
+        private static readonly ClipboardCmd CONST_COPY = new ClipboardCmd(0);
+        private static readonly ClipboardCmd CONST_CUT = new ClipboardCmd(1);
+        private static readonly ClipboardCmd CONST_PASTE = new ClipboardCmd(2);
         private readonly int variant;
         /// <summary>
         /// The tag alone defines the value: 0 is copy, 1 is cut, 2 is paste.

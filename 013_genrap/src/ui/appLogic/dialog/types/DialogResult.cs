@@ -16,9 +16,9 @@ namespace genrap.ui.appLogic.dialog.types
 		
 		private const int TYPE_HASH = 514256805;
 		
-		private static readonly DialogResult CONST_OK;
+		private static readonly DialogResult CONST_OK = new DialogResult(0);
 		
-		private static readonly DialogResult CONST_CANCEL;
+		private static readonly DialogResult CONST_CANCEL = new DialogResult(1);
 		
 		private DialogResult(int variant)
 		{

@@ -8,8 +8,8 @@ namespace  genrap.ui.appLogic.dialog.types{
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class NeighbourOrient  : schema.runtime.datatypes.ImmObject {
 		private const int TYPE_HASH = 1241163426;
-		private static readonly NeighbourOrient CONST_BOTTOM;
-		private static readonly NeighbourOrient CONST_RIGHT;
+		private static readonly NeighbourOrient CONST_BOTTOM = new NeighbourOrient(0);
+		private static readonly NeighbourOrient CONST_RIGHT = new NeighbourOrient(1);
 		/// <summary>
 		/// 0 means bottom and 1 means right. No other value is produced by the factories.
 		/// </summary>

@@ -6,8 +6,8 @@ namespace genrap.ui.appLogic.mgrs.types
 	public class DataLimitKind : schema.runtime.datatypes.ImmObject
 	{
 		private const int TYPE_HASH = 737740101;
-		private static readonly genrap.ui.appLogic.mgrs.types.DataLimitKind CONST_FETCHALL;
-		private static readonly genrap.ui.appLogic.mgrs.types.DataLimitKind CONST_ROWLIMIT;
+		private static readonly genrap.ui.appLogic.mgrs.types.DataLimitKind CONST_FETCHALL = new genrap.ui.appLogic.mgrs.types.DataLimitKind(0);
+		private static readonly genrap.ui.appLogic.mgrs.types.DataLimitKind CONST_ROWLIMIT = new genrap.ui.appLogic.mgrs.types.DataLimitKind(1);
 		private readonly int variant;
 		private DataLimitKind(int variant)
 		{

@@ -9,21 +9,21 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// </summary>
 		private const int TYPE_HASH = -1504252039;
 
-		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDCHOOSESOURCE;
+		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDCHOOSESOURCE = new genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader(0);
 
-		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDMSSQLMSG;
+		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDMSSQLMSG = new genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader(1);
 
-		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDORACLEMSG;
+		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDORACLEMSG = new genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader(2);
 
-		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDDB2MSG;
+		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDDB2MSG = new genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader(3);
 
-		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDXMLMSG;
+		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDXMLMSG = new genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader(4);
 
-		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDMULTIDSMSG;
+		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDMULTIDSMSG = new genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader(5);
 
-		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDLOTUSMSG;
+		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDLOTUSMSG = new genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader(6);
 
-		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDSQLCOMMANDSMSG;
+		private static readonly genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader CONST_IMPORTWIZARDSQLCOMMANDSMSG = new genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader(7);
 
 		/// <summary>
 		/// Variant codes run 0 to 7 in the order of the create methods; the is-methods, match and

@@ -7,7 +7,7 @@ namespace genrap.ui.appLogic.mgrs.types
 	{
 		private const int TYPE_HASH = - 1946368010;
 		private int hash;
-		private static readonly genrap.ui.appLogic.mgrs.types.DatabaseHistoryResult CONST_CANCEL;
+		private static readonly genrap.ui.appLogic.mgrs.types.DatabaseHistoryResult CONST_CANCEL = new genrap.ui.appLogic.mgrs.types.DatabaseHistoryResult(0);
 		private readonly int variant;
 		private readonly System.Object value;
 		private DatabaseHistoryResult(int variant)

@@ -132,9 +132,9 @@ namespace genrap.ui.appLogic.mgrs.types {
 		/// </summary>
 		private readonly int variant;
 		private const int TYPE_HASH = -924271547;
-		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions CONST_ADDONLYNEWELEMS;
-		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions CONST_CHOOSEWHOLENEWSCHEMA;
-		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions CONST_LEAVEOLDSCHEMA;
-		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions CONST_CUSTOM;
+		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions CONST_ADDONLYNEWELEMS = new genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions(0);
+		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions CONST_CHOOSEWHOLENEWSCHEMA = new genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions(1);
+		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions CONST_LEAVEOLDSCHEMA = new genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions(2);
+		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions CONST_CUSTOM = new genrap.ui.appLogic.mgrs.types.ODDLSynchInputsOptions(3);
 	}
 }

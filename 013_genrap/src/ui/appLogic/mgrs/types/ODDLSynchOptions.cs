@@ -15,8 +15,8 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// createChooseWholeNewSchema and createLeaveOldSchema hand out these same objects rather
 		/// than allocating.
 		/// </summary>
-		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchOptions CONST_CHOOSEWHOLENEWSCHEMA;
-		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchOptions CONST_LEAVEOLDSCHEMA;
+		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchOptions CONST_CHOOSEWHOLENEWSCHEMA = new genrap.ui.appLogic.mgrs.types.ODDLSynchOptions(0);
+		private static readonly genrap.ui.appLogic.mgrs.types.ODDLSynchOptions CONST_LEAVEOLDSCHEMA = new genrap.ui.appLogic.mgrs.types.ODDLSynchOptions(1);
 		
 		private readonly int variant;
 		private readonly System.Object value;

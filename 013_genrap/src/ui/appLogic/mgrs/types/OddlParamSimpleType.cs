@@ -166,10 +166,10 @@ namespace genrap.ui.appLogic.mgrs.types {
 		/// </summary>
 		private readonly int variant;
 		private const int TYPE_HASH = 1033239932;
-		private static readonly genrap.ui.appLogic.mgrs.types.OddlParamSimpleType CONST_TEXT;
-		private static readonly genrap.ui.appLogic.mgrs.types.OddlParamSimpleType CONST_NUMBER;
-		private static readonly genrap.ui.appLogic.mgrs.types.OddlParamSimpleType CONST_DATE;
-		private static readonly genrap.ui.appLogic.mgrs.types.OddlParamSimpleType CONST_BOOL;
-		private static readonly genrap.ui.appLogic.mgrs.types.OddlParamSimpleType CONST_ENTITY;
+		private static readonly genrap.ui.appLogic.mgrs.types.OddlParamSimpleType CONST_TEXT = new genrap.ui.appLogic.mgrs.types.OddlParamSimpleType(0);
+		private static readonly genrap.ui.appLogic.mgrs.types.OddlParamSimpleType CONST_NUMBER = new genrap.ui.appLogic.mgrs.types.OddlParamSimpleType(1);
+		private static readonly genrap.ui.appLogic.mgrs.types.OddlParamSimpleType CONST_DATE = new genrap.ui.appLogic.mgrs.types.OddlParamSimpleType(2);
+		private static readonly genrap.ui.appLogic.mgrs.types.OddlParamSimpleType CONST_BOOL = new genrap.ui.appLogic.mgrs.types.OddlParamSimpleType(3);
+		private static readonly genrap.ui.appLogic.mgrs.types.OddlParamSimpleType CONST_ENTITY = new genrap.ui.appLogic.mgrs.types.OddlParamSimpleType(4);
 	}
 }

@@ -9,8 +9,8 @@ namespace genrap.ui.appLogic.mgrs.types
 	public class OracleDBDescriptor : schema.runtime.datatypes.ImmObject
 	{
 		private const int TYPE_HASH = -395829461;
-		private static readonly genrap.ui.appLogic.mgrs.types.OracleDBDescriptor CONST_TNSNAME;
-		private static readonly genrap.ui.appLogic.mgrs.types.OracleDBDescriptor CONST_DETAILED;
+		private static readonly genrap.ui.appLogic.mgrs.types.OracleDBDescriptor CONST_TNSNAME = new genrap.ui.appLogic.mgrs.types.OracleDBDescriptor(0);
+		private static readonly genrap.ui.appLogic.mgrs.types.OracleDBDescriptor CONST_DETAILED = new genrap.ui.appLogic.mgrs.types.OracleDBDescriptor(1);
 		
 		private readonly int variant;
 		

@@ -9,8 +9,8 @@ namespace genrap.ui.appLogic.mgrs.types
 	public class OracleDBDriver : schema.runtime.datatypes.ImmObject
 	{
 		private const int TYPE_HASH = -1405935132;
-		private static readonly genrap.ui.appLogic.mgrs.types.OracleDBDriver CONST_NATIVE;
-		private static readonly genrap.ui.appLogic.mgrs.types.OracleDBDriver CONST_CLIENT;
+		private static readonly genrap.ui.appLogic.mgrs.types.OracleDBDriver CONST_NATIVE = new genrap.ui.appLogic.mgrs.types.OracleDBDriver(0);
+		private static readonly genrap.ui.appLogic.mgrs.types.OracleDBDriver CONST_CLIENT = new genrap.ui.appLogic.mgrs.types.OracleDBDriver(1);
 		
 		private readonly int variant;
 		

@@ -371,7 +371,7 @@ namespace genrap.ui.appLogic.mgrs.types {
     public class PageSetupOption : schema.runtime.datatypes.ImmObject {
         const int TYPE_HASH  = -1419953373;
         int hash;
-        static readonly PageSetupOption CONST_CANCEL;
+        static readonly PageSetupOption CONST_CANCEL = new PageSetupOption(1);
         readonly int variant;
         /// <summary>
         /// Holds the PageSetup for OK and null for CANCEL. The two-argument constructor rejects a
@@ -614,7 +614,7 @@ namespace genrap.ui.appLogic.mgrs.types {
     public class ParamOption : schema.runtime.datatypes.ImmObject {
         const int TYPE_HASH  = -1924278462;
         int hash;
-        static readonly ParamOption CONST_NONE;
+        static readonly ParamOption CONST_NONE = new ParamOption(0);
         readonly int variant;
         readonly object value;
 

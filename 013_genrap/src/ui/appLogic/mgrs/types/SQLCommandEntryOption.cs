@@ -6,7 +6,7 @@ namespace genrap.ui.appLogic.mgrs.types {
 	public class SQLCommandEntryOption : schema.runtime.datatypes.ImmObject {
 		private   const  int TYPE_HASH = 1391847818;
 		private  int hash;
-		private static readonly SQLCommandEntryOption CONST_NONE;
+		private static readonly SQLCommandEntryOption CONST_NONE = new SQLCommandEntryOption(1);
 		
 		private readonly int variant;
 		private readonly Object value;

@@ -19,8 +19,8 @@ namespace genrap.ui.appLogic.mgrs.types {
 		/// Shared instances for the two cases that carry no value; the factories return these
 		/// instead of allocating.
 		/// </summary>
-		static readonly UnionSecondStepExtCmd CONST_OPENADDCOLUMNEXTCMD;
-		static readonly UnionSecondStepExtCmd CONST_RUNINITIALFOCUSTRANSFEREXTCMD;
+		static readonly UnionSecondStepExtCmd CONST_OPENADDCOLUMNEXTCMD = new UnionSecondStepExtCmd(2);
+		static readonly UnionSecondStepExtCmd CONST_RUNINITIALFOCUSTRANSFEREXTCMD = new UnionSecondStepExtCmd(4);
 		private readonly int variant;
 		private readonly object value;
 

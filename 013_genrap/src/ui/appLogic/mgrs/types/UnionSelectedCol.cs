@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.mgrs.types {
 	{
 		const int TYPE_HASH = 1331747510;
 		private int hash;
-		static readonly UnionSelectedCol CONST_NONE;
+		static readonly UnionSelectedCol CONST_NONE = new UnionSelectedCol(1);
 		private readonly int variant;
 		private readonly object value;
 

@@ -421,7 +421,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// CONST_NONE is never assigned in the shown class, so createNone returns whatever this
         /// field holds.
         /// </summary>
-        private static readonly UnionSelectedEntity CONST_NONE;
+        private static readonly UnionSelectedEntity CONST_NONE = new UnionSelectedEntity(1);
         
         private readonly int variant;
         
@@ -688,7 +688,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// CONST_NONE is never assigned in the shown class, so createNone returns whatever this
         /// field holds.
         /// </summary>
-        private static readonly UnionStepOption CONST_NONE;
+        private static readonly UnionStepOption CONST_NONE = new UnionStepOption(1);
         
         private readonly int variant;
         

@@ -17,11 +17,11 @@ public class Connectivity : ImmObject
     
     private const int TYPE_HASH = (int)2087632343;
     
-    private static readonly Connectivity CONST_ONETOONE;
+    private static readonly Connectivity CONST_ONETOONE = new Connectivity(0);
     
-    private static readonly Connectivity CONST_ONETOMANY;
+    private static readonly Connectivity CONST_ONETOMANY = new Connectivity(1);
     
-    private static readonly Connectivity CONST_MANYTOONE;
+    private static readonly Connectivity CONST_MANYTOONE = new Connectivity(2);
     
     private readonly int variant;
     

@@ -17,9 +17,9 @@ public class ElemNameKind : ImmObject
     
     private const int TYPE_HASH = (int)-687525490;
     
-    private static readonly ElemNameKind CONST_CUSTOM;
+    private static readonly ElemNameKind CONST_CUSTOM = new ElemNameKind(0);
     
-    private static readonly ElemNameKind CONST_DEFAULT;
+    private static readonly ElemNameKind CONST_DEFAULT = new ElemNameKind(1);
     
     private readonly int variant;
     

@@ -22,7 +22,7 @@ public class EqCondOption : ImmObject
     
     private int hash;
     
-    private static readonly EqCondOption CONST_NONE;
+    private static readonly EqCondOption CONST_NONE = new EqCondOption(0);
     
     private readonly int variant;
     

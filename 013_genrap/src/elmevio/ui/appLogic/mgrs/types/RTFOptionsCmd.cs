@@ -26,19 +26,19 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// </summary>
         private int hash;
         
-        private static readonly RTFOptionsCmd CONST_OPENCMD;
+        private static readonly RTFOptionsCmd CONST_OPENCMD = new RTFOptionsCmd(0);
         
-        private static readonly RTFOptionsCmd CONST_REQUESTBROWSEFILEPATH;
+        private static readonly RTFOptionsCmd CONST_REQUESTBROWSEFILEPATH = new RTFOptionsCmd(2);
         
-        private static readonly RTFOptionsCmd CONST_SETWMF;
+        private static readonly RTFOptionsCmd CONST_SETWMF = new RTFOptionsCmd(3);
         
-        private static readonly RTFOptionsCmd CONST_SETHIGHRES;
+        private static readonly RTFOptionsCmd CONST_SETHIGHRES = new RTFOptionsCmd(4);
         
-        private static readonly RTFOptionsCmd CONST_CLOSECMD;
+        private static readonly RTFOptionsCmd CONST_CLOSECMD = new RTFOptionsCmd(5);
         
-        private static readonly RTFOptionsCmd CONST_OKPRESSEDCMD;
+        private static readonly RTFOptionsCmd CONST_OKPRESSEDCMD = new RTFOptionsCmd(6);
         
-        private static readonly RTFOptionsCmd CONST_CANCELPRESSEDCMD;
+        private static readonly RTFOptionsCmd CONST_CANCELPRESSEDCMD = new RTFOptionsCmd(7);
         
         /// <summary>
         /// Case selector, from 0 through 7. The is... predicates and every dispatcher test it in

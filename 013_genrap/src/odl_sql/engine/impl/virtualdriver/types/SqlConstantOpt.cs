@@ -32,7 +32,7 @@ this.variant = variant_;
 this.value = value_;
 }
 //  ###### public members
-private static readonly genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt CONST_NULL;
+private static readonly genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt CONST_NULL = new genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt(2);
 // ###### public methods
 public static genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt createNotString(string value) {
 // Variant 0 holds the literal text as given, unlike variant 1 which holds a string value.

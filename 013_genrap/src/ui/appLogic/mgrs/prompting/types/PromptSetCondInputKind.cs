@@ -15,8 +15,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 	public class PromptSetCondInputKind : ImmObject
 	{
 		private const int TYPE_HASH = 674794974;
-		private static readonly PromptSetCondInputKind CONST_STATIC;
-		private static readonly PromptSetCondInputKind CONST_EXPRESIONEDITOR;
+		private static readonly PromptSetCondInputKind CONST_STATIC = new PromptSetCondInputKind(0);
+		private static readonly PromptSetCondInputKind CONST_EXPRESIONEDITOR = new PromptSetCondInputKind(1);
 		private readonly int variant;
 
 		private PromptSetCondInputKind(int variant)

@@ -14,9 +14,9 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 	public class PromptSetDefaultInputKind : ImmObject
 	{
 		private const int TYPE_HASH = -625754725;
-		private static readonly PromptSetDefaultInputKind CONST_NONE;
-		private static readonly PromptSetDefaultInputKind CONST_INPUT;
-		private static readonly PromptSetDefaultInputKind CONST_EXPRESSIONEDITOR;
+		private static readonly PromptSetDefaultInputKind CONST_NONE = new PromptSetDefaultInputKind(0);
+		private static readonly PromptSetDefaultInputKind CONST_INPUT = new PromptSetDefaultInputKind(1);
+		private static readonly PromptSetDefaultInputKind CONST_EXPRESSIONEDITOR = new PromptSetDefaultInputKind(2);
 		private readonly int variant;
 
 		private PromptSetDefaultInputKind(int variant)
