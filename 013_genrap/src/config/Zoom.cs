@@ -35,9 +35,9 @@ public class Zoom : ImmObject
     /// Shared singletons for the value-less variants, so createPageWidth and createAllPage always
     /// return the same instance.
     /// </summary>
-    private static readonly Zoom CONST_PAGEWIDTH;
+    private static readonly Zoom CONST_PAGEWIDTH = new Zoom(Zoom_VARIANT_PAGEWIDTH);
 
-    private static readonly Zoom CONST_ALLPAGE;
+    private static readonly Zoom CONST_ALLPAGE = new Zoom(Zoom_VARIANT_ALLPAGE);
 
     private readonly int variant;
 

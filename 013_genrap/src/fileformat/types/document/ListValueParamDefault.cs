@@ -24,9 +24,9 @@ namespace genrap.fileformat.types.document
 		const int TYPE_HASH = -983711769;
 		int hash;
 
-		static readonly ListValueParamDefault CONST_NONE;
-		static readonly ListValueParamDefault CONST_NOTSET;
-		static readonly ListValueParamDefault CONST_UNKNOWNVARIANT;
+		static readonly ListValueParamDefault CONST_NONE = new ListValueParamDefault(VNONE);
+		static readonly ListValueParamDefault CONST_NOTSET = new ListValueParamDefault(VNOTSET);
+		static readonly ListValueParamDefault CONST_UNKNOWNVARIANT = new ListValueParamDefault(VUNKNOWNVARIANT);
 
 		/// <summary>
 		/// These codes are also used by GetHashCode, so changing them changes the hash values.

@@ -23,8 +23,8 @@ namespace genrap.fileformat.types.document
 		/// </summary>
 		const int TYPE_HASH = -1543640077;
 
-		static readonly ListValueParamInKind CONST_EDITABLE;
-		static readonly ListValueParamInKind CONST_UNKNOWNVARIANT;
+		static readonly ListValueParamInKind CONST_EDITABLE = new ListValueParamInKind(VEDITABLE);
+		static readonly ListValueParamInKind CONST_UNKNOWNVARIANT = new ListValueParamInKind(VUNKNOWNVARIANT);
 
 		const int VEDITABLE = 0;
 		const int VUNKNOWNVARIANT = 1;

@@ -23,7 +23,7 @@ namespace genrap.ufn.intf.types {
         /// <summary>
         /// Shared singleton for the none variant; createNone never allocates.
         /// </summary>
-        private static readonly UFFolderOption CONST_NONE;
+        private static readonly UFFolderOption CONST_NONE = new UFFolderOption(CON_NONE);
         private readonly int variant;
         private readonly Object value;
 

@@ -37,7 +37,7 @@ namespace genrap.odl.intf.types.erschema {
 		/** Case constructor value for <code>positive</code>. */
 		private const int __PRI_POSITIVE = 0;
 
-		private static readonly PrivilegeKind CONST_NEGATIVE;
+		private static readonly PrivilegeKind CONST_NEGATIVE = new PrivilegeKind(__PRI_NEGATIVE);
 
 		private readonly int variant;
 		private readonly object value;
