@@ -10,7 +10,7 @@ public class UserdefRelDescArray
  /// Shared empty list. It is never assigned in the code shown, so do not rely on it being non-null
  /// here.
  /// </summary>
- public static readonly genrap.odl_xml.types.UserdefRelDescArray EMPTY;
+ public static readonly genrap.odl_xml.types.UserdefRelDescArray EMPTY = new genrap.odl_xml.types.UserdefRelDescArray();
 
   private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -19,7 +19,7 @@ namespace genrap.ufscomp.types {
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class UFTCtxElemArray : schema.runtime.datatypes.ImmObject {
 
-	public static readonly genrap.ufscomp.types.UFTCtxElemArray EMPTY;
+	public static readonly genrap.ufscomp.types.UFTCtxElemArray EMPTY = new genrap.ufscomp.types.UFTCtxElemArray();
 
 	private readonly ListObjectArray arr;
 

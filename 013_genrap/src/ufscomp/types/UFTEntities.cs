@@ -19,7 +19,7 @@ namespace genrap.ufscomp.types {
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class UFTEntities : schema.runtime.datatypes.ImmObject {
 
-	public static readonly genrap.ufscomp.types.UFTEntities EMPTY;
+	public static readonly genrap.ufscomp.types.UFTEntities EMPTY = new genrap.ufscomp.types.UFTEntities();
 
 	private readonly ListObjectArray arr;
 

@@ -11,7 +11,7 @@ namespace genrap.validator.types {
 	/// Immutable name-to-table map; put and remove return a new map and leave this one unchanged.
 	/// </summary>
 	public class SQLTables : schema.runtime.datatypes.ImmObject {
-		public static readonly genrap.validator.types.SQLTables EMPTY;
+		public static readonly genrap.validator.types.SQLTables EMPTY = new genrap.validator.types.SQLTables();
 		private const int TYPE_HASH = 967111091;
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectRecord map;

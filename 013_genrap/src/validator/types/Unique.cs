@@ -10,7 +10,7 @@ namespace genrap.validator.types {
 	/// list.
 	/// </summary>
 	public class Unique : schema.runtime.datatypes.ImmObject {
-		public static readonly genrap.validator.types.Unique EMPTY;
+		public static readonly genrap.validator.types.Unique EMPTY = new genrap.validator.types.Unique();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		
 		private Unique(schema.runtime.@internal.datatypes.ObjectArray arr) {

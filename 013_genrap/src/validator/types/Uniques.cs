@@ -9,7 +9,7 @@ namespace genrap.validator.types {
 	/// Immutable ordered list of unique keys; every change returns a new list.
 	/// </summary>
 	public class Uniques : schema.runtime.datatypes.ImmObject {
-		public static readonly genrap.validator.types.Uniques EMPTY;
+		public static readonly genrap.validator.types.Uniques EMPTY = new genrap.validator.types.Uniques();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		
 		private Uniques(schema.runtime.@internal.datatypes.ObjectArray arr) {

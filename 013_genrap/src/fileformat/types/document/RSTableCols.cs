@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.document {
     /// <summary>
     /// Shared empty list. The builder starts from it.
     /// </summary>
-    public static readonly RSTableCols EMPTY;
+    public static readonly RSTableCols EMPTY = new RSTableCols();
 
     public const String TYPE_NAME = "RSTableCols";
 

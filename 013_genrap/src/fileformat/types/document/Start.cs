@@ -20,7 +20,7 @@ public class RSGridColumns : ImmObject
 {
 private readonly ObjectArray arr;
 public static readonly RSGridColumns EMPTY = new RSGridColumns();
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(RSGridColumns));
 
 public const string
 	TYPE_NAME = "RSGridColumns";
@@ -229,7 +229,7 @@ private int hash;
 private readonly int pos;
 private readonly RSGridSelPtr begin;
 private readonly RSGridSelPtr end;
-public static readonly Schema SCHEMA;
+public static readonly Schema SCHEMA = new Schema(typeof(RSGridCondSel));
 
 public const string
 	TYPE_NAME = "RSGridCondSel";

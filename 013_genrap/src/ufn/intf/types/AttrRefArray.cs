@@ -13,7 +13,7 @@ namespace genrap.ufn.intf.types
 		/// EMPTY is declared here with no initializer, so it stays null in this code; the public
 		/// constructor gives an empty array.
 		/// </summary>
-		public static readonly genrap.ufn.intf.types.AttrRefArray EMPTY;
+		public static readonly genrap.ufn.intf.types.AttrRefArray EMPTY = new genrap.ufn.intf.types.AttrRefArray();
 		private readonly ObjectArray arr;
 		private AttrRefArray(ObjectArray arr)
 		{

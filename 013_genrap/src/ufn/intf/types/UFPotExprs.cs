@@ -7,7 +7,7 @@ public class UFPotExprs : schema.runtime.datatypes.ImmObject
 	/// No initializer is shown here, so this field may be null. The public constructor builds an
 	/// empty list from ObjectArray.ZERO.
 	/// </summary>
-	public static readonly genrap.ufn.intf.types.UFPotExprs EMPTY;
+	public static readonly genrap.ufn.intf.types.UFPotExprs EMPTY = new genrap.ufn.intf.types.UFPotExprs();
 	
 	private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 	

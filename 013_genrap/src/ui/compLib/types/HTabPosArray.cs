@@ -17,7 +17,7 @@ namespace genrap.ui.compLib.types
         /// <summary>
         /// Shared empty list for callers that need no tab stops.
         /// </summary>
-        public static readonly genrap.ui.compLib.types.HTabPosArray EMPTY;
+        public static readonly genrap.ui.compLib.types.HTabPosArray EMPTY = new genrap.ui.compLib.types.HTabPosArray();
         private readonly ObjectArray arr;
         private HTabPosArray(ObjectArray arr)
             : base()

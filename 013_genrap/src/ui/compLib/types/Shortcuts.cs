@@ -102,7 +102,7 @@ using java.lang;
 		}
 		
 		// EMPTY
-		public static readonly genrap.ui.compLib.types.Shortcuts EMPTY;
+		public static readonly genrap.ui.compLib.types.Shortcuts EMPTY = new genrap.ui.compLib.types.Shortcuts();
 		
 		// clone
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

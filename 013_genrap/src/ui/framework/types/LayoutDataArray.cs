@@ -10,7 +10,7 @@ namespace genrap.ui.framework.types
 		/// EMPTY is declared here, but the public constructor also builds an empty array from
 		/// ListObjectArray.ZERO.
 		/// </summary>
-		public static readonly genrap.ui.framework.types.LayoutDataArray EMPTY;
+		public static readonly genrap.ui.framework.types.LayoutDataArray EMPTY = new genrap.ui.framework.types.LayoutDataArray();
 	
 		private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
 	

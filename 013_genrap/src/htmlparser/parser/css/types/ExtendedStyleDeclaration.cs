@@ -14,7 +14,7 @@ public class ExtendedStyleDeclaration : schema.runtime.datatypes.ImmObject {
     /// Never assigned in the code shown, so it holds null rather than an empty declaration; the
     /// parameterless constructor gives a real empty value.
     /// </summary>
-    public static readonly genrap.htmlparser.parser.css.types.ExtendedStyleDeclaration EMPTY;
+    public static readonly genrap.htmlparser.parser.css.types.ExtendedStyleDeclaration EMPTY = new genrap.htmlparser.parser.css.types.ExtendedStyleDeclaration();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     private ExtendedStyleDeclaration(schema.runtime.@internal.datatypes.ObjectArray arr) {
         this.arr = arr;

@@ -13,7 +13,7 @@ public class NodeRoute : schema.runtime.datatypes.ImmObject {
     /// Never assigned in the code shown, so it holds null; use the parameterless constructor for an
     /// empty route.
     /// </summary>
-    public static readonly genrap.htmlparser.parser.css.types.NodeRoute EMPTY;
+    public static readonly genrap.htmlparser.parser.css.types.NodeRoute EMPTY = new genrap.htmlparser.parser.css.types.NodeRoute();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     private NodeRoute(schema.runtime.@internal.datatypes.ObjectArray arr) {
         this.arr = arr;

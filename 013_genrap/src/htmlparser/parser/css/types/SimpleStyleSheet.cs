@@ -14,7 +14,7 @@ public class SimpleStyleSheet : schema.runtime.datatypes.ImmObject {
     /// Never assigned in the code shown, so it holds null; new SimpleStyleSheet() is the empty
     /// sheet.
     /// </summary>
-    public static readonly genrap.htmlparser.parser.css.types.SimpleStyleSheet EMPTY;
+    public static readonly genrap.htmlparser.parser.css.types.SimpleStyleSheet EMPTY = new genrap.htmlparser.parser.css.types.SimpleStyleSheet();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     private SimpleStyleSheet(schema.runtime.@internal.datatypes.ObjectArray arr) {
         this.arr = arr;

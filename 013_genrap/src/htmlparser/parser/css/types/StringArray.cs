@@ -12,7 +12,7 @@ public class StringArray : schema.runtime.datatypes.ImmObject {
     /// <summary>
     /// Never assigned in the code shown, so it holds null; new StringArray() gives the empty list.
     /// </summary>
-    public static readonly genrap.htmlparser.parser.css.types.StringArray EMPTY;
+    public static readonly genrap.htmlparser.parser.css.types.StringArray EMPTY = new genrap.htmlparser.parser.css.types.StringArray();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     private StringArray(schema.runtime.@internal.datatypes.ObjectArray arr) {
         this.arr = arr;

@@ -8,7 +8,7 @@ namespace genrap.odl_xml.lotus.intf.types {
         /// <summary>
         /// EMPTY is never assigned in this class. Use the public constructor to get an empty list.
         /// </summary>
-        public static readonly genrap.odl_xml.lotus.intf.types.LotusColumns EMPTY;
+        public static readonly genrap.odl_xml.lotus.intf.types.LotusColumns EMPTY = new genrap.odl_xml.lotus.intf.types.LotusColumns();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private LotusColumns(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

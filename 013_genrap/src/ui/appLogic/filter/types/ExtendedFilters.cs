@@ -11,7 +11,7 @@ namespace genrap.ui.appLogic.filter.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ExtendedFilters : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly ExtendedFilters EMPTY;
+		public static readonly ExtendedFilters EMPTY = new ExtendedFilters();
 
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

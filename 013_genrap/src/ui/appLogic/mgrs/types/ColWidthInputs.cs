@@ -21,7 +21,7 @@ namespace genrap.ui.appLogic.mgrs.types{
 public class ColWidthInputs: schema.runtime.datatypes.ImmObject
 {
     #region Constants
-    public static readonly genrap.ui.appLogic.mgrs.types.ColWidthInputs EMPTY;
+    public static readonly genrap.ui.appLogic.mgrs.types.ColWidthInputs EMPTY = new genrap.ui.appLogic.mgrs.types.ColWidthInputs();
     #endregion
 
     #region Instance fields

@@ -5,7 +5,7 @@ namespace genrap.ui.appLogic.mgrs.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class DatabaseServerOptionList : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList EMPTY;
+		public static readonly genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList EMPTY = new genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private DatabaseServerOptionList(schema.runtime.@internal.datatypes.ObjectArray arr)
 		{

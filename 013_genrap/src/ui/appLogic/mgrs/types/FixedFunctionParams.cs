@@ -6,7 +6,7 @@ namespace genrap.ui.appLogic.mgrs.types
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class FixedFunctionParams : schema.runtime.datatypes.ImmObject
     {
-        public static readonly genrap.ui.appLogic.mgrs.types.FixedFunctionParams EMPTY;
+        public static readonly genrap.ui.appLogic.mgrs.types.FixedFunctionParams EMPTY = new genrap.ui.appLogic.mgrs.types.FixedFunctionParams();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private FixedFunctionParams(schema.runtime.@internal.datatypes.ObjectArray arr)
         {

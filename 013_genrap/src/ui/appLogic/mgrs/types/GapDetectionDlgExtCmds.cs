@@ -19,7 +19,7 @@ namespace genrap.ui.appLogic.mgrs.types {
 
         
         
-        public static readonly genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmds EMPTY;
+        public static readonly genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmds EMPTY = new genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmds();
         
         
 

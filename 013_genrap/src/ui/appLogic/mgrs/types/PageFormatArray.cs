@@ -12,7 +12,7 @@ namespace genrap.ui.appLogic.mgrs.types {
       /// <summary>
       /// EMPTY is declared here, but this file shows no initializer for it.
       /// </summary>
-      public static readonly genrap.ui.appLogic.mgrs.types.PageFormatArray EMPTY;
+      public static readonly genrap.ui.appLogic.mgrs.types.PageFormatArray EMPTY = new genrap.ui.appLogic.mgrs.types.PageFormatArray();
       private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
       private PageFormatArray(schema.runtime.@internal.datatypes.ObjectArray arr) {

@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.mgrs.types
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public sealed class PageSetupExtCmds : ImmObject
 {
-	public static readonly genrap.ui.appLogic.mgrs.types.PageSetupExtCmds EMPTY;
+	public static readonly genrap.ui.appLogic.mgrs.types.PageSetupExtCmds EMPTY = new genrap.ui.appLogic.mgrs.types.PageSetupExtCmds();
 
 	private readonly ObjectArray arr;
 

@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// <summary>
 		/// The empty list.
 		/// </summary>
-		public static readonly genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmds EMPTY;
+		public static readonly genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmds EMPTY = new genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmds();
 		/// <summary>
 		/// The wrapped array is never reassigned. Every edit below builds a new list around the
 		/// array that the operation returns.

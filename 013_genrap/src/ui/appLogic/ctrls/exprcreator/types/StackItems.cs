@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class StackItems : global::schema.runtime.datatypes.ImmObject
 	{
-		public static readonly ui.appLogic.ctrls.exprcreator.types.StackItems EMPTY;
+		public static readonly ui.appLogic.ctrls.exprcreator.types.StackItems EMPTY = new ui.appLogic.ctrls.exprcreator.types.StackItems();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

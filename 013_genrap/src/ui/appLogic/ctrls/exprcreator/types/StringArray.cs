@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class StringArray : global::schema.runtime.datatypes.ImmObject
 	{
-		public static readonly ui.appLogic.ctrls.exprcreator.types.StringArray EMPTY;
+		public static readonly ui.appLogic.ctrls.exprcreator.types.StringArray EMPTY = new ui.appLogic.ctrls.exprcreator.types.StringArray();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

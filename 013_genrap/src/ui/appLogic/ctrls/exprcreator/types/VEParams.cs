@@ -13,7 +13,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class VEParams : global::schema.runtime.datatypes.ImmObject
 	{
-		public static readonly ui.appLogic.ctrls.exprcreator.types.VEParams EMPTY;
+		public static readonly ui.appLogic.ctrls.exprcreator.types.VEParams EMPTY = new ui.appLogic.ctrls.exprcreator.types.VEParams();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

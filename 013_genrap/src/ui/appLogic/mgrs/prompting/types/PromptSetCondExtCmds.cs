@@ -17,7 +17,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class PromptSetCondExtCmds : ImmObject
 	{
-		public static readonly genrap.ui.appLogic.mgrs.prompting.types.PromptSetCondExtCmds EMPTY;
+		public static readonly genrap.ui.appLogic.mgrs.prompting.types.PromptSetCondExtCmds EMPTY = new genrap.ui.appLogic.mgrs.prompting.types.PromptSetCondExtCmds();
 		private readonly ObjectArray arr;
 
 		private PromptSetCondExtCmds(ObjectArray arr)
