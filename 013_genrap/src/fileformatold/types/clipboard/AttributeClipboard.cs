@@ -21,7 +21,7 @@ using com.ms.vjsharp.cor;
 /// return new instances, and both fields are non-null whenever an instance comes from create.
 /// </summary>
 public class AttributeClipboard : schema.runtime.datatypes.ImmObject {
-    public static readonly schema.runtime.types.Schema SCHEMA = genrap.fileformatold.schema.FileFormatOldSchema.SCHEMA0.getObjType("AttributeClipboard");
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(AttributeClipboard));
     public const string TYPE_NAME = "AttributeClipboard";
     
     private const int TYPE_HASH = 382353018;

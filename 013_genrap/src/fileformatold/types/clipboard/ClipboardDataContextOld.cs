@@ -21,7 +21,7 @@ using com.ms.vjsharp.cor;
 /// return new instances, and both fields are non-null whenever an instance comes from create.
 /// </summary>
 public class ClipboardDataContextOld : schema.runtime.datatypes.ImmObject {
-    public static readonly schema.runtime.types.Schema SCHEMA = genrap.fileformatold.schema.FileFormatOldSchema.SCHEMA0.getObjType("ClipboardDataContextOld");
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ClipboardDataContextOld));
     public const string TYPE_NAME = "ClipboardDataContextOld";
     
     private const int TYPE_HASH = -1924452264;

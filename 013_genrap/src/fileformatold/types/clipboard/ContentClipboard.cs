@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.clipboard
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ContentClipboard : ImmObject
 	{
-		public static readonly Schema SCHEMA = global::genrap.io.XMLTypeLoader.load("schemas/genrapfileformat.xsd", "ContentClipboard");
+		public static readonly Schema SCHEMA = new Schema(typeof(ContentClipboard));
 
 		public const string TYPE_NAME = "ContentClipboard";
 

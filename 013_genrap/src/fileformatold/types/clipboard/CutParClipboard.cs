@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.clipboard
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class CutParClipboard : ImmObject
 	{
-		public static readonly Schema SCHEMA = global::genrap.io.XMLTypeLoader.load("schemas/genrapfileformat.xsd", "CutParClipboard");
+		public static readonly Schema SCHEMA = new Schema(typeof(CutParClipboard));
 
 		public const string TYPE_NAME = "CutParClipboard";
 

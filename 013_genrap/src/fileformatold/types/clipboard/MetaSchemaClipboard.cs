@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.clipboard
 	/// </summary>
 	public class MetaSchemaClipboard
 	{
-		public static readonly Schema SCHEMA = global::genrap.io.XMLTypeLoader.load("schemas/clipboard_metaschema.xml", "MetaSchemaClipboard");
+		public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaClipboard));
 
 		public MetaSchemaClipboard()
 		{

@@ -28,7 +28,7 @@ namespace genrap.fileformatold.types.clipboard {
 		/// The variant entries follow the numeric tags used below, so "empty" is 0 and "value" is
 		/// 5; reordering them without renumbering the tags would mismatch reading and writing.
 		/// </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA = schema.runtime.types.Schema.createOrGet(new ObjectArray(new object[] {
+		public static readonly schema.runtime.types.Schema SCHEMA = schema.runtime.types.Schema.createOrGet(new object[] {
 				new object[] {
 					"variant",
 					"empty"
@@ -66,7 +66,7 @@ namespace genrap.fileformatold.types.clipboard {
 			new object[] {
 					"c",
 					"genrap.fileformatold.types.clipboard.RSClipboardOld"
-				}}));
+				}});
 
 		public const string TYPE_NAME = "RSClipboardOld";
 		private const int TYPE_HASH = -242127470;

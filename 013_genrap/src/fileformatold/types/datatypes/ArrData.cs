@@ -24,7 +24,7 @@ namespace genrap.fileformatold.types.datatypes {
 		/// Shared empty instance, used as the starting value for construction.
 		/// </summary>
 		public static readonly ArrData EMPTY = new ArrData();
-		public static readonly schema.runtime.types.Schema SCHEMA = schema.runtime.types.Schema.createOrGet(new ObjectArray(new object[] {
+		public static readonly schema.runtime.types.Schema SCHEMA = schema.runtime.types.Schema.createOrGet(new object[] {
 				new object[] {
 					"array",
 					"genrap.fileformatold.types.datatypes.TreeData"
@@ -32,7 +32,7 @@ namespace genrap.fileformatold.types.datatypes {
 			new object[] {
 					"c",
 					"genrap.fileformatold.types.datatypes.ArrData"
-				}}));
+				}});
 
 		public const string TYPE_NAME = "ArrData";
 		private readonly ObjectArray arr;

@@ -22,7 +22,7 @@ namespace genrap.fileformatold.types.datatypes
 	{
 		public static readonly DataValueArray EMPTY = new DataValueArray();
 
-		public static readonly global::schema.runtime.types.Schema SCHEMA;
+		public static readonly global::schema.runtime.types.Schema SCHEMA = new global::schema.runtime.types.Schema(typeof(DataValueArray));
 
 		public const string TYPE_NAME = "DataValueArray";
 

@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.datatypes
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class FieldData : ImmObject
 	{
-		public static readonly global::schema.runtime.types.Schema SCHEMA;
+		public static readonly global::schema.runtime.types.Schema SCHEMA = new global::schema.runtime.types.Schema(typeof(FieldData));
 
 		public const string TYPE_NAME = "FieldData";
 

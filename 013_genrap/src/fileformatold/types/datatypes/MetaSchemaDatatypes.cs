@@ -8,7 +8,7 @@ namespace genrap.fileformatold.types.datatypes
 	/// </summary>
 	public class MetaSchemaDatatypes
 	{
-		public static readonly global::schema.runtime.types.Schema SCHEMA;
+		public static readonly global::schema.runtime.types.Schema SCHEMA = new global::schema.runtime.types.Schema(typeof(MetaSchemaDatatypes));
 
 		public MetaSchemaDatatypes()
 		{

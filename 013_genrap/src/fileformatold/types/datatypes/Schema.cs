@@ -14,7 +14,7 @@ public class TreeData : ImmObject {
 
   private const int TYPE_HASH = 1450327176;
 
-  public static readonly schema.runtime.types.Schema SCHEMA;
+  public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(TreeData));
 
   public sealed class Entry {
     public readonly String key;
@@ -310,7 +310,7 @@ public class TreeDataLimits : ImmObject {
 
   private const int TYPE_HASH = -791687488;
 
-  public static readonly schema.runtime.types.Schema SCHEMA;
+  public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(TreeDataLimits));
 
   public sealed class Entry {
     public readonly String key;

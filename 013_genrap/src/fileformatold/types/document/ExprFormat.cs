@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.document
         /// <summary>
         /// <para>Returns a type object that represents the type of this interface or class.</para>
         /// </summary>
-        public static readonly global::schema.runtime.types.Schema SCHEMA;
+        public static readonly global::schema.runtime.types.Schema SCHEMA = new global::schema.runtime.types.Schema(typeof(ExprFormat));
 
         /// <summary>
         /// <para>The name of the schema type described by this class or interface.</para>

@@ -19,9 +19,7 @@ namespace genrap.fileformatold.types.document
 	public class ExprWithId:ImmObject
 	{
 		public const System.String TYPE_NAME = "ExprWithId";
-		public static readonly Schema SCHEMA = SchemaOfStruct.create("ExprWithId"
-		                                                             , new SchemaField("id", SimpleSchemaRef.create(Schema.TYPE_PACK_NAME_STRING), "")
-		                                                             , new SchemaField("expr", GlobalSchemaRef.create(typeof(ExprKind).FullName), ""));
+		public static readonly Schema SCHEMA = new Schema(typeof(ExprWithId));
 		
 		/// <summary>
 		/// Used in place of a computed hash that comes out as zero, so the zero-means-uncached rule

@@ -22,7 +22,7 @@ namespace genrap.fileformatold.types.document
 	/// </summary>
 	public class FolioSum : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FolioSum));
 		
 		public const System.String TYPE_NAME = "FolioSum";
 		
@@ -360,7 +360,7 @@ namespace genrap.fileformatold.types.document
 	/// </summary>
 	public class FolioSumKind : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FolioSumKind));
 		
 		public const System.String TYPE_NAME = "FolioSumKind";
 		
@@ -634,7 +634,7 @@ namespace genrap.fileformatold.types.document
 	/// </summary>
 	public class FormatExpr : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA;
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FormatExpr));
 		
 		public const System.String TYPE_NAME = "FormatExpr";
 		

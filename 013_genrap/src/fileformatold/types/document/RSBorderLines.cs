@@ -18,8 +18,8 @@ namespace genrap.fileformatold.types.document {
 	/// same elements in the same order are equal.
 	/// </summary>
 	public class RSBorderLines : ImmObject {
-		public  static readonly RSBorderLines EMPTY;
-		public  static readonly Schema SCHEMA;
+		public  static readonly RSBorderLines EMPTY = new RSBorderLines();
+		public  static readonly Schema SCHEMA = new Schema(typeof(RSBorderLines));
 		public const String TYPE_NAME = "RSBorderLines";
 		private readonly ObjectArray arr;
 		private RSBorderLines(ObjectArray arr) { this.arr = arr; }

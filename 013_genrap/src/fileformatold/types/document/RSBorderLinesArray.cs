@@ -18,8 +18,8 @@ namespace genrap.fileformatold.types.document {
 	/// element order counts.
 	/// </summary>
 	public class RSBorderLinesArray : ImmObject {
-		public  static readonly RSBorderLinesArray EMPTY;
-		public  static readonly Schema SCHEMA;
+		public  static readonly RSBorderLinesArray EMPTY = new RSBorderLinesArray();
+		public  static readonly Schema SCHEMA = new Schema(typeof(RSBorderLinesArray));
 		public const String TYPE_NAME = "RSBorderLinesArray";
 		private readonly ObjectArray arr;
 		private RSBorderLinesArray(ObjectArray arr) { this.arr = arr; }

@@ -28,7 +28,7 @@ namespace genrap.fileformatold.types.document
 		/// <summary>
 		/// Every default label is this one shared instance.
 		/// </summary>
-		private static readonly RSChartAxisLabel CONST_DEFAULT;
+		private static readonly RSChartAxisLabel CONST_DEFAULT = new RSChartAxisLabel(0);
 
 		private readonly int variant;
 		private readonly Object value;

@@ -372,7 +372,7 @@ namespace genrap.fileformatold.types.document
         static RSContentElems()
         {
             EMPTY = new RSContentElems();
-            SCHEMA = Schema.initInstance(5, "RSContentElems", (ObjectArray)null, (Schema)RSContentElem.SCHEMA, (ObjectArray)null, EMPTY.arr.empty().GetType());
+            SCHEMA = new Schema(typeof(RSContentElems));
         }
     }
 }

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.document
         /// The first slot, width, is optional and has no schema type. The second holds the required
         /// detail cell.
         /// </summary>
-        public static readonly Schema SCHEMA = new Schema(null, new RSCell());
+        public static readonly Schema SCHEMA = new Schema(typeof(RSGridColumn));
         public const String TYPE_NAME = "RSGridColumn";
         private Int32 hash;
         // May be null

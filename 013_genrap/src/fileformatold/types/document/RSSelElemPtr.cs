@@ -582,7 +582,7 @@ namespace genrap.fileformatold.types.document
         [JavaFlags(262169)]
         static RSSelElemPtr()
         {
-            SCHEMA = RSSelElemPtr.mkSchema();
+            SCHEMA = new Schema(typeof(RSSelElemPtr));
             CONST_PAGEBR = new RSSelElemPtr(4);
             CONST_CHART = new RSSelElemPtr(5);
         }

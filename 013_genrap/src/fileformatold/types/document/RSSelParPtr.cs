@@ -427,7 +427,7 @@ namespace genrap.fileformatold.types.document
 
         static RSSelParPtr()
         {
-            SCHEMA = RSSelParPtr.mkSchema();
+            SCHEMA = new Schema(typeof(RSSelParPtr));
             CONST_PAREND = new RSSelParPtr(0);
         }
     }

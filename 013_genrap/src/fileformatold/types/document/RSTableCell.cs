@@ -550,7 +550,7 @@ namespace genrap.fileformatold.types.document
 		}
 static RSTableCell()
 	{
-		SCHEMA = new Schema(new SchemaName("genrap.types.document", "RSTableCell"), null, null, new bgc());
+		SCHEMA = new Schema(typeof(RSTableCell));
 	}
 }
 }

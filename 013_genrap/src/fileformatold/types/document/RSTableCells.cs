@@ -276,7 +276,7 @@ namespace genrap.fileformatold.types.document
 
 		static RSTableCells()
 		{
-			SCHEMA = new Schema(new SchemaName("genrap.types.document", "RSTableCells"), null, null, new bgh());
+			SCHEMA = new Schema(typeof(RSTableCells));
 			// EMPTY is set after SCHEMA. Constr copies EMPTY, so it must be ready before any
 			// construction starts.
 			EMPTY = new RSTableCells(ObjectArray.ZERO);

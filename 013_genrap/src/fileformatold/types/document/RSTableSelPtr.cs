@@ -48,7 +48,7 @@ using Schema = schema.runtime.types.Schema;
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSTableSelPtr : ImmObject
 	{
-        public static readonly Schema SCHEMA = null;
+        public static readonly Schema SCHEMA = new Schema(typeof(RSTableSelPtr));
 
         public const string TYPE_NAME = "RSTableSelPtr";
 

@@ -39,7 +39,7 @@ using Schema = schema.runtime.types.Schema;
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RSTextAlign : ImmObject
 	{
-		public static readonly Schema SCHEMA = null;
+		public static readonly Schema SCHEMA = new Schema(typeof(RSTextAlign));
 
         public const string TYPE_NAME = "RSTextAlign";
 
@@ -49,13 +49,13 @@ using Schema = schema.runtime.types.Schema;
 		/// Every factory returns one of these shared instances, so equal alignments would be the
 		/// same object if they were set.
 		/// </summary>
-		private static readonly RSTextAlign CONST_LEFT = null;
+		private static readonly RSTextAlign CONST_LEFT = new RSTextAlign(0);
 
-		private static readonly RSTextAlign CONST_CENTER = null;
+		private static readonly RSTextAlign CONST_CENTER = new RSTextAlign(1);
 
-		private static readonly RSTextAlign CONST_RIGHT = null;
+		private static readonly RSTextAlign CONST_RIGHT = new RSTextAlign(2);
 
-		private static readonly RSTextAlign CONST_JUSTIFY = null;
+		private static readonly RSTextAlign CONST_JUSTIFY = new RSTextAlign(3);
 
 		private readonly int variant;
 

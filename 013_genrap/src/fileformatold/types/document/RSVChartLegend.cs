@@ -9,7 +9,7 @@ namespace genrap.fileformatold.types.document
     /// </summary>
     public class RSVChartLegend : schema.runtime.datatypes.ImmObject
     {
-        public static readonly  schema.runtime.types.Schema SCHEMA;
+        public static readonly  schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSVChartLegend));
         public const String TYPE_NAME = "RSVChartLegend";
         private const int TYPE_HASH = 1759170582;
         /// <summary>

@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.document
     /// </summary>
     public class RSVChartSerie : schema.runtime.datatypes.ImmObject
     {
-        public static readonly  schema.runtime.types.Schema SCHEMA;
+        public static readonly  schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSVChartSerie));
         public const String TYPE_NAME = "RSVChartSerie";
         private const int TYPE_HASH = -906608557;
         /// <summary>

@@ -226,7 +226,7 @@ namespace genrap.fileformatold.types.document
         /// Shared empty instance. It is the starting point of every builder.
         /// </summary>
         public static readonly RSVChartSerieArray EMPTY = new RSVChartSerieArray();
-        public static readonly Schema SCHEMA = JavaDecl.forClass(typeof(GeneratedBasic)).getTypeSchema("RSVChartSerieArray");
+        public static readonly Schema SCHEMA = new Schema(typeof(RSVChartSerieArray));
         public const string TYPE_NAME = "RSVChartSerieArray";
         public static Constr constructor()
         {

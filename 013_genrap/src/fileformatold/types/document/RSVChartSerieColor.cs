@@ -291,7 +291,7 @@ namespace genrap.fileformatold.types.document
             }
         }
 
-        public static readonly Schema SCHEMA = JavaDecl.forClass(typeof(GeneratedBasic)).getTypeSchema("RSVChartSerieColor");
+        public static readonly Schema SCHEMA = new Schema(typeof(RSVChartSerieColor));
         public const string TYPE_NAME = "RSVChartSerieColor";
         public static Constr constructor()
         {

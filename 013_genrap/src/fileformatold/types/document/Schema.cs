@@ -13,7 +13,7 @@ using schema.runtime.types;
 namespace genrap.fileformatold.types.document {
    [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
    public class EnumValue : schema.runtime.datatypes.ImmObject {
-      public static readonly schema.runtime.types.Schema SCHEMA;
+      public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EnumValue));
       public const string TYPE_NAME = "EnumValue";
       private const int TYPE_HASH = -2057952048;
       private int hash;
@@ -349,7 +349,7 @@ namespace genrap.fileformatold.types.document {
    public class EnumValues : schema.runtime.datatypes.ImmObject {
       public static readonly EnumValues EMPTY = new EnumValues();
       private const int TYPE_HASH = 627996067;
-      public static readonly schema.runtime.types.Schema SCHEMA;
+      public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EnumValues));
       public const string TYPE_NAME = "EnumValues";
       private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
       private int hash;

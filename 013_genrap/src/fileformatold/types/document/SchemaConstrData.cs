@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.document
     /// </summary>
     public class EnumFormat : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(EnumFormat));
         /**
          * Name of this schema type
          */
@@ -320,7 +320,7 @@ namespace genrap.fileformatold.types.document
     /// </summary>
     public class EnumDefault : ImmObject
     {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(EnumDefault));
         /**
          * Name of this schema type
          */

@@ -21,8 +21,7 @@ namespace genrap.fileformatold.types.document
         /// <summary>
         /// Schema for this type
         /// </summary>
-        public static readonly Schema SCHEMA = Schema
-            .loadSchema("schema/genrap/fileformatold/types/document.Schema.acs");
+        public static readonly Schema SCHEMA = new Schema(typeof(RSIter));
         public new const string TYPE_NAME = "RSIter";
         //}}} CONST
 
@@ -528,8 +527,7 @@ namespace genrap.fileformatold.types.document
         /// <summary>
         /// Schema for this type
         /// </summary>
-        public static readonly Schema SCHEMA = Schema
-            .loadSchema("schema/genrap/fileformatold/types/document.Schema.acs");
+        public static readonly Schema SCHEMA = new Schema(typeof(RSIterCondSel));
         public new const string TYPE_NAME = "RSIterCondSel";
         //}}} CONST
 

@@ -323,7 +323,7 @@ namespace genrap.fileformatold.types.erschema
 		
 		private const int TYPE_HASH = - 1362570635;
 		
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EntryConstr));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ChangedEntities));
 		
 		public const System.String TYPE_NAME = "ChangedEntities";
 		

@@ -238,7 +238,7 @@ namespace genrap.fileformatold.types.erschema
 			}
 		}
 		
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FieldConstr));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(DangerousFuncs));
 		
 		public const System.String TYPE_NAME = "DangerousFuncs";
 		

@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class UserDefRel: ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(UserDefRel));
 		public const String TYPE_NAME = "UserDefRel";
 		private const int TYPE_HASH = -1153043937;
 		private int hash;
@@ -301,7 +301,7 @@ namespace genrap.fileformatold.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class XMLMapping: ImmObject
 	{
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XMLMapping));
 		public const String TYPE_NAME = "XMLMapping";
 		private const int TYPE_HASH = -36550441;
 		private int hash;

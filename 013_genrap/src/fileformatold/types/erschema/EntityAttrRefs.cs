@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.erschema {
         /// Shared empty list, used as the starting value of every Constr.
         /// </summary>
         public readonly static EntityAttrRefs EMPTY;
-        public readonly static Schema SCHEMA;
+        public readonly static Schema SCHEMA = new Schema(typeof(EntityAttrRefs));
         public const string TYPE_NAME = "EntityAttrRefs";
 
         // -------

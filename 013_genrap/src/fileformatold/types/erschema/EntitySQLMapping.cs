@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntitySQLMapping : ImmObject
 	{
-		public static readonly Schema SCHEMA = ErschemaSchema.getType("EntitySQLMapping");
+		public static readonly Schema SCHEMA = new Schema(typeof(EntitySQLMapping));
 
 		public const String TYPE_NAME = "EntitySQLMapping";
 		/// <summary>

@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntityXMLMapping : ImmObject
 	{
-		public static readonly Schema SCHEMA = ErschemaSchema.getType("EntityXMLMapping");
+		public static readonly Schema SCHEMA = new Schema(typeof(EntityXMLMapping));
 
 		public const String TYPE_NAME = "EntityXMLMapping";
 		private const int TYPE_HASH = unchecked((int)0x6F3F311A);

@@ -168,7 +168,7 @@ namespace genrap.fileformatold.types.erschema {
         ///SCHEMA of FunctKind
         ///</summary>
 		
-		public static readonly Schema SCHEMA = new Schema(typeof(Builder));
+		public static readonly Schema SCHEMA = new Schema(typeof(FunctKind));
 		
 		
 		public const string TYPE_NAME = "FunctKind";

@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.erschema
     {
         public static readonly FunctionParams EMPTY = new FunctionParams();
 
-        new public static readonly Schema SCHEMA;
+        new public static readonly Schema SCHEMA = new Schema(typeof(FunctionParams));
 
         new public const string TYPE_NAME = "FunctionParams";
 

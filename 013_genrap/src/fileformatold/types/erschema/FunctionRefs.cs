@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.erschema
     {
         public static readonly FunctionRefs EMPTY = new FunctionRefs();
 
-        new public static readonly Schema SCHEMA;
+        new public static readonly Schema SCHEMA = new Schema(typeof(FunctionRefs));
 
         new public const string TYPE_NAME = "FunctionRefs";
 

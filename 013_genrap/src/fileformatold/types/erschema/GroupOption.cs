@@ -167,7 +167,7 @@ namespace genrap.fileformatold.types.erschema {
         ///SCHEMA of GroupOption
         ///</summary>
 		
-		public static readonly Schema SCHEMA = new Schema(typeof(Builder));
+		public static readonly Schema SCHEMA = new Schema(typeof(GroupOption));
 		
 		
 		public const string TYPE_NAME = "GroupOption";

@@ -189,7 +189,7 @@ namespace genrap.fileformatold.types.erschema {
         ///SCHEMA of GroupRef
         ///</summary>
 		
-		public static readonly Schema SCHEMA = new Schema(typeof(Builder));
+		public static readonly Schema SCHEMA = new Schema(typeof(GroupRef));
 		
 		
 		public const string TYPE_NAME = "GroupRef";

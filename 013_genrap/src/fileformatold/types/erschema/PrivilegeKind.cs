@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.erschema
 		/// Schema descriptor for this type, taken from a nested holder that is not shown; its
 		/// members are used as they stand.
 		/// </summary>
-		public static readonly Schema SCHEMA = PrivilegeKind.bmw.ehs;
+		public static readonly Schema SCHEMA = new Schema(typeof(PrivilegeKind));
 		
 		public const System.String TYPE_NAME = "PrivilegeKind";
 		

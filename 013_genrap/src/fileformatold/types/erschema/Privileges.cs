@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.erschema
 		/// Schema descriptor for this struct, taken from a nested holder that is not shown; its
 		/// members are used as they stand.
 		/// </summary>
-		public static readonly Schema SCHEMA = Privileges.bnb.end;
+		public static readonly Schema SCHEMA = new Schema(typeof(Privileges));
 		
 		public const System.String TYPE_NAME = "Privileges";
 		

@@ -267,7 +267,7 @@ namespace genrap.fileformatold.types.erschema
 		private readonly System.String relName;
 		
 		/// <summary> static schema for the type </summary>
-		public static readonly Schema SCHEMA = new Schema(typeof(TraverserImpl));
+		public static readonly Schema SCHEMA = new Schema(typeof(RelRef));
 		private int hash;
 
 		private const int TYPE_HASH = - 1850801830;

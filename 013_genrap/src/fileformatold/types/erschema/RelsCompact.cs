@@ -355,7 +355,7 @@ namespace genrap.fileformatold.types.erschema
 		public static readonly RelsCompact EMPTY;
 		
 		/// <summary> static schema for the type </summary>
-		public static readonly Schema SCHEMA = new Schema(typeof(Entry));
+		public static readonly Schema SCHEMA = new Schema(typeof(RelsCompact));
 		private const int TYPE_HASH = - 450841943;
 
 		static RelsCompact()

@@ -17,8 +17,7 @@ namespace genrap.fileformatold.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SPResultCol : ImmObject
 	{
-		public static readonly Schema SCHEMA = new Schema(
-			specsOf(new object[]{"8.1.1", Fields.SIGNATURE, Fields.TYPE_NAME, "SPResultCol", "typeHash", (int) - 1474896314, "fields", new Object[]{Fields.SIGNATURE, Fields.NAME, Fields.TYPE_NAME, "name", Fields.FIELDS, sfields(new object[]{new Object[]{Fields.TYPE_NAME, Fields.TYPE_REF, Fields.NAME, "type", Fields.TYPE, "FieldAttrType"}, new Object[]{Fields.TYPE_NAME, Fields.TYPE_BOOL, Fields.NAME, "isKeyCol", Fields.IS_OPT, false}})}}));
+		public static readonly Schema SCHEMA = new Schema(typeof(SPResultCol));
 		public const string TYPE_NAME = "SPResultCol";
 		private const int TYPE_HASH = -1474896314;
 		private int hash;

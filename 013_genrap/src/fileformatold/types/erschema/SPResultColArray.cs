@@ -22,7 +22,7 @@ namespace genrap.fileformatold.types.erschema
 		/// Shared empty instance that serves as the start value for Constr.
 		/// </summary>
 		public static readonly SPResultColArray EMPTY = new SPResultColArray();
-		public static readonly Schema SCHEMA = new Schema(specsOf(new object[]{Fields.NAME, Fields.TYPE_NAME, "SPResultColArray", Fields.ELEM_TYPE_NAME, "SPResultCol"}));
+		public static readonly Schema SCHEMA = new Schema(typeof(SPResultColArray));
 		public const string TYPE_NAME = "SPResultColArray";
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

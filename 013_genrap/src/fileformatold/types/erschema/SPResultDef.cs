@@ -17,8 +17,7 @@ namespace genrap.fileformatold.types.erschema
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class SPResultDef : ImmObject
 	{
-		public static readonly Schema SCHEMA = new Schema(
-			specsOf(new object[]{"8.1.1", Fields.SIGNATURE, Fields.TYPE_NAME, "SPResultDef", "typeHash", (int) - 1474895669, "fields", new Object[]{Fields.SIGNATURE, Fields.NAME, Fields.TYPE_NAME, "name", Fields.FIELDS, sfields(new object[]{new Object[]{Fields.TYPE_NAME, "SPResultColArray", Fields.NAME, "cols"}})}}));
+		public static readonly Schema SCHEMA = new Schema(typeof(SPResultDef));
 		public const string TYPE_NAME = "SPResultDef";
 		private const int TYPE_HASH = -1474895669;
 		private int hash;

@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.erschema {
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RelSQLMapping : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RelSQLMapping));
         public const string TYPE_NAME = "RelSQLMapping";
         private const int TYPE_HASH = -922841991;
         private int hash;
@@ -302,7 +302,7 @@ namespace genrap.fileformatold.types.erschema {
     public class RelsSQLMapping : ImmObject {
         public static readonly RelsSQLMapping EMPTY = new RelsSQLMapping();
         private const int TYPE_HASH = 501155290;
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(RelsSQLMapping));
         public const string TYPE_NAME = "RelsSQLMapping";
         private readonly ObjectRecord map;
         private int hash;

@@ -11,7 +11,7 @@ namespace genrap.fileformatold.types.erschema
     ///</summary>
     public class EntityRef : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EntityRef));
         public const String TYPE_NAME = "EntityRef";
         private const int TYPE_HASH = 1263390096;
         private int hash;
@@ -250,7 +250,7 @@ namespace genrap.fileformatold.types.erschema
     public class EntityRefs : schema.runtime.datatypes.ImmObject
     {
         public static readonly EntityRefs EMPTY = new EntityRefs();
-        public static readonly schema.runtime.types.Schema SCHEMA;
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(EntityRefs));
         public const String TYPE_NAME = "EntityRefs";
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private EntityRefs(schema.runtime.@internal.datatypes.ObjectArray arr)

@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.query
     public class AttrValueExpr : ImmObject
     {
         
-        public readonly static Schema SCHEMA;
+        public readonly static Schema SCHEMA = new Schema(typeof(AttrValueExpr));
         
         public const string TYPE_NAME = "AttrValueExpr";
         

@@ -9,7 +9,7 @@ namespace genrap.fileformatold.types.query
 	/// </summary>
 	public class CmpManyExpr : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly new schema.runtime.types.Schema SCHEMA;
+		public static readonly new schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(CmpManyExpr));
 		public const System.String TYPE_NAME = "CmpManyExpr";
 		private const System.Int32 TYPE_HASH = -444148678;
 		private System.Int32 hash;
@@ -458,11 +458,11 @@ namespace genrap.fileformatold.types.query
 	/// </summary>
 	public class CmpManyKind : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly new schema.runtime.types.Schema SCHEMA;
+		public static readonly new schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(CmpManyKind));
 		public const System.String TYPE_NAME = "CmpManyKind";
 		private const System.Int32 TYPE_HASH = -443984423;
-		private static readonly genrap.fileformatold.types.query.CmpManyKind CONST_ALL;
-		private static readonly genrap.fileformatold.types.query.CmpManyKind CONST_ANY;
+		private static readonly genrap.fileformatold.types.query.CmpManyKind CONST_ALL = new genrap.fileformatold.types.query.CmpManyKind(0);
+		private static readonly genrap.fileformatold.types.query.CmpManyKind CONST_ANY = new genrap.fileformatold.types.query.CmpManyKind(1);
 		private readonly System.Int32 variant;
 
 		private CmpManyKind(System.Int32 variant)

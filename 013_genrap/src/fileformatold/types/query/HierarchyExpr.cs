@@ -24,7 +24,7 @@ namespace genrap.fileformatold.types.query
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class HierarchyExpr : ImmObject
 	{
-		public static readonly Schema SCHEMA = hier_.ResourceSchema.SCHEMA.getType(TYPE_NAME);
+		public static readonly Schema SCHEMA = new Schema(typeof(HierarchyExpr));
 
 		public const string TYPE_NAME = "HierarchyExpr";
 		private const int TYPE_HASH = 1629801898;

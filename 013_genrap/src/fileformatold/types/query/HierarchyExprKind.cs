@@ -25,7 +25,7 @@ namespace genrap.fileformatold.types.query
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class HierarchyExprKind : ImmObject
 	{
-		public static readonly Schema SCHEMA = hier_.ResourceSchema.SCHEMA.getType(TYPE_NAME);
+		public static readonly Schema SCHEMA = new Schema(typeof(HierarchyExprKind));
 		private static readonly HierarchyExprKind CONST_LEVEL = new HierarchyExprKind(1);
 
 		public const string TYPE_NAME = "HierarchyExprKind";

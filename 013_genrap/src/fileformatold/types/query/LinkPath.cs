@@ -20,7 +20,7 @@ namespace genrap.fileformatold.types.query
         /// Array schema whose element type is RelLink.SCHEMA. Unlike the struct types it has no
         /// field list, and its type hash is 0.
         /// </summary>
-        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(schema.runtime.types.RefType.create("LinkPath"), schema.runtime.@internal.datatypes.ObjectArray.ZERO, null, 0, new schema.runtime.types.ArrayDef(RelLink.SCHEMA), null);
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(LinkPath));
 
         public const string TYPE_NAME = "LinkPath";
 

@@ -7,7 +7,7 @@ using com.ms.vjsharp.lang;
 namespace genrap.fileformatold.types.query {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class LocalEnvRef : global::schema.runtime.datatypes.ImmObject {
-        public static readonly global::schema.runtime.types.Schema SCHEMA; 
+        public static readonly global::schema.runtime.types.Schema SCHEMA = new global::schema.runtime.types.Schema(typeof(LocalEnvRef)); 
         public const string TYPE_NAME = "LocalEnvRef"; private const int TYPE_HASH = -1616221295; 
         /// <summary>
         /// Cached hash code, where zero means not yet computed. GetHashCode never stores zero, so

@@ -240,7 +240,7 @@ public class RelLink : schema.runtime.datatypes.ImmObject
         }
     }
 
-    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(StructConstrAnonymousClass));
+    public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RelLink));
     public const System.String TYPE_NAME = "RelLink";
     private const int TYPE_HASH = -1540456429;
 

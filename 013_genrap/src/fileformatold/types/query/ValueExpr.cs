@@ -19,7 +19,7 @@ namespace genrap.fileformatold.types.query
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ValueExpr : ImmObject
 	{
-		public static  readonly Schema SCHEMA;
+		public static  readonly Schema SCHEMA = new Schema(typeof(ValueExpr));
 		public const  String TYPE_NAME = "ValueExpr";
 		private const  int TYPE_HASH = 1237827302;
 		/// <summary>

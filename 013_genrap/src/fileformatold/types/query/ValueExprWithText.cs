@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.query
         /// Struct schema with two fields in a fixed order: index 0 is the string "text" and index 1
         /// is the ValueExpr. The traverser and constructor both rely on this order.
         /// </summary>
-        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(schema.runtime.types.RefType.create("ValueExprWithText"), new schema.runtime.@internal.datatypes.ObjectArray(schema.runtime.accessors.types.SimpleVal.create(schema.runtime.accessors.types.SimpleVal.STRING, "text"), ValueExpr.SCHEMA), null, 1584231449, new schema.runtime.types.StructDef(new schema.runtime.@internal.datatypes.ObjectArray(schema.runtime.accessors.types.SimpleVal.create(schema.runtime.accessors.types.SimpleVal.STRING, "text"), ValueExpr.SCHEMA)), null);
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ValueExprWithText));
 
         public const string TYPE_NAME = "ValueExprWithText";
 

@@ -14,7 +14,7 @@ namespace genrap.fileformatold.types.query
         /// Struct schema with fields in a fixed order: index 0 is EntityRef and index 1 is the
         /// ValueExpr condition. The traverser and constructor depend on this order.
         /// </summary>
-        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(schema.runtime.types.RefType.create("WhereDomain"), new schema.runtime.@internal.datatypes.ObjectArray(genrap.fileformatold.types.erschema.EntityRef.SCHEMA, ValueExpr.SCHEMA), null, -234709909, new schema.runtime.types.StructDef(new schema.runtime.@internal.datatypes.ObjectArray(genrap.fileformatold.types.erschema.EntityRef.SCHEMA, ValueExpr.SCHEMA)), null);
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(WhereDomain));
 
         public const string TYPE_NAME = "WhereDomain";
 

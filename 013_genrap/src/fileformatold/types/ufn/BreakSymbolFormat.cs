@@ -10,7 +10,7 @@ namespace genrap.fileformatold.types.ufn
 	/// </summary>
 	public class BreakSymbolFormat : global::schema.runtime.datatypes.ImmObject
 	{
-		public static readonly global::schema.runtime.types.Schema SCHEMA;
+		public static readonly global::schema.runtime.types.Schema SCHEMA = new global::schema.runtime.types.Schema(typeof(BreakSymbolFormat));
 		public const System.String TYPE_NAME = "BreakSymbolFormat";
 
 		private const int TYPE_HASH = 1976512046;
@@ -21,9 +21,9 @@ namespace genrap.fileformatold.types.ufn
 		/// </summary>
 		private int hash;
 
-		private static readonly BreakSymbolFormat CONST_NONE;
+		private static readonly BreakSymbolFormat CONST_NONE = new BreakSymbolFormat(0);
 
-		private static readonly BreakSymbolFormat CONST_DEFAULT;
+		private static readonly BreakSymbolFormat CONST_DEFAULT = new BreakSymbolFormat(1);
 
 		private readonly int variant;
 		private readonly object value;

@@ -9,7 +9,7 @@ namespace genrap.fileformatold.types.ufn
 	/// </summary>
 	public class CalendarKind : global::schema.runtime.datatypes.ImmObject
 	{
-		public static readonly global::schema.runtime.types.Schema SCHEMA;
+		public static readonly global::schema.runtime.types.Schema SCHEMA = new global::schema.runtime.types.Schema(typeof(CalendarKind));
 		public const System.String TYPE_NAME = "CalendarKind";
 		private const int TYPE_HASH = - 188600302;
 		private static readonly global::genrap.fileformatold.types.ufn.CalendarKind CONST_GREGORIAN;

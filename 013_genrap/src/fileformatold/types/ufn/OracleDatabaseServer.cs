@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.ufn
         : schema.runtime.datatypes.ImmObject
     {
         public const string TYPE_NAME = "OracleDatabaseServer";
-        public static readonly schema.runtime.types.Schema SCHEMA = OracleDatabaseServer.Constr.mkSchema();
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(OracleDatabaseServer));
         private const int TYPE_HASH = 1862757852;
 
         /**

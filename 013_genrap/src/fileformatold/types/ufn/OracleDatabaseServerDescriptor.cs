@@ -13,7 +13,7 @@ namespace genrap.fileformatold.types.ufn
         : schema.runtime.datatypes.ImmObject
     {
         public const string TYPE_NAME = "OracleDatabaseServerDescriptor";
-        public static readonly schema.runtime.types.Schema SCHEMA = OracleDatabaseServerDescriptor.Constr.mkSchema();
+        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(OracleDatabaseServerDescriptor));
         private const int TYPE_HASH = 824408683;
 
         /**

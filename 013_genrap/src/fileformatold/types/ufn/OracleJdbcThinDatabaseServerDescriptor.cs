@@ -236,7 +236,7 @@ namespace genrap.fileformatold.types.ufn
 			}
 		}
 
-		public static readonly Schema SCHEMA = new Schema(typeof(FieldTraverser));
+		public static readonly Schema SCHEMA = new Schema(typeof(OracleJdbcThinDatabaseServerDescriptor));
 
 		public const string TYPE_NAME = "OracleJdbcThinDatabaseServerDescriptor";
 

@@ -291,7 +291,7 @@ namespace genrap.fileformatold.types.ufn
 		}
 		
 		#region EndGen
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FieldTraverser));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(PriceFormat));
 		public const System.String TYPE_NAME = "PriceFormat";
 		private const System.Int32 TYPE_HASH = -1460903296;
 		private System.Int32 hash;

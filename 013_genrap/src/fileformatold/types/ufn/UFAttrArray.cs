@@ -227,9 +227,9 @@ namespace genrap.fileformatold.types.ufn
 		}
 		
 		#region EndGen
-		public static readonly UFAttrArray EMPTY;
+		public static readonly UFAttrArray EMPTY = new UFAttrArray();
 
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(ElemTraverser));
+		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(UFAttrArray));
 		public const System.String TYPE_NAME = "UFAttrArray";
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		#endregion EndGen

@@ -22,7 +22,7 @@ namespace genrap.fileformatold.types.ufn
 		/// <summary>
 		///  Schema of this type.
 		/// </summary>
-		public static readonly Schema SCHEMA = null;
+		public static readonly Schema SCHEMA = new Schema(typeof(UFRelDefault));
 
 		#endregion
 

@@ -512,7 +512,7 @@ namespace genrap.fileformatold.types.ufn
 			}
 		}
 
-		public static readonly Schema SCHEMA = new Schema(typeof(FieldTraverser));
+		public static readonly Schema SCHEMA = new Schema(typeof(UFSchemaCompact));
 
 		public const string TYPE_NAME = "UFSchemaCompact";
 

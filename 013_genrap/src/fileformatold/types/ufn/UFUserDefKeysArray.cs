@@ -322,7 +322,7 @@ namespace genrap.fileformatold.types.ufn
 		
 		public static readonly UFUserDefKeysArray EMPTY = new UFUserDefKeysArray();
 		
-		public static readonly Schema SCHEMA = new Schema(typeof(ElemTraverser));
+		public static readonly Schema SCHEMA = new Schema(typeof(UFUserDefKeysArray));
 		public const String TYPE_NAME = "UFUserDefKeysArray";
 		
 		private readonly ObjectArray arr;

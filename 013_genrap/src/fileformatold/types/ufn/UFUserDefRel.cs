@@ -506,7 +506,7 @@ namespace genrap.fileformatold.types.ufn
 			}
 		}
 		
-		public static readonly Schema SCHEMA = new Schema(typeof(FieldTraverser));
+		public static readonly Schema SCHEMA = new Schema(typeof(UFUserDefRel));
 		public const String TYPE_NAME = "UFUserDefRel";
 		
 		[JavaFlags(25)]

@@ -14,7 +14,7 @@ public class MetaSchemaXmlSchema
 	/// Built once when the class is first used, from the four types' untyped builders in this
 	/// order.
 	/// </summary>
-	public static readonly Schema SCHEMA = Schema.create(MetaSchema.constructor().asUntyped(), XmlSchema.constructor().asUntyped(), GenrapScriptSrc.constructor().asUntyped(), GenrapRuntimeSrc.constructor().asUntyped());
+	public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaXmlSchema));
 
 	public MetaSchemaXmlSchema() {
 	}

@@ -12,7 +12,7 @@ using StringBuffer = java.lang.StringBuffer;
 namespace genrap.fileformatold.types.xml {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class XMLSchema : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XMLSchema));
         public const String TYPE_NAME = "XMLSchema";
         private const int TYPE_HASH = 2111856760;
         private int hash;
@@ -336,7 +336,7 @@ namespace genrap.fileformatold.types.xml {
 
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class XMLType : ImmObject {
-        public static readonly Schema SCHEMA;
+        public static readonly Schema SCHEMA = new Schema(typeof(XMLType));
         public const String TYPE_NAME = "XMLType";
         private const int TYPE_HASH = -1226800175;
         private static readonly XMLType CONST_STRING = new XMLType(0);

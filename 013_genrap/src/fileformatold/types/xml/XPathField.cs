@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.xml
 	public class XPathField : ImmObject
 	{
 		#region Static fields
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XPathField));
 
 		#endregion
 
@@ -471,7 +471,7 @@ namespace genrap.fileformatold.types.xml
 	public class XPathFieldAccessor : ImmObject
 	{
 		#region Static fields
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema(typeof(XPathFieldAccessor));
 
 		#endregion
 

@@ -35,16 +35,16 @@ public class DatePart : ImmObject {
     /// allocating. Equality still compares the variant number, so a copy made by MemberwiseClone
     /// stays equal to the shared one.
     /// </summary>
-    private static readonly DatePart CONST_YEAR;
-    private static readonly DatePart CONST_QUARTER;
-    private static readonly DatePart CONST_MONTH;
-    private static readonly DatePart CONST_DAYOFYEAR;
-    private static readonly DatePart CONST_DAY;
-    private static readonly DatePart CONST_WEEK;
-    private static readonly DatePart CONST_HOUR;
-    private static readonly DatePart CONST_MINUTE;
-    private static readonly DatePart CONST_SECOND;
-    private static readonly DatePart CONST_MILIS;
+    private static readonly DatePart CONST_YEAR = new DatePart(0);
+    private static readonly DatePart CONST_QUARTER = new DatePart(1);
+    private static readonly DatePart CONST_MONTH = new DatePart(2);
+    private static readonly DatePart CONST_DAYOFYEAR = new DatePart(3);
+    private static readonly DatePart CONST_DAY = new DatePart(4);
+    private static readonly DatePart CONST_WEEK = new DatePart(5);
+    private static readonly DatePart CONST_HOUR = new DatePart(6);
+    private static readonly DatePart CONST_MINUTE = new DatePart(7);
+    private static readonly DatePart CONST_SECOND = new DatePart(8);
+    private static readonly DatePart CONST_MILIS = new DatePart(9);
 
     private DatePart(int variant) {
         this.variant = variant;
