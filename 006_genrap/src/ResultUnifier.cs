@@ -16,9 +16,9 @@ namespace genrap
                         /// </summary>
                         public class ResultUnifier
                         {
-                          private static readonly genrap.odl.intf.types.datatypes.SqlDataType DATETIME = genrap.odl.intf.types.datatypes.SqlDataType.dataTypeToSqlDataType(genrap.odl.intf.types.datatypes.DataTypes.DATETIME);
+                          private static readonly genrap.odl.intf.types.datatypes.SqlDataType DATETIME = genrap.odl.intf.types.datatypes.SqlDataType.createDatetime();
                  
-                          private static readonly genrap.odl.intf.types.datatypes.SqlDataType DATE = genrap.odl.intf.types.datatypes.SqlDataType.dataTypeToSqlDataType(genrap.odl.intf.types.datatypes.DataTypes.DATE);
+                          private static readonly genrap.odl.intf.types.datatypes.SqlDataType DATE = genrap.odl.intf.types.datatypes.SqlDataType.createDate();
                 
                           /// <summary>
                           /// Returns the element with its rowset replaced. When no column is DATE

@@ -1901,7 +1901,7 @@ namespace genrap.odl.impl
 		{
 			VALUE_ERROR = genrap.odl.intf.types.expr.ValueExpr.createError(genrap.odl.intf.types.datatypes.DataErrorInfo.createUnknown());
 			FOREXPR_ERROR = genrap.odl.intf.types.expr.ForExpr.createError(genrap.odl.intf.types.datatypes.DataErrorInfo.createUnknown());
-			UNKNOWN = genrap.odl.intf.types.query.EnvIdent.EMPTY;
+			UNKNOWN = genrap.odl.intf.types.query.EnvIdent.createUnknown();
 		}
 	}
 }

@@ -18,8 +18,8 @@ namespace genrap.odl_rs.impl
 {
     public class RSQueryExtractorST
     {
-        private static readonly DataErrorInfo INCORRECT_FOLIO_USE = DataErrorInfo.createLocal(LocalErrorInfo.createIncorrectFolioSumUse());
-        private static readonly DataErrorInfo EXPECT_BEFORE_PAGE = DataErrorInfo.createLocal(LocalErrorInfo.createExpectsBeforePage());
+        private static readonly DataErrorInfo INCORRECT_FOLIO_USE = DataErrorInfo.createLocal(LocalErrorInfo.createFolioOnlyInsidePageHF());
+        private static readonly DataErrorInfo EXPECT_BEFORE_PAGE = DataErrorInfo.createLocal(LocalErrorInfo.createFolioBeforePageOnlyInsidePageH());
 
         private readonly EnvUtilsIntf eu;
         private readonly ERSchema schema;

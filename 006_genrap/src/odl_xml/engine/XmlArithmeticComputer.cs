@@ -164,7 +164,7 @@ namespace genrap.odl_xml.engine {
 				bool resultb = boolOrError.asBool();
 				return genrap.odl_common.types.StringOrError.createString(genrap.odl_common.DataTypesTranslation.toString(resultb));
 			} else if (boolOrError.isErr()) {
-				ocean.common.MessageError err = boolOrError.asErr();
+				genrap.odl.intf.types.datatypes.DataErrorInfo err = boolOrError.asErr();
 				return genrap.odl_common.types.StringOrError.createErr(err);
 			} else {
 				throw ocean.common.Err.errM(boolOrError);

@@ -1029,7 +1029,7 @@ namespace genrap.odl_xml.engine
 		/// <summary>
 		/// Shared iteration error, used whenever a lookup fails without a more specific error.
 		/// </summary>
-		private static readonly DataErrorInfo ERROR = DataErrorInfo.createXml(XmlErrorInfo.createIteration());
+		private static readonly DataErrorInfo ERROR = DataErrorInfo.createXml(XmlErrorInfo.createNoDataForIter());
 
 		private readonly StringNullOrError today;
 	} // XmlIterExprComputer

@@ -10,7 +10,7 @@ namespace genrap.ufscomp.helpers
     /// </summary>
     public class UFSCompMenuFunc
     {
-        private static readonly TreeContextActionMatrix DEFAULT_MATRIX = new TreeContextActionMatrix();
+        private static readonly TreeContextActionMatrix DEFAULT_MATRIX = TreeContextActionMatrix.create(false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false);
 
         /// <summary>
         /// Actions accumulate over the selection: a flag set by any selected node stays set, so the

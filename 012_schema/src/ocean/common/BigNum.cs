@@ -327,6 +327,138 @@ namespace ocean.common
 
 
 
+		/// <summary>
+		/// As fromDouble, or null when the double is NaN, infinite or beyond the decimal range.
+		/// </summary>
+		private static BigNum tryFromDouble(double value)
+		{
+			if(double.IsNaN(value)||double.IsInfinity(value)||value>(double)decimal.MaxValue||value<(double)decimal.MinValue)
+			{
+				return null;
+			}
+			return BigNum.fromDouble(value);
+		}
+
+		/// <summary>
+		/// The try functions return null where the operation is undefined (a logarithm of a
+		/// non-positive value, the square root of a negative one) or the result leaves the decimal
+		/// range.
+		/// </summary>
+		public static BigNum tryAbs(BigNum num)
+		{
+			return new BigNum(System.Math.Abs(num.value));
+		}
+
+		public static BigNum trySqr(BigNum num)
+		{
+			try
+			{
+				return new BigNum(decimal.Multiply(num.value,num.value));
+			}
+			catch(OverflowException)
+			{
+				return null;
+			}
+		}
+
+		public static BigNum tryCube(BigNum num)
+		{
+			try
+			{
+				return new BigNum(decimal.Multiply(decimal.Multiply(num.value,num.value),num.value));
+			}
+			catch(OverflowException)
+			{
+				return null;
+			}
+		}
+
+		public static BigNum trySqrt(BigNum num)
+		{
+			return num.value<decimal.Zero?null:tryFromDouble(System.Math.Sqrt(decimal.ToDouble(num.value)));
+		}
+
+		///<summary>
+		/// The cube root keeps the sign, so the cube root of -8 is -2
+		///</summary>
+		public static BigNum tryCubeRoot(BigNum num)
+		{
+			double x=decimal.ToDouble(num.value);
+			return tryFromDouble(x<0.0?-System.Math.Pow(-x,1.0/3.0):System.Math.Pow(x,1.0/3.0));
+		}
+
+		public static BigNum tryExp(BigNum num)
+		{
+			return tryFromDouble(System.Math.Exp(decimal.ToDouble(num.value)));
+		}
+
+		public static BigNum tryLn(BigNum num)
+		{
+			return num.value<=decimal.Zero?null:tryFromDouble(System.Math.Log(decimal.ToDouble(num.value)));
+		}
+
+		public static BigNum tryLog2(BigNum num)
+		{
+			return num.value<=decimal.Zero?null:tryFromDouble(System.Math.Log(decimal.ToDouble(num.value))/System.Math.Log(2.0));
+		}
+
+		public static BigNum tryLog10(BigNum num)
+		{
+			return num.value<=decimal.Zero?null:tryFromDouble(System.Math.Log10(decimal.ToDouble(num.value)));
+		}
+
+		///<summary>
+		/// Logarithm of num in the base baseNum (log of 8 in base 2 is 3)
+		///</summary>
+		public static BigNum tryLog(BigNum num,BigNum baseNum)
+		{
+			if(num.value<=decimal.Zero||baseNum.value<=decimal.Zero||baseNum.value==decimal.One)
+			{
+				return null;
+			}
+			return tryFromDouble(System.Math.Log(decimal.ToDouble(num.value))/System.Math.Log(decimal.ToDouble(baseNum.value)));
+		}
+
+		public static BigNum tryPower(BigNum num,BigNum exponent)
+		{
+			return tryFromDouble(System.Math.Pow(decimal.ToDouble(num.value),decimal.ToDouble(exponent.value)));
+		}
+
+		///<summary>
+		/// The n-th root of num, num to the power 1/n (the root 3 of 8 is 2)
+		///</summary>
+		public static BigNum tryRoot(BigNum num,BigNum n)
+		{
+			if(n.value==decimal.Zero)
+			{
+				return null;
+			}
+			return tryFromDouble(System.Math.Pow(decimal.ToDouble(num.value),1.0/decimal.ToDouble(n.value)));
+		}
+
+		public static BigNum tryTan(BigNum num)
+		{
+			double x=decimal.ToDouble(num.value);
+			return System.Math.Cos(x)==0.0?null:tryFromDouble(System.Math.Tan(x));
+		}
+
+		public static BigNum tryCot(BigNum num)
+		{
+			double x=decimal.ToDouble(num.value);
+			return System.Math.Sin(x)==0.0?null:tryFromDouble(System.Math.Cos(x)/System.Math.Sin(x));
+		}
+
+		public static BigNum tryToDegrees(BigNum num)
+		{
+			return tryFromDouble(decimal.ToDouble(num.value)*180.0/System.Math.PI);
+		}
+
+		public static BigNum tryToRadians(BigNum num)
+		{
+			return tryFromDouble(decimal.ToDouble(num.value)*System.Math.PI/180.0);
+		}
+
+
 		///<summary>
 		/// Smallest integer greater or equal to num
 		///</summary>

@@ -15,10 +15,10 @@ namespace genrap.odl.impl.common
         /// These three messages take no arguments, so one shared instance of each is built once and
         /// handed to every caller.
         /// </summary>
-        public static readonly QueryFixerMsg NO_SQL_WHERE_ACCESS = QueryFixerMsg.createErrors(ErrorFixerMsgType.createNoSqlWhereAccess());
-        public static readonly QueryFixerMsg NO_SQL_ACCESS = QueryFixerMsg.createErrors(ErrorFixerMsgType.createNoSqlAccess());
+        public static readonly QueryFixerMsg NO_SQL_WHERE_ACCESS = QueryFixerMsg.createPrivileges(PrivilegesFixerMsgType.createNoSQLWhereAccess());
+        public static readonly QueryFixerMsg NO_SQL_ACCESS = QueryFixerMsg.createPrivileges(PrivilegesFixerMsgType.createNoSQLAccess());
 
-        public static readonly QueryFixerMsg INCORRECT_TYPES = QueryFixerMsg.createTypes(TypeFixerMsgType.createIncorectXTypeSingleSymbolParams());
+        public static readonly QueryFixerMsg INCORRECT_TYPES = QueryFixerMsg.createTypes(TypesFixerMsgType.createIncorrect());
 
         public static QueryFixerMsg mkNoFunction(string function)
         {

@@ -21,7 +21,7 @@ namespace genrap.odl.impl.common
 		private static readonly DataType ERROR = DataType.createError();
 		private static readonly DataType STRING = DataType.createString();
 		
-		private static readonly EnvIdent UNKNOWN = EnvIdent.createNone();
+		private static readonly EnvIdent UNKNOWN = EnvIdent.createUnknown();
 		
 		private readonly EnvUtils eu;
 		private readonly ERSchema er;

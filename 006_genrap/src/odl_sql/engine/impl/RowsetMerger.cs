@@ -169,7 +169,7 @@ public class RowsetMerger
       String refKey = refs.get(rIx);
       // Position rIx in refs is the same position in childArr, so each child row goes under the
       // parent whose id it carries.
-      java.lang.Integer ix = index.tryGet(refKey);
+      int? ix = index.tryGet(refKey);
       if (ix != null)
       {
         //same limit for everyone
@@ -177,7 +177,7 @@ public class RowsetMerger
         if(rec != null)
         {
           TreeDataLimits limit = RowsetMerger.getLimit(limits, rIx);
-          putElemField(ix.intValue(), key, rec, moreData, limit);
+          putElemField(ix.Value, key, rec, moreData, limit);
         }
 
       }

@@ -23,13 +23,13 @@ public class CoreProcessing : System.Object
     private static readonly genrap.odl.intf.types.expr.ValueExpr TRUE_VEXPR;
     static CoreProcessing()
     {
-        TRUE_VEXPR = genrap.odl.intf.types.expr.ValueExpr.createNat(genrap.odl.designtime.nativeval.NativeValFactory.createTrue());
+        TRUE_VEXPR = genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create("true", genrap.odl.intf.types.datatypes.DataType.createBoolean()));
     }
 
-    private static readonly CExprOp OR_OP = CExprOp.createOr();
-    private static readonly CExprOp IS_NULL_OP = CExprOp.createIsNull();
-    private static readonly CExprOp AND_OP = CExprOp.createAnd();
-    private static readonly CExprOp CMP_OP = CExprOp.createCompare();
+    private static readonly CExprOp OR_OP = CExprOp.createBinary(genrap.odl.intf.types.expr.BinaryExprKind.createOr());
+    private static readonly CExprOp IS_NULL_OP = CExprOp.createUnary(genrap.odl.intf.types.expr.UnaryExprKind.createIsNull());
+    private static readonly CExprOp AND_OP = CExprOp.createBinary(genrap.odl.intf.types.expr.BinaryExprKind.createAnd());
+    private static readonly CExprOp CMP_OP = CExprOp.createBinary(genrap.odl.intf.types.expr.BinaryExprKind.createCmp(genrap.odl.intf.types.expr.CmpExprKind.createEq()));
 
     private readonly VParamArgs args;
     private readonly SqlSpecialResults sqlSpecials;

@@ -157,6 +157,27 @@ public partial class MetadataSqlRetriever : MetadataRetriever {
         throw Err.errM(result);
     }
 
+    /// <summary>
+    /// The largest number of columns in one primary or unique key (MAX_KEY_COUNT), or null when
+    /// the query fails, is cancelled or gives no number.
+    /// </summary>
+    private java.lang.Integer tryGetMaximumKeyCnt() {
+        SqlRowsetResult result = doExec(MetadataSqlStmts.MAX_KEY_COUNT);
+        if (isBreak(result)) {
+            return null;
+        }
+        SqlRowset rowset = getSqlRowset(result);
+        if (rowset.size() == 0 || rowset.@get(0).size() == 0) {
+            return null;
+        }
+        String value = rowset.@get(0).@get(0).tryGetValue();
+        int count;
+        if (value == null || !int.TryParse(value.Trim(), out count)) {
+            return null;
+        }
+        return new java.lang.Integer(count);
+    }
+
     private SqlRowsetResult getPkCols(bool buggyDatabase) {
         MetadataSqlRetriever _this = this;
         // Gathers the rows for key position 1 through the largest key count, one query each. With

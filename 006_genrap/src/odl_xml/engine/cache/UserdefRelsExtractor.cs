@@ -363,11 +363,11 @@ return d;
 {
 UserdefRelDescArray v = UserdefRelDescArray.EMPTY;
 for(int r = 0; r <  linkPath.size(); r++) {
- LinkElem le =  linkPath.get(r);
+ RelLink le =  linkPath.get(r);
  UserDefRel urel =  le.tryGetUserDefRel();
 ;
 if (urel != null) {
-RelName var_getRelName = le.getRelRef().getRelName();
+string var_getRelName = le.getRelRef().getRelName();
 UserdefRelDesc var_UserdefRelDesc =  UserdefRelDesc.create(var_getRelName, urel);
 UserdefRelDescArray var_add =  v.add(var_UserdefRelDesc);
 v = var_add;

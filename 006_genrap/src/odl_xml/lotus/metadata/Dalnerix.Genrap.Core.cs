@@ -112,6 +112,19 @@ namespace genrap.odl_xml.lotus.metadata
             return attrMap;
         }
 
+        /// <summary>
+        /// The precision text as a number, or null when there is none or it is not a whole number.
+        /// </summary>
+        private static java.lang.Integer tryGetInt(string valueOrNull)
+        {
+            int value;
+            if (valueOrNull == null || !int.TryParse(valueOrNull.Trim(), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value))
+            {
+                return null;
+            }
+            return new java.lang.Integer(value);
+        }
+
         private static genrap.odl.intf.types.erschema.Entity tryCreateEntCols(genrap.odl_xml.lotus.types.LotusCols columns)
         {
             genrap.odl.intf.types.erschema.RecAttrType attrMap = genrap.odl.intf.types.erschema.RecAttrType.EMPTY;

@@ -17,6 +17,19 @@ namespace genrap.odl_sql.engine.planner.common
 		}
 
 		/// <summary>
+		/// A generator that goes on from this one's counters, so a subquery planned on the copy gets
+		/// names unused so far, while this one is left as it is.
+		/// </summary>
+		public virtual AliasGen getCopy()
+		{
+			AliasGen copy = new AliasGen();
+			copy.aliasCount = aliasCount;
+			copy.tblRefCount = tblRefCount;
+			copy.valRefCount = valRefCount;
+			return copy;
+		}
+
+		/// <summary>
 		/// Table alias as written in the SQL text: "ta1", "ta2", ...
 		/// </summary>
 		public virtual string genAlias()

@@ -18,8 +18,8 @@ public class SQL
     /// </summary>
     static private readonly SqlExpr ZERO = createConstant(SqlConstant.createNumberValue("0"));
     static private readonly SqlExpr ONE = createConstant(SqlConstant.createNumberValue("1"));
-    public static readonly SqlExpr TRUE_EXPR = createPredicate(createTrue());
-    public static readonly SqlExpr FALSE_EXPR = createPredicate(createFalse());
+    public static readonly SqlExpr TRUE_EXPR = createPredicate(mkCheckNull(ZERO, true));
+    public static readonly SqlExpr FALSE_EXPR = createPredicate(mkCheckNull(ZERO, false));
     public static readonly SqlExpr ONE_EXPR = createConstant(SqlConstant.createNumberValue("1"));
     public static readonly SqlExpr ZERO_EXPR = createConstant(SqlConstant.createNumberValue("0"));
     static private readonly SqlExpr FALSE_STRING = createConstant(SqlConstant.createStringValue("F"));

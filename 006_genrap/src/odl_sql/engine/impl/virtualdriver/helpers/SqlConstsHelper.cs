@@ -22,6 +22,12 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
             return expr;
         }
         /// <summary>
+        /// The integer n as a numeric SQL constant.
+        /// </summary>
+        public static SqlExpr getIntSqlExpr(int n) {
+            return SqlExpr.createConstant(SqlConstant.createNumberValue(java.lang.Integer.toString(n)));
+        }
+        /// <summary>
         /// A null value becomes a typed null constant, so the column's type survives even when
         /// there is no value. A date or datetime value is stored in the unified form from
         /// ODLFactory, not as typed, and text that cannot be unified raises an incorrect-date

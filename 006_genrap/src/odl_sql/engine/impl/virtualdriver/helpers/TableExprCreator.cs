@@ -74,7 +74,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
          }
          else {
             ColWithType iterator;
-            for (java.util.Iterator ctx = colsOrNull.getAll(); ctx.hasNext();) {
+            for (java.util.Iterator ctx = java.util.Arrays.asList(colsOrNull.getAll()).iterator(); ctx.hasNext();) {
                iterator = (ColWithType)ctx.next();
                // A null entry in the column dictionary is treated as an error rather than skipped.
                Err.errN((Object)iterator);
