@@ -11,7 +11,7 @@ namespace genrap.odl_xml.client_side_data_source {
 	/// data limit used to build them.
 	/// </summary>
 	public class ODDLSchemaAndComputer {
-		private static readonly DataLimit DEFAULT_DATA_LIMIT;
+		private static readonly DataLimit DEFAULT_DATA_LIMIT = DataLimit.createFetchAll();
 
 		private readonly ODDLSchema schema;
 

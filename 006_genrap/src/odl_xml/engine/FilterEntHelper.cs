@@ -13,7 +13,7 @@ namespace genrap.odl_xml.engine{
     /// </summary>
     public class FilterEntHelper
     {
-        private static readonly genrap.odl.intf.types.datatypes.DataErrorInfo ERROR;
+        private static readonly genrap.odl.intf.types.datatypes.DataErrorInfo ERROR = genrap.odl.intf.types.datatypes.DataErrorInfo.createXml(genrap.odl.intf.types.datatypes.XmlErrorInfo.createNoDataForIter());
         private readonly genrap.odl_xml.engine.XmlValueExprComputer valueComputer;
         private readonly genrap.odl_xml.engine.TreeDataWalker treeWalker;
         private readonly genrap.odl.intf.types.erschema.ERSchema er;

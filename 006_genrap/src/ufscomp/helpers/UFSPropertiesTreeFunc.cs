@@ -9,17 +9,17 @@ namespace genrap.ufscomp.helpers {
 
         private const string OWNER_PREFIX = "OWNER_";
 
-        private static readonly genrap.ufscomp.types.Icon ICON_ENTITY;
+        private static readonly genrap.ufscomp.types.Icon ICON_ENTITY = genrap.ufscomp.types.Icon.createEntity();
 
-        private static readonly genrap.ufscomp.types.Icon ICON_FUNC;
+        private static readonly genrap.ufscomp.types.Icon ICON_FUNC = genrap.ufscomp.types.Icon.createFunc();
 
-        private static readonly genrap.ufscomp.types.Icon ICON_ENTITY_UFN;
+        private static readonly genrap.ufscomp.types.Icon ICON_ENTITY_UFN = genrap.ufscomp.types.Icon.createGridWithUfName();
 
-        private static readonly genrap.ufscomp.types.Icon ICON_FUN_UFN;
+        private static readonly genrap.ufscomp.types.Icon ICON_FUN_UFN = genrap.ufscomp.types.Icon.createFuncWithUfName();
 
-        private static readonly genrap.ufscomp.types.Icon ICON_USER_DEF_ENT;
+        private static readonly genrap.ufscomp.types.Icon ICON_USER_DEF_ENT = genrap.ufscomp.types.Icon.createUserQuery();
 
-        private static readonly genrap.ufscomp.types.Icon ICON_USER_DEF_ENT_WITH_UFNAME;
+        private static readonly genrap.ufscomp.types.Icon ICON_USER_DEF_ENT_WITH_UFNAME = genrap.ufscomp.types.Icon.createUserQueryWithUfName();
 
         private const string EXCLUDED_USER_RELS_NODE_ID = "4";
 

@@ -48,7 +48,7 @@ namespace genrap.ufscomp.impl
 
     private const string KEY_SEPARATOR = "_";
 
-    private static readonly RFldType UNKNOWN_FIELD_TYPE;
+    private static readonly RFldType UNKNOWN_FIELD_TYPE = RFldType.create(genrap.odl.intf.types.datatypes.DataType.createError(), true);
 
     /// <summary>
     /// Full constructor used by createMelvoRo. The function map and SQL mapping are taken from the

@@ -23,7 +23,7 @@ namespace genrap.odl.impl.utils {
         
         private readonly Mapping mapping;
         
-        private static readonly EnvIdent UNKNOWN;
+        private static readonly EnvIdent UNKNOWN = EnvIdent.createUnknown();
         
         private EntityDefs ents;
         

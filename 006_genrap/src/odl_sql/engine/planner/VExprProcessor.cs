@@ -62,8 +62,8 @@ namespace genrap.odl_sql.engine.planner
 	/// </summary>
 	public class VExprProcessor
 	{
-	  private static readonly ValueExpr VE_ZERO;
-	  private static readonly ForExpr SIMPLE_DETAILS;
+	  private static readonly ValueExpr VE_ZERO = ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create("0", genrap.odl.intf.types.datatypes.DataType.createInteger()));
+	  private static readonly ForExpr SIMPLE_DETAILS = ForExpr.mkIterGroup(0, genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create("true", genrap.odl.intf.types.datatypes.DataType.createBoolean())));
 
 	  private readonly ODDL oddl;
 	  private readonly VParamArgs args;

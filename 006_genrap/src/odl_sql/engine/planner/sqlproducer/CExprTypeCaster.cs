@@ -9,7 +9,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
 	/// </summary>
 	public class CExprTypeCaster
 	{
-		private static readonly CExprOp infixConcat;
+		private static readonly CExprOp infixConcat = CExprOp.createMulti(genrap.odl.intf.types.expr.MultiExprKind.createInfixStrCat());
 
 		public static CExprs cast(CExprOp op, CExprs exprs)
 		{
