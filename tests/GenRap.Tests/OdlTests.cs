@@ -1,0 +1,57 @@
+using genrap.odl.intf.types.datatypes;
+using genrap.odl.intf.types.erschema;
+using genrap.odl.intf.types.expr;
+using genrap.odl.intf.types.query;
+using genrap.odl_sql.engine.planner;
+using genrap.odl_sql.engine.planner.types;
+using genrap.odl_sql.engine.sqlplan;
+using genrap.odl_sql.sql.formatter;
+using genrap.odl_sql.sql.types;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// 006: the data access layer (odl, odl_sql).
+	public class OdlTests
+	{
+		// A report's query is planned into SQL over the tables the schema maps its entities to: an
+		// iteration over all customers that shows their names selects the mapped column from the mapped table.
+		[Fact]
+		public void aReportQueryIsPlannedIntoSqlOverTheMappedTables()
+		{
+			ERSchema er = ERSchema.create(EntityDefs.EMPTY.put("Customer", Entity.create(RecAttrType.EMPTY
+				.put("id", FieldAttrType.create(DataType.createInteger(), false))
+				.put("name", FieldAttrType.create(DataType.createString(), true)), false)),
+				RelationshipDefs.EMPTY, FunctionDefs.EMPTY);
+			Mapping mapping = Mapping.mkSql(EntitiesSQLMapping.EMPTY.put("Customer", EntitySQLMapping.create(
+				SQLTableDef.createSqlTableName("Customers"),
+				AttrsSQLMapping.EMPTY.put("id", AttrSQLMapping.create("cust_id", "int", null))
+					.put("name", AttrSQLMapping.create("cust_name", "varchar", null)),
+				PKColumns.EMPTY.add(PKColumn.create(AttrRef.create("id"), DataType.createInteger(), "int")),
+				false, SQLTableDriver.createDefault())), RelsSQLMapping.EMPTY, FunctionMapping.EMPTY);
+			ValueExpr all = ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean()));
+			RSQueryNode customers = RSQueryNode.create(QueryVars.EMPTY.add(QueryVar.create("n",
+				QueryVarExpr.createValueExpr(ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("name"), LinkPath.EMPTY)))),
+				QueryIters.EMPTY);
+			RSQuery query = RSQuery.create(RSQueryParams.EMPTY, RSQueryValueParams.EMPTY, RSQueryNode.create(QueryVars.EMPTY,
+				QueryIters.EMPTY.add(QueryIter.create("c", OrderedForExpr.create(
+					ForExpr.mkForEntity(DomainExpr.mkAll("Customer"), all), SortOrder.EMPTY), customers))));
+
+			SqlStmtsPlan plan = QueryPlanner.prepareSqlPlan(ODDLSchema.create(er, mapping), query, ParamNamesMap.EMPTY,
+				RSQueryArgs.EMPTY, false, SqlSpecialResults.EMPTY, SqlFormatType.createMssql(), true);
+
+			string sql = "";
+			foreach (PlanSelectStmt stmt in plan.getStmts().getAllValues())
+			{
+				if (stmt.isStmt())
+				{
+					SqlWriter sw = new SqlWriter();
+					new QueryFormatter(sw, null, SqlFormatType.createMssql()).writeQuery(stmt.asStmt().getQueryExpr());
+					sql += sw.getString() + "\n";
+				}
+			}
+			Assert.Contains("cust_name", sql);
+			Assert.Contains("Customers", sql);
+		}
+	}
+}
