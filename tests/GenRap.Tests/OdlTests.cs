@@ -28,7 +28,7 @@ namespace GenRap.Tests
 				AttrsSQLMapping.EMPTY.put("id", AttrSQLMapping.create("cust_id", "int", null))
 					.put("name", AttrSQLMapping.create("cust_name", "varchar", null)),
 				PKColumns.EMPTY.add(PKColumn.create(AttrRef.create("id"), DataType.createInteger(), "int")),
-				false, SQLTableDriver.createDefault())), RelsSQLMapping.EMPTY, FunctionMapping.EMPTY);
+				false, genrap.odl.intf.types.erschema.SQLTableDriver.createDefault())), RelsSQLMapping.EMPTY, FunctionMapping.EMPTY);
 			ValueExpr all = ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean()));
 			RSQueryNode customers = RSQueryNode.create(QueryVars.EMPTY.add(QueryVar.create("n",
 				QueryVarExpr.createValueExpr(ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("name"), LinkPath.EMPTY)))),
@@ -40,18 +40,18 @@ namespace GenRap.Tests
 			SqlStmtsPlan plan = QueryPlanner.prepareSqlPlan(ODDLSchema.create(er, mapping), query, ParamNamesMap.EMPTY,
 				RSQueryArgs.EMPTY, false, SqlSpecialResults.EMPTY, SqlFormatType.createMssql(), true);
 
-			string sql = "";
+			// The root level has no values of its own and gets an empty statement; the customers' level
+			// selects the name and, to link its rows, the key.
+			string sql = null;
 			foreach (PlanSelectStmt stmt in plan.getStmts().getAllValues())
 			{
 				if (stmt.isStmt())
 				{
-					SqlWriter sw = new SqlWriter();
-					new QueryFormatter(sw, null, SqlFormatType.createMssql()).writeQuery(stmt.asStmt().getQueryExpr());
-					sql += sw.getString() + "\n";
+					Assert.Null(sql);
+					sql = SqlStmtFormatter.getSqlString(stmt.asStmt(), SqlFormatType.createMssql());
 				}
 			}
-			Assert.Contains("cust_name", sql);
-			Assert.Contains("Customers", sql);
+			Assert.Equal("SELECT ta1.cust_id, ta1.cust_name\n  FROM Customers ta1", sql);
 		}
 	}
 }

@@ -19,7 +19,7 @@ public class PlanSelectStmt : ImmObject {
 
 
 
-    private static readonly PlanSelectStmt CONST_EMPTY;
+    private static readonly PlanSelectStmt CONST_EMPTY = new PlanSelectStmt(1);
 
     #endregion
 
