@@ -1,0 +1,15 @@
+// Written for the build (callers in 003 name it, the first commit does not have it): the icons of the names trees, by resource name.
+namespace genrap.ufn
+{
+	public class ImageFactory
+	{
+		/// <summary>
+		/// The icon stored under the given resource name ("entity", "function", "attrib"), as
+		/// IconsFunc loads an icon kind by its name.
+		/// </summary>
+		public static genrap.ui.framework.types.Image createIcon(string name)
+		{
+			return genrap.ui.framework.types.Image.create(name);
+		}
+	}
+}
