@@ -28,7 +28,7 @@ namespace genrap.ui.appLogic.helpers
         /// </summary>
         public static  EntityDefs cropEnts(EntityDefs ents, UFEntityDict ufents, UFAttrDictDict ufentattrs)
         {
-            IEnumerator eies = ents.getAll().iterator();
+            IEnumerator eies = ents.getAll().GetEnumerator();
             // Loops over the original collection, while remove and put return new collections that
             // are assigned to ents.
             while (eies.MoveNext())
@@ -60,7 +60,7 @@ namespace genrap.ui.appLogic.helpers
         /// </summary>
         public static RelationshipDefs cropRels(RelationshipDefs rels, UFRelDict ufrels)
         {
-            IEnumerator eies = rels.getAll().iterator();
+            IEnumerator eies = rels.getAll().GetEnumerator();
             while (eies.MoveNext())
             {
                 RelationshipDefs.Entry ei = (RelationshipDefs.Entry)eies.Current;
@@ -83,7 +83,7 @@ namespace genrap.ui.appLogic.helpers
         /// </summary>
         public static FunctionDefs cropFuncs(FunctionDefs funcs, UFFunDict uffuncs)
         {
-            IEnumerator eies = funcs.getAll().iterator();
+            IEnumerator eies = funcs.getAll().GetEnumerator();
             while (eies.MoveNext())
             {
                 FunctionDefs.Entry ei = (FunctionDefs.Entry)eies.Current;
@@ -92,7 +92,7 @@ namespace genrap.ui.appLogic.helpers
                     throw Err.err();
                 }
                 string funName = ei.key;
-                UFFunName uffunc = uffuncs.tryGet(funName);
+                UFFunDictElem uffunc = uffuncs.tryGet(funName);
                 if (uffunc == null)
                 {
                     funcs = funcs.remove(funName);
@@ -115,7 +115,7 @@ namespace genrap.ui.appLogic.helpers
             {
                 RecAttrType attrs = ent.getAttr();
 
-                IEnumerator eits = attrs.getAll().iterator();
+                IEnumerator eits = attrs.getAll().GetEnumerator();
                 while (eits.MoveNext())
                 {
                     RecAttrType.Entry ei = (RecAttrType.Entry)eits.Current;

@@ -18,6 +18,10 @@ namespace genrap.ui.appLogic.resources{
 		/// static initializer or static constructor of this class, never from outside it, so these
 		/// fields can't be filled in later by other code.
 		/// </summary>
+		/// <summary>
+		/// The image with the empty key: no icon (as ImageSet gives for an index it has no mapping for).
+		/// </summary>
+		static public readonly Image EMPTY = Image.create("");
 		static public readonly Image NEW_FILE;
 		static public readonly Image OPEN_FILE;
 		static public readonly Image SAVE_FILE;

@@ -95,5 +95,13 @@ namespace Genrap.Types
 		{
 			return c.ToString();
 		}
+
+		/// <summary>
+		/// Java's String.valueOf(Object) for a string: the string itself, "null" for null.
+		/// </summary>
+		public static string valueOf(string s)
+		{
+			return s == null ? "null" : s;
+		}
 	}
 }

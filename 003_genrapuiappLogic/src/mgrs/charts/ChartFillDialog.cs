@@ -40,7 +40,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 
 		private readonly genrap.ui.brireRelmpLib.@base.BrireRelmpsFactory gFactory;
 
-		private readonly genrap.ui.framework.types.Dim dim = ChartDialogHelper.VIEW_SIZE;
+		private readonly genrap.renderschema.Dim dim = ChartDialogHelper.VIEW_SIZE;
 
 		private readonly int GRADIENT = 0;
 
@@ -124,7 +124,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			panel1.add(this_1.createBorderPanel(thicknessPanel, colorPanel, lineStylePanel), genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(0, 1, 1 + shift, 2 + shift, genrap.ui.appLogic.layouts.LayoutConstsFunc.DIVIDER_INDENT_VERT_ZERO_HORIZ_NORMAL_INSETS));
 			panel1.add(this_1.createBackgroundPanel(), genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(1, 2, 1 + shift, 2 + shift, genrap.ui.appLogic.layouts.LayoutConstsFunc.VERT_ZERO_HORIZ_GROUP_INSETS));
 			panel1.add(this_1.createDivider(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getPreviewName())), genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(0, 2, 2 + shift, 3 + shift, genrap.ui.appLogic.layouts.LayoutConstsFunc.DIVIDER_INSETS));
-			genrap.ui.framework.CompHandle compHandle1 = gFactory.createFillStyleView(drawBgM, dim, fms);
+			genrap.ui.framework.CompHandle compHandle1 = gFactory.createFillStyleView(drawBgM, genrap.ui.framework.types.Dim.create((int)dim.getW(), (int)dim.getH()), fms);
 			ocean.common.MultiDisposer multiDisposer = new ocean.common.MultiDisposer();
 			// Only changes of the border line refresh the preview from here; background changes
 			// refresh it in their own setters. The listener is released together with the preview

@@ -354,7 +354,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             Model imageM = new FilterModel(stateSM.getModel(), (Filter)new ChartFillEffectDialog.PreviewFilter(this));
             Panel panel = FrameworkCreator.createPanel((Layout)new UniLayout(1, 0));
 
-            CompHandle viewContainer = gFactory.createFillStyleView(imageM, dim, fms);
+            CompHandle viewContainer = gFactory.createFillStyleView(imageM, genrap.ui.framework.types.Dim.create((int)dim.getW(), (int)dim.getH()), fms);
 
             CompsHelper.addToPanel(panel, viewContainer);
             return panel;

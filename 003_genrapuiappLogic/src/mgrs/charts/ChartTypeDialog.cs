@@ -60,10 +60,10 @@ namespace genrap.ui.appLogic.mgrs.charts
 			// Array order is the on-screen order: bar, stacked bar, pie, line. The value each
 			// button carries is the RSChartType that TypeSetter writes.
 			genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton[] types = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton[4];
-			types[0] = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.reportschema.document.RSChartType.createBar(), dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getChartBar()), enabled, default(genrap.ui.framework.CompHandle));
-			types[1] = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.reportschema.document.RSChartType.createStackedBar(), dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getChartStackedBar()), enabled, default(genrap.ui.framework.CompHandle));
-			types[2] = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.reportschema.document.RSChartType.createPie(), dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getChartPie()), enabled, default(genrap.ui.framework.CompHandle));
-			types[3] = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.reportschema.document.RSChartType.createLine(), dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getChartLine()), enabled, default(genrap.ui.framework.CompHandle));
+			types[0] = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.reportschema.document.RSChartType.createBar(), dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getChartBar()), enabled, default(genrap.ui.appLogic.comps.SubComponent));
+			types[1] = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.reportschema.document.RSChartType.createStackedBar(), dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getChartStackedBar()), enabled, default(genrap.ui.appLogic.comps.SubComponent));
+			types[2] = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.reportschema.document.RSChartType.createPie(), dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getChartPie()), enabled, default(genrap.ui.appLogic.comps.SubComponent));
+			types[3] = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.reportschema.document.RSChartType.createLine(), dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getChartLine()), enabled, default(genrap.ui.appLogic.comps.SubComponent));
 			buttons = types;
 			typeGroup = genrap.ui.appLogic.comps.NewRadioButtonGroup.create(cFactory, dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getChartType()), self.getTypeGetter(), self.getTypeSetter(), buttons);
 			// Overwrites the transfer passed to the constructor, so after getResult() has built

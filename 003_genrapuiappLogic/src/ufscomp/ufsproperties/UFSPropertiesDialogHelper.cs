@@ -14,7 +14,7 @@ using genrap.ui.appLogic.ufscomp.types;
 
 using genrap.ui.appLogic.helpers;
 using MultiSelTreeView = genrap.ui.compLib.types.MultiSelTreeView;
-using TreeNodePtr = genrap.ufscomp.types.TreeNodePtr;
+using TreeNodePtr = genrap.ui.compLib.types.TreeNodePtr;
 using TreeNodesPtr = genrap.ui.compLib.types.TreeNodesPtr;
 using TreeViewNode = genrap.ui.compLib.types.TreeViewNode;
 using TreeViewNodes = genrap.ui.compLib.types.TreeViewNodes;

@@ -11,15 +11,15 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
 
     public class FunctionHelper
     {
-        private static readonly ArgType BOOL = ArgType.BOOLEAN;
-        private static readonly ArgType INT = ArgType.INTEGER;
-        private static readonly ArgType DEC = ArgType.DECIMAL;
-        private static readonly ArgType DATE = ArgType.DATE;
-        private static readonly ArgType STR = ArgType.STRING;
-        private static readonly ArgType EXPR = ArgType.EXPR;
-        private static readonly ArgType LSTG = ArgType.BROWSE;
-        private static readonly ArgType FIELD = ArgType.FIELD;
-        private static readonly ArgType DSET = ArgType.DATASET;
+        private static readonly ArgType BOOL = ArgType.createBool();
+        private static readonly ArgType INT = ArgType.createInteger();
+        private static readonly ArgType DEC = ArgType.createDecimal();
+        private static readonly ArgType DATE = ArgType.createDatetime();
+        private static readonly ArgType STR = ArgType.createString();
+        private static readonly ArgType EXPR = ArgType.createExpr();
+        private static readonly ArgType LSTG = ArgType.createListing();
+        private static readonly ArgType FIELD = ArgType.createField();
+        private static readonly ArgType DSET = ArgType.createDataSet();
 
         /// <summary>
         /// Builds the top-level category list in display order. Each title and description comes

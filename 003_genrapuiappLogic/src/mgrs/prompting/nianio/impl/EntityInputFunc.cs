@@ -91,8 +91,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
             ListItems is_ = ListItems.EMPTY;
             {
                 for (System.Int32 i = 0, size = values.size(); i < size; i++) {
-                    PromptingEntityValue value = values.@get(i);
-                    is_ = is_.add(ListItem.create(i, value.getText()));
+                    PromptingEntityValue entityValue = values.@get(i);
+                    is_ = is_.add(ListItem.create(i, entityValue.getText()));
                 }
             }
             System.Int32 comboBoxValue = input.getComboBoxValue();
