@@ -30,9 +30,11 @@ namespace genrap.ui.appLogic.mgrs.charts
         
         private const string DUMMY_SERIE_COLOR = "#FFFFFF";
         
-        public static readonly Dim VIEW_SIZE;
+        // The fill previews are drawn by the same fill-style view as the background dialog's preview,
+        // which is 100 by 100 pixels (DialogConsts.PREVIEW_SIZE).
+        public static readonly Dim VIEW_SIZE = Dim.create(100L, 100L);
         
-        public static readonly Dim FILL_VIEW_SIZE;
+        public static readonly Dim FILL_VIEW_SIZE = Dim.create(100L, 100L);
         
         private const string WHITE = "#ffffff";
         
