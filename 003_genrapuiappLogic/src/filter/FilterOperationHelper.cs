@@ -41,28 +41,90 @@ namespace genrap.ui.appLogic.filter
         /// Screen order of the number operators. The returned arrays are shared and must not be
         /// changed by callers.
         /// </summary>
-        private static readonly Object[] NUMBER_OP = new Object[] { TypeOperations.POSITIVE, TypeOperations.NEGATIVE,
+        private static readonly Object[] NUMBER_OP = options(FilterExprOpKind.createNumberOp(NumberOpKind.createEqual()), new Object[] { TypeOperations.POSITIVE, TypeOperations.NEGATIVE,
         TypeOperations.ZERO, TypeOperations.BETWEEN, TypeOperations.EQUAL, TypeOperations.GT, TypeOperations.LT,
         TypeOperations.GT_EQUAL, TypeOperations.LT_EQUAL, TypeOperations.NOT_EQUAL, TypeOperations.IS_NOT_NULL,
-        TypeOperations.IS_NULL };
+        TypeOperations.IS_NULL });
 
-        private static readonly Object[] BOOLEAN_OP = new Object[] { TypeOperations.EQUAL,TypeOperations.NOT_EQUAL,
+        private static readonly Object[] BOOLEAN_OP = options(FilterExprOpKind.createBooleanOp(BooleanOpKind.createIsTrue()), new Object[] { TypeOperations.EQUAL,TypeOperations.NOT_EQUAL,
         TypeOperations.IS_TRUE, TypeOperations.IS_FALSE, TypeOperations.IS_NOT_NULL,
-        TypeOperations.IS_NULL };
+        TypeOperations.IS_NULL });
 
-        private static readonly Object[] STRING_OP = new Object[] { TypeOperations.EQUAL,TypeOperations.STARTS_WITH,
+        private static readonly Object[] STRING_OP = options(FilterExprOpKind.createStringOp(StringOpKind.createEqual()), new Object[] { TypeOperations.EQUAL,TypeOperations.STARTS_WITH,
         TypeOperations.ENDS_WITH, TypeOperations.CONTAINS, TypeOperations.GT, TypeOperations.LT,
         TypeOperations.GT_EQUAL, TypeOperations.LT_EQUAL, TypeOperations.NOT_EQUAL, TypeOperations.IS_NOT_NULL,
-        TypeOperations.IS_NULL };
+        TypeOperations.IS_NULL });
 
-        private static readonly Object[] DATE_OP = new Object[] { TypeOperations.BETWEEN,TypeOperations.AFTER,
+        private static readonly Object[] DATE_OP = options(FilterExprOpKind.createDateOp(DateOpKind.createEqual()), new Object[] { TypeOperations.BETWEEN,TypeOperations.AFTER,
         TypeOperations.BEFORE, TypeOperations.YEAR, TypeOperations.MONTH, TypeOperations.EQUAL,
-        TypeOperations.NOT_EQUAL, TypeOperations.IS_NOT_NULL, TypeOperations.IS_NULL };
+        TypeOperations.NOT_EQUAL, TypeOperations.IS_NOT_NULL, TypeOperations.IS_NULL });
 
         /// <summary>
         /// Only the two operators for exist fields; each takes no values.
         /// </summary>
-        private static readonly Object[] EXIST_OP = new Object[] { TypeOperations.IS_NOT_EMPTY, TypeOperations.IS_EMPTY };
+        private static readonly Object[] EXIST_OP = options(FilterExprOpKind.createExistOp(BooleanOpKind.createIsTrue()), new Object[] { TypeOperations.IS_NOT_EMPTY, TypeOperations.IS_EMPTY });
+
+        /// <summary>
+        /// The operation names of one field type, in screen order, as the operation options of the
+        /// kind that sample has; a name the kind does not hold (a boolean has only true and false) is
+        /// left out.
+        /// </summary>
+        private static Object[] options(FilterExprOpKind sample, Object[] names)
+        {
+            java.util.ArrayList result = new java.util.ArrayList();
+            for (int i = 0; i < names.Length; i++)
+            {
+                FilterExprOpKind kind = asOpKind(sample, (String)names[i]);
+                if (kind != null)
+                { result.add(FilterExprOpKindOption.createOp(kind)); }
+            }
+            return result.toArray();
+        }
+
+        private static FilterExprOpKind asOpKind(FilterExprOpKind sample, String name)
+        {
+            if (sample.isNumberOp())
+            {
+                NumberOpKind k = name == TypeOperations.POSITIVE ? NumberOpKind.createPositive() : name == TypeOperations.NEGATIVE ? NumberOpKind.createNegative()
+                : name == TypeOperations.ZERO ? NumberOpKind.createZero() : name == TypeOperations.BETWEEN ? NumberOpKind.createBetween()
+                : name == TypeOperations.EQUAL ? NumberOpKind.createEqual() : name == TypeOperations.GT ? NumberOpKind.createGt()
+                : name == TypeOperations.LT ? NumberOpKind.createLt() : name == TypeOperations.GT_EQUAL ? NumberOpKind.createGtEqual()
+                : name == TypeOperations.LT_EQUAL ? NumberOpKind.createLtEqual() : name == TypeOperations.NOT_EQUAL ? NumberOpKind.createNotEqual()
+                : name == TypeOperations.IS_NULL ? NumberOpKind.createIsNull() : name == TypeOperations.IS_NOT_NULL ? NumberOpKind.createIsNotNull() : null;
+                return k == null ? null : FilterExprOpKind.createNumberOp(k);
+            }
+            if (sample.isStringOp())
+            {
+                StringOpKind k = name == TypeOperations.EQUAL ? StringOpKind.createEqual() : name == TypeOperations.STARTS_WITH ? StringOpKind.createStartsWith()
+                : name == TypeOperations.ENDS_WITH ? StringOpKind.createEndsWith() : name == TypeOperations.CONTAINS ? StringOpKind.createContains()
+                : name == TypeOperations.GT ? StringOpKind.createGt() : name == TypeOperations.LT ? StringOpKind.createLt()
+                : name == TypeOperations.GT_EQUAL ? StringOpKind.createGtEqual() : name == TypeOperations.LT_EQUAL ? StringOpKind.createLtEqual()
+                : name == TypeOperations.NOT_EQUAL ? StringOpKind.createNotEqual() : name == TypeOperations.IS_NULL ? StringOpKind.createIsNull()
+                : name == TypeOperations.IS_NOT_NULL ? StringOpKind.createIsNotNull() : null;
+                return k == null ? null : FilterExprOpKind.createStringOp(k);
+            }
+            if (sample.isDateOp())
+            {
+                DateOpKind k = name == TypeOperations.BETWEEN ? DateOpKind.createBetween() : name == TypeOperations.AFTER ? DateOpKind.createAfter()
+                : name == TypeOperations.BEFORE ? DateOpKind.createBefore() : name == TypeOperations.YEAR ? DateOpKind.createYear()
+                : name == TypeOperations.MONTH ? DateOpKind.createMonth() : name == TypeOperations.EQUAL ? DateOpKind.createEqual()
+                : name == TypeOperations.NOT_EQUAL ? DateOpKind.createNotEqual() : name == TypeOperations.IS_NULL ? DateOpKind.createIsNull()
+                : name == TypeOperations.IS_NOT_NULL ? DateOpKind.createIsNotNull() : null;
+                return k == null ? null : FilterExprOpKind.createDateOp(k);
+            }
+            if (sample.isBooleanOp())
+            {
+                BooleanOpKind k = name == TypeOperations.IS_TRUE ? BooleanOpKind.createIsTrue() : name == TypeOperations.IS_FALSE ? BooleanOpKind.createIsFalse() : null;
+                return k == null ? null : FilterExprOpKind.createBooleanOp(k);
+            }
+            if (sample.isExistOp())
+            {
+                // Stored as is true for "is not empty" and is false for "is empty" (see convert).
+                BooleanOpKind k = name == TypeOperations.IS_NOT_EMPTY ? BooleanOpKind.createIsTrue() : name == TypeOperations.IS_EMPTY ? BooleanOpKind.createIsFalse() : null;
+                return k == null ? null : FilterExprOpKind.createExistOp(k);
+            }
+            throw Err.errM(sample);
+        }
 
         /**
         * dummy basic filter
