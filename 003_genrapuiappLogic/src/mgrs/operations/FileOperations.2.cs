@@ -36,20 +36,20 @@ namespace genrap.ui.appLogic.mgrs.operations
 			// The stored path is resolved against the report's own location. For example, a
 			// relative path starting with CURRENT_DIR and the file name "a.ufn" give the report's
 			// directory plus "a.ufn".
-			string filePath = rebuildRelativeFilePath(ufnFile.GetUfnPath(), ufnFile.GetUfnFile(), path.GetPath());
+			string filePath = rebuildRelativeFilePath(ufnFile.getUfnPath(), ufnFile.getUfnFile(), path.getPath());
 			UfnOption tried = getUfnOption(filePath);
 			AssocUfnOption result;
-			if (tried.IsUfn())
+			if (tried.isUfn())
 			{
-				result = AssocUfnOption.CreateResult(AssocUfnResult.Create(UfnWithPath.Create(tried.AsUfn(), filePath), AssocResult.CreateAssoc()));
+				result = AssocUfnOption.createResult(AssocUfnResult.create(UfnWithPath.create(tried.asUfn(), filePath), AssocResult.createAssoc()));
 			}
 			else
 			{
-				if (!tried.IsError())
+				if (!tried.isError())
 				{
-					throw Err.ErrM(tried);
+					throw Err.errM(tried);
 				}
-				errors = errors.Add(tried.AsError());
+				errors = errors.add(tried.asError());
 				// try to open using the path provided in GRS file
 				string secondFileCanonicalPath = getUfnFilePathFromGrsPath(ufnFile, path);
 				// GRS path is the same at the canonical path
@@ -57,47 +57,47 @@ namespace genrap.ui.appLogic.mgrs.operations
 				{
 					// The collected errors are passed to the prompt, so the user sees why the
 					// automatic lookups failed.
-					UfnWithPathOption openResult0 = openOtherUfn(ufnFile.GetUfnFile(), errors);
-					if (openResult0.IsUfnWithPath())
+					UfnWithPathOption openResult0 = openOtherUfn(ufnFile.getUfnFile(), errors);
+					if (openResult0.isUfnWithPath())
 					{
-						result = AssocUfnOption.CreateResult(AssocUfnResult.Create(openResult0.AsUfnWithPath(), AssocResult.CreateAssocWithChange()));
+						result = AssocUfnOption.createResult(AssocUfnResult.create(openResult0.asUfnWithPath(), AssocResult.createAssocWithChange()));
 					}
 					else
 					{
-						if (!openResult0.IsCancel())
+						if (!openResult0.isCancel())
 						{
-							throw Err.ErrM(openResult0);
+							throw Err.errM(openResult0);
 						}
-						result = AssocUfnOption.CreateCancel();
+						result = AssocUfnOption.createCancel();
 					}
 					return result;
 				}
 				UfnOption retried = getUfnOption(secondFileCanonicalPath);
-				if (retried.IsUfn())
+				if (retried.isUfn())
 				{
-					result = AssocUfnOption.CreateResult(AssocUfnResult.Create(UfnWithPath.Create(retried.AsUfn(), secondFileCanonicalPath), AssocResult.CreateAssocWithChange()));
+					result = AssocUfnOption.createResult(AssocUfnResult.create(UfnWithPath.create(retried.asUfn(), secondFileCanonicalPath), AssocResult.createAssocWithChange()));
 					return result;
 				}
-				if (retried.IsError())
+				if (retried.isError())
 				{
-					errors = errors.Add(retried.AsError());
+					errors = errors.add(retried.asError());
 				}
 				else
 				{
-					throw Err.ErrM(retried);
+					throw Err.errM(retried);
 				}
-				UfnWithPathOption openResult = openOtherUfn(ufnFile.GetUfnFile(), errors);
-				if (openResult.IsUfnWithPath())
+				UfnWithPathOption openResult = openOtherUfn(ufnFile.getUfnFile(), errors);
+				if (openResult.isUfnWithPath())
 				{
-					result = AssocUfnOption.CreateResult(AssocUfnResult.Create(openResult.AsUfnWithPath(), AssocResult.CreateAssocWithChange()));
+					result = AssocUfnOption.createResult(AssocUfnResult.create(openResult.asUfnWithPath(), AssocResult.createAssocWithChange()));
 				}
 				else
 				{
-					if (!openResult.IsCancel())
+					if (!openResult.isCancel())
 					{
-						throw Err.ErrM(openResult);
+						throw Err.errM(openResult);
 					}
-					result = AssocUfnOption.CreateCancel();
+					result = AssocUfnOption.createCancel();
 				}
 			}
 			return result;
@@ -111,33 +111,33 @@ namespace genrap.ui.appLogic.mgrs.operations
 		{
 			try
 			{
-				GenrapUfn tried = tryReadUfn(FSPath.Create(ufnFilePath));
+				GenrapUfn tried = tryReadUfn(FSPath.create(ufnFilePath));
 				if (tried == null)
 				{
-					return UfnOption.CreateError(UfnError.Create(ufnFilePath, (string)dictionary.Get(MessageDictLabelKeys.GetCannotReadFile(), new ConstModel(ufnFilePath)).Get(), null));
+					return UfnOption.createError(UfnError.create(ufnFilePath, (string)dictionary.get(MessageDictLabelKeys.getCannotReadFile(), new ConstModel(ufnFilePath)).get(), null));
 				}
-				return UfnOption.CreateUfn(tried);
+				return UfnOption.createUfn(tried);
 			}
 			catch (UserError ex)
 			{
 				UserError ue = ex;
-				string ueString = ue.TryGetMessage();
+				string ueString = ue.tryGetMessage();
 				// A UserError without a message is stored as an empty string. The cause message
 				// may stay null.
 				ueString = ueString == null ? "" : ueString;
-				string causeString = ue.TryGetCauseMessage();
-				UfnError uerr = UfnError.Create(ufnFilePath, ueString, causeString);
-				return UfnOption.CreateError(uerr);
+				string causeString = ue.tryGetCauseMessage();
+				UfnError uerr = UfnError.create(ufnFilePath, ueString, causeString);
+				return UfnOption.createError(uerr);
 			}
 		}
 		private bool readDataReport(FSPath path, FileOperationsHandler fOpHandler)
 		{
-			DataReport dataReport = fOpHandler.TryReadDataReport(path);
+			DataReport dataReport = fOpHandler.tryReadDataReport(path);
 			if (dataReport == null)
 			{
 				return false;
 			}
-			appMM.OpenDataReport(dataReport, TypeConverter.FromCompLib(path), SimpleDataDictHelper.GetSimpleDataDict(dictionary));
+			appMM.openDataReport(dataReport, TypeConverter.fromCompLib(path), SimpleDataDictHelper.getSimpleDataDict(dictionary));
 			return true;
 		}
 		/// <summary>
@@ -152,23 +152,23 @@ namespace genrap.ui.appLogic.mgrs.operations
 			ufn = updateFileLocatorsIfPresent(ufn, pathOrNull);
 			if (pathOrNull == null)
 			{
-				appMM.OpenUfnWithoutFSPath(ufn);
+				appMM.openUfnWithoutFSPath(ufn);
 			}
 			else
 			{
-				appMM.OpenUfn(ufn, TypeConverter.FromCompLib(pathOrNull));
+				appMM.openUfn(ufn, TypeConverter.fromCompLib(pathOrNull));
 			}
 			if (privileges)
 			{
-				documentMM.SetIsChangedUfn(true);
+				documentMM.setIsChangedUfn(true);
 			}
-			UFSchema ufs = UFNFactory.Create().Uncompactify(ufn);
+			UFSchema ufs = UFNFactory.create().uncompactify(ufn);
 			UFSchema result = ufs;
 			return result;
 		}
 		private Server getServer(UFSchema ufs, Server defServer)
 		{
-			DatabaseServerOption serverOpt = ufs.TryGetServer();
+			DatabaseServerOption serverOpt = ufs.tryGetServer();
 			Server docSoptServer = serverOpt != null ? toServer(serverOpt) : defServer;
 			return docSoptServer;
 		}
@@ -177,11 +177,11 @@ namespace genrap.ui.appLogic.mgrs.operations
 			UFSchema ufs = getUfnWithPrivileges(ufn, pathOrNull);
 			// A schema with no ODDL part is treated as control-file mode, and ODDL is then not
 			// stored in the file.
-			bool controlFileMode = ufs.TryGetOddlSchema() == null;
-			appMM.SetStoreODDLInUfn(!controlFileMode);
+			bool controlFileMode = ufs.tryGetOddlSchema() == null;
+			appMM.setStoreODDLInUfn(!controlFileMode);
 			if (checkGrsEnts)
 			{
-				Server currentServer = getDocument().GetStore().GetServerState().GetServer();
+				Server currentServer = getDocument().getStore().getServerState().getServer();
 				// If the schema names no server, the current connection's server is used, so
 				// resolving entities compares against the live server.
 				Server docServer = getServer(ufs, currentServer);
@@ -190,9 +190,9 @@ namespace genrap.ui.appLogic.mgrs.operations
 			}
 		    // The server is read again after resolveProblems, because resolving may have replaced
 		    // the schema.
-		    DatabaseServerOption serverOptn = ufs.TryGetServer();
+		    DatabaseServerOption serverOptn = ufs.tryGetServer();
 		    Server docServerOpt = serverOptn != null ? toServer(serverOptn) : null;
-            AppendUfnResult result = mdManager.AppendUfs(ufs, docServerOpt);
+            AppendUfnResult result = mdManager.appendUfs(ufs, docServerOpt);
 			return result;
 		}
 		private void applyServerResult(bool apiMode, DatabaseServerOption serverOptOrNull, 
@@ -200,7 +200,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		{
 			if (serverOptOrNull == null)
 			{
-				documentMM.SetRetrievingState(RETR_ENABLED);
+				documentMM.setRetrievingState(RETR_ENABLED);
 			}
 			else
 			{
@@ -211,12 +211,12 @@ namespace genrap.ui.appLogic.mgrs.operations
 				if (retrMetaData && !offline)
 				{
 				    Proc callback = new RetrieveDependenciesProc(this, apiMode);
-					mdManager.SetServerAndRetrieveMetaData(docServer, oddl, setServerResultProc, callback, synchMode);
+					mdManager.setServerAndRetrieveMetaData(docServer, oddl, setServerResultProc, callback, synchMode);
                 }
 				else
 				{
 					ODDLState offlineState = tryCreateOfflineState(docServer, offline);
-					mdManager.SetServer(docServer, oddl, offlineState, setServerResultProc, checkChangedUfn);
+					mdManager.setServer(docServer, oddl, offlineState, setServerResultProc, checkChangedUfn);
 				}
 			}
 		}
@@ -238,20 +238,20 @@ namespace genrap.ui.appLogic.mgrs.operations
 		{
 		    // Returns null when online. Offline, a "none" server gives a no-data-source state and
 		    // any other server gives a plain offline state.
-		    return !offline ? null : (ODDLHelper.IsNoneServer(server) ? ODDLState.CreateNoDataSource() : ODDLState.CreateOffline());
+		    return !offline ? null : (ODDLHelper.isNoneServer(server) ? ODDLState.createNoDataSource() : ODDLState.createOffline());
 		}
 		private bool checkForPivileges(UFSchemaCompact ufn)
 		{
-		    bool privileges = (ufn.TryGetPrivileges() != null);
+		    bool privileges = (ufn.tryGetPrivileges() != null);
 			return privileges;
 		}
 		private UFSchemaCompact removePrivilegesIfPresent(UFSchemaCompact ufn)
 		{
-			SchemaPrivileges privileges = ufn.TryGetPrivileges();
+			SchemaPrivileges privileges = ufn.tryGetPrivileges();
 			if (privileges != null)
 			{
-				dialog.ShowDetailedError(dictionary.Get(TitleDictLabelKeys.GetPriviligesWarning()), dictionary.Get(MessageDictLabelKeys.GetPriviligesWarning()), dictionary.Get(MessageDictLabelKeys.GetPriviligesWarningDetails()));
-				ufn = ufn.SetPrivileges(null);
+				dialog.showDetailedError(dictionary.get(TitleDictLabelKeys.getPriviligesWarning()), dictionary.get(MessageDictLabelKeys.getPriviligesWarning()), dictionary.get(MessageDictLabelKeys.getPriviligesWarningDetails()));
+				ufn = ufn.setPrivileges(null);
 			}
 			UFSchemaCompact result = ufn;
 			return result;
@@ -264,7 +264,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				result = ufsc;
 				return result;
 			}
-			DatabaseServerOption serverOption = ufsc.TryGetServer();
+			DatabaseServerOption serverOption = ufsc.tryGetServer();
 			if (serverOption == null)
 			{
 				result = ufsc;
@@ -273,18 +273,18 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				// Only XML sources carry file locators that depend on the reference path. Every
 				// other known kind is left unchanged, and any unknown kind stops with an error.
-				if (serverOption.IsNone() || serverOption.IsServer() || serverOption.IsOracle() || serverOption.IsDb2() || serverOption.IsMulti() || serverOption.IsLotus())
+				if (serverOption.isNone() || serverOption.isServer() || serverOption.isOracle() || serverOption.isDb2() || serverOption.isMulti() || serverOption.isLotus())
 				{
 					result = ufsc;
 				}
-                else if (serverOption.IsXml())
+                else if (serverOption.isXml())
                 {
-                    serverOption = DatabaseServerOption.CreateXml(updateFileLocators(serverOption.AsXml(), referencePathOrNull.GetPath()));
-                    result = ufsc.SetServer(serverOption);
+                    serverOption = DatabaseServerOption.createXml(updateFileLocators(serverOption.asXml(), referencePathOrNull.getPath()));
+                    result = ufsc.setServer(serverOption);
                 }
                 else
 				{
-					throw Err.ErrM(serverOption);
+					throw Err.errM(serverOption);
 				}
 			}
 			return result;
@@ -305,7 +305,7 @@ namespace genrap.ui.appLogic.mgrs.operations
             if (fileOperationsHandlerOrNull != null)
             {
                 //absolutizing if possible
-                string path = fileOperationsHandlerOrNull.TryGetCanonicalPath(filePath);
+                string path = fileOperationsHandlerOrNull.tryGetCanonicalPath(filePath);
                 if (path != null)
                 {
                     filePath = path;
@@ -319,7 +319,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			string filePath = null;
 			if (foh != null)
 			{
-				string separator = foh.GetFileSeparator();
+				string separator = foh.getFileSeparator();
 				int lastSeparatorIndex = path.LastIndexOf(separator, StringComparison.Ordinal);
 				if (lastSeparatorIndex != -1)
 				{
@@ -333,32 +333,32 @@ namespace genrap.ui.appLogic.mgrs.operations
 		{
 			MsgBoxResult result = askForSavingBeforeOpeningAssociatedUFNFile();
 			bool res;
-			if (result.IsYES())
+			if (result.isYES())
 			{
-				res = new UfnOperations(this).DoSaveUfn();
+				res = new UfnOperations(this).doSaveUfn();
 			}
-			else if (result.IsCANCEL() || result.IsDialogCancel())
+			else if (result.isCANCEL() || result.isDialogCancel())
 			{
 				res = false;
 			}
-			else if (result.IsNO())
+			else if (result.isNO())
 			{
 				res = true;
 			}
 			else
 			{
-				if (result.IsOK() || result.IsAPPLY())
+				if (result.isOK() || result.isAPPLY())
 				{
-					throw Err.Err();
+					throw Err.err();
 				}
-				throw Err.Err();
+				throw Err.err();
 			}
 			return res;
 		}
 		private string getUfnFilePathFromGrsPath(UFNFilePath ufnFilePath, FSPath path)
 		{
-			string ufnPath = ufnFilePath.GetUfnFile();
-			string result = getUfnPath(ufnPath, path.GetPath());
+			string ufnPath = ufnFilePath.getUfnFile();
+			string result = getUfnPath(ufnPath, path.getPath());
 			return result;
 		}
 		private string getUfnPath(string ufnPath, string path)
@@ -371,7 +371,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			}
 			else
 			{
-				int ind = path.LastIndexOf(foh.GetFileSeparator(), StringComparison.Ordinal);
+				int ind = path.LastIndexOf(foh.getFileSeparator(), StringComparison.Ordinal);
 			    if (ind != -1)
 			    {
 			        // Puts the stored file name beside the report. For example, "/r/x.grs" and
@@ -389,23 +389,23 @@ namespace genrap.ui.appLogic.mgrs.operations
 		{
 			MsgBoxResult result = askForOpeningUFNFile(ufnPath, errors);
 			UfnWithPathOption ufnOption;
-			if (result.IsYES())
+			if (result.isYES())
 			{
 				ufnOption = doOpenUfn();
 			}
 			else
 			{
-				if (result.IsOK() || result.IsCANCEL() || result.IsAPPLY())
+				if (result.isOK() || result.isCANCEL() || result.isAPPLY())
 				{
-					throw Err.Err();
+					throw Err.err();
 				}
-				if (result.IsNO() || result.IsDialogCancel())
+				if (result.isNO() || result.isDialogCancel())
 				{
-					ufnOption = UfnWithPathOption.CreateCancel();
+					ufnOption = UfnWithPathOption.createCancel();
 				}
 				else
 				{
-					throw Err.Err();
+					throw Err.err();
 				}
 			}
 			return ufnOption;
@@ -422,29 +422,29 @@ namespace genrap.ui.appLogic.mgrs.operations
 				// returned.
 				if (!closeUfnFile(getDocument()))
 				{
-					return AppendUfnResultOption.CreateNone();
+					return AppendUfnResultOption.createNone();
 				}
 				try
 				{
 					GenrapUfn tryRead = tryReadUfn(path);
 					if (tryRead != null)
 					{
-						UFSchemaCompact ufn = tryRead.GetUfn();
+						UFSchemaCompact ufn = tryRead.getUfn();
 						if (askForServer)
 						{
 							return setServerPasswdAndOpenUfn(ufn, path, apiMode, checkGrsEnts);
 						}
 						AppendUfnResult result = openUfn(ufn, path, apiMode, checkGrsEnts);
-						return AppendUfnResultOption.CreateResult(AppendUfnResultFull.Create(result.GetOddl(), result.GetChangedUfn(), result.GetEmptyODDL(), AppendUfnServerOpt.CreateNone()));
+						return AppendUfnResultOption.createResult(AppendUfnResultFull.create(result.getOddl(), result.getChangedUfn(), result.getEmptyODDL(), AppendUfnServerOpt.createNone()));
 					}
-					dialog.Show(dictionary.Get(OtherlabelDictLabelKeys.GetMessageError()), dictionary.Get(ErrorDictLabelKeys.GetUfnRead()));
+					dialog.show(dictionary.get(OtherlabelDictLabelKeys.getMessageError()), dictionary.get(ErrorDictLabelKeys.getUfnRead()));
 				}
 				catch (UserError ex)
 				{
 					UserError ue = ex;
 					showDetailedUserError(ue);
 				}
-				AppendUfnResultOption result2 = AppendUfnResultOption.CreateNone();
+				AppendUfnResultOption result2 = AppendUfnResultOption.createNone();
 				return result2;
 			}
 			finally
@@ -454,14 +454,14 @@ namespace genrap.ui.appLogic.mgrs.operations
 		}
 		public virtual void doNewGrsProc()
 		{
-			grsOpRunner.Run(dcf);
+			grsOpRunner.run(dcf);
 		}
 		private void doNewGrs()
 		{
 			bool ok;
 			if (isRepositoryOpen())
 			{
-				ok = fileRepositoryHandler.Close(false);
+				ok = fileRepositoryHandler.close(false);
 			}
 			else
 			{
@@ -473,12 +473,12 @@ namespace genrap.ui.appLogic.mgrs.operations
 				System.Threading.Monitor.Enter(obj);
 				try
 				{
-					appMM.OpenEmptyGrs(SimpleDataDictHelper.GetSimpleDataDict(dictionary));
+					appMM.openEmptyGrs(SimpleDataDictHelper.getSimpleDataDict(dictionary));
 					// A fresh report whose schema already has a file path is marked as associated
 					// with that file.
-					if (getDocument().GetUfn().TryGetUfsFilePath() != null)
+					if (getDocument().getUfn().tryGetUfsFilePath() != null)
 					{
-						documentMM.SetIsAssociated(true);
+						documentMM.setIsAssociated(true);
 					}
 				}
 				finally
@@ -489,21 +489,21 @@ namespace genrap.ui.appLogic.mgrs.operations
 		}
 		private bool isRepositoryOpen()
 		{
-			RepositoryState state = (RepositoryState)stateM.Get();
+			RepositoryState state = (RepositoryState)stateM.get();
 			bool result;
-			if (state.IsClosed())
+			if (state.isClosed())
 			{
 				result = false;
 			}
 			else
 			{
-				if (state.IsOpen())
+				if (state.isOpen())
 				{
 					result = true;
 				}
 				else
 				{
-					throw Err.ErrM(state);
+					throw Err.errM(state);
 				}
 			}
 			return result;
@@ -516,7 +516,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				// In applet mode the close always reports success. Saving happens only if both the
 				// handler and the user agree, and the save result is ignored.
-				if (foha.AskForSave() && askForSave(getDocument()))
+				if (foha.askForSave() && askForSave(getDocument()))
 				{
 					saveGrsViaHandler(false);
 				}
@@ -524,7 +524,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			}
 			if (isRepositoryOpen())
 			{
-				result = fileRepositoryHandler.Close(true);
+				result = fileRepositoryHandler.close(true);
 			}
 			else
 			{
@@ -547,13 +547,13 @@ namespace genrap.ui.appLogic.mgrs.operations
 		}
 		private bool askForSave(DocumentOption option)
 		{
-			Document doc = option.TryGetDocument();
+			Document doc = option.tryGetDocument();
 			bool res;
-			if (doc != null && doc.GetIsChanged())
+			if (doc != null && doc.getIsChanged())
 			{
-				string docName = OperationsHelper.GetDocumentName(option, dictionary);
-				MsgBoxResult saveRes = askForSavingFileDialog(docName, ButtonsConsts.YES_NO, MsgBoxButton.CreateYES());
-				res = saveRes.Eq(MsgBoxResult.CreateYES());
+				string docName = OperationsHelper.getDocumentName(option, dictionary);
+				MsgBoxResult saveRes = askForSavingFileDialog(docName, ButtonsConsts.YES_NO, MsgBoxButton.createYES());
+				res = saveRes.eq(MsgBoxResult.createYES());
 			}
 			else
 			{
@@ -563,7 +563,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		}
 		private bool closeGrsFile(DocumentOption docopt, bool isAppExit)
 		{
-			Document docOrNull = docopt.TryGetDocument();
+			Document docOrNull = docopt.tryGetDocument();
 			bool result;
 			if (docOrNull != null)
 			{
@@ -574,24 +574,24 @@ namespace genrap.ui.appLogic.mgrs.operations
 				// An unsaved schema with no file path of its own, linked to the report, gets a
 				// combined prompt while the app keeps running. Answering Yes to the report then
 				// saves both files and returns at once.
-				if (docopt.GetUfn().TryGetUfsFilePath() == null 
-					&& docopt.GetUfn().GetIsChanged() && docopt.TryGetDocument() != null 
+				if (docopt.getUfn().tryGetUfsFilePath() == null 
+					&& docopt.getUfn().getIsChanged() && docopt.tryGetDocument() != null 
 					&& isGrsAssociated() && !isAppExit)
 				{
-					MsgBoxResult answer = askForSavingAssociatedUFNFile(OperationsHelper.GetDocumentName(docopt, dictionary));
-					if (answer.IsNO())
+					MsgBoxResult answer = askForSavingAssociatedUFNFile(OperationsHelper.getDocumentName(docopt, dictionary));
+					if (answer.isNO())
 					{
 					}
 					else
 					{
-						if (answer.IsCANCEL() || answer.IsDialogCancel())
+						if (answer.isCANCEL() || answer.isDialogCancel())
 						{
 							result = false;
 							return result;
 						}
-						if (answer.IsYES())
+						if (answer.isYES())
 						{
-							if (!ufnop.DoSaveUfn())
+							if (!ufnop.doSaveUfn())
 							{
 								result = false;
 								return result;
@@ -602,47 +602,47 @@ namespace genrap.ui.appLogic.mgrs.operations
 						}
 						else
 						{
-							if (answer.IsOK() || answer.IsAPPLY())
+							if (answer.isOK() || answer.isAPPLY())
 							{
-								throw Err.Err();
+								throw Err.err();
 							}
-							throw Err.Err();
+							throw Err.err();
 						}
 					}
-					MsgBoxResult answerGrs = askForSavingFile(OperationsHelper.GetDocumentName(docopt, dictionary));
-					if (answerGrs.IsYES())
+					MsgBoxResult answerGrs = askForSavingFile(OperationsHelper.getDocumentName(docopt, dictionary));
+					if (answerGrs.isYES())
 					{
 						result = saveGrsFile();
 						return result;
 					}
-					if (answerGrs.IsCANCEL() || answerGrs.IsDialogCancel())
+					if (answerGrs.isCANCEL() || answerGrs.isDialogCancel())
 					{
 						result = false;
 						return result;
 					}
-					if (!answerGrs.IsNO())
+					if (!answerGrs.isNO())
 					{
-						if (answerGrs.IsOK() || answerGrs.IsAPPLY())
+						if (answerGrs.isOK() || answerGrs.isAPPLY())
 						{
-							throw Err.Err();
+							throw Err.err();
 						}
-						throw Err.Err();
+						throw Err.err();
 					}
 				}
-				SaveFileOption defOption = SaveFileOption.Create(false, false);
+				SaveFileOption defOption = SaveFileOption.create(false, false);
 				// Schema changes are offered for saving only when the report is associated, or
 				// when the app is exiting. Otherwise they go with the close.
-				if (doc.GetIsAssociate() || isAppExit)
+				if (doc.getIsAssociate() || isAppExit)
 				{
-					if (docopt.GetUfn().GetIsChanged())
+					if (docopt.getUfn().getIsChanged())
 					{
-						defOption = defOption.SetUfn(true);
+						defOption = defOption.setUfn(true);
 						ufnChanged = true;
 					}
 				}
-				if (doc.GetIsChanged())
+				if (doc.getIsChanged())
 				{
-					defOption = defOption.SetGrs(true);
+					defOption = defOption.setGrs(true);
 					grsChanged = true;
 				}
 				bool ok = doCloseGrsFile(defOption, docopt, grsChanged, ufnChanged, ufnop);
@@ -653,24 +653,24 @@ namespace genrap.ui.appLogic.mgrs.operations
 				// With no report open, only the schema can be unsaved, and it is asked about only
 				// on app exit.
 				result = true;
-				if (isAppExit && docopt.GetUfn().GetIsChanged())
+				if (isAppExit && docopt.getUfn().getIsChanged())
 				{
-					MsgBoxResult answerUfn = askForSavingUFNFile(OperationsHelper.GetUfnName(docopt, dictionary));
-					if (answerUfn.IsYES())
+					MsgBoxResult answerUfn = askForSavingUFNFile(OperationsHelper.getUfnName(docopt, dictionary));
+					if (answerUfn.isYES())
 					{
-						result = new UfnOperations(this).DoSaveUfn();
+						result = new UfnOperations(this).doSaveUfn();
 					}
-					else if (answerUfn.IsCANCEL() || answerUfn.IsDialogCancel())
+					else if (answerUfn.isCANCEL() || answerUfn.isDialogCancel())
 					{
 						result = false;
 					}
-					else if (!answerUfn.IsNO())
+					else if (!answerUfn.isNO())
 					{
-						if (answerUfn.IsOK() || answerUfn.IsAPPLY())
+						if (answerUfn.isOK() || answerUfn.isAPPLY())
 						{
-							throw Err.Err();
+							throw Err.err();
 						}
-						throw Err.Err();
+						throw Err.err();
 					}
 				}
 			}
@@ -682,18 +682,18 @@ namespace genrap.ui.appLogic.mgrs.operations
             if (askForSaveGrs && askForSaveUfn)
             {
                 // ask for more detailed option
-                SaveFileOption answer = SaveFileMsgBoxDialog.TryShow(parentComp, cFactory, option, dictionary);
+                SaveFileOption answer = SaveFileMsgBoxDialog.tryShow(parentComp, cFactory, option, dictionary);
                 if (answer == null)
                 {
                     return false;
                 }
-                if (answer.GetUfn() && !ufnop.DoSaveUfn())
+                if (answer.getUfn() && !ufnop.doSaveUfn())
                 {
                     return false;
                 }
                 // The report is also saved when saving the schema changed it, even if the user did
                 // not tick the report.
-                if (answer.GetGrs() || ufnop.GrsChanged)
+                if (answer.getGrs() || ufnop.GrsChanged)
                 {
                     if (!saveGrsFile())
                     {
@@ -701,7 +701,7 @@ namespace genrap.ui.appLogic.mgrs.operations
                     }
                 }
                 // When nothing was ticked, the method returns true here.
-                if (!answer.GetUfn() && !answer.GetGrs())
+                if (!answer.getUfn() && !answer.getGrs())
                 {
                     return true;
                 }
@@ -714,53 +714,53 @@ namespace genrap.ui.appLogic.mgrs.operations
                     MsgBoxResult answer;
                     if (isGrsAssociated())
                     {
-                        answer = askForSavingAssociatedUFNFile(OperationsHelper.GetUfnName(docopt, dictionary));
+                        answer = askForSavingAssociatedUFNFile(OperationsHelper.getUfnName(docopt, dictionary));
                     }
                     else
                     {
-                        answer = askForSavingUFNFile(OperationsHelper.GetUfnName(docopt, dictionary));
+                        answer = askForSavingUFNFile(OperationsHelper.getUfnName(docopt, dictionary));
                     }
-                    if (answer.IsYES())
+                    if (answer.isYES())
                     {
-                        if (!ufnop.DoSaveUfn())
+                        if (!ufnop.doSaveUfn())
                         {
                             return false;
                         }
                     }
                     else
                     {
-                        if (answer.IsCANCEL() || answer.IsDialogCancel())
+                        if (answer.isCANCEL() || answer.isDialogCancel())
                         {
                             return false;
                         }
-                        if (!answer.IsNO())
+                        if (!answer.isNO())
                         {
-                            if (answer.IsOK() || answer.IsAPPLY())
+                            if (answer.isOK() || answer.isAPPLY())
                             {
-                                throw Err.Err();
+                                throw Err.err();
                             }
-                            throw Err.Err();
+                            throw Err.err();
                         }
                     }
                 }
                 if (askForSaveGrs || ufnop.GrsChanged)
                 {
-                    MsgBoxResult answer = askForSavingFile(OperationsHelper.GetDocumentName(docopt, dictionary));
-                    if (answer.IsYES())
+                    MsgBoxResult answer = askForSavingFile(OperationsHelper.getDocumentName(docopt, dictionary));
+                    if (answer.isYES())
                     {
                         return saveGrsFile();
                     }
-                    if (answer.IsCANCEL() || answer.IsDialogCancel())
+                    if (answer.isCANCEL() || answer.isDialogCancel())
                     {
                         return false;
                     }
-                    if (!answer.IsNO())
+                    if (!answer.isNO())
                     {
-                        if (answer.IsOK() || answer.IsAPPLY())
+                        if (answer.isOK() || answer.isAPPLY())
                         {
-                            throw Err.Err();
+                            throw Err.err();
                         }
-                        throw Err.Err();
+                        throw Err.err();
                     }
                 }
             }
@@ -769,7 +769,7 @@ namespace genrap.ui.appLogic.mgrs.operations
         }
 		public virtual void doOpenGrsProc()
 		{
-		    grsOpRunner.Run(dcg, dictionary.Get(MessageDictLabelKeys.GetOpeningGrsFile()), statOps);
+		    grsOpRunner.run(dcg, dictionary.get(MessageDictLabelKeys.getOpeningGrsFile()), statOps);
 		}
 		private void doOpenGrs()
 		{
@@ -781,36 +781,36 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				if (closeGrs())
 				{
-					ExtensionFilter exts = FileHelper.CreateSingleExtFilter((string)dictionary.Get(OtherlabelDictLabelKeys.GetReportFileFilterDescr()).Get(), "grs");
-					exts = FileHelper.AddExtension(exts, (string)dictionary.Get(OtherlabelDictLabelKeys.GetOldReportFileFilterDescr()).Get(), "xml");
-					FSPath defaultPath = pathOperations.TryGetReportPath();
+					ExtensionFilter exts = FileHelper.createSingleExtFilter((string)dictionary.get(OtherlabelDictLabelKeys.getReportFileFilterDescr()).get(), "grs");
+					exts = FileHelper.addExtension(exts, (string)dictionary.get(OtherlabelDictLabelKeys.getOldReportFileFilterDescr()).get(), "xml");
+					FSPath defaultPath = pathOperations.tryGetReportPath();
 					if (defaultPath == null)
 					{
-						dialog.Show(dictionary.Get(OtherlabelDictLabelKeys.GetMessageError()), dictionary.Get(ErrorDictLabelKeys.GetSecurityExceptionInfo()));
+						dialog.show(dictionary.get(OtherlabelDictLabelKeys.getMessageError()), dictionary.get(ErrorDictLabelKeys.getSecurityExceptionInfo()));
 					}
 					else
 					{
-						FileDialogResult result = cFactory.ShowOpenFileDialog(parentComp, defaultPath, exts, dictionary);
-						if (result.IsOK())
+						FileDialogResult result = cFactory.showOpenFileDialog(parentComp, defaultPath, exts, dictionary);
+						if (result.isOK())
 						{
-							FSPath path = result.AsOK();
-							appMM.CloseGrs();
-							doClearCacheProc.Run();
-						    doOpenGrsFile(path, true, true, null, false, AppendUfnServerOpt.CreateNone(), false);
+							FSPath path = result.asOK();
+							appMM.closeGrs();
+							doClearCacheProc.run();
+						    doOpenGrsFile(path, true, true, null, false, AppendUfnServerOpt.createNone(), false);
 						}
 						else
 						{
-							if (result.IsCANCEL())
+							if (result.isCANCEL())
 							{
 								return;
 							}
-							if (result.IsSecurityException())
+							if (result.isSecurityException())
 							{
-								MsgBox.Show(parentComp, cFactory, MsgBoxIcon.CreateWARNING(), dictionary.Get(OtherlabelDictLabelKeys.GetMessageWarning()), dictionary.Get(ErrorDictLabelKeys.GetSecurityExceptionInfo()), ButtonsConsts.OK, MsgBoxButton.CreateOK(), dictionary);
+								MsgBox.show(parentComp, cFactory, MsgBoxIcon.createWARNING(), dictionary.get(OtherlabelDictLabelKeys.getMessageWarning()), dictionary.get(ErrorDictLabelKeys.getSecurityExceptionInfo()), ButtonsConsts.OK, MsgBoxButton.createOK(), dictionary);
 							}
 							else
 							{
-								throw Err.ErrM(result);
+								throw Err.errM(result);
 							}
 						}
 					}
@@ -819,19 +819,19 @@ namespace genrap.ui.appLogic.mgrs.operations
 		}
 		private void openGrsViaHandler()
 		{
-			GenrapGrsOrError gRes = fileOpHandlerForAppletOrNull.TryReloadGrs();
+			GenrapGrsOrError gRes = fileOpHandlerForAppletOrNull.tryReloadGrs();
 			if (gRes != null)
 			{
-				if (gRes.IsGrs())
+				if (gRes.isGrs())
 				{
-					doClearCacheProc.Run();
-					appMM.OpenGrsWithoutFSPath(gRes.AsGrs(), SimpleDataDictHelper.GetSimpleDataDict(dictionary));
+					doClearCacheProc.run();
+					appMM.openGrsWithoutFSPath(gRes.asGrs(), SimpleDataDictHelper.getSimpleDataDict(dictionary));
 				}
 				else
 				{
-					if (!gRes.IsError())
+					if (!gRes.isError())
 					{
-						throw Err.ErrM(gRes);
+						throw Err.errM(gRes);
 					}
 				}
 			}
@@ -844,23 +844,23 @@ namespace genrap.ui.appLogic.mgrs.operations
 		private GrsSetServerPasswdResult getServer(DatabaseServerOption docServer, string refPath)
 		{
 			DocumentOption doc = getDocument();
-			Server currentServer = doc.GetStore().GetServerState().GetServer();
+			Server currentServer = doc.getStore().getServerState().getServer();
 			DatabaseServerResult result;
-			if (docServer.IsNone())
+			if (docServer.isNone())
 			{
-				result = DatabaseServerResult.CreateSame();
+				result = DatabaseServerResult.createSame();
 			}
 			else
 			{
-				if (docServer.IsServer() || docServer.IsOracle() || docServer.IsXml() || docServer.IsDb2() || docServer.IsMulti() || docServer.IsLotus())
+				if (docServer.isServer() || docServer.isOracle() || docServer.isXml() || docServer.isDb2() || docServer.isMulti() || docServer.isLotus())
 				{
-					if (docServer.IsXml())
+					if (docServer.isXml())
 					{
-						docServer = DatabaseServerOption.CreateXml(updateFileLocators(docServer.AsXml(), refPath));
+						docServer = DatabaseServerOption.createXml(updateFileLocators(docServer.asXml(), refPath));
 					}
 					if (eqServer(currentServer, toServer(docServer)))
 					{
-						result = DatabaseServerResult.CreateSame();
+						result = DatabaseServerResult.createSame();
 					}
 					else
 					{
@@ -870,13 +870,13 @@ namespace genrap.ui.appLogic.mgrs.operations
 						}
 						else
 						{
-							result = DatabaseServerResult.CreateOther(docServer);
+							result = DatabaseServerResult.createOther(docServer);
 						}
 					}
 				}
 				else
 				{
-					throw Err.ErrM(docServer);
+					throw Err.errM(docServer);
 				}
 			}
 			GrsSetServerPasswdResult finalRes = setServerPasswd(result, docServer);
@@ -885,19 +885,19 @@ namespace genrap.ui.appLogic.mgrs.operations
 		private bool isNoneServer(Server server)
 		{
 			bool result;
-			if (server.IsServer() || server.IsOracle() || server.IsDb2() || server.IsXml() || server.IsExternalOracle() || server.IsExternalXml() || server.IsExternalResultSets() || server.IsNamed() || server.IsMulti() || server.IsLotus())
+			if (server.isServer() || server.isOracle() || server.isDb2() || server.isXml() || server.isExternalOracle() || server.isExternalXml() || server.isExternalResultSets() || server.isNamed() || server.isMulti() || server.isLotus())
 			{
 				result = false;
 			}
 			else
 			{
-				if (server.IsNone())
+				if (server.isNone())
 				{
 					result = true;
 				}
 				else
 				{
-					throw Err.ErrM(server);
+					throw Err.errM(server);
 				}
 			}
 			return result;
@@ -905,59 +905,59 @@ namespace genrap.ui.appLogic.mgrs.operations
 		private bool eqServer(Server s1, Server s2)
 		{
 			bool res;
-			if (s1.IsServer())
+			if (s1.isServer())
 			{
-				if (s2.IsServer())
+				if (s2.isServer())
 				{
 					// Passwords are blanked on both sides before comparing, so two SQL servers
 					// that differ only in password count as the same server and no reconnect
 					// prompt is raised.
-					genrap.odl.intf.types.server.SQLServer o1 = s1.AsServer().SetPassword("");
-					genrap.odl.intf.types.server.SQLServer o2 = s2.AsServer().SetPassword("");
-					res = o1.Eq(o2);
+					genrap.odl.intf.types.server.SQLServer o1 = s1.asServer().setPassword("");
+					genrap.odl.intf.types.server.SQLServer o2 = s2.asServer().setPassword("");
+					res = o1.eq(o2);
 				}
 				else
 				{
 					res = false;
 				}
 			}
-			else if (s1.IsDb2())
+			else if (s1.isDb2())
 			{
-				if (s2.IsDb2())
+				if (s2.isDb2())
 				{
 					// As with SQL servers, a DB2 pair is compared with empty passwords, so only
 					// connection details other than the password decide equality.
-					genrap.odl.intf.types.server.DB2Server dOne = s1.AsDb2().SetPassword("");
-					genrap.odl.intf.types.server.DB2Server dTwo = s2.AsDb2().SetPassword("");
-					res = dOne.Eq(dTwo);
+					genrap.odl.intf.types.server.DB2Server dOne = s1.asDb2().setPassword("");
+					genrap.odl.intf.types.server.DB2Server dTwo = s2.asDb2().setPassword("");
+					res = dOne.eq(dTwo);
 				}
 				else
 				{
 					res = false;
 				}
 			}
-			else if (s1.IsLotus())
+			else if (s1.isLotus())
 			{
-			    if (s2.IsLotus())
+			    if (s2.isLotus())
 			    {
 			        // Lotus servers are compared as they are, password included; a Lotus server
 			        // reached from a different password therefore counts as a different server.
-			        res = s1.AsLotus().Eq(s2.AsLotus());
+			        res = s1.asLotus().eq(s2.asLotus());
 			    }
 			    else
 			    {
 			        res = false;
 			    }
 			}
-			else if (s1.IsOracle())
+			else if (s1.isOracle())
 			{
-				if (s2.IsOracle())
+				if (s2.isOracle())
 				{
 					// Oracle servers are compared with blanked passwords, matching the SQL and DB2
 					// branches.
-					genrap.odl.intf.types.server.OracleServer oOne = s1.AsOracle().SetPassword("");
-					genrap.odl.intf.types.server.OracleServer oTwo = s2.AsOracle().SetPassword("");
-					res = oOne.Eq(oTwo);
+					genrap.odl.intf.types.server.OracleServer oOne = s1.asOracle().setPassword("");
+					genrap.odl.intf.types.server.OracleServer oTwo = s2.asOracle().setPassword("");
+					res = oOne.eq(oTwo);
 				}
 				else
 				{
@@ -969,11 +969,11 @@ namespace genrap.ui.appLogic.mgrs.operations
                 // The remaining kinds use the plain Eq of Server; any kind not listed here stops
                 // with an error, so a newly added Server kind must be listed here or given its own
                 // branch.
-                if (!s1.IsXml() && !s1.IsExternalOracle() && !s1.IsExternalXml() && !s1.IsExternalResultSets() && !s1.IsNone() && !s1.IsMulti() && !s1.IsNamed())
+                if (!s1.isXml() && !s1.isExternalOracle() && !s1.isExternalXml() && !s1.isExternalResultSets() && !s1.isNone() && !s1.isMulti() && !s1.isNamed())
 				{
-					throw Err.ErrM(s1);
+					throw Err.errM(s1);
 				}
-				res = s1.Eq(s2);
+				res = s1.eq(s2);
 			}
 			return res;
 		}
