@@ -225,12 +225,12 @@ namespace genrap.ui.appLogic.mgrs
         {
             // This model wraps the selection directly instead of going through FilterModel, unlike
             // the report version.
-            ocean.models.Model RESULT_ = new apn(this, selectedM, new apo(this));
+            ocean.models.Model RESULT_ = new DialogFilterModel(this, selectedM, new PathSelectedFilter(this));
             return RESULT_;
         }
         private ocean.common.Proc createClearUfsHistProc(ocean.common.Proc clearSelectionProc)
         {
-            ocean.common.Proc RESULT_ = new app(this, clearSelectionProc);
+            ocean.common.Proc RESULT_ = new ClearUfsHistProc(this, clearSelectionProc);
             return RESULT_;
         }
         private void doClearUfsHist(ocean.common.Proc clearSelectionProc)
@@ -247,7 +247,7 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.common.Proc createDelFromUfsHistProc(ocean.models.SimpleModel selectedSM)
         {
-            ocean.common.Proc RESULT_ = new apq(this, selectedSM);
+            ocean.common.Proc RESULT_ = new DelFromUfsHistProc(this, selectedSM);
             return RESULT_;
         }
         private void doDelFromUfsHist(genrap.config.FSPath item, ocean.models.SimpleModel selectedSM)
@@ -348,7 +348,7 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private ocean.models.Model getUfsHistM()
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(configSM.getModel(), new apr(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(configSM.getModel(), new UfsHistoryFilter(this));
             return RESULT_;
         }
         /// <summary>
@@ -365,7 +365,7 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.common.ArgProc doSetExportPathProc()
         {
-            ocean.common.ArgProc RESULT_ = new aps(this);
+            ocean.common.ArgProc RESULT_ = new SetExportPathProc(this);
             return RESULT_;
         }
         /// <summary>
@@ -399,7 +399,7 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.common.ArgProc doSetImagesPathProc()
         {
-            ocean.common.ArgProc RESULT_ = new apt(this);
+            ocean.common.ArgProc RESULT_ = new SetImagesPathProc(this);
             return RESULT_;
         }
         /// <summary>
@@ -441,7 +441,7 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private ocean.models.Model createShowAllVariablesM(ocean.models.Model visualFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new apu(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new ShowAllVariablesFilter(this));
             return RESULT_;
         }
         /// <summary>
@@ -452,7 +452,7 @@ namespace genrap.ui.appLogic.mgrs
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowAllVariablesM(visualFlagsM);
-            ocean.common.Proc proc = new apv(this);
+            ocean.common.Proc proc = new FlipShowAllVariablesProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExprHighlight()), m, proc);
             return RESULT_;
         }
@@ -469,14 +469,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowSpecialSignsM(ocean.models.Model visualFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new apw(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new ShowSpecialSignsFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowSpecialSignsComp(ocean.models.Model visualFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowSpecialSignsM(visualFlagsM);
-            ocean.common.Proc proc = new apx(this);
+            ocean.common.Proc proc = new FlipShowSpecialSignsProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogSpecialSigns()), m, proc);
             return RESULT_;
         }
@@ -493,14 +493,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowFormulasM(ocean.models.Model visualFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new apy(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new ShowFormulasFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowFormulasComp(ocean.models.Model visualFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowFormulasM(visualFlagsM);
-            ocean.common.Proc proc = new apz(this);
+            ocean.common.Proc proc = new FlipShowFormulasProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExprBodies()), m, proc);
             return RESULT_;
         }
@@ -517,14 +517,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowTableLinesM(ocean.models.Model visualFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new aqa(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new ShowTableLinesFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowTableLinesComp(ocean.models.Model visualFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowTableLinesM(visualFlagsM);
-            ocean.common.Proc proc = new aqb(this);
+            ocean.common.Proc proc = new FlipShowTableLinesProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogGridLines()), m, proc);
             return RESULT_;
         }
@@ -541,14 +541,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowToolboxM(ocean.models.Model visualFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new aqc(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new ShowToolboxFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowToolboxComp(ocean.models.Model visualFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowToolboxM(visualFlagsM);
-            ocean.common.Proc proc = new aqd(this);
+            ocean.common.Proc proc = new FlipShowToolboxProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogShowToolbox()), m, proc);
             return RESULT_;
         }
@@ -573,14 +573,14 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private ocean.models.Model createShowRepositoryTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqe(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new RepositoryTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowRepositoryTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowRepositoryTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aqf(this);
+            ocean.common.Proc proc = new FlipShowRepositoryTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogRepository()), m, proc);
             return RESULT_;
         }
@@ -597,14 +597,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowStandardTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqg(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new StandardTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowStandardTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowStandardTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aqh(this);
+            ocean.common.Proc proc = new FlipShowStandardTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogStandard()), m, proc);
             return RESULT_;
         }
@@ -621,14 +621,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowFormatTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqi(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new FormatTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowFormatTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowFormatTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aqj(this);
+            ocean.common.Proc proc = new FlipShowFormatTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogFormat()), m, proc);
             return RESULT_;
         }
@@ -645,14 +645,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowTableAndBorderTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqk(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new TableAndBorderTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowTableAndBorderTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowTableAndBorderTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aql(this);
+            ocean.common.Proc proc = new FlipShowTableAndBorderTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogTables()), m, proc);
             return RESULT_;
         }
@@ -669,14 +669,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowChartsTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqm(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new ChartsTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowChartsTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowChartsTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aqn(this);
+            ocean.common.Proc proc = new FlipShowChartsTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogChart()), m, proc);
             return RESULT_;
         }
@@ -693,14 +693,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowDataAdvanceTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqo(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new DataAdvanceTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowDataAdvanceTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowDataAdvanceTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aqp(this);
+            ocean.common.Proc proc = new FlipShowDataAdvanceTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogDataAdvance()), m, proc);
             return RESULT_;
         }
@@ -717,14 +717,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowExprTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqq(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new ExprTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowExprTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowExprTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aqr(this);
+            ocean.common.Proc proc = new FlipShowExprTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExpression()), m, proc);
             return RESULT_;
         }
@@ -741,14 +741,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowViewTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqs(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new ViewTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowViewTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowViewTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aqt(this);
+            ocean.common.Proc proc = new FlipShowViewTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogView()), m, proc);
             return RESULT_;
         }
@@ -768,14 +768,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowOddlTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqu(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new OddlTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowOddlTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowOddlTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aqv(this);
+            ocean.common.Proc proc = new FlipShowOddlTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogParams()), m, proc);
             return RESULT_;
         }
@@ -792,14 +792,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowAdvancedFormatTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqw(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new AdvancedFormatTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowAdvancedFormatTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowAdvancedFormatTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aqx(this);
+            ocean.common.Proc proc = new FlipShowAdvancedFormatTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogAdvancedFormat()), m, proc);
             return RESULT_;
         }
@@ -819,14 +819,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowPageTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new aqy(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new PageTlbFilter(this));
             return RESULT_;
         }
         private genrap.ui.framework.CompHandle createShowPageTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowPageTlbM(toolbarFlagsM);
-            ocean.common.Proc proc = new aqz(this);
+            ocean.common.Proc proc = new FlipShowPageTlbProc(this);
             genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogNavigation()), m, proc);
             return RESULT_;
         }

@@ -871,17 +871,17 @@ namespace genrap.ui.appLogic.mgrs.operations
 
         public virtual void doSaveUfnProc()
         {
-            ufnOpRunner.run(new cdi(this), dictionary.get(MessageDictLabelKeys.getSavingUfnFile()), statOps);
+            ufnOpRunner.run(new SaveUfnProc(this), dictionary.get(MessageDictLabelKeys.getSavingUfnFile()), statOps);
         }
 
         public virtual void doSaveAsUfnProc()
         {
-            ufnOpRunner.run(new cdj(this), dictionary.get(MessageDictLabelKeys.getSavingUfnFile()), statOps);
+            ufnOpRunner.run(new SaveAsUfnProc(this), dictionary.get(MessageDictLabelKeys.getSavingUfnFile()), statOps);
         }
 
         public virtual void doSaveAsUfnVer2006Proc()
         {
-            ufnOpRunner.run(new cdk(this), dictionary.get(MessageDictLabelKeys.getSavingUfnFile()), statOps);
+            ufnOpRunner.run(new SaveAsUfn2006Proc(this), dictionary.get(MessageDictLabelKeys.getSavingUfnFile()), statOps);
         }
 
         private bool isGrsAssociated()

@@ -311,7 +311,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
 
         public virtual void doOpenGrsProc(string path) {
             genrap.ui.compLib.types.FSPath compLibPath = genrap.ui.compLib.types.FSPath.create(path);
-            ocean.common.Proc proc = new cdl(this, compLibPath);
+            ocean.common.Proc proc = new OpenGrsPathProc(this, compLibPath);
             grsOpRunner.run(proc, dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getOpeningGrsFile()), statOps);
         }
 
@@ -383,7 +383,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
 
         public virtual  void doOpenUfnProc(string path) {
             genrap.ui.compLib.types.FSPath compLibPath = genrap.ui.compLib.types.FSPath.create(path);
-            ocean.common.Proc proc = new cdm(this, compLibPath);
+            ocean.common.Proc proc = new OpenUfnProc(this, genrap.logic.intf.appliers.FSPath.create(compLibPath.getPath()));
             grsOpRunner.run(proc, dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getOpeningUfnFile()), statOps);
         }
 
@@ -438,7 +438,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
         }
 
         private ocean.models.Model getShowServerDialogM() {
-            return new ocean.models.FilterModel(documentModel, new cdn(this));
+            return new ocean.models.FilterModel(documentModel, new NotRetrievingFilter(this));
         }
 
         /// <summary>

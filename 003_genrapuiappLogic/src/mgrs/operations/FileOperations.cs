@@ -172,11 +172,11 @@ namespace genrap.ui.appLogic.mgrs.operations
 
 			this.downloadQueue = downloadQueue;
 
-			dcf = new ccs(this);
-			dcg = new cct(this);
-			dch = new ccu(this);
-			dci = new ccv(this);
-			dcj = new ccw(this);
+			dcf = new NewGrsProc(this);
+			dcg = new OpenGrsProc(this);
+			dch = new OpenConfigProc(this);
+			dci = new SaveConfigProc(this);
+			dcj = new ResetConfigProc(this);
 		}
 
 		private FileOpHandlerForApplet tryGetFOpAppletHandler(FileOpHandlerForApplet fileOpHandlerForAppletOrNull)
@@ -188,7 +188,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 
 		private FileOpHandlerForApplet getFOpAppletHandler(FileOpHandlerForApplet fileOpHandlerForApplet)
 		{
-			FileOpHandlerForApplet rv = new ccx(this, fileOpHandlerForApplet);
+			FileOpHandlerForApplet rv = new AppletFileOpHandler(this, fileOpHandlerForApplet);
 			return rv;
 		}
 
@@ -201,14 +201,14 @@ namespace genrap.ui.appLogic.mgrs.operations
 
 		private FileOperationsHandler getFOpHandler(FileOperationsHandler fileOperationsHandler)
 		{
-			FileOperationsHandler rv = new ccy(this, fileOperationsHandler);
+			FileOperationsHandler rv = new FileOpHandlerWrapper(this, fileOperationsHandler);
 			return rv;
 		}
 
 		private void applyAppResultWithRetrieve(SetODDLResult appRes, bool apiMode)
 		{
 			if(appRes.isOddl()) {
-				Proc afterFinish = new ccz(this, apiMode);
+				Proc afterFinish = new RetrieveDependenciesProc(this, apiMode);
 				mdManager.retrieve(appRes.asOddl(),
 					afterFinish,
 					null,
@@ -376,7 +376,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			}
 
 			if(retrMetadata) {
-				Proc afterFinish = new cda(this, apiMode);
+				Proc afterFinish = new RetrieveDependenciesProc(this, apiMode);
 				mdManager.retrieve(baseSchOrNull,
 					afterFinish,
 					null,

@@ -1,0 +1,388 @@
+// Own code written for the build: the toolbar-flag filters and flip procs of the configuration dialog that
+// ConfigDialog.3 names and no other piece holds, made like their neighbours in appLogic.mgrs.ConfigDialog.cs.
+using System;
+using System.ComponentModel;
+using com.ms.vjsharp.cor;
+using com.ms.vjsharp.lang;
+using genrap.config;
+using ocean.models;
+using ocean.common;
+
+namespace genrap.ui.appLogic.mgrs
+{
+  public partial class ConfigDialog
+  {
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/common/Proc;")]
+	[JavaFlags(32)]
+    public class FlipShowFormatTlbProc : Proc
+    {
+      public virtual void run()
+      {
+        enclosing.doFlipShowFormatTlb();
+      }
+      public FlipShowFormatTlbProc(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/models/Filter;")]
+	[JavaFlags(32)]
+    public class TableAndBorderTlbFilter : Filter
+    {
+      public virtual Object filter(Object o)
+      {
+        ToolbarFlags flags = ((ToolbarFlags)(o));
+        Object optionBool = ConfigDialog.asBoolOption(flags.getTableAndBorder());
+        return optionBool;
+      }
+      public TableAndBorderTlbFilter(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/common/Proc;")]
+	[JavaFlags(32)]
+    public class FlipShowTableAndBorderTlbProc : Proc
+    {
+      public virtual void run()
+      {
+        enclosing.doFlipShowTableAndBorderTlb();
+      }
+      public FlipShowTableAndBorderTlbProc(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/models/Filter;")]
+	[JavaFlags(32)]
+    public class ChartsTlbFilter : Filter
+    {
+      public virtual Object filter(Object o)
+      {
+        ToolbarFlags flags = ((ToolbarFlags)(o));
+        Object optionBool = ConfigDialog.asBoolOption(flags.getCharts());
+        return optionBool;
+      }
+      public ChartsTlbFilter(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/common/Proc;")]
+	[JavaFlags(32)]
+    public class FlipShowChartsTlbProc : Proc
+    {
+      public virtual void run()
+      {
+        enclosing.doFlipShowChartsTlb();
+      }
+      public FlipShowChartsTlbProc(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/models/Filter;")]
+	[JavaFlags(32)]
+    public class DataAdvanceTlbFilter : Filter
+    {
+      public virtual Object filter(Object o)
+      {
+        ToolbarFlags flags = ((ToolbarFlags)(o));
+        Object optionBool = ConfigDialog.asBoolOption(flags.getDataAdvance());
+        return optionBool;
+      }
+      public DataAdvanceTlbFilter(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/common/Proc;")]
+	[JavaFlags(32)]
+    public class FlipShowDataAdvanceTlbProc : Proc
+    {
+      public virtual void run()
+      {
+        enclosing.doFlipShowDataAdvanceTlb();
+      }
+      public FlipShowDataAdvanceTlbProc(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/models/Filter;")]
+	[JavaFlags(32)]
+    public class ExprTlbFilter : Filter
+    {
+      public virtual Object filter(Object o)
+      {
+        ToolbarFlags flags = ((ToolbarFlags)(o));
+        Object optionBool = ConfigDialog.asBoolOption(flags.getExpr());
+        return optionBool;
+      }
+      public ExprTlbFilter(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/common/Proc;")]
+	[JavaFlags(32)]
+    public class FlipShowExprTlbProc : Proc
+    {
+      public virtual void run()
+      {
+        enclosing.doFlipShowExprTlb();
+      }
+      public FlipShowExprTlbProc(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/models/Filter;")]
+	[JavaFlags(32)]
+    public class ViewTlbFilter : Filter
+    {
+      public virtual Object filter(Object o)
+      {
+        ToolbarFlags flags = ((ToolbarFlags)(o));
+        Object optionBool = ConfigDialog.asBoolOption(flags.getView());
+        return optionBool;
+      }
+      public ViewTlbFilter(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/common/Proc;")]
+	[JavaFlags(32)]
+    public class FlipShowViewTlbProc : Proc
+    {
+      public virtual void run()
+      {
+        enclosing.doFlipShowViewTlb();
+      }
+      public FlipShowViewTlbProc(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/models/Filter;")]
+	[JavaFlags(32)]
+    public class OddlTlbFilter : Filter
+    {
+      public virtual Object filter(Object o)
+      {
+        ToolbarFlags flags = ((ToolbarFlags)(o));
+        Object optionBool = ConfigDialog.asBoolOption(flags.getOddl());
+        return optionBool;
+      }
+      public OddlTlbFilter(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/common/Proc;")]
+	[JavaFlags(32)]
+    public class FlipShowOddlTlbProc : Proc
+    {
+      public virtual void run()
+      {
+        enclosing.doFlipShowOddlTlb();
+      }
+      public FlipShowOddlTlbProc(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/models/Filter;")]
+	[JavaFlags(32)]
+    public class AdvancedFormatTlbFilter : Filter
+    {
+      public virtual Object filter(Object o)
+      {
+        ToolbarFlags flags = ((ToolbarFlags)(o));
+        Object optionBool = ConfigDialog.asBoolOption(flags.getAdvancedFormat());
+        return optionBool;
+      }
+      public AdvancedFormatTlbFilter(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/common/Proc;")]
+	[JavaFlags(32)]
+    public class FlipShowAdvancedFormatTlbProc : Proc
+    {
+      public virtual void run()
+      {
+        enclosing.doFlipShowAdvancedFormatTlb();
+      }
+      public FlipShowAdvancedFormatTlbProc(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/models/Filter;")]
+	[JavaFlags(32)]
+    public class PageTlbFilter : Filter
+    {
+      public virtual Object filter(Object o)
+      {
+        ToolbarFlags flags = ((ToolbarFlags)(o));
+        Object optionBool = ConfigDialog.asBoolOption(flags.getPage());
+        return optionBool;
+      }
+      public PageTlbFilter(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+
+    [InnerAttribute()]
+	[JavaInterfaces("1;ocean/common/Proc;")]
+	[JavaFlags(32)]
+    public class FlipShowPageTlbProc : Proc
+    {
+      public virtual void run()
+      {
+        enclosing.doFlipShowPageTlb();
+      }
+      public FlipShowPageTlbProc(ConfigDialog _enclosing)
+      {
+        this.enclosing = _enclosing;
+        if (_enclosing == null)
+          ObjectImpl.getClass((Object)(_enclosing));
+      }
+
+	  [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+	[JavaFlags(32770)]
+      private ConfigDialog enclosing;
+    }
+  }
+}
