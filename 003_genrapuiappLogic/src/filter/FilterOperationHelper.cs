@@ -129,12 +129,12 @@ namespace genrap.ui.appLogic.filter
         /**
         * dummy basic filter
         */
-        public static readonly IdBasicFilterM DUMMY_BASIC_FILTER = new IdBasicFilterM(IdBasicFilterM.ROW_FILTER);
+        public static readonly IdBasicFilterM DUMMY_BASIC_FILTER = IdBasicFilterM.create("", genrap.ui.appLogic.filter.types.BasicFilterM.create(BasicFilterField.createRefExpr(genrap.logic.intf.types.ValueRefExpr.mkRefExpr("", DataType.createString())), FilterExprOpKindOption.createNone(), genrap.ui.appLogic.filter.types.FilterExprOpArgs.EMPTY), genrap.odl.intf.types.datatypes.DataValueArray.EMPTY);
 
         /**
          * dummy extended filter
          */
-        public static readonly IdExtendedFilterM DUMMY_EXT_FILTER = new IdExtendedFilterM(IdExtendedFilterM.ROW_FILTER);
+        public static readonly IdExtendedFilterM DUMMY_EXT_FILTER = IdExtendedFilterM.create("", genrap.ui.appLogic.filter.types.ExtendedFilterM.create(""));
 
         /**
          * Gets the types operations for type.

@@ -641,12 +641,12 @@ public class DataType : ImmObject {
     private const int TYPE_HASH = 1853714980;
 
 /*const*/
-    private static readonly DataType CONST_INTEGER;
-    private static readonly DataType CONST_BOOLEAN;
-    private static readonly DataType CONST_DECIMAL;
-    private static readonly DataType CONST_STRING;
-    private static readonly DataType CONST_DATETIME;
-    private static readonly DataType CONST_ERROR;
+    private static readonly DataType CONST_INTEGER = new DataType(0);
+    private static readonly DataType CONST_BOOLEAN = new DataType(1);
+    private static readonly DataType CONST_DECIMAL = new DataType(2);
+    private static readonly DataType CONST_STRING = new DataType(3);
+    private static readonly DataType CONST_DATETIME = new DataType(4);
+    private static readonly DataType CONST_ERROR = new DataType(5);
 
     private readonly int variant;
     private DataType (int variant) {

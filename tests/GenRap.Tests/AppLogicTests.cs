@@ -1,0 +1,25 @@
+using genrap.odl.intf.types.datatypes;
+using genrap.ui.appLogic.filter;
+using genrap.ui.appLogic.filter.types;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// 003: the designer's application logic (the filter dialog's operators).
+	public class AppLogicTests
+	{
+		// A filter operator asks for as many value boxes as it compares with: between two, equal one,
+		// positive none; an exist field offers only "is not empty" and "is empty", and neither takes a value.
+		[Fact]
+		public void aFilterOperatorTakesTheValuesItComparesWith()
+		{
+			Assert.Equal(2, FilterOperationHelper.getNumArgs(FilterExprOpKind.createNumberOp(NumberOpKind.createBetween())));
+			Assert.Equal(1, FilterOperationHelper.getNumArgs(FilterExprOpKind.createStringOp(StringOpKind.createEqual())));
+			Assert.Equal(0, FilterOperationHelper.getNumArgs(FilterExprOpKind.createNumberOp(NumberOpKind.createPositive())));
+			object[] exist = FilterOperationHelper.getOperationsForType(DataType.createBoolean(), true);
+			Assert.Equal(new object[] { FilterExprOpKindOption.createOp(FilterExprOpKind.createExistOp(BooleanOpKind.createIsTrue())),
+				FilterExprOpKindOption.createOp(FilterExprOpKind.createExistOp(BooleanOpKind.createIsFalse())) }, exist);
+			Assert.Equal(0, FilterOperationHelper.getNumArgs(((FilterExprOpKindOption)exist[1]).asOp()));
+		}
+	}
+}
