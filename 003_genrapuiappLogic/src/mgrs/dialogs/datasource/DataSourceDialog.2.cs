@@ -220,7 +220,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private Action getUpSqlCommandButton()
 		{
-			Proc p = (new UpSqlCommandProc(this));
+			Proc p = (new bxc(this));
 			Action rc = new Action(p, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(
 				), dictionary.get(ButtonDictLabelKeys.getUp()), upSqlCommandEnabledSM.getModel(), null);
 			return rc;
@@ -228,7 +228,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private Action getDownSqlCommandButton()
 		{
-			Proc p = (new DownSqlCommandProc(this));
+			Proc p = (new bxd(this));
 			Action rc = new Action(p, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(
 				), dictionary.get(ButtonDictLabelKeys.getDown()), downSqlCommandEnabledSM.getModel(), null);
 			return rc;
@@ -240,7 +240,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		/// </summary>
 		private Action getAddSqlCommandButton()
 		{
-			Proc p = (new AddSqlCommandProc(this));
+			Proc p = (new bxe(this));
 			Action rc = new Action(p, dictionary.get(ButtonDictLabelKeys.getImportWizardAdd()
 				), ImageOption.createNone());
 			return rc;
@@ -248,7 +248,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private Action getRemoveSqlCommandButton()
 		{
-			Proc p = (new RemoveSqlCommandProc(this));
+			Proc p = (new bxf(this));
 			Action rc = new Action(p, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut
 				.createNone(), dictionary.get(ButtonDictLabelKeys.getImportWizardRemove()), removeSqlCommandEnabledSM
 				.getModel(), null);
@@ -261,8 +261,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		/// </summary>
 		private ListAction getSqlCommandsAction()
 		{
-			ListFilter llf = (new SqlCommandsListFilter(this));
-			ArgProc p = (new SqlCommandSelectProc(this));
+			ListFilter llf = (new bxg(this));
+			ArgProc p = (new bxh(this));
 			ListAction rc = new ListAction(p, CompsHelper.MODEL_TRUE, selectedSqlCommnadSM.getModel(), sqlCommands.getModel
 				(), llf);
 			return rc;
@@ -301,7 +301,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private ArgProc getSqlCommandSetter()
 		{
-			ArgProc rc = (new SqlCommandSetterProc(this));
+			ArgProc rc = (new bxi(this));
 			return rc;
 		}
 

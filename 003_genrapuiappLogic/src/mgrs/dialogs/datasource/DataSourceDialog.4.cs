@@ -227,31 +227,31 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private ArgProc getOracleTnsnameSetter()
 		{
-			ArgProc result = new OracleTnsnameSetter(this);
+			ArgProc result = new OracleTnsnameHandler(this);
 			return result;
 		}
 
 		private ArgProc getOracleServerSetter()
 		{
-			ArgProc result = new OracleServerSetter(this);
+			ArgProc result = new OracleServerHandler(this);
 			return result;
 		}
 
 		private ArgProc getOracleDatabaseSetter()
 		{
-			ArgProc result = new OracleDatabaseSetter(this);
+			ArgProc result = new OracleDatabaseHandler(this);
 			return result;
 		}
 
 		private ArgProc getOracleUserSetter()
 		{
-			ArgProc result = new OracleUserSetter(this);
+			ArgProc result = new OracleUserHandler(this);
 			return result;
 		}
 
 		private ArgProc getOraclePasswordSetter()
 		{
-			ArgProc result = new OraclePasswordSetter(this);
+			ArgProc result = new OraclePasswordHandler(this);
 			return result;
 		}
 
@@ -265,11 +265,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			ArgProc result;
 			if (type.isMssql())
 			{
-				result = new MssqlServerSetter(this);
+				result = new MssqlServerHandler(this);
 			}
 			else if (type.isDb2())
 			{
-				result = new Db2ServerSetter(this);
+				result = new Db2ServerHandler(this);
 			}
 			else
 			{
@@ -283,11 +283,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			ArgProc result;
 			if (type.isMssql())
 			{
-				result = new MssqlDbSetter(this);
+				result = new MssqlDatabaseHandler(this);
 			}
 			else if (type.isDb2())
 			{
-				result = new Db2DbSetter(this);
+				result = new Db2DatabaseHandler(this);
 			}
 			else
 			{
@@ -301,7 +301,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			Proc result;
 			if (type.isMssql())
 			{
-				result = new MssqlTrustedSetter(this);
+				result = new MssqlSwitchTrustedHandler(this);
 			}
 			else if (type.isDb2())
 			{
@@ -320,11 +320,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			ArgProc result;
 			if (type.isMssql())
 			{
-				result = new MssqlUserSetter(this);
+				result = new MssqlUserHandler(this);
 			}
 			else if (type.isDb2())
 			{
-				result = new Db2UserSetter(this);
+				result = new Db2UserHandler(this);
 			}
 			else
 			{
@@ -338,11 +338,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			ArgProc result;
 			if (type.isMssql())
 			{
-				result = new MssqlPasswordSetter(this);
+				result = new MssqlPasswordHandler(this);
 			}
 			else if (type.isDb2())
 			{
-				result = new Db2PasswordSetter(this);
+				result = new Db2PasswordHandler(this);
 			}
 			else
 			{
@@ -356,11 +356,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			ArgProc result;
 			if (isXml)
 			{
-				result = new XmlSetter(this);
+				result = new XmlFileHandler(this);
 			}
 			else
 			{
-				result = new NotXmlSetter(this);
+				result = new XsdFileHandler(this);
 			}
 			return result;
 		}
@@ -370,11 +370,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			ArgProc result;
 			if (isLotus)
 			{
-				result = new LotusSetter(this);
+				result = new LotusFileNameHandler(this);
 			}
 			else
 			{
-				result = new NotLotusSetter(this);
+				result = new byn(this);
 			}
 			return result;
 		}
@@ -479,8 +479,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		/// </summary>
 		private CompHandle createDataSetsList(bool printDSName, Model enabledM)
 		{
-			ListFilter filter = new DataSetsListFilter(this, printDSName);
-			ArgProc invokeNianioProc = new DataSetChosenProc(this);
+			ListFilter filter = new ServerOptionListFilter(this, printDSName);
+			ArgProc invokeNianioProc = new ChooseFromHistoryProc(this);
 			ListAction listAction = new ListAction(invokeNianioProc, enabledM, historyChosenSM.getModel(), histArrSM.getModel(), filter);
 			CompHandle result = cFactory.createComboBox(listAction, EMPTY_PROC, HISTORY_COMBO_WIDTH);
 			return result;

@@ -454,7 +454,7 @@ public partial class DataSourceDialog {
     }
     
                 private Proc getFlipRetrieveMetaDataProc() {
-        Proc flipRetrieveMetaDataProc = new byq(this);
+        Proc flipRetrieveMetaDataProc = new FlipRetrieveMetaDataProc(this);
         return flipRetrieveMetaDataProc;
     }
     

@@ -17,6 +17,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
     {
         public partial class byn : ArgProc
         {
+            private DataSourceDialog fxx;
+
 			/// <summary>
 			/// Turns a chosen file name into a Lotus step command that sets the database file name,
 			/// then passes it to the owning dialog.

@@ -23,6 +23,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		/// </summary>
 		private static readonly CharGraphicUnit HISTORY_COMBO_WIDTH = CharGraphicUnit.create(120);
 		private const int SQL_COMMAND_SIZE = 50;
+		// Guards the wizard state while one command runs (see invokeNianioCmd).
+		private readonly object @lock = new object();
 		private Proc sqlJavaRBInitialFocusTransfer = EMPTY_PROC;
 		private Proc sqlDotnetRBInitialFocusTransfer = EMPTY_PROC;
 		private Proc oracleRBInitialFocusTransfer = EMPTY_PROC;
@@ -44,7 +46,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		/// This shared no-op is the default for every focus-transfer field above. Those fields are
 		/// written elsewhere once the matching components exist.
 		/// </summary>
-		private static readonly Proc EMPTY_PROC = UniProcs.createEmptyProc();
+		private static readonly Proc EMPTY_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC;
 		private static readonly BoolOption FALSE_OPT = BoolOption.createFalse();
 		private static readonly BoolOption TRUE_OPT = BoolOption.createTrue();
 		/// <summary>
@@ -348,19 +350,19 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private Proc getChangesEnabledProc(Model changesModelM)
 		{
-			Proc result = new ChangesEnabledProc(this, changesModelM);
+			Proc result = new SetChangesEnabledProc(this, changesModelM);
 			return result;
 		}
 
 		private Proc getConfigChangedProc()
 		{
-			Proc result = new ConfigChangedProc(this);
+			Proc result = new SetConfigProc(this);
 			return result;
 		}
 
 		private Proc createInvokeNianioCmdProc(DataSourceCmd cmd)
 		{
-			Proc result = new InvokeNianioCmdProc(this, cmd);
+			Proc result = new InvokeCmdProc(this, cmd);
 			return result;
 		}
 
