@@ -549,7 +549,7 @@ namespace genrap.ui.appLogic.mgrs
       {
         FullConfig fullConf = (FullConfig)o;
         Configuration conf = fullConf.getConfig();
-        Colors colors = new Colors(conf.getColors(), conf.getWizards().getColors());
+        genrap.renderschema.DrawCmds colors = genrap.ui.appLogic.mgrs.helpers.ColorsPreviewHelper.getDrawCmds(genrap.ui.appLogic.helpers.ColorHelper.convertUserColor(genrap.ui.appLogic.helpers.ConfigHelper.convert(conf.getColors())), COLORS_COMP_BG);
         return colors;
       }
     }

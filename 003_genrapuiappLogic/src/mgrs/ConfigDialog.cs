@@ -23,7 +23,7 @@ using Action = genrap.ui.compLib.@base.Action;
 using Boolean = java.lang.Boolean;
 using Dictionary = genrap.ui.lang.Dictionary;
 using FSPath = genrap.config.FSPath;
-using DatabaseServerOption = genrap.ufn.intf.types.DatabaseServerOption;
+using DatabaseServerOption = genrap.config.DatabaseServerOption;
 using RGBColor = genrap.ui.compLib.types.RGBColor;
 
 namespace genrap.ui.appLogic.mgrs
@@ -36,7 +36,7 @@ namespace genrap.ui.appLogic.mgrs
 	{
 		private const int USER_COLORS = 8;
 
-		private static readonly RGBColor COLORS_COMP_BG = new RGBColor(166, 202, 240);
+		private static readonly RGBColor COLORS_COMP_BG = RGBColor.create(166, 202, 240);
 
 		private static readonly RowGraphicUnit HIST_LIST_ROWS = RowGraphicUnit.create(5);
 
@@ -50,17 +50,17 @@ namespace genrap.ui.appLogic.mgrs
 
 		private const int MAX_FILE_PATH_LENGTH = 60;
 
-		private static readonly Lang EMPTY_LANG = Lang.createEmpty();
+		private static readonly Lang EMPTY_LANG = Lang.create(0, "", "", "");
 
-		private static readonly Model TRUE_MODEL = SimpleModel.createTrue();
+		private static readonly Model TRUE_MODEL = CompsHelper.MODEL_TRUE;
 
-		private static readonly Proc EMPTY_PROC = Proc.create(new System.Action(Proc.doNOTHING));
+		private static readonly Proc EMPTY_PROC = CompsHelper.EMPTY_PROC;
 
-		private static readonly ArgProc EMPTY_ARG_PROC = ArgProc.create(new System.Action<object>(Proc.doNOTHING));
+		private static readonly ArgProc EMPTY_ARG_PROC = CompsHelper.EMPTY_ARG_PROC;
 
 		private static readonly DatabaseServerOption NONE_SERVER = DatabaseServerOption.createNone();
 
-		private static readonly GrsWithLimit NONE_GRS = GrsWithLimit.createNone();
+		private static readonly GrsWithLimit NONE_GRS = GrsWithLimit.create(FSPathFactory.createNone(), genrap.config.DataLimit.createFetchAll());
 
 		private static readonly FSPath NONE_UFS = FSPathFactory.createNone();
 
@@ -203,9 +203,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// </summary>
 		private CompHandle createList(SimpleModel selectSM, Model listM, ListFilter printFilter)
 		{
-			ArgProc handleSelection = ArgProc.create(new System.Action<object>((selIdx) =>
-			{
-			}));
+			ArgProc handleSelection = CompsHelper.EMPTY_ARG_PROC;
 			ListAction listAction = new ListAction(handleSelection, CompsHelper.MODEL_TRUE, selectSM.getModel(), listM, printFilter);
 			return this.cFactory.createList(ConfigDialog.HIST_LIST_ROWS, ConfigDialog.HIST_LIST_WIDTH, listAction, null);
 		}
@@ -244,10 +242,7 @@ namespace genrap.ui.appLogic.mgrs
 		private CompHandle createBrowseButton(ArgProc setter, Model getter, ArgProc outerSetter)
 		{
 			Model textM = this.dictionary.get(ButtonDictLabelKeys.getConfigDialogBrowse());
-			Action browseAct = new Action(Proc.create(new System.Action(() =>
-			{
-				this.doShowFileDialog(setter, getter, outerSetter);
-			})), ImageOption.createNone(), Shortcut.createNone(), textM, ConfigDialog.TRUE_MODEL, null);
+			Action browseAct = new Action(new ShowFileDialogProc(this, setter, getter, outerSetter), ImageOption.createNone(), Shortcut.createNone(), textM, ConfigDialog.TRUE_MODEL, null);
 			return CompsHelper.createButton(this.cFactory, browseAct);
 		}
 

@@ -416,7 +416,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			// The divider heading takes row 0, above all the fields, even though it is added last.
 			cont.add(cFactory.createDivider(dictionary.get(OtherlabelDictLabelKeys.getImportWizardDataSource
 				())), NewGridLayout.createConstrain(0, 4, 0, 1, LayoutConstsFunc.TOP_DIVIDER_INSETS
-				, 1.0));
+				, 1.0, 0.0));
 			addHistoryPanel(cont, histCompOrNull);
 			addMetaDataRetrieveComp(cont);
 			result.add(cont.getHandle(), GridLayout.createLocation(GridLocation.createCenter
@@ -440,7 +440,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			lotusInitialFocusTransfer = fileInput.getFocusTransfer();
 			cont.add(cFactory.createDivider(dictionary.get(HeaderDictLabelKeys.getSelectLotusDs
 				())), NewGridLayout.createConstrain(0, 4, 0, 1, LayoutConstsFunc.TOP_DIVIDER_INSETS
-				, 1.0));
+				, 1.0, 0.0));
 			cont.add(cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getLotusDbName
 				())), NewGridLayout.createConstrain(0, 1, 1, 2, LayoutConstsFunc.DIVIDER_INDENT_VERT_GROUP_HORIZ_CONN_INSETS
 				));
