@@ -137,6 +137,20 @@ namespace genrap.ui.appLogic.mgrs {
 		/// Used whenever no real environment is available, so the dialog always receives a non-null
 		/// environment.
 		/// </summary>
+		/// <summary>
+		/// Appends " (2)", " (3)" and so on until no rule has the title, as link titles are made
+		/// unique; with no rule of that title it is returned unchanged.
+		/// </summary>
+		public virtual System.String getUniqueTitle(System.String title, CondSelItems items){
+			System.String name = title;
+			int i = 2;
+			while (isTitleContained (name, items)) {
+				name = title + " (" + i + ")";
+				i++;
+			}
+			return name;
+		}
+
 		private static ExtendedEnv mkEmptyEnv(){
 			ExtendedEnv emptyEnv = ExtendedEnv.create (QueryEnv.create (EnvStack.EMPTY, RSQueryParams.EMPTY, RSQueryValueParams.EMPTY), ExprDict.EMPTY);
 

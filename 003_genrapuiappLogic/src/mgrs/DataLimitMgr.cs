@@ -42,7 +42,7 @@ namespace genrap.ui.appLogic.mgrs
 			genrap.odl.intf.types.query.DataLimit changed = DataLimitDialog.tryShow(pc, cFactory, current, dictionary);
 			if (changed != null && !current.eq(changed))
 			{
-				configMM.setDataLimit(genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convert(changed));
+				configMM.setDataLimit(changed);
 			}
 		}
 

@@ -252,7 +252,7 @@ namespace genrap.ui.appLogic.mgrs
 		private void doZoomChanged(genrap.logic.intf.appliers.Zoom z)
 		{
 			logicMM.setZoom(z);
-			configMM.configSetZoom(genrap.ui.appLogic.helpers.ConfigHelper.convertToConf(z));
+			configMM.configSetZoom(z);
 		}
 		
 		/// <summary>

@@ -173,6 +173,31 @@ public class CutAndPasteOperations
 			 ;
 	}
 
+	/// <summary>
+	/// Pastes what the clipboard holds (special: the user picks the fields to paste); an empty
+	/// clipboard pastes nothing.
+	/// </summary>
+	public virtual void doPaste(bool special)
+	{
+		ClipboardDataToPaste data = this.clip.tryGetData(this.downloadQueue);
+		if (data != null)
+		{
+			doPaste(data, special, true);
+		}
+	}
+
+	/// <summary>
+	/// Pastes the clipboard's data in the format the user chose in the paste dialog.
+	/// </summary>
+	public virtual void doPasteInFormat(ClipDataFormat format)
+	{
+		ClipboardDataToPaste data = this.clip.tryGetDataInFormat(this.downloadQueue, format);
+		if (data != null)
+		{
+			doPaste(data, false, true);
+		}
+	}
+
 	public virtual void doPaste(ClipboardDataToPaste data, bool special, bool askUfn)
 	{
 		DataRemapperArray ronoArray = this.func.getRemapperFunc().tryGetDataRemapper(data, special);
