@@ -220,7 +220,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private Action getUpSqlCommandButton()
 		{
-			Proc p = (new UpSqlCommandProc(this));
+			Proc p = (new bxc(this));
 			Action rc = new Action(p, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(
 				), dictionary.get(ButtonDictLabelKeys.getUp()), upSqlCommandEnabledSM.getModel(), null);
 			return rc;
@@ -228,7 +228,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private Action getDownSqlCommandButton()
 		{
-			Proc p = (new DownSqlCommandProc(this));
+			Proc p = (new bxd(this));
 			Action rc = new Action(p, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(
 				), dictionary.get(ButtonDictLabelKeys.getDown()), downSqlCommandEnabledSM.getModel(), null);
 			return rc;
@@ -240,7 +240,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		/// </summary>
 		private Action getAddSqlCommandButton()
 		{
-			Proc p = (new AddSqlCommandProc(this));
+			Proc p = (new bxe(this));
 			Action rc = new Action(p, dictionary.get(ButtonDictLabelKeys.getImportWizardAdd()
 				), ImageOption.createNone());
 			return rc;
@@ -248,7 +248,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private Action getRemoveSqlCommandButton()
 		{
-			Proc p = (new RemoveSqlCommandProc(this));
+			Proc p = (new bxf(this));
 			Action rc = new Action(p, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut
 				.createNone(), dictionary.get(ButtonDictLabelKeys.getImportWizardRemove()), removeSqlCommandEnabledSM
 				.getModel(), null);
@@ -261,8 +261,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		/// </summary>
 		private ListAction getSqlCommandsAction()
 		{
-			ListFilter llf = (new SqlCommandsListFilter(this));
-			ArgProc p = (new SqlCommandSelectProc(this));
+			ListFilter llf = (new bxg(this));
+			ArgProc p = (new bxh(this));
 			ListAction rc = new ListAction(p, CompsHelper.MODEL_TRUE, selectedSqlCommnadSM.getModel(), sqlCommands.getModel
 				(), llf);
 			return rc;
@@ -301,7 +301,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private ArgProc getSqlCommandSetter()
 		{
-			ArgProc rc = (new SqlCommandSetterProc(this));
+			ArgProc rc = (new bxi(this));
 			return rc;
 		}
 
@@ -416,7 +416,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			// The divider heading takes row 0, above all the fields, even though it is added last.
 			cont.add(cFactory.createDivider(dictionary.get(OtherlabelDictLabelKeys.getImportWizardDataSource
 				())), NewGridLayout.createConstrain(0, 4, 0, 1, LayoutConstsFunc.TOP_DIVIDER_INSETS
-				, 1.0));
+				, 1.0, 0.0));
 			addHistoryPanel(cont, histCompOrNull);
 			addMetaDataRetrieveComp(cont);
 			result.add(cont.getHandle(), GridLayout.createLocation(GridLocation.createCenter
@@ -440,7 +440,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			lotusInitialFocusTransfer = fileInput.getFocusTransfer();
 			cont.add(cFactory.createDivider(dictionary.get(HeaderDictLabelKeys.getSelectLotusDs
 				())), NewGridLayout.createConstrain(0, 4, 0, 1, LayoutConstsFunc.TOP_DIVIDER_INSETS
-				, 1.0));
+				, 1.0, 0.0));
 			cont.add(cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getLotusDbName
 				())), NewGridLayout.createConstrain(0, 1, 1, 2, LayoutConstsFunc.DIVIDER_INDENT_VERT_GROUP_HORIZ_CONN_INSETS
 				));
