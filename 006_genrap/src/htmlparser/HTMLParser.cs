@@ -26,6 +26,21 @@ namespace genrap.htmlparser
 		}
 		
 		/// <summary>
+		/// Parses the bytes, applies the document's styles to every tag, then downloads the images
+		/// the styled tree names (IMG sources and image style values) through the URL reader.
+		/// Returns null when the bytes do not parse as HTML.
+		/// </summary>
+		public virtual genrap.convertschema.HtmlData tryParseHtml(sbyte[] html, genrap.htmlparser.urlreader.intf.URLReader urlReader, ImageReader imageReader)
+		{
+			genrap.convertschema.NodeArray nodes = htmlParser.tryParse(html);
+			if (nodes == null)
+				return null;
+			nodes = cssNodeExpander.expand(nodes, ResourceReader.create(nodes, urlReader));
+			DownloadedResources downloaded = ResourceLoader.loadResources(nodes, urlReader, downloadQueue);
+			return genrap.convertschema.HtmlData.create(nodes, extractImages(downloaded, imageReader));
+		}
+		
+		/// <summary>
 		/// Collects every downloaded resource that reads as an image, keyed by the resource key. A
 		/// resource that does not read as an image is skipped without an error.
 		/// </summary>

@@ -21,6 +21,17 @@ public class URLReaderImpl : URLReader {
         baseURLOrNull = null;
     }
 
+    /// <summary>
+    /// Relative addresses are read against basePath, a URL or a local file path (taken as a file:
+    /// URL of its full path).
+    /// </summary>
+    public URLReaderImpl(string basePath) : base() {
+        if (basePath == null || StringImpl.indexOf(basePath, ":/") >= 0 && !Path.IsPathRooted(basePath))
+            baseURLOrNull = basePath;
+        else
+            baseURLOrNull = new Uri(Path.GetFullPath(basePath)).AbsoluteUri;
+    }
+
 
     /// <summary>
     /// Reads exactly length bytes in blocks of up to BLOCK_SIZE. Reaching end of stream early
@@ -89,6 +100,9 @@ public class URLReaderImpl : URLReader {
     /// retried until TIMEOUT passes, as in getBytes.
     /// </summary>
     public virtual sbyte[]/*%*/ tryReadResource(string uri) {
+        if (uri == null)
+            return null;
+        uri = URLHelper.tryResolveURL(baseURLOrNull, uri);
         if (uri == null)
             return null;
         java.io.InputStream @is = null;
