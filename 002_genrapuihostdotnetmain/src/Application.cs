@@ -86,7 +86,7 @@ namespace genrap.ui.host.dotnet.main {
          Image[] smallImages= Images.getImages();
          Image[] largeImages= Images.getImages32x32();
          Cursor[] curs= Images.getCursors();
-         Image[] pngIcons= Images.getIcons();
+         System.Collections.Hashtable pngIcons= Images.getIcons();
          Image[] appImages32= Images.getAppImages();
 
          genrap.lang.Dictionary dictionary= DictionaryLoader.loadDictionary();
