@@ -8,6 +8,7 @@ using genrap.config.ui.types;
 using genrap.fileformat.mapper.helpers;
 
 using SCG = System.Collections.Generic;
+using ToolbarsView = genrap.config.ui.types.ToolbarsView;
 
 namespace genrap.ui.host.resources
 {

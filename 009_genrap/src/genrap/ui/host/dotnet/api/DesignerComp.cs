@@ -94,7 +94,7 @@ namespace genrap.ui.host.dotnet.api
             // opened only after the frame is visible.
             appComp.setLang(langNameOrNull, langDict);
             frameH.setMenuM(appComp.getMenuM());
-            frameH.setContent(appComp.getComp());
+            frameH.setContent(appComp.getComp().getComp());
             frameH.show();
             appComp.openDocuments(argsOpenDoc);
         }

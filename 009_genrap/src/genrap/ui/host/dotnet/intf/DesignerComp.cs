@@ -214,7 +214,7 @@ namespace genrap.ui.host.dotnet.intf
 
             appComp.setLang(langNameOrNull, dict);
             frameHandle.setMenuM(appComp.getMenuM());
-            frameHandle.setContent(appComp.getComp());
+            frameHandle.setContent(appComp.getComp().getComp());
             // The frame is shown and stored before documents are opened, so dispose can close it
             // even if opening fails later.
             frameHandle.show();
