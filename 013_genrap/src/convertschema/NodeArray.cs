@@ -11,7 +11,7 @@ namespace genrap.convertschema {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class NodeArray : ImmObject {
-        public static readonly NodeArray /* final field */ EMPTY;
+        public static readonly NodeArray /* final field */ EMPTY = new NodeArray();
         readonly schema.runtime.@internal.datatypes.ObjectArray /* final field */ arr;
         
         private NodeArray(schema.runtime.@internal.datatypes.ObjectArray arr) {

@@ -11,10 +11,9 @@ namespace genrap.htmlparser.parser.css.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ExtendedStyleDeclaration : schema.runtime.datatypes.ImmObject {
     /// <summary>
-    /// Never assigned in the code shown, so it holds null rather than an empty declaration; the
-    /// parameterless constructor gives a real empty value.
+    /// The empty value, the one new ExtendedStyleDeclaration() gives.
     /// </summary>
-    public static readonly genrap.htmlparser.parser.css.types.ExtendedStyleDeclaration EMPTY;
+    public static readonly genrap.htmlparser.parser.css.types.ExtendedStyleDeclaration EMPTY = new ExtendedStyleDeclaration();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     private ExtendedStyleDeclaration(schema.runtime.@internal.datatypes.ObjectArray arr) {
         this.arr = arr;

@@ -10,10 +10,9 @@ namespace genrap.htmlparser.parser.css.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class NodeRoute : schema.runtime.datatypes.ImmObject {
     /// <summary>
-    /// Never assigned in the code shown, so it holds null; use the parameterless constructor for an
-    /// empty route.
+    /// The empty value, the one new NodeRoute() gives.
     /// </summary>
-    public static readonly genrap.htmlparser.parser.css.types.NodeRoute EMPTY;
+    public static readonly genrap.htmlparser.parser.css.types.NodeRoute EMPTY = new NodeRoute();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     private NodeRoute(schema.runtime.@internal.datatypes.ObjectArray arr) {
         this.arr = arr;

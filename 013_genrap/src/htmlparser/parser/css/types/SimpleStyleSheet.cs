@@ -11,10 +11,9 @@ namespace genrap.htmlparser.parser.css.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class SimpleStyleSheet : schema.runtime.datatypes.ImmObject {
     /// <summary>
-    /// Never assigned in the code shown, so it holds null; new SimpleStyleSheet() is the empty
-    /// sheet.
+    /// The empty value, the one new SimpleStyleSheet() gives.
     /// </summary>
-    public static readonly genrap.htmlparser.parser.css.types.SimpleStyleSheet EMPTY;
+    public static readonly genrap.htmlparser.parser.css.types.SimpleStyleSheet EMPTY = new SimpleStyleSheet();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     private SimpleStyleSheet(schema.runtime.@internal.datatypes.ObjectArray arr) {
         this.arr = arr;

@@ -10,9 +10,9 @@ namespace genrap.htmlparser.parser.css.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class StringArray : schema.runtime.datatypes.ImmObject {
     /// <summary>
-    /// Never assigned in the code shown, so it holds null; new StringArray() gives the empty list.
+    /// The empty value, the one new StringArray() gives.
     /// </summary>
-    public static readonly genrap.htmlparser.parser.css.types.StringArray EMPTY;
+    public static readonly genrap.htmlparser.parser.css.types.StringArray EMPTY = new StringArray();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     private StringArray(schema.runtime.@internal.datatypes.ObjectArray arr) {
         this.arr = arr;
