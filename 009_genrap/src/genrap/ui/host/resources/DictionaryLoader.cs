@@ -24,7 +24,7 @@ namespace genrap.ui.host.resources
 			string location = tryGetLocation();
 			if (location == null)
 				location = System.Windows.Forms.Application.StartupPath;
-			string dictionaryLocation = location + "\\lang";
+			string dictionaryLocation = location + "/lang";
 			string[] dictFiles = System.IO.Directory.GetFiles(dictionaryLocation, "*.xml");
 			ocean.common.Err.errN(dictFiles);
 			Dictionary dictionary = Dictionary.EMPTY;
@@ -34,7 +34,7 @@ namespace genrap.ui.host.resources
 				ocean.common.Err.errN(file);
 				// The language code is the part of the file name before the first '_' or '.'. For
 				// example "en_menu.xml" and "en.xml" both give "en".
-				string[] names = file.Split('\\');
+				string[] names = file.Split('\\', '/');
 				string terminal = names[names.Length - 1];
 				string name = terminal.Replace('.', '_');
 				string[] result = name.Split('_');
