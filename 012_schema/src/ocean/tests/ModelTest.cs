@@ -78,6 +78,20 @@ namespace ocean.tests
 			{
 				this.outerInstance = outerInstance;
 			}
+
+			public virtual void run()
+			{
+				outerInstance.updateModel("test");
+			}
+		}
+
+		/// <summary>
+		/// One update through the setter, then the listener is removed.
+		/// </summary>
+		private static void test(ModelTest test)
+		{
+			test.createTest().run();
+			test.dispose();
 		}
 
 		private void dispose()
