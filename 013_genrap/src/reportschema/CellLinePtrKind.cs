@@ -16,9 +16,9 @@ namespace genrap.reportschema {
 		private const int TYPE_HASH = -357069268;
 		private int hash;
 		/// <summary>
-		/// Not assigned in this file, so createBegin returns whatever this holds.
+		/// The shared payload-less begin variant that createBegin returns.
 		/// </summary>
-		private static readonly genrap.reportschema.CellLinePtrKind CONST_BEGIN;
+		private static readonly genrap.reportschema.CellLinePtrKind CONST_BEGIN = new CellLinePtrKind(0);
 		private readonly System.Int32 variant;
 		private readonly System.Object value;
 		private CellLinePtrKind(System.Int32 variant) {

@@ -6,7 +6,7 @@ using genrap.reportschema.document;
 using java.lang;
 using genrap.logic.impl;
 using ocean.common;
-using StringArray = genrap.reportschema.document.StringArray;
+using StringArray = genrap.logic.intf.types.StringArray;
 namespace genrap.logic.appliers
 {
     /// <summary>

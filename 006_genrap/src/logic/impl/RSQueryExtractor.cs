@@ -18,7 +18,7 @@ namespace genrap.logic.impl
 
             // The fixer then checks and adjusts the query against the schema's key information,
             // the user's rights, which may be null, and the mapping.
-            QueryFixer f = ODLFactory.createQueryFixer(schema, privilegesOrNull, mapping);
+            genrap.odl.intf.QueryFixerIntf f = ODLFactory.createQueryFixer(schema, privilegesOrNull, mapping);
             query = f.fixQuery(query);
             return query;
         }

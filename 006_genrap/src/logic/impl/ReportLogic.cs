@@ -545,7 +545,7 @@ namespace genrap.logic.impl
 		public virtual ExecuteCmd insertPageNumber(ELState state, PageNumberPlace headerOrFooter, PageNumberAlign pageAlign, FirstLastInsertPgNr firstLastPgNr, NewElemStyle style)
 		{
 			int pageCount = ELStateHelper.getPagesCount(state);
-			return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertPageNumber(state.getUserId(), schema, headerOrFooter, pageAlign, firstLastPgNr, style, pageCount))); 
+			return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertPageNumber(state.getUserId(), schema, headerOrFooter, pageAlign, genrap.logic.intf.types.FirstLastInsertPgNr.create(firstLastPgNr.getFirst(), firstLastPgNr.getLast()), style, pageCount))); 
 		}
 
 		public virtual ExecuteCmd insertConstDate(string date, ELState state, UFNames enhancedUFNames, NewElemStyle style)

@@ -13,7 +13,7 @@ namespace genrap.logic.impl.filter
 {
 	public class FilterExprHelper
 	{
-		private static readonly DataType DATE = DataType.createDate();
+		private static readonly DataType DATE = DataType.createDatetime();
 		private static readonly DataType STRING = DataType.createString();
 		private static readonly DataType BOOLEAN = DataType.createBoolean();
 

@@ -25,8 +25,8 @@ namespace genrap.manip.impl.chart
 		/// <summary>
 		/// Size given to charts built without a chart description: 70 mm wide and 40 mm high.
 		/// </summary>
-		private static readonly genrap.reportschema.@base.Length DEFAULT_CHART_WIDTH = new genrap.reportschema.@base.Length(70, genrap.reportschema.@base.Unit.mm());
-		private static readonly genrap.reportschema.@base.Length DEFAULT_CHART_HEIGHT = new genrap.reportschema.@base.Length(40, genrap.reportschema.@base.Unit.mm());
+		private static readonly genrap.reportschema.@base.Length DEFAULT_CHART_WIDTH = genrap.reportschema.@base.Length.create(70, genrap.reportschema.@base.LengthUnit.MM);
+		private static readonly genrap.reportschema.@base.Length DEFAULT_CHART_HEIGHT = genrap.reportschema.@base.Length.create(40, genrap.reportschema.@base.LengthUnit.MM);
 		/// <summary>
 		/// Verifies if current selection can be changed into chart.
 		/// </summary>

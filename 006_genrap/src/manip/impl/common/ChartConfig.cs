@@ -5,7 +5,7 @@ using document = genrap.reportschema.document;
 using Err = ocean.common.Err;
 
 using base_ = genrap.reportschema.@base;
-using RSParLine = genrap.reportschema.document.RSParLine;
+using RSParLine = genrap.reportschema.@base.RSBorderLine;
 
 /// <summary>
 /// Holds the default look of charts as shared static values. Static readonly fields are set in
@@ -14,25 +14,25 @@ using RSParLine = genrap.reportschema.document.RSParLine;
 public class ChartConfig : Object
 {
 	// FONT
-	private static readonly base_.Length ZERO_LENGTH = base_.Length.zero();
+	private static readonly base_.Length ZERO_LENGTH = base_.Length.create(0, base_.LengthUnit.PT);
 	/// <summary>
 	/// Declared here so the other defaults can share one empty border line.
 	/// </summary>
-	private static readonly base_.RSBorderLine NO_LINE = base_.RSBorderLine.empty();
+	private static readonly base_.RSBorderLine NO_LINE = base_.RSBorderLine.create(base_.LineStyle.createNone(), ZERO_LENGTH, base_.Color.createTransparent());
 
 	private const String DEFAULT_FONTNAME = "Arial";
-	private static readonly base_.Length DEFAULT_FONTLENGTH = base_.Length.create(8.8, base_.Length.PT);
-	private static readonly base_.Length DEFAULT_TITLE_FONTLENGTH = base_.Length.create(10.2, base_.Length.PT);
+	private static readonly base_.Length DEFAULT_FONTLENGTH = base_.Length.create(8.8, base_.LengthUnit.PT);
+	private static readonly base_.Length DEFAULT_TITLE_FONTLENGTH = base_.Length.create(10.2, base_.LengthUnit.PT);
 	/// <summary>
-	/// Zero with the EMPTY unit marks a length as unset, unlike ZERO_LENGTH.
+	/// Zero density, the same length as ZERO_LENGTH.
 	/// </summary>
-	private static readonly base_.Length DEFAULT_DENSITY = base_.Length.create(0, base_.Length.EMPTY);
+	private static readonly base_.Length DEFAULT_DENSITY = base_.Length.create(0, base_.LengthUnit.PT);
 	private static readonly base_.Color DEFAULT_FONTCOLOR = base_.Color.createColor("#000000");
 	private static readonly base_.Color DEFAULT_BGCOLOR = base_.Color.createTransparent();
-	private static readonly base_.Underline DEFAULT_UNDERLINE = base_.Underline.NONE;
-	private static readonly base_.Strike DEFAULT_STRIKE = base_.Strike.NONE;
-	private static readonly base_.SubSup DEFAULT_SUBSUP = base_.SubSup.NONE;
-	private static readonly base_.Shade DEFAULT_SHADE = base_.Shade.WITHOUT;
+	private static readonly base_.Underline DEFAULT_UNDERLINE = base_.Underline.createNone();
+	private static readonly base_.Strike DEFAULT_STRIKE = base_.Strike.createNone();
+	private static readonly base_.SubSup DEFAULT_SUBSUP = base_.SubSup.createNone();
+	private static readonly base_.Shade DEFAULT_SHADE = base_.Shade.createNone();
 
 	/// <summary>
 	/// Body text font, the same as DEFAULT_TITLE_FONT except for its size of 8.8 pt against 10.2
@@ -40,55 +40,47 @@ public class ChartConfig : Object
 	/// </summary>
 	public static readonly document.RSFont DEFAULT_RSFONT = document.RSFont.create(
 			DEFAULT_FONTNAME, DEFAULT_FONTLENGTH,
-			base_.Value.create(base_.Value.COLOR_FONT, DEFAULT_FONTCOLOR),
+			DEFAULT_DENSITY,
+			DEFAULT_FONTCOLOR,
 			DEFAULT_BGCOLOR,
-			DEFAULT_UNDERLINE,
+			false,
+			false,
 			DEFAULT_STRIKE,
 			DEFAULT_SUBSUP,
-			base_.Value.create(base_.Value.TRACKING, ZERO_LENGTH),
-			DEFAULT_SHADE,
-			DEFAULT_DENSITY
+			DEFAULT_UNDERLINE,
+			DEFAULT_SHADE
 	);
 
 	/// <summary>
-	/// All four margins are unset lengths, not zero points.
+	/// All four margins are zero.
 	/// </summary>
 	public static readonly document.RSMargin DEFAULT_MARGIN = document.RSMargin.create(
-			base_.Value.create(base_.Value.MARGIN_TOP, base_.Length.create(0, base_.Length.EMPTY)),
-			base_.Value.create(base_.Value.MARGIN_BOTTOM, base_.Length.create(0, base_.Length.EMPTY)),
-			base_.Value.create(base_.Value.MARGIN_LEFT, base_.Length.create(0, base_.Length.EMPTY)),
-			base_.Value.create(base_.Value.MARGIN_RIGHT, base_.Length.create(0, base_.Length.EMPTY))
+			ZERO_LENGTH, ZERO_LENGTH, ZERO_LENGTH, ZERO_LENGTH
 	);
 
 
-	public static readonly document.RSLineSpacing DEFAULT_LINE_SPACING = document.RSLineSpacing.create(
-			base_.Value.create(base_.Value.TYPE, document.RSFontLineSpacing.TEXT),
-			base_.Value.create(base_.Value.VALUE, base_.Length.create(0, base_.Length.EMPTY))
-	);
+	public static readonly document.RSLineSpacing DEFAULT_LINE_SPACING = document.RSLineSpacing.createMultiple(1.0);
 
-	public static readonly document.RSTextIndent DEFAULT_TEXT_INDENT = document.RSTextIndent.create(
-			base_.Value.create(base_.Value.INDENT_LEFT, base_.Length.create(0, base_.Length.EMPTY)),
-			base_.Value.create(base_.Value.INDENT_RIGHT, base_.Length.create(0, base_.Length.EMPTY))
-	);
+	public static readonly document.RSTextIndent DEFAULT_TEXT_INDENT = document.RSTextIndent.createNone();
 
 	// BORDER
 	public static readonly document.RSParBorder DEFAULT_BORDER =
-		document.RSParBorder.create(RSParLine.empty(),
-			RSParLine.empty(),
-			RSParLine.empty(),
-			RSParLine.empty()
+		document.RSParBorder.create(NO_LINE,
+			NO_LINE,
+			NO_LINE,
+			NO_LINE
 		);
 	// ALIGN
-	public static readonly document.RSTextAlign DEFAULT_ALIGN = document.RSTextAlign.LEFT;
+	public static readonly document.RSTextAlign DEFAULT_ALIGN = document.RSTextAlign.createLeft();
 	// NAME
-	public static readonly document.RSTextAlign DEFAULT_SERIE_NAME_ALIGN = document.RSTextAlign.JUSTIFY;
+	public static readonly document.RSTextAlign DEFAULT_SERIE_NAME_ALIGN = document.RSTextAlign.createJustify();
 	/// <summary>
 	/// Value labels are right aligned while series names are justified.
 	/// </summary>
-	public static readonly document.RSTextAlign DEFAULT_VALUE_LABEL_ALIGN = document.RSTextAlign.RIGHT;
+	public static readonly document.RSTextAlign DEFAULT_VALUE_LABEL_ALIGN = document.RSTextAlign.createRight();
 	// AXE
-	private static readonly base_.LineStyle DEFAULT_LINE_STYLE = base_.LineStyle.SINGLE;
-	private static readonly base_.Length DEFAULT_LINE_THICKNESS = base_.Length.create(0.5, base_.Length.PT);
+	private static readonly base_.LineStyle DEFAULT_LINE_STYLE = base_.LineStyle.createSolid();
+	private static readonly base_.Length DEFAULT_LINE_THICKNESS = base_.Length.create(0.5, base_.LengthUnit.PT);
 	private static readonly base_.Color DEFAULT_LINE_COLOR = base_.Color.createColor("#000000");
 	/// <summary>
 	/// A single black line of 0.5 pt, shared by the axis, series and area fill border defaults.
@@ -152,21 +144,21 @@ public class ChartConfig : Object
 	/// Horizontal and vertical axis lines default to empty. Whether the grid is shown is set apart
 	/// by the VISIBLE flags.
 	/// </summary>
-	public static readonly genrap.reportschema.@base.RSBorderLine DEFAULT_HLINE = genrap.reportschema.@base.RSBorderLine.empty();
+	public static readonly genrap.reportschema.@base.RSBorderLine DEFAULT_HLINE = NO_LINE;
 
 	/// <summary>
 	/// The horizontal grid is shown by default and the vertical grid is not.
 	/// </summary>
 	public const bool DEFAULT_HGRID_VISIBLE = true;
-	private static readonly base_.LineStyle DEFAULT_HGRID_LINESTYLE = base_.LineStyle.SINGLE;
+	private static readonly base_.LineStyle DEFAULT_HGRID_LINESTYLE = base_.LineStyle.createSolid();
 	private static readonly base_.Color DEFAULT_HGRID_BORDERLINE_COLOR = base_.Color.createColor("#000000");
-	private static readonly base_.Length DEFAULT_HGRID_BORDERLINE_THICKNESS = base_.Length.create(0.5, base_.Length.PT);
+	private static readonly base_.Length DEFAULT_HGRID_BORDERLINE_THICKNESS = base_.Length.create(0.5, base_.LengthUnit.PT);
 
-	public static readonly base_.RSBorderLine DEFAULT_VLINE = genrap.reportschema.@base.RSBorderLine.empty();
+	public static readonly base_.RSBorderLine DEFAULT_VLINE = NO_LINE;
 	public const bool DEFAULT_VGRID_VISIBLE = false;
-	private static readonly base_.LineStyle DEFAULT_VGRID_LINESTYLE = base_.LineStyle.SINGLE;
+	private static readonly base_.LineStyle DEFAULT_VGRID_LINESTYLE = base_.LineStyle.createSolid();
 	private static readonly base_.Color DEFAULT_VGRID_BORDERLINE_COLOR = base_.Color.createColor("#000000");
-	private static readonly base_.Length DEFAULT_VGRID_BORDERLINE_THICKNESS = base_.Length.create(0.5, base_.Length.PT);
+	private static readonly base_.Length DEFAULT_VGRID_BORDERLINE_THICKNESS = base_.Length.create(0.5, base_.LengthUnit.PT);
 
 	/// <summary>
 	/// A light grey wall with an alpha flag, framed by a black line of 0.5 pt.
@@ -174,8 +166,8 @@ public class ChartConfig : Object
 	private const String GRID_WALL_COLOR = "#DCDCDC";
 	private const bool GRID_WALL_IS_ALPHA = true;
 	private static readonly base_.Color GRID_WALL_LINE_COLOR = base_.Color.createColor("#000000");
-	private static readonly base_.Length GRID_WALL_LINE_THICKNESS = base_.Length.create(0.5, base_.Length.PT);
-	private static readonly base_.LineStyle GRID_WALL_LINE_STYLE = base_.LineStyle.SINGLE;
+	private static readonly base_.Length GRID_WALL_LINE_THICKNESS = base_.Length.create(0.5, base_.LengthUnit.PT);
+	private static readonly base_.LineStyle GRID_WALL_LINE_STYLE = base_.LineStyle.createSolid();
 
 
 	/// <summary>
@@ -196,14 +188,14 @@ public class ChartConfig : Object
 
 	public const bool IS_CHART_3D = false;
 
-	public static readonly base_.Length DEFAULT_INDENT = base_.Length.create(0, base_.Length.EMPTY);
+	public static readonly base_.Length DEFAULT_INDENT = base_.Length.create(0, base_.LengthUnit.PT);
 
-	public static readonly document.ExprFormatKind DEFAULT_FORMATTING = document.ExprFormatKind.NUMBER;
+	public static readonly document.ExprFormatKind DEFAULT_FORMATTING = document.ExprFormatKind.createPlain();
 
 	public static readonly document.RSAreaFill DEFAULT_LEGEND_AREA = document.RSAreaFill.create(
 			document.RSChartBackground.createColor(genrap.reportschema.@base.Color.createTransparent()),
 			DEFAULT_BORDER_LINE,
-			base_.Shade.WITHOUT
+			base_.Shade.createNone()
 	);
 
 	/// <summary>
@@ -213,8 +205,8 @@ public class ChartConfig : Object
 	public const string DEFAULT_COLOR = "#FFFFFF";
 	// data area
 	private static readonly genrap.reportschema.@base.RSBorderLine DEFAULT_DATA_AREA_BORDERLINE = genrap.reportschema.@base.RSBorderLine.create(
-			genrap.reportschema.@base.LineStyle.SINGLE,
-			genrap.reportschema.@base.Length.create(0.5, genrap.reportschema.@base.Length.PT),
+			genrap.reportschema.@base.LineStyle.createSolid(),
+			genrap.reportschema.@base.Length.create(0.5, genrap.reportschema.@base.LengthUnit.PT),
 			genrap.reportschema.@base.Color.createColor(DEFAULT_COLOR)
 	);
 
@@ -222,17 +214,17 @@ public class ChartConfig : Object
 	public static readonly genrap.reportschema.document.RSAreaFill DEFAULT_BACKGROUND_AREA_FILL = genrap.reportschema.document.RSAreaFill.create(
 			genrap.reportschema.document.RSChartBackground.createColor(genrap.reportschema.@base.Color.createTransparent()),
 			DEFAULT_BORDER_LINE,
-			base_.Shade.WITHOUT);
-	private static readonly base_.LineStyle DEFAULT_TITLE_LINE = base_.LineStyle.SINGLE;
+			base_.Shade.createNone());
+	private static readonly base_.LineStyle DEFAULT_TITLE_LINE = base_.LineStyle.createSolid();
 	private static readonly base_.RSBorderLine DEFAULT_TITLE_BORDERLINE = base_.RSBorderLine.create(
 			DEFAULT_TITLE_LINE,
-			base_.Length.create(0.5, base_.Length.PT),
+			base_.Length.create(0.5, base_.LengthUnit.PT),
 			base_.Color.createColor("#000000")
 	);
 	public static readonly document.RSAreaFill DEFAULT_TITLE_AREA_FILL = document.RSAreaFill.create(
 			document.RSChartBackground.createColor(genrap.reportschema.@base.Color.createTransparent()),
 			DEFAULT_TITLE_BORDERLINE,
-			base_.Shade.WITHOUT
+			base_.Shade.createNone()
 	);
 
 	/// <summary>
@@ -261,24 +253,25 @@ public class ChartConfig : Object
 
 	public static readonly document.RSFont DEFAULT_TITLE_FONT = document.RSFont.create(
 			DEFAULT_FONTNAME, DEFAULT_TITLE_FONTLENGTH,
-			base_.Value.create(base_.Value.COLOR_FONT, DEFAULT_FONTCOLOR),
+			DEFAULT_DENSITY,
+			DEFAULT_FONTCOLOR,
 			DEFAULT_BGCOLOR,
-			DEFAULT_UNDERLINE,
+			false,
+			false,
 			DEFAULT_STRIKE,
 			DEFAULT_SUBSUP,
-			base_.Value.create(base_.Value.TRACKING, ZERO_LENGTH),
-			DEFAULT_SHADE,
-			DEFAULT_DENSITY
+			DEFAULT_UNDERLINE,
+			DEFAULT_SHADE
 	);
 
 
 	public const bool ROTATION = true;
-	public static readonly base_.Shade WITH_SHADE = base_.Shade.WITH;
+	public static readonly base_.Shade WITH_SHADE = base_.Shade.createSome();
 	/// <summary>
 	/// A method above reads this field; that works because the method runs only after static setup
 	/// is complete.
 	/// </summary>
-	private static readonly base_.Shade WITHOUT_SHADE = base_.Shade.WITHOUT;
+	private static readonly base_.Shade WITHOUT_SHADE = base_.Shade.createNone();
 
 }
 }

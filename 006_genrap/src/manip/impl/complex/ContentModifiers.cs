@@ -77,7 +77,7 @@ public class ContentModifiers
 			env = DataContextUtil.createInitialEnv(schema, context);
 		} else if (sel.isGrid()) {
 			int pos = sel.asGrid().getGridPtr().getPos();
-			RSGrid grid_elem = content.getElems().get(pos);
+			RSContentElem grid_elem = content.getElems().get(pos);
 			DataContext context = DataContextUtil.getElemDataContext(report, grid_elem, ptr);
 			env = DataContextUtil.createInitialEnv(schema, context);
 		} else
@@ -215,7 +215,7 @@ public class ContentModifiers
 		} else if (selection.isGrid()) {
 			int pos = selection.asGrid().getPos();
 			if (gridCellsOrNull != null && gridCellsOrNull.booleanValue() == grid) {
-				RSGrid grid_elem = content.getElems().get(pos);
+				RSContentElem grid_elem = content.getElems().get(pos);
 				DataContext context = DataContextUtil.getElemDataContext(report, grid_elem, ptr);
 				env = DataContextUtil.createInitialEnv(schema, context);
 			} else {
@@ -228,7 +228,7 @@ public class ContentModifiers
 		} else if (selection.isGridCells()) {
 			int pos = selection.asGridCells().getPos();
 			if (gridCellsOrNull == null || gridCellsOrNull.booleanValue() == grid) {
-				RSGrid grid_elem = content.getElems().get(pos);
+				RSContentElem grid_elem = content.getElems().get(pos);
 				DataContext context = DataContextUtil.getElemDataContext(report, grid_elem, ptr);
 				env = DataContextUtil.createInitialEnv(schema, context);
 			} else {

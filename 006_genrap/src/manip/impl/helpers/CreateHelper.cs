@@ -14,14 +14,14 @@ namespace genrap.manip.impl.helpers
 
         static private readonly RSVAlign defaultVAlign = RSVAlign.createTop();
         static private readonly Length DEFAULT_TABLE_INDENT = Length.create(0, LengthUnit.PT);
-        static private readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE = BackgroundStyle.createSolidFill(Color.create(255,
-                255, 255));
+        static private readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE = BackgroundStyle.createSolidFill(Color.createColor(
+                "#FFFFFF"));
 
         static private readonly Length defaultUpDownMargin = Length.create(0.2, LengthUnit.CM);
         static private readonly Length defaultLeftRightMargin = Length.create(0.2, LengthUnit.CM);
-        static private readonly Color defaultBgColor = Color.create(255, 255, 255);
-        static private readonly Color defaultColor = Color.create(0, 0, 0);
-        static private readonly RSBorderLine defaultBorder = RSBorderLine.create(defaultColor, 1.0, RSLineStyle.Continous);
+        static private readonly Color defaultBgColor = Color.createColor("#FFFFFF");
+        static private readonly Color defaultColor = Color.createColor("#000000");
+        static private readonly RSBorderLine defaultBorder = RSBorderLine.create(LineStyle.createSolid(), Length.create(1.0, LengthUnit.PT), defaultColor);
         private const bool defaultAddBorderThickness = false;
 
         //-----------------------------------------------------   

@@ -274,7 +274,7 @@ namespace genrap.manip.impl.helpers
 
         static GridExpander()
         {
-            DEFAULT_BACKGROUND_STYLE = BackgroundStyle.createDefault();
+            DEFAULT_BACKGROUND_STYLE = BackgroundStyle.createSolidFill(Color.createTransparent());
         }
     }
 }

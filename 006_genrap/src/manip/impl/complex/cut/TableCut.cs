@@ -31,7 +31,7 @@ namespace genrap.manip.impl.complex.cut
         {
             CutResult result;
             RSContent content = ReportManip.getContent(report, sel.getTablePtr().getContent());
-            RSTable table = content.getElems()[sel.getTablePtr().getPos()].asTable();
+            RSTable table = content.getElems().get(sel.getTablePtr().getPos()).asTable();
             // The raw begin and end may lie in any order or inside merged cells; getRect gives the
             // normalized rectangle that all later indices use.
             RSTableSelPtrs sel2 = SelectionHelper.getRect(sel.getBegin(), sel.getEnd(), table);
@@ -73,7 +73,7 @@ namespace genrap.manip.impl.complex.cut
             RSPlace place)
         {
             RSContent content = ReportManip.getContent(report, ptr.getContent());
-            RSTable table = content.getElems()[ptr.getPos()].asTable();
+            RSTable table = content.getElems().get(ptr.getPos()).asTable();
 
             RSTable cutTable = createCutTable(table, 0, table.getCols().size() - 1, ixRB, ixRE);
 
@@ -119,7 +119,7 @@ namespace genrap.manip.impl.complex.cut
             RSPlace place)
         {
             RSContent content = ReportManip.getContent(report, ptr.getContent());
-            RSTable table = content.getElems()[ptr.getPos()].asTable();
+            RSTable table = content.getElems().get(ptr.getPos()).asTable();
 
             RSTable cutTable = createCutTable(table, ixCB, ixCE, 0, table.getRows().size() - 1);
 
@@ -174,7 +174,7 @@ namespace genrap.manip.impl.complex.cut
                 // because a full-width cut is taken as a whole-table cut.
                 col = ixCB - 1;
                 for (;
-                    table.getRows()[0].getCells()[col].eq(RSTableCellOption.createCovered());
+                    table.getRows().get(0).getCells().get(col).eq(RSTableCellOption.createCovered());
                     col--)
                 {
                 }
@@ -198,7 +198,7 @@ namespace genrap.manip.impl.complex.cut
             {
                 row = ixRB - 1;
                 for (;
-                    table.getRows()[row].getCells()[0].eq(RSTableCellOption.createCovered());
+                    table.getRows().get(row).getCells().get(0).eq(RSTableCellOption.createCovered());
                     row--)
                 {
                 }
@@ -217,7 +217,7 @@ namespace genrap.manip.impl.complex.cut
             RSContentElemPtr ptr = sel.getTablePtr();
 
             RSContent content = ReportManip.getContent(report, ptr.getContent());
-            RSTable table = content.getElems()[ptr.getPos()].asTable();
+            RSTable table = content.getElems().get(ptr.getPos()).asTable();
 
             RSTable cutTable = createCutTable(table, ixCB, ixCE, ixRB, ixRE);
 
@@ -278,7 +278,7 @@ namespace genrap.manip.impl.complex.cut
                 RSBorderLines elem = new RSBorderLines();
                 for (int j = ixCB; j <= ixCE; j++)
                 {
-                    elem = elem.add(border[i][j]);
+                    elem = elem.add(border.get(i).get(j));
                 }
                 newBorder = newBorder.add(elem);
             }
@@ -299,7 +299,7 @@ namespace genrap.manip.impl.complex.cut
 	        for (int i = ixRB; i<=ixRE ; i++)
 	        {
 		        RSTableCells cells = createCutTableRow(table, sel, i, helpArray);
-                RSTableRow r = rows[i];
+                RSTableRow r = rows.get(i);
                 newRows = newRows.add(RSTableRow.create(cells, r.tryGetHeight()));
 		        // Lowered after each row, so a rowspan of 3 keeps covered cells in the next two
 		        // rows only.
@@ -323,11 +323,11 @@ namespace genrap.manip.impl.complex.cut
         /// </summary>
         private static RSTableCells createCutTableRow(RSTable table, RSTableSelPtrs sel, int i, int[] rowSpans)
         {
-            RSTableCells orow = table.getRows()[i].getCells();
+            RSTableCells orow = table.getRows().get(i).getCells();
             RSTableCells newCells = new RSTableCells();
             for (int j = sel.getBegin().getCol(); j <= sel.getEnd().getCol(); j++)
             {
-                RSTableCellOption tc = orow[j];
+                RSTableCellOption tc = orow.get(j);
                 if (tc.isTableCell())
                 {
                     RSTableSelPtr span = getSpan(table, j, i);
@@ -379,7 +379,7 @@ namespace genrap.manip.impl.complex.cut
         /// </summary>
         private static RSTableSelPtr getSpan(RSTable table, int col1, int row1)
         {
-            RSTableCell cell = asCell(table.getRows()[row1].getCells()[col1]);
+            RSTableCell cell = asCell(table.getRows().get(row1).getCells().get(col1));
 
             RSTableSelPtr span = RSTableSelPtr.create(cell.getRowspan(), cell.getColspan());
             return span;
@@ -408,7 +408,7 @@ namespace genrap.manip.impl.complex.cut
             RSTableCols cols = new RSTableCols();
             for (int j = ixCB; j <= ixCE; j++)
             {
-                cols = cols.add(table.getCols()[j]);
+                cols = cols.add(table.getCols().get(j));
             }
             return cols;
         }
@@ -421,7 +421,7 @@ namespace genrap.manip.impl.complex.cut
              RSPlace place)
         {
             RSContent content = ReportManip.getContent(report, ptr.getContent());
-            RSTable table = content.getElems()[ptr.getPos()].asTable();
+            RSTable table = content.getElems().get(ptr.getPos()).asTable();
 
             ContentManip contentManip = new ContentManip(content, ptr.getContent());
 

@@ -56,7 +56,7 @@ namespace genrap.manip.impl.complex.paste {
                 genrap.manip.impl.structmanip.ReportManip.getContent(report, ptrToOurContent);
             genrap.manip.impl.types.GridManipResult result = 
                 genrap.manip.impl.types.GridManipResult.create(destGrid, content, genrap.manip.impl.types.ManipShape.EMPTY);
-            genrap.manip.impl.types.NewManipResult heri = pasteContent(result, destGrid, pasteContent, report, place, clipboard.tryGetTitle());
+            genrap.manip.impl.types.NewManipResult heri = GridPaste.pasteContent(result, destGrid, pasteContent, report, place, clipboard.tryGetTitle());
             return heri;
         }
         private static genrap.manip.impl.types.NewManipResult pasteContent(

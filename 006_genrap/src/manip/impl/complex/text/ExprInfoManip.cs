@@ -16,11 +16,10 @@ namespace genrap.manip.impl.complex.text
 	public class ExprInfoManip : System.Object
 	{
 		/// <summary>
-		/// Filter that accepts every entity: a switch over all domains that yields true, with true
-		/// as the default. It is used where an ident parameter needs a for-entity without its own
+		/// Filter that accepts every entity: the constant true. It is used where an ident parameter needs a for-entity without its own
 		/// condition.
 		/// </summary>
-		private static readonly genrap.odl.intf.types.expr.ValueExpr TRUE_FILTER = genrap.odl.intf.types.expr.SwitchValueExpr.create(genrap.odl.intf.types.expr.SwitchOption.create(genrap.odl.intf.types.expr.DomainExpr.createAll(), genrap.odl.intf.types.expr.BoolLiteral.createTrue()), genrap.odl.intf.types.expr.BoolLiteral.createTrue());
+		private static readonly genrap.odl.intf.types.expr.ValueExpr TRUE_FILTER = genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create(genrap.odl.intf.support.TypeConsts.BOOLEAN_TRUE, genrap.odl.intf.types.datatypes.DataType.createBoolean()));
 		
 		public static genrap.manip.intf.types.ExprOption getExprInfo(genrap.odl.intf.types.erschema.ERSchema er, genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel)
 		{

@@ -26,6 +26,17 @@ public partial class EntityActionsGenerator
 	}
 
 	/// <summary>
+	/// The search stops for good once MAX_PATH_COUNT paths are found or MAX_TIME milliseconds have
+	/// passed since the search began.
+	/// </summary>
+	private bool isStop()
+	{
+		if (!stop && (pathsCount >= MAX_PATH_COUNT || stopper.getTime() - beginTime > MAX_TIME))
+			stop = true;
+		return stop;
+	}
+
+	/// <summary>
 	/// Searches paths of growing length, from 0 up to MAX_LENGTH_PATH - 1 links, so shorter link
 	/// paths come before longer ones in the result. The counters and start time are reset on each
 	/// call, so one instance can be reused for several searches.

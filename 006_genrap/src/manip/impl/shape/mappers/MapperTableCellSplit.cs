@@ -11,7 +11,7 @@ namespace genrap.manip.impl.shape.mappers
 	/// <summary>Mapper metody SplitTableCells</summary>
 	public class MapperTableCellSplit : AllMapper
 	{
-		private static readonly CellLinePtrKind NONE = CellLinePtrKind.createNone();
+		private static readonly CellLinePtrKind NONE = CellLinePtrKind.createBegin();
 		
 		public MapperTableCellSplit(RSReportContPtr context, int pos, int ixCB, int ixRB, int rows, int cols, RSTable table)
 		{

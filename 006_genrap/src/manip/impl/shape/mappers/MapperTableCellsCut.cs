@@ -11,7 +11,7 @@ namespace genrap.manip.impl.shape.mappers
 	/// <summary>Metoda mapująca komórki tabeli</summary>
 	public class MapperTableCellsCut : AllMapper
 	{
-		private static readonly CellLinePtrKind NONE = CellLinePtrKind.createNone();
+		private static readonly CellLinePtrKind NONE = CellLinePtrKind.createBegin();
 		
 		/// <summary>
 		/// Inclusive bounds of the cleared block: columns ixCB..ixCE and rows ixRB..ixRE, both ends

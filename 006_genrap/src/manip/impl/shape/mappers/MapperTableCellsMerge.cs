@@ -11,7 +11,7 @@ namespace genrap.manip.impl.shape.mappers
 	/// <summary>Mapper metody TableCellsMerge</summary>
 	public class MapperTableCellsMerge : AllMapper
 	{
-		private static readonly CellLinePtrKind NONE = CellLinePtrKind.createNone();
+		private static readonly CellLinePtrKind NONE = CellLinePtrKind.createBegin();
 		
 		public MapperTableCellsMerge(RSReportContPtr context, int pos, int ixCB, int ixCE, int ixRB, int ixRE, RSTable table)
 		{

@@ -15,7 +15,7 @@ namespace genrap.manip.impl.shape.mappers
 		private int colCount;
 		private RSReportContPtr context;
 		private bool isInsertedAfter;
-		private static readonly CellLinePtrKind NONE = CellLinePtrKind.createNone();
+		private static readonly CellLinePtrKind NONE = CellLinePtrKind.createBegin();
 		
 		public MapperTableColsAdd(RSReportContPtr context, int pos, int ixCB, int colCount, bool isInsertedAfter, genrap.reportschema.document.RSTable table)
 		{

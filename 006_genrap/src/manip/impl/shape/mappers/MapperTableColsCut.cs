@@ -14,7 +14,7 @@ namespace genrap.manip.impl.shape.mappers
 	public class MapperTableColsCut : AllMapper
 	{
 		
-		private static readonly CellLinePtrKind NONE;
+		private static readonly CellLinePtrKind NONE = CellLinePtrKind.createBegin();
 		
 		
 		private readonly int ixCB;

@@ -21,7 +21,7 @@ namespace genrap.manip.impl.shape.mappers
         /// Never assigned, so it holds the default for its type; cell lines given this kind carry
         /// no position inside the cell.
         /// </summary>
-        private static readonly CellLinePtrKind NONE;
+        private static readonly CellLinePtrKind NONE = CellLinePtrKind.createBegin();
         private readonly int ixRB;
         private readonly int ixRE;
         private readonly int pos;

@@ -69,7 +69,7 @@ namespace genrap.manip.impl.complex.cutandpaste.helpers
 		public static RSTable getTable(ReportSchema report, RSTableSel tableSel)
         {
             RSContentElemPtr elemPtr = tableSel.getTablePtr();
-            RSContentElem elem = ReportManip.getContent(report, elemPtr.getContent()).getElems()[elemPtr.getPos()];
+            RSContentElem elem = ReportManip.getContent(report, elemPtr.getContent()).getElems().get(elemPtr.getPos());
 			RSTable table = asTable(elem);
 			return table;
 		}
