@@ -17,7 +17,7 @@ namespace genrap.reportschema {
 		/// Not assigned anywhere in this file, so it may be null here; the public constructor gives
 		/// an empty list.
 		/// </summary>
-		public static readonly genrap.reportschema.BodyItems EMPTY;
+		public static readonly genrap.reportschema.BodyItems EMPTY = new genrap.reportschema.BodyItems();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private BodyItems(schema.runtime.@internal.datatypes.ObjectArray arr) {
 			this.arr = arr;

@@ -16,7 +16,7 @@ namespace genrap.reportschema {
 		/// <summary>
 		/// Not assigned in this file; new CellLinePtrs() is a reliably empty list.
 		/// </summary>
-		public static readonly genrap.reportschema.CellLinePtrs EMPTY;
+		public static readonly genrap.reportschema.CellLinePtrs EMPTY = new genrap.reportschema.CellLinePtrs();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private CellLinePtrs(schema.runtime.@internal.datatypes.ObjectArray arr) {
 			this.arr = arr;

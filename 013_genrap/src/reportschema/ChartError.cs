@@ -19,8 +19,8 @@ namespace genrap.reportschema {
 		/// The singletons are not assigned in this file, so createAxe and createSerie return these
 		/// static fields as they are.
 		/// </summary>
-		private static readonly genrap.reportschema.ChartError CONST_AXE;
-		private static readonly genrap.reportschema.ChartError CONST_SERIE;
+		private static readonly genrap.reportschema.ChartError CONST_AXE = new genrap.reportschema.ChartError(0);
+		private static readonly genrap.reportschema.ChartError CONST_SERIE = new genrap.reportschema.ChartError(1);
 		private readonly System.Int32 variant;
 		private readonly System.Object value;
 		private ChartError(System.Int32 variant) {

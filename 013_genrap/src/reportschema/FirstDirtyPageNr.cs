@@ -21,7 +21,7 @@ namespace genrap.reportschema {
         /// <summary>
         /// Shared instance for the none case; createNone always returns it.
         /// </summary>
-        static readonly FirstDirtyPageNr CONST_NONE;
+        static readonly FirstDirtyPageNr CONST_NONE = new FirstDirtyPageNr(1);
 
         readonly int variant;
 

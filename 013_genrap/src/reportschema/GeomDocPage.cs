@@ -21,7 +21,7 @@ namespace genrap.reportschema {
         /// <summary>
         /// Shared instance for first; createFirst always returns it.
         /// </summary>
-        static readonly GeomDocPage CONST_FIRST;
+        static readonly GeomDocPage CONST_FIRST = new GeomDocPage(0);
 
         readonly int variant;
 

@@ -13,9 +13,9 @@ namespace genrap.reportschema {
     public class GridError : ImmObject {
         const int TYPE_HASH = -1034579390;
 
-        static readonly GridError CONST_SIZE;
+        static readonly GridError CONST_SIZE = new GridError(0);
 
-        static readonly GridError CONST_BORDERS;
+        static readonly GridError CONST_BORDERS = new GridError(1);
 
         readonly int variant;
 

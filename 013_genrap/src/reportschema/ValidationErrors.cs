@@ -9,7 +9,7 @@ namespace genrap.reportschema {
     /// untouched. Equality and hash are those of the underlying array.
     /// </summary>
     public class ValidationErrors : ImmObject {
-        public static readonly genrap.reportschema.ValidationErrors EMPTY;
+        public static readonly genrap.reportschema.ValidationErrors EMPTY = new genrap.reportschema.ValidationErrors();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private ValidationErrors(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

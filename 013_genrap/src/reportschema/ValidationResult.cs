@@ -12,7 +12,7 @@ namespace genrap.reportschema {
         private const int VAR_createCorrect = 0;
         private const int VAR_createBad = 1;
         private int hash;
-        private static readonly genrap.reportschema.ValidationResult CONST_CORRECT;
+        private static readonly genrap.reportschema.ValidationResult CONST_CORRECT = new genrap.reportschema.ValidationResult(VAR_createCorrect);
         private readonly int variant;
         private readonly object value;
         /// <summary>

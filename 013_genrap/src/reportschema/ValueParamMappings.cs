@@ -9,7 +9,7 @@ namespace genrap.reportschema {
     /// equality.
     /// </summary>
     public class ValueParamMappings : ImmObject {
-        public static readonly genrap.reportschema.ValueParamMappings EMPTY;
+        public static readonly genrap.reportschema.ValueParamMappings EMPTY = new genrap.reportschema.ValueParamMappings();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private ValueParamMappings(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

@@ -15,7 +15,7 @@ namespace genrap.reportschema.document {
 		/// Shared empty instance, assigned in the static constructor. Because the list is
 		/// immutable, reusing it needs no copying.
 		/// </summary>
-		public static readonly genrap.reportschema.document.ChartStyleSeriesModify EMPTY;
+		public static readonly genrap.reportschema.document.ChartStyleSeriesModify EMPTY = new genrap.reportschema.document.ChartStyleSeriesModify();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private ChartStyleSeriesModify(schema.runtime.@internal.datatypes.ObjectArray arr) {
 			this.arr = arr;

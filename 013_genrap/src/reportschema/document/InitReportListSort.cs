@@ -4,7 +4,7 @@ namespace genrap.reportschema.document {
     /// returns a new list over a changed array.
     /// </summary>
     public class InitReportListSort : schema.runtime.datatypes.ImmObject {
-        public static readonly genrap.reportschema.document.InitReportListSort EMPTY;
+        public static readonly genrap.reportschema.document.InitReportListSort EMPTY = new genrap.reportschema.document.InitReportListSort();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private InitReportListSort(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

@@ -4,7 +4,7 @@ namespace genrap.reportschema.document {
     /// one unchanged.
     /// </summary>
     public class InitReportValueParams : schema.runtime.datatypes.ImmObject {
-        public static readonly genrap.reportschema.document.InitReportValueParams EMPTY;
+        public static readonly genrap.reportschema.document.InitReportValueParams EMPTY = new genrap.reportschema.document.InitReportValueParams();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private InitReportValueParams(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

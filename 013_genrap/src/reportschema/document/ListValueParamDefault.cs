@@ -6,8 +6,8 @@ namespace genrap.reportschema.document {
     public class ListValueParamDefault : schema.runtime.datatypes.ImmObject {
         private const int TYPE_HASH = -983711769;
         private int hash;
-        private static readonly genrap.reportschema.document.ListValueParamDefault CONST_NONE;
-        private static readonly genrap.reportschema.document.ListValueParamDefault CONST_NOTSET;
+        private static readonly genrap.reportschema.document.ListValueParamDefault CONST_NONE = new genrap.reportschema.document.ListValueParamDefault(1);
+        private static readonly genrap.reportschema.document.ListValueParamDefault CONST_NOTSET = new genrap.reportschema.document.ListValueParamDefault(2);
         private readonly int variant;
         private readonly System.Object value;
         private ListValueParamDefault(int variant) {

@@ -4,7 +4,7 @@ namespace genrap.reportschema.document {
     /// </summary>
     public class ListValueParamInKind : schema.runtime.datatypes.ImmObject {
         private const int TYPE_HASH = -1543640077;
-        private static readonly genrap.reportschema.document.ListValueParamInKind CONST_EDITABLE;
+        private static readonly genrap.reportschema.document.ListValueParamInKind CONST_EDITABLE = new genrap.reportschema.document.ListValueParamInKind(0);
         private readonly int variant;
         private ListValueParamInKind(int variant) {
             this.variant = variant;

@@ -12,7 +12,7 @@ namespace genrap.reportschema.document {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSContentLinksPath: schema.runtime.datatypes.ImmObject {
-        public static readonly genrap.reportschema.document.RSContentLinksPath EMPTY;
+        public static readonly genrap.reportschema.document.RSContentLinksPath EMPTY = new genrap.reportschema.document.RSContentLinksPath();
 
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -9,7 +9,7 @@ namespace genrap.reportschema.document
     /// </summary>
     public class ReposedReportPath : schema.runtime.datatypes.ImmObject
     {
-        public static readonly genrap.reportschema.document.ReposedReportPath EMPTY;
+        public static readonly genrap.reportschema.document.ReposedReportPath EMPTY = new genrap.reportschema.document.ReposedReportPath();
 
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -14,7 +14,7 @@ namespace genrap.logic.intf.appliers
 		/// <summary>
 		/// Same carries no data, so one shared instance serves every createSame call.
 		/// </summary>
-		private static readonly DatabaseServerResult CONST_SAME;
+		private static readonly DatabaseServerResult CONST_SAME = new DatabaseServerResult(0);
 		
 		private readonly int variant;
 		private readonly System.Object value;

@@ -35,8 +35,8 @@ namespace genrap.logic.intf.appliers
         /// thread computes the same value from immutable fields, so a race only repeats the work.
         /// </summary>
         private int hash;
-        private static readonly DocumentCmd CONST_CLOSE;
-        private static readonly DocumentCmd CONST_UPDATEACTIONS;
+        private static readonly DocumentCmd CONST_CLOSE = new DocumentCmd(21);
+        private static readonly DocumentCmd CONST_UPDATEACTIONS = new DocumentCmd(33);
         private readonly int variant;
         private readonly Object value;
 

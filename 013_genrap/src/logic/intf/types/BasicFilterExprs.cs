@@ -133,6 +133,6 @@ public virtual object MemberwiseClone()
 ObjectImpl.clone((object) this);
 return base.MemberwiseClone();
 }
-public static readonly genrap.logic.intf.types.BasicFilterExprs EMPTY;
+public static readonly genrap.logic.intf.types.BasicFilterExprs EMPTY = new genrap.logic.intf.types.BasicFilterExprs();
 }
 }

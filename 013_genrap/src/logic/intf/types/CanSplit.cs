@@ -27,7 +27,7 @@ namespace genrap.logic.intf.types
 
 	    private readonly int variant;
 	    private readonly System.Object value;
-	    private static readonly CanSplit CONST_NO;
+	    private static readonly CanSplit CONST_NO = new CanSplit(0);
 
 
 		/* private */

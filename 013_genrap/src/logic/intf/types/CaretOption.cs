@@ -28,7 +28,7 @@ namespace genrap.logic.intf.types
 
 	    private readonly int variant;
 	    private readonly System.Object value;
-	    private static readonly CaretOption CONST_NONE;
+	    private static readonly CaretOption CONST_NONE = new CaretOption(0);
 
 
 		/* private */

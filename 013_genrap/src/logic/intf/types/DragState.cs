@@ -27,7 +27,7 @@ public class DragState : Object, ImmObject {
     /// </summary>
     int hash = 0;
 
-    static readonly DragState CONST_NORMAL;
+    static readonly DragState CONST_NORMAL = new DragState(0);
     readonly int variant;
     readonly Object value;
 

@@ -52,49 +52,49 @@ namespace genrap.logic.intf.types
         /// Payload-free actions are handed out as shared static instances rather than created per
         /// call. Reference equality is still not relied on: eq compares variant and value.
         /// </summary>
-        private static readonly MouseContextActionType CONST_COPY;
+        private static readonly MouseContextActionType CONST_COPY = new MouseContextActionType(0);
 
         public static MouseContextActionType createCopy()
         {
             return CONST_COPY;
         }
-        private static readonly MouseContextActionType CONST_PASTE;
+        private static readonly MouseContextActionType CONST_PASTE = new MouseContextActionType(1);
 
         public static MouseContextActionType createPaste()
         {
             return CONST_PASTE;
         }
-        private static readonly MouseContextActionType CONST_PASTESPECIAL;
+        private static readonly MouseContextActionType CONST_PASTESPECIAL = new MouseContextActionType(2);
 
         public static MouseContextActionType createPasteSpecial()
         {
             return CONST_PASTESPECIAL;
         }
-        private static readonly MouseContextActionType CONST_CUT;
+        private static readonly MouseContextActionType CONST_CUT = new MouseContextActionType(3);
 
         public static MouseContextActionType createCut()
         {
             return CONST_CUT;
         }
-        private static readonly MouseContextActionType CONST_FONTSTYLE;
+        private static readonly MouseContextActionType CONST_FONTSTYLE = new MouseContextActionType(4);
 
         public static MouseContextActionType createFontStyle()
         {
             return CONST_FONTSTYLE;
         }
-        private static readonly MouseContextActionType CONST_FILTER;
+        private static readonly MouseContextActionType CONST_FILTER = new MouseContextActionType(5);
 
         public static MouseContextActionType createFilter()
         {
             return CONST_FILTER;
         }
-        private static readonly MouseContextActionType CONST_FILTERFOREXP;
+        private static readonly MouseContextActionType CONST_FILTERFOREXP = new MouseContextActionType(6);
 
         public static MouseContextActionType createFilterForExp()
         {
             return CONST_FILTERFOREXP;
         }
-        private static readonly MouseContextActionType CONST_SORTORDER;
+        private static readonly MouseContextActionType CONST_SORTORDER = new MouseContextActionType(7);
 
         public static MouseContextActionType createSortOrder()
         {
@@ -109,7 +109,7 @@ namespace genrap.logic.intf.types
         {
             return new MouseContextActionType(8, value);
         }
-        private static readonly MouseContextActionType CONST_FORMATEXPR;
+        private static readonly MouseContextActionType CONST_FORMATEXPR = new MouseContextActionType(9);
 
         public static MouseContextActionType createFormatExpr()
         {
@@ -123,67 +123,67 @@ namespace genrap.logic.intf.types
         {
             return new MouseContextActionType(10, value);
         }
-        private static readonly MouseContextActionType CONST_CHANGETABLEGRIDMARGIN;
+        private static readonly MouseContextActionType CONST_CHANGETABLEGRIDMARGIN = new MouseContextActionType(11);
 
         public static MouseContextActionType createChangeTableGridMargin()
         {
             return CONST_CHANGETABLEGRIDMARGIN;
         }
-        private static readonly MouseContextActionType CONST_EXPAND;
+        private static readonly MouseContextActionType CONST_EXPAND = new MouseContextActionType(12);
 
         public static MouseContextActionType createExpand()
         {
             return CONST_EXPAND;
         }
-        private static readonly MouseContextActionType CONST_IMAGERESIZE;
+        private static readonly MouseContextActionType CONST_IMAGERESIZE = new MouseContextActionType(13);
 
         public static MouseContextActionType createImageResize()
         {
             return CONST_IMAGERESIZE;
         }
-        private static readonly MouseContextActionType CONST_EXPANDINNER;
+        private static readonly MouseContextActionType CONST_EXPANDINNER = new MouseContextActionType(14);
 
         public static MouseContextActionType createExpandInner()
         {
             return CONST_EXPANDINNER;
         }
-        private static readonly MouseContextActionType CONST_SPLITCELL;
+        private static readonly MouseContextActionType CONST_SPLITCELL = new MouseContextActionType(15);
 
         public static MouseContextActionType createSplitCell()
         {
             return CONST_SPLITCELL;
         }
-        private static readonly MouseContextActionType CONST_MERGECELLS;
+        private static readonly MouseContextActionType CONST_MERGECELLS = new MouseContextActionType(16);
 
         public static MouseContextActionType createMergeCells()
         {
             return CONST_MERGECELLS;
         }
-        private static readonly MouseContextActionType CONST_ADDUFNEXPR;
+        private static readonly MouseContextActionType CONST_ADDUFNEXPR = new MouseContextActionType(17);
 
         public static MouseContextActionType createAddUFNExpr()
         {
             return CONST_ADDUFNEXPR;
         }
-        private static readonly MouseContextActionType CONST_EDITCHARTTYPE;
+        private static readonly MouseContextActionType CONST_EDITCHARTTYPE = new MouseContextActionType(18);
 
         public static MouseContextActionType createEditChartType()
         {
             return CONST_EDITCHARTTYPE;
         }
-        private static readonly MouseContextActionType CONST_EDITCHARTDATA;
+        private static readonly MouseContextActionType CONST_EDITCHARTDATA = new MouseContextActionType(19);
 
         public static MouseContextActionType createEditChartData()
         {
             return CONST_EDITCHARTDATA;
         }
-        private static readonly MouseContextActionType CONST_EDITCHARTFORMATTING;
+        private static readonly MouseContextActionType CONST_EDITCHARTFORMATTING = new MouseContextActionType(20);
 
         public static MouseContextActionType createEditChartFormatting()
         {
             return CONST_EDITCHARTFORMATTING;
         }
-        private static readonly MouseContextActionType CONST_DELCHARTELEM;
+        private static readonly MouseContextActionType CONST_DELCHARTELEM = new MouseContextActionType(21);
 
         public static MouseContextActionType createDelChartElem()
         {
@@ -197,43 +197,43 @@ namespace genrap.logic.intf.types
         {
             return new MouseContextActionType(22, value);
         }
-        private static readonly MouseContextActionType CONST_CHANGEGRIDINTOCHART;
+        private static readonly MouseContextActionType CONST_CHANGEGRIDINTOCHART = new MouseContextActionType(23);
 
         public static MouseContextActionType createChangeGridIntoChart()
         {
             return CONST_CHANGEGRIDINTOCHART;
         }
-        private static readonly MouseContextActionType CONST_CHANGECHARTINTOGRID;
+        private static readonly MouseContextActionType CONST_CHANGECHARTINTOGRID = new MouseContextActionType(24);
 
         public static MouseContextActionType createChangeChartIntoGrid()
         {
             return CONST_CHANGECHARTINTOGRID;
         }
-        private static readonly MouseContextActionType CONST_CHANGEBORDERS;
+        private static readonly MouseContextActionType CONST_CHANGEBORDERS = new MouseContextActionType(25);
 
         public static MouseContextActionType createChangeBorders()
         {
             return CONST_CHANGEBORDERS;
         }
-        private static readonly MouseContextActionType CONST_EDITANCHOR;
+        private static readonly MouseContextActionType CONST_EDITANCHOR = new MouseContextActionType(26);
 
         public static MouseContextActionType createEditAnchor()
         {
             return CONST_EDITANCHOR;
         }
-        private static readonly MouseContextActionType CONST_EDITCHARTCONDSEL;
+        private static readonly MouseContextActionType CONST_EDITCHARTCONDSEL = new MouseContextActionType(27);
 
         public static MouseContextActionType createEditChartCondSel()
         {
             return CONST_EDITCHARTCONDSEL;
         }
-        private static readonly MouseContextActionType CONST_EDITBARCODE;
+        private static readonly MouseContextActionType CONST_EDITBARCODE = new MouseContextActionType(28);
 
         public static MouseContextActionType createEditBarcode()
         {
             return CONST_EDITBARCODE;
         }
-        private static readonly MouseContextActionType CONST_CHANGEBARCODEINTOEXPR;
+        private static readonly MouseContextActionType CONST_CHANGEBARCODEINTOEXPR = new MouseContextActionType(29);
 
         public static MouseContextActionType createChangeBarcodeIntoExpr()
         {

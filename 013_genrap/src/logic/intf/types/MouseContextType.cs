@@ -40,7 +40,7 @@ namespace genrap.logic.intf.types
         /// <summary>
         /// One shared separator instance is returned from createSeparator.
         /// </summary>
-        private static readonly MouseContextType CONST_SEPARATOR;
+        private static readonly MouseContextType CONST_SEPARATOR = new MouseContextType(0);
 
         public static MouseContextType createSeparator()
         {

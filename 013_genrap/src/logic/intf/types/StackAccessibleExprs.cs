@@ -19,7 +19,7 @@ namespace genrap.logic.intf.types
 		/// Shared empty stack, set in the static constructor; since instances are immutable it can
 		/// be reused freely.
 		/// </summary>
-		public static readonly StackAccessibleExprs EMPTY;
+		public static readonly StackAccessibleExprs EMPTY = new StackAccessibleExprs();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

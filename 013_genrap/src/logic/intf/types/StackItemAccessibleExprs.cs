@@ -15,7 +15,7 @@ namespace genrap.logic.intf.types
 		/// <summary>
 		/// Shared empty item, reused safely because instances never change.
 		/// </summary>
-		public static readonly StackItemAccessibleExprs EMPTY;
+		public static readonly StackItemAccessibleExprs EMPTY = new StackItemAccessibleExprs();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

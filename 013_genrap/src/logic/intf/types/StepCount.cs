@@ -20,7 +20,7 @@ namespace genrap.logic.intf.types
 		// funkcja hashCode() ju\uFFFD na ni\uFFFD bazuje i dwie metody nie mog\u0105 r\uFFFDwnocze\uFFFAnie nazywa\uFFFD 
 		// si\uFFFD hashCode (nazwy s\u0105 r\uFFFDwnormocne przy operacji toUpperCase()).
 		
-		private static readonly StepCount CONST_UNKNOWN;
+		private static readonly StepCount CONST_UNKNOWN = new StepCount(0);
 		
 		/// <summary>
 		/// 0 means unknown, with value null; 1 means known, with value holding a boxed Integer.

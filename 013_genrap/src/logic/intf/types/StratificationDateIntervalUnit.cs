@@ -126,8 +126,8 @@ namespace genrap.logic.intf.types
 		}
 		private const int TYPE_HASH = -542478415;
 		private static readonly StratificationDateIntervalUnit CONST_YEAR;
-		private static readonly StratificationDateIntervalUnit CONST_MONTH;
-		private static readonly StratificationDateIntervalUnit CONST_DAY;
+		private static readonly StratificationDateIntervalUnit CONST_MONTH = new StratificationDateIntervalUnit(1);
+		private static readonly StratificationDateIntervalUnit CONST_DAY = new StratificationDateIntervalUnit(2);
 		private readonly int variant;
 		/// <summary>
 		/// The constructor is private, so instances come only from within this class.

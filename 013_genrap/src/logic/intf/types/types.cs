@@ -150,7 +150,7 @@ public class HeadersEditState : schema.runtime.datatypes.ImmObject
 	private const int TYPE_HASH = -1068849183;
 	private int hash;
 	
-	private static readonly genrap.logic.intf.types.HeadersEditState CONST_NOTEDITED;
+	private static readonly genrap.logic.intf.types.HeadersEditState CONST_NOTEDITED = new genrap.logic.intf.types.HeadersEditState(0);
 	
 	private readonly int variant;
 	private readonly System.Object value;
@@ -431,7 +431,7 @@ public class HTabPosToRemove : schema.runtime.datatypes.ImmObject
 	private const int TYPE_HASH = 1503061222;
 	private int hash;
 	
-	private static readonly genrap.logic.intf.types.HTabPosToRemove CONST_ALL;
+	private static readonly genrap.logic.intf.types.HTabPosToRemove CONST_ALL = new genrap.logic.intf.types.HTabPosToRemove(0);
 	
 	private readonly int variant;
 	private readonly System.Object value;
@@ -712,7 +712,7 @@ public class HTMLPageResult : schema.runtime.datatypes.ImmObject
 	private const int TYPE_HASH = 246755735;
 	private int hash;
 	
-	private static readonly genrap.logic.intf.types.HTMLPageResult CONST_DATAERROR;
+	private static readonly genrap.logic.intf.types.HTMLPageResult CONST_DATAERROR = new genrap.logic.intf.types.HTMLPageResult(0);
 	
 	private readonly int variant;
 	private readonly System.Object value;

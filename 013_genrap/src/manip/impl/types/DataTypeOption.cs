@@ -16,7 +16,7 @@ namespace genrap.manip.impl.types
 	{
 		private const int TYPE_HASH = 1622129593;
 		private int hash = 0;
-		private static readonly DataTypeOption CONST_NONE;
+		private static readonly DataTypeOption CONST_NONE = new DataTypeOption(0);
 		private readonly int variant;
 		private readonly Object value;
 		private DataTypeOption(int variant) : base()

@@ -18,7 +18,7 @@ public class EntersKeySpec : schema.runtime.datatypes.ImmObject
     /// Shared instance handed out by createNone, so every none value is one object and equality
     /// short-circuits on identity.
     /// </summary>
-    private static readonly EntersKeySpec CONST_NONE;
+    private static readonly EntersKeySpec CONST_NONE = new EntersKeySpec(V_NONE);
 
 
     private readonly int variant;

@@ -21,7 +21,7 @@ namespace genrap.manip.impl.types
 		/// <summary>
 		/// Shared singleton for noInfo, so createNoInfo never allocates.
 		/// </summary>
-		private static readonly MapperInfo CONST_NOINFO;
+		private static readonly MapperInfo CONST_NOINFO = new MapperInfo(1);
 
 		private const int TYPE_HASH = -234526033;
 

@@ -16,7 +16,7 @@ namespace genrap.manip.impl.types
 	/// and leave this one unchanged.
 	/// </summary>
 	public class NodeRelationshipDefs : ImmObject {
-		public static readonly NodeRelationshipDefs EMPTY;
+		public static readonly NodeRelationshipDefs EMPTY = new NodeRelationshipDefs();
 		static NodeRelationshipDefs() {
 			// Shared empty instance. It can be reused because no operation changes an existing
 			// map.

@@ -16,7 +16,7 @@ namespace genrap.manip.impl.types
 	/// as it was.
 	/// </summary>
 	public class OperatorStack : ImmObject {
-		public static readonly OperatorStack EMPTY;
+		public static readonly OperatorStack EMPTY = new OperatorStack();
 		static OperatorStack() {
 			EMPTY = new OperatorStack(ObjectArray.ZERO);
 		}

@@ -16,7 +16,7 @@ namespace genrap.manip.impl.types
 	/// new instance.
 	/// </summary>
 	public class ParamsTypesArray : ImmObject {
-		public static readonly ParamsTypesArray EMPTY;
+		public static readonly ParamsTypesArray EMPTY = new ParamsTypesArray();
 		static ParamsTypesArray() {
 			EMPTY = new ParamsTypesArray(ObjectArray.ZERO);
 		}

@@ -18,12 +18,12 @@ namespace genrap.manip.intf.types {
         /// The payload-free kinds are shared static instances, so the create* calls return the same
         /// object each time and identity equality holds for them.
         /// </summary>
-        private static readonly AdvExprKind CONST_SUM;
-        private static readonly AdvExprKind CONST_AVG;
-        private static readonly AdvExprKind CONST_MIN;
-        private static readonly AdvExprKind CONST_MAX;
-        private static readonly AdvExprKind CONST_EXISTS;
-        private static readonly AdvExprKind CONST_COUNT;
+        private static readonly AdvExprKind CONST_SUM = new AdvExprKind(1);
+        private static readonly AdvExprKind CONST_AVG = new AdvExprKind(2);
+        private static readonly AdvExprKind CONST_MIN = new AdvExprKind(3);
+        private static readonly AdvExprKind CONST_MAX = new AdvExprKind(4);
+        private static readonly AdvExprKind CONST_EXISTS = new AdvExprKind(5);
+        private static readonly AdvExprKind CONST_COUNT = new AdvExprKind(6);
         private readonly System.Int32 variant;
         private readonly System.Object value;
         /// <summary>

@@ -16,7 +16,7 @@ namespace genrap.manip.intf.types {
       /// Shared instance for the payload-free variant. It is read by createInternalError but
       /// assigned nowhere in this file.
       /// </summary>
-      static readonly genrap.manip.intf.types.ExprErrorType CONST_INTERNALERROR;
+      static readonly genrap.manip.intf.types.ExprErrorType CONST_INTERNALERROR = new genrap.manip.intf.types.ExprErrorType(0);
       readonly System.Int32 variant;
       readonly System.Object value;
       private ExprErrorType(System.Int32 variant){

@@ -15,7 +15,7 @@ namespace genrap.manip.intf.types {
       /// <summary>
       /// Shared instance for none, returned by createNone. It is assigned nowhere in this file.
       /// </summary>
-      static readonly genrap.manip.intf.types.ExprOption CONST_NONE;
+      static readonly genrap.manip.intf.types.ExprOption CONST_NONE = new genrap.manip.intf.types.ExprOption(0);
       readonly System.Int32 variant;
       readonly System.Object value;
       private ExprOption(System.Int32 variant){

@@ -209,7 +209,7 @@ namespace genrap.odl_sql.metadata.types
             return base.MemberwiseClone();
         }
 
-        public static readonly genrap.odl_sql.metadata.types.ISParameters EMPTY;
+        public static readonly genrap.odl_sql.metadata.types.ISParameters EMPTY = new genrap.odl_sql.metadata.types.ISParameters();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     }
 }

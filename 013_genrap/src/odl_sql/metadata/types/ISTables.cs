@@ -206,7 +206,7 @@ namespace genrap.odl_sql.metadata.types
             return base.MemberwiseClone();
         }
 
-        public static readonly genrap.odl_sql.metadata.types.ISTables EMPTY;
+        public static readonly genrap.odl_sql.metadata.types.ISTables EMPTY = new genrap.odl_sql.metadata.types.ISTables();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     }
 }

@@ -205,7 +205,7 @@ namespace genrap.odl_sql.metadata.types
             return base.MemberwiseClone();
         }
 
-        public static readonly genrap.odl_sql.metadata.types.KeyColumnsRowset EMPTY;
+        public static readonly genrap.odl_sql.metadata.types.KeyColumnsRowset EMPTY = new genrap.odl_sql.metadata.types.KeyColumnsRowset();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
     }
 }

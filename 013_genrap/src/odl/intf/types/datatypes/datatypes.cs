@@ -285,8 +285,8 @@ public class BarcodeType : ImmObject {
     private const int TYPE_HASH = -980986950;
 
 /*const*/
-    private static readonly BarcodeType CONST_EAN8;
-    private static readonly BarcodeType CONST_EAN13;
+    private static readonly BarcodeType CONST_EAN8 = new BarcodeType(0);
+    private static readonly BarcodeType CONST_EAN13 = new BarcodeType(1);
 
     private readonly int variant;
     private BarcodeType (int variant) {
@@ -439,8 +439,8 @@ public class DataErrorInfo : ImmObject {
     private int hash;
 
 /*const*/
-    private static readonly DataErrorInfo CONST_UNKNOWN;
-    private static readonly DataErrorInfo CONST_PARSER;
+    private static readonly DataErrorInfo CONST_UNKNOWN = new DataErrorInfo(0);
+    private static readonly DataErrorInfo CONST_PARSER = new DataErrorInfo(1);
 
     private readonly int variant;
     private readonly Object value;
@@ -641,12 +641,12 @@ public class DataType : ImmObject {
     private const int TYPE_HASH = 1853714980;
 
 /*const*/
-    private static readonly DataType CONST_INTEGER;
-    private static readonly DataType CONST_BOOLEAN;
-    private static readonly DataType CONST_DECIMAL;
-    private static readonly DataType CONST_STRING;
-    private static readonly DataType CONST_DATETIME;
-    private static readonly DataType CONST_ERROR;
+    private static readonly DataType CONST_INTEGER = new DataType(0);
+    private static readonly DataType CONST_BOOLEAN = new DataType(1);
+    private static readonly DataType CONST_DECIMAL = new DataType(2);
+    private static readonly DataType CONST_STRING = new DataType(3);
+    private static readonly DataType CONST_DATETIME = new DataType(4);
+    private static readonly DataType CONST_ERROR = new DataType(5);
 
     private readonly int variant;
     private DataType (int variant) {

@@ -117,7 +117,7 @@ namespace genrap.odl.intf.types.erschema
 
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
-		public static readonly genrap.odl.intf.types.erschema.EntitiesAsRels EMPTY;
+		public static readonly genrap.odl.intf.types.erschema.EntitiesAsRels EMPTY = new genrap.odl.intf.types.erschema.EntitiesAsRels();
 
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]

@@ -200,7 +200,7 @@ namespace genrap.odl.intf.types.erschema
 
 		private int hash;
 
-		public static readonly genrap.odl.intf.types.erschema.EntitiesCompact EMPTY;
+		public static readonly genrap.odl.intf.types.erschema.EntitiesCompact EMPTY = new genrap.odl.intf.types.erschema.EntitiesCompact();
 
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]

@@ -197,7 +197,7 @@ namespace genrap.odl.intf.types.erschema
 
 		private int hash;
 
-		public static readonly genrap.odl.intf.types.erschema.EntitiesIndex EMPTY;
+		public static readonly genrap.odl.intf.types.erschema.EntitiesIndex EMPTY = new genrap.odl.intf.types.erschema.EntitiesIndex();
 
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

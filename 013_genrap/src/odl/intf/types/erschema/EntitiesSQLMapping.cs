@@ -197,7 +197,7 @@ namespace genrap.odl.intf.types.erschema
 
 		private int hash;
 
-		public static readonly genrap.odl.intf.types.erschema.EntitiesSQLMapping EMPTY;
+		public static readonly genrap.odl.intf.types.erschema.EntitiesSQLMapping EMPTY = new genrap.odl.intf.types.erschema.EntitiesSQLMapping();
 
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]

@@ -12,7 +12,7 @@ namespace genrap.odl.intf.types.erschema {
 	public class PKColumns : schema.runtime.datatypes.ImmObject {
 
 		/** Represents an empty sequence. */
-		public static readonly genrap.odl.intf.types.erschema.PKColumns EMPTY;
+		public static readonly genrap.odl.intf.types.erschema.PKColumns EMPTY = new genrap.odl.intf.types.erschema.PKColumns();
 
 		private readonly ObjectArray arr;
 

@@ -12,7 +12,7 @@ namespace genrap.odl.intf.types.erschema {
 	public class PKColumnsCompact : schema.runtime.datatypes.ImmObject {
 
 		/** Represents an empty sequence. */
-		public static readonly genrap.odl.intf.types.erschema.PKColumnsCompact EMPTY;
+		public static readonly genrap.odl.intf.types.erschema.PKColumnsCompact EMPTY = new genrap.odl.intf.types.erschema.PKColumnsCompact();
 
 		private readonly ObjectArray arr;
 

@@ -23,8 +23,8 @@ namespace genrap.odl.intf.types.erschema
 		/// Table and unknown carry no data, so createTable and createUnknown return these shared
 		/// instances instead of allocating new ones.
 		/// </summary>
-		private static readonly ReturnType CONST_TABLE;
-		private static readonly ReturnType CONST_UNKNOWN;
+		private static readonly ReturnType CONST_TABLE = new ReturnType(1);
+		private static readonly ReturnType CONST_UNKNOWN = new ReturnType(2);
 		private readonly System.Int32 variant;
 		private readonly System.Object value;
 		private ReturnType(System.Int32 variant)

@@ -19,7 +19,7 @@ namespace genrap.odl.intf.types.erschema
 		/// <summary>
 		/// Shared instance returned by createNone, since none carries no data.
 		/// </summary>
-		private static readonly SchemaPrivilegesOption CONST_NONE;
+		private static readonly SchemaPrivilegesOption CONST_NONE = new SchemaPrivilegesOption(1);
 		private readonly System.Int32 variant;
 		private readonly System.Object value;
 		private SchemaPrivilegesOption(System.Int32 variant)

@@ -10,7 +10,7 @@ namespace genrap.odl.intf.types.erschema
         /// <summary>
         /// Shared empty list, built once in the static constructor.
         /// </summary>
-        public static readonly XSDKeys EMPTY;
+        public static readonly XSDKeys EMPTY = new XSDKeys();
 
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

@@ -17,13 +17,13 @@ namespace genrap.odl.intf.types.expr
     {
         private const int TYPE_HASH = -2108771671;
 
-        private static readonly AggrFunction CONST_SUM;
+        private static readonly AggrFunction CONST_SUM = new AggrFunction(0);
 
-        private static readonly AggrFunction CONST_AVG;
+        private static readonly AggrFunction CONST_AVG = new AggrFunction(1);
 
-        private static readonly AggrFunction CONST_MAX;
+        private static readonly AggrFunction CONST_MAX = new AggrFunction(2);
 
-        private static readonly AggrFunction CONST_MIN;
+        private static readonly AggrFunction CONST_MIN = new AggrFunction(3);
 		
         /// <summary>
         /// The constructor is private, so these four are the only instances outside clones.

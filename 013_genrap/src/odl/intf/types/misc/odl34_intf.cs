@@ -402,7 +402,7 @@ namespace genrap.odl.intf.types.misc
 {
 	public class AttrRefs : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly AttrRefs EMPTY;
+		public static readonly AttrRefs EMPTY = new AttrRefs();
 		
 		/// <summary>
 		/// Equality is delegated to the underlying array, so element order matters. A null argument

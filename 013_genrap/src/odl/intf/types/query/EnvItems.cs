@@ -15,7 +15,7 @@ namespace genrap.odl.intf.types.query
 	/// </summary>
 	public class EnvItems : ImmObject
 	{
-		public static readonly genrap.odl.intf.types.query.EnvItems EMPTY;
+		public static readonly genrap.odl.intf.types.query.EnvItems EMPTY = new genrap.odl.intf.types.query.EnvItems();
 		
 		private schema.runtime.@internal.datatypes.ObjectArray arr;
 		

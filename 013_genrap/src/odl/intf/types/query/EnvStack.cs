@@ -16,7 +16,7 @@ namespace genrap.odl.intf.types.query
 	/// </summary>
 	public class EnvStack : ImmObject
 	{
-		public static readonly genrap.odl.intf.types.query.EnvStack EMPTY;
+		public static readonly genrap.odl.intf.types.query.EnvStack EMPTY = new genrap.odl.intf.types.query.EnvStack();
 		
 		private schema.runtime.@internal.datatypes.ObjectArray arr;
 		

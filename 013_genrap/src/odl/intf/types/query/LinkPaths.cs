@@ -17,7 +17,7 @@ namespace genrap.odl.intf.types.query
 		/// Declared without an initializer here; do not assume it is non-null without checking
 		/// where it is assigned.
 		/// </summary>
-		public static readonly genrap.odl.intf.types.query.LinkPaths EMPTY;
+		public static readonly genrap.odl.intf.types.query.LinkPaths EMPTY = new genrap.odl.intf.types.query.LinkPaths();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		private LinkPaths(schema.runtime.@internal.datatypes.ObjectArray arr) : base()
 		{

@@ -10,7 +10,7 @@ namespace genrap.odl.intf.types.query
 		/// <summary>
 		/// The empty item
 		/// </summary>
-		public static readonly odl.intf.types.query.QueryIters EMPTY;
+		public static readonly odl.intf.types.query.QueryIters EMPTY = new odl.intf.types.query.QueryIters();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

@@ -10,9 +10,9 @@ namespace genrap.odl.intf.types.query
 	{
 		private const int TYPE_HASH = -963643035;
 
-		private static readonly odl.intf.types.query.QueryTokenKind CONST_PARAMBEGIN;
-		private static readonly odl.intf.types.query.QueryTokenKind CONST_PARAMEND;
-		private static readonly odl.intf.types.query.QueryTokenKind CONST_WHERE;
+		private static readonly odl.intf.types.query.QueryTokenKind CONST_PARAMBEGIN = new odl.intf.types.query.QueryTokenKind(0);
+		private static readonly odl.intf.types.query.QueryTokenKind CONST_PARAMEND = new odl.intf.types.query.QueryTokenKind(1);
+		private static readonly odl.intf.types.query.QueryTokenKind CONST_WHERE = new odl.intf.types.query.QueryTokenKind(2);
 		
 		private readonly System.Int32 variant;
 		

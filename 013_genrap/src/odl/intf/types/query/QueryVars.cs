@@ -11,7 +11,7 @@ namespace genrap.odl.intf.types.query
 		/// <summary>
 		/// The empty item
 		/// </summary>
-		public static readonly odl.intf.types.query.QueryVars EMPTY;
+		public static readonly odl.intf.types.query.QueryVars EMPTY = new odl.intf.types.query.QueryVars();
 		
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		

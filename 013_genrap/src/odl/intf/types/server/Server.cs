@@ -16,13 +16,13 @@ namespace genrap.odl.intf.types.server
 	{
         // *** Class fields *************************
         
-        private static readonly Server CONST_EXTERNALORACLE;
+        private static readonly Server CONST_EXTERNALORACLE = new Server(CONST_EXTERNALORACLE_);
         
-        private static readonly Server CONST_EXTERNALXML;
+        private static readonly Server CONST_EXTERNALXML = new Server(CONST_EXTERNALXML_);
         
-        private static readonly Server CONST_EXTERNALRESULTSETS;
+        private static readonly Server CONST_EXTERNALRESULTSETS = new Server(CONST_EXTERNALRESULTSETS_);
         
-        private static readonly Server CONST_NONE;
+        private static readonly Server CONST_NONE = new Server(CONST_NONE_);
         
         // *** Fields *******************************
 		

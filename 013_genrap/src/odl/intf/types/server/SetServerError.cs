@@ -18,13 +18,13 @@ namespace genrap.odl.intf.types.server
         
         private static readonly SetServerError CONST_INVALIDSERVER;
         
-        private static readonly SetServerError CONST_INVALIDXML;
+        private static readonly SetServerError CONST_INVALIDXML = new SetServerError(CONST_INVALIDXML_);
         
-        private static readonly SetServerError CONST_INVALIDRESULTSET;
+        private static readonly SetServerError CONST_INVALIDRESULTSET = new SetServerError(CONST_INVALIDRESULTSET_);
         
-        private static readonly SetServerError CONST_INVALIDLOTUS;
+        private static readonly SetServerError CONST_INVALIDLOTUS = new SetServerError(CONST_INVALIDLOTUS_);
         
-        private static readonly SetServerError CONST_INVALIDLOTUSLIBRARY;
+        private static readonly SetServerError CONST_INVALIDLOTUSLIBRARY = new SetServerError(CONST_INVALIDLOTUSLIBRARY_);
         
         // *** Fields *******************************
         

@@ -15,9 +15,9 @@ namespace genrap.odl.intf.types.server
 	{
         // *** Class fields *************************
         
-        private static readonly SetServerResult CONST_OK;
+        private static readonly SetServerResult CONST_OK = new SetServerResult(CONST_OK_);
         
-        private static readonly SetServerResult CONST_CANCEL;
+        private static readonly SetServerResult CONST_CANCEL = new SetServerResult(CONST_CANCEL_);
         
         
         // *** Fields *******************************

@@ -23,7 +23,7 @@ hash = 0;
 this.map = map;
 }
 //  ###### public members
-public static readonly genrap.odl_sql.engine.impl.virtualdriver.types.RowsetDict EMPTY;
+public static readonly genrap.odl_sql.engine.impl.virtualdriver.types.RowsetDict EMPTY = new genrap.odl_sql.engine.impl.virtualdriver.types.RowsetDict();
 // ###### public constructors
 public RowsetDict() : this(schema.runtime.@internal.datatypes.ObjectRecord.ZERO){
 }

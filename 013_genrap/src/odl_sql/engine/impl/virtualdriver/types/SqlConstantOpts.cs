@@ -17,7 +17,7 @@ private SqlConstantOpts(schema.runtime.@internal.datatypes.ObjectArray arr) {
 this.arr = arr;
 }
 //  ###### public members
-public static readonly genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpts EMPTY;
+public static readonly genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpts EMPTY = new genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpts();
 // ###### public constructors
 public SqlConstantOpts() : this(schema.runtime.@internal.datatypes.ObjectArray.ZERO){
 }

@@ -1,0 +1,52 @@
+using genrap.manip.impl.structmanip;
+using genrap.reportschema.@base;
+using genrap.reportschema.document;
+using genrap.reportschema.selAndPtrs;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// 006 manip: editing the report. Every edit gives a new immutable report and leaves the old one as it was.
+	public class ManipTests
+	{
+		static readonly Length ZERO = Length.create(0, LengthUnit.PT);
+		static readonly RSMargin NO_MARGIN = RSMargin.create(ZERO, ZERO, ZERO, ZERO);
+		static readonly RSBorderLine NO_LINE = RSBorderLine.create(LineStyle.createNone(), ZERO, Color.createTransparent());
+		static readonly RSParBorder NO_BORDER = RSParBorder.create(NO_LINE, NO_LINE, NO_LINE, NO_LINE);
+		static readonly RSFont FONT = RSFont.create("Arial", Length.create(10, LengthUnit.PT), ZERO, Color.createColor("#000000"),
+			Color.createTransparent(), false, false, Strike.createNone(), SubSup.createNone(), Underline.createNone(), Shade.createNone());
+		static readonly BackgroundStyle NO_BACKGROUND = BackgroundStyle.createSolidFill(Color.createTransparent());
+
+		static RSContent content(RSContentElem elem)
+		{
+			return RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, new RSContentElems().add(elem));
+		}
+
+		static RSContentElem emptyPar()
+		{
+			return RSContentElem.createPar(RSPar.create(FONT, RSHTabPosArray.EMPTY, NO_MARGIN, NO_BORDER, RSTextAlign.createLeft(),
+				RSDirection.createLeftToRight(), RSLineSpacing.createMultiple(1.0), RSTextIndent.createNone(), RSParElems.EMPTY, false, NO_BACKGROUND));
+		}
+
+		// A page break put into a report's content comes before the paragraph it was put in front of,
+		// the content it was put into stays as it was, and removing it again gives back content equal
+		// to the first; both edits are recorded in the shape the caret and page breaks are mapped by.
+		[Fact]
+		public void anInsertedElementRemovedAgainLeavesTheContentAsItWas()
+		{
+			RSContent before = content(emptyPar());
+			ContentManip manip = new ContentManip(before, RSReportContPtr.create(ReportElemPtr.createMainContent(), RSContentPtr.EMPTY));
+
+			manip.insertContentElem(RSContentElem.createPageBr(), 0);
+			RSContent inserted = manip.getResult();
+			Assert.Equal(2, inserted.getElems().size());
+			Assert.True(inserted.getElems().get(0).isPageBr());
+			Assert.True(inserted.getElems().get(1).isPar());
+			Assert.Equal(1, before.getElems().size());
+
+			manip.deleteElements(0, 0);
+			Assert.True(manip.getResult().eq(before));
+			Assert.Equal(2, manip.getShape().size());
+		}
+	}
+}
