@@ -16,40 +16,40 @@ public class Defaults /*nm:Defaults*/{
     /// These fields are static readonly, so each is assigned once when the class is initialized and
     /// the same object is then shared by all callers.
     /// </summary>
-    private static readonly Length ZERO_LENGTH;
-    private static readonly Length ZERO_COMA_ONE_LENGTH;
-    private static readonly RSBorderLine NO_LINE;
-    private static readonly RSBorderLine DEFAULT_LINE;
-    private static readonly BorderLine DEFAULT_BORDER_LINE;
-    private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE;
-    private static readonly ELStyle EMPTY;
+    private static readonly Length ZERO_LENGTH = LengthHelper.createZero();
+    private static readonly Length ZERO_COMA_ONE_LENGTH = LengthHelper.createCm(0.1);
+    private static readonly RSBorderLine NO_LINE = RSBorderLine.create(LineStyle.createNone(), ZERO_LENGTH, Color.createTransparent());
+    private static readonly RSBorderLine DEFAULT_LINE = RSBorderLine.create(LineStyle.createSolid(), LengthHelper.createPt(1.0), Color.createColor("#000000"));
+    private static readonly BorderLine DEFAULT_BORDER_LINE = BorderLine.create(LineStyle.createSolid(), LengthHelper.createPt(1.0), Color.createColor("#000000"));
+    private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE = BackgroundStyle.createSolidFill(Color.createTransparent());
+    private static readonly ELStyle EMPTY = ELStyle.create(FontOption.create(null, null, null, null, null, null, null, null, null, null, null), null, null, null, null, null, MarginModify.create(null, null, null, null), null, null, null, null);
     /// <summary>
     /// Font name used when an element specifies none.
     /// </summary>
     private const string DEFAULT_FONTNAME = "Times New Roman";
-    private static readonly Length DEFAULT_FONTLENGTH;
-    private static readonly Length DEFAULT_DENSITY;
-    private static readonly Color DEFAULT_FONTCOLOR;
-    private static readonly Color DEFAULT_BGCOLOR;
-    private static readonly Underline DEFAULT_UNDERLINE;
-    private static readonly Strike DEFAULT_STRIKE;
-    private static readonly SubSup DEFAULT_SUBSUP;
-    private static readonly Shade DEFAULT_SHADE;
-    private static readonly RSHTabPosArray DEFAULT_HTABPOS;
+    private static readonly Length DEFAULT_FONTLENGTH = LengthHelper.createPt(12);
+    private static readonly Length DEFAULT_DENSITY = LengthHelper.createZero();
+    private static readonly Color DEFAULT_FONTCOLOR = Color.createColor("#000000");
+    private static readonly Color DEFAULT_BGCOLOR = Color.createTransparent();
+    private static readonly Underline DEFAULT_UNDERLINE = Underline.createNone();
+    private static readonly Strike DEFAULT_STRIKE = Strike.createNone();
+    private static readonly SubSup DEFAULT_SUBSUP = SubSup.createNone();
+    private static readonly Shade DEFAULT_SHADE = Shade.createNone();
+    private static readonly RSHTabPosArray DEFAULT_HTABPOS = RSHTabPosArray.EMPTY;
     /// <summary>
     /// Kept in step with getDefaultAddBorderThickness, which returns the literal false rather than
     /// reading this constant.
     /// </summary>
     private const bool DEFAULT_BORDER_THICKNESS = false;
-    private static readonly java.lang.Boolean False;
-    private static readonly FontOption DEFAULT_FONT;
-    private static readonly RSMargin DEFAULT_CELL_MARGIN;
-    private static readonly Length MARGIN_LENGTH;
-    private static readonly RSMargin DEFAULT_TEXT_MARGIN;
-    private static readonly RSParBorder DEFAULT_BORDER;
-    private static readonly RSTextAlign DEFAULT_ALIGN;
-    private static readonly RSLineSpacing DEFAULT_LINESPACING;
-    private static readonly RSTextIndent DEFAULT_TEXTINDENT;
+    private static readonly java.lang.Boolean False = java.lang.Boolean.FALSE;
+    private static readonly FontOption DEFAULT_FONT = FontOption.create(DEFAULT_FONTNAME, DEFAULT_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, False, False, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);
+    private static readonly RSMargin DEFAULT_CELL_MARGIN = RSMargin.create(ZERO_COMA_ONE_LENGTH, ZERO_COMA_ONE_LENGTH, ZERO_COMA_ONE_LENGTH, ZERO_COMA_ONE_LENGTH);
+    private static readonly Length MARGIN_LENGTH = LengthHelper.createZero();
+    private static readonly RSMargin DEFAULT_TEXT_MARGIN = RSMargin.create(MARGIN_LENGTH, MARGIN_LENGTH, MARGIN_LENGTH, MARGIN_LENGTH);
+    private static readonly RSParBorder DEFAULT_BORDER = RSParBorder.create(NO_LINE, NO_LINE, NO_LINE, NO_LINE);
+    private static readonly RSTextAlign DEFAULT_ALIGN = RSTextAlign.createLeft();
+    private static readonly RSLineSpacing DEFAULT_LINESPACING = RSLineSpacing.createMultiple(1.0);
+    private static readonly RSTextIndent DEFAULT_TEXTINDENT = RSTextIndent.createNone();
     public static RSTextAlign getDefaultTextAlign() /*nm:getDefaultTextAlign*/ {
         return DEFAULT_ALIGN;
     }

@@ -25,10 +25,10 @@ namespace genrap.manip.impl.complex
     /// </summary>
     public class DetailRowInserter
     {
-        private static readonly Length ZERO;
-        private static readonly RSBorderLine NO_LINE;
-        private static readonly RSBorderLines EMPTY_LINE;
-        private static readonly BackgroundStyle TRANSPARENT_BACKGROUND;
+        private static readonly Length ZERO = genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT);
+        private static readonly RSBorderLine NO_LINE = genrap.reportschema.@base.RSBorderLine.create(genrap.reportschema.@base.LineStyle.createNone(), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Color.createTransparent());
+        private static readonly RSBorderLines EMPTY_LINE = new genrap.reportschema.document.RSBorderLines();
+        private static readonly BackgroundStyle TRANSPARENT_BACKGROUND = genrap.reportschema.document.BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createTransparent());
 
         private readonly RSReportContPtr context;
         private readonly int pos;

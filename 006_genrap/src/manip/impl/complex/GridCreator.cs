@@ -34,19 +34,19 @@ namespace genrap.manip.impl.complex
     {
         #region cactions
 
-        private static readonly RSBorderLine EMPTY_BORDER;
+        private static readonly RSBorderLine EMPTY_BORDER = genrap.reportschema.@base.RSBorderLine.create(genrap.reportschema.@base.LineStyle.createSolid(), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Color.createTransparent());
 
-        private static readonly RSMargin DEFAULT_GRID_MARGINS;
+        private static readonly RSMargin DEFAULT_GRID_MARGINS = genrap.reportschema.document.RSMargin.create(genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT));
 
         private const bool DEFAULT_AVOID_BREAKING_ROWS = true;
 
-        private static readonly Length DEFAULT_GRID_INDENT;
+        private static readonly Length DEFAULT_GRID_INDENT = genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PX);
 
         private const bool DEFAULT_ADD_BORDER_THICK = true;
 
-        private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE;
+        private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE = genrap.reportschema.document.BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createTransparent());
 
-        private static readonly ValueExpr TRUE_FILTER;
+        private static readonly ValueExpr TRUE_FILTER = genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create(genrap.odl.intf.support.TypeConsts.BOOLEAN_TRUE, genrap.odl.intf.types.datatypes.DataType.createBoolean()));
 
         #endregion
 

@@ -7,8 +7,8 @@ namespace genrap.manip.impl.helpers
 {
     public class GridColNameHelper
     {
-        private static readonly RSBorderLine EMPTY_BORDER;
-        private static readonly RSMargin DEF_CELL_MARGIN;
+        private static readonly RSBorderLine EMPTY_BORDER = genrap.reportschema.@base.RSBorderLine.create(genrap.reportschema.@base.LineStyle.createNone(), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Color.createTransparent());
+        private static readonly RSMargin DEF_CELL_MARGIN = genrap.reportschema.document.RSMargin.create(genrap.reportschema.@base.Length.create(0.2, genrap.reportschema.@base.LengthUnit.CM), genrap.reportschema.@base.Length.create(0.2, genrap.reportschema.@base.LengthUnit.CM), genrap.reportschema.@base.Length.create(0.2, genrap.reportschema.@base.LengthUnit.CM), genrap.reportschema.@base.Length.create(0.2, genrap.reportschema.@base.LengthUnit.CM));
 
         public static RSContentElem tryCreateParRSContentElem(string txt, RSCells hCells, int pos)
         {

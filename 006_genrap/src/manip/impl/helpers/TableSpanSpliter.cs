@@ -12,7 +12,7 @@ namespace genrap.manip.impl.helpers
 	/// </summary>
 	public class TableSpanSpliter
 	{
-		private static readonly RSTableCellOption COVERED;
+		private static readonly RSTableCellOption COVERED = genrap.reportschema.document.RSTableCellOption.createCovered();
 
 		public static RSTable splitTwoColsAlongWithMerge(int ixCB, int ixCE, RSTable table, bool twoCols)
 		{

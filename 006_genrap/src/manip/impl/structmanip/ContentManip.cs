@@ -30,7 +30,7 @@ namespace genrap.manip.impl.structmanip
 		
 		private readonly RSReportContPtr context;
 		
-		private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE;
+		private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE = genrap.reportschema.document.BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createTransparent());
 		
 		public ContentManip(RSContent content, RSReportContPtr context) {
 			this.content = content;

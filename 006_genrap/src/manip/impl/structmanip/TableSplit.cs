@@ -15,7 +15,7 @@ namespace genrap.manip.impl.structmanip
     /// </summary>
     public class TableSplit
     {
-        public static readonly RSBorderLine COVERED_LINE;
+        public static readonly RSBorderLine COVERED_LINE = genrap.reportschema.@base.RSBorderLine.create(genrap.reportschema.@base.LineStyle.createNone(), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Color.createTransparent());
         
         /// <summary>
         /// rowNums and colNums must be nonzero. When a count is larger than the span it must be a

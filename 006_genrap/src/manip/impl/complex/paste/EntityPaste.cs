@@ -2,13 +2,13 @@ namespace genrap.manip.impl.complex.paste
 {
 	public class EntityPaste
 	{
-		private static readonly genrap.reportschema.@base.RSBorderLine EMPTY_BORDER;
-		private static readonly genrap.odl.intf.types.expr.ValueExpr TRUE_FILTER;
-		private static readonly genrap.reportschema.@base.Length DEFAULT_GRID_INDENT;
-		private static readonly genrap.reportschema.document.RSMargin DEFAULT_GRID_MARGINS;
+		private static readonly genrap.reportschema.@base.RSBorderLine EMPTY_BORDER = genrap.reportschema.@base.RSBorderLine.create(genrap.reportschema.@base.LineStyle.createSolid(), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Color.createTransparent());
+		private static readonly genrap.odl.intf.types.expr.ValueExpr TRUE_FILTER = genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create(genrap.odl.intf.support.TypeConsts.BOOLEAN_TRUE, genrap.odl.intf.types.datatypes.DataType.createBoolean()));
+		private static readonly genrap.reportschema.@base.Length DEFAULT_GRID_INDENT = genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PX);
+		private static readonly genrap.reportschema.document.RSMargin DEFAULT_GRID_MARGINS = genrap.reportschema.document.RSMargin.create(genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT));
 		private const bool DEFAULT_AVOID_BREAKING_ROWS = false;
 		private const bool DEFAULT_ADD_BORDER_THICK = false;
-		private static readonly genrap.reportschema.document.BackgroundStyle DEFAULT_BACKGROUND_STYLE;
+		private static readonly genrap.reportschema.document.BackgroundStyle DEFAULT_BACKGROUND_STYLE = genrap.reportschema.document.BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createTransparent());
 		public static genrap.manip.impl.types.NewManipResult paste(genrap.odl.intf.types.erschema.ERSchema schema, genrap.manip.intf.types.NewElemStyle style, genrap.reportschema.clipboard.EntityPart @ref, genrap.reportschema.SelectedRemapperArray remapper, genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSPlace place)
 		{
 			genrap.odl.intf.types.query.ExprDict exprs;
