@@ -530,7 +530,7 @@ namespace genrap.geom.draw
                 }
                 else if (tp.isBarcode())
                 {
-                    BarcodeDraw.drawBarcodeBackground(a.conv(rect), utils, tp.asBarcode().getRgn(),
+                    BarcodeDraw.drawBarcodeBackground(rect, utils, tp.asBarcode().getRgn(),
                         Color.createColor(bgColor));
                 }
                 else if (tp.isEmptyContent())
@@ -961,7 +961,7 @@ namespace genrap.geom.draw
             }
             else if (ptr.isBarcode())
             {
-                BarcodeDraw.drawBarcodeRgn(a.conv(rect), ptr.asBarcode().getRgn(), utils, textBase, lineH);
+                BarcodeDraw.drawBarcodeRgn(rect, ptr.asBarcode().getRgn(), utils, textBase, lineH);
             }
             else if (ptr.isEmptyContent())
             {

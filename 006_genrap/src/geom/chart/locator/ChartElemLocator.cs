@@ -717,7 +717,7 @@ namespace genrap.geom.chart.locator
         private long getBorderThickness(VChartRgn vchartrgn, long min_size)
         {
             long borderThickness;
-            long thickness = vchartrgn.getChartRgn().getLineStyle().getThickness();
+            Length thickness = vchartrgn.getChartRgn().getLineStyle().getThickness();
             borderThickness = LengthHelper.calcLogPx(thickness);
             if (borderThickness < min_size)
             {

@@ -142,7 +142,7 @@ namespace genrap.geom.ldom.impl
 
         public virtual RDOM.GridNode getNode()
         {
-            RDOM.RegionContentNode regionContentNode = this.getParent().getNode();
+            RDOM.ContentElemNode regionContentNode = this.getParent().getNode();
             return regionContentNode.asGrid();
         }
 

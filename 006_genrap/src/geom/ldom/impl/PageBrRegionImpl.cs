@@ -48,7 +48,7 @@ namespace genrap.geom.ldom.impl
 
         public virtual RDOM.PageBrNode getNode()
         {
-            RDOM.RegionContentNode regionContentNode = this.getParent().getNode();
+            RDOM.ContentElemNode regionContentNode = this.getParent().getNode();
             return regionContentNode.asPageBr();
         }
 

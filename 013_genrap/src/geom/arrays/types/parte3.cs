@@ -41,6 +41,15 @@ namespace genrap.geom.arrays.types {
     }
 
 
+    /// create: the list of the given values, in order
+    public static BoolList create (bool[] values) {
+      BoolList result = EMPTY;
+      for (int i = 0; i < values.Length; i++)
+        result = result.add (values[i]);
+      return result;
+    }
+
+
     /// eq
     ///
     /// <param name="obj"> is object to compares with this object</param>
@@ -467,6 +476,15 @@ namespace genrap.geom.arrays.types {
     public MultiBoolList () : this (
              ListObjectArray.ZERO
            ) {
+    }
+
+
+    /// create: the list of the given rows (each a BoolList), in order
+    public static MultiBoolList create (object[] rows) {
+      MultiBoolList result = EMPTY;
+      for (int i = 0; i < rows.Length; i++)
+        result = result.add ((BoolList)rows[i]);
+      return result;
     }
 
 

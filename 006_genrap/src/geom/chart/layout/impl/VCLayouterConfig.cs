@@ -61,14 +61,14 @@ namespace genrap.geom.chart.layout.impl
 		/// <summary>
 		/// Font defaults used only by getIsMoreDataLabelFont.
 		/// </summary>
-		private static readonly Length DEFAULT_DENSITY = LengthHelper.createLogUnit(VCTextLayouter.LOG_DENSITY);
+		private static readonly Length DEFAULT_DENSITY = LengthHelper.createLogPx(VCTextLayouter.LOG_DENSITY);
 		private static readonly Color DEFAULT_FONTCOLOR = Color.createColor("#000000");
 		private static readonly Color DEFAULT_BGCOLOR = Color.createColor("#FFFFFF");
 		private const string DEFAULT_FONTNAME = "Arial";
-		private static readonly Underline DEFAULT_UNDERLINE = Underline.none;
-		private static readonly Strike DEFAULT_STRIKE = Strike.none;
-		private static readonly SubSup DEFAULT_SUBSUP = SubSup.none;
-		private static readonly Shade DEFAULT_SHADE = Shade.none;
+		private static readonly Underline DEFAULT_UNDERLINE = Underline.createNone();
+		private static readonly Strike DEFAULT_STRIKE = Strike.createNone();
+		private static readonly SubSup DEFAULT_SUBSUP = SubSup.createNone();
+		private static readonly Shade DEFAULT_SHADE = Shade.createNone();
 
 		public static string getShadowColor()
 		{

@@ -15,6 +15,11 @@ namespace genrap.geom.chart.layout.impl
 	 */
 	public class VCTextLayouter
 	{
+		/// <summary>
+		/// Letter spacing (density) of chart label fonts in logical units: none.
+		/// </summary>
+		public const long LOG_DENSITY = 0;
+
 		private readonly String text;
 		private RSFont font;
 		private readonly Align align;

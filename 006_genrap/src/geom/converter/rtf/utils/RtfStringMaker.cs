@@ -50,6 +50,20 @@ namespace genrap.geom.converter.rtf.utils
 			return a;
 		}
 
+		/// <summary>
+		/// The value of an RTF \u control word: the character code as a signed 16-bit number, so
+		/// codes above 32767 come out negative (for example FF FD gives -3).
+		/// </summary>
+		private static int makeUnicodeValue(int highByte, int lowByte)
+		{
+			int code = highByte * 256 + lowByte;
+			if (code > 32767)
+			{
+				code -= 65536;
+			}
+			return code;
+		}
+
 		private static string makeUnicodeText(string textToBuild)
 		{
 			StringBuilder a = new StringBuilder();

@@ -1228,6 +1228,16 @@ namespace genrap.geom.converter.rtfimport.impl
 			return rgb;
 		}
 
+		/// <summary>
+		/// Two lower-case hex digits of a colour channel, clamped to 0..255 (for example 10 gives "0a").
+		/// </summary>
+		private static String intToHex2(int value)
+		{
+			int v = value < 0 ? 0 : (value > 255 ? 255 : value);
+			String hex = Integer.toHexString(v);
+			return hex.Length < 2 ? "0" + hex : hex;
+		}
+
 		private static Color rgbToColor(int red, int green, int blue)
 		{
 			StringBuffer colorValue = new StringBuffer("#");
