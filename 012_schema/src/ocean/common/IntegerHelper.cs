@@ -114,6 +114,33 @@ namespace ocean.common
 			return new Integer(isNeg?-(int) (mem):(int) (mem));
 		}
 		
+		/// <summary>
+		/// Hexadecimal digits (either case, no sign or prefix) as a non-negative value; null for
+		/// empty text, any other character, or a value above 2147483647.
+		/// </summary>
+		public static Integer tryParseHex(System.String hex)
+		{
+			long mem = 0L;
+			if (hex == null || StringImpl.length(hex) == 0)
+			{
+				return null;
+			}
+			for (int i = 0; i < StringImpl.length(hex); i++)
+			{
+				int x = java.lang.Character.digit(StringImpl.charAt(hex, i), 16);
+				if (x < 0)
+				{
+					return null;
+				}
+				mem = mem * 16 + x;
+				if (mem > 2147483647)
+				{
+					return null;
+				}
+			}
+			return new Integer((int) mem);
+		}
+		
 		public IntegerHelper():base()
 		{
 		}

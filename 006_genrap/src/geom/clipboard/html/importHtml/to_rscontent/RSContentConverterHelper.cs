@@ -127,9 +127,9 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 					}
 				}
 			}
-			RSContentElems r
+			RSContentElems r2
 				 = elems;
-			return r;
+			return r2;
 		}
 
 		/// <summary>
