@@ -1284,7 +1284,7 @@ namespace genrap.rtfimporter
         {
             if (anchor.Length > 0)
             {
-                complex = RtfImportHelper.addNewParElem(standardComplex, RtfParElemKind.createAnchor(RSAnchorData.create(anchor)));
+                complex = GenericComplex.createStandard(RtfImportHelper.addNewParElem(standardComplex, RtfParElemKind.createAnchor(RSAnchorData.create(anchor))));
             }
             return complex;
         }
