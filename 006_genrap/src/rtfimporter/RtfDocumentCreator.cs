@@ -15,7 +15,13 @@ namespace genrap.rtfimporter
 {
     public class RtfDocumentCreator
     {
-        private static readonly DefaultValues defValDict;
+        // RTF defaults of control words written without a parameter: a toggle alone switches it on
+        // (\b is \b1), \fs is 24 half-points, \up and \dn are 6 half-points.
+        private static readonly DefaultValues defValDict = DefaultValues.create()
+            .put(DefaultValue.create("b", 1)).put(DefaultValue.create("i", 1)).put(DefaultValue.create("ul", 1))
+            .put(DefaultValue.create("strike", 1)).put(DefaultValue.create("striked", 1)).put(DefaultValue.create("shad", 1))
+            .put(DefaultValue.create("v", 1)).put(DefaultValue.create("caps", 1)).put(DefaultValue.create("scaps", 1))
+            .put(DefaultValue.create("fs", 24)).put(DefaultValue.create("up", 6)).put(DefaultValue.create("dn", 6));
 
         private readonly ImageReader imageReader;
         private readonly ExtendedCharDecoder charDecoder;

@@ -16,7 +16,7 @@ namespace genrap.convertschema.rtf
         private const int TYPE_HASH = -916299068;
         private int hash;
     
-        private static readonly RtfContentElem CONST_PAGEBR;
+        private static readonly RtfContentElem CONST_PAGEBR = new RtfContentElem(2);
     
         private readonly int variant;
         private readonly Object value;

@@ -15,11 +15,11 @@ namespace genrap.reportschema.@base {
         private const int VAR_createDotted = 2;
         private const int VAR_createDashed = 3;
         private const int VAR_createDotdash = 4;
-        private static readonly genrap.reportschema.@base.LineStyle CONST_NONE;
-        private static readonly genrap.reportschema.@base.LineStyle CONST_SOLID;
-        private static readonly genrap.reportschema.@base.LineStyle CONST_DOTTED;
-        private static readonly genrap.reportschema.@base.LineStyle CONST_DASHED;
-        private static readonly genrap.reportschema.@base.LineStyle CONST_DOTDASH;
+        private static readonly genrap.reportschema.@base.LineStyle CONST_NONE = new genrap.reportschema.@base.LineStyle(VAR_createNone);
+        private static readonly genrap.reportschema.@base.LineStyle CONST_SOLID = new genrap.reportschema.@base.LineStyle(VAR_createSolid);
+        private static readonly genrap.reportschema.@base.LineStyle CONST_DOTTED = new genrap.reportschema.@base.LineStyle(VAR_createDotted);
+        private static readonly genrap.reportschema.@base.LineStyle CONST_DASHED = new genrap.reportschema.@base.LineStyle(VAR_createDashed);
+        private static readonly genrap.reportschema.@base.LineStyle CONST_DOTDASH = new genrap.reportschema.@base.LineStyle(VAR_createDotdash);
         private readonly int variant;
         /// <summary>
         /// Carries no payload and no cached hash; the hash is computed fresh each time from the

@@ -15,7 +15,7 @@ class RSContentElem: schema.runtime.datatypes.ImmObject
     int hash = 0;
 
 // static member
-    static readonly RSContentElem CONST_PAGEBR;
+    static readonly RSContentElem CONST_PAGEBR = new RSContentElem(3);
 
     readonly int variant;
     readonly System.Object value;

@@ -12,7 +12,7 @@ namespace genrap.reportschema.document {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSContentLinks: schema.runtime.datatypes.ImmObject {
-        public static readonly genrap.reportschema.document.RSContentLinks EMPTY;
+        public static readonly genrap.reportschema.document.RSContentLinks EMPTY = new genrap.reportschema.document.RSContentLinks();
 
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

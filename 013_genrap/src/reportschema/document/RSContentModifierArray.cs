@@ -12,7 +12,7 @@ namespace genrap.reportschema.document {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSContentModifierArray: schema.runtime.datatypes.ImmObject {
-        public static readonly genrap.reportschema.document.RSContentModifierArray EMPTY;
+        public static readonly genrap.reportschema.document.RSContentModifierArray EMPTY = new genrap.reportschema.document.RSContentModifierArray();
 
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

@@ -12,8 +12,8 @@ namespace genrap.reportschema.document {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSDirection: schema.runtime.datatypes.ImmObject {
         private const int TYPE_HASH = 589502014;
-        private static readonly genrap.reportschema.document.RSDirection CONST_LEFTTORIGHT;
-        private static readonly genrap.reportschema.document.RSDirection CONST_RIGHTTOLEFT;
+        private static readonly genrap.reportschema.document.RSDirection CONST_LEFTTORIGHT = new genrap.reportschema.document.RSDirection(0);
+        private static readonly genrap.reportschema.document.RSDirection CONST_RIGHTTOLEFT = new genrap.reportschema.document.RSDirection(1);
 
         private readonly int variant;
 

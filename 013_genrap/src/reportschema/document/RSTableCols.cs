@@ -19,7 +19,7 @@ namespace genrap.reportschema.document
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSTableCols:schema.runtime.datatypes.ImmObject
 	{
-		public static readonly RSTableCols EMPTY;
+		public static readonly RSTableCols EMPTY = new RSTableCols();
 		
 		static RSTableCols()
 		{

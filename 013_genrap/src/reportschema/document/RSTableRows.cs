@@ -15,7 +15,7 @@ namespace genrap.reportschema.document
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RSTableRows:schema.runtime.datatypes.ImmObject
 	{
-		public static readonly RSTableRows EMPTY;
+		public static readonly RSTableRows EMPTY = new RSTableRows();
 		
 		static RSTableRows()
 		{

@@ -11,7 +11,7 @@ namespace genrap.geom.chart.types {
         /// No initializer is shown here, so EMPTY is null; use new VCLabelTokens() to get an empty
         /// list.
         /// </summary>
-        public static readonly genrap.geom.chart.types.VCLabelTokens EMPTY;
+        public static readonly genrap.geom.chart.types.VCLabelTokens EMPTY = new genrap.geom.chart.types.VCLabelTokens();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private VCLabelTokens(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

@@ -10,7 +10,7 @@ namespace genrap.geom.chart.types {
         /// <summary>
         /// No initializer is shown here, so EMPTY is null; use new VCLabels() to get an empty list.
         /// </summary>
-        public static readonly genrap.geom.chart.types.VCLabels EMPTY;
+        public static readonly genrap.geom.chart.types.VCLabels EMPTY = new genrap.geom.chart.types.VCLabels();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
         private VCLabels(schema.runtime.@internal.datatypes.ObjectArray arr) {
             this.arr = arr;

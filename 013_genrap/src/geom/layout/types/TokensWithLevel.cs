@@ -21,7 +21,7 @@ public class TokensWithLevel: ImmObject {
     /// <summary>
     /// Shared empty list.
     /// </summary>
-    public static readonly genrap.geom.layout.types.TokensWithLevel EMPTY;
+    public static readonly genrap.geom.layout.types.TokensWithLevel EMPTY = new genrap.geom.layout.types.TokensWithLevel();
 	
     private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
     

@@ -21,7 +21,7 @@ public class TokensWithLevelArray: ImmObject {
     /// <summary>
     /// Shared empty instance.
     /// </summary>
-    public static readonly genrap.geom.layout.types.TokensWithLevelArray EMPTY;
+    public static readonly genrap.geom.layout.types.TokensWithLevelArray EMPTY = new genrap.geom.layout.types.TokensWithLevelArray();
 
     private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
 

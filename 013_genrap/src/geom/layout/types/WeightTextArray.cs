@@ -21,7 +21,7 @@ public class WeightTextArray: ImmObject {
     /// <summary>
     /// Shared empty instance.
     /// </summary>
-    public static readonly genrap.geom.layout.types.WeightTextArray EMPTY;
+    public static readonly genrap.geom.layout.types.WeightTextArray EMPTY = new genrap.geom.layout.types.WeightTextArray();
 
     private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
 

@@ -125,6 +125,6 @@ namespace genrap.geom.search.types
 
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
-		public static readonly genrap.geom.search.types.TextMarkers EMPTY;
+		public static readonly genrap.geom.search.types.TextMarkers EMPTY = new genrap.geom.search.types.TextMarkers();
 	}
 }

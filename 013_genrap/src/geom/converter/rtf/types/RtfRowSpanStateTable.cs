@@ -8,7 +8,7 @@ namespace genrap.geom.converter.rtf.types
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RtfRowSpanStateTable : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly RtfRowSpanStateTable EMPTY;
+		public static readonly RtfRowSpanStateTable EMPTY = new RtfRowSpanStateTable();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		
 		public RtfRowSpanStateTable() : this(schema.runtime.@internal.datatypes.ObjectArray.ZERO)

@@ -8,7 +8,7 @@ namespace genrap.geom.converter.rtf.types
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RtfStyleElems : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly RtfStyleElems EMPTY;
+		public static readonly RtfStyleElems EMPTY = new RtfStyleElems();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		
 		public RtfStyleElems() : this(schema.runtime.@internal.datatypes.ObjectArray.ZERO)

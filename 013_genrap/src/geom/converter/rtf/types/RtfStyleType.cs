@@ -9,7 +9,7 @@ namespace genrap.geom.converter.rtf.types
 	public class RtfStyleType : schema.runtime.datatypes.ImmObject
 	{
 		private const int TYPE_HASH = 651692711;
-		private static readonly RtfStyleType CONST_CHARACTER;
+		private static readonly RtfStyleType CONST_CHARACTER = new RtfStyleType(0);
 		private readonly int variant;
 		
 		/// <summary>

@@ -8,7 +8,7 @@ namespace genrap.geom.converter.rtf.types
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RtfStyles : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly RtfStyles EMPTY;
+		public static readonly RtfStyles EMPTY = new RtfStyles();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 		
 		public RtfStyles() : this(schema.runtime.@internal.datatypes.ObjectArray.ZERO)

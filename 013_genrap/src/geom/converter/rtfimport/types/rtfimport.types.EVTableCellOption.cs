@@ -14,7 +14,7 @@ public class EVTableCellOption
   /// The shared instance for covered, so createCovered always returns the same object. Its
   /// declaration shows no initializer.
   /// </summary>
-  private static readonly EVTableCellOption CONST_COVERED;
+  private static readonly EVTableCellOption CONST_COVERED = new EVTableCellOption(1);
   private readonly int variant;
   private readonly object value;
 

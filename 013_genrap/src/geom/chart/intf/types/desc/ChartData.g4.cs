@@ -246,7 +246,7 @@ public virtual object MemberwiseClone() {
 /** Class ChartDataLabels is a schema's immutable {@link ImmObject}. */
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ChartDataLabels : schema.runtime.datatypes.ImmObject {
-public static readonly genrap.geom.chart.intf.types.desc.ChartDataLabels EMPTY;
+public static readonly genrap.geom.chart.intf.types.desc.ChartDataLabels EMPTY = new genrap.geom.chart.intf.types.desc.ChartDataLabels();
 
 private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
@@ -1143,7 +1143,7 @@ public virtual object MemberwiseClone() {
 /** Class ChartDataSerieArray is a schema's immutable {@link ImmObject}. */
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ChartDataSerieArray : schema.runtime.datatypes.ImmObject {
-public static readonly genrap.geom.chart.intf.types.desc.ChartDataSerieArray EMPTY;
+public static readonly genrap.geom.chart.intf.types.desc.ChartDataSerieArray EMPTY = new genrap.geom.chart.intf.types.desc.ChartDataSerieArray();
 
 private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 

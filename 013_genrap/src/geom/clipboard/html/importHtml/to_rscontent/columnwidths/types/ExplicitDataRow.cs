@@ -13,7 +13,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ExplicitDataRow : schema.runtime.datatypes.ImmObject {
 
-        public static readonly genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitDataRow EMPTY;
+        public static readonly genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitDataRow EMPTY = new genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitDataRow();
 
         /// <summary>
         /// The backing array is never modified in place, so rows derived from one another can share

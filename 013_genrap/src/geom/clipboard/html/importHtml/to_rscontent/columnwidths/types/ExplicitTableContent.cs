@@ -13,7 +13,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ExplicitTableContent : schema.runtime.datatypes.ImmObject {
 
-        public static readonly genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitTableContent EMPTY;
+        public static readonly genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitTableContent EMPTY = new genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitTableContent();
 
         /// <summary>
         /// The backing array is never modified in place, so lists derived from one another can
