@@ -7,7 +7,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 	
 	public class TagWalkerUtils
 	{
-		static readonly SimplifiedHTMLTextStyle NEW_STYLE;
+		static readonly SimplifiedHTMLTextStyle NEW_STYLE = SimplifiedHTMLTextStyle.create(null, null, null, null, genrap.geom.clipboard.html.importHtml.helpers.BackgroundsHelper.createDefaultSimplifiedHTMLBackgroundStyle(), null, null, null, null, null, null, null, null, null, null, null, null);
 		
 		/// <summary>
 		/// Keeps the text before the first comma, drops one trailing space and capitalizes the

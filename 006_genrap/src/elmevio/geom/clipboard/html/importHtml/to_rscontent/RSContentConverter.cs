@@ -10,7 +10,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
   using ocean.common;
 
   public class RSContentConverter {
-    private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE;
+    private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE = BackgroundStyle.createSolidFill(Color.createTransparent());
 
     private readonly ColWidths colWidths;
     public RSContentConverter(TextMetrics tm) {

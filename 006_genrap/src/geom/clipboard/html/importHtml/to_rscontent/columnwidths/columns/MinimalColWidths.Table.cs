@@ -18,7 +18,13 @@ public partial class MinimalColWidths
 	private MinTableData getMinimalContentWidths(RSTable table, ExplicitTableData explTableData)
 	{
 		RSTableRows rows = table.getRows();
+		// The columns are not set yet when the widths are computed, so they are counted on the rows
+		// (every row has a slot per column, covered ones included).
 		int colsNum = table.getCols().size();
+		for(int r = 0;r < rows.size();r++)
+		{
+			colsNum = System.Math.Max(colsNum, rows.get(r).getCells().size());
+		}
 		MinContentData[][] mutableMinData = new MinContentData[rows.size()][];
 		ColWidthArray widths = ColWidthArray.EMPTY;
 		for(int c = 0;c < colsNum;c++)

@@ -20,7 +20,13 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 		private OptTableData getOptimalContentWidths(RSTable table, MinTableData minTableData, ExplicitTableData explTableData)
 		{
 			RSTableRows rows = table.getRows();
+			// The columns are not set yet when the widths are computed, so they are counted on the rows
+			// (every row has a slot per column, covered ones included).
 			int colsNum = table.getCols().size();
+			for (int r = 0; r < rows.size(); r++)
+			{
+				colsNum = System.Math.Max(colsNum, rows.get(r).getCells().size());
+			}
 			OptContentData[][] mutableOptData = new OptContentData[rows.size()][];
 			ColWidthArray contentWidths = ColWidthArray.EMPTY;
 			for (int c = 0; c < colsNum; c++)
