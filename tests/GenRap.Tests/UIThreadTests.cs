@@ -2,6 +2,9 @@ using System;
 using genrap.ui.framework;
 using Xunit;
 
+// The program runs its static set-up and its UI work on one thread; under Mono the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GenRap.Tests
 {
 	// The designer, the designer exec and the API all start by posting their work through UIThread. The
