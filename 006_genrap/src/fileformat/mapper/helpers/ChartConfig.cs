@@ -16,7 +16,7 @@ namespace genrap.fileformat.mapper.helpers
             return limit;
         }
 
-        private static readonly fileformattypesbase.Length ZERO_LENGTH = fileformattypesbase.Length.createZero();
+        private static readonly fileformattypesbase.Length ZERO_LENGTH = fileformattypesbase.LengthHelper.createZero();
 
         /// <summary>
         /// Invisible line: no style, zero thickness and transparent, used for the default paragraph
@@ -27,21 +27,21 @@ namespace genrap.fileformat.mapper.helpers
                                                         fileformattypesbase.Color.createTransparent());
 
         private const string DEFAULT_FONTNAME = "Arial";
-        private static readonly fileformattypesbase.Length DEFAULT_FONTLENGTH = fileformattypesbase.Length.pt_(9);
-        private static readonly fileformattypesbase.Length DEFAULT_TITLE_FONTLENGTH = fileformattypesbase.Length.pt_(10);
+        private static readonly fileformattypesbase.Length DEFAULT_FONTLENGTH = fileformattypesbase.LengthHelper.createPt(9);
+        private static readonly fileformattypesbase.Length DEFAULT_TITLE_FONTLENGTH = fileformattypesbase.LengthHelper.createPt(10);
         /// <summary>
         /// This density goes into every default font below.
         /// </summary>
-        private static readonly fileformattypesbase.Length DEFAULT_DENSITY = fileformattypesbase.Length.create(96);
-        private static readonly fileformattypesbase.Color DEFAULT_FONTCOLOR = fileformattypesbase.Color.BLACK;
-        private static readonly fileformattypesbase.Color DEFAULT_BGCOLOR = fileformattypesbase.Color.TRANSPARENT;
+        private static readonly fileformattypesbase.Length DEFAULT_DENSITY = fileformattypesbase.LengthHelper.createLogPx(96);
+        private static readonly fileformattypesbase.Color DEFAULT_FONTCOLOR = fileformattypesbase.Color.createColor(DEFAULT_COLOR);
+        private static readonly fileformattypesbase.Color DEFAULT_BGCOLOR = fileformattypesbase.Color.createTransparent();
         private static readonly fileformattypesbase.Underline DEFAULT_UNDERLINE = fileformattypesbase.Underline.createNone();
         private static readonly fileformattypesbase.Strike DEFAULT_STRIKE = fileformattypesbase.Strike.createNone();
         private static readonly fileformattypesbase.SubSup DEFAULT_SUBSUP = fileformattypesbase.SubSup.createNone();
-        private static readonly fileformattypesbase.Shade DEFAULT_SHADE = fileformattypesbase.Shade.createNoShade();
+        private static readonly fileformattypesbase.Shade DEFAULT_SHADE = fileformattypesbase.Shade.createNone();
         private const string DEFAULT_COLOR = "#000000";
 
-        private static readonly fileformattypesbase.Length DEFAULT_LINE_THICKNESS = fileformattypesbase.Length.pt_(1);
+        private static readonly fileformattypesbase.Length DEFAULT_LINE_THICKNESS = fileformattypesbase.LengthHelper.createPt(1);
 
         /// <summary>
         /// Default font: Arial at 9 pt in black on a transparent background, with no underline,
@@ -52,9 +52,9 @@ namespace genrap.fileformat.mapper.helpers
                                                DEFAULT_DENSITY,
                                                DEFAULT_FONTCOLOR,
                                                DEFAULT_BGCOLOR,
-                                               DEFAULT_UNDERLINE,
+                                               false, false,
                                                DEFAULT_STRIKE,
-                                               DEFAULT_SUBSUP,
+                                               DEFAULT_SUBSUP, DEFAULT_UNDERLINE,
                                                DEFAULT_SHADE);
 
         public static readonly fileformattypesDocument.RSMargin DEFAULT_MARGIN =
@@ -73,7 +73,7 @@ namespace genrap.fileformat.mapper.helpers
         public static readonly fileformattypesDocument.RSTextAlign DEFAULT_ALIGN =
             fileformattypesDocument.RSTextAlign.createRight();
         public static readonly fileformattypesDocument.RSTextAlign DEFAULT_SERIE_NAME_ALIGN =
-            fileformattypesDocument.RSTextAlign.createNone();
+            fileformattypesDocument.RSTextAlign.createLeft();
 
         /// <summary>
         /// The chart title uses the same object as the default font, at 9 pt, while
@@ -82,29 +82,25 @@ namespace genrap.fileformat.mapper.helpers
         public static readonly fileformattypesDocument.RSFont DEFAULT_CHART_TITLE_FONT = DEFAULT_RSFONT;
 
         public static readonly fileformattypesbase.Shade WITHOUT_SHADE =
-            fileformattypesbase.Shade.createNoShade();
+            fileformattypesbase.Shade.createNone();
 
         /// <summary>
         /// White title background with no shade; the two flags are false and true, the reverse of
         /// the data-area background.
         /// </summary>
         public static readonly fileformattypesDocument.RSChartBackground DEFAULT_TITLE_BACKGROUND =
-            fileformattypesDocument.RSChartBackground.create(
-                fileformattypesbase.Color.createColor("#FFFFFF"),
-                false,
-                WITHOUT_SHADE,
-                true);
+            fileformattypesDocument.RSChartBackground.createColor(fileformattypesbase.Color.createColor("#FFFFFF"));
 
         private static readonly fileformattypesbase.LineStyle DEFAULT_TITLE_LINESTYLE =
             fileformattypesbase.LineStyle.createNone();
         /// <summary>
-        /// The colour is null, but the style is none and the thickness is zero, so the line is not
-        /// drawn.
+        /// The colour is transparent (RSBorderLine.create rejects null), the style is none and the
+        /// thickness is zero, so the line is not drawn.
         /// </summary>
         private static readonly fileformattypesbase.Color DEFAULT_TITLE_BORDERLINE_COLOR =
-            null;
+            fileformattypesbase.Color.createTransparent();
         private static readonly fileformattypesbase.Length DEFAULT_TITLE_BORDERLINE_THICKNESS =
-            fileformattypesbase.Length.create(0);
+            fileformattypesbase.LengthHelper.createZero();
         public static readonly fileformattypesbase.RSBorderLine DEFAULT_TITLE_BORDERLINE =
             fileformattypesbase.RSBorderLine.create(DEFAULT_TITLE_LINESTYLE,
                           DEFAULT_TITLE_BORDERLINE_THICKNESS,
@@ -121,9 +117,9 @@ namespace genrap.fileformat.mapper.helpers
               DEFAULT_DENSITY,
               DEFAULT_TITLE_FONT_COLOR,
               DEFAULT_BGCOLOR,
-              DEFAULT_UNDERLINE,
+              false, false,
               DEFAULT_STRIKE,
-              DEFAULT_SUBSUP,
+              DEFAULT_SUBSUP, DEFAULT_UNDERLINE,
               DEFAULT_SHADE);
 
         private static readonly fileformattypesbase.LineStyle DEFAULT_SERIE_LINESTYLE =
@@ -149,9 +145,9 @@ namespace genrap.fileformat.mapper.helpers
                                 DEFAULT_DENSITY,
                                 DEFAULT_SERIE_FONT_COLOR,
                                 DEFAULT_BGCOLOR,
-                                DEFAULT_UNDERLINE,
+                                false, false,
                                 DEFAULT_STRIKE,
-                                DEFAULT_SUBSUP,
+                                DEFAULT_SUBSUP, DEFAULT_UNDERLINE,
                                 DEFAULT_SHADE);
 
         private static readonly fileformattypesbase.LineStyle DEFAULT_BACKGROUND_LINESTYLE =
@@ -169,11 +165,7 @@ namespace genrap.fileformat.mapper.helpers
         /// and 0.0.
         /// </summary>
         public static readonly fileformattypesDocument.RSChartBackground DEFAULT_DATA_AREA_BACKGROUND =
-            fileformattypesDocument.RSChartBackground.create(
-                fileformattypesbase.Color.createColor("#FFFFFF"),
-                true,
-                fileformattypesbase.Shade.createFrame(false, 0.3f, 0.0f, fileformattypesbase.ShadeType.createUpDiag()),
-                false);
+            fileformattypesDocument.RSChartBackground.createColor(fileformattypesbase.Color.createColor("#FFFFFF"));
 
         private static readonly fileformattypesbase.LineStyle DEFAULT_DATA_AREA_LINESTYLE = fileformattypesbase.LineStyle.createSolid();
         private static readonly fileformattypesbase.Length DEFAULT_DATA_AREA_BORDERLINE_THICKNESS = DEFAULT_LINE_THICKNESS;
@@ -209,21 +201,17 @@ namespace genrap.fileformat.mapper.helpers
         /// Alpha shade of 0.3, which nothing in this class uses.
         /// </summary>
         public static readonly fileformattypesbase.Shade WITH_SHADE =
-            fileformattypesbase.Shade.createAlpha(0.3f);
+            fileformattypesbase.Shade.createSome();
 
         public static readonly fileformattypesDocument.RSChartBackground DEFAULT_LEGEND_BACKGROUND =
-            fileformattypesDocument.RSChartBackground.create(
-                    fileformattypesbase.Color.createColor("#FFFFFF"),
-                    false,
-                    WITHOUT_SHADE,
-                    false);
+            fileformattypesDocument.RSChartBackground.createColor(fileformattypesbase.Color.createColor("#FFFFFF"));
 
         /// <summary>
         /// Legend has no visible border: no style, zero thickness and transparent.
         /// </summary>
         private static readonly fileformattypesbase.LineStyle DEFAULT_LEGEND_LINESTYLE = fileformattypesbase.LineStyle.createNone();
         private static readonly fileformattypesbase.Color DEFAULT_LEGEND_BORDERLINE_COLOR = fileformattypesbase.Color.createTransparent();
-        private static readonly fileformattypesbase.Length DEFAULT_LEGEND_BORDERLINE_THICKNESS = fileformattypesbase.Length.createZero();
+        private static readonly fileformattypesbase.Length DEFAULT_LEGEND_BORDERLINE_THICKNESS = fileformattypesbase.LengthHelper.createZero();
         public static readonly fileformattypesbase.RSBorderLine DEFAULT_LEGEND_BORDERLINE = fileformattypesbase.RSBorderLine.create(
                             DEFAULT_LEGEND_LINESTYLE,
                             DEFAULT_LEGEND_BORDERLINE_THICKNESS,
@@ -243,9 +231,9 @@ namespace genrap.fileformat.mapper.helpers
                                                DEFAULT_DENSITY,
                                                DEFAULT_LABEL_FONT_COLOR,
                                                DEFAULT_BGCOLOR,
-                                               DEFAULT_UNDERLINE,
+                                               false, false,
                                                DEFAULT_STRIKE,
-                                               DEFAULT_SUBSUP,
+                                               DEFAULT_SUBSUP, DEFAULT_UNDERLINE,
                                                DEFAULT_SHADE);
 
         private static readonly fileformattypesbase.Color DEFAULT_VALUE_LABEL_FONT_COLOR = DEFAULT_FONTCOLOR;
@@ -254,9 +242,9 @@ namespace genrap.fileformat.mapper.helpers
                                                      DEFAULT_DENSITY,
                                                      DEFAULT_VALUE_LABEL_FONT_COLOR,
                                                      DEFAULT_BGCOLOR,
-                                                     DEFAULT_UNDERLINE,
+                                                     false, false,
                                                      DEFAULT_STRIKE,
-                                                     DEFAULT_SUBSUP,
+                                                     DEFAULT_SUBSUP, DEFAULT_UNDERLINE,
                                                      DEFAULT_SHADE);
 
         public const bool DEFAULT_DESC_VISIBLE = false;
@@ -274,8 +262,8 @@ namespace genrap.fileformat.mapper.helpers
         /// getDefaultGridWall passes a literal true rather than this constant.
         /// </summary>
         private const bool GRID_WALL_IS_ALPHA = true;
-        public static readonly fileformattypesDocument.ExprFormatKind DEFAULT_FORMAT = fileformattypesDocument.ExprFormatKind.createData();
-        public static readonly fileformattypesDocument.Formatting DEFAULT_FORMATTING = fileformattypesDocument.Formatting.createDefaultAccessor();
+        public static readonly fileformattypesDocument.ExprFormatKind DEFAULT_FORMAT = fileformattypesDocument.ExprFormatKind.createPlain();
+        public static readonly fileformattypesDocument.Formatting DEFAULT_FORMATTING = fileformattypesDocument.Formatting.create(fileformattypesDocument.ExprFormat.create(DEFAULT_FORMAT, fileformattypesDocument.BreakSymbolFormat.createNone()));
 
         /// <summary>
         /// Builds new wall and border objects on each call, filled and outlined in light grey with

@@ -12,21 +12,21 @@ namespace genrap.fileformat.mapper.helpers
     {
 
         private static readonly fileformattypesbase.Length DEFAULT_GRID_INDENT
-            = fileformattypesbase.Length.cm_(0);
+            = helpers.convert.LengthHelper.createCm(0);
 
         private static readonly fileformattypesDocument.RSMargin DEFAULT_GRID_MARGINS
             = fileformattypesDocument.RSMargin.create(
-                fileformattypesbase.Length.cm_(0.0),
-                fileformattypesbase.Length.cm_(0.0),
-                fileformattypesbase.Length.cm_(0.0),
-                fileformattypesbase.Length.cm_(0.0));
+                helpers.convert.LengthHelper.createCm(0.0),
+                helpers.convert.LengthHelper.createCm(0.0),
+                helpers.convert.LengthHelper.createCm(0.0),
+                helpers.convert.LengthHelper.createCm(0.0));
 
         private const bool DEFAULT_AVOID_BREAKING_ROWS = false;
 
         private const bool DEFAULT_ADD_BORDER_THICK = false;
 
         private static readonly fileformattypesDocument.BackgroundStyle DEFAULT_BACKGROUND_STYLE
-            = fileformattypesDocument.BackgroundStyle.createDefault();
+            = fileformattypesDocument.BackgroundStyle.createSolidFill(fileformattypesbase.Color.createTransparent());
 
         /// <summary>
         /// Border line with no style, zero width and transparent colour, used for every edge so the
@@ -35,7 +35,7 @@ namespace genrap.fileformat.mapper.helpers
         private static readonly fileformattypesbase.RSBorderLine NO_LINE
             = fileformattypesbase.RSBorderLine.create(
                 fileformattypesbase.LineStyle.createNone(),
-                fileformattypesbase.Length.createZero(),
+                helpers.convert.LengthHelper.createZero(),
                 fileformattypesbase.Color.createTransparent());
 
         /// <summary>

@@ -3,6 +3,7 @@ using ocean.common;
 
 namespace genrap.fileformat.mapper.helpers
 {
+	using Configuration = genrap.fileformat.types.config.Configuration;
 	/// <summary>
 	/// Builds the settings-file form of the in-memory configuration, one map overload per type. The
 	/// overloads are chosen by parameter type, so each genrap.config type has exactly one matching

@@ -4199,7 +4199,7 @@ namespace genrap.fileformat.mapper.helpers
 			int ffIndex;
 			for (ffIndex = 0; ffIndex < activators.size(); ffIndex++)
 			{
-				genrap.lang.DictLabelKey ffActivator = activators.get(ffIndex);
+				string ffActivator = activators.get(ffIndex);
 				cfgtypes.MenuItemActivators externalActivatorsWithActivator = externalActivators.add(ffActivator);
 				externalActivators = externalActivatorsWithActivator;
 			}

@@ -10,7 +10,7 @@ namespace genrap.fileformat.mapper.helpers
 		/// </summary>
 		public class MapperOdlFromFF
 		{
-				public static readonly TypedValue TRUE = TypedValue.create(PrimitiveData.createBoolean(true), DataType.createBoolean());
+				public static readonly TypedValue TRUE = TypedValue.create("true", DataType.createBoolean());
 
 				/// <summary>
 				/// List variants collapse to their element type here, so the list flag is lost.

@@ -110,7 +110,7 @@ namespace genrap.fileformat.mapper.helpers {
         /// A single shared instance serves as the default for both a missing background and an
         /// unknown background variant.
         /// </summary>
-        private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE = BackgroundStyle.createSolidFill(genrap.reportschema.@base.RColor.WHITE);
+        private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE = BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createColor("#FFFFFF"));
 
         /// <summary>
         /// A null background is allowed and maps to the white solid default. An unrecognised

@@ -16,13 +16,13 @@ namespace genrap.fileformat.mapper.helpers
 		/// <summary>
 		/// Not referenced by any method in this class.
 		/// </summary>
-		private static readonly genrap.reportschema.@base.Length ZERO = genrap.reportschema.@base.Length.create("0");
+		private static readonly genrap.reportschema.@base.Length ZERO = genrap.reportschema.@base.LengthHelper.createZero();
 
 		/// <summary>
 		/// Shared content for every covered slot: one cell built from an empty cell list, reused
 		/// rather than created per slot.
 		/// </summary>
-		private static readonly genrap.reportschema.document.RSCell COVERED_CELL = genrap.reportschema.document.RSCell.create(genrap.reportschema.document.RSTableCells.EMPTY);
+		private static readonly genrap.reportschema.document.RSCell COVERED_CELL = genrap.reportschema.document.RSCell.create(genrap.reportschema.document.RSVAlign.createTop(), null, genrap.reportschema.document.RSContent.create(genrap.reportschema.document.RSContentModifierArray.EMPTY, genrap.reportschema.document.RSContentLinks.EMPTY, genrap.reportschema.document.RSContentElems.EMPTY), genrap.reportschema.document.BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createTransparent()));
 		//zalozenie: ze wzgledu tryb kompatybilnosci nie mozemo ustawiac na false, jezeli to beda deprecated properties. Inaczej moglibysmy. Nie ma to znaczenia funkcjonalnego, wiec zostawiam to jeden (wczesniej wartosc byla robiona z "" i nie trzeba bylo robic z tego ajtema, stad ta do Cella i do covered cella, oprocz zostawienia historii i komunikatu wizualnego)
 		private const int    DEPRECATED_ROWSPAN_COLSPAN = 1;
 

@@ -107,7 +107,7 @@ namespace genrap.fileformatold.mapper.helpers
 		{
 			// The ER type goes through the shared expression mapper; the SQL column and SQL type
 			// are copied unchanged.
-			genrap.fileformatold.types.erschema.PKColumn result = genrap.fileformatold.types.erschema.PKColumn.create(pkCols.getSqlColumn(), genrap.fileformatoldgen.mapper.erschema.uschema.MapperExpression.map(pkCols.getErType()), pkCols.getSqlType());
+			genrap.fileformatold.types.erschema.PKColumn result = genrap.fileformatold.types.erschema.PKColumn.create(pkCols.getSqlColumn(), genrap.fileformatold.mapper.helpers.MapperExpression.map(pkCols.getErType()), pkCols.getSqlType());
 			return result;
 		}
 		

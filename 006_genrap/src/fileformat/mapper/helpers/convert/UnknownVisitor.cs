@@ -19,7 +19,7 @@ namespace genrap.fileformat.mapper.helpers.convert
 		private const String UNKNOWN_DOC_ELEM = "Unknown element in document";
 		private const String UNKNOWN_EXPR_ELEM = "Unknwon expression";
 		private const String UNKNOWN_PREFIX = "Unknown";
-		private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE = BackgroundStyle.createTransparent();
+		private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE = BackgroundStyle.createSolidFill(Color.createTransparent());
 
 		private IdDict ids;
 
