@@ -13,7 +13,7 @@ namespace genrap.reportschema.@base {
         private const int VAR_createTransparent = 0;
         private const int VAR_createColor = 1;
         private int hash;
-        private static readonly genrap.reportschema.@base.Color CONST_TRANSPARENT;
+        private static readonly genrap.reportschema.@base.Color CONST_TRANSPARENT = new genrap.reportschema.@base.Color(VAR_createTransparent);
         private readonly int variant;
         private readonly object value;
         private Color(int variant) {

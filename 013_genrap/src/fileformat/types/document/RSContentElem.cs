@@ -32,13 +32,13 @@ namespace genrap.fileformat.types.document
 		/// Shared instance returned by createPageBr, so every page break is the same object and the
 		/// two-argument constructor's non-null check never applies to it.
 		/// </summary>
-		private static readonly genrap.fileformat.types.document.RSContentElem CONST_PAGEBR;
+		private static readonly genrap.fileformat.types.document.RSContentElem CONST_PAGEBR = new genrap.fileformat.types.document.RSContentElem(6);
 		
 		/// <summary>
 		/// Shared instance returned by createUnknownVariant; like the page break it carries no
 		/// value.
 		/// </summary>
-		private static readonly genrap.fileformat.types.document.RSContentElem CONST_UNKNOWNVARIANT;
+		private static readonly genrap.fileformat.types.document.RSContentElem CONST_UNKNOWNVARIANT = new genrap.fileformat.types.document.RSContentElem(7);
 		
 		/// <summary>
 		/// JVS FLAGS: (4)
