@@ -22,8 +22,8 @@ namespace genrap.fileformat.ui {
         
         public const string TYPE_NAME = "BackgroundStyleAction";
         private const int TYPE_HASH = 2102130969;
-        private readonly static BackgroundStyleAction CONST_SHOWBACKGROUNDSTYLEDIALOG;
-        private readonly static BackgroundStyleAction CONST_UNKNOWNVARIANT;
+        private readonly static BackgroundStyleAction CONST_SHOWBACKGROUNDSTYLEDIALOG = new BackgroundStyleAction(0);
+        private readonly static BackgroundStyleAction CONST_UNKNOWNVARIANT = new BackgroundStyleAction(1);
         private readonly int variant;
         
         private BackgroundStyleAction(int variant) {

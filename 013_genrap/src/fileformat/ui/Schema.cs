@@ -20,23 +20,23 @@ namespace genrap.fileformat.ui {
 
         private const int TYPE_HASH = -477022996;
 
-        private readonly static GroupByAction CONST_ADDITEMBYENTITY;
+        private readonly static GroupByAction CONST_ADDITEMBYENTITY = new GroupByAction(0);
 
-        private readonly static GroupByAction CONST_ADDITEMBYEXPR;
+        private readonly static GroupByAction CONST_ADDITEMBYEXPR = new GroupByAction(1);
 
-        private readonly static GroupByAction CONST_GROUPBYENTITY;
+        private readonly static GroupByAction CONST_GROUPBYENTITY = new GroupByAction(2);
 
-        private readonly static GroupByAction CONST_GROUPBYEXPR;
+        private readonly static GroupByAction CONST_GROUPBYEXPR = new GroupByAction(3);
 
-        private readonly static GroupByAction CONST_REMOVEITEM;
+        private readonly static GroupByAction CONST_REMOVEITEM = new GroupByAction(4);
 
-        private readonly static GroupByAction CONST_SHOWDIALOG;
+        private readonly static GroupByAction CONST_SHOWDIALOG = new GroupByAction(5);
 
-        private readonly static GroupByAction CONST_UNGROUP;
+        private readonly static GroupByAction CONST_UNGROUP = new GroupByAction(6);
 
-        private readonly static GroupByAction CONST_ADDMULTIPLEITEMS;
+        private readonly static GroupByAction CONST_ADDMULTIPLEITEMS = new GroupByAction(7);
 
-        private readonly static GroupByAction CONST_UNKNOWNVARIANT;
+        private readonly static GroupByAction CONST_UNKNOWNVARIANT = new GroupByAction(8);
 
         /// <summary>
         /// Ranges over 0..8 in the order of the is* tests below. The ash constructor maps names to

@@ -18,8 +18,8 @@ namespace genrap.fileformat.ui
 		/// Cached hash; zero means not yet computed.
 		/// </summary>
 		private System.Int32 hash;
-		private static readonly ToolbarElem CONST_SEPARATOR;
-		private static readonly ToolbarElem CONST_UNKNOWNVARIANT;
+		private static readonly ToolbarElem CONST_SEPARATOR = new ToolbarElem(6);
+		private static readonly ToolbarElem CONST_UNKNOWNVARIANT = new ToolbarElem(7);
 		private readonly System.Int32 variant;
 		private readonly System.Object value;
 		private ToolbarElem(System.Int32 variant) 

@@ -249,8 +249,20 @@ public class SchemaForms {
            add(ref defs, ps[1].ParameterType);
            return name;
         }
+        // a dictionary keyed by a string field of its record elements (put(Elem), tryGet(string)): the key is the record's first string field
+        if (m.Name == "put" && ps.Length == 1 && m.ReturnType == t && t.GetMethod("tryGet", new System.Type[] { typeof(string) }) != null) {
+           MethodInfo elemCreate = ps[0].ParameterType.GetMethod("create", st);
+           ParameterInfo keyField = elemCreate == null ? null : System.Array.Find(elemCreate.GetParameters(), p => p.ParameterType == typeof(string));
+           if (keyField != null) {
+              HintArray dictHints = HintArray.EMPTY.add(Hint.createJava(JavaHint.mkDictionary(keyField.Name)));
+              defs = defs.put(TypeDef.create(name, Type.createArray(typeName(ps[0].ParameterType)), dictHints, null));
+              add(ref defs, ps[0].ParameterType);
+              return name;
+           }
+        }
      }
      MethodInfo create = null;
+     System.Collections.Generic.List<string> written = null;
      VariantLabelArray labels = VariantLabelArray.EMPTY;
      System.Collections.Generic.List<System.Type> refs = new System.Collections.Generic.List<System.Type>();
      foreach (MethodInfo m in t.GetMethods(st)) {
@@ -261,6 +273,12 @@ public class SchemaForms {
         else if (m.Name.StartsWith("create") && m.Name.Length > 6 && m.GetParameters().Length <= 1) {
            ParameterInfo[] ps = m.GetParameters();
            string label = char.ToLowerInvariant(m.Name[6]) + m.Name.Substring(7);
+           // the label as the type's own traverser names it, where that differs in case only (UFS, OK)
+           if (written == null)
+              written = variantNames(t);
+           foreach (string w in written)
+              if (w != label && string.Equals(w, label, System.StringComparison.OrdinalIgnoreCase))
+                 label = w;
            labels = labels.add(VariantLabel.create(label, ps.Length == 0 ? null : typeName(ps[0].ParameterType), HintArray.EMPTY));
            if (ps.Length == 1)
               refs.Add(ps[0].ParameterType);
@@ -285,6 +303,34 @@ public class SchemaForms {
      foreach (System.Type r in refs)
         add(ref defs, r);
      return name;
+  }
+
+  /// <summary>
+  /// The string literals of the getVariantName methods of a variant class and its nested classes (its
+  /// traverser): the variant names its data is written and read under.
+  /// </summary>
+  private static System.Collections.Generic.List<string> variantNames(System.Type t) {
+     System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+     System.Collections.Generic.List<System.Type> types = new System.Collections.Generic.List<System.Type>(t.GetNestedTypes(BindingFlags.Public | BindingFlags.NonPublic));
+     types.Add(t);
+     foreach (System.Type n in types) {
+        MethodInfo m = n.GetMethod("getVariantName", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly, null, System.Type.EmptyTypes, null);
+        MethodBody body = m == null ? null : m.GetMethodBody();
+        byte[] il = body == null ? null : body.GetILAsByteArray();
+        if (il == null)
+           continue;
+        // ldstr (0x72) takes a user-string token (table 0x70)
+        for (int i = 0; i + 4 < il.Length; i++) {
+           if (il[i] != 0x72 || il[i + 4] != 0x70)
+              continue;
+           try {
+              names.Add(n.Module.ResolveString(System.BitConverter.ToInt32(il, i + 1)));
+              i += 4;
+           } catch (System.ArgumentException) {
+           }
+        }
+     }
+     return names;
   }
 
   private static TypeDef primitive(string name, JavaSimpleTypeHint type) {
