@@ -249,10 +249,12 @@ public class SchemaForms {
            add(ref defs, ps[1].ParameterType);
            return name;
         }
-        // a dictionary keyed by a string field of its record elements (put(Elem), tryGet(string)): the key is the record's first string field
+        // a dictionary keyed by a string field of its record elements (put(Elem), tryGet(string)): the key is the
+        // field whose getter put calls on the element, else the record's first string field
         if (m.Name == "put" && ps.Length == 1 && m.ReturnType == t && t.GetMethod("tryGet", new System.Type[] { typeof(string) }) != null) {
            MethodInfo elemCreate = ps[0].ParameterType.GetMethod("create", st);
-           ParameterInfo keyField = elemCreate == null ? null : System.Array.Find(elemCreate.GetParameters(), p => p.ParameterType == typeof(string));
+           string keyName = keyGetter(m, ps[0].ParameterType);
+           ParameterInfo keyField = elemCreate == null ? null : System.Array.Find(elemCreate.GetParameters(), p => p.ParameterType == typeof(string) && (keyName == null || string.Equals(p.Name, keyName, System.StringComparison.OrdinalIgnoreCase)));
            if (keyField != null) {
               HintArray dictHints = HintArray.EMPTY.add(Hint.createJava(JavaHint.mkDictionary(keyField.Name)));
               defs = defs.put(TypeDef.create(name, Type.createArray(typeName(ps[0].ParameterType)), dictHints, null));
@@ -303,6 +305,26 @@ public class SchemaForms {
      foreach (System.Type r in refs)
         add(ref defs, r);
      return name;
+  }
+
+  /// <summary>The field name of the string getter (getX) that a dictionary's put calls on its element, or null.</summary>
+  private static string keyGetter(MethodInfo put, System.Type elem) {
+     MethodBody body = put.GetMethodBody();
+     byte[] il = body == null ? null : body.GetILAsByteArray();
+     if (il == null)
+        return null;
+     // call (0x28) and callvirt (0x6F) take a method token (table 0x06 or 0x0A)
+     for (int i = 0; i + 4 < il.Length; i++) {
+        if ((il[i] != 0x28 && il[i] != 0x6F) || (il[i + 4] != 0x06 && il[i + 4] != 0x0A))
+           continue;
+        try {
+           MethodBase g = put.Module.ResolveMethod(System.BitConverter.ToInt32(il, i + 1));
+           if (g is MethodInfo && g.DeclaringType.IsAssignableFrom(elem) && g.Name.StartsWith("get") && g.Name.Length > 3 && ((MethodInfo)g).ReturnType == typeof(string) && g.GetParameters().Length == 0)
+              return g.Name.Substring(3);
+        } catch (System.ArgumentException) {
+        }
+     }
+     return null;
   }
 
   /// <summary>
