@@ -12,7 +12,7 @@ namespace genrap.ui.appLogic.helpers {
     /// link in the chain is present.
     /// </summary>
     public class ODDLHelper {
-        private static readonly ODDLSchema EMPTY_ODDL = ODDLSchema.createEmpty();
+        private static readonly ODDLSchema EMPTY_ODDL = ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY), Mapping.createSql(SQLMapping.create(EntitiesSQLMapping.EMPTY, RelsSQLMapping.EMPTY, FunctionMapping.EMPTY)));
         
         public ODDLHelper() {
         }

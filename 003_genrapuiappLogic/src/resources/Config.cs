@@ -5,6 +5,12 @@ namespace genrap.ui.appLogic.resources
 {
 public class Config {
 
+  // Dim counts pixels: a character is taken as 7 pixels wide and a row as 16 pixels high; Dim has no slot
+  // for the second row count, so the first gives the height.
+  private static Dim size(CharGraphicUnit width, double rows, double rows2) {
+    return Dim.create(width.getNumChars() * 7, (int)(rows * 16));
+  }
+
   public const System.Int32 DATA_NAME_LENGTH = 15;
 
   public const System.Int32 SCROLL_SMALL_CHANGE = 4;
@@ -12,20 +18,20 @@ public class Config {
   /// <summary>
   /// Width in character units followed by two heights in row units.
   /// </summary>
-  public static readonly  Dim TREE_SIZE = Dim.create(CharGraphicUnit.create(40), RowGraphicUnit.create(16.0), RowGraphicUnit.create(40.0));
+  public static readonly  Dim TREE_SIZE = size(CharGraphicUnit.create(40), 16.0, 40.0);
 
-  public static readonly  Dim REMAPPER_TREE_SIZE = Dim.create(CharGraphicUnit.create(20), RowGraphicUnit.create(13.0), RowGraphicUnit.create(20.0));
+  public static readonly  Dim REMAPPER_TREE_SIZE = size(CharGraphicUnit.create(20), 13.0, 20.0);
 
-  public static readonly  Dim BORDER_VIEW_SIZE = Dim.create(CharGraphicUnit.create(33), RowGraphicUnit.create(10.0), RowGraphicUnit.create(10.0));
+  public static readonly  Dim BORDER_VIEW_SIZE = size(CharGraphicUnit.create(33), 10.0, 10.0);
 
   /// <summary>
   /// The second row value, 1.25, is far smaller than the first here, unlike the tree sizes.
   /// </summary>
-  public static readonly  Dim FONT_STYLE_VIEW_SIZE = Dim.create(CharGraphicUnit.create(11), RowGraphicUnit.create(11.0), RowGraphicUnit.create(1.25));
+  public static readonly  Dim FONT_STYLE_VIEW_SIZE = size(CharGraphicUnit.create(11), 11.0, 1.25);
 
-  public static readonly  Dim FONT_DIALOG_FONT_STYLE_VIEW_SIZE = Dim.create(CharGraphicUnit.create(109), RowGraphicUnit.create(11.0), RowGraphicUnit.create(1.25));
+  public static readonly  Dim FONT_DIALOG_FONT_STYLE_VIEW_SIZE = size(CharGraphicUnit.create(109), 11.0, 1.25);
 
-  public static readonly  Dim REPOSITORY_TREE_DIALOG_SIZE = Dim.create(CharGraphicUnit.create(52), RowGraphicUnit.create(24.0), RowGraphicUnit.create(24.0));
+  public static readonly  Dim REPOSITORY_TREE_DIALOG_SIZE = size(CharGraphicUnit.create(52), 24.0, 24.0);
 
   public const System.Int32 CUSTOM_MSG_BOX_MARGIN = 12;
 
@@ -162,7 +168,7 @@ public class Config {
   
   public const System.String DEFAULT_LANG = "en";
 
-  public static readonly  Dim EXPR_CREATOR_TREE_SIZE = Dim.create(CharGraphicUnit.create(60), RowGraphicUnit.create(40));
+  public static readonly  Dim EXPR_CREATOR_TREE_SIZE = size(CharGraphicUnit.create(60), 40, 40);
 
   public const System.String DEFAULT_FILE_NAME = "Rpt";
   
