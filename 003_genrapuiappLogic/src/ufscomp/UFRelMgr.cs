@@ -60,9 +60,9 @@ namespace genrap.ui.appLogic.ufscomp
 		private genrap.odl.intf.types.erschema.EntitiesIndex getEntitiesIndex()
 		{
 			genrap.logic.intf.appliers.DocumentOption doco = (genrap.logic.intf.appliers.DocumentOption) docM.get();
-			genrap.logic.intf.appliers.StoreValue store = doco.getStore();
-			genrap.logic.intf.appliers.OddlValue oddlv = store.getOddlValue();
-			genrap.odl.intf.types.erschema.ESchemaIndex schIndex = oddlv.getIndex();
+			genrap.logic.intf.appliers.DocumentStore store = doco.getStore();
+			genrap.logic.intf.appliers.ODDLValue oddlv = store.getOddlValue();
+			genrap.odl.intf.types.erschema.ODDLIndex schIndex = oddlv.getIndex();
 			genrap.odl.intf.types.erschema.EntitiesIndex entIndex = schIndex.getEntities();
 			return entIndex;
 		}

@@ -495,7 +495,7 @@ namespace genrap.ui.appLogic.ufscomp {
                                 }
                                 else {
                                     if (elem.isFunc()) {
-                                        genrap.ufscomp.types.UFTFunNdLeafName funLeafName = elem.asFunc();
+                                        genrap.odl.intf.types.expr.FunctionRef funLeafName = elem.asFunc();
                                         elems = elems.setFuns(elems.getFuns().add(funLeafName.getFn()));
                                     }
                                     else {

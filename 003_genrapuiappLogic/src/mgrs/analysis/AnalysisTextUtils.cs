@@ -34,7 +34,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		private readonly ExtendedEnv env;
 		private readonly UFNames ufn;
 		private readonly ERSchema er;
-		private static readonly ValueExpr TRUE_FILTER = genrap.odl.helpers.Exprs.createTrue();
+		private static readonly ValueExpr TRUE_FILTER = ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create("true", genrap.odl.intf.types.datatypes.DataType.createBoolean()));
 		private AnalysisTextUtils(ExprTextIntf exprTextFunc, ExtendedEnv env, UFNames ufn, ERSchema er)
 		{
 			this.exprTextFunc = exprTextFunc;

@@ -22,7 +22,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties {
     using ocean.common;
     using ocean.models;
     using TreeViewNodes = genrap.ui.compLib.types.TreeViewNodes;
-    using MultiSelTreeView = genrap.ufscomp.types.MultiSelTreeView;
+    using MultiSelTreeView = genrap.ui.compLib.types.MultiSelTreeView;
     using TreeNodePtr = genrap.ui.compLib.types.TreeNodePtr;
     using TreeNodesPtr = genrap.ui.compLib.types.TreeNodesPtr;
     using TreeViewNode = genrap.ui.compLib.types.TreeViewNode;

@@ -486,7 +486,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties {
         /// </summary>
         private genrap.ui.compLib.types.TreeViewNodes getTreeViewNodes(
                 genrap.ufn.intf.types.UFEntityElems nodes) {
-            genrap.ufscomp.types.UFPropTreeNodes spmTreeNodes = genrap.ufscomp.helpers.UFSPropertiesTreeFunc.getTreeViewNodes(
+            genrap.ufscomp.types.TreeViewNodes spmTreeNodes = genrap.ufscomp.helpers.UFSPropertiesTreeFunc.getTreeViewNodes(
                     nodes, 
                     genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(this.ufs), 
                     this.rels, 
