@@ -16,7 +16,7 @@ namespace genrap.ui.appLogic.helpers {
         /// <summary>
         /// One validator is created once for the class and used for every type check.
         /// </summary>
-        private static readonly genrap.odl.intf.ODLValidatorIntf odlValidator = genrap.odl.parseValidator.plugin.ParseValidatorODLValidator.createODLValidatorIntf();
+        private static readonly genrap.odl.intf.ODLValidatorIntf odlValidator = genrap.odl.ODLFactory.createValidator();
         
         /// <summary>
         /// Builds one dialog parameter for each primary key column, in column order, from the XML

@@ -22,6 +22,16 @@ public class AttrEditorDialogHelper
         return initialState;
     }
     
+    /// <summary>
+    /// The ordinal position typed in the dialog as a whole number; -1 when it is empty or does not parse
+    /// (the dialog then stores no ordinal position).
+    /// </summary>
+    public static int tryParsePos(string text)
+    {
+        int pos;
+        return int.TryParse(text, System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture, out pos) ? pos : -1;
+    }
+
     private static string createInitialMappingType()
     {
         string initialMappingType = "VARCHAR";

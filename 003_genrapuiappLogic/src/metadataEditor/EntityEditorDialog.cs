@@ -672,7 +672,7 @@ namespace genrap.ui.appLogic.metadataEditor
             genrap.ui.appLogic.metadataEditor.EntityEditorDialog f = this;
             genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState state = f.getCurrentState();
 
-            string sqlTableName = EntityEditorDialogHelper.getSQLTableName(state.getMapping());
+            string sqlTableName = EntityEditorDialogHelper.getSQLTableName(MetadataEditorHelper.convertToERSchema(state.getMapping()));
             // The table name is concatenated into the query as is; the query is sent only to learn
             // the result columns, and whatever getSQLTableName returns for the mapping is what
             // reaches the server.
@@ -1268,7 +1268,7 @@ namespace genrap.ui.appLogic.metadataEditor
                     (genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState)o;
                 // Retrieval is disabled while the SQL table name is empty, since the query would
                 // have no table to select from.
-                string sqlTableName = EntityEditorDialogHelper.getSQLTableName(state.getMapping());
+                string sqlTableName = EntityEditorDialogHelper.getSQLTableName(MetadataEditorHelper.convertToERSchema(state.getMapping()));
                 object result;
                 if (sqlTableName.Length == 0)
                 {

@@ -25,7 +25,7 @@ using Entity = genrap.ui.appLogic.metadataEditor.types.Entity;
 using EntityDefs = genrap.ui.appLogic.metadataEditor.types.EntityDefs;
 using EntitySQLMapping = genrap.ui.appLogic.metadataEditor.types.EntitySQLMapping;
 using FieldAttrType = genrap.ui.appLogic.metadataEditor.types.FieldAttrType;
-using RecAttrType = genrap.ufn.intf.types.RecAttrType;
+using RecAttrType = genrap.ui.appLogic.metadataEditor.types.RecAttrType;
 using SQLMapping = genrap.ui.appLogic.metadataEditor.types.SQLMapping;
 
 namespace genrap.ui.appLogic.metadataEditor
@@ -523,7 +523,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			BaseEntFilter baseEntFilter = BaseEntFilter.create(filterEnt.getBaseName(), filterEnt.getFilterExpr());
 			SPResultDef sPResultDef = SPResultDef.create(sPResultColArray);
 			EntKind entKind = EntKind.createBaseEntFilter(baseEntFilter);
-			string driver = baseMapping.getDriver();
+			SQLTableDriver driver = baseMapping.getDriver();
 			UFUserDefEnt newUdEnt = UFUserDefEnt.create(filterEnt.getName(), sPResultDef, entKind, driver, null);
 			DefaultFields defaultFields = UFNHelpers.getEntityUFFields(getUFNames(state), UFSchemaElem.createEntity(EntityRef.create(filterEnt.getBaseName())));
 			UFUserDefRelArray newUserDefRels = createNewUserDefRels(state, filterEnt.getBaseName(), filterEnt.getName(), true, false, state.getMapping());

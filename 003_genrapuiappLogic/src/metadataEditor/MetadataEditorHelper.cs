@@ -87,7 +87,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			return erschema;
 		}
 		
-		 static genrap.odl.intf.types.erschema.Mapping convertToERSchema(SQLMapping mapping)
+		public static genrap.odl.intf.types.erschema.Mapping convertToERSchema(SQLMapping mapping)
 		{
 			// The editor state holds only SQL mappings, so the result is always wrapped with
 			// createSql.
@@ -112,7 +112,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			return entities_sql;
 		}
 
-		 static genrap.odl.intf.types.erschema.EntitySQLMapping convertToERSchema(EntitySQLMapping entity)
+		public static genrap.odl.intf.types.erschema.EntitySQLMapping convertToERSchema(EntitySQLMapping entity)
 		{
 			genrap.odl.intf.types.erschema.EntitySQLMapping entitySQLMapping = genrap.odl.intf.types.erschema.EntitySQLMapping.create(entity.getSqlTable(), convertToERSChema(entity.getAttrs()), entity.getPkCols(), entity.getUserDefCols(), entity.getDriver());
 			return entitySQLMapping;

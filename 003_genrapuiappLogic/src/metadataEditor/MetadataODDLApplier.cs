@@ -33,7 +33,7 @@ namespace genrap.ui.appLogic.metadataEditor
     public static void applyNewODDLSchemaAndUFS(
       Model logicM, Model docM, MMIntf docMM, MetadataEditorMainDialogResult result)
     {
-      ODDLSchema newSchema = result.getOddl();
+      ODDLSchema newSchema = ODDLSchema.create(MetadataEditorHelper.convertToERSchema(result.getOddl().getEr()), MetadataEditorHelper.convertToERSchema(result.getOddl().getMapping()));
       UFSchema ufs = result.getUfs();
       ODDLIndex oddlIndex = ODLFactory.create().getIndex(newSchema);
       

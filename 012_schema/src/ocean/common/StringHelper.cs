@@ -14,6 +14,12 @@ namespace ocean.common
 	/// </summary>
 	public class StringHelper
 	{
+		// Java's String.valueOf(Object): "null" for null, else the object's own text.
+		public static System.String valueOf(object o)
+		{
+			return o == null ? "null" : o.ToString();
+		}
+
 		public static System.String trim(System.String data)
 		{
 			int start = 0;
