@@ -1,5 +1,8 @@
 using genrap.ui.appLogic.ctrls.exprcreator.helpers;
 using genrap.ui.appLogic.ctrls.exprcreator.types;
+using genrap.ui.appLogic.mgrs.helpers;
+using genrap.odl.intf.types.erschema;
+using genrap.odl.intf.types.server;
 using Xunit;
 
 namespace GenRap.Tests
@@ -15,6 +18,18 @@ namespace GenRap.Tests
 			CaretHelperResult r = CaretListenerHelper.create("1 + param(\"total\")", 13, null);
 			Assert.Equal("total", r.getName());
 			Assert.True(r.getType().isValueParam());
+		}
+
+		// A new document for an external XML source starts from the shared empty XML metadata: it counts
+		// as empty, has an XML mapping that suits the XML source but not an SQL one.
+		[Fact]
+		public void anExternalXmlSourceStartsFromTheEmptyXmlMetadata()
+		{
+			ODDLSchema oddl = MetaDataHelper.createEmptyODDL(Server.createExternalXml());
+			Assert.True(MetaDataHelper.isEmptyODDL(oddl));
+			Assert.True(MetaDataHelper.isMappingSuitable(Server.createExternalXml(), oddl.getMapping()));
+			Assert.False(MetaDataHelper.isMappingSuitable(Server.createExternalOracle(), oddl.getMapping()));
+			Assert.False(oddl.eq(MetaDataHelper.createEmptyODDL(Server.createExternalOracle())));
 		}
 	}
 }
