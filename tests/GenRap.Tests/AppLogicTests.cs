@@ -1,4 +1,6 @@
 using genrap.odl.intf.types.datatypes;
+using genrap.ui.appLogic.appargs;
+using genrap.ui.appLogic.appargs.types;
 using genrap.ui.appLogic.filter;
 using genrap.ui.appLogic.filter.types;
 using Xunit;
@@ -20,6 +22,19 @@ namespace GenRap.Tests
 			Assert.Equal(new object[] { FilterExprOpKindOption.createOp(FilterExprOpKind.createExistOp(BooleanOpKind.createIsTrue())),
 				FilterExprOpKindOption.createOp(FilterExprOpKind.createExistOp(BooleanOpKind.createIsFalse())) }, exist);
 			Assert.Equal(0, FilterOperationHelper.getNumArgs(((FilterExprOpKindOption)exist[1]).asOp()));
+		}
+
+		// The command line starts from the default arguments: -u turns user mode on and -l takes the
+		// next argument as the language; an unknown switch makes the whole line invalid.
+		[Fact]
+		public void theCommandLineSetsOptionsAndRejectsAnUnknownSwitch()
+		{
+			AppArgs args = AppArgsParser.tryParse(new string[] { "-u", "-l", "en" }, AppArgsParser.DEFAULT_ARGS);
+			Assert.NotNull(args);
+			Assert.True(args.getUserMode());
+			Assert.Equal("en", args.tryGetLang());
+			Assert.False(AppArgsParser.DEFAULT_ARGS.getUserMode());
+			Assert.Null(AppArgsParser.tryParse(new string[] { "-u", "-unknown" }, AppArgsParser.DEFAULT_ARGS));
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace genrap.ui.appLogic.appargs
 	/// </summary>
 	public class AppArgsParser
 	{
-		public static readonly AppArgs DEFAULT_ARGS;
+		public static readonly AppArgs DEFAULT_ARGS = AppArgs.create(ArgsOpenDoc.create(ArgsOpenUfn.createNone(), ArgsOpenGrs.createEmpty(), null, false, false), ConfigInfo.create(null, ConfigMode.createReadWrite(), false), false, false, false, false, ArgsDirs.EMPTY, null);
 
 		public const string ARGS_HELP = "[fileName.grs] [fileName.ufn] [fileName.rep] [fileName.conf] [-logSql] [-r] [-u] [-l lang] [-ttfs dir;...] [-q] [-confReadOnly] [-paramsReadOnly]";
 
