@@ -18,7 +18,7 @@ using genrap.ui.framework;
 using genrap.ui.lang;
 using ocean.common;
 using ocean.models;
-using FSPath = genrap.logic.intf.appliers.FSPath;
+using FSPath = genrap.ui.compLib.types.FSPath;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {

@@ -654,7 +654,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
     else{return true;
     }
     }
-    public virtual void doSaveAsGrsVer2006Proc(){Proc p=new SaveAsGrsVer2006Proc(this);
+    public virtual void doSaveAsGrsVer2006Proc(){Proc p=new SaveAsGrs2006Proc(this);
     grsOpRunner.run(p,dictionary.get(MessageDictLabelKeys.getSavingGrsFile()),statOps);
     }
     }

@@ -19,17 +19,17 @@ using genrap.config;
 using genrap.ufn;
 using genrap.ufn.intf.types;
 using genrap.lang.helpers;
-using DB2DatabaseServer = genrap.config.DB2DatabaseServer;
-using DatabaseServer = genrap.config.DatabaseServer;
+using DB2DatabaseServer = genrap.ufn.intf.types.DB2DatabaseServer;
+using DatabaseServer = genrap.ufn.intf.types.DatabaseServer;
 using DatabaseServerOption = genrap.ufn.intf.types.DatabaseServerOption;
-using FSPath = genrap.logic.intf.appliers.FSPath;
+using FSPath = genrap.ui.compLib.types.FSPath;
 using FSPathOption = genrap.logic.intf.appliers.FSPathOption;
-using OracleDatabaseServer = genrap.config.OracleDatabaseServer;
-using OracleDatabaseServerDescriptor = genrap.config.OracleDatabaseServerDescriptor;
+using OracleDatabaseServer = genrap.ufn.intf.types.OracleDatabaseServer;
+using OracleDatabaseServerDescriptor = genrap.ufn.intf.types.OracleDatabaseServerDescriptor;
 using SQLLogin = genrap.ufn.intf.types.SQLLogin;
 using ServerState = genrap.logic.intf.appliers.ServerState;
 using SupportedDataSource = genrap.ui.appLogic.intf.types.SupportedDataSource;
-using XMLFile = genrap.config.XMLFile;
+using XMLFile = genrap.ufn.intf.types.XMLFile;
 
 namespace genrap.ui.appLogic.mgrs.operations
 {

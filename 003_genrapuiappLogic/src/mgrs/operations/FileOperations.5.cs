@@ -597,31 +597,6 @@ namespace genrap.ui.appLogic.mgrs.operations {
         public partial class FileOpHandlerWrapper : genrap.ui.appLogic.intf.FileOperationsHandler {
             private FileOperations owner;
             public readonly genrap.ui.appLogic.intf.FileOperationsHandler handler;
-
-            // Every call goes straight to the wrapped handler.
-            public virtual genrap.reportschema.GenrapGrsOrError tryReadGrs(genrap.ui.compLib.types.FSPath path) { return handler.tryReadGrs(path); }
-            public virtual bool saveGrs(genrap.ui.compLib.types.FSPath path, genrap.reportschema.fileFormat.GenrapGrs grs, genrap.ui.compLib.types.Version ver) { return handler.saveGrs(path, grs, ver); }
-            public virtual genrap.reportschema.fileFormat.GenrapUfn tryReadUfn(genrap.ui.compLib.types.FSPath path) { return handler.tryReadUfn(path); }
-            public virtual bool saveUfn(genrap.ui.compLib.types.FSPath path, genrap.reportschema.fileFormat.GenrapUfn ufn, genrap.ui.compLib.types.Version ver) { return handler.saveUfn(path, ufn, ver); }
-            public virtual genrap.reportschema.fileFormat.DataReport tryReadDataReport(genrap.ui.compLib.types.FSPath path) { return handler.tryReadDataReport(path); }
-            public virtual genrap.reportschema.repository.ReportRepositoryFile tryReadRepository(genrap.ui.compLib.types.FSPath path) { return handler.tryReadRepository(path); }
-            public virtual bool saveRepository(genrap.ui.compLib.types.FSPath path, genrap.reportschema.repository.ReportRepositoryFile repository) { return handler.saveRepository(path, repository); }
-            public virtual string getFileSeparator() { return handler.getFileSeparator(); }
-            public virtual bool canWrite(string path) { return handler.canWrite(path); }
-            public virtual bool canRead(string path) { return handler.canRead(path); }
-            public virtual bool fileExists(string path) { return handler.fileExists(path); }
-            public virtual void setErrorFunc(genrap.ui.appLogic.intf.ErrorIntf errorFunc) { handler.setErrorFunc(errorFunc); }
-            public virtual bool createNewFile(string path) { return handler.createNewFile(path); }
-            public virtual genrap.convertschema.HtmlData tryParseHTML(genrap.ui.compLib.types.FSPath path, ocean.common.ProcQueue downloadQueue) { return handler.tryParseHTML(path, downloadQueue); }
-            public virtual genrap.convertschema.rtf.RtfDocument tryParseRTF(genrap.ui.compLib.types.FSPath path) { return handler.tryParseRTF(path); }
-            public virtual string tryGetCanonicalPath(string path) { return handler.tryGetCanonicalPath(path); }
-            public virtual genrap.config.Configuration tryReadConfig(genrap.ui.compLib.types.FSPath path) { return handler.tryReadConfig(path); }
-            public virtual bool saveConfig(genrap.ui.compLib.types.FSPath path, genrap.config.Configuration conf) { return handler.saveConfig(path, conf); }
-
-            public FileOpHandlerWrapper(FileOperations owner, genrap.ui.appLogic.intf.FileOperationsHandler handler) {
-                this.owner = owner;
-                this.handler = handler;
-            }
         }
     }
 }

@@ -95,7 +95,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				// The result is checked for retrieval metadata before it is applied, so both calls
 				// use the same ufnResult.
-				AppendUfnResultOption ufnResult = owner.doOpenUfnFile(path, true, false, true);
+				AppendUfnResultOption ufnResult = owner.doOpenUfnFile(genrap.ui.appLogic.helpers.TypeConverter.toCompLib(path), true, false, true);
 				owner.applyResult(ufnResult, false, checkRetrMetadata(ufnResult, false));
 			}
 			private FileOperations owner;
@@ -232,7 +232,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			private FileOperations owner;
 			public SaveAsGrs2006Proc(FileOperations a) { owner = a; }
 		}
-		public partial class ccy : FileOperationsHandler
+		public partial class FileOpHandlerWrapper : FileOperationsHandler
 		{
 			/// <summary>
 			/// Passes reading straight through; the empty finally adds nothing, so any exception
@@ -243,7 +243,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				GenrapGrsOrError result;
 				try
 				{
-					result = gcm.tryReadGrs(path);
+					result = handler.tryReadGrs(path);
 				}
 				finally
 				{
@@ -262,13 +262,13 @@ namespace genrap.ui.appLogic.mgrs.operations
 				UserError err3_1;
 				try
 				{
-					result = gcm.saveGrs(path, grs, ver);
+					result = handler.saveGrs(path, grs, ver);
 				}
 				catch (UserError e)
 				{
 					err3_1 = e;
 					UserError err = err3_1;
-					gcl.showDetailedUserError(err);
+					owner.showDetailedUserError(err);
 					result = false;
 				}
 				bool answer = result;
@@ -277,13 +277,13 @@ namespace genrap.ui.appLogic.mgrs.operations
 			
 			public virtual HtmlData tryParseHTML(FSPath path, ProcQueue downloadQueue)
 			{
-                HtmlData result = gcm.tryParseHTML(path, downloadQueue);
+                HtmlData result = handler.tryParseHTML(path, downloadQueue);
 				return result;
 			}
 			
 			public virtual RtfDocument tryParseRTF(FSPath path)
 			{
-                RtfDocument result = gcm.tryParseRTF(path);
+                RtfDocument result = handler.tryParseRTF(path);
 				return result;
 			}
 			
@@ -292,7 +292,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				GenrapUfn result = null;
 				try
 				{
-                    result = gcm.tryReadUfn(path);
+                    result = handler.tryReadUfn(path);
 				}
 				finally
 				{
@@ -311,13 +311,13 @@ namespace genrap.ui.appLogic.mgrs.operations
 				UserError err3_1;
 				try
 				{
-					result = gcm.saveUfn(path, ufn, ver);
+					result = handler.saveUfn(path, ufn, ver);
 				}
 				catch (UserError e)
 				{
 					err3_1 = e;
 					UserError err = err3_1;
-					gcl.showDetailedUserError(err);
+					owner.showDetailedUserError(err);
 					result = false;
 				}
 				bool answer = result;
@@ -330,7 +330,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			/// </summary>
 			public virtual DataReport tryReadDataReport(FSPath path)
 			{
-				gcl.statOps.setOperationInfo((System.String) gcl.dictionary.get(MessageDictLabelKeys.getOpeningGrsFile()).get());
+				owner.statOps.setOperationInfo((System.String) owner.dictionary.get(MessageDictLabelKeys.getOpeningGrsFile()).get());
 				
 				DataReport result;
 				UserError err5_1;
@@ -338,7 +338,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				{
 					// A UserError while reading becomes a null result with no dialog, so callers
 					// must treat null as a failed read.
-					result = gcm.tryReadDataReport(path);
+					result = handler.tryReadDataReport(path);
 				}
 				catch (UserError t)
 				{
@@ -347,32 +347,32 @@ namespace genrap.ui.appLogic.mgrs.operations
 				}
 				// Runs only if the read either succeeded or threw a UserError; any other exception
 				// skips this call and leaves the opening status shown.
-				gcl.statOps.setOperationDone();
+				owner.statOps.setOperationDone();
 				DataReport report = result;
 				return report;
 			}
 			
 			public virtual System.String getFileSeparator()
 			{
-				System.String result = gcm.getFileSeparator();
+				System.String result = handler.getFileSeparator();
 				return result;
 			}
 			
 			public virtual bool canWrite(System.String path)
 			{
-				bool result = gcm.canWrite(path);
+				bool result = handler.canWrite(path);
 				return result;
 			}
 			
 			public virtual bool canRead(System.String path)
 			{
-				bool result = gcm.canRead(path);
+				bool result = handler.canRead(path);
 				return result;
 			}
 			
 			public virtual bool fileExists(System.String path)
 			{
-				bool result = gcm.fileExists(path);
+				bool result = handler.fileExists(path);
 				return result;
 			}
 			
@@ -392,18 +392,18 @@ namespace genrap.ui.appLogic.mgrs.operations
 			
 			public virtual void  setErrorFunc(ErrorIntf errorFunc)
 			{
-				gcm.setErrorFunc(errorFunc);
+				handler.setErrorFunc(errorFunc);
 			}
 			
 			public virtual bool createNewFile(System.String path)
 			{
-				bool result = gcm.createNewFile(path);
+				bool result = handler.createNewFile(path);
 				return result;
 			}
 			
 			public virtual System.String tryGetCanonicalPath(System.String path)
 			{
-				System.String result = gcm.tryGetCanonicalPath(path);
+				System.String result = handler.tryGetCanonicalPath(path);
 				return result;
 			}
 			
@@ -412,7 +412,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				Configuration result;
 				try
 				{
-					result = gcm.tryReadConfig(path);
+					result = handler.tryReadConfig(path);
 				}
 				finally
 				{
@@ -430,7 +430,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				bool result;
 				try
 				{
-					result = gcm.saveConfig(path, conf);
+					result = handler.saveConfig(path, conf);
 				}
 				finally
 				{
@@ -443,10 +443,10 @@ namespace genrap.ui.appLogic.mgrs.operations
 			/// The first argument supplies the status bar, dictionary and error dialog; the second
 			/// does the actual file work, and every call is forwarded to it.
 			/// </summary>
-			public ccy(FileOperations a, FileOperationsHandler b)
+			public FileOpHandlerWrapper(FileOperations a, FileOperationsHandler b)
 			{
-				gcl = a;
-				gcm = b;
+				owner = a;
+				handler = b;
 			}
         }
     }

@@ -81,8 +81,8 @@ namespace genrap.ui.appLogic.mgrs.operations
 		private readonly LongOpRunner ufnOpRunner;
 		private const string PATH_UP_MOVE = "../";
 		private const string CURRENT_DIR = "./";
-		private static readonly ArgProc EMPTY_ARG_PROC = _ => { };
-		private static readonly Proc EMPTY_PROC = () => { };
+		private static readonly ArgProc EMPTY_ARG_PROC = new EmptyArgProc();
+		private static readonly Proc EMPTY_PROC = new EmptyProc();
 		private static readonly RetrievingState RETR_ENABLED = RetrievingState.create(true);
 		private static readonly RetrievingState RETR_DISABLED = RetrievingState.create(false);
 
