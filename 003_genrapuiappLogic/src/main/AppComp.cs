@@ -263,8 +263,8 @@ namespace genrap.ui.appLogic.main
             Proc showToolboxProc = new ShowToolboxProc(configMM);
 
             // ACTIONS
-            Model undoLabelM = new UndoLabelModel(logicM, dictionary, true);
-            Model redoLabelM = new UndoLabelModel(logicM, dictionary, false);
+            Model undoLabelM = new UndoLabelModel(elStateM, dictionary, true);
+            Model redoLabelM = new UndoLabelModel(elStateM, dictionary, false);
             FullConfig initConfig = (FullConfig)configM.get();
             ActionsFactory actionsFactory = ActionsFactory.create(dictionary, aboutMgr, advActionMgr, analysisMgr, anchorMgr, backgroundMgr, barcodeMgr, borderMgr, chartMgr, colMgr, condSelMgr, configMgr, dataLimitMgr, docMgr, exprMgr, formatMgr, groupByMgr, helpMgrOrNull, imageMgr, iterManipMgr, logicMgr, marginMgr, metadataEditorMgr, oddlParamsMgr, oddlToolbarMgr, privilegesMgr, registrationMgr, reportRepositoryMgrOrNull, workWithRepository, repositoryMgr, rowMgr, searchMgr, styleMgr, tableMgr, toolbarMgr, ufsFromReportMgr, ufsMgr, propertiesMgr, queryMgr, viewMgr, linksMgr, showToolboxProc, undoLabelM, redoLabelM, langM, langSetter, runFlags, splitCellMgr, initConfig.getShortcuts(), initConfig.getActions(), enabledM, xlsRenderer, appProxy.getActionsSelectionsModel());
 
@@ -673,24 +673,26 @@ namespace genrap.ui.appLogic.main
         /// </summary>
         private class UndoLabelModel : Model
         {
-            private readonly Model logicM;
+            private readonly Model elStateM;
             private readonly Dictionary dictionary;
             private readonly bool undo;
 
-            public UndoLabelModel(Model logicM, Dictionary dictionary, bool undo)
+            public UndoLabelModel(Model elStateM, Dictionary dictionary, bool undo)
             {
-                this.logicM = logicM;
+                this.elStateM = elStateM;
                 this.dictionary = dictionary;
                 this.undo = undo;
             }
 
             private Model getLabelM()
             {
-                genrap.logic.intf.appliers.LogicOption option = ((ExtLogic)logicM.get()).getLogicOption();
+                // The undo queue lives in the editor state (the interface's LogicState carries only
+                // whether undo and redo are possible).
+                genrap.logic.intf.appliers.DocumentLogicState state = (genrap.logic.intf.appliers.DocumentLogicState)elStateM.get();
                 genrap.logic.intf.types.ReportCmdGroupType group = genrap.logic.intf.types.ReportCmdGroupType.createNone();
-                if (option.isLogic())
+                if (state.isLogic())
                 {
-                    genrap.logic.intf.types.UndoQueue queue = option.asLogic().getState().getUndo();
+                    genrap.logic.intf.types.UndoQueue queue = state.asLogic().getUndo();
                     group = undo ? queue.getCurrUndo() : queue.getCurrRedo();
                 }
                 return genrap.ui.appLogic.helpers.ReportCmdDictHelper.rptCmdGroupTypeToDictM(group, dictionary);
@@ -704,7 +706,7 @@ namespace genrap.ui.appLogic.main
             public virtual Disposable addListener(Proc proc)
             {
                 MultiDisposer d = new MultiDisposer();
-                d.add(logicM.addListener(proc));
+                d.add(elStateM.addListener(proc));
                 d.add(getLabelM().addListener(proc));
                 return d;
             }

@@ -269,7 +269,7 @@ namespace genrap.ui.appLogic.mgrs
 			Model selectedColorModel = getSelectedColorModel();
 			Model userColorModel = getUserColorsModel();
 			ImageOption icon = ImageHelper.getImage(IconsFunc.TOOLBAR_BORDER_LINE_COLOR_CHOOSER_ICON);
-			string tip = dictionary.get(TooltipDictLabelKeys.getToolbarColorChooser(), dictionary.get(TooltipDictLabelKeys.getToolbarLine()));
+			Model tip = dictionary.get(TooltipDictLabelKeys.getToolbarColorChooser(), dictionary.get(TooltipDictLabelKeys.getToolbarLine()));
 			return cFactory.createToolbarColorSel(parentComp, selectedColorModel, userColorModel, doColorChangedProc(), enabled, RGBColorOption.createNone(), ColorHelper.getBaseRGBColors(), focusTransfer, dictionary.get(OtherlabelDictLabelKeys.getTransparent()), dictionary, icon, tip);
 		}
 
@@ -303,7 +303,7 @@ namespace genrap.ui.appLogic.mgrs
 			Proc action1 = doChangeAddBorderThickness();
 			ImageOption image = ImageOption.createNone();
 			Shortcut shortcut = Shortcut.createNone();
-			string tip = dictionary.get(TooltipDictLabelKeys.getAddBorderthickness());
+			Model tip = dictionary.get(TooltipDictLabelKeys.getAddBorderthickness());
 			Filter getter = new BorderMgr.AddBorderThicknessFilter(this);
 			Model selection = new FilterModel(borderM, getter);
 			Action action = new Action(action1, image, shortcut, tip, enabled, selection);

@@ -26,7 +26,7 @@ namespace genrap.ui.appLogic.mgrs {
 		/// Default style for new or pasted rules that have no modifier, with a zero interval and
 		/// normal intensities.
 		/// </summary>
-		private static readonly RSStyleModifier EMPTY_MODIFIER = RSStyleModifier.create (RSInterval.create (0, 0), RSIntensity.NORMAL, RSIntensity.NORMAL, RSColorType.BAZAR);
+		private static readonly RSStyleModifier EMPTY_MODIFIER = RSStyleModifier.create (RSFontModifier.create (null, null, null, null, null, null, null, null, null, null, null), null, null, null);
 
 		/// <summary>
 		/// Default expression text for new or pasted rules that have none.

@@ -6,6 +6,7 @@ using AppMM = genrap.logic.intf.appliers.AppCmd.MMIntf;
 using ConfigMM = genrap.logic.intf.appliers.ConfigCmd.MMIntf;
 using DocumentMM = genrap.logic.intf.appliers.DocumentCmd.MMIntf;
 using LogicMM = genrap.logic.intf.appliers.LogicCmd.MMIntf;
+using Store = genrap.logic.intf.appliers.DocumentStore;
 using genrap.logic.intf.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.server;

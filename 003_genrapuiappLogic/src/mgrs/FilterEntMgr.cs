@@ -30,7 +30,7 @@ using genrap.ui.appLogic.ctrls.exprcreator;
 using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.appLogic.filterEntHelper;
 using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
-using StringArray = genrap.logic.intf.appliers.StringArray;
+using StringArray = genrap.logic.intf.types.StringArray;
 
 namespace genrap.ui.appLogic.mgrs {
     public class FilterEntMgr {

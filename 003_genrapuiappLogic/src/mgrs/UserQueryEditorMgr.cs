@@ -25,7 +25,7 @@ using genrap.ui.appLogic.helpers;
 using DataSource = genrap.odl.intf.types.server.DataSource;
 using DataSources = genrap.odl.intf.types.server.DataSources;
 using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
-using StringArray = genrap.logic.intf.appliers.StringArray;
+using StringArray = genrap.logic.intf.types.StringArray;
 
 namespace genrap.ui.appLogic.mgrs
 {

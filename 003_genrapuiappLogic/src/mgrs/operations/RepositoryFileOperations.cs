@@ -364,6 +364,31 @@ namespace genrap.ui.appLogic.mgrs.operations
 			if (! ensureAllSaved()) { return; }
 			choosePathAndOpen();
 		}
+
+		/// <summary>
+		/// Lets the user choose a repository file (starting at "./", as Save As does) and opens it.
+		/// </summary>
+		private bool choosePathAndOpen()
+		{
+			FSPath path = FSPath.create("./");
+			ExtensionFilter filter = FileHelper.createSingleExtFilter(
+					dictionary.get(OtherlabelDictLabelKeys.getRepFileFilterDescr()),
+					REPOS_EXT);
+			FileDialogResult result = cFactory.showOpenFileDialog(parentComp, path, filter, dictionary);
+			if (result.isOK()) {
+				return open(result.asOK());
+			} else if (result.isCANCEL()) {
+				return false;
+			} else if (result.isSecurityException()) {
+				MsgBox.show(parentComp, cFactory, MsgBoxIcon.createWARNING(),
+						dictionary.get(OtherlabelDictLabelKeys.getMessageWarning()),
+						dictionary.get(ErrorDictLabelKeys.getSecurityExceptionInfo()),
+						ButtonsConsts.OK, MsgBoxButton.createOK(), dictionary);
+				return false;
+			} else {
+				throw Err.errM(result);
+			}
+		}
 		
 		/// <summary>
 		/// The repository and its schema are loaded together, and the schema gets no file path of

@@ -43,6 +43,14 @@ namespace genrap.reportschema.@base
 			SchemaException.ensure(color != null);
 			return new RSBorderLine(lineStyle, thickness, color);
 		}
+
+		/// <summary>
+		/// No line: style none, no thickness, black (the colour of a cleared border).
+		/// </summary>
+		public static RSBorderLine createNone()
+		{
+			return create(LineStyle.createNone(), Length.create(0, "pt"), Color.createColor("#000000"));
+		}
 		
 		private readonly LineStyle lineStyle;
 		

@@ -1,0 +1,42 @@
+// Own code written for the build: the export the PS proc runs (generatePS), which no piece holds.
+using genrap.logic.intf;
+using genrap.logic.intf.types;
+using genrap.psgenerator.conf;
+using genrap.psgenerator.errors;
+using genrap.psgenerator.impl;
+using genrap.lang.helpers;
+using genrap.ui.appLogic.dialogs;
+using genrap.ui.appLogic.helpers;
+using genrap.ui.compLib.types;
+using ocean.common;
+
+namespace genrap.ui.appLogic.mgrs.operations
+{
+    public partial class PSOperations {
+        /// <summary>
+        /// Asks for the PostScript file and writes the pages there with the default settings of
+        /// the PostScript export (as api's PsGenerator: no compression, fonts once, shaded
+        /// gradients); missing fonts are listed in a warning, a failure gets its message.
+        /// </summary>
+        private void generatePS(PageablePrintDoc doc, PagesGeneratorProxy pgProxy) {
+            ExtensionFilter filter=FileHelper.createSingleExtFilter((string)dictionary.get(OtherlabelDictLabelKeys.getPsFileFilterDescr()).get(), "ps");
+            FSPath path=pathOperations.tryCalcExportPath("ps", filter);
+            if (path==null) {
+                return;
+            }
+            PSGenConfig config=PSGenConfig.create(false, false, PSGradientType.createShades());
+            PSReturnCode result=new PageablePSGeneratorImpl(pgProxy, doc, config).generateTo(path.getPath());
+            if (result.isOk()) {
+                PSFontsCheckRes fonts=result.asOk();
+                if (fonts.isWrong()) {
+                    DetailedMsgBox.show(parentComp, cFactory, dictionary.get(OtherlabelDictLabelKeys.getMessageError()), dictionary.get(MessageDictLabelKeys.getPsWarningFontsNotFound()), createDetailM(fonts.asWrong()), dictionary);
+                }
+            }
+            else
+            if (result.isError()) {
+                showPSFailureMsg(result.asError());
+            }
+            else throw Err.errM(result);
+        }
+    }
+}
