@@ -1,4 +1,8 @@
+using genrap.convertschema;
 using genrap.convertschema.rtf;
+using genrap.geom.clipboard;
+using genrap.geom.common;
+using genrap.geom.fontms;
 using genrap.geom.converter.rtfimport;
 using genrap.reportschema.document;
 using genrap.rtfimporter;
@@ -38,6 +42,48 @@ namespace GenRap.Tests
 			Assert.Equal(1, second.get(0).asTableCell().getColspan());
 			Assert.Equal(2, second.get(1).asTableCell().getColspan());
 			Assert.True(second.get(2).isCovered());
+		}
+
+		private class FixedFontMS : FontMS, FontMS.FontM
+		{
+			public FontMS.FontM getFontMetrics(string font, bool bold, bool italic) { return this; }
+			public int getScale() { return 1000; }
+			public int getAscent() { return 800; }
+			public int getDescent() { return 200; }
+			public int getWidth(char ch) { return 500; }
+			public bool canDisplay(char ch) { return true; }
+			public string getFontName() { return "Arial"; }
+		}
+
+		private static Node tag(string name, params Node[] children)
+		{
+			NodeArray a = NodeArray.EMPTY;
+			foreach (Node c in children) a = a.add(c);
+			return Node.mkTag(name, Attrs.EMPTY, StyleDeclaration.EMPTY, a);
+		}
+
+		// A pasted HTML table becomes a report table: a row with fewer cells is padded to the widest
+		// row, and the text before it stays a paragraph of its own.
+		[Fact]
+		public void aPastedHtmlTableBecomesAReportTable()
+		{
+			NodeArray nodes = NodeArray.EMPTY.add(tag("BODY",
+				tag("P", Node.createText("Sales")),
+				tag("TABLE", tag("TBODY",
+					tag("TR", tag("TD", Node.createText("A")), tag("TD", Node.createText("B")), tag("TD", Node.createText("C"))),
+					tag("TR", tag("TD", Node.createText("D")))))));
+			ReportSchema rs = ClipboardConverter.tryImportHtml(HtmlData.create(nodes, Resources.EMPTY), new TextMetrics(new FixedFontMS()));
+			Assert.NotNull(rs);
+			RSContentElems elems = rs.getContent().getElems();
+			Assert.True(elems.get(0).isPar());
+			Assert.Equal("Sales", elems.get(0).asPar().getElems().get(0).getKind().asText());
+			RSTable table = null;
+			for (int i = 0; i < elems.size() && table == null; i++)
+				if (elems.get(i).isTable()) table = elems.get(i).asTable();
+			Assert.NotNull(table);
+			Assert.Equal(3, table.getCols().size());
+			Assert.Equal(2, table.getRows().size());
+			Assert.Equal(3, table.getRows().get(1).getCells().size());
 		}
 	}
 }

@@ -14,7 +14,7 @@ public class Defaults
 	public const double HEADER_SPACE_CM = 1.5d;
 	public const double FOOTER_SPACE_CM = 1.5d;
 	private const string DEFAULT_UNIQUE_PREFIX = "unique";
-	public static readonly genrap.reportschema.document.RSPageOrient PAGE_ORIENT;
+	public static readonly genrap.reportschema.document.RSPageOrient PAGE_ORIENT = genrap.reportschema.document.RSPageOrient.createPortrait();
 
 	/// <summary>
 	/// Builds a fresh schema on each call. The sizes are written as literals, so changing the
