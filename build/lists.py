@@ -18,7 +18,7 @@ os.chdir(top)
 root = git('rev-list', '--max-parents=0', 'HEAD').split()[-1]
 first = set(git('ls-tree', '-r', '--name-only', root).splitlines())
 ERR = re.compile(r'^\s*(.+?)\((\d+),(\d+)\): error (CS\d+): ')
-# its #line directives report errors under a file that does not exist, so it only comes in when it compiles
+# its #line directives report its errors under a file that does not exist: such an error is counted as its own
 LINE_MAPPED = '006_genrap/src/manip/impl/complex/text/BaseRefFunctions.cs'
 
 def read(name):
@@ -33,9 +33,6 @@ def refresh(proj):
     folders = set(re.findall(r'\b(\d{3})_', open(proj).read()))
     excluded = {p for p in read('excluded.txt') if p[:3] not in folders}
     waiting = {p for p in read('waiting.txt') if p[:3] not in folders}
-    line_mapped = LINE_MAPPED[:3] in folders
-    if line_mapped:
-        excluded.add(LINE_MAPPED)
     while True:
         write('excluded.txt', excluded)
         write('waiting.txt', waiting)
@@ -45,7 +42,8 @@ def refresh(proj):
         for line in (r.stdout + r.stderr).splitlines():
             m = ERR.match(line)
             if m:
-                failing.add(os.path.relpath(os.path.realpath(m.group(1)), top))
+                path = os.path.relpath(os.path.realpath(m.group(1)), top)
+                failing.add(path if os.path.exists(path) else LINE_MAPPED)
         if r.returncode == 0 or not failing:
             break
         old = {p for p in failing if p in first}
