@@ -86,10 +86,7 @@ namespace genrap.ui.appLogic.fd
 
 		private readonly Dictionary dictionary;
 
-		private static readonly NumberFormat DEFAULT_NUMBER_FORMAT = NumberFormat.create(
-			BaseForamtMeasure.EX,
-			BaseForamtMeasure.NONE
-			);
+		private static readonly NumberFormat DEFAULT_NUMBER_FORMAT = NumberFormat.createEuropean();
 
 		private const string DEFAULT_DATE_FORMAT = "yyyy-mm-dd";
 		private const string DEFAULT_TIME_FORMAT = "HH:MM:SS.SSS";
@@ -104,14 +101,14 @@ namespace genrap.ui.appLogic.fd
 			BreakSymbolFormat.createNone()
 			);
 		private const string DEFAULT_BREAK_SYMBOL = "~";
-		private static readonly NegFormat DEFAULT_NEG_FORMAT = NegFormat.create(false, false);
+		private static readonly NegFormat DEFAULT_NEG_FORMAT = NegFormat.createMinus();
 		private static readonly CurrencyPos DEFAULT_CURRENCY_POS = CurrencyPos.createBefore();
 		private static readonly ExprFormat DEFAULT_ENUM =
 			ExprFormat.create(
 			ExprFormatKind.createEnum(
 			EnumFormat.create(
-			EnumDefault.createNone(),
-			EnumValues.EMPTY)
+			EnumValues.EMPTY,
+			EnumDefault.createNone())
 			),
 			BreakSymbolFormat.createNone()
 			);
@@ -607,7 +604,7 @@ namespace genrap.ui.appLogic.fd
 			formatPanel.add(formatTypePanel.getHandle(), GridLayout.createLocation(GridLocation.createLeft()));
 			Panel formatDataPanel = FrameworkCreator.createPanelWithInsets(
 				Insets.create(0,0,20,0),
-				new UniLayout(UniLayout.VERTICAL, 0)
+				new UniLayout(1, 0)
 				);
 			formatDataPanel.add(cardPanel.getHandle(), ImmOption.createNone());
 			formatPanel.add(formatDataPanel.getHandle(), GridLayout.createLocation(GridLocation.createCenter()));
@@ -866,7 +863,7 @@ namespace genrap.ui.appLogic.fd
 				Insets.create(0,5,0,5),
 				new GridLayout()
 				);
-			Panel topPanel = FrameworkCreator.createPanel(new UniLayout(UniLayout.VERTICAL, UniLayout.LEFT, 0, 5));
+			Panel topPanel = FrameworkCreator.createPanel(new UniLayout(1, 0, 0, 5));
 
 			ExprFormatKind kind = exprF.getKind();
 			bool tabComps = true;
@@ -889,7 +886,7 @@ namespace genrap.ui.appLogic.fd
 			} else if(kind.isEnum()) {
 				topPanel.add(this.addEnumDefault(), ImmOption.createNone());
 				Panel valuesPanel = FrameworkCreator.createPanel(
-					new UniLayout(UniLayout.VERTICAL, UniLayout.BOTH,
+					new UniLayout(1, 0,
 					15, 5)
 					);
 				valuesPanel.add(cFactory.createTextLabel(this.dictionary.get(LabelDictLabelKeys.getEnumListDivider())), 
@@ -1054,12 +1051,12 @@ namespace genrap.ui.appLogic.fd
 		{
 			Panel panelWithInsets = FrameworkCreator.createPanelWithInsets(
 				Insets.create(0,0,0,5),
-				new UniLayout(UniLayout.VERTICAL, 
-				UniLayout.BOTH, 0, 0)
+				new UniLayout(1, 
+				0, 0, 0)
 				);
 			Panel itemsSubPanel = FrameworkCreator.createPanel(
-				new UniLayout(UniLayout.VERTICAL, 
-				UniLayout.BOTH, 0, 0)
+				new UniLayout(1, 
+				0, 0, 0)
 				);
 			panelWithInsets.add(itemsSubPanel.getHandle(), ImmOption.createNone());
 			this.refreshEnumPanelItems(itemsSubPanel);
@@ -1108,8 +1105,8 @@ namespace genrap.ui.appLogic.fd
 		{
 			Panel itemsSubPanel = FrameworkCreator.createPanel(
 				new UniLayout(
-				UniLayout.VERTICAL,
-				UniLayout.LEFT,
+				1,
+				0,
 				5,
 				5
 				)
@@ -1150,8 +1147,8 @@ namespace genrap.ui.appLogic.fd
 		{
 			Model model = this.getItemModel(enumValuesArraySM.getModel(), i);
 			ArgProc setter = this.getItemSetter(this.enumValuesArraySM, i);
-			Panel panel = FrameworkCreator.createPanel(new UniLayout(UniLayout.HORIZONTAL,
-				UniLayout.CENTER, ENUM_ITEM_PANEL_HGAP, ENUM_ITEM_PANEL_VGAP));
+			Panel panel = FrameworkCreator.createPanel(new UniLayout(0,
+				1, ENUM_ITEM_PANEL_HGAP, ENUM_ITEM_PANEL_VGAP));
 			
 			panel.add(this.createDelEnumButton(i), ImmOption.createNone());
 			CompHandle textBoxKey = this.createEnumKeyTextBox(model, setter);
@@ -1922,7 +1919,7 @@ namespace genrap.ui.appLogic.fd
 		private CompHandle addBreakSymbolFormat()
 		{
 			Panel panel = FrameworkCreator.createPanel(
-				new UniLayout(UniLayout.VERTICAL, UniLayout.LEFT)
+				new UniLayout(1, 0)
 				);
 			SimpleModel isEnabledM = new SimpleModel(java.lang.Boolean.TRUE);
 			ExprFormat exprFormat = (ExprFormat) this.exprFormatSM.get();

@@ -9,11 +9,7 @@ namespace genrap.ui.appLogic.filter {
 
 public class ExpressionDialogState {
 
-  private static readonly ValueExpr TRUE_EXPR = ValueExpr.create(
-      "Platform",
-      "Lang.Expr.Constant#Dalnerix.Genrap.Odl#Boolean",
-      new TrueVE()
-  );
+  private static readonly ValueExpr TRUE_EXPR = ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean()));
   
   private readonly SimpleModel stateSM;
   private readonly FilterMgr.EntityIntf entityFunc;

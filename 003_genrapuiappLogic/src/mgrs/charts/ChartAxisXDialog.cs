@@ -46,13 +46,13 @@ namespace genrap.ui.appLogic.mgrs.charts
 		private CompHandle createMainPanel(CompHandle fontPanel, CompHandle formatPanel, Model titleM, CompHandle thicknessPanel, CompHandle colorPanel, CompHandle lineStylePanel)
 		{
 			ChartAxisXDialog p = this;
-			Panel result = FrameworkCreator.createPanel(new UniLayout(UniLayout.COL));
+			Panel result = FrameworkCreator.createPanel(new UniLayout(1, 0));
 			CompHandle generalPanel = p.createGenralPanel(titleM, false, thicknessPanel, colorPanel, lineStylePanel);
-			Panel fontPanelRight = FrameworkCreator.createPanelWithInsets(LayoutConstsFunc.MAIN_PANEL_MARGINS, new UniLayout(UniLayout.COL));
+			Panel fontPanelRight = FrameworkCreator.createPanelWithInsets(LayoutConstsFunc.MAIN_PANEL_MARGINS, new UniLayout(1, 0));
 			CompsHelper.addToPanel(fontPanelRight, fontPanel);
-			Panel generalPanelRight = FrameworkCreator.createPanelWithInsets(LayoutConstsFunc.MAIN_PANEL_MARGINS, new UniLayout(UniLayout.COL));
+			Panel generalPanelRight = FrameworkCreator.createPanelWithInsets(LayoutConstsFunc.MAIN_PANEL_MARGINS, new UniLayout(1, 0));
 			CompsHelper.addToPanel(generalPanelRight, generalPanel);
-			Panel formatPanelRight = FrameworkCreator.createPanel(new UniLayout(UniLayout.COL));
+			Panel formatPanelRight = FrameworkCreator.createPanel(new UniLayout(1, 0));
 			CompsHelper.addToPanel(formatPanelRight, formatPanel);
 			// Tab order is value format, axis labels, then axis; the general panel is wrapped with
 			// the main margins like the font panel, while the format panel gets no margins.
@@ -70,9 +70,9 @@ namespace genrap.ui.appLogic.mgrs.charts
 		private CompHandle createGenralPanel(Model titleM, bool focus, CompHandle thicknessPanel, CompHandle colorPanel, CompHandle lineStylePanel)
 		{
 			ChartAxisXDialog e = this;
-			Panel result = FrameworkCreator.createPanel(new UniLayout(UniLayout.COL, UniLayout.STRETCH_FILL_ALIGN_CENTER, 5, 5));
+			Panel result = FrameworkCreator.createPanel(new UniLayout(1, 0, 5, 5));
 			CompsHelper.addToPanel(result, e.createVisibleField(titleM, focus));
-			Panel lineStylePanelView = FrameworkCreator.createPanel(new UniLayout(UniLayout.COL));
+			Panel lineStylePanelView = FrameworkCreator.createPanel(new UniLayout(1, 0));
 			CompHandle f = LineStyleDialog.createLineStylePanel(cFactory, dictionary, thicknessPanel, colorPanel, lineStylePanel);
 			CompsHelper.addToPanel(lineStylePanelView, f);
 			CompsHelper.addToPanel(result, lineStylePanelView.getHandle());
@@ -83,7 +83,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		private CompHandle createVisibleField(Model titleM, bool focus)
 		{
 			ChartAxisXDialog e = this;
-			Panel result = FrameworkCreator.createPanel(new UniLayout(UniLayout.COL));
+			Panel result = FrameworkCreator.createPanel(new UniLayout(1, 0));
 			Action action = new Action(e.getAxisXVisibleProc(), ImageOption.createNone(), Shortcut.createNone(), titleM, e.enabled, e.getAxisXVisibleModel());
 			CompHandle checkBoxAxisXVisible = CompsHelper.createCheckBox(e.cFactory, action);
 			CompsHelper.addToPanel(result, checkBoxAxisXVisible);
@@ -96,7 +96,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		private Model getAxisXVisibleModel()
 		{
 			// The checkbox reads the visibility as an Option built from the bool rather than the
-			// raw value, and VisibleFilter casts to bool, so visibleSM must always hold a bool.
+			// raw value, and VisibleFilter casts to java.lang.Boolean, so visibleSM must always hold one.
 			Model a = new FilterModel(this.visibleM, new VisibleFilter(this));
 			return a;
 		}
@@ -135,7 +135,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			// lineSM is expected to hold an RSBorderLine; the line panels passed in must write
 			// that type or this cast throws.
 			RSBorderLine lineResult = (RSBorderLine)lineSM.get();
-			bool visibleResult = (bool)this.visibleSM.get();
+			java.lang.Boolean visibleResult = (java.lang.Boolean)this.visibleSM.get();
 			// The format chosen in the format panel is mapped back from the dialog's own kinds to
 			// the report schema kind.
 			ExprFormatKind kind = ExprFormatUFNToRSMapper.convert(formatDialog.getResult().getKind());
@@ -150,7 +150,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			// Each call starts a fresh dialog with its own visibility model seeded from the
 			// caller's value.
-			SimpleModel visibleSM = new SimpleModel(new bool?(visible));
+			SimpleModel visibleSM = new SimpleModel(java.lang.Boolean.valueOf(visible));
 			ChartAxisXDialog obj = new ChartAxisXDialog(pc, cFactory, dictionary, visibleSM);
 			// Only the format kind is edited here; the break symbol format is always none.
 			ExprFormat exprFormat = ExprFormat.create(format, BreakSymbolFormat.createNone());
@@ -164,7 +164,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		// startup method
 		public static ChartStyleModify tryShow(ParentComp pc, CompsFactory cFactory, Dictionary dictionary, bool visible, CompHandle thicknessPanel, CompHandle colorPanel, CompHandle lineStylePanel, SimpleModel lineSM)
 		{
-			SimpleModel visibleSM = new SimpleModel(new bool?(visible));
+			SimpleModel visibleSM = new SimpleModel(java.lang.Boolean.valueOf(visible));
 			ChartAxisXDialog obj = new ChartAxisXDialog(pc, cFactory, dictionary, visibleSM);
 			// Focus true so the visibility checkbox gets the initial focus, as there is no tab
 			// control here.
@@ -198,7 +198,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		private ChartStyleModify createDialogResult(SimpleModel lineSM)
 		{
 			RSBorderLine lineResult = (RSBorderLine)lineSM.get();
-			bool visibleResult = (bool)this.visibleSM.get();
+			java.lang.Boolean visibleResult = (java.lang.Boolean)this.visibleSM.get();
 			// This variant has no font or format tabs, so only visibility and the border line are
 			// filled in.
 			ChartStyleModify result = ChartStyleModify.create(null, null, null, visibleResult, RSStyleBorderLine.create(lineResult.getLineStyle(), lineResult.getThickness(), lineResult.getColor()), null, null, null, null, null, null);
@@ -236,7 +236,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			public virtual bool compare(object o1, object o2)
 			{
-				bool a = ((bool)o1).Equals((bool)o2);
+				bool a = ((java.lang.Boolean)o1).Equals(o2);
 				return a;
 			}
 			
@@ -249,8 +249,8 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			public virtual object filter(object o)
 			{
-				bool a = (bool)o;
-				Option result = BoolOptionHelper.getOption(a);
+				java.lang.Boolean a = (java.lang.Boolean)o;
+				BoolOption result = BoolOptionHelper.getOption(a);
 				return result;
 			}
 			
@@ -269,16 +269,15 @@ namespace genrap.ui.appLogic.mgrs.charts
 			/// </summary>
 			public virtual void run()
 			{
-				bool? visibleNewValue = (bool?)handler.visibleSM.get();
-				// The model is seeded from a non-null bool, so Value is present here; a null
-				// stored in visibleSM would throw InvalidOperationException.
-				if (visibleNewValue.Value)
+				java.lang.Boolean visibleNewValue = (java.lang.Boolean)handler.visibleSM.get();
+				// The model is seeded from a non-null Boolean; a null stored in visibleSM would throw.
+				if (visibleNewValue.booleanValue())
 				{
-					visibleNewValue = false;
+					visibleNewValue = java.lang.Boolean.FALSE;
 				}
 				else
 				{
-					visibleNewValue = true;
+					visibleNewValue = java.lang.Boolean.TRUE;
 				}
 				handler.visibleSM.set(visibleNewValue);
 			}

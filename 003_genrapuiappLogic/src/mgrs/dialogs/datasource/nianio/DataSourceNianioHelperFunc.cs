@@ -70,9 +70,9 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		
 		/// <summary>
 		/// Fallback history option used when a filtered history is empty: a DB2 server with the DB2
-		/// defaults, no commands and an empty legacy value.
+		/// defaults and no commands.
 		/// </summary>
-		private static readonly genrap.config.DatabaseServerOption DEFAULT_PATTERN = genrap.config.DatabaseServerOption.createDb2((new genrap.config.DB2DatabaseServer(DEF_DB2_ADDRESS, DEF_DB2_DATABASE, DEF_DB2_USER, DEF_DB2_PASS, (new genrap.config.SQLCommands())), (new genrap.config.LegacyDB2DatabaseServer(""))));
+		private static readonly genrap.config.DatabaseServerOption DEFAULT_PATTERN = genrap.config.DatabaseServerOption.mkDb2(DEF_DB2_ADDRESS, DEF_DB2_DATABASE, DEF_DB2_USER, genrap.config.SQLCommands.EMPTY);
         
 		
 		
@@ -147,7 +147,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 
 		private static genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState createOdbcStepState(genrap.config.FullConfig config, bool changesEnabled)
 		{
-			genrap.odl.intf.types.server.DataSources initialDataSources = genrap.ui.appLogic.mgrs.helpers.DataSourceServerHelper.convert(getMultiDataSourceFromHistory(config));
+			genrap.odl.intf.types.server.DataSources initialDataSources = DataSourceServerHelper.convert(getMultiDataSourceFromHistory(config));
 			genrap.config.DatabaseServerOption defVal = getDefValue(createMultiDSHist(config));
 			genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState mulDSStepState = createMultiDSStepState(initialDataSources, defVal, changesEnabled);
 			return mulDSStepState;

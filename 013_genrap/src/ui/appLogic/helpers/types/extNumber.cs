@@ -36,6 +36,18 @@ namespace genrap.ui.appLogic.helpers.types
       return new genrap.ui.appLogic.helpers.types.ExtNumber(1, value);
     }
 
+    /// <summary>
+    /// Reads typed text: blank gives an empty NaN, a whole number gives a number; any other text
+    /// gives false.
+    /// </summary>
+    public static bool tryParseFrom(System.String s, out genrap.ui.appLogic.helpers.types.ExtNumber result)
+    {
+      System.String t = s == null ? "" : s.Trim();
+      int n;
+      result = t.Length == 0 ? createNan("") : System.Int32.TryParse(t, System.Globalization.NumberStyles.None, System.Globalization.CultureInfo.InvariantCulture, out n) ? createNumber(n) : null;
+      return result != null;
+    }
+
     public virtual bool isNumber()
     {
       return variant == 0;
