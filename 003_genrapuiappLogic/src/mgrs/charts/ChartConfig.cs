@@ -16,28 +16,28 @@ public class ChartConfig {
 	
 //	 --- Domyslne ustawienia --------------------------------------------------------------------
 
-	private static readonly Length ZERO_LENGTH = Length.createLengthDots(0);
+	private static readonly Length ZERO_LENGTH = Length.create(0, LengthUnit.PX);
 	/// <summary>
-	/// LineStyle.NONE with zero thickness means no border is drawn; the colour is set only because
+	/// LineStyle.createNone() with zero thickness means no border is drawn; the colour is set only because
 	/// the constructor requires one.
 	/// </summary>
-	private static readonly RSBorderLine NO_LINE = RSBorderLine.create(LineStyle.NONE, ZERO_LENGTH, Color.createHexa(DEFAULT_COLOR, true));	
+	private static readonly RSBorderLine NO_LINE = RSBorderLine.create(LineStyle.createNone(), ZERO_LENGTH, Color.createColor(DEFAULT_COLOR));	
 	
 	// font
 	private const string DEFAULT_FONTNAME = "Arial";
 	/// <summary>
 	/// Every font size is given in dots, at a density of 96 dots.
 	/// </summary>
-	private static readonly Length DEFAULT_FONTLENGTH = Length.createLengthDots(10);
-	private static readonly Length DEFAULT_AXE_LABEL_FONTLENGTH = Length.createLengthDots(8);
-	private static readonly Length DEFAULT_TITLE_FONTLENGTH = Length.createLengthDots(10);
-	private static readonly Length DEFAULT_DENSITY = Length.createLengthDots(96);
-	private static readonly Color DEFAULT_FONTCOLOR = Color.createBlack();
-	private static readonly Color DEFAULT_BGCOLOR = Color.createNone();
-	private static readonly Underline DEFAULT_UNDERLINE = Underline.create(false);
-	private static readonly Strike DEFAULT_STRIKE = Strike.create(false);
-	private static readonly SubSup DEFAULT_SUBSUP  = SubSup.create(false);
-	private static readonly Shade DEFAULT_SHADE = Shade.create(false);			
+	private static readonly Length DEFAULT_FONTLENGTH = Length.create(10, LengthUnit.PX);
+	private static readonly Length DEFAULT_AXE_LABEL_FONTLENGTH = Length.create(8, LengthUnit.PX);
+	private static readonly Length DEFAULT_TITLE_FONTLENGTH = Length.create(10, LengthUnit.PX);
+	private static readonly Length DEFAULT_DENSITY = Length.create(96, LengthUnit.PX);
+	private static readonly Color DEFAULT_FONTCOLOR = Color.createColor("#000000");
+	private static readonly Color DEFAULT_BGCOLOR = Color.createTransparent();
+	private static readonly Underline DEFAULT_UNDERLINE = Underline.createNone();
+	private static readonly Strike DEFAULT_STRIKE = Strike.createNone();
+	private static readonly SubSup DEFAULT_SUBSUP  = SubSup.createNone();
+	private static readonly Shade DEFAULT_SHADE = Shade.createNone();			
 
 	// format
 	public const bool DEFAULT_DESC_VISIBLE = false;
@@ -46,30 +46,30 @@ public class ChartConfig {
 	/// The two leading nulls leave the modifiers unset; a default style modifier elsewhere is
 	/// created from a null argument in the same way.
 	/// </summary>
-	public static readonly RSFont DEFAULT_RSFONT = RSFont.create(null, null, DEFAULT_FONTNAME, DEFAULT_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, DEFAULT_UNDERLINE, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_SHADE, 1, 1);			
+	public static readonly RSFont DEFAULT_RSFONT = RSFont.create(DEFAULT_FONTNAME, DEFAULT_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);			
 	// indent
-	public static readonly Length DEFAULT_INDENT = Length.createLengthDots(0);		
+	public static readonly Length DEFAULT_INDENT = Length.create(0, LengthUnit.PX);		
 	// border
 	public static readonly RSMargin DEFAULT_MARGIN =  RSMargin.create(ZERO_LENGTH, ZERO_LENGTH, ZERO_LENGTH, ZERO_LENGTH);	
 	/// <summary>
 	/// All four paragraph sides use the invisible NO_LINE, over a white background with zero
 	/// margins.
 	/// </summary>
-	public static readonly RSParBorder DEFAULT_BORDER =  RSParBorder.create(NO_LINE, NO_LINE, NO_LINE, NO_LINE, RSParBgColor.create(RSStyleModifier.create(null), RSBgColor.create(Color.createWhite())), DEFAULT_MARGIN);
+	public static readonly RSParBorder DEFAULT_BORDER =  RSParBorder.create(NO_LINE, NO_LINE, NO_LINE, NO_LINE);
 	// alignment	
-	public static readonly RSTextAlign DEFAULT_ALIGN = RSTextAlign.createDefault();
+	public static readonly RSTextAlign DEFAULT_ALIGN = RSTextAlign.createLeft();
 	/// <summary>
 	/// Series names are centred, while other text uses the default alignment.
 	/// </summary>
 	public static readonly RSTextAlign DEFAULT_SERIE_NAME_ALIGN = RSTextAlign.createCenter();	
 	// shade
-	private static readonly Shade WITH_SHADE = Shade.create(true);
-	private static readonly Shade WITHOUT_SHADE = Shade.create(false);			
+	private static readonly Shade WITH_SHADE = Shade.createSome();
+	private static readonly Shade WITHOUT_SHADE = Shade.createNone();			
 	
 	// line
-	private static readonly LineStyle DEFAULT_LINE_STYLE = LineStyle.SOLID;
-	private static readonly Length DEFAULT_LINE_THICKNESS = Length.createLengthDots(1);
-	private static readonly Color DEFAULT_LINE_COLOR = Color.createBlack();
+	private static readonly LineStyle DEFAULT_LINE_STYLE = LineStyle.createSolid();
+	private static readonly Length DEFAULT_LINE_THICKNESS = Length.create(1, LengthUnit.PX);
+	private static readonly Color DEFAULT_LINE_COLOR = Color.createColor("#000000");
 	/// <summary>
 	/// The default border line and the default axis line have the same style, thickness and colour
 	/// but are separate instances.
@@ -84,17 +84,17 @@ public class ChartConfig {
 	/// <summary>
 	/// Series get a single default colour; the colour string is passed with the alpha flag set.
 	/// </summary>
-	public static readonly RSSerieStyle DEFAULT_SERIE_COLOR = RSSerieStyle.create(RSStyleModifier.create(null), ChartColor.createColor("#596DA7", IS_ALPHA));
+	public static readonly RSSerieStyle DEFAULT_SERIE_COLOR = RSSerieStyle.create(RSChartSerieColor.createCustom("#596DA7"), IS_ALPHA, DEFAULT_DESC_VISIBLE);
 	public static readonly RSBorderLine DEFAULT_BORDER_AREA_FILL;
 	
 	// HLINE
 	public const bool DEFAULT_HGRID_VISIBLE = true;	
-	private static readonly LineStyle DEFAULT_HGRID_LINESTYLE = LineStyle.SOLID;
+	private static readonly LineStyle DEFAULT_HGRID_LINESTYLE = LineStyle.createSolid();
 	/// <summary>
 	/// Both grid line colours come from the hex string DEFAULT_COLOR with the alpha flag set.
 	/// </summary>
-	private static readonly Color DEFAULT_HGRID_BORDERLINE_COLOR = Color.createHexa(DEFAULT_COLOR, IS_ALPHA);
-	private static readonly Length DEFAULT_HGRID_BORDERLINE_THICKNESS = Length.createLengthDots(1);
+	private static readonly Color DEFAULT_HGRID_BORDERLINE_COLOR = Color.createColor(DEFAULT_COLOR);
+	private static readonly Length DEFAULT_HGRID_BORDERLINE_THICKNESS = Length.create(1, LengthUnit.PX);
 	/// <summary>
 	/// The horizontal grid is visible by default and the vertical one is not (DEFAULT_HGRID_VISIBLE
 	/// and DEFAULT_VGRID_VISIBLE).
@@ -102,22 +102,22 @@ public class ChartConfig {
 	public static readonly RSBorderLine DEFAULT_HLINE = RSBorderLine.create(DEFAULT_HGRID_LINESTYLE, DEFAULT_HGRID_BORDERLINE_THICKNESS, DEFAULT_HGRID_BORDERLINE_COLOR);	
 	// VLINE
 	public const bool DEFAULT_VGRID_VISIBLE = false;
-	private static readonly LineStyle DEFAULT_VGRID_LINESTYLE = LineStyle.SOLID;
-	private static readonly Color DEFAULT_VGRID_BORDERLINE_COLOR = Color.createHexa(DEFAULT_COLOR, IS_ALPHA);
-	private static readonly Length DEFAULT_VGRID_BORDERLINE_THICKNESS = Length.createLengthDots(1);
+	private static readonly LineStyle DEFAULT_VGRID_LINESTYLE = LineStyle.createSolid();
+	private static readonly Color DEFAULT_VGRID_BORDERLINE_COLOR = Color.createColor(DEFAULT_COLOR);
+	private static readonly Length DEFAULT_VGRID_BORDERLINE_THICKNESS = Length.create(1, LengthUnit.PX);
 	public static readonly RSBorderLine DEFAULT_VLINE = RSBorderLine.create(DEFAULT_VGRID_LINESTYLE, DEFAULT_VGRID_BORDERLINE_THICKNESS, DEFAULT_VGRID_BORDERLINE_COLOR);
 		
 	// area
-	private static readonly RSBorderLine DEFAULT_DATA_AREA_BORDERLINE = RSBorderLine.create(LineStyle.NONE, Length.createLengthDots(0), Color.createHexa(DEFAULT_COLOR, true));		
-	public static readonly RSAreaFill DEFAULT_DATA_AREA_FILL = RSAreaFill.create(DEFAULT_DATA_AREA_BORDERLINE, BgColor.createNone(), null);	
+	private static readonly RSBorderLine DEFAULT_DATA_AREA_BORDERLINE = RSBorderLine.create(LineStyle.createNone(), Length.create(0, LengthUnit.PX), Color.createColor(DEFAULT_COLOR));		
+	public static readonly RSAreaFill DEFAULT_DATA_AREA_FILL = RSAreaFill.create(RSChartBackground.createColor(Color.createTransparent()), DEFAULT_DATA_AREA_BORDERLINE, Shade.createNone());	
 	/// <summary>
-	/// Unlike the data area border, the title border colour is created with the alpha flag false.
+	/// The title border, like the data area border, is an invisible line.
 	/// </summary>
-	private static readonly RSBorderLine DEFAULT_TITLE_BORDERLINE = RSBorderLine.create(LineStyle.NONE, Length.createLengthDots(0), Color.createHexa(DEFAULT_COLOR, false));	
-	public static readonly RSAreaFill DEFAULT_TITLE_AREA_FILL = RSAreaFill.create(DEFAULT_TITLE_BORDERLINE, BgColor.createNone(), null);	
-	private static readonly RSAreaFill DEFAULT_LEGEND_AREA = RSAreaFill.create(NO_LINE, BgColor.createNone(), null);
-	private static readonly RSBorderLine DEFAULT_BACKGROUND_BORDERLINE = RSBorderLine.create(LineStyle.SOLID, Length.createLengthDots(1), Color.createBlack());		
-	private static readonly RSAreaFill DEFAULT_BACKGROUND_AREA_FILL = RSAreaFill.create(DEFAULT_BACKGROUND_BORDERLINE, BgColor.createNone(), null);
+	private static readonly RSBorderLine DEFAULT_TITLE_BORDERLINE = RSBorderLine.create(LineStyle.createNone(), Length.create(0, LengthUnit.PX), Color.createColor(DEFAULT_COLOR));	
+	public static readonly RSAreaFill DEFAULT_TITLE_AREA_FILL = RSAreaFill.create(RSChartBackground.createColor(Color.createTransparent()), DEFAULT_TITLE_BORDERLINE, Shade.createNone());	
+	private static readonly RSAreaFill DEFAULT_LEGEND_AREA = RSAreaFill.create(RSChartBackground.createColor(Color.createTransparent()), NO_LINE, Shade.createNone());
+	private static readonly RSBorderLine DEFAULT_BACKGROUND_BORDERLINE = RSBorderLine.create(LineStyle.createSolid(), Length.create(1, LengthUnit.PX), Color.createColor("#000000"));		
+	private static readonly RSAreaFill DEFAULT_BACKGROUND_AREA_FILL = RSAreaFill.create(RSChartBackground.createColor(Color.createTransparent()), DEFAULT_BACKGROUND_BORDERLINE, Shade.createNone());
 	/// <summary>
 	/// Every call returns the same shared instance.
 	/// </summary>
@@ -127,10 +127,10 @@ public class ChartConfig {
 	}
 	
 	// border line data serii
-	public static readonly RSBorderLine DEFAULT_SERIE_LINE = RSBorderLine.create(LineStyle.SOLID, ZERO_LENGTH, Color.createHexa(DEFAULT_COLOR, IS_ALPHA));
+	public static readonly RSBorderLine DEFAULT_SERIE_LINE = RSBorderLine.create(LineStyle.createSolid(), ZERO_LENGTH, Color.createColor(DEFAULT_COLOR));
 	// font
-	public static readonly RSFont DEFAULT_SERIE_FONT = RSFont.create(null, null, DEFAULT_FONTNAME, DEFAULT_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, DEFAULT_UNDERLINE, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_SHADE, 1, 1);			
-	public static readonly RSFont DEFAULT_TITLE_FONT = RSFont.create(null, null, DEFAULT_FONTNAME, DEFAULT_TITLE_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, DEFAULT_UNDERLINE, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_SHADE, 1, 1);
+	public static readonly RSFont DEFAULT_SERIE_FONT = RSFont.create(DEFAULT_FONTNAME, DEFAULT_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);			
+	public static readonly RSFont DEFAULT_TITLE_FONT = RSFont.create(DEFAULT_FONTNAME, DEFAULT_TITLE_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);
 	
 	public static RSChartLegend getDefaultLegend() {
 		// The legend is shown on the right by default, with no border and no fill.
@@ -159,17 +159,17 @@ public class ChartConfig {
 	public const bool IS_CHART_3D = false;
 	
 	// fonty
-	public static readonly RSFont DEFAULT_AXE_LABEL_RSFONT = RSFont.create(null, null, DEFAULT_FONTNAME, DEFAULT_AXE_LABEL_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, DEFAULT_UNDERLINE, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_SHADE, 1, 1);
+	public static readonly RSFont DEFAULT_AXE_LABEL_RSFONT = RSFont.create(DEFAULT_FONTNAME, DEFAULT_AXE_LABEL_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);
 
 	// inne	
 	private const int MAX_DATA_SIZE = 100;
 	public const bool ROTATION = true;
-	private static readonly Color GRID_WALL_LINE_COLOR = Color.createBlack();
-	private static readonly Length GRID_WALL_LINE_THICKNESS = Length.createLengthDots(1);
-	private static readonly LineStyle GRID_WALL_LINE_STYLE = LineStyle.DASH;
+	private static readonly Color GRID_WALL_LINE_COLOR = Color.createColor("#000000");
+	private static readonly Length GRID_WALL_LINE_THICKNESS = Length.create(1, LengthUnit.PX);
+	private static readonly LineStyle GRID_WALL_LINE_STYLE = LineStyle.createDashed();
 	private const bool GRID_WALL_IS_ALPHA = true;
 	public const string GRID_WALL_COLOR = "#DCDCDC";
-	public static readonly ExprFormatKind DEFAULT_FORMATTING = ExprFormatKind.createNoFormatting();
+	public static readonly ExprFormatKind DEFAULT_FORMATTING = ExprFormatKind.createPlain();
 } // ChartConfig
 
 }
