@@ -16,12 +16,12 @@ public class ChartConfig {
 	
 //	 --- Domyslne ustawienia --------------------------------------------------------------------
 
-	private static readonly Length ZERO_LENGTH = Length.create(0, LengthUnit.PX);
+	public static readonly Length ZERO_LENGTH = Length.create(0, LengthUnit.PX);
 	/// <summary>
 	/// LineStyle.createNone() with zero thickness means no border is drawn; the colour is set only because
 	/// the constructor requires one.
 	/// </summary>
-	private static readonly RSBorderLine NO_LINE = RSBorderLine.create(LineStyle.createNone(), ZERO_LENGTH, Color.createColor(DEFAULT_COLOR));	
+	public static readonly RSBorderLine NO_LINE = RSBorderLine.create(LineStyle.createNone(), ZERO_LENGTH, Color.createColor(DEFAULT_COLOR));	
 	
 	// font
 	private const string DEFAULT_FONTNAME = "Arial";
@@ -31,13 +31,13 @@ public class ChartConfig {
 	private static readonly Length DEFAULT_FONTLENGTH = Length.create(10, LengthUnit.PX);
 	private static readonly Length DEFAULT_AXE_LABEL_FONTLENGTH = Length.create(8, LengthUnit.PX);
 	private static readonly Length DEFAULT_TITLE_FONTLENGTH = Length.create(10, LengthUnit.PX);
-	private static readonly Length DEFAULT_DENSITY = Length.create(96, LengthUnit.PX);
+	public static readonly Length DEFAULT_DENSITY = Length.create(96, LengthUnit.PX);
 	private static readonly Color DEFAULT_FONTCOLOR = Color.createColor("#000000");
-	private static readonly Color DEFAULT_BGCOLOR = Color.createTransparent();
-	private static readonly Underline DEFAULT_UNDERLINE = Underline.createNone();
-	private static readonly Strike DEFAULT_STRIKE = Strike.createNone();
-	private static readonly SubSup DEFAULT_SUBSUP  = SubSup.createNone();
-	private static readonly Shade DEFAULT_SHADE = Shade.createNone();			
+	public static readonly Color DEFAULT_BGCOLOR = Color.createTransparent();
+	public static readonly Underline DEFAULT_UNDERLINE = Underline.createNone();
+	public static readonly Strike DEFAULT_STRIKE = Strike.createNone();
+	public static readonly SubSup DEFAULT_SUBSUP  = SubSup.createNone();
+	public static readonly Shade DEFAULT_SHADE = Shade.createNone();			
 
 	// format
 	public const bool DEFAULT_DESC_VISIBLE = false;

@@ -10,68 +10,66 @@ public class ChartStyleConfig{
   private static  readonly SubSup DEFAULT_SUBSUP=ChartConfig.DEFAULT_SUBSUP;
   private static  readonly Shade DEFAULT_SHADE=ChartConfig.DEFAULT_SHADE;
   private static  readonly Length DEFAULT_DENSITY=ChartConfig.DEFAULT_DENSITY;
-  private static  readonly LineStyle SOLID_LINE=ChartConfig.SOLID_LINE;
+  private static  readonly LineStyle SOLID_LINE=LineStyle.createSolid();
   private const string BLACK_COLOR_STRING="#000000";
   private const string WHITE_COLOR_STRING="#ffffff";
-  private static  readonly Color BLACK_COLOR=Color.createWith(0, 0, 0);
-  private static  readonly Color WHITE_COLOR=Color.createWith(255, 255, 255);
+  private static  readonly Color BLACK_COLOR=Color.createColor(BLACK_COLOR_STRING);
+  private static  readonly Color WHITE_COLOR=Color.createColor(WHITE_COLOR_STRING);
   /// <summary>
   /// White, but created with the transparency flag, so it shows whatever lies behind it. Used by
   /// every TRANSPARENT_* fill.
   /// </summary>
-  private static  readonly Color TRANSPARENT_COLOR=Color.createWith(255, 255, 255, true);
+  private static  readonly Color TRANSPARENT_COLOR=Color.createTransparent();
   private static  readonly Length ZERO_LENGTH=ChartConfig.ZERO_LENGTH;
-  private static  readonly Length ONE_LENGTH=ChartConfig.ONE_LENGTH;
-  private static  readonly Length FAT_LENGTH=ChartConfig.FAT_LENGTH;
-  private static  readonly Length THIN_LENGTH=ChartConfig.THIN_LENGTH;
+  private static  readonly Length ONE_LENGTH=Length.create(1, LengthUnit.PX);
   private static  readonly RSBorderLine NO_LINE=ChartConfig.NO_LINE;
-  private static  readonly RSBorderLine BLACK_LINE=RSBorderLine.create(ONE_LENGTH, SOLID_LINE, BLACK_COLOR);
-  private static  readonly RSChartBackground TRANSPARENT_BACKGROUND=RSChartBackground.create(RSBGType.createColor(TRANSPARENT_COLOR));
-  private static  readonly RSChartBackground WHITE_BACKGROUND=RSChartBackground.create(RSBGType.createColor(WHITE_COLOR));
-  private static  readonly Shade WITH_SHADE=Shade.createWith();
-  private static  readonly Shade WITHOUT_SHADE=Shade.createWithout();
+  private static  readonly RSBorderLine BLACK_LINE=RSBorderLine.create(SOLID_LINE, ONE_LENGTH, BLACK_COLOR);
+  private static  readonly RSChartBackground TRANSPARENT_BACKGROUND=RSChartBackground.createColor(TRANSPARENT_COLOR);
+  private static  readonly RSChartBackground WHITE_BACKGROUND=RSChartBackground.createColor(WHITE_COLOR);
+  private static  readonly Shade WITH_SHADE=Shade.createSome();
+  private static  readonly Shade WITHOUT_SHADE=Shade.createNone();
   private static  readonly RSAreaFill TRANSPARENT_FILL=RSAreaFill.create(TRANSPARENT_BACKGROUND, NO_LINE, WITHOUT_SHADE);
   private static  readonly RSAreaFill TRANSPARENT_FILL_WITH_LINE_WITHOUT_SHADE=RSAreaFill.create(TRANSPARENT_BACKGROUND, BLACK_LINE, WITHOUT_SHADE);
   private static  readonly RSAreaFill TRANSPARENT_FILL_WITH_LINE_WITH_SHADE=RSAreaFill.create(TRANSPARENT_BACKGROUND, BLACK_LINE, WITH_SHADE);
   private static  readonly RSAreaFill WHITE_FILL=RSAreaFill.create(WHITE_BACKGROUND, BLACK_LINE, WITHOUT_SHADE);
   private const string FONTNAME_TIMES="Times New Roman";
-  private static  readonly Length FONTLENGTH_18=Length.create("18", Unit.pt());
-  private static  readonly Length FONTLENGTH_12=Length.create("12", Unit.pt());
-  private static  readonly Length FONTLENGTH_16=Length.create("16", Unit.pt());
-  private static  readonly RSChartType BAR_CHART=RSChartType.create(RSChartKind.createClustered(), ChartKind.createBar());
+  private static  readonly Length FONTLENGTH_18=Length.create(18, LengthUnit.PT);
+  private static  readonly Length FONTLENGTH_12=Length.create(12, LengthUnit.PT);
+  private static  readonly Length FONTLENGTH_16=Length.create(16, LengthUnit.PT);
+  private static  readonly RSChartType BAR_CHART=RSChartType.createBar();
   private static  readonly LineStyle DEFAULT_GRID_LINESTYLE=SOLID_LINE;
   private static  readonly Color DEFAULT_GRID_BORDERLINE_COLOR=BLACK_COLOR;
   /// <summary>
   /// Zero width with a solid black style; it serves as the grid line for the default, classic and
   /// print looks and as the print-look background border.
   /// </summary>
-  public static  readonly RSBorderLine DEFAULT_GRID_LINE=RSBorderLine.create(ZERO_LENGTH, DEFAULT_GRID_LINESTYLE, DEFAULT_GRID_BORDERLINE_COLOR);
-  private static  readonly ExprFormatKind DEFAULT_FORMATTING=ExprFormatKind.createAUTOMATIC();
+  public static  readonly RSBorderLine DEFAULT_GRID_LINE=RSBorderLine.create(DEFAULT_GRID_LINESTYLE, ZERO_LENGTH, DEFAULT_GRID_BORDERLINE_COLOR);
+  private static  readonly ExprFormatKind DEFAULT_FORMATTING=ExprFormatKind.createPlain();
   private static  readonly RSAreaFill WHITE_FILL_WITH_LINE=RSAreaFill.create(WHITE_BACKGROUND, DEFAULT_GRID_LINE, WITHOUT_SHADE);
-  private static  readonly RSFont TITLE_FONT=RSFont.create(FONTNAME_TIMES, FONTLENGTH_18, NO_LINE, NO_LINE, BLACK_COLOR, DEFAULT_UNDERLINE, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_SHADE);
-  private static  readonly RSFont LABEL_FONT=RSFont.create(FONTNAME_TIMES, FONTLENGTH_12, NO_LINE, NO_LINE, BLACK_COLOR, DEFAULT_UNDERLINE, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_SHADE);
+  private static  readonly RSFont TITLE_FONT=RSFont.create(FONTNAME_TIMES, FONTLENGTH_18, DEFAULT_DENSITY, BLACK_COLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);
+  private static  readonly RSFont LABEL_FONT=RSFont.create(FONTNAME_TIMES, FONTLENGTH_12, DEFAULT_DENSITY, BLACK_COLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);
   /// <summary>
   /// A pale yellow used only as the classic-look background.
   /// </summary>
-  private static  readonly Color CLASSIC_STYLE_BACKGROUND_COLOR=Color.createWith(255, 255, 204);
-  private static  readonly RSChartBackground CLASSIC_STYLE_BACKGROUND=RSChartBackground.create(RSBGType.createColor(CLASSIC_STYLE_BACKGROUND_COLOR));
+  private static  readonly Color CLASSIC_STYLE_BACKGROUND_COLOR=Color.createColor("#ffffcc");
+  private static  readonly RSChartBackground CLASSIC_STYLE_BACKGROUND=RSChartBackground.createColor(CLASSIC_STYLE_BACKGROUND_COLOR);
   private const string STYLE_BACKGROUND_COLOR="#006699";
-  private static  readonly RSChartBackground STYLE_BACKGROUND=RSChartBackground.create(RSBGType.createColor(Color.createColor("#006699")));
-  private static  readonly RSChartBackground LEGEND_BACKGROUND=RSChartBackground.create(RSBGType.createColor(Color.createColor("#ffffff")));
+  private static  readonly RSChartBackground STYLE_BACKGROUND=RSChartBackground.createColor(Color.createColor("#006699"));
+  private static  readonly RSChartBackground LEGEND_BACKGROUND=RSChartBackground.createColor(Color.createColor("#ffffff"));
   private const string FONTNAME_ARIAL="Arial Black";
-  private static  readonly RSFont STYLE_TITLE_FONT=RSFont.create("Arial Black", FONTLENGTH_16, NO_LINE, NO_LINE, WHITE_COLOR, DEFAULT_UNDERLINE, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_SHADE);
+  private static  readonly RSFont STYLE_TITLE_FONT=RSFont.create("Arial Black", FONTLENGTH_16, DEFAULT_DENSITY, WHITE_COLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);
   private static  readonly Color BORDERLINE_COLOR=Color.createColor("#ffffff");
   /// <summary>
   /// A 3 pt white border around the turquoise-look background, drawn on the #006699 fill.
   /// </summary>
-  private static  readonly RSBorderLine BACKGROUND_BORDERLINE=RSBorderLine.create(Length.create("3", Unit.pt()), SOLID_LINE, BORDERLINE_COLOR);
-  private static  readonly RSBorderLine LEGEND_BORDERLINE=RSBorderLine.create(ZERO_LENGTH, SOLID_LINE, BORDERLINE_COLOR);
+  private static  readonly RSBorderLine BACKGROUND_BORDERLINE=RSBorderLine.create(SOLID_LINE, Length.create(3, LengthUnit.PT), BORDERLINE_COLOR);
+  private static  readonly RSBorderLine LEGEND_BORDERLINE=RSBorderLine.create(SOLID_LINE, ZERO_LENGTH, BORDERLINE_COLOR);
   private static  readonly Color GRID_BORDERLINE_COLOR=Color.createColor("#ffffff");
   /// <summary>
   /// The 2 pt white grid used only by the turquoise look, so it stands out against the dark
   /// background.
   /// </summary>
-  public static  readonly RSBorderLine GRID_LINE=RSBorderLine.create(Length.create("2", Unit.pt()), SOLID_LINE, GRID_BORDERLINE_COLOR);
+  public static  readonly RSBorderLine GRID_LINE=RSBorderLine.create(SOLID_LINE, Length.create(2, LengthUnit.PT), GRID_BORDERLINE_COLOR);
   private static RSChartTitle createTitleForPrinting(string titleText)
   {
     RSChartTitle title=RSChartTitle.create(true, RSChartLabel.create(titleText, TITLE_FONT), TRANSPARENT_FILL);
