@@ -18,7 +18,7 @@ public class ChartConfig {
 
 	public static readonly Length ZERO_LENGTH = Length.create(0, LengthUnit.PX);
 	/// <summary>
-	/// LineStyle.createNone() with zero thickness means no border is drawn; the colour is set only because
+	/// LineStyle none with zero thickness means no border is drawn; the colour is set only because
 	/// the constructor requires one.
 	/// </summary>
 	public static readonly RSBorderLine NO_LINE = RSBorderLine.create(LineStyle.createNone(), ZERO_LENGTH, Color.createColor(DEFAULT_COLOR));	
@@ -26,7 +26,7 @@ public class ChartConfig {
 	// font
 	private const string DEFAULT_FONTNAME = "Arial";
 	/// <summary>
-	/// Every font size is given in dots, at a density of 96 dots.
+	/// Every font size is given in dots (pixels), at a density of 96 dots.
 	/// </summary>
 	private static readonly Length DEFAULT_FONTLENGTH = Length.create(10, LengthUnit.PX);
 	private static readonly Length DEFAULT_AXE_LABEL_FONTLENGTH = Length.create(8, LengthUnit.PX);
@@ -43,8 +43,7 @@ public class ChartConfig {
 	public const bool DEFAULT_DESC_VISIBLE = false;
 	public static readonly RSHAlign DEFAULT_HALIGN = RSHAlign.createLeft();	
 	/// <summary>
-	/// The two leading nulls leave the modifiers unset; a default style modifier elsewhere is
-	/// created from a null argument in the same way.
+	/// Neither bold nor italic.
 	/// </summary>
 	public static readonly RSFont DEFAULT_RSFONT = RSFont.create(DEFAULT_FONTNAME, DEFAULT_FONTLENGTH, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);			
 	// indent
@@ -91,7 +90,7 @@ public class ChartConfig {
 	public const bool DEFAULT_HGRID_VISIBLE = true;	
 	private static readonly LineStyle DEFAULT_HGRID_LINESTYLE = LineStyle.createSolid();
 	/// <summary>
-	/// Both grid line colours come from the hex string DEFAULT_COLOR with the alpha flag set.
+	/// Both grid line colours come from the hex string DEFAULT_COLOR.
 	/// </summary>
 	private static readonly Color DEFAULT_HGRID_BORDERLINE_COLOR = Color.createColor(DEFAULT_COLOR);
 	private static readonly Length DEFAULT_HGRID_BORDERLINE_THICKNESS = Length.create(1, LengthUnit.PX);
