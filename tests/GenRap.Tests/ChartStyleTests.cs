@@ -8,7 +8,7 @@ using Xunit;
 namespace GenRap.Tests
 {
 	// 003: the chart dialogs' looks (ChartStyleConfig over the default chart of ChartStylesHelper).
-	public class App4Tests
+	public class ChartStyleTests
 	{
 		// Choosing a look rebuilds the chart's styling but keeps its data: the print look turns the
 		// series' transparency off, the default look turns it on, and the title text and series stay.
