@@ -3,6 +3,7 @@ using genrap.odl.intf.types.server;
 using genrap.odl.intf.types.erschema;
 using genrap.logic.intf.appliers;
 using genrap.logic.intf.types;
+using genrap.logic.intf.helpers;
 using genrap.lang.helpers;
 using genrap.reportschema;
 using genrap.reportschema.fileFormat;

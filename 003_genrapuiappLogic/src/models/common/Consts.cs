@@ -13,8 +13,8 @@ using genrap.lang;
 using ocean.common;
 using genrap.ui.appLogic.helpers;
 using genrap.logic.factory;
-using DataLimit = genrap.odl.intf.types.query.DataLimit;
-using FSPathOption = genrap.logic.intf.appliers.FSPathOption;
+using DataLimit = genrap.config.DataLimit;
+using FSPathOption = genrap.config.FSPathOption;
 using ServerState = genrap.logic.intf.appliers.ServerState;
 using Zoom = genrap.config.Zoom;
 
@@ -31,10 +31,9 @@ namespace genrap.ui.appLogic.models.common
 		private static readonly AppODDLSchema EMPTY_APPODDL;
 	
 		/// <summary>
-		/// Passed as the data limit of every initial configuration; it is never assigned here, so
-		/// that argument is null.
+		/// Passed as the data limit of every initial configuration: fetch all rows.
 		/// </summary>
-		private static readonly DataLimit DEFAULT_DATA_LIMIT;
+		private static readonly DataLimit DEFAULT_DATA_LIMIT = DataLimit.createFetchAll();
 	
 		/// <summary>
 		/// Used for both the full and the filtered view of the initial UFS state; it is never
