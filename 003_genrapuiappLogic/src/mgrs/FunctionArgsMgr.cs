@@ -169,7 +169,7 @@ namespace genrap.ui.appLogic.mgrs {
 
         private genrap.odl.intf.types.erschema.Function tryGetFunction(string functionName) {
             genrap.odl.intf.types.erschema.ERSchema erSchema = this.getERSchema();
-            genrap.odl.intf.types.erschema.Functions functions = erSchema.getFunctions();
+            genrap.odl.intf.types.erschema.FunctionDefs functions = erSchema.getFunctions();
             genrap.odl.intf.types.erschema.Function result = functions.tryGet(functionName);
             return result;
         }

@@ -20,11 +20,7 @@ namespace genrap.ui.appLogic.mgrs {
         /// setFilter before the result is used.
         /// </summary>
         private static readonly genrap.odl.intf.types.expr.ValueExpr TRUE_FILTER =
-            genrap.odl.intf.types.expr.ValueExpr.createConditional(
-                null,
-                genrap.odl.intf.types.expr.ValueExpr.createConstant(genrap.odl.intf.types.eoperations.ConstantKind.createBoolean(), "1", null), 
-                genrap.odl.intf.types.expr.ValueExpr.createConstant(genrap.odl.intf.types.eoperations.ConstantKind.createBoolean(), "1", null),
-                genrap.odl.intf.types.expr.ValueExpr.createConstant(genrap.odl.intf.types.eoperations.ConstantKind.createBoolean(), "1", null));    
+            genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create("true", genrap.odl.intf.types.datatypes.DataType.createBoolean()));
 
         private GroupByDialogTextUtils(genrap.ui.appLogic.intf.ExprTextIntf exprTextFunc, 
                 genrap.odl.intf.types.query.ExtendedEnv env,
