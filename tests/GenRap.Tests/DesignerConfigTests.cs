@@ -6,7 +6,7 @@ using Xunit;
 namespace GenRap.Tests
 {
 	// 003: the designer's start (the configuration a fresh designer begins with).
-	public class App3Tests
+	public class DesignerConfigTests
 	{
 		// A fresh configuration fetches every row (no row limit), is read-only only when asked, and
 		// carries the menu, toolbars, icons, shortcuts and actions it was given.
