@@ -78,6 +78,22 @@ namespace genrap.ui.appLogic.metadataEditor
             return oddlModel;
         }
 
+        /// <summary>
+        /// The ODL validator reports a bad schema by throwing; its message becomes the invalid result.
+        /// </summary>
+        private ODDLValidationResult isODDLCorrect(ODDLSchema oddl)
+        {
+            try
+            {
+                genrap.odl.ODLFactory.createValidator().validateOddl(oddl);
+            }
+            catch (genrap.odl.impl.common.ODLException e)
+            {
+                return ODDLValidationResult.createInvalid(e.getMessage());
+            }
+            return ODDLValidationResult.createValid();
+        }
+
         public class ShowMetadataEditorProc : Proc
         {
             private MetadataEditorMgr owner;
@@ -89,7 +105,7 @@ namespace genrap.ui.appLogic.metadataEditor
                 // returns null, which ends the command without touching the document.
                 while (result != null)
                 {
-                    ODDLSchema newODDL = result.getOddl();
+                    ODDLSchema newODDL = ODDLSchema.create(MetadataEditorHelper.convertToERSchema(result.getOddl().getEr()), MetadataEditorHelper.convertToERSchema(result.getOddl().getMapping()));
                     ODDLValidationResult oddlResult = owner.isODDLCorrect(newODDL);
                     if (oddlResult.isValid())
                     {
@@ -107,7 +123,7 @@ namespace genrap.ui.appLogic.metadataEditor
                         // result, not on the document's, so the user's edits survive the error.
                         // The ODDL and store models are rebuilt from docM because the document
                         // itself is still unchanged.
-                        result = MetadataEditorMainDialog.tryShow(owner.pc, owner.cf, owner.dictionary, result.getOddl(), result.getUfs(), owner.getODDLModel(), owner.dataSource, owner.getStoreModel(), owner.fontMS, owner.errorDialog, owner.exprTextFunc, owner.fArgsDialog, owner.ufsConfM, owner.userMode);
+                        result = MetadataEditorMainDialog.tryShow(owner.pc, owner.cf, owner.dictionary, newODDL, result.getUfs(), owner.getODDLModel(), owner.dataSource, owner.getStoreModel(), owner.fontMS, owner.errorDialog, owner.exprTextFunc, owner.fArgsDialog, owner.ufsConfM, owner.userMode);
                     }
                     else
                     {
