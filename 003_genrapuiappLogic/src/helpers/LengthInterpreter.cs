@@ -41,7 +41,7 @@ namespace genrap.ui.appLogic.helpers {
                 unit = defUnit;
             }
             else {
-                valueString = cutUnit(data, unit);
+                valueString = StringImpl.trim(cutUnit(data, unit));
             }
             java.lang.Double value = tryParseDouble(valueString, decimalPoint);
             if (value == null) {
