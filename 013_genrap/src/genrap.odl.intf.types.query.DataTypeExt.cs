@@ -27,11 +27,11 @@ namespace genrap
                         /// The payload-free kinds are singletons. Their factories return these
                         /// shared instances rather than new objects.
                         /// </summary>
-                        readonly static genrap.odl.intf.types.query.DataTypeExt CONST_INTEGER;
-                        readonly static genrap.odl.intf.types.query.DataTypeExt CONST_BOOLEAN;
-                        readonly static genrap.odl.intf.types.query.DataTypeExt CONST_DECIMAL;
-                        readonly static genrap.odl.intf.types.query.DataTypeExt CONST_STRING;
-                        readonly static genrap.odl.intf.types.query.DataTypeExt CONST_ERROR;
+                        readonly static genrap.odl.intf.types.query.DataTypeExt CONST_INTEGER = new genrap.odl.intf.types.query.DataTypeExt(0);
+                        readonly static genrap.odl.intf.types.query.DataTypeExt CONST_BOOLEAN = new genrap.odl.intf.types.query.DataTypeExt(1);
+                        readonly static genrap.odl.intf.types.query.DataTypeExt CONST_DECIMAL = new genrap.odl.intf.types.query.DataTypeExt(2);
+                        readonly static genrap.odl.intf.types.query.DataTypeExt CONST_STRING = new genrap.odl.intf.types.query.DataTypeExt(3);
+                        readonly static genrap.odl.intf.types.query.DataTypeExt CONST_ERROR = new genrap.odl.intf.types.query.DataTypeExt(5);
                         readonly int variant;
                         readonly System.Object value;
                         /// <summary>
