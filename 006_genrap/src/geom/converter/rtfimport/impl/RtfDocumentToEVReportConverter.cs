@@ -6,6 +6,7 @@ using genrap.reportschema.@base;
 using com.ms.vjsharp.util;
 using java.lang;
 using ocean.common;
+using RGB = genrap.ui.compLib.types.RGB;
 
 namespace genrap.geom.converter.rtfimport.impl
 {
@@ -1195,9 +1196,9 @@ namespace genrap.geom.converter.rtfimport.impl
 
 			double factorB = 1.0 - factorA;
 
-			int red = Utilities.doubleToInt((aColRGB.getRed() * factorA + bColRGB.getRed() * factorB));
-			int green = Utilities.doubleToInt((aColRGB.getGreen() * factorA + bColRGB.getGreen() * factorB));
-			int blue = Utilities.doubleToInt((aColRGB.getBlue() * factorA + bColRGB.getBlue() * factorB));
+			int red = Utilities.doubleToInt((aColRGB.getR() * factorA + bColRGB.getR() * factorB));
+			int green = Utilities.doubleToInt((aColRGB.getG() * factorA + bColRGB.getG() * factorB));
+			int blue = Utilities.doubleToInt((aColRGB.getB() * factorA + bColRGB.getB() * factorB));
 
 			return RtfDocumentToEVReportConverter.rgbToColor(red, green, blue);
 		}
@@ -1275,7 +1276,7 @@ namespace genrap.geom.converter.rtfimport.impl
 		/// </summary>
 		private static int getGrayScale(RGB rgb)
 		{
-			int yValue = Utilities.doubleToInt(0.3 * rgb.getRed() + 0.59 * rgb.getGreen() + 0.11 * rgb.getBlue());
+			int yValue = Utilities.doubleToInt(0.3 * rgb.getR() + 0.59 * rgb.getG() + 0.11 * rgb.getB());
 			return yValue;
 		}
 	}
