@@ -276,13 +276,13 @@ namespace main
                 if (elems.getFilterEnts().size() > 0)
                     this.filterEntMgr.removeFilterEnts(UFSWiring.toLogicStringArray(elems.getFilterEnts()));
                 if (elems.getEnts().size() > 0)
-                    this.oddlMgr.removeEnts(UFSWiring.toLogicStringArray(elems.getEnts()));
+                    this.oddlMgr.removeEnts(UFSWiring.toAppliersStringArray(elems.getEnts()));
                 if (elems.getUserDefRels().size() > 0)
                     this.ufRelMgr.removeUserDefRels(UFSWiring.toLogicStringArray(elems.getUserDefRels()));
                 if (elems.getUfsExprs().size() > 0)
                     this.ufExprMgr.removeUFExprs(elems.getUfsExprs());
                 if (elems.getFuns().size() > 0)
-                    this.oddlMgr.removeFuncs(UFSWiring.toLogicStringArray(elems.getFuns()));
+                    this.oddlMgr.removeFuncs(UFSWiring.toAppliersStringArray(elems.getFuns()));
                 if (elems.getFolders().size() > 0)
                     this.folderMgr.removeFolders(elems.getFolders());
             }
@@ -357,6 +357,14 @@ namespace main
             for (int i = 0; i < arr.size(); i++)
                 storedElemsKeysInLogic = storedElemsKeysInLogic.add(arr.get(i));
             return storedElemsKeysInLogic;
+        }
+
+        private static logic.intf.appliers.StringArray toAppliersStringArray(genrap.ufscomp.types.StringArray arr)
+        {
+            logic.intf.appliers.StringArray names = logic.intf.appliers.StringArray.EMPTY;
+            for (int i = 0; i < arr.size(); i++)
+                names = names.add(arr.get(i));
+            return names;
         }
 
         /// <summary>
