@@ -12,7 +12,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
   /// <summary>
   /// Shared instance that createCheck hands out, since a check carries no data.
   /// </summary>
-  private static readonly genrap.ui.appLogic.mgrs.prompting.types.EnableableStringChange CONST_CHECK;
+  private static readonly genrap.ui.appLogic.mgrs.prompting.types.EnableableStringChange CONST_CHECK = new genrap.ui.appLogic.mgrs.prompting.types.EnableableStringChange(1);
   /// <summary>
   /// 0 means a value change and 1 means a check. Only these two tags are tested anywhere, and any
   /// other tag makes match and ToString throw.

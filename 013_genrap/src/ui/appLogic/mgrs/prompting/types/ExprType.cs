@@ -20,22 +20,22 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     private static readonly ExprType CONST_ENTITY = new ExprType(0);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_VALUE = new ExprType(0);
+    private static readonly ExprType CONST_VALUE = new ExprType(1);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_STRING = new ExprType(0);
+    private static readonly ExprType CONST_STRING = new ExprType(2);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_INTEGER = new ExprType(0);
+    private static readonly ExprType CONST_INTEGER = new ExprType(3);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_DECIMAL = new ExprType(0);
+    private static readonly ExprType CONST_DECIMAL = new ExprType(4);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_DATETIME = new ExprType(0);
+    private static readonly ExprType CONST_DATETIME = new ExprType(5);
 
     // Generated singleton instance
-    private static readonly ExprType CONST_BOOLEAN = new ExprType(0);
+    private static readonly ExprType CONST_BOOLEAN = new ExprType(6);
 
     /// <summary>
     /// Variant tag from 0 to 6 in declaration order. The is* tests, ToString and the hash all

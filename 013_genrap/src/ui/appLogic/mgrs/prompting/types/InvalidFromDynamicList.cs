@@ -19,10 +19,10 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     private static readonly InvalidFromDynamicList CONST_INVALIDFOREXPR = new InvalidFromDynamicList(0);
 
     // Generated singleton instance
-    private static readonly InvalidFromDynamicList CONST_INVALIDCOLUMNEXPR = new InvalidFromDynamicList(0);
+    private static readonly InvalidFromDynamicList CONST_INVALIDCOLUMNEXPR = new InvalidFromDynamicList(1);
 
     // Generated singleton instance
-    private static readonly InvalidFromDynamicList CONST_WRONGTYPE = new InvalidFromDynamicList(0);
+    private static readonly InvalidFromDynamicList CONST_WRONGTYPE = new InvalidFromDynamicList(2);
 
     /// <summary>
     /// 0 is invalidForExpr, 1 is invalidColumnExpr, 2 is wrongType. ToString and the hash depend on

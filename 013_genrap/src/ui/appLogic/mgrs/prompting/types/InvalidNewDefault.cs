@@ -20,7 +20,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     private static readonly InvalidNewDefault CONST_INVALIDEXPR = new InvalidNewDefault(0);
 
     // Generated singleton instance
-    private static readonly InvalidNewDefault CONST_WRONGTYPE = new InvalidNewDefault(0);
+    private static readonly InvalidNewDefault CONST_WRONGTYPE = new InvalidNewDefault(1);
 
     private readonly int variant;
 

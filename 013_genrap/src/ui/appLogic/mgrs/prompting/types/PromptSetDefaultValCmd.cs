@@ -23,11 +23,11 @@ public class PromptSetDefaultValCmd
     /// </summary>
     private int hash;
     
-    private static readonly PromptSetDefaultValCmd CONST_TOGGLEENABLED;
+    private static readonly PromptSetDefaultValCmd CONST_TOGGLEENABLED = new PromptSetDefaultValCmd(0);
     
-    private static readonly PromptSetDefaultValCmd CONST_INPUTKINDCHANGE;
+    private static readonly PromptSetDefaultValCmd CONST_INPUTKINDCHANGE = new PromptSetDefaultValCmd(1);
     
-    private static readonly PromptSetDefaultValCmd CONST_EXPRESSIONCREATORPRESSED;
+    private static readonly PromptSetDefaultValCmd CONST_EXPRESSIONCREATORPRESSED = new PromptSetDefaultValCmd(5);
     
     private readonly int variant;
     
