@@ -26,8 +26,8 @@ namespace genrap.ui.appLogic.metadataEditor
     /// <summary>
     /// Last step of the user query wizard: the result columns. With retrieve-on-next set, the
     /// columns are read from the server as the step opens; they can be read again or tested, and
-    /// the type and key flag of the selected column can be changed. Finish needs at least one
-    /// column and no column of an unsupported type.
+    /// the type and key flag of the selected column can be changed. Finish is off while a column
+    /// has an unsupported type.
     /// </summary>
     [JavaInterfaces("1;genrap/ui/appLogic/dialog/WizardStep;")]
     public class UserQueryColumnsStep : WizardStep
@@ -248,11 +248,12 @@ namespace genrap.ui.appLogic.metadataEditor
         }
 
         /// <summary>
-        /// Finish is allowed with at least one column and none of an unsupported type.
+        /// Finish is allowed while no column has an unsupported type. No columns at all is allowed,
+        /// as it is when finishing from the edit step.
         /// </summary>
         private static bool isResultValid(SPResultColArray cols)
         {
-            bool valid = cols.size() > 0 && QueryUtil.getUnsupportedColumns(cols).size() == 0;
+            bool valid = QueryUtil.getUnsupportedColumns(cols).size() == 0;
             return valid;
         }
 

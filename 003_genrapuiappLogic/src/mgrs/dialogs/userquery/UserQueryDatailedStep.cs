@@ -320,11 +320,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 		}
 
 		/// <summary>
-		/// OK on the columns step needs at least one column and none of an unsupported type.
+		/// OK on the columns step is off while a column has an unsupported type; no columns at all
+		/// is allowed, as it is when finishing from the edit step.
 		/// </summary>
 		private static bool isResultValid(SPResultColArray cols)
 		{
-			return cols.size() > 0 && UserQueryUtil.getUnsupportedColumns(cols).size() == 0;
+			return UserQueryUtil.getUnsupportedColumns(cols).size() == 0;
 		}
 
 		/// <summary>
