@@ -16,7 +16,7 @@ namespace genrap.ui.appLogic.metadataEditor
 	[com.ms.vjsharp.cor.JavaInterfaces("1;genrap/ui/appLogic/dialog/WizardStep;")]
 	public class UserQueryEditStep : WizardStep
 	{
-		private static readonly fwtypes.CharGraphicUnit TEXT_INPUT_SIZE;
+		private static readonly fwtypes.CharGraphicUnit TEXT_INPUT_SIZE = fwtypes.CharGraphicUnit.create(20);
 
 		private readonly compLib.CompsFactory cFactory;
 		private readonly genrap.ui.lang.Dictionary dictionary;

@@ -55,8 +55,8 @@ namespace genrap.ui.appLogic.resources{
 		static public readonly Image FUNCTION_GRID;
 		static public readonly Image NEW_COND_SEL;
 		static public readonly Image EDIT;
-		static public readonly Image UP;
-		static public readonly Image DOWN;
+		static public readonly Image UP = Image.create("up");
+		static public readonly Image DOWN = Image.create("down");
 		static public readonly Image DELETE;
 		static public readonly Image EXPRESSION_CREATOR;
 		static public readonly Image DATE;
