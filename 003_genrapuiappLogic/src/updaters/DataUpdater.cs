@@ -177,6 +177,49 @@ namespace genrap.ui.appLogic.updaters
       return RefreshDataProbe.create(query, serverState, queryArgs, limit);
     }
 
+    /// <summary>
+    /// The designer's data fetch: the report's arguments are completed, then its query is run on
+    /// the data source and the result handed to the document. reload is true for an explicit
+    /// refresh (RefreshDataProc) and makes the data source reload its data first.
+    /// </summary>
+    private void doRefreshData(UpdaterData data, bool reload)
+    {
+      // One fetch at a time: a change-driven update and an explicit refresh wait for each other.
+      lock (lockRefreshData)
+      {
+        // Only Online may query; the other states leave the document's data as it is.
+        if (!canRefresh(data.getServerState()))
+        {
+          return;
+        }
+
+        genrap.reportschema.document.ReportSchema rs = data.tryGetRs();
+
+        if (rs == null)
+        {
+          return;
+        }
+
+        lock (lockRefreshing)
+        {
+          refreshingSM.set(java.lang.Boolean.TRUE);
+        }
+
+        try
+        {
+          RSQueryArgsAndUpdateDataOrError args = retrieveQueryArgs(rs, data.getArgs(), data.getOddl().getSchema());
+          setOddlArgsAndRefresh(rs, args, data, reload);
+        }
+        finally
+        {
+          lock (lockRefreshing)
+          {
+            refreshingSM.set(java.lang.Boolean.FALSE);
+          }
+        }
+      }
+    }
+
     public virtual Proc doRefreshDataProc()
     {
       return dataRefresher.updateProc();
