@@ -1,0 +1,123 @@
+using System.IO;
+using System.Threading;
+using genrap.fileformat;
+using genrap.fileformat.types.@base;
+using genrap.fileformat.types.datatypes;
+using genrap.fileformat.types.document;
+using genrap.fileformat.types.query;
+using genrap.fileformat.types.ufn;
+using genrap.lang;
+using genrap.logic.intf.appliers;
+using genrap.logic.intf.types;
+using genrap.odl.intf.types.datatypes;
+using genrap.odl.intf.types.erschema;
+using genrap.odl.intf.types.server;
+using genrap.odl_xml.client_side_data_source;
+using genrap.ui.appLogic.intf;
+using genrap.ui.appLogic.updaters;
+using genrap.ui.host.dotnet.xml;
+using ocean.models;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// 003: the designer's data fetch (DataUpdater).
+	public class DataUpdaterTests
+	{
+		private class Recorder : LogicCmd.MM, DocumentCmd.MM
+		{
+			public readonly ManualResetEvent retrieving = new ManualResetEvent(false);
+			public LimitedTreeData data;
+			public RetrievingState retrState;
+			public genrap.odl.intf.types.query.RSQueryArgs args;
+
+			public void invoke(LogicCmd cmd)
+			{
+				if (cmd.isSetData())
+				{
+					data = cmd.asSetData();
+				}
+			}
+
+			public void invoke(DocumentCmd cmd)
+			{
+				if (cmd.isSetODDLArgsAndArgsNotToUpdate())
+				{
+					args = cmd.asSetODDLArgsAndArgsNotToUpdate().getArgs();
+				}
+				if (cmd.isSetRetrievingState())
+				{
+					retrState = cmd.asSetRetrievingState().getRState();
+					retrieving.Set();
+				}
+			}
+		}
+
+		private class StatusBar : StatusBarOperation, StatusBarOperationInstance
+		{
+			public StatusBarInformationInstance getNewInfoInstance() { return null; }
+			public StatusBarOperationInstance getNewInstance() { return this; }
+			public void setServerState(ServerState serverState) { }
+			public void setPageInfo(string info) { }
+			public void setOperationInfo(string info) { }
+			public void setOperationDone() { }
+		}
+
+		// An explicit refresh first completes the report's arguments (a value parameter without an argument
+		// gets an empty one, written back to the document), then runs the report's query on the XML data
+		// source and hands the fetched tree to the report; retrieving is turned on afterwards.
+		[Fact]
+		public void anExplicitRefreshFetchesTheReportsDataFromTheSource()
+		{
+			genrap.log.fact.GenrapLogFact.initLog(genrap.log.types.LogConfig.create(false, false, false, true, false, false, false, false, true, false));
+			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			string xsd = Path.Combine(dir, "shop.xsd"), xml = Path.Combine(dir, "shop.xml");
+			File.WriteAllText(xsd, "<?xml version=\"1.0\"?><xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">"
+				+ "<xs:element name=\"shop\"><xs:complexType><xs:sequence><xs:element name=\"customer\" maxOccurs=\"unbounded\">"
+				+ "<xs:complexType><xs:sequence><xs:element name=\"name\" type=\"xs:string\"/></xs:sequence></xs:complexType>"
+				+ "</xs:element></xs:sequence></xs:complexType></xs:element></xs:schema>");
+			File.WriteAllText(xml, "<?xml version=\"1.0\"?><shop><customer><name>Ann</name></customer><customer><name>Bob</name></customer></shop>");
+			XMLDataSource source = new XMLDataSource(new DotnetXMLReader());
+			Assert.True(source.setServer(Server.createXml(XMLServer.create(xml, xsd))).isOk());
+			ODDLSchema oddl = source.retrieveODDL().asSchema();
+
+			RSContent empty = RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, RSContentElems.EMPTY);
+			Length cm2 = Length.create(2, "cm");
+			ReportSchema rpt = ReportSchema.create(
+				PageDim.create(Length.create(21, "cm"), Length.create(29.7, "cm"), RSPageOrient.createPortrait()),
+				RSMargin.create(cm2, cm2, cm2, cm2), empty,
+				RSReportHeaders.create(Length.create(0.5, "cm"), Length.create(0.5, "cm"), null, null, HeaderFooter.create(empty, empty)),
+				RSEntityParams.EMPTY, IdentGenSeed.create("id", 7), Length.create(1.25, "cm"),
+				RSQueryValueParams.EMPTY.put("minimum", genrap.fileformat.types.datatypes.DataType.createInteger()), null);
+			genrap.reportschema.document.ReportSchema rs = genrap.fileformat.mapper.MapperFromFF.map(GenrapGrs.create(rpt, genrap.fileformat.types.datatypes.TreeData.EMPTY,
+				null, null, null, RSQueryArgs.EMPTY, null, DatabaseServerOption.createNone(), null, null)).asGrs().getRpt();
+
+			ServerState state = ServerState.create(source.getServer(), ODDLState.createOnline(OperationStatus.createOk()), RetrievingState.create(false));
+			SimpleModel updaterData = new SimpleModel(UpdaterData.create(rs, state,
+				AppODDLSchema.create(oddl, genrap.odl.helpers.PrimaryKeyHelper.createEntsWithoutPK(oddl.getMapping())),
+				genrap.odl.intf.types.query.RSQueryArgs.EMPTY, ArgNamesDict.EMPTY, genrap.odl.intf.types.query.DataLimit.createFetchAll(),
+				SchemaPrivileges.create(GroupOption.createNone(), PrivilegeGroups.EMPTY)));
+			Recorder rec = new Recorder();
+			DataUpdater updater = DataUpdater.create(null, null, updaterData.getModel(), LogicCmd.MMConv.asIntf(rec), DocumentCmd.MMConv.asIntf(rec),
+				new StatusBar(), source, new DataUpdaterCache(), new genrap.ui.lang.Dictionary(new SimpleModel(DictLabels.create()).getModel()));
+			try
+			{
+				updater.doRefreshDataProc().run();
+				// The refresh turns retrieving on last, after the fetch.
+				Assert.True(rec.retrieving.WaitOne(10000));
+				Assert.True(rec.retrState.getEnabled());
+				Assert.NotNull(rec.args);
+				Assert.Equal(1, rec.args.size());
+				Assert.Equal("minimum", genrap.odl.intf.types.query.RSQueryArgHelper.getArgName(rec.args.get(0)));
+				Assert.NotNull(rec.data);
+				Assert.Equal(0, rec.data.getData().size());
+			}
+			finally
+			{
+				updater.dispose();
+				Directory.Delete(dir, true);
+			}
+		}
+	}
+}
