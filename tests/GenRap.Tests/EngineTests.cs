@@ -54,8 +54,8 @@ namespace GenRap.Tests
 			Assert.False(font.isBold());
 			Assert.True(TTFontCore.tryCreate(FONTS + "DejaVuSans-Bold.ttf").isBold());
 			font.checkTablesRead();
-			Assert.Equal(1401, font.tryGetWidth('A').intValue());
-			Assert.Equal(684, font.tryGetPtWidth('A').intValue());
+			Assert.Equal(684, font.tryGetWidth('A').intValue());
+			Assert.Equal(44832, font.tryGetPtWidth('A').intValue());
 			Assert.Equal(-63, font.getKerning((char)font.getGlyphIndex('A'), (char)font.getGlyphIndex('V')));
 			Assert.Null(font.tryGetWidth(0xE000));
 		}

@@ -107,7 +107,8 @@ namespace java.io
 				throw new java.lang.NullPointerException();
 			try
 			{
-				fs = new System.IO.FileStream(name, append ? System.IO.FileMode.Append : System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
+				// Unbuffered, as Java's: each write reaches the file, closed or not.
+				fs = new System.IO.FileStream(name, append ? System.IO.FileMode.Append : System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite, 1);
 			}
 			catch (Exception e) when (IOHelper.isIO(e) || e is ArgumentException)
 			{

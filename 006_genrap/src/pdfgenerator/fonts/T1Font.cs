@@ -3,7 +3,7 @@ namespace genrap.pdfgenerator.fonts {
     public class T1Font : Font {
         private const int UNITS_PER_EM = 1000;
         private const double DPI = 64 * 1024;
-        private static int CHARSET_SIZE;
+        private static int CHARSET_SIZE = 256;
         private static string NOT_DEF;
         private readonly java.util.LinkedList /* <T1FontCharset> */ charsets;
         private readonly java.util.HashMap /* <Integer, FontItem> */  charRefs;

@@ -2,7 +2,7 @@ namespace genrap.pdfgenerator.fonts {
     [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/pdfgenerator/fonts/Font;")]
     public class TTFont : Font {
         private const int SUBSET_PREFIX_SIZE = 6;
-        private static int CHARSET_SIZE;
+        private static int CHARSET_SIZE = 255;
         private readonly java.util.LinkedList fontItemsLists;
         private readonly java.util.HashMap /* <Integer, FontItem> */ charRefs;
         private readonly TTFontCore core;

@@ -88,7 +88,7 @@ namespace genrap.pdfgenerator.fonts {
             }
         }
         /// <summary>
-        /// Width in font units, or null when the code point has no glyph. Requires checkTablesRead
+        /// Width in thousandths of the em, or null when the code point has no glyph. Requires checkTablesRead
         /// to have run first.
         /// </summary>
         public virtual java.lang.Integer tryGetWidth(int uCode) {

@@ -13,6 +13,9 @@ public class Mappers {
 
 	static Mappers() {
 		afmMappers = new HashMap();
+		// The Type 1 metrics are resources of this assembly; without them (not in the repository) no
+		// Type 1 font is offered and the TrueType fonts serve alone.
+		if (Resources.tryGetInputStream("pdffonts/helvetica.afm") == null) return;
 		
 		uMapperSymbTT = createUnicodeMapper("pdffonts/symbol.uni", UnicodeMapper.TRANSITORY_MAPPER);
 		uMapperStandard = UnicodeMapper.createStandard();

@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Text;
+using genrap.logic.factory;
+using genrap.logic.intf;
+using genrap.logic.intf.types;
+using genrap.reportschema.@base;
+using genrap.reportschema.document;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// 006: the PDF (J13) and PostScript (J14) export of a laid-out report.
+	public class ExportTests
+	{
+		private const string FONTS = "/usr/share/fonts/truetype/dejavu";
+
+		// A report with one paragraph of text in a TrueType font, laid out by the program's own page
+		// generation over the TrueType metrics of the font folder, as the designer hands it to the exports.
+		private static PageablePrintDoc layOut(PagesGeneratorProxy pgProxy, string text)
+		{
+			RSFont font = RSFont.create("DejaVu Sans", LengthHelper.createPt(12), LengthHelper.createPt(0), Color.createColor("#000000"),
+				Color.createTransparent(), false, false, Strike.createNone(), SubSup.createNone(), Underline.createNone(), Shade.createNone());
+			RSBorderLine none = RSBorderLine.createNone();
+			RSPar par = RSPar.create(font, RSHTabPosArray.EMPTY, RSMargin.create(LengthHelper.createCm(0), LengthHelper.createCm(0), LengthHelper.createCm(0), LengthHelper.createCm(0)),
+				RSParBorder.create(none, none, none, none), RSTextAlign.createLeft(), RSDirection.createLeftToRight(), RSLineSpacing.createMultiple(1),
+				RSTextIndent.createNone(), RSParElems.EMPTY.add(RSParElem.create(font, RSParElemKind.createText(text))), true,
+				genrap.geom.common.DefaultsGeom.getDeafultBackgroundStyle());
+			ReportSchema rs = genrap.logic.appliers.helpers.DocumentHelper.createInitReportSchema();
+			rs = rs.setContent(rs.getContent().setElems(RSContentElems.EMPTY.add(RSContentElem.createPar(par))));
+			genrap.ui.lang.Dictionary dict = new genrap.ui.lang.Dictionary(new ocean.models.ConstModel(genrap.lang.DictionaryFunc.createEmptyLabels()));
+			return pgProxy.createPrinting(rs, null, genrap.ui.appLogic.helpers.SimpleDataDictHelper.getSimpleDataDict(dict), PrintingScope.createAll());
+		}
+
+		private static PagesGeneratorProxy proxy()
+		{
+			// The designer sets up its log at start, as AppMain does.
+			genrap.log.fact.GenrapLogFact.initLog(genrap.log.types.LogConfig.create(false, false, false, true, false, false, false, false, true, false));
+			FontMS fms = genrap.ui.host.@base.ttf_fmtr.TTFFmtrFactory.createTTFFontsMetrics(new string[] { FONTS }).getFontMS(65536);
+			return PagesGeneratorProxyFactory.createPagesGeneratorProxy(LogicFactory.createPrintFunc(fms));
+		}
+
+		// The text as both exports write it with a TrueType font: two bytes a character, the glyph's
+		// index in the font.
+		private static string glyphs(string text)
+		{
+			genrap.pdfgenerator.fonts.TTFontCore font = genrap.pdfgenerator.fonts.TTFontCore.tryCreate(FONTS + "/DejaVuSans.ttf");
+			font.checkTablesRead();
+			StringBuilder sb = new StringBuilder();
+			foreach (char c in text)
+			{
+				int g = font.getGlyphIndex(c);
+				sb.Append((char) (g >> 8)).Append((char) (g & 0xFF));
+			}
+			return sb.ToString();
+		}
+
+		// The PDF's compressed streams (page contents, fonts), inflated.
+		private static string inflateStreams(string pdf)
+		{
+			StringBuilder sb = new StringBuilder();
+			foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(pdf, "/Length (\\d+)\n/Filter /FlateDecode\n>>\nstream\n"))
+			{
+				byte[] data = Encoding.GetEncoding("ISO-8859-1").GetBytes(pdf.Substring(m.Index + m.Length, int.Parse(m.Groups[1].Value)));
+				// The zlib header's two bytes go before the deflate data.
+				using (var ds = new System.IO.Compression.DeflateStream(new MemoryStream(data, 2, data.Length - 2), System.IO.Compression.CompressionMode.Decompress))
+				using (var r = new StreamReader(ds, Encoding.GetEncoding("ISO-8859-1")))
+				{
+					sb.Append(r.ReadToEnd());
+				}
+			}
+			return sb.ToString();
+		}
+
+		// The PDF is a whole file (header to end-of-file mark) whose page draws the paragraph in the
+		// embedded TrueType font; a font found in the font folder gives no missing-font warning.
+		[Fact]
+		public void aReportIsExportedToPdfWithItsText()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "genrap-export-" + Guid.NewGuid().ToString("N") + ".pdf");
+			PagesGeneratorProxy pgProxy = proxy();
+			genrap.pdfgenerator.errors.PDFReturnCode res = new genrap.pdfgenerator.elements.PageablePDFGenerator(pgProxy, layOut(pgProxy, "Hello PDF"), new string[] { FONTS }).generate(file);
+			string pdf = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(file));
+			File.Delete(file);
+			Assert.True(res.isOk());
+			Assert.StartsWith("%PDF-", pdf);
+			Assert.EndsWith("%%EOF\n", pdf);
+			Assert.Contains("+DejaVuSans", pdf);
+			Assert.Contains("(" + glyphs("Hello") + ") Tj", inflateStreams(pdf));
+		}
+
+		// The PostScript file has its header, the TrueType font defined from the font folder and a
+		// page shown.
+		[Fact]
+		public void aReportIsExportedToPostScriptWithItsText()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "genrap-export-" + Guid.NewGuid().ToString("N") + ".ps");
+			genrap.psgenerator.fonts.TTFonts.readFontCores(FONTS);
+			PagesGeneratorProxy pgProxy = proxy();
+			genrap.psgenerator.errors.PSReturnCode res = new genrap.psgenerator.impl.PageablePSGeneratorImpl(pgProxy, layOut(pgProxy, "Hello PS"),
+				genrap.psgenerator.conf.PSGenConfig.create(false, false, genrap.psgenerator.conf.PSGradientType.createShades())).generateTo(file);
+			string ps = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(file));
+			File.Delete(file);
+			Assert.True(res.isOk());
+			Assert.StartsWith("%!PS", ps);
+			Assert.Contains("/FontType 42", ps);
+			Assert.Contains("(" + glyphs("Hello") + ") show", ps);
+			Assert.Contains("showpage", ps);
+		}
+	}
+}
