@@ -37,6 +37,13 @@ namespace genrap.pdfgenerator.utils
 			{
 				ds.Write(data, 0, data.Length);
 			}
+			// Mono writes no block at all for empty input (an empty page's contents): the final
+			// empty block zlib writes then.
+			if (mem.Length == 2)
+			{
+				mem.WriteByte(0x03);
+				mem.WriteByte(0x00);
+			}
 			uint adler = adler32(data);
 			mem.WriteByte((byte) (adler >> 24));
 			mem.WriteByte((byte) (adler >> 16));
