@@ -4,7 +4,7 @@ namespace genrap.pdfgenerator.fonts {
         private const int UNITS_PER_EM = 1000;
         private const double DPI = 64 * 1024;
         private static int CHARSET_SIZE = 256;
-        private static string NOT_DEF;
+        private static string NOT_DEF = ".notdef";
         private readonly java.util.LinkedList /* <T1FontCharset> */ charsets;
         private readonly java.util.HashMap /* <Integer, FontItem> */  charRefs;
         private readonly genrap.pdfgenerator.utils.AFMMapper afmMapper;

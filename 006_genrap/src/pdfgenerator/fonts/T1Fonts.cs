@@ -5,7 +5,7 @@ namespace genrap.pdfgenerator.fonts {
     /// </summary>
     public class T1Fonts {
         private readonly java.util.HashMap /* <FontEntry, T1Font> */ fonts;
-        private static readonly java.util.HashMap /* <FontEntry, FontEntry> */ substitutions;
+        private static readonly java.util.HashMap /* <FontEntry, FontEntry> */ substitutions = new java.util.HashMap();
         private readonly genrap.pdfgenerator.utils.RefNumberGenerator refNumGen;
         private readonly ocean.common.Monitor @lock;
 
