@@ -12,7 +12,7 @@ namespace genrap.geom.converter.evdom.impl.types
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class RealWidths : schema.runtime.datatypes.ImmObject
 	{
-		static public readonly RealWidths EMPTY;
+		static public readonly RealWidths EMPTY = new RealWidths();
 		/// <summary>
 		/// Every change to the list builds a new RealWidths around the array returned by the
 		/// operation, and the receiver stays unchanged.
