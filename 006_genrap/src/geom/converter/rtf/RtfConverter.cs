@@ -93,7 +93,7 @@ using genrap.reportschema.document;
 	}
 
 
-	public static readonly genrap.reportschema.@base.Length MAX_PAGE_SIZE;
+	public static readonly genrap.reportschema.@base.Length MAX_PAGE_SIZE = genrap.reportschema.@base.LengthHelper.createPt(31680 / 20.0);
 
 	private static void reScaleMargins(genrap.geom.converter.evdom.types.ReportProperties props, RtfGroupAccumulator mainRtfGroupAcc)
 	{
