@@ -1,39 +1,70 @@
 using System.IO;
-using genrap.convertschema.rtf;
+using System.Text.RegularExpressions;
 using genrap.geom.converter.rtfimport;
+using genrap.lang;
 using genrap.logic.factory;
 using genrap.logic.intf;
 using genrap.logic.intf.types;
+using genrap.odl.intf.types.datatypes;
+using genrap.odl.intf.types.erschema;
 using genrap.reportschema;
-using genrap.reportschema.document;
 using genrap.rtfimporter;
-using genrap.rtfimporter.intf;
+using genrap.ui.appLogic.models;
 using genrap.ui.appLogic.mgrs.operations;
 using genrap.ui.brireRelmpLib.dotnet.intf;
 using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003 operations: J15 RTF and J16 HTML export, laid out by the report logic as the export operations do.
+	// 003 operations: J15 RTF and J16 HTML export of the report open in the designer, converted as the
+	// export operations ask the logic for it (offline: the data the report shows) and written by their writers.
 	public class ExportTextTests
 	{
-		private class NoCharDecoder : ExtendedCharDecoder
+		private class NoCharDecoder : genrap.rtfimporter.intf.ExtendedCharDecoder
 		{
 			public override char decode(int input, int charsetIndex) { return '?'; }
 		}
 
-		// A report of a heading and a two-cell table, read from RTF by the program's own import.
-		private static ReportSchema report()
+		private static readonly genrap.ui.lang.Dictionary DICT = new genrap.ui.lang.Dictionary(new ocean.models.ConstModel(DictLabels.create()
+			.put(DictLabel.create("DATA_ERROR", "data")).put(DictLabel.create("NO_DATA_ERROR", "no data")).put(DictLabel.create("AREA_TOO_SMALL_ERROR", "too small"))));
+
+		// A heading and a two-cell table (read by the program's RTF import), opened and laid out as the
+		// designer opens a report without a data source.
+		private static LogicMethods openReport(FontMS fms)
 		{
-			string rtf = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard Sales\\par"
-				+ "\\trowd\\cellx2000\\cellx4000 Apples\\cell 12\\cell\\row\\pard\\par}";
-			return RtfImport.importRtfToRS(RtfDocumentCreator.tryConvertFromString(rtf, null, new NoCharDecoder()));
+			string rtf = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0 Sales\\par"
+				+ "\\trowd\\cellx2000\\cellx4000\\pard\\plain\\intbl\\f0 Apples\\cell 12\\cell\\row\\pard\\plain\\f0\\par}";
+			genrap.reportschema.document.ReportSchema rs = RtfImport.importRtfToRS(RtfDocumentCreator.tryConvertFromString(rtf, null, new NoCharDecoder()));
+			ERSchema er = ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY);
+			genrap.ufn.intf.types.UFSchema ufs = genrap.ufn.helpers.UFNHelpers.getEmptySchema(genrap.odl.intf.types.server.Server.createNone());
+			genrap.config.Zoom zoom = genrap.config.Zoom.createNormal(1.0);
+			ELState els = LogicFactory.createFunc(fms, er).initState(rs, LimitedTreeData.create(TreeData.EMPTY, TreeDataLimits.EMPTY), ufs, false, er,
+				genrap.ui.appLogic.helpers.SimpleDataDictHelper.getSimpleDataDict(DICT), genrap.config.VisualFlags.create(false, false, false, false, zoom, false, zoom), false);
+			return new LogicMethods(els, ufs, fms, er, DICT, null, false, false);
 		}
 
-		private static readonly genrap.odl.intf.types.erschema.ERSchema ER = genrap.odl.intf.types.erschema.ERSchema.create(
-			genrap.odl.intf.types.erschema.EntityDefs.EMPTY, genrap.odl.intf.types.erschema.RelationshipDefs.EMPTY, genrap.odl.intf.types.erschema.FunctionDefs.EMPTY);
+		// Fixed font metrics: the designer's layout asks for Arial (its signs) and for the
+		// report's fonts, and the Windows font API the designer measures with is not at hand here.
+		private class FixedFontMS : FontMS
+		{
+			private class M : FontMS.FontM
+			{
+				private readonly string name;
+				public M(string name) { this.name = name; }
+				public int getScale() { return 65536; }
+				public int getAscent() { return 52000; }
+				public int getDescent() { return 13000; }
+				public int getWidth(char ch) { return 36000; }
+				public string getFontName() { return name; }
+				public bool canDisplay(char ch) { return true; }
+			}
+			public FontMS.FontM getFontMetrics(string font, bool bold, bool italic) { return new M(font); }
+		}
 
-		private static readonly SimpleDataDict SDD = SimpleDataDict.create("data", "no data", "area too small");
+		private static FontMS fontMS()
+		{
+			return new FixedFontMS();
+		}
 
 		private static string tempDir()
 		{
@@ -46,9 +77,9 @@ namespace GenRap.Tests
 		[Fact]
 		public void aReportIsExportedToRtf()
 		{
-			FontMS fms = genrap.ui.host.dotnet.intf.helpers.Helpers.createFontMS();
-			LogicIntf logic = LogicFactory.createFunc(fms, ER);
-			genrap.renderschema.RtfElems elems = logic.convertReportToRtf(report(), genrap.odl.intf.types.datatypes.TreeData.EMPTY, SDD, RtfExportDialogOptions.create(true, false));
+			FontMS fms = fontMS();
+			genrap.renderschema.RtfElems elems = openReport(fms).tryConvertReportToRtf(DICT, RtfExportDialogOptions.create(true, false), TreeDataOption.createUseCurrentData());
+			Assert.NotNull(elems);
 			string path = Path.Combine(tempDir(), "report.rtf");
 
 			var res = RTFOperations.generateRtfFile(elems, path, WinChartFactory.create(), fms, new genrap.ui.host.@base.images.ImageFormatConverterImpl());
@@ -56,28 +87,35 @@ namespace GenRap.Tests
 			Assert.True(res.isOK());
 			string rtf = File.ReadAllText(path);
 			Assert.StartsWith("{\\rtf1", rtf);
-			Assert.Contains("Sales", rtf);
-			Assert.Contains("\\trowd", rtf);
-			Assert.Contains("Apples", rtf);
+			Assert.Matches("Sales\\\\par .*\\\\trowd .*Apples\\\\intbl .*\\\\cell 12\\\\intbl .*\\\\row ", rtf);
 			Assert.EndsWith("}", rtf.TrimEnd());
 		}
 
-		// The HTML page is well-formed and has the table's text in a cell.
+		// The HTML page has the table's text in a cell and every element it opens is closed in order.
 		[Fact]
 		public void aReportIsExportedToHtml()
 		{
-			FontMS fms = genrap.ui.host.dotnet.intf.helpers.Helpers.createFontMS();
-			LogicIntf logic = LogicFactory.createFunc(fms, ER);
+			FontMS fms = fontMS();
 			genrap.logic.intf.appliers.FSPath path = genrap.logic.intf.appliers.FSPath.create(Path.Combine(tempDir(), "report.html"));
 			string imgs = HtmlUtil.getHtmlImageDir(path);
-			genrap.renderschema.HTMLPage page = logic.convertToHtml(report(), genrap.odl.intf.types.datatypes.TreeData.EMPTY, imgs, true, SDD);
+			HTMLPageResult page = openReport(fms).tryConvertReportToHtml(imgs, DICT, TreeDataOption.createUseCurrentData());
+			Assert.True(page.isOk());
 
-			var res = HtmlUtil.generateHtml(page, WinChartFactory.create(), path, imgs, fms);
+			var res = HtmlUtil.generateHtml(page.asOk(), WinChartFactory.create(), path, imgs, fms);
 
 			Assert.True(res.isOK());
-			var doc = System.Xml.Linq.XDocument.Parse(File.ReadAllText(path.getPath()));
-			Assert.Contains(doc.Descendants(), e => e.Name.LocalName.ToLower() == "td" && e.Value.Contains("Apples"));
-			Assert.Contains("Sales", doc.Root.Value);
+			string html = File.ReadAllText(path.getPath());
+			Assert.Matches("<td[^>]*>\\s*<p[^>]*><span[^>]*>Apples</span></p>\\s*</td>", html);
+			Assert.Contains(">Sales<", html);
+			var open = new System.Collections.Generic.Stack<string>();
+			foreach (Match m in Regex.Matches(html, "<(/?)([a-zA-Z0-9]+)[^>]*?(/?)>"))
+			{
+				string tag = m.Groups[2].Value.ToLower();
+				if (m.Groups[3].Value == "/" || tag == "meta" || tag == "br" || tag == "img") continue;
+				if (m.Groups[1].Value == "") open.Push(tag);
+				else Assert.Equal(open.Pop(), tag);
+			}
+			Assert.Empty(open);
 		}
 	}
 }
