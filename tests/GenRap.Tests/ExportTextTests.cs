@@ -7,7 +7,6 @@ using genrap.logic.intf;
 using genrap.logic.intf.types;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.erschema;
-using genrap.reportschema;
 using genrap.rtfimporter;
 using genrap.ui.appLogic.models;
 using genrap.ui.appLogic.mgrs.operations;
@@ -61,11 +60,6 @@ namespace GenRap.Tests
 			public FontMS.FontM getFontMetrics(string font, bool bold, bool italic) { return new M(font); }
 		}
 
-		private static FontMS fontMS()
-		{
-			return new FixedFontMS();
-		}
-
 		private static string tempDir()
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "genrap-export-" + System.Guid.NewGuid().ToString("N"));
@@ -77,7 +71,7 @@ namespace GenRap.Tests
 		[Fact]
 		public void aReportIsExportedToRtf()
 		{
-			FontMS fms = fontMS();
+			FontMS fms = new FixedFontMS();
 			genrap.renderschema.RtfElems elems = openReport(fms).tryConvertReportToRtf(DICT, RtfExportDialogOptions.create(true, false), TreeDataOption.createUseCurrentData());
 			Assert.NotNull(elems);
 			string path = Path.Combine(tempDir(), "report.rtf");
@@ -85,7 +79,7 @@ namespace GenRap.Tests
 			var res = RTFOperations.generateRtfFile(elems, path, WinChartFactory.create(), fms, new genrap.ui.host.@base.images.ImageFormatConverterImpl());
 
 			Assert.True(res.isOK());
-			string rtf = File.ReadAllText(path);
+			string rtf = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path));
 			Assert.StartsWith("{\\rtf1", rtf);
 			Assert.Matches("Sales\\\\par .*\\\\trowd .*Apples\\\\intbl .*\\\\cell 12\\\\intbl .*\\\\row ", rtf);
 			Assert.EndsWith("}", rtf.TrimEnd());
@@ -95,7 +89,7 @@ namespace GenRap.Tests
 		[Fact]
 		public void aReportIsExportedToHtml()
 		{
-			FontMS fms = fontMS();
+			FontMS fms = new FixedFontMS();
 			genrap.logic.intf.appliers.FSPath path = genrap.logic.intf.appliers.FSPath.create(Path.Combine(tempDir(), "report.html"));
 			string imgs = HtmlUtil.getHtmlImageDir(path);
 			HTMLPageResult page = openReport(fms).tryConvertReportToHtml(imgs, DICT, TreeDataOption.createUseCurrentData());
