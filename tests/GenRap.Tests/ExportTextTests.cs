@@ -93,7 +93,7 @@ namespace GenRap.Tests
 			genrap.logic.intf.appliers.FSPath path = genrap.logic.intf.appliers.FSPath.create(Path.Combine(tempDir(), "report.html"));
 			string imgs = HtmlUtil.getHtmlImageDir(path);
 			HTMLPageResult page = openReport(fms).tryConvertReportToHtml(imgs, DICT, TreeDataOption.createUseCurrentData());
-			Assert.True(page.isOk());
+			Assert.True(page != null && page.isOk());
 
 			var res = HtmlUtil.generateHtml(page.asOk(), WinChartFactory.create(), path, imgs, fms);
 
