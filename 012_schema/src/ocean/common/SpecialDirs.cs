@@ -11,7 +11,8 @@ namespace ocean.common
 
 		/// <summary>
 		/// The user's personal documents folder ("My Documents"); on systems without one, the home
-		/// folder.
+		/// folder. It ends with the separator, as the registration keys' paths are the folder and
+		/// the file name put together.
 		/// </summary>
 		public static string getPersonalDir()
 		{
@@ -20,7 +21,7 @@ namespace ocean.common
 			{
 				dir = Environment.GetEnvironmentVariable("HOME");
 			}
-			return dir;
+			return dir.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()) ? dir : dir + System.IO.Path.DirectorySeparatorChar;
 		}
 	}
 }
