@@ -13,7 +13,7 @@ namespace genrap.reportschema.document
 		/// Shared instance returned by createSimpleList, so all simple-list values may be the same
 		/// object.
 		/// </summary>
-		private static readonly InitReportContentType CONST_SIMPLELIST;
+		private static readonly InitReportContentType CONST_SIMPLELIST = new InitReportContentType(1);
 		private readonly int variant;
 		private readonly object value;
 		private InitReportContentType(int variant)
