@@ -1,0 +1,161 @@
+using genrap.logic.appliers;
+using genrap.logic.factory;
+using genrap.logic.intf;
+using genrap.logic.intf.appliers;
+using genrap.logic.intf.types;
+using genrap.odl.intf.types.datatypes;
+using genrap.odl.intf.types.erschema;
+using genrap.reportschema.document;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// 003 mgrs and 006 logic/manip: J8 data binding and J9 conditional sections, run on a report
+	// whose grid the program's new-report command has bound to an entity.
+	public class ReportEditingTests
+	{
+		internal class FixedFontMS : FontMS
+		{
+			private class M : FontMS.FontM
+			{
+				private readonly string name;
+				public M(string name) { this.name = name; }
+				public int getScale() { return 65536; }
+				public int getAscent() { return 52000; }
+				public int getDescent() { return 13000; }
+				public int getWidth(char ch) { return 36000; }
+				public string getFontName() { return name; }
+				public bool canDisplay(char ch) { return true; }
+			}
+			public FontMS.FontM getFontMetrics(string font, bool bold, bool italic) { return new M(font); }
+		}
+
+		private class NoCharDecoder : genrap.rtfimporter.intf.ExtendedCharDecoder
+		{
+			public override char decode(int input, int charsetIndex) { return '?'; }
+		}
+
+		internal static readonly genrap.ui.lang.Dictionary DICT = new genrap.ui.lang.Dictionary(new ocean.models.ConstModel(genrap.lang.DictLabels.create()
+			.put(genrap.lang.DictLabel.create("DATA_ERROR", "data")).put(genrap.lang.DictLabel.create("NO_DATA_ERROR", "no data")).put(genrap.lang.DictLabel.create("AREA_TOO_SMALL_ERROR", "too small"))));
+
+		internal static readonly ERSchema ER = ERSchema.create(EntityDefs.EMPTY.put("Sales", Entity.create(RecAttrType.EMPTY
+			.put("id", FieldAttrType.create(DataType.createInteger(), false))
+			.put("customer", FieldAttrType.create(DataType.createString(), true))
+			.put("amount", FieldAttrType.create(DataType.createInteger(), true)), false)),
+			RelationshipDefs.EMPTY, FunctionDefs.EMPTY);
+
+		// The designer's document as far as these jobs go: each logic command is applied to the report by the
+		// program's logic applier, and the conditional-section list is then brought up to date as the document applier does.
+		internal class Designer : LogicCmd.MM, CondSelCompCmd.MM, ocean.models.Model
+		{
+			private readonly FontMS fms = new FixedFontMS();
+			private LogicDoc doc;
+			private CondSelComp condSel = CondSelComp.create(CondSelList.create(CondSelItems.EMPTY, -1, false, ContentModifierDataArrays.EMPTY), null,
+				CondSelActionsEnabled.create(false, false, false, false, false, false));
+
+			// A blank report on which the new-report command lays out a list of the Sales entity's customer and amount.
+			public Designer()
+			{
+				ReportSchema rs = genrap.geom.converter.rtfimport.RtfImport.importRtfToRS(genrap.rtfimporter.RtfDocumentCreator.tryConvertFromString(
+					"{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0\\par}", null, new NoCharDecoder()));
+				genrap.ufn.intf.types.UFSchema ufs = genrap.ufn.helpers.UFNHelpers.getEmptySchema(genrap.odl.intf.types.server.Server.createNone());
+				genrap.config.Zoom zoom = genrap.config.Zoom.createNormal(1.0);
+				genrap.config.VisualFlags vf = genrap.config.VisualFlags.create(false, false, false, false, zoom, false, zoom);
+				genrap.reportschema.SimpleDataDict sdd = genrap.ui.appLogic.helpers.SimpleDataDictHelper.getSimpleDataDict(DICT);
+				LimitedTreeData data = LimitedTreeData.create(TreeData.EMPTY, TreeDataLimits.EMPTY);
+				ELState els = LogicFactory.createFunc(fms, ER).initState(rs, data, ufs, false, ER, sdd, vf, false);
+				doc = LogicDoc.create(DocumentLogicState.createLogic(els), ViewportDoc.mkHidden(600, 800, 1.0), ufs);
+				InitReport init = InitReport.create(InitReportType.mkContent("Sales", genrap.reportschema.document.StringArray.EMPTY.add("customer").add("amount"),
+					InitReportContentType.createSimpleList()), InitReportValueParams.EMPTY, InitReportEntityParams.EMPTY);
+				getLogicMM().insertInitReport(init, rs, data, ufs, false, ER, sdd, vf, false);
+			}
+
+			public LogicCmd.MMIntf getLogicMM() { return LogicCmd.MMConv.asIntf(this); }
+			public CondSelCompCmd.MMIntf getCondSelMM() { return CondSelCompCmd.MMConv.asIntf(this); }
+			public ReportSchema getReport() { return doc.getDocumentLogicState().asLogic().getState().getReport(); }
+			public CondSelComp getCondSel() { return condSel; }
+
+			public void invoke(LogicCmd cmd)
+			{
+				LogicApplier applier = new LogicApplier(doc, fms, ER);
+				LogicCmd.MMConv.asSimple(applier.getMM()).invoke(cmd);
+				doc = applier.dispose();
+				invoke(CondSelCompCmd.mkUpdate(doc));
+			}
+
+			public void invoke(CondSelCompCmd cmd)
+			{
+				CondSelCompApplier applier = new CondSelCompApplier(condSel, true);
+				CondSelCompCmd.MMConv.asSimple(applier.getMM()).invoke(cmd);
+				condSel = applier.dispose();
+			}
+
+			public ocean.common.Disposable addListener(ocean.common.Proc proc) { return null; }
+			public object get() { return condSel; }
+		}
+
+		// The amount cell of the list's detail row: its content and the expression field in it.
+		private static RSContent amountCell(Designer d)
+		{
+			return d.getReport().getContent().getElems().get(0).asGrid().getColumns().get(1).getDetail().getContent();
+		}
+
+		private static string titles(RSContentModifierArray mods)
+		{
+			string s = "";
+			for (int i = 0; i < mods.size(); i++) s += (i > 0 ? "|" : "") + mods.get(i).getTitle();
+			return s;
+		}
+
+		// J9: a conditional section pasted twice onto the amount field of the list gets a unique second title and both
+		// sit on the cell with the parsed condition; moving the first one up puts it after the second and the list's
+		// selection follows it, and deleting it leaves only the second.
+		[Fact]
+		public void conditionalSectionsAreAddedMovedAndDeletedOnTheCell()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().selectExpression("amount");
+			d.getLogicMM().processCaretMove(CaretMove.createSelect(SelectCaretMove.createRight()));
+			RSStyleModifier bold = RSStyleModifier.create(RSFontModifier.create(null, null, null, null, null, java.lang.Boolean.TRUE, null, null, null, null, null), null, null, null);
+			d.getCondSelMM().setClipboard(genrap.reportschema.CondSelModifierInfo.create("Big", "amount > 100", bold, null));
+			genrap.ui.appLogic.mgrs.CondSelMgr mgr = new genrap.ui.appLogic.mgrs.CondSelMgr(null, null, null, null, null, null, null, d, d, d.getCondSelMM(), d.getLogicMM(), DICT, null, null, null, null);
+
+			mgr.pasteCondSelActionProc.run();
+			mgr.pasteCondSelActionProc.run();
+			RSContentModifierArray mods = amountCell(d).getContentModifiers();
+			Assert.Equal("Big|Big (2)", titles(mods));
+			Assert.Equal("binaryExpr({e1=exprRef(amount), e2=constVal({value=100, type=integer}), kind=cmp(gt)})", mods.get(0).getExpr().getExpr().asGlobal().getExpr().ToString());
+			Assert.True(mods.get(0).getModifier().eq(bold));
+
+			d.getCondSelMM().select(1);
+			Assert.Equal("Big", d.getCondSel().getList().getItems().get(1).getTitle());
+			mgr.moveCondSelUpActionProc.run();
+			Assert.Equal("Big (2)|Big", titles(amountCell(d).getContentModifiers()));
+			CondSelList list = d.getCondSel().getList();
+			Assert.Equal("Big", list.getItems().get(list.getSelected()).getTitle());
+
+			mgr.delCondSelActionProc.run();
+			Assert.Equal("Big (2)", titles(amountCell(d).getContentModifiers()));
+			Assert.True(amountCell(d).getElems().get(0).asPar().getElems().get(0).getKind().isExpr());
+		}
+
+		// J8: "add sum" on the amount field of the list puts the sum of that column over the Sales rows in the
+		// amount column's footer cell, and nothing under the customer column.
+		[Fact]
+		public void aSumAddedUnderAColumnHoldsTheSumOverThatColumn()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().selectExpression("amount");
+			genrap.ui.appLogic.mgrs.LogicMgr mgr = new genrap.ui.appLogic.mgrs.LogicMgr(null, null, null, null, d.getLogicMM(), null, DICT, null, null, null);
+
+			mgr.addSumActionProc.run();
+
+			RSGridHeader footer = d.getReport().getContent().getElems().get(0).asGrid().tryGetNormalFooter();
+			Assert.NotNull(footer);
+			Assert.Equal(0, footer.getCells().get(0).getContent().getElems().size());
+			RSParElems elems = footer.getCells().get(1).getContent().getElems().get(0).asPar().getElems();
+			Assert.Equal(1, elems.size());
+			Assert.Equal("aggregationWithRef({iter=ref(Sales), expr=exprRef(amount), aggrFunc=sum})", elems.get(0).getKind().asExpr().getExpr().getExpr().asGlobal().getExpr().ToString());
+		}
+	}
+}
