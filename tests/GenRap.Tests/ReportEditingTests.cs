@@ -74,6 +74,7 @@ namespace GenRap.Tests
 			public CondSelCompCmd.MMIntf getCondSelMM() { return CondSelCompCmd.MMConv.asIntf(this); }
 			public ReportSchema getReport() { return doc.getDocumentLogicState().asLogic().getState().getReport(); }
 			public CondSelComp getCondSel() { return condSel; }
+			public LogicDoc getDoc() { return doc; }
 
 			public void invoke(LogicCmd cmd)
 			{
