@@ -27,7 +27,7 @@ namespace genrap.manip.impl.complex
     {
         private static readonly Length ZERO = genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT);
         private static readonly RSBorderLine NO_LINE = genrap.reportschema.@base.RSBorderLine.create(genrap.reportschema.@base.LineStyle.createNone(), genrap.reportschema.@base.Length.create(0, genrap.reportschema.@base.LengthUnit.PT), genrap.reportschema.@base.Color.createTransparent());
-        private static readonly RSBorderLines EMPTY_LINE = new genrap.reportschema.document.RSBorderLines();
+        private static readonly RSBorderLines EMPTY_LINE = genrap.reportschema.document.RSBorderLines.EMPTY.add(NO_LINE);
         private static readonly BackgroundStyle TRANSPARENT_BACKGROUND = genrap.reportschema.document.BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createTransparent());
 
         private readonly RSReportContPtr context;

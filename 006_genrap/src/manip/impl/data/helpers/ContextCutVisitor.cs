@@ -512,6 +512,6 @@ namespace genrap.manip.impl.data.helpers {
     private readonly ExprDict exprs;
     // State
     private RemapperKeys keys;
-    private static readonly EnvIdent UNKNOWN;
+    private static readonly EnvIdent UNKNOWN = EnvIdent.createUnknown();
   }
 }
