@@ -20,7 +20,7 @@ namespace genrap.odl.impl
 	{
 		private static readonly genrap.odl.intf.types.expr.ValueExpr VALUE_ERROR;
 		private static readonly genrap.odl.intf.types.expr.ForExpr FOREXPR_ERROR;
-		private static readonly genrap.odl.intf.types.query.EnvIdent UNKNOWN;
+		private static readonly genrap.odl.intf.types.query.EnvIdent UNKNOWN = genrap.odl.intf.types.query.EnvIdent.createUnknown();
 		private readonly genrap.odl.intf.types.erschema.ERSchema schema;
 		private readonly genrap.odl.intf.types.erschema.Mapping mapping;
 		private readonly genrap.odl.impl.common.EnvUtils eu;

@@ -18,7 +18,7 @@ public class EnfRefFixerST
   private readonly Int32 agrEnvSize;
   private Boolean ok;
   private readonly EnvUtilsIntf eu;
-  private static readonly EnvIdent UNKNOWN;
+  private static readonly EnvIdent UNKNOWN = EnvIdent.createUnknown();
 
   public EnfRefFixerST(Int32 depthChange, Int32 agrEnvSize, EnvUtilsIntf eu)
   {

@@ -11,7 +11,7 @@ using com.ms.vjsharp.lang;
 
 namespace genrap.manip.impl.expr.parser {
     public class ParserHelper {
-        public static readonly genrap.odl.intf.types.query.EnvIdent UNKNOWN;
+        public static readonly genrap.odl.intf.types.query.EnvIdent UNKNOWN = genrap.odl.intf.types.query.EnvIdent.createUnknown();
         public static readonly genrap.odl.intf.types.expr.ValueExpr TRUE_EXPR = genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create(genrap.odl.intf.support.TypeConsts.BOOLEAN_TRUE, genrap.odl.intf.types.datatypes.DataType.createBoolean()));
 
         /// <summary>
