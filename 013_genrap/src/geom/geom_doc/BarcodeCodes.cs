@@ -17,7 +17,7 @@ namespace genrap.geom.geom_doc
     /// <summary>
     /// Shared empty list.
     /// </summary>
-    public static readonly global::genrap.geom.geom_doc.BarcodeCodes EMPTY;
+    public static readonly global::genrap.geom.geom_doc.BarcodeCodes EMPTY = new global::genrap.geom.geom_doc.BarcodeCodes();
 
     /// <summary>
     /// Backing array; every change builds a new BarcodeCodes around a new array, leaving this one

@@ -17,7 +17,7 @@ namespace genrap.geom.geom_doc
     /// <summary>
     /// Shared empty list.
     /// </summary>
-    public static readonly global::genrap.geom.geom_doc.BarcodeLines EMPTY;
+    public static readonly global::genrap.geom.geom_doc.BarcodeLines EMPTY = new global::genrap.geom.geom_doc.BarcodeLines();
 
     /// <summary>
     /// Backing array; every change builds a new BarcodeLines around a new array, leaving this one

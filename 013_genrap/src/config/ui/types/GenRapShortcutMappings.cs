@@ -108,6 +108,6 @@ namespace genrap.config.ui.types
 			}
 		}
 
-		public static readonly GenRapShortCutMappings EMPTY;
+		public static readonly GenRapShortCutMappings EMPTY = new GenRapShortCutMappings();
 	}
 }

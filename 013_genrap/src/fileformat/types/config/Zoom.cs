@@ -475,9 +475,9 @@ namespace genrap.fileformat.types.config
             private readonly Zoom outer;
         }
 
-        private static readonly Zoom CONST_PAGEWIDTH;
-        private static readonly Zoom CONST_ALLPAGE;
-        private static readonly Zoom CONST_UNKNOWNVARIANT;
+        private static readonly Zoom CONST_PAGEWIDTH = new Zoom(1);
+        private static readonly Zoom CONST_ALLPAGE = new Zoom(2);
+        private static readonly Zoom CONST_UNKNOWNVARIANT = new Zoom(3);
 
         private readonly /*int*/ int variant;
         private readonly System.Object value;

@@ -21,9 +21,9 @@ namespace genrap.geom.exprformatter.types
     private const int TYPE_HASH = 1589652143;
     private int hash;
 
-    private static readonly global::genrap.geom.exprformatter.types.DataStringKind CONST_NORMAL;
+    private static readonly global::genrap.geom.exprformatter.types.DataStringKind CONST_NORMAL = new global::genrap.geom.exprformatter.types.DataStringKind(0);
 
-    private static readonly global::genrap.geom.exprformatter.types.DataStringKind CONST_ERR;
+    private static readonly global::genrap.geom.exprformatter.types.DataStringKind CONST_ERR = new global::genrap.geom.exprformatter.types.DataStringKind(2);
 
     /// <summary>
     /// 0 is normal, 1 is info carrying an Info value, 2 is err; the is methods and ToString test

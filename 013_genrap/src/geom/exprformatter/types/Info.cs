@@ -22,12 +22,12 @@ namespace genrap.geom.exprformatter.types
     /// <summary>
     /// Shared instance returned by createMoredata.
     /// </summary>
-    private static readonly global::genrap.geom.exprformatter.types.Info CONST_MOREDATA;
+    private static readonly global::genrap.geom.exprformatter.types.Info CONST_MOREDATA = new global::genrap.geom.exprformatter.types.Info(0);
 
     /// <summary>
     /// Shared instance returned by createOther.
     /// </summary>
-    private static readonly global::genrap.geom.exprformatter.types.Info CONST_OTHER;
+    private static readonly global::genrap.geom.exprformatter.types.Info CONST_OTHER = new global::genrap.geom.exprformatter.types.Info(1);
 
     /// <summary>
     /// 0 is moredata, 1 is other; the is methods and ToString test these numbers.

@@ -50,6 +50,14 @@ namespace genrap.ui.brireRelmpLib.dotnet.helpers
                 {
                     PaintImage(g, tr, drawCmd.asImage(), wic);                    
                 }
+                else if (drawCmd.isBgFillRect())
+                {
+                    PaintBgFillRect(g, tr, drawCmd.asBgFillRect());
+                }
+                else if (drawCmd.isRotatedCmds())
+                {
+                    PaintRotatedCmds(g, fms, tr, drawCmd.asRotatedCmds(), wic);
+                }
             }
 
             PaintSelectionArea(g, tr, docPage.getSelArea(), true);
@@ -97,6 +105,41 @@ namespace genrap.ui.brireRelmpLib.dotnet.helpers
             {
                 g.FillRectangle(brush, tr.translateRectangle(r.getX(),r.getY(), r.getW(), r.getH()));
             }         
+        }
+
+        // Chart fills (bars, legend keys): a plain, half-transparent or two-colour gradient fill.
+        private static void PaintBgFillRect(Graphics g, PositionTranslator tr, DrawBgFillRect rect)
+        {
+            Rect r = rect.getRect();
+            RectangleF area = tr.translateRectangle(r.getX(), r.getY(), r.getW(), r.getH());
+            FillColor fill = rect.getFill();
+            Brush brush;
+            if (fill.isColor())
+                brush = new SolidBrush(ParseColor(fill.asColor()));
+            else if (fill.isAlphaColor())
+                brush = new SolidBrush(Color.FromArgb(fill.asAlphaColor().getAlpha(), ParseColor(fill.asAlphaColor().getColor())));
+            else
+            {
+                Rect gr = fill.asGradient().getRect();
+                brush = new LinearGradientBrush(tr.translateRectangle(gr.getX(), gr.getY(), gr.getW() + 1, gr.getH() + 1),
+                    ParseColor(fill.asGradient().getColor1()), ParseColor(fill.asGradient().getColor2()), LinearGradientMode.Vertical);
+            }
+            using (brush)
+            {
+                g.FillRectangle(brush, area);
+            }
+        }
+
+        // Chart texts: the nested commands turned by the angle (degrees, counter-clockwise) about the given point.
+        private static void PaintRotatedCmds(Graphics g, FontMS fms, PositionTranslator tr, DrawRotatedCmds rCmds, WinImageCache wic)
+        {
+            PointF c = tr.translatePoint(rCmds.getRotatex(), rCmds.getRotatey());
+            GraphicsState state = g.Save();
+            g.TranslateTransform(c.X, c.Y);
+            g.RotateTransform((float)-rCmds.getAngle());
+            g.TranslateTransform(-c.X, -c.Y);
+            PaintPage(g, fms, tr, RenderDocPage.create(rCmds.getCmds(), new SelectionArea(), new SelectionArea(), null), wic);
+            g.Restore(state);
         }
 
         private static void PaintLine(Graphics g, PositionTranslator tr, DrawLine line) 

@@ -1,0 +1,111 @@
+using System.Drawing;
+using System.IO;
+using genrap.geom.chart.intf.types.desc;
+using genrap.lang;
+using genrap.reportschema.document;
+using genrap.ui.appLogic.mgrs.charts;
+using genrap.ui.brireRelmpLib.dotnet.intf;
+using genrap.ui.host.dotnet.fmtr.impl;
+using ocean.models;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// 004: the chart and barcode pictures (WinChartFactory, WinBarcodeFactory) drawn with System.Drawing to PNG blobs,
+	// from the images 006 lays out (ChartPrint, BarcodePrint), as the RTF/HTML exports call them.
+	public class ChartRenderTests
+	{
+		private static Bitmap decode(schema.runtime.datatypes.SchemaBinary blob)
+		{
+			sbyte[] s = blob.get();
+			byte[] b = new byte[s.Length];
+			for (int i = 0; i < s.Length; i++)
+				b[i] = (byte)s[i];
+			return new Bitmap(new MemoryStream(b));
+		}
+
+		// Pixels of the series' blue (#596DA7, half transparent over the white ground).
+		private static int bluish(Bitmap bmp)
+		{
+			int n = 0;
+			for (int y = 0; y < bmp.Height; y += 2)
+				for (int x = 0; x < bmp.Width; x += 2)
+				{
+					Color c = bmp.GetPixel(x, y);
+					if (c.B - c.R > 40) n++;
+				}
+			return n;
+		}
+
+		// A bar chart of three values (the designer's default chart) becomes a PNG of the size the
+		// layout asks for, with its bars painted.
+		[Fact]
+		public void aBarChartOfThreeValuesRendersToAPngOfItsSize()
+		{
+			genrap.ui.lang.Dictionary dictionary = new genrap.ui.lang.Dictionary(new SimpleModel(DictLabels.create()
+				.put(DictLabel.create("CHART_DEF_TITLE", "Sales")).put(DictLabel.create("CHART_DEF_LABELS_EXPR_OTHERLABEL", "Month"))
+				.put(DictLabel.create("CHART_NEW_SERIE_NAME_OTHERLABEL", "Serie")).put(DictLabel.create("CHART_NEW_SERIE_EXPR_OTHERLABEL", "1"))).getModel());
+			ChartDesc d = ChartStylesHelper.getDefaultDesc(dictionary);
+			Serie s = d.getSeries().get(0);
+			Expr none = Expr.create("e", ExprKind.createError(""));
+			RSChart chart = RSChart.create(d.getTitle(), d.getWidth(), d.getHeight(), RSChartType.createBar(),
+				IterRef.create("", genrap.odl.intf.types.query.RSQueryBaseRef.create(genrap.odl.intf.types.query.OrderedForExpr.create(
+					genrap.odl.intf.types.expr.ForExpr.createError(genrap.odl.intf.types.datatypes.DataErrorInfo.createUnknown()), genrap.odl.intf.types.query.SortOrder.EMPTY))),
+				RSChartSerieArray.EMPTY.add(RSChartSerie.create(FormatExpr.create(none, s.getFormatting()), s.getLineStyle(), s.getFillColor(), s.getName(), s.getHasDesc())),
+				RSChartLabels.create(none), RSChartModifierArray.EMPTY, d.getBackground(), d.getDataArea(), d.getLegend(), d.getAxes(), d.getValueRange(),
+				d.getAutoscale(), d.getIs3D(), d.getLimit(), d.getRotation(), d.getVGridWall(), d.getHGridWall(), d.getHAlign(), d.getIndent());
+			ChartDataLabels labels = ChartDataLabels.EMPTY;
+			SerieDataArray values = SerieDataArray.EMPTY;
+			string[] months = { "Jan", "Feb", "Mar" };
+			double[] sales = { 3, 7, 5 };
+			for (int i = 0; i < 3; i++)
+			{
+				labels = labels.add(ChartLabel.create(months[i], genrap.manip.impl.common.ChartConfig.DEFAULT_RSFONT, false));
+				values = values.add(SerieData.create(sales[i], sales[i].ToString(), s.getFillColor()));
+			}
+			ChartDataOpt data = ChartDataOpt.createData(ChartData.create(labels, ChartDataSerieArray.EMPTY.add(ChartDataSerie.createSerie(values)), false, false));
+			genrap.logic.intf.FontMS fms = new FontsMetricsImpl().getFontMS(65536);
+			genrap.renderschema.ImageDesc image = genrap.geom.chart.print.ChartPrint.printChart(
+				ChartWithData.create(chart, data, genrap.reportschema.@base.LengthHelper.calcLogPx(d.getWidth()), genrap.reportschema.@base.LengthHelper.calcLogPx(d.getHeight())),
+				genrap.logic.common.FontMSConverter.createGeomFontMS(fms));
+			using (Bitmap bmp = decode(WinChartFactory.create().renderAsBlob(image, fms)))
+			{
+				Assert.Equal(image.getWidth(), bmp.Width);
+				Assert.Equal(image.getHeight(), bmp.Height);
+				Assert.True(bmp.Width > 50 && bmp.Height > 50, bmp.Width + "x" + bmp.Height);
+				// The three bars cover a good part of the plot.
+				Assert.True(bluish(bmp) > bmp.Width * bmp.Height / 4 / 20, "bar pixels " + bluish(bmp));
+			}
+		}
+
+		// An EAN-8 barcode of a numeric text draws bars (dark and light alternate across its middle);
+		// letters are refused for the numeric code, so the report shows the error text instead.
+		[Fact]
+		public void anEan8BarcodeDrawsBarsAndLettersAreRefused()
+		{
+			RSBarcodeType ean8 = RSBarcodeType.createEan8();
+			Assert.Null(genrap.geom.data.expr.BarcodeInterpreter.tryParse("ABCDEFG", ean8));
+			Assert.NotNull(genrap.geom.data.expr.BarcodeInterpreter.tryParse("5512345", ean8));
+			genrap.logic.intf.FontMS fms = new FontsMetricsImpl().getFontMS(65536);
+			RSBarcode barcode = RSBarcode.create(Expr.create("e", ExprKind.createError("")), ean8,
+				genrap.reportschema.@base.LengthHelper.createPx(200), genrap.reportschema.@base.LengthHelper.createPx(100), genrap.reportschema.@base.Color.createColor("#000000"));
+			genrap.renderschema.ImageDesc image = genrap.geom.barcode.BarcodePrint.printBarcodeRgn(barcode,
+				genrap.geom.data.types.DataString.create("5512345", genrap.geom.data.types.DataStringKind.createNormal()),
+				new genrap.geom.common.TextMetrics(genrap.logic.common.FontMSConverter.createGeomFontMS(fms)), 0, genrap.reportschema.@base.Color.createColor("#FFFFFF"));
+			using (Bitmap bmp = decode(WinBarcodeFactory.create().renderAsBlob(image, fms)))
+			{
+				Assert.Equal(image.getWidth(), bmp.Width);
+				int y = bmp.Height / 3, changes = 0;
+				bool dark = false;
+				for (int x = 0; x < bmp.Width; x++)
+				{
+					bool d = bmp.GetPixel(x, y).GetBrightness() < 0.5f;
+					if (d != dark) changes++;
+					dark = d;
+				}
+				// EAN-8: 22 bars, so at least 40 dark/light edges.
+				Assert.True(changes >= 40, "edges " + changes);
+			}
+		}
+	}
+}
