@@ -21,17 +21,17 @@ namespace genrap.fileformat.types.config {
     /// An instance of schema.runtime.types.Schema that describes
     /// genrap.fileformat.types.config.SeparateUFN.
     /// </summary>
-    public readonly static Schema SCHEMA;
+    public readonly static Schema SCHEMA = new Schema(typeof(SeparateUFN));
     /// <summary>
     /// The name the schema runtime uses for this type, matching the SCHEMA description.
     /// </summary>
     public const string TYPE_NAME = "SeparateUFN";
     private const int TYPE_HASH = 469792186;
 
-    private readonly static SeparateUFN CONST_YES;
-    private readonly static SeparateUFN CONST_NO;
-    private readonly static SeparateUFN CONST_BOTH;
-    private readonly static SeparateUFN CONST_UNKNOWNVARIANT;
+    private readonly static SeparateUFN CONST_YES = new SeparateUFN(0);
+    private readonly static SeparateUFN CONST_NO = new SeparateUFN(1);
+    private readonly static SeparateUFN CONST_BOTH = new SeparateUFN(2);
+    private readonly static SeparateUFN CONST_UNKNOWNVARIANT = new SeparateUFN(3);
 
     /// <summary>
     /// Holds 0 for yes, 1 for no, 2 for both and 3 for unknownVariant. Every is*, ToString,

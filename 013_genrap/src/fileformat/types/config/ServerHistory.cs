@@ -20,13 +20,13 @@ namespace genrap.fileformat.types.config {
     /// <summary>
     /// Shared empty list, used as the starting point of every builder.
     /// </summary>
-    public readonly static ServerHistory EMPTY;
+    public readonly static ServerHistory EMPTY = new ServerHistory();
 
     /// <summary>
     /// An instance of schema.runtime.types.Schema that describes
     /// genrap.fileformat.types.config.ServerHistory.
     /// </summary>
-    public readonly static Schema SCHEMA;
+    public readonly static Schema SCHEMA = new Schema(typeof(ServerHistory));
     public const string TYPE_NAME = "ServerHistory";
     /// <summary>
     /// Holds ServerWithState elements. Each change method returns a new ServerHistory around the

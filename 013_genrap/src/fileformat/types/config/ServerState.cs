@@ -21,17 +21,17 @@ namespace genrap.fileformat.types.config {
     /// An instance of schema.runtime.types.Schema that describes
     /// genrap.fileformat.types.config.ServerState.
     /// </summary>
-    public readonly static Schema SCHEMA;
+    public readonly static Schema SCHEMA = new Schema(typeof(ServerState));
     /// <summary>
     /// The name the schema runtime uses for this type, matching the SCHEMA description.
     /// </summary>
     public const string TYPE_NAME = "ServerState";
     private const int TYPE_HASH = 898195182;
 
-    private readonly static ServerState CONST_ONLINE;
-    private readonly static ServerState CONST_OFFLINE;
-    private readonly static ServerState CONST_NODATASOURCE;
-    private readonly static ServerState CONST_UNKNOWNVARIANT;
+    private readonly static ServerState CONST_ONLINE = new ServerState(0);
+    private readonly static ServerState CONST_OFFLINE = new ServerState(1);
+    private readonly static ServerState CONST_NODATASOURCE = new ServerState(2);
+    private readonly static ServerState CONST_UNKNOWNVARIANT = new ServerState(3);
 
     /// <summary>
     /// Holds 0 for online, 1 for offline, 2 for noDataSource and 3 for unknownVariant. The is*
