@@ -23,7 +23,8 @@ namespace GenRap.Tests
 		{
 			public FullConfig opened;
 			public string error;
-			public void invoke(AppCmd cmd) { if (cmd.isOpenConfig()) opened = cmd.asOpenConfig().getFConf(); }
+			public readonly System.Threading.ManualResetEvent done = new System.Threading.ManualResetEvent(false);
+			public void invoke(AppCmd cmd) { if (cmd.isOpenConfig()) opened = cmd.asOpenConfig().getFConf(); if (cmd.isEndLongOp()) done.Set(); }
 			public void invoke(LogicCmd cmd) { }
 			public void invoke(UFSCompCmd cmd) { }
 			public void show(Model titleM, Model messageM) { error = "" + messageM.get(); }
@@ -39,7 +40,7 @@ namespace GenRap.Tests
 
 		// A configuration whose data limit was changed in the configuration dialog, with an XML data
 		// source in its recent list, is written to its file on OK, and the designer's next start reads
-		// the file back unchanged.
+		// the file back unchanged; Reset then returns to the initial configuration.
 		[Fact]
 		public void aChangedConfigurationIsSavedToItsFileAndReadBack()
 		{
@@ -55,8 +56,9 @@ namespace GenRap.Tests
 					ServerWithState.create(DatabaseServerOption.mkXml("/data/shop.xml", "/data/shop.xsd"), genrap.config.ServerState.createOffline()))));
 			genrap.ui.lang.Dictionary dict = new genrap.ui.lang.Dictionary(new ConstModel(DictionaryFunc.createEmptyLabels()));
 			Recorder rec = new Recorder();
+			SimpleModel configM = new SimpleModel(fConf);
 			FileOperations fileOps = new FileOperations(null, null, null, AppCmd.MMConv.asIntf(rec), null, UFSCompCmd.MMConv.asIntf(rec),
-				null, new SimpleModel(fConf).getModel(), null, null, null, null, rec, null, null, new FileOperationsHandlerImpl(new ErrorImpl(dict)),
+				null, configM.getModel(), null, null, null, null, rec, null, null, new FileOperationsHandlerImpl(new ErrorImpl(dict)),
 				null, null, null, dict, rec, null, LogicCmd.MMConv.asIntf(rec), null, null, null, null);
 
 			fileOps.editConfigFile(fConf, true);
@@ -71,6 +73,12 @@ namespace GenRap.Tests
 			Assert.True(rec.opened.getConfig().getMode().isReadWrite());
 			Assert.Equal("/data/shop.xml", rec.opened.getConfig().getServerHistory().get(0).getServer().asXml().getUri());
 			Assert.True(rec.opened.getConfig().eq(fConf.getConfig()));
+
+			// Reset (a long operation) goes back to the initial configuration: every row again.
+			configM.set(rec.opened);
+			fileOps.doResetConfigProc();
+			Assert.True(rec.done.WaitOne(10000));
+			Assert.True(rec.opened.getConfig().getDataLimit().isFetchAll());
 		}
 	}
 }
