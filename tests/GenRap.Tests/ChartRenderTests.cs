@@ -78,24 +78,14 @@ namespace GenRap.Tests
 			}
 		}
 
-		// An EAN-8 barcode of a numeric text draws bars (dark and light alternate across its middle);
-		// letters are refused for the numeric code, so the report shows the error text instead.
-		[Fact]
-		public void anEan8BarcodeDrawsBarsAndLettersAreRefused()
+		// Dark/light edges across a barcode picture near its top (through the bars, above any text).
+		private static int edges(genrap.renderschema.ImageDesc image, genrap.logic.intf.FontMS fms)
 		{
-			RSBarcodeType ean8 = RSBarcodeType.createEan8();
-			Assert.Null(genrap.geom.data.expr.BarcodeInterpreter.tryParse("ABCDEFG", ean8));
-			Assert.NotNull(genrap.geom.data.expr.BarcodeInterpreter.tryParse("5512345", ean8));
-			genrap.logic.intf.FontMS fms = new FontsMetricsImpl().getFontMS(65536);
-			RSBarcode barcode = RSBarcode.create(Expr.create("e", ExprKind.createError("")), ean8,
-				genrap.reportschema.@base.LengthHelper.createPx(200), genrap.reportschema.@base.LengthHelper.createPx(100), genrap.reportschema.@base.Color.createColor("#000000"));
-			genrap.renderschema.ImageDesc image = genrap.geom.barcode.BarcodePrint.printBarcodeRgn(barcode,
-				genrap.geom.data.types.DataString.create("5512345", genrap.geom.data.types.DataStringKind.createNormal()),
-				new genrap.geom.common.TextMetrics(genrap.logic.common.FontMSConverter.createGeomFontMS(fms)), 0, genrap.reportschema.@base.Color.createColor("#FFFFFF"));
 			using (Bitmap bmp = decode(WinBarcodeFactory.create().renderAsBlob(image, fms)))
 			{
 				Assert.Equal(image.getWidth(), bmp.Width);
-				int y = bmp.Height / 3, changes = 0;
+				Assert.Equal(image.getHeight(), bmp.Height);
+				int y = bmp.Height / 8, changes = 0;
 				bool dark = false;
 				for (int x = 0; x < bmp.Width; x++)
 				{
@@ -103,9 +93,30 @@ namespace GenRap.Tests
 					if (d != dark) changes++;
 					dark = d;
 				}
-				// EAN-8: 22 bars, so at least 40 dark/light edges.
-				Assert.True(changes >= 40, "edges " + changes);
+				return changes;
 			}
+		}
+
+		// An EAN-8 barcode of a numeric text draws its 22 bars; letters are refused for the numeric
+		// code (the evaluator then hands over an error value), and an error value draws no bars, only
+		// its text in the frame.
+		[Fact]
+		public void anEan8BarcodeDrawsBarsAndLettersAreRefused()
+		{
+			RSBarcodeType ean8 = RSBarcodeType.createEan8();
+			Assert.NotNull(genrap.geom.data.expr.BarcodeInterpreter.tryParse("55123457", ean8));
+			Assert.Null(genrap.geom.data.expr.BarcodeInterpreter.tryParse("ABCDEFGH", ean8));
+			genrap.logic.intf.FontMS fms = new FontsMetricsImpl().getFontMS(65536);
+			genrap.geom.common.TextMetrics tms = new genrap.geom.common.TextMetrics(genrap.logic.common.FontMSConverter.createGeomFontMS(fms));
+			RSBarcode barcode = RSBarcode.create(Expr.create("e", ExprKind.createError("")), ean8,
+				genrap.reportschema.@base.LengthHelper.createPx(200), genrap.reportschema.@base.LengthHelper.createPx(100), genrap.reportschema.@base.Color.createColor("#000000"));
+			genrap.reportschema.@base.Color white = genrap.reportschema.@base.Color.createColor("#FFFFFF");
+			int bars = edges(genrap.geom.barcode.BarcodePrint.printBarcodeRgn(barcode,
+				genrap.geom.data.types.DataString.create("55123457", genrap.geom.data.types.DataStringKind.createNormal()), tms, 0, white), fms);
+			int none = edges(genrap.geom.barcode.BarcodePrint.printBarcodeRgn(barcode,
+				genrap.geom.data.types.DataString.create("#ERR", genrap.geom.data.types.DataStringKind.createErr()), tms, 0, white), fms);
+			Assert.True(bars >= 44, "edges " + bars);
+			Assert.True(none <= 4, "edges " + none);
 		}
 	}
 }
