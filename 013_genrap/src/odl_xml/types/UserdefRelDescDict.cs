@@ -10,7 +10,7 @@ public class UserdefRelDescDict
  /// Returned by create(). It is never assigned in the code shown, so create() can return null
  /// unless it is set elsewhere.
  /// </summary>
- public static readonly genrap.odl_xml.types.UserdefRelDescDict EMPTY;
+ public static readonly genrap.odl_xml.types.UserdefRelDescDict EMPTY = new genrap.odl_xml.types.UserdefRelDescDict();
 
   private const int TYPE_HASH = -944977658;
 
