@@ -458,7 +458,8 @@ namespace genrap.ui.compLib.dotnet.comps
 			/// </summary>
 			private Size updOverHeight(Size size) {
 			    size.Height = checked(size.Height + overHeight);
-			    return size;
+			    // Windows keeps a window within its max track size (the screen); Mono does not.
+			    return new Size(Math.Min(size.Width, SystemInformation.MaxWindowTrackSize.Width), Math.Min(size.Height, SystemInformation.MaxWindowTrackSize.Height));
 			}
 		}
     }
