@@ -661,7 +661,8 @@ namespace genrap.ui.framework
 
 			private void doLayout(Object sender, System.Windows.Forms.LayoutEventArgs evt)
 			{
-			    if(evt.AffectedControl == comp && hasParent())
+			    // Mono raises a control's own Bounds layout event with no affected control.
+			    if((evt.AffectedControl == comp || evt.AffectedControl == null) && hasParent())
 			    {
 			        // Only a bounds change of this container itself triggers relayout; other
 			        // layout events are ignored.

@@ -120,7 +120,7 @@ namespace genrap.ui.appLogic.layouts
             Model pagesM = new FilterModel(new CachedModel(new FilterModel(this.stateM, new PagesCountFilter()), Comparators.getEqualsComparator()), new PagesFilter());
             Model selectedM = new CachedModel(new FilterModel(this.stateM, new CurrentPageFilter()), Comparators.getEqualsComparator());
             ListAction listAction = new ListAction(new PageSetter(this), new ConstModel(java.lang.Boolean.TRUE), selectedM, pagesM, new PageListFilter());
-            CompHandle result = this.cFactory.createComboBox(listAction, focusTransfer, CharGraphicUnit.create(700));
+            CompHandle result = this.cFactory.createComboBox(listAction, focusTransfer, CharGraphicUnit.create(7));
             return result;
         }
 
