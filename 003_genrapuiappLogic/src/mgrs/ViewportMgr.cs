@@ -40,7 +40,7 @@ namespace genrap.ui.appLogic.mgrs
 		public readonly ocean.common.Proc showSelectZoomDialogActionProc;
 		private static readonly ocean.common.Proc EMPTY_FOCUS_TRANSFER = FrameworkCreator.createSimpleProc(new System.Action(delegate () {}));
 		
-		private static readonly genrap.ui.framework.types.CharGraphicUnit PAGES_LIST_WIDTH = genrap.ui.framework.types.CharGraphicUnit.create(700);
+		private static readonly genrap.ui.framework.types.CharGraphicUnit PAGES_LIST_WIDTH = genrap.ui.framework.types.CharGraphicUnit.create(7);
 		private ocean.common.Proc initialFocusTransfer = EMPTY_FOCUS_TRANSFER;
 		
 		public ViewportMgr(genrap.ui.framework.ParentComp parentComp, genrap.ui.compLib.@base.CompsFactory cFactory, ocean.models.Model viewportM, genrap.logic.intf.appliers.LogicCmd.MMIntf logicMM, ocean.models.Model enabled, genrap.ui.lang.Dictionary dictionary, genrap.logic.intf.appliers.ConfigCmd.MMIntf configMM, ocean.models.Model langM)

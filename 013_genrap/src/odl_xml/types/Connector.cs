@@ -855,7 +855,7 @@ namespace genrap.odl_xml.types {
 		/// <summary>
 		/// Shared instance for the payload-less variant, handed out by createBothNull.
 		/// </summary>
-		private static readonly genrap.odl_xml.types.FirstSecondOrBothNull CONST_BOTHNULL;
+		private static readonly genrap.odl_xml.types.FirstSecondOrBothNull CONST_BOTHNULL = new genrap.odl_xml.types.FirstSecondOrBothNull(2);
 		/// <summary>
 		/// 0 = string1, 1 = string2, 2 = bothNull.
 		/// </summary>
