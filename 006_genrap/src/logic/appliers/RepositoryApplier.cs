@@ -181,7 +181,7 @@ namespace genrap.logic.appliers
                 }
             }
         }
-        private static readonly ReposedReport EMPTY_REPOSED_REPORT;
+        private static readonly ReposedReport EMPTY_REPOSED_REPORT = ReposedReport.create(genrap.logic.appliers.helpers.DocumentHelper.createInitReportSchema(), genrap.odl.intf.types.datatypes.TreeData.EMPTY, null, genrap.odl.intf.types.query.RSQueryArgs.EMPTY);
         private RepositoryDocOption repDocOpt;
         public RepositoryApplier(RepositoryDocOption repDocOpt)
         {

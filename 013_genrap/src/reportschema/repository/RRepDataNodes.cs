@@ -10,7 +10,7 @@ namespace genrap.reportschema.repository
 	public partial class RRepDataNodes : ImmObject
 	{
 		/* static field */
-		public static readonly  RRepDataNodes EMPTY;
+		public static readonly  RRepDataNodes EMPTY = new RRepDataNodes();
 		/// <summary>
 		/// Every operation returns a new wrapper over a new array, so a list is never changed in
 		/// place.

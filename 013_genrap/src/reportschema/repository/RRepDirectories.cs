@@ -10,7 +10,7 @@ namespace genrap.reportschema.repository
 	public partial class RRepDirectories : ImmObject
 	{
 		/* static field */
-		public static readonly  RRepDirectories EMPTY;
+		public static readonly  RRepDirectories EMPTY = new RRepDirectories();
 		/// <summary>
 		/// Every change yields a new list; the wrapped array is never mutated here.
 		/// </summary>

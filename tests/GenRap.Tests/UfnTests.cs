@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using genrap.odl.intf.types.datatypes;
+using genrap.odl.intf.types.erschema;
+using genrap.odl.intf.types.expr;
+using genrap.reportschema.fileFormat;
+using genrap.ufn;
+using genrap.ufn.helpers;
+using genrap.ufn.intf.types;
+using genrap.ui.appLogic.intf;
+using genrap.ui.host.dotnet.fileop;
+using Xunit;
+using FSPath = genrap.ui.compLib.types.FSPath;
+
+namespace GenRap.Tests
+{
+	// J3: the semantic layer file (.ufn), written and read by the host's file handler.
+	public class UfnTests
+	{
+		// A user field name and a user expression saved as .ufn read back (the reader tries DataReport first, then GenrapUfn).
+		[Fact]
+		public void aUserNameAndExpressionSavedAsUfnReadBack()
+		{
+			EntityRef orders = EntityRef.create("Orders");
+			UFSchema ufs = UFNHelpers.getEmptySchema(null);
+			ufs = UFNFactory.create().setUFName(ufs, UFSchemaElem.createAttr(EntityAttrRef.create(orders, AttrRef.create("Qty"))), UFName.createNormal("Quantity"), null, DefaultFields.EMPTY);
+			ValueExpr total = ValueExpr.mkBinaryExpr(ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("Qty"), LinkPath.EMPTY),
+				ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("Price"), LinkPath.EMPTY), BinaryExprKind.createMul());
+			ufs = UFNFactory.createUFExprs().setUFExpr(ufs, UFExpr.create("Total", orders, AttrRef.create("Total"), total, DataType.createDecimal(), null));
+			GenrapUfn ufn = GenrapUfn.create(UFNFactory.create().compactify(ufs));
+
+			FileOperationsHandlerImpl handler = new FileOperationsHandlerImpl(new ErrorImpl(new genrap.ui.lang.Dictionary(new ocean.models.ConstModel(genrap.lang.DictionaryFunc.createEmptyLabels()))));
+			string path = Path.Combine(Path.GetTempPath(), "genrap-test-" + Guid.NewGuid().ToString("N") + ".ufn");
+			try
+			{
+				Assert.True(handler.saveUfn(FSPath.create(path), ufn, genrap.ui.compLib.types.Version.createCurrent()));
+				GenrapUfn back = handler.tryReadUfn(FSPath.create(path));
+				Assert.Equal(ufn, back);
+				UFSchema read = UFNFactory.create().uncompactify(back.getUfn());
+				Assert.Equal("Quantity", UFNFactory.create().tryGetAttrUFName(read.getNames(), orders, AttrRef.create("Qty")));
+				Assert.Equal(total, UFNFactory.createUFExprs().tryGetUFExpr(read.getExprs(), orders, AttrRef.create("Total")).getExpr());
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+	}
+}
