@@ -17,7 +17,8 @@ namespace GenRap.Tests
 	// J3: the semantic layer file (.ufn), written and read by the host's file handler.
 	public class UfnTests
 	{
-		// A user field name and a user expression saved as .ufn read back (the reader tries DataReport first, then GenrapUfn).
+		// A user field name, a user expression and an ODBC data source saved as .ufn read back (the reader tries DataReport
+		// first, then GenrapUfn).
 		[Fact]
 		public void aUserNameAndExpressionSavedAsUfnReadBack()
 		{
@@ -27,6 +28,8 @@ namespace GenRap.Tests
 			ValueExpr total = ValueExpr.mkBinaryExpr(ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("Qty"), LinkPath.EMPTY),
 				ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("Price"), LinkPath.EMPTY), BinaryExprKind.createMul());
 			ufs = UFNFactory.createUFExprs().setUFExpr(ufs, UFExpr.create("Total", orders, AttrRef.create("Total"), total, DataType.createDecimal(), null));
+			// The data source the schema is saved with: an ODBC data source name.
+			ufs = ufs.setServer(DatabaseServerOption.createMulti(DataSources.create().put(DataSource.create("Sales", DataSourceBody.mkOdbc("SalesDsn", ODBCParameters.create(), ODBCDriverKind.createDsn())))));
 			GenrapUfn ufn = GenrapUfn.create(UFNFactory.create().compactify(ufs));
 
 			FileOperationsHandlerImpl handler = new FileOperationsHandlerImpl(new ErrorImpl(new genrap.ui.lang.Dictionary(new ocean.models.ConstModel(genrap.lang.DictionaryFunc.createEmptyLabels()))));
@@ -39,6 +42,7 @@ namespace GenRap.Tests
 				UFSchema read = UFNFactory.create().uncompactify(back.getUfn());
 				Assert.Equal("Quantity", UFNFactory.create().tryGetAttrUFName(read.getNames(), orders, AttrRef.create("Qty")));
 				Assert.Equal(total, UFNFactory.createUFExprs().tryGetUFExpr(read.getExprs(), orders, AttrRef.create("Total")).getExpr());
+				Assert.True(read.tryGetServer().asMulti().tryGet("Sales").getBody().asOdbc().getKind().isDsn());
 			}
 			finally
 			{

@@ -24,11 +24,11 @@ namespace genrap.fileformat.types.erschema
 		/// <summary><para> Constant variant <code>{all}</code>.
 		/// The shared {all} instance.
 		/// </para></summary> 
-		private static readonly AttrPrivileges CONST_ALL;
+		private static readonly AttrPrivileges CONST_ALL = new AttrPrivileges(AttrPrivilegesConstants.ALL);
 		/// <summary><para> Constant variant <code>{unknownVariant}</code>.
 		/// The shared {unknownVariant} instance.
 		/// </para></summary> 
-		private static readonly AttrPrivileges CONST_UNKNOWNVARIANT;
+		private static readonly AttrPrivileges CONST_UNKNOWNVARIANT = new AttrPrivileges(AttrPrivilegesConstants.UNKNOWNVARIANT);
 		/// <summary><para> Instance variable for variant tag. </para></summary>
 		private readonly System.Int32 variant;
 		/// <summary><para> The variant component itself when the variant has one.

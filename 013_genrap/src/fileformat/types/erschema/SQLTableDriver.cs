@@ -202,8 +202,8 @@ namespace genrap.fileformat.types.erschema
 		/// Shared instances, so createDefault and createUnknownVariant always return the same
 		/// object and equal values are also identical.
 		/// </summary>
-		private static readonly genrap.fileformat.types.erschema.SQLTableDriver CONST_DEFAULT;
-		private static readonly genrap.fileformat.types.erschema.SQLTableDriver CONST_UNKNOWNVARIANT;
+		private static readonly genrap.fileformat.types.erschema.SQLTableDriver CONST_DEFAULT = new SQLTableDriver(0);
+		private static readonly genrap.fileformat.types.erschema.SQLTableDriver CONST_UNKNOWNVARIANT = new SQLTableDriver(2);
 		private readonly System.Int32 variant;
 		private readonly System.Object value;
 		private SQLTableDriver(System.Int32 variant)

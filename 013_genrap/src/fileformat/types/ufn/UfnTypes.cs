@@ -513,10 +513,10 @@ namespace genrap.fileformat.types.ufn
 		public const System.String TYPE_NAME = "ODBCDriverKind";
 
 		private static readonly System.Int32 TYPE_HASH = -1675612846;
-		private static readonly ODBCDriverKind CONST_DSN;
-		private static readonly ODBCDriverKind CONST_DRIVER;
-		private static readonly ODBCDriverKind CONST_FILEDSN;
-		private static readonly ODBCDriverKind CONST_UNKNOWNVARIANT;
+		private static readonly ODBCDriverKind CONST_DSN = new ODBCDriverKind(0);
+		private static readonly ODBCDriverKind CONST_DRIVER = new ODBCDriverKind(1);
+		private static readonly ODBCDriverKind CONST_FILEDSN = new ODBCDriverKind(2);
+		private static readonly ODBCDriverKind CONST_UNKNOWNVARIANT = new ODBCDriverKind(3);
 		/// <summary>
 		/// The variant is 0 for dsn, 1 for driver, 2 for fileDsn and 3 for unknownVariant. These
 		/// numbers are shared by the is* tests, ToString, KindConstr and KindTraverser, and must
