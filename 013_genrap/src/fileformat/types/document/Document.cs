@@ -29,10 +29,10 @@ namespace genrap.fileformat.types.document
 		public const String TYPE_NAME = "RSHPosType";
 		private const Int32 TYPE_HASH = -723264633;
 
-		private static readonly RSHPosType CONST_LEFT;
-		private static readonly RSHPosType CONST_RIGHT;
-		private static readonly RSHPosType CONST_CENTER;
-		private static readonly RSHPosType CONST_UNKNOWNVARIANT;
+		private static readonly RSHPosType CONST_LEFT = new RSHPosType(0);
+		private static readonly RSHPosType CONST_RIGHT = new RSHPosType(1);
+		private static readonly RSHPosType CONST_CENTER = new RSHPosType(2);
+		private static readonly RSHPosType CONST_UNKNOWNVARIANT = new RSHPosType(3);
 
 
 		private readonly int variant;

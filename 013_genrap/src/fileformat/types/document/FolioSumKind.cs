@@ -15,10 +15,10 @@ namespace genrap.fileformat.types.document
 		/// Only the static fields are visible here; the create methods return them as they are and
 		/// never allocate.
 		/// </summary>
-		private static readonly FolioSumKind CONST_CURPAGE;
-		private static readonly FolioSumKind CONST_BEFOREPAGE;
-		private static readonly FolioSumKind CONST_BEFORENEXTPAGE;
-		private static readonly FolioSumKind CONST_UNKNOWNVARIANT;
+		private static readonly FolioSumKind CONST_CURPAGE = new FolioSumKind(0);
+		private static readonly FolioSumKind CONST_BEFOREPAGE = new FolioSumKind(1);
+		private static readonly FolioSumKind CONST_BEFORENEXTPAGE = new FolioSumKind(2);
+		private static readonly FolioSumKind CONST_UNKNOWNVARIANT = new FolioSumKind(3);
 		private readonly System.Int32 variant;
 		private FolioSumKind(System.Int32 variant)
 		{
