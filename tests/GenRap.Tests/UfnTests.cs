@@ -11,17 +11,19 @@ using genrap.ui.appLogic.intf;
 using genrap.ui.host.dotnet.fileop;
 using Xunit;
 using FSPath = genrap.ui.compLib.types.FSPath;
+using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 
 namespace GenRap.Tests
 {
 	// J3: the semantic layer file (.ufn), written and read by the host's file handler.
 	public class UfnTests
 	{
-		// A user field name, a user expression and an ODBC data source saved as .ufn read back (the reader tries DataReport
-		// first, then GenrapUfn).
+		// A user field name, a user expression, an ODBC data source and the database schema saved as .ufn read back (the
+		// reader tries DataReport first, then GenrapUfn).
 		[Fact]
-		public void aUserNameAndExpressionSavedAsUfnReadBack()
+		public void aSemanticLayerSavedAsUfnReadsBackEqual()
 		{
+			genrap.log.fact.GenrapLogFact.initLog(genrap.log.types.LogConfig.create(false, false, false, true, false, false, false, false, true, false));
 			EntityRef orders = EntityRef.create("Orders");
 			UFSchema ufs = UFNHelpers.getEmptySchema(null);
 			ufs = UFNFactory.create().setUFName(ufs, UFSchemaElem.createAttr(EntityAttrRef.create(orders, AttrRef.create("Qty"))), UFName.createNormal("Quantity"), null, DefaultFields.EMPTY);
@@ -30,7 +32,10 @@ namespace GenRap.Tests
 			ufs = UFNFactory.createUFExprs().setUFExpr(ufs, UFExpr.create("Total", orders, AttrRef.create("Total"), total, DataType.createDecimal(), null));
 			// The data source the schema is saved with: an ODBC data source name.
 			ufs = ufs.setServer(DatabaseServerOption.createMulti(DataSources.create().put(DataSource.create("Sales", DataSourceBody.mkOdbc("SalesDsn", ODBCParameters.create(), ODBCDriverKind.createDsn())))));
-			GenrapUfn ufn = GenrapUfn.create(UFNFactory.create().compactify(ufs));
+			// The database schema the file keeps (SaveODDLInUfn): the Orders table with its two columns.
+			ODDLSchema oddl = ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY.put("Orders", Entity.create(RecAttrType.EMPTY.put("Qty", FieldAttrType.create(DataType.createInteger(), false)).put("Price", FieldAttrType.create(DataType.createDecimal(), true)), false)), RelationshipDefs.EMPTY, FunctionDefs.EMPTY),
+				Mapping.mkSql(EntitiesSQLMapping.EMPTY.put("Orders", EntitySQLMapping.create(SQLTableDef.createSqlTableName("ORDERS"), AttrsSQLMapping.EMPTY.put("Qty", AttrSQLMapping.create("QTY", "int", null)).put("Price", AttrSQLMapping.create("PRICE", "decimal", null)), PKColumns.EMPTY, false, SQLTableDriver.createDefault())), RelsSQLMapping.EMPTY, FunctionMapping.EMPTY));
+			GenrapUfn ufn = GenrapUfn.create(UFNFactory.create().compactify(ufs).setOddlSchema(oddl));
 
 			FileOperationsHandlerImpl handler = new FileOperationsHandlerImpl(new ErrorImpl(new genrap.ui.lang.Dictionary(new ocean.models.ConstModel(genrap.lang.DictionaryFunc.createEmptyLabels()))));
 			string path = Path.Combine(Path.GetTempPath(), "genrap-test-" + Guid.NewGuid().ToString("N") + ".ufn");
@@ -42,6 +47,7 @@ namespace GenRap.Tests
 				UFSchema read = UFNFactory.create().uncompactify(back.getUfn());
 				Assert.Equal("Quantity", UFNFactory.create().tryGetAttrUFName(read.getNames(), orders, AttrRef.create("Qty")));
 				Assert.Equal(total, UFNFactory.createUFExprs().tryGetUFExpr(read.getExprs(), orders, AttrRef.create("Total")).getExpr());
+				Assert.Equal(oddl, read.tryGetOddlSchema());
 				Assert.True(read.tryGetServer().asMulti().tryGet("Sales").getBody().asOdbc().getKind().isDsn());
 			}
 			finally

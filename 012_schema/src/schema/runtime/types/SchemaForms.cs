@@ -293,7 +293,9 @@ public class SchemaForms {
            bool optional = f.EndsWith("OrNull");
            if (optional)
               f = f.Substring(0, f.Length - 6);
-           fields = fields.add(Field.create(f, typeName(p.ParameterType), optional, HintArray.EMPTY));
+           // a field with a generated default (DEFAULT_<FIELD>_VALUE) is left out by the writer when it holds it
+           bool hasDefault = t.GetField("DEFAULT_" + f.ToUpperInvariant() + "_VALUE", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly) != null;
+           fields = fields.add(Field.create(f, typeName(p.ParameterType), optional, hasDefault ? HintArray.EMPTY.add(Hint.createXml(XmlHint.createDefaultTypeValue())) : HintArray.EMPTY));
            refs.Add(p.ParameterType);
         }
         defs = defs.put(TypeDef.create(name, Type.createStruct(fields), HintArray.EMPTY, null));
