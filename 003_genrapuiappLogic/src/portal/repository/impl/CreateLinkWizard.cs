@@ -45,7 +45,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
             return wizard.tryShow();
         }
 
-        private static readonly Dim WIZARD_DIM;
+        private static readonly Dim WIZARD_DIM = Dim.create(440, 350);
 
         private readonly CompsFactory cFactory;
         private readonly genrap.ui.lang.Dictionary dictionary;
