@@ -20,9 +20,9 @@ namespace genrap.ui.appLogic.ufscomp
     /// </summary>
     public class UFCustomOptionsDialog
     {
-        private static readonly CharGraphicUnit UF_NAMES_COMBO_WIDHT;
+        private static readonly CharGraphicUnit UF_NAMES_COMBO_WIDHT = CharGraphicUnit.create(20);
 
-		private static readonly Model TRUE_MODEL;
+		private static readonly Model TRUE_MODEL = new ConstModel(java.lang.Boolean.TRUE);
 
 		private readonly Dictionary dictionary;
 
@@ -40,11 +40,11 @@ namespace genrap.ui.appLogic.ufscomp
 
 		private readonly CompHandle myHandle;
 
-		private static readonly Model SHOW_UFELEM_VALS;
+		private static readonly Model SHOW_UFELEM_VALS = new ConstModel(new SeparateUFN[] { SeparateUFN.createYes(), SeparateUFN.createNo(), SeparateUFN.createBoth() });
 
-		private static readonly Model ADD_UF_NAMES_VALS;
+		private static readonly Model ADD_UF_NAMES_VALS = new ConstModel(new AddUFNames[] { AddUFNames.createAsk(), AddUFNames.createAuto(), AddUFNames.createNever() });
 
-		private static readonly Model SHOW_PARAM_VALS;
+		private static readonly Model SHOW_PARAM_VALS = new ConstModel(new ShowParams[] { ShowParams.createNone(), ShowParams.createFolder() });
 
 		private UFCustomOptionsDialog(CompsFactory factory, CustomOptions lorveNorions, Dictionary dictionary, bool userMode)
 		{

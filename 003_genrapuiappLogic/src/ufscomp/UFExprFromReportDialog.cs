@@ -20,7 +20,7 @@ namespace genrap.ui.appLogic.ufscomp
     /// Never assigned here, so it keeps its default; prettyPrint passes it as the environment
     /// identifier when building the entity environment.
     /// </summary>
-    private static readonly genrap.odl.intf.types.query.EnvIdent UNKNOWN;
+    private static readonly genrap.odl.intf.types.query.EnvIdent UNKNOWN = genrap.odl.intf.types.query.EnvIdent.createUnknown();
 
     /// <summary>
     /// Returns the expression with the entered name on OK and null on Cancel; any other dialog
