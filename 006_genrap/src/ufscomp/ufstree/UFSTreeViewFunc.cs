@@ -151,7 +151,7 @@ namespace genrap.ufscomp.ufstree
 
 		private static readonly UFSTreeNode OTHER_TREE_DATA;
 
-		private static readonly LinkPath ROOT_PATH;
+		private static readonly LinkPath ROOT_PATH = LinkPath.EMPTY;
 
 		private UFSTreeViewFunc(MelvoRoIntfFunc melvoRoIntf, UFTEntityNds entities, UFTEntityNds allEntities, UFTEntityNds procEntities, UFSDict dict, FuncMap funcMap, UFTFunNds nds)
 		{

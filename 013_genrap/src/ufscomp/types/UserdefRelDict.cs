@@ -18,7 +18,7 @@ namespace genrap.ufscomp.types
 		/// Shared empty dictionary returned by create; every non-empty dictionary is built from it
 		/// through put.
 		/// </summary>
-		public static readonly genrap.ufscomp.types.UserdefRelDict EMPTY;
+		public static readonly genrap.ufscomp.types.UserdefRelDict EMPTY = new UserdefRelDict();
 		private const int TYPE_HASH = 1845522005;
 		private readonly ObjectRecord map;
 
