@@ -293,8 +293,8 @@ public class SchemaForms {
            bool optional = f.EndsWith("OrNull");
            if (optional)
               f = f.Substring(0, f.Length - 6);
-           // a field with a generated default (DEFAULT_<FIELD>_VALUE) is left out by the writer when it holds it
-           bool hasDefault = t.GetField("DEFAULT_" + f.ToUpperInvariant() + "_VALUE", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly) != null;
+           // a field with a default (the type's DEFAULT_X_VALUE, which its traverser leaves unwritten) may be absent
+           bool hasDefault = t.GetField("DEFAULT_" + f.ToUpperInvariant() + "_VALUE", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static) != null;
            fields = fields.add(Field.create(f, typeName(p.ParameterType), optional, hasDefault ? HintArray.EMPTY.add(Hint.createXml(XmlHint.createDefaultTypeValue())) : HintArray.EMPTY));
            refs.Add(p.ParameterType);
         }
