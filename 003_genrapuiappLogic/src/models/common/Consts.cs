@@ -24,11 +24,11 @@ namespace genrap.ui.appLogic.models.common
 	public class Consts
 	{	
 		/// <summary>
-		/// Never assigned in the code shown, so this stays null.
+		/// The empty schema: no entities, relationships or functions, with an empty SQL mapping.
 		/// </summary>
-		private static readonly ODDLSchema EMPTY_ODDL;
+		private static readonly ODDLSchema EMPTY_ODDL = ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY), Mapping.createSql(SQLMapping.create(EntitiesSQLMapping.EMPTY, RelsSQLMapping.EMPTY, FunctionMapping.EMPTY)));
 	
-		private static readonly AppODDLSchema EMPTY_APPODDL;
+		private static readonly AppODDLSchema EMPTY_APPODDL = AppODDLSchema.create(EMPTY_ODDL, EntsWithoutPK.EMPTY);
 	
 		/// <summary>
 		/// Passed as the data limit of every initial configuration: fetch all rows.
@@ -36,10 +36,10 @@ namespace genrap.ui.appLogic.models.common
 		private static readonly DataLimit DEFAULT_DATA_LIMIT = DataLimit.createFetchAll();
 	
 		/// <summary>
-		/// Used for both the full and the filtered view of the initial UFS state; it is never
-		/// assigned here, so both are null.
+		/// Used for both the full and the filtered view of the initial UFS state: no entities,
+		/// parameters, functions or relations.
 		/// </summary>
-		private static readonly genrap.ufscomp.types.UFSFullView EMPTY_FULLVIEW;	
+		private static readonly genrap.ufscomp.types.UFSFullView EMPTY_FULLVIEW = genrap.ufscomp.types.UFSFullView.create(genrap.ufscomp.types.UFTCtx.EMPTY, genrap.ufscomp.types.UFTParams.create(genrap.ufscomp.types.UFTParamNds.EMPTY, genrap.ufscomp.types.UFTValueParamNds.EMPTY), genrap.ufscomp.types.UFTEntityNds.EMPTY, genrap.ufscomp.types.UFTEntityNds.EMPTY, genrap.ufscomp.types.FuncMap.EMPTY, genrap.ufscomp.types.UFTUserDefRelArray.EMPTY, false, genrap.ufscomp.types.MelvoRoEmptyInfo.createNone());	
 
 		/// <summary>
 		/// readOnly only picks the config mode; every other flag, history and option is fixed, and
