@@ -77,9 +77,9 @@ namespace genrap.ui.appLogic.helpers {
       }
     }
 
-    private static readonly long PX_IN_CM;
+    private static readonly long PX_IN_CM = genrap.reportschema.@base.LengthHelper.calcPx(genrap.reportschema.@base.LengthHelper.createCm(1));
     
-    private static readonly genrap.ui.compLib.types.Ruler EMPTY;
+    private static readonly genrap.ui.compLib.types.Ruler EMPTY = genrap.ui.compLib.types.Ruler.create(PX_IN_CM, 0, 0, 0, 0, genrap.ui.compLib.types.HTabPosArrayOption.createNone());
     
     /// <summary>
     /// The horizontal ruler is wrapped in a CachedModel with an equals comparator. A recomputed

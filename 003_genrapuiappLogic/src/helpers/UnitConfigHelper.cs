@@ -27,26 +27,27 @@ namespace genrap.ui.appLogic.helpers
 {
 	/// <summary>
 	/// Shared size constants for dialog and field layouts. Row units count visible text rows, and
-	/// char units count character widths.
+	/// char units count character widths. The sizes in use follow the neighbours' own sizes (lists
+	/// of 8 rows by 32 or 50 characters, a 7-row expression box).
 	/// </summary>
 	public class UnitConfigHelper
 	{
-		public readonly static RowGraphicUnit LIST_FIELD_VISIBLE_ROWS;
-		public readonly static RowGraphicUnit FONT_DIALOG_LIST_FIELD_VISIBLE_ROWS;
-		public readonly static CharGraphicUnit LIST_WIDTH;
+		public readonly static RowGraphicUnit LIST_FIELD_VISIBLE_ROWS = RowGraphicUnit.create(8);
+		public readonly static RowGraphicUnit FONT_DIALOG_LIST_FIELD_VISIBLE_ROWS = RowGraphicUnit.create(7);
+		public readonly static CharGraphicUnit LIST_WIDTH = CharGraphicUnit.create(32);
 		public readonly static CharGraphicUnit MEDIUM_LIST_WIDTH;
-		public readonly static CharGraphicUnit WIDE_LIST_WIDTH;
+		public readonly static CharGraphicUnit WIDE_LIST_WIDTH = CharGraphicUnit.create(50);
 		public readonly static CharGraphicUnit SMALL_LIST_WIDTH;
-		public readonly static CharGraphicUnit TEXT_BOX_COLUMNS;
+		public readonly static CharGraphicUnit TEXT_BOX_COLUMNS = CharGraphicUnit.create(20);
 		/// <summary>
 		/// Declared as a row unit even though the name says columns.
 		/// </summary>
 		public readonly static RowGraphicUnit SMALL_TEXT_BOX_COLUMNS;
-		public readonly static CharGraphicUnit EXPRESSION_FIELD_SIZE;
-		public readonly static CharGraphicUnit DBKEY_FIELD_SIZE;
-		public readonly static CharGraphicUnit EXPRESSION_ID_FIELD_SIZE;
-		public readonly static CharGraphicUnit EXPR_CREATOR_INFO_WIDTH;
-		public readonly static RowGraphicUnit EXPRESSION_BOX_ROWS;
+		public readonly static CharGraphicUnit EXPRESSION_FIELD_SIZE = CharGraphicUnit.create(40);
+		public readonly static CharGraphicUnit DBKEY_FIELD_SIZE = CharGraphicUnit.create(15);
+		public readonly static CharGraphicUnit EXPRESSION_ID_FIELD_SIZE = CharGraphicUnit.create(10);
+		public readonly static CharGraphicUnit EXPR_CREATOR_INFO_WIDTH = CharGraphicUnit.create(50);
+		public readonly static RowGraphicUnit EXPRESSION_BOX_ROWS = RowGraphicUnit.create(7);
 		public readonly static CharGraphicUnit STATUS_BAR_INFO_WIDTH;
 	}
 }

@@ -135,7 +135,10 @@ namespace genrap.ui.appLogic.main
             Model ufsM = appProxy.getUFSchemaModel();
             Model erSchemaM = appProxy.getErSchemaModel();
             Model elStateM = appProxy.getELStateModel();
-            Model enabledM = appProxy.getActionsEnabledModel();
+            Model actionsEnabledM = appProxy.getActionsEnabledModel();
+            // The managers read either the overall flag (a java.lang.Boolean) or the flag with the logic actions (Enabled).
+            Model enabledM = new CachedModel(new FilterModel(actionsEnabledM, new ActionsFactoryEnabledHelper.EnabledFilter()), Comparators.getEqualsComparator());
+            Model logicEnabledM = new CachedModel(new FilterModel(actionsEnabledM, new LogicEnabledFilter()), Comparators.getEqualsComparator());
             Model ufsConfM = new CachedModel(new FilterModel(configM, new UfsConfFilter()), Comparators.getEqualsComparator());
             Model ufsFilterConfM = new CachedModel(new FilterModel(configM, new UfsFilterConfFilter()), Comparators.getEqualsComparator());
             Model userColorM = new CachedModel(new FilterModel(configM, new UserColorsFilter()), Comparators.getEqualsComparator());
@@ -221,12 +224,12 @@ namespace genrap.ui.appLogic.main
             AboutMgr aboutMgr = new AboutMgr(pc, cFactory, iFactory, gFactory, dictionary, version, appProxy.getAppRegistrationModel());
             AdvActionMgr advActionMgr = new AdvActionMgr(logicMM);
             CondSelMgr condSelMgr = new CondSelMgr(pc, cFactory, gFactory, func.getExpressionFunc(), func.getExprTextFunc(), func.getSelFunc(), fontNames, logicM, appProxy.getCondSelCompModel(), appProxy.getCondSelCompMM(), logicMM, dictionary, ecFactory, userColorM, configMM, ufsConfM);
-            AnalysisMgr analysisMgr = new AnalysisMgr(pc, cFactory, gFactory, fontNames, logicM, logicMM, dictionary, enabledM, userColorM, configMM, ecFactory, filterMgr, condSelMgr, func, ufsConfM, erSchemaM, docM, docMM, userMode);
+            AnalysisMgr analysisMgr = new AnalysisMgr(pc, cFactory, gFactory, fontNames, logicM, logicMM, dictionary, logicEnabledM, userColorM, configMM, ecFactory, filterMgr, condSelMgr, func, ufsConfM, erSchemaM, docM, docMM, userMode);
             AnchorMgr anchorMgr = new AnchorMgr(pc, cFactory, logicMM, func.getSelFunc(), dictionary);
             genrap.ui.appLogic.mgrs.backgrounds.BackgroundStyleMgr backgroundMgr = new genrap.ui.appLogic.mgrs.backgrounds.BackgroundStyleMgr(pc, cFactory, iFactory, gFactory, fontMS, func.getBackgroundStyleFunc(), backgroundM, new BackgroundStyleMMImpl(logicMM), errorDialog, dictionary, uiThread, userColorM);
             BarcodeMgr barcodeMgr = new BarcodeMgr(pc, cFactory, iFactory, ecFactory, dictionary, logicMM, focusTransfer, func.getBarcodeFunc(), configMM, ufsConfM, userColorM);
             BorderMgr borderMgr = new BorderMgr(pc, cFactory, gFactory, func.getStyleFunc(), borderM, new BorderMMImpl(logicMM, borderM), enabledM, focusTransfer, errorDialog, dictionary, userColorM, configMM);
-            ChartMgr chartMgr = new ChartMgr(pc, cFactory, iFactory, ecFactory, gFactory, fontNames, borderM, func.getSelFunc(), func.getExprTextFunc(), logicM, logicMM, userColorM, configMM, ufsConfM, enabledM, errorDialog, fontMS, dictionary, langM, configM, sysPathsRetr);
+            ChartMgr chartMgr = new ChartMgr(pc, cFactory, iFactory, ecFactory, gFactory, fontNames, borderM, func.getSelFunc(), func.getExprTextFunc(), logicM, logicMM, userColorM, configMM, ufsConfM, logicEnabledM, errorDialog, fontMS, dictionary, langM, configM, sysPathsRetr);
             ColMgr colMgr = new ColMgr(pc, cFactory, logicMM, func.getColWidthFunc(), dictionary);
             ConfigMgr configMgr = new ConfigMgr(pc, cFactory, gFactory, fileOperations, configM, configMM, ufsM, dictionary, dict, userMode, workWithRepository, uiThread, sysPathsRetr, fontMS);
             DataLimitMgr dataLimitMgr = new DataLimitMgr(pc, cFactory, configM, configMM, dictionary);
@@ -235,7 +238,7 @@ namespace genrap.ui.appLogic.main
             GroupByMgr groupByMgr = new GroupByMgr(logicMM, errorDialog, pc, cFactory, logicM, dictionary, func.getGroupByFunc(), func.getExprTextFunc(), erSchemaM, ecFactory, ufsConfM);
             HelpMgr helpMgrOrNull = help != null ? new HelpMgr(pc, cFactory, help, dictionary) : null;
             ImageMgr imageMgr = new ImageMgr(pc, cFactory, logicM, logicMM, func.getImageFunc(), dictionary);
-            IterManipMgr iterManipMgr = new IterManipMgr(pc, cFactory, errorDialog, logicMM, func.getSortFunc(), func.getFilterFunc(), func.getConvertFunc(), func.getSelFunc(), enabledM, filterMgr, dictionary, ecFactory, ufsConfM);
+            IterManipMgr iterManipMgr = new IterManipMgr(pc, cFactory, errorDialog, logicMM, func.getSortFunc(), func.getFilterFunc(), func.getConvertFunc(), func.getSelFunc(), logicEnabledM, filterMgr, dictionary, ecFactory, ufsConfM);
             LogicMgr logicMgr = new LogicMgr(pc, cFactory, iFactory, logicM, logicMM, cutAndPaste, dictionary, configM, configMM, uiThread);
             MarginMgr marginMgr = new MarginMgr(pc, cFactory, logicMM, func.getMarginFunc(), dictionary);
             genrap.ui.appLogic.metadataEditor.MetadataEditorMgr metadataEditorMgr = new genrap.ui.appLogic.metadataEditor.MetadataEditorMgr(pc, cFactory, logicM, docM, docMM, dictionary, dataSource, fontMS, errorDialog, func.getExprTextFunc(), fArgsDialog, ufsConfM, userMode);
@@ -266,7 +269,7 @@ namespace genrap.ui.appLogic.main
             Model undoLabelM = new UndoLabelModel(elStateM, dictionary, true);
             Model redoLabelM = new UndoLabelModel(elStateM, dictionary, false);
             FullConfig initConfig = (FullConfig)configM.get();
-            ActionsFactory actionsFactory = ActionsFactory.create(dictionary, aboutMgr, advActionMgr, analysisMgr, anchorMgr, backgroundMgr, barcodeMgr, borderMgr, chartMgr, colMgr, condSelMgr, configMgr, dataLimitMgr, docMgr, exprMgr, formatMgr, groupByMgr, helpMgrOrNull, imageMgr, iterManipMgr, logicMgr, marginMgr, metadataEditorMgr, oddlParamsMgr, oddlToolbarMgr, privilegesMgr, registrationMgr, reportRepositoryMgrOrNull, workWithRepository, repositoryMgr, rowMgr, searchMgr, styleMgr, tableMgr, toolbarMgr, ufsFromReportMgr, ufsMgr, propertiesMgr, queryMgr, viewMgr, linksMgr, showToolboxProc, undoLabelM, redoLabelM, langM, langSetter, runFlags, splitCellMgr, initConfig.getShortcuts(), initConfig.getActions(), enabledM, xlsRenderer, appProxy.getActionsSelectionsModel());
+            ActionsFactory actionsFactory = ActionsFactory.create(dictionary, aboutMgr, advActionMgr, analysisMgr, anchorMgr, backgroundMgr, barcodeMgr, borderMgr, chartMgr, colMgr, condSelMgr, configMgr, dataLimitMgr, docMgr, exprMgr, formatMgr, groupByMgr, helpMgrOrNull, imageMgr, iterManipMgr, logicMgr, marginMgr, metadataEditorMgr, oddlParamsMgr, oddlToolbarMgr, privilegesMgr, registrationMgr, reportRepositoryMgrOrNull, workWithRepository, repositoryMgr, rowMgr, searchMgr, styleMgr, tableMgr, toolbarMgr, ufsFromReportMgr, ufsMgr, propertiesMgr, queryMgr, viewMgr, linksMgr, showToolboxProc, undoLabelM, redoLabelM, langM, langSetter, runFlags, splitCellMgr, initConfig.getShortcuts(), initConfig.getActions(), actionsEnabledM, xlsRenderer, appProxy.getActionsSelectionsModel());
 
             ToolbarCompsFactory toolbarComps = ToolbarCompsFactory.create(cFactory, dictionary, borderMgr, chartMgr, exprMgr, oddlToolbarMgr, styleMgr, viewMgr, ufsMgr, focusTransfer);
 
@@ -425,6 +428,15 @@ namespace genrap.ui.appLogic.main
                 return option.asLogic().getState();
             }
             return null;
+        }
+
+        private class LogicEnabledFilter : Filter
+        {
+            public virtual object filter(object o)
+            {
+                genrap.logic.intf.appliers.AppActionsEnabled enabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
+                return genrap.ui.appLogic.mgrs.types.Enabled.create(enabled.getEnabled(), enabled.getLogic());
+            }
         }
 
         private class UfsConfFilter : Filter
