@@ -17,9 +17,10 @@ namespace genrap.ui.appLogic.resources{
 		/// fields can't be filled in later by other code.
 		/// </summary>
 		/// <summary>
-		/// The image with the empty key: no icon (as ImageSet gives for an index it has no mapping for).
+		/// The blank image (the toolbar space icon), for entries that show no icon; ImageSet has no
+		/// image for an unmapped key.
 		/// </summary>
-		static public readonly Image EMPTY = Image.create("");
+		static public readonly Image EMPTY = convert(IconType.createToolbarSpace());
 		static public readonly Image NEW_FILE = convert(IconType.createNewFile());
 		static public readonly Image OPEN_FILE = convert(IconType.createOpenFile());
 		static public readonly Image SAVE_FILE = convert(IconType.createSaveFile());

@@ -12,9 +12,9 @@ namespace genrap.melvoro.types
 		/// Shared singletons. eq compares variants only, so equality does not depend on which
 		/// instance is held.
 		/// </summary>
-		private readonly static genrap.melvoro.types.SeparateUFN CONST_YES;
-		private readonly static genrap.melvoro.types.SeparateUFN CONST_NO;
-		private readonly static genrap.melvoro.types.SeparateUFN CONST_BOTH;
+		private readonly static genrap.melvoro.types.SeparateUFN CONST_YES = new genrap.melvoro.types.SeparateUFN(0);
+		private readonly static genrap.melvoro.types.SeparateUFN CONST_NO = new genrap.melvoro.types.SeparateUFN(1);
+		private readonly static genrap.melvoro.types.SeparateUFN CONST_BOTH = new genrap.melvoro.types.SeparateUFN(2);
 		private readonly int variant;
 		
 		private SeparateUFN(int variant)

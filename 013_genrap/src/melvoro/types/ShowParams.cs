@@ -9,8 +9,8 @@ namespace genrap.melvoro.types
 	public class ShowParams : schema.runtime.datatypes.ImmObject
 	{
 		private const int TYPE_HASH = -1621841149;
-		private readonly static genrap.melvoro.types.ShowParams CONST_NONE;
-		private readonly static genrap.melvoro.types.ShowParams CONST_FOLDER;
+		private readonly static genrap.melvoro.types.ShowParams CONST_NONE = new genrap.melvoro.types.ShowParams(0);
+		private readonly static genrap.melvoro.types.ShowParams CONST_FOLDER = new genrap.melvoro.types.ShowParams(1);
 		private readonly int variant;
 		
 		private ShowParams(int variant)

@@ -21,7 +21,7 @@ namespace genrap.ui.compLib.types
         /// <summary>
         /// Shared payload-free request-focus instance returned by createRequestFocus.
         /// </summary>
-        private static readonly genrap.ui.compLib.types.InFdCmd CONST_REQUESTFOCUS;
+        private static readonly genrap.ui.compLib.types.InFdCmd CONST_REQUESTFOCUS = new genrap.ui.compLib.types.InFdCmd(3);
         private readonly System.Int32 variant;
         private readonly System.Object value;
         private InFdCmd(System.Int32 variant)

@@ -25,7 +25,7 @@ namespace genrap.ui.compLib.types {
 		/// Shared instance for the payload-free requestFocus variant, so createRequestFocus always
 		/// returns this same object.
 		/// </summary>
-		private static readonly TrCmd CONST_REQUESTFOCUS;
+		private static readonly TrCmd CONST_REQUESTFOCUS = new TrCmd(2);
 
 		private readonly System.Int32 variant;
 
