@@ -17,7 +17,8 @@ namespace genrap.logic.appliers
 	public class ViewportApplier
 	{
 		private static readonly RenderDocPage emptyPage;
-		private static readonly Viewport EMPTY_VIEWPORT;
+		// The viewport before anything is laid out: origin, zoom 1, no pages, no caret, nothing enabled.
+		private static readonly Viewport EMPTY_VIEWPORT = Viewport.create(0, 0, 0, 0, 0, 1.0, ZoomVariant.createNormal(), 0, 0, 0, RenderDoc.create(RenderDocPages.EMPTY, RenderDocDim.create(0, 0, RenderPageOrient.createPortrait(), RenderPageMargin.create(0, 0, 0, 0), 65536d), 0, 0), CaretOption.createNone(), MouseCursor.createArrow(), 0, false, false, null, ViewportActionsEnabled.create(false, false, false, false), null);
 		private ViewportDoc doc;
 		public ViewportApplier(ViewportDoc doc)
 		{
