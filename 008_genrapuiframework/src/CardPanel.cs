@@ -513,7 +513,7 @@ namespace genrap.ui.framework
 			/// </summary>
 			private void doLayout(object sender, LayoutEventArgs e)
 			{
-				if ((object)e.AffectedControl == comp && hasParent() && e.AffectedProperty != null && StringImpl.equals(e.AffectedProperty.ToString(), "Bounds"))
+				if ((object)e.AffectedComponent == comp && hasParent() && e.AffectedProperty != null && StringImpl.equals(e.AffectedProperty.ToString(), "Bounds"))
 				{
 					parent.invalidate();
 				}

@@ -661,7 +661,7 @@ namespace genrap.ui.framework
 
 			private void doLayout(Object sender, System.Windows.Forms.LayoutEventArgs evt)
 			{
-			    if(evt.AffectedControl == comp && hasParent())
+			    if(evt.AffectedComponent == comp && hasParent())
 			    {
 			        // Only a bounds change of this container itself triggers relayout; other
 			        // layout events are ignored.

@@ -192,6 +192,11 @@ namespace genrap.ui.brireRelmpLib.dotnet.gdi {
 		/// The Graphics cannot be used while its HDC is out, so ReleaseHdc must follow GetHdc.
 		/// </summary>
 		public static void invertOnGraphics(Graphics g, RectInt r) { 
+			// Mono has no gdi32 to invert with: the area is darkened by half instead.
+			if (Environment.OSVersion.Platform == PlatformID.Unix) {
+				using (SolidBrush b = new SolidBrush(Color.FromArgb(128, 0, 0, 0))) g.FillRectangle(b, r.x, r.y, r.getSecX() - r.x, r.getSecY() - r.y);
+				return;
+			}
 			IntPtr hdc = default(IntPtr);
 			hdc = g.GetHdc();
 			InvertRect(hdc, new RECT(r.x, r.y, r.getSecX(), r.getSecY()));

@@ -194,7 +194,7 @@ namespace genrap.ui.compLib.dotnet.comps {
 
         private void doLayout(object sender, LayoutEventArgs e) {
             //boundsChanged
-            if (e.AffectedControl == scrollPanel && scrollPanel.Parent != null
+            if (e.AffectedComponent == scrollPanel && scrollPanel.Parent != null
                                                      && e.AffectedProperty !=
                                                      null &&
                                                      e.AffectedProperty.

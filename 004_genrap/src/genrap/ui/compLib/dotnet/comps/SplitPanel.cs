@@ -362,7 +362,7 @@ public class SplitPanel: VSplitHandle, HSplitHandle {
         /// avoids reacting to child layout events.
         /// </summary>
         private void doLayout(Object sender, LayoutEventArgs e) {
-            if (e.AffectedControl == comp && comp.Parent != null
+            if (e.AffectedComponent == comp && comp.Parent != null
                   && e.AffectedProperty != null && e.AffectedProperty.ToString() == "Bounds") {
                 parent.invalidateLater();
             }
