@@ -23,11 +23,11 @@ namespace genrap.logic.intf.appliers {
         /// the cache at zero.
         /// </summary>
         private int hash = 0;
-        private static readonly AppCmd CONST_OPENEMPTYUFN;
-        private static readonly AppCmd CONST_CLOSEGRS;
-        private static readonly AppCmd CONST_BEGINLONGOP;
-        private static readonly AppCmd CONST_ENDLONGOP;
-        private static readonly AppCmd CONST_EXIT;
+        private static readonly AppCmd CONST_OPENEMPTYUFN = new AppCmd(6);
+        private static readonly AppCmd CONST_CLOSEGRS = new AppCmd(9);
+        private static readonly AppCmd CONST_BEGINLONGOP = new AppCmd(14);
+        private static readonly AppCmd CONST_ENDLONGOP = new AppCmd(15);
+        private static readonly AppCmd CONST_EXIT = new AppCmd(16);
         /// <summary>
         /// Case tag, from 0 to 23. Each is*() test and create*() factory is tied to one fixed
         /// number, so renumbering a case means changing both in step.

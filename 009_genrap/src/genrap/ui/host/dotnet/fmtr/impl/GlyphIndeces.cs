@@ -18,6 +18,14 @@ namespace genrap.ui.host.dotnet.fmtr.impl
         /// be used again.
         /// </summary>
         public static   CompressedBitArray canDisplayChar(System.Drawing.Graphics graphics, System.Drawing.Font font) {
+            // Mono has no gdi32 glyph lookup; its text drawing falls back to another font per
+            // glyph, so every character counts as displayable there.
+            if(System.Environment.OSVersion.Platform == System.PlatformID.Unix) {
+                short[] all = new short[65536];
+                for(int i = 0; i < all.Length; i = checked(i + 1))
+                    all[i] = 1;
+                return convert(all);
+            }
             System.IntPtr hDC = graphics.GetHdc();
             System.IntPtr hFont = font.ToHfont();
             SelectObject(hDC, hFont);
