@@ -661,8 +661,7 @@ namespace genrap.ui.framework
 
 			private void doLayout(Object sender, System.Windows.Forms.LayoutEventArgs evt)
 			{
-			    // Mono raises a control's own Bounds layout event with no affected control.
-			    if((evt.AffectedControl == comp || evt.AffectedControl == null) && hasParent())
+			    if(evt.AffectedComponent == comp && hasParent())
 			    {
 			        // Only a bounds change of this container itself triggers relayout; other
 			        // layout events are ignored.
