@@ -27,7 +27,7 @@ namespace genrap
                         /// Shared fetch-all instance. createFetchAll always returns this same
                         /// object.
                         /// </summary>
-                        readonly static genrap.odl.intf.types.query.DataLimit CONST_FETCHALL;
+                        readonly static genrap.odl.intf.types.query.DataLimit CONST_FETCHALL = new genrap.odl.intf.types.query.DataLimit(0);
                         readonly int variant;
                         readonly System.Object value;
                         /// <summary>

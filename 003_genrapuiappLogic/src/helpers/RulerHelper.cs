@@ -79,7 +79,7 @@ namespace genrap.ui.appLogic.helpers {
 
     private static readonly long PX_IN_CM;
     
-    private static readonly genrap.ui.compLib.types.Ruler EMPTY;
+    private static readonly genrap.ui.compLib.types.Ruler EMPTY = genrap.ui.compLib.types.Ruler.create(0, 0, 0, 0, 0, HTabPosArrayOption.createNone());
     
     /// <summary>
     /// The horizontal ruler is wrapped in a CachedModel with an equals comparator. A recomputed

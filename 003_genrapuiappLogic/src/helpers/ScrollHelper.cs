@@ -49,7 +49,7 @@ namespace genrap.ui.appLogic.helpers {
       }
     }
 
-    private static genrap.ui.compLib.types.Scroll EMPTY;
+    private static genrap.ui.compLib.types.Scroll EMPTY = genrap.ui.compLib.types.Scroll.create(0, 0, 0, 0);
     
     public static ocean.models.Model createHScrollModel(ocean.models.Model viewportM) {
       ocean.models.Filter filter = new HScrollFilter();

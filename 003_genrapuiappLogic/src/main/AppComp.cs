@@ -135,7 +135,7 @@ namespace genrap.ui.appLogic.main
             Model ufsM = appProxy.getUFSchemaModel();
             Model erSchemaM = appProxy.getErSchemaModel();
             Model elStateM = appProxy.getELStateModel();
-            Model enabledM = appProxy.getActionsEnabledModel();
+            Model enabledM = new CachedModel(new FilterModel(appProxy.getActionsEnabledModel(), new ActionsFactoryEnabledHelper.EnabledFilter()), Comparators.getEqualsComparator());
             Model ufsConfM = new CachedModel(new FilterModel(configM, new UfsConfFilter()), Comparators.getEqualsComparator());
             Model ufsFilterConfM = new CachedModel(new FilterModel(configM, new UfsFilterConfFilter()), Comparators.getEqualsComparator());
             Model userColorM = new CachedModel(new FilterModel(configM, new UserColorsFilter()), Comparators.getEqualsComparator());
@@ -266,7 +266,7 @@ namespace genrap.ui.appLogic.main
             Model undoLabelM = new UndoLabelModel(elStateM, dictionary, true);
             Model redoLabelM = new UndoLabelModel(elStateM, dictionary, false);
             FullConfig initConfig = (FullConfig)configM.get();
-            ActionsFactory actionsFactory = ActionsFactory.create(dictionary, aboutMgr, advActionMgr, analysisMgr, anchorMgr, backgroundMgr, barcodeMgr, borderMgr, chartMgr, colMgr, condSelMgr, configMgr, dataLimitMgr, docMgr, exprMgr, formatMgr, groupByMgr, helpMgrOrNull, imageMgr, iterManipMgr, logicMgr, marginMgr, metadataEditorMgr, oddlParamsMgr, oddlToolbarMgr, privilegesMgr, registrationMgr, reportRepositoryMgrOrNull, workWithRepository, repositoryMgr, rowMgr, searchMgr, styleMgr, tableMgr, toolbarMgr, ufsFromReportMgr, ufsMgr, propertiesMgr, queryMgr, viewMgr, linksMgr, showToolboxProc, undoLabelM, redoLabelM, langM, langSetter, runFlags, splitCellMgr, initConfig.getShortcuts(), initConfig.getActions(), enabledM, xlsRenderer, appProxy.getActionsSelectionsModel());
+            ActionsFactory actionsFactory = ActionsFactory.create(dictionary, aboutMgr, advActionMgr, analysisMgr, anchorMgr, backgroundMgr, barcodeMgr, borderMgr, chartMgr, colMgr, condSelMgr, configMgr, dataLimitMgr, docMgr, exprMgr, formatMgr, groupByMgr, helpMgrOrNull, imageMgr, iterManipMgr, logicMgr, marginMgr, metadataEditorMgr, oddlParamsMgr, oddlToolbarMgr, privilegesMgr, registrationMgr, reportRepositoryMgrOrNull, workWithRepository, repositoryMgr, rowMgr, searchMgr, styleMgr, tableMgr, toolbarMgr, ufsFromReportMgr, ufsMgr, propertiesMgr, queryMgr, viewMgr, linksMgr, showToolboxProc, undoLabelM, redoLabelM, langM, langSetter, runFlags, splitCellMgr, initConfig.getShortcuts(), initConfig.getActions(), appProxy.getActionsEnabledModel(), xlsRenderer, appProxy.getActionsSelectionsModel());
 
             ToolbarCompsFactory toolbarComps = ToolbarCompsFactory.create(cFactory, dictionary, borderMgr, chartMgr, exprMgr, oddlToolbarMgr, styleMgr, viewMgr, ufsMgr, focusTransfer);
 

@@ -26,9 +26,9 @@ namespace genrap.ui.appLogic.models.common
 		/// <summary>
 		/// Never assigned in the code shown, so this stays null.
 		/// </summary>
-		private static readonly ODDLSchema EMPTY_ODDL;
+		private static readonly ODDLSchema EMPTY_ODDL = ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY), Mapping.createSql(SQLMapping.create(EntitiesSQLMapping.EMPTY, RelsSQLMapping.EMPTY, FunctionMapping.EMPTY)));
 	
-		private static readonly AppODDLSchema EMPTY_APPODDL;
+		private static readonly AppODDLSchema EMPTY_APPODDL = AppODDLSchema.create(EMPTY_ODDL, EntsWithoutPK.EMPTY);
 	
 		/// <summary>
 		/// Passed as the data limit of every initial configuration: fetch all rows.
@@ -39,7 +39,7 @@ namespace genrap.ui.appLogic.models.common
 		/// Used for both the full and the filtered view of the initial UFS state; it is never
 		/// assigned here, so both are null.
 		/// </summary>
-		private static readonly genrap.ufscomp.types.UFSFullView EMPTY_FULLVIEW;	
+		private static readonly genrap.ufscomp.types.UFSFullView EMPTY_FULLVIEW = genrap.ufscomp.types.UFSFullView.create(UFTCtx.EMPTY, UFTParams.create(UFTParamNds.EMPTY, UFTValueParamNds.EMPTY), UFTEntityNds.EMPTY, UFTEntityNds.EMPTY, FuncMap.EMPTY, UFTUserDefRelArray.EMPTY, false, MelvoRoEmptyInfo.createNone());	
 
 		/// <summary>
 		/// readOnly only picks the config mode; every other flag, history and option is fixed, and

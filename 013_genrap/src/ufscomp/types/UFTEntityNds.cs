@@ -13,7 +13,7 @@ namespace genrap.ufscomp.types {
 /// </summary>
 [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class UFTEntityNds:ImmObject {
-  public  static readonly UFTEntityNds EMPTY;
+  public  static readonly UFTEntityNds EMPTY = new UFTEntityNds();
   private const int TYPE_HASH=-1209293321;
   private readonly ObjectRecord map;
   private int hash;

@@ -13,7 +13,7 @@ namespace genrap.ufn.intf.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class UFRelDefaultArray : schema.runtime.datatypes.ImmObject
 {
-	public static /*final */UFRelDefaultArray EMPTY;
+	public static /*final */UFRelDefaultArray EMPTY = new UFRelDefaultArray();
     private /*final */schema.runtime.@internal.datatypes.ObjectArray arr;
 
 

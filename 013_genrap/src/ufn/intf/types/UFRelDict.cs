@@ -13,7 +13,7 @@ namespace genrap.ufn.intf.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class UFRelDict : schema.runtime.datatypes.ImmObject
 {
-    public static /*final */UFRelDict EMPTY;
+    public static /*final */UFRelDict EMPTY = new UFRelDict();
 
     /// <summary>
     /// Used to ensure same hashCode value across software executions

@@ -19,7 +19,7 @@ namespace genrap.ui.compLib.types
         /// Shared instance for the "none" case. createNone always returns it, so reference
         /// comparison also works for that variant.
         /// </summary>
-        private static readonly genrap.ui.compLib.types.HTabPosArrayOption CONST_NONE;
+        private static readonly genrap.ui.compLib.types.HTabPosArrayOption CONST_NONE = new genrap.ui.compLib.types.HTabPosArrayOption(0);
         private readonly System.Int32 variant;
         private readonly System.Object value;
         private HTabPosArrayOption(System.Int32 variant)

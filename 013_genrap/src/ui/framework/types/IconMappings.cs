@@ -12,7 +12,7 @@ namespace genrap.ui.framework.types
 		/// Shared empty instance returned by create(), so every empty map made through create() is
 		/// the same object.
 		/// </summary>
-		public static readonly genrap.ui.framework.types.IconMappings EMPTY;
+		public static readonly genrap.ui.framework.types.IconMappings EMPTY = new genrap.ui.framework.types.IconMappings();
 	
 		private const int TYPE_HASH = 1992977694;
 	

@@ -22,7 +22,7 @@ namespace genrap.odl.intf.types.erschema {
 		}
 
 		/** Represents an empty map. */
-		public static readonly genrap.odl.intf.types.erschema.PrivilegeGroups EMPTY;
+		public static readonly genrap.odl.intf.types.erschema.PrivilegeGroups EMPTY = new genrap.odl.intf.types.erschema.PrivilegeGroups();
 
 		private readonly ObjectRecord map;
 
