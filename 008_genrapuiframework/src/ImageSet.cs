@@ -48,9 +48,9 @@ namespace genrap.ui.framework {
 
         public virtual Image getImage(types.Image img) {
             int idx = getImageIndex(img);
-            // An unmapped key gives index -1, so the array access fails for images without a
-            // mapping.
-            Image ret = images[idx];
+            // An unmapped key (the empty image of IconsFunc.EMPTY) gives index -1 and a blank
+            // image of the set's size.
+            Image ret = idx < 0 ? new System.Drawing.Bitmap(images[0].Width, images[0].Height) : images[idx];
             return ret;
         }
 

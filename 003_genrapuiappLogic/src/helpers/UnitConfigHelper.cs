@@ -31,9 +31,9 @@ namespace genrap.ui.appLogic.helpers
 	/// </summary>
 	public class UnitConfigHelper
 	{
-		public readonly static RowGraphicUnit LIST_FIELD_VISIBLE_ROWS;
+		public readonly static RowGraphicUnit LIST_FIELD_VISIBLE_ROWS = RowGraphicUnit.create(8);
 		public readonly static RowGraphicUnit FONT_DIALOG_LIST_FIELD_VISIBLE_ROWS;
-		public readonly static CharGraphicUnit LIST_WIDTH;
+		public readonly static CharGraphicUnit LIST_WIDTH = CharGraphicUnit.create(32);
 		public readonly static CharGraphicUnit MEDIUM_LIST_WIDTH;
 		public readonly static CharGraphicUnit WIDE_LIST_WIDTH;
 		public readonly static CharGraphicUnit SMALL_LIST_WIDTH;

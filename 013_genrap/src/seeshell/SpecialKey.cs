@@ -22,34 +22,34 @@ namespace seeshell {
             /// zero.
             /// </summary>
             int hash;
-            static readonly SpecialKey CONST_ENTER;
-            static readonly SpecialKey CONST_INSERT;
-            static readonly SpecialKey CONST_DELETE;
-            static readonly SpecialKey CONST_BACKSPACE;
-            static readonly SpecialKey CONST_TAB;
-            static readonly SpecialKey CONST_ESCAPE;
-            static readonly SpecialKey CONST_HOME;
-            static readonly SpecialKey CONST_END;
-            static readonly SpecialKey CONST_PAGEUP;
-            static readonly SpecialKey CONST_PAGEDOWN;
-            static readonly SpecialKey CONST_LEFT;
-            static readonly SpecialKey CONST_RIGHT;
-            static readonly SpecialKey CONST_UP;
-            static readonly SpecialKey CONST_DOWN;
-            static readonly SpecialKey CONST_SPACEBAR;
-            static readonly SpecialKey CONST_F1;
-            static readonly SpecialKey CONST_F2;
-            static readonly SpecialKey CONST_F3;
-            static readonly SpecialKey CONST_F4;
-            static readonly SpecialKey CONST_F5;
-            static readonly SpecialKey CONST_F6;
-            static readonly SpecialKey CONST_F7;
-            static readonly SpecialKey CONST_F8;
-            static readonly SpecialKey CONST_F9;
-            static readonly SpecialKey CONST_F10;
-            static readonly SpecialKey CONST_F11;
-            static readonly SpecialKey CONST_F12;
-            static readonly SpecialKey CONST_CONTEXTMENU;
+            static readonly SpecialKey CONST_ENTER = new SpecialKey(0);
+            static readonly SpecialKey CONST_INSERT = new SpecialKey(1);
+            static readonly SpecialKey CONST_DELETE = new SpecialKey(2);
+            static readonly SpecialKey CONST_BACKSPACE = new SpecialKey(3);
+            static readonly SpecialKey CONST_TAB = new SpecialKey(4);
+            static readonly SpecialKey CONST_ESCAPE = new SpecialKey(5);
+            static readonly SpecialKey CONST_HOME = new SpecialKey(6);
+            static readonly SpecialKey CONST_END = new SpecialKey(7);
+            static readonly SpecialKey CONST_PAGEUP = new SpecialKey(8);
+            static readonly SpecialKey CONST_PAGEDOWN = new SpecialKey(9);
+            static readonly SpecialKey CONST_LEFT = new SpecialKey(10);
+            static readonly SpecialKey CONST_RIGHT = new SpecialKey(11);
+            static readonly SpecialKey CONST_UP = new SpecialKey(12);
+            static readonly SpecialKey CONST_DOWN = new SpecialKey(13);
+            static readonly SpecialKey CONST_SPACEBAR = new SpecialKey(14);
+            static readonly SpecialKey CONST_F1 = new SpecialKey(15);
+            static readonly SpecialKey CONST_F2 = new SpecialKey(16);
+            static readonly SpecialKey CONST_F3 = new SpecialKey(17);
+            static readonly SpecialKey CONST_F4 = new SpecialKey(18);
+            static readonly SpecialKey CONST_F5 = new SpecialKey(19);
+            static readonly SpecialKey CONST_F6 = new SpecialKey(20);
+            static readonly SpecialKey CONST_F7 = new SpecialKey(21);
+            static readonly SpecialKey CONST_F8 = new SpecialKey(22);
+            static readonly SpecialKey CONST_F9 = new SpecialKey(23);
+            static readonly SpecialKey CONST_F10 = new SpecialKey(24);
+            static readonly SpecialKey CONST_F11 = new SpecialKey(25);
+            static readonly SpecialKey CONST_F12 = new SpecialKey(26);
+            static readonly SpecialKey CONST_CONTEXTMENU = new SpecialKey(27);
             /// <summary>
             /// Used for named keys, which carry no value.
             /// </summary>

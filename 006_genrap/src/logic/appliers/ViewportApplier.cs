@@ -16,8 +16,8 @@ namespace genrap.logic.appliers
 	/// </summary>
 	public class ViewportApplier
 	{
-		private static readonly RenderDocPage emptyPage;
-		private static readonly Viewport EMPTY_VIEWPORT;
+		private static readonly RenderDocPage emptyPage = RenderDocPage.create(DrawCmds.EMPTY, new SelectionArea(), new SelectionArea(), null);
+		private static readonly Viewport EMPTY_VIEWPORT = Viewport.create(0, 0, 0, 0, 0, 1.0, ZoomVariant.createNormal(), 0, 0, 1, RenderDoc.create(RenderDocPages.EMPTY.add(emptyPage), RenderDocDim.create(0, 0, RenderPageOrient.createPortrait(), RenderPageMargin.create(0, 0, 0, 0), 65536d), 1, 0), CaretOption.createNone(), MouseCursor.createArrow(), 0, false, false, null, ViewportActionsEnabled.create(false, false, false, false), null);
 		private ViewportDoc doc;
 		public ViewportApplier(ViewportDoc doc)
 		{

@@ -11,7 +11,7 @@ public class Updating
         private readonly genrap.geom.intf.Geom geom;
         private readonly genrap.logic.reportinfo.ManipInfo manip;
         private const string initID = "localUser";
-        private static readonly genrap.reportschema.document.IdentGenSeed DEFAULT_SEED;
+        private static readonly genrap.reportschema.document.IdentGenSeed DEFAULT_SEED = genrap.reportschema.document.IdentGenSeed.create("", 0);
         private readonly RenderAutomaton render;
         private readonly genrap.geom.intf.CaretUtils cupdater;
         private readonly ContextMenuUpdater ctxMenuUpd;

@@ -13,7 +13,7 @@ namespace genrap.melvoro.types
 		/// <summary>
 		/// Shared instance for none, so createNone never allocates.
 		/// </summary>
-		private readonly static genrap.melvoro.types.PropertiesOptions CONST_NONE;
+		private readonly static genrap.melvoro.types.PropertiesOptions CONST_NONE = new genrap.melvoro.types.PropertiesOptions(0);
 		private readonly int variant;
 		private readonly object value;
 		

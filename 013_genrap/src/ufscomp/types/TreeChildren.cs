@@ -185,10 +185,10 @@ else hc = hc ^ 450890717;
         }
         
         //DEC primer:PrimSelectLazy
-        private static readonly genrap.ufscomp.types.TreeChildren CONST_NONE;
+        private static readonly genrap.ufscomp.types.TreeChildren CONST_NONE = new genrap.ufscomp.types.TreeChildren(0);
 
         //DEC primer:PrimSelectLazy
-        private static readonly genrap.ufscomp.types.TreeChildren CONST_LAZY;
+        private static readonly genrap.ufscomp.types.TreeChildren CONST_LAZY = new genrap.ufscomp.types.TreeChildren(1);
 
         static TreeChildren()
         {

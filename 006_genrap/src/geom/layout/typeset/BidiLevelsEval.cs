@@ -16,7 +16,7 @@ namespace genrap.geom.layout.typeset {
     /// pinned to a paragraph element and an offset inside it.
     /// </summary>
     public class BidiLevelsEval {
-        private static readonly genrap.geom.layout.types.BidiLevels DEFAULT_BIDI_LEVELS;
+        private static readonly genrap.geom.layout.types.BidiLevels DEFAULT_BIDI_LEVELS = genrap.geom.layout.types.BidiLevels.create(0, genrap.geom.layout.types.NextLevels.EMPTY);
 
         public static genrap.geom.layout.types.BidiLevels getLevels(genrap.geom.rdom.intf.RDOM.ParNode node, genrap.geom.data.formating.ParSelAccessor sel, LayDim dim, bool isHidden) {
             genrap.geom.layout.types.TextWithParElemPtrs text = ParTokenizer.getText(node, sel, dim, isHidden);

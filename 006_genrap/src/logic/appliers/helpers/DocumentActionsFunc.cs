@@ -15,7 +15,7 @@ namespace genrap.logic.appliers.helpers
     /// </summary>
     public class DocumentActionsFunc
     {
-        private static readonly DocumentActionsEnabled DISABLED;
+        private static readonly DocumentActionsEnabled DISABLED = DocumentActionsEnabled.create(false, false, false, false, false, false, false, false, false, false, false, false, false, false, false);
 
         /// <summary>
         /// Every flag starts from DISABLED and is set explicitly below. The applet-mode flag must

@@ -42,7 +42,7 @@ using java.lang;
 		private readonly object value;
 		
 		// private static CONST_NONE
-		private static readonly genrap.ui.compLib.types.Shortcut CONST_NONE;
+		private static readonly genrap.ui.compLib.types.Shortcut CONST_NONE = new genrap.ui.compLib.types.Shortcut(0);
 		
 		// create::none
 		public static genrap.ui.compLib.types.Shortcut createNone()

@@ -45,88 +45,88 @@ using java.lang;
 		private readonly object value;
 		
 		// private static CONST_ENTER
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_ENTER;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_ENTER = new genrap.ui.compLib.types.SpecialKey(0);
 		
 		// private static CONST_INSERT
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_INSERT;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_INSERT = new genrap.ui.compLib.types.SpecialKey(1);
 		
 		// private static CONST_DELETE
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_DELETE;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_DELETE = new genrap.ui.compLib.types.SpecialKey(2);
 		
 		// private static CONST_BACKSPACE
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_BACKSPACE;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_BACKSPACE = new genrap.ui.compLib.types.SpecialKey(3);
 		
 		// private static CONST_TAB
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_TAB;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_TAB = new genrap.ui.compLib.types.SpecialKey(4);
 		
 		// private static CONST_HOME
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_HOME;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_HOME = new genrap.ui.compLib.types.SpecialKey(5);
 		
 		// private static CONST_END
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_END;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_END = new genrap.ui.compLib.types.SpecialKey(6);
 		
 		// private static CONST_PAGEUP
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_PAGEUP;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_PAGEUP = new genrap.ui.compLib.types.SpecialKey(7);
 		
 		// private static CONST_PAGEDOWN
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_PAGEDOWN;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_PAGEDOWN = new genrap.ui.compLib.types.SpecialKey(8);
 		
 		// private static CONST_LEFT
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_LEFT;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_LEFT = new genrap.ui.compLib.types.SpecialKey(9);
 		
 		// private static CONST_RIGHT
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_RIGHT;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_RIGHT = new genrap.ui.compLib.types.SpecialKey(10);
 		
 		// private static CONST_UP
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_UP;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_UP = new genrap.ui.compLib.types.SpecialKey(11);
 		
 		// private static CONST_DOWN
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_DOWN;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_DOWN = new genrap.ui.compLib.types.SpecialKey(12);
 		
 		// private static CONST_SPACEBAR
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_SPACEBAR;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_SPACEBAR = new genrap.ui.compLib.types.SpecialKey(13);
 		
 		// private static CONST_F1
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F1;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F1 = new genrap.ui.compLib.types.SpecialKey(14);
 		
 		// private static CONST_F2
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F2;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F2 = new genrap.ui.compLib.types.SpecialKey(15);
 		
 		// private static CONST_F3
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F3;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F3 = new genrap.ui.compLib.types.SpecialKey(16);
 		
 		// private static CONST_F4
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F4;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F4 = new genrap.ui.compLib.types.SpecialKey(17);
 		
 		// private static CONST_F5
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F5;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F5 = new genrap.ui.compLib.types.SpecialKey(18);
 		
 		// private static CONST_F6
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F6;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F6 = new genrap.ui.compLib.types.SpecialKey(19);
 		
 		// private static CONST_F7
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F7;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F7 = new genrap.ui.compLib.types.SpecialKey(20);
 		
 		// private static CONST_F8
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F8;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F8 = new genrap.ui.compLib.types.SpecialKey(21);
 		
 		// private static CONST_F9
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F9;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F9 = new genrap.ui.compLib.types.SpecialKey(22);
 		
 		// private static CONST_F10
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F10;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F10 = new genrap.ui.compLib.types.SpecialKey(23);
 		
 		// private static CONST_F11
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F11;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F11 = new genrap.ui.compLib.types.SpecialKey(24);
 		
 		// private static CONST_F12
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F12;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_F12 = new genrap.ui.compLib.types.SpecialKey(25);
 		
 		// private static CONST_ESCAPE
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_ESCAPE;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_ESCAPE = new genrap.ui.compLib.types.SpecialKey(26);
 		
 		// private static CONST_UNKNOWN
-		private static readonly genrap.ui.compLib.types.SpecialKey CONST_UNKNOWN;
+		private static readonly genrap.ui.compLib.types.SpecialKey CONST_UNKNOWN = new genrap.ui.compLib.types.SpecialKey(27);
 		
 		// create::enter
 		public static genrap.ui.compLib.types.SpecialKey createEnter()

@@ -15,9 +15,9 @@ namespace genrap.ui.compLib.types {
 		/// <summary>
 		/// none and lazy carry no payload, so each is a single shared instance.
 		/// </summary>
-		private static readonly TreeChildren CONST_NONE;
+		private static readonly TreeChildren CONST_NONE = new TreeChildren(0);
 
-		private static readonly TreeChildren CONST_LAZY;
+		private static readonly TreeChildren CONST_LAZY = new TreeChildren(1);
 
 		private readonly System.Int32 variant;
 
