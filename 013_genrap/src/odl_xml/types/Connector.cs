@@ -4,7 +4,7 @@ namespace genrap.odl_xml.types {
 	// Bean for a list of indexes
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntityIndexes : schema.runtime.datatypes.ImmObject {
-		public static readonly genrap.odl_xml.types.EntityIndexes EMPTY;
+		public static readonly genrap.odl_xml.types.EntityIndexes EMPTY = new genrap.odl_xml.types.EntityIndexes();
 
 		// Type Hash
 		private const int TYPE_HASH = 1273437872;
@@ -222,7 +222,7 @@ namespace genrap.odl_xml.types {
 	// Bean for a list of indexes
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntityIndexesDesc : schema.runtime.datatypes.ImmObject {
-		public static readonly genrap.odl_xml.types.EntityIndexesDesc EMPTY;
+		public static readonly genrap.odl_xml.types.EntityIndexesDesc EMPTY = new genrap.odl_xml.types.EntityIndexesDesc();
 
 		// Type Hash
 		private const int TYPE_HASH = -1908276306;
@@ -401,7 +401,7 @@ namespace genrap.odl_xml.types {
 	// Bean for a list of indexes
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class EntityIndexesDict : schema.runtime.datatypes.ImmObject {
-		public static readonly genrap.odl_xml.types.EntityIndexesDict EMPTY;
+		public static readonly genrap.odl_xml.types.EntityIndexesDict EMPTY = new genrap.odl_xml.types.EntityIndexesDict();
 
 		// Type Hash
 		private const int TYPE_HASH = -1908272941;
@@ -730,7 +730,7 @@ namespace genrap.odl_xml.types {
 	// Bean for a list of fathers
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class Fathers : schema.runtime.datatypes.ImmObject {
-		public static readonly genrap.odl_xml.types.Fathers EMPTY;
+		public static readonly genrap.odl_xml.types.Fathers EMPTY = new genrap.odl_xml.types.Fathers();
 
 		/// <summary>
 		/// Order matters: equality, hashing and find all follow element positions.
@@ -855,7 +855,7 @@ namespace genrap.odl_xml.types {
 		/// <summary>
 		/// Shared instance for the payload-less variant, handed out by createBothNull.
 		/// </summary>
-		private static readonly genrap.odl_xml.types.FirstSecondOrBothNull CONST_BOTHNULL;
+		private static readonly genrap.odl_xml.types.FirstSecondOrBothNull CONST_BOTHNULL = new genrap.odl_xml.types.FirstSecondOrBothNull(2);
 		/// <summary>
 		/// 0 = string1, 1 = string2, 2 = bothNull.
 		/// </summary>
@@ -1019,7 +1019,7 @@ namespace genrap.odl_xml.types {
 	// Bean for a list of indexed columns specification
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class IndexedColumns : schema.runtime.datatypes.ImmObject {
-		public static readonly genrap.odl_xml.types.IndexedColumns EMPTY;
+		public static readonly genrap.odl_xml.types.IndexedColumns EMPTY = new genrap.odl_xml.types.IndexedColumns();
 
 		/// <summary>
 		/// Column names in order; the order is part of equality and hashing.

@@ -10,7 +10,7 @@ public class XmlEntityIndexesMap
  /// Returned by create(). It is never assigned in the code shown, so create() can return null
  /// unless it is set elsewhere.
  /// </summary>
- public static readonly genrap.odl_xml.types.XmlEntityIndexesMap EMPTY;
+ public static readonly genrap.odl_xml.types.XmlEntityIndexesMap EMPTY = new genrap.odl_xml.types.XmlEntityIndexesMap();
 
   private const int TYPE_HASH = -2123132266;
 
