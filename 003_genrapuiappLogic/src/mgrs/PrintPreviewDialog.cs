@@ -138,7 +138,7 @@ namespace genrap.ui.appLogic.mgrs
         }
         #endregion
 
-        private static readonly PanelBorder DEFAULT_TOOLBAR_BORDER;
+        private static readonly PanelBorder DEFAULT_TOOLBAR_BORDER = PanelBorder.createNone();
 
         private readonly DialogHandle fh;
 
