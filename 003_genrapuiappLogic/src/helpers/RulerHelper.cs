@@ -77,7 +77,7 @@ namespace genrap.ui.appLogic.helpers {
       }
     }
 
-    private static readonly long PX_IN_CM;
+    private static readonly long PX_IN_CM = (long) global::System.Math.Round(96 / 2.54);
     
     private static readonly genrap.ui.compLib.types.Ruler EMPTY = genrap.ui.compLib.types.Ruler.create(0, 0, 0, 0, 0, HTabPosArrayOption.createNone());
     
