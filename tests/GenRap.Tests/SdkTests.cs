@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Threading;
+using com.dalnerix.genrap.api.v1sdk.dotnet;
+using genrap.fileformat;
+using genrap.fileformat.types.@base;
+using genrap.fileformat.types.datatypes;
+using genrap.fileformat.types.document;
+using genrap.fileformat.types.query;
+using genrap.fileformat.types.ufn;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// 001: the SDK as an outside program calls it: a .grs over an XML data source, prepared and exported to PDF.
+	public class SdkTests
+	{
+		private class Closing : ocean.common.Proc
+		{
+			public readonly ManualResetEvent done = new ManualResetEvent(false);
+			public void run() { done.Set(); }
+		}
+
+		[Fact]
+		public void aReportOverAnXmlSourceIsExportedToPdf()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			RSContent empty = RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, RSContentElems.EMPTY);
+			Length cm2 = Length.create(2, "cm");
+			ReportSchema rpt = ReportSchema.create(
+				PageDim.create(Length.create(21, "cm"), Length.create(29.7, "cm"), RSPageOrient.createPortrait()),
+				RSMargin.create(cm2, cm2, cm2, cm2), empty,
+				RSReportHeaders.create(Length.create(0.5, "cm"), Length.create(0.5, "cm"), null, null, HeaderFooter.create(empty, empty)),
+				RSEntityParams.EMPTY, IdentGenSeed.create("id", 1), Length.create(1.25, "cm"), RSQueryValueParams.EMPTY, null);
+			GenrapGrs grs = GenrapGrs.create(rpt, TreeData.EMPTY, null, null, null, RSQueryArgs.EMPTY, null, DatabaseServerOption.createNone(), null, null);
+			string grsPath = Path.Combine(dir, "sdk-test.grs");
+			string pdfPath = Path.Combine(dir, "sdk-test.pdf");
+			File.WriteAllText(grsPath, schema.schemaxml.SchemaXML.writeXML(grs.traverser(), GenrapGrs.SCHEMA, GenrapGrs.TYPE_NAME));
+			File.Delete(pdfPath);
+
+			// The SDK finds lang/ in the install folder the registry names (here the test's folder, as an installation sets it).
+			const string key = @"SOFTWARE\DalneRix\OCEAN GenRap\4.0";
+			using (Microsoft.Win32.RegistryKey k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
+				k.SetValue("InstallDir", dir);
+			Printout printout;
+			try
+			{
+				DBConnection conn = DBConnection.createXMLDataSource(Path.Combine(dir, "data", "ds-en.xml"), Path.Combine(dir, "data", "ds.xsd"));
+				printout = GenrapAPI.preparePrintout(new java.io.File(grsPath), conn, new Parameters(), null);
+			}
+			finally
+			{
+				Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\DalneRix");
+			}
+			Closing closing = new Closing();
+			GenrapAPI.generatePDFEx(new java.io.File(pdfPath),
+				genrap.ui.host.dotnet.intf.types.PrinterSettings.create("sdk-test", null, null, null, null, null, null), printout, closing,
+				genrap.ui.host.dotnet.intf.types.PDFConfiguration.create("", "", true, true, true, true));
+
+			Assert.True(closing.done.WaitOne(60000));
+			string pdf = File.ReadAllText(pdfPath);
+			Assert.StartsWith("%PDF-1.4", pdf);
+			Assert.Contains("/Count 1", pdf);
+			Assert.Contains("/MediaBox [0 0 595 842]", pdf);
+		}
+	}
+}
