@@ -293,7 +293,10 @@ public class SchemaForms {
            bool optional = f.EndsWith("OrNull");
            if (optional)
               f = f.Substring(0, f.Length - 6);
-           fields = fields.add(Field.create(f, typeName(p.ParameterType), optional, HintArray.EMPTY));
+           // a field with a DEFAULT_<NAME>_VALUE constant has a default: the writer leaves it out when equal to it
+           HintArray fieldHints = t.GetField("DEFAULT_" + f.ToUpperInvariant() + "_VALUE", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic) == null ? HintArray.EMPTY
+              : HintArray.EMPTY.add(Hint.createXml(XmlHint.createDefaultTypeValue()));
+           fields = fields.add(Field.create(f, typeName(p.ParameterType), optional, fieldHints));
            refs.Add(p.ParameterType);
         }
         defs = defs.put(TypeDef.create(name, Type.createStruct(fields), HintArray.EMPTY, null));
