@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.mgrs.types {
       /// <summary>
       /// Custom carries no data, so createCustom always hands back this single shared instance.
       /// </summary>
-      private static readonly  genrap.ui.appLogic.mgrs.types.PageFormatKind CONST_CUSTOM;
+      private static readonly  genrap.ui.appLogic.mgrs.types.PageFormatKind CONST_CUSTOM = new genrap.ui.appLogic.mgrs.types.PageFormatKind(1);
       private readonly int variant;
       private readonly Object value;
 
