@@ -91,7 +91,9 @@ namespace genrap.ui.appLogic.layouts
                 // first pulls upward by the same amount a normal divider pads above itself. This
                 // depends on DIVIDER_INSETS being assigned on the line before; moving it earlier
                 // would dereference null.
-                TOP_DIVIDER_INSETS = createInsets(-DIVIDER_INSETS.getTop(), 0, 0, 0);
+                // Every user hands it to NewGridLayout, which takes no negative margin: the first
+                // divider gets no space above it (0, not -7).
+                TOP_DIVIDER_INSETS = createInsets(System.Math.Max(0, -DIVIDER_INSETS.getTop()), 0, 0, 0);
             }
         } // static LayoutConstsFunc()
 

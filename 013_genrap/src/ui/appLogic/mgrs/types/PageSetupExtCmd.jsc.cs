@@ -25,11 +25,11 @@ public sealed class PageSetupExtCmd : ImmObject
 	/// The three payload-free commands are shared singletons, so reference equality in eq
 	/// short-circuits for them; they are assigned in a static initializer not shown here.
 	/// </summary>
-	private static readonly genrap.ui.appLogic.mgrs.types.PageSetupExtCmd CONST_SETORIENTPORTRAITEXTCMD;
+	private static readonly genrap.ui.appLogic.mgrs.types.PageSetupExtCmd CONST_SETORIENTPORTRAITEXTCMD = new genrap.ui.appLogic.mgrs.types.PageSetupExtCmd(3);
 
-	private static readonly genrap.ui.appLogic.mgrs.types.PageSetupExtCmd CONST_SETORIENTLANDSCAPEEXTCMD;
+	private static readonly genrap.ui.appLogic.mgrs.types.PageSetupExtCmd CONST_SETORIENTLANDSCAPEEXTCMD = new genrap.ui.appLogic.mgrs.types.PageSetupExtCmd(4);
 
-	private static readonly genrap.ui.appLogic.mgrs.types.PageSetupExtCmd CONST_CLOSEDIALOGEXTCMD;
+	private static readonly genrap.ui.appLogic.mgrs.types.PageSetupExtCmd CONST_CLOSEDIALOGEXTCMD = new genrap.ui.appLogic.mgrs.types.PageSetupExtCmd(17);
 
 	private readonly sbyte variant;
 

@@ -20,7 +20,7 @@ public sealed class PageSetupHeader : ImmObject
 	/// <summary>
 	/// Shared normal instance, so repeated createNormal calls return the same reference.
 	/// </summary>
-	private static readonly genrap.ui.appLogic.mgrs.types.PageSetupHeader CONST_NORMAL;
+	private static readonly genrap.ui.appLogic.mgrs.types.PageSetupHeader CONST_NORMAL = new genrap.ui.appLogic.mgrs.types.PageSetupHeader(0);
 
 	private readonly sbyte variant;
 
