@@ -41,7 +41,7 @@ namespace genrap.ui.appLogic.comps
         private readonly SimpleModel textSM = new ocean.models.SimpleModel("");
         private readonly ocean.common.ArgProc typedValue;
 
-        private readonly static Model TRUE_MODEL;
+        private readonly static Model TRUE_MODEL = new ConstModel(java.lang.Boolean.TRUE);
 /**
 * @translated incremental
 */

@@ -30,8 +30,8 @@ namespace genrap.ui.appLogic.helpers
 	/// </summary>
 	public class UnitHelper
     {
-        public readonly static VVirtualGraphicUnit V_ZERO;
-        public readonly static HVirtualGraphicUnit H_ZERO;
-        public readonly static RowGraphicUnit ROW_1;
+        public readonly static VVirtualGraphicUnit V_ZERO = VVirtualGraphicUnit.create(0);
+        public readonly static HVirtualGraphicUnit H_ZERO = HVirtualGraphicUnit.create(0);
+        public readonly static RowGraphicUnit ROW_1 = RowGraphicUnit.create(1);
 	}
 }

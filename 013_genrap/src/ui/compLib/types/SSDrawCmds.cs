@@ -9,7 +9,7 @@ using System;
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class SSDrawCmds : schema.runtime.datatypes.ImmObject
 {
-	public static readonly genrap.ui.compLib.types.SSDrawCmds EMPTY = null;
+	public static readonly genrap.ui.compLib.types.SSDrawCmds EMPTY = new genrap.ui.compLib.types.SSDrawCmds();
 
 	private readonly schema.runtime.@internal.datatypes.ListObjectArray arr;
 
