@@ -670,7 +670,7 @@ namespace genrap.ui.appLogic.dialog
 		{
 			private readonly ObjectArray array;
 
-			public static readonly InputField.Array EMPTY;
+			public static readonly InputField.Array EMPTY = new InputField.Array(ObjectArray.ZERO);
 
 			private Array(ObjectArray array)
 			{
