@@ -70,13 +70,14 @@ namespace genrap.odl_xml.resultSets.impl{
 			}
 			// Detail rows by the values of the columns they share with their master.
 			HashMultiMap[] byMasterKey = new HashMultiMap[tables.Length];
+			int[][] linkCols = new int[tables.Length][];
 			for(int i = 0; i < tables.Length; i++){
 				if(masterIx[i] != -1){
-					int[] cols = getLinkColumns(tables[i], tables[masterIx[i]]);
+					linkCols[i] = getLinkColumns(tables[i], tables[masterIx[i]]);
 					byMasterKey[i] = new HashMultiMap();
 					for(int r = 0; r < rows[i].size(); r++){
 						string[] row = (string[])rows[i].get(r);
-						byMasterKey[i].put(getKey(row, cols, 0), row);
+						byMasterKey[i].put(getKey(row, linkCols[i], 0), row);
 					}
 				}
 			}
@@ -84,7 +85,7 @@ namespace genrap.odl_xml.resultSets.impl{
 			TreeData rootRow = TreeData.EMPTY.put(XMLSchemaHelper.getID(ROOT, EntitiesXMLMapping.EMPTY), FieldData.createScalar("0"));
 			for(int i = 0; i < tables.Length; i++){
 				if(masterIx[i] == -1){
-					rootRow = putRows(rootRow, i, rows[i].toArray(), masterIx, byMasterKey, nextId);
+					rootRow = putRows(rootRow, i, rows[i].toArray(), masterIx, byMasterKey, linkCols, nextId);
 				}
 			}
 			return TreeData.EMPTY.put(ROOT, FieldData.createArr(ArrData.EMPTY.add(rootRow)));
@@ -248,7 +249,7 @@ namespace genrap.odl_xml.resultSets.impl{
 		/// Adds the rows of a table under its name to parent; no rows add nothing, as an XML
 		/// element with no such children has no field for them.
 		/// </summary>
-		private TreeData putRows(TreeData parent, int table, object[] rows, int[] masterIx, HashMultiMap[] byMasterKey, int[] nextId) {
+		private TreeData putRows(TreeData parent, int table, object[] rows, int[] masterIx, HashMultiMap[] byMasterKey, int[][] linkCols, int[] nextId) {
 			if(rows.Length == 0){
 				return parent;
 			}
@@ -266,8 +267,7 @@ namespace genrap.odl_xml.resultSets.impl{
 				}
 				for(int d = 0; d < tables.Length; d++){
 					if(masterIx[d] == table){
-						int[] cols = getLinkColumns(tables[d], tables[table]);
-						tree = putRows(tree, d, byMasterKey[d].get(getKey(row, cols, 1)), masterIx, byMasterKey, nextId);
+						tree = putRows(tree, d, byMasterKey[d].get(getKey(row, linkCols[d], 1)), masterIx, byMasterKey, linkCols, nextId);
 					}
 				}
 				arr = arr.add(tree);
