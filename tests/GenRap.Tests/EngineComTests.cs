@@ -1,0 +1,60 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Resources;
+using System.Threading;
+using genrap.engine;
+using ZennoRio;
+using ZennoRio.ds;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// 007: the COM engine driven as ZennoRio's report dialog drives it for a PDF: the built-in invoice card template
+	// over ZennoRio's XML data, its parameters set through ParametersHelper, exported to PDF (Quit ends the export).
+	public class EngineComTests
+	{
+		[Fact]
+		public void zennoRiosInvoiceTemplateIsExportedToPdf()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			Environment.CurrentDirectory = dir;
+			CultureInfo en = new CultureInfo("en");
+			ResourceManager rm = new ResourceManager(Config.UI_RESOURCES, typeof(ContextHelper).Assembly);
+			DataSet ds = DataSet.createDataSet(en);
+			PreviewContext ctx = new PreviewContext(ds, ContextHelper.getInvoiceEditBuiltInGrs(en), ContextHelper.getInvoiceEditBuiltInGrsNames(en),
+				ContextHelper.getInvoiceEditInitGrs(en), RepParams.EMPTY.add(RepParam.create(rm.GetString("inv_param_name", en), "1",
+				RepParamType.createEntity(Config.INV_ENTITY))), ContextHelper.getInvoiceEditPath(en), rm, en);
+			string grsPath = Path.Combine(dir, "engine-test.grs");
+			string pdfPath = Path.Combine(dir, "engine-test.pdf");
+			File.WriteAllBytes(grsPath, ctx.getBuildInGRS(0));
+			File.Delete(pdfPath);
+
+			// The engine finds lang/ in the install folder the registry names (here the test's folder).
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\DalneRix\OCEAN GenRap\4.0").SetValue("InstallDir", dir);
+			ManualResetEvent quit = new ManualResetEvent(false);
+			try
+			{
+				GenRapEngine engine = new GenRapEngineImpl();
+				engine.ReportFilePath = grsPath;
+				engine.DataSource = "xml::uri=" + Path.GetFullPath(Path.Combine("data", "ds-en.xml")) + ";xsd=" + ds.getXSD() + ";";
+				engine.UFNFilePath = ds.getUFNPath();
+				ParametersHelper.setEngineParameters(engine, ctx.getGrsParameters(), ds, rm, en);
+				engine.Language = rm.GetString("gr_engine_lang", en);
+				engine.Quit += delegate { quit.Set(); };
+				engine.ExportOutFilePath = pdfPath;
+				engine.ExportToPDF();
+			}
+			finally
+			{
+				Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\DalneRix");
+			}
+
+			Assert.True(quit.WaitOne(60000));
+			string pdf = File.ReadAllText(pdfPath);
+			Assert.StartsWith("%PDF-1.4", pdf);
+			Assert.Contains("/Count 1", pdf);
+		}
+	}
+}
