@@ -13,7 +13,7 @@ namespace genrap.log.fact
       /// A single wrapper is handed out by getInstance, so callers obtained before initLog still
       /// log to the backend set later.
       /// </summary>
-      private static readonly MyLog instance = new MyLog(null);
+      private static readonly MyLog instance = new MyLog(new NullGenrapLog());
       /// <summary>
       /// Logs to the console through SysoutLogImpl.
       /// </summary>
@@ -40,8 +40,8 @@ namespace genrap.log.fact
 
 
       /// <summary>
-      /// Forwards every call to the current backend. Until initLog runs the backend is null, so
-      /// logging before then fails.
+      /// Forwards every call to the current backend. Until initLog runs (only GenRap.exe's AppMain
+      /// runs it) the backend drops every message, so the SDK hosts can log.
       /// </summary>
       private class MyLog : GenrapLog
       {
