@@ -321,7 +321,7 @@ namespace genrap.ui.appLogic.main
             disposer.add(new CachedModel(new FilterModel(docM, new TitleFilter(dictionary)), Comparators.getEqualsComparator()).addListener(new TitleProc(this, docM, titleSetter)));
             new TitleProc(this, docM, titleSetter).run();
 
-            disposer.add(new DisposableProc(new DisposeProc(exitMgr, viewStatusUpdater, expressionUpdater, renderingUpdater, dataUpdater, fileOperations, htmlOperations, rtfOperations, pdfOperations, psOperations, xlsOperations, mdManager, oddlParamsMgr, oddlToolbarMgr, exprMgr, reportRepositoryMgrOrNull, repositoryMgr, linksMgr, ecFactory, appToolbar, scrollQueue, printQueue, downloadQueue, errorHandler)));
+            disposer.add(new DisposableProc(new DisposeProc(exitMgr, viewStatusUpdater, expressionUpdater, renderingUpdater, dataUpdater, fileOperations, htmlOperations, rtfOperations, pdfOperations, psOperations, xlsOperations, mdManager, oddlParamsMgr, oddlToolbarMgr, exprMgr, reportRepositoryMgrOrNull, repositoryMgr, linksMgr, ecFactory, scrollQueue, printQueue, downloadQueue, errorHandler)));
         }
 
         private AppView view;
