@@ -65,7 +65,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.wizardssetup {
 
 			StringValidator validator = ValidatorHelper.getPosIntValidator(dictionary.get(OtherlabelDictLabelKeys.getDataLimitSubject()), dictionary.get(OtherlabelDictLabelKeys.getDataLimitObject()), Gender.createFemininum(), dictionary);
 			InputField field = InputField.createInt(limitM, new LimitSetter(inputsSM), null, validator, CharGraphicUnit.create(7), rowLimitM, ToStringFilterHelper.getFromAny(), dc);
-			CompHandle[] fields = EditBox.createGroupWithCompHandlesArray(cFactory, InputField.Array.EMPTY.add(field));
+			CompHandle[] fields = { EditBox.createWithoutLabel(cFactory, field) }; // the row-limit radio button labels the field
 
 			panel.add(fetchAll, NewGridLayout.createConstrain(0, 2, 0, 1));
 			panel.add(rowLimit, NewGridLayout.createConstrain(0, 1, 1, 2));
