@@ -13,6 +13,7 @@ using genrap.ui.brireRelmpLib.dotnet.image;
 using genrap.ui.brireRelmpLib.types;
 using genrap.renderschema;
 using Rect = genrap.renderschema.Rect;
+using Path = genrap.renderschema.Path;
 
 
 namespace genrap.ui.brireRelmpLib.dotnet.helpers
@@ -57,6 +58,14 @@ namespace genrap.ui.brireRelmpLib.dotnet.helpers
                 else if (drawCmd.isRotatedCmds())
                 {
                     PaintRotatedCmds(g, fms, tr, drawCmd.asRotatedCmds(), wic);
+                }
+                else if (drawCmd.isPath())
+                {
+                    PaintPath(g, tr, drawCmd.asPath());
+                }
+                else if (drawCmd.isBgPath())
+                {
+                    PaintBgPath(g, tr, drawCmd.asBgPath());
                 }
             }
 
@@ -112,7 +121,14 @@ namespace genrap.ui.brireRelmpLib.dotnet.helpers
         {
             Rect r = rect.getRect();
             RectangleF area = tr.translateRectangle(r.getX(), r.getY(), r.getW(), r.getH());
-            FillColor fill = rect.getFill();
+            using (Brush brush = FillBrush(tr, rect.getFill()))
+            {
+                g.FillRectangle(brush, area);
+            }
+        }
+
+        private static Brush FillBrush(PositionTranslator tr, FillColor fill)
+        {
             Brush brush;
             if (fill.isColor())
                 brush = new SolidBrush(ParseColor(fill.asColor()));
@@ -124,10 +140,78 @@ namespace genrap.ui.brireRelmpLib.dotnet.helpers
                 brush = new LinearGradientBrush(tr.translateRectangle(gr.getX(), gr.getY(), gr.getW() + 1, gr.getH() + 1),
                     ParseColor(fill.asGradient().getColor1()), ParseColor(fill.asGradient().getColor2()), LinearGradientMode.Vertical);
             }
-            using (brush)
+            return brush;
+        }
+
+        // Chart shapes (pie slices and their sides, 3D line ribbons): the outline of the path, as the PDF
+        // generator strokes it (square caps and bevel joins when solid, flat caps and mitre joins when broken).
+        private static void PaintPath(Graphics g, PositionTranslator tr, DrawPath path)
+        {
+            float thick = tr.dpt.GetPx(path.getThickness()) * tr.zoom;
+            LineStyle style = path.getLineStyle();
+            using (GraphicsPath gp = ToGraphicsPath(tr, path.getPath()))
+            using (Pen pen = new Pen(ParseColor(path.getColor()), thick))
             {
-                g.FillRectangle(brush, area);
+                if (style.isSolid())
+                {
+                    pen.SetLineCap(LineCap.Square, LineCap.Square, DashCap.Flat);
+                    pen.LineJoin = LineJoin.Bevel;
+                }
+                else
+                {
+                    pen.SetLineCap(LineCap.Flat, LineCap.Flat, DashCap.Flat);
+                    pen.LineJoin = LineJoin.Miter;
+                    if (style.isDotted())
+                        pen.DashStyle = DashStyle.Dot;
+                    else if (style.isDashed())
+                        pen.DashStyle = DashStyle.Dash;
+                    else if (style.isDotdash())
+                        pen.DashStyle = DashStyle.DashDot;
+                }
+                g.DrawPath(pen, gp);
             }
+        }
+
+        // Chart shapes filled with a plain, half-transparent or gradient colour (nonzero winding, as the PDF "f").
+        private static void PaintBgPath(Graphics g, PositionTranslator tr, DrawBgPath path)
+        {
+            using (GraphicsPath gp = ToGraphicsPath(tr, path.getPath()))
+            using (Brush brush = FillBrush(tr, path.getFill()))
+            {
+                g.FillPath(brush, gp);
+            }
+        }
+
+        // The path starts at its x/y and goes on by straight and cubic Bezier segments; a close segment
+        // joins it back to its start.
+        private static GraphicsPath ToGraphicsPath(PositionTranslator tr, Path path)
+        {
+            GraphicsPath gp = new GraphicsPath(FillMode.Winding);
+            PointF cur = tr.translatePoint(path.getX(), path.getY());
+            PathSegments segments = path.getSegments();
+            for (int i = 0, N = segments.size(); i < N; ++i)
+            {
+                PathSegment segment = segments.@get(i);
+                if (segment.isLineTo())
+                {
+                    PointF p = tr.translatePoint(segment.asLineTo().getX(), segment.asLineTo().getY());
+                    gp.AddLine(cur, p);
+                    cur = p;
+                }
+                else if (segment.isCubicTo())
+                {
+                    CubicSegmentTo c = segment.asCubicTo();
+                    PointF p = tr.translatePoint(c.getX3(), c.getY3());
+                    gp.AddBezier(cur, tr.translatePoint(c.getX1(), c.getY1()), tr.translatePoint(c.getX2(), c.getY2()), p);
+                    cur = p;
+                }
+                else if (segment.isClosePath())
+                {
+                    gp.CloseFigure();
+                    cur = tr.translatePoint(path.getX(), path.getY());
+                }
+            }
+            return gp;
         }
 
         // Chart texts: the nested commands turned by the angle (degrees, counter-clockwise) about the given point.
