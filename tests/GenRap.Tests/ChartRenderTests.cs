@@ -37,10 +37,9 @@ namespace GenRap.Tests
 			return n;
 		}
 
-		// A bar chart of three values (the designer's default chart) becomes a PNG of the size the
-		// layout asks for, with its bars painted.
-		[Fact]
-		public void aBarChartOfThreeValuesRendersToAPngOfItsSize()
+		// A chart of the given type with three values (the designer's default chart otherwise), printed and
+		// rendered to a PNG.
+		private static Bitmap render(RSChartType type, out genrap.renderschema.ImageDesc image)
 		{
 			genrap.ui.lang.Dictionary dictionary = new genrap.ui.lang.Dictionary(new SimpleModel(DictLabels.create()
 				.put(DictLabel.create("CHART_DEF_TITLE", "Sales")).put(DictLabel.create("CHART_DEF_LABELS_EXPR_OTHERLABEL", "Month"))
@@ -48,7 +47,7 @@ namespace GenRap.Tests
 			ChartDesc d = ChartStylesHelper.getDefaultDesc(dictionary);
 			Serie s = d.getSeries().get(0);
 			Expr none = Expr.create("e", ExprKind.createError(""));
-			RSChart chart = RSChart.create(d.getTitle(), d.getWidth(), d.getHeight(), RSChartType.createBar(),
+			RSChart chart = RSChart.create(d.getTitle(), d.getWidth(), d.getHeight(), type,
 				IterRef.create("", genrap.odl.intf.types.query.RSQueryBaseRef.create(genrap.odl.intf.types.query.OrderedForExpr.create(
 					genrap.odl.intf.types.expr.ForExpr.createError(genrap.odl.intf.types.datatypes.DataErrorInfo.createUnknown()), genrap.odl.intf.types.query.SortOrder.EMPTY))),
 				RSChartSerieArray.EMPTY.add(RSChartSerie.create(FormatExpr.create(none, s.getFormatting()), s.getLineStyle(), s.getFillColor(), s.getName(), s.getHasDesc())),
@@ -65,16 +64,45 @@ namespace GenRap.Tests
 			}
 			ChartDataOpt data = ChartDataOpt.createData(ChartData.create(labels, ChartDataSerieArray.EMPTY.add(ChartDataSerie.createSerie(values)), false, false));
 			genrap.logic.intf.FontMS fms = new FontsMetricsImpl().getFontMS(65536);
-			genrap.renderschema.ImageDesc image = genrap.geom.chart.print.ChartPrint.printChart(
+			image = genrap.geom.chart.print.ChartPrint.printChart(
 				ChartWithData.create(chart, data, genrap.reportschema.@base.LengthHelper.calcLogPx(d.getWidth()), genrap.reportschema.@base.LengthHelper.calcLogPx(d.getHeight())),
 				genrap.logic.common.FontMSConverter.createGeomFontMS(fms));
-			using (Bitmap bmp = decode(WinChartFactory.create().renderAsBlob(image, fms)))
+			return decode(WinChartFactory.create().renderAsBlob(image, fms));
+		}
+
+		// A bar chart of three values (the designer's default chart) becomes a PNG of the size the
+		// layout asks for, with its bars painted.
+		[Fact]
+		public void aBarChartOfThreeValuesRendersToAPngOfItsSize()
+		{
+			genrap.renderschema.ImageDesc image;
+			using (Bitmap bmp = render(RSChartType.createBar(), out image))
 			{
 				Assert.Equal(image.getWidth(), bmp.Width);
 				Assert.Equal(image.getHeight(), bmp.Height);
 				Assert.True(bmp.Width > 50 && bmp.Height > 50, bmp.Width + "x" + bmp.Height);
 				// The three bars cover a good part of the plot.
 				Assert.True(bluish(bmp) > bmp.Width * bmp.Height / 4 / 20, "bar pixels " + bluish(bmp));
+			}
+		}
+
+		// The same values as a pie chart: its slices are filled paths, painted in their colours.
+		[Fact]
+		public void aPieChartPaintsItsSlices()
+		{
+			genrap.renderschema.ImageDesc image;
+			using (Bitmap bmp = render(RSChartType.createPie(), out image))
+			{
+				// Strongly coloured pixels (every second one each way): the slices cover a good tenth of the
+				// picture, the legend keys alone far less.
+				int n = 0;
+				for (int y = 0; y < bmp.Height; y += 2)
+					for (int x = 0; x < bmp.Width; x += 2)
+					{
+						Color c = bmp.GetPixel(x, y);
+						if (System.Math.Max(c.R, System.Math.Max(c.G, c.B)) - System.Math.Min(c.R, System.Math.Min(c.G, c.B)) > 80) n++;
+					}
+				Assert.True(n > bmp.Width * bmp.Height / 4 / 10, "slice pixels " + n);
 			}
 		}
 
