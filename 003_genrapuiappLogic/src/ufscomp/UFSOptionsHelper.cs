@@ -9,7 +9,7 @@ namespace genrap.ui.appLogic.ufscomp{
         /// Never assigned in the shown code, so getDefaultUFNUserOptions passes whatever value the
         /// field holds to createCustom.
         /// </summary>
-        private static readonly genrap.melvoro.types.CustomOptions userModeOptions;
+        private static readonly genrap.melvoro.types.CustomOptions userModeOptions = getDefaultTreeViewOptions();
         
         /// <summary>
         /// Builds a fresh options value on every call, so callers do not share one instance.
