@@ -211,7 +211,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			// The text box is always enabled through a constant true model, unlike the connection
 			// fields that follow changesEnabledSM.
 			result.add(cFactory.createTextBox(RowGraphicUnit.create(9), CharGraphicUnit.create
-				(55), sqlCommandText.getModel(), getSqlCommandSetter(), new ConstModel(true)), NewGridLayout
+				(55), sqlCommandText.getModel(), getSqlCommandSetter(), new ConstModel(java.lang.Boolean.TRUE)), NewGridLayout
 				.createConstrain(0, 2, 5, 6, LayoutConstsFunc.DIVIDER_INDENT_VERT_ZERO_HORIZ_GROUP_INSETS
 				));
 			CompHandle rc = result.getHandle();

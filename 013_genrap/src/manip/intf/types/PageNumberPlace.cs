@@ -16,9 +16,9 @@ namespace genrap.manip.intf.types
     {
         private const int TYPE_HASH = 938856719;
 
-        private static readonly genrap.manip.intf.types.PageNumberPlace CONST_HEADER;
+        private static readonly genrap.manip.intf.types.PageNumberPlace CONST_HEADER = new genrap.manip.intf.types.PageNumberPlace(0);
 
-        private static readonly genrap.manip.intf.types.PageNumberPlace CONST_FOOTER;
+        private static readonly genrap.manip.intf.types.PageNumberPlace CONST_FOOTER = new genrap.manip.intf.types.PageNumberPlace(1);
 
         private readonly int @variant;
 

@@ -24,7 +24,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// createRunXmlStepInitialFocusExtCmd returns whatever the static initialisation leaves
 		/// here.
 		/// </summary>
-		private static readonly DataSourceXmlStepExtCmd CONST_RUNXMLSTEPINITIALFOCUSEXTCMD;
+		private static readonly DataSourceXmlStepExtCmd CONST_RUNXMLSTEPINITIALFOCUSEXTCMD = new DataSourceXmlStepExtCmd(4);
 		private readonly int variant;
 		private readonly Object value;
 		

@@ -10,7 +10,7 @@ namespace genrap.ui.appLogic.mgrs.types
         /// <summary>
         /// Shared empty instance handed out by create().
         /// </summary>
-        public static readonly genrap.ui.appLogic.mgrs.types.EntityDecisions EMPTY;
+        public static readonly genrap.ui.appLogic.mgrs.types.EntityDecisions EMPTY = new genrap.ui.appLogic.mgrs.types.EntityDecisions();
         private const int TYPE_HASH = -71078060;
         private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
         /// <summary>

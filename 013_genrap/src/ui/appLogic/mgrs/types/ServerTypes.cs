@@ -653,7 +653,7 @@ public class DataSourceDBStepExtCmds :  ImmObject
 		}
 	}/* class AccST */
 	
-	public static readonly  DataSourceDBStepExtCmds EMPTY;
+	public static readonly  DataSourceDBStepExtCmds EMPTY = new DataSourceDBStepExtCmds();
 	private readonly  schema.runtime.@internal.datatypes.ObjectArray arr;
 	private  DataSourceDBStepExtCmds(schema.runtime.@internal.datatypes.ObjectArray arr)
 	{
@@ -763,8 +763,8 @@ public class DataSourceDBStepExtCmds :  ImmObject
 public class DataSourceDBType :  ImmObject
 {
 	private const int TYPE_HASH = -342844003;
-	private static readonly  DataSourceDBType CONST_MSSQL;
-	private static readonly  DataSourceDBType CONST_DB2;
+	private static readonly  DataSourceDBType CONST_MSSQL = new DataSourceDBType(0);
+	private static readonly  DataSourceDBType CONST_DB2 = new DataSourceDBType(1);
 	private readonly  int variant;
 	private  DataSourceDBType(int variant)
 	{
@@ -860,8 +860,8 @@ public class DataSourceDBType :  ImmObject
 public class DataSourceDefaultButtonType :  ImmObject
 {
 	private const int TYPE_HASH = -1029810008;
-	private static readonly  DataSourceDefaultButtonType CONST_OK;
-	private static readonly  DataSourceDefaultButtonType CONST_NEXT;
+	private static readonly  DataSourceDefaultButtonType CONST_OK = new DataSourceDefaultButtonType(0);
+	private static readonly  DataSourceDefaultButtonType CONST_NEXT = new DataSourceDefaultButtonType(1);
 	private readonly  int variant;
 	private  DataSourceDefaultButtonType(int variant)
 	{
