@@ -21,5 +21,18 @@ namespace GenRap.Tests
 			Assert.Equal(0, icons.tryGet(IconsFunc.NEW_FILE.getKey()).getIndex());
 			Assert.Equal(61, icons.tryGet(IconsFunc.EMPTY.getKey()).getIndex());
 		}
+
+		// Ctrl+S as the document view sends it (ctrl, the ordinary key "s") finds the save shortcut in
+		// the mappings the designer builds from its shortcut file.
+		[Fact]
+		public void ctrlSAsTheDocumentViewSendsItIsBoundToSaveDocument()
+		{
+			ShortCutMappings mappings = ShortCutMappingsCreatorFunc.createShortCutMappings(
+				genrap.ui.host.resources.ExternalUILoader.loadExternalUIState().getShortcuts());
+			ShortcutKey ctrlS = ShortcutKey.create(false, true, false, SpecialKey.createOrdinary("s"));
+			ShortCutMapping binding = mappings.tryGet(genrap.ui.appLogic.helpers.ShortCutMapperHelperFunc.getStringRepresentation(ctrlS));
+			Assert.NotNull(binding);
+			Assert.True(binding.getShortcut().isSaveDocument());
+		}
 	}
 }
