@@ -25,7 +25,7 @@ public class DataLimit : global::schema.runtime.datatypes.ImmObject {
 	private int hash;
 	
 	[global::com.ms.vjsharp.cor.JavaFlags(25)]
-	private static readonly global::genrap.fileformatold.types.query.DataLimit CONST_FETCHALL;
+	private static readonly global::genrap.fileformatold.types.query.DataLimit CONST_FETCHALL = new global::genrap.fileformatold.types.query.DataLimit(0);
 	
 	[global::com.ms.vjsharp.cor.JavaFlags(2)]
 	private readonly int variant;

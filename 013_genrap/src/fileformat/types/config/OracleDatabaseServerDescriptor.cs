@@ -24,7 +24,7 @@ namespace genrap.fileformat.types.config
 		/// Shared single instance for unknownVariant. It is assigned last in the static
 		/// constructor, after SCHEMA has been built.
 		/// </summary>
-		private static readonly OracleDatabaseServerDescriptor CONST_UNKNOWNVARIANT;
+		private static readonly OracleDatabaseServerDescriptor CONST_UNKNOWNVARIANT = new OracleDatabaseServerDescriptor(2);
 		private readonly int variant;
 		private readonly object value;
 		/// <summary>

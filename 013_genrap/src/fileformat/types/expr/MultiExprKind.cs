@@ -10,18 +10,18 @@ namespace genrap.fileformat.types.expr {
         public static readonly global::schema.runtime.types.Schema SCHEMA; 
         public const string TYPE_NAME = "MultiExprKind"; private const int TYPE_HASH = 613648226; 
         private int hash; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_SUBSTRING; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_INLIST; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_IFELSE; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_TODAY; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_CREATEDATE; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_CREATETIME; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_STRCAT; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_INFIXSTRCAT; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_REPLACE; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_LPAD; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_RPAD; 
-        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_UNKNOWNVARIANT; 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_SUBSTRING = new global::genrap.fileformat.types.expr.MultiExprKind(0); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_INLIST = new global::genrap.fileformat.types.expr.MultiExprKind(1); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_IFELSE = new global::genrap.fileformat.types.expr.MultiExprKind(2); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_TODAY = new global::genrap.fileformat.types.expr.MultiExprKind(4); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_CREATEDATE = new global::genrap.fileformat.types.expr.MultiExprKind(5); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_CREATETIME = new global::genrap.fileformat.types.expr.MultiExprKind(6); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_STRCAT = new global::genrap.fileformat.types.expr.MultiExprKind(7); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_INFIXSTRCAT = new global::genrap.fileformat.types.expr.MultiExprKind(8); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_REPLACE = new global::genrap.fileformat.types.expr.MultiExprKind(9); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_LPAD = new global::genrap.fileformat.types.expr.MultiExprKind(10); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_RPAD = new global::genrap.fileformat.types.expr.MultiExprKind(11); 
+        private static readonly global::genrap.fileformat.types.expr.MultiExprKind CONST_UNKNOWNVARIANT = new global::genrap.fileformat.types.expr.MultiExprKind(12); 
         /// <summary>
         /// Tag from 0 to 12. Renumbering it would change isX, the builder mapping, and GetHashCode
         /// all together.

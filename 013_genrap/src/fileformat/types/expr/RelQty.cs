@@ -206,10 +206,10 @@ namespace genrap.fileformat.types.expr {
         /// Also written as a literal in GetHashCode; change both together.
         /// </summary>
         private const System.Int32 TYPE_HASH = -1850802307;
-        private static readonly RelQty CONST_ONE;
-        private static readonly RelQty CONST_ONEORNONE;
-        private static readonly RelQty CONST_MANY;
-        private static readonly RelQty CONST_UNKNOWNVARIANT;
+        private static readonly RelQty CONST_ONE = new RelQty(0);
+        private static readonly RelQty CONST_ONEORNONE = new RelQty(1);
+        private static readonly RelQty CONST_MANY = new RelQty(2);
+        private static readonly RelQty CONST_UNKNOWNVARIANT = new RelQty(3);
 
         /// <summary>
         /// Only 0 to 3 is ever stored, since the constructor is private and only the four shared

@@ -26,7 +26,7 @@ namespace genrap.fileformat.types.ufn
 		
 		private static readonly genrap.fileformat.types.ufn.EntKind CONST_STPROC;
 		
-		private static readonly genrap.fileformat.types.ufn.EntKind CONST_UNKNOWNVARIANT;
+		private static readonly genrap.fileformat.types.ufn.EntKind CONST_UNKNOWNVARIANT = new genrap.fileformat.types.ufn.EntKind(4);
 		
 		private readonly int variant;
 		

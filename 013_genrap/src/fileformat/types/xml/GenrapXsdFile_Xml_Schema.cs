@@ -24,7 +24,7 @@ public class XSDDef : schema.runtime.datatypes.ImmObject
 	/// Single shared instance for the unknown variant, since that variant carries no value. It is
 	/// set in the static constructor at the end of the class.
 	/// </summary>
-	private static readonly XSDDef CONST_UNKNOWNVARIANT;
+	private static readonly XSDDef CONST_UNKNOWNVARIANT = new XSDDef(2);
 	
 	/// <summary>
 	/// Variant tag: 0 = defined (value is an XSDDefElem), 1 = ref (value is a String), 2 =

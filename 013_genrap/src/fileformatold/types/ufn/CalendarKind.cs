@@ -12,8 +12,8 @@ namespace genrap.fileformatold.types.ufn
 		public static readonly global::schema.runtime.types.Schema SCHEMA = new global::schema.runtime.types.Schema(typeof(CalendarKind));
 		public const System.String TYPE_NAME = "CalendarKind";
 		private const int TYPE_HASH = - 188600302;
-		private static readonly global::genrap.fileformatold.types.ufn.CalendarKind CONST_GREGORIAN;
-		private static readonly global::genrap.fileformatold.types.ufn.CalendarKind CONST_PERSIAN;
+		private static readonly global::genrap.fileformatold.types.ufn.CalendarKind CONST_GREGORIAN = new global::genrap.fileformatold.types.ufn.CalendarKind(0);
+		private static readonly global::genrap.fileformatold.types.ufn.CalendarKind CONST_PERSIAN = new global::genrap.fileformatold.types.ufn.CalendarKind(1);
 
 		private readonly int variant;
 

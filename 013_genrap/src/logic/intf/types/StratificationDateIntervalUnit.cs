@@ -125,7 +125,7 @@ namespace genrap.logic.intf.types
 			return base.MemberwiseClone();
 		}
 		private const int TYPE_HASH = -542478415;
-		private static readonly StratificationDateIntervalUnit CONST_YEAR;
+		private static readonly StratificationDateIntervalUnit CONST_YEAR = new StratificationDateIntervalUnit(0);
 		private static readonly StratificationDateIntervalUnit CONST_MONTH = new StratificationDateIntervalUnit(1);
 		private static readonly StratificationDateIntervalUnit CONST_DAY = new StratificationDateIntervalUnit(2);
 		private readonly int variant;

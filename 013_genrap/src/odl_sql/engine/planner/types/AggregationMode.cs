@@ -16,8 +16,8 @@ namespace genrap.odl_sql.engine.planner.types
         private const int TYPE_HASH = -762459259;
 
         private int hash;
-        private static readonly AggregationMode CONST_FLAT;
-        private static readonly AggregationMode CONST_NESTED;
+        private static readonly AggregationMode CONST_FLAT = new AggregationMode(0);
+        private static readonly AggregationMode CONST_NESTED = new AggregationMode(1);
 
         private readonly int variant;
         private readonly Object value;

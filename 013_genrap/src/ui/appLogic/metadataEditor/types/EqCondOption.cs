@@ -17,7 +17,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
     /// <summary>
     /// Shared singleton for the none case, so createNone never allocates.
     /// </summary>
-    private static readonly EqCondOption CONST_NONE;
+    private static readonly EqCondOption CONST_NONE = new EqCondOption(0);
 
     /// <summary>
     /// 0 means none and 1 means cond; any other value makes match and ToString throw.

@@ -18,7 +18,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
     /// <summary>
     /// Shared singleton for the new variant.
     /// </summary>
-    private static readonly FunctionEditorDialogInput CONST_NEW;
+    private static readonly FunctionEditorDialogInput CONST_NEW = new FunctionEditorDialogInput(1);
 
     /// <summary>
     /// 0 means edit, carrying a state, and 1 means new, with no value; other values throw in match

@@ -21,10 +21,10 @@ namespace genrap.geom.clipboard.html.importHtml.types
 		/// Value-less variants are shared singletons, so reference equality holds between two tabs;
 		/// eq still compares by variant for safety.
 		/// </summary>
-		private static readonly SimplifiedHTMLTextElem CONST_PARBREAK;
-		private static readonly SimplifiedHTMLTextElem CONST_SOFTPARBREAK;
-		private static readonly SimplifiedHTMLTextElem CONST_TAB;
-		private static readonly SimplifiedHTMLTextElem CONST_NBSP;
+		private static readonly SimplifiedHTMLTextElem CONST_PARBREAK = new SimplifiedHTMLTextElem(1);
+		private static readonly SimplifiedHTMLTextElem CONST_SOFTPARBREAK = new SimplifiedHTMLTextElem(2);
+		private static readonly SimplifiedHTMLTextElem CONST_TAB = new SimplifiedHTMLTextElem(3);
+		private static readonly SimplifiedHTMLTextElem CONST_NBSP = new SimplifiedHTMLTextElem(4);
 
 		private readonly int variant;
 		private readonly System.Object value;

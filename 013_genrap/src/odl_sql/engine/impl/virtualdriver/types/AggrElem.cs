@@ -20,8 +20,8 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		/// Shared instances for the two payload-free variants, so createNone and createGroupElem
 		/// never allocate.
 		/// </summary>
-		private static readonly AggrElem CONST_NONE;
-		private static readonly AggrElem CONST_GROUPELEM;
+		private static readonly AggrElem CONST_NONE = new AggrElem(0);
+		private static readonly AggrElem CONST_GROUPELEM = new AggrElem(1);
 		private readonly int variant_Renamed;
 		private readonly System.Object value_Renamed;
 		private AggrElem(int variant)

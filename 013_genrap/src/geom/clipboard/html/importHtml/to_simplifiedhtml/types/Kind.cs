@@ -13,8 +13,8 @@ public class Kind : ImmObject
 {
 	private const Int32 TYPE_HASH = 1273437869  ;
 
-	private static readonly Kind CONST_OL;
-	private static readonly Kind CONST_UL;
+	private static readonly Kind CONST_OL = new Kind(0);
+	private static readonly Kind CONST_UL = new Kind(1);
 	/// <summary>
 	/// 0 means ol and 1 means ul. Any other value makes match and ToString throw.
 	/// </summary>

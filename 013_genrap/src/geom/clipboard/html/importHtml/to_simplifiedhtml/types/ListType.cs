@@ -21,15 +21,15 @@ public class ListType : ImmObject
 	/// </summary>
 	private Int32 hash = 0;
 
-	private static readonly ListType CONST_NUMBER;
-	private static readonly ListType CONST_LOWERALPHA;
-	private static readonly ListType CONST_UPPERALPHA;
-	private static readonly ListType CONST_LOWERROMAN;
-	private static readonly ListType CONST_UPPERROMAN;
-	private static readonly ListType CONST_CIRCLE;
-	private static readonly ListType CONST_SQUARE;
-	private static readonly ListType CONST_DISC;
-	private static readonly ListType CONST_NONE;
+	private static readonly ListType CONST_NUMBER = new ListType(0);
+	private static readonly ListType CONST_LOWERALPHA = new ListType(1);
+	private static readonly ListType CONST_UPPERALPHA = new ListType(2);
+	private static readonly ListType CONST_LOWERROMAN = new ListType(3);
+	private static readonly ListType CONST_UPPERROMAN = new ListType(4);
+	private static readonly ListType CONST_CIRCLE = new ListType(5);
+	private static readonly ListType CONST_SQUARE = new ListType(6);
+	private static readonly ListType CONST_DISC = new ListType(7);
+	private static readonly ListType CONST_NONE = new ListType(9);
 	/// <summary>
 	/// 0 number, 1 lowerAlpha, 2 upperAlpha, 3 lowerRoman, 4 upperRoman, 5 circle, 6 square, 7
 	/// disc, 8 image, 9 none.
