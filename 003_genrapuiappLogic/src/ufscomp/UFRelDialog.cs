@@ -31,7 +31,7 @@ namespace genrap.ui.appLogic.ufscomp{
 
 	public class UFRelDialog
 	{
-		private static readonly Model TRUE_M = new ConstModel(true);
+		private static readonly Model TRUE_M = new ConstModel(java.lang.Boolean.TRUE);
 
 		private readonly CompsFactory cf;
 		private readonly ParentComp pc;
@@ -1088,7 +1088,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			UFRelDialog dialog = this;
 			Model m = new FilterModel(inputsM,new ToEntFilter(this));
 			ArgProc p = new ToEntSetter(this);
-			Model editableM = new ConstModel(true);
+			Model editableM = new ConstModel(java.lang.Boolean.TRUE);
 			ListFilter listUpperFilter = dialog.getEntityConvertValueFilter();
 			InputField result = InputField.createDropDown(m, p,
 				dialog.dictionary.get(LabelDictLabelKeys.getUserDefRelToEnt()),
@@ -1150,7 +1150,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			UFRelDialog dialog = this;
 			Model m = new FilterModel(inputsM,new FromEntFilter(this));
 			ArgProc p = new FromEntSetter(this);
-			Model editableM = new ConstModel(true);
+			Model editableM = new ConstModel(java.lang.Boolean.TRUE);
 			ListFilter upperF = dialog.getEntityConvertValueFilter();
 			InputField result = InputField.createDropDown(m, p,
 				dialog.dictionary.get(LabelDictLabelKeys.getUserDefRelFromEnt()),

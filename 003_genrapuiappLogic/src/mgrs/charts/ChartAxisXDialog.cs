@@ -40,7 +40,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			// The cache compares old and new visibility values with VisibleComparator, so setting
 			// the same bool again counts as no change.
 			this.visibleM = new CachedModelBeta(visibleSM.getModel(), new VisibleComparator(this));
-			this.enabled = new ConstModel(true);
+			this.enabled = new ConstModel(java.lang.Boolean.TRUE);
 		}
 
 		private CompHandle createMainPanel(CompHandle fontPanel, CompHandle formatPanel, Model titleM, CompHandle thicknessPanel, CompHandle colorPanel, CompHandle lineStylePanel)
