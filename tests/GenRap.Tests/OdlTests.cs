@@ -53,5 +53,17 @@ namespace GenRap.Tests
 			}
 			Assert.Equal("SELECT ta1.cust_id, ta1.cust_name\n  FROM Customers ta1", sql);
 		}
+
+		// The XML source's schema is walked from the root element the XSD declares last: ZennoRio's shipped
+		// ds.xsd gives the designer its clients, invoices, items and products as entities.
+		[Fact]
+		public void theShippedXmlSourceGivesItsEntities()
+		{
+			string data = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "data");
+			genrap.odl_xml.client_side_data_source.XMLDataSource source = new genrap.odl_xml.client_side_data_source.XMLDataSource(new genrap.ui.host.dotnet.xml.DotnetXMLReader());
+			Assert.True(source.setServer(genrap.odl.intf.types.server.Server.createXml(genrap.odl.intf.types.server.XMLServer.create(
+				System.IO.Path.Combine(data, "ds-en.xml"), System.IO.Path.Combine(data, "ds.xsd")))).isOk());
+			Assert.Equal(4, source.retrieveODDL().asSchema().getEr().getEntities().size());
+		}
 	}
 }
