@@ -22,7 +22,7 @@ namespace genrap
 				{
 					
 					/// <summary>
-					/// Never assigned in this class, so it keeps its default value of null.
+					/// The shared empty value.
 					/// </summary>
 					public static readonly TableRowsColsCutActionArray EMPTY = new TableRowsColsCutActionArray();
 					

@@ -17,8 +17,8 @@ namespace genrap.ui.appLogic.ufscomp
   public class UFExprFromReportDialog
   {
     /// <summary>
-    /// Never assigned here, so it keeps its default; prettyPrint passes it as the environment
-    /// identifier when building the entity environment.
+    /// The unknown identifier; prettyPrint passes it as the environment identifier when building the
+    /// entity environment.
     /// </summary>
     private static readonly genrap.odl.intf.types.query.EnvIdent UNKNOWN = genrap.odl.intf.types.query.EnvIdent.createUnknown();
 

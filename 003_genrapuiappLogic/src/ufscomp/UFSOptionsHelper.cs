@@ -6,8 +6,7 @@ namespace genrap.ui.appLogic.ufscomp{
     public class UFSOptionsHelper
     {
         /// <summary>
-        /// Never assigned in the shown code, so getDefaultUFNUserOptions passes whatever value the
-        /// field holds to createCustom.
+        /// The tree options of user mode, which getDefaultUFNUserOptions hands to createCustom.
         /// </summary>
         private static readonly genrap.melvoro.types.CustomOptions userModeOptions = getDefaultTreeViewOptions();
         

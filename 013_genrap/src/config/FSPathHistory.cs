@@ -14,8 +14,7 @@ namespace genrap.config
     public class FSPathHistory : schema.runtime.datatypes.ImmObject
     {
         /// <summary>
-        /// EMPTY is never assigned here, so it stays null. Use the public constructor for an empty
-        /// history.
+        /// The shared empty value.
         /// </summary>
         public static readonly FSPathHistory EMPTY = new FSPathHistory();
         private readonly ObjectArray arr;

@@ -14,8 +14,7 @@ namespace genrap.config
     public class FileHistoryArray : schema.runtime.datatypes.ImmObject
     {
         /// <summary>
-        /// EMPTY is never assigned here, so it holds null. Use new FileHistoryArray() for an empty
-        /// list.
+        /// The shared empty value.
         /// </summary>
         public static readonly FileHistoryArray EMPTY = new FileHistoryArray();
         private readonly ObjectArray arr;

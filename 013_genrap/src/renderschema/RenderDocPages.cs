@@ -5,8 +5,7 @@ namespace genrap.renderschema
     public class RenderDocPages : schema.runtime.datatypes.ImmObject
     {
         /// <summary>
-        /// Never assigned in this class, so it stays null here; use the parameterless constructor
-        /// for an empty list.
+        /// The shared empty value.
         /// </summary>
         public static readonly RenderDocPages EMPTY = new RenderDocPages();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

@@ -14,8 +14,7 @@ namespace genrap.reportschema
    public class RemapperActionArray : schema.runtime.datatypes.ImmObject
    {
       /// <summary>
-      /// Never assigned in this class, so it stays null; use the parameterless constructor for an
-      /// empty array.
+      /// The shared empty value.
       /// </summary>
       public static readonly RemapperActionArray EMPTY = new RemapperActionArray();
       /// <summary>

@@ -22,8 +22,7 @@ namespace ZennoRio.ds {
     /// </param>
     public class XMLDataSource : SchemaTraverser, ImmObject {
         /// <summary>
-        /// Schema descriptor for this type; it is never assigned in the code here, so it stays null
-        /// unless set elsewhere.
+        /// Schema descriptor for this type.
         /// </summary>
         public static readonly Schema SCHEMA = MetaSchemaDatasource.SCHEMA;
         public const String TYPE_NAME = "XMLDataSource";

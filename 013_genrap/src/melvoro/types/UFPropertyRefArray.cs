@@ -8,7 +8,7 @@ namespace genrap.melvoro.types {
     public class UFPropertyRefArray : schema.runtime.datatypes.ImmObject {
         
         /// <summary>
-        /// Never assigned in the code shown, so it keeps the default value null.
+        /// The shared empty value.
         /// </summary>
         public static readonly UFPropertyRefArray EMPTY = new UFPropertyRefArray();
         

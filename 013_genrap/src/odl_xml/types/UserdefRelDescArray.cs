@@ -7,8 +7,7 @@ public class UserdefRelDescArray
   : schema.runtime.datatypes.ImmObject
 {
  /// <summary>
- /// Shared empty list. It is never assigned in the code shown, so do not rely on it being non-null
- /// here.
+ /// Shared empty list.
  /// </summary>
  public static readonly genrap.odl_xml.types.UserdefRelDescArray EMPTY = new genrap.odl_xml.types.UserdefRelDescArray();
 

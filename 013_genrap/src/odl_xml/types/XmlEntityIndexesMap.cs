@@ -7,8 +7,7 @@ public class XmlEntityIndexesMap
   : schema.runtime.datatypes.ImmObject
 {
  /// <summary>
- /// Returned by create(). It is never assigned in the code shown, so create() can return null
- /// unless it is set elsewhere.
+ /// Returned by create().
  /// </summary>
  public static readonly genrap.odl_xml.types.XmlEntityIndexesMap EMPTY = new genrap.odl_xml.types.XmlEntityIndexesMap();
 

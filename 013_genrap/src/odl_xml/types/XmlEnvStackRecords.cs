@@ -15,8 +15,7 @@ namespace genrap.odl_xml.types
 	{
 		
 		/// <summary>
-		/// EMPTY is never assigned in this class, so it stays null; use the parameterless
-		/// constructor for an empty list.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly XmlEnvStackRecords EMPTY = new XmlEnvStackRecords();
 		/// <summary>

@@ -17,7 +17,7 @@ namespace genrap.odl_xml.types
     public class XmlGroups : schema.runtime.datatypes.ImmObject
     {
         /// <summary>
-        /// EMPTY is never assigned in this class, so it stays null unless set elsewhere.
+        /// The shared empty value.
         /// </summary>
         public static readonly XmlGroups EMPTY = new XmlGroups();
 

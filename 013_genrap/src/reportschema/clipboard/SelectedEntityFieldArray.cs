@@ -14,8 +14,7 @@ namespace genrap.reportschema.clipboard
     {
         private readonly ObjectArray arr;
         /// <summary>
-        /// EMPTY is never assigned here, so it stays null; use the public constructor for an empty
-        /// array.
+        /// The shared empty value.
         /// </summary>
         public static readonly SelectedEntityFieldArray EMPTY = new SelectedEntityFieldArray();
 

@@ -10,8 +10,7 @@ namespace genrap.reportschema.clipboard
     public class ValueTails : ImmObject
     {
         /// <summary>
-        /// EMPTY is never assigned here and so stays null; the public constructor gives an empty
-        /// map.
+        /// The shared empty value.
         /// </summary>
         public static readonly ValueTails EMPTY = new ValueTails();
         private const int TYPE_HASH = -268898478;

@@ -11,7 +11,7 @@ public
 class RSColsWidth: schema.runtime.datatypes.ImmObject
 {
     /// <summary>
-    /// EMPTY is never assigned here and stays null; use the public constructor for an empty list.
+    /// The shared empty value.
     /// </summary>
     public static readonly RSColsWidth EMPTY = new RSColsWidth();
     readonly schema.runtime.@internal.datatypes.ObjectArray arr;

@@ -12,7 +12,7 @@ public
 class RSContentElems: schema.runtime.datatypes.ImmObject
 {
     /// <summary>
-    /// Never assigned in this class, so it stays null; the public constructor gives an empty list.
+    /// The shared empty value.
     /// </summary>
     public static readonly RSContentElems EMPTY = new RSContentElems();
     readonly schema.runtime.@internal.datatypes.ObjectArray arr;

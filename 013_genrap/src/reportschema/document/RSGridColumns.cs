@@ -13,7 +13,7 @@ namespace genrap.reportschema.document
     public class RSGridColumns : ImmObject
     {
         /// <summary>
-        /// EMPTY is declared but never assigned in this class.
+        /// The shared empty value.
         /// </summary>
         public static readonly RSGridColumns EMPTY = new RSGridColumns();
 

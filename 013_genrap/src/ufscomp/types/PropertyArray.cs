@@ -10,8 +10,7 @@ namespace genrap.ufscomp.types
 		public class PropertyArray:ImmObject
 		{
 			/// <summary>
-			/// This field is never assigned in the code shown, so it reads as null. The
-			/// parameterless constructor gives an empty array instead.
+			/// The shared empty value.
 			/// </summary>
 			public static readonly PropertyArray EMPTY = new PropertyArray();
 			private readonly ObjectArray arr;

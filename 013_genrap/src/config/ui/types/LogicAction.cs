@@ -6,8 +6,7 @@ namespace genrap.config.ui.types {
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")] public class LogicAction : schema.runtime.datatypes.ImmObject {
 		private const int TYPE_HASH = 1279165204;
 		/// <summary>
-		/// The static constants are declared here but never assigned in this file, so each create
-		/// method returns whatever the static initialization leaves in these fields.
+		/// The shared instance of this payload-free variant.
 		/// </summary>
 		private static readonly LogicAction CONST_ADDAVG = new LogicAction(0);
 		private static readonly LogicAction CONST_ADDCOUNT = new LogicAction(1);

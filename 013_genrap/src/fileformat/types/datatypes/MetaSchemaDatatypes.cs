@@ -7,7 +7,7 @@ namespace genrap.fileformat.types.datatypes
     public class MetaSchemaDatatypes
     {
         /// <summary>
-        /// Schema handle for this datatype group; the field is never assigned here.
+        /// Schema handle for this datatype group.
         /// </summary>
         public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaDatatypes));
 

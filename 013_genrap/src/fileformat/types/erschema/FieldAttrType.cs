@@ -9,8 +9,7 @@ namespace genrap.fileformat.types.erschema {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class FieldAttrType : schema.runtime.datatypes.ImmObject {
         /// <summary>
-        /// Schema describing this type to the runtime; it is never assigned in this class, so it
-        /// stays null here.
+        /// Schema describing this type to the runtime.
         /// </summary>
         public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(FieldAttrType));
         public const string TYPE_NAME = "FieldAttrType";

@@ -22,8 +22,7 @@ public class GroupByForExpr : ImmObject {
     private const int TYPE_HASH = -1419620760;
     private int hash;
     /// <summary>
-    /// It is never assigned here, so createUnknownVariant returns whatever this field holds rather
-    /// than a fresh instance.
+    /// The shared instance of this payload-free variant.
     /// </summary>
     private static readonly GroupByForExpr CONST_UNKNOWNVARIANT = new GroupByForExpr(2);
     private readonly int variant;

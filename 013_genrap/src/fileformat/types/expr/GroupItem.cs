@@ -22,7 +22,7 @@ public class GroupItem : ImmObject {
     private const int TYPE_HASH = 520662546;
     private int hash;
     /// <summary>
-    /// It is never assigned here, so createUnknownVariant returns whatever this field holds.
+    /// The shared instance of this payload-free variant.
     /// </summary>
     private static readonly GroupItem CONST_UNKNOWNVARIANT = new GroupItem(2);
     private readonly int variant;

@@ -18,7 +18,7 @@ namespace genrap.fileformatold.types.document
     public partial class NewFolioSum : ImmObject
     {
         /// <summary>
-        /// Schema metadata for this type; it is never assigned in the code shown here.
+        /// Schema metadata for this type.
         /// </summary>
         public static readonly Schema SCHEMA = new Schema(typeof(NewFolioSum));
         

@@ -24,8 +24,7 @@ namespace genrap.fileformatold.types.document
     public class RSChartBackground : ImmObject
     {
         /// <summary>
-        /// Schema descriptor for this type; it is never assigned in the code shown here, so it
-        /// stays null unless set elsewhere.
+        /// Schema descriptor for this type.
         /// </summary>
         public static readonly Schema SCHEMA = new Schema(typeof(RSChartBackground));
 

@@ -29,8 +29,7 @@ public class RSChartSerieColor : schema.runtime.datatypes.ImmObject
 	private const int TYPE_HASH = -614574780;
 	private int hash;
 	/// <summary>
-	/// Shared instance returned by createDefault, so every default colour is the same object; it is
-	/// never assigned in the shown code.
+	/// Shared instance returned by createDefault, so every default colour is the same object.
 	/// </summary>
 	private static readonly RSChartSerieColor CONST_DEFAULT = new RSChartSerieColor(0);
 	private readonly int variant;

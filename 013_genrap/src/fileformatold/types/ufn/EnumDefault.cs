@@ -23,8 +23,7 @@ namespace genrap.fileformatold.types.ufn
 		private int hash;
 		
 		/// <summary>
-		/// CONST_NONE is never assigned here, so createNone returns whatever the other part of this
-		/// partial class stores in it; if nothing does, it returns null.
+		/// The shared instance of this payload-free variant.
 		/// </summary>
 		private static readonly EnumDefault CONST_NONE = new EnumDefault(0);
 		

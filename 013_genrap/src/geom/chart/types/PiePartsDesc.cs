@@ -16,8 +16,7 @@ namespace genrap.geom.chart.types
 		private int hash;
 		
 		/// <summary>
-		/// Nothing in this class assigns CONST_NONE, so createNone returns whatever value the field
-		/// holds.
+		/// The shared instance of this payload-free variant.
 		/// </summary>
 		private static readonly PiePartsDesc CONST_NONE = new PiePartsDesc(0);
 		

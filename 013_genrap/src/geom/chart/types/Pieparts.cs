@@ -13,8 +13,7 @@ namespace genrap.geom.chart.types
 	public class Pieparts : ImmObject
 	{
 		/// <summary>
-		/// Nothing in this class assigns EMPTY, so it is not a reliable empty list; new Pieparts()
-		/// starts from ObjectArray.ZERO instead.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly Pieparts EMPTY = new Pieparts();
 		

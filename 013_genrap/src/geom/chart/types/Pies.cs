@@ -13,8 +13,7 @@ namespace genrap.geom.chart.types
 	public class Pies : ImmObject
 	{
 		/// <summary>
-		/// Nothing in this class assigns EMPTY; use new Pies() for an empty list built on
-		/// ObjectArray.ZERO.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly Pies EMPTY = new Pies();
 		

@@ -15,8 +15,7 @@ namespace genrap.logic.intf.types
 	{
 		private const int TYPE_HASH = 1147875143;
 		/// <summary>
-		/// The shared closed instance that createClosed returns. It is never assigned in this
-		/// class.
+		/// The shared closed instance that createClosed returns.
 		/// </summary>
 		private static readonly genrap.logic.intf.types.RepositoryState CONST_CLOSED = new RepositoryState(0);
 		private readonly int variant;

@@ -19,8 +19,7 @@ namespace genrap.manip.impl.types
 		
 		
 		/// <summary>
-		/// Never assigned in the shown code, so it stays null; use new NodeDict() for an empty
-		/// dictionary.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly NodeDict EMPTY = new NodeDict();
 		

@@ -17,7 +17,7 @@ namespace genrap.manip.impl.types
 		
 		
 		/// <summary>
-		/// Never assigned in the shown code, so it is null; use new NodeMap().
+		/// The shared empty value.
 		/// </summary>
 		public static readonly NodeMap EMPTY = new NodeMap();
 		

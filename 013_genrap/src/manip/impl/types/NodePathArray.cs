@@ -16,7 +16,7 @@ namespace genrap.manip.impl.types
 		
 		
 		/// <summary>
-		/// Never assigned in the shown code, so it is null; use new NodePathArray().
+		/// The shared empty value.
 		/// </summary>
 		public static readonly NodePathArray EMPTY = new NodePathArray();
 		

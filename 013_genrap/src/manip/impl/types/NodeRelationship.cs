@@ -15,7 +15,7 @@ namespace genrap.manip.impl.types
 	{
 
 		/// <summary>
-		/// Never assigned in the shown code, so it is null; use new NodeRelationship().
+		/// The shared empty value.
 		/// </summary>
 		public static readonly NodeRelationship EMPTY = new NodeRelationship();
 

@@ -19,8 +19,7 @@ namespace genrap.manip.impl.types {
         }
 
         /// <summary>
-        /// Declared but never assigned here, so it stays null. Use the parameterless constructor
-        /// for an empty list.
+        /// The shared empty value.
         /// </summary>
         public static readonly RemapperKeys EMPTY = new RemapperKeys();
         public RemapperKeys() : this(ObjectArray.ZERO) {

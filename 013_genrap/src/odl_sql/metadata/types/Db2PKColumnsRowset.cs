@@ -13,8 +13,7 @@ using S=schema.runtime.@internal.datatypes.ObjectArray;
 public class Db2PKColumnsRowset : schema.runtime.datatypes.ImmObject
 {
     /// <summary>
-    /// EMPTY is never assigned here, so it stays null. Use the public constructor for an empty
-    /// rowset.
+    /// The shared empty value.
     /// </summary>
     public static readonly Db2PKColumnsRowset EMPTY = new Db2PKColumnsRowset();
     private readonly S arr;

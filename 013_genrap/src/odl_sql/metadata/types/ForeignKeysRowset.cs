@@ -12,7 +12,7 @@ using S=schema.runtime.@internal.datatypes.ObjectArray;
 public class ForeignKeysRowset : schema.runtime.datatypes.ImmObject
 {
     /// <summary>
-    /// EMPTY is never assigned here and stays null. The public constructor gives an empty rowset.
+    /// The shared empty value.
     /// </summary>
     public static readonly ForeignKeysRowset EMPTY = new ForeignKeysRowset();
     private readonly S arr;

@@ -12,8 +12,7 @@ namespace genrap.odl_sql.metadata.types
 	{
 		
 		/// <summary>
-		/// Never assigned in this class, so it holds null; the parameterless constructor gives an
-		/// empty rowset.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly OracleParametersRowset EMPTY = new OracleParametersRowset();
 		

@@ -11,8 +11,7 @@ namespace genrap.odl_sql.metadata.types
 	{
 		
 		/// <summary>
-		/// Never assigned in this class, so it holds null; use the parameterless constructor for an
-		/// empty rowset.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly OracleRoutinesRowset EMPTY = new OracleRoutinesRowset();
 		

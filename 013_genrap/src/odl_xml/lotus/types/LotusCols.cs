@@ -10,8 +10,7 @@ namespace genrap.odl_xml.lotus.types
     public class LotusCols : ImmObject
     {
         /// <summary>
-        /// Never assigned here, so it stays null; use the parameterless constructor for an empty
-        /// list.
+        /// The shared empty value.
         /// </summary>
         public static readonly LotusCols EMPTY = new LotusCols();
 

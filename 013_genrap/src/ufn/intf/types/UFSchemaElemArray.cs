@@ -166,8 +166,7 @@ namespace genrap.ufn.intf.types
 		}
 		
 		/// <summary>
-		/// Declared but never assigned in this class, so it stays null unless set elsewhere. Use
-		/// new UFSchemaElemArray() for an empty list.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly UFSchemaElemArray EMPTY = new UFSchemaElemArray();
 

@@ -18,8 +18,7 @@ namespace genrap.manip.impl.shape.mappers
     public class MapperTableRowsCut : AllMapper
     {
         /// <summary>
-        /// Never assigned, so it holds the default for its type; cell lines given this kind carry
-        /// no position inside the cell.
+        /// Cell lines given this kind carry no position inside the cell.
         /// </summary>
         private static readonly CellLinePtrKind NONE = CellLinePtrKind.createBegin();
         private readonly int ixRB;

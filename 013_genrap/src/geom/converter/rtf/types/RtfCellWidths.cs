@@ -17,8 +17,7 @@ namespace genrap.geom.converter.rtf.types
 	public class RtfCellWidths : ImmObject
 	{
 		/// <summary>
-		/// EMPTY is never assigned in this class, so it stays null; use new RtfCellWidths() for an
-		/// empty list.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly RtfCellWidths EMPTY = new RtfCellWidths();
 

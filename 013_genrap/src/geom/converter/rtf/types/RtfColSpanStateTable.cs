@@ -16,8 +16,7 @@ namespace genrap.geom.converter.rtf.types
 	public class RtfColSpanStateTable : ImmObject
 	{
 		/// <summary>
-		/// EMPTY is never assigned in this class and stays null; construct with new
-		/// RtfColSpanStateTable() for an empty table.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly RtfColSpanStateTable EMPTY = new RtfColSpanStateTable();
 

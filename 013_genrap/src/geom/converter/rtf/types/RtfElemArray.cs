@@ -16,8 +16,7 @@ namespace genrap.geom.converter.rtf.types
 	public class RtfElemArray : ImmObject
 	{
 		/// <summary>
-		/// EMPTY is never assigned in this class and stays null; use new RtfElemArray() for an
-		/// empty list.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly RtfElemArray EMPTY = new RtfElemArray();
 

@@ -11,8 +11,7 @@ namespace genrap.htmlparser.parser.css.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ExtendedStyleDeclaration : schema.runtime.datatypes.ImmObject {
     /// <summary>
-    /// Never assigned in the code shown, so it holds null rather than an empty declaration; the
-    /// parameterless constructor gives a real empty value.
+    /// The shared empty value.
     /// </summary>
     public static readonly genrap.htmlparser.parser.css.types.ExtendedStyleDeclaration EMPTY = new genrap.htmlparser.parser.css.types.ExtendedStyleDeclaration();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

@@ -10,8 +10,7 @@ namespace genrap.htmlparser.parser.css.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class NodeRoute : schema.runtime.datatypes.ImmObject {
     /// <summary>
-    /// Never assigned in the code shown, so it holds null; use the parameterless constructor for an
-    /// empty route.
+    /// The shared empty value.
     /// </summary>
     public static readonly genrap.htmlparser.parser.css.types.NodeRoute EMPTY = new genrap.htmlparser.parser.css.types.NodeRoute();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

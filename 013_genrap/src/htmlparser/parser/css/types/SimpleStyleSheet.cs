@@ -11,8 +11,7 @@ namespace genrap.htmlparser.parser.css.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class SimpleStyleSheet : schema.runtime.datatypes.ImmObject {
     /// <summary>
-    /// Never assigned in the code shown, so it holds null; new SimpleStyleSheet() is the empty
-    /// sheet.
+    /// The shared empty value.
     /// </summary>
     public static readonly genrap.htmlparser.parser.css.types.SimpleStyleSheet EMPTY = new genrap.htmlparser.parser.css.types.SimpleStyleSheet();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

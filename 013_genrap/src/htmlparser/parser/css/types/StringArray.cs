@@ -10,7 +10,7 @@ namespace genrap.htmlparser.parser.css.types
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class StringArray : schema.runtime.datatypes.ImmObject {
     /// <summary>
-    /// Never assigned in the code shown, so it holds null; new StringArray() gives the empty list.
+    /// The shared empty value.
     /// </summary>
     public static readonly genrap.htmlparser.parser.css.types.StringArray EMPTY = new genrap.htmlparser.parser.css.types.StringArray();
     private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

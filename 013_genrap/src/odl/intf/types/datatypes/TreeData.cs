@@ -28,7 +28,7 @@ namespace genrap.odl.intf.types.datatypes
         private const int TYPE_HASH = 1450327176;
 
         /// <summary>
-        /// EMPTY is never assigned here and stays null. Use new TreeData() for an empty tree.
+        /// The shared empty value.
         /// </summary>
         public static readonly TreeData EMPTY = new TreeData();
 

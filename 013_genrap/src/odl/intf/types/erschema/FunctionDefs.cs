@@ -18,7 +18,7 @@ namespace genrap.odl.intf.types.erschema
     public class FunctionDefs : ImmObject
     {
         /// <summary>
-        /// This static field is never assigned here, so it stays null.
+        /// The shared empty value.
         /// </summary>
         public static readonly FunctionDefs EMPTY = new FunctionDefs();
 

@@ -14,8 +14,7 @@ namespace genrap.odl.intf.types.server
     {
         
         /// <summary>
-        /// Shared empty instance returned by create(); it is never assigned in the shown code, so
-        /// create() returns whatever this field holds.
+        /// Shared empty instance returned by create().
         /// </summary>
         public static readonly ODBCParameters EMPTY = new ODBCParameters();
         

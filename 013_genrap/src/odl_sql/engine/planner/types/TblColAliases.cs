@@ -15,8 +15,7 @@ namespace genrap.odl_sql.engine.planner.types {
     public class TblColAliases : schema.runtime.datatypes.ImmObject {
         
         /// <summary>
-        /// EMPTY is never assigned here, so it stays null; use the public constructor for an empty
-        /// list.
+        /// The shared empty value.
         /// </summary>
         public static readonly TblColAliases EMPTY = new TblColAliases();
         

@@ -15,8 +15,7 @@ namespace genrap.odl_sql.engine.planner.types {
     public class TblRefs : schema.runtime.datatypes.ImmObject {
         
         /// <summary>
-        /// EMPTY is never assigned here, so it stays null; the public constructor gives an empty
-        /// list.
+        /// The shared empty value.
         /// </summary>
         public static readonly TblRefs EMPTY = new TblRefs();
         

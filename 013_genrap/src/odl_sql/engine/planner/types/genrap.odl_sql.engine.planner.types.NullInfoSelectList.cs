@@ -6,8 +6,7 @@ namespace genrap.odl_sql.engine.planner.types{
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class NullInfoSelectList : ImmObject {
     /// <summary>
-    /// Never assigned in the shown code, so it stays null; use the public constructor for an empty
-    /// list.
+    /// The shared empty value.
     /// </summary>
     public static readonly NullInfoSelectList EMPTY = new NullInfoSelectList();
     private readonly ObjectArray arr;

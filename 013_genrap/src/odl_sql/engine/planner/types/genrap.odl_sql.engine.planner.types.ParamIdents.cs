@@ -5,7 +5,7 @@ namespace genrap.odl_sql.engine.planner.types{
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ParamIdents : ImmObject {
     /// <summary>
-    /// Never assigned in the shown code, so it stays null.
+    /// The shared empty value.
     /// </summary>
     public static readonly ParamIdents EMPTY = new ParamIdents();
     private readonly ObjectArray arr;

@@ -5,7 +5,7 @@ namespace genrap.odl_sql.engine.planner.types{
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class ParamNamesMap : ImmObject {
     /// <summary>
-    /// Never assigned in the shown code, so it stays null.
+    /// The shared empty value.
     /// </summary>
     public static readonly ParamNamesMap EMPTY = new ParamNamesMap();
     private const int TYPE_HASH = -475168639;

@@ -13,7 +13,7 @@ namespace genrap.odl_xml.lotus.intf.types
     public class ColumnData : ImmObject
     {
         /// <summary>
-        /// Never assigned here, so it holds null; an empty list comes from the public constructor.
+        /// The shared empty value.
         /// </summary>
         public static readonly ColumnData EMPTY = new ColumnData();
 

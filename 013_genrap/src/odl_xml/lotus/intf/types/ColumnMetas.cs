@@ -9,7 +9,7 @@ namespace genrap.odl_xml.lotus.intf.types
     public class ColumnMetas : ImmObject
     {
         /// <summary>
-        /// Never assigned here, so it stays null; use the public constructor for an empty list.
+        /// The shared empty value.
         /// </summary>
         public static readonly ColumnMetas EMPTY = new ColumnMetas();
         private readonly ObjectArray arr;

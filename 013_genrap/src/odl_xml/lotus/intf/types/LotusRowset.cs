@@ -6,7 +6,7 @@ namespace genrap.odl_xml.lotus.intf.types {
     [com.ms.vjsharp.cor.JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
     public class LotusRowset : schema.runtime.datatypes.ImmObject {
         /// <summary>
-        /// EMPTY is never assigned here. Use the public constructor to get an empty row set.
+        /// The shared empty value.
         /// </summary>
         public static readonly LotusRowset EMPTY = new LotusRowset();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

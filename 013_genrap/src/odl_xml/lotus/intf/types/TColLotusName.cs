@@ -5,7 +5,7 @@ namespace genrap.odl_xml.lotus.intf.types {
     [com.ms.vjsharp.cor.JavaInterfaces(@"1;schema/runtime/datatypes/ImmObject;")]
     public class TColLotusName : schema.runtime.datatypes.ImmObject {
         /// <summary>
-        /// EMPTY is never assigned here. Use the public constructor to get an empty list.
+        /// The shared empty value.
         /// </summary>
         public static readonly TColLotusName EMPTY = new TColLotusName();
         private readonly schema.runtime.@internal.datatypes.ObjectArray arr;

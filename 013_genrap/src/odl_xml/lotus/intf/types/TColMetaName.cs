@@ -11,8 +11,7 @@ namespace genrap.odl_xml.lotus.intf.types
     public class TColMetaName : ImmObject
     {
         /// <summary>
-        /// Declared but never assigned here, so it stays null; use the parameterless constructor
-        /// for an empty list.
+        /// The shared empty value.
         /// </summary>
         public static readonly TColMetaName EMPTY = new TColMetaName();
 

@@ -10,8 +10,7 @@ namespace genrap.odl_xml.lotus.intf.types
     public class TColumnData : ImmObject
     {
         /// <summary>
-        /// Never assigned here, so it stays null; an empty list comes from the parameterless
-        /// constructor.
+        /// The shared empty value.
         /// </summary>
         public static readonly TColumnData EMPTY = new TColumnData();
 

@@ -15,8 +15,7 @@ namespace seeshell.tree.intf.types
 	public class TreeCmds : ImmObject
 	{
 		/// <summary>
-		/// Shared empty list; it is never assigned in this file, so prefer new TreeCmds() when
-		/// EMPTY may not be set.
+		/// Shared empty list.
 		/// </summary>
 		public static readonly TreeCmds EMPTY = new TreeCmds();
 		private readonly ObjectArray arr;

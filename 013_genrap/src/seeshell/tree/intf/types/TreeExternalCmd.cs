@@ -20,8 +20,7 @@ namespace seeshell.tree.intf.types
 		private int hash;
 
 		/// <summary>
-		/// Singleton for the payload-free cancelRename case, tag 13; it is never assigned in this
-		/// file.
+		/// Singleton for the payload-free cancelRename case, tag 13.
 		/// </summary>
 		private static readonly TreeExternalCmd CONST_CANCELRENAME = new TreeExternalCmd(13);
 

@@ -21,9 +21,8 @@ namespace seeshell.tree.intf.types {
     
     
     /// <summary>
-    /// Shared singletons for the three variants that carry no value; the create methods for them
-    /// return these instead of allocating, so reference and value equality agree for them. They are
-    /// declared readonly but never assigned in this file, so they hold null unless set elsewhere.
+    /// Shared singletons for the three variants that carry no value; the create methods for them return
+    /// these instead of allocating, so reference and value equality agree for them.
     /// </summary>
     private static readonly TreeLogicCmd CONST_COLLAPSE = new TreeLogicCmd(7);
     private static readonly TreeLogicCmd CONST_DELETE = new TreeLogicCmd(8);

@@ -20,9 +20,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		/// </summary>
 		private int hash;
 		/// <summary>
-		/// Shared instance for the payload-free variant 4. It is never assigned in this class, so
-		/// createRunXmlStepInitialFocusExtCmd returns whatever the static initialisation leaves
-		/// here.
+		/// Shared instance for the payload-free variant 4.
 		/// </summary>
 		private static readonly DataSourceXmlStepExtCmd CONST_RUNXMLSTEPINITIALFOCUSEXTCMD = new DataSourceXmlStepExtCmd(4);
 		private readonly int variant;

@@ -13,8 +13,7 @@ namespace genrap.ui.appLogic.mgrs.types
 	public class DataSourceXmlStepExtCmds : ImmObject 
 	{
 		/// <summary>
-		/// EMPTY is never assigned here, so it is only usable once the static initialisation has
-		/// set it; AccST starts from it.
+		/// The shared empty value; AccST starts from it.
 		/// </summary>
 		public static readonly DataSourceXmlStepExtCmds EMPTY = new DataSourceXmlStepExtCmds();
 		

@@ -15,7 +15,6 @@ namespace genrap.ui.appLogic.mgrs.types
 		private const int TYPE_HASH = 1281974727;
 		private int hash;
 		/// <summary>
-		/// These shared instances are never assigned in this class, so they hold null;
 		/// createOpenCmd and the other payload-free factories return that value as it stands.
 		/// </summary>
 		private static readonly PasteCmd CONST_OPENCMD = new PasteCmd(0);

@@ -14,8 +14,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		private const int TYPE_HASH = 527857580;
 		private int hash;
 		/// <summary>
-		/// This shared instance is never assigned in this class, so createCloseDialogExtCmd returns
-		/// its null value.
+		/// The shared instance of this payload-free variant.
 		/// </summary>
 		private static readonly PasteExtCmd CONST_CLOSEDIALOGEXTCMD = new PasteExtCmd(0);
 

@@ -16,8 +16,7 @@ public class PrintDocOption : ImmObject
 		private const int TYPE_HASH = 236526528;
 	private int hash;
 	/// <summary>
-	/// Shared none instance returned by createNone. It is never assigned in the code shown, so
-	/// createNone returns whatever this static field holds.
+	/// Shared none instance returned by createNone.
 	/// </summary>
 	private static readonly genrap.ui.appLogic.mgrs.types.PrintDocOption CONST_NONE = new PrintDocOption(1);
 	private readonly int variant;

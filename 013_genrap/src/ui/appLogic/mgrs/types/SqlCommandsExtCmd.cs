@@ -22,8 +22,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         private int hash;
         
         /// <summary>
-        /// Shared instance for the payload-free variant 6; it is never assigned in the lines here,
-        /// so createRunSqlCommnadsStepInitialFocusExtCmd returns whatever this field holds.
+        /// Shared instance for the payload-free variant 6.
         /// </summary>
         private static readonly SqlCommandsExtCmd CONST_RUNSQLCOMMNADSSTEPINITIALFOCUSEXTCMD = new SqlCommandsExtCmd(6);
         

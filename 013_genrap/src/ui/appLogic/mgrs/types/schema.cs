@@ -418,8 +418,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         private int hash;
         
         /// <summary>
-        /// CONST_NONE is never assigned in the shown class, so createNone returns whatever this
-        /// field holds.
+        /// The shared instance of this payload-free variant.
         /// </summary>
         private static readonly UnionSelectedEntity CONST_NONE = new UnionSelectedEntity(1);
         
@@ -685,8 +684,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         private int hash;
         
         /// <summary>
-        /// CONST_NONE is never assigned in the shown class, so createNone returns whatever this
-        /// field holds.
+        /// The shared instance of this payload-free variant.
         /// </summary>
         private static readonly UnionStepOption CONST_NONE = new UnionStepOption(1);
         

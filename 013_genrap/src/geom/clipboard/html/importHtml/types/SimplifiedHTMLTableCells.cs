@@ -11,8 +11,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
     public class SimplifiedHTMLTableCells : schema.runtime.datatypes.ImmObject
     {
         /// <summary>
-        /// Never assigned in the code shown, so it holds null; use the public constructor for an
-        /// empty list.
+        /// The shared empty value.
         /// </summary>
         public static readonly SimplifiedHTMLTableCells EMPTY = new SimplifiedHTMLTableCells();
 

@@ -13,8 +13,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
     public class SimplifiedHTMLTableRows : schema.runtime.datatypes.ImmObject
     {
         /// <summary>
-        /// Never assigned in the code shown, so it stays null; create empty lists with the public
-        /// constructor.
+        /// The shared empty value.
         /// </summary>
         public static readonly SimplifiedHTMLTableRows EMPTY = new SimplifiedHTMLTableRows();
 

@@ -15,8 +15,7 @@ using genrap.reportschema.document;
 public class ElemsLinks : ImmObject
 {
     /// <summary>
-    /// Never assigned in the code shown, so it stays null; use the public constructor for an empty
-    /// list.
+    /// The shared empty value.
     /// </summary>
     public static readonly ElemsLinks EMPTY = new ElemsLinks();
     private readonly ObjectArray arr;

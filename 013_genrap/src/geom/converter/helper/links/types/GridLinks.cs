@@ -15,8 +15,7 @@ using genrap.reportschema.document;
 public class GridLinks : ImmObject
 {
     /// <summary>
-    /// Never assigned in the code shown and so stays null; empty lists come from the public
-    /// constructor.
+    /// The shared empty value.
     /// </summary>
     public static readonly GridLinks EMPTY = new GridLinks();
     private readonly ObjectArray arr;

@@ -15,7 +15,7 @@ using genrap.reportschema.document;
 public class ParLinks : ImmObject
 {
     /// <summary>
-    /// Never assigned in the code shown, so it reads as null; start from new ParLinks().
+    /// The shared empty value.
     /// </summary>
     public static readonly ParLinks EMPTY = new ParLinks();
     private readonly ObjectArray arr;

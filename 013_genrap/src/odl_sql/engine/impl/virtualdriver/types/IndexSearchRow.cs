@@ -28,8 +28,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 	public class IndexSearchRow : ImmObject
 	{
 		/// <summary>
-		/// This is never assigned here, so it reads null unless set elsewhere; the public
-		/// constructor builds the empty row instead.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly IndexSearchRow EMPTY = new IndexSearchRow();
 		private readonly ListObjectArray arr;

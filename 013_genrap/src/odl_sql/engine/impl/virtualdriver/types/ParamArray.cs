@@ -27,8 +27,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 	public class ParamArray : ImmObject
 	{
 		/// <summary>
-		/// This is never assigned here, so it reads null unless set elsewhere; use the public
-		/// constructor for an empty list.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly ParamArray EMPTY = new ParamArray();
 		private readonly ListObjectArray arr;

@@ -28,8 +28,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 	public class RootNodes : ImmObject
 	{
 		/// <summary>
-		/// This is never assigned here, so it reads null unless set elsewhere; the public
-		/// constructor gives the empty list.
+		/// The shared empty value.
 		/// </summary>
 		public static readonly RootNodes EMPTY = new RootNodes();
 		private readonly ListObjectArray arr;

@@ -21,8 +21,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.types
     public class BackgroundStyleExtCmds : ImmObject
     {
         /// <summary>
-        /// Never assigned in the shown code, so AccST starts from whatever this holds; if it stays
-        /// null, the first post fails its check.
+        /// The shared empty value.
         /// </summary>
         public static readonly BackgroundStyleExtCmds EMPTY = new BackgroundStyleExtCmds();
 

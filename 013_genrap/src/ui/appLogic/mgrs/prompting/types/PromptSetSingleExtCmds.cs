@@ -16,8 +16,7 @@ using com.ms.vjsharp.lang;
 public class PromptSetSingleExtCmds : ImmObject
 {
 /// <summary>
-/// Never assigned in the code shown, so any use of it, including the accumulator's starting value,
-/// depends on it being set elsewhere.
+/// The shared empty value.
 /// </summary>
 public static readonly PromptSetSingleExtCmds EMPTY = new PromptSetSingleExtCmds();
 private readonly ObjectArray arr;

@@ -14,7 +14,7 @@ public class PromptSetStaticCondKind : ImmObject
 {
 private const int TYPE_HASH = 820202050;
 /// <summary>
-/// Never assigned in the code shown, so the factories return whatever is set elsewhere.
+/// The shared instance of this payload-free variant.
 /// </summary>
 private static readonly PromptSetStaticCondKind CONST_NEVER = new PromptSetStaticCondKind(0);
 private static readonly PromptSetStaticCondKind CONST_ALWAYS = new PromptSetStaticCondKind(1);
