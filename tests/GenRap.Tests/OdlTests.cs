@@ -51,7 +51,7 @@ namespace GenRap.Tests
 					sql = SqlStmtFormatter.getSqlString(stmt.asStmt(), SqlFormatType.createMssql());
 				}
 			}
-			Assert.Equal("SELECT ta1.cust_id, ta1.cust_name\n  FROM Customers ta1", sql);
+			Assert.Equal("SELECT t1.cust_id, t1.cust_name\n  FROM Customers t1", sql);
 		}
 
 		// The XML source's schema is walked from the root element the XSD declares last: ZennoRio's shipped

@@ -1,59 +1,87 @@
-// Unique names for one SQL query being planned: table aliases, internal table references and
-// value references, each numbered from 1 with its own prefix so they never clash with each other
-// or with the planner's other aliases (v, c, sa).
 namespace genrap.odl_sql.engine.planner.common
 {
+	using System;
+
+	using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
+
+	/// <summary>
+	/// Generator aliasů,vr,ref - globální vzhledem ke konkrétnímu query.
+	/// </summary>
 	public class AliasGen
 	{
-		private int aliasCount;
-		private int tblRefCount;
-		private int valRefCount;
+		// odpovědnost : definice aliasu ve všech tabulkových výrazech (from, values, join)
+		private int nextAlias;
+		// odpovědnost : definice names ve with
+		private int nextValRef;
+		// odpovědnost : definice names ve with
+		private int nextTableRef;
 
+		/// <summary>
+		/// Used only by getCopy to carry the counters over as they stand.
+		/// </summary>
+		private AliasGen(int nextAlias, int nextValRef, int nextTableRef)
+		{
+			this.nextAlias = nextAlias;
+			this.nextValRef = nextValRef;
+			this.nextTableRef = nextTableRef;
+		}
+
+		/// <summary>
+		/// All three counters start at 1, so the first names are t1, vr1 and tr1.
+		/// </summary>
 		public AliasGen()
 		{
-			aliasCount = 0;
-			tblRefCount = 0;
-			valRefCount = 0;
+			this.nextAlias = 1;
+			this.nextValRef = 1;
+			this.nextTableRef = 1;
 		}
 
 		/// <summary>
-		/// A generator that goes on from this one's counters, so a subquery planned on the copy gets
-		/// names unused so far, while this one is left as it is.
-		/// </summary>
-		public virtual AliasGen getCopy()
-		{
-			AliasGen copy = new AliasGen();
-			copy.aliasCount = aliasCount;
-			copy.tblRefCount = tblRefCount;
-			copy.valRefCount = valRefCount;
-			return copy;
-		}
-
-		/// <summary>
-		/// Table alias as written in the SQL text: "ta1", "ta2", ...
+		/// Each counter only grows, so names from one generator never repeat; the t, vr and tr
+		/// prefixes keep the three sequences apart.
 		/// </summary>
 		public virtual string genAlias()
 		{
-			aliasCount++;
-			return "ta" + aliasCount;
+			string result = "t" + nextAlias;
+			nextAlias++;
+			return result;
 		}
 
-		/// <summary>
-		/// Reference by which the planner finds a table of a core: "tr1", "tr2", ...
-		/// </summary>
-		public virtual string genTblRef()
-		{
-			tblRefCount++;
-			return "tr" + tblRefCount;
-		}
-
-		/// <summary>
-		/// Reference of a computed value (group-by key, aggregate): "gv1", "gv2", ...
-		/// </summary>
 		public virtual string genValRef()
 		{
-			valRefCount++;
-			return "gv" + valRefCount;
+			string result = "vr" + nextValRef;
+			nextValRef++;
+			return result;
+		}
+
+		public virtual string genTblRef()
+		{
+			string result = "tr" + nextTableRef;
+			nextTableRef++;
+			return result;
+		}
+
+
+		/// <summary>
+		/// The copy continues from the current counters but advances on its own, so names made from
+		/// the copy and from this generator can coincide.
+		/// </summary>
+		public virtual AliasGen getCopy()
+		{
+			AliasGen aliasGen = new AliasGen(nextAlias, nextValRef, nextTableRef);
+			return aliasGen;
+		}
+
+		virtual public object MemberwiseClone()
+		{
+			ObjectImpl.clone((object)this);
+			object o = base.MemberwiseClone();
+			return o;
+		}
+		public override System.String ToString()
+		{
+			System.String s = ObjectImpl.jloToString((object)this);
+			return s;
 		}
 	}
 }
