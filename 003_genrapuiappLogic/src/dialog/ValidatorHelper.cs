@@ -2,7 +2,7 @@ namespace genrap.ui.appLogic.dialog
 {
 	public partial class ValidatorHelper
 	{
-		public static readonly Validator EMPTY;
+		public static readonly Validator EMPTY = new ValidatorHelper.AlwaysValidValidator();
 		/// <summary>
 		/// The number in the text, or null when the text is not a whole number.
 		/// </summary>

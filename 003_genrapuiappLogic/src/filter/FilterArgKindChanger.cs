@@ -141,13 +141,13 @@ namespace genrap.ui.appLogic.filter
 
 		private readonly global::genrap.ui.lang.Dictionary dictionary;
 
-		private static readonly Image VALUE_LIST_IMAGE;
+		private static readonly Image VALUE_LIST_IMAGE = genrap.ui.appLogic.resources.IconsFunc.LIST;
 
-		private static readonly Image VALUE_IMAGE;
+		private static readonly Image VALUE_IMAGE = genrap.ui.appLogic.resources.IconsFunc.VALUE;
 
-		private static readonly Image PARAM_IMAGE;
+		private static readonly Image PARAM_IMAGE = genrap.ui.appLogic.resources.IconsFunc.PARAM_FROM_LIST;
 
-		private static readonly Image EXPR_IMAGE;
+		private static readonly Image EXPR_IMAGE = genrap.ui.appLogic.resources.IconsFunc.EXPRESSION;
 
 		private readonly Proc nextKindProc;
 

@@ -25,19 +25,19 @@ namespace genrap.ui.appLogic.filter {
         
         private readonly ocean.common.Proc initialFocusTransfer;
         
-        private static readonly genrap.ui.appLogic.filter.types.FilterExprOpArg DEFAULT_ARG;
+        private static readonly genrap.ui.appLogic.filter.types.FilterExprOpArg DEFAULT_ARG = genrap.ui.appLogic.filter.types.FilterExprOpArg.create(genrap.ui.appLogic.filter.types.ArgType.createDataType(genrap.odl.intf.types.datatypes.DataType.createString()), "", genrap.ui.appLogic.filter.types.ArgumentKind.createValue());
         
         private const int MAX_LABEL_LENGTH = 70;
         
-        private static readonly genrap.ui.compLib.@base.ListFilter IDENT_FILTER;
+        private static readonly genrap.ui.compLib.@base.ListFilter IDENT_FILTER = new genrap.ui.appLogic.filter.FilterExprComp.IdentListFilter();
         
-        private static readonly ocean.models.Model TRUE_M;
+        private static readonly ocean.models.Model TRUE_M = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
         
-        private static readonly ocean.common.Proc EMPTY_PROC;
+        private static readonly ocean.common.Proc EMPTY_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC;
         
-        private static readonly genrap.ui.framework.types.CharGraphicUnit OPERATION_LIST_WIDTH;
+        private static readonly genrap.ui.framework.types.CharGraphicUnit OPERATION_LIST_WIDTH = genrap.ui.framework.types.CharGraphicUnit.create(15);
         
-        private static readonly ocean.models.SimpleModel currentFocusTransferSM;
+        private static readonly ocean.models.SimpleModel currentFocusTransferSM = new ocean.models.SimpleModel(EMPTY_PROC);
 
         /// <summary>
         /// Builds the editor model for one field. With a null operation the kind is "none" and the
@@ -366,9 +366,9 @@ namespace genrap.ui.appLogic.filter {
             /// </summary>
             private bool disposed = false;
             
-            private static readonly genrap.ui.framework.types.CharGraphicUnit INPUT_VALUE_LIST_SIZE;
+            private static readonly genrap.ui.framework.types.CharGraphicUnit INPUT_VALUE_LIST_SIZE = genrap.ui.framework.types.CharGraphicUnit.create(15);
             
-            private static readonly genrap.ui.framework.types.CharGraphicUnit INPUT_VALUE_TEXT_SIZE;
+            private static readonly genrap.ui.framework.types.CharGraphicUnit INPUT_VALUE_TEXT_SIZE = genrap.ui.framework.types.CharGraphicUnit.create(15);
             
             private readonly genrap.ui.appLogic.filter.types.FilterExprOpArg defaultOpArg;
             

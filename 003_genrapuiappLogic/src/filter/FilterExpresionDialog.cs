@@ -81,10 +81,10 @@ namespace genrap.ui.appLogic.filter {
     private readonly Model selectedM;
     
     
-    private static readonly Model TRUE_MODEL;
+    private static readonly Model TRUE_MODEL = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
     
     
-    private static readonly Proc EMPTY_PROC;
+    private static readonly Proc EMPTY_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC;
     
     
     public class ExtendedSetter : ArgProc

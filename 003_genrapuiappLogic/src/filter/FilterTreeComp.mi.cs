@@ -27,23 +27,23 @@ namespace genrap.ui.appLogic.filter
     public class FilterTreeComp
     {
 
-        private static readonly FilterTreeNode AGGREGATIONS_NODE; 
+        private static readonly FilterTreeNode AGGREGATIONS_NODE = FilterTreeNode.createAggregations(); 
 
-        private static readonly TreeViewNodes EMPTY_NODES; 
+        private static readonly TreeViewNodes EMPTY_NODES = TreeViewNodes.EMPTY; 
 
-        private static readonly ValueExpr TRUE_FILTER; 
+        private static readonly ValueExpr TRUE_FILTER = ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean())); 
 
-        private static readonly FilterTreeNode REL_TO_MANY; 
+        private static readonly FilterTreeNode REL_TO_MANY = FilterTreeNode.createRelToMany(); 
 
-        private static readonly AggrFunction MIN; 
+        private static readonly AggrFunction MIN = AggrFunction.createMin(); 
 
-        private static readonly AggrFunction MAX; 
+        private static readonly AggrFunction MAX = AggrFunction.createMax(); 
 
-        private static readonly AggrFunction AVG; 
+        private static readonly AggrFunction AVG = AggrFunction.createAvg(); 
 
-        private static readonly AggrFunction SUM; 
+        private static readonly AggrFunction SUM = AggrFunction.createSum(); 
 
-        private static readonly TreeChildren NONE_NODE; 
+        private static readonly TreeChildren NONE_NODE = TreeChildren.createNone(); 
 
         private readonly SimpleModel treeModel; 
 
@@ -59,7 +59,7 @@ namespace genrap.ui.appLogic.filter
 
         private const int FIELDS_WIDTH = 0xc8; 
 
-        private static readonly EnvRef TOP_REF; 
+        private static readonly EnvRef TOP_REF = EnvRef.createLocal(LocalEnvRef.create(0, 0)); 
 
         private readonly MelvoRoIntfFunc melvoRoIntf; 
 

@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.filter
     public partial class FiltersComp
     {
         private const int FILTER_WIDTH = 445;
-        private static readonly Proc EMPTY_PROC;
+        private static readonly Proc EMPTY_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC;
         /// <summary>
         /// Rows in display order; index i here matches index i in focusTransferList, and both lists
         /// are added to and removed from together.

@@ -14,7 +14,7 @@ namespace genrap.ui.appLogic.helpers {
   /// will throw.
   /// </summary>
   public class ExprErrorHelper {
-    public static readonly ExprErrorType INTERNAL_ERROR;
+    public static readonly ExprErrorType INTERNAL_ERROR = ExprErrorType.createInternalError();
     
     // Parser error descr
     public static string tryGetErrorDescr ( ExprCorrectOption option, Dictionary dict ) {

@@ -4,11 +4,11 @@ namespace genrap.ui.appLogic.helpers {
     /// ascending, to offer as choices.
     /// </summary>
     public class FieldValueRetriver {
-        private static readonly genrap.odl.intf.types.expr.ValueExpr TRUE_FILTER;
+        private static readonly genrap.odl.intf.types.expr.ValueExpr TRUE_FILTER = genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create("true", genrap.odl.intf.types.datatypes.DataType.createBoolean()));
         private const string ITER_KEY = "iter";
         private const string VALUE_KEY = "value";
-        private static readonly genrap.odl.intf.types.datatypes.DataValueArray EMPTY;
-        private static readonly genrap.odl.intf.types.query.DataLimit DEFAULT_LIMIT;
+        private static readonly genrap.odl.intf.types.datatypes.DataValueArray EMPTY = genrap.odl.intf.types.datatypes.DataValueArray.EMPTY;
+        private static readonly genrap.odl.intf.types.query.DataLimit DEFAULT_LIMIT = genrap.odl.intf.types.query.DataLimit.createFetchAll();
         
         /// <summary>
         /// Returns an empty array, not null, for a return entity, an unknown entity, or a fetch

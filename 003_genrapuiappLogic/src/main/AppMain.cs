@@ -21,10 +21,9 @@ namespace genrap.ui.appLogic.main
         private readonly genrap.ui.appLogic.intf.HelpIntf helpFunc;
 
         /// <summary>
-        /// Never assigned here, so it stays null and closing() passes null to exit when no
-        /// application component exists.
+        /// The empty proc that closing() passes to exit when no application component exists.
         /// </summary>
-        private static readonly ocean.common.Proc EMPTY_PROC;
+        private static readonly ocean.common.Proc EMPTY_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC;
 
         public AppMain(genrap.ui.appLogic.appargs.types.AppArgs args, genrap.ui.compLib.@base.CompsFactory cFactory, genrap.ui.brireRelmpLib.@base.ChartFactory chartFactory, genrap.ui.brireRelmpLib.@base.BarcodeFactory barcodeFactory, genrap.ui.appLogic.images.ImageReader iFactory, genrap.ui.appLogic.intf.converter.ImageFormatConverter imgConverter, genrap.ui.brireRelmpLib.@base.BrireRelmpsFactory gFactory, genrap.ui.framework.ImageSet imageSet, genrap.ui.appLogic.fmtr.FontsMetrics fms, genrap.ui.appLogic.intf.Clipboard clip, ocean.common.ArgProc exit, string version, genrap.odl_sql.sql.connection.SQLDriver sqlDriver, genrap.odl_xml.xml.XMLReader xmlReader, genrap.odl_sql.sql.connection.SQLDriver oraDriver, genrap.odl_sql.sql.connection.SQLDriver oraClientDriver, genrap.odl_sql.sql.connection.SQLDriver db2Driver, genrap.odl_xml.lotus.intf.LotusDriverIntf lotusDriver, genrap.odl_sql.sql.connection.SQLDriver odbcDriver, genrap.odl.intf.OdbcInfo odbcInfo, genrap.ui.appLogic.intf.MailSender mailSender, genrap.ui.appLogic.intf.converter.xls.XlsSheetRendererIntf xlsRenderer, genrap.ui.appLogic.intf.types.SupportedDataSources dataSrcs, genrap.ui.appLogic.intf.FileOperationsHandler fileOperationsHandler, genrap.ui.appLogic.intf.HelpIntf help, genrap.ui.appLogic.intf.SystemSettingsRetrieverIntf sysPathsRetr, genrap.ui.appLogic.intf.RegistrationHandler registrationHandler, genrap.ui.appLogic.intf.ProcInvoker procInvoker, ocean.common.ProcDispatcher uiThread, genrap.lang.Dictionary dict, genrap.config.ui.types.ExternalUIState externalUIState, genrap.ui.brireRelmpLib.@base.regex.RegexFactory regexFactory)
         {

@@ -21,7 +21,7 @@ namespace genrap.ui.appLogic.metadataEditor
 	/// </summary>
 	public class MetadataEditorHelper
 	{
-		public static readonly ocean.models.Model DATATYPES_VALS;
+		public static readonly ocean.models.Model DATATYPES_VALS = new ocean.models.ConstModel(new DataType[] { DataType.createInteger(), DataType.createBoolean(), DataType.createDecimal(), DataType.createString(), DataType.createDatetime() });
 
 		 /// <summary>
 		 /// Rebuilds UI entity definitions one entry at a time, starting from EMPTY. An empty

@@ -45,7 +45,7 @@ public class BarcodeDialog {
   
   
   private readonly ocean.models.Model titleM;
-  private static readonly ocean.models.Model TRUE_M;
+  private static readonly ocean.models.Model TRUE_M = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
   private static readonly ocean.models.Model FALSE_M;
   
   private readonly BarcodeInputs origBi;
@@ -66,7 +66,7 @@ public class BarcodeDialog {
 
   private ocean.common.Proc initialFocusTransfer = CompsHelper.EMPTY_PROC;
 
-  private static readonly ocean.models.Filter INPUT_TO_STRING_FILTER;
+  private static readonly ocean.models.Filter INPUT_TO_STRING_FILTER = new InputToStringFilter();
 
   
   private BarcodeDialog( ParentComp pc, CompsFactory cFactory, ImageReader iFactory, ExpressionCreatorFactory ecFactory, Dictionary dictionary, BarcodeDesc barcode, BarcodeDesc orig, ocean.common.Proc focusTransfer, ocean.models.Model titleM, ConfigCmd.MMIntf configMM, ocean.models.Model ufsConfM, ocean.models.Model userColorsM )  {
@@ -257,7 +257,6 @@ public class BarcodeDialog {
     
     ExpressionCreatorMM eMM = new ExprCreatorMM(this, exprSetter);
     
-    // INPUT_TO_STRING_FILTER is static, so this relies on it being set before the dialog is built.
     ocean.models.Model label = new FilterModel(exprModel, INPUT_TO_STRING_FILTER);
     ExpressionCreatorReturnType retType = ExpressionCreatorReturnType.createValue();
     ExpressionCreatorIntf exprCreator = getExprCreator(ecFactory);

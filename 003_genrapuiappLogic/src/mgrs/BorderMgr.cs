@@ -117,7 +117,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private MMIntf configMM;
 
-		private static readonly Color FAKE_TRANSPARENT;
+		private static readonly Color FAKE_TRANSPARENT = Color.mkColor(255, 255, 255);
 
 
 		/// <summary>

@@ -51,7 +51,7 @@ namespace genrap.ui.appLogic.mgrs
         private readonly ExprTextIntf textExpr;
         private readonly ChartDesc desc;
         private const string DUMMY_SERIE_COLOR = "#FFFFFF";
-        private static readonly Filter INPUT_TO_STRING_FILTER;
+        private static readonly Filter INPUT_TO_STRING_FILTER = new InputToStringFilter();
         private Proc initialFocusTransfer;
 
         public ChartDataDialog(CompsFactory cFactory, ParentComp pc, Dictionary dictionary, ExpressionCreatorFactory ecFactory, SelIntf logic, ErrorDialog errorDialog, ExprTextIntf textExpr, ChartDesc desc, Model chartM, ArgProc chartSetter, Model ufsConfM, Proc initialFocusTransfer)

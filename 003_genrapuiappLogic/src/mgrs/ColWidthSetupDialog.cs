@@ -21,8 +21,8 @@ using genrap.lang.helpers; // for DictLabelKeys
 namespace genrap.ui.appLogic.mgrs {
 	public class ColWidthSetupDialog {
 		
-		 private static readonly Model TRUE_M;
-		 private static readonly Length MIN_COL_WIDTH;
+		 private static readonly Model TRUE_M = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
+		 private static readonly Length MIN_COL_WIDTH = Length.create(0.5, genrap.reportschema.@base.LengthUnit.CM);
 		 private readonly CompsFactory cFactory;
 		 private readonly Dictionary dictionary;
 		 private readonly SimpleModel colWidthDialogSM;

@@ -49,7 +49,7 @@ namespace genrap.ui.appLogic.mgrs
 		private readonly ocean.models.SimpleModel envSM;
 		private ocean.common.Proc initialFocusTransfer = CompsHelper.EMPTY_PROC;
 		private static readonly ocean.common.Proc EMPTY_PROC;
-		private static readonly ocean.models.Filter INPUT_TO_STRING_FILTER;
+		private static readonly ocean.models.Filter INPUT_TO_STRING_FILTER = new InputToStringFilter();
 
 		private CondSelModifierDialog(ParentComp pc, CompsFactory cFactory, BrireRelmpsFactory gFactory, string[] 
 			fontNames, CondSelModifierInfo mod, Dictionary dictionary, ExpressionCreatorFactory ecFact, ExtendedEnv 

@@ -867,11 +867,11 @@ public class FilterEntDialog {
     private const int ENTS_COMBO_SIZE = 20;
     private const int FILTER_EDIT_BOX_SIZE = 30;
 
-    private static readonly ocean.models.Model TRUE_MODEL;
+    private static readonly ocean.models.Model TRUE_MODEL = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
 
-    private static readonly ocean.models.Filter INPUT_TO_STRING_FILTER;
+    private static readonly ocean.models.Filter INPUT_TO_STRING_FILTER = new InputToStringFilterHelper();
 
-    private static readonly ocean.models.Model BLANK_TEXT_MODEL;
+    private static readonly ocean.models.Model BLANK_TEXT_MODEL = new ocean.models.ConstModel("");
 
     private readonly genrap.ui.compLib.@base.CompsFactory cFactory;
 

@@ -32,10 +32,10 @@ namespace genrap.ui.appLogic.mgrs {
         private bool isTabListModified = false;
         private readonly Dictionary dictionary;
         private readonly char decimalPoint;
-        private static readonly RSHPosType DEFAULT_TABPOS_KIND;
-        private static readonly long MIN_TABPOS_DIFF;
-        private static readonly Model MODEL_TRUE;
-        private static readonly Proc EMPTY_PROC;
+        private static readonly RSHPosType DEFAULT_TABPOS_KIND = RSHPosType.createLeft();
+        private static readonly long MIN_TABPOS_DIFF = LengthHelper.calcLogPx(LengthHelper.createPx(1));
+        private static readonly Model MODEL_TRUE = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
+        private static readonly Proc EMPTY_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC;
         private readonly Proc initialFocusTransfer;
 
         public static HTabPosDialog getHTabPosDialog(RSHTabPosArray posArray, Length defTabSize, ParentComp pc, CompsFactory cFactory, Dictionary dictionary) {

@@ -27,8 +27,8 @@ public class RowHeightDialog {
   /// Used both as the lower bound passed to the validator by show and as the text prefilled when
   /// the selected rows share automatic height.
   /// </summary>
-  private static readonly Length MIN_ROW_HEIGHT;
-  private static readonly Model TRUE_M;
+  private static readonly Length MIN_ROW_HEIGHT = Length.create(0.5, genrap.reportschema.@base.LengthUnit.CM);
+  private static readonly Model TRUE_M = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
   private readonly CompsFactory cFactory;
   private readonly Dictionary dictionary;
   private readonly DialogContent content;

@@ -50,11 +50,11 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private static readonly genrap.ui.framework.types.Image ICON_SINGLE_REL_ADDED;
 		
-		private static readonly genrap.ui.framework.types.Image ICON_AGGR;
+		private static readonly genrap.ui.framework.types.Image ICON_AGGR = genrap.ui.appLogic.resources.IconsFunc.FUNCTION_GRID;
 		
-		private static readonly genrap.ui.framework.types.Image ICON_ATTRIB_ADDED;
+		private static readonly genrap.ui.framework.types.Image ICON_ATTRIB_ADDED = genrap.ui.appLogic.resources.IconsFunc.ADDED_COLUMN;
 		
-		private static readonly genrap.ui.framework.types.Image ICON_FOLDER;
+		private static readonly genrap.ui.framework.types.Image ICON_FOLDER = genrap.ui.appLogic.resources.IconsFunc.FOLDER;
 		
 		private readonly genrap.ufn.intf.types.UFNames ufn;
 		

@@ -25,7 +25,7 @@ namespace genrap.ui.appLogic.mgrs
     /// </summary>
     public class SortOrderDialog
     {
-        private static readonly Proc EMPTY_PROC;
+        private static readonly Proc EMPTY_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC;
         private readonly SimpleModel stateSM;
         private readonly ParentComp parentComp;
         private readonly CompsFactory cFactory;

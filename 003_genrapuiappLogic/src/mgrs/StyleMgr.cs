@@ -290,7 +290,7 @@ namespace genrap.ui.appLogic.mgrs {
          return proc;
       }
       
-      private static readonly RSTextAlign DEFAULT_JUSTIFY_KIND;
+      private static readonly RSTextAlign DEFAULT_JUSTIFY_KIND = RSTextAlign.createLeft();
       
       private RSTextAlign tryGetProperTextAlign(genrap.logic.intf.types.ELStyle style) {
          RSTextAlign a = tryGetProperAlign(style.tryGetTextAlign(), style.tryGetDirection());

@@ -14,15 +14,15 @@ namespace genrap.ui.appLogic.updaters {
 	/// </summary>
 	public class DataUpdaterCache {
 		
-		private static readonly genrap.odl.intf.types.query.RSQuery EMPTY_QUERY;
+		private static readonly genrap.odl.intf.types.query.RSQuery EMPTY_QUERY = genrap.odl.intf.types.query.RSQuery.create(genrap.odl.intf.types.query.RSQueryParams.EMPTY, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY, genrap.odl.intf.types.query.RSQueryNode.create(genrap.odl.intf.types.query.QueryVars.EMPTY, genrap.odl.intf.types.query.QueryIters.EMPTY));
 		
-		private static readonly genrap.odl.intf.types.query.RSQueryArgs EMPTY_ARGS;
+		private static readonly genrap.odl.intf.types.query.RSQueryArgs EMPTY_ARGS = genrap.odl.intf.types.query.RSQueryArgs.EMPTY;
 		
-		private static readonly genrap.odl.intf.types.query.DataLimit DEFAULT_LIMIT;
+		private static readonly genrap.odl.intf.types.query.DataLimit DEFAULT_LIMIT = genrap.odl.intf.types.query.DataLimit.createFetchAll();
 		
-		private static readonly genrap.logic.intf.appliers.RetrievingState DEFAULT_RETR_STATE;
+		private static readonly genrap.logic.intf.appliers.RetrievingState DEFAULT_RETR_STATE = genrap.logic.intf.appliers.RetrievingState.create(false);
 		
-		private static readonly genrap.logic.intf.appliers.ODDLState DEFAULT_ODDL_STATE;
+		private static readonly genrap.logic.intf.appliers.ODDLState DEFAULT_ODDL_STATE = genrap.logic.intf.appliers.ODDLState.createNoDataSource();
 		
 		private genrap.odl.intf.types.query.RSQuery lastQuery;
 		

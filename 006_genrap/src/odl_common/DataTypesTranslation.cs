@@ -5,7 +5,7 @@ using ocean.common;
 
 namespace genrap.odl_common {
     public class DataTypesTranslation {
-        private static readonly StringOrError NULL = StringOrError.createString(null);
+        private static StringOrError NULL;
 
         public static int toInteger(String value) {
             java.lang.Integer i = IntegerHelper.tryParse(value);
@@ -24,6 +24,9 @@ namespace genrap.odl_common {
         /// </summary>
         public static StringOrError formatConst(String valueOrNull, DataType type) {
             if (valueOrNull == null) {
+                if (NULL == null) {
+                    NULL = StringOrError.createString(null);
+                }
                 return NULL;
             }
             if (type.isInteger() ||

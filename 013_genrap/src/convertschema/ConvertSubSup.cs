@@ -11,9 +11,9 @@ namespace genrap.convertschema {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ConvertSubSup : ImmObject {
         const int /* final field */ TYPE_HASH = -1538668703;
-        static readonly ConvertSubSup /* final field */ CONST_NONE;
-        static readonly ConvertSubSup /* final field */ CONST_SUB;
-        static readonly ConvertSubSup /* final field */ CONST_SUP;
+        static readonly ConvertSubSup /* final field */ CONST_NONE = new ConvertSubSup(0);
+        static readonly ConvertSubSup /* final field */ CONST_SUB = new ConvertSubSup(1);
+        static readonly ConvertSubSup /* final field */ CONST_SUP = new ConvertSubSup(2);
         readonly int variant;
         
         private ConvertSubSup(int variant) {

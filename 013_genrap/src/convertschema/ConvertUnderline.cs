@@ -11,9 +11,9 @@ namespace genrap.convertschema {
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ConvertUnderline : ImmObject {
         const int /* final field */ TYPE_HASH = 1064486521;
-        static readonly ConvertUnderline /* final field */ CONST_NONE;
-        static readonly ConvertUnderline /* final field */ CONST_SINGLE;
-        static readonly ConvertUnderline /* final field */ CONST_DOUBLE;
+        static readonly ConvertUnderline /* final field */ CONST_NONE = new ConvertUnderline(0);
+        static readonly ConvertUnderline /* final field */ CONST_SINGLE = new ConvertUnderline(1);
+        static readonly ConvertUnderline /* final field */ CONST_DOUBLE = new ConvertUnderline(2);
         readonly int variant;
         
         private ConvertUnderline(int variant) {

@@ -14,10 +14,10 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		private const int SCROLL_PANEL_WIDTH = 350;
 
 		/// <summary>
-		/// This field is never assigned here, so createDelButton passes null as the toolbar
-		/// button's second argument; mkExprCreatorButton uses CompsHelper.EMPTY_PROC instead.
+		/// The empty proc createDelButton passes as the toolbar button's second argument;
+		/// mkExprCreatorButton uses CompsHelper.EMPTY_PROC directly.
 		/// </summary>
-		private static readonly ocean.common.Proc EMPTY_PROC;
+		private static readonly ocean.common.Proc EMPTY_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC;
 
 		private readonly genrap.ui.compLib.@base.CompsFactory cf;
 

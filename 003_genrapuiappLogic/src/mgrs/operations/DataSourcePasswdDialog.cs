@@ -12,8 +12,8 @@ namespace genrap.ui.appLogic.mgrs.operations
     /// </summary>
     public class DataSourcePasswdDialog
     {
-        private static readonly genrap.ui.framework.types.CharGraphicUnit TEXT_BOX_WIDTH;
-        private static readonly ocean.models.Model TRUE_MODEL;
+        private static readonly genrap.ui.framework.types.CharGraphicUnit TEXT_BOX_WIDTH = genrap.ui.framework.types.CharGraphicUnit.create(20);
+        private static readonly ocean.models.Model TRUE_MODEL = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
         private readonly ocean.models.SimpleModel stateSM;
         private readonly genrap.ui.compLib.@base.DialogHandle dialog;
         private readonly genrap.ui.framework.Panel mainPanel;

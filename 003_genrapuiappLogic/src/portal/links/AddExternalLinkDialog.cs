@@ -37,7 +37,7 @@ namespace genrap.ui.appLogic.portal.links
 		/// </summary>
 		private Proc initialFocusTransfer = CompsHelper.EMPTY_PROC;
 
-		private static readonly Proc EMPTY_PROC;
+		private static readonly Proc EMPTY_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC;
 
 		/// <summary>
 		/// The whole panel is built here, so edits made in the text boxes flow straight into

@@ -26,13 +26,13 @@ namespace genrap.geom.draw
 
         private const string INACTIVE_FG_COLOR = "#AAAAAA";
         private const string LINE_COLOR = "#c0c0c0";
-        private static readonly long LINE_THICKNESS;
-        private static readonly LineStyle LINE_STYLE;
+        private static readonly long LINE_THICKNESS = LengthHelper.calcLogPx(LengthHelper.createPx(1));
+        private static readonly LineStyle LINE_STYLE = LineStyle.createSolid();
 
-        private static readonly LineStyle HEADRES_SURROUNDER_LINE;
-        private static readonly long HEADRES_SURROUNDER_THICKNESS;
+        private static readonly LineStyle HEADRES_SURROUNDER_LINE = LineStyle.createDashed();
+        private static readonly long HEADRES_SURROUNDER_THICKNESS = LINE_THICKNESS;
 
-        private static readonly Color HEADRES_SURROUNDER_COLOR;
+        private static readonly Color HEADRES_SURROUNDER_COLOR = Color.createColor(LINE_COLOR);
 
         private readonly DrawUtils utils;
 

@@ -20,9 +20,9 @@ namespace genrap.fileformatold.types.@base
 		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Strike));
 		public const String TYPE_NAME = "Strike";
 		private const int TYPE_HASH = -1808118830;
-		private static readonly genrap.fileformatold.types.@base.Strike CONST_NONE;
-		private static readonly genrap.fileformatold.types.@base.Strike CONST_SINGLE;
-		private static readonly genrap.fileformatold.types.@base.Strike CONST_DOUBLE;
+		private static readonly genrap.fileformatold.types.@base.Strike CONST_NONE = new Strike(0);
+		private static readonly genrap.fileformatold.types.@base.Strike CONST_SINGLE = new Strike(1);
+		private static readonly genrap.fileformatold.types.@base.Strike CONST_DOUBLE = new Strike(2);
 		private readonly int variant;
 		private Strike(int variant)
 		{

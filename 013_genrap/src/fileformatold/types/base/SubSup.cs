@@ -19,9 +19,9 @@ namespace genrap.fileformatold.types.@base
 		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SubSup));
 		public const String TYPE_NAME = "SubSup";
 		private const int TYPE_HASH = -1807692786;
-		private static readonly genrap.fileformatold.types.@base.SubSup CONST_NONE;
-		private static readonly genrap.fileformatold.types.@base.SubSup CONST_SUB;
-		private static readonly genrap.fileformatold.types.@base.SubSup CONST_SUP;
+		private static readonly genrap.fileformatold.types.@base.SubSup CONST_NONE = new SubSup(0);
+		private static readonly genrap.fileformatold.types.@base.SubSup CONST_SUB = new SubSup(1);
+		private static readonly genrap.fileformatold.types.@base.SubSup CONST_SUP = new SubSup(2);
 		private readonly int variant;
 		private SubSup(int variant)
 		{

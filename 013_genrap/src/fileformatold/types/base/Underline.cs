@@ -20,12 +20,12 @@ namespace genrap.fileformatold.types.@base
 		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(Underline));
 		public const String TYPE_NAME = "Underline";
 		private const int TYPE_HASH = 977004204;
-		private static readonly genrap.fileformatold.types.@base.Underline CONST_NONE;
-		private static readonly genrap.fileformatold.types.@base.Underline CONST_SINGLE;
-		private static readonly genrap.fileformatold.types.@base.Underline CONST_DOUBLE;
-		private static readonly genrap.fileformatold.types.@base.Underline CONST_STRONG;
-		private static readonly genrap.fileformatold.types.@base.Underline CONST_DOTTED;
-		private static readonly genrap.fileformatold.types.@base.Underline CONST_DASHED;
+		private static readonly genrap.fileformatold.types.@base.Underline CONST_NONE = new Underline(0);
+		private static readonly genrap.fileformatold.types.@base.Underline CONST_SINGLE = new Underline(1);
+		private static readonly genrap.fileformatold.types.@base.Underline CONST_DOUBLE = new Underline(2);
+		private static readonly genrap.fileformatold.types.@base.Underline CONST_STRONG = new Underline(3);
+		private static readonly genrap.fileformatold.types.@base.Underline CONST_DOTTED = new Underline(4);
+		private static readonly genrap.fileformatold.types.@base.Underline CONST_DASHED = new Underline(5);
 		private readonly int variant;
 		private Underline(int variant)
 		{

@@ -7,8 +7,8 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/common/Disposable;")]
     public class GeneralParameterInput : ocean.common.Disposable {
-        private static readonly genrap.ui.framework.types.Image VALUE_LIST_IMAGE;
-        private static readonly genrap.ui.framework.types.Image VALUE_IMAGE;
+        private static readonly genrap.ui.framework.types.Image VALUE_LIST_IMAGE = genrap.ui.appLogic.resources.IconsFunc.LIST;
+        private static readonly genrap.ui.framework.types.Image VALUE_IMAGE = genrap.ui.appLogic.resources.IconsFunc.VALUE;
         private readonly genrap.ui.compLib.@base.CompsFactory cFactory;
         private readonly genrap.ui.framework.Panel inputPanel;
         private readonly genrap.ui.framework.Panel labelPanel;
@@ -43,7 +43,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
         /// Visible row count of the editable value list.
         /// </summary>
         private const int LIST_HEIGHT = 5;
-        private static readonly ocean.common.ArgProc EMPTY_ARG_PROC;
+        private static readonly ocean.common.ArgProc EMPTY_ARG_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_ARG_PROC;
         /// <summary>
         /// The focus procs below are filled only while the input is shown, and only for controls of
         /// the current kind. Any other control's proc stays null, so a focus request for it is

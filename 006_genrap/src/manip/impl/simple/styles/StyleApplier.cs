@@ -13,9 +13,9 @@ namespace genrap.manip.impl.simple.styles
   public class StyleApplier
   {
     
-    private static readonly RSStyleModifier emptyModifier;
+    private static readonly RSStyleModifier emptyModifier = RSStyleModifier.create(RSFontModifier.create(null, null, null, null, null, null, null, null, null, null, null), null, null, null);
     
-    private static readonly Length HTAB_REMOVE_TOLERANCE;
+    private static readonly Length HTAB_REMOVE_TOLERANCE = Length.create(1, LengthUnit.PX);
     
     /// <summary>
     /// Dispatches on the kind of selection. Horizontal or vertical alignment given from inside a

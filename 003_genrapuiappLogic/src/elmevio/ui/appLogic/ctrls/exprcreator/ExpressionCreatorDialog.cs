@@ -31,7 +31,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 	/// </summary>
 	public class ExpressionCreatorDialog
 	{
-		private static readonly InfoLabelData EMPTY_INFO;
+		private static readonly InfoLabelData EMPTY_INFO = InfoLabelData.create("", false);
 
 		private readonly CompHandle mainComp;
 

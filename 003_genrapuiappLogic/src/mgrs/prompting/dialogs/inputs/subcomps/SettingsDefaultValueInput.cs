@@ -24,9 +24,9 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps
 	public class SettingsDefaultValueInput
 	{
 		private const int WIDTH = 10;
-		private static readonly Image NONE_IMAGE;
-		private static readonly Image INPUT_IMAGE;
-		private static readonly Image EXPR_IMAGE;
+		private static readonly Image NONE_IMAGE = genrap.ui.appLogic.resources.IconsFunc.TOOLBAR_SPACE;
+		private static readonly Image INPUT_IMAGE = genrap.ui.appLogic.resources.IconsFunc.VALUE;
+		private static readonly Image EXPR_IMAGE = genrap.ui.appLogic.resources.IconsFunc.EXPRESSION;
 		private readonly SettingsDefaultValueInputHandler intf;
 		private readonly Dictionary dict;
 		private readonly CompsFactory cFactory;

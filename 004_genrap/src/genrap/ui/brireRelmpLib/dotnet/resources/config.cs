@@ -9,7 +9,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.resources
         public const int DRAG_CTRL_KEY = 8;
         public const int LEFT_BUTTON = 1;
         public const bool DEBUG_ALL_LEVELS = true;
-        public static readonly int DEBUG_LEVEL;
+        public static readonly int DEBUG_LEVEL = 0;
         public const string DEBUG_OCEAN = "m2.ocean";
         /// <summary>
         /// Times are in milliseconds.

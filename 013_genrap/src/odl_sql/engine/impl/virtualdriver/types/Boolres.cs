@@ -17,7 +17,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		/// <summary>
 		/// Single shared unknown instance, so createUnknown never allocates.
 		/// </summary>
-		private static readonly Boolres CONST_UNKNOWN;
+		private static readonly Boolres CONST_UNKNOWN = new Boolres(1);
 		private readonly int variant_Renamed;
 		private readonly System.Object value_Renamed;
 		private Boolres(int variant)

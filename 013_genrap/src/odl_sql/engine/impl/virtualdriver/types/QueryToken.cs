@@ -29,11 +29,10 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		private const int TYPE_HASH = 1815005745;
 		private  int hash;
 		/// <summary>
-		/// These shared instances are never assigned here, so createWhere and createEof return
-		/// whatever has been set elsewhere, which may be null.
+		/// The shared instances that createWhere and createEof return.
 		/// </summary>
-		static private readonly QueryToken CONST_WHERE;
-		static private readonly QueryToken CONST_EOF;
+		static private readonly QueryToken CONST_WHERE = new QueryToken(2);
+		static private readonly QueryToken CONST_EOF = new QueryToken(3);
 		private readonly int variant;
 		private readonly Object value;
 		private QueryToken(int variant)

@@ -28,13 +28,12 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 	{
 		private const int TYPE_HASH = 342471298;
 		/// <summary>
-		/// None of these are assigned here, so the create methods return whatever has been set
-		/// elsewhere, which may be null.
+		/// The shared instances that the create methods return.
 		/// </summary>
-		static private readonly QueryTokenizerState CONST_NORMAL;
-		static private readonly QueryTokenizerState CONST_INQUOT;
-		static private readonly QueryTokenizerState CONST_INAPOS;
-		static private readonly QueryTokenizerState CONST_STOP;
+		static private readonly QueryTokenizerState CONST_NORMAL = new QueryTokenizerState(0);
+		static private readonly QueryTokenizerState CONST_INQUOT = new QueryTokenizerState(1);
+		static private readonly QueryTokenizerState CONST_INAPOS = new QueryTokenizerState(2);
+		static private readonly QueryTokenizerState CONST_STOP = new QueryTokenizerState(3);
 		private readonly int variant;
 		private QueryTokenizerState(int variant)
 		{

@@ -9,9 +9,9 @@ namespace genrap.ui.host.@base.sqldriver.types {
 		TYPE_HASH = 1657230095;
 		private int hash;
 		private static readonly genrap.ui.host.@base.sqldriver.types.ConnectErrorDesc
-		CONST_OK;
+		CONST_OK = new genrap.ui.host.@base.sqldriver.types.ConnectErrorDesc(0);
 		private static readonly genrap.ui.host.@base.sqldriver.types.ConnectErrorDesc
-		CONST_CANCEL;
+		CONST_CANCEL = new genrap.ui.host.@base.sqldriver.types.ConnectErrorDesc(3);
 		private readonly int variant;
 		private readonly object value;
 		/// <summary>
@@ -396,7 +396,7 @@ namespace genrap.ui.host.@base.sqldriver.types {
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ParamNames : schema.runtime.datatypes.ImmObject {
 		public static readonly genrap.ui.host.@base.sqldriver.types.ParamNames
-		EMPTY;
+		EMPTY = new genrap.ui.host.@base.sqldriver.types.ParamNames();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray
 		arr;
 		private ParamNames(schema.runtime.@internal.datatypes.ObjectArray arr) {
@@ -579,7 +579,7 @@ namespace genrap.ui.host.@base.sqldriver.types {
 		TYPE_HASH = -1242140061;
 		private int hash;
 		private static readonly genrap.ui.host.@base.sqldriver.types.QueryParamsOption
-		CONST_NONE;
+		CONST_NONE = new genrap.ui.host.@base.sqldriver.types.QueryParamsOption(0);
 		private readonly int variant;
 		private readonly object value;
 		private QueryParamsOption(int variant) {
