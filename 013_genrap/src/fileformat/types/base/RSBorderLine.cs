@@ -8,9 +8,9 @@ namespace genrap.fileformat.types.@base {
         private readonly LineStyle lineStyle;
         private readonly Length thickness;
         private readonly Color color;
-        private static readonly LineStyle DEFAULT_LINESTYLE_VALUE;
-        private static readonly Length DEFAULT_THICKNESS_VALUE;
-        private static readonly Color DEFAULT_COLOR_VALUE;
+        private static readonly LineStyle DEFAULT_LINESTYLE_VALUE = LineStyle.createNone();
+        private static readonly Length DEFAULT_THICKNESS_VALUE = Length.create(0, "pt");
+        private static readonly Color DEFAULT_COLOR_VALUE = Color.createTransparent();
         
         /// <summary>
         /// Performs no validation. Public paths go through create or the set methods, which reject

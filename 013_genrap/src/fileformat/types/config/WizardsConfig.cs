@@ -18,8 +18,8 @@ namespace genrap.fileformat.types.config
 		private readonly ExpressionWizardConfig expressionWizard;
 		private readonly PromptingDialogConfig promptingDialog;
 
-		private static readonly ExpressionWizardConfig DEFAULT_EXPRESSIONWIZARD_VALUE;
-		private static readonly PromptingDialogConfig DEFAULT_PROMPTINGDIALOG_VALUE;
+		private static readonly ExpressionWizardConfig DEFAULT_EXPRESSIONWIZARD_VALUE = ExpressionWizardConfig.create(0, 0, 0, 0);
+		private static readonly PromptingDialogConfig DEFAULT_PROMPTINGDIALOG_VALUE = PromptingDialogConfig.create(0, 0);
 
 		private WizardsConfig(ExpressionWizardConfig expressionWizard, PromptingDialogConfig promptingDialog)
 		{

@@ -44,8 +44,8 @@ public class BaseNumberFormat : ImmObject {
   private readonly GroupFormat grouping;
   private readonly NumberFormat numberFormat;
   private readonly NegFormat negFormat;
-  private static readonly NumberFormat DEFAULT_NUMBERFORMAT_VALUE;
-  private static readonly NegFormat DEFAULT_NEGFORMAT_VALUE;
+  private static readonly NumberFormat DEFAULT_NUMBERFORMAT_VALUE = NumberFormat.createEuropean();
+  private static readonly NegFormat DEFAULT_NEGFORMAT_VALUE = NegFormat.createMinus();
 
   /// <summary>
   /// Do not call manually, only if you really know what you are doing!

@@ -377,7 +377,7 @@ namespace genrap.fileformat.types.document
 		private Int32 hash;
 		private readonly RSHPosType kind;
 		private readonly Length pos;
-		private static readonly RSHPosType DEFAULT_KIND_VALUE;
+		private static readonly RSHPosType DEFAULT_KIND_VALUE = RSHPosType.createLeft();
 
 		private RSHTabPos(RSHPosType kind, Length pos)
 		{

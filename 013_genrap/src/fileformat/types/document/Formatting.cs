@@ -14,7 +14,7 @@ namespace genrap.fileformat.types.document {
         /// Value used when the break symbol is skipped as default and the reference point for
         /// isDefault.
         /// </summary>
-        private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE;
+        private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE = BreakSymbolFormat.createDefault();
         private Formatting(ExprFormat format, BreakSymbolFormat breakSymbol){
             this.hash = 0;
             this.format = format;

@@ -31,9 +31,9 @@ namespace genrap.fileformat.types.document {
         
         private readonly RSContent footer;
         
-        private static readonly RSContent DEFAULT_HEADER_VALUE;
+        private static readonly RSContent DEFAULT_HEADER_VALUE = RSContent.create(genrap.fileformat.types.document.RSContentModifierArray.EMPTY, genrap.fileformat.types.document.RSContentLinks.EMPTY, genrap.fileformat.types.document.RSContentElems.EMPTY);
         
-        private static readonly RSContent DEFAULT_FOOTER_VALUE;
+        private static readonly RSContent DEFAULT_FOOTER_VALUE = RSContent.create(genrap.fileformat.types.document.RSContentModifierArray.EMPTY, genrap.fileformat.types.document.RSContentLinks.EMPTY, genrap.fileformat.types.document.RSContentElems.EMPTY);
         
         /// <summary>
         /// Instances are built only through create, the setters or Constr.dispose. All of these

@@ -30,7 +30,7 @@ namespace genrap.fileformat.types.document
         private readonly Length width;
         private readonly Length height;
         private readonly RSPageOrient orient;
-        private static readonly RSPageOrient DEFAULT_ORIENT_VALUE;
+        private static readonly RSPageOrient DEFAULT_ORIENT_VALUE = RSPageOrient.createPortrait();
 
         /// <summary>
         /// Performs no null checks; callers go through create or a setter, which check first.

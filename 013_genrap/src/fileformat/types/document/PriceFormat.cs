@@ -27,7 +27,7 @@ namespace genrap.fileformat.types.document {
         readonly string curency;
         readonly genrap.fileformat.types.document.BaseNumberFormat numer;
         readonly genrap.fileformat.types.document.CurrencyPos currencyPos;
-        static readonly genrap.fileformat.types.document.CurrencyPos DEFAULT_CURRENCYPOS_VALUE;
+        static readonly genrap.fileformat.types.document.CurrencyPos DEFAULT_CURRENCYPOS_VALUE = genrap.fileformat.types.document.CurrencyPos.createAfter();
         /// <summary>
         /// Does no null checks; create and the set methods check first, so every field is non-null.
         /// </summary>

@@ -28,7 +28,7 @@ namespace genrap.fileformat.types.document {
         private readonly genrap.fileformat.types.@base.RSBorderLine borderLine;
 
         private readonly genrap.fileformat.types.@base.Shade shade;
-        private static readonly genrap.fileformat.types.@base.Shade DEFAULT_SHADE_VALUE;
+        private static readonly genrap.fileformat.types.@base.Shade DEFAULT_SHADE_VALUE = genrap.fileformat.types.@base.Shade.createNone();
         
         private RSAreaFill(RSVChartBackground background, genrap.fileformat.types.@base.RSBorderLine borderLine, genrap.fileformat.types.@base.Shade shade) {
             this.background = background;

@@ -24,9 +24,9 @@ namespace genrap.fileformat.types.document {
         private readonly genrap.fileformat.types.@base.Color bgColor;
         private readonly RSContent content;
         private readonly BackgroundStyle backgroundStyle;
-        private static readonly RSVAlign DEFAULT_VALIGN_VALUE;
-        private static readonly genrap.fileformat.types.@base.Color DEFAULT_BGCOLOR_VALUE;
-        private static readonly BackgroundStyle DEFAULT_BACKGROUNDSTYLE_VALUE;
+        private static readonly RSVAlign DEFAULT_VALIGN_VALUE = RSVAlign.createTop();
+        private static readonly genrap.fileformat.types.@base.Color DEFAULT_BGCOLOR_VALUE = genrap.fileformat.types.@base.Color.createTransparent();
+        private static readonly BackgroundStyle DEFAULT_BACKGROUNDSTYLE_VALUE = BackgroundStyle.createSolidFill(genrap.fileformat.types.@base.Color.createTransparent());
 
 
         /// <summary>

@@ -1107,7 +1107,7 @@ namespace genrap.fileformat.types.document
 		private static readonly Length DEFAULT_HEIGHTLENGTH_VALUE = null;
 		private static readonly RSValueRange DEFAULT_VALUERANGE_VALUE = null;
 		private const bool DEFAULT_LABELSVISIBLE_VALUE = false;
-		private static readonly RSHAlign DEFAULT_HALIGN_VALUE;
+		private static readonly RSHAlign DEFAULT_HALIGN_VALUE = RSHAlign.createLeft();
 		private static readonly Length DEFAULT_INDENTLENGTH_VALUE = null;
 		
 		public static readonly Schema SCHEMA = new Schema(typeof(RSChart));

@@ -45,11 +45,11 @@ namespace genrap.fileformat.types.document
 
 		/// <summary> Default value (if not null) for field {@link genrap.fileformat.types.document.RSChartAxes#getXLabel()}.
 		/// </summary>
-		private static readonly RSChartAxisLabel DEFAULT_XLABEL_VALUE;
+		private static readonly RSChartAxisLabel DEFAULT_XLABEL_VALUE = RSChartAxisLabel.createDefault();
 
 		/// <summary> Default value (if not null) for field {@link genrap.fileformat.types.document.RSChartAxes#getYLabel()}.
 		/// </summary>
-		private static readonly RSChartAxisLabel DEFAULT_YLABEL_VALUE;
+		private static readonly RSChartAxisLabel DEFAULT_YLABEL_VALUE = RSChartAxisLabel.createDefault();
 
 		/// <summary> Default value (if not null) for field {@link genrap.fileformat.types.document.RSChartAxes#getAxesColor()}.
 		/// </summary>
@@ -300,8 +300,6 @@ namespace genrap.fileformat.types.document
 					
 					case (int) (1):
 					{
-						// DEFAULT_XLABEL_VALUE is never assigned here, so it stays null and this
-						// case is true only for a null label.
 						if (RSChartAxes.DEFAULT_XLABEL_VALUE == null)
 						{
 							if (this.axes.getXLabel() != null) return false;

@@ -458,6 +458,6 @@ namespace genrap.fileformat.types.document
 		/// Default color used by skipNextDefField and compared against in isDefault; its static
 		/// setup is not in this file.
 		/// </summary>
-		private static readonly RSChartSerieColor DEFAULT_COLOR_VALUE;
+		private static readonly RSChartSerieColor DEFAULT_COLOR_VALUE = RSChartSerieColor.createDefault();
 	}
 }

@@ -61,29 +61,29 @@ namespace genrap.fileformat.types.document
 		private readonly Shade shade;
 
 
-		private static readonly Length DEFAULT_NEWDENSITY_VALUE;
+		private static readonly Length DEFAULT_NEWDENSITY_VALUE = Length.create(0, "pt");
 
 
-		private static readonly Color DEFAULT_COLOR_VALUE;
+		private static readonly Color DEFAULT_COLOR_VALUE = Color.createColor("#000000");
 
 
-		private static readonly Color DEFAULT_BGCOLOR_VALUE;
+		private static readonly Color DEFAULT_BGCOLOR_VALUE = Color.createTransparent();
 
 		private const bool DEFAULT_BOLD_VALUE = false;
 
 		private const bool DEFAULT_ITALIC_VALUE = false;
 
 
-		private static readonly Strike DEFAULT_STRIKE_VALUE;
+		private static readonly Strike DEFAULT_STRIKE_VALUE = Strike.createNone();
 
 
-		private static readonly SubSup DEFAULT_SUBSUP_VALUE;
+		private static readonly SubSup DEFAULT_SUBSUP_VALUE = SubSup.createNone();
 
 
-		private static readonly Underline DEFAULT_UNDERLINE_VALUE;
+		private static readonly Underline DEFAULT_UNDERLINE_VALUE = Underline.createNone();
 
 
-		private static readonly Shade DEFAULT_SHADE_VALUE;
+		private static readonly Shade DEFAULT_SHADE_VALUE = Shade.createNone();
 
 		private RSFont(string fontName, Length fontSize, Length density, Length newDensity, Color color, Color bgColor, bool bold, bool italic, Strike strike, SubSup subSup, Underline underline, Shade shade)
 		{

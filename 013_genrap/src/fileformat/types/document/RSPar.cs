@@ -50,20 +50,20 @@ namespace genrap.fileformat.types.document
         /// Defaults used when a field is skipped while building, and compared against in isDefault.
         /// Font and elems have no default.
         /// </summary>
-        static readonly RSHTabPosArray DEFAULT_HTABPOS_VALUE;
-        static readonly RSMargin DEFAULT_MARGINDEPRECATED_VALUE;
-        static readonly RSMargin DEFAULT_MARGIN_VALUE;
-        static readonly RSParBorder DEFAULT_BORDER_VALUE;
-        static readonly RSTextAlign DEFAULT_ALIGN_VALUE;
-        static readonly RSDirection DEFAULT_DIRECTION_VALUE;
-        static readonly RSLineSpacing DEFAULT_LINESPACING_VALUE;
-        static readonly RSTextIndent DEFAULT_INDENT_VALUE;
+        static readonly RSHTabPosArray DEFAULT_HTABPOS_VALUE = RSHTabPosArray.EMPTY;
+        static readonly RSMargin DEFAULT_MARGINDEPRECATED_VALUE = RSMargin.create(genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Length.create(0, "pt"));
+        static readonly RSMargin DEFAULT_MARGIN_VALUE = RSMargin.create(genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Length.create(0, "pt"));
+        static readonly RSParBorder DEFAULT_BORDER_VALUE = RSParBorder.create(genrap.fileformat.types.@base.RSBorderLine.create(genrap.fileformat.types.@base.LineStyle.createNone(), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Color.createTransparent()), genrap.fileformat.types.@base.RSBorderLine.create(genrap.fileformat.types.@base.LineStyle.createNone(), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Color.createTransparent()), genrap.fileformat.types.@base.RSBorderLine.create(genrap.fileformat.types.@base.LineStyle.createNone(), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Color.createTransparent()), genrap.fileformat.types.@base.RSBorderLine.create(genrap.fileformat.types.@base.LineStyle.createNone(), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Color.createTransparent()));
+        static readonly RSTextAlign DEFAULT_ALIGN_VALUE = RSTextAlign.createLeft();
+        static readonly RSDirection DEFAULT_DIRECTION_VALUE = RSDirection.createLeftToRight();
+        static readonly RSLineSpacing DEFAULT_LINESPACING_VALUE = RSLineSpacing.createMultiple(1.0);
+        static readonly RSTextIndent DEFAULT_INDENT_VALUE = RSTextIndent.createNone();
         /// <summary>
         /// The paragraph default for the flag, used when the field is skipped while building and
         /// when checking isDefault.
         /// </summary>
         const Boolean DEFAULT_ADDBORDERTHICKNESS_VALUE = false;
-        static readonly BackgroundStyle DEFAULT_BACKGROUNDSTYLE_VALUE;
+        static readonly BackgroundStyle DEFAULT_BACKGROUNDSTYLE_VALUE = BackgroundStyle.createSolidFill(genrap.fileformat.types.@base.Color.createTransparent());
 
         /// <summary>
         /// Private so that every instance passes the null checks in create or a setter. The

@@ -415,13 +415,13 @@ namespace genrap.fileformat.types.document {
 		/// <summary>
 		/// Defaults used by skipNextDefField and isDefault.
 		/// </summary>
-		private static readonly RSBorderLine DEFAULT_LEFT_VALUE;
+		private static readonly RSBorderLine DEFAULT_LEFT_VALUE = genrap.fileformat.types.@base.RSBorderLine.create(genrap.fileformat.types.@base.LineStyle.createNone(), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Color.createTransparent());
 		
-		private static readonly RSBorderLine DEFAULT_RIGHT_VALUE;
+		private static readonly RSBorderLine DEFAULT_RIGHT_VALUE = genrap.fileformat.types.@base.RSBorderLine.create(genrap.fileformat.types.@base.LineStyle.createNone(), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Color.createTransparent());
 		
-		private static readonly RSBorderLine DEFAULT_TOP_VALUE;
+		private static readonly RSBorderLine DEFAULT_TOP_VALUE = genrap.fileformat.types.@base.RSBorderLine.create(genrap.fileformat.types.@base.LineStyle.createNone(), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Color.createTransparent());
 		
-		private static readonly RSBorderLine DEFAULT_BOTTOM_VALUE;
+		private static readonly RSBorderLine DEFAULT_BOTTOM_VALUE = genrap.fileformat.types.@base.RSBorderLine.create(genrap.fileformat.types.@base.LineStyle.createNone(), genrap.fileformat.types.@base.Length.create(0, "pt"), genrap.fileformat.types.@base.Color.createTransparent());
 		
 		
 		private RSParBorder(RSBorderLine left, RSBorderLine right, RSBorderLine top, RSBorderLine bottom)

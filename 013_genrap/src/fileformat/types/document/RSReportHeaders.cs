@@ -23,8 +23,8 @@ public class RSReportHeaders
 
     // object state
 
-    private static readonly Length DEFAULT_TOPSPACE_VALUE;
-    private static readonly Length DEFAULT_BOTTOMSPACE_VALUE;
+    private static readonly Length DEFAULT_TOPSPACE_VALUE = Length.create(0, "pt");
+    private static readonly Length DEFAULT_BOTTOMSPACE_VALUE = Length.create(0, "pt");
 
     private int hash;
 

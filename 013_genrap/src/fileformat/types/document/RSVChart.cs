@@ -37,13 +37,13 @@ namespace genrap.fileformat.types.document {
         /// </summary>
         private const bool DEFAULT_AUTOSCALE_VALUE = true;
         private const bool DEFAULT_IS3D_VALUE = false;
-        private static readonly ChartDataSizeLimit DEFAULT_LIMIT_VALUE;
+        private static readonly ChartDataSizeLimit DEFAULT_LIMIT_VALUE = ChartDataSizeLimit.createNolimit();
         private const bool DEFAULT_ROTATION_VALUE = true;
-        private static readonly RSVGridWall DEFAULT_VGRIDWALL_VALUE;
-        private static readonly RSVGridWall DEFAULT_HGRIDWALL_VALUE;
-        private static readonly RSHAlign DEFAULT_HALIGN_VALUE;
-        private static readonly genrap.fileformat.types.@base.Length DEFAULT_INDENT_VALUE;
-        private static readonly ExprFormat DEFAULT_YLABELS_VALUE;
+        private static readonly RSVGridWall DEFAULT_VGRIDWALL_VALUE = RSVGridWall.create(genrap.fileformat.types.document.RSVChartSerieColor.create(genrap.fileformat.types.document.RSChartSerieColor.createCustom("#DCDCDC"), true), genrap.fileformat.types.@base.RSBorderLine.create(genrap.fileformat.types.@base.LineStyle.createSolid(), genrap.fileformat.types.@base.Length.create(0.5, "pt"), genrap.fileformat.types.@base.Color.createColor("#000000")), false);
+        private static readonly RSVGridWall DEFAULT_HGRIDWALL_VALUE = RSVGridWall.create(genrap.fileformat.types.document.RSVChartSerieColor.create(genrap.fileformat.types.document.RSChartSerieColor.createCustom("#DCDCDC"), true), genrap.fileformat.types.@base.RSBorderLine.create(genrap.fileformat.types.@base.LineStyle.createSolid(), genrap.fileformat.types.@base.Length.create(0.5, "pt"), genrap.fileformat.types.@base.Color.createColor("#000000")), false);
+        private static readonly RSHAlign DEFAULT_HALIGN_VALUE = RSHAlign.createLeft();
+        private static readonly genrap.fileformat.types.@base.Length DEFAULT_INDENT_VALUE = genrap.fileformat.types.@base.Length.create(0, "pt");
+        private static readonly ExprFormat DEFAULT_YLABELS_VALUE = ExprFormat.createPlain();
         /// <summary>
         /// Private so that every instance goes through create or a setter, which check for nulls;
         /// the hash cache starts at 0, meaning "not computed".

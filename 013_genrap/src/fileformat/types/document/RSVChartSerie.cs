@@ -54,7 +54,7 @@ namespace genrap.fileformat.types.document
 
         private readonly bool hasDesc;
 
-        private static readonly Formatting DEFAULT_FORMATTING_VALUE;
+        private static readonly Formatting DEFAULT_FORMATTING_VALUE = Formatting.create(genrap.fileformat.types.document.ExprFormat.createPlain(), genrap.fileformat.types.document.BreakSymbolFormat.createDefault());
 
         private const bool DEFAULT_HASDESC_VALUE = false;
 

@@ -10,10 +10,10 @@ namespace genrap.fileformat.types.document {
 		private readonly genrap.fileformat.types.@base.Length right;
 		private readonly genrap.fileformat.types.@base.Length top;
 		private readonly genrap.fileformat.types.@base.Length bottom;
-		private static readonly genrap.fileformat.types.@base.Length DEFAULT_LEFT_VALUE;
-		private static readonly genrap.fileformat.types.@base.Length DEFAULT_RIGHT_VALUE;
-		private static readonly genrap.fileformat.types.@base.Length DEFAULT_TOP_VALUE;
-		private static readonly genrap.fileformat.types.@base.Length DEFAULT_BOTTOM_VALUE;
+		private static readonly genrap.fileformat.types.@base.Length DEFAULT_LEFT_VALUE = genrap.fileformat.types.@base.Length.create(0, "pt");
+		private static readonly genrap.fileformat.types.@base.Length DEFAULT_RIGHT_VALUE = genrap.fileformat.types.@base.Length.create(0, "pt");
+		private static readonly genrap.fileformat.types.@base.Length DEFAULT_TOP_VALUE = genrap.fileformat.types.@base.Length.create(0, "pt");
+		private static readonly genrap.fileformat.types.@base.Length DEFAULT_BOTTOM_VALUE = genrap.fileformat.types.@base.Length.create(0, "pt");
 		public const string TYPE_NAME = "RSMargin";
 		private const int TYPE_HASH = -172554417;
 		private RSMargin(genrap.fileformat.types.@base.Length left, genrap.fileformat.types.@base.Length right, genrap.fileformat.types.@base.Length top, genrap.fileformat.types.@base.Length bottom) {

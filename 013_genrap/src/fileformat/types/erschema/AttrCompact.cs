@@ -34,7 +34,7 @@ namespace genrap.fileformat.types.erschema
 		/// <summary><para> Field {ordinalPos} of type {int?}. </para></summary> 
 		private readonly Integer ordinalPos;
 		/// <summary><para> Default value for field {type}. </para></summary>
-		private static readonly DataType DEFAULT_TYPE_VALUE;
+		private static readonly DataType DEFAULT_TYPE_VALUE = DataType.createString();
 		/// <summary><para> Default value for field {optional}. </para></summary>
 		private const System.Boolean DEFAULT_OPTIONAL_VALUE = false;
 		private AttrCompact(System.String sqlCol, System.String sqlType, DataType type, System.Boolean optional, Integer ordinalPos)

@@ -58,10 +58,9 @@ private ERSchema(
 }
 
 /// <summary>
-/// Value used when the functions field is skipped as a default. It is never assigned in the shown
-/// code.
+/// Value used when the functions field is skipped as a default.
 /// </summary>
-private static readonly FunctionDefs DEFAULT_FUNCTIONS_VALUE;
+private static readonly FunctionDefs DEFAULT_FUNCTIONS_VALUE = FunctionDefs.EMPTY;
 
 /// <summary>
 /// Every argument is required. A null argument fails through SchemaException, and so does a null

@@ -24,8 +24,8 @@ namespace genrap.fileformat.types.erschema
         private readonly PKColumnsCompact pkey;
         private readonly AttrsCompact attrs;
         private readonly bool isReturnEntity;
-        private static readonly PKColumnsCompact DEFAULT_PKEY_VALUE;
-        private static readonly AttrsCompact DEFAULT_ATTRS_VALUE;
+        private static readonly PKColumnsCompact DEFAULT_PKEY_VALUE = PKColumnsCompact.EMPTY;
+        private static readonly AttrsCompact DEFAULT_ATTRS_VALUE = new AttrsCompact();
         private const bool DEFAULT_ISRETURNENTITY_VALUE = false;
 
         [JavaFlags(41)]

@@ -12,7 +12,7 @@ public class ODDLCompact : schema.runtime.datatypes.ImmObject
 	private readonly EntitiesCompact entities;
 	private readonly RelsCompact rels;
 	private readonly FunctionMapping functions;
-	private static readonly FunctionMapping DEFAULT_FUNCTIONS_VALUE;
+	private static readonly FunctionMapping DEFAULT_FUNCTIONS_VALUE = FunctionMapping.EMPTY;
 
 	private ODDLCompact(EntitiesCompact entities, RelsCompact rels, FunctionMapping functions)
 	{

@@ -42,7 +42,7 @@ namespace genrap.fileformat.types.erschema
 		private readonly DataType type;
 		
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-		private static readonly DataType DEFAULT_TYPE_VALUE;
+		private static readonly DataType DEFAULT_TYPE_VALUE = DataType.createString();
 		
 		
 		/// <summary> Use the static factory {@link #create} to create instances!</summary>

@@ -197,7 +197,7 @@ namespace genrap.fileformat.types.erschema
 		private readonly genrap.fileformat.types.erschema.EntitiesSQLMapping entities;
 		private readonly genrap.fileformat.types.erschema.RelsSQLMapping rels;
 		private readonly genrap.fileformat.types.erschema.FunctionMapping functions;
-		private static readonly genrap.fileformat.types.erschema.FunctionMapping DEFAULT_FUNCTIONS_VALUE;
+		private static readonly genrap.fileformat.types.erschema.FunctionMapping DEFAULT_FUNCTIONS_VALUE = genrap.fileformat.types.erschema.FunctionMapping.EMPTY;
 		private SQLMapping(EntitiesSQLMapping entities, RelsSQLMapping rels, FunctionMapping functions)
 			: base()
 		{

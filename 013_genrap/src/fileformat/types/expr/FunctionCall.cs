@@ -292,8 +292,8 @@ namespace genrap.fileformat.types.expr {
         /// Shared default instances are used when a builder skips field 3 or 4 and when isDefault
         /// checks them.
         /// </summary>
-        private static readonly GroupItems DEFAULT_GROUPITEMS_VALUE;
-        private static readonly ValueExpr DEFAULT_FILTER_VALUE;
+        private static readonly GroupItems DEFAULT_GROUPITEMS_VALUE = GroupItems.EMPTY;
+        private static readonly ValueExpr DEFAULT_FILTER_VALUE = ValueExpr.createConstVal(genrap.fileformat.types.datatypes.TypedValue.create("true", genrap.fileformat.types.datatypes.DataType.createBoolean()));
         private GroupByExpr(ForEntity iter, GroupByForExpr iterExt, GroupItem group, GroupItems groupItems, ValueExpr filter)
             : base() {
             this.hash = 0;

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.expr {
         /// Value that skipNextDefField stores for the filter field, and that isDefault compares
         /// against when writing.
         /// </summary>
-        private static readonly genrap.fileformat.types.expr.ValueExpr DEFAULT_FILTER_VALUE;
+        private static readonly genrap.fileformat.types.expr.ValueExpr DEFAULT_FILTER_VALUE = genrap.fileformat.types.expr.ValueExpr.createConstVal(genrap.fileformat.types.datatypes.TypedValue.create("true", genrap.fileformat.types.datatypes.DataType.createBoolean()));
 
         private IterGroupExpr(int @ref, genrap.fileformat.types.expr.ValueExpr filter) {
             this.hash = 0;

@@ -35,10 +35,9 @@ namespace genrap.fileformat.types.query
       private readonly SortOrder sortOrder;
 
       /// <summary>
-      /// Used when the sortOrder field is skipped via skipNextDefField; it is not assigned here, so
-      /// if it stays null, create rejects the built object.
+      /// Used when the sortOrder field is skipped via skipNextDefField.
       /// </summary>
-      private static readonly SortOrder DEFAULT_SORTORDER_VALUE;
+      private static readonly SortOrder DEFAULT_SORTORDER_VALUE = SortOrder.EMPTY;
 
       private OrderedForExpr(ForExpr iter, SortOrder sortOrder)
       {

@@ -42,12 +42,12 @@ namespace genrap.fileformat.types.ufn
 			private readonly NegFormat negFormat;
 
 		// Default values for fields:
-		private static readonly NumberFormat DEFAULT_NUMBERFORMAT_VALUE;
+		private static readonly NumberFormat DEFAULT_NUMBERFORMAT_VALUE = NumberFormat.createEuropean();
 		/// <summary>
 		/// Defaults for fields 3 and 4, used when skipNextDefField() skips them and compared
 		/// against in isDefault().
 		/// </summary>
-		private static readonly NegFormat DEFAULT_NEGFORMAT_VALUE;
+		private static readonly NegFormat DEFAULT_NEGFORMAT_VALUE = NegFormat.createMinus();
 
 		// Constructors
 		private BaseNumberFormat(System.String digtSep, int digtsAfterSep, GroupFormat grouping, NumberFormat numberFormat, NegFormat negFormat)

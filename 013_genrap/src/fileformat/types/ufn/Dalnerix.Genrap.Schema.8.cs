@@ -58,10 +58,9 @@ namespace genrap.fileformat.types.ufn
 		private readonly ExprWithName expr;
 		
 		/// <summary>
-		/// No value is assigned here. If it stays null, skipNextDefField stores null into linkPath,
-		/// and dispose then fails the create check.
+		/// The link path that skipNextDefField stores into linkPath.
 		/// </summary>
-		private static readonly ScalarLinkPath DEFAULT_LINKPATH_VALUE;
+		private static readonly ScalarLinkPath DEFAULT_LINKPATH_VALUE = ScalarLinkPath.createSimple(genrap.fileformat.types.expr.LinkPath.EMPTY);
 		
 		private DefaultField(AttrOrExpr deprecated_fields, AttrRef attr, ScalarLinkPath linkPath, ExprWithName expr)
 		{

@@ -21,7 +21,7 @@ namespace genrap.fileformat.types.ufn
         public const string TYPE_NAME = "UFProperty";
         private readonly UFEntityElems excluded;
         private int hash;
-        private static readonly UFSchemaElemArray DEFAULT_OLDOPTIMAFORMATOWNERS_VALUE;
+        private static readonly UFSchemaElemArray DEFAULT_OLDOPTIMAFORMATOWNERS_VALUE = UFSchemaElemArray.EMPTY;
         private readonly string name;
         private readonly UFSchemaElemArray oldOptimaFormatOwners;
         private readonly UFSchemaElemWithPropertyArray owners;

@@ -32,10 +32,9 @@ namespace genrap.fileformat.types.ufn
 		private readonly CurrencyPos currencyPos;
 		
 		/// <summary>
-		/// Value used when the builder skips field 2. It is never assigned in this file, so it
-		/// keeps whatever the static field holds.
+		/// Value used when the builder skips field 2.
 		/// </summary>
-		private static readonly CurrencyPos DEFAULT_CURRENCYPOS_VALUE;
+		private static readonly CurrencyPos DEFAULT_CURRENCYPOS_VALUE = CurrencyPos.createAfter();
 		private PriceFormat(System.String curency, BaseNumberFormat numer, CurrencyPos currencyPos)
 		{
 			hash = 0;

@@ -40,10 +40,9 @@ public class UFAttrName : ImmObject
 	private readonly BreakSymbolFormat breakSymbol;
 
 	/// <summary>
-	/// Never assigned here, so it stays null; isDefault and skipNextDefField both rely on its
-	/// current value.
+	/// The default break symbol; isDefault and skipNextDefField both rely on it.
 	/// </summary>
-	private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE;
+	private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE = BreakSymbolFormat.createDefault();
 
 	private UFAttrName(EntityRef ent, AttrRef attr, String name, ExprFormat format, BreakSymbolFormat breakSymbol)
 	{

@@ -27,7 +27,7 @@ public class UFEntityName : ImmObject {
   private readonly String name;
   private readonly DefaultFieldsOld deprecated_fields;
   private readonly DefaultFields defFields;
-  private static readonly DefaultFields DEFAULT_DEFFIELDS_VALUE;
+  private static readonly DefaultFields DEFAULT_DEFFIELDS_VALUE = DefaultFields.EMPTY;
   
   /// <summary>
   /// Does no null checks. create and the setters do them.

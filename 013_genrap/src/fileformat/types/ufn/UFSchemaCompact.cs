@@ -44,13 +44,13 @@ namespace genrap.fileformat.types.ufn
     
     private readonly genrap.fileformat.types.erschema.ODDLSchema oddlSchema;
     
-    private static readonly UFUserDefRelArray DEFAULT_RELS_VALUE;
+    private static readonly UFUserDefRelArray DEFAULT_RELS_VALUE = UFUserDefRelArray.EMPTY;
     
-    private static readonly UFUserDefEntArray DEFAULT_USERENTS_VALUE;
+    private static readonly UFUserDefEntArray DEFAULT_USERENTS_VALUE = UFUserDefEntArray.EMPTY;
     
-    private static readonly UFUserDefKeysArray DEFAULT_USERDEFKEYS_VALUE;
+    private static readonly UFUserDefKeysArray DEFAULT_USERDEFKEYS_VALUE = UFUserDefKeysArray.EMPTY;
     
-    private static readonly UFFunArray DEFAULT_FUNNAMES_VALUE;
+    private static readonly UFFunArray DEFAULT_FUNNAMES_VALUE = UFFunArray.EMPTY;
     
     // Stores references without copying. Immutability therefore relies on the field types being
     // immutable too. hash 0 marks the hash as not yet computed.

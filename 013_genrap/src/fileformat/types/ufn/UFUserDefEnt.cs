@@ -33,9 +33,9 @@ namespace genrap.fileformat.types.ufn {
         
         private readonly FunctionParams @params;
         
-        private static readonly EntKind DEFAULT_ENTKIND_VALUE;
+        private static readonly EntKind DEFAULT_ENTKIND_VALUE = EntKind.createStProc();
         
-        private static readonly SQLTableDriver DEFAULT_DRIVER_VALUE;
+        private static readonly SQLTableDriver DEFAULT_DRIVER_VALUE = SQLTableDriver.createDefault();
         
         private UFUserDefEnt(String name, SPResultDef ent, EntKind entKind, SQLTableDriver driver, FunctionParams @params) {
             this.name = name;

@@ -33,7 +33,7 @@ namespace genrap.fileformat.types.ufn
         
         private readonly BreakSymbolFormat breakSymbol;
         
-        private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE;
+        private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE = BreakSymbolFormat.createDefault();
         
         /// <summary>
         /// The hash starts at 0, meaning "not computed". GetHashCode fills it lazily.

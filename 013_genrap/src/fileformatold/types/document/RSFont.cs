@@ -53,23 +53,23 @@ namespace genrap.fileformatold.types.document
 
         private readonly genrap.fileformatold.types.@base.Shade shade;
 
-        private static readonly genrap.fileformatold.types.@base.Length DEFAULT_NEWDENSITY_VALUE;
+        private static readonly genrap.fileformatold.types.@base.Length DEFAULT_NEWDENSITY_VALUE = genrap.fileformatold.types.@base.Length.create(0, "pt");
 
-        private static readonly genrap.fileformatold.types.@base.Color DEFAULT_COLOR_VALUE;
+        private static readonly genrap.fileformatold.types.@base.Color DEFAULT_COLOR_VALUE = genrap.fileformatold.types.@base.Color.createColor("#000000");
 
-        private static readonly genrap.fileformatold.types.@base.Color DEFAULT_BGCOLOR_VALUE;
+        private static readonly genrap.fileformatold.types.@base.Color DEFAULT_BGCOLOR_VALUE = genrap.fileformatold.types.@base.Color.createTransparent();
 
         private const bool DEFAULT_BOLD_VALUE = false;
 
         private const bool DEFAULT_ITALIC_VALUE = false;
 
-        private static readonly genrap.fileformatold.types.@base.Strike DEFAULT_STRIKE_VALUE;
+        private static readonly genrap.fileformatold.types.@base.Strike DEFAULT_STRIKE_VALUE = genrap.fileformatold.types.@base.Strike.createNone();
 
-        private static readonly genrap.fileformatold.types.@base.SubSup DEFAULT_SUBSUP_VALUE;
+        private static readonly genrap.fileformatold.types.@base.SubSup DEFAULT_SUBSUP_VALUE = genrap.fileformatold.types.@base.SubSup.createNone();
 
-        private static readonly genrap.fileformatold.types.@base.Underline DEFAULT_UNDERLINE_VALUE;
+        private static readonly genrap.fileformatold.types.@base.Underline DEFAULT_UNDERLINE_VALUE = genrap.fileformatold.types.@base.Underline.createNone();
 
-        private static readonly genrap.fileformatold.types.@base.Shade DEFAULT_SHADE_VALUE;
+        private static readonly genrap.fileformatold.types.@base.Shade DEFAULT_SHADE_VALUE = genrap.fileformatold.types.@base.Shade.createNone();
 
         /// <summary>
         /// The constructor stores the values without checking them. create and the set* methods

@@ -545,13 +545,13 @@ namespace genrap.fileformatold.types.ufn
 
 		private readonly UFFunArray funNames;
 
-		private static readonly UFUserDefRelArray DEFAULT_RELS_VALUE;
+		private static readonly UFUserDefRelArray DEFAULT_RELS_VALUE = UFUserDefRelArray.EMPTY;
 
-		private static readonly UFUserDefEntArray DEFAULT_USERENTS_VALUE;
+		private static readonly UFUserDefEntArray DEFAULT_USERENTS_VALUE = UFUserDefEntArray.EMPTY;
 
-		private static readonly UFUserDefKeysArray DEFAULT_USERDEFKEYS_VALUE;
+		private static readonly UFUserDefKeysArray DEFAULT_USERDEFKEYS_VALUE = UFUserDefKeysArray.EMPTY;
 
-		private static readonly UFFunArray DEFAULT_FUNNAMES_VALUE;
+		private static readonly UFFunArray DEFAULT_FUNNAMES_VALUE = UFFunArray.EMPTY;
 
 		/// <summary>
 		/// Does no checks; callers go through create or the setters, which enforce non-null for
