@@ -678,61 +678,61 @@ namespace genrap.fileformat.ui
 		/// </summary>
 		private int hash;
 		
-		private static readonly SpecialKey CONST_ENTER;
+		private static readonly SpecialKey CONST_ENTER = new SpecialKey(0);
 		
-		private static readonly SpecialKey CONST_INSERT;
+		private static readonly SpecialKey CONST_INSERT = new SpecialKey(1);
 		
-		private static readonly SpecialKey CONST_DELETE;
+		private static readonly SpecialKey CONST_DELETE = new SpecialKey(2);
 		
-		private static readonly SpecialKey CONST_BACKSPACE;
+		private static readonly SpecialKey CONST_BACKSPACE = new SpecialKey(3);
 		
-		private static readonly SpecialKey CONST_TAB;
+		private static readonly SpecialKey CONST_TAB = new SpecialKey(4);
 		
-		private static readonly SpecialKey CONST_HOME;
+		private static readonly SpecialKey CONST_HOME = new SpecialKey(5);
 		
-		private static readonly SpecialKey CONST_END;
+		private static readonly SpecialKey CONST_END = new SpecialKey(6);
 		
-		private static readonly SpecialKey CONST_PAGEUP;
+		private static readonly SpecialKey CONST_PAGEUP = new SpecialKey(7);
 		
-		private static readonly SpecialKey CONST_PAGEDOWN;
+		private static readonly SpecialKey CONST_PAGEDOWN = new SpecialKey(8);
 		
-		private static readonly SpecialKey CONST_LEFT;
+		private static readonly SpecialKey CONST_LEFT = new SpecialKey(9);
 		
-		private static readonly SpecialKey CONST_RIGHT;
+		private static readonly SpecialKey CONST_RIGHT = new SpecialKey(10);
 		
-		private static readonly SpecialKey CONST_UP;
+		private static readonly SpecialKey CONST_UP = new SpecialKey(11);
 		
-		private static readonly SpecialKey CONST_DOWN;
+		private static readonly SpecialKey CONST_DOWN = new SpecialKey(12);
 		
-		private static readonly SpecialKey CONST_SPACEBAR;
+		private static readonly SpecialKey CONST_SPACEBAR = new SpecialKey(13);
 		
-		private static readonly SpecialKey CONST_F1;
+		private static readonly SpecialKey CONST_F1 = new SpecialKey(14);
 		
-		private static readonly SpecialKey CONST_F2;
+		private static readonly SpecialKey CONST_F2 = new SpecialKey(15);
 		
-		private static readonly SpecialKey CONST_F3;
+		private static readonly SpecialKey CONST_F3 = new SpecialKey(16);
 		
-		private static readonly SpecialKey CONST_F4;
+		private static readonly SpecialKey CONST_F4 = new SpecialKey(17);
 		
-		private static readonly SpecialKey CONST_F5;
+		private static readonly SpecialKey CONST_F5 = new SpecialKey(18);
 		
-		private static readonly SpecialKey CONST_F6;
+		private static readonly SpecialKey CONST_F6 = new SpecialKey(19);
 		
-		private static readonly SpecialKey CONST_F7;
+		private static readonly SpecialKey CONST_F7 = new SpecialKey(20);
 		
-		private static readonly SpecialKey CONST_F8;
+		private static readonly SpecialKey CONST_F8 = new SpecialKey(21);
 		
-		private static readonly SpecialKey CONST_F9;
+		private static readonly SpecialKey CONST_F9 = new SpecialKey(22);
 		
-		private static readonly SpecialKey CONST_F10;
+		private static readonly SpecialKey CONST_F10 = new SpecialKey(23);
 		
-		private static readonly SpecialKey CONST_F11;
+		private static readonly SpecialKey CONST_F11 = new SpecialKey(24);
 		
-		private static readonly SpecialKey CONST_F12;
+		private static readonly SpecialKey CONST_F12 = new SpecialKey(25);
 		
-		private static readonly SpecialKey CONST_ESCAPE;
+		private static readonly SpecialKey CONST_ESCAPE = new SpecialKey(26);
 		
-		private static readonly SpecialKey CONST_UNKNOWNVARIANT;
+		private static readonly SpecialKey CONST_UNKNOWNVARIANT = new SpecialKey(28);
 		
 		private readonly int variant;
 		

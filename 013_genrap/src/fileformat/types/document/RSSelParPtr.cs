@@ -35,8 +35,8 @@ namespace genrap.fileformat.types.document
 		/// Shared singletons for the two payload-free variants, so createParEnd and
 		/// createUnknownVariant hand out the same instance on every call.
 		/// </summary>
-		private static readonly RSSelParPtr CONST_PAREND;
-		private static readonly RSSelParPtr CONST_UNKNOWNVARIANT;
+		private static readonly RSSelParPtr CONST_PAREND = new RSSelParPtr(0);
+		private static readonly RSSelParPtr CONST_UNKNOWNVARIANT = new RSSelParPtr(3);
 		private readonly int variant;
 		private readonly System.Object value;
 

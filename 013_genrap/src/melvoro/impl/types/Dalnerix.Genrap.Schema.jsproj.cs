@@ -169,7 +169,7 @@ namespace genrap.melvoro.impl.types
 	{
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
-		public static readonly genrap.melvoro.impl.types.ExcludedAttrsIndex EMPTY;
+		public static readonly genrap.melvoro.impl.types.ExcludedAttrsIndex EMPTY = new genrap.melvoro.impl.types.ExcludedAttrsIndex();
 
 		private ExcludedAttrsIndex(schema.runtime.@internal.datatypes.ObjectArray arr)
 		{
@@ -607,7 +607,7 @@ namespace genrap.melvoro.impl.types
 	{
 		private readonly schema.runtime.@internal.datatypes.ObjectArray arr;
 
-		public static readonly genrap.melvoro.impl.types.ExcludedRelsIndex EMPTY;
+		public static readonly genrap.melvoro.impl.types.ExcludedRelsIndex EMPTY = new genrap.melvoro.impl.types.ExcludedRelsIndex();
 
 		private ExcludedRelsIndex(schema.runtime.@internal.datatypes.ObjectArray arr)
 		{
@@ -890,7 +890,7 @@ namespace genrap.melvoro.impl.types
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ExcludedRelsWithDirectionsDict : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly genrap.melvoro.impl.types.ExcludedRelsWithDirectionsDict EMPTY;
+		public static readonly genrap.melvoro.impl.types.ExcludedRelsWithDirectionsDict EMPTY = new genrap.melvoro.impl.types.ExcludedRelsWithDirectionsDict();
 
 		private const int TYPE_HASH = 1986975796;
 

@@ -16,7 +16,7 @@ namespace genrap.melvoro.impl.types
 		/// <summary>
 		/// Shared empty dictionary returned by create.
 		/// </summary>
-		public static readonly genrap.melvoro.impl.types.ElemsWithPropertyDict EMPTY;
+		public static readonly genrap.melvoro.impl.types.ElemsWithPropertyDict EMPTY = new genrap.melvoro.impl.types.ElemsWithPropertyDict();
 		private const int TYPE_HASH = -944969259;
 		/// <summary>
 		/// Immutable backing map keyed by elemName; put and remove build new dictionaries around

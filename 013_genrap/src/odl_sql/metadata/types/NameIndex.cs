@@ -224,7 +224,7 @@ namespace genrap.odl_sql.metadata.types
             return base.MemberwiseClone();
         }
 
-        public static readonly genrap.odl_sql.metadata.types.NameIndex EMPTY;
+        public static readonly genrap.odl_sql.metadata.types.NameIndex EMPTY = new genrap.odl_sql.metadata.types.NameIndex();
         private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
         private int hash;
     }

@@ -15,7 +15,7 @@ namespace genrap.ufn.impl.types
 		/// The shared empty dictionary that create returns; every put or remove builds a new
 		/// dictionary from it.
 		/// </summary>
-		public static readonly genrap.ufn.impl.types.UserDefRelsDict EMPTY;
+		public static readonly genrap.ufn.impl.types.UserDefRelsDict EMPTY = new genrap.ufn.impl.types.UserDefRelsDict();
 		private const int TYPE_HASH = -1208182774;
 		private readonly ObjectRecord map;
 		[@JavaFlags(0)]

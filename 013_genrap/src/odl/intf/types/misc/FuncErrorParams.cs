@@ -83,7 +83,7 @@ public class FuncErrorParams : schema.runtime.datatypes.ImmObject{
   public override int GetHashCode() {
     return this.arr.GetHashCode();
   }
-  public static readonly genrap.odl.intf.types.misc.FuncErrorParams EMPTY;
+  public static readonly genrap.odl.intf.types.misc.FuncErrorParams EMPTY = new genrap.odl.intf.types.misc.FuncErrorParams();
   [JavaFlags(4227077)]
   [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
   public virtual Object MemberwiseClone() {

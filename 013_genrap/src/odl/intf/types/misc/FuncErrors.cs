@@ -119,7 +119,7 @@ public class FuncErrors : schema.runtime.datatypes.ImmObject{
      }
     return hash;
   }
-  public static readonly genrap.odl.intf.types.misc.FuncErrors EMPTY;
+  public static readonly genrap.odl.intf.types.misc.FuncErrors EMPTY = new genrap.odl.intf.types.misc.FuncErrors();
   private const int TYPE_HASH = 593508207;
   private readonly schema.runtime.@internal.datatypes.ObjectRecord map;
   private int hash;

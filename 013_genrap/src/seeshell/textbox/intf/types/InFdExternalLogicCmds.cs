@@ -10,7 +10,7 @@ namespace seeshell.textbox.intf.types {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class InFdExternalLogicCmds : schema.runtime.datatypes.ImmObject {
-        public static readonly seeshell.textbox.intf.types.InFdExternalLogicCmds EMPTY;
+        public static readonly seeshell.textbox.intf.types.InFdExternalLogicCmds EMPTY = new seeshell.textbox.intf.types.InFdExternalLogicCmds();
         private readonly ObjectArray arr;
         private  InFdExternalLogicCmds ( ObjectArray arr )  {
             this.arr = arr;
