@@ -210,7 +210,7 @@ namespace genrap.ui.appLogic.main
 
             // UFS TREE AND ITS MANAGERS
             genrap.ui.appLogic.ufscomp.UFFolderMgr folderMgr = UFSWiring.createFolderMgr(appProxy, cFactory, pc, dictionary);
-            genrap.ui.appLogic.ufscomp.UFNameMgr ufNameMgr = UFSWiring.createUFNameMgr(appProxy, cFactory, pc, folderMgr, configM, errorDialog, dictionary, sysPathsRetr);
+            genrap.ui.appLogic.ufscomp.UFNameMgr ufNameMgr = UFSWiring.createUFNameMgr(appProxy, cFactory, pc, folderMgr, ufsConfM, errorDialog, dictionary, sysPathsRetr);
             FunctionArgsDialog fArgsDialog = functionArgsMgr.getFunctionArgsDialog();
             SelectEntityFieldDialog entFieldsDialog = new SelectEntityFieldsDialogImpl(pc, cFactory, dictionary, logicM, docM, ufsConfM);
             CutAndPasteOperations cutAndPaste = new CutAndPasteOperations(clip, docM, docMM, func, remapperMgr.getSelectRemapperDialog(), fArgsDialog, errorDialog, logicMM, ufNameMgr, entFieldsDialog, logicM, userMode, downloadQueue, chartFactory, fontMS, imgConverter);
@@ -261,7 +261,7 @@ namespace genrap.ui.appLogic.main
             StoredProcMgr spMgr = new StoredProcMgr(docM, docMM, logicM, docMgr, dataSource, errorDialog, fArgsDialog, pc, cFactory, dictionary);
             FilterEntMgr filterEntMgr = new FilterEntMgr(cFactory, pc, errorDialog, dictionary, func.getExprTextFunc(), docMM, docM, logicM, ufsConfM, userMode, ecFactory);
             ODDLMgr oddlMgr = new ODDLMgr(docMM, docM);
-            genrap.ui.appLogic.ufscomp.UFSMgr ufsMgr = UFSWiring.createUFSMgr(appProxy, enabledM, ufsConfM, new UfsConfSetter(configMM), ufNameMgr, func.getExpressionFunc(), cFactory, pc, cutAndPaste, folderMgr, ufExprMgr, entFieldsDialog, ufRelMgr, oddlParamsMgr, spMgr, queryMgr, filterEntMgr, oddlMgr, analysisMgr, dictionary, userMode, readOnlyParamsMode, focusTransfer, docMgr.saveUfnActionProc, ufsFilterConfM, new UfsFilterConfSetter(configMM), uiThread);
+            genrap.ui.appLogic.ufscomp.UFSMgr ufsMgr = UFSWiring.createUFSMgr(appProxy, enabledM, ufsConfM, new UfsConfSetter(configMM, userMode), ufNameMgr, func.getExpressionFunc(), cFactory, pc, cutAndPaste, folderMgr, ufExprMgr, entFieldsDialog, ufRelMgr, oddlParamsMgr, spMgr, queryMgr, filterEntMgr, oddlMgr, analysisMgr, dictionary, userMode, readOnlyParamsMode, focusTransfer, docMgr.saveUfnActionProc, ufsFilterConfM, new UfsFilterConfSetter(configMM), uiThread);
 
             Proc showToolboxProc = new ShowToolboxProc(configMM);
 
@@ -443,7 +443,7 @@ namespace genrap.ui.appLogic.main
         {
             public virtual object filter(object o)
             {
-                return ((FullConfig)o).getConfig().getUfsCompConfig();
+                return genrap.ufscomp.helpers.UFSConfigConverterFunc.convert(((FullConfig)o).getConfig().getUfsCompConfig());
             }
         }
 
@@ -451,7 +451,7 @@ namespace genrap.ui.appLogic.main
         {
             public virtual object filter(object o)
             {
-                return ((FullConfig)o).getConfig().getUfsFilterConfig();
+                return genrap.ufscomp.helpers.UFSConfigConverterFunc.convert(((FullConfig)o).getConfig().getUfsFilterConfig());
             }
         }
 
@@ -637,15 +637,17 @@ namespace genrap.ui.appLogic.main
         private class UfsConfSetter : ArgProc
         {
             private readonly ConfigCmd.MMIntf configMM;
+            private readonly bool userMode;
 
-            public UfsConfSetter(ConfigCmd.MMIntf configMM)
+            public UfsConfSetter(ConfigCmd.MMIntf configMM, bool userMode)
             {
                 this.configMM = configMM;
+                this.userMode = userMode;
             }
 
             public virtual void run(object o)
             {
-                configMM.setUFSCompConf((genrap.config.UFSCompConfig)o);
+                configMM.setUFSCompConf(genrap.config.UFSCompConfig.create(userMode, genrap.ufscomp.helpers.UFSConfigConverterFunc.convert((genrap.melvoro.types.UFSLorveNorions)o)));
             }
         }
 
@@ -660,7 +662,7 @@ namespace genrap.ui.appLogic.main
 
             public virtual void run(object o)
             {
-                configMM.setUFSFilterOptions((genrap.config.UFSFilterConfig)o);
+                configMM.setUFSFilterOptions(genrap.ufscomp.helpers.UFSConfigConverterFunc.convert((genrap.melvoro.types.UFSFilterConfig)o));
             }
         }
 

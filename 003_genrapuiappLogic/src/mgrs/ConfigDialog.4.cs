@@ -382,14 +382,14 @@ namespace genrap.ui.appLogic.mgrs
     }
 
     /// <summary>
-    /// Turns toolbar flags into a boxed Boolean for the data toolbar checkbox.
+    /// Turns toolbar flags into the two-valued option for the data toolbar checkbox.
     /// </summary>
     private class ShowDataTlbFilter : Filter
     {
       public object filter(object o)
       {
         ToolbarFlags tFlags = (ToolbarFlags)o;
-        return new java.lang.Boolean(tFlags.getDataToolbar());
+        return ConfigDialog.asBoolOption(tFlags.getDataToolbar());
       }
     }
 
@@ -607,7 +607,7 @@ namespace genrap.ui.appLogic.mgrs
       public object filter(object o)
       {
         CondSelFlags csFlags = (CondSelFlags)o;
-        return new java.lang.Boolean(csFlags.getShowConditions());
+        return ConfigDialog.asBoolOption(csFlags.getShowConditions());
       }
     }
 

@@ -175,6 +175,12 @@ namespace genrap.ui.appLogic.mgrs.operations
 		/// </summary>
 		private ODDLSchema trySynchronize(ODDLSchema current, ODDLSchema other, SchemaSynchMode mode)
 		{
+			// A schema with no entities yet (the first retrieval) takes the retrieved one whole:
+			// appending keeps neither its relations nor its XML schema.
+			if (current.getEr().getEntities().size() == 0)
+			{
+				return other;
+			}
 			ODLIntf odl = genrap.odl.ODLFactory.create();
 			OddlSchemaCompareRes cmp = odl.compare(current, other);
 			if (cmp.isSubset())
