@@ -638,21 +638,21 @@ namespace genrap.ui.appLogic.mgrs
     }
 
     /// <summary>
-    /// The checkbox model gets "1" for true and "0" for false, not a Boolean.
+    /// The checkbox model gets the two-valued option that CheckBox reads, not a Boolean.
     /// </summary>
     private class BoolOptionFilter : Filter
     {
       public object filter(object o)
       {
         java.lang.Boolean value = (java.lang.Boolean)o;
-        string res;
+        object res;
         if (value.booleanValue())
         {
-          res = "1";
+          res = ConfigDialog.asBoolOption(true);
         }
         else
         {
-          res = "0";
+          res = ConfigDialog.asBoolOption(false);
         }
         return res;
       }
