@@ -1,42 +1,80 @@
 using System;
-using genrap.fileformat;
-using genrap.fileformat.types.@base;
-using genrap.fileformat.types.datatypes;
-using genrap.fileformat.types.document;
-using genrap.fileformat.types.query;
-using genrap.fileformat.types.ufn;
+using System.Drawing;
+using System.IO;
+using genrap.reportschema.document;
+using genrap.reportschema.fileFormat;
+using genrap.ui.host.dotnet.fileop;
 using Xunit;
+using FSPath = genrap.ui.compLib.types.FSPath;
 
 namespace GenRap.Tests
 {
-	// 013: the .grs file format's generated types, as the schema XML runtime writes and reads them.
+	// 013 and 009: the .grs file, written and read by the host's file handler through the schema XML runtime.
 	public class FileFormatTests
 	{
-		// A small report written as GenrapGrs XML reads back equal to what was written.
+		// A report with a bound grid, an inserted table, a chart and an image, saved as the designer saves it
+		// (current format), opens again with all four as written; saved in the 2006 format it reads back as the older types.
 		[Fact]
-		public void aReportWrittenAsGrsXmlReadsBackEqual()
+		public void aReportWithGridTableChartAndImageReadsBack()
 		{
-			RSContent empty = RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, RSContentElems.EMPTY);
-			Length cm2 = Length.create(2, "cm");
-			ReportSchema rpt = ReportSchema.create(
-				PageDim.create(Length.create(21, "cm"), Length.create(29.7, "cm"), RSPageOrient.createPortrait()),
-				RSMargin.create(cm2, cm2, cm2, cm2),
-				empty,
-				RSReportHeaders.create(Length.create(0.5, "cm"), Length.create(0.5, "cm"), null, null, HeaderFooter.create(empty, empty)),
-				RSEntityParams.EMPTY,
-				IdentGenSeed.create("id", 7),
-				Length.create(1.25, "cm"),
-				RSQueryValueParams.EMPTY,
-				null);
-			GenrapGrs grs = GenrapGrs.create(rpt, TreeData.EMPTY, null, null, null, RSQueryArgs.EMPTY, null, DatabaseServerOption.createNone(), null, null);
+			ReportEditingTests.Designer d = new ReportEditingTests.Designer();
+			d.getLogicMM().processCaretMove(genrap.logic.intf.types.CaretMove.createMove(genrap.logic.intf.types.SimpleCaretMove.createDocEnd()));
+			d.getLogicMM().createTable(2, 2);
+			d.getLogicMM().createChart(genrap.ui.appLogic.mgrs.charts.ChartStylesHelper.getDefaultDesc(ReportEditingTests.DICT));
+			byte[] png;
+			using (Bitmap bmp = new Bitmap(3, 2))
+			using (MemoryStream ms = new MemoryStream())
+			{
+				bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+				png = ms.ToArray();
+			}
+			sbyte[] bytes = new sbyte[png.Length];
+			Buffer.BlockCopy(png, 0, bytes, 0, png.Length);
+			d.getLogicMM().insertImage(new genrap.ui.host.dotnet.images.ImageReaderImpl().tryCreateImage(schema.runtime.datatypes.SchemaBinary.create(bytes)));
+			ReportSchema rpt = d.getReport();
+			GenrapGrs grs = GenrapGrs.create(rpt, null, null, genrap.odl.intf.types.query.RSQueryArgs.EMPTY, genrap.ufn.intf.types.DatabaseServerOption.createNone(), null);
 
-			string xml = schema.schemaxml.SchemaXML.writeXML(grs.traverser(), GenrapGrs.SCHEMA, GenrapGrs.TYPE_NAME);
-			GenrapGrs.Constr c = GenrapGrs.constructor();
-			schema.schemaxml.SchemaXML.readXMLString(xml, GenrapGrs.SCHEMA, GenrapGrs.TYPE_NAME, c.asUntyped());
-			GenrapGrs back = c.dispose();
+			FileOperationsHandlerImpl handler = new FileOperationsHandlerImpl(new genrap.ui.appLogic.intf.ErrorImpl(ReportEditingTests.DICT));
+			string path = Path.Combine(Path.GetTempPath(), "genrap-test-" + Guid.NewGuid().ToString("N") + ".grs");
+			try
+			{
+				Assert.True(handler.saveGrs(FSPath.create(path), grs, genrap.ui.compLib.types.Version.createCurrent()));
+				ReportSchema back = handler.tryReadGrs(FSPath.create(path)).asGrs().getRpt();
+				Assert.Equal(kinds(rpt), kinds(back));
+				Assert.Contains("grid", kinds(back));
+				Assert.Contains("table", kinds(back));
+				Assert.Contains("chart", kinds(back));
+				Assert.Contains("image", kinds(back));
+				Assert.True(rpt.getContent().eq(back.getContent()));
 
-			Assert.Equal(grs, back);
-			Assert.Equal("id", back.getRpt().getSeed().getPrefix());
+				// the 2006 format, which the program writes only, holds the same report in the older types
+				Assert.True(handler.saveGrs(FSPath.create(path), grs, genrap.ui.compLib.types.Version.createVersion2006()));
+				genrap.fileformatold.GenrapGrs.Constr c = genrap.fileformatold.GenrapGrs.constructor();
+				schema.schemaxml.SchemaXML.readXMLFile(path, genrap.fileformatold.GenrapGrs.SCHEMA, "GenrapGrs", c.asUntyped(), genrap.reportschema.@base.LengthConverter.CONVERTER_COL);
+				Assert.True(genrap.fileformatold.mapper.MapperFunc.map(genrap.fileformat.mapper.MapperToFF.map(grs)).eq(c.dispose()));
+			}
+			finally
+			{
+				File.Delete(path);
+			}
+		}
+
+		// The kinds of the report's top-level elements and of the paragraph elements in them.
+		private static string kinds(ReportSchema rpt)
+		{
+			string s = "";
+			RSContentElems elems = rpt.getContent().getElems();
+			for (int i = 0; i < elems.size(); i++)
+			{
+				RSContentElem e = elems.get(i);
+				if (e.isGrid()) s += "grid ";
+				else if (e.isTable()) s += "table ";
+				else if (e.isChart()) s += "chart ";
+				else if (e.isPar())
+					for (int j = 0; j < e.asPar().getElems().size(); j++)
+						s += e.asPar().getElems().get(j).getKind().isImage() ? "image " : "";
+			}
+			return s;
 		}
 	}
 }

@@ -177,7 +177,7 @@ public partial class Schema {
 /// a struct has one static create(...) whose parameters are its fields (a parameter named xOrNull is
 /// an optional field x); a variant has static createX(...) methods (label x, type of its one
 /// parameter or none); an array has add(Elem) and get(int); string, int, long, double and boolean
-/// are primitives; a dictionary with external string keys has put(string, Elem) and tryGet(string).
+/// (boxed or not) and binary are primitives; a dictionary with external string keys has put(string, Elem) and tryGet(string).
 /// Referenced generated types are derived into the same TypeDefMap.
 /// </summary>
 public class SchemaForms {
@@ -236,6 +236,12 @@ public class SchemaForms {
      if (t == typeof(long)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createLong())); return name; }
      if (t == typeof(double)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createDouble())); return name; }
      if (t == typeof(bool)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createBoolean())); return name; }
+     // the boxed (optional) forms the generated types hold, and binary values (images)
+     if (t == typeof(java.lang.Integer)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createInt(), true)); return name; }
+     if (t == typeof(java.lang.Long)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createLong(), true)); return name; }
+     if (t == typeof(java.lang.Double)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createDouble(), true)); return name; }
+     if (t == typeof(java.lang.Boolean)) { defs = defs.put(primitive(name, JavaSimpleTypeHint.createBoolean(), true)); return name; }
+     if (t == typeof(SchemaBinary)) { defs = defs.put(TypeDef.create(name, Type.createPrimitive(), HintArray.EMPTY.add(Hint.createJava(JavaHint.createType(PrimitiveTypeHint.createBinary()))), null)); return name; }
      BindingFlags st = BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly;
      foreach (MethodInfo m in t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)) {
         ParameterInfo[] ps = m.GetParameters();
@@ -288,6 +294,10 @@ public class SchemaForms {
      }
      if (create != null) {
         FieldArray fields = FieldArray.EMPTY;
+        // lists of one element type written bare would run together: such fields keep their field element
+        System.Collections.Generic.List<System.Type> elems = new System.Collections.Generic.List<System.Type>();
+        foreach (ParameterInfo p in create.GetParameters())
+           elems.Add(elemOf(p.ParameterType));
         foreach (ParameterInfo p in create.GetParameters()) {
            string f = p.Name;
            bool optional = f.EndsWith("OrNull");
@@ -295,7 +305,11 @@ public class SchemaForms {
               f = f.Substring(0, f.Length - 6);
            // a field with a default (the type's DEFAULT_X_VALUE, which its traverser leaves unwritten) may be absent
            bool hasDefault = t.GetField("DEFAULT_" + f.ToUpperInvariant() + "_VALUE", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static) != null;
-           fields = fields.add(Field.create(f, typeName(p.ParameterType), optional, hasDefault ? HintArray.EMPTY.add(Hint.createXml(XmlHint.createDefaultTypeValue())) : HintArray.EMPTY));
+           HintArray hints = hasDefault ? HintArray.EMPTY.add(Hint.createXml(XmlHint.createDefaultTypeValue())) : HintArray.EMPTY;
+           System.Type elem = elems[p.Position];
+           if (elem != null && elems.IndexOf(elem) != elems.LastIndexOf(elem))
+              hints = hints.add(Hint.createXml(XmlHint.createNoInline()));
+           fields = fields.add(Field.create(f, typeName(p.ParameterType), optional, hints));
            refs.Add(p.ParameterType);
         }
         defs = defs.put(TypeDef.create(name, Type.createStruct(fields), HintArray.EMPTY, null));
@@ -307,6 +321,16 @@ public class SchemaForms {
      foreach (System.Type r in refs)
         add(ref defs, r);
      return name;
+  }
+
+  /// <summary>The element type of an array type (add(Elem) and get(int)), or null.</summary>
+  private static System.Type elemOf(System.Type t) {
+     if (t.GetMethod("get", new System.Type[] { typeof(int) }) == null)
+        return null;
+     foreach (MethodInfo m in t.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+        if (m.Name == "add" && m.GetParameters().Length == 1 && m.ReturnType == t)
+           return m.GetParameters()[0].ParameterType;
+     return null;
   }
 
   /// <summary>The field name of the string getter (getX) that a dictionary's put calls on its element, or null.</summary>
@@ -357,8 +381,8 @@ public class SchemaForms {
      return names;
   }
 
-  private static TypeDef primitive(string name, JavaSimpleTypeHint type) {
-     HintArray hints = HintArray.EMPTY.add(Hint.createJava(JavaHint.createType(PrimitiveTypeHint.mkJava(type, false))));
+  private static TypeDef primitive(string name, JavaSimpleTypeHint type, bool boxed = false) {
+     HintArray hints = HintArray.EMPTY.add(Hint.createJava(JavaHint.createType(PrimitiveTypeHint.mkJava(type, boxed))));
      return TypeDef.create(name, Type.createPrimitive(), hints, null);
   }
 }
