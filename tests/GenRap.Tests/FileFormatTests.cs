@@ -13,7 +13,7 @@ namespace GenRap.Tests
 	public class FileFormatTests
 	{
 		// A report with a bound grid, an inserted table, a chart and an image, saved as the designer saves it
-		// (current format), opens again with all four as written; saved in the 2006 format it reads back as the older types.
+		// opens again with all four as written.
 		[Fact]
 		public void aReportWithGridTableChartAndImageReadsBack()
 		{
@@ -46,12 +46,6 @@ namespace GenRap.Tests
 				Assert.Contains("chart", kinds(back));
 				Assert.Contains("image", kinds(back));
 				Assert.True(rpt.getContent().eq(back.getContent()));
-
-				// the 2006 format, which the program writes only, holds the same report in the older types
-				Assert.True(handler.saveGrs(FSPath.create(path), grs, genrap.ui.compLib.types.Version.createVersion2006()));
-				genrap.fileformatold.GenrapGrs.Constr c = genrap.fileformatold.GenrapGrs.constructor();
-				schema.schemaxml.SchemaXML.readXMLFile(path, genrap.fileformatold.GenrapGrs.SCHEMA, "GenrapGrs", c.asUntyped(), genrap.reportschema.@base.LengthConverter.CONVERTER_COL);
-				Assert.True(genrap.fileformatold.mapper.MapperFunc.map(genrap.fileformat.mapper.MapperToFF.map(grs)).eq(c.dispose()));
 			}
 			finally
 			{

@@ -18,7 +18,7 @@ namespace ZennoRio.ds
   [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
   public class Client : SchemaTraverser, ImmObject
   {
-    public static readonly Schema SCHEMA = MetaSchemaDatasource.SCHEMA;
+    public static readonly Schema SCHEMA = Schema.createStruct("Client");
     public const string TYPE_NAME = "Client";
     private const int TYPE_HASH = 2021122027;
     /// <summary>

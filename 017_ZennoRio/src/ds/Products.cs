@@ -15,7 +15,11 @@ namespace ZennoRio.ds
 	{
 #region Variables
 		public static readonly Products EMPTY = new Products ();
-		public static readonly Schema SCHEMA = MetaSchemaDatasource.SCHEMA;
+		public static readonly Schema SCHEMA = new Schema (Products.TYPE_NAME, 
+			new ArrayComponent (
+				Schema.namedType (Product.TYPE_NAME),
+				false, false, false, false,
+				null));
 		private readonly ObjectArray arr;
 #endregion
 

@@ -19,7 +19,18 @@ namespace ZennoRio.ds
 		private  const int TYPE_HASH = -391533040;		
 #endregion
 #region Variables		
-		public static readonly Schema SCHEMA;				
+		public static readonly Schema SCHEMA = new Schema (RepParam.TYPE_NAME, 
+			new StructComponent (
+				new StructFieldComponent [] {
+					new StructFieldComponent ("name", Schema.builtinTypeName ("string"), 
+						false, false, false, false, 
+						null),
+					new StructFieldComponent ("value", Schema.builtinTypeName ("string"), 
+						false, false, false, false, 
+						null),
+					new StructFieldComponent ("type", Schema.namedType (RepParamType.TYPE_NAME), 
+						false, false, false, false, 
+						null) }));				
 		private  int hash;	
 		
 		private readonly String name;

@@ -15,7 +15,11 @@ namespace ZennoRio.ds
 	{
 #region Variables
 		public static readonly RepParams EMPTY = new RepParams ();
-		public static readonly Schema SCHEMA;
+		public static readonly Schema SCHEMA = new Schema (RepParams.TYPE_NAME, 
+			new ArrayComponent (
+				Schema.namedType (RepParam.TYPE_NAME),
+				false, false, false, false,
+				null));
 		private readonly ObjectArray arr;
 #endregion
 

@@ -16,6 +16,7 @@ public partial class Schema {
   }
 
   private Schema(Schema s) : this(s.name, s.typeDefs, s.hints) {
+     binding = s.binding;
   }
 
   [MethodImpl(MethodImplOptions.NoInlining)]
@@ -180,7 +181,7 @@ public partial class Schema {
 /// (boxed or not) and binary are primitives; a dictionary with external string keys has put(string, Elem) and tryGet(string).
 /// Referenced generated types are derived into the same TypeDefMap.
 /// </summary>
-public class SchemaForms {
+public partial class SchemaForms {
   public static Schema derive(object[] args) {
      System.Type t = null;
      if (args != null) {
@@ -197,7 +198,9 @@ public class SchemaForms {
         return Schema.create("schema", TypeDefMap.EMPTY, HintArray.EMPTY);
      TypeDefMap defs = TypeDefMap.EMPTY;
      string name = add(ref defs, t);
-     return Schema.create(name, defs, HintArray.EMPTY);
+     Schema s = Schema.create(name, defs, HintArray.EMPTY);
+     s.binding = t;
+     return s;
   }
 
   /// <summary>
@@ -403,7 +406,7 @@ public class StructSchema : Schema {
 }
 
 /// <summary>One field of a StructSchema: name, type schema, optional flag.</summary>
-public class SchemaField {
+public partial class SchemaField {
   private readonly string name;
   private readonly Schema type;
   private readonly bool optional;
@@ -421,6 +424,8 @@ public class SchemaField {
 
 /// <summary>Schemas of the primitive types, named as SchemaXML's primitive TypeDefs.</summary>
 public class PrimType {
+  public static readonly Schema STRING = Schema.STRING;
+
   public static Schema getString() {
     return SchemaForms.derive(new object[] { typeof(string) });
   }
@@ -437,14 +442,9 @@ public class SchemaImplementation {
 
 namespace schema.runtime.types {
 /// <summary>Builds the schema of a type named in an outside .xsd file: build() derives it from the asking generated type.</summary>
-public class SchemaBuilder {
+public partial class SchemaBuilder {
   public virtual SchemaBuilder addType(Type.Builder type) {
     return this;
-  }
-
-  [MethodImpl(MethodImplOptions.NoInlining)]
-  public virtual Schema build() {
-    return SchemaForms.derive(null);
   }
 }
 

@@ -13,7 +13,7 @@ namespace schema.runtime.types
     ///	nagłówka. W przeciwnym wypadku ta definicja jest definicją pola.
     /// </summary>
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
-    public class TypeDef : ImmObject
+    public partial class TypeDef : ImmObject
     {
         /// <summary>
         /// Seed for the hash; each field's term is XORed onto it.

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.config
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class OracleDatabaseServer : schema.runtime.datatypes.ImmObject
     {
-        public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(OracleDatabaseServer));
+        public static readonly schema.runtime.types.Schema SCHEMA;
         public const string TYPE_NAME = "OracleDatabaseServer";
         private const int TYPE_HASH = 1862757852;
         private int hash;
@@ -451,8 +451,20 @@ namespace genrap.fileformat.types.config
         /// </summary>
         static OracleDatabaseServer()
         {
-            // SCHEMA itself is set at its declaration; reading the referenced types' SCHEMA runs their static initializers first.
-            schema.runtime.types.Schema[] imports = new schema.runtime.types.Schema[] { OracleDatabaseServerDescriptor.SCHEMA, SQLCommands.SCHEMA };
+            schema.runtime.types.Schema.Builder builder = schema.runtime.types.Schema.builder();
+            schema.runtime.types.Schema[] imports = new schema.runtime.types.Schema[4];
+            imports[0] = OracleDatabaseServerDescriptor.SCHEMA;
+            imports[1] = SQLCommands.SCHEMA;
+            imports[2] = schema.runtime.types.Schema.PREDEF;
+            schema.runtime.types.Schema.Builder resolvedBuilder = builder.typeResolver(new schema.runtime.types.TypeResolver(imports));
+            schema.runtime.types.TypeDef[] typeDefs = new schema.runtime.types.TypeDef[1];
+            // The field order and names here must match the indices used by StructConstrAdapter
+            // and StructTraverserAdapter. All optional and default flags are false.
+            typeDefs[0] = new schema.runtime.types.StructTypeDef(genrap.fileformat.types.config.OracleDatabaseServer.TYPE_NAME, new schema.runtime.types.TypeRef[] { new schema.runtime.types.TypeRef(genrap.fileformat.types.config.OracleDatabaseServerDescriptor.TYPE_NAME), new schema.runtime.types.TypeRef(schema.runtime.types.PredefTypes.String), new schema.runtime.types.TypeRef(genrap.fileformat.types.config.SQLCommands.TYPE_NAME) }, new string[] { "descriptor", "user", "commands" }, new bool[3], new bool[3]);
+            // The cached hash must stay equal to the seed used in GetHashCode.
+            typeDefs[0].setCachedHash(1862757852);
+            new schema.runtime.types.Schema(resolvedBuilder.defineTypeDefs(typeDefs));
+            genrap.fileformat.types.config.OracleDatabaseServer.SCHEMA = resolvedBuilder.build();
         }
     }
 }

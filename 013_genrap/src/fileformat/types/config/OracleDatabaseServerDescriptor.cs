@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.config
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class OracleDatabaseServerDescriptor : schema.runtime.datatypes.ImmObject
 	{
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(OracleDatabaseServerDescriptor));
+		public static readonly schema.runtime.types.Schema SCHEMA;
 		public const string TYPE_NAME = "OracleDatabaseServerDescriptor";
 		private const int TYPE_HASH = 824408683;
 		private int hash;
@@ -379,8 +379,31 @@ namespace genrap.fileformat.types.config
 
 		static OracleDatabaseServerDescriptor()
 		{
-			// SCHEMA itself is set at its declaration; reading the referenced types' SCHEMA runs their static initializers first.
-			schema.runtime.types.Schema[] imports = new schema.runtime.types.Schema[] { OracleJdbcThinDatabaseServerDescriptor.SCHEMA, OracleClientDescriptor.SCHEMA };
+			schema.runtime.types.Schema.Builder builder = schema.runtime.types.Schema.builder();
+			schema.runtime.types.Schema[] imports = new schema.runtime.types.Schema[4];
+			imports[0] = OracleJdbcThinDatabaseServerDescriptor.SCHEMA;
+			imports[1] = OracleClientDescriptor.SCHEMA;
+			imports[2] = schema.runtime.types.Schema.PREDEF;
+			schema.runtime.types.Schema.Builder resolvedBuilder = builder.typeResolver(new schema.runtime.types.TypeResolver(imports));
+			schema.runtime.types.TypeDef[] typeDefs = new schema.runtime.types.TypeDef[1];
+			schema.runtime.types.TypeRef[] variantTypes = new schema.runtime.types.TypeRef[3];
+			variantTypes[0] = new schema.runtime.types.TypeRef(OracleJdbcThinDatabaseServerDescriptor.TYPE_NAME);
+			variantTypes[1] = new schema.runtime.types.TypeRef(OracleClientDescriptor.TYPE_NAME);
+			// Void is the payload type, matching the value-less unknownVariant. The variant order
+			// must match the tags 0, 1 and 2.
+			variantTypes[2] = new schema.runtime.types.TypeRef(schema.runtime.types.PredefTypes.Void);
+			bool[] firstFlags = new bool[3];
+			bool[] secondFlags = new bool[3];
+			bool[] thirdFlags = new bool[3];
+			typeDefs[0] = new schema.runtime.types.VariantTypeDef(genrap.fileformat.types.config.OracleDatabaseServerDescriptor.TYPE_NAME, variantTypes, new string[]
+			{
+				"jdbcThin",
+				"oracleClient",
+				"unknownVariant"
+			}, firstFlags, secondFlags, thirdFlags);
+			typeDefs[0].setCachedHash(TYPE_HASH);
+			new schema.runtime.types.Schema(resolvedBuilder.defineTypeDefs(typeDefs));
+			genrap.fileformat.types.config.OracleDatabaseServerDescriptor.SCHEMA = resolvedBuilder.build();
 			
 			// Assigned after SCHEMA so that the shared instance exists whenever
 			// createUnknownVariant is called.

@@ -269,7 +269,7 @@ namespace genrap.fileformat.types.document
 		/// </summary>
 		static NewListValueDefault()
 		{
-			SCHEMA = new schema.runtime.types.Schema(typeof(NewListValueDefault));
+			SCHEMA = schema.runtime.types.Schema.create(genrap.fileformat.types.document.NewListValueDef.SCHEMA, "NewListValueDefault");
 			// The payload-free variants are shared singletons, so createNotSet() and
 			// createUnknownVariant() always return the same instance.
 			CONST_NOTSET = new NewListValueDefault(2);

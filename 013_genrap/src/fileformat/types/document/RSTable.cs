@@ -25,7 +25,7 @@ namespace genrap.fileformat.types.document
 		/// through 8). The null at index 7 stands for the bool addBorderThickness, which has no
 		/// schema class.
 		/// </summary>
-		public static readonly Schema SCHEMA = new Schema(typeof(RSTable));
+		public static readonly Schema SCHEMA = new Schema(new Class[] {RSHAlign.SCHEMA.classObject, Length.SCHEMA.classObject, RSMargin.SCHEMA.classObject, RSBorderLinesArray.SCHEMA.classObject, RSBorderLinesArray.SCHEMA.classObject, RSTableCols.SCHEMA.classObject, RSTableRows.SCHEMA.classObject, null, BackgroundStyle.SCHEMA.classObject});
 
 		public const string TYPE_NAME = "RSTable";
 		private const int TYPE_HASH = -2077326835;

@@ -27,7 +27,11 @@ namespace genrap.fileformat.types.document
         /// </summary>
         static RSVChartBackground()
         {
-            SCHEMA = new Schema(typeof(RSVChartBackground));
+            SCHEMA = new Schema();
+            SCHEMA.setType(TYPE_NAME).added(ProductType.GENRAP).setBinding(typeof(RSVChartBackground)).setComponentType().variant("color", Color.SCHEMA).variant("gradient", Gradient.SCHEMA).variant("image", RSChartImage.SCHEMA).variant("unknownVariant", new Schema());
+            // Sealed before registering so the registered schema cannot be changed afterwards.
+            SCHEMA.seal();
+            TypeSystem.register(SCHEMA);
         }
         /// <summary>
 		/// Java type to lookup schema by.

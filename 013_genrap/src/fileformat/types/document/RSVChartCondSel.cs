@@ -23,7 +23,10 @@ namespace genrap.fileformat.types.document
         /// </summary>
         static RSVChartCondSel()
         {
-            SCHEMA = new Schema(typeof(RSVChartCondSel));
+            SCHEMA = new Schema();
+            SCHEMA.setType(TYPE_NAME).added(ProductType.GENRAP).setBinding(typeof(RSVChartCondSel)).setComponentType().variant("xAxisSel", new Schema()).variant("yAxisSel", new Schema()).variant("serieSel", Schema.INT).variant("unknownVariant", new Schema());
+            SCHEMA.seal();
+            TypeSystem.register(SCHEMA);
         }
         /// <summary>
 		/// Java type to lookup schema by.

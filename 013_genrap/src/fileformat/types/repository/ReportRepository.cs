@@ -22,7 +22,13 @@ namespace genrap.fileformat.types.repository {
         /// Field names and schemas are listed in the same order as the builder and traverser
         /// indices: root is 0, uniqueIdent is 1.
         /// </summary>
-        public static readonly Schema SCHEMA = new Schema(typeof(ReportRepository));
+        public static readonly Schema SCHEMA = new Schema(new FileFormatCons(), "ReportRepository", new string[] {
+                                                                                                                   "root",
+                                                                                                                   "uniqueIdent"
+                                                                                                               }, new Schema[] {
+                                                                                                                                   RRepDirectory.SCHEMA,
+                                                                                                                                   Schema.SIMPLE_INT
+                                                                                                                               });
         
         public const string TYPE_NAME = "ReportRepository";
         

@@ -27,7 +27,21 @@ namespace genrap.fileformat.types.repository {
         /// oddlSchema is wrapped in an ODDLSchemaOrNull schema with a single "some" member to mark
         /// it as optional.
         /// </summary>
-        public static readonly Schema SCHEMA = new Schema(typeof(ReposedReport));
+        public static readonly Schema SCHEMA = new Schema(new FileFormatCons(), "ReposedReport", new string[] {
+                                                                                                                  "rpt",
+                                                                                                                  "data",
+                                                                                                                  "oddlSchema",
+                                                                                                                  "args"
+                                                                                                              }, new Schema[] {
+                                                                                                                                  ReportSchema.SCHEMA,
+                                                                                                                                  TreeData.SCHEMA,
+                                                                                                                                  new Schema(new FileFormatCons(), "ODDLSchemaOrNull", new string[] {
+                                                                                                                                                                                    "some"
+                                                                                                                                                                                }, new Schema[] {
+                                                                                                                                                                                                    ODDLSchema.SCHEMA
+                                                                                                                                                                                                }),
+                                                                                                                                  RSQueryArgs.SCHEMA
+                                                                                                                              });
         
         public const string TYPE_NAME = "ReposedReport";
         

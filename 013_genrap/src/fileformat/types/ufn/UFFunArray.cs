@@ -24,7 +24,7 @@ public class UFFunArray
     /// The element struct has two fields, fn then name; that order is the field index used by
     /// UFFunName's traverser and constructor, and the trailing hash matches UFFunName.TYPE_HASH.
     /// </summary>
-    public    static readonly Schema SCHEMA = new Schema(typeof(UFFunArray));
+    public    static readonly Schema SCHEMA = new Schema(new SchemaArray("UFFunArray", new SchemaStruct("UFFunName", new Schema[] { genrap.fileformat.types.expr.FunctionRef.SCHEMA, SchemaString.TYPE }, new String[] { "fn", "name" }, 4, -417768231)));
     public const String TYPE_NAME = "UFFunArray";
 
     readonly ObjectArray arr;

@@ -24,7 +24,10 @@ namespace genrap.fileformatold.types.document
 		/// Field order here matches the variant numbers used below: global is 0, local is 1, error
 		/// is 2.
 		/// </summary>
-		public static readonly Schema SCHEMA = new Schema(typeof(ExprKind));
+		public static readonly Schema SCHEMA = SchemaOfVariant.create("ExprKind"
+		                                                              , new SchemaField("global", GlobalSchemaRef.create(typeof(genrap.fileformatold.types.query.RSQueryVarRef).FullName), "")
+		                                                              , new SchemaField("local", GlobalSchemaRef.create(typeof(NewLocalExpr).FullName), "")
+		                                                              , new SchemaField("error", SimpleSchemaRef.create(Schema.TYPE_PACK_NAME_STRING), ""));
 		
 		/// <summary>
 		/// Used in place of a computed hash that comes out as zero, so the cache check in

@@ -16,7 +16,7 @@ public class RSIterHeaders : ImmObject
 	/// Schema descriptor listing the two fields in order, normal then page; field indexes 0 and 1
 	/// used by the constructor and traverser follow this order.
 	/// </summary>
-	public static readonly Schema SCHEMA = new Schema(typeof(RSIterHeaders));
+	public static readonly Schema SCHEMA = new Schema(new object[] {polyglot.ext.schema.@internal.types.VariantFormats.structTypeInfo("RSIterHeaders", 1593097293, "RSIterHeaders", "normal", null, "RSHeaderFooter", "page", null, "RSPageHeaderFooter")});
 	public const string TYPE_NAME = "RSIterHeaders";
 
 	private const int TYPE_HASH = 1593097293;

@@ -13,7 +13,7 @@ using Schema = schema.runtime.types.Schema;
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 public class RSIterRow : ImmObject
 {
-	public static readonly Schema SCHEMA = new Schema(typeof(RSIterRow));
+	public static readonly Schema SCHEMA = new Schema(new object[] {polyglot.ext.schema.@internal.types.VariantFormats.variantTypeInfo("RSIterRow", 222986785, new string[] {"header", null, "pageHeader", null, "detail", null, "pageFooter", null, "footer", null})});
 	public const string TYPE_NAME = "RSIterRow";
 
 	private const int TYPE_HASH = 222986785;

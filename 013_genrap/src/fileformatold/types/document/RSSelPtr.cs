@@ -8,7 +8,7 @@ namespace genrap.fileformatold.types.document
 	public class RSSelPtr : schema.runtime.datatypes.ImmObject
 	{
 		
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSSelPtr));
+		public static readonly schema.runtime.types.Schema SCHEMA;
 		public const System.String TYPE_NAME = "RSSelPtr";
 		
 		private const int TYPE_HASH = 2714069;
@@ -338,5 +338,48 @@ namespace genrap.fileformatold.types.document
 			}
 		}
 		
+		/// <summary>
+		/// Describes the type to the schema runtime. Fields are added in the same order as the
+		/// indexes used by the traverser and the constructor. Reordering here without changing them
+		/// would misassign values.
+		/// </summary>
+		static RSSelPtr()
+		{
+			global::schema.runtime.types.Schema __Schema_Initializer_Result;
+			{
+				schema.runtime.types.SchemaBuilder g_builder = new schema.runtime.types.SchemaBuilder();
+				g_builder.setRelTime(System.DateTime.FromFileTime(708315150295360000L));
+				int id = g_builder.beginMainExternalType(new System.String[]{"genrap", "fileformatold", "types", "document"}, null, "RSSelPtr");
+				schema.runtime.tm.TypeModifierSet tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				schema.runtime.types.annotations.Annotations ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				int idPosType = g_builder.nativeType(tm, false);
+				tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				// elemPtr is declared as a reference to the separate RSSelElemPtr type, not as a
+				// native value.
+				int idElemPtrType = g_builder.import(new System.String[]{"genrap", "fileformatold", "types", "document"}, "RSSelElemPtr", "-", "", tm, false);
+				tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				g_builder.endExternalType();
+				g_builder.beginDefinition("RSSelPtr");
+				tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				int idStructType = g_builder.beginGenStructType(tm, ants);
+				tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				g_builder.beginDefField(idPosType, tm, ants);
+				g_builder.addStrAnt(idStructType, 1, "pos");
+				g_builder.endField();
+				tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				g_builder.beginDefField(idElemPtrType, tm, ants);
+				g_builder.addStrAnt(idStructType, 1, "elemPtr");
+				g_builder.endField();
+				g_builder.endStructType(idStructType);
+				g_builder.endMainType();
+				__Schema_Initializer_Result = g_builder.buildSchema();
+			}
+			SCHEMA = __Schema_Initializer_Result;
+		}
 	}
 }

@@ -8,7 +8,7 @@ namespace genrap.fileformatold.types.document
 	public class RSSelTextPtr : schema.runtime.datatypes.ImmObject
 	{
 		
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(RSSelTextPtr));
+		public static readonly schema.runtime.types.Schema SCHEMA;
 		public const System.String TYPE_NAME = "RSSelTextPtr";
 		
 		private const int TYPE_HASH = 1368471016;
@@ -323,5 +323,46 @@ namespace genrap.fileformatold.types.document
 			}
 		}
 		
+		/// <summary>
+		/// Builds the schema description. Field order here must match the indexes used by the
+		/// traverser and the constructor, because values are matched by position.
+		/// </summary>
+		static RSSelTextPtr()
+		{
+			global::schema.runtime.types.Schema __Schema_Initializer_Result;
+			{
+				schema.runtime.types.SchemaBuilder g_builder = new schema.runtime.types.SchemaBuilder();
+				g_builder.setRelTime(System.DateTime.FromFileTime(708315150295360000L));
+				int id = g_builder.beginMainExternalType(new System.String[]{"genrap", "fileformatold", "types", "document"}, null, "RSSelTextPtr");
+				schema.runtime.tm.TypeModifierSet tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				schema.runtime.types.annotations.Annotations ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				int idParElemPosType = g_builder.nativeType(tm, false);
+				tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				// Each int field gets its own native type id, even though both fields are ints.
+				int idCharPosType = g_builder.nativeType(tm, false);
+				tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				g_builder.endExternalType();
+				g_builder.beginDefinition("RSSelTextPtr");
+				tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				int idStructType = g_builder.beginGenStructType(tm, ants);
+				tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				g_builder.beginDefField(idParElemPosType, tm, ants);
+				g_builder.addStrAnt(idStructType, 1, "parElemPos");
+				g_builder.endField();
+				tm = schema.runtime.tm.TypeModifierSet.NO_TM;
+				ants = schema.runtime.types.annotations.Annotations.NO_ANNOTATIONS;
+				g_builder.beginDefField(idCharPosType, tm, ants);
+				g_builder.addStrAnt(idStructType, 1, "charPos");
+				g_builder.endField();
+				g_builder.endStructType(idStructType);
+				g_builder.endMainType();
+				__Schema_Initializer_Result = g_builder.buildSchema();
+			}
+			SCHEMA = __Schema_Initializer_Result;
+		}
 	}
 }

@@ -6,6 +6,7 @@ using schema.runtime.err;
 using System.ComponentModel;
 using java.lang;
 using schema.runtime.@internal.datatypes;
+using vjsharp;
 using schema.runtime.types;
 using schema.runtime.accessors.types;
 namespace genrap.fileformatold.types.document
@@ -550,7 +551,7 @@ namespace genrap.fileformatold.types.document
 		}
 static RSTableCell()
 	{
-		SCHEMA = new Schema(typeof(RSTableCell));
+		SCHEMA = new Schema(new SchemaName("genrap.types.document", "RSTableCell"), null, null, new bgc());
 	}
 }
 }

@@ -7,6 +7,7 @@ using schema.runtime.err;
 using System.ComponentModel;
 using schema.runtime.@internal.datatypes;
 using java.lang;
+using vjsharp;
 using schema.runtime.types;
 using schema.runtime.accessors.types;
 namespace genrap.fileformatold.types.document
@@ -276,7 +277,7 @@ namespace genrap.fileformatold.types.document
 
 		static RSTableCells()
 		{
-			SCHEMA = new Schema(typeof(RSTableCells));
+			SCHEMA = new Schema(new SchemaName("genrap.types.document", "RSTableCells"), null, null, new bgh());
 			// EMPTY is set after SCHEMA. Constr copies EMPTY, so it must be ready before any
 			// construction starts.
 			EMPTY = new RSTableCells(ObjectArray.ZERO);

@@ -11,8 +11,85 @@ namespace genrap.fileformatold.types.erschema
 		// -----
 		#region Schema object
 		/// <summary>the Schema object describing this type </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SQLFunction));
+		public static readonly schema.runtime.types.Schema SCHEMA;
 
+		/// <summary>
+		/// Builds the index map describing the three fields. The positions 0, 1 and 2 used here
+		/// must match the field indices in FieldTraverser.tryGetField and in
+		/// Constr.nextFieldConstr, or generic code will read or build the wrong field.
+		/// </summary>
+		static SQLFunction()
+		{
+			// Variables for storing sizeAcc and hcodeAcc while we construct the sContextMapData object 
+			int sizeAcc = 1;
+			int hcodeAcc = unchecked((int)4289359237L);
+			// ContextMapData "sContextMapData" 
+			schema.runtime.accessors.indexmaps.IxMapData sContextMapData;
+			sContextMapData= new schema.runtime.accessors.indexmaps.IxMapData();
+			//  FieldData "name" 
+			schema.runtime.accessors.indexmaps.IxFieldData nameFieldDataQ;
+			nameFieldDataQ = new schema.runtime.accessors.indexmaps.IxFieldData();
+			nameFieldDataQ.nameQ = "name";
+			nameFieldDataQ.sameAsPrev = false;
+			// The size and hash accumulators are updated once per field, in field order.
+			// Reordering or adding fields changes both results.
+			sizeAcc = schema.runtime.util.SchemaUtils.nextSize(sizeAcc, "name");
+			hcodeAcc = hcodeAcc + 1227346375 + "name".GetHashCode() * 580356501 + "name".CompareTo(null);
+			sContextMapData.nameQ = "sContextMapData";
+			sContextMapData.mapKind = schema.runtime.accessors.indexmaps.IxMapKind.IDX_FIXED_ARRAY;
+			sContextMapData.keyType = schema.runtime.types.PrimType.STRING;
+			// Must equal the number of fields and the length of the fieldData array allocated
+			// below.
+			sContextMapData.mapSize = 3;
+			sContextMapData.size = sizeAcc * 3 + 10;
+			// Computed from hcodeAcc after only the first field has been added, because this
+			// assignment runs before "def" and "kind" are folded in. The later updates to hcodeAcc
+			// do not reach this value.
+			sContextMapData.hcode = schema.runtime.util.SchemaUtils.muladd(hcodeAcc, 0, 449035267) * 3 + 4;   
+			sContextMapData.fieldData0 = null;
+			sContextMapData.fieldData = new schema.runtime.accessors.indexmaps.IxFieldData[3];   
+			// Slot 0 is "name". Slot 1 is "def" and slot 2 is "kind", filled below.
+			sContextMapData.fieldData[0] = nameFieldDataQ;     
+			// FieldData "def" 
+			schema.runtime.accessors.indexmaps.IxFieldData defFieldDataQ;
+			defFieldDataQ = new schema.runtime.accessors.indexmaps.IxFieldData();
+			defFieldDataQ.nameQ = "def";
+			defFieldDataQ.sameAsPrev = false;
+			sizeAcc = schema.runtime.util.SchemaUtils.nextSize(sizeAcc, "def");
+			hcodeAcc = hcodeAcc + 1227373749 + "def".GetHashCode() * 580356501 + "def".CompareTo(null);
+			sContextMapData.fieldData[1] = defFieldDataQ;     
+			// FieldData "kind" 
+			schema.runtime.accessors.indexmaps.IxFieldData kindFieldDataQ;
+			kindFieldDataQ = new schema.runtime.accessors.indexmaps.IxFieldData();
+			kindFieldDataQ.nameQ = "kind";
+			kindFieldDataQ.sameAsPrev = false;
+			sizeAcc = schema.runtime.util.SchemaUtils.nextSize(sizeAcc, "kind");
+			hcodeAcc = hcodeAcc + -605906716 + "kind".GetHashCode() * 580356501 + "kind".CompareTo(null);
+			sContextMapData.fieldData[2] = kindFieldDataQ;     
+			// ContextMap "sContextMap" 
+			schema.runtime.accessors.indexmaps.IxMap sContextMap;
+			// The returned map is not used further. The schema's context map is fetched again by
+			// key below.
+			sContextMap = schema.runtime.accessors.indexmaps.IxMaps.create((schema.runtime.accessors.indexmaps.IxMapData) sContextMapData);
+
+			// types 
+			System.String[] schemasQ = new System.String[]{"sContextMap"};
+
+			System.String[] schemaNamesQ = new System.String[]{"SQLFunction"};
+
+			// Schema 
+			schema.runtime.types.Schema _schema;
+			_schema = schema.runtime.types.Schema.create(null, schemasQ, null, schemaNamesQ);
+
+			// types.SQLFunction 
+			System.String contextMapKey = "sContextMap";
+			schema.runtime.accessors.indexmaps.IxMap sContextMapQ;
+			sContextMapQ = _schema.ctx.get(contextMapKey);
+			// The name passed to get must equal TYPE_NAME, the entry registered in schemaNamesQ.
+			_schema.get("SQLFunction").initContextMaps(sContextMapQ);
+			// final part 
+			SCHEMA = _schema;
+		}
 		#endregion
 		// -----
 

@@ -11,8 +11,69 @@ namespace genrap.fileformatold.types.erschema
 		// -----
 		#region Schema object
 		/// <summary>the Schema object describing this type </summary>
-		public static readonly schema.runtime.types.Schema SCHEMA = new schema.runtime.types.Schema(typeof(SQLFunctionParam));
+		public static readonly schema.runtime.types.Schema SCHEMA;
 
+		/// <summary>
+		/// Builds the index map for the two fields. Position 0 is type and position 1 is mode,
+		/// matching tryGetField and nextFieldConstr.
+		/// </summary>
+		static SQLFunctionParam()
+		{
+			// Variables for storing sizeAcc and hcodeAcc while we construct the sContextMapData object 
+			int sizeAcc = 1;
+			int hcodeAcc = unchecked((int)4238870634L);
+			// ContextMapData "sContextMapData" 
+			schema.runtime.accessors.indexmaps.IxMapData sContextMapData;
+			sContextMapData= new schema.runtime.accessors.indexmaps.IxMapData();
+			//  FieldData "type" 
+			schema.runtime.accessors.indexmaps.IxFieldData typeFieldDataQ;
+			typeFieldDataQ = new schema.runtime.accessors.indexmaps.IxFieldData();
+			typeFieldDataQ.nameQ = "type";
+			typeFieldDataQ.sameAsPrev = false;
+			sizeAcc = schema.runtime.util.SchemaUtils.nextSize(sizeAcc, "type");
+			hcodeAcc = hcodeAcc + -605623158 + "type".GetHashCode() * 580356501 + "type".CompareTo(null);
+			sContextMapData.nameQ = "sContextMapData";
+			sContextMapData.mapKind = schema.runtime.accessors.indexmaps.IxMapKind.IDX_FIXED_ARRAY;
+			sContextMapData.keyType = schema.runtime.types.PrimType.STRING;
+			// Must equal the field count and the length of the fieldData array.
+			sContextMapData.mapSize = 2;
+			sContextMapData.size = sizeAcc * 2 + 10;
+			// Taken after only "type" has been folded into hcodeAcc. The later update for "mode"
+			// does not reach this value.
+			sContextMapData.hcode = schema.runtime.util.SchemaUtils.muladd(hcodeAcc, 0, 449035267) * 3 + 4;   
+			sContextMapData.fieldData0 = null;
+			sContextMapData.fieldData = new schema.runtime.accessors.indexmaps.IxFieldData[2];   
+			sContextMapData.fieldData[0] = typeFieldDataQ;     
+			// FieldData "mode" 
+			schema.runtime.accessors.indexmaps.IxFieldData modeFieldDataQ;
+			modeFieldDataQ = new schema.runtime.accessors.indexmaps.IxFieldData();
+			modeFieldDataQ.nameQ = "mode";
+			modeFieldDataQ.sameAsPrev = false;
+			sizeAcc = schema.runtime.util.SchemaUtils.nextSize(sizeAcc, "mode");
+			hcodeAcc = hcodeAcc + -605841677 + "mode".GetHashCode() * 580356501 + "mode".CompareTo(null);
+			sContextMapData.fieldData[1] = modeFieldDataQ;     
+			// ContextMap "sContextMap" 
+			schema.runtime.accessors.indexmaps.IxMap sContextMap;
+			sContextMap = schema.runtime.accessors.indexmaps.IxMaps.create((schema.runtime.accessors.indexmaps.IxMapData) sContextMapData);
+
+			// types 
+			System.String[] schemasQ = new System.String[]{"sContextMap"};
+
+			System.String[] schemaNamesQ = new System.String[]{"SQLFunctionParam"};
+
+			// Schema 
+			schema.runtime.types.Schema _schema;
+			_schema = schema.runtime.types.Schema.create(null, schemasQ, null, schemaNamesQ);
+
+			// types.SQLFunctionParam 
+			System.String contextMapKey = "sContextMap";
+			schema.runtime.accessors.indexmaps.IxMap sContextMapQ;
+			sContextMapQ = _schema.ctx.get(contextMapKey);
+			// The name passed to get must equal TYPE_NAME.
+			_schema.get("SQLFunctionParam").initContextMaps(sContextMapQ);
+			// final part 
+			SCHEMA = _schema;
+		}
 		#endregion
 		// -----
 
