@@ -92,9 +92,10 @@ namespace genrap.ui.compLib.dotnet.helpers
 		public static object invokeInsideWinFormsR(Control ctrl, ResultProc rproc)
 		{
 			object result;
-			// On the control's own thread it runs directly. Otherwise it posts and blocks the
-			// caller until the posted work finishes.
-			if (!ctrl.InvokeRequired)
+			// On the control's own thread, or when the control is disposed or has no handle
+			// (WinForms' rule; Mono keeps InvokeRequired true there), it runs directly. Otherwise
+			// it posts and blocks the caller until the posted work finishes.
+			if (!ctrl.InvokeRequired || ctrl.IsDisposed || !ctrl.IsHandleCreated)
 			{
 				result = rproc.run();
 			}
