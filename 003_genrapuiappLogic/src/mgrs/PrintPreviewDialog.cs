@@ -553,8 +553,8 @@ namespace genrap.ui.appLogic.mgrs
         }
 
         /// <summary>
-        /// Runs when the preview manager's closing action fires, and asks the frame to close. The
-        /// frame's close handler then performs the dispose sequence.
+        /// Runs when the preview manager's closing action fires: performs the close handler's
+        /// dispose sequence, then closes the frame (whose close does not ask the handler).
         /// </summary>
         public class ClosingProc : Proc
         {
@@ -570,6 +570,7 @@ namespace genrap.ui.appLogic.mgrs
             /// </summary>
             public virtual void run()
             {
+                this.owner.close();
                 this.owner.fh.close();
             }
             #endregion
