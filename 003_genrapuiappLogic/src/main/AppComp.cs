@@ -192,7 +192,7 @@ namespace genrap.ui.appLogic.main
             HTMLOperations htmlOperations = new HTMLOperations(pathOperations, fileOperations, chartFactory, barcodeFactory, fontMS, appMM, func.getConvertFunc(), statusBar, errorDialog, dictionary, dataRetriever);
             RTFOperations rtfOperations = new RTFOperations(pc, cFactory, pathOperations, fileOperations, appMM, chartFactory, fontMS, imgConverter, func.getConvertFunc(), statusBar, errorDialog, dictionary, uiThread, dataRetriever);
             PDFOperations pdfOperations = new PDFOperations(pc, cFactory, pathOperations, appMM, ttfs, statusBar, errorDialog, dictionary);
-            PSOperations psOperations = new PSOperations(pathOperations, appMM, statusBar, errorDialog, dictionary, cFactory, pc);
+            PSOperations psOperations = new PSOperations(pathOperations, appMM, statusBar, errorDialog, dictionary, cFactory, pc, ttfs);
             XlsOperations xlsOperations = new XlsOperations(pc, cFactory, pathOperations, appMM, func.getConvertFunc(), xlsRenderer, statusBar, errorDialog, dictionary, dataRetriever);
 
             // CLOSING: asks to save, then marks the application as closing; ExitMgr runs the exit

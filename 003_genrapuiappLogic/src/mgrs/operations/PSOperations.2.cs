@@ -16,8 +16,8 @@ namespace genrap.ui.appLogic.mgrs.operations
         /// <summary>
         /// Asks for the PostScript file and writes the pages there with the default settings of
         /// the PostScript export (as api's PsGenerator: no compression, fonts once, shaded
-        /// gradients) and the system's TrueType fonts; missing fonts are listed in a warning, a
-        /// failure gets its message.
+        /// gradients), the system's TrueType fonts and those of the font folders the PDF export
+        /// is given; missing fonts are listed in a warning, a failure gets its message.
         /// </summary>
         private void generatePS(PageablePrintDoc doc, PagesGeneratorProxy pgProxy) {
             ExtensionFilter filter=FileHelper.createSingleExtFilter((string)dictionary.get(OtherlabelDictLabelKeys.getPsFileFilterDescr()).get(), "ps");
@@ -25,9 +25,11 @@ namespace genrap.ui.appLogic.mgrs.operations
             if (path==null) {
                 return;
             }
-            // The TrueType fonts of the system's font folder, as the PostScript fonts' common
-            // directories; the generator looks fonts up in what is read.
-            genrap.psgenerator.fonts.TTFonts.readFontCores(genrap.pdfgenerator.resources.Config.TT_FONTS_COMMON_DIRS);
+            // The font folders (-ttfs and the system's), read after the common ones as the PDF
+            // export reads them; the generator looks fonts up in what is read.
+            if (ttfsOrNull!=null) {
+                genrap.psgenerator.fonts.TTFonts.readFontCores(ttfsOrNull);
+            }
             PSGenConfig config=PSGenConfig.create(false, false, PSGradientType.createShades());
             PSReturnCode result=new PageablePSGeneratorImpl(pgProxy, doc, config).generateTo(path.getPath());
             if (result.isOk()) {

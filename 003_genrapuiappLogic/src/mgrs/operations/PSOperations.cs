@@ -29,10 +29,11 @@ namespace genrap.ui.appLogic.mgrs.operations
         private readonly ErrorDialog dialog;
         private readonly CompsFactory cFactory;
         private readonly ParentComp parentComp;
+        private readonly string[] ttfsOrNull;
 
         public PSOperations (PathOperations pathOperations, AppCmd.MMIntf appMM, StatusBarOperation statOps,
                              ErrorDialog dialog, Dictionary dictionary, CompsFactory cFactory,
-                             ParentComp parentComp) {
+                             ParentComp parentComp, string[] ttfsOrNull) {
             this.pathOperations=pathOperations;
             psStats=statOps.getNewInstance();
             // The runner name keeps it apart from the PDF runner, which uses "PdfOperations".
@@ -41,6 +42,7 @@ namespace genrap.ui.appLogic.mgrs.operations
             this.dictionary=dictionary;
             this.cFactory=cFactory;
             this.parentComp=parentComp;
+            this.ttfsOrNull=ttfsOrNull;
         }
 
         /// <summary>

@@ -6,6 +6,14 @@ namespace genrap.pdfgenerator.fonts
 {
 	public class TTFonts
 	{
+		/// <summary>
+		/// The system's font folders are read once, before any lookup, so every export finds the
+		/// system's TrueType fonts whether or not it names font folders of its own.
+		/// </summary>
+		static TTFonts()
+		{
+			readFontCores(genrap.pdfgenerator.resources.Config.TT_FONTS_COMMON_DIRS);
+		}
 		public TTFonts(genrap.pdfgenerator.utils.RefNumberGenerator refNumGen)
 			: base()
 		{

@@ -27,7 +27,8 @@ namespace genrap.pdfgenerator.resources
 		public const string FN_AFM_TIMES = "Times-Roman.afm.txt";
 		public const string FN_AFM_ZAPFDINGBATS = "ZapfDingbats.afm.txt";
 		/// <summary>
-		/// The system's font folder (on Windows the Fonts folder), when the platform names one.
+		/// The system's font folders: on Unix /usr/share/fonts and the folders under it, and the
+		/// folder the platform names (on Windows the Fonts folder).
 		/// </summary>
 		public static readonly string[] TT_FONTS_COMMON_DIRS = getCommonFontDirs();
 		/// <summary>
@@ -64,10 +65,16 @@ namespace genrap.pdfgenerator.resources
 
 		private static string[] getCommonFontDirs()
 		{
+			System.Collections.Generic.List<string> dirs = new System.Collections.Generic.List<string>();
+			if (System.IO.Directory.Exists("/usr/share/fonts"))
+			{
+				dirs.Add("/usr/share/fonts");
+				dirs.AddRange(System.IO.Directory.GetDirectories("/usr/share/fonts", "*", System.IO.SearchOption.AllDirectories));
+			}
 			string dir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Fonts);
-			if (string.IsNullOrEmpty(dir))
-				return new string[0];
-			return new string[] { dir };
+			if (!string.IsNullOrEmpty(dir))
+				dirs.Add(dir);
+			return dirs.ToArray();
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]

@@ -26,6 +26,15 @@ namespace genrap.psgenerator.fonts
 
 	    private readonly bool useDeflate;
 
+		/// <summary>
+		/// The system's font folders are read once, before any lookup, as the PDF export's fonts
+		/// are.
+		/// </summary>
+		static TTFonts()
+		{
+			readFontCores(Config.TT_FONTS_COMMON_DIRS);
+		}
+
         public TTFonts(RefNumberGenerator refNumGen, bool useDeflate)
 		{
 			this.useDeflate = useDeflate;
