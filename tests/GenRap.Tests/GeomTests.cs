@@ -85,5 +85,16 @@ namespace GenRap.Tests
 			Assert.Equal(2, table.getRows().size());
 			Assert.Equal(3, table.getRows().get(1).getCells().size());
 		}
+
+		// A date field with a date format shows its date in the format's calendar: 20 March 2024 is the
+		// first day of the Persian year 1403.
+		[Fact]
+		public void aDateFormatShowsTheDateInItsCalendar()
+		{
+			genrap.geom.exprformatter.types.DataString ds = genrap.geom.exprformatter.types.DataString.create(
+				"2024-03-20 10:30:00", genrap.geom.exprformatter.types.DataStringKind.createNormal());
+			ExprFormatKind persian = ExprFormatKind.mkDatetime("dd.mm.rrrr HH:MM", CalendarKind.createPersian(), NumberFormat.createEuropean());
+			Assert.Equal("01.01.1403 10:30", genrap.geom.exprformatter.ExprFormatter.create(false).format(ds, persian));
+		}
 	}
 }

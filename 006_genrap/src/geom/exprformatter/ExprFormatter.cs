@@ -41,8 +41,8 @@ namespace genrap.geom.exprformatter
 		/// Set from checkPlainTokens; when true the tokenizer splits on every change of character,
 		/// so "ddmm" becomes "dd" and "mm".
 		/// </summary>
-		private static readonly bool PLAIN_DATE_TIME_TOKENS;
-		private static readonly ValidTokens DATE_TIME_TOKENS;
+		private static readonly bool PLAIN_DATE_TIME_TOKENS = checkPlainTokens(createDateTimeTokens());
+		private static readonly ValidTokens DATE_TIME_TOKENS = createDateTimeTokens();
 		private const string WRONG_FORMAT = "####";
 		private readonly bool showFormulas;
 		

@@ -19,7 +19,7 @@ namespace genrap.geom.exprformatter.impl.calendar {
 		private const int lowestDayNumber = -28774;
 		
 		// wspolprzedzna dni
-		private static readonly int highestDayNumber;
+		private static readonly int highestDayNumber = 73049;
 		
 		private const int daysInNormalYear = 365;
 		

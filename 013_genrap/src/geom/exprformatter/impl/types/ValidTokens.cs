@@ -9,7 +9,7 @@ namespace genrap.geom.exprformatter.impl.types {
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ValidTokens : schema.runtime.datatypes.ImmObject {
         /*final*/
-        public readonly static ValidTokens EMPTY;
+        public readonly static ValidTokens EMPTY = new ValidTokens();
 
         private const int TYPE_HASH = -59327338;
 
