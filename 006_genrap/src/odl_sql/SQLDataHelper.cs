@@ -15,7 +15,7 @@ namespace genrap.odl_sql
     /// </summary>
     public class SQLDataHelper 
     {
-        private static readonly ValueExpr TRUE_EXPR;
+        private static readonly ValueExpr TRUE_EXPR = ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean()));
         private const string ITER_KEY = "iter";
 
         /// <summary>

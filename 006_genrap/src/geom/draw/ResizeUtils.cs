@@ -10,7 +10,7 @@ namespace genrap.geom.draw
     /// </summary>
     public class ResizeUtils
     {
-        private static readonly long MIN_SIZE;
+        private static readonly long MIN_SIZE = 10;
 
         private readonly long width,height,leftMargin,topMargin;
 

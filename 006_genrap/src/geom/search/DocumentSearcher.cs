@@ -11,7 +11,7 @@ namespace genrap.geom.search
 public class DocumentSearcher
 {
     
-    private static readonly genrap.geom.intf.types.SearchResult NOT_FOUND;
+    private static readonly genrap.geom.intf.types.SearchResult NOT_FOUND = genrap.geom.intf.types.SearchResult.createNotFound();
     
     private readonly genrap.geom.rdom.@base.Report report;
     

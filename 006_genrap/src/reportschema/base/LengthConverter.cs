@@ -11,7 +11,7 @@ namespace genrap.reportschema.@base
 	public class LengthConverter : schema.schemaxml.intf.Converter 
 	{
 		private const string DEFAULT_NAME = "length";
-		public static readonly schema.schemaxml.intf.ConverterCol CONVERTER_COL;
+		public static readonly schema.schemaxml.intf.ConverterCol CONVERTER_COL = createInColection();
 		
 		/// <summary>
 		/// Throws unless obj is a struct whose first two fields are simple values, the first a

@@ -149,7 +149,7 @@ namespace genrap.ufscomp.ufstree
 		private readonly FuncMap funcMap;
 		private readonly UFTFunNds funcs;
 
-		private static readonly UFSTreeNode OTHER_TREE_DATA;
+		private static readonly UFSTreeNode OTHER_TREE_DATA = UFSTreeNode.createSelElem(UFTreeData.createOther());
 
 		private static readonly LinkPath ROOT_PATH = LinkPath.EMPTY;
 

@@ -28,24 +28,23 @@ namespace ocean.common
 		private const String DEFAULT_NUMBER_GRUOP_SEPARATOR_SYMBOL=" ";
 
 		/// <summary>
-		/// These readonly values have no initializer here, so a string left unassigned is null and
-		/// an int is 0.
+		/// The number, currency and percent settings, each taken from the fallback values above.
 		/// </summary>
-		private static readonly String NUMBER_SEPARATOR;
-		private static readonly int    NUMBER_DIGITS_AFTER_POINT;
-		private static readonly int    NUMBER_DIGITS_IN_GROUP;
-		private static readonly String NUMBER_GRUOP_SEPARATOR_SYMBOL;
+		private static readonly String NUMBER_SEPARATOR=DEFAULT_SEPARATOR;
+		private static readonly int    NUMBER_DIGITS_AFTER_POINT=DEFAULT_DIGITS_AFTER_POINT;
+		private static readonly int    NUMBER_DIGITS_IN_GROUP=DEFAULT_DIGITS_IN_GROUP;
+		private static readonly String NUMBER_GRUOP_SEPARATOR_SYMBOL=DEFAULT_NUMBER_GRUOP_SEPARATOR_SYMBOL;
 
-		private static readonly String CURRENCY_SEPARATOR;
-		private static readonly int    CURRENCY_DIGITS_AFTER_POINT;
-		private static readonly int    CURRENCY_DIGITS_IN_GROUP;
-		private static readonly String CURRENCY_SYMBOL;
-		private static readonly String CURRENCY_GRUOP_SEPARATOR_SYMBOL;
+		private static readonly String CURRENCY_SEPARATOR=DEFAULT_SEPARATOR;
+		private static readonly int    CURRENCY_DIGITS_AFTER_POINT=DEFAULT_DIGITS_AFTER_POINT;
+		private static readonly int    CURRENCY_DIGITS_IN_GROUP=DEFAULT_DIGITS_IN_GROUP;
+		private static readonly String CURRENCY_SYMBOL=DEFAULT_CURRENCY_SYMBOL;
+		private static readonly String CURRENCY_GRUOP_SEPARATOR_SYMBOL=DEFAULT_NUMBER_GRUOP_SEPARATOR_SYMBOL;
 
-		private static readonly String PERCENT_SEPARATOR;
-		private static readonly int    PERCENT_DIGITS_AFTER_POINT;
-		private static readonly int    PERCENT_DIGITS_IN_GROUP;
-		private static readonly String PERCENT_GRUOP_SEPARATOR_SYMBOL;
+		private static readonly String PERCENT_SEPARATOR=DEFAULT_SEPARATOR;
+		private static readonly int    PERCENT_DIGITS_AFTER_POINT=DEFAULT_DIGITS_AFTER_POINT;
+		private static readonly int    PERCENT_DIGITS_IN_GROUP=DEFAULT_DIGITS_IN_GROUP;
+		private static readonly String PERCENT_GRUOP_SEPARATOR_SYMBOL=DEFAULT_NUMBER_GRUOP_SEPARATOR_SYMBOL;
 
 		#endregion general
 

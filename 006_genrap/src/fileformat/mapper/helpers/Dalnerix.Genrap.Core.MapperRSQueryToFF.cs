@@ -8,7 +8,7 @@ namespace genrap.fileformat.mapper.helpers {
         /// <summary>
         /// Passed through map as the first argument of every mapped GroupByExpr.
         /// </summary>
-        public static readonly genrap.odl.intf.types.expr.ForEntity DUMB_FORENTITY;
+        public static readonly genrap.odl.intf.types.expr.ForEntity DUMB_FORENTITY = genrap.odl.intf.types.expr.ForEntity.create(genrap.odl.intf.types.expr.DomainExpr.mkAll(""), genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create("true", genrap.odl.intf.types.datatypes.DataType.createBoolean())));
 
         /// <summary>
         /// Maps an environment reference to either a parameter or a local reference. Any other

@@ -15,7 +15,7 @@ namespace genrap.geom.caret.column
     /// </summary>
     public class ColumnLocator
     {
-        private static readonly long MAX_D;
+        private static readonly long MAX_D = 10;
 
         public static ColumnPtr tryFindColumnBorder(LPageObj obj, long x, long y, bool editHeaderFooter)
         {

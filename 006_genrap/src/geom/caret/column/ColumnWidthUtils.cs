@@ -17,7 +17,7 @@ namespace genrap.geom.caret.column
     /// </summary>
     public class ColumnWidthUtils
     {
-        private static readonly long MIN_WIDTH;
+        private static readonly long MIN_WIDTH = 10;
         private readonly ColumnPtr ptr;
         private readonly ContentElemRegion cer;
 

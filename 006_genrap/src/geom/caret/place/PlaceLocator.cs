@@ -38,7 +38,7 @@ namespace genrap.geom.caret.place
 		/// Hit tolerance in layout units. Corners, border lines and chart bounds match when the
 		/// point is within this distance of them.
 		/// </summary>
-		private static readonly long MAX_D;
+		private static readonly long MAX_D = 10;
 		private readonly long x, y;
 		private readonly bool editHeaderFooter;
 		/// <summary>

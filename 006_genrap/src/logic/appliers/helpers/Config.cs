@@ -10,9 +10,9 @@ namespace genrap.logic.appliers.helpers
     /// </summary>
     public class Config
     {
-        public static readonly long SCROLL_HORIZONTAL_SPACE;
-        public static readonly long SCROLL_VERTICAL_SPACE;
-        public static readonly long VIEWPORT_MARGIN;
+        public static readonly long SCROLL_HORIZONTAL_SPACE = 32768;
+        public static readonly long SCROLL_VERTICAL_SPACE = 32768;
+        public static readonly long VIEWPORT_MARGIN = 16384;
 
         public const double PAGE_CM_WIDTH = 21;
         public const double PAGE_CM_HEIGHT = 29.7;

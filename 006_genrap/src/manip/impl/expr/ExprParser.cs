@@ -26,7 +26,7 @@ namespace genrap.manip.impl.expr {
 
     private readonly QueryEnv folioEnv;
 
-    private static readonly String WORDY_NONE;
+    private static readonly String WORDY_NONE = "" + SyntaxConsts.WORDY_NONE_FORMAT + SyntaxConsts.WORDY_NONE_FORMAT;
 
     public ExprParser(ERSchema schema, QueryEnv env, QueryEnv folioEnv, UFNames ufn, ExprDict exprs) : base() {
       this.schema = schema;

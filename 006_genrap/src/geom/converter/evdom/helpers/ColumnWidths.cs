@@ -13,7 +13,7 @@ namespace genrap.geom.converter.evdom.helpers
 		/// </summary>
 		public class ColumnWidths
 		{
-			private static readonly long MIN_WIDTH;
+			private static readonly long MIN_WIDTH = 10;
 
             /// <summary>
             /// cellVisible is indexed by column and is expected to have one entry per table column;

@@ -200,7 +200,7 @@ namespace genrap.geom.converter.html.helper
 					public const String SOLID = "solid";
 					public const String DOTTED = "dotted";
 					public const String DASHED = "dashed";
-					public static readonly String DOTDASH;
+					public static readonly String DOTDASH = DASHED;
 				}
 			}
 		}

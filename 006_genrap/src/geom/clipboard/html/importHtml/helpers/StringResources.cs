@@ -12,8 +12,8 @@ public class StringResources
 	/// </summary>
 	public const string TIMES_NEW_ROMAN = "Times New Roman";
 	public const string COURIER_NEW = "Courier New";
-	public static readonly genrap.geom.clipboard.html.importHtml.types.StringArray ONES;
-	public static readonly genrap.geom.clipboard.html.importHtml.types.StringArray FIVES;
+	public static readonly genrap.geom.clipboard.html.importHtml.types.StringArray ONES = genrap.geom.clipboard.html.importHtml.types.StringArray.EMPTY.add("i").add("x").add("c").add("m");
+	public static readonly genrap.geom.clipboard.html.importHtml.types.StringArray FIVES = genrap.geom.clipboard.html.importHtml.types.StringArray.EMPTY.add("v").add("l").add("d");
 	public const string BODY = "BODY";
 	public const string HTML = "HTML";
 	public const string DT = "DT";

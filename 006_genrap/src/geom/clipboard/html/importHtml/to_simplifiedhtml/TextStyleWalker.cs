@@ -8,7 +8,7 @@ using ocean.common;
 
 namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml {
     public class TextStyleWalker {
-        private static readonly Length DEFAULT_MARGIN;
+        private static readonly Length DEFAULT_MARGIN = LengthHelper.createZero();
 
         /// <summary>
         /// Applies each declared property in order through walkStyle, so when a property repeats,

@@ -13,9 +13,9 @@ namespace genrap.geom.layout.@base
     public class ColumnWidths : Object
     {
         /// <summary>
-        /// Never assigned, so it keeps the default value of zero.
+        /// Least column width in logical pixels, as the row and column border tools keep.
         /// </summary>
-        private static readonly long MIN_WIDTH;
+        private static readonly long MIN_WIDTH = 10;
 
         public static LengthArray calcCellWidths(RSTable table, long width, BoolList cellVisible)
         {
