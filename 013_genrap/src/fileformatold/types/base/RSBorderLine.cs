@@ -21,9 +21,9 @@ public class RSBorderLine : ImmObject
     private readonly LineStyle lineStyle;
     private readonly Length thickness;
     private readonly Color color;
-    private static readonly LineStyle DEFAULT_LINESTYLE_VALUE;
-    private static readonly Length DEFAULT_THICKNESS_VALUE;
-    private static readonly Color DEFAULT_COLOR_VALUE;
+    private static readonly LineStyle DEFAULT_LINESTYLE_VALUE = LineStyle.createNone();
+    private static readonly Length DEFAULT_THICKNESS_VALUE = Length.create(0.0, "pt");
+    private static readonly Color DEFAULT_COLOR_VALUE = Color.createTransparent();
     
     public class Constr
     {

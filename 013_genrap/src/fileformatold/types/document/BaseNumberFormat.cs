@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.document {
 		private readonly int digtsAfterSep;
 		private readonly GroupFormat grouping;
 		private readonly NumberFormat numberFormat;
-		private static readonly NumberFormat DEFAULT_NUMBERFORMAT_VALUE;
+		private static readonly NumberFormat DEFAULT_NUMBERFORMAT_VALUE = genrap.fileformatold.types.document.NumberFormat.createEuropean();
 
 		private BaseNumberFormat(System.String digtSep, int digtsAfterSep, GroupFormat grouping, NumberFormat numberFormat)
 			: base() {

@@ -42,7 +42,7 @@ namespace genrap.fileformatold.types.document
 		/// Value used for breakSymbol when a reader skips that field as defaulted. Writers also
 		/// compare against it in isDefault.
 		/// </summary>
-		private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE;
+		private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE = genrap.fileformatold.types.document.BreakSymbolFormat.createNone();
  
 
 		/// <remarks>

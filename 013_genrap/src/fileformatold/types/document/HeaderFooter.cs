@@ -17,8 +17,8 @@ namespace genrap.fileformatold.types.document {
         private int hash;
         private readonly RSContent header;
         private readonly RSContent footer;
-        private static readonly RSContent DEFAULT_HEADER_VALUE;
-        private static readonly RSContent DEFAULT_FOOTER_VALUE;
+        private static readonly RSContent DEFAULT_HEADER_VALUE = genrap.fileformatold.types.document.RSContent.create(genrap.fileformatold.types.document.RSContentModifierArray.EMPTY, genrap.fileformatold.types.document.RSContentLinks.EMPTY, genrap.fileformatold.types.document.RSContentElems.EMPTY);
+        private static readonly RSContent DEFAULT_FOOTER_VALUE = genrap.fileformatold.types.document.RSContent.create(genrap.fileformatold.types.document.RSContentModifierArray.EMPTY, genrap.fileformatold.types.document.RSContentLinks.EMPTY, genrap.fileformatold.types.document.RSContentElems.EMPTY);
         
         private HeaderFooter(RSContent header, RSContent footer) {
             hash = 0;

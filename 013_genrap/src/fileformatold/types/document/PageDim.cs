@@ -33,7 +33,7 @@ namespace genrap.fileformatold.types.document
 
 		private readonly RSPageOrient orient;
 
-		private static readonly RSPageOrient DEFAULT_ORIENT_VALUE;
+		private static readonly RSPageOrient DEFAULT_ORIENT_VALUE = genrap.fileformatold.types.document.RSPageOrient.createPortrait();
 
 		private PageDim(Length width, Length height, RSPageOrient orient)
 		{

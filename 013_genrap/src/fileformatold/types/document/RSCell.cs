@@ -32,8 +32,8 @@ namespace genrap.fileformatold.types.document
 		readonly RSVAlign vAlign;
 		readonly genrap.fileformatold.types.@base.Color bgColor;
 		readonly RSContent content;
-		static readonly RSVAlign DEFAULT_VALIGN_VALUE;
-		static readonly genrap.fileformatold.types.@base.Color DEFAULT_BGCOLOR_VALUE;
+		static readonly RSVAlign DEFAULT_VALIGN_VALUE = genrap.fileformatold.types.document.RSVAlign.createTop();
+		static readonly genrap.fileformatold.types.@base.Color DEFAULT_BGCOLOR_VALUE = genrap.fileformatold.types.@base.Color.createTransparent();
 
 		RSCell(RSVAlign vAlign, genrap.fileformatold.types.@base.Color bgColor, RSContent content) : base() {
 			hash = 0;

@@ -49,7 +49,7 @@ namespace genrap.fileformatold.types.document
         private static readonly genrap.fileformatold.types.@base.Length DEFAULT_HEIGHTLENGTH_VALUE;
         private static readonly RSValueRange DEFAULT_VALUERANGE_VALUE;
         private const bool DEFAULT_LABELSVISIBLE_VALUE = false;
-        private static readonly RSHAlign DEFAULT_HALIGN_VALUE;
+        private static readonly RSHAlign DEFAULT_HALIGN_VALUE = genrap.fileformatold.types.document.RSHAlign.createLeft();
         private static readonly genrap.fileformatold.types.@base.Length DEFAULT_INDENTLENGTH_VALUE;
 
 		/// <summary>

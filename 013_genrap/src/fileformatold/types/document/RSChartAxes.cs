@@ -37,9 +37,9 @@ namespace genrap.fileformatold.types.document
 		
 	private const bool DEFAULT_VISIBLE_VALUE = true;
 		
-	private static readonly RSChartAxisLabel DEFAULT_XLABEL_VALUE;
+	private static readonly RSChartAxisLabel DEFAULT_XLABEL_VALUE = genrap.fileformatold.types.document.RSChartAxisLabel.createDefault();
 		
-	private static readonly RSChartAxisLabel DEFAULT_YLABEL_VALUE;
+	private static readonly RSChartAxisLabel DEFAULT_YLABEL_VALUE = genrap.fileformatold.types.document.RSChartAxisLabel.createDefault();
 		
 	private const String DEFAULT_AXESCOLOR_VALUE = "#000000";
 

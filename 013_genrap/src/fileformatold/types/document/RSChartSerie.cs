@@ -15,7 +15,7 @@ namespace genrap.fileformatold.types.document
 		private readonly Expr expr;
 		private readonly string name;
 		private readonly RSChartSerieColor color;
-		private static readonly RSChartSerieColor DEFAULT_COLOR_VALUE;
+		private static readonly RSChartSerieColor DEFAULT_COLOR_VALUE = genrap.fileformatold.types.document.RSChartSerieColor.createDefault();
 		/// <summary>
 		/// Fields are never changed after construction; all setters return a new instance. Null
 		/// checks live in create and the setters, not here.

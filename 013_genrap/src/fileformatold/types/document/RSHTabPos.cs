@@ -184,7 +184,7 @@ namespace genrap.fileformatold.types.document {
 		}
 		
 		
-		private static readonly RSHPosType DEFAULT_KIND_VALUE;
+		private static readonly RSHPosType DEFAULT_KIND_VALUE = genrap.fileformatold.types.document.RSHPosType.createLeft();
 		
 		public class traverser_StructTraverser : StructTraverser
 		{

@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.document
 		private const int TYPE_HASH = -172554417;
 		private int hash;
 		private readonly genrap.fileformatold.types.@base.Length left, right, top, bottom;
-		private static readonly genrap.fileformatold.types.@base.Length DEFAULT_LEFT_VALUE, DEFAULT_RIGHT_VALUE, DEFAULT_TOP_VALUE, DEFAULT_BOTTOM_VALUE;
+		private static readonly genrap.fileformatold.types.@base.Length DEFAULT_LEFT_VALUE = genrap.fileformatold.types.@base.Length.create(0.0, "pt"), DEFAULT_RIGHT_VALUE = genrap.fileformatold.types.@base.Length.create(0.0, "pt"), DEFAULT_TOP_VALUE = genrap.fileformatold.types.@base.Length.create(0.0, "pt"), DEFAULT_BOTTOM_VALUE = genrap.fileformatold.types.@base.Length.create(0.0, "pt");
 		/// <summary>
 		/// Takes no null checks itself; create and the setters check each argument before calling
 		/// it, so every stored field is non-null.

@@ -50,21 +50,21 @@ namespace genrap.fileformatold.types.document
 
         private readonly bool addBorderThickness;
 
-        private static readonly RSHTabPosArray DEFAULT_HTABPOS_VALUE;
+        private static readonly RSHTabPosArray DEFAULT_HTABPOS_VALUE = genrap.fileformatold.types.document.RSHTabPosArray.EMPTY;
 
-        private static readonly RSMargin DEFAULT_MARGINDEPRECATED_VALUE;
+        private static readonly RSMargin DEFAULT_MARGINDEPRECATED_VALUE = genrap.fileformatold.types.document.RSMargin.create(genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Length.create(0.0, "pt"));
 
-        private static readonly RSMargin DEFAULT_MARGIN_VALUE;
+        private static readonly RSMargin DEFAULT_MARGIN_VALUE = genrap.fileformatold.types.document.RSMargin.create(genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Length.create(0.0, "pt"));
 
-        private static readonly RSParBorder DEFAULT_BORDER_VALUE;
+        private static readonly RSParBorder DEFAULT_BORDER_VALUE = genrap.fileformatold.types.document.RSParBorder.create(genrap.fileformatold.types.@base.RSBorderLine.create(genrap.fileformatold.types.@base.LineStyle.createNone(), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Color.createTransparent()), genrap.fileformatold.types.@base.RSBorderLine.create(genrap.fileformatold.types.@base.LineStyle.createNone(), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Color.createTransparent()), genrap.fileformatold.types.@base.RSBorderLine.create(genrap.fileformatold.types.@base.LineStyle.createNone(), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Color.createTransparent()), genrap.fileformatold.types.@base.RSBorderLine.create(genrap.fileformatold.types.@base.LineStyle.createNone(), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Color.createTransparent()));
 
-        private static readonly RSTextAlign DEFAULT_ALIGN_VALUE;
+        private static readonly RSTextAlign DEFAULT_ALIGN_VALUE = genrap.fileformatold.types.document.RSTextAlign.createLeft();
 
-        private static readonly RSDirection DEFAULT_DIRECTION_VALUE;
+        private static readonly RSDirection DEFAULT_DIRECTION_VALUE = genrap.fileformatold.types.document.RSDirection.createLeftToRight();
 
-        private static readonly RSLineSpacing DEFAULT_LINESPACING_VALUE;
+        private static readonly RSLineSpacing DEFAULT_LINESPACING_VALUE = genrap.fileformatold.types.document.RSLineSpacing.createMultiple(1.0);
 
-        private static readonly RSTextIndent DEFAULT_INDENT_VALUE;
+        private static readonly RSTextIndent DEFAULT_INDENT_VALUE = genrap.fileformatold.types.document.RSTextIndent.createNone();
 
         private const bool DEFAULT_ADDBORDERTHICKNESS_VALUE = false;
 

@@ -31,13 +31,13 @@ namespace genrap.fileformatold.types.document
 
 		private readonly RSBorderLine bottom;
 
-		private static readonly RSBorderLine DEFAULT_LEFT_VALUE;
+		private static readonly RSBorderLine DEFAULT_LEFT_VALUE = genrap.fileformatold.types.@base.RSBorderLine.create(genrap.fileformatold.types.@base.LineStyle.createNone(), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Color.createTransparent());
 
-		private static readonly RSBorderLine DEFAULT_RIGHT_VALUE;
+		private static readonly RSBorderLine DEFAULT_RIGHT_VALUE = genrap.fileformatold.types.@base.RSBorderLine.create(genrap.fileformatold.types.@base.LineStyle.createNone(), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Color.createTransparent());
 
-		private static readonly RSBorderLine DEFAULT_TOP_VALUE;
+		private static readonly RSBorderLine DEFAULT_TOP_VALUE = genrap.fileformatold.types.@base.RSBorderLine.create(genrap.fileformatold.types.@base.LineStyle.createNone(), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Color.createTransparent());
 
-		private static readonly RSBorderLine DEFAULT_BOTTOM_VALUE;
+		private static readonly RSBorderLine DEFAULT_BOTTOM_VALUE = genrap.fileformatold.types.@base.RSBorderLine.create(genrap.fileformatold.types.@base.LineStyle.createNone(), genrap.fileformatold.types.@base.Length.create(0.0, "pt"), genrap.fileformatold.types.@base.Color.createTransparent());
 
 		private RSParBorder(RSBorderLine left, RSBorderLine right, RSBorderLine top, RSBorderLine bottom)
 		{

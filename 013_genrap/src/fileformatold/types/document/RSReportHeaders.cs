@@ -20,8 +20,8 @@ namespace genrap.fileformatold.types.document
 		private readonly HeaderFooter first;
 		private readonly HeaderFooter last;
 		private readonly HeaderFooter normal;
-		private static readonly Length DEFAULT_TOPSPACE_VALUE;
-		private static readonly Length DEFAULT_BOTTOMSPACE_VALUE;
+		private static readonly Length DEFAULT_TOPSPACE_VALUE = genrap.fileformatold.types.@base.Length.create(0.0, "pt");
+		private static readonly Length DEFAULT_BOTTOMSPACE_VALUE = genrap.fileformatold.types.@base.Length.create(0.0, "pt");
 		/// <summary>
 		/// The first and last headers may be null; the other three fields are checked non-null in
 		/// create and in the setters that take them.

@@ -114,7 +114,7 @@ namespace genrap.fileformatold.types.document {
 		/// <summary>
 		/// Domyslna wartosc opcjonalnego atrybutu limit.
 		/// </summary>
-		private static readonly ChartDataSizeLimit DEFAULT_LIMIT_VALUE;
+		private static readonly ChartDataSizeLimit DEFAULT_LIMIT_VALUE = genrap.fileformatold.types.document.ChartDataSizeLimit.createLimit(100);
 		/// <summary>
 		/// Domyslna wartosc opcjonalnego atrybutu rotation.
 		/// </summary>
@@ -122,19 +122,19 @@ namespace genrap.fileformatold.types.document {
 		/// <summary>
 		/// Domyslna wartosc opcjonalnego atrybutu vGridWall.
 		/// </summary>
-		private static readonly RSVGridWall DEFAULT_VGRIDWALL_VALUE;
+		private static readonly RSVGridWall DEFAULT_VGRIDWALL_VALUE = genrap.fileformatold.types.document.RSVGridWall.create(genrap.fileformatold.types.document.RSVChartSerieColor.create(genrap.fileformatold.types.document.RSChartSerieColor.createCustom("#DCDCDC"), true), genrap.fileformatold.types.@base.RSBorderLine.create(genrap.fileformatold.types.@base.LineStyle.createSolid(), genrap.fileformatold.types.@base.Length.create(0.5, "pt"), genrap.fileformatold.types.@base.Color.createColor("#000000")), false);
 		/// <summary>
 		/// Domyslna wartosc opcjonalnego atrybutu hGridWall.
 		/// </summary>
-		private static readonly RSVGridWall DEFAULT_HGRIDWALL_VALUE;
+		private static readonly RSVGridWall DEFAULT_HGRIDWALL_VALUE = genrap.fileformatold.types.document.RSVGridWall.create(genrap.fileformatold.types.document.RSVChartSerieColor.create(genrap.fileformatold.types.document.RSChartSerieColor.createCustom("#DCDCDC"), true), genrap.fileformatold.types.@base.RSBorderLine.create(genrap.fileformatold.types.@base.LineStyle.createSolid(), genrap.fileformatold.types.@base.Length.create(0.5, "pt"), genrap.fileformatold.types.@base.Color.createColor("#000000")), false);
 		/// <summary>
 		/// Domyslna wartosc opcjonalnego atrybutu hAlign.
 		/// </summary>
-		private static readonly RSHAlign DEFAULT_HALIGN_VALUE;
+		private static readonly RSHAlign DEFAULT_HALIGN_VALUE = genrap.fileformatold.types.document.RSHAlign.createLeft();
 		/// <summary>
 		/// Domyslna wartosc opcjonalnego atrybutu indent.
 		/// </summary>
-		private static readonly genrap.fileformatold.types.@base.Length DEFAULT_INDENT_VALUE;
+		private static readonly genrap.fileformatold.types.@base.Length DEFAULT_INDENT_VALUE = genrap.fileformatold.types.@base.Length.create(0.0, "pt");
 		/// <summary>
 		/// The only real constructor. It performs no validation itself; callers are create and the
 		/// setters, which run the non-null checks first. hash starts at 0 so GetHashCode computes

@@ -39,7 +39,7 @@ namespace genrap.fileformatold.types.erschema
 		/// Default for field 2. The builder substitutes it when the field is skipped, and the
 		/// traverser reports the field as default when it equals this value.
 		/// </summary>
-		private static readonly DataType DEFAULT_TYPE_VALUE;
+		private static readonly DataType DEFAULT_TYPE_VALUE = genrap.fileformatold.types.datatypes.DataType.createString();
 		private const bool DEFAULT_OPTIONAL_VALUE = false;
 		private AttrCompact(System.String sqlCol, System.String sqlType, DataType type, bool optional, Integer ordinalPos) : base()
 		{

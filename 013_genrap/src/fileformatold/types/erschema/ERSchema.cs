@@ -24,7 +24,7 @@ namespace genrap.fileformatold.types.erschema
 		private readonly RelationshipDefs rels;
 		private readonly FunctionDefs functions;
 
-		private static readonly FunctionDefs DEFAULT_FUNCTIONS_VALUE;
+		private static readonly FunctionDefs DEFAULT_FUNCTIONS_VALUE = genrap.fileformatold.types.erschema.FunctionDefs.EMPTY;
 		
 		/// <summary>
 		/// Private constructor. This class has to be instantiated using static facory method create(...).

@@ -34,9 +34,9 @@ namespace genrap.fileformatold.types.erschema {
 
         private readonly bool isReturnEntity;
 
-        private static readonly PKColumnsCompact DEFAULT_PKEY_VALUE;
+        private static readonly PKColumnsCompact DEFAULT_PKEY_VALUE = genrap.fileformatold.types.erschema.PKColumnsCompact.EMPTY;
 
-        private static readonly AttrsCompact DEFAULT_ATTRS_VALUE;
+        private static readonly AttrsCompact DEFAULT_ATTRS_VALUE = genrap.fileformatold.types.erschema.AttrsCompact.EMPTY;
 
         private const bool DEFAULT_ISRETURNENTITY_VALUE = false;
 

@@ -43,7 +43,7 @@ namespace genrap.fileformatold.types.erschema
         /// Value used for functions when a Constr skips that field as defaulted. The Constr also
         /// compares against it in _Traverser.isDefault.
         /// </summary>
-        private static readonly FunctionMapping DEFAULT_FUNCTIONS_VALUE;
+        private static readonly FunctionMapping DEFAULT_FUNCTIONS_VALUE = genrap.fileformatold.types.erschema.FunctionMapping.EMPTY;
         /// <summary>
         /// Private so that construction always passes through the null checks in create and the
         /// setters.

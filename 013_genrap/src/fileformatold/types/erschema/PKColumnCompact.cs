@@ -32,7 +32,7 @@ namespace genrap.fileformatold.types.erschema
 		/// Value given to type when the reader skips it as defaulted. isDefault also compares
 		/// against it.
 		/// </summary>
-		private static readonly DataType DEFAULT_TYPE_VALUE;
+		private static readonly DataType DEFAULT_TYPE_VALUE = genrap.fileformatold.types.datatypes.DataType.createString();
 
 		private PKColumnCompact(string sqlCol, string sqlType, DataType type) : 
 				base()

@@ -31,7 +31,7 @@ namespace genrap.fileformatold.types.erschema
         private readonly EntitiesSQLMapping entities;
         private readonly RelsSQLMapping rels;
         private readonly FunctionMapping functions;
-        private static readonly FunctionMapping DEFAULT_FUNCTIONS_VALUE;
+        private static readonly FunctionMapping DEFAULT_FUNCTIONS_VALUE = genrap.fileformatold.types.erschema.FunctionMapping.EMPTY;
 
         private SQLMapping(EntitiesSQLMapping entities, RelsSQLMapping rels, FunctionMapping functions)
         {

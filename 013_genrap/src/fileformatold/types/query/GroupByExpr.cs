@@ -21,8 +21,8 @@ namespace genrap.fileformatold.types.query
 		/// isDefault compares against them, so a value equal to its default can be left out when
 		/// writing.
 		/// </summary>
-		private static readonly GroupItems DEFAULT_GROUPITEMS_VALUE;
-		private static readonly ValueExpr DEFAULT_FILTER_VALUE;
+		private static readonly GroupItems DEFAULT_GROUPITEMS_VALUE = genrap.fileformatold.types.query.GroupItems.EMPTY;
+		private static readonly ValueExpr DEFAULT_FILTER_VALUE = genrap.fileformatold.types.query.ValueExpr.createConstVal(genrap.fileformatold.types.datatypes.TypedValue.create("true", genrap.fileformatold.types.datatypes.DataType.createBoolean()));
 		
 		/// <summary>
 		/// The private constructor does no checks. The public create and set methods enforce

@@ -30,10 +30,10 @@ public class IterGroupExpr:ImmObject
     private readonly int @ref;
     private readonly ValueExpr filter;
     /// <summary>
-    /// Used as the filter when the builder skips it as a default field; it is static readonly and
-    /// never assigned here, so it holds its default null.
+    /// Used as the filter when the builder skips it as a default field: the constant true, a
+    /// filter that lets every group through.
     /// </summary>
-    private static readonly ValueExpr DEFAULT_FILTER_VALUE;
+    private static readonly ValueExpr DEFAULT_FILTER_VALUE = genrap.fileformatold.types.query.ValueExpr.createConstVal(genrap.fileformatold.types.datatypes.TypedValue.create("true", genrap.fileformatold.types.datatypes.DataType.createBoolean()));
 
     private IterGroupExpr(int @ref,ValueExpr filter):base()
     {

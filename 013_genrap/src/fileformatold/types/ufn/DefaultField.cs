@@ -24,7 +24,7 @@ namespace genrap.fileformatold.types.ufn
 		/// <summary>
 		/// Value that skipNextDefField stores for linkPath and that isDefault compares against.
 		/// </summary>
-		private static readonly ScalarLinkPath DEFAULT_LINKPATH_VALUE;
+		private static readonly ScalarLinkPath DEFAULT_LINKPATH_VALUE = genrap.fileformatold.types.query.ScalarLinkPath.createSimple(genrap.fileformatold.types.query.LinkPath.EMPTY);
 		
 		private DefaultField(AttrOrExpr deprecated_fields, AttrRef attr, ScalarLinkPath linkPath, ExprWithName expr)
 		{

@@ -24,7 +24,7 @@ namespace genrap.fileformatold.types.ufn {
     private readonly string name;
     private readonly ExprFormat format;
     private readonly BreakSymbolFormat breakSymbol;
-    private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE;
+    private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE = genrap.fileformatold.types.ufn.BreakSymbolFormat.createNone();
 
     //-----------------------------------------------
     private UFAttrName(genrap.fileformatold.types.erschema.EntityRef ent, genrap.fileformatold.types.erschema.AttrRef attr, string name, ExprFormat format, BreakSymbolFormat breakSymbol) {

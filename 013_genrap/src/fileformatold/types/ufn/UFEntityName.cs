@@ -33,7 +33,7 @@ public class UFEntityName : ImmObject
     /// Value given to defFields when the builder skips that field, and the value isDefault compares
     /// against. It is set outside this file.
     /// </summary>
-    private static readonly DefaultFields DEFAULT_DEFFIELDS_VALUE;
+    private static readonly DefaultFields DEFAULT_DEFFIELDS_VALUE = genrap.fileformatold.types.ufn.DefaultFields.EMPTY;
 
         private UFEntityName(genrap.fileformatold.types.erschema.EntityRef ent, string name, 
                 DefaultFieldsOld deprecated_fields, DefaultFields defFields) 

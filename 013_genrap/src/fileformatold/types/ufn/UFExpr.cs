@@ -16,7 +16,7 @@ namespace genrap.fileformatold.types.ufn
 		private readonly DataType type;
 		private readonly ExprFormat format;
 		private readonly BreakSymbolFormat breakSymbol;
-		private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE;
+		private static readonly BreakSymbolFormat DEFAULT_BREAKSYMBOL_VALUE = genrap.fileformatold.types.ufn.BreakSymbolFormat.createNone();
 		private UFExpr(EntityRef entity, AttrRef attr, ValueExpr expr, DataType type, ExprFormat format, BreakSymbolFormat breakSymbol)
 		{
 			this.hash = 0;

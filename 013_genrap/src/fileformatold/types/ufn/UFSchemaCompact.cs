@@ -545,13 +545,13 @@ namespace genrap.fileformatold.types.ufn
 
 		private readonly UFFunArray funNames;
 
-		private static readonly UFUserDefRelArray DEFAULT_RELS_VALUE;
+		private static readonly UFUserDefRelArray DEFAULT_RELS_VALUE = genrap.fileformatold.types.ufn.UFUserDefRelArray.EMPTY;
 
-		private static readonly UFUserDefEntArray DEFAULT_USERENTS_VALUE;
+		private static readonly UFUserDefEntArray DEFAULT_USERENTS_VALUE = genrap.fileformatold.types.ufn.UFUserDefEntArray.EMPTY;
 
-		private static readonly UFUserDefKeysArray DEFAULT_USERDEFKEYS_VALUE;
+		private static readonly UFUserDefKeysArray DEFAULT_USERDEFKEYS_VALUE = genrap.fileformatold.types.ufn.UFUserDefKeysArray.EMPTY;
 
-		private static readonly UFFunArray DEFAULT_FUNNAMES_VALUE;
+		private static readonly UFFunArray DEFAULT_FUNNAMES_VALUE = genrap.fileformatold.types.ufn.UFFunArray.EMPTY;
 
 		/// <summary>
 		/// Does no checks; callers go through create or the setters, which enforce non-null for

@@ -27,7 +27,7 @@ namespace genrap.fileformatold.types.ufn
         private readonly string name;
         private readonly SPResultDef ent;
         private readonly EntKind entKind;
-        private static readonly EntKind DEFAULT_ENTKIND_VALUE;
+        private static readonly EntKind DEFAULT_ENTKIND_VALUE = genrap.fileformatold.types.ufn.EntKind.createStProc();
         private UFUserDefEnt(string name, SPResultDef ent, EntKind entKind) {
             this.hash = 0;
             this.name = name;

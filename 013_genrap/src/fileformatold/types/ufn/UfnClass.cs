@@ -392,7 +392,7 @@ namespace genrap.fileformatold.types.ufn {
 		private readonly GroupFormat grouping;
 		private readonly NumberFormat numberFormat;
 		
-		private static readonly NumberFormat DEFAULT_NUMBERFORMAT_VALUE;
+		private static readonly NumberFormat DEFAULT_NUMBERFORMAT_VALUE = genrap.fileformatold.types.ufn.NumberFormat.createEuropean();
 		
 		
 		public virtual String getDigtSep()
