@@ -133,24 +133,25 @@ namespace genrap.ui.compLib.dotnet.seeshell.wrappers {
         /// <summary>
         /// Width: the given number of characters, or else the measured text plus 4 pixels. Height:
         /// the measured text; a multi-line label with a width measures its text wrapped at that
-        /// width, and a single-line label is one font height high.
+        /// width, and a single-line label is its measured line high.
         /// </summary>
         private Dim computePreferredSize(string s) {
             Graphics g = comp.CreateGraphics();
             try {
                 int w;
                 int h;
+                SizeF free = g.MeasureString(s.Length == 0 ? " " : s, comp.Font);
                 if (widthOrNull != null && widthOrNull.getNumChars() > 0) {
                     w = UnitHelper.getPx(widthOrNull, comp.Font, comp.CreateGraphics());
                 } else {
-                    SizeF free = g.MeasureString(s.Length == 0 ? " " : s, comp.Font);
                     w = (int)Math.Ceiling(free.Width) + 4;
                 }
                 if (multi) {
                     SizeF wrapped = g.MeasureString(s.Length == 0 ? " " : s, comp.Font, w);
                     h = Math.Max((int)Math.Ceiling(wrapped.Height), comp.Font.Height);
                 } else {
-                    h = comp.Font.Height;
+                    // the measured line, at least a font height (Mono draws no text in a label lower than its line)
+                    h = Math.Max((int)Math.Ceiling(free.Height), comp.Font.Height);
                 }
                 return Dim.create(w, h);
             } finally {
