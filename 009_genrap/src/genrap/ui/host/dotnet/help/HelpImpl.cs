@@ -159,7 +159,7 @@ namespace genrap.ui.host.dotnet.help
 				path = Application.StartupPath;
 			}
 
-			string helppath = path + @"\help";
+			string helppath = path + "/help";
 			
 			// all help files from help dir 
 			string[] helpFileList = Directory.GetFiles(helppath);
@@ -172,17 +172,17 @@ namespace genrap.ui.host.dotnet.help
 
 			
 			// if help file for a specific language is available
-			if(exists(helppath + @"\" + helpFile, helpFileList)){
+			if(exists(helppath + "/" + helpFile, helpFileList)){
 				if(!lang.getShortName().Equals("en")){
-					return helppath + @"\" + helpFile; 
+					return helppath + "/" + helpFile; 
 				}
 				else{
-					return helppath + @"\htmlhelp_en.chm";
+					return helppath + "/htmlhelp_en.chm";
 				}
 			}
 			else{
 				// if help file for a specific language isn't available use default value: 
-				return helppath + @"\htmlhelp_en.chm";
+				return helppath + "/htmlhelp_en.chm";
 			}			
 
 		}
