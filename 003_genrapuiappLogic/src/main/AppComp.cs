@@ -48,6 +48,7 @@ namespace genrap.ui.appLogic.main
         private readonly Model langM;
         private readonly genrap.lang.Dictionary langDict;
         private readonly FileOperations fileOperations;
+        private readonly RepositoryFileOperations repFileOperations;
         private readonly AppMenu appMenu;
         private readonly CompHandle comp;
         private readonly Proc focusTransfer;
@@ -186,7 +187,7 @@ namespace genrap.ui.appLogic.main
             string separator = java.lang.System.getProperty("file.separator");
             PathOperations pathOperations = new PathOperations(pc, cFactory, docM, configM, configMM, dictionary, errorDialog, separator, sysPathsRetr);
             MetaDataManager mdManager = new MetaDataManager(pc, cFactory, docMM, dataSource, docM, errorDialog, dictionary, statusBar, appMM);
-            RepositoryFileOperations repFileOperations = new RepositoryFileOperations(pc, cFactory, appProxy.getRepositoryModel(), docMM, docM, elStateM, ufsM, appProxy.getRepositoryMM(), appMM, fileOperationsHandlerOrNull, dictionary);
+            repFileOperations = new RepositoryFileOperations(pc, cFactory, appProxy.getRepositoryModel(), docMM, docM, elStateM, ufsM, appProxy.getRepositoryMM(), appMM, fileOperationsHandlerOrNull, dictionary);
             fileOperations = new FileOperations(pc, cFactory, pathOperations, appMM, docMM, appProxy.getUfsCompMM(), docM, configM, elStateM, ufsM, appProxy.getRepositoryStateModel(), appProxy.getAppStateModel(), errorDialog, func.getConvertFunc(), fileOpHandlerOrNull, fileOperationsHandlerOrNull, repFileOperations.createReposedReportHandler(), cache.getClearCacheProc(), dataSrcs, dictionary, statusBar, configMM, logicMM, storeInfoM, downloadQueue, mdManager, odbcInfo);
             DataRetrieverIntf dataRetriever = genrap.ui.appLogic.helpers.DataRetrievingHelper.createDataRetriever(docM, logicM, dataSource, genrap.logic.factory.LogicFactory.createQueryExtractor());
             HTMLOperations htmlOperations = new HTMLOperations(pathOperations, fileOperations, chartFactory, barcodeFactory, fontMS, appMM, func.getConvertFunc(), statusBar, errorDialog, dictionary, dataRetriever);
@@ -394,6 +395,11 @@ namespace genrap.ui.appLogic.main
         public virtual void openDocuments(genrap.ui.appLogic.appargs.types.ArgsOpenDoc docs)
         {
             fileOperations.doOpenDocuments(docs);
+            // a repository named on the command line opens with its semantic layer
+            if (docs.tryGetRepositoryFile() != null)
+            {
+                repFileOperations.openRepository(docs.tryGetRepositoryFile());
+            }
         }
 
         private LogicMethodsIntf getLogicMethods(FontMS fontMS, bool cropToUFN, bool readOnlyParamsMode)

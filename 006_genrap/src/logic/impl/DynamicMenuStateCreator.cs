@@ -12,7 +12,7 @@ namespace genrap.logic.impl {
     public class DynamicMenuStateCreator
     {
         public static DynamicMenuState createDynamicState(FullConfig fc, Dictionary dictionary) {
-	  DynamicMenuState ret = DynamicMenuState.create(getGrsHistory(fc), getUfnHistory(fc), getLangs(dictionary), getToolbars(fc.getToolbar().getMain()));
+	  DynamicMenuState ret = DynamicMenuState.create(getGrsHistory(fc), getUfnHistory(fc), getLangs(dictionary), getToolbars(fc.getToolbar().getMain().concat(fc.getToolbar().getRepository())));
 	  return ret;
 	}
 
@@ -49,7 +49,7 @@ namespace genrap.logic.impl {
 
 	/// <summary>
 	/// Only the toolbar properties are kept, one per view, in the same order as the main toolbar
-	/// views.
+	/// views, then the repository toolbar's (offered only in repository mode).
 	/// </summary>
 	private static ToolbarsProperties getToolbars(ToolbarsView toolbarsView) {
 	  ToolbarsProperties ret = ToolbarsProperties.EMPTY;
