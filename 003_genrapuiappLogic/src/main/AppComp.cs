@@ -118,7 +118,7 @@ namespace genrap.ui.appLogic.main
 
             // The error handler reaches the error dialog through this instance, because the dialog
             // needs the dictionary, which needs the proxy.
-            AppErrorHandler errorHandler = new AppErrorHandler(this);
+            AppErrorHandler errorHandler = new AppErrorHandler(this, pc, cFactory, mailSender);
             appProxy = new AppProxy(fontMS, dataSource.getServer(), errorHandler, registrationData, runFlags, procInvoker, dict, externalUIState);
             appMM = appProxy.getAppMM();
             configMM = appProxy.getConfigMM();
@@ -1141,15 +1141,22 @@ namespace genrap.ui.appLogic.main
         }
 
         /// <summary>
-        /// Errors from command application are shown to the user; bug reports are printed.
+        /// Errors from command application are shown to the user; a bug report is printed and
+        /// offered to be mailed to the feedback address.
         /// </summary>
         private class AppErrorHandler : genrap.ui.appLogic.models.proxyintf.ErrorHandler
         {
             private readonly AppComp owner;
+            private readonly ParentComp pc;
+            private readonly CompsFactory cFactory;
+            private readonly MailSender mailSender;
 
-            public AppErrorHandler(AppComp owner)
+            public AppErrorHandler(AppComp owner, ParentComp pc, CompsFactory cFactory, MailSender mailSender)
             {
                 this.owner = owner;
+                this.pc = pc;
+                this.cFactory = cFactory;
+                this.mailSender = mailSender;
             }
 
             public virtual void notify(string error)
@@ -1167,9 +1174,22 @@ namespace genrap.ui.appLogic.main
             public virtual void notifyBugReport(java.lang.Throwable t)
             {
                 t.printStackTrace();
-                if (owner.errorDialog != null)
+                if (owner.errorDialog == null)
                 {
-                    owner.errorDialog.showOperationFailed();
+                    return;
+                }
+                MsgBoxResult answer = MsgBox.show(pc, cFactory, MsgBoxIcon.createERROR(), owner.dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getEmailSendDialog()), owner.dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getEmailSendDialog()), ButtonsConsts.YES_NO, MsgBoxButton.createYES(), owner.dictionary);
+                if (answer.isYES())
+                {
+                    try
+                    {
+                        mailSender.sendBugReport(genrap.ui.appLogic.resources.Config.FEEDBACK_MAIL_ADDRESS, (string)owner.dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getEmailSendDialogSubject()).get(), (string)owner.dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getEmailSendDialogBody()).get(), t);
+                    }
+                    catch (System.Exception)
+                    {
+                        // no mail client to start
+                        owner.errorDialog.showOperationFailed();
+                    }
                 }
             }
 
