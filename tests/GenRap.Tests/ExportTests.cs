@@ -42,7 +42,7 @@ namespace GenRap.Tests
 
 		// The text as both exports write it with a TrueType font: two bytes a character, the glyph's
 		// index in the font.
-		private static string glyphs(string text)
+		internal static string glyphs(string text)
 		{
 			genrap.pdfgenerator.fonts.TTFontCore font = genrap.pdfgenerator.fonts.TTFontCore.tryCreate(FONTS + "/DejaVuSans.ttf");
 			font.checkTablesRead();
@@ -56,7 +56,7 @@ namespace GenRap.Tests
 		}
 
 		// The PDF's compressed streams (page contents, fonts), inflated.
-		private static string inflateStreams(string pdf)
+		internal static string inflateStreams(string pdf)
 		{
 			StringBuilder sb = new StringBuilder();
 			foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(pdf, "/Length (\\d+)\n/Filter /FlateDecode\n>>\nstream\n"))

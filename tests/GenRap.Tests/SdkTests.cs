@@ -12,7 +12,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 001: the SDK as an outside program calls it: a .grs over an XML data source, prepared and exported to PDF.
+	// 001: the SDK as an outside program calls it: a .grs over an XML data source, prepared and exported to PDF with its text.
 	public class SdkTests
 	{
 		private class Closing : ocean.common.Proc
@@ -27,9 +27,18 @@ namespace GenRap.Tests
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			RSContent empty = RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, RSContentElems.EMPTY);
 			Length cm2 = Length.create(2, "cm");
+			Length pt0 = Length.create(0, "pt");
+			// One paragraph in a font of the system's font folder (no font folder is named on this path).
+			RSFont font = RSFont.create("DejaVu Sans", Length.create(12, "pt"), null, pt0, Color.createColor("#000000"), Color.createTransparent(),
+				false, false, Strike.createNone(), SubSup.createNone(), Underline.createNone(), Shade.createNone());
+			RSBorderLine none = RSBorderLine.create(LineStyle.createNone(), pt0, Color.createTransparent());
+			RSPar par = RSPar.create(font, RSHTabPosArray.EMPTY, RSMargin.create(pt0, pt0, pt0, pt0), RSMargin.create(pt0, pt0, pt0, pt0),
+				RSParBorder.create(none, none, none, none), RSTextAlign.createLeft(), RSDirection.createLeftToRight(), RSLineSpacing.createMultiple(1),
+				RSTextIndent.createNone(), RSParElems.EMPTY.add(RSParElem.create(font, RSParElemKind.createText("Hello SDK"))), true,
+				BackgroundStyle.createSolidFill(Color.createTransparent()));
 			ReportSchema rpt = ReportSchema.create(
 				PageDim.create(Length.create(21, "cm"), Length.create(29.7, "cm"), RSPageOrient.createPortrait()),
-				RSMargin.create(cm2, cm2, cm2, cm2), empty,
+				RSMargin.create(cm2, cm2, cm2, cm2), RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, RSContentElems.EMPTY.add(RSContentElem.createPar(par))),
 				RSReportHeaders.create(Length.create(0.5, "cm"), Length.create(0.5, "cm"), null, null, HeaderFooter.create(empty, empty)),
 				RSEntityParams.EMPTY, IdentGenSeed.create("id", 1), Length.create(1.25, "cm"), RSQueryValueParams.EMPTY, null);
 			GenrapGrs grs = GenrapGrs.create(rpt, TreeData.EMPTY, null, null, null, RSQueryArgs.EMPTY, null, DatabaseServerOption.createNone(), null, null);
@@ -58,10 +67,11 @@ namespace GenRap.Tests
 				genrap.ui.host.dotnet.intf.types.PDFConfiguration.create("", "", true, true, true, true));
 
 			Assert.True(closing.done.WaitOne(60000));
-			string pdf = File.ReadAllText(pdfPath);
+			string pdf = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(pdfPath));
 			Assert.StartsWith("%PDF-1.4", pdf);
 			Assert.Contains("/Count 1", pdf);
 			Assert.Contains("/MediaBox [0 0 595 842]", pdf);
+			Assert.Contains("(" + ExportTests.glyphs("Hello") + ") Tj", ExportTests.inflateStreams(pdf));
 		}
 	}
 }
