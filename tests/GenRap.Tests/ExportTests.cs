@@ -89,14 +89,12 @@ namespace GenRap.Tests
 			Assert.Contains("(" + glyphs("Hello") + ") Tj", inflateStreams(pdf));
 		}
 
-		// The PostScript file has its header, the TrueType font (Type 42) defined from the font folder
-		// and a page that shows the paragraph's glyphs.
+		// The PostScript file has its header, the TrueType font (Type 42) defined from the system's font
+		// folder, which the export reads itself, and a page that shows the paragraph's glyphs.
 		[Fact]
 		public void aReportIsExportedToPostScriptWithItsText()
 		{
 			string file = Path.Combine(Path.GetTempPath(), "genrap-export-" + Guid.NewGuid().ToString("N") + ".ps");
-			// The font folder read as the export reads the system's.
-			genrap.psgenerator.fonts.TTFonts.readFontCores(FONTS);
 			PagesGeneratorProxy pgProxy = proxy();
 			genrap.psgenerator.errors.PSReturnCode res = new genrap.psgenerator.impl.PageablePSGeneratorImpl(pgProxy, layOut(pgProxy, "Hello PS"),
 				genrap.psgenerator.conf.PSGenConfig.create(false, false, genrap.psgenerator.conf.PSGradientType.createShades())).generateTo(file);
