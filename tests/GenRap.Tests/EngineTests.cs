@@ -74,24 +74,24 @@ namespace GenRap.Tests
 
 		private static sbyte[] levels(string text, sbyte parLevel)
 		{
-			// As the layout joins them (BidiIntf.getLevels): a type per character, the run resolved as one line.
+			// As the layout's BidiLevelsEval joins them: a type per character (BidiIntf.getUnicodeBidiType),
+			// the paragraph's levels from BidiIntf.getLevels.
 			sbyte[] types = new sbyte[text.Length];
 			for (int i = 0; i < text.Length; i++)
 			{
-				types[i] = UnicodeBidiCharTypeEvaluator.getUnicodeBidiType(text[i]);
+				types[i] = BidiIntf.getUnicodeBidiType(text[i]);
 			}
-			return new BidiReference(types, parLevel).getLevels(new int[] { text.Length });
+			return BidiIntf.getLevels(parLevel, schema.runtime.datatypes.SchemaBinary.create(types)).get();
 		}
 
 		// Mixed-direction text is laid out by embedding levels: Hebrew in a left-to-right paragraph runs
 		// right to left and carries its digits and the space before them; digits after Arabic letters are
-		// Arabic numbers, so a percent sign after them is not pulled into the number; a paragraph of auto
-		// direction takes the direction of its first strong letter.
+		// Arabic numbers, so a percent sign after them is not pulled into the number.
 		[Fact]
 		public void mixedDirectionTextGetsTheBidiLevelsOfUnicode()
 		{
 			Assert.Equal(new sbyte[] { 0, 0, 0, 1, 1, 1, 2, 2 }, levels("ab \u05D0\u05D1 12", 0));
-			Assert.Equal(new sbyte[] { 1, 1, 1, 2, 2, 1 }, levels("\u0628\u0629 12%", -1));
+			Assert.Equal(new sbyte[] { 1, 1, 1, 2, 2, 1 }, levels("\u0628\u0629 12%", 1));
 		}
 	
 

@@ -4,7 +4,9 @@ using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.query;
 using genrap.odl.intf.types.server;
 using genrap.reportschema.document;
+using genrap.ui.appLogic.layouts;
 using genrap.ui.appLogic.mgrs.helpers;
+using genrap.ui.appLogic.mgrs.prompting.dialogs;
 using genrap.ui.appLogic.mgrs.prompting.nianio;
 using genrap.ui.appLogic.mgrs.prompting.types;
 using Xunit;
@@ -27,7 +29,7 @@ namespace GenRap.Tests
 
 			state = invoke(state, PromptingDialogCmd.mkParamValueChanged("count", PromptingDialogValueChange.createValueChange(ParameterValueChange.createSingleValueChanged("x"))));
 			PromptingDialogExtCmds cmds = invokeCmds(ref state, PromptingDialogCmd.createOkPressed());
-			PromptingHeader header = PromptingDialogFunc.getUI(state).getHeader();
+			PromptingHeader header = ((PromptingUI)new PromptingDialog.UIFilter(null).filter(state)).getHeader();
 			Assert.True(header.isDisplError());
 			Assert.True(header.asDisplError().getProblem().asNotValidType().isInteger());
 			Assert.Equal(-1, cmds.find(PromptingDialogExtCmd.createClose()));
@@ -43,13 +45,12 @@ namespace GenRap.Tests
 			Assert.Equal("42", args.get(0).getValue().asValue().get(0));
 		}
 
-		// One command on a fresh invoker, as the dialog's PromptingNianio applies it.
+		// One command through the dialog's own PromptingNianio, as its invoker applies it.
 		private static PromptingDialogExtCmds invokeCmds(ref PromptingState state, PromptingDialogCmd cmd)
 		{
-			PromptingDialogCmd.InvokerST st = PromptingDialogCmd.InvokerST.create(state, new PromptingDialogFunc());
-			st.getIntf().invoke(cmd);
-			state = st.getResult();
-			return st.getExternalCmds();
+			NianioInvoker.NianioInvResult res = new PromptingDialog.PromptingNianio(null).invoke(state, cmd);
+			state = (PromptingState)res.getResult();
+			return (PromptingDialogExtCmds)res.getExternalCmds();
 		}
 
 		private static PromptingState invoke(PromptingState state, PromptingDialogCmd cmd)

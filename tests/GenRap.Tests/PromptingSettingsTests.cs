@@ -5,6 +5,7 @@ using genrap.odl.intf.types.query;
 using genrap.odl.intf.types.server;
 using genrap.reportschema.document;
 using genrap.ufn.helpers;
+using genrap.ui.appLogic.mgrs.prompting.dialogs;
 using genrap.ui.appLogic.mgrs.helpers;
 using genrap.ui.appLogic.mgrs.prompting.nianio;
 using genrap.ui.appLogic.mgrs.prompting.types;
@@ -26,14 +27,12 @@ namespace GenRap.Tests
 			ERSchema er = MetaDataHelper.createEmptyODDL(Server.createExternalXml()).getEr();
 			PromptingSettingsDialogState state = PromptingSettingsDialogFunc.createInitialState(prompt, UFNHelpers.EMPTY_UFNAMES, ODDLState.createOffline(), PromptSetLangConst.create(defaults, "row"), er, RSEntityParams.EMPTY, RSQueryValueParams.EMPTY, ParameterPrompts.EMPTY.put(prompt));
 
-			PromptingSettingsDialogCmd.InvokerST invoker = PromptingSettingsDialogCmd.InvokerST.create(state, new PromptingSettingsDialogFunc());
-			invoker.getIntf().invoke(PromptingSettingsDialogCmd.createSettingChanged(PromptSetCmd.createBasic(PromptSetBasicCmd.createLabelCmd(EnableableStringChange.createCheck()))));
-			invoker.getIntf().invoke(PromptingSettingsDialogCmd.createSettingChanged(PromptSetCmd.createBasic(PromptSetBasicCmd.createLabelCmd(EnableableStringChange.createValue("Town")))));
-			invoker.getIntf().invoke(PromptingSettingsDialogCmd.createSettingChanged(PromptSetCmd.createAdvanced(PromptSetAdvancedCmd.createSingle(PromptSetSingleCmd.createDefaultVal(PromptSetDefaultValCmd.createInputChange("Oslo"))))));
-			Assert.True(PromptingSettingsDialogFunc.getUI(invoker.getResult()).getOkEnabled());
-			invoker.getIntf().invoke(PromptingSettingsDialogCmd.createOkPressed());
+			state = invoke(state, PromptingSettingsDialogCmd.createSettingChanged(PromptSetCmd.createBasic(PromptSetBasicCmd.createLabelCmd(EnableableStringChange.createCheck()))));
+			state = invoke(state, PromptingSettingsDialogCmd.createSettingChanged(PromptSetCmd.createBasic(PromptSetBasicCmd.createLabelCmd(EnableableStringChange.createValue("Town")))));
+			state = invoke(state, PromptingSettingsDialogCmd.createSettingChanged(PromptSetCmd.createAdvanced(PromptSetAdvancedCmd.createSingle(PromptSetSingleCmd.createDefaultVal(PromptSetDefaultValCmd.createInputChange("Oslo"))))));
+			Assert.True(((PromptSetDialogUI)new PromptingSettingsDialog.DialogUIFilter(null).filter(state)).getOkEnabled());
 
-			PromptingSettingsDialogExtCmds cmds = invoker.getExternalCmds();
+			PromptingSettingsDialogExtCmds cmds = (PromptingSettingsDialogExtCmds)new PromptingSettingsDialog.DialogNianio(null).invoke(state, PromptingSettingsDialogCmd.createOkPressed()).getExternalCmds();
 			Assert.Equal(2, cmds.size());
 			ParamPrompt result = cmds.get(0).asSetResult();
 			Assert.Equal("city", result.getName());
@@ -41,6 +40,12 @@ namespace GenRap.Tests
 			Assert.Null(result.tryGetDescription());
 			Assert.Equal("Oslo", result.getParamType().asSingleValue().getDefaultValue().asVal());
 			Assert.True(cmds.get(1).asDialogCmd().isDoCloseDialog());
+		}
+
+		// One command through the dialog's own DialogNianio, as its invoker applies it.
+		private static PromptingSettingsDialogState invoke(PromptingSettingsDialogState state, PromptingSettingsDialogCmd cmd)
+		{
+			return (PromptingSettingsDialogState)new PromptingSettingsDialog.DialogNianio(null).invoke(state, cmd).getResult();
 		}
 	}
 }

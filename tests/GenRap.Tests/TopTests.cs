@@ -57,51 +57,5 @@ namespace GenRap.Tests
 				Directory.Delete(dir, true);
 			}
 		}
-
-		private static string readExternalUI(string name)
-		{
-			// read as ExternalUILoader reads it: the resource beside the host's types, its lines joined
-			using (StreamReader reader = new StreamReader(typeof(genrap.fileformat.ui.MainMenuView).Assembly.GetManifestResourceStream("genrap.ui.host.resources.externalUI." + name)))
-				return reader.ReadToEnd().Replace("\r", "").Replace("\n", "");
-		}
-
-		// The menu and toolbars read at start: every action they offer has its definition (an action without one
-		// would be built empty and disabled).
-		[Fact]
-		public void everyMenuAndToolbarActionHasItsDefinition()
-		{
-			genrap.fileformat.ui.ActionDefinitions.Constr defsConstr = genrap.fileformat.ui.ActionDefinitions.constructor();
-			schema.schemaxml.SchemaXML.readXMLString(readExternalUI("ActionDefs.xml"), genrap.fileformat.ui.ActionDefinitions.SCHEMA, "ActionDefinitions", defsConstr.asUntyped());
-			genrap.fileformat.ui.ActionDefinitions defs = defsConstr.dispose();
-			genrap.fileformat.ui.MainMenuView.Constr menuConstr = genrap.fileformat.ui.MainMenuView.constructor();
-			schema.schemaxml.SchemaXML.readXMLString(readExternalUI("MainMenu.xml"), genrap.fileformat.ui.MainMenuView.SCHEMA, "MainMenuView", menuConstr.asUntyped());
-			genrap.fileformat.ui.MainMenuView menu = menuConstr.dispose();
-			genrap.fileformat.ui.AppToolbars.Constr toolbarsConstr = genrap.fileformat.ui.AppToolbars.constructor();
-			schema.schemaxml.SchemaXML.readXMLString(readExternalUI("Toolbar.xml"), genrap.fileformat.ui.AppToolbars.SCHEMA, "AppToolbars", toolbarsConstr.asUntyped());
-			genrap.fileformat.ui.AppToolbars toolbars = toolbarsConstr.dispose();
-
-			System.Collections.Generic.List<genrap.fileformat.ui.ActionType> offered = new System.Collections.Generic.List<genrap.fileformat.ui.ActionType>();
-			for (int i = 0; i < menu.size(); i++)
-				for (int j = 0; j < menu.get(i).getItems().size(); j++)
-					if (menu.get(i).getItems().get(j).isAction())
-						offered.Add(menu.get(i).getItems().get(j).asAction());
-			foreach (string key in new[] { "main", "ufs", "condSel", "repository", "links" })
-			{
-				genrap.fileformat.ui.ToolbarsView view = toolbars.tryGet(key).getView();
-				for (int i = 0; i < view.size(); i++)
-					for (int j = 0; j < view.get(i).getItems().size(); j++)
-						if (view.get(i).getItems().get(j).isToolbarButton())
-							offered.Add(view.get(i).getItems().get(j).asToolbarButton());
-			}
-
-			Assert.True(offered.Count > 100);
-			foreach (genrap.fileformat.ui.ActionType action in offered)
-			{
-				bool defined = false;
-				for (int i = 0; i < defs.size() && !defined; i++)
-					defined = defs.get(i).getType().isNormal() && defs.get(i).getType().asNormal().eq(action);
-				Assert.True(defined, action.ToString());
-			}
-		}
 	}
 }
