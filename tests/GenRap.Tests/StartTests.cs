@@ -3,9 +3,6 @@ using genrap.ui.appLogic.main;
 using genrap.ui.appLogic.resources;
 using Xunit;
 
-// The program runs its static set-up and its UI work on one thread; under Mono the test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace GenRap.Tests
 {
 	// 002/003: the designer's start (GenRap.exe turns the configured icon mapping into the image set's).
