@@ -48,6 +48,7 @@ namespace genrap.ui.appLogic.main
         private readonly Model langM;
         private readonly genrap.lang.Dictionary langDict;
         private readonly FileOperations fileOperations;
+        private readonly RepositoryFileOperations repFileOperations;
         private readonly AppMenu appMenu;
         private readonly CompHandle comp;
         private readonly Proc focusTransfer;
@@ -117,7 +118,7 @@ namespace genrap.ui.appLogic.main
 
             // The error handler reaches the error dialog through this instance, because the dialog
             // needs the dictionary, which needs the proxy.
-            AppErrorHandler errorHandler = new AppErrorHandler(this);
+            AppErrorHandler errorHandler = new AppErrorHandler(this, pc, cFactory, mailSender);
             appProxy = new AppProxy(fontMS, dataSource.getServer(), errorHandler, registrationData, runFlags, procInvoker, dict, externalUIState);
             appMM = appProxy.getAppMM();
             configMM = appProxy.getConfigMM();
@@ -186,7 +187,7 @@ namespace genrap.ui.appLogic.main
             string separator = java.lang.System.getProperty("file.separator");
             PathOperations pathOperations = new PathOperations(pc, cFactory, docM, configM, configMM, dictionary, errorDialog, separator, sysPathsRetr);
             MetaDataManager mdManager = new MetaDataManager(pc, cFactory, docMM, dataSource, docM, errorDialog, dictionary, statusBar, appMM);
-            RepositoryFileOperations repFileOperations = new RepositoryFileOperations(pc, cFactory, appProxy.getRepositoryModel(), docMM, docM, elStateM, ufsM, appProxy.getRepositoryMM(), appMM, fileOperationsHandlerOrNull, dictionary);
+            repFileOperations = new RepositoryFileOperations(pc, cFactory, appProxy.getRepositoryModel(), docMM, docM, elStateM, ufsM, appProxy.getRepositoryMM(), appMM, fileOperationsHandlerOrNull, dictionary);
             fileOperations = new FileOperations(pc, cFactory, pathOperations, appMM, docMM, appProxy.getUfsCompMM(), docM, configM, elStateM, ufsM, appProxy.getRepositoryStateModel(), appProxy.getAppStateModel(), errorDialog, func.getConvertFunc(), fileOpHandlerOrNull, fileOperationsHandlerOrNull, repFileOperations.createReposedReportHandler(), cache.getClearCacheProc(), dataSrcs, dictionary, statusBar, configMM, logicMM, storeInfoM, downloadQueue, mdManager, odbcInfo);
             DataRetrieverIntf dataRetriever = genrap.ui.appLogic.helpers.DataRetrievingHelper.createDataRetriever(docM, logicM, dataSource, genrap.logic.factory.LogicFactory.createQueryExtractor());
             HTMLOperations htmlOperations = new HTMLOperations(pathOperations, fileOperations, chartFactory, barcodeFactory, fontMS, appMM, func.getConvertFunc(), statusBar, errorDialog, dictionary, dataRetriever);
@@ -394,6 +395,11 @@ namespace genrap.ui.appLogic.main
         public virtual void openDocuments(genrap.ui.appLogic.appargs.types.ArgsOpenDoc docs)
         {
             fileOperations.doOpenDocuments(docs);
+            // a repository named on the command line opens with its semantic layer
+            if (docs.tryGetRepositoryFile() != null)
+            {
+                repFileOperations.openRepository(docs.tryGetRepositoryFile());
+            }
         }
 
         private LogicMethodsIntf getLogicMethods(FontMS fontMS, bool cropToUFN, bool readOnlyParamsMode)
@@ -1135,15 +1141,22 @@ namespace genrap.ui.appLogic.main
         }
 
         /// <summary>
-        /// Errors from command application are shown to the user; bug reports are printed.
+        /// Errors from command application are shown to the user; a bug report is printed and
+        /// offered to be mailed to the feedback address.
         /// </summary>
         private class AppErrorHandler : genrap.ui.appLogic.models.proxyintf.ErrorHandler
         {
             private readonly AppComp owner;
+            private readonly ParentComp pc;
+            private readonly CompsFactory cFactory;
+            private readonly MailSender mailSender;
 
-            public AppErrorHandler(AppComp owner)
+            public AppErrorHandler(AppComp owner, ParentComp pc, CompsFactory cFactory, MailSender mailSender)
             {
                 this.owner = owner;
+                this.pc = pc;
+                this.cFactory = cFactory;
+                this.mailSender = mailSender;
             }
 
             public virtual void notify(string error)
@@ -1161,9 +1174,22 @@ namespace genrap.ui.appLogic.main
             public virtual void notifyBugReport(java.lang.Throwable t)
             {
                 t.printStackTrace();
-                if (owner.errorDialog != null)
+                if (owner.errorDialog == null)
                 {
-                    owner.errorDialog.showOperationFailed();
+                    return;
+                }
+                MsgBoxResult answer = MsgBox.show(pc, cFactory, MsgBoxIcon.createERROR(), owner.dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getEmailSendDialog()), owner.dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getEmailSendDialog()), ButtonsConsts.YES_NO, MsgBoxButton.createYES(), owner.dictionary);
+                if (answer.isYES())
+                {
+                    try
+                    {
+                        mailSender.sendBugReport(genrap.ui.appLogic.resources.Config.FEEDBACK_MAIL_ADDRESS, (string)owner.dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getEmailSendDialogSubject()).get(), (string)owner.dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getEmailSendDialogBody()).get(), t);
+                    }
+                    catch (System.Exception)
+                    {
+                        // no mail client to start
+                        owner.errorDialog.showOperationFailed();
+                    }
                 }
             }
 
