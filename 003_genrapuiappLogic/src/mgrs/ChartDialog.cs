@@ -40,7 +40,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private readonly ocean.models.SimpleModel styleSM;
 
-		private static readonly genrap.ui.framework.types.Dim DIALOG_DIM = genrap.ui.framework.types.Dim.create(440, 350);
+		private static readonly genrap.ui.framework.types.Dim DIALOG_DIM = genrap.ui.framework.types.Dim.create(620, 350);
 
 		private readonly int SELECTED_STYLE_NR;
 
