@@ -85,6 +85,28 @@ namespace GenRap.Tests
 			Assert.EndsWith("}", rtf.TrimEnd());
 		}
 
+		// The XLS workbook holds the heading and the table's text in its cells, in their order.
+		[Fact]
+		public void aReportIsExportedToXls()
+		{
+			genrap.convertschema.ConvertCellResult cell = openReport(new FixedFontMS()).tryConvertReportToConvertCell(DICT, TreeDataOption.createUseCurrentData());
+			Assert.True(cell != null && cell.isOk());
+			string path = Path.Combine(tempDir(), "report.xls");
+
+			var res = new genrap.ui.host.converter.xls.XlsSheetRenderer().renderSheet(cell.asOk(), path);
+
+			Assert.True(res.isOK());
+			using (FileStream f = File.OpenRead(path))
+			{
+				NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(f).GetSheetAt(0);
+				string text = "";
+				for (int r = sheet.FirstRowNum; r <= sheet.LastRowNum; r++)
+					if (sheet.GetRow(r) != null)
+						foreach (NPOI.SS.UserModel.ICell c in sheet.GetRow(r).Cells) text += c.ToString() + "|";
+				Assert.Matches("Sales\\|.*Apples\\|12\\|", text);
+			}
+		}
+
 		// The HTML page has the table's text in a cell and every element it opens is closed in order.
 		[Fact]
 		public void aReportIsExportedToHtml()

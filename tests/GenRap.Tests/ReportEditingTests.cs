@@ -140,6 +140,42 @@ namespace GenRap.Tests
 			Assert.True(amountCell(d).getElems().get(0).asPar().getElems().get(0).getKind().isExpr());
 		}
 
+		// A table without borders (as RTF import gives one) is drawn in the designer with table lines on: its
+		// cells get the light grey grid lines in place of the borders, and the page is drawn.
+		[Fact]
+		public void aBorderlessTableIsDrawnWithGridLinesWhenTableLinesAreShown()
+		{
+			ReportSchema rs = genrap.geom.converter.rtfimport.RtfImport.importRtfToRS(genrap.rtfimporter.RtfDocumentCreator.tryConvertFromString(
+				"{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\trowd\\cellx2000\\cellx4000 A\\cell B\\cell\\row\\pard\\par}", null, new NoCharDecoder()));
+			genrap.config.Zoom zoom = genrap.config.Zoom.createNormal(1.0);
+			ELState els = LogicFactory.createFunc(new FixedFontMS(), ER).initState(rs, LimitedTreeData.create(TreeData.EMPTY, TreeDataLimits.EMPTY),
+				genrap.ufn.helpers.UFNHelpers.getEmptySchema(genrap.odl.intf.types.server.Server.createNone()), false, ER,
+				genrap.ui.appLogic.helpers.SimpleDataDictHelper.getSimpleDataDict(DICT), genrap.config.VisualFlags.create(false, true, false, false, zoom, false, zoom), false);
+
+			genrap.renderschema.DrawCmds page = els.getView().getPages().get(0).getPage();
+			int gridLines = 0;
+			for (int i = 0; i < page.size(); i++)
+				if (page.get(i).isLine() && page.get(i).asLine().getColor() == "#c0c0c0") gridLines++;
+			Assert.True(gridLines >= 4, "grid lines: " + gridLines);
+		}
+
+		// Format > Font on a selection: bold and a size set on the selected amount field of the list are
+		// applied to that field in the cell.
+		[Fact]
+		public void boldAndASizeSetOnASelectionStyleTheSelectedField()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().selectExpression("amount");
+			d.getLogicMM().processCaretMove(CaretMove.createSelect(SelectCaretMove.createRight()));
+
+			d.getLogicMM().modifyFont(StyleModify.create(java.lang.Boolean.TRUE, null, null, null, null, null,
+				genrap.reportschema.@base.LengthHelper.createPt(14), null, null, null, null));
+
+			RSFont font = amountCell(d).getElems().get(0).asPar().getElems().get(0).getFont();
+			Assert.True(font.getBold());
+			Assert.Equal(14L, genrap.reportschema.@base.LengthHelper.calcPt(font.getFontSize()));
+		}
+
 		// J8: "add sum" on the amount field of the list puts the sum of that column over the Sales rows in the
 		// amount column's footer cell, and nothing under the customer column.
 		[Fact]

@@ -11,7 +11,7 @@ namespace genrap.convertschema {
     /// </summary>
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class ConvertGridSRow : ImmObject {
-        public static readonly ConvertGridSRow /* final field */ EMPTY;
+        public static readonly ConvertGridSRow /* final field */ EMPTY = new ConvertGridSRow();
         readonly schema.runtime.@internal.datatypes.ObjectArray /* final field */ arr;
         
         private ConvertGridSRow(schema.runtime.@internal.datatypes.ObjectArray arr) {

@@ -15,7 +15,7 @@ public class XlsHelper
         /// <summary>
         /// Used for all four sides of paragraph cells, which get no borders of their own.
         /// </summary>
-        private static readonly ConvertBorderLine EMPTY_BORDER;
+        private static readonly ConvertBorderLine EMPTY_BORDER = ConvertBorderLine.create(ConvertBorderLineStyle.createNone(), 0, ConvertColor.createTransparent());
         /// <summary>
         /// The grid width is the sum of the discrete widths of its columns, e.g. schema {1,2,1}
         /// gives 4.
