@@ -23,5 +23,20 @@ namespace GenRap.Tests
 			Assert.True(res.asError().isConnErr());
 			driver.close();
 		}
+
+		// An ODBC data source that opens (the SQLite3 ODBC driver over a new database file, as .ci/run installs it)
+		// is connected on the driver's worker and comes back as a connected server, not a worker that never answers.
+		[Fact]
+		public void anOdbcSourceThatOpensIsReportedConnected()
+		{
+			string db = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genrap-odbc-" + System.Guid.NewGuid().ToString("N") + ".db");
+			SQLDriver driver = genrap.ui.host.dotnet.sqldriver.multi.MultiDataSourceDriver.tryCreate();
+			System.Threading.Tasks.Task<SetServerResult> connect = System.Threading.Tasks.Task.Run(() => driver.setServer(Server.createMulti(DataSources.create().put(
+				DataSource.create("Sales", DataSourceBody.mkOdbc("SQLite3", ODBCParameters.create().put(ODBCParameter.create("Database", db)), ODBCDriverKind.createDriver()))))));
+			Assert.True(connect.Wait(20000), "no answer from the worker");
+			Assert.True(connect.Result.isOk());
+			driver.close();
+			System.IO.File.Delete(db);
+		}
 	}
 }
