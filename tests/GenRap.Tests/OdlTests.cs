@@ -65,5 +65,20 @@ namespace GenRap.Tests
 				System.IO.Path.Combine(data, "ds-en.xml"), System.IO.Path.Combine(data, "ds.xsd")))).isOk());
 			Assert.Equal(4, source.retrieveODDL().asSchema().getEr().getEntities().size());
 		}
+
+		// A user query's test run: the tokenizer fills each {name} placeholder outside quotes with its argument,
+		// leaves quoted text as written, and finds the $ filter place only outside quotes.
+		[Fact]
+		public void aUserQuerysArgumentsAreFilledOutsideQuotesOnly()
+		{
+			genrap.odl_sql.engine.impl.SQLQueryUtils utils = new genrap.odl_sql.engine.impl.SQLQueryUtils();
+			QueryArgsDict args = QueryArgsDict.create()
+				.put(QueryArg.create("id", "5", DataType.createInteger()));
+
+			Assert.Equal("select * from orders where note = 'a {id} $' and id = 5",
+				utils.getTestQuery("select * from orders where note = 'a {id} $' and id = {id}", args, SPResultColArrayOption.createNone()));
+			Assert.False(utils.hasWherePlace("select * from orders where note = '$'"));
+			Assert.True(utils.hasWherePlace("select * from orders where $"));
+		}
 	}
 }
