@@ -73,7 +73,7 @@ namespace GenRap.Tests
 		{
 			genrap.odl_sql.engine.impl.SQLQueryUtils utils = new genrap.odl_sql.engine.impl.SQLQueryUtils();
 			QueryArgsDict args = QueryArgsDict.create()
-				.put(QueryArg.create("id", "5", DataType.createInteger()));
+				.put(genrap.odl.intf.types.query.QueryArg.create("id", "5", DataType.createInteger()));
 
 			Assert.Equal("select * from orders where note = 'a {id} $' and id = 5",
 				utils.getTestQuery("select * from orders where note = 'a {id} $' and id = {id}", args, SPResultColArrayOption.createNone()));
