@@ -72,7 +72,7 @@ namespace GenRap.Tests
 		public void aUserQuerysArgumentsAreFilledOutsideQuotesOnly()
 		{
 			genrap.odl_sql.engine.impl.SQLQueryUtils utils = new genrap.odl_sql.engine.impl.SQLQueryUtils();
-			QueryArgsDict args = QueryArgsDict.create()
+			genrap.odl.intf.types.query.QueryArgsDict args = genrap.odl.intf.types.query.QueryArgsDict.create()
 				.put(genrap.odl.intf.types.query.QueryArg.create("id", "5", DataType.createInteger()));
 
 			Assert.Equal("select * from orders where note = 'a {id} $' and id = 5",
