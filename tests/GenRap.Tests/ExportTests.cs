@@ -89,6 +89,18 @@ namespace GenRap.Tests
 			Assert.Contains("(" + glyphs("Hello") + ") Tj", inflateStreams(pdf));
 		}
 
+		// Arabic text is laid out in its joined forms: lam and alef become the one lam-alef glyph.
+		[Fact]
+		public void arabicTextIsExportedInItsJoinedForms()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "genrap-export-" + Guid.NewGuid().ToString("N") + ".pdf");
+			PagesGeneratorProxy pgProxy = proxy();
+			new genrap.pdfgenerator.elements.PageablePDFGenerator(pgProxy, layOut(pgProxy, "\u0644\u0627"), new string[] { FONTS }).generate(file);
+			string pdf = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(file));
+			File.Delete(file);
+			Assert.Contains("(" + glyphs("\uFEFB") + ") Tj", inflateStreams(pdf));
+		}
+
 		// The PostScript file has its header, the TrueType font (Type 42) defined from the font folder
 		// and a page that shows the paragraph's glyphs.
 		[Fact]

@@ -21,7 +21,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 
 		private const int BEG = 4;
 
-		private static readonly ArabicFormIntf formIntf;
+		private static readonly ArabicFormIntf formIntf = new DataForms();
 
 		/// <summary>
 		/// After a tatweel, harakat keep their own code point as the medial form, as does a shadda

@@ -43,7 +43,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 			}
 			return pos;
 		}
-		private static readonly StringList LIG_KEYS;
-		private static readonly IntList LIG_VALUES;
+		private static readonly StringList LIG_KEYS = StringList.EMPTY.add("\uFEDF\uFE82").add("\uFEDF\uFE84").add("\uFEDF\uFE88").add("\uFEDF\uFE8E").add("\uFEE0\uFE82").add("\uFEE0\uFE84").add("\uFEE0\uFE88").add("\uFEE0\uFE8E");
+		private static readonly IntList LIG_VALUES = IntList.EMPTY.add(0xFEF5).add(0xFEF7).add(0xFEF9).add(0xFEFB).add(0xFEF6).add(0xFEF8).add(0xFEFA).add(0xFEFC);
 	}
 }
