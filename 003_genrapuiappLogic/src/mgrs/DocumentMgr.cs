@@ -96,7 +96,7 @@ namespace genrap.ui.appLogic.mgrs
 		private readonly StatusBarOperation status;
 		private readonly Model storeInfoM;
 
-		private static readonly Proc EMPTY_PROC;
+		private static readonly Proc EMPTY_PROC = genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC;
 
 		private readonly ImageSet imageSet;
 

@@ -41,9 +41,10 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps
 				return;
 			}
 			PrintDocument printDocument = MyPrintDocument.mkPrintDocument(settings, dim, getter);
-			// When a printer name is stored, the dialog is skipped and printing is queued on
-			// printQueue straight away. Otherwise the user chooses the printer and range first.
-			if (settings.tryGetDeviceName() != null)
+			// When a printer name is stored, or there is no valid printer to choose (its own
+			// message then follows), the dialog is skipped and printing is queued on printQueue
+			// straight away. Otherwise the user chooses the printer and range first.
+			if (settings.tryGetDeviceName() != null || !printDocument.PrinterSettings.IsValid)
 			{
 				Delegate invokePrint = new InvokePrint(invokePrintDlg);
 				Delegate delegate2 = invokePrint;
@@ -271,7 +272,9 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps
 				PrintDocument pd = new PrintDocument();
 				pd.DocumentName = settings.getJob();
 
-				updatePageSettings(dim, pd);
+				// Without a valid printer there are no paper sizes to read (InvalidPrinterException).
+				if (pd.PrinterSettings.IsValid)
+					updatePageSettings(dim, pd);
 
                 System.Drawing.Printing.PrinterSettings ps = pd.PrinterSettings;
 
