@@ -53,6 +53,10 @@ namespace genrap.ui.host.dotnet.clipboard
         /// </summary>
         public static uint getFormatNumber(string strFormat)
         {
+            // Mono has no user32 clipboard: there the own format is never present, and text, HTML
+            // and RTF go through WinForms' Clipboard alone.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                return 0;
             OpenClipboard(IntPtr.Zero);
             int count = CountClipboardFormats();
             uint format = 0;
@@ -129,6 +133,8 @@ namespace genrap.ui.host.dotnet.clipboard
         /// </summary>
         public static void setClipboardData(string strFormat, byte[] data)
         {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                return;
             OpenClipboard(IntPtr.Zero);
             uint format = getFormatNumber(strFormat);
             // The id comes from the current clipboard content first, and is registered only when
