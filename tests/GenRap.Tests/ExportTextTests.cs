@@ -101,6 +101,8 @@ namespace GenRap.Tests
 			string html = File.ReadAllText(path.getPath());
 			Assert.Matches("<td[^>]*>\\s*<p[^>]*><span[^>]*>Apples</span></p>\\s*</td>", html);
 			Assert.Contains(">Sales<", html);
+			// Paragraphs (and the empty cells of new tables) start from the default font size.
+			Assert.Matches("p\\.GR\\d+\\s*\\{margin:0 0 \\.1in \\.1in;font-size:12pt;", html);
 			var open = new System.Collections.Generic.Stack<string>();
 			foreach (Match m in Regex.Matches(html, "<(/?)([a-zA-Z0-9]+)[^>]*?(/?)>"))
 			{

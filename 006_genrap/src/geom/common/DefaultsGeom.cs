@@ -26,9 +26,9 @@ namespace genrap.geom.common
         private const System.String DEFAULT_FONTNAME = "Arial";
         
         /// <summary>
-        /// Vychozi vetsi-nez baze se zde nastavi na 5cm.
+        /// The default font size, 12pt as the logic's Defaults.getDefaultFontLength.
         /// </summary>
-        private static readonly rs.@base.Length DEFAULT_FONTLENGTH = rsbase.LengthHelper.createCm(5.0);
+        private static readonly rs.@base.Length DEFAULT_FONTLENGTH = rsbase.LengthHelper.createPt(12);
 
         /// <summary>
         /// Hustota pisma je 1, nic se nemeni.
