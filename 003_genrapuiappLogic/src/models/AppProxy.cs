@@ -139,15 +139,16 @@ namespace genrap.ui.appLogic.models
             dictionary = new FilterModel(appM, new DelegateFilter(delegate(Object o) { return ((AppDoc)o).getDictionary(); }));
             // Labels for the configured language; if the dictionary has no entry for it, an empty
             // label set is returned instead of null, so consumers never have to check for a
-            // missing language.
-            dictLabels = new FilterModel(appM, new DelegateFilter(delegate(Object o)
+            // missing language. Cached like the models above, so a change elsewhere in the
+            // application state does not tell every label (and the menu) that it changed.
+            dictLabels = new CachedModel(new FilterModel(appM, new DelegateFilter(delegate(Object o)
             {
                 AppDoc appDoc = (AppDoc)o;
                 String lang = appDoc.getConfig().getConfig().getLang();
                 Dictionary dictionary = appDoc.getDictionary();
                 DictionaryEntry entry = dictionary.tryGet(lang);
                 return entry != null ? entry.getLabels() : DictionaryFunc.createEmptyLabels();
-            }));
+            })), Comparators.getEqualsComparator());
 
 
             actionsSelectionsM = new CachedModel
