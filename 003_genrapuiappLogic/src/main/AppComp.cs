@@ -1235,10 +1235,12 @@ namespace genrap.ui.appLogic.main
                 serverSM = new SimpleModel("");
                 pageSM = new SimpleModel("");
                 panel = FrameworkCreator.createPanel(new UniLayout(4, 0, 10, 0));
-                panel.add(cFactory.createTextLabel(operationSM.getModel(), CharGraphicUnit.create(40)), ImmOption.createNone());
-                panel.add(cFactory.createTextLabel(infoSM.getModel(), CharGraphicUnit.create(50)), ImmOption.createNone());
-                panel.add(cFactory.createTextLabel(serverSM.getModel(), CharGraphicUnit.create(30)), ImmOption.createNone());
-                panel.add(cFactory.createTextLabel(pageSM.getModel(), CharGraphicUnit.create(10)), ImmOption.createNone());
+                // Field widths in characters, kept under the main area's own width (at 40, 50, 30
+                // and 10 the bar alone laid the window's contents out 1460 px wide).
+                panel.add(cFactory.createTextLabel(operationSM.getModel(), CharGraphicUnit.create(20)), ImmOption.createNone());
+                panel.add(cFactory.createTextLabel(infoSM.getModel(), CharGraphicUnit.create(25)), ImmOption.createNone());
+                panel.add(cFactory.createTextLabel(serverSM.getModel(), CharGraphicUnit.create(15)), ImmOption.createNone());
+                panel.add(cFactory.createTextLabel(pageSM.getModel(), CharGraphicUnit.create(8)), ImmOption.createNone());
             }
 
             public virtual CompHandle getHandle()
