@@ -12,8 +12,8 @@ namespace GenRap.Tests
 	// 013 and 009: the .grs file, written and read by the host's file handler through the schema XML runtime.
 	public class FileFormatTests
 	{
-		// A report with a bound grid, an inserted table, a chart and an image, saved as the designer saves it
-		// opens again with all four as written.
+		// A report with a bound grid, an inserted table, a chart and an image, saved as the designer saves it,
+		// opens again with all four as written (a table's border lists and the image's bytes included).
 		[Fact]
 		public void aReportWithGridTableChartAndImageReadsBack()
 		{
