@@ -133,7 +133,7 @@ namespace genrap.ui.compLib.dotnet.seeshell.wrappers {
         /// <summary>
         /// Width: the given number of characters, or else the measured text plus 4 pixels. Height:
         /// the measured text; a multi-line label with a width measures its text wrapped at that
-        /// width, and a single-line label is one font height high.
+        /// width, and a single-line label is one measured line high.
         /// </summary>
         private Dim computePreferredSize(string s) {
             Graphics g = comp.CreateGraphics();
@@ -150,7 +150,9 @@ namespace genrap.ui.compLib.dotnet.seeshell.wrappers {
                     SizeF wrapped = g.MeasureString(s.Length == 0 ? " " : s, comp.Font, w);
                     h = Math.Max((int)Math.Ceiling(wrapped.Height), comp.Font.Height);
                 } else {
-                    h = comp.Font.Height;
+                    // The measured line, not the font height: Mono draws no text in a label lower
+                    // than its line (13 px for an 8.25 pt font whose line measures 14.x).
+                    h = Math.Max((int)Math.Ceiling(g.MeasureString(s.Length == 0 ? " " : s, comp.Font).Height), comp.Font.Height);
                 }
                 return Dim.create(w, h);
             } finally {
