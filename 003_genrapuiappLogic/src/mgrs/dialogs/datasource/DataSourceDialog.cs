@@ -19,10 +19,9 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 	public partial class DataSourceDialog
 	{
 		/// <summary>
-		/// The width of the history combo in character units (60: at 120 the wizard was over 1500 px
-		/// wide, its buttons off a 1280 screen).
+		/// The width of the history combo in character units.
 		/// </summary>
-		private static readonly CharGraphicUnit HISTORY_COMBO_WIDTH = CharGraphicUnit.create(60);
+		private static readonly CharGraphicUnit HISTORY_COMBO_WIDTH = CharGraphicUnit.create(120);
 		private const int SQL_COMMAND_SIZE = 50;
 		// Guards the wizard state while one command runs (see invokeNianioCmd).
 		private readonly object @lock = new object();
