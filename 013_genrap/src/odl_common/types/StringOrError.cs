@@ -24,20 +24,21 @@ namespace genrap.odl_common.types {
     private readonly System.Object value;
 
     /// <summary>
-    /// Both variants carry a payload, so null is never a valid value.
+    /// The error variant always carries a payload; the string variant may hold null, the value
+    /// of a null constant (DataTypesTranslation's NULL).
     /// </summary>
     private StringOrError(int variant, System.Object value) {
       this.hash = 0;
       if (true) {
         SchemaException
-          .ensure( value != null);
+          .ensure( variant == 0 || value != null);
       }
       this.variant = variant;
       this.value = value;
     }
 
     /// <summary>
-    /// Passing a null string fails the constructor check.
+    /// A null string is the value of a null constant.
     /// </summary>
     public static StringOrError createString(System.String value) {
       if (true) {

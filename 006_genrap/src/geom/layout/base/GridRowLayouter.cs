@@ -22,10 +22,10 @@ namespace genrap.geom.layout.@base
 	public sealed class GridRowLayouter
 	{
 		/// <summary>
-		/// Used when no cell starts are given: every visible cell then gets an empty cell instead
-		/// of laid-out content.
+		/// Used when no cell starts are given (a row laid out from its beginning): every visible
+		/// cell starts before its first element, as TableRowCellsLayouter's BEFORE_ELEM.
 		/// </summary>
-		private static readonly RSLinePtrOption CELL_START = RSLinePtrOption.createNone();
+		private static readonly RSLinePtrOption CELL_START = RSLinePtrOption.createLine(RSLinePtr.create(0, LineType.createBeforeElem()));
 		/// <summary>
 		/// Cell nodes (RDOM)</summary>
 		private readonly RDOM.GridCellNodes nodes;
@@ -92,7 +92,7 @@ namespace genrap.geom.layout.@base
 		}
 
 		/// <summary>
-		/// Overload without cell starts: every visible cell is created empty (see CELL_START).
+		/// Overload without cell starts: every visible cell is laid out from its start (see CELL_START).
 		/// </summary>
 		public static SingleGCellRgns tryLayoutRow(RDOM.GridCellNodes nodes, LayDim layDim, GridSelAccessor sel, int numCol, LongList colW, LongList colX, long tableW,  GridRowItemPos breakToFitOrNull, ElemLayouter elemLayouter, bool showHidden, long upperLineH, BoolList cellVisible)
 		{

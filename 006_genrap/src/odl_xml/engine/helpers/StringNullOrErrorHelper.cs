@@ -123,7 +123,7 @@ return expr2;
 {
 StringNullOrError expr;
 if (arg.isString()) {
-StringNullOrError var_createString = StringNullOrError.createString(arg.asString());
+StringNullOrError var_createString = arg.asString() == null ? StringNullOrError.createNull() : StringNullOrError.createString(arg.asString());
 expr = var_createString;
 return expr;
 } else if (arg.isErr()) {
