@@ -42,5 +42,34 @@ namespace GenRap.Tests
 				File.Delete(file);
 			}
 		}
+
+		private class Handler : genrap.ui.host.dotnet.api.DesignerHandler
+		{
+			public void saveGrs(byte[] grs) { }
+			public byte[] tryReloadGrs() { return null; }
+			public void close() { }
+		}
+
+		// A host embeds the designer in its own frame (api GenrapAPI.runDesignerInFrame) and names no
+		// language: the designer opens over the host's XML data source.
+		[Fact]
+		public void aHostOpensTheDesignerInItsFrameWithoutALanguage()
+		{
+			string dir = System.AppDomain.CurrentDomain.BaseDirectory;
+			const string key = @"SOFTWARE\DalneRix\OCEAN GenRap\4.0";
+			using (Microsoft.Win32.RegistryKey k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
+				k.SetValue("InstallDir", dir);
+			try
+			{
+				genrap.ui.host.dotnet.api.DesignerComp comp = genrap.ui.host.dotnet.api.GenrapAPI.runDesignerInFrame(null, null, new Handler(),
+					genrap.ui.host.dotnet.api.DBConnection.createXMLDataSource(Path.Combine(dir, "data", "ds-en.xml"), Path.Combine(dir, "data", "ds.xsd")),
+					new genrap.ui.host.dotnet.api.Parameters(), null);
+				comp.dispose();
+			}
+			finally
+			{
+				Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\DalneRix");
+			}
+		}
 	}
 }

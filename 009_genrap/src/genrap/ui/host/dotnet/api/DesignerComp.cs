@@ -51,9 +51,9 @@ namespace genrap.ui.host.dotnet.api
         {
             this.handler = handler;
             genrap.lang.Dictionary langDict = DictionaryLoader.loadDictionary();
-            // Without a language name, error messages fall back to the "pl" labels from the loaded
-            // dictionary.
-            genrap.ui.appLogic.intf.ErrorIntf error = getErrorIntf(langNameOrNull != null ? langNameOrNull : "pl", langDict);
+            // Without a language name, error messages fall back to the default language's labels
+            // from the loaded dictionary.
+            genrap.ui.appLogic.intf.ErrorIntf error = getErrorIntf(langNameOrNull != null ? langNameOrNull : genrap.ui.appLogic.resources.Config.DEFAULT_LANG, langDict);
             genrap.ui.appLogic.appargs.types.ArgsOpenDoc argsOpenDoc = genrap.ui.host.dotnet.intf.DesignerComp.mkDocArgs(grsOrNull, ufnOrNull, null, pars.getRSQueryArgs(), privilegeGroupOrNull, error, langDict, true);
             genrap.ui.framework.ImageSet imageSet = genrap.ui.framework.FrameworkCreator.createImageSet(Images.getImages(), Images.getImages32x32(), Images.getCursors(), Images.getIcons(), Images.getAppImages(),
                 genrap.ui.appLogic.main.IconMappingHelperFunc.convert(externalUIState.getIcons()));
