@@ -6,13 +6,14 @@ using genrap.fileformat;
 using genrap.fileformat.types.@base;
 using genrap.fileformat.types.datatypes;
 using genrap.fileformat.types.document;
+using genrap.fileformat.types.erschema;
 using genrap.fileformat.types.query;
 using genrap.fileformat.types.ufn;
 using Xunit;
 
 namespace GenRap.Tests
 {
-	// 001: the SDK as an outside program calls it: a .grs over an XML data source, prepared and exported to PDF with its text.
+	// 001: the SDK as an outside program calls it: a .grs saved without a data source, over an XML connection, prepared and exported to PDF with its text.
 	public class SdkTests
 	{
 		private class Closing : ocean.common.Proc
@@ -41,7 +42,10 @@ namespace GenRap.Tests
 				RSMargin.create(cm2, cm2, cm2, cm2), RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, RSContentElems.EMPTY.add(RSContentElem.createPar(par))),
 				RSReportHeaders.create(Length.create(0.5, "cm"), Length.create(0.5, "cm"), null, null, HeaderFooter.create(empty, empty)),
 				RSEntityParams.EMPTY, IdentGenSeed.create("id", 1), Length.create(1.25, "cm"), RSQueryValueParams.EMPTY, null);
-			GenrapGrs grs = GenrapGrs.create(rpt, TreeData.EMPTY, null, null, null, RSQueryArgs.EMPTY, null, DatabaseServerOption.createNone(), null, null);
+			// As the designer saves a report made without a data source: an empty schema with the SQL mapping, which yields to the connection's.
+			ODDLSchema emptySchema = ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY),
+				Mapping.createSql(SQLMapping.create(EntitiesSQLMapping.EMPTY, RelsSQLMapping.EMPTY, FunctionMapping.EMPTY)));
+			GenrapGrs grs = GenrapGrs.create(rpt, TreeData.EMPTY, null, null, emptySchema, RSQueryArgs.EMPTY, null, DatabaseServerOption.createNone(), null, null);
 			string grsPath = Path.Combine(dir, "sdk-test.grs");
 			string pdfPath = Path.Combine(dir, "sdk-test.pdf");
 			File.WriteAllText(grsPath, schema.schemaxml.SchemaXML.writeXML(grs.traverser(), GenrapGrs.SCHEMA, GenrapGrs.TYPE_NAME));

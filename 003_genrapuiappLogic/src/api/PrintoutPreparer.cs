@@ -298,7 +298,7 @@ namespace genrap.ui.appLogic.api {
 
 			// Unlike the prepare overloads, validation here uses the schema held by
 			// ReportAndLogic. That may be the one fetched from the data source when the grs has
-			// none.
+			// none or an empty one.
 			RSQueryArgs validQueryArgs = doValidateAndCorrectArgs(queryArgs, reportAndLogicFunc.getReport().getEntityParams(), reportAndLogicFunc.getReport().getValueParams(), reportAndLogicFunc.getODDL(), dictStruct);
 
 			ReportDataAndLogic reportDataAndLogic = createReportDataAndLogicFunc(reportAndLogicFunc, validQueryArgs, dictStruct);
@@ -384,8 +384,9 @@ namespace genrap.ui.appLogic.api {
 			// ER schema comes from that opened state.
 			mm.openGrsForPrinting(grs, fsPath, SimpleDataDictHelper.getSimpleDataDict(dict));
 						
+			// An empty schema (a report saved without a data source) yields to the data source's.
 			ODDLSchema/*?*/ oddlOrNull = grs.tryGetOddlSchema();
-			if (oddlOrNull == null) {
+			if (oddlOrNull == null || genrap.ui.appLogic.mgrs.helpers.MetaDataHelper.isEmptyODDL(oddlOrNull)) {
 				ODDLSchemaResult odschmRes = dataSource.retrieveODDL();
 				if (odschmRes.isCancel()) {
 					throw Err.err("retrieveODDL Cancel");
