@@ -21,7 +21,7 @@ namespace genrap
                         /// <summary>
                         /// Shared empty list.
                         /// </summary>
-                        public readonly static genrap.odl.intf.types.query.DialogParamValues EMPTY;
+                        public readonly static genrap.odl.intf.types.query.DialogParamValues EMPTY = new genrap.odl.intf.types.query.DialogParamValues();
                         readonly schema.runtime.@internal.datatypes.ObjectArray arr;
                         DialogParamValues(schema.runtime.@internal.datatypes.ObjectArray arr)
                         {

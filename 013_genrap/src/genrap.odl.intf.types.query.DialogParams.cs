@@ -21,7 +21,7 @@ namespace genrap
                         /// <summary>
                         /// Shared empty list.
                         /// </summary>
-                        public readonly static genrap.odl.intf.types.query.DialogParams EMPTY;
+                        public readonly static genrap.odl.intf.types.query.DialogParams EMPTY = new genrap.odl.intf.types.query.DialogParams();
                         readonly schema.runtime.@internal.datatypes.ObjectArray arr;
                         DialogParams(schema.runtime.@internal.datatypes.ObjectArray arr)
                         {

@@ -13,9 +13,9 @@ namespace genrap.melvoro.types
 		/// One shared instance per case. Equality still compares the variant rather than the
 		/// reference, so any copy with the same variant is equal.
 		/// </summary>
-		private readonly static genrap.melvoro.types.SearchNames CONST_UFNANDSCHEMA;
-		private readonly static genrap.melvoro.types.SearchNames CONST_UFNONLY;
-		private readonly static genrap.melvoro.types.SearchNames CONST_SCHEMAONLY;
+		private readonly static genrap.melvoro.types.SearchNames CONST_UFNANDSCHEMA = new genrap.melvoro.types.SearchNames(0);
+		private readonly static genrap.melvoro.types.SearchNames CONST_UFNONLY = new genrap.melvoro.types.SearchNames(1);
+		private readonly static genrap.melvoro.types.SearchNames CONST_SCHEMAONLY = new genrap.melvoro.types.SearchNames(2);
 		private readonly int variant;
 		
 		private SearchNames(int variant)

@@ -15,7 +15,7 @@ namespace genrap.fileformat.types.erschema
     /// </summary>
     public class AttrRefs : ImmObject
     {
-        public static readonly AttrRefs /* AttrRefs */ EMPTY;
+        public static readonly AttrRefs /* AttrRefs */ EMPTY = new AttrRefs();
         public static readonly schema.runtime.types.Schema /* schema.runtime.types.Schema */ SCHEMA;
         public const String /* String */ TYPE_NAME = "AttrRefs";
         private readonly ObjectArray /* schema.runtime.internal.datatypes.ObjectArray */ arr;

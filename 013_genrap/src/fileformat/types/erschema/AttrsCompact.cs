@@ -16,7 +16,7 @@ namespace genrap.fileformat.types.erschema
     /// </summary>
     public class AttrsCompact : ImmObject
     {
-        public static readonly AttrsCompact /* AttrsCompact */ EMPTY;
+        public static readonly AttrsCompact /* AttrsCompact */ EMPTY = new AttrsCompact();
         /// <summary>
         /// Hash used when the entry fold comes out as zero, so a cached zero can always mean "not
         /// yet computed".

@@ -33,7 +33,7 @@ public class OracleClientDescriptor : ImmObject {
 	/// Shared instance handed out by createUnknownVariant, so every unknown-variant value may be
 	/// the same object.
 	/// </summary>
-	private readonly static OracleClientDescriptor CONST_UNKNOWNVARIANT;
+	private readonly static OracleClientDescriptor CONST_UNKNOWNVARIANT = new OracleClientDescriptor(2);
 	private readonly int /*schema.blocks.simpleschema.value.SVariant*/ variant;
 	/// <summary>
 	/// Null only for the unknown variant; the two-argument constructor rejects null, so variants 0

@@ -36,7 +36,7 @@ public class ClipboardDataContextOld : schema.runtime.datatypes.ImmObject {
     /// This is the default for vparams. It is used both when skipping that field during loading and
     /// when deciding whether to omit it on save.
     /// </summary>
-    private static readonly genrap.fileformatold.types.query.RSQueryValueParams DEFAULT_VPARAMS_VALUE;
+    private static readonly genrap.fileformatold.types.query.RSQueryValueParams DEFAULT_VPARAMS_VALUE = genrap.fileformatold.types.query.RSQueryValueParams.EMPTY;
     
     private ClipboardDataContextOld(genrap.fileformatold.types.document.RSEntityParams @params, genrap.fileformatold.types.query.RSQueryValueParams vparams) {
         this.hash = 0;

@@ -31,7 +31,7 @@ namespace genrap.fileformatold.types.document{
     private readonly RSContentElems elems;
 
     /* DEFAULT_LINKS_VALUE */
-    private static readonly RSContentLinks DEFAULT_LINKS_VALUE;
+    private static readonly RSContentLinks DEFAULT_LINKS_VALUE = genrap.fileformatold.types.document.RSContentLinks.EMPTY;
 
     /* Private constructor. Use factory methods instead. */
     private RSContent(RSContentModifierArray contentModifiers,RSContentLinks links,RSContentElems elems) {

@@ -35,8 +35,8 @@ namespace genrap.fileformatold.types.document {
 		private readonly ReposedReportPath destRep;
 		private readonly RSLinkParams @params;
 		private readonly ExprWithId externalLink;
-		private static readonly ReposedReportPath DEFAULT_DESTREP_VALUE;
-		private static readonly RSLinkParams DEFAULT_PARAMS_VALUE;
+		private static readonly ReposedReportPath DEFAULT_DESTREP_VALUE = genrap.fileformatold.types.document.ReposedReportPath.EMPTY;
+		private static readonly RSLinkParams DEFAULT_PARAMS_VALUE = genrap.fileformatold.types.document.RSLinkParams.EMPTY;
 
 		/// <summary>
 		/// Takes arguments unchecked; create and the setters enforce that every field but

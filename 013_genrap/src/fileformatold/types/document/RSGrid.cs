@@ -32,9 +32,9 @@ public class RSGrid : ImmObject {
     private readonly genrap.fileformatold.types.document.RSGridPageHeader pageHeader;
     private readonly genrap.fileformatold.types.document.RSGridPageHeader pageFooter;
     private readonly bool         addBorderThickness;
-    private static readonly genrap.fileformatold.types.document.RSHAlign DEFAULT_HALIGN_VALUE;
-    private static readonly genrap.fileformatold.types.@base.Length      DEFAULT_INDENT_VALUE;
-    private static readonly genrap.fileformatold.types.document.RSMargin DEFAULT_MARGIN_VALUE;
+    private static readonly genrap.fileformatold.types.document.RSHAlign DEFAULT_HALIGN_VALUE = genrap.fileformatold.types.document.RSHAlign.createCenter();
+    private static readonly genrap.fileformatold.types.@base.Length      DEFAULT_INDENT_VALUE = genrap.fileformatold.types.@base.Length.create(0.0, "pt");
+    private static readonly genrap.fileformatold.types.document.RSMargin DEFAULT_MARGIN_VALUE = genrap.fileformatold.types.document.RSMargin.create(genrap.fileformatold.types.@base.Length.create(0.0, "%"), genrap.fileformatold.types.@base.Length.create(0.0, "%"), genrap.fileformatold.types.@base.Length.create(0.0, "%"), genrap.fileformatold.types.@base.Length.create(0.0, "%"));
     private const bool            DEFAULT_AVOIDBREAKINGROWS_VALUE = true;
     private const bool            DEFAULT_ADDBORDERTHICKNESS_VALUE = false;
 

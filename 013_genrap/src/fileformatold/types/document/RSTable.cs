@@ -49,11 +49,11 @@ namespace genrap.fileformatold.types.document {
         
         private readonly bool addBorderThickness;
         
-        private static readonly RSHAlign DEFAULT_HALIGN_VALUE;
+        private static readonly RSHAlign DEFAULT_HALIGN_VALUE = genrap.fileformatold.types.document.RSHAlign.createLeft();
         
-        private static readonly Length DEFAULT_INDENT_VALUE;
+        private static readonly Length DEFAULT_INDENT_VALUE = genrap.fileformatold.types.@base.Length.create(8.5, "mm");
         
-        private static readonly RSMargin DEFAULT_MARGIN_VALUE;
+        private static readonly RSMargin DEFAULT_MARGIN_VALUE = genrap.fileformatold.types.document.RSMargin.create(genrap.fileformatold.types.@base.Length.create(2.4, "mm"), genrap.fileformatold.types.@base.Length.create(2.4, "mm"), genrap.fileformatold.types.@base.Length.create(2.4, "mm"), genrap.fileformatold.types.@base.Length.create(2.4, "mm"));
         
         private const bool DEFAULT_ADDBORDERTHICKNESS_VALUE = false;
         

@@ -23,7 +23,7 @@ namespace genrap.fileformatold.types.document
 		private readonly IdentGenSeed seed;
 		private readonly genrap.fileformatold.types.@base.Length defHTabSize;
 		private readonly genrap.fileformatold.types.query.RSQueryValueParams valueParams;
-		private static readonly IdentGenSeed DEFAULT_SEED_VALUE;
+		private static readonly IdentGenSeed DEFAULT_SEED_VALUE = genrap.fileformatold.types.document.IdentGenSeed.create("", 0);
 		
 		/// <summary>
 		/// Private, so all construction goes through create() and its null checks.

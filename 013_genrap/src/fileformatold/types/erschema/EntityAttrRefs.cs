@@ -17,7 +17,7 @@ namespace genrap.fileformatold.types.erschema {
         /// <summary>
         /// Shared empty list, used as the starting value of every Constr.
         /// </summary>
-        public readonly static EntityAttrRefs EMPTY;
+        public readonly static EntityAttrRefs EMPTY = new genrap.fileformatold.types.erschema.EntityAttrRefs();
         public readonly static Schema SCHEMA = new Schema(typeof(EntityAttrRefs));
         public const string TYPE_NAME = "EntityAttrRefs";
 

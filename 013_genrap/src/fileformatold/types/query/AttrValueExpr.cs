@@ -32,7 +32,7 @@ namespace genrap.fileformatold.types.query
         
         private readonly DataType type;
         
-        private readonly static LinkPath DEFAULT_LINKPATH_VALUE;
+        private readonly static LinkPath DEFAULT_LINKPATH_VALUE = genrap.fileformatold.types.query.LinkPath.EMPTY;
         
         /// <summary>
         /// No checks here. Only create and the setters call this, and each of them has already

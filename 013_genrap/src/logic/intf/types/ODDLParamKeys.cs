@@ -18,7 +18,7 @@ namespace genrap.logic.intf.types
 	[JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class ODDLParamKeys : ImmObject
 	{
-		public readonly static ODDLParamKeys EMPTY;
+		public readonly static ODDLParamKeys EMPTY = new ODDLParamKeys();
 
 		private readonly ObjectArray arr;
 

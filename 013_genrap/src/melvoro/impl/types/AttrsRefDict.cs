@@ -16,7 +16,7 @@ namespace genrap.melvoro.impl.types
 		/// <summary>
 		/// Shared empty dictionary returned by create.
 		/// </summary>
-		public static readonly genrap.melvoro.impl.types.AttrsRefDict EMPTY;
+		public static readonly genrap.melvoro.impl.types.AttrsRefDict EMPTY = new genrap.melvoro.impl.types.AttrsRefDict();
 		private const int TYPE_HASH = 1903830023;
 		/// <summary>
 		/// Immutable backing map keyed by each element's key. Changes produce a new dictionary

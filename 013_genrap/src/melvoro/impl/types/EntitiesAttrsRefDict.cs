@@ -16,7 +16,7 @@ namespace genrap.melvoro.impl.types
 		/// <summary>
 		/// Shared empty dictionary returned by create.
 		/// </summary>
-		public static readonly genrap.melvoro.impl.types.EntitiesAttrsRefDict EMPTY;
+		public static readonly genrap.melvoro.impl.types.EntitiesAttrsRefDict EMPTY = new genrap.melvoro.impl.types.EntitiesAttrsRefDict();
 		private const int TYPE_HASH = -1182202264;
 		/// <summary>
 		/// Immutable backing map keyed by each element's getEntity() value. Changes return new
