@@ -10,7 +10,7 @@ namespace ocean.common
 	{
 		private const bool DEBUG = false;
 		private decimal value;
-		public static BigNum ZERO;
+		public static BigNum ZERO = new BigNum(0m);
 
 		//'''''''''''''''''''''''''''''''''
 		// * Constructors
