@@ -140,6 +140,7 @@ namespace genrap.ui.compLib.dotnet.seeshell.comps {
             } else if(cmd.isSetBounds()) {
                 genrap.ui.compLib.types.Bounds bounds = cmd.asSetBounds();
                 System.Drawing.Rectangle rect = new System.Drawing.Rectangle(bounds.getLocation().getX(), bounds.getLocation().getY(), bounds.getSize().getW(), bounds.getSize().getH());
+                scrollbar.Dock = DockStyle.None;
                 scrollbar.Bounds = rect;
                 scrollbar.Refresh();
             } else if(cmd.isSetSize()) {
