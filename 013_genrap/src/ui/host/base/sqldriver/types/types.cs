@@ -289,7 +289,7 @@ namespace genrap.ui.host.@base.sqldriver.types {
 	[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
 	public class NamedParams : schema.runtime.datatypes.ImmObject {
 		public static readonly genrap.ui.host.@base.sqldriver.types.NamedParams
-		EMPTY;
+		EMPTY = new genrap.ui.host.@base.sqldriver.types.NamedParams();
 		private readonly schema.runtime.@internal.datatypes.ObjectArray
 		arr;
 		private NamedParams(schema.runtime.@internal.datatypes.ObjectArray arr) {
