@@ -44,7 +44,7 @@ namespace GenRap.Tests
 
 		// Fixed font metrics: the designer's layout asks for Arial (its signs) and for the
 		// report's fonts, and the Windows font API the designer measures with is not at hand here.
-		private class FixedFontMS : FontMS
+		internal class FixedFontMS : FontMS
 		{
 			private class M : FontMS.FontM
 			{
