@@ -57,13 +57,13 @@ namespace genrap.ui.appLogic.dialog
 		/// Orientation used by every factory except createStrWithBottomNeighbour, which passes a
 		/// bottom orientation instead.
 		/// </summary>
-		private static readonly NeighbourOrient DEFAULT_NEIGHBOUR_ORIENT;
+		private static readonly NeighbourOrient DEFAULT_NEIGHBOUR_ORIENT = NeighbourOrient.createRight();
 
 		/// <summary>
 		/// One comparator shared by every getter built here; RevalidatingModel receives it together
 		/// with the display filter.
 		/// </summary>
-		private static readonly EqualsComparator cmptr;
+		private static readonly EqualsComparator cmptr = ocean.common.Comparators.getEqualsComparator();
 
 		private readonly Model model;
 
