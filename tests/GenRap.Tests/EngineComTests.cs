@@ -12,7 +12,8 @@ using Xunit;
 namespace GenRap.Tests
 {
 	// 007: the COM engine driven as ZennoRio's report dialog drives it for a PDF: the built-in invoice card template
-	// over ZennoRio's XML data, its parameters set through ParametersHelper, exported to PDF (Quit ends the export).
+	// over ZennoRio's XML data, its parameters set through ParametersHelper, exported to PDF (Quit ends the export)
+	// with the invoice's total and its items' grid (header and rows).
 	public class EngineComTests
 	{
 		[Fact]
@@ -52,9 +53,12 @@ namespace GenRap.Tests
 			}
 
 			Assert.True(quit.WaitOne(60000));
-			string pdf = File.ReadAllText(pdfPath);
+			string pdf = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(pdfPath));
 			Assert.StartsWith("%PDF-1.4", pdf);
 			Assert.Contains("/Count 1", pdf);
+			string text = ExportTests.inflateStreams(pdf);
+			foreach (string s in new string[] { "297.5", "vat_rate", "5.35" })
+				Assert.Contains("(" + ExportTests.glyphs(s) + ") Tj", text);
 		}
 	}
 }
