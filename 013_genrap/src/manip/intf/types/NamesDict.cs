@@ -9,7 +9,7 @@ namespace genrap.manip.intf.types
     [JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class NamesDict : ImmObject
     {
-        public static readonly genrap.manip.intf.types.NamesDict EMPTY;
+        public static readonly genrap.manip.intf.types.NamesDict EMPTY = new NamesDict();
 
         private const int TYPE_HASH = -1040084226;
 
