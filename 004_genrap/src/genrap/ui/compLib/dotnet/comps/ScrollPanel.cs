@@ -20,8 +20,12 @@ namespace genrap.ui.compLib.dotnet.comps {
     public class ScrollPanel {
         private const int DEFAULT_SB_WIDTH = 20;
 
-        [DllImport("user32.dll")]
-        private static extern int GetSystemMetrics(int index);
+        [DllImport("user32.dll", EntryPoint = "GetSystemMetrics")]
+        private static extern int GetSystemMetricsUser32(int index);
+        // Mono has no user32: there the width is the one its WinForms gives its scroll bars.
+        private static int GetSystemMetrics(int index) {
+            return Environment.OSVersion.Platform == PlatformID.Unix ? SystemInformation.VerticalScrollBarWidth : GetSystemMetricsUser32(index);
+        }
         /// <summary>
         /// Index of the vertical scroll bar width metric; when the call returns 0 or less, 20
         /// pixels is used instead.
