@@ -25,7 +25,8 @@ namespace GenRap.Tests
 		}
 
 		// An ODBC data source that opens (the SQLite3 ODBC driver over a new database file, as .ci/run installs it)
-		// is connected on the driver's worker and comes back as a connected server, not a worker that never answers.
+		// is connected on the driver's worker and comes back as a connected server, not a worker that never answers;
+		// a query the SQL engine builds (no arguments) then comes back with its rows.
 		[Fact]
 		public void anOdbcSourceThatOpensIsReportedConnected()
 		{
@@ -35,6 +36,11 @@ namespace GenRap.Tests
 				DataSource.create("Sales", DataSourceBody.mkOdbc("SQLite3", ODBCParameters.create().put(ODBCParameter.create("Database", db)), ODBCDriverKind.createDriver()))))));
 			Assert.True(connect.Wait(20000), "no answer from the worker");
 			Assert.True(connect.Result.isOk());
+			genrap.odl_sql.sql.types.SQLQueryResult rows = driver.executeQuery(genrap.odl_sql.sql.types.SelectStmt.create(genrap.odl_sql.sql.types.QueryExpr.mkSelect(genrap.odl_sql.sql.types.MultiKind.createAll(), null,
+				genrap.odl_sql.sql.types.SelectList.EMPTY.add(genrap.odl_sql.sql.types.SelectItem.create(genrap.odl_sql.sql.types.SelectItemBody.createColumn(genrap.odl_sql.sql.types.ColumnItem.createCountRows()),
+				genrap.odl.intf.types.datatypes.SqlDataType.createInteger())), null, null, null), null), genrap.odl_sql.sql.types.NamedParams.EMPTY);
+			Assert.True(rows.isData(), rows.ToString());
+			Assert.Equal(1, rows.asData().size());
 			driver.close();
 			System.IO.File.Delete(db);
 		}
