@@ -23,5 +23,17 @@ namespace GenRap.Tests
 			t.Start();
 			Assert.True(t.Join(10000));
 		}
+
+		// The filter dialog's rows sit in a scroll panel (FilterExpresionDialog): resized in its parent, it stretches
+		// a view that fits over the whole visible area, under Mono too.
+		[Fact]
+		public void aScrollPanelStretchesItsViewOverItsArea()
+		{
+			Panel view = FrameworkCreator.createPanel(new genrap.ui.appLogic.layouts.GridLayout());
+			System.Windows.Forms.Control sp = FrameworkGetter.getNativeComp(genrap.ui.compLib.dotnet.comps.ScrollPanel.create(view.getHandle(), 530, 295, false).getComp());
+			new System.Windows.Forms.Form().Controls.Add(sp);
+			sp.Size = new System.Drawing.Size(300, 200);
+			Assert.Equal(new System.Drawing.Size(300, 200), FrameworkGetter.getNativeComp(view.getHandle().getComp()).Size);
+		}
 	}
 }
