@@ -34,5 +34,24 @@ namespace GenRap.Tests
 			Assert.Equal(70, scrollBy(60, 20));
 			Assert.Equal(0, scrollBy(5, -10));
 		}
+
+		private class NoScroll : genrap.ui.compLib.types.ScBarExtCmd.MMIntf
+		{
+			public void scroll(genrap.ui.compLib.types.ScrollTo scrolling, ScrollContent content) { }
+			public void doLayout() { }
+		}
+
+		// A list's or tree's scroll bar stands where the list places it (ListManager.doLayout), not docked to
+		// its panel's edge: docked, each placement resized it again and a list showing its bar spun for ever.
+		[Fact]
+		public void aScrollBarStandsWhereItsListPlacesIt()
+		{
+			var m = genrap.ui.compLib.dotnet.seeshell.comps.ScrollBarManager.create(null, Orientation.createHorizontal(), new NoScroll());
+			System.Windows.Forms.Panel panel = new System.Windows.Forms.Panel();
+			panel.Size = new System.Drawing.Size(200, 100);
+			panel.Controls.Add(m.getComp());
+			m.post(genrap.ui.compLib.types.ScBarCmd.mkSetBounds(Point.create(1, 82), Size.create(181, 17)));
+			Assert.Equal(new System.Drawing.Rectangle(1, 82, 181, 17), m.getComp().Bounds);
+		}
 	}
 }
