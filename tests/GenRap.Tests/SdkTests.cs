@@ -76,6 +76,8 @@ namespace GenRap.Tests
 			Assert.Contains("/Count 1", pdf);
 			Assert.Contains("/MediaBox [0 0 595 842]", pdf);
 			Assert.Contains("(" + ExportTests.glyphs("Hello") + ") Tj", ExportTests.inflateStreams(pdf));
+			// The space follows "Hello" where its DejaVu Sans widths end (2.535 em at 12 pt from the 56.693 pt margin).
+			Assert.Contains("1 0 0 1 87.1", ExportTests.inflateStreams(pdf));
 		}
 	}
 }
