@@ -152,7 +152,7 @@ namespace genrap.ui.compLib.dotnet.comps {
         /// below its preferred size.
         /// </summary>
         private Dim getViewDim(Size size, Dim area) {
-            int vsbWidth = GetSystemMetrics(SB_WIDTH_PROPERTY);
+            int vsbWidth = Environment.OSVersion.Platform == PlatformID.Unix ? SystemInformation.VerticalScrollBarWidth : GetSystemMetrics(SB_WIDTH_PROPERTY);
             int sbw = vsbWidth > 0 ? vsbWidth : DEFAULT_SB_WIDTH;
 
             //vertical
@@ -209,7 +209,7 @@ namespace genrap.ui.compLib.dotnet.comps {
         /// with 17-pixel bars and a 400 by 400 cap gives 317 by 400.
         /// </summary>
         private Dim clip(Dim newPrefSize) {
-            int vsbWidth = GetSystemMetrics(SB_WIDTH_PROPERTY);
+            int vsbWidth = Environment.OSVersion.Platform == PlatformID.Unix ? SystemInformation.VerticalScrollBarWidth : GetSystemMetrics(SB_WIDTH_PROPERTY);
             int sbw = vsbWidth > 0 ? vsbWidth : DEFAULT_SB_WIDTH;
             int sbh = vsbWidth > 0 ? vsbWidth : DEFAULT_SB_WIDTH;
             return Dim.create(
