@@ -28,6 +28,8 @@ public class WorkerThreadProcessor : genrap.ui.host.@base.sqldriver.intf.WorkerT
 
     private readonly GenrapLog genrapLog = GenrapLogFact.getInstance();
 
+    private Server multi;
+
 	public WorkerThreadProcessor(DotnetResourceMgr resourceMgr)
     {
         this.resourceMgr = resourceMgr;
@@ -370,12 +372,19 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
     }
 
     /// <summary>
-    /// Queries go to the first ODBC data source of the set; a set with none cannot connect.
+    /// Queries go to the first ODBC data source of the set; a set with none cannot connect. A
+    /// Named server (DriverSchema's switch, for a user query's or table's own data source) is the
+    /// data source of that name in the set connected last.
     /// </summary>
-    private static ODBCDriverInfo tryGetOdbcInfo(Server server) {
+    private ODBCDriverInfo tryGetOdbcInfo(Server server) {
+        if(server.isNamed() && multi != null) {
+            var named = multi.asMulti().tryGet(server.asNamed());
+            return named != null && named.getBody().isOdbc() ? named.getBody().asOdbc() : null;
+        }
         if(!server.isMulti()) {
             throw Err.errM(server);
         }
+        multi = server;
         var all = server.asMulti().getAll();
         for(var i = 0; i < all.Length; i ++) {
             var body = all[i].getBody();
@@ -454,7 +463,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
         }
     }
 
-    private static ConnectResult doConnect(Server server) {
+    private ConnectResult doConnect(Server server) {
         var info = tryGetOdbcInfo(server);
         if(info == null) {
             return mkErr(ConnectErrorDesc.createError("No ODBC data source given."));
