@@ -15,7 +15,9 @@ namespace genrap.ui.host.dotnet.sqldriver.multi {
         private static readonly DriverCapabilities capabilities = new OdbcDriverCapabilities();
 
         /// <summary>
-        /// What lies behind an ODBC source is not known, so only plain SQL is generated for it.
+        /// What lies behind an ODBC source is not known, so only plain SQL is generated for it. A
+        /// user query is not wrapped as a FROM subquery: under the simple statement check
+        /// (fullSchemaQuerySupport false) TableExecutor would hand the wrapped query back to itself.
         /// </summary>
         private class OdbcDriverCapabilities : DriverCapabilities {
             public bool fullFunctionSupport() {
@@ -27,7 +29,7 @@ namespace genrap.ui.host.dotnet.sqldriver.multi {
             }
 
             public bool fromSubquerySupport() {
-                return true;
+                return false;
             }
 
             public bool advancedExpressionsSupport() {
