@@ -44,5 +44,22 @@ namespace GenRap.Tests
 			driver.close();
 			System.IO.File.Delete(db);
 		}
+
+		// A user query or table of an ODBC set names its data source: the driver switches its worker to
+		// Server.createNamed(name), which must connect to that source of the set, not fail or take the first.
+		[Fact]
+		public void aNamedSourceOfTheOdbcSetIsTheOneQueried()
+		{
+			string stock = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genrap-stock-" + System.Guid.NewGuid().ToString("N") + ".db");
+			SQLDriver driver = genrap.ui.host.dotnet.sqldriver.multi.MultiDataSourceDriver.tryCreate();
+			DataSources set = DataSources.create().put(DataSource.create("Sales", DataSourceBody.mkOdbc("SQLite3", ODBCParameters.create().put(ODBCParameter.create("Database", ":memory:")), ODBCDriverKind.createDriver())))
+				.put(DataSource.create("Stock", DataSourceBody.mkOdbc("SQLite3", ODBCParameters.create().put(ODBCParameter.create("Database", stock)), ODBCDriverKind.createDriver())));
+			Assert.True(driver.setServer(Server.createMulti(set)).isOk());
+			Assert.True(driver.setServer(Server.createNamed("Stock")).isOk());
+			genrap.odl_sql.sql.types.SQLQueryResult rows = driver.executeQuery("PRAGMA database_list", genrap.odl_sql.sql.types.DataLimit.createAll());
+			Assert.Contains("genrap-stock-", rows.asData().get(0).ToString());
+			driver.close();
+			System.IO.File.Delete(stock);
+		}
 	}
 }
