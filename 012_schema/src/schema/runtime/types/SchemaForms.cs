@@ -55,11 +55,6 @@ public partial class Schema {
   }
 
   [MethodImpl(MethodImplOptions.NoInlining)]
-  public static Schema initInstance(params object[] args) {
-     return SchemaForms.derive(args);
-  }
-
-  [MethodImpl(MethodImplOptions.NoInlining)]
   public static Schema compiledSchema(params object[] args) {
      return SchemaForms.derive(args);
   }
@@ -94,24 +89,12 @@ public partial class Schema {
   /// generated class declares; the schema is derived from that class.
   /// </summary>
   public class Field {
-    public readonly string name;
-    public readonly Schema type;
-    public readonly bool optional;
-
     public Field(string name, Schema type, bool optional, object defaultOrNull, bool inXml, object flags) {
-       this.name = name;
-       this.type = type;
-       this.optional = optional;
     }
   }
 
   public class StructDef {
-    public readonly string name;
-    public readonly Field[] fields;
-
     public StructDef(string name, Field[] fields, object hints) {
-       this.name = name;
-       this.fields = fields;
     }
   }
 
@@ -121,22 +104,12 @@ public partial class Schema {
   }
 
   public class ArrayDef {
-    public readonly string name;
-    public readonly Schema elem;
-
     public ArrayDef(string name, Schema elem) {
-       this.name = name;
-       this.elem = elem;
     }
   }
 
   public class Dep {
-    public readonly Schema schema;
-    public readonly bool weak;
-
     public Dep(Schema schema, bool weak) {
-       this.schema = schema;
-       this.weak = weak;
     }
   }
 
@@ -405,20 +378,12 @@ public class StructSchema : Schema {
   }
 }
 
-/// <summary>One field of a StructSchema: name, type schema, optional flag.</summary>
-public partial class SchemaField {
-  private readonly string name;
-  private readonly Schema type;
-  private readonly bool optional;
-
+/// <summary>One field of a StructSchema (name, type schema, optional flag) or a variant of SchemaOfVariant (label, type reference, doc).</summary>
+public class SchemaField {
   public SchemaField(string name, Schema type, bool optional) {
-    this.name = name;
-    this.type = type;
-    this.optional = optional;
   }
 
-  public virtual Field toField() {
-    return new Field(name, type, optional, HintArray.EMPTY);
+  public SchemaField(string name, GlobalSchemaRef type, string doc) {
   }
 }
 
@@ -427,7 +392,7 @@ public class PrimType {
   public static readonly Schema STRING = Schema.STRING;
 
   public static Schema getString() {
-    return SchemaForms.derive(new object[] { typeof(string) });
+    return Schema.STRING;
   }
 }
 
@@ -450,24 +415,8 @@ public partial class SchemaBuilder {
 
 /// <summary>A qualified XML name: namespace URI and local name.</summary>
 public class QualifName {
-  private readonly string ns;
-  private readonly string local;
-
-  private QualifName(string ns, string local) {
-    this.ns = ns;
-    this.local = local;
-  }
-
   public static QualifName create(string ns, string local) {
-    return new QualifName(ns, local);
-  }
-
-  public virtual string getNamespace() {
-    return ns;
-  }
-
-  public virtual string getLocalName() {
-    return local;
+    return new QualifName();
   }
 }
 
@@ -481,18 +430,12 @@ public class ElementType {
 public partial class Type {
   public const int FINAL_ATTR_RESTRICTION = 1;
 
-  /// <summary>One XML type of an outside .xsd description: its name and the members added to it.</summary>
+  /// <summary>One XML type of an outside .xsd description: SchemaBuilder.build() derives the schema from the generated type, so nothing reads its name or members.</summary>
   public class Builder {
-    private readonly QualifName name;
-    private readonly System.Collections.Generic.List<object> members = new System.Collections.Generic.List<object>();
-
     public Builder(QualifName name) {
-      this.name = name;
     }
 
     public virtual Builder addMember(QualifName member, Builder type) {
-      members.Add(member);
-      members.Add(type);
       return this;
     }
   }
@@ -521,19 +464,10 @@ public partial class Type {
 namespace schema.runtime.types {
 /// <summary>One variant of a variant schema: its label and the schema of its value (none for a bare label).</summary>
 public class VariantSchema {
-  private readonly string label;
-  private readonly Schema typeOrNull;
-
   public VariantSchema(string label) : this(label, null) {
   }
 
   public VariantSchema(string label, Schema typeOrNull) {
-    this.label = label;
-    this.typeOrNull = typeOrNull;
-  }
-
-  public virtual VariantLabel toLabel() {
-    return VariantLabel.create(label, typeOrNull == null ? null : typeOrNull.getName(), HintArray.EMPTY);
   }
 }
 

@@ -19,8 +19,10 @@ public partial class Schema {
   }
   public const string TYPE_PACK_NAME_STRING = "string";
 
-  /// <summary>The predefined (primitive) types that type definitions refer to by name.</summary>
-  public static readonly Schema PREDEF = SchemaForms.predef();
+  /// <summary>The predefined types that type definitions refer to by name (PredefTypes: string).</summary>
+  public static Schema PREDEF {
+     get { return STRING; }
+  }
 
   /// <summary>
   /// A record given by its field names and the field types' schemas: a field whose schema is a one-field
@@ -58,9 +60,9 @@ public partial class Schema {
      return typeDefs.tryGet(name);
   }
 
-  /// <summary>The context (index) maps of this schema: its root record's fields by index.</summary>
+  /// <summary>The context (index) maps of this schema.</summary>
   public virtual IxMaps ctx {
-     get { return new IxMaps(this); }
+     get { return new IxMaps(); }
   }
 
   public static string builtinTypeName(string name) {
@@ -98,7 +100,7 @@ public partial class Schema {
            return SchemaForms.derive(null);
         TypeDefMap map = TypeDefMap.EMPTY;
         foreach (TypeDef d in defs)
-           map = map.put(TypeDef.create(d.getName(), d.getType(), d.getHints(), d.tryGetFieldName()));
+           map = map.put(d);
         if (resolver != null)
            map = SchemaForms.merge(map, resolver.imports);
         return create(defs[0].getName(), map, HintArray.EMPTY);
@@ -107,13 +109,6 @@ public partial class Schema {
 }
 
 public partial class SchemaForms {
-  internal static Schema predef() {
-     TypeDefMap defs = TypeDefMap.EMPTY;
-     foreach (System.Type t in new System.Type[] { typeof(string), typeof(int), typeof(long), typeof(double), typeof(bool) })
-        add(ref defs, t);
-     return Schema.create("predef", defs, HintArray.EMPTY);
-  }
-
   /// <summary>The definitions of the given schemas that the map does not hold yet.</summary>
   internal static TypeDefMap merge(TypeDefMap map, Schema[] schemas) {
      foreach (Schema s in schemas)
@@ -257,12 +252,7 @@ public partial class SchemaBuilder : Schema.Builder {
 
 /// <summary>The package and name of a generated type.</summary>
 public class SchemaName {
-  public readonly string package;
-  public readonly string name;
-
   public SchemaName(string package, string name) {
-     this.package = package;
-     this.name = name;
   }
 }
 
@@ -292,10 +282,7 @@ public class SchemaOfVariant {
 
 /// <summary>A type referred to by name: a generated type (its full name) or a simple one.</summary>
 public class GlobalSchemaRef {
-  public readonly string name;
-
   protected GlobalSchemaRef(string name) {
-     this.name = name;
   }
 
   public static GlobalSchemaRef create(string name) {
@@ -312,17 +299,9 @@ public class SimpleSchemaRef : GlobalSchemaRef {
   }
 }
 
-public partial class SchemaField {
-  public SchemaField(string name, GlobalSchemaRef type, string doc) : this(name, (Schema)null, false) {
-  }
-}
-
-/// <summary>The schemas registered by their type names.</summary>
+/// <summary>The registry of schemas by type name: nothing here looks a schema up by name.</summary>
 public class TypeSystem {
-  private static readonly System.Collections.Hashtable types = System.Collections.Hashtable.Synchronized(new System.Collections.Hashtable());
-
   public static void register(Schema schema) {
-     types[schema.getName()] = schema;
   }
 }
 
@@ -390,39 +369,18 @@ public class IxMapKind {
   public static readonly IxMapKind IDX_FIXED_ARRAY = new IxMapKind();
 }
 
-/// <summary>A map from a record's field names to their indices.</summary>
+/// <summary>A map from a record's field names to their indices: the generated types' traversers and constructors hold the indices, nothing reads the map.</summary>
 public class IxMap {
-  public readonly IxMapData data;
-
-  internal IxMap(IxMapData data) {
-     this.data = data;
-  }
 }
 
-/// <summary>The index maps of a schema: its root record's fields in order.</summary>
+/// <summary>The index maps of a schema.</summary>
 public class IxMaps {
-  private readonly global::schema.runtime.types.Schema schema;
-
-  internal IxMaps(global::schema.runtime.types.Schema schema) {
-     this.schema = schema;
-  }
-
   public static IxMap create(IxMapData data) {
-     return new IxMap(data);
+     return new IxMap();
   }
 
   public virtual IxMap get(string key) {
-     global::schema.runtime.types.FieldArray fields = schema.get(schema.getName()).getType().asStruct();
-     IxMapData data = new IxMapData();
-     data.nameQ = key;
-     data.mapKind = IxMapKind.IDX_FIXED_ARRAY;
-     data.mapSize = fields.size();
-     data.fieldData = new IxFieldData[fields.size()];
-     for (int i = 0; i < fields.size(); i++) {
-        data.fieldData[i] = new IxFieldData();
-        data.fieldData[i].nameQ = fields.get(i).getName();
-     }
-     return new IxMap(data);
+     return new IxMap();
   }
 }
 }
