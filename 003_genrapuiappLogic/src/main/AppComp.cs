@@ -1141,8 +1141,8 @@ namespace genrap.ui.appLogic.main
         }
 
         /// <summary>
-        /// Errors from command application are shown to the user; a bug report is printed and
-        /// offered to be mailed to the feedback address.
+        /// Errors from command application are shown to the user; a bug report (its callers print
+        /// it) is offered to be mailed to the feedback address.
         /// </summary>
         private class AppErrorHandler : genrap.ui.appLogic.models.proxyintf.ErrorHandler
         {
@@ -1173,7 +1173,6 @@ namespace genrap.ui.appLogic.main
 
             public virtual void notifyBugReport(java.lang.Throwable t)
             {
-                t.printStackTrace();
                 if (owner.errorDialog == null)
                 {
                     return;
@@ -1185,9 +1184,9 @@ namespace genrap.ui.appLogic.main
                     {
                         mailSender.sendBugReport(genrap.ui.appLogic.resources.Config.FEEDBACK_MAIL_ADDRESS, (string)owner.dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getEmailSendDialogSubject()).get(), (string)owner.dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getEmailSendDialogBody()).get(), t);
                     }
-                    catch (System.Exception)
+                    catch (System.ComponentModel.Win32Exception)
                     {
-                        // no mail client to start
+                        // no mail client to start the mailto link with
                         owner.errorDialog.showOperationFailed();
                     }
                 }
