@@ -157,7 +157,7 @@ public class TypeRef {
 
 /// <summary>The names of the predefined types; Void is no type (a variant without a value).</summary>
 public class PredefTypes {
-  public const string String = "string";
+  public const string String = Schema.TYPE_PACK_NAME_STRING;
   public const string Void = null;
 }
 
