@@ -370,13 +370,24 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
     }
 
     /// <summary>
+    /// The set of the last Multi connect: a Named connect (DriverSchema's switch, sent before a
+    /// table or user query of a named data source runs) takes that set's data source of the name.
+    /// </summary>
+    private DataSources sources = DataSources.EMPTY;
+
+    /// <summary>
     /// Queries go to the first ODBC data source of the set; a set with none cannot connect.
     /// </summary>
-    private static ODBCDriverInfo tryGetOdbcInfo(Server server) {
+    private ODBCDriverInfo tryGetOdbcInfo(Server server) {
+        if(server.isNamed()) {
+            var named = sources.tryGet(server.asNamed());
+            return named != null && named.getBody().isOdbc() ? named.getBody().asOdbc() : null;
+        }
         if(!server.isMulti()) {
             throw Err.errM(server);
         }
-        var all = server.asMulti().getAll();
+        sources = server.asMulti();
+        var all = sources.getAll();
         for(var i = 0; i < all.Length; i ++) {
             var body = all[i].getBody();
             if(body.isOdbc()) {
@@ -454,7 +465,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
         }
     }
 
-    private static ConnectResult doConnect(Server server) {
+    private ConnectResult doConnect(Server server) {
         var info = tryGetOdbcInfo(server);
         if(info == null) {
             return mkErr(ConnectErrorDesc.createError("No ODBC data source given."));
