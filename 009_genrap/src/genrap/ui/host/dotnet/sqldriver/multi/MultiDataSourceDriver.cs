@@ -27,7 +27,7 @@ namespace genrap.ui.host.dotnet.sqldriver.multi {
             }
 
             public bool fromSubquerySupport() {
-                return true;
+                return false;
             }
 
             public bool advancedExpressionsSupport() {
