@@ -1,3 +1,7 @@
+using genrap.odl.intf.types.datatypes;
+using genrap.odl.intf.types.erschema;
+using genrap.odl.intf.types.expr;
+using genrap.odl.intf.types.query;
 using genrap.odl.intf.types.server;
 using genrap.odl_sql.sql.connection;
 using genrap.ui.host.@base.sqldriver.driver;
@@ -41,6 +45,34 @@ namespace GenRap.Tests
 				genrap.odl.intf.types.datatypes.SqlDataType.createInteger())), null, null, null), null), genrap.odl_sql.sql.types.NamedParams.EMPTY);
 			Assert.True(rows.isData(), rows.ToString());
 			Assert.Equal(1, rows.asData().size());
+			driver.close();
+			System.IO.File.Delete(db);
+		}
+
+		// A user query of a data source of the ODBC set (Insert > New my data) fetches its rows through the SQL
+		// engine: the driver's worker switches to the named data source and the query runs as it is.
+		[Fact]
+		public void aUserQueryOfANamedOdbcSourceFetchesItsRows()
+		{
+			string db = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genrap-odbc-" + System.Guid.NewGuid().ToString("N") + ".db");
+			SQLDriver driver = genrap.ui.host.dotnet.sqldriver.multi.MultiDataSourceDriver.tryCreate();
+			Assert.True(driver.setServer(Server.createMulti(DataSources.create().put(DataSource.create("Sales",
+				DataSourceBody.mkOdbc("SQLite3", ODBCParameters.create().put(ODBCParameter.create("Database", db)), ODBCDriverKind.createDriver()))))).isOk());
+			ERSchema er = ERSchema.create(EntityDefs.EMPTY.put("Orders", Entity.create(RecAttrType.EMPTY
+				.put("product", FieldAttrType.create(DataType.createString(), true)), false)), RelationshipDefs.EMPTY, FunctionDefs.EMPTY);
+			SQLMapping mapping = SQLMapping.create(EntitiesSQLMapping.EMPTY.put("Orders", EntitySQLMapping.create(
+				SQLTableDef.createSqlQuery("SELECT 'Desk' AS product"), AttrsSQLMapping.EMPTY.put("product", AttrSQLMapping.create("product", "varchar", new java.lang.Integer(0))),
+				PKColumns.EMPTY, true, SQLTableDriver.createNamed("Sales"))), RelsSQLMapping.EMPTY, FunctionMapping.EMPTY);
+			RSQueryNode orders = RSQueryNode.create(QueryVars.EMPTY.add(QueryVar.create("p",
+				QueryVarExpr.createValueExpr(ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("product"), LinkPath.EMPTY)))), QueryIters.EMPTY);
+			RSQuery query = RSQuery.create(RSQueryParams.EMPTY, RSQueryValueParams.EMPTY, RSQueryNode.create(QueryVars.EMPTY,
+				QueryIters.EMPTY.add(QueryIter.create("o", OrderedForExpr.create(ForExpr.mkForEntity(DomainExpr.mkAll("Orders"),
+				ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean()))), SortOrder.EMPTY), orders))));
+
+			LimitedTreeDataResult rows = genrap.odl_sql.engine.impl.SqlODLEngine.fetchData(er, mapping, driver, query, RSQueryArgs.EMPTY,
+				DataLimit.createFetchAll(), genrap.odl_sql.sql.types.SqlFormatType.createOdbc(), false);
+			Assert.True(rows.isData(), rows.ToString());
+			Assert.Contains("Desk", rows.asData().getData().ToString());
 			driver.close();
 			System.IO.File.Delete(db);
 		}
