@@ -26,12 +26,12 @@ public class ChartConfig {
 	// font
 	private const string DEFAULT_FONTNAME = "Arial";
 	/// <summary>
-	/// Every font size is given in dots (pixels), at a density of 96 dots.
+	/// Every font size is given in dots (pixels, 96 to the inch); the letter spacing (density) is none.
 	/// </summary>
 	private static readonly Length DEFAULT_FONTLENGTH = Length.create(10, LengthUnit.PX);
 	private static readonly Length DEFAULT_AXE_LABEL_FONTLENGTH = Length.create(8, LengthUnit.PX);
 	private static readonly Length DEFAULT_TITLE_FONTLENGTH = Length.create(10, LengthUnit.PX);
-	public static readonly Length DEFAULT_DENSITY = Length.create(96, LengthUnit.PX);
+	public static readonly Length DEFAULT_DENSITY = Length.create(0, LengthUnit.PX);
 	private static readonly Color DEFAULT_FONTCOLOR = Color.createColor("#000000");
 	public static readonly Color DEFAULT_BGCOLOR = Color.createTransparent();
 	public static readonly Underline DEFAULT_UNDERLINE = Underline.createNone();
