@@ -185,7 +185,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			OddlSchemaCompareRes cmp = odl.compare(current, other);
 			if (cmp.isSubset())
 			{
-				return current;
+				return current.getMapping().isXml() ? withXmlRels(current, other) : current;
 			}
 			if (cmp.isDifferentMapping())
 			{
@@ -238,7 +238,29 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				throw Err.errM(mode);
 			}
-			return odl.addMissingInfo(current, other, toSynchStruct(decisions));
+			ODDLSchema joined = odl.addMissingInfo(current, other, toSynchStruct(decisions));
+			return joined.getMapping().isXml() ? withXmlRels(joined, other) : joined;
+		}
+
+		/// <summary>
+		/// The XML compare and append see entities only, while an XML source's relations and its
+		/// XML schema come from its XSD: the joined schema takes the other's relations between the
+		/// entities it holds, and the other's XML mapping with its own entity mappings.
+		/// </summary>
+		private static ODDLSchema withXmlRels(ODDLSchema joined, ODDLSchema other)
+		{
+			EntityDefs ents = joined.getEr().getEntities();
+			RelationshipDefs rels = joined.getEr().getRels();
+			RelationshipDefs.Entry[] all = other.getEr().getRels().getAll();
+			for (int i = 0; i < all.Length; i++)
+			{
+				if (ents.tryGet(all[i].value.getEntFrom().getEntityName()) != null && ents.tryGet(all[i].value.getEntTo().getEntityName()) != null)
+				{
+					rels = rels.put(all[i].key, all[i].value);
+				}
+			}
+			XMLMapping mapping = other.getMapping().asXml().setEntities(joined.getMapping().asXml().getEntities());
+			return ODDLSchema.create(joined.getEr().setRels(rels), Mapping.createXml(mapping));
 		}
 
 		/// <summary>
