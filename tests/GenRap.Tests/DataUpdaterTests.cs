@@ -28,6 +28,7 @@ namespace GenRap.Tests
 		{
 			public readonly ManualResetEvent retrieving = new ManualResetEvent(false);
 			public LimitedTreeData data;
+			public ODDLValue oddl;
 			public RetrievingState retrState;
 			public genrap.odl.intf.types.query.RSQueryArgs args;
 
@@ -44,6 +45,10 @@ namespace GenRap.Tests
 				if (cmd.isSetODDLArgsAndArgsNotToUpdate())
 				{
 					args = cmd.asSetODDLArgsAndArgsNotToUpdate().getArgs();
+				}
+				if (cmd.isSetODDLValue())
+				{
+					oddl = cmd.asSetODDLValue().getValue();
 				}
 				if (cmd.isSetRetrievingState())
 				{
@@ -187,6 +192,45 @@ namespace GenRap.Tests
 			finally
 			{
 				updater.dispose();
+				Directory.Delete(dir, true);
+			}
+		}
+
+		// File > Metadata retrieve on a reopened report over an XML source: the .grs kept only the schema part the
+		// report used (Order), and the retrieved schema joins it with Customer and the customer-order relation that
+		// a chart of the order amount per customer walks.
+		[Fact]
+		public void retrievingTheSchemaOfAReopenedXmlReportBringsTheRelationsOfTheAddedEntities()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			string xsd = Path.Combine(dir, "shop.xsd"), xml = Path.Combine(dir, "shop.xml");
+			File.WriteAllText(xsd, "<?xml version=\"1.0\"?><xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">"
+				+ "<xs:element name=\"Customer\"><xs:complexType><xs:sequence><xs:element ref=\"Order\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element>"
+				+ "<xs:element name=\"Order\"><xs:complexType><xs:sequence/><xs:attribute name=\"amount\" type=\"xs:decimal\"/></xs:complexType></xs:element>"
+				+ "<xs:element name=\"Shop\"><xs:complexType><xs:sequence><xs:element ref=\"Customer\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
+			File.WriteAllText(xml, "<?xml version=\"1.0\"?><Shop><Customer><Order amount=\"12.5\"/></Customer></Shop>");
+			XMLDataSource source = new XMLDataSource(new DotnetXMLReader());
+			Assert.True(source.setServer(Server.createXml(XMLServer.create(xml, xsd))).isOk());
+			ODDLSchema full = source.retrieveODDL().asSchema();
+			ODDLSchema saved = full.setEr(full.getEr().setEntities(EntityDefs.EMPTY.put("Order", full.getEr().getEntities().tryGet("Order"))).setRels(RelationshipDefs.EMPTY));
+			ServerState state = ServerState.create(source.getServer(), ODDLState.createOnline(OperationStatus.createOk()), RetrievingState.create(true));
+			Recorder rec = new Recorder();
+			genrap.ui.appLogic.mgrs.operations.MetaDataManager mgr = new genrap.ui.appLogic.mgrs.operations.MetaDataManager(null, null, DocumentCmd.MMConv.asIntf(rec), source,
+				new SimpleModel(DocumentOption.create(DocumentStore.create(state, genrap.ui.appLogic.mgrs.helpers.MetaDataHelper.createODDLValue(saved)), UfnDocument.create(null, false), null)).getModel(),
+				null, null, null, null);
+			try
+			{
+				mgr.retrieve(null, null, null, genrap.ui.appLogic.mgrs.types.SchemaSynchMode.createUserDrivenMode());
+				for (int i = 0; i < 100 && rec.oddl == null; i++)
+					Thread.Sleep(100);
+				ERSchema er = rec.oddl.getSchema().getSchema().getEr();
+				Assert.NotNull(er.getEntities().tryGet("Customer"));
+				Assert.NotNull(er.getRels().tryGet("Order_in_Customer"));
+			}
+			finally
+			{
+				mgr.dispose();
 				Directory.Delete(dir, true);
 			}
 		}
