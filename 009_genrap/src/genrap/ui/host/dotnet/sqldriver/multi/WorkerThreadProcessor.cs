@@ -28,8 +28,6 @@ public class WorkerThreadProcessor : genrap.ui.host.@base.sqldriver.intf.WorkerT
 
     private readonly GenrapLog genrapLog = GenrapLogFact.getInstance();
 
-    private Server multi;
-
 	public WorkerThreadProcessor(DotnetResourceMgr resourceMgr)
     {
         this.resourceMgr = resourceMgr;
@@ -372,20 +370,24 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
     }
 
     /// <summary>
-    /// Queries go to the first ODBC data source of the set; a set with none cannot connect. A
-    /// Named server (DriverSchema's switch, for a user query's or table's own data source) is the
-    /// data source of that name in the set connected last.
+    /// The set of the last Multi connect: a Named connect (DriverSchema's switch, sent before a
+    /// table or user query of a named data source runs) takes that set's data source of the name.
+    /// </summary>
+    private DataSources sources = DataSources.EMPTY;
+
+    /// <summary>
+    /// Queries go to the first ODBC data source of the set; a set with none cannot connect.
     /// </summary>
     private ODBCDriverInfo tryGetOdbcInfo(Server server) {
-        if(server.isNamed() && multi != null) {
-            var named = multi.asMulti().tryGet(server.asNamed());
+        if(server.isNamed()) {
+            var named = sources.tryGet(server.asNamed());
             return named != null && named.getBody().isOdbc() ? named.getBody().asOdbc() : null;
         }
         if(!server.isMulti()) {
             throw Err.errM(server);
         }
-        multi = server;
-        var all = server.asMulti().getAll();
+        sources = server.asMulti();
+        var all = sources.getAll();
         for(var i = 0; i < all.Length; i ++) {
             var body = all[i].getBody();
             if(body.isOdbc()) {
