@@ -135,5 +135,16 @@ namespace GenRap.Tests
 			}
 			Assert.Empty(open);
 		}
+
+		// A grid (the new-report command's list of Sales) is exported with its rows: the header row's
+		// titles are in the HTML table (the row walk starts at GridRowPtr's main header).
+		[Fact]
+		public void aGridIsExportedToHtmlWithItsRows()
+		{
+			genrap.logic.intf.appliers.LogicDoc doc = new ReportEditingTests.Designer().getDoc();
+			HTMLPageResult page = new LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(), new FixedFontMS(), ReportEditingTests.ER, DICT, null, false, false)
+				.tryConvertReportToHtml("img", DICT, TreeDataOption.createUseCurrentData());
+			Assert.Matches("<tr[^>]*>\\s*<td[^>]*>\\s*<p[^>]*><span[^>]*>customer</span>", page.asOk().getContent());
+		}
 	}
 }
