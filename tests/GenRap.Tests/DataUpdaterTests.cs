@@ -129,7 +129,8 @@ namespace GenRap.Tests
 
 		// A grid bound to a field of the designer's own XML source (customers with their orders, two related
 		// entities), inserted as the new-report wizard inserts it, fetches its rows through DataUpdater on the
-		// XML source and lays them out on the printed page.
+		// XML source and lays them out on the printed page; the HTML export (as the RTF export, the same row walk)
+		// puts them in the cells of a table.
 		[Fact]
 		public void aGridBoundToAnXmlSourceFieldFetchesAndPrintsItsRows()
 		{
@@ -183,6 +184,8 @@ namespace GenRap.Tests
 					pages += r.asIntermediateResult().getPage();
 				Assert.Contains("text=Alder,", pages);
 				Assert.Contains("text=Birch,", pages);
+				string html = genrap.logic.factory.LogicFactory.createFunc(fms, oddl.getEr()).convertToHtml(rs, rec.data.getData(), "", false, sdd).getContent();
+				Assert.Matches("<td[^>]*>\\s*<p[^>]*><span[^>]*>Birch plc</span>", html);
 			}
 			finally
 			{
