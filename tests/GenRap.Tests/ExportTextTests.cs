@@ -29,9 +29,9 @@ namespace GenRap.Tests
 
 		// A heading and a two-cell table (read by the program's RTF import), opened and laid out as the
 		// designer opens a report without a data source.
-		private static LogicMethods openReport(FontMS fms)
+		private static LogicMethods openReport(FontMS fms, string heading = "Sales")
 		{
-			string rtf = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0 Sales\\par"
+			string rtf = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0 " + heading + "\\par"
 				+ "\\trowd\\cellx2000\\cellx4000\\pard\\plain\\intbl\\f0 Apples\\cell 12\\cell\\row\\pard\\plain\\f0\\par}";
 			genrap.reportschema.document.ReportSchema rs = RtfImport.importRtfToRS(RtfDocumentCreator.tryConvertFromString(rtf, null, new NoCharDecoder()));
 			ERSchema er = ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY);
@@ -67,12 +67,12 @@ namespace GenRap.Tests
 			return dir;
 		}
 
-		// The RTF file starts with the RTF header and holds the heading and the table's row and cell text.
+		// The RTF file starts with the RTF header and holds the heading (its page number a field) and the table's row and cell text.
 		[Fact]
 		public void aReportIsExportedToRtf()
 		{
 			FontMS fms = new FixedFontMS();
-			genrap.renderschema.RtfElems elems = openReport(fms).tryConvertReportToRtf(DICT, RtfExportDialogOptions.create(true, false), TreeDataOption.createUseCurrentData());
+			genrap.renderschema.RtfElems elems = openReport(fms, "Sales \\chpgn").tryConvertReportToRtf(DICT, RtfExportDialogOptions.create(true, false), TreeDataOption.createUseCurrentData());
 			Assert.NotNull(elems);
 			string path = Path.Combine(tempDir(), "report.rtf");
 
@@ -81,7 +81,7 @@ namespace GenRap.Tests
 			Assert.True(res.isOK());
 			string rtf = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path));
 			Assert.StartsWith("{\\rtf1", rtf);
-			Assert.Matches("Sales\\\\par .*\\\\trowd .*Apples\\\\intbl .*\\\\cell 12\\\\intbl .*\\\\row ", rtf);
+			Assert.Matches("Sales .*\\\\chpgn.*\\\\par .*\\\\trowd .*Apples\\\\intbl .*\\\\cell 12\\\\intbl .*\\\\row ", rtf);
 			Assert.EndsWith("}", rtf.TrimEnd());
 		}
 
