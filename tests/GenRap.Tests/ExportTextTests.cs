@@ -67,12 +67,13 @@ namespace GenRap.Tests
 			return dir;
 		}
 
-		// The RTF file starts with the RTF header and holds the heading (its page number a field) and the table's row and cell text.
+		// The RTF file starts with the RTF header and holds the heading (its page number and page count
+		// fields, read from the imported RTF) and the table's row and cell text.
 		[Fact]
 		public void aReportIsExportedToRtf()
 		{
 			FontMS fms = new FixedFontMS();
-			genrap.renderschema.RtfElems elems = openReport(fms, "Sales \\chpgn").tryConvertReportToRtf(DICT, RtfExportDialogOptions.create(true, false), TreeDataOption.createUseCurrentData());
+			genrap.renderschema.RtfElems elems = openReport(fms, "Sales \\chpgn/{\\field{\\*\\fldinst NUMPAGES}}").tryConvertReportToRtf(DICT, RtfExportDialogOptions.create(true, false), TreeDataOption.createUseCurrentData());
 			Assert.NotNull(elems);
 			string path = Path.Combine(tempDir(), "report.rtf");
 
@@ -81,7 +82,7 @@ namespace GenRap.Tests
 			Assert.True(res.isOK());
 			string rtf = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path));
 			Assert.StartsWith("{\\rtf1", rtf);
-			Assert.Matches("Sales .*\\\\chpgn.*\\\\par .*\\\\trowd .*Apples\\\\intbl .*\\\\cell 12\\\\intbl .*\\\\row ", rtf);
+			Assert.Matches("Sales .*\\\\chpgn.*NUMPAGES.*\\\\par .*\\\\trowd .*Apples\\\\intbl .*\\\\cell 12\\\\intbl .*\\\\row ", rtf);
 			Assert.EndsWith("}", rtf.TrimEnd());
 		}
 

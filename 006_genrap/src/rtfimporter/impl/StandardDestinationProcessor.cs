@@ -141,7 +141,7 @@ namespace genrap.rtfimporter.impl
         /// <summary>
         /// Body text goes into the open paragraph in the current font. While a field instruction
         /// is read, the text is the instruction: HYPERLINK opens a link, PAGE inserts the page
-        /// number; other fields keep their shown result.
+        /// number, NUMPAGES the page count; other fields keep their shown result.
         /// </summary>
         public static StandardComplex dumpText(StandardComplex complex, string text)
         {
@@ -229,11 +229,11 @@ namespace genrap.rtfimporter.impl
                 {
                     complex = complex.setState(state.setLinkType(LinkType.createWebLink())).setContent(content.setIgnoreFieldDefaultValue(false));
                 }
-                else if (upper == "PAGE")
+                else if (upper == "PAGE" || upper == "NUMPAGES")
                 {
-                    // The result shows a page number from when the document was saved; the
+                    // The result shows a page number (or count) from when the document was saved; the
                     // report shows the real one instead.
-                    complex = RtfImportHelper.addParElem(complex, RtfParElemKind.createLocalExpr(LocalExpr.createPageNr()));
+                    complex = RtfImportHelper.addParElem(complex, RtfParElemKind.createLocalExpr(upper == "PAGE" ? LocalExpr.createPageNr() : LocalExpr.createPagesCount()));
                     complex = complex.setContent(complex.getContent().setIgnoreFieldDefaultValue(true));
                 }
                 else if (word == "\\l" || word == "l" && !state.getLinkType().isNone())
