@@ -18,6 +18,7 @@ using genrap.ui.appLogic.updaters;
 using genrap.ui.host.dotnet.xml;
 using ocean.models;
 using Xunit;
+using WF = System.Windows.Forms;
 
 namespace GenRap.Tests
 {
@@ -127,13 +128,47 @@ namespace GenRap.Tests
 			}
 		}
 
-		// A grid bound to a field of the designer's own XML source (customers with their orders, two related
-		// entities), inserted as the new-report wizard inserts it, fetches its rows through DataUpdater on the
-		// XML source and lays them out on the printed page.
-		[Fact]
-		public void aGridBoundToAnXmlSourceFieldFetchesAndPrintsItsRows()
+		// GenRap.exe's procedure invoker: procedures are queued to the UI thread.
+		private class Invoker : ProcInvoker
 		{
-			genrap.log.fact.GenrapLogFact.initLog(genrap.log.types.LogConfig.create(false, false, false, true, false, false, false, false, true, false));
+			public void invoke(ocean.common.Proc proc) { genrap.ui.framework.UIQueue.INSTANCE.postProc(proc); }
+		}
+
+		private class Exit : ocean.common.ArgProc
+		{
+			public void run(object o) { }
+		}
+
+		private static object field(object o, string name)
+		{
+			return o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+		}
+
+		private static bool pump(System.Func<bool> done, int ms)
+		{
+			for (System.DateTime end = System.DateTime.Now.AddMilliseconds(ms); System.DateTime.Now < end && !done(); Thread.Sleep(20))
+				WF.Application.DoEvents();
+			return done();
+		}
+
+		// The pointer is moved to (x, y) of the control and a mouse event raised there: the data tree's control reads
+		// the pointer's own position.
+		private static void mouse(WF.Control c, int x, int y, string ev)
+		{
+			WF.Cursor.Position = c.PointToScreen(new System.Drawing.Point(x, y));
+			pump(() => false, 300);
+			if (ev != null)
+				typeof(WF.Control).GetMethod(ev, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(c, new object[] { new WF.MouseEventArgs(WF.MouseButtons.Left, 1, x, y, 0) });
+		}
+
+		// GenRap.exe as it starts (AppMain with the .NET host's factories), with an XML data source (customers with their
+		// orders) handed to its metadata manager as the data source wizard hands it: a customer's name dragged with the
+		// mouse from the data tree to the page (the remapper dialog confirmed as offered) binds a grid, which fetches the
+		// customers through the designer's DataUpdater, and the page shows them.
+		[Fact]
+		public void aFieldDraggedFromTheDataTreeToThePageShowsItsFetchedRows()
+		{
 			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 			Directory.CreateDirectory(dir);
 			string xsd = Path.Combine(dir, "shop.xsd"), xml = Path.Combine(dir, "shop.xml");
@@ -143,50 +178,68 @@ namespace GenRap.Tests
 				+ "<xs:element name=\"Order\"><xs:complexType><xs:sequence/><xs:attribute name=\"amount\" type=\"xs:decimal\" use=\"required\"/></xs:complexType></xs:element>"
 				+ "<xs:element name=\"Shop\"><xs:complexType><xs:sequence><xs:element ref=\"Customer\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
 			File.WriteAllText(xml, "<?xml version=\"1.0\"?><Shop><Customer name=\"Alder Ltd\"><Order amount=\"12.5\"/></Customer><Customer name=\"Birch plc\"/></Shop>");
-			XMLDataSource source = new XMLDataSource(new DotnetXMLReader());
-			Assert.True(source.setServer(Server.createXml(XMLServer.create(xml, xsd))).isOk());
-			ODDLSchema oddl = source.retrieveODDL().asSchema();
-			Assert.NotNull(oddl.getEr().getRels().tryGet("Order_in_Customer"));
 
-			ExportTextTests.FixedFontMS fms = new ExportTextTests.FixedFontMS();
-			genrap.ui.lang.Dictionary dict = new genrap.ui.lang.Dictionary(new SimpleModel(DictLabels.create()).getModel());
-			genrap.reportschema.SimpleDataDict sdd = genrap.ui.appLogic.helpers.SimpleDataDictHelper.getSimpleDataDict(dict);
-			genrap.ufn.intf.types.UFSchema ufs = genrap.ufn.helpers.UFNHelpers.getEmptySchema(source.getServer());
-			genrap.config.Zoom zoom = genrap.config.Zoom.createNormal(1.0);
-			genrap.logic.intf.types.ELState els = genrap.logic.factory.LogicFactory.createFunc(fms, oddl.getEr()).initState(
-				emptyReport(RSQueryValueParams.EMPTY), LimitedTreeData.create(genrap.odl.intf.types.datatypes.TreeData.EMPTY, genrap.odl.intf.types.datatypes.TreeDataLimits.EMPTY), ufs, false, oddl.getEr(),
-				sdd, genrap.config.VisualFlags.create(false, false, false, false, zoom, false, zoom), false);
-			genrap.reportschema.document.ReportSchema rs = genrap.manip.ManipFactory.create().getInitReportManip().insertGrid("Customer",
-				genrap.reportschema.document.StringArray.EMPTY.add("name"), genrap.reportschema.document.InitReportList.create("", genrap.reportschema.document.InitReportListSort.EMPTY),
-				els.getState().getReport(), genrap.logic.common.ELStateHelper.getCaretPos(els).getBeg(), genrap.logic.common.StyleUtils.extractNewElemStyle(els.getStyle()),
-				els.getState().getPBreaks().getPtrs(), genrap.manip.intf.types.RSDualCaretArray.EMPTY, oddl.getEr(), ufs.getNames()).getReport();
-
-			ServerState state = ServerState.create(source.getServer(), ODDLState.createOnline(OperationStatus.createOk()), RetrievingState.create(false));
-			SimpleModel updaterData = new SimpleModel(UpdaterData.create(rs, state,
-				AppODDLSchema.create(oddl, genrap.odl.helpers.PrimaryKeyHelper.createEntsWithoutPK(oddl.getMapping())),
-				genrap.odl.intf.types.query.RSQueryArgs.EMPTY, ArgNamesDict.EMPTY, genrap.odl.intf.types.query.DataLimit.createFetchAll(),
-				SchemaPrivileges.create(GroupOption.createNone(), PrivilegeGroups.EMPTY)));
-			Recorder rec = new Recorder();
-			DataUpdater updater = DataUpdater.create(null, null, updaterData.getModel(), LogicCmd.MMConv.asIntf(rec), DocumentCmd.MMConv.asIntf(rec),
-				new StatusBar(), source, new DataUpdaterCache(), dict);
+			// Application.run's factories; the dictionary (lang/ beside GenRap.exe) stays empty beside the test host.
+			genrap.config.ui.types.ExternalUIState ui = genrap.ui.host.resources.ExternalUILoader.loadExternalUIState();
+			genrap.ui.framework.ImageSet images = genrap.ui.framework.FrameworkCreator.createImageSet(genrap.ui.host.resources.Images.getImages(), genrap.ui.host.resources.Images.getImages32x32(),
+				genrap.ui.host.resources.Images.getCursors(), genrap.ui.host.resources.Images.getIcons(), genrap.ui.host.resources.Images.getAppImages(), genrap.ui.appLogic.main.IconMappingHelperFunc.convert(ui.getIcons()));
+			genrap.ui.appLogic.fmtr.FontsMetrics fms = genrap.ui.host.dotnet.fmtr.FmtrFactory.createSystemFontsMetrics();
+			genrap.ui.appLogic.main.AppMain main = new genrap.ui.appLogic.main.AppMain(genrap.ui.appLogic.appargs.AppArgsParser.DEFAULT_ARGS,
+				genrap.ui.compLib.dotnet.intf.WinFormsCompsFactory.createCompsFactory(images, 1, fms.getFontMS(65536), 0), genrap.ui.brireRelmpLib.dotnet.intf.WinChartFactory.create(),
+				genrap.ui.brireRelmpLib.dotnet.intf.WinBarcodeFactory.create(), new genrap.ui.host.dotnet.images.ImageReaderImpl(), new genrap.ui.host.@base.images.ImageFormatConverterImpl(),
+				genrap.ui.brireRelmpLib.dotnet.intf.WinFormsBrireRelmpsFactory.createCompsFactory(), images, fms, new genrap.ui.host.dotnet.clipboard.Clipboard(), new Exit(), "test",
+				null, new DotnetXMLReader(), null, null, null, null, null, new genrap.ui.host.dotnet.sqldriver.DotnetOdbcInfo(), new genrap.ui.host.dotnet.mail.MailSenderImpl(),
+				new genrap.ui.host.converter.xls.XlsSheetRenderer(), genrap.ui.appLogic.intf.types.SupportedDataSources.EMPTY.add(genrap.ui.appLogic.intf.types.SupportedDataSource.createXml()),
+				new genrap.ui.host.dotnet.fileop.FileOperationsHandlerImpl(new ErrorImpl(genrap.lang.Dictionary.EMPTY)), new genrap.ui.host.dotnet.help.HelpImpl(),
+				genrap.ui.appLogic.systempaths.SystemSettingsFactory.create(), new genrap.ui.host.dotnet.registration.RegistrationHandlerImpl(), new Invoker(),
+				genrap.ui.framework.UIQueue.INSTANCE, genrap.lang.Dictionary.EMPTY, ui, new genrap.ui.brireRelmpLib.dotnet.regex.CRegexFactory());
+			object appComp = field(main, "appComp");
+			genrap.ui.appLogic.mgrs.operations.FileOperations fileOps = (genrap.ui.appLogic.mgrs.operations.FileOperations)field(appComp, "fileOperations");
+			Server server = Server.createXml(XMLServer.create(xml, xsd));
+			((genrap.ui.appLogic.mgrs.operations.MetaDataManager)field(fileOps, "mdManager")).setServerAndRetrieveMetaData(server, null,
+				fileOps.createSetServerResultProc(server, false), genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, genrap.ui.appLogic.mgrs.types.SchemaSynchMode.createUserDrivenMode());
+			System.Func<ELState> els = () => ((DocumentLogicState)((genrap.ui.appLogic.models.AppProxy)field(appComp, "appProxy")).getELStateModel().get()).asLogic();
+			WF.Form form = WF.Application.OpenForms[0];
+			WF.Control tree = null, view = null;
+			for (System.Collections.Generic.List<WF.Control> all = new System.Collections.Generic.List<WF.Control> { form }; all.Count > 0; all.RemoveAt(0))
+			{
+				foreach (WF.Control c in all[0].Controls) all.Add(c);
+				if (tree == null && all[0].GetType().FullName.EndsWith("NativeControl+MyControl")) tree = all[0];
+				if (all[0].GetType().FullName.EndsWith("ReportView+MyControl")) view = all[0];
+			}
+			WF.Timer timer = new WF.Timer();
 			try
 			{
-				updater.doRefreshDataProc().run();
-				Assert.True(rec.retrieving.WaitOne(10000));
-				Assert.NotNull(rec.data);
-				Assert.Equal(1, rec.data.getData().size());
-
-				genrap.logic.intf.PrintIntf print = genrap.logic.factory.LogicFactory.createPrintFunc(fms);
-				genrap.logic.intf.types.PageablePrintDoc doc = print.createPageablePrinting(rs, rec.data.getData(), sdd, genrap.logic.intf.types.PrintingScope.createAll());
-				string pages = "";
-				for (genrap.logic.intf.types.PageablePrintingResult r = print.getNextPage(doc); r.isIntermediateResult(); r = print.getNextPage(r.asIntermediateResult().getDoc()))
-					pages += r.asIntermediateResult().getPage();
-				Assert.Contains("text=Alder,", pages);
-				Assert.Contains("text=Birch,", pages);
+				pump(() => false, 1000);
+				// The tree's rows are 18 pixels high: the source's entities (row 1) and Customer (row 2) are expanded at
+				// their plus signs, then Customer's name (row 4) is pressed and dragged.
+				mouse(tree, 8, 30, "OnMouseDown");
+				mouse(tree, 29, 48, "OnMouseDown");
+				System.DateTime dragging = System.DateTime.MaxValue;
+				System.Drawing.Point drop = view.PointToScreen(new System.Drawing.Point(100, 100));
+				// While the drag runs the pointer is moved over the page, where the drag is dropped (or cancelled if it
+				// never gets there), and the remapper dialog that the drop opens is confirmed with its default button.
+				timer.Tick += delegate {
+					if (System.DateTime.Now > dragging) WF.Cursor.Position = drop;
+					foreach (WF.Form f in WF.Application.OpenForms)
+						if (f != form && f.AcceptButton != null) { f.AcceptButton.PerformClick(); break; }
+				};
+				tree.QueryContinueDrag += delegate(object o, WF.QueryContinueDragEventArgs e) {
+					if (WF.Control.MousePosition == drop) e.Action = WF.DragAction.Drop;
+					else if (System.DateTime.Now > dragging.AddSeconds(15)) e.Action = WF.DragAction.Cancel;
+				};
+				timer.Interval = 200;
+				timer.Start();
+				mouse(tree, 90, 84, "OnMouseDown");
+				dragging = System.DateTime.Now.AddMilliseconds(500);
+				mouse(tree, 96, 84, null);
+				Assert.True(pump(() => ("" + els().getView()).Contains("text=Birch,"), 15000), "" + els().getView());
+				Assert.Contains("text=Alder,", "" + els().getView());
 			}
 			finally
 			{
-				updater.dispose();
+				timer.Dispose();
+				main.getFrameH().dispose();
 				Directory.Delete(dir, true);
 			}
 		}
