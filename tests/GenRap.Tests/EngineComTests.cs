@@ -60,5 +60,32 @@ namespace GenRap.Tests
 			foreach (string s in new string[] { "297.5", "vat_rate", "5.35" })
 				Assert.Contains("(" + ExportTests.glyphs(s) + ") Tj", text);
 		}
+
+		// The built-in invoice list (a grid over the invoices) exported to HTML: the grid's rows are written, an invoice's number in a cell.
+		[Fact]
+		public void zennoRiosInvoiceListIsExportedToHtmlWithItsRows()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			Environment.CurrentDirectory = dir;
+			CultureInfo en = new CultureInfo("en");
+			string grsPath = Path.Combine(dir, "engine-list.grs");
+			string htmlPath = Path.Combine(dir, "engine-list.htm");
+			File.WriteAllBytes(grsPath, ContextHelper.getInvoiceListBuiltInGrs(en)[0]);
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\DalneRix\OCEAN GenRap\4.0").SetValue("InstallDir", dir);
+			try
+			{
+				GenRapEngine engine = new GenRapEngineImpl();
+				engine.ReportFilePath = grsPath;
+				engine.DataSource = "xml::uri=" + Path.GetFullPath(Path.Combine("data", "ds-en.xml")) + ";xsd=" + DataSet.createDataSet(en).getXSD() + ";";
+				engine.ExportOutFilePath = htmlPath;
+				engine.ExportToHTML();
+			}
+			finally
+			{
+				Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\DalneRix");
+			}
+
+			Assert.Matches("<td[^>]*>\\s*<p[^>]*><span[^>]*>FAW/0000001/2007</span></p>\\s*</td>", File.ReadAllText(htmlPath));
+		}
 	}
 }
