@@ -29,9 +29,9 @@ namespace GenRap.Tests
 
 		// A heading and a two-cell table (read by the program's RTF import), opened and laid out as the
 		// designer opens a report without a data source.
-		private static LogicMethods openReport(FontMS fms)
+		private static LogicMethods openReport(FontMS fms, string rtf = null)
 		{
-			string rtf = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0 Sales\\par"
+			rtf = rtf ?? "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0 Sales\\par"
 				+ "\\trowd\\cellx2000\\cellx4000\\pard\\plain\\intbl\\f0 Apples\\cell 12\\cell\\row\\pard\\plain\\f0\\par}";
 			genrap.reportschema.document.ReportSchema rs = RtfImport.importRtfToRS(RtfDocumentCreator.tryConvertFromString(rtf, null, new NoCharDecoder()));
 			ERSchema er = ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY);
@@ -83,6 +83,19 @@ namespace GenRap.Tests
 			Assert.StartsWith("{\\rtf1", rtf);
 			Assert.Matches("Sales\\\\par .*\\\\trowd .*Apples\\\\intbl .*\\\\cell 12\\\\intbl .*\\\\row ", rtf);
 			Assert.EndsWith("}", rtf.TrimEnd());
+		}
+
+		// A page number (read from RTF) is exported to RTF as the RTF page number field.
+		[Fact]
+		public void aPageNumberIsExportedToRtfAsThePageField()
+		{
+			FontMS fms = new FixedFontMS();
+			genrap.renderschema.RtfElems elems = openReport(fms, "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0 Page \\chpgn\\par}")
+				.tryConvertReportToRtf(DICT, RtfExportDialogOptions.create(true, false), TreeDataOption.createUseCurrentData());
+			string path = Path.Combine(tempDir(), "page.rtf");
+
+			Assert.True(RTFOperations.generateRtfFile(elems, path, WinChartFactory.create(), fms, new genrap.ui.host.@base.images.ImageFormatConverterImpl()).isOK());
+			Assert.Matches("Page .*\\\\chpgn", File.ReadAllText(path));
 		}
 
 		// The XLS workbook holds the heading and the table's text in its cells, in their order.
