@@ -50,7 +50,7 @@ namespace genrap.manip.impl.complex.text
         /// Always-true filter for the iterators built by mkIterRef, so each one takes every
         /// instance of its domain.
         /// </summary>
-        static private readonly ValueExpr TRUE_FILTER;
+        static private readonly ValueExpr TRUE_FILTER = ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create(genrap.odl.intf.support.TypeConsts.BOOLEAN_TRUE, genrap.odl.intf.types.datatypes.DataType.createBoolean()));
 
 		/// <summary>
 		/// Parses the text against the names of all expressions in the report plus the grid
