@@ -194,5 +194,24 @@ namespace GenRap.Tests
 			Assert.Equal(1, elems.size());
 			Assert.Equal("aggregationWithRef({iter=ref(Sales), expr=exprRef(amount), aggrFunc=sum})", elems.get(0).getKind().asExpr().getExpr().getExpr().asGlobal().getExpr().ToString());
 		}
+
+		// A field dragged from the data tree and held at the bottom edge of the page view scrolls the view down,
+		// so a drop can reach the report below it.
+		[Fact]
+		public void anExternalDragHeldAtTheViewsBottomEdgeScrollsTheView()
+		{
+			Designer d = new Designer();
+			ViewportApplier va = new ViewportApplier(d.getDoc().getViewport());
+			va.getMM().show(Zoom.createNormal(1.0));
+			va.getMM().setViewSize(600, 300);
+			va.getMM().update(d.getDoc().getDocumentLogicState().asLogic());
+			Viewport v = va.dispose().asShown();
+
+			d.invoke(LogicCmd.createExternalDrag(ExternalDragCmd.create(Loc.create(1000, v.getLogH() - 1 - v.getLogYGap(), 0), genrap.reportschema.clipboard.RSClipboard.createEmpty(), true)));
+			va = new ViewportApplier(ViewportDoc.createShown(v));
+			va.getMM().update(d.getDoc().getDocumentLogicState().asLogic());
+
+			Assert.True(va.dispose().asShown().getLogY() > v.getLogY());
+		}
 	}
 }

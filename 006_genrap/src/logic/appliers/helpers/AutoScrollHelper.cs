@@ -14,7 +14,7 @@ namespace genrap.logic.appliers.helpers
 	/// </summary>
 	public class AutoScrollHelper
 	{
-		private static int AUTO_SCROLL_MARGIN;
+		private static int AUTO_SCROLL_MARGIN = 11;
 		public static Viewport updateAutoScroll(AutoScroll autoScrool, Viewport v)
 		{
 			AutoScrollRunning temp_AutoScrollRunning;
