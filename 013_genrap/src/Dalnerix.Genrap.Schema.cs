@@ -30,7 +30,7 @@ namespace genrap
 					
 					private SortOrder sortOrder;
 					
-					static private readonly SortOrder DEFAULT_SORTORDER_VALUE;
+					static private readonly SortOrder DEFAULT_SORTORDER_VALUE = SortOrder.EMPTY;
 					
 					private OrderedForExpr(ForExpr iter, SortOrder sortOrder)
 					{
