@@ -44,7 +44,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private readonly ocean.models.SimpleModel datePartSM = new ocean.models.SimpleModel(genrap.odl.intf.types.expr.DatePart.createDay());
 
-		private readonly ocean.models.SimpleModel colorSM = new ocean.models.SimpleModel(null);
+		private readonly ocean.models.SimpleModel colorSM = new ocean.models.SimpleModel(genrap.ui.compLib.types.ChoosedColorOption.createNone());
 
 		private readonly ocean.models.SimpleModel fieldPanelSM = new ocean.models.SimpleModel(java.lang.Boolean.TRUE);
 
@@ -298,7 +298,7 @@ namespace genrap.ui.appLogic.mgrs
 		// Action mkAction(Proc proc, Model labelM, Model enabledM, Model selectedOrNull)
 		private genrap.ui.compLib.@base.Action mkAction(ocean.common.Proc proc, ocean.models.Model labelM, ocean.models.Model enabledM, ocean.models.Model selectedOrNull)
 		{
-			return new genrap.ui.compLib.@base.Action(proc, genrap.ui.framework.types.ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), labelM, enabledM, selectedOrNull);
+			return new genrap.ui.compLib.@base.Action(proc, genrap.ui.framework.types.ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), labelM, enabledM, selectedOrNull == null ? null : genrap.ui.appLogic.mgrs.prompting.helper.DialogHelper.getBoolOptionModel(selectedOrNull));
 		}
 
 		// void addToPanel(Panel panel, CompHandle handle)
