@@ -15,8 +15,8 @@ namespace genrap.geom.converter.evdom.types
 		/// <summary>
 		/// The two shared instances that the create methods return.
 		/// </summary>
-		static private readonly EVLocalExpr CONST_PAGENR;
-		static private readonly EVLocalExpr CONST_PAGESCOUNT;
+		static private readonly EVLocalExpr CONST_PAGENR = new EVLocalExpr(0);
+		static private readonly EVLocalExpr CONST_PAGESCOUNT = new EVLocalExpr(1);
 		/// <summary>
 		/// 0 page number, 1 page count. The is* tests and the hash depend on these numbers.
 		/// </summary>

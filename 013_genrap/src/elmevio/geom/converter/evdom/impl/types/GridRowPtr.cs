@@ -20,10 +20,10 @@ namespace genrap.geom.converter.evdom.impl.types
 		/// Cached hash. Zero means not yet computed, which is why GetHashCode never stores zero.
 		/// </summary>
 		private int hash;
-		static private readonly GridRowPtr CONST_MAINHEADER;
-		static private readonly GridRowPtr CONST_PAGEHEADER;
-		static private readonly GridRowPtr CONST_PAGEFOOTER;
-		static private readonly GridRowPtr CONST_MAINFOOTER;
+		static private readonly GridRowPtr CONST_MAINHEADER = new GridRowPtr(0);
+		static private readonly GridRowPtr CONST_PAGEHEADER = new GridRowPtr(1);
+		static private readonly GridRowPtr CONST_PAGEFOOTER = new GridRowPtr(3);
+		static private readonly GridRowPtr CONST_MAINFOOTER = new GridRowPtr(4);
 		/// <summary>
 		/// 0 main header, 1 page header, 2 detail, 3 page footer, 4 main footer. The is* tests and
 		/// the hash depend on these numbers.
