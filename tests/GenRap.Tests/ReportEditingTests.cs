@@ -194,5 +194,18 @@ namespace GenRap.Tests
 			Assert.Equal(1, elems.size());
 			Assert.Equal("aggregationWithRef({iter=ref(Sales), expr=exprRef(amount), aggrFunc=sum})", elems.get(0).getKind().asExpr().getExpr().getExpr().asGlobal().getExpr().ToString());
 		}
+
+		// J7: the list (no rows fetched) copied with select all gives the clipboard's text flavour its header row, each cell
+		// closed by a tab as the text converter ends cell content, the cells separated by a tab.
+		[Fact]
+		public void aCopiedListGivesTheClipboardItsHeaderRow()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().selectAll();
+			LogicDoc doc = d.getDoc();
+			genrap.logic.intf.types.RSClipboardData data = new genrap.ui.appLogic.models.LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(),
+				new FixedFontMS(), ER, DICT, null, false, false).tryGetClipboardData(false);
+			Assert.StartsWith("customer\t\tamount\t\n", data.tryGetTxt());
+		}
 	}
 }
