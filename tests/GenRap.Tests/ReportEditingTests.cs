@@ -226,5 +226,29 @@ namespace GenRap.Tests
 				new FixedFontMS(), ER, DICT, null, false, false).tryGetClipboardData(false);
 			Assert.StartsWith("customer\t\tamount\t\n", data.tryGetTxt());
 		}
+
+		// A chart edited with its own description keeps its label and series expression names (a chart's edit reuses them).
+		[Fact]
+		public void anEditedChartKeepsItsExpressionNames()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().processCaretMove(CaretMove.createMove(SimpleCaretMove.createDocEnd()));
+			d.getLogicMM().createChart(genrap.ui.appLogic.mgrs.charts.ChartStylesHelper.getDefaultDesc(DICT));
+			d.getLogicMM().processCaretMove(CaretMove.createMove(SimpleCaretMove.createLeft()));
+			LogicDoc doc = d.getDoc();
+			RSChart before = chart(d);
+			d.getLogicMM().editChart(new genrap.ui.appLogic.models.LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(),
+				new FixedFontMS(), ER, DICT, null, false, false).tryGetCurrentChartDesc());
+			RSChart after = chart(d);
+			Assert.Equal(before.getXLabels().getExpr().getId(), after.getXLabels().getExpr().getId());
+			Assert.Equal(before.getSeries().get(0).getExpr().getExpr().getId(), after.getSeries().get(0).getExpr().getExpr().getId());
+		}
+
+		private static RSChart chart(Designer d)
+		{
+			RSContentElems elems = d.getReport().getContent().getElems();
+			for (int i = 0; i < elems.size(); i++) if (elems.get(i).isChart()) return elems.get(i).asChart();
+			return null;
+		}
 	}
 }

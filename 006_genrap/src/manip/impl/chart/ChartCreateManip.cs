@@ -316,6 +316,10 @@ namespace genrap.manip.impl.chart
 			initialEnv = genrap.manip.impl.common.helpers.DataEnvManip.push(schema, initialEnv, baseRef);
 			env = genrap.manip.impl.data.GridEnvExtractor.getGridEnv(schema, initialEnv, report, ptr);
 			genrap.manip.impl.expr.ExprParser parser = new genrap.manip.impl.expr.ExprParser(schema, initialEnv, env, ufn, exprs);
+			// An edit's own label and series names leave the dictionary after the parser is built, so
+			// they are reused as they are and not seen as taken (index 0, the base, stays registered).
+			for (int i = 1; i < exprNames.size(); i ++)
+				exprs = exprs.remove(exprNames.get(i));
 			// Labels
 			System.String labelsExprName = getLabelsExprName(exprNames, exprs);
 			// The raw label text is passed along with the parse result, so the expression stays
