@@ -1,6 +1,9 @@
 namespace genrap.fileformatold.types.xml;
 
+using common.schema;
 using schema.runtime;
+using script.schema;
+using ocean.schema;
 using com.ms.vjsharp.cor;
 using com.ms.vjsharp.lang;
 using schema.runtime.types;
@@ -14,7 +17,7 @@ public class MetaSchemaXmlSchema
 	/// Built once when the class is first used, from the four types' untyped builders in this
 	/// order.
 	/// </summary>
-	public static readonly Schema SCHEMA = new Schema(typeof(MetaSchemaXmlSchema));
+	public static readonly Schema SCHEMA = Schema.create(MetaSchema.constructor().asUntyped(), XmlSchema.constructor().asUntyped(), GenrapScriptSrc.constructor().asUntyped(), GenrapRuntimeSrc.constructor().asUntyped());
 
 	public MetaSchemaXmlSchema() {
 	}
