@@ -35,6 +35,20 @@ namespace GenRap.Tests
 			Assert.True(binding.getShortcut().isSaveDocument());
 		}
 
+		// Edit > Accept/Cancel expression act on the expression field: a main toolbar of the expression type
+		// holds it, so the designer builds it (ToolbarCompsFactory.createTextBox).
+		[Fact]
+		public void theExpressionFieldThatAcceptExpressionTakesIsInTheExpressionToolbar()
+		{
+			ToolbarsView main = genrap.ui.host.resources.ExternalUILoader.loadExternalUIState().getToolbar().getMain();
+			bool found = false;
+			for (int i = 0; i < main.size(); i++)
+				if (main.get(i).getProperties().getToolbarType().isExpression())
+					for (int j = 0; j < main.get(i).getItems().size(); j++)
+						found |= main.get(i).getItems().get(j).isTextBox() && main.get(i).getItems().get(j).asTextBox().isExpressionField();
+			Assert.True(found);
+		}
+
 		// Every action the code defines (each variant of ActionType, down to its sub-actions) has a definition
 		// among those the designer loads, so none is built as the factory's empty, disabled action.
 		[Fact]
