@@ -227,6 +227,23 @@ namespace GenRap.Tests
 			Assert.StartsWith("customer\t\tamount\t\n", data.tryGetTxt());
 		}
 
+		// Copy then paste: the host clipboard gives the list back in the designer's own format (pasted as the list, not as
+		// its text or rich text).
+		[Fact]
+		public void aCopiedListComesBackFromTheClipboardInTheOwnFormat()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().selectAll();
+			LogicDoc doc = d.getDoc();
+			genrap.logic.intf.types.RSClipboardData data = new genrap.ui.appLogic.models.LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(),
+				new FixedFontMS(), ER, DICT, null, false, false).tryGetClipboardData(false);
+			genrap.ui.host.dotnet.clipboard.Clipboard clip = new genrap.ui.host.dotnet.clipboard.Clipboard();
+			clip.setData(genrap.logic.intf.types.ClipboardData.create(data.tryGetOwn(), null, data.tryGetTxt(), null, null));
+			genrap.convertschema.ClipboardDataToPaste pasted = clip.tryGetData(null);
+			Assert.True(pasted.isOwn());
+			Assert.True(pasted.asOwn().eq(data.tryGetOwn()));
+		}
+
 		// A chart edited with its own description keeps its label and series expression names (a chart's edit reuses them).
 		[Fact]
 		public void anEditedChartKeepsItsExpressionNames()

@@ -53,10 +53,11 @@ namespace genrap.ui.host.dotnet.clipboard
         /// </summary>
         public static uint getFormatNumber(string strFormat)
         {
-            // Mono has no user32 clipboard: there the own format is never present, and text, HTML
-            // and RTF go through WinForms' Clipboard alone.
+            // Mono has no user32 clipboard: there the own format goes through WinForms' Clipboard
+            // beside text, HTML and RTF (in the process that copied it), and any id other than 0
+            // says it is present.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                return 0;
+                return tryGetUnixData(strFormat) != null ? 1u : 0;
             OpenClipboard(IntPtr.Zero);
             int count = CountClipboardFormats();
             uint format = 0;
@@ -134,7 +135,17 @@ namespace genrap.ui.host.dotnet.clipboard
         public static void setClipboardData(string strFormat, byte[] data)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                // The own format joins the formats just published, as the native write adds it.
+                System.Windows.Forms.IDataObject d = System.Windows.Forms.Clipboard.GetDataObject();
+                System.Windows.Forms.DataObject all = new System.Windows.Forms.DataObject();
+                if (d != null)
+                    foreach (string f in d.GetFormats(false))
+                        all.SetData(f, false, d.GetData(f, false));
+                all.SetData(strFormat, false, data);
+                System.Windows.Forms.Clipboard.SetDataObject(all, true);
                 return;
+            }
             OpenClipboard(IntPtr.Zero);
             uint format = getFormatNumber(strFormat);
             // The id comes from the current clipboard content first, and is registered only when
@@ -152,6 +163,8 @@ namespace genrap.ui.host.dotnet.clipboard
 
         public static byte[] getClipboardData(string strFormat)
         {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                return tryGetUnixData(strFormat);
             uint format = getFormatNumber(strFormat);
             if (format == 0)
                 return null;
@@ -171,6 +184,12 @@ namespace genrap.ui.host.dotnet.clipboard
             Marshal.Copy(p, data, 0, size);
             CloseClipboard();
             return data;
+        }
+
+        static byte[] tryGetUnixData(string strFormat)
+        {
+            System.Windows.Forms.IDataObject d = System.Windows.Forms.Clipboard.GetDataObject();
+            return d == null ? null : d.GetData(strFormat, false) as byte[];
         }
     }
 }
