@@ -83,5 +83,21 @@ namespace GenRap.Tests
 			Assert.Equal("Benford", chart.getSeries().get(0).getLabel().getText());
 			Assert.Equal("Real", chart.getSeries().get(1).getLabel().getText());
 		}
+
+		// Stratification of the amount column with a lower limit 50, an upper limit 300 and the bands counted from the
+		// lower limit: the list is grouped by floor((amount - 50) / 100) within the limits, not by floor(amount / 100).
+		[Fact]
+		public void stratificationFromTheLowerLimitCountsTheBandsFromIt()
+		{
+			ReportEditingTests.Designer d = new ReportEditingTests.Designer();
+			d.getLogicMM().selectExpression("amount");
+			StratificationOption none = StratificationOption.create(false, "");
+			d.getLogicMM().stratification(Stratification.create(100, new java.lang.Double(50), new java.lang.Double(300), true, none, none));
+
+			genrap.odl.intf.types.expr.GroupByExpr byBand = d.getReport().getContent().getElems().get(0).asGrid().getBaseRef().getQuery().getExpr().getIter().asGroupBy();
+			string amount = "attribute({envRef=local({stackIx=0, itemIx=0}), attrRef={key=amount}, linkPath=[]})";
+			Assert.Contains("unary({expr=binaryExpr({e1=binaryExpr({e1=" + amount + ", e2=constVal({value=50.0, type=decimal}), kind=sub}), "
+				+ "e2=constVal({value=100.0, type=decimal}), kind=div}), kind=floor})", byBand.getGroupItems().ToString());
+		}
 	}
 }

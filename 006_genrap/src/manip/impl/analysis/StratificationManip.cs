@@ -108,10 +108,12 @@ namespace genrap.manip.impl.analysis
 		
 			ValueExpr expr2 = genrap.odl.intf.types.expr.ValueExpr.createBinaryExpr( genrap.odl.intf.types.expr.BinaryValueExpr.create( attribute, maxVal, genrap.odl.intf.types.expr.BinaryExprKind.createCmp( genrap.odl.intf.types.expr.CmpExprKind.createLeq())));
 		
-			// Band index is floor(attribute / interval), counted from zero rather than from the
-			// lower limit, so fromMin has no effect here. Example: 37 with interval 10 gives
-			// floor(3.7) = 3, which scales to 30.
-			ValueExpr expr3 = genrap.odl.intf.types.expr.ValueExpr.createUnary( genrap.odl.intf.types.expr.UnaryValueExpr.create( createDiv( attribute, intervalVal), genrap.odl.intf.types.expr.UnaryExprKind.createFloor()));
+			// Band index is floor(attribute / interval), counted from zero, or from the lower limit
+			// when fromMin is set (as createExprWithMinWithoutMax does). Example: 37 with interval
+			// 10 gives floor(3.7) = 3, which scales to 30; from a lower limit of 5, floor(3.2) = 3.
+			ValueExpr banded = fromMin ? genrap.odl.intf.types.expr.ValueExpr.createBinaryExpr( genrap.odl.intf.types.expr.BinaryValueExpr.create( attribute, minVal, genrap.odl.intf.types.expr.BinaryExprKind.createSub())) : attribute;
+		
+			ValueExpr expr3 = genrap.odl.intf.types.expr.ValueExpr.createUnary( genrap.odl.intf.types.expr.UnaryValueExpr.create( createDiv( banded, intervalVal), genrap.odl.intf.types.expr.UnaryExprKind.createFloor()));
 		
 			ValueExpr expr4 = genrap.odl.intf.types.expr.ValueExpr.createMultiExpr( genrap.odl.intf.types.expr.MultiValueExpr.create( ValueExprs.EMPTY.add( expr2 ).add( expr3 ).add( createIntConstVal( MAX_VALUE ) ), genrap.odl.intf.types.expr.MultiExprKind.createIfElse()));
 		
