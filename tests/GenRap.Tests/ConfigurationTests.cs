@@ -80,5 +80,27 @@ namespace GenRap.Tests
 			Assert.True(rec.done.WaitOne(10000));
 			Assert.True(rec.opened.getConfig().getDataLimit().isFetchAll());
 		}
+
+		private class ConfigRecorder : ConfigCmd.MM { public ConfigCmd cmd; public void invoke(ConfigCmd c) { cmd = c; } }
+
+		// A data source that was set (File > Data source, Finish) goes to the front of the recent data
+		// sources, the list the data source dialog's History choice and the configuration dialog show.
+		[Fact]
+		public void aServerThatWasSetGoesToTheDataSourceHistory()
+		{
+			genrap.ui.lang.Dictionary dict = new genrap.ui.lang.Dictionary(new ConstModel(DictionaryFunc.createEmptyLabels()));
+			Recorder r = new Recorder();
+			ConfigRecorder rec = new ConfigRecorder();
+			FileOperations fileOps = new FileOperations(null, null, null, AppCmd.MMConv.asIntf(r), null, UFSCompCmd.MMConv.asIntf(r),
+				null, new SimpleModel(null).getModel(), null, null, null, null, r, null, null, new FileOperationsHandlerImpl(new ErrorImpl(dict)),
+				null, null, null, dict, r, ConfigCmd.MMConv.asIntf(rec), LogicCmd.MMConv.asIntf(r), null, null, null, null);
+			fileOps.doSetServerResultProc(genrap.odl.intf.types.server.Server.createXml(genrap.odl.intf.types.server.XMLServer.create("/data/shop.xml", "/data/shop.xsd")),
+				genrap.odl.intf.types.server.SetServerResult.createOk());
+			genrap.logic.appliers.ConfigApplier ca = new genrap.logic.appliers.ConfigApplier(Consts.getInitialConfig(false, ExternalUIState.create(MainMenuView.EMPTY,
+				AppToolbarsView.create(ToolbarsView.EMPTY, ToolbarsView.EMPTY, ToolbarsView.EMPTY, ToolbarsView.EMPTY, ToolbarsView.EMPTY),
+				IconMappings.EMPTY, GenRapShortCutMappings.EMPTY, ActionDefinitions.EMPTY)));
+			ConfigCmd.MMConv.asSimple(ca.getMM()).invoke(rec.cmd);
+			Assert.Equal("/data/shop.xml", ca.dispose().getConfig().getServerHistory().get(0).getServer().asXml().getUri());
+		}
 	}
 }

@@ -169,10 +169,12 @@ namespace genrap.ui.appLogic.mgrs.operations {
 
         /// <summary>
         /// After the server was set: a failed connection is reported and the data source dialog
-        /// opens again so the user can correct it (as the stored procedures manager does).
+        /// opens again so the user can correct it (as the stored procedures manager does). A server
+        /// that was set goes to the front of the data source history (the dialog's History choice).
         /// </summary>
         public virtual void doSetServerResultProc(genrap.odl.intf.types.server.Server server, genrap.odl.intf.types.server.SetServerResult result) {
             if (result.isOk()) {
+                configMM.addServerToHistory(genrap.config.ServerWithState.create(genrap.ui.appLogic.helpers.ConfigHelper.convert(genrap.ufn.helpers.ServerHelpers.convertServer(server)), genrap.config.ServerState.createOnline()));
             } else if (result.isCancel()) {
                 documentMM.setRetrievingState(RETR_ENABLED);
             } else if (result.isError()) {
