@@ -119,6 +119,7 @@ namespace GenRap.Tests
 			d.getLogicMM().processCaretMove(CaretMove.createSelect(SelectCaretMove.createRight()));
 			RSStyleModifier bold = RSStyleModifier.create(RSFontModifier.create(null, null, null, null, null, java.lang.Boolean.TRUE, null, null, null, null, null), null, null, null);
 			d.getCondSelMM().setClipboard(genrap.reportschema.CondSelModifierInfo.create("Big", "amount > 100", bold, null));
+			Assert.True(d.getCondSel().getActionsEnabled().getPaste());
 			genrap.ui.appLogic.mgrs.CondSelMgr mgr = new genrap.ui.appLogic.mgrs.CondSelMgr(null, null, null, null, null, null, null, d, d, d.getCondSelMM(), d.getLogicMM(), DICT, null, null, null, null);
 
 			mgr.pasteCondSelActionProc.run();
@@ -138,6 +139,27 @@ namespace GenRap.Tests
 			mgr.delCondSelActionProc.run();
 			Assert.Equal("Big (2)", titles(amountCell(d).getContentModifiers()));
 			Assert.True(amountCell(d).getElems().get(0).asPar().getElems().get(0).getKind().isExpr());
+		}
+
+		// J9: a barcode edited to an expression that does not parse keeps the text typed (the edit dialog shows it
+		// again) under a barcode name, as an inserted one does.
+		[Fact]
+		public void aBarcodeEditedToABadExpressionKeepsItsText()
+		{
+			Designer d = new Designer();
+			genrap.reportschema.@base.Color black = genrap.reportschema.@base.Color.createColor("#000000");
+			d.getLogicMM().insertBarcode(BarcodeDesc.create("1234567", RSBarcodeType.createEan8(), genrap.reportschema.@base.LengthHelper.createMm(27), genrap.reportschema.@base.LengthHelper.createMm(21), black));
+			d.getLogicMM().processCaretMove(CaretMove.createSelect(SelectCaretMove.createLeft()));
+			d.getLogicMM().editBarcode(BarcodeDesc.create("[nosuch] +", RSBarcodeType.createEan8(), genrap.reportschema.@base.LengthHelper.createMm(27), genrap.reportschema.@base.LengthHelper.createMm(21), black));
+
+			Expr expr = null;
+			RSContentElems elems = d.getReport().getContent().getElems();
+			for (int i = 0; i < elems.size(); i++)
+				if (elems.get(i).isPar())
+					for (int j = 0; j < elems.get(i).asPar().getElems().size(); j++)
+						if (elems.get(i).asPar().getElems().get(j).getKind().isBarcode()) expr = elems.get(i).asPar().getElems().get(j).getKind().asBarcode().getExpr();
+			Assert.Equal("[nosuch] +", expr.getExpr().asError());
+			Assert.StartsWith("barcode", expr.getId());
 		}
 
 		// A table without borders (as RTF import gives one) is drawn in the designer with table lines on: its

@@ -171,6 +171,7 @@ namespace genrap.logic.appliers {
             
             public virtual void setClipboard(genrap.reportschema.CondSelModifierInfo clipboard) {
                 owner.condSel = owner.condSel.setClipboard(clipboard);
+                owner.updateActions(owner.condSel.getActionsEnabled().getAddCondSel());
             }
             
             public CondSelMM(CondSelCompApplier a) {

@@ -91,7 +91,7 @@ namespace genrap.manip.impl
             // The expression is parsed before the barcode is located. A parse error fails the edit
             // even when the selection holds no barcode.
             ParsedExpr parsed = parser.parse(barcode.getExpr());
-            ExprConvertRes conv = ExprParserHelpers.toExpr(parsed, dict, name);
+            ExprConvertRes conv = ExprParserHelpers.toExpr(parsed, dict, barcode.getExpr(), name);
             Expr expr = conv.getExpr();
             RSBarcode rsBarcode = RSBarcode.create(expr, barcode.getType(), barcode.getWidth(), barcode.getHeight(), barcode.getFgcolor());
             ManipBarcodePtr barcodePtr = tryGetManipBarcodePtr(report, sel);
@@ -161,7 +161,7 @@ namespace genrap.manip.impl
             string name = IdentGenerator.getIdent("barcode", dict);
             ExprParser parser = new ExprParser(schema, env, gridEnv, ufn, dict);
             ParsedExpr parsed = parser.parse(exprStr);
-            ExprConvertRes conv = ExprParserHelpers.toExpr(parsed, dict, name);
+            ExprConvertRes conv = ExprParserHelpers.toExpr(parsed, dict, exprStr, name);
             Expr expr = conv.getExpr();
             ManipBarcodePtr barcodePtr = tryGetManipBarcodePtr(report, sel);
             NewManipResult res;
