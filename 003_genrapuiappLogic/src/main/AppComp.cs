@@ -302,7 +302,7 @@ namespace genrap.ui.appLogic.main
                 disposer.add(repSplit.addBottom(leftHandle));
                 leftHandle = repSplit.getHandle();
             }
-            HSplitHandle docSplit = cFactory.createHSplitPanel(500, 80);
+            HSplitHandle docSplit = cFactory.createHSplitPanel(0, 100);
             disposer.add(docSplit.addTop(appView.getHandle()));
             Panel bottomPanel = FrameworkCreator.createPanel(new GridLayout(1, 1));
             disposer.add(bottomPanel.add(condSelCreator.createCondSelListControl(), GridLayout.createLocation(GridLocation.createCenter())));
