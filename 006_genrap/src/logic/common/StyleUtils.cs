@@ -225,11 +225,12 @@ public class StyleUtils {
     }
 
     /// <summary>
-    /// Style shown at the caret: settings the user chose in the editor and has not applied yet
-    /// win over what the document has there.
+    /// Style shown at the caret after it moved or the report changed: what the document has there,
+    /// the editor's style only where the document says nothing (a setting chosen at a caret stays
+    /// until then, and the typed text takes it).
     /// </summary>
     public static ELStyle createCurrentElemStyleForManip(ManipStyle selStyle, ELStyle stateStyle) {
-        return merge(stateStyle, convertManipParStyle(selStyle));
+        return merge(convertManipParStyle(selStyle), stateStyle);
     }
 
     // ---- new elements

@@ -21,7 +21,7 @@ using genrap.ui.appLogic.images;
 using genrap.ui.appLogic.mgrs.helpers;
 using genrap.logic.intf;
 using genrap.logic.intf.types;
-using RGBColors = genrap.ui.compLib.types.RGBColors;
+using RGBColors = genrap.logic.intf.types.RGBColors;
 using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
 
 namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs

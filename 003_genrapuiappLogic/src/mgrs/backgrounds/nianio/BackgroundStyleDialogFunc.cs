@@ -208,11 +208,12 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.nianio {
 		/// <summary>
 		/// The preview fills its whole area with the selected style and is framed by a border.
 		/// Transparency shows as a grey checkerboard; a tiled wallpaper shows 2 by 2 tiles, and a
-		/// centred one a single tile-sized image in the middle.
+		/// centred one a single tile-sized image in the middle. The size is in pixels, the commands
+		/// in the logical units (65536 per inch) the fill style view draws them in.
 		/// </summary>
 		private static DrawCmds getPreviewCmds(BackgroundStyleState state, genrap.ui.framework.types.Dim size) {
-			long w = size.getW();
-			long h = size.getH();
+			long w = lpx(size.getW());
+			long h = lpx(size.getH());
 			Rect rect = Rect.create(0L, 0L, w, h);
 			DrawCmds r = DrawCmds.EMPTY;
 			SelectedBackgroundStyle selected = state.getSelectedStyle();
@@ -235,14 +236,18 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.nianio {
 				throw Err.errM(selected);
 			}
 			string border = DialogConsts.PREVIEW_BORDER_COLOR;
-			r = r.add(DrawCmd.mkLine(0L, 0L, w - 1, 0L, LineStyle.createSolid(), 1L, border));
-			r = r.add(DrawCmd.mkLine(w - 1, 0L, w - 1, h - 1, LineStyle.createSolid(), 1L, border));
-			r = r.add(DrawCmd.mkLine(w - 1, h - 1, 0L, h - 1, LineStyle.createSolid(), 1L, border));
-			r = r.add(DrawCmd.mkLine(0L, h - 1, 0L, 0L, LineStyle.createSolid(), 1L, border));
+			long px = lpx(1L);
+			r = r.add(DrawCmd.mkLine(0L, 0L, w - px, 0L, LineStyle.createSolid(), px, border));
+			r = r.add(DrawCmd.mkLine(w - px, 0L, w - px, h - px, LineStyle.createSolid(), px, border));
+			r = r.add(DrawCmd.mkLine(w - px, h - px, 0L, h - px, LineStyle.createSolid(), px, border));
+			r = r.add(DrawCmd.mkLine(0L, h - px, 0L, 0L, LineStyle.createSolid(), px, border));
 			return r;
 		}
+		private static long lpx(long px) {
+			return LengthHelper.px2logpx((double) px, 65536d);
+		}
 		private static DrawCmds addCheckerboard(DrawCmds cmds, long w, long h) {
-			long edge = DialogConsts.SQUARE_EDGE_LENGTH;
+			long edge = lpx(DialogConsts.SQUARE_EDGE_LENGTH);
 			DrawCmds r = cmds;
 			for (long y = 0L; y < h; y += edge) {
 				for (long x = 0L; x < w; x += edge) {

@@ -9,7 +9,8 @@ namespace genrap.geom.layout.bidi
 	{
 		/// <summary>
 		/// From the highest level down to the lowest odd level, every run of tokens at that level
-		/// or above is reversed; the paragraph direction is already part of the levels.
+		/// or above is reversed. A right-to-left paragraph's line is then handed on from its right
+		/// end, as the layout (tokens.getX) mirrors its positions within the line width.
 		/// </summary>
 		public static Tokens order(TokensWithLevel tokensWithLevel, RSDirection parDir)
 		{
@@ -46,7 +47,7 @@ namespace genrap.geom.layout.bidi
 			Tokens result = new Tokens();
 			for (int i = 0; i < n; i++)
 			{
-				result = result.add(tokens[i]);
+				result = result.add(tokens[parDir.isRightToLeft() ? n - 1 - i : i]);
 			}
 			return result;
 		}
