@@ -21,5 +21,18 @@ namespace GenRap.Tests
 			Assert.True(state.getSolidFillColor().isTransparent());
 			Assert.True(BackgroundStyleStateFactoryFunc.createInitialState((BackgroundStyle)null).getSelectedStyle().isNone());
 		}
+
+		// Format > Backgrounds: the dialog's colour chooser takes the user colours the program keeps, and its
+		// preview fills the whole view, whose drawing takes logical units (65536 per inch).
+		[Fact]
+		public void theDialogsColoursAndPreviewFillItsControls()
+		{
+			object colours = new genrap.ui.appLogic.mgrs.backgrounds.dialogs.BackgroundStyleDialog.UserColorsFilter(null)
+				.filter(genrap.logic.intf.types.RGBColors.EMPTY.add(genrap.logic.intf.types.RGBColor.create(1, 2, 3)));
+			Assert.Equal(3, ((genrap.ui.compLib.types.RGBColors)colours).get(0).getB());
+			BackgroundStyleState state = BackgroundStyleStateFactoryFunc.createInitialState(BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createColor("#ffff00")));
+			genrap.renderschema.DrawCmd fill = BackgroundStyleDialogFunc.getUI(state, genrap.ui.framework.types.Dim.create(100, 100)).getPreviewCmds().get(0);
+			Assert.Equal(genrap.reportschema.@base.LengthHelper.px2logpx(100, 65536), fill.asBgRect().getRect().getW());
+		}
 	}
 }
