@@ -86,6 +86,18 @@ namespace GenRap.Tests
 			Assert.EndsWith("}", rtf.TrimEnd());
 		}
 
+		// A right-to-left paragraph aligned to its right margin (RTF's \qr, which the import reads as the
+		// paragraph's start) is written back with \qr, so the RTF reads as the designer shows it.
+		[Fact]
+		public void aRightToLeftParagraphKeepsItsAlignmentInRtf()
+		{
+			FontMS fms = new FixedFontMS();
+			genrap.renderschema.RtfElems elems = openReport(fms, "\\rtlpar\\qr Rtl").tryConvertReportToRtf(DICT, RtfExportDialogOptions.create(true, false), TreeDataOption.createUseCurrentData());
+			string path = Path.Combine(tempDir(), "rtl.rtf");
+			Assert.True(RTFOperations.generateRtfFile(elems, path, WinChartFactory.create(), fms, new genrap.ui.host.@base.images.ImageFormatConverterImpl()).isOK());
+			Assert.Matches("\\\\qr (\\\\\\w+ )*\\\\rtlpar Rtl", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path)));
+		}
+
 		// The XLS workbook holds the heading and the table's text in its cells, in their order.
 		[Fact]
 		public void aReportIsExportedToXls()

@@ -143,13 +143,16 @@ namespace genrap.geom.converter.rtf.impl {
 
         private static void addParAlignment(EVPar evPar, RtfGroupAccumulator paragraphAcc) {
             RSTextAlign rsTextAlign = evPar.getAlign();
+            // A right-to-left paragraph's left and right are written swapped, as the RTF import
+            // reads them (RtfDocumentToEVReportConverter.convertAlign).
+            bool rtl = evPar.getDirection().isRightToLeft();
 
             if (rsTextAlign.isLeft()) {
-                RtfHelper.addControlWord(paragraphAcc, "ql");
+                RtfHelper.addControlWord(paragraphAcc, rtl ? "qr" : "ql");
             } else if (rsTextAlign.isCenter()) {
                 RtfHelper.addControlWord(paragraphAcc, "qc");
             } else if (rsTextAlign.isRight()) {
-                RtfHelper.addControlWord(paragraphAcc, "qr");
+                RtfHelper.addControlWord(paragraphAcc, rtl ? "ql" : "qr");
             } else if (rsTextAlign.isJustify()) {
                 RtfHelper.addControlWord(paragraphAcc, "qj");
             } else {
