@@ -48,6 +48,36 @@ namespace GenRap.Tests
 			Assert.True(textX(els, "par") < textX(els, "line"));
 		}
 
+		// Format > Font's density (letter spacing) on the designer's page: the second letter moves by the
+		// whole density, as the layout measured the text (and as the PDF draws it).
+		[Fact]
+		public void theDensityOfAFontSpacesTheLettersOnThePage()
+		{
+			Assert.True(lastInk(10) - lastInk(0) >= 8);
+		}
+
+		// The rightmost inked column of "ll" in 20 px DejaVu Sans with the given density, painted as the report view paints a page.
+		private static int lastInk(int densityPx)
+		{
+			double px = 65536 / 96.0;
+			genrap.renderschema.DrawCmds page = genrap.renderschema.DrawCmds.EMPTY.add(genrap.renderschema.DrawCmd.createText(
+				genrap.renderschema.DrawText.create(0, (long)(40 * px), false, false, "DejaVu Sans", (long)(20 * px), (long)(densityPx * px), "ll", "#000000")));
+			using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(100, 60))
+			{
+				using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+				{
+					g.Clear(System.Drawing.Color.White);
+					genrap.ui.brireRelmpLib.dotnet.helpers.Painter.PaintPage(g, new ReportEditingTests.FixedFontMS(), new genrap.ui.brireRelmpLib.dotnet.helpers.PositionTranslator(
+						new genrap.ui.brireRelmpLib.dotnet.helpers.DpiTranslator(65536), 0, 0, 1), genrap.renderschema.RenderDocPage.create(page, genrap.renderschema.SelectionArea.EMPTY, genrap.renderschema.SelectionArea.EMPTY, null), null);
+				}
+				int last = -1;
+				for (int x = 0; x < bmp.Width; x++)
+					for (int y = 0; y < bmp.Height; y++)
+						if (bmp.GetPixel(x, y).R < 128) last = x;
+				return last;
+			}
+		}
+
 		// The style the Format menu's dialogs open on follows the caret: the right-to-left paragraph's
 		// direction where the caret starts, the next paragraph's once the caret moved down to it.
 		[Fact]

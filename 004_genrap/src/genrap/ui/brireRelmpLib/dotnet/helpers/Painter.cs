@@ -320,11 +320,11 @@ namespace genrap.ui.brireRelmpLib.dotnet.helpers
                         g.DrawString(c, font, brush, (int)System.Math.Round(tr.translatePoint(x,0).X),
 					                         (float) y, StringFormat.GenericTypographic);
 
-                        // Density adds extra space to each character before scaling.
-                        float w = (float)(fmetrics.getWidth(c[0]) + text.getDensity());
-                        // Converts a metric width to page units; a width of 500 plus 0 density at
-                        // scale 1000 and size 12 gives 6.
-                        w = (float)(text.getFontSize() * w / fmetrics.getScale());
+                        float w = (float)fmetrics.getWidth(c[0]);
+                        // Converts a metric width to page units; a width of 500 at scale 1000 and
+                        // size 12 gives 6. Density, already in page units, is added to every
+                        // character after scaling, as the layout measures it (TextMetrics).
+                        w = (float)(text.getFontSize() * w / fmetrics.getScale() + text.getDensity());
                         x += w;
                     }
 
