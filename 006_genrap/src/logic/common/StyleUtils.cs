@@ -225,11 +225,11 @@ public class StyleUtils {
     }
 
     /// <summary>
-    /// Style shown at the caret: settings the user chose in the editor and has not applied yet
-    /// win over what the document has there.
+    /// Style taken up when the caret moves: what the document has there (the manipulator already
+    /// fell back to the editor's font where the caret has none), completed by the editor's style.
     /// </summary>
     public static ELStyle createCurrentElemStyleForManip(ManipStyle selStyle, ELStyle stateStyle) {
-        return merge(stateStyle, convertManipParStyle(selStyle));
+        return merge(convertManipParStyle(selStyle), stateStyle);
     }
 
     // ---- new elements
