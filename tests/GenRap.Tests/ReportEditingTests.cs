@@ -53,11 +53,12 @@ namespace GenRap.Tests
 			private CondSelComp condSel = CondSelComp.create(CondSelList.create(CondSelItems.EMPTY, -1, false, ContentModifierDataArrays.EMPTY), null,
 				CondSelActionsEnabled.create(false, false, false, false, false, false));
 
-			// A blank report on which the new-report command lays out a list of the Sales entity's customer and amount.
-			public Designer()
+			// A blank report on which the new-report command lays out a list of the Sales entity's customer and amount;
+			// or, given an RTF text, the report that File > Import RTF makes of it.
+			public Designer(string rtfOrNull = null)
 			{
 				ReportSchema rs = genrap.geom.converter.rtfimport.RtfImport.importRtfToRS(genrap.rtfimporter.RtfDocumentCreator.tryConvertFromString(
-					"{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0\\par}", null, new NoCharDecoder()));
+					rtfOrNull ?? "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0\\par}", null, new NoCharDecoder()));
 				genrap.ufn.intf.types.UFSchema ufs = genrap.ufn.helpers.UFNHelpers.getEmptySchema(genrap.odl.intf.types.server.Server.createNone());
 				genrap.config.Zoom zoom = genrap.config.Zoom.createNormal(1.0);
 				genrap.config.VisualFlags vf = genrap.config.VisualFlags.create(false, false, false, false, zoom, false, zoom);
@@ -65,6 +66,7 @@ namespace GenRap.Tests
 				LimitedTreeData data = LimitedTreeData.create(TreeData.EMPTY, TreeDataLimits.EMPTY);
 				ELState els = LogicFactory.createFunc(fms, ER).initState(rs, data, ufs, false, ER, sdd, vf, false);
 				doc = LogicDoc.create(DocumentLogicState.createLogic(els), ViewportDoc.mkHidden(600, 800, 1.0), ufs);
+				if (rtfOrNull != null) return;
 				InitReport init = InitReport.create(InitReportType.mkContent("Sales", genrap.reportschema.document.StringArray.EMPTY.add("customer").add("amount"),
 					InitReportContentType.createSimpleList()), InitReportValueParams.EMPTY, InitReportEntityParams.EMPTY);
 				getLogicMM().insertInitReport(init, rs, data, ufs, false, ER, sdd, vf, false);
@@ -196,6 +198,22 @@ namespace GenRap.Tests
 			RSFont font = amountCell(d).getElems().get(0).asPar().getElems().get(0).getFont();
 			Assert.True(font.getBold());
 			Assert.Equal(14L, genrap.reportschema.@base.LengthHelper.calcPt(font.getFontSize()));
+		}
+
+		// Text typed at the end of an imported RTF takes the font the document has at the caret (not the editor's
+		// initial Times New Roman), and the superscript the RTF closed stays on its own word.
+		[Fact]
+		public void textTypedAtTheEndOfAnImportedRtfTakesTheFontAtTheCaret()
+		{
+			Designer d = new Designer("{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 DejaVu Sans;}}\\pard\\plain\\f0 mc{\\super 2} End\\par}");
+			d.getLogicMM().processCaretMove(CaretMove.createMove(SimpleCaretMove.createDocEnd()));
+			d.getLogicMM().processKey("X");
+
+			RSParElems elems = d.getReport().getContent().getElems().get(0).asPar().getElems();
+			RSParElem last = elems.get(elems.size() - 1);
+			Assert.EndsWith("X", last.getKind().asText());
+			Assert.Equal("DejaVu Sans", last.getFont().getFontName());
+			Assert.True(last.getFont().getSubSup().isNone());
 		}
 
 		// J8: "add sum" on the amount field of the list puts the sum of that column over the Sales rows in the
