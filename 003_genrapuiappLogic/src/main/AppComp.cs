@@ -287,20 +287,16 @@ namespace genrap.ui.appLogic.main
             CondSelCompCreator condSelCreator = new CondSelCompCreator(cFactory, logicMM, appProxy.getCondSelCompModel(), appProxy.getCondSelCompMM(), enabledM, dictionary, appProxy.getCondSelToolbarViewM(), toolbarFlagsM, actionsFactory, toolbarComps);
             CompHandle linksHandle = LinksComp.createRptLinksControl(logicM, logicMM, enabledM, cFactory, dictionary, appProxy.getLinksToolbarViewM(), toolbarFlagsM, actionsFactory, toolbarComps, focusTransfer, linksMgr);
 
-            // Left: the semantic layer tree over the outline (and, in repository mode, the
-            // repository over both); centre: the document over the conditional selections and the
-            // report links; top: the toolbars; bottom: the status bar.
-            HSplitHandle leftSplit = cFactory.createHSplitPanel(300, 70);
-            disposer.add(leftSplit.addTop(ufsComp.getHandle()));
-            disposer.add(leftSplit.addBottom(outlineComp.getHandle()));
-            CompHandle leftHandle = leftSplit.getHandle();
+            // Left: the toolbox (View > Toolbox), tabs of the semantic layer tree, the outline and,
+            // in repository mode, the repository; centre: the document over the conditional
+            // selections and the report links; top: the toolbars; bottom: the status bar.
+            AppToolbox toolbox = new AppToolbox(cFactory);
+            toolbox.addTab(new Tab(dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getUfsToolbox()), ImageOption.createNone(), ufsComp.getHandle()));
+            toolbox.addTab(new Tab(dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getOutlineToolbox()), ImageOption.createNone(), outlineComp.getHandle()));
             if (workWithRepository)
             {
                 RepositoryComp repositoryComp = new RepositoryComp(cFactory, dictionary, appProxy.getRepositoryToolbarViewM(), toolbarFlagsM, actionsFactory, repositoryMgr, toolbarComps, focusTransfer);
-                HSplitHandle repSplit = cFactory.createHSplitPanel(250, 40);
-                disposer.add(repSplit.addTop(repositoryComp.getHandle()));
-                disposer.add(repSplit.addBottom(leftHandle));
-                leftHandle = repSplit.getHandle();
+                toolbox.addTab(new Tab(dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getRepToolbox()), ImageOption.createNone(), repositoryComp.getHandle()));
             }
             HSplitHandle docSplit = cFactory.createHSplitPanel(0, 100);
             disposer.add(docSplit.addTop(appView.getHandle()));
@@ -309,7 +305,7 @@ namespace genrap.ui.appLogic.main
             disposer.add(bottomPanel.add(linksHandle, GridLayout.createLocation(GridLocation.createRight())));
             disposer.add(docSplit.addBottom(bottomPanel.getHandle()));
             VSplitHandle mainSplit = cFactory.createVSplitPanel(250, 25);
-            disposer.add(mainSplit.addLeft(leftHandle));
+            disposer.add(new ToolboxProc(mainSplit, toolbox.createHandle(), new CachedModel(new FilterModel(configM, new ShowToolboxFilter()), Comparators.getEqualsComparator())));
             disposer.add(mainSplit.addRigth(docSplit.getHandle()));
 
             Panel mainPanel = FrameworkCreator.createPanel(new GridLayout());
@@ -684,6 +680,58 @@ namespace genrap.ui.appLogic.main
             public virtual void run()
             {
                 configMM.configToggleToolboxVisible();
+            }
+        }
+
+        private class ShowToolboxFilter : Filter
+        {
+            public virtual object filter(object o)
+            {
+                return java.lang.Boolean.valueOf(((FullConfig)o).getConfig().getVisualFlags().getShowToolbox());
+            }
+        }
+
+        /// <summary>
+        /// Puts the toolbox on the left of the main split while the config's showToolbox flag is
+        /// on and takes it off while it is off (the document then has the whole width), as
+        /// ToolbarPanel shows and hides a toolbar.
+        /// </summary>
+        private class ToolboxProc : Proc, Disposable
+        {
+            private readonly VSplitHandle split;
+            private readonly CompHandle handle;
+            private readonly Model showM;
+            private readonly Disposable listener;
+            private Disposable shownOrNull;
+
+            public ToolboxProc(VSplitHandle split, CompHandle handle, Model showM)
+            {
+                this.split = split;
+                this.handle = handle;
+                this.showM = showM;
+                listener = showM.addListener(this);
+                run();
+            }
+
+            public virtual void run()
+            {
+                lock (this)
+                {
+                    bool show = ((java.lang.Boolean)showM.get()).booleanValue();
+                    if (show && shownOrNull == null)
+                        shownOrNull = split.addLeft(genrap.ui.appLogic.helpers.CompHandleHelper.createHandleWithoutDisposer(handle));
+                    else if (!show && shownOrNull != null)
+                    {
+                        shownOrNull.dispose();
+                        shownOrNull = null;
+                    }
+                }
+            }
+
+            public virtual void dispose()
+            {
+                listener.dispose();
+                handle.dispose();
             }
         }
 
