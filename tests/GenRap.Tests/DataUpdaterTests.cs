@@ -144,6 +144,35 @@ namespace GenRap.Tests
 			public void run(object o) { }
 		}
 
+		private static genrap.ui.appLogic.main.AppMain startDesigner()
+		{
+			// Application.run's factories; the dictionary (lang/ beside GenRap.exe) stays empty beside the test host.
+			genrap.config.ui.types.ExternalUIState ui = genrap.ui.host.resources.ExternalUILoader.loadExternalUIState();
+			genrap.ui.framework.ImageSet images = genrap.ui.framework.FrameworkCreator.createImageSet(genrap.ui.host.resources.Images.getImages(), genrap.ui.host.resources.Images.getImages32x32(),
+				genrap.ui.host.resources.Images.getCursors(), genrap.ui.host.resources.Images.getIcons(), genrap.ui.host.resources.Images.getAppImages(), genrap.ui.appLogic.main.IconMappingHelperFunc.convert(ui.getIcons()));
+			genrap.ui.appLogic.fmtr.FontsMetrics fms = genrap.ui.host.dotnet.fmtr.FmtrFactory.createSystemFontsMetrics();
+			return new genrap.ui.appLogic.main.AppMain(genrap.ui.appLogic.appargs.AppArgsParser.DEFAULT_ARGS,
+				genrap.ui.compLib.dotnet.intf.WinFormsCompsFactory.createCompsFactory(images, 1, fms.getFontMS(65536), 0), genrap.ui.brireRelmpLib.dotnet.intf.WinChartFactory.create(),
+				genrap.ui.brireRelmpLib.dotnet.intf.WinBarcodeFactory.create(), new genrap.ui.host.dotnet.images.ImageReaderImpl(), new genrap.ui.host.@base.images.ImageFormatConverterImpl(),
+				genrap.ui.brireRelmpLib.dotnet.intf.WinFormsBrireRelmpsFactory.createCompsFactory(), images, fms, new genrap.ui.host.dotnet.clipboard.Clipboard(), new Exit(), "test",
+				null, new DotnetXMLReader(), null, null, null, null, null, new genrap.ui.host.dotnet.sqldriver.DotnetOdbcInfo(), new genrap.ui.host.dotnet.mail.MailSenderImpl(),
+				new genrap.ui.host.converter.xls.XlsSheetRenderer(), genrap.ui.appLogic.intf.types.SupportedDataSources.EMPTY.add(genrap.ui.appLogic.intf.types.SupportedDataSource.createXml()),
+				new genrap.ui.host.dotnet.fileop.FileOperationsHandlerImpl(new ErrorImpl(genrap.lang.Dictionary.EMPTY)), new genrap.ui.host.dotnet.help.HelpImpl(),
+				genrap.ui.appLogic.systempaths.SystemSettingsFactory.create(), new genrap.ui.host.dotnet.registration.RegistrationHandlerImpl(), new Invoker(),
+				genrap.ui.framework.UIQueue.INSTANCE, genrap.lang.Dictionary.EMPTY, ui, new genrap.ui.brireRelmpLib.dotnet.regex.CRegexFactory());
+		}
+
+		// The first control under root (root included), breadth first, whose type name ends so.
+		private static WF.Control find(WF.Control root, string type)
+		{
+			for (System.Collections.Generic.List<WF.Control> all = new System.Collections.Generic.List<WF.Control> { root }; all.Count > 0; all.RemoveAt(0))
+			{
+				if (all[0].GetType().FullName.EndsWith(type)) return all[0];
+				foreach (WF.Control c in all[0].Controls) all.Add(c);
+			}
+			return null;
+		}
+
 		private static object field(object o, string name)
 		{
 			return o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
@@ -184,20 +213,7 @@ namespace GenRap.Tests
 				+ "<xs:element name=\"Shop\"><xs:complexType><xs:sequence><xs:element ref=\"Customer\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
 			File.WriteAllText(xml, "<?xml version=\"1.0\"?><Shop><Customer name=\"Alder Ltd\"><Order amount=\"12.5\"/></Customer><Customer name=\"Birch plc\"/></Shop>");
 
-			// Application.run's factories; the dictionary (lang/ beside GenRap.exe) stays empty beside the test host.
-			genrap.config.ui.types.ExternalUIState ui = genrap.ui.host.resources.ExternalUILoader.loadExternalUIState();
-			genrap.ui.framework.ImageSet images = genrap.ui.framework.FrameworkCreator.createImageSet(genrap.ui.host.resources.Images.getImages(), genrap.ui.host.resources.Images.getImages32x32(),
-				genrap.ui.host.resources.Images.getCursors(), genrap.ui.host.resources.Images.getIcons(), genrap.ui.host.resources.Images.getAppImages(), genrap.ui.appLogic.main.IconMappingHelperFunc.convert(ui.getIcons()));
-			genrap.ui.appLogic.fmtr.FontsMetrics fms = genrap.ui.host.dotnet.fmtr.FmtrFactory.createSystemFontsMetrics();
-			genrap.ui.appLogic.main.AppMain main = new genrap.ui.appLogic.main.AppMain(genrap.ui.appLogic.appargs.AppArgsParser.DEFAULT_ARGS,
-				genrap.ui.compLib.dotnet.intf.WinFormsCompsFactory.createCompsFactory(images, 1, fms.getFontMS(65536), 0), genrap.ui.brireRelmpLib.dotnet.intf.WinChartFactory.create(),
-				genrap.ui.brireRelmpLib.dotnet.intf.WinBarcodeFactory.create(), new genrap.ui.host.dotnet.images.ImageReaderImpl(), new genrap.ui.host.@base.images.ImageFormatConverterImpl(),
-				genrap.ui.brireRelmpLib.dotnet.intf.WinFormsBrireRelmpsFactory.createCompsFactory(), images, fms, new genrap.ui.host.dotnet.clipboard.Clipboard(), new Exit(), "test",
-				null, new DotnetXMLReader(), null, null, null, null, null, new genrap.ui.host.dotnet.sqldriver.DotnetOdbcInfo(), new genrap.ui.host.dotnet.mail.MailSenderImpl(),
-				new genrap.ui.host.converter.xls.XlsSheetRenderer(), genrap.ui.appLogic.intf.types.SupportedDataSources.EMPTY.add(genrap.ui.appLogic.intf.types.SupportedDataSource.createXml()),
-				new genrap.ui.host.dotnet.fileop.FileOperationsHandlerImpl(new ErrorImpl(genrap.lang.Dictionary.EMPTY)), new genrap.ui.host.dotnet.help.HelpImpl(),
-				genrap.ui.appLogic.systempaths.SystemSettingsFactory.create(), new genrap.ui.host.dotnet.registration.RegistrationHandlerImpl(), new Invoker(),
-				genrap.ui.framework.UIQueue.INSTANCE, genrap.lang.Dictionary.EMPTY, ui, new genrap.ui.brireRelmpLib.dotnet.regex.CRegexFactory());
+			genrap.ui.appLogic.main.AppMain main = startDesigner();
 			object appComp = field(main, "appComp");
 			genrap.ui.appLogic.mgrs.operations.FileOperations fileOps = (genrap.ui.appLogic.mgrs.operations.FileOperations)field(appComp, "fileOperations");
 			Server server = Server.createXml(XMLServer.create(xml, xsd));
@@ -209,7 +225,7 @@ namespace GenRap.Tests
 			for (System.Collections.Generic.List<WF.Control> all = new System.Collections.Generic.List<WF.Control> { form }; all.Count > 0; all.RemoveAt(0))
 			{
 				foreach (WF.Control c in all[0].Controls) all.Add(c);
-				if (tree == null && all[0].GetType().FullName.EndsWith("NativeControl+MyControl")) tree = all[0];
+				if (tree == null && all[0] is WF.TabPage) tree = find(all[0], "NativeControl+MyControl");
 				if (all[0].GetType().FullName.EndsWith("ReportView+MyControl")) view = all[0];
 			}
 			WF.Timer timer = new WF.Timer();
@@ -246,6 +262,34 @@ namespace GenRap.Tests
 				timer.Dispose();
 				main.getFrameH().dispose();
 				Directory.Delete(dir, true);
+			}
+		}
+
+		// View > Toolbox, a check item, toggles the config's showToolbox flag, and the window follows it: the toolbox
+		// (the data tree's tab) leaves the window, the document taking its place, and comes back.
+		[Fact]
+		public void viewToolboxTakesTheToolboxOffTheWindowAndPutsItBack()
+		{
+			genrap.ui.appLogic.main.AppMain main = startDesigner();
+			WF.Form form = WF.Application.OpenForms[0];
+			// The data tree, on the toolbox's first tab.
+			WF.Control tree = find(find(form, "TabPage"), "NativeControl+MyControl");
+			// The View menu's item, as AppMenu has it built by the designer's action factory.
+			genrap.ui.compLib.@base.Action toolbox = ((genrap.ui.appLogic.main.ActionsFactory)field(field(field(main, "appComp"), "appMenu"), "actionsFactory"))
+				.getMenuAction(genrap.config.ui.types.ActionType.createShowToolbox());
+			System.Func<bool> shownM = () => ((genrap.ui.framework.types.BoolOption)toolbox.selectedOrNull.get()).isTrue();
+			try
+			{
+				bool shown = tree.TopLevelControl == form;
+				Assert.Equal(shown, shownM());
+				toolbox.run();
+				Assert.True(pump(() => (tree.TopLevelControl == form) != shown && shownM() != shown, 5000));
+				toolbox.run();
+				Assert.True(pump(() => (tree.TopLevelControl == form) == shown && shownM() == shown, 5000));
+			}
+			finally
+			{
+				main.getFrameH().dispose();
 			}
 		}
 
