@@ -266,6 +266,26 @@ namespace GenRap.Tests
 			Assert.True(pasted.asOwn().eq(data.tryGetOwn()));
 		}
 
+		// Copy, then Paste from clip > HTML: the parser gets the fragment alone, not the header's text that the copy writes
+		// before it ("Version:0.9 StartHTML:-1 ... StartFragment:...").
+		[Fact]
+		public void aCopiedListPastesAsHtmlWithoutTheClipboardHeader()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().selectAll();
+			LogicDoc doc = d.getDoc();
+			genrap.logic.intf.types.RSClipboardData data = new genrap.ui.appLogic.models.LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(),
+				new FixedFontMS(), ER, DICT, null, false, false).tryGetClipboardData(false);
+			genrap.ui.host.dotnet.clipboard.Clipboard clip = new genrap.ui.host.dotnet.clipboard.Clipboard();
+			clip.setData(genrap.logic.intf.types.ClipboardData.create(null, data.tryGetHtml(), null, null, null));
+			ocean.common.ProcQueue downloadQueue = new ocean.common.ProcQueue(new ocean.common.Monitor(), "Download");
+			genrap.convertschema.NodeArray nodes = clip.tryGetDataInFormat(downloadQueue, genrap.ui.appLogic.intf.types.ClipDataFormat.createHtml()).asHtml().getNodeArray();
+			downloadQueue.dispose();
+			Assert.True(nodes.size() > 0);
+			for (int i = 0; i < nodes.size(); i++)
+				Assert.False(nodes.get(i).isText() && nodes.get(i).asText().Contains("Fragment"));
+		}
+
 		// A chart edited with its own description keeps its label and series expression names (a chart's edit reuses them).
 		[Fact]
 		public void anEditedChartKeepsItsExpressionNames()

@@ -187,11 +187,27 @@ namespace genrap.ui.host.dotnet.clipboard
             //jetzt muss ich UTF-8 auf ANSI umformatieren: byte[] -> String (UTF-8) -> byte[] (ANSI)
             System.Text.Encoding ansi = System.Text.Encoding.Default;
             byte[] oldHtmlBytes = ansi.GetBytes(html);
+            // The "HTML Format" header that HtmlClipboardFormatter writes gives the fragment's
+            // byte offsets; only the fragment goes to the parser, not the header's text.
+            int start = tryGetOffset(html, "StartFragment:"), end = tryGetOffset(html, "EndFragment:");
+            if (start >= 0 && start <= end && end <= oldHtmlBytes.Length)
+            {
+                byte[] fragment = new byte[end - start];
+                Array.Copy(oldHtmlBytes, start, fragment, 0, fragment.Length);
+                oldHtmlBytes = fragment;
+            }
             byte[] preamble = {0xEF, 0xBB, 0xBF };
             byte[] htmlBytes = new byte[preamble.Length + oldHtmlBytes.Length];
             Array.Copy(preamble, 0, htmlBytes, 0, preamble.Length);
             Array.Copy(oldHtmlBytes, 0, htmlBytes, preamble.Length, oldHtmlBytes.Length);
             return htmlBytes;
+        }
+        static int tryGetOffset(string html, string name)
+        {
+            int i = html.IndexOf(name), j = i + name.Length, offset;
+            while (i >= 0 && j < html.Length && char.IsDigit(html[j]))
+                j++;
+            return i >= 0 && int.TryParse(html.Substring(i + name.Length, j - i - name.Length), out offset) ? offset : -1;
         }
         class MyImageReaderImpl : genrap.htmlparser.ImageReader
         {
