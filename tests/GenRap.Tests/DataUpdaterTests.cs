@@ -144,7 +144,7 @@ namespace GenRap.Tests
 			public void run(object o) { }
 		}
 
-		private static genrap.ui.appLogic.main.AppMain startDesigner()
+		private static genrap.ui.appLogic.main.AppMain startDesigner(genrap.lang.Dictionary dictionary = null)
 		{
 			// Application.run's factories; the dictionary (lang/ beside GenRap.exe) stays empty beside the test host.
 			genrap.config.ui.types.ExternalUIState ui = genrap.ui.host.resources.ExternalUILoader.loadExternalUIState();
@@ -159,7 +159,7 @@ namespace GenRap.Tests
 				new genrap.ui.host.converter.xls.XlsSheetRenderer(), genrap.ui.appLogic.intf.types.SupportedDataSources.EMPTY.add(genrap.ui.appLogic.intf.types.SupportedDataSource.createXml()),
 				new genrap.ui.host.dotnet.fileop.FileOperationsHandlerImpl(new ErrorImpl(genrap.lang.Dictionary.EMPTY)), new genrap.ui.host.dotnet.help.HelpImpl(),
 				genrap.ui.appLogic.systempaths.SystemSettingsFactory.create(), new genrap.ui.host.dotnet.registration.RegistrationHandlerImpl(), new Invoker(),
-				genrap.ui.framework.UIQueue.INSTANCE, genrap.lang.Dictionary.EMPTY, ui, new genrap.ui.brireRelmpLib.dotnet.regex.CRegexFactory());
+				genrap.ui.framework.UIQueue.INSTANCE, dictionary ?? genrap.lang.Dictionary.EMPTY, ui, new genrap.ui.brireRelmpLib.dotnet.regex.CRegexFactory());
 		}
 
 		// The first control under root (root included), breadth first, whose type name ends so.
@@ -286,6 +286,35 @@ namespace GenRap.Tests
 				Assert.True(pump(() => (tree.TopLevelControl == form) != shown && shownM() != shown, 5000));
 				toolbox.run();
 				Assert.True(pump(() => (tree.TopLevelControl == form) == shown && shownM() == shown, 5000));
+			}
+			finally
+			{
+				main.getFrameH().dispose();
+			}
+		}
+
+		// File > Undo and Redo name the step they take back or do again (the undo queue's label in lang/en.xml's words):
+		// with nothing to undo Undo reads "Undo ", after text typed and made bold "Undo Apply style", and once that is
+		// undone Redo reads "Redo Apply style" and Undo "Undo Writing".
+		[Fact]
+		public void undoAndRedoItemsNameTheStepTheyTake()
+		{
+			// lang/en.xml as DictionaryLoader reads it beside GenRap.exe (here beside the tests).
+			genrap.ui.appLogic.main.AppMain main = startDesigner((genrap.lang.Dictionary)typeof(genrap.ui.host.resources.DictionaryLoader).GetMethod("load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+				.Invoke(null, new object[] { Path.GetFullPath(Path.Combine("lang", "en.xml")), genrap.lang.Dictionary.EMPTY, "en" }));
+			genrap.ui.appLogic.main.ActionsFactory actions = (genrap.ui.appLogic.main.ActionsFactory)field(field(field(main, "appComp"), "appMenu"), "actionsFactory");
+			genrap.ui.compLib.@base.Action undo = actions.getMenuAction(genrap.config.ui.types.ActionType.createDoc(genrap.config.ui.types.DocAction.createUndo()));
+			genrap.ui.compLib.@base.Action redo = actions.getMenuAction(genrap.config.ui.types.ActionType.createDoc(genrap.config.ui.types.DocAction.createRedo()));
+			try
+			{
+				Assert.Equal("Undo ", undo.label.get());
+				LogicCmd.MMIntf logic = ((genrap.ui.appLogic.models.AppProxy)field(field(main, "appComp"), "appProxy")).getLogicMM();
+				logic.processKey("Hello");
+				logic.selectAll();
+				actions.getMenuAction(genrap.config.ui.types.ActionType.createStyle(genrap.config.ui.types.StyleAction.createBold())).run();
+				Assert.True(pump(() => "Undo Apply style".Equals(undo.label.get()), 5000), "" + undo.label.get());
+				undo.run();
+				Assert.True(pump(() => "Redo Apply style".Equals(redo.label.get()) && "Undo Writing".Equals(undo.label.get()), 5000), redo.label.get() + "|" + undo.label.get());
 			}
 			finally
 			{
