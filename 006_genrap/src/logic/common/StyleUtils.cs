@@ -225,11 +225,11 @@ public class StyleUtils {
     }
 
     /// <summary>
-    /// Style shown at the caret: settings the user chose in the editor and has not applied yet
-    /// win over what the document has there.
+    /// Style shown at the caret: what the document has there (the manipulator already put the
+    /// editor's pending font in where the caret has no text), the editor's style filling the rest.
     /// </summary>
     public static ELStyle createCurrentElemStyleForManip(ManipStyle selStyle, ELStyle stateStyle) {
-        return merge(stateStyle, convertManipParStyle(selStyle));
+        return merge(convertManipParStyle(selStyle), stateStyle);
     }
 
     // ---- new elements

@@ -737,6 +737,8 @@ public class ComboBox {
 		  		itemReminder = new MyItem(this, "");
 			}
 		} else {
+			// Mono keeps the old index when the text is set, so a later pick of that item would not show
+			cb.SelectedIndex = -1;
 			cb.Text = lcs.convertValue.convert(val).getDisplay();
 			itemReminder = new MyItem(this, lcs.convertValue.convert(val).getDisplay());
 		}
