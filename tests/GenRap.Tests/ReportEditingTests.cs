@@ -198,6 +198,29 @@ namespace GenRap.Tests
 			Assert.Equal(14L, genrap.reportschema.@base.LengthHelper.calcPt(font.getFontSize()));
 		}
 
+		// The style the toolbar shows follows the caret: in the bold 14 pt amount field it is bold, in the customer
+		// field beside it it is not.
+		[Fact]
+		public void theCaretsStyleFollowsTheCaretFromFieldToField()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().selectExpression("amount");
+			d.getLogicMM().processCaretMove(CaretMove.createSelect(SelectCaretMove.createRight()));
+			d.getLogicMM().modifyFont(StyleModify.create(java.lang.Boolean.TRUE, null, null, null, null, null,
+				genrap.reportschema.@base.LengthHelper.createPt(14), null, null, null, null));
+			d.getLogicMM().processCaretMove(CaretMove.createMove(SimpleCaretMove.createRight()));
+			Assert.True(caretFont(d).tryGetBold().booleanValue());
+
+			d.getLogicMM().selectExpression("customer");
+			d.getLogicMM().processCaretMove(CaretMove.createMove(SimpleCaretMove.createRight()));
+			Assert.False(caretFont(d).tryGetBold().booleanValue());
+		}
+
+		private static FontOption caretFont(Designer d)
+		{
+			return d.getDoc().getDocumentLogicState().asLogic().getStyle().getFont();
+		}
+
 		// J8: "add sum" on the amount field of the list puts the sum of that column over the Sales rows in the
 		// amount column's footer cell, and nothing under the customer column.
 		[Fact]
