@@ -21,7 +21,7 @@ public class MapperRemoveContentElemsCond
 
     public MapperRemoveContentElemsCond(RSReportContPtr context, int from, int to, RSContentElems elems)
 {
-        ManipErrors.checkData(from >= 0 && from <= to && to < elems.size());
+        ManipErrors.checkData(from >= 0 && from <= to + 1 && to < elems.size());
         this.context = context;
         this.from = from;
         this.to = to;
