@@ -249,6 +249,22 @@ namespace GenRap.Tests
 			Assert.StartsWith("customer\t\tamount\t\n", data.tryGetTxt());
 		}
 
+		// A mouse drag from the right of the list's customer field past it in its cell (the selection is then the cell
+		// paragraph's end mark alone, copied while the actions' enabled state asks group by for its items) and on into the
+		// amount column selects both detail cells, whose group items are the two fields.
+		[Fact]
+		public void aMouseDragIntoTheNextColumnSelectsBothCellsForGroupBy()
+		{
+			Designer d = new Designer();
+			long y = 83000; // the detail row's line (text at 85035, its height about 10800); the customer field ends at 123920
+			foreach (long x in new long[] { 126000, 200000, 300000 })
+				d.getLogicMM().processMouse(ELMouseEvent.create(false, false, false, x == 126000 ? MouseGesture.createDragStart() : MouseGesture.createDragMove(), Loc.create(x, y, 0), Pnt.create(0, 0)));
+			LogicDoc doc = d.getDoc();
+			genrap.odl.intf.types.expr.GroupByExpr items = new genrap.ui.appLogic.models.LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(),
+				new FixedFontMS(), ER, DICT, null, false, false).tryGetGroupItemsFromSelection();
+			Assert.Equal(2, items.getGroupItems().size());
+		}
+
 		// Copy then paste: the host clipboard gives the list back in the designer's own format (pasted as the list, not as
 		// its text or rich text).
 		[Fact]
