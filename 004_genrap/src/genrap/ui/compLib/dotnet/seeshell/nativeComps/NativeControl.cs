@@ -476,6 +476,8 @@ namespace genrap.ui.compLib.dotnet.seeshell.nativeComps
 		{
 			if (e.Button == global::System.Windows.Forms.MouseButtons.Right)
 			{
+				// The release ends the drag that the right press began, before the click opens a menu.
+				processGesture(MouseGesture.createDragEnd(MouseButton.createRight()));
 				MouseGesture gesture = MouseGesture.createRightClick();
 				processGesture(gesture);
 			}
