@@ -213,7 +213,7 @@ namespace genrap.ui.appLogic.main
             genrap.ui.appLogic.ufscomp.UFFolderMgr folderMgr = UFSWiring.createFolderMgr(appProxy, cFactory, pc, dictionary);
             genrap.ui.appLogic.ufscomp.UFNameMgr ufNameMgr = UFSWiring.createUFNameMgr(appProxy, cFactory, pc, folderMgr, ufsConfM, errorDialog, dictionary, sysPathsRetr);
             FunctionArgsDialog fArgsDialog = functionArgsMgr.getFunctionArgsDialog();
-            SelectEntityFieldDialog entFieldsDialog = new SelectEntityFieldsDialogImpl(pc, cFactory, dictionary, logicM, docM, ufsConfM);
+            SelectEntityFieldDialog entFieldsDialog = new SelectEntityFieldsDialogImpl(pc, cFactory, dictionary, logicM, docM, ufsConfM, logicMM);
             CutAndPasteOperations cutAndPaste = new CutAndPasteOperations(clip, docM, docMM, func, remapperMgr.getSelectRemapperDialog(), fArgsDialog, errorDialog, logicMM, ufNameMgr, entFieldsDialog, logicM, userMode, downloadQueue, chartFactory, fontMS, imgConverter);
             UFExprMgr ufExprMgr = UFSWiring.createUFExprMgr(appProxy, func, cFactory, ecFactory, pc, folderMgr, errorDialog, dictionary, ufsConfM);
             genrap.ui.appLogic.ufscomp.UFRelMgr ufRelMgr = UFSWiring.createUFRelMgr(appProxy, cFactory, pc, dictionary, ufsConfM);
@@ -1119,9 +1119,11 @@ namespace genrap.ui.appLogic.main
             private readonly Model logicM;
             private readonly Model docM;
             private readonly Model ufsConfM;
+            private readonly LogicCmd.MMIntf logicMM;
 
-            public SelectEntityFieldsDialogImpl(ParentComp pc, CompsFactory cFactory, Dictionary dictionary, Model logicM, Model docM, Model ufsConfM)
+            public SelectEntityFieldsDialogImpl(ParentComp pc, CompsFactory cFactory, Dictionary dictionary, Model logicM, Model docM, Model ufsConfM, LogicCmd.MMIntf logicMM)
             {
+                this.logicMM = logicMM;
                 this.pc = pc;
                 this.cFactory = cFactory;
                 this.dictionary = dictionary;
@@ -1136,7 +1138,30 @@ namespace genrap.ui.appLogic.main
                 genrap.ufn.intf.types.UFSchema ufs = ((ExtLogic)logicM.get()).getUfs();
                 genrap.odl.intf.types.erschema.ERSchema er = genrap.ui.appLogic.helpers.ODDLHelper.getERSchema(doc);
                 genrap.odl.intf.types.erschema.ODDLIndex index = genrap.ui.appLogic.helpers.ODDLHelper.getODDLValue(doc).getIndex();
-                return SelectEntityFieldsDialog.tryShow(pc, cFactory, genrap.odl.intf.types.expr.EntityRef.create(entityName), er, ufs.getNames(), index, special, dictionary, ufs.tryGetPrivileges(), cropToUFN, favourites, ufsConfM);
+                var res = SelectEntityFieldsDialog.tryShow(pc, cFactory, genrap.odl.intf.types.expr.EntityRef.create(entityName), er, ufs.getNames(), index, special, dictionary, ufs.tryGetPrivileges(), cropToUFN, favourites, ufsConfM);
+                if (save && res != null)
+                    saveEntityUFFields(entityName, res);
+                return res;
+            }
+
+            /// <summary>
+            /// Stores the chosen fields as the entity's default fields, keeping its name (the
+            /// entity's own name when it has none yet) and format.
+            /// </summary>
+            private void saveEntityUFFields(string entityName, genrap.reportschema.clipboard.SelectedEntityFieldArray res)
+            {
+                genrap.ufn.intf.types.DefaultFields fields = genrap.ufn.intf.types.DefaultFields.EMPTY;
+                for (int i = 0; i < res.size(); i++)
+                {
+                    genrap.reportschema.clipboard.SelectedEntityField f = res.get(i);
+                    genrap.ufn.intf.types.AttrOrExpr a = f.getAttrOrExpr().isAttr() ? genrap.ufn.intf.types.AttrOrExpr.createAttr(f.getAttrOrExpr().asAttr())
+                        : genrap.ufn.intf.types.AttrOrExpr.createExpr(genrap.ufn.intf.types.ExprWithName.create(f.getAttrOrExpr().asExpr(), f.getName()));
+                    fields = fields.add(genrap.ufn.intf.types.DefaultField.create(a, f.getLinkPath()));
+                }
+                genrap.ufn.intf.types.UFNames names = genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(((ExtLogic)logicM.get()).getUfs());
+                genrap.ufn.intf.types.UFSchemaElem elem = genrap.ufn.intf.types.UFSchemaElem.createEntity(genrap.odl.intf.types.expr.EntityRef.create(entityName));
+                genrap.ufn.intf.types.UFName name = genrap.ufn.UFNFactory.create().tryGetUFName(names, elem);
+                logicMM.setUFName(elem, name != null ? name : genrap.ufn.intf.types.UFName.createNormal(entityName), genrap.ufn.UFNFactory.create().getUFFormat(names, elem), fields);
             }
         }
 
