@@ -853,6 +853,8 @@ namespace genrap.ui.compLib.dotnet.seeshell.nativeComps
 					// when the drag has ended.
 					dataObject.SetData(ImmOption.createNone());
 					control.DoDragDrop(dataObject, global::System.Windows.Forms.DragDropEffects.Copy);
+					// The drag's own loop takes the button's release, so the control is told here that it ended.
+					processGesture(MouseGesture.createDragEnd(MouseButton.createLeft()));
 				}
 			}
 			else if (cmd.isSetBlinkingCursor())
