@@ -946,11 +946,11 @@ namespace genrap.ui.appLogic.ufscomp{
 				object result;
 				if (option.isValue())
 				{
-					result = true;
+					result = java.lang.Boolean.TRUE;
 				}
 				else if (option.isNone())
 				{
-					result = false;
+					result = java.lang.Boolean.FALSE;
 				}
 				else 
 				{
@@ -982,9 +982,9 @@ namespace genrap.ui.appLogic.ufscomp{
 				// the Add button is disabled.
 				if (((AttrWithType[])dialog.getAttrs(inputs.getFromEnt()).get()).Length>0 &&
 					((AttrWithType[])dialog.getAttrs(inputs.getToEnt()).get()).Length>0)
-					result = true;
+					result = java.lang.Boolean.TRUE;
 				else 
-					result = false;
+					result = java.lang.Boolean.FALSE;
 				return result;
 			}
 			public AddEnabledFilter(UFRelDialog dialog)
