@@ -476,6 +476,8 @@ namespace genrap.ui.compLib.dotnet.seeshell.nativeComps
 		{
 			if (e.Button == global::System.Windows.Forms.MouseButtons.Right)
 			{
+				// The release ends the drag that the right press began, before the click opens a menu.
+				processGesture(MouseGesture.createDragEnd(MouseButton.createRight()));
 				MouseGesture gesture = MouseGesture.createRightClick();
 				processGesture(gesture);
 			}
@@ -851,6 +853,8 @@ namespace genrap.ui.compLib.dotnet.seeshell.nativeComps
 					// when the drag has ended.
 					dataObject.SetData(ImmOption.createNone());
 					control.DoDragDrop(dataObject, global::System.Windows.Forms.DragDropEffects.Copy);
+					// The drag's own loop takes the button's release, so the control is told here that it ended.
+					processGesture(MouseGesture.createDragEnd(MouseButton.createLeft()));
 				}
 			}
 			else if (cmd.isSetBlinkingCursor())
