@@ -3,25 +3,15 @@ using schema.runtime.accessors.constructors;
 namespace script.schema
 {
 	/// <summary>
-	/// The script source's root type, one of the four that MetaSchemaXmlSchema's initialiser combines. The program reads
-	/// none of its content, so it is written with what that initialiser calls only: its untyped
-	/// builder, a simple value's (SchemaForms derives a type with no fields as a primitive).
+	/// The script source's root type, one of the four that MetaSchemaXmlSchema's initialiser combines; the program reads
+	/// none of its content, so it has only the builder that initialiser asks for: a simple value's
+	/// (SchemaForms derives a type with no fields as a primitive).
 	/// </summary>
 	public class GenrapScriptSrc
 	{
-		public static Constr constructor()
+		public static SimpleConstr constructor()
 		{
-			return new Constr();
-		}
-
-		public class Constr
-		{
-			private readonly SimpleConstr valueConstr = SimpleConstr.create();
-
-			public virtual UntypedConstr asUntyped()
-			{
-				return new UntypedConstr(valueConstr);
-			}
+			return SimpleConstr.create();
 		}
 	}
 }

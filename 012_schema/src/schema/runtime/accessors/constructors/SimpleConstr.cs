@@ -23,6 +23,11 @@ namespace schema.runtime.accessors.constructors
 			isDone = false;
 		}
 
+		public virtual UntypedConstr asUntyped()
+		{
+			return new UntypedConstr(this);
+		}
+
 		public void  done(schema.runtime.accessors.types.SimpleVal val)
 		{
 			SchemaException.ensure(!(isDone) && val != null);
