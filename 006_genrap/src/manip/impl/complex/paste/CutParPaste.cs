@@ -55,7 +55,11 @@ namespace genrap.manip.impl.complex.paste
 			contentManip.mapPasteCondSels(content, split.getIx());
 
 			int lastIx = split.getIx() + inserted - 1;
-			if (split.getCut())
+			// At a paragraph's end the split cuts nothing, but that paragraph still takes the clip in.
+			RSCaretPtr sufix = caret.getSufix();
+			bool atParEnd = sufix.isInside() && sufix.asInside().getElemPtr().isPar() && sufix.asInside().getElemPtr().asPar().isParEnd()
+				&& split.getIx() == sufix.asInside().getPos() + 1;
+			if (split.getCut() || atParEnd)
 			{
 				// The left part of the split paragraph takes in the first inserted paragraph.
 				if (contentManip.checkAndJoinPar(split.getIx() - 1, false))
