@@ -31,7 +31,8 @@ namespace GenRap.Tests
 				.filter(genrap.logic.intf.types.RGBColors.EMPTY.add(genrap.logic.intf.types.RGBColor.create(1, 2, 3)));
 			Assert.Equal(3, ((genrap.ui.compLib.types.RGBColors)colours).get(0).getB());
 			BackgroundStyleState state = BackgroundStyleStateFactoryFunc.createInitialState(BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createColor("#ffff00")));
-			genrap.renderschema.DrawCmd fill = BackgroundStyleDialogFunc.getUI(state, genrap.ui.framework.types.Dim.create(100, 100)).getPreviewCmds().get(0);
+			object ui = new genrap.ui.appLogic.mgrs.backgrounds.dialogs.BackgroundStyleDialog.UIFilter(null).filter(state);
+			genrap.renderschema.DrawCmd fill = ((genrap.renderschema.DrawCmds)new genrap.ui.appLogic.mgrs.backgrounds.dialogs.BackgroundStyleDialog.PreviewFilter(null).filter(ui)).get(0);
 			Assert.Equal(genrap.reportschema.@base.LengthHelper.px2logpx(100, 65536), fill.asBgRect().getRect().getW());
 		}
 	}

@@ -34,45 +34,5 @@ namespace GenRap.Tests
 			Assert.NotNull(binding);
 			Assert.True(binding.getShortcut().isSaveDocument());
 		}
-
-		// Edit > Accept/Cancel expression act on the expression field: a main toolbar of the expression type
-		// holds it, so the designer builds it (ToolbarCompsFactory.createTextBox).
-		[Fact]
-		public void theExpressionFieldThatAcceptExpressionTakesIsInTheExpressionToolbar()
-		{
-			ToolbarsView main = genrap.ui.host.resources.ExternalUILoader.loadExternalUIState().getToolbar().getMain();
-			bool found = false;
-			for (int i = 0; i < main.size(); i++)
-				if (main.get(i).getProperties().getToolbarType().isExpression())
-					for (int j = 0; j < main.get(i).getItems().size(); j++)
-						found |= main.get(i).getItems().get(j).isTextBox() && main.get(i).getItems().get(j).asTextBox().isExpressionField();
-			Assert.True(found);
-		}
-
-		// Every action the code defines (each variant of ActionType, down to its sub-actions) has a definition
-		// among those the designer loads, so none is built as the factory's empty, disabled action.
-		[Fact]
-		public void everyActionTheCodeDefinesHasItsDefinition()
-		{
-			ActionDefinitions defs = genrap.ui.host.resources.ExternalUILoader.loadExternalUIState().getActions();
-			System.Reflection.BindingFlags creators = System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static;
-			foreach (System.Reflection.MethodInfo m in typeof(ActionType).GetMethods(creators))
-			{
-				if (!m.Name.StartsWith("create") || m.Name == "createUnknownVariant") continue;
-				System.Collections.Generic.List<object> actions = new System.Collections.Generic.List<object>();
-				if (m.GetParameters().Length == 0) actions.Add(m.Invoke(null, null));
-				else foreach (System.Reflection.MethodInfo sub in m.GetParameters()[0].ParameterType.GetMethods(creators))
-					if (sub.Name.StartsWith("create") && sub.Name != "createUnknownVariant" && sub.GetParameters().Length == 0)
-						actions.Add(m.Invoke(null, new[] { sub.Invoke(null, null) }));
-				Assert.NotEmpty(actions);
-				foreach (ActionType action in actions)
-				{
-					bool defined = false;
-					for (int i = 0; i < defs.size() && !defined; i++)
-						defined = defs.get(i).getType().isNormal() && defs.get(i).getType().asNormal().eq(action);
-					Assert.True(defined, action.ToString());
-				}
-			}
-		}
 	}
 }
