@@ -1186,7 +1186,7 @@ namespace genrap.ui.appLogic.main
                 genrap.ufn.intf.types.UFSchema ufs = ((ExtLogic)logicM.get()).getUfs();
                 genrap.odl.intf.types.erschema.ERSchema er = genrap.ui.appLogic.helpers.ODDLHelper.getERSchema(doc);
                 genrap.odl.intf.types.erschema.ODDLIndex index = genrap.ui.appLogic.helpers.ODDLHelper.getODDLValue(doc).getIndex();
-                var res = SelectEntityFieldsDialog.tryShow(pc, cFactory, genrap.odl.intf.types.expr.EntityRef.create(entityName), er, ufs.getNames(), index, special, dictionary, ufs.tryGetPrivileges(), cropToUFN, favourites, ufsConfM);
+                genrap.reportschema.clipboard.SelectedEntityFieldArray res = SelectEntityFieldsDialog.tryShow(pc, cFactory, genrap.odl.intf.types.expr.EntityRef.create(entityName), er, ufs.getNames(), index, special, dictionary, ufs.tryGetPrivileges(), cropToUFN, favourites, ufsConfM);
                 if (save && res != null)
                     saveEntityUFFields(entityName, res);
                 return res;
@@ -1335,8 +1335,7 @@ namespace genrap.ui.appLogic.main
                 serverSM = new SimpleModel("");
                 pageSM = new SimpleModel("");
                 panel = FrameworkCreator.createPanel(new UniLayout(4, 0, 10, 0));
-                // Field widths in characters, kept under the main area's own width (at 40, 50, 30
-                // and 10 the bar alone laid the window's contents out 1460 px wide).
+                // Field widths in characters, kept under the main area's own width.
                 panel.add(cFactory.createTextLabel(operationSM.getModel(), CharGraphicUnit.create(20)), ImmOption.createNone());
                 panel.add(cFactory.createTextLabel(infoSM.getModel(), CharGraphicUnit.create(25)), ImmOption.createNone());
                 panel.add(cFactory.createTextLabel(serverSM.getModel(), CharGraphicUnit.create(15)), ImmOption.createNone());

@@ -202,12 +202,24 @@ namespace genrap.ui.host.dotnet.clipboard
             Array.Copy(oldHtmlBytes, 0, htmlBytes, preamble.Length, oldHtmlBytes.Length);
             return htmlBytes;
         }
-        static int tryGetOffset(string html, string name)
+        private static int tryGetOffset(string html, string name)
         {
-            int i = html.IndexOf(name), j = i + name.Length, offset;
-            while (i >= 0 && j < html.Length && char.IsDigit(html[j]))
-                j++;
-            return i >= 0 && int.TryParse(html.Substring(i + name.Length, j - i - name.Length), out offset) ? offset : -1;
+            int offset = -1;
+            int nameIndex = html.IndexOf(name);
+            if (nameIndex >= 0)
+            {
+                int from = nameIndex + name.Length;
+                int to = from;
+                while (to < html.Length && char.IsDigit(html[to]))
+                {
+                    to++;
+                }
+                if (!int.TryParse(html.Substring(from, to - from), out offset))
+                {
+                    offset = -1;
+                }
+            }
+            return offset;
         }
         class MyImageReaderImpl : genrap.htmlparser.ImageReader
         {
