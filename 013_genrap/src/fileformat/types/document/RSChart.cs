@@ -1098,7 +1098,7 @@ namespace genrap.fileformat.types.document
 		/// <summary>
 		/// Defaults for fields 7 to 17, used by skipNextDefField and isDefault.
 		/// </summary>
-		private static readonly ExprFormat DEFAULT_YLABELS_VALUE = null;
+		private static readonly ExprFormat DEFAULT_YLABELS_VALUE = ExprFormat.createPlain();
 		private static readonly RSChartTitle DEFAULT_EXTENDEDTITLE_VALUE = null;
 		private static readonly RSChartBackground DEFAULT_BACKGROUND_VALUE = null;
 		private static readonly RSChartLegend DEFAULT_LEGEND_VALUE = null;

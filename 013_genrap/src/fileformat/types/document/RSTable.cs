@@ -49,7 +49,7 @@ namespace genrap.fileformat.types.document
 		private static readonly Length DEFAULT_INDENT_VALUE = Length.create(8.5, "mm");
 		private static readonly RSMargin DEFAULT_MARGIN_VALUE = RSMargin.create(Length.create(2.4, "mm"), Length.create(2.4, "mm"), Length.create(2.4, "mm"), Length.create(2.4, "mm"));
 		private const bool DEFAULT_ADDBORDERTHICKNESS_VALUE = false;
-		private static readonly BackgroundStyle DEFAULT_BACKGROUNDSTYLE_VALUE = null;
+		private static readonly BackgroundStyle DEFAULT_BACKGROUNDSTYLE_VALUE = BackgroundStyle.createSolidFill(genrap.fileformat.types.@base.Color.createTransparent());
 
 
 			/// <summary>
