@@ -1,6 +1,7 @@
 using System;
 using System.Data.Common;
 using IBM.Data.DB2;
+using DotnetResourceMgr = genrap.ui.host.dotnet.sqldriver.mssql.DotnetResourceMgr;
 using genrap.ui.host.@base.sqldriver.driver;
 using genrap.ui.host.@base.sqldriver.intf;
 using genrap.odl_sql.sql.connection;

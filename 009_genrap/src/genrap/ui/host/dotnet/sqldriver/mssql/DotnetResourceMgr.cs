@@ -1,13 +1,13 @@
 using System;
-using System.Data.SqlClient;
+using System.Data;
 
 using genrap.ui.host.@base.sqldriver.intf;
 using genrap.ui.host.@base.sqldriver.helpers;
 
 namespace genrap.ui.host.dotnet.sqldriver.mssql {
     /// <summary>
-    /// Keeps the SQL Server connection and the running command of each id; every call to the
-    /// shared manager is made under one lock, as in the JDBC managers.
+    /// Keeps the connection (SQL Server, ODBC or DB2) and the running command of each id; every
+    /// call to the shared manager is made under one lock, as in the JDBC managers.
     /// </summary>
     public class DotnetResourceMgr : ResourceMgrIntf {
         private readonly object @lock = new object();
@@ -28,7 +28,7 @@ namespace genrap.ui.host.dotnet.sqldriver.mssql {
         /// <summary>
         /// Null for an unknown id and for an id that holds no connection.
         /// </summary>
-        public SqlConnection tryGetConnection(int id) {
+        public IDbConnection tryGetConnection(int id) {
             lock (@lock) {
                 ConnectionCloseableResource connCr = mgr.tryRestore(id) as ConnectionCloseableResource;
                 if (connCr == null) {
@@ -41,13 +41,13 @@ namespace genrap.ui.host.dotnet.sqldriver.mssql {
         /// <summary>
         /// False when the id was closed meanwhile: the command is then cancelled at once.
         /// </summary>
-        public bool setStatement(int id, SqlCommand stmt) {
+        public bool setStatement(int id, IDbCommand stmt) {
             lock (@lock) {
                 return mgr.store(id, new CommandCloseableResource(stmt));
             }
         }
 
-        public void setConnection(int id, SqlConnection conn) {
+        public void setConnection(int id, IDbConnection conn) {
             lock (@lock) {
                 mgr.store(id, new ConnectionCloseableResource(conn));
             }
@@ -60,13 +60,13 @@ namespace genrap.ui.host.dotnet.sqldriver.mssql {
         }
 
         private class ConnectionCloseableResource : CloseableResource {
-            private readonly SqlConnection conn;
+            private readonly IDbConnection conn;
 
-            public ConnectionCloseableResource(SqlConnection conn) {
+            public ConnectionCloseableResource(IDbConnection conn) {
                 this.conn = conn;
             }
 
-            public SqlConnection getConnection() {
+            public IDbConnection getConnection() {
                 return conn;
             }
 
@@ -85,9 +85,9 @@ namespace genrap.ui.host.dotnet.sqldriver.mssql {
         }
 
         private class CommandCloseableResource : CloseableResource {
-            private readonly SqlCommand cmd;
+            private readonly IDbCommand cmd;
 
-            public CommandCloseableResource(SqlCommand cmd) {
+            public CommandCloseableResource(IDbCommand cmd) {
                 this.cmd = cmd;
             }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Globalization;
 using System.Data.SqlClient;
 
@@ -37,7 +38,7 @@ public class WorkerThreadProcessor : genrap.ui.host.@base.sqldriver.intf.WorkerT
 /// </summary>
 public  SQLMetadataQueryResult process(genrap.ui.host.@base.sqldriver.types.WorkerMetadataCmd cmd) {
         for (int attempt = 1; attempt <= QUERY_TRIES; attempt ++) {
-            SqlConnection conn = resourceMgr.tryGetConnection(cmd.getConnectionId());
+            IDbConnection conn = resourceMgr.tryGetConnection(cmd.getConnectionId());
             if(conn == null) {
                 return SQLMetadataQueryResult.createConnectionError();
             }
@@ -45,9 +46,9 @@ public  SQLMetadataQueryResult process(genrap.ui.host.@base.sqldriver.types.Work
             var sql = cmd.getQuery();
             try {
                 genrapLog.log(InfoMsgType.createQuery(), sql);
-                var stmt = new SqlCommand(sql, conn);
+                var stmt = newCommand(sql, conn);
                 resourceMgr.setStatement(cmd.getResourceId(), stmt);
-                SqlDataReader rs = null;
+                IDataReader rs = null;
                 try {
                     rs = stmt.ExecuteReader();
                     return SQLMetadataQueryResult.createData(fetchMetadata(rs));
@@ -76,8 +77,17 @@ public  SQLMetadataQueryResult process(genrap.ui.host.@base.sqldriver.types.Work
         throw Err.err();
     }
     
-    private static bool isOk(SqlConnection conn) {
+    private static bool isOk(IDbConnection conn) {
         return conn.State == System.Data.ConnectionState.Open;
+    }
+
+    /// <summary>
+    /// The connection's own provider makes the command, so one worker serves every ADO.NET provider.
+    /// </summary>
+    private static IDbCommand newCommand(string sql, IDbConnection conn) {
+        var stmt = conn.CreateCommand();
+        stmt.CommandText = sql;
+        return stmt;
     }
 
 /// <summary>
@@ -85,13 +95,13 @@ public  SQLMetadataQueryResult process(genrap.ui.host.@base.sqldriver.types.Work
 /// </summary>
 public  SQLProcQueryResult process(genrap.ui.host.@base.sqldriver.types.WorkerProcCmd cmd) {
         for (int attempt = 1; attempt <= QUERY_TRIES; attempt ++) {
-            SqlConnection conn = resourceMgr.tryGetConnection(cmd.getConnectionId());
+            IDbConnection conn = resourceMgr.tryGetConnection(cmd.getConnectionId());
             if(conn == null) {
                 return SQLProcQueryResult.createConnectionError();
             }
             try {            
                 genrapLog.log(InfoMsgType.createQuery(), cmd.getQuery());
-                var stmt = new SqlCommand(cmd.getQuery(), conn);
+                var stmt = newCommand(cmd.getQuery(), conn);
                 resourceMgr.setStatement(cmd.getResourceId(), stmt);
 
                 var rowsets = SqlRowsetWithMetaArray.EMPTY;
@@ -128,7 +138,7 @@ public  SQLProcQueryResult process(genrap.ui.host.@base.sqldriver.types.WorkerPr
 
 public  SQLQueryResult process(genrap.ui.host.@base.sqldriver.types.WorkerQueryCmd cmd) {
         for (int attempt = 1; attempt <= QUERY_TRIES; attempt ++) {
-            SqlConnection conn = resourceMgr.tryGetConnection(cmd.getConnectionId());
+            IDbConnection conn = resourceMgr.tryGetConnection(cmd.getConnectionId());
             if(conn == null) {
                 return SQLQueryResult.createConnectionError();
             }
@@ -138,12 +148,12 @@ public  SQLQueryResult process(genrap.ui.host.@base.sqldriver.types.WorkerQueryC
             // Logged once per attempt, so a retried query appears twice.
             genrapLog.log(InfoMsgType.createQuery(), sql);
             try {            
-                SqlCommand stmt;
+                IDbCommand stmt;
                 if(paramsOption.isNone()) {
-                    stmt = new SqlCommand(sql, conn);
+                    stmt = newCommand(sql, conn);
                     resourceMgr.setStatement(cmd.getResourceId(), stmt);
                 } else if(paramsOption.isParams()) {                
-                    stmt = new SqlCommand(sql, conn);
+                    stmt = newCommand(sql, conn);
                     resourceMgr.setStatement(cmd.getResourceId(), stmt);
                     setArgs(paramsOption.asParams().getArgs(), stmt);
                 } else {    
@@ -206,7 +216,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
     /// A null limit reads every row. Because the count is checked after adding, a limit of 0 also
     /// reads every row.
     /// </summary>
-    private static SqlRowset fetchData(SqlDataReader rs, SqlCommand stmt, java.lang.Integer limitOrNull) {
+    private static SqlRowset fetchData(IDataReader rs, IDbCommand stmt, java.lang.Integer limitOrNull) {
         var result = SqlRowset.EMPTY;
         while(rs.Read()) {
             // Column types are worked out again for every row.
@@ -223,7 +233,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
         return result;
     }
     
-    private static SimpleColTypes getColTypes(SqlDataReader rs) {
+    private static SimpleColTypes getColTypes(IDataReader rs) {
         var valCount = rs.FieldCount;
         var result = SimpleColTypes.EMPTY;
         for(var i = 0; i < valCount; i ++) {
@@ -251,7 +261,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
         return false;
     }
     
-    private static SqlRow getRow(SqlDataReader rs, SimpleColTypes colTypes) {
+    private static SqlRow getRow(IDataReader rs, SimpleColTypes colTypes) {
         var valCount = colTypes.size();
         var scalars = SqlRow.EMPTY;
         for(var i = 0; i < valCount; i ++) {
@@ -309,7 +319,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
         return scalars;
     }
     
-    private static void setArgs(NamedParams args, SqlCommand stmt) {
+    private static void setArgs(NamedParams args, IDbCommand stmt) {
         stmt.Parameters.Clear();
         for(var i = 0; i < args.size(); i ++) {
             var arg = args.get(i);
@@ -318,17 +328,24 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
         }
     }
     
-    private static void setArg(SqlCommand stmt, string value, string name) {
+    private static void setArg(IDbCommand stmt, string value, string name) {
         // A null argument is sent as an empty string, so a parameter never carries a database
         // NULL.
         if(value == null) {
-            stmt.Parameters.Add(name, "");
+            stmt.Parameters.Add(newParam(stmt, name, ""));
         } else {
-            stmt.Parameters.Add(name, value);
+            stmt.Parameters.Add(newParam(stmt, name, value));
         }
     }
+
+    private static IDbDataParameter newParam(IDbCommand stmt, string name, object value) {
+        var param = stmt.CreateParameter();
+        param.ParameterName = name;
+        param.Value = value;
+        return param;
+    }
     
-    private static SqlRowsetWithMetadata  fetchDataWithMetaInf(SqlDataReader rs) {
+    private static SqlRowsetWithMetadata  fetchDataWithMetaInf(IDataReader rs) {
         var valCount = rs.FieldCount;
         var colsMetadata = ColsMetadata.EMPTY;
         for(var i = 0; i < valCount; i ++) {
@@ -380,7 +397,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
                 stmt.ExecuteNonQuery();
     }    
 
-    private static ColsMetadata fetchMetadata(SqlDataReader rs) {
+    private static ColsMetadata fetchMetadata(IDataReader rs) {
         var valCount = rs.FieldCount;
         var colsMetadata = ColsMetadata.EMPTY;
         for(var i = 0; i < valCount; i ++) {
@@ -398,7 +415,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
     }
 
     
-    private static string getMsg(Exception e) {
+    protected static string getMsg(Exception e) {
         var msg = e.Message;
         if(msg == null) {
             msg = "";
@@ -406,7 +423,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
         return msg;
     }
     
-    private static ConnectResult mkErr(ConnectErrorDesc err) {
+    protected static ConnectResult mkErr(ConnectErrorDesc err) {
         return ConnectResult.createError(err);
     }
     
@@ -414,11 +431,11 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
     /// An error is marked only by a null connection. A successful result carries an Ok error
     /// description.
     /// </summary>
-    private class ConnectResult {
-        private readonly SqlConnection conn;
+    protected class ConnectResult {
+        private readonly IDbConnection conn;
         private readonly ConnectErrorDesc err;
         
-        public  ConnectResult(SqlConnection conn, ConnectErrorDesc err) {
+        public  ConnectResult(IDbConnection conn, ConnectErrorDesc err) {
             this.conn = conn;
             this.err = err;        
         }
@@ -431,7 +448,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
             return conn != null;
         }
         
-        public  SqlConnection getConnection() {
+        public  IDbConnection getConnection() {
             return conn;
         }
         
@@ -439,7 +456,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
             return err;
         }
         
-        public  static ConnectResult createConnection(SqlConnection conn) {
+        public  static ConnectResult createConnection(IDbConnection conn) {
             return new ConnectResult(conn, ConnectErrorDesc.createOk());
         }
         
@@ -448,7 +465,7 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
         }
     }
 
-    private static ConnectResult doConnect(Server server) {
+    protected virtual ConnectResult doConnect(Server server) {
         server = convertToNetDriver(server);
         var sserv = getSQLServer(server);
         var connectStr = mkConnectString(sserv);
@@ -468,12 +485,12 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
     /// Runs the configured commands in order and stops at the first one that fails. That command's
     /// text is included in the error message.
     /// </summary>
-    private static ConnectResult postprocess(SqlConnection conn, SQLCommands sqlCommands) {
+    protected static ConnectResult postprocess(IDbConnection conn, SQLCommands sqlCommands) {
         var cnt = sqlCommands.size();
         for(var i = 0; i < cnt; i ++) {
             var comm = sqlCommands.get(i);
             try {
-                SqlCommand stmt = new SqlCommand(comm, conn);
+                IDbCommand stmt = newCommand(comm, conn);
                 if(stmt != null) {
                     stmt.ExecuteNonQuery();
                     stmt.Dispose();

@@ -1,4 +1,5 @@
 using System;
+using DotnetResourceMgr = genrap.ui.host.dotnet.sqldriver.mssql.DotnetResourceMgr;
 using genrap.ui.host.@base.sqldriver.driver;
 using genrap.ui.host.@base.sqldriver.intf;
 using genrap.odl_sql.sql.connection;
