@@ -76,5 +76,39 @@ namespace GenRap.Tests
 			driver.close();
 			System.IO.File.Delete(db);
 		}
+
+		// A user query over a date column of an ODBC source gives its dates: the worker writes them in the
+		// form the SQL engine reads back, whatever the culture data of the host.
+		[Fact]
+		public void aDateColumnOfAnOdbcUserQueryGivesItsDates()
+		{
+			string db = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genrap-odbc-" + System.Guid.NewGuid().ToString("N") + ".db");
+			using (var conn = new System.Data.Odbc.OdbcConnection("Driver=SQLite3;Database=" + db))
+			{
+				conn.Open();
+				new System.Data.Odbc.OdbcCommand("CREATE TABLE customer(since date)", conn).ExecuteNonQuery();
+				new System.Data.Odbc.OdbcCommand("INSERT INTO customer VALUES('2026-01-05')", conn).ExecuteNonQuery();
+			}
+			SQLDriver driver = genrap.ui.host.dotnet.sqldriver.multi.MultiDataSourceDriver.tryCreate();
+			Assert.True(driver.setServer(Server.createMulti(DataSources.create().put(DataSource.create("Shop",
+				DataSourceBody.mkOdbc("SQLite3", ODBCParameters.create().put(ODBCParameter.create("Database", db)), ODBCDriverKind.createDriver()))))).isOk());
+			ERSchema er = ERSchema.create(EntityDefs.EMPTY.put("Customers", Entity.create(RecAttrType.EMPTY
+				.put("since", FieldAttrType.create(DataType.createDatetime(), true)), false)), RelationshipDefs.EMPTY, FunctionDefs.EMPTY);
+			SQLMapping mapping = SQLMapping.create(EntitiesSQLMapping.EMPTY.put("Customers", EntitySQLMapping.create(
+				SQLTableDef.createSqlQuery("SELECT since FROM customer"), AttrsSQLMapping.EMPTY.put("since", AttrSQLMapping.create("since", "date", new java.lang.Integer(0))),
+				PKColumns.EMPTY, true, SQLTableDriver.createNamed("Shop"))), RelsSQLMapping.EMPTY, FunctionMapping.EMPTY);
+			RSQueryNode customers = RSQueryNode.create(QueryVars.EMPTY.add(QueryVar.create("s",
+				QueryVarExpr.createValueExpr(ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("since"), LinkPath.EMPTY)))), QueryIters.EMPTY);
+			RSQuery query = RSQuery.create(RSQueryParams.EMPTY, RSQueryValueParams.EMPTY, RSQueryNode.create(QueryVars.EMPTY,
+				QueryIters.EMPTY.add(QueryIter.create("c", OrderedForExpr.create(ForExpr.mkForEntity(DomainExpr.mkAll("Customers"),
+				ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean()))), SortOrder.EMPTY), customers))));
+
+			LimitedTreeDataResult rows = genrap.odl_sql.engine.impl.SqlODLEngine.fetchData(er, mapping, driver, query, RSQueryArgs.EMPTY,
+				DataLimit.createFetchAll(), genrap.odl_sql.sql.types.SqlFormatType.createOdbc(), false);
+			Assert.True(rows.isData(), rows.ToString());
+			Assert.Contains("2026-01-05", rows.asData().getData().ToString());
+			driver.close();
+			System.IO.File.Delete(db);
+		}
 	}
 }

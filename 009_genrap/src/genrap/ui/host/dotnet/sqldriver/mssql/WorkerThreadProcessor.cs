@@ -304,10 +304,9 @@ public  ConnectErrorDesc process(genrap.ui.host.@base.sqldriver.types.WorkerConn
                 valIsText = colTypes.get(i);
             } else if(origVal is System.DateTime) {
                 var d = (DateTime)origVal;
-                // Dates are formatted with the pl-PL culture, not the thread culture, so the text
-                // does not depend on the host's regional settings.
-                var culture = new CultureInfo("pl-PL", false); 
-                val = d.ToString(culture);
+                // Dates are written as the pl-PL culture writes them on Windows, the form the reader
+                // takes, whatever the host's regional settings or culture data.
+                val = d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 valIsText = colTypes.get(i);
             } else {
                 val = origVal.ToString();
