@@ -85,6 +85,22 @@ namespace GenRap.Tests
 
 		}
 
+		// The shop's XML source in a new folder: Shop > Customer(name) > Order(amount), Shop declared last (the
+		// last declared element is the root); Alder Ltd has one order, Birch plc none.
+		private static Server shopServer(out string dir)
+		{
+			dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			string xsd = Path.Combine(dir, "shop.xsd"), xml = Path.Combine(dir, "shop.xml");
+			File.WriteAllText(xsd, "<?xml version=\"1.0\"?><xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">"
+				+ "<xs:element name=\"Customer\"><xs:complexType><xs:sequence><xs:element ref=\"Order\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence>"
+				+ "<xs:attribute name=\"name\" type=\"xs:string\" use=\"required\"/></xs:complexType></xs:element>"
+				+ "<xs:element name=\"Order\"><xs:complexType><xs:sequence/><xs:attribute name=\"amount\" type=\"xs:decimal\" use=\"required\"/></xs:complexType></xs:element>"
+				+ "<xs:element name=\"Shop\"><xs:complexType><xs:sequence><xs:element ref=\"Customer\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
+			File.WriteAllText(xml, "<?xml version=\"1.0\"?><Shop><Customer name=\"Alder Ltd\"><Order amount=\"12.5\"/></Customer><Customer name=\"Birch plc\"/></Shop>");
+			return Server.createXml(XMLServer.create(xml, xsd));
+		}
+
 		// An explicit refresh first completes the report's arguments (a value parameter without an argument
 		// gets an empty one, written back to the document), then runs the report's query on the XML data
 		// source and hands the fetched tree to the report; retrieving is turned on afterwards.
@@ -92,16 +108,9 @@ namespace GenRap.Tests
 		public void anExplicitRefreshFetchesTheReportsDataFromTheSource()
 		{
 			genrap.log.fact.GenrapLogFact.initLog(genrap.log.types.LogConfig.create(false, false, false, true, false, false, false, false, true, false));
-			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			Directory.CreateDirectory(dir);
-			string xsd = Path.Combine(dir, "shop.xsd"), xml = Path.Combine(dir, "shop.xml");
-			File.WriteAllText(xsd, "<?xml version=\"1.0\"?><xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">"
-				+ "<xs:element name=\"shop\"><xs:complexType><xs:sequence><xs:element name=\"customer\" maxOccurs=\"unbounded\">"
-				+ "<xs:complexType><xs:sequence><xs:element name=\"name\" type=\"xs:string\"/></xs:sequence></xs:complexType>"
-				+ "</xs:element></xs:sequence></xs:complexType></xs:element></xs:schema>");
-			File.WriteAllText(xml, "<?xml version=\"1.0\"?><shop><customer><name>Ann</name></customer><customer><name>Bob</name></customer></shop>");
+			string dir;
 			XMLDataSource source = new XMLDataSource(new DotnetXMLReader());
-			Assert.True(source.setServer(Server.createXml(XMLServer.create(xml, xsd))).isOk());
+			Assert.True(source.setServer(shopServer(out dir)).isOk());
 			ODDLSchema oddl = source.retrieveODDL().asSchema();
 
 			genrap.reportschema.document.ReportSchema rs = emptyReport(RSQueryValueParams.EMPTY.put("minimum", genrap.fileformat.types.datatypes.DataType.createInteger()));
@@ -144,14 +153,15 @@ namespace GenRap.Tests
 			public void run(object o) { }
 		}
 
-		private static genrap.ui.appLogic.main.AppMain startDesigner(genrap.lang.Dictionary dictionary = null)
+		// A server given is handed to the metadata manager as the data source wizard's end hands it.
+		private static genrap.ui.appLogic.main.AppMain startDesigner(genrap.lang.Dictionary dictionary = null, Server server = null)
 		{
 			// Application.run's factories; the dictionary (lang/ beside GenRap.exe) stays empty beside the test host.
 			genrap.config.ui.types.ExternalUIState ui = genrap.ui.host.resources.ExternalUILoader.loadExternalUIState();
 			genrap.ui.framework.ImageSet images = genrap.ui.framework.FrameworkCreator.createImageSet(genrap.ui.host.resources.Images.getImages(), genrap.ui.host.resources.Images.getImages32x32(),
 				genrap.ui.host.resources.Images.getCursors(), genrap.ui.host.resources.Images.getIcons(), genrap.ui.host.resources.Images.getAppImages(), genrap.ui.appLogic.main.IconMappingHelperFunc.convert(ui.getIcons()));
 			genrap.ui.appLogic.fmtr.FontsMetrics fms = genrap.ui.host.dotnet.fmtr.FmtrFactory.createSystemFontsMetrics();
-			return new genrap.ui.appLogic.main.AppMain(genrap.ui.appLogic.appargs.AppArgsParser.DEFAULT_ARGS,
+			genrap.ui.appLogic.main.AppMain main = new genrap.ui.appLogic.main.AppMain(genrap.ui.appLogic.appargs.AppArgsParser.DEFAULT_ARGS,
 				genrap.ui.compLib.dotnet.intf.WinFormsCompsFactory.createCompsFactory(images, 1, fms.getFontMS(65536), 0), genrap.ui.brireRelmpLib.dotnet.intf.WinChartFactory.create(),
 				genrap.ui.brireRelmpLib.dotnet.intf.WinBarcodeFactory.create(), new genrap.ui.host.dotnet.images.ImageReaderImpl(), new genrap.ui.host.@base.images.ImageFormatConverterImpl(),
 				genrap.ui.brireRelmpLib.dotnet.intf.WinFormsBrireRelmpsFactory.createCompsFactory(), images, fms, new genrap.ui.host.dotnet.clipboard.Clipboard(), new Exit(), "test",
@@ -160,6 +170,13 @@ namespace GenRap.Tests
 				new genrap.ui.host.dotnet.fileop.FileOperationsHandlerImpl(new ErrorImpl(genrap.lang.Dictionary.EMPTY)), new genrap.ui.host.dotnet.help.HelpImpl(),
 				genrap.ui.appLogic.systempaths.SystemSettingsFactory.create(), new genrap.ui.host.dotnet.registration.RegistrationHandlerImpl(), new Invoker(),
 				genrap.ui.framework.UIQueue.INSTANCE, dictionary ?? genrap.lang.Dictionary.EMPTY, ui, new genrap.ui.brireRelmpLib.dotnet.regex.CRegexFactory());
+			genrap.ui.appLogic.mgrs.operations.FileOperations fileOps = (genrap.ui.appLogic.mgrs.operations.FileOperations)field(field(main, "appComp"), "fileOperations");
+			if (server != null)
+			{
+				((genrap.ui.appLogic.mgrs.operations.MetaDataManager)field(fileOps, "mdManager")).setServerAndRetrieveMetaData(server, null,
+					fileOps.createSetServerResultProc(server, false), genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, genrap.ui.appLogic.mgrs.types.SchemaSynchMode.createUserDrivenMode());
+			}
+			return main;
 		}
 
 		// The first control under root (root included), breadth first, whose type name ends so.
@@ -203,31 +220,11 @@ namespace GenRap.Tests
 		[Fact]
 		public void aFieldDraggedFromTheDataTreeToThePageShowsItsFetchedRows()
 		{
-			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			Directory.CreateDirectory(dir);
-			string xsd = Path.Combine(dir, "shop.xsd"), xml = Path.Combine(dir, "shop.xml");
-			File.WriteAllText(xsd, "<?xml version=\"1.0\"?><xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">"
-				+ "<xs:element name=\"Customer\"><xs:complexType><xs:sequence><xs:element ref=\"Order\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence>"
-				+ "<xs:attribute name=\"name\" type=\"xs:string\" use=\"required\"/></xs:complexType></xs:element>"
-				+ "<xs:element name=\"Order\"><xs:complexType><xs:sequence/><xs:attribute name=\"amount\" type=\"xs:decimal\" use=\"required\"/></xs:complexType></xs:element>"
-				+ "<xs:element name=\"Shop\"><xs:complexType><xs:sequence><xs:element ref=\"Customer\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
-			File.WriteAllText(xml, "<?xml version=\"1.0\"?><Shop><Customer name=\"Alder Ltd\"><Order amount=\"12.5\"/></Customer><Customer name=\"Birch plc\"/></Shop>");
-
-			genrap.ui.appLogic.main.AppMain main = startDesigner();
-			object appComp = field(main, "appComp");
-			genrap.ui.appLogic.mgrs.operations.FileOperations fileOps = (genrap.ui.appLogic.mgrs.operations.FileOperations)field(appComp, "fileOperations");
-			Server server = Server.createXml(XMLServer.create(xml, xsd));
-			((genrap.ui.appLogic.mgrs.operations.MetaDataManager)field(fileOps, "mdManager")).setServerAndRetrieveMetaData(server, null,
-				fileOps.createSetServerResultProc(server, false), genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, genrap.ui.appLogic.mgrs.types.SchemaSynchMode.createUserDrivenMode());
-			System.Func<ELState> els = () => ((DocumentLogicState)((genrap.ui.appLogic.models.AppProxy)field(appComp, "appProxy")).getELStateModel().get()).asLogic();
+			string dir;
+			genrap.ui.appLogic.main.AppMain main = startDesigner(null, shopServer(out dir));
+			System.Func<ELState> els = () => ((DocumentLogicState)((genrap.ui.appLogic.models.AppProxy)field(field(main, "appComp"), "appProxy")).getELStateModel().get()).asLogic();
 			WF.Form form = WF.Application.OpenForms[0];
-			WF.Control tree = null, view = null;
-			for (System.Collections.Generic.List<WF.Control> all = new System.Collections.Generic.List<WF.Control> { form }; all.Count > 0; all.RemoveAt(0))
-			{
-				foreach (WF.Control c in all[0].Controls) all.Add(c);
-				if (tree == null && all[0] is WF.TabPage) tree = find(all[0], "NativeControl+MyControl");
-				if (all[0].GetType().FullName.EndsWith("ReportView+MyControl")) view = all[0];
-			}
+			WF.Control tree = find(find(form, "TabPage"), "NativeControl+MyControl"), view = find(form, "ReportView+MyControl");
 			WF.Timer timer = new WF.Timer();
 			try
 			{
@@ -328,16 +325,9 @@ namespace GenRap.Tests
 		[Fact]
 		public void retrievingTheSchemaOfAReopenedXmlReportBringsTheRelationsOfTheAddedEntities()
 		{
-			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			Directory.CreateDirectory(dir);
-			string xsd = Path.Combine(dir, "shop.xsd"), xml = Path.Combine(dir, "shop.xml");
-			File.WriteAllText(xsd, "<?xml version=\"1.0\"?><xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">"
-				+ "<xs:element name=\"Customer\"><xs:complexType><xs:sequence><xs:element ref=\"Order\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element>"
-				+ "<xs:element name=\"Order\"><xs:complexType><xs:sequence/><xs:attribute name=\"amount\" type=\"xs:decimal\"/></xs:complexType></xs:element>"
-				+ "<xs:element name=\"Shop\"><xs:complexType><xs:sequence><xs:element ref=\"Customer\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
-			File.WriteAllText(xml, "<?xml version=\"1.0\"?><Shop><Customer><Order amount=\"12.5\"/></Customer></Shop>");
+			string dir;
 			XMLDataSource source = new XMLDataSource(new DotnetXMLReader());
-			Assert.True(source.setServer(Server.createXml(XMLServer.create(xml, xsd))).isOk());
+			Assert.True(source.setServer(shopServer(out dir)).isOk());
 			ODDLSchema full = source.retrieveODDL().asSchema();
 			ODDLSchema saved = full.setEr(full.getEr().setEntities(EntityDefs.EMPTY.put("Order", full.getEr().getEntities().tryGet("Order"))).setRels(RelationshipDefs.EMPTY));
 			ServerState state = ServerState.create(source.getServer(), ODDLState.createOnline(OperationStatus.createOk()), RetrievingState.create(true));
