@@ -55,17 +55,21 @@ namespace GenRap.Tests
 				"{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0 " + text + "\\par}", null, null));
 		}
 
-		// A word cut out of a paragraph (or rich text from the clipboard) pasted at another paragraph's end flows into that
-		// paragraph: "one" + "beta" gives the one paragraph "onebeta", not "beta" as a paragraph of its own.
-		[Fact]
-		public void aCutWordPastedAtAParagraphEndJoinsThatParagraph()
+		// A word cut out of a paragraph pasted at another paragraph's end or start flows into that paragraph: "one" + "beta"
+		// gives the one paragraph "onebeta" (or "betaone"), not "beta" as a paragraph of its own.
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void aCutWordPastedAtAParagraphEndOrStartJoinsThatParagraph(bool atStart)
 		{
 			ReportSchema report = rtf("one");
 			RSReportContPtr main = RSReportContPtr.create(ReportElemPtr.createMainContent(), RSContentPtr.EMPTY);
 			genrap.reportschema.clipboard.RSClipboard clip = genrap.reportschema.clipboard.RSClipboard.createContent(genrap.reportschema.clipboard.ContentClipboardExt.create(
 				genrap.reportschema.clipboard.ClipboardDataContext.create(genrap.reportschema.clipboard.EntityTails.EMPTY, genrap.reportschema.clipboard.ValueTails.EMPTY),
 				rtf("beta").getContent(), null, true, null));
-			RSCaret caret = RSCaret.create(main, RSCaretPtr.mkInside(0, RSCaretElemPtr.createPar(RSCaretParPtr.createParEnd())));
+			RSCaret caret = RSCaret.create(main, RSCaretPtr.mkInside(0, RSCaretElemPtr.createPar(atStart
+				? RSCaretParPtr.createInside(RSCaretElemPar.create(0, RSParElemPtr.createTextPos(RSParTextPtr.create(0, Side.createLeft()))))
+				: RSCaretParPtr.createParEnd())));
 			RSContent pasted = genrap.manip.impl.complex.Paste.paste(genrap.odl.intf.types.erschema.ERSchema.create(genrap.odl.intf.types.erschema.EntityDefs.EMPTY,
 				genrap.odl.intf.types.erschema.RelationshipDefs.EMPTY, genrap.odl.intf.types.erschema.FunctionDefs.EMPTY), clip,
 				genrap.reportschema.SelectedRemapperArray.EMPTY, report, RSPlace.createCaret(caret), null).getReport().getContent();

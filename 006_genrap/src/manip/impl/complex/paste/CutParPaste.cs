@@ -70,7 +70,9 @@ namespace genrap.manip.impl.complex.paste
 			// first element when that part is joined on.
 			RSContent current = contentManip.getResult();
 			RSParElem nextElemOrNull = null;
-			bool joinRight = split.getCut() && lastIx >= 0 && lastIx + 1 < current.getElems().size()
+			// At a paragraph's start the split cuts nothing either, and the clip flows into that paragraph.
+			bool atParStart = sufix.isInside() && sufix.asInside().getElemPtr().isPar() && split.getIx() == sufix.asInside().getPos();
+			bool joinRight = (split.getCut() || atParStart) && lastIx >= 0 && lastIx + 1 < current.getElems().size()
 				&& current.getElems().get(lastIx).isPar() && current.getElems().get(lastIx + 1).isPar();
 			if (joinRight)
 			{
