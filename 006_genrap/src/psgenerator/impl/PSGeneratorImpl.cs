@@ -66,6 +66,8 @@ namespace genrap.psgenerator.impl
                 else if (!returnCode.isOk())
                     throw Err.errM(returnCode);
             }
+            // The header announces the page count at the end, so the trailer follows the last page.
+            returnCode = psGenerator.generateFooter();
             // A failure while closing the stream is reported as the disposed error.
             try
             {
@@ -75,8 +77,8 @@ namespace genrap.psgenerator.impl
             {
                 return PSReturnCode.createError(PSError.createDisposed());
             }
-            // Here returnCode holds the last page's result, or the header's result when there are
-            // no pages. On success the code carries the font check result.
+            // Here returnCode holds the trailer's result. On success the code carries the font
+            // check result.
             if (returnCode.isError())
                 return returnCode;
             else if (returnCode.isOk())
