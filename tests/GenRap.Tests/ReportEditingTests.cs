@@ -236,16 +236,22 @@ namespace GenRap.Tests
 			Assert.True(va.dispose().asShown().getLogY() > v.getLogY());
 		}
 
+		// The list (no rows fetched) copied with select all: what the copy hands the host clipboard.
+		private static genrap.logic.intf.types.RSClipboardData copiedList()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().selectAll();
+			LogicDoc doc = d.getDoc();
+			return new genrap.ui.appLogic.models.LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(),
+				new FixedFontMS(), ER, DICT, null, false, false).tryGetClipboardData(false);
+		}
+
 		// J7: the list (no rows fetched) copied with select all gives the clipboard's text flavour its header row, each cell
 		// closed by a tab as the text converter ends cell content, the cells separated by a tab.
 		[Fact]
 		public void aCopiedListGivesTheClipboardItsHeaderRow()
 		{
-			Designer d = new Designer();
-			d.getLogicMM().selectAll();
-			LogicDoc doc = d.getDoc();
-			genrap.logic.intf.types.RSClipboardData data = new genrap.ui.appLogic.models.LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(),
-				new FixedFontMS(), ER, DICT, null, false, false).tryGetClipboardData(false);
+			genrap.logic.intf.types.RSClipboardData data = copiedList();
 			Assert.StartsWith("customer\t\tamount\t\n", data.tryGetTxt());
 		}
 
@@ -270,11 +276,7 @@ namespace GenRap.Tests
 		[Fact]
 		public void aCopiedListComesBackFromTheClipboardInTheOwnFormat()
 		{
-			Designer d = new Designer();
-			d.getLogicMM().selectAll();
-			LogicDoc doc = d.getDoc();
-			genrap.logic.intf.types.RSClipboardData data = new genrap.ui.appLogic.models.LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(),
-				new FixedFontMS(), ER, DICT, null, false, false).tryGetClipboardData(false);
+			genrap.logic.intf.types.RSClipboardData data = copiedList();
 			genrap.ui.host.dotnet.clipboard.Clipboard clip = new genrap.ui.host.dotnet.clipboard.Clipboard();
 			clip.setData(genrap.logic.intf.types.ClipboardData.create(data.tryGetOwn(), null, data.tryGetTxt(), null, null));
 			genrap.convertschema.ClipboardDataToPaste pasted = clip.tryGetData(null);
@@ -287,11 +289,7 @@ namespace GenRap.Tests
 		[Fact]
 		public void aCopiedListPastesAsHtmlWithoutTheClipboardHeader()
 		{
-			Designer d = new Designer();
-			d.getLogicMM().selectAll();
-			LogicDoc doc = d.getDoc();
-			genrap.logic.intf.types.RSClipboardData data = new genrap.ui.appLogic.models.LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(),
-				new FixedFontMS(), ER, DICT, null, false, false).tryGetClipboardData(false);
+			genrap.logic.intf.types.RSClipboardData data = copiedList();
 			genrap.ui.host.dotnet.clipboard.Clipboard clip = new genrap.ui.host.dotnet.clipboard.Clipboard();
 			clip.setData(genrap.logic.intf.types.ClipboardData.create(null, data.tryGetHtml(), null, null, null));
 			ocean.common.ProcQueue downloadQueue = new ocean.common.ProcQueue(new ocean.common.Monitor(), "Download");
