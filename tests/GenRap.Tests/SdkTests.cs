@@ -79,5 +79,66 @@ namespace GenRap.Tests
 			// The space follows "Hello" where its DejaVu Sans widths end (2.535 em at 12 pt from the 56.693 pt margin).
 			Assert.Contains("1 0 0 1 87.1", ExportTests.inflateStreams(pdf));
 		}
+
+		private class Handler : DesignerHandler
+		{
+			public void saveGrs(byte[] grs) { }
+			public void saveGrsAs(byte[] grs) { }
+			public bool isSaveAsSupported() { return false; }
+			public byte[] tryReloadGrs() { return null; }
+			public void close() { }
+		}
+
+		// The designer as the designer exec and the engine's Edit start it (runDesigner over an XML connection, no ufn, no
+		// flags): a saved report (ZennoRio's product list over its ds.xsd) shows its fetched rows on the page, and a new
+		// report gets the source's entities and stays online (no 'Error refreshing data', which sets the source offline).
+		[Fact]
+		public void theDesignerShowsASavedReportsRowsAndANewReportsEntities()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			DBConnection conn = DBConnection.createXMLDataSource(Path.Combine(dir, "data", "ds-en.xml"), Path.Combine(dir, "data", "ds.xsd"));
+			System.Func<object, string, object> field = (o, name) => o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+			System.Func<System.Func<bool>, int, bool> pump = (done, s) => {
+				for (DateTime end = DateTime.Now.AddSeconds(s); DateTime.Now < end && !done(); Thread.Sleep(20))
+					System.Windows.Forms.Application.DoEvents();
+				return done();
+			};
+			// The error box of a failed fetch is modal: it is closed so that the test goes on.
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Tick += delegate { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms) if (f.Modal) { f.Close(); break; } };
+			timer.Interval = 200;
+			timer.Start();
+			const string key = @"SOFTWARE\DalneRix\OCEAN GenRap\4.0";
+			using (Microsoft.Win32.RegistryKey k = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
+				k.SetValue("InstallDir", dir);
+			try
+			{
+				foreach (byte[] grs in new byte[][] { ZennoRio.ContextHelper.getProductListBuiltInGrs(new System.Globalization.CultureInfo("en"))[0], null })
+				{
+					DesignerComp comp = GenrapAPI.runDesigner(grs, null, new Handler(), conn, new Parameters(), null, true, false, false, false);
+					genrap.ui.appLogic.models.AppProxy proxy = (genrap.ui.appLogic.models.AppProxy)field(field(field(comp, "designerComp"), "appComp"), "appProxy");
+					System.Func<genrap.logic.intf.appliers.DocumentStore> store = () => ((genrap.logic.intf.appliers.DocumentOption)proxy.getDocumentModel().get()).getStore();
+					try
+					{
+						if (grs != null)
+							Assert.True(pump(() => ("" + ((genrap.logic.intf.appliers.DocumentLogicState)proxy.getELStateModel().get()).asLogic().getView()).Contains("text=Office"), 20));
+						else
+							Assert.True(pump(() => store().getOddlValue().getSchema().getSchema().getEr().getEntities().size() > 0 && store().getServerState().getRetrState().getEnabled(), 20));
+						// A fetch that fails sets the source offline soon after.
+						pump(() => false, 2);
+						Assert.True(store().getServerState().getOddlState().isOnline(), "" + store().getServerState());
+					}
+					finally
+					{
+						comp.dispose();
+					}
+				}
+			}
+			finally
+			{
+				timer.Dispose();
+				Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\DalneRix");
+			}
+		}
 	}
 }

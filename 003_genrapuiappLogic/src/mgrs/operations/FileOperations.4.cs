@@ -157,7 +157,13 @@ namespace genrap.ui.appLogic.mgrs.operations
             }
             else if (resOpt.isNone())
             {
-                // do nothing
+                // Nothing outside API mode. In API mode with no ufn the schema is the host's data
+                // source's own; retrieving comes back when it has been read.
+                if (apiMode)
+                {
+                    mdManager.retrieve(null, new RetrieveDependenciesProc(this, apiMode), null, SchemaSynchMode.createForcedAdding());
+                    return;
+                }
             }
             else
             {

@@ -729,10 +729,10 @@ namespace genrap.ui.appLogic.mgrs.operations
 		{
 			if(appRes.isOddl()) {
 				FileOperations _this = this;
-				// Same means the grs keeps its server and no connection is made, so retrieving is
-				// not re-enabled here.
+				// Same means the grs keeps its server and no connection is made, so retrieving
+				// comes back at once (as doOpenDocuments expects of every branch).
 				if(servRes.isSame()) {
-					//do nothing - no connection with server!
+					documentMM.setRetrievingState(RETR_ENABLED);
 				} else if(servRes.isOther()) {
 					// Outside API mode a schema from the server is appended quietly; in API mode
 					// it is force-added without user interaction.
