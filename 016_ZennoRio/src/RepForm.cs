@@ -834,6 +834,7 @@ namespace ZennoRio {
 				System.IO.File.Move( getFullFileName(old),   newPath );
 				// The tag follows the new name so later actions open the renamed file.
 				e.Node.Tag=ReportFile.createUser(newName);
+				if( e.Node==tree.SelectedNode ) { reportFile=tryCreateReportHandle(); }
 			}catch(Exception )  {
 				e.CancelEdit=true;
 			}

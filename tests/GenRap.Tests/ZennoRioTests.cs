@@ -1,8 +1,12 @@
 using System;
 using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Resources;
 using System.Text;
 using ZennoRio;
 using Xunit;
+using WF = System.Windows.Forms;
 
 namespace GenRap.Tests
 {
@@ -22,6 +26,46 @@ namespace GenRap.Tests
 				schema.schemaxml.SchemaXML.readXMLString(Encoding.UTF8.GetString(grs), genrap.fileformat.GenrapGrs.SCHEMA, "GenrapGrs", c.asUntyped(), genrap.reportschema.@base.LengthConverter.CONVERTER_COL);
 				Assert.True(genrap.fileformat.mapper.MapperFromFF.map(c.dispose()).isGrs());
 			}
+		}
+
+		// A user template renamed in the report dialog's tree (label edit) is the one Preview, Print and PDF then
+		// take: the selected report's file follows the new name.
+		[Fact]
+		public void aRenamedUserTemplateIsTheFileTheActionsTake()
+		{
+			Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			CultureInfo en = new CultureInfo("en");
+			string dir = Path.Combine(Path.GetTempPath(), "zr-rename-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			File.WriteAllBytes(Path.Combine(dir, "Mine.grs"), ContextHelper.getInvoiceListInitGrs(en));
+			ResourceManager rm = new ResourceManager(Config.UI_RESOURCES, typeof(ContextHelper).Assembly);
+			PreviewContext ctx = new PreviewContext(ZennoRio.ds.DataSet.createDataSet(en), ContextHelper.getInvoiceListBuiltInGrs(en),
+				ContextHelper.getInvoiceListBuiltInGrsNames(en), ContextHelper.getInvoiceListInitGrs(en), ZennoRio.ds.RepParams.EMPTY, dir, rm, en);
+			const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
+			// The dialog asks the engine whether editing is offered; the engine finds lang/ in the install folder the registry names.
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\DalneRix\OCEAN GenRap\4.0").SetValue("InstallDir", AppDomain.CurrentDomain.BaseDirectory);
+			RepForm form;
+			try
+			{
+				form = (RepForm)Activator.CreateInstance(typeof(RepForm), priv, null, new object[] { ctx, rm, en, "Reports" }, null);
+			}
+			finally
+			{
+				Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\DalneRix");
+			}
+			using (form)
+			{
+				WF.TreeView tree = (WF.TreeView)typeof(RepForm).GetField("tree", priv).GetValue(form);
+				form.Show();
+				WF.TreeNode mine = tree.Nodes[1].Nodes[0];
+				tree.SelectedNode = mine;
+				typeof(WF.TreeView).GetMethod("OnAfterLabelEdit", priv).Invoke(tree, new object[] { new WF.NodeLabelEditEventArgs(mine, "Renamed") });
+				object handle = typeof(RepForm).GetField("reportFile", priv).GetValue(form);
+				java.io.File file = (java.io.File)handle.GetType().GetMethod("getJFile").Invoke(handle, null);
+				Assert.Equal(Path.Combine(dir, "Renamed.grs"), file.getAbsolutePath());
+				Assert.True(File.Exists(file.getAbsolutePath()));
+			}
+			Directory.Delete(dir, true);
 		}
 	}
 }
