@@ -79,5 +79,39 @@ namespace GenRap.Tests
 			// The space follows "Hello" where its DejaVu Sans widths end (2.535 em at 12 pt from the 56.693 pt margin).
 			Assert.Contains("1 0 0 1 87.1", ExportTests.inflateStreams(pdf));
 		}
+
+		// The SDK's preview (GenrapAPI.preview's UIIntf.previewEx) of two A4 pages (65536 logical pixels an
+		// inch): page 2 picked in the page list is put at the view's top and stays the one the list shows.
+		[Fact]
+		public void aPagePickedInThePreviewStaysPicked()
+		{
+			genrap.renderschema.PrintDocPage page = genrap.renderschema.PrintDocPage.create(genrap.renderschema.DrawCmds.EMPTY);
+			genrap.renderschema.PrintDoc doc = genrap.renderschema.PrintDoc.create(genrap.renderschema.PrintDocPages.EMPTY.add(page).add(page),
+				genrap.renderschema.RenderDocDim.create(541900, 766300, genrap.renderschema.RenderPageOrient.createPortrait(), genrap.renderschema.RenderPageMargin.create(0, 0, 0, 0), 65536));
+			System.Windows.Forms.Control pane = genrap.ui.host.dotnet.intf.UIIntf.previewEx(genrap.ui.host.dotnet.intf.types.PrinterSettings.create("preview", null, null, null, null, null, null),
+				doc, null, genrap.lang.Dictionary.EMPTY, genrap.ui.host.resources.ExternalUILoader.loadExternalUIState().getIcons()).getComp().icomp.getNativeComp();
+			// Embedded in a caller's window, as the SDK hands the pane out.
+			System.Windows.Forms.Form form = new System.Windows.Forms.Form { Width = 800, Height = 600 };
+			pane.Dock = System.Windows.Forms.DockStyle.Fill;
+			form.Controls.Add(pane);
+			form.Show();
+			System.Windows.Forms.ComboBox pages = null;
+			for (System.Collections.Generic.List<System.Windows.Forms.Control> all = new System.Collections.Generic.List<System.Windows.Forms.Control> { pane }; all.Count > 0; all.RemoveAt(0))
+			{
+				if (all[0] is System.Windows.Forms.ComboBox && ((System.Windows.Forms.ComboBox)all[0]).Items.Count == 2) pages = (System.Windows.Forms.ComboBox)all[0];
+				foreach (System.Windows.Forms.Control c in all[0].Controls) all.Add(c);
+			}
+			// As a pick in the drop-down list: the index, the commit the list sends on, and the focus leaving
+			// the list for the page view, after which the list shows the page the preview gives it.
+			pages.SelectedIndex = 1;
+			foreach (string ev in new[] { "OnSelectionChangeCommitted", "OnLeave" })
+				typeof(System.Windows.Forms.ComboBox).GetMethod(ev, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(pages, new object[] { EventArgs.Empty });
+			for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(20))
+				System.Windows.Forms.Application.DoEvents();
+			string shown = pages.Text;
+			form.Close();
+			Assert.Equal("2", shown);
+		}
 	}
 }

@@ -582,12 +582,19 @@ namespace genrap.ui.appLogic.layouts
             }
         }
 
+        /// <summary>
+        /// The page a margin below the top of the view: the page picked is put there with its
+        /// margin above it (doPageChanged), and the last page is shown whole at the end of the
+        /// scroll range, where the view's top still holds the page before's last margin.
+        /// </summary>
         private class CurrentPageFilter : Filter
         {
             public virtual object filter(object o)
             {
                 PrintPreviewState state = (PrintPreviewState)o;
-                return new java.lang.Integer(tryGetDoc(state) == null ? -1 : state.getViewport().getFirstPageNo());
+                PrintDoc doc = tryGetDoc(state);
+                long pageH = doc == null ? 0L : doc.getDim().getPageHeight();
+                return new java.lang.Integer(doc == null ? -1 : pageH == 0L ? 0 : (int)((state.getViewport().getLogY() + state.getViewport().getLogYGap()) / pageH));
             }
         }
 
