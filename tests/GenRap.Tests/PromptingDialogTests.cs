@@ -45,6 +45,28 @@ namespace GenRap.Tests
 			Assert.Equal("42", args.get(0).getValue().asValue().get(0));
 		}
 
+		// The parameter wizard's Set value: the dialog prompts only the new parameter, gets the
+		// report's other arguments along and must hand back exactly the prompted one (the wizard
+		// ensures one argument; with the others returned too, the value was lost).
+		[Fact]
+		public void okHandsBackOnlyThePromptedArguments()
+		{
+			PromptingDefValConst defaults = PromptingDefValConst.create(".", "text", "2026-12-13");
+			ParamDataType number = ParamDataType.create(DataType.createDecimal(), false);
+			RSQueryArgs args = RSQueryArgs.EMPTY.add(RSQueryArgHelper.createValueArg("limit", RSQueryArgValue.createValue(DataValueArray.EMPTY.add("50")), number))
+				.add(RSQueryArgHelper.createValueArg("max", RSQueryArgValue.createValue(DataValueArray.EMPTY.add("0")), number));
+			PromptingState state = PromptingStateFactoryFunc.createInitialPromptingState(ParameterPrompts.EMPTY.put(ParamFunc.getDefaultPrompt("max", number, defaults)), RSEntityParams.EMPTY,
+				RSQueryValueParams.EMPTY.put("limit", number), args, MetaDataHelper.createEmptyODDL(Server.createExternalXml()), ODDLState.createNoDataSource(), defaults,
+				DataLimit.createFetchAll(), SchemaPrivilegesOption.createNone(), PromptingLangConst.create("typed", defaults), false, null);
+
+			state = invoke(state, PromptingDialogCmd.mkParamValueChanged("max", PromptingDialogValueChange.createValueChange(ParameterValueChange.createSingleValueChanged("88"))));
+			PromptingDialogExtCmds cmds = invokeCmds(ref state, PromptingDialogCmd.createOkPressed());
+			RSQueryArgs result = cmds.get(cmds.size() - 2).asSetResult();
+			Assert.Equal(1, result.size());
+			Assert.Equal("max", result.get(0).getName());
+			Assert.Equal("88", result.get(0).getValue().asValue().get(0));
+		}
+
 		// One command through the dialog's own PromptingNianio, as its invoker applies it.
 		private static PromptingDialogExtCmds invokeCmds(ref PromptingState state, PromptingDialogCmd cmd)
 		{

@@ -162,8 +162,9 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 
 		/// <summary>
 		/// With an invalid visible parameter the dialog stays open, shows the problem and moves the
-		/// focus there. Otherwise the arguments of every parameter that has a value, then the
-		/// passed arguments no prompt took, become the result.
+		/// focus there. Otherwise the arguments of every parameter that has a value become the
+		/// result; passed arguments no prompt took stay with the caller (the parameter wizard's
+		/// value dialog takes back exactly its one argument).
 		/// </summary>
 		public virtual PromptingState okPressed(PromptingState state, PromptingDialogExtCmds.AccIntfFunc deliverer)
 		{
@@ -189,9 +190,6 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 				if (argOrNull != null)
 					args = args.add(argOrNull);
 			}
-			RSQueryArgs external = state.getDataUpdater().getExternalArgs();
-			for (int i = 0, n = external.size(); i < n; i++)
-				args = args.add(external.get(i));
 			deliverer.post(PromptingDialogExtCmd.createSetResult(args));
 			return self.close(state, deliverer);
 		}
