@@ -446,8 +446,9 @@ namespace genrap.engine {
 
 		private HostPrinterSettings getPrinterSettings() {
 			string device = printerDeviceName == null || printerDeviceName.Length == 0 ? null : printerDeviceName;
-			java.lang.Long from = fromPage > 0 ? new java.lang.Long(fromPage) : null;
-			java.lang.Long to = toPage > 0 ? new java.lang.Long(toPage) : null;
+			// The settings count pages from 0 (PdfGenerator, PrintDialog); FromPage and ToPage from 1.
+			java.lang.Long from = fromPage > 0 ? new java.lang.Long(fromPage - 1) : null;
+			java.lang.Long to = toPage > 0 ? new java.lang.Long(toPage - 1) : null;
 			return HostPrinterSettings.create(getJobName(), device, from, to, null, null, null);
 		}
 

@@ -87,5 +87,37 @@ namespace GenRap.Tests
 
 			Assert.Matches("<td[^>]*>\\s*<p[^>]*><span[^>]*>FAW/0000001/2007</span></p>\\s*</td>", File.ReadAllText(htmlPath));
 		}
+
+		// FromPage and ToPage count the report's pages from 1, as a caller reads them: From = To = 2 exports the second page alone.
+		[Fact]
+		public void theEnginesPageRangeCountsPagesFromOne()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			string grsPath = Path.Combine(dir, "engine-pages.grs");
+			string pdfPath = Path.Combine(dir, "engine-pages.pdf");
+			SdkTests.writeGrs(grsPath, "First", "Second");
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\DalneRix\OCEAN GenRap\4.0").SetValue("InstallDir", dir);
+			ManualResetEvent quit = new ManualResetEvent(false);
+			try
+			{
+				GenRapEngine engine = new GenRapEngineImpl();
+				engine.ReportFilePath = grsPath;
+				engine.DataSource = "xml::uri=" + Path.Combine(dir, "data", "ds-en.xml") + ";xsd=" + Path.Combine(dir, "data", "ds.xsd") + ";";
+				engine.FromPage = 2;
+				engine.ToPage = 2;
+				engine.Quit += delegate { quit.Set(); };
+				engine.ExportOutFilePath = pdfPath;
+				engine.ExportToPDF();
+			}
+			finally
+			{
+				Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\DalneRix");
+			}
+
+			Assert.True(quit.WaitOne(60000));
+			string pdf = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(pdfPath));
+			Assert.Contains("/Count 1", pdf);
+			Assert.Contains("(" + ExportTests.glyphs("Second") + ") Tj", ExportTests.inflateStreams(pdf));
+		}
 	}
 }

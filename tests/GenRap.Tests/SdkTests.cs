@@ -22,10 +22,9 @@ namespace GenRap.Tests
 			public void run() { done.Set(); }
 		}
 
-		[Fact]
-		public void aReportOverAnXmlSourceIsExportedToPdf()
+		// A .grs of one paragraph a page (pages parted by page breaks), saved as the designer saves a report made without a data source.
+		internal static void writeGrs(string grsPath, params string[] pages)
 		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			RSContent empty = RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, RSContentElems.EMPTY);
 			Length cm2 = Length.create(2, "cm");
 			Length pt0 = Length.create(0, "pt");
@@ -35,20 +34,29 @@ namespace GenRap.Tests
 			RSBorderLine none = RSBorderLine.create(LineStyle.createNone(), pt0, Color.createTransparent());
 			RSPar par = RSPar.create(font, RSHTabPosArray.EMPTY, RSMargin.create(pt0, pt0, pt0, pt0), RSMargin.create(pt0, pt0, pt0, pt0),
 				RSParBorder.create(none, none, none, none), RSTextAlign.createLeft(), RSDirection.createLeftToRight(), RSLineSpacing.createMultiple(1),
-				RSTextIndent.createNone(), RSParElems.EMPTY.add(RSParElem.create(font, RSParElemKind.createText("Hello SDK"))), true,
-				BackgroundStyle.createSolidFill(Color.createTransparent()));
+				RSTextIndent.createNone(), RSParElems.EMPTY, true, BackgroundStyle.createSolidFill(Color.createTransparent()));
+			RSContentElems elems = RSContentElems.EMPTY;
+			foreach (string text in pages)
+				elems = (elems.size() == 0 ? elems : elems.add(RSContentElem.createPageBr())).add(RSContentElem.createPar(par.setElems(RSParElems.EMPTY.add(RSParElem.create(font, RSParElemKind.createText(text))))));
 			ReportSchema rpt = ReportSchema.create(
 				PageDim.create(Length.create(21, "cm"), Length.create(29.7, "cm"), RSPageOrient.createPortrait()),
-				RSMargin.create(cm2, cm2, cm2, cm2), RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, RSContentElems.EMPTY.add(RSContentElem.createPar(par))),
+				RSMargin.create(cm2, cm2, cm2, cm2), RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, elems),
 				RSReportHeaders.create(Length.create(0.5, "cm"), Length.create(0.5, "cm"), null, null, HeaderFooter.create(empty, empty)),
 				RSEntityParams.EMPTY, IdentGenSeed.create("id", 1), Length.create(1.25, "cm"), RSQueryValueParams.EMPTY, null);
 			// As the designer saves a report made without a data source: an empty schema with the SQL mapping, which yields to the connection's.
 			ODDLSchema emptySchema = ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY),
 				Mapping.createSql(SQLMapping.create(EntitiesSQLMapping.EMPTY, RelsSQLMapping.EMPTY, FunctionMapping.EMPTY)));
 			GenrapGrs grs = GenrapGrs.create(rpt, TreeData.EMPTY, null, null, emptySchema, RSQueryArgs.EMPTY, null, DatabaseServerOption.createNone(), null, null);
+			File.WriteAllText(grsPath, schema.schemaxml.SchemaXML.writeXML(grs.traverser(), GenrapGrs.SCHEMA, GenrapGrs.TYPE_NAME));
+		}
+
+		[Fact]
+		public void aReportOverAnXmlSourceIsExportedToPdf()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			string grsPath = Path.Combine(dir, "sdk-test.grs");
 			string pdfPath = Path.Combine(dir, "sdk-test.pdf");
-			File.WriteAllText(grsPath, schema.schemaxml.SchemaXML.writeXML(grs.traverser(), GenrapGrs.SCHEMA, GenrapGrs.TYPE_NAME));
+			writeGrs(grsPath, "Hello SDK");
 			File.Delete(pdfPath);
 
 			// The SDK finds lang/ in the install folder the registry names (here the test's folder, as an installation sets it).
