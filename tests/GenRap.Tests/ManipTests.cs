@@ -55,12 +55,14 @@ namespace GenRap.Tests
 				"{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0 " + text + "\\par}", null, null));
 		}
 
-		// A word cut out of a paragraph pasted at another paragraph's end or start flows into that paragraph: "one" + "beta"
-		// gives the one paragraph "onebeta" (or "betaone"), not "beta" as a paragraph of its own.
+		// A word cut out of a paragraph pasted at another paragraph's end (its end mark, or after its last letter as the caret
+		// stands after typing) or start flows into that paragraph: "one" + "beta" gives the one paragraph "onebeta" (or
+		// "betaone"), not "beta" as a paragraph of its own.
 		[Theory]
-		[InlineData(false)]
-		[InlineData(true)]
-		public void aCutWordPastedAtAParagraphEndOrStartJoinsThatParagraph(bool atStart)
+		[InlineData(false, false)]
+		[InlineData(true, false)]
+		[InlineData(false, true)]
+		public void aCutWordPastedAtAParagraphEndOrStartJoinsThatParagraph(bool atStart, bool afterLastLetter)
 		{
 			ReportSchema report = rtf("one");
 			RSReportContPtr main = RSReportContPtr.create(ReportElemPtr.createMainContent(), RSContentPtr.EMPTY);
@@ -69,6 +71,7 @@ namespace GenRap.Tests
 				rtf("beta").getContent(), null, true, null));
 			RSCaret caret = RSCaret.create(main, RSCaretPtr.mkInside(0, RSCaretElemPtr.createPar(atStart
 				? RSCaretParPtr.createInside(RSCaretElemPar.create(0, RSParElemPtr.createTextPos(RSParTextPtr.create(0, Side.createLeft()))))
+				: afterLastLetter ? RSCaretParPtr.createInside(RSCaretElemPar.create(0, RSParElemPtr.createTextPos(RSParTextPtr.create(2, Side.createRight()))))
 				: RSCaretParPtr.createParEnd())));
 			RSContent pasted = genrap.manip.impl.complex.Paste.paste(genrap.odl.intf.types.erschema.ERSchema.create(genrap.odl.intf.types.erschema.EntityDefs.EMPTY,
 				genrap.odl.intf.types.erschema.RelationshipDefs.EMPTY, genrap.odl.intf.types.erschema.FunctionDefs.EMPTY), clip,
