@@ -55,7 +55,8 @@ namespace genrap.manip.impl.complex.paste
 			contentManip.mapPasteCondSels(content, split.getIx());
 
 			int lastIx = split.getIx() + inserted - 1;
-			// At a paragraph's end (its end mark or after its last letter) the split cuts nothing, but that paragraph still takes the clip in.
+			// At a paragraph's end (its end mark or after its last letter) the split cuts nothing, but
+			// that paragraph still takes the clip in.
 			RSCaretPtr sufix = caret.getSufix();
 			bool atParEnd = sufix.isInside() && sufix.asInside().getElemPtr().isPar() && split.getIx() == sufix.asInside().getPos() + 1;
 			if (split.getCut() || atParEnd)
