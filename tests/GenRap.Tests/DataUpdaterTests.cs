@@ -222,13 +222,15 @@ namespace GenRap.Tests
 		{
 			string dir;
 			genrap.ui.appLogic.main.AppMain main = startDesigner(null, shopServer(out dir));
-			System.Func<ELState> els = () => ((DocumentLogicState)((genrap.ui.appLogic.models.AppProxy)field(field(main, "appComp"), "appProxy")).getELStateModel().get()).asLogic();
+			genrap.ui.appLogic.models.AppProxy proxy = (genrap.ui.appLogic.models.AppProxy)field(field(main, "appComp"), "appProxy");
+			System.Func<ELState> els = () => ((DocumentLogicState)proxy.getELStateModel().get()).asLogic();
 			WF.Form form = WF.Application.OpenForms[0];
 			WF.Control tree = find(find(form, "TabPage"), "NativeControl+MyControl"), view = find(form, "ReportView+MyControl");
 			WF.Timer timer = new WF.Timer();
 			try
 			{
-				pump(() => false, 1000);
+				// The source's schema is retrieved in the background: the tree shows Customer once it is in.
+				Assert.True(pump(() => ("" + proxy.getErSchemaModel().get()).Contains("Customer"), 10000));
 				// The tree's rows are 18 pixels high: the source's entities (row 1) and Customer (row 2) are expanded at
 				// their plus signs, then Customer's name (row 4) is pressed and dragged.
 				mouse(tree, 8, 30, "OnMouseDown");
