@@ -154,7 +154,7 @@ namespace GenRap.Tests
 		}
 
 		// A server given is handed to the metadata manager as the data source wizard's end hands it.
-		private static genrap.ui.appLogic.main.AppMain startDesigner(genrap.lang.Dictionary dictionary = null, Server server = null)
+		internal static genrap.ui.appLogic.main.AppMain startDesigner(genrap.lang.Dictionary dictionary = null, Server server = null)
 		{
 			// Application.run's factories; the dictionary (lang/ beside GenRap.exe) stays empty beside the test host.
 			genrap.config.ui.types.ExternalUIState ui = genrap.ui.host.resources.ExternalUILoader.loadExternalUIState();

@@ -21,5 +21,31 @@ namespace GenRap.Tests
 			labels.set(DictLabels.create().put(DictLabel.create("pages", "Seite % von %")));
 			Assert.Equal("Seite 3 von 9", label.get());
 		}
+
+		// The designer's window title ("document - program name") follows a change of language as its menus do:
+		// the designer as GenRap.exe starts it, switched from English to Polish (View > the language), reads the
+		// Polish program name.
+		[Fact]
+		public void theDesignersTitleFollowsTheLanguage()
+		{
+			genrap.lang.Dictionary dict = genrap.lang.Dictionary.EMPTY;
+			foreach (string[] l in new[] { new[] { "en", "English", "Report designer" }, new[] { "pl", "Polski", "Projektant raportu" } })
+				dict = dict.put(DictionaryEntry.create(l[0], l[1], l[1], DictLabels.create().put(DictLabel.create(genrap.lang.helpers.TitleDictLabelKeys.getApplicationName().getKey(), l[2]))));
+			genrap.ui.appLogic.main.AppMain main = DataUpdaterTests.startDesigner(dict);
+			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			Model title = ((SimpleModel)typeof(genrap.ui.appLogic.main.AppMain).GetField("titleSM", flags).GetValue(main)).getModel();
+			genrap.ui.appLogic.main.AppComp comp = (genrap.ui.appLogic.main.AppComp)typeof(genrap.ui.appLogic.main.AppMain).GetField("appComp", flags).GetValue(main);
+			try
+			{
+				comp.setLang("en", dict);
+				Assert.Equal(" - Report designer", title.get());
+				comp.setLang("pl", dict);
+				Assert.Equal(" - Projektant raportu", title.get());
+			}
+			finally
+			{
+				main.getFrameH().dispose();
+			}
+		}
 	}
 }

@@ -314,8 +314,9 @@ namespace genrap.ui.appLogic.main
             disposer.add(mainPanel.add(statusBar.getHandle(), GridLayout.createLocation(GridLocation.createBottom())));
             comp = mainPanel.getHandle();
 
-            // The title follows the document name.
+            // The title follows the document name and the language of the program name.
             disposer.add(new CachedModel(new FilterModel(docM, new TitleFilter(dictionary)), Comparators.getEqualsComparator()).addListener(new TitleProc(this, docM, titleSetter)));
+            disposer.add(dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getApplicationName()).addListener(new TitleProc(this, docM, titleSetter)));
             new TitleProc(this, docM, titleSetter).run();
 
             disposer.add(new DisposableProc(new DisposeProc(exitMgr, viewStatusUpdater, expressionUpdater, renderingUpdater, dataUpdater, fileOperations, htmlOperations, rtfOperations, pdfOperations, psOperations, xlsOperations, mdManager, oddlParamsMgr, oddlToolbarMgr, exprMgr, reportRepositoryMgrOrNull, repositoryMgr, linksMgr, ecFactory, scrollQueue, printQueue, downloadQueue, errorHandler)));
