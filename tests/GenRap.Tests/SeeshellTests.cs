@@ -53,5 +53,25 @@ namespace GenRap.Tests
 			m.post(genrap.ui.compLib.types.ScBarCmd.mkSetBounds(Point.create(1, 82), Size.create(181, 17)));
 			Assert.Equal(new System.Drawing.Rectangle(1, 82, 181, 17), m.getComp().Bounds);
 		}
+
+		// A text label as dialogs show it (the About box's build, the password dialog's database name) is as high as
+		// its text: an underscore under the line is drawn, not cut off at the label's foot.
+		[Fact]
+		public void aLabelShowsTheUnderscoreUnderItsLine()
+		{
+			genrap.ui.framework.Comp label = genrap.ui.compLib.dotnet.seeshell.wrappers.Label.create(new ocean.models.ConstModel("____")).getComp();
+			genrap.ui.framework.types.Dim size = (genrap.ui.framework.types.Dim)label.getPreferredSizeModel().get();
+			System.Windows.Forms.Control c = label.icomp.getNativeComp();
+			c.Bounds = new System.Drawing.Rectangle(0, 0, size.getW(), size.getH());
+			bool drawn = false;
+			using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(size.getW(), size.getH()))
+			{
+				c.DrawToBitmap(b, c.Bounds);
+				for (int x = 0; x < b.Width; x++)
+					for (int y = 0; y < b.Height; y++)
+						drawn |= b.GetPixel(x, y).GetBrightness() < 0.5;
+			}
+			Assert.True(drawn);
+		}
 	}
 }

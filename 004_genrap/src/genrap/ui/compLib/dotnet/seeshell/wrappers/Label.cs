@@ -132,7 +132,7 @@ namespace genrap.ui.compLib.dotnet.seeshell.wrappers {
 
         /// <summary>
         /// Width: the given number of characters, or else the measured text plus 4 pixels. Height:
-        /// the measured text; a multi-line label with a width measures its text wrapped at that
+        /// the measured text and a pixel; a multi-line label with a width measures its text wrapped at that
         /// width, and a single-line label is its measured line high.
         /// </summary>
         private Dim computePreferredSize(string s) {
@@ -148,10 +148,11 @@ namespace genrap.ui.compLib.dotnet.seeshell.wrappers {
                 }
                 if (multi) {
                     SizeF wrapped = g.MeasureString(s.Length == 0 ? " " : s, comp.Font, w);
-                    h = Math.Max((int)Math.Ceiling(wrapped.Height), comp.Font.Height);
+                    h = Math.Max((int)Math.Ceiling(wrapped.Height) + 1, comp.Font.Height);
                 } else {
-                    // the measured line, at least a font height (Mono draws no text in a label lower than its line)
-                    h = Math.Max((int)Math.Ceiling(free.Height), comp.Font.Height);
+                    // the measured line and a pixel (Mono draws no text in a label lower than its line, and cuts
+                    // an underscore off a label just its line high), at least a font height
+                    h = Math.Max((int)Math.Ceiling(free.Height) + 1, comp.Font.Height);
                 }
                 return Dim.create(w, h);
             } finally {
