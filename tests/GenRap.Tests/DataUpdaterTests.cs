@@ -190,12 +190,12 @@ namespace GenRap.Tests
 			return null;
 		}
 
-		private static object field(object o, string name)
+		internal static object field(object o, string name)
 		{
 			return o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
 		}
 
-		private static bool pump(System.Func<bool> done, int ms)
+		internal static bool pump(System.Func<bool> done, int ms)
 		{
 			for (System.DateTime end = System.DateTime.Now.AddMilliseconds(ms); System.DateTime.Now < end && !done(); Thread.Sleep(20))
 				WF.Application.DoEvents();

@@ -32,9 +32,8 @@ namespace GenRap.Tests
 			foreach (string[] l in new[] { new[] { "en", "English", "Report designer" }, new[] { "pl", "Polski", "Projektant raportu" } })
 				dict = dict.put(DictionaryEntry.create(l[0], l[1], l[1], DictLabels.create().put(DictLabel.create(genrap.lang.helpers.TitleDictLabelKeys.getApplicationName().getKey(), l[2]))));
 			genrap.ui.appLogic.main.AppMain main = DataUpdaterTests.startDesigner(dict);
-			System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-			Model title = ((SimpleModel)typeof(genrap.ui.appLogic.main.AppMain).GetField("titleSM", flags).GetValue(main)).getModel();
-			genrap.ui.appLogic.main.AppComp comp = (genrap.ui.appLogic.main.AppComp)typeof(genrap.ui.appLogic.main.AppMain).GetField("appComp", flags).GetValue(main);
+			Model title = ((SimpleModel)DataUpdaterTests.field(main, "titleSM")).getModel();
+			genrap.ui.appLogic.main.AppComp comp = (genrap.ui.appLogic.main.AppComp)DataUpdaterTests.field(main, "appComp");
 			try
 			{
 				comp.setLang("en", dict);

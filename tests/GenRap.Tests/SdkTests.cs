@@ -105,12 +105,8 @@ namespace GenRap.Tests
 		{
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
 			DBConnection conn = DBConnection.createXMLDataSource(Path.Combine(dir, "data", "ds-en.xml"), Path.Combine(dir, "data", "ds.xsd"));
-			System.Func<object, string, object> field = (o, name) => o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
-			System.Func<System.Func<bool>, int, bool> pump = (done, s) => {
-				for (DateTime end = DateTime.Now.AddSeconds(s); DateTime.Now < end && !done(); Thread.Sleep(20))
-					System.Windows.Forms.Application.DoEvents();
-				return done();
-			};
+			System.Func<object, string, object> field = DataUpdaterTests.field;
+			System.Func<System.Func<bool>, int, bool> pump = (done, seconds) => DataUpdaterTests.pump(done, seconds * 1000);
 			// The error box of a failed fetch is modal: it is closed so that the test goes on.
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 			timer.Tick += delegate { foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms) if (f.Modal) { f.Close(); break; } };

@@ -132,8 +132,8 @@ namespace genrap.ui.compLib.dotnet.seeshell.wrappers {
 
         /// <summary>
         /// Width: the given number of characters, or else the measured text plus 4 pixels. Height:
-        /// the measured text and a pixel; a multi-line label with a width measures its text wrapped at that
-        /// width, and a single-line label is its measured line high.
+        /// the measured text and a pixel; a multi-line label with a width measures its text wrapped
+        /// at that width, and a single-line label is its measured line high.
         /// </summary>
         private Dim computePreferredSize(string s) {
             Graphics g = comp.CreateGraphics();
