@@ -972,8 +972,8 @@ namespace genrap.ui.appLogic.api {
 			
 			RSQueryArgs initQueryArgs = grs.getArgs();
 			
-			// Always passes null privileges to the prompt, whatever the caller supplied.
-			return parametersPrompting(grs.getRpt(), dataSource, oddlOrNull, initQueryArgs, passedQueryArgs, dictionary, cFactory, parentComp, ufn, null, uiThread, iconMapping);
+			// Passes the privileges the caller supplied to the prompt.
+			return parametersPrompting(grs.getRpt(), dataSource, oddlOrNull, initQueryArgs, passedQueryArgs, dictionary, cFactory, parentComp, ufn, privilegesOrNull, uiThread, iconMapping);
 		} 
 
 		private static RSQueryArgs parametersPrompting(ReportSchema rs, 
