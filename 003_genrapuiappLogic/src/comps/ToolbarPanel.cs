@@ -41,10 +41,16 @@ public class ToolbarPanel: Disposable
 
     public virtual void clear()
     {
-        // dispose() empties handlers but leaves the panel slots in disposers. Clearing the map
-        // afterwards means later adds treat every index as absent.
+        // dispose() empties handlers but leaves the panel slots in disposers. The slots are then
+        // disposed and the map cleared, so later adds start from an empty panel.
         dispose();
-        disposers.clear();
+        lock (@lock)
+        {
+            Iterator it = disposers.values().iterator();
+            while (it.hasNext())
+                ((Disposable) it.next()).dispose();
+            disposers.clear();
+        }//synchronized
     }
 
     public virtual void dispose()
