@@ -126,8 +126,13 @@ System.Threading.Monitor.Exit(monitor);		}
 			}
 			TreeViewNodes nodes = t.findSiblings(ptr);
 			// Both leaves are looked up among the siblings of ptr. If the anchor sits under
-			// another parent, anchorIx is -1 and nodes.get(-1) fails.
+			// another parent, anchorIx is -1 and the pick acts as a single pick.
 			int anchorIx = t.findAmongSiblings(anchor, nodes);
+			if (anchorIx == -1)
+			{
+				t.selectAsSingle(ptr);
+				return;
+			}
 			int ix = t.findAmongSiblings(ptr, nodes);
 			TreeNodesPtr selection;
 			// The range is inclusive in either direction. Anchor at 4 and click at 1 selects 1 to
