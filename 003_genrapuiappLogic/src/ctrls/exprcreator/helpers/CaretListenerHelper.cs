@@ -264,12 +264,12 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
             ItemType type;
 
             // The order matters: the param check comes first, and an attribute is reached only
-            // when a ']' follows without a '[' before it.
+            // when a ']' follows and a '/' path step comes before the name.
             if (regex.match(left, paramStartPattern) && regex.match(right, paramStopPattern))
             {
                 type = ItemType.createValueParam(true);
             }
-            else if (regex.match(left, entityStartPattern) && regex.match(right, fieldStopPattern))
+            else if (regex.match(left, entityStartPattern) && StringHelper.indexOf(left, '/') == -1 && regex.match(right, fieldStopPattern))
             {
                 type = ItemType.createEntity(true);
             }
