@@ -2771,7 +2771,7 @@ namespace genrap.ui.appLogic.fd
 				else {
 					throw Err.errM(kind);
 				}
-
+				this.dialog.groupSM.set(val);
 			}
 		}
 
