@@ -209,6 +209,7 @@ namespace genrap.ui.appLogic.fd
 							// current pointer for the new one, keeping exactly one chosen action
 							// per remapper.
 							String id = ptr.get(0);
+							bool found = false;
 							for (int i = 0, n = oldPtrs.size(); i < n; i++)
 							{
 								if (id.Equals(oldPtrs.get(i).get(0)))
@@ -218,9 +219,14 @@ namespace genrap.ui.appLogic.fd
 									// it is replaced by itself, so the set stays one per remapper.
 									oldPtrs = oldPtrs.remove(i);
 									oldPtrs = oldPtrs.add(ptr);
+									found = true;
 								}
 							}
 
+							if (!found)
+							{
+								oldPtrs = oldPtrs.add(ptr);
+							}
 							treeView = treeView.setNodesPtr(oldPtrs);
 							dam.treeSM.set(treeView);
 							break;
@@ -400,7 +406,10 @@ namespace genrap.ui.appLogic.fd
 						// touching the tree returns one action per remapper that has any. With no
 						// children (the empty placeholder) the pointer stays at depth 1 and yields
 						// no data.
-						ptr = ptr.add(children.asChildren().get(0).getId());
+						if (children.asChildren().size() > 0)
+						{
+							ptr = ptr.add(children.asChildren().get(0).getId());
+						}
 					}
 					else
 					{
