@@ -25,6 +25,8 @@ namespace genrap.ui.appLogic.filter {
         
         private readonly ocean.common.Proc initialFocusTransfer;
         
+        private ocean.common.Proc currentFocusTransferOrNull;
+        
         private static readonly genrap.ui.appLogic.filter.types.FilterExprOpArg DEFAULT_ARG = genrap.ui.appLogic.filter.types.FilterExprOpArg.create(genrap.ui.appLogic.filter.types.ArgType.createDataType(genrap.odl.intf.types.datatypes.DataType.createString()), "", genrap.ui.appLogic.filter.types.ArgumentKind.createValue());
         
         private const int MAX_LABEL_LENGTH = 70;
@@ -97,7 +99,7 @@ namespace genrap.ui.appLogic.filter {
             this.argumentsPanel = this.createArgumentsPanel(pc);
             // One row: the operation combo box first, then the argument editors to its right.
             genrap.ui.framework.Panel opsPanel = genrap.ui.framework.FrameworkCreator.createPanel(new genrap.ui.appLogic.layouts.UniLayout(0, 1, 10, 0));
-            // Focus on leaving the operation list goes through a shared holder, so it reaches
+            // Focus on leaving the operation list goes through this component's holder, so it reaches
             // whichever first-argument editor exists at that moment.
             ocean.common.Proc currentFocusTransferProc = new genrap.ui.appLogic.filter.FilterExprComp.CurrentFocusTransferProc(this);
             genrap.ui.framework.CompHandle opsCompHandle = this.createOperationList(currentFocusTransferProc);
@@ -150,6 +152,7 @@ namespace genrap.ui.appLogic.filter {
             genrap.ui.appLogic.filter.types.FilterExprOpKindOption kindOption = filter.getOp();
             if (kindOption.isNone()) {
                 disposeArgs(0, args);
+                this.currentFocusTransferOrNull = null;
             }
             else {
                 if (kindOption.isOp()) {
@@ -198,7 +201,7 @@ namespace genrap.ui.appLogic.filter {
                     // Only the first argument's focus target is published. The operation list
                     // moves focus to it.
                     if ((i == 0)) {
-                        currentFocusTransferSM.set(argComp.getFocusTransfer());
+                        this.currentFocusTransferOrNull = argComp.getFocusTransfer();
                     }
                     args[i] = panel.add(argComp, genrap.ui.framework.types.ImmOption.createNone());
                 }
@@ -210,6 +213,9 @@ namespace genrap.ui.appLogic.filter {
             // Disposal comes after the model update, so removed editors are only torn down once
             // the new state is stored.
             disposeArgs(numArgs, args);
+            if ((args[0] == null)) {
+                this.currentFocusTransferOrNull = null;
+            }
         }
 
         /// <summary>
@@ -1333,12 +1339,14 @@ namespace genrap.ui.appLogic.filter {
             private genrap.ui.appLogic.filter.FilterExprComp owner;
 
             /// <summary>
-            /// Reads the shared static holder, not a per-instance field. Focus goes to the
-            /// first-argument editor most recently created by any instance.
+            /// Reads the owner's holder. Focus goes to the owner's current first-argument editor,
+            /// and nothing happens when there is none.
             /// </summary>
             public virtual void run() {
-                ocean.common.Proc currentFocusTranferProc = ((ocean.common.Proc)(genrap.ui.appLogic.filter.FilterExprComp.currentFocusTransferSM.get()));
-                currentFocusTranferProc.run();
+                ocean.common.Proc currentFocusTranferProc = this.owner.currentFocusTransferOrNull;
+                if ((currentFocusTranferProc != null)) {
+                    currentFocusTranferProc.run();
+                }
             }
 
             public CurrentFocusTransferProc(genrap.ui.appLogic.filter.FilterExprComp owner) {
