@@ -183,7 +183,28 @@ namespace genrap.ui.appLogic.filter
 					var valuesSetter = cube.getValuesSetter();
 					// The fetch runs outside the lock so callers can keep queueing and cancelling
 					// while values load.
-					outer.doFetchData(field, valuesSetter);
+					bool fetched = false;
+					try
+					{
+						outer.doFetchData(field, valuesSetter);
+						fetched = true;
+					}
+					finally
+					{
+						if (!fetched)
+						{
+							bool more;
+							lock (outer.listLock)
+							{
+								outer.isRunning = false;
+								more = !outer.fieldsToFetch.isEmpty();
+							}
+							if (more)
+							{
+								outer.valueRetrieverQueue.postProc(outer.getDataFetchProc());
+							}
+						}
+					}
 				}
 			}
 			public DataFetchProc(FilterValueRetrQueue outer)
