@@ -227,8 +227,8 @@ namespace genrap.ui.appLogic.filterEntHelper
 		}
 
 		/// <summary>
-		/// Same renaming as for attributes, but the new RelRef is not stored into the link here;
-		/// only the user-defined relation is replaced.
+		/// Same renaming as for attributes; both the RelRef and the user-defined relation of the
+		/// first link are replaced.
 		/// </summary>
 		private LinkExpr update(LinkExpr expr, string name)
 		{
@@ -242,6 +242,7 @@ namespace genrap.ui.appLogic.filterEntHelper
 				relRef = RelRef.create(relName);
 				link = link.setUserDefRel(_Entity_1.ufnIntf.tryGetUserDefRelForUFName(_Entity_1.rels
 					, relName));
+				link = link.setRelRef(relRef);
 				path = path.put(0, link);
 				return LinkExpr.create(expr.getEnvRef(), path);
 			}
