@@ -110,9 +110,9 @@ namespace genrap.ui.appLogic.helpers {
                             }
                             else {
                                 int contentIndex = selectedLinksIndexInContent.getContentIndex();
-                                // Only -1 is rejected here, and the index is not compared with
-                                // rSContentLinks.size() before get is called.
-                                if (contentIndex == -1) {
+                                // -1 means no content is selected. The upper bound protects get
+                                // from an index that has gone stale after links were removed.
+                                if (contentIndex == -1 || contentIndex >= rSContentLinks.size()) {
                                     result = false;
                                 }
                                 else {
