@@ -1027,6 +1027,13 @@ namespace genrap.ui.appLogic.helpers {
             return retVar;
         }
         
+        /// <summary>
+        /// True only when a border side exists and is switched off (line style none).
+        /// </summary>
+        static private bool noBd(genrap.logic.intf.types.BorderLine bdOrNull) {
+            return (bdOrNull != null && bdOrNull.getLineStyle().isNone());
+        }
+        
         static private bool getAllBordersSel(genrap.logic.intf.appliers.DocumentDoc doc) {
             bool retVar = false;
             genrap.logic.intf.appliers.DocumentLogicState state = doc.getLogic().getDocumentLogicState();
@@ -1123,7 +1130,9 @@ namespace genrap.ui.appLogic.helpers {
             if (state.isLogic()) {
                 genrap.logic.intf.types.ELState legionState = state.asLogic();
                 genrap.logic.intf.types.BdStyle bdStyle = legionState.getBdStyle();
-                retVar = (ActionsSelectionsFunc.correctBd(bdStyle.tryGetLeft(), bdStyle.getBdLine()) && ActionsSelectionsFunc.correctBd(bdStyle.tryGetRight(), bdStyle.getBdLine()) && ActionsSelectionsFunc.correctBd(bdStyle.tryGetBottom(), bdStyle.getBdLine()) && ActionsSelectionsFunc.correctBd(bdStyle.tryGetTop(), bdStyle.getBdLine()) && ActionsSelectionsFunc.correctBd(bdStyle.tryGetVertInner(), bdStyle.getBdLine()) && ActionsSelectionsFunc.correctBd(bdStyle.tryGetHorizInner(), bdStyle.getBdLine()));
+                // A side without a border has line style none; null means the selection mixes
+                // lines, except for inner lines, which a single cell or a paragraph does not have.
+                retVar = (ActionsSelectionsFunc.noBd(bdStyle.tryGetLeft()) && ActionsSelectionsFunc.noBd(bdStyle.tryGetRight()) && ActionsSelectionsFunc.noBd(bdStyle.tryGetBottom()) && ActionsSelectionsFunc.noBd(bdStyle.tryGetTop()) && (bdStyle.tryGetVertInner() == null || ActionsSelectionsFunc.noBd(bdStyle.tryGetVertInner())) && (bdStyle.tryGetHorizInner() == null || ActionsSelectionsFunc.noBd(bdStyle.tryGetHorizInner())));
             }
             else if (state.isNone()) {
                 retVar = false;
