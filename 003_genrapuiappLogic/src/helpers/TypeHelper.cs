@@ -21,7 +21,7 @@ namespace genrap.ui.appLogic.helpers
 			else if( type.isDecimal() )
 				return (string)dictionary.get( ControlconstDictLabelKeys.getDecimal() ).get();
 			else if( type.isInteger() )
-				return (string)dictionary.get( ControlconstDictLabelKeys.getDecimal() ).get();
+				return (string)dictionary.get( ControlconstDictLabelKeys.getInteger() ).get();
 			else if( type.isString() )
 				return (string)dictionary.get( ControlconstDictLabelKeys.getString() ).get();
 			else if( type.isError() )
