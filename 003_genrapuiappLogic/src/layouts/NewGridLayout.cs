@@ -421,9 +421,9 @@ public class NewGridLayout : genrap.ui.framework.Layout
                         {
                             if (rest < 0)
                             {
-                                if (rest > pe.getElemValue())
+                                if (Math.abs(rest) > pe.getElemValue())
                                 {
-                                    rest = Utilities.doubleToInt(rest - pe.getElemValue());
+                                    rest = Utilities.doubleToInt(rest + pe.getElemValue());
                                     pe = pe.setElemValue(0);
                                 }
                                 else if (pe.getElemValue() > 0)
