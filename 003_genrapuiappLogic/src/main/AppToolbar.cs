@@ -176,6 +176,7 @@ namespace genrap.ui.appLogic.main
 			// Only available actions go into the drop-down menu, so menu positions can differ from
 			// positions in elem when some actions are unavailable.
 			Menu.ItemArray items = Menu.ItemArray.ZERO;
+			int firstAvailable = -1;
 			for (int i = 0; i < elem.size(); i++)
 			{
 				ActionType type = elem.get(i);
@@ -184,6 +185,10 @@ namespace genrap.ui.appLogic.main
 				if (action.getIsAvailable())
 				{
 					items = items.add(new Menu.Item(action));
+					if (firstAvailable < 0)
+					{
+						firstAvailable = i;
+					}
 				}
 			}
 			
@@ -191,9 +196,9 @@ namespace genrap.ui.appLogic.main
 			
 			Filter filter = createToolbarComboFilter(elem);
 			
-			// The chosen entry is stored as an index into elem, starting at 0; the filter maps it
-			// to its Action and the setter maps an Action back to an index.
-			SimpleModel m = new SimpleModel(new java.lang.Integer(0));
+			// The chosen entry is stored as an index into elem, starting at the first available
+			// action; the filter maps it to its Action and the setter maps an Action back to an index.
+			SimpleModel m = new SimpleModel(new java.lang.Integer(firstAvailable < 0 ? 0 : firstAvailable));
 			Model chosenTypeModel = new FilterModel(m.getModel(), filter);
 			
 			ArgProc setter = createToolbarComboSetter(m.getSetter(), elem);
@@ -313,8 +318,7 @@ namespace genrap.ui.appLogic.main
 
     		/// <summary>
     		/// Stores the index of every element whose handler matches the given action; with
-    		/// duplicates the last matching index wins. Any unavailable action in elem throws, even
-    		/// when it comes after the match.
+    		/// duplicates the last matching index wins. Unavailable actions in elem are skipped.
     		/// </summary>
     		public virtual void run(object param)
     		{
@@ -333,7 +337,7 @@ namespace genrap.ui.appLogic.main
     				}
     				else
     				{
-    					throw Err.err();
+    					continue;
     				}
     			}
     		}
