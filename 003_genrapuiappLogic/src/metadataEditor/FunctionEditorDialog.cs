@@ -525,8 +525,8 @@ namespace genrap.ui.appLogic.metadataEditor
             }
 
             /// <summary>
-            /// OK is enabled right away for simple and unknown return types. A table return type
-            /// needs a return entity already in the state.
+            /// OK is enabled for simple and unknown return types once every field on this step is
+            /// valid. A table return type needs a return entity already in the state.
             /// </summary>
             public virtual Model getOkEnabled()
             {
@@ -599,7 +599,7 @@ namespace genrap.ui.appLogic.metadataEditor
                     FunctionEditorDialogState state = (FunctionEditorDialogState)o;
                     ReturnType returnType = state.getDef().getReturnType();
                     object result;
-                    if (returnType.isSimple() || returnType.isUnknown()) result = Boolean.TRUE;
+                    if (returnType.isSimple() || returnType.isUnknown()) result = ((Boolean)step.engine.getValidGetter().get()).booleanValue() ? Boolean.TRUE : Boolean.FALSE;
                     else if (returnType.isTable())
                     {
                         if (state.tryGetReturnEntity() != null) result = Boolean.TRUE;
