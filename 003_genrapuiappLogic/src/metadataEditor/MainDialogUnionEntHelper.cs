@@ -85,7 +85,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			UnionResultType ret = genrap.ui.appLogic.mgrs.dialogs.union.UnionDialog.show(pc, cFactory, dictionary, oddlSchema, state.getUfs(), kind, entities, exclEntities, userMode);
 			if (ret.isResult())
 			{
-				return MainDialogUnionEntHelper.execute(state, ret.asResult(), true);
+				return MainDialogUnionEntHelper.execute(state, ret.asResult(), isAdd);
 			}
 			else if (ret.isNone())
 			{
