@@ -118,7 +118,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// <summary>
 		/// Returns the index of the first style whose description equals desc. If none matches, it
 		/// inserts a style generated from desc under the user style name at userStylePos, stores
-		/// the new list in chartStyles and returns 0. An empty style list always takes the insert
+		/// the new list in chartStyles and returns userStylePos. An empty style list always takes the insert
 		/// path.
 		/// </summary>
 		private int getSelectedStyleNr(genrap.reportschema.document.ChartDesc desc, string userStyleName, int userStylePos)
@@ -132,7 +132,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 			genrap.ui.appLogic.mgrs.types.ChartStyle userStyle = genrap.ui.appLogic.mgrs.charts.ChartStylesHelper.generateChartStyle(desc, userStyleName);
 			chartStyles = chartStyles.insert(userStylePos, userStyle);
-			return 0;
+			return userStylePos;
 		}
 
 		/// <summary>
