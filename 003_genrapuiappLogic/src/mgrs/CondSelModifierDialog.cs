@@ -111,13 +111,13 @@ namespace genrap.ui.appLogic.mgrs
 		}
 
 		/// <summary>
-		/// A null grid-cells value counts as off here. GridCellsFilter shows a null value as
-		/// checked, so the two readings differ for null.
+		/// A null grid-cells value counts as on here. GridCellsFilter shows a null value as
+		/// checked, so the two readings agree for null.
 		/// </summary>
 		private bool isGridCells()
 		{
 			java.lang.Boolean b = ((CondSelModifierInputs) modifierM.get()).tryGetGridCells();
-			return b != null && b.booleanValue();
+			return b == null || b.booleanValue();
 		}
 
 		/// <summary>
