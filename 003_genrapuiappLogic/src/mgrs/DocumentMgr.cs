@@ -1144,8 +1144,18 @@ namespace genrap.ui.appLogic.mgrs
 			if (!mgr.isPrintDialogShown)
 			{
 				mgr.isPrintDialogShown = true;
-				PagesGeneratorProxy pgProxy = mgr.getPagesGeneratorProxy();
-				PagesAccumulationStateOption accuStateOption = mgr.preparePagesAccumulation(pgProxy);
+				PagesGeneratorProxy pgProxy;
+				PagesAccumulationStateOption accuStateOption;
+				try
+				{
+					pgProxy = mgr.getPagesGeneratorProxy();
+					accuStateOption = mgr.preparePagesAccumulation(pgProxy);
+				}
+				catch
+				{
+					mgr.isPrintDialogShown = false;
+					throw;
+				}
 				if (accuStateOption.isDataError())
 				{
 					mgr.showDataError();
