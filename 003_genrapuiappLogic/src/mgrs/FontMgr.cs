@@ -455,7 +455,7 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private java.lang.Integer tryGetFontSizeFromModel(FontOption fo)
         {
-            double hundreadthsOfPtPerInch = 65535;
+            double hundreadthsOfPtPerInch = 65536;
             Length fotSize = fo.tryGetFontSize();
             java.lang.Integer result = null;
 
