@@ -110,7 +110,7 @@ namespace genrap.ui.appLogic.mgrs {
         private string printLink(genrap.odl.intf.types.expr.LinkPath path, genrap.odl.intf.types.query.ExtendedEnv iterEnv) {
             // The path is wrapped in a link expression with a local reference (0, 0), because the
             // printer takes a whole link expression rather than a bare path.
-            string txt = exprTextFunc.tryPrettyPrintLinkExpr(genrap.odl.intf.types.expr.LinkExpr.create(genrap.odl.intf.types.expr.EnvRef.mkLocal(0, 0), path), ufn, env);
+            string txt = exprTextFunc.tryPrettyPrintLinkExpr(genrap.odl.intf.types.expr.LinkExpr.create(genrap.odl.intf.types.expr.EnvRef.mkLocal(0, 0), path), ufn, iterEnv);
             // A null print result becomes an empty string, so the dialog field shows empty rather
             // than failing.
             string res = txt == null ? "" : txt;
