@@ -494,9 +494,9 @@ namespace genrap.ui.appLogic.mgrs {
                                 else {
                                     if (kind.isMultiple()) {
                                         // Multiple stores the text as a plain factor parsed with
-                                        // Java double parsing. It does not use the localized
-                                        // decimal point that getLength uses.
-                                        lineSpacing = genrap.reportschema.document.RSLineSpacing.createMultiple(java.lang.Double.parseDouble(text));
+                                        // Java double parsing, after the localized decimal point
+                                        // that getLength uses is turned into a dot.
+                                        lineSpacing = genrap.reportschema.document.RSLineSpacing.createMultiple(java.lang.Double.parseDouble(text.Replace(((System.String) this.dictionary.get(genrap.lang.helpers.OtherDictLabelKeys.getDecimalPoint()).get())[0], '.')));
                                     }
                                     else {
                                         if (kind.isSingle()) {
