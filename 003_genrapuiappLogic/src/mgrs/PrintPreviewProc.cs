@@ -35,6 +35,7 @@ namespace genrap.ui.appLogic.mgrs
 					// Recording completion in the state makes a later run() on this object exit at
 					// once instead of asking the proxy again.
 					this.accuState = this.accuState.setFinished(true);
+					setter.run(this.accuState);
 					break;
 				}
 				if (res.isIntermediateResult())
