@@ -165,9 +165,9 @@ namespace genrap.ui.appLogic.mgrs
 			if (needUserRemappers.size()>0)
 			{
 				SelectedRemapperArray selRemArr=this.trySpecialSelectRemapper(needUserRemappers);
-				// A cancelled or empty choice cancels the whole selection, returning null even if
-				// some remappers had defaults.
-				if (selRemArr==null || selRemArr.size()==0)
+				// A cancelled, empty or incomplete choice cancels the whole selection, returning null
+				// even if some remappers had defaults.
+				if (selRemArr==null || selRemArr.size()<needUserRemappers.size())
 				{
 					return null;
 				}
