@@ -144,18 +144,24 @@ namespace genrap.ui.appLogic.mgrs
                         // text appears or work starts, so it is already in that state while the
                         // message shows.
                         owner.handler.appMM.beginLongOp();
-                        Model localModel = owner.msgOrNull;
-                        if (localModel != null)
+                        try
                         {
-                            owner.handler.setInfo(localModel);
-                        }
+                            Model localModel = owner.msgOrNull;
+                            if (localModel != null)
+                            {
+                                owner.handler.setInfo(localModel);
+                            }
 
-                        // The wrapped action runs on the queue's thread, not the caller's. The
-                        // status is cleared and the long operation ended only after it returns
-                        // normally.
-                        owner.proc.run();
-                        owner.handler.status.setOperationDone();
-                        owner.handler.appMM.endLongOp();
+                            // The wrapped action runs on the queue's thread, not the caller's. The
+                            // status is cleared and the long operation ended after it finishes,
+                            // whether or not it returns normally.
+                            owner.proc.run();
+                        }
+                        finally
+                        {
+                            owner.handler.status.setOperationDone();
+                            owner.handler.appMM.endLongOp();
+                        }
                     }
 
                     public QueuedProc(LongOpProc owner)
