@@ -397,11 +397,13 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private void fill(genrap.odl.intf.types.erschema.SPResultColArray resColumns) {
             if (resColumns.size() > 0) {
-                this.syncResult(genrap.odl.intf.types.erschema.SPResultDef.create(resColumns));
+                this.resColumnsOrNull = this.syncResult(genrap.odl.intf.types.erschema.SPResultDef.create(resColumns));
+                this.pkSel.refreshCols(this.resColumnsOrNull);
             } else {
                 genrap.odl.intf.types.erschema.SPResultDef res = genrap.ui.appLogic.mgrs.helpers.StoredProcHelper.tryGetCurRet(isReturnEntity, this.fName,this.oddlSchema);
                 if(res != null) {
-                    this.syncResult(res);
+                    this.resColumnsOrNull = this.syncResult(res);
+                    this.pkSel.refreshCols(this.resColumnsOrNull);
                 }
             }
         }
