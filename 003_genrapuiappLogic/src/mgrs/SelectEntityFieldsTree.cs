@@ -1239,8 +1239,7 @@ namespace genrap.ui.appLogic.mgrs
 		}
 		
 		/// <summary>
-		/// Every node at this level is expanded and searched, not only folders, and the first match
-		/// wins.
+		/// Only folder nodes at this level are expanded and searched, and the first match wins.
 		/// </summary>
 		private genrap.ui.compLib.types.TreeNodePtr tryFindNodeInFolder(SelectEntityFieldsTree.LazyTreeAccessor treeAccessor, genrap.ui.compLib.types.TreeViewNodes nodes, genrap.ui.compLib.types.TreeNodePtr parentPtr, genrap.ufn.intf.types.AttrOrExpr attrOrExpr)
 		{
@@ -1248,6 +1247,8 @@ namespace genrap.ui.appLogic.mgrs
 			for (System.Int32 i = 0; i < nodes.size(); i++)
 			{
 				genrap.ui.compLib.types.TreeViewNode folder = nodes.get(i);
+				if (!SelectEntityFieldsTree.isFolder(folder))
+					continue;
 				genrap.ui.compLib.types.TreeNodePtr folderPtr = parentPtr.add(folder.getId());
 				genrap.ui.compLib.types.TreeViewNodes childrenInFolder = treeAccessor.getChildren(folderPtr);
 				genrap.ui.compLib.types.TreeViewNode expectedNode = SelectEntityFieldsTree.tryFindShallow(childrenInFolder, attrOrExpr);
