@@ -325,19 +325,19 @@ namespace genrap.ui.appLogic.mgrs{
 			// replaced.
 			UFExpr ufeCopy=ufe.setExpr(expr).setType(type);
 			UFSchema ufSchema=thisUFExprMgr.getUFSchema();
-			// A rename happens only when the name differs and is non-empty; an empty name keeps
-			// the old one and stores the changed expression in place.
-			if ( ! StringImpl.equals(ufeCopy.getAttr().getKey(), newName) && StringImpl.length(newName) > 0){
-				ufSchema=thisUFExprMgr.changeExprName(ent, attr, ufn, ufe, newName, ufeCopy, ufSchema);
-			}else{
-				this.logicMM.setUFExpr(ufeCopy);
-			}
 			
-			// The cycle check takes the original ufe, not the edited copy, with the schema
-			// returned by the rename, and it runs after the store has already been updated.
-			if ( ! thisUFExprMgr.checkDAG(ufe, er, ufSchema.getExprs())){
+			// The cycle check takes the edited copy against the expressions as they were before
+			// the edit, and runs before the store is updated.
+			if ( ! thisUFExprMgr.checkDAG(ufeCopy, er, ufSchema.getExprs())){
 				this.errDialog.show(this.dictionary.get(MessageDictLabelKeys.getFailureCaption()), this.dictionary.get(MessageDictLabelKeys.getExprCreateCycle()));
 			}else{
+				// A rename happens only when the name differs and is non-empty; an empty name keeps
+				// the old one and stores the changed expression in place.
+				if ( ! StringImpl.equals(ufeCopy.getAttr().getKey(), newName) && StringImpl.length(newName) > 0){
+					ufSchema=thisUFExprMgr.changeExprName(ent, attr, ufn, ufe, newName, ufeCopy, ufSchema);
+				}else{
+					this.logicMM.setUFExpr(ufeCopy);
+				}
 				thisUFExprMgr.addUFNameForExpr(ent, ufNames, newName);
 			}
 		}
@@ -362,14 +362,14 @@ namespace genrap.ui.appLogic.mgrs{
 		
 		private void  addUFNameForExpr(EntityRef ent, UFNames ufn, string ufName){
 			UFNIntf ufnIntf=UFNFactory.create();
-			UFSchemaElem attr=UFSchemaElem.createAttr(EntityAttrRef.create(ent, AttrRef.create(ufName)));
+			UFSchemaElem attr=UFSchemaElem.createUfExpr(EntityAttrRef.create(ent, AttrRef.create(ufName)));
 			DefaultFields fields=UFNHelpers.getEntityUFFields(ufn, attr);
 			ExprFormat exprFormat=ufnIntf.getUFFormat(ufn, attr);
 			this.logicMM.setUFName(attr, UFName.createNormal(ufName), exprFormat, fields);
 		}
 		
 		private void  removeAttrUFName(EntityRef ent, AttrRef attr){
-			this.logicMM.removeUFName(UFSchemaElem.createAttr(EntityAttrRef.create(ent, attr)));
+			this.logicMM.removeUFName(UFSchemaElem.createUfExpr(EntityAttrRef.create(ent, attr)));
 		}
 		
 		private void  setAttrUFName(EntityRef ent, AttrRef attr, string ufName, ExprFormat exprFormat, DefaultFields fields){
