@@ -287,8 +287,8 @@ public partial class DataSourceDialog {
             this.lotusServerInputSM.set(cmd.asSetServerExtCmd());
         }
         else if (cmd.isSetBrowseButtonDisable()) {
-            // The flag value is stored as sent, unchanged.
-            x_this.lotusFileChooserEnabledSM.set(new java.lang.Boolean(cmd.asSetBrowseButtonDisable()));
+            // The disable flag is negated before it is stored in the enabled model.
+            x_this.lotusFileChooserEnabledSM.set(new java.lang.Boolean(!cmd.asSetBrowseButtonDisable()));
         }
         else if (cmd.isOpenFileChooserExtCms()) {
             x_this.doShowLotusFileDialog(cmd.asOpenFileChooserExtCms());
