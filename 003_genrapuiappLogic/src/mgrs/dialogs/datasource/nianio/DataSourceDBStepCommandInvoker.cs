@@ -73,6 +73,7 @@ public class DataSourceDBStepCommandInvoker : genrap.ui.appLogic.mgrs.types.Data
 				genrap.config.DB2DatabaseServer db2Server = option.asDb2();
 				state = this.setDbCmd(state, db2Server.getDatabase(), deliverer);
 				state = this.setServerCmd(state, db2Server.getAddress(), deliverer);
+				state = this.setTrustedAndUsrPwdEnabled(state, false);
 				state = this.setUserCmd(state, db2Server.getUser(), deliverer);
 				state = this.setPasswordCmd(state, "", deliverer);
 				state = state.setCommands(genrap.ui.appLogic.mgrs.dialogs.datasource.nianio.DataSourceNianioHelperFunc.toSqlCommands(db2Server.getCommands()));
