@@ -489,7 +489,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
 
         // The list is rewritten only when the name is non-empty and not taken by another source.
         // Otherwise dsName in the input diverges from the selected source's key until a valid name
-        // is typed, and updateDSList later uses dsName as the new key.
+        // is typed, and updateDSList keeps the old key meanwhile.
         if (selfX.isValidDSName(name, multiDSStepState.getInput()))
         {
             multiDSStepState = selfX.updateDSList(multiDSStepState);
@@ -674,14 +674,14 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
 
             genrap.odl.intf.types.server.DataSources datasources = input.getDatasources();
             // The source is removed under its old name and re-put under input.getDsName(), which
-            // is how a rename reaches the list. If dsName is empty or duplicates another key, this
-            // put would overwrite that other source or store an empty key, which is why
-            // setDSNameCmd checks the name first.
+            // is how a rename reaches the list. If dsName is empty or duplicates another key, the
+            // old name is kept instead, so no other source is overwritten and no empty key is stored.
+            string newName = isValidDSName(input.getDsName(), input) ? input.getDsName() : ds.getName();
             datasources = datasources.remove(ds.getName());
 
-            // Only the ODBC body is carried over from the selected source, and the name always
-            // comes from the input field.
-            ds = genrap.odl.intf.types.server.DataSource.create(input.getDsName(), genrap.odl.intf.types.server.DataSourceBody.createOdbc(newODBCDriverInfo));
+            // Only the ODBC body is carried over from the selected source, and the name comes from
+            // the input field when it is valid.
+            ds = genrap.odl.intf.types.server.DataSource.create(newName, genrap.odl.intf.types.server.DataSourceBody.createOdbc(newODBCDriverInfo));
             datasources = datasources.put(ds);
             input = input.setDatasources(datasources);
             // The selection is replaced with the rebuilt source, so it stays equal to the entry
