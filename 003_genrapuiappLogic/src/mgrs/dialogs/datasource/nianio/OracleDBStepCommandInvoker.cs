@@ -145,6 +145,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio {
                     state=state.setDetailsEnabled(true);
                     state=state.setTnsnameEnabled(false);
                     state=state.setTnsRadioButtonEnabled(false);
+                    state=state.setCommands(DataSourceNianioHelperFunc.toSqlCommands(server.getCommands()));
                 } else { if (descriptor.isOracleClient()) {
                             clientDescriptor=descriptor.asOracleClient();
                             if (clientDescriptor.isTnsname()) {
