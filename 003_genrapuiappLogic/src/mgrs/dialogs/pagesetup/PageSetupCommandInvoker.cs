@@ -271,19 +271,20 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup {
         }
     
         /// <summary>
-        /// The result option is posted before any close, on both OK and cancel. OK closes the
+        /// The result option is posted before any close, on cancel and on an enabled OK. OK closes the
         /// dialog only when okEnabled is true; otherwise the dialog stays open. A result other than
         /// OK or cancel raises an error.
         /// </summary>
         public virtual PageSetupDialogState closeCmd(PageSetupDialogState state, DialogResult value, PageSetupExtCmds.AccIntfFunc deliverer) {
             PageSetupCommandInvoker invoker = this;
-            deliverer.post(PageSetupExtCmd.createSetResultOption(invoker.getPageSetupOption(state, value)));
             if (value.isOK()) {
                 if (state.getOkEnabled()) {
+                    deliverer.post(PageSetupExtCmd.createSetResultOption(invoker.getPageSetupOption(state, value)));
                     deliverer.post(PageSetupExtCmd.createCloseDialogExtCmd());
                 }
             } else {
                 if (value.isCANCEL()) {
+                    deliverer.post(PageSetupExtCmd.createSetResultOption(invoker.getPageSetupOption(state, value)));
                     deliverer.post(PageSetupExtCmd.createCloseDialogExtCmd());
                 } else {
                     throw Err.errM((object)value);
