@@ -75,9 +75,9 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 				EntitySQLMapping entMapping = mapping.tryGet(entName);
 				ocean.common.Err.errN(entMapping);
 				
-				// On add, the key and the entity name are the same, so picking one entity twice
-				// gives duplicate keys.
-				result[i] = UnionEntity.create( entName, entName, UnionHelper.getUnionColumns(ent, entMapping));
+				// On add, the key starts as the entity name; picking one entity twice gives the
+				// later picks a suffixed key.
+				result[i] = UnionEntity.create( UnionHelper.getKey(result, entName), entName, UnionHelper.getUnionColumns(ent, entMapping));
 			}
 			
 			return result;
@@ -140,7 +140,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 			for(int i = 0; i < ents.Length; i++)
 			{
 				UnionEntity ent = ents[i];
-				if (ent != null && ent.getEntName().Equals(entName))
+				if (ent != null && ent.getKey().Equals(entName))
 				{
 					return false;
 				}
