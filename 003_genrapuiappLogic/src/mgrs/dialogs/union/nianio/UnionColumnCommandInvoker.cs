@@ -155,8 +155,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio {
 			int positionOfEN = errors.find(UnionColumnErrorHeader.createEmptyName());
 			int positionOfEXN = errors.find(UnionColumnErrorHeader.createExistingName());
 			
-			// A name made only of spaces counts as not empty here. The uniqueness check trims it.
-			if (name.Equals("")) {
+			// A name made only of spaces counts as empty here. The uniqueness check trims it.
+			if (name.Trim().Equals("")) {
 				if (positionOfEN == -1) {
 					errors = errors.add(UnionColumnErrorHeader.createEmptyName());
 				}
