@@ -533,6 +533,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 	private UnionErrorTable haveEntsTheSameSchema(EntityDefs entities, genrap.odl.intf.types.erschema.EntitiesSQLMapping sqlEntities, UnionEntity[] ents, Entity ent1, UnionErrorTable errors)
 	{
 		int diffrentSchemaIdx = errors.find(UnionErrorHeader.createDiffrentSchema());
+		bool sameSchema = true;
 		
 		for (int ents_i = 1; ents_i < ents.Length; ents_i++)
 		{
@@ -561,13 +562,15 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 			
 			if (!UnionNianioHelperFunc.isTheSameEnt(ent1, er_ent2))
 			{
-				if (diffrentSchemaIdx == -1)
+				sameSchema = false;
+				if (errors.find(UnionErrorHeader.createDiffrentSchema()) == -1)
 				{
 					errors = errors.add(UnionErrorHeader.createDiffrentSchema());
 				}
 			}
 		}
-		if (diffrentSchemaIdx != -1)
+		diffrentSchemaIdx = errors.find(UnionErrorHeader.createDiffrentSchema());
+		if (sameSchema && diffrentSchemaIdx != -1)
 		{
 			errors = errors.remove(diffrentSchemaIdx);
 		}
