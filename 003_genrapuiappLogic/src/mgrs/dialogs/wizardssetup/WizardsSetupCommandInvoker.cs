@@ -44,10 +44,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.wizardssetup{
 		}
 		public virtual WizardsSetupDialogState closeCmd(WizardsSetupDialogState state,DialogResult value,WizardsSetupExtCmds.AccIntfFunc deliverer){
 			WizardsSetupCommandInvoker pthis=this;
-			// The result option is posted before validation, whether the dialog closes or not. On
-			// OK, getWizardsSetupOption parses all four fields at this point, before validate runs
-			// below.
-			deliverer.post(WizardsSetupExtCmd.createSetResultOption(pthis.getWizardsSetupOption(state,value)));
+			// The result option is posted before the dialog closes. On OK it is posted only when
+			// validation passes, since getWizardsSetupOption parses all four fields.
+			if(!value.isOK()||validate(state).isOk()){
+				deliverer.post(WizardsSetupExtCmd.createSetResultOption(pthis.getWizardsSetupOption(state,value)));
+			}
 			if(value.isOK()){
 				WizardsSetupErrStat stat=validate(state);
 				if(stat.isOk()){
@@ -140,10 +141,10 @@ namespace genrap.ui.appLogic.mgrs.dialogs.wizardssetup{
 			return errors;
 		}
 		private static WizardsSetupErrors validateCorrectness(WizardsSetupDialogState state,WizardsSetupErrors errors){
-			errors=errors.concat(validateField(state,errors,state.getEcWidth(),WizardsSetupError.createEcWidthNotGiven(),WizardsSetupError.createEcWidthInvalid()));
-			errors=errors.concat(validateField(state,errors,state.getEcHeight(),WizardsSetupError.createEcHeightNotGiven(),WizardsSetupError.createEcHeightInvalid()));
-			errors=errors.concat(validateField(state,errors,state.getPdWidth(),WizardsSetupError.createPdWidthNotGiven(),WizardsSetupError.createPdWidthInvalid()));
-			errors=errors.concat(validateField(state,errors,state.getPdHeight(),WizardsSetupError.createPdHeightNotGiven(),WizardsSetupError.createPdHeightInvalid()));
+			errors=validateField(state,errors,state.getEcWidth(),WizardsSetupError.createEcWidthNotGiven(),WizardsSetupError.createEcWidthInvalid());
+			errors=validateField(state,errors,state.getEcHeight(),WizardsSetupError.createEcHeightNotGiven(),WizardsSetupError.createEcHeightInvalid());
+			errors=validateField(state,errors,state.getPdWidth(),WizardsSetupError.createPdWidthNotGiven(),WizardsSetupError.createPdWidthInvalid());
+			errors=validateField(state,errors,state.getPdHeight(),WizardsSetupError.createPdHeightNotGiven(),WizardsSetupError.createPdHeightInvalid());
 			WizardsSetupErrors res=errors;
 			return res;
 		}
