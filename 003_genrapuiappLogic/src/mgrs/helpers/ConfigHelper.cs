@@ -112,7 +112,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 			return res;
 		}
 		/// <summary>
-		/// Every branch returns null, including the SQL Server one after calling asServer(); only
+		/// Unwraps the SQL Server value with asServer(); any other known kind gives null, and only
 		/// an unknown kind throws.
 		/// </summary>
 		public static genrap.config.DatabaseServer tryAsMSSqlJavaValue(genrap.config.DatabaseServerOption dso)
@@ -121,8 +121,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				return null;
 			else if (dso.isServer())
 			{
-				dso.asServer();
-				return null;
+				return dso.asServer();
 			}
 			else if (dso.isXml() || dso.isLotus() || dso.isOracle() || dso.isDb2() || dso.isMulti())
 				return null;
