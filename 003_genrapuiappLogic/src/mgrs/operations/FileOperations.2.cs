@@ -515,8 +515,8 @@ namespace genrap.ui.appLogic.mgrs.operations
 			bool result = false;
 			if (foha != null)
 			{
-				// In applet mode the close always reports success. Saving happens only if both the
-				// handler and the user agree, and the save result is ignored.
+				// In applet mode the close reports success unless a save throws. Saving happens only
+				// if both the handler and the user agree.
 				if (foha.askForSave() && askForSave(getDocument()))
 				{
 					saveGrsViaHandler(false);

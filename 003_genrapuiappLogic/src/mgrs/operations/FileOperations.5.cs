@@ -535,7 +535,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
 
         /// <summary>
         /// Wraps the applet handler so every save and reload shows a status-bar message and always
-        /// marks the operation done. A UserError is printed, not rethrown.
+        /// marks the operation done. A UserError is printed; the saves then rethrow it, reload does not.
         /// </summary>
         public class AppletFileOpHandler : genrap.ui.appLogic.intf.FileOpHandlerForApplet {
             private readonly FileOperations owner;
@@ -547,6 +547,8 @@ namespace genrap.ui.appLogic.mgrs.operations {
                     handler.saveGrs(grs);
                 } catch (ocean.common.UserError e) {
                     e.printStackTrace();
+                    owner.statOps.setOperationDone();
+                    throw;
                 }
                 owner.statOps.setOperationDone();
             }
@@ -557,6 +559,8 @@ namespace genrap.ui.appLogic.mgrs.operations {
                     handler.saveGrsAs(grs);
                 } catch (ocean.common.UserError e) {
                     e.printStackTrace();
+                    owner.statOps.setOperationDone();
+                    throw;
                 }
                 owner.statOps.setOperationDone();
             }
