@@ -618,13 +618,14 @@ namespace genrap.ui.appLogic.mgrs.operations
 			FileOperations _this = this;
 
 			DatabaseServerResult serverResult = DatabaseServerResult.createSame();
-			// A server cancel here returns before retrieving is disabled, so the existing state is
-			// kept as it was.
+			// A server cancel here re-enables retrieving before returning, since the caller may
+			// already have disabled it.
 			if(serverFromDocs) {
 				GrsSetServerPasswdResult serverOrCancel = _this.getServer(grs.getServer(), path.getPath());
 				if(serverOrCancel.isServerResult()) {
 					serverResult = serverOrCancel.asServerResult();
 				} else if(serverOrCancel.isCancel()) {
+					documentMM.setRetrievingState(RETR_ENABLED);
 					return false;
 				} else {
 					throw Err.errM(serverOrCancel);
