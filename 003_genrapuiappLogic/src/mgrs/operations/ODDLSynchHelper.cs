@@ -447,9 +447,9 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				genrap.odl.intf.types.misc.CompareConflict cc = conflicts.get(i);
 				genrap.ui.appLogic.mgrs.types.EntityDecision dec = tryGetEntDec(cc);
-				// A null decision means the conflict was of another kind; the loop stops at the
-				// first such one.
-				if (dec == null)
+				// A null decision means the conflict was of another kind, and an entity that is not
+				// new is no addition; the loop stops at the first such one.
+				if (dec == null || !cc.asEntity().getDescr().isNewEnt())
 				{
 					result = false;
 					break;
@@ -466,7 +466,9 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				genrap.odl.intf.types.misc.CompareConflict cc = conflicts.get(i);
 				genrap.ui.appLogic.mgrs.types.FuncDecision dec = tryGetFuncDec(cc);
-				if (dec == null)
+				if (dec == null || !(cc.asFunc().getDescr().isNewFunc()
+					|| cc.asFunc().getDescr().isNewFuncAndRetTable()
+					|| cc.asFunc().getDescr().isNewTableRet()))
 				{
 					result = false;
 					break;
@@ -483,7 +485,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				genrap.odl.intf.types.misc.CompareConflict cc = conflicts.get(i);
 				genrap.ui.appLogic.mgrs.types.RelDecision dec = tryGetRelDec(cc);
-				if (dec == null)
+				if (dec == null || !cc.asRel().getDescr().isNewRel())
 				{
 					result = false;
 					break;
