@@ -309,9 +309,9 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 			}
 			else if (value.isValue())
 			{
-				// Converts the stored value to the local separator without checking the type,
-				// unlike printValue; only the first value is read.
-				return value.asValue().get(0).Replace('.', decimalPoint);
+				// Converts the stored value to the local separator through printValue; only the
+				// first value is read.
+				return printValue(value.asValue().get(0), type, decimalPoint);
 			}
 			else
 			{
