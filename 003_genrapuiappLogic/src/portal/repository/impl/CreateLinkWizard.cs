@@ -325,7 +325,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
                 Err.errN(mapping);
                 StringInput value = mapping.getValue();
                 System.String tryAsValid = CreateLinkWizard.tryAsValid(value);
-                if (tryAsValid == null) return false;
+                if (tryAsValid == null) return true;
                 // Every mapping name must exist in the report's declared value parameters.
                 var tryGet = paramsDef.tryGet(mapping.getName());
                 Err.errN(tryGet);
