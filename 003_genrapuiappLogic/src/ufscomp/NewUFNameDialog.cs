@@ -592,7 +592,7 @@ public class InputsComparator : EqualsComparator {
         }
         else if (name.isDefault())
         {
-            return ElemNameInputs.create(StringInput.createValid(getDefaultElemName(elem)), ElemNameKind.createCustom());
+            return ElemNameInputs.create(StringInput.createValid(getDefaultElemName(elem)), ElemNameKind.createDefault());
         }
         else
         {
