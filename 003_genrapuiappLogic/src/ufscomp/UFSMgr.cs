@@ -302,6 +302,9 @@ namespace genrap.ui.appLogic.ufscomp {
                 // user mode or with a read-only schema.
                 string paramName = this.tryGetEnityParamName(genrap.ui.appLogic.ufscomp.ufstree.UFSMgrHelper.tryAsEntityParamKey(ent));
                 if ((paramName != null)) {
+                    if (this.readOnlyParamsMode) {
+                        return genrap.ufscomp.types.ElemToRemoveOption.createCantRemove();
+                    }
                     return genrap.ufscomp.types.ElemToRemoveOption.createElem(genrap.ufscomp.types.ElemToRemove.createParam(genrap.ufscomp.types.ParamToRemove.createEntity(paramName)));
                 }
                 else {
