@@ -315,7 +315,7 @@ public class UFSWorkingModeDialog
 	}
 	/// <summary>
 	/// Custom mode uses options edited during this showing. If none were edited, it falls back to
-	/// the defaults, not to the custom options the dialog was opened with.
+	/// the custom options the dialog was opened with, or to the defaults.
 	/// </summary>
 	private UFSLorveNorions createResult()
 	{
@@ -417,7 +417,7 @@ public class UFSWorkingModeDialog
 		}
 		else
 		{
-			result = UFSOptionsHelper.getDefaultTreeViewOptions();
+			result = getOldTVOptions();
 		}
 		return result;
 	}
@@ -802,7 +802,7 @@ public class UFSWorkingModeDialog
 		{
 			CustomOptions oldOptions = dialog.getOldTVOptions();
 			CustomOptions newOptions = UFCustomOptionsDialog.show(dialog.cf, oldOptions, dialog.pc, dialog.dictionary, false);
-			// Stored even when it is null, which makes later reads fall back to the defaults.
+			// Stored even when it is null, which makes later reads fall back to getOldTVOptions.
 			dialog.newCustomOptionsOrNull = newOptions;
 		}
 	}
