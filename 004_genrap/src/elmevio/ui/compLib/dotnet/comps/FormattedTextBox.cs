@@ -28,7 +28,7 @@ public class FormattedTextBox {
 				setText,
 				enabled,
 				enterKeyAction,
-				null,
+				keyActionOrNull,
 				preserveSelection,
 				new ConstModel(java.lang.Boolean.TRUE),
 				null,
@@ -299,8 +299,8 @@ public class FormattedTextBox {
 		if(disposed) {
 			return;
 		}
-		// Relative moves count from the tracked position; absolute moves count from 0.
-		int start = relative ? position : 0;
+		// Relative moves count from the current caret position; absolute moves count from 0.
+		int start = relative ? comp.getCaretPosition() : 0;
 		int realStart = start;
 		int sign = 1;
 		// A negative count moves left: the range to measure becomes [start + chars, start) and the
@@ -313,7 +313,7 @@ public class FormattedTextBox {
 		String text = previous.Replace("\r\n", "\n");
 		// A move past the end of the text, or starting before 0, is not range-checked beyond this
 		// test and leaves the caret where it is.
-		if(start + chars <= text.Length) {
+		if(start >= 0 && start + chars <= text.Length) {
 			// Counts each "\n" in the crossed range as two positions, because the control offsets
 			// include "\r\n"; crossing "a\nb" advances by 4.
 			realStart += sign * text.Substring(start, chars).Replace("\n", "\r\n").Length;
@@ -359,7 +359,7 @@ public class FormattedTextBox {
 		TextBoxCaret caret = ((TextBoxState) state.get()).getCaret();
 		int caretBegin = comp.getCaretPosition();
 		int caretEnd = comp.getSelectionEnd();
-		if(caretBegin != caret.getBegin() || caretEnd != caret.getEnd()) {
+		if(setState != null && (caretBegin != caret.getBegin() || caretEnd != caret.getEnd())) {
 			applyingModel = true;
 			setState.run(TextBoxState.create(((TextBoxState) state.get()).getText(), TextBoxCaret.create(caretBegin, caretEnd)));
 			applyingModel = false;
