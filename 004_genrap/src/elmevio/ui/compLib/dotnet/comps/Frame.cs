@@ -238,7 +238,7 @@ public class Frame {
 		public void setMenuM(Model menuM) {
 			Proc p = new DelegateWithArgs(new SetMenuDlg(setMenuProc), sync, menuM);
 			// Applies the menu now, then again each time the menu model changes, on the UI thread.
-			p.run();
+			WinFormsHelper.invokeInsideWinForms(parent.comp, p);
 			disposer.add(menuM.addListener(WinFormsHelper.createWinFormsProc(parent.comp, p)));
 		}
 		public void dispose() {
