@@ -56,6 +56,7 @@ public class TextBox {
 			Proc enterKeyActionOrNull,
 			Proc keyActionOrNull,
 			bool preserveSelection,
+			Model editable,
 			bool lineWrap
 			);
 
@@ -116,7 +117,7 @@ public class TextBox {
 			bool lineWrap
 			) {
 		Delegate dlg = new CreateRich(invokeCreateRich);
-		object[] args = { rows, columns, textM, setText, enabled, enterKeyActionOrNull, keyActionOrNull, preserveSelection, lineWrap };
+		object[] args = { rows, columns, textM, setText, enabled, enterKeyActionOrNull, keyActionOrNull, preserveSelection, editable, lineWrap };
 		return (TextBoxHandle) UIThread.postDlg(dlg, args);
 	}
 
@@ -129,10 +130,11 @@ public class TextBox {
 			Proc enterKeyActionOrNull,
 			Proc keyActionOrNull,
 			bool preserveSelection,
+			Model editable,
 			bool lineWrap
 			) {
 		// Rich text boxes are never password boxes and have no escape or focus transfer action.
-		return new TextBox(rows, columns, textM, setText, enabled, enterKeyActionOrNull, null, false, keyActionOrNull, preserveSelection, new ConstModel(java.lang.Boolean.TRUE), null, lineWrap).getTextBoxHandle();
+		return new TextBox(rows, columns, textM, setText, enabled, enterKeyActionOrNull, null, false, keyActionOrNull, preserveSelection, editable, null, lineWrap).getTextBoxHandle();
 	}
 
 	private class MyWinTextBox : System.Windows.Forms.TextBox {
@@ -424,8 +426,8 @@ public class TextBox {
 		// chars counts model characters, and realPosition is the matching screen offset. E.g.
 		// previous "a\r\nb", position 1, chars 1: the step is "\n", which is 2 on screen, so the
 		// caret goes to 3.
-		int position = relative ? this.position : 0;
-		int realPosition = position;
+		int realPosition = relative ? this.position : 0;
+		int position = previous.Substring(0, System.Math.Min(realPosition, previous.Length)).Replace("\r\n", "\n").Length;
 		int multiplier = 1;
 		if (chars < 0) {
 			position += chars;
