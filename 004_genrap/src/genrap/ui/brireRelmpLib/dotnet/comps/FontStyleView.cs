@@ -167,9 +167,6 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps
 				g.DrawLine(Pens.Black, size.Width - (sx / 2) - 1, middle, size.Width - 1, middle);
 			}
 			drawShade(g, fo, fontName, df, sx, (int)df.GetHeight(), middle + supSubY - ascent);
-			g.DrawString(caption, df,
-				new SolidBrush(System.Drawing.Color.Black),
-				sx, middle + supSubY - ascent);
 
 			int baseLine = middle + supSubY;
 			drawBackground(g, fo, sx, baseLine - ascent, strW, ascent + descent);
