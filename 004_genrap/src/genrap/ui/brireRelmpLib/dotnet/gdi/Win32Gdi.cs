@@ -24,7 +24,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.gdi {
 		private const int PROOF_QUALITY = 2;
 		private const int FF_DONTCARE = 0;
 		
-		public const int TRANSPARENT = 0;
+		public const int TRANSPARENT = 1;
 		public const int TA_BASELINE = 0x18;
 		
 		public const int PS_SOLID = 0;
