@@ -39,8 +39,10 @@ namespace genrap.ui.brireRelmpLib.dotnet.helpers
         private static byte[] tryRenderAsBlob(DrawCmds drawCmds, int width, int height, WinImageCache ic, FontMS fms, double zoom)
         {
             Bitmap bmp = new Bitmap(width, height);
-
-            Graphics g = Graphics.FromImage(bmp);
+            try
+            {
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
 
             if (g == null)
             {
@@ -53,11 +55,16 @@ namespace genrap.ui.brireRelmpLib.dotnet.helpers
                 // The clip covers the whole bitmap.
                 RectangleF clip = new RectangleF(0,0, width, height);
                 render(g, drawCmds, ic, fms, clip, zoom);
+            }
 
             byte[] data = tryConvert(bmp);
-            bmp.Dispose();
 
             return data;
+            }
+            finally
+            {
+                bmp.Dispose();
+            }
 
         }
 
