@@ -59,7 +59,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.image
 
             // The cost is width times height times 4; 100 by 50 gives 20000.
             ImageCacheEntry ice = new ImageCacheEntry(image, h * w * 4);
-            return gc.tryPut(data, ice);
+            return gc.tryPut(binaryData, ice);
 
         }
 
@@ -79,7 +79,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.image
             }
             finally 
             {
-                if (stream != null) 
+                if (stream != null && image == null) 
                 {
                     try 
                     {
