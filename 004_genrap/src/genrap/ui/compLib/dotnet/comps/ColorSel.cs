@@ -68,7 +68,7 @@ genrap.ui.compLib.types.Color color = (genrap.ui.compLib.types.Color)o;if (color
 // The "more colours" entry matches every solid colour, so a value outside the fixed list still has
 // a list entry to select. Because the lists are searched in order, a preset with an equal RGB is
 // found first.
-RGB rGB = color.asColor();return ((object)this.color).Equals((object)rGB) || this.moreColors;}
+RGB rGB = color.asColor();return (!this.transparent && ((object)this.color).Equals((object)rGB)) || this.moreColors;}
 throw Err.err();}
 // Any other type is reported through Err.err. false is returned in case that call comes back.
 Err.err("Invalid object to equals");return false;}}private class ColorListFilter : ListFilter{private ColorSel parent;public ColorListFilter(ColorSel colorSel){
