@@ -564,10 +564,11 @@ namespace genrap.ui.compLib.dotnet.comps
 		private void DoDropDown(object sender, System.EventArgs e)
 		{
 			int dropWidth = 0;
+			using (System.Drawing.Graphics graph = this.cb.CreateGraphics ())
 			for (System.Collections.IEnumerator i = cb.Items.GetEnumerator (); 
 				i.MoveNext ();)
 			{
-				int w = StringMeasure.measureDisplayStringWidth (this.cb.CreateGraphics (), i.Current.ToString (), cb.Font);
+				int w = StringMeasure.measureDisplayStringWidth (graph, i.Current.ToString (), cb.Font);
 				if (w > dropWidth)
 				{
 					dropWidth = w;
