@@ -490,6 +490,9 @@ public class PenSel {
 
       public object filter(object o) {
         PenStyle ss = (PenStyle)o;
+        if (ss == null) {
+          return new PenStyle[0];
+        }
         int thickness = ss.getThickness();
         Color color = ss.getColor();
         PenStyle[] ret = new PenStyle[] {
@@ -522,6 +525,9 @@ public class PenSel {
           // Thickness and colour are taken from the currently selected style rather than from the
           // row, so every row previews the user's present pen and differs only in its dash.
           PenStyle dl = (PenStyle)parent.selectedStyle.get();
+          if (dl == null) {
+            return ListItem.create(o != null ? o : "", null, null, null);
+          }
           Color colored = dl.getColor();
 
           RGB colorRgb = RGB.create(0, 0, 0);
