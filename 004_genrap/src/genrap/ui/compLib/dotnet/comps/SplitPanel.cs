@@ -470,17 +470,28 @@ public class SplitPanel: VSplitHandle, HSplitHandle {
     private delegate CompHandle GetHandleDlg();
 
     /// <summary>
-    /// The handle is fetched on the UI thread under the panel lock, so it is ordered with the add
-    /// calls.
+    /// The handle is fetched on the UI thread; calls from other threads take the panel lock, so
+    /// they are ordered with the add calls.
     /// </summary>
     public CompHandle getHandle() {
+        if (isUIThread()) {
+            return getContainerHandle();
+        }
         lock(sync) {
             Delegate getHandlDlg = new GetHandleDlg(getContainerHandle);
             return (CompHandle) invokeNowInsideWinForms(getHandlDlg);
         }
     }
 
+    private bool isUIThread() {
+        Control control = containerH.getContianer().getNativeComp();
+        return control.IsHandleCreated && !control.InvokeRequired;
+    }
+
     public Disposable addTop(CompHandle handle) {
+        if (isUIThread()) {
+            return addFirst(handle);
+        }
         Disposable top;
         lock(sync) {
             top = addFirst(handle);
@@ -489,6 +500,9 @@ public class SplitPanel: VSplitHandle, HSplitHandle {
     }
 
     public Disposable addBottom(CompHandle handle) {
+        if (isUIThread()) {
+            return addSecond(handle);
+        }
         Disposable bottom;
         lock(sync) {
             bottom = addSecond(handle);
@@ -497,6 +511,9 @@ public class SplitPanel: VSplitHandle, HSplitHandle {
     }
 
     public Disposable addLeft(CompHandle handle) {
+        if (isUIThread()) {
+            return addFirst(handle);
+        }
         Disposable left;
         lock(sync) {
             left = addFirst(handle);
@@ -505,6 +522,9 @@ public class SplitPanel: VSplitHandle, HSplitHandle {
     }
 
     public Disposable addRigth(CompHandle handle) {
+        if (isUIThread()) {
+            return addSecond(handle);
+        }
         Disposable right;
         lock(sync) {
             right = addSecond(handle);
