@@ -471,6 +471,8 @@ namespace genrap.ui.compLib.dotnet.comps
 			// otherwise.
 			if (enabled.booleanValue()) {
 				actionOrNull = a;
+			} else {
+				actionOrNull = null;
 			}
 			Control control = getNativeComponent(button);
 			control.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
@@ -500,7 +502,7 @@ namespace genrap.ui.compLib.dotnet.comps
 			if (bo.isNone() || bo.isFalse()) {
 				return BoolOption.createFalse();
 			} else if (bo.isTrue()) {
-				return BoolOption.createFalse();
+				return BoolOption.createTrue();
 			}
 			// Any BoolOption that is neither None, False nor True is rejected with an error.
 			throw Err.errM(bo);
