@@ -537,12 +537,13 @@ namespace genrap.ui.compLib.dotnet.comps {
 						tnodes.RemoveAt(i);
 						mtnode = new MyTreeNode(this, node);
 						tnodes.Insert(i, mtnode);
-						if (wasExpanded)
+						if (wasExpanded) {
+							mtnode.DoExpand();
 							mtnode.Expand();
+						}
 					}
-					// Passes tnode rather than mtnode: if the node was rebuilt above, the replaced
-					// node is updated but the new one already holds current data.
-					UpdateTreeNode(tnode, node);
+					// Passes mtnode, so a node rebuilt above is the one updated.
+					UpdateTreeNode(mtnode, node);
 				}
 			}
 			for (int i = tnodes.Count - nodes.size(); i > 0; --i)
