@@ -20,12 +20,20 @@ namespace genrap.ui.compLib.dotnet.helpers {
 			System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(ICON_DIM, ICON_DIM);
 			System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp);
 			g.DrawImage(eimg, 0, 0, ICON_DIM, ICON_DIM);
-			// GetHicon makes a native icon handle that Icon.FromHandle does not own, so disposing
-			// the icon leaves that handle open.
+			// GetHicon makes a native icon handle that Icon.FromHandle does not own, so the
+			// icon is copied into one that owns its handle and that first handle is destroyed
+			// (through user32, which Mono has not).
 			IntPtr ptr = bmp.GetHicon();
-			System.Drawing.Icon ico = System.Drawing.Icon.FromHandle(ptr);
+			System.Drawing.Icon ico;
+			using (System.Drawing.Icon tmp = System.Drawing.Icon.FromHandle(ptr)) {
+				ico = (System.Drawing.Icon)tmp.Clone();
+			}
+			if (Environment.OSVersion.Platform != PlatformID.Unix)
+				DestroyIcon(ptr);
 			return ico;
 		}
 		private static readonly int ICON_DIM = 32;
+		[System.Runtime.InteropServices.DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
 	}
 }
