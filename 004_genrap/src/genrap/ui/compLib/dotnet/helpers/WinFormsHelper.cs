@@ -1,5 +1,6 @@
 using ocean.common;
 using System;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 
 namespace genrap.ui.compLib.dotnet.helpers
@@ -17,6 +18,8 @@ namespace genrap.ui.compLib.dotnet.helpers
 
 			private object state;
 
+			private ExceptionDispatchInfo error;
+
 			public WaitableResultProc(ResultProc rproc)
 			{
 				this.rproc = rproc;
@@ -27,14 +30,15 @@ namespace genrap.ui.compLib.dotnet.helpers
 			{
 				try
 				{
-					// If rproc throws, the error is only logged and state stays null, so waitFor
-					// returns null.
+					// If rproc throws, the error is logged and kept, and waitFor rethrows it to
+					// the waiting caller.
 					this.state = this.rproc.run();
 					this.rproc = null;
 				}
 				catch (Exception e)
 				{
 					Err.info(e);
+					this.error = ExceptionDispatchInfo.Capture(e);
 				}
 				finally
 				{
@@ -46,6 +50,10 @@ namespace genrap.ui.compLib.dotnet.helpers
 			public object waitFor()
 			{
 				this.sem.waitSem();
+				if (this.error != null)
+				{
+					this.error.Throw();
+				}
 				return this.state;
 			}
 		}
