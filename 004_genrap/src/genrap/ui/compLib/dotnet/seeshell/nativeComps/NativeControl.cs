@@ -285,6 +285,8 @@ namespace genrap.ui.compLib.dotnet.seeshell.nativeComps
 
 		private bool drawScrollIcon;
 
+		private global::System.Windows.Forms.ToolTip toolTip;
+
 		private SSPoint pointOrNull;
 
 		private readonly Monitor sync = new Monitor();
@@ -893,9 +895,12 @@ namespace genrap.ui.compLib.dotnet.seeshell.nativeComps
 			}
 			else if (cmd.isSetToolTip())
 			{
-				// A new ToolTip is created for every tooltip command, using the control's
-				// container.
-				global::System.Windows.Forms.ToolTip toolTip = new global::System.Windows.Forms.ToolTip((global::System.ComponentModel.IContainer)control.Container);
+				// One ToolTip is created on the first tooltip command, using the control's
+				// container, and reused for later ones.
+				if (toolTip == null)
+				{
+					toolTip = new global::System.Windows.Forms.ToolTip((global::System.ComponentModel.IContainer)control.Container);
+				}
 				toolTip.SetToolTip(control, cmd.asSetToolTip());
 				toolTip.Active = true;
 			}
@@ -923,9 +928,8 @@ namespace genrap.ui.compLib.dotnet.seeshell.nativeComps
 
 		private void stopAutoScroll()
 		{
-			// Stopping auto-scroll also turns off caret drawing until the next blinking-cursor
-			// command.
-			drawCursor = false;
+			// Stopping auto-scroll also turns off drawing of the scroll icon.
+			drawScrollIcon = false;
 			if (autoScroll != null)
 			{
 				autoScroll.timer.Stop();
