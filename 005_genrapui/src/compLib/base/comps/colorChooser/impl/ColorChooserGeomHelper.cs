@@ -73,10 +73,10 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.impl {
             var width = 0;
             width = state.getNumColorsInColumn() * (COLSQ + SPACEBETWEENCOLORS) + 2 * BORDERSPACE;
             numberOfBaseRows = ((double) numberOfBaseColors) / ((double) state.getNumColorsInColumn());
-            // Rounds to the nearest whole row. With 8 columns, 40 colours give 5 rows and 42
-            // colours give 5.25, which becomes 5. A partial row of fewer than half the columns
-            // adds no height.
-            numberOfBaseRows = Math.round(numberOfBaseRows);
+            // Rounds up to a whole row. With 8 columns, 40 colours give 5 rows and 42
+            // colours give 5.25, which becomes 6. A partial row adds a full row of
+            // height.
+            numberOfBaseRows = Math.ceil(numberOfBaseRows);
             state = state.setNumColorsInRow(Utilities.doubleToInt(numberOfBaseRows));
             var height = (double) 0;
             // Four border gaps: above the default row, above the base grid, above the user row,
@@ -643,8 +643,8 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.impl {
         private bool isMouseInUser(int x, int y, int chooserWidth, int baseRows, int userRows) {
             // Covers userRows rows starting just below the base grid plus one border gap.
             if (x > BASE_SPACE && x < chooserWidth - BASE_SPACE && y > 3 * BORDERSPACE + FONT_HEIGHT
-                    + SPACEBETWEENCOLORS * (baseRows - 1) + COLSQ * baseRows && y <= 3 * BORDERSPACE + FONT_HEIGHT
-                    + SPACEBETWEENCOLORS * (baseRows + userRows - 2) + COLSQ * (baseRows + userRows)) {
+                    + SPACEBETWEENCOLORS * (baseRows - 1) + COLSQ * baseRows && y < 3 * BORDERSPACE + FONT_HEIGHT
+                    + SPACEBETWEENCOLORS * (baseRows + userRows - 1) + COLSQ * (baseRows + userRows)) {
                 return true;
             } else {
                 return false;
