@@ -174,8 +174,8 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.impl
 				MoreColorsAccept mca = result.asChoosed();
 				RGBColor chosen = mca.getChoosenColor();
 				RGBColors _userColors = mca.getUserColors();
-				// The palette returned by the dialog replaces the current one, but numUserColors
-				// still counts the old palette.
+				// The palette returned by the dialog replaces the current one, and its own size
+				// is used below.
 				userColors = _userColors;
 
 				// A colour already in the list is not added a second time, and its position does
@@ -185,7 +185,7 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.impl
 					// The list holds at most one row. When it is full the oldest entry at index 0
 					// is dropped: with 8 columns and 8 colours, the first is removed and the new
 					// one is appended as the eighth.
-					if(numUserColors < columns)
+					if(userColors.size() < columns)
 					{
 						userColors = userColors.add(chosen);
 					}
@@ -312,9 +312,8 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.impl
 			}
 			else if(currentSel.isUser())
 			{
-				// With fewer user colours than columns this goes past the last one and lands on
-				// "more colours".
-				newSel = _this.createNewUserSel(columns - 1, numBaseColors, numUserColors, columns);
+				// Targets the last filled user cell, capped at the row width.
+				newSel = _this.createNewUserSel((columns > numUserColors ? numUserColors : columns) - 1, numBaseColors, numUserColors, columns);
 			}
 			else if(currentSel.isBase())
 			{
