@@ -71,9 +71,10 @@ namespace genrap.ui.compLib.@base
 
         public virtual Cacheable tryPut(object key, Cacheable value)
         {
-            // An existing key is left as is and the given value is returned without replacing the
-            // stored one.
-            if (this.tryGet(key) == null)
+            // An existing key is left as is and the stored value is returned in place of the
+            // given one.
+            Cacheable stored = this.tryGet(key);
+            if (stored == null)
             {
                 int desiredFreeSpace = this.cacheSize - this.curSize;
                 // When there is not enough free space and clean cannot make it, the value is
@@ -87,7 +88,7 @@ namespace genrap.ui.compLib.@base
                 this.curSize += value.getSize();
                 return value;
             }
-            return value;
+            return stored;
         }
 
         private bool clean(int desiredFreeSpace)

@@ -31,8 +31,8 @@ namespace genrap.ui.compLib.@base.impl
 		}
 		
 		/// <summary>
-		/// Never overwrites an existing key. It always returns the passed-in val, even when the
-		/// stored value was kept.
+		/// Never overwrites an existing key. It returns the stored value when the key is already
+		/// present, otherwise the passed-in val.
 		/// </summary>
 		public virtual PrioVal tryPut(object key, PrioVal val)
 		{
@@ -42,7 +42,7 @@ namespace genrap.ui.compLib.@base.impl
 			{
 				ht[key] = val;
 			}
-			PrioVal newVal = val;
+			PrioVal newVal = availableVal == null ? val : availableVal;
 			return newVal;
 		}
 	
