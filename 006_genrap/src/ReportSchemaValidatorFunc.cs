@@ -374,10 +374,10 @@ namespace genrap
                     }
                     else if (sel.isSerieSel())
                     {
-                        // A serie selection is reported only when its index is greater than the
+                        // A serie selection is reported only when its index is not less than the
                         // number of series in the chart; selections on the X or Y axis always pass
                         // here.
-                        if (sel.asSerieSel() > serieCount)
+                        if (sel.asSerieSel() >= serieCount)
                         {
                             err = ReportSchemaValidatorFunc.addChartErr(err, genrap.reportschema.ChartError.createCondSel(CondSelName.create(modifier.getTitle())), part, elemPos, RSContentPtr);
                         }
