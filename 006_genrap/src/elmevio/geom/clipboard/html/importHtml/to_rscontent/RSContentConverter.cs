@@ -159,17 +159,23 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
       RSContentConverter __ = this;
       rTable = rTable.setHorizBorders(__.setHorizBorder(rowCount, colCount, table.getStyle()));
       rTable = rTable.setVertBorders(__.setVertBorder(rowCount, colCount, table.getStyle()));
-      int r, c;
+      int r, c, s;
       SimplifiedHTMLTableCellStyle cellStyle;
+      s = 0;
       for (r = 0; r < rowCount; r++) {
+        // Source rows with no cells were skipped when building the rows, so skip them here too.
+        while (table.getCells().get(s).getCells().size() == 0) {
+          s++;
+        }
         for (c = 0; c < colCount; c++) {
-          // Indexes the source table by the same r and c as the converted rows, so the source row
-          // and cell counts are expected to match rowCount and colCount.
-          cellStyle = table.getCells().get(r).getCells().get(c).tryGetStyle();
+          // Source row s matches converted row r; the source cell count is expected to match
+          // colCount.
+          cellStyle = table.getCells().get(s).getCells().get(c).tryGetStyle();
           if (cellStyle != null) {
             rTable = __.setRSCellLines(cellStyle, rTable, r, c);
           }
         }
+        s++;
       }
       RSTable aRSTable = rTable;
       return aRSTable;
