@@ -203,11 +203,11 @@ public class EVToRSConverter
             handled = true;
             s = setOtherElem(s);
         } else if (ek.isNbsp()) {
-            // A non-breaking space becomes a plain one-character space; the caret records 1 here,
-            // not the 0 that the text rule above would give for one character.
+            // A non-breaking space becomes a plain one-character space; the caret records 0 here,
+            // as the text rule above gives for one character.
             relKind = RSParElemKind.createText(" ");
             handled = true;
-            s = setTextElem(s, 1);
+            s = setTextElem(s, 0);
         } else if (ek.isImage()) {
             relKind = RSParElemKind.createImage(ek.asImage());
             handled = true;
