@@ -155,7 +155,7 @@ namespace genrap.fileformat.mapper.helpers.convert {
                 i = 1;
                 do {
                     fixId = getFixId(i++, id);
-                } while (this.exprs.hasKey(fixId) || this.idMap.hasKey(fixId));
+                } while (this.exprs.hasKey(fixId) || this.idMap.hasKey(fixId) || !this.updateIds(fixId));
 
                 // The map keeps one entry per old id, so references point to the last rename made
                 // for that id.
