@@ -82,9 +82,9 @@ namespace genrap.fileformat.mapper.helpers.convert
 			}
 			else if (expr.isForExpr())
 			{
-				// A plain for-expression value is returned as it is and not walked into, unlike
-				// the Exists and Count forms below.
-				result = expr;
+				// A plain for-expression value is walked into, like the Exists and Count forms
+				// below.
+				result = ValueExpr.createForExpr(_this.checkForExpr(expr.asForExpr()));
 			}
 			else if (expr.isValueRef())
 			{
