@@ -67,8 +67,8 @@ public class ContentRegionLocator
 	private static  bool isUpperContent(LPage obj, long x, long y)
 	{
 		ContentRgn r = obj.getContent();
-		// The midpoint is computed from the width, not the height.
-		bool result = y < r.getY() + r.getW() / 2;
+		// The midpoint is computed from the height.
+		bool result = y < r.getY() + r.getH() / 2;
 		
 		return result;
 	}
