@@ -615,7 +615,7 @@ namespace genrap.geom.caret.place
 			{
 				if (!info.getIsPageFooter())
 				{
-					retval_Renamed = thiz_Renamed.getNextRow(RSIterEdge.createDetail(row.asPageHeader()), info);
+					retval_Renamed = RSIterEdge.createDetail(row.asPageHeader());
 				}
 				else
 				{
