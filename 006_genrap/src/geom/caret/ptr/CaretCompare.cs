@@ -170,7 +170,7 @@ namespace genrap.geom.caret.ptr
             }
             else if(ptr1.isInside()) {
                 if(ptr2.isEmptyContent()) {
-                    return -1;
+                    return +1;
                 }
                 else if(ptr2.isInside()) {
                     return cmpInsideContentPtrs(ptr1.asInside(),ptr2.asInside());
