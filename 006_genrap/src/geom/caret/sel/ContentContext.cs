@@ -141,12 +141,12 @@ namespace genrap.geom.caret.sel {
 	    // element that follows it; as an end it maps to the last point of the element that
 	    // precedes it. For example, after element 2 as a start gives the first point of element 3,
 	    // and before element 2 as an end gives the last point of element 1. At a content boundary
-	    // this can index -1 or size, and getElem then receives an out-of-range position.
+	    // the pointer stays on the boundary element instead.
 	    if (selStart) {
 		if (ptr.isBeforeElem()) {
 		    result = mkFirstSelPtr(pos);
 		} else if (ptr.isAfterElem()) {
-		    result = mkFirstSelPtr(pos + 1);
+		    result = pos + 1 < report.getContentNode(reportContPtr).size() ? mkFirstSelPtr(pos + 1) : mkLastSelPtr(pos);
 		} else if (ptr.isPar()) {
 		    result  = asSelPtr(pos, ptr.asPar(), selStart);
 		} else {
@@ -154,7 +154,7 @@ namespace genrap.geom.caret.sel {
 		}
 	    } else {
 		if (ptr.isBeforeElem()) {
-		    result = mkLastSelPtr(pos - 1);
+		    result = pos > 0 ? mkLastSelPtr(pos - 1) : mkFirstSelPtr(pos);
 		} else if (ptr.isAfterElem()) {
 		    result = mkLastSelPtr(pos);
 		} else if (ptr.isPar()) {
