@@ -112,17 +112,25 @@ namespace genrap.geom.caret.walk
 				return genrap.geom.common.CaretBuilder.mkCaret(rgn.getRgn().getPtr(), 0, genrap.geom.common.CaretBuilder.mkBeforeElem());
 			}
 			genrap.geom.ldom.intf.LDOM.ContentElemRegion locRegion = rgn.getRegion(0);
-			// getStart calls asPar, so this assumes getBeginRegion stopped on a paragraph. A chart
-			// or page break as the first element would fail here.
+			// getStart calls asPar, so a chart or page break as the first element gets a caret
+			// before that element instead.
+			if (locRegion.isPageBr() || locRegion.isChart())
+			{
+				return genrap.geom.common.CaretBuilder.mkCaret(rgn.getRgn().getPtr(), genrap.geom.common.CaretBuilder.mkBeforeElem(locRegion.getContentPos()));
+			}
 			return genrap.geom.common.CaretBuilder.mkCaret(rgn.getRgn().getPtr(), getStart(locRegion.getContentPos(), locRegion));
 		}
 
 		/// <summary>
-		/// Reads region 0 without a size check, so the page content must not be empty. The caret
+		/// Returns null when the page content is empty. The caret
 		/// built here always points into the main content, never a header or footer.
 		/// </summary>
 		private static genrap.reportschema.selAndPtrs.RSCaret tryFindPageBrOnPage(genrap.geom.ldom.intf.LDOM.LPageObj page)
 		{
+			if (page.getContent().size() == 0)
+			{
+				return null;
+			}
 			genrap.geom.ldom.intf.LDOM.ContentElemRegion locRegion = page.getContent().getRegion(0);
 			if (locRegion.isPageBr())
 			{
