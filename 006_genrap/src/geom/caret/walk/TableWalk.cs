@@ -299,9 +299,9 @@ namespace genrap.geom.caret.walk
 			else if (move.isRight())
 			{
 				// Right steps over the whole colspan, so from a cell at column 1 with colspan 2 it
-				// lands on column 3. Only in the last column does it go down by the rowspan
-				// instead.
-				if (col < table.getNumCols() - 1)
+				// lands on column 3. Only when the span reaches the last column does it go down
+				// by the rowspan instead.
+				if (col + getCell(table.getRS(), row, col).getColspan() < table.getNumCols())
 					col += getCell(table.getRS(), row, col).getColspan();
 				else
 					row += getCell(table.getRS(), row, col).getRowspan();
