@@ -301,9 +301,9 @@ namespace genrap.geom.caret.walk
                     }
                     else if (elemKind.isWhiteSpace())
                     {
-                        // The caret sits at the start of a word with spaces before it. Backward
-                        // selection then covers that space run instead.
-                        ret = tryFindAheadNonWSOrOther(prevCaret);
+                        // The caret sits at the start of a word with spaces before it, so the
+                        // begin end stays at the caret and takes in no space.
+                        ret = caret;
                     }
                     else if (elemKind.isOther())
                     {
