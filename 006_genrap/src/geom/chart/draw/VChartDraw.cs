@@ -73,7 +73,7 @@ namespace genrap.geom.chart.draw {
         }
       } else if(bg.isGradient()) {
         genrap.reportschema.document.Gradient gradient = bg.asGradient();
-        utils.drawCmd(DrawCmd.createBgFillRect(DrawBgFillRect.create(_this.convRect(rect), genrap.renderschema.FillColor.mkGradient(utils.color(gradient.getColor1()), gradient.getColor2(), _this.convRect(rect)))));
+        utils.drawCmd(DrawCmd.createBgFillRect(DrawBgFillRect.create(_this.convRect(rect), genrap.renderschema.FillColor.mkGradient(utils.color(gradient.getColor1()), utils.color(gradient.getColor2()), _this.convRect(rect)))));
       } else if(bg.isImage()) {
         utils.drawImage(_this.convRect(rect), bg.asImage());
       } else {
