@@ -184,12 +184,14 @@ namespace genrap.geom.chart.draw.impl {
 		}
 
 		public virtual void closePath(){
+			Coords c = this.lastPoint;
 			if (this.pathSegments.size() != 0) {
 				// The close segment takes the coordinates of the first segment; on an empty path
 				// it takes the current pen position.
-				this.lastPoint = this.pathSegments.get(0).getCoords();
+				c = this.pathSegments.get(0).getCoords();
 			}
-			this.pathSegments = this.pathSegments.add(BezierPathSegment.create(this.lastPoint, PathSegmentType.createSegClose()));
+			this.pathSegments = this.pathSegments.add(BezierPathSegment.create(c, PathSegmentType.createSegClose()));
+			this.lastPoint = this.firstPoint;
 		}
 
 		private Coords convertArray(double[] coords){
