@@ -61,10 +61,10 @@ public class LineChartLayouter
         if (dataOpt.isData())
         {
             ChartDataSerieArray data = dataOpt.asData().getData();
-            // Each serie gets an equal share of the total depth, so an empty data array divides by
-            // zero here.
-            long x_line_depth = this.x_depth / data.size();
-            long y_line_depth = this.y_depth / data.size();
+            // Each serie gets an equal share of the total depth; an empty data array gets no
+            // share.
+            long x_line_depth = data.size() > 0 ? this.x_depth / data.size() : 0;
+            long y_line_depth = data.size() > 0 ? this.y_depth / data.size() : 0;
             // Series are walked from last to first so deeper series are added before nearer ones.
             for (int serieNr = data.size() - 1; serieNr >= 0; serieNr--)
             {
