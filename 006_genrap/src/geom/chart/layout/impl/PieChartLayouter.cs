@@ -106,21 +106,26 @@ public class PieChartLayouter
             NumberArray percents = this.calcPercents(seriedata.asSerie());
             double stopangle = 0, startangle = 0;
             int psSize = percents.size();
+            int k = 0;
             for (int j = 0; j < psSize; j++)
             {
+                while (seriedata.asSerie().get(k).getValue() == 0) {
+                    k++;
+                }
                 // Despite the names, startangle is the slice end and stopangle its start; the last
                 // slice is forced to 360 to absorb rounding.
                 startangle = stopangle + percents.get(j);
                 if (j == psSize - 1) {
                     startangle = 360;
                 } 
-                // Label values are read by slice index, but zero values produce no slice, so after
-                // a zero the labels no longer line up with their slices.
-                String val = VCLayoutHelper.formatLabel(seriedata.asSerie().get(j).getDataval(), format);
+                // Zero values produce no slice, so k walks the serie past them to keep each
+                // slice's label and colour on its own value.
+                String val = VCLayoutHelper.formatLabel(seriedata.asSerie().get(k).getDataval(), format);
                 pps = this.addPiePart(
-                    pps, stopangle, startangle, radius, VCLayoutHelper.createFillColor(isAlpha, j),
+                    pps, stopangle, startangle, radius, VCLayoutHelper.createFillColor(isAlpha, k),
                     borderLine, depth, val, hasDesc);
                 stopangle = startangle;
+                k++;
             }
             if (is3D) {
                 pps = this.sortPieParts(pps);
