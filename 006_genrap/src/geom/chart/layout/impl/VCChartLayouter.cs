@@ -1036,7 +1036,7 @@ namespace genrap.geom.chart.layout.impl
 			{
 				datadim = datadim.setH(datadim.getH() - dataMarginY);
 				datadim = datadim.setW(datadim.getW() - dataMarginX);
-				result = PieChartLayouter.layout(x + dataMarginX / 2, y - dataMarginY / 2, datadim, this.dataOpt, this.rsChart, this.tm);
+				result = PieChartLayouter.layout(x + dataMarginX / 2, y + dataMarginY / 2, datadim, this.dataOpt, this.rsChart, this.tm);
 			}
 			else
 			{
