@@ -490,7 +490,7 @@ namespace genrap.geom.chart.layout.impl
 			int i = MathHelper.floor(value / unit);
 			if (value / unit - i != 0)
 			{
-              if (i <= 0)
+              if (value / unit <= 0)
               {
                   retVal = unit * i;
               }
