@@ -52,7 +52,7 @@ namespace genrap.geom.chart.layout.impl
 				}
 				else if (dataOpt.isError())
 				{
-					elemCount = 0;
+					elemCount = 1;
 				}
 				else
 					throw Err.errM(dataOpt);
