@@ -313,7 +313,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
                 char c = text[0];
                 if (c == '\r' || c == '\n' || c == '\t')
                 {
-                    if (!whiteSpaceCharsOnly)
+                    if (!whiteSpaceCharsOnly && !result.EndsWith(" "))
                         result = result + ' ';
                 }
                 else if (c == ' ')
@@ -323,7 +323,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
                         if (!whiteSpace)
                             result = result + c;
                     }
-                    else
+                    else if (!result.EndsWith(" "))
                         result = result + c;
                 }
                 else
