@@ -405,6 +405,10 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 				{
 					bar = tryGetFontSize.intValue() + size_.intValue();
 				}
+				else
+				{
+					bar = size_.intValue();
+				}
 			}
 			if (bar > 7)
 			{
