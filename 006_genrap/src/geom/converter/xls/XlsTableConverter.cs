@@ -230,8 +230,8 @@ namespace genrap.geom.converter.xls {
         /// <summary>
         /// With cut true, returns the inner rows that fit in discreteRowsNo; with cut false,
         /// returns the rest. Rows fit while their running total stays within the limit. The row
-        /// that crosses it is split once: its cells are cut by the overflow, and the new row is
-        /// sized to that overflow in both parts.
+        /// that crosses it is split once: its cells are cut at the rows that still fit, and the new
+        /// row is sized to those rows when cut and to the overflow otherwise.
         /// </summary>
         private static genrap.convertschema.ConvertCell cutDiscreteRowsNo(genrap.convertschema.ConvertGrid grid, int discreteRowsNo, genrap.convertschema.ConvertCellStyle styleOrNull, bool cut) {
             genrap.convertschema.ConvertGrid result = genrap.convertschema.ConvertGrid.create(genrap.convertschema.ConvertGridRowArray.EMPTY, grid.getColSchema());
@@ -240,7 +240,7 @@ namespace genrap.geom.converter.xls {
             int rowIdx;
             genrap.convertschema.ConvertGridRow gridRow;
             genrap.convertschema.ConvertCellArray cells;
-            int remaining, cellIdx;
+            int remaining, fits, cellIdx;
             genrap.convertschema.ConvertCell innerCell;
             for (rowIdx = 0; rowIdx < grid.getRows().size(); rowIdx++) {
                 gridRow = grid.getRows().@get(rowIdx);
@@ -254,11 +254,12 @@ namespace genrap.geom.converter.xls {
                     // Example: limit 3, rows of 2 and 2 discrete rows; the second reaches a total
                     // of 4, so remaining is 1.
                     remaining = rowsSoFar - discreteRowsNo;
+                    fits = gridRow.getDiscreteRowsNo() - remaining;
                     for (cellIdx = 0; cellIdx < gridRow.getCells().size(); cellIdx++) {
                         innerCell = gridRow.getCells().@get(cellIdx);
-                        cells = cells.@add(cutDiscreteRowsNo(innerCell, remaining, cut));
+                        cells = cells.@add(cutDiscreteRowsNo(innerCell, fits, cut));
                     }
-                    result = result.setRows(result.getRows().@add(genrap.convertschema.ConvertGridRow.create(cells, remaining)));
+                    result = result.setRows(result.getRows().@add(genrap.convertschema.ConvertGridRow.create(cells, cut ? fits : remaining)));
                     splitDone = true;
                 } else if (!cut) {
                     result = result.setRows(result.getRows().@add(gridRow));
