@@ -15,7 +15,7 @@ namespace genrap.geom.data.expr.number_to_words.impl
         // Les liste de mots
 
         private static readonly StringList majorNames = StringList.EMPTY
-            .@add("").@add("mille").@add("million").@add("milliard").@add("mille milliards");
+            .@add("").@add(" mille").@add(" million").@add(" milliard").@add(" mille milliards");
 
         /// <summary>
         /// Indexed by the tens digit; index 0 is empty so a number below twenty adds no tens word,
