@@ -15,11 +15,10 @@ namespace genrap.geom.data.expr.number_to_words.impl
         private const string MINUS = "minus";
 
         /// <summary>
-        /// Used as the base for most tables below, so those tables start with one extra blank entry
-        /// ahead of the ten words they add.
+        /// Used as the base for most tables below; it is empty, so those tables hold exactly the
+        /// ten entries they add.
         /// </summary>
-        private static readonly StringList EMPTY10 = StringList.EMPTY
-            .@add("");
+        private static readonly StringList EMPTY10 = StringList.EMPTY;
         /// <summary>
         /// Appears to be unused in the code shown.
         /// </summary>
@@ -76,7 +75,7 @@ namespace genrap.geom.data.expr.number_to_words.impl
         private static readonly StringList LESS_20_FOR_MORE_100 = EMPTY10
             .@add("")
             .@add(" jedenaście")
-            .@add("jedenaście")
+            .@add(" dwanaście")
             .@add(" trzynaście")
             .@add(" czternaście")
             .@add(" piętnaście")
@@ -515,7 +514,7 @@ namespace genrap.geom.data.expr.number_to_words.impl
                 // tables is blank.
                 return printFullTen(n, descTables.get(4), buffer);
             }
-            else if (n < 20)
+            else if (n > 10 && n < 20)
             {
                 return printLess20ForLess100(n, descTables.get(2), descTables.get(1), buffer);
             }
@@ -538,7 +537,7 @@ namespace genrap.geom.data.expr.number_to_words.impl
             {
                 buffer = printFullTen(n, descTables.get(4), buffer);
             }
-            else if (n < 20)
+            else if (n > 10 && n < 20)
             {
                 buffer = printLess20ForMore100(n, descTables.get(3), buffer);
             }
@@ -573,17 +572,17 @@ namespace genrap.geom.data.expr.number_to_words.impl
         static StringList printLess20ForMore100(int n, StringList descTable, StringList buffer)
         {
             GeomErr.ensure(n < 20);
-            buffer = add(descTable.get(n), buffer);
+            buffer = add(descTable.get(n - 10), buffer);
             // Reads the plain number word from the fixed table, not from the group's own tables.
-            buffer = add(LESS_20_FOR_MORE_100.get(n), buffer);
+            buffer = add(LESS_20_FOR_MORE_100.get(n - 10), buffer);
             return buffer;
         }
 
         static StringList printLess20ForLess100(int n, StringList descTable, StringList numTable, StringList buffer)
         {
             GeomErr.ensure(n < 20);
-            buffer = add(descTable.get(n), buffer);
-            buffer = add(numTable.get(n), buffer);
+            buffer = add(descTable.get(n - 10), buffer);
+            buffer = add(numTable.get(n - 10), buffer);
             return buffer;
         }
 
