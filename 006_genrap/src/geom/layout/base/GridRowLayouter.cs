@@ -374,11 +374,10 @@ namespace genrap.geom.layout.@base
 			{
 				ContentRgn r = content.asContent();
 				r = r.setX(r.getX() + rx);
-				// The content is shifted and shrunk symmetrically, e.g. rx 5 moves X by 5 and cuts
-				// W by 10.
+				// Horizontally the content is shifted and shrunk symmetrically, e.g. rx 5 moves X by
+				// 5 and cuts W by 10; vertically it is only shifted.
 				r = r.setW(r.getW() - 2 * rx);
 				r = r.setY(r.getY() + ry);
-				r = r.setH(r.getH() - 2 * ry);
 				return rgn.setContent(CellRgnContent.createContent(r));
 			}
 			else if (content.isEmptyContinuation())
