@@ -358,6 +358,7 @@ namespace genrap.geom.layout.typeset
                     this.par = this.par.add(tokensWithLevel.get(i));
                 }
                 this.availableW -= TextTokenizer.width(tokensWithLevel);
+                this.isFirstInLine = false;
             }
             else
             {
