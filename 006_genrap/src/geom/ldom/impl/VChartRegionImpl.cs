@@ -118,7 +118,7 @@ namespace genrap.geom.ldom.impl
 		}
 		public TextLineRegion getLine(int ix)
 		{
-			return new TextLineRegionImpl(this, rgn.getLines().get(0), 0);
+			return new TextLineRegionImpl(this, rgn.getLines().get(ix), ix);
 		}
 		public Region getRegion()
 		{
