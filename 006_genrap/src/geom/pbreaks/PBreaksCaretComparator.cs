@@ -230,9 +230,9 @@ namespace genrap.geom.pbreaks {
 				int curCharPos = curTextPos.getCharPos();
 				Side curSide = curTextPos.getSide();
 				// A caret on the right side of character n sits just before character n+1, so it
-				// is shifted to n-1 and a text line starting at n still counts as after.
+				// is shifted to n+1 and a text line starting at n counts as before.
 				if (curSide.isRight())
-					curCharPos--;
+					curCharPos++;
 				else if (!curSide.isLeft())
 					throw GeomErr.err();
 				if (ptr.isText())
