@@ -346,7 +346,7 @@ public class PBreaksLayouter {
             hfLimits    = hfLimits.put(index, hfLimit);
         } else {
             breakPtrs   = breakPtrs.add(ptr);
-            hfLimits    = hfLimits.add(hfLimit);
+            hfLimits    = hfLimits.put(index, hfLimit).add(hfLimit);
         }
         PageBreaks result = breaks.setPtrs(breakPtrs).setHeadersLimits(hfLimits);
         return result;
