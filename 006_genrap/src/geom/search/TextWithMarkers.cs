@@ -171,7 +171,7 @@ namespace genrap.geom.search
 				{
 					if(posIx >= text.Length)
 					{
-						continue;
+						return textElem.getCaretPos().getEnd();
 					}
 					char ch = text[posIx];
 					if(ch==' ')
