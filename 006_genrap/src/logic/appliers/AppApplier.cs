@@ -429,6 +429,7 @@ namespace genrap.logic.appliers
                 da.getMM().ufsCompCmd(UFSCompCmd.createUpdateFromConfig(_enclosing.appDoc.getConfig()));
                 da.getMM().condSelCmd(CondSelCompCmd.mkUpdateFromConfig(_enclosing.appDoc.getConfig()));
                 _enclosing.appDoc = _enclosing.appDoc.setDocument(da.dispose());
+                _enclosing.updateMainMenu();
             }
             
             
