@@ -317,7 +317,7 @@ option = option.setUfn(UfnDocument.create(path,false));
 owner.doc = owner.doc.setDocument(option); }
 /// <summary>
 /// Nothing happens when no document is open. Otherwise the changed flag becomes true only if the
-/// new arguments differ from the stored ones. Equal arguments reset the flag to false.
+/// new arguments differ from the stored ones. Equal arguments leave the flag as it is.
 /// </summary>
 public virtual void setODDLArgs(genrap.odl.intf.types.query.RSQueryArgs args) {
 genrap.logic.intf.appliers.Document doc = owner.doc.getDocument().tryGetDocument();
@@ -328,7 +328,12 @@ genrap.odl.intf.types.query.RSQueryArgs oldArgs = doc.getQueryArgs();
 // eq compares the argument lists, so the flag follows the content of the arguments, not the
 // identity of the object.
 bool isChanged = !oldArgs.eq(args);
-owner.doc = DocumentApplier.changeDocument(owner.doc,doc.setQueryArgs(args),owner.doc.getDocument(),isChanged);
+if (isChanged) {
+owner.doc = DocumentApplier.changeDocument(owner.doc,doc.setQueryArgs(args),owner.doc.getDocument(),true);
+}
+else {
+owner.doc = owner.doc.setDocument(owner.doc.getDocument().setDocument(doc.setQueryArgs(args)));
+}
 }
 /// <summary>
 /// Opens a report. The file's server choice only decides which server the empty starting schema is
