@@ -502,9 +502,9 @@ namespace genrap.logic.appliers
 					{
 						Viewport temp_Viewport;
 						temp_Viewport = outer.doc.asShown();
-						// The page number becomes a Y offset, with no range check; updatePosition
-						// clamps values past the end.
-						temp_Viewport = temp_Viewport.setLogY(value * temp_Viewport.getRenderView().getDim().getPageHeight() + temp_Viewport.getLogYGap());
+						// The page number becomes a Y offset; a negative page number is taken as
+						// page 0, and updatePosition clamps values past the end.
+						temp_Viewport = temp_Viewport.setLogY(((value >= 0) ? value : 0) * temp_Viewport.getRenderView().getDim().getPageHeight() + temp_Viewport.getLogYGap());
 						outer.doc = ViewportApplier.changeShown(temp_mm.updateViewAndVW(temp_Viewport, false, false));
 					}
 					else
