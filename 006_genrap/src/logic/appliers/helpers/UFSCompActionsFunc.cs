@@ -63,7 +63,7 @@ namespace genrap.logic.appliers.helpers
 		   // selection-based flags are still passed through.
 		   if (!enabled)
 		   {
-			   ret = UFSActionsEnabled.create(addFilterEnt, addUfExpr, addUnion, addUserDefRel, autoAddUFNames, autoNameEnabled, editFormat, editTextueName, moveToFolder, newFolderEnabled, properties, remove, setPrimaryKeys, false, false, propertiesEnabled, clearFilterText, false);
+			   ret = UFSActionsEnabled.create(addFilterEnt, addUfExpr, addUnion, addUserDefRel, autoAddUFNames, autoNameEnabled, editFormat, editTextueName, moveToFolder, newFolderEnabled, properties, remove, setPrimaryKeys, false, false, propertiesEnabled, false, clearFilterText);
 		   }
 		   else
 		   {	   
