@@ -316,8 +316,8 @@ namespace genrap.logic.impl
 		}
 
 		/// <summary>
-		/// Same mapping as for plain moves. For vertical moves, though, the x is read from beg for
-		/// Up and PageUp and from end for Down and PageDown, and beg and end are taken as stored,
+		/// Same mapping as for plain moves. For vertical moves, though, the x is read from end, the
+		/// moving edge, for Up, PageUp, Down and PageDown, and beg and end are taken as stored,
 		/// without ordering them first.
 		/// </summary>
 		private MoveCmd convert(ELState els, SelectCaretMove move)
@@ -374,7 +374,7 @@ namespace genrap.logic.impl
 										{
 											if (move.isUp())
 											{
-												RSCaret caret = ELStateHelper.getCaretPos(els).getBeg();
+												RSCaret caret = ELStateHelper.getCaretPos(els).getEnd();
 												ret = MoveCmd.createUp(self.getWalkX(els, caret));
 											}
 											else
@@ -388,7 +388,7 @@ namespace genrap.logic.impl
 												{
 													if (move.isPageUp())
 													{
-														RSCaret caret = ELStateHelper.getCaretPos(els).getBeg();
+														RSCaret caret = ELStateHelper.getCaretPos(els).getEnd();
 														ret = MoveCmd.createPageUp(PageMoveArgs.create(self.getWalkX(els, caret), 0));
 													}
 													else
