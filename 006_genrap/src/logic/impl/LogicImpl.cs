@@ -1052,7 +1052,7 @@ namespace genrap.logic.impl {
                 if (l1 is null) {
                     isComputable = false;
                 } else {
-                    LengthHelper.add(len, l1);
+                    len = LengthHelper.add(len, l1);
                 }
             }
 
