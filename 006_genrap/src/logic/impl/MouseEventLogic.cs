@@ -1146,8 +1146,8 @@ namespace genrap.logic.impl
 		}
 
 		/// <summary>
-		/// Finishes an external drag. When the page or the drop place cannot be found, an empty
-		/// command is returned and none of the cursor or auto-scroll commands built here are sent.
+		/// Finishes an external drag. When the page cannot be found, an empty command is returned.
+		/// When no drop place is found, the drag is reset along with the cursor and auto-scroll.
 		/// </summary>
 		public virtual genrap.logic.types.ExecuteCmd externalDragStop(genrap.odl.intf.types.erschema.ERSchema schema, genrap.logic.intf.types.ELState els, genrap.logic.intf.types.Loc loc, genrap.reportschema.clipboard.RSClipboard clipboard, genrap.reportschema.SelectedRemapperArray remapper, bool realExternal, bool forcePasteAtPlace)
 		{
@@ -1164,7 +1164,7 @@ namespace genrap.logic.impl
 				genrap.logic.types.DropPlace place = sel.tryFindDropPlace(els, loc, geomDoc);
 				if (place == null)
 				{
-					return this.createEmptyComand();
+					return this.updateDragState(els, genrap.logic.intf.types.DragState.createNormal(), cmds);
 				}
 				else
 				{
