@@ -143,6 +143,7 @@ namespace genrap.logic.impl
                 // The caret was found; searching ends and the caret page is taken from the laid
                 // out document.
                 els = a.setRCS(els, RenderCaretState.create(doc.getGeomDoc().getPageNumber(), goToCaret, false));
+                els = RenderAutomaton.updateState(els);
             }
             else
             {
@@ -540,7 +541,7 @@ namespace genrap.logic.impl
                 // is below the first visible page, or at or above it and already below the first
                 // page plus the progress. Note that the code tests the opposite condition: with
                 // page 4 and progress 2, a caret on page 5 is valid and a caret on page 6 is not.
-                if (pageNo + ds.getProgress() <= caretState.getPage() || pageNo < caretState.getPage())
+                if (pageNo + ds.getProgress() <= caretState.getPage() && pageNo <= caretState.getPage())
                 {
                     a = false;
                 }
