@@ -466,6 +466,12 @@ namespace genrap.logic.impl {
 							this.getResultCmd(resultCmdOrNull,cmdOrNull);
 					noSthToSet = false;
 				}
+				if (bdMod != null) {
+					borderCmdOrNull = this.getBorderCmd(els,defLine,bdMod);
+					resultCmdOrNull = 
+							this.getResultCmd(resultCmdOrNull,borderCmdOrNull);
+					noSthToSet = false;
+				}
 				if (margin!=null) {
 					genrap.logic.intf.types.ELStyle /*!*/ stMod = 
 							genrap.logic.common.StyleUtils.mkMargin(margin);
