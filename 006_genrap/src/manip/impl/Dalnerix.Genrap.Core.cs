@@ -344,6 +344,7 @@ namespace genrap.manip.impl {
       genrap.reportschema.document.RSContentElem ce = tryExpandGrid(oldContent.getElems().get(pos), value, title);
       if (ce != null) {
         genrap.manip.impl.structmanip.ContentManip content = new genrap.manip.impl.structmanip.ContentManip(oldContent, prefix);
+        colId = oldContent.getElems().get(pos).asGrid().getColumns().size() - 1;
         content.addGridCols(ce, pos, colId, 1, true);
         genrap.reportschema.document.ReportSchema reportSchema = genrap.manip.impl.structmanip.ReportManip.changeRSContent(rs, prefix, content.getResult());
         result = genrap.manip.impl.helpers.ResultHelper.createWithoutSel(reportSchema, content.getShape());
