@@ -155,10 +155,17 @@ public class ImageManipImpl
         if (elem.isPar())
         {
             genrap.reportschema.selAndPtrs.RSCaretParPtr parPtr = _this.tryGetRSCaretParPtr(ptr);
-            // A caret inside a paragraph element must carry a paragraph pointer. errN fails the
-            // call if it is null instead of returning null.
-            genrap.manip.impl.err.ManipErrors.errN(parPtr);
-            result = _this.tryGetImagePtr(contElemPtr, parPtr, elem.asPar());
+            // A caret before or after the paragraph element carries no paragraph pointer, so
+            // there is no image and the result is null.
+            if (parPtr == null)
+            {
+                result = null;
+            }
+            else
+            {
+                genrap.manip.impl.err.ManipErrors.errN(parPtr);
+                result = _this.tryGetImagePtr(contElemPtr, parPtr, elem.asPar());
+            }
         }
         else if (elem.isTable() || elem.isGrid() || elem.isPageBr() || elem.isChart())
         {
