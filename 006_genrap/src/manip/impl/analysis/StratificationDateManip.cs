@@ -261,9 +261,9 @@ namespace genrap.manip.impl.analysis
 
         private static ValueExpr createExprWithMinMaxNone(ValueExpr attribute, StratificationDateInterval interval, ValueExpr minDateInListing)
         {
-            // return dateDiff(attribute, minDateInListing, datepart.unit)/interval.interval;
+            // return dateDiff(minDateInListing, attribute, datepart.unit)/interval.interval;
 
-            ValueExpr diff = createDateDiff(attribute, minDateInListing, getDatePart(interval.getUnit()));
+            ValueExpr diff = createDateDiff(minDateInListing, attribute, getDatePart(interval.getUnit()));
             // With no start date set, groups are counted from the earliest date in the listing, so
             // group 0 holds that earliest date.
             ValueExpr result = createDiv(diff, interval.getInterval());
@@ -288,7 +288,7 @@ namespace genrap.manip.impl.analysis
         {
             // Rows on or after the end day go to the marker group -2, so the banding expression
             // applies only to earlier dates.
-            ValueExpr comparison = createCmp(attribute, maxExpr, CmpExprKind.createGeq());
+            ValueExpr comparison = createCmp(maxExpr, attribute, CmpExprKind.createLt());
             ValueExpr result =  ValueExpr.createMultiExpr(
                 MultiValueExpr.create(ValueExprs.EMPTY.add(comparison).add(expr).add(createIntConstVal(-2)), MultiExprKind.createIfElse()));
 
