@@ -281,7 +281,7 @@ namespace genrap.manip.impl.chart
 			return ret;
 		}
 		/// <summary>
-		/// Reads from the same i + 2 offset as the series names.
+		/// Reads from the i + 2 offset; callers pass i already shifted past the series names.
 		/// </summary>
 		private static System.String getModifierExprName(genrap.manip.impl.types.StringArray exprNames, genrap.odl.intf.types.query.ExprDict exprs, int i)
 		{
@@ -347,7 +347,7 @@ namespace genrap.manip.impl.chart
 			for (int j = 0; j < chart.getModifiers().size(); j ++)
 			{
 				System.String expr = chart.getModifiers().get(j).getExpr();
-				System.String modifierExprName = getModifierExprName(exprNames, exprs, j);
+				System.String modifierExprName = getModifierExprName(exprNames, exprs, chart.getSeries().size() + j);
 				convRes = genrap.manip.impl.expr.ExprParserHelpers.toExpr(parser.parse(expr), exprs, expr, modifierExprName);
 				exprs = convRes.getExprs();
 				genrap.reportschema.document.ChartModifier chartModifier = chart.getModifiers().get(j);
