@@ -352,7 +352,7 @@ namespace genrap.manip.impl.chart
 		/// <summary>
 		/// Builds a normal selection inside the first detail row of the given column. It spans from
 		/// the first expression of the cell's first paragraph up to the next paragraph element, or
-		/// up to the paragraph end when the paragraph has only that element. It returns null when
+		/// up to the paragraph end when that expression is the paragraph's last element. It returns null when
 		/// the cell is empty, when it starts with a non-paragraph element, or when it has no
 		/// expression.
 		/// </summary>
@@ -375,9 +375,9 @@ namespace genrap.manip.impl.chart
 						{
 							genrap.reportschema.document.RSSelParPtr start = genrap.reportschema.document.RSSelParPtr.createOtherElem(posOrNull.intValue());
 							genrap.reportschema.document.RSSelParPtr end;
-							// A paragraph of one element makes the end position the paragraph end
-							// rather than index 1.
-							if (parElems.size() == 1)
+							// An expression that is the paragraph's last element makes the end
+							// position the paragraph end rather than the index past it.
+							if (posOrNull.intValue() + 1 == parElems.size())
 							{
 								end = genrap.reportschema.document.RSSelParPtr.createParEnd();
 							}
