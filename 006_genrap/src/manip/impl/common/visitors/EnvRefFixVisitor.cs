@@ -35,7 +35,6 @@ namespace genrap.manip.impl.common.visitors {
 		}
 
 		public virtual ValueExpr visit(AttrValueExpr expr, QueryEnv env) {
-			this.ok = true;
 			expr = expr.setEnvRef(this.visit(expr.getEnvRef(), env));
 			return ValueExpr.createAttribute(expr);
 		}
@@ -45,7 +44,6 @@ namespace genrap.manip.impl.common.visitors {
 		/// local is rejected as an inconsistent schema.
 		/// </summary>
 		public virtual EnvRef visit(EnvRef _ref, QueryEnv env) {
-			this.ok = true;
 			if (_ref.isParam()) {
 				;
 			}
@@ -60,7 +58,6 @@ namespace genrap.manip.impl.common.visitors {
 						this.ok = false;
 					}
 					else {
-						this.ok = true;
 						stack += this.depthChange;
 						_ref = EnvRef.mkLocal(stack, _ref.asLocal().getItemIx());
 					}
