@@ -393,11 +393,12 @@ namespace genrap.manip.impl.common.visitors
 			}
 			else if (list.isDynamic())
 			{
-				// The walked column and iteration are assigned to dynList only, and the returned
-				// result is the list that was passed in.
+				// The walked column and iteration are assigned to dynList, and the list is rebuilt
+				// from it.
 				genrap.reportschema.document.DynamicValueList dynList = list.asDynamic();
 				dynList = dynList.setColumn(walkExpr(env, dynList.getColumn()));
 				dynList = dynList.setForExpr(walkForExpr(env, dynList.getForExpr()));
+				list = genrap.reportschema.document.ValueFromList.createDynamic(dynList);
 			}
 			else
 				throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
