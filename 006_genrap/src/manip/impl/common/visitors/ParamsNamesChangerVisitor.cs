@@ -254,6 +254,7 @@ namespace genrap.manip.impl.common.visitors
 				genrap.reportschema.document.DynamicValueList dynList = list.asDynamic();
 				dynList = dynList.setColumn(genrap.manip.impl.common.visitors.ExprParamsNamesChanger.change(dynList.getColumn(), entNames, valNames));
 				dynList = dynList.setForExpr(genrap.manip.impl.common.visitors.ExprParamsNamesChanger.change(dynList.getForExpr(), entNames, valNames));
+				list = genrap.reportschema.document.ValueFromList.createDynamic(dynList);
 			}
 			else
 			{
