@@ -302,9 +302,9 @@ namespace genrap.manip.impl.common.visitors {
             }
           }
           if (iterExpr != null) {
-            // The caller's stack is passed so the visitor receives the inlined subquery together
-            // with the scope it is now used in.
-            forExpr = visitor.visit(id, iterExpr, env, currentStack);
+            // The definition stack is passed so the visitor receives the inlined subquery together
+            // with the scope it was defined in, as for inlined variables.
+            forExpr = visitor.visit(id, iterExpr, env, exprEnv);
           } else {
             id = visitor.visitSimpleBaseRef(id);
             forExpr = genrap.manip.impl.common.helpers.IdHelper.setId(forExpr, id);
