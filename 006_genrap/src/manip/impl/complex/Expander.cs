@@ -19,7 +19,7 @@ namespace genrap.manip.impl.complex
 		{
 			genrap.manip.impl.types.CutResult res = Cut.copyAndCutSelWithPlace(schema, report, sel, null);
 			if (isEmpty(res))
-				genrap.manip.impl.helpers.ResultHelper.createEmpty(report);
+				return genrap.manip.impl.helpers.ResultHelper.createEmpty(report);
 			ExprDict other = res.getInnerExprs();
 			ExprDict outer = res.getOuterExprs();
 			// The merged dictionary keeps every expression from both sides, so the inliner can
@@ -51,7 +51,7 @@ namespace genrap.manip.impl.complex
 		{
 			genrap.manip.impl.types.CutResult res = Cut.copyAndCutSelWithPlace(schema, report, sel, null);
 			if (isEmpty(res))
-				genrap.manip.impl.helpers.ResultHelper.createEmpty(report);
+				return genrap.manip.impl.helpers.ResultHelper.createEmpty(report);
 			ExprDict inner = res.getInnerExprs();
 			ExprDict outer = res.getOuterExprs();
 			ExprDict merged = genrap.manip.impl.complex.common.ExprDictHelper.concat(inner, outer);
