@@ -260,7 +260,7 @@ namespace genrap.manip.impl.complex
             Expr b;
             int c;
             RSGridHeader d;
-            if (a == null)
+            if (a == null && !valExpr.isCountWithRef())
                 d = null;
             else
             {
