@@ -370,9 +370,8 @@ namespace genrap.manip.impl.complex
 			GroupItem res;
 			if (item.isExpr())
 			{
-				// The inliner receives exprsToInline twice. The exprs parameter is not passed on
-				// here.
-				res = GroupItem.createExpr(Inliner.inline(item.asExpr(), env, exprsToInline, exprsToInline, schema));
+				// The inliner receives the full dictionary and the expressions to inline.
+				res = GroupItem.createExpr(Inliner.inline(item.asExpr(), env, exprs, exprsToInline, schema));
 			}
 			else if (item.isEntity())
 			{
