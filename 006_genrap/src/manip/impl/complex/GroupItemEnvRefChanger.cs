@@ -104,11 +104,11 @@ namespace genrap.manip.impl.complex {
                                 kind.isEvenRow() || kind.isOddRow() ) {
                 } else if ( kind.isWordy() ) {
                     var wordy = kind.asWordy();
-                        // Wordy values are mapped against the environment captured at
-                        // construction, not the one the walker passes in.
-                        wordy = wordy.setValue( mapVarRef( owner.env, wordy.getValue() ) );
-                        wordy = wordy.setMajorText( mapVarRef( owner.env, wordy.getMajorText() ) );
-                        wordy = wordy.setMinorText( mapVarRef( owner.env, wordy.getMinorText() ) );
+                        // Wordy values are mapped against the folio environment the walker
+                        // passes in.
+                        wordy = wordy.setValue( mapVarRef( folioEnv, wordy.getValue() ) );
+                        wordy = wordy.setMajorText( mapVarRef( folioEnv, wordy.getMajorText() ) );
+                        wordy = wordy.setMinorText( mapVarRef( folioEnv, wordy.getMinorText() ) );
                         kind = genrap.reportschema.document.NewLocalExpr.createWordy( wordy );
                 } else {
                     throw ManipErrors.inconsistentSchema();
@@ -254,11 +254,11 @@ namespace genrap.manip.impl.complex {
                 if ( list.isStatic() ) {
                     // nothing to do
                 } else if ( list.isDynamic() ) {
-                    // The updated dvl is not stored back into the list, so the list returned below
-                    // is the input as it was.
+                    // The updated dvl is stored back into the list returned below.
                     var dvl = list.asDynamic();
                     dvl = dvl.setColumn( owner.exprWalker.walk(dvl.getColumn(), env));
                     dvl = dvl.setForExpr( owner.exprWalker.walk(dvl.getForExpr(), env));
+                    list = genrap.reportschema.document.ValueFromList.createDynamic( dvl );
                 } else {
                     throw ManipErrors.inconsistentSchema();
                 }
@@ -312,10 +312,13 @@ namespace genrap.manip.impl.complex {
                 // index 2.
                 if ( @ref.getStackIx() == genrap.manip.impl.common.helpers.DataEnvHelpers.getStackSize( env ) - owner.stackSize ) {
                     int ix = @ref.getItemIx();
-                    // Unlike tryMapRef, a value reference to the removed index itself is also
-                    // decremented, so it lands on the item that took its slot. The ix > 0 guard
-                    // means index 0 is never decremented below zero.
-                    if ( ix >= owner.itemIx && ix > 0 ) {
+                    // Like walkAttr, a value reference to the removed index itself is replaced by
+                    // a placeholder. The ix > 0 guard means index 0 is never decremented below
+                    // zero.
+                    if ( ix == owner.itemIx ) {
+                        return genrap.odl.intf.types.expr.ValueExpr.createExprRef("removed_group_item");
+                    }
+                    if ( ix > owner.itemIx && ix > 0 ) {
                         return genrap.odl.intf.types.expr.ValueExpr.createValueRef( @ref.setItemIx( ix-1 ) );
                     }
                 }
