@@ -52,6 +52,10 @@ namespace genrap.manip.impl.complex.common
                 {
                     elemEdge = NormalPlaceEdgeMapper.tryMapLeftEdge(elemEdge, begin, content);
                 }
+                else if (elemEdge.getPos() > begin.getPos())
+                {
+                    elemEdge = null;
+                }
                 // A null edge means the element holding the place was removed entirely, so the
                 // place is removed as well.
                 if (elemEdge == null)
@@ -110,6 +114,10 @@ namespace genrap.manip.impl.complex.common
                     else if (pos == begin.getPos())
                     {
                         place = tryMapLeftPlace(place, begin, content);
+                    }
+                    else if (pos > begin.getPos())
+                    {
+                        place = null;
                     }
                 }
                 return place;
