@@ -216,9 +216,9 @@ namespace genrap.manip.impl.complex.common
                         else if (col > ixCB)
                         {
                             int col2 = col - (ixCE - ixCB + 1);
-                            // A column inside the removed range would go negative; it is clamped
+                            // A column inside the removed range would land before ixCB; it is clamped
                             // back to ixCB.
-                            if (col2 < 0) col2 = ixCB;
+                            if (col2 < ixCB) col2 = ixCB;
                             tablePlace = tablePlace.setCol(col2);
                             place = RSPlace.createTableCross(tablePlace);
                         }
@@ -232,7 +232,7 @@ namespace genrap.manip.impl.complex.common
                         if (col > ixCB)
                         {
                             int col2 = col - (ixCE - ixCB + 1);
-                            if (col2 < 0) col2 = ixCB;
+                            if (col2 < ixCB) col2 = ixCB;
                             tablePlace2 = tablePlace2.setCol(col2);
                             place = RSPlace.createTableVLine(tablePlace2);
                         }
@@ -275,7 +275,7 @@ namespace genrap.manip.impl.complex.common
         /// <summary>
         /// Shifts places after table rows ixRB to ixRE (inclusive) are removed. Rows at or after
         /// ixRB move up by the removed count, and a cross or vertical line whose row would fall
-        /// below zero is clamped to ixRB.
+        /// below ixRB is clamped to ixRB.
         /// </summary>
         public static RSPlace mapPlaceAfterTableRowsCut(RSPlace place, RSContentElemPtr tablePtr, int ixRB, int ixRE)
         {
@@ -313,7 +313,7 @@ namespace genrap.manip.impl.complex.common
                         if (row >= ixRB)
                         {
                             int row2 = row - (ixRE - ixRB + 1);
-                            if (row2 < 0) row2 = ixRB;
+                            if (row2 < ixRB) row2 = ixRB;
                             tablePlace = tablePlace.setRow(row2);
                             place = RSPlace.createTableCross(tablePlace);
                         }
@@ -325,7 +325,7 @@ namespace genrap.manip.impl.complex.common
                         if (row >= ixRB)
                         {
                             int row2 = row - (ixRE - ixRB + 1);
-                            if (row2 < 0) row2 = ixRB;
+                            if (row2 < ixRB) row2 = ixRB;
                             tablePlace2 = tablePlace2.setRow(row2);
                             place = RSPlace.createTableVLine(tablePlace2);
                         }
