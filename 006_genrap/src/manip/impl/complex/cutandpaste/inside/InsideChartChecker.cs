@@ -59,9 +59,9 @@ namespace genrap.manip.impl.complex.cutandpaste.inside
 			if (beginPtr.isTableRow() || beginPtr.isPageBr() || beginPtr.isPar() || beginPtr.isGridRow())
 				return InsideCommon.isInsideNormalSelPtr(content, ptr, begin, end, selContext);
 			else if (beginPtr.isChart()) {
-				// A single-element selection on a chart is taken to be this chart, with no
-				// comparison of the two.
-				return true;
+				// A single-element selection on a chart covers this chart only when the selected
+				// element is this chart or contains it.
+				return ContextHelper.isInsideOrEqal(place.getChartPtr(), RSContentElemPtr.create(selContext, begin.getPos()));
 			} else
 				throw ManipErrors.inconsistentSchema();
 		}
