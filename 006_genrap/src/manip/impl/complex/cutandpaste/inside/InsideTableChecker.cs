@@ -127,12 +127,12 @@ namespace genrap.manip.impl.complex.cutandpaste.inside
 		                                        int row, int col)
 		{
 			// The normal row range is turned into a table selection so cell spans can be taken
-			// into account. The result is decided only by whether the paste row lies within
-			// beginRow..endRow.
+			// into account. The result is true when the span-aware cell check holds or the paste
+			// row lies within beginRow..endRow.
 			RSTableSelPtrs convert = NormalTableRowSelHelper.convertToTableSel(table, beginRow, endRow);
-			InsideCommon.isInsideCell(table, row, col, 
-			                          convert.getBegin(), convert.getEnd());
-			return InsideHelper.isInsidePos(row, beginRow, endRow);
+			return InsideCommon.isInsideCell(table, row, col, 
+			                          convert.getBegin(), convert.getEnd())
+				|| InsideHelper.isInsidePos(row, beginRow, endRow);
 		}
 		
 		private static bool isInsideSelPtr(RSContent content, RSTablePlace place,
