@@ -223,14 +223,15 @@ namespace genrap.manip.impl.complex.text{
 				parManip.split(RSCaretParPtr.createInside(caretPtr));
 				SplitInfo splitInfo = parManip.split(RSCaretParPtr.createInside(prevCaretPtr));
 
+				RSPar splitPar = parManip.getResult();
 				parManip.deleteElems(splitInfo.getIx(), splitInfo.getIx());
 				// The expressions used by the report and by the deleted piece are collected so
 				// that CutInliner can reconcile data expressions the deletion leaves orphaned.
-				// extr2 is extracted from par before the deletion, with the paragraph's own data
+				// extr2 is extracted from the split paragraph before the deletion, with the paragraph's own data
 				// context.
 				QueryEnv env = DataContextUtil.createInitialEnv(schema, DataContextUtil.getDataContext(report, context));
 				ExprDict extr1 = ExpressionExtractor.extract(report, schema);
-				ExprDict extr2 = ExpressionExtractor.extract(par, splitInfo.getIx(), schema, env);
+				ExprDict extr2 = ExpressionExtractor.extract(splitPar, splitInfo.getIx(), schema, env);
 				ExprDict outerExtr = ExpressionExtractor.extractOuter(extr1, extr2);
 				RSCaret caret1 = null;
 
