@@ -251,12 +251,13 @@ namespace genrap.manip.impl.complex.text
 			genrap.reportschema.selAndPtrs.RSCaretElemPar  oldNextOne = getNextElemPar(par, splitPos);
 			parManip.split(genrap.reportschema.selAndPtrs.RSCaretParPtr.createInside(oldNextOne));
 			genrap.manip.impl.types.SplitInfo  splitInfo = parManip.split(genrap.reportschema.selAndPtrs.RSCaretParPtr.createInside(splitPos));
+			genrap.reportschema.document.RSPar  splitPar = parManip.getResult();
 			parManip.deleteElems(splitInfo.getIx(), splitInfo.getIx());
-			// Expressions are taken from par, the paragraph before the edit, because the deleted
-			// piece exists only there.
+			// Expressions are taken from splitPar, the paragraph after the splits and before the
+			// deletion, because the deleted piece exists only there.
 			genrap.odl.intf.types.query.QueryEnv  outerEnv = genrap.manip.impl.data.DataContextUtil.createInitialEnv(schema, genrap.manip.impl.data.DataContextUtil.getDataContext(report, context));
 			genrap.odl.intf.types.query.ExprDict  allExprs = genrap.manip.impl.common.ExpressionExtractor.extract(report, schema);
-			genrap.odl.intf.types.query.ExprDict  expr1 = genrap.manip.impl.common.ExpressionExtractor.extract(par, splitInfo.getIx(), schema, outerEnv);
+			genrap.odl.intf.types.query.ExprDict  expr1 = genrap.manip.impl.common.ExpressionExtractor.extract(splitPar, splitInfo.getIx(), schema, outerEnv);
 			genrap.odl.intf.types.query.ExprDict  expr2 = genrap.manip.impl.common.ExpressionExtractor.extractOuter(allExprs, expr1);
 			
 			//compute the caret position
