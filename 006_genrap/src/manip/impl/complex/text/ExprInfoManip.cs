@@ -77,9 +77,8 @@ namespace genrap.manip.impl.complex.text
 					
 					return getExprInfo(er, report, repositoryLink.getParams().get(repositoryPtr.getIdx()), repositoryPtr.getInnerExprPtr(), contentPtr);
 				}
-				// A repository pointer into an external link, or an external link itself, has no
-				// parameters to address. The first gives no expression. The second reports the
-				// external destination as a base ref with the content environment.
+				// An external pointer into a repository link, like a repository pointer into an
+				// external link, has no expression to address and gives none.
 				if (ptrBody.isExternal())
 				{
 					return genrap.manip.intf.types.ExprOption.createNone();
@@ -88,7 +87,15 @@ namespace genrap.manip.impl.complex.text
 			}
 			if (contentLink.isExternal())
 			{
-				return createExprOption(contentLink.asExternal(), null, null, er, report, contentPtr);
+				if (ptrBody.isExternal())
+				{
+					return getExprInfo(er, report, contentLink.asExternal(), null, ptrBody.asExternal(), null, contentPtr);
+				}
+				if (ptrBody.isRepository())
+				{
+					return genrap.manip.intf.types.ExprOption.createNone();
+				}
+				throw ManipErrors.inconsistentSchema();
 			}
 			throw ManipErrors.inconsistentSchema();
 		}
