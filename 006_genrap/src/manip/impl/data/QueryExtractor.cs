@@ -112,13 +112,12 @@ namespace genrap.manip.impl.data {
             return a;
         }
         /// <summary>
-        /// Returns folioVars, which the constructor sets to empty and which no shown method adds
-        /// to, so this yields an empty list even though the header is walked.
+        /// Returns the variables collected while walking the header.
         /// </summary>
         private genrap.odl.intf.types.query.QueryVars doGetFolioVars(genrap.reportschema.document.RSGridPageHeader gpf) {
             QueryExtractor b = this;
             b.addQT(gpf.getHeader());
-            genrap.odl.intf.types.query.QueryVars a = folioVars;
+            genrap.odl.intf.types.query.QueryVars a = vars;
             return a;
         }
         /// <summary>
