@@ -1219,9 +1219,9 @@ namespace genrap.manip.impl.data
 				genrap.reportschema.document.DynamicValueList dynamicList = list.asDynamic();
 				dynamicList = dynamicList.setColumn(self.mapExpr(env, dynamicList.getColumn()));
 				// The column and the for-expression are both mapped in the prompt's env. The
-				// updated dynamicList is not written back into list, so the list returned is the
-				// one passed in.
+				// updated dynamicList is written back into list, which is then returned.
 				dynamicList = dynamicList.setForExpr(self.mapForExpr(env, dynamicList.getForExpr()));
+				list = genrap.reportschema.document.ValueFromList.createDynamic(dynamicList);
 			}
 			else
 			{
