@@ -373,10 +373,10 @@ namespace genrap.manip.impl.expr
                     if ((shiftsIx < this.shifts.size()) && (i == this.shifts.get(shiftsIx)))
                     {
                         shiftsIx++;
-                        // The nesting test compares marks seen with shifts seen, all counted from
-                        // the start of the text; the group ends when every mark opened so far has
-                        // been closed.
-                        if ((shortMarksIx + longMarksIx) == shiftsIx)
+                        // The nesting test compares groups still open with those open when the
+                        // scan began; the group ends when every mark opened since then has been
+                        // closed.
+                        if ((shortMarksIx + longMarksIx - shiftsIx) == (this.shortMarksIx + this.longMarksIx - this.shiftsIx))
                         {
                             break;
                         }
