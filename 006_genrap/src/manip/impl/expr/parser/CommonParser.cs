@@ -236,6 +236,7 @@ namespace genrap.manip.impl.expr.parser {
       } else {
         // Without a colon the token is left unread, and the domain gets the position of the domain
         // token instead of the colon.
+        stream.pushBack(tok);
         v_inner = ValueExprOption.createForExpr(SimpleForExprWithPos.create(ForExpr.createForEntity(forEntity), ix));
       }
       return v_inner;
