@@ -176,7 +176,7 @@ namespace genrap.manip.impl.expr.parser
             if (ent1str.StartsWith(star))
             {
                 qty1 = RelQty.createMany();
-                ent1str = ent1str.Substring(1);
+                ent1str = ent1str.Substring(1).Trim();
             }
             else
             {
@@ -207,7 +207,7 @@ namespace genrap.manip.impl.expr.parser
             if (ent2str.StartsWith(star))
             {
                 qty2 = RelQty.createMany();
-                ent2str = ent2str.Substring(1);
+                ent2str = ent2str.Substring(1).Trim();
             }
             else
             {
