@@ -95,9 +95,13 @@ namespace genrap.manip.impl.helpers
 				{
 					ptr = RSParElemPtr.createOther(Side.createLeft());
 				}
+				else if (kind.isNbsp())
+				{
+					ptr = RSParElemPtr.createOther(Side.createLeft());
+				}
 				else
 				{
-					ManipErrors.inconsistentSchema();
+					throw ManipErrors.inconsistentSchema();
 				}
 				// The element index is always 0, because this is the beginning of the paragraph.
 				return RSCaretPtr.createInside(RSCaretInsidePtr.create(pos, RSCaretElemPtr.createPar(RSCaretParPtr.createInside(RSCaretElemPar.create(0, ptr)))));
@@ -186,6 +190,10 @@ namespace genrap.manip.impl.helpers
 				return RSParElemPtr.createOther(Side.createLeft());
 			}
 			else if (elem.getKind().isHTab())
+			{
+				return RSParElemPtr.createOther(Side.createLeft());
+			}
+			else if (elem.getKind().isAnchor())
 			{
 				return RSParElemPtr.createOther(Side.createLeft());
 			}
