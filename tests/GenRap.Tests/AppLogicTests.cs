@@ -1,8 +1,10 @@
 using genrap.odl.intf.types.datatypes;
 using genrap.ui.appLogic.appargs;
 using genrap.ui.appLogic.appargs.types;
+using genrap.ui.appLogic.comps;
 using genrap.ui.appLogic.filter;
 using genrap.ui.appLogic.filter.types;
+using genrap.ui.compLib.types;
 using Xunit;
 
 namespace GenRap.Tests
@@ -35,6 +37,29 @@ namespace GenRap.Tests
 			Assert.Equal("en", args.tryGetLang());
 			Assert.False(AppArgsParser.DEFAULT_ARGS.getUserMode());
 			Assert.Null(AppArgsParser.tryParse(new string[] { "-u", "-unknown" }, AppArgsParser.DEFAULT_ARGS));
+		}
+
+		private static TreeViewNode node(string id, TreeViewNodes children)
+		{
+			return TreeViewNode.create(id, id, EditableOption.createNo(), genrap.ui.appLogic.resources.IconsFunc.BULLET,
+				genrap.ui.appLogic.resources.IconsFunc.BULLET, null, null, TreeChildren.createChildren(children));
+		}
+
+		// A shift-click range in a two-level tree runs from the anchor leaf to the clicked one among its
+		// siblings; a shift-click on a leaf under another parent than the anchor selects just that leaf.
+		[Fact]
+		public void aRangePickUnderAnotherParentSelectsJustTheClickedLeaf()
+		{
+			ocean.models.SimpleModel treeSM = new ocean.models.SimpleModel(MultiSelTreeView.create(TreeNodesPtr.EMPTY, TreeViewNodes.EMPTY
+				.add(node("a", TreeViewNodes.EMPTY.add(node("x", TreeViewNodes.EMPTY)).add(node("y", TreeViewNodes.EMPTY))))
+				.add(node("b", TreeViewNodes.EMPTY.add(node("z", TreeViewNodes.EMPTY)))), false, TreeNodePtrSet.EMPTY));
+			TwoLevelMultiTree tree = new TwoLevelMultiTree(treeSM, null);
+			tree.selectAsSingle(TreeNodePtr.EMPTY.add("a").add("x"));
+			tree.selectAsRange(TreeNodePtr.EMPTY.add("a").add("y"));
+			Assert.Equal(2, ((MultiSelTreeView)treeSM.get()).getNodesPtr().size());
+
+			tree.selectAsRange(TreeNodePtr.EMPTY.add("b").add("z"));
+			Assert.True(((MultiSelTreeView)treeSM.get()).getNodesPtr().eq(TreeNodesPtr.EMPTY.add(TreeNodePtr.EMPTY.add("b").add("z"))));
 		}
 	}
 }
