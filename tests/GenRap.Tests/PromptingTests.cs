@@ -20,6 +20,21 @@ namespace GenRap.Tests
 			Assert.True(r.getType().isValueParam());
 		}
 
+		// Inside brackets the caret names an entity, an attribute behind "./" or an entity parameter
+		// behind "/".
+		[Fact]
+		public void aCaretInsideBracketsTellsEntityAttributeAndEntityParameterApart()
+		{
+			genrap.ui.brireRelmpLib.@base.regex.RegexUtilsIntf regex = new genrap.ui.brireRelmpLib.dotnet.regex.CRegexFactory().createRegexUtils(new int[] { 2 });
+			CaretHelperResult entity = CaretListenerHelper.create("[Sales] + 1", 3, regex);
+			Assert.Equal("Sales", entity.getName());
+			Assert.True(entity.getType().isEntity());
+			CaretHelperResult attr = CaretListenerHelper.create("1 + [./amount]", 9, regex);
+			Assert.Equal("amount", attr.getName());
+			Assert.True(attr.getType().isAttribute());
+			Assert.True(CaretListenerHelper.create("[/Sales/p]", 8, regex).getType().isEntityParam());
+		}
+
 		// A new document for an external XML source starts from the shared empty XML metadata: it counts
 		// as empty, has an XML mapping that suits the XML source but not an SQL one.
 		[Fact]
