@@ -162,6 +162,33 @@ namespace GenRap.Tests
 			Assert.StartsWith("barcode", expr.getId());
 		}
 
+		// Format > Borders: the "no borders" button is down on a field whose cell has no borders, and up once the
+		// cell has its four outer borders (then the outer-borders button is down).
+		[Fact]
+		public void theNoBordersButtonIsDownOnlyOnAFieldWithoutBorders()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().selectExpression("amount");
+			genrap.config.ui.types.ExternalUIState ui = genrap.config.ui.types.ExternalUIState.create(genrap.config.ui.types.MainMenuView.EMPTY,
+				genrap.config.ui.types.AppToolbarsView.create(genrap.config.ui.types.ToolbarsView.EMPTY, genrap.config.ui.types.ToolbarsView.EMPTY,
+				genrap.config.ui.types.ToolbarsView.EMPTY, genrap.config.ui.types.ToolbarsView.EMPTY, genrap.config.ui.types.ToolbarsView.EMPTY),
+				genrap.config.ui.types.IconMappings.EMPTY, genrap.config.ui.types.GenRapShortCutMappings.EMPTY, genrap.config.ui.types.ActionDefinitions.EMPTY);
+			AppDoc app = genrap.ui.appLogic.models.common.Consts.getInitialAppDoc(genrap.odl.intf.types.server.Server.createNone(),
+				genrap.registration.types.RegistrationDataOrError.createData(genrap.registration.types.RegistrationData.createNoNeedToRegister()),
+				RunFlags.create(false, false, false, true, true, false, false, false), genrap.lang.Dictionary.EMPTY, ui);
+			BordersActionsSel sel = genrap.ui.appLogic.helpers.ActionsSelectionsFunc.create(app.getDocument().setLogic(d.getDoc()), app.getConfig(),
+				InfoStoringStruct.create(false, false, true)).getBorders();
+			Assert.True(sel.getNoneBorders());
+
+			genrap.reportschema.@base.RSBorderLine line = genrap.reportschema.@base.RSBorderLine.create(genrap.reportschema.@base.LineStyle.createSolid(),
+				genrap.reportschema.@base.LengthHelper.createPt(1), genrap.reportschema.@base.Color.createColor("#000000"));
+			d.getLogicMM().modifyBorder(BorderModify.create(line, null, line, line, null, line, null));
+			sel = genrap.ui.appLogic.helpers.ActionsSelectionsFunc.create(app.getDocument().setLogic(d.getDoc()), app.getConfig(),
+				InfoStoringStruct.create(false, false, true)).getBorders();
+			Assert.False(sel.getNoneBorders());
+			Assert.True(sel.getOuterBorders());
+		}
+
 		// A table without borders (as RTF import gives one) is drawn in the designer with table lines on: its
 		// cells get the light grey grid lines in place of the borders, and the page is drawn.
 		[Fact]
