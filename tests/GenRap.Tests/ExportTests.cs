@@ -118,5 +118,24 @@ namespace GenRap.Tests
 			Assert.Contains("(" + glyphs("Hello") + ") show", ps);
 			Assert.Contains("showpage", ps);
 		}
+
+		private class StateRecorder : ocean.common.ArgProc
+		{
+			public PagesAccumulationState last;
+			public void run(object o) { last = (PagesAccumulationState)o; }
+		}
+
+		// The print preview's page generation hands every state to its setter: after the last page the setter gets the
+		// state marked finished, with the page it accumulated, so the preview can say generation has finished.
+		[Fact]
+		public void thePreviewsPageGenerationPassesTheFinishedStateOn()
+		{
+			PagesGeneratorProxy pgProxy = proxy();
+			PagesAccumulationState start = PagesAccumulationState.create(PagesAccumulation.create(genrap.renderschema.PrintDocPages.EMPTY), false, layOut(pgProxy, "Hello preview"));
+			StateRecorder setter = new StateRecorder();
+			new genrap.ui.appLogic.mgrs.PrintPreviewProc(start, pgProxy, setter).run();
+			Assert.True(setter.last.getFinished());
+			Assert.Equal(1, setter.last.getAccumulation().getPages().size());
+		}
 	}
 }
