@@ -1,9 +1,16 @@
 using genrap.odl.intf.types.datatypes;
+using genrap.odl.intf.types.server;
+using genrap.reportschema.document;
 using genrap.ui.appLogic.appargs;
 using genrap.ui.appLogic.appargs.types;
 using genrap.ui.appLogic.comps;
+using genrap.ui.appLogic.dialog.types;
 using genrap.ui.appLogic.filter;
 using genrap.ui.appLogic.filter.types;
+using genrap.ui.appLogic.mgrs.dialogs.datasource.nianio;
+using genrap.ui.appLogic.mgrs.dialogs.pagesetup;
+using genrap.ui.appLogic.mgrs.dialogs.wizardssetup;
+using genrap.ui.appLogic.mgrs.types;
 using genrap.ui.compLib.types;
 using Xunit;
 
@@ -61,5 +68,24 @@ namespace GenRap.Tests
 			tree.selectAsRange(TreeNodePtr.EMPTY.add("b").add("z"));
 			Assert.True(((MultiSelTreeView)treeSM.get()).getNodesPtr().eq(TreeNodesPtr.EMPTY.add(TreeNodePtr.EMPTY.add("b").add("z"))));
 		}
+
+		private class WizardsPosts : WizardsSetupExtCmds.AccIntfFunc
+		{
+			public readonly System.Collections.Generic.List<WizardsSetupExtCmd> cmds = new System.Collections.Generic.List<WizardsSetupExtCmd>();
+			public void post(WizardsSetupExtCmd cmd) { cmds.Add(cmd); }
+		}
+
+		// OK in the wizards setup with two empty sizes keeps the dialog open and posts nothing, and the
+		// two not-given errors are shown once each.
+		[Fact]
+		public void wizardsSetupOkWithEmptySizesShowsEachErrorOnce()
+		{
+			WizardsSetupDialogState state = WizardsSetupDialogState.create("", "", "400", "300");
+			WizardsPosts posts = new WizardsPosts();
+			new WizardsSetupCommandInvoker(50, 50).closeCmd(state, DialogResult.createOK(), posts);
+			Assert.Empty(posts.cmds);
+			Assert.Equal(2, WizardsSetupCommandInvoker.getUI(state).getErrStat().asErrors().size());
+		}
+
 	}
 }
