@@ -87,5 +87,22 @@ namespace GenRap.Tests
 			Assert.Equal(2, WizardsSetupCommandInvoker.getUI(state).getErrStat().asErrors().size());
 		}
 
+		private class PageSetupPosts : PageSetupExtCmds.AccIntfFunc
+		{
+			public readonly System.Collections.Generic.List<PageSetupExtCmd> cmds = new System.Collections.Generic.List<PageSetupExtCmd>();
+			public void post(PageSetupExtCmd cmd) { cmds.Add(cmd); }
+		}
+
+		// OK in the page setup while the width is empty (so OK is disabled) posts nothing.
+		[Fact]
+		public void pageSetupOkWithAnEmptyWidthPostsNothing()
+		{
+			PageSetupDialogState state = PageSetupDialogState.create(PageFormat.create(PageFormatKind.createCustom(), "Custom"), "", "29.7",
+				RSPageOrient.createPortrait(), "1", "1", "1", "1", "1", "1", false, false, PageSetupErrors.EMPTY, false, PageFormatArray.EMPTY);
+			PageSetupPosts posts = new PageSetupPosts();
+			new PageSetupCommandInvoker('.').closeCmd(state, DialogResult.createOK(), posts);
+			Assert.Empty(posts.cmds);
+		}
+
 	}
 }
