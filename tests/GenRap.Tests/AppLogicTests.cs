@@ -104,5 +104,23 @@ namespace GenRap.Tests
 			Assert.Empty(posts.cmds);
 		}
 
+		// In the multi data source step, naming the second source like the first and then editing its
+		// ODBC name keeps both sources: the first is not overwritten.
+		[Fact]
+		public void multiDSRenameToATakenNameKeepsTheOtherSource()
+		{
+			DataSourceMultiDSStepCommandInvoker inv = new DataSourceMultiDSStepCommandInvoker();
+			DataSourceMultiDSStepState state = DataSourceMultiDSStepState.create(MultiDataSourceInput.create(DataSources.EMPTY, SelectedDSOption.createNone(),
+				SelectedODBCParamOption.createNone(), "", "", ODBCParameters.EMPTY, ODBCDriverKind.createDsn()),
+				genrap.config.DatabaseServerOption.createNone(), DataSourceErrorTable.EMPTY, DsnFileChooserParams.create(""), true, false);
+			state = inv.addDSButtonPressedCmd(state, "DS", null);
+			state = inv.addDSButtonPressedCmd(state, "DS", null);
+			state = inv.setDSNameCmd(state, "DS", null);
+			state = inv.setODBCNameCmd(state, "other", false, null);
+			DataSources sources = state.getInput().getDatasources();
+			Assert.Equal(2, sources.size());
+			Assert.Equal("DSN", sources.tryGet("DS").getBody().asOdbc().getName());
+			Assert.Equal("other", sources.tryGet("DS1").getBody().asOdbc().getName());
+		}
 	}
 }
