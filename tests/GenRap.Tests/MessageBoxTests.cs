@@ -35,5 +35,21 @@ namespace GenRap.Tests
 			sp.Size = new System.Drawing.Size(300, 200);
 			Assert.Equal(new System.Drawing.Size(300, 200), FrameworkGetter.getNativeComp(view.getHandle().getComp()).Size);
 		}
+
+		// A rich text box follows its editable model: read-only while the model holds false,
+		// editable once it turns true.
+		[Fact]
+		public void aRichTextBoxFollowsItsEditableModel()
+		{
+			ocean.models.SimpleModel text = new ocean.models.SimpleModel("a");
+			ocean.models.SimpleModel editable = new ocean.models.SimpleModel(java.lang.Boolean.FALSE);
+			genrap.ui.compLib.@base.TextBoxHandle box = genrap.ui.compLib.dotnet.comps.TextBox.createRich(genrap.ui.framework.types.RowGraphicUnit.create(3),
+				genrap.ui.framework.types.CharGraphicUnit.create(10), text.getModel(), text.getSetter(), new ocean.models.ConstModel(java.lang.Boolean.TRUE),
+				null, null, false, editable.getModel(), false);
+			System.Windows.Forms.TextBoxBase ctrl = (System.Windows.Forms.TextBoxBase)FrameworkGetter.getNativeComp(box.getHandle().getComp());
+			Assert.True(ctrl.ReadOnly);
+			editable.set(java.lang.Boolean.TRUE);
+			Assert.False(ctrl.ReadOnly);
+		}
 	}
 }
