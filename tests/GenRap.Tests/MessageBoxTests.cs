@@ -51,5 +51,28 @@ namespace GenRap.Tests
 			editable.set(java.lang.Boolean.TRUE);
 			Assert.False(ctrl.ReadOnly);
 		}
+
+		// The colour combo's chooser (ColorCombo: 40 base colours in 8 columns, 3 user colours):
+		// Down moves a whole row of 8, and End in the user row stops on its last colour.
+		[Fact]
+		public void theColourChooserMovesByItsColumnsAndEndStopsOnTheLastUserColour()
+		{
+			genrap.ui.compLib.types.RGBColor black = genrap.ui.compLib.types.RGBColor.create(0, 0, 0);
+			genrap.ui.compLib.types.SSFont font = genrap.ui.compLib.types.SSFont.create(false, false, "DejaVu Sans", 11, 1, black);
+			genrap.ui.compLib.types.RGBColors user = genrap.ui.compLib.types.RGBColors.EMPTY.add(genrap.ui.compLib.types.RGBColor.create(1, 2, 3))
+				.add(genrap.ui.compLib.types.RGBColor.create(4, 5, 6)).add(genrap.ui.compLib.types.RGBColor.create(7, 8, 9));
+			genrap.ui.compLib.types.ColorChooserState state = genrap.ui.compLib.@base.comps.colorChooser.factory.ColorChooserFactory.createInitialState(
+				genrap.ui.compLib.types.ChoosedColorOption.createNone(), user, 8, genrap.ui.appLogic.helpers.ColorHelper.getBaseRGBColors(),
+				genrap.ui.compLib.types.RGBColorOption.createNone(), genrap.ui.compLib.types.CCLabel.create("Default", font),
+				genrap.ui.compLib.types.CCLabel.create("More", font), new genrap.ui.host.dotnet.fmtr.impl.FontsMetricsImpl().getFontMS(65536),
+				genrap.ui.compLib.types.RGBAColor.create(0, 0, 255, 90), genrap.ui.compLib.types.RGBColor.create(255, 255, 255), font).getState();
+			genrap.ui.compLib.@base.comps.colorChooser.impl.ColorChooserLogic logic = new genrap.ui.compLib.@base.comps.colorChooser.impl.ColorChooserLogic();
+			genrap.ui.compLib.types.CCSelection down = logic.invoke(state.setSelection(genrap.ui.compLib.types.CCSelection.createBase(0)),
+				genrap.ui.compLib.types.CCLogicCmd.createMoveSelectionDown(), null).getSelection();
+			Assert.True(down.isBase() && down.asBase() == 8, down.ToString());
+			genrap.ui.compLib.types.CCSelection end = logic.invoke(state.setSelection(genrap.ui.compLib.types.CCSelection.createUser(0)),
+				genrap.ui.compLib.types.CCLogicCmd.createMoveSelectionEnd(), null).getSelection();
+			Assert.True(end.isUser() && end.asUser() == 2, end.ToString());
+		}
 	}
 }
