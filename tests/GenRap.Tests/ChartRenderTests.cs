@@ -106,6 +106,27 @@ namespace GenRap.Tests
 			}
 		}
 
+		// A picture asked for twice (painted again) is decoded once: the second request gets the
+		// cached image.
+		[Fact]
+		public void aPictureAskedForTwiceComesFromTheCache()
+		{
+			byte[] png;
+			using (Bitmap bmp = new Bitmap(4, 3))
+			using (MemoryStream ms = new MemoryStream())
+			{
+				bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+				png = ms.ToArray();
+			}
+			sbyte[] s = new sbyte[png.Length];
+			for (int i = 0; i < png.Length; i++)
+				s[i] = (sbyte)png[i];
+			genrap.ui.brireRelmpLib.dotnet.image.WinImageCache cache = genrap.ui.brireRelmpLib.dotnet.image.WinImageCache.create();
+			Image first = cache.tryProcessImage(4, 3, schema.runtime.datatypes.SchemaBinary.create(s));
+			Assert.NotNull(first);
+			Assert.Same(first, cache.tryProcessImage(4, 3, schema.runtime.datatypes.SchemaBinary.create(s)));
+		}
+
 		// Dark/light edges across a barcode picture near its top (through the bars, above any text).
 		private static int edges(genrap.renderschema.ImageDesc image, genrap.logic.intf.FontMS fms)
 		{
