@@ -41,6 +41,15 @@ namespace GenRap.Tests
 		// rendered to a PNG.
 		private static Bitmap render(RSChartType type, out genrap.renderschema.ImageDesc image)
 		{
+			genrap.logic.intf.FontMS fms = new FontsMetricsImpl().getFontMS(65536);
+			image = genrap.geom.chart.print.ChartPrint.printChart(chartWithData(type, new double[] { 3, 7, 5 }),
+				genrap.logic.common.FontMSConverter.createGeomFontMS(fms));
+			return decode(WinChartFactory.create().renderAsBlob(image, fms));
+		}
+
+		// The designer's default chart of the given type over the values of Jan, Feb and Mar.
+		private static ChartWithData chartWithData(RSChartType type, double[] sales)
+		{
 			genrap.ui.lang.Dictionary dictionary = new genrap.ui.lang.Dictionary(new SimpleModel(DictLabels.create()
 				.put(DictLabel.create("CHART_DEF_TITLE", "Sales")).put(DictLabel.create("CHART_DEF_LABELS_EXPR_OTHERLABEL", "Month"))
 				.put(DictLabel.create("CHART_NEW_SERIE_NAME_OTHERLABEL", "Serie")).put(DictLabel.create("CHART_NEW_SERIE_EXPR_OTHERLABEL", "1"))).getModel());
@@ -56,18 +65,13 @@ namespace GenRap.Tests
 			ChartDataLabels labels = ChartDataLabels.EMPTY;
 			SerieDataArray values = SerieDataArray.EMPTY;
 			string[] months = { "Jan", "Feb", "Mar" };
-			double[] sales = { 3, 7, 5 };
 			for (int i = 0; i < 3; i++)
 			{
 				labels = labels.add(ChartLabel.create(months[i], genrap.manip.impl.common.ChartConfig.DEFAULT_RSFONT, false));
 				values = values.add(SerieData.create(sales[i], sales[i].ToString(), s.getFillColor()));
 			}
 			ChartDataOpt data = ChartDataOpt.createData(ChartData.create(labels, ChartDataSerieArray.EMPTY.add(ChartDataSerie.createSerie(values)), false, false));
-			genrap.logic.intf.FontMS fms = new FontsMetricsImpl().getFontMS(65536);
-			image = genrap.geom.chart.print.ChartPrint.printChart(
-				ChartWithData.create(chart, data, genrap.reportschema.@base.LengthHelper.calcLogPx(d.getWidth()), genrap.reportschema.@base.LengthHelper.calcLogPx(d.getHeight())),
-				genrap.logic.common.FontMSConverter.createGeomFontMS(fms));
-			return decode(WinChartFactory.create().renderAsBlob(image, fms));
+			return ChartWithData.create(chart, data, genrap.reportschema.@base.LengthHelper.calcLogPx(d.getWidth()), genrap.reportschema.@base.LengthHelper.calcLogPx(d.getHeight()));
 		}
 
 		// A bar chart of three values (the designer's default chart) becomes a PNG of the size the
@@ -125,6 +129,20 @@ namespace GenRap.Tests
 			Image first = cache.tryProcessImage(4, 3, schema.runtime.datatypes.SchemaBinary.create(s));
 			Assert.NotNull(first);
 			Assert.Same(first, cache.tryProcessImage(4, 3, schema.runtime.datatypes.SchemaBinary.create(s)));
+		}
+
+		// A pie of 3, 0 and 7: the zero draws no slice, and the second slice is Mar's, labelled 7 and
+		// filled in Mar's legend colour.
+		[Fact]
+		public void aPieWithAZeroValueLabelsAndColoursEachSliceByItsOwnValue()
+		{
+			genrap.geom.fontms.FontMS fms = genrap.logic.common.FontMSConverter.createGeomFontMS(new FontsMetricsImpl().getFontMS(65536));
+			genrap.geom.chart.intf.types.doc.VChartRgn rgn = genrap.geom.chart.layout.VChartLayouter.layout(chartWithData(RSChartType.createPie(), new double[] { 3, 0, 7 }), fms, false);
+			genrap.geom.chart.types.Pieparts parts = rgn.getChartRgn().getDataRgn().asPie().getPies().get(0).getPieparts();
+			Assert.Equal(2, parts.size());
+			genrap.geom.chart.types.PiePart mar = parts.get(1).getPiepart();
+			Assert.Equal("7", mar.getLabel().getTokens().get(0).getText());
+			Assert.Equal(rgn.tryGetLegendRgn().getElemRgns().get(2).getPict().getFillColor(), mar.getFillcolor().asAlphaColor().getColor());
 		}
 
 		// Dark/light edges across a barcode picture near its top (through the bars, above any text).
