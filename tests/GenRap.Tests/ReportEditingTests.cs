@@ -54,10 +54,15 @@ namespace GenRap.Tests
 				CondSelActionsEnabled.create(false, false, false, false, false, false));
 
 			// A blank report on which the new-report command lays out a list of the Sales entity's customer and amount.
-			public Designer()
+			public Designer() : this(null)
+			{
+			}
+
+			// With a text, a report of that one paragraph and no list.
+			public Designer(string text)
 			{
 				ReportSchema rs = genrap.geom.converter.rtfimport.RtfImport.importRtfToRS(genrap.rtfimporter.RtfDocumentCreator.tryConvertFromString(
-					"{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0\\par}", null, new NoCharDecoder()));
+					"{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0" + (text == null ? "" : " " + text) + "\\par}", null, new NoCharDecoder()));
 				genrap.ufn.intf.types.UFSchema ufs = genrap.ufn.helpers.UFNHelpers.getEmptySchema(genrap.odl.intf.types.server.Server.createNone());
 				genrap.config.Zoom zoom = genrap.config.Zoom.createNormal(1.0);
 				genrap.config.VisualFlags vf = genrap.config.VisualFlags.create(false, false, false, false, zoom, false, zoom);
@@ -65,6 +70,8 @@ namespace GenRap.Tests
 				LimitedTreeData data = LimitedTreeData.create(TreeData.EMPTY, TreeDataLimits.EMPTY);
 				ELState els = LogicFactory.createFunc(fms, ER).initState(rs, data, ufs, false, ER, sdd, vf, false);
 				doc = LogicDoc.create(DocumentLogicState.createLogic(els), ViewportDoc.mkHidden(600, 800, 1.0), ufs);
+				if (text != null)
+					return;
 				InitReport init = InitReport.create(InitReportType.mkContent("Sales", genrap.reportschema.document.StringArray.EMPTY.add("customer").add("amount"),
 					InitReportContentType.createSimpleList()), InitReportValueParams.EMPTY, InitReportEntityParams.EMPTY);
 				getLogicMM().insertInitReport(init, rs, data, ufs, false, ER, sdd, vf, false);
@@ -325,6 +332,34 @@ namespace GenRap.Tests
 			Assert.True(nodes.size() > 0);
 			for (int i = 0; i < nodes.size(); i++)
 				Assert.False(nodes.get(i).isText() && nodes.get(i).asText().Contains("Fragment"));
+		}
+
+		// The character position of the caret's begin in the paragraph's text.
+		private static int caretCharPos(Designer d)
+		{
+			genrap.reportschema.selAndPtrs.RSCaret caret = genrap.logic.common.ELStateHelper.getCaretPos(d.getDoc().getDocumentLogicState().asLogic()).getBeg();
+			return caret.getSufix().asInside().getElemPtr().asPar().asInside().getParElemPtr().asTextPos().getCharPos();
+		}
+
+		// In "ab  cd", a double click at the start of "cd" copies "cd" alone (the text flavour ends each paragraph
+		// with a line break), without the spaces before it; Ctrl+Left from the end stops at "cd", then at "ab".
+		[Fact]
+		public void aDoubleClickAtAWordStartSelectsTheWordAlone()
+		{
+			Designer d = new Designer("ab  cd");
+			long x = 60000;
+			for (; caretCharPos(d) != 4 && x < 200000; x += 1000)
+				d.getLogicMM().processMouse(ELMouseEvent.create(false, false, false, MouseGesture.createLeftClick(), Loc.create(x, 50000, 0), Pnt.create(0, 0)));
+			d.getLogicMM().processMouse(ELMouseEvent.create(false, false, false, MouseGesture.createDoubleClick(), Loc.create(x - 1000, 50000, 0), Pnt.create(0, 0)));
+			LogicDoc doc = d.getDoc();
+			Assert.Equal("cd\n", new genrap.ui.appLogic.models.LogicMethods(doc.getDocumentLogicState().asLogic(), doc.getUfs(),
+				new FixedFontMS(), ER, DICT, null, false, false).tryGetClipboardData(false).tryGetTxt());
+
+			d.getLogicMM().processCaretMove(CaretMove.createMove(SimpleCaretMove.createDocEnd()));
+			d.getLogicMM().processCaretMove(CaretMove.createMove(SimpleCaretMove.createPrevWord()));
+			Assert.Equal(4, caretCharPos(d));
+			d.getLogicMM().processCaretMove(CaretMove.createMove(SimpleCaretMove.createPrevWord()));
+			Assert.Equal(0, caretCharPos(d));
 		}
 
 		// A chart edited with its own description keeps its label and series expression names (a chart's edit reuses them).
