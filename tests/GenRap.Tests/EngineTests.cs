@@ -20,6 +20,15 @@ namespace GenRap.Tests
 				NumberToWordsFactory.createConverter(WordyLang.createEn()).tryConvert(1002345));
 			Assert.Equal("zweitausendeins", NumberToWordsFactory.createConverter(WordyLang.createDe()).tryConvert(2001));
 		}
+
+		// French puts a space between a group's words and its scale word: 2012 is "deux mille douze".
+		[Fact]
+		public void aFrenchWordyAmountKeepsTheScaleWordApart()
+		{
+			genrap.geom.data.expr.number_to_words.intf.NumberToWords fr = NumberToWordsFactory.createConverter(WordyLang.createFr());
+			Assert.Equal("deux mille douze", fr.tryConvert(2012));
+			Assert.Equal("trois millions", fr.tryConvert(3000000));
+		}
 	
 
 		private static string countRows(SqlFormatType dialect, int limit)
