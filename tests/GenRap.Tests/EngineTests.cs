@@ -29,6 +29,19 @@ namespace GenRap.Tests
 			Assert.Equal("deux mille douze", fr.tryConvert(2012));
 			Assert.Equal("trois millions", fr.tryConvert(3000000));
 		}
+
+		// Polish spells units, teens, tens and hundreds each from their own word: 5 "pięć", 15 "piętnaście", 112 "sto
+		// dwanaście", 20 "dwadzieścia".
+		[Fact]
+		public void aPolishWordyAmountSpellsUnitsTeensAndTens()
+		{
+			genrap.geom.data.expr.number_to_words.intf.NumberToWords pl = NumberToWordsFactory.createConverter(WordyLang.createPl());
+			Assert.StartsWith("pięć", pl.tryConvert(5));
+			Assert.Contains("piętnaście", pl.tryConvert(15));
+			Assert.StartsWith("sto", pl.tryConvert(112));
+			Assert.Contains("dwanaście", pl.tryConvert(112));
+			Assert.StartsWith("dwadzieścia", pl.tryConvert(20));
+		}
 	
 
 		private static string countRows(SqlFormatType dialect, int limit)
