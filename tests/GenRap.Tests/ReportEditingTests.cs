@@ -270,6 +270,22 @@ namespace GenRap.Tests
 			Assert.True(va.dispose().asShown().getLogY() > v.getLogY());
 		}
 
+		// Going back a page while the first page is shown keeps the view at the top of page 0.
+		[Fact]
+		public void aPageBackOnTheFirstPageStaysOnIt()
+		{
+			Designer d = new Designer();
+			ViewportApplier va = new ViewportApplier(d.getDoc().getViewport());
+			va.getMM().show(Zoom.createNormal(1.0));
+			va.getMM().setViewSize(600, 300);
+			va.getMM().update(d.getDoc().getDocumentLogicState().asLogic());
+			va.getMM().incPageNo(-1);
+			Viewport v = va.dispose().asShown();
+
+			Assert.Equal(v.getLogYGap(), v.getLogY());
+			Assert.Equal(0, v.getFirstPageNo());
+		}
+
 		// The list (no rows fetched) copied with select all: what the copy hands the host clipboard.
 		private static genrap.logic.intf.types.RSClipboardData copiedList()
 		{
