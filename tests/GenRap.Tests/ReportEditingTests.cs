@@ -401,5 +401,24 @@ namespace GenRap.Tests
 			for (int i = 0; i < elems.size(); i++) if (elems.get(i).isChart()) return elems.get(i).asChart();
 			return null;
 		}
+
+		// J8: a count of every Sales row typed as a field and expanded into a list gives the list of the Sales rows with
+		// that count in its footer under the last column.
+		[Fact]
+		public void aCountExpandedIntoAListKeepsTheCountInTheListsFooter()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().processCaretMove(CaretMove.createMove(SimpleCaretMove.createDocEnd()));
+			d.getLogicMM().addExpression("count([*Sales])", "n");
+			ExprKind field = d.getReport().getContent().getElems().get(1).asPar().getElems().get(0).getKind().asExpr().getExpr().getExpr();
+			Assert.True(field.isGlobal() && field.asGlobal().getExpr().isCountWithRef(), field.ToString());
+
+			d.getLogicMM().selectExpression("n");
+			d.getLogicMM().expandAggregation();
+			RSGridHeader footer = d.getReport().getContent().getElems().get(1).asGrid().tryGetNormalFooter();
+			Assert.NotNull(footer);
+			RSContent last = footer.getCells().get(footer.getCells().size() - 1).getContent();
+			Assert.True(last.getElems().get(0).asPar().getElems().get(0).getKind().asExpr().getExpr().getExpr().asGlobal().getExpr().isCountWithRef());
+		}
 	}
 }
