@@ -78,5 +78,16 @@ namespace GenRap.Tests
 				genrap.reportschema.SelectedRemapperArray.EMPTY, report, RSPlace.createCaret(caret), null).getReport().getContent();
 			Assert.Equal(1, pasted.getElems().size());
 		}
+
+		// The expression editor's text: a short group (a call whose arguments fit) opened inside a group that breaks
+		// stays on one line; the text after the short group's closing shift is not counted in it.
+		[Fact]
+		public void aShortGroupInsideABrokenGroupStaysOnOneLine()
+		{
+			genrap.manip.impl.expr.SpecialStringBuffer b = new genrap.manip.impl.expr.SpecialStringBuffer();
+			b.append("outer("); b.mark(); b.append("inner("); b.mark(); b.append("x"); b.shift(); b.append(")"); b.cut(1);
+			b.append(new string('y', 80)); b.shift(); b.append(")");
+			Assert.Equal("outer(\n  inner(x)\n  " + new string('y', 80) + "\n)", b.dispose());
+		}
 	}
 }
