@@ -420,5 +420,45 @@ namespace GenRap.Tests
 			RSContent last = footer.getCells().get(footer.getCells().size() - 1).getContent();
 			Assert.True(last.getElems().get(0).asPar().getElems().get(0).getKind().asExpr().getExpr().getExpr().asGlobal().getExpr().isCountWithRef());
 		}
+
+		// The field named id in the content or in the detail cells of its lists, or null.
+		private static ExprKind field(RSContent content, string id)
+		{
+			for (int i = 0; i < content.getElems().size(); i++)
+			{
+				RSContentElem elem = content.getElems().get(i);
+				if (elem.isPar())
+					for (int j = 0; j < elem.asPar().getElems().size(); j++)
+					{
+						RSParElemKind kind = elem.asPar().getElems().get(j).getKind();
+						if (kind.isExpr() && kind.asExpr().getExpr().getId() == id) return kind.asExpr().getExpr().getExpr();
+					}
+				if (elem.isGrid())
+					for (int j = 0; j < elem.asGrid().getColumns().size(); j++)
+					{
+						ExprKind found = field(elem.asGrid().getColumns().get(j).getDetail().getContent(), id);
+						if (found != null) return found;
+					}
+			}
+			return null;
+		}
+
+		// J8: a list grouped by customer and then by amount: removing the customer key (the caret on its heading) moves the
+		// amount heading onto the one key left and marks the customer heading as removed, rather than showing the amount.
+		[Fact]
+		public void aRemovedGroupKeysHeadingIsMarkedRemovedNotGivenTheNextKey()
+		{
+			Designer d = new Designer();
+			d.getLogicMM().selectExpression("customer");
+			d.getLogicMM().groupByExprs();
+			d.getLogicMM().selectExpression("amount");
+			d.getLogicMM().addGroupItemByExpr();
+			Assert.Equal("valueRef({stackIx=0, itemIx=0})", field(d.getReport().getContent(), "valueref").asGlobal().getExpr().ToString());
+
+			d.getLogicMM().selectExpression("valueref");
+			d.getLogicMM().removeGroupItem();
+			Assert.Equal("valueRef({stackIx=0, itemIx=0})", field(d.getReport().getContent(), "valueref1").asGlobal().getExpr().ToString());
+			Assert.Equal("exprRef(removed_group_item)", field(d.getReport().getContent(), "valueref").asGlobal().getExpr().ToString());
+		}
 	}
 }
