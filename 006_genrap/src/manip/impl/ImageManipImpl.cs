@@ -163,7 +163,6 @@ public class ImageManipImpl
             }
             else
             {
-                genrap.manip.impl.err.ManipErrors.errN(parPtr);
                 result = _this.tryGetImagePtr(contElemPtr, parPtr, elem.asPar());
             }
         }

@@ -41,25 +41,24 @@ namespace genrap.ui.brireRelmpLib.dotnet.helpers
             Bitmap bmp = new Bitmap(width, height);
             try
             {
-            using (Graphics g = Graphics.FromImage(bmp))
-            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    if (g == null)
+                    {
+                        return null;
+                    }
 
-            if (g == null)
-            {
-                return null;
-            }
+                    // A new bitmap starts fully transparent, so it is cleared to white before drawing.
+                    g.Clear(Color.White);
 
-            // A new bitmap starts fully transparent, so it is cleared to white before drawing.
-            g.Clear(Color.White);
+                    // The clip covers the whole bitmap.
+                    RectangleF clip = new RectangleF(0,0, width, height);
+                    render(g, drawCmds, ic, fms, clip, zoom);
+                }
 
-                // The clip covers the whole bitmap.
-                RectangleF clip = new RectangleF(0,0, width, height);
-                render(g, drawCmds, ic, fms, clip, zoom);
-            }
+                byte[] data = tryConvert(bmp);
 
-            byte[] data = tryConvert(bmp);
-
-            return data;
+                return data;
             }
             finally
             {
