@@ -178,19 +178,19 @@ namespace genrap.manip.impl.helpers
             max = helper.getMax(rectLD, max);
             max = helper.getMax(rectRD, max);
             RSTableCondSel result;
-            if (max == helper.getMax(rectLU, max)) 
+            if (max == helper.getSize(rectLU)) 
             {
                 result = convert(pos, helper.getLeftUp(), ok);
             }
-            else if (max == helper.getMax(rectRU, max)) 
+            else if (max == helper.getSize(rectRU)) 
             {
                 result = convert(pos, helper.getRightUp(), ok);
             }
-            else if (max == helper.getMax(rectLD, max)) 
+            else if (max == helper.getSize(rectLD)) 
             {
                 result = convert(pos, helper.getLeftDown(), ok);
             }
-            else if (max == helper.getMax(rectRD, max)) 
+            else if (max == helper.getSize(rectRD)) 
             {
                 result = convert(pos, helper.getRightDown(), ok);
             }
