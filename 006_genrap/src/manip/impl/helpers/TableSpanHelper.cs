@@ -58,14 +58,14 @@ namespace genrap.manip.impl.helpers
 		{
 			RSTableRows rows = ta.getRows();
 			
-			// Each entry of tc must have a matching row; rows beyond tc's length make tc.get(i) go
-			// out of range.
+			// Each entry of tc must have a matching row; rows beyond tc's length are left as they
+			// are.
 			for (int i = rows.size(); i < tc.size(); i++)
 			{
 				rows = rows.add(RSTableRow.create(RSTableCells.EMPTY, null));
 			}
 			
-			for (int i = 0; i < rows.size(); i++)
+			for (int i = 0; i < tc.size(); i++)
 			{
 				RSTableRow row = rows.get(i);
 				RSTableCells cells = row.getCells();
