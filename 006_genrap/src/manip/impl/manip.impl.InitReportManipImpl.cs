@@ -116,6 +116,7 @@ public class InitReportManipImpl : InitReportManip
             if (breaks == null)
                 breaks = newPageBreaks;
             caret = getCaret(res.getCaret());
+            carets = res.getCaretArray();
             // The format change works on a selection, so the caret left after the expression is
             // wrapped as an empty selection. This relies on the caret ending up next to the
             // expression just inserted.
@@ -126,8 +127,7 @@ public class InitReportManipImpl : InitReportManip
             if (breaks == null)
                 breaks = newPageBreaks;
             caret = getCaret(res.getCaret());
-            // The caret array is not taken from the expression insert, only from the format change
-            // and the other steps.
+            // The caret array is taken from every step, the format change included.
             carets = res.getCaretArray();
             res = tm.insertBr(style, report, caret, breaks, carets);
             report = res.getReport();
