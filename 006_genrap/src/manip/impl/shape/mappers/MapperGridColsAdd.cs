@@ -43,13 +43,13 @@ namespace genrap.manip.impl.shape.mappers
 		} //MapperGridColsAdd
 		
 		/// <summary>
-		/// When columns go in after ixCB the caret's column index is unaffected, so the caret is
+		/// When no columns go in the caret's column index is unaffected, so the caret is
 		/// returned as is.
 		/// </summary>
 		public virtual genrap.reportschema.selAndPtrs.RSCaret map(genrap.reportschema.selAndPtrs.RSCaret caret)
 		{
 			genrap.reportschema.selAndPtrs.RSCaret result;
-			if (this.isInsertedAfter)
+			if (this.colCount == 0)
 			{
 				result = caret;
 			}
@@ -70,9 +70,14 @@ namespace genrap.manip.impl.shape.mappers
 					genrap.reportschema.selAndPtrs.RSContentElemEdge gridEdge = edge.getElemEdge();
 					if (gridEdge.isGrid())
 					{
-						// Inserting before shifts the caret's cell one column right, e.g. column 2
-						// becomes 3; the row edge is kept.
-						int col = gridEdge.asGrid().getCol() + 1;
+						// A caret at or right of the insertion point shifts colCount columns right;
+						// the row edge is kept.
+						int col = gridEdge.asGrid().getCol();
+						int firstShifted = this.isInsertedAfter ? this.ixCB + 1 : this.ixCB;
+						if (col >= firstShifted)
+						{
+							col += this.colCount;
+						}
 						genrap.reportschema.selAndPtrs.RSIterEdge row = gridEdge.asGrid().getRow();
 						genrap.reportschema.selAndPtrs.RSGridEdge gridEdge2 = genrap.reportschema.selAndPtrs.RSGridEdge.create(col, row);
 						genrap.reportschema.selAndPtrs.RSContentElemEdge elemEdge = genrap.reportschema.selAndPtrs.RSContentElemEdge.createGrid(gridEdge2);
@@ -141,7 +146,7 @@ namespace genrap.manip.impl.shape.mappers
 		}
 		
 		/// <summary>
-		/// Only one empty option is inserted at fstCol + 1, whatever newColCount is; a pointer
+		/// newColCount empty options are inserted at the insertion point; a pointer
 		/// before the row is returned as is.
 		/// </summary>
 		private genrap.reportschema.GridRowLinePtr addCols(genrap.reportschema.GridRowLinePtr ptr, int fstCol, int newColCount)
@@ -151,7 +156,12 @@ namespace genrap.manip.impl.shape.mappers
 			{
 				genrap.reportschema.InsideRowPtr row = ptr.asInsideRow();
 				genrap.reportschema.RSLinePtrOptions cols = row.getCols();
-				genrap.reportschema.RSLinePtrOptions newCols = cols.insert(fstCol + 1, genrap.reportschema.RSLinePtrOption.createNone());
+				int at = this.isInsertedAfter ? fstCol + 1 : fstCol;
+				genrap.reportschema.RSLinePtrOptions newCols = cols;
+				for (int i = 0; i < newColCount; i++)
+				{
+					newCols = newCols.insert(at, genrap.reportschema.RSLinePtrOption.createNone());
+				}
 				result = genrap.reportschema.GridRowLinePtr.createInsideRow(row.setCols(newCols));
 			}
 			else if (ptr.isBeforeRow())
