@@ -60,11 +60,11 @@ namespace genrap.manip.impl.shape.mappers
 			LineType line = pbreak.getLine();
 			
 			RSLinePtr retVal;
-			if (line.isGridLine())
-			{
-				// Every grid line under context is remapped, not only the one at pos.
+			// Only a line of the grid at pos is remapped; lines of other elements stay as they are.
+			if (pbreak.getPos() != pos)
+				retVal = pbreak;
+			else if (line.isGridLine())
 				retVal = pbreak.setLine(LineType.createGridLine(mapLine(line.asGridLine())));
-			}
 			else if (line.isTableLine() || line.isPar())
 				throw genrap.manip.impl.err.ManipErrors.internalError();
 			else if (line.isBeforeElem())
