@@ -129,9 +129,9 @@ namespace genrap.manip.impl.shape.mappers
 			if (contentElemEdge.isTable())
 			{
 				RSTableEdge te = contentElemEdge.asTable();
-				// Spans here come from the cell under the caret, not from the split cell, and are
-				// passed to the helper with the split origin.
-				RSTableCell mainCell = m.getCell(te.getRow(), te.getCol());
+				// Spans here come from the split cell, and are passed to the helper with the
+				// split origin.
+				RSTableCell mainCell = m.getCell(ixRB, ixCB);
 				int colSpan = mainCell.getColspan();
 				int rowSpan = mainCell.getRowspan();
 				te = MapperTableCellSplitHelper.map(te, ixRB, ixCB, rowSpan, colSpan, this.rowNums, this.colNums);
