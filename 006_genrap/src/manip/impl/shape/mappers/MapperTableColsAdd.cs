@@ -31,11 +31,6 @@ namespace genrap.manip.impl.shape.mappers
 		
 		public virtual RSCaret map(RSCaret caret)
 		{
-			// W przypadku, gdy wstawianie będzie następowało po pozycji kursora nie 
-			// ma potrzeby modyfikowania presktypu kursora. W przeciwnym przypadku wymuszone
-			// będzie to tego ze schemat i kursor mają dopasować się w stosunku do siebie.
-			if (isInsertedAfter)
-				return caret;
 			RSReportContPtr prefix = caret.getPrefix();
 			RSContentPtr prefixPtr = prefix.getPtr();
 			RSContentElemPtr elemPtr = RSContentElemPtr.create(context, pos);
@@ -47,8 +42,11 @@ namespace genrap.manip.impl.shape.mappers
 			if (elemEdge.isTable())
 			{
 				int row = elemEdge.asTable().getRow();
-				// Only one is added to the caret's column, whatever colCount is.
-				int col = elemEdge.asTable().getCol() + 1;
+				// A caret at or right of the first inserted column is shifted by the number of
+				// inserted columns, as renum does for line pointers.
+				int col = elemEdge.asTable().getCol();
+				if (col >= (isInsertedAfter ? ixCB + 1 : ixCB))
+					col += colCount;
 				RSTableEdge te = RSTableEdge.create(row, col);
 				RSContentElemEdge ct = RSContentElemEdge.createTable(te);
 				RSContentEdge thisTab = RSContentEdge.create(this.pos, ct);
