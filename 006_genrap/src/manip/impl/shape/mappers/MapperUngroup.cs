@@ -48,7 +48,7 @@ namespace genrap.manip.impl.shape.mappers
                 {
                     // A caret on the group itself, not inside its content, goes before the element
                     // at pos.
-                    result = RSCaret.create(prefix, RSCaretPtr.mkInside(pos, RSCaretElemPtr.createBeforeElem()));
+                    result = RSCaret.create(context, RSCaretPtr.mkInside(pos, RSCaretElemPtr.createBeforeElem()));
                 }
             }
             else
