@@ -84,8 +84,8 @@ namespace genrap.manip.impl.shape.mappers
         }
         /// <summary>
         /// Only carets whose prefix is exactly this.context are touched. Within it, a caret inside
-        /// the absorbed paragraph is moved into the first paragraph. A caret at the paragraph end,
-        /// or before or after the element, keeps its suffix.
+        /// the absorbed paragraph or at its end is moved into the first paragraph, and carets past
+        /// it move down by one. A caret before or after the element keeps its suffix.
         /// </summary>
         public virtual genrap.reportschema.selAndPtrs.RSCaret map(genrap.reportschema.selAndPtrs.RSCaret caret)
         {
@@ -101,13 +101,17 @@ namespace genrap.manip.impl.shape.mappers
                 if (sufix.isInside())
                 {
                     genrap.reportschema.selAndPtrs.RSCaretInsidePtr rSCaretInsidePtr = sufix.asInside();
+                    if (rSCaretInsidePtr.getPos() > this.pos + 1)
+                    {
+                        sufix = genrap.reportschema.selAndPtrs.RSCaretPtr.createInside(rSCaretInsidePtr.setPos(rSCaretInsidePtr.getPos() - 1));
+                    }
                     if (rSCaretInsidePtr.getPos() == this.pos + 1)
                     {
                         if (rSCaretInsidePtr.getElemPtr().isPar())
                         {
                             genrap.reportschema.selAndPtrs.RSCaretParPtr rSCaretParPtr = rSCaretInsidePtr.getElemPtr().asPar();
                             // A paragraph caret that is neither at the end nor inside does not fit
-                            // the schema.
+                            // the schema. The absorbed paragraph's end is the joined paragraph's end.
                             if (!rSCaretParPtr.isParEnd())
                             {
                                 if (rSCaretParPtr.isInside())
@@ -118,6 +122,10 @@ namespace genrap.manip.impl.shape.mappers
                                 {
                                     throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
                                 }
+                            }
+                            else
+                            {
+                                sufix = genrap.reportschema.selAndPtrs.RSCaretPtr.createInside(rSCaretInsidePtr.setPos(this.pos));
                             }
                         }
                         else
@@ -756,7 +764,7 @@ namespace genrap.manip.impl.shape.mappers
                 if (edgePos >= this.from && edgePos <= this.to)
                 {
                     sufix = this.mkSufix();
-                    caret = caret.setSufix(sufix);
+                    caret = genrap.reportschema.selAndPtrs.RSCaret.create(this.context, sufix);
                 }
                 else
                 {
