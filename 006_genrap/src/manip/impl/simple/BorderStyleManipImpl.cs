@@ -252,6 +252,8 @@ public class BorderStyleManipImpl {
             genrap.manip.impl.err.ManipErrors.checkData(ptr.getElemPtr().isTableRow());
             // The part of the table up to the pointer runs from row 0 to the pointer's row.
             retval = genrap.reportschema.document.RSContentElem.createTable(applyBorderStyleFromPartOfTable(modifier, elem.asTable(), 0, ptr.getElemPtr().asTableRow()));
+        } else if(elem.isChart()) {
+            retval = elem;
         } else {
             throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
         }
