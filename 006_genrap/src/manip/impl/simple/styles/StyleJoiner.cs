@@ -22,6 +22,8 @@ namespace genrap.manip.impl.simple.styles
 
 		private readonly ManipFontStyle styleOrNull;
 
+		private bool vAlignTaken;
+
 		/// <summary>
 		/// Two parallel styles are built from all-null values. "set" records per attribute whether
 		/// a first value has been taken. "ret" holds the value common to every element joined so
@@ -347,8 +349,9 @@ namespace genrap.manip.impl.simple.styles
 		/// </summary>
 		public virtual void joinVAlign(RSVAlign alignOrNull)
 		{
-			if (this.set.tryGetVAlign() == null)
+			if (!this.vAlignTaken)
 			{
+				this.vAlignTaken = true;
 				this.set = this.set.setVAlign(alignOrNull);
 				this.ret = this.ret.setVAlign(alignOrNull);
 			}
