@@ -286,6 +286,8 @@ namespace genrap.manip.impl.structmanip
 				pm.deleteElems(0, 0);
 				RSPar trimed = pm.getResult();
 				content = content.setElems(content.getElems().put(pos, RSContentElem.createPar(trimed)));
+				content = MapperHelper.mapContentCondSel(content, pm.getMapper());
+				this.shape = this.shape.concat(pm.getShape());
 			}
 		}
 	
@@ -308,12 +310,12 @@ namespace genrap.manip.impl.structmanip
 			// The tail paragraph goes right after the head, so everything from pos + 1 onward
 			// moves down by one.
 			content = content.setElems(content.getElems().insert(pos + 1, RSContentElem.createPar(newPar)));
-			if (trimFirstBr) {
-				trimParFirstBr(pos + 1);
-			}
 			MapperSplitParCond mapper = new MapperSplitParCond(context, pos, ppos);
 			content = MapperHelper.mapContentCondSel(content, mapper);
 			this.shape = this.shape.add(ManipAction.create(context, ActionKind.createSplitPar(SplitParAction.create(pos, ppos))));
+			if (trimFirstBr) {
+				trimParFirstBr(pos + 1);
+			}
 			// true means a split took place. pos + 1 is the index of the new tail paragraph.
 			SplitInfo __ret = SplitInfo.create(true, pos + 1, MapperInfo.createNoInfo());
 			return __ret;
@@ -903,7 +905,8 @@ namespace genrap.manip.impl.structmanip
 			if (remain != null) {
 				replaceContentElem(remain, pos, ManipShape.EMPTY.add(ManipAction.create(context, ActionKind.mkReplaceContentElem(pos))));
 				// The remainder stays at pos and the cut part goes to pos + 1. The mapper is built
-				// afterwards from that list, and the result points past both.
+				// afterwards from that list, and the result points past both (NormalCut's deleteFirst
+				// steps back one, onto the cut part).
 				insertContentElem(cuted, pos + 1);
 				MapperGridHeadersCutCond mapper = new MapperGridHeadersCutCond(pos, grid, content.getElems(), afterCut.getMapperInfo(), true);
 				content = MapperHelper.mapContentCondSel(content, mapper);
