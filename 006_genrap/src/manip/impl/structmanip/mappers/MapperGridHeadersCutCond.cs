@@ -210,7 +210,7 @@ namespace genrap.manip.impl.structmanip.mappers
 			}
 			// Clipping can move begin past end; such an empty range is dropped rather than kept
 			// reversed.
-			if (SelCompare.isLess(begin, end))
+			if (!SelCompare.isLess(end, begin))
 			{
 				sel = sel.setBegin(begin);
 				sel = sel.setEnd(end);
