@@ -85,7 +85,7 @@ public class MapperInsertContentElemAddCond
         // gives index 4, and index 5 is checked.
         int firstIndex = contentPosOffset + pasteContent.getElems().size() - 1;
         RSContentElem lastContentElem = pasteContent.getElems().get(pasteContent.getElems().size() - 1);
-        if (firstIndex + 1 >= content.getElems().size() || !isPar(content.getElems().get(firstIndex + 1)))
+        if (end.getPos() != pasteContent.getElems().size() - 1 || firstIndex + 1 >= content.getElems().size() || !isPar(content.getElems().get(firstIndex + 1)))
 {
             return end;
         }
