@@ -83,6 +83,7 @@ namespace genrap.manip.impl.structmanip.mappers
             // Offset of the cut's end element inside the extracted piece; pointers at that
             // position are checked against the right-hand conversion info.
             int i = end.getPos() - begin.getPos();
+            if (begin.getElemPtr().isPar() && begin.getElemPtr().asPar().isParEnd() && localMapperNormalCutCond.getBeginAsPar().getElems().size() > 0) i--;
             RSContentElem rightElem = content.getElems().get(end.getPos());
             localRSNormalCondSel = localMapperNormalCutCond.tryMap(localRSNormalCondSel, rightInfo, rightElem, i);
             return (localRSNormalCondSel == null) ? null : RSCondSel.createNormal(localRSNormalCondSel);
@@ -200,6 +201,7 @@ namespace genrap.manip.impl.structmanip.mappers
             }
             else if (!localMapperInfo.isNoInfo()) throw ManipErrors.inconsistentSchema();
             int i = end.getPos() - begin.getPos();
+            if (isEndOfPar) i--;
             localMapperInfo = rightInfo;
             if (localMapperInfo.isGridInfo())
             {
