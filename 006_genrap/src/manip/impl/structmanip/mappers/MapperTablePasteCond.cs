@@ -135,9 +135,9 @@ namespace genrap.manip.impl.structmanip.mappers {
 		}
 		
 		private int mapEndSelElem(int selRow){
-			// An end pointer on the paste row stays put, while ends after it shift. For example,
-			// with row=2 and newRows=3, an end at row 2 stays at 2 and an end at row 4 becomes 7.
-			if (!this.cross && selRow > this.row) {
+			// An end pointer on or after the paste row shifts. For example,
+			// with row=2 and newRows=3, an end at row 2 becomes 5 and an end at row 4 becomes 7.
+			if (!this.cross && selRow >= this.row) {
 				selRow += this.newRows;
 			}
 			return selRow;
