@@ -444,9 +444,8 @@ namespace genrap.manip.impl.validator
                 {
                     RSTableCell cell = cellOption.asTableCell();
                     // A cell starting at row r with rowspan s covers rows r to r+s-1. The
-                    // inequality row + s > line row is compared the other way round from that
-                    // reading, so keep it as it stands.
-                    ensure(ptr.getRow() + cell.getRowspan() > row ? VALID : !VALID);
+                    // inequality row + s > line row checks that the span reaches the line's row.
+                    ensure(row + cell.getRowspan() > ptr.getRow() ? VALID : !VALID);
 
                     ensure(col + cell.getColspan() == nextCol(ptr.getCellLines(), i + 1, table.getCols().size()) ? VALID : !VALID);
                 }
