@@ -163,10 +163,9 @@ namespace genrap.melvoro.impl
                 // reuse the existing entry.
                 UserDefExprsForEntity userDefExprsForEntity2 = (userDefExprsForEntity ?? UserDefExprsForEntity.create(entityName, UserDefExprsForEntityDict.EMPTY));
                 UserDefExprsForEntityDict exprs = userDefExprsForEntity2.getExprs();
-                // The dictionary returned by put is kept only in the local variable. The value
-                // stored on the next line is the entry read before this put.
+                // put returns a new dictionary, which is stored in a new entry for the entity.
                 exprs = exprs.put(UserDefExpr.create(uFExpr.getAttr().getKey()));
-                userDefExprsForEntitiesIndex = userDefExprsForEntitiesIndex.put(userDefExprsForEntity2);
+                userDefExprsForEntitiesIndex = userDefExprsForEntitiesIndex.put(UserDefExprsForEntity.create(entityName, exprs));
             }
             return userDefExprsForEntitiesIndex;
         }
@@ -383,12 +382,11 @@ namespace genrap.melvoro.impl
             UFNames uFNames = ufnOrNull;
             if (uFNames != null)
             {
-                if (!ufsOptionsHelper.showOther() && !hasAttrUFName(uFNames, entity, attr))
+                if (!ufsOptionsHelper.showOther() && !hasAttrUFName(uFNames, entity, attr) && !isUFExpr(entity, attr))
                 {
                     return false;
                 }
-                // This branch returns true just like the fall-through below, so being a
-                // user-defined expression does not change the result.
+                // This branch returns true just like the fall-through below.
                 if (!ufsOptionsHelper.showOther() && isUFExpr(entity, attr))
                 {
                     return true;
