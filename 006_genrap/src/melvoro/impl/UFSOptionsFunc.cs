@@ -52,7 +52,7 @@ namespace genrap.melvoro.impl
             else if (mode.isReadOnly())  return false;
             else if (mode.isOnlyUFN())   return true;
             else if (mode.isCustom())
-                return mode.asCustom().getIsTreeEditable() && mode.asCustom().getCanEditUFNames();
+                return mode.asCustom().getIsTreeEditable();
             throw Err.errM(mode);
         }
 
