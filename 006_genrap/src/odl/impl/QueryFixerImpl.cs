@@ -139,8 +139,8 @@ namespace genrap.odl.impl
 		}
 		
 		/// <summary>
-		/// Reconciles a checked variable value with the fixer log. A logged message wins and
-		/// becomes a fixer error marker. The marker carries that message, so the editor can show
+		/// Reconciles a checked variable value with the fixer log. For an invalid value, a logged
+		/// message wins and becomes a fixer error marker. The marker carries that message, so the editor can show
 		/// why the value was replaced. With no message, the expression is kept. A non-local error
 		/// other than a parser error is then only noted as inconsistent.
 		/// </summary>
@@ -148,15 +148,11 @@ namespace genrap.odl.impl
 		{
 			genrap.odl.intf.types.datatypes.DataErrorInfo exprError = tryGetError(expr);
 			// This reads the last message of the whole log, not only the messages added while
-			// checking this expression. An earlier message can therefore be attached here.
+			// checking this expression, so it is used only when the expression itself is an error.
 			genrap.odl.intf.types.fixer.FixerErrorInfo fixerError = log.tryGetLastMsg();
 			genrap.odl.intf.types.expr.ValueExpr r;
-			if (null != fixerError)
+			if (null != fixerError && null != exprError)
 			{
-				if (null == exprError)
-				{
-					Err.info("inconsistent query fixer");
-				}
 				r = genrap.odl.intf.types.expr.ValueExpr.createError(genrap.odl.intf.types.datatypes.DataErrorInfo.createFixer(fixerError));
 			}
 			else if (null != exprError)
@@ -172,6 +168,10 @@ namespace genrap.odl.impl
 			}
 			else
 			{
+				if (null != fixerError)
+				{
+					Err.info("inconsistent query fixer");
+				}
 				r = expr;
 			}
 			return r;
