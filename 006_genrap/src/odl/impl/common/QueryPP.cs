@@ -513,8 +513,8 @@ public class QueryPP {
     sb.append(toString(r.getQtyFrom()));
     sb.append(r.getEntFrom().getEntityName());
     sb.append(" to ");
-    sb.append(toString(r.getQtyFrom()));
-    sb.append(r.getEntFrom().getEntityName());
+    sb.append(toString(r.getQtyTo()));
+    sb.append(r.getEntTo().getEntityName());
     sb.append(" with ");
     EqConds conds = rel.getEqConds();
     for (int i = 0; i < conds.size(); i++) {
