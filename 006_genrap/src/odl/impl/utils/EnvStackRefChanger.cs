@@ -209,8 +209,8 @@ public class EnvStackRefChanger
 		for (i = 0; i < iters.size(); i++)
 		{
 			it = iters.get(i);
-			// The width is taken from the iterator before it is remapped. Because getDepth always
-			// returns 1, the order does not affect the result.
+			// The width is taken from the iterator before it is remapped. Because remapping does not
+			// change the number of entities, the order does not affect the result.
 			width = this_.getDepth(it.getExpr().getIter());
 			it = it.setExpr(this_.map(it.getExpr(), d));
 			it = it.setNode(this_.map(it.getNode(), d + width));
@@ -492,7 +492,15 @@ public class EnvStackRefChanger
 	/// </summary>
 	private int getDepth(ForExpr expr)
 	{
-		int result = 1;
+		int result;
+		if (expr.isForJoin())
+		{
+			result = expr.asForJoin().size();
+		}
+		else
+		{
+			result = 1;
+		}
 		return result;
 	}
 
@@ -635,20 +643,19 @@ public class EnvStackRefChanger
 		EnvStackRefChanger t = this;
 		AggregationWithRefExpr result;
 		expr = expr.setIter(t.map(expr.getIter(), d));
-		// getIter is read after it has been remapped. Because the depth is constant, this gives
-		// the same width as the original.
+		// getIter is read after it has been remapped. Because remapping does not change the number
+		// of entities, this gives the same width as the original.
 		expr = expr.setExpr(t.map(expr.getExpr(), d + t.getDepth(expr.getIter())));
 		result = expr;
 		return result;
 	}
 
 	/// <summary>
-	/// Always 1, just like the ForExpr overload; the aggregated expression sits one slot deeper
-	/// than the iterator.
+	/// Same as the ForExpr overload for an inline iterator; a reference takes one slot.
 	/// </summary>
 	private int getDepth(ForExprVal iter)
 	{
-		int result = 1;
+		int result = iter.isForExpr() ? this.getDepth(iter.asForExpr()) : 1;
 		return result;
 	}
 
