@@ -146,10 +146,10 @@ namespace genrap.odl.impl.utils
 				Entity retEntityOrNull = appEnts.tryGet(key);
 				if (funct != null && funcsForAdd.tryGet(key) != null) {
 					// A table-valued function needs its return entity and mapping; if either is
-					// missing, the loop stops and later functions are skipped.
+					// missing, this function is skipped.
 					if (retTable(value)) {
 						if (retEntityMappOrNull == null || retEntityOrNull == null) {
-							break;
+							continue;
 						}
 						entsMapp = entsMapp.put(key, retEntityMappOrNull);
 						ents = ents.put(key, retEntityOrNull);
