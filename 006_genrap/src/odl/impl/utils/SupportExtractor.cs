@@ -264,7 +264,7 @@ namespace genrap.odl.impl.utils {
             this.addSupport(entityRef);
             LinkPath linkPath = expr.getLinkPath();
             for (int i = 0; (i < linkPath.size()); i++) {
-                this.addSupport(linkPath.get(i).getRelRef());
+                this.addSupport(linkPath.get(i));
             }
         }
         
