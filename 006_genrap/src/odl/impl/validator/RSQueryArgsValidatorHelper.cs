@@ -81,6 +81,7 @@ namespace genrap.odl.impl.validator
                 if (value.isValue()) {
                     DataValueArray correctValue=DataValueArray.EMPTY;
                     DataValueArray array=value.asValue();
+                    if (!type.getList() && array.size() > 1) return (RSQueryArg) null;
                     // All elements must pass; one bad element rejects the whole argument rather
                     // than keeping a partial list.
                     for (int i=0; i<array.size(); i++) {
