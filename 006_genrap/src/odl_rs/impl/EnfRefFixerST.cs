@@ -375,8 +375,8 @@ public class EnfRefFixerST
     GroupByForExpr iter, Boolean fixDomain, QueryEnv env, EnvIdent ident)
   {
     ForExpr t = ForExprHelpers.toForExpr(iter);
-    t = fixDomain ? this.fix (t, env, ident)
-                    : this.fixForExpr (t, env, ident);
+    t = fixDomain ? this.fixForExpr (t, env, ident)
+                    : this.fix (t, env, ident);
     GroupByForExpr r = ForExprHelpers.toGroupByForExpr (t);
     return r;
   }
