@@ -72,7 +72,10 @@ public class RowsetMerger
     rows = RowsetSorter.sort(rows, node.getSortOrder());
     //checking if empty, if empty add error-only row:
     if(rows.size() == 0)
-      this.addErrorSqlRow(node.getErrors(), isRoot);        //add empty sql row to the arr if there are errors
+    {
+      if(node.getErrors().size() > 0)
+        this.addErrorSqlRow(node.getErrors(), isRoot);        //add empty sql row to the arr if there are errors
+    }
     else
       for(int rix = 0; rix < rows.size();rix++)
         this.addSqlRow( node, isRoot, rows.get(rix));
