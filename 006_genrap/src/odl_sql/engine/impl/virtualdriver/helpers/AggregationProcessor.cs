@@ -171,7 +171,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
                 return genrap.odl_sql.sql.types.ColumnItem.createExpr(removeAggrs(item.asExpr()));
             } else if (item.isCountRows()) {
                 // A row count becomes the constant 1, which keeps the column present in each raw
-                // row. evaluateCount ignores that value anyway.
+                // row. That value is never null, so evaluateCount counts every row.
                 return genrap.odl_sql.sql.types.ColumnItem.createExpr(genrap.odl_sql.sql.types.SqlExpr.createConstant(genrap.odl_sql.sql.types.SqlConstant.createNumberValue("1")));
             } else if (item.isAggrExpr()) {
                 // The aggregate's argument is kept, so sum, avg, min and max can later read it
@@ -400,9 +400,16 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
             return result;
         }
         private static genrap.odl_sql.sql.types.SqlScalar evaluateCount(genrap.odl_sql.sql.types.SqlRowset rowset, int col) {
-            // This counts every row in the group, including rows whose value in col is null, and
-            // col is not read. Three rows give "3", and an empty group gives "0".
-            genrap.odl_sql.sql.types.SqlScalar result = genrap.odl_sql.sql.types.SqlScalar.create("" + rowset.size(), false);
+            // This counts the rows in the group whose value in col is not null. Three rows with
+            // one null give "2", and an empty group gives "0".
+            int n = 0;
+            int i;
+            for (i = 0; i < rowset.size(); i++) {
+                if (rowset.@get(i).@get(col).tryGetValue() != null) {
+                    n++;
+                }
+            }
+            genrap.odl_sql.sql.types.SqlScalar result = genrap.odl_sql.sql.types.SqlScalar.create("" + n, false);
             return result;
         }
         private static genrap.odl_sql.sql.types.SqlScalar evaluateAvg(genrap.odl_sql.sql.types.SqlRowset rowset, int col) {
@@ -468,11 +475,13 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
         }
         private static genrap.odl_sql.sql.types.SqlRowsetArray group(genrap.odl_sql.engine.impl.virtualdriver.types.AggregationSig sig, genrap.odl_sql.sql.types.SqlRowset rowset) {
             genrap.odl_sql.engine.impl.virtualdriver.types.ColumnArray groupColumns = getGroupColumns(sig);
-            // With no grouping columns, or no rows, the whole rowset becomes a single group. This
-            // keeps getGroups' non-empty precondition and still lets an aggregate over zero rows
-            // produce a row.
-            if (groupColumns.size() == 0 || rowset.size() == 0) {
+            // With no grouping columns the whole rowset becomes a single group, which lets an
+            // aggregate over zero rows produce a row. With grouping columns and no rows there are
+            // no groups, which keeps getGroups' non-empty precondition.
+            if (groupColumns.size() == 0) {
                 return genrap.odl_sql.sql.types.SqlRowsetArray.EMPTY.@add(rowset);
+            } else if (rowset.size() == 0) {
+                return genrap.odl_sql.sql.types.SqlRowsetArray.EMPTY;
             } else {
                 RowComparator comparator = new RowComparator(groupColumns);
                 // getGroups only compares adjacent rows, so rows with equal keys must be
