@@ -657,8 +657,8 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
             else if (expr.isScalarSubquery())
             {
                 QueryExpr query = expr.asScalarSubquery().getQueryExpr();
-                // A scalar subquery is executed, not folded. Its result must be exactly one row
-                // with one column, otherwise a SQL error is thrown instead of falling back.
+                // A scalar subquery is executed, not folded. Zero rows give NULL, and any other
+                // result that is not one row with one column throws a SQL error instead of falling back.
                 return GetVal(ExecuteExtendedQuery(SelectStmt.create(query, null)));
             }
             else if (expr.isKeyword() || expr.isColumn() || expr.isScalarFunc() || expr.isExprWithKeyword())
@@ -718,9 +718,14 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
         private SqlConstantOpt GetVal(ExtSqlRowsetElem elem)
         {
             SqlRowset its = elem.getRowset();
+            if (its.size() == 0)
+            {
+                return SqlConstantOpt.createNull();
+            }
+
             if (its.size() != 1)
             {
-                // Zero rows also raises this error, not NULL.
+                // More than one row raises this error.
                 throw new SqlError(DataErrorInfo.createSql(SqlErrorInfo.createWrongSubqueryResSize()));
             }
 
