@@ -751,6 +751,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
                 {
                     insertResult = index.tryGetNullValue();
                     insertResult = insertRow(rowId, row, map, pos, insertResult);
+                    index = RowIndex.create(index.getValues(), insertResult);
                 }
                 else
                 {
