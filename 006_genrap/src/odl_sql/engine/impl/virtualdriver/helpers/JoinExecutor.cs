@@ -487,7 +487,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
                     ExtSqlRowsetElem joinedRowset = TableExecutor.execute(driver, @params, right, null, usedCols, rightLimitOrNull1);
                     // When a source meant for indexing comes back truncated, the index would miss
                     // rows. In that case the code falls through to the per-row correlated queries.
-                    if (!useIndex || !joinedRowset.getLimited())
+                    if (useIndex && !joinedRowset.getLimited())
                     {
                         // If no index map can be derived from the join condition, the per-row path
                         // below is used as well.
