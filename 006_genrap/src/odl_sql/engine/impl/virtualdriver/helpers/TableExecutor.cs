@@ -243,7 +243,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
             if (kind.isFunc())
             {
                 SelectStmt stmt;
-                // The filter goes into the generated statement in both branches. Clearing it after
+                // The filter goes into the generated statement only when supported. Clearing it after
                 // the supported branch is what keeps it from being applied a second time to the
                 // returned rows.
                 if (ItemChecker.isSupportedPredicate(filterOrNull, driver.getCapabilities()))
@@ -253,7 +253,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
                 }
                 else
                 {
-                    stmt = TableExprCreator.getFunctionTable(function, usedCols, alias, tableDriver, filterOrNull, limitOrNull);
+                    stmt = TableExprCreator.getFunctionTable(function, usedCols, alias, tableDriver, null, limitOrNull);
                 }
                 return executeTable(stmt, alias, filterOrNull, limitOrNull);
             }
