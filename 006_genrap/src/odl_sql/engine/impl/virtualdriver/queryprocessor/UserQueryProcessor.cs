@@ -78,9 +78,11 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.queryprocessor
             type = queryArg.getType();
             if (type.isInteger() || type.isBoolean() || type.isDecimal() || type.isError()) {
                 // Numeric, boolean and error values are emitted bare only when they look like a
-                // plain number or a single word such as "true"; anything else is quoted, so a
-                // value like "1; drop" becomes a string literal rather than SQL text.
-                if (PLAIN_LITERAL.IsMatch(value)) {
+                // plain number, or for boolean and error values a single word such as "true";
+                // anything else is quoted, so a value like "1; drop" becomes a string literal
+                // rather than SQL text.
+                if (PLAIN_LITERAL.IsMatch(value)
+                    && !((type.isInteger() || type.isDecimal()) && Char.IsLetter(value[0]))) {
                     return queryArg.tryGetValue();
                 }
                 return SqlFormatter.quoteApos(value);
