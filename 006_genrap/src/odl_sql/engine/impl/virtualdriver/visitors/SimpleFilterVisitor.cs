@@ -48,7 +48,8 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors
             if (valueOrNull == null) {
                 return SqlConstant.createNull(getSqlConstantType(colType));
             } else if ((colType.isInteger() || colType.isDecimal() || colType.isBoolean())
-                       && !PLAIN_LITERAL.IsMatch(valueOrNull)) {
+                       && (!PLAIN_LITERAL.IsMatch(valueOrNull)
+                           || !colType.isBoolean() && Regex.IsMatch(valueOrNull, "^[A-Za-z]+$"))) {
                 return SqlConstant.createStringValue(valueOrNull);
             } else if (colType.isInteger() || colType.isDecimal()) {
                 return SqlConstant.createNumberValue(valueOrNull);
