@@ -220,11 +220,12 @@ public class CoreNestChecker {
         else if (expr.isAggr()) {
             AggrCExpr aggr = expr.asAggr();
             // The flag covers only the aggregated expression; the nest is checked after it is
-            // reset. The flag is a plain true/false value, so leaving an inner aggregate also
-            // clears it for the outer one.
+            // restored. The previous value is kept, so leaving an inner aggregate restores the
+            // flag of the outer one.
+            Boolean wasInsideAggr = this.insideAggr;
             this.insideAggr = true;
             Boolean test = this.checkRefs(aggr.getExpr());
-            this.insideAggr = false;
+            this.insideAggr = wasInsideAggr;
             Int32 isClean = test && this.checkRefs(aggr.getNest()) ? 1 : 0;
             out_ = isClean != 0;
         }else if (expr.isSubquery()) {
