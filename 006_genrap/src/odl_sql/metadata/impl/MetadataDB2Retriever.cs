@@ -316,9 +316,6 @@ namespace genrap.odl_sql.metadata.impl
 				if (keyIx == -1)
 				{
 					key = this.createISKey(pk_col);
-					// The new key's index is taken from the current key count, which is the
-					// position keys.add gives it once the column is accepted.
-					keyIndex = QNameUtils.putEntry(keyIndex, key.getName(), keys.size());
 				}
 				else
 				{
@@ -335,6 +332,12 @@ namespace genrap.odl_sql.metadata.impl
 				else
 				{
 					key = key.setColumns(keyCols);
+					if (keyIx == -1)
+					{
+						// The new key's index is taken from the current key count, which is the
+						// position keys.add gives it once the column is accepted.
+						keyIndex = QNameUtils.putEntry(keyIndex, key.getName(), keys.size());
+					}
 					keys = keyIx != -1 ? keys.put(keyIx, key) : keys.add(key);
 					validCol = true;
 				}
