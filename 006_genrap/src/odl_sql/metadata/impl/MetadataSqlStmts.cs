@@ -39,7 +39,7 @@ public class MetadataSqlStmts {
     public static String getListPkColumnsSQL(int iteration) {
         String ret = new StringBuilder()
                     .Append(DECLARE_VARIABLE_SQL).Append(iteration).Append("\n")
-                    .Append(LIST_PK_COLUMNS_SQL).ToString();
+                    .Append(BUGFIXED_KEY_COLUMN_USAGE).ToString();
         return ret;
     }
 
