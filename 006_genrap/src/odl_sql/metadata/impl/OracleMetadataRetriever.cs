@@ -426,7 +426,7 @@ namespace genrap.odl_sql.metadata.impl
         genrap.odl_sql.sql.types.SqlRow row = rowset.get(i);
         // Indexes follow LIST_RESULT_TABLES_SQL, where package (2) and scale (9) may be null.
         // Later selected columns are not read.
-        genrap.odl_sql.metadata.types.OracleColumnsRow orow = genrap.odl_sql.metadata.types.OracleColumnsRow.create(__this.get(row, 0), __this.get(row, 1), __this.tryGet(row, 2), __this.get(row, 3), __this.get(row, 4), __this.get(row, 5), __this.tryGet(row, 6));
+        genrap.odl_sql.metadata.types.OracleColumnsRow orow = genrap.odl_sql.metadata.types.OracleColumnsRow.create(__this.get(row, 0), __this.get(row, 1), __this.tryGet(row, 2), __this.get(row, 3), __this.get(row, 4), __this.get(row, 5), __this.tryGet(row, 9));
         result = result.add(orow);
       }
       return result;
