@@ -391,6 +391,8 @@ namespace genrap.odl_sql.metadata.impl
             // The entity mapping may be absent when the table was skipped for having no recognized
             // fields.
             EntitySQLMapping entitySQLMapping = this.sqlEnts.tryGet(ent_name);
+            if (entitySQLMapping == null)
+              continue;
             Err.errN((object) entitySQLMapping);
             ColumnNameList columns = isKey.getColumns();
             bool flag = true;
