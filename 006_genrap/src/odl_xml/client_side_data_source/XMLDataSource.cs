@@ -3,7 +3,7 @@ using com.ms.vjsharp.cor;
 
 namespace genrap.odl_xml.client_side_data_source{
     /// <summary>
-    /// Implements the report generator's data source interface over XML. All public members are
+    /// Implements the report generator's data source interface over XML. All public members but cancel are
     /// synchronized on the instance, so a fetch, a reload and a server change never run at the same
     /// time.
     /// </summary>
@@ -156,7 +156,6 @@ namespace genrap.odl_xml.client_side_data_source{
         {
         }
         
-        [MethodImpl(MethodImplOptions.Synchronized)]
         public virtual void cancel()
         {
             worker.cancel();
@@ -199,10 +198,11 @@ namespace genrap.odl_xml.client_side_data_source{
                 {
                     return false;
                 }
-                // The schema is read after the data. A null schema is stored as null, and no new
-                // computer is built.
+                // The schema is read after the data. A null schema is stored as null, and the
+                // computer is cleared.
                 genrap.odl.intf.types.erschema.ODDLSchema schemaOrNull = reader.tryRetriveODDLSchema();
                 this.schemaOrNull = schemaOrNull;
+                this.computerOrNull = null;
                 if (schemaOrNull != null)
                 {
                     this.computerOrNull = genrap.odl_xml.engine.XmlQueryComputer.tryCreateXmlQueryComputer(dataOrNull, schemaOrNull.getEr(), schemaOrNull.getMapping());
@@ -229,6 +229,7 @@ namespace genrap.odl_xml.client_side_data_source{
             }
 
             this.schemaOrNull = reader.tryRetriveODDLSchema();
+            this.computerOrNull = null;
             genrap.odl.intf.types.erschema.ODDLSchema schemaOrNull = this.schemaOrNull;
             if (schemaOrNull != null)
             {
