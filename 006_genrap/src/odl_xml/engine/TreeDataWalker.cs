@@ -524,10 +524,9 @@ namespace genrap.odl_xml.engine
 						// A forward single-value step takes only the first child element, so other
 						// siblings are ignored.
 						TreeData renResultEnd = TreeDataWalker.getFirstEntity(data);
-						// Here the parent is appended with add, while the many-values walk inserts
-						// at index 0; backward steps read index 0 as the nearest parent, so the
-						// two orders differ.
-						result = TreePositionNullOrError.createPos(TreePosition.create(global::genrap.odl_xml.helpers.XMLSchemaHelper.getREL(relEntityName), renResultEnd, begin.getFathers().add(NamedTreeData.create(entityName, begin.getTree()))));
+						// The parent is inserted at index 0, as in the many-values walk; backward
+						// steps read index 0 as the nearest parent.
+						result = TreePositionNullOrError.createPos(TreePosition.create(global::genrap.odl_xml.helpers.XMLSchemaHelper.getREL(relEntityName), renResultEnd, begin.getFathers().insert(0, NamedTreeData.create(entityName, begin.getTree()))));
 					}
 				}
 				else 
@@ -712,9 +711,9 @@ namespace genrap.odl_xml.engine
 							FieldData dat = begin.getTree().tryGet(global::genrap.odl_xml.helpers.XMLSchemaHelper.getREL(relEntityName));
 							if (dat == null)
 							{
-								// A missing child element ends the whole step with an empty set,
-								// dropping results already gathered from earlier positions.
-								return TreePositions.EMPTY;
+								// A missing child element adds nothing for this position; results
+								// from other positions are kept.
+								continue;
 							}
 							
 							TreePositions rs = getAllEntities(dat, relEntityName, begin.getFathers().insert(0, NamedTreeData.create(entityName, begin.getTree())));
@@ -995,7 +994,7 @@ namespace genrap.odl_xml.engine
 			TreePosition result;
 			if (type.isEntity())
 			{
-				result = this.tryFindTreePosition(type.asEntity().getEntity(), type.asEntity().getKey());
+				result = this.tryFindTreePosition(global::genrap.odl_xml.helpers.XMLSchemaHelper.getREL(type.asEntity().getEntity()), type.asEntity().getKey());
 			}
 			else 
 				if (type.isScalar())
