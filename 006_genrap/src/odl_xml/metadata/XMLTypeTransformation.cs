@@ -52,7 +52,7 @@ namespace genrap.odl_xml.metadata{
                     error = TypeVariant.createError(
                         createError(StringHelper.trim(valueOrNull), type));
                 }else{
-                    // Decimals are formatted with the integer data type, per convert below.
+                    // The value is formatted with the data type that convert below maps its type to.
                     result = DataTypesHelper.formatConstDate(
                         convert(type), result );
                     
@@ -90,8 +90,9 @@ namespace genrap.odl_xml.metadata{
                 t = DataType.createString();
             }else if(type.isDate() || type.isTime() || type.isDateTime()){
                 t = DataType.createDatetime();
-            }else if(type.isDecimal() || type.isInteger()){
-                // Decimal and integer both map to the integer data type here.
+            }else if(type.isDecimal()){
+                t = DataType.createDecimal();
+            }else if(type.isInteger()){
                 t = DataType.createInteger();
             }else if(type.isBoolean()){
                 t = DataType.createBoolean();
