@@ -102,6 +102,7 @@ namespace genrap.outlinecomp.impl
       /// </summary>
       private static SubNodes putSubnode(SubNodes subnodes, ExprsHierarchyNode node, String id)
       {
+         node = subnodes.tryGet(node.getId());
          ExprsHierarchyNode subLogicNode = subnodes.tryGet(id);
          Err.errN(subLogicNode);
          subLogicNode = subLogicNode.setSubNodes(subLogicNode.getSubNodes().put(node));
