@@ -85,7 +85,7 @@ namespace genrap.pdfgenerator.elements
 
         public virtual void addBeginPath(double x, double y, double thick, int cap, int join, double dashSize, double gapSize, double dashSizeOpt, double gapSizeOpt, double dashPhase, Color color)
 		{
-			pages.addBeginPath(x, y, thick, cap, join, gapSize, dashSize, dashSizeOpt, gapSizeOpt, dashPhase, color);
+			pages.addBeginPath(x, y, thick, cap, join, dashSize, gapSize, dashSizeOpt, gapSizeOpt, dashPhase, color);
 		}
 
 		public virtual void  addBeginBgPath(double x, double y, FillColor fillColor)

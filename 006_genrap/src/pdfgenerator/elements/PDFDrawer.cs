@@ -295,9 +295,7 @@ namespace genrap.pdfgenerator.elements
 			{
 				throw Err.errM(style);
 			}
-			// The dash arguments are passed here as gap then dash, in the reverse order of
-			// addLine.
-			catalog.addBeginPath(_this.tryConvXCoord(path.getX()),_this.tryConvYCoord(path.getY()),thick,linecap,linkjoint,dashtr,dashtu,dotdashu,dotdashr,phase,color);
+			catalog.addBeginPath(_this.tryConvXCoord(path.getX()),_this.tryConvYCoord(path.getY()),thick,linecap,linkjoint,dashtu,dashtr,dotdashu,dotdashr,phase,color);
 			_this.doGeneratePathSegments(path.getSegments(),catalog);
 			// The stroke is emitted only after all segments, so the whole path is painted as one
 			// shape.

@@ -281,9 +281,7 @@ namespace genrap.psgenerator.elements {
             } else {
                 throw Err.errM((object)style);
             }
-            // The gap is passed before the dash here, which is the reverse of the order used by
-            // addLine.
-            page.addBeginPath(psDim.convXCoord(path.getX()), psDim.convYCoord(path.getY()), thick, cap, join, gap, dash, dashopt, gapopt, phase, color);
+            page.addBeginPath(psDim.convXCoord(path.getX()), psDim.convYCoord(path.getY()), thick, cap, join, dash, gap, dashopt, gapopt, phase, color);
             self.doGeneratePathSegments(page, path.getSegments());
             page.addStrokePath();
         }

@@ -50,8 +50,8 @@ namespace genrap.psgenerator.elements {
             }
         }
 
-        public virtual void addBeginPath(double d, double e, double thick, int cap, int join, double gapSize, double dashSize, double dashSizeOpt, double gapSizeOpt, double dashPhase, Color color) {
-            contents.addBeginPath(d, e, thick, cap, join, gapSize, dashSize, dashSizeOpt, gapSizeOpt, dashPhase, color);
+        public virtual void addBeginPath(double d, double e, double thick, int cap, int join, double dashSize, double gapSize, double dashSizeOpt, double gapSizeOpt, double dashPhase, Color color) {
+            contents.addBeginPath(d, e, thick, cap, join, dashSize, gapSize, dashSizeOpt, gapSizeOpt, dashPhase, color);
         }
 
         /// <summary>
