@@ -185,8 +185,8 @@ public class Page
                                      double dashPhase,
                                      Color color)
     {
-        // gapSize is passed before dashSize here, unlike the order in addLine.
-        contents.addBeginPath(x, y, thick, cap, join, gapSize, dashSize,
+        // dashSize is passed before gapSize here, in the same order as in addLine.
+        contents.addBeginPath(x, y, thick, cap, join, dashSize, gapSize,
           dashSizeOpt, gapSizeOpt, dashPhase, color);
         // Path drawing always sets the alpha flag, whether or not the colour is transparent.
         isAlphaOnPage = true;
