@@ -355,13 +355,13 @@ namespace genrap.pdfgenerator.elements
 			contents.append(TextUtils.roundNumber(x)).append(' ').append(TextUtils.roundNumber(y)).append(" ").
 				append(TextUtils.roundNumber(w)).append(" ").
 				append(TextUtils.roundNumber(h)).append(" re").append('\n');
-			// The "n" after sh ends the clipping path without painting it; the shading then fills
+			// The "n" after W ends the clipping path without painting it; the shading then fills
 			// only the clipped rectangle.
-			contents.append("W \n");
+			contents.append("W n\n");
 			contents.append("1 0 0 1 0 0 cm\n");
 			// The shading name is "Sh" plus the reference number returned by
 			// Gradients.addRefNumber, e.g. /Sh7.
-			contents.append("/Sh"+refNumber+" sh n\n");
+			contents.append("/Sh"+refNumber+" sh\n");
 			contents.append("Q\n");
 		}
 
