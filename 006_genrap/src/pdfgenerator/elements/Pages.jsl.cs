@@ -192,8 +192,10 @@ namespace genrap.pdfgenerator.elements
     	/// <param name="color">rectangle color</param>
 		public virtual void  addRectangle(double x, double y, double w, double h, Color color)
 		{
-			// Unlike the other drawing methods, this one does not create a page first, so it needs
-			// addPage or an earlier draw call.
+			// Like the other drawing methods, this one creates the first page on demand.
+			if (pages.size() == 0)
+				addPage();
+
 			actPage.addRectangle(x, y, w, h, color);
 		}
 		
