@@ -56,7 +56,7 @@ namespace genrap.pdfgenerator.fonts {
         }
 
         /**
-         * @param refNumber Is not neccesery,and is used when encryption of pdf file is on.
+         * @param refNumber Is not neccesery; encryption is applied to the whole stream by the caller.
          */
         private static genrap.pdfgenerator.utils.ByteArrayContainer generateCmapContents(FontItem[] fontItems, int refNumber, genrap.pdfgenerator.utils.Encryptor encrOrNull) {
             genrap.pdfgenerator.utils.ByteBufferBuilder totalBuf = new genrap.pdfgenerator.utils.ByteBufferBuilder(1024);
@@ -64,14 +64,14 @@ namespace genrap.pdfgenerator.fonts {
             totalBuf.append("/CIDInit /ProcSet findresource begin" + "\n" + "12 dict begin" + "\n" + "begincmap" + "\n" + "/CIDSystemInfo" + "\n");
             totalBuf.append("<< /Registry (");
 
-            // Strings inside the CMap are passed through the encryptor with the same object number
-            // as the stream.
-            genrap.pdfgenerator.utils.TextUtils.writeEncString("Adobe", totalBuf, encrOrNull, refNumber, 0);
+            // Strings inside the CMap are written plain; the whole stream is encrypted once by the
+            // caller.
+            totalBuf.append("Adobe");
 
             totalBuf.append(")" + "\n");
             totalBuf.append("/Ordering (");
 
-            genrap.pdfgenerator.utils.TextUtils.writeEncString("UCS", totalBuf, encrOrNull, refNumber, 0);
+            totalBuf.append("UCS");
 
             totalBuf.append(")" + "\n");
             totalBuf.append("/Supplement 0" + "\n" + ">> def" + "\n" + "/CMapName /Adobe-Identity-UCS def" + "\n" + "/CMapType 2 def" + "\n" + "1 begincodespacerange" + "\n");
