@@ -98,7 +98,10 @@ namespace genrap.pdfgenerator.fonts
 			i++)
 			{
 				genrap.pdfgenerator.utils.FontEntry fe = new genrap.pdfgenerator.utils.FontEntry(names.famName[i].name, isBold, isItalic);
-				genrap.pdfgenerator.fonts.TTFonts.fontCores.put(fe, core);
+				lock (genrap.pdfgenerator.fonts.TTFonts.fontCores)
+				{
+					genrap.pdfgenerator.fonts.TTFonts.fontCores.put(fe, core);
+				}
 			}
 		}
 		/// <summary>
@@ -114,7 +117,11 @@ namespace genrap.pdfgenerator.fonts
 				{
 					return (genrap.pdfgenerator.fonts.Font)font;
 				}
-				genrap.pdfgenerator.fonts.TTFontCore core = (genrap.pdfgenerator.fonts.TTFontCore) fontCores.get(fe);
+				genrap.pdfgenerator.fonts.TTFontCore core;
+				lock (fontCores)
+				{
+					core = (genrap.pdfgenerator.fonts.TTFontCore) fontCores.get(fe);
+				}
 				if (core == null)
 				{
 					return null;
@@ -167,12 +174,20 @@ namespace genrap.pdfgenerator.fonts
 		{
 			java.util.HashMap tableOfEntries = genrap.pdfgenerator.fonts.TTFonts.fontCores;
 			global::genrap.pdfgenerator.utils.FontNameGetter getter = new genrap.pdfgenerator.fonts.TTFonts.FontNameGetterAnonymousInnerClass(this);
-			System.String[] famNames = genrap.pdfgenerator.utils.FontEntriesNames.getNames(tableOfEntries, getter);
+			System.String[] famNames;
+			lock (tableOfEntries)
+			{
+				famNames = genrap.pdfgenerator.utils.FontEntriesNames.getNames(tableOfEntries, getter);
+			}
 			return famNames;
 		}
 		public virtual genrap.pdfgenerator.fonts.TTFontCore tryGetFontCore(genrap.pdfgenerator.utils.FontEntry fe)
 		{
-			genrap.pdfgenerator.fonts.TTFontCore fontCore = (genrap.pdfgenerator.fonts.TTFontCore) fontCores.get(fe);
+			genrap.pdfgenerator.fonts.TTFontCore fontCore;
+			lock (fontCores)
+			{
+				fontCore = (genrap.pdfgenerator.fonts.TTFontCore) fontCores.get(fe);
+			}
 			return fontCore;
 		}
 		public class FontNameGetterAnonymousInnerClass : genrap.pdfgenerator.utils.FontNameGetter

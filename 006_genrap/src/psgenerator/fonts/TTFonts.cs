@@ -137,7 +137,10 @@ namespace genrap.psgenerator.fonts
 					continue;
 				}
                 FontEntry entry = new FontEntry(famNameEntry.name, isBold, isItalic);
-                fontCores[entry] = core;
+                lock (fontCores)
+                {
+                    fontCores[entry] = core;
+                }
 			}
 		}
 		
