@@ -31,7 +31,7 @@ public class Mappers {
 				addAfmMapper("pdffonts/symbol.afm", uMapperSymbTT);
 				addAfmMappers("pdffonts/zapfdingbats.afm", UnicodeMapper.createIdentity());
 				
-				addAfmMappers("pdffonts/courier_bi.afm", uMapperStandard);
+				addAfmMapper("pdffonts/courier_bi.afm", uMapperStandard);
 				
 				isOk = true;
 			} catch (System.SystemException ex) {
