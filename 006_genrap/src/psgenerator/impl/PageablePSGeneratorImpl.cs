@@ -61,6 +61,8 @@ namespace genrap.psgenerator.impl
                 // first page. If the first result is already finished, only the footer is
                 // generated.
                 bool headerGenerated = true;
+                try
+                {
                 while(true)
                 {
                     // One page is pulled per pass, using the doc returned with the previous page,
@@ -72,7 +74,9 @@ namespace genrap.psgenerator.impl
                     {
                         if (headerGenerated)
                         {
-                            psGenerator.generateHeader();
+                            PSReturnCode headerCode = psGenerator.generateHeader();
+                            if (headerCode.isError())
+                                return headerCode;
                             headerGenerated = false;
                         }
 
@@ -89,6 +93,11 @@ namespace genrap.psgenerator.impl
                             throw Err.errM(returnCode);
                     }
                     else throw Err.errM(ret);
+                }
+                }
+                finally
+                {
+                    @out.close();
                 }
             }
         }
