@@ -20,7 +20,7 @@ namespace genrap.psgenerator.utils
             if (paperIntRatio/10 == 14)
             {
                 // at 12500 (ISO 12500) A4 has ratio 1,4 
-                if (intHeight == 190)
+                if (intHeight == 119)
                     return "A3";
                 if (intHeight == 84)
                     return "A4";
