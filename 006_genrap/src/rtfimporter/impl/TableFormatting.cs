@@ -66,9 +66,9 @@ namespace genrap.rtfimporter.impl
 		private static void addPaddingCallbacks(StrToStdCtrlWordCallbackMap callbacks)
 		{
 			callbacks.add("trpaddl", new RowPaddingLeftCallback());
-			callbacks.add("trpadr", new RowPaddingRightCallback());
+			callbacks.add("trpaddr", new RowPaddingRightCallback());
 			callbacks.add("trpaddt", new RowPaddingTopCallback());
-			callbacks.add("trpadb", new RowPaddingBottomCallback());
+			callbacks.add("trpaddb", new RowPaddingBottomCallback());
 
             callbacks.add("clpadt", new CellMarginLeftCallback());
             callbacks.add("clpadr", new CellMarginRightCallback());
@@ -82,9 +82,9 @@ namespace genrap.rtfimporter.impl
         /// </summary>
         private static StandardComplex processSecondaryPart(StandardComplex complex, int param)
 		{
-			// The parameter is scaled down by 1000 before it is stored, so 500 becomes 0.5 and
-			// 2500 becomes 2.5. No range check is done here.
-			StandardComplex newComplex = setStdShading(complex, getStdShading(complex).setSecondaryPart((double)(param) / 1000));
+			// The parameter is scaled down by 10000 before it is stored, so 5000 becomes 0.5 and
+			// 10000 becomes 1.0. No range check is done here.
+			StandardComplex newComplex = setStdShading(complex, getStdShading(complex).setSecondaryPart((double)(param) / 10000));
 			return newComplex;
 		}
 
