@@ -312,17 +312,17 @@ namespace genrap.ufn.impl {
                     continue;
                 }
                 // A user-defined relationship is excluded only when one of its ends is an owning
-                // entity and no old owner named it. A value of both stays only if neither end is
-                // in the dictionary, and that cannot happen here.
+                // entity and no old owner named it. A value of both stays when both ends are in
+                // the dictionary.
                 if ((entitiesDict.hasKey(c.getEntFrom().getEntityName()) || entitiesDict.hasKey(c.getEntTo().getEntityName())) && !hasUserRelProperty(b, userRelsDict, userRels, entitiesDict)) {
                     d = genrap.ufn.intf.types.ExcludeDirection.createBoth();
-                    // Each check overwrites the direction. When both ends are owning entities, the
-                    // second check wins, so the result is backward and a single exclusion is
-                    // added.
-                    if (entitiesDict.hasKey(c.getEntFrom().getEntityName())) {
+                    // When only one end is an owning entity, the direction narrows to that end.
+                    // When both ends are owning entities, the direction stays both, and a single
+                    // exclusion is added.
+                    if (!entitiesDict.hasKey(c.getEntTo().getEntityName())) {
                         d = genrap.ufn.intf.types.ExcludeDirection.createForward();
                     }
-                    if (entitiesDict.hasKey(c.getEntTo().getEntityName())) {
+                    if (!entitiesDict.hasKey(c.getEntFrom().getEntityName())) {
                         d = genrap.ufn.intf.types.ExcludeDirection.createBackward();
                     }
                     excluded = excluded.@add(genrap.ufn.intf.types.UFEntityElem.createUserdefRel(genrap.ufn.intf.types.UserDefRelWithExcludeDirection.create(b, d)));
