@@ -227,17 +227,17 @@ namespace genrap.ufn.impl
 					genrap.ufn.intf.types.OneWayRelName oneWay = relNames.asOneWay();
 					if (oneWay.isForward())
 					{
-						return setRelUFName(names, rel, oneWay.asForward(), null);
+						return forward ? setRelUFName(names, rel, name, null) : setRelUFName(names, rel, oneWay.asForward(), name);
 					}
 					if (oneWay.isBackward())
 					{
-						return setRelUFName(names, rel, null, oneWay.asBackward());
+						return forward ? setRelUFName(names, rel, name, oneWay.asBackward()) : setRelUFName(names, rel, null, name);
 					}
 					throw ocean.common.Err.errM(oneWay);
 				}
 				if (relNames.isTwoWay())
 				{
-					return setRelUFName(names, rel, relNames.asTwoWay().getNameFwd(), relNames.asTwoWay().getNameBkw());
+					return forward ? setRelUFName(names, rel, name, relNames.asTwoWay().getNameBkw()) : setRelUFName(names, rel, relNames.asTwoWay().getNameFwd(), name);
 				}
 				throw ocean.common.Err.errM(relNames);
 			}
