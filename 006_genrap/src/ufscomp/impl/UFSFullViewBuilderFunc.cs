@@ -236,13 +236,14 @@ namespace genrap.ufscomp.impl
       var ret = FuncMap.EMPTY;
       if (funMap != null)
       {
-        // This variable is declared outside the loop and is not reset, so an entry with no mapping
-        // entry reuses the previous entry's name, or the empty string for the first one.
+        // This variable is declared outside the loop and is reset for each entry, so an entry with
+        // no mapping entry gets the empty string.
         var uFriendlyFuncName = "";
         FunctionDefs.Entry[] eall = funcs.getAll();
         for (int i = 0; i < eall.Length; i++)
         {
           var path = UFTFunPath.EMPTY;
+          uFriendlyFuncName = "";
           var entry = eall[i];
           // Null slots in the entry array are skipped.
           if (entry == null) continue;
