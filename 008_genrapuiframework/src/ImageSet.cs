@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using genrap.ui.framework.types;
 using ocean.common;
 using Image = System.Drawing.Image;
@@ -120,13 +121,26 @@ namespace genrap.ui.framework {
             return ret;
         }
 
+        [DllImport("user32.dll")]
+        static extern bool DestroyIcon(IntPtr handle);
+
         static System.Drawing.Icon convertImageToIcon(Image img) {
-            Bitmap bmp = new Bitmap(img.Width, img.Height);
-            Graphics graphics = Graphics.FromImage(bmp);
-            graphics.DrawImage(img, 0, 0, img.Width, img.Height);
-            // The icon wraps a native handle taken from the bitmap.
-            IntPtr hicon = bmp.GetHicon();
-            System.Drawing.Icon ret = System.Drawing.Icon.FromHandle(hicon);
+            System.Drawing.Icon ret;
+            using (Bitmap bmp = new Bitmap(img.Width, img.Height))
+            using (Graphics graphics = Graphics.FromImage(bmp)) {
+                graphics.DrawImage(img, 0, 0, img.Width, img.Height);
+                // The icon is copied from a native handle taken from the bitmap, and that handle is then released
+                // (through user32, which Mono has not).
+                IntPtr hicon = bmp.GetHicon();
+                try {
+                    using (System.Drawing.Icon tmp = System.Drawing.Icon.FromHandle(hicon)) {
+                        ret = (System.Drawing.Icon) tmp.Clone();
+                    }
+                } finally {
+                    if (Environment.OSVersion.Platform != PlatformID.Unix)
+                        DestroyIcon(hicon);
+                }
+            }
             return ret;
         }
 
