@@ -571,7 +571,7 @@ namespace genrap.ui.framework
 			    {
 			        if(border.isValue())
 			        {
-			            ControlPaint.DrawBorder3D(Graphics.FromHwnd(container.Handle),
+			            ControlPaint.DrawBorder3D(e.Graphics,
 			                                      0 + PanelBorderHelper.getLeftOffset(border),
 			                                      0 + PanelBorderHelper.getTopOffset(border),
 			                                      container.Width - PanelBorderHelper.getRightOffset(border)-PanelBorderHelper.getLeftOffset(border),
