@@ -43,8 +43,15 @@ namespace genrap.ui.host.dotnet.mail {
                
           	 String truncated = body.Substring(0, MAX_MAILTO_URL_LENGTH -
 											restLength);
-           	 // Cuts back to the last encoded newline so no %XX escape or line is split.
+           	 // Cuts back to the last encoded newline so no %XX escape or line is split; without
+           	 // one, only an escape cut off at the end is dropped.
            	 int lastId = truncated.LastIndexOf("%0A");
+           	 if (lastId < 0) {
+           	     lastId = truncated.LastIndexOf('%');
+           	     if (lastId < 0 || lastId < truncated.Length - 2) {
+           	         lastId = truncated.Length;
+           	     }
+           	 }
            	 truncated = truncated.Substring(0, lastId);
               
              return truncated;
