@@ -148,7 +148,7 @@ namespace genrap.ui.host.dotnet.parser.html {
 		    if (attrs == null)
 		        return attrArr;
 	   
-		    for (int i = 0;i < attrs.size();i++) {
+		    for (int i = 1;i < attrs.size();i++) {
 
 		        Attribute htmlAttr =
 		            (Attribute) attrs.elementAt(i);
