@@ -126,6 +126,7 @@ namespace genrap.ui.host.converter.xls
 			}
 			finally
 			{
+				useExcel = false;
 				if (oWS!=null)
 				{
 					// Each ReleaseComObject lowers the runtime wrapper's count by one; looping to
