@@ -50,14 +50,20 @@ namespace genrap.ui.host.dotnet.api
 
         /// <summary>
         /// Rendering runs inside UIIntf.preparePrintout, so the data source is closed as soon as it
-        /// returns. If preparePrintout throws, the close is skipped.
+        /// returns. The close also runs if preparePrintout throws.
         /// </summary>
         public static Printout preparePrintout(java.io.File grsFile, DBConnection conn, System.Windows.Forms.Form parentOrNull, string langNameOrNull, Parameters pars)
         {
             ODDLDataSource dataSource = Helpers.createDataSource(conn);
-            Printout result = new Printout(UIIntf.preparePrintout( grsFile, dataSource, pars.getRSQueryArgs(), parentOrNull, langNameOrNull, null, null, dict, externalUIState));
-            dataSource.close();
-            return result;
+            try
+            {
+                Printout result = new Printout(UIIntf.preparePrintout( grsFile, dataSource, pars.getRSQueryArgs(), parentOrNull, langNameOrNull, null, null, dict, externalUIState));
+                return result;
+            }
+            finally
+            {
+                dataSource.close();
+            }
         }
 
 
@@ -69,10 +75,16 @@ namespace genrap.ui.host.dotnet.api
             Form parentOrNull, string langNameOrNull, byte[] ufnOrNull, string privilegeGroupOrNull)
         {
             ODDLDataSource dataSource = Helpers.createDataSource(conn);
-            Printout result = new Printout( UIIntf.preparePrintout( grsFile, dataSource, pars.getRSQueryArgs(),
-                parentOrNull, langNameOrNull, ufnOrNull, privilegeGroupOrNull, dict, externalUIState));
-            dataSource.close();
-            return result;
+            try
+            {
+                Printout result = new Printout( UIIntf.preparePrintout( grsFile, dataSource, pars.getRSQueryArgs(),
+                    parentOrNull, langNameOrNull, ufnOrNull, privilegeGroupOrNull, dict, externalUIState));
+                return result;
+            }
+            finally
+            {
+                dataSource.close();
+            }
         }
 
 
