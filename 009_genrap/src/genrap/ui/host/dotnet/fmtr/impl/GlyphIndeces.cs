@@ -41,7 +41,7 @@ namespace genrap.ui.host.dotnet.fmtr.impl
         private static   CompressedBitArray convert(short[] rtcode) {
             CompressedBitArray arr = new CompressedBitArray(rtcode.Length);
             for(int i = 0; i < rtcode.Length; i = checked(i + 1))
-                arr.put(i, rtcode[i] != 0);
+                arr.put(i, rtcode[i] != 0 && rtcode[i] != unchecked((short)0xFFFF));
             return arr;
         }
         private static   string createAllChars() {
