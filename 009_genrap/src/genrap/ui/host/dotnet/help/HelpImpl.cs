@@ -27,6 +27,7 @@ namespace genrap.ui.host.dotnet.help
 		private	readonly MultiDisposer disposer; 
 		private Process helpProcess;
 		private bool canShowHelpFlag;
+		private bool langListenerAdded;
 
 		public HelpImpl()
 		{
@@ -38,9 +39,11 @@ namespace genrap.ui.host.dotnet.help
 		{  
 			string path = getHelpPathFromLangM();
 
-            // A new listener is registered on every showHelp call and only released in dispose, so
-            // repeated calls stack listeners and each one restarts help on a language change.
-            disposer.add(langM.addListener(createChangeLangProc()));
+            // The listener is registered on the first showHelp call only and released in dispose.
+            if(!langListenerAdded){
+                disposer.add(langM.addListener(createChangeLangProc()));
+                langListenerAdded = true;
+            }
 
                       
 			// Starts a viewer only if none was started or the previous one has exited; an open
@@ -162,7 +165,7 @@ namespace genrap.ui.host.dotnet.help
 			string helppath = path + "/help";
 			
 			// all help files from help dir 
-			string[] helpFileList = Directory.GetFiles(helppath);
+			string[] helpFileList = Directory.Exists(helppath) ? Directory.GetFiles(helppath) : new string[0];
 
 			Lang lang = (Lang)langM.get();
 
