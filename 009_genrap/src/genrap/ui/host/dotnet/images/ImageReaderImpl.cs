@@ -125,7 +125,7 @@ namespace genrap.ui.host.dotnet.images
 			{
 				img=Image.FromFile(path.getPath(), true);
 			}
-			catch(OutOfMemoryException){
+			catch(Exception){
 				return null;
 			}
 
