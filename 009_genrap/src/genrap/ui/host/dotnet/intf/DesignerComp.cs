@@ -302,9 +302,8 @@ namespace genrap.ui.host.dotnet.intf
             }
             else if (grsOrNullOrError.isError())
             {
-                // An unreadable report does not stop the designer. It opens with an empty report
-                // instead.
-                return ArgsOpenGrs.createEmpty();
+                // An unreadable report stops the designer with a GRS read error.
+                throw localErrorIntf.getError(genrap.ui.appLogic.intf.types.GenrapError.createGrsReadError(), new java.lang.Exception());
             }
             else throw ocean.common.Err.errM(grsOrNullOrError);
         }
