@@ -649,7 +649,7 @@ public class UIIntf
     genrap.ui.lang.Dictionary dict = createDictionary(langNameOrNull, dictStruct);
 
     // The try/finally closes the data source even if RTF generation throws. The overloads that
-    // take a parent form have no such block.
+    // take a parent form do the same.
     try 
     {
       PrintoutPreparer.generateRtf(fileOperationsHandler,
@@ -687,6 +687,8 @@ public class UIIntf
     genrap.ui.lang.Dictionary dict = createDictionary(langNameOrNull, dictStruct);
     // Both paths are validated up front, even though the headless branch derives them again
     // through getPath.
+    try
+    {
     if (parentOrNull == null)
     {
         PrintoutPreparer.generateRtf(fileOperationsHandler,
@@ -708,6 +710,11 @@ public class UIIntf
 	 winChartFactory, winBarcodeFactory,
          FSPath.create(outFilePath), dict, converter, dictStruct,
 	 parent, compsFactory, externalUIState, UIQueue.INSTANCE);
+    }
+    }
+    finally
+    {
+      dataSource.close();
     }
   }
   
@@ -762,6 +769,8 @@ public class UIIntf
     FileOperationsHandler fileOperationsHandler
        = new FileOperationsHandlerImpl(new ErrorImpl(dictStruct));
     genrap.ui.lang.Dictionary dict = createDictionary(langNameOrNull, dictStruct);
+    try
+    {
     if (parentOrNull == null)
     {
         PrintoutPreparer.generateRtf(fileOperationsHandler,
@@ -783,6 +792,11 @@ public class UIIntf
 	 winChartFactory, winBarcodeFactory,
          FSPath.create(outFilePath), dict, converter, dictStruct,
 	 parent, compsFactory, externalUIState, UIQueue.INSTANCE, repack(options));
+    }
+    }
+    finally
+    {
+      dataSource.close();
     }
   }
   
@@ -903,15 +917,16 @@ public class UIIntf
     = new FileOperationsHandlerImpl(new ErrorImpl(dictStruct));
     genrap.ui.lang.Dictionary dict = createDictionary(langNameOrNull, dictStruct);
 
-    // Without a parent form the xHtml flag is not forwarded: false and a null image directory
-    // prefix are passed instead. Only the parented path honours xHtml and imageDirPrefix.
+    // Both paths honour xHtml and imageDirPrefix.
+    try
+    {
     if (parentOrNull == null)
     {
       PrintoutPreparer.generateHtml(fileOperationsHandler,
         FSPath.create(path), dataSource, fontMS, 
        queryArgs, winChartFactory, winBarcodeFactory, 
-       FSPath.create(outFilePath), false,
-       dict, dictStruct, externalUIState, null);
+       FSPath.create(outFilePath), xHtml,
+       dict, dictStruct, externalUIState, imageDirPrefix);
     }
     else
     {
@@ -927,11 +942,16 @@ public class UIIntf
 	 dict, dictStruct, parent, compsFactory, externalUIState, imageDirPrefix,
          UIQueue.INSTANCE);
     }
+    }
+    finally
+    {
+      dataSource.close();
+    }
   }
 
   /// <summary>
   /// Headless HTML export that forwards both xHtml and imageDirPrefix as given. The data source it
-  /// creates is not closed here.
+  /// creates is closed here.
   /// </summary>
   public static void generateHTML(File grsFile, DataSource dataSrc,
      RSQueryArgs queryArgs, File outFile,
@@ -952,10 +972,17 @@ public class UIIntf
     = new FileOperationsHandlerImpl(new ErrorImpl(dictStruct));
     genrap.ui.lang.Dictionary dict = createDictionary(langNameOrNull, dictStruct);
 
+    try
+    {
     PrintoutPreparer.generateHtml(fileOperationsHandler,
         FSPath.create(path), dataSource, fontMS, 
        queryArgs, winChartFactory, winBarcodeFactory, FSPath.create(outFilePath), xHtml,
        dict, dictStruct, externalUIState, imageDirPrefix);
+    }
+    finally
+    {
+      dataSource.close();
+    }
   }
 }
 }
