@@ -122,6 +122,10 @@ public class DotnetXMLReader : XMLReader {
 		} else  {
 			throw Err.errM(mapping);
 		}
+		// In-memory data takes precedence over the uri, as in loadXmlDOM.
+		if (xmlDataOrNull != null) {
+			return TreeDataComputer.tryTreeDataFromParser(new XmlTextReader(new MemoryStream(xmlDataOrNull)), "", xmlSchema);
+		}
 		return TreeDataComputer.tryTreeDataFromParser(uri, xmlSchema);
 	}
 
@@ -172,6 +176,8 @@ public class DotnetXMLReader : XMLReader {
 	public bool trySetUri(string uri, string xsd) {
 		this.uri = uri;
 		this.xsd = xsd;
+		this.xmlDataOrNull = null;
+		this.xsdDataOrNull = null;
 
 		if (!loadXmlDOM()) return false;
 		if (!loadXsdDOM()) return false;
@@ -205,7 +211,10 @@ public class TreeDataComputer {
 	public static TreeData tryTreeDataFromParser(String docUri, XMLSchema xmlSchema) {
 		// The tree is built by reading the document at docUri with a streaming reader, separately
 		// from any DOM loaded before.
-		XmlTextReader xml = new XmlTextReader(docUri);
+		return tryTreeDataFromParser(new XmlTextReader(docUri), docUri, xmlSchema);
+	}
+
+	internal static TreeData tryTreeDataFromParser(XmlTextReader xml, String docUri, XMLSchema xmlSchema) {
 		// A null resolver keeps the reader from fetching external resources.
 		xml.XmlResolver = null;
 		return new TreeDataComputer(xml, xmlSchema, docUri).tryGetTreeData();
