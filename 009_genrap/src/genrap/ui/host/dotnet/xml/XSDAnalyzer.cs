@@ -170,9 +170,9 @@ namespace genrap.ui.host.dotnet.xml
             XmlNode refAttr = attrs.GetNamedItem("ref");
             if (refAttr != null)
             {
-                setReference(refAttr.Value, parentName);
-                // The reference name is stored as written, prefix included, so the name used for
-                // lookup in setElemUsage must match it exactly.
+                setReference(getLocalName(refAttr.Value), parentName);
+                // The reference name is stored as written, prefix included; the usage entry uses
+                // the local name so that it matches the bare name looked up in setElemUsage.
                 return XSDElem.create(refAttr.Value, XSDDef.createRef(refAttr.Value), qty);
             }
 
