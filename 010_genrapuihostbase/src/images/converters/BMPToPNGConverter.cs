@@ -91,6 +91,7 @@ namespace genrap.ui.host.@base.images.converters {
                 return null;
             }
             genrap.ui.host.@base.images.intf.RandomPixelSetter setter = rpsFactory.createEmptyRPS(width, height);
+            bool pendingEnd = false;
             for (int h = (height - 1); (h >= 0); h = (h + -1)) {
                 int w = 0;
                 for (; (w < width); ) {
@@ -119,10 +120,21 @@ namespace genrap.ui.host.@base.images.converters {
                         }
                         else {
                             if ((escape == 2)) {
-                                genrap.ui.host.@base.images.helpers.ByteReader.readUInt2(data);
+                                w = (w + genrap.ui.host.@base.images.helpers.ByteReader.readUInt1(data));
+                                h = (h - genrap.ui.host.@base.images.helpers.ByteReader.readUInt1(data));
+                            }
+                            else if ((escape == 1)) {
+                                return setter.tryFlush();
+                            }
+                            else {
+                                if (((w > 0) || !pendingEnd)) {
+                                    pendingEnd = false;
+                                    break;
+                                }
                             }
                         }
                     }
+                    pendingEnd = (w >= width);
                 }
             }
             return setter.tryFlush();
@@ -203,9 +215,6 @@ namespace genrap.ui.host.@base.images.converters {
         
         private static genrap.ui.host.@base.images.types.ColorPalette tryGetPalette(java.io.ByteArrayInputStream data, int colors, int importantColors, int bpp) {
             genrap.ui.host.@base.images.types.ColorPalette ret = genrap.ui.host.@base.images.types.ColorPalette.EMPTY;
-            if ((importantColors > 0)) {
-                colors = importantColors;
-            }
             if (((colors == 0) 
                         && (bpp <= 8))) {
                 colors = com.ms.vjsharp.util.Utilities.doubleToInt(java.lang.Math.pow(2.0, ((double)bpp)));
