@@ -233,16 +233,17 @@ namespace genrap.ui.host.@base.images.converters
         
         if (length > 0)
         {
-          // Literal runs longer than 255 are split into chunks of 255 bytes each; 600 bytes become
-          // 255, 255 and 90.
+          // Literal runs longer than 255 are split into chunks of 252 bytes each, an even count that
+          // keeps word alignment and leaves at least four for the last run; 600 bytes become
+          // 252, 252 and 96.
           while (length > 255)
           {
             ByteWriter.addUInt1(data, 0);
-            ByteWriter.addUInt1(data, 255);
+            ByteWriter.addUInt1(data, 252);
             
-            addData(data, lineData, curPos, curPos + 255);
-            curPos += 255;
-            length -= 255;
+            addData(data, lineData, curPos, curPos + 252);
+            curPos += 252;
+            length -= 252;
           }
           
           // An escape byte zero with a count of one or two would mean end of line or end of
