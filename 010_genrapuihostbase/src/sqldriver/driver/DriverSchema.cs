@@ -402,16 +402,26 @@ namespace genrap.ui.host.@base.sqldriver.driver
             // connection resource has been registered.
             WorkerThread.post(thread, cmd, resMgr);
 
-            // This wait runs while setServer still holds _lock. Until the connect reply arrives,
-            // cancel(), close() and other requests block on the lock.
-            ConnectErrorDesc resultMsg = (ConnectErrorDesc) result.get();
+            // The lock taken by setServer is released for this wait, so cancel() and close() can
+            // still post a cancelled connect result. It is taken again before returning.
+            System.Threading.Monitor.Exit(_lock);
+            ConnectErrorDesc resultMsg;
+            try
+            {
+                resultMsg = (ConnectErrorDesc) result.get();
+            }
+            finally
+            {
+                System.Threading.Monitor.Enter(_lock);
+            }
             SetServerResult setServerResult = getResult(resultMsg);
             return setServerResult;
         }
 
         /// <summary>
         /// A Named server reuses the current worker and connection resource. Only a connect command
-        /// is sent over the existing stream, and no new ids are allocated.
+        /// is sent over the existing stream, and no new ids are allocated. The active address stays
+        /// the connected set (a Multi), which getServer reports and the metadata retriever needs.
         /// </summary>
         private SetServerResult doSwitch(Server server)
         {
@@ -449,8 +459,17 @@ namespace genrap.ui.host.@base.sqldriver.driver
                 WorkerCmd.create(activeConnId,
                     WorkerCmdKind.createConnect(WorkerConnectCmd.create(connResId, server))));
 
-            // As in doSetServer, this waits while holding _lock.
-            ConnectErrorDesc resultMsg = (ConnectErrorDesc) result.get();
+            // As in doSetServer, _lock is released for this wait.
+            System.Threading.Monitor.Exit(_lock);
+            ConnectErrorDesc resultMsg;
+            try
+            {
+                resultMsg = (ConnectErrorDesc) result.get();
+            }
+            finally
+            {
+                System.Threading.Monitor.Enter(_lock);
+            }
             SetServerResult setServerResult = getResult(resultMsg);
             return setServerResult;
         }
@@ -633,10 +652,10 @@ namespace genrap.ui.host.@base.sqldriver.driver
 
                     resourceId = resultId + 1;
                     ActiveServerQuerys querys = act.getQuery();
-                    // Metadata requests are recorded with the Query kind. If they are cancelled,
-                    // the waiting caller is given an SQLQueryResult.
+                    // Metadata requests are recorded with the Metadata kind. If they are cancelled,
+                    // the waiting caller is given an SQLMetadataQueryResult.
                     querys = querys.add(
-                        ActiveServerQuery.create(resultId, resourceId, ActiveServerQueryKind.createQuery()));
+                        ActiveServerQuery.create(resultId, resourceId, ActiveServerQueryKind.createMetadata()));
                     act = act.setQuery(querys);
 
                     state = state
