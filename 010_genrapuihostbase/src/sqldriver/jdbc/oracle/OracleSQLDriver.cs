@@ -625,10 +625,21 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.oracle
             // already returned or thrown.
             return postprocess(conn, sqlCommands);
         }
+        private static void closeConnection(Connection conn)
+        {
+            try
+            {
+                conn.close();
+            }
+            catch (SQLException e)
+            {
+                Err.info(e);
+            }
+        }
         /// <summary>
         /// Fixes the session territory and then runs the server's own commands in order. The first
         /// failure returns an error and skips the remaining commands. On failure the connection is
-        /// returned to no one.
+        /// closed.
         /// </summary>
         private static ConnectResult postprocess(Connection res, SQLCommands sqlCommands)
         {
@@ -646,6 +657,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.oracle
             }
             catch (SQLException error)
             {
+                closeConnection(res);
                 return mkErr(ConnectErrorDesc.createError(getConnectionError(error, "Error during initialization of connection.")));
             }
             int size = sqlCommands.size();
@@ -667,6 +679,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.oracle
                 {
                     // The command text is included in the error message so the failing statement
                     // can be identified.
+                    closeConnection(res);
                     return mkErr(ConnectErrorDesc.createError("Error during executing SQL command:\n" + sql + "\n" + getConnectionError(e, "")));
                 }
             }
