@@ -186,6 +186,24 @@ namespace genrap.ui.host.@base.xml {
             return s;
         }
         
+        private static Stack addRootList(StackElemData root, TreeData list, Stack stack) {
+            TreeData data = root.getData();
+            ArrData arr = SaxCmdProcessor.getArrData(data, root.getName());
+            TreeData row = data;
+            if ((arr.size() > 0)) {
+                row = arr.get((arr.size() - 1));
+                arr = arr.remove((arr.size() - 1));
+            }
+            TreeData.Entry[] entries = list.getAll();
+            for (int i = 0; (i < entries.Length); i++) {
+                row = row.put(entries[i].key, entries[i].value);
+            }
+            arr = arr.add(row);
+            data = data.put(root.getName(), FieldData.createArr(arr));
+            stack = stack.add(root.setData(data));
+            return stack;
+        }
+        
         private static TreeData setID(TreeData tree, String elem, int id) {
             EntitiesXMLMapping xmlMapping = EntitiesXMLMapping.EMPTY;
             // An ID field is added only when the mapping reports no primary key for the element;
@@ -373,7 +391,7 @@ namespace genrap.ui.host.@base.xml {
             // pending; this keeps the root on the stack for tryGetTree.
             if (((stack.size() > 1) 
                         || ((stack.size() == 1) 
-                        && SaxCmdProcessor.isFlagAddElem(flag)))) {
+                        && (SaxCmdProcessor.isFlagAddElem(flag) || SaxCmdProcessor.isFlagSequenceElem(flag))))) {
                 String qName = cmd.getQName();
                 if (flag.isAddElem()) {
                     // An inlined simple element stores its typed value in the pending list; the
@@ -393,12 +411,17 @@ namespace genrap.ui.host.@base.xml {
                 }
                 else if (flag.isAddSequenceElem()) {
                     // The closing tag ends the element whose inlined children are in the pending
-                    // list; they are merged into it and attached to the parent, and the list is
+                    // list; they are merged into it and attached to the parent, if any, and the list is
                     // cleared.
                     StackElemData popped = stack.get((stack.size() - 1));
                     stack = stack.remove((stack.size() - 1));
-                    StackElemData parent = stack.get((stack.size() - 1));
-                    stack = SaxCmdProcessor.addSequenceElements(popped, parent, qName, list, stack);
+                    if ((stack.size() == 0)) {
+                        stack = SaxCmdProcessor.addRootList(popped, list, stack);
+                    }
+                    else {
+                        StackElemData parent = stack.get((stack.size() - 1));
+                        stack = SaxCmdProcessor.addSequenceElements(popped, parent, qName, list, stack);
+                    }
                     state = state.setList(TreeData.EMPTY);
                     state = state.setFlag(SaxSequenceFlag.createAddSimpleElem());
                 }
@@ -408,7 +431,7 @@ namespace genrap.ui.host.@base.xml {
                     // the converted value; the conversion only validates it.
                     if (SaxCmdProcessor.isSimple(pop)) {
                         TreeData currTree = pop.getData();
-                        TypeVariant data = genrap.odl_xml.metadata.XMLTypeTransformation.checkTransform(value, xmlType);
+                        TypeVariant data = genrap.odl_xml.metadata.XMLTypeTransformation.checkTransform(value, pop.getTypeVariant().asSimple());
                         if (data.isValue()) {
                             currTree = currTree.put(genrap.odl_xml.helpers.XMLSchemaHelper.getValueName(), FieldData.createScalar(value));
                         }
@@ -495,8 +518,8 @@ namespace genrap.ui.host.@base.xml {
                     XSDComplexGroup choices = XSDTypeV.asChoice();
                     XSDElemMap choicesElems = choices.getElems();
                     j = genrap.odl_xml.helpers.XMLSchemaHelper.getElemIn(choicesElems.getAll(), qName, prevElemName, elems);
-                    // -1 or the group length both mean the name is not in the choice or all group,
-                    // and the state is returned unchanged.
+                    // -1 or the group length both mean the name is not in the choice or all group;
+                    // Err.err throws, so the element is rejected.
                     if ((j == -1)) {
                         ocean.common.Err.err(qName);
                         return state;
