@@ -21,7 +21,7 @@ namespace ocean.common
 		/// <summary>
 		/// Accepts an optional leading minus, digits with at most one dot, then an optional
 		/// exponent. A lone "-" and "" are rejected, and so are "." and "-." because they hold no
-		/// digit, though this check lets them through.
+		/// digit.
 		/// </summary>
 		private static bool isDouble(System.String s)
 		{
@@ -47,11 +47,13 @@ namespace ocean.common
 			}
 			
 			foundDot = false;
+			bool foundDigit = false;
 			while (i < StringImpl.length(s))
 			{
 				c = StringImpl.charAt(s, i);
 				if ('0' <= c && c <= '9')
 				{
+					foundDigit = true;
 					i++;
 					continue;
 				}
@@ -70,14 +72,14 @@ namespace ocean.common
 				
 				if (c == 'E' || c == 'e')
 				{
-					bool _jvm__ret_7 = isExpotential(i + 1, s);
+					bool _jvm__ret_7 = foundDigit && isExpotential(i + 1, s);
 					return _jvm__ret_7;
 				}
 				
 				return false;
 			}
 			
-			return true;
+			return foundDigit;
 		}
 		
 		/// <summary>
