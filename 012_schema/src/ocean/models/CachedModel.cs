@@ -64,6 +64,11 @@ namespace ocean.models
 			// outside the lock.
 			if (addListener)
 			{
+				System.Object current = baseModel.get();
+				lock (valLock)
+				{
+					last = current;
+				}
 				Proc toEvents = new AnonymousClassProc(this);
 				listenerDispose = baseModel.addListener(toEvents);
 			}
