@@ -114,9 +114,8 @@ namespace schema.runtime.@internal.adt
 			while (it2.hasNext())
 			{
 				PersistentMapEntry field2 = (PersistentMapEntry)((System.Object)it2.next());
-				// A key stored with a null value here throws when compared, since get returns null
-				// and Equals is then called on it.
-				if (!this.contains(field2.key) || !this.get(field2.key).Equals(field2.value))
+				// A key stored with a null value here matches only a null value on the other side.
+				if (!this.contains(field2.key) || !System.Object.Equals(this.get(field2.key), field2.value))
 				{
 					return false;
 				}
