@@ -218,8 +218,8 @@ namespace schema.runtime.@internal.datatypes
                 int hashPrev = (prev != null)?prev.getTailHash(s - 1):123;
                 int hashThis = (s * (s - 1)) + 41;
                 System.Object tf = o;
-                // A null element throws here.
-                int h = (tf is System.String)?StringImpl.hashCode((System.String) tf):tf.GetHashCode();
+                // A null element hashes as zero.
+                int h = (tf == null)?0:((tf is System.String)?StringImpl.hashCode((System.String) tf):tf.GetHashCode());
                 hashPrev ^= (hashPrev & h) | ((hashPrev ^ - 1) & hashThis);
                 int r = (hashPrev != 0)?hashPrev:hashThis;
                 return r;
