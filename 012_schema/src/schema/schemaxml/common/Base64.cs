@@ -256,6 +256,7 @@ public partial class Base64
         {
 			if (nChars > 0) { // Any chars in the final fraction ?
 				if (nChars % 4 != 0) {
+					r += 4 - nChars % 4;
 					nChars += 4 - nChars % 4; // Pad up to a full set
 				}
 				base64_to_bin();
