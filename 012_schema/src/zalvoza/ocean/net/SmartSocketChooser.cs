@@ -57,6 +57,7 @@ namespace zalvoza.ocean.net
 					return ret;
 				}
 
+				cnt = 0;
 				this.startConnect(ssf1, protocol1);
 	         
 				// The wait releases @lock, so a ConnectTask can record its result and notify while
