@@ -17,8 +17,7 @@ public class RenderPageMargin : ImmObject
 		private readonly long top;
 		private readonly long bottom;
 		/// <summary>
-		/// The hash field starts at 0 here, but this type does not override GetHashCode, so the
-		/// field is never read.
+		/// The hash field starts at 0 here and is filled in on the first call to GetHashCode.
 		/// </summary>
 		private RenderPageMargin(long left,long right,long top,long bottom){this.hash=0;this.left=left;this.right=right;this.top=top;this.bottom=bottom;}
 		public static RenderPageMargin create(long left,long right,long top,long bottom){schema.runtime.err.SchemaException.ensure(true);schema.runtime.err.SchemaException.ensure(true);schema.runtime.err.SchemaException.ensure(true);schema.runtime.err.SchemaException.ensure(true);return new genrap.renderschema.RenderPageMargin(left,right,top,bottom);}
@@ -35,6 +34,7 @@ public class RenderPageMargin : ImmObject
 		public virtual genrap.renderschema.RenderPageMargin setTop(long top){schema.runtime.err.SchemaException.ensure(true);return new genrap.renderschema.RenderPageMargin(left,right,top,bottom);}
 		public virtual genrap.renderschema.RenderPageMargin setBottom(long bottom){schema.runtime.err.SchemaException.ensure(true);return new genrap.renderschema.RenderPageMargin(left,right,top,bottom);}
 		public override bool Equals(object obj){return (obj is genrap.renderschema.RenderPageMargin) && eq((genrap.renderschema.RenderPageMargin)obj);}
+		public override int GetHashCode(){int h=hash;if(h==0){unchecked{h=TYPE_HASH;h=h*31+left.GetHashCode();h=h*31+right.GetHashCode();h=h*31+top.GetHashCode();h=h*31+bottom.GetHashCode();}hash=h;}return h;}
 		/// <summary>
 		/// Reference equality short-circuits the check, then the sides are compared in the order
 		/// left, right, top, bottom. The first mismatch stops the comparison.
