@@ -167,8 +167,8 @@ namespace genrap.fileformat.types.ufn
         }
 
         /// <summary>
-        /// Output has the form {address=a, database=d, user=u, password=p} and includes the
-        /// password text as stored.
+        /// Output has the form {address=a, database=d, user=u, password=p}, where a set password
+        /// is shown masked rather than as its text.
         /// </summary>
         public  override string ToString()
         {
@@ -184,7 +184,7 @@ namespace genrap.fileformat.types.ufn
             sb.append(this.getUser());
             sb.append(", ");
             sb.append("password=");
-            sb.append(this.tryGetPassword());
+            sb.append(this.tryGetPassword() != null ? "****" : "null");
             sb.append("}");
             return sb.ToString();
         }
