@@ -8,8 +8,7 @@ namespace genrap.geom.chart.intf.types.desc
 	{
 		private const int TYPE_HASH = - 1164644498;
 		/// <summary>
-		/// Declared as a cache like the other types, but this class never overrides GetHashCode, so
-		/// it is never filled.
+		/// Declared as a cache like the other types; filled by GetHashCode on first use.
 		/// </summary>
 		private int hash;
 		private readonly genrap.reportschema.document.RSChart chart;
@@ -109,9 +108,24 @@ namespace genrap.geom.chart.intf.types.desc
 		/// <returns>true if equals otherwise false.</returns>
 		public override bool Equals(object obj)
 		{
-			// Because Equals is overridden without GetHashCode, equal instances can hash
-			// differently, so avoid using this type as a dictionary key.
+			// GetHashCode uses only fields compared here, so equal instances hash alike.
 			return (obj is ChartWithData) && eq((ChartWithData) obj);
+		}
+
+		public override int GetHashCode()
+		{
+			int h = this.hash;
+			if (h == 0)
+			{
+				unchecked
+				{
+					h = TYPE_HASH;
+					h = h * 31 + width.GetHashCode();
+					h = h * 31 + height.GetHashCode();
+				}
+				this.hash = h;
+			}
+			return h;
 		}
 
 		public virtual bool eq(ChartWithData obj)
