@@ -22,8 +22,8 @@ namespace genrap.geom.chart.types
 		}
 
 		/// <summary>
-		/// Seed for a cached hash. Bar does not override GetHashCode, so this constant and the hash
-		/// field are not read here.
+		/// Seed for a cached hash. GetHashCode builds the hash field from this constant and the
+		/// coordinates and sizes.
 		/// </summary>
 		private const int TYPE_HASH = 66547;
 
@@ -115,6 +115,23 @@ namespace genrap.geom.chart.types
 		{
 			SchemaException.ensure(lineStyle != null);
 			return new Bar(x, y, w, h, fill, lineStyle);
+		}
+
+		public override int GetHashCode()
+		{
+			if (hash == 0)
+			{
+				unchecked
+				{
+					long v = TYPE_HASH;
+					v = v * 31 + x;
+					v = v * 31 + y;
+					v = v * 31 + w;
+					v = v * 31 + h;
+					hash = (int)(v ^ (v >> 32));
+				}
+			}
+			return hash;
 		}
 
 		public override bool Equals(object obj)
