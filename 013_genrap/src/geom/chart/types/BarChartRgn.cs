@@ -19,8 +19,7 @@ namespace genrap.geom.chart.types
 		}
 
 		/// <summary>
-		/// Seed for a cached hash. BarChartRgn does not override GetHashCode, so this constant is
-		/// not used here.
+		/// Seed for the cached hash computed in GetHashCode.
 		/// </summary>
 		private const int TYPE_HASH = 1388099886;
 
@@ -106,6 +105,21 @@ namespace genrap.geom.chart.types
 		public override bool Equals(object obj)
 		{
 			return obj is BarChartRgn && eq((BarChartRgn)obj);
+		}
+
+		public override int GetHashCode()
+		{
+			if (hash == 0)
+			{
+				int result = TYPE_HASH;
+				result = result * 31 + x.GetHashCode();
+				result = result * 31 + y.GetHashCode();
+				result = result * 31 + w.GetHashCode();
+				result = result * 31 + h.GetHashCode();
+				result = result * 31 + (splitBars == null ? 0 : splitBars.GetHashCode());
+				hash = result;
+			}
+			return hash;
 		}
 
 		public virtual bool eq(BarChartRgn obj)
