@@ -19,8 +19,7 @@ namespace genrap.geom.chart.types
 		}
 
 		/// <summary>
-		/// Seed for a cached hash. BarWithDepth does not override GetHashCode, so the constant goes
-		/// unread.
+		/// Seed for the hash cached by GetHashCode.
 		/// </summary>
 		private const int TYPE_HASH = -612461846;
 
@@ -119,6 +118,23 @@ namespace genrap.geom.chart.types
 		public override bool Equals(object obj)
 		{
 			return obj is BarWithDepth && eq((BarWithDepth)obj);
+		}
+
+		public override int GetHashCode()
+		{
+			if (hash == 0)
+			{
+				unchecked
+				{
+					int h = TYPE_HASH;
+					h = h * 31 + (labelVisible ? 1 : 0);
+					h = h * 31 + serieNumber;
+					h = h * 31 + (int)(x_depth ^ (x_depth >> 32));
+					h = h * 31 + (int)(y_depth ^ (y_depth >> 32));
+					hash = h;
+				}
+			}
+			return hash;
 		}
 
 		/// <summary>
