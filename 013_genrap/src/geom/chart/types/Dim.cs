@@ -62,6 +62,16 @@ public class Dim: schema.runtime.datatypes.ImmObject {
     return obj is genrap.geom.chart.types.Dim && eq( (genrap.geom.chart.types.Dim) obj);
   }
 
+  public override int GetHashCode() {
+    if(hash == 0) {
+      long x = TYPE_HASH;
+      x = x * 31 + w;
+      x = x * 31 + h;
+      hash = (int)(x ^ (x >> 32));
+    }
+    return hash;
+  }
+
   /// <summary>
   /// A null argument is false. The same reference short-circuits to true before any field is
   /// compared.
