@@ -101,6 +101,24 @@ public class StackedBarChartRgn : schema.runtime.datatypes.ImmObject
       return obj is genrap.geom.chart.types.StackedBarChartRgn ? eq((genrap.geom.chart.types.StackedBarChartRgn)obj) : false;
    }
 
+   public override int GetHashCode()
+   {
+      int result = hash;
+      if( result == 0 )
+      {
+         unchecked
+         {
+            result = TYPE_HASH;
+            result = result * 31 + x.GetHashCode();
+            result = result * 31 + y.GetHashCode();
+            result = result * 31 + w.GetHashCode();
+            result = result * 31 + h.GetHashCode();
+         }
+         hash = result;
+      }
+      return result;
+   }
+
    public virtual bool eq(genrap.geom.chart.types.StackedBarChartRgn obj)
    {
       if( obj == null )
