@@ -14,8 +14,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
     public class ColWidth : ImmObject {
         readonly long len;
         /// <summary>
-        /// This type defines no hash override of its own, so this constant and the hash field are
-        /// not used in the shown code.
+        /// Seed for the hash code, which is computed on first use and kept in the hash field.
         /// </summary>
         const int TYPE_HASH = -586608570;
         int hash;
@@ -40,6 +39,12 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
         }
         public override bool Equals(Object obj) {
             return obj is ColWidth && eq((ColWidth)obj);
+        }
+        public override int GetHashCode() {
+            if (hash == 0) {
+                hash = TYPE_HASH ^ len.GetHashCode();
+            }
+            return hash;
         }
         public virtual bool eq(ColWidth obj) {
             if (obj == null) {
