@@ -61,6 +61,16 @@ namespace genrap.geom.converter.rtfimport.types {
       return obj is Dim && eq((Dim)obj);
     }
 
+    public override int GetHashCode() {
+      if (hash == 0) {
+        int result = TYPE_HASH;
+        result = unchecked(31 * result + (int)(w ^ (long)((ulong)w >> 32)));
+        result = unchecked(31 * result + (int)(h ^ (long)((ulong)h >> 32)));
+        hash = result;
+      }
+      return hash;
+    }
+
     /// <summary>
     /// Compares width first, then height, and stops at the first difference.
     /// </summary>
@@ -99,8 +109,7 @@ namespace genrap.geom.converter.rtfimport.types {
     }
 
     /// <summary>
-    /// Dim overrides Equals but does not define GetHashCode here, so its hashing comes from the
-    /// base type rather than from w and h.
+    /// Dim overrides Equals and GetHashCode, so its hashing comes from w and h.
     /// </summary>
     [JavaFlags(0x00408005)]
     [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
