@@ -54,11 +54,18 @@ namespace genrap.geom.data.types
 		}
 
 		/// <summary>
-		/// Equals is overridden but GetHashCode is not, so the hash comes from the base type.
+		/// Equals and GetHashCode are both overridden, so equal pairs share a hash.
 		/// </summary>
 		public override bool Equals(object obj)
 			{
 			return (obj is TwoLongs && eq((TwoLongs)obj));
+		}
+
+		public override int GetHashCode()
+		{
+			if (hash == 0) {
+				hash = unchecked((TYPE_HASH * 31 + a1.GetHashCode()) * 31 + a2.GetHashCode());}
+			return hash;
 		}
 
 		public virtual bool eq(TwoLongs obj)
