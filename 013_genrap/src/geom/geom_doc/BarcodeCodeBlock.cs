@@ -15,7 +15,7 @@ namespace genrap.geom.geom_doc
     : global::schema.runtime.datatypes.ImmObject
   {
     /// <summary>
-    /// Hash seed; no GetHashCode override uses it or the hash field here.
+    /// Hash seed; GetHashCode starts from it and caches its result in the hash field.
     /// </summary>
     private const int TYPE_HASH = 1273437870;
     private int hash;
@@ -127,6 +127,23 @@ namespace genrap.geom.geom_doc
     public override bool Equals(object obj)
     {
       return obj is global::genrap.geom.geom_doc.BarcodeCodeBlock && this.eq((global::genrap.geom.geom_doc.BarcodeCodeBlock)obj);
+    }
+
+    public override int GetHashCode()
+    {
+      if (this.hash == 0)
+      {
+        unchecked
+        {
+          long h = TYPE_HASH;
+          h = h * 31 + this.x;
+          h = h * 31 + this.y;
+          h = h * 31 + this.thickness;
+          h = h * 31 + this.dTextBase;
+          this.hash = (int)(h ^ (h >> 32));
+        }
+      }
+      return this.hash;
     }
 
     public virtual bool eq(global::genrap.geom.geom_doc.BarcodeCodeBlock obj)
