@@ -45,8 +45,7 @@ public class ChartRgn: ImmObject {
 
 	private static readonly int TYPE_HASH = 1501124667;
 	/// <summary>
-	/// Kept at zero by every constructor; the class overrides Equals without GetHashCode, so this
-	/// cache is never filled here.
+	/// Kept at zero by every constructor; GetHashCode fills this cache on first use.
 	/// </summary>
 	private int hash;
 
@@ -198,6 +197,23 @@ public class ChartRgn: ImmObject {
     public override bool Equals (object obj) {
     	return obj is ChartRgn && eq((ChartRgn)obj);
 	}
+
+    public override int GetHashCode() {
+    	int hc = hash;
+    	if (hc == 0) {
+    		unchecked {
+    			hc = TYPE_HASH;
+    			hc = hc * 31 + x.GetHashCode();
+    			hc = hc * 31 + y.GetHashCode();
+    			hc = hc * 31 + w.GetHashCode();
+    			hc = hc * 31 + h.GetHashCode();
+    			hc = hc * 31 + contentPos;
+    			hc = hc * 31 + (isHidden ? 1 : 0);
+    		}
+    		hash = hc;
+    	}
+    	return hc;
+    }
 
     /// <summary>
     /// Null never equals; the same reference short-circuits to true before comparing fields.
