@@ -11,8 +11,8 @@ namespace genrap.geom.geom_doc {
     /// </summary>
     public class LToken : schema.runtime.datatypes.ImmObject {
         /// <summary>
-        /// Seed constant for hashing; this class does not override GetHashCode, so hash stays 0 and
-        /// the constant is not read in the code shown.
+        /// Seed constant for hashing; GetHashCode caches its result in hash, where 0 means not yet
+        /// computed.
         /// </summary>
         private const int TYPE_HASH = -2038163187;
         private int hash;
@@ -152,6 +152,24 @@ namespace genrap.geom.geom_doc {
 
         public override bool Equals(Object obj) {
             return obj is genrap.geom.geom_doc.LToken && eq((genrap.geom.geom_doc.LToken)obj);
+        }
+
+        public override int GetHashCode() {
+            if (this.hash == 0) {
+                unchecked {
+                    int result = TYPE_HASH;
+                    result = result * 31 + this.x.GetHashCode();
+                    result = result * 31 + this.y.GetHashCode();
+                    result = result * 31 + this.w.GetHashCode();
+                    result = result * 31 + this.h.GetHashCode();
+                    result = result * 31 + this.@base.GetHashCode();
+                    result = result * 31 + (this.bgColor == null ? 0 : this.bgColor.GetHashCode());
+                    result = result * 31 + (this.isHidden ? 1 : 0);
+                    this.hash = result != 0 ? result : TYPE_HASH;
+                }
+            }
+
+            return this.hash;
         }
 
         /// <summary>
@@ -367,7 +385,7 @@ namespace genrap.geom.geom_doc {
         private /* final */ long height;
 
         /// <summary>
-        /// As in LToken, the cached hash is never read because GetHashCode is not overridden here.
+        /// As in LToken, hash caches the value computed by GetHashCode; 0 means not yet computed.
         /// </summary>
         private Measure(long @base, long width, long height) {
             this.hash = 0;
@@ -412,6 +430,20 @@ namespace genrap.geom.geom_doc {
 
         public override bool Equals(Object obj) {
             return obj is genrap.geom.geom_doc.Measure && eq((genrap.geom.geom_doc.Measure)obj);
+        }
+
+        public override int GetHashCode() {
+            if (this.hash == 0) {
+                unchecked {
+                    int result = TYPE_HASH;
+                    result = result * 31 + this.@base.GetHashCode();
+                    result = result * 31 + this.width.GetHashCode();
+                    result = result * 31 + this.height.GetHashCode();
+                    this.hash = result != 0 ? result : TYPE_HASH;
+                }
+            }
+
+            return this.hash;
         }
 
         /// <summary>
@@ -602,6 +634,23 @@ namespace genrap.geom.geom_doc {
 
         public override bool Equals(Object obj) {
             return obj is genrap.geom.geom_doc.PageBrRgn && eq((genrap.geom.geom_doc.PageBrRgn)obj);
+        }
+
+        public override int GetHashCode() {
+            if (this.hash == 0) {
+                unchecked {
+                    int result = TYPE_HASH;
+                    result = result * 31 + this.x.GetHashCode();
+                    result = result * 31 + this.y.GetHashCode();
+                    result = result * 31 + this.w.GetHashCode();
+                    result = result * 31 + this.h.GetHashCode();
+                    result = result * 31 + this.contentPos;
+                    result = result * 31 + (this.isHidden ? 1 : 0);
+                    this.hash = result != 0 ? result : TYPE_HASH;
+                }
+            }
+
+            return this.hash;
         }
 
         /// <summary>
