@@ -49,6 +49,18 @@ namespace genrap.geom.intf.types
             return (obj is HLineDragVis) && eq((HLineDragVis)obj);
         }
 
+        public override int GetHashCode() {
+            if (hash == 0) {
+                unchecked {
+                    int h = TYPE_HASH;
+                    h = h * 31 + (int)(y ^ (long)((ulong)y >> 32));
+                    h = h * 31 + page;
+                    hash = h;
+                }
+            }
+            return hash;
+        }
+
         /// <summary>
         /// Equal only when both y and page match.
         /// </summary>
@@ -86,8 +98,7 @@ namespace genrap.geom.intf.types
 
 
         /// <summary>
-        /// This class does not override GetHashCode, so neither this field nor TYPE_HASH is read
-        /// here.
+        /// Caches the hash code computed by GetHashCode from TYPE_HASH, y and page.
         /// </summary>
         private int hash;
         private readonly long y;
