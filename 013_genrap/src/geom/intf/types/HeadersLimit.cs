@@ -52,6 +52,18 @@ namespace genrap.geom.intf.types
             return (obj is HeadersLimit) && eq((HeadersLimit)obj);
         }
 
+        public override int GetHashCode() {
+            if (hash == 0) {
+                unchecked {
+                    int h = TYPE_HASH;
+                    h = h * 31 + (int)(headerH ^ (long)((ulong)headerH >> 32));
+                    h = h * 31 + (int)(footerH ^ (long)((ulong)footerH >> 32));
+                    hash = h;
+                }
+            }
+            return hash;
+        }
+
         /// <summary>
         /// Equal when both heights match exactly.
         /// </summary>
@@ -89,8 +101,7 @@ namespace genrap.geom.intf.types
 
 
         /// <summary>
-        /// This class does not override GetHashCode, so neither this field nor TYPE_HASH is read
-        /// here.
+        /// Cached hash code, computed lazily by GetHashCode from TYPE_HASH and both heights.
         /// </summary>
         private int hash;
         private readonly long headerH;
