@@ -235,8 +235,8 @@ namespace genrap.odl.intf.types.server
 
             sb.Append("password=");
 
-            // The password is written into the text output as plain text.
-            sb.Append(this.getPassword());
+            // The password is masked in the text output.
+            sb.Append("****");
 
             sb.Append(", ");
 
