@@ -12,8 +12,8 @@ namespace genrap.renderschema
 		private const int TYPE_HASH = 135821650;
 
 		/// <summary>
-		/// Never set past construction: this type does not override GetHashCode, so hashing falls
-		/// back to the base class even though Equals is overridden.
+		/// Cached value hash of x, y and height, computed on the first call to GetHashCode; zero
+		/// until then.
 		/// </summary>
 		private int hash;
 		private readonly long x;
@@ -66,6 +66,19 @@ namespace genrap.renderschema
 		public override bool Equals(Object obj)
 		{
 			return (obj is CaretCoord) && (this.eq((CaretCoord)obj));
+		}
+
+		public override int GetHashCode()
+		{
+			if (this.hash == 0)
+			{
+				int h = TYPE_HASH;
+				h = h * 31 + this.x.GetHashCode();
+				h = h * 31 + this.y.GetHashCode();
+				h = h * 31 + this.height.GetHashCode();
+				this.hash = h;
+			}
+			return this.hash;
 		}
 
 		public virtual bool eq(CaretCoord obj)
