@@ -13,8 +13,8 @@ namespace genrap.renderschema
 		private const int TYPE_HASH = -1316035324;
 
 		/// <summary>
-		/// Never set past construction; GetHashCode is not overridden, so equal segments may hash
-		/// differently in hashed collections.
+		/// Cached hash code, computed from the coordinates on first use by GetHashCode; 0 means
+		/// not yet computed.
 		/// </summary>
 		private int hash;
 		private readonly long x1;
@@ -96,6 +96,22 @@ namespace genrap.renderschema
 		public override bool Equals(Object obj)
 		{
 			return (obj is CubicSegmentTo) && (this.eq((CubicSegmentTo)obj));
+		}
+
+		public override int GetHashCode()
+		{
+			if (this.hash == 0)
+			{
+				int h = TYPE_HASH;
+				h = h * 31 + this.x1.GetHashCode();
+				h = h * 31 + this.y1.GetHashCode();
+				h = h * 31 + this.x2.GetHashCode();
+				h = h * 31 + this.y2.GetHashCode();
+				h = h * 31 + this.x3.GetHashCode();
+				h = h * 31 + this.y3.GetHashCode();
+				this.hash = h;
+			}
+			return this.hash;
 		}
 
 		public virtual bool eq(CubicSegmentTo obj)
