@@ -12,7 +12,7 @@ namespace genrap.renderschema
 		private const int TYPE_HASH = 68712;
 
 		/// <summary>
-		/// Never set past construction: GetHashCode is not overridden here, so it does not follow
+		/// Set lazily by GetHashCode, which follows
 		/// eq.
 		/// </summary>
 		private int hash;
@@ -52,6 +52,15 @@ namespace genrap.renderschema
 		public override bool Equals(Object obj)
 		{
 			return (obj is Dim) && (this.eq((Dim)obj));
+		}
+
+		public override int GetHashCode()
+		{
+			if (this.hash == 0)
+			{
+				this.hash = unchecked((TYPE_HASH * 31 + this.w.GetHashCode()) * 31 + this.h.GetHashCode());
+			}
+			return this.hash;
 		}
 
 		public virtual bool eq(Dim obj)
