@@ -12,14 +12,12 @@ namespace genrap.renderschema
     {
         
         /// <summary>
-        /// Type-specific seed constant; nothing in this class reads it, since DrawLine does not
-        /// override GetHashCode.
+        /// Type-specific seed constant used as the starting value in GetHashCode.
         /// </summary>
         private const int TYPE_HASH = -762481800;
         
         /// <summary>
-        /// Starts at zero and is never written afterwards here; DrawLine inherits the base hash, so
-        /// equal instances are not guaranteed equal hash codes.
+        /// Starts at zero and caches the value computed by GetHashCode on first use.
         /// </summary>
         private int hash;
         
@@ -159,6 +157,25 @@ namespace genrap.renderschema
         {
             return ((obj is DrawLine) 
                         && this.eq(((DrawLine)(obj))));
+        }
+        
+        public override int GetHashCode()
+        {
+            if ((this.hash == 0))
+            {
+                unchecked
+                {
+                    int h = TYPE_HASH;
+                    h = ((h * 31) + this.x1.GetHashCode());
+                    h = ((h * 31) + this.y1.GetHashCode());
+                    h = ((h * 31) + this.x2.GetHashCode());
+                    h = ((h * 31) + this.y2.GetHashCode());
+                    h = ((h * 31) + this.thickness.GetHashCode());
+                    h = ((h * 31) + ((this.color == null) ? 0 : this.color.GetHashCode()));
+                    this.hash = h;
+                }
+            }
+            return this.hash;
         }
         
         /// <summary>
