@@ -12,7 +12,7 @@ namespace genrap.renderschema
     {
         
         /// <summary>
-        /// Seed constant with no reader in this class.
+        /// Seed constant for the hash code.
         /// </summary>
         private const int TYPE_HASH = -762246991;
         
@@ -177,6 +177,28 @@ namespace genrap.renderschema
         {
             return ((obj is DrawText) 
                         && this.eq(((DrawText)(obj))));
+        }
+        
+        public override int GetHashCode()
+        {
+            if (this.hash == 0)
+            {
+                unchecked
+                {
+                    int h = TYPE_HASH;
+                    h = h * 31 + this.x.GetHashCode();
+                    h = h * 31 + this.y.GetHashCode();
+                    h = h * 31 + this.bold.GetHashCode();
+                    h = h * 31 + this.italic.GetHashCode();
+                    h = h * 31 + (this.fontName == null ? 0 : this.fontName.GetHashCode());
+                    h = h * 31 + this.fontSize.GetHashCode();
+                    h = h * 31 + this.density.GetHashCode();
+                    h = h * 31 + (this.text == null ? 0 : this.text.GetHashCode());
+                    h = h * 31 + (this.color == null ? 0 : this.color.GetHashCode());
+                    this.hash = h;
+                }
+            }
+            return this.hash;
         }
         
         /// <summary>
