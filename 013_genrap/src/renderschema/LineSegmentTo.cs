@@ -52,6 +52,18 @@ public class LineSegmentTo : ImmObject {
 		return obj is LineSegmentTo
 				&& eq((LineSegmentTo)obj);
 	}
+	public override int GetHashCode(){
+		int h = hash;
+		if(h == 0){
+			unchecked {
+				h = TYPE_HASH;
+				h = h * 31 + x.GetHashCode();
+				h = h * 31 + y.GetHashCode();
+			}
+			hash = h;
+		}
+		return h;
+	}
 	/// <summary>
 	/// @param obj
 	/// @return {@code true} if and only if the argument is not null and has
