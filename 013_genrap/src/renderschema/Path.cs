@@ -13,7 +13,7 @@ namespace genrap.renderschema
 	{
 		private const int TYPE_HASH = 2480197;
 		/// <summary>
-		/// Stays 0 here because this class does not override GetHashCode.
+		/// Caches the value computed by GetHashCode; 0 until first computed.
 		/// </summary>
 		private int hash;
 		private readonly long x;
@@ -104,6 +104,21 @@ namespace genrap.renderschema
 			return obj is genrap.renderschema.Path
 				&& eq((genrap.renderschema.Path)obj)
 					? true : false;
+		}
+		
+		public override int GetHashCode()
+		{
+			if (hash == 0)
+			{
+				unchecked
+				{
+					int h = TYPE_HASH;
+					h = 31 * h + (int)(x ^ (x >> 32));
+					h = 31 * h + (int)(y ^ (y >> 32));
+					hash = h;
+				}
+			}
+			return hash;
 		}
 		
 		/// <summary>
