@@ -12,7 +12,7 @@ namespace genrap.renderschema
 	{
 		private const int TYPE_HASH = 80406;
 		/// <summary>
-		/// Stays 0 here because this class does not override GetHashCode.
+		/// Cached hash code; stays 0 until GetHashCode first computes it.
 		/// </summary>
 		private int hash;
 		private readonly long x;
@@ -76,6 +76,15 @@ namespace genrap.renderschema
 					? true : false;
 		}
 		
+		public override int GetHashCode()
+		{
+			if (hash == 0)
+			{
+				hash = (TYPE_HASH * 31 + x.GetHashCode()) * 31 + y.GetHashCode();
+			}
+			return hash;
+		}
+
 		/// <summary>
 		/// A reference to the same instance returns true without comparing fields.
 		/// </summary>
