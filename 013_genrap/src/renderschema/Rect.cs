@@ -5,8 +5,8 @@ namespace genrap.renderschema
     {
         private const int TYPE_HASH = 2543108;
         /// <summary>
-        /// Starts at zero and is never assigned again here; GetHashCode is not overridden in this
-        /// class, so hashing falls back to the base implementation.
+        /// Starts at zero and caches the value computed by GetHashCode from the four coordinates
+        /// on first use.
         /// </summary>
         private int hash;
         private readonly long x;
@@ -84,6 +84,25 @@ namespace genrap.renderschema
             // The type test rejects null and other types before the cast, so eq never sees a
             // foreign object.
             return obj is Rect && this.eq((Rect)obj);
+        }
+
+        public override int GetHashCode()
+        {
+            int result = this.hash;
+            if (result == 0)
+            {
+                unchecked
+                {
+                    long r = TYPE_HASH;
+                    r = r * 31 + this.x;
+                    r = r * 31 + this.y;
+                    r = r * 31 + this.w;
+                    r = r * 31 + this.h;
+                    result = (int)(r ^ (r >> 32));
+                }
+                this.hash = result;
+            }
+            return result;
         }
 
         public virtual bool eq(Rect obj)
