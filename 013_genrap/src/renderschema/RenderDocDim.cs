@@ -5,8 +5,7 @@ namespace genrap.renderschema
     {
         private const int TYPE_HASH = 471618950;
         /// <summary>
-        /// Never set after construction and GetHashCode is not overridden here, so hashing uses the
-        /// base implementation.
+        /// Zero until GetHashCode first computes it from the numeric fields; then it is cached.
         /// </summary>
         private int hash;
         private readonly long pageWidth;
@@ -96,6 +95,24 @@ namespace genrap.renderschema
         public override bool Equals(object obj)
         {
             return obj is RenderDocDim && this.eq((RenderDocDim)obj);
+        }
+
+        public override int GetHashCode()
+        {
+            if (this.hash == 0)
+            {
+                // Only the numeric fields are hashed, since orient and margin compare through eq.
+                double dpi = this.logPxDpi == 0.0 ? 0.0 : this.logPxDpi;
+                int h = TYPE_HASH;
+                unchecked
+                {
+                    h = h * 31 + this.pageWidth.GetHashCode();
+                    h = h * 31 + this.pageHeight.GetHashCode();
+                    h = h * 31 + dpi.GetHashCode();
+                }
+                this.hash = h;
+            }
+            return this.hash;
         }
 
         public virtual bool eq(RenderDocDim obj)
