@@ -150,7 +150,7 @@ namespace genrap.ufn.intf.types
             __result.Append(getUser());
             __result.Append(", ");
             __result.Append("password=");
-            __result.Append(tryGetPassword());
+            __result.Append(tryGetPassword() == null ? "" : "****");
             __result.Append(", ");
             __result.Append("commands=");
             __result.Append(getCommands());
