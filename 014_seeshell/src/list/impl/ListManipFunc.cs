@@ -183,7 +183,7 @@ namespace seeshell.list.impl {
                 if (focusOnly) {
                     if (posInSel == -1) {
                         if (isFirstBevoreFirstOfSel(newFoc, selection) || isLastAfterLastOfSel(newFoc, selection) || selection.size() == 0) {
-                            newSelection = selection.add(newFoc);
+                            newSelection = isFirstBevoreFirstOfSel(newFoc, selection) ? selection.insert(0, newFoc) : selection.add(newFoc);
                         }
                         else {
                             newSelection = selection;
@@ -567,6 +567,9 @@ namespace seeshell.list.impl {
                 if (tmp != 0) {
                     tmp--;
                     result = result.add(tmp);
+                }
+                else {
+                    break;
                 }
             }
             return result;
