@@ -62,7 +62,7 @@ namespace seeshell.textbox.impl {
                     String substring = text.Substring(i);
                     double textWidth = seeshell.helpers.LengthHelperFunc.getTextWidth(substring, font, fonts, state.getLookSettings().getScreenResolution());
                     if ((textWidth > width)) {
-                        if (((i > 0) 
+                        if (((i >= 0) 
                                     && (i < text.Length))) {
                             return seeshell.textbox.intf.types.DisplayedText.create(text.Substring((i + 1)), (i + 1));
                         }
