@@ -181,6 +181,9 @@ namespace seeshell.textbox.impl
      pos0 = sel.getFirst();
      pos1 = sel.getLast();
     }
+    int startIndex = state.getDisplayText().getStartIndex();
+    pos0 = Math.Min(Math.Max(pos0 - startIndex, 0), text.Length);
+    pos1 = Math.Min(Math.Max(pos1 - startIndex, 0), text.Length);
     cmds = drawSelTextWithDensity(state, cmds, pos0, pos1, fonts);
    }
    else
