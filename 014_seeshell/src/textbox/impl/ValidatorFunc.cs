@@ -83,7 +83,7 @@ namespace seeshell.textbox.impl
     }
 
     /// <summary>
-    /// Always returns true. A focus change that was not allowed is only logged.
+    /// Returns false if the focus changed although it was not allowed to.
     /// </summary>
     private static bool validateFocus(InputFieldState oldState, InputFieldState newState, bool focusCanChange)
     {
@@ -96,13 +96,14 @@ namespace seeshell.textbox.impl
       }
       else if(oldState.getHasFocus() != newState.getHasFocus()) {
         Err.info("Error: invalid HasFocus");
+        return false;
       }
 
       return true;
     }
 
     /// <summary>
-    /// Always returns true. An Enabled change that was not allowed is only logged.
+    /// Returns false if Enabled changed although it was not allowed to.
     /// </summary>
     private static bool validateEnabled(InputFieldState oldState, InputFieldState newState, bool enabledCanChange)
     {
@@ -115,6 +116,7 @@ namespace seeshell.textbox.impl
       }
       else if(oldState.getEnabled() != newState.getEnabled()) {
         Err.info("Error: invalid Enabled");
+        return false;
       }
 
       return true;
