@@ -226,8 +226,10 @@ namespace seeshell.tree.impl
                     else if (sel.isNodes()) {
                         seeshell.tree.intf.types.TreeNodePtrs fs = sel.asNodes();
                         // The last element of the node selection is used as the anchor; an empty
-                        // selection is not guarded here.
-                        f = fs.get(fs.size() - 1);
+                        // selection leaves the anchor empty.
+                        if (fs.size() > 0) {
+                            f = fs.get(fs.size() - 1);
+                        }
                     }
                     else {
                         throw ocean.common.Err.errM(sel);
@@ -668,9 +670,9 @@ namespace seeshell.tree.impl
                 TreeManipFunc manip = TreeManipFunc.create();
                 seeshell.types.Point p = manip.getPtrLoc(newState.getContent().getNodes(),
                         newState.getContent().getFocusedNode(), h, w);
-                // Same placement as prepareRenaming, but using the old viewport location viewL.
-                p = p.setX(p.getX() - viewL.getX()).setY(
-                        p.getY() - viewL.getY() + 1);
+                // Same placement as prepareRenaming, using the viewport location after trimming.
+                p = p.setX(p.getX() - newState.getViewportLoc().getX()).setY(
+                        p.getY() - newState.getViewportLoc().getY() + 1);
                 p = p.setX(p.getX() + w + 16 + 2);
                 // Only a changed location is written, so an unchanged state keeps the original
                 // edit-mode object.
