@@ -499,7 +499,12 @@ namespace seeshell.tree.impl
             TreeNodePtr current = anchor;
             while (!(current.eq(focusedNode)))
             {
-                current = this.getPrecedingNodePtr(nodes, current);
+                TreeNodePtr preceding = this.getPrecedingNodePtr(nodes, current);
+                if (preceding.eq(current))
+                {
+                    break;
+                }
+                current = preceding;
                 selection = selection.add(current);
             }
             TreeNodePtrs result = selection;
