@@ -106,7 +106,7 @@ namespace seeshell.tree.impl
 
       // An empty tree still shows a selected, outlined placeholder root.
       if (ns.size() == 0) {
-        cmds = this.drawArtificalRoot(state, loc, cmds);
+        help = help.setDrawCmds(this.drawArtificalRoot(state, loc, cmds));
       }  else {
 
         //parentIsLast is a boolean array which remembers states if parent of current node was last one
