@@ -138,6 +138,7 @@ namespace genrap.designer {
 				System.Windows.Forms.Application.Run();
 			} catch (Exception e) {
 				Err.info(e);
+				throw;
 			}
 		}
 
