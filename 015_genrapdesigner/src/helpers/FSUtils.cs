@@ -25,14 +25,15 @@ namespace genrap.designer.helpers {
 
 		public static void saveFile(string fileName, byte[] content) {
 			try {
-				// Create truncates an existing file; a failed write is only logged, so callers get
-				// no signal.
+				// Create truncates an existing file; a failed write is logged and rethrown to the
+				// caller.
 				FileStream fs = File.Create(fileName);
 				int len = content.Length;
 				fs.Write(content, 0, len);
 				fs.Close();
 			} catch (Exception e) {
 				Err.info(e);
+				throw;
 			}
 		}
 	}
