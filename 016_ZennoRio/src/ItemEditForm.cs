@@ -91,9 +91,11 @@ public class ItemEditForm : EditForm {
 		// Sorted must be set before setProduct adds the entries. DropDownList lets the user pick
 		// only listed products.
 		initComboBox(prodBox);
-		// Selecting a product raises SelectedIndexChanged. For an existing item, the VAT, net and
-		// gross boxes filled above are then overwritten with the product's values.
+		// The selection handler is detached here so the VAT, net and gross boxes filled above
+		// keep the item's values.
+		prodBox.SelectedIndexChanged -= new EventHandler(this.prodBox_IndexChanged);
 		setProduct(productId, products, prodBox);		
+		prodBox.SelectedIndexChanged += new EventHandler(this.prodBox_IndexChanged);
 		ResumeLayout(false);
 	}
 
@@ -368,6 +370,12 @@ public class ItemEditForm : EditForm {
 		products = pdr.products;
 		if(pdr.selectedOrNull != null) {
 			setProduct(pdr.selectedOrNull.getId(), products, prodBox);
+		}
+		else {
+			Product current = tryGetProduct();
+			prodBox.SelectedIndexChanged -= new EventHandler(this.prodBox_IndexChanged);
+			setProduct(current == null ? -1 : current.getId(), products, prodBox);
+			prodBox.SelectedIndexChanged += new EventHandler(this.prodBox_IndexChanged);
 		}
 	}
 
