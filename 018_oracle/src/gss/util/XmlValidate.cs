@@ -347,7 +347,11 @@ namespace oracle.gss.util
 					{
 						escape = 0;
 						int esc_len = StringImpl.length(escName);
-						if (esc_len > 4)
+						if (esc_len == 0)
+						{
+							name = new StringBuffer(StringImpl.valueOf(name)).append("_x_").ToString();
+						}
+						else if (esc_len > 4)
 						{
 							char c1 = (char) Integer.parseInt(StringImpl.substring(escName, 0, esc_len - 4), 16);
 							char c2 = (char) Integer.parseInt(StringImpl.substring(escName, esc_len - 4), 16);
@@ -385,6 +389,10 @@ namespace oracle.gss.util
 				{
 					name = new StringBuffer(StringImpl.valueOf(name)).append((char) codepoint).ToString();
 				}
+			}
+			if (escape != 0)
+			{
+				name = new StringBuffer(StringImpl.valueOf(name)).append("_x").append(escName).ToString();
 			}
 			return name;
 		}
