@@ -257,7 +257,7 @@ namespace oracle.jdbc
       {
          connection.trace("getSearchStringEscape");
          // Pattern arguments in this class use '/' as the LIKE escape character in their SQL.
-         return "//";
+         return "/";
       }
 
       [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
