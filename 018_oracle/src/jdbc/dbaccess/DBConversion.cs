@@ -285,6 +285,7 @@ namespace oracle.jdbc.dbaccess {
             // Two bytes make one char, so an odd count leaves exactly one byte pending. For
             // example, 7 in gives 1 left over.
             case UCS2_CHARSET: charCount = ucs2BytesToJavaChars(bytes, byteCounts[0], chars); byteCounts[0] %= 2; break;
+            case AL16UTF16_CHARSET: charCount = ucs2BytesToJavaChars(bytes, byteCounts[0], chars); byteCounts[0] %= 2; break;
             // DBCS and single-byte decoders consume everything, so nothing is reported as pending.
             case DBCS_CHARSET: charCount = dbCsBytesToJavaChars(bytes, byteCounts[0], chars); byteCounts[0] = 0; break;
             case ASCII_CHARSET:
@@ -663,7 +664,11 @@ namespace oracle.jdbc.dbaccess {
                             stop = true;
                             break;
                         }
-                        if (bytePos >= byteEnd) break;
+                        if (bytePos >= byteEnd) {
+                            remaining[0] = 3;
+                            stop = true;
+                            break;
+                        }
                         first = bytes[bytePos];
                         // If the next byte does not start another 3-byte sequence, the high
                         // surrogate becomes a replacement char. That next byte is not consumed and
@@ -674,7 +679,7 @@ namespace oracle.jdbc.dbaccess {
                         }
                         bytePos++;
                         if (bytePos + 1 >= byteEnd) {
-                            remaining[0] = byteEnd - bytePos + 1;
+                            remaining[0] = byteEnd - bytePos + 4;
                             stop = true;
                             break;
                         }
