@@ -1416,7 +1416,7 @@ namespace oracle.jdbc.dbaccess
 			// the new value would be written into storage sized for the old bind.
 			if (m_isCached && !m_first_row)
 			{
-				if (types == null || types.Length < index || types[index] == null || types[index].type != type || (data != null && types[index].max_length < data.Length))
+				if (types == null || types.Length <= index || types[index] == null || types[index].type != type || (data != null && types[index].max_length < data.Length))
 				{
 					setFirstRow(true);
 				}
