@@ -523,7 +523,10 @@ namespace oracle.jdbc.driver
                     }
                     
                     if (this.count <= 0)
+                    {
+                        this.pos = this.count;
                         return false;
+                    }
                     
                     this.pos = 0;
                     // m_lobOffset now points one past the last char buffered. mark() relies on

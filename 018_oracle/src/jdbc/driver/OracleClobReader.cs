@@ -286,7 +286,10 @@ namespace oracle.jdbc.driver
                     // if count were 0, then setting pos to 0 and returning true would still
                     // have achieved the same.
                     if (this.count <= 0)
+                    {
+                        this.pos = this.count;
                         return false;
+                    }
                     
                     this.pos = 0;
                     // lob_offset now points one past the last buffered char; mark() derives the
