@@ -286,7 +286,7 @@ namespace oracle.jdbc.driver {
         // The SERIALIZABLE level (8) is re-applied through this handle. Other levels keep the
         // default of 2.
         if (physicalConnection.trans_level == 8) {
-            this.setTransactionIsolation(2);
+            this.setTransactionIsolation(8);
         }
         if (oracle.jdbc.driver.OracleLog.TRACE) {
             oracle.jdbc.driver.OracleLog.print((object)this, 1, 8, 16,
