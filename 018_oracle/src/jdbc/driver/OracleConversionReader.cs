@@ -228,12 +228,13 @@ namespace oracle.jdbc.driver
 						}
 						
 						// A chunk that yields no characters, such as one holding only a partial
-						// character, returns false without reading again.
+						// character, is followed by another read from the stream.
 						if (count > 0)
 						{
 							pos = 0;
 							return true;
 						}
+						return needChars();
 					}
 					catch (java.sql.SQLException e)
 					{
