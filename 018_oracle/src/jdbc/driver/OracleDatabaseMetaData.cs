@@ -36,7 +36,7 @@ namespace oracle.jdbc.driver
             string str2 = "       t.owner AS table_schem,\n       t.table_name AS table_name,\n";
             // With synonyms included, a synonym's owner and name replace the table's own when a
             // synonym row joined. Otherwise the base table's owner and name are reported.
-            string str3 = "       DECODE(s.table_owner, NULL, t.owner, s.table_owner)\n              AS table_schem,\n       DECODE(s.synonym_name, NULL, t.table_name, s.synonym_name)\n              AS table_name,\n";
+            string str3 = "       DECODE(s.owner, NULL, t.owner, s.owner)\n              AS table_schem,\n       DECODE(s.synonym_name, NULL, t.table_name, s.synonym_name)\n              AS table_name,\n";
             // Maps server type names to numeric type codes. DATE reports 93 when the connection's
             // m_v8compatible flag is set and 91 otherwise, and getTypeInfo applies the same rule.
             // Any name not listed here, including TIMESTAMP with a precision other than 6, falls
