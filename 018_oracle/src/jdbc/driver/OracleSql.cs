@@ -85,15 +85,15 @@ namespace oracle.jdbc.driver
         /// </summary>
         internal virtual void handleODBC()
         {
-            StringBuffer firstArgument = null;
-            StringBuffer secondArgument = null;
+            StringBuffer firstArgument = new StringBuffer();
+            StringBuffer secondArgument = new StringBuffer();
             int argumentIndex = 0;
             while (this.i < this.length)
             {
                 this.c = (this.odbc_sql[this.i]);
                 if (this.in_string)
                 {
-                    this.oracle_sql.Append(c);
+                    (this.isLocate ? (argumentIndex == 1 ? secondArgument : firstArgument) : this.oracle_sql).Append(c);
                     // 39 is the single quote; a doubled quote closes and immediately reopens the
                     // literal, which keeps the result correct.
                     if (this.c == 39)
@@ -107,7 +107,7 @@ namespace oracle.jdbc.driver
                 {
                     case 39:
                         {
-                            this.oracle_sql.Append(c);
+                            (this.isLocate ? (argumentIndex == 1 ? secondArgument : firstArgument) : this.oracle_sql).Append(c);
                             this.in_string = true;
                             this.i++;
                             this.first = false;
@@ -167,23 +167,28 @@ namespace oracle.jdbc.driver
                         firstArgument = new StringBuffer();
                         secondArgument = new StringBuffer();
                     }
-                    // 44 is ','; the first comma switches buffering to the second argument.
+                    // 44 is ','; the first comma switches buffering to the second argument, and a
+                    // later comma starts the optional start position, which follows the first.
                     if (this.c == 44)
                     {
-                        argumentIndex = 1;
+                        if (argumentIndex >= 1)
+                        {
+                            firstArgument.Append(", ");
+                        }
+                        argumentIndex = argumentIndex == 0 ? 1 : 2;
                         this.i++;
                         this.first = false;
                         continue;
                     }
                     else
                     {
-                        if (argumentIndex == 0)
+                        if (argumentIndex != 1)
                         {
-                            firstArgument.Append(c);
+                            this.appendChar(firstArgument, c);
                         }
                         else
                         {
-                            secondArgument.Append(c);
+                            this.appendChar(secondArgument, c);
                         }
                     }
                 }
