@@ -1855,6 +1855,7 @@ namespace oracle.jdbc.driver
 				finally
 				{
 					this.connection.getTimeout().cancelTimeout();
+					this.m_isExecuting = false;
 				}
 			}
 			if (OracleLog.TRACE)
