@@ -233,8 +233,12 @@ public class SensitiveScrollableResultSet : ScrollableResultSet
       {
         // The window begins at the current row and spans the rows actually refreshed. For example,
         // if the current row is 10 and 4 rows come back, the window becomes 10..13.
+        // In reverse direction the refreshed rows lie below the current row instead.
         m_beginLastFetchedIdx = m_currentRow; 
-        m_endLastFetchedIdx = m_currentRow + rows - 1; 
+        if (fetchDir == ResultSet.FETCH_REVERSE)
+          m_endLastFetchedIdx = m_currentRow - rows + 1; 
+        else
+          m_endLastFetchedIdx = m_currentRow + rows - 1; 
       }
 
       if (OracleLog.TRACE)
