@@ -77,6 +77,34 @@ namespace GenRap.Tests
 			System.IO.File.Delete(db);
 		}
 
+		// A level whose query gives no rows (no orders at all) gives the report no rows there, not one blank row.
+		[Fact]
+		public void aUserQueryWithNoRowsGivesNoBlankRow()
+		{
+			string db = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genrap-odbc-" + System.Guid.NewGuid().ToString("N") + ".db");
+			SQLDriver driver = genrap.ui.host.dotnet.sqldriver.multi.MultiDataSourceDriver.tryCreate();
+			Assert.True(driver.setServer(Server.createMulti(DataSources.create().put(DataSource.create("Sales",
+				DataSourceBody.mkOdbc("SQLite3", ODBCParameters.create().put(ODBCParameter.create("Database", db)), ODBCDriverKind.createDriver()))))).isOk());
+			ERSchema er = ERSchema.create(EntityDefs.EMPTY.put("Orders", Entity.create(RecAttrType.EMPTY
+				.put("product", FieldAttrType.create(DataType.createString(), true)), false)), RelationshipDefs.EMPTY, FunctionDefs.EMPTY);
+			SQLMapping mapping = SQLMapping.create(EntitiesSQLMapping.EMPTY.put("Orders", EntitySQLMapping.create(
+				SQLTableDef.createSqlQuery("SELECT 'Desk' AS product WHERE 1 = 0"), AttrsSQLMapping.EMPTY.put("product", AttrSQLMapping.create("product", "varchar", new java.lang.Integer(0))),
+				PKColumns.EMPTY, true, SQLTableDriver.createNamed("Sales"))), RelsSQLMapping.EMPTY, FunctionMapping.EMPTY);
+			RSQueryNode orders = RSQueryNode.create(QueryVars.EMPTY.add(QueryVar.create("p",
+				QueryVarExpr.createValueExpr(ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("product"), LinkPath.EMPTY)))), QueryIters.EMPTY);
+			RSQuery query = RSQuery.create(RSQueryParams.EMPTY, RSQueryValueParams.EMPTY, RSQueryNode.create(QueryVars.EMPTY,
+				QueryIters.EMPTY.add(QueryIter.create("o", OrderedForExpr.create(ForExpr.mkForEntity(DomainExpr.mkAll("Orders"),
+				ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean()))), SortOrder.EMPTY), orders))));
+
+			LimitedTreeDataResult rows = genrap.odl_sql.engine.impl.SqlODLEngine.fetchData(er, mapping, driver, query, RSQueryArgs.EMPTY,
+				DataLimit.createFetchAll(), genrap.odl_sql.sql.types.SqlFormatType.createOdbc(), false);
+			Assert.True(rows.isData(), rows.ToString());
+			FieldData o = rows.asData().getData().tryGet("o");
+			Assert.True(o == null || o.asArr().size() == 0, rows.asData().getData().ToString());
+			driver.close();
+			System.IO.File.Delete(db);
+		}
+
 		// A user query over a date column of an ODBC source gives its dates: the worker writes them in the
 		// form the SQL engine reads back, whatever the culture data of the host.
 		[Fact]
