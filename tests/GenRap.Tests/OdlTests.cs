@@ -80,5 +80,16 @@ namespace GenRap.Tests
 			Assert.False(utils.hasWherePlace("select * from orders where note = '$'"));
 			Assert.True(utils.hasWherePlace("select * from orders where $"));
 		}
+
+		// A word given for a number argument of a user query is filled in as text, not as SQL: id = {id} with the
+		// word "id" must not become id = id, true for every row.
+		[Fact]
+		public void aWordForANumberArgumentIsFilledInAsText()
+		{
+			genrap.odl.intf.types.query.QueryArgsDict args = genrap.odl.intf.types.query.QueryArgsDict.create()
+				.put(genrap.odl.intf.types.query.QueryArg.create("id", "id", DataType.createInteger()));
+			Assert.Equal("select * from orders where id = 'id'", new genrap.odl_sql.engine.impl.SQLQueryUtils()
+				.getTestQuery("select * from orders where id = {id}", args, SPResultColArrayOption.createNone()));
+		}
 	}
 }
