@@ -91,5 +91,15 @@ namespace GenRap.Tests
 			Assert.Equal("select * from orders where id = 'id'", new genrap.odl_sql.engine.impl.SQLQueryUtils()
 				.getTestQuery("select * from orders where id = {id}", args, SPResultColArrayOption.createNone()));
 		}
+
+		// The virtual driver's GROUP BY over no rows gives no groups, not one row of nulls and zero counts.
+		[Fact]
+		public void aGroupedCountOverNoRowsGivesNoRows()
+		{
+			genrap.odl_sql.engine.impl.virtualdriver.types.AggregationSig sig = genrap.odl_sql.engine.impl.virtualdriver.types.AggregationSig.EMPTY
+				.add(genrap.odl_sql.engine.impl.virtualdriver.types.AggrElem.createGroupElem())
+				.add(genrap.odl_sql.engine.impl.virtualdriver.types.AggrElem.createAggr(SqlAggrKind.createCount()));
+			Assert.Equal(0, genrap.odl_sql.engine.impl.virtualdriver.helpers.AggregationProcessor.process(sig, SqlRowset.EMPTY).size());
+		}
 	}
 }
