@@ -66,6 +66,36 @@ namespace GenRap.Tests
 			Assert.Equal(4, source.retrieveODDL().asSchema().getEr().getEntities().size());
 		}
 
+		// The XML source walks a link path over every position it reaches: a city's orders, through its customers,
+		// include those of a customer listed before one without orders.
+		[Fact]
+		public void anXmlLinkPathKeepsTheOrdersOfTheOtherCustomers()
+		{
+			string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+			System.IO.Directory.CreateDirectory(dir);
+			string xsd = System.IO.Path.Combine(dir, "shop.xsd"), xml = System.IO.Path.Combine(dir, "shop.xml");
+			System.IO.File.WriteAllText(xsd, "<?xml version=\"1.0\"?><xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">"
+				+ "<xs:element name=\"Order\"><xs:complexType><xs:attribute name=\"amount\" type=\"xs:decimal\"/></xs:complexType></xs:element>"
+				+ "<xs:element name=\"Customer\"><xs:complexType><xs:sequence><xs:element ref=\"Order\" minOccurs=\"0\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element>"
+				+ "<xs:element name=\"City\"><xs:complexType><xs:sequence><xs:element ref=\"Customer\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element>"
+				+ "<xs:element name=\"Shop\"><xs:complexType><xs:sequence><xs:element ref=\"City\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
+			System.IO.File.WriteAllText(xml, "<?xml version=\"1.0\"?><Shop><City><Customer><Order amount=\"12.5\"/></Customer><Customer/></City></Shop>");
+			genrap.odl_xml.client_side_data_source.XMLDataSource source = new genrap.odl_xml.client_side_data_source.XMLDataSource(new genrap.ui.host.dotnet.xml.DotnetXMLReader());
+			Assert.True(source.setServer(genrap.odl.intf.types.server.Server.createXml(genrap.odl.intf.types.server.XMLServer.create(xml, xsd))).isOk());
+			ValueExpr all = ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean()));
+			LinkPath toOrders = LinkPath.EMPTY.add(RelLink.create(RelRef.create("Customer_in_City"), true, null)).add(RelLink.create(RelRef.create("Order_in_Customer"), true, null));
+			RSQueryNode orders = RSQueryNode.create(QueryVars.EMPTY.add(QueryVar.create("a",
+				QueryVarExpr.createValueExpr(ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("amount"), LinkPath.EMPTY)))), QueryIters.EMPTY);
+			RSQuery query = RSQuery.create(RSQueryParams.EMPTY, RSQueryValueParams.EMPTY, RSQueryNode.create(QueryVars.EMPTY,
+				QueryIters.EMPTY.add(QueryIter.create("c", OrderedForExpr.create(ForExpr.mkForEntity(DomainExpr.mkAll("City"), all), SortOrder.EMPTY),
+					RSQueryNode.create(QueryVars.EMPTY, QueryIters.EMPTY.add(QueryIter.create("o", OrderedForExpr.create(
+						ForExpr.mkForEntity(DomainExpr.mkLink(EnvRef.mkLocal(0, 0), toOrders), all), SortOrder.EMPTY), orders)))))));
+
+			LimitedTreeDataResult rows = source.fetchData(source.retrieveODDL().asSchema(), query, RSQueryArgs.EMPTY, genrap.odl.intf.types.query.DataLimit.createFetchAll());
+			System.IO.Directory.Delete(dir, true);
+			Assert.Contains("scalar(12.5)", rows.ToString());
+		}
+
 		// A user query's test run: the tokenizer fills each {name} placeholder outside quotes with its argument,
 		// leaves quoted text as written, and finds the $ filter place only outside quotes.
 		[Fact]
