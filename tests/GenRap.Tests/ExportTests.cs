@@ -119,6 +119,39 @@ namespace GenRap.Tests
 			Assert.Contains("showpage", ps);
 		}
 
+		// A chart's dashed outline (a path) is dashed as a drawn line is, dash before gap, in both exports; its
+		// gradient bar is clipped to the bar in the PDF, the clip ending its path before the shading paints.
+		[Fact]
+		public void aChartsDashedOutlineAndGradientBarAreExportedAsDrawn()
+		{
+			long inch = 65536;
+			genrap.renderschema.Rect bar = genrap.renderschema.Rect.create(inch, 2 * inch, inch, inch);
+			genrap.renderschema.Path outline = genrap.renderschema.Path.create(inch, inch, bar, genrap.renderschema.PathSegments.EMPTY.add(
+				genrap.renderschema.PathSegment.createLineTo(genrap.renderschema.LineSegmentTo.create(5 * inch, inch))));
+			genrap.renderschema.PrintDocPage page = genrap.renderschema.PrintDocPage.create(genrap.renderschema.DrawCmds.EMPTY
+				.add(genrap.renderschema.DrawCmd.createPath(genrap.renderschema.DrawPath.create(outline, genrap.renderschema.LineStyle.createDashed(), inch / 8, "#000000")))
+				.add(genrap.renderschema.DrawCmd.createBgFillRect(genrap.renderschema.DrawBgFillRect.create(bar,
+					genrap.renderschema.FillColor.createGradient(genrap.renderschema.Gradient.create("#FF0000", "#0000FF", bar))))));
+			genrap.renderschema.RenderDocDim dim = genrap.renderschema.RenderDocDim.create(8 * inch, 11 * inch, genrap.renderschema.RenderPageOrient.createPortrait(),
+				genrap.renderschema.RenderPageMargin.create(0, 0, 0, 0), inch);
+			string file = Path.Combine(Path.GetTempPath(), "genrap-export-" + Guid.NewGuid().ToString("N"));
+
+			new genrap.pdfgenerator.elements.PDFGenerator(genrap.renderschema.PrintDoc.create(genrap.renderschema.PrintDocPages.EMPTY.add(page), dim), new string[] { FONTS }).generate(file);
+			string pdf = inflateStreams(Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(file)));
+			java.io.FileOutputStream psOut = new java.io.FileOutputStream(file);
+			genrap.psgenerator.intf.ProgressivePSGenerator ps = genrap.psgenerator.impl.ProgressivePSGeneratorImpl.create(dim, psOut,
+				genrap.psgenerator.conf.PSGenConfig.create(false, false, genrap.psgenerator.conf.PSGradientType.createShades()));
+			ps.generateHeader();
+			ps.addPage(page);
+			ps.generateFooter();
+			psOut.close();
+			string psText = File.ReadAllText(file);
+			File.Delete(file);
+			Assert.Contains("9 w\n[22.5 9] 0 d", pdf);
+			Assert.Matches("re\\s+W n\\s", pdf);
+			Assert.Contains("[22.5 9] 0 setdash", psText);
+		}
+
 		private class StateRecorder : ocean.common.ArgProc
 		{
 			public PagesAccumulationState last;
