@@ -44,6 +44,20 @@ namespace GenRap.Tests
 			Assert.True(second.get(2).isCovered());
 		}
 
+		// A shaded RTF cell (\\clshdng in hundredths of a percent) takes that share of its pattern colour over its
+		// background: 25% black over white is a light grey.
+		[Fact]
+		public void anRtfCellsShadingBlendsItsColoursByItsPercentage()
+		{
+			string rtf = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}{\\colortbl;\\red255\\green255\\blue255;\\red0\\green0\\blue0;}"
+				+ "\\trowd\\clcfpat2\\clcbpat1\\clshdng2500\\cellx2000 A\\cell\\row\\pard after\\par}";
+			RSContentElems elems = RtfImport.importRtfToRS(RtfDocumentCreator.tryConvertFromString(rtf, null, new NoCharDecoder())).getContent().getElems();
+			RSTable table = null;
+			for (int i = 0; i < elems.size() && table == null; i++)
+				if (elems.get(i).isTable()) table = elems.get(i).asTable();
+			Assert.Equal("#bfbfbf", table.getRows().get(0).getCells().get(0).asTableCell().getCell().getBackgroundStyle().asSolidFill().asColor());
+		}
+
 		private class FixedFontMS : FontMS, FontMS.FontM
 		{
 			public FontMS.FontM getFontMetrics(string font, bool bold, bool italic) { return this; }
