@@ -98,6 +98,32 @@ namespace GenRap.Tests
 			Assert.Matches("\\\\qr (\\\\\\w+ )*\\\\rtlpar Rtl", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(path)));
 		}
 
+		private class Pixels : genrap.ui.host.@base.images.intf.RPSFactory
+		{
+			public genrap.ui.host.@base.images.intf.RandomPixelSetter createEmptyRPS(int w, int h) { return genrap.ui.host.dotnet.images.RandomPixelSetterImpl.createEmpty(w, h); }
+		}
+
+		// RTF export stores a picture as a WMF with run-length coded rows: a row of 256 pixels, no two
+		// neighbours alike (a literal run longer than 255), is read back from the WMF pixel for pixel.
+		[Fact]
+		public void aPicturesLongRowIsKeptInTheRtfsWmf()
+		{
+			MemoryStream png = new MemoryStream();
+			using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(256, 2))
+			{
+				for (int x = 0; x < 256; x++)
+					for (int y = 0; y < 2; y++)
+						bmp.SetPixel(x, y, (x + y) % 2 == 0 ? System.Drawing.Color.Black : System.Drawing.Color.White);
+				bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+			}
+			sbyte[] wmf = new genrap.ui.host.@base.images.ImageFormatConverterImpl().tryConvertPngToWmf((sbyte[])(object)png.ToArray(), true);
+			sbyte[] back = genrap.ui.host.@base.images.ImageFormatConverterImpl.tryConvertWMFToPNG(wmf, new Pixels());
+			using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(new MemoryStream((byte[])(object)back)))
+				for (int x = 0; x < 256; x++)
+					for (int y = 0; y < 2; y++)
+						Assert.Equal((x + y) % 2 == 0 ? 0 : 255, (int)bmp.GetPixel(x, y).R);
+		}
+
 		// The XLS workbook holds the heading and the table's text in its cells, in their order.
 		[Fact]
 		public void aReportIsExportedToXls()
