@@ -96,6 +96,26 @@ namespace GenRap.Tests
 			Assert.Contains("scalar(12.5)", rows.ToString());
 		}
 
+		// An XML source's repeated text element read after a number field of the same customer: its text
+		// is checked against its own type (string), so the phone is kept and the document's tree is whole.
+		[Fact]
+		public void anXmlSourcesTextIsCheckedAgainstItsOwnType()
+		{
+			string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+			System.IO.Directory.CreateDirectory(dir);
+			string xsd = System.IO.Path.Combine(dir, "shop.xsd"), xml = System.IO.Path.Combine(dir, "shop.xml");
+			System.IO.File.WriteAllText(xsd, "<?xml version=\"1.0\"?><xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">"
+				+ "<xs:element name=\"Customer\"><xs:complexType><xs:sequence><xs:element name=\"age\" type=\"xs:decimal\"/>"
+				+ "<xs:element name=\"phone\" type=\"xs:string\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element>"
+				+ "<xs:element name=\"Shop\"><xs:complexType><xs:sequence><xs:element ref=\"Customer\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
+			System.IO.File.WriteAllText(xml, "<?xml version=\"1.0\"?><Shop><Customer><age>5</age><phone>Ann</phone></Customer></Shop>");
+			genrap.ui.host.dotnet.xml.DotnetXMLReader reader = new genrap.ui.host.dotnet.xml.DotnetXMLReader();
+			Assert.True(reader.trySetUri(xml, xsd));
+			TreeData customer = reader.tryComputeTreeData().tryGet("Shop").asArr().get(0).tryGet("Customer").asArr().get(0);
+			Assert.Equal("5", customer.tryGet("age").asScalar());
+			Assert.Equal("Ann", customer.tryGet("phone").asArr().get(0).tryGet("value_").asScalar());
+		}
+
 		// A user query's test run: the tokenizer fills each {name} placeholder outside quotes with its argument,
 		// leaves quoted text as written, and finds the $ filter place only outside quotes.
 		[Fact]
