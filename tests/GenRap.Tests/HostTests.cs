@@ -43,6 +43,16 @@ namespace GenRap.Tests
 			}
 		}
 
+		// Help > Contents where no help folder is installed: the help is reported unreachable (the user is
+		// told the help file is missing), the folder is not listed.
+		[Fact]
+		public void helpWithoutAHelpFolderIsReportedUnreachable()
+		{
+			genrap.ui.host.dotnet.help.HelpImpl help = new genrap.ui.host.dotnet.help.HelpImpl();
+			help.setLangM(new ocean.models.SimpleModel(genrap.lang.Lang.create(0, "en", "English", "English")).getModel());
+			Assert.False(help.helpResourceReachable());
+		}
+
 		private class Handler : genrap.ui.host.dotnet.api.DesignerHandler
 		{
 			public void saveGrs(byte[] grs) { }
