@@ -67,5 +67,23 @@ namespace GenRap.Tests
 			}
 			Directory.Delete(dir, true);
 		}
+
+		// Editing an invoice's item (the item dialog) shows the item's own VAT, net and gross, not its product's
+		// current prices: OK then keeps the prices the invoice was made with.
+		[Fact]
+		public void anEditedItemShowsItsOwnPrices()
+		{
+			Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+			CultureInfo en = new CultureInfo("en");
+			ResourceManager rm = new ResourceManager(Config.UI_RESOURCES, typeof(ContextHelper).Assembly);
+			const BindingFlags priv = BindingFlags.NonPublic | BindingFlags.Instance;
+			ZennoRio.ds.Item item = ZennoRio.ds.Item.create(1, 1, 1, 2, 8, 97.2, 90);
+			using (WF.Form form = (WF.Form)Activator.CreateInstance(typeof(ItemEditForm), priv, null, new object[] { item, 1, ZennoRio.ds.DataSet.createDataSet(en), rm, en, "Item" }, null))
+			{
+				Assert.Equal("Office chair", ((WF.ComboBox)typeof(ItemEditForm).GetField("prodBox", priv).GetValue(form)).Text);
+				Assert.Equal("90", ((WF.TextBox)typeof(ItemEditForm).GetField("nettoBox", priv).GetValue(form)).Text);
+				Assert.Equal("8", ((WF.TextBox)typeof(ItemEditForm).GetField("vatBox", priv).GetValue(form)).Text);
+			}
+		}
 	}
 }
