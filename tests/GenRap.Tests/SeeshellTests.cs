@@ -73,5 +73,21 @@ namespace GenRap.Tests
 			}
 			Assert.True(drawn);
 		}
+
+		// A tree label's rename field typed one character past its width scrolls by that character, so the end
+		// with the caret stays shown (DisplayHelperFunc.cutText), not the start with the last character cut off.
+		[Fact]
+		public void aFieldTypedOneCharacterPastItsWidthShowsItsEnd()
+		{
+			var fonts = new genrap.ui.compLib.dotnet.seeshell.helpers.FontMSImpl(new genrap.ui.host.dotnet.fmtr.impl.FontsMetricsImpl().getFontMS(65536));
+			var laf = seeshell.textbox.intf.types.InFdLookSettings.create(RGBAColor.create(0, 0, 255, 255), genrap.ui.compLib.dotnet.seeshell.helpers.LookAndFeelHelper.getSystemTextBoxFont(), 96);
+			string text = "Customers";
+			var state = seeshell.textbox.fact.InFdFunctionsFunc.createInputFieldFunctions(fonts).createInitState(text, false, false, true, laf, Point.create(0, 0), fonts, false, 0, 0);
+			int w = (int)System.Math.Ceiling(seeshell.helpers.LengthHelperFunc.getTextWidth(text.Substring(1), laf.getFont(), fonts, 96)) + 10;
+			var shown = seeshell.textbox.impl.DisplayHelperFunc.cutText(state.setSize(state.getSize().setW(w)),
+				seeshell.textbox.intf.types.InputFieldContent.create(text, seeshell.textbox.intf.types.InFdSel.createBefore(text.Length)), fonts);
+			Assert.Equal("ustomers", shown.getText());
+			Assert.Equal(1, shown.getStartIndex());
+		}
 	}
 }
