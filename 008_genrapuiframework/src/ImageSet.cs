@@ -129,8 +129,8 @@ namespace genrap.ui.framework {
             using (Bitmap bmp = new Bitmap(img.Width, img.Height))
             using (Graphics graphics = Graphics.FromImage(bmp)) {
                 graphics.DrawImage(img, 0, 0, img.Width, img.Height);
-                // The icon is copied from a native handle taken from the bitmap, and that handle is then released
-                // (through user32, which Mono has not).
+                // The icon is copied from a native handle taken from the bitmap, and that handle is then released;
+                // Mono has no user32, so there it is left to the runtime.
                 IntPtr hicon = bmp.GetHicon();
                 try {
                     using (System.Drawing.Icon tmp = System.Drawing.Icon.FromHandle(hicon)) {
