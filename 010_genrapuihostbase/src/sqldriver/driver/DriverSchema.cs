@@ -316,6 +316,24 @@ namespace genrap.ui.host.@base.sqldriver.driver
         }
 
         /// <summary>
+        /// Waits for the connect reply. The lock taken by setServer is released for this wait, so
+        /// cancel() and close() can still post a cancelled connect result; it is taken again
+        /// before returning.
+        /// </summary>
+        private ConnectErrorDesc waitForConnect(ResultStream result)
+        {
+            System.Threading.Monitor.Exit(_lock);
+            try
+            {
+                return (ConnectErrorDesc) result.get();
+            }
+            finally
+            {
+                System.Threading.Monitor.Enter(_lock);
+            }
+        }
+
+        /// <summary>
         /// Maps the worker's connect outcome to the public result. Any outcome other than Ok,
         /// RetriveDriverErr, Error or Cancel is an internal error.
         /// </summary>
@@ -402,18 +420,7 @@ namespace genrap.ui.host.@base.sqldriver.driver
             // connection resource has been registered.
             WorkerThread.post(thread, cmd, resMgr);
 
-            // The lock taken by setServer is released for this wait, so cancel() and close() can
-            // still post a cancelled connect result. It is taken again before returning.
-            System.Threading.Monitor.Exit(_lock);
-            ConnectErrorDesc resultMsg;
-            try
-            {
-                resultMsg = (ConnectErrorDesc) result.get();
-            }
-            finally
-            {
-                System.Threading.Monitor.Enter(_lock);
-            }
+            ConnectErrorDesc resultMsg = waitForConnect(result);
             SetServerResult setServerResult = getResult(resultMsg);
             return setServerResult;
         }
@@ -459,17 +466,7 @@ namespace genrap.ui.host.@base.sqldriver.driver
                 WorkerCmd.create(activeConnId,
                     WorkerCmdKind.createConnect(WorkerConnectCmd.create(connResId, server))));
 
-            // As in doSetServer, _lock is released for this wait.
-            System.Threading.Monitor.Exit(_lock);
-            ConnectErrorDesc resultMsg;
-            try
-            {
-                resultMsg = (ConnectErrorDesc) result.get();
-            }
-            finally
-            {
-                System.Threading.Monitor.Enter(_lock);
-            }
+            ConnectErrorDesc resultMsg = waitForConnect(result);
             SetServerResult setServerResult = getResult(resultMsg);
             return setServerResult;
         }
