@@ -262,13 +262,17 @@ namespace oracle.jdbc.driver
             java.sql.SQLWarning tmpWarning = m_warning;
             // Walks to the tail of this object's own warnings so the underlying result set's chain
             // is appended after them.
-            while (tmpWarning.getNextWarning() != null)
+            while (tmpWarning.getNextWarning() != null && tmpWarning.getNextWarning() != origWarning)
             {
                 tmpWarning = tmpWarning.getNextWarning();
             }
 
-            // append
-            tmpWarning.setNextWarning(origWarning);
+            // append, unless an earlier call already linked the chain here (setNextWarning
+            // appends at the end of the whole chain, which would close it into a cycle)
+            if (tmpWarning.getNextWarning() == null)
+            {
+                tmpWarning.setNextWarning(origWarning);
+            }
             return m_warning;
         }
 
@@ -2015,10 +2019,19 @@ namespace oracle.jdbc.driver
                     sbyte[] tmpBytes = new sbyte[length];
                     try
                     {
-                        // The count returned by read is ignored. If the stream returns fewer
-                        // bytes, the rest of tmpBytes stays zero and is still stored.
-                        value.read(tmpBytes);
+                        // Reads until length bytes arrive or the stream ends, and keeps only the
+                        // bytes actually read.
+                        int offset = 0;
+                        int count;
+                        while (offset < length && (count = value.read(tmpBytes, offset, length - offset)) > 0)
+                        {
+                            offset += count;
+                        }
                         value.close();
+                        if (offset < length)
+                        {
+                            System.Array.Resize(ref tmpBytes, offset);
+                        }
                         updateBytes(columnIndex, tmpBytes);
                     }
                     catch (java.io.IOException ename)
@@ -2064,9 +2077,14 @@ namespace oracle.jdbc.driver
                     char[] tmpBytes = new char[length];
                     try
                     {
-                        value.read(tmpBytes);
+                        int offset = 0;
+                        int count;
+                        while (offset < length && (count = value.read(tmpBytes, offset, length - offset)) > 0)
+                        {
+                            offset += count;
+                        }
                         value.close();
-                        updateString(columnIndex, new System.String(tmpBytes));
+                        updateString(columnIndex, new System.String(tmpBytes, 0, offset));
                     }
                     catch (java.io.IOException ename)
                     {
