@@ -488,9 +488,9 @@ namespace oracle.jdbc.oracore
 				{
 					object[] obArray = (object[]) value;
 					// arrayOffset is 1-based: with 10 elements, offset 3 and len 20, the count is
-					// min(10 - 3 + 1, 20) = 8, read from index 2 onward. A len of -1 takes the
-					// whole array regardless of the offset.
-					int retLength = (int)(len != -1 ? java.lang.Math.min(obArray.Length - arrayOffset + 1, (long) len) : obArray.Length);
+					// min(10 - 3 + 1, 20) = 8, read from index 2 onward. A len of -1 takes every
+					// element from the offset to the end.
+					int retLength = (int)(len != -1 ? java.lang.Math.min(obArray.Length - arrayOffset + 1, (long) len) : obArray.Length - arrayOffset + 1);
 					array = new Datum [retLength];
 
 					for (int i = 0; i < retLength; i++)

@@ -457,10 +457,10 @@ namespace oracle.jdbc.oracore {
             if ((obj != null)) {
                 if ((obj is char[][])) {
                     char[][] cjArray = ((char[][])(obj));
-                    // A count of -1 takes the array length and ignores beginIndex in the size. A
+                    // A count of -1 takes every element from beginIndex to the end. A
                     // beginIndex beyond length+1 makes the size negative, which is rejected below.
                     int size = ((count != -1) 
-                                ? ((int)(java.lang.Math.min(((cjArray.Length - beginIndex) + 1), count))) : cjArray.Length);
+                                ? ((int)(java.lang.Math.min(((cjArray.Length - beginIndex) + 1), count))) : ((int)((cjArray.Length - beginIndex) + 1)));
                     if (size < 0) {
                         throw new java.lang.NegativeArraySizeException();
                     }
@@ -475,7 +475,7 @@ namespace oracle.jdbc.oracore {
                 else if ((obj is bool[])) {
                     bool[] boolArray = ((bool[])(obj));
                     int size = ((count != -1) 
-                                ? ((int)(java.lang.Math.min(((boolArray.Length - beginIndex) + 1), count))) : boolArray.Length);
+                                ? ((int)(java.lang.Math.min(((boolArray.Length - beginIndex) + 1), count))) : ((int)((boolArray.Length - beginIndex) + 1)));
                     if (size < 0) {
                         throw new java.lang.NegativeArraySizeException();
                     }
@@ -490,7 +490,7 @@ namespace oracle.jdbc.oracore {
                 else if ((obj is short[])) {
                     short[] intArray = ((short[])(obj));
                     int size = ((count != -1) 
-                                ? ((int)(java.lang.Math.min(((intArray.Length - beginIndex) + 1), count))) : intArray.Length);
+                                ? ((int)(java.lang.Math.min(((intArray.Length - beginIndex) + 1), count))) : ((int)((intArray.Length - beginIndex) + 1)));
                     if (size < 0) {
                         throw new java.lang.NegativeArraySizeException();
                     }
@@ -503,7 +503,7 @@ namespace oracle.jdbc.oracore {
                 else if ((obj is int[])) {
                     int[] intArray = ((int[])(obj));
                     int size = ((count != -1) 
-                                ? ((int)(java.lang.Math.min(((intArray.Length - beginIndex) + 1), count))) : intArray.Length);
+                                ? ((int)(java.lang.Math.min(((intArray.Length - beginIndex) + 1), count))) : ((int)((intArray.Length - beginIndex) + 1)));
                     if (size < 0) {
                         throw new java.lang.NegativeArraySizeException();
                     }
@@ -516,7 +516,7 @@ namespace oracle.jdbc.oracore {
                 else if ((obj is long[])) {
                     long[] longArray = ((long[])(obj));
                     int size = ((count != -1) 
-                                ? ((int)(java.lang.Math.min(((longArray.Length - beginIndex) + 1), count))) : longArray.Length);
+                                ? ((int)(java.lang.Math.min(((longArray.Length - beginIndex) + 1), count))) : ((int)((longArray.Length - beginIndex) + 1)));
                     if (size < 0) {
                         throw new java.lang.NegativeArraySizeException();
                     }
@@ -529,7 +529,7 @@ namespace oracle.jdbc.oracore {
                 else if ((obj is float[])) {
                     float[] fArray = ((float[])(obj));
                     int size = ((count != -1) 
-                                ? ((int)(java.lang.Math.min(((fArray.Length - beginIndex) + 1), count))) : fArray.Length);
+                                ? ((int)(java.lang.Math.min(((fArray.Length - beginIndex) + 1), count))) : ((int)((fArray.Length - beginIndex) + 1)));
                     if (size < 0) {
                         throw new java.lang.NegativeArraySizeException();
                     }
@@ -542,7 +542,7 @@ namespace oracle.jdbc.oracore {
                 else if ((obj is double[])) {
                     double[] dArray = ((double[])(obj));
                     int size = ((count != -1) 
-                                ? ((int)(java.lang.Math.min(((dArray.Length - beginIndex) + 1), count))) : dArray.Length);
+                                ? ((int)(java.lang.Math.min(((dArray.Length - beginIndex) + 1), count))) : ((int)((dArray.Length - beginIndex) + 1)));
                     if (size < 0) {
                         throw new java.lang.NegativeArraySizeException();
                     }

@@ -83,8 +83,8 @@ namespace oracle.jdbc.oracore
 			char[][] inputChars = (char[][]) obj;
 
 			// startIndex is one-based, so with 5 entries, startIndex 2 and count 10 the length is
-			// min(5 - 2 + 1, 10) = 4; a count of -1 takes every entry.
-			int actualLength = (count != -1) ? (int)java.lang.Math.min(inputChars.Length - startIndex + 1, (long)count) : inputChars.Length;
+			// min(5 - 2 + 1, 10) = 4; a count of -1 takes every entry from startIndex on.
+			int actualLength = (count != -1) ? (int)java.lang.Math.min(inputChars.Length - startIndex + 1, (long)count) : (int)(inputChars.Length - startIndex + 1);
 
 			returnValue = new Datum[actualLength];
 

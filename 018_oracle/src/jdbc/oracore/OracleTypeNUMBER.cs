@@ -396,8 +396,8 @@ namespace oracle.jdbc.oracore
 					object[] objects = (object[]) value;
 					// beginIndex is 1-based and count of -1 means take everything. With 10
 					// elements, beginIndex 3 and count 20, the length is min(10 - 3 + 1, 20) = 8.
-					// When count is -1 the length is the full array length whatever beginIndex is.
-					int length = (int) (count != -1 ? Math.Min(objects.Length - beginIndex + 1, count) : objects.Length);
+					// When count is -1 the length runs from beginIndex to the end of the array.
+					int length = (int) (count != -1 ? Math.Min(objects.Length - beginIndex + 1, count) : objects.Length - beginIndex + 1);
 					result = new oracle.sql.Datum[length];
 					for (int index = 0; index < length; index++)
 					{
@@ -424,7 +424,7 @@ namespace oracle.jdbc.oracore
 					short[] shorts = (short[]) value;
 					// The same 1-based window rule as in toNUMBERArray applies to every primitive
 					// array type below.
-					int length = (int) (count != -1 ? Math.Min(shorts.Length - beginIndex + 1, count) : shorts.Length);
+					int length = (int) (count != -1 ? Math.Min(shorts.Length - beginIndex + 1, count) : shorts.Length - beginIndex + 1);
 					result = new oracle.sql.Datum[length];
 					for (int index = 0; index < length; index++)
 					{
@@ -434,7 +434,7 @@ namespace oracle.jdbc.oracore
 				else if ((value is int[]))
 				{
 					int[] ints = (int[]) value;
-					int length = (int) (count != -1 ? Math.Min(ints.Length - beginIndex + 1, count) : ints.Length);
+					int length = (int) (count != -1 ? Math.Min(ints.Length - beginIndex + 1, count) : ints.Length - beginIndex + 1);
 					result = new oracle.sql.Datum[length];
 					for (int index = 0; index < length; index++)
 					{
@@ -444,7 +444,7 @@ namespace oracle.jdbc.oracore
 				else if ((value is long[]))
 				{
 					long[] longs = (long[]) value;
-					int length = (int) (count != -1 ? Math.Min(longs.Length - beginIndex + 1, count) : longs.Length);
+					int length = (int) (count != -1 ? Math.Min(longs.Length - beginIndex + 1, count) : longs.Length - beginIndex + 1);
 					result = new oracle.sql.Datum[length];
 					for (int index = 0; index < length; index++)
 					{
@@ -454,7 +454,7 @@ namespace oracle.jdbc.oracore
 				else if ((value is float[]))
 				{
 					float[] floats = (float[]) value;
-					int length = (int) (count != -1 ? Math.Min(floats.Length - beginIndex + 1, count) : floats.Length);
+					int length = (int) (count != -1 ? Math.Min(floats.Length - beginIndex + 1, count) : floats.Length - beginIndex + 1);
 					result = new oracle.sql.Datum[length];
 					for (int index = 0; index < length; index++)
 					{
@@ -464,7 +464,7 @@ namespace oracle.jdbc.oracore
 				else if ((value is double[]))
 				{
 					double[] doubles = (double[]) value;
-					int length = (int) (count != -1 ? Math.Min(doubles.Length - beginIndex + 1, count) : doubles.Length);
+					int length = (int) (count != -1 ? Math.Min(doubles.Length - beginIndex + 1, count) : doubles.Length - beginIndex + 1);
 					result = new oracle.sql.Datum[length];
 					for (int index = 0; index < length; index++)
 					{
@@ -474,7 +474,7 @@ namespace oracle.jdbc.oracore
 				else if ((value is bool[]))
 				{
 					bool[] flags = (bool[]) value;
-					int length = (int) (count != -1 ? Math.Min(flags.Length - beginIndex + 1, count) : flags.Length);
+					int length = (int) (count != -1 ? Math.Min(flags.Length - beginIndex + 1, count) : flags.Length - beginIndex + 1);
 					result = new oracle.sql.Datum[length];
 					for (int index = 0; index < length; index++)
 					{
@@ -487,7 +487,7 @@ namespace oracle.jdbc.oracore
 				else if ((value is char[][]))
 				{
 					char[][] chars = (char[][]) value;
-					int length = (int) (count != -1 ? Math.Min(chars.Length - beginIndex + 1, count) : chars.Length);
+					int length = (int) (count != -1 ? Math.Min(chars.Length - beginIndex + 1, count) : chars.Length - beginIndex + 1);
 					result = new oracle.sql.Datum[length];
 					for (int index = 0; index < length; index++)
 					{

@@ -80,9 +80,9 @@ namespace oracle.jdbc.oracore
 				{
 					char[][] strArr = (char[][])obj;
 					// beginIdx is 1-based: with 5 elements, beginIdx 2 and count 10, min(5 - 2 +
-					// 1, 10) gives 4 elements, indices 1 to 4. A count of -1 takes the whole array
-					// and ignores beginIdx.
-					int length = (count == -1) ? strArr.Length : (int)java.lang.Math.min(strArr.Length - beginIdx + 1, count);
+					// 1, 10) gives 4 elements, indices 1 to 4. A count of -1 takes every element
+					// from beginIdx to the end.
+					int length = (count == -1) ? (int)(strArr.Length - beginIdx + 1) : (int)java.lang.Math.min(strArr.Length - beginIdx + 1, count);
 
 					// A beginIdx past the end makes length negative; this throws before the array
 					// is allocated.
