@@ -86,12 +86,11 @@ namespace oracle.jdbc.pool
 					java.sql.Connection conn = pc.getLogicalHandle();
 					if (conn != null)
 					{
-						// When there is no logical handle, lastAccessedTime keeps the previous
-						// entry's value, or 0 for the first, which counts as expired.
+						// An entry with no logical handle is skipped and never counts as expired.
 						lastAccessedTime = ((oracle.jdbc.driver.OracleConnection)conn).getStartTime();
 					}
 					currentTime = java.lang.System.currentTimeMillis();
-					if (currentTime - lastAccessedTime > timeOut * 1000)
+					if (conn != null && currentTime - lastAccessedTime > timeOut * 1000)
 					{
 						if (OracleLog.TRACE)
 						{
@@ -164,7 +163,6 @@ namespace oracle.jdbc.pool
 					currentTime = java.lang.System.currentTimeMillis();
 					if (currentTime - lastAccessedTime > inactivityTimeout)
 					{
-						m_occi.closeSingleConnection(pc);
 						try
 						{
 							m_occi.closeSingleConnection(pc);
