@@ -214,7 +214,7 @@ namespace oracle.jdbc.pool {
                         getIsPoolCreated = ((String)o);
                     }
 
-                    if (getIsPoolCreated.Equals("true")) {
+                    if ("true".Equals(getIsPoolCreated)) {
                         ((OracleOCIConnectionPool)ds).setPoolConfig(cachePoolProps);
                     }
                 }
