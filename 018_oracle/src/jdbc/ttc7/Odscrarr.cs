@@ -110,7 +110,7 @@ namespace oracle.jdbc.ttc7
                         if (totalretlen == 0 && (numuds > 0 || totalColumns > 0))
                             DBError.check_error(419);
                         sbyte[] arrayOfSByte = meg.unmarshalCHR(totalretlen);
-                        if ((arrayOfSByte == null) || (arrayOfSByte.Length == 0) || (totalretlen == 0))
+                        if ((numuds > 0 || totalColumns > 0) && ((arrayOfSByte == null) || (arrayOfSByte.Length == 0) || (totalretlen == 0)))
                             DBError.check_error(438);
                         decodeAllColumnNames(arrayOfSByte);
                         fillupDBcols(columns);
