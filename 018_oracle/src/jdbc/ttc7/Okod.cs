@@ -20,9 +20,9 @@ namespace oracle.jdbc.ttc7
 		[JavaThrownExceptions("2;java/sql/SQLException;java/io/IOException;")]
 		public virtual void  receive()
 		{
-			// Consumes one leading byte before the loop starts. The loop then reads another code
-			// on its first pass, so two bytes are read before the first dispatch.
-			int code = meg.unmarshalSB1();
+			// The loop reads the first code on its first pass, so one byte is read before the
+			// first dispatch.
+			int code = 0;
 			do 
 			{
 				code = meg.unmarshalSB1();
@@ -33,10 +33,11 @@ namespace oracle.jdbc.ttc7
 						break;
 					
 					case 4: 
-						// The error block is reset and read, but processError is not called here.
-						// A server error therefore does not raise an exception from receive.
+						// The error block is reset, read and processed, so a server error raises
+						// an exception from receive.
 						oer.init(); 
-						oer.unmarshal(); break;
+						oer.unmarshal();
+						oer.processError(); break;
 					
 					default: 
 						oracle.jdbc.dbaccess.DBError.check_error(401);
