@@ -92,8 +92,8 @@ public class AuthenticationService : Service, AnoServices, SQLnetDef
 	internal override void receiveServicePacket()
 	{
 
-		// The server reply must hold exactly the two initial subpackets, or error 305 is raised.
-		if (this.numSubPackets != AuthenticationService.SERVICE_SUBPKTS_INIT)
+		// The server reply must hold at least the two initial subpackets, or error 305 is raised.
+		if (this.numSubPackets < AuthenticationService.SERVICE_SUBPKTS_INIT)
 		{
 			throw new NetException(305);
 		}
