@@ -252,7 +252,7 @@ namespace oracle.net.aso{
 				--wordCount;
 				--byteCount;
 			}
-			while (byteIndex-- > 0)
+			while (byteIndex >= 0)
 			{
 				bytes[byteIndex--] = 0;
 			}
