@@ -535,8 +535,8 @@ namespace oracle.net.aso
 		protected internal virtual void o(sbyte[] key, sbyte direction)
 		{
 			java.lang.System.arraycopy(key, 0, W, 0, 8);
-			encryptKeys = v(W, direction);
-			decryptKeys = v(W, direction);
+			encryptKeys = v(W, 0);
+			decryptKeys = v(W, 1);
 			if (z)
 			{
 				l(chainBlock, DefaultIv, null, 3);
