@@ -138,7 +138,7 @@ namespace oracle.net.aso{
 			this.publicKey = new sbyte[length];
 			RandomSequence random = new RandomSequence();
 			random.NextBytes(privateKey, privateKeyBytes);
-			privateKey[0] = (sbyte)(privateKey[0] & (255 >> (privateKeyBytes - 8 * this.privateKeyBits)));
+			privateKey[0] = (sbyte)(privateKey[0] & (255 >> (8 * privateKeyBytes - this.privateKeyBits)));
 			BigNumber.FromBytes(generatorWords, this.wordCount, this.generator, primeBytes);
 			BigNumber.FromBytes(this.privateKeyWords, this.wordCount, privateKey, privateKeyBytes);
 			BigNumber.FromBytes(this.primeWords, this.wordCount, this.prime, primeBytes);
