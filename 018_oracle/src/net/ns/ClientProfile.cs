@@ -64,8 +64,8 @@ namespace oracle.net.ns
 			return (string)this.get("oracle.net.encryption_client");
 		}
 	/// <summary>
-	/// Maps the level word to a number: ACCEPTED is 0, REQUESTED is 2 and REQUIRED is 3. The match
-	/// ignores case.
+	/// Maps the level word to a number: ACCEPTED is 0, REJECTED is 1, REQUESTED is 2 and REQUIRED is 3.
+	/// The match ignores case.
 	/// </summary>
 	public virtual int getEncryptionLevelNum()
 		{
@@ -140,8 +140,8 @@ namespace oracle.net.ns
 			return com.ms.vjsharp.lang.StringImpl.trim(inner);
 		}
 	/// <summary>
-	/// Any value other than the three known words, including an unknown spelling, gives 0, the same
-	/// as ACCEPTED. No value gives 1.
+	/// Any value other than the four known words, including an unknown spelling, gives 0, the same
+	/// as ACCEPTED. REJECTED gives 1.
 	/// </summary>
 	private int translateAnoValue(string level)
 		{
@@ -157,6 +157,10 @@ namespace oracle.net.ns
 			else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(level, "REQUIRED"))
 			{
 				value = 3;
+			}
+			else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(level, "REJECTED"))
+			{
+				value = 1;
 			}
 			return value;
 		}
