@@ -43,7 +43,7 @@ namespace oracle.net.nt {
 					i = 1;
 					// Only an exact "NO" in any case turns the option off; anything else,
 					// including a missing value, counts as YES.
-					s1 = StringImpl.toUpperCase(properties.getProperty("TCP.NODELAY"));
+					s1 = StringImpl.toUpperCase(properties.getProperty(s));
 					if (StringImpl.equals(s1, "NO")) {
 						java.lang.Integer integer1 = new java.lang.Integer(0);
 						socketOptions.put(integer1, "NO");
@@ -55,7 +55,7 @@ namespace oracle.net.nt {
 					continue;
 				}
 				if (StringImpl.equalsIgnoreCase(s, "oracle.net.READ_TIMEOUT")) {
-					s1 = properties.getProperty("oracle.net.READ_TIMEOUT");
+					s1 = properties.getProperty(s);
 					java.lang.Integer integer3 = new java.lang.Integer(3);
 					// The timeout text is stored without checking; a null or invalid value reaches
 					// the adapter as given.
@@ -63,7 +63,7 @@ namespace oracle.net.nt {
 					continue;
 				}
 				if (StringImpl.equalsIgnoreCase(s, "oracle.net.CONNECT_TIMEOUT")) {
-					s1 = properties.getProperty("oracle.net.CONNECT_TIMEOUT");
+					s1 = properties.getProperty(s);
 					java.lang.Integer integer4 = new java.lang.Integer(2);
 					socketOptions.put(integer4, s1);
 				}
