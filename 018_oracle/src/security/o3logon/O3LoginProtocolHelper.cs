@@ -83,8 +83,8 @@ namespace oracle.security.o3logon
             try
             {
                 // The delay is sleepCounter seconds, and the counter is static, so failures from
-                // any instance add up. After 3 failures, each call waits 3 seconds. Nothing shown
-                // resets it. An interrupt just skips the wait.
+                // any instance add up. After 3 failures, each call waits 3 seconds. A successful
+                // authentication resets it. An interrupt just skips the wait.
                 java.lang.Thread.sleep((long)(O3LoginProtocolHelper.sleepCounter * 1000));
             }
             catch (java.lang.InterruptedException)
@@ -114,6 +114,7 @@ namespace oracle.security.o3logon
                     return result;
                 }
             }
+            O3LoginProtocolHelper.sleepCounter = 0;
             result = true;
             return result;
         }
