@@ -84,10 +84,10 @@ namespace oracle.sql
 			int shift = 0;
 			int byteCount = 1;
 
-			// The loop counts how far to shift to pass the code's top byte. For 0xB0A1 it stops at
-			// shift 16, and the loop below writes bytes at shifts 16, 8 and 0. The 0x00 written at
-			// shift 16 is part of what is emitted.
-			while(code >> shift != 0)
+			// The loop counts how far to shift to reach the code's top byte. For 0xB0A1 it stops at
+			// shift 8, and the loop below writes bytes at shifts 8 and 0. No leading 0x00 is
+			// emitted.
+			while((code >> (shift + 8)) != 0)
 			{
 				shift = (short)(shift + 8);
 				byteCount = (short)(byteCount + 1);
