@@ -125,9 +125,9 @@ namespace oracle.sql
          sbyte[] bytes = walker.bytes;
          int next = walker.next;
          int end = walker.end;
-         // This fails unless more than two bytes remain. A last pair that ends exactly at end is
-         // rejected too.
-         if (next + 2 >= end)
+         // This fails unless at least two bytes remain. A last pair that ends exactly at end is
+         // accepted.
+         if (next + 2 > end)
          {
             oracle.gss.util.NLSError.throwSQLException(17037, "failUTFConversion");
          }
