@@ -121,14 +121,14 @@ namespace oracle.sql
          sbyte[] bytes = walker.bytes;
          int next = walker.next;
          int end = walker.end;
-         // Needs more than two bytes remaining, so a pair that ends exactly at end fails.
-         if (next + 2 >= end)
+         // Needs at least two bytes remaining.
+         if (next + 2 > end)
          {
             oracle.gss.util.NLSError.throwSQLException(17037, "failUTFConversion");
          }
-         int high = bytes[next++];
          int low = bytes[next++];
-         // The first byte read goes in the high half of the result, as in the big-endian decoder.
+         int high = bytes[next++];
+         // The first byte read goes in the low half of the result, in little-endian order.
          int codePoint = ((high << 8) & 65280) | (low & 255);
          walker.next = next;
          return codePoint;
@@ -146,9 +146,9 @@ namespace oracle.sql
          else
          {
             CharacterSet.need(buffer, 2);
-            // Bytes are written high first, in the same order as the big-endian encoder.
-            buffer.bytes[buffer.next++] = (sbyte) ((codePoint >> 8) & 255);
+            // Bytes are written low first, in little-endian order.
             buffer.bytes[buffer.next++] = (sbyte) (codePoint & 255);
+            buffer.bytes[buffer.next++] = (sbyte) ((codePoint >> 8) & 255);
          }
       }
    }
