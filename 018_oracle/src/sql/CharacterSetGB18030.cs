@@ -89,6 +89,10 @@ namespace oracle.sql
 					throw error;
                 }
 			}
+			else
+			{
+				walker.next++;
+			}
 			return code;
 		}
 
@@ -100,24 +104,17 @@ namespace oracle.sql
 			int shift = 0;
 			int byteCount = 0;
 
-			// The shift and count from this loop are overwritten just below.
-			while(code >> shift != 0)
-			{
-				shift = (short)(shift + 8);
-				byteCount = (short)(byteCount + 1);
-			}
-
 			if(code >> 16 != 0)
 			{
-				// These shift and count values are used as given. For a four-byte code, shift 3
-				// writes bytes at shifts 3 and then -5, so the output depends on these exact
+				// These shift and count values are used as given. For a four-byte code, shift 24
+				// writes bytes at shifts 24, 16, 8 and 0, so the output depends on these exact
 				// numbers.
-				shift = 3;
+				shift = 24;
 				byteCount = 4;
 			}
 			else if(code >> 8 != 0)
 			{
-				shift = 1;
+				shift = 8;
 				byteCount = 2;
 			}
 			else
