@@ -89,9 +89,8 @@ namespace oracle.sql
 			int shift = 0;
 			int byteCount = 1;
 
-			// As in the 12Byte set, this writes one byte more than the code's significant bytes,
-			// including a leading 0x00.
-			while(code >> shift != 0)
+			// This writes exactly the code's significant bytes, most significant first.
+			while(code >> shift > 255)
 			{
 				shift = (short)(shift + 8);
 				byteCount = (short)(byteCount + 1);
