@@ -55,7 +55,7 @@ namespace oracle.sql
 			int num2 = 1;
 			// Counts significant bytes with num as the top byte's bit offset; e.g. 0x82A0 gives
 			// num 8 and num2 2. Zero still writes one byte.
-			while (chr >> num != 0)
+			while (chr >> num > 255)
 			{
 				num = (short)(num + 8);
 				num2 = (short)(num2 + 1);
