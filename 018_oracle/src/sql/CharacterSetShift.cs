@@ -72,7 +72,7 @@ namespace oracle.sql
 			int num2 = 1;
 			// Counts significant bytes; num ends as the bit offset of the top byte, e.g. 0x8140
 			// gives num 8 and num2 2.
-			while (chr >> num != 0)
+			while (chr >> num > 255)
 			{
 				num = (short)(num + 8);
 				num2 = (short)(num2 + 1);
