@@ -58,7 +58,7 @@ namespace oracle.sql
 			// throws instead of returning a partial code.
 			if(code > CharacterSet12Byte.MAX_7BIT)
 			{
-				if(walker.bytes.Length > walker.next)
+				if(walker.end > walker.next)
 				{
 					// The code is built as lead << 8 | trail; lead 0xB0 with trail 0xA1 gives
 					// 0xB0A1.

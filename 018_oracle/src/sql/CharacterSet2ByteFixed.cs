@@ -53,7 +53,7 @@ namespace oracle.sql
 			int code = walker.bytes[walker.next] & 255;
 			walker.next++;
 			// Even ASCII-range bytes need a partner byte here. An odd trailing byte throws.
-			if(walker.bytes.Length > walker.next)
+			if(walker.end > walker.next)
 			{
 				code = code << 8 | walker.bytes[walker.next] & 255;
 				walker.next++;

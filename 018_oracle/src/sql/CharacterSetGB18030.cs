@@ -45,7 +45,7 @@ namespace oracle.sql
 			// throws.
 			if(code > CharacterSetGB18030.MAX_7BIT)
 			{
-				if(walker.bytes.Length > walker.next + 1)
+				if(walker.end > walker.next + 1)
 				{
 					// A lead byte of 0x81..0xFE followed by an ASCII digit marks a four-byte
 					// sequence. Any other second byte gives a two-byte code.
@@ -54,7 +54,7 @@ namespace oracle.sql
 						// A four-byte lead with fewer than four bytes left throws. If the third
 						// and fourth bytes do not match the pattern, only the lead byte is
 						// consumed as a one-byte code.
-						if(walker.bytes.Length > walker.next + 3)
+						if(walker.end > walker.next + 3)
 						{
 							if((walker.bytes[walker.next + 2] & 255) >= 129 && (walker.bytes[walker.next + 2] & 255) <= 254 && (walker.bytes[walker.next + 3] & 255) >= 48 && (walker.bytes[walker.next + 3] & 255) <= 57)
 							{

@@ -59,7 +59,7 @@ namespace oracle.sql
 				{
 					// A truncated multibyte sequence does not throw here. Whatever bytes remain
 					// are folded in, so the result can be a short code.
-					if(walker.bytes.Length > walker.next)
+					if(walker.end > walker.next)
 					{
 						code = code << 8 | walker.bytes[walker.next] & 255;
 						walker.next++;
@@ -70,7 +70,7 @@ namespace oracle.sql
 					// With lead 143 the code grows to three bytes; 0x8F 0xA1 0xA1 gives 0x8FA1A1.
 					for(int i = 0; i < 2; i++)
 					{
-						if(walker.bytes.Length > walker.next)
+						if(walker.end > walker.next)
 						{
 							code = code << 8 | walker.bytes[walker.next] & 255;
 							walker.next++;

@@ -30,7 +30,7 @@ namespace oracle.sql
 		{
 			// Every character takes exactly four bytes, so fewer than four remaining is treated as
 			// truncated input.
-			if (walker.bytes.Length - walker.next < 4)
+			if (walker.end - walker.next < 4)
 			{
 				java.sql.SQLException ex = new java.sql.SQLException("destination too small");
 				throw ex;

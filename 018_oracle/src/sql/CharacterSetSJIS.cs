@@ -34,7 +34,7 @@ namespace oracle.sql
 			if (num > 223 || (num > 127 && num < 161))
 			{
 				// A lead byte at the end of input throws rather than return a partial code.
-				if (walker.bytes.Length > walker.next)
+				if (walker.end > walker.next)
 				{
 					num = (num << 8 | ((int)walker.bytes[walker.next] & 255));
 					walker.next++;

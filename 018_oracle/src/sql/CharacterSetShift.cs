@@ -35,7 +35,7 @@ namespace oracle.sql
 			{
 				// A lead byte at the end of input has no trail byte, so it is reported instead of
 				// returning half a character.
-				if (walker.bytes.Length > walker.next)
+				if (walker.end > walker.next)
 				{
 					num = (num << 8 | ((int)walker.bytes[walker.next] & 255));
 					walker.next++;

@@ -33,13 +33,12 @@ namespace oracle.sql {
             int code;
             // Needs two bytes to form the 16-bit prefix. For example, bytes 0xAB 0xCD give 0xABCD,
             // which is compared with each leading code.
-            if (walker.next + 1 < walker.bytes.Length) {
+            if (walker.next + 1 < walker.end) {
                 code = (walker.bytes[walker.next] & 255) << 8 | walker.bytes[walker.next + 1] & 255;
                 for (int i = 0; i < m_leadingCodes.Length; i++) {
                     if (code == m_leadingCodes[i]) {
-                        // The remaining length is measured against the whole array, not the
-                        // walker's end.
-                        if (walker.bytes.Length - walker.next < 4) {
+                        // The remaining length is measured against the walker's end.
+                        if (walker.end - walker.next < 4) {
                             throw new java.sql.SQLException("destination too small");
                         }
                         // Packs four bytes high first, so AB CD 01 02 becomes 0xABCD0102, and next
@@ -57,7 +56,7 @@ namespace oracle.sql {
             // A byte above 127 needs its second byte. For example, 0xA4 0x40 gives 0xA440, and a
             // missing second byte throws.
             if (code > MAX_7BIT) {
-                if (walker.bytes.Length > walker.next) {
+                if (walker.end > walker.next) {
                     code = code << 8 | walker.bytes[walker.next] & 255;
                     walker.next++;
                 } else {
@@ -69,8 +68,8 @@ namespace oracle.sql {
         [com.ms.vjsharp.cor.JavaFlags(0)]
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/sql/SQLException;")]
         internal override void encode(CharacterBuffer buffer, int code) {
-            // The top 16 bits hold the leading code, so 0xABCD0102 gives 0xABCD. Any code without
-            // a known leading code throws.
+            // The top 16 bits hold the leading code, so 0xABCD0102 gives 0xABCD. Other codes are
+            // written as one or two bytes; anything wider without a known leading code throws.
             int leadingCode = (code >> 16) & 65535;
             for (int i = 0; i < m_leadingCodes.Length; i++) {
                 if (leadingCode == m_leadingCodes[i]) {
@@ -80,6 +79,17 @@ namespace oracle.sql {
                     }
                     return;
                 }
+            }
+            if (code >= 0 && code <= MAX_7BIT) {
+                CharacterSet.need(buffer, 1);
+                buffer.bytes[buffer.next++] = (sbyte)code;
+                return;
+            }
+            if (code > MAX_7BIT && code <= 65535) {
+                CharacterSet.need(buffer, 2);
+                buffer.bytes[buffer.next++] = (sbyte)(code >> 8);
+                buffer.bytes[buffer.next++] = (sbyte)code;
+                return;
             }
             throw new java.sql.SQLException();
         }
