@@ -68,11 +68,11 @@ using com.ms.vjsharp.lang;
 			try
 			{
 				m_izStream.putNextEntry(zEntry);
-				// Closing the object stream here also closes the zip stream beneath it, given
-				// standard stream behaviour.
+				// The object stream is flushed rather than closed, as closing it would also close
+				// the zip stream beneath it, given standard stream behaviour.
 				java.io.ObjectOutputStream os = new java.io.ObjectOutputStream(m_izStream);
 				os.writeObject(obj);
-				os.close();
+				os.flush();
 				m_izStream.closeEntry();
 			}
 			catch (java.io.IOException)
