@@ -734,9 +734,6 @@ namespace oracle.sql
 		public static java.sql.Date toDate(sbyte[] dbData, Calendar cal)
 		{
 			int[] bytes = new int[7];
-            // The process-wide default time zone is swapped while this runs, so calls made at the
-            // same time on other threads can see the wrong zone.
-            java.util.TimeZone saveCalTimezone = java.util.TimeZone.getDefault();
 
 			for (int i = 0; i < 7; i++)
 				bytes[i] = dbData[i] & 0xff;
@@ -746,10 +743,7 @@ namespace oracle.sql
             if (cal == null)
                 cal = Calendar.getInstance();
 
-            // The default is set to the calendar's zone for the conversion and restored below. An
-            // exception between these steps leaves it changed.
-            java.util.TimeZone.setDefault(cal.getTimeZone());
-            
+            // The fields are read in cal's own zone; the process-wide default zone is left alone.
             cal.clear();
 
             // month is 0 based.  year 0 is 1 BC.
@@ -762,8 +756,6 @@ namespace oracle.sql
             cal.set(Calendar.MILLISECOND, 0);
 
             java.sql.Date sqlDate = new java.sql.Date(cal.getTime().getTime());
-
-            java.util.TimeZone.setDefault(saveCalTimezone);
 
             return sqlDate;
 		}
@@ -890,7 +882,6 @@ namespace oracle.sql
 		public static java.sql.Time toTime(sbyte[] dbData, Calendar cal)
 		{
 			int[] bytes = new int[7];
-            java.util.TimeZone saveCalTimezone = java.util.TimeZone.getDefault();
 
 			for (int i = 0; i < 7; i++)
 				bytes[i] = dbData[i] & 0xff;
@@ -898,8 +889,6 @@ namespace oracle.sql
             if (cal == null)
                 cal = Calendar.getInstance();
 
-            java.util.TimeZone.setDefault(cal.getTimeZone());
-            
             cal.clear();
 
             // month is 0 based.
@@ -912,8 +901,6 @@ namespace oracle.sql
             cal.set(Calendar.MILLISECOND, 0);
 
             java.sql.Time sqlTime = new java.sql.Time(cal.getTime().getTime());
-
-            java.util.TimeZone.setDefault(saveCalTimezone);
 
             return sqlTime;
 		}
@@ -947,8 +934,6 @@ namespace oracle.sql
 		{       
 			int[] bytes = new int[7];
 
-            java.util.TimeZone saveCalTimezone = java.util.TimeZone.getDefault();
-
 			for (int i = 0; i < 7; i++)
 				bytes[i] = dbData[i] & 0xff;
 			
@@ -957,8 +942,6 @@ namespace oracle.sql
             if (cal == null)
                 cal = Calendar.getInstance();
 
-            java.util.TimeZone.setDefault(cal.getTimeZone());
-            
             cal.clear();
 
             // month is 0 based.  year 0 is 1 BC.
@@ -971,8 +954,6 @@ namespace oracle.sql
             cal.set(Calendar.MILLISECOND, 0);
 
             java.sql.Timestamp sqlTimestamp = new java.sql.Timestamp(cal.getTime().getTime());
-
-            java.util.TimeZone.setDefault(saveCalTimezone);
 
             return sqlTimestamp;
         }
