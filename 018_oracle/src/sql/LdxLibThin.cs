@@ -57,7 +57,7 @@ namespace oracle.sql
 				b = b % 12 + 12;
 			}
 			// Length of the original month, used to detect a last-of-month day.
-			int num5 = ((b == 2 && this.ldxisl(num)) ? 29 : (LdxLibThin.ldxdom[num3 + 1] - LdxLibThin.ldxdom[num3]));
+			int num5 = ((num3 == 2 && this.ldxisl(num)) ? 29 : (LdxLibThin.ldxdom[num3 + 1] - LdxLibThin.ldxdom[num3]));
 			a[0] = (sbyte)(num2 / 100 + 100);
 			a[1] = (sbyte)(num2 % 100 + 100);
 			a[2] = (sbyte)b;
@@ -411,6 +411,7 @@ namespace oracle.sql
 						break;
 					case 38:
 						throw new SQLException(CoreException.getMessage(1));
+					case 39:
 					case 42:
 						continue;
 					case 43:
