@@ -856,7 +856,7 @@ namespace oracle.sql
                                 nfout = lnxrou(nfout, fracDigits - 1);
                                 mantLen = nfout.Length - 1;
 
-                                flag1 = ((nfout[lr] & 0xFF) % 10 == 1 ? 1 : 0);
+                                flag1 = ((nfout[mantLen] & 0xFF) % 10 == 1 ? 1 : 0);
                                 exp = 2 * ((nfout[lr] & 0xFF) - 0xC0);
                                 lr++;
 
