@@ -1209,7 +1209,7 @@ namespace oracle.sql
                 cstmt.registerOutParameter (2, OracleTypes.NUMERIC);
                 cstmt.registerOutParameter (4, OracleTypes.VARBINARY);
 
-                while (totalLengthRead < length) {
+                while (length > 0) {
                     // Each call asks for at most MAX_CHUNK_SIZE bytes. length is reduced after
                     // every read.
                     chunkSize = Math.Min ((int) length, LobPlsqlUtil.MAX_CHUNK_SIZE);
