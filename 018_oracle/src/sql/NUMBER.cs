@@ -1828,7 +1828,7 @@ public static sbyte[] toBytes(BigDecimal bigDec)
 }
 
 /** Converts a BigInteger to its internal representation. Values with
- * more than nineteen base-100 digits are rounded. */
+ * more than twenty base-100 digits are rounded. */
 public static sbyte[] toBytes(BigInteger bigInt)
 {
     sbyte[] hundigs = new sbyte[HUNDIGMAX];
@@ -1978,11 +1978,11 @@ public static sbyte[] toBytes(BigInteger bigInt)
        trailz -= 1;
     }
 
-    // BigInteger results keep at most nineteen digits; the twenty-first digit decides rounding.
-    if (trailz > 19)
+    // BigInteger results keep at most twenty digits; the twenty-first digit decides rounding.
+    if (trailz > 20)
     {
       int decexp = 20;
-      trailz = 19;
+      trailz = 20;
       if (hundigs[decexp] >= 50)
       {
         decexp -= 1;
