@@ -168,11 +168,11 @@ namespace oracle.sql
 			long temp = this.readLong();
 			// Values outside this window raise error 26 through check_error before any narrowing
 			// takes place.
-			if (temp > 65537L || temp < -65538L)
+			if (temp > 32767L || temp < -32768L)
 			{
 				if (OracleLog.TRACE)
 				{
-					OracleLog.print(this, 64, 32, "OracleJdbc2SQLInput.readShort: numeric overflow, the result is either > 65537 or < -65538. An exception is thrown.");
+					OracleLog.print(this, 64, 32, "OracleJdbc2SQLInput.readShort: numeric overflow, the result is either > 32767 or < -32768. An exception is thrown.");
 				}
 				DBError.check_error(26, "readShort");
 			}
