@@ -20,6 +20,7 @@ namespace oracle.sql
 		private static int SIZE_TIMESTAMP=11;
 		private static int SIZE_TIMESTAMP_NOFRAC=7;
 		private static int SIZE_DATE=7;
+		internal static readonly object zoneLock=new object();
 
 		public TIMESTAMP():base(initTimestamp())
 		{
@@ -97,8 +98,14 @@ namespace oracle.sql
 			java.util.Calendar src_calendar=java.util.Calendar.getInstance(in_timeZone);
 			java.util.Calendar dst_calendar=java.util.Calendar.getInstance(out_timeZone);
 			// The process-wide default zone is switched to the source zone while the shift is
-			// done. It is put back on line 151 only if no exception occurs before then.
+			// done. It is always put back afterwards.
+			long time_in_ms;
+			lock (zoneLock)
+			{
+			curr_timeZone=java.util.TimeZone.getDefault();
 			java.util.TimeZone.setDefault(src_calendar.getTimeZone());
+			try
+			{
 			src_calendar.set(java.util.Calendar.YEAR,year);
 			src_calendar.set(java.util.Calendar.MONTH,num[2] - MONTH_DEFAULT);
 			src_calendar.set(java.util.Calendar.DATE,num[3]);
@@ -110,8 +117,13 @@ namespace oracle.sql
 			
 			oracle.sql.TIMESTAMPLTZ.TimeZoneAdjust(connection, src_calendar, dst_calendar);
 			
-			long time_in_ms=dst_calendar.getTime().getTime();
+			time_in_ms=dst_calendar.getTime().getTime();
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(curr_timeZone);
+			}
+			}
 			java.sql.Timestamp timestamp;
 			if (len == SIZE_TIMESTAMP)
 			{

@@ -430,7 +430,11 @@ namespace oracle.sql
             sbyte[] array = ( sbyte[])new sbyte[dateSize];
             // The date is interpreted in the JVM default zone, then shifted into cal's zone. The
             // caller's cal is left holding the converted fields.
+			lock (TIMESTAMP.zoneLock)
+			{
             Calendar localDate = java.util.Calendar.getInstance();
+			try
+			{
 
 			// To set date.
 			localDate.setTime((java.util.Date)date);
@@ -453,8 +457,13 @@ namespace oracle.sql
             array[5] = (System.SByte)(cal.get(12) + 1);
             array[6] = (System.SByte)(cal.get(13) + 1);
 
+			}
+			finally
+			{
 			// This restores the JVM default, which TimeZoneAdjust replaced with cal's zone.
 			java.util.TimeZone.setDefault(localDate.getTimeZone());
+			}
+			}
 
             return (array);
         }
@@ -475,7 +484,11 @@ namespace oracle.sql
             }
 
             sbyte[] array = ( sbyte[])new sbyte[timeSize];
+			lock (TIMESTAMP.zoneLock)
+			{
             Calendar localDate = java.util.Calendar.getInstance();
+			try
+			{
 
 			// To set time.
 			localDate.setTime((java.util.Date)time);
@@ -494,7 +507,12 @@ namespace oracle.sql
             array[5] = (System.SByte)(cal.get(12) + 1);
             array[6] = (System.SByte)(cal.get(13) + 1);
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate.getTimeZone());
+			}
+			}
 
             return (array);
         }
@@ -528,7 +546,11 @@ namespace oracle.sql
             	}
 				array = ( sbyte[])new sbyte[tstzSz];
 			}
+			lock (TIMESTAMP.zoneLock)
+			{
             Calendar localDate = java.util.Calendar.getInstance();
+			try
+			{
 			localDate.setTime((java.util.Date)timestamp);
 
 			TimeZoneAdjust(conn, localDate, cal);
@@ -552,7 +574,12 @@ namespace oracle.sql
 				array[10] = (System.SByte)(timestamp.getNanos() & 0xff);
 			}
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate.getTimeZone());
+			}
+			}
 
             return (array);
         }
@@ -578,9 +605,13 @@ namespace oracle.sql
             }
 
             sbyte[] array = ( sbyte[])new sbyte[dateSize];
+			lock (TIMESTAMP.zoneLock)
+			{
 			// The current default zone is saved here because TimeZoneAdjust overwrites it. It is
 			// put back before returning.
 			java.util.TimeZone localDate = java.util.TimeZone.getDefault();
+			try
+			{
 
             // Each call makes one round trip to the database to read DBTIMEZONE, and the result is
             // assumed to have at least one row.
@@ -611,7 +642,12 @@ namespace oracle.sql
             array[5] = (System.SByte)(dbTzCalendar.get(12) + 1);
             array[6] = (System.SByte)(dbTzCalendar.get(13) + 1);
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate);
+			}
+			}
 
             return (array);
         }
@@ -631,7 +667,11 @@ namespace oracle.sql
             }
 
             sbyte[] array = ( sbyte[])new sbyte[timeSize];
+			lock (TIMESTAMP.zoneLock)
+			{
 			java.util.TimeZone localDate = java.util.TimeZone.getDefault();
+			try
+			{
 
             oracle.jdbc.OraclePreparedStatement statement = (oracle.jdbc.OraclePreparedStatement )conn.prepareStatement("SELECT DBTIMEZONE FROM DUAL");
             java.sql.ResultSet resultSet = statement.executeQuery();
@@ -666,7 +706,12 @@ namespace oracle.sql
             array[5] = (System.SByte)(dbTzCalendar.get(12) + 1);
             array[6] = (System.SByte)(dbTzCalendar.get(13) + 1);
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate);
+			}
+			}
 
             return (array);
         }
@@ -698,7 +743,11 @@ namespace oracle.sql
 				array = ( sbyte[])new sbyte[tstzSz];
 			}
 
+			lock (TIMESTAMP.zoneLock)
+			{
 			java.util.TimeZone localDate = java.util.TimeZone.getDefault();
+			try
+			{
 
             oracle.jdbc.OraclePreparedStatement statement = (oracle.jdbc.OraclePreparedStatement )conn.prepareStatement("SELECT DBTIMEZONE FROM DUAL");
             java.sql.ResultSet resultSet = statement.executeQuery();
@@ -728,7 +777,12 @@ namespace oracle.sql
 				array[10] = (System.SByte)(timestamp.getNanos() & 0xff);
 			}
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate);
+			}
+			}
 
             return (array);
         }
@@ -748,7 +802,11 @@ namespace oracle.sql
             }
 
             sbyte[] array = ( sbyte[])new sbyte[dateSize];
+			lock (TIMESTAMP.zoneLock)
+			{
 			java.util.TimeZone localDate = java.util.TimeZone.getDefault();
+			try
+			{
 
             oracle.jdbc.OraclePreparedStatement statement = (oracle.jdbc.OraclePreparedStatement )conn.prepareStatement("SELECT DBTIMEZONE FROM DUAL");
             java.sql.ResultSet resultSet = statement.executeQuery();
@@ -771,7 +829,12 @@ namespace oracle.sql
             array[5] = (System.SByte)(dbTzCalendar.get(12) + 1);
             array[6] = (System.SByte)(dbTzCalendar.get(13) + 1);
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate);
+			}
+			}
 
             return (array);
         }
@@ -792,7 +855,11 @@ namespace oracle.sql
             }
 
             sbyte[] array = ( sbyte[])new sbyte[dateSize];
+			lock (TIMESTAMP.zoneLock)
+			{
             Calendar localDate = java.util.Calendar.getInstance();
+			try
+			{
 
 			localDate.setTime((java.util.Date)DATE.toDate(((oracle.sql.DATE)date).toBytes()));
 
@@ -806,7 +873,12 @@ namespace oracle.sql
             array[5] = (System.SByte)(cal.get(12) + 1);
             array[6] = (System.SByte)(cal.get(13) + 1);
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate.getTimeZone());
+			}
+			}
 
             return (array);
         }
@@ -819,7 +891,6 @@ namespace oracle.sql
 			// overflow data in the copy loop below.
 			int len = bytes.Length;
 			int[] data;
-			java.util.TimeZone defaultTimeZone = java.util.TimeZone.getDefault();
 
 			if(len == SIZE_TIMESTAMPLTZ){
 
@@ -855,6 +926,12 @@ namespace oracle.sql
             resultSet.close();
             statement.close();
 
+			long timeVal;
+			lock (TIMESTAMP.zoneLock)
+			{
+			java.util.TimeZone defaultTimeZone = java.util.TimeZone.getDefault();
+			try
+			{
 			Calendar dbTzCalendar = TIMESTAMPLTZ.getDbTzCalendar(dbTimeZone);
 			Calendar userCalendar = TIMESTAMPLTZ.getSessCalendar(conn);
 
@@ -873,9 +950,14 @@ namespace oracle.sql
 			// userCalendar now holds the same wall-clock fields in the session zone, and its
 			// instant becomes the result.
 			TimeZoneAdjust(conn, dbTzCalendar, userCalendar);
-			long timeVal = userCalendar.getTime().getTime();
+			timeVal = userCalendar.getTime().getTime();
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(defaultTimeZone);
+			}
+			}
 
 			java.sql.Date dt = new java.sql.Date(timeVal);
 			oracle.sql.DATE returnDATE = new oracle.sql.DATE(dt);
@@ -904,10 +986,14 @@ namespace oracle.sql
 
 			int javaYear = TIMESTAMPLTZ.getJavaYear(data[0], data[1]);
 
+			long timeVal;
+			lock (TIMESTAMP.zoneLock)
+			{
 			java.util.Calendar userCalendar = java.util.Calendar.getInstance();
+			try
+			{
 			// The caller's cal is the source zone here, and the result is moved into the JVM
-			// default zone. The default is changed to cal's zone first and is never restored to
-			// its earlier value.
+			// default zone. The default is changed to cal's zone first and put back below.
 			java.util.TimeZone.setDefault(cal.getTimeZone());
 			cal.set(1, javaYear);
 			cal.set(2, data[2]-1);
@@ -917,9 +1003,14 @@ namespace oracle.sql
 			cal.set(13, data[6]-1);
 
 			TimeZoneAdjust(conn, cal, userCalendar);
-			long timeVal = userCalendar.getTime().getTime();
+			timeVal = userCalendar.getTime().getTime();
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(userCalendar.getTimeZone());
+			}
+			}
 
 			java.sql.Date dt = new java.sql.Date(timeVal);
 			oracle.sql.DATE returnDATE = new oracle.sql.DATE(dt);
@@ -933,7 +1024,6 @@ namespace oracle.sql
 
 			int len = bytes.Length;
 			int[] data;
-			java.util.TimeZone localDate = java.util.TimeZone.getDefault();
 
 			if(len == SIZE_TIMESTAMPLTZ){
 				int tstzSz = SIZE_TIMESTAMPLTZ;
@@ -967,6 +1057,12 @@ namespace oracle.sql
             resultSet.close();
             statement.close();
 
+			long timeVal;
+			lock (TIMESTAMP.zoneLock)
+			{
+			java.util.TimeZone localDate = java.util.TimeZone.getDefault();
+			try
+			{
 			Calendar dbTzCalendar = TIMESTAMPLTZ.getDbTzCalendar(dbTimeZone);
 			Calendar userCalendar = TIMESTAMPLTZ.getSessCalendar(conn);
 
@@ -984,9 +1080,14 @@ namespace oracle.sql
 			dbTzCalendar.set(14, 0);
 
 			TimeZoneAdjust(conn, dbTzCalendar, userCalendar);
-			long timeVal = userCalendar.getTime().getTime();
+			timeVal = userCalendar.getTime().getTime();
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate);
+			}
+			}
 
 			java.sql.Date dt = new java.sql.Date(timeVal);
 
@@ -1024,7 +1125,12 @@ namespace oracle.sql
 
 			int javaYear = TIMESTAMPLTZ.getJavaYear(data[0], data[1]);
 
+			long timeVal;
+			lock (TIMESTAMP.zoneLock)
+			{
 			java.util.Calendar localDate = java.util.Calendar.getInstance();
+			try
+			{
 			java.util.TimeZone.setDefault(cal.getTimeZone());
 			cal.set(1, javaYear);
 			cal.set(2, data[2]-1);
@@ -1037,7 +1143,13 @@ namespace oracle.sql
 			// localDate was created before the default changed, so it keeps the earlier default
 			// zone as its target.
 			TimeZoneAdjust(conn, cal, localDate);
-			long timeVal = localDate.getTime().getTime();
+			timeVal = localDate.getTime().getTime();
+			}
+			finally
+			{
+			java.util.TimeZone.setDefault(localDate.getTimeZone());
+			}
+			}
 
 			java.sql.Date dt = new java.sql.Date(timeVal);
 
@@ -1113,7 +1225,6 @@ namespace oracle.sql
 
 			int len = bytes.Length;
 			int[] data;
-			java.util.TimeZone localDate = java.util.TimeZone.getDefault();
 
 			if(len == SIZE_TIMESTAMPLTZ){
 				int tstzSz = SIZE_TIMESTAMPLTZ;
@@ -1147,6 +1258,12 @@ namespace oracle.sql
             resultSet.close();
             statement.close();
 
+			long timeVal;
+			lock (TIMESTAMP.zoneLock)
+			{
+			java.util.TimeZone localDate = java.util.TimeZone.getDefault();
+			try
+			{
 			Calendar dbTzCalendar = TIMESTAMPLTZ.getDbTzCalendar(dbTimeZone);
 			Calendar userCalendar = TIMESTAMPLTZ.getSessCalendar(conn);
 
@@ -1161,9 +1278,14 @@ namespace oracle.sql
 			dbTzCalendar.set(13, data[6]-1);
 
 			TimeZoneAdjust(conn, dbTzCalendar, userCalendar);
-			long timeVal = userCalendar.getTime().getTime();
+			timeVal = userCalendar.getTime().getTime();
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate);
+			}
+			}
 
 			java.sql.Time tm = new java.sql.Time(timeVal);
 
@@ -1201,7 +1323,12 @@ namespace oracle.sql
 
 			int javaYear = TIMESTAMPLTZ.getJavaYear(data[0], data[1]);
 
+			long timeVal;
+			lock (TIMESTAMP.zoneLock)
+			{
 			java.util.Calendar localDate = java.util.Calendar.getInstance();
+			try
+			{
 			java.util.TimeZone.setDefault(cal.getTimeZone());
 			cal.set(1, javaYear);
 			cal.set(2, data[2]-1);
@@ -1211,9 +1338,14 @@ namespace oracle.sql
 			cal.set(13, data[6]-1);
 
 			TimeZoneAdjust(conn, cal, localDate);
-			long timeVal = localDate.getTime().getTime();
+			timeVal = localDate.getTime().getTime();
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate.getTimeZone());
+			}
+			}
 
 			java.sql.Time tm = new java.sql.Time(timeVal);
 
@@ -1226,7 +1358,6 @@ namespace oracle.sql
 
 			int len = bytes.Length;
 			int[] data;
-			java.util.TimeZone defaultTimeZone = java.util.TimeZone.getDefault();
 
 			if(len == SIZE_TIMESTAMPLTZ){
 
@@ -1260,6 +1391,12 @@ namespace oracle.sql
             resultSet.close();
             statement.close();
 
+			long timeVal;
+			lock (TIMESTAMP.zoneLock)
+			{
+			java.util.TimeZone defaultTimeZone = java.util.TimeZone.getDefault();
+			try
+			{
 			Calendar dbTzCalendar = TIMESTAMPLTZ.getDbTzCalendar(dbTimeZone);
 			Calendar userCalendar = TIMESTAMPLTZ.getSessCalendar(conn);
 
@@ -1275,9 +1412,14 @@ namespace oracle.sql
 			dbTzCalendar.set(14, 0);
 
 			TimeZoneAdjust(conn, dbTzCalendar, userCalendar);
-			long timeVal = userCalendar.getTime().getTime();
+			timeVal = userCalendar.getTime().getTime();
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(defaultTimeZone);
+			}
+			}
 
 			java.sql.Timestamp oj = new java.sql.Timestamp(timeVal);
 			int tstzNanos = 0;
@@ -1334,7 +1476,12 @@ namespace oracle.sql
 
 			int javaYear = TIMESTAMPLTZ.getJavaYear(data[0], data[1]);
 
+			long timeVal;
+			lock (TIMESTAMP.zoneLock)
+			{
 			java.util.Calendar localDate = java.util.Calendar.getInstance();
+			try
+			{
 			java.util.TimeZone.setDefault(cal.getTimeZone());
 			cal.set(1, javaYear);
 			cal.set(2, data[2]-1);
@@ -1345,9 +1492,14 @@ namespace oracle.sql
 			cal.set(14, 0);
 
 			TimeZoneAdjust(conn, cal, localDate);
-			long timeVal = localDate.getTime().getTime();
+			timeVal = localDate.getTime().getTime();
 
+			}
+			finally
+			{
 			java.util.TimeZone.setDefault(localDate.getTimeZone());
+			}
+			}
 
 			java.sql.Timestamp oj = new java.sql.Timestamp(timeVal);
 			int tstzNanos = 0;
