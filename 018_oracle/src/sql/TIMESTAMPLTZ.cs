@@ -106,7 +106,7 @@ namespace oracle.sql
         
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
 		[global::System.Obsolete()]
-        public TIMESTAMPLTZ(  java.sql.Connection conn,  java.util.Calendar cal,  string str) : base(toBytes(conn, getSessCalendar(conn), str)){
+        public TIMESTAMPLTZ(  java.sql.Connection conn,  java.util.Calendar cal,  string str) : base(toBytes(conn, cal, str)){
         }
         
 		[JavaThrownExceptions("1;java/sql/SQLException;")]
