@@ -572,8 +572,20 @@ namespace oracle.sql {
                     var offsetDST = new OffsetDST();
                     var localOffset = TIMEZONETAB.getLocalOffset(instance, id, offsetDST);
                     offset = offsetDST.getOFFSET();
-                    // Unlike the other encoders, this path never adds the daylight hour for a
-                    // region zone.
+                    // As in the other encoders, the daylight hour is added for a region zone when
+                    // the instant is in daylight time.
+                    if (inDaylight != 0 && localOffset == 1)
+                    {
+                        if (offsetDST.getDSTFLAG() == 0)
+                        {
+                            offset = offset + HOUR_MILLISECOND;
+                        }
+                        else
+                        {
+                            var sQLException1 = new SQLException();
+                            throw sQLException1;
+                        }
+                    }
                     result[11] = (sbyte) setHighOrderbits(ZONEIDMAP.getID(zoneName));
                     result[11] = (sbyte) (result[11] | REGIONIDBIT);
                     result[12] = (sbyte) setLowOrderbits(ZONEIDMAP.getID(zoneName));
@@ -853,7 +865,7 @@ namespace oracle.sql {
                         TIMEZONETAB.updateTable(conn, id);
                     }
                     var offsetDST = new OffsetDST();
-                    var localOffset = TIMEZONETAB.getLocalOffset(cal, id, offsetDST);
+                    var localOffset = TIMEZONETAB.getLocalOffset(instance, id, offsetDST);
                     offset = offsetDST.getOFFSET();
                     if (inDaylight != 0 && localOffset == 1)
                     {
