@@ -267,9 +267,8 @@ namespace oracle.sql.converter {
             // through to the single-char lookup.
             if ((in1[i] >= (char)0xD800) && (in1[i] < (char)0xDC00)) {
                 if ((i+1 < inlen) && (in1[i+1] >= (char)0xDC00) && (in1[i+1] <= (char)0xDFFF)) {
-                    // Pairs go through the replacement lookup even in this strict method, so an
-                    // unmapped pair yields the two-byte replacement instead of throwing.
-                    oracle = this.toOracleCharacterWithReplacement(in1[i], in1[i+1]);
+                    // Pairs go through the strict lookup as well, so an unmapped pair throws.
+                    oracle = this.toOracleCharacter(in1[i], in1[i+1]);
                     i++;
                 } else {
                     java.sql.SQLException sqle = new java.sql.SQLException ("Cannot map Unicode to Oracle character.");
