@@ -107,9 +107,9 @@ namespace oracle.sql.converter
 				{
 					if (i + 1 < length && chars[i + 1] >= 56320 && chars[i + 1] <= 57343)
 					{
-						// Surrogate pairs use the replacement lookup here and do not throw when
-						// unmapped; only single chars and lone high surrogates raise an error.
-						oraChar = toOracleCharacterWithReplacement(chars[i], chars[i + 1]);
+						// Surrogate pairs use the strict lookup as well, so an unmapped pair
+						// raises an error like single chars and lone high surrogates.
+						oraChar = toOracleCharacter(chars[i], chars[i + 1]);
 						i = 1 + i;
 					}
 					else
