@@ -195,7 +195,7 @@ using com.ms.vjsharp.cor;
 				{
 					if ((k + 1 < length) && (theChars[k + 1] >= 56320) && (theChars[k + 1] <= 57343))
 					{
-						oraChar = this.toOracleCharacterWithReplacement(theChars[k], theChars[k + 1]);
+						oraChar = this.toOracleCharacter(theChars[k], theChars[k + 1]);
 						k = 1 + k;
 					}
 					else
@@ -229,6 +229,12 @@ using com.ms.vjsharp.cor;
 					}
 					theBytes1[byteCount++] = (sbyte) oraChar;
 				}
+			}
+			
+			if (mode == 14)
+			{
+				mode = 15;
+				theBytes1[byteCount++] = 15;
 			}
 			
 			if (byteCount < theBytes1.Length)
@@ -276,9 +282,7 @@ using com.ms.vjsharp.cor;
 					else
 					{
 					// replaced by the replacement character
-						theBytes1[byteCount++] = (sbyte) (m_2ByteOraCharReplacement >> 8);
-						
-						theBytes1[byteCount++] = (sbyte) m_2ByteOraCharReplacement;
+						oraChar = m_2ByteOraCharReplacement;
 					}
 				}
 				else
