@@ -3,12 +3,12 @@
 
 usage: python3 build/lists.py [build/X/X.csproj ...]
 
-Like ../shared/excluded --retry: every file of the folders a project names comes back in, the project is built,
+Every file that a project's Compile items name comes back in, the project is built,
 and the files with compile errors go out, round after round, until it builds. A first-commit file goes to
 build/excluded.txt; a new file (a missing type written for the build) that fails because a first-commit file it
 needs is still listed goes to build/waiting.txt instead of stopping the run.
 """
-import os, re, subprocess, sys
+import json, os, re, subprocess, sys
 
 def git(*a):
     return subprocess.run(['git', *a], capture_output=True, text=True, check=True).stdout
@@ -16,10 +16,17 @@ def git(*a):
 top = git('rev-parse', '--show-toplevel').strip()
 os.chdir(top)
 root = git('rev-list', '--max-parents=0', 'HEAD').split()[-1]
+# the first commit's files under the paths they have now, following each commit's renames
 first = set(git('ls-tree', '-r', '--name-only', root).splitlines())
+for line in git('log', '--reverse', '-M', '--name-status', '--format=', root + '..HEAD').splitlines():
+    status, *paths = line.split('\t')
+    if status.startswith('R') and paths[0] in first:
+        first.discard(paths[0]); first.add(paths[1])
+    elif status == 'D':
+        first.discard(paths[0])
 ERR = re.compile(r'^\s*(.+?)\((\d+),(\d+)\): error (CS\d+): ')
 # its #line directives report its errors under a file that does not exist: such an error is counted as its own
-LINE_MAPPED = '006_genrap/src/manip/impl/complex/text/BaseRefFunctions.cs'
+LINE_MAPPED = 'src/genrap/manip/impl/complex/text/BaseRefFunctions.cs'
 
 def read(name):
     p = os.path.join('build', name)
@@ -30,9 +37,11 @@ def write(name, paths):
         f.write(''.join(p + '\n' for p in sorted(paths)))
 
 def refresh(proj):
-    folders = set(re.findall(r'\b(\d{3})_', open(proj).read()))
-    excluded = {p for p in read('excluded.txt') if p[:3] not in folders}
-    waiting = {p for p in read('waiting.txt') if p[:3] not in folders}
+    items = json.loads(subprocess.run(['dotnet', 'msbuild', proj, '-getItem:Compile', '-nologo'],
+                                      capture_output=True, text=True, check=True).stdout)['Items']['Compile']
+    files = {os.path.relpath(i['FullPath'], top) for i in items}
+    excluded = {p for p in read('excluded.txt') if p not in files}
+    waiting = {p for p in read('waiting.txt') if p not in files}
     while True:
         write('excluded.txt', excluded)
         write('waiting.txt', waiting)
