@@ -1,6 +1,6 @@
-// J# runtime replacement (stand-in for vjslib): the javax interfaces that 018_oracle implements but does not declare
+// J# runtime replacement (stand-in for vjslib): the javax interfaces that the Oracle driver implements but does not declare
 // (javax.naming.Referenceable, javax.naming.spi.ObjectFactory, javax.transaction.xa.XAResource).
-// Their methods take or return javax.naming/javax.transaction.xa types that 018_oracle declares, which this assembly
+// Their methods take or return javax.naming/javax.transaction.xa types that the Oracle driver declares, which this assembly
 // cannot see, so they carry only what needs no such type; the implementing classes define the rest.
 
 namespace javax.naming

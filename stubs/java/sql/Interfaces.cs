@@ -1,6 +1,6 @@
 // J# runtime replacement (stand-in for vjslib): the JDBC interfaces (Connection, Statement, PreparedStatement, CallableStatement,
-// ResultSet, ResultSetMetaData, DatabaseMetaData, Driver) with the JDBC 1-3 members that 018_oracle implements.
-// Members typed with java.sql.Array/Blob/Clob/Ref are left out: 018_oracle declares those types and this assembly cannot see them.
+// ResultSet, ResultSetMetaData, DatabaseMetaData, Driver) with the JDBC 1-3 members that the Oracle driver implements.
+// Members typed with java.sql.Array/Blob/Clob/Ref are left out: the Oracle driver declares those types and this assembly cannot see them.
 
 namespace java.sql
 {

@@ -1,4 +1,4 @@
-// J# runtime replacement (stand-in for the javapp converter runtime used by 014_seeshell): its marker attributes,
+// J# runtime replacement (stand-in for the javapp converter runtime used by seeshell): its marker attributes,
 // Converter.toInt with Java's narrowing, and Util (named only in a using alias).
 using System;
 
