@@ -9,7 +9,7 @@ namespace genrap.ui.appLogic.main {
 	
 	public partial class ActionsFactoryEnabledHelper {
 		
-		public class jr : Filter {
+		public class AlwaysTrueFilter : Filter {
 			/// <summary>
 			/// Ignores its argument and always yields Boolean.TRUE.
 			/// </summary>
@@ -379,7 +379,7 @@ namespace genrap.ui.appLogic.main {
 			return filter;
 		}
 		
-		public class js : Filter {
+		public class AlwaysFalseFilter : Filter {
 			/// <summary>
 			/// Ignores its argument and always yields Boolean.FALSE.
 			/// </summary>

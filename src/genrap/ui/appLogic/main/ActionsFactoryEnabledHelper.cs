@@ -17,12 +17,12 @@ namespace genrap.ui.appLogic.main
     /// the editor state use it, such as keys, register, about, help, toolbox, config, privileges
     /// and several document commands.
     /// </summary>
-    private static readonly Filter FILTER_CONST_TRUE = new jr();
+    private static readonly Filter FILTER_CONST_TRUE = new AlwaysTrueFilter();
     /// <summary>
     /// A shared filter that always reports the command as disabled. It is used only when a needed
     /// save procedure or Excel renderer capability is missing.
     /// </summary>
-    private static readonly Filter FILTER_CONST_FALSE = new js();
+    private static readonly Filter FILTER_CONST_FALSE = new AlwaysFalseFilter();
 
     #endregion // Constants
 
