@@ -389,7 +389,7 @@ namespace genrap.ui.appLogic.main {
 			}
 		}
 		
-		public class jt : Filter {
+		public class ExpandAggregationFilter : Filter {
 			virtual public object filter(object o) {
 				// Each filter below casts its argument to AppActionsEnabled. Any other type throws
 				// InvalidCastException, and a null argument fails when getLogic is called.
@@ -398,51 +398,52 @@ namespace genrap.ui.appLogic.main {
 			}
 		}
 		
-		public class ju : Filter {
+		public class ReplaceWithAvgFilter : Filter {
 			virtual public object filter(object o) {
 				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
 				return res;
 			}
 		}
 		
-		public class jv : Filter {
+		public class ReplaceWithCountFilter : Filter {
 			virtual public object filter(object o) {
 				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncGeneral());
 				return res;
 			}
 		}
 		
-		public class jw : Filter {
+		public class ReplaceWithExistsFilter : Filter {
 			virtual public object filter(object o) {
-				// Same check as jv: both are enabled by getCanAddAgrFuncGeneral.
+				// Same check as ReplaceWithCountFilter: both are enabled by getCanAddAgrFuncGeneral.
 				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncGeneral());
 				return res;
 			}
 		}
 		
-		public class jx : Filter {
+		public class ReplaceWithMaxFilter : Filter {
 			virtual public object filter(object o) {
-				// jx, jy, jz and ju all read getCanAddAgrFuncMath, so they always agree.
+				// ReplaceWithMaxFilter, ReplaceWithMinFilter, ReplaceWithSumFilter and ReplaceWithAvgFilter
+				// all read getCanAddAgrFuncMath, so they always agree.
 				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
 				return res;
 			}
 		}
 		
-		public class jy : Filter {
-			virtual public object filter(object o) {
-				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
-				return res;
-			}
-		}
-		
-		public class jz : Filter {
+		public class ReplaceWithMinFilter : Filter {
 			virtual public object filter(object o) {
 				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
 				return res;
 			}
 		}
 		
-		public class ka : Filter {
+		public class ReplaceWithSumFilter : Filter {
+			virtual public object filter(object o) {
+				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
+				return res;
+			}
+		}
+		
+		public class BenfordOneFilter : Filter {
 			virtual public object filter(object o) {
 				// The analysis filters read getAnalysis rather than getLogic. Each one maps a
 				// single boolean flag straight to Boolean.TRUE or Boolean.FALSE.
@@ -457,7 +458,7 @@ namespace genrap.ui.appLogic.main {
 				return res;
 			}
 		}
-		public class kb : Filter {
+		public class BenfordThreeFilter : Filter {
 			virtual public object filter(object o) {
 				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
 				object res;
@@ -470,7 +471,7 @@ namespace genrap.ui.appLogic.main {
 				return res;
 			}
 		}
-		public class kc : Filter {
+		public class BenfordTwoFilter : Filter {
 			virtual public object filter(object o) {
 				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
 				object res;
@@ -483,7 +484,7 @@ namespace genrap.ui.appLogic.main {
 				return res;
 			}
 		}
-		public class kd : Filter {
+		public class DetectGapFilter : Filter {
 			virtual public object filter(object o) {
 				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
 				object res;
@@ -496,7 +497,7 @@ namespace genrap.ui.appLogic.main {
 				return res;
 			}
 		}
-		public class ke : Filter {
+		public class DuplicateDetectionFilter : Filter {
 			virtual public object filter(object o) {
 				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
 				object res;
@@ -509,7 +510,7 @@ namespace genrap.ui.appLogic.main {
 				return res;
 			}
 		}
-		public class kf : Filter {
+		public class StratificationFilter : Filter {
 			virtual public object filter(object o) {
 				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
 				object res;
@@ -522,7 +523,7 @@ namespace genrap.ui.appLogic.main {
 				return res;
 			}
 		}
-		public class kg : Filter {
+		public class StratificationDateFilter : Filter {
 			virtual public object filter(object o) {
 				AnalysisActionsEnabled analysisFlags = ((AppActionsEnabled)o).getAnalysis();
 				object res;

@@ -137,19 +137,19 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(AdvancedAction action)
     {
       if (action.isExpand())
-        return new jt();
+        return new ExpandAggregationFilter();
       else if (action.isReplaceWithAvg())
-        return new ju();
+        return new ReplaceWithAvgFilter();
       else if (action.isReplaceWithCount())
-        return new jv();
+        return new ReplaceWithCountFilter();
       else if (action.isReplaceWithExists())
-        return new jw();
+        return new ReplaceWithExistsFilter();
       else if (action.isReplaceWithMax())
-        return new jx();
+        return new ReplaceWithMaxFilter();
       else if (action.isReplaceWithMin())
-        return new jy();
+        return new ReplaceWithMinFilter();
       else if (action.isReplaceWithSum())
-        return new jz();
+        return new ReplaceWithSumFilter();
       else
         throw Err.errM(action);
     }
@@ -175,19 +175,19 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(AnalysisAction action)
     {
       if (action.isBenfordOne())
-        return new ka();
+        return new BenfordOneFilter();
       else if (action.isBenfordThree())
-        return new kb();
+        return new BenfordThreeFilter();
       else if (action.isBenfordTwo())
-        return new kc();
+        return new BenfordTwoFilter();
       else if (action.isDetectGap())
-        return new kd();
+        return new DetectGapFilter();
       else if (action.isDuplicateDetection())
-        return new ke();
+        return new DuplicateDetectionFilter();
       else if (action.isStratification())
-        return new kf();
+        return new StratificationFilter();
       else if (action.isStratificationDate())
-        return new kg();
+        return new StratificationDateFilter();
       else
         throw Err.errM(action);
     }
