@@ -536,7 +536,7 @@ namespace genrap.ui.appLogic.main {
 				return res;
 			}
 		}
-		public class kh : Filter {
+		public class ShowBackgroundStyleDialogFilter : Filter {
 			virtual public object filter(object o) {
 				AppActionsEnabled applierActions = (AppActionsEnabled)o;
 				// Wraps the flag in a new Boolean instead of going through BoolOptionHelper. The
@@ -546,24 +546,24 @@ namespace genrap.ui.appLogic.main {
 				return res;
 			}
 		}
-		public class ki : Filter {
+		public class BarcodeIntoExpressionFilter : Filter {
 			virtual public object filter(object o) {
 				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanEditBarcode());
 				return res;
 			}
 		}
-		public class kj : Filter {
+		public class EditBarcodeFilter : Filter {
 			virtual public object filter(object o) {
-				// Same flag as ki: both are enabled by getCanEditBarcode.
+				// Same flag as BarcodeIntoExpressionFilter: both are enabled by getCanEditBarcode.
 				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanEditBarcode());
 				return res;
 			}
 		}
-		public partial class kk : Filter {
+		public partial class AllBordersEnabledFilter : Filter {
 			virtual public object filter(object o) {
 				AppActionsEnabled applierActions = (AppActionsEnabled)o;
-				// Like kh, this builds a new Boolean from getCanChangeBorders, so the result is
-				// not one of the shared TRUE and FALSE instances.
+				// Like ShowBackgroundStyleDialogFilter, this builds a new Boolean from getCanChangeBorders,
+				// so the result is not one of the shared TRUE and FALSE instances.
 				object res = new Boolean((applierActions.getLogic().getCanChangeBorders()));
 				return res;
 			}

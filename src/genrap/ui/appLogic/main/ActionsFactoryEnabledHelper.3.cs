@@ -6,10 +6,10 @@ using ocean.models;
 
 namespace genrap.ui.appLogic.main {
     public partial class ActionsFactoryEnabledHelper {
-        public partial class kk : Filter {
+        public partial class AllBordersEnabledFilter : Filter {
         }
 
-        public /*internal*/ class kl : Filter {
+        public /*internal*/ class BottomBordersEnabledFilter : Filter {
             /// <summary>
             /// The argument must be an AppActionsEnabled. Any other type throws
             /// InvalidCastException, and a null argument fails with NullReferenceException when
@@ -26,18 +26,18 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class km : Filter {
+        public /*internal*/ class HorizBordersEnabledFilter : Filter {
             public virtual object filter(object o) {
                 {
-                    // Same test as kl. If this filter should ever follow another rule, change only
-                    // this class; the other background-style filters keep reading
+                    // Same test as BottomBordersEnabledFilter. If this filter should ever follow another
+                    // rule, change only this class; the other background-style filters keep reading
                     // getCanChangeBackgroundStyle.
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanChangeBackgroundStyle());
                 }
             }
         }
 
-        public /*internal*/ class kn : Filter {
+        public /*internal*/ class InnerBordersEnabledFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanChangeBackgroundStyle());
@@ -45,7 +45,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class ko : Filter {
+        public /*internal*/ class LeftBordersEnabledFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanChangeBackgroundStyle());
@@ -53,7 +53,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class kp : Filter {
+        public /*internal*/ class NoneBordersEnabledFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanChangeBackgroundStyle());
@@ -61,7 +61,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class kq : Filter {
+        public /*internal*/ class OuterBordersEnabledFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanChangeBackgroundStyle());
@@ -69,7 +69,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class kr : Filter {
+        public /*internal*/ class RightBordersEnabledFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanChangeBackgroundStyle());
@@ -77,7 +77,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class ks : Filter {
+        public /*internal*/ class ShowBordersDialogFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanChangeBackgroundStyle());
@@ -85,7 +85,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class kt : Filter {
+        public /*internal*/ class TopBordersEnabledFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanChangeBackgroundStyle());
@@ -93,7 +93,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class ku : Filter {
+        public /*internal*/ class VertBordersEnabledFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanChangeBackgroundStyle());
@@ -101,7 +101,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class kv : Filter {
+        public /*internal*/ class AlignBottomCenterFilter : Filter {
             public virtual object filter(object o) {
                 {
                     // The answer comes only from getCanAlignCell, read fresh on each call. Nothing
@@ -112,25 +112,17 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class kw : Filter {
+        public /*internal*/ class AlignBottomLeftFilter : Filter {
             public virtual object filter(object o) {
                 {
-                    // Same test as kv. Changing the rule here does not affect the other alignment
-                    // filters, since each one reads getCanAlignCell on its own.
+                    // Same test as AlignBottomCenterFilter. Changing the rule here does not affect the
+                    // other alignment filters, since each one reads getCanAlignCell on its own.
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanAlignCell());
                 }
             }
         }
 
-        public /*internal*/ class kx : Filter {
-            public virtual object filter(object o) {
-                {
-                    return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanAlignCell());
-                }
-            }
-        }
-
-        public /*internal*/ class ky : Filter {
+        public /*internal*/ class AlignBottomRightFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanAlignCell());
@@ -138,7 +130,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class kz : Filter {
+        public /*internal*/ class AlignMiddleCenterFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanAlignCell());
@@ -146,7 +138,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class la : Filter {
+        public /*internal*/ class AlignMiddleLeftFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanAlignCell());
@@ -154,7 +146,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class lb : Filter {
+        public /*internal*/ class AlignMiddleRightFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanAlignCell());
@@ -162,7 +154,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class lc : Filter {
+        public /*internal*/ class AlignTopCenterFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanAlignCell());
@@ -170,7 +162,15 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class ld : Filter {
+        public /*internal*/ class AlignTopLeftFilter : Filter {
+            public virtual object filter(object o) {
+                {
+                    return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanAlignCell());
+                }
+            }
+        }
+
+        public /*internal*/ class AlignTopRightFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return (object)new Boolean(((AppActionsEnabled)o).getLogic().getCanAlignCell());

@@ -208,7 +208,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(BackgroundStyleAction action)
     {
       if (action.isShowBackgroundStyleDialog())
-        return new kh();
+        return new ShowBackgroundStyleDialogFilter();
       else
         throw Err.errM(action);
     }
@@ -220,11 +220,11 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(BarcodeAction action)
     {
       if (action.isBarcodeIntoExpression())
-        return new ki();
+        return new BarcodeIntoExpressionFilter();
       else if (action.isCreate())
         return getLogicEnabledFilter();
       else if (action.isEdit())
-        return new kj();
+        return new EditBarcodeFilter();
       else
         throw Err.errM(action);
     }
@@ -232,27 +232,27 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(BordersAction action)
     {
       if (action.isAllBorders())
-        return new kk();
+        return new AllBordersEnabledFilter();
       else if (action.isBottomBorders())
-        return new kl();
+        return new BottomBordersEnabledFilter();
       else if (action.isHorizBorders())
-        return new km();
+        return new HorizBordersEnabledFilter();
       else if (action.isInnerBorders())
-        return new kn();
+        return new InnerBordersEnabledFilter();
       else if (action.isLeftBorders())
-        return new ko();
+        return new LeftBordersEnabledFilter();
       else if (action.isNoneBorders())
-        return new kp();
+        return new NoneBordersEnabledFilter();
       else if (action.isOuterBorders())
-        return new kq();
+        return new OuterBordersEnabledFilter();
       else if (action.isRightBorders())
-        return new kr();
+        return new RightBordersEnabledFilter();
       else if (action.isShowBordersDialog())
-        return new ks();
+        return new ShowBordersDialogFilter();
       else if (action.isTopBorders())
-        return new kt();
+        return new TopBordersEnabledFilter();
       else if (action.isVertBorders())
-        return new ku();
+        return new VertBordersEnabledFilter();
       else
         throw Err.errM(action);
     }
@@ -260,23 +260,23 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(CellAlignmentAction action)
     {
       if (action.isAlignBottomCenter())
-        return new kv();
+        return new AlignBottomCenterFilter();
       else if (action.isAlignBottomLeft())
-        return new kw();
+        return new AlignBottomLeftFilter();
       else if (action.isAlignBottomRight())
-        return new kx();
+        return new AlignBottomRightFilter();
       else if (action.isAlignMiddleCenter())
-        return new ky();
+        return new AlignMiddleCenterFilter();
       else if (action.isAlignMiddleLeft())
-        return new kz();
+        return new AlignMiddleLeftFilter();
       else if (action.isAlignMiddleRight())
-        return new la();
+        return new AlignMiddleRightFilter();
       else if (action.isAlignTopCenter())
-        return new lb();
+        return new AlignTopCenterFilter();
       else if (action.isAlignTopLeft())
-        return new lc();
+        return new AlignTopLeftFilter();
       else if (action.isAlignTopRight())
-        return new ld();
+        return new AlignTopRightFilter();
       else
         throw Err.errM(action);
     }
