@@ -178,7 +178,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class le : Filter {
+        public /*internal*/ class ChartBarTypeFilter : Filter {
             public virtual object filter(object o) {
                 {
                     // Unlike the filters above, this one does not wrap a plain bool in a new
@@ -189,17 +189,17 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class lf : Filter {
+        public /*internal*/ class ChartIntoGridFilter : Filter {
             public virtual object filter(object o) {
                 {
-                    // Same conversion as le, over the same getIsChart value, so both filters give
-                    // the same answer for the same state.
+                    // Same conversion as ChartBarTypeFilter, over the same getIsChart value, so
+                    // both filters give the same answer for the same state.
                     return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
                 }
             }
         }
 
-        public /*internal*/ class lg : Filter {
+        public /*internal*/ class ChartDeleteBackgroundFilter : Filter {
             public virtual object filter(object o) {
                 {
                     // The chart visibility filters from here on each read one getter from the
@@ -210,7 +210,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class lh : Filter {
+        public /*internal*/ class ChartDeleteDataAreaFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartDataAreaVisible());
@@ -218,7 +218,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class li : Filter {
+        public /*internal*/ class ChartDeleteHGridFilter : Filter {
             public virtual object filter(object o) {
                 {
                     // The horizontal grid and the horizontal grid wall are read through separate
@@ -229,7 +229,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class lj : Filter {
+        public /*internal*/ class ChartDeleteHGridWallFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartHGridWallVisible());
@@ -237,7 +237,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class lk : Filter {
+        public /*internal*/ class ChartDeleteLegendFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartLegendVisible());
@@ -245,7 +245,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public /*internal*/ class ll : Filter {
+        public /*internal*/ class ChartDeleteTitleFilter : Filter {
             public virtual object filter(object o) {
                 {
                     return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartTitleVisible());
@@ -253,7 +253,7 @@ namespace genrap.ui.appLogic.main {
             }
         }
 
-        public partial class lm : Filter {
+        public partial class ChartDeleteVGridFilter : Filter {
             public virtual object filter(object o) {
                 {
                     // The vertical grid uses getIsChartVGridVisible, which is separate from both

@@ -8,14 +8,15 @@ namespace genrap.ui.appLogic.main
 		
 		// Inner classes
 	
-		public partial class lm : Filter
+		public partial class ChartDeleteVGridFilter : Filter
 		{
 		}
 		/// <summary>
-		/// Each command gets its own filter class even when the flag is shared. ln and me both read
-		/// the vertical grid wall flag.
+		/// Each command gets its own filter class even when the flag is shared.
+		/// ChartDeleteVGridWallFilter and ChartEditVGridWallFilter both read the vertical grid wall
+		/// flag.
 		/// </summary>
-		public class ln : Filter
+		public class ChartDeleteVGridWallFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -26,35 +27,38 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class lo : Filter
+		public class ChartDeleteXAxisFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				// lo, mf and mg all read the X axis visibility flag.
+				// ChartDeleteXAxisFilter, ChartEditXAxisFilter and ChartEditXAxisContextFilter all
+				// read the X axis visibility flag.
 				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXVisible());
 				return a;
 			}
 		}
-		public class lp : Filter
+		public class ChartDeleteXLabelFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				// lp and mh read the X axis labels flag, and lr and ml read the Y axis labels
+				// ChartDeleteXLabelFilter and ChartEditXLabelFilter read the X axis labels flag,
+				// and ChartDeleteYLabelFilter and ChartEditYLabelFilter read the Y axis labels
 				// flag.
 				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXLabelsVisible());
 				return a;
 			}
 		}
-		public class lq : Filter
+		public class ChartDeleteYAxisFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				// lq, mi, mj and mk all read the Y axis visibility flag.
+				// ChartDeleteYAxisFilter, ChartEditYAxisFilter, ChartEditYAxisContextFilter and
+				// UnusedChartAxeYVisibleFilter all read the Y axis visibility flag.
 				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYVisible());
 				return a;
 			}
 		}
-		public class lr : Filter
+		public class ChartDeleteYLabelFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -62,25 +66,19 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class lt : Filter
+		public class ChartEditDataFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				// lt, lu, lv, lw, mc, mo, mp, mq and mr all return getIsChart. Each is its own
-				// class, so editing one leaves the others unchanged.
+				// ChartEditDataFilter, ChartEditDataAreaFilter, ChartEditFormattingFilter,
+				// UnusedIsChartFilter, ChartEditTypeFilter, ChartLineTypeFilter,
+				// ChartPieTypeFilter, ChartStackedBarTypeFilter and mr all return getIsChart. Each
+				// is its own class, so editing one leaves the others unchanged.
 				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 				return a;
 			}
 		}
-		public class lu : Filter
-		{
-			public virtual object filter(object o)
-			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
-				return a;
-			}
-		}
-		public class lv : Filter
+		public class ChartEditDataAreaFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -88,7 +86,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class lw : Filter
+		public class ChartEditFormattingFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -96,7 +94,15 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class lx : Filter
+		public class UnusedIsChartFilter : Filter
+		{
+			public virtual object filter(object o)
+			{
+				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
+				return a;
+			}
+		}
+		public class ChartEditHGridFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -104,7 +110,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class ly : Filter
+		public class ChartEditHGridWallFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -112,7 +118,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class lz : Filter
+		public class ChartEditLegendFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -120,7 +126,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class ma : Filter
+		public class ChartEditSeriesFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -134,7 +140,7 @@ namespace genrap.ui.appLogic.main
 				return b;
 			}
 		}
-		public class mb : Filter
+		public class ChartEditTitleFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -142,7 +148,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mc : Filter
+		public class ChartEditTypeFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -150,7 +156,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class md : Filter
+		public class ChartEditVGridFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -158,7 +164,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class me : Filter
+		public class ChartEditVGridWallFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -166,7 +172,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mf : Filter
+		public class ChartEditXAxisFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -174,7 +180,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mg : Filter
+		public class ChartEditXAxisContextFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -182,7 +188,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mh : Filter
+		public class ChartEditXLabelFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -190,7 +196,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mi : Filter
+		public class ChartEditYAxisFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -198,7 +204,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mj : Filter
+		public class ChartEditYAxisContextFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -206,7 +212,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mk : Filter
+		public class UnusedChartAxeYVisibleFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -214,7 +220,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class ml : Filter
+		public class ChartEditYLabelFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -222,7 +228,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mn : Filter
+		public class GridIntoChartFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -232,7 +238,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mo : Filter
+		public class ChartLineTypeFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -240,7 +246,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mp : Filter
+		public class ChartPieTypeFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
@@ -248,7 +254,7 @@ namespace genrap.ui.appLogic.main
 				return a;
 			}
 		}
-		public class mq : Filter
+		public class ChartStackedBarTypeFilter : Filter
 		{
 			public virtual object filter(object o)
 			{

@@ -289,89 +289,89 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(ChartAction action)
     {
       if (action.isBarType())
-        return new le();
+        return new ChartBarTypeFilter();
       else if (action.isChartIntoGrid())
-        return new lf();
+        return new ChartIntoGridFilter();
       else if (action.isCreate())
         return getLogicEnabledFilter();
       else if (action.isDeleteBackground())
-        return new lg();
+        return new ChartDeleteBackgroundFilter();
       else if (action.isDeleteChartElem())
         return getLogicEnabledFilter();
       else if (action.isDeleteDataArea())
-        return new lh();
+        return new ChartDeleteDataAreaFilter();
       else if (action.isDeleteHGrid())
-        return new li();
+        return new ChartDeleteHGridFilter();
       else if (action.isDeleteHGridWall())
-        return new lj();
+        return new ChartDeleteHGridWallFilter();
       else if (action.isDeleteLegend())
-        return new lk();
+        return new ChartDeleteLegendFilter();
       else if (action.isDeleteTitle())
-        return new ll();
+        return new ChartDeleteTitleFilter();
       else if (action.isDeleteVGrid())
-        return new lm();
+        return new ChartDeleteVGridFilter();
       else if (action.isDeleteVGridWall())
-        return new ln();
+        return new ChartDeleteVGridWallFilter();
       else if (action.isDeleteXAxis())
-        return new lo();
+        return new ChartDeleteXAxisFilter();
       else if (action.isDeleteXLabel())
-        return new lp();
+        return new ChartDeleteXLabelFilter();
       else if (action.isDeleteYAxis())
-        return new lq();
+        return new ChartDeleteYAxisFilter();
       else if (action.isDeleteYLabel())
-        return new lr();
+        return new ChartDeleteYLabelFilter();
       else if (action.isEditBackground())
         return new _FilterEditBackground();
       else if (action.isEditCondSel())
         return getLogicEnabledFilter();
       else if (action.isEditData())
-        return new lt();
+        return new ChartEditDataFilter();
       else if (action.isEditDataArea())
-        return new lu();
+        return new ChartEditDataAreaFilter();
       else if (action.isEditFormatting())
-        return new lv();
+        return new ChartEditFormattingFilter();
       else if (action.isEditHGrid())
-        return new lx();
+        return new ChartEditHGridFilter();
       else if (action.isEditHGridWall())
-        return new ly();
+        return new ChartEditHGridWallFilter();
       else if (action.isEditLegend())
-        return new lz();
+        return new ChartEditLegendFilter();
       else if (action.isEditSeries())
-        return new ma();
+        return new ChartEditSeriesFilter();
       else if (action.isEditTitle())
-        return new mb();
+        return new ChartEditTitleFilter();
       else if (action.isEditType())
-        return new mc();
+        return new ChartEditTypeFilter();
       else if (action.isEditVGrid())
-        return new md();
+        return new ChartEditVGridFilter();
       else if (action.isEditVGridWall())
-        return new me();
+        return new ChartEditVGridWallFilter();
       else if (action.isEditXAxis())
-        return new mf();
+        return new ChartEditXAxisFilter();
       else if (action.isEditXAxisContext())
-        return new mg();
+        return new ChartEditXAxisContextFilter();
       else if (action.isEditXLabel())
-        return new mh();
+        return new ChartEditXLabelFilter();
       else if (action.isEditXLabelValues())
         return getLogicEnabledFilter();
       else if (action.isEditYAxis())
-        return new mi();
+        return new ChartEditYAxisFilter();
       else if (action.isEditYAxisContext())
-        return new mj();
+        return new ChartEditYAxisContextFilter();
       else if (action.isEditYLabel())
-        return new ml();
+        return new ChartEditYLabelFilter();
       else if (action.isEditYLabelValues())
         return getLogicEnabledFilter();
       else if (action.isGridIntoChart())
-        return new mn();
+        return new GridIntoChartFilter();
       else if (action.isInsert())
         return getLogicEnabledFilter();
       else if (action.isLineType())
-        return new mo();
+        return new ChartLineTypeFilter();
       else if (action.isPieType())
-        return new mp();
+        return new ChartPieTypeFilter();
       else if (action.isStackedBarType())
-        return new mq();
+        return new ChartStackedBarTypeFilter();
       else if (action.isToogle3d())
         return new mr();
       else
@@ -773,8 +773,8 @@ namespace genrap.ui.appLogic.main
     #endregion // ActionTypes
 
     /// <summary>
-    /// Editing the chart background needs a chart whose background is shown, as for deleting
-    /// it (lg); the other chart element editors follow the same rule.
+    /// Editing the chart background needs a chart whose background is shown, as for deleting it
+    /// (ChartDeleteBackgroundFilter); the other chart element editors follow the same rule.
     /// </summary>
     public class _FilterEditBackground : Filter
     {
