@@ -14,8 +14,7 @@ namespace genrap.ui.appLogic.main {
 			/// Ignores its argument and always yields Boolean.TRUE.
 			/// </summary>
 			virtual public object filter(object o) {
-				object res = Boolean.TRUE;
-				return res;
+				return Boolean.TRUE;
 			}
 		}
 		
@@ -384,8 +383,7 @@ namespace genrap.ui.appLogic.main {
 			/// Ignores its argument and always yields Boolean.FALSE.
 			/// </summary>
 			virtual public object filter(object o) {
-				object res = Boolean.FALSE;
-				return res;
+				return Boolean.FALSE;
 			}
 		}
 		
@@ -393,30 +391,26 @@ namespace genrap.ui.appLogic.main {
 			virtual public object filter(object o) {
 				// Each filter below casts its argument to AppActionsEnabled. Any other type throws
 				// InvalidCastException, and a null argument fails when getLogic is called.
-				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanExpandAggregation());
-				return res;
+				return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanExpandAggregation());
 			}
 		}
 		
 		public class ReplaceWithAvgFilter : Filter {
 			virtual public object filter(object o) {
-				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
-				return res;
+				return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
 			}
 		}
 		
 		public class ReplaceWithCountFilter : Filter {
 			virtual public object filter(object o) {
-				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncGeneral());
-				return res;
+				return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncGeneral());
 			}
 		}
 		
 		public class ReplaceWithExistsFilter : Filter {
 			virtual public object filter(object o) {
 				// Same check as ReplaceWithCountFilter: both are enabled by getCanAddAgrFuncGeneral.
-				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncGeneral());
-				return res;
+				return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncGeneral());
 			}
 		}
 		
@@ -424,22 +418,19 @@ namespace genrap.ui.appLogic.main {
 			virtual public object filter(object o) {
 				// ReplaceWithMaxFilter, ReplaceWithMinFilter, ReplaceWithSumFilter and ReplaceWithAvgFilter
 				// all read getCanAddAgrFuncMath, so they always agree.
-				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
-				return res;
+				return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
 			}
 		}
 		
 		public class ReplaceWithMinFilter : Filter {
 			virtual public object filter(object o) {
-				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
-				return res;
+				return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
 			}
 		}
 		
 		public class ReplaceWithSumFilter : Filter {
 			virtual public object filter(object o) {
-				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
-				return res;
+				return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanAddAgrFuncMath());
 			}
 		}
 		
@@ -542,21 +533,18 @@ namespace genrap.ui.appLogic.main {
 				// Wraps the flag in a new Boolean instead of going through BoolOptionHelper. The
 				// object is equal to Boolean.TRUE or Boolean.FALSE but is not the same instance,
 				// so callers must compare by value.
-				object res = new Boolean((applierActions.getLogic().getCanChangeBackgroundStyle()));
-				return res;
+				return new Boolean((applierActions.getLogic().getCanChangeBackgroundStyle()));
 			}
 		}
 		public class BarcodeIntoExpressionFilter : Filter {
 			virtual public object filter(object o) {
-				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanEditBarcode());
-				return res;
+				return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanEditBarcode());
 			}
 		}
 		public class EditBarcodeFilter : Filter {
 			virtual public object filter(object o) {
 				// Same flag as BarcodeIntoExpressionFilter: both are enabled by getCanEditBarcode.
-				object res = BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanEditBarcode());
-				return res;
+				return BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanEditBarcode());
 			}
 		}
 		public partial class AllBordersEnabledFilter : Filter {
@@ -564,8 +552,7 @@ namespace genrap.ui.appLogic.main {
 				AppActionsEnabled applierActions = (AppActionsEnabled)o;
 				// Like ShowBackgroundStyleDialogFilter, this builds a new Boolean from getCanChangeBorders,
 				// so the result is not one of the shared TRUE and FALSE instances.
-				object res = new Boolean((applierActions.getLogic().getCanChangeBorders()));
-				return res;
+				return new Boolean((applierActions.getLogic().getCanChangeBorders()));
 			}
 		}
 	}

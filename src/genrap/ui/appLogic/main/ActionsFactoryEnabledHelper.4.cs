@@ -23,8 +23,7 @@ namespace genrap.ui.appLogic.main
 				// The argument must be an AppActionsEnabled. Any other type throws
 				// InvalidCastException, and null fails at getLogic(). The option read from the
 				// logic goes through BoolOptionHelper.asBoolean before it is returned as object.
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartVGridWallVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartVGridWallVisible());
 			}
 		}
 		public class ChartDeleteXAxisFilter : Filter
@@ -33,8 +32,7 @@ namespace genrap.ui.appLogic.main
 			{
 				// ChartDeleteXAxisFilter, ChartEditXAxisFilter and ChartEditXAxisContextFilter all
 				// read the X axis visibility flag.
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXVisible());
 			}
 		}
 		public class ChartDeleteXLabelFilter : Filter
@@ -44,8 +42,7 @@ namespace genrap.ui.appLogic.main
 				// ChartDeleteXLabelFilter and ChartEditXLabelFilter read the X axis labels flag,
 				// and ChartDeleteYLabelFilter and ChartEditYLabelFilter read the Y axis labels
 				// flag.
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXLabelsVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXLabelsVisible());
 			}
 		}
 		public class ChartDeleteYAxisFilter : Filter
@@ -54,16 +51,14 @@ namespace genrap.ui.appLogic.main
 			{
 				// ChartDeleteYAxisFilter, ChartEditYAxisFilter, ChartEditYAxisContextFilter and
 				// UnusedChartAxeYVisibleFilter all read the Y axis visibility flag.
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYVisible());
 			}
 		}
 		public class ChartDeleteYLabelFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYLabelsVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYLabelsVisible());
 			}
 		}
 		public class ChartEditDataFilter : Filter
@@ -74,56 +69,49 @@ namespace genrap.ui.appLogic.main
 				// UnusedIsChartFilter, ChartEditTypeFilter, ChartLineTypeFilter,
 				// ChartPieTypeFilter, ChartStackedBarTypeFilter and mr all return getIsChart. Each
 				// is its own class, so editing one leaves the others unchanged.
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
 		public class ChartEditDataAreaFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
 		public class ChartEditFormattingFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
 		public class UnusedIsChartFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
 		public class ChartEditHGridFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartHGridVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartHGridVisible());
 			}
 		}
 		public class ChartEditHGridWallFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartHGridWallVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartHGridWallVisible());
 			}
 		}
 		public class ChartEditLegendFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartLegendVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartLegendVisible());
 			}
 		}
 		public class ChartEditSeriesFilter : Filter
@@ -136,96 +124,84 @@ namespace genrap.ui.appLogic.main
 				// Unlike the other filters, this one reads the flag from AppActionsEnabled itself
 				// rather than from getLogic(). It boxes the primitive result as a
 				// java.lang.Boolean from the J# runtime so it can be returned as object.
-				object b = new java.lang.Boolean(a.getEditChartSerieEnabled());
-				return b;
+				return new java.lang.Boolean(a.getEditChartSerieEnabled());
 			}
 		}
 		public class ChartEditTitleFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartTitleVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartTitleVisible());
 			}
 		}
 		public class ChartEditTypeFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
 		public class ChartEditVGridFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartVGridVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartVGridVisible());
 			}
 		}
 		public class ChartEditVGridWallFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartVGridWallVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartVGridWallVisible());
 			}
 		}
 		public class ChartEditXAxisFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXVisible());
 			}
 		}
 		public class ChartEditXAxisContextFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXVisible());
 			}
 		}
 		public class ChartEditXLabelFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXLabelsVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeXLabelsVisible());
 			}
 		}
 		public class ChartEditYAxisFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYVisible());
 			}
 		}
 		public class ChartEditYAxisContextFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYVisible());
 			}
 		}
 		public class UnusedChartAxeYVisibleFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYVisible());
 			}
 		}
 		public class ChartEditYLabelFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYLabelsVisible());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChartAxeYLabelsVisible());
 			}
 		}
 		public class GridIntoChartFilter : Filter
@@ -234,32 +210,28 @@ namespace genrap.ui.appLogic.main
 			{
 				// This is the only filter here that reads getCanChangeGridIntoChart. Every other
 				// one reads getIsChart or a chart visibility flag.
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanChangeGridIntoChart());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getCanChangeGridIntoChart());
 			}
 		}
 		public class ChartLineTypeFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
 		public class ChartPieTypeFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
 		public class ChartStackedBarTypeFilter : Filter
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
 		public partial class mr : Filter
