@@ -270,12 +270,12 @@ namespace genrap.ui.appLogic.mgrs
 		}
 		
 		private ocean.models.Model createToolbarFlagsM() {
-			ocean.models.Model retVal = new ocean.models.FilterModel( configSM.getModel(), new genrap.ui.appLogic.mgrs.ConfigDialog.aos(this) );
+			ocean.models.Model retVal = new ocean.models.FilterModel( configSM.getModel(), new genrap.ui.appLogic.mgrs.ConfigDialog.DialogToolbarFlagsFilter(this) );
 			return retVal;
 		}
 		
 		private genrap.ui.framework.CompHandle createZoomControl(ocean.common.ArgProc zoomSetter, ocean.models.Model selectedM, ocean.common.Proc focusTransfer) {
-			genrap.ui.compLib.@base.ListFilter filter = new genrap.ui.appLogic.mgrs.ConfigDialog.aot(this);
+			genrap.ui.compLib.@base.ListFilter filter = new genrap.ui.appLogic.mgrs.ConfigDialog.ZoomListFilter(this);
 			// The first eight zoom entries are fixed scales, from the largest to the smallest. The
 			// last two are page-width and whole-page modes. The combo box shows the entries in
 			// this order.
@@ -288,7 +288,7 @@ namespace genrap.ui.appLogic.mgrs
 		}
 		
 		private genrap.ui.framework.CompHandle createLangControl(ocean.common.ArgProc langSetter, ocean.models.Model selectedM, ocean.common.Proc focusTransfer) {
-			genrap.ui.compLib.@base.ListFilter filter = new genrap.ui.appLogic.mgrs.ConfigDialog.aou(this);
+			genrap.ui.compLib.@base.ListFilter filter = new genrap.ui.appLogic.mgrs.ConfigDialog.LangListFilter(this);
 			genrap.lang.Langs langsWrap = genrap.lang.DictionaryFunc.getLangs( langsDict );
 			object[] langTab;
 // One combo entry is made per language from langsDict, in the same order.
@@ -344,10 +344,10 @@ langTab = new object[langsWrap.size()];
 		private genrap.ui.framework.CompHandle createDsHistComp() {
 			ocean.models.Model dsHistM = getDsHistM();
 			ocean.models.SimpleModel selectedMO = new ocean.models.SimpleModel( getFirstDsFromList( dsHistM ) );
-			genrap.ui.compLib.@base.ListFilter lF = new genrap.ui.appLogic.mgrs.ConfigDialog.aov(this);
+			genrap.ui.compLib.@base.ListFilter lF = new genrap.ui.appLogic.mgrs.ConfigDialog.DsHistListFilter(this);
 			ocean.models.Model notEmptyDsListAndSelectedM = createNotEmptyDsListAndSelectedM( selectedMO.getModel() );
 			ocean.models.Model notEmptyDsListM = createNotEmptyDsListM( dsHistM );
-			ocean.common.Proc clearSelectionProc = new genrap.ui.appLogic.mgrs.ConfigDialog.aow(this, selectedMO);
+			ocean.common.Proc clearSelectionProc = new genrap.ui.appLogic.mgrs.ConfigDialog.ClearDsSelectionProc(this, selectedMO);
 			ocean.common.Proc dualClickProc = createDelFromDsHistProc( selectedMO );
 			ocean.common.Proc clearDsHistProc = createClearDsHistProc( clearSelectionProc );
 			ocean.models.Model labelM = dictionary.get( genrap.lang.helpers.LabelDictLabelKeys.getConfigDialogRecentlyUsedDataSources() );
@@ -356,17 +356,17 @@ langTab = new object[langsWrap.size()];
 		}
 		
 		private ocean.models.Model createNotEmptyDsListM(ocean.models.Model histM) {
-			ocean.models.Model notEmptyDsListM = new ocean.models.FilterModel( histM, new genrap.ui.appLogic.mgrs.ConfigDialog.aox(this) );
+			ocean.models.Model notEmptyDsListM = new ocean.models.FilterModel( histM, new genrap.ui.appLogic.mgrs.ConfigDialog.NotEmptyDsListFilter(this) );
 			return notEmptyDsListM;
 		}
 		
 		private ocean.models.Model createNotEmptyDsListAndSelectedM(ocean.models.Model selectedM) {
-			ocean.models.Model notEmptyDsListAndSelectedM = new ocean.models.FilterModel( selectedM, new genrap.ui.appLogic.mgrs.ConfigDialog.aoy(this) );
+			ocean.models.Model notEmptyDsListAndSelectedM = new ocean.models.FilterModel( selectedM, new genrap.ui.appLogic.mgrs.ConfigDialog.DsSelectedFilter(this) );
 			return notEmptyDsListAndSelectedM;
 		}
 
 		private ocean.common.Proc createClearDsHistProc(ocean.common.Proc clearSelectionProc) {
-			ocean.common.Proc retVal = new genrap.ui.appLogic.mgrs.ConfigDialog.aoz(this, clearSelectionProc);
+			ocean.common.Proc retVal = new genrap.ui.appLogic.mgrs.ConfigDialog.ClearDsHistProc(this, clearSelectionProc);
 			return retVal;
 		}
 		
@@ -384,7 +384,7 @@ langTab = new object[langsWrap.size()];
 		}
 		
 		private ocean.common.Proc createDelFromDsHistProc(ocean.models.SimpleModel selectedSM) {
-			ocean.common.Proc retVal = new genrap.ui.appLogic.mgrs.ConfigDialog.apa(this, selectedSM);
+			ocean.common.Proc retVal = new genrap.ui.appLogic.mgrs.ConfigDialog.DelFromDsHistProc(this, selectedSM);
 			return retVal;
 		}
 		

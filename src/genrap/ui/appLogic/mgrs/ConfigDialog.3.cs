@@ -31,7 +31,7 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private ocean.models.Model getDsHistM()
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(configSM.getModel(), new apb(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(configSM.getModel(), new DsHistoryFilter(this));
             return RESULT_;
         }
         /// <summary>
@@ -43,8 +43,8 @@ namespace genrap.ui.appLogic.mgrs
             ConfigDialog OUTER_ = this;
             ocean.models.Model listM = OUTER_.getGrsHistM();
             ocean.models.SimpleModel selectedSM = new ocean.models.SimpleModel(getFirstGrsFromList(listM));
-            genrap.ui.compLib.@base.ListFilter filter = new apc(this);
-            ocean.common.Proc searchButtonProc = new apd(this, selectedSM);
+            genrap.ui.compLib.@base.ListFilter filter = new GrsHistListFilter(this);
+            ocean.common.Proc searchButtonProc = new ClearGrsSelectionProc(this, selectedSM);
             ocean.models.Model selectedM = OUTER_.createNotEmptyGrsListAndSelectedM(selectedSM.getModel());
             ocean.models.Model suggestionsListM = OUTER_.createNotEmptyGrsListM(listM);
             ocean.common.Proc deleteFromHistButtonProc = OUTER_.createDelFromGrsHistProc(selectedSM);
@@ -56,17 +56,17 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createNotEmptyGrsListM(ocean.models.Model histM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(histM, new ape(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(histM, new NotEmptyGrsListFilter(this));
             return RESULT_;
         }
         private ocean.models.Model createNotEmptyGrsListAndSelectedM(ocean.models.Model selectedM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(selectedM, new apf(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(selectedM, new GrsSelectedFilter(this));
             return RESULT_;
         }
         private ocean.common.Proc createClearGrsHistProc(ocean.common.Proc clearSelectionProc)
         {
-            ocean.common.Proc RESULT_ = new apg(this, clearSelectionProc);
+            ocean.common.Proc RESULT_ = new ClearGrsHistProc(this, clearSelectionProc);
             return RESULT_;
         }
         private void doClearGrsHist(ocean.common.Proc clearSelectionProc)
@@ -85,7 +85,7 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.common.Proc createDelFromGrsHistProc(ocean.models.SimpleModel selectedSM)
         {
-            ocean.common.Proc RESULT_ = new aph(this, selectedSM);
+            ocean.common.Proc RESULT_ = new DelFromGrsHistProc(this, selectedSM);
             return RESULT_;
         }
         private void doDelFromGrsHist(genrap.config.GrsWithLimit item, ocean.models.SimpleModel selectedSM)
@@ -193,7 +193,7 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private ocean.models.Model getGrsHistM()
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(configSM.getModel(), new apj(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(configSM.getModel(), new GrsHistoryFilter(this));
             return RESULT_;
         }
         /// <summary>
@@ -205,8 +205,8 @@ namespace genrap.ui.appLogic.mgrs
             ConfigDialog OUTER_ = this;
             ocean.models.Model listM = OUTER_.getUfsHistM();
             ocean.models.SimpleModel selectedSM = new ocean.models.SimpleModel(getFirstUfsFromList(listM));
-            genrap.ui.compLib.@base.ListFilter filter = new apk(this);
-            ocean.common.Proc searchButtonProc = new apl(this, selectedSM);
+            genrap.ui.compLib.@base.ListFilter filter = new UfsHistListFilter(this);
+            ocean.common.Proc searchButtonProc = new ClearUfsSelectionProc(this, selectedSM);
             ocean.models.Model selectedM = OUTER_.createNotEmptyUfsListAndSelectedM(selectedSM.getModel());
             ocean.models.Model suggestionsListM = OUTER_.createNotEmptyUfsListM(listM);
             ocean.common.Proc deleteFromHistButtonProc = OUTER_.createDelFromUfsHistProc(selectedSM);
@@ -218,7 +218,7 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createNotEmptyUfsListM(ocean.models.Model histM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(histM, new apm(this));
+            ocean.models.Model RESULT_ = new ocean.models.FilterModel(histM, new NotEmptyUfsListFilter(this));
             return RESULT_;
         }
         private ocean.models.Model createNotEmptyUfsListAndSelectedM(ocean.models.Model selectedM)

@@ -5,9 +5,9 @@ namespace genrap.ui.appLogic.mgrs
 {
     public partial class ConfigDialog
     {
-        #region aos
+        #region DialogToolbarFlagsFilter
 
-        public partial class aos
+        public partial class DialogToolbarFlagsFilter
             : ocean.models.Filter
         {
 
@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(32770)]
             private ConfigDialog dialog;
 
-            public aos(ConfigDialog dialog)
+            public DialogToolbarFlagsFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -61,14 +61,14 @@ namespace genrap.ui.appLogic.mgrs
             #endregion
         }
 
-        #endregion // aos
+        #endregion // DialogToolbarFlagsFilter
 
-        #region aot
+        #region ZoomListFilter
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/ui/compLib/base/ListFilter;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class aot
+        public class ZoomListFilter
             : genrap.ui.compLib.@base.ListFilter
         {
             #region Fields
@@ -81,7 +81,7 @@ namespace genrap.ui.appLogic.mgrs
 
             #region Constructors
 
-            public aot(ConfigDialog dialog)
+            public ZoomListFilter(ConfigDialog dialog)
             {
                 // The dialog is stored before it is checked, and every helper here reads its
                 // dictionary or history methods through this field.
@@ -166,19 +166,19 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // aot
+        #endregion // ZoomListFilter
 
-        #region aou
+        #region LangListFilter
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/ui/compLib/base/ListFilter;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class aou : genrap.ui.compLib.@base.ListFilter
+        public class LangListFilter : genrap.ui.compLib.@base.ListFilter
         {
 
             #region Constructors
 
-            public aou(ConfigDialog dialog)
+            public LangListFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -235,14 +235,14 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // aou
+        #endregion // LangListFilter
 
-        #region aov
+        #region DsHistListFilter
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/ui/compLib/base/ListFilter;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class aov : genrap.ui.compLib.@base.ListFilter
+        public class DsHistListFilter : genrap.ui.compLib.@base.ListFilter
         {
 
             [com.ms.vjsharp.cor.JavaFlags(32770)]
@@ -251,7 +251,7 @@ namespace genrap.ui.appLogic.mgrs
 
             #region Constructors
 
-            public aov(ConfigDialog dialog)
+            public DsHistListFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -299,14 +299,14 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // aov
+        #endregion // DsHistListFilter
 
-        #region aow
+        #region ClearDsSelectionProc
 
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/common/Proc;")]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class aow : ocean.common.Proc
+        public class ClearDsSelectionProc : ocean.common.Proc
         {
             #region Fields
 
@@ -323,7 +323,7 @@ namespace genrap.ui.appLogic.mgrs
 
             #region Constructors
 
-            public aow(ConfigDialog dialog, ocean.models.SimpleModel serverModel)
+            public ClearDsSelectionProc(ConfigDialog dialog, ocean.models.SimpleModel serverModel)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -371,14 +371,14 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // aow
+        #endregion // ClearDsSelectionProc
 
-        #region aox
+        #region NotEmptyDsListFilter
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/models/Filter;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class aox : ocean.models.Filter
+        public class NotEmptyDsListFilter : ocean.models.Filter
         {
             #region Fields
 
@@ -390,7 +390,7 @@ namespace genrap.ui.appLogic.mgrs
 
             #region Constructors
 
-            public aox(ConfigDialog dialog)
+            public NotEmptyDsListFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -448,18 +448,18 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // aox
+        #endregion // NotEmptyDsListFilter
 
-        #region aoy
+        #region DsSelectedFilter
 
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/models/Filter;")]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class aoy : ocean.models.Filter
+        public class DsSelectedFilter : ocean.models.Filter
         {
             #region Constructors
 
-            public aoy(ConfigDialog dialog)
+            public DsSelectedFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -540,19 +540,19 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // aoy
+        #endregion // DsSelectedFilter
 
-        #region aoz
+        #region ClearDsHistProc
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/common/Proc;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class aoz : ocean.common.Proc
+        public class ClearDsHistProc : ocean.common.Proc
         {
 
             #region Constructors
 
-            public aoz(ConfigDialog dialog, ocean.common.Proc onCleared)
+            public ClearDsHistProc(ConfigDialog dialog, ocean.common.Proc onCleared)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -613,14 +613,14 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // aoz
+        #endregion // ClearDsHistProc
 
-        #region apa
+        #region DelFromDsHistProc
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/common/Proc;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class apa : ocean.common.Proc
+        public class DelFromDsHistProc : ocean.common.Proc
         {
             #region Fields
 
@@ -634,7 +634,7 @@ namespace genrap.ui.appLogic.mgrs
 
             #region Constructors
 
-            public apa(ConfigDialog dialog, ocean.models.SimpleModel serverModel)
+            public DelFromDsHistProc(ConfigDialog dialog, ocean.models.SimpleModel serverModel)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -698,19 +698,19 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // apa
+        #endregion // DelFromDsHistProc
 
-        #region apb
+        #region DsHistoryFilter
 
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/models/Filter;")]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class apb : ocean.models.Filter
+        public class DsHistoryFilter : ocean.models.Filter
         {
 
             #region Constructors
 
-            public apb(ConfigDialog dialog)
+            public DsHistoryFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -772,20 +772,20 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // apb
+        #endregion // DsHistoryFilter
 
-        #region apc
+        #region GrsHistListFilter
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/ui/compLib/base/ListFilter;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class apc
+        public class GrsHistListFilter
             : genrap.ui.compLib.@base.ListFilter
         {
 
             #region Constructors
 
-            public apc(ConfigDialog dialog)
+            public GrsHistListFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -843,14 +843,14 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // apc
+        #endregion // GrsHistListFilter
 
-        #region apd
+        #region ClearGrsSelectionProc
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/common/Proc;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class apd : ocean.common.Proc
+        public class ClearGrsSelectionProc : ocean.common.Proc
         {
             #region Fields
 
@@ -864,7 +864,7 @@ namespace genrap.ui.appLogic.mgrs
 
             #region Constructors
 
-            public apd(ConfigDialog dialog, ocean.models.SimpleModel grsModel)
+            public ClearGrsSelectionProc(ConfigDialog dialog, ocean.models.SimpleModel grsModel)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -912,14 +912,14 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // apd
+        #endregion // ClearGrsSelectionProc
 
-        #region ape
+        #region NotEmptyGrsListFilter
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/models/Filter;")]
         [com.ms.vjsharp.cor.InnerAttribute]
         [com.ms.vjsharp.cor.JavaFlags(32)]
-        public class ape : ocean.models.Filter
+        public class NotEmptyGrsListFilter : ocean.models.Filter
         {
             #region Fields
 
@@ -931,7 +931,7 @@ namespace genrap.ui.appLogic.mgrs
 
             #region Constructors
 
-            public ape(ConfigDialog dialog)
+            public NotEmptyGrsListFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -989,19 +989,19 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // ape
+        #endregion // NotEmptyGrsListFilter
 
-        #region apf
+        #region GrsSelectedFilter
 
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/models/Filter;")]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class apf : ocean.models.Filter
+        public class GrsSelectedFilter : ocean.models.Filter
         {
 
             #region Constructors
 
-            public apf(ConfigDialog dialog)
+            public GrsSelectedFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -1081,19 +1081,19 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // apf
+        #endregion // GrsSelectedFilter
 
-        #region apg
+        #region ClearGrsHistProc
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/common/Proc;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class apg : ocean.common.Proc
+        public class ClearGrsHistProc : ocean.common.Proc
         {
 
             #region Constructors
 
-            public apg(ConfigDialog dialog, ocean.common.Proc onCleared)
+            public ClearGrsHistProc(ConfigDialog dialog, ocean.common.Proc onCleared)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -1149,14 +1149,14 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // apg
+        #endregion // ClearGrsHistProc
 
-        #region aph
+        #region DelFromGrsHistProc
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/common/Proc;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class aph : ocean.common.Proc
+        public class DelFromGrsHistProc : ocean.common.Proc
         {
             #region Fields
 
@@ -1170,7 +1170,7 @@ namespace genrap.ui.appLogic.mgrs
 
             #region Constructors
 
-            public aph(ConfigDialog dialog, ocean.models.SimpleModel grsModel)
+            public DelFromGrsHistProc(ConfigDialog dialog, ocean.models.SimpleModel grsModel)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -1234,18 +1234,18 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // aph
+        #endregion // DelFromGrsHistProc
 
-        #region apj
+        #region GrsHistoryFilter
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/models/Filter;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class apj : ocean.models.Filter
+        public class GrsHistoryFilter : ocean.models.Filter
         {
             #region Constructors
 
-            public apj(ConfigDialog dialog)
+            public GrsHistoryFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -1303,20 +1303,20 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // apj
+        #endregion // GrsHistoryFilter
 
-        #region apk
+        #region UfsHistListFilter
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/ui/compLib/base/ListFilter;")]
         [com.ms.vjsharp.cor.InnerAttribute]
         [com.ms.vjsharp.cor.JavaFlags(32)]
-        public class apk
+        public class UfsHistListFilter
             : genrap.ui.compLib.@base.ListFilter
         {
 
             #region Constructors
 
-            public apk(ConfigDialog dialog)
+            public UfsHistListFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -1372,20 +1372,20 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // apk
+        #endregion // UfsHistListFilter
 
-        #region apl
+        #region ClearUfsSelectionProc
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/common/Proc;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class apl
+        public class ClearUfsSelectionProc
             : ocean.common.Proc
         {
 
             #region Constructors
 
-            public apl(ConfigDialog dialog, ocean.models.SimpleModel ufsModel)
+            public ClearUfsSelectionProc(ConfigDialog dialog, ocean.models.SimpleModel ufsModel)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -1442,19 +1442,19 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // apl
+        #endregion // ClearUfsSelectionProc
 
-        #region apm
+        #region NotEmptyUfsListFilter
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/models/Filter;")]
         [com.ms.vjsharp.cor.InnerAttribute]
         [com.ms.vjsharp.cor.JavaFlags(32)]
-        public partial class apm : ocean.models.Filter
+        public partial class NotEmptyUfsListFilter : ocean.models.Filter
         {
 
             #region Constructors
 
-            public apm(ConfigDialog dialog)
+            public NotEmptyUfsListFilter(ConfigDialog dialog)
             {
                 this.dialog = dialog;
                 if (dialog == null)
@@ -1498,6 +1498,6 @@ namespace genrap.ui.appLogic.mgrs
             #endregion // Methods
         }
 
-        #endregion // apm
+        #endregion // NotEmptyUfsListFilter
     }
 }
