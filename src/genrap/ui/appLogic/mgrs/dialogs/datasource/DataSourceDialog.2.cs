@@ -220,7 +220,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private Action getUpSqlCommandButton()
 		{
-			Proc p = (new bxc(this));
+			Proc p = (new SqlCommandUpProc(this));
 			Action rc = new Action(p, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(
 				), dictionary.get(ButtonDictLabelKeys.getUp()), upSqlCommandEnabledSM.getModel(), null);
 			return rc;
@@ -228,7 +228,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private Action getDownSqlCommandButton()
 		{
-			Proc p = (new bxd(this));
+			Proc p = (new SqlCommandDownProc(this));
 			Action rc = new Action(p, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(
 				), dictionary.get(ButtonDictLabelKeys.getDown()), downSqlCommandEnabledSM.getModel(), null);
 			return rc;
@@ -240,7 +240,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		/// </summary>
 		private Action getAddSqlCommandButton()
 		{
-			Proc p = (new bxe(this));
+			Proc p = (new AddSqlCommandProc(this));
 			Action rc = new Action(p, dictionary.get(ButtonDictLabelKeys.getImportWizardAdd()
 				), ImageOption.createNone());
 			return rc;
@@ -248,7 +248,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private Action getRemoveSqlCommandButton()
 		{
-			Proc p = (new bxf(this));
+			Proc p = (new RemoveSqlCommandProc(this));
 			Action rc = new Action(p, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut
 				.createNone(), dictionary.get(ButtonDictLabelKeys.getImportWizardRemove()), removeSqlCommandEnabledSM
 				.getModel(), null);
@@ -261,8 +261,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		/// </summary>
 		private ListAction getSqlCommandsAction()
 		{
-			ListFilter llf = (new bxg(this));
-			ArgProc p = (new bxh(this));
+			ListFilter llf = (new SqlCommandListFilter(this));
+			ArgProc p = (new SqlCommandSelectProc(this));
 			ListAction rc = new ListAction(p, CompsHelper.MODEL_TRUE, selectedSqlCommnadSM.getModel(), sqlCommands.getModel
 				(), llf);
 			return rc;
@@ -301,7 +301,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private ArgProc getSqlCommandSetter()
 		{
-			ArgProc rc = (new bxi(this));
+			ArgProc rc = (new SetSqlCommandProc(this));
 			return rc;
 		}
 

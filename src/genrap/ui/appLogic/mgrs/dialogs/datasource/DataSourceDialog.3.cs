@@ -90,7 +90,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             ocean.models.Model values = new ocean.models.ConstModel(new object[] {
                         genrap.ui.appLogic.mgrs.types.OracleDBDriver.createNative(), 
                         genrap.ui.appLogic.mgrs.types.OracleDBDriver.createClient()});
-            genrap.ui.compLib.@base.ListFilter conv = new DataSourceDialog.bxj(this);
+            genrap.ui.compLib.@base.ListFilter conv = new DataSourceDialog.OracleDriverListFilter(this);
             genrap.ui.compLib.@base.ListAction action = new genrap.ui.compLib.@base.ListAction(self.getDriverSetter(), changesEnabledSM.getModel(), oracleDriverInputSM.getModel(), values, conv);
             // The driver combo uses this class's EMPTY_PROC, while the ODBC combos use
             // CompsHelper.EMPTY_PROC.
@@ -99,7 +99,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         }
         
         private ocean.common.ArgProc getDriverSetter() {
-            ocean.common.ArgProc result = new DataSourceDialog.bxk(this);
+            ocean.common.ArgProc result = new DataSourceDialog.SetOracleDriverProc(this);
             return result;
         }
         
@@ -268,13 +268,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         }
         
         private genrap.ui.compLib.@base.TextInputParser getNameParser() {
-            genrap.ui.compLib.@base.TextInputParser result = new DataSourceDialog.bxl(this);
+            genrap.ui.compLib.@base.TextInputParser result = new DataSourceDialog.ODBCNameParser(this);
             return result;
         }
         
         private genrap.ui.compLib.@base.ListAction getNameAction() {
-            ocean.common.ArgProc setter = new DataSourceDialog.bxm(this);
-            genrap.ui.compLib.@base.ListFilter conv = new DataSourceDialog.bxn(this);
+            ocean.common.ArgProc setter = new DataSourceDialog.SetODBCNameFromComboProc(this);
+            genrap.ui.compLib.@base.ListFilter conv = new DataSourceDialog.ODBCNameListFilter(this);
             genrap.ui.compLib.@base.ListAction result = new genrap.ui.compLib.@base.ListAction(setter, selectedDSEnabledSM.getModel(), odbcNameSM.getModel(), namesSM.getModel(), conv);
             return result;
         }
@@ -331,14 +331,14 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         }
         
         private genrap.ui.compLib.@base.ListAction getParamsListAction() {
-            ocean.common.ArgProc setter = new DataSourceDialog.bxo(this);
-            genrap.ui.compLib.@base.ListFilter conv = new DataSourceDialog.bxp(this);
+            ocean.common.ArgProc setter = new DataSourceDialog.ODBCParamSelectProc(this);
+            genrap.ui.compLib.@base.ListFilter conv = new DataSourceDialog.ODBCParamListFilter(this);
             genrap.ui.compLib.@base.ListAction result = new genrap.ui.compLib.@base.ListAction(setter, selectedDSEnabledSM.getModel(), selectedParamSM.getModel(), parametersSM.getModel(), conv);
             return result;
         }
         
         private ocean.common.ArgProc getDSNameSetter() {
-            ocean.common.ArgProc result = new DataSourceDialog.bxq(this);
+            ocean.common.ArgProc result = new DataSourceDialog.SetDSNameProc(this);
             return result;
         }
         
@@ -372,8 +372,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         }
         
         private genrap.ui.compLib.@base.ListAction getDSListAction() {
-            ocean.common.ArgProc setter = new DataSourceDialog.bxr(this);
-            genrap.ui.compLib.@base.ListFilter conv = new DataSourceDialog.bxs(this);
+            ocean.common.ArgProc setter = new DataSourceDialog.DSSelectProc(this);
+            genrap.ui.compLib.@base.ListFilter conv = new DataSourceDialog.DSListFilter(this);
             // Selection in the data source list is always enabled, via MODEL_TRUE, so the user can
             // browse sources even when changes are disabled. The fields of the selected source
             // still follow their own models.
@@ -398,7 +398,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         }
         
         private ocean.common.ArgProc getODBCNameSetter() {
-            ocean.common.ArgProc result = new DataSourceDialog.bxt(this);
+            ocean.common.ArgProc result = new DataSourceDialog.SetODBCNameProc(this);
             return result;
         }
         

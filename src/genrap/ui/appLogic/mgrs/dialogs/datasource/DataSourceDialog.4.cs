@@ -374,7 +374,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			}
 			else
 			{
-				result = new byn(this);
+				result = new LotusDBNameHandler(this);
 			}
 			return result;
 		}

@@ -786,7 +786,7 @@ public partial class DataSourceDialog {
         [InnerAttribute()]
         [JavaInterfaces("1;ocean/common/Proc;")]
         [JavaFlags(32)]
-                public partial class bxc : Proc {
+                public partial class SqlCommandUpProc : Proc {
                 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         [JavaFlags(32770)]

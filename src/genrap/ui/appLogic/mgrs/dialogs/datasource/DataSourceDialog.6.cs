@@ -1,19 +1,19 @@
 namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
     public partial class DataSourceDialog {
-        public partial class bxc : ocean.common.Proc {
+        public partial class SqlCommandUpProc : ocean.common.Proc {
             /// <summary>
-            /// Moves the selected SQL command one position up. bxd is its counterpart that moves it
-            /// down.
+            /// Moves the selected SQL command one position up. SqlCommandDownProc is its counterpart
+            /// that moves it down.
             /// </summary>
             public virtual void run() {
                 fwm.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createSqlCommandsStepCmd(genrap.ui.appLogic.mgrs.types.SqlCommandsCmd.createSqlCommandUp()));
             }
-            public bxc(DataSourceDialog owner) {
+            public SqlCommandUpProc(DataSourceDialog owner) {
                 fwm = owner;
             }
         }
 
-        public class bxd : ocean.common.Proc {
+        public class SqlCommandDownProc : ocean.common.Proc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run() {
@@ -21,31 +21,31 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 // routes it to the SQL commands step.
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createSqlCommandsStepCmd(genrap.ui.appLogic.mgrs.types.SqlCommandsCmd.createSqlCommandDown()));
             }
-            public bxd(DataSourceDialog owner) {
+            public SqlCommandDownProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
 
-        public class bxe : ocean.common.Proc {
+        public class AddSqlCommandProc : ocean.common.Proc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run() {
-                // Adds a new SQL command. bxf removes the selected one. Both act through the
-                // dialog's command pipeline rather than editing the list directly.
+                // Adds a new SQL command. RemoveSqlCommandProc removes the selected one. Both act
+                // through the dialog's command pipeline rather than editing the list directly.
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createSqlCommandsStepCmd(genrap.ui.appLogic.mgrs.types.SqlCommandsCmd.createAddSqlCommand()));
             }
-            public bxe(DataSourceDialog owner) {
+            public AddSqlCommandProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
 
-        public class bxf : ocean.common.Proc {
+        public class RemoveSqlCommandProc : ocean.common.Proc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run() {
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createSqlCommandsStepCmd(genrap.ui.appLogic.mgrs.types.SqlCommandsCmd.createRemoveSqlCommand()));
             }
-            public bxf(DataSourceDialog owner) {
+            public RemoveSqlCommandProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
@@ -55,7 +55,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         /// ListItem.create is filled and the other three are passed as null, as in every list
         /// filter in this dialog.
         /// </summary>
-        public class bxg : genrap.ui.compLib.@base.ListFilter {
+        public class SqlCommandListFilter : genrap.ui.compLib.@base.ListFilter {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
@@ -63,12 +63,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 // SQLCommandEntry.
                 genrap.ui.appLogic.mgrs.types.SQLCommandEntry entry = ((genrap.ui.appLogic.mgrs.types.SQLCommandEntry)(o));
                 // The row shows DataSourceDialog.getShortCommand of the command text, not the full
-                // text, so the editor that bxi feeds stays the only place where the whole command
-                // is visible.
+                // text, so the editor that SetSqlCommandProc feeds stays the only place where the
+                // whole command is visible.
                 genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(DataSourceDialog.getShortCommand(entry.getCommand()), ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
                 return item;
             }
-            public bxg(DataSourceDialog owner) {
+            public SqlCommandListFilter(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
@@ -77,7 +77,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         /// Maps a list selection to SetSelectedSqlCommand. ObjectOption is expected to be either a
         /// value or none.
         /// </summary>
-        public class bxh : ocean.common.ArgProc {
+        public class SqlCommandSelectProc : ocean.common.ArgProc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run(object param) {
@@ -98,12 +98,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                     throw ocean.common.Err.errM(option);
                 }
             }
-            public bxh(DataSourceDialog owner) {
+            public SqlCommandSelectProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
 
-        public class bxi : ocean.common.ArgProc {
+        public class SetSqlCommandProc : ocean.common.ArgProc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run(object param) {
@@ -111,7 +111,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 // while a non-string throws.
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createSqlCommandsStepCmd(genrap.ui.appLogic.mgrs.types.SqlCommandsCmd.createSetSqlCommand((string)param)));
             }
-            public bxi(DataSourceDialog owner) {
+            public SetSqlCommandProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
@@ -120,7 +120,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         /// Labels each Oracle driver variant with a localized string from the dialog dictionary.
         /// Only native and client are handled.
         /// </summary>
-        public class bxj : genrap.ui.compLib.@base.ListFilter {
+        public class OracleDriverListFilter : genrap.ui.compLib.@base.ListFilter {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
@@ -141,16 +141,16 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 }
                 return item;
             }
-            public bxj(DataSourceDialog owner) {
+            public OracleDriverListFilter(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
 
         /// <summary>
         /// Translates the chosen driver into the matching Oracle step command. Its branches mirror
-        /// bxj, so a new driver variant needs a case in both classes.
+        /// OracleDriverListFilter, so a new driver variant needs a case in both classes.
         /// </summary>
-        public class bxk : ocean.common.ArgProc {
+        public class SetOracleDriverProc : ocean.common.ArgProc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run(object o) {
@@ -167,12 +167,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                     throw ocean.common.Err.errM(driver);
                 }
             }
-            public bxk(DataSourceDialog owner) {
+            public SetOracleDriverProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
 
-        public class bxl : genrap.ui.compLib.@base.TextInputParser {
+        public class ODBCNameParser : genrap.ui.compLib.@base.TextInputParser {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             /// <summary>
@@ -191,22 +191,22 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 }
                 return result;
             }
-            public bxl(DataSourceDialog owner) {
+            public ODBCNameParser(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
 
         /// <summary>
-        /// Sends the typed ODBC name with the flag false. bxt sends exactly the same command, so a
-        /// change to one should be mirrored in the other.
+        /// Sends the typed ODBC name with the flag false. SetODBCNameProc sends exactly the same
+        /// command, so a change to one should be mirrored in the other.
         /// </summary>
-        public class bxm : ocean.common.ArgProc {
+        public class SetODBCNameFromComboProc : ocean.common.ArgProc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run(object param) {
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createSetODBCNameCmd(genrap.ui.appLogic.mgrs.types.SetODBCNameCmd.create((string)param, false))));
             }
-            public bxm(DataSourceDialog owner) {
+            public SetODBCNameFromComboProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
@@ -215,22 +215,22 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         /// The list items are already plain strings and are shown as they are. A non-string item
         /// throws InvalidCastException.
         /// </summary>
-        public class bxn : genrap.ui.compLib.@base.ListFilter {
+        public class ODBCNameListFilter : genrap.ui.compLib.@base.ListFilter {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
                 genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create((string)o, ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
                 return item;
             }
-            public bxn(DataSourceDialog owner) {
+            public ODBCNameListFilter(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
 
         /// <summary>
-        /// Same value-or-none pattern as bxh, for the selected ODBC parameter.
+        /// Same value-or-none pattern as SqlCommandSelectProc, for the selected ODBC parameter.
         /// </summary>
-        public class bxo : ocean.common.ArgProc {
+        public class ODBCParamSelectProc : ocean.common.ArgProc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run(object param) {
@@ -251,7 +251,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 // share one dispatch.
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createSetSelectedODBCParamCmd(selected)));
             }
-            public bxo(DataSourceDialog owner) {
+            public ODBCParamSelectProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
@@ -260,7 +260,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         /// Shows an ODBC parameter as key=value. For example, key "DSN" and value "Rep" give
         /// "DSN=Rep". No quoting is added, so an "=" inside the key makes the row ambiguous.
         /// </summary>
-        public class bxp : genrap.ui.compLib.@base.ListFilter {
+        public class ODBCParamListFilter : genrap.ui.compLib.@base.ListFilter {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
@@ -268,12 +268,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(((new java.lang.StringBuffer().append(parameter.getKey()).append("=").append(parameter.getValue()))).ToString(), ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
                 return item;
             }
-            public bxp(DataSourceDialog owner) {
+            public ODBCParamListFilter(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
 
-        public class bxq : ocean.common.ArgProc {
+        public class SetDSNameProc : ocean.common.ArgProc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run(object param) {
@@ -281,16 +281,16 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 // empty input.
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createSetDSNameCmd((string)param)));
             }
-            public bxq(DataSourceDialog owner) {
+            public SetDSNameProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
 
         /// <summary>
-        /// Same value-or-none pattern as bxo, for the selected data source. The value must be a
-        /// DataSource.
+        /// Same value-or-none pattern as ODBCParamSelectProc, for the selected data source. The
+        /// value must be a DataSource.
         /// </summary>
-        public class bxr : ocean.common.ArgProc {
+        public class DSSelectProc : ocean.common.ArgProc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run(object param) {
@@ -307,7 +307,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 }
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createSetSelectedDSCmd(selected)));
             }
-            public bxr(DataSourceDialog owner) {
+            public DSSelectProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
@@ -316,7 +316,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         /// Rows for data sources show only getName, so two sources with the same name look
         /// identical in the list.
         /// </summary>
-        public class bxs : genrap.ui.compLib.@base.ListFilter {
+        public class DSListFilter : genrap.ui.compLib.@base.ListFilter {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
@@ -324,18 +324,18 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(source.getName(), ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
                 return item;
             }
-            public bxs(DataSourceDialog owner) {
+            public DSListFilter(DataSourceDialog owner) {
                 dialog = owner;
             }
         }
 
-        public class bxt : ocean.common.ArgProc {
+        public class SetODBCNameProc : ocean.common.ArgProc {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual void run(object param) {
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createSetODBCNameCmd(genrap.ui.appLogic.mgrs.types.SetODBCNameCmd.create((string)param, false))));
             }
-            public bxt(DataSourceDialog owner) {
+            public SetODBCNameProc(DataSourceDialog owner) {
                 dialog = owner;
             }
         }

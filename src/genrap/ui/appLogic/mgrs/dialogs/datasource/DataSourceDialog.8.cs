@@ -15,7 +15,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 {
     public partial class DataSourceDialog
     {
-        public partial class byn : ArgProc
+        public partial class LotusDBNameHandler : ArgProc
         {
             private DataSourceDialog fxx;
 
@@ -30,7 +30,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 this.fxx.invokeNianioCmd(DataSourceCmd.createLotusStepCmd(DataSourceLotusStepCmd.createSetDBNameFileCmd(com.ms.vjsharp.lang.ObjectImpl.genCastToString(o))));
             }
 
-            public byn(DataSourceDialog a)
+            public LotusDBNameHandler(DataSourceDialog a)
             {
                 this.fxx = a;
                 // A null dialog fails here instead of at first use: calling getClass on null
