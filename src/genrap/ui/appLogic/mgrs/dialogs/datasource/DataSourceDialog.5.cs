@@ -790,7 +790,7 @@ public partial class DataSourceDialog {
                 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         [JavaFlags(32770)]
-        private DataSourceDialog fwm;
+        private DataSourceDialog dialog;
     }
 }
 }

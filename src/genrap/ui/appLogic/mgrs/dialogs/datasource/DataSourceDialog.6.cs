@@ -6,10 +6,10 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             /// that moves it down.
             /// </summary>
             public virtual void run() {
-                fwm.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createSqlCommandsStepCmd(genrap.ui.appLogic.mgrs.types.SqlCommandsCmd.createSqlCommandUp()));
+                dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createSqlCommandsStepCmd(genrap.ui.appLogic.mgrs.types.SqlCommandsCmd.createSqlCommandUp()));
             }
             public SqlCommandUpProc(DataSourceDialog owner) {
-                fwm = owner;
+                dialog = owner;
             }
         }
 

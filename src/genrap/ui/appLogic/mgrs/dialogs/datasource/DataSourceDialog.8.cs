@@ -17,7 +17,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
     {
         public partial class LotusDBNameHandler : ArgProc
         {
-            private DataSourceDialog fxx;
+            private DataSourceDialog dialog;
 
 			/// <summary>
 			/// Turns a chosen file name into a Lotus step command that sets the database file name,
@@ -27,12 +27,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             {
                 // The argument is cast to a string, so it must be a string or null; any other type
                 // throws here, not inside the command.
-                this.fxx.invokeNianioCmd(DataSourceCmd.createLotusStepCmd(DataSourceLotusStepCmd.createSetDBNameFileCmd(com.ms.vjsharp.lang.ObjectImpl.genCastToString(o))));
+                this.dialog.invokeNianioCmd(DataSourceCmd.createLotusStepCmd(DataSourceLotusStepCmd.createSetDBNameFileCmd(com.ms.vjsharp.lang.ObjectImpl.genCastToString(o))));
             }
 
             public LotusDBNameHandler(DataSourceDialog a)
             {
-                this.fxx = a;
+                this.dialog = a;
                 // A null dialog fails here instead of at first use: calling getClass on null
                 // throws, the same null check a Java inner class makes on its outer instance.
                 if (a == null) {
