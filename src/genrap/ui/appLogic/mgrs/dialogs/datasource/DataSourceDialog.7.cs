@@ -20,8 +20,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             /// The dialog is stored as given and used on every run, so it must be set before any
             /// entry arrives.
             /// </summary>
-            public OdbcDriverKindSelectHandler(DataSourceDialog a) {
-                dialog = a;
+            public OdbcDriverKindSelectHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         /// <summary>
@@ -36,38 +36,38 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             /// </summary>
             public virtual genrap.ui.compLib.types.ListItem convert(object o)
             {
-                genrap.odl.intf.types.server.ODBCDriverKind a = (genrap.odl.intf.types.server.ODBCDriverKind) o;
-                genrap.ui.compLib.types.ListItem b;
+                genrap.odl.intf.types.server.ODBCDriverKind kind = (genrap.odl.intf.types.server.ODBCDriverKind) o;
+                genrap.ui.compLib.types.ListItem item;
                 // The checks run in a fixed order and exactly one label is chosen; each kind maps
                 // to its own dictionary label key, so the list shows localized text, not the
                 // kind's raw value.
-                if (a.isDsn())
+                if (kind.isDsn())
                 {
                     // The dictionary lookup result is unwrapped and cast to string; a label that
                     // is not a string fails the cast here. The three trailing nulls are passed the
                     // same way for every kind.
-                    b = genrap.ui.compLib.types.ListItem.create((string) dialog.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getImportWizardOdbcTypeDsn()).get(), null, null, null);
+                    item = genrap.ui.compLib.types.ListItem.create((string) dialog.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getImportWizardOdbcTypeDsn()).get(), null, null, null);
                 }
-                else if (a.isDriver())
+                else if (kind.isDriver())
                 {
-                    b = genrap.ui.compLib.types.ListItem.create((string) dialog.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getImportWizardOdbcTypeDriver()).get(), null, null, null);
+                    item = genrap.ui.compLib.types.ListItem.create((string) dialog.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getImportWizardOdbcTypeDriver()).get(), null, null, null);
                 }
-                else if (a.isFileDsn())
+                else if (kind.isFileDsn())
                 {
-                    b = genrap.ui.compLib.types.ListItem.create((string) dialog.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getImportWizardOdbcTypeFileDsn()).get(), null, null, null);
+                    item = genrap.ui.compLib.types.ListItem.create((string) dialog.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getImportWizardOdbcTypeFileDsn()).get(), null, null, null);
                 }
                 else
                 {
                     // Any kind that is neither DSN, driver nor file DSN ends here, so adding a new
                     // ODBCDriverKind variant without a branch above makes listing it fail with
                     // this error instead of showing a blank label.
-                    throw ocean.common.Err.errM((object) a);
+                    throw ocean.common.Err.errM((object) kind);
                 }
-                return b;
+                return item;
             }
             
-            public OdbcDriverKindListFilter(DataSourceDialog a) {
-                dialog = a;
+            public OdbcDriverKindListFilter(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class OracleTnsnameHandler : ocean.common.ArgProc
@@ -81,8 +81,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createOracleStepCmd(genrap.ui.appLogic.mgrs.types.OracleDBStepCmd.createSetTnsnameCmd((string) o)));
             }
             
-            public OracleTnsnameHandler(DataSourceDialog a) {
-                dialog = a;
+            public OracleTnsnameHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class OracleServerHandler : ocean.common.ArgProc
@@ -93,8 +93,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createOracleStepCmd(genrap.ui.appLogic.mgrs.types.OracleDBStepCmd.createSetServerCmd((string) o)));
             }
             
-            public OracleServerHandler(DataSourceDialog a) {
-                dialog = a;
+            public OracleServerHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class OracleDatabaseHandler : ocean.common.ArgProc
@@ -105,8 +105,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createOracleStepCmd(genrap.ui.appLogic.mgrs.types.OracleDBStepCmd.createSetDatabaseCmd((string) o)));
             }
             
-            public OracleDatabaseHandler(DataSourceDialog a) {
-                dialog = a;
+            public OracleDatabaseHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class OracleUserHandler : ocean.common.ArgProc
@@ -117,8 +117,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createOracleStepCmd(genrap.ui.appLogic.mgrs.types.OracleDBStepCmd.createSetUserCmd((string) o)));
             }
             
-            public OracleUserHandler(DataSourceDialog a) {
-                dialog = a;
+            public OracleUserHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class OraclePasswordHandler : ocean.common.ArgProc
@@ -131,8 +131,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createOracleStepCmd(genrap.ui.appLogic.mgrs.types.OracleDBStepCmd.createSetPasswordCmd((string) o)));
             }
             
-            public OraclePasswordHandler(DataSourceDialog a) {
-                dialog = a;
+            public OraclePasswordHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class MssqlServerHandler : ocean.common.ArgProc
@@ -147,8 +147,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMssqlStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.createSetServerCmd((string) o)));
             }
             
-            public MssqlServerHandler(DataSourceDialog a) {
-                dialog = a;
+            public MssqlServerHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class Db2ServerHandler : ocean.common.ArgProc
@@ -159,8 +159,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createDb2StepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.createSetServerCmd((string) o)));
             }
             
-            public Db2ServerHandler(DataSourceDialog a) {
-                dialog = a;
+            public Db2ServerHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class MssqlDatabaseHandler : ocean.common.ArgProc
@@ -171,8 +171,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMssqlStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.createSetDbCmd((string) o)));
             }
             
-            public MssqlDatabaseHandler(DataSourceDialog a) {
-                dialog = a;
+            public MssqlDatabaseHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class Db2DatabaseHandler : ocean.common.ArgProc
@@ -183,8 +183,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createDb2StepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.createSetDbCmd((string) o)));
             }
             
-            public Db2DatabaseHandler(DataSourceDialog a) {
-                dialog = a;
+            public Db2DatabaseHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         /// <summary>
@@ -200,8 +200,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMssqlStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.createSwitchTrustedCmd()));
             }
             
-            public MssqlSwitchTrustedHandler(DataSourceDialog a) {
-                dialog = a;
+            public MssqlSwitchTrustedHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class MssqlUserHandler : ocean.common.ArgProc
@@ -212,8 +212,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMssqlStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.createSetUserCmd((string) o)));
             }
             
-            public MssqlUserHandler(DataSourceDialog a) {
-                dialog = a;
+            public MssqlUserHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class Db2UserHandler : ocean.common.ArgProc
@@ -224,8 +224,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createDb2StepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.createSetUserCmd((string) o)));
             }
             
-            public Db2UserHandler(DataSourceDialog a) {
-                dialog = a;
+            public Db2UserHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class MssqlPasswordHandler : ocean.common.ArgProc
@@ -236,8 +236,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMssqlStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.createSetPasswordCmd((string) o)));
             }
             
-            public MssqlPasswordHandler(DataSourceDialog a) {
-                dialog = a;
+            public MssqlPasswordHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class Db2PasswordHandler : ocean.common.ArgProc
@@ -248,8 +248,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createDb2StepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.createSetPasswordCmd((string) o)));
             }
             
-            public Db2PasswordHandler(DataSourceDialog a) {
-                dialog = a;
+            public Db2PasswordHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class XmlFileHandler : ocean.common.ArgProc
@@ -262,8 +262,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createXmlStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceXmlStepCmd.createSetXmlFileCmd((string) o)));
             }
             
-            public XmlFileHandler(DataSourceDialog a) {
-                dialog = a;
+            public XmlFileHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class XsdFileHandler : ocean.common.ArgProc
@@ -274,8 +274,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createXmlStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceXmlStepCmd.createSetXsdFileCmd((string) o)));
             }
             
-            public XsdFileHandler(DataSourceDialog a) {
-                dialog = a;
+            public XsdFileHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public class LotusFileNameHandler : ocean.common.ArgProc
@@ -288,8 +288,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createLotusStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceLotusStepCmd.createSetFileNameFileCmd((string) o)));
             }
             
-            public LotusFileNameHandler(DataSourceDialog a) {
-                dialog = a;
+            public LotusFileNameHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
         public partial class DialogArgHandler : ocean.common.ArgProc
@@ -304,8 +304,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 dialog.invokeNianioCmd((genrap.ui.appLogic.mgrs.types.DataSourceCmd) o);
             }
 
-            public DialogArgHandler(DataSourceDialog a) {
-                dialog = a;
+            public DialogArgHandler(DataSourceDialog owner) {
+                dialog = owner;
             }
         }
     }

@@ -30,13 +30,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 this.dialog.invokeNianioCmd(DataSourceCmd.createLotusStepCmd(DataSourceLotusStepCmd.createSetDBNameFileCmd(com.ms.vjsharp.lang.ObjectImpl.genCastToString(o))));
             }
 
-            public LotusDBNameHandler(DataSourceDialog a)
+            public LotusDBNameHandler(DataSourceDialog owner)
             {
-                this.dialog = a;
+                this.dialog = owner;
                 // A null dialog fails here instead of at first use: calling getClass on null
                 // throws, the same null check a Java inner class makes on its outer instance.
-                if (a == null) {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass(a);
+                if (owner == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
             }
 
@@ -47,16 +47,16 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 // object is not cloneable; only then is the shallow copy made, so the copy shares
                 // its dialog reference.
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object a = base.MemberwiseClone();
-                return a;
+                System.Object copy = base.MemberwiseClone();
+                return copy;
             }
 
             [JavaFlags(4227073)]
             public override System.String ToString()
             {
                 // Gives the Java-style class name and hash text, not a description of the handler.
-                System.String a = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
-                return a;
+                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return text;
             }
 
         }
@@ -77,38 +77,38 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             {
                 // Every list element must be a DatabaseServerOption; any other type throws an
                 // InvalidCastException.
-                DatabaseServerOption a = (DatabaseServerOption)o;
+                DatabaseServerOption server = (DatabaseServerOption)o;
                 // The flag picks plain or detailed formatting, and labels come from the dialog's
                 // dictionary, so the dialog must already hold it.
-                System.String b = DataSourceWizardHelper.prettyPrint(a, this.prettyPrintFlag, this.dialog.dictionary);
-                ListItem c = ListItem.create(b, null, null, null);
-                return c;
+                System.String text = DataSourceWizardHelper.prettyPrint(server, this.prettyPrintFlag, this.dialog.dictionary);
+                ListItem item = ListItem.create(text, null, null, null);
+                return item;
             }
 
-            public ServerOptionListFilter(DataSourceDialog a, System.Boolean b)
+            public ServerOptionListFilter(DataSourceDialog owner, System.Boolean prettyPrintFlag)
             {
-                this.dialog = a;
-                if (a == null) {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass(a);
+                this.dialog = owner;
+                if (owner == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
                 // Set once at construction; a filter cannot switch format later, so another format
                 // needs another instance.
-                this.prettyPrintFlag = b;
+                this.prettyPrintFlag = prettyPrintFlag;
             }
 
             [JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual System.Object MemberwiseClone()
             {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object a = base.MemberwiseClone();
-                return a;
+                System.Object copy = base.MemberwiseClone();
+                return copy;
             }
 
             [JavaFlags(4227073)]
             public override System.String ToString()
             {
-                System.String a = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
-                return a;
+                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return text;
             }
 
         }
@@ -128,11 +128,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 this.dialog.invokeNianioCmd(DataSourceCmd.createChooseFromHistoryListCmd((DatabaseServerOption)param));
             }
 
-            public ChooseFromHistoryProc(DataSourceDialog a)
+            public ChooseFromHistoryProc(DataSourceDialog owner)
             {
-                this.dialog = a;
-                if (a == null) {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass(a);
+                this.dialog = owner;
+                if (owner == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
             }
 
@@ -140,15 +140,15 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             public virtual System.Object MemberwiseClone()
             {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object a = base.MemberwiseClone();
-                return a;
+                System.Object copy = base.MemberwiseClone();
+                return copy;
             }
 
             [JavaFlags(4227073)]
             public override System.String ToString()
             {
-                System.String a = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
-                return a;
+                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return text;
             }
 
         }
@@ -168,11 +168,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 this.dialog.invokeNianioCmd(DataSourceCmd.createFlipRetrieveMetaDataCmd());
             }
 
-            public FlipRetrieveMetaDataProc(DataSourceDialog a)
+            public FlipRetrieveMetaDataProc(DataSourceDialog owner)
             {
-                this.dialog = a;
-                if (a == null) {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass(a);
+                this.dialog = owner;
+                if (owner == null) {
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
             }
 
@@ -180,15 +180,15 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             public virtual System.Object MemberwiseClone()
             {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object a = base.MemberwiseClone();
-                return a;
+                System.Object copy = base.MemberwiseClone();
+                return copy;
             }
 
             [JavaFlags(4227073)]
             public override System.String ToString()
             {
-                System.String a = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
-                return a;
+                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return text;
             }
 
         }
