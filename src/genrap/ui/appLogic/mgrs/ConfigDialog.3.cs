@@ -146,7 +146,7 @@ namespace genrap.ui.appLogic.mgrs
         private static genrap.config.GrsWithLimit[] convertGrsToArr(genrap.config.GrsHistory list)
         {
             int size = list.size();
-            genrap.config.GrsWithLimit[] __;
+            genrap.config.GrsWithLimit[] arr;
             int i;
             int _RES = size;
             // A negative size throws NegativeArraySizeException before the array is allocated.
@@ -157,12 +157,12 @@ namespace genrap.ui.appLogic.mgrs
             {
                 throw new java.lang.NegativeArraySizeException();
             }
-            __ = new genrap.config.GrsWithLimit[_RES];
+            arr = new genrap.config.GrsWithLimit[_RES];
             for (i = 0; i < size; ++i)
             {
-                __[i] = list.get(i);
+                arr[i] = list.get(i);
             }
-            genrap.config.GrsWithLimit[] RESULT_ = __;
+            genrap.config.GrsWithLimit[] RESULT_ = arr;
             return RESULT_;
         }
         /// <summary>
@@ -301,7 +301,7 @@ namespace genrap.ui.appLogic.mgrs
         private static genrap.config.FSPath[] convertUfsToArr(genrap.config.FSPathHistory list)
         {
             int size = list.size();
-            genrap.config.FSPath[] __;
+            genrap.config.FSPath[] arr;
             int i;
             int _RES = size;
             // A negative size throws NegativeArraySizeException before the array is allocated.
@@ -312,12 +312,12 @@ namespace genrap.ui.appLogic.mgrs
             {
                 throw new java.lang.NegativeArraySizeException();
             }
-            __ = new genrap.config.FSPath[_RES];
+            arr = new genrap.config.FSPath[_RES];
             for (i = 0; i < size; ++i)
             {
-                __[i] = list.get(i);
+                arr[i] = list.get(i);
             }
-            genrap.config.FSPath[] RESULT_ = __;
+            genrap.config.FSPath[] RESULT_ = arr;
             return RESULT_;
         }
         /// <summary>
