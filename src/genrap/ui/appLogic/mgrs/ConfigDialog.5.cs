@@ -32,8 +32,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 genrap.config.FullConfig fullConfig = (genrap.config.FullConfig)o;
-                object obj = fullConfig.getConfig().getToolbarFlags();
-                return obj;
+                return fullConfig.getConfig().getToolbarFlags();
             }
 
             [com.ms.vjsharp.cor.JavaThrownExceptions(
@@ -419,8 +418,7 @@ namespace genrap.ui.appLogic.mgrs
                 {
                     notEmpty = 1;
                 }
-                object obj = new java.lang.Boolean((notEmpty != 0));
-                return obj;
+                return new java.lang.Boolean((notEmpty != 0));
             }
 
             #region Overrides
@@ -742,9 +740,7 @@ namespace genrap.ui.appLogic.mgrs
                 genrap.config.ServerHistory history = fullConfig.getConfig().getServerHistory();
                 genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList servers =
                     genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convertHist(history);
-                object obj = ConfigDialog.convertDsToArr(servers);
-
-                return obj;
+                return ConfigDialog.convertDsToArr(servers);
             }
 
             #region Overrides
@@ -960,8 +956,7 @@ namespace genrap.ui.appLogic.mgrs
                 {
                     notEmpty = 1;
                 }
-                object obj = new java.lang.Boolean((notEmpty != 0));
-                return obj;
+                return new java.lang.Boolean((notEmpty != 0));
             }
 
             #region Overrides
@@ -1274,8 +1269,7 @@ namespace genrap.ui.appLogic.mgrs
             {
                 genrap.config.FullConfig fullConfig = (genrap.config.FullConfig)o;
                 genrap.config.GrsHistory history = fullConfig.getConfig().getGrsHistory();
-                object obj = ConfigDialog.convertGrsToArr(history);
-                return obj;
+                return ConfigDialog.convertGrsToArr(history);
             }
 
             #region Overrides
@@ -1491,8 +1485,7 @@ namespace genrap.ui.appLogic.mgrs
                 {
                     notEmpty = 1;
                 }
-                object obj = new java.lang.Boolean((notEmpty != 0));
-                return obj;
+                return new java.lang.Boolean((notEmpty != 0));
             }
 
             #endregion // Methods

@@ -47,8 +47,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 // object is not cloneable; only then is the shallow copy made, so the copy shares
                 // its dialog reference.
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
