@@ -39,7 +39,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class mt : ocean.models.Filter
+		public class CanChangeColumnWidthFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers whether changing column width is enabled, taken from the logic section of
@@ -61,7 +61,7 @@ namespace genrap.ui.appLogic.main
 			/// This constructor has no state to set. Every filter is stateless, so one instance can
 			/// serve any number of calls.
 			/// </summary>
-			public mt() : base()
+			public CanChangeColumnWidthFilter() : base()
 			{
 			}
 
@@ -81,7 +81,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class mu : ocean.models.Filter
+		public class AddCondSelFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers whether a selection condition can be added, taken from the
@@ -97,7 +97,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public mu() : base()
+			public AddCondSelFilter() : base()
 			{
 			}
 
@@ -117,7 +117,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class mv : ocean.models.Filter
+		public class CopyCondSelFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getDeleteCondSel in the condition-selection section.
@@ -129,7 +129,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public mv() : base()
+			public CopyCondSelFilter() : base()
 			{
 			}
 
@@ -149,11 +149,11 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class mw : ocean.models.Filter
+		public class DeleteCondSelFilter : ocean.models.Filter
 		{
 			/// <summary>
-			/// Reads the same getDeleteCondSel flag as mv, so both filters always give the same
-			/// answer for the same state.
+			/// Reads the same getDeleteCondSel flag as CopyCondSelFilter, so both filters always give
+			/// the same answer for the same state.
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
@@ -162,7 +162,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public mw() : base()
+			public DeleteCondSelFilter() : base()
 			{
 			}
 
@@ -182,11 +182,11 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class mx : ocean.models.Filter
+		public class GotoCondSelFilter : ocean.models.Filter
 		{
 			/// <summary>
-			/// Also reads getDeleteCondSel, so this filter, mv and mw always agree for the same
-			/// state.
+			/// Also reads getDeleteCondSel, so this filter, CopyCondSelFilter and DeleteCondSelFilter
+			/// always agree for the same state.
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
@@ -195,7 +195,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public mx() : base()
+			public GotoCondSelFilter() : base()
 			{
 			}
 
@@ -215,7 +215,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class my : ocean.models.Filter
+		public class MoveDownCondSelFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getMoveDownCondSel in the condition-selection section.
@@ -227,7 +227,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public my() : base()
+			public MoveDownCondSelFilter() : base()
 			{
 			}
 
@@ -247,7 +247,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class mz : ocean.models.Filter
+		public class MoveUpCondSelFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getMoveUpCondSel in the condition-selection section.
@@ -259,7 +259,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public mz() : base()
+			public MoveUpCondSelFilter() : base()
 			{
 			}
 
@@ -279,7 +279,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class na : ocean.models.Filter
+		public class PasteCondSelFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Paste is read from the condition-selection section, not from the document section.
@@ -291,7 +291,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public na() : base()
+			public PasteCondSelFilter() : base()
 			{
 			}
 
@@ -311,7 +311,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nb : ocean.models.Filter
+		public class ShowCondSelDialogFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getShowCondSelDialog in the condition-selection section.
@@ -323,7 +323,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nb() : base()
+			public ShowCondSelDialogFilter() : base()
 			{
 			}
 
@@ -343,7 +343,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nc : ocean.models.Filter
+		public class SelectDataLimitFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getSelectDataLimit in the document section.
@@ -355,7 +355,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nc() : base()
+			public SelectDataLimitFilter() : base()
 			{
 			}
 
@@ -375,7 +375,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nd : ocean.models.Filter
+		public class AssociateReportWithUfnFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getAssociateReportWithUfn in the document section.
@@ -387,7 +387,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nd() : base()
+			public AssociateReportWithUfnFilter() : base()
 			{
 			}
 
@@ -407,7 +407,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class ne : ocean.models.Filter
+		public class CloseGrsFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getCloseGrs in the document section.
@@ -419,7 +419,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public ne() : base()
+			public CloseGrsFilter() : base()
 			{
 			}
 
@@ -439,7 +439,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nf : ocean.models.Filter
+		public class GoOfflineFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getGoOffline in the document section.
@@ -451,7 +451,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nf() : base()
+			public GoOfflineFilter() : base()
 			{
 			}
 
@@ -471,7 +471,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class ng : ocean.models.Filter
+		public class MetaDataRetrieveFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getMetaDataRetrieve in the document section.
@@ -483,7 +483,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public ng() : base()
+			public MetaDataRetrieveFilter() : base()
 			{
 			}
 
@@ -503,11 +503,12 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nh : ocean.models.Filter
+		public class CanRedoFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Redo is read through getLogic().getUndo(), so a null undo object throws
-			/// NullReferenceException here. The flag then goes through asBoolean, just as in nk.
+			/// NullReferenceException here. The flag then goes through asBoolean, just as in
+			/// CanUndoFilter.
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
@@ -516,7 +517,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nh() : base()
+			public CanRedoFilter() : base()
 			{
 			}
 
@@ -536,7 +537,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class ni : ocean.models.Filter
+		public class SaveUfnFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getSaveUfn in the document section.
@@ -548,7 +549,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public ni() : base()
+			public SaveUfnFilter() : base()
 			{
 			}
 
@@ -568,7 +569,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nj : ocean.models.Filter
+		public class SelectDataSourceFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getSelectDataSource in the document section.
@@ -580,7 +581,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nj() : base()
+			public SelectDataSourceFilter() : base()
 			{
 			}
 
@@ -600,11 +601,11 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nk : ocean.models.Filter
+		public class CanUndoFilter : ocean.models.Filter
 		{
 			/// <summary>
-			/// Undo is read through getLogic().getUndo(), the same path as nh, and the flag goes
-			/// through asBoolean.
+			/// Undo is read through getLogic().getUndo(), the same path as CanRedoFilter, and the
+			/// flag goes through asBoolean.
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
@@ -613,7 +614,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nk() : base()
+			public CanUndoFilter() : base()
 			{
 			}
 
@@ -633,7 +634,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nl : ocean.models.Filter
+		public class IsFormatExprFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// getIsFormatExpr is wrapped directly with new java.lang.Boolean, unlike the other
@@ -646,7 +647,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nl() : base()
+			public IsFormatExprFilter() : base()
 			{
 			}
 
@@ -666,7 +667,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nm : ocean.models.Filter
+		public class AddExternalLinkFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getAdd in the links section.
@@ -678,7 +679,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nm() : base()
+			public AddExternalLinkFilter() : base()
 			{
 			}
 
@@ -698,7 +699,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nn : ocean.models.Filter
+		public class DeleteExternalLinkFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getDelete in the links section.
@@ -710,7 +711,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nn() : base()
+			public DeleteExternalLinkFilter() : base()
 			{
 			}
 
@@ -730,7 +731,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class no : ocean.models.Filter
+		public class EditExternalLinkFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getEdit in the links section.
@@ -742,7 +743,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public no() : base()
+			public EditExternalLinkFilter() : base()
 			{
 			}
 
@@ -762,11 +763,11 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class np : ocean.models.Filter
+		public class CanAddGroupItemByEntityFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getCanAddGroupItemByEntity in the logic section, passed through
-			/// asBoolean. It has the same cast and null rules as mt.
+			/// asBoolean. It has the same cast and null rules as CanChangeColumnWidthFilter.
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
@@ -774,7 +775,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public np() : base()
+			public CanAddGroupItemByEntityFilter() : base()
 			{
 			}
 
@@ -794,7 +795,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nq : ocean.models.Filter
+		public class CanAddGroupItemByExprFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getCanAddGroupItemByExpr in the logic section, passed through
@@ -806,7 +807,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nq() : base()
+			public CanAddGroupItemByExprFilter() : base()
 			{
 			}
 
@@ -826,7 +827,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nr : ocean.models.Filter
+		public class CanAddMultipleGroupItemsFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getCanAddMultipleGroupItems in the logic section, passed through
@@ -838,7 +839,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nr() : base()
+			public CanAddMultipleGroupItemsFilter() : base()
 			{
 			}
 
@@ -858,7 +859,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class ns : ocean.models.Filter
+		public class CanGroupByEntityFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getCanGroupByEntity in the logic section, passed through asBoolean.
@@ -869,7 +870,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public ns() : base()
+			public CanGroupByEntityFilter() : base()
 			{
 			}
 
@@ -889,7 +890,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public class nt : ocean.models.Filter
+		public class CanGroupByExprFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getCanGroupByExpr in the logic section, passed through asBoolean.
@@ -900,7 +901,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nt() : base()
+			public CanGroupByExprFilter() : base()
 			{
 			}
 
@@ -920,7 +921,7 @@ namespace genrap.ui.appLogic.main
 		}
 
 		[InnerAttribute]
-		public partial class nu : ocean.models.Filter
+		public partial class CanRemoveGroupItemFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Answers from getCanRemoveGroupItem in the logic section, passed through asBoolean.
@@ -932,7 +933,7 @@ namespace genrap.ui.appLogic.main
 				return enabled;
 			}
 
-			public nu() : base()
+			public CanRemoveGroupItemFilter() : base()
 			{
 			}
 

@@ -7,7 +7,7 @@ namespace genrap.ui.appLogic.main
 {
 	public partial class ActionsFactoryEnabledHelper
 	{
-		public partial class nu : Filter
+		public partial class CanRemoveGroupItemFilter : Filter
 		{
 			public override string ToString()
 			{

@@ -381,7 +381,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(ColumnAction action)
     {
       if (action.isChangeWidth())
-        return new mt();
+        return new CanChangeColumnWidthFilter();
       else
         throw Err.errM(action);
     }
@@ -393,23 +393,23 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(CondSelAction action)
     {
       if (action.isAdd())
-        return new mu();
+        return new AddCondSelFilter();
       else if (action.isCopy())
-        return new mv();
+        return new CopyCondSelFilter();
       else if (action.isDelete())
-        return new mw();
+        return new DeleteCondSelFilter();
       else if (action.isGotoCondSel())
-        return new mx();
+        return new GotoCondSelFilter();
       else if (action.isMoveDown())
-        return new my();
+        return new MoveDownCondSelFilter();
       else if (action.isMoveUp())
-        return new mz();
+        return new MoveUpCondSelFilter();
       else if (action.isPaste())
-        return new na();
+        return new PasteCondSelFilter();
       else if (action.isShowCondition())
         return getLogicEnabledFilter();
       else if (action.isShowDialog())
-        return new nb();
+        return new ShowCondSelDialogFilter();
       else
         throw Err.errM(action);
     }
@@ -437,7 +437,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(DataLimitAction action)
     {
       if (action.isShowDataLimitDialog())
-        return new nc();
+        return new SelectDataLimitFilter();
       else
         throw Err.errM(action);
     }
@@ -451,9 +451,9 @@ namespace genrap.ui.appLogic.main
       // always enabled. The generate, print and save commands use the shared logic-enabled filter.
       // The remaining commands get a filter of their own.
       if (action.isAssociateWithUfn())
-        return new nd();
+        return new AssociateReportWithUfnFilter();
       else if (action.isCloseGrs())
-        return new ne();
+        return new CloseGrsFilter();
       else if (action.isExit())
         return FILTER_CONST_TRUE;
       else if (action.isGenerateGrsVer2006())
@@ -493,13 +493,13 @@ namespace genrap.ui.appLogic.main
           return FILTER_CONST_FALSE;
       }
       else if (action.isGoOffline())
-        return new nf();
+        return new GoOfflineFilter();
       else if (action.isImportHtml())
         return FILTER_CONST_TRUE;
       else if (action.isImportRtf())
         return FILTER_CONST_TRUE;
       else if (action.isMetaDataRetrieve())
-        return new ng();
+        return new MetaDataRetrieveFilter();
       else if (action.isNewGrs())
         return FILTER_CONST_TRUE;
       else if (action.isNewUfn())
@@ -509,7 +509,7 @@ namespace genrap.ui.appLogic.main
       else if (action.isOpenUfn())
         return FILTER_CONST_TRUE;
       else if (action.isRedo())
-        return new nh();
+        return new CanRedoFilter();
       else if (action.isReloadGrs())
         return FILTER_CONST_TRUE;
       else if (action.isSaveGrs())
@@ -531,17 +531,17 @@ namespace genrap.ui.appLogic.main
       else if (action.isSavePasswdInUnf())
         return FILTER_CONST_TRUE;
       else if (action.isSaveUfn())
-        return new ni();
+        return new SaveUfnFilter();
       else if (action.isSaveUfnAs())
         return FILTER_CONST_TRUE;
       else if (action.isSelectDataSource())
-        return new nj();
+        return new SelectDataSourceFilter();
       else if (action.isShowPrintDialog())
         return getLogicEnabledFilter();
       else if (action.isShowPrintPreviewDialog())
         return getLogicEnabledFilter();
       else if (action.isUndo())
-        return new nk();
+        return new CanUndoFilter();
       else if (action.isXlsPreview())
       {
         // Excel preview uses the renderer's open availability, not its generate availability. Like
@@ -565,7 +565,7 @@ namespace genrap.ui.appLogic.main
       else if (action.isCreateExpression())
         return getLogicEnabledFilter();
       else if (action.isShowExprFormatDialog())
-        return new nl();
+        return new IsFormatExprFilter();
       else if (action.isCancelExpression())
         return getLogicEnabledFilter();
       else
@@ -575,11 +575,11 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(ExternalLinkAction action)
     {
       if (action.isAdd())
-        return new nm();
+        return new AddExternalLinkFilter();
       else if (action.isDelete())
-        return new nn();
+        return new DeleteExternalLinkFilter();
       else if (action.isEdit())
-        return new no();
+        return new EditExternalLinkFilter();
       else
         throw Err.errM(action);
     }
@@ -599,17 +599,17 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(GroupByAction action)
     {
       if (action.isAddItemByEntity())
-        return new np();
+        return new CanAddGroupItemByEntityFilter();
       else if (action.isAddItemByExpr())
-        return new nq();
+        return new CanAddGroupItemByExprFilter();
       else if (action.isAddMultipleItems())
-        return new nr();
+        return new CanAddMultipleGroupItemsFilter();
       else if (action.isGroupByEntity())
-        return new ns();
+        return new CanGroupByEntityFilter();
       else if (action.isGroupByExpr())
-        return new nt();
+        return new CanGroupByExprFilter();
       else if (action.isRemoveItem())
-        return new nu();
+        return new CanRemoveGroupItemFilter();
       else if (action.isShowDialog())
         return new CanShowGroupByDialogFilter();
       else if (action.isUngroup())
