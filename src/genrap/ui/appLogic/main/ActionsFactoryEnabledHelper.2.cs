@@ -28,7 +28,7 @@ namespace genrap.ui.appLogic.main {
 			Filter filter;
 			if (action.isAddLink()) {
 				if (workWithRepository) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pm();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryAddLinkFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -39,7 +39,7 @@ namespace genrap.ui.appLogic.main {
 				// still be enabled when workWithRepository is false, as long as a manager was
 				// passed in.
 				if (reportRepositoryMgrOrNull != null) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pn();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryCloseFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -47,7 +47,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isCreateDir()) {
 				if (workWithRepository) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.po();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryCreateDirFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -55,7 +55,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isCreateReport()) {
 				if (workWithRepository) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pp();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryCreateReportFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -63,7 +63,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isDelete()) {
 				if (workWithRepository) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pq();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryDeleteFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -71,7 +71,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isEdit()) {
 				if (workWithRepository) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pr();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryEditFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -79,7 +79,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isEditLabel()) {
 				if (workWithRepository) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.ps();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryEditLabelFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -87,7 +87,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isGotoLinked()) {
 				if (workWithRepository) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pt();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryGotoLinkedFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -95,7 +95,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isMoveNode()) {
 				if (workWithRepository) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pu();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryMoveNodeFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -122,7 +122,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isOpenReport()) {
 				if (workWithRepository) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pv();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryOpenReportFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -130,7 +130,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isPasteNode()) {
 				if (workWithRepository) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pw();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositoryPasteNodeFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -138,7 +138,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isSave()) {
 				if (reportRepositoryMgrOrNull != null) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.pz();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositorySaveFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -146,7 +146,7 @@ namespace genrap.ui.appLogic.main {
 			}
 			else if (action.isSaveAs()) {
 				if (reportRepositoryMgrOrNull != null) {
-					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qa();
+					filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.RepositorySaveAsFilter();
 				}
 				else {
 					filter = FILTER_CONST_FALSE;
@@ -167,7 +167,7 @@ namespace genrap.ui.appLogic.main {
 		static Filter getEnabledFilter(RowAction action) {
 			Filter filter;
 			if (action.isChangeRowHeight()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qb();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.CanChangeRowHeightFilter();
 			}
 			else {
 				throw Err.errM(action);
@@ -178,10 +178,10 @@ namespace genrap.ui.appLogic.main {
 		static Filter getEnabledFilter(SortAction action) {
 			Filter filter;
 			if (action.isAscending()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qc();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.SortAscendingFilter();
 			}
 			else if (action.isDescending()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qd();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.SortDescendingFilter();
 			}
 			else {
 				throw Err.errM(action);
@@ -222,7 +222,7 @@ namespace genrap.ui.appLogic.main {
 				filter = getLogicEnabledFilter();
 			}
 			else if (action.isShowFontDialog()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qe();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.IsFontAvailableFilter();
 			}
 			else if (action.isSingleStrike()) {
 				filter = getLogicEnabledFilter();
@@ -263,7 +263,7 @@ namespace genrap.ui.appLogic.main {
 		static Filter getEnabledFilter(UFSAction action, AvailableFlags flags) {
 			Filter filter;
 			if (action.isAddFilterEnt()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qf();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.AddFilterEntFilter();
 			}
 			else if (action.isAddOddlParam()) {
 				// Any non-null value under "readonlyparams" disables AddOddlParam, whatever that
@@ -276,10 +276,10 @@ namespace genrap.ui.appLogic.main {
 				}
 			}
 			else if (action.isAddUFExpr()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qg();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.AddUFExpressionFilter();
 			}
 			else if (action.isAddUFExprFromReport()) {
-				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.qh();
+				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.AddUFExprFilter();
 			}
 			else if (action.isAddUnion()) {
 				filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.AddUnionEntFilter();

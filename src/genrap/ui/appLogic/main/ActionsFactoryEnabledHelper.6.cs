@@ -422,7 +422,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public partial class pa : Filter
+		public partial class CanMergeFilter : Filter
 		{
 			/// <summary>
 			/// This reads getCanMerge through the same BoolOptionHelper conversion the split filter

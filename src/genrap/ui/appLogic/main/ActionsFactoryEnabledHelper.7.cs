@@ -7,7 +7,7 @@ namespace genrap.ui.appLogic.main
 
 	public partial class ActionsFactoryEnabledHelper
 	{
-		public partial class pa : ocean.models.Filter
+		public partial class CanMergeFilter : ocean.models.Filter
 		{
 			/// <summary>
 			/// Public "new" member hiding Object.MemberwiseClone, so callers outside the class
@@ -33,7 +33,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pd : Filter
+		public class ChangeCellMarginsFilter : Filter
 		{
 			/// <summary>
 			/// Every filter in this class follows the same contract. The argument must be an
@@ -45,8 +45,8 @@ namespace genrap.ui.appLogic.main
 			{
 				// This value goes through BoolOptionHelper.asBoolean instead of being wrapped
 				// directly, because getCanInsertCol is handed to the helper rather than used as a
-				// plain bool. The same applies to the other getLogic().getCan... readers in qb, qc
-				// and qd.
+				// plain bool. The same applies to the other getLogic().getCan... readers in
+				// CanChangeRowHeightFilter, SortAscendingFilter and SortDescendingFilter.
 				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((genrap.logic.intf.appliers.AppActionsEnabled)o).getLogic().getInsert().getCanInsertCol());
 			}
 			public new virtual Object MemberwiseClone()
@@ -61,7 +61,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pe : Filter
+		public class ShowMetadataEditorFilter : Filter
 		{
 			/// <summary>
 			/// Enabled state comes from the document's metadata-editor flag alone. No global
@@ -84,11 +84,12 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pf : Filter
+		public class FirstOddlParamFilter : Filter
 		{
 			/// <summary>
-			/// pf, pg, ph and pj all return getOddlParamsActionsEnabled. They are separate classes,
-			/// so each command can later get its own rule without affecting the others.
+			/// FirstOddlParamFilter, LastOddlParamFilter, NextOddlParamFilter and PrevOddlParamFilter
+			/// all return getOddlParamsActionsEnabled. They are separate classes, so each command can
+			/// later get its own rule without affecting the others.
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
@@ -107,7 +108,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pg : Filter
+		public class LastOddlParamFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -126,7 +127,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class ph : Filter
+		public class NextOddlParamFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -145,7 +146,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pj : Filter
+		public class PrevOddlParamFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -166,9 +167,9 @@ namespace genrap.ui.appLogic.main
 
 		/// <summary>
 		/// This follows the document's prompt-all-parameters setting, not the shared
-		/// parameter-actions flag used by pf to pj.
+		/// parameter-actions flag used by FirstOddlParamFilter to PrevOddlParamFilter.
 		/// </summary>
-		public class pk : Filter
+		public class PromptAllParamsFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -190,7 +191,7 @@ namespace genrap.ui.appLogic.main
 		/// <summary>
 		/// Enabled while the document reports that data refresh is allowed.
 		/// </summary>
-		public class pl : Filter
+		public class RefreshDataFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -210,10 +211,11 @@ namespace genrap.ui.appLogic.main
 		}
 
 		/// <summary>
-		/// The repository filters from pm to qa read only the repository state object. None of them
-		/// combines it with getEnabled, unlike pt.
+		/// The repository filters from RepositoryAddLinkFilter to RepositorySaveAsFilter read only
+		/// the repository state object. None of them combines it with getEnabled, unlike
+		/// RepositoryGotoLinkedFilter.
 		/// </summary>
-		public class pm : Filter
+		public class RepositoryAddLinkFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -233,10 +235,11 @@ namespace genrap.ui.appLogic.main
 		}
 
 		/// <summary>
-		/// pn, po, pp, pv, pz and qa all test only that the repository is open. Changing one class
-		/// leaves the others unchanged.
+		/// RepositoryCloseFilter, RepositoryCreateDirFilter, RepositoryCreateReportFilter,
+		/// RepositoryOpenReportFilter, RepositorySaveFilter and RepositorySaveAsFilter all test only
+		/// that the repository is open. Changing one class leaves the others unchanged.
 		/// </summary>
-		public class pn : Filter
+		public class RepositoryCloseFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -255,7 +258,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class po : Filter
+		public class RepositoryCreateDirFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -274,7 +277,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pp : Filter
+		public class RepositoryCreateReportFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -293,7 +296,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pq : Filter
+		public class RepositoryDeleteFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -313,9 +316,10 @@ namespace genrap.ui.appLogic.main
 		}
 
 		/// <summary>
-		/// Edit and EditLabel are separate flags. ps and pu both use EditLabel, while pr uses Edit.
+		/// Edit and EditLabel are separate flags. RepositoryEditLabelFilter and
+		/// RepositoryMoveNodeFilter both use EditLabel, while RepositoryEditFilter uses Edit.
 		/// </summary>
-		public class pr : Filter
+		public class RepositoryEditFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -334,7 +338,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class ps : Filter
+		public class RepositoryEditLabelFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -353,7 +357,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pt : Filter
+		public class RepositoryGotoLinkedFilter : Filter
 		{
 			/// <summary>
 			/// This is the only filter that combines two conditions. The &amp;&amp; short-circuits,
@@ -377,7 +381,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pu : Filter
+		public class RepositoryMoveNodeFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -396,7 +400,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pv : Filter
+		public class RepositoryOpenReportFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -415,7 +419,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pw : Filter
+		public class RepositoryPasteNodeFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -434,7 +438,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class pz : Filter
+		public class RepositorySaveFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -453,7 +457,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class qa : Filter
+		public class RepositorySaveAsFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -475,7 +479,7 @@ namespace genrap.ui.appLogic.main
 		/// <summary>
 		/// Row-height availability comes from the logic layer through the bool option helper.
 		/// </summary>
-		public class qb : Filter
+		public class CanChangeRowHeightFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -494,10 +498,10 @@ namespace genrap.ui.appLogic.main
 		}
 
 		/// <summary>
-		/// qc and qd read the same getCanDefaultSort value, so the two commands are always enabled
-		/// together.
+		/// SortAscendingFilter and SortDescendingFilter read the same getCanDefaultSort value, so the
+		/// two commands are always enabled together.
 		/// </summary>
-		public class qc : Filter
+		public class SortAscendingFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -515,7 +519,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class qd : Filter
+		public class SortDescendingFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -537,7 +541,7 @@ namespace genrap.ui.appLogic.main
 		/// Font availability is wrapped directly, because getIsFontAvailable is used as a plain
 		/// bool here.
 		/// </summary>
-		public class qe : Filter
+		public class IsFontAvailableFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -557,11 +561,12 @@ namespace genrap.ui.appLogic.main
 		}
 
 		/// <summary>
-		/// The user-filter filters qf, qg and qh each read a different flag from getUfs():
+		/// The user-filter filters AddFilterEntFilter, AddUFExpressionFilter and AddUFExprFilter
+		/// each read a different flag from getUfs():
 		/// AddFilterEnt, AddUFExpression and AddUFExpr. The last two are distinct getters despite
 		/// their similar names.
 		/// </summary>
-		public class qf : Filter
+		public class AddFilterEntFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -580,7 +585,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public class qg : Filter
+		public class AddUFExpressionFilter : Filter
 		{
 			public virtual Object filter(Object o)
 			{
@@ -599,7 +604,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public partial class qh : Filter
+		public partial class AddUFExprFilter : Filter
 		{
 			/// <summary>
 			/// Same cast and boxing contract as the other filters. A null or wrong-typed argument

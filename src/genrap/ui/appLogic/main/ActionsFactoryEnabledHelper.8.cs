@@ -28,7 +28,7 @@ namespace genrap.ui.appLogic.main
 			}
 		}
 
-		public partial class qh : ocean.models.Filter
+		public partial class AddUFExprFilter : ocean.models.Filter
 		{
 		}
 

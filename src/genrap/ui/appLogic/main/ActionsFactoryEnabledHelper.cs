@@ -716,7 +716,7 @@ namespace genrap.ui.appLogic.main
       else if (action.isSplitCell())
         return new CanSplitFilter();
       else if (action.isMergeCells())
-        return new pa();
+        return new CanMergeFilter();
       else
         throw Err.errM(action);
     }
@@ -724,7 +724,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(MarginAction action)
     {
       if (action.isChangeCellMargins())
-        return new pd();
+        return new ChangeCellMarginsFilter();
       else
         throw Err.errM(action);
     }
@@ -732,7 +732,7 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(MetadataEditorAction action)
     {
       if (action.isShowEditor())
-        return new pe();
+        return new ShowMetadataEditorFilter();
       else
         throw Err.errM(action);
     }
@@ -744,17 +744,17 @@ namespace genrap.ui.appLogic.main
     static Filter getEnabledFilter(OddlParamsAction action)
     {
       if (action.isFirstParam())
-        return new pf();
+        return new FirstOddlParamFilter();
       else if (action.isLastParam())
-        return new pg();
+        return new LastOddlParamFilter();
       else if (action.isNextParam())
-        return new ph();
+        return new NextOddlParamFilter();
       else if (action.isPrevParam())
-        return new pj();
+        return new PrevOddlParamFilter();
       else if (action.isPromptAll())
-        return new pk();
+        return new PromptAllParamsFilter();
       else if (action.isRefreshData())
-        return new pl();
+        return new RefreshDataFilter();
       else
         throw Err.errM(action);
     }
