@@ -53,8 +53,7 @@ namespace genrap.ui.appLogic.main
 				// current actions state. The getter result goes through BoolOptionHelper.asBoolean
 				// instead of new java.lang.Boolean, so it is passed as returned and not wrapped
 				// directly.
-				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanChangeColumnWidth());
-				return enabled;
+				return helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanChangeColumnWidth());
 			}
 
 			/// <summary>
@@ -68,8 +67,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -93,8 +91,7 @@ namespace genrap.ui.appLogic.main
 				// Each call wraps the flag in a new java.lang.Boolean, so two results with the
 				// same value are never the same object. Compare results with equals or
 				// booleanValue, not by reference.
-				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getAddCondSel());
-				return enabled;
+				return new java.lang.Boolean(((actions).getCondSel()).getAddCondSel());
 			}
 
 			public AddCondSelFilter() : base()
@@ -104,8 +101,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -125,8 +121,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getDeleteCondSel());
-				return enabled;
+				return new java.lang.Boolean(((actions).getCondSel()).getDeleteCondSel());
 			}
 
 			public CopyCondSelFilter() : base()
@@ -136,8 +131,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -158,8 +152,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getDeleteCondSel());
-				return enabled;
+				return new java.lang.Boolean(((actions).getCondSel()).getDeleteCondSel());
 			}
 
 			public DeleteCondSelFilter() : base()
@@ -169,8 +162,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -191,8 +183,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getDeleteCondSel());
-				return enabled;
+				return new java.lang.Boolean(((actions).getCondSel()).getDeleteCondSel());
 			}
 
 			public GotoCondSelFilter() : base()
@@ -202,8 +193,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -223,8 +213,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getMoveDownCondSel());
-				return enabled;
+				return new java.lang.Boolean(((actions).getCondSel()).getMoveDownCondSel());
 			}
 
 			public MoveDownCondSelFilter() : base()
@@ -234,8 +223,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -255,8 +243,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getMoveUpCondSel());
-				return enabled;
+				return new java.lang.Boolean(((actions).getCondSel()).getMoveUpCondSel());
 			}
 
 			public MoveUpCondSelFilter() : base()
@@ -266,8 +253,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -287,8 +273,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getPaste());
-				return enabled;
+				return new java.lang.Boolean(((actions).getCondSel()).getPaste());
 			}
 
 			public PasteCondSelFilter() : base()
@@ -298,8 +283,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -319,8 +303,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getCondSel()).getShowCondSelDialog());
-				return enabled;
+				return new java.lang.Boolean(((actions).getCondSel()).getShowCondSelDialog());
 			}
 
 			public ShowCondSelDialogFilter() : base()
@@ -330,8 +313,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -351,8 +333,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getDocument()).getSelectDataLimit());
-				return enabled;
+				return new java.lang.Boolean(((actions).getDocument()).getSelectDataLimit());
 			}
 
 			public SelectDataLimitFilter() : base()
@@ -362,8 +343,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -383,8 +363,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getDocument()).getAssociateReportWithUfn());
-				return enabled;
+				return new java.lang.Boolean(((actions).getDocument()).getAssociateReportWithUfn());
 			}
 
 			public AssociateReportWithUfnFilter() : base()
@@ -394,8 +373,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -415,8 +393,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getDocument()).getCloseGrs());
-				return enabled;
+				return new java.lang.Boolean(((actions).getDocument()).getCloseGrs());
 			}
 
 			public CloseGrsFilter() : base()
@@ -426,8 +403,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -447,8 +423,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getDocument()).getGoOffline());
-				return enabled;
+				return new java.lang.Boolean(((actions).getDocument()).getGoOffline());
 			}
 
 			public GoOfflineFilter() : base()
@@ -458,8 +433,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -479,8 +453,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getDocument()).getMetaDataRetrieve());
-				return enabled;
+				return new java.lang.Boolean(((actions).getDocument()).getMetaDataRetrieve());
 			}
 
 			public MetaDataRetrieveFilter() : base()
@@ -490,8 +463,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -513,8 +485,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = helpers.BoolOptionHelper.asBoolean(((actions).getLogic()).getUndo().getCanRedo());
-				return enabled;
+				return helpers.BoolOptionHelper.asBoolean(((actions).getLogic()).getUndo().getCanRedo());
 			}
 
 			public CanRedoFilter() : base()
@@ -524,8 +495,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -545,8 +515,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getDocument()).getSaveUfn());
-				return enabled;
+				return new java.lang.Boolean(((actions).getDocument()).getSaveUfn());
 			}
 
 			public SaveUfnFilter() : base()
@@ -556,8 +525,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -577,8 +545,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getDocument()).getSelectDataSource());
-				return enabled;
+				return new java.lang.Boolean(((actions).getDocument()).getSelectDataSource());
 			}
 
 			public SelectDataSourceFilter() : base()
@@ -588,8 +555,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -610,8 +576,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = helpers.BoolOptionHelper.asBoolean(((actions).getLogic()).getUndo().getCanUndo());
-				return enabled;
+				return helpers.BoolOptionHelper.asBoolean(((actions).getLogic()).getUndo().getCanUndo());
 			}
 
 			public CanUndoFilter() : base()
@@ -621,8 +586,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -643,8 +607,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getLogic()).getIsFormatExpr());
-				return enabled;
+				return new java.lang.Boolean(((actions).getLogic()).getIsFormatExpr());
 			}
 
 			public IsFormatExprFilter() : base()
@@ -654,8 +617,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -675,8 +637,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getLinks()).getAdd());
-				return enabled;
+				return new java.lang.Boolean(((actions).getLinks()).getAdd());
 			}
 
 			public AddExternalLinkFilter() : base()
@@ -686,8 +647,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -707,8 +667,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getLinks()).getDelete());
-				return enabled;
+				return new java.lang.Boolean(((actions).getLinks()).getDelete());
 			}
 
 			public DeleteExternalLinkFilter() : base()
@@ -718,8 +677,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -739,8 +697,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				logic.intf.appliers.AppActionsEnabled actions = (logic.intf.appliers.AppActionsEnabled)o;
-				Object enabled = new java.lang.Boolean(((actions).getLinks()).getEdit());
-				return enabled;
+				return new java.lang.Boolean(((actions).getLinks()).getEdit());
 			}
 
 			public EditExternalLinkFilter() : base()
@@ -750,8 +707,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -771,8 +727,7 @@ namespace genrap.ui.appLogic.main
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
-				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanAddGroupItemByEntity());
-				return enabled;
+				return helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanAddGroupItemByEntity());
 			}
 
 			public CanAddGroupItemByEntityFilter() : base()
@@ -782,8 +737,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -803,8 +757,7 @@ namespace genrap.ui.appLogic.main
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
-				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanAddGroupItemByExpr());
-				return enabled;
+				return helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanAddGroupItemByExpr());
 			}
 
 			public CanAddGroupItemByExprFilter() : base()
@@ -814,8 +767,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -835,8 +787,7 @@ namespace genrap.ui.appLogic.main
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
-				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanAddMultipleGroupItems());
-				return enabled;
+				return helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanAddMultipleGroupItems());
 			}
 
 			public CanAddMultipleGroupItemsFilter() : base()
@@ -846,8 +797,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -866,8 +816,7 @@ namespace genrap.ui.appLogic.main
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
-				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanGroupByEntity());
-				return enabled;
+				return helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanGroupByEntity());
 			}
 
 			public CanGroupByEntityFilter() : base()
@@ -877,8 +826,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -897,8 +845,7 @@ namespace genrap.ui.appLogic.main
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
-				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanGroupByExpr());
-				return enabled;
+				return helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanGroupByExpr());
 			}
 
 			public CanGroupByExprFilter() : base()
@@ -908,8 +855,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
@@ -929,8 +875,7 @@ namespace genrap.ui.appLogic.main
 			/// </summary>
 			public virtual Object filter(Object o)
 			{
-				Object enabled = helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanRemoveGroupItem());
-				return enabled;
+				return helpers.BoolOptionHelper.asBoolean((((logic.intf.appliers.AppActionsEnabled)o).getLogic()).getCanRemoveGroupItem());
 			}
 
 			public CanRemoveGroupItemFilter() : base()
@@ -940,8 +885,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 		}
 	}
