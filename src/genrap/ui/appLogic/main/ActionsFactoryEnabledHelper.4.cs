@@ -67,8 +67,8 @@ namespace genrap.ui.appLogic.main
 			{
 				// ChartEditDataFilter, ChartEditDataAreaFilter, ChartEditFormattingFilter,
 				// UnusedIsChartFilter, ChartEditTypeFilter, ChartLineTypeFilter,
-				// ChartPieTypeFilter, ChartStackedBarTypeFilter and mr all return getIsChart. Each
-				// is its own class, so editing one leaves the others unchanged.
+				// ChartPieTypeFilter, ChartStackedBarTypeFilter and ChartToggle3dFilter all return
+				// getIsChart. Each is its own class, so editing one leaves the others unchanged.
 				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
@@ -234,7 +234,7 @@ namespace genrap.ui.appLogic.main
 				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
-		public partial class mr : Filter
+		public partial class ChartToggle3dFilter : Filter
 		{
 			public virtual object filter(object o)
 			{

@@ -6,7 +6,7 @@ namespace genrap.ui.appLogic.main
 {
 	public partial class ActionsFactoryEnabledHelper
 	{
-		public partial class mr : ocean.models.Filter
+		public partial class ChartToggle3dFilter : ocean.models.Filter
 		{
 			public virtual Object MemberwiseClone()
 			{

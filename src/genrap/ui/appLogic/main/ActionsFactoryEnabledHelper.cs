@@ -373,7 +373,7 @@ namespace genrap.ui.appLogic.main
       else if (action.isStackedBarType())
         return new ChartStackedBarTypeFilter();
       else if (action.isToogle3d())
-        return new mr();
+        return new ChartToggle3dFilter();
       else
         throw Err.errM(action);
     }
