@@ -238,8 +238,7 @@ namespace genrap.ui.appLogic.main
 		{
 			public virtual object filter(object o)
 			{
-				object a = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
-				return a;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((AppActionsEnabled)o).getLogic().getIsChart());
 			}
 		}
 	

@@ -19,8 +19,7 @@ namespace genrap.ui.appLogic.main
 				// point at the same objects in the copy and the original. This method hides
 				// Object.MemberwiseClone rather than overriding it, so the static type at the call
 				// site decides which one runs.
-				Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 
 			/// <summary>
