@@ -1,5 +1,6 @@
 // Own code written for the build: the toolbar-flag filters and flip procs of the configuration dialog that
-// ConfigDialog.3 names and no other piece holds, made like their neighbours in appLogic.mgrs.ConfigDialog.cs.
+// ConfigDialog.HistoryAndFlags.cs names and no other piece holds, made like their neighbours in
+// ConfigDialog.VisualFlagFilters.cs.
 using System;
 using System.ComponentModel;
 using com.ms.vjsharp.cor;
