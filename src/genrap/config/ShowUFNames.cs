@@ -91,7 +91,7 @@ namespace genrap.config
         /// Returns a new ShowUFNames object identic to this object
         /// except that showUFName = x.
         /// </summary>
-        /// <param name="showUFName">a value of System.FBoolean</param>
+        /// <param name="showUFName">a value of System.Boolean</param>
         /// <returns> an ShowUFNames value y that is identic to this object
         /// except that y.showUFName = x</returns>
         public virtual ShowUFNames setShowUFName(bool showUFName)
@@ -121,7 +121,7 @@ namespace genrap.config
         /// Returns a new ShowUFNames object identic to this object
         /// except that separateOther = x.
         /// </summary>
-        /// <param name="separateOther">a value of System.FBoolean</param>
+        /// <param name="separateOther">a value of System.Boolean</param>
         /// <returns> an ShowUFNames value y that is identic to this object
         /// except that y.separateOther = x</returns>
         public virtual ShowUFNames setSeparateOther(bool separateOther)
@@ -134,7 +134,7 @@ namespace genrap.config
         /// Returns a new ShowUFNames object identic to this object
         /// except that ufnFirst = x.
         /// </summary>
-        /// <param name="ufnFirst">a value of System.FBoolean</param>
+        /// <param name="ufnFirst">a value of System.Boolean</param>
         /// <returns> an ShowUFNames value y that is identic to this object
         /// except that y.ufnFirst = x</returns>
         public virtual ShowUFNames setUfnFirst(bool ufnFirst)
@@ -147,7 +147,7 @@ namespace genrap.config
         /// Returns a new ShowUFNames object identic to this object
         /// except that validOnly = x.
         /// </summary>
-        /// <param name="validOnly">a value of System.FBoolean</param>
+        /// <param name="validOnly">a value of System.Boolean</param>
         /// <returns> an ShowUFNames value y that is identic to this object
         /// except that y.validOnly = x</returns>
         public virtual ShowUFNames setValidOnly(bool validOnly)
@@ -160,7 +160,7 @@ namespace genrap.config
         /// Returns a new ShowUFNames object identic to this object
         /// except that showOther = x.
         /// </summary>
-        /// <param name="showOther">a value of System.FBoolean</param>
+        /// <param name="showOther">a value of System.Boolean</param>
         /// <returns> an ShowUFNames value y that is identic to this object
         /// except that y.showOther = x</returns>
         public virtual ShowUFNames setShowOther(bool showOther)

@@ -47,7 +47,7 @@ namespace genrap.config
         /// Returns a new ShowUserDefRel object identic to this object
         /// except that showSeparateFolder = x.
         /// </summary>
-        /// <param name="showSeparateFolder">a value of System.FBoolean</param>
+        /// <param name="showSeparateFolder">a value of System.Boolean</param>
         /// <returns> an ShowUserDefRel value y that is identic to this object
         /// except that y.showSeparateFolder = x</returns>
         public virtual ShowUserDefRel setShowSeparateFolder(bool showSeparateFolder)
@@ -61,7 +61,7 @@ namespace genrap.config
         /// Returns a new ShowUserDefRel object identic to this object
         /// except that showInEntity = x.
         /// </summary>
-        /// <param name="showInEntity">a value of System.FBoolean</param>
+        /// <param name="showInEntity">a value of System.Boolean</param>
         /// <returns> an ShowUserDefRel value y that is identic to this object
         /// except that y.showInEntity = x</returns>
         public virtual ShowUserDefRel setShowInEntity(bool showInEntity)

@@ -100,7 +100,7 @@ namespace genrap.ui.appLogic.mgrs.types {
          return this.hash;
       }
 
-      /// <exception cref="System.CloneNotSupportedException"></exception>
+      /// <exception cref="java.lang.CloneNotSupportedException"></exception>
       virtual public Object MemberwiseClone() {
          com.ms.vjsharp.lang.ObjectImpl.clone(this);
          return base.MemberwiseClone();

@@ -99,7 +99,7 @@ namespace genrap.ui.appLogic.mgrs.types {
          return arr.GetHashCode();
       }
 
-      /// <exception cref="System.CloneNotSupportedException"></exception>
+      /// <exception cref="java.lang.CloneNotSupportedException"></exception>
       virtual public Object MemberwiseClone() {
          com.ms.vjsharp.lang.ObjectImpl.clone(this);
          return base.MemberwiseClone();
