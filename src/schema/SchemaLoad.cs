@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): the request to load the schema of a generated class, as SchemaJavaWrapper.wrap takes it.
+// Schema runtime: the request to load the schema of a generated class, as SchemaJavaWrapper.wrap takes it.
 namespace schema
 {
 	/// <summary>

@@ -1,4 +1,4 @@
-// Written for the build (callers in 003 name it, the first commit does not have it): the icons of the names trees, by resource name.
+// The icons of the names trees, by resource name.
 namespace genrap.ufn
 {
 	public class ImageFactory

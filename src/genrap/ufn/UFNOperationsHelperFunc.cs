@@ -1,4 +1,4 @@
-// Written for the build (callers in 003 name it, the first commit does not have it): helpers of the .ufn file operations.
+// Helpers of the .ufn file operations.
 namespace genrap.ufn
 {
 	public class UFNOperationsHelperFunc

@@ -1,4 +1,4 @@
-// Own type restored from its callers: ocean.common.BaseRuntimeException, the unchecked exception base of the schema and XML errors.
+// ocean.common.BaseRuntimeException: the unchecked exception base of the schema and XML errors.
 using System;
 using java.lang;
 

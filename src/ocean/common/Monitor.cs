@@ -1,4 +1,4 @@
-// Own type restored from its callers: ocean.common.Monitor, the lock object that callers lock, wait on and pulse.
+// ocean.common.Monitor: the lock object that callers lock, wait on and pulse.
 using System;
 using System.Threading;
 

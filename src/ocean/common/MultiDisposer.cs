@@ -1,4 +1,4 @@
-// Own type restored from its callers: ocean.common.MultiDisposer, a Disposable that disposes everything added to it.
+// ocean.common.MultiDisposer: a Disposable that disposes everything added to it.
 using System;
 
 namespace ocean.common

@@ -1,4 +1,4 @@
-// Own type restored from its callers: ocean.common.ProcQueue, a dispatcher running posted procs one by one on its own thread.
+// ocean.common.ProcQueue: a dispatcher running posted procs one by one on its own thread.
 using System;
 using System.Threading;
 

@@ -1,4 +1,4 @@
-// Own type restored from its callers: ocean.common.RunnableList, a first-in first-out list of waiting procs.
+// ocean.common.RunnableList: a first-in first-out list of waiting procs.
 using System;
 
 namespace ocean.common

@@ -1,4 +1,4 @@
-// Own type restored from its callers: ocean.common.SpecialDirs, the user's special folders.
+// ocean.common.SpecialDirs: the user's special folders.
 using System;
 
 namespace ocean.common

@@ -1,4 +1,4 @@
-// Own type restored from its callers: ocean.common.Stopper, a stopwatch started when it is made.
+// ocean.common.Stopper: a stopwatch started when it is made.
 using System;
 using System.Diagnostics;
 

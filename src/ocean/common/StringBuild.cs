@@ -1,4 +1,4 @@
-// Own type restored from its callers: ocean.common.StringBuild, a one-use string builder that dispose turns into its text.
+// ocean.common.StringBuild: a one-use string builder that dispose turns into its text.
 using System;
 using System.Text;
 

@@ -1,4 +1,4 @@
-// Own type restored from its callers: ocean.controllers.AppXLogicMgr, the common base class of the application's logic managers (ConfigDialog derives from it).
+// ocean.controllers.AppXLogicMgr: the common base class of the application's logic managers (ConfigDialog derives from it).
 using System;
 
 namespace ocean.controllers

@@ -1,4 +1,4 @@
-// Own type restored from its callers: ocean.glue.ObjectHelper, the Java Object behaviour of converted classes (the J# runtime's ObjectImpl under this name).
+// ocean.glue.ObjectHelper: the Java Object behaviour of converted classes (the J# runtime's ObjectImpl under this name).
 using System;
 
 namespace ocean.glue

@@ -1,4 +1,4 @@
-// Driver type codes (written for the port): the java.sql.Types codes plus the Oracle-specific ones, as the switches in sql/SQLUtil.cs and sql/ArrayDescriptor.cs expect them.
+// Driver type codes: the java.sql.Types codes plus the Oracle-specific ones, as the switches in sql/SQLUtil.cs and sql/ArrayDescriptor.cs expect them.
 namespace oracle.jdbc
 {
 	/// <summary>

@@ -1,4 +1,4 @@
-// Loader of the server-side native library (written for the port): LnxLibServer and LdxLibServer need the database's own corejava library, which only exists inside the database server.
+// Loader of the server-side native library: LnxLibServer and LdxLibServer need the database's own corejava library, which only exists inside the database server.
 namespace oracle.sql
 {
 	internal class LoadCorejava

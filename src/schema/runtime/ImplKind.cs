@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): the implementation a schema is made for, as the generated variant initialisers pass it to new Schema(...).
+// Schema runtime: the implementation a schema is made for, as the generated variant initialisers pass it to new Schema(...).
 namespace schema.runtime
 {
 	/// <summary>The implementation language a generated type's schema belongs to.</summary>

@@ -1,5 +1,5 @@
-// Missing types that the file format's own SCHEMA initialisers name: the record form's marker and the product a
-// type is added in. Written for the build with only what those lines use.
+// The types that the file format's own SCHEMA initialisers name: the record form's marker and the product a
+// type is added in, with only what those lines use.
 namespace genrap.fileformat.types
 {
 	/// <summary>Marks a schema given as a record of field names and field schemas (Schema(FileFormatCons, name, fields, types)).</summary>

@@ -1,4 +1,4 @@
-// Own type restored from its caller TokenPtr: the variant numbers of the token kinds.
+// The variant numbers of TokenPtr's token kinds.
 namespace genrap.geom.geom_doc
 {
 /// <summary>

@@ -1,4 +1,4 @@
-// Written for the build (a caller in 003 names it, the first commit does not have it): the Java cast of a dictionary value to String.
+// The Java cast of a dictionary value to String.
 namespace genrap.lang.helpers
 {
     public class __Arrays

@@ -1,4 +1,4 @@
-// Own type restored from its callers: genrap.pdfgenerator.images.ImagePixels, the stored image (PNG bytes) as 8-bit RGB rows for the PDF and PostScript image writers.
+// genrap.pdfgenerator.images.ImagePixels: the stored image (PNG bytes) as 8-bit RGB rows for the PDF and PostScript image writers.
 using genrap.pdfgenerator.utils;
 namespace genrap.pdfgenerator.images
 {

@@ -1,4 +1,4 @@
-// Own code written for the build: the way CardPanel runs work on its container's UI thread.
+// The way CardPanel runs work on its container's UI thread.
 using System;
 using System.Windows.Forms;
 

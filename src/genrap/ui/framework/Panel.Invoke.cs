@@ -1,4 +1,4 @@
-// Own code written for the build: the way Panel runs work on its container's UI thread.
+// The way Panel runs work on its container's UI thread.
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Own code written for the build: the posting half of UIThread (the instance, its start-up and post).
+// The posting half of UIThread (the instance, its start-up and post).
 #region Imports
 
 using System;

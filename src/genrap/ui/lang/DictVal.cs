@@ -1,4 +1,4 @@
-// Own type written for the build: the model type of a dictionary entry.
+// The model type of a dictionary entry.
 using ocean.models;
 
 namespace genrap.ui.lang

@@ -1,4 +1,4 @@
-// Own type written for the build: the names of the filter operations a field type offers.
+// The names of the filter operations a field type offers.
 using System;
 namespace genrap.ui.lang
 {

@@ -42,7 +42,7 @@ namespace oracle.gss.util
 		
 		/// <summary>
 		/// The text for key from the message bundle (loaded once by class name), with args
-		/// appended after a space when given. Without the bundle (it is not part of this port)
+		/// appended after a space when given. Without the bundle (it is not in the repository)
 		/// the key stands in for the text.
 		/// </summary>
 		public static System.String msg(System.String key, System.Object args)

@@ -17,7 +17,7 @@ namespace oracle.jdbc.dbaccess
 		
 		/// <summary>
 		/// The text for key from the message bundle (loaded once by class name); obj, when given,
-		/// is appended after a space. Without the bundle (not part of this port) the key stands in
+		/// is appended after a space. Without the bundle (not in the repository) the key stands in
 		/// for the text, as DBError does when no message class is loaded.
 		/// </summary>
 		public virtual System.String msg(System.String key, object obj)

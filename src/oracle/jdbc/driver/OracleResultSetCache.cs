@@ -1,4 +1,4 @@
-// Driver-package result set cache interface (written for the port): the name OracleResultSetCacheImpl implements and OracleStatement's getResultSetCache returns.
+// Driver-package result set cache interface: the name OracleResultSetCacheImpl implements and OracleStatement's getResultSetCache returns.
 namespace oracle.jdbc.driver {
     using com.ms.vjsharp.cor;
 

@@ -1,4 +1,4 @@
-// Connect descriptor schema (written for the port): one (ADDRESS=(PROTOCOL=..)(HOST=..)(PORT=..)) node.
+// Connect descriptor schema: one (ADDRESS=(PROTOCOL=..)(HOST=..)(PORT=..)) node.
 namespace oracle.net.TNSAddress
 {
 	using oracle.net.nl;

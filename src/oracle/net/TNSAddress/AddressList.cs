@@ -1,4 +1,4 @@
-// Connect descriptor schema (written for the port): an (ADDRESS_LIST=...) node with its addresses and routing options.
+// Connect descriptor schema: an (ADDRESS_LIST=...) node with its addresses and routing options.
 namespace oracle.net.TNSAddress
 {
 	using oracle.net.nl;

@@ -1,4 +1,4 @@
-// Connect descriptor schema (written for the port): a (DESCRIPTION=...) node: addresses, routing options and the connect data.
+// Connect descriptor schema: a (DESCRIPTION=...) node: addresses, routing options and the connect data.
 namespace oracle.net.TNSAddress
 {
 	using oracle.net.nl;

@@ -1,4 +1,4 @@
-// Connect descriptor schema (written for the port): a (DESCRIPTION_LIST=...) node with its descriptions and routing options.
+// Connect descriptor schema: a (DESCRIPTION_LIST=...) node with its descriptions and routing options.
 namespace oracle.net.TNSAddress
 {
 	using oracle.net.nl;

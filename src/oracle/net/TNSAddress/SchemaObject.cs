@@ -1,4 +1,4 @@
-// Connect descriptor schema (written for the port): the node interface of a parsed service alias, description list, description, address list or address.
+// Connect descriptor schema: the node interface of a parsed service alias, description list, description, address list or address.
 namespace oracle.net.TNSAddress
 {
 	using com.ms.vjsharp.cor;

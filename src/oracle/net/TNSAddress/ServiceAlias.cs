@@ -1,4 +1,4 @@
-// Connect descriptor schema (written for the port): the root node, "alias=" followed by a description list, description, address list or address.
+// Connect descriptor schema: the root node, "alias=" followed by a description list, description, address list or address.
 namespace oracle.net.TNSAddress
 {
 	using oracle.net.nl;

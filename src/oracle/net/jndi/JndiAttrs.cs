@@ -1,8 +1,8 @@
-// Directory lookup of connect descriptors (written for the port): the JNDI access AddrResolution uses for ldap: addresses; this runtime has no JNDI provider.
+// Directory lookup of connect descriptors: the JNDI access AddrResolution uses for ldap: addresses; this runtime has no JNDI provider.
 namespace oracle.net.jndi
 {
 	/// <summary>
-	/// Reads attributes of a directory entry through JNDI. The port has no JNDI provider
+	/// Reads attributes of a directory entry through JNDI. This runtime has no JNDI provider
 	/// (javax.naming.directory.InitialDirContext is a placeholder), so a lookup fails with
 	/// NetException 110 (JNDI classes not found), as the driver reports a missing JNDI.
 	/// </summary>

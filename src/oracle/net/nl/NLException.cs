@@ -1,4 +1,4 @@
-// Name-value layer error (written for the port): thrown by the NV parser and the transport when an address string cannot be used.
+// Name-value layer error: thrown by the NV parser and the transport when an address string cannot be used.
 using com.ms.vjsharp.cor;
 namespace oracle.net.nl
 {

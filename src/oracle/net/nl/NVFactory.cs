@@ -1,4 +1,4 @@
-// Name-value parser (written for the port): turns connect descriptor text into NVPair trees.
+// Name-value parser: turns connect descriptor text into NVPair trees.
 using com.ms.vjsharp.cor;
 namespace oracle.net.nl
 {

@@ -1,4 +1,4 @@
-// Name-value lookups (written for the port): finds pairs by name, case-insensitively, in a parsed descriptor.
+// Name-value lookups: finds pairs by name, case-insensitively, in a parsed descriptor.
 using com.ms.vjsharp.cor;
 namespace oracle.net.nl
 {

@@ -1,4 +1,4 @@
-// Name-value pair (written for the port): one node of a parsed connect descriptor such as (ADDRESS=(PROTOCOL=tcp)(HOST=h)(PORT=1521)).
+// Name-value pair: one node of a parsed connect descriptor such as (ADDRESS=(PROTOCOL=tcp)(HOST=h)(PORT=1521)).
 using com.ms.vjsharp.cor;
 namespace oracle.net.nl
 {

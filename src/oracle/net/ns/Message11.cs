@@ -24,7 +24,7 @@ namespace oracle.net.ns {
 		
 		/// <summary>
 		/// Looks the text up in the message bundle, loaded once by class name as a class-based
-		/// bundle. When the bundle is not there (it is not part of this port), the text names the
+		/// bundle. When the bundle is not there (it is not in the repository), the text names the
 		/// error number and the server text instead.
 		/// </summary>
 		public virtual string getMessage(int number, string serverMsg) {

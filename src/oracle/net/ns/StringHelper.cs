@@ -1,4 +1,4 @@
-// String helpers of the network layer (written for the port): the Java String calls the packet code uses on connect data.
+// String helpers of the network layer: the Java String calls the packet code uses on connect data.
 namespace oracle.net.ns
 {
 	public class StringHelper

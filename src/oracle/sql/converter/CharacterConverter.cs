@@ -1,4 +1,4 @@
-// Base of the Oracle character converters (written for the port): the contract CharacterSetWithConverter and the converter builders use, and the by-id loader.
+// Base of the Oracle character converters: the contract CharacterSetWithConverter and the converter builders use, and the by-id loader.
 using System;
 using com.ms.vjsharp.cor;
 

@@ -1,4 +1,4 @@
-// Base of the leading-code converters (written for the port): the tables and the Unicode-to-Oracle direction shared by CharacterConverterJAEUC, ZHTEUC and LCFixed.
+// Base of the leading-code converters: the tables and the Unicode-to-Oracle direction shared by CharacterConverterJAEUC, ZHTEUC and LCFixed.
 using System;
 using com.ms.vjsharp.cor;
 

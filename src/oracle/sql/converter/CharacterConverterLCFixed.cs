@@ -1,4 +1,4 @@
-// Fixed-width leading-code converter (written for the port): every Oracle character is four bytes, a two-byte leading code and a two-byte code (CharacterSetLCFixed walks the bytes the same way).
+// Fixed-width leading-code converter: every Oracle character is four bytes, a two-byte leading code and a two-byte code (CharacterSetLCFixed walks the bytes the same way).
 using System;
 using com.ms.vjsharp.cor;
 

@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): the cast helper generated code calls as CCast.genCastToString.
+// Schema runtime: the cast helper generated code calls as CCast.genCastToString.
 namespace schema.runtime.datatypes
 {
 	/// <summary>

@@ -1,4 +1,4 @@
-// Own type restored from its callers: schema.runtime.datatypes.DictKey, the name of a dictionary a schema type is kept in (a JavaHint payload).
+// schema.runtime.datatypes.DictKey: the name of a dictionary a schema type is kept in (a JavaHint payload).
 using com.ms.vjsharp.lang;
 using java.lang;
 

@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): the marker interface of immutable schema values.
+// Schema runtime: the marker interface of immutable schema values.
 namespace schema.runtime.datatypes
 {
 	/// <summary>

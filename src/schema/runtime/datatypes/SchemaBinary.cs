@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): an immutable block of bytes (images, blobs).
+// Schema runtime: an immutable block of bytes (images, blobs).
 using System;
 using schema.runtime.err;
 

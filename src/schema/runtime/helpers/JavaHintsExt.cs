@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): the Java hints of a type definition, picked from its hint array.
+// Schema runtime: the Java hints of a type definition, picked from its hint array.
 using System;
 using ocean.common;
 using schema.runtime.datatypes;

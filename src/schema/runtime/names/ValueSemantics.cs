@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): how generated code compares values, here by reference.
+// Schema runtime: how generated code compares values, here by reference.
 namespace schema.runtime.names
 {
 	/// <summary>

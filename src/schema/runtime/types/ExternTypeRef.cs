@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): a reference to a type defined in another schema.
+// Schema runtime: a reference to a type defined in another schema.
 using System;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;

@@ -1,4 +1,4 @@
-// Schema runtime (missing types written from their callers): the named immediate types the generated variant initialisers register in their schema (Schema.addImm / addImmOf / getImmDefinition, Variant.find).
+// Schema runtime: the named immediate types the generated variant initialisers register in their schema (Schema.addImm / addImmOf / getImmDefinition, Variant.find).
 using System.Collections.Generic;
 
 namespace schema.runtime.types

@@ -1,5 +1,5 @@
-// The runtime members that the first commit's own SCHEMA initialisers and static constructors call (index maps,
-// the schema builder's steps, variant/struct descriptions, type definitions by reference), written with only what
+// The runtime members that the generated SCHEMA initialisers and static constructors call (index maps,
+// the schema builder's steps, variant/struct descriptions, type definitions by reference), only what
 // those lines use. As in SchemaForms, the schema is derived from the generated class whose initialiser runs; a
 // record given field by field (the file format's FileFormatCons form) is built from its arguments.
 using System.Runtime.CompilerServices;

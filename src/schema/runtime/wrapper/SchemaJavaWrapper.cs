@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): wraps a SchemaLoad of a generated class into its Schema.
+// Schema runtime: wraps a SchemaLoad of a generated class into its Schema.
 using schema.runtime.types;
 
 namespace schema.runtime.wrapper

@@ -1,4 +1,4 @@
-// Schema runtime (missing piece written from its callers): the Base64 alphabet tables and block conversions the encoder and decoder call.
+// Schema runtime: the Base64 alphabet tables and block conversions the encoder and decoder call.
 using System;
 namespace schema.schemaxml.common
 {

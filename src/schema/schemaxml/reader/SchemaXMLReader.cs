@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): reads the XML form that SchemaXMLWriter writes, into an UntypedConstr.
+// Schema runtime: reads the XML form that SchemaXMLWriter writes, into an UntypedConstr.
 using System;
 using System.Collections.Generic;
 using ocean.common;

@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): writes XML elements, attributes and text to a java.io.Writer.
+// Schema runtime: writes XML elements, attributes and text to a java.io.Writer.
 namespace schema.schemaxml.xmlout
 {
 	using System;

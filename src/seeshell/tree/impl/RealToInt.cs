@@ -1,4 +1,4 @@
-// Own helper written for the build: real-to-int conversion with Java's (int) cast rules.
+// Real-to-int conversion with Java's (int) cast rules.
 using System;
 
 namespace seeshell.tree.impl

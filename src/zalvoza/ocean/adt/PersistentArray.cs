@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.adt.PersistentArray, the immutable indexed list of the zalvoza.ocean values.
+// zalvoza.ocean.adt.PersistentArray: the immutable indexed list of the zalvoza.ocean values.
 using System;
 
 namespace zalvoza.ocean.adt

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.adt.PersistentMap, an immutable sorted map on a balanced tree.
+// zalvoza.ocean.adt.PersistentMap: an immutable sorted map on a balanced tree.
 using System;
 using schema.runtime.@internal.tree;
 

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.adt.PersistentMapEntry, one key and value of a PersistentMap.
+// zalvoza.ocean.adt.PersistentMapEntry: one key and value of a PersistentMap.
 using System;
 using schema.runtime.@internal.tree;
 

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.common.ListenerProcList, the listeners a Trackable calls on each change.
+// zalvoza.ocean.common.ListenerProcList: the listeners a Trackable calls on each change.
 using System;
 using java.lang;
 

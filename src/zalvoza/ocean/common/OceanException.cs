@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.common.OceanException, the unchecked failure of the zalvoza.ocean code.
+// zalvoza.ocean.common.OceanException: the unchecked failure of the zalvoza.ocean code.
 using System;
 using java.lang;
 

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.common.RandomAccessArrayReader, reads big-endian numbers from a byte array.
+// zalvoza.ocean.common.RandomAccessArrayReader: reads big-endian numbers from a byte array.
 using System;
 
 namespace zalvoza.ocean.common

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.common.ScmObj, the base of values that can write a debug form of themselves.
+// zalvoza.ocean.common.ScmObj: the base of values that can write a debug form of themselves.
 using System;
 using java.io;
 

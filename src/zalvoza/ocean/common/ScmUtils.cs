@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.common.ScmUtils, small helpers for comparing, printing, copying and closing.
+// zalvoza.ocean.common.ScmUtils: small helpers for comparing, printing, copying and closing.
 using System;
 using java.io;
 

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.common.ThreadPool, starts runnables on background threads.
+// zalvoza.ocean.common.ThreadPool: starts runnables on background threads.
 using System;
 using System.Threading;
 using Runnable = java.lang.Runnable;

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.datatypes.DataTransfer, one piece of transferred data with its format name.
+// zalvoza.ocean.datatypes.DataTransfer: one piece of transferred data with its format name.
 using System;
 
 namespace zalvoza.ocean.datatypes

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.datatypes.IDFactory, makes IDs that are free in a collection.
+// zalvoza.ocean.datatypes.IDFactory: makes IDs that are free in a collection.
 using System;
 
 namespace zalvoza.ocean.datatypes

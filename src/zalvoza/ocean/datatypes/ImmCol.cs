@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.datatypes.ImmCol, an immutable collection of values, each under its own ID.
+// zalvoza.ocean.datatypes.ImmCol: an immutable collection of values, each under its own ID.
 using System;
 using java.io;
 using zalvoza.ocean.adt;

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.datatypes.ImmObj, the base of the immutable values (numbers, texts, pairs, arrays, records).
+// zalvoza.ocean.datatypes.ImmObj: the base of the immutable values (numbers, texts, pairs, arrays, records).
 using System;
 using java.io;
 using zalvoza.ocean.geom;

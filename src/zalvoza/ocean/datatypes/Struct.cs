@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.datatypes.Struct, an object that can give its fields as an immutable record.
+// zalvoza.ocean.datatypes.Struct: an object that can give its fields as an immutable record.
 using System;
 
 namespace zalvoza.ocean.datatypes

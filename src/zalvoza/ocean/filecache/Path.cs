@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.filecache.Path, a path inside a FileSystem, relative to its root.
+// zalvoza.ocean.filecache.Path: a path inside a FileSystem, relative to its root.
 using System;
 
 namespace zalvoza.ocean.filecache

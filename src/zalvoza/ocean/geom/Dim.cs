@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.geom.Dim, an immutable size with double width and height.
+// zalvoza.ocean.geom.Dim: an immutable size with double width and height.
 using System;
 
 namespace zalvoza.ocean.geom

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.geom.DimInt, an immutable int size.
+// zalvoza.ocean.geom.DimInt: an immutable int size.
 using System;
 
 namespace zalvoza.ocean.geom

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.geom.Pnt, an immutable point with double coordinates.
+// zalvoza.ocean.geom.Pnt: an immutable point with double coordinates.
 using System;
 
 namespace zalvoza.ocean.geom

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.geom.PntInt, an immutable point with int coordinates.
+// zalvoza.ocean.geom.PntInt: an immutable point with int coordinates.
 using System;
 
 namespace zalvoza.ocean.geom

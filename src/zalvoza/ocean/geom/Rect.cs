@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.geom.Rect, an immutable rectangle with double origin and size.
+// zalvoza.ocean.geom.Rect: an immutable rectangle with double origin and size.
 using System;
 
 namespace zalvoza.ocean.geom

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.io.ObjectLValue, a plain read-write slot holding one ImmObj.
+// zalvoza.ocean.io.ObjectLValue: a plain read-write slot holding one ImmObj.
 using System;
 using zalvoza.ocean.datatypes;
 

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.io.RandomPixelAccessor, the decoded pixels of an image file (PNG and the other GDI+ formats).
+// zalvoza.ocean.io.RandomPixelAccessor: the decoded pixels of an image file (PNG and the other GDI+ formats).
 using System;
 using System.Drawing;
 using System.IO;

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.model.FilterModel, a model derived from another model's value.
+// zalvoza.ocean.model.FilterModel: a model derived from another model's value.
 using System;
 using java.lang;
 

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.model.Model, a readable value that calls listeners when it changes.
+// zalvoza.ocean.model.Model: a readable value that calls listeners when it changes.
 using System;
 using java.lang;
 

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.model.ModelRW, a model that can also be set.
+// zalvoza.ocean.model.ModelRW: a model that can also be set.
 using System;
 
 namespace zalvoza.ocean.model

@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.net.OceanIOException, an IOException carried as an unchecked OceanException.
+// zalvoza.ocean.net.OceanIOException: an IOException carried as an unchecked OceanException.
 using System;
 using zalvoza.ocean.common;
 

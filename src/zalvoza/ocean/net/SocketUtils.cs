@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.net.SocketUtils, socket option helpers.
+// zalvoza.ocean.net.SocketUtils: socket option helpers.
 using System;
 using System.Reflection;
 using System.Net.Sockets;

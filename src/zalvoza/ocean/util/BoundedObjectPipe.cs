@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.util.BoundedObjectPipe, a blocking FIFO hand-off of at most max objects.
+// zalvoza.ocean.util.BoundedObjectPipe: a blocking FIFO hand-off of at most max objects.
 using System;
 using global::ocean.common;
 

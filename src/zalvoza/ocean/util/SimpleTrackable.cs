@@ -1,4 +1,4 @@
-// Own type restored from its callers: zalvoza.ocean.util.SimpleTrackable, a Trackable whose progress is set from outside.
+// zalvoza.ocean.util.SimpleTrackable: a Trackable whose progress is set from outside.
 using System;
 using zalvoza.ocean.common;
 

@@ -1,4 +1,4 @@
-// Written for the build (missing type): maps the in-memory schema types back to the saved-file types, the mirror of MapperErschemaFromFFHelper and MapperErschemaFromFF.
+// Maps the in-memory schema types back to the saved-file types, the mirror of MapperErschemaFromFFHelper and MapperErschemaFromFF.
 using FF = genrap.fileformat.types.erschema;
 using FFExpr = genrap.fileformat.types.expr;
 using Odl = genrap.odl.intf.types.erschema;

@@ -1,5 +1,5 @@
-// Missing type that NewListValueDefault's own SCHEMA initialiser names: the definitions its schema is taken from.
-// Written for the build with only what that line uses.
+// The type that NewListValueDefault's own SCHEMA initialiser names: the definitions its schema is taken from,
+// with only what that line uses.
 namespace genrap.fileformat.types.document
 {
 	public class NewListValueDef

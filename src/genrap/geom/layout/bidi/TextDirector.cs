@@ -1,4 +1,4 @@
-// Own type restored from its callers: genrap.geom.layout.bidi.TextDirector, the visual order of a line's tokens from their bidi levels (Unicode bidi rule L2).
+// genrap.geom.layout.bidi.TextDirector: the visual order of a line's tokens from their bidi levels (Unicode bidi rule L2).
 using genrap.geom.geom_doc;
 using genrap.geom.layout.types;
 using genrap.reportschema.document;

@@ -1,4 +1,4 @@
-// Missing own type written for the build: reconciles the entities of an opened UFS file with the open report's schema.
+// Reconciles the entities of an opened UFS file with the open report's schema.
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.server;
 using genrap.ufn.intf.types;

@@ -1,4 +1,4 @@
-// Written for the build (the first commit calls it but does not have it): drops the iterations of a query whose iteration expression is an error.
+// Drops the iterations of a query whose iteration expression is an error.
 using System;
 using genrap.odl.intf.types.query;
 namespace genrap.odl.impl.common

@@ -1,4 +1,4 @@
-// Own type restored from its callers: genrap.odl.impl.utils.ODDLCompactifier, an SQL-mapped ODDL schema to and from its compact stored form (entity, attribute and key columns, relationship conditions, functions).
+// genrap.odl.impl.utils.ODDLCompactifier: an SQL-mapped ODDL schema to and from its compact stored form (entity, attribute and key columns, relationship conditions, functions).
 using genrap.odl.impl.common;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;

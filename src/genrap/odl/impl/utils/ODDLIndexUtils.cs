@@ -1,4 +1,4 @@
-// Own type restored from its callers: genrap.odl.impl.utils.ODDLIndexUtils, for every entity of an ODDL schema the relationships that leave it and that reach it.
+// genrap.odl.impl.utils.ODDLIndexUtils: for every entity of an ODDL schema the relationships that leave it and that reach it.
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;
 

@@ -1,4 +1,4 @@
-// Own type restored from its callers: genrap.odl.impl.validator.DataChecker, whether a value written as text is a value of a data type.
+// genrap.odl.impl.validator.DataChecker: whether a value written as text is a value of a data type.
 using genrap.odl.intf.types.datatypes;
 
 namespace genrap.odl.impl.validator

@@ -1,4 +1,4 @@
-// Own type restored from its callers: genrap.odl.impl.validator.ODDLValidator, the consistency checks an ODDL schema must pass (validation error otherwise).
+// genrap.odl.impl.validator.ODDLValidator: the consistency checks an ODDL schema must pass (validation error otherwise).
 using genrap.odl.impl.common;
 using genrap.odl.intf.types.erschema;
 using genrap.odl.intf.types.expr;

@@ -1,4 +1,4 @@
-// Own code written for the build: the filter arguments between the editor's typed text and the expression language (literals as the expression writer prints them: "text" with \ escapes, %"datetime", decimals with a point, param("name")).
+// The filter arguments between the editor's typed text and the expression language (literals as the expression writer prints them: "text" with \ escapes, %"datetime", decimals with a point, param("name")).
 using System;
 
 namespace genrap.ui.appLogic.filter

@@ -1,4 +1,4 @@
-// Own type restored from its callers: genrap.ui.appLogic.metadataEditor.MetadataEditorMainDialog, the metadata editor's main dialog (entities, relations and functions of the ODDL schema).
+// genrap.ui.appLogic.metadataEditor.MetadataEditorMainDialog: the metadata editor's main dialog (entities, relations and functions of the ODDL schema).
 using System;
 using ocean.common;
 using ocean.models;

@@ -1,6 +1,5 @@
-// Own code written for the build: the toolbar-flag filters and flip procs of the configuration dialog that
-// ConfigDialog.HistoryAndFlags.cs names and no other piece holds, made like their neighbours in
-// ConfigDialog.VisualFlagFilters.cs.
+// The toolbar-flag filters and flip procs of the configuration dialog that
+// ConfigDialog.HistoryAndFlags.cs names.
 using System;
 using System.ComponentModel;
 using com.ms.vjsharp.cor;

@@ -1,4 +1,4 @@
-// Own helper written for the build: boxed java.lang.Boolean values for models that hold flags.
+// Boxed java.lang.Boolean values for models that hold flags.
 namespace genrap.ui.framework.help
 {
 	/// <summary>

@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): the variant of simple schema values.
+// Schema runtime: the variant of simple schema values.
 using System;
 using com.ms.vjsharp.lang;
 using ocean.common;

@@ -1,4 +1,4 @@
-// Own type restored from its callers: schema.runtime.internal.adt.PersistentArray, an immutable indexed list on a balanced tree.
+// schema.runtime.internal.adt.PersistentArray: an immutable indexed list on a balanced tree.
 using System;
 using java.util;
 using schema.runtime.@internal.tree;

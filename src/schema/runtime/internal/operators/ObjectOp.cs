@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): the cast helper generated code calls as ObjectOp.genCastToString.
+// Schema runtime: the cast helper generated code calls as ObjectOp.genCastToString.
 namespace schema.runtime.@internal.operators
 {
 	/// <summary>

@@ -1,4 +1,4 @@
-// Own type restored from its callers: schema.runtime.internal.tree.BalancedTree, an immutable AVL tree steered by guides.
+// schema.runtime.internal.tree.BalancedTree: an immutable AVL tree steered by guides.
 using System;
 
 namespace schema.runtime.@internal.tree

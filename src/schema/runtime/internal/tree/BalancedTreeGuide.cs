@@ -1,4 +1,4 @@
-// Own type restored from its callers: schema.runtime.internal.tree.BalancedTreeGuide, steers a search down a BalancedTree.
+// schema.runtime.internal.tree.BalancedTreeGuide: steers a search down a BalancedTree.
 using System;
 
 namespace schema.runtime.@internal.tree

@@ -1,4 +1,4 @@
-// Own type restored from its callers: schema.runtime.internal.tree.BalancedTreeJavaIterator, walks a BalancedTree in order.
+// schema.runtime.internal.tree.BalancedTreeJavaIterator: walks a BalancedTree in order.
 using System;
 using System.Collections.Generic;
 

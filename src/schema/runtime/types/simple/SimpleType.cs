@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): the simple types the generated variant initialisers register (SimpleType.INT and its text forms).
+// Schema runtime: the simple types the generated variant initialisers register (SimpleType.INT and its text forms).
 namespace schema.runtime.types.simple
 {
 	/// <summary>A simple (primitive) immediate type: ints, strings, doubles and booleans, and the text/int forms they are stored in.</summary>

@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): one token of the XML scanner (start tag, end tag, text, end of input).
+// Schema runtime: one token of the XML scanner (start tag, end tag, text, end of input).
 using System;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;

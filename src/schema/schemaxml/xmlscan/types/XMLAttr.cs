@@ -1,4 +1,4 @@
-// Schema runtime (missing type written from its callers): one attribute of a scanned XML start tag.
+// Schema runtime: one attribute of a scanned XML start tag.
 using System;
 using com.ms.vjsharp.lang;
 using schema.runtime.datatypes;

@@ -1,4 +1,4 @@
-// Written for the build (missing type): the first pass of ExpressionConverter, which turns the older global, local and error expressions into identified ones.
+// The first pass of ExpressionConverter, which turns the older global, local and error expressions into identified ones.
 namespace genrap.fileformat.mapper.helpers.convert {
     using genrap.fileformat.types.document;
     using genrap.fileformat.types.query;

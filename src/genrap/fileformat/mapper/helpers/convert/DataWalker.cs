@@ -1,4 +1,4 @@
-// Written for the build (missing type): walks a file-format report and rebuilds it with what a DataWalkerVisitor returns, as genrap.manip.impl.common.DataWalker does for the model.
+// Walks a file-format report and rebuilds it with what a DataWalkerVisitor returns, as genrap.manip.impl.common.DataWalker does for the model.
 namespace genrap.fileformat.mapper.helpers.convert {
     using genrap.fileformat.types.document;
     using genrap.fileformat.types.query;

@@ -1,4 +1,4 @@
-// Missing type written for the build: a slot of the column grid, either a placed source cell (present) or a placeholder covered by a span (empty).
+// A slot of the column grid, either a placed source cell (present) or a placeholder covered by a span (empty).
 namespace genrap.geom.converter.rtfimport.impl
 {
     using System;

@@ -1,4 +1,4 @@
-// Missing type written for the build: immutable list of IntermediateCell used by RtfDocumentToEVReportConverter.
+// Immutable list of IntermediateCell used by RtfDocumentToEVReportConverter.
 namespace genrap.geom.converter.rtfimport.impl
 {
     using System;

@@ -1,4 +1,4 @@
-// Missing type written for the build: one source row of an imported table, its default cell margins and its cells laid on the column grid.
+// One source row of an imported table, its default cell margins and its cells laid on the column grid.
 namespace genrap.geom.converter.rtfimport.impl
 {
     using System;

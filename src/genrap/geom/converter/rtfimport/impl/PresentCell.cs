@@ -1,4 +1,4 @@
-// Missing type written for the build: a source cell placed on the column grid, with its definition and the spans it really takes.
+// A source cell placed on the column grid, with its definition and the spans it really takes.
 namespace genrap.geom.converter.rtfimport.impl
 {
     using System;

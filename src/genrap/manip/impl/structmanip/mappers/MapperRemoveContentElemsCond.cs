@@ -1,4 +1,4 @@
-// Own type restored from its callers (ContentManip.removeContentElems): maps conditional selections over the removal of content elements from..to.
+// Maps conditional selections over the removal of content elements from..to (ContentManip.removeContentElems).
 using genrap.manip.impl.err;
 using genrap.manip.impl.structmanip.intf;
 using genrap.reportschema.document;

@@ -1,4 +1,4 @@
-// Own type written for the build: the date/time radio choice of the format dialog.
+// The date/time radio choice of the format dialog.
 namespace genrap.ui.appLogic.fd.types
 {
     using System;

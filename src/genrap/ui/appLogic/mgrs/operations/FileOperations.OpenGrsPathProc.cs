@@ -1,4 +1,4 @@
-// Own code written for the build: the proc that doOpenGrsProc(string) queues, which no piece holds.
+// The proc that doOpenGrsProc(string) queues.
 namespace genrap.ui.appLogic.mgrs.operations {
     public partial class FileOperations {
         /// <summary>

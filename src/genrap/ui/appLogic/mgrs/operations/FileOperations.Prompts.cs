@@ -1,4 +1,4 @@
-// Own code written for the build: the FileOperations members the pieces call and no piece holds (the document, the save questions, Save and Save As of the report and of the ufn file, the detailed error).
+// The FileOperations members the other parts call (the document, the save questions, Save and Save As of the report and of the ufn file, the detailed error).
 using genrap.lang.helpers;
 using genrap.logic.intf.appliers;
 using genrap.reportschema;

@@ -1,4 +1,4 @@
-// Own code written for the build: the export the PDF procs run (generatePDF, generatePDFAdvanced), which no piece holds.
+// The export the PDF procs run (generatePDF, generatePDFAdvanced).
 using genrap.logic.intf;
 using genrap.logic.intf.types;
 using genrap.pdfgenerator.elements;

@@ -1,4 +1,4 @@
-// Own code written for the build: the export the PS proc runs (generatePS), which no piece holds.
+// The export the PS proc runs (generatePS).
 using genrap.logic.intf;
 using genrap.logic.intf.types;
 using genrap.psgenerator.conf;

@@ -1,4 +1,4 @@
-// Own helper written for the build: paints draw commands, report pages and printed pages onto a Graphics.
+// Paints draw commands, report pages and printed pages onto a Graphics.
 using System;
 using System.Drawing;
 

@@ -1,4 +1,4 @@
-// Own helper written for the build: shows a borderless form as a drop-down popup and closes it on an outside click.
+// Shows a borderless form as a drop-down popup and closes it on an outside click.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

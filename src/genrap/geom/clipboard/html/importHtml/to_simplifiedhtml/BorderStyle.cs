@@ -1,4 +1,4 @@
-// Missing first-commit type written for the build: the CSS border properties of a text tag, turned into a paragraph border.
+// The CSS border properties of a text tag, turned into a paragraph border.
 using System;
 using genrap.convertschema;
 using genrap.geom.clipboard.html.importHtml.helpers;

@@ -1,4 +1,4 @@
-// Missing first-commit type written for the build: converts the parsed clipboard HTML to the simplified tree.
+// Converts the parsed clipboard HTML to the simplified tree.
 using System;
 using genrap.convertschema;
 using genrap.geom.clipboard.html.importHtml.types;

@@ -1,4 +1,4 @@
-// Missing first-commit type written for the build: the CSS font properties (font-family, font-size, font-weight, font-style, vertical-align, direction) of a tag's style.
+// The CSS font properties (font-family, font-size, font-weight, font-style, vertical-align, direction) of a tag's style.
 using System;
 using genrap.convertschema;
 using genrap.geom.clipboard.html.importHtml.types;

@@ -1,4 +1,4 @@
-// Missing first-commit type written for the build: the main walker from HTML nodes to the simplified tree (text runs, paragraph breaks, tables, images).
+// The main walker from HTML nodes to the simplified tree (text runs, paragraph breaks, tables, images).
 using System;
 using genrap.convertschema;
 using genrap.geom.clipboard.html.importHtml.types;

@@ -1,4 +1,4 @@
-// Command handler of the background style dialog (missing type written for the build).
+// Command handler of the background style dialog.
 using genrap.reportschema.document;
 using genrap.reportschema.@base;
 using genrap.renderschema;

@@ -1,4 +1,4 @@
-// Missing 003 type written for the build: the state machine of the parameter prompting dialog.
+// The state machine of the parameter prompting dialog.
 using genrap.logic.intf.appliers;
 using genrap.odl.intf.types.datatypes;
 using genrap.odl.intf.types.erschema;

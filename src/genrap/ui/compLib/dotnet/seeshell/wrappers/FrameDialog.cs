@@ -1,4 +1,4 @@
-// Own component written for the build: the frame-sized dialog of the Windows Forms components factory.
+// The frame-sized dialog of the Windows Forms components factory.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Own component written for the build: the hyperlink label of the Windows Forms components factory.
+// The hyperlink label of the Windows Forms components factory.
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,4 @@
-// Written for the build: the pixel helpers of BMPToPNGConverter (unpacking of packed rows and of 4-bit run-length data).
+// The pixel helpers of BMPToPNGConverter (unpacking of packed rows and of 4-bit run-length data).
 using System;
 namespace genrap.ui.host.@base.images.converters {
     

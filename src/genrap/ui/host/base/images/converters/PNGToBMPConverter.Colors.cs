@@ -1,4 +1,4 @@
-// Written for the build: the colour writer of PNGToBMPConverter (one RGB value as blue, green, red bytes).
+// The colour writer of PNGToBMPConverter (one RGB value as blue, green, red bytes).
 using genrap.ui.host.@base.images.helpers;
 
 namespace genrap.ui.host.@base.images.converters

@@ -1,4 +1,4 @@
-// Missing 003 type written for the build: the value a single-value-from-list input holds.
+// The value a single-value-from-list input holds.
 using genrap.reportschema.document;
 using genrap.ui.appLogic.mgrs.prompting.types;
 

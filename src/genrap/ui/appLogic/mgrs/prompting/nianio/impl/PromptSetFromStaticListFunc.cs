@@ -1,4 +1,4 @@
-// Missing 003 type written for the build: the values an edited static value list passes to the query.
+// The values an edited static value list passes to the query.
 using genrap.odl.intf.types.datatypes;
 using genrap.reportschema.document;
 using genrap.ui.appLogic.mgrs.prompting.types;

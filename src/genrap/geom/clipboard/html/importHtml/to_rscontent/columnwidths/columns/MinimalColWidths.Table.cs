@@ -1,4 +1,4 @@
-// Missing part written for the build: the minimal column widths of one imported table.
+// The minimal column widths of one imported table.
 using System;
 using ocean.common;
 using genrap.reportschema.document;

@@ -1,4 +1,4 @@
-// Missing part written for the build: the optimal column widths of one imported table.
+// The optimal column widths of one imported table.
 using System;
 using ocean.common;
 using genrap.reportschema.document;

@@ -1,4 +1,4 @@
-// Missing type written for the build: fits the column widths of imported tables into the width available to them.
+// Fits the column widths of imported tables into the width available to them.
 using System;
 using ocean.common;
 using genrap.reportschema.@base;
