@@ -24,8 +24,7 @@ namespace genrap.pdfgenerator.ttf
 		public static FontMetric tryCreate(string fontName, bool bold, bool italic, string[] ttfPathsOrNull)
 		{
 			TTFonts fonts = getFonts(ttfPathsOrNull);
-			Font font = fonts.tryGetFont(new FontEntry(fontName, bold, italic));
-			return font;
+			return fonts.tryGetFont(new FontEntry(fontName, bold, italic));
 		}
 
 		/// <summary>

@@ -95,20 +95,17 @@ namespace genrap.ui.appLogic.layouts
         public virtual ViewHandle createReportView()
         {
             Model viewM = new FilterModel(this.stateM, new ViewFilter());
-            ViewHandle result = this.gFactory.createReportView(viewM, this.viewMM, this.fms, null, this.imageSet, 0, genrap.ui.compLib.types.Shortcuts.EMPTY);
-            return result;
+            return this.gFactory.createReportView(viewM, this.viewMM, this.fms, null, this.imageSet, 0, genrap.ui.compLib.types.Shortcuts.EMPTY);
         }
 
         public virtual CompHandle createVScroll()
         {
-            CompHandle result = this.cFactory.createScroll(genrap.ui.compLib.types.Orientation.createVertical(), new FilterModel(this.stateM, new ScrollFilter(true)), new ScrollChangedProc(this, true));
-            return result;
+            return this.cFactory.createScroll(genrap.ui.compLib.types.Orientation.createVertical(), new FilterModel(this.stateM, new ScrollFilter(true)), new ScrollChangedProc(this, true));
         }
 
         public virtual CompHandle createHScroll()
         {
-            CompHandle result = this.cFactory.createScroll(genrap.ui.compLib.types.Orientation.createHorizontal(), new FilterModel(this.stateM, new ScrollFilter(false)), new ScrollChangedProc(this, false));
-            return result;
+            return this.cFactory.createScroll(genrap.ui.compLib.types.Orientation.createHorizontal(), new FilterModel(this.stateM, new ScrollFilter(false)), new ScrollChangedProc(this, false));
         }
 
         /// <summary>
@@ -120,8 +117,7 @@ namespace genrap.ui.appLogic.layouts
             Model pagesM = new FilterModel(new CachedModel(new FilterModel(this.stateM, new PagesCountFilter()), Comparators.getEqualsComparator()), new PagesFilter());
             Model selectedM = new CachedModel(new FilterModel(this.stateM, new CurrentPageFilter()), Comparators.getEqualsComparator());
             ListAction listAction = new ListAction(new PageSetter(this), new ConstModel(java.lang.Boolean.TRUE), selectedM, pagesM, new PageListFilter());
-            CompHandle result = this.cFactory.createComboBox(listAction, focusTransfer, CharGraphicUnit.create(7));
-            return result;
+            return this.cFactory.createComboBox(listAction, focusTransfer, CharGraphicUnit.create(7));
         }
 
         /// <summary>
@@ -133,14 +129,12 @@ namespace genrap.ui.appLogic.layouts
             SimpleModel valuesSM = new SimpleModel(createZoomValues());
             Model selectedM = new CachedModel(new FilterModel(this.stateM, new SelectedZoomFilter(this)), Comparators.getEqualsComparator());
             ListAction listAction = new ListAction(new ZoomSetter(this), new ConstModel(java.lang.Boolean.TRUE), selectedM, valuesSM.getModel(), new ZoomListFilter());
-            CompHandle result = this.cFactory.createComboBox(listAction, focusTransfer);
-            return result;
+            return this.cFactory.createComboBox(listAction, focusTransfer);
         }
 
         public virtual CompHandle createProgressControl()
         {
-            CompHandle result = this.cFactory.createTextLabel(new FilterModel(this.stateM, new ProcessFilter()));
-            return result;
+            return this.cFactory.createTextLabel(new FilterModel(this.stateM, new ProcessFilter()));
         }
 
         /// <summary>
@@ -197,8 +191,7 @@ namespace genrap.ui.appLogic.layouts
                 return genrap.logic.intf.appliers.Zoom.createNormal(1.0);
             }
             genrap.config.Zoom z = ((genrap.config.FullConfig)configMOrNull.get()).getConfig().getVisualFlags().getPrintPreviewZoom();
-            genrap.logic.intf.appliers.Zoom result = ConfigHelper.convertToLogApp(z);
-            return result;
+            return ConfigHelper.convertToLogApp(z);
         }
 
         private static PrintPreviewState mkInitialState(PrintPreviewDialog.PrintDocAccess access, genrap.logic.intf.appliers.Zoom zoom, Dictionary dictionary)

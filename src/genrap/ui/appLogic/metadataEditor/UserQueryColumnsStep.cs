@@ -139,8 +139,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
         private ListAction getListAction()
         {
-            ListAction result = new ListAction(new ColSelectedProc(this), CompsHelper.MODEL_TRUE, selectedSM.getModel(), new FilterModel(resultSM.getModel(), new ColsArrayFilter(this)), new ColListFilter(this));
-            return result;
+            return new ListAction(new ColSelectedProc(this), CompsHelper.MODEL_TRUE, selectedSM.getModel(), new FilterModel(resultSM.getModel(), new ColsArrayFilter(this)), new ColListFilter(this));
         }
 
         /// <summary>
@@ -148,27 +147,23 @@ namespace genrap.ui.appLogic.metadataEditor
         /// </summary>
         private Model getCanRetrieve()
         {
-            Model result = new FilterModel(stateM, new CanRetrieveFilter(this));
-            return result;
+            return new FilterModel(stateM, new CanRetrieveFilter(this));
         }
 
         private Model getSelectedEnabled()
         {
-            Model result = new FilterModel(selectedIdxSM.getModel(), new SelectedEnabledFilter(this));
-            return result;
+            return new FilterModel(selectedIdxSM.getModel(), new SelectedEnabledFilter(this));
         }
 
         private Model getDatatypesModel()
         {
             DataType[] datatypes = new DataType[4] {DataType.createString(), DataType.createDecimal(), DataType.createDatetime(), DataType.createBoolean()};
-            Model datatypesM = new ConstModel(datatypes);
-            return datatypesM;
+            return new ConstModel(datatypes);
         }
 
         private string getQuery()
         {
-            string query = __n214b0f1c28eed475ce67c68b.genCastToString(querySM.get());
-            return query;
+            return __n214b0f1c28eed475ce67c68b.genCastToString(querySM.get());
         }
 
         /// <summary>
@@ -253,8 +248,7 @@ namespace genrap.ui.appLogic.metadataEditor
         /// </summary>
         private static bool isResultValid(SPResultColArray cols)
         {
-            bool valid = QueryUtil.getUnsupportedColumns(cols).size() == 0;
-            return valid;
+            return QueryUtil.getUnsupportedColumns(cols).size() == 0;
         }
 
         /// <summary>
@@ -347,38 +341,32 @@ namespace genrap.ui.appLogic.metadataEditor
 
         public virtual Model getNextEnabled()
         {
-            Model nextEnabled = new ConstModel(java.lang.Boolean.FALSE);
-            return nextEnabled;
+            return new ConstModel(java.lang.Boolean.FALSE);
         }
 
         public virtual Model getPrevEnabled()
         {
-            Model prevEnabled = CompsHelper.MODEL_TRUE;
-            return prevEnabled;
+            return CompsHelper.MODEL_TRUE;
         }
 
         public virtual Model getOkEnabled()
         {
-            Model okEnabled = new FilterModel(resultSM.getModel(), new OkEnabledFilter(this));
-            return okEnabled;
+            return new FilterModel(resultSM.getModel(), new OkEnabledFilter(this));
         }
 
         public virtual CompHandle getHeader()
         {
-            CompHandle headerHandle = engine.getHeaderPanel();
-            return headerHandle;
+            return engine.getHeaderPanel();
         }
 
         public virtual CompHandle getContent()
         {
-            CompHandle contentHandle = engine.getContentPanel();
-            return contentHandle;
+            return engine.getContentPanel();
         }
 
         public virtual Proc tryGetInitialFocusTransfer()
         {
-            Proc proc = initialFocusTransfer;
-            return proc;
+            return initialFocusTransfer;
         }
 
         /// <summary>
@@ -386,8 +374,7 @@ namespace genrap.ui.appLogic.metadataEditor
         /// </summary>
         public virtual WizardStep tryGetAfterOk()
         {
-            WizardStep outNext = null;
-            return outNext;
+            return null;
         }
 
         public virtual void dispose()
@@ -398,8 +385,7 @@ namespace genrap.ui.appLogic.metadataEditor
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string local = ObjectImpl.jloToString(this);
-            return local;
+            return ObjectImpl.jloToString(this);
         }
 
         public class RetrieveProc : Proc
@@ -438,8 +424,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
             public virtual object filter(object o)
             {
-                object result = new java.lang.Boolean(QueryUtil.canRetrieve((ServerState)o));
-                return result;
+                return new java.lang.Boolean(QueryUtil.canRetrieve((ServerState)o));
             }
 
             public CanRetrieveFilter(UserQueryColumnsStep outer)
@@ -454,8 +439,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
             public virtual object filter(object o)
             {
-                object result = new java.lang.Boolean(isResultValid((SPResultColArray)o));
-                return result;
+                return new java.lang.Boolean(isResultValid((SPResultColArray)o));
             }
 
             public OkEnabledFilter(UserQueryColumnsStep outer)
@@ -471,8 +455,7 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual object filter(object o)
             {
                 // The type and key controls act on the selected column only.
-                object result = new java.lang.Boolean(((java.lang.Integer)o).intValue() != -1);
-                return result;
+                return new java.lang.Boolean(((java.lang.Integer)o).intValue() != -1);
             }
 
             public SelectedEnabledFilter(UserQueryColumnsStep outer)
@@ -542,8 +525,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
             public virtual ListItem convert(object o)
             {
-                ListItem item = ListItem.create(TypeHelper.getDataTypeName((DataType)o, outer.dictionary), null, null, null);
-                return item;
+                return ListItem.create(TypeHelper.getDataTypeName((DataType)o, outer.dictionary), null, null, null);
             }
 
             public DatatypeListFilter(UserQueryColumnsStep outer)

@@ -41,8 +41,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getTableAndBorder());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getTableAndBorder());
       }
       public TableAndBorderTlbFilter(ConfigDialog _enclosing)
       {
@@ -85,8 +84,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getCharts());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getCharts());
       }
       public ChartsTlbFilter(ConfigDialog _enclosing)
       {
@@ -129,8 +127,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getDataAdvance());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getDataAdvance());
       }
       public DataAdvanceTlbFilter(ConfigDialog _enclosing)
       {
@@ -173,8 +170,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getExpr());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getExpr());
       }
       public ExprTlbFilter(ConfigDialog _enclosing)
       {
@@ -217,8 +213,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getView());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getView());
       }
       public ViewTlbFilter(ConfigDialog _enclosing)
       {
@@ -261,8 +256,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getOddl());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getOddl());
       }
       public OddlTlbFilter(ConfigDialog _enclosing)
       {
@@ -305,8 +299,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getAdvancedFormat());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getAdvancedFormat());
       }
       public AdvancedFormatTlbFilter(ConfigDialog _enclosing)
       {
@@ -349,8 +342,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getPage());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getPage());
       }
       public PageTlbFilter(ConfigDialog _enclosing)
       {

@@ -39,8 +39,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		/// <para>After getResult() this is the transfer to the first edit box.</para>
 		public virtual ocean.common.Proc getInitialFocusTransfer()
 		{
-			ocean.common.Proc transfer = initialFocusTransfer;
-			return transfer;
+			return initialFocusTransfer;
 		}
 		private void fillPanel(genrap.ui.framework.Panel mainPanel, genrap.ui.appLogic.dialog.DialogContent content)
 		{
@@ -56,8 +55,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			ocean.models.Model label = dictionary.get(labelKey);
 			genrap.ui.appLogic.dialog.StringValidator validator = genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(new ChartFormattingDialog.LengthValidator(decimalPoint, (string)genrap.ui.appLogic.dialog.DialogHelper.getInvalid(label, genrap.ui.appLogic.dialog.types.Gender.createFemininum(), dictionary).get()), label, dictionary);
-			genrap.ui.appLogic.dialog.InputField field = genrap.ui.appLogic.dialog.InputField.createStr(new ocean.models.FilterModel(chartM, filter), setter, label, validator, EDIT_BOX_SIZE, enabled, genrap.ui.appLogic.dialog.ToStringFilterHelper.getFromAny(), content);
-			return field;
+			return genrap.ui.appLogic.dialog.InputField.createStr(new ocean.models.FilterModel(chartM, filter), setter, label, validator, EDIT_BOX_SIZE, enabled, genrap.ui.appLogic.dialog.ToStringFilterHelper.getFromAny(), content);
 		}
 		/// <summary>
 		/// Accepts a length in centimetres that LengthInterpreter can parse; anything else is a
@@ -82,8 +80,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			}
 			public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
 			{
-				genrap.ui.appLogic.dialog.ValidationResult result = validateStr((string)o);
-				return result;
+				return validateStr((string)o);
 			}
 			public LengthValidator(char decimalPoint, string errorMessage)
 			{

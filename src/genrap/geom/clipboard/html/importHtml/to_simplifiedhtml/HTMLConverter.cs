@@ -19,8 +19,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			Context context = Context.create(null, false, null, null);
 			SimplifiedHTMLNode node = TextTagWalker.walk(root.asTag().getChildren(), context, resources);
 			node = SimplifiedHTMLProcessor.setEqualNumberOfColumnsInEveryRow(node);
-			SimplifiedHTMLNode result = node.size() > 0 ? node : null;
-			return result;
+			return node.size() > 0 ? node : null;
 		}
 	}
 }

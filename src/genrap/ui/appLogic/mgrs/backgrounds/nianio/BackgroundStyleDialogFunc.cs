@@ -14,20 +14,16 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.nianio {
 	[com.ms.vjsharp.cor.JavaInterfaces("1;genrap/ui/appLogic/mgrs/backgrounds/types/BackgroundStyleCmd+NianioMMFunc;")]
 	public class BackgroundStyleDialogFunc : BackgroundStyleCmd.NianioMMFunc {
 		public virtual BackgroundStyleState openCmd(BackgroundStyleState state, BackgroundStyleExtCmds.AccIntfFunc deliverer) {
-			BackgroundStyleState r = state;
-			return r;
+			return state;
 		}
 		public virtual BackgroundStyleState setSolidFillCmd(BackgroundStyleState state, genrap.reportschema.@base.Color value, BackgroundStyleExtCmds.AccIntfFunc deliverer) {
-			BackgroundStyleState r = state.setSolidFillColor(value);
-			return r;
+			return state.setSolidFillColor(value);
 		}
 		public virtual BackgroundStyleState setGradientColor1Cmd(BackgroundStyleState state, genrap.reportschema.@base.Color value, BackgroundStyleExtCmds.AccIntfFunc deliverer) {
-			BackgroundStyleState r = state.setGradientFillColor1(value);
-			return r;
+			return state.setGradientFillColor1(value);
 		}
 		public virtual BackgroundStyleState setGradientColor2Cmd(BackgroundStyleState state, genrap.reportschema.@base.Color value, BackgroundStyleExtCmds.AccIntfFunc deliverer) {
-			BackgroundStyleState r = state.setGradientFillColor2(value);
-			return r;
+			return state.setGradientFillColor2(value);
 		}
 		/// <summary>
 		/// A new path is pending until the dialog has tried to load it; the check is posted as an
@@ -35,8 +31,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.nianio {
 		/// </summary>
 		public virtual BackgroundStyleState setImageFilePathCmd(BackgroundStyleState state, string value, BackgroundStyleExtCmds.AccIntfFunc deliverer) {
 			BackgroundStyleDialogFunc this_ = this;
-			BackgroundStyleState r = this_.onNewPath(state, value, deliverer);
-			return r;
+			return this_.onNewPath(state, value, deliverer);
 		}
 		private BackgroundStyleState onNewPath(BackgroundStyleState state, string path, BackgroundStyleExtCmds.AccIntfFunc deliverer) {
 			BackgroundStyleState r = state.setImageFilePath(path);
@@ -95,25 +90,21 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.nianio {
 			return r;
 		}
 		public virtual BackgroundStyleState setImagePositioningCmd(BackgroundStyleState state, ImagePositioning value, BackgroundStyleExtCmds.AccIntfFunc deliverer) {
-			BackgroundStyleState r = state.setImagePositioning(value);
-			return r;
+			return state.setImagePositioning(value);
 		}
 		public virtual BackgroundStyleState setSelectedStyleCmd(BackgroundStyleState state, SelectedBackgroundStyle value, BackgroundStyleExtCmds.AccIntfFunc deliverer) {
-			BackgroundStyleState r = state.setSelectedStyle(value);
-			return r;
+			return state.setSelectedStyle(value);
 		}
 		/// <summary>
 		/// Closing the window is handled like cancel: the dialog closes and no result is posted.
 		/// </summary>
 		public virtual BackgroundStyleState closeCmd(BackgroundStyleState state, BackgroundStyleExtCmds.AccIntfFunc deliverer) {
 			deliverer.post(BackgroundStyleExtCmd.createCloseDialogExtCmd());
-			BackgroundStyleState r = state;
-			return r;
+			return state;
 		}
 		public virtual BackgroundStyleState cancelPressedCmd(BackgroundStyleState state, BackgroundStyleExtCmds.AccIntfFunc deliverer) {
 			deliverer.post(BackgroundStyleExtCmd.createCloseDialogExtCmd());
-			BackgroundStyleState r = state;
-			return r;
+			return state;
 		}
 		/// <summary>
 		/// OK does nothing while the state is not correct; otherwise the result is posted before
@@ -124,8 +115,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.nianio {
 				deliverer.post(BackgroundStyleExtCmd.createCreateResultExtCmd(BackgroundStyleDialogFunc.getResult(state)));
 				deliverer.post(BackgroundStyleExtCmd.createCloseDialogExtCmd());
 			}
-			BackgroundStyleState r = state;
-			return r;
+			return state;
 		}
 		private static BackgroundStyle getResult(BackgroundStyleState state) {
 			SelectedBackgroundStyle selected = state.getSelectedStyle();

@@ -185,14 +185,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 		private CompHandle createButton(Proc handler, Model label, Model enabled, Proc focusTransfer)
 		{
 			Action action = new Action(handler, ImageOption.createNone(), Shortcut.createNone(), label, enabled, null);
-			CompHandle button = this.cFactory.createButton(action, focusTransfer);
-			return button;
+			return this.cFactory.createButton(action, focusTransfer);
 		}
 
 		private ListAction getListAction()
 		{
-			ListAction result = new ListAction(new ColSelectedProc(this), CompsHelper.MODEL_TRUE, this.selectedSM.getModel(), new FilterModel(this.colsSM.getModel(), new ColsArrayFilter(this)), new ColListFilter(this));
-			return result;
+			return new ListAction(new ColSelectedProc(this), CompsHelper.MODEL_TRUE, this.selectedSM.getModel(), new FilterModel(this.colsSM.getModel(), new ColsArrayFilter(this)), new ColListFilter(this));
 		}
 
 		/// <summary>
@@ -240,8 +238,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 		private SPResOrError tryGetMetadata(bool test)
 		{
-			SPResOrError res = UserQueryUtil.tryGetMetadata(this.dataSource, (ServerState)this.stateM.get(), (SQLTableDriver)this.driverInfoSM.get(), this.exprTextFunc, this.dictionary, this.getQuery(), UserQueryUtil.getParams((SPResultColArray)this.parametersSM.get()), this.fArgsDialog, false, (SPResultColArray)this.resultSM.get(), test);
-			return res;
+			return UserQueryUtil.tryGetMetadata(this.dataSource, (ServerState)this.stateM.get(), (SQLTableDriver)this.driverInfoSM.get(), this.exprTextFunc, this.dictionary, this.getQuery(), UserQueryUtil.getParams((SPResultColArray)this.parametersSM.get()), this.fArgsDialog, false, (SPResultColArray)this.resultSM.get(), test);
 		}
 
 		/// <summary>

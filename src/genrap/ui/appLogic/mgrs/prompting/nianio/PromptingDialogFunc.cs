@@ -77,8 +77,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 			}
 			PromptingHeader header = headerOrNull != null ? headerOrNull : justInitialized ? PromptingHeader.createDisplInitMsg() : PromptingHeader.createDisplOk();
 			PromptDataUpdater updater = state.getDataUpdater();
-			PromptingUI result = PromptingUI.create(!PromptingDialogFunc.isRetrieving(updater), header, order, allHidden, values, PromptingDialogFunc.getDescription(state), PromptingDialogFunc.getDsStatus(updater));
-			return result;
+			return PromptingUI.create(!PromptingDialogFunc.isRetrieving(updater), header, order, allHidden, values, PromptingDialogFunc.getDescription(state), PromptingDialogFunc.getDsStatus(updater));
 		}
 
 		//////////////////////////////////////////////////////////////////////////
@@ -309,8 +308,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 
 		private FetchDataCmds.AccIntfFunc asFetchDeliverer(PromptingDialogExtCmds.AccIntfFunc deliverer)
 		{
-			FetchDataCmds.AccIntfFunc result = new PromptingDialogFunc.FetchDeliverer(deliverer);
-			return result;
+			return new PromptingDialogFunc.FetchDeliverer(deliverer);
 		}
 
 		/// <summary>
@@ -363,8 +361,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 
 		private static bool isRetrieving(PromptDataUpdater updater)
 		{
-			bool result = updater.getConnected() && PromptingDialogFunc.hasPending(updater);
-			return result;
+			return updater.getConnected() && PromptingDialogFunc.hasPending(updater);
 		}
 
 		/// <summary>
@@ -404,14 +401,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 		/// </summary>
 		private static bool isDetailEnabled(ParameterInput input)
 		{
-			bool result = input.getEditable() && !input.getSetToNone();
-			return result;
+			return input.getEditable() && !input.getSetToNone();
 		}
 
 		private static DataType getValueType(ParamPromptType type)
 		{
-			DataType result = type.isSingleValue() ? type.asSingleValue().getType() : type.isValueList() ? type.asValueList().getType() : throw Err.errM(type);
-			return result;
+			return type.isSingleValue() ? type.asSingleValue().getType() : type.isValueList() ? type.asValueList().getType() : throw Err.errM(type);
 		}
 
 		//////////////////////////////////////////////////////////////////////////
@@ -492,8 +487,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 			// Only an optional parameter may be switched to "none" and back.
 			bool checkBoxEnabled = input.getEditable() && !input.getSettings().getRequired();
 			ParameterInputValueUI inputUI = PromptingDialogFunc.getInputUI(input.getInput(), detailEnabled, langConsts);
-			ParameterInputUI result = ParameterInputUI.create(input.getKey(), PromptingDialogFunc.getLabel(input), input.getVisible(), !input.getSetToNone(), checkBoxEnabled, valid, detailEnabled, inputUI);
-			return result;
+			return ParameterInputUI.create(input.getKey(), PromptingDialogFunc.getLabel(input), input.getVisible(), !input.getSetToNone(), checkBoxEnabled, valid, detailEnabled, inputUI);
 		}
 
 		private static ParameterInputValueUI getInputUI(ParameterInputValue input, bool enabled, PromptingLangConst langConsts)
@@ -527,8 +521,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 				items = items.add(ListItem.create(MORE_DATA_VALUE, MORE_DATA_LABEL));
 			int selected = input.getSelected();
 			ListItem selectedItem = selected >= 0 && selected < values.size() ? items.get(selected) : ListItem.create(NO_SELECTION, "");
-			SingleValueFromListUI result = SingleValueFromListUI.create(selectedItem, items);
-			return result;
+			return SingleValueFromListUI.create(selectedItem, items);
 		}
 
 		/// <summary>
@@ -542,8 +535,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 			bool hasSelection = selected >= 0 && selected < entries.size();
 			ListItem selectedItem = hasSelection ? ListItem.create(selected, entries.get(selected)) : ListItem.create(NO_SELECTION, "");
 			string inputValue = hasSelection ? entries.get(selected) : "";
-			StaticListUI result = StaticListUI.create(enabled, enabled && hasSelection, enabled && hasSelection, inputValue, enabled, selectedItem, entries);
-			return result;
+			return StaticListUI.create(enabled, enabled && hasSelection, enabled && hasSelection, inputValue, enabled, selectedItem, entries);
 		}
 
 		//////////////////////////////////////////////////////////////////////////

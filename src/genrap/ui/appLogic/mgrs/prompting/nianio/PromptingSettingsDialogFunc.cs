@@ -33,8 +33,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 		public static PromptingSettingsDialogState createInitialState(ParamPrompt prompt, UFNames ufn, ODDLState oddlState, PromptSetLangConst langConsts, ERSchema er, RSEntityParams eparams, RSQueryValueParams vparams, ParameterPrompts promptingSettings)
 		{
 			PromptSetState logic = PromptSetStateFunc.createInitialSettingsState(prompt, ufn, langConsts, er, asQueryParams(eparams), vparams);
-			PromptingSettingsDialogState state = PromptingSettingsDialogState.create(oddlState, logic);
-			return state;
+			return PromptingSettingsDialogState.create(oddlState, logic);
 		}
 
 		/// <summary>
@@ -51,8 +50,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 			else
 				header = PromptingSettingsHeader.createDisplError(msgOrNull);
 			PromptSetUI content = PromptSetUI.create(PromptSetBasicFunc.getUI(logic.getBasic()), getAdvancedUI(logic));
-			PromptSetDialogUI ui = PromptSetDialogUI.create(content, msgOrNull == null, header);
-			return ui;
+			return PromptSetDialogUI.create(content, msgOrNull == null, header);
 		}
 
 		public virtual PromptingSettingsDialogState setUFNames(PromptingSettingsDialogState state, UFNames value, PromptingSettingsDialogExtCmds.AccIntfFunc deliverer)

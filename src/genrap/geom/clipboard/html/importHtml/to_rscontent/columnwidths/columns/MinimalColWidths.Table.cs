@@ -65,8 +65,7 @@ public partial class MinimalColWidths
 		}
 		widths = spanWide(widths, spans);
 		ColWidth tableWidth = selectMinWidth(Utils.summarizeWidths(widths), explTableData.tryGetTableWidth());
-		MinTableData outp = MinTableData.create(tableWidth, widths, createFromMutable(mutableMinData));
-		return outp;
+		return MinTableData.create(tableWidth, widths, createFromMutable(mutableMinData));
 	}
 }
 }

@@ -81,8 +81,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 			colWidths = trimColPctsTo100(colWidths);
 			ColOptTableContentWidth tableContentWidth = getTableContentWidth(colWidths);
 			ColOptTableWidthOrPct tableWidth = selectOptTableWidth(tableContentWidth, minTableData.getTableWidth(), explTableData.tryGetTableWidth());
-			OptTableData result = OptTableData.create(tableWidth, colWidths, createFromMutable(mutableOptData));
-			return result;
+			return OptTableData.create(tableWidth, colWidths, createFromMutable(mutableOptData));
 		}
 
 		/// <summary>

@@ -17,8 +17,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.scalin
 		/// </summary>
 		public static RSContent scaleColumns(RSContent rsContent, MinContentData minData, OptContentData optData, Length context)
 		{
-			RSContent result = scaleContent(rsContent, minData, optData, Utils.lengthToColWidth(context));
-			return result;
+			return scaleContent(rsContent, minData, optData, Utils.lengthToColWidth(context));
 		}
 
 		private static RSContent scaleContent(RSContent content, MinContentData minData, OptContentData optData, ColWidth context)
@@ -63,8 +62,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.scalin
 				}
 				rows = rows.put(r, rows.get(r).setCells(cells));
 			}
-			RSTable result = table.setCols(Utils.colWidthsToRSTableCol(widths)).setRows(rows);
-			return result;
+			return table.setCols(Utils.colWidthsToRSTableCol(widths)).setRows(rows);
 		}
 
 		/// <summary>
