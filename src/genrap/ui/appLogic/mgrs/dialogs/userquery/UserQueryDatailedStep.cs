@@ -489,7 +489,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			{
 				SPResultCol col = (SPResultCol)o;
 				string name = col.getName() + " : " + TypeHelper.getDataTypeName(col.getType().getType(), this.outer.dictionary) + (!col.getIsKeyCol() ? "" : " [+]");
-				return ListItem.create(name, (string)null, (string)null, (java.lang.Integer)null);
+				return ListItem.create(name, null, null, null);
 			}
 
 			public ColListFilter(UserQueryDatailedStep outer)
@@ -621,7 +621,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 			public virtual ListItem convert(object o)
 			{
-				return ListItem.create(TypeHelper.getDataTypeName((DataType)o, this.outer.dictionary), (string)null, (string)null, (java.lang.Integer)null);
+				return ListItem.create(TypeHelper.getDataTypeName((DataType)o, this.outer.dictionary), null, null, null);
 			}
 
 			public DatatypeListFilter(UserQueryDatailedStep outer)

@@ -160,7 +160,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps
 			{
 				PromptSetStaticCondKind kind = (PromptSetStaticCondKind)o;
 				genrap.lang.DictLabelKey key = kind.isAlways() ? ControlconstDictLabelKeys.getPromptConditionAlways() : ControlconstDictLabelKeys.getPromptConditionNever();
-				return ListItem.create((string)owner.dictionary.get(key).get(), (string)null, (string)null, (java.lang.Integer)null);
+				return ListItem.create((string)owner.dictionary.get(key).get(), null, null, null);
 			}
 		}
 
