@@ -84,7 +84,7 @@ namespace ZennoRio.types {
         public virtual string asUser() {
             schema.runtime.err.SchemaException.ensure(this.isUser());
             // A value is stored only for variant 2 after createUser, so value is a string here.
-            string _t = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+            string _t = com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
             return _t;
         }
         

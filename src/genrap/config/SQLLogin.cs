@@ -58,7 +58,7 @@ namespace genrap.config
         {
             // Calling this on a trusted login fails the ensure; check isUser first.
             schema.runtime.err.SchemaException.ensure(this.isUser());
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
         }
 
         /// <summary>

@@ -255,7 +255,7 @@ namespace seeshell {
             /// </summary>
             public virtual String asOrdinary() {
                 schema.runtime.err.SchemaException.ensure(isOrdinary());
-                return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+                return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
             }
             /// <summary>
             /// True for variants 0..27, every kind except ordinary.

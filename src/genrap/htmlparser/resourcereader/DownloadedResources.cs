@@ -542,7 +542,7 @@ public class ArgsArray : ImmObject
 
     public virtual string get(int ix)
     {
-        string result = __n214b0f1c28eed475ce67c68b.genCastToString(this.arr.get(ix));
+        string result = VerifierFix.genCastToString(this.arr.get(ix));
         return result;
     }
 

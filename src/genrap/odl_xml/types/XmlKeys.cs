@@ -70,7 +70,7 @@ public class XmlKeys : ImmObject {
 	}
 
 	public virtual  String get(int ix) {
-		String res = __n214b0f1c28eed475ce67c68b.genCastToString(arr.get(ix));
+		String res = VerifierFix.genCastToString(arr.get(ix));
 		return res;
 	}
 
@@ -777,7 +777,7 @@ public class XmlValues : ImmObject {
 	}
 
 	public virtual  String get(int ix) {
-		String res = __n214b0f1c28eed475ce67c68b.genCastToString(arr.get(ix));
+		String res = VerifierFix.genCastToString(arr.get(ix));
 		return res;
 	}
 

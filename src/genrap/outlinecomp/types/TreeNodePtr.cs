@@ -89,7 +89,7 @@ namespace genrap.outlinecomp.types
 		public virtual System.String get(int ix)
 		{
 			// Elements are stored as plain objects and cast back to string on the way out.
-			System.String ret = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.arr.get(ix));
+			System.String ret = com.ms.vjsharp.lang.VerifierFix.genCastToString(this.arr.get(ix));
 			return ret;
 		}
 		

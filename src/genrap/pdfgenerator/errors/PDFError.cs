@@ -93,7 +93,7 @@ namespace genrap.pdfgenerator.errors
 		public virtual System.String asFileAccessDenied()
 		{
 			schema.runtime.err.SchemaException.ensure(isFileAccessDenied());
-			return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
 		}
 		
 		public virtual bool isFileNewCannotCreate()
@@ -109,7 +109,7 @@ namespace genrap.pdfgenerator.errors
 		public virtual System.String asFileWritingError()
 		{
 			schema.runtime.err.SchemaException.ensure(isFileWritingError());
-			return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
 		}
 		
 		/// <summary>

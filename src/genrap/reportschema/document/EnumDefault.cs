@@ -136,7 +136,7 @@ public class EnumDefault : schema.runtime.datatypes.ImmObject {
     public virtual string asValue() {
         // Calling asValue on a "none" instance fails this check rather than returning null.
         SchemaException.ensure(this.isValue());
-        return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+        return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
     } //asValue
 
     //documentation start(EnumDefault.match)

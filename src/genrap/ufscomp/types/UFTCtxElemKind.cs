@@ -76,7 +76,7 @@ public class UFTCtxElemKind : schema.runtime.datatypes.ImmObject {
 	/// </summary>
 	public virtual string asEntity() {
 		schema.runtime.err.SchemaException.ensure(this.isEntity());
-		return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+		return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
 	}
 
 	public virtual bool isUnknownEntity() {
@@ -89,7 +89,7 @@ public class UFTCtxElemKind : schema.runtime.datatypes.ImmObject {
 
 	public virtual string asFun() {
 		schema.runtime.err.SchemaException.ensure(this.isFun());
-		return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+		return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
 	}
 
 	public virtual bool isValue() {

@@ -525,7 +525,7 @@ namespace schema.runtime.types
 		{
 			// Entries are converted back to strings; only strings are ever stored, because add,
 			// put and insert take strings.
-			System.String __result = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(arr.get(ix));
+			System.String __result = com.ms.vjsharp.lang.VerifierFix.genCastToString(arr.get(ix));
 			return __result;
 		}
 		
@@ -779,7 +779,7 @@ namespace schema.runtime.types
 			// Reading a payload under the wrong tag fails here instead of with a cast error, so
 			// callers must test with isSimple first or be certain of the tag.
 			schema.runtime.err.SchemaException.ensure(isSimple());
-			return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
 		}
 		
 		public virtual bool isArray()

@@ -95,7 +95,7 @@ namespace genrap.fileformat.types.@base
         public virtual string asColor()
         {
             SchemaException.ensure(this.isColor());
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
         }
 
         public virtual bool isUnknownVariant()

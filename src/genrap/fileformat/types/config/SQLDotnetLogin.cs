@@ -85,7 +85,7 @@ namespace genrap.fileformat.types.config
 		public virtual System.String asUser()
 		{
 			SchemaException.ensure(this.isUser());
-			return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString (value);
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString (value);
 		}
 		
 		public virtual bool isUnknownVariant()

@@ -124,7 +124,7 @@ namespace genrap.fileformat.types.erschema
 		
 		public virtual string get(int ix)
 		{
-			string tmp = (string) __n214b0f1c28eed475ce67c68b.genCastToString((object) arr.get(ix));
+			string tmp = (string) VerifierFix.genCastToString((object) arr.get(ix));
 			return tmp;
 		}
 		

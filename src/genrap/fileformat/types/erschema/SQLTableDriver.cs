@@ -245,7 +245,7 @@ namespace genrap.fileformat.types.erschema
 		public virtual System.String asNamed()
 		{
 			schema.runtime.err.SchemaException.ensure(isNamed());
-			return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
 		}
 		public virtual bool isUnknownVariant()
 		{

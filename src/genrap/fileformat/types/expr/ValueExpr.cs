@@ -624,7 +624,7 @@ namespace genrap
 					public virtual System.String asValueParam()
 					{
 						SchemaException.ensure(isValueParam());
-						return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+						return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
 					}
 					public virtual bool isEmpty()
 					{
@@ -734,7 +734,7 @@ namespace genrap
 					public virtual System.String asExprRef()
 					{
 						SchemaException.ensure(isExprRef());
-						return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+						return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
 					}
 					public virtual bool isError()
 					{
@@ -747,7 +747,7 @@ namespace genrap
 					public virtual System.String asSpecialSql()
 					{
 						SchemaException.ensure(isSpecialSql());
-						return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+						return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
 					}
 					public virtual bool isForExpr()
 					{

@@ -93,7 +93,7 @@ namespace genrap.fileformat.types.ufn
 		}
 		public virtual System.String get(int ix)
 		{
-			System.String downCast = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(arr.get(ix));
+			System.String downCast = com.ms.vjsharp.lang.VerifierFix.genCastToString(arr.get(ix));
 			return downCast;
 		}
 		public virtual int find(System.String elem)

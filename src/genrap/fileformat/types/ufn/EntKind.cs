@@ -90,7 +90,7 @@ namespace genrap.fileformat.types.ufn
 		public virtual System.String asUserQuery()
 		{
 			schema.runtime.err.SchemaException.ensure(this.isUserQuery());
-			return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
 		}
 		public virtual bool isBaseEntFilter()
 		{

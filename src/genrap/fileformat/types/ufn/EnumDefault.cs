@@ -84,7 +84,7 @@
          public virtual string asValue()
          {
             schema.runtime.err.SchemaException.ensure(this.isValue());
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
          }
 
          public virtual bool isUnknownVariant()

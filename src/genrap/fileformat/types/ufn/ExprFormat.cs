@@ -101,7 +101,7 @@ namespace genrap.fileformat.types.ufn {
         }
         public virtual string asDeprecatedDatetime() {
             schema.runtime.err.SchemaException.ensure(this.isDeprecatedDatetime());
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
         }
         public virtual bool isNumber() {
             return (this.variant == 3 ? true : false);

@@ -110,7 +110,7 @@ namespace genrap.fileformatold.types.datatypes
 
 		public virtual string get(int ix)
 		{
-			return global::com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.arr.get(ix));
+			return global::com.ms.vjsharp.lang.VerifierFix.genCastToString(this.arr.get(ix));
 		}
 
 		public virtual int find(string elem)

@@ -90,7 +90,7 @@ namespace genrap.fileformatold.types.datatypes
 		public virtual string asScalar()
 		{
 			SchemaException.ensure(this.isScalar());
-			return global::com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+			return global::com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
 		}
 
 		public virtual bool isIdent()

@@ -59,7 +59,7 @@ namespace genrap.fileformatold.types.document {
 
 		public virtual System.String asDefine() {
 			schema.runtime.err.SchemaException.ensure(isDefine());
-			return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
 		}
 
 		public virtual void match() {

@@ -61,7 +61,7 @@ namespace genrap.fileformatold.types.query
 			schema.runtime.err.SchemaException.ensure(isRef());
 			// The cast is safe because createRef is the only way to reach variant 1, and it stores
 			// a string.
-			return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
 		}
 		
 		/// <summary>

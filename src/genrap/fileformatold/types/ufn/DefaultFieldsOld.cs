@@ -96,7 +96,7 @@ namespace genrap.fileformatold.types.ufn
         {
             // Elements go in only as strings through add, put or insert, so the cast back to
             // string matches what was stored.
-            string res = __n214b0f1c28eed475ce67c68b.genCastToString(arr.@get(ix));
+            string res = VerifierFix.genCastToString(arr.@get(ix));
 
             return res;
         }

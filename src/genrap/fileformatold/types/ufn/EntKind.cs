@@ -73,7 +73,7 @@ namespace genrap.fileformatold.types.ufn
         public virtual string asUserQuery()
         {
             SchemaException.ensure(isUserQuery());
-            return __n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return VerifierFix.genCastToString(value);
         }
 
         /// <summary>

@@ -92,7 +92,7 @@ namespace genrap.fileformatold.types.xml {
         public virtual string asNcName() {
             schema.runtime.err.SchemaException.ensure(this.isNcName());
             // Safe to treat as a string because only createNcName builds variant 2.
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
         }
 
         /// <summary>

@@ -135,7 +135,7 @@ namespace genrap.geom.chart.types
 
 		public virtual string get(int ix)
 		{
-			string result = __n214b0f1c28eed475ce67c68b.genCastToString(this.arr.get(ix));
+			string result = VerifierFix.genCastToString(this.arr.get(ix));
 			return result;
 		}
 

@@ -260,7 +260,7 @@ namespace genrap.logic.intf.appliers {
             schema.runtime.err.SchemaException.ensure(this.isProcessKey());
             // The key payload is converted to a String through the J# runtime cast helper rather
             // than a plain C# cast, because the value is held as a Java-style object.
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
         }
         
         //  CMD_SelectAll

@@ -236,7 +236,7 @@ namespace genrap.logic.intf.appliers
 			schema.runtime.err.SchemaException.ensure(isFilterTree());
 			// The filter text is stored as a plain object, so it is converted back to a string
 			// here.
-			return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
 		} // ~
 
 		/// <summary>

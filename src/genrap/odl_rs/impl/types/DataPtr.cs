@@ -72,7 +72,7 @@ public class DataPtr : ImmObject {
 
     public virtual System.String get(int ix) {
         // The stored element is converted back to a string through the shared cast helper.
-        System.String val__ = __n214b0f1c28eed475ce67c68b.genCastToString(arr.get(ix));
+        System.String val__ = VerifierFix.genCastToString(arr.get(ix));
         return val__;
     }
     public virtual int find(System.String elem) {

@@ -72,7 +72,7 @@ namespace genrap.odl_sql.sql.types
 			schema.runtime.err.SchemaException.ensure(isColumn());
 			// Column values are stored as strings, and the cast helper turns the stored object
 			// back into one.
-			return __n214b0f1c28eed475ce67c68b.genCastToString(value);
+			return VerifierFix.genCastToString(value);
 		}
 		/// <summary> Returns true if this variant is expr.
 		/// 

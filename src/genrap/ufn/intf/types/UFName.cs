@@ -39,7 +39,7 @@ public class UFName : schema.runtime.datatypes.ImmObject
 	public virtual string asNormal()
 	{
 		schema.runtime.err.SchemaException.ensure(this.isNormal());
-		return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+		return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
 	}
 	
 	public virtual bool isRel()

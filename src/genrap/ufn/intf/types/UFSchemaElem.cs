@@ -9,7 +9,7 @@ namespace genrap.ufn.intf.types
 	using Err = ocean.common.Err;
 	using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
 	using StringImpl = com.ms.vjsharp.lang.StringImpl;
-	using __n214b0f1c28eed475ce67c68b = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b;
+	using VerifierFix = com.ms.vjsharp.lang.VerifierFix;
 
 	/// <summary>
 	/// Tagged union of one schema item. The variant numbers mean: 0 entity, 1 attribute, 2 ufExpr,
@@ -181,7 +181,7 @@ namespace genrap.ufn.intf.types
 		public virtual string asUserdefRel()
 		{
 			SchemaException.ensure(this.isUserdefRel());
-			return __n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+			return VerifierFix.genCastToString(this.value);
 		}
 		
 		public virtual bool isFun()

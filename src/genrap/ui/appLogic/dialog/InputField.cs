@@ -15,7 +15,7 @@ using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfaces;
 using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptions;
 using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
 using StringImpl = com.ms.vjsharp.lang.StringImpl;
-using __n214b0f1c28eed475ce67c68b = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b;
+using VerifierFix = com.ms.vjsharp.lang.VerifierFix;
 using CloneNotSupportedException = java.lang.CloneNotSupportedException;
 using Double = java.lang.Double;
 using UnitHelper = genrap.ui.appLogic.helpers.UnitHelper;
@@ -48,7 +48,7 @@ namespace genrap.ui.appLogic.dialog
 			{
 				// Both arguments are converted to strings before comparing, so two displayed
 				// values count as equal when their text matches, whatever their kind.
-				bool equal = StringImpl.equals(__n214b0f1c28eed475ce67c68b.genCastToString(o1),(object)__n214b0f1c28eed475ce67c68b.genCastToString(o2));
+				bool equal = StringImpl.equals(VerifierFix.genCastToString(o1),(object)VerifierFix.genCastToString(o2));
 				return equal;
 			}
 		}
@@ -115,7 +115,7 @@ namespace genrap.ui.appLogic.dialog
 			{
 				// An ignored result sends nothing to the target, so the previous value stays in
 				// place; every other outcome reaches the target exactly once.
-				ValidationResult validation = validator.validate(__n214b0f1c28eed475ce67c68b.genCastToString(o));
+				ValidationResult validation = validator.validate(VerifierFix.genCastToString(o));
 				if (validation.isIgnored())
 				{
 				}
@@ -234,7 +234,7 @@ namespace genrap.ui.appLogic.dialog
 			{
 				// The text is read once and kept with every outcome, so DoubleInput always holds
 				// what was typed, whether it is valid or not.
-				string text = __n214b0f1c28eed475ce67c68b.genCastToString(o);
+				string text = VerifierFix.genCastToString(o);
 				ValidationResult validation = validator.validate(text);
 				if (validation.isIgnored())
 				{
@@ -328,7 +328,7 @@ namespace genrap.ui.appLogic.dialog
 
 			public virtual void run(object o)
 			{
-				ValidationResult validation = validator.validate(__n214b0f1c28eed475ce67c68b.genCastToString(o));
+				ValidationResult validation = validator.validate(VerifierFix.genCastToString(o));
 				if (validation.isIgnored())
 				{
 				}
@@ -345,7 +345,7 @@ namespace genrap.ui.appLogic.dialog
 				{
 					// The valid result is converted to a string, so the target always receives
 					// text even when the validator returned another object.
-					target.run((object)StringInput.createValid(__n214b0f1c28eed475ce67c68b.genCastToString(validation.asValid())));
+					target.run((object)StringInput.createValid(VerifierFix.genCastToString(validation.asValid())));
 				}
 			}
 

@@ -6,7 +6,7 @@ using JavaInterfaces = com.ms.vjsharp.cor.JavaInterfaces;
 using JavaThrownExceptions = com.ms.vjsharp.cor.JavaThrownExceptions;
 using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
 using StringImpl = com.ms.vjsharp.lang.StringImpl;
-using __n214b0f1c28eed475ce67c68b = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b;
+using VerifierFix = com.ms.vjsharp.lang.VerifierFix;
 using CloneNotSupportedException = java.lang.CloneNotSupportedException;
 
 namespace genrap.ui.appLogic.dialog

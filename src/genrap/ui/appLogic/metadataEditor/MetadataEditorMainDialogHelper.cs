@@ -653,7 +653,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             /// The list item is the item's name as a string, with no further fields set.
             /// </summary>
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
-                string name = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(o);
+                string name = com.ms.vjsharp.lang.VerifierFix.genCastToString(o);
                 genrap.ui.compLib.types.ListItem result = genrap.ui.compLib.types.ListItem.create(name, null, null, null);
                 return result;
             }
@@ -671,7 +671,7 @@ namespace genrap.ui.appLogic.metadataEditor {
         public class RelListFilter : genrap.ui.compLib.@base.ListFilter {
             
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
-                genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(o), null, null, null);
+                genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(o), null, null, null);
                 return item;
             }
             
@@ -688,7 +688,7 @@ namespace genrap.ui.appLogic.metadataEditor {
         public class FunListFilter : genrap.ui.compLib.@base.ListFilter {
             
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
-                genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(o), null, null, null);
+                genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(o), null, null, null);
                 return item;
             }
             

@@ -163,7 +163,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
         private string getQuery()
         {
-            return __n214b0f1c28eed475ce67c68b.genCastToString(querySM.get());
+            return VerifierFix.genCastToString(querySM.get());
         }
 
         /// <summary>

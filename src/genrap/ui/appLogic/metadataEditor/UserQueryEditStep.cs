@@ -290,7 +290,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		private string getQuery()
 		{
 			string query;
-			query = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString((querySM.get()));
+			query = com.ms.vjsharp.lang.VerifierFix.genCastToString((querySM.get()));
 			return query;
 		}
 
@@ -300,7 +300,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		/// </summary>
 		private string getNewParamName(data.types.query.QueryArgsDict args)
 		{
-			var name = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(dictionary.get(common.OtherlabelDictLabelKeys.getUserQueryNewParameterName()).get());
+			var name = com.ms.vjsharp.lang.VerifierFix.genCastToString(dictionary.get(common.OtherlabelDictLabelKeys.getUserQueryNewParameterName()).get());
 			var name2 = name;
 			var i = 1;
 
@@ -988,7 +988,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object filter(object o)
 			{
 				string s_ref;
-				s_ref = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(o);
+				s_ref = com.ms.vjsharp.lang.VerifierFix.genCastToString(o);
 				object o1;
 				if (com.ms.vjsharp.lang.StringImpl.length(s_ref) > 0)
 				{
@@ -996,7 +996,7 @@ namespace genrap.ui.appLogic.metadataEditor
 				}
 				else
 				{
-					o1 = dialog.types.StringInput.createSynInvalid(dialog.types.Invalid.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(step.dictionary.get(common.ErrorDictLabelKeys.getUserQueryNoQuery()).get()), s_ref));
+					o1 = dialog.types.StringInput.createSynInvalid(dialog.types.Invalid.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(step.dictionary.get(common.ErrorDictLabelKeys.getUserQueryNoQuery()).get()), s_ref));
 				}
 				return o1;
 			}
@@ -1042,11 +1042,11 @@ namespace genrap.ui.appLogic.metadataEditor
 				ValidationResult r;
 				if (com.ms.vjsharp.lang.StringImpl.length(s) == 0)
 				{
-					r = ValidationResult.createSynInvalid(dialog.types.Invalid.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(step.dictionary.get(common.ErrorDictLabelKeys.getUserQueryName()).get()), s));
+					r = ValidationResult.createSynInvalid(dialog.types.Invalid.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(step.dictionary.get(common.ErrorDictLabelKeys.getUserQueryName()).get()), s));
 				}
 				else if (!step.checker.isNameUnique(s))
 				{
-					r = ValidationResult.createSynInvalid(dialog.types.Invalid.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(step.dictionary.get(common.MessageDictLabelKeys.getUserQueryNameNotUnique(), new ocean.models.ConstModel(s)).get()), s));
+					r = ValidationResult.createSynInvalid(dialog.types.Invalid.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(step.dictionary.get(common.MessageDictLabelKeys.getUserQueryNameNotUnique(), new ocean.models.ConstModel(s)).get()), s));
 				}
 				else
 				{
@@ -1057,7 +1057,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 			public virtual ValidationResult validate(object o)
 			{
-				ValidationResult result = this.validateStr(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(o));
+				ValidationResult result = this.validateStr(com.ms.vjsharp.lang.VerifierFix.genCastToString(o));
 				return result;
 			}
 

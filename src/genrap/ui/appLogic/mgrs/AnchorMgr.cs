@@ -53,7 +53,7 @@ public class AnchorMgr{
 public virtual void run() {
             // The default name comes from the dictionary and is cast to a string before
             // prefilling.
-            string str = this.mgr.tryGetLabelFromDialog(this.mgr.dictionary.get(TitleDictLabelKeys.getInsertAnchor()), com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.mgr.dictionary.get(ControlconstDictLabelKeys.getAnchorDefaultName()).get()));
+            string str = this.mgr.tryGetLabelFromDialog(this.mgr.dictionary.get(TitleDictLabelKeys.getInsertAnchor()), com.ms.vjsharp.lang.VerifierFix.genCastToString(this.mgr.dictionary.get(ControlconstDictLabelKeys.getAnchorDefaultName()).get()));
             // A null result means the dialog was cancelled or closed without a valid name, and in
             // that case no anchor is inserted.
             if (str != null){

@@ -123,13 +123,13 @@ namespace genrap.ui.appLogic.mgrs
                     // The label is looked up when the entry is built, so it follows the
                     // dictionary's current language.
                     genrap.ui.compLib.types.ListItem item =
-                        genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString((object)this.dialog.dictionary.@get(genrap.lang.helpers.OtherlabelDictLabelKeys.getPageWidthZoom()).@get()), (string)null, (string)null, (java.lang.Integer)null);
+                        genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString((object)this.dialog.dictionary.@get(genrap.lang.helpers.OtherlabelDictLabelKeys.getPageWidthZoom()).@get()), (string)null, (string)null, (java.lang.Integer)null);
                     return item;
                 }
                 else if (zoom.isAllPage())
                 {
                     genrap.ui.compLib.types.ListItem item =
-                        genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString((object)this.dialog.dictionary.@get(genrap.lang.helpers.OtherlabelDictLabelKeys.getAllPageZoom()).@get()), (string)null, (string)null, (java.lang.Integer)null);
+                        genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString((object)this.dialog.dictionary.@get(genrap.lang.helpers.OtherlabelDictLabelKeys.getAllPageZoom()).@get()), (string)null, (string)null, (java.lang.Integer)null);
                     return item;
                 }
                 else

@@ -161,7 +161,7 @@ namespace genrap.ui.appLogic.mgrs
       {
         // The argument is cast to a string before being passed on, so the proc expects the dialog
         // to supply the export path as text.
-        enclosing.doSetExportPath(__n214b0f1c28eed475ce67c68b.genCastToString(param));
+        enclosing.doSetExportPath(VerifierFix.genCastToString(param));
       }
       public SetExportPathProc(ConfigDialog _enclosing)
       {
@@ -184,7 +184,7 @@ namespace genrap.ui.appLogic.mgrs
       {
         // The image path follows the same rule as the export path: the argument is cast to a
         // string and then handed to doSetImagesPath.
-        enclosing.doSetImagesPath(__n214b0f1c28eed475ce67c68b.genCastToString(param));
+        enclosing.doSetImagesPath(VerifierFix.genCastToString(param));
       }
       public SetImagesPathProc(ConfigDialog _enclosing)
       {

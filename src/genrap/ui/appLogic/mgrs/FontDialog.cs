@@ -869,19 +869,19 @@ namespace genrap.ui.appLogic.mgrs
 				genrap.ui.compLib.types.ListItem result;
 				if (val.isNormal())
 				{
-					result = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(outer.dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getNormalName()).get()), null, null, null);
+					result = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(outer.dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getNormalName()).get()), null, null, null);
 				}
 				else if (val.isItalic())
 				{
-					result = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(outer.dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getItalicName()).get()), null, null, null);
+					result = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(outer.dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getItalicName()).get()), null, null, null);
 				}
 				else if (val.isBold())
 				{
-					result = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(outer.dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getBoldName()).get()), null, null, null);
+					result = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(outer.dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getBoldName()).get()), null, null, null);
 				}
 				else if (val.isBoldItalic())
 				{
-					result = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(outer.dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getBoldItalicName()).get()), null, null, null);
+					result = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(outer.dictionary.get(genrap.lang.helpers.ControlconstDictLabelKeys.getBoldItalicName()).get()), null, null, null);
 				}
 				else
 				{

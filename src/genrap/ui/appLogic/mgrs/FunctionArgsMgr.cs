@@ -96,7 +96,7 @@ namespace genrap.ui.appLogic.mgrs {
         private string getDafaultString() {
             // The default string text comes from the dictionary, so it follows the active
             // language.
-            string result = __n214b0f1c28eed475ce67c68b.genCastToString(this.dictionary.get(OtherlabelDictLabelKeys.getFunctionParamsDefaultString()).get());
+            string result = VerifierFix.genCastToString(this.dictionary.get(OtherlabelDictLabelKeys.getFunctionParamsDefaultString()).get());
             return result;
         }
 
@@ -106,7 +106,7 @@ namespace genrap.ui.appLogic.mgrs {
         }
 
         private string getDefaultError() {
-            string result = __n214b0f1c28eed475ce67c68b.genCastToString(this.dictionary.get(ErrorDictLabelKeys.getData()).get());
+            string result = VerifierFix.genCastToString(this.dictionary.get(ErrorDictLabelKeys.getData()).get());
             return result;
         }
 

@@ -58,7 +58,7 @@ namespace genrap.ui.appLogic.mgrs
                 {
                     // The box title is the localized Information label. The body is the localized
                     // help-file-not-found text, converted to a string.
-                    owner.errMsgBox.showError(owner.pc, owner.dictionary.@get(genrap.lang.helpers.OtherlabelDictLabelKeys.getInformation()), com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString((object)owner.dictionary.@get(genrap.lang.helpers.ErrorDictLabelKeys.getHelpFileNotFound()).@get()));
+                    owner.errMsgBox.showError(owner.pc, owner.dictionary.@get(genrap.lang.helpers.OtherlabelDictLabelKeys.getInformation()), com.ms.vjsharp.lang.VerifierFix.genCastToString((object)owner.dictionary.@get(genrap.lang.helpers.ErrorDictLabelKeys.getHelpFileNotFound()).@get()));
                 }
                 else
                 {

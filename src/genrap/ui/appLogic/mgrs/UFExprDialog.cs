@@ -236,7 +236,7 @@ namespace genrap.ui.appLogic.mgrs
 			/// </summary>
 			public virtual ValidationResult validate(Object o)
 			{
-				String exprToCheck = __n214b0f1c28eed475ce67c68b.genCastToString(o);
+				String exprToCheck = VerifierFix.genCastToString(o);
 				ValidationResult validationResult;
 				if(owner.isExprCorrect(exprToCheck))
 				{
@@ -244,7 +244,7 @@ namespace genrap.ui.appLogic.mgrs
 				}
 				else
 				{
-					validationResult = ValidationResult.createSemInvalid(InvalidString.create(__n214b0f1c28eed475ce67c68b.genCastToString(owner.dictionary.get(MessageDictLabelKeys.getIncorrectExpr()).get()), exprToCheck));
+					validationResult = ValidationResult.createSemInvalid(InvalidString.create(VerifierFix.genCastToString(owner.dictionary.get(MessageDictLabelKeys.getIncorrectExpr()).get()), exprToCheck));
 				}
 				return validationResult;
 			}
@@ -261,14 +261,14 @@ namespace genrap.ui.appLogic.mgrs
 
 			public virtual ValidationResult validate(Object o)
 			{
-				String nameToCheck = __n214b0f1c28eed475ce67c68b.genCastToString(o);
+				String nameToCheck = VerifierFix.genCastToString(o);
 				ValidationResult validationResult;
 				// The duplicate check is skipped when the name equals the original one. For
 				// example, editing column "A" and leaving its name as "A" is valid, while renaming
 				// it to an existing "B" is not.
 				if(!StringImpl.equals(nameToCheck, owner.oldName) && this.columnNameExists(nameToCheck))
 				{
-					validationResult = ValidationResult.createSemInvalid(InvalidString.create(__n214b0f1c28eed475ce67c68b.genCastToString(owner.dictionary.get(HeaderDictLabelKeys.getUfexprColumnExists()).get()), nameToCheck));
+					validationResult = ValidationResult.createSemInvalid(InvalidString.create(VerifierFix.genCastToString(owner.dictionary.get(HeaderDictLabelKeys.getUfexprColumnExists()).get()), nameToCheck));
 				}
 				else
 				{

@@ -88,7 +88,7 @@ namespace genrap.ui.compLib.types
             SchemaException.ensure(isInsertText());
             // The payload is converted back to String through the shared cast helper rather than a
             // direct cast.
-            return __n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return VerifierFix.genCastToString(this.value);
         }
         public virtual System.Boolean isSetText()
         {

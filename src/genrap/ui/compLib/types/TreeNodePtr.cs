@@ -89,7 +89,7 @@ namespace genrap.ui.compLib.types
         public virtual String get(int ix)
         {
             // Elements were stored as String, so the cast gives back the stored text.
-            var arrayIndexPrimitive = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(arr.get(ix));
+            var arrayIndexPrimitive = com.ms.vjsharp.lang.VerifierFix.genCastToString(arr.get(ix));
             return arrayIndexPrimitive;
         }
 

@@ -77,7 +77,7 @@ namespace seeshell.textbox.intf.types {
         /// </summary>
         public virtual string asAccept ( )  {
             SchemaException.ensure(isAccept());
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
         }
         public virtual bool isClip ( )  {
             return ( variant == 2 ) ? true : false;

@@ -94,7 +94,7 @@ namespace seeshell.textbox.intf.types {
         /// </summary>
         public virtual string asAccept() {
             SchemaException.ensure(isAccept());
-            string result = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+            string result = com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
             return result;
         }
 

@@ -201,7 +201,7 @@ namespace seeshell.tree.intf.types
 			schema.runtime.err.SchemaException.ensure(this.isInsertText());
 			// The payload was stored as a string by createInsertText, so this cast back to string
 			// does not change it.
-			return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
 		}
 
 		public virtual bool isScrollHorizontal()

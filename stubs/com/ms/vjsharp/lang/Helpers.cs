@@ -4,10 +4,10 @@ using System;
 
 namespace com.ms.vjsharp.lang
 {
-	// The J# compiler's generated home of the (String) cast.
-	public sealed class __n214b0f1c28eed475ce67c68b
+	// The J# compiler's generated home of the (String) cast (<VerifierFix>, a name C# cannot spell).
+	public sealed class VerifierFix
 	{
-		private __n214b0f1c28eed475ce67c68b()
+		private VerifierFix()
 		{
 		}
 

@@ -58,7 +58,7 @@ namespace com.ms.vjsharp.lang
 		// Java's (String) cast: null stays null, a non-string throws ClassCastException.
 		public static string genCastToString(object o)
 		{
-			return __n214b0f1c28eed475ce67c68b.genCastToString(o);
+			return VerifierFix.genCastToString(o);
 		}
 
 		// wait/notify: the caller holds lock(o), as Java's synchronized block does.

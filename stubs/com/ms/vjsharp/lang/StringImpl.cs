@@ -369,7 +369,7 @@ namespace com.ms.vjsharp.lang
 		// J#'s (String) cast helper: null stays null, a non-string throws ClassCastException.
 		public static string castToString(object o)
 		{
-			return __n214b0f1c28eed475ce67c68b.genCastToString(o);
+			return VerifierFix.genCastToString(o);
 		}
 
 		// The String constructors.

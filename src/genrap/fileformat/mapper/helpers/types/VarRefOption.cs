@@ -112,7 +112,7 @@ namespace genrap.fileformat.mapper.helpers.types
         {
             SchemaException.ensure(this.isId());
             // Only variant 3 stores a string, and the guard above ensures that.
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
         }
 
         /// <summary>

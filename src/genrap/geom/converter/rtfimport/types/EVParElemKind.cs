@@ -118,7 +118,7 @@ namespace genrap.geom.converter.rtfimport.types
             schema.runtime.err.SchemaException.ensure(this.isText());
             // The cast helper converts the stored value back to a string. It always holds one,
             // because only createText uses variant 0.
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
         }
 
         public virtual bool isLocalExpr()

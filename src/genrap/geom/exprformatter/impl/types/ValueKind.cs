@@ -73,7 +73,7 @@ namespace genrap.geom.exprformatter.impl.types {
         /// </summary>
         public virtual String asBigNum() {
             schema.runtime.err.SchemaException.ensure(isBigNum());
-            return __n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return VerifierFix.genCastToString(value);
         }
 
         public virtual bool isString() {
@@ -82,7 +82,7 @@ namespace genrap.geom.exprformatter.impl.types {
 
         public virtual String asString() {
             schema.runtime.err.SchemaException.ensure(isString());
-            return __n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return VerifierFix.genCastToString(value);
         }
 
         public virtual bool isDouble() {

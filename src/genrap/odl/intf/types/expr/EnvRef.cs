@@ -65,7 +65,7 @@ namespace genrap.odl.intf.types.expr
         {
             SchemaException.ensure(this.isParam());
             // The payload is always a string here because only createParam sets VARIANT_PARAM.
-            return __n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return VerifierFix.genCastToString(this.value);
         }
 
         public virtual bool isLocal()

@@ -9,7 +9,7 @@ using Err = ocean.common.Err;
 using StringBuffer = java.lang.StringBuffer;
 using StringImpl = com.ms.vjsharp.lang.StringImpl;
 using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
-using __n214b0f1c28eed475ce67c68b = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b;
+using VerifierFix = com.ms.vjsharp.lang.VerifierFix;
 
 [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/datatypes/ImmObject;")]
     public class RelErrorEntry: schema.runtime.datatypes.ImmObject

@@ -101,7 +101,7 @@ namespace genrap
                         {
                             // Stored items are typed as Object, so each one goes through the
                             // string cast helper.
-                            System.String r = __n214b0f1c28eed475ce67c68b.genCastToString(arr.get(ix));
+                            System.String r = VerifierFix.genCastToString(arr.get(ix));
                             return r;
                         }
 

@@ -1,5 +1,5 @@
 using System;
-using C = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b;
+using C = com.ms.vjsharp.lang.VerifierFix;
 using R= java.lang.RuntimeException;
 using Arr = com.ms.vjsharp.lang.ArrayStable;
 

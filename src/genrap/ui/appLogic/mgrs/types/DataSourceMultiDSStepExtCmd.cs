@@ -2,7 +2,7 @@ namespace genrap.ui.appLogic.mgrs.types {
     using SchemaException = schema.runtime.err.SchemaException;
     using BaseErr = ocean.common.Err;
     using StringBuffer = java.lang.StringBuffer;
-    using __n214b0f1c28eed475ce67c68b = com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b;
+    using VerifierFix = com.ms.vjsharp.lang.VerifierFix;
     using ObjectImpl = com.ms.vjsharp.lang.ObjectImpl;
     using StringImpl = com.ms.vjsharp.lang.StringImpl;
     using DatabaseServerOption = genrap.config.DatabaseServerOption;
@@ -189,7 +189,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// </summary>
         public virtual string asSetDSName() {
             SchemaException.ensure(this.isSetDSName());
-            return __n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return VerifierFix.genCastToString(this.value);
         }
 
         public virtual bool isSetODBCName() {
@@ -198,7 +198,7 @@ namespace genrap.ui.appLogic.mgrs.types {
 
         public virtual string asSetODBCName() {
             SchemaException.ensure(this.isSetODBCName());
-            return __n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return VerifierFix.genCastToString(this.value);
         }
 
         public virtual bool isSetODBCDriverKind() {

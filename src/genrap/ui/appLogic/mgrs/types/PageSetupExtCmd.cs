@@ -186,7 +186,7 @@ public sealed class PageSetupExtCmd : ImmObject
 	{
 		SchemaException.ensure(this.isSetWidthExtCmd());
         // Converts through the J# runtime string cast rather than a plain C# cast.
-        return com.ms.vjsharp.lang.@__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+        return com.ms.vjsharp.lang.@VerifierFix.genCastToString(this.value);
 	}
 
 	public bool isSetHeightExtCmd()
@@ -197,7 +197,7 @@ public sealed class PageSetupExtCmd : ImmObject
 	public string asSetHeightExtCmd()
 	{
 		SchemaException.ensure(this.isSetHeightExtCmd());
-        return com.ms.vjsharp.lang.@__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+        return com.ms.vjsharp.lang.@VerifierFix.genCastToString(this.value);
 	}
 
 	public bool isSetOrientPortraitExtCmd()
@@ -218,7 +218,7 @@ public sealed class PageSetupExtCmd : ImmObject
 	public string asSetLeftExtCmd()
 	{
 		SchemaException.ensure(this.isSetLeftExtCmd());
-        return com.ms.vjsharp.lang.@__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+        return com.ms.vjsharp.lang.@VerifierFix.genCastToString(this.value);
 	}
 
 	public bool isSetRightExtCmd()
@@ -229,7 +229,7 @@ public sealed class PageSetupExtCmd : ImmObject
 	public string asSetRightExtCmd()
 	{
 		SchemaException.ensure(this.isSetRightExtCmd());
-        return com.ms.vjsharp.lang.@__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+        return com.ms.vjsharp.lang.@VerifierFix.genCastToString(this.value);
 	}
 
 	public bool isSetTopExtCmd()
@@ -251,7 +251,7 @@ public sealed class PageSetupExtCmd : ImmObject
 	public string asSetBottomExtCmd()
 	{
 		SchemaException.ensure(this.isSetBottomExtCmd());
-        return com.ms.vjsharp.lang.@__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+        return com.ms.vjsharp.lang.@VerifierFix.genCastToString(this.value);
 	}
 
 	public bool isSetHeaderExtCmd()
@@ -273,7 +273,7 @@ public sealed class PageSetupExtCmd : ImmObject
 	public string asSetFooterExtCmd()
 	{
 		SchemaException.ensure(this.isSetFooterExtCmd());
-        return com.ms.vjsharp.lang.@__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+        return com.ms.vjsharp.lang.@VerifierFix.genCastToString(this.value);
 	}
 
 	public bool isSetFirstPageExtCmd()

@@ -115,7 +115,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         
         public virtual string asSetSqlCommandText() {
             schema.runtime.err.SchemaException.ensure(this.isSetSqlCommandText());
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
         }
         
         public virtual bool isSetUpSqlCommandEnabled() {

@@ -613,7 +613,7 @@ namespace genrap.ui.appLogic.mgrs.types
             // The variant is checked before the cast, so calling an accessor on the wrong kind of
             // command raises a schema error instead of returning another variant's payload.
             SchemaException.ensure(isSetEcWidthCmd());
-            return __n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return VerifierFix.genCastToString(value);
         }
 
         public virtual Boolean isSetEcHeightCmd()
@@ -624,7 +624,7 @@ namespace genrap.ui.appLogic.mgrs.types
         public virtual String asSetEcHeightCmd()
         {
             SchemaException.ensure(isSetEcHeightCmd());
-            return __n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return VerifierFix.genCastToString(value);
         }
 
         public virtual Boolean isSetPdWidthCmd()
@@ -635,7 +635,7 @@ namespace genrap.ui.appLogic.mgrs.types
         public virtual String asSetPdWidthCmd()
         {
             SchemaException.ensure(isSetPdWidthCmd());
-            return __n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return VerifierFix.genCastToString(value);
         }
 
         public virtual Boolean isSetPdHeightCmd()
@@ -646,7 +646,7 @@ namespace genrap.ui.appLogic.mgrs.types
         public virtual String asSetPdHeightCmd()
         {
             SchemaException.ensure(isSetPdHeightCmd());
-            return __n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return VerifierFix.genCastToString(value);
         }
 
         public virtual Boolean isCloseCmd()

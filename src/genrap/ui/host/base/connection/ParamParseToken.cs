@@ -84,7 +84,7 @@ namespace genrap.ui.host.@base.connection
             SchemaException.ensure(isWord());
             // asWord is valid only on word tokens. Calling it on punctuation fails the ensure
             // check.
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
         }
 
         public virtual bool isEq()

@@ -43,7 +43,7 @@ namespace genrap.ui.host.@base.connection
             SchemaException.ensure(isSimple());
             // asSimple and asArray check the variant first, so reading the wrong variant fails
             // instead of producing a bad cast.
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
         }
 
         public virtual bool isArray()

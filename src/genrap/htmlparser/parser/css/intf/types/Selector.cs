@@ -142,7 +142,7 @@ namespace genrap.htmlparser.parser.css.intf.types {
                     TEST_0 = false;
                 }
                 SchemaException.ensure(TEST_0);
-                return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+                return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
             }
         }
         

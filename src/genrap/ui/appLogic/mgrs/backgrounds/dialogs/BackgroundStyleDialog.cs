@@ -190,19 +190,19 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 				ListItem b;
 				if (a.isStretched())
 				{
-					b = ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString((object)this.outer.dictionary.get(ControlconstDictLabelKeys.getBackgroundDialogWallpaperPositioningStretched()).get()), (string)null, (string)null, (java.lang.Integer)null);
+					b = ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString((object)this.outer.dictionary.get(ControlconstDictLabelKeys.getBackgroundDialogWallpaperPositioningStretched()).get()), (string)null, (string)null, (java.lang.Integer)null);
 				}
 				else
 				{
 					if (a.isCentered())
 					{
-						b = ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString((object)this.outer.dictionary.get(ControlconstDictLabelKeys.getBackgroundDialogWallpaperPositioningCentered()).get()), (string)null, (string)null, (java.lang.Integer)null);
+						b = ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString((object)this.outer.dictionary.get(ControlconstDictLabelKeys.getBackgroundDialogWallpaperPositioningCentered()).get()), (string)null, (string)null, (java.lang.Integer)null);
 					}
 					else
 					{
 						if (a.isTiled())
 						{
-							b = ListItem.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString((object)this.outer.dictionary.get(ControlconstDictLabelKeys.getBackgroundDialogWallpaperPositioningTiled()).get()), (string)null, (string)null, (java.lang.Integer)null);
+							b = ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString((object)this.outer.dictionary.get(ControlconstDictLabelKeys.getBackgroundDialogWallpaperPositioningTiled()).get()), (string)null, (string)null, (java.lang.Integer)null);
 						}
 						else
 						{
@@ -260,7 +260,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			private BackgroundStyleDialog outer;
 			public void run(object param)
 			{
-				this.outer.doPost(BackgroundStyleCmd.createSetImageFilePathCmd(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(param)));
+				this.outer.doPost(BackgroundStyleCmd.createSetImageFilePathCmd(com.ms.vjsharp.lang.VerifierFix.genCastToString(param)));
 			}
 			public SetImageFilePathProc(BackgroundStyleDialog a)
 			{
@@ -1273,7 +1273,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 		private ExtensionFilter createExtensionFilter()
 		{
 			Extensions a = ExtensionsHelper.convert(iFactory.getSupportedExts());
-			ExtensionFilterEntry b = ExtensionFilterEntry.create(com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString((object)dictionary.get(OtherlabelDictLabelKeys.getImageFileFilterDescr()).get()), a);
+			ExtensionFilterEntry b = ExtensionFilterEntry.create(com.ms.vjsharp.lang.VerifierFix.genCastToString((object)dictionary.get(OtherlabelDictLabelKeys.getImageFileFilterDescr()).get()), a);
 			ExtensionFilter c = ExtensionFilter.EMPTY.add(b);
 			ExtensionFilter d = c;
 			return d;

@@ -81,7 +81,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.types {
             // The cast runs before the variant check, so on a wrong variant it may fail in the
             // cast before reaching the ensure.
             string result =
-             com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(
+             com.ms.vjsharp.lang.VerifierFix.genCastToString(
                                                                value);
             schema.runtime.err.SchemaException.ensure(
                                 isCheckImageFilePathCorrectExtCmd());

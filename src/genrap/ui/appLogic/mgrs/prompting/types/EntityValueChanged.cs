@@ -118,7 +118,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
         /// </summary>
         public virtual string asInputValue() {
             global::schema.runtime.err.SchemaException.ensure(this.isInputValue());
-            return com.ms.vjsharp.lang.__n214b0f1c28eed475ce67c68b.genCastToString(this.value);
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.value);
         }
         
         public virtual bool isComboboxValue() {

@@ -139,7 +139,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps
 			{
 				// The edited text is cast to a string before it is posted; this input never writes
 				// to the model itself.
-				owner.intf.post( ExpressionInputCmd.createExpressionChange(__n214b0f1c28eed475ce67c68b.genCastToString(param)) );
+				owner.intf.post( ExpressionInputCmd.createExpressionChange(VerifierFix.genCastToString(param)) );
 			}
 			public ExpressionChangeProc(ExpressionInput a)
 			{
