@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003 mgrs/AnalysisMgr and 006 manip/analysis: J11 audit analytics on a list bound to an entity.
+	// appLogic's mgrs/AnalysisMgr and manip/analysis: audit analytics on a list bound to an entity.
 	public class AnalysisTests
 	{
 		// The designer's functions as far as the analyses ask them: the group items of the current selection,

@@ -16,7 +16,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003: the designer's application logic (the filter dialog's operators).
+	// appLogic: the designer's application logic (the filter dialog's operators).
 	public class AppLogicTests
 	{
 		// A filter operator asks for as many value boxes as it compares with: between two, equal one,

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003: the background style dialog's starting state.
+	// appLogic: the background style dialog's starting state.
 	public class BackgroundStyleTests
 	{
 		// The dialog opens on the style being edited: a gradient selects the gradient option with its

@@ -11,8 +11,8 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 004: the chart and barcode pictures (WinChartFactory, WinBarcodeFactory) drawn with System.Drawing to PNG blobs,
-	// from the images 006 lays out (ChartPrint, BarcodePrint), as the RTF/HTML exports call them.
+	// compLib.dotnet: the chart and barcode pictures (WinChartFactory, WinBarcodeFactory) drawn with System.Drawing to PNG blobs,
+	// from the images the geom layer lays out (ChartPrint, BarcodePrint), as the RTF/HTML exports call them.
 	public class ChartRenderTests
 	{
 		private static Bitmap decode(schema.runtime.datatypes.SchemaBinary blob)

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003: the chart dialogs' looks (ChartStyleConfig over the default chart of ChartStylesHelper).
+	// appLogic: the chart dialogs' looks (ChartStyleConfig over the default chart of ChartStylesHelper).
 	public class ChartStyleTests
 	{
 		// Choosing a look rebuilds the chart's styling but keeps its data: the print look turns the

@@ -15,7 +15,7 @@ using FSPathOption = genrap.config.FSPathOption;
 
 namespace GenRap.Tests
 {
-	// 003/009: the configuration file (GenRap.conf, XML root Configuration) written and read through
+	// appLogic and the host: the configuration file (GenRap.conf, XML root Configuration) written and read through
 	// FileOperations and the host's FileOperationsHandlerImpl.
 	public class ConfigurationTests
 	{

@@ -22,7 +22,7 @@ using WF = System.Windows.Forms;
 
 namespace GenRap.Tests
 {
-	// 003: the designer's data fetch (DataUpdater).
+	// appLogic: the designer's data fetch (DataUpdater).
 	public class DataUpdaterTests
 	{
 		private class Recorder : LogicCmd.MM, DocumentCmd.MM

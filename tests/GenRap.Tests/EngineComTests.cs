@@ -11,7 +11,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 007: the COM engine driven as ZennoRio's report dialog drives it for a PDF: the built-in invoice card template
+	// genrap.engine: the COM engine driven as ZennoRio's report dialog drives it for a PDF: the built-in invoice card template
 	// over ZennoRio's XML data, its parameters set through ParametersHelper, exported to PDF (Quit ends the export)
 	// with the invoice's total and its items' grid (header and rows).
 	public class EngineComTests

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 006: the report engine's own rules.
+	// The report engine's own rules.
 	public class EngineTests
 	{
 		// An amount printed in words (a "wordy" field) is spelled by the converter of the field's language.

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 006: the PDF (J13) and PostScript (J14) export of a laid-out report.
+	// pdfgenerator and psgenerator: the PDF and PostScript export of a laid-out report.
 	public class ExportTests
 	{
 		private const string FONTS = "/usr/share/fonts/truetype/dejavu";

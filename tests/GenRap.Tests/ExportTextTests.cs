@@ -15,7 +15,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003 operations: J15 RTF and J16 HTML export of the report open in the designer, converted as the
+	// appLogic's operations: RTF and HTML export of the report open in the designer, converted as the
 	// export operations ask the logic for it (offline: the data the report shows) and written by their writers.
 	public class ExportTextTests
 	{

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 013: the older file format (fileformatold), written and read through the host's file handler.
+	// The older file format (fileformatold), written and read through the host's file handler.
 	public class FileFormatOldTests
 	{
 		private class NoCharDecoder : genrap.rtfimporter.intf.ExtendedCharDecoder

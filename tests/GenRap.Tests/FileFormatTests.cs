@@ -9,7 +9,7 @@ using FSPath = genrap.ui.compLib.types.FSPath;
 
 namespace GenRap.Tests
 {
-	// 013 and 009: the .grs file, written and read by the host's file handler through the schema XML runtime.
+	// The .grs file, written and read by the host's file handler through the schema XML runtime.
 	public class FileFormatTests
 	{
 		// A report with a bound grid, an inserted table, a chart and an image, saved as the designer saves it,

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 006 geom and logic: J6 paragraph direction (Format > Right to left par) and the style the Format
+	// geom and logic: paragraph direction (Format > Right to left par) and the style the Format
 	// menu's dialogs open on, in the designer's own layout and logic.
 	public class FormatTests
 	{

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003: the gap detection dialog's logic (GapDetectionDlgNianioImpl), which the analysis manager's dialog drives.
+	// appLogic: the gap detection dialog's logic (GapDetectionDlgNianioImpl), which the analysis manager's dialog drives.
 	public class GapDetectionTests
 	{
 		private class Collect : GapDetectionDlgExtCmd.MM

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 006 geom: converting to and from the report model.
+	// geom: converting to and from the report model.
 	public class GeomTests
 	{
 		private class NoCharDecoder : ExtendedCharDecoder

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 010: the host's SQL driver framework (DriverSchema, the worker thread and its result streams).
+	// host.base: the host's SQL driver framework (DriverSchema, the worker thread and its result streams).
 	public class HostBaseTests
 	{
 		// Choosing an MS SQL data source connects on the driver's worker; a server that cannot be

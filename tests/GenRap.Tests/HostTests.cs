@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 009: the .NET host's pieces (export to XLS, ...).
+	// The .NET host's pieces (export to XLS, ...).
 	public class HostTests
 	{
 		private static ConvertCell text(string s)

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 011: the UI's translated labels (the dictionary of the chosen language).
+	// genrap.ui.lang: the UI's translated labels (the dictionary of the chosen language).
 	public class LangTests
 	{
 		// A label is read from the chosen language's labels with its placeholders filled from the values

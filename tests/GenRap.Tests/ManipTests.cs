@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 006 manip: editing the report. Every edit gives a new immutable report and leaves the old one as it was.
+	// manip: editing the report. Every edit gives a new immutable report and leaves the old one as it was.
 	public class ManipTests
 	{
 		static readonly Length ZERO = Length.create(0, LengthUnit.PT);

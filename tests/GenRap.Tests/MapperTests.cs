@@ -10,7 +10,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 006: the mappers between the .grs file format and the designer's report model.
+	// fileformat.mapper: the mappers between the .grs file format and the designer's report model.
 	public class MapperTests
 	{
 		// A small report read into the report model and written back gives the file-format report it came from.

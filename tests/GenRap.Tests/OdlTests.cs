@@ -11,7 +11,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 006: the data access layer (odl, odl_sql).
+	// The data access layer (odl, odl_sql).
 	public class OdlTests
 	{
 		// A report's query is planned into SQL over the tables the schema maps its entities to: an

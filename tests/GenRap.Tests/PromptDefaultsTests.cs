@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003: the prompt a query parameter gets when the report stores none for it.
+	// appLogic: the prompt a query parameter gets when the report stores none for it.
 	public class PromptDefaultsTests
 	{
 		// A date parameter's fresh prompt asks for one date, shown and required, and starts on the

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003: the prompting dialog's state machine, driven as the dialog drives it.
+	// appLogic: the prompting dialog's state machine, driven as the dialog drives it.
 	public class PromptingDialogTests
 	{
 		// A number parameter typed as "x" keeps the dialog open on OK and names the problem in the

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003: the prompt settings dialog's state machine, driven as the dialog drives it.
+	// appLogic: the prompt settings dialog's state machine, driven as the dialog drives it.
 	public class PromptingSettingsTests
 	{
 		// A new text parameter gets a label and a default value; OK hands back the prompt with both

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003: the rules the prompting settings and the expression creator rest on.
+	// appLogic: the rules the prompting settings and the expression creator rest on.
 	public class PromptingTests
 	{
 		// With the caret inside param("...") the expression creator takes the text between the quotes

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 009 registration (J21): the key text the user pastes in the registration dialog.
+	// The host's registration: the key text the user pastes in the registration dialog.
 	public class RegistrationTests
 	{
 		// A made-up key text is refused (no key), so the registration manager shows "registration code

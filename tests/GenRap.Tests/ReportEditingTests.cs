@@ -10,7 +10,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 003 mgrs and 006 logic/manip: J8 data binding and J9 conditional sections, run on a report
+	// appLogic's mgrs and logic/manip: data binding and conditional sections, run on a report
 	// whose grid the program's new-report command has bound to an entity.
 	public class ReportEditingTests
 	{
@@ -115,7 +115,7 @@ namespace GenRap.Tests
 			return s;
 		}
 
-		// J9: a conditional section pasted twice onto the amount field of the list gets a unique second title and both
+		// A conditional section pasted twice onto the amount field of the list gets a unique second title and both
 		// sit on the cell with the parsed condition; moving the first one up puts it after the second and the list's
 		// selection follows it, and deleting it leaves only the second.
 		[Fact]
@@ -148,7 +148,7 @@ namespace GenRap.Tests
 			Assert.True(amountCell(d).getElems().get(0).asPar().getElems().get(0).getKind().isExpr());
 		}
 
-		// J9: a barcode edited to an expression that does not parse keeps the text typed (the edit dialog shows it
+		// A barcode edited to an expression that does not parse keeps the text typed (the edit dialog shows it
 		// again) under a barcode name, as an inserted one does.
 		[Fact]
 		public void aBarcodeEditedToABadExpressionKeepsItsText()
@@ -232,7 +232,7 @@ namespace GenRap.Tests
 			Assert.Equal(14L, genrap.reportschema.@base.LengthHelper.calcPt(font.getFontSize()));
 		}
 
-		// J8: "add sum" on the amount field of the list puts the sum of that column over the Sales rows in the
+		// "add sum" on the amount field of the list puts the sum of that column over the Sales rows in the
 		// amount column's footer cell, and nothing under the customer column.
 		[Fact]
 		public void aSumAddedUnderAColumnHoldsTheSumOverThatColumn()
@@ -296,7 +296,7 @@ namespace GenRap.Tests
 				new FixedFontMS(), ER, DICT, null, false, false).tryGetClipboardData(false);
 		}
 
-		// J7: the list (no rows fetched) copied with select all gives the clipboard's text flavour its header row, each cell
+		// The list (no rows fetched) copied with select all gives the clipboard's text flavour its header row, each cell
 		// closed by a tab as the text converter ends cell content, the cells separated by a tab.
 		[Fact]
 		public void aCopiedListGivesTheClipboardItsHeaderRow()
@@ -402,7 +402,7 @@ namespace GenRap.Tests
 			return null;
 		}
 
-		// J8: a count of every Sales row typed as a field and expanded into a list gives the list of the Sales rows with
+		// A count of every Sales row typed as a field and expanded into a list gives the list of the Sales rows with
 		// that count in its footer under the last column.
 		[Fact]
 		public void aCountExpandedIntoAListKeepsTheCountInTheListsFooter()
@@ -443,7 +443,7 @@ namespace GenRap.Tests
 			return null;
 		}
 
-		// J8: a list grouped by customer and then by amount: removing the customer key (the caret on its heading) moves the
+		// A list grouped by customer and then by amount: removing the customer key (the caret on its heading) moves the
 		// amount heading onto the one key left and marks the customer heading as removed, rather than showing the amount.
 		[Fact]
 		public void aRemovedGroupKeysHeadingIsMarkedRemovedNotGivenTheNextKey()

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// J19: the report repository (.rep): RepositoryFileOperations (New, Save, Open) and the tree commands on the designer's
+	// The report repository (.rep): RepositoryFileOperations (New, Save, Open) and the tree commands on the designer's
 	// application model, written and read by the host's file handler.
 	public class RepositoryTests
 	{

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 012: the schema XML runtime that every saved file goes through (.grs, .ufn, .conf, ZennoRio's data).
+	// The schema XML runtime that every saved file goes through (.grs, .ufn, .conf, ZennoRio's data).
 	public class SchemaTests
 	{
 		// A file that is not the expected XML is refused, not taken in part: one cut short fails in the

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 001: the SDK as an outside program calls it: a .grs saved without a data source, over an XML connection, prepared and exported to PDF with its text.
+	// The SDK as an outside program calls it: a .grs saved without a data source, over an XML connection, prepared and exported to PDF with its text.
 	public class SdkTests
 	{
 		private class Closing : ocean.common.Proc

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 014: the seeshell controls' own logic (scroll bars of the designer's lists and trees, ...).
+	// seeshell: the seeshell controls' own logic (scroll bars of the designer's lists and trees, ...).
 	public class SeeshellTests
 	{
 		private class Posted : ScrollBarExternalCmds.AccIntfFunc

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 002/003: the designer's start (GenRap.exe turns the configured icon mapping into the image set's).
+	// The designer's start (GenRap.exe turns the configured icon mapping into the image set's).
 	public class StartTests
 	{
 		// Each configured icon is found in the image set under the name the designer's own images use,

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// 009 and the HTML import: what opening an HTML file does in the .NET host.
+	// The host and the HTML import: what opening an HTML file does in the .NET host.
 	public class TopTests
 	{
 		private class HostImageReader : ImageReader

@@ -15,7 +15,7 @@ using RecAttrType = genrap.odl.intf.types.erschema.RecAttrType;
 
 namespace GenRap.Tests
 {
-	// J3: the semantic layer file (.ufn), written and read by the host's file handler.
+	// The semantic layer file (.ufn), written and read by the host's file handler.
 	public class UfnTests
 	{
 		// A user field name, a user expression, an ODBC data source and the database schema saved as .ufn read back (the

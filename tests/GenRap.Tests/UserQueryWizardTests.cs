@@ -6,7 +6,7 @@ using QueryUtil = genrap.ui.appLogic.mgrs.dialogs.userquery.UserQueryUtil;
 
 namespace GenRap.Tests
 {
-	// 003: the user query wizard (query, parameters, result columns).
+	// appLogic: the user query wizard (query, parameters, result columns).
 	public class UserQueryWizardTests
 	{
 		// After the query the wizard shows the parameters step only for a query with parameters on a
