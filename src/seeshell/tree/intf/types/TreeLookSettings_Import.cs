@@ -1,3 +1,0 @@
-namespace seeshell.tree.intf.types
-{
-}
