@@ -276,7 +276,7 @@ namespace genrap.fileformat.types.@base
 		{
 			// Fields are exposed by index 0 to 6 in the same order as the constructor's fields and
 			// the getter list in SCHEMA, so reading and writing stay in step.
-			return new SchemaTraverser((StructTraverser)new RSImage.an(this));
+			return new SchemaTraverser((StructTraverser)new RSImage.FieldsTraverser(this));
 		}
 
 		[JavaFlags(25)]
@@ -327,7 +327,7 @@ namespace genrap.fileformat.types.@base
 			}
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr((StructConstr)new RSImage.Constr.am(this));
+				return new UntypedConstr((StructConstr)new RSImage.Constr.FieldsConstr(this));
 			}
 			public virtual RSImage dispose()
 			{
@@ -355,7 +355,7 @@ namespace genrap.fileformat.types.@base
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[InnerAttribute]
 			[JavaFlags(32)]
-			public class am : StructConstr
+			public class FieldsConstr : StructConstr
 			{
 				[EditorBrowsable(EditorBrowsableState.Never)]
 				[JavaFlags(32770)]
@@ -560,7 +560,7 @@ namespace genrap.fileformat.types.@base
 					disposePrevious();
 					cdv.isDone = true;
 				}
-				public am(RSImage.Constr a)
+				public FieldsConstr(RSImage.Constr a)
 				{
 					this.cdv = a;
 				}
@@ -584,7 +584,7 @@ namespace genrap.fileformat.types.@base
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
 		[JavaFlags(32)]
 		[InnerAttribute]
-		public class an : StructTraverser
+		public class FieldsTraverser : StructTraverser
 		{
 			[EditorBrowsable(EditorBrowsableState.Never)]
 			[JavaFlags(32770)]
@@ -658,7 +658,7 @@ namespace genrap.fileformat.types.@base
 			{
 				return false;
 			}
-			public an(RSImage a)
+			public FieldsTraverser(RSImage a)
 			{
 				this.cdw = a;
 			}

@@ -110,7 +110,7 @@ namespace genrap.fileformat.types.@base
 		}
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser((VariantTraverser)new Shade.ap(this));
+			return new SchemaTraverser((VariantTraverser)new Shade.Traverser(this));
 		}
 
 		[JavaFlags(25)]
@@ -141,7 +141,7 @@ namespace genrap.fileformat.types.@base
 			}
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr((VariantConstr)new Shade.Constr.ao(this));
+				return new UntypedConstr((VariantConstr)new Shade.Constr.Builder(this));
 			}
 			public virtual Shade dispose()
 			{
@@ -168,7 +168,7 @@ namespace genrap.fileformat.types.@base
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
 			[InnerAttribute]
 			[JavaFlags(32)]
-			public class ao : VariantConstr
+			public class Builder : VariantConstr
 			{
 				[JavaFlags(32770)]
 				[EditorBrowsable(EditorBrowsableState.Never)]
@@ -238,7 +238,7 @@ namespace genrap.fileformat.types.@base
 
 					}
 				}
-				public ao(Shade.Constr a)
+				public Builder(Shade.Constr a)
 				{
 					this.cdx = a;
 				}
@@ -262,7 +262,7 @@ namespace genrap.fileformat.types.@base
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/VariantTraverser;")]
 		[InnerAttribute]
 		[JavaFlags(32)]
-		public class ap : VariantTraverser
+		public class Traverser : VariantTraverser
 		{
 			[EditorBrowsable(EditorBrowsableState.Never)]
 			[JavaFlags(32770)]
@@ -288,7 +288,7 @@ namespace genrap.fileformat.types.@base
 				}
 				throw SchemaException.err();
 			}
-			public ap(Shade a)
+			public Traverser(Shade a)
 			{
 				this.cdy = a;
 			}
