@@ -147,7 +147,7 @@ namespace genrap.fileformat.types.config {
 			return hash;
 		}
 		public virtual SchemaTraverser traverser() {
-			return new SchemaTraverser(new dx(this));
+			return new SchemaTraverser(new VariantTraverserImpl(this));
 		}
 		[JavaFlags(25)]
 		public static Constr constructor() {
@@ -177,7 +177,7 @@ namespace genrap.fileformat.types.config {
 				this.resultOrNull = null;
 			}
 			public virtual UntypedConstr asUntyped() {
-				return new UntypedConstr(new dw(this));
+				return new UntypedConstr(new VariantConstrImpl(this));
 			}
 			public virtual DataSourceBody dispose() {
 				// Fails until done has built a result.
@@ -197,7 +197,7 @@ namespace genrap.fileformat.types.config {
 			[InnerAttribute]
 			[JavaFlags(32)]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
-			public class dw : VariantConstr {
+			public class VariantConstrImpl : VariantConstr {
 				[EditorBrowsable(EditorBrowsableState.Never)]
 				[JavaFlags(32770)]
 				private Constr cha;
@@ -242,7 +242,7 @@ namespace genrap.fileformat.types.config {
 						throw SchemaException.err();
 					}
 				}
-				public dw(Constr a) {
+				public VariantConstrImpl(Constr a) {
 					cha = a;
 					if (a == null) {
 						ObjectImpl.getClass(a);
@@ -263,7 +263,7 @@ namespace genrap.fileformat.types.config {
 		[InnerAttribute]
 		[JavaFlags(32)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/VariantTraverser;")]
-		public class dx : VariantTraverser {
+		public class VariantTraverserImpl : VariantTraverser {
 			[JavaFlags(32770)]
 			[EditorBrowsable(EditorBrowsableState.Never)]
 			private DataSourceBody chb;
@@ -290,7 +290,7 @@ namespace genrap.fileformat.types.config {
 					throw SchemaException.err();
 				}
 			}
-			public dx(DataSourceBody a) {
+			public VariantTraverserImpl(DataSourceBody a) {
 				chb = a;
 				if (a == null) {
 					ObjectImpl.getClass(a);

@@ -165,7 +165,7 @@ namespace genrap.fileformat.types.config {
 			return hash;
 		}
 		public virtual SchemaTraverser traverser() {
-			return new SchemaTraverser(new dz(this));
+			return new SchemaTraverser(new ArrayTraverserImpl(this));
 		}
 		[JavaFlags(25)]
 		public static Constr constructor() {
@@ -190,7 +190,7 @@ namespace genrap.fileformat.types.config {
 				this.isDone = false;
 			}
 			public virtual UntypedConstr asUntyped() {
-				return new UntypedConstr(new dy(this));
+				return new UntypedConstr(new ArrayConstrImpl(this));
 			}
 			public virtual DataSources dispose() {
 				// Fails until done has been called.
@@ -210,7 +210,7 @@ namespace genrap.fileformat.types.config {
 			[InnerAttribute]
 			[JavaFlags(32)]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;")]
-			public class dy : ArrayConstr {
+			public class ArrayConstrImpl : ArrayConstr {
 				private DataSource.Constr nextOrNull;
 				[JavaFlags(32770)]
 				[EditorBrowsable(EditorBrowsableState.Never)]
@@ -238,7 +238,7 @@ namespace genrap.fileformat.types.config {
 					this.disposePrevious();
 					this.chc.isDone = true;
 				}
-				public dy(Constr a) {
+				public ArrayConstrImpl(Constr a) {
 					chc = a;
 					if (a == null) {
 						ObjectImpl.getClass(a);
@@ -260,7 +260,7 @@ namespace genrap.fileformat.types.config {
 		[InnerAttribute]
 		[JavaFlags(32)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/ArrayTraverser;")]
-		public class dz : ArrayTraverser {
+		public class ArrayTraverserImpl : ArrayTraverser {
 			private java.util.Iterator iter;
 			[JavaFlags(32770)]
 			[EditorBrowsable(EditorBrowsableState.Never)]
@@ -274,7 +274,7 @@ namespace genrap.fileformat.types.config {
 			public virtual bool hasNext() {
 				return this.iter.hasNext();
 			}
-			public dz(DataSources a) {
+			public ArrayTraverserImpl(DataSources a) {
 				chd = a;
 				if (a == null) {
 					ObjectImpl.getClass(a);
