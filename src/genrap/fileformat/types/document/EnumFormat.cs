@@ -108,10 +108,10 @@ public class EnumFormat : schema.runtime.datatypes.ImmObject {
   // -------- schema -------------
 
   public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser() {
-    return new schema.runtime.accessors.traversers.SchemaTraverser(new EnumFormat.jo(this));
+    return new schema.runtime.accessors.traversers.SchemaTraverser(new EnumFormat.FieldTraverser(this));
   }
 
-  public class jo : schema.runtime.accessors.traversers.StructTraverser {
+  public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser {
 
   private genrap.fileformat.types.document.EnumFormat cmq;
 
@@ -139,7 +139,7 @@ public class EnumFormat : schema.runtime.datatypes.ImmObject {
 
   // --------------------------
 
-  public jo(genrap.fileformat.types.document.EnumFormat a) {
+  public FieldTraverser(genrap.fileformat.types.document.EnumFormat a) {
     this.cmq = a;
   }
 
@@ -169,7 +169,7 @@ public class EnumFormat : schema.runtime.datatypes.ImmObject {
   }
 
   public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped() {
-    return new schema.runtime.accessors.constructors.UntypedConstr(new EnumFormat.Constr.jn(this));
+    return new schema.runtime.accessors.constructors.UntypedConstr(new EnumFormat.Constr.FieldConstr(this));
   }
 
   public virtual genrap.fileformat.types.document.EnumFormat dispose() {
@@ -179,7 +179,7 @@ public class EnumFormat : schema.runtime.datatypes.ImmObject {
     return genrap.fileformat.types.document.EnumFormat.create(this.valuesVal, this.defaultValueVal);
   }
 
-  public class jn : schema.runtime.accessors.constructors.StructConstr {
+  public class FieldConstr : schema.runtime.accessors.constructors.StructConstr {
 
   [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 private genrap.fileformat.types.document.EnumFormat.Constr cmp;
@@ -251,7 +251,7 @@ private genrap.fileformat.types.document.EnumFormat.Constr cmp;
   }
 
 
-  public jn(genrap.fileformat.types.document.EnumFormat.Constr a) {
+  public FieldConstr(genrap.fileformat.types.document.EnumFormat.Constr a) {
     this.cmp = a;
   }
   }

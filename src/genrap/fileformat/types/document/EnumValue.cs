@@ -106,10 +106,10 @@ public class EnumValue : schema.runtime.datatypes.ImmObject {
   // -------- schema -------------
 
   public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser() {
-    return new schema.runtime.accessors.traversers.SchemaTraverser(new EnumValue.jq(this));
+    return new schema.runtime.accessors.traversers.SchemaTraverser(new EnumValue.FieldTraverser(this));
   }
 
-  public class jq : schema.runtime.accessors.traversers.StructTraverser {
+  public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser {
 
   private genrap.fileformat.types.document.EnumValue cms;
 
@@ -135,7 +135,7 @@ public class EnumValue : schema.runtime.datatypes.ImmObject {
 
   // --------------------------
 
-  public jq(genrap.fileformat.types.document.EnumValue a) {
+  public FieldTraverser(genrap.fileformat.types.document.EnumValue a) {
     this.cms = a;
   }
 
@@ -165,7 +165,7 @@ public class EnumValue : schema.runtime.datatypes.ImmObject {
   }
 
   public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped() {
-    return new schema.runtime.accessors.constructors.UntypedConstr(new EnumValue.Constr.jp(this));
+    return new schema.runtime.accessors.constructors.UntypedConstr(new EnumValue.Constr.FieldConstr(this));
   }
 
   public virtual genrap.fileformat.types.document.EnumValue dispose() {
@@ -174,7 +174,7 @@ public class EnumValue : schema.runtime.datatypes.ImmObject {
     return genrap.fileformat.types.document.EnumValue.create(this.keyVal, this.valueVal);
   }
 
-  public class jp : schema.runtime.accessors.constructors.StructConstr {
+  public class FieldConstr : schema.runtime.accessors.constructors.StructConstr {
 
   [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 private genrap.fileformat.types.document.EnumValue.Constr cmr;
@@ -243,7 +243,7 @@ private genrap.fileformat.types.document.EnumValue.Constr cmr;
   }
 
 
-  public jp(genrap.fileformat.types.document.EnumValue.Constr a) {
+  public FieldConstr(genrap.fileformat.types.document.EnumValue.Constr a) {
     this.cmr = a;
   }
   }

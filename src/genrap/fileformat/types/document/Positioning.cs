@@ -121,7 +121,7 @@ namespace genrap.fileformat.types.document {
         /// Exposes this value to the schema runtime as a variant that carries no payload.
         /// </summary>
         public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser() {
-            return new schema.runtime.accessors.traversers.SchemaTraverser(new Positioning.md(this));
+            return new schema.runtime.accessors.traversers.SchemaTraverser(new Positioning.VariantTraverserImpl(this));
         }
         [JavaFlags(25)]
         public static genrap.fileformat.types.document.Positioning.Constr constructor() {
@@ -148,7 +148,7 @@ namespace genrap.fileformat.types.document {
                 this.resultOrNull = null;
             }
             public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped() {
-                return new schema.runtime.accessors.constructors.UntypedConstr(new Positioning.Constr.mc(this));
+                return new schema.runtime.accessors.constructors.UntypedConstr(new Positioning.Constr.VariantConstrImpl(this));
             }
             /// <summary>
             /// Fails unless done has already produced a result.
@@ -169,7 +169,7 @@ namespace genrap.fileformat.types.document {
             [JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
             [JavaFlags(32)]
             [InnerAttribute]
-            public class mc : schema.runtime.accessors.constructors.VariantConstr {
+            public class VariantConstrImpl : schema.runtime.accessors.constructors.VariantConstr {
                 [JavaFlags(32770), EditorBrowsable(EditorBrowsableState.Never)]
                 readonly genrap.fileformat.types.document.Positioning.Constr cpg;
                 /// <summary>
@@ -234,7 +234,7 @@ namespace genrap.fileformat.types.document {
                 /// The call on a null argument is meant to throw, so a builder view cannot exist
                 /// without its owner.
                 /// </summary>
-                public mc(Positioning.Constr a) {
+                public VariantConstrImpl(Positioning.Constr a) {
                     this.cpg = a;
                     if (a == null) {
                         ObjectImpl.getClass(a);
@@ -254,7 +254,7 @@ namespace genrap.fileformat.types.document {
         [JavaInterfaces("1;schema/runtime/accessors/traversers/VariantTraverser;")]
         [JavaFlags(32)]
         [InnerAttribute]
-        public class md : schema.runtime.accessors.traversers.VariantTraverser {
+        public class VariantTraverserImpl : schema.runtime.accessors.traversers.VariantTraverser {
             [JavaFlags(32770), EditorBrowsable(EditorBrowsableState.Never)]
             readonly genrap.fileformat.types.document.Positioning cph;
             /// <summary>
@@ -282,7 +282,7 @@ namespace genrap.fileformat.types.document {
                 }
                 throw schema.runtime.err.SchemaException.err();
             }
-            public md(Positioning a) {
+            public VariantTraverserImpl(Positioning a) {
                 this.cph = a;
                 if (a == null) {
                     ObjectImpl.getClass(a);

@@ -147,7 +147,7 @@ namespace genrap.fileformat.types.document {
             return this.hash;
         }
         public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser() {
-            return new schema.runtime.accessors.traversers.SchemaTraverser(new PriceFormat.mf(this));
+            return new schema.runtime.accessors.traversers.SchemaTraverser(new PriceFormat.FieldTraverser(this));
         }
         [JavaFlags(25)]
         public static genrap.fileformat.types.document.PriceFormat.Constr constructor() {
@@ -185,7 +185,7 @@ namespace genrap.fileformat.types.document {
                 this.currencyPosConstrOrNull = null;
             }
             public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped() {
-                return new schema.runtime.accessors.constructors.UntypedConstr(new PriceFormat.Constr.me(this));
+                return new schema.runtime.accessors.constructors.UntypedConstr(new PriceFormat.Constr.FieldConstr(this));
             }
             /// <summary>
             /// Calls create, so a field left null still fails its null check.
@@ -206,7 +206,7 @@ namespace genrap.fileformat.types.document {
             [JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
             [JavaFlags(32)]
             [InnerAttribute]
-            public class me : schema.runtime.accessors.constructors.StructConstr {
+            public class FieldConstr : schema.runtime.accessors.constructors.StructConstr {
                 [EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
                 readonly genrap.fileformat.types.document.PriceFormat.Constr cpi;
                 /// <summary>
@@ -304,7 +304,7 @@ namespace genrap.fileformat.types.document {
                     this.disposePrevious();
                     this.cpi.isDone = true;
                 }
-                public me(PriceFormat.Constr a) {
+                public FieldConstr(PriceFormat.Constr a) {
                     this.cpi = a;
                     if (a == null) {
                         ObjectImpl.getClass(a);
@@ -324,7 +324,7 @@ namespace genrap.fileformat.types.document {
         [JavaFlags(32)]
         [InnerAttribute]
         [JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
-        public class mf : schema.runtime.accessors.traversers.StructTraverser {
+        public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser {
             [EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
             readonly genrap.fileformat.types.document.PriceFormat cpj;
             /// <summary>
@@ -361,7 +361,7 @@ namespace genrap.fileformat.types.document {
                     }
                 }
             }
-            public mf(PriceFormat a) {
+            public FieldTraverser(PriceFormat a) {
                 this.cpj = a;
                 if (a == null) {
                     ObjectImpl.getClass(a);

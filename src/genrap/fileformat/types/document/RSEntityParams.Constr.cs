@@ -23,7 +23,7 @@ public partial class RSEntityParams
             isDone = false;
         }
         public virtual UntypedConstr asUntyped() {
-            UntypedConstr var = new UntypedConstr(new RSEntityParams.Constr.pb(this));
+            UntypedConstr var = new UntypedConstr(new RSEntityParams.Constr.ElemConstr(this));
             return var;
         }
         public virtual RSEntityParams dispose() {
@@ -34,9 +34,9 @@ public partial class RSEntityParams
         /// <summary>
         /// Array-level constructor: each nextElemConstr call starts one key/value entry.
         /// </summary>
-        public class pb : ArrayConstr
+        public class ElemConstr : ArrayConstr
         {
-            public pb(RSEntityParams.Constr enclosing_instance) {
+            public ElemConstr(RSEntityParams.Constr enclosing_instance) {
                 this.enclosing_instance = enclosing_instance;
                 nextValOrNull = null;
             }
@@ -47,7 +47,7 @@ public partial class RSEntityParams
             private RSEntityParam.Constr nextValOrNull;
 
             public virtual UntypedConstr nextElemConstr() {
-                UntypedConstr var = new UntypedConstr(new RSEntityParams.Constr.pb.pc(this));
+                UntypedConstr var = new UntypedConstr(new RSEntityParams.Constr.ElemConstr.EntryConstr(this));
                 return var;
             }
 
@@ -60,9 +60,9 @@ public partial class RSEntityParams
             /// <summary>
             /// Builds one entry: entryConstr builds the value first, then done supplies the key.
             /// </summary>
-            public class pc : DictExtKeyElemConstr
+            public class EntryConstr : DictExtKeyElemConstr
             {
-                public pc(RSEntityParams.Constr.pb enclosing_instance) {
+                public EntryConstr(RSEntityParams.Constr.ElemConstr enclosing_instance) {
                     this.enclosing_instance = enclosing_instance;
                     isDone = false;
                 }
@@ -82,7 +82,7 @@ public partial class RSEntityParams
                     enclosing_instance.enclosing_instance.constructed = enclosing_instance.enclosing_instance.constructed.put(key, enclosing_instance.nextValOrNull.dispose());
                     isDone = flag;
                 }
-                private RSEntityParams.Constr.pb enclosing_instance;
+                private RSEntityParams.Constr.ElemConstr enclosing_instance;
             }
             private RSEntityParams.Constr enclosing_instance;
         }
@@ -91,25 +91,25 @@ public partial class RSEntityParams
     /// Walks the entries in backing-record order for writing; it holds one live iterator, so it is
     /// single-pass.
     /// </summary>
-    public class pd : ArrayTraverser
+    public class ElemTraverser : ArrayTraverser
     {
-        public pd(RSEntityParams enclosing_instance) {
+        public ElemTraverser(RSEntityParams enclosing_instance) {
             this.enclosing_instance = enclosing_instance;
             iter = enclosing_instance.map.iterator();
         }
         private java.util.Iterator iter;
 
         public virtual SchemaTraverser next() {
-            SchemaTraverser var = new SchemaTraverser(new RSEntityParams.pd.pe(this));
+            SchemaTraverser var = new SchemaTraverser(new RSEntityParams.ElemTraverser.EntryTraverser(this));
             return var;
         }
 
         public virtual Boolean hasNext() {
             return iter.hasNext();
         }
-        public class pe : DictExtKeyElemTraverser
+        public class EntryTraverser : DictExtKeyElemTraverser
         {
-            public pe(RSEntityParams.pd enclosing_instance) {
+            public EntryTraverser(RSEntityParams.ElemTraverser enclosing_instance) {
                 this.enclosing_instance = enclosing_instance;
                 // Creating the entry traverser advances the shared iterator, so call next only
                 // after hasNext returns true.
@@ -125,7 +125,7 @@ public partial class RSEntityParams
             public virtual System.String getKey() {
                 return entry.key;
             }
-            private RSEntityParams.pd enclosing_instance;
+            private RSEntityParams.ElemTraverser enclosing_instance;
         }
         private RSEntityParams enclosing_instance;
     }

@@ -210,7 +210,7 @@ public partial class RSEntityParams : ImmObject
     }
 
     public virtual SchemaTraverser traverser() {
-        SchemaTraverser var = new SchemaTraverser(new RSEntityParams.pd(this));
+        SchemaTraverser var = new SchemaTraverser(new RSEntityParams.ElemTraverser(this));
         return var;
     }
 

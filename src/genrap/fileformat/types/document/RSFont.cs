@@ -445,8 +445,8 @@ namespace genrap.fileformat.types.document
 
 		public virtual SchemaTraverser traverser()
 		{
-			// Gives the file format indexed access to the fields through pg.
-			return new SchemaTraverser(new pg(this));
+			// Gives the file format indexed access to the fields through FieldTraverser.
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 
 		[JavaFlags(25)]
@@ -517,7 +517,7 @@ namespace genrap.fileformat.types.document
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new RSFont.Constr.pf(this));
+				return new UntypedConstr(new RSFont.Constr.FieldConstr(this));
 			}
 
 			/// <summary>
@@ -547,7 +547,7 @@ namespace genrap.fileformat.types.document
 			[InnerAttribute]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[JavaFlags(32)]
-			public class pf : StructConstr
+			public class FieldConstr : StructConstr
 			{
 				[JavaFlags(32770)]
 				[EditorBrowsable(EditorBrowsableState.Never)]
@@ -941,7 +941,7 @@ namespace genrap.fileformat.types.document
 					csn.isDone = isDoneAwVal;
 				}
 
-				public pf(Constr a)
+				public FieldConstr(Constr a)
 				{
 					csn = a;
 					if (a == null)
@@ -969,7 +969,7 @@ namespace genrap.fileformat.types.document
 		[JavaFlags(32)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
 		[InnerAttribute]
-		public class pg : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{
 			[JavaFlags(32770)]
 			[EditorBrowsable(EditorBrowsableState.Never)]
@@ -1137,7 +1137,7 @@ namespace genrap.fileformat.types.document
 				return false;
 			}
 
-			public pg(RSFont a)
+			public FieldTraverser(RSFont a)
 			{
 				cso = a;
 				if (a == null)

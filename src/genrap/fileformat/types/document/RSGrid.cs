@@ -483,7 +483,7 @@ namespace genrap.fileformat.types.document
 		
 		public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser()
 		{
-			return new schema.runtime.accessors.traversers.SchemaTraverser(new pk(this));
+			return new schema.runtime.accessors.traversers.SchemaTraverser(new FieldTraverser(this));
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
@@ -497,7 +497,7 @@ namespace genrap.fileformat.types.document
 		[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
 		[com.ms.vjsharp.cor.InnerAttribute()]
 		[com.ms.vjsharp.cor.JavaFlags(32)]
-		public class pk : schema.runtime.accessors.traversers.StructTraverser
+		public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser
 		{
 			[com.ms.vjsharp.cor.JavaFlags(32770)]
 			[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
@@ -606,7 +606,7 @@ namespace genrap.fileformat.types.document
 				}
 			}
 			
-			public pk(RSGrid cst)
+			public FieldTraverser(RSGrid cst)
 			{
 				this.cst = cst;
 			}
@@ -719,7 +719,7 @@ namespace genrap.fileformat.types.document
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new pj(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new FieldConstr(this));
 			}
 			
 			
@@ -736,7 +736,7 @@ namespace genrap.fileformat.types.document
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[com.ms.vjsharp.cor.InnerAttribute()]
 			[com.ms.vjsharp.cor.JavaFlags(32)]
-			public class pj : schema.runtime.accessors.constructors.StructConstr
+			public class FieldConstr : schema.runtime.accessors.constructors.StructConstr
 			{
 				[com.ms.vjsharp.cor.JavaFlags(32770)]
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
@@ -869,7 +869,7 @@ namespace genrap.fileformat.types.document
 				/// </summary>
 				public virtual schema.runtime.accessors.constructors.UntypedConstr nextFieldConstr()
 				{
-					pj _this = this;
+					FieldConstr _this = this;
 					_this.disposePrevious();
 					switch ((csr.next++))
 					{
@@ -938,7 +938,7 @@ namespace genrap.fileformat.types.document
 				/// </summary>
 				public virtual void  skipNextOptField()
 				{
-					pj _this = this;
+					FieldConstr _this = this;
 					_this.disposePrevious();
 					switch ((csr.next++))
 					{
@@ -974,7 +974,7 @@ namespace genrap.fileformat.types.document
 					const bool DEFAULT_AVOIDBREAKINGROWS_VALUE = true;
 					const bool DEFAULT_ADDBORDERTHICKNESS_VALUE = false;
 					
-					pj _this = this;
+					FieldConstr _this = this;
 					_this.disposePrevious();
 					switch ((csr.next++))
 					{
@@ -1015,7 +1015,7 @@ namespace genrap.fileformat.types.document
 				/// </summary>
 				public virtual void  done()
 				{
-					pj _this = this;
+					FieldConstr _this = this;
 					schema.runtime.err.SchemaException.ensure(csr.isDone == false);
 					// 13 is the number of fields. It must be changed if a field is added or
 					// removed.
@@ -1024,7 +1024,7 @@ namespace genrap.fileformat.types.document
 					csr.isDone = true;
 				}
 				
-				public pj(RSGrid.Constr csr)
+				public FieldConstr(RSGrid.Constr csr)
 				{
 					this.csr = csr;
 				}
