@@ -165,7 +165,7 @@ namespace genrap.fileformat.types.erschema
 		/// </summary>
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new DangerousFuncs.wq(this));
+			return new SchemaTraverser(new DangerousFuncs.FieldTraverser(this));
 		}
 		
 		[JavaFlags(25)]
@@ -210,7 +210,7 @@ namespace genrap.fileformat.types.erschema
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new DangerousFuncs.Constr.wp(this));
+				return new UntypedConstr(new DangerousFuncs.Constr.FieldConstr(this));
 			}
 			
 			/// <summary>
@@ -236,7 +236,7 @@ namespace genrap.fileformat.types.erschema
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[JavaFlags(32)]
 			[InnerAttribute]
-			public class wp : StructConstr
+			public class FieldConstr : StructConstr
 			{
 				[JavaFlags(32770)]
 				[EditorBrowsable(EditorBrowsableState.Never)]
@@ -358,7 +358,7 @@ namespace genrap.fileformat.types.erschema
 					dac.isDone = true;
 				}
 				
-				public wp(Constr a) : base()
+				public FieldConstr(Constr a) : base()
 				{
 					dac = a;
 					if (a == null)
@@ -384,7 +384,7 @@ namespace genrap.fileformat.types.erschema
 		[JavaFlags(32)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
 		[InnerAttribute]
-		public class wq : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{
 			[JavaFlags(32770)]
 			[EditorBrowsable(EditorBrowsableState.Never)]
@@ -420,7 +420,7 @@ namespace genrap.fileformat.types.erschema
 				return false;
 			}
 			
-			public wq(DangerousFuncs a) : base()
+			public FieldTraverser(DangerousFuncs a) : base()
 			{
 				dad = a;
 				if (a == null)

@@ -228,7 +228,7 @@ namespace genrap.fileformat.types.erschema
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new Entities.ws(this));
+			return new SchemaTraverser(new Entities.ElemTraverser(this));
 		}
 		
 		[JavaFlags(25)]
@@ -259,7 +259,7 @@ namespace genrap.fileformat.types.erschema
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new Entities.Constr.wr(this));
+				return new UntypedConstr(new Entities.Constr.ElemConstr(this));
 			}
 			
 			public virtual Entities dispose()
@@ -282,7 +282,7 @@ namespace genrap.fileformat.types.erschema
 			[JavaFlags(32)]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;")]
 			[InnerAttribute]
-			public class wr : ArrayConstr
+			public class ElemConstr : ArrayConstr
 			{
 				private EntityPrivilege.Constr nextOrNull;
 				
@@ -321,7 +321,7 @@ namespace genrap.fileformat.types.erschema
 					dae.isDone = true;
 				}
 				
-				public wr(Constr a) : base()
+				public ElemConstr(Constr a) : base()
 				{
 					dae = a;
 					if (a == null)
@@ -347,7 +347,7 @@ namespace genrap.fileformat.types.erschema
 		[InnerAttribute]
 		[JavaFlags(32)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/ArrayTraverser;")]
-		public class ws : ArrayTraverser
+		public class ElemTraverser : ArrayTraverser
 		{
 			private Iterator iter;
 			
@@ -369,7 +369,7 @@ namespace genrap.fileformat.types.erschema
 				return iter.hasNext();
 			}
 			
-			public ws(Entities a) : base()
+			public ElemTraverser(Entities a) : base()
 			{
 				daf = a;
 				if (a == null)

@@ -158,7 +158,7 @@ namespace genrap.fileformat.types.erschema
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new EntitiesAsRels.wu(this));
+			return new SchemaTraverser(new EntitiesAsRels.ElemTraverser(this));
 		}
 		
 		[JavaFlags(25)]
@@ -189,7 +189,7 @@ namespace genrap.fileformat.types.erschema
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new EntitiesAsRels.Constr.wt(this));
+				return new UntypedConstr(new EntitiesAsRels.Constr.ElemConstr(this));
 			}
 			
 			public virtual EntitiesAsRels dispose()
@@ -212,7 +212,7 @@ namespace genrap.fileformat.types.erschema
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;")]
 			[JavaFlags(32)]
 			[InnerAttribute]
-			public class wt : ArrayConstr
+			public class ElemConstr : ArrayConstr
 			{
 				private SimpleConstr nextOrNull;
 				
@@ -250,7 +250,7 @@ namespace genrap.fileformat.types.erschema
 					dag.isDone = true;
 				}
 				
-				public wt(Constr a) : base()
+				public ElemConstr(Constr a) : base()
 				{
 					dag = a;
 					if (a == null)
@@ -277,7 +277,7 @@ namespace genrap.fileformat.types.erschema
 		[JavaFlags(32)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/ArrayTraverser;")]
 		[InnerAttribute]
-		public class wu : ArrayTraverser
+		public class ElemTraverser : ArrayTraverser
 		{
 			private int dah;
 			
@@ -301,7 +301,7 @@ namespace genrap.fileformat.types.erschema
 				return bool.Parse((dah < dai.size()).ToString());
 			}
 			
-			public wu(EntitiesAsRels a) : base()
+			public ElemTraverser(EntitiesAsRels a) : base()
 			{
 				dai = a;
 				if (a == null)
