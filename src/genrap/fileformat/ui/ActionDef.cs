@@ -204,7 +204,7 @@ namespace genrap.fileformat.ui
 		
 		public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser()
 		{
-			return new schema.runtime.accessors.traversers.SchemaTraverser(new ActionDef.apn(this));
+			return new schema.runtime.accessors.traversers.SchemaTraverser(new ActionDef.VariantTraverserImpl(this));
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(25)]
@@ -241,7 +241,7 @@ namespace genrap.fileformat.ui
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new ActionDef.Constr.apm(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new ActionDef.Constr.VariantConstrImpl(this));
 			}
 			
 			public virtual ActionDef dispose()
@@ -268,7 +268,7 @@ namespace genrap.fileformat.ui
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
 			[com.ms.vjsharp.cor.InnerAttribute]
 			[com.ms.vjsharp.cor.JavaFlags(32)]
-			public class apm : schema.runtime.accessors.constructors.VariantConstr
+			public class VariantConstrImpl : schema.runtime.accessors.constructors.VariantConstr
 			{
 				
 				[com.ms.vjsharp.cor.JavaFlags(32770)]
@@ -344,7 +344,7 @@ namespace genrap.fileformat.ui
 
 				}
 
-				public apm(ActionDef.Constr a)
+				public VariantConstrImpl(ActionDef.Constr a)
 				{
 					dus = a;
 					// Passing null makes getClass throw at once, so a null outer reference is
@@ -372,7 +372,7 @@ namespace genrap.fileformat.ui
 		[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/traversers/VariantTraverser;")]
 		[com.ms.vjsharp.cor.JavaFlags(32)]
 		[com.ms.vjsharp.cor.InnerAttribute]
-		public class apn : schema.runtime.accessors.traversers.VariantTraverser
+		public class VariantTraverserImpl : schema.runtime.accessors.traversers.VariantTraverser
 		{
 			[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 			[com.ms.vjsharp.cor.JavaFlags(32770)]
@@ -420,7 +420,7 @@ namespace genrap.fileformat.ui
 				}
 			}
 
-			public apn(ActionDef a)
+			public VariantTraverserImpl(ActionDef a)
 			{
 				dut = a;
 				if (a == null)

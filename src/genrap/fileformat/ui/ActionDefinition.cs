@@ -393,7 +393,7 @@ namespace genrap.fileformat.ui
 		{
 			
 			schema.runtime.accessors.traversers.StructTraverser structTr;
-			structTr = new ActionDefinition.app(this);
+			structTr = new ActionDefinition.FieldTraverser(this);
 			return new schema.runtime.accessors.traversers.SchemaTraverser(structTr);
 		}
 		
@@ -425,7 +425,7 @@ namespace genrap.fileformat.ui
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
 				schema.runtime.accessors.constructors.UntypedConstr untyped;
-				untyped = new schema.runtime.accessors.constructors.UntypedConstr(new ActionDefinition.Constr.apo(this));
+				untyped = new schema.runtime.accessors.constructors.UntypedConstr(new ActionDefinition.Constr.FieldConstr(this));
 				return untyped;
 			}
 			
@@ -475,9 +475,9 @@ namespace genrap.fileformat.ui
 			private ActionNonAvailableConditions availableVal;
 			
 			
-			 public  class apo:schema.runtime.accessors.constructors.StructConstr
+			 public  class FieldConstr:schema.runtime.accessors.constructors.StructConstr
 			{
-				public apo(Constr duu)
+				public FieldConstr(Constr duu)
 				{
 					this.duu = duu;
 				}
@@ -717,7 +717,7 @@ namespace genrap.fileformat.ui
 			}
 		}
 		
-		public  class app:schema.runtime.accessors.traversers.StructTraverser
+		public  class FieldTraverser:schema.runtime.accessors.traversers.StructTraverser
 		{
 			/// <summary>
 			/// Indices match the builder's field order. An unset optional field yields null instead
@@ -780,7 +780,7 @@ namespace genrap.fileformat.ui
 				return false;
 			}
 
-			public app(ActionDefinition duv)
+			public FieldTraverser(ActionDefinition duv)
 			{
 				this.duv = duv;
 			}

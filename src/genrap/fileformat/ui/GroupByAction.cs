@@ -39,7 +39,7 @@ namespace genrap.fileformat.ui {
         private readonly static GroupByAction CONST_UNKNOWNVARIANT = new GroupByAction(8);
 
         /// <summary>
-        /// Ranges over 0..8 in the order of the is* tests below. The ash constructor maps names to
+        /// Ranges over 0..8 in the order of the is* tests below. The VariantConstrImpl constructor maps names to
         /// these same numbers, so the two must stay in step.
         /// </summary>
         private readonly int variant;
@@ -181,7 +181,7 @@ namespace genrap.fileformat.ui {
         }
 
         public virtual SchemaTraverser traverser() {
-            return new SchemaTraverser((VariantTraverser)(new GroupByAction.asi(this)));
+            return new SchemaTraverser((VariantTraverser)(new GroupByAction.VariantTraverserImpl(this)));
         }
 
         [JavaFlags(25)]
@@ -209,7 +209,7 @@ namespace genrap.fileformat.ui {
             }
 
             public virtual UntypedConstr asUntyped() {
-                return new UntypedConstr((VariantConstr)(new GroupByAction.Constr.ash(this)));
+                return new UntypedConstr((VariantConstr)(new GroupByAction.Constr.VariantConstrImpl(this)));
             }
 
             public virtual GroupByAction dispose() {
@@ -234,7 +234,7 @@ namespace genrap.fileformat.ui {
             [JavaFlags(32)]
             [JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
             [InnerAttribute]
-            public class ash : VariantConstr {
+            public class VariantConstrImpl : VariantConstr {
                 [JavaFlags(32770)]
                 [EditorBrowsable(EditorBrowsableState.Never)]
                 private GroupByAction.Constr dxo;
@@ -327,7 +327,7 @@ namespace genrap.fileformat.ui {
                     }
                 }
 
-                public ash(GroupByAction.Constr a) {
+                public VariantConstrImpl(GroupByAction.Constr a) {
                     this.dxo = a;
                     if (a == null) {
                         Object obj = ObjectImpl.getClass(a);
@@ -351,7 +351,7 @@ namespace genrap.fileformat.ui {
         [JavaFlags(32)]
         [JavaInterfaces("1;schema/runtime/accessors/traversers/VariantTraverser;")]
         [InnerAttribute]
-        public class asi : VariantTraverser {
+        public class VariantTraverserImpl : VariantTraverser {
             [JavaFlags(32770)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             private GroupByAction dxp;
@@ -392,7 +392,7 @@ namespace genrap.fileformat.ui {
                 throw SchemaException.err();
             }
 
-            public asi(GroupByAction a) {
+            public VariantTraverserImpl(GroupByAction a) {
                 this.dxp = a;
                 if (a == null) {
                     Object obj = ObjectImpl.getClass(a);
@@ -574,7 +574,7 @@ namespace genrap.fileformat.ui {
         }
 
         public virtual SchemaTraverser traverser() {
-            return new SchemaTraverser((StructTraverser)(new IconMapping.ask(this)));
+            return new SchemaTraverser((StructTraverser)(new IconMapping.FieldTraverser(this)));
         }
 
         [JavaFlags(25)]
@@ -617,7 +617,7 @@ namespace genrap.fileformat.ui {
             }
 
             public virtual UntypedConstr asUntyped() {
-                return new UntypedConstr((StructConstr)(new IconMapping.Constr.asj(this)));
+                return new UntypedConstr((StructConstr)(new IconMapping.Constr.FieldConstr(this)));
             }
 
             public virtual IconMapping dispose() {
@@ -643,7 +643,7 @@ namespace genrap.fileformat.ui {
             [JavaFlags(32)]
             [JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
             [InnerAttribute]
-            public class asj : StructConstr {
+            public class FieldConstr : StructConstr {
                 [JavaFlags(32770)]
                 [EditorBrowsable(EditorBrowsableState.Never)]
                 private IconMapping.Constr dxq;
@@ -722,18 +722,18 @@ namespace genrap.fileformat.ui {
 
                 public virtual void done() {
                     bool flag = true;
-                    IconMapping.Constr.asj _asj = this;
+                    IconMapping.Constr.FieldConstr _this = this;
                     // done() may run only once per Constr. A second call fails here before
                     // anything is disposed again.
                     SchemaException.ensure(this.dxq.isDone != flag);
                     // All three fields must have been requested. Only the last one, iconFile, is
                     // still pending and is collected by the next line.
                     SchemaException.ensure(this.dxq.next == 3);
-                    _asj.disposePrevious();
+                    _this.disposePrevious();
                     this.dxq.isDone = true;
                 }
 
-                public asj(IconMapping.Constr a) {
+                public FieldConstr(IconMapping.Constr a) {
                     this.dxq = a;
                     if (a == null) {
                         Object obj = ObjectImpl.getClass(a);
@@ -757,7 +757,7 @@ namespace genrap.fileformat.ui {
         [JavaFlags(32)]
         [JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
         [InnerAttribute]
-        public class ask : StructTraverser {
+        public class FieldTraverser : StructTraverser {
             [JavaFlags(32770)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             private IconMapping dxr;
@@ -793,7 +793,7 @@ namespace genrap.fileformat.ui {
                 return false;
             }
 
-            public ask(IconMapping a) {
+            public FieldTraverser(IconMapping a) {
                 this.dxr = a;
                 if (a == null) {
                     Object obj = ObjectImpl.getClass(a);

@@ -17,7 +17,7 @@ namespace genrap.fileformat.ui {
     /// Closed set of 188 icon kinds, numbered 0 to 187 in the private `variant` field. Only the
     /// static instances below exist, apart from clones, and `create*` hands those instances out.
     /// The number for each kind appears in four places: its constant here, its `is*` test, the name
-    /// lookup in `Constr.asn.untypedVariantConstr`, and the `switch` in `Constr.asn.done`. All four
+    /// lookup in `Constr.VariantConstrImpl.untypedVariantConstr`, and the `switch` in `Constr.VariantConstrImpl.done`. All four
     /// must change together.
     /// </summary>
     public class IconType : ImmObject {
@@ -2139,7 +2139,7 @@ namespace genrap.fileformat.ui {
         }
 
         /// <summary>
-        /// Gives the schema name of the kind. These strings must match `aso.getVariantName` and the
+        /// Gives the schema name of the kind. These strings must match `VariantTraverserImpl.getVariantName` and the
         /// names read by `untypedVariantConstr`, or a value written by name would not read back to
         /// the same kind.
         /// </summary>
@@ -2563,7 +2563,7 @@ namespace genrap.fileformat.ui {
         /// no payload.
         /// </summary>
         public virtual SchemaTraverser traverser() {
-            return new SchemaTraverser(new IconType.aso(this));
+            return new SchemaTraverser(new IconType.VariantTraverserImpl(this));
         }
 
         /// <summary>
@@ -2596,10 +2596,10 @@ namespace genrap.fileformat.ui {
 
             /// <summary>
             /// Wraps this builder for the untyped construction layer. All steps go through the
-            /// `asn` adapter, which writes back into this builder.
+            /// `VariantConstrImpl` adapter, which writes back into this builder.
             /// </summary>
             public virtual UntypedConstr asUntyped() {
-                return new UntypedConstr(new IconType.Constr.asn(this));
+                return new UntypedConstr(new IconType.Constr.VariantConstrImpl(this));
             }
 
             /// <summary>
@@ -2624,10 +2624,10 @@ namespace genrap.fileformat.ui {
             /// Adapter that drives an `IconType.Constr` from the untyped construction layer. It
             /// keeps no state of its own and writes `chosen` and `resultOrNull` on `owner`.
             /// </summary>
-            public class asn : VariantConstr {
+            public class VariantConstrImpl : VariantConstr {
                 private IconType.Constr owner;
 
-                public asn(IconType.Constr owner) {
+                public VariantConstrImpl(IconType.Constr owner) {
                     this.owner = owner;
                 }
 
@@ -3628,10 +3628,10 @@ namespace genrap.fileformat.ui {
         /// Read-only view of one IconType for the traversal layer. It reports the kind name, and
         /// there is never a payload.
         /// </summary>
-        public class aso : VariantTraverser {
+        public class VariantTraverserImpl : VariantTraverser {
             private IconType iconType;
 
-            public aso(IconType iconType) {
+            public VariantTraverserImpl(IconType iconType) {
                 this.iconType = iconType;
             }
 
