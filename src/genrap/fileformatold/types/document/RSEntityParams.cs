@@ -254,7 +254,7 @@ namespace genrap.fileformatold.types.document
         public virtual SchemaTraverser traverser()
         {
             return new SchemaTraverser(
-                new RSEntityParams.bcw(this));
+                new RSEntityParams.ElemTraverser(this));
         }
 
         [JavaFlags(25)]
@@ -316,7 +316,7 @@ namespace genrap.fileformatold.types.document
             public virtual UntypedConstr asUntyped()
             {
                 return new UntypedConstr(
-                    new RSEntityParams.Constr.bcu(this));
+                    new RSEntityParams.Constr.ElemConstr(this));
             }
 
             /// <summary>
@@ -343,7 +343,7 @@ namespace genrap.fileformatold.types.document
             }
 
             [JavaFlags(32), JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;"), InnerAttribute]
-            public class bcu : ArrayConstr
+            public class ElemConstr : ArrayConstr
             {
                 [JavaFlags(32770), EditorBrowsable(EditorBrowsableState.Never)]
                 private RSEntityParams.Constr eix;
@@ -357,7 +357,7 @@ namespace genrap.fileformatold.types.document
                 public virtual UntypedConstr nextElemConstr()
                 {
                     return new UntypedConstr(
-                        new RSEntityParams.Constr.bcu.bcv(this));
+                        new RSEntityParams.Constr.ElemConstr.EntryConstr(this));
                 }
 
                 public virtual void done()
@@ -369,7 +369,7 @@ namespace genrap.fileformatold.types.document
                     eix.isDone = true;
                 }
 
-                public bcu(RSEntityParams.Constr outer)
+                public ElemConstr(RSEntityParams.Constr outer)
                 {
                     eix = outer;
                     if (outer == null)
@@ -393,12 +393,12 @@ namespace genrap.fileformatold.types.document
                 }
 
                 [JavaFlags(32), JavaInterfaces("1;schema/runtime/accessors/constructors/DictExtKeyElemConstr;"), InnerAttribute]
-                public class bcv : DictExtKeyElemConstr
+                public class EntryConstr : DictExtKeyElemConstr
                 {
                     private bool isDone;
 
                     [JavaFlags(32770), EditorBrowsable(EditorBrowsableState.Never)]
-                    private RSEntityParams.Constr.bcu eiy;
+                    private RSEntityParams.Constr.ElemConstr eiy;
 
                     public virtual UntypedConstr entryConstr()
                     {
@@ -422,7 +422,7 @@ namespace genrap.fileformatold.types.document
                         isDone = true;
                     }
 
-                    public bcv(RSEntityParams.Constr.bcu outer)
+                    public EntryConstr(RSEntityParams.Constr.ElemConstr outer)
                     {
                         eiy = outer;
                         if (outer == null)
@@ -449,7 +449,7 @@ namespace genrap.fileformatold.types.document
         }
 
         [JavaFlags(32), JavaInterfaces("1;schema/runtime/accessors/traversers/ArrayTraverser;"), InnerAttribute]
-        public class bcw : ArrayTraverser
+        public class ElemTraverser : ArrayTraverser
         {
             private java.util.Iterator iter;
 
@@ -463,7 +463,7 @@ namespace genrap.fileformatold.types.document
             public virtual SchemaTraverser next()
             {
                 return new SchemaTraverser(
-                    new RSEntityParams.bcw.bcx(this));
+                    new RSEntityParams.ElemTraverser.EntryTraverser(this));
             }
 
             public virtual bool hasNext()
@@ -471,7 +471,7 @@ namespace genrap.fileformatold.types.document
                 return iter.hasNext();
             }
 
-            public bcw(RSEntityParams outer)
+            public ElemTraverser(RSEntityParams outer)
             {
                 eiz = outer;
                 if (outer == null)
@@ -496,12 +496,12 @@ namespace genrap.fileformatold.types.document
             }
 
             [JavaFlags(32), JavaInterfaces("1;schema/runtime/accessors/traversers/DictExtKeyElemTraverser;"), InnerAttribute]
-            public class bcx : DictExtKeyElemTraverser
+            public class EntryTraverser : DictExtKeyElemTraverser
             {
                 private ObjectRecord.Entry entry;
 
                 [EditorBrowsable(EditorBrowsableState.Never), JavaFlags(32770)]
-                private RSEntityParams.bcw eja;
+                private RSEntityParams.ElemTraverser eja;
 
                 public virtual SchemaTraverser getEntry()
                 {
@@ -516,7 +516,7 @@ namespace genrap.fileformatold.types.document
                     return entry.key;
                 }
 
-                public bcx(RSEntityParams.bcw outer)
+                public EntryTraverser(RSEntityParams.ElemTraverser outer)
                 {
                     eja = outer;
                     if (outer == null)

@@ -180,7 +180,7 @@ namespace genrap.fileformatold.types.query
 
 		public virtual SchemaTraverser traverser()
 		{
-			return (new SchemaTraverser(new bsr(this)));
+			return (new SchemaTraverser(new FieldTraverser(this)));
 		}
 
 		#endregion
@@ -214,7 +214,7 @@ namespace genrap.fileformatold.types.query
 
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return (new UntypedConstr(new bsq(this)));
+				return (new UntypedConstr(new FieldConstr(this)));
 			}
 
 			public virtual UserFunct dispose()
@@ -241,12 +241,12 @@ namespace genrap.fileformatold.types.query
 
 			[JavaFlags(32)]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
-			public class bsq : StructConstr
+			public class FieldConstr : StructConstr
 			{
 				[JavaFlags(32770)]
 				[EditorBrowsable(EditorBrowsableState.Never)]
 				private UserFunct.Constr ezu;
-				public bsq(UserFunct.Constr ezu)
+				public FieldConstr(UserFunct.Constr ezu)
 				{
 					this.ezu = ezu;
 					if (ezu == null)
@@ -339,12 +339,12 @@ namespace genrap.fileformatold.types.query
 
 		[JavaFlags(32)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
-		public class bsr : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{
 			[JavaFlags(32770)]
 			[EditorBrowsable(EditorBrowsableState.Never)]
 			private UserFunct ezv;
-			public bsr(UserFunct ezv)
+			public FieldTraverser(UserFunct ezv)
 			{
 				this.ezv = ezv;
 				if (ezv == null)

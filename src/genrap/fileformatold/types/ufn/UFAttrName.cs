@@ -197,7 +197,7 @@ namespace genrap.fileformatold.types.ufn {
     public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser() {
         // Walks the fields by index 0..4 (ent, attr, name, format, breakSymbol); that numbering
         // must stay in step with the builder's field order.
-        return new schema.runtime.accessors.traversers.SchemaTraverser((schema.runtime.accessors.traversers.StructTraverser) new buz(this));
+        return new schema.runtime.accessors.traversers.SchemaTraverser((schema.runtime.accessors.traversers.StructTraverser) new FieldTraverser(this));
     }
 
     //-------------------------------
@@ -253,7 +253,7 @@ namespace genrap.fileformatold.types.ufn {
         public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
         {
             return (new schema.runtime.accessors.constructors.UntypedConstr(
-                new buy(this)
+                new FieldConstr(this)
             ));
         }
 
@@ -284,7 +284,7 @@ namespace genrap.fileformatold.types.ufn {
         //-- building StructConstr: 
         //--------------------------
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")] [com.ms.vjsharp.cor.JavaFlags(32)] [com.ms.vjsharp.cor.InnerAttribute]
-    public class buy: schema.runtime.accessors.constructors.StructConstr
+    public class FieldConstr: schema.runtime.accessors.constructors.StructConstr
          {
             [com.ms.vjsharp.cor.JavaFlags(32770)] [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private UFAttrName.Constr fcg;
@@ -406,7 +406,7 @@ namespace genrap.fileformatold.types.ufn {
 		        fcg.isDone = true;
 	        }
             
-            public buy(UFAttrName.Constr a) {
+            public FieldConstr(UFAttrName.Constr a) {
 				fcg = a;
 				if (a == null) {
 					com.ms.vjsharp.lang.ObjectImpl.getClass(a);
@@ -433,7 +433,7 @@ namespace genrap.fileformatold.types.ufn {
     //-- traverser class: -------------------------
     //=============================================
     [com.ms.vjsharp.cor.JavaFlags(32)] [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")] [com.ms.vjsharp.cor.InnerAttribute]
-    public class buz: schema.runtime.accessors.traversers.StructTraverser
+    public class FieldTraverser: schema.runtime.accessors.traversers.StructTraverser
     {
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)] [com.ms.vjsharp.cor.JavaFlags(32770)]
         private UFAttrName fch;
@@ -471,7 +471,7 @@ namespace genrap.fileformatold.types.ufn {
             return false;
         }
 
-            public buz(UFAttrName a) {
+            public FieldTraverser(UFAttrName a) {
 				fch = a;
 				if (a == null) {
 					com.ms.vjsharp.lang.ObjectImpl.getClass(a);

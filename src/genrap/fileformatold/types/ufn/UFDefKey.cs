@@ -125,7 +125,7 @@ public class UFDefKey :schema.runtime.datatypes.ImmObject
     {
         // Exposes field 0 as entName and field 1 as cols; this numbering must match the builder's
         // order.
-        return (new schema.runtime.accessors.traversers.SchemaTraverser(new bvb(this)));
+        return (new schema.runtime.accessors.traversers.SchemaTraverser(new FieldTraverser(this)));
     }
 
     [com.ms.vjsharp.cor.JavaFlags(25)]
@@ -163,7 +163,7 @@ public class UFDefKey :schema.runtime.datatypes.ImmObject
 
         public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
         {
-            return (new schema.runtime.accessors.constructors.UntypedConstr(new bva(this)));
+            return (new schema.runtime.accessors.constructors.UntypedConstr(new FieldConstr(this)));
         }
 
         public virtual UFDefKey dispose()
@@ -190,7 +190,7 @@ public class UFDefKey :schema.runtime.datatypes.ImmObject
         [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.InnerAttribute]
-        public class bva : schema.runtime.accessors.constructors.StructConstr
+        public class FieldConstr : schema.runtime.accessors.constructors.StructConstr
         {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             [com.ms.vjsharp.cor.JavaFlags(32770)]
@@ -272,7 +272,7 @@ public class UFDefKey :schema.runtime.datatypes.ImmObject
                 fci.isDone = true;
             }
 
-            public bva(UFDefKey.Constr a)
+            public FieldConstr(UFDefKey.Constr a)
             {
                 fci = a;
                 if (a == null)
@@ -300,7 +300,7 @@ public class UFDefKey :schema.runtime.datatypes.ImmObject
     [com.ms.vjsharp.cor.JavaFlags(32)]
     [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
     [com.ms.vjsharp.cor.InnerAttribute]
-    public class bvb : schema.runtime.accessors.traversers.StructTraverser
+    public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser
     {
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
         [com.ms.vjsharp.cor.JavaFlags(32770)]
@@ -331,7 +331,7 @@ public class UFDefKey :schema.runtime.datatypes.ImmObject
             return false;
         }
 
-        public bvb(UFDefKey a)
+        public FieldTraverser(UFDefKey a)
         {
             fcj = a;
             if (a == null)
