@@ -78,17 +78,17 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.@base
 		{
 			switch (columnType)
 			{
-			case -5:
-			case -7:
-			case 3:
-			case 8:
-			case 6:
-			case 4:
-			case 0:
-			case 2:
-			case 7:
-			case 5:
-			case -6:
+			case Types.BIGINT:
+			case Types.BIT:
+			case Types.DECIMAL:
+			case Types.DOUBLE:
+			case Types.FLOAT:
+			case Types.INTEGER:
+			case Types.NULL:
+			case Types.NUMERIC:
+			case Types.REAL:
+			case Types.SMALLINT:
+			case Types.TINYINT:
 				return false;
 			default:
 				return true;
@@ -188,7 +188,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.@base
 				{
 					// An unknown name or a missing value is bound as a VARCHAR (12) NULL rather
 					// than left unset.
-					stmt.setNull((i + 1), 12);
+					stmt.setNull((i + 1), Types.VARCHAR);
 				}
 			}
 		}
