@@ -20,14 +20,13 @@ namespace schema.runtime.types
 		/// Value-less variants are singletons, so the create methods for them always return the
 		/// same instance.
 		/// </summary>
-		private static readonly XmlHint CONST_NOINLINE = new XmlHint(2);
-		private static readonly XmlHint CONST_INLINE = new XmlHint(3);
-		private static readonly XmlHint CONST_NOATTR = new XmlHint(4);
-		private static readonly XmlHint CONST_DEFAULTTYPEVALUE = new XmlHint(6);
+		private static readonly XmlHint CONST_NOINLINE = new XmlHint(XNOINLINE);
+		private static readonly XmlHint CONST_INLINE = new XmlHint(XINLINE);
+		private static readonly XmlHint CONST_NOATTR = new XmlHint(XNOATTR);
+		private static readonly XmlHint CONST_DEFAULTTYPEVALUE = new XmlHint(XDEFAULTTYPEVALUE);
 
 		/// <summary>
-		/// Variant tags; the singleton constructors above use these same numbers, so changing a tag
-		/// here needs the matching literal changed there.
+		/// Variant tags, also used by the singleton constructors above.
 		/// </summary>
 		private const int XCONVERSION = 0;
 		private const int XRENAME = 1;

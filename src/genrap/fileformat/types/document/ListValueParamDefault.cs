@@ -62,7 +62,7 @@ namespace genrap.fileformat.types.document
 		public static ListValueParamDefault createVal(ValueFromList value)
 		{
 			// Passes the literal 0, which is VVAL.
-			return new ListValueParamDefault(0, value);
+			return new ListValueParamDefault(VVAL, value);
 		}
 
 

@@ -355,17 +355,17 @@ namespace genrap.geom.data.expr {
                 this.arrLimits = arrLimits;
                 this.dmk = dmk;
                 this.sdd = sdd;
-                state = 3;
+                state = ARRAY;
                 this.exprsText = exprsText;
             }
 
             public static DataAccessor.Array mkEmptyDataArray(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd) {
-                DataAccessor.Array array = new DataAccessor.Array(5, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
+                DataAccessor.Array array = new DataAccessor.Array(EMPTY_DATA, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
                 return array;
             }
 
             public static DataAccessor.Array mkMoreDataArray(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd) {
-                DataAccessor.Array array = new DataAccessor.Array(4, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
+                DataAccessor.Array array = new DataAccessor.Array(MORE_DATA, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
                 return array;
             }
 
@@ -384,12 +384,12 @@ namespace genrap.geom.data.expr {
             }
             
             public static DataAccessor.Array mkErrorInDataArray(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd) {
-                DataAccessor.Array array = new DataAccessor.Array(1, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
+                DataAccessor.Array array = new DataAccessor.Array(ERROR_IN_DATA, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
                 return array;
             }
             
             public static DataAccessor.Array mkShowFormulasArray(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd, genrap.reportschema.ExprsText exprsText) {
-                DataAccessor.Array array = new DataAccessor.Array(2, dmk, sdd, exprsText);
+                DataAccessor.Array array = new DataAccessor.Array(SHOW_FORMULAS, dmk, sdd, exprsText);
                 return array;
             }
 
@@ -400,10 +400,10 @@ namespace genrap.geom.data.expr {
             public virtual int size() {
                 genrap.geom.intf.types.DataModeKind kind;
                 int count;
-                if (state == 2 || state == 4) {
+                if (state == SHOW_FORMULAS || state == MORE_DATA) {
                     count = 1;
                 }
-                else if (state == 1 || state == 5 || state == 3 && arr.size() == 0) {
+                else if (state == ERROR_IN_DATA || state == EMPTY_DATA || state == ARRAY && arr.size() == 0) {
                     kind = dmk;
                     if (kind.isNormal()) {
                         count = 1;
@@ -426,19 +426,19 @@ namespace genrap.geom.data.expr {
             
             public virtual DataAccessor @get(int ix) {
                 DataAccessor accessor;
-                if (state == 1) {
+                if (state == ERROR_IN_DATA) {
                     accessor = DataAccessor.mkErrorInData(dmk, sdd);
                 }
-                else if (state == 5) {
+                else if (state == EMPTY_DATA) {
                     accessor = DataAccessor.mkEmptyData(dmk, sdd);
                 }
-                else if (state == 2) {
+                else if (state == SHOW_FORMULAS) {
                     accessor = DataAccessor.mkShowFormulas(dmk, sdd, exprsText);
                 }
-                else if (state == 4) {
+                else if (state == MORE_DATA) {
                     accessor = DataAccessor.mkMoreData(dmk, sdd);
                 }
-                else if (state == 3) {
+                else if (state == ARRAY) {
                     // The index of the extra trailing row is arr.size(), and it yields a more-data
                     // accessor, not a record.
                     if (arrLimits.getMoreData() && ix >= arr.size()) {

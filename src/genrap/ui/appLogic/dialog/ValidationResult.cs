@@ -31,27 +31,26 @@ public class ValidationResult
     
     public static ValidationResult createValid(object result)
     {
-        // The literal must match VALID; the same goes for 1, 2 and 3 in the other factories.
-        ValidationResult ret = new ValidationResult(result, 0);
+        ValidationResult ret = new ValidationResult(result, VALID);
         return ret;
     }
     
     public static ValidationResult createSemInvalid(object result)
     {
-        ValidationResult ret = new ValidationResult(result, 1);
+        ValidationResult ret = new ValidationResult(result, SEM_INVALID);
         return ret;
     }
     
     public static ValidationResult createSynInvalid(Invalid result)
     {
-        ValidationResult ret = new ValidationResult(result, 2);
+        ValidationResult ret = new ValidationResult(result, SYN_INVALID);
         return ret;
     }
     
     public static ValidationResult createIgnored()
     {
         // Ignored carries no value, so none of the as methods applies to it.
-        ValidationResult ret = new ValidationResult(3);
+        ValidationResult ret = new ValidationResult(IGNORED);
         return ret;
     }
     
@@ -88,7 +87,7 @@ public class ValidationResult
     {
         int currentVariant = variant;
         int validFlag;
-        if (currentVariant == 0)
+        if (currentVariant == VALID)
             validFlag = 1;
         else
             validFlag = 0;
@@ -98,19 +97,19 @@ public class ValidationResult
     
     public virtual bool isIgnored()
     {
-        bool ret = (variant == 3)?true:false;
+        bool ret = (variant == IGNORED)?true:false;
         return ret;
     }
     
     public virtual bool isSynInvalid()
     {
-        bool ret = (variant == 2)?true:false;
+        bool ret = (variant == SYN_INVALID)?true:false;
         return ret;
     }
     
     public virtual bool isSemInvalid()
     {
-        bool ret = (variant == 1)?true:false;
+        bool ret = (variant == SEM_INVALID)?true:false;
         return ret;
     }
 }
