@@ -246,20 +246,20 @@ namespace genrap.pdfgenerator.fonts {
                             }
                             // Bit 1 means the arguments are two words (4 bytes) rather than two
                             // bytes.
-                            if ((flags & 1) != 0) {
+                            if ((flags & ARG_1_AND_2_ARE_WORDS) != 0) {
                                 reader.skipBytes(4);
                             } else {
                                 reader.skipBytes(2);
                             }
                             // The scale takes 2, 4 or 8 bytes depending on whether it is a single
                             // scale, an x/y scale or a 2x2 matrix.
-                            if ((flags & 8) != 0) {
+                            if ((flags & WE_HAVE_A_SCALE) != 0) {
                                 reader.skipBytes(2);
                             } else {
-                                if ((flags & 64) != 0) {
+                                if ((flags & WE_HAVE_AN_X_AND_Y_SCALE) != 0) {
                                     reader.skipBytes(4);
                                 } else {
-                                    if ((flags & 128) != 0) {
+                                    if ((flags & WE_HAVE_A_TWO_BY_TWO) != 0) {
                                         reader.skipBytes(8);
                                     }
                                 }

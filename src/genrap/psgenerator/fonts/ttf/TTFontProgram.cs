@@ -262,7 +262,7 @@ namespace genrap.psgenerator.fonts.ttf
                             }
                             // Arguments take two words when ARG_1_AND_2_ARE_WORDS is set,
                             // otherwise two bytes.
-                            if ((num4 & 1) != 0)
+                            if ((num4 & ARG_1_AND_2_ARE_WORDS) != 0)
                             {
                                 this.reader.skipBytes(4);
                             }
@@ -272,20 +272,20 @@ namespace genrap.psgenerator.fonts.ttf
                             }
                             // Skips the transform: one scale (2 bytes), separate x and y scales
                             // (4), or a 2x2 matrix (8).
-                            if ((num4 & 8) != 0)
+                            if ((num4 & WE_HAVE_A_SCALE) != 0)
                             {
                                 this.reader.skipBytes(2);
                             }
-                            else if ((num4 & 0x40) != 0)
+                            else if ((num4 & WE_HAVE_AN_X_AND_Y_SCALE) != 0)
                             {
                                 this.reader.skipBytes(4);
                             }
-                            else if ((num4 & 0x80) != 0)
+                            else if ((num4 & WE_HAVE_A_TWO_BY_TWO) != 0)
                             {
                                 this.reader.skipBytes(8);
                             }
                         }
-                        while ((num4 & 0x20) != 0);
+                        while ((num4 & MORE_COMPONENTS) != 0);
                     }
                 }
             }
