@@ -90,7 +90,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 			for (int k = 0; k < (a).Length; k += 1)
 			{
 				int arrk = ArabicForms.getCharForm(f, bef, (a)[k], ArabicForms.tryBefore(a, k));
-				if (arrk == 0)
+				if (arrk == NO)
 				{
 					ArabicForms.goBackward(a, f, arr, k);
 				}
@@ -118,17 +118,17 @@ namespace genrap.geom.layout.translator.ligaturizer
 			{
 				if (f.tryGetBegin(ch) != null)
 				{
-					result = 4;
+					result = BEG;
 				}
 				else
 				{
 					if (f.tryGetIsolated(ch) != null)
 					{
-						result = 1;
+						result = ISO;
 					}
 					else
 					{
-						result = 0;
+						result = NO;
 					}
 				}
 			}
@@ -136,17 +136,17 @@ namespace genrap.geom.layout.translator.ligaturizer
 			{
 				if (ArabicForms.tryGetMedial(f, ch, beforeOrNull) != null)
 				{
-					result = 3;
+					result = MED;
 				}
 				else
 				{
 					if (f.tryGetFinal(ch) != null)
 					{
-						result = 2;
+						result = FIN;
 					}
 					else
 					{
-						result = 0;
+						result = NO;
 					}
 				}
 			}
@@ -176,31 +176,31 @@ namespace genrap.geom.layout.translator.ligaturizer
 		private static bool getNextIso(int argI)
 		{
 			bool result;
-			if (argI == 0)
+			if (argI == NO)
 			{
 				result = true;
             }
 			else
 			{
-				if (argI == 4)
+				if (argI == BEG)
 				{
 					result = false;
                 }
 				else
 				{
-					if (argI == 1)
+					if (argI == ISO)
 					{
 						result = true;
                     }
 					else
 					{
-						if (argI == 3)
+						if (argI == MED)
 						{
 							result = false;
                         }
 						else
 						{
-							if (argI != 2)
+							if (argI != FIN)
 							{
 								throw GeomErr.err();
                             }
@@ -240,42 +240,42 @@ namespace genrap.geom.layout.translator.ligaturizer
 			{
 				argI = arr[b];
 
-				if (argI == 1)
+				if (argI == ISO)
 				{
 					break;
                 }
 
-				if (argI == 2)
+				if (argI == FIN)
 				{
 					break;
                 }
 
-				if (argI == 0)
+				if (argI == NO)
 				{
 					break;
                 }
 
 				char ch = (a)[b];
 
-				if (argI == 4)
+				if (argI == BEG)
 				{
 					if (f.tryGetIsolated(ch) != null)
 					{
-						arr[b] = 1;
+						arr[b] = ISO;
                     }
 					else
 					{
-						arr[b] = 0;
+						arr[b] = NO;
                     }
 
 					break;
                 }
 
-				if (argI == 3)
+				if (argI == MED)
 				{
 					if (f.tryGetFinal(ch) != null)
 					{
-						arr[b] = 2;
+						arr[b] = FIN;
 
 						break;
 					}
@@ -284,11 +284,11 @@ namespace genrap.geom.layout.translator.ligaturizer
 					// plain and the walk goes on to the character before it.
 					if (f.tryGetIsolated(ch) != null)
 					{
-						arr[b] = 1;
+						arr[b] = ISO;
 					}
 					else
 					{
-						arr[b] = 0;
+						arr[b] = NO;
 					}
 				}
 			}
@@ -307,27 +307,27 @@ namespace genrap.geom.layout.translator.ligaturizer
 				int argI = arg[i];
 				char ch = (a)[i];
 
-				if (argI == 0)
+				if (argI == NO)
                 {
 					Object tempObj1 = stringBuilder.Append(ch);
                 }
 
-				if (argI == 4)
+				if (argI == BEG)
                 {
 					Object tempObj = stringBuilder.Append(f.tryGetBegin(ch));
                 }
 
-				if (argI == 1)
+				if (argI == ISO)
                 {
 					Object tempObj2 = stringBuilder.Append(f.tryGetIsolated(ch));
                 }
 
-				if (argI == 3)
+				if (argI == MED)
                 {
 					Object tempObj3 = stringBuilder.Append(ArabicForms.tryGetMedial(f, ch, ArabicForms.tryBefore(a, i)));
                 }
 
-				if (argI == 2)
+				if (argI == FIN)
                 {
 					Object tempObj4 = stringBuilder.Append(f.tryGetFinal(ch));
 				}
