@@ -1298,9 +1298,8 @@ namespace genrap.ui.appLogic.filter {
             public virtual object filter(object o) {
                 genrap.ui.appLogic.filter.types.BasicFilterM filter = ((genrap.ui.appLogic.filter.types.IdBasicFilterM)(o)).getFilter();
                 string label = this.labelFun.getFilterName(filter.getArg());
-                // The literal 70 here is the same limit as MAX_LABEL_LENGTH.
-                if ((com.ms.vjsharp.lang.StringImpl.length(label) > 70)) {
-                    label = com.ms.vjsharp.lang.StringImpl.concat(com.ms.vjsharp.lang.StringImpl.substring(label, 0, (70 - 2)), "...");
+                if ((com.ms.vjsharp.lang.StringImpl.length(label) > MAX_LABEL_LENGTH)) {
+                    label = com.ms.vjsharp.lang.StringImpl.concat(com.ms.vjsharp.lang.StringImpl.substring(label, 0, (MAX_LABEL_LENGTH - 2)), "...");
                 }
                 object result_ = label;
                 return result_;

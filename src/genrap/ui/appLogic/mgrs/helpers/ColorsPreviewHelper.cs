@@ -46,7 +46,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 		{
 			System.Int32 xBorderSpace = 7;
 			System.Int32 yBorderSpace = 6;
-			for (System.Int32 i = 0; i < 8; i++)
+			for (System.Int32 i = 0; i < NUMBER_OF_COLORS; i++)
 			{
 				// Slots past the end of the user's palette are filled with the window colour, so
 				// the strip always shows eight squares and an empty palette gives eight squares
