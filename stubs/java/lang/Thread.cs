@@ -145,7 +145,7 @@ namespace java.lang
 				return ThreadPriority.Lowest;
 			if (p <= 4)
 				return ThreadPriority.BelowNormal;
-			if (p == 5)
+			if (p == NORM_PRIORITY)
 				return ThreadPriority.Normal;
 			if (p <= 7)
 				return ThreadPriority.AboveNormal;
