@@ -36,7 +36,7 @@ namespace genrap.logic.intf.appliers {
 
 		/// <summary>
 		/// The variant number is the only thing that tells the commands apart. Each factory
-		/// hard-codes its own number, and no two factories share one. Renumbering or reusing a
+		/// passes its own number, and no two factories share one. Renumbering or reusing a
 		/// number makes two different commands indistinguishable to anything that switches on it.
 		/// </summary>
 		private readonly int variant;
@@ -82,18 +82,18 @@ namespace genrap.logic.intf.appliers {
 		static readonly LogicCmd CONST_CUT = new LogicCmd(87);
 		static readonly LogicCmd CONST_PROCESSDELETE = new LogicCmd(89);
 		static readonly LogicCmd CONST_PROCESSBACKSPACE = new LogicCmd(90);
-		static readonly LogicCmd CONST_CLOSE = new LogicCmd(120);
-		static readonly LogicCmd CONST_EXPANDOUTER = new LogicCmd(121);
-		static readonly LogicCmd CONST_EXPANDINNER = new LogicCmd(122);
-		static readonly LogicCmd CONST_GROUPBYEXPRS = new LogicCmd(123);
-		static readonly LogicCmd CONST_GROUPBYENTITY = new LogicCmd(124);
-		static readonly LogicCmd CONST_UNGROUP = new LogicCmd(125);
-		static readonly LogicCmd CONST_ADDGROUPITEMBYEXPR = new LogicCmd(126);
-		static readonly LogicCmd CONST_ADDGROUPITEMBYENTITY = new LogicCmd(127);
-		static readonly LogicCmd CONST_REMOVEGROUPITEM = new LogicCmd(128);
-		static readonly LogicCmd CONST_CHANGECHARTINTOGRID = new LogicCmd(144);
-		static readonly LogicCmd CONST_RESETRENDERING = new LogicCmd(151);
-		static readonly LogicCmd CONST_EXPANDAGGREGATION = new LogicCmd(155);
+		static readonly LogicCmd CONST_CLOSE = new LogicCmd(Close);
+		static readonly LogicCmd CONST_EXPANDOUTER = new LogicCmd(ExpandOuter);
+		static readonly LogicCmd CONST_EXPANDINNER = new LogicCmd(ExpandInner);
+		static readonly LogicCmd CONST_GROUPBYEXPRS = new LogicCmd(GroupByExprs);
+		static readonly LogicCmd CONST_GROUPBYENTITY = new LogicCmd(GroupByEntity);
+		static readonly LogicCmd CONST_UNGROUP = new LogicCmd(Ungroup);
+		static readonly LogicCmd CONST_ADDGROUPITEMBYEXPR = new LogicCmd(AddGroupItemByExpr);
+		static readonly LogicCmd CONST_ADDGROUPITEMBYENTITY = new LogicCmd(AddGroupItemByEntity);
+		static readonly LogicCmd CONST_REMOVEGROUPITEM = new LogicCmd(RemoveGroupItem);
+		static readonly LogicCmd CONST_CHANGECHARTINTOGRID = new LogicCmd(ChangeChartIntoGrid);
+		static readonly LogicCmd CONST_RESETRENDERING = new LogicCmd(ResetRendering);
+		static readonly LogicCmd CONST_EXPANDAGGREGATION = new LogicCmd(ExpandAggregation);
 
 		/// <summary>
 		/// This builds a payloadless variant. Only the shared constants above use it, so each
@@ -879,35 +879,35 @@ namespace genrap.logic.intf.appliers {
 		// Variant "NewFolder" factory method
 
 		public static LogicCmd createNewFolder(NewFolderCmd value) {
-			return new LogicCmd(104, value);
+			return new LogicCmd(AddFolder, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "SetFolderName" factory method
 
 		public static LogicCmd createSetFolderName(SetFolderNameCmd value) {
-			return new LogicCmd(105, value);
+			return new LogicCmd(RenameFolder, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "RemoveFolders" factory method
 
 		public static LogicCmd createRemoveFolders(UFFolderArray value) {
-			return new LogicCmd(106, value);
+			return new LogicCmd(RemoveFolders, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "MoveToFolder" factory method
 
 		public static LogicCmd createMoveToFolder(MoveToFolderCmd value) {
-			return new LogicCmd(107, value);
+			return new LogicCmd(MoveToFolder, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "UpdateFolderForUFExpr" factory method
 
 		public static LogicCmd createUpdateFolderForUFExpr(UpdateFolderForUFExprCmd value) {
-			return new LogicCmd(108, value);
+			return new LogicCmd(UpdateFolderForUFExpr, value);
 		}
 
 		// --------------------------------------------------------------
@@ -916,77 +916,77 @@ namespace genrap.logic.intf.appliers {
 		public static LogicCmd createRemoveUserDefRels(genrap.logic.intf.types.StringArray value) {
 			// Removing relations and removing entities both take a StringArray. The variants are
 			// 109 and 114.
-			return new LogicCmd(109, value);
+			return new LogicCmd(RemoveUserDefRels, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "SetUserDefRel" factory method
 
 		public static LogicCmd createSetUserDefRel(UFUserDefRel value) {
-			return new LogicCmd(110, value);
+			return new LogicCmd(ModifyUserDefRel, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "PutUserDefEnt" factory method
 
 		public static LogicCmd createPutUserDefEnt(UFUserDefEnt value) {
-			return new LogicCmd(111, value);
+			return new LogicCmd(PutUserDefEnt, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "PutUserDefEntExt" factory method
 
 		public static LogicCmd createPutUserDefEntExt(PutUserDefEntExt value) {
-			return new LogicCmd(112, value);
+			return new LogicCmd(PutUserDefEntExt, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "EditEntFilter" factory method
 
 		public static LogicCmd createEditEntFilter(EditFilterEnt value) {
-			return new LogicCmd(113, value);
+			return new LogicCmd(EditEntFilter, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "RemoveUserDefEnts" factory method
 
 		public static LogicCmd createRemoveUserDefEnts(genrap.logic.intf.types.StringArray value) {
-			return new LogicCmd(114, value);
+			return new LogicCmd(RemoveUserDefEnts, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "PutUserDefKeys" factory method
 
 		public static LogicCmd createPutUserDefKeys(UFDefKey value) {
-			return new LogicCmd(115, value);
+			return new LogicCmd(PutUserDefKeys, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "SetPrivileges" factory method
 
 		public static LogicCmd createSetPrivileges(SchemaPrivileges value) {
-			return new LogicCmd(116, value);
+			return new LogicCmd(SetPrivileges, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "SetViewportWindow" factory method
 
 		public static LogicCmd createSetViewportWindow(ViewportWindow value) {
-			return new LogicCmd(117, value);
+			return new LogicCmd(SetViewportWindow, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "InitState" factory method
 
 		public static LogicCmd createInitState(InitStateCmd value) {
-			return new LogicCmd(118, value);
+			return new LogicCmd(InitState, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "InitUfs" factory method
 
 		public static LogicCmd createInitUfs(UFSchema value) {
-			return new LogicCmd(119, value);
+			return new LogicCmd(InitUfs, value);
 		}
 
 		// --------------------------------------------------------------
@@ -1058,35 +1058,35 @@ namespace genrap.logic.intf.appliers {
 		public static LogicCmd createGroupByMultipleItems(GroupByExpr value) {
 			// GroupByExpr is the payload for three variants: 129, 130 and 159. The number alone
 			// decides whether it means grouping, a base-ref change or duplicate detection.
-			return new LogicCmd(129, value);
+			return new LogicCmd(GroupByMultipleItems, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "ChangeBaseRefGroupByExpr" factory method
 
 		public static LogicCmd createChangeBaseRefGroupByExpr(GroupByExpr value) {
-			return new LogicCmd(130, value);
+			return new LogicCmd(ChangeBaseRefGroupByExpr, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "ChangePageSize" factory method
 
 		public static LogicCmd createChangePageSize(PageDim value) {
-			return new LogicCmd(131, value);
+			return new LogicCmd(ChangePageSize, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "Find" factory method
 
 		public static LogicCmd createFind(SearchParams value) {
-			return new LogicCmd(132, value);
+			return new LogicCmd(Find, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "ViewportCmd" factory method
 
 		public static LogicCmd createViewportCmd(ViewportCmd value) {
-			return new LogicCmd(133, value);
+			return new LogicCmd(ViewportCmd, value);
 		}
 
 		// --------------------------------------------------------------
@@ -1095,14 +1095,14 @@ namespace genrap.logic.intf.appliers {
 		public static LogicCmd createScrollLogY(long value) {
 			// The scroll amount is boxed into a java.lang.Long. Zero and negative amounts pass
 			// through unchanged, since no range is checked here.
-			return new LogicCmd(134, new java.lang.Long(value));
+			return new LogicCmd(ScrollLogY, new java.lang.Long(value));
 		}
 
 		// --------------------------------------------------------------
 		// Variant "SetViewSize" factory method
 
 		public static LogicCmd createSetViewSize(SetViewSizeAppCmd value) {
-			return new LogicCmd(135, value);
+			return new LogicCmd(SetViewSize, value);
 		}
 
 		// --------------------------------------------------------------
@@ -1111,7 +1111,7 @@ namespace genrap.logic.intf.appliers {
 		public static LogicCmd createIncPageNo(int value) {
 			// The increment is boxed into a java.lang.Integer. No range is checked here, so zero
 			// and negative increments are accepted as they are.
-			return new LogicCmd(136, new java.lang.Integer(value));
+			return new LogicCmd(IncPageNo, new java.lang.Integer(value));
 		}
 
 		// --------------------------------------------------------------
@@ -1120,14 +1120,14 @@ namespace genrap.logic.intf.appliers {
 		public static LogicCmd createSetPageNo(int value) {
 			// The page number is boxed into a java.lang.Integer without any bounds check.
 			// Out-of-range pages are left for whoever handles the command.
-			return new LogicCmd(137, new java.lang.Integer(value));
+			return new LogicCmd(SetPageNo, new java.lang.Integer(value));
 		}
 
 		// --------------------------------------------------------------
 		// Variant "SetZoom" factory method
 
 		public static LogicCmd createSetZoom(Zoom value) {
-			return new LogicCmd(138, value);
+			return new LogicCmd(SetZoom, value);
 		}
 
 		// --------------------------------------------------------------
@@ -1136,35 +1136,35 @@ namespace genrap.logic.intf.appliers {
 		public static LogicCmd createApplyTableGridCellMarginModify(MarginModify value) {
 			// This reuses the MarginModify payload type from ChangeMargins, variant 23. The
 			// variant number, 139, is what marks it as applying to table grid cells.
-			return new LogicCmd(139, value);
+			return new LogicCmd(ApplyTableGridCellMarginModify, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "ChangeTableGridColsWidth" factory method
 
 		public static LogicCmd createChangeTableGridColsWidth(RSColsWidth value) {
-			return new LogicCmd(140, value);
+			return new LogicCmd(ChangeTableGridColsWidth, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "ChangePageSetup" factory method
 
 		public static LogicCmd createChangePageSetup(PageSetup value) {
-			return new LogicCmd(141, value);
+			return new LogicCmd(ChangePageSetup, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "ChangeSimpleDataDict" factory method
 
 		public static LogicCmd createChangeSimpleDataDict(SimpleDataDict value) {
-			return new LogicCmd(142, value);
+			return new LogicCmd(ChangeSimpleDataDict, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "ChangeGridIntoChart" factory method
 
 		public static LogicCmd createChangeGridIntoChart(ChangeGridIntoChart value) {
-			return new LogicCmd(143, value);
+			return new LogicCmd(ChangeGridIntoChart, value);
 		}
 
 		// --------------------------------------------------------------
@@ -1178,14 +1178,14 @@ namespace genrap.logic.intf.appliers {
 		// Variant "SetImageScale" factory method
 
 		public static LogicCmd createSetImageScale(ImageScale value) {
-			return new LogicCmd(145, value);
+			return new LogicCmd(SetImageScale, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "AddExpression" factory method
 
 		public static LogicCmd createAddExpression(AddExpressionCmd value) {
-			return new LogicCmd(146, value);
+			return new LogicCmd(AddExpression, value);
 		}
 
 		// --------------------------------------------------------------
@@ -1194,28 +1194,28 @@ namespace genrap.logic.intf.appliers {
 		public static LogicCmd createSelectExpression(string value) {
 			// The expression string must be non-null. An empty string passes the constructor
 			// check.
-			return new LogicCmd(147, value);
+			return new LogicCmd(SelectExpression, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "DoInsertPageNumberProc" factory method
 
 		public static LogicCmd createDoInsertPageNumberProc(DoInsertPageNumberProcCmd value) {
-			return new LogicCmd(148, value);
+			return new LogicCmd(DoInsertPageNumberProc, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "SetVisualFlags" factory method
 
 		public static LogicCmd createSetVisualFlags(genrap.config.VisualFlags value) {
-			return new LogicCmd(149, value);
+			return new LogicCmd(SetVisualFlags, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "InsertConstDate" factory method
 
 		public static LogicCmd createInsertConstDate(InsertConstDateCmd value) {
-			return new LogicCmd(150, value);
+			return new LogicCmd(InsertConstDate, value);
 		}
 
 		// --------------------------------------------------------------
@@ -1229,21 +1229,21 @@ namespace genrap.logic.intf.appliers {
 		// Variant "ApplyRenderingStep" factory method
 
 		public static LogicCmd createApplyRenderingStep(RenderingStep value) {
-			return new LogicCmd(152, value);
+			return new LogicCmd(ApplyRenderingStep, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "ChangeUfnProperties" factory method
 
 		public static LogicCmd createChangeUfnProperties(UFPropertyArray value) {
-			return new LogicCmd(153, value);
+			return new LogicCmd(ChangeUfnProperties, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "ChangeRowHeight" factory method
 
 		public static LogicCmd createChangeRowHeight(RSRowsHeight value) {
-			return new LogicCmd(154, value);
+			return new LogicCmd(ChangeRowHeight, value);
 		}
 
 		// --------------------------------------------------------------
@@ -1259,21 +1259,21 @@ namespace genrap.logic.intf.appliers {
 		// Variant "DetectGap" factory method
 
 		public static LogicCmd createDetectGap(DetectGapCmd value) {
-			return new LogicCmd(156, value);
+			return new LogicCmd(DetectGap, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "Stratification" factory method
 
 		public static LogicCmd createStratification(StratificationCmd value) {
-			return new LogicCmd(157, value);
+			return new LogicCmd(Stratification, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "StratificationDate" factory method
 
 		public static LogicCmd createStratificationDate(StratificationDateCmd value) {
-			return new LogicCmd(158, value);
+			return new LogicCmd(StratificationDate, value);
 		}
 
 		// --------------------------------------------------------------
@@ -1282,21 +1282,21 @@ namespace genrap.logic.intf.appliers {
 		public static LogicCmd createDetectDuplicate(GroupByExpr value) {
 			// This shares the GroupByExpr payload with the grouping variants. Only the number 159
 			// separates it from them.
-			return new LogicCmd(159, value);
+			return new LogicCmd(DetectDuplicate, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "BenfordAnalysis" factory method
 
 		public static LogicCmd createBenfordAnalysis(BenfordAnalysisCmd value) {
-			return new LogicCmd(160, value);
+			return new LogicCmd(BenfordAnalysis, value);
 		}
 
 		// --------------------------------------------------------------
 		// Variant "InsertInitReport" factory method
 
 		public static LogicCmd createInsertInitReport(InsertInitReportCmd value) {
-			return new LogicCmd(161, value);
+			return new LogicCmd(InsertInitReport, value);
 		}
 
 		// --------------------------------------------------------------
@@ -1305,7 +1305,7 @@ namespace genrap.logic.intf.appliers {
 		public static LogicCmd createEditUnionEnt(EditUnionEnt value) {
 			// This is currently the highest variant number in use. A new variant must take a
 			// number not used by any factory here.
-			return new LogicCmd(162, value);
+			return new LogicCmd(EditUnionEnt, value);
 		}
 
 		// --------------------------------------------------------------
