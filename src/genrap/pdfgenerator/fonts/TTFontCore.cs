@@ -93,9 +93,8 @@ namespace genrap.pdfgenerator.fonts {
         /// </summary>
         public virtual java.lang.Integer tryGetWidth(int uCode) {
             lock(@lock) {
-                // Character type 6 is NON_SPACING_MARK. Such marks take no advance width, whatever
-                // the font says.
-                if (java.lang.Character.getType((char) uCode) == 6) {
+                // Non-spacing marks take no advance width, whatever the font says.
+                if (java.lang.Character.getType((char) uCode) == java.lang.Character.NON_SPACING_MARK) {
                     return new java.lang.Integer(0);
                 }
                 int index = cmap.getGlyphIndex(uCode);
@@ -111,7 +110,7 @@ namespace genrap.pdfgenerator.fonts {
         /// </summary>
         public virtual java.lang.Integer tryGetPtWidth(int uCode) {
             lock(@lock) {
-                if (java.lang.Character.getType((char) uCode) == 6) {
+                if (java.lang.Character.getType((char) uCode) == java.lang.Character.NON_SPACING_MARK) {
                     return new java.lang.Integer(0);
                 }
                 int index = cmap.getGlyphIndex(uCode);
