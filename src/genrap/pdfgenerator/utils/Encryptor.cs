@@ -171,7 +171,7 @@ public class Encryptor {
 	}
 
 	private sbyte[] processRC4(sbyte[] key, int keyLength, sbyte[] pt, int ptOff, int ptLength) {
-		sbyte[] s = new sbyte[256];
+		sbyte[] s = new sbyte[RC4_S_SIZE];
 		int i, j, ii;
 		sbyte bb;
 		int x = 0;

@@ -567,7 +567,7 @@ namespace genrap.ui.appLogic.filter {
       compPanel.add(label,ImmOption.createNone());
       // The filter lists scroll inside a fixed 530 by 295 area, while the label above them stays
       // visible.
-      CompHandle scrollHandle = this.cFactory.createScrollPanel(filtersPanel.getHandle(),530,295,false);
+      CompHandle scrollHandle = this.cFactory.createScrollPanel(filtersPanel.getHandle(),SCROLL_PANEL_WIDTH,SCROLL_PANEL_HEIGHT,false);
       compPanel.add(scrollHandle,ImmOption.createNone());
       return compPanel.getHandle();
     }

@@ -19,14 +19,14 @@ namespace genrap.geom.converter.rtf.utils
 		{
 			// The length goes from cm to inches to twips, rounded half up. For example, 2.54 cm
 			// gives 1440 and 1 cm gives 567.
-			int a = (int)Math.Floor(LengthHelper.calcCm(l) / CM_PER_INCH * 1440 + 0.5);
+			int a = (int)Math.Floor(LengthHelper.calcCm(l) / CM_PER_INCH * TWIPS_PER_INCH + 0.5);
 			return a;
 		}
 
 		public static Length twipsToLength(long l)
 		{
 			// No rounding is done here. For example, 1440 twips gives 2.54 cm.
-			Length a = LengthHelper.createCm(l * CM_PER_INCH / 1440);
+			Length a = LengthHelper.createCm(l * CM_PER_INCH / TWIPS_PER_INCH);
 			return a;
 		}
 

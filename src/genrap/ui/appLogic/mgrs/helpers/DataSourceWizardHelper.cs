@@ -101,7 +101,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 		{
 			// Both paths are cut to at most 50 characters so that long URIs do not stretch the
 			// description.
-			string str = ( printDSName ? C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserXml()).get()) + DataSourceWizardHelper.CL : "" ) + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserUri()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getUri(), 50) + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserXsd()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getXsd(), 50);
+			string str = ( printDSName ? C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserXml()).get()) + DataSourceWizardHelper.CL : "" ) + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserUri()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getUri(), MAX_PATH_SIZE) + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserXsd()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getXsd(), MAX_PATH_SIZE);
 			return str;
 		}
 
@@ -110,7 +110,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 		{
 			// The kind label comes from the title labels, not the other labels that the remaining
 			// kinds use.
-			string str = ( printDSName ? C.genCastToString(dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getLotusDataSource()).get()) + DataSourceWizardHelper.CL : "" ) + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserLotusFile()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getDbFileName(), 50) + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserLotusServer()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getServerName(), 50);
+			string str = ( printDSName ? C.genCastToString(dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getLotusDataSource()).get()) + DataSourceWizardHelper.CL : "" ) + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserLotusFile()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getDbFileName(), MAX_PATH_SIZE) + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserLotusServer()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getServerName(), MAX_PATH_SIZE);
 			return str;
 		}
 

@@ -135,7 +135,7 @@ namespace genrap.ui.compLib.dotnet.comps
 				this.selSetter = selSetter;
 				// The arrow strip is LIST_BUTTON_WIDTH wide; the panel adds 21 for the button,
 				// giving the fixed panel width of 32.
-				Size = new Size(11, 21); // precisely 11 not 32
+				Size = new Size(LIST_BUTTON_WIDTH, 21); // precisely 11 not 32
 
 				SetStyle(ControlStyles.UserPaint, true);
 				SetStyle(ControlStyles.DoubleBuffer, true);
