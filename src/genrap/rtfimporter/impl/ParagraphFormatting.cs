@@ -299,7 +299,7 @@ public class ParagraphFormatting
         complex = StdComplexHelper.setParStyles(complex, StandardDestinationProcessor.getDefaultParagraphStyles());
         complex = complex.setState(complex.getState().setFirstIndent(LengthHelper.createZero()));
         complex = complex.setState(complex.getState().setLeftMargin(LengthHelper.createZero()));
-        complex = complex.setState(complex.getState().setLineSpacingValue(TwipsHelper.twipsToLength(240)));
+        complex = complex.setState(complex.getState().setLineSpacingValue(TwipsHelper.twipsToLength(TwipsHelper.DEFAULT_LINES_SPACE)));
         complex = complex.setState(complex.getState().setLineSpacingMultiple(true));
         // TabArray
         complex = complex.setState(complex.getState().setTabIndex(0));
