@@ -517,17 +517,17 @@ namespace genrap.odl_common
 		/// </summary>
 		public static odl_common.types.StringNullOrError computeE()
 		{
-			ocean.common.BigNum value = ocean.common.BigNum.fromDouble(2.718281828459045D);
+			ocean.common.BigNum value = ocean.common.BigNum.fromDouble(System.Math.E);
 			odl_common.types.StringNullOrError result = odl_common.types.StringNullOrError.createString(ocean.common.BigNum.toStringDecimal(value));
 			return result;
 		}
 
 		/// <summary>
-		/// As with computeE, precision is limited to what a double literal holds.
+		/// As with computeE, precision is limited to what a double holds.
 		/// </summary>
 		public static odl_common.types.StringNullOrError computePi()
 		{
-			ocean.common.BigNum value = ocean.common.BigNum.fromDouble(3.141592653589793D);
+			ocean.common.BigNum value = ocean.common.BigNum.fromDouble(System.Math.PI);
 			odl_common.types.StringNullOrError result = odl_common.types.StringNullOrError.createString(ocean.common.BigNum.toStringDecimal(value));
 			return result;
 		}

@@ -298,7 +298,7 @@ namespace genrap.psgenerator.elements {
         private void generateRotatedCmds(Page page, DrawRotatedCmds rCmds) {
             Document self = this;
             // The angle is converted from degrees to radians, e.g. 90 becomes about 1.5708.
-            page.addRotation(psDim.convXCoord(rCmds.getRotatex()), psDim.convYCoord(rCmds.getRotatey()), rCmds.getAngle() * 3.1415926535897931 / 180.0);
+            page.addRotation(psDim.convXCoord(rCmds.getRotatex()), psDim.convYCoord(rCmds.getRotatey()), rCmds.getAngle() * System.Math.PI / 180.0);
             DrawCmds cmds = rCmds.getCmds();
             // The nested commands are drawn inside the rotation, and the restore call must pair
             // with the addRotation call made above.
