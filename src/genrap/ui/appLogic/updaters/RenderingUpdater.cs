@@ -105,9 +105,9 @@ namespace genrap.ui.appLogic.updaters {
 				this.@lock = new ocean.common.Monitor();
 				this.sleep = true;
 				this.kill = false;
-				// Priority 1 is the lowest thread priority, so rendering yields to the UI and
-				// other work.
-				this.setPriority(1);
+				// Rendering runs at the lowest thread priority, so it yields to the UI and other
+				// work.
+				this.setPriority(MIN_PRIORITY);
 				this.setName("RenderingUpdater");
 				this.render = render;
 			}

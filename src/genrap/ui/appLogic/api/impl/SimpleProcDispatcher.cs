@@ -65,8 +65,7 @@ namespace genrap.ui.appLogic.api.impl
 		public SimpleProcDispatcher(string name) : base()
 		{
 			this.name = name;
-			// Priority 1 is the lowest Java thread priority.
-			this.priority = 1;
+			this.priority = Thread.MIN_PRIORITY;
 		}
 
 		public virtual void postProc(Proc proc)
