@@ -594,7 +594,7 @@ namespace genrap.ui.appLogic.mgrs
 				if (ChartDialogHelper.isLineChart(ci.getType()))
 					colorPanel = null;
 				else
-					colorPanel = lineMgr.createColorControl(105);
+					colorPanel = lineMgr.createColorControl(ChartDialogHelper.COMBO_COLOR_WIDTH);
 
 				DialogContent content = b.createPropertiesPanel(line, fillSM, fontDialog, lineMgr.createThicknessControl(), colorPanel, lineMgr.createLineStyleListControl(false));
 				b.tryShow(content, lineSM, fillSM, fontDialog);
