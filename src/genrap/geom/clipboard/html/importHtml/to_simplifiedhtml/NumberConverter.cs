@@ -6,7 +6,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
     {
         private const int CONVERT_TO_ALPHA_MIN = 1;
 
-        private const int CONVERT_TO_ALPHA_MAX = 2147483647;
+        private const int CONVERT_TO_ALPHA_MAX = int.MaxValue;
 
         private const int CONVERT_TO_ROMAN_MIN = 1;
 
