@@ -153,14 +153,12 @@ namespace genrap.ui.framework
 			/// </summary>
 			public virtual Comp getComp()
 			{
-				Comp result = new Comp(icomp);
-				return result;
+				return new Comp(icomp);
 			}
 
 			public virtual Proc getFocusTransfer()
 			{
-				Proc result = new FocusTransfer(icomp);
-				return result;
+				return new FocusTransfer(icomp);
 			}
 		}
 

@@ -26,8 +26,7 @@ namespace genrap.ui.framework {
         /// handle is disposed only when dispose is called.
         /// </summary>
         public static Disposable getCompHandleDisp(CompHandle handle) {
-            Disposable ret = new MyCompDisposer(handle);    
-            return ret;
+            return new MyCompDisposer(handle);
         }
 
         private class MyCompDisposer : Disposable {

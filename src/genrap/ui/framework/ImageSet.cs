@@ -37,22 +37,19 @@ namespace genrap.ui.framework {
         public virtual Image getAppImage(int index) {
             // Only the upper bound is checked; a negative index reaches the array access itself.
             Err.ensure(index < appImages.Length);
-            Image ret = appImages[index];
-            return ret;
+            return appImages[index];
         }
 
         public virtual Image getImage(int index) {
             Err.ensure(index < images.Length);
-            Image ret = images[index];
-            return ret;
+            return images[index];
         }
 
         public virtual Image getImage(types.Image img) {
             int idx = getImageIndex(img);
             // An unmapped key gives index -1, so the array access fails for images without a
             // mapping.
-            Image ret = images[idx];
-            return ret;
+            return images[idx];
         }
 
         int getImageIndex(types.Image image) {
@@ -68,8 +65,7 @@ namespace genrap.ui.framework {
 
         public virtual System.Windows.Forms.Cursor getCursor(int index) {
             Err.ensure(index < cursors.Length);
-            System.Windows.Forms.Cursor ret = cursors[index];
-            return ret;
+            return cursors[index];
         }
 
         public virtual int getImagesCount() {

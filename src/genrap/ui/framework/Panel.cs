@@ -282,8 +282,7 @@ namespace genrap.ui.framework
 				LayoutData layoutData = layoutComp.getLayoutData();
 				dataArray = dataArray.add(layoutData);
 			}
-			LayoutDataComp layoutDataComp = LayoutDataComp.create(dataArray, constrain);
-			return layoutDataComp;
+			return LayoutDataComp.create(dataArray, constrain);
 		}
 
 		private Rect offsetInsets(Rect rect)
@@ -309,8 +308,7 @@ namespace genrap.ui.framework
 
 		private static java.lang.Class getClass(System.Type type)
 		{
-			java.lang.Class javaClass = java.lang.Class.FromType(type);
-			return javaClass;
+			return java.lang.Class.FromType(type);
 		}
 
 		private class DlgProc : Proc
@@ -588,8 +586,7 @@ namespace genrap.ui.framework
 			public virtual Dim getSize()
 			{
 				System.Drawing.Size size = comp.ClientSize;
-				Dim dim = Dim.create(size.Width, size.Height);
-				return dim;
+				return Dim.create(size.Width, size.Height);
 			}
 
 			public virtual void setBounds(Rect rect)
@@ -679,8 +676,7 @@ namespace genrap.ui.framework
 				int g = rand.Next(255);
 				int b = rand.Next(255);
 
-				Color color = Color.FromArgb(r, g, b);
-				return color;
+				return Color.FromArgb(r, g, b);
 			}
 
 		}

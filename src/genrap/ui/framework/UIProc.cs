@@ -19,8 +19,7 @@ namespace genrap.ui.framework
 		/// </summary>
 		public static Proc getUIProc(Proc proc)
 		{
-			Proc retVal = new AnonymousProc(proc);
-			return retVal;
+			return new AnonymousProc(proc);
 		}
 		#endregion
 		#endregion

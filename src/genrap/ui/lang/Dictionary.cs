@@ -19,20 +19,17 @@ namespace genrap.ui.lang
 
         public virtual Model get(DictLabelKey key)
             {
-				Model d = new DictionaryM(key, labelsModel);
-				return d;
+				return new DictionaryM(key, labelsModel);
             }
 
         public virtual Model get(DictLabelKey key, Model model)
             {
-				Model d = new DictionaryM(key,labelsModel,model);
-				return d;
+				return new DictionaryM(key,labelsModel,model);
             }
         
         public virtual Model get(DictLabelKey key, Model[] models)
             {
-				Model d = new DictionaryM(key, labelsModel, models);
-				return d;
+				return new DictionaryM(key, labelsModel, models);
             }
 	}
 
@@ -95,8 +92,7 @@ namespace genrap.ui.lang
 		    {
 				// Reads under valLock, so concurrent get calls on this model run one at a time;
 				// listener registration uses the separate lock and is not blocked by it.
-				Object value = valueModel.get();
-				return value;
+				return valueModel.get();
 		    }
 	    }
         /// <summary>
@@ -186,8 +182,7 @@ namespace genrap.ui.lang
                         Err.errN(argModel);
                         args = args.add((string)argModel.get());
                     }
-                    Object result = func.get(owner.key,args);
-                    return result;
+                    return func.get(owner.key,args);
             }
 
             public FilterWithModelsImpl(DictionaryM owner)

@@ -36,8 +36,7 @@ namespace genrap.ui.appLogic.api
 		private static genrap.ui.lang.Dictionary createEmptyDictionary(genrap.lang.Dictionary dictStruct)
 		{
 			ocean.models.Model properties = new ocean.models.ConstModel(genrap.lang.DictionaryFunc.createEmptyLabels());
-			genrap.ui.lang.Dictionary viewStateProperties = new genrap.ui.lang.Dictionary(properties);
-			return viewStateProperties;
+			return new genrap.ui.lang.Dictionary(properties);
 		}
 
 		#endregion

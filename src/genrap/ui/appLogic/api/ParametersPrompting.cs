@@ -83,8 +83,7 @@ namespace genrap.ui.appLogic.api
 		public static RSQueryArgs promptParameters(FileOperationsHandler fileOpHandler, ODDLDataSource ds, Dictionary dictionary, genrap.lang.Dictionary dictStruct, ExternalUIState externalUIState, RSQueryArgs args, string langNameOrNull, FontMS fm, CompsFactory cFactory, FSPath path, ParentComp parent, ProcDispatcher uiThread, IconMappings iconMapping)
 		{
 			GenrapGrs grsOrNull = tryReadGrs(fileOpHandler, path.getPath());
-			RSQueryArgs result = promptParameters(grsOrNull, ds, dictionary, dictStruct, externalUIState, args, langNameOrNull, fm, cFactory, parent, uiThread, path, iconMapping);
-			return result;
+			return promptParameters(grsOrNull, ds, dictionary, dictStruct, externalUIState, args, langNameOrNull, fm, cFactory, parent, uiThread, path, iconMapping);
 		}
 
 		public static RSQueryArgs promptParameters(GenrapGrs grsOrNull, ODDLDataSource ds, Dictionary dictionary, genrap.lang.Dictionary dictStruct, ExternalUIState externalUIState, RSQueryArgs args, string langNameOrNull, FontMS fm, CompsFactory cFactory, ParentComp parent, ProcDispatcher uiThread, FSPath path, IconMappings iconMappings)

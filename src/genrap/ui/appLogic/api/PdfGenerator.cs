@@ -89,8 +89,7 @@ namespace genrap.ui.appLogic.api
 					}
 				}
 			}
-			PrintDoc pdocToPrint = pdoc.setPages(pages);
-			return pdocToPrint;
+			return pdoc.setPages(pages);
 		}
 
 		private static int getFromPage(int pageCount, PrinterSettings settings)
@@ -126,8 +125,7 @@ namespace genrap.ui.appLogic.api
 
 		private static bool getBoolean(java.lang.Boolean valueOrNull, bool defaultValue)
 		{
-			bool value = valueOrNull != null ? valueOrNull.booleanValue() : defaultValue;
-			return value;
+			return valueOrNull != null ? valueOrNull.booleanValue() : defaultValue;
 		}
 
 		#endregion

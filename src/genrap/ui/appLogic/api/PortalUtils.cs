@@ -94,8 +94,7 @@ namespace genrap.ui.appLogic.api
 
 		private static SchemaPrivileges tryGetPrivilages(ReportRepositoryFile repository)
 		{
-			SchemaPrivileges privilages = repository.getUfn().tryGetPrivileges();
-			return privilages;
+			return repository.getUfn().tryGetPrivileges();
 		}
 
 		private static LinkedReposedReport tryFindReportLink(LinkParams linkParams, ReportRepositoryFile repository, LinkGeneratorIntf linkGen, PortalIntf intf)
@@ -141,8 +140,7 @@ namespace genrap.ui.appLogic.api
 			{
 				serverOption = DatabaseServerOption.createNone();
 			}
-			Server result = convertServer(serverOption);
-			return result;
+			return convertServer(serverOption);
 		}
 
 		/// <summary>
@@ -213,8 +211,7 @@ namespace genrap.ui.appLogic.api
 				// kind below.
 				passwd = "";
 			}
-			Server result = Server.mkOracle(convert(server.getDescriptor()), server.getUser(), passwd, convert(server.getCommands()));
-			return result;
+			return Server.mkOracle(convert(server.getDescriptor()), server.getUser(), passwd, convert(server.getCommands()));
 		}
 
 		private static genrap.odl.intf.types.server.SQLCommands convert(genrap.ufn.intf.types.SQLCommands commands)
@@ -275,14 +272,12 @@ namespace genrap.ui.appLogic.api
 
 		private static Server convertServer(XMLFile file)
 		{
-			Server result = Server.mkXml(file.getXml().getAbsUri(), file.getXsd().getAbsUri());
-			return result;
+			return Server.mkXml(file.getXml().getAbsUri(), file.getXsd().getAbsUri());
 		}
 
 		private static Server convertLotusServer(LotusDatabaseServer lotus)
 		{
-			Server result = Server.mkLotus(lotus.getDbFileName(), lotus.getServerName());
-			return result;
+			return Server.mkLotus(lotus.getDbFileName(), lotus.getServerName());
 		}
 
 		private static Server convertServer(genrap.ufn.intf.types.DatabaseServer server)
@@ -321,8 +316,7 @@ namespace genrap.ui.appLogic.api
 			{
 				passwd = "";
 			}
-			Server result = Server.mkDb2(server.getAddress(), server.getDatabase(), server.getUser(), passwd, convert(server.getCommands()));
-			return result;
+			return Server.mkDb2(server.getAddress(), server.getDatabase(), server.getUser(), passwd, convert(server.getCommands()));
 		}
 
 		#endregion

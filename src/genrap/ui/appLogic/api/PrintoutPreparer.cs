@@ -50,8 +50,7 @@ namespace genrap.ui.appLogic.api {
 			Err.errN(treeDataOrNull);
 			PagesGeneratorProxy pagesGeneratorProxy = PagesGeneratorProxyFactory.createPagesGeneratorProxy(createPrintFunc(fms));
 			PageablePrintDoc pageablePrintDoc = pagesGeneratorProxy.createPrinting(reportSchema, treeDataOrNull, SimpleDataDictHelper.getSimpleDataDict(dictionary), PrintingScope.createAll());
-			PrintDoc printDoc = pagesGeneratorProxy.getPrintDoc(pageablePrintDoc);
-			return printDoc;
+			return pagesGeneratorProxy.getPrintDoc(pageablePrintDoc);
 		}
 
 		//******
@@ -84,8 +83,7 @@ namespace genrap.ui.appLogic.api {
 
 			// Passes the caller's dictionary through unchanged, so a null dictionary reaches
 			// SimpleDataDictHelper as it is.
-			PrintDoc res = computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dictionary, fms);
-			return res;
+			return computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dictionary, fms);
 		}
 		
 		public static PrintDoc prepare(GenrapGrs grs, 
@@ -105,8 +103,7 @@ namespace genrap.ui.appLogic.api {
 			
 			ReportDataAndLogic reportDataAndLogic = createReportDataAndLogicFunc(reportAndLogicFunc, modifiedQueryArgs, dict);
 
-			PrintDoc res = computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dictionary, fms);
-			return res;
+			return computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dictionary, fms);
 		}
 
 		public static PrintDoc prepare(FileOperationsHandler fileOpHandeler, 
@@ -163,8 +160,7 @@ namespace genrap.ui.appLogic.api {
 			//metody fetchData oraz computePrintDoc
 			ReportDataAndLogic reportDataAndLogic = createReportDataAndLogicFunc(reportAndLogicFunc, validArgs, dict);
 
-			PrintDoc printDoc = computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dictionary, fms);
-			return printDoc;
+			return computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dictionary, fms);
 		}
 
 		public static PrintDoc prepare(GenrapGrs grs, 
@@ -212,8 +208,7 @@ namespace genrap.ui.appLogic.api {
 			//metody fetchData oraz computePrintDoc
 			ReportDataAndLogic reportDataAndLogic = createReportDataAndLogicFunc(reportAndLogicFunc, validArgs, dict);
 
-			PrintDoc printDoc = computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dictionary, fms);
-			return printDoc;
+			return computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dictionary, fms);
 		}
 
 		public static PrintDoc prepare(GenrapGrs grs, 
@@ -232,8 +227,7 @@ namespace genrap.ui.appLogic.api {
 			
 			ReportDataAndLogic reportDataAndLogic = createReportDataAndLogicFunc(reportAndLogicFunc, queryArgs, dictStruct);
 
-			PrintDoc res = computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dict, fms);
-			return res;
+			return computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dict, fms);
 		}
 
 		public static PrintDoc prepare(GenrapGrs grs, 
@@ -264,8 +258,7 @@ namespace genrap.ui.appLogic.api {
 			//metody fetchData oraz computePrintDoc
 			ReportDataAndLogic reportDataAndLogic = createReportDataAndLogicFunc(reportAndLogicFunc, validArgs, dictStruct);
 
-			PrintDoc res = computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dictionary, fms);
-			return res;
+			return computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dictionary, fms);
 		}
 		
 		/// <summary>
@@ -280,8 +273,7 @@ namespace genrap.ui.appLogic.api {
 		{
 			ReportDataAndLogic reportDataAndLogic = createReportDataAndLogicFunc(reportAndLogicFunc, queryArgs, dictStruct);
 
-			PrintDoc res = computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dict, fms);
-			return res;
+			return computePrintDoc(reportDataAndLogic.logicFunc, reportDataAndLogic.report, reportDataAndLogic.dataOrNull, dict, fms);
 		}
 
 		private static HTMLPage/*?*/ prepareHtml(GenrapGrs grs, 
@@ -303,8 +295,7 @@ namespace genrap.ui.appLogic.api {
 
 			ReportDataAndLogic reportDataAndLogic = createReportDataAndLogicFunc(reportAndLogicFunc, validQueryArgs, dictStruct);
 
-			HTMLPage htmlPage = reportDataAndLogic.logicFunc.convertToHtml(reportDataAndLogic.report, reportDataAndLogic.dataOrNull, imagesDir, xhtml, SimpleDataDictHelper.getSimpleDataDict(dict));
-			return htmlPage;
+			return reportDataAndLogic.logicFunc.convertToHtml(reportDataAndLogic.report, reportDataAndLogic.dataOrNull, imagesDir, xhtml, SimpleDataDictHelper.getSimpleDataDict(dict));
 		}
 
 		private static RtfElems/*?*/ prepareRtf(GenrapGrs grs, 
@@ -325,8 +316,7 @@ namespace genrap.ui.appLogic.api {
 			// the conditional default is false.
 			RtfExportDialogOptions options = RtfExportDialogOptions.create(true/*defaultValue*/, false/*defaultCondValue*/);
 
-			RtfElems rtfElems = reportDataAndLogic.logicFunc.convertReportToRtf(reportDataAndLogic.report, reportDataAndLogic.dataOrNull, SimpleDataDictHelper.getSimpleDataDict(dict), options);
-			return rtfElems;
+			return reportDataAndLogic.logicFunc.convertReportToRtf(reportDataAndLogic.report, reportDataAndLogic.dataOrNull, SimpleDataDictHelper.getSimpleDataDict(dict), options);
 		}
 
 		private static RtfElems/*?*/ prepareRtf(GenrapGrs grs, 
@@ -344,8 +334,7 @@ namespace genrap.ui.appLogic.api {
 
 			ReportDataAndLogic reportDataAndLogic = createReportDataAndLogicFunc(reportAndLogicFunc, validQueryArgs, dictStruct);
 
-			RtfElems rtfElems = reportDataAndLogic.logicFunc.convertReportToRtf(reportDataAndLogic.report, reportDataAndLogic.dataOrNull, SimpleDataDictHelper.getSimpleDataDict(dict), options);
-			return rtfElems;
+			return reportDataAndLogic.logicFunc.convertReportToRtf(reportDataAndLogic.report, reportDataAndLogic.dataOrNull, SimpleDataDictHelper.getSimpleDataDict(dict), options);
 		}
 
 		public static ReportAndLogic createReportAndLogicFunc(FileOperationsHandler fileOpHandler, 
@@ -360,8 +349,7 @@ namespace genrap.ui.appLogic.api {
 			GenrapGrs grs = tryReadGrs(fileOpHandler, fsPath.getPath());
 			Err.errN(grs);
 
-			ReportAndLogic res = createReportAndLogicFunc(grs, fsPath, dataSource, fms, ufnOrNull, dict, dictStruct, externalUIState);
-			return res;
+			return createReportAndLogicFunc(grs, fsPath, dataSource, fms, ufnOrNull, dict, dictStruct, externalUIState);
 		}
 
 		public static ReportAndLogic createReportAndLogicFunc(GenrapGrs grs, 
@@ -444,8 +432,7 @@ namespace genrap.ui.appLogic.api {
 			GenrapGrs grs = tryReadGrs(fileOpHandler, fsPath.getPath());
 			Err.errN(grs);
 
-			ConvertCellResult res = prepareConvertCell(grs, fsPath, dataSource, fms, queryArgs, dict, dictStruct, externalUIState);
-			return res;
+			return prepareConvertCell(grs, fsPath, dataSource, fms, queryArgs, dict, dictStruct, externalUIState);
 		}
 
 		public static ConvertCellResult prepareConvertCell(GenrapGrs grs, 
@@ -556,8 +543,7 @@ namespace genrap.ui.appLogic.api {
 				new ErrorImpl(dictionary).throwOrShow(GenrapError.createDatasourceReadError(), new java.lang.Exception(), true);
 			}
 			
-			ReportDataAndLogic reportDataAndLogicFunc = new ReportDataAndLogic(reportAndLogicFunc.getLogicFunc(), reportAndLogicFunc.getReport(), treeData);
-			return reportDataAndLogicFunc;
+			return new ReportDataAndLogic(reportAndLogicFunc.getLogicFunc(), reportAndLogicFunc.getReport(), treeData);
 		}
 
 		/// <summary>
@@ -618,13 +604,11 @@ namespace genrap.ui.appLogic.api {
 		}
 
 		private static LogicIntf createLogicFunc(ERSchema erschema, FontMS fonts_mm) {
-			LogicIntf res = LogicFactory.createFunc(fonts_mm, erschema);
-			return res;
+			return LogicFactory.createFunc(fonts_mm, erschema);
 		}
 
 		private static PrintIntf createPrintFunc(FontMS fms) {
-			PrintIntf res = LogicFactory.createPrintFunc(fms);
-			return res;
+			return LogicFactory.createPrintFunc(fms);
 		}
 		
 		//*************
@@ -632,8 +616,7 @@ namespace genrap.ui.appLogic.api {
 		private static APIAppProxy createAppProxy(genrap.odl.intf.types.server.Server server, FontMS fms, genrap.lang.Dictionary dict, ExternalUIState externalUIState) {
 			// This handler turns model notifications into Err.err calls and drops bug reports.
 			genrap.ui.appLogic.models.proxyintf.ErrorHandler errorHandler = new MyErrorHandler();
-			APIAppProxy res = new APIAppProxy(server, fms, errorHandler, dict, externalUIState);
-			return res;
+			return new APIAppProxy(server, fms, errorHandler, dict, externalUIState);
 		}
 		
 		//******
@@ -889,8 +872,7 @@ namespace genrap.ui.appLogic.api {
 			if (reportOrNull != null) {
 				// The new grs has no data source binding. It has empty arguments and no database
 				// server, so it can only be printed after it is bound to data.
-				GenrapGrs grs = GenrapGrs.create(reportOrNull, null, null, RSQueryArgs.EMPTY, DatabaseServerOption.createNone(), null);
-				return grs;
+				return GenrapGrs.create(reportOrNull, null, null, RSQueryArgs.EMPTY, DatabaseServerOption.createNone(), null);
 			}
 			return null;
 		}
@@ -902,8 +884,7 @@ namespace genrap.ui.appLogic.api {
 			LogicIntf logicFunc = createLogicFunc(erschema, fms);
 			ReportSchema/*?*/ reportOrNull = logicFunc.tryImportRtf(rtfData);
 			if (reportOrNull != null) {
-				GenrapGrs grs = GenrapGrs.create(reportOrNull, null, null, RSQueryArgs.EMPTY, DatabaseServerOption.createNone(), null);
-				return grs;
+				return GenrapGrs.create(reportOrNull, null, null, RSQueryArgs.EMPTY, DatabaseServerOption.createNone(), null);
 			}
 			return null;
 		}

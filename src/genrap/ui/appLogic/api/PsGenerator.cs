@@ -127,8 +127,7 @@ namespace genrap.ui.appLogic.api
 				}
 			}
 			// Indexes are 0-based here while getFromPage and getToPage return 1-based pages.
-			PrintDoc result = pdoc.setPages(printDocPages);
-			return result;
+			return pdoc.setPages(printDocPages);
 		}
 
 		/// <summary>
@@ -174,8 +173,7 @@ namespace genrap.ui.appLogic.api
 
 		private static bool getBoolean(Boolean valueOrNull, bool defaultValue)
 		{
-			bool result = ((object)valueOrNull != null) ? valueOrNull.booleanValue() : defaultValue;
-			return result;
+			return ((object)valueOrNull != null) ? valueOrNull.booleanValue() : defaultValue;
 		}
 
 		[JavaFlags(4227077)]

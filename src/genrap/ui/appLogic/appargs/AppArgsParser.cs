@@ -32,8 +32,7 @@ namespace genrap.ui.appLogic.appargs
 		{
 			AppArgsParser cfgparser = new AppArgsParser(defargs);
 			cfgparser.parseArgs(args);
-			AppArgs result = cfgparser.hasError() ? null : cfgparser.getResult();
-			return result;
+			return cfgparser.hasError() ? null : cfgparser.getResult();
 		}
 
 		private bool hasError()
@@ -365,8 +364,7 @@ namespace genrap.ui.appLogic.appargs
 		private static bool isFileName(string arg)
 		{
 			int num = (AppArgsParser.tryGetExtension(arg) != null) ? 1 : 0;
-			bool result = num != 0;
-			return result;
+			return num != 0;
 		}
 
 		/// <summary>

@@ -15,21 +15,18 @@ namespace genrap.ui.appLogic.comps
 		{
 			// The title model must hold a string; the top inset of 17 leaves space for the title
 			// above the contents.
-			PanelBorder result = PanelBorder.createValue(BorderValue.create(BorderType.createTitledBorder((string)title.get()), Insets.create(17, 12, 12, 12), Insets.create(0, 0, 0, 0)));
-			return result;
+			return PanelBorder.createValue(BorderValue.create(BorderType.createTitledBorder((string)title.get()), Insets.create(17, 12, 12, 12), Insets.create(0, 0, 0, 0)));
 		}
 
 		public static PanelBorder createDivider(Model title)
 		{
-			PanelBorder result = PanelBorder.createValue(BorderValue.create(BorderType.createTitledDivider((string)title.get()), Insets.create(17, 12, 12, 12), Insets.create(0, 0, 0, 0)));
-			return result;
+			return PanelBorder.createValue(BorderValue.create(BorderType.createTitledDivider((string)title.get()), Insets.create(17, 12, 12, 12), Insets.create(0, 0, 0, 0)));
 		}
 
 		public static PanelBorder createDivider()
 		{
 			// The untitled divider uses the main panel margins instead of the fixed title insets.
-			PanelBorder result = PanelBorder.createValue(BorderValue.create(BorderType.createDivider(), LayoutConstsFunc.MAIN_PANEL_MARGINS, Insets.create(0, 0, 0, 0)));
-			return result;
+			return PanelBorder.createValue(BorderValue.create(BorderType.createDivider(), LayoutConstsFunc.MAIN_PANEL_MARGINS, Insets.create(0, 0, 0, 0)));
 		}
 
 		[JavaFlags(4227077)]

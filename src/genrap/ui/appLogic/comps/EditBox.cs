@@ -131,8 +131,7 @@ namespace genrap.ui.appLogic.comps
         public static CompHandle[] createWithCompHandlesArray(CompsFactory cFactory, InputField input)
         {
             InputField.Array inputs = InputField.Array.EMPTY.add(input);
-            CompHandle[] editBoxes = createGroupWithCompHandlesArray(cFactory, inputs);
-            return editBoxes;
+            return createGroupWithCompHandlesArray(cFactory, inputs);
         }
     }
 }

@@ -71,8 +71,7 @@ namespace genrap.ui.appLogic.comps
 
         private ImmOption getLoc(genrap.ui.appLogic.layouts.GridLocation location)
         {
-            ImmOption immOption = genrap.ui.appLogic.layouts.GridLayout.createLocation(location);
-            return immOption;
+            return genrap.ui.appLogic.layouts.GridLayout.createLocation(location);
         }
 
 /**
@@ -84,16 +83,14 @@ namespace genrap.ui.appLogic.comps
         {
             // The InfoLabel object is kept alive only through the listeners and procs built in the
             // constructor; callers get the panel handle alone.
-            CompHandle immediate = new InfoLabel(pc, data, dialogWidth, focusTransfer, cFactory, dictionary, withDetails).panel.getHandle();
-            return immediate;
+            return new InfoLabel(pc, data, dialogWidth, focusTransfer, cFactory, dictionary, withDetails).panel.getHandle();
         }
 
         public static CompHandle create(ParentComp pc, Model data, CharGraphicUnit dialogWidth, ocean.common.Proc focusTransfer, CompsFactory cFactory, Dictionary dictionary)
         {
             // Without the flag the details dialog is used, so the shown text is cut to 200
             // characters.
-            CompHandle immediate = new InfoLabel(pc, data, dialogWidth, focusTransfer, cFactory, dictionary, true).panel.getHandle();
-            return immediate;
+            return new InfoLabel(pc, data, dialogWidth, focusTransfer, cFactory, dictionary, true).panel.getHandle();
         }
 /**
 * @translated new action
@@ -105,29 +102,25 @@ namespace genrap.ui.appLogic.comps
             Model listEnabled = that.getTextEnabledModel();
             // The button is enabled only while the label text has non-blank content, so the dialog
             // never opens for an empty or whitespace-only message.
-            Action immediate = new genrap.ui.compLib.@base.Action(that.getTextInfoProc(), genrap.ui.framework.types.ImageOption.createImage(genrap.ui.appLogic.resources.IconsFunc.DETAILS_INFO), genrap.ui.compLib.types.Shortcut.createNone(), this.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getInformation()), listEnabled, null);
-            return immediate;
+            return new genrap.ui.compLib.@base.Action(that.getTextInfoProc(), genrap.ui.framework.types.ImageOption.createImage(genrap.ui.appLogic.resources.IconsFunc.DETAILS_INFO), genrap.ui.compLib.types.Shortcut.createNone(), this.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getInformation()), listEnabled, null);
         }
 
         private Model getTextEnabledModel()
         {
             Filter toBool = new InfoLabel.TextNotEmptyFilter(this);
-            Model immediate = new ocean.models.FilterModel(this.text, toBool);
-            return immediate;
+            return new ocean.models.FilterModel(this.text, toBool);
         }
 
         private static Model getTextModel(Model data)
         {
             Filter toString = new InfoLabel.LabelFilter();
-            Model immediate = new ocean.models.FilterModel(data, toString);
-            return immediate;
+            return new ocean.models.FilterModel(data, toString);
         }
 
         private static Model getTextColor(Model data)
         {
             Filter getColor = new InfoLabel.ColorFilter();
-            Model immediate = new ocean.models.FilterModel(data, getColor);
-            return immediate;
+            return new ocean.models.FilterModel(data, getColor);
         }
 /**
 * @translated textInfoProc
@@ -135,8 +128,7 @@ namespace genrap.ui.appLogic.comps
 
         private ocean.common.Proc getTextInfoProc()
         {
-            ocean.common.Proc immediate = new InfoLabel.ShowInfoProc(this);
-            return immediate;
+            return new InfoLabel.ShowInfoProc(this);
         }
 
         /// <summary>
@@ -168,8 +160,7 @@ namespace genrap.ui.appLogic.comps
                 string strO = (string)o;
                 // Whitespace-only text counts as empty, for example "  " gives FALSE. The value
                 // must be a string; a null label would throw here.
-                object immediate = strO.Trim().Length != 0 ? java.lang.Boolean.TRUE : java.lang.Boolean.FALSE;
-                return immediate;
+                return strO.Trim().Length != 0 ? java.lang.Boolean.TRUE : java.lang.Boolean.FALSE;
             }
 
             public TextNotEmptyFilter(InfoLabel a)
@@ -186,8 +177,7 @@ namespace genrap.ui.appLogic.comps
             public virtual object filter(object o)
             {
                 genrap.ui.appLogic.comps.types.InfoLabelData i = (genrap.ui.appLogic.comps.types.InfoLabelData)o;
-                object immediate = i.getLabel();
-                return immediate;
+                return i.getLabel();
             }
             public LabelFilter()
             {
@@ -202,8 +192,7 @@ namespace genrap.ui.appLogic.comps
             public virtual object filter(object o)
             {
                 genrap.ui.appLogic.comps.types.InfoLabelData i = (genrap.ui.appLogic.comps.types.InfoLabelData)o;
-                object immediate = InfoLabel.mkColor(i.getError());
-                return immediate;
+                return InfoLabel.mkColor(i.getError());
             }
             public ColorFilter()
             {
@@ -239,8 +228,7 @@ namespace genrap.ui.appLogic.comps
             private ocean.models.Model mkModel(string str)
             {
 
-                Model immediate = new ocean.models.ConstModel(str);
-                return immediate;
+                return new ocean.models.ConstModel(str);
             }
 
             private string getCuttedInfo(string str)
@@ -252,8 +240,7 @@ namespace genrap.ui.appLogic.comps
                     str = str.Substring(0, 200) + "...";
                 }
 
-                string immediate = str;
-                return immediate;
+                return str;
             }
 
             public ShowInfoProc(InfoLabel a)

@@ -57,8 +57,7 @@ namespace genrap.ui.appLogic.comps
         public static genrap.ui.framework.CompHandle createListField(genrap.ui.compLib.@base.CompsFactory cFactory, ocean.models.Model @string, genrap.ui.framework.types.CharGraphicUnit width, genrap.ui.compLib.@base.ListAction action, genrap.ui.compLib.@base.Menu listMenuOrNull, bool incremental)
         {
             // Uses the configured default number of visible rows.
-            CompHandle immediate = ListField.createListField(cFactory, @string, width, action, listMenuOrNull, incremental, UnitConfigHelper.LIST_FIELD_VISIBLE_ROWS);
-            return immediate;
+            return ListField.createListField(cFactory, @string, width, action, listMenuOrNull, incremental, UnitConfigHelper.LIST_FIELD_VISIBLE_ROWS);
         }
 /**
 * @translated LIST
@@ -69,14 +68,12 @@ namespace genrap.ui.appLogic.comps
             // A plain list field does nothing extra with typed text beyond trying to match an
             // entry.
             ocean.common.ArgProc typedValue = new ListField.NopArgProc();
-            CompHandle immediate = new ListField(@string, width, action, cFactory, typedValue, listMenuOrNull, incremental, visibleRows).getHandle();
-            return immediate;
+            return new ListField(@string, width, action, cFactory, typedValue, listMenuOrNull, incremental, visibleRows).getHandle();
         }
 
         public static genrap.ui.framework.CompHandle createNumericListFiled(genrap.ui.compLib.@base.CompsFactory cFactory, ocean.models.Model @string, genrap.ui.compLib.@base.ListAction action, int minValue, int maxValue, genrap.ui.compLib.@base.Menu listMenuOrNull)
         {
-            CompHandle immediate = ListField.createNumericListFiled(cFactory, @string, action, minValue, maxValue, listMenuOrNull, UnitConfigHelper.LIST_FIELD_VISIBLE_ROWS);
-            return immediate;
+            return ListField.createNumericListFiled(cFactory, @string, action, minValue, maxValue, listMenuOrNull, UnitConfigHelper.LIST_FIELD_VISIBLE_ROWS);
         }
 
         public static genrap.ui.framework.CompHandle createNumericListFiled(genrap.ui.compLib.@base.CompsFactory cFactory, ocean.models.Model @string, genrap.ui.compLib.@base.ListAction action, int minValue, int maxValue, genrap.ui.compLib.@base.Menu listMenuOrNull, genrap.ui.framework.types.RowGraphicUnit visibleRows)
@@ -84,8 +81,7 @@ namespace genrap.ui.appLogic.comps
             ocean.common.ArgProc filter = new ListField.NumericValueProc(maxValue, minValue, action);
             // The numeric variant is never incremental and uses a fixed list width of 4
             // characters.
-            CompHandle immediate = new ListField(@string, genrap.ui.framework.types.CharGraphicUnit.create(4), action, cFactory, filter, listMenuOrNull, false, visibleRows).getHandle();
-            return immediate;
+            return new ListField(@string, genrap.ui.framework.types.CharGraphicUnit.create(4), action, cFactory, filter, listMenuOrNull, false, visibleRows).getHandle();
         }
 /**
 * @translated Public constructor
@@ -142,14 +138,12 @@ namespace genrap.ui.appLogic.comps
 
         private ocean.common.ArgProc doTextChangedProc()
         {
-            ocean.common.ArgProc immediate = new ListField.TextChangedProc(this);
-            return immediate;
+            return new ListField.TextChangedProc(this);
         }
 
         private ocean.common.Proc doSelectedChangedProc()
         {
-            ocean.common.Proc immediate = new ListField.SelectedChangedProc(this);
-            return immediate;
+            return new ListField.SelectedChangedProc(this);
         }
 /**
 * @translated List Field
@@ -157,8 +151,7 @@ namespace genrap.ui.appLogic.comps
 
         public virtual genrap.ui.framework.CompHandle getHandle()
         {
-            CompHandle immediate = new ListField.ListFieldHandle(this);
-            return immediate;
+            return new ListField.ListFieldHandle(this);
         }
 /**
 * @translated EDIT_BOX
@@ -167,8 +160,7 @@ namespace genrap.ui.appLogic.comps
         private CompHandle createEditBox(genrap.ui.compLib.@base.CompsFactory cFactory, ocean.models.Model getter, ocean.common.ArgProc setter)
         {
             // Edit box of one row and five characters wide, always enabled.
-            CompHandle immediate = cFactory.createTextBox(UnitHelper.ROW_1, CharGraphicUnit.create(5), getter, setter, TRUE_MODEL);
-            return immediate;
+            return cFactory.createTextBox(UnitHelper.ROW_1, CharGraphicUnit.create(5), getter, setter, TRUE_MODEL);
         }
 /**
 * @translated NOP
@@ -293,15 +285,13 @@ namespace genrap.ui.appLogic.comps
             public virtual Comp getComp()
             {
 
-                Comp immediate = outer.panel.getHandle().getComp();
-                return immediate;
+                return outer.panel.getHandle().getComp();
             }
             public virtual ocean.common.Proc getFocusTransfer()
             {
 
                 // Focus goes to the edit box, not to the list.
-                ocean.common.Proc immediate = outer.focusComp.getFocusTransfer();
-                return immediate;
+                return outer.focusComp.getFocusTransfer();
             }
             public ListFieldHandle(ListField a)
             {

@@ -41,8 +41,7 @@ namespace genrap.ui.appLogic.comps
 		public static CompHandle create(CompsFactory cFactory, Model label, Model getter, ArgProc setter, RadioButton[] entries, bool drawBorder)
 		{
 			NewRadioButtonGroup grp = new NewRadioButtonGroup(label, getter, setter, cFactory, entries, - 1, drawBorder);
-			CompHandle result = grp.getHandle();
-			return result;
+			return grp.getHandle();
 		}
 		
 		/// <summary>
@@ -52,8 +51,7 @@ namespace genrap.ui.appLogic.comps
 		public static CompHandle create(CompsFactory cFactory, Model label, Model getter, ArgProc setter, RadioButton[] entries)
 		{
 			NewRadioButtonGroup grp = new NewRadioButtonGroup(label, getter, setter, cFactory, entries, - 1, false);
-			CompHandle result = grp.getHandle();
-			return result;
+			return grp.getHandle();
 		}
 		
 		/// <summary>
@@ -83,8 +81,7 @@ namespace genrap.ui.appLogic.comps
 		
 		private CompHandle getHandle()
 		{
-			CompHandle result = new GroupHandle(this);
-			return result;
+			return new GroupHandle(this);
 		}
 
 		private sealed class GroupHandle : CompHandle
@@ -99,16 +96,14 @@ namespace genrap.ui.appLogic.comps
 			
 			public Comp getComp()
 			{
-				Comp result = owner.mainPanel.getHandle().getComp();
-				return result;
+				return owner.mainPanel.getHandle().getComp();
 			}
 			
 			public Proc getFocusTransfer()
 			{
 				// A new proc each time; it reads the current value when run, not when the handle
 				// was created.
-				Proc result = new FocusTransferProc(this);
-				return result;
+				return new FocusTransferProc(this);
 			}
 			public GroupHandle(NewRadioButtonGroup enclosing_0)
 			{
@@ -179,8 +174,7 @@ namespace genrap.ui.appLogic.comps
 				}
 			}
 			
-			CompHandle result_ = CompHandleHelper.createHandleWithFocusTransfer(result.getHandle(), focusTransfer);
-			return result_;
+			return CompHandleHelper.createHandleWithFocusTransfer(result.getHandle(), focusTransfer);
 		}
 
 		/// <summary>
@@ -288,16 +282,14 @@ namespace genrap.ui.appLogic.comps
 			
 			// Row 1, under the label in row 0 when there is no border.
 			mainPanel.add(panelH, NewGridLayout.createConstrain(0, 1, 1, 2));
-			Panel result = mainPanel;
-			return result;
+			return mainPanel;
 		}
 		
 		private static System.String getString(System.Object o)
 		{
 			System.String s = o.ToString();
 			Err.errN(s);
-			System.String result = s;
-			return result;
+			return s;
 		}
 		
 		
@@ -311,8 +303,7 @@ namespace genrap.ui.appLogic.comps
 			Proc action = new SelectProc(this, entry);
 			Filter filter = new SelectedFilter(this, entry);
 			Model selected = new FilterModel(getter, filter);
-			Action result = new Action(action, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), entry.label, entry.enabled, selected);
-			return result;
+			return new Action(action, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), entry.label, entry.enabled, selected);
 		}
 
 		private sealed class SelectProc : Proc
@@ -337,8 +328,7 @@ namespace genrap.ui.appLogic.comps
 			{
 				// Uses Equals on the item against the current value; a null value gives false, not
 				// none.
-				System.Object result = BoolOptionHelper.getOption(new java.lang.Boolean(entry.item.Equals(o)));
-				return result;
+				return BoolOptionHelper.getOption(new java.lang.Boolean(entry.item.Equals(o)));
 			}
 			public SelectedFilter(NewRadioButtonGroup enclosing_0, RadioButton enclosing_1_entry)
 			{
@@ -377,8 +367,7 @@ namespace genrap.ui.appLogic.comps
 			[JavaFlags(2)]
 			public virtual SubComponent tryGetChild()
 			{
-				SubComponent result = childOrNull;
-				return result;
+				return childOrNull;
 			}
 
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -386,14 +375,12 @@ namespace genrap.ui.appLogic.comps
             public virtual System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				System.Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
             public override String ToString()
 			{
-				String result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 		
@@ -406,13 +393,11 @@ namespace genrap.ui.appLogic.comps
 				Err.errN(entry);
 				if (entry.tryGetChild() != null)
 				{
-					bool result = true;
-					return result;
+					return true;
 				}
 			}
 			
-			bool result_1 = false;
-			return result_1;
+			return false;
 		}
 
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -420,14 +405,12 @@ namespace genrap.ui.appLogic.comps
         public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			System.Object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
         public override String ToString()
 		{
-			String result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

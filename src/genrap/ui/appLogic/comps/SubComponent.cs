@@ -122,8 +122,7 @@ namespace genrap.ui.appLogic.comps
 		
 		public virtual CompHandle getHandle()
 		{
-			CompHandle result = this.handle;
-			return result;
+			return this.handle;
 		}
 
         [JavaFlags(4227077)]
@@ -131,14 +130,12 @@ namespace genrap.ui.appLogic.comps
         public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			System.Object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
         public override String ToString()
 		{
-			String result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -124,14 +124,12 @@ public class ToolbarPanel: Disposable
 
         public virtual CompHandle getHandle()
         {
-            CompHandle x = handle;
-            return x;
+            return handle;
         }
         
         private Proc showVisibleProc()
         {
-            Proc x = new VisibilityProc(this);
-            return x;
+            return new VisibilityProc(this);
         }
         public class VisibilityProc: Proc
         {

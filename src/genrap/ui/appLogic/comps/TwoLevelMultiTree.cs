@@ -161,8 +161,7 @@ System.Threading.Monitor.Exit(monitor);		}
 
 	public virtual bool startDrag(bool special)
 	{
-		bool accepted = false;
-		return accepted;
+		return false;
 	}
 
 	public virtual void expand(TreeNodePtr ptr)
@@ -302,8 +301,7 @@ System.Threading.Monitor.Exit(monitor);		}
 	private TreeNodesPtr getSelection()
 	{
 		MultiSelTreeView tv = (MultiSelTreeView) treeSM.get();
-		TreeNodesPtr sel = tv.getNodesPtr();
-		return sel;
+		return tv.getNodesPtr();
 	}
 
 	public virtual void setSelectedNodes(TreeNodesPtr ptrs)

@@ -101,26 +101,22 @@ namespace genrap.ui.appLogic.dialog
 
         public virtual Proc tryGetInitalFocusTransfer()
         {
-            Proc r = this.initialFocusTransferOrNull;
-            return r;
+            return this.initialFocusTransferOrNull;
         }
 
         public virtual bool isHeaderFixWidth()
         {
-            bool r = this.fixHeaderWidth;
-            return r;
+            return this.fixHeaderWidth;
         }
 
         public virtual bool isMultiLine()
         {
-            bool r = this.multiLine;
-            return r;
+            return this.multiLine;
         }
 
         public virtual CharGraphicUnit GetHeaderWidth()
         {
-            CharGraphicUnit r = this.headerWidth;
-            return r;
+            return this.headerWidth;
         }
     }
 }

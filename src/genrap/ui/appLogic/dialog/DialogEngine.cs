@@ -57,20 +57,17 @@ namespace genrap.ui.appLogic.dialog
 
         private Model getModel(int i)
         {
-            Model m = ((DialogContent.Input)inputs.get(i)).model;
-            return m;
+            return ((DialogContent.Input)inputs.get(i)).model;
         }
 
         private bool isInputEnabled(int i)
         {
-            bool b = ((Boolean)this.getEnabledModel(i).get()).booleanValue();
-            return b;
+            return ((Boolean)this.getEnabledModel(i).get()).booleanValue();
         }
 
         private Model getEnabledModel(int i)
         {
-            Model m = ((DialogContent.Input)inputs.get(i)).enabled;
-            return m;
+            return ((DialogContent.Input)inputs.get(i)).enabled;
         }
 
         /// <summary>
@@ -260,8 +257,7 @@ namespace genrap.ui.appLogic.dialog
 
         public virtual Model getValidGetter()
         {
-            Model m = valid.getModel();
-            return m;
+            return valid.getModel();
         }
 
         public virtual CompHandle getHeaderPanel()
@@ -287,8 +283,7 @@ namespace genrap.ui.appLogic.dialog
 
         public virtual Proc tryGetInitialFocusTransfer()
         {
-            Proc r = this.initialFocusTransferOrNull;
-            return r;
+            return this.initialFocusTransferOrNull;
         }
 
         public virtual CompHandle getContentPanel()

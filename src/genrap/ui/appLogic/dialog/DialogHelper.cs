@@ -17,8 +17,7 @@ namespace genrap.ui.appLogic.dialog
 		/// </summary>
 		public static Model getEmpty(Model object_, genrap.ui.lang.Dictionary dictionary)
 		{
-			Model result = dictionary.get(genrap.lang.helpers.ErrorDictLabelKeys.getEmpty(), object_);
-			return result;
+			return dictionary.get(genrap.lang.helpers.ErrorDictLabelKeys.getEmpty(), object_);
 		}
 
 		public static Model getInvalid(Model subject, genrap.ui.appLogic.dialog.types.Gender gender, genrap.ui.lang.Dictionary dictionary)

@@ -48,8 +48,7 @@ namespace genrap.ui.appLogic.dialog
 
 		public virtual CompHandle getHandle()
 		{
-			CompHandle result = panel.getHandle();
-			return result;
+			return panel.getHandle();
 		}
 	}
 }

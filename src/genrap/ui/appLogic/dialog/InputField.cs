@@ -48,8 +48,7 @@ namespace genrap.ui.appLogic.dialog
 			{
 				// Both arguments are converted to strings before comparing, so two displayed
 				// values count as equal when their text matches, whatever their kind.
-				bool equal = StringImpl.equals(VerifierFix.genCastToString(o1),(object)VerifierFix.genCastToString(o2));
-				return equal;
+				return StringImpl.equals(VerifierFix.genCastToString(o1),(object)VerifierFix.genCastToString(o2));
 			}
 		}
 
@@ -96,8 +95,7 @@ namespace genrap.ui.appLogic.dialog
 		private static Model getIntGetter(Model getter,ToStringFilter filter)
 		{
 			Filter displayFilter = new InputField.IntToStringFilter(filter);
-			Model result = new genrap.ui.appLogic.dialog.impl.RevalidatingModel((Model)getter,(EqualsComparator)InputField.cmptr,(Filter)displayFilter);
-			return result;
+			return new genrap.ui.appLogic.dialog.impl.RevalidatingModel((Model)getter,(EqualsComparator)InputField.cmptr,(Filter)displayFilter);
 		}
 
 		[JavaInterfaces("1;ocean/common/ArgProc;")]
@@ -200,8 +198,7 @@ namespace genrap.ui.appLogic.dialog
 		private static Model getDoubleGetter(Model getter,ToStringFilter filter)
 		{
 			Filter displayFilter = new InputField.DoubleToStringFilter();
-			Model result = new genrap.ui.appLogic.dialog.impl.RevalidatingModel((Model)getter,(EqualsComparator)InputField.cmptr,(Filter)displayFilter);
-			return result;
+			return new genrap.ui.appLogic.dialog.impl.RevalidatingModel((Model)getter,(EqualsComparator)InputField.cmptr,(Filter)displayFilter);
 		}
 
 		[InnerAttribute()]
@@ -214,8 +211,7 @@ namespace genrap.ui.appLogic.dialog
 				DoubleInput input = (DoubleInput)o;
 				// Shows the text kept when the value was entered, so a value like "1,50" appears
 				// as typed and not re-rendered from the number.
-				object text = input.getStringValue();
-				return text;
+				return input.getStringValue();
 			}
 		}
 
@@ -266,8 +262,7 @@ namespace genrap.ui.appLogic.dialog
 		private static Model getStringGetter(Model getter,ToStringFilter filter)
 		{
 			Filter displayFilter = new InputField.StringToStringFilter(filter);
-			Model result = new genrap.ui.appLogic.dialog.impl.RevalidatingModel((Model)getter,(EqualsComparator)InputField.cmptr,(Filter)displayFilter);
-			return result;
+			return new genrap.ui.appLogic.dialog.impl.RevalidatingModel((Model)getter,(EqualsComparator)InputField.cmptr,(Filter)displayFilter);
 		}
 
 		[JavaFlags(32)]
@@ -364,8 +359,7 @@ namespace genrap.ui.appLogic.dialog
 		{
 			// Single-line fields are always one row high; only createArea lets the caller choose
 			// the row count.
-			InputField field = InputField.create(InputFiledType.createInt(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,(CompHandle)null,false,content);
-			return field;
+			return InputField.create(InputFiledType.createInt(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,(CompHandle)null,false,content);
 		}
 
 		/// <summary>
@@ -374,8 +368,7 @@ namespace genrap.ui.appLogic.dialog
 
 		public static InputField createDouble(Model model,ArgProc setter,Model labelOrNull,StringValidator validator,CharGraphicUnit length,Model enabled,ToStringFilter filter,DialogContent content)
 		{
-			InputField field = InputField.create(InputFiledType.createDouble(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,(CompHandle)null,false,content);
-			return field;
+			return InputField.create(InputFiledType.createDouble(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,(CompHandle)null,false,content);
 		}
 
 		[JavaFlags(32)]
@@ -394,8 +387,7 @@ namespace genrap.ui.appLogic.dialog
 
 		public static InputField createStr(Model model,ArgProc setter,Model labelOrNull,StringValidator validator,CharGraphicUnit length,Model enabled,ToStringFilter filter,DialogContent content)
 		{
-			InputField field = InputField.create(InputFiledType.createString(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,(CompHandle)null,false,content);
-			return field;
+			return InputField.create(InputFiledType.createString(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,(CompHandle)null,false,content);
 		}
 
 		/// <summary>
@@ -406,8 +398,7 @@ namespace genrap.ui.appLogic.dialog
 		{
 			// Same as createStr except for the password flag; the value type and validation stay
 			// the same.
-			InputField field = InputField.create(InputFiledType.createString(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,(CompHandle)null,true,content);
-			return field;
+			return InputField.create(InputFiledType.createString(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,(CompHandle)null,true,content);
 		}
 
 		/// <summary>
@@ -416,8 +407,7 @@ namespace genrap.ui.appLogic.dialog
 
 		public static InputField createArea(Model model,ArgProc setter,Model labelOrNull,StringValidator validator,RowGraphicUnit rows,CharGraphicUnit length,Model enabled,ToStringFilter filter,DialogContent content)
 		{
-			InputField field = InputField.create(InputFiledType.createString(),model,setter,labelOrNull,validator,rows,length,enabled,filter,(CompHandle)null,false,content);
-			return field;
+			return InputField.create(InputFiledType.createString(),model,setter,labelOrNull,validator,rows,length,enabled,filter,(CompHandle)null,false,content);
 		}
 
 		/// <summary>
@@ -426,8 +416,7 @@ namespace genrap.ui.appLogic.dialog
 
 		public static InputField createIntWithNeighbour(Model model,ArgProc setter,Model labelOrNull,StringValidator validator,CharGraphicUnit length,Model enabled,ToStringFilter filter,DialogContent content,CompHandle neighbour)
 		{
-			InputField field = InputField.create(InputFiledType.createInt(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,neighbour,false,content);
-			return field;
+			return InputField.create(InputFiledType.createInt(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,neighbour,false,content);
 		}
 
 		/// <summary>
@@ -436,8 +425,7 @@ namespace genrap.ui.appLogic.dialog
 
 		public static InputField createStrWithNeighbour(Model model,ArgProc setter,Model labelOrNull,StringValidator validator,CharGraphicUnit length,Model enabled,ToStringFilter filter,DialogContent content,CompHandle neighbour)
 		{
-			InputField field = InputField.create(InputFiledType.createString(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,neighbour,false,content);
-			return field;
+			return InputField.create(InputFiledType.createString(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,neighbour,false,content);
 		}
 
 		/// <summary>
@@ -446,8 +434,7 @@ namespace genrap.ui.appLogic.dialog
 
 		public static InputField createStrWithBottomNeighbour(Model model,ArgProc setter,Model labelOrNull,StringValidator validator,CharGraphicUnit length,Model enabled,ToStringFilter filter,DialogContent content,CompHandle neighbour)
 		{
-			InputField field = InputField.create(InputFiledType.createString(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,neighbour,false,content,NeighbourOrient.createBottom());
-			return field;
+			return InputField.create(InputFiledType.createString(),model,setter,labelOrNull,validator,UnitHelper.ROW_1,length,enabled,filter,neighbour,false,content,NeighbourOrient.createBottom());
 		}
 
 		/// <summary>
@@ -458,8 +445,7 @@ namespace genrap.ui.appLogic.dialog
 		{
 			// Drop-downs skip addInput and the validator: the ListAction writes straight through
 			// setter, and the model is used without a display filter.
-			InputField field = new InputField((Model)model,(ArgProc)setter,(Model)labelOrNull,(RowGraphicUnit)UnitHelper.ROW_1,(CharGraphicUnit)length,(Model)enabled,(CompHandle)null,false,(ListAction)new genrap.ui.compLib.@base.ListAction(setter,enabled,model,values,filter),(CompHandle)null,InputField.DEFAULT_NEIGHBOUR_ORIENT);
-			return field;
+			return new InputField((Model)model,(ArgProc)setter,(Model)labelOrNull,(RowGraphicUnit)UnitHelper.ROW_1,(CharGraphicUnit)length,(Model)enabled,(CompHandle)null,false,(ListAction)new genrap.ui.compLib.@base.ListAction(setter,enabled,model,values,filter),(CompHandle)null,InputField.DEFAULT_NEIGHBOUR_ORIENT);
 		}
 
 		/// <summary>
@@ -471,14 +457,12 @@ namespace genrap.ui.appLogic.dialog
 			ArgProc emptySetter = new InputField.EmptySetter();
 			// The custom component manages its own value, so the model is fixed to true, the
 			// setter discards input and the size is zero.
-			InputField field = new InputField(CompsHelper.MODEL_TRUE,(ArgProc)emptySetter,(Model)label,(RowGraphicUnit)RowGraphicUnit.create(0),(CharGraphicUnit)CharGraphicUnit.create(0),CompsHelper.MODEL_TRUE,(CompHandle)null,false,(ListAction)null,(CompHandle)input,InputField.DEFAULT_NEIGHBOUR_ORIENT);
-			return field;
+			return new InputField(CompsHelper.MODEL_TRUE,(ArgProc)emptySetter,(Model)label,(RowGraphicUnit)RowGraphicUnit.create(0),(CharGraphicUnit)CharGraphicUnit.create(0),CompsHelper.MODEL_TRUE,(CompHandle)null,false,(ListAction)null,(CompHandle)input,InputField.DEFAULT_NEIGHBOUR_ORIENT);
 		}
 
 		private static InputField create(InputFiledType type,Model model,ArgProc setter,Model labelOrNull,StringValidator validator,RowGraphicUnit rows,CharGraphicUnit cols,Model enabled,ToStringFilter filter,CompHandle neighbourOrNull,bool password,DialogContent content)
 		{
-			InputField field = InputField.create(type,model,setter,labelOrNull,validator,rows,cols,enabled,filter,neighbourOrNull,password,content,InputField.DEFAULT_NEIGHBOUR_ORIENT);
-			return field;
+			return InputField.create(type,model,setter,labelOrNull,validator,rows,cols,enabled,filter,neighbourOrNull,password,content,InputField.DEFAULT_NEIGHBOUR_ORIENT);
 		}
 
 		private static InputField create(InputFiledType type,Model model,ArgProc setter,Model labelOrNull,StringValidator validator,RowGraphicUnit rows,CharGraphicUnit cols,Model enabled,ToStringFilter filter,CompHandle neighbourOrNull,bool password,DialogContent content,NeighbourOrient neighbourOrient)
@@ -520,20 +504,17 @@ namespace genrap.ui.appLogic.dialog
 
 		private static ArgProc getIntSetter(ArgProc setter,StringValidator validator)
 		{
-			ArgProc result = new InputField.IntSetter((StringValidator)validator,(ArgProc)setter);
-			return result;
+			return new InputField.IntSetter((StringValidator)validator,(ArgProc)setter);
 		}
 
 		private static ArgProc getDoubleSetter(ArgProc setter,StringValidator validator)
 		{
-			ArgProc result = new InputField.DoubleSetter((StringValidator)validator,(ArgProc)setter);
-			return result;
+			return new InputField.DoubleSetter((StringValidator)validator,(ArgProc)setter);
 		}
 
 		private static ArgProc getStringSetter(ArgProc setter,StringValidator validator)
 		{
-			ArgProc result = new InputField.StringSetter((StringValidator)validator,(ArgProc)setter);
-			return result;
+			return new InputField.StringSetter((StringValidator)validator,(ArgProc)setter);
 		}
 
 		private InputField(Model model,ArgProc setter,Model labelOrNull,RowGraphicUnit rows,CharGraphicUnit cols,Model enabled,CompHandle neighbourOrNull,bool password,ListAction actionOrNull,CompHandle customOrNull,NeighbourOrient neighbourOrient)
@@ -573,50 +554,42 @@ namespace genrap.ui.appLogic.dialog
 
 		public virtual Model getModel()
 		{
-			Model result = model;
-			return result;
+			return model;
 		}
 
 		public virtual ArgProc getSetter()
 		{
-			ArgProc result = setter;
-			return result;
+			return setter;
 		}
 
 		public virtual CharGraphicUnit getCols()
 		{
-			CharGraphicUnit result = cols;
-			return result;
+			return cols;
 		}
 
 		public virtual RowGraphicUnit getRows()
 		{
-			RowGraphicUnit result = rows;
-			return result;
+			return rows;
 		}
 
 		public virtual Model getEnabled()
 		{
-			Model result = enabled;
-			return result;
+			return enabled;
 		}
 
 		public virtual Model tryGetLabel()
 		{
-			Model result = labelOrNull;
-			return result;
+			return labelOrNull;
 		}
 
 		public virtual CompHandle tryGetNeighbour()
 		{
-			CompHandle result = neighbourOrNull;
-			return result;
+			return neighbourOrNull;
 		}
 
 		public virtual bool isPassword()
 		{
-			bool result = password;
-			return result;
+			return password;
 		}
 
 		public virtual genrap.ui.compLib.@base.ListAction getAction()
@@ -630,20 +603,17 @@ namespace genrap.ui.appLogic.dialog
 
 		public virtual bool isDropDown()
 		{
-			bool result = actionOrNull != null;
-			return result;
+			return actionOrNull != null;
 		}
 
 		public virtual CompHandle tryGetCustomComp()
 		{
-			CompHandle result = customOrNull;
-			return result;
+			return customOrNull;
 		}
 
 		public virtual NeighbourOrient getNeighbourOrient()
 		{
-			NeighbourOrient result = neighbourOrient;
-			return result;
+			return neighbourOrient;
 		}
 
 		[JavaFlags(4227077)]
@@ -651,15 +621,13 @@ namespace genrap.ui.appLogic.dialog
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone((object)this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string result = ObjectImpl.jloToString((object)this);
-			return result;
+			return ObjectImpl.jloToString((object)this);
 		}
 
 		/// <summary>
@@ -685,8 +653,7 @@ namespace genrap.ui.appLogic.dialog
 
 			public virtual InputField.Array @add(InputField input)
 			{
-				InputField.Array result = new InputField.Array((ObjectArray)array.@add((object)input));
-				return result;
+				return new InputField.Array((ObjectArray)array.@add((object)input));
 			}
 
 			public virtual InputField @get(int ix)
@@ -694,8 +661,7 @@ namespace genrap.ui.appLogic.dialog
 				// Only the upper bound is checked here; negative indexes are left to the
 				// underlying array.
 				Err.ensure(ix < size());
-				InputField result = (InputField)array.@get((int)ix);
-				return result;
+				return (InputField)array.@get((int)ix);
 			}
 
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -703,15 +669,13 @@ namespace genrap.ui.appLogic.dialog
 			public virtual object MemberwiseClone()
 			{
 				ObjectImpl.clone((object)this);
-				object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				string result = ObjectImpl.jloToString((object)this);
-				return result;
+				return ObjectImpl.jloToString((object)this);
 			}
 		}
 	}

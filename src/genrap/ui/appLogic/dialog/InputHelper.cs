@@ -128,8 +128,7 @@ namespace genrap.ui.appLogic.dialog
 		{
 			// Uses the decimal text of the number as its display string, for example 42 gives
 			// "42".
-			IntInput input = IntInput.createValid((ValidInt)ValidInt.create(val,StringImpl.valueOf(val)));
-			return input;
+			return IntInput.createValid((ValidInt)ValidInt.create(val,StringImpl.valueOf(val)));
 		}
 
 		/// <summary>
@@ -167,8 +166,7 @@ namespace genrap.ui.appLogic.dialog
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string result = ObjectImpl.jloToString((object)this);
-			return result;
+			return ObjectImpl.jloToString((object)this);
 		}
 
 		[JavaFlags(4227077)]
@@ -176,8 +174,7 @@ namespace genrap.ui.appLogic.dialog
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone((object)this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 	}
 }

@@ -107,8 +107,7 @@ public class OkCancelDialog
         panel.add(engine.getHeaderPanel(), NewGridLayout.createConstrain(0, 1, 0, 1, 0.0, 0.0));
         panel.add(engine.getContentPanel(), NewGridLayout.createConstrain(0, 1, 1, 2));
         panel.add(getButtonsPanel(Insets.create(0, 0, 0, 0), hasCancel), NewGridLayout.createConstrain(0, 1, 2, 3, Insets.create(0, 12, 12, 12), 0.0, 0.0));
-        CompHandle ret = panel.getHandle();
-        return ret;
+        return panel.getHandle();
     }
     
     /// <summary>
@@ -118,29 +117,25 @@ public class OkCancelDialog
     public static DialogResult show(ParentComp parentComp, CompsFactory cFactory, Model titleM, DialogEngine engine, CloseHandler closeHandler, Dictionary dictionary)
     {
         OkCancelDialog dialog = new OkCancelDialog(cFactory, titleM, engine, dictionary, closeHandler, true);
-        DialogResult result = dialog.showModal(parentComp);
-        return result;
+        return dialog.showModal(parentComp);
     }
     
     public static DialogResult show(ParentComp parentComp, CompsFactory cFactory, Model titleM, DialogContent content, Dictionary dictionary)
     {
         OkCancelDialog dialog = new OkCancelDialog(cFactory, titleM, new DialogEngine(cFactory, content), dictionary, null, true, false, null);
-        DialogResult result = dialog.showModal(parentComp);
-        return result;
+        return dialog.showModal(parentComp);
     }
     
     public static DialogResult show(ParentComp parentComp, CompsFactory cFactory, Model titleM, DialogContent content, CloseHandler closeHandler, Dictionary dictionary)
     {
         OkCancelDialog dialog = new OkCancelDialog(cFactory, titleM, new DialogEngine(cFactory, content), dictionary, closeHandler, true, false, null);
-        DialogResult result = dialog.showModal(parentComp);
-        return result;
+        return dialog.showModal(parentComp);
     }
     
     public static DialogResult showResizable(ParentComp parentComp, CompsFactory cFactory, Model titleM, DialogContent content, Dictionary dictionary)
     {
         OkCancelDialog dialog = new OkCancelDialog(cFactory, titleM, new DialogEngine(cFactory, content), dictionary, null, true, true, null);
-        DialogResult result = dialog.showModal(parentComp);
-        return result;
+        return dialog.showModal(parentComp);
     }
     
     public static void showOkOnly(ParentComp parentComp, CompsFactory cFactory, Model titleM, DialogContent content, Dictionary dictionary)
@@ -152,15 +147,13 @@ public class OkCancelDialog
     public static DialogResult showWithLeftButtons(ParentComp parentComp, CompsFactory cFactory, Model titleM, DialogContent content, Dictionary dictionary, CompHandle leftButtons)
     {
         OkCancelDialog dialog = new OkCancelDialog(cFactory, titleM, new DialogEngine(cFactory, content), dictionary, null, true, false, leftButtons);
-        DialogResult result = dialog.showModal(parentComp);
-        return result;
+        return dialog.showModal(parentComp);
     }
     
     public static DialogResult showWithLeftButtons(ParentComp parentComp, CompsFactory cFactory, Model titleM, DialogEngine engine, Dictionary dictionary, CloseHandler closeHandler, CompHandle leftButtons)
     {
         OkCancelDialog dialog = new OkCancelDialog(cFactory, titleM, engine, dictionary, closeHandler, true, false, leftButtons);
-        DialogResult result = dialog.showModal(parentComp);
-        return result;
+        return dialog.showModal(parentComp);
     }
     
     private DialogResult showModal(ParentComp pc)
@@ -170,8 +163,7 @@ public class OkCancelDialog
         this.dialog.showModal(pc, true);
         mainPanel.dispose();
         engine.dispose();
-        DialogResult ret = result;
-        return ret;
+        return result;
     }
     
     private void  doClose(DialogResult result)
@@ -183,8 +175,7 @@ public class OkCancelDialog
     
     private bool  shouldClose()
     {
-        bool ret = true;
-        return ret;
+        return true;
     }
     
     private CompHandle getButtonsPanel(Insets insets, bool hasCancel)
@@ -202,8 +193,7 @@ public class OkCancelDialog
             CompsHelper.addToPanel(panel, getCancelButton());
         }
         outPanel.add(panel.getHandle(), GridLayout.createLocation(GridLocation.createRight()));
-        CompHandle ret = outPanel.getHandle();
-        return ret;
+        return outPanel.getHandle();
     }
     
     private CompHandle getOkButton()
@@ -211,8 +201,7 @@ public class OkCancelDialog
         Proc procOrNull = new OkProc(this);
         // OK is enabled only while the engine's valid getter says so.
         Action eventAction = new Action(procOrNull, ImageOption.createNone(), Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getOk()), engine.getValidGetter(), null);
-        CompHandle ret = CompsHelper.createButton(cFactory, eventAction);
-        return ret;
+        return CompsHelper.createButton(cFactory, eventAction);
     }
     
     private CompHandle getCancelButton()
@@ -221,8 +210,7 @@ public class OkCancelDialog
         // Cancel is always enabled.
         Model validM = new ConstModel(java.lang.Boolean.TRUE);
         Action eventAction = new Action(procOrNull, ImageOption.createNone(), Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getCancel()), validM, null);
-        CompHandle ret = CompsHelper.createButton(cFactory, eventAction);
-        return ret;
+        return CompsHelper.createButton(cFactory, eventAction);
     }
     
     private class MyCloseHandler : CloseHandler
@@ -236,8 +224,7 @@ public class OkCancelDialog
         
         public virtual bool close()
         {
-            bool ret = parent.shouldClose();
-            return ret;
+            return parent.shouldClose();
         }
     }
     

@@ -15,26 +15,22 @@ public class ToStringFilterHelper
         // Fails if the object's ToString returns null.
         string result = o.ToString();
         Err.errN(result);
-        string ret = result;
-        return ret;
+        return result;
     }
     
     public static ToStringFilter getFromAny()
     {
-        ToStringFilter ret = new AnyToStringFilter();
-        return ret;
+        return new AnyToStringFilter();
     }
     
     public static ToStringFilter getFromDouble()
     {
-        ToStringFilter ret = new DoubleToStringFilter();
-        return ret;
+        return new DoubleToStringFilter();
     }
     
     public static ToStringFilter getFilter(Filter filter)
     {
-        ToStringFilter ret = new FilterToStringFilter(filter);
-        return ret;
+        return new FilterToStringFilter(filter);
     }
     
     public ToStringFilterHelper()
@@ -63,8 +59,7 @@ public class ToStringFilterHelper
         
         public virtual ListItem convert(object o)
         {
-            ListItem ret = ListItem.create(makeString(o), null, null, null);
-            return ret;
+            return ListItem.create(makeString(o), null, null, null);
         }
     }
     
@@ -88,8 +83,7 @@ public class ToStringFilterHelper
         
         public virtual ListItem convert(object o)
         {
-            ListItem ret = ListItem.create(makeString(o), null, null, null);
-            return ret;
+            return ListItem.create(makeString(o), null, null, null);
         }
     }
     
@@ -102,14 +96,12 @@ public class ToStringFilterHelper
         {
             // The wrapped filter must return a string, or the cast throws; null input goes
             // straight to the filter.
-            string ret = (string)filter.filter(o);
-            return ret;
+            return (string)filter.filter(o);
         }
         
         public virtual ListItem convert(object o)
         {
-            ListItem ret = ListItem.create((string)filter.filter(o), null, null, null);
-            return ret;
+            return ListItem.create((string)filter.filter(o), null, null, null);
         }
         
         public FilterToStringFilter(Filter filter)

@@ -31,27 +31,23 @@ public class ValidationResult
     
     public static ValidationResult createValid(object result)
     {
-        ValidationResult ret = new ValidationResult(result, VALID);
-        return ret;
+        return new ValidationResult(result, VALID);
     }
     
     public static ValidationResult createSemInvalid(object result)
     {
-        ValidationResult ret = new ValidationResult(result, SEM_INVALID);
-        return ret;
+        return new ValidationResult(result, SEM_INVALID);
     }
     
     public static ValidationResult createSynInvalid(Invalid result)
     {
-        ValidationResult ret = new ValidationResult(result, SYN_INVALID);
-        return ret;
+        return new ValidationResult(result, SYN_INVALID);
     }
     
     public static ValidationResult createIgnored()
     {
         // Ignored carries no value, so none of the as methods applies to it.
-        ValidationResult ret = new ValidationResult(IGNORED);
-        return ret;
+        return new ValidationResult(IGNORED);
     }
     
     public virtual object asValid()
@@ -61,8 +57,7 @@ public class ValidationResult
         Err.ensure(isValid());
         object result = valueOrNull;
         Err.errN(result);
-        object ret = result;
-        return ret;
+        return result;
     }
     
     public virtual object asSemInvalid()
@@ -70,8 +65,7 @@ public class ValidationResult
         Err.ensure(isSemInvalid());
         object result = valueOrNull;
         Err.errN(result);
-        object ret = result;
-        return ret;
+        return result;
     }
     
     public virtual Invalid asSynInvalid()
@@ -79,8 +73,7 @@ public class ValidationResult
         Err.ensure(isSynInvalid());
         Invalid result = (Invalid)valueOrNull;
         Err.errN(result);
-        Invalid ret = result;
-        return ret;
+        return result;
     }
     
     public virtual bool isValid()
@@ -91,26 +84,22 @@ public class ValidationResult
             validFlag = 1;
         else
             validFlag = 0;
-        bool ret = (validFlag != 0);
-        return ret;
+        return (validFlag != 0);
     }
     
     public virtual bool isIgnored()
     {
-        bool ret = (variant == IGNORED)?true:false;
-        return ret;
+        return (variant == IGNORED)?true:false;
     }
     
     public virtual bool isSynInvalid()
     {
-        bool ret = (variant == SYN_INVALID)?true:false;
-        return ret;
+        return (variant == SYN_INVALID)?true:false;
     }
     
     public virtual bool isSemInvalid()
     {
-        bool ret = (variant == SEM_INVALID)?true:false;
-        return ret;
+        return (variant == SEM_INVALID)?true:false;
     }
 }
 }

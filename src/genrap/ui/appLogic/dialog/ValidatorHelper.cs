@@ -21,59 +21,50 @@ namespace genrap.ui.appLogic.dialog
 
 		public static StringValidator getEmptyStringValidator()
 		{
-			StringValidator _sText = new ValidatorHelper.EmptyStringValidator();
-			return _sText;
+			return new ValidatorHelper.EmptyStringValidator();
 		}
 
 		public static Validator getAlwaysValidValidator()
 		{
-			Validator _sText = new ValidatorHelper.AlwaysValidValidator();
-			return _sText;
+			return new ValidatorHelper.AlwaysValidValidator();
 		}
 
 		public static StringValidator getStringValidator(Validator validator, ocean.models.Model subject, genrap.ui.lang.Dictionary dictionary)
 		{
-			StringValidator _sText = genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(validator, subject, dictionary, false);
-			return _sText;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(validator, subject, dictionary, false);
 		}
 
 		public static StringValidator getStringValidator(Validator validator, ocean.models.Model subject, genrap.ui.lang.Dictionary dictionary, bool acceptEmpty)
 		{
 			ocean.models.Model _sText = genrap.ui.appLogic.dialog.DialogHelper.getEmpty(subject, dictionary);
-			StringValidator _sText2 = new ValidatorHelper.NonEmptyStringValidator(acceptEmpty, _sText, validator);
-			return _sText2;
+			return new ValidatorHelper.NonEmptyStringValidator(acceptEmpty, _sText, validator);
 		}
 
 		public static StringValidator getStringOrNullValidator(Validator validator, ocean.models.Model subject, genrap.ui.lang.Dictionary dictionary)
 		{
-			StringValidator _sText = new ValidatorHelper.StringOrNullValidator(validator);
-			return _sText;
+			return new ValidatorHelper.StringOrNullValidator(validator);
 		}
 
 		public static StringValidator getStringValidator(ocean.models.Model subject, genrap.ui.lang.Dictionary dictionary)
 		{
-			StringValidator _sText = genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(genrap.ui.appLogic.dialog.ValidatorHelper.EMPTY, subject, dictionary);
-			return _sText;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(genrap.ui.appLogic.dialog.ValidatorHelper.EMPTY, subject, dictionary);
 		}
 
 		public static StringValidator getStringAnchorValidator(Validator validator, genrap.ui.lang.Dictionary dictionary)
 		{
 			ocean.models.Model _sText = dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getIncorrectChar());
-			StringValidator _sText2 = new ValidatorHelper.AnchorStringValidator(_sText, validator);
-			return _sText2;
+			return new ValidatorHelper.AnchorStringValidator(_sText, validator);
 		}
 
 		public static StringValidator getStringAnchorValidator(ocean.models.Model subject, genrap.ui.lang.Dictionary dictionary)
 		{
-			StringValidator _sText = genrap.ui.appLogic.dialog.ValidatorHelper.getStringAnchorValidator(genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(subject, dictionary), dictionary);
-			return _sText;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getStringAnchorValidator(genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(subject, dictionary), dictionary);
 		}
 
 		public static StringValidator getIntValidator(Validator validator, ocean.models.Model subject, ocean.models.Model @object, genrap.ui.appLogic.dialog.types.Gender gender, bool strict, bool isString, genrap.ui.lang.Dictionary dictionary)
 		{
 			string _sText = ((string)genrap.ui.appLogic.dialog.DialogHelper.getInvalid(subject, gender, dictionary).get());
-			StringValidator _sText2 = genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(new ValidatorHelper.IntStringValidator(isString, validator, strict, _sText), @object, dictionary);
-			return _sText2;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(new ValidatorHelper.IntStringValidator(isString, validator, strict, _sText), @object, dictionary);
 		}
 
 		public static StringValidator getStrLengthRangeNullableValidator(ocean.models.Model subject, genrap.ui.appLogic.dialog.types.Gender gender, genrap.reportschema.@base.Length minLen, genrap.reportschema.@base.Length maxLen, genrap.ui.appLogic.helpers.types.LengthUnit unit, genrap.ui.lang.Dictionary dictionary)
@@ -111,54 +102,46 @@ namespace genrap.ui.appLogic.dialog
 			}
 			string _sText5 = text;
 			string _sText6 = ((string)genrap.ui.appLogic.dialog.DialogHelper.getInvalid(subject, gender, dictionary).get());
-			StringValidator _sText7 = new ValidatorHelper.LengthRangeStringValidator(unit, _sText3, _sText, _sText2, _sText5, _sText6);
-			return _sText7;
+			return new ValidatorHelper.LengthRangeStringValidator(unit, _sText3, _sText, _sText2, _sText5, _sText6);
 		}
 
 		public static StringValidator getStrLengthRangeValidator(ocean.models.Model subject, ocean.models.Model @object, genrap.ui.appLogic.dialog.types.Gender gender, genrap.reportschema.@base.Length minLen, genrap.reportschema.@base.Length maxLen, genrap.ui.appLogic.helpers.types.LengthUnit unit, genrap.ui.lang.Dictionary dictionary)
 		{
-			StringValidator _sText = genrap.ui.appLogic.dialog.ValidatorHelper.getStrLengthRangeValidator(subject, @object, gender, minLen, maxLen, unit, dictionary, false);
-			return _sText;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getStrLengthRangeValidator(subject, @object, gender, minLen, maxLen, unit, dictionary, false);
 		}
 
 		public static StringValidator getStrLengthRangeValidator(ocean.models.Model subject, ocean.models.Model @object, genrap.ui.appLogic.dialog.types.Gender gender, genrap.reportschema.@base.Length minLen, genrap.reportschema.@base.Length maxLen, genrap.ui.appLogic.helpers.types.LengthUnit unit, genrap.ui.lang.Dictionary dictionary, bool acceptEmpty)
 		{
-			StringValidator _sText = genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(genrap.ui.appLogic.dialog.ValidatorHelper.getStrLengthRangeNullableValidator(subject, gender, minLen, maxLen, unit, dictionary), @object, dictionary, acceptEmpty);
-			return _sText;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(genrap.ui.appLogic.dialog.ValidatorHelper.getStrLengthRangeNullableValidator(subject, gender, minLen, maxLen, unit, dictionary), @object, dictionary, acceptEmpty);
 		}
 
 		public static StringValidator getPosIntValidator(ocean.models.Model subject, ocean.models.Model @object, genrap.ui.appLogic.dialog.types.Gender gender, genrap.ui.lang.Dictionary dictionary)
 		{
-			StringValidator _sText = genrap.ui.appLogic.dialog.ValidatorHelper.getMinValidator(1, subject, @object, gender, dictionary);
-			return _sText;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getMinValidator(1, subject, @object, gender, dictionary);
 		}
 
 		private static string getString(object o)
 		{
 			string _sText = o.ToString();
 			ocean.common.Err.errN(_sText);
-			string _sText2 = _sText;
-			return _sText2;
+			return _sText;
 		}
 
 		public static StringValidator getMinValidator(int min, ocean.models.Model subject, ocean.models.Model @object, genrap.ui.appLogic.dialog.types.Gender gender, genrap.ui.lang.Dictionary dictionary)
 		{
-			StringValidator _sText = genrap.ui.appLogic.dialog.ValidatorHelper.getMinValidator(genrap.ui.appLogic.dialog.ValidatorHelper.EMPTY, min, subject, @object, gender, dictionary);
-			return _sText;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getMinValidator(genrap.ui.appLogic.dialog.ValidatorHelper.EMPTY, min, subject, @object, gender, dictionary);
 		}
 
 		public static StringValidator getMinValidator(Validator validator, int min, ocean.models.Model subject, ocean.models.Model @object, genrap.ui.appLogic.dialog.types.Gender gender, genrap.ui.lang.Dictionary dictionary)
 		{
 			string _sText = ((string)genrap.ui.appLogic.dialog.DialogHelper.getLesser(subject, min, gender, dictionary).get());
-			StringValidator _sText2 = genrap.ui.appLogic.dialog.ValidatorHelper.getIntValidator(new ValidatorHelper.MinIntValidator(min, _sText, validator), subject, @object, gender, false, false, dictionary);
-			return _sText2;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getIntValidator(new ValidatorHelper.MinIntValidator(min, _sText, validator), subject, @object, gender, false, false, dictionary);
 		}
 
 		public static StringValidator getDivisorOrMultiplicityValidator(int number, ocean.models.Model subject, ocean.models.Model @object, genrap.ui.appLogic.dialog.types.Gender gender, genrap.ui.lang.Dictionary dictionary)
 		{
 			string _sText = ((string)genrap.ui.appLogic.dialog.DialogHelper.getDivisorOrMultiplicity(subject, number, gender, dictionary).get());
-			StringValidator _sText2 = genrap.ui.appLogic.dialog.ValidatorHelper.getIntValidator(new ValidatorHelper.DivisorOrMultiplicityIntValidator(number, _sText), subject, @object, gender, false, false, dictionary);
-			return _sText2;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getIntValidator(new ValidatorHelper.DivisorOrMultiplicityIntValidator(number, _sText), subject, @object, gender, false, false, dictionary);
 		}
 
 		private static bool isDivisorOrMultiplicity(int arg1, int arg2)
@@ -199,36 +182,31 @@ namespace genrap.ui.appLogic.dialog
 		public static StringValidator getDoubleValidator(Validator validator, ocean.models.Model subject, ocean.models.Model @object, genrap.ui.appLogic.dialog.types.Gender gender, bool strict, bool isString, genrap.ui.lang.Dictionary dictionary)
 		{
 			string _sText = ((string)genrap.ui.appLogic.dialog.DialogHelper.getInvalid(subject, gender, dictionary).get());
-			StringValidator _sText2 = genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(new ValidatorHelper.DoubleStringValidator(isString, validator, strict, _sText), @object, dictionary);
-			return _sText2;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(new ValidatorHelper.DoubleStringValidator(isString, validator, strict, _sText), @object, dictionary);
 		}
 
 		public static StringValidator getDoubleValidator(ocean.models.Model subject, ocean.models.Model @object, genrap.ui.appLogic.dialog.types.Gender gender, genrap.ui.lang.Dictionary dictionary)
 		{
-			StringValidator _sText = genrap.ui.appLogic.dialog.ValidatorHelper.getDoubleValidator(genrap.ui.appLogic.dialog.ValidatorHelper.EMPTY, subject, @object, gender, false, false, dictionary);
-			return _sText;
+			return genrap.ui.appLogic.dialog.ValidatorHelper.getDoubleValidator(genrap.ui.appLogic.dialog.ValidatorHelper.EMPTY, subject, @object, gender, false, false, dictionary);
 		}
 
 		public class EmptyStringValidator : genrap.ui.appLogic.dialog.StringValidator
 		{
 			public virtual genrap.ui.appLogic.dialog.ValidationResult validateStr(string s)
 			{
-				genrap.ui.appLogic.dialog.ValidationResult _sText = genrap.ui.appLogic.dialog.ValidationResult.createValid(s);
-				return _sText;
+				return genrap.ui.appLogic.dialog.ValidationResult.createValid(s);
 			}
 
 			public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
 			{
-				genrap.ui.appLogic.dialog.ValidationResult _sText = this.validateStr((string)o);
-				return _sText;
+				return this.validateStr((string)o);
 			}
 		}
 		public class AlwaysValidValidator : genrap.ui.appLogic.dialog.Validator
 		{
 			public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
 			{
-				genrap.ui.appLogic.dialog.ValidationResult _sText = genrap.ui.appLogic.dialog.ValidationResult.createValid(o);
-				return _sText;
+				return genrap.ui.appLogic.dialog.ValidationResult.createValid(o);
 			}
 		}
 		public class NonEmptyStringValidator : genrap.ui.appLogic.dialog.StringValidator
@@ -267,8 +245,7 @@ namespace genrap.ui.appLogic.dialog
 
 			public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
 			{
-				genrap.ui.appLogic.dialog.ValidationResult _sText = this.validateStr((string)o);
-				return _sText;
+				return this.validateStr((string)o);
 			}
 		}
 		public class StringOrNullValidator : genrap.ui.appLogic.dialog.StringValidator
@@ -296,8 +273,7 @@ namespace genrap.ui.appLogic.dialog
 
 			public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
 			{
-				genrap.ui.appLogic.dialog.ValidationResult _sText = this.validateStr((string)o);
-				return _sText;
+				return this.validateStr((string)o);
 			}
 		}
 		public class AnchorStringValidator : genrap.ui.appLogic.dialog.StringValidator
@@ -327,8 +303,7 @@ namespace genrap.ui.appLogic.dialog
 
 			public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
 			{
-				genrap.ui.appLogic.dialog.ValidationResult _sText = this.validateStr((string)o);
-				return _sText;
+				return this.validateStr((string)o);
 			}
 		}
 		public class IntStringValidator : genrap.ui.appLogic.dialog.StringValidator
@@ -377,8 +352,7 @@ namespace genrap.ui.appLogic.dialog
 
 			public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
 			{
-				genrap.ui.appLogic.dialog.ValidationResult _sText = this.validateStr((string)o);
-				return _sText;
+				return this.validateStr((string)o);
 			}
 		}
 		public class LengthRangeStringValidator : genrap.ui.appLogic.dialog.StringValidator
@@ -433,8 +407,7 @@ namespace genrap.ui.appLogic.dialog
 
 			public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
 			{
-				genrap.ui.appLogic.dialog.ValidationResult _sText = this.validateStr((string)o);
-				return _sText;
+				return this.validateStr((string)o);
 			}
 		}
 		public class MinIntValidator : genrap.ui.appLogic.dialog.Validator

@@ -36,8 +36,7 @@ using java.lang;
         public static genrap.ui.appLogic.dialog.types.DialogResult show(ParentComp parentComp, CompsFactory cFactory, Model titleM, Dim dim, 
                 WizardStep firstStep, Dictionary dictionary) {
             var dialog = new Wizard(cFactory, titleM, dim, firstStep, dictionary);
-            var result = dialog.showModal(parentComp);
-            return result;
+            return dialog.showModal(parentComp);
         }
 
         public Wizard(CompsFactory cFactory, Model titleM, Dim dim, WizardStep firstStep, Dictionary dictionary) {
@@ -55,8 +54,7 @@ using java.lang;
         }
 
         public virtual genrap.ui.appLogic.dialog.types.DialogResult show(ParentComp pc) {
-            var dialogResult = this.showModal(pc);
-            return dialogResult;
+            return this.showModal(pc);
         }
 
         private void rebuildMainPanel() {
@@ -113,8 +111,7 @@ using java.lang;
             CompsHelper.addToPanel(buttons, nextButton);
             CompsHelper.addToPanel(buttons, okButton);
             CompsHelper.addToPanel(buttons, this.createCancelButton());
-            CompHandle handle = buttons.getHandle();
-            return handle;
+            return buttons.getHandle();
         }
 
         private genrap.ui.appLogic.dialog.types.DialogResult showModal(ParentComp pc) {
@@ -123,8 +120,7 @@ using java.lang;
             this.dialog.showModal(pc, true);
             this.mainPanel.getHandle().dispose();
             this.step.dispose();
-            genrap.ui.appLogic.dialog.types.DialogResult dialogResult = this.result;
-            return dialogResult;
+            return this.result;
         }
 
         /// <summary>
@@ -138,33 +134,28 @@ using java.lang;
 
         private CompHandle createOkButton() {
             Proc fire = new OkProc(this);
-            CompHandle button = this.createButton(fire, this.step.getOkEnabled(), this.dictionary.get(ButtonDictLabelKeys.getWizardFinish()));
-            return button;
+            return this.createButton(fire, this.step.getOkEnabled(), this.dictionary.get(ButtonDictLabelKeys.getWizardFinish()));
         }
 
         private CompHandle createCancelButton() {
             Proc fire = new CancelProc(this);
             // Cancel is always enabled, so the wizard can be left from any step.
-            CompHandle button = this.createButton(fire, new ConstModel(java.lang.Boolean.TRUE), this.dictionary.get(ButtonDictLabelKeys.getCancel()));
-            return button;
+            return this.createButton(fire, new ConstModel(java.lang.Boolean.TRUE), this.dictionary.get(ButtonDictLabelKeys.getCancel()));
         }
 
         private CompHandle createPrevButton() {
             Proc fire = new PrevProc(this);
-            CompHandle button = this.createButton(fire, this.step.getPrevEnabled(), this.dictionary.get(ButtonDictLabelKeys.getWizardPrev()));
-            return button;
+            return this.createButton(fire, this.step.getPrevEnabled(), this.dictionary.get(ButtonDictLabelKeys.getWizardPrev()));
         }
 
         private CompHandle createNextButton() {
             Proc fire = new NextProc(this);
-            CompHandle button = this.createButton(fire, this.step.getNextEnabled(), this.dictionary.get(ButtonDictLabelKeys.getWizardNext()));
-            return button;
+            return this.createButton(fire, this.step.getNextEnabled(), this.dictionary.get(ButtonDictLabelKeys.getWizardNext()));
         }
 
         private CompHandle createButton(Proc fire, Model enabled, Model label) {
             genrap.ui.compLib.@base.Action action = new genrap.ui.compLib.@base.Action(fire, ImageOption.createNone(), Shortcut.createNone(), label, enabled, null);
-            CompHandle button = CompsHelper.createButton(this.cFactory, action);
-            return button;
+            return CompsHelper.createButton(this.cFactory, action);
         }
 
         /// <summary>
@@ -190,8 +181,7 @@ using java.lang;
             }
 
             public virtual bool close() {
-                bool canClose = true;
-                return canClose;
+                return true;
             }
         }
 

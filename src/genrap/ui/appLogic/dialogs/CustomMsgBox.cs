@@ -121,8 +121,7 @@ namespace genrap.ui.appLogic.dialogs
             // This overload always centers the buttons and accepts a resize handler with a
             // preferred size.
             CustomMsgBox box = new CustomMsgBox(parentComp, cFactory, titleM, content, initialFocusTransfer, null, buttons, validator, dictionary, true, resize, preffered);
-                    MsgBoxResult result = box.showModal(box.escapable);
-                    return result;
+                    return box.showModal(box.escapable);
         }
         
         /// <summary>
@@ -132,8 +131,7 @@ namespace genrap.ui.appLogic.dialogs
         public static MsgBoxResult show(ParentComp parentComp, CompsFactory cFactory, Model titleM, CompHandle content, Proc initialFocusTransfer, MsgBoxButtons buttons, MsgBoxValidator validator, Dictionary dictionary, bool center, ArgProc resize, Dim preffered)
         {
             CustomMsgBox box = new CustomMsgBox(parentComp, cFactory, titleM, content, initialFocusTransfer, null, buttons, validator, dictionary, center, resize, preffered);
-                    MsgBoxResult result = box.showModal(box.escapable);
-                    return result;
+                    return box.showModal(box.escapable);
         }
         
         /// <summary>
@@ -141,8 +139,7 @@ namespace genrap.ui.appLogic.dialogs
         /// </summary>
         public static MsgBoxResult show(ParentComp parentComp, CompsFactory cFactory, Model titleM, CompHandle content, Proc initialFocusTransfer, MsgBoxButtons buttons, MsgBoxValidator validator, Dictionary dictionary)
         {
-                    MsgBoxResult result = doShow(parentComp, cFactory, titleM, content, initialFocusTransfer, buttons, validator, dictionary, true);
-                    return result;
+                    return doShow(parentComp, cFactory, titleM, content, initialFocusTransfer, buttons, validator, dictionary, true);
         }
         
         /// <summary>
@@ -150,8 +147,7 @@ namespace genrap.ui.appLogic.dialogs
         /// </summary>
         public static MsgBoxResult show(ParentComp parentComp, CompsFactory cFactory, Model titleM, CompHandle content, MsgBoxButton focusButton, MsgBoxButtons buttons, MsgBoxValidator validator, Dictionary dictionary)
         {
-                    MsgBoxResult result = doShow(parentComp, cFactory, titleM, content, focusButton, buttons, validator, dictionary, true);
-                    return result;
+                    return doShow(parentComp, cFactory, titleM, content, focusButton, buttons, validator, dictionary, true);
         }
         
         private static MsgBoxResult doShow(ParentComp parentComp, CompsFactory cFactory, Model titleM, CompHandle content, Proc initialFocusTransfer, MsgBoxButtons buttons, MsgBoxValidator validator, Dictionary dictionary, bool center)
@@ -159,8 +155,7 @@ namespace genrap.ui.appLogic.dialogs
             // There is no resize handler here, so createDialog makes a plain dialog and the 0x0
             // size is never used.
             CustomMsgBox box = new CustomMsgBox(parentComp, cFactory, titleM, content, initialFocusTransfer, null, buttons, validator, dictionary, center, null, Dim.create(0, 0));
-                    MsgBoxResult result = box.showModal(box.escapable);
-                    return result;
+                    return box.showModal(box.escapable);
         }
         
         private static MsgBoxResult doShow(ParentComp parentComp, CompsFactory cFactory, Model titleM, CompHandle content, MsgBoxButton focusButton, MsgBoxButtons buttons, MsgBoxValidator validator, Dictionary dictionary, bool center)
@@ -168,8 +163,7 @@ namespace genrap.ui.appLogic.dialogs
             // A focus button is given instead of an initial focus transfer, so null is passed for
             // the transfer.
             CustomMsgBox box = new CustomMsgBox(parentComp, cFactory, titleM, content, null, focusButton, buttons, validator, dictionary, center, null, Dim.create(0, 0));
-                    MsgBoxResult result = box.showModal(box.escapable);
-                    return result;
+                    return box.showModal(box.escapable);
         }
 
         /// <summary>
@@ -177,14 +171,12 @@ namespace genrap.ui.appLogic.dialogs
         /// </summary>
         public static MsgBoxResult show(ParentComp parentComp, CompsFactory cFactory, Model titleM, CompHandle content, Proc initialFocusTransfer, MsgBoxButtons buttons, Dictionary dictionary, bool buttonsCenter)
         {
-                    MsgBoxResult result = doShow(parentComp, cFactory, titleM, content, initialFocusTransfer, buttons, new EmptyMsgBoxValidator(), dictionary, buttonsCenter);
-                    return result;
+                    return doShow(parentComp, cFactory, titleM, content, initialFocusTransfer, buttons, new EmptyMsgBoxValidator(), dictionary, buttonsCenter);
         }
         
         public static MsgBoxResult show(ParentComp parentComp, CompsFactory cFactory, Model titleM, CompHandle content, MsgBoxButton focusButton, MsgBoxButtons buttons, Dictionary dictionary)
         {
-                    MsgBoxResult result = doShow(parentComp, cFactory, titleM, content, focusButton, buttons, new EmptyMsgBoxValidator(), dictionary, true);
-                    return result;
+                    return doShow(parentComp, cFactory, titleM, content, focusButton, buttons, new EmptyMsgBoxValidator(), dictionary, true);
         }
         
         /// <summary>
@@ -192,20 +184,17 @@ namespace genrap.ui.appLogic.dialogs
         /// </summary>
         public static MsgBoxResult showAlignedButtons(ParentComp parentComp, CompsFactory cFactory, Model titleM, CompHandle content, Proc initialFocusTransfer, MsgBoxButtons buttons, Dictionary dictionary)
         {
-                    MsgBoxResult result = doShow(parentComp, cFactory, titleM, content, initialFocusTransfer, buttons, new EmptyMsgBoxValidator(), dictionary, false);
-                    return result;
+                    return doShow(parentComp, cFactory, titleM, content, initialFocusTransfer, buttons, new EmptyMsgBoxValidator(), dictionary, false);
         }
         
         public static MsgBoxResult showAlignedButtons(ParentComp parentComp, CompsFactory cFactory, Model titleM, CompHandle content, Proc initialFocusTransfer, MsgBoxButtons buttons, MsgBoxValidator validator, Dictionary dictionary)
         {
-                    MsgBoxResult result = doShow(parentComp, cFactory, titleM, content, initialFocusTransfer, buttons, validator, dictionary, false);
-                    return result;
+                    return doShow(parentComp, cFactory, titleM, content, initialFocusTransfer, buttons, validator, dictionary, false);
         }
         
         public static MsgBoxResult showAlignedButtons(ParentComp parentComp, CompsFactory cFactory, Model titleM, CompHandle content, MsgBoxButton focusButton, MsgBoxButtons buttons, Dictionary dictionary)
         {
-                    MsgBoxResult result = doShow(parentComp, cFactory, titleM, content, focusButton, buttons, new EmptyMsgBoxValidator(), dictionary, false);
-                    return result;
+                    return doShow(parentComp, cFactory, titleM, content, focusButton, buttons, new EmptyMsgBoxValidator(), dictionary, false);
         }
 
         /// <summary>
@@ -217,8 +206,7 @@ namespace genrap.ui.appLogic.dialogs
             // This runs after the modal call returns, so the content and buttons are disposed once
             // the dialog is gone.
             mainPanel.getHandle().dispose();
-            MsgBoxResult result = this.result;
-            return result;
+            return this.result;
         }
         
         /// <summary>
@@ -320,8 +308,7 @@ namespace genrap.ui.appLogic.dialogs
                     // The button has no image and no shortcut. Its label comes from the dictionary
                     // entry for its kind.
                     Action action = new Action(actionF, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), labelM, visibleM, null);
-                    CompHandle button = cFactory.createButton(action, emptyProc);
-                    return button;
+                    return cFactory.createButton(action, emptyProc);
         }
 
         public class DialogCloseHandler : CloseHandler
@@ -339,8 +326,7 @@ namespace genrap.ui.appLogic.dialogs
             /// </summary>
             public virtual bool close()
             {
-                bool ret = true;
-                return ret;
+                return true;
             }
         }
         

@@ -110,14 +110,12 @@ public class MsgBox
 
     public static InformMsgBox getInformMsgBox(CompsFactory cFactory, Dictionary dictionary)
     {
-        MyInformMsgBox ibm = new MyInformMsgBox(cFactory, dictionary);
-        return ibm;
+        return new MyInformMsgBox(cFactory, dictionary);
     }
 
     public static QuestionMsgBox getQuestionMsgBox(CompsFactory cFactory, Dictionary dictionary)
     {
-        MyInformMsgBox ibm = new MyInformMsgBox(cFactory, dictionary);
-        return ibm;
+        return new MyInformMsgBox(cFactory, dictionary);
     }
 
     public static MsgBoxResult show(ParentComp pc, CompsFactory cFactory, MsgBoxIcon icon,
@@ -126,8 +124,7 @@ public class MsgBox
         // The text is wrapped in a two-card panel. The text is on card 1 and the title is on card
         // 2.
         var textComp = getTextPanel(cFactory, textM, titleM);
-        var result = CustomMsgBox.show(pc, cFactory, titleM, textComp, focusButton, buttons, dictionary);
-        return result;
+        return CustomMsgBox.show(pc, cFactory, titleM, textComp, focusButton, buttons, dictionary);
     }
 
     private static CompHandle getTextPanel(CompsFactory cFactory, Model textM, Model titleM)
@@ -163,8 +160,7 @@ public class MsgBox
                                                                   new UniLayout(1, 0));
         outerPanel.add(getTextComp(cFactory, titleM), ImmOption.createNone());
         cardPanel.addCard(outerPanel.getHandle(), CardPanelConstrain.create(2));
-        CompHandle result = cardPanel.getHandle();
-        return result;
+        return cardPanel.getHandle();
     }
 
     private static CompHandle getTextComp(CompsFactory cFactory, Model textM)

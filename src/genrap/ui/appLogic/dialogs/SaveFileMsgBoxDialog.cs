@@ -93,8 +93,7 @@ public class SaveFileMsgBoxDialog
     {
         var dlg = new SaveFileMsgBoxDialog(pc, cFactory, option, dictionary);
 
-        var result = dlg.tryShow();
-        return result;
+        return dlg.tryShow();
     }
 
     private SaveFileOption tryShow()
@@ -167,8 +166,7 @@ public class SaveFileMsgBoxDialog
 
     private Proc getGrsProc()
     {
-        Proc result = new GrsProc(this);
-        return result;
+        return new GrsProc(this);
     }
 
     /// <summary>
@@ -199,8 +197,7 @@ public class SaveFileMsgBoxDialog
 
     private Proc getUfnProc()
     {
-        Proc result = new UfnProc(this);
-        return result;
+        return new UfnProc(this);
     }
 
     /// <summary>

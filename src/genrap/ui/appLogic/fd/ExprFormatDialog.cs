@@ -274,14 +274,12 @@ namespace genrap.ui.appLogic.fd
 
 		private CardPanel getCardPanel()
 		{
-			CardPanel r = FrameworkCreator.createCardPanel(this.layoutConstrainM);
-			return r;
+			return FrameworkCreator.createCardPanel(this.layoutConstrainM);
 		}
 
 		private CardPanel getEnumsCardPanel()
 		{
-			CardPanel r = FrameworkCreator.createCardPanel(new ConstModel(CardPanel.createConstrain(0)));
-			return r;
+			return FrameworkCreator.createCardPanel(new ConstModel(CardPanel.createConstrain(0)));
 		}
 
 		/// <summary>
@@ -404,8 +402,7 @@ namespace genrap.ui.appLogic.fd
 
 		private ArgProc getSelectProc()
 		{
-			ArgProc r = new SelectProc(this);
-			return r;
+			return new SelectProc(this);
 		}
 
 		private ListFilter getFilter()
@@ -449,8 +446,7 @@ namespace genrap.ui.appLogic.fd
 				dictionary,
 				sysRetr
 				);
-			ExprFormat r = d.tryShow(isCol, colName);
-			return r;
+			return d.tryShow(isCol, colName);
 		}
 
 		private ExprFormat tryShow(bool isCol, String colName) 
@@ -531,8 +527,7 @@ namespace genrap.ui.appLogic.fd
 			else {
 				throw Err.errM(kind);
 			}
-			ExprFormat r = last.setKind(kind);
-			return r;
+			return last.setKind(kind);
 		}
 
 		/// <summary>
@@ -544,8 +539,7 @@ namespace genrap.ui.appLogic.fd
 			if(format.getDigtsAfterSep() > MAX_DIGITS_SIZE) {
 				format = format.setDigtsAfterSep(MAX_DIGITS_SIZE);
 			}
-			BaseNumberFormat r = format;
-			return r;
+			return format;
 		}
 
 		/// <summary>
@@ -609,8 +603,7 @@ namespace genrap.ui.appLogic.fd
 			formatDataPanel.add(cardPanel.getHandle(), ImmOption.createNone());
 			formatPanel.add(formatDataPanel.getHandle(), GridLayout.createLocation(GridLocation.createCenter()));
 
-			CompHandle r = formatPanel.getHandle();
-			return r;
+			return formatPanel.getHandle();
 		}
 
 		/// <summary>
@@ -950,8 +943,7 @@ namespace genrap.ui.appLogic.fd
 			Panel main = FrameworkCreator.createPanel(new GridLayout());
 			main.add(panel.getHandle(), GridLayout.createLocation(GridLocation.createCenter()));
 			main.add(panelWithInsets.getHandle(), GridLayout.createLocation(GridLocation.createBottom()));
-			CompHandle r = main.getHandle();
-			return r;
+			return main.getHandle();
 		}
 
 		private CompHandle addEnumDefault() 
@@ -996,19 +988,16 @@ namespace genrap.ui.appLogic.fd
 				);
 			toolbar.add(type, ImmOption.createNone());
 
-			CompHandle r = toolbar.getHandle();
-			return r;
+			return toolbar.getHandle();
 		}
 		private ArgProc getEnumDefaultChangedProc()
 		{
-			ArgProc r = new EnumDefaultChangedProc(this);
-			return r;
+			return new EnumDefaultChangedProc(this);
 		}
 
 		private ArgProc getEnumDefaultTextSetter()
 		{
-			ArgProc r = new EnumDefaultTextSetter(this);
-			return r;
+			return new EnumDefaultTextSetter(this);
 		}
 
 
@@ -1080,8 +1069,7 @@ namespace genrap.ui.appLogic.fd
 		private Model getAddEnumEnabled()
 		{
 			Filter filter = new AddEnumEnabledFilter(this);
-			Model r = new FilterModel(enumValuesArraySM.getModel(), filter);
-			return r;
+			return new FilterModel(enumValuesArraySM.getModel(), filter);
 		}
 
 		/// <summary>
@@ -1169,8 +1157,7 @@ namespace genrap.ui.appLogic.fd
 				this.createEnumValueTextBox(model, setter),
 				ImmOption.createNone()
 				);
-			CompHandle r = panel.getHandle();
-			return r;
+			return panel.getHandle();
 		}
 
 		private CompHandle createEnumValueTextBox(Model enumM, ArgProc enumS)
@@ -1211,14 +1198,12 @@ namespace genrap.ui.appLogic.fd
 		private Model getItemModel(Model model, int ix) 
 		{
 			Filter filter = new ItemModelFilter(this, ix);
-			Model r = new FilterModel(model, filter);
-			return r;
+			return new FilterModel(model, filter);
 		}
 
 		private ArgProc getItemSetter(SimpleModel model, int ix) 
 		{
-			ArgProc r = new ItemSetter(this, model, ix);
-			return r;
+			return new ItemSetter(this, model, ix);
 		}
 
 		private void refreshEnumValuesExprFormat()
@@ -1408,8 +1393,7 @@ namespace genrap.ui.appLogic.fd
 
 		private Proc getAdvancedButtonProc()
 		{
-			Proc r = new AdvancedButtonProc(this);
-			return r;
+			return new AdvancedButtonProc(this);
 		}
 
 		/// <summary>
@@ -1501,8 +1485,7 @@ namespace genrap.ui.appLogic.fd
 
 		private CompHandle createLabel(Model textM)
 		{
-			CompHandle r = this.cFactory.createTextLabel(textM);
-			return r;
+			return this.cFactory.createTextLabel(textM);
 		}
 
 		private CompHandle createButton(
@@ -1527,8 +1510,7 @@ namespace genrap.ui.appLogic.fd
 
 		private ArgProc getCurencySymbolSetter()
 		{
-			ArgProc r = new CurrencySymbolSetter(this);
-			return r;
+			return new CurrencySymbolSetter(this);
 		}
 
 		private CompHandle addBaseNumberFormat(bool addCurrency) 
@@ -1712,14 +1694,12 @@ namespace genrap.ui.appLogic.fd
 					)
                     );
 			}
-			CompHandle r = panel.getHandle();
-			return r;
+			return panel.getHandle();
 		}
 
 		private ArgProc getGroupSeparatorSetter()
 		{
-			ArgProc r = new GroupSeparatorSetter(this);
-			return r;
+			return new GroupSeparatorSetter(this);
 		}
 
 		private Model getGroupSepEnabledM()
@@ -1733,14 +1713,12 @@ namespace genrap.ui.appLogic.fd
 
 		private ArgProc getCurrencyPosSetter()
 		{
-			ArgProc r = new CurrencyPosSetter(this);
-			return r;
+			return new CurrencyPosSetter(this);
 		}
 
 		private ArgProc getGroupSetter()
 		{
-			ArgProc r = new GroupSetter(this);
-			return r;
+			return new GroupSetter(this);
 		}
 
 		/// <summary>
@@ -1908,8 +1886,7 @@ namespace genrap.ui.appLogic.fd
 				radioButtons
 				);
 			panel.add(type, ImmOption.createNone());
-			CompHandle r = panel.getHandle();
-			return r;
+			return panel.getHandle();
 		}
 
 		/// <summary>
@@ -1982,20 +1959,17 @@ namespace genrap.ui.appLogic.fd
 				radioButtons
 				);
 			CompsHelper.addToPanel(panel, type);
-			CompHandle r = panel.getHandle();
-			return r;
+			return panel.getHandle();
 		}
 
 		private ArgProc getSelChangedProc()
 		{
-			ArgProc r = new DatetimeSelChangedProc(this);
-			return r;
+			return new DatetimeSelChangedProc(this);
 		}
 
 		private ArgProc getBreakSymbolChangedProc()
 		{
-			ArgProc r = new BreakSymbolChangedProc(this);
-			return r;
+			return new BreakSymbolChangedProc(this);
 		}
 
 
@@ -2060,14 +2034,12 @@ namespace genrap.ui.appLogic.fd
 
 		private ArgProc getTextFormatSetter()
 		{
-			ArgProc r = new TextFormatSetter(this);
-			return r;
+			return new TextFormatSetter(this);
 		}
 
 		private ArgProc getBreakSymbolSetter()
 		{
-			ArgProc r = new BreakSymbolSetter(this);
-			return r;
+			return new BreakSymbolSetter(this);
 		}	
 
 		public class EmptyProc : Proc
@@ -2103,8 +2075,7 @@ namespace genrap.ui.appLogic.fd
 			public virtual Object filter(Object o)
 			{
 				CardPanelConstrain r = (CardPanelConstrain)o;
-				Object o2 = r;
-				return o2;
+				return r;
 			}
 		}
 
@@ -2119,8 +2090,7 @@ namespace genrap.ui.appLogic.fd
 
 			public virtual Object filter(Object o)
 			{
-				Object obj = ObjectOption.createValue(o);
-				return obj;
+				return ObjectOption.createValue(o);
 			}
 		}
 
@@ -2202,8 +2172,7 @@ namespace genrap.ui.appLogic.fd
 			public virtual Object filter(Object o)
 			{
 				CardPanelConstrain r = (CardPanelConstrain)o;
-				Object o2 = r;
-				return o2;
+				return r;
 			}
 		}
 
@@ -2286,12 +2255,10 @@ namespace genrap.ui.appLogic.fd
 				int size = arr.size();
 				for(int i = 0; i < size; i++) {
 					if(arr.get(i).getKey().Equals("")) {
-						Object o2 = java.lang.Boolean.FALSE;
-						return o2;
+						return java.lang.Boolean.FALSE;
 					}
 				}
-				Object o3 = java.lang.Boolean.TRUE;
-				return o3;
+				return java.lang.Boolean.TRUE;
 			}
 		}
 
@@ -2309,8 +2276,7 @@ namespace genrap.ui.appLogic.fd
 			public virtual Object filter(Object o)
 			{
 				EnumValue value = (EnumValue)this.enumModel.get();
-				Object o2 = value.getValue();
-				return o2;
+				return value.getValue();
 			}
 		}
 
@@ -2350,8 +2316,7 @@ namespace genrap.ui.appLogic.fd
 			public virtual Object filter(Object o)
 			{
 				EnumValue value = (EnumValue)this.enumModel.get();
-				Object o2 = value.getKey();
-				return o2;
+				return value.getKey();
 			}
 		}
 
@@ -2704,8 +2669,7 @@ namespace genrap.ui.appLogic.fd
 				} else {
 					throw Err.errM(extVal);
 				}
-				GroupFormat r = format.setGroup(n);
-				return r;
+				return format.setGroup(n);
 			}
 
 			public virtual void run(Object param)

@@ -155,8 +155,7 @@ namespace genrap.ui.appLogic.fd
 		)
 		{
 			NumberFormatDialog np = new NumberFormatDialog(pc, cFactory, ef, calendar, negFormat, dictionary);
-			AdvancedDialogRes ret = np.tryShow();
-			return ret;
+			return np.tryShow();
 		}
 
 		private AdvancedDialogRes tryShow()
@@ -227,8 +226,7 @@ namespace genrap.ui.appLogic.fd
 			);
 
 			mainP.add(catalogsHandle, ImmOption.createNone());
-			CompHandle ret = mainP.getHandle();
-			return ret;
+			return mainP.getHandle();
 		}
 
 		private CompHandle getNegFormatComp()

@@ -131,8 +131,7 @@ namespace genrap.ui.appLogic.fd
 				expandedNodes = expandedNodes.put(TreeNodePtrSetElem.create(node.getId(), true, subNodes));
 			}
 
-			TreeNodePtrSet returns_expandedNodes = expandedNodes;
-			return returns_expandedNodes;
+			return expandedNodes;
 		}
 
 		public static SelectedRemapperArray tryShow(ParentComp pc,
@@ -144,14 +143,12 @@ namespace genrap.ui.appLogic.fd
 			Dictionary dictionary)
 		{
 			RemapperDialog dialog = new RemapperDialog(cFactory, rarray, er, ufs, ufsLorveNorions, dictionary);
-			SelectedRemapperArray selectedActions = dialog.tryShow(pc);
-			return selectedActions;
+			return dialog.tryShow(pc);
 		}
 
 		public virtual CompHandle getContentHandle()
 		{
-			CompHandle contentHandle = this.dialogHandle.handle;
-			return contentHandle;
+			return this.dialogHandle.handle;
 		}
 
 		private class MyTreeMM : TreeMM
@@ -270,8 +267,7 @@ namespace genrap.ui.appLogic.fd
 
 			public virtual bool startDrag(bool special)
 			{
-				bool returns_false = false;
-				return returns_false;
+				return false;
 			}
 
 			public virtual void expand(TreeNodePtr ptr)
@@ -321,8 +317,7 @@ namespace genrap.ui.appLogic.fd
 			public virtual object filter(object o)
 			{
 				MultiSelTreeView treeView = (MultiSelTreeView)o;
-				object returns_obj = (object)dialog.getSelectedActions(treeView.getNodes(), treeView.getNodesPtr());
-				return returns_obj;
+				return (object)dialog.getSelectedActions(treeView.getNodes(), treeView.getNodesPtr());
 			}
 
 			public SelectedActionsFilter(RemapperDialog _enclosing)
@@ -334,8 +329,7 @@ namespace genrap.ui.appLogic.fd
 		public virtual Model getSelectedMappersModel()
 		{
 			Filter filter = new RemapperDialog.SelectedActionsFilter(this);
-			Model returns_model = new FilterModel(this.treeSM.getModel(), filter);
-			return returns_model;
+			return new FilterModel(this.treeSM.getModel(), filter);
 		}
 
 		private SelectedRemapperArray tryShow(ParentComp pc)
@@ -384,8 +378,7 @@ namespace genrap.ui.appLogic.fd
 					selectedActions = selectedActions.add((SelectedRemapper)data);
 				}
 			}
-			SelectedRemapperArray returns_selectedActions = selectedActions;
-			return returns_selectedActions;
+			return selectedActions;
 		}
 
 		private TreeNodesPtr createNodesPtr(TreeViewNodes nodes)
@@ -418,8 +411,7 @@ namespace genrap.ui.appLogic.fd
 				}
 				ptrs = ptrs.add(ptr);
 			}
-			TreeNodesPtr returns_ptrs = ptrs;
-			return returns_ptrs;
+			return ptrs;
 		}
 
 		private TreeViewNodes createTreeNodes(DataRemapperArray rarray)
@@ -440,8 +432,7 @@ namespace genrap.ui.appLogic.fd
 				nodes = nodes.add(remapperNode);
 			}
 
-			TreeViewNodes returns_nodes = nodes;
-			return returns_nodes;
+			return nodes;
 		}
 
 		private TreeViewNode createRemapperNode(string id, DataRemapper data)
@@ -670,8 +661,7 @@ namespace genrap.ui.appLogic.fd
 					@ref.getItemIx();
 			}
 
-			string returns_localLinkString = localLinkString;
-			return returns_localLinkString;
+			return localLinkString;
 		}
 
 		private string getString(EnvIdent ident)
@@ -708,14 +698,12 @@ namespace genrap.ui.appLogic.fd
 			{
 				linkPathText = linkPathText + " <--> " + dam.getLinkName(path.get(i));
 			}
-			string returns_linkPathText = linkPathText;
-			return returns_linkPathText;
+			return linkPathText;
 		}
 
 		private string getLinkName(RelLink link)
 		{
-			string returns_linkName = UFNHelpers.getLinkUFName(this.ufn, link);
-			return returns_linkName;
+			return UFNHelpers.getLinkUFName(this.ufn, link);
 		}
 	}
 }

@@ -44,40 +44,33 @@ public class ExpressionDialogState {
 
   public virtual BasicFilters getBasicFilters() {
     FilterExprDialogState state = ((FilterExprDialogState) stateSM.get());
-    BasicFilters bf = state.getBasic();
-    return bf;
+    return state.getBasic();
   }
 
   public virtual Model getBasicFiltersM() {
-    Model bf = new FilterModel(stateSM.getModel(), new BasicFiltersFilter(this));
-    return bf;
+    return new FilterModel(stateSM.getModel(), new BasicFiltersFilter(this));
   }
 
   private Model getBasicFilterModel (string id) {
-    Model bf = new FilterModel(stateSM.getModel(), new BasicFilterByIdFilter(this, id));
-    return bf;
+    return new FilterModel(stateSM.getModel(), new BasicFilterByIdFilter(this, id));
   }
 
   public virtual Model getExtendedFiltersM() {
-    Model bf = new FilterModel(stateSM.getModel(), new ExtendedFiltersFilter(this));
-    return bf;
+    return new FilterModel(stateSM.getModel(), new ExtendedFiltersFilter(this));
   }
 
   public virtual ExtendedFilters getExtendedFilters() {
     FilterExprDialogState state = ((FilterExprDialogState) stateSM.get());
-    ExtendedFilters bf = state.getExtended();
-    return bf;
+    return state.getExtended();
   }
 
   private Model getExtendedFilterModel (string id) {
-    Model bf = new FilterModel(stateSM.getModel(), new ExtendedFilterByIdFilter(this, id));
-    return bf;
+    return new FilterModel(stateSM.getModel(), new ExtendedFilterByIdFilter(this, id));
   }
 
   public virtual Model getFiltersCountM() {
     Filter countFilter = new FiltersCountFilter(this);
-    Model bf = new FilterModel(stateSM.getModel(), countFilter);
-    return bf;
+    return new FilterModel(stateSM.getModel(), countFilter);
   }
 
   public virtual Model addBasicFilter(BasicFilterM filter) {
@@ -95,13 +88,11 @@ public class ExpressionDialogState {
     // loaded at start.
     valueRetrieverQueue.fetchData(nextBasicId, filter.getArg(), getValuesSetter(nextBasicId));
 
-    Model model = getBasicFilterModel(nextBasicId);
-    return model;
+    return getBasicFilterModel(nextBasicId);
   }
 
   private ArgProc getValuesSetter(string id) {
-    ArgProc proc = new ValuesSetter(this, id);
-    return proc;
+    return new ValuesSetter(this, id);
   }
 
   /// <summary>
@@ -115,8 +106,7 @@ public class ExpressionDialogState {
     state = state.setExtended(state.getExtended().add(toAdd));
     stateSM.set(state);
 
-    Model model = getExtendedFilterModel(nextFilterId);
-    return model;
+    return getExtendedFilterModel(nextFilterId);
   }
 
 
@@ -159,8 +149,7 @@ public class ExpressionDialogState {
   private FilterExprDialogState createState(FilterExpr expr) {
     BasicFilters basic = createBasic(expr.getBasic());
     ExtendedFilters extended = createExtended(expr.getExtended());
-    FilterExprDialogState state = FilterExprDialogState.create(basic, extended);
-    return state;
+    return FilterExprDialogState.create(basic, extended);
   }
 
 
@@ -176,8 +165,7 @@ public class ExpressionDialogState {
   }
 
   private IdExtendedFilterM createExtendedFM(ValueExpr expr, string id) {
-    IdExtendedFilterM f = IdExtendedFilterM.create(id, ExtendedFilterM.create(entityFunc.print(expr)));
-    return f;
+    return IdExtendedFilterM.create(id, ExtendedFilterM.create(entityFunc.print(expr)));
   }
 
   private BasicFilters createBasic(BasicFilterExprs exprs) {
@@ -195,8 +183,7 @@ public class ExpressionDialogState {
   /// is never handed out again, so a late values callback cannot land on a newer filter.
   /// </summary>
   private string nextBasicId() {
-    string id = new java.lang.StringBuffer().append("basic").append(basicId ++).ToString();
-    return id;
+    return new java.lang.StringBuffer().append("basic").append(basicId ++).ToString();
   }
 
   /// <summary>
@@ -204,8 +191,7 @@ public class ExpressionDialogState {
   /// independent.
   /// </summary>
   private string nextExtendedId() {
-    string id = new java.lang.StringBuffer().append("extended").append(extendedId ++).ToString();
-    return id;
+    return new java.lang.StringBuffer().append("extended").append(extendedId ++).ToString();
   }
 
   public class BasicFiltersFilter : Filter {

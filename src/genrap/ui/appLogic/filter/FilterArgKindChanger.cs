@@ -51,8 +51,7 @@ namespace genrap.ui.appLogic.filter
 				ArgumentKind kind = (ArgumentKind)o;
 				// The combo's main action shows the label and image of the selected kind but
 				// always runs the next-kind procedure.
-				object compRet = new global::genrap.ui.compLib.@base.Action(this.owner.nextKindProc, this.owner.getLabelForKind(kind), this.owner.getImage(kind));
-				return compRet;
+				return new global::genrap.ui.compLib.@base.Action(this.owner.nextKindProc, this.owner.getLabelForKind(kind), this.owner.getImage(kind));
 			}
 
 			public SelectedActionFilter(FilterArgKindChanger owner)
@@ -118,8 +117,7 @@ namespace genrap.ui.appLogic.filter
 			{
 				// Re-evaluated from the values model, so a menu entry is enabled only while its
 				// kind is in the allowed set.
-				object compRet = new java.lang.Boolean(this.owner.isAvailble(this.kind, (ArgumentKindArray)(object)this.owner.values.get()));
-				return compRet;
+				return new java.lang.Boolean(this.owner.isAvailble(this.kind, (ArgumentKindArray)(object)this.owner.values.get()));
 			}
 
 			public KindAvailableFilter(FilterArgKindChanger owner, ArgumentKind kind)
@@ -170,8 +168,7 @@ namespace genrap.ui.appLogic.filter
 
 		private Proc createNextKindProc()
 		{
-			Proc compRet = new FilterArgKindChanger.NextKindProc(this);
-			return compRet;
+			return new FilterArgKindChanger.NextKindProc(this);
 		}
 
 		private ArgumentKind getNextKind(ArgumentKindArray kinds, ArgumentKind kind)
@@ -192,8 +189,7 @@ namespace genrap.ui.appLogic.filter
 			// If kind is found at index i, i was bumped once more, so with 3 kinds and a match at
 			// index 2 this picks index 0. If kind is absent, i ends at size and size % size gives
 			// index 0, the first kind.
-			ArgumentKind compRet = kinds.get(i % kinds.size());
-			return compRet;
+			return kinds.get(i % kinds.size());
 		}
 
 		/// <summary>
@@ -257,8 +253,7 @@ namespace genrap.ui.appLogic.filter
 		private Model createSelectedAction()
 		{
 			Filter actionFilter = new FilterArgKindChanger.SelectedActionFilter(this);
-			Model compRet = new FilterModel(this.selected, actionFilter);
-			return compRet;
+			return new FilterModel(this.selected, actionFilter);
 		}
 
 		private ImageOption getImage(ArgumentKind kind)
@@ -289,8 +284,7 @@ namespace genrap.ui.appLogic.filter
 
 		private ArgProc createSelectedActionSetter()
 		{
-			ArgProc compRet = new FilterArgKindChanger.SelectedActionSetter(this);
-			return compRet;
+			return new FilterArgKindChanger.SelectedActionSetter(this);
 		}
 
 		/// <summary>
@@ -300,20 +294,17 @@ namespace genrap.ui.appLogic.filter
 		public static CompHandle createArgKindComp(Model values, Model selectedKind, ArgProc setter, global::genrap.ui.compLib.@base.CompsFactory cFactory, global::genrap.ui.lang.Dictionary dictionary, Proc focusTransfer)
 		{
 			FilterArgKindChanger comp = new FilterArgKindChanger(values, selectedKind, setter, cFactory, dictionary, focusTransfer);
-			CompHandle compRet = comp.getHandle();
-			return compRet;
+			return comp.getHandle();
 		}
 
 		private CompHandle getHandle()
 		{
-			CompHandle compRet = this.handle;
-			return compRet;
+			return this.handle;
 		}
 
 		private Proc createChangeKindProc(ArgumentKind kind)
 		{
-			Proc compRet = new FilterArgKindChanger.ChangeKindProc(this, kind);
-			return compRet;
+			return new FilterArgKindChanger.ChangeKindProc(this, kind);
 		}
 
 		/// <summary>
@@ -327,8 +318,7 @@ namespace genrap.ui.appLogic.filter
 				ArgumentKind k = kinds.get(i);
 				if (equalKinds(k, kind))
 				{
-					ArgumentKind compRet = k;
-					return compRet;
+					return k;
 				}
 				i++;
 			}
@@ -369,8 +359,7 @@ namespace genrap.ui.appLogic.filter
 
 		private bool isAvailble(ArgumentKind kind, ArgumentKindArray kinds)
 		{
-			bool compRet = this.tryGetKind(kinds, kind) != null;
-			return compRet;
+			return this.tryGetKind(kinds, kind) != null;
 		}
 	}
 }

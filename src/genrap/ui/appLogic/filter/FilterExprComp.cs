@@ -67,8 +67,7 @@ namespace genrap.ui.appLogic.filter {
                 // the operation and the field.
                 kind = genrap.ui.appLogic.filter.FilterOperationHelper.convert(opOrNull, arg);
             }
-            genrap.ui.appLogic.filter.types.BasicFilterM m = genrap.ui.appLogic.filter.types.BasicFilterM.create(arg, kind, args);
-            return m;
+            return genrap.ui.appLogic.filter.types.BasicFilterM.create(arg, kind, args);
         }
 
         /// <summary>
@@ -169,8 +168,7 @@ namespace genrap.ui.appLogic.filter {
         /// filter's argument list.
         /// </summary>
         private ocean.common.ArgProc getArgSetter(int i) {
-            ocean.common.ArgProc argProc = new genrap.ui.appLogic.filter.FilterExprComp.ArgSetter(this, i);
-            return argProc;
+            return new genrap.ui.appLogic.filter.FilterExprComp.ArgSetter(this, i);
         }
 
         /// <summary>
@@ -236,14 +234,12 @@ namespace genrap.ui.appLogic.filter {
         }
 
         private static ocean.models.Filter getArgFilter(int i) {
-            ocean.models.Filter filter = new genrap.ui.appLogic.filter.FilterExprComp.ArgFilter(i);
-            return filter;
+            return new genrap.ui.appLogic.filter.FilterExprComp.ArgFilter(i);
         }
 
         private static genrap.ui.framework.CompHandle createArgComp(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory fact, ocean.models.Model model, ocean.common.ArgProc setter, genrap.ui.appLogic.filter.FilterMgr.EntityIntf entityFunc, genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorIntf ecIntf, genrap.ui.appLogic.filter.types.FilterExprOpArg defaultOpArg) {
             genrap.ui.appLogic.filter.FilterExprComp.ArgComp comp = new genrap.ui.appLogic.filter.FilterExprComp.ArgComp(pc, fact, model, setter, entityFunc, dictionary, ecIntf, defaultOpArg);
-            genrap.ui.framework.CompHandle handle = comp.getHandle();
-            return handle;
+            return comp.getHandle();
         }
 
         /// <summary>
@@ -271,16 +267,14 @@ namespace genrap.ui.appLogic.filter {
         /// reachable only through that handle.
         /// </summary>
         public static genrap.ui.framework.CompHandle createFilter(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory cFact, ocean.models.Model filterM, genrap.ui.appLogic.filter.FilterMgr.EntityLabelIntf labelFunOrNull, genrap.ui.appLogic.filter.FilterMgr.EntityIntf entityFunc, genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorIntf ecIntf, ocean.common.ArgProc setter) {
-            genrap.ui.framework.CompHandle handle = new genrap.ui.appLogic.filter.FilterExprComp(pc, cFact, filterM, labelFunOrNull, entityFunc, dictionary, ecIntf, setter).getHandle();
-            return handle;
+            return new genrap.ui.appLogic.filter.FilterExprComp(pc, cFact, filterM, labelFunOrNull, entityFunc, dictionary, ecIntf, setter).getHandle();
         }
 
         /// <summary>
         /// Each call returns a new handle over the same component.
         /// </summary>
         public virtual genrap.ui.framework.CompHandle getHandle() {
-            genrap.ui.framework.CompHandle compHandle = new genrap.ui.appLogic.filter.FilterExprComp.FilterCompHandle(this);
-            return compHandle;
+            return new genrap.ui.appLogic.filter.FilterExprComp.FilterCompHandle(this);
         }
 
         /// <summary>
@@ -296,8 +290,7 @@ namespace genrap.ui.appLogic.filter {
             ocean.models.Filter opSelFilter = new genrap.ui.appLogic.filter.FilterExprComp.OpSelectionFilter(this);
             ocean.models.Model opSelection = new ocean.models.FilterModel(this.filterM, opSelFilter);
             genrap.ui.compLib.@base.ListAction listAction = new genrap.ui.compLib.@base.ListAction(setter, genrap.ui.appLogic.filter.FilterExprComp.TRUE_M, opSelection, opList, opListTextFilter);
-            genrap.ui.framework.CompHandle opsList = this.cFactory.createComboBox(listAction, currentFocusTransferProc, genrap.ui.appLogic.filter.FilterExprComp.OPERATION_LIST_WIDTH);
-            return opsList;
+            return this.cFactory.createComboBox(listAction, currentFocusTransferProc, genrap.ui.appLogic.filter.FilterExprComp.OPERATION_LIST_WIDTH);
         }
 
         /// <summary>
@@ -315,14 +308,12 @@ namespace genrap.ui.appLogic.filter {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object result_ = base.MemberwiseClone();
-            return result_;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return result_;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 
         /// <summary>
@@ -425,13 +416,11 @@ namespace genrap.ui.appLogic.filter {
             }
 
             private ocean.common.Proc updateFocus() {
-                ocean.common.Proc proc = new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.FocusUpdateProc(this);
-                return proc;
+                return new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.FocusUpdateProc(this);
             }
 
             private ocean.common.Proc createModelChangeProc(genrap.ui.appLogic.filter.types.FilterExprOpArg init) {
-                ocean.common.Proc proc = new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ModelChangeProc(this, init);
-                return proc;
+                return new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ModelChangeProc(this, init);
             }
 
             /// <summary>
@@ -439,13 +428,11 @@ namespace genrap.ui.appLogic.filter {
             /// they are.
             /// </summary>
             private genrap.ui.framework.CompHandle createInputValueListComp(ocean.models.Model values) {
-                genrap.ui.framework.CompHandle c = this.cFactory.createComboBox(new genrap.ui.compLib.@base.ListAction(this.valueSetter, genrap.ui.appLogic.filter.FilterExprComp.TRUE_M, this.valueModel, values, genrap.ui.appLogic.filter.FilterExprComp.IDENT_FILTER), genrap.ui.appLogic.filter.FilterExprComp.EMPTY_PROC, genrap.ui.appLogic.filter.FilterExprComp.ArgComp.INPUT_VALUE_LIST_SIZE);
-                return c;
+                return this.cFactory.createComboBox(new genrap.ui.compLib.@base.ListAction(this.valueSetter, genrap.ui.appLogic.filter.FilterExprComp.TRUE_M, this.valueModel, values, genrap.ui.appLogic.filter.FilterExprComp.IDENT_FILTER), genrap.ui.appLogic.filter.FilterExprComp.EMPTY_PROC, genrap.ui.appLogic.filter.FilterExprComp.ArgComp.INPUT_VALUE_LIST_SIZE);
             }
 
             private ocean.common.ArgProc createValueSetter() {
-                ocean.common.ArgProc p = new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ValueSetterProc(this);
-                return p;
+                return new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ValueSetterProc(this);
             }
 
             /// <summary>
@@ -454,13 +441,11 @@ namespace genrap.ui.appLogic.filter {
             /// </summary>
             private ocean.models.Model createValueModel(ocean.models.Model m) {
                 ocean.models.Filter argFilter = new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ArgValueFilter(this);
-                ocean.models.Model r = new ocean.models.CachedModel(new ocean.models.FilterModel(m, argFilter), ocean.common.Comparators.getEqualsComparator());
-                return r;
+                return new ocean.models.CachedModel(new ocean.models.FilterModel(m, argFilter), ocean.common.Comparators.getEqualsComparator());
             }
 
             private genrap.ui.appLogic.filter.types.FilterExprOpArg getArg() {
-                genrap.ui.appLogic.filter.types.FilterExprOpArg arg = ((genrap.ui.appLogic.filter.types.ArgCompState)(this.stateM.get())).getArg();
-                return arg;
+                return ((genrap.ui.appLogic.filter.types.ArgCompState)(this.stateM.get())).getArg();
             }
 
             /// <summary>
@@ -482,8 +467,7 @@ namespace genrap.ui.appLogic.filter {
 
             private ocean.models.Model getArgDBValuesM() {
                 ocean.models.Filter argValuesFilter = new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ArgDBValuesFilter(this);
-                ocean.models.Model argValues = new ocean.models.FilterModel(this.stateM, argValuesFilter);
-                return argValues;
+                return new ocean.models.FilterModel(this.stateM, argValuesFilter);
             }
 
             /// <summary>
@@ -624,8 +608,7 @@ namespace genrap.ui.appLogic.filter {
                 genrap.ui.framework.Panel panel = genrap.ui.framework.FrameworkCreator.createPanel(new genrap.ui.appLogic.layouts.GridLayout(1, 0));
                 addToPanel(panel, textBoxVal, genrap.ui.appLogic.layouts.GridLocation.createCenter());
                 addToPanel(panel, this.cFactory.createToolbarButton(creatorMgr.creatorAction, genrap.ui.appLogic.filter.FilterExprComp.EMPTY_PROC), genrap.ui.appLogic.layouts.GridLocation.createRight());
-                genrap.ui.framework.CompHandle handle = panel.getHandle();
-                return handle;
+                return panel.getHandle();
             }
 
             private static void addToPanel(genrap.ui.framework.Panel panel, genrap.ui.framework.CompHandle handle, genrap.ui.appLogic.layouts.GridLocation location) {
@@ -661,8 +644,7 @@ namespace genrap.ui.appLogic.filter {
             }
 
             private genrap.ui.appLogic.filter.types.ParamArgs getParamsForArg(genrap.ui.appLogic.filter.types.ArgType type) {
-                genrap.ui.appLogic.filter.types.ParamArgs param = this.entityFunc.getParamsForArg(type);
-                return param;
+                return this.entityFunc.getParamsForArg(type);
             }
 
             /// <summary>
@@ -691,33 +673,28 @@ namespace genrap.ui.appLogic.filter {
                 ocean.models.Filter stateFilter = new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ArgKindFilter(this);
                 ocean.models.Model argKind = new ocean.models.FilterModel(this.stateM, stateFilter);
                 ocean.common.ArgProc argKindSetter = new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ArgKindSetter(this);
-                genrap.ui.framework.CompHandle argKindComp = genrap.ui.appLogic.filter.FilterArgKindChanger.createArgKindComp(kindsM, argKind, argKindSetter, this.cFactory, this.dictionary, this.updateFocus());
-                return argKindComp;
+                return genrap.ui.appLogic.filter.FilterArgKindChanger.createArgKindComp(kindsM, argKind, argKindSetter, this.cFactory, this.dictionary, this.updateFocus());
             }
 
             private ocean.models.Model createValuesKindModel() {
                 ocean.models.Filter valuesKindsFilter = new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ValuesKindsFilter(this);
-                ocean.models.Model kindM = new ocean.models.FilterModel(this.stateM, valuesKindsFilter);
-                return kindM;
+                return new ocean.models.FilterModel(this.stateM, valuesKindsFilter);
             }
 
             public virtual genrap.ui.framework.CompHandle getHandle() {
-                genrap.ui.framework.CompHandle compHandle = new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ArgCompHandle(this);
-                return compHandle;
+                return new genrap.ui.appLogic.filter.FilterExprComp.ArgComp.ArgCompHandle(this);
             }
 
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             [com.ms.vjsharp.cor.JavaFlags(32)]
@@ -735,8 +712,7 @@ namespace genrap.ui.appLogic.filter {
                 /// </summary>
                 public virtual object filter(object o) {
                     genrap.ui.framework.types.CardPanelConstrain layout = ((genrap.ui.framework.types.CardPanelConstrain)(o));
-                    object result_ = layout;
-                    return result_;
+                    return layout;
                 }
 
                 public ConstrainFilter(genrap.ui.appLogic.filter.FilterExprComp.ArgComp owner) {
@@ -750,14 +726,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaFlags(4227077)]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
 
@@ -793,14 +767,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaFlags(4227077)]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
 
@@ -848,14 +820,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaFlags(4227077)]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
 
@@ -888,14 +858,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
 
@@ -910,8 +878,7 @@ namespace genrap.ui.appLogic.filter {
 
                 public virtual object filter(object o) {
                     genrap.ui.appLogic.filter.types.ArgCompState compState = ((genrap.ui.appLogic.filter.types.ArgCompState)(o));
-                    object result_ = compState.getArg().getValue();
-                    return result_;
+                    return compState.getArg().getValue();
                 }
 
                 public ArgValueFilter(genrap.ui.appLogic.filter.FilterExprComp.ArgComp owner) {
@@ -925,14 +892,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
 
@@ -954,8 +919,7 @@ namespace genrap.ui.appLogic.filter {
                     genrap.ui.appLogic.filter.types.ArgType argType = compState.getArg().getArgType();
                     genrap.odl.intf.types.datatypes.DataValueArray args = compState.getArgDBValues();
                     args = genrap.ui.appLogic.filter.FilterArgHelper.asValueForArg(args, argType);
-                    object result_ = this.owner.asStringArray(args);
-                    return result_;
+                    return this.owner.asStringArray(args);
                 }
 
                 public ArgDBValuesFilter(genrap.ui.appLogic.filter.FilterExprComp.ArgComp owner) {
@@ -969,14 +933,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
 
@@ -1008,14 +970,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaFlags(4227077)]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
 
@@ -1030,8 +990,7 @@ namespace genrap.ui.appLogic.filter {
 
                 public virtual object filter(object o) {
                     genrap.ui.appLogic.filter.types.ArgCompState compState = ((genrap.ui.appLogic.filter.types.ArgCompState)(o));
-                    object result_ = compState.getArg().getKind();
-                    return result_;
+                    return compState.getArg().getKind();
                 }
 
                 public ArgKindFilter(genrap.ui.appLogic.filter.FilterExprComp.ArgComp owner) {
@@ -1045,14 +1004,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
 
@@ -1095,14 +1052,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaFlags(4227077)]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
 
@@ -1136,8 +1091,7 @@ namespace genrap.ui.appLogic.filter {
                         filterKindArray = filterKindArray.@add(genrap.ui.appLogic.filter.types.ArgumentKind.createParam());
                     }
                     filterKindArray = filterKindArray.@add(genrap.ui.appLogic.filter.types.ArgumentKind.createExpresion());
-                    object result_ = filterKindArray;
-                    return result_;
+                    return filterKindArray;
                 }
 
                 public ValuesKindsFilter(genrap.ui.appLogic.filter.FilterExprComp.ArgComp owner) {
@@ -1151,14 +1105,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
 
@@ -1210,14 +1162,12 @@ namespace genrap.ui.appLogic.filter {
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual object MemberwiseClone() {
                     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                    object result_ = base.MemberwiseClone();
-                    return result_;
+                    return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                    return result_;
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
         }
@@ -1231,8 +1181,7 @@ namespace genrap.ui.appLogic.filter {
             /// Shows each string as it is, with nothing beyond its text.
             /// </summary>
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
-                genrap.ui.compLib.types.ListItem val = genrap.ui.compLib.types.ListItem.create(((string)(o)), null, null, null);
-                return val;
+                return genrap.ui.compLib.types.ListItem.create(((string)(o)), null, null, null);
             }
 
             public IdentListFilter() {
@@ -1242,14 +1191,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1268,14 +1215,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1301,8 +1246,7 @@ namespace genrap.ui.appLogic.filter {
                 if ((com.ms.vjsharp.lang.StringImpl.length(label) > MAX_LABEL_LENGTH)) {
                     label = com.ms.vjsharp.lang.StringImpl.concat(com.ms.vjsharp.lang.StringImpl.substring(label, 0, (MAX_LABEL_LENGTH - 2)), "...");
                 }
-                object result_ = label;
-                return result_;
+                return label;
             }
 
             public LabelFilter(genrap.ui.appLogic.filter.FilterExprComp owner, genrap.ui.appLogic.filter.FilterMgr.EntityLabelIntf labelFun) {
@@ -1317,14 +1261,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1359,14 +1301,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1406,14 +1346,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1443,8 +1381,7 @@ namespace genrap.ui.appLogic.filter {
                     opArg = genrap.ui.appLogic.filter.FilterExprComp.DEFAULT_ARG;
                 }
                 genrap.odl.intf.types.datatypes.DataValueArray args = idFilterM.getArgs();
-                object result_ = genrap.ui.appLogic.filter.types.ArgCompState.create(opArg, args);
-                return result_;
+                return genrap.ui.appLogic.filter.types.ArgCompState.create(opArg, args);
             }
 
             public ArgFilter(int index) {
@@ -1455,14 +1392,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1484,13 +1419,11 @@ namespace genrap.ui.appLogic.filter {
             }
 
             public virtual genrap.ui.framework.Comp getComp() {
-                genrap.ui.framework.Comp comp = this.owner.handle.getComp();
-                return comp;
+                return this.owner.handle.getComp();
             }
 
             public virtual ocean.common.Proc getFocusTransfer() {
-                ocean.common.Proc focus = this.owner.initialFocusTransfer;
-                return focus;
+                return this.owner.initialFocusTransfer;
             }
 
             public FilterCompHandle(genrap.ui.appLogic.filter.FilterExprComp owner) {
@@ -1504,14 +1437,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1532,8 +1463,7 @@ namespace genrap.ui.appLogic.filter {
                 genrap.ui.appLogic.filter.types.IdBasicFilterM idFilterM = ((genrap.ui.appLogic.filter.types.IdBasicFilterM)(o));
                 genrap.ui.appLogic.filter.types.BasicFilterM filter = idFilterM.getFilter();
                 bool existOp = genrap.ui.appLogic.filter.FilterArgHelper.isExist(filter.getArg());
-                object result_ = genrap.ui.appLogic.filter.FilterOperationHelper.getOperationsForType(genrap.ui.appLogic.filter.FilterArgHelper.getType(filter.getArg()), existOp);
-                return result_;
+                return genrap.ui.appLogic.filter.FilterOperationHelper.getOperationsForType(genrap.ui.appLogic.filter.FilterArgHelper.getType(filter.getArg()), existOp);
             }
 
             public OpListFilter(genrap.ui.appLogic.filter.FilterExprComp owner) {
@@ -1547,14 +1477,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1582,14 +1510,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1607,8 +1533,7 @@ namespace genrap.ui.appLogic.filter {
             /// </summary>
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
                 string opName = genrap.ui.appLogic.filter.FilterOperationHelper.getOperationName(((genrap.ui.appLogic.filter.types.FilterExprOpKindOption)(o)), this.owner.dictionary);
-                genrap.ui.compLib.types.ListItem val = genrap.ui.compLib.types.ListItem.create(opName, null, null, null);
-                return val;
+                return genrap.ui.compLib.types.ListItem.create(opName, null, null, null);
             }
 
             public OpListTextFilter(genrap.ui.appLogic.filter.FilterExprComp owner) {
@@ -1622,14 +1547,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1644,8 +1567,7 @@ namespace genrap.ui.appLogic.filter {
 
             public virtual object filter(object o) {
                 genrap.ui.appLogic.filter.types.IdBasicFilterM idFilterM = ((genrap.ui.appLogic.filter.types.IdBasicFilterM)(o));
-                object result_ = idFilterM.getFilter().getOp();
-                return result_;
+                return idFilterM.getFilter().getOp();
             }
 
             public OpSelectionFilter(genrap.ui.appLogic.filter.FilterExprComp owner) {
@@ -1659,14 +1581,12 @@ namespace genrap.ui.appLogic.filter {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object result_ = base.MemberwiseClone();
-                return result_;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string result_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result_;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
     }

@@ -390,8 +390,7 @@ namespace genrap.ui.appLogic.filter {
         
         public virtual object filter(object o)
         {
-          string newQ = ( ((IdExtendedFilterM)(@o)).getFilter().getQuery() );
-          return newQ;
+          return ( ((IdExtendedFilterM)(@o)).getFilter().getQuery() );
         }
         
         public QueryFilter(ExtendedFilterComp owner) : 

@@ -116,13 +116,11 @@ namespace genrap.ui.appLogic.filter {
         /// through stateSM.set.
         /// </summary>
         private genrap.ui.appLogic.filter.types.BasicFilters getFilters() {
-            genrap.ui.appLogic.filter.types.BasicFilters result = ((genrap.ui.appLogic.filter.types.BasicFilters) this.stateSM.get());
-            return result;
+            return ((genrap.ui.appLogic.filter.types.BasicFilters) this.stateSM.get());
         }
 
         private ocean.common.ArgProc createSetter() {
-            ocean.common.ArgProc result = new FilterForExprDialog.SetterProc(this);
-            return result;
+            return new FilterForExprDialog.SetterProc(this);
         }
 
         private void fetchInitialData() {
@@ -136,14 +134,12 @@ namespace genrap.ui.appLogic.filter {
 
         private ocean.common.ArgProc getValuesSetter(System.String id) {
             ocean.common.ArgProc result = new FilterForExprDialog.ValuesSetterProc(this, id);
-            ocean.common.ArgProc s = result;
-            return s;
+            return result;
         }
 
         private ocean.models.Model getFiltersCountM() {
             ocean.models.Filter f = new FilterForExprDialog.FiltersCountFilter(this);
-            ocean.models.Model result = (new ocean.models.FilterModel(((ocean.models.Model) this.stateSM.getModel()), f));
-            return result;
+            return (new ocean.models.FilterModel(((ocean.models.Model) this.stateSM.getModel()), f));
         }
 
         private genrap.ui.appLogic.filter.types.BasicFilters createState(genrap.logic.intf.types.BasicFilterField avlExpr, genrap.logic.intf.types.BasicFilterExprs exprs) {
@@ -160,13 +156,11 @@ namespace genrap.ui.appLogic.filter {
                     result = (result.add(genrap.ui.appLogic.filter.types.IdBasicFilterM.create(d.nextId(), genrap.ui.appLogic.filter.FilterExprComp.createBasicFilterM(nextExpr.getExpr(), nextExpr.getOperator(), this.entityFunc), genrap.odl.intf.types.datatypes.DataValueArray.EMPTY)));
                 }
             }
-            genrap.ui.appLogic.filter.types.BasicFilters state = result;
-            return state;
+            return result;
         }
 
         private ocean.common.ArgProc createRemoveFilterArgProc() {
-            ocean.common.ArgProc result = new FilterForExprDialog.RemoveFilterProc(this);
-            return result;
+            return new FilterForExprDialog.RemoveFilterProc(this);
         }
 
         /// <summary>
@@ -195,8 +189,7 @@ namespace genrap.ui.appLogic.filter {
             genrap.ui.framework.CompHandle chosenL = this.cFactory.createTextLabel(d.getChosenLabelModel());
             mainPanel.add(chosenL, genrap.ui.framework.types.ImmOption.createNone());
             mainPanel.add(sfPanel, genrap.ui.framework.types.ImmOption.createNone());
-            genrap.ui.framework.CompHandle handle = mainPanel.getHandle();
-            return handle;
+            return mainPanel.getHandle();
         }
 
         private genrap.logic.intf.types.BasicFilterExprs splitExprs(genrap.logic.intf.types.FilterExpr expr, genrap.logic.intf.types.BasicFilterField field) {
@@ -218,13 +211,11 @@ namespace genrap.ui.appLogic.filter {
             // that confirming the dialog rebuilds the full expression by appending only the edited
             // conditions for this field.
             exprWithOutFieldOrNull = expr.setBasic(notRetrieved);
-            genrap.logic.intf.types.BasicFilterExprs result = retrieved;
-            return result;
+            return retrieved;
         }
 
         private genrap.ui.appLogic.filter.types.BasicFilterM createFilter(genrap.logic.intf.types.BasicFilterField expr) {
-            genrap.ui.appLogic.filter.types.BasicFilterM f = genrap.ui.appLogic.filter.types.BasicFilterM.create(expr, genrap.ui.appLogic.filter.types.FilterExprOpKindOption.createNone(), genrap.ui.appLogic.filter.types.FilterExprOpArgs.EMPTY);
-            return f;
+            return genrap.ui.appLogic.filter.types.BasicFilterM.create(expr, genrap.ui.appLogic.filter.types.FilterExprOpKindOption.createNone(), genrap.ui.appLogic.filter.types.FilterExprOpArgs.EMPTY);
         }
 
         /// <summary>
@@ -240,8 +231,7 @@ namespace genrap.ui.appLogic.filter {
         }
 
         private genrap.ui.appLogic.filter.FiltersComp.FilterCompFactory createBasicFiltersCompFact() {
-            genrap.ui.appLogic.filter.FiltersComp.FilterCompFactory result = new FilterForExprDialog.BasicFiltersCompFactory(this);
-            return result;
+            return new FilterForExprDialog.BasicFiltersCompFactory(this);
         }
 
         /// <summary>
@@ -250,8 +240,7 @@ namespace genrap.ui.appLogic.filter {
         /// match.
         /// </summary>
         private System.String nextId() {
-            System.String result = new StringBuffer().append("").append(this.i++).ToString();
-            return result;
+            return new StringBuffer().append("").append(this.i++).ToString();
         }
 
         private genrap.logic.intf.types.FilterExprsOption show(genrap.logic.intf.types.FilterExpr init) {
@@ -264,8 +253,7 @@ namespace genrap.ui.appLogic.filter {
             de = new genrap.ui.appLogic.dialog.DialogEngine(this.cFactory, dc);
             genrap.ui.appLogic.filter.FilterForExprDialog.FilterForExprCloseHandler fec = new FilterForExprDialog.FilterForExprCloseHandler(this);
             genrap.ui.appLogic.dialog.types.DialogResult result = genrap.ui.appLogic.dialog.OkCancelDialog.showWithLeftButtons(this.pc, this.cFactory, this.dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getFilterForExprDialog()), de, this.dictionary, ((genrap.ui.compLib.@base.CloseHandler) fec), lb.getHandle());
-            genrap.logic.intf.types.FilterExprsOption option = d.asFilterExprsOption(init, result, fec.tryGetExpr());
-            return option;
+            return d.asFilterExprsOption(init, result, fec.tryGetExpr());
         }
 
         /// <summary>
@@ -278,13 +266,11 @@ namespace genrap.ui.appLogic.filter {
             genrap.ui.appLogic.filter.types.BasicFilters bfs = d.getFilters();
             this.stateSM.set((System.Object) (bfs.add(idbf)));
             this.valueRetrieverQueue.fetchData(id, filter.getArg(), d.getValuesSetter(id));
-            ocean.models.Model filterModel = d.getFilterModel(id);
-            return filterModel;
+            return d.getFilterModel(id);
         }
 
         private ocean.models.Model getFilterModel(System.String id) {
-            ocean.models.Model result = new ocean.models.FilterModel(((ocean.models.Model) this.stateSM.getModel()), new FilterForExprDialog.FilterByIdFilter(this, id));
-            return result;
+            return new ocean.models.FilterModel(((ocean.models.Model) this.stateSM.getModel()), new FilterForExprDialog.FilterByIdFilter(this, id));
         }
 
         /// <summary>
@@ -307,14 +293,12 @@ namespace genrap.ui.appLogic.filter {
         private ocean.models.Model getHeaderLabelM() {
             // The header names the edited field through the label function, using the field built
             // from the value reference.
-            ocean.models.Model result = this.dictionary.get(genrap.lang.helpers.HeaderDictLabelKeys.getFilterForExprLabel(), new ocean.models.ConstModel(this.labelFunc.getFilterName(this.arg)));
-            return result;
+            return this.dictionary.get(genrap.lang.helpers.HeaderDictLabelKeys.getFilterForExprLabel(), new ocean.models.ConstModel(this.labelFunc.getFilterName(this.arg)));
         }
 
         private ocean.models.Model getChosenLabelModel() {
             ocean.models.Model filtersCountM = this.getFiltersCountM();
-            ocean.models.Model result = new ocean.models.FilterModel(filtersCountM, new FilterForExprDialog.ChosenLabelFilter(this));
-            return result;
+            return new ocean.models.FilterModel(filtersCountM, new FilterForExprDialog.ChosenLabelFilter(this));
         }
 
         /// <summary>
@@ -336,8 +320,7 @@ namespace genrap.ui.appLogic.filter {
         private genrap.ui.appLogic.filter.types.BasicFilterM getBasicFilterM(int i) {
             genrap.ui.appLogic.filter.FilterForExprDialog d = this;
             genrap.ui.appLogic.filter.types.BasicFilters filters = d.getFilters();
-            genrap.ui.appLogic.filter.types.BasicFilterM result = filters.get(i).getFilter();
-            return result;
+            return filters.get(i).getFilter();
         }
 
         private int getFiltersCount() {
@@ -374,8 +357,7 @@ namespace genrap.ui.appLogic.filter {
                     // result is dropped instead of keeping only the rows that passed.
                     genrap.logic.intf.types.BasicFilterExpr exprOrNull = this.validator.tryGetBasicExpWithError(filter.getArg(), op, filter.getArgs());
                     if (exprOrNull == null) {
-                        genrap.logic.intf.types.FilterExpr noExpr = null;
-                        return noExpr;
+                        return null;
                     }
                     else {
                         exprs = exprs.add(exprOrNull);
@@ -387,8 +369,7 @@ namespace genrap.ui.appLogic.filter {
                     throw ocean.common.Err.errM(opOpt);
                 }
             }
-            genrap.logic.intf.types.FilterExpr result = genrap.logic.intf.types.FilterExpr.create(exprs, loe.getExtended());
-            return result;
+            return genrap.logic.intf.types.FilterExpr.create(exprs, loe.getExtended());
         }
 
         [JavaFlags(4227077)]
@@ -508,8 +489,7 @@ namespace genrap.ui.appLogic.filter {
             public virtual System.Object filter(System.Object o) {
                 genrap.ui.appLogic.filter.types.BasicFilters bfs = (genrap.ui.appLogic.filter.types.BasicFilters) o;
                 int count = bfs.size();
-                System.Object result = new Integer(count);
-                return result;
+                return new Integer(count);
             }
 
             public FiltersCountFilter(genrap.ui.appLogic.filter.FilterForExprDialog dialog) {
@@ -574,8 +554,7 @@ namespace genrap.ui.appLogic.filter {
             private genrap.ui.appLogic.filter.FilterForExprDialog dialog;
 
             public virtual genrap.ui.framework.CompHandle createBasicFilter(ocean.models.Model filterM, ocean.common.ArgProc setter) {
-                genrap.ui.framework.CompHandle result = genrap.ui.appLogic.filter.FilterExprComp.createFilter(this.dialog.pc, this.dialog.cFactory, filterM, null, this.dialog.entityFunc, this.dialog.dictionary, this.dialog.ecIntf, setter);
-                return result;
+                return genrap.ui.appLogic.filter.FilterExprComp.createFilter(this.dialog.pc, this.dialog.cFactory, filterM, null, this.dialog.entityFunc, this.dialog.dictionary, this.dialog.ecIntf, setter);
             }
 
             /// <summary>

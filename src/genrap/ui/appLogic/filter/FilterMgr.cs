@@ -43,8 +43,7 @@ namespace genrap
 					public virtual genrap.melvoro.intf.MelvoRoIntfFunc getMelvoRoIntf()
 					{
 						FilterMgr mgr = this;
-						genrap.melvoro.intf.MelvoRoIntfFunc ret = genrap.melvoro.factory.MelvoRoFactoryFunc.createMelvoRoIntf(mgr.getUFNames(), mgr.getERSchema(), ((genrap.melvoro.types.UFSCompConfig)this.ufsConfM.get()));
-						return ret;
+						return genrap.melvoro.factory.MelvoRoFactoryFunc.createMelvoRoIntf(mgr.getUFNames(), mgr.getERSchema(), ((genrap.melvoro.types.UFSCompConfig)this.ufsConfM.get()));
 					} //getMelvoRoIntf
 					/// <summary>
 					/// Privileges and the view interface are captured once here; a new call is
@@ -55,25 +54,21 @@ namespace genrap
 						FilterMgr mgr = this;
 						genrap.odl.intf.types.erschema.PrivilegeGroup privileges = mgr.tryGetGroupPrivileges();
 						genrap.melvoro.intf.MelvoRoIntfFunc melvoRoIntf = getMelvoRoIntf();
-						FilterMgr.EntityIntf ret = new FilterMgr.EntityFuncImpl(this, privileges, melvoRoIntf);
-						return ret;
+						return new FilterMgr.EntityFuncImpl(this, privileges, melvoRoIntf);
 					} //getEntityFunc
 					public virtual FilterMgr.EntityLabelIntf getEntityLabelFunc()
 					{
-						FilterMgr.EntityLabelIntf ret = new FilterMgr.EntityLabelFuncImpl(this);
-						return ret;
+						return new FilterMgr.EntityLabelFuncImpl(this);
 					} //getEntityLabelFunc
 					private genrap.odl.intf.types.erschema.ODDLSchema getODDLSchema()
 					{
 						genrap.logic.intf.appliers.DocumentOption documentOption = ((genrap.logic.intf.appliers.DocumentOption)this.documentM.get());
-						genrap.odl.intf.types.erschema.ODDLSchema ret = genrap.ui.appLogic.helpers.ODDLHelper.getODDLValue(documentOption).getSchema().getSchema();
-						return ret;
+						return genrap.ui.appLogic.helpers.ODDLHelper.getODDLValue(documentOption).getSchema().getSchema();
 					} //getODDLSchema
 					private genrap.odl.intf.types.erschema.ODDLIndex getODDLIndex()
 					{
 						genrap.logic.intf.appliers.DocumentOption documentOption = ((genrap.logic.intf.appliers.DocumentOption)this.documentM.get());
-						genrap.odl.intf.types.erschema.ODDLIndex ret = genrap.ui.appLogic.helpers.ODDLHelper.getODDLValue(documentOption).getIndex();
-						return ret;
+						return genrap.ui.appLogic.helpers.ODDLHelper.getODDLValue(documentOption).getIndex();
 					} //getODDLIndex
 					private genrap.reportschema.document.ReportSchema tryGetRS()
 					{
@@ -100,14 +95,12 @@ namespace genrap
 					} //tryGetRS
 					private genrap.ufn.intf.types.UFNames getUFNames()
 					{
-						genrap.ufn.intf.types.UFNames ret = genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(((genrap.logic.intf.appliers.ExtLogic)this.logicM.get()).getUfs());
-						return ret;
+						return genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(((genrap.logic.intf.appliers.ExtLogic)this.logicM.get()).getUfs());
 					} //getUFNames
 					private genrap.odl.intf.types.erschema.ERSchema getERSchema()
 					{
 						genrap.logic.intf.appliers.DocumentOption documentOption = ((genrap.logic.intf.appliers.DocumentOption)this.documentM.get());
-						genrap.odl.intf.types.erschema.ERSchema ret = genrap.ui.appLogic.helpers.ODDLHelper.getERSchema(documentOption);
-						return ret;
+						return genrap.ui.appLogic.helpers.ODDLHelper.getERSchema(documentOption);
 					} //getERSchema
 					private genrap.odl.intf.types.query.ExtendedEnv getEnv()
 					{
@@ -116,15 +109,13 @@ namespace genrap
 						// With no current filter environment, an empty environment is built that
 						// still carries the report's value parameters, so parameter names resolve
 						// during parsing, printing and type checks.
-						genrap.odl.intf.types.query.ExtendedEnv current_expr_env = ret != null ? ret : genrap.odl.intf.types.query.ExtendedEnv.create(genrap.odl.ODLFactory.createEnvHelpers().mkEmptyEnv(genrap.odl.intf.types.query.RSQueryParams.EMPTY, mgr.getRSQueryValueParams()), genrap.odl.intf.types.query.ExprDict.EMPTY);
-						return current_expr_env;
+						return ret != null ? ret : genrap.odl.intf.types.query.ExtendedEnv.create(genrap.odl.ODLFactory.createEnvHelpers().mkEmptyEnv(genrap.odl.intf.types.query.RSQueryParams.EMPTY, mgr.getRSQueryValueParams()), genrap.odl.intf.types.query.ExprDict.EMPTY);
 					} //getEnv
 					private genrap.odl.intf.types.query.RSQueryValueParams getRSQueryValueParams()
 					{
 						FilterMgr mgr = this;
 						genrap.reportschema.document.ReportSchema reportSchema = mgr.tryGetRS();
-						genrap.odl.intf.types.query.RSQueryValueParams valueParams = reportSchema != null ? reportSchema.getValueParams() : genrap.odl.intf.types.query.RSQueryValueParams.EMPTY;
-						return valueParams;
+						return reportSchema != null ? reportSchema.getValueParams() : genrap.odl.intf.types.query.RSQueryValueParams.EMPTY;
 					} //getRSQueryValueParams
 					private genrap.ui.appLogic.filter.types.ParamArgs doGetParamsForArg(genrap.ui.appLogic.filter.types.ArgType type)
 					{
@@ -247,8 +238,7 @@ namespace genrap
 					{
 						FilterMgr mgr = this;
 						genrap.ufn.intf.types.UFNames ufnNames = mgr.getUFNames();
-						genrap.odl.intf.types.expr.ValueExpr ret = this.exprFunc.tryParseValueExpr(txt, mgr.getEnv(), ufnNames);
-						return ret;
+						return this.exprFunc.tryParseValueExpr(txt, mgr.getEnv(), ufnNames);
 					} //tryDoParse
 					private bool doIsCorrectType(genrap.odl.intf.types.expr.ValueExpr expr, genrap.ui.appLogic.filter.types.ArgType type)
 					{
@@ -262,21 +252,18 @@ namespace genrap
 					private genrap.odl.intf.types.datatypes.DataType tryResolveType(genrap.odl.intf.types.expr.ValueExpr expr)
 					{
 						FilterMgr mgr = this;
-						genrap.odl.intf.types.datatypes.DataType ret = this.exprFunc.tryGetDataType(expr, mgr.getEnv());
-						return ret;
+						return this.exprFunc.tryGetDataType(expr, mgr.getEnv());
 					} //tryResolveType
 					private genrap.odl.intf.types.expr.ValueExpr doRemapExpr(genrap.odl.intf.types.expr.ValueExpr expr, genrap.odl.intf.types.expr.EntityRef entityRef, genrap.odl.intf.types.expr.EnvRef envRef, genrap.odl.intf.types.expr.LinkPath path)
 					{
 						genrap.odl.intf.types.expr.ValueExpr ret = this.exprFunc.tryRemapExpr(expr, entityRef, envRef, path, getFilterEnv());
 						// If remapping fails, the original expression is returned unchanged, never
 						// null.
-						genrap.odl.intf.types.expr.ValueExpr value = ret != null ? ret : expr;
-						return value;
+						return ret != null ? ret : expr;
 					} //doRemapExpr
 					private genrap.odl.intf.types.datatypes.DataType tryResolveType(genrap.odl.intf.types.expr.ValueExpr expr, genrap.odl.intf.types.query.ExtendedEnv env)
 					{
-						genrap.odl.intf.types.datatypes.DataType ret = this.exprFunc.tryGetDataType(expr, env);
-						return ret;
+						return this.exprFunc.tryGetDataType(expr, env);
 					} //tryResolveType
 					private genrap.odl.intf.types.datatypes.DataType toDataType(genrap.ui.appLogic.filter.types.ArgType type)
 					{
@@ -300,23 +287,20 @@ namespace genrap
 					} //toDataType
 					private string tryDoGetErrorDescr(string txt)
 					{
-						string ret = genrap.ui.appLogic.helpers.ExprErrorHelper.tryGetErrorDescr(this.expressionFunc.checkExprCorrect(txt), this.dictionary);
-						return ret;
+						return genrap.ui.appLogic.helpers.ExprErrorHelper.tryGetErrorDescr(this.expressionFunc.checkExprCorrect(txt), this.dictionary);
 					} //tryDoGetErrorDescr
 					private string doTryPrint(genrap.odl.intf.types.expr.ValueExpr arg)
 					{
 						FilterMgr mgr = this;
 						string ret = this.exprFunc.tryPrettyPrintValueExpr(arg, mgr.getUFNames(), mgr.getEnv());
 						// An expression that cannot be printed becomes the empty string.
-						string value = ret != null ? ret : StringImpl.valueOf("");
-						return value;
+						return ret != null ? ret : StringImpl.valueOf("");
 					} //doTryPrint
 					private string doGetLabelForAttr(genrap.odl.intf.types.expr.AttrValueExpr v, genrap.odl.intf.types.expr.EntityRef type)
 					{
 						FilterMgr mgr = this;
 						genrap.ufn.intf.types.UFNames names = mgr.getUFNames();
-						string ret = genrap.ufn.UFNFactory.create().getAttrUFName(names, type, v.getAttrRef());
-						return ret;
+						return genrap.ufn.UFNFactory.create().getAttrUFName(names, type, v.getAttrRef());
 					} //doGetLabelForAttr
 					private string doGetLabelForUserExpr(genrap.ufn.intf.types.ExprWithName ewn, genrap.odl.intf.types.expr.EntityRef type)
 					{
@@ -324,15 +308,13 @@ namespace genrap
 						genrap.ufn.intf.types.UFNames names = mgr.getUFNames();
 						// User expressions are labelled through the same attribute-name lookup,
 						// using the expression's name as the attribute reference.
-						string ret = genrap.ufn.UFNFactory.create().getAttrUFName(names, type, genrap.odl.intf.types.expr.AttrRef.create(ewn.getName()));
-						return ret;
+						return genrap.ufn.UFNFactory.create().getAttrUFName(names, type, genrap.odl.intf.types.expr.AttrRef.create(ewn.getName()));
 					} //doGetLabelForUserExpr
 					private string doGetLinkUFName(genrap.ui.appLogic.erschema.types.ToEntityRel ent)
 					{
 						FilterMgr mgr = this;
 						genrap.odl.intf.types.expr.RelLink rel = ent.getLink();
-						string ret = genrap.ufn.UFNFactory.create().getLinkUFName(mgr.getUFNames(), rel.getRelRef(), rel.getForward());
-						return ret;
+						return genrap.ufn.UFNFactory.create().getLinkUFName(mgr.getUFNames(), rel.getRelRef(), rel.getForward());
 					} //doGetLinkUFName
 					private string doGetFilterName(genrap.logic.intf.types.BasicFilterField arg)
 					{
@@ -470,8 +452,7 @@ namespace genrap
 					} //printEnvRefPrefix
 					private string printInt(int ix)
 					{
-						string ret = "" + ix;
-						return ret;
+						return "" + ix;
 					} //printInt
 					private string getLabel(genrap.odl.intf.types.expr.LinkPath linkPath)
 					{
@@ -558,8 +539,7 @@ namespace genrap
 						// The label reads "<function> <field> <from> <source> <is>", with single
 						// spaces between parts; the source text comes from getLabelForForExpr and
 						// may be "???".
-						string result = "" + labelFunc + " " + mgr.getLabel(aggregationFilterArg.getExpr()) + " " + ((string)this.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getFrom()).get()) + " " + mgr.getLabelForForExpr(aggregationFilterArg.getForEntity()) + " " + ((string)this.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getIs()).get());
-						return result;
+						return "" + labelFunc + " " + mgr.getLabel(aggregationFilterArg.getExpr()) + " " + ((string)this.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getFrom()).get()) + " " + mgr.getLabelForForExpr(aggregationFilterArg.getForEntity()) + " " + ((string)this.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getIs()).get());
 					} //getLabelForAggreg
 					private string getLabel(genrap.logic.intf.types.ValueRefExpr expr)
 					{
@@ -612,8 +592,7 @@ namespace genrap
 					private genrap.odl.intf.types.erschema.PrivilegeGroup tryGetGroupPrivileges()
 					{
 						genrap.odl.intf.types.erschema.SchemaPrivileges schemaPrivileges = ((genrap.logic.intf.appliers.ExtLogic)this.logicM.get()).getUfs().tryGetPrivileges();
-						genrap.odl.intf.types.erschema.PrivilegeGroup ret = genrap.ufn.UFNFactory.create().tryGetGroup(schemaPrivileges);
-						return ret;
+						return genrap.ufn.UFNFactory.create().tryGetGroup(schemaPrivileges);
 					} //tryGetGroupPrivileges
 					public virtual genrap.odl.intf.types.query.ExtendedEnv getFilterEnv()
 					{
@@ -621,22 +600,19 @@ namespace genrap
 						// Unlike getEnv, this fallback uses empty value parameters as well as an
 						// empty stack, so remapping without a current filter environment sees no
 						// report parameters.
-						genrap.odl.intf.types.query.ExtendedEnv current_expr_env = ret != null ? ret : genrap.odl.intf.types.query.ExtendedEnv.create(genrap.odl.intf.types.query.QueryEnv.create(genrap.odl.intf.types.query.EnvStack.EMPTY, genrap.odl.intf.types.query.RSQueryParams.EMPTY, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY), genrap.odl.intf.types.query.ExprDict.EMPTY);
-						return current_expr_env;
+						return ret != null ? ret : genrap.odl.intf.types.query.ExtendedEnv.create(genrap.odl.intf.types.query.QueryEnv.create(genrap.odl.intf.types.query.EnvStack.EMPTY, genrap.odl.intf.types.query.RSQueryParams.EMPTY, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY), genrap.odl.intf.types.query.ExprDict.EMPTY);
 					} //getFilterEnv
 					[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 					[JavaFlags(4227077)]
 					public virtual Object MemberwiseClone()
 					{
 						ObjectImpl.clone(this);
-						Object clone = base.MemberwiseClone();
-						return clone;
+						return base.MemberwiseClone();
 					}
 					[JavaFlags(4227073)]
 					public override string ToString()
 					{
-						string text = ObjectImpl.jloToString(this);
-						return text;
+						return ObjectImpl.jloToString(this);
 					}
 					[JavaInterfaces("1;genrap/ui/appLogic/filter/FilterMgr+EntityIntf;")]
 					[JavaFlags(32)]
@@ -652,73 +628,59 @@ namespace genrap
 						private FilterMgr owner;
 						public virtual genrap.ui.appLogic.erschema.types.EntityAttrOrExprArray getAllAttrs(genrap.odl.intf.types.expr.EntityRef entity)
 						{
-							genrap.ui.appLogic.erschema.types.EntityAttrOrExprArray ret = genrap.ui.appLogic.ufscomp.EntityUtils.getAttrOrExprArray(entity, this.owner.getERSchema(), this.owner.getUFNames(), this.owner.getODDLIndex(), this.privileges, this.owner.cropToUFN, this.melvoRoIntf);
-							return ret;
+							return genrap.ui.appLogic.ufscomp.EntityUtils.getAttrOrExprArray(entity, this.owner.getERSchema(), this.owner.getUFNames(), this.owner.getODDLIndex(), this.privileges, this.owner.cropToUFN, this.melvoRoIntf);
 						} //getAllAttrs
 						public virtual genrap.ui.appLogic.erschema.types.EntityRelArray getAllRelFromEntity(genrap.odl.intf.types.expr.EntityRef entity)
 						{
-							genrap.ui.appLogic.erschema.types.EntityRelArray ret = genrap.ui.appLogic.ufscomp.EntityUtils.getEntityRelArray(entity, this.owner.getERSchema(), this.owner.getUFNames(), this.owner.getODDLIndex(), this.privileges, this.owner.cropToUFN, this.melvoRoIntf);
-							return ret;
+							return genrap.ui.appLogic.ufscomp.EntityUtils.getEntityRelArray(entity, this.owner.getERSchema(), this.owner.getUFNames(), this.owner.getODDLIndex(), this.privileges, this.owner.cropToUFN, this.melvoRoIntf);
 						} //getAllRelFromEntity
 						public virtual genrap.odl.intf.types.expr.ValueExpr tryParse(string txt)
 						{
-							genrap.odl.intf.types.expr.ValueExpr ret = this.owner.tryDoParse(txt);
-							return ret;
+							return this.owner.tryDoParse(txt);
 						} //tryParse
 						public virtual string print(genrap.odl.intf.types.expr.ValueExpr arg)
 						{
-							string ret = this.owner.doTryPrint(arg);
-							return ret;
+							return this.owner.doTryPrint(arg);
 						} //print
 						public virtual genrap.ui.appLogic.filter.types.ParamArgs getParamsForArg(genrap.ui.appLogic.filter.types.ArgType type)
 						{
-							genrap.ui.appLogic.filter.types.ParamArgs ret = this.owner.doGetParamsForArg(type);
-							return ret;
+							return this.owner.doGetParamsForArg(type);
 						} //getParamsForArg
 						public virtual genrap.odl.intf.types.datatypes.DataValueArray getFieldValues(genrap.logic.intf.types.BasicFilterField arg)
 						{
-							genrap.odl.intf.types.datatypes.DataValueArray ret = this.owner.doGetFieldValues(arg);
-							return ret;
+							return this.owner.doGetFieldValues(arg);
 						} //getFieldValues
 						public virtual bool isCorrectType(genrap.odl.intf.types.expr.ValueExpr e, genrap.ui.appLogic.filter.types.ArgType type)
 						{
-							bool ret = this.owner.doIsCorrectType(e, type);
-							return ret;
+							return this.owner.doIsCorrectType(e, type);
 						} //isCorrectType
 						public virtual string tryGetErrorDescr(string txt)
 						{
-							string ret = this.owner.tryDoGetErrorDescr(txt);
-							return ret;
+							return this.owner.tryDoGetErrorDescr(txt);
 						} //tryGetErrorDescr
 						public virtual genrap.odl.intf.types.datatypes.DataType tryResolveType(genrap.odl.intf.types.expr.ValueExpr expr)
 						{
-							genrap.odl.intf.types.datatypes.DataType ret = this.owner.tryResolveType(expr);
-							return ret;
+							return this.owner.tryResolveType(expr);
 						} //tryResolveType
 						public virtual genrap.odl.intf.types.expr.ValueExpr remapExpr(genrap.odl.intf.types.expr.ValueExpr expr, genrap.odl.intf.types.expr.EntityRef entityRef, genrap.odl.intf.types.expr.EnvRef envRef, genrap.odl.intf.types.expr.LinkPath path)
 						{
-							genrap.odl.intf.types.expr.ValueExpr ret = this.owner.doRemapExpr(expr, entityRef, envRef, path);
-							return ret;
+							return this.owner.doRemapExpr(expr, entityRef, envRef, path);
 						} //remapExpr
 						public virtual genrap.ui.framework.types.Image getIconForAttr(genrap.odl.intf.types.expr.EntityRef ent, genrap.odl.intf.types.expr.AttrRef attr)
 						{
-							genrap.ui.framework.types.Image ret = genrap.ui.appLogic.ufscomp.EntityUtils.getIconForAttr(this.owner.getUFNames(), ent, attr);
-							return ret;
+							return genrap.ui.appLogic.ufscomp.EntityUtils.getIconForAttr(this.owner.getUFNames(), ent, attr);
 						} //getIconForAttr
 						public virtual genrap.ui.framework.types.Image getIconForFun(genrap.odl.intf.types.expr.FunctionRef funRef)
 						{
-							genrap.ui.framework.types.Image ret = genrap.ui.appLogic.ufscomp.EntityUtils.getIconForFun(this.owner.getUFNames(), funRef);
-							return ret;
+							return genrap.ui.appLogic.ufscomp.EntityUtils.getIconForFun(this.owner.getUFNames(), funRef);
 						} //getIconForFun
 						public virtual genrap.ui.framework.types.Image getIconForRel(genrap.odl.intf.types.expr.EntityRef fromEntity, genrap.odl.intf.types.expr.EntityRef toEntity, genrap.odl.intf.types.expr.RelLink relLink)
 						{
-							genrap.ui.framework.types.Image ret = genrap.ui.appLogic.ufscomp.EntityUtils.getIconForRel(this.owner.getERSchema(), this.owner.getUFNames(), fromEntity, toEntity, relLink);
-							return ret;
+							return genrap.ui.appLogic.ufscomp.EntityUtils.getIconForRel(this.owner.getERSchema(), this.owner.getUFNames(), fromEntity, toEntity, relLink);
 						} //getIconForRel
 						public virtual genrap.ui.framework.types.Image getIconForEntity(genrap.odl.intf.types.expr.EntityRef @ref)
 						{
-							genrap.ui.framework.types.Image ret = genrap.ui.appLogic.ufscomp.EntityUtils.getIconForEntity(this.owner.getUFNames(), @ref);
-							return ret;
+							return genrap.ui.appLogic.ufscomp.EntityUtils.getIconForEntity(this.owner.getUFNames(), @ref);
 						} //getIconForEntity
 						public EntityFuncImpl(FilterMgr owner, genrap.odl.intf.types.erschema.PrivilegeGroup privileges, genrap.melvoro.intf.MelvoRoIntfFunc melvoRoIntf) 
 						{
@@ -737,14 +699,12 @@ namespace genrap
 						public virtual Object MemberwiseClone()
 						{
 							ObjectImpl.clone(this);
-							Object clone = base.MemberwiseClone();
-							return clone;
+							return base.MemberwiseClone();
 						}
 						[JavaFlags(4227073)]
 						public override string ToString()
 						{
-							string text = ObjectImpl.jloToString(this);
-							return text;
+							return ObjectImpl.jloToString(this);
 						}
 					} //EntityFuncImpl
 					[JavaInterfaces("1;genrap/ui/appLogic/filter/FilterMgr+EntityLabelIntf;")]
@@ -757,23 +717,19 @@ namespace genrap
 						private FilterMgr owner;
 						public virtual string getLabelForAttr(genrap.odl.intf.types.expr.AttrValueExpr attrExpr, genrap.odl.intf.types.expr.EntityRef entity)
 						{
-							string ret = this.owner.doGetLabelForAttr(attrExpr, entity);
-							return ret;
+							return this.owner.doGetLabelForAttr(attrExpr, entity);
 						} //getLabelForAttr
 						public virtual string getLabelForRel(genrap.ui.appLogic.erschema.types.ToEntityRel ent)
 						{
-							string ret = this.owner.doGetLinkUFName(ent);
-							return ret;
+							return this.owner.doGetLinkUFName(ent);
 						} //getLabelForRel
 						public virtual string getFilterName(genrap.logic.intf.types.BasicFilterField arg)
 						{
-							string ret = this.owner.doGetFilterName(arg);
-							return ret;
+							return this.owner.doGetFilterName(arg);
 						} //getFilterName
 						public virtual string getLabelForUserExpr(genrap.ufn.intf.types.ExprWithName ewn, genrap.odl.intf.types.expr.EntityRef entity)
 						{
-							string ret = this.owner.doGetLabelForUserExpr(ewn, entity);
-							return ret;
+							return this.owner.doGetLabelForUserExpr(ewn, entity);
 						} //getLabelForUserExpr
 						public EntityLabelFuncImpl(FilterMgr owner) 
 						{
@@ -789,14 +745,12 @@ namespace genrap
 						public virtual Object MemberwiseClone()
 						{
 							ObjectImpl.clone(this);
-							Object clone = base.MemberwiseClone();
-							return clone;
+							return base.MemberwiseClone();
 						}
 						[JavaFlags(4227073)]
 						public override string ToString()
 						{
-							string text = ObjectImpl.jloToString(this);
-							return text;
+							return ObjectImpl.jloToString(this);
 						}
 					} //EntityLabelFuncImpl
 					[JavaInterface()]

@@ -320,8 +320,7 @@ namespace genrap.ui.appLogic.filter
             }
             else
             { throw Err.errM(kind); }
-            var result = (String)lang.get();
-            return result;
+            return (String)lang.get();
         }
 
         private static String getOperationName(DateOpKind kind, Dictionary dictionary)
@@ -375,8 +374,7 @@ namespace genrap.ui.appLogic.filter
             }
             else
             { throw Err.errM(kind); }
-            var result = (String)lang.get();
-            return result;
+            return (String)lang.get();
         }
 
         private static String getOperationName(NumberOpKind kind, Dictionary dictionary)
@@ -445,8 +443,7 @@ namespace genrap.ui.appLogic.filter
             }
             else
             { throw Err.errM(kind); }
-            var result = (String)lang.get();
-            return result;
+            return (String)lang.get();
         }
 
         private static String getOperationName(BooleanOpKind kind, Dictionary dictionary)
@@ -464,8 +461,7 @@ namespace genrap.ui.appLogic.filter
             }
             else
             { throw Err.errM(kind); }
-            var result = (String)lang.get();
-            return result;
+            return (String)lang.get();
         }
 
         /**
@@ -582,8 +578,7 @@ namespace genrap.ui.appLogic.filter
         {
             // Stored operator to screen operator; the field decides whether a boolean operator
             // shows as an exist operator.
-            var result = FilterExprOpKindOption.createOp(asOpKind(op, isExist(arg)));
-            return result;
+            return FilterExprOpKindOption.createOp(asOpKind(op, isExist(arg)));
         }
 
         /// <summary>
@@ -593,8 +588,7 @@ namespace genrap.ui.appLogic.filter
         /// </summary>
         private static FilterExprOpKindOption convert(FilterExprOp op)
         {
-            var result = FilterExprOpKindOption.createOp(asOpKind(op, false));
-            return result;
+            return FilterExprOpKindOption.createOp(asOpKind(op, false));
         }
 
         /**
@@ -1076,8 +1070,7 @@ namespace genrap.ui.appLogic.filter
         {
             // Builds the stored filter for one field from the screen operator and the values
             // entered; the value count is checked in the conversion.
-            var result = BasicFilterExpr.create(field, convert(op, opArgs));
-            return result;
+            return BasicFilterExpr.create(field, convert(op, opArgs));
         }
 
         private static FilterExprOp convert(FilterExprOpKind op, ValueExprs opArgs)
@@ -1278,8 +1271,7 @@ namespace genrap.ui.appLogic.filter
             }
             // The stored string operator keeps the operator and the operand as separate parts,
             // unlike number and date operators, which hold their values inside each case.
-            StringExprOp result = StringExprOp.create(operand, asStringFilterOp(kind));
-            return result;
+            return StringExprOp.create(operand, asStringFilterOp(kind));
         }
 
         private static StringFilterOperator asStringFilterOp(StringOpKind kind)

@@ -75,21 +75,18 @@ namespace genrap.ui.appLogic.filter
 
         public virtual CompHandle getHandle(Action addAction)
         {
-            CompHandle res = this.createAvlFields(addAction);
-            return res;
+            return this.createAvlFields(addAction);
         }
 
         public virtual Model getSelectedModel()
         {
             ocean.models.Filter f = new SelectedNodeFilter(this);
-            Model m = new FilterModel(this.getTreeModel(), f);
-            return m;
+            return new FilterModel(this.getTreeModel(), f);
         }
 
         private FilterTreeNode tryAsFilterTreeNode(schema.runtime.datatypes.ImmObject selectedOrNull)
         {
-            FilterTreeNode tn = ((FilterTreeNode)(object)(selectedOrNull));
-            return tn;
+            return ((FilterTreeNode)(object)(selectedOrNull));
         }
 
         /// <summary>
@@ -113,8 +110,7 @@ namespace genrap.ui.appLogic.filter
             // keeps the pointer valid if that changes.
             if (nodes.size() > 0)
                 ptr = ptr.add(this.getTreeNodeId(0));
-            TreeView tv = TreeView.create(ptr, nodes, TreeNodePtrSet.EMPTY);
-            return tv;
+            return TreeView.create(ptr, nodes, TreeNodePtrSet.EMPTY);
         }
 
         private TreeViewNodes addBaseRefsNodes(TreeViewNodes nodes, FilterAvailableBaseRefs baseRefs)
@@ -127,8 +123,7 @@ namespace genrap.ui.appLogic.filter
                 TreeChildren children = this.createBaseRefNodes(baseRef);
                 nodes = this.addNode(nodes, n, label, this.getEntityIconForBaseRef(baseRef), children);
             }
-            TreeViewNodes x = nodes;
-            return x;
+            return nodes;
         }
 
         private Image getEntityIconForBaseRef(FilterAvailableBaseRef baseRef)
@@ -156,8 +151,7 @@ namespace genrap.ui.appLogic.filter
             nodes = this.addBaseRefsNodes(nodes, baseRef.getHeaderFooterBaseRefs());
             if (type != null)
                 nodes = this.addAggregationNodes(nodes, type, forExpr, baseRef.getDetailExprs());
-            TreeChildren children = TreeChildren.createChildren(nodes);
-            return children;
+            return TreeChildren.createChildren(nodes);
         }
 
         /// <summary>
@@ -208,8 +202,7 @@ namespace genrap.ui.appLogic.filter
                 ValueRefExpr refExpr = varRefs.get(i);
                 res = this.addAggreg(res, fun, forExpr, refExpr);
             }
-            TreeViewNodes x = res;
-            return x;
+            return res;
         }
 
         private TreeViewNodes addAttrAggregationNodes(EntityRef entityRef, genrap.ui.appLogic.erschema.types.EntityAttrOrExprArray attr, ForExprFilterExpr forExpr, AggrFunction fun, TreeViewNodes res)
@@ -219,8 +212,7 @@ namespace genrap.ui.appLogic.filter
                 ValueRefExpr refExpr = this.mkAttrRefExpr(entityRef, attr.get(i), FilterTreeComp.TOP_REF, LinkPath.EMPTY);
                 res = this.addAggreg(res, fun, forExpr, refExpr);
             }
-            TreeViewNodes x = res;
-            return x;
+            return res;
         }
 
         /// <summary>
@@ -246,8 +238,7 @@ namespace genrap.ui.appLogic.filter
 
         private TreeViewNodes addAggregs(TreeViewNodes res, TreeViewNodes aggregs, AggrFunction fun)
         {
-            TreeViewNodes x = this.addAggregs(res, aggregs, IconsFunc.FUNCTION_GRID, this.getLabel(fun));
-            return x;
+            return this.addAggregs(res, aggregs, IconsFunc.FUNCTION_GRID, this.getLabel(fun));
         }
 
         /// <summary>
@@ -271,20 +262,17 @@ namespace genrap.ui.appLogic.filter
 
         private FilterTreeNode createExistTreeNode(ForExprFilterExpr forExpr)
         {
-            FilterTreeNode n = this.createAggregationNode(AggregationNode.createExist(forExpr));
-            return n;
+            return this.createAggregationNode(AggregationNode.createExist(forExpr));
         }
 
         private FilterTreeNode createCountTreeNode(ForExprFilterExpr forExpr)
         {
-            FilterTreeNode n = this.createAggregationNode(AggregationNode.createCount(forExpr));
-            return n;
+            return this.createAggregationNode(AggregationNode.createCount(forExpr));
         }
 
         private FilterTreeNode createAggregationNode(AggregationNode agg)
         {
-            FilterTreeNode n = FilterTreeNode.createAggregation(agg);
-            return n;
+            return FilterTreeNode.createAggregation(agg);
         }
 
         /// <summary>
@@ -315,8 +303,7 @@ namespace genrap.ui.appLogic.filter
                 else
                     throw ocean.common.Err.errM(attrOrExpr);
             }
-            ValueRefExpr vre = ValueRefExpr.mkAttrRefExpr((string)null, ae, entityRef, type);
-            return vre;
+            return ValueRefExpr.mkAttrRefExpr((string)null, ae, entityRef, type);
         }
 
         private ExprWithName remapExpr(ExprWithName ewn, EntityRef entityRef, EnvRef envRef, LinkPath path)
@@ -335,8 +322,7 @@ namespace genrap.ui.appLogic.filter
         {
             // Nodes are not editable and use the same image whether expanded or collapsed.
             nodes = nodes.add(TreeViewNode.create(this.getTreeNodeId(nodes.size()), text, EditableOption.createNo(), image, image, (string)null, n, children));
-            TreeViewNodes x = nodes;
-            return x;
+            return nodes;
         }
 
         private TreeViewNodes addVarRefsNodes(TreeViewNodes nodes, FilterAvailableVarRefArray varRefs)
@@ -348,8 +334,7 @@ namespace genrap.ui.appLogic.filter
                 string text = this.getLabel(refExpr);
                 nodes = this.addNode(nodes, n, text, IconsFunc.EXPRESSION, FilterTreeComp.NONE_NODE);
             }
-            TreeViewNodes x = nodes;
-            return x;
+            return nodes;
         }
 
         private Image getIcon(AttrRefExpr are)
@@ -437,8 +422,7 @@ namespace genrap.ui.appLogic.filter
                 }
                 nodes = this.addNode(nodes, n, this.getLabel(toRel), image, children);
             }
-            TreeViewNodes res = nodes;
-            return res;
+            return nodes;
         }
 
         /// <summary>
@@ -458,8 +442,7 @@ namespace genrap.ui.appLogic.filter
                     res = this.addNode(res, n, this.getLabel(refExpr), this.getIcon(refExpr), FilterTreeComp.NONE_NODE);
                 }
             }
-            TreeViewNodes x = res;
-            return x;
+            return res;
         }
 
         private bool isValid(ValueRefExpr expr)
@@ -506,20 +489,17 @@ namespace genrap.ui.appLogic.filter
         {
             LinkExpr le = LinkExpr.create(envRef, path);
             ForExprFilterExpr ffts = ForExprFilterExpr.createForEntity(ForEntity.create(DomainExpr.createLink(le), FilterTreeComp.TRUE_FILTER));
-            TreeChildren children = this.createAggregationNodes(toEntity, ffts, FilterAvailableVarRefArray.EMPTY);
-            return children;
+            return this.createAggregationNodes(toEntity, ffts, FilterAvailableVarRefArray.EMPTY);
         }
 
         private TreeChildren createAggregationNodes(EntityRef toEntity, ForExprFilterExpr forExpr, FilterAvailableVarRefArray exprs)
         {
-            TreeChildren nodes = TreeChildren.createChildren(this.addAggregationNodes(FilterTreeComp.EMPTY_NODES, toEntity, forExpr, exprs));
-            return nodes;
+            return TreeChildren.createChildren(this.addAggregationNodes(FilterTreeComp.EMPTY_NODES, toEntity, forExpr, exprs));
         }
 
         private string getLabel(ToEntityRel ent)
         {
-            string res = this.labelFunc.getLabelForRel(ent);
-            return res;
+            return this.labelFunc.getLabelForRel(ent);
         }
 
         /// <summary>
@@ -527,8 +507,7 @@ namespace genrap.ui.appLogic.filter
         /// </summary>
         private string getLabel(FilterAvailableBaseRef baseRef)
         {
-            string res = baseRef.getId();
-            return res;
+            return baseRef.getId();
         }
 
         private string getLabel(AggrFunction fun)
@@ -596,8 +575,7 @@ namespace genrap.ui.appLogic.filter
 
         private string getTreeNodeId(int i)
         {
-            string s = "/" + i;
-            return s;
+            return "/" + i;
         }
 
         /// <summary>
@@ -610,16 +588,14 @@ namespace genrap.ui.appLogic.filter
             res.add(this.cFactory.createTextLabel(this.dictionary.get(LabelDictLabelKeys.getFilterAvailableFields())), ImmOption.createNone());
             CompHandle h = this.createTree(addAction);
             res.add(h, ImmOption.createNone());
-            CompHandle _h = CompHandleHelper.createHandleWithFocusTransfer(res.getHandle(), h.getFocusTransfer());
-            return _h;
+            return CompHandleHelper.createHandleWithFocusTransfer(res.getHandle(), h.getFocusTransfer());
         }
 
         private CompHandle createTree(Action addAction)
         {
             // The tree gets a fixed 200 by 300 size; the same tree model serves both the view and
             // the selection model.
-            CompHandle h = this.cFactory.createSingleTree(Dim.create(0xc8, 0x12c), this.getTreeModel(), this.createTreeMM(addAction), new ConstModel(FilterTreeComp.createMenu(addAction)));
-            return h;
+            return this.cFactory.createSingleTree(Dim.create(0xc8, 0x12c), this.getTreeModel(), this.createTreeMM(addAction), new ConstModel(FilterTreeComp.createMenu(addAction)));
         }
 
         /// <summary>
@@ -629,20 +605,17 @@ namespace genrap.ui.appLogic.filter
         {
             Menu.ItemArray menuItems = Menu.ItemArray.ZERO;
             menuItems = menuItems.add(new Menu.Item(addAction));
-            Menu menu = new Menu(menuItems);
-            return menu;
+            return new Menu(menuItems);
         }
 
         private SingleTreeMM createTreeMM(Action addAction)
         {
-            SingleTreeMM mm = new FilterTreeMM(this, addAction);
-            return mm;
+            return new FilterTreeMM(this, addAction);
         }
 
         private Model getTreeModel()
         {
-            Model model = this.treeModel.getModel();
-            return model;
+            return this.treeModel.getModel();
         }
 
         private void doSelectNode(TreeNodePtr ptr)
@@ -730,8 +703,7 @@ namespace genrap.ui.appLogic.filter
         private TreeViewNodes expandEntityNode(TreeViewNodes root, TreeNodePtr ptr, TreeViewNode tv, EntityRefNode refNode)
         {
             tv = tv.setChildren(TreeChildren.createChildren(this.expandEntityNode(refNode)));
-            TreeViewNodes nodes = TreeViewHelper.setTreeViewNode(root, ptr, tv);
-            return nodes;
+            return TreeViewHelper.setTreeViewNode(root, ptr, tv);
         }
 
         /// <summary>
@@ -748,8 +720,7 @@ namespace genrap.ui.appLogic.filter
                 TreeViewNode found = TreeViewHelper.tryFindTreeNode(tv.getNodes(), tv.getNodePtr());
                 schema.runtime.datatypes.ImmObject selectedOrNull = found != null ? found.tryGetData() : null;
                 FilterTreeNode n = this.outer.tryAsFilterTreeNode(selectedOrNull);
-                object res = n != null ? FilterTreeNodeOption.createFilter(n) : FilterTreeNodeOption.createNone();
-                return res;
+                return n != null ? FilterTreeNodeOption.createFilter(n) : FilterTreeNodeOption.createNone();
             }
             
             public SelectedNodeFilter(FilterTreeComp outer)
@@ -774,8 +745,7 @@ namespace genrap.ui.appLogic.filter
             /// </summary>
             public virtual bool startDrag(bool special)
             {
-                bool res = false;
-                return res;
+                return false;
             }
             
             /// <summary>

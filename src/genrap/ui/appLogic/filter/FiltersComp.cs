@@ -49,14 +49,12 @@ namespace genrap.ui.appLogic.filter
             CompsFactory cFact, FilterCompFactory fFact,
             Dictionary dictionary, ArgProc remove, ArgProc setter)
         {
-            var ret = new FiltersComp(extFilters, cFact, fFact, dictionary, remove, setter, true);
-            return ret;
+            return new FiltersComp(extFilters, cFact, fFact, dictionary, remove, setter, true);
         }
         public static FiltersComp createBasic(Model basicFilters, CompsFactory cFact, FilterCompFactory fFact,
             Dictionary dictionary, ArgProc remove, ArgProc setter)
         {
-            var ret = new FiltersComp(basicFilters, cFact, fFact, dictionary, remove, setter, false);
-            return ret;
+            return new FiltersComp(basicFilters, cFact, fFact, dictionary, remove, setter, false);
         }
 
         /// <summary>
@@ -101,8 +99,7 @@ namespace genrap.ui.appLogic.filter
         }
         private Model filterExt(Model extM, string id)
         {
-            var ret = new FilterModel(extM, new ExtendedFilterSelector(this, id));
-            return ret;
+            return new FilterModel(extM, new ExtendedFilterSelector(this, id));
         }
         private Panel createBasicFilterPanel(Model basicM, ArgProc setter)
         {
@@ -118,8 +115,7 @@ namespace genrap.ui.appLogic.filter
 
         private Model filterBasic(Model basicM, string id)
         {
-            var ret = new FilterModel(basicM, new BasicFilterSelector(this, id));
-            return ret;
+            return new FilterModel(basicM, new BasicFilterSelector(this, id));
         }
 
         /// <summary>
@@ -165,8 +161,7 @@ namespace genrap.ui.appLogic.filter
         {
             var main = FrameworkCreator.createPanel(new GridLayout(0, 5));
             main.add(filtersPanel.getHandle(), GridLayout.createLocation(GridLocation.createCenter()));
-            var ret = main.getHandle();
-            return ret;
+            return main.getHandle();
         }
         private CompHandle createFilter(CompHandle filter, string id)
         {
@@ -176,8 +171,7 @@ namespace genrap.ui.appLogic.filter
             var insets = LayoutConstsFunc.VERT_NORMAL_HORIZ_ZERO_INSETS;
             var ins = FrameworkCreator.createPanelWithInsets(insets, new UniLayout(1, 1));
             ins.add(uni.getHandle(), ImmOption.createNone());
-            var ret = ins.getHandle();
-            return ret;
+            return ins.getHandle();
         }
         /// <summary>
         /// The delete button's action removes the filter by id rather than by position, because
@@ -190,8 +184,7 @@ namespace genrap.ui.appLogic.filter
                 ImageHelper.getImage(IconsFunc.DELETE));
             var ret = FrameworkCreator.createPanel(new FlowLayout());
             ret.add(cFactory.createToolbarButton(but, EMPTY_PROC), FlowLayout.createPosition(0));
-            var ret1 = ret.getHandle();
-            return ret1;
+            return ret.getHandle();
         }
         /// <summary>
         /// Passes the current index to the outside remove callback, which is expected to call

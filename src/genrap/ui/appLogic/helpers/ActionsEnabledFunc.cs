@@ -31,8 +31,7 @@ namespace genrap.ui.appLogic.helpers {
             UFSActionsEnabled actionsEnabled3 = doc.getUfsComp().getActionsEnabled();
             LinksActionsEnabled linksActionsEnabled = ActionsEnabledFunc.getLinksActionsEnabled(doc);
             AnalysisActionsEnabled analysisEnabled = ActionsEnabledFunc.getAnalysisEnabled(logicEnabled);
-            AppActionsEnabled result = AppActionsEnabled.create(isEnabled, oddlParamsActionsEnabled, editChartSerieEnabled, logicEnabled, actionsEnabled, actionsEnabled2, repEnabled, actionsEnabled3, viewportEnabled, linksActionsEnabled, analysisEnabled);
-            return result;
+            return AppActionsEnabled.create(isEnabled, oddlParamsActionsEnabled, editChartSerieEnabled, logicEnabled, actionsEnabled, actionsEnabled2, repEnabled, actionsEnabled3, viewportEnabled, linksActionsEnabled, analysisEnabled);
         }
         
         private static AnalysisActionsEnabled getAnalysisEnabled(ActionsEnabled logicEnabled) {
@@ -46,16 +45,14 @@ namespace genrap.ui.appLogic.helpers {
             // The two toolbar grid flags are also shared. The legend entry needs a number type and
             // the text legend entry needs a datetime type, and neither of those depends on the
             // grid.
-            AnalysisActionsEnabled result = AnalysisActionsEnabled.create(analysisNumberLegendGrid, analysisNumberLegendGrid, analysisNumberLegendGrid, toolbarGridAnalysisMenuItems, toolbarGridAnalysisMenuItems, legendNumberAnalysisMenuItem, textLegendAnalysisMenuItem);
-            return result;
+            return AnalysisActionsEnabled.create(analysisNumberLegendGrid, analysisNumberLegendGrid, analysisNumberLegendGrid, toolbarGridAnalysisMenuItems, toolbarGridAnalysisMenuItems, legendNumberAnalysisMenuItem, textLegendAnalysisMenuItem);
         }
         
         private static LinksActionsEnabled getLinksActionsEnabled(DocumentDoc doc) {
             bool addLinkActionEnabled = ActionsEnabledFunc.getAddLinkActionEnabled(doc);
             bool editLinkActionEnabled = ActionsEnabledFunc.getEditLinkActionEnabled(doc);
             bool deleteLinkActionEnabled = ActionsEnabledFunc.getDeleteLinkActionEnabled(doc);
-            LinksActionsEnabled result = LinksActionsEnabled.create(addLinkActionEnabled, editLinkActionEnabled, deleteLinkActionEnabled);
-            return result;
+            return LinksActionsEnabled.create(addLinkActionEnabled, editLinkActionEnabled, deleteLinkActionEnabled);
         }
         
         /// <summary>
@@ -263,8 +260,7 @@ namespace genrap.ui.appLogic.helpers {
             bool editLabelEnabled = ActionsEnabledFunc.getEditLabelEnabled(repDoc);
             bool pasteNodeEnabled = ActionsEnabledFunc.getPasteNodeEnabled(repDoc);
             bool isOpen = ActionsEnabledFunc.getIsOpen(repDoc);
-            RepositoryActionsEnabled result = RepositoryActionsEnabled.create(addLinkEnabled, deleteEnabled, editEnabled, editLabelEnabled, pasteNodeEnabled, isOpen);
-            return result;
+            return RepositoryActionsEnabled.create(addLinkEnabled, deleteEnabled, editEnabled, editLabelEnabled, pasteNodeEnabled, isOpen);
         }
         
         /// <summary>
@@ -300,8 +296,7 @@ namespace genrap.ui.appLogic.helpers {
         /// </summary>
         private static bool getEditLabelEnabled(RepositoryDocOption repDoc) {
             bool b = true;
-            bool result = ActionsEnabledFunc.isRootSelected(repDoc, ActionsEnabledFunc.getPtr(repDoc)) ^ b;
-            return result;
+            return ActionsEnabledFunc.isRootSelected(repDoc, ActionsEnabledFunc.getPtr(repDoc)) ^ b;
         }
         
         /// <summary>
@@ -332,8 +327,7 @@ namespace genrap.ui.appLogic.helpers {
             for (int i = 0; i < path.size(); i++) {
                 result = result.add(path.get(i));
             }
-            TreeNodePtr result2 = result;
-            return result2;
+            return result;
         }
         
         /// <summary>
@@ -412,8 +406,7 @@ namespace genrap.ui.appLogic.helpers {
             else {
                 b = false;
             }
-            bool result = b;
-            return result;
+            return b;
         }
         
         private static TreeNodePtr tryGetRootPath(RepositoryDocOption repOpt) {
@@ -457,8 +450,7 @@ namespace genrap.ui.appLogic.helpers {
         }
         
         private static ReposedReportPath getSelectedPath(TreeNodePtr node) {
-            ReposedReportPath result = ActionsEnabledFunc.convert(node);
-            return result;
+            return ActionsEnabledFunc.convert(node);
         }
         
         private static ReposedReportPath convert(TreeNodePtr node) {
@@ -466,8 +458,7 @@ namespace genrap.ui.appLogic.helpers {
             for (int i = 0; i < node.size(); i++) {
                 result = result.add(node.get(i));
             }
-            ReposedReportPath result2 = result;
-            return result2;
+            return result;
         }
         
         /// <summary>

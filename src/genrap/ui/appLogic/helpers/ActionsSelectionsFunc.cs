@@ -20,8 +20,7 @@ namespace genrap.ui.appLogic.helpers {
             // The toolbox flag comes only from the configuration. It does not depend on the
             // document state, so it is valid even when no logic state is present.
             bool showToolbox = ActionsSelectionsFunc.getShowToolbox(fullConfig);
-            genrap.logic.intf.appliers.AppActionsSelection retVar = genrap.logic.intf.appliers.AppActionsSelection.create(ActionsSelectionsFunc.createAdvanceFormatSel(doc), ActionsSelectionsFunc.createBorderSel(doc), ActionsSelectionsFunc.createCellAlignSel(doc), ActionsSelectionsFunc.createChartSel(doc), ActionsSelectionsFunc.createCondSel(doc), ActionsSelectionsFunc.createConfigSel(fullConfig), ActionsSelectionsFunc.createDoc(doc, infoStruct), ActionsSelectionsFunc.createIterManip(doc), ActionsSelectionsFunc.createLogic(doc), ActionsSelectionsFunc.createStyle(doc), showToolbox);
-            return retVar;
+            return genrap.logic.intf.appliers.AppActionsSelection.create(ActionsSelectionsFunc.createAdvanceFormatSel(doc), ActionsSelectionsFunc.createBorderSel(doc), ActionsSelectionsFunc.createCellAlignSel(doc), ActionsSelectionsFunc.createChartSel(doc), ActionsSelectionsFunc.createCondSel(doc), ActionsSelectionsFunc.createConfigSel(fullConfig), ActionsSelectionsFunc.createDoc(doc, infoStruct), ActionsSelectionsFunc.createIterManip(doc), ActionsSelectionsFunc.createLogic(doc), ActionsSelectionsFunc.createStyle(doc), showToolbox);
         }
         
         /// <summary>
@@ -43,8 +42,7 @@ namespace genrap.ui.appLogic.helpers {
             bool supSel = ActionsSelectionsFunc.getSupSel(doc);
             // The arguments follow StyleActionsSel.create's parameter order. Since all of them are
             // bools, a reordering compiles silently.
-            genrap.logic.intf.appliers.StyleActionsSel retVar = genrap.logic.intf.appliers.StyleActionsSel.create(alignCenterSel, alignLeftSel, alignRightSel, alignJustifySel, boldSel, italicSel, underlineSel, doubleStrikeSel, shadeSel, singleStrikeSel, subSel, supSel);
-            return retVar;
+            return genrap.logic.intf.appliers.StyleActionsSel.create(alignCenterSel, alignLeftSel, alignRightSel, alignJustifySel, boldSel, italicSel, underlineSel, doubleStrikeSel, shadeSel, singleStrikeSel, subSel, supSel);
         }
         
         static private genrap.logic.intf.appliers.LogicActionsSel createLogic(genrap.logic.intf.appliers.DocumentDoc doc) {
@@ -53,14 +51,12 @@ namespace genrap.ui.appLogic.helpers {
             bool showFormulasSel = ActionsSelectionsFunc.getShowFormulasSel(doc);
             bool showSpecialSignsSel = ActionsSelectionsFunc.getShowSpecialSignsSel(doc);
             bool showTableLinesSel = ActionsSelectionsFunc.getShowTableLinesSel(doc);
-            genrap.logic.intf.appliers.LogicActionsSel retVar = genrap.logic.intf.appliers.LogicActionsSel.create(editHeaderFooterSel, showAllVarsSel, showFormulasSel, showSpecialSignsSel, showTableLinesSel);
-            return retVar;
+            return genrap.logic.intf.appliers.LogicActionsSel.create(editHeaderFooterSel, showAllVarsSel, showFormulasSel, showSpecialSignsSel, showTableLinesSel);
         }
         
         static private genrap.logic.intf.appliers.IterManipActionsSel createIterManip(genrap.logic.intf.appliers.DocumentDoc doc) {
             bool avoidBreakingRowsSel = ActionsSelectionsFunc.getAvoidBreakingRowsSel(doc);
-            genrap.logic.intf.appliers.IterManipActionsSel retVar = genrap.logic.intf.appliers.IterManipActionsSel.create(avoidBreakingRowsSel);
-            return retVar;
+            return genrap.logic.intf.appliers.IterManipActionsSel.create(avoidBreakingRowsSel);
         }
         
         /// <summary>
@@ -73,15 +69,13 @@ namespace genrap.ui.appLogic.helpers {
             bool saveODDLInUfnSel = ActionsSelectionsFunc.getSaveODDLInUfnSel(infoStruct);
             bool saveServerPasswdInGrsSel = ActionsSelectionsFunc.getSaveServerPasswdInGrsSel(infoStruct);
             bool saveServerPasswdInUfnSel = ActionsSelectionsFunc.getSaveServerPasswdInUfnSel(infoStruct);
-            genrap.logic.intf.appliers.DocActionsSel retVar = genrap.logic.intf.appliers.DocActionsSel.create(associateWithUfnSel, offlineSel, saveODDLInUfnSel, saveServerPasswdInGrsSel, saveServerPasswdInUfnSel);
-            return retVar;
+            return genrap.logic.intf.appliers.DocActionsSel.create(associateWithUfnSel, offlineSel, saveODDLInUfnSel, saveServerPasswdInGrsSel, saveServerPasswdInUfnSel);
         }
         
         static private genrap.logic.intf.appliers.AdvFormatActionsSel createAdvanceFormatSel(genrap.logic.intf.appliers.DocumentDoc doc) {
             bool leftToRightParSel = ActionsSelectionsFunc.getLeftToRightParSel(doc);
             bool rightToLeftParSel = ActionsSelectionsFunc.getRightToLeftParSel(doc);
-            genrap.logic.intf.appliers.AdvFormatActionsSel retVar = genrap.logic.intf.appliers.AdvFormatActionsSel.create(leftToRightParSel, rightToLeftParSel);
-            return retVar;
+            return genrap.logic.intf.appliers.AdvFormatActionsSel.create(leftToRightParSel, rightToLeftParSel);
         }
         
         static private genrap.logic.intf.appliers.BordersActionsSel createBorderSel(genrap.logic.intf.appliers.DocumentDoc doc) {
@@ -95,8 +89,7 @@ namespace genrap.ui.appLogic.helpers {
             bool rightBordersSel = ActionsSelectionsFunc.getRightBordersSel(doc);
             bool topBordersSel = ActionsSelectionsFunc.getTopBordersSel(doc);
             bool vertBordersSel = ActionsSelectionsFunc.getVertBordersSel(doc);
-            genrap.logic.intf.appliers.BordersActionsSel retVar = genrap.logic.intf.appliers.BordersActionsSel.create(allBordersSel, bottomBordersSel, horizBordersSel, innerBordersSel, leftBordersSel, noneBordersSel, outerBordersSel, rightBordersSel, topBordersSel, vertBordersSel);
-            return retVar;
+            return genrap.logic.intf.appliers.BordersActionsSel.create(allBordersSel, bottomBordersSel, horizBordersSel, innerBordersSel, leftBordersSel, noneBordersSel, outerBordersSel, rightBordersSel, topBordersSel, vertBordersSel);
         }
         
         static private genrap.logic.intf.appliers.CellAlignActionsSel createCellAlignSel(genrap.logic.intf.appliers.DocumentDoc doc) {
@@ -109,8 +102,7 @@ namespace genrap.ui.appLogic.helpers {
             bool topCenterAlignSel = ActionsSelectionsFunc.getTopCenterAlignSel(doc);
             bool topLeftAlignSel = ActionsSelectionsFunc.getTopLeftAlignSel(doc);
             bool topRightAlignSel = ActionsSelectionsFunc.getTopRightAlignSel(doc);
-            genrap.logic.intf.appliers.CellAlignActionsSel retVar = genrap.logic.intf.appliers.CellAlignActionsSel.create(bottomCenterAlignSel, bottomLeftAlignSel, bottomRightAlignSel, middleCenterAlignSel, middleLeftAlignSel, middleRightAlignSel, topCenterAlignSel, topLeftAlignSel, topRightAlignSel);
-            return retVar;
+            return genrap.logic.intf.appliers.CellAlignActionsSel.create(bottomCenterAlignSel, bottomLeftAlignSel, bottomRightAlignSel, middleCenterAlignSel, middleLeftAlignSel, middleRightAlignSel, topCenterAlignSel, topLeftAlignSel, topRightAlignSel);
         }
         
         static private genrap.logic.intf.appliers.ChartActionsSel createChartSel(genrap.logic.intf.appliers.DocumentDoc doc) {
@@ -119,20 +111,17 @@ namespace genrap.ui.appLogic.helpers {
             bool chartPieSel = ActionsSelectionsFunc.getChartPieSel(doc);
             bool chartLineSel = ActionsSelectionsFunc.getChartLineSel(doc);
             bool chart3DSel = ActionsSelectionsFunc.getChart3DSel(doc);
-            genrap.logic.intf.appliers.ChartActionsSel retVar = genrap.logic.intf.appliers.ChartActionsSel.create(chartBarSel, chartstackedBarSel, chartPieSel, chartLineSel, chart3DSel);
-            return retVar;
+            return genrap.logic.intf.appliers.ChartActionsSel.create(chartBarSel, chartstackedBarSel, chartPieSel, chartLineSel, chart3DSel);
         }
         
         static private genrap.logic.intf.appliers.CondSelActionsSel createCondSel(genrap.logic.intf.appliers.DocumentDoc doc) {
             bool showConditionSel = ActionsSelectionsFunc.getShowConditionSel(doc);
-            genrap.logic.intf.appliers.CondSelActionsSel retVar = genrap.logic.intf.appliers.CondSelActionsSel.create(showConditionSel);
-            return retVar;
+            return genrap.logic.intf.appliers.CondSelActionsSel.create(showConditionSel);
         }
         
         static private genrap.logic.intf.appliers.ConfigActionsSel createConfigSel(genrap.config.FullConfig fullConfig) {
             bool saveConfigOnExitSel = ActionsSelectionsFunc.getSaveConfigOnExitSel(fullConfig);
-            genrap.logic.intf.appliers.ConfigActionsSel retVar = genrap.logic.intf.appliers.ConfigActionsSel.create(saveConfigOnExitSel);
-            return retVar;
+            return genrap.logic.intf.appliers.ConfigActionsSel.create(saveConfigOnExitSel);
         }
         
         /// <summary>
@@ -1273,16 +1262,14 @@ namespace genrap.ui.appLogic.helpers {
             // does not allow cloning gets its CloneNotSupportedException, as the attribute above
             // declares, and it happens before any copy is made.
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object retVar = base.MemberwiseClone();
-            return retVar;
+            return base.MemberwiseClone();
         }
         
         [com.ms.vjsharp.cor.JavaFlags(0x408001)]
         public override System.String ToString() {
             // Produces the runtime's standard object text, which is the class name with a hash,
             // rather than anything derived from state.
-            System.String retVar = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return retVar;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

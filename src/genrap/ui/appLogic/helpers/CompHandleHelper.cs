@@ -13,20 +13,17 @@ namespace genrap.ui.appLogic.helpers
         
         public static genrap.ui.framework.CompHandle createHandleWithoutDisposer(genrap.ui.framework.CompHandle handle)
         {
-            genrap.ui.framework.CompHandle returnValue = new CompHandleHelper.HandleWithoutDisposer(handle);
-            return returnValue;
+            return new CompHandleHelper.HandleWithoutDisposer(handle);
         }
         
         public static genrap.ui.framework.CompHandle createHandleWithFocusTransfer(genrap.ui.framework.CompHandle baseHandle, ocean.common.Proc focusTransfer)
         {
-            genrap.ui.framework.CompHandle returnValue = new CompHandleHelper.HandleWithFocusTransfer(baseHandle, focusTransfer);
-            return returnValue;
+            return new CompHandleHelper.HandleWithFocusTransfer(baseHandle, focusTransfer);
         }
         
         public static genrap.ui.framework.CompHandle createHandleWithDisposer(genrap.ui.framework.CompHandle baseHandle, ocean.common.Disposable disposer)
         {
-            genrap.ui.framework.CompHandle returnValue = new CompHandleHelper.HandleWithDisposer(baseHandle, disposer);
-            return returnValue;
+            return new CompHandleHelper.HandleWithDisposer(baseHandle, disposer);
         }
         
         /// <summary>
@@ -44,14 +41,12 @@ namespace genrap.ui.appLogic.helpers
             
             public virtual genrap.ui.framework.Comp getComp()
             {
-                genrap.ui.framework.Comp returnValue = this.baseHandle.getComp();
-                return returnValue;
+                return this.baseHandle.getComp();
             }
             
             public virtual ocean.common.Proc getFocusTransfer()
             {
-                ocean.common.Proc returnValue = this.baseHandle.getFocusTransfer();
-                return returnValue;
+                return this.baseHandle.getFocusTransfer();
             }
             
             public HandleWithoutDisposer(genrap.ui.framework.CompHandle handle)
@@ -78,14 +73,12 @@ namespace genrap.ui.appLogic.helpers
             
             public virtual genrap.ui.framework.Comp getComp()
             {
-                genrap.ui.framework.Comp returnValue = this.baseHandle.getComp();
-                return returnValue;
+                return this.baseHandle.getComp();
             }
             
             public virtual ocean.common.Proc getFocusTransfer()
             {
-                ocean.common.Proc returnValue = this.focusTransfer;
-                return returnValue;
+                return this.focusTransfer;
             }
             
             public HandleWithFocusTransfer(genrap.ui.framework.CompHandle handle, ocean.common.Proc transfer)
@@ -114,14 +107,12 @@ namespace genrap.ui.appLogic.helpers
             
             public virtual genrap.ui.framework.Comp getComp()
             {
-                genrap.ui.framework.Comp returnValue = this.baseHandle.getComp();
-                return returnValue;
+                return this.baseHandle.getComp();
             }
             
             public virtual ocean.common.Proc getFocusTransfer()
             {
-                ocean.common.Proc returnValue = this.baseHandle.getFocusTransfer();
-                return returnValue;
+                return this.baseHandle.getFocusTransfer();
             }
             
             public HandleWithDisposer(genrap.ui.framework.CompHandle handle, ocean.common.Disposable extraDisposer)

@@ -27,26 +27,22 @@ namespace genrap.ui.appLogic.helpers
         {
             // EMPTY_PROC is passed as the factory's procedure argument, so a no-op is supplied
             // rather than a null.
-            genrap.ui.framework.CompHandle returnValue = cFactory.createButton(action, CompsHelper.EMPTY_PROC);
-            return returnValue;
+            return cFactory.createButton(action, CompsHelper.EMPTY_PROC);
         }
         
         public static genrap.ui.framework.CompHandle createCheckBox(genrap.ui.compLib.@base.CompsFactory cFactory, genrap.ui.compLib.@base.Action action)
         {
-            genrap.ui.framework.CompHandle returnValue = cFactory.createCheckBox(action, CompsHelper.EMPTY_PROC);
-            return returnValue;
+            return cFactory.createCheckBox(action, CompsHelper.EMPTY_PROC);
         }
         
         public static genrap.ui.framework.CompHandle createRadioButton(genrap.ui.compLib.@base.CompsFactory cFactory, genrap.ui.compLib.@base.Action action)
         {
-            genrap.ui.framework.CompHandle returnValue = cFactory.createRadioButton(action, CompsHelper.EMPTY_PROC);
-            return returnValue;
+            return cFactory.createRadioButton(action, CompsHelper.EMPTY_PROC);
         }
         
         public static genrap.ui.framework.CompHandle createTextLabel(genrap.ui.compLib.@base.CompsFactory cFactory, ocean.models.Model textM)
         {
-            genrap.ui.framework.CompHandle returnValue = cFactory.createTextLabel(textM);
-            return returnValue;
+            return cFactory.createTextLabel(textM);
         }
         
         public static void addToPanel(genrap.ui.framework.Panel panel, genrap.ui.framework.CompHandle handle)

@@ -124,14 +124,12 @@ namespace genrap.ui.appLogic.helpers
                 // add returns a new list, so the result has to be assigned back each time.
                 r = r.add(commands.get(i));
             }
-            genrap.config.SQLCommands rr = r;
-            return rr;
+            return r;
         }
     
 		private static genrap.config.LotusDatabaseServer convert(genrap.ufn.intf.types.LotusDatabaseServer s)
 		{
-			genrap.config.LotusDatabaseServer r = genrap.config.LotusDatabaseServer.create( s.getDbFileName(), s.getServerName() );
-			return r;
+			return genrap.config.LotusDatabaseServer.create( s.getDbFileName(), s.getServerName() );
 		}
 
 		private static genrap.config.OracleDatabaseServerDescriptor convert(genrap.ufn.intf.types.OracleDatabaseServerDescriptor s)
@@ -242,14 +240,12 @@ namespace genrap.ui.appLogic.helpers
                 // put returns a new collection, so the result has to be assigned back.
                 r = r.put(convert(source));
             }
-            genrap.config.DataSources rr = r;
-            return rr;
+            return r;
         }
 
         private static genrap.config.DataSource convert(genrap.ufn.intf.types.DataSource source)
         {
-            genrap.config.DataSource r = genrap.config.DataSource.create(source.getName(), convert(source.getBody()));
-            return r;
+            return genrap.config.DataSource.create(source.getName(), convert(source.getBody()));
         }
 
         /// <summary>
@@ -271,8 +267,7 @@ namespace genrap.ui.appLogic.helpers
                 
         private static genrap.config.ODBCDriverInfo convert(genrap.ufn.intf.types.ODBCDriverInfo info)
         {
-            genrap.config.ODBCDriverInfo r = genrap.config.ODBCDriverInfo.create(info.getName(), convert(info.getParameters()), convert(info.getKind()));
-            return r;
+            return genrap.config.ODBCDriverInfo.create(info.getName(), convert(info.getParameters()), convert(info.getKind()));
         }
 
         private static genrap.config.ODBCDriverKind convert(genrap.ufn.intf.types.ODBCDriverKind kind)
@@ -311,8 +306,7 @@ namespace genrap.ui.appLogic.helpers
                 Err.errN(param);
                 r = r.put(convert(param));
             }
-            genrap.config.ODBCParameters rr = r;
-            return rr;
+            return r;
         }
 
         private static genrap.config.ODBCParameter convert(genrap.ufn.intf.types.ODBCParameter parameter)
@@ -326,8 +320,7 @@ namespace genrap.ui.appLogic.helpers
         // RGB color
         private static genrap.logic.intf.types.RGBColor convert( genrap.config.RGBColor c )
         {
-            genrap.logic.intf.types.RGBColor r = genrap.logic.intf.types.RGBColor.create( c.getR(), c.getG(), c.getB() );
-            return r;
+            return genrap.logic.intf.types.RGBColor.create( c.getR(), c.getG(), c.getB() );
         }
         /// <summary>
         /// Colours are copied one by one in index order, so position in the list is kept in both
@@ -341,13 +334,11 @@ namespace genrap.ui.appLogic.helpers
             {
                 r = r.add(convert( c.get(i)));
             }
-            genrap.logic.intf.types.RGBColors rr = r;
-            return rr;
+            return r;
         }
         private static genrap.config.RGBColor convert( genrap.logic.intf.types.RGBColor c )
         {
-            genrap.config.RGBColor r = genrap.config.RGBColor.create( c.getR(), c.getG(), c.getB() );
-            return r;
+            return genrap.config.RGBColor.create( c.getR(), c.getG(), c.getB() );
         }
         public static genrap.config.RGBColors convert( genrap.logic.intf.types.RGBColors c )
         {
@@ -357,8 +348,7 @@ namespace genrap.ui.appLogic.helpers
             {
                 r = r.add(convert( c.get(i)));
             }
-            genrap.config.RGBColors rr = r;
-            return rr;
+            return r;
         }
         // ZOOM
         public static genrap.logic.intf.appliers.Zoom convertToLogApp(genrap.config.Zoom z)

@@ -31,14 +31,12 @@ namespace genrap.ui.appLogic.helpers
                 Err.errN(source);
                 r = r.put(convert(source));
             }
-            genrap.odl.intf.types.server.DataSources rr = r;
-            return rr;
+            return r;
         }
 
         private static genrap.odl.intf.types.server.DataSource convert(genrap.ufn.intf.types.DataSource source)
         {
-            genrap.odl.intf.types.server.DataSource r = genrap.odl.intf.types.server.DataSource.create(source.getName(), convert(source.getBody()));
-            return r;
+            return genrap.odl.intf.types.server.DataSource.create(source.getName(), convert(source.getBody()));
         }
 
         /// <summary>
@@ -64,8 +62,7 @@ namespace genrap.ui.appLogic.helpers
         /// </summary>
         public static genrap.odl.intf.types.server.ODBCDriverInfo convert(genrap.ufn.intf.types.ODBCDriverInfo info)
         {
-            genrap.odl.intf.types.server.ODBCDriverInfo r = genrap.odl.intf.types.server.ODBCDriverInfo.create(info.getName(), convert(info.getParameters()), convert(info.getKind()));
-            return r;
+            return genrap.odl.intf.types.server.ODBCDriverInfo.create(info.getName(), convert(info.getParameters()), convert(info.getKind()));
         }
 
         private static genrap.odl.intf.types.server.ODBCDriverKind convert(genrap.ufn.intf.types.ODBCDriverKind kind)
@@ -103,8 +100,7 @@ namespace genrap.ui.appLogic.helpers
                 Err.errN(param);
                 r = r.put(convert(param));
             }
-            genrap.odl.intf.types.server.ODBCParameters rr = r;
-            return rr;
+            return r;
         }
 
         private static genrap.odl.intf.types.server.ODBCParameter convert(genrap.ufn.intf.types.ODBCParameter param)

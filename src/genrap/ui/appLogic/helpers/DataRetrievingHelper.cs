@@ -26,8 +26,7 @@ namespace genrap.ui.appLogic.helpers
                                                                             genrap.odl.intf.ODDLDataSource dataSource, 
                                                                             genrap.logic.intf.RSQueryExtractorIntf queryExtractor)
         {
-            genrap.ui.appLogic.intf.DataRetrieverIntf r = new DataRetriever(docM, logicM, dataSource, queryExtractor);
-            return r;
+            return new DataRetriever(docM, logicM, dataSource, queryExtractor);
         }
 
         /// <summary>
@@ -38,8 +37,7 @@ namespace genrap.ui.appLogic.helpers
         {
             public virtual TreeDataOption fetchAllData()
             {
-                TreeDataOption r = DataRetrievingHelper.doFetchAllData(docM, logicM, dataSource, queryExtractor);
-                return r;
+                return DataRetrievingHelper.doFetchAllData(docM, logicM, dataSource, queryExtractor);
             }
             public DataRetriever(Model a, Model b, ODDLDataSource c, RSQueryExtractorIntf d)
             {

@@ -59,8 +59,7 @@ namespace genrap.ui.appLogic.helpers {
     
     // Str
     private static string str ( Model strModel ) {
-      string res = (string) strModel.get ();
-      return res;
+      return (string) strModel.get ();
     }
     
     // Parser error point descr
@@ -82,8 +81,7 @@ namespace genrap.ui.appLogic.helpers {
     
     // Parser error main
     public static string getErrorDesc ( ExprErrorDescr error, Dictionary dict ) {
-      string result = getErrorDesc ( error.getErrType (), dict );
-      return result;
+      return getErrorDesc ( error.getErrType (), dict );
     }
     
     // Parser error main
@@ -660,8 +658,7 @@ namespace genrap.ui.appLogic.helpers {
         valueRefBuffer.append (itemIx);
       }
       valueRefBuffer.append (")");
-      Model resultMdl = mdl ( valueRefBuffer.ToString () );
-      return resultMdl;
+      return mdl ( valueRefBuffer.ToString () );
     }
     
     // Fixer error pos
@@ -673,8 +670,7 @@ namespace genrap.ui.appLogic.helpers {
     
     // Fixer error pos
     private static Model getRelationDescMdl ( int stackIx ) {
-      Model resultMdl = getRelationDescMdl ( stackIx, 0 );
-      return resultMdl;
+      return getRelationDescMdl ( stackIx, 0 );
     }
     
     // Fixer error pos
@@ -688,8 +684,7 @@ namespace genrap.ui.appLogic.helpers {
       if ( itemIx > 0 ) {
         relationDescBuffer.append (itemIx + "/");
       }
-      Model resultMdl = mdl ( relationDescBuffer.ToString () );
-      return resultMdl;
+      return mdl ( relationDescBuffer.ToString () );
     }
     
     // Fixer error kind
@@ -1077,32 +1072,27 @@ namespace genrap.ui.appLogic.helpers {
     
     // Utils
     private static string cnt ( string s1, string s2 ) {
-      string result = s1 + ": " + s2;
-      return result;
+      return s1 + ": " + s2;
     }
     
     // Utils
     private static Model mdl ( string s ) {
-      Model resSm = new ConstModel ( s );
-      return resSm;
+      return new ConstModel ( s );
     }
     
     // Utils
     private static Model mdl ( int i ) {
-      Model resSm = new ConstModel ( i.ToString () );
-      return resSm;
+      return new ConstModel ( i.ToString () );
     }
     
     // Utils, Fixer error container
     private static string getEntityDescr ( string entity, ufn.intf.types.UFNames ufn) {
-      string entityDescr = UFNHelpers.getEntityUFName ( ufn, entity );
-      return entityDescr;
+      return UFNHelpers.getEntityUFName ( ufn, entity );
     }
     
     // Utils
     private static string getAttrDescr ( string entity, string attr, ufn.intf.types.UFNames ufn) {
-      string attrDescr = UFNHelpers.getAttrUFName ( ufn, entity, attr );
-      return attrDescr;
+      return UFNHelpers.getAttrUFName ( ufn, entity, attr );
     }
     
     // Utils, Fixer error rel
@@ -1116,8 +1106,7 @@ namespace genrap.ui.appLogic.helpers {
     
     // Utils
     private static string getFuncDescr ( string function, ufn.intf.types.UFNames ufn) {
-      string resultDescr = UFNHelpers.getFunctionUFName ( ufn, function );
-      return resultDescr;
+      return UFNHelpers.getFunctionUFName ( ufn, function );
     }
     
     // Utils
@@ -1146,8 +1135,7 @@ namespace genrap.ui.appLogic.helpers {
     
     // Utils
     private static string getFunction ( odl.intf.types.fixer.Functions function, ExprTextIntf exprTextFunc ) {
-      string funDescr = exprTextFunc.prettyPrintFunction ( function );
-      return funDescr;
+      return exprTextFunc.prettyPrintFunction ( function );
     }
     
     // Utils
@@ -1161,8 +1149,7 @@ namespace genrap.ui.appLogic.helpers {
         groupDescBfr.append (ix.ToString ());
       }
       groupDescBfr.append (")");
-      string resultStr = groupDescBfr.ToString ();
-      return resultStr;
+      return groupDescBfr.ToString ();
     }
   }
 }

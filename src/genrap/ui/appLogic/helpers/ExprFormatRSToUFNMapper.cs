@@ -8,8 +8,7 @@ namespace genrap.ui.appLogic.helpers {
         public static genrap.ufn.intf.types.ExprFormat convert(genrap.reportschema.document.ExprFormat exprFormat) {
             // The kind and the break symbol are converted separately, so a failure in either
             // throws before any formula format is created.
-            genrap.ufn.intf.types.ExprFormat a = genrap.ufn.intf.types.ExprFormat.create(convert(exprFormat.getKind()), convert(exprFormat.getBreakSymbol()));
-            return a;
+            return genrap.ufn.intf.types.ExprFormat.create(convert(exprFormat.getKind()), convert(exprFormat.getBreakSymbol()));
         }
         
         /// <summary>
@@ -117,8 +116,7 @@ namespace genrap.ui.appLogic.helpers {
         /// checked against the listed keys.
         /// </summary>
         private static genrap.ufn.intf.types.EnumFormat convert(genrap.reportschema.document.EnumFormat format) {
-            genrap.ufn.intf.types.EnumFormat a = genrap.ufn.intf.types.EnumFormat.create(convert(format.getValues()), convert(format.getDefaultValue()));
-            return a;
+            return genrap.ufn.intf.types.EnumFormat.create(convert(format.getValues()), convert(format.getDefaultValue()));
         }
         
         /// <summary>
@@ -156,15 +154,13 @@ namespace genrap.ui.appLogic.helpers {
         }
         
         private static genrap.ufn.intf.types.EnumValue convert(genrap.reportschema.document.EnumValue val) {
-            genrap.ufn.intf.types.EnumValue a = genrap.ufn.intf.types.EnumValue.create(val.getKey(), val.getValue());
-            return a;
+            return genrap.ufn.intf.types.EnumValue.create(val.getKey(), val.getValue());
         }
         
         private static genrap.ufn.intf.types.BaseNumberFormat convert(genrap.reportschema.document.BaseNumberFormat number) {
             // The separator and the digit count after it are copied unchanged. Grouping, digit
             // style and negative style are converted.
-            genrap.ufn.intf.types.BaseNumberFormat a = genrap.ufn.intf.types.BaseNumberFormat.create(number.getDigtSep(), number.getDigtsAfterSep(), convert(number.getGrouping()), convert(number.getNumberFormat()), convert(number.getNegFormat()));
-            return a;
+            return genrap.ufn.intf.types.BaseNumberFormat.create(number.getDigtSep(), number.getDigtsAfterSep(), convert(number.getGrouping()), convert(number.getNumberFormat()), convert(number.getNegFormat()));
         }
         
         /// <summary>
@@ -241,8 +237,7 @@ namespace genrap.ui.appLogic.helpers {
         /// The group size and the group separator are copied unchanged.
         /// </summary>
         private static genrap.ufn.intf.types.GroupFormat convert(genrap.reportschema.document.GroupFormat format) {
-            genrap.ufn.intf.types.GroupFormat a = genrap.ufn.intf.types.GroupFormat.create(format.getGroup(), format.getGroupSep());
-            return a;
+            return genrap.ufn.intf.types.GroupFormat.create(format.getGroup(), format.getGroupSep());
         }
     }
 }

@@ -6,8 +6,7 @@ namespace genrap.ui.appLogic.helpers {
     /// </summary>
     public class ExprFormatUFNToRSMapper {
         public static genrap.reportschema.document.ExprFormat convert(genrap.ufn.intf.types.ExprFormat exprFormat) {
-            genrap.reportschema.document.ExprFormat a = genrap.reportschema.document.ExprFormat.create(convert(exprFormat.getKind()), convert(exprFormat.getBreakSymbol()));
-            return a;
+            return genrap.reportschema.document.ExprFormat.create(convert(exprFormat.getKind()), convert(exprFormat.getBreakSymbol()));
         }
         
         /// <summary>
@@ -114,8 +113,7 @@ namespace genrap.ui.appLogic.helpers {
         /// The values and the default are converted separately, with no check that they agree.
         /// </summary>
         private static genrap.reportschema.document.EnumFormat convert(genrap.ufn.intf.types.EnumFormat format) {
-            genrap.reportschema.document.EnumFormat a = genrap.reportschema.document.EnumFormat.create(convert(format.getValues()), convert(format.getDefaultValue()));
-            return a;
+            return genrap.reportschema.document.EnumFormat.create(convert(format.getValues()), convert(format.getDefaultValue()));
         }
         
         private static genrap.reportschema.document.EnumDefault convert(genrap.ufn.intf.types.EnumDefault defaultValue) {
@@ -150,8 +148,7 @@ namespace genrap.ui.appLogic.helpers {
         }
         
         private static genrap.reportschema.document.EnumValue convert(genrap.ufn.intf.types.EnumValue val) {
-            genrap.reportschema.document.EnumValue a = genrap.reportschema.document.EnumValue.create(val.getKey(), val.getValue());
-            return a;
+            return genrap.reportschema.document.EnumValue.create(val.getKey(), val.getValue());
         }
         
         /// <summary>
@@ -159,8 +156,7 @@ namespace genrap.ui.appLogic.helpers {
         /// style, negative style.
         /// </summary>
         private static genrap.reportschema.document.BaseNumberFormat convert(genrap.ufn.intf.types.BaseNumberFormat number) {
-            genrap.reportschema.document.BaseNumberFormat a = genrap.reportschema.document.BaseNumberFormat.create(number.getDigtSep(), number.getDigtsAfterSep(), convert(number.getGrouping()), convert(number.getNumberFormat()), convert(number.getNegFormat()));
-            return a;
+            return genrap.reportschema.document.BaseNumberFormat.create(number.getDigtSep(), number.getDigtsAfterSep(), convert(number.getGrouping()), convert(number.getNumberFormat()), convert(number.getNegFormat()));
         }
         
         /// <summary>
@@ -236,8 +232,7 @@ namespace genrap.ui.appLogic.helpers {
         /// The group size and separator are copied unchanged.
         /// </summary>
         private static genrap.reportschema.document.GroupFormat convert(genrap.ufn.intf.types.GroupFormat format) {
-            genrap.reportschema.document.GroupFormat a = genrap.reportschema.document.GroupFormat.create(format.getGroup(), format.getGroupSep());
-            return a;
+            return genrap.reportschema.document.GroupFormat.create(format.getGroup(), format.getGroupSep());
         }
     }
 }

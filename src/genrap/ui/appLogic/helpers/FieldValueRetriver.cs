@@ -50,8 +50,7 @@ namespace genrap.ui.appLogic.helpers {
         /// </summary>
         private static bool isReturnEnt(genrap.odl.intf.types.erschema.ODDLSchema oddl, genrap.odl.intf.types.expr.EntityRef @ref) {
             genrap.odl.intf.types.erschema.Entity a = oddl.getEr().getEntities().tryGet(@ref.getEntityName());
-            bool b = a == null || a.getIsReturnEntity();
-            return b;
+            return a == null || a.getIsReturnEntity();
         }
         
         /// <summary>
@@ -62,8 +61,7 @@ namespace genrap.ui.appLogic.helpers {
             genrap.odl.intf.types.datatypes.DataValueArray a = EMPTY;
             genrap.odl.intf.types.datatypes.FieldData b = data.tryGet(ITER_KEY);
             if (b == null) {
-                genrap.odl.intf.types.datatypes.DataValueArray aa = a;
-                return aa;
+                return a;
             }
             else {
                 // The iterator must be an array. A scalar or identity here means the query shape
@@ -84,13 +82,11 @@ namespace genrap.ui.appLogic.helpers {
 
                         }
 
-                        genrap.odl.intf.types.datatypes.DataValueArray aa = a;
-                        return aa;
+                        return a;
                     }
                     else {
                         if (b.isNull() || b.isError()) {
-                            genrap.odl.intf.types.datatypes.DataValueArray aa = a;
-                            return aa;
+                            return a;
                         }
                         else {
                             throw ocean.common.Err.errM(b);
@@ -151,8 +147,7 @@ namespace genrap.ui.appLogic.helpers {
             genrap.odl.intf.types.query.RSQueryNode f = genrap.odl.intf.types.query.RSQueryNode.create(genrap.odl.intf.types.query.QueryVars.EMPTY.add(e), genrap.odl.intf.types.query.QueryIters.EMPTY);
             genrap.odl.intf.types.query.QueryIter h = genrap.odl.intf.types.query.QueryIter.create(ITER_KEY, genrap.odl.intf.types.query.OrderedForExpr.create(c, genrap.odl.intf.types.query.SortOrder.EMPTY.add(genrap.odl.intf.types.query.OrderExpr.create(d, true))), f);
             genrap.odl.intf.types.query.RSQueryNode i = genrap.odl.intf.types.query.RSQueryNode.create(genrap.odl.intf.types.query.QueryVars.EMPTY, genrap.odl.intf.types.query.QueryIters.EMPTY.add(h));
-            genrap.odl.intf.types.query.RSQuery j = genrap.odl.intf.types.query.RSQuery.create(genrap.odl.intf.types.query.RSQueryParams.EMPTY, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY, i);
-            return j;
+            return genrap.odl.intf.types.query.RSQuery.create(genrap.odl.intf.types.query.RSQueryParams.EMPTY, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY, i);
         }
     }
 }

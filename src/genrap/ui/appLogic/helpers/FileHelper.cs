@@ -107,8 +107,7 @@ namespace genrap.ui.appLogic.helpers {
                 e.append(ext);
             }
 
-            genrap.ui.compLib.types.FSPath f = genrap.ui.compLib.types.FSPath.create(e.ToString());
-            return f;
+            return genrap.ui.compLib.types.FSPath.create(e.ToString());
         }
         
         public static genrap.ui.compLib.types.ExtensionFilter createSingleExtFilter(string descr, string ext) {
@@ -116,8 +115,7 @@ namespace genrap.ui.appLogic.helpers {
             a = a.add(ext);
             genrap.ui.compLib.types.ExtensionFilterEntry b = genrap.ui.compLib.types.ExtensionFilterEntry.create(descr, a);
             genrap.ui.compLib.types.ExtensionFilter c = genrap.ui.compLib.types.ExtensionFilter.EMPTY.add(b);
-            genrap.ui.compLib.types.ExtensionFilter d = c;
-            return d;
+            return c;
         }
         
         public static genrap.ui.compLib.types.ExtensionFilter createSingleExtFilter(ocean.models.Model descr, string ext) {
@@ -126,15 +124,13 @@ namespace genrap.ui.appLogic.helpers {
             string b = (string)descr.get();
             genrap.ui.compLib.types.ExtensionFilterEntry c = genrap.ui.compLib.types.ExtensionFilterEntry.create(b, a);
             genrap.ui.compLib.types.ExtensionFilter d = genrap.ui.compLib.types.ExtensionFilter.EMPTY.add(c);
-            genrap.ui.compLib.types.ExtensionFilter e = d;
-            return e;
+            return d;
         }
         
         public static genrap.ui.compLib.types.ExtensionFilter createMultipleExtFilter(string descr, genrap.ui.compLib.types.Extensions exts) {
             genrap.ui.compLib.types.ExtensionFilterEntry a = genrap.ui.compLib.types.ExtensionFilterEntry.create(descr, exts);
             genrap.ui.compLib.types.ExtensionFilter b = genrap.ui.compLib.types.ExtensionFilter.EMPTY.add(a);
-            genrap.ui.compLib.types.ExtensionFilter c = b;
-            return c;
+            return b;
         }
         
         public static genrap.ui.compLib.types.ExtensionFilter addExtension(genrap.ui.compLib.types.ExtensionFilter extFilter, string descr, string ext) {
@@ -142,15 +138,13 @@ namespace genrap.ui.appLogic.helpers {
             a = a.add(ext);
             genrap.ui.compLib.types.ExtensionFilterEntry b = genrap.ui.compLib.types.ExtensionFilterEntry.create(descr, a);
             extFilter = extFilter.add(b);
-            genrap.ui.compLib.types.ExtensionFilter c = extFilter;
-            return c;
+            return extFilter;
         }
         
         public static genrap.ui.compLib.types.ExtensionFilter addExtensions(genrap.ui.compLib.types.ExtensionFilter extFilter, string descr, genrap.ui.compLib.types.Extensions exts) {
             genrap.ui.compLib.types.ExtensionFilterEntry a = genrap.ui.compLib.types.ExtensionFilterEntry.create(descr, exts);
             extFilter = extFilter.add(a);
-            genrap.ui.compLib.types.ExtensionFilter b = extFilter;
-            return b;
+            return extFilter;
         }
         
         /// <summary>

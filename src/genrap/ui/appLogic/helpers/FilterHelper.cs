@@ -16,13 +16,11 @@ namespace genrap.ui.appLogic.helpers {
         }
         
         public static ListFilter getToStringFilter() {
-            ListFilter toStringDataModel = new ToStringListFilter();
-            return toStringDataModel;
+            return new ToStringListFilter();
         }
         
         public static Filter getToDoubleStringFilter() {
-            Filter toStringDataModel = new ToDoubleStringFilter();
-            return toStringDataModel;
+            return new ToDoubleStringFilter();
         }
         
         [InnerAttribute()]

@@ -24,8 +24,7 @@ namespace genrap.ui.appLogic.helpers {
             // colors.
             Color color = Color.createColor(ColorHelper.toString(RGB.create(0, 0, 0)));
             Color transparent = Color.createColor(ColorHelper.toString(RGB.create(255, 255, 255)));
-            FontOption fontOpt = FontOption.create("Arial", LengthHelper.createPt(12.0), LengthHelper.createZero(), color, transparent, java.lang.Boolean.FALSE, java.lang.Boolean.FALSE, genrap.reportschema.@base.Strike.createNone(), genrap.reportschema.@base.SubSup.createNone(), genrap.reportschema.@base.Underline.createNone(), genrap.reportschema.@base.Shade.createNone());
-            return fontOpt;
+            return FontOption.create("Arial", LengthHelper.createPt(12.0), LengthHelper.createZero(), color, transparent, java.lang.Boolean.FALSE, java.lang.Boolean.FALSE, genrap.reportschema.@base.Strike.createNone(), genrap.reportschema.@base.SubSup.createNone(), genrap.reportschema.@base.Underline.createNone(), genrap.reportschema.@base.Shade.createNone());
         }
     }
 }

@@ -56,8 +56,7 @@ namespace genrap.ui.appLogic.helpers {
         }
         
         public static ImageOption getImage(Image img) {
-            ImageOption option = ImageOption.createImage(img);
-            return option;
+            return ImageOption.createImage(img);
         }
     }
 }

@@ -24,8 +24,7 @@ namespace genrap.ui.appLogic.helpers {
         }
         
         public static string print(Length length, char decimalPoint) {
-            string rerturn = print(length, DEFAULT_UNIT, decimalPoint);
-            return rerturn;
+            return print(length, DEFAULT_UNIT, decimalPoint);
         }
         
         /// <summary>
@@ -47,13 +46,11 @@ namespace genrap.ui.appLogic.helpers {
             if (value == null) {
                 return null;
             }
-            Length rerturn = createLength(value.doubleValue(), unit);
-            return rerturn;
+            return createLength(value.doubleValue(), unit);
         }
         
         public static Length tryParse(string data, char decimalPoint) {
-            Length rerturn = tryParse(data, DEFAULT_UNIT, decimalPoint);
-            return rerturn;
+            return tryParse(data, DEFAULT_UNIT, decimalPoint);
         }
         
         public static Length tryParsePositive(string data, char decimalPoint) {
@@ -245,14 +242,12 @@ namespace genrap.ui.appLogic.helpers {
                 }
                 rpr = "" + round(LengthHelper.calcCm(length) / 2.54);
             }
-            string rerturn = StringImpl.replace(rpr, '.', decimalPoint);
-            return rerturn;
+            return StringImpl.replace(rpr, '.', decimalPoint);
         }
         
         public static string print(Length length, LengthUnit wantedUnit, char decimalPoint) {
             // The value and the unit are separated by one space, as in "2.5 cm".
-            string rerturn = printWithoutUnit(length, wantedUnit, decimalPoint) + " " + printUnit(wantedUnit);
-            return rerturn;
+            return printWithoutUnit(length, wantedUnit, decimalPoint) + " " + printUnit(wantedUnit);
         }
     }
 }

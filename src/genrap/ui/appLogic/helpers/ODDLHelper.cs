@@ -18,8 +18,7 @@ namespace genrap.ui.appLogic.helpers {
         }
         
         public static ERSchema includeUFExprs(ERSchema er, UFExprs exprs) {
-            ERSchema result = genrap.ufn.UFNFactory.createUFExprs().addUFExprs(er, exprs);
-            return result;
+            return genrap.ufn.UFNFactory.createUFExprs().addUFExprs(er, exprs);
         }
         
         /// <summary>
@@ -40,39 +39,32 @@ namespace genrap.ui.appLogic.helpers {
         }
         
         public static Mapping getMapping(DocumentOption doco) {
-            Mapping rerturn = doco.getStore().getOddlValue().getSchema().getSchema().getMapping();
-            return rerturn;
+            return doco.getStore().getOddlValue().getSchema().getSchema().getMapping();
         }
         
         public static ERSchema getERSchema(DocumentOption doco) {
-            ERSchema rerturn = doco.getStore().getOddlValue().getSchema().getSchema().getEr();
-            return rerturn;
+            return doco.getStore().getOddlValue().getSchema().getSchema().getEr();
         }
         
         public static ERSchema getERSchema(ODDLValue value) {
-            ERSchema rerturn = value.getSchema().getSchema().getEr();
-            return rerturn;
+            return value.getSchema().getSchema().getEr();
         }
         
         public static ODDLValue getODDLValue(DocumentOption option) {
-            ODDLValue rerturn = option.getStore().getOddlValue();
-            return rerturn;
+            return option.getStore().getOddlValue();
         }
         
         public static ODDLState getODDLState(DocumentOption docOpt) {
-            ODDLState rerturn = docOpt.getStore().getServerState().getOddlState();
-            return rerturn;
+            return docOpt.getStore().getServerState().getOddlState();
         }
         
         public static bool isNoneServer(Server s) {
-            bool rerturn = s.eq(Server.createNone());
-            return rerturn;
+            return s.eq(Server.createNone());
         }
         
         public static bool isEmptyODDL(DocumentOption document) {
             // Compares the inner schema with a shared empty ODDL schema, built once.
-            bool rerturn = document.getStore().getOddlValue().getSchema().getSchema().eq(EMPTY_ODDL);
-            return rerturn;
+            return document.getStore().getOddlValue().getSchema().getSchema().eq(EMPTY_ODDL);
         }
         
         /// <summary>

@@ -19,8 +19,7 @@ namespace genrap.ui.appLogic.helpers {
         /// result as getFirstRSQueryArgs.
         /// </summary>
         public static genrap.ui.appLogic.helpers.types.RSQueryArgsOrError getDefaultRSQueryArgs(genrap.odl.intf.types.query.RSQueryArgs args, genrap.reportschema.document.RSEntityParams.Entry @ref, genrap.odl.intf.types.erschema.ODDLSchema oddl, genrap.odl.intf.ODDLDataSource dataSource, genrap.ui.lang.Dictionary dictionary) {
-            genrap.ui.appLogic.helpers.types.RSQueryArgsOrError result = genrap.ui.appLogic.helpers.ODDLParamHelper.getFirstRSQueryArgs(args, @ref, oddl, dataSource, dictionary);
-            return result;
+            return genrap.ui.appLogic.helpers.ODDLParamHelper.getFirstRSQueryArgs(args, @ref, oddl, dataSource, dictionary);
         }
         
         public static genrap.ui.appLogic.helpers.types.RSQueryArgsOrError getSpecifiedRSQueryArgs(genrap.odl.intf.types.query.RSQueryArgs args, genrap.reportschema.document.RSEntityParams.Entry @ref, String values, genrap.odl.intf.types.erschema.ODDLSchema oddl, genrap.ui.lang.Dictionary dictionary) {
@@ -55,8 +54,7 @@ namespace genrap.ui.appLogic.helpers {
         
         public static genrap.ui.appLogic.helpers.types.RSQueryArgsOrError getFirstRSQueryArgs(genrap.odl.intf.types.query.RSQueryArgs args, genrap.reportschema.document.RSEntityParams.Entry @ref, genrap.odl.intf.types.erschema.ODDLSchema oddl, genrap.odl.intf.ODDLDataSource dataSource, genrap.ui.lang.Dictionary dictionary) {
             genrap.odl.intf.types.parameters.OddlParameterArrayOption @params = dataSource.getFirstArgValue(genrap.ui.appLogic.helpers.ODDLParamHelper.getEntityName(@ref), oddl);
-            genrap.ui.appLogic.helpers.types.RSQueryArgsOrError result = genrap.ui.appLogic.helpers.ODDLParamHelper.getQueryArgsOrError(@params, args, @ref, oddl, dictionary);
-            return result;
+            return genrap.ui.appLogic.helpers.ODDLParamHelper.getQueryArgsOrError(@params, args, @ref, oddl, dictionary);
         }
         
         public static genrap.ui.appLogic.helpers.types.RSQueryArgsOrError getPreviousRSQueryArgs(genrap.odl.intf.types.query.RSQueryArgs args, genrap.reportschema.document.RSEntityParams.Entry @ref, genrap.odl.intf.types.erschema.ODDLSchema oddl, genrap.odl.intf.ODDLDataSource dataSource, genrap.ui.lang.Dictionary dictionary) {
@@ -86,8 +84,7 @@ namespace genrap.ui.appLogic.helpers {
                     }
                 }
             }
-            genrap.ui.appLogic.helpers.types.RSQueryArgsOrError result = genrap.ui.appLogic.helpers.ODDLParamHelper.getQueryArgsOrError(@params, args, @ref, oddl, dictionary);
-            return result;
+            return genrap.ui.appLogic.helpers.ODDLParamHelper.getQueryArgsOrError(@params, args, @ref, oddl, dictionary);
         }
         
         public static genrap.ui.appLogic.helpers.types.RSQueryArgsOrError getNextRSQueryArgs(genrap.odl.intf.types.query.RSQueryArgs args, genrap.reportschema.document.RSEntityParams.Entry @ref, genrap.odl.intf.types.erschema.ODDLSchema oddl, genrap.odl.intf.ODDLDataSource dataSource, genrap.ui.lang.Dictionary dictionary) {
@@ -113,14 +110,12 @@ namespace genrap.ui.appLogic.helpers {
                     }
                 }
             }
-            genrap.ui.appLogic.helpers.types.RSQueryArgsOrError result = genrap.ui.appLogic.helpers.ODDLParamHelper.getQueryArgsOrError(@params, args, @ref, oddl, dictionary);
-            return result;
+            return genrap.ui.appLogic.helpers.ODDLParamHelper.getQueryArgsOrError(@params, args, @ref, oddl, dictionary);
         }
         
         public static genrap.ui.appLogic.helpers.types.RSQueryArgsOrError getLastRSQueryArgs(genrap.odl.intf.types.query.RSQueryArgs args, genrap.reportschema.document.RSEntityParams.Entry @ref, genrap.odl.intf.types.erschema.ODDLSchema oddl, genrap.odl.intf.ODDLDataSource dataSource, genrap.ui.lang.Dictionary dictionary) {
             genrap.odl.intf.types.parameters.OddlParameterArrayOption @params = dataSource.getLastArgValue(genrap.ui.appLogic.helpers.ODDLParamHelper.getEntityName(@ref), oddl);
-            genrap.ui.appLogic.helpers.types.RSQueryArgsOrError result = genrap.ui.appLogic.helpers.ODDLParamHelper.getQueryArgsOrError(@params, args, @ref, oddl, dictionary);
-            return result;
+            return genrap.ui.appLogic.helpers.ODDLParamHelper.getQueryArgsOrError(@params, args, @ref, oddl, dictionary);
         }
         
         /// <summary>
@@ -176,8 +171,7 @@ namespace genrap.ui.appLogic.helpers {
             if (entityOrNull == null) {
                 ocean.common.Err.err();
             }
-            String entityName = entityOrNull.getRef().getEntityName();
-            return entityName;
+            return entityOrNull.getRef().getEntityName();
         }
         
         /// <summary>

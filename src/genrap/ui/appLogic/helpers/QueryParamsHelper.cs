@@ -59,13 +59,11 @@ namespace genrap.ui.appLogic.helpers {
         
         private static genrap.odl.intf.types.query.DialogParam getDialogParam(genrap.odl.intf.types.erschema.PKColumn col) {
             genrap.odl.intf.types.datatypes.DataType type = col.getErType();
-            genrap.odl.intf.types.query.DialogParam result = genrap.odl.intf.types.query.DialogParam.create(type, col.getAttrRef().getKey());
-            return result;
+            return genrap.odl.intf.types.query.DialogParam.create(type, col.getAttrRef().getKey());
         }
         
         public static genrap.odl.intf.types.query.RSQueryArgValue getRSQueryArgValue(genrap.odl.intf.types.query.DialogParamValues values, genrap.odl.intf.types.expr.EntityRef entity, genrap.odl.intf.types.erschema.ODDLSchema oddl) {
-            genrap.odl.intf.types.query.RSQueryArgValue result = genrap.ui.appLogic.helpers.QueryParamsHelper.mkArgValue(values);
-            return result;
+            return genrap.ui.appLogic.helpers.QueryParamsHelper.mkArgValue(values);
         }
         
         private static genrap.odl.intf.types.query.RSQueryArgValue mkArgValue(genrap.odl.intf.types.query.DialogParamValues values) {
@@ -76,8 +74,7 @@ namespace genrap.ui.appLogic.helpers {
                     argValues = argValues.add(values.get(i));
                 }
             }
-            genrap.odl.intf.types.query.RSQueryArgValue result = genrap.odl.intf.types.query.RSQueryArgValue.createValue(argValues);
-            return result;
+            return genrap.odl.intf.types.query.RSQueryArgValue.createValue(argValues);
         }
         
         public static genrap.odl.intf.types.query.DialogParamValues getDialogParamValues(genrap.odl.intf.types.query.RSQueryArgValue arg, genrap.odl.intf.types.expr.EntityRef entity, genrap.odl.intf.types.erschema.ODDLSchema oddl) {
@@ -169,21 +166,18 @@ namespace genrap.ui.appLogic.helpers {
         public static System.String incorrectTypeErrorMessage(System.String value, genrap.odl.intf.types.datatypes.DataType type, genrap.ui.lang.Dictionary dictionary) {
             java.lang.StringBuffer buf = new java.lang.StringBuffer();
             buf.append(dictionary.get(genrap.lang.helpers.MessageDictLabelKeys.getIncorrectParameters()).get()).append(" ").append(dictionary.get(genrap.lang.helpers.ErrorDictLabelKeys.getParameter()).get()).append(" '").append(value).append("' ").append(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getParameterType()).get()).append(" ").append(genrap.ui.appLogic.helpers.TypeHelper.getDataTypeName(type, dictionary)).append(".");
-            String result = buf.ToString();
-            return result;
+            return buf.ToString();
         }
         
         public static genrap.odl.intf.types.query.RSQueryArgs setArgAsEmpty(genrap.odl.intf.types.query.RSQueryArgs args, genrap.reportschema.document.RSEntityParams.Entry @ref, genrap.odl.intf.types.erschema.ODDLSchema oddl) {
-            genrap.odl.intf.types.query.RSQueryArgs result = genrap.ui.appLogic.helpers.QueryParamsHelper.replaceRSQueryArg(args, genrap.ui.appLogic.helpers.QueryParamsHelper.createEmptyArg(@ref, oddl));
-            return result;
+            return genrap.ui.appLogic.helpers.QueryParamsHelper.replaceRSQueryArg(args, genrap.ui.appLogic.helpers.QueryParamsHelper.createEmptyArg(@ref, oddl));
         }
         
         public static genrap.odl.intf.types.query.RSQueryArg createEmptyArg(genrap.reportschema.document.RSEntityParams.Entry @ref, genrap.odl.intf.types.erschema.ODDLSchema oddl) {
             genrap.odl.intf.types.query.DialogParamValues values = genrap.ui.appLogic.helpers.QueryParamsHelper.getDialogEmptyParamValues(@ref.value.getRef(), oddl);
             String refKeyOrNull = @ref.key;
             genrap.odl.intf.types.query.RSQueryArgValue entityArgValue = genrap.ui.appLogic.helpers.QueryParamsHelper.getRSQueryArgValue(values, @ref.value.getRef(), oddl);
-            genrap.odl.intf.types.query.RSQueryArg result = genrap.odl.intf.types.query.RSQueryArgHelper.createEntityArg(refKeyOrNull, entityArgValue, genrap.odl.intf.types.query.RSQueryArgHelper.extractEntityArgType(oddl, @ref.value.getRef().getEntityName()));
-            return result;
+            return genrap.odl.intf.types.query.RSQueryArgHelper.createEntityArg(refKeyOrNull, entityArgValue, genrap.odl.intf.types.query.RSQueryArgHelper.extractEntityArgType(oddl, @ref.value.getRef().getEntityName()));
         }
         
         /// <summary>

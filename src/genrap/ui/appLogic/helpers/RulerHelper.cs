@@ -87,8 +87,7 @@ namespace genrap.ui.appLogic.helpers {
     /// </summary>
     public static ocean.models.Model createHRulerModel(ocean.models.Model viewportM, ocean.models.Model erSchemaM, ocean.models.Model elStateM, genrap.logic.intf.FontMS fms) {
       ocean.models.Filter filter = new HRulerFilter(fms, erSchemaM, elStateM);
-      ocean.models.Model filterModel = new ocean.models.CachedModel(new ocean.models.FilterModel(viewportM, filter), ocean.common.Comparators.getEqualsComparator());
-      return filterModel;
+      return new ocean.models.CachedModel(new ocean.models.FilterModel(viewportM, filter), ocean.common.Comparators.getEqualsComparator());
     }
     
     /// <summary>
@@ -148,8 +147,7 @@ namespace genrap.ui.appLogic.helpers {
     
     public static ocean.models.Model createVRulerModel(ocean.models.Model viewportM) {
       ocean.models.Filter filter = new VRulerFilter();
-      ocean.models.Model filterModel = new ocean.models.FilterModel(viewportM, filter);
-      return filterModel;
+      return new ocean.models.FilterModel(viewportM, filter);
     }
     
     /// <summary>
@@ -165,8 +163,7 @@ namespace genrap.ui.appLogic.helpers {
         hTabPosArr = RulerHelper.convert(hTabPosStyle.getFirstParTabPos(), view, offset);
         equalsInAllPar = hTabPosStyle.getEqualInAllPar();
       }
-      object ruler = RulerHelper.createRuler(view.getZoom(), ViewportHelper.getXGapPx(view), ViewportHelper.getPWPx(view), ViewportHelper.getXPx(view), ViewportHelper.getLeftMarginPx(view), ViewportHelper.getRightMarginPx(view), HTabPosArrayOption.createHTabPosStyle(HTabPosStyle.create(hTabPosArr, equalsInAllPar)));
-      return ruler;
+      return RulerHelper.createRuler(view.getZoom(), ViewportHelper.getXGapPx(view), ViewportHelper.getPWPx(view), ViewportHelper.getXPx(view), ViewportHelper.getLeftMarginPx(view), ViewportHelper.getRightMarginPx(view), HTabPosArrayOption.createHTabPosStyle(HTabPosStyle.create(hTabPosArr, equalsInAllPar)));
     }
     
     /// <summary>
@@ -203,8 +200,7 @@ namespace genrap.ui.appLogic.helpers {
     private static object doFilterVRuler(genrap.logic.intf.appliers.Viewport view) {
       // The vertical ruler passes the top and bottom margins and the page height in the same slots
       // the horizontal one uses for left and right margins and page width. It passes no tabs.
-      object ruler = RulerHelper.createRuler(view.getZoom(), ViewportHelper.getCPOffsetPx(view), ViewportHelper.getPHPx(view), ViewportHelper.getYPx(view), ViewportHelper.getTopMarginPx(view), ViewportHelper.getBottomMarginPx(view), HTabPosArrayOption.createNone());
-      return ruler;
+      return RulerHelper.createRuler(view.getZoom(), ViewportHelper.getCPOffsetPx(view), ViewportHelper.getPHPx(view), ViewportHelper.getYPx(view), ViewportHelper.getTopMarginPx(view), ViewportHelper.getBottomMarginPx(view), HTabPosArrayOption.createNone());
     }
     
     /// <summary>
@@ -215,8 +211,7 @@ namespace genrap.ui.appLogic.helpers {
     private static genrap.ui.compLib.types.Ruler createRuler(double zoom, int marginTotal, int pageTotal, int value, int startMargin, int endMargin, HTabPosArrayOption hTabPos) {
       int valueMove = marginTotal - value;
       double pxInCmZoomed = PX_IN_CM * zoom;
-      genrap.ui.compLib.types.Ruler ruler = genrap.ui.compLib.types.Ruler.create(pxInCmZoomed, pageTotal, valueMove, startMargin, endMargin, hTabPos);
-      return ruler;
+      return genrap.ui.compLib.types.Ruler.create(pxInCmZoomed, pageTotal, valueMove, startMargin, endMargin, hTabPos);
     }
     
     /// <summary>

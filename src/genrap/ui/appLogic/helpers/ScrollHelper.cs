@@ -53,26 +53,22 @@ namespace genrap.ui.appLogic.helpers {
     
     public static ocean.models.Model createHScrollModel(ocean.models.Model viewportM) {
       ocean.models.Filter filter = new HScrollFilter();
-      ocean.models.Model filterModel = new ocean.models.FilterModel(viewportM, filter);
-      return filterModel;
+      return new ocean.models.FilterModel(viewportM, filter);
     }
     
     public static ocean.models.Model createVScrollModel(ocean.models.Model viewportM) {
       ocean.models.Filter filter = new VScrollFilter();
-      ocean.models.Model filterModel = new ocean.models.FilterModel(viewportM, filter);
-      return filterModel;
+      return new ocean.models.FilterModel(viewportM, filter);
     }
     
     private static object doFilterHScroll(genrap.logic.intf.appliers.Viewport view) {
       RenderDocDim renderDim = view.getRenderView().getDim();
-      object hScroll = ScrollHelper.createHScroll(view.getLogXGap(), renderDim.getPageWidth(), ViewportHelper.getPagesCount(view), view.getLogW(), view.getLogX());
-      return hScroll;
+      return ScrollHelper.createHScroll(view.getLogXGap(), renderDim.getPageWidth(), ViewportHelper.getPagesCount(view), view.getLogW(), view.getLogX());
     }
     
     private static object doFilterVScroll(genrap.logic.intf.appliers.Viewport view) {
       RenderDocDim renderDim = view.getRenderView().getDim();
-      object vScroll = ScrollHelper.createVScroll(view.getLogYGap(), renderDim.getPageHeight(), ViewportHelper.getPagesCount(view), view.getLogH(), view.getLogY());
-      return vScroll;
+      return ScrollHelper.createVScroll(view.getLogYGap(), renderDim.getPageHeight(), ViewportHelper.getPagesCount(view), view.getLogH(), view.getLogY());
     }
     
     /// <summary>
@@ -89,8 +85,7 @@ namespace genrap.ui.appLogic.helpers {
       if (vPos > vTotal) {
         vPos = vTotal;
       }
-      genrap.ui.compLib.types.Scroll vScroll = genrap.ui.compLib.types.Scroll.create(vTotal, vPos, vSize, vStep);
-      return vScroll;
+      return genrap.ui.compLib.types.Scroll.create(vTotal, vPos, vSize, vStep);
     }
     
     /// <summary>
@@ -113,8 +108,7 @@ namespace genrap.ui.appLogic.helpers {
         hPos = hTotal;
       }
       int hStep = 4;
-      genrap.ui.compLib.types.Scroll hScroll = genrap.ui.compLib.types.Scroll.create(hTotal, hPos, hSize, hStep);
-      return hScroll;
+      return genrap.ui.compLib.types.Scroll.create(hTotal, hPos, hSize, hStep);
     }
     
     /// <summary>

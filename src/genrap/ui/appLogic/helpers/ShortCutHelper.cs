@@ -12,16 +12,14 @@ namespace genrap.ui.appLogic.helpers {
   public class ShortCutHelper {
     
     public static genrap.ui.compLib.types.Shortcut mapToConfig(genrap.config.ui.types.ShortcutKey shortCut) {
-      genrap.ui.compLib.types.Shortcut result = genrap.ui.compLib.types.Shortcut.createShortcut(ShortCutHelper.map(shortCut));
-      return result;
+      return genrap.ui.compLib.types.Shortcut.createShortcut(ShortCutHelper.map(shortCut));
     }
     
     /// <summary>
     /// The alt, ctrl and shift flags are copied one to one. Only the key itself needs to be mapped.
     /// </summary>
     private static genrap.ui.compLib.types.ActiveShortcut map(genrap.config.ui.types.ShortcutKey shortCut) {
-      genrap.ui.compLib.types.ActiveShortcut result = genrap.ui.compLib.types.ActiveShortcut.create(shortCut.getAlt(), shortCut.getCtrl(), shortCut.getShift(), ShortCutHelper.map(shortCut.getKey()));
-      return result;
+      return genrap.ui.compLib.types.ActiveShortcut.create(shortCut.getAlt(), shortCut.getCtrl(), shortCut.getShift(), ShortCutHelper.map(shortCut.getKey()));
     }
     
     /// <summary>

@@ -12,8 +12,7 @@ namespace genrap.ui.appLogic.helpers {
     /// cast to a string.
     /// </summary>
     public static genrap.reportschema.SimpleDataDict getSimpleDataDict(genrap.ui.lang.Dictionary dictionary) {
-      genrap.reportschema.SimpleDataDict result = SimpleDataDict.create(((System.String)(dictionary.get(ErrorDictLabelKeys.getData()).get())), ((System.String)(dictionary.get(ErrorDictLabelKeys.getNoData()).get())), ((System.String)(dictionary.get(ErrorDictLabelKeys.getAreaTooSmall()).get())));
-      return result;
+      return SimpleDataDict.create(((System.String)(dictionary.get(ErrorDictLabelKeys.getData()).get())), ((System.String)(dictionary.get(ErrorDictLabelKeys.getNoData()).get())), ((System.String)(dictionary.get(ErrorDictLabelKeys.getAreaTooSmall()).get())));
     }
   }
 }

@@ -70,8 +70,7 @@ namespace genrap.ui.appLogic.helpers
 		/// </summary>
 		public static TreeViewNodes setTreeViewNode( TreeViewNodes root, TreeNodePtr path, TreeViewNode node )
 		{
-			TreeViewNodes tmp = doSetTreeViewNode( root, path, 0, node );
-			return tmp;
+			return doSetTreeViewNode( root, path, 0, node );
 		}
 
 

@@ -43,8 +43,7 @@ namespace genrap.ui.appLogic.helpers
 			genrap.lang.DictionaryEntry dictionaryEntry = dict.tryGet("en");
 			Model labels = new ConstModel(dictionaryEntry == null ? genrap.lang.DictionaryFunc.createEmptyLabels() : dictionaryEntry.getLabels());
 			genrap.ui.lang.Dictionary baseDict = new genrap.ui.lang.Dictionary(labels);
-			UFSDict ufsDict = getUFSDict(baseDict);
-			return ufsDict;
+			return getUFSDict(baseDict);
 		}
 		/// <summary>
 		/// Reads each label from the dictionary and passes it to UFSDict.create by position. The
@@ -54,8 +53,7 @@ namespace genrap.ui.appLogic.helpers
 		/// </summary>
 		public static UFSDict getUFSDict(genrap.ui.lang.Dictionary dictionary)
 		{
-			UFSDict ufsDict = UFSDict.create((string)dictionary.get(OtherlabelDictLabelKeys.getUnknownDataset()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompEmptySchema()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompNoUfnamedElements()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompUserdefRels()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompAllEntities()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompOtherEntities()).get(), (string)dictionary.get(MessageDictLabelKeys.getNoParams()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getGroupByDetails()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompUfsEntities()).get(), (string)dictionary.get(TitleDictLabelKeys.getOddlParams()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getGroupBy()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getGroupItemExpr()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getFunctionNodes()).get(), (string)dictionary.get(MessageDictLabelKeys.getRetrievingOddl()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getOtherElems()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getParameter()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getNotFound()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getDataSet()).get(), (string)dictionary.get(ControlconstDictLabelKeys.getInteger()).get(), (string)dictionary.get(ControlconstDictLabelKeys.getBoolean()).get(), (string)dictionary.get(ControlconstDictLabelKeys.getDecimal()).get(), (string)dictionary.get(ControlconstDictLabelKeys.getString()).get(), (string)dictionary.get(ControlconstDictLabelKeys.getDateTime()).get());
-			return ufsDict;
+			return UFSDict.create((string)dictionary.get(OtherlabelDictLabelKeys.getUnknownDataset()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompEmptySchema()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompNoUfnamedElements()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompUserdefRels()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompAllEntities()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompOtherEntities()).get(), (string)dictionary.get(MessageDictLabelKeys.getNoParams()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getGroupByDetails()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getUfscompUfsEntities()).get(), (string)dictionary.get(TitleDictLabelKeys.getOddlParams()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getGroupBy()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getGroupItemExpr()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getFunctionNodes()).get(), (string)dictionary.get(MessageDictLabelKeys.getRetrievingOddl()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getOtherElems()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getParameter()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getNotFound()).get(), (string)dictionary.get(OtherlabelDictLabelKeys.getDataSet()).get(), (string)dictionary.get(ControlconstDictLabelKeys.getInteger()).get(), (string)dictionary.get(ControlconstDictLabelKeys.getBoolean()).get(), (string)dictionary.get(ControlconstDictLabelKeys.getDecimal()).get(), (string)dictionary.get(ControlconstDictLabelKeys.getString()).get(), (string)dictionary.get(ControlconstDictLabelKeys.getDateTime()).get());
 		}
 		/// <summary>
 		/// The four labels are the excluded user-relations, relations, expressions and attributes
@@ -63,8 +61,7 @@ namespace genrap.ui.appLogic.helpers
 		/// </summary>
 		public static UFSPropertiesDict getUFSPropertiesDict(genrap.ui.lang.Dictionary dictionary)
 		{
-			UFSPropertiesDict ufsPropertiesDict = UFSPropertiesDict.create((string)dictionary.get(LabelDictLabelKeys.getPropertiesExcludedUserRelsNode()).get(), (string)dictionary.get(LabelDictLabelKeys.getPropertiesExcludedRelsNode()).get(), (string)dictionary.get(LabelDictLabelKeys.getPropertiesExcludedExprsNode()).get(), (string)dictionary.get(LabelDictLabelKeys.getPropertiesExcludedAttrsNode()).get());
-			return ufsPropertiesDict;
+			return UFSPropertiesDict.create((string)dictionary.get(LabelDictLabelKeys.getPropertiesExcludedUserRelsNode()).get(), (string)dictionary.get(LabelDictLabelKeys.getPropertiesExcludedRelsNode()).get(), (string)dictionary.get(LabelDictLabelKeys.getPropertiesExcludedExprsNode()).get(), (string)dictionary.get(LabelDictLabelKeys.getPropertiesExcludedAttrsNode()).get());
 		}
 	}
 }

@@ -69,8 +69,7 @@ namespace genrap.ui.appLogic.helpers
 		}
 		private static RenderDocDim getDim(Viewport view)
 		{
-			RenderDocDim dim = view.getRenderView().getDim();
-			return dim;
+			return view.getRenderView().getDim();
 		}
 		public static Int32 getTopMarginPx(Viewport view)
 		{
@@ -171,8 +170,7 @@ namespace genrap.ui.appLogic.helpers
 		}
 		public static Pnt tryGetRewind(Viewport v)
 		{
-			Pnt result = v.tryGetRewind();
-			return result;
+			return v.tryGetRewind();
 		}
 	}
 }

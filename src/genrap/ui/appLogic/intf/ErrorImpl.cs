@@ -57,8 +57,7 @@ namespace genrap.ui.appLogic.intf
 			ErrorImpl errorImpl = this;
 			System.String @string = errorImpl.getMessage(error);
 			UserError userError = new UserError(@string, baseException);
-			UserError result = userError;
-			return result;
+			return userError;
 		}
 		/// <summary>
 		/// When throwException is false, the error is only printed to the stack-trace output, and

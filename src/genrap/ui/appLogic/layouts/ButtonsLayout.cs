@@ -29,8 +29,7 @@ public class ButtonsLayout: Object,Layout {
   }
 
   public static ButtonsLayout createWizardLayout() {
-    ButtonsLayout layout = new ButtonsLayout(false, true);
-    return layout;
+    return new ButtonsLayout(false, true);
   }
 
   /// <summary>
@@ -40,8 +39,7 @@ public class ButtonsLayout: Object,Layout {
     Dim size = getSize(ldata.getLayoutDataArray());
 
     int w = size.getW() + getButtonsSpace(ldata.getLayoutDataArray().size());
-    Dim dim = Dim.create(w, size.getH());
-    return dim;
+    return Dim.create(w, size.getH());
   }
 
   public virtual RectArray layout(LayoutDataComp ldata, Dim area) {
@@ -82,8 +80,7 @@ public class ButtonsLayout: Object,Layout {
       space0 = (w - w0) / ldata_a.size();
     }
 
-    RectArray rects = layoutButtons(ldata_a, by, bh, margin, space, space0);
-    return rects;
+    return layoutButtons(ldata_a, by, bh, margin, space, space0);
   }
 
   private int maxWidth(LayoutDataArray ldata) {
@@ -140,8 +137,7 @@ public class ButtonsLayout: Object,Layout {
       width += maxW;
       height = Math.Max(height, size.getH());
     }
-    Dim dim = Dim.create(width, height);
-    return dim;
+    return Dim.create(width, height);
   }
 
 }

@@ -21,8 +21,7 @@ public class FlowLayout: Object,Layout {
   /// area width.
   /// </summary>
   public virtual Dim getPrefSize(LayoutDataComp ldata, Dim area) {
-    Dim dim = getDimension(layout(ldata, area));
-    return dim;
+    return getDimension(layout(ldata, area));
   }
 
   /// <summary>
@@ -34,8 +33,7 @@ public class FlowLayout: Object,Layout {
     Sorter.sort(dims, new OrderedDimComparator(this));
     OrderedRect[] rects = layoutDims(dims, area);
     Sorter.sort(rects, new OrderedRectComparator(this));
-    RectArray rdata = getRectArray(rects);
-    return rdata;
+    return getRectArray(rects);
   }
 
   private Dim getDimension(RectArray rdata) {
@@ -48,8 +46,7 @@ public class FlowLayout: Object,Layout {
       w = Math.Max(w, rect.getX() + rect.getW());
       h = Math.Max(h, rect.getY() + rect.getH());
     }
-    Dim dim = Dim.create(w, h);
-    return dim;
+    return Dim.create(w, h);
   }
 
   private OrderedDim[] getOrderedDims(LayoutDataArray ldata) {
@@ -199,8 +196,7 @@ public class FlowLayout: Object,Layout {
   }
 
   public static ImmOption createPosition(int ix) {
-    ImmOption option = ImmOption.createValue(FlowPosition.create(ix));
-    return option;
+    return ImmOption.createValue(FlowPosition.create(ix));
   }
 
 }

@@ -28,8 +28,7 @@ public partial class GridLayout: Object,Layout {
       width = dims.width;
       height = dims.height;
     }
-    Dim dim = Dim.create(width, height);
-    return dim;
+    return Dim.create(width, height);
   }
 
   public virtual RectArray layout(LayoutDataComp ldata, Dim area) {
@@ -326,8 +325,7 @@ public partial class GridLayout: Object,Layout {
   public static ImmOption createLocation(GridLocation location) {
     // A null location is rejected before it is wrapped in the option.
     Err.errN(location);
-    ImmOption option = ImmOption.createValue(location);
-    return option;
+    return ImmOption.createValue(location);
   }
 
 }

@@ -249,8 +249,7 @@ namespace genrap.ui.appLogic.layouts
             // copy from base.MemberwiseClone, so the copy shares references to any fields with the
             // original.
             ObjectImpl.clone(this);
-            System.Object jlo_clone = base.MemberwiseClone();
-            return jlo_clone;
+            return base.MemberwiseClone();
         } // MemberwiseClone()
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -258,8 +257,7 @@ namespace genrap.ui.appLogic.layouts
         {
             // String conversion goes through the J# runtime, so the text follows Java's
             // Object.toString behaviour rather than the default .NET type name.
-            System.String jlo_toString = ObjectImpl.jloToString(this);
-            return jlo_toString;
+            return ObjectImpl.jloToString(this);
         } // ToString()
     } // LayoutConstsFunc
 } // genrap.ui.appLogic.layouts

@@ -26,8 +26,7 @@ public class NewGridLayout : genrap.ui.framework.Layout
     {
         int w = this.getPrefSize(ldata.getLayoutDataArray(), true);
         int h = this.getPrefSize(ldata.getLayoutDataArray(), false);
-        Dim prefDim = Dim.create(w, h);
-        return prefDim;
+        return Dim.create(w, h);
     }
 
 
@@ -112,8 +111,7 @@ public class NewGridLayout : genrap.ui.framework.Layout
                 index++;
             }
         }
-        GridPartialElems result = newElems;
-        return result;
+        return newElems;
     }
 
 
@@ -149,8 +147,7 @@ public class NewGridLayout : genrap.ui.framework.Layout
         {
             vars = vars.setPartitions(vars.getPartitions().add(GridPartialElem.create(vars.getElemValue(), vars.getBegin(), vars.getEnd())));
         }
-        GridPartialElems result = vars.getPartitions();
-        return result;
+        return vars.getPartitions();
     }
 
 
@@ -198,8 +195,7 @@ public class NewGridLayout : genrap.ui.framework.Layout
             vars = vars.setElemValue(vars.getElemValue() + elem.getElemValue());
             vars = vars.setElemsArray(this.updateElems(vars.getElemsArray(), i, vars.getBegin(), vars.getEnd(), eValue));
         }
-        GridPartitioningVars result = vars;
-        return result;
+        return vars;
     }
 
 
@@ -224,15 +220,13 @@ public class NewGridLayout : genrap.ui.framework.Layout
                 index++;
             }
         }
-        GridPartialElems result = tmp;
-        return result;
+        return tmp;
     }
 
 
     private FullComparator getComparator()
     {
-        FullComparator result = new FullComparatorImpl(this);
-        return result;
+        return new FullComparatorImpl(this);
     }
     
     
@@ -266,15 +260,13 @@ public class NewGridLayout : genrap.ui.framework.Layout
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string result = ObjectImpl.jloToString(this);
-            return result;
+            return ObjectImpl.jloToString(this);
         }
     }
 
@@ -367,8 +359,7 @@ public class NewGridLayout : genrap.ui.framework.Layout
                 index++;
             }
         }
-        RectArray arr = result;
-        return arr;
+        return result;
     }
 
 
@@ -440,13 +431,11 @@ public class NewGridLayout : genrap.ui.framework.Layout
                 }
             }
             prefSizes = this.getArray(tmp);
-            GridPartialElems newSizes = prefSizes;
-            return newSizes;
+            return prefSizes;
         }
         else
         {
-            GridPartialElems newSizes = prefSizes;
-            return newSizes;
+            return prefSizes;
         }
     }
 
@@ -466,8 +455,7 @@ public class NewGridLayout : genrap.ui.framework.Layout
                 index++;
             }
         }
-        GridPartialElems result = tmp;
-        return result;
+        return tmp;
     }
 
 
@@ -494,8 +482,7 @@ public class NewGridLayout : genrap.ui.framework.Layout
         // A negative gap uses the shrink weights, and a zero or positive gap uses the grow
         // weights.
         GridPartialElems weights = this.divideBetweenPartitions(array, isHoriz, oneDimSizeDifference < 0 ? NewGridLayoutOp.createReducing() : NewGridLayoutOp.createEnlarging());
-        GridPartialElems newPrefSizes = this.calculatePrefSizes(prefSizes, weights, oneDimSizeDifference);
-        return newPrefSizes;
+        return this.calculatePrefSizes(prefSizes, weights, oneDimSizeDifference);
     }
 
 
@@ -506,8 +493,7 @@ public class NewGridLayout : genrap.ui.framework.Layout
         int y = this.getY(data.getPrefSize().getH(), constr, vertPrefSizes);
         int w = this.getW(data.getPrefSize().getW(), constr, horizPrefSizes);
         int h = this.getH(data.getPrefSize().getH(), constr, vertPrefSizes);
-        Rect bounds = Rect.create(x, y, w, h);
-        return bounds;
+        return Rect.create(x, y, w, h);
     }
 
 
@@ -743,71 +729,61 @@ public class NewGridLayout : genrap.ui.framework.Layout
         }
         GridOneDimConstrain hConstrain = GridOneDimConstrain.create(hAlign, hEnlargedWeight, hReducedWeight, hBegin, hEnd, margins.getLeft(), margins.getRight());
         GridOneDimConstrain vConstrain = GridOneDimConstrain.create(vAlign, vEnlargedWeight, vReducedWeight, vBegin, vEnd, margins.getTop(), margins.getBottom());
-        ImmOption constrain = ImmOption.createValue(GridCompConstrain.create(vConstrain, hConstrain));
-        return constrain;
+        return ImmOption.createValue(GridCompConstrain.create(vConstrain, hConstrain));
     }
 
 
     public static ImmOption createConstrain(int hBegin, int hEnd, int vBegin, int vEnd, Insets margins, double hWeight, double vWeight, GridCellAlignment hAlign, GridCellAlignment vAlign)
     {
-        ImmOption constrain = NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, margins, hWeight, hWeight, vWeight, vWeight, hAlign, vAlign);
-        return constrain;
+        return NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, margins, hWeight, hWeight, vWeight, vWeight, hAlign, vAlign);
     }
 
 
     public static ImmOption createConstrain(int hBegin, int hEnd, int vBegin, int vEnd)
     {
-        ImmOption constrain = NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, Insets.create(0, 0, 0, 0), 1, 1, 1, 1, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
-        return constrain;
+        return NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, Insets.create(0, 0, 0, 0), 1, 1, 1, 1, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
     }
 
 
     public static ImmOption createConstrain(int hBegin, int hEnd, int vBegin, int vEnd, Insets margins)
     {
-        ImmOption constrain = NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, margins, 1, 1, 1, 1, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
-        return constrain;
+        return NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, margins, 1, 1, 1, 1, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
     }
 
 
     public static ImmOption createConstrain(int hBegin, int hEnd, int vBegin, int vEnd, Insets margins, double hWeight, double vWeight)
     {
-        ImmOption constrain = NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, margins, hWeight, hWeight, vWeight, vWeight, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
-        return constrain;
+        return NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, margins, hWeight, hWeight, vWeight, vWeight, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
     }
 
 
     public static ImmOption createConstrain(int hBegin, int hEnd, int vBegin, int vEnd, Insets margins, double hEnlargedWeight, double hReducedWeight, double vEnlargedWeight, double vReducedWeight)
     {
-        ImmOption constrain = NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, margins, hEnlargedWeight, hReducedWeight, vEnlargedWeight, vReducedWeight, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
-        return constrain;
+        return NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, margins, hEnlargedWeight, hReducedWeight, vEnlargedWeight, vReducedWeight, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
     }
 
 
     public static ImmOption createConstrain(int hBegin, int hEnd, int vBegin, int vEnd, double hWeight, double vWeight)
     {
-        ImmOption constrain = NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, Insets.create(0, 0, 0, 0), hWeight, hWeight, vWeight, vWeight, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
-        return constrain;
+        return NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, Insets.create(0, 0, 0, 0), hWeight, hWeight, vWeight, vWeight, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
     }
 
 
     public static ImmOption createConstrain(int hBegin, int hEnd, int vBegin, int vEnd, double hEnlargedWeight, double hReducedWeight, double vEnlargedWeight, double vReducedWeight)
     {
-        ImmOption constrain = NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, Insets.create(0, 0, 0, 0), hEnlargedWeight, hReducedWeight, vEnlargedWeight, vReducedWeight, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
-        return constrain;
+        return NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, Insets.create(0, 0, 0, 0), hEnlargedWeight, hReducedWeight, vEnlargedWeight, vReducedWeight, GridCellAlignment.createStretch(), GridCellAlignment.createStretch());
     }
 
 
     public static ImmOption createConstrain(int hBegin, int hEnd, int vBegin, int vEnd, GridCellAlignment hAlign, GridCellAlignment vAlign)
     {
-        ImmOption constrain = NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, Insets.create(0, 0, 0, 0), 1, 1, 1, 1, hAlign, vAlign);
-        return constrain;
+        return NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, Insets.create(0, 0, 0, 0), 1, 1, 1, 1, hAlign, vAlign);
     }
 
 
     public static ImmOption createConstrain(int hBegin, int hEnd, int vBegin, int vEnd, Insets margins, GridCellAlignment hAlign, GridCellAlignment vAlign)
     {
-        ImmOption constrain = NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, margins, 1, 1, hAlign, vAlign);
-        return constrain;
+        return NewGridLayout.createConstrain(hBegin, hEnd, vBegin, vEnd, margins, 1, 1, hAlign, vAlign);
     }
 
 
@@ -815,15 +791,13 @@ public class NewGridLayout : genrap.ui.framework.Layout
     public virtual object MemberwiseClone()
     {
         ObjectImpl.clone(this);
-        object result = base.MemberwiseClone();
-        return result;
+        return base.MemberwiseClone();
     }
 
     [JavaFlags(4227073)]
     public override string ToString()
     {
-        string result = ObjectImpl.jloToString(this);
-        return result;
+        return ObjectImpl.jloToString(this);
     }
 
 }

@@ -35,8 +35,7 @@ public class PlainLayout : genrap.ui.framework.Layout
     /// </summary>
     public virtual Dim getPrefSize(LayoutDataComp ldata, Dim area)
     {
-        Dim prefSize = this.width < 0 || this.heigth < 0 ? this.getDimension(ldata.getLayoutDataArray()) : Dim.create(this.width, this.heigth);
-        return prefSize;
+        return this.width < 0 || this.heigth < 0 ? this.getDimension(ldata.getLayoutDataArray()) : Dim.create(this.width, this.heigth);
     }
 
 
@@ -75,8 +74,7 @@ public class PlainLayout : genrap.ui.framework.Layout
                 }
             }
         }
-        RectArray result = rectsList;
-        return result;
+        return rectsList;
     }
 
 
@@ -120,15 +118,13 @@ public class PlainLayout : genrap.ui.framework.Layout
             }
         }
         Dim dimension = Dim.create(maxX, maxY);
-        Dim result = dimension;
-        return result;
+        return dimension;
     }
 
 
     public static ImmOption createBounds(Rect rect)
     {
-        ImmOption result = ImmOption.createValue(rect);
-        return result;
+        return ImmOption.createValue(rect);
     }
     
     
@@ -136,15 +132,13 @@ public class PlainLayout : genrap.ui.framework.Layout
     public virtual object MemberwiseClone()
     {
         ObjectImpl.clone(this);
-        object result = base.MemberwiseClone();
-        return result;
+        return base.MemberwiseClone();
     }
     
     [JavaFlags(4227073)]
     public override string ToString()
     {
-        string result = ObjectImpl.jloToString(this);
-        return result;
+        return ObjectImpl.jloToString(this);
     }
 }
 }

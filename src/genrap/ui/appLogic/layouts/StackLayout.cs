@@ -101,8 +101,7 @@ public partial class StackLayout : Layout
 		{
 			result = result.add(rect2);
 		}
-		RectArray r = result;
-		return r;
+		return result;
 	}
 }
 }

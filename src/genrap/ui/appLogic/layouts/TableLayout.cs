@@ -166,8 +166,7 @@ public partial class TableLayout : Layout
 	{
 		// Stores left and top as the offset and the sums left+right and top+bottom as the totals,
 		// e.g. margin 2,3,4,5 gives offset 3,2 and totals 8,6.
-		ImmOption r = ImmOption.createValue(TableMargin.create(left, top, left + right, top + bottom));
-		return r;
+		return ImmOption.createValue(TableMargin.create(left, top, left + right, top + bottom));
 	}
 
 

@@ -128,8 +128,7 @@ public class UniLayout : Layout
 		else
 			throw ocean.common.Err.err();
 
-		Rect r = Rect.create( com.ms.vjsharp.util.Utilities.doubleToInt(x), com.ms.vjsharp.util.Utilities.doubleToInt(y), com.ms.vjsharp.util.Utilities.doubleToInt(w), com.ms.vjsharp.util.Utilities.doubleToInt(h));
-		return r;
+		return Rect.create( com.ms.vjsharp.util.Utilities.doubleToInt(x), com.ms.vjsharp.util.Utilities.doubleToInt(y), com.ms.vjsharp.util.Utilities.doubleToInt(w), com.ms.vjsharp.util.Utilities.doubleToInt(h));
 	}
 
 

@@ -2031,8 +2031,7 @@ public class ActionsFactory
     
     private ocean.common.Proc doLangChanged(genrap.lang.Lang lang)
     {
-        ocean.common.Proc proc = new LangChangedProc(this, lang);
-        return proc;
+        return new LangChangedProc(this, lang);
     }
 
     /// <summary>

@@ -265,8 +265,7 @@ public static ocean.models.Model[] getDynamicContextMenuLabelModel(genrap.config
 		{
 			// Context menus never show an extra caption and never throw, whatever the action type,
 			// unlike the menu and toolbar methods.
-			ocean.models.Model[] ret = new ocean.models.Model[] { new ocean.models.ConstModel("") };
-			return ret;
+			return new ocean.models.Model[] { new ocean.models.ConstModel("") };
 		}
 			
 		#endregion

@@ -32,8 +32,7 @@ namespace genrap.ui.appLogic.main
 				// ToString goes through the vjslib Java-style conversion so that the text matches
 				// what Java-side callers of toString get. Replacing it with the .NET default would
 				// change that text.
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -72,8 +71,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -106,8 +104,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -136,8 +133,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -167,8 +163,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -198,8 +193,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -228,8 +222,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -258,8 +251,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -288,8 +280,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -318,8 +309,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -348,8 +338,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -378,8 +367,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -408,8 +396,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -438,8 +425,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -468,8 +454,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -500,8 +485,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -530,8 +514,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -560,8 +543,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -591,8 +573,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -622,8 +603,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -652,8 +632,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -682,8 +661,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -712,8 +690,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -742,8 +719,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -772,8 +748,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -802,8 +777,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -831,8 +805,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -860,8 +833,7 @@ namespace genrap.ui.appLogic.main
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				String text = ObjectImpl.jloToString(this);
-				return text;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 

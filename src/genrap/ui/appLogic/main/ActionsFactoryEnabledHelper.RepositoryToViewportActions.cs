@@ -374,8 +374,7 @@ namespace genrap.ui.appLogic.main {
 		/// Returns a new filter instance each time. Callers do not share one object.
 		/// </summary>
 		static Filter getLogicEnabledFilter() {
-			Filter filter = new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.EnabledFilter();
-			return filter;
+			return new genrap.ui.appLogic.main.ActionsFactoryEnabledHelper.EnabledFilter();
 		}
 		
 		public class AlwaysFalseFilter : Filter {

@@ -23,8 +23,7 @@ namespace genrap.ui.appLogic.main
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
 				// The result is wrapped in a java.lang.Boolean rather than a boxed System.Boolean.
 				// Anything that reads this value must expect the J# wrapper type.
-				Object result = new java.lang.Boolean(enabled.getEnabled());
-				return result;
+				return new java.lang.Boolean(enabled.getEnabled());
 			}
 		}
 
@@ -39,8 +38,7 @@ namespace genrap.ui.appLogic.main
 				// The filters from here to SpecialPasteFilter all read the user-defined-fields
 				// group from getUfs(). A null group throws here, not in the cast.
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getAddUnionEnt());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getAddUnionEnt());
 			}
 		}
 
@@ -49,8 +47,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getAddUserDefRel());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getAddUserDefRel());
 			}
 		}
 
@@ -59,8 +56,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getAutoAddUFNames());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getAutoAddUFNames());
 			}
 		}
 
@@ -69,8 +65,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getClearFilterText());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getClearFilterText());
 			}
 		}
 
@@ -79,8 +74,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getEditEntityUFFields());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getEditEntityUFFields());
 			}
 		}
 
@@ -89,8 +83,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getEditUFFormat());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getEditUFFormat());
 			}
 		}
 
@@ -99,8 +92,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getEditUFName());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getEditUFName());
 			}
 		}
 
@@ -109,8 +101,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getMoveToFolder());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getMoveToFolder());
 			}
 		}
 
@@ -119,8 +110,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getNewFolder());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getNewFolder());
 			}
 		}
 
@@ -129,8 +119,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getPaste());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getPaste());
 			}
 		}
 
@@ -139,8 +128,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getProperties());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getProperties());
 			}
 		}
 
@@ -149,8 +137,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getRemove());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getRemove());
 			}
 		}
 
@@ -163,8 +150,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getSetPrimaryKeys());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getSetPrimaryKeys());
 			}
 		}
 
@@ -177,8 +163,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getShowUfsPropertiesDialog());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getShowUfsPropertiesDialog());
 			}
 		}
 
@@ -191,8 +176,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getUfs().getSpecialPaste());
-				return result;
+				return new java.lang.Boolean(enabled.getUfs().getSpecialPaste());
 			}
 		}
 
@@ -202,8 +186,7 @@ namespace genrap.ui.appLogic.main
 			{
 				// This is the only filter that reads the document group of the action state.
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getDocument().getAddUserQuery());
-				return result;
+				return new java.lang.Boolean(enabled.getDocument().getAddUserQuery());
 			}
 		}
 
@@ -214,8 +197,7 @@ namespace genrap.ui.appLogic.main
 				// NextPage, PrevPage, ShowPageDialog and ShowZoomDialog all read the viewport
 				// group. Their results change only when that group's flags change.
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getViewport().getNextPage());
-				return result;
+				return new java.lang.Boolean(enabled.getViewport().getNextPage());
 			}
 		}
 
@@ -224,8 +206,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getViewport().getPrevPage());
-				return result;
+				return new java.lang.Boolean(enabled.getViewport().getPrevPage());
 			}
 		}
 
@@ -234,8 +215,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getViewport().getShowPageDialog());
-				return result;
+				return new java.lang.Boolean(enabled.getViewport().getShowPageDialog());
 			}
 		}
 
@@ -244,8 +224,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				AppActionsEnabled enabled = (AppActionsEnabled)o;
-				Object result = new java.lang.Boolean(enabled.getViewport().getShowZoomDialog());
-				return result;
+				return new java.lang.Boolean(enabled.getViewport().getShowZoomDialog());
 			}
 		}
 	}

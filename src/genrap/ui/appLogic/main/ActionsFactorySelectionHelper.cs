@@ -473,8 +473,7 @@ namespace genrap.ui.appLogic.main {
                 // Reads the flag straight from the selection object rather than from a sub-group
                 // like the others.
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getShowToolbox());
-                return result;
+                return BoolOptionHelper.getOption(action.getShowToolbox());
             }
         }
 
@@ -483,16 +482,14 @@ namespace genrap.ui.appLogic.main {
                 var action = (AppActionsSelection) o;
                 // Reads the paragraph-direction group; left-to-right and right-to-left are
                 // separate flags, each read on its own.
-                var result = BoolOptionHelper.getOption(action.getAdvFormat().getLeftToRightPar());
-                return result;
+                return BoolOptionHelper.getOption(action.getAdvFormat().getLeftToRightPar());
             }
         }
 
         public class RightToLeftParFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getAdvFormat().getRightToLeftPar());
-                return result;
+                return BoolOptionHelper.getOption(action.getAdvFormat().getRightToLeftPar());
             }
         }
 
@@ -501,80 +498,70 @@ namespace genrap.ui.appLogic.main {
                 var action = (AppActionsSelection) o;
                 // The border filters all read from getBorders(). Each reports one border-line flag
                 // for the current cells.
-                var result = BoolOptionHelper.getOption(action.getBorders().getAllBorders());
-                return result;
+                return BoolOptionHelper.getOption(action.getBorders().getAllBorders());
             }
         }
 
         public class BottomBordersFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getBorders().getBottomBorders());
-                return result;
+                return BoolOptionHelper.getOption(action.getBorders().getBottomBorders());
             }
         }
 
         public class HorizBordersFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getBorders().getHorizBorders());
-                return result;
+                return BoolOptionHelper.getOption(action.getBorders().getHorizBorders());
             }
         }
 
         public class InnerBordersFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getBorders().getInnerBorders());
-                return result;
+                return BoolOptionHelper.getOption(action.getBorders().getInnerBorders());
             }
         }
 
         public class LeftBordersFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getBorders().getLeftBorders());
-                return result;
+                return BoolOptionHelper.getOption(action.getBorders().getLeftBorders());
             }
         }
 
         public class NoneBordersFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getBorders().getNoneBorders());
-                return result;
+                return BoolOptionHelper.getOption(action.getBorders().getNoneBorders());
             }
         }
 
         public class OuterBordersFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getBorders().getOuterBorders());
-                return result;
+                return BoolOptionHelper.getOption(action.getBorders().getOuterBorders());
             }
         }
 
         public class RightBordersFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getBorders().getRightBorders());
-                return result;
+                return BoolOptionHelper.getOption(action.getBorders().getRightBorders());
             }
         }
 
         public class TopBordersFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getBorders().getTopBorders());
-                return result;
+                return BoolOptionHelper.getOption(action.getBorders().getTopBorders());
             }
         }
 
         public class VertBordersFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getBorders().getVertBorders());
-                return result;
+                return BoolOptionHelper.getOption(action.getBorders().getVertBorders());
             }
         }
 
@@ -583,72 +570,63 @@ namespace genrap.ui.appLogic.main {
                 var action = (AppActionsSelection) o;
                 // The cell-alignment filters all read from getCellAlign(), one flag per position
                 // in the 3 × 3 grid.
-                var result = BoolOptionHelper.getOption(action.getCellAlign().getBottomCenterAlign());
-                return result;
+                return BoolOptionHelper.getOption(action.getCellAlign().getBottomCenterAlign());
             }
         }
 
         public class BottomLeftAlignFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getCellAlign().getBottomLeftAlign());
-                return result;
+                return BoolOptionHelper.getOption(action.getCellAlign().getBottomLeftAlign());
             }
         }
 
         public class BottomRightAlignFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getCellAlign().getBottomRightAlign());
-                return result;
+                return BoolOptionHelper.getOption(action.getCellAlign().getBottomRightAlign());
             }
         }
 
         public class MiddleCenterAlignFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getCellAlign().getMiddleCenterAlign());
-                return result;
+                return BoolOptionHelper.getOption(action.getCellAlign().getMiddleCenterAlign());
             }
         }
 
         public class MiddleLeftAlignFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getCellAlign().getMiddleLeftAlign());
-                return result;
+                return BoolOptionHelper.getOption(action.getCellAlign().getMiddleLeftAlign());
             }
         }
 
         public class MiddleRightAlignFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getCellAlign().getMiddleRightAlign());
-                return result;
+                return BoolOptionHelper.getOption(action.getCellAlign().getMiddleRightAlign());
             }
         }
 
         public class TopCenterAlignFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getCellAlign().getTopCenterAlign());
-                return result;
+                return BoolOptionHelper.getOption(action.getCellAlign().getTopCenterAlign());
             }
         }
 
         public class TopLeftAlignFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getCellAlign().getTopLeftAlign());
-                return result;
+                return BoolOptionHelper.getOption(action.getCellAlign().getTopLeftAlign());
             }
         }
 
         public class TopRightAlignFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getCellAlign().getTopRightAlign());
-                return result;
+                return BoolOptionHelper.getOption(action.getCellAlign().getTopRightAlign());
             }
         }
 
@@ -658,40 +636,35 @@ namespace genrap.ui.appLogic.main {
                 // The chart filters read from getChart(). The four type flags and the 3D flag are
                 // read independently, so more than one may report on at once if the selection says
                 // so.
-                var result = BoolOptionHelper.getOption(action.getChart().getChartBar());
-                return result;
+                return BoolOptionHelper.getOption(action.getChart().getChartBar());
             }
         }
 
         public class ChartLineFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getChart().getChartLine());
-                return result;
+                return BoolOptionHelper.getOption(action.getChart().getChartLine());
             }
         }
 
         public class ChartPieFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getChart().getChartPie());
-                return result;
+                return BoolOptionHelper.getOption(action.getChart().getChartPie());
             }
         }
 
         public class ChartStackedBarFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getChart().getChartStackedBar());
-                return result;
+                return BoolOptionHelper.getOption(action.getChart().getChartStackedBar());
             }
         }
 
         public class Chart3DFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getChart().getChart3D());
-                return result;
+                return BoolOptionHelper.getOption(action.getChart().getChart3D());
             }
         }
 
@@ -699,8 +672,7 @@ namespace genrap.ui.appLogic.main {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
                 // Reads the show-condition flag from the conditional-selection group.
-                var result = BoolOptionHelper.getOption(action.getCondSel().getShowCondition());
-                return result;
+                return BoolOptionHelper.getOption(action.getCondSel().getShowCondition());
             }
         }
 
@@ -708,8 +680,7 @@ namespace genrap.ui.appLogic.main {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
                 // Reads save-on-exit from the configuration group of the selection object.
-                var result = BoolOptionHelper.getOption(action.getConfig().getSaveConfigOnExit());
-                return result;
+                return BoolOptionHelper.getOption(action.getConfig().getSaveConfigOnExit());
             }
         }
 
@@ -718,24 +689,21 @@ namespace genrap.ui.appLogic.main {
                 var action = (AppActionsSelection) o;
                 // The document filters read from getDoc(). Offline, associate-with-ufn and the
                 // save flags each map to one getter.
-                var result = BoolOptionHelper.getOption(action.getDoc().getAssociateWithUfn());
-                return result;
+                return BoolOptionHelper.getOption(action.getDoc().getAssociateWithUfn());
             }
         }
 
         public class OfflineFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getDoc().getOffline());
-                return result;
+                return BoolOptionHelper.getOption(action.getDoc().getOffline());
             }
         }
 
         public class SaveODDLInUfnFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getDoc().getSaveODDLInUfn());
-                return result;
+                return BoolOptionHelper.getOption(action.getDoc().getSaveODDLInUfn());
             }
         }
 
@@ -743,8 +711,7 @@ namespace genrap.ui.appLogic.main {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
                 // Reads getSaveServerPasswdInGrs for the save-password-in-grs command.
-                var result = BoolOptionHelper.getOption(action.getDoc().getSaveServerPasswdInGrs());
-                return result;
+                return BoolOptionHelper.getOption(action.getDoc().getSaveServerPasswdInGrs());
             }
         }
 
@@ -752,8 +719,7 @@ namespace genrap.ui.appLogic.main {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
                 // Reads getSaveServerPasswdInUfn for the command tested as isSavePasswdInUnf.
-                var result = BoolOptionHelper.getOption(action.getDoc().getSaveServerPasswdInUfn());
-                return result;
+                return BoolOptionHelper.getOption(action.getDoc().getSaveServerPasswdInUfn());
             }
         }
 
@@ -766,8 +732,7 @@ namespace genrap.ui.appLogic.main {
             public virtual Object filter(Object o) {
                 // Builds the false option directly instead of using BoolOptionHelper, since there
                 // is no selection flag to convert.
-                var result = genrap.ui.framework.types.BoolOption.createFalse();
-                return result;
+                return genrap.ui.framework.types.BoolOption.createFalse();
             }
         }
 
@@ -775,8 +740,7 @@ namespace genrap.ui.appLogic.main {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
                 // Reads the avoid-breaking-rows flag from the iteration-manipulation group.
-                var result = BoolOptionHelper.getOption(action.getIterManip().getAvoidBreakingRows());
-                return result;
+                return BoolOptionHelper.getOption(action.getIterManip().getAvoidBreakingRows());
             }
         }
 
@@ -785,40 +749,35 @@ namespace genrap.ui.appLogic.main {
                 var action = (AppActionsSelection) o;
                 // The logic filters read from getLogic(). Header/footer editing and the four view
                 // switches each have their own flag.
-                var result = BoolOptionHelper.getOption(action.getLogic().getEditHeaderFooter());
-                return result;
+                return BoolOptionHelper.getOption(action.getLogic().getEditHeaderFooter());
             }
         }
 
         public class ShowAllVarsFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getLogic().getShowAllVars());
-                return result;
+                return BoolOptionHelper.getOption(action.getLogic().getShowAllVars());
             }
         }
 
         public class ShowFormulasFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getLogic().getShowFormulas());
-                return result;
+                return BoolOptionHelper.getOption(action.getLogic().getShowFormulas());
             }
         }
 
         public class ShowSpecialSignsFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getLogic().getShowSpecialSigns());
-                return result;
+                return BoolOptionHelper.getOption(action.getLogic().getShowSpecialSigns());
             }
         }
 
         public class ShowTableLinesFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getLogic().getShowTableLines());
-                return result;
+                return BoolOptionHelper.getOption(action.getLogic().getShowTableLines());
             }
         }
 
@@ -827,48 +786,42 @@ namespace genrap.ui.appLogic.main {
                 var action = (AppActionsSelection) o;
                 // The style filters read from getStyle(). Each reports one character or paragraph
                 // style flag of the current selection.
-                var result = BoolOptionHelper.getOption(action.getStyle().getAlignCenter());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getAlignCenter());
             }
         }
 
         public class AlignLeftFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getStyle().getAlignLeft());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getAlignLeft());
             }
         }
 
         public class AlignRightFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getStyle().getAlignRight());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getAlignRight());
             }
         }
 
         public class BoldFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getStyle().getBold());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getBold());
             }
         }
 
         public class DoubleStrikeFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getStyle().getDoubleStrike());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getDoubleStrike());
             }
         }
 
         public class ItalicFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getStyle().getItalic());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getItalic());
             }
         }
 
@@ -876,48 +829,42 @@ namespace genrap.ui.appLogic.main {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
                 // The justify command is tested as isJustify but reads getAlignJustify.
-                var result = BoolOptionHelper.getOption(action.getStyle().getAlignJustify());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getAlignJustify());
             }
         }
 
         public class ShadeFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getStyle().getShade());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getShade());
             }
         }
 
         public class SingleStrikeFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getStyle().getSingleStrike());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getSingleStrike());
             }
         }
 
         public class SubFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getStyle().getSub());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getSub());
             }
         }
 
         public class SupFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getStyle().getSup());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getSup());
             }
         }
 
         public class UnderlineFilter : Filter {
             public virtual Object filter(Object o) {
                 var action = (AppActionsSelection) o;
-                var result = BoolOptionHelper.getOption(action.getStyle().getUnderline());
-                return result;
+                return BoolOptionHelper.getOption(action.getStyle().getUnderline());
             }
         }
 

@@ -76,8 +76,7 @@ namespace genrap.ui.appLogic.main
             {
                 num = 1;
             }
-            bool flag = num != 0;
-            return flag;
+            return num != 0;
         }
 
         private static void applyConfigAndLang(genrap.ui.appLogic.appargs.types.AppArgs args, AppComp appComp, genrap.ui.appLogic.intf.FileOperationsHandler fileOperationsHandler, genrap.ui.appLogic.intf.SystemSettingsRetrieverIntf sysPathsRetr, genrap.lang.Dictionary dict, genrap.config.ui.types.ExternalUIState externalUIState)
@@ -100,8 +99,7 @@ namespace genrap.ui.appLogic.main
 
         private ocean.common.ArgProc createExitingArgProc(genrap.odl.intf.ODDLDataSource dataSource)
         {
-            ocean.common.ArgProc argProc = new ExitingArgProc(this, dataSource);
-            return argProc;
+            return new ExitingArgProc(this, dataSource);
         }
 
         /// <summary>
@@ -144,8 +142,7 @@ namespace genrap.ui.appLogic.main
 
         private ocean.common.ArgProc doAppTitleChangeProc()
         {
-            ocean.common.ArgProc argProc = new TitleChangeProc(this);
-            return argProc;
+            return new TitleChangeProc(this);
         }
 
         /// <summary>
@@ -201,8 +198,7 @@ namespace genrap.ui.appLogic.main
             {
                 pathOrNull = null;
             }
-            string str = pathOrNull;
-            return str;
+            return pathOrNull;
         }
 
         /// <summary>
@@ -215,8 +211,7 @@ namespace genrap.ui.appLogic.main
             string userDataDir = sysPathsRetr.getUserDataDir();
             string property = java.lang.System.getProperty("file.separator");
             str = updatePath(userDataDir, str, property);
-            string str1 = str;
-            return str1;
+            return str;
         }
 
         /// <summary>

@@ -33,8 +33,7 @@ namespace genrap.ui.appLogic.main
 
         private ocean.models.Model createMainMenuM(ocean.models.Model mainMenuM)
         {
-            ocean.models.Model filterModel = new ocean.models.FilterModel(mainMenuM, new MenuFilter(this));
-            return filterModel;
+            return new ocean.models.FilterModel(mainMenuM, new MenuFilter(this));
         }
 
         /// <summary>
@@ -245,8 +244,7 @@ namespace genrap.ui.appLogic.main
 
         public virtual ocean.models.Model getMenuM()
         {
-            ocean.models.Model model = menuM;
-            return model;
+            return menuM;
         }
 
         /// <summary>
@@ -259,8 +257,7 @@ namespace genrap.ui.appLogic.main
             public virtual object filter(object o)
             {
                 genrap.config.ui.types.FullMenuView fullMenuView = (genrap.config.ui.types.FullMenuView)o;
-                object obj = this.parent.createMenu(fullMenuView);
-                return obj;
+                return this.parent.createMenu(fullMenuView);
             }
 
             public MenuFilter(AppMenu parent)

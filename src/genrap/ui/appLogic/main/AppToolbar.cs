@@ -210,14 +210,12 @@ namespace genrap.ui.appLogic.main
 
 		private Filter createToolbarComboFilter(ToolbarComboElem elem)
 		{
-			Filter filter = new ComboFilter(this, elem);
-			return filter;
+			return new ComboFilter(this, elem);
 		}
 
 		private ArgProc createToolbarComboSetter(ArgProc setter, ToolbarComboElem elem)
 		{
-			ArgProc s = new ComboSetter(this, elem, setter);
-			return s;
+			return new ComboSetter(this, elem, setter);
 		}
 
 		private Model getVisibility(ToolbarType type, Model visibilityM)

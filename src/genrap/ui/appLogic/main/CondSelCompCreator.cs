@@ -163,26 +163,22 @@ namespace genrap.ui.appLogic.main
 
 		private Model geListModel()
 		{
-			Model model = new FilterModel(condSelM, new CondSelCompCreator.GetListModelFilter(this));
-			return model;
+			return new FilterModel(condSelM, new CondSelCompCreator.GetListModelFilter(this));
 		}
 
 		private genrap.logic.intf.appliers.CondSelList getCondSelList()
 		{
-			genrap.logic.intf.appliers.CondSelList list = ((genrap.logic.intf.appliers.CondSelComp)condSelM.get()).getList();
-			return list;
+			return ((genrap.logic.intf.appliers.CondSelComp)condSelM.get()).getList();
 		}
 
 		private Model getListSelectedModel()
 		{
-			Model model = new FilterModel(condSelM, new CondSelCompCreator.GetListSelectedItemFilter(this));
-			return model;
+			return new FilterModel(condSelM, new CondSelCompCreator.GetListSelectedItemFilter(this));
 		}
 
 		private ListFilter getLebelFilter()
 		{
-			ListFilter listFilter = new CondSelCompCreator.CondSelListLabelFilter(this);
-			return listFilter;
+			return new CondSelCompCreator.CondSelListLabelFilter(this);
 		}
 
 		/// <summary>
@@ -208,15 +204,13 @@ namespace genrap.ui.appLogic.main
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object obj = base.MemberwiseClone();
-			return obj;
+			return base.MemberwiseClone();
 		}
 
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 
 		[JavaFlags(32)]
@@ -271,15 +265,13 @@ namespace genrap.ui.appLogic.main
 			public virtual object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				object obj = base.MemberwiseClone();
-				return obj;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				string result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -309,8 +301,7 @@ namespace genrap.ui.appLogic.main
 					// relabels every row on the next evaluation.
 					array[i] = owner.convert(list.getItems().get(i), i, list.getShowCondition());
 				}
-				object result = array;
-				return result;
+				return array;
 			}
 
 			public GetListModelFilter(CondSelCompCreator creator)
@@ -327,15 +318,13 @@ namespace genrap.ui.appLogic.main
 			public virtual object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				object obj = base.MemberwiseClone();
-				return obj;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				string result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -386,15 +375,13 @@ namespace genrap.ui.appLogic.main
 			public virtual object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				object obj = base.MemberwiseClone();
-				return obj;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				string result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -413,8 +400,7 @@ namespace genrap.ui.appLogic.main
 			public virtual ListItem convert(object o)
 			{
 				genrap.ui.appLogic.mgrs.types.CondSelListItem condSelListItem = (genrap.ui.appLogic.mgrs.types.CondSelListItem)o;
-				ListItem listItem = ListItem.create(condSelListItem.getLabel(), null, null, null);
-				return listItem;
+				return ListItem.create(condSelListItem.getLabel(), null, null, null);
 			}
 
 			public CondSelListLabelFilter(CondSelCompCreator creator)
@@ -431,15 +417,13 @@ namespace genrap.ui.appLogic.main
 			public virtual object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				object obj = base.MemberwiseClone();
-				return obj;
+				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				string result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 	}

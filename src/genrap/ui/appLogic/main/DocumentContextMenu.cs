@@ -37,8 +37,7 @@ namespace genrap.ui.appLogic.main {
         /// </summary>
         private Model createActModel() {
             Filter filter = new MenuStateFilter(this);
-            Model actModel = new ocean.models.FilterModel(contextAction, filter);
-            return actModel;
+            return new ocean.models.FilterModel(contextAction, filter);
         }
         
         /// <summary>

@@ -55,8 +55,7 @@ namespace genrap.ui.appLogic.main {
         /// unchanged and only the key is mapped.
         /// </summary>
         private static genrap.config.ui.types.ShortcutKey getShortcutKey(genrap.logic.intf.types.ShortcutKey shortcutKey) {
-            genrap.config.ui.types.ShortcutKey schemaShortcut = genrap.config.ui.types.ShortcutKey.create(shortcutKey.getAlt(), shortcutKey.getCtrl(), shortcutKey.getShift(), map(shortcutKey.getKey()));
-            return schemaShortcut;
+            return genrap.config.ui.types.ShortcutKey.create(shortcutKey.getAlt(), shortcutKey.getCtrl(), shortcutKey.getShift(), map(shortcutKey.getKey()));
         }
         
         /// <summary>

@@ -37,8 +37,7 @@ namespace genrap.ui.appLogic.main
 			ToolbarCompsFactory toolbarComps, Proc focusTransfer, LinksMgr linksMgr)
 		{
 			LinksComp obj = new LinksComp(logicMM, enabled, factory, dictionary, logicM, linksMgr);
-			CompHandle result = obj.createRptLinksControl(toolbarsViewM, toolbarFlagsM, actionsFactory, toolbarComps, focusTransfer);
-			return result;
+			return obj.createRptLinksControl(toolbarsViewM, toolbarFlagsM, actionsFactory, toolbarComps, focusTransfer);
 		}
 
 		/// <summary>
@@ -67,22 +66,19 @@ namespace genrap.ui.appLogic.main
 		{
 			LinksComp thisx = this;
 			LinkItemOption itemOpt = thisx.getSelected();
-			LinkItem selItem = tryAsMyItem(itemOpt);
-			return selItem;
+			return tryAsMyItem(itemOpt);
 		}
 
 		private Proc
 		repairSelectionProc()
 		{
-			Proc obj = new SelectionRepairer(this);
-			return obj;
+			return new SelectionRepairer(this);
 		}
 
 		private LinkItemOption
 		getSelected()
 		{
-			LinkItemOption value = (LinkItemOption)linksMgr.state.getSelectedM().get();
-			return value;
+			return (LinkItemOption)linksMgr.state.getSelectedM().get();
 		}
 
 		/// <summary>
@@ -125,15 +121,13 @@ namespace genrap.ui.appLogic.main
 			CompHandle lstHandle = cFactory.createList(UnitConfigHelper.LIST_FIELD_VISIBLE_ROWS, UnitConfigHelper.LIST_WIDTH, actions, thisx.createControlMenu(actionsFactory));
 			panel.add(lstHandle, GridLayout.createLocation(GridLocation.createCenter()));
 			CompHandle panelHandle = panel.getHandle();
-			CompHandle result = new LinksHandle(this, panelHandle);
-			return result;
+			return new LinksHandle(this, panelHandle);
 		}
 
 		private ListFilter
 		createMyItemsDisplayer()
 		{
-			ListFilter result = new LinkItemsDisplayer(this);
-			return result;
+			return new LinkItemsDisplayer(this);
 		}
 
 		private Menu
@@ -142,8 +136,7 @@ namespace genrap.ui.appLogic.main
 			Menu.SimpleCreator menu = new Menu.SimpleCreator();
 
 			menu.add(actionsFactory.getContextMenuAction(ActionType.createExternalLink(ExternalLinkAction.createDelete())));
-			Menu result = menu.getMenu();
-			return result;
+			return menu.getMenu();
 		}
 
 		/// <summary>
@@ -302,15 +295,13 @@ namespace genrap.ui.appLogic.main
 			public virtual Comp
 			getComp()
 			{
-				Comp result = panelHandle.getComp();
-				return result;
+				return panelHandle.getComp();
 			}
 
 			public virtual Proc
 			getFocusTransfer()
 			{
-				Proc result = panelHandle.getFocusTransfer();
-				return result;
+				return panelHandle.getFocusTransfer();
 			}
 
 			public LinksHandle(LinksComp enclosing, CompHandle panelHandle)
@@ -335,8 +326,7 @@ namespace genrap.ui.appLogic.main
 			convert(object o)
 			{
 				LinkItem linkItem = (LinkItem)o;
-				ListItem result = ListItem.create(linkItem.getTitle(), null, null, null);
-				return result;
+				return ListItem.create(linkItem.getTitle(), null, null, null);
 			}
 
 			public LinkItemsDisplayer(LinksComp enclosing)

@@ -112,8 +112,7 @@ namespace genrap.ui.appLogic.main
 			// which must be dropped here.
 			items = thisx.removeUnusedSeparators(items);
 
-			Menu menu = new Menu(items);
-			return menu;
+			return new Menu(items);
 		}
 
 		/// <summary>
@@ -163,8 +162,7 @@ namespace genrap.ui.appLogic.main
 		getHandle()
 		{
 			CompHandle panelHandle = mainPanel.getHandle();
-			CompHandle result = new RepositoryHandle(this, panelHandle);
-			return result;
+			return new RepositoryHandle(this, panelHandle);
 		}
 
 		public class RepositoryHandle : CompHandle
@@ -186,15 +184,13 @@ namespace genrap.ui.appLogic.main
 			public virtual Comp
 			getComp()
 			{
-				Comp result = panelHandle.getComp();
-				return result;
+				return panelHandle.getComp();
 			}
 
 			public virtual Proc
 			getFocusTransfer()
 			{
-				Proc result = panelHandle.getFocusTransfer();
-				return result;
+				return panelHandle.getFocusTransfer();
 			}
 
 			public RepositoryHandle(RepositoryComp enclosing, CompHandle panelHandle)

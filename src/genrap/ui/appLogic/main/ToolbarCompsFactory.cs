@@ -44,8 +44,7 @@ namespace genrap.ui.appLogic.main {
 		/// The only way to build one, since the constructor is private.
 		/// </summary>
 		public static ToolbarCompsFactory create(CompsFactory cf, Dictionary dictionary, BorderMgr borderMgr, ChartMgr chartMgr, ExpressionMgr exprMgr, OddlToolbarMgr oddlMgr, StyleMgr styleMgr, ViewportMgr viewMgr, UFSMgr ufsMgr, Proc toolbarCompsFocusTransfer) {
-			ToolbarCompsFactory factory = new ToolbarCompsFactory(cf, dictionary, borderMgr, chartMgr, exprMgr, oddlMgr, styleMgr, viewMgr, ufsMgr, toolbarCompsFocusTransfer);
-			return factory;
+			return new ToolbarCompsFactory(cf, dictionary, borderMgr, chartMgr, exprMgr, oddlMgr, styleMgr, viewMgr, ufsMgr, toolbarCompsFocusTransfer);
 		}
 
 		private ToolbarCompsFactory(CompsFactory cf, Dictionary dictionary, BorderMgr borderMgr, ChartMgr chartMgr, ExpressionMgr exprMgr, OddlToolbarMgr oddlMgr, StyleMgr styleMgr, ViewportMgr viewMgr, UFSMgr ufsMgr, Proc toolbarCompsFocusTransfer) {
@@ -131,8 +130,7 @@ namespace genrap.ui.appLogic.main {
 		/// The label text is looked up in the dictionary once, when the label is created.
 		/// </summary>
 		public virtual CompHandle createLabel(DictLabelKey key) {
-			CompHandle result = cf.createTextLabel(dictionary.get(key));
-			return result;
+			return cf.createTextLabel(dictionary.get(key));
 		}
 
 	}

@@ -1057,8 +1057,7 @@ namespace genrap.ui.appLogic
             private static Model createUFSSelM(Model ufsCompM)
             {
                 Filter f = new UFSComp.SelectedDatasFilter();
-                Model v = new FilterModel(ufsCompM, f);
-                return v;
+                return new FilterModel(ufsCompM, f);
             }
 
             public class SelectedDatasFilter : Filter
@@ -1096,8 +1095,7 @@ namespace genrap.ui.appLogic
             private Model getTreeModel(Model ufsCompM)
             {
                 Filter modelFilter00 = new UFSComp.TreeViewFilter(this);
-                Model fm00 = new FilterModel(ufsCompM, modelFilter00);
-                return fm00;
+                return new FilterModel(ufsCompM, modelFilter00);
             }
 
             /// <summary>

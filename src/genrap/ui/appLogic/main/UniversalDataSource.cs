@@ -56,8 +56,7 @@ namespace genrap.ui.appLogic.main {
 		/// UniversalDataSource.
 		/// </summary>
 		private static ODDLDataSource doCreate(ODDLDataSource source) {
-			ODDLDataSource result = new SafeDataSource(source);
-			return result;
+			return new SafeDataSource(source);
 		}
 
 		public static ODDLDataSource createXmlDataSource(SQLDriver driver, XMLReader reader, SQLDriver oracleDriver, 
@@ -343,8 +342,7 @@ namespace genrap.ui.appLogic.main {
 		/// current at the time.
 		/// </summary>
 		public virtual QueryUtils getQueryUtils() {
-			QueryUtils result = currentDataSource.getQueryUtils();
-			return result;
+			return currentDataSource.getQueryUtils();
 		}
 
 		/// <summary>

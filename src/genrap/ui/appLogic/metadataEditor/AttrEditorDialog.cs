@@ -43,8 +43,7 @@ namespace genrap.ui.appLogic.metadataEditor {
         /// </summary>
         static public genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogResult show(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory cf, genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogInput input, genrap.ui.appLogic.metadataEditor.types.AttrsData attrsData, bool isFunReturnTypeEditor) {
             genrap.ui.appLogic.metadataEditor.AttrEditorDialog ed = new genrap.ui.appLogic.metadataEditor.AttrEditorDialog(pc, cf, dictionary, input, attrsData, isFunReturnTypeEditor);
-            genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogResult result = ed.doShow();
-            return result;
+            return ed.doShow();
         }
         private genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogResult doShow() {
             // Any dialog outcome other than OK or cancel is treated as an error and throws.

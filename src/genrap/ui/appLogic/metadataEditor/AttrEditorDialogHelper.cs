@@ -18,8 +18,7 @@ public class AttrEditorDialogHelper
         // The same generated name fills both name inputs, the SQL mapping and the field type, so
         // all parts of a fresh attribute start out agreeing; the type starts as a string mapped to
         // VARCHAR with no primary-key columns.
-        genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogState initialState = genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogState.create(genrap.ui.appLogic.dialog.types.StringInput.createValid(getInitialName(dictionary, attrsData)), genrap.ui.appLogic.dialog.types.StringInput.createValid(getInitialName(dictionary, attrsData)), genrap.ui.appLogic.dialog.types.StringInput.createValid(createInitialMappingType()), genrap.ui.appLogic.dialog.types.StringInput.createValid(getInitialOrdPosValue(isFunReturnTypeEditor)), genrap.ui.appLogic.metadataEditor.types.AttrSQLMapping.create(getInitialName(dictionary, attrsData), getInitialName(dictionary, attrsData), createInitialMappingType(), null), genrap.ui.appLogic.metadataEditor.types.FieldAttrType.create(getInitialName(dictionary, attrsData), DataType.createString(), false), PKColumns.EMPTY);
-        return initialState;
+        return genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogState.create(genrap.ui.appLogic.dialog.types.StringInput.createValid(getInitialName(dictionary, attrsData)), genrap.ui.appLogic.dialog.types.StringInput.createValid(getInitialName(dictionary, attrsData)), genrap.ui.appLogic.dialog.types.StringInput.createValid(createInitialMappingType()), genrap.ui.appLogic.dialog.types.StringInput.createValid(getInitialOrdPosValue(isFunReturnTypeEditor)), genrap.ui.appLogic.metadataEditor.types.AttrSQLMapping.create(getInitialName(dictionary, attrsData), getInitialName(dictionary, attrsData), createInitialMappingType(), null), genrap.ui.appLogic.metadataEditor.types.FieldAttrType.create(getInitialName(dictionary, attrsData), DataType.createString(), false), PKColumns.EMPTY);
     }
     
     /// <summary>
@@ -34,8 +33,7 @@ public class AttrEditorDialogHelper
 
     private static string createInitialMappingType()
     {
-        string initialMappingType = "VARCHAR";
-        return initialMappingType;
+        return "VARCHAR";
     }
     
     private static string getInitialName(genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.metadataEditor.types.AttrsData attrsData)
@@ -52,8 +50,7 @@ public class AttrEditorDialogHelper
             // "attr1" then "attr2" and returns "attr2".
             name = (new java.lang.StringBuffer()).append(initial).append((i = i + 1) - 1).ToString();
         }
-        string returnVal = name;
-        return returnVal;
+        return name;
     }
     
     public static bool find(genrap.ui.appLogic.metadataEditor.types.RecAttrType attrs, string attrName)
@@ -78,8 +75,7 @@ public class AttrEditorDialogHelper
         {
             if (attrs.get(i).getFieldName().Equals(attrName))
             {
-                genrap.ui.appLogic.metadataEditor.types.FieldAttrType returnVal = attrs.get(i);
-                return returnVal;
+                return attrs.get(i);
             }
         }
         // Callers must check with find first; a missing name ends in an error rather than null.
@@ -102,16 +98,14 @@ public class AttrEditorDialogHelper
             }
         }
         // The returned state carries the renamed keys; the state passed in is left to the caller.
-        genrap.ui.appLogic.metadataEditor.types.AttrEditorDialogState updatedState = state.setPkCols(pkCols);
-        return updatedState;
+        return state.setPkCols(pkCols);
     }
     
     public static genrap.odl.intf.types.erschema.PKColumns addToPKCols(genrap.ui.appLogic.metadataEditor.types.AttrSQLMapping attr, genrap.odl.intf.types.erschema.PKColumns pkCols, genrap.odl.intf.types.datatypes.DataType erType)
     {
         // The new primary-key column takes its key from the attribute name and its SQL type from
         // the mapping, so both must be final before it is added.
-        genrap.odl.intf.types.erschema.PKColumns updatedPKCols = pkCols.add(genrap.odl.intf.types.erschema.PKColumn.create(AttrRef.create(attr.getAttrName()), erType, attr.getSqlType()));
-        return updatedPKCols;
+        return pkCols.add(genrap.odl.intf.types.erschema.PKColumn.create(AttrRef.create(attr.getAttrName()), erType, attr.getSqlType()));
     }
     
     public static genrap.odl.intf.types.erschema.PKColumns removeFromPKCols(string attrName, genrap.odl.intf.types.erschema.PKColumns pkCols)
@@ -128,8 +122,7 @@ public class AttrEditorDialogHelper
                 updatedPKCols = updatedPKCols.add(pkCol);
             }
         }
-        genrap.odl.intf.types.erschema.PKColumns returnVal = updatedPKCols;
-        return returnVal;
+        return updatedPKCols;
     }
     
     public static bool findAmongPKCols(string attrName, genrap.odl.intf.types.erschema.PKColumns pkCols)
@@ -151,8 +144,7 @@ public class AttrEditorDialogHelper
     {
         // Only the function return type editor gets a default ordinal position of "0"; other
         // editors start with an empty input.
-        string returnValue = isFunReturnTypeEditor ? INITIAL_ORDINAL_POS_VALUE : "";
-        return returnValue;
+        return isFunReturnTypeEditor ? INITIAL_ORDINAL_POS_VALUE : "";
     }
     
     public static genrap.ui.appLogic.dialog.StringValidator getMappingTypeValidator(genrap.ui.lang.Dictionary dictionary)
@@ -160,8 +152,7 @@ public class AttrEditorDialogHelper
         // Any mapping type string is accepted; the validator only supplies the dictionary label
         // for the field.
         genrap.ui.appLogic.dialog.Validator validator = new AcceptAllValidator();
-        genrap.ui.appLogic.dialog.StringValidator mappingTypeValidator = genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(validator, dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getMetadataAttrTypeObject()), dictionary);
-        return mappingTypeValidator;
+        return genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator(validator, dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getMetadataAttrTypeObject()), dictionary);
     }
     
     public AttrEditorDialogHelper()
@@ -175,8 +166,7 @@ public class AttrEditorDialogHelper
         /// </summary>
         public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
         {
-            genrap.ui.appLogic.dialog.ValidationResult returnValue = genrap.ui.appLogic.dialog.ValidationResult.createValid(o);
-            return returnValue;
+            return genrap.ui.appLogic.dialog.ValidationResult.createValid(o);
         }
         
         public AcceptAllValidator()

@@ -351,8 +351,7 @@ namespace genrap.ui.appLogic.metadataEditor
         {
             genrap.ui.appLogic.metadataEditor.EntityEditorDialog e = this;
             genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState state = e.getCurrentState();
-            bool result = state.getEntity().getIsReturnEntity();
-            return result;
+            return state.getEntity().getIsReturnEntity();
         }
 
         private ocean.models.Model getEntityNameModel()
@@ -654,8 +653,7 @@ namespace genrap.ui.appLogic.metadataEditor
         virtual public genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState getState()
         {
             genrap.ui.appLogic.metadataEditor.EntityEditorDialog c = this;
-            genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState result = c.getCurrentState();
-            return result;
+            return c.getCurrentState();
         }
 
         private ocean.common.ArgProc getMappingNameSetter()
@@ -852,8 +850,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
             public virtual object filter(object o)
             {
-                object result = ((genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState)o).getErName();
-                return result;
+                return ((genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState)o).getErName();
             }
         }
 
@@ -868,8 +865,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
             public virtual object filter(object o)
             {
-                object result = ((genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState)o).getMappingName();
-                return result;
+                return ((genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState)o).getMappingName();
             }
         }
 
@@ -886,8 +882,7 @@ namespace genrap.ui.appLogic.metadataEditor
             {
                 genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState state =
                     (genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState)o;
-                object result = state.getNamedDriverName();
-                return result;
+                return state.getNamedDriverName();
             }
         }
 
@@ -932,8 +927,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
             public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
             {
-                genrap.ui.appLogic.dialog.ValidationResult result = genrap.ui.appLogic.dialog.ValidationResult.createValid(o);
-                return result;
+                return genrap.ui.appLogic.dialog.ValidationResult.createValid(o);
             }
         }
 
@@ -948,8 +942,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
             public virtual genrap.ui.appLogic.dialog.ValidationResult validate(object o)
             {
-                genrap.ui.appLogic.dialog.ValidationResult result = genrap.ui.appLogic.dialog.ValidationResult.createValid(o);
-                return result;
+                return genrap.ui.appLogic.dialog.ValidationResult.createValid(o);
             }
         }
 
@@ -997,8 +990,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
             public virtual object filter(object o)
             {
-                object result = ((genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState)o).getEntity().getEntityName();
-                return result;
+                return ((genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState)o).getEntity().getEntityName();
             }
         }
 
@@ -1115,8 +1107,7 @@ namespace genrap.ui.appLogic.metadataEditor
             {
                 genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState state =
                     (genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState)o;
-                object result = new java.lang.Boolean(state.tryGetSelectedAttr() != null);
-                return result;
+                return new java.lang.Boolean(state.tryGetSelectedAttr() != null);
             }
         }
 

@@ -205,14 +205,12 @@ namespace genrap.ui.appLogic.metadataEditor
 
             panel.add(buttonsPanel.getHandle(), NewGridLayout.createConstrain(1, 2, 2, 3, LayoutConstsFunc.VERT_GROUP_HORIZ_GROUP_INSETS, 0, 0));
 
-            Proc focusTransfer = textFields.getFocusTransfer();
-            return focusTransfer;
+            return textFields.getFocusTransfer();
         }
 
         FunctionEditorDialogState getCurrentState()
         {
-            FunctionEditorDialogState state = (FunctionEditorDialogState)stateSM.get();
-            return state;
+            return (FunctionEditorDialogState)stateSM.get();
         }
 
         /// <summary>
@@ -226,16 +224,14 @@ namespace genrap.ui.appLogic.metadataEditor
             ArgProc setter = new SelectedParamSetter(this);
             Model selectedItemModel = new FilterModel(stateSM.getModel(), new SelectedParamFilter(this));
             
-            CompHandle list = createList(setter, selectedItemModel, itemsModel, FunctionEditorDialogHelper.createParamsListDisplayFilter());
-            return list;
+            return createList(setter, selectedItemModel, itemsModel, FunctionEditorDialogHelper.createParamsListDisplayFilter());
         }
 
         CompHandle createList(ArgProc setter, Model getter, Model values, ListFilter filter)
         {
             ListAction action = new ListAction(setter, CompsHelper.MODEL_TRUE, getter, values, filter);
             // The list is sized at 8 rows by 32 characters.
-            CompHandle list = cf.createNewList(RowGraphicUnit.create(8), CharGraphicUnit.create(32), action, null);
-            return list;
+            return cf.createNewList(RowGraphicUnit.create(8), CharGraphicUnit.create(32), action, null);
         }
 
         CompHandle createEditParamButton()
@@ -243,8 +239,7 @@ namespace genrap.ui.appLogic.metadataEditor
             Model enabledModel = new FilterModel(stateSM.getModel(), new EditEnabledFilter(this));
 
             Proc handler = new EditParamHandler(this);
-            CompHandle button = createButton(handler, dictionary.get(ButtonDictLabelKeys.getEdit()), enabledModel);
-            return button;
+            return createButton(handler, dictionary.get(ButtonDictLabelKeys.getEdit()), enabledModel);
         }
 
         CompHandle createDeleteParamButton()
@@ -252,8 +247,7 @@ namespace genrap.ui.appLogic.metadataEditor
             Model enabledModel = new FilterModel(stateSM.getModel(), new DeleteEnabledFilter(this));
 
             Proc handler = new DeleteParamHandler(this);
-            CompHandle button = createButton(handler, dictionary.get(ButtonDictLabelKeys.getMetadataRemove()), enabledModel);
-            return button;
+            return createButton(handler, dictionary.get(ButtonDictLabelKeys.getMetadataRemove()), enabledModel);
         }
 
         CompHandle createMoveUpButton()
@@ -261,8 +255,7 @@ namespace genrap.ui.appLogic.metadataEditor
             Model enabledModel = new FilterModel(stateSM.getModel(), new MoveUpEnabledFilter(this));
             Proc handler = new MoveUpHandler(this);
 
-            CompHandle button = createButton(handler, dictionary.get(ButtonDictLabelKeys.getSelectedFieldUp()), enabledModel);
-            return button;
+            return createButton(handler, dictionary.get(ButtonDictLabelKeys.getSelectedFieldUp()), enabledModel);
         }
 
         /// <summary>
@@ -281,8 +274,7 @@ namespace genrap.ui.appLogic.metadataEditor
             parms = parms.put(secPos, fparm);
 
             Function funDef = state.getDef().setParams(parms);
-            FunctionEditorDialogState result = state.setDef(funDef).setMapping(state.getMapping().setDef(funDef));
-            return result;
+            return state.setDef(funDef).setMapping(state.getMapping().setDef(funDef));
         }
 
         /// <summary>
@@ -305,15 +297,13 @@ namespace genrap.ui.appLogic.metadataEditor
         {
             Model enabledModel = new FilterModel(stateSM.getModel(), new MoveDownEnabledFilter(this));
             Proc handler = new MoveDownHandler(this);
-            CompHandle button = createButton(handler, dictionary.get(ButtonDictLabelKeys.getSelectedFieldDown()), enabledModel);
-            return button;   
+            return createButton(handler, dictionary.get(ButtonDictLabelKeys.getSelectedFieldDown()), enabledModel);
         }
 
         CompHandle createNewParamButton()
         {
             Proc handler = new NewParamHandler(this);
-            CompHandle button = createButton(handler, dictionary.get(ButtonDictLabelKeys.getAdd()), CompsHelper.MODEL_TRUE);
-            return button;
+            return createButton(handler, dictionary.get(ButtonDictLabelKeys.getAdd()), CompsHelper.MODEL_TRUE);
         }
 
         ParamEditorDialogInput getParamEditorInput(FunctionEditorDialogState state, string paramName)
@@ -326,8 +316,7 @@ namespace genrap.ui.appLogic.metadataEditor
         CompHandle createButton(Proc handler, Model label, Model enabled)
         {
             Action action = new Action(handler, ImageOption.createNone(), Shortcut.createNone(), label, enabled, null);
-            CompHandle button = cf.createButton(action, CompsHelper.EMPTY_PROC);
-            return button;
+            return cf.createButton(action, CompsHelper.EMPTY_PROC);
         }
 
         InputField createFunctionNameInput(DialogContent content)
@@ -362,14 +351,12 @@ namespace genrap.ui.appLogic.metadataEditor
 
         StringValidator getERNameValidator()
         {
-            StringValidator validator = ValidatorHelper.getStringValidator(new FunNameValidator(this), dictionary.get(OtherlabelDictLabelKeys.getMetadataFunNameObject()), dictionary);
-            return validator;
+            return ValidatorHelper.getStringValidator(new FunNameValidator(this), dictionary.get(OtherlabelDictLabelKeys.getMetadataFunNameObject()), dictionary);
         }
 
         StringValidator getMappingNameValidator()
         {
-            StringValidator validator = ValidatorHelper.getStringValidator(new MappingNameValidator(this), dictionary.get(OtherlabelDictLabelKeys.getMetadataFunMappingNameObject()), dictionary);
-            return validator;
+            return ValidatorHelper.getStringValidator(new MappingNameValidator(this), dictionary.get(OtherlabelDictLabelKeys.getMetadataFunMappingNameObject()), dictionary);
         }
 
         InputField createReturnTypeInput()
@@ -401,15 +388,13 @@ namespace genrap.ui.appLogic.metadataEditor
             types[1] = ReturnType.createTable();
             types[2] = ReturnType.createUnknown();
 
-            Model returnTypes = new ConstModel(types);
-            return returnTypes;
+            return new ConstModel(types);
         }
 
         ListFilter getReturnTypeConvertValueFilter()
         {
             ListFilter fun = new ReturnTypeConverter(this);
-            ListFilter list = fun;
-            return list;
+            return fun;
         }
 
         InputField createFunctKindTypeInput()
@@ -439,14 +424,12 @@ namespace genrap.ui.appLogic.metadataEditor
             functKinds[0] = FunctKind.createFunc();
             functKinds[1] = FunctKind.createProc();
 
-            Model value = new ConstModel(functKinds);
-            return value;
+            return new ConstModel(functKinds);
         }
 
         ListFilter getFunctKindConvertValueFilter()
         {
-            ListFilter fun = new FunctKindConverter(this);
-            return fun;
+            return new FunctKindConverter(this);
         }
 
         InputField createReturnSimpleTypeInput()
@@ -470,8 +453,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
         Model getSimpleTypeEnabledModel()
         {
-            Model model = new FilterModel(stateSM.getModel(), new SimpleTypeEnabledFilter(this));
-            return model;
+            return new FilterModel(stateSM.getModel(), new SimpleTypeEnabledFilter(this));
         }
 
         #region Inner classes
@@ -499,8 +481,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
             public virtual WizardStep getNext()
             {
-                WizardStep step = new FunctionEditorDialogEntityStep(dialog);
-                return step;
+                return new FunctionEditorDialogEntityStep(dialog);
             }
 
             public virtual WizardStep getPrev()
@@ -514,14 +495,12 @@ namespace genrap.ui.appLogic.metadataEditor
             /// </summary>
             public virtual Model getNextEnabled()
             {
-                Model enabled = new FilterModel(dialog.stateSM.getModel(), new NextEnabledFilter(this));
-                return enabled;
+                return new FilterModel(dialog.stateSM.getModel(), new NextEnabledFilter(this));
             }
 
             public virtual Model getPrevEnabled()
             {
-                Model enabled = new ConstModel(java.lang.Boolean.FALSE);
-                return enabled;
+                return new ConstModel(java.lang.Boolean.FALSE);
             }
 
             /// <summary>
@@ -530,20 +509,17 @@ namespace genrap.ui.appLogic.metadataEditor
             /// </summary>
             public virtual Model getOkEnabled()
             {
-                Model enabled = new FilterModel(dialog.stateSM.getModel(), new OkEnabledFilter(this));
-                return enabled;
+                return new FilterModel(dialog.stateSM.getModel(), new OkEnabledFilter(this));
             }
 
             public virtual CompHandle getHeader()
             {
-                CompHandle handle = engine.getHeaderPanel();
-                return handle;
+                return engine.getHeaderPanel();
             }
 
             public virtual CompHandle getContent()
             {
-                CompHandle handle = content.handle;
-                return handle;
+                return content.handle;
             }
 
             private DialogContent content;
@@ -551,16 +527,14 @@ namespace genrap.ui.appLogic.metadataEditor
             private Proc initialFocusTransferOrNull;
             public virtual Proc tryGetInitialFocusTransfer()
             {
-                Proc result = initialFocusTransferOrNull;
-                return result;
+                return initialFocusTransferOrNull;
             }
 
             DialogEngine engine;
 
             public virtual WizardStep tryGetAfterOk()
             {
-                WizardStep result = null;
-                return result;
+                return null;
             }
 
             public virtual void dispose()
@@ -642,20 +616,17 @@ namespace genrap.ui.appLogic.metadataEditor
 
             public virtual WizardStep getPrev()
             {
-                WizardStep step = new FunctionEditorDialogFirstStep(dialog);
-                return step;
+                return new FunctionEditorDialogFirstStep(dialog);
             }
 
             public virtual Model getNextEnabled()
             {
-                Model enabled = new ConstModel(Boolean.FALSE);
-                return enabled;
+                return new ConstModel(Boolean.FALSE);
             }
 
             public virtual Model getPrevEnabled()
             {
-                Model enabled = new ConstModel(Boolean.TRUE);
-                return enabled;
+                return new ConstModel(Boolean.TRUE);
             }
 
             /// <summary>
@@ -663,20 +634,17 @@ namespace genrap.ui.appLogic.metadataEditor
             /// </summary>
             public virtual Model getOkEnabled()
             {
-                Model enabled = engine.getValidGetter();
-                return enabled;
+                return engine.getValidGetter();
             }
 
             public virtual CompHandle getHeader()
             {
-                CompHandle handle = engine.getHeaderPanel();
-                return handle;
+                return engine.getHeaderPanel();
             }
 
             public virtual CompHandle getContent()
             {
-                CompHandle handle = engine.getContentPanel();
-                return handle;
+                return engine.getContentPanel();
             }
 
             /// <summary>
@@ -703,8 +671,7 @@ namespace genrap.ui.appLogic.metadataEditor
                 // true is passed as a fixed argument of the entity dialog here.
                 EntityEditorDialog entityDialog = new EntityEditorDialog(dialog.pc, dialog.cf, dialog.dictionary, input, dialog.entitiesData, true, dialog.serverState, dialog.dataSource, dialog.exprTextFunc, dialog.fArgsDialog, dialog.errorDialog);
                 dialog.entityEditorDialogOrNull = entityDialog;
-                DialogContent content = entityDialog.createContent();
-                return content;
+                return entityDialog.createContent();
             }
 
             DialogContent content;
@@ -712,16 +679,14 @@ namespace genrap.ui.appLogic.metadataEditor
             Proc initialFocusTransferOrNull;
             public virtual Proc tryGetInitialFocusTransfer()
             {
-                Proc result = initialFocusTransferOrNull;
-                return result;
+                return initialFocusTransferOrNull;
             }
 
             DialogEngine engine;
 
             public virtual WizardStep tryGetAfterOk()
             {
-                WizardStep result = null;
-                return result;
+                return null;
             }
 
             public virtual void dispose()
@@ -1076,8 +1041,7 @@ namespace genrap.ui.appLogic.metadataEditor
             private FunctionEditorDialog dialog;
             public virtual object filter(object o)
             {
-                object value = ((FunctionEditorDialogState)o).getErName();
-                return value;
+                return ((FunctionEditorDialogState)o).getErName();
             }
 
             public FunNameFilter(FunctionEditorDialog outer)
@@ -1124,8 +1088,7 @@ namespace genrap.ui.appLogic.metadataEditor
             private FunctionEditorDialog dialog;
             public virtual object filter(object o)
             {
-                object value = ((FunctionEditorDialogState)o).getMappingName();
-                return value;
+                return ((FunctionEditorDialogState)o).getMappingName();
             }
 
             public MappingNameFilter(FunctionEditorDialog outer)
@@ -1202,8 +1165,7 @@ namespace genrap.ui.appLogic.metadataEditor
             private FunctionEditorDialog dialog;
             public virtual ValidationResult validate(object o)
             {
-                ValidationResult result = ValidationResult.createValid(o);
-                return result;
+                return ValidationResult.createValid(o);
             }
 
             public MappingNameValidator(FunctionEditorDialog outer)
@@ -1221,8 +1183,7 @@ namespace genrap.ui.appLogic.metadataEditor
             private FunctionEditorDialog dialog;
             public virtual object filter(object o)
             {
-                object value = ObjectOption.createValue(((FunctionEditorDialogState)o).getDef().getReturnType());
-                return value;
+                return ObjectOption.createValue(((FunctionEditorDialogState)o).getDef().getReturnType());
             }
 
             public ReturnTypeFilter(FunctionEditorDialog outer)
@@ -1298,8 +1259,7 @@ namespace genrap.ui.appLogic.metadataEditor
             private FunctionEditorDialog dialog;
             public virtual object filter(object o)
             {
-                object value = ObjectOption.createValue(((FunctionEditorDialogState)o).getMapping().getKind());
-                return value;
+                return ObjectOption.createValue(((FunctionEditorDialogState)o).getMapping().getKind());
             }
 
             public FunctKindFilter(FunctionEditorDialog outer)

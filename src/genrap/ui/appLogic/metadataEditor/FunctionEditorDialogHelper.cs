@@ -45,8 +45,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
         public static ListFilter createParamsListDisplayFilter()
         {
-            ListFilter converter = new ListFilterImpl();
-            return converter;
+            return new ListFilterImpl();
         }
 
         // find param by name - if found, returns its description, if not throws exception
@@ -181,8 +180,7 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual ListItem convert(Object o)
             {
                 // The list items must be strings. Any other type fails on the cast.
-                ListItem li = ListItem.create((String)o, null, null, null);
-                return li;
+                return ListItem.create((String)o, null, null, null);
             }
         }
 

@@ -164,8 +164,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
         private ParamEditorDialogState getCurrentState()
         {
-            ParamEditorDialogState st = (ParamEditorDialogState) stateSM.get();
-            return st;
+            return (ParamEditorDialogState) stateSM.get();
         }
 
         private InputField createTypeInput()
@@ -210,8 +209,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
         private StringValidator getNameValidator()
         {
-            StringValidator res = ValidatorHelper.getStringValidator(new ValidatorImpl(this), dictionary.get(OtherlabelDictLabelKeys.getMetadataParamNameObject()), dictionary);
-            return res;
+            return ValidatorHelper.getStringValidator(new ValidatorImpl(this), dictionary.get(OtherlabelDictLabelKeys.getMetadataParamNameObject()), dictionary);
         }
 
         /// <summary>
@@ -248,8 +246,7 @@ namespace genrap.ui.appLogic.metadataEditor
             virtual public Object filter(Object o)
             {
                 ParamEditorDialogState state = (ParamEditorDialogState) o;
-                Object res = ObjectOption.createValue(state.getParam().getType());
-                return res;
+                return ObjectOption.createValue(state.getParam().getType());
             }
         }
 
@@ -304,8 +301,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
             virtual public Object filter(Object o)
             {
-                Object state = ((ParamEditorDialogState) o).getParamName();
-                return state;
+                return ((ParamEditorDialogState) o).getParamName();
             }
         }
 

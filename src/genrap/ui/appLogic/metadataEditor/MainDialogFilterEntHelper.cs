@@ -47,27 +47,23 @@ namespace genrap.ui.appLogic.metadataEditor
 			
 			public virtual ValueExpr tryCheckExpr(string text, ExtendedEnv env)
 			{
-				ValueExpr result = MainDialogFilterEntHelper.tryDoCheckExpr(textExpr, ufn, text, env);
-				return result;
+				return MainDialogFilterEntHelper.tryDoCheckExpr(textExpr, ufn, text, env);
 			}
 			
 			public virtual bool checkUniqueEntName(string entName)
 			{
-				bool result = MainDialogFilterEntHelper.doCheckUniqueEntName(state.getEr(), ufn, entName);
-				return result;
+				return MainDialogFilterEntHelper.doCheckUniqueEntName(state.getEr(), ufn, entName);
 			}
 			
 			public virtual string prettyPrintValueExpr(ValueExpr expr, ExtendedEnv env)
 			{
-				string result = MainDialogFilterEntHelper.doPrettyPrintValueExpr(textExpr, ufn, expr, env);
-				return result;
+				return MainDialogFilterEntHelper.doPrettyPrintValueExpr(textExpr, ufn, expr, env);
 			}
 		}
 		
 		public static MetadataMainDialogState tryAddFilterEnt(MetadataMainDialogState state, ParentComp pc, CompsFactory cf, Dictionary dictionary, ErrorDialog errDialog, MetadataFilterEntExprFunctions textExpr, Model entitiesM, EntityRef entOrNull)
 		{
-			MetadataMainDialogState result = tryDoShowDialog(state, pc, cf, dictionary, errDialog, textExpr, entitiesM, entOrNull, null);
-			return result;
+			return tryDoShowDialog(state, pc, cf, dictionary, errDialog, textExpr, entitiesM, entOrNull, null);
 		}
 		
 		/// <summary>
@@ -151,8 +147,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			UFSchema ufs = state.getUfs();
 			ufs = UFNFactory.create().removeUserDefEnt(ufs, name);
 			state = state.setUfs(ufs);
-			MetadataMainDialogState result = state;
-			return result;
+			return state;
 		}
 		
 		private static bool checkProperEntity(MetadataMainDialogState state, string entKey)
@@ -175,8 +170,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		
 		public static bool isProperEntity(MetadataMainDialogState state, string entKey)
 		{
-			bool result = isTable(state, entKey);
-			return result;
+			return isTable(state, entKey);
 		}
 		
 		/// <summary>
@@ -262,8 +256,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		private static string doPrettyPrintValueExpr(MetadataFilterEntExprFunctions textExpr, UFNames ufn, ValueExpr expr, ExtendedEnv env)
 		{
 			string str = textExpr.tryPrettyPrintValueExpr(expr, ufn, env);
-			string result = str == null ? "" : str;
-			return result;
+			return str == null ? "" : str;
 		}
 		
 		/// <summary>
@@ -413,8 +406,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		{
 			UFSchema ufs = state.getUfs();
 			ufs = ufs.setUserDefEnts(changeFilterEnt(ufs.getUserDefEnts(), filterEnt.getName(), filterEnt.getFilterExpr()));
-			MetadataMainDialogState result = state.setUfs(ufs);
-			return result;
+			return state.setUfs(ufs);
 		}
 		
 		/// <summary>
@@ -462,8 +454,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		{
 			ERSchema erSchema = state.getEr();
 			EntityDefs entities = erSchema.getEntities();
-			Entity entity = entities.tryGet(name);
-			return entity;
+			return entities.tryGet(name);
 		}
 		
 		/// <summary>
@@ -532,8 +523,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			UFDefKey newDefKey = tryCreateNewDefKey(state, filterEnt.getBaseName(), filterEnt.getName());
 			UFSchema ufn = state.getUfs();
 			ufn = UFNFactory.create().putUserDefEntExt(ufn, newUdEnt, filterEnt.getCopyProperties(), filterEnt.getCopyRelations(), defaultFields, newUserDefRels, filterEnt.getBaseName(), newFolders, newExprs, newDefKey);
-			MetadataMainDialogState result = state.setUfs(ufn);
-			return result;
+			return state.setUfs(ufn);
 		}
 		
 		/// <summary>
@@ -578,8 +568,7 @@ namespace genrap.ui.appLogic.metadataEditor
 				}
 			}
 			
-			UFFolderArray result2 = result;
-			return result2;
+			return result;
 		}
 		
 		/// <summary>
@@ -607,8 +596,7 @@ namespace genrap.ui.appLogic.metadataEditor
 				}
 			}
 			
-			UFExprs result2 = result;
-			return result2;
+			return result;
 		}
 		
 		private static UFExpr updateLink(MetadataMainDialogState state, UFNIntf ufnIntf, UFExpr expr, string name, UFUserDefRelArray rels)
@@ -616,8 +604,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			ValueExpr valueExpr = expr.getExpr();
 			UFNames ufn = getUFNames(state);
 			valueExpr = LinkUpdater.update(valueExpr, name, ufnIntf, rels, ufn);
-			UFExpr result = expr.setExpr(valueExpr);
-			return result;
+			return expr.setExpr(valueExpr);
 		}
 		
 		/// <summary>
@@ -641,8 +628,7 @@ namespace genrap.ui.appLogic.metadataEditor
 				result = result.concat(result2);
 			}
 			
-			UFUserDefRelArray result3 = result;
-			return result3;
+			return result;
 		}
 		
 		/// <summary>
@@ -671,8 +657,7 @@ namespace genrap.ui.appLogic.metadataEditor
 				}
 			}
 			
-			UFUserDefRelArray result = newRels;
-			return result;
+			return newRels;
 		}
 		
 		/// <summary>
@@ -709,8 +694,7 @@ namespace genrap.ui.appLogic.metadataEditor
 				}
 			}
 			
-			UFUserDefRelArray result = newRels;
-			return result;
+			return newRels;
 		}
 		
 		private static UFUserDefRel tryCreateRel(UFNIntf ufnIntf, UFUserDefRelArray rels, UFNames ufn, string baseName, string name, Relationship rp, EqConds eqConds, string relKey, string ufName, string ufNameBkw, bool createBkwRels)
@@ -753,8 +737,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		
 		private static string createDerivedRelName(string baseRelName, string entName)
 		{
-			string result = new StringBuffer().append(baseRelName).append("_").append(entName).ToString();
-			return result;
+			return new StringBuffer().append(baseRelName).append("_").append(entName).ToString();
 		}
 		
 		/// <summary>
@@ -827,8 +810,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		
 		private static UFNames getUFNames(MetadataMainDialogState state)
 		{
-			UFNames result = UFNHelpers.getEnhancedUFNames(state.getUfs());
-			return result;
+			return UFNHelpers.getEnhancedUFNames(state.getUfs());
 		}
 		
 		/// <summary>
@@ -852,8 +834,7 @@ namespace genrap.ui.appLogic.metadataEditor
 				result = result.add(col);
 			}
 			
-			SPResultColArray result2 = result;
-			return result2;
+			return result;
 		}
 		
 		/// <summary>
@@ -918,8 +899,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			sqlMapping = sqlMapping.setEntities(entitiesSQLMapping);
 			state = state.setMapping(sqlMapping);
 			state = state.setEr(erSchema);
-			MetadataMainDialogState result = state;
-			return result;
+			return state;
 		}
 		
 		/// <summary>
@@ -930,8 +910,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		{
 			BaseEntFilter baseEntFilter = BaseEntFilter.create(filterEnt.getBaseName(), filterEnt.getFilterExpr());
 			EntWithFilter entWithFilter = EntWithFilter.create(filterEnt.getName(), baseEntFilter);
-			EntitySQLMapping result = EntitySQLMapping.create(filterEnt.getName(), SQLTableDef.createEntWithFilter(entWithFilter), baseMapping.getAttrs(), baseMapping.getPkCols(), baseMapping.getUserDefCols(), baseMapping.getDriver());
-			return result;
+			return EntitySQLMapping.create(filterEnt.getName(), SQLTableDef.createEntWithFilter(entWithFilter), baseMapping.getAttrs(), baseMapping.getPkCols(), baseMapping.getUserDefCols(), baseMapping.getDriver());
 		}
 	}
 }

@@ -277,8 +277,7 @@ namespace genrap.ui.appLogic.metadataEditor
 				FieldAttrType fAttr = FieldAttrType.create(column.getColName(), column.getColType(), false);
 				attrs = attrs.add(fAttr);
 			}
-			Entity ent = Entity.create(result.getEntName(), attrs, false);
-			return ent;
+			return Entity.create(result.getEntName(), attrs, false);
 		}
 
 		private static EntitySQLMapping createESM(UnionEnt unionEnt, UnionResult result)
@@ -286,8 +285,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			SQLTableDef sqlTable = SQLTableDef.createUnionEnt(unionEnt);
 			AttrsSQLMapping attrs = createAttrsSQLMapping(result);
 			PKColumns pkColumns = createPKColumns(result);
-			EntitySQLMapping mapping = EntitySQLMapping.create(unionEnt.getEntName(), sqlTable, attrs, pkColumns, true, SQLTableDriver.createDefault());
-			return mapping;
+			return EntitySQLMapping.create(unionEnt.getEntName(), sqlTable, attrs, pkColumns, true, SQLTableDriver.createDefault());
 		}
 
 		/// <summary>

@@ -65,8 +65,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		{
 			// The map key is carried back into the UI field as its name, because the stored field
 			// has no name of its own.
-			FieldAttrType field_ui = FieldAttrType.create(key, field.getType(), field.getOptional());
-			return field_ui;
+			return FieldAttrType.create(key, field.getType(), field.getOptional());
 		}
 
 		/// <summary>
@@ -75,16 +74,14 @@ namespace genrap.ui.appLogic.metadataEditor
 		/// </summary>
 		public static  genrap.odl.intf.types.erschema.ODDLSchema convertToODDLSchema(MetadataMainDialogState state)
 		{
-			genrap.odl.intf.types.erschema.ODDLSchema schema = genrap.odl.intf.types.erschema.ODDLSchema.create(convertToERSchema(state.getEr()), convertToERSchema(state.getMapping()));
-			return schema;
+			return genrap.odl.intf.types.erschema.ODDLSchema.create(convertToERSchema(state.getEr()), convertToERSchema(state.getMapping()));
 		}
 
 		public static  genrap.odl.intf.types.erschema.ERSchema convertToERSchema(genrap.ui.appLogic.metadataEditor.types.ERSchema er)
 		{
 			// Only entities are converted. Relationships and functions are passed through as they
 			// are.
-			genrap.odl.intf.types.erschema.ERSchema erschema = genrap.odl.intf.types.erschema.ERSchema.create(convertToERSchema(er.getEntities()), er.getRels(), er.getFunctions());
-			return erschema;
+			return genrap.odl.intf.types.erschema.ERSchema.create(convertToERSchema(er.getEntities()), er.getRels(), er.getFunctions());
 		}
 		
 		public static genrap.odl.intf.types.erschema.Mapping convertToERSchema(SQLMapping mapping)
@@ -114,8 +111,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		public static genrap.odl.intf.types.erschema.EntitySQLMapping convertToERSchema(EntitySQLMapping entity)
 		{
-			genrap.odl.intf.types.erschema.EntitySQLMapping entitySQLMapping = genrap.odl.intf.types.erschema.EntitySQLMapping.create(entity.getSqlTable(), convertToERSChema(entity.getAttrs()), entity.getPkCols(), entity.getUserDefCols(), entity.getDriver());
-			return entitySQLMapping;
+			return genrap.odl.intf.types.erschema.EntitySQLMapping.create(entity.getSqlTable(), convertToERSChema(entity.getAttrs()), entity.getPkCols(), entity.getUserDefCols(), entity.getDriver());
 		}
 
 		public static  genrap.odl.intf.types.erschema.AttrsSQLMapping convertToERSChema(AttrsSQLMapping attrs)
@@ -133,8 +129,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		 static genrap.odl.intf.types.erschema.AttrSQLMapping convertToERSchema(AttrSQLMapping attr)
 		{
-			genrap.odl.intf.types.erschema.AttrSQLMapping attrSQLMapping = genrap.odl.intf.types.erschema.AttrSQLMapping.create(attr.getSqlColumn(), attr.getSqlType(), attr.tryGetOrdinalPos());
-			return attrSQLMapping;
+			return genrap.odl.intf.types.erschema.AttrSQLMapping.create(attr.getSqlColumn(), attr.getSqlType(), attr.tryGetOrdinalPos());
 		}
 
 		 static genrap.odl.intf.types.erschema.EntityDefs convertToERSchema(EntityDefs entities)
@@ -152,8 +147,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		 static genrap.odl.intf.types.erschema.Entity convertToERSchema(Entity entity)
 		{
-			genrap.odl.intf.types.erschema.Entity entity_es = genrap.odl.intf.types.erschema.Entity.create(convertToERSchema(entity.getAttr()), entity.getIsReturnEntity());
-			return entity_es;
+			return genrap.odl.intf.types.erschema.Entity.create(convertToERSchema(entity.getAttr()), entity.getIsReturnEntity());
 		}
 
 		 static genrap.odl.intf.types.erschema.RecAttrType convertToERSchema(RecAttrType attr)
@@ -172,8 +166,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		public  static genrap.odl.intf.types.erschema.FieldAttrType convertToERSchema(FieldAttrType type)
 		{
-			genrap.odl.intf.types.erschema.FieldAttrType type_es = genrap.odl.intf.types.erschema.FieldAttrType.create(type.getType(), type.getOptional());
-			return type_es;
+			return genrap.odl.intf.types.erschema.FieldAttrType.create(type.getType(), type.getOptional());
 		}
 
 		public  static SQLMapping convertFromERSchema(genrap.odl.intf.types.erschema.Mapping mapping)
@@ -215,8 +208,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		public  static EntitySQLMapping convertFromErschema(String entityName, genrap.odl.intf.types.erschema.EntitySQLMapping entitySQLMapping)
 		{
-			EntitySQLMapping entitySQLMapping_ui = EntitySQLMapping.create(entityName, entitySQLMapping.getSqlTable(), convertFromERSchema(entitySQLMapping.getAttrs()), entitySQLMapping.getPkCols(), entitySQLMapping.getUserDefCols(), entitySQLMapping.getDriver());
-			return entitySQLMapping_ui;
+			return EntitySQLMapping.create(entityName, entitySQLMapping.getSqlTable(), convertFromERSchema(entitySQLMapping.getAttrs()), entitySQLMapping.getPkCols(), entitySQLMapping.getUserDefCols(), entitySQLMapping.getDriver());
 		}
 
 		public  static AttrsSQLMapping convertFromERSchema(genrap.odl.intf.types.erschema.AttrsSQLMapping attrs)
@@ -237,8 +229,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		public  static ERSchema convertFromERSchema(genrap.odl.intf.types.erschema.ERSchema er)
 		{
-			ERSchema er_ui = ERSchema.create(convertFromERSchema(er.getEntities()), er.getRels(), er.getFunctions());
-			return er_ui;
+			return ERSchema.create(convertFromERSchema(er.getEntities()), er.getRels(), er.getFunctions());
 		}
 
 		/// <summary>
@@ -247,8 +238,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		/// </summary>
 		public  static ListFilter getDatatypesConverter(Dictionary dictionary)
 		{
-			ListFilter convertToListItem = new DatatypeListFilter(dictionary);
-			return convertToListItem;
+			return new DatatypeListFilter(dictionary);
 		}
 
 		public class DatatypeListFilter : ListFilter
@@ -301,8 +291,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		public  static FullComparator getStringComparator()
 		{
-			FullComparator fullComparator = new StringComparator();
-			return fullComparator;
+			return new StringComparator();
 		}
 
 		public class StringComparator : FullComparator
@@ -383,8 +372,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		public  static genrap.odl.intf.types.erschema.ODDLSchema createODDLSchema(MetadataMainDialogState state)
 		{
-			genrap.odl.intf.types.erschema.ODDLSchema schema = genrap.odl.intf.types.erschema.ODDLSchema.create(convertToERSchema(state.getEr()), convertToERSchema(state.getMapping()));
-			return schema;
+			return genrap.odl.intf.types.erschema.ODDLSchema.create(convertToERSchema(state.getEr()), convertToERSchema(state.getMapping()));
 		}
 	}
 }

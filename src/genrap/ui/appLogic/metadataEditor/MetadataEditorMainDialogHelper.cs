@@ -24,8 +24,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             sqlMapping = sqlMapping.setRels(sqlMapping.getRels().put(relationData.getRelRef(), genrap.odl.intf.types.erschema.RelSQLMapping.create(relationData.getEqConds())));
             state = state.setMapping(sqlMapping);
             state = state.setSelectedRelRef(relationData.getRelRef());
-            genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState result = state;
-            return result;
+            return state;
         }
         
         public static genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState removeSelectedRel(genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState state) {
@@ -45,8 +44,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             sqlMapping = sqlMapping.setRels(sqlMapping.getRels().remove(selectedRelRef));
             state = state.setMapping(sqlMapping);
             state = state.setSelectedRelRef(nextRelRefOrNull);
-            genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState result = state;
-            return result;
+            return state;
         }
         
         public static genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState applyEditedFunResult(genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState state, string oldFunName, genrap.ui.appLogic.metadataEditor.types.FunctionEditorDialogState resFun) {
@@ -65,8 +63,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             // re-added.
             state = MetadataEditorMainDialogHelper.updateReturnTableForFunction(state, resFun, er, sqlMapping, oldFunName);
             state = state.setSelectedFunRef(resFun.getFunRef());
-            genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState result = state;
-            return result;
+            return state;
         }
         
         /// <summary>
@@ -83,8 +80,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             entitiesMapping = entitiesMapping.put(resultEntity.getMapping());
             state = state.setMapping(sqlMapping.setEntities(entitiesMapping));
             state = state.setSelectedEntityName(resultEntity.getEntity().getEntityName());
-            genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState result = state;
-            return result;
+            return state;
         }
         
         /// <summary>
@@ -99,8 +95,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             sqlMapping = sqlMapping.setRels(sqlMapping.getRels().put(relationData.getRelRef(), genrap.odl.intf.types.erschema.RelSQLMapping.create(relationData.getEqConds())));
             state = state.setMapping(sqlMapping);
             state = state.setSelectedRelRef(relationData.getRelRef());
-            genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState result = state;
-            return result;
+            return state;
         }
         
         public static genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState addNewEntity(genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState state, string entityName, genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState resultEntity) {
@@ -125,8 +120,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             // entTo still resolve. When the name is unchanged, the matching relations are simply
             // put back unchanged.
             state = MetadataEditorMainDialogHelper.updateRels(state, entityName, resultEntity.getEntity().getEntityName());
-            genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState result = state;
-            return result;
+            return state;
         }
         
         /// <summary>
@@ -213,8 +207,7 @@ namespace genrap.ui.appLogic.metadataEditor {
                     rels = rels.put(entry.key, rel);
                 }
             }
-            genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState result = state.setEr(state.getEr().setRels(rels));
-            return result;
+            return state.setEr(state.getEr().setRels(rels));
         }
         
         public static bool isEntityWithFilter(string entityName, genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState state) {
@@ -312,8 +305,7 @@ namespace genrap.ui.appLogic.metadataEditor {
                 }
             }
             state = state.setMapping(state.getMapping().setRels(sqlMapping));
-            genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState result = state.setEr(state.getEr().setRels(newRels));
-            return result;
+            return state.setEr(state.getEr().setRels(newRels));
         }
         
         public static string tryUpdateSelectedEntity(genrap.ui.appLogic.metadataEditor.types.EntityDefs entityDefs, string entityName) {
@@ -423,8 +415,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             genrap.odl.intf.types.erschema.SQLFunction sqlFun = MetadataEditorMainDialogHelper.find(state.getMapping().getFunctions(), funName);
             // The dialog is seeded with valid name inputs, with the first parameter selected when
             // there is one. The last argument is passed as null.
-            genrap.ui.appLogic.metadataEditor.types.FunctionEditorDialogInput result = genrap.ui.appLogic.metadataEditor.types.FunctionEditorDialogInput.createEdit(genrap.ui.appLogic.metadataEditor.types.FunctionEditorDialogState.create(funName, fun, sqlFun, genrap.ui.appLogic.dialog.types.StringInput.createValid(funName), genrap.ui.appLogic.dialog.types.StringInput.createValid(sqlFun.getName()), MetadataEditorMainDialogHelper.tryGetFirstParam(fun), null));
-            return result;
+            return genrap.ui.appLogic.metadataEditor.types.FunctionEditorDialogInput.createEdit(genrap.ui.appLogic.metadataEditor.types.FunctionEditorDialogState.create(funName, fun, sqlFun, genrap.ui.appLogic.dialog.types.StringInput.createValid(funName), genrap.ui.appLogic.dialog.types.StringInput.createValid(sqlFun.getName()), MetadataEditorMainDialogHelper.tryGetFirstParam(fun), null));
         }
         
         public static string tryGetFirstParam(genrap.odl.intf.types.erschema.Function fun) {
@@ -444,29 +435,25 @@ namespace genrap.ui.appLogic.metadataEditor {
         private static genrap.odl.intf.types.erschema.SQLFunction find(genrap.odl.intf.types.erschema.FunctionMapping functions, string funName) {
             genrap.odl.intf.types.erschema.SQLFunction found = functions.tryGet(funName);
             Err.errN(found);
-            genrap.odl.intf.types.erschema.SQLFunction result = found;
-            return result;
+            return found;
         }
         
         public static genrap.odl.intf.types.erschema.Function find(genrap.odl.intf.types.erschema.FunctionDefs functions, string funName) {
             genrap.odl.intf.types.erschema.Function found = functions.tryGet(funName);
             Err.errN(found);
-            genrap.odl.intf.types.erschema.Function result = found;
-            return result;
+            return found;
         }
         
         public static genrap.odl.intf.types.expr.EqConds findRelMapping(string relName, genrap.odl.intf.types.erschema.RelsSQLMapping rels) {
             genrap.odl.intf.types.erschema.RelSQLMapping found = rels.tryGet(relName);
             Err.errN(found);
-            genrap.odl.intf.types.expr.EqConds result = found.getConds();
-            return result;
+            return found.getConds();
         }
         
         public static genrap.odl.intf.types.expr.Relationship findRel(string relName, genrap.odl.intf.types.erschema.RelationshipDefs rels) {
             genrap.odl.intf.types.expr.Relationship found = rels.tryGet(relName);
             Err.errN(found);
-            genrap.odl.intf.types.expr.Relationship result = found;
-            return result;
+            return found;
         }
         
         /// <summary>
@@ -523,8 +510,7 @@ namespace genrap.ui.appLogic.metadataEditor {
                 mapping = mapping.setEntities(mapping.getEntities().put(entEditorState.getMapping()));
                 state = state.setMapping(mapping);
             }
-            genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState result = state;
-            return result;
+            return state;
         }
         
         public static genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogInput createEntityEditorInput(genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState state, string entityName) {
@@ -534,8 +520,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             genrap.ui.appLogic.metadataEditor.types.EntitySQLMapping entityMapping = MetadataEditorMainDialogHelper.find(entitiesMapping, entityName);
             // The edit dialog starts with all inputs valid, the first attribute selected when
             // there is one, and no removed attributes.
-            genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogInput result = genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogInput.createEdit(genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState.create(genrap.ui.appLogic.dialog.types.StringInput.createValid(entityName), genrap.ui.appLogic.dialog.types.StringInput.createValid(MetadataEditorMainDialogHelper.getMappingEntityName(entityMapping, entityName)), genrap.ui.appLogic.dialog.types.StringInput.createValid(MetadataEditorMainDialogHelper.getInputDriverName(entityMapping)), entityMapping, entity, MetadataEditorMainDialogHelper.tryGetFirstAttrName(entity), state.getMapping().getRels(), genrap.ui.appLogic.metadataEditor.types.RemovedAttrs.EMPTY));
-            return result;
+            return genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogInput.createEdit(genrap.ui.appLogic.metadataEditor.types.EntityEditorDialogState.create(genrap.ui.appLogic.dialog.types.StringInput.createValid(entityName), genrap.ui.appLogic.dialog.types.StringInput.createValid(MetadataEditorMainDialogHelper.getMappingEntityName(entityMapping, entityName)), genrap.ui.appLogic.dialog.types.StringInput.createValid(MetadataEditorMainDialogHelper.getInputDriverName(entityMapping)), entityMapping, entity, MetadataEditorMainDialogHelper.tryGetFirstAttrName(entity), state.getMapping().getRels(), genrap.ui.appLogic.metadataEditor.types.RemovedAttrs.EMPTY));
         }
         
         private static string getInputDriverName(genrap.ui.appLogic.metadataEditor.types.EntitySQLMapping entityMapping) {
@@ -592,15 +577,13 @@ namespace genrap.ui.appLogic.metadataEditor {
         public static genrap.ui.appLogic.metadataEditor.types.EntitySQLMapping find(genrap.ui.appLogic.metadataEditor.types.EntitiesSQLMapping entitiesMapping, string entityName) {
             genrap.ui.appLogic.metadataEditor.types.EntitySQLMapping found = entitiesMapping.tryGet(entityName);
             Err.errN(found);
-            genrap.ui.appLogic.metadataEditor.types.EntitySQLMapping result = found;
-            return result;
+            return found;
         }
         
         public static genrap.ui.appLogic.metadataEditor.types.Entity find(genrap.ui.appLogic.metadataEditor.types.EntityDefs entityDefs, string entityName) {
             genrap.ui.appLogic.metadataEditor.types.Entity found = entityDefs.tryGet(entityName);
             Err.errN(found);
-            genrap.ui.appLogic.metadataEditor.types.Entity result = found;
-            return result;
+            return found;
         }
         
         public static bool functionReturnsTable(genrap.odl.intf.types.erschema.Function fun) {
@@ -634,8 +617,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             // removing.
             state = MetadataEditorMainDialogHelper.updateReturnTableForFunction(state, resFun, er, sqlMapping, null);
             state = state.setSelectedFunRef(resFun.getFunRef());
-            genrap.ui.appLogic.metadataEditor.types.MetadataMainDialogState result = state;
-            return result;
+            return state;
         }
         
         public virtual object MemberwiseClone() {
@@ -654,8 +636,7 @@ namespace genrap.ui.appLogic.metadataEditor {
             /// </summary>
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
                 string name = com.ms.vjsharp.lang.VerifierFix.genCastToString(o);
-                genrap.ui.compLib.types.ListItem result = genrap.ui.compLib.types.ListItem.create(name, null, null, null);
-                return result;
+                return genrap.ui.compLib.types.ListItem.create(name, null, null, null);
             }
             
             public virtual object MemberwiseClone() {
@@ -671,8 +652,7 @@ namespace genrap.ui.appLogic.metadataEditor {
         public class RelListFilter : genrap.ui.compLib.@base.ListFilter {
             
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
-                genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(o), null, null, null);
-                return item;
+                return genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(o), null, null, null);
             }
             
             public virtual object MemberwiseClone() {
@@ -688,8 +668,7 @@ namespace genrap.ui.appLogic.metadataEditor {
         public class FunListFilter : genrap.ui.compLib.@base.ListFilter {
             
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
-                genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(o), null, null, null);
-                return item;
+                return genrap.ui.compLib.types.ListItem.create(com.ms.vjsharp.lang.VerifierFix.genCastToString(o), null, null, null);
             }
             
             public virtual object MemberwiseClone() {

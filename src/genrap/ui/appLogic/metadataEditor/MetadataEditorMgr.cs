@@ -58,14 +58,12 @@ namespace genrap.ui.appLogic.metadataEditor
 
         private ODDLSchema getODDLSchema()
         {
-            ODDLSchema docSchema = ((DocumentOption)docM.get()).getStore().getOddlValue().getSchema().getSchema();
-            return docSchema;
+            return ((DocumentOption)docM.get()).getStore().getOddlValue().getSchema().getSchema();
         }
 
         private UFSchema getUFSchema()
         {
-            UFSchema ufSchema = ((genrap.logic.intf.appliers.ExtLogic)logicM.get()).getUfs();
-            return ufSchema;
+            return ((genrap.logic.intf.appliers.ExtLogic)logicM.get()).getUfs();
         }
 
         /// <summary>
@@ -74,8 +72,7 @@ namespace genrap.ui.appLogic.metadataEditor
         /// </summary>
         private Model getODDLModel()
         {
-            Model oddlModel = new FilterModel(docM, new OddlSchemaFilter(this));
-            return oddlModel;
+            return new FilterModel(docM, new OddlSchemaFilter(this));
         }
 
         /// <summary>
@@ -150,8 +147,7 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual Object filter(Object o)
             {
                 DocumentOption docOption = (DocumentOption)o;
-                Object storeState = docOption.getStore().getServerState();
-                return storeState;
+                return docOption.getStore().getServerState();
             }
 
             public StoreStateFilter(MetadataEditorMgr owner)
@@ -172,8 +168,7 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual object filter(object o)
             {
                 DocumentOption docOption = (DocumentOption)o;
-                object oddlSchemaModel = docOption.getStore().getOddlValue().getSchema().getSchema();
-                return oddlSchemaModel;
+                return docOption.getStore().getOddlValue().getSchema().getSchema();
             }
 
             public OddlSchemaFilter(MetadataEditorMgr owner)

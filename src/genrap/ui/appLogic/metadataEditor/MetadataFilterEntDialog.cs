@@ -83,8 +83,7 @@ public class MetadataFilterEntDialog {
         Model titleM = (entFilterOrNull != null) ? dictionary.get
                 (TitleDictLabelKeys.getFilterEntEdit()) : dictionary.get
                 (TitleDictLabelKeys.getFilterEnt());
-        FilterEntResult result = dialog.doShow(titleM);
-        return result;
+        return dialog.doShow(titleM);
     }
     
     private MetadataFilterEntDialog(ParentComp pc,
@@ -258,8 +257,7 @@ public class MetadataFilterEntDialog {
                                  dictionary.get(LabelDictLabelKeys.getFilterEntFilter()),
                                  filterValidator, CharGraphicUnit.create(FILTER_EDIT_BOX_SIZE),
                                  TRUE_MODEL, ToStringFilterHelper.getFromAny(), content);
-        InputField res = fieldFilterExpr;
-        return res;
+        return fieldFilterExpr;
     }
     
     private void addFilterExprField(Panel panel) {
@@ -359,8 +357,7 @@ public class MetadataFilterEntDialog {
 
     private Invalid createInitInvalid(Model subject) {
         Model emptyM = DialogHelper.getEmpty(subject, dictionary);
-        Invalid inv = Invalid.create(((string)emptyM.get()), "");
-        return inv;
+        return Invalid.create(((string)emptyM.get()), "");
     }
     
     private FilterEntResult doShow(Model titleM) {
@@ -391,8 +388,7 @@ public class MetadataFilterEntDialog {
         string exprStr = MetadataFilterEntDialog.getAnything(
             (StringInput)filterExprGetter.get());
         ExtendedEnv env = (ExtendedEnv)envM.get();
-        ValueExpr res = helper.tryCheckExpr(exprStr, env);
-        return res;
+        return helper.tryCheckExpr(exprStr, env);
     }
     
     private FilterEntResult getResult() {
@@ -430,8 +426,7 @@ public class MetadataFilterEntDialog {
     }
     
     private bool isEdit() {
-        bool b = dbh;
-        return b;
+        return dbh;
     }
     
     /// <summary>
@@ -568,8 +563,7 @@ public class MetadataFilterEntDialog {
 
         public ListItem convert(object o) {
             EntityRef e = (EntityRef)o;
-            ListItem li = ListItem.create(dialog.ufnIntf.getEntityUFName(dialog.ufn, e), null, null, null);
-            return li;
+            return ListItem.create(dialog.ufnIntf.getEntityUFName(dialog.ufn, e), null, null, null);
         }
     }
 
@@ -580,8 +574,7 @@ public class MetadataFilterEntDialog {
     private class BaseNameOptionFilter : Filter {
         public object filter(object o) {
             EntityRef b = (EntityRef)o;
-            ObjectOption oo = ObjectOption.createValue(b);
-            return oo;
+            return ObjectOption.createValue(b);
         }
     }
 

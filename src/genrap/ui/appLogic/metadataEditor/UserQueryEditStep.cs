@@ -106,8 +106,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		private compLib.TextBoxHandle getQueryText()
 		{
-			compLib.TextBoxHandle queryText = this.cFactory.createRichTextBox(framework.types.RowGraphicUnit.create(7), fwtypes.CharGraphicUnit.create(50), querySM.getModel(), this.getQuerySetter(), appLogic.helpers.CompsHelper.MODEL_TRUE, null, true);
-			return queryText;
+			return this.cFactory.createRichTextBox(framework.types.RowGraphicUnit.create(7), fwtypes.CharGraphicUnit.create(50), querySM.getModel(), this.getQuerySetter(), appLogic.helpers.CompsHelper.MODEL_TRUE, null, true);
 		}
 
 		/// <summary>Создание основной панели</summary>
@@ -176,20 +175,17 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		private ocean.models.Model getCanEditDriverName()
 		{
-			ocean.models.Model res = new ocean.models.FilterModel(this.driverInfoSM.getModel(), new CanEditDriverNameFilter(this));
-			return res;
+			return new ocean.models.FilterModel(this.driverInfoSM.getModel(), new CanEditDriverNameFilter(this));
 		}
 
 		private ocean.common.ArgProc getNamedDriverNameSetter()
 		{
-			ocean.common.ArgProc res = new NamedDriverNameSetter(this);
-			return res;
+			return new NamedDriverNameSetter(this);
 		}
 
 		private ocean.models.Model getNamedDriverNameModel()
 		{
-			ocean.models.Model m = new ocean.models.FilterModel(driverNameSM.getModel(), new DriverNameFilter(this));
-			return m;
+			return new ocean.models.FilterModel(driverNameSM.getModel(), new DriverNameFilter(this));
 		}
 
 		private InputField createEntityDriverInput()
@@ -240,27 +236,23 @@ namespace genrap.ui.appLogic.metadataEditor
 			driverSet[0] = datatypes.SQLTableDriver.createDefault();
 			driverSet[1] = datatypes.SQLTableDriver.createNamed("");
 
-			ocean.models.Model model = new ocean.models.ConstModel(driverSet);
-			return model;
+			return new ocean.models.ConstModel(driverSet);
 		}
 
 		private compLib.ListFilter getEntityDriverConvertValueFilter()
 		{
-			compLib.ListFilter result = new EntityDriverListFilter(this);
-			return result;
+			return new EntityDriverListFilter(this);
 		}
 
 		private ocean.models.Model getQueryTextModel()
 		{
 			ocean.models.Filter f = new QueryTextFilter(this);
-			ocean.models.Model res = new ocean.models.FilterModel(querySM.getModel(), f);
-			return res;
+			return new ocean.models.FilterModel(querySM.getModel(), f);
 		}
 
 		private dialog.StringValidator getEmptyQueryNameValidator()
 		{
-			dialog.StringValidator empty_validator = new QueryNameValidator(this);
-			return empty_validator;
+			return new QueryNameValidator(this);
 		}
 
 		private compLib.Action getInsertParameterAction()
@@ -283,8 +275,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		/// </summary>
 		private ocean.models.Model getODBCEnabled()
 		{
-			ocean.models.Model res = new ocean.models.FilterModel(driverInfoSM.getModel(), new ODBCEnabledFilter(this));
-			return res;
+			return new ocean.models.FilterModel(driverInfoSM.getModel(), new ODBCEnabledFilter(this));
 		}
 
 		private string getQuery()
@@ -334,8 +325,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 		private ocean.common.ArgProc getQuerySetter()
 		{
-			ocean.common.ArgProc selfIntf = new QuerySetter(this);
-			return selfIntf;
+			return new QuerySetter(this);
 		}
 
 		private compLib.Action getInsertWhereAction()
@@ -432,38 +422,32 @@ namespace genrap.ui.appLogic.metadataEditor
 		/// </summary>
 		public virtual ocean.models.Model getNextEnabled()
 		{
-			ocean.models.Model nextEnabled = this.engine.getValidGetter();
-			return nextEnabled;
+			return this.engine.getValidGetter();
 		}
 
 		public virtual ocean.models.Model getPrevEnabled()
 		{
-			ocean.models.Model prevEnabled = new ocean.models.ConstModel(java.lang.Boolean.FALSE);
-			return prevEnabled;
+			return new ocean.models.ConstModel(java.lang.Boolean.FALSE);
 		}
 
 		public virtual ocean.models.Model getOkEnabled()
 		{
-			ocean.models.Model okEnabled = this.engine.getValidGetter();
-			return okEnabled;
+			return this.engine.getValidGetter();
 		}
 
 		public virtual framework.CompHandle getHeader()
 		{
-			framework.CompHandle header = this.engine.getHeaderPanel();
-			return header;
+			return this.engine.getHeaderPanel();
 		}
 
 		public virtual framework.CompHandle getContent()
 		{
-			framework.CompHandle content = this.engine.getContentPanel();
-			return content;
+			return this.engine.getContentPanel();
 		}
 
 		public virtual ocean.common.Proc tryGetInitialFocusTransfer()
 		{
-			ocean.common.Proc initialFocusTransfer = this.initialFocusTransfer;
-			return initialFocusTransfer;
+			return this.initialFocusTransfer;
 		}
 
 		/// <summary>
@@ -471,8 +455,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		/// </summary>
 		public virtual WizardStep tryGetAfterOk()
 		{
-			WizardStep afterOk = null;
-			return afterOk;
+			return null;
 		}
 
 		/// <summary>
@@ -488,8 +471,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		public virtual object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object o = base.MemberwiseClone();
-			return o;
+			return base.MemberwiseClone();
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -511,8 +493,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 			public virtual ValidationResult validate(object o)
 			{
-				ValidationResult validationResult = ValidationResult.createValid(o);
-				return validationResult;
+				return ValidationResult.createValid(o);
 			}
 
 			public AcceptAllValidator(UserQueryEditStep step)
@@ -525,8 +506,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -573,8 +553,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -625,8 +604,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -682,8 +660,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -740,8 +717,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -765,8 +741,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object filter(object o)
 			{
 				dialog.types.StringInput input = (dialog.types.StringInput) o;
-				object any = input;
-				return any;
+				return input;
 			}
 
 			public DriverNameFilter(UserQueryEditStep step)
@@ -779,8 +754,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -806,8 +780,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			/// </summary>
 			public virtual object filter(object o)
 			{
-				object boxed = compLib.ObjectOption.createValue((datatypes.SQLTableDriver)o);
-				return boxed;
+				return compLib.ObjectOption.createValue((datatypes.SQLTableDriver)o);
 			}
 
 			public DriverToOptionFilter(UserQueryEditStep step)
@@ -820,8 +793,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -902,8 +874,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -959,8 +930,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -1011,8 +981,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -1057,8 +1026,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 			public virtual ValidationResult validate(object o)
 			{
-				ValidationResult result = this.validateStr(com.ms.vjsharp.lang.VerifierFix.genCastToString(o));
-				return result;
+				return this.validateStr(com.ms.vjsharp.lang.VerifierFix.genCastToString(o));
 			}
 
 			public QueryNameValidator(UserQueryEditStep step)
@@ -1071,8 +1039,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -1102,8 +1069,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public new object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -1153,8 +1119,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -1184,8 +1149,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public new object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -1258,8 +1222,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -1282,8 +1245,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 			public virtual object filter(object o)
 			{
-				object result = new java.lang.Boolean(UserQueryUtil.getODBCEditMode((datatypes.SQLTableDriver) o));
-				return result;
+				return new java.lang.Boolean(UserQueryUtil.getODBCEditMode((datatypes.SQLTableDriver) o));
 			}
 
 			public ODBCEnabledFilter(UserQueryEditStep step)
@@ -1296,8 +1258,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -1339,8 +1300,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -1370,8 +1330,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public new object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -1412,8 +1371,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object o = base.MemberwiseClone();
-				return o;
+				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]

@@ -84,8 +84,7 @@ namespace genrap.ui.appLogic.metadataEditor
 				ExprTextIntf exprTextFunc, FunctionArgsDialog fArgsDialog, ErrorDialog errorDialog) {
 
 			UserQueryEditorDialog d = new UserQueryEditorDialog(parentComp, cFactory, dictionary, dataSource, checker, stateM, metaInfo, editMode, exprTextFunc, fArgsDialog, errorDialog);
-			MetadataInfo mi = d.tryShow(metaInfo, editMode);
-			return mi;
+			return d.tryShow(metaInfo, editMode);
 		}
 		
 		//-------------------------------------
@@ -121,8 +120,7 @@ namespace genrap.ui.appLogic.metadataEditor
 		}
 		
 		private string getQuery() {
-			string queryStr = (string)querySM.get();
-			return queryStr;
+			return (string)querySM.get();
 		}
 	}
 }

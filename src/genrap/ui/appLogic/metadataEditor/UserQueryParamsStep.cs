@@ -111,8 +111,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
         private Model getTitle()
         {
-            Model title = dictionary.get(TitleDictLabelKeys.getUserQueryParams());
-            return title;
+            return dictionary.get(TitleDictLabelKeys.getUserQueryParams());
         }
 
         private void fillMainPanel(Panel contentPanel)
@@ -149,8 +148,7 @@ namespace genrap.ui.appLogic.metadataEditor
             lowerPanel.add(datatypePanel.getHandle(), ImmOption.createNone());
             paramsPanel.add(lowerPanel.getHandle(), ImmOption.createNone());
             paramsPanel.add(This.cFactory.createCheckBox(This.getRetrieveOnNextAction(), CompsHelper.EMPTY_PROC), ImmOption.createNone());
-            Panel panel6 = paramsPanel;
-            return panel6;
+            return paramsPanel;
         }
 
         private Action getRetrieveOnNextAction()
@@ -159,8 +157,7 @@ namespace genrap.ui.appLogic.metadataEditor
             Filter filter = new RetrieveOnNextFilter(this);
             // The checkbox is always enabled. Its checked state is read from retrieveOnNextSM
             // through RetrieveOnNextFilter, and clicking flips that same model.
-            Action result = new Action(run, ImageOption.createNone(), Shortcut.createNone(), dictionary.get(OtherlabelDictLabelKeys.getUserQueryRetrieveOnNext()), CompsHelper.MODEL_TRUE, new FilterModel(retrieveOnNextSM.getModel(), filter));
-            return result;
+            return new Action(run, ImageOption.createNone(), Shortcut.createNone(), dictionary.get(OtherlabelDictLabelKeys.getUserQueryRetrieveOnNext()), CompsHelper.MODEL_TRUE, new FilterModel(retrieveOnNextSM.getModel(), filter));
         }
 
         [JavaInterfaces("1;ocean/common/Proc;")]
@@ -197,14 +194,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
         [JavaInterfaces("1;ocean/models/Filter;")]
@@ -243,14 +238,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
         /// <summary>
@@ -273,8 +266,7 @@ namespace genrap.ui.appLogic.metadataEditor
             // The selection is pointed at the new column object so the list keeps the edited row
             // highlighted. getIdx matches by name, so the index stays the same.
             this.selectedSM.set(ObjectOption.createValue(col));
-            SPResultCol result = col;
-            return result;
+            return col;
         }
 
         private void updateSelectedIdx()
@@ -315,14 +307,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -336,8 +326,7 @@ namespace genrap.ui.appLogic.metadataEditor
 			private UserQueryParamsStep outer;
             public virtual ListItem convert(System.Object o)
             {
-                ListItem item = ListItem.create(TypeHelper.getDataTypeName((DataType)o, outer.dictionary), null, null, null);
-                return item;
+                return ListItem.create(TypeHelper.getDataTypeName((DataType)o, outer.dictionary), null, null, null);
             }
             public DatatypeListFilter(UserQueryParamsStep outer)
             {
@@ -352,14 +341,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
         [JavaInterfaces("1;ocean/models/Filter;")]
@@ -383,8 +370,7 @@ namespace genrap.ui.appLogic.metadataEditor
                 {
                     isSelected = 1;
                 }
-                System.Object result = new java.lang.Boolean(isSelected != 0);
-                return result;
+                return new java.lang.Boolean(isSelected != 0);
             }
             public SelectedEnabledFilter(UserQueryParamsStep outer)
             {
@@ -399,14 +385,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
         private ListAction getDatatypeListAction()
@@ -414,15 +398,13 @@ namespace genrap.ui.appLogic.metadataEditor
             UserQueryParamsStep This = this;
             ArgProc run = new DatatypeSelectedProc(This);
             ListFilter filter = new DatatypeListFilter(This);
-            ListAction result = new ListAction(run, This.getSelectedEnabled(), This.selectedDatatypeSM.getModel(), This.getDatatypesModel(), filter);
-            return result;
+            return new ListAction(run, This.getSelectedEnabled(), This.selectedDatatypeSM.getModel(), This.getDatatypesModel(), filter);
         }
 
         private Model getSelectedEnabled()
         {
             Filter procedure = new SelectedEnabledFilter(this);
-            Model result = new FilterModel(selectedIdxSM.getModel(), procedure);
-            return result;
+            return new FilterModel(selectedIdxSM.getModel(), procedure);
         }
 
         /// <summary>
@@ -472,16 +454,14 @@ namespace genrap.ui.appLogic.metadataEditor
             // These three entries and their order are what the combo offers: text, number, date. A
             // parameter whose type is not among them can still be shown in the list.
             DataType[] datatypes = new DataType[3] {DataType.createString(), DataType.createDecimal(), DataType.createDatetime()};
-            Model datatypesM = new ConstModel(datatypes);
-            return datatypesM;
+            return new ConstModel(datatypes);
         }
 
         private CompHandle createUpButton(Proc listFocus)
         {
             UserQueryParamsStep This = this;
             Proc run = new MoveUpProc(This);
-            CompHandle up = This.createButton(run, This.dictionary.get(ButtonDictLabelKeys.getSelectedFieldUp()), This.getUpEnabled(), ImageHelper.getImage(IconsFunc.DOWN), listFocus);
-            return up;
+            return This.createButton(run, This.dictionary.get(ButtonDictLabelKeys.getSelectedFieldUp()), This.getUpEnabled(), ImageHelper.getImage(IconsFunc.DOWN), listFocus);
         }
 
         [JavaInterfaces("1;ocean/common/Proc;")]
@@ -524,14 +504,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -539,15 +517,13 @@ namespace genrap.ui.appLogic.metadataEditor
         {
             UserQueryParamsStep This = this;
             Action action = new Action(handler, img, Shortcut.createNone(), label, enabled, null);
-            CompHandle button = This.cFactory.createButton(action, focusTransfer);
-            return button;
+            return This.cFactory.createButton(action, focusTransfer);
         }
 
         private Model getUpEnabled()
         {
             Filter filter = new UpEnabledFilter(this);
-            Model model = new FilterModel(selectedIdxSM.getModel(), filter);
-            return model;
+            return new FilterModel(selectedIdxSM.getModel(), filter);
         }
 
         [JavaInterfaces("1;ocean/models/Filter;")]
@@ -562,8 +538,7 @@ namespace genrap.ui.appLogic.metadataEditor
             {
                 // Up is enabled only for index 1 and above. Row 0 and no selection (-1) leave it
                 // disabled.
-                System.Object enabled = new java.lang.Boolean(((java.lang.Integer)o).intValue() > 0);
-                return enabled;
+                return new java.lang.Boolean(((java.lang.Integer)o).intValue() > 0);
             }
             public UpEnabledFilter(UserQueryParamsStep outer)
             {
@@ -578,14 +553,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -593,8 +566,7 @@ namespace genrap.ui.appLogic.metadataEditor
         {
             UserQueryParamsStep This = this;
             Proc run = new MoveDownProc(This);
-            CompHandle down = This.createButton(run, This.dictionary.get(ButtonDictLabelKeys.getSelectedFieldDown()), This.getDownEnabled(), ImageHelper.getImage(IconsFunc.UP), listFocus);
-            return down;
+            return This.createButton(run, This.dictionary.get(ButtonDictLabelKeys.getSelectedFieldDown()), This.getDownEnabled(), ImageHelper.getImage(IconsFunc.UP), listFocus);
         }
 
         [JavaFlags(32)]
@@ -635,14 +607,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -661,14 +631,12 @@ namespace genrap.ui.appLogic.metadataEditor
             // together.
             This.disposer.add(This.selectedIdxSM.getModel().addListener(proc));
             This.disposer.add(This.parametersSM.getModel().addListener(proc));
-            Model downEnabled = downEnabledSM.getModel();
-            return downEnabled;
+            return downEnabledSM.getModel();
         }
 
         private Proc updateDownEnabledProc(SimpleModel downEnabledSM)
         {
-            Proc proc = new DownEnabledUpdater(this, downEnabledSM);
-            return proc;
+            return new DownEnabledUpdater(this, downEnabledSM);
         }
 
         [JavaInterfaces("1;ocean/common/Proc;")]
@@ -699,14 +667,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -737,8 +703,7 @@ namespace genrap.ui.appLogic.metadataEditor
             // The list is always enabled. Its items are the parameter array converted to a plain
             // object array by ParamsArrayFilter, and each element is then labelled by
             // ParamListFilter.
-            ListAction result = new ListAction(run, CompsHelper.MODEL_TRUE, selectedSM.getModel(), new FilterModel(parametersSM.getModel(), procedure), filter);
-            return result;
+            return new ListAction(run, CompsHelper.MODEL_TRUE, selectedSM.getModel(), new FilterModel(parametersSM.getModel(), procedure), filter);
         }
         [JavaInterfaces("1;genrap/ui/compLib/base/ListFilter;")]
         [JavaFlags(32)]
@@ -770,14 +735,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
         [JavaFlags(32)]
@@ -791,8 +754,7 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object filter(System.Object o)
             {
                 SPResultColArray cols = (SPResultColArray)o;
-                System.Object result = getAll(cols);
-                return result;
+                return getAll(cols);
             }
             public ParamsArrayFilter(UserQueryParamsStep outer)
             {
@@ -807,14 +769,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
         [JavaFlags(32)]
@@ -844,14 +804,12 @@ namespace genrap.ui.appLogic.metadataEditor
             public virtual System.Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                System.Object local = base.MemberwiseClone();
-                return local;
+                return base.MemberwiseClone();
             }
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string local = ObjectImpl.jloToString(this);
-                return local;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -894,8 +852,7 @@ namespace genrap.ui.appLogic.metadataEditor
             {
                 colls[i] = colArr.get(i);
             }
-            System.Object result = colls;
-            return result;
+            return colls;
         }
         /// <summary>
         /// The neighbouring steps receive the same shared models, so parameter order, types and the
@@ -904,51 +861,43 @@ namespace genrap.ui.appLogic.metadataEditor
         /// </summary>
         public virtual WizardStep getNext()
         {
-            WizardStep next = new UserQueryColumnsStep(parentComp, cFactory, dictionary, dataSource, checker, stateM, parametersSM, resultSM, retrieveOnNextSM, driverInfoSM, querySM, queryNameSM, editMode, exprTextFunc, fArgsDialog, errorDialog);
-            return next;
+            return new UserQueryColumnsStep(parentComp, cFactory, dictionary, dataSource, checker, stateM, parametersSM, resultSM, retrieveOnNextSM, driverInfoSM, querySM, queryNameSM, editMode, exprTextFunc, fArgsDialog, errorDialog);
         }
 
         public virtual WizardStep getPrev()
         {
-            WizardStep prev = new UserQueryEditStep(parentComp, cFactory, dictionary, dataSource, checker, stateM, driverInfoSM, querySM, queryNameSM, parametersSM, resultSM, retrieveOnNextSM, editMode, exprTextFunc, fArgsDialog, errorDialog);
-            return prev;
+            return new UserQueryEditStep(parentComp, cFactory, dictionary, dataSource, checker, stateM, driverInfoSM, querySM, queryNameSM, parametersSM, resultSM, retrieveOnNextSM, editMode, exprTextFunc, fArgsDialog, errorDialog);
         }
 
         public virtual Model getNextEnabled()
         {
             // Next is always allowed; this step sets no condition on moving forward.
-            Model nextEnabled = new ConstModel(java.lang.Boolean.TRUE);
-            return nextEnabled;
+            return new ConstModel(java.lang.Boolean.TRUE);
         }
 
         public virtual Model getPrevEnabled()
         {
-            Model prevEnabled = CompsHelper.MODEL_TRUE;
-            return prevEnabled;
+            return CompsHelper.MODEL_TRUE;
         }
 
         public virtual Model getOkEnabled()
         {
-            Model okEnabled = engine.getValidGetter();
-            return okEnabled;
+            return engine.getValidGetter();
         }
 
         public virtual CompHandle getHeader()
         {
-            CompHandle headerHandle = engine.getHeaderPanel();
-            return headerHandle;
+            return engine.getHeaderPanel();
         }
 
         public virtual CompHandle getContent()
         {
-            CompHandle contentHandle = engine.getContentPanel();
-            return contentHandle;
+            return engine.getContentPanel();
         }
 
         public virtual Proc tryGetInitialFocusTransfer()
         {
-            Proc proc = initialFocusTransfer;
-            return proc;
+            return initialFocusTransfer;
         }
 
         /// <summary>
@@ -956,8 +905,7 @@ namespace genrap.ui.appLogic.metadataEditor
         /// </summary>
         public virtual WizardStep tryGetAfterOk()
         {
-            WizardStep outNext = null;
-            return outNext;
+            return null;
         }
 
         public virtual void dispose()
@@ -970,15 +918,13 @@ namespace genrap.ui.appLogic.metadataEditor
         public virtual System.Object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            System.Object local = base.MemberwiseClone();
-            return local;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string local = ObjectImpl.jloToString(this);
-            return local;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

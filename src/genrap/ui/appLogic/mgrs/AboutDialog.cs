@@ -153,8 +153,7 @@ namespace genrap.ui.appLogic.mgrs
 		{
 			public virtual bool close()
 			{
-				bool result = true;
-				return result;
+				return true;
 			}
 		}
 

@@ -43,8 +43,7 @@ namespace genrap.ui.appLogic.mgrs
 		}
 
 		private Proc doShowAboutProc() {
-			Proc result = new ShowAboutProc(this);
-			return result;
+			return new ShowAboutProc(this);
 		}
 
 		private void show() {

@@ -94,16 +94,14 @@ namespace genrap.ui.appLogic.mgrs
 			// CloneNotSupportedException, no copy is made. The copy itself is shallow, so a clone
 			// shares logicMM and the same command instances with the original.
 			com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
-			System.Object jloCloned = base.MemberwiseClone();
-			return jloCloned;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
 			// Keeps the Java-style textual form of the object rather than the default .NET one.
-			System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
-			return text;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
 		}
 		
 		/// <summary>
@@ -147,14 +145,12 @@ namespace genrap.ui.appLogic.mgrs
 				// A clone keeps the same owner reference, so it still drives the same
 				// AdvActionMgr.
 				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
-				System.Object jloCloned = base.MemberwiseClone();
-				return jloCloned;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -183,14 +179,12 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual new System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
-				System.Object jloCloned = base.MemberwiseClone();
-				return jloCloned;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -219,14 +213,12 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual new System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
-				System.Object jloCloned = base.MemberwiseClone();
-				return jloCloned;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -255,14 +247,12 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual new System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
-				System.Object jloCloned = base.MemberwiseClone();
-				return jloCloned;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -291,14 +281,12 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual new System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
-				System.Object jloCloned = base.MemberwiseClone();
-				return jloCloned;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -327,14 +315,12 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual new System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
-				System.Object jloCloned = base.MemberwiseClone();
-				return jloCloned;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -367,14 +353,12 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual new System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object) this);
-				System.Object jloCloned = base.MemberwiseClone();
-				return jloCloned;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 	}

@@ -137,8 +137,7 @@ namespace genrap.ui.appLogic.mgrs {
             }
             
             public virtual object filter(object o) {
-                object isDatetimeType = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((genrap.ui.appLogic.mgrs.types.Enabled)o).getActions().getIsDatetimeType());
-                return isDatetimeType;
+                return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((genrap.ui.appLogic.mgrs.types.Enabled)o).getActions().getIsDatetimeType());
             }
         }
         
@@ -150,8 +149,7 @@ namespace genrap.ui.appLogic.mgrs {
             }
             
             public virtual object filter(object o) {
-                object isNumberType = genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((genrap.ui.appLogic.mgrs.types.Enabled)o).getActions().getIsNumberType());
-                return isNumberType;
+                return genrap.ui.appLogic.helpers.BoolOptionHelper.asBoolean(((genrap.ui.appLogic.mgrs.types.Enabled)o).getActions().getIsNumberType());
             }
         }
         
@@ -369,8 +367,7 @@ namespace genrap.ui.appLogic.mgrs {
         /// new one is created on every call.
         /// </summary>
         private static genrap.odl.intf.types.query.ExtendedEnv mkEmptyEnv() {
-            genrap.odl.intf.types.query.ExtendedEnv env = genrap.odl.intf.types.query.ExtendedEnv.create(genrap.odl.intf.types.query.QueryEnv.create(genrap.odl.intf.types.query.EnvStack.EMPTY, genrap.odl.intf.types.query.RSQueryParams.EMPTY, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY), genrap.odl.intf.types.query.ExprDict.EMPTY);
-            return env;
+            return genrap.odl.intf.types.query.ExtendedEnv.create(genrap.odl.intf.types.query.QueryEnv.create(genrap.odl.intf.types.query.EnvStack.EMPTY, genrap.odl.intf.types.query.RSQueryParams.EMPTY, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY), genrap.odl.intf.types.query.ExprDict.EMPTY);
         }
         
         /// <summary>

@@ -37,8 +37,7 @@ public class AnchorMgr{
     }
 
     private ocean.common.Proc doCreateAnchorProc() {
-        ocean.common.Proc proc = new AnchorMgr.CreateAnchorProc(this);
-        return proc;
+        return new AnchorMgr.CreateAnchorProc(this);
     }
 
         [com.ms.vjsharp.cor.JavaFlags(32)]
@@ -73,19 +72,16 @@ public virtual void run() {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object obj = base.MemberwiseClone();
-            return obj;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string str = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return str;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
     private ocean.common.Proc doEditAnchorProc() {
-        ocean.common.Proc proc = new AnchorMgr.EditAnchorProc(this);
-        return proc;
+        return new AnchorMgr.EditAnchorProc(this);
     }
         [com.ms.vjsharp.cor.JavaFlags(32)]
         [com.ms.vjsharp.cor.JavaInterfaces("1;ocean/common/Proc;")]
@@ -122,14 +118,12 @@ public virtual void run() {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object obj = base.MemberwiseClone();
-            return obj;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string str = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return str;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
     /// <summary>
@@ -207,14 +201,12 @@ public virtual void run() {
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public virtual object MemberwiseClone() {
         com.ms.vjsharp.lang.ObjectImpl.clone(this);
-        object obj = base.MemberwiseClone();
-        return obj;
+        return base.MemberwiseClone();
     }
 
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override string ToString() {
-        string str = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-        return str;
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
     }
 
         [com.ms.vjsharp.cor.JavaFlags(32)]
@@ -244,14 +236,12 @@ public virtual bool compare(object o1, object o2) {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object obj = base.MemberwiseClone();
-                return obj;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string str = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return str;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         [com.ms.vjsharp.cor.JavaFlags(32)]
@@ -286,14 +276,12 @@ public virtual void run(object o) {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object obj = base.MemberwiseClone();
-            return obj;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string str = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return str;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
         [com.ms.vjsharp.cor.JavaFlags(32)]
@@ -309,8 +297,7 @@ public virtual void run(object o) {
 /// Projects AnchorInputs down to its StringInput name for the single input field.
 /// </summary>
 public virtual object filter(object o) {
-            object name = ((AnchorInputs) o).getName();
-            return name;
+            return ((AnchorInputs) o).getName();
         }
 
         public NameFilter(AnchorMgr a){
@@ -324,14 +311,12 @@ public virtual object filter(object o) {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object obj = base.MemberwiseClone();
-            return obj;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string str = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return str;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

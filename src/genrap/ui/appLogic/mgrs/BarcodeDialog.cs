@@ -214,8 +214,7 @@ public class BarcodeDialog {
 
 
     // InputField that contains the control
-    InputField exprInput = InputField.createStrWithNeighbour(propagateM3, stringSetter, dictionary.get(LabelDictLabelKeys.getBarcodeExpressionSubject()), validExprString, CharGraphicUnit.create(fieldWidth), enabled, ToStringFilterHelper.getFromAny(), content, createExprNeighbour(propagateM3, stringSetter));
-    return exprInput;
+    return InputField.createStrWithNeighbour(propagateM3, stringSetter, dictionary.get(LabelDictLabelKeys.getBarcodeExpressionSubject()), validExprString, CharGraphicUnit.create(fieldWidth), enabled, ToStringFilterHelper.getFromAny(), content, createExprNeighbour(propagateM3, stringSetter));
   }
 
 
@@ -249,8 +248,7 @@ public class BarcodeDialog {
 	CompHandle b = mkExprCreatorButton(exprGetter, exprSetter);
 	CompsHelper.addToPanel(exprNeighbourPanel, b);
 
-    CompHandle result = exprNeighbourPanel.getHandle();
-    return result;
+    return exprNeighbourPanel.getHandle();
   }
   
   private CompHandle mkExprCreatorButton(ocean.models.Model exprModel, ArgProc exprSetter)  {
@@ -270,13 +268,11 @@ public class BarcodeDialog {
     ocean.common.Proc handler = new ExprCreatorHandler(this, label, eMM, retType);
     genrap.ui.compLib.@base.Action act = new genrap.ui.compLib.@base.Action(handler, action.image, action.shortcut, action.label, action.enabled, action.selectedOrNull);
     CompHandle r = cFactory.createToolbarButton(act, CompsHelper.EMPTY_PROC);
-    CompHandle r_ = r;
-    return r_;
+    return r;
   }
   
   private ExpressionCreatorIntf getExprCreator(ExpressionCreatorFactory ecFactory) {
-	ExpressionCreatorIntf retVal = ecFactory.create(ufsConfM);
-	return retVal;
+	return ecFactory.create(ufsConfM);
   }
   
   private ExpressionCreatorReturnType convertType(DataType paramType) {
@@ -325,8 +321,7 @@ public class BarcodeDialog {
     InputField.Array r = InputField.Array.EMPTY;
     r = r.add(widthInput);
     r = r.add(heightInput);
-    InputField.Array r_ = r;
-    return r_;
+    return r;
     
   }
   
@@ -337,8 +332,7 @@ public class BarcodeDialog {
     // The drop-down's entries come from createTypesModel in BarcodeTypes order: EAN-8, then
     // EAN-13.
     InputField r = InputField.createDropDown(getTypeGetterCombo(), getTypeSetterCombo(), dictionary.get(LabelDictLabelKeys.getBarcodeTypeHeader()), CharGraphicUnit.create(0), enabled, toStringF, createTypesModel());
-    InputField r_ = r;
-    return r_;
+    return r;
   }
 
   private ocean.models.Model createTypesModel()  {
@@ -346,13 +340,11 @@ public class BarcodeDialog {
     for (int i = 0; i < this.types.size(); i++) {
       all[i] = this.types.get(i);
     }
-    ocean.models.Model r = new ConstModel(all);
-    return r;
+    return new ConstModel(all);
   }
 
   private ArgProc getTypeSetterCombo()  {
-    ocean.common.ArgProc h = new TypeComboSetter(this);
-    return h;
+    return new TypeComboSetter(this);
   }
   
   
@@ -416,8 +408,7 @@ public class BarcodeDialog {
   // CLASS HELPERS
   // GLUE
   private ArgProc getTypeSetter()  {
-    ocean.common.ArgProc h = new TypeSetter(this);
-    return h;
+    return new TypeSetter(this);
   }
   
   // CLASS HELPERS
@@ -437,15 +428,13 @@ public class BarcodeDialog {
     // dialog therefore compares equal to it and returns no result, while any entered expression
     // makes it count as changed.
     BarcodeDialog bcd = new BarcodeDialog(pc, cFactory, iFactory, ecFactory, dictionary, barcode, barcode.setExpr(""), focusTransfer, titleM, configMM, ufsConfM, userColorsM);
-    RSBarcodeResult r = bcd.show();
-    return r;
+    return bcd.show();
   }
   
   public static RSBarcodeResult showEdit(ParentComp pc, CompsFactory cFactory, ImageReader iFactory, ExpressionCreatorFactory ecFactory, Dictionary dictionary, BarcodeDesc barcode, ocean.common.Proc focusTransfer, ocean.models.Model titleM, ConfigCmd.MMIntf configMM, ocean.models.Model ufsConfM, ocean.models.Model userColorsM)  {
     // In edit mode the original is the barcode itself, so OK without edits returns no result.
     BarcodeDialog bcd = new BarcodeDialog(pc, cFactory, iFactory, ecFactory, dictionary, barcode, barcode, focusTransfer, titleM, configMM, ufsConfM, userColorsM);
-    RSBarcodeResult r = bcd.show();
-    return r;
+    return bcd.show();
   }
   // any ok/cancel logic should be here
   private RSBarcodeResult show()  {
@@ -582,20 +571,17 @@ public class BarcodeDialog {
   return cc;
   }
   private ocean.models.Model getUserColorsModel() {
-      ocean.models.Model r = new FilterModel(userColorsM, new UserColorsFilter(this));
-      return r;
+      return new FilterModel(userColorsM, new UserColorsFilter(this));
   }
   
   // model of selected color
   private ocean.models.Model getFGColorSelectionModel() {
       ocean.models.Model getFGColor = new FilterModel(barcodeSM.getModel(), new FgColorFilter(this));
-      ocean.models.Model r = getFGColor;
-      return r;
+      return getFGColor;
   }
   
   private ocean.common.ArgProc doFGColorChangedProc() {
-      ocean.common.ArgProc r = new FgColorChangedProc(this);
-      return r;
+      return new FgColorChangedProc(this);
   }
   
   
@@ -674,8 +660,7 @@ public class BarcodeDialog {
 
     public virtual ValidationResult validate( object o ) {
       // Calls ToString on the object without a null check, so a null value throws.
-      ValidationResult r = validateStr(o.ToString());
-      return r;
+      return validateStr(o.ToString());
     }
   }
 
@@ -683,8 +668,7 @@ public class BarcodeDialog {
   public class InputToStringFilter : ocean.models.Filter
   { 
     public virtual object filter(object o)  {
-      object r = InputHelper.getAnything((StringInput)o);
-      return r;
+      return InputHelper.getAnything((StringInput)o);
     }
 
     public InputToStringFilter() {
@@ -694,8 +678,7 @@ public class BarcodeDialog {
   public class ExprInputsComparator : ocean.common.EqualsComparator
   { 
     public virtual bool compare( object o1, object o2 ) {
-      bool r = ((BarcodeInputs)o1).eq((BarcodeInputs)o2);
-      return r;
+      return ((BarcodeInputs)o1).eq((BarcodeInputs)o2);
     }
 
     public ExprInputsComparator( BarcodeDialog outer ) {
@@ -722,8 +705,7 @@ public class BarcodeDialog {
   public class ExprFilter : ocean.models.Filter
   { 
     public virtual object filter(object o)  {
-      object c = ((BarcodeInputs)o).getExpr();
-      return c;
+      return ((BarcodeInputs)o).getExpr();
     }
 
     public ExprFilter(BarcodeDialog outer) {
@@ -743,8 +725,7 @@ public class BarcodeDialog {
     }
 
     public virtual ValidationResult validate(object o)  {
-      ValidationResult r = validateStr(o.ToString());
-      return r;
+      return validateStr(o.ToString());
     }
 
     public ExprValidator(BarcodeDialog outer) {
@@ -795,8 +776,7 @@ public class BarcodeDialog {
   public class DimInputsComparator : ocean.common.EqualsComparator
   { 
     public virtual bool compare(object o1, object o2) {
-      bool r = ((BarcodeInputs)o1).eq((BarcodeInputs)o2);
-      return r;
+      return ((BarcodeInputs)o1).eq((BarcodeInputs)o2);
     }
 
     public DimInputsComparator( BarcodeDialog outer ) {
@@ -822,8 +802,7 @@ public class BarcodeDialog {
   public class WidthFilter : ocean.models.Filter
   { 
     public virtual object filter(object o)  {
-      object c = ((BarcodeInputs)o).getWidth();
-      return c;
+      return ((BarcodeInputs)o).getWidth();
     }
 
     public WidthFilter(BarcodeDialog outer) {
@@ -849,8 +828,7 @@ public class BarcodeDialog {
   public class HeightFilter : ocean.models.Filter
   { 
     public virtual object filter(object o) {
-      object r = ((BarcodeInputs)o).getHeight();
-      return r;
+      return ((BarcodeInputs)o).getHeight();
     }
 
     public HeightFilter( BarcodeDialog outer ) {
@@ -862,14 +840,12 @@ public class BarcodeDialog {
     private readonly BarcodeDialog outer;
 
     public virtual ListItem convert(object o) {
-      ListItem r = ListItem.create(makeString(o), (string) null, (string) null, (java.lang.Integer) null);
-      return r;
+      return ListItem.create(makeString(o), (string) null, (string) null, (java.lang.Integer) null);
     }
 
     public virtual string makeString(object o)  {
       RSBarcodeType type = (RSBarcodeType) o;
-      string s = outer.getTypeName(type);
-      return s;
+      return outer.getTypeName(type);
     }
 
     public TypeToStringFilter( BarcodeDialog outer ) {
@@ -962,8 +938,7 @@ public class BarcodeDialog {
   { 
     public virtual object filter(object o)  {
       genrap.logic.intf.types.RGBColors colors = (genrap.logic.intf.types.RGBColors)o;
-      object r = ColorHelper.convertUserColor(colors);
-      return r;
+      return ColorHelper.convertUserColor(colors);
     }
 
     public UserColorsFilter(BarcodeDialog outer) {

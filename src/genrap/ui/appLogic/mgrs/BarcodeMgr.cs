@@ -165,20 +165,17 @@ namespace genrap.ui.appLogic.mgrs
         
         private  ocean.common.Proc doCreateBarcodeProc()
         {
-            ocean.common.Proc a = new BarcodeMgr.CreateBarcodeProc(this);
-            return a;
+            return new BarcodeMgr.CreateBarcodeProc(this);
         }
         
         private  ocean.common.Proc doEditBarcodeProc()
         {
-            ocean.common.Proc a = new BarcodeMgr.EditBarcodeProc(this);
-            return a;
+            return new BarcodeMgr.EditBarcodeProc(this);
         }
         
         private  ocean.common.Proc doChangeBarcodeIntoExpr()
         {
-            ocean.common.Proc a = new BarcodeMgr.ChangeBarcodeIntoExprProc(this);
-            return a;
+            return new BarcodeMgr.ChangeBarcodeIntoExprProc(this);
         }
     }
     

@@ -189,16 +189,14 @@ namespace genrap.ui.appLogic.mgrs
 			string colorHelper = ColorHelper.toString(RGB.create(0, 0, 0));
 			ReportColor blackColor = ReportColor.createColor(colorHelper);
 			BorderLine borderLine = BorderLine.create(borderLineStyle, borderThickness, blackColor);
-			BdStyle bdStyle = BdStyle.create(borderLine, borderLine, borderLine, borderLine, borderLine, borderLine, borderLine, null);
-			return bdStyle;
+			return BdStyle.create(borderLine, borderLine, borderLine, borderLine, borderLine, borderLine, borderLine, null);
 		}
 
 
 		//Informuje, czy obiekt dodaje do obramowania grubość obramowania (pt)
 		public static BoolOption createInitAddBorderThickness()
 		{
-			BoolOption none = BoolOption.createNone();
-			return none;
+			return BoolOption.createNone();
 		}
 
 
@@ -566,8 +564,7 @@ namespace genrap.ui.appLogic.mgrs
 				s += "  ";
 			}
 			s = s + " " + l.getUnit();
-			string result = s;
-			return result;
+			return s;
 		}
 
 
@@ -595,8 +592,7 @@ namespace genrap.ui.appLogic.mgrs
 		private static Length getThicknessFromModel(BdStyle style)
 		{
 			BorderLine borderLine = style.getBdLine();
-			Length thickness = borderLine.getThickness();
-			return thickness;
+			return borderLine.getThickness();
 		}
 
 
@@ -606,8 +602,7 @@ namespace genrap.ui.appLogic.mgrs
 		private static BoolOption getAddBorderThickness(BdStyle style)
 		{
 			java.lang.Boolean addBorderThickness = style.tryGetAddBorderThickness();
-			BoolOption option = BoolOptionHelper.getOption(addBorderThickness);
-			return option;
+			return BoolOptionHelper.getOption(addBorderThickness);
 		}
 
 
@@ -617,8 +612,7 @@ namespace genrap.ui.appLogic.mgrs
 		private static Color getColorFromModel(BdStyle style, bool realTransparent)
 		{
 			ReportColor reportColor = style.getBdLine().getColor();
-			Color color = BorderMgr.convertColor(reportColor, realTransparent);
-			return color;
+			return BorderMgr.convertColor(reportColor, realTransparent);
 		}
 
 

@@ -123,14 +123,12 @@ namespace genrap.ui.appLogic.mgrs {
         }
 
         private static CompHandle createButton(CompsFactory cFactory, Action action) {
-            CompHandle createToolbarButton = cFactory.createToolbarButton(action, EMPTY_PROC);
-            return createToolbarButton;
+            return cFactory.createToolbarButton(action, EMPTY_PROC);
         }
 
         /** tworzy etykiete z napisem **/
         private static CompHandle createTextLabel(CompsFactory cFactory, Model textM) {
-            CompHandle label = cFactory.createTextLabel(textM);
-            return label;
+            return cFactory.createTextLabel(textM);
         }
 
         private static void addPtoP(Panel source, GridLocation loc, Panel destination) {
@@ -153,8 +151,7 @@ namespace genrap.ui.appLogic.mgrs {
         public static BorderModify tryShow(ParentComp pc, CompsFactory cFactory, BrireRelmpsFactory gFactory, ErrorDialog errDialog, BorderModify mod, BdStyle selLine,
         		BorderMM borderStyleMM, Dictionary dictionary, Model userColorM, genrap.logic.intf.appliers.ConfigCmd.MMIntf configMM) {
             BorderStyleDialog borderDialog = new BorderStyleDialog(pc, mod, selLine, borderStyleMM, cFactory, gFactory, errDialog, dictionary, userColorM, configMM);
-            BorderModify result = borderDialog.tryShow(pc, mod);
-            return result;
+            return borderDialog.tryShow(pc, mod);
         }
 
         private BorderModify tryShow(ParentComp pc, BorderModify init) {
@@ -163,16 +160,14 @@ namespace genrap.ui.appLogic.mgrs {
             btns = btns.add(MsgBoxButton.createCANCEL());
             // Modal; it returns only after the user closes the dialog.
             MsgBoxResult result = CustomMsgBox.show(pc, cFactory, dictionary.get(TooltipDictLabelKeys.getBorderDialogName()), mainPanel.getHandle(), initialFocusTransfer, btns, dictionary, false);
-            BorderModify tryCheckResult = BorderStyleDialog.tryCheckResult(init, result, modifySM);
-            return tryCheckResult;
+            return BorderStyleDialog.tryCheckResult(init, result, modifySM);
         }
 
         /// <summary>
         /// Same check as the static form, against this dialog's current modification.
         /// </summary>
         public virtual BorderModify tryCheckResult(BorderModify init, MsgBoxResult result) {
-            BorderModify tryCheckResult = BorderStyleDialog.tryCheckResult(init, result, modifySM);
-            return tryCheckResult;
+            return BorderStyleDialog.tryCheckResult(init, result, modifySM);
         }
 
         /// <summary>
@@ -382,13 +377,11 @@ namespace genrap.ui.appLogic.mgrs {
 
             /** Konwertuje typ BorderLine z packege types do typu BorderLine packege ReportSchema. */
             private static RSBorderLine convert(BorderLine bline) {
-                RSBorderLine newLine = RSBorderLine.create(bline.getLineStyle(), bline.getThickness(), bline.getColor());
-                return newLine;
+                return RSBorderLine.create(bline.getLineStyle(), bline.getThickness(), bline.getColor());
             }
 
             private static BorderLine reconvert(RSBorderLine rsline) {
-                BorderLine newLine = BorderLine.create(rsline.getLineStyle(), rsline.getThickness(), rsline.getColor());
-                return newLine;
+                return BorderLine.create(rsline.getLineStyle(), rsline.getThickness(), rsline.getColor());
             }
 
             /// <summary>

@@ -93,8 +93,7 @@ namespace genrap.ui.appLogic.mgrs {
 		}
 	
 		public virtual ocean.common.Proc getInitialFocusTransfer() {
-			Proc initialFocusTransfer = this.initialFocusTransfer;
-			return initialFocusTransfer;
+			return this.initialFocusTransfer;
 		}
 	
 		private void addCondSelsPanel(DialogContent content, Panel panel) {
@@ -167,33 +166,27 @@ namespace genrap.ui.appLogic.mgrs {
 		}
 	
 		private Model getListEnabled() {
-			Model model = new FilterModel(chartM, new ListEnabledFilter(this));
-			return model;
+			return new FilterModel(chartM, new ListEnabledFilter(this));
 		}
 	
 		private Model getIsCondSelSelected() {
-			Model model = new FilterModel(chartM, new CondSelSelectedFilter(this));
-			return model;
+			return new FilterModel(chartM, new CondSelSelectedFilter(this));
 		}
 	
 		private ocean.common.Proc getRemoveCondSelProc() {
-			Proc proc = new RemoveCondSelProc(this);
-			return proc;
+			return new RemoveCondSelProc(this);
 		}
 	
 		private genrap.odl.intf.types.query.ExtendedEnv getEnv(bool @base) {
-			ExtendedEnv env = getEnv(logic, textExpr, chartM, @base);
-			return env;
+			return getEnv(logic, textExpr, chartM, @base);
 		}
 	
 		private ocean.common.Proc getAddCondSelProc() {
-			Proc proc = new AddCondSelProc(this);
-			return proc;
+			return new AddCondSelProc(this);
 		}
 	
 		private ocean.common.Proc getEditCondSelProc() {
-			Proc proc = new EditCondSelProc(this);
-			return proc;
+			return new EditCondSelProc(this);
 		}
 	
 		/// <summary>
@@ -215,17 +208,14 @@ namespace genrap.ui.appLogic.mgrs {
 		private ocean.models.Model convertCondSels() {
 			Filter filter = new CondSelsConverter(this);
 	
-			Model model = new FilterModel(chartM, filter);
-			return model;
+			return new FilterModel(chartM, filter);
 		}
 	
 		private ocean.common.ArgProc getCurrentCondSelSetter() {
-			ArgProc argProc = new CurrentCondSelSetter(this);
-			return argProc;
+			return new CurrentCondSelSetter(this);
 		}
 		private ocean.models.Filter getCurrentCondSelGetter() {
-			Filter filter = new CurrentCondSelGetter(this);
-			return filter;
+			return new CurrentCondSelGetter(this);
 		}
 	
 		/// <summary>
@@ -255,8 +245,7 @@ namespace genrap.ui.appLogic.mgrs {
 				CondSelListItem item = items[i];
 				Err.errN(item);
 				if (com.ms.vjsharp.lang.StringImpl.equals(item.getLabel(), title)) {
-					bool found = true;
-					return found;
+					return true;
 				}
 				++i;
 			}
@@ -276,14 +265,12 @@ namespace genrap.ui.appLogic.mgrs {
 			if (!@base) {
 				env = logic.tryGetExprEnvForBaseRef(InputHelper.getAnything(((ChartInputs) chartM.get()).getBase()));
 				if (env != null) {
-					ExtendedEnv res = env;
-					return res;
+					return env;
 				}
 			}
 			env = textExpr.tryGetCurrentExprEnv();
 			if (env != null) {
-				ExtendedEnv res = env;
-				return res;
+				return env;
 			}
 			else {
 				return ExtendedEnv.create(QueryEnv.create(EnvStack.EMPTY, RSQueryParams.EMPTY, RSQueryValueParams.EMPTY), ExprDict.EMPTY);
@@ -292,8 +279,7 @@ namespace genrap.ui.appLogic.mgrs {
 	
 		private static Action createAction(ocean.common.Proc handler, Model labelM, Model enabled) {
 			ImageOption icon = ImageHelper.EMPTY;
-			Action action = new Action(handler, icon, Shortcut.createNone(), labelM, enabled, null);
-			return action;
+			return new Action(handler, icon, Shortcut.createNone(), labelM, enabled, null);
 		}
 	
 		private CompHandle createToolButton(Action action, Image img) {
@@ -308,8 +294,7 @@ namespace genrap.ui.appLogic.mgrs {
 		/// selected.
 		/// </summary>
 		private static bool isCondSelSelected(ChartInputs ci) {
-			bool isSelected = ci.getCurrentModifier() >= 0 ? true : false;
-			return isSelected;
+			return ci.getCurrentModifier() >= 0 ? true : false;
 		}
 	
 		public class CondSelListFilter : ListFilter {
@@ -322,8 +307,7 @@ namespace genrap.ui.appLogic.mgrs {
 	
 			public virtual ListItem convert(Object o) {
 				CondSelListItem item = (CondSelListItem) o;
-				ListItem listItem = ListItem.create(item.getLabel(), null, null, null);
-				return listItem;
+				return ListItem.create(item.getLabel(), null, null, null);
 			}
 		}
 	
@@ -415,8 +399,7 @@ namespace genrap.ui.appLogic.mgrs {
 			/// The rule list and the add action are always enabled, whatever the chart state is.
 			/// </summary>
 			public virtual Object filter(Object o) {
-				Object enabled = new java.lang.Boolean(true);
-				return enabled;
+				return new java.lang.Boolean(true);
 			}
 		}
 	
@@ -431,8 +414,7 @@ namespace genrap.ui.appLogic.mgrs {
 			public virtual Object filter(Object o) {
 				ChartInputs ci = (ChartInputs) o;
 				bool isSelected = ChartCondSelDialog.isCondSelSelected(ci);
-				Object selected = new java.lang.Boolean(isSelected);
-				return selected;
+				return new java.lang.Boolean(isSelected);
 			}
 		}
 	
@@ -580,8 +562,7 @@ namespace genrap.ui.appLogic.mgrs {
 					items[i] = CondSelListItem.create(i, InputHelper.getAnything(modifiers.get(i).getName()));
 				}
 	
-				Object result = items;
-				return result;
+				return items;
 			}
 		}
 	
@@ -634,8 +615,7 @@ namespace genrap.ui.appLogic.mgrs {
 					item = CondSelListItem.create(currentModifier, InputHelper.getAnything(ci.getModifiers().get(currentModifier).getName()));
 				}
 	
-				Object selection = ObjectOption.createValue(item);
-				return selection;
+				return ObjectOption.createValue(item);
 			}
 		}
 	} //End of class

@@ -194,14 +194,12 @@ namespace genrap.ui.appLogic.mgrs
 
         private Proc getRemoveSerieProc()
         {
-            Proc result = new RemoveSerieProc(this);
-            return result;
+            return new RemoveSerieProc(this);
         }
 
         private Proc getAddSerieProc()
         {
-            Proc result = new AddSerieProc(this);
-            return result;
+            return new AddSerieProc(this);
         }
 
         /// <summary>
@@ -227,21 +225,18 @@ namespace genrap.ui.appLogic.mgrs
 
         private ArgProc getCurrentSerieSetter()
         {
-            ArgProc result = new CurrentSerieSetter(this);
-            return result;
+            return new CurrentSerieSetter(this);
         }
 
         private Model convertChartSeries()
         {
             Filter filter = new SeriesConverter(this);
-            Model result = new FilterModel(chartM, filter);
-            return result;
+            return new FilterModel(chartM, filter);
         }
 
         private Filter getCurrentSerieGetter()
         {
-            Filter result = new CurrentSerieGetter(this);
-            return result;
+            return new CurrentSerieGetter(this);
         }
 
         private void addSerieDataPanel(DialogContent content, Panel panel)
@@ -261,8 +256,7 @@ namespace genrap.ui.appLogic.mgrs
             // stricter string validator.
             StringValidator stringOrNullValidator = ValidatorHelper.getStringOrNullValidator(ValidatorHelper.EMPTY, dictionary.get(OtherlabelDictLabelKeys.getChartSerieNameObject()), dictionary);
             StringValidator validator = stringOrNullValidator;
-            InputField inputField = InputField.createStr(getSerieNameGetter(), getSerieNameSetter(), dictionary.get(LabelDictLabelKeys.getChartSerieName()), validator, fieldWidth, enabled, ToStringFilterHelper.getFromAny(), content);
-            return inputField;
+            return InputField.createStr(getSerieNameGetter(), getSerieNameSetter(), dictionary.get(LabelDictLabelKeys.getChartSerieName()), validator, fieldWidth, enabled, ToStringFilterHelper.getFromAny(), content);
         }
 
         private Model getSerieNameGetter()
@@ -272,8 +266,7 @@ namespace genrap.ui.appLogic.mgrs
 
         private ArgProc getSerieNameSetter()
         {
-            ArgProc result = new SerieNameSetter(this);
-            return result;
+            return new SerieNameSetter(this);
         }
 
         private InputField createSerieExprField(CharGraphicUnit fieldWidth, DialogContent content)
@@ -288,14 +281,12 @@ namespace genrap.ui.appLogic.mgrs
             ArgProc setter = serieExprSetter;
             Model label = dictionary.get(LabelDictLabelKeys.getChartSerie());
             ToStringFilter toStringFilter = ToStringFilterHelper.getFromAny();
-            InputField result = InputField.createStrWithNeighbour(getter, setter, label, validator, fieldWidth, enabled, toStringFilter, content, handle);
-            return result;
+            return InputField.createStrWithNeighbour(getter, setter, label, validator, fieldWidth, enabled, toStringFilter, content, handle);
         }
 
         private ArgProc getSerieExprSetter()
         {
-            ArgProc result = new SerieExprSetter(this);
-            return result;
+            return new SerieExprSetter(this);
         }
 
         /// <summary>
@@ -364,8 +355,7 @@ namespace genrap.ui.appLogic.mgrs
             Proc handler = new SortProc(this);
             genrap.ui.compLib.@base.Action action = new genrap.ui.compLib.@base.Action(handler, ImageHelper.getImage(IconsFunc.SORT_ASCENDING), Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getChartSort()), enabled, new ConstModel(BoolOption.createFalse()));
             genrap.ui.compLib.@base.Action action2 = action;
-            CompHandle result = cFactory.createToolbarButton(action2, CompsHelper.EMPTY_PROC);
-            return result;
+            return cFactory.createToolbarButton(action2, CompsHelper.EMPTY_PROC);
         }
 
         private CompHandle mkExprCreatorButton(ExpressionCreatorReturnType paramType, Model exprModel, ArgProc exprSetter, bool baseExpr)
@@ -383,8 +373,7 @@ namespace genrap.ui.appLogic.mgrs
             // shortcut, label and enabled state.
             genrap.ui.compLib.@base.Action action = new genrap.ui.compLib.@base.Action(handler, creatorAction.image, creatorAction.shortcut, creatorAction.label, creatorAction.enabled, creatorAction.selectedOrNull);
             genrap.ui.compLib.@base.Action action2 = action;
-            CompHandle result = cFactory.createToolbarButton(action2, CompsHelper.EMPTY_PROC);
-            return result;
+            return cFactory.createToolbarButton(action2, CompsHelper.EMPTY_PROC);
         }
 
         private ExtendedEnv getEnv(bool @base)
@@ -438,8 +427,7 @@ namespace genrap.ui.appLogic.mgrs
             Model model = new FilterModel(chartM, new LabelsGetter(this));
             ArgProc argProc = new LabelsSetter(this);
             StringValidator validator = ValidatorHelper.getStringValidator(dictionary.get(OtherlabelDictLabelKeys.getChartLabelsObject()), dictionary);
-            InputField result = InputField.createStrWithNeighbour(model, argProc, dictionary.get(LabelDictLabelKeys.getChartLabels()), validator, fieldWidth, enabled, ToStringFilterHelper.getFromAny(), content, createLablesNeighbour(model, argProc));
-            return result;
+            return InputField.createStrWithNeighbour(model, argProc, dictionary.get(LabelDictLabelKeys.getChartLabels()), validator, fieldWidth, enabled, ToStringFilterHelper.getFromAny(), content, createLablesNeighbour(model, argProc));
         }
 
         private CompHandle createLablesNeighbour(Model labelsGetter, ArgProc labelsSetter)
@@ -448,8 +436,7 @@ namespace genrap.ui.appLogic.mgrs
             // Labels accept any value type and are built in the inner environment.
             CompHandle handle = mkExprCreatorButton(ExpressionCreatorReturnType.createValue(), labelsGetter, labelsSetter, false);
             panel.add(handle, ImmOption.createNone());
-            CompHandle result = panel.getHandle();
-            return result;
+            return panel.getHandle();
         }
 
         private InputField createBaseField(CharGraphicUnit fieldWidth, DialogContent content)
@@ -457,8 +444,7 @@ namespace genrap.ui.appLogic.mgrs
             Model model = new FilterModel(chartM, new BaseGetter(this));
             ArgProc argProc = new BaseSetter(this);
             StringValidator validator = ValidatorHelper.getStringValidator(dictionary.get(OtherlabelDictLabelKeys.getChartBaseObject()), dictionary);
-            InputField result = InputField.createStrWithNeighbour(model, argProc, dictionary.get(LabelDictLabelKeys.getChartBaseRef()), validator, fieldWidth, enabled, ToStringFilterHelper.getFromAny(), content, createBaseNeighbour(model, argProc));
-            return result;
+            return InputField.createStrWithNeighbour(model, argProc, dictionary.get(LabelDictLabelKeys.getChartBaseRef()), validator, fieldWidth, enabled, ToStringFilterHelper.getFromAny(), content, createBaseNeighbour(model, argProc));
         }
 
         private CompHandle createBaseNeighbour(Model baseGetter, ArgProc baseSetter)
@@ -470,8 +456,7 @@ namespace genrap.ui.appLogic.mgrs
             panel.add(handle, ImmOption.createNone());
             CompHandle handle2 = createSortButton();
             CompsHelper.addToPanel(panel, handle2);
-            CompHandle result = panel.getHandle();
-            return result;
+            return panel.getHandle();
         }
 
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -531,8 +516,7 @@ namespace genrap.ui.appLogic.mgrs
             {
                 ChartSerie chartSerie = (ChartSerie)o;
                 // The shown number is one-based: id 0 is displayed as "1. " followed by the label.
-                ListItem result = ListItem.create(StringImpl.valueOf(chartSerie.getId() + 1 + ". ") + chartSerie.getLabel(), chartSerie.getLabel(), null, null);
-                return result;
+                return ListItem.create(StringImpl.valueOf(chartSerie.getId() + 1 + ". ") + chartSerie.getLabel(), chartSerie.getLabel(), null, null);
             }
 
             public SerieListFilter(ChartDataDialog owner)

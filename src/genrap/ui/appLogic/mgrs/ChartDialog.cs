@@ -92,8 +92,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private genrap.ui.appLogic.mgrs.types.ChartDialogState createState(genrap.ui.appLogic.mgrs.types.ChartInputs inputs)
 		{
-			genrap.ui.appLogic.mgrs.types.ChartDialogState state = genrap.ui.appLogic.mgrs.types.ChartDialogState.create(inputs, false, false, false, false);
-			return state;
+			return genrap.ui.appLogic.mgrs.types.ChartDialogState.create(inputs, false, false, false, false);
 		}
 
 		/// <summary>
@@ -111,8 +110,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private ocean.common.ArgProc getChartSetter()
 		{
-			ocean.common.ArgProc setter = new ChartDialog.ChartSetter(this);
-			return setter;
+			return new ChartDialog.ChartSetter(this);
 		}
 
 		/// <summary>
@@ -141,8 +139,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// </summary>
 		private bool isChartValid(genrap.ui.appLogic.mgrs.types.ChartInputs chi)
 		{
-			bool valid = isValid(chi.getBase());
-			return valid;
+			return isValid(chi.getBase());
 		}
 
 		/// <summary>
@@ -180,8 +177,7 @@ namespace genrap.ui.appLogic.mgrs
 		public static genrap.ui.appLogic.mgrs.types.ChartDialogResult show(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory cFactory, genrap.ui.appLogic.images.ImageReader iFactory, genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorFactory ecFactory, genrap.ui.appLogic.intf.SelIntf func, genrap.ui.appLogic.dialogs.ErrorDialog errorDialog, genrap.reportschema.document.ChartDesc desc, ocean.models.Model title, genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.mgrs.types.ChartStyles chartStyles, int userStylePos, genrap.ui.appLogic.intf.ExprTextIntf textExpr, ocean.models.Model userColorM, genrap.logic.intf.appliers.ConfigCmd.MMIntf configMM, ocean.models.Model ufsConfM, genrap.ui.brireRelmpLib.@base.BrireRelmpsFactory gFactory, ocean.models.Model fontNames, genrap.logic.intf.FontMS fms)
 		{
 			ChartDialog dialog = new ChartDialog(pc, cFactory, iFactory, ecFactory, func, errorDialog, desc, dictionary, chartStyles, userStylePos, textExpr, userColorM, configMM, ufsConfM, gFactory, fontNames, fms);
-			genrap.ui.appLogic.mgrs.types.ChartDialogResult result = dialog.show(title);
-			return result;
+			return dialog.show(title);
 		}
 
 		/// <summary>
@@ -212,8 +208,7 @@ namespace genrap.ui.appLogic.mgrs
 		private genrap.ui.appLogic.mgrs.types.ChartDialogResult show(ocean.models.Model title)
 		{
 			genrap.ui.appLogic.dialog.types.DialogResult dialogResult = genrap.ui.appLogic.dialog.Wizard.show(this.pc, this.cFactory, title, DIALOG_DIM, new ChartDialog.ChartMainStep(this), this.dictionary);
-			genrap.ui.appLogic.mgrs.types.ChartDialogResult result = getResult(dialogResult);
-			return result;
+			return getResult(dialogResult);
 		}
 
 		/// <summary>
@@ -266,8 +261,7 @@ namespace genrap.ui.appLogic.mgrs
 			genrap.ui.appLogic.mgrs.types.InputChartBackground background = inputs.getBackground();
 			// Width, height and indent are parsed with getLength, so each must hold a parseable
 			// centimetre value by the time OK is accepted.
-			genrap.reportschema.document.ChartDesc newDesc = genrap.reportschema.document.ChartDesc.create(inputs.getType(), getTitle(inputs), getLength(genrap.ui.appLogic.dialog.InputHelper.getString(inputs.getWidth())), getLength(genrap.ui.appLogic.dialog.InputHelper.getString(inputs.getHeight())), genrap.ui.appLogic.dialog.InputHelper.getString(inputs.getBase()), inputs.getBaseChanged(), getLabels(inputs), getModifiers(inputs), getSeries(inputs), getBackground(background), getDataArea(inputs), getLegend(inputs), getAxes(inputs, oldDesc.getAxes().getX().getValueLabelFormat(), oldDesc.getAxes().getY().getValueLabelFormat()), this.valueRange, inputs.getAutoscale(), inputs.getIs3D(), oldDesc.getLimit(), inputs.getRotation(), oldDesc.getVGridWall(), oldDesc.getHGridWall(), oldDesc.getHAlign(), getLength(genrap.ui.appLogic.dialog.InputHelper.getString(inputs.getIndent())), inputs.getSortOrder());
-			return newDesc;
+			return genrap.reportschema.document.ChartDesc.create(inputs.getType(), getTitle(inputs), getLength(genrap.ui.appLogic.dialog.InputHelper.getString(inputs.getWidth())), getLength(genrap.ui.appLogic.dialog.InputHelper.getString(inputs.getHeight())), genrap.ui.appLogic.dialog.InputHelper.getString(inputs.getBase()), inputs.getBaseChanged(), getLabels(inputs), getModifiers(inputs), getSeries(inputs), getBackground(background), getDataArea(inputs), getLegend(inputs), getAxes(inputs, oldDesc.getAxes().getX().getValueLabelFormat(), oldDesc.getAxes().getY().getValueLabelFormat()), this.valueRange, inputs.getAutoscale(), inputs.getIs3D(), oldDesc.getLimit(), inputs.getRotation(), oldDesc.getVGridWall(), oldDesc.getHGridWall(), oldDesc.getHAlign(), getLength(genrap.ui.appLogic.dialog.InputHelper.getString(inputs.getIndent())), inputs.getSortOrder());
 		}
 
 		/// <summary>
@@ -285,8 +279,7 @@ namespace genrap.ui.appLogic.mgrs
 				background = oldFill.getBackground();
 			}
 			genrap.reportschema.document.ChartDesc oldDesc = getOldDesc();
-			genrap.reportschema.document.RSAreaFill fill = genrap.reportschema.document.RSAreaFill.create(background, oldDesc.getBackground().getBorderLine(), oldDesc.getBackground().getShade());
-			return fill;
+			return genrap.reportschema.document.RSAreaFill.create(background, oldDesc.getBackground().getBorderLine(), oldDesc.getBackground().getShade());
 		}
 
 		/// <summary>
@@ -308,8 +301,7 @@ namespace genrap.ui.appLogic.mgrs
 				visible = true;
 			}
 			genrap.reportschema.document.RSAreaFill areaStyle = oldDesc.getTitle().getAreaStyle();
-			genrap.reportschema.document.RSChartTitle title = genrap.reportschema.document.RSChartTitle.create(visible, genrap.reportschema.document.RSChartLabel.create(text, font), areaStyle);
-			return title;
+			return genrap.reportschema.document.RSChartTitle.create(visible, genrap.reportschema.document.RSChartLabel.create(text, font), areaStyle);
 		}
 
 		/// <summary>
@@ -383,14 +375,12 @@ namespace genrap.ui.appLogic.mgrs
 		private genrap.reportschema.document.RSChartDataArea getDataArea(genrap.ui.appLogic.mgrs.types.ChartInputs ci)
 		{
 			genrap.reportschema.document.ChartDesc oldDesc = getOldDesc();
-			genrap.reportschema.document.RSChartDataArea dataArea = genrap.reportschema.document.RSChartDataArea.create(oldDesc.getDataArea().getBackground(), oldDesc.getDataArea().getHGridStyle(), oldDesc.getDataArea().getVGridStyle(), ci.getHGridVisible(), ci.getVGridVisible());
-			return dataArea;
+			return genrap.reportschema.document.RSChartDataArea.create(oldDesc.getDataArea().getBackground(), oldDesc.getDataArea().getHGridStyle(), oldDesc.getDataArea().getVGridStyle(), ci.getHGridVisible(), ci.getVGridVisible());
 		}
 
 		private genrap.reportschema.document.ChartLabels getLabels(genrap.ui.appLogic.mgrs.types.ChartInputs ci)
 		{
-			genrap.reportschema.document.ChartLabels labels = genrap.reportschema.document.ChartLabels.create(genrap.ui.appLogic.dialog.InputHelper.getString(ci.getLabels()), ci.getLabelsColor());
-			return labels;
+			return genrap.reportschema.document.ChartLabels.create(genrap.ui.appLogic.dialog.InputHelper.getString(ci.getLabels()), ci.getLabelsColor());
 		}
 
 		/// <summary>
@@ -407,8 +397,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				serieColor = genrap.reportschema.document.RSChartSerieColor.createCustom(color);
 			}
-			genrap.reportschema.document.RSSerieStyle style = genrap.reportschema.document.RSSerieStyle.create(serieColor, isAlpha, hasDesc);
-			return style;
+			return genrap.reportschema.document.RSSerieStyle.create(serieColor, isAlpha, hasDesc);
 		}
 
 		/// <summary>
@@ -421,8 +410,7 @@ namespace genrap.ui.appLogic.mgrs
 			genrap.ui.appLogic.mgrs.types.ChartAxisInputs yAxis = ci.getAxes().getYAxis();
 			genrap.reportschema.document.ChartDesc oldDesc = getOldDesc();
 			genrap.reportschema.document.RSChartAxes oldAxes = oldDesc.getAxes();
-			genrap.reportschema.document.RSChartAxes axes = genrap.reportschema.document.RSChartAxes.create(getAxe(oldAxes.getX(), xAxis.getAxisLabel(), xAxis.getVisible(), xAxis.getAxisLabelVisible(), xFormat), getAxe(oldAxes.getY(), yAxis.getAxisLabel(), yAxis.getVisible(), yAxis.getAxisLabelVisible(), yFormat));
-			return axes;
+			return genrap.reportschema.document.RSChartAxes.create(getAxe(oldAxes.getX(), xAxis.getAxisLabel(), xAxis.getVisible(), xAxis.getAxisLabelVisible(), xFormat), getAxe(oldAxes.getY(), yAxis.getAxisLabel(), yAxis.getVisible(), yAxis.getAxisLabelVisible(), yFormat));
 		}
 
 		/// <summary>
@@ -441,8 +429,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				showLabel = true;
 			}
-			genrap.reportschema.document.RSChartAxe axe = genrap.reportschema.document.RSChartAxe.create(visible, oldAxe.getLabel().setText(text), lineStyle, oldAxe.getValueLabelStyle(), showLabel, format);
-			return axe;
+			return genrap.reportschema.document.RSChartAxe.create(visible, oldAxe.getLabel().setText(text), lineStyle, oldAxe.getValueLabelStyle(), showLabel, format);
 		}
 
 		/// <summary>
@@ -452,8 +439,7 @@ namespace genrap.ui.appLogic.mgrs
 		private genrap.reportschema.document.RSChartLegend getLegend(genrap.ui.appLogic.mgrs.types.ChartInputs ci)
 		{
 			genrap.reportschema.document.ChartDesc oldDesc = getOldDesc();
-			genrap.reportschema.document.RSChartLegend legend = genrap.reportschema.document.RSChartLegend.create(ci.getLegendVisible(), ci.getLegendPos(), oldDesc.getLegend().getAreaStyle());
-			return legend;
+			return genrap.reportschema.document.RSChartLegend.create(ci.getLegendVisible(), ci.getLegendPos(), oldDesc.getLegend().getAreaStyle());
 		}
 
 		/// <summary>
@@ -464,15 +450,13 @@ namespace genrap.ui.appLogic.mgrs
 		private genrap.reportschema.document.ChartDesc getOldDesc()
 		{
 			genrap.ui.appLogic.mgrs.types.ChartStylePtr stylePtr = (genrap.ui.appLogic.mgrs.types.ChartStylePtr)this.styleSM.get();
-			genrap.reportschema.document.ChartDesc desc = chartStyles.get(stylePtr.getStyleNr()).getDesc();
-			return desc;
+			return chartStyles.get(stylePtr.getStyleNr()).getDesc();
 		}
 
 		public static genrap.ui.appLogic.mgrs.types.ChartDialogResult showTypeDialog(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory cFactory, genrap.ui.appLogic.images.ImageReader iFactory, genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorFactory ecFactory, genrap.ui.appLogic.intf.SelIntf func, genrap.ui.appLogic.dialogs.ErrorDialog errorDialog, genrap.reportschema.document.ChartDesc desc, genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.mgrs.types.ChartStyles chartStyles, int userStylePos, genrap.ui.appLogic.intf.ExprTextIntf textExpr, ocean.models.Model userColorM, genrap.logic.intf.appliers.ConfigCmd.MMIntf configMM, ocean.models.Model ufsConfM, genrap.ui.brireRelmpLib.@base.BrireRelmpsFactory gFactory, ocean.models.Model fontNames, genrap.logic.intf.FontMS fms)
 		{
 			ChartDialog dialog = new ChartDialog(pc, cFactory, iFactory, ecFactory, func, errorDialog, desc, dictionary, chartStyles, userStylePos, textExpr, userColorM, configMM, ufsConfM, gFactory, fontNames, fms);
-			genrap.ui.appLogic.mgrs.types.ChartDialogResult result = dialog.showType();
-			return result;
+			return dialog.showType();
 		}
 
 		/// <summary>
@@ -485,15 +469,13 @@ namespace genrap.ui.appLogic.mgrs
 			ChartDialog.ChartMainStep step = new ChartDialog.ChartMainStep(this);
 			genrap.ui.appLogic.dialog.types.DialogResult dialogResult = genrap.ui.appLogic.dialog.OkCancelDialog.show(this.pc, this.cFactory, this.dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getChartTypeDialog()), step.getDialogContent(), this.dictionary);
 			step.dispose();
-			genrap.ui.appLogic.mgrs.types.ChartDialogResult result = getResult(dialogResult);
-			return result;
+			return getResult(dialogResult);
 		}
 		
 		public static genrap.ui.appLogic.mgrs.types.ChartDialogResult showDataDialog(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory cFactory, genrap.ui.appLogic.images.ImageReader iFactory, genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorFactory ecFactory, genrap.ui.appLogic.intf.SelIntf func, genrap.ui.appLogic.dialogs.ErrorDialog errorDialog, genrap.reportschema.document.ChartDesc desc, genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.mgrs.types.ChartStyles chartStyles, int userStylePos, genrap.ui.appLogic.intf.ExprTextIntf textExpr, ocean.models.Model userColorM, genrap.logic.intf.appliers.ConfigCmd.MMIntf configMM, ocean.models.Model ufsConfM, genrap.ui.brireRelmpLib.@base.BrireRelmpsFactory gFactory, ocean.models.Model fontNames, genrap.logic.intf.FontMS fms)
 		{
 			ChartDialog dialog = new ChartDialog(pc, cFactory, iFactory, ecFactory, func, errorDialog, desc, dictionary, chartStyles, userStylePos, textExpr, userColorM, configMM, ufsConfM, gFactory, fontNames, fms);
-			genrap.ui.appLogic.mgrs.types.ChartDialogResult result = dialog.showData();
-			return result;
+			return dialog.showData();
 		}
 
 		/// <summary>
@@ -505,15 +487,13 @@ namespace genrap.ui.appLogic.mgrs
 			ChartDialog.ChartDataStep step = new ChartDialog.ChartDataStep(this);
 			genrap.ui.appLogic.dialog.types.DialogResult dialogResult = genrap.ui.appLogic.dialog.OkCancelDialog.show(this.pc, this.cFactory, this.dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getChartDataDialog()), step.getDialogContent(), this.dictionary);
 			step.dispose();
-			genrap.ui.appLogic.mgrs.types.ChartDialogResult result = getResult(dialogResult);
-			return result;
+			return getResult(dialogResult);
 		}
 		
 		public static genrap.ui.appLogic.mgrs.types.ChartDialogResult showFormattingDialog(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory cFactory, genrap.ui.appLogic.images.ImageReader iFactory, genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorFactory ecFactory, genrap.ui.appLogic.intf.SelIntf func, genrap.ui.appLogic.dialogs.ErrorDialog errorDialog, genrap.reportschema.document.ChartDesc desc, genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.mgrs.types.ChartStyles chartStyles, int userStylePos, genrap.ui.appLogic.intf.ExprTextIntf textExpr, ocean.models.Model userColorM, genrap.logic.intf.appliers.ConfigCmd.MMIntf configMM, ocean.models.Model ufsConfM, genrap.ui.brireRelmpLib.@base.BrireRelmpsFactory gFactory, ocean.models.Model fontNames, genrap.logic.intf.FontMS fms)
 		{
 			ChartDialog dialog = new ChartDialog(pc, cFactory, iFactory, ecFactory, func, errorDialog, desc, dictionary, chartStyles, userStylePos, textExpr, userColorM, configMM, ufsConfM, gFactory, fontNames, fms);
-			genrap.ui.appLogic.mgrs.types.ChartDialogResult result = dialog.showFormatting();
-			return result;
+			return dialog.showFormatting();
 		}
 
 		/// <summary>
@@ -525,15 +505,13 @@ namespace genrap.ui.appLogic.mgrs
 			ChartDialog.ChartFormattingStep step = new ChartDialog.ChartFormattingStep(this);
 			genrap.ui.appLogic.dialog.types.DialogResult dialogResult = genrap.ui.appLogic.dialog.OkCancelDialog.show(this.pc, this.cFactory, this.dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getChartFormattingDialog()), step.getDialogContent(), this.dictionary);
 			step.dispose();
-			genrap.ui.appLogic.mgrs.types.ChartDialogResult result = getResult(dialogResult);
-			return result;
+			return getResult(dialogResult);
 		}
 
 		public static genrap.ui.appLogic.mgrs.types.ChartDialogResult showCondSelDialog(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory cFactory, genrap.ui.brireRelmpLib.@base.BrireRelmpsFactory gFactory, ocean.models.Model fontNames, genrap.ui.appLogic.images.ImageReader iFactory, genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorFactory ecFactory, genrap.ui.appLogic.intf.SelIntf func, genrap.ui.appLogic.dialogs.ErrorDialog errorDialog, genrap.reportschema.document.ChartDesc desc, genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.mgrs.types.ChartStyles chartStyles, int userStylePos, genrap.ui.appLogic.intf.ExprTextIntf textExpr, ocean.models.Model userColorM, genrap.logic.intf.appliers.ConfigCmd.MMIntf configMM, ocean.models.Model ufsConfM, genrap.logic.intf.FontMS fms)
 		{
 			ChartDialog dialog = new ChartDialog(pc, cFactory, iFactory, ecFactory, func, errorDialog, desc, dictionary, chartStyles, userStylePos, textExpr, userColorM, configMM, ufsConfM, gFactory, fontNames, fms);
-			genrap.ui.appLogic.mgrs.types.ChartDialogResult result = dialog.showCondSel();
-			return result;
+			return dialog.showCondSel();
 		}
 
 		/// <summary>
@@ -545,8 +523,7 @@ namespace genrap.ui.appLogic.mgrs
 			ChartDialog.ChartCondSelStep step = new ChartDialog.ChartCondSelStep(this);
 			genrap.ui.appLogic.dialog.types.DialogResult dialogResult = genrap.ui.appLogic.dialog.OkCancelDialog.show(this.pc, this.cFactory, this.dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getChartCondFormattingDialog()), step.getDialogContent(), this.dictionary);
 			step.dispose();
-			genrap.ui.appLogic.mgrs.types.ChartDialogResult result = getResult(dialogResult);
-			return result;
+			return getResult(dialogResult);
 		}
 
 		/// <summary>
@@ -591,20 +568,17 @@ namespace genrap.ui.appLogic.mgrs
 
 			private ocean.common.Proc createUpdateStateProc(ocean.models.Model validM)
 			{
-				ocean.common.Proc proc = new ChartDialog.ChartMainStep.MainStepValidUpdater(this, validM);
-				return proc;
+				return new ChartDialog.ChartMainStep.MainStepValidUpdater(this, validM);
 			}
 
 			public virtual ocean.common.Proc tryGetInitialFocusTransfer()
 			{
-				ocean.common.Proc proc = initialFocusTransfer;
-				return proc;
+				return initialFocusTransfer;
 			}
 
 			public virtual genrap.ui.appLogic.dialog.WizardStep getNext()
 			{
-				genrap.ui.appLogic.dialog.WizardStep next = new ChartDialog.ChartDataStep(dialog);
-				return next;
+				return new ChartDialog.ChartDataStep(dialog);
 			}
 
 			/// <summary>
@@ -618,14 +592,12 @@ namespace genrap.ui.appLogic.mgrs
 
 			public virtual ocean.models.Model getNextEnabled()
 			{
-				ocean.models.Model model = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
-				return model;
+				return new ocean.models.ConstModel(java.lang.Boolean.TRUE);
 			}
 
 			public virtual ocean.models.Model getPrevEnabled()
 			{
-				ocean.models.Model model = new ocean.models.ConstModel(java.lang.Boolean.FALSE);
-				return model;
+				return new ocean.models.ConstModel(java.lang.Boolean.FALSE);
 			}
 
 			/// <summary>
@@ -633,20 +605,17 @@ namespace genrap.ui.appLogic.mgrs
 			/// </summary>
 			public virtual ocean.models.Model getOkEnabled()
 			{
-				ocean.models.Model model = new ocean.models.FilterModel(dialog.stateSM.getModel(), new ChartDialog.ChartMainStep.MainStepOkFilter(this));
-				return model;
+				return new ocean.models.FilterModel(dialog.stateSM.getModel(), new ChartDialog.ChartMainStep.MainStepOkFilter(this));
 			}
 
 			public virtual genrap.ui.framework.CompHandle getHeader()
 			{
-				genrap.ui.framework.CompHandle handle = engine.getHeaderPanel();
-				return handle;
+				return engine.getHeaderPanel();
 			}
 
 			public virtual genrap.ui.framework.CompHandle getContent()
 			{
-				genrap.ui.framework.CompHandle handle = engine.getContentPanel();
-				return handle;
+				return engine.getContentPanel();
 			}
 
 			/// <summary>
@@ -672,8 +641,7 @@ namespace genrap.ui.appLogic.mgrs
 
 			public virtual genrap.ui.appLogic.dialog.DialogContent getDialogContent()
 			{
-				genrap.ui.appLogic.dialog.DialogContent dialogContent = content;
-				return dialogContent;
+				return content;
 			}
 
 			/// <summary>
@@ -717,8 +685,7 @@ namespace genrap.ui.appLogic.mgrs
 					{
 						ok = 1;
 					}
-					object result = new java.lang.Boolean((ok != 0));
-					return result;
+					return new java.lang.Boolean((ok != 0));
 				}
 
 				public MainStepOkFilter(ChartDialog.ChartMainStep step)
@@ -745,8 +712,7 @@ namespace genrap.ui.appLogic.mgrs
 			
 			public virtual genrap.ui.appLogic.dialog.DialogEngine getEngine()
 			{
-				genrap.ui.appLogic.dialog.DialogEngine dialogEngine = engine;
-				return dialogEngine;
+				return engine;
 			}
 
 			public ChartFormattingStep(ChartDialog owner)
@@ -764,56 +730,47 @@ namespace genrap.ui.appLogic.mgrs
 
 			private ocean.common.Proc createUpdateStateProc(ocean.models.Model validM)
 			{
-				ocean.common.Proc proc = new ChartDialog.ChartFormattingStep.FormattingStepValidUpdater(this, validM);
-				return proc;
+				return new ChartDialog.ChartFormattingStep.FormattingStepValidUpdater(this, validM);
 			}
 
 			public virtual ocean.common.Proc tryGetInitialFocusTransfer()
 			{
-				ocean.common.Proc proc = initialFocusTransfer;
-				return proc;
+				return initialFocusTransfer;
 			}
 
 			public virtual genrap.ui.appLogic.dialog.WizardStep getNext()
 			{
-				genrap.ui.appLogic.dialog.WizardStep next = new ChartDialog.ChartCondSelStep(dialog);
-				return next;
+				return new ChartDialog.ChartCondSelStep(dialog);
 			}
 
 			public virtual genrap.ui.appLogic.dialog.WizardStep getPrev()
 			{
-				genrap.ui.appLogic.dialog.WizardStep prev = new ChartDialog.ChartDataStep(dialog);
-				return prev;
+				return new ChartDialog.ChartDataStep(dialog);
 			}
 
 			public virtual ocean.models.Model getNextEnabled()
 			{
-				ocean.models.Model model = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
-				return model;
+				return new ocean.models.ConstModel(java.lang.Boolean.TRUE);
 			}
 
 			public virtual ocean.models.Model getPrevEnabled()
 			{
-				ocean.models.Model model = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
-				return model;
+				return new ocean.models.ConstModel(java.lang.Boolean.TRUE);
 			}
 
 			public virtual ocean.models.Model getOkEnabled()
 			{
-				ocean.models.Model model = new ocean.models.FilterModel(dialog.stateSM.getModel(), new ChartDialog.ChartFormattingStep.FormattingStepOkFilter(this));
-				return model;
+				return new ocean.models.FilterModel(dialog.stateSM.getModel(), new ChartDialog.ChartFormattingStep.FormattingStepOkFilter(this));
 			}
 
 			public virtual genrap.ui.framework.CompHandle getHeader()
 			{
-				genrap.ui.framework.CompHandle handle = engine.getHeaderPanel();
-				return handle;
+				return engine.getHeaderPanel();
 			}
 
 			public virtual genrap.ui.framework.CompHandle getContent()
 			{
-				genrap.ui.framework.CompHandle handle = engine.getContentPanel();
-				return handle;
+				return engine.getContentPanel();
 			}
 
 			public virtual void dispose()
@@ -843,8 +800,7 @@ namespace genrap.ui.appLogic.mgrs
 
 			public virtual genrap.ui.appLogic.dialog.DialogContent getDialogContent()
 			{
-				genrap.ui.appLogic.dialog.DialogContent dialogContent = content;
-				return dialogContent;
+				return content;
 			}
 
 			public class FormattingStepValidUpdater : ocean.common.Proc
@@ -884,8 +840,7 @@ namespace genrap.ui.appLogic.mgrs
 					{
 						ok = 1;
 					}
-					object result = new java.lang.Boolean((ok != 0));
-					return result;
+					return new java.lang.Boolean((ok != 0));
 				}
 
 				public FormattingStepOkFilter(ChartDialog.ChartFormattingStep step)
@@ -923,26 +878,22 @@ namespace genrap.ui.appLogic.mgrs
 
 			private ocean.common.Proc createUpdateStateProc(ocean.models.Model validM)
 			{
-				ocean.common.Proc proc = new ChartDialog.ChartDataStep.DataStepValidUpdater(this, validM);
-				return proc;
+				return new ChartDialog.ChartDataStep.DataStepValidUpdater(this, validM);
 			}
 
 			public virtual ocean.common.Proc tryGetInitialFocusTransfer()
 			{
-				ocean.common.Proc proc = initialFocusTransfer;
-				return proc;
+				return initialFocusTransfer;
 			}
 
 			public virtual genrap.ui.appLogic.dialog.WizardStep getNext()
 			{
-				genrap.ui.appLogic.dialog.WizardStep next = new ChartDialog.ChartFormattingStep(dialog);
-				return next;
+				return new ChartDialog.ChartFormattingStep(dialog);
 			}
 
 			public virtual genrap.ui.appLogic.dialog.WizardStep getPrev()
 			{
-				genrap.ui.appLogic.dialog.WizardStep prev = new ChartDialog.ChartMainStep(dialog);
-				return prev;
+				return new ChartDialog.ChartMainStep(dialog);
 			}
 
 			/// <summary>
@@ -950,32 +901,27 @@ namespace genrap.ui.appLogic.mgrs
 			/// </summary>
 			public virtual ocean.models.Model getNextEnabled()
 			{
-				ocean.models.Model model = new ocean.models.FilterModel(dialog.stateSM.getModel(), new ChartDialog.ChartDataStep.DataStepNextFilter(this));
-				return model;
+				return new ocean.models.FilterModel(dialog.stateSM.getModel(), new ChartDialog.ChartDataStep.DataStepNextFilter(this));
 			}
 
 			public virtual ocean.models.Model getPrevEnabled()
 			{
-				ocean.models.Model model = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
-				return model;
+				return new ocean.models.ConstModel(java.lang.Boolean.TRUE);
 			}
 
 			public virtual ocean.models.Model getOkEnabled()
 			{
-				ocean.models.Model model = new ocean.models.FilterModel(dialog.stateSM.getModel(), new ChartDialog.ChartDataStep.DataStepOkFilter(this));
-				return model;
+				return new ocean.models.FilterModel(dialog.stateSM.getModel(), new ChartDialog.ChartDataStep.DataStepOkFilter(this));
 			}
 
 			public virtual genrap.ui.framework.CompHandle getHeader()
 			{
-				genrap.ui.framework.CompHandle handle = engine.getHeaderPanel();
-				return handle;
+				return engine.getHeaderPanel();
 			}
 
 			public virtual genrap.ui.framework.CompHandle getContent()
 			{
-				genrap.ui.framework.CompHandle handle = engine.getContentPanel();
-				return handle;
+				return engine.getContentPanel();
 			}
 
 			public virtual void dispose()
@@ -1003,8 +949,7 @@ namespace genrap.ui.appLogic.mgrs
 
 			public virtual genrap.ui.appLogic.dialog.DialogContent getDialogContent()
 			{
-				genrap.ui.appLogic.dialog.DialogContent dialogContent = content;
-				return dialogContent;
+				return content;
 			}
 
 			public class DataStepValidUpdater : ocean.common.Proc
@@ -1044,8 +989,7 @@ namespace genrap.ui.appLogic.mgrs
 					{
 						ok = 1;
 					}
-					object result = new java.lang.Boolean((ok != 0));
-					return result;
+					return new java.lang.Boolean((ok != 0));
 				}
 
 				public DataStepNextFilter(ChartDialog.ChartDataStep step)
@@ -1070,8 +1014,7 @@ namespace genrap.ui.appLogic.mgrs
 					{
 						ok = 1;
 					}
-					object result = new java.lang.Boolean((ok != 0));
-					return result;
+					return new java.lang.Boolean((ok != 0));
 				}
 
 				public DataStepOkFilter(ChartDialog.ChartDataStep step)
@@ -1110,14 +1053,12 @@ namespace genrap.ui.appLogic.mgrs
 
 			private ocean.common.Proc createUpdateStateProc(ocean.models.Model validM)
 			{
-				ocean.common.Proc proc = new ChartDialog.ChartCondSelStep.CondSelStepValidUpdater(this, validM);
-				return proc;
+				return new ChartDialog.ChartCondSelStep.CondSelStepValidUpdater(this, validM);
 			}
 
 			public virtual ocean.common.Proc tryGetInitialFocusTransfer()
 			{
-				ocean.common.Proc proc = initialFocusTransfer;
-				return proc;
+				return initialFocusTransfer;
 			}
 
 			/// <summary>
@@ -1131,38 +1072,32 @@ namespace genrap.ui.appLogic.mgrs
 
 			public virtual genrap.ui.appLogic.dialog.WizardStep getPrev()
 			{
-				genrap.ui.appLogic.dialog.WizardStep prev = new ChartDialog.ChartFormattingStep(dialog);
-				return prev;
+				return new ChartDialog.ChartFormattingStep(dialog);
 			}
 
 			public virtual ocean.models.Model getNextEnabled()
 			{
-				ocean.models.Model model = new ocean.models.ConstModel(java.lang.Boolean.FALSE);
-				return model;
+				return new ocean.models.ConstModel(java.lang.Boolean.FALSE);
 			}
 
 			public virtual ocean.models.Model getPrevEnabled()
 			{
-				ocean.models.Model model = new ocean.models.ConstModel(java.lang.Boolean.TRUE);
-				return model;
+				return new ocean.models.ConstModel(java.lang.Boolean.TRUE);
 			}
 
 			public virtual ocean.models.Model getOkEnabled()
 			{
-				ocean.models.Model model = new ocean.models.FilterModel(dialog.stateSM.getModel(), new ChartDialog.ChartCondSelStep.CondSelStepOkFilter(this));
-				return model;
+				return new ocean.models.FilterModel(dialog.stateSM.getModel(), new ChartDialog.ChartCondSelStep.CondSelStepOkFilter(this));
 			}
 
 			public virtual genrap.ui.framework.CompHandle getHeader()
 			{
-				genrap.ui.framework.CompHandle handle = engine.getHeaderPanel();
-				return handle;
+				return engine.getHeaderPanel();
 			}
 
 			public virtual genrap.ui.framework.CompHandle getContent()
 			{
-				genrap.ui.framework.CompHandle handle = engine.getContentPanel();
-				return handle;
+				return engine.getContentPanel();
 			}
 
 			public virtual void dispose()
@@ -1192,8 +1127,7 @@ namespace genrap.ui.appLogic.mgrs
 
 			public virtual genrap.ui.appLogic.dialog.DialogContent getDialogContent()
 			{
-				genrap.ui.appLogic.dialog.DialogContent dialogContent = content;
-				return dialogContent;
+				return content;
 			}
 
 			public class CondSelStepValidUpdater : ocean.common.Proc
@@ -1233,8 +1167,7 @@ namespace genrap.ui.appLogic.mgrs
 					{
 						ok = 1;
 					}
-					object result = new java.lang.Boolean((ok != 0));
-					return result;
+					return new java.lang.Boolean((ok != 0));
 				}
 
 				public CondSelStepOkFilter(ChartDialog.ChartCondSelStep step)
@@ -1254,8 +1187,7 @@ namespace genrap.ui.appLogic.mgrs
 
 			public virtual bool compare(object o1, object o2)
 			{
-				bool equal = ((genrap.ui.appLogic.mgrs.types.ChartInputs)o1).eq((genrap.ui.appLogic.mgrs.types.ChartInputs)o2);
-				return equal;
+				return ((genrap.ui.appLogic.mgrs.types.ChartInputs)o1).eq((genrap.ui.appLogic.mgrs.types.ChartInputs)o2);
 			}
 
 			public ChartInputsComparator(ChartDialog dialog)

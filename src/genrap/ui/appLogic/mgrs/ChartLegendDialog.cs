@@ -198,8 +198,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private Model getListEnabled()
 		{
-			Model res = new FilterModel(chartM, new AnonymousFilter(this));
-			return res;
+			return new FilterModel(chartM, new AnonymousFilter(this));
 		}
 
 		/// <summary>
@@ -233,21 +232,18 @@ namespace genrap.ui.appLogic.mgrs
 
 		private ArgProc getCurrentSerieSetter()
 		{
-			ArgProc setter = new AnonymousArgProc1(this);
-			return setter;
+			return new AnonymousArgProc1(this);
 		}
 
 		private Model convertChartSeries()
 		{
 			Filter filter = new AnonymousFilter3(this);
-			Model model = new FilterModel(chartM, filter);
-			return model;
+			return new FilterModel(chartM, filter);
 		}
 
 		private Filter getCurrentSerieGetter()
 		{
-			Filter getter = new AnonymousFilter2(this);
-			return getter;
+			return new AnonymousFilter2(this);
 		}
 
 		private CompHandle getSeriesPanel(DialogContent content)
@@ -290,14 +286,12 @@ namespace genrap.ui.appLogic.mgrs
 
 		private ArgProc getSerieNameSetter()
 		{
-			ArgProc setter = new AnonymousArgProc3(this);
-			return setter;
+			return new AnonymousArgProc3(this);
 		}
 
 		private Proc getPropertiesSerieProc()
 		{
-			Proc proc = new AnonymousProc(this);
-			return proc;
+			return new AnonymousProc(this);
 		}
 
 		/// <summary>
@@ -317,8 +311,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private Model getPropertiesButtonEnabled()
 		{
-			Model model = new FilterModel(chartM, new AnonymousFilter4(this));
-			return model;
+			return new FilterModel(chartM, new AnonymousFilter4(this));
 		}
 
 		/// <summary>
@@ -409,14 +402,12 @@ namespace genrap.ui.appLogic.mgrs
 
 		private ArgProc selectLegendPos()
 		{
-			ArgProc selectLegendPos = new AnonymousArgProc2(this);
-			return selectLegendPos;
+			return new AnonymousArgProc2(this);
 		}
 
 		private ListFilter changeLegendPos()
 		{
-			ListFilter filter = new AnonymousListFilter1(this);
-			return filter;
+			return new AnonymousListFilter1(this);
 		}
 
 		/// <summary>
@@ -512,8 +503,7 @@ namespace genrap.ui.appLogic.mgrs
 				sc = RSChartSerieColor.createDefault();
 			else
 				sc = RSChartSerieColor.createCustom(color);
-			RSSerieStyle ss = RSSerieStyle.create(sc, isAlpha, hasDesc);
-			return ss;
+			return RSSerieStyle.create(sc, isAlpha, hasDesc);
 		}
 
 		/// <summary>
@@ -536,8 +526,7 @@ namespace genrap.ui.appLogic.mgrs
 				errDialog, chartDesc, fontSM, configM);
 
 			DialogContent content = dialog.createTabs(bgdSM, lineSM, area, fontPanel, thicknessPanel, colorPanel, lineStylePanel, shadeSM);
-			ChartDialogResult res = dialog.show(content, bgdSM, lineSM, shadeSM);
-			return res;
+			return dialog.show(content, bgdSM, lineSM, shadeSM);
 		}
 		#region AnonymousClass
 		/// <summary>

@@ -266,14 +266,12 @@ namespace genrap.ui.appLogic.mgrs {
     /// </summary>
     private static Model isChartModel(Model actionsEnabledM) {
       Filter filter = new AnonymousFilter();
-      Model filteredM = new ocean.models.FilterModel(actionsEnabledM, filter);
-      return filteredM;
+      return new ocean.models.FilterModel(actionsEnabledM, filter);
     }
     sealed class AnonymousFilter : Filter {
       public Object filter(Object o) {
         Enabled enabled = (Enabled) o;
-        Object isChart = BoolOptionHelper.asBoolean(enabled.getActions().getIsChart());
-        return isChart;
+        return BoolOptionHelper.asBoolean(enabled.getActions().getIsChart());
       }
     }
 
@@ -904,8 +902,7 @@ namespace genrap.ui.appLogic.mgrs {
     /// This casts the external logic model's value to ExtLogic. The model must hold that type.
     /// </summary>
     private LogicOption getLogicOption() {
-      LogicOption logicOption = ((ExtLogic)extLogicModel.@get()).getLogicOption();
-      return logicOption;
+      return ((ExtLogic)extLogicModel.@get()).getLogicOption();
     }
 
 
@@ -1288,8 +1285,7 @@ namespace genrap.ui.appLogic.mgrs {
       }
 
       private static RSBorderLine convert(BorderLine bline) {
-        RSBorderLine rsLine = RSBorderLine.create(bline.getLineStyle(), bline.getThickness(), bline.getColor());
-        return rsLine;
+        return RSBorderLine.create(bline.getLineStyle(), bline.getThickness(), bline.getColor());
       }
 
       public virtual void toggleAddBorderThickness()        {
@@ -1332,8 +1328,7 @@ namespace genrap.ui.appLogic.mgrs {
                                                          ft);
       // The listener registration is tied to the returned handle, so it is removed when the combo
       // is disposed. Without this, the listener would outlive the control.
-      CompHandle result = CompHandleHelper.createHandleWithDisposer(baseCombo, disposable);
-      return result;
+      return CompHandleHelper.createHandleWithDisposer(baseCombo, disposable);
     }
 
     /// <summary>
@@ -1349,8 +1344,7 @@ namespace genrap.ui.appLogic.mgrs {
           break;
         }
       }
-      ChartStyleComboElem resultStyleComboElem = ChartStyleComboElem.create(ChartStylePtr.create(styleNr), chartStyles.@get(styleNr).getName());
-      return resultStyleComboElem;
+      return ChartStyleComboElem.create(ChartStylePtr.create(styleNr), chartStyles.@get(styleNr).getName());
     }
 
     /// <summary>
@@ -1402,15 +1396,13 @@ namespace genrap.ui.appLogic.mgrs {
     sealed class AnonymousFilter3 : ListFilter {
       public genrap.ui.compLib.types.ListItem convert(Object o) {
         ChartStyleComboElem comboElem = (ChartStyleComboElem)o;        
-        genrap.ui.compLib.types.ListItem listItem = genrap.ui.compLib.types.ListItem.create(comboElem.getDisplay(), (string)null, (string)null, (java.lang.Integer)null);
-        return listItem;
+        return genrap.ui.compLib.types.ListItem.create(comboElem.getDisplay(), (string)null, (string)null, (java.lang.Integer)null);
       }
     }
 
     private ListFilter getStyleComboFilter() {
       ListFilter res = new AnonymousFilter3();
-      ListFilter listFilter = res;
-      return listFilter;
+      return res;
     }
 
     sealed class AnonymousProc40 : ArgProc {
@@ -1449,8 +1441,7 @@ namespace genrap.ui.appLogic.mgrs {
 
     private ArgProc getStyleComboSetter(ChartStyles chartStyles, ocean.models.SimpleModel selectedChartStyleSM) {
       ArgProc procSet = new AnonymousProc40(this, selectedChartStyleSM, chartStyles);
-      ArgProc genericArgProc = procSet;
-      return genericArgProc;
+      return procSet;
     }
 
     /// <summary>

@@ -177,8 +177,7 @@ namespace genrap.ui.appLogic.mgrs
 		private ocean.models.Model getVisibilityModel()
 		{
 			ocean.models.Filter filter = new VisibilityFilter(this);
-			ocean.models.Model model = new FilterModel(modifierM, filter);
-			return model;
+			return new FilterModel(modifierM, filter);
 		}
 
 		private Action getVisibilityControlAction()
@@ -223,16 +222,14 @@ namespace genrap.ui.appLogic.mgrs
 
 		private ocean.common.Proc doGridCellsProc()
 		{
-			ocean.common.Proc proc = new ToggleGridCellsProc(this);
-			return proc;
+			return new ToggleGridCellsProc(this);
 		}
 
 		public static Action createAction(ocean.common.Proc proc, ocean.models.Model labelM, ocean.models.Model selected, ocean.models.Model enabled)
 		{
 			ImageOption image = ImageHelper.EMPTY;
 			Action action = new Action(proc, image, Shortcut.createNone(), labelM, enabled, selected);
-			Action result = action;
-			return result;
+			return action;
 		}
 
 		private InputField createTitleField(DialogContent content)
@@ -281,8 +278,7 @@ namespace genrap.ui.appLogic.mgrs
 			ocean.common.Proc proc = new ExprCreatorProc(this, creatorAction);
 			Action action = new Action(proc, creatorAction.image, creatorAction.shortcut, creatorAction.label, creatorAction.enabled, creatorAction.selectedOrNull);
 			CompHandle handle = cFactory.createToolbarButton(action, CompsHelper.EMPTY_PROC);
-			CompHandle result = handle;
-			return result;
+			return handle;
 		}
 
 		private void addFormatPanel(FontMgr fontMgr, ocean.models.Model fontM, Panel panel)
@@ -338,38 +334,32 @@ namespace genrap.ui.appLogic.mgrs
 			Menu.SimpleCreator simpleMenu = new Menu.SimpleCreator();
 			simpleMenu.addSimple(dictionary.get(ContextmenuDictLabelKeys.getRemoveSelection
 				()), proc);
-			Menu menu = simpleMenu.getMenu();
-			return menu;
+			return simpleMenu.getMenu();
 		}
 
 		private Menu getFontSizeMenu()
 		{
-			Menu menu = mkRemoveSelectionMenu(new RemoveFontSizeProc(this));
-			return menu;
+			return mkRemoveSelectionMenu(new RemoveFontSizeProc(this));
 		}
 
 		private Menu getFontNameMenu()
 		{
-			Menu menu = mkRemoveSelectionMenu(new RemoveFontNameProc(this));
-			return menu;
+			return mkRemoveSelectionMenu(new RemoveFontNameProc(this));
 		}
 
 		private Menu getBgColorMenu()
 		{
-			Menu menu = mkRemoveSelectionMenu(new RemoveBgColorProc(this));
-			return menu;
+			return mkRemoveSelectionMenu(new RemoveBgColorProc(this));
 		}
 
 		private Menu getFgColorMenu()
 		{
-			Menu menu = mkRemoveSelectionMenu(new RemoveFgColorProc(this));
-			return menu;
+			return mkRemoveSelectionMenu(new RemoveFgColorProc(this));
 		}
 
 		private Menu getUnderlineMenu()
 		{
-			Menu menu = mkRemoveSelectionMenu(new RemoveUnderlineProc(this));
-			return menu;
+			return mkRemoveSelectionMenu(new RemoveUnderlineProc(this));
 		}
 
 		private static void addToPanel(Panel panel, CompHandle handle)
@@ -507,21 +497,18 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				last = last.setModifier(null);
 			}
-			CondSelModifierInfo info = last;
-			return info;
+			return last;
 		}
 
 		private static bool isEquals(object o1, object o2)
 		{
 			// Null-safe equality. Two nulls count as equal.
-			bool b = o1 == null ? o2 == null : o1.Equals(o2);
-			return b;
+			return o1 == null ? o2 == null : o1.Equals(o2);
 		}
 
 		private static ocean.common.ArgProc mkEmptyArgProc()
 		{
-			ocean.common.ArgProc argProc = new EmptyArgProc();
-			return argProc;
+			return new EmptyArgProc();
 		}
 
 		/// <summary>
@@ -557,8 +544,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				CondSelModifierInputs inputs = (CondSelModifierInputs) modifierSM.get();
 				Err.errN(inputs.tryGetModifier());
-				RSFontModifier fontModifier = inputs.tryGetModifier().getFontStyle();
-				return fontModifier;
+				return inputs.tryGetModifier().getFontStyle();
 			}
 
 			/// <summary>

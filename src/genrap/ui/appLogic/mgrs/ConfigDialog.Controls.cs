@@ -133,14 +133,12 @@ namespace genrap.ui.appLogic.mgrs
 			// assumes configSM always holds a FullConfig.
 			genrap.config.FullConfig fullConfig = (genrap.config.FullConfig)configSM.get();
 			genrap.melvoro.types.UFSCompConfig ufsCompConfig = genrap.ufscomp.helpers.UFSConfigConverterFunc.convert( fullConfig.getConfig().getUfsCompConfig() );
-			genrap.melvoro.types.UFSLorveNorions ufsLorveNorions = ufsCompConfig.getLorveNors();
-			return ufsLorveNorions;
+			return ufsCompConfig.getLorveNors();
 		}
 		
 		private genrap.config.WizardsConfig getWizardsConfig() {
 			genrap.config.FullConfig fullConfig = (genrap.config.FullConfig)configSM.get();
-			genrap.config.WizardsConfig wizardsConfig = fullConfig.getConfig().getWizards();
-			return wizardsConfig;
+			return fullConfig.getConfig().getWizards();
 		}
 		
 		private genrap.melvoro.types.UFPropertyRefArray getAllProperties() {
@@ -218,8 +216,7 @@ namespace genrap.ui.appLogic.mgrs
 			rPan.add( condSelHC, NewGridLayout.createConstrain( 0, 1, 1, 2, genrap.ui.framework.types.Insets.create( 0, 0, 5, 5 ), 0.0, 0.0, NewGridLayout.BEGIN, NewGridLayout.STRETCH ) );
 			retVal2.add( lPan.getHandle(), NewGridLayout.createConstrain( 0, 1, 0, 1, genrap.ui.framework.types.Insets.create( 0, 0, 0, 10 ), 1.0, 0.0, NewGridLayout.STRETCH, NewGridLayout.STRETCH ) );
 			retVal2.add( rPan.getHandle(), NewGridLayout.createConstrain( 1, 2, 0, 1, genrap.ui.framework.types.Insets.create( 0, 0, 0, 0 ), 1.0, 0.0, NewGridLayout.STRETCH, NewGridLayout.STRETCH ) );
-			genrap.ui.framework.CompHandle retVal = retVal2.getHandle();
-			return retVal;
+			return retVal2.getHandle();
 		}
 
 		/// <summary>
@@ -259,19 +256,16 @@ namespace genrap.ui.appLogic.mgrs
 		/// Turns a bool into the framework's two-valued option.
 		/// </summary>
 		private static genrap.ui.framework.types.BoolOption asBoolOption( bool b ) {
-			genrap.ui.framework.types.BoolOption retVal = !b ? genrap.ui.framework.types.BoolOption.createFalse() : genrap.ui.framework.types.BoolOption.createTrue();
-			return retVal;
+			return !b ? genrap.ui.framework.types.BoolOption.createFalse() : genrap.ui.framework.types.BoolOption.createTrue();
 		}
 		
 		private genrap.ui.framework.CompHandle createCheckBox(ocean.models.Model labelM, ocean.models.Model selectedM, ocean.common.Proc setter) {
 			genrap.ui.compLib.@base.Action action = new genrap.ui.compLib.@base.Action( setter, genrap.ui.framework.types.ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), labelM, TRUE_MODEL, selectedM );
-			genrap.ui.framework.CompHandle retVal = cFactory.createCheckBox( action, EMPTY_PROC );
-			return retVal;
+			return cFactory.createCheckBox( action, EMPTY_PROC );
 		}
 		
 		private ocean.models.Model createToolbarFlagsM() {
-			ocean.models.Model retVal = new ocean.models.FilterModel( configSM.getModel(), new genrap.ui.appLogic.mgrs.ConfigDialog.DialogToolbarFlagsFilter(this) );
-			return retVal;
+			return new ocean.models.FilterModel( configSM.getModel(), new genrap.ui.appLogic.mgrs.ConfigDialog.DialogToolbarFlagsFilter(this) );
 		}
 		
 		private genrap.ui.framework.CompHandle createZoomControl(ocean.common.ArgProc zoomSetter, ocean.models.Model selectedM, ocean.common.Proc focusTransfer) {
@@ -283,8 +277,7 @@ namespace genrap.ui.appLogic.mgrs
 				new object[]{genrap.logic.intf.appliers.Zoom.createNormal( 5.0 ),genrap.logic.intf.appliers.Zoom.createNormal( 2.0 ),genrap.logic.intf.appliers.Zoom.createNormal( 1.5 ),genrap.logic.intf.appliers.Zoom.createNormal( 1.0 ),genrap.logic.intf.appliers.Zoom.createNormal( 0.75 ),genrap.logic.intf.appliers.Zoom.createNormal( 0.5 ),genrap.logic.intf.appliers.Zoom.createNormal( 0.25 ),genrap.logic.intf.appliers.Zoom.createNormal( 0.1f ),genrap.logic.intf.appliers.Zoom.createPageWidth(),genrap.logic.intf.appliers.Zoom.createAllPage()};
 			ocean.models.Model comboListM = new ocean.models.ConstModel( zoomTab );
 			genrap.ui.compLib.@base.ListAction setter = new genrap.ui.compLib.@base.ListAction( zoomSetter, new ocean.models.ConstModel( new java.lang.Boolean( true ) ), selectedM, comboListM, filter );
-			genrap.ui.framework.CompHandle zoomH = cFactory.createComboBox( setter, focusTransfer );
-			return zoomH;
+			return cFactory.createComboBox( setter, focusTransfer );
 		}
 		
 		private genrap.ui.framework.CompHandle createLangControl(ocean.common.ArgProc langSetter, ocean.models.Model selectedM, ocean.common.Proc focusTransfer) {
@@ -299,8 +292,7 @@ langTab = new object[langsWrap.size()];
 			}
 			ocean.models.Model comboListM = new ocean.models.ConstModel( langTab );
 			genrap.ui.compLib.@base.ListAction setter = new genrap.ui.compLib.@base.ListAction( langSetter, new ocean.models.ConstModel( new java.lang.Boolean( true ) ), selectedM, comboListM, filter );
-			genrap.ui.framework.CompHandle autoEvalH = cFactory.createComboBox( setter, focusTransfer );
-			return autoEvalH;
+			return cFactory.createComboBox( setter, focusTransfer );
 		}
 
 		private genrap.ui.compLib.@base.Tab createTab(genrap.ui.framework.CompHandle handle, ocean.models.Model nameM) {
@@ -351,23 +343,19 @@ langTab = new object[langsWrap.size()];
 			ocean.common.Proc dualClickProc = createDelFromDsHistProc( selectedMO );
 			ocean.common.Proc clearDsHistProc = createClearDsHistProc( clearSelectionProc );
 			ocean.models.Model labelM = dictionary.get( genrap.lang.helpers.LabelDictLabelKeys.getConfigDialogRecentlyUsedDataSources() );
-			genrap.ui.framework.CompHandle dsHC = createListComp( labelM, dsHistM, selectedMO, lF, notEmptyDsListAndSelectedM, notEmptyDsListM, dualClickProc, clearDsHistProc );
-			return dsHC;
+			return createListComp( labelM, dsHistM, selectedMO, lF, notEmptyDsListAndSelectedM, notEmptyDsListM, dualClickProc, clearDsHistProc );
 		}
 		
 		private ocean.models.Model createNotEmptyDsListM(ocean.models.Model histM) {
-			ocean.models.Model notEmptyDsListM = new ocean.models.FilterModel( histM, new genrap.ui.appLogic.mgrs.ConfigDialog.NotEmptyDsListFilter(this) );
-			return notEmptyDsListM;
+			return new ocean.models.FilterModel( histM, new genrap.ui.appLogic.mgrs.ConfigDialog.NotEmptyDsListFilter(this) );
 		}
 		
 		private ocean.models.Model createNotEmptyDsListAndSelectedM(ocean.models.Model selectedM) {
-			ocean.models.Model notEmptyDsListAndSelectedM = new ocean.models.FilterModel( selectedM, new genrap.ui.appLogic.mgrs.ConfigDialog.DsSelectedFilter(this) );
-			return notEmptyDsListAndSelectedM;
+			return new ocean.models.FilterModel( selectedM, new genrap.ui.appLogic.mgrs.ConfigDialog.DsSelectedFilter(this) );
 		}
 
 		private ocean.common.Proc createClearDsHistProc(ocean.common.Proc clearSelectionProc) {
-			ocean.common.Proc retVal = new genrap.ui.appLogic.mgrs.ConfigDialog.ClearDsHistProc(this, clearSelectionProc);
-			return retVal;
+			return new genrap.ui.appLogic.mgrs.ConfigDialog.ClearDsHistProc(this, clearSelectionProc);
 		}
 		
 		/// <summary>
@@ -384,8 +372,7 @@ langTab = new object[langsWrap.size()];
 		}
 		
 		private ocean.common.Proc createDelFromDsHistProc(ocean.models.SimpleModel selectedSM) {
-			ocean.common.Proc retVal = new genrap.ui.appLogic.mgrs.ConfigDialog.DelFromDsHistProc(this, selectedSM);
-			return retVal;
+			return new genrap.ui.appLogic.mgrs.ConfigDialog.DelFromDsHistProc(this, selectedSM);
 		}
 		
 		/// <summary>
@@ -428,8 +415,7 @@ langTab = new object[langsWrap.size()];
 		/// eq is called on it.
 		/// </summary>
 		private static bool isNone(genrap.config.DatabaseServerOption dso) {
-			bool retVal = dso.eq( NONE_SERVER );
-			return retVal;
+			return dso.eq( NONE_SERVER );
 		}
 		
 		/// <summary>

@@ -31,8 +31,7 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private ocean.models.Model getDsHistM()
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(configSM.getModel(), new DsHistoryFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(configSM.getModel(), new DsHistoryFilter(this));
         }
         /// <summary>
         /// Builds the recently used reports list. Both the delete and the clear buttons act on the
@@ -51,23 +50,19 @@ namespace genrap.ui.appLogic.mgrs
             // The search proc doubles as the reset that clear runs after the history is emptied.
             ocean.common.Proc clearButtonProc = OUTER_.createClearGrsHistProc(searchButtonProc);
             ocean.models.Model labelM = dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getConfigDialogRecentlyUsedReports());
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createListComp(labelM, listM, selectedSM, filter, selectedM, suggestionsListM, deleteFromHistButtonProc, clearButtonProc);
-            return RESULT_;
+            return OUTER_.createListComp(labelM, listM, selectedSM, filter, selectedM, suggestionsListM, deleteFromHistButtonProc, clearButtonProc);
         }
         private ocean.models.Model createNotEmptyGrsListM(ocean.models.Model histM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(histM, new NotEmptyGrsListFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(histM, new NotEmptyGrsListFilter(this));
         }
         private ocean.models.Model createNotEmptyGrsListAndSelectedM(ocean.models.Model selectedM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(selectedM, new GrsSelectedFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(selectedM, new GrsSelectedFilter(this));
         }
         private ocean.common.Proc createClearGrsHistProc(ocean.common.Proc clearSelectionProc)
         {
-            ocean.common.Proc RESULT_ = new ClearGrsHistProc(this, clearSelectionProc);
-            return RESULT_;
+            return new ClearGrsHistProc(this, clearSelectionProc);
         }
         private void doClearGrsHist(ocean.common.Proc clearSelectionProc)
         {
@@ -85,8 +80,7 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.common.Proc createDelFromGrsHistProc(ocean.models.SimpleModel selectedSM)
         {
-            ocean.common.Proc RESULT_ = new DelFromGrsHistProc(this, selectedSM);
-            return RESULT_;
+            return new DelFromGrsHistProc(this, selectedSM);
         }
         private void doDelFromGrsHist(genrap.config.GrsWithLimit item, ocean.models.SimpleModel selectedSM)
         {
@@ -136,8 +130,7 @@ namespace genrap.ui.appLogic.mgrs
         }
         private static bool isNone(genrap.config.GrsWithLimit gwl)
         {
-            bool RESULT_ = gwl.eq(NONE_GRS);
-            return RESULT_;
+            return gwl.eq(NONE_GRS);
         }
         /// <summary>
         /// Copies the history into a new array in the same order; an empty history gives an empty
@@ -162,8 +155,7 @@ namespace genrap.ui.appLogic.mgrs
             {
                 arr[i] = list.get(i);
             }
-            genrap.config.GrsWithLimit[] RESULT_ = arr;
-            return RESULT_;
+            return arr;
         }
         /// <summary>
         /// Gives the first report in the history as the starting selection, or NONE_GRS when the
@@ -193,8 +185,7 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private ocean.models.Model getGrsHistM()
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(configSM.getModel(), new GrsHistoryFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(configSM.getModel(), new GrsHistoryFilter(this));
         }
         /// <summary>
         /// Builds the recently used files list, wired the same way as the report list: one
@@ -213,25 +204,21 @@ namespace genrap.ui.appLogic.mgrs
             // The search proc is reused as the reset that runs after the file history is cleared.
             ocean.common.Proc clearButtonProc = OUTER_.createClearUfsHistProc(searchButtonProc);
             ocean.models.Model labelM = dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getConfigDialogRecentlyUsedUfs());
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createListComp(labelM, listM, selectedSM, filter, selectedM, suggestionsListM, deleteFromHistButtonProc, clearButtonProc);
-            return RESULT_;
+            return OUTER_.createListComp(labelM, listM, selectedSM, filter, selectedM, suggestionsListM, deleteFromHistButtonProc, clearButtonProc);
         }
         private ocean.models.Model createNotEmptyUfsListM(ocean.models.Model histM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(histM, new NotEmptyUfsListFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(histM, new NotEmptyUfsListFilter(this));
         }
         private ocean.models.Model createNotEmptyUfsListAndSelectedM(ocean.models.Model selectedM)
         {
             // This model wraps the selection directly instead of going through FilterModel, unlike
             // the report version.
-            ocean.models.Model RESULT_ = new DialogFilterModel(this, selectedM, new PathSelectedFilter(this));
-            return RESULT_;
+            return new DialogFilterModel(this, selectedM, new PathSelectedFilter(this));
         }
         private ocean.common.Proc createClearUfsHistProc(ocean.common.Proc clearSelectionProc)
         {
-            ocean.common.Proc RESULT_ = new ClearUfsHistProc(this, clearSelectionProc);
-            return RESULT_;
+            return new ClearUfsHistProc(this, clearSelectionProc);
         }
         private void doClearUfsHist(ocean.common.Proc clearSelectionProc)
         {
@@ -247,8 +234,7 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.common.Proc createDelFromUfsHistProc(ocean.models.SimpleModel selectedSM)
         {
-            ocean.common.Proc RESULT_ = new DelFromUfsHistProc(this, selectedSM);
-            return RESULT_;
+            return new DelFromUfsHistProc(this, selectedSM);
         }
         private void doDelFromUfsHist(genrap.config.FSPath item, ocean.models.SimpleModel selectedSM)
         {
@@ -291,8 +277,7 @@ namespace genrap.ui.appLogic.mgrs
         }
         private static bool isNone(genrap.config.FSPath item)
         {
-            bool RESULT_ = item.eq(NONE_UFS);
-            return RESULT_;
+            return item.eq(NONE_UFS);
         }
         /// <summary>
         /// Copies the file path history into a new array in the same order; an empty history gives
@@ -317,8 +302,7 @@ namespace genrap.ui.appLogic.mgrs
             {
                 arr[i] = list.get(i);
             }
-            genrap.config.FSPath[] RESULT_ = arr;
-            return RESULT_;
+            return arr;
         }
         /// <summary>
         /// Gives the first path in the history as the starting selection, or NONE_UFS when the list
@@ -348,8 +332,7 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private ocean.models.Model getUfsHistM()
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(configSM.getModel(), new UfsHistoryFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(configSM.getModel(), new UfsHistoryFilter(this));
         }
         /// <summary>
         /// The export folder shown is taken from the first entry of the export path history.
@@ -360,13 +343,11 @@ namespace genrap.ui.appLogic.mgrs
             genrap.config.FullConfig config = (genrap.config.FullConfig)configSM.@get();
             genrap.config.Configuration configg = config.getConfig();
             genrap.config.FSPathHistory hist = configg.getExportPaths().getExportPathHistory();
-            string RESULT_ = OUTER_.getFirstFromHist(hist);
-            return RESULT_;
+            return OUTER_.getFirstFromHist(hist);
         }
         private ocean.common.ArgProc doSetExportPathProc()
         {
-            ocean.common.ArgProc RESULT_ = new SetExportPathProc(this);
-            return RESULT_;
+            return new SetExportPathProc(this);
         }
         /// <summary>
         /// Puts the chosen folder into the export path history, capped at MAX_HISTORY_SIZE entries,
@@ -394,13 +375,11 @@ namespace genrap.ui.appLogic.mgrs
             genrap.config.FullConfig config = (genrap.config.FullConfig)configSM.@get();
             genrap.config.Configuration configg = config.getConfig();
             genrap.config.FSPathHistory hist = configg.getExportPaths().getImagesPathHistory();
-            string RESULT_ = OUTER_.getFirstFromHist(hist);
-            return RESULT_;
+            return OUTER_.getFirstFromHist(hist);
         }
         private ocean.common.ArgProc doSetImagesPathProc()
         {
-            ocean.common.ArgProc RESULT_ = new SetImagesPathProc(this);
-            return RESULT_;
+            return new SetImagesPathProc(this);
         }
         /// <summary>
         /// Same as the export setter, but for the images path history and with the same
@@ -441,8 +420,7 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private ocean.models.Model createShowAllVariablesM(ocean.models.Model visualFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new ShowAllVariablesFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(visualFlagsM, new ShowAllVariablesFilter(this));
         }
         /// <summary>
         /// The checkbox state comes from the config through m, and proc only writes the inverted
@@ -453,8 +431,7 @@ namespace genrap.ui.appLogic.mgrs
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowAllVariablesM(visualFlagsM);
             ocean.common.Proc proc = new FlipShowAllVariablesProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExprHighlight()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExprHighlight()), m, proc);
         }
         private void doFlipShowSpecialSigns()
         {
@@ -469,16 +446,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowSpecialSignsM(ocean.models.Model visualFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new ShowSpecialSignsFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(visualFlagsM, new ShowSpecialSignsFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowSpecialSignsComp(ocean.models.Model visualFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowSpecialSignsM(visualFlagsM);
             ocean.common.Proc proc = new FlipShowSpecialSignsProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogSpecialSigns()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogSpecialSigns()), m, proc);
         }
         private void doFlipShowFormulas()
         {
@@ -493,16 +468,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowFormulasM(ocean.models.Model visualFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new ShowFormulasFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(visualFlagsM, new ShowFormulasFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowFormulasComp(ocean.models.Model visualFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowFormulasM(visualFlagsM);
             ocean.common.Proc proc = new FlipShowFormulasProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExprBodies()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExprBodies()), m, proc);
         }
         private void doFlipShowTableLines()
         {
@@ -517,16 +490,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowTableLinesM(ocean.models.Model visualFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new ShowTableLinesFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(visualFlagsM, new ShowTableLinesFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowTableLinesComp(ocean.models.Model visualFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowTableLinesM(visualFlagsM);
             ocean.common.Proc proc = new FlipShowTableLinesProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogGridLines()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogGridLines()), m, proc);
         }
         private void doFlipShowToolbox()
         {
@@ -541,16 +512,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowToolboxM(ocean.models.Model visualFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(visualFlagsM, new ShowToolboxFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(visualFlagsM, new ShowToolboxFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowToolboxComp(ocean.models.Model visualFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowToolboxM(visualFlagsM);
             ocean.common.Proc proc = new FlipShowToolboxProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogShowToolbox()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogShowToolbox()), m, proc);
         }
         /// <summary>
         /// The toolbar flips follow the same pattern as the visual flags: read the current value,
@@ -573,16 +542,14 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private ocean.models.Model createShowRepositoryTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new RepositoryTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new RepositoryTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowRepositoryTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowRepositoryTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowRepositoryTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogRepository()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogRepository()), m, proc);
         }
         private void doFlipShowStandardTlb()
         {
@@ -597,16 +564,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowStandardTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new StandardTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new StandardTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowStandardTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowStandardTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowStandardTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogStandard()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogStandard()), m, proc);
         }
         private void doFlipShowFormatTlb()
         {
@@ -621,16 +586,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowFormatTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new FormatTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new FormatTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowFormatTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowFormatTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowFormatTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogFormat()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogFormat()), m, proc);
         }
         private void doFlipShowTableAndBorderTlb()
         {
@@ -645,16 +608,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowTableAndBorderTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new TableAndBorderTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new TableAndBorderTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowTableAndBorderTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowTableAndBorderTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowTableAndBorderTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogTables()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogTables()), m, proc);
         }
         private void doFlipShowChartsTlb()
         {
@@ -669,16 +630,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowChartsTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new ChartsTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new ChartsTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowChartsTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowChartsTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowChartsTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogChart()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogChart()), m, proc);
         }
         private void doFlipShowDataAdvanceTlb()
         {
@@ -693,16 +652,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowDataAdvanceTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new DataAdvanceTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new DataAdvanceTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowDataAdvanceTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowDataAdvanceTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowDataAdvanceTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogDataAdvance()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogDataAdvance()), m, proc);
         }
         private void doFlipShowExprTlb()
         {
@@ -717,16 +674,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowExprTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new ExprTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new ExprTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowExprTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowExprTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowExprTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExpression()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExpression()), m, proc);
         }
         private void doFlipShowViewTlb()
         {
@@ -741,16 +696,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowViewTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new ViewTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new ViewTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowViewTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowViewTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowViewTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogView()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogView()), m, proc);
         }
         /// <summary>
         /// Inverts the Oddl toolbar flag. Its checkbox is labelled with the params key.
@@ -768,16 +721,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowOddlTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new OddlTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new OddlTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowOddlTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowOddlTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowOddlTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogParams()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogParams()), m, proc);
         }
         private void doFlipShowAdvancedFormatTlb()
         {
@@ -792,16 +743,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowAdvancedFormatTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new AdvancedFormatTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new AdvancedFormatTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowAdvancedFormatTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowAdvancedFormatTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowAdvancedFormatTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogAdvancedFormat()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogAdvancedFormat()), m, proc);
         }
         /// <summary>
         /// Inverts the page toolbar flag. Its checkbox is labelled with the navigation key.
@@ -819,16 +768,14 @@ namespace genrap.ui.appLogic.mgrs
         }
         private ocean.models.Model createShowPageTlbM(ocean.models.Model toolbarFlagsM)
         {
-            ocean.models.Model RESULT_ = new ocean.models.FilterModel(toolbarFlagsM, new PageTlbFilter(this));
-            return RESULT_;
+            return new ocean.models.FilterModel(toolbarFlagsM, new PageTlbFilter(this));
         }
         private genrap.ui.framework.CompHandle createShowPageTlbComp(ocean.models.Model toolbarFlagsM)
         {
             ConfigDialog OUTER_ = this;
             ocean.models.Model m = OUTER_.createShowPageTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowPageTlbProc(this);
-            genrap.ui.framework.CompHandle RESULT_ = OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogNavigation()), m, proc);
-            return RESULT_;
+            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogNavigation()), m, proc);
         }
     }
 }

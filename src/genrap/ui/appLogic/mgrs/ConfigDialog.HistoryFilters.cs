@@ -53,8 +53,7 @@ namespace genrap.ui.appLogic.mgrs
             public override string ToString()
             {
                 // Uses the runtime's Java-style object text rather than the .NET default.
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion
@@ -156,8 +155,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -225,8 +223,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -289,8 +286,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -361,8 +357,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -437,8 +432,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -529,8 +523,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -602,8 +595,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -687,8 +679,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -759,8 +750,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -830,8 +820,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -899,8 +888,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -975,8 +963,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -1067,8 +1054,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -1135,8 +1121,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -1220,8 +1205,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -1288,8 +1272,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -1357,8 +1340,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides
@@ -1427,8 +1409,7 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
 
             #endregion // Overrides

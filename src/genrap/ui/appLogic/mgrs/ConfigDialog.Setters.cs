@@ -56,8 +56,7 @@ namespace genrap.ui.appLogic.mgrs
 
     private Model createShowDataTlbM(Model toolbarFlagsM)
     {
-      Model m = new FilterModel(toolbarFlagsM, new ShowDataTlbFilter());
-      return m;
+      return new FilterModel(toolbarFlagsM, new ShowDataTlbFilter());
     }
 
     private CompHandle createShowDataTlbComp(Model toolbarFlagsM)
@@ -67,14 +66,12 @@ namespace genrap.ui.appLogic.mgrs
 
       Proc setter = new FlipShowDataTlbProc(self);
 
-      CompHandle ch = self.createCheckBox(self.dictionary.get(OtherlabelDictLabelKeys.getConfigDialogListing()), m, setter);
-      return ch;
+      return self.createCheckBox(self.dictionary.get(OtherlabelDictLabelKeys.getConfigDialogListing()), m, setter);
     }
 
     private Model createZoomM(Model visualFlagsM)
     {
-      Model m = new FilterModel(visualFlagsM, new ZoomFilter());
-      return m;
+      return new FilterModel(visualFlagsM, new ZoomFilter());
     }
 
     private void doSetZoom(Zoom zoom)
@@ -97,14 +94,12 @@ namespace genrap.ui.appLogic.mgrs
 
       ArgProc setter = new SetZoomProc(self);
 
-      CompHandle ch = self.createZoomControl(setter, m, EMPTY_PROC);
-      return ch;
+      return self.createZoomControl(setter, m, EMPTY_PROC);
     }
 
     private Model createPrintPreviewZoomM(Model visualFlagsM)
     {
-      Model m = new FilterModel(visualFlagsM, new PrintPreviewZoomFilter());
-      return m;
+      return new FilterModel(visualFlagsM, new PrintPreviewZoomFilter());
     }
 
     private void doSetPrintPreviewZoom(Zoom zoom)
@@ -127,16 +122,14 @@ namespace genrap.ui.appLogic.mgrs
 
       ArgProc setter = new SetPrintPreviewZoomProc(self);
 
-      CompHandle ch = self.createZoomControl(setter, m, EMPTY_PROC);
-      return ch;
+      return self.createZoomControl(setter, m, EMPTY_PROC);
     }
 
     private Model createLangM()
     {
       Model configM = configSM.getModel();
       Model ftM = new FilterModel(configM, new LangFilter(this));
-      Model m = ftM;
-      return m;
+      return ftM;
     }
 
     /// <summary>
@@ -178,8 +171,7 @@ namespace genrap.ui.appLogic.mgrs
       ConfigDialog self = this;
       Model m = self.createLangM();
       ArgProc setter = new SetLangProc(self);
-      CompHandle ch = self.createLangControl(setter, m, EMPTY_PROC);
-      return ch;
+      return self.createLangControl(setter, m, EMPTY_PROC);
     }
 
     //////////////////////////////////////////////////////////////////////////////
@@ -196,8 +188,7 @@ namespace genrap.ui.appLogic.mgrs
     private ArgProc createWizardsConfigSetter()
     {
       ConfigDialog self = this;
-      ArgProc ap = new SetWizardsConfigProc(self);
-      return ap;
+      return new SetWizardsConfigProc(self);
     }
 
     //////////////////////////////////////////////////////////////////////////////
@@ -237,15 +228,13 @@ namespace genrap.ui.appLogic.mgrs
     private ArgProc createAddUserColorSetterProc()
     {
       ConfigDialog self = this;
-      ArgProc ap = new AddUserColorProc(self);
-      return ap;
+      return new AddUserColorProc(self);
     }
 
     private Model createDrawCmdsModel()
     {
       Filter filter = new DrawCmdsFilter();
-      Model drawCmdsM = new FilterModel(configSM.getModel(), filter);
-      return drawCmdsM;
+      return new FilterModel(configSM.getModel(), filter);
     }
 
     private CompHandle createColorComp()
@@ -254,8 +243,7 @@ namespace genrap.ui.appLogic.mgrs
       Model drawCmdsM = self.createDrawCmdsModel();
       Size s = ColorsPreviewHelper.SIZE;
       Dim d = Dim.create(s.getW(), s.getH());
-      CompHandle res = gFactory.createFillStyleView(drawCmdsM, d, fms);
-      return res;
+      return gFactory.createFillStyleView(drawCmdsM, d, fms);
     }
 
     //////////////////////////////////////////////////////////////////////////////
@@ -272,8 +260,7 @@ namespace genrap.ui.appLogic.mgrs
     private ArgProc createUFSFilterConfigSetter()
     {
       ConfigDialog self = this;
-      ArgProc ap = new SetUFSFilterConfigProc(self);
-      return ap;
+      return new SetUFSFilterConfigProc(self);
     }
 
     //////////////////////////////////////////////////////////////////////////////
@@ -293,8 +280,7 @@ namespace genrap.ui.appLogic.mgrs
     private ArgProc createUfsCompConfSetter()
     {
       ConfigDialog self = this;
-      ArgProc ap = new SetUfsCompConfigProc(self);
-      return ap;
+      return new SetUfsCompConfigProc(self);
     }
 
     //////////////////////////////////////////////////////////////////////////////
@@ -311,8 +297,7 @@ namespace genrap.ui.appLogic.mgrs
     private ArgProc createDataLimitSetter()
     {
       ConfigDialog self = this;
-      ArgProc ap = new SetDataLimitProc(self);
-      return ap;
+      return new SetDataLimitProc(self);
     }
 
     //////////////////////////////////////////////////////////////////////////////
@@ -345,14 +330,12 @@ namespace genrap.ui.appLogic.mgrs
       Model m = self.createShowConditionsM(condSelFlagsM);
       Proc setter = new FlipShowConditionsProc(self);
 
-      CompHandle ch = self.createCheckBox(self.dictionary.get(OtherlabelDictLabelKeys.getConfigDialogShowSelectionsElems()), m, setter);
-      return ch;
+      return self.createCheckBox(self.dictionary.get(OtherlabelDictLabelKeys.getConfigDialogShowSelectionsElems()), m, setter);
     }
 
     private Model createCondSelFlagsM()
     {
-      Model m = new FilterModel(configSM.getModel(), new CondSelFlagsFilter());
-      return m;
+      return new FilterModel(configSM.getModel(), new CondSelFlagsFilter());
     }
 
     private void doFlipSaveOnOK()
@@ -366,8 +349,7 @@ namespace genrap.ui.appLogic.mgrs
 
     private Model createBoolOptionM(Model boolM)
     {
-      Model res = new FilterModel(boolM, new BoolOptionFilter());
-      return res;
+      return new FilterModel(boolM, new BoolOptionFilter());
     }
 
     private CompHandle createSaveOnOKComp()
@@ -377,8 +359,7 @@ namespace genrap.ui.appLogic.mgrs
       Proc command = new FlipSaveOnOKProc(self);
       Model text = self.dictionary.get(OtherlabelDictLabelKeys.getConfigDialogSave());
 
-      CompHandle ch = self.createCheckBox(text, m, command);
-      return ch;
+      return self.createCheckBox(text, m, command);
     }
 
     /// <summary>
@@ -418,8 +399,7 @@ namespace genrap.ui.appLogic.mgrs
       {
         VisualFlags visFlags = (VisualFlags)o;
         ConfZoom cz = visFlags.getZoom();
-        Zoom res = genrap.ui.appLogic.helpers.ConfigHelper.convertToLogApp(cz);
-        return res;
+        return genrap.ui.appLogic.helpers.ConfigHelper.convertToLogApp(cz);
       }
     }
 
@@ -448,8 +428,7 @@ namespace genrap.ui.appLogic.mgrs
       {
         VisualFlags visFlags = (VisualFlags)o;
         ConfZoom cz = visFlags.getPrintPreviewZoom();
-        Zoom res = genrap.ui.appLogic.helpers.ConfigHelper.convertToLogApp(cz);
-        return res;
+        return genrap.ui.appLogic.helpers.ConfigHelper.convertToLogApp(cz);
       }
     }
 
@@ -486,8 +465,7 @@ namespace genrap.ui.appLogic.mgrs
         FullConfig fullConf = (FullConfig)o;
         Configuration conf = fullConf.getConfig();
         string loc = conf.getLang();
-        Lang res = self.findLang(loc);
-        return res;
+        return self.findLang(loc);
       }
     }
 
@@ -549,8 +527,7 @@ namespace genrap.ui.appLogic.mgrs
       {
         FullConfig fullConf = (FullConfig)o;
         Configuration conf = fullConf.getConfig();
-        genrap.renderschema.DrawCmds colors = genrap.ui.appLogic.mgrs.helpers.ColorsPreviewHelper.getDrawCmds(genrap.ui.appLogic.helpers.ColorHelper.convertUserColor(genrap.ui.appLogic.helpers.ConfigHelper.convert(conf.getColors())), COLORS_COMP_BG);
-        return colors;
+        return genrap.ui.appLogic.mgrs.helpers.ColorsPreviewHelper.getDrawCmds(genrap.ui.appLogic.helpers.ColorHelper.convertUserColor(genrap.ui.appLogic.helpers.ConfigHelper.convert(conf.getColors())), COLORS_COMP_BG);
       }
     }
 
@@ -632,8 +609,7 @@ namespace genrap.ui.appLogic.mgrs
       {
         FullConfig fullConf = (FullConfig)o;
         Configuration conf = fullConf.getConfig();
-        CondSelFlags res = conf.getCondSelFlags();
-        return res;
+        return conf.getCondSelFlags();
       }
     }
 

@@ -137,8 +137,7 @@ namespace genrap.ui.appLogic.mgrs
       {
         FullConfig cfg = ((FullConfig)(o));
         FSPathHistory ufsHist = cfg.getConfig().getUfsHistory();
-        Object arr = ConfigDialog.convertUfsToArr(ufsHist);
-        return arr;
+        return ConfigDialog.convertUfsToArr(ufsHist);
       }
       public UfsHistoryFilter(ConfigDialog _enclosing)
       {
@@ -245,8 +244,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         VisualFlags flags = ((VisualFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getShowAllVariables());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getShowAllVariables());
       }
       public ShowAllVariablesFilter(ConfigDialog _enclosing)
       {
@@ -294,8 +292,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         VisualFlags flags = ((VisualFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getShowSpecialSigns());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getShowSpecialSigns());
       }
       public ShowSpecialSignsFilter(ConfigDialog _enclosing)
       {
@@ -338,8 +335,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         VisualFlags flags = ((VisualFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getShowFormulas());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getShowFormulas());
       }
       public ShowFormulasFilter(ConfigDialog _enclosing)
       {
@@ -383,8 +379,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         VisualFlags flags = ((VisualFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getShowTableLines());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getShowTableLines());
       }
       public ShowTableLinesFilter(ConfigDialog _enclosing)
       {
@@ -427,8 +422,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         VisualFlags flags = ((VisualFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getShowToolbox());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getShowToolbox());
       }
       public ShowToolboxFilter(ConfigDialog _enclosing)
       {
@@ -475,8 +469,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getRepository());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getRepository());
       }
       public RepositoryTlbFilter(ConfigDialog _enclosing)
       {
@@ -523,8 +516,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getStandard());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getStandard());
       }
       public StandardTlbFilter(ConfigDialog _enclosing)
       {
@@ -573,8 +565,7 @@ namespace genrap.ui.appLogic.mgrs
       public virtual Object filter(Object o)
       {
         ToolbarFlags flags = ((ToolbarFlags)(o));
-        Object optionBool = ConfigDialog.asBoolOption(flags.getFormat());
-        return optionBool;
+        return ConfigDialog.asBoolOption(flags.getFormat());
       }
       public FormatTlbFilter(ConfigDialog _enclosing)
       {

@@ -382,8 +382,7 @@ namespace genrap.ui.appLogic.mgrs
 			PrintIntf printIntf = printFactory.tryCreatePrintIntf();
 			Err.errN(printIntf);
 
-			PagesGeneratorProxy pgProxy = PagesGeneratorProxyFactory.createPagesGeneratorProxy(printIntf);
-			return pgProxy;
+			return PagesGeneratorProxyFactory.createPagesGeneratorProxy(printIntf);
 		}
 
 		/// <summary>

@@ -12,14 +12,12 @@ namespace genrap.ui.appLogic.mgrs
     {
         public virtual PrintDocOption getPrintDoc()
         {
-            PrintDocOption pdo = PrintDocOption.createOtherError();
-            return pdo;
+            return PrintDocOption.createOtherError();
         }
 
         public virtual RenderDocDim tryGetDim()
         {
-            RenderDocDim rdd = null;
-            return rdd;
+            return null;
         }
 
         public virtual void beginPrinting()
@@ -32,8 +30,7 @@ namespace genrap.ui.appLogic.mgrs
 
         public virtual bool isPrintDocAvailable()
         {
-            bool result = false;
-            return result;
+            return false;
         }
     }
 }

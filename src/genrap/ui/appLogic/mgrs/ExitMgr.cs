@@ -37,14 +37,12 @@ namespace genrap.ui.appLogic.mgrs
         
         private Proc getAppStateChangedProc()
         {
-            Proc proc = new AppStateChangedProc(this);
-            return proc;
+            return new AppStateChangedProc(this);
         }
         
         private AppState getAppState()
         {
-            AppState ast = (AppState)appStateM.get();
-            return ast;
+            return (AppState)appStateM.get();
         }
         
         public virtual void dispose()

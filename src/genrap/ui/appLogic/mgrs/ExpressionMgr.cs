@@ -116,8 +116,7 @@ namespace genrap.ui.appLogic.mgrs
         private Model getEnvModel(bool folio, Model docM)
         {
             Filter filter = new EnvFilter(this, folio);
-            Model fModel = new FilterModel(logicM, filter);
-            return fModel;
+            return new FilterModel(logicM, filter);
         }
         
         
@@ -144,8 +143,7 @@ namespace genrap.ui.appLogic.mgrs
         
         private Proc doShowFormatDialogProc(SystemSettingsRetrieverIntf sysRetr)
         {
-            Proc proc = new ShowFormatDialogProc(this, sysRetr);
-            return proc;
+            return new ShowFormatDialogProc(this, sysRetr);
         }
         
         private ExprInfoOption getExprInfoOption()
@@ -224,20 +222,17 @@ namespace genrap.ui.appLogic.mgrs
         
         private Proc doAcceptExpressionProc()
         {
-            Proc proc = new AcceptExpressionProc(this);
-            return proc;
+            return new AcceptExpressionProc(this);
         }
         
         private Proc doCancelExpressionProc()
         {
-            Proc proc = new CancelExpressionProc(this);
-            return proc;
+            return new CancelExpressionProc(this);
         }
         
         private Proc doExprChangedProc()
         {
-            Proc proc = new ExprChangedProc(this);
-            return proc;
+            return new ExprChangedProc(this);
         }
         
         /// <summary>
@@ -346,8 +341,7 @@ namespace genrap.ui.appLogic.mgrs
         
         private ExpressionCreatorMM getExpresionCreatorMM()
         {
-            ExpressionCreatorMM ecMM = new ExpressionCreatedHandler(this);
-            return ecMM;
+            return new ExpressionCreatedHandler(this);
         }
 
         public class EnvFilter : Filter
@@ -366,8 +360,7 @@ namespace genrap.ui.appLogic.mgrs
                     eenv = ExtendedEnv.create(QueryEnv.create(EnvStack.EMPTY,
                         RSQueryParams.EMPTY, RSQueryValueParams.EMPTY), ExprDict.EMPTY);
                 }
-                object retObj = eenv;
-                return retObj;
+                return eenv;
             }
 
             public EnvFilter(ExpressionMgr mgr, bool folio)

@@ -45,8 +45,7 @@ public class FilterEntDialog {
         FilterEntDialog fed = new FilterEntDialog(pc, cFactory, helper, errDialog, entitiesM, dictionary, entOrNull, ufn, ufsConfM, entFilterOrNull, isXml, ecFactory);
         // The title depends on whether an existing filter is being edited.
         Model titleM = entFilterOrNull != null ? dictionary.get(TitleDictLabelKeys.getFilterEntEdit()) : dictionary.get(TitleDictLabelKeys.getFilterEnt());
-        FilterEntResult result = fed.doShow(titleM);
-        return result;
+        return fed.doShow(titleM);
     }
     
     private FilterEntDialog(ParentComp pc, CompsFactory cFactory, FilterEntExprHelper helper, ErrorDialog errDialog, ocean.models.Model entitiesM, Dictionary dictionary, genrap.odl.intf.types.expr.EntityRef entOrNull, genrap.ufn.intf.types.UFNames ufn, ocean.models.Model ufsConfM, genrap.odl.intf.types.erschema.EntWithFilter entFilterOrNull, bool isXml, ExpressionCreatorFactory ecFactory) {
@@ -139,8 +138,7 @@ public class FilterEntDialog {
     }
     
     private StringValidator createNameValidator() {
-        StringValidator sv = ValidatorHelper.getStringValidator(new ValidatorAnonymousInnerClassHelper(this), dictionary.get(OtherlabelDictLabelKeys.getFilterEntNameObject()), dictionary);
-        return sv;
+        return ValidatorHelper.getStringValidator(new ValidatorAnonymousInnerClassHelper(this), dictionary.get(OtherlabelDictLabelKeys.getFilterEntNameObject()), dictionary);
     }
     
     private void addBaseNameLabel(Panel panel) {
@@ -192,8 +190,7 @@ public class FilterEntDialog {
 
         genrap.ui.compLib.@base.Action creatorAction = exprCreatorMgr.creatorAction;
         CompHandle creatorButton = cFactory.createToolbarButton(creatorAction, CompsHelper.EMPTY_PROC);
-        CompHandle result = creatorButton;
-        return result;
+        return creatorButton;
     }
 
     private InputField createFilterExprInput()
@@ -203,8 +200,7 @@ public class FilterEntDialog {
         CompHandle exprCreatorButton = fd.mkExprCreatorButton(setFilterExprAP);
         StringValidator filterValidator = ValidatorHelper.getStringValidator(dictionary.get(OtherlabelDictLabelKeys.getFilterEntFilterObject()), dictionary);
         InputField filterInput = InputField.createStrWithNeighbour(filterExprGetter, setFilterExprAP, dictionary.get(LabelDictLabelKeys.getFilterEntFilter()), filterValidator, genrap.ui.framework.types.CharGraphicUnit.create(FILTER_EDIT_BOX_SIZE), TRUE_MODEL, ToStringFilterHelper.getFromAny(), content, exprCreatorButton);
-        InputField result = filterInput;
-        return result;
+        return filterInput;
     }
 
     private void addFilterExprField(Panel panel) {
@@ -317,14 +313,12 @@ public class FilterEntDialog {
         // The environment holds a single stack item: the entity, identified by its entity name,
         // with no parameters.
         genrap.odl.intf.types.query.QueryEnv queryEnv = genrap.odl.intf.types.query.QueryEnv.create(genrap.odl.intf.types.query.EnvStack.EMPTY.add(genrap.odl.intf.types.query.EnvStackItem.create(genrap.odl.intf.types.query.EnvItem.createEntity(genrap.odl.intf.types.query.EntityRefOption.createEntity(ent)), genrap.odl.intf.types.query.EnvItems.EMPTY, genrap.odl.intf.types.query.EnvIdent.createIdent(ent.getEntityName()), genrap.odl.intf.types.query.PrevElem.createNone(), null)), genrap.odl.intf.types.query.RSQueryParams.EMPTY, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY);
-        genrap.odl.intf.types.query.ExtendedEnv extEnv = genrap.odl.intf.types.query.ExtendedEnv.create(queryEnv, genrap.odl.intf.types.query.ExprDict.EMPTY);
-        return extEnv;
+        return genrap.odl.intf.types.query.ExtendedEnv.create(queryEnv, genrap.odl.intf.types.query.ExprDict.EMPTY);
     }
     
     private bool isEdit()
     {
-        bool isEdit = dbq;
-        return isEdit;
+        return dbq;
     }
     
     /// <summary>
@@ -350,8 +344,7 @@ public class FilterEntDialog {
         public Object filter(Object o)
         {
             // Used to feed the expression creator with the current text in any validation state.
-            Object result = getAnything((StringInput)o);
-            return result;
+            return getAnything((StringInput)o);
         }
     }
     public class ComparatorAnonymousInnerClassHelper : ocean.common.EqualsComparator
@@ -376,8 +369,7 @@ public class FilterEntDialog {
         public bool compare(Object o1, Object o2)
         {
             // Equality is delegated to FilterEntInputs.eq.
-            bool compareBool = ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o1).eq((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o2);
-            return compareBool;
+            return ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o1).eq((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o2);
         }
     }
     public class FilterAnonymousInnerClassHelper : ocean.models.Filter
@@ -401,8 +393,7 @@ public class FilterEntDialog {
         }
         public Object filter(Object o)
         {
-            Object result = ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getName();
-            return result;
+            return ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getName();
         }
     }
     public class FilterAnonymousInnerClassHelper2 : ocean.models.Filter
@@ -426,8 +417,7 @@ public class FilterEntDialog {
         }
         public Object filter(Object o)
         {
-            Object result = ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getBaseName();
-            return result;
+            return ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getBaseName();
         }
     }
     public class FilterAnonymousInnerClassHelper3 : ocean.models.Filter
@@ -451,8 +441,7 @@ public class FilterEntDialog {
         }
         public Object filter(Object o)
         {
-            Object result = ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getFilterExpr();
-            return result;
+            return ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getFilterExpr();
         }
     }
     public class FilterAnonymousInnerClassHelper4 : ocean.models.Filter
@@ -476,8 +465,7 @@ public class FilterEntDialog {
         }
         public Object filter(Object o)
         {
-            Object result = new java.lang.Boolean(((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getCopyProperties());
-            return result;
+            return new java.lang.Boolean(((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getCopyProperties());
         }
     }
     public class FilterAnonymousInnerClassHelper5 : ocean.models.Filter
@@ -501,8 +489,7 @@ public class FilterEntDialog {
         }
         public Object filter(Object o)
         {
-            Object result = new java.lang.Boolean(((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getCopyRelations());
-            return result;
+            return new java.lang.Boolean(((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getCopyRelations());
         }
     }
     public class FilterAnonymousInnerClassHelper6 : ocean.models.Filter
@@ -527,8 +514,7 @@ public class FilterEntDialog {
         public Object filter(Object o)
         {
             genrap.odl.intf.types.expr.EntityRef ent = (genrap.odl.intf.types.expr.EntityRef)o;
-            Object result = mkEnv(ent);
-            return result;
+            return mkEnv(ent);
         }
     }
     public class ValidatorAnonymousInnerClassHelper : genrap.ui.appLogic.dialog.Validator
@@ -556,8 +542,7 @@ public class FilterEntDialog {
             // Uniqueness is checked only when creating, because in edit mode the name is shown as
             // a label and cannot change. A taken name yields a semantic error that carries the
             // wrong-name message and the text.
-            ValidationResult vr = (Enclosing_Instance.isEdit() || Enclosing_Instance.helper.checkUniqueEntName(value)) ? ValidationResult.createValid(value) : ValidationResult.createSemInvalid(genrap.ui.appLogic.dialog.types.InvalidString.create((String)Enclosing_Instance.dictionary.get(MessageDictLabelKeys.getFilterEntWrongName()).get(), value));
-            return vr;
+            return (Enclosing_Instance.isEdit() || Enclosing_Instance.helper.checkUniqueEntName(value)) ? ValidationResult.createValid(value) : ValidationResult.createSemInvalid(genrap.ui.appLogic.dialog.types.InvalidString.create((String)Enclosing_Instance.dictionary.get(MessageDictLabelKeys.getFilterEntWrongName()).get(), value));
         }
     }
     public class ArgProcAnonymousInnerClassHelper : ocean.common.ArgProc
@@ -639,8 +624,7 @@ public class FilterEntDialog {
         {
             genrap.odl.intf.types.expr.EntityRef ent = (genrap.odl.intf.types.expr.EntityRef)o;
             // Entries are displayed under their UF names, not their raw entity names.
-            genrap.ui.compLib.types.ListItem result = genrap.ui.compLib.types.ListItem.create(Enclosing_Instance.ufnIntf.getEntityUFName(Enclosing_Instance.ufn, ent), null, null, null);
-            return result;
+            return genrap.ui.compLib.types.ListItem.create(Enclosing_Instance.ufnIntf.getEntityUFName(Enclosing_Instance.ufn, ent), null, null, null);
         }
     }
     public class FilterAnonymousInnerClassHelper7 : ocean.models.Filter
@@ -667,8 +651,7 @@ public class FilterEntDialog {
             genrap.odl.intf.types.expr.EntityRef ent = (genrap.odl.intf.types.expr.EntityRef)o;
             // The selected entity is wrapped as an ObjectOption value, the form the drop-down
             // expects.
-            Object result = genrap.ui.compLib.@base.ObjectOption.createValue(ent);
-            return result;
+            return genrap.ui.compLib.@base.ObjectOption.createValue(ent);
         }
     }
     public class ArgProcAnonymousInnerClassHelper3 : ocean.common.ArgProc

@@ -566,8 +566,7 @@ namespace genrap.ui.appLogic.mgrs {
         private EntitySQLMapping convertToFilterEnt(EntitySQLMapping baseMapping, FilterEnt filterEnt) {
             BaseEntFilter filter = BaseEntFilter.create(filterEnt.getBaseName(), filterEnt.getFilterExpr());
             EntWithFilter entWithFilter = EntWithFilter.create(filterEnt.getName(), filter);
-            EntitySQLMapping mapping = EntitySQLMapping.create(SQLTableDef.createEntWithFilter(entWithFilter), baseMapping.getAttrs(), baseMapping.getPkCols(), baseMapping.getUserDefCols(), baseMapping.getDriver());
-            return mapping;
+            return EntitySQLMapping.create(SQLTableDef.createEntWithFilter(entWithFilter), baseMapping.getAttrs(), baseMapping.getPkCols(), baseMapping.getUserDefCols(), baseMapping.getDriver());
         }
 
         private void doApplyAdd(XMLMapping mapping, FilterEnt filterEnt, Entity baseEntity) {
@@ -689,16 +688,14 @@ namespace genrap.ui.appLogic.mgrs {
         private UFExpr updateLink(UFExpr expr, string name, UFUserDefRelArray rels) {
             ValueExpr expr2 = expr.getExpr();
             expr2 = LinkUpdater.update(expr2, name, this.ufnIntf, rels, this.getUFNames());
-            UFExpr expr3 = expr.setExpr(expr2);
-            return expr3;
+            return expr.setExpr(expr2);
         }
 
         private UFUserDefRelArray createNewUserDefRels(string baseName, string name, bool createBkwRels, bool xmlSource) {
             UFSchema schema = this.getUFSchema();
             UFNames ufn = UFNHelpers.getEnhancedUFNames(schema);
             UFUserDefRelArray baseRels = schema.getUserDefRels();
-            UFUserDefRelArray array = this.addUserDefRels(baseRels, ufn, baseName, name, createBkwRels);
-            return array;
+            return this.addUserDefRels(baseRels, ufn, baseName, name, createBkwRels);
         }
 
         private UFUserDefRelArray createNewUserDefRels(string baseName, string name, bool createBkwRels, bool xmlSource, SQLMapping sqlMapping) {

@@ -84,21 +84,18 @@ namespace genrap.ui.appLogic.mgrs
 		
 		public virtual framework.Panel getMainPanel()
 		{
-			framework.Panel result = mainPanel;
-			return result;
+			return mainPanel;
 		}
 		
 		public virtual common.Proc getInitialFocusTransfer()
 		{
-			common.Proc result = initialFocusTransfer;
-			return result;
+			return initialFocusTransfer;
 		}
 		
 		public virtual genrap.logic.intf.types.FontOption getResult()
 		{
 			// Returns the edited font values only; the density text is not part of the result.
-			genrap.logic.intf.types.FontOption result = FontDialog.asInputs(fontInputsM.get()).getValues();
-			return result;
+			return FontDialog.asInputs(fontInputsM.get()).getValues();
 		}
 		
 		public virtual framework.CompHandle createDensityControl(framework.types.RowGraphicUnit rows, framework.types.CharGraphicUnit cols)
@@ -108,14 +105,12 @@ namespace genrap.ui.appLogic.mgrs
 			// The text box reads through a filter on the shared model, and its edits go back
 			// through DensityChangedProc. There is no separate storage for the text.
 			models.Model textBoxM = new models.FilterModel(fontInputsM, getFilter);
-			framework.CompHandle result = cFactory.createTextBox(rows, cols, textBoxM, o.doDensityChangedProc(), new models.ConstModel(new java.lang.Boolean(true)));
-			return result;
+			return cFactory.createTextBox(rows, cols, textBoxM, o.doDensityChangedProc(), new models.ConstModel(new java.lang.Boolean(true)));
 		}
 		
 		private common.ArgProc doDensityChangedProc()
 		{
-			common.ArgProc result = new DensityChangedProc(this);
-			return result;
+			return new DensityChangedProc(this);
 		}
 		
 		private bool checkDensityRange(reportschema.@base.Length length)
@@ -142,8 +137,7 @@ namespace genrap.ui.appLogic.mgrs
 		private models.Model getFontOptModel(models.Model fontM)
 		{
 			models.Filter fontOptF = new FontOptionFilter(this);
-			models.Model result = new models.FilterModel(fontM, fontOptF);
-			return result;
+			return new models.FilterModel(fontM, fontOptF);
 		}
 		
 		private genrap.ui.compLib.@base.ListAction createFontStyleAction()
@@ -168,8 +162,7 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private common.ArgProc doFontStyleChangedProc()
 		{
-			common.ArgProc result = new FontStyleChangedProc(this);
-			return result;
+			return new FontStyleChangedProc(this);
 		}
 		
 		private genrap.ui.compLib.@base.ListFilter createFontStyleFilter()
@@ -182,8 +175,7 @@ namespace genrap.ui.appLogic.mgrs
 		{
 			// A missing flag counts as false, so a font with no bold or italic setting shows as
 			// Normal.
-			bool result = (object) bold != null?bold.booleanValue():false;
-			return result;
+			return (object) bold != null?bold.booleanValue():false;
 		}
 		
 		private static void  addToPanel(framework.Panel panel, framework.CompHandle handle)
@@ -203,8 +195,7 @@ namespace genrap.ui.appLogic.mgrs
 			genrap.ui.appLogic.mgrs.types.FontDialogInputs inputs = genrap.ui.appLogic.mgrs.types.FontDialogInputs.create(FontDialog.printDensity(font, dictionary), font);
 			models.SimpleModel fontSM = new models.SimpleModel(inputs);
 			genrap.ui.appLogic.mgrs.FontDialog fd = new genrap.ui.appLogic.mgrs.FontDialog(pc, cFactory, gFactory, fontNamesM, dictionary, userColorM, configMM, fontSM);
-			genrap.logic.intf.types.StyleModify result = fd.tryShow(pc, font);
-			return result;
+			return fd.tryShow(pc, font);
 		}
 		
 		private static System.String printDensity(genrap.logic.intf.types.FontOption font, lang.Dictionary dict)
@@ -213,8 +204,7 @@ namespace genrap.ui.appLogic.mgrs
 			// A font without a density shows an empty text box rather than "0". The printed value
 			// uses the dictionary's decimal separator, so it parses back with the same rule in
 			// DensityChangedProc.
-			System.String result = null == (object) density?"":genrap.ui.appLogic.helpers.LengthInterpreter.print(density, DEF_DENSITY_UNIT, DictHelper.decimalPoint(dict));
-			return result;
+			return null == (object) density?"":genrap.ui.appLogic.helpers.LengthInterpreter.print(density, DEF_DENSITY_UNIT, DictHelper.decimalPoint(dict));
 		}
 		
 		/// <summary>
@@ -252,14 +242,12 @@ namespace genrap.ui.appLogic.mgrs
 		private bool isEmpty(genrap.logic.intf.types.StyleModify mod)
 		{
 			FontDialog o = this;
-			bool result = o.isNull(mod.tryGetBgColor()) && o.isNull(mod.tryGetBold()) && o.isNull(mod.tryGetColor()) && o.isNull(mod.tryGetFontName()) && o.isNull(mod.tryGetFontSize()) && o.isNull(mod.tryGetItalic()) && o.isNull(mod.tryGetStrike()) && o.isNull(mod.tryGetSubSub()) && o.isNull(mod.tryGetUnderline()) && o.isNull(mod.tryGetShade()) && o.isNull(mod.tryGetDensity());
-			return result;
+			return o.isNull(mod.tryGetBgColor()) && o.isNull(mod.tryGetBold()) && o.isNull(mod.tryGetColor()) && o.isNull(mod.tryGetFontName()) && o.isNull(mod.tryGetFontSize()) && o.isNull(mod.tryGetItalic()) && o.isNull(mod.tryGetStrike()) && o.isNull(mod.tryGetSubSub()) && o.isNull(mod.tryGetUnderline()) && o.isNull(mod.tryGetShade()) && o.isNull(mod.tryGetDensity());
 		}
 		
 		private bool isNull(System.Object o)
 		{
-			bool result = o == null;
-			return result;
+			return o == null;
 		}
 		
 		/// <summary>
@@ -343,22 +331,19 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private static genrap.ui.appLogic.mgrs.types.FontDialogInputs asInputs(System.Object inputs)
 		{
-			genrap.ui.appLogic.mgrs.types.FontDialogInputs result = (genrap.ui.appLogic.mgrs.types.FontDialogInputs) inputs;
-			return result;
+			return (genrap.ui.appLogic.mgrs.types.FontDialogInputs) inputs;
 		}
 		[JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.@lang.ObjectImpl.clone((System.Object) this);
-			System.Object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String result = com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
-			return result;
+			return com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
 		}
 		
 		private readonly char decimalPoint;
@@ -385,15 +370,13 @@ namespace genrap.ui.appLogic.mgrs
 			
 			private genrap.ui.appLogic.mgrs.types.FontDialogInputs getInputs()
 			{
-				genrap.ui.appLogic.mgrs.types.FontDialogInputs result = FontDialog.asInputs(fontSM.get());
-				return result;
+				return FontDialog.asInputs(fontSM.get());
 			}
 			
 			private genrap.logic.intf.types.FontOption getFontOption()
 			{
 				FontDialog.MyFontMM o = this;
-				genrap.logic.intf.types.FontOption result = o.getInputs().getValues();
-				return result;
+				return o.getInputs().getValues();
 			}
 			
 			/// <summary>
@@ -580,15 +563,13 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.@lang.ObjectImpl.clone((System.Object) this);
-				System.Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String result = com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
-				return result;
+				return com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
 			}
 			
 			private readonly ocean.common.Monitor lock_Renamed_Field = new ocean.common.Monitor();
@@ -605,8 +586,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				// The density text box shows the stored text, not a value formatted from the
 				// parsed length. This lets invalid input stay as typed.
-				System.Object result = FontDialog.asInputs(o).getDensity();
-				return result;
+				return FontDialog.asInputs(o).getDensity();
 			}
 			
 			public DensityFilter(FontDialog enclosingInstance)
@@ -626,15 +606,13 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.@lang.ObjectImpl.clone((System.Object) this);
-				System.Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String result = com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
-				return result;
+				return com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		[JavaInterfaces("1;ocean/common/ArgProc;"), JavaFlags(32), InnerAttribute]
@@ -681,15 +659,13 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.@lang.ObjectImpl.clone((System.Object) this);
-				System.Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String result = com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
-				return result;
+				return com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		[JavaFlags(32), JavaInterfaces("1;ocean/models/Filter;"), InnerAttribute]
@@ -704,8 +680,7 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual System.Object filter(System.Object o)
 			{
 				genrap.ui.appLogic.mgrs.types.FontDialogInputs inputs = FontDialog.asInputs(o);
-				System.Object result = inputs.getValues();
-				return result;
+				return inputs.getValues();
 			}
 			
 			public FontOptionFilter(FontDialog enclosingInstance)
@@ -725,15 +700,13 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.@lang.ObjectImpl.clone((System.Object) this);
-				System.Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String result = com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
-				return result;
+				return com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		[JavaFlags(32), JavaInterfaces("1;ocean/models/Filter;"), InnerAttribute]
@@ -768,8 +741,7 @@ namespace genrap.ui.appLogic.mgrs
 				{
 					val = genrap.logic.intf.types.FontStyle.createNormal();
 				}
-				System.Object result = genrap.ui.compLib.@base.ObjectOption.createValue(val);
-				return result;
+				return genrap.ui.compLib.@base.ObjectOption.createValue(val);
 			}
 			
 			public FontStyleFilter(FontDialog enclosingInstance)
@@ -789,15 +761,13 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.@lang.ObjectImpl.clone((System.Object) this);
-				System.Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String result = com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
-				return result;
+				return com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		[JavaInterfaces("1;ocean/common/ArgProc;"), JavaFlags(32), InnerAttribute]
@@ -846,15 +816,13 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.@lang.ObjectImpl.clone((System.Object) this);
-				System.Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String result = com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
-				return result;
+				return com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		[JavaInterfaces("1;genrap/ui/compLib/base/ListFilter;"), InnerAttribute, JavaFlags(32)]
@@ -908,15 +876,13 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.@lang.ObjectImpl.clone((System.Object) this);
-				System.Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String result = com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
-				return result;
+				return com.ms.vjsharp.@lang.ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 	}

@@ -134,32 +134,27 @@ namespace genrap.ui.appLogic.mgrs
 
         private Filter createSupF()
         {
-            Filter result = new FontMgr.SupFilter(this);
-            return result;
+            return new FontMgr.SupFilter(this);
         } // createSupF
 
         private Filter createSubF()
         {
-            Filter result = new FontMgr.SubFilter(this);
-            return result;
+            return new FontMgr.SubFilter(this);
         } // createSubF
 
         private Filter createSingleStrikeF()
         {
-            Filter result = new FontMgr.SingleStrikeFilter(this);
-            return result;
+            return new FontMgr.SingleStrikeFilter(this);
         } // createSingleStrikeF
 
         private Filter createDoubleStrikeF()
         {
-            Filter result = new FontMgr.DoubleStrikeFilter(this);
-            return result;
+            return new FontMgr.DoubleStrikeFilter(this);
         } // createDoubleStrikeF
 
         private Filter createShadeF()
         {
-            Filter result = new FontMgr.ShadeFilter(this);
-            return result;
+            return new FontMgr.ShadeFilter(this);
         } // createShadeF
 
         public virtual TextInputParser createFontNameParser()
@@ -224,8 +219,7 @@ namespace genrap.ui.appLogic.mgrs
         public virtual Model getUserColors()
         {
             // Converts the stored custom colours into the form the colour chooser uses.
-            Model result = new FilterModel(this.userColorM, new FontMgr.UserColorsFilter(this));
-            return result;
+            return new FilterModel(this.userColorM, new FontMgr.UserColorsFilter(this));
         }
 
         public virtual CompHandle createFontBgColorControlWithMenu(genrap.ui.compLib.@base.Menu menuOrNull)
@@ -256,8 +250,7 @@ namespace genrap.ui.appLogic.mgrs
 
         public virtual CompHandle createFontBgColorControl()
         {
-            CompHandle result = this.createFontBgColorControlWithMenu(null);
-            return result;
+            return this.createFontBgColorControlWithMenu(null);
         }
 
         public virtual CompHandle createFontBgColorControlToolbar(Proc focusTransfer)
@@ -310,8 +303,7 @@ namespace genrap.ui.appLogic.mgrs
 
         public virtual CompHandle createFontFgColorControl()
         {
-            CompHandle result = this.createFontFgColorControlWithMenu(null);
-            return result;
+            return this.createFontFgColorControlWithMenu(null);
         }
 
         public virtual CompHandle createFontFgColorControlToolbar(Proc focusTransfer)
@@ -354,64 +346,54 @@ namespace genrap.ui.appLogic.mgrs
 
         public virtual CompHandle createUnderlineControl()
         {
-            CompHandle result = this.createUnderlineControlWithMenu(null);
-            return result;
+            return this.createUnderlineControlWithMenu(null);
         }
 
         // procs
 
         private ArgProc doUnderlineChangedProc()
         {
-            ArgProc result = new FontMgr.UnderlineChangedProc(this);
-            return result;
+            return new FontMgr.UnderlineChangedProc(this);
         } // doUnderlineChangedProc
 
         private ArgProc doFontNameChangedProc()
         {
-            ArgProc result = new FontMgr.FontNameChangedProc(this);
-            return result;
+            return new FontMgr.FontNameChangedProc(this);
         } // doFontNameChangedProc
 
         private ArgProc doFontNameListChangedProc()
         {
-            ArgProc result = new FontMgr.FontNameListChangedProc(this);
-            return result;
+            return new FontMgr.FontNameListChangedProc(this);
         } // doFontNameListChangedProc
 
         private ArgProc doFontSizeChangedProc()
         {
-            ArgProc result = new FontMgr.FontSizeChangedProc(this);
-            return result;
+            return new FontMgr.FontSizeChangedProc(this);
         } // doFontSizeChangedProc
 
         private ArgProc doFontSizeListChangedProc()
         {
-            ArgProc result = new FontMgr.FontSizeListChangedProc(this);
-            return result;
+            return new FontMgr.FontSizeListChangedProc(this);
         } // doFontSizeListChangedProc
 
         private ArgProc doFontBgColorChangedProc()
         {
-            ArgProc result = new FontMgr.FontBgColorChangedProc(this);
-            return result;
+            return new FontMgr.FontBgColorChangedProc(this);
         } // doFontBgColorChangedProc
 
         private ArgProc doFontFgColorChangedProc()
         {
-            ArgProc result = new FontMgr.FontFgColorChangedProc(this);
-            return result;
+            return new FontMgr.FontFgColorChangedProc(this);
         } // doFontFgColorChangedProc
 
         private Proc doBoldChangedProc()
         {
-            Proc result = new FontMgr.BoldChangedProc(this);
-            return result;
+            return new FontMgr.BoldChangedProc(this);
         } // doBoldChangedProc
 
         private Proc doItalicChangedProc()
         {
-            Proc result = new FontMgr.ItalicChangedProc(this);
-            return result;
+            return new FontMgr.ItalicChangedProc(this);
         } // doItalicChangedProc
 
         private Proc doDoubleStrikeProc()
@@ -542,8 +524,7 @@ namespace genrap.ui.appLogic.mgrs
         {
             public virtual BoolOption run(FontOption fo)
             {
-                BoolOption result = BoolOptionHelper.getOption(fo.tryGetItalic());
-                return result;
+                return BoolOptionHelper.getOption(fo.tryGetItalic());
             } // run
         } // ItalicFontProc
 
@@ -823,8 +804,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 FontOption fo = (FontOption)o;
-                object result = fo.tryGetFontName();
-                return result;
+                return fo.tryGetFontName();
             }
             
             public FontNameFilter(FontMgr enclosing_instance)
@@ -918,8 +898,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 FontOption fo = (FontOption)o;
-                object result = this.owner.tryGetFontSizeFromModel(fo);
-                return result;
+                return this.owner.tryGetFontSizeFromModel(fo);
             }
             
             public FontSizeFilter(FontMgr enclosing_instance)
@@ -978,8 +957,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 genrap.logic.intf.types.RGBColors rgb = (genrap.logic.intf.types.RGBColors)o;
-                object result = ColorHelper.convertUserColor(rgb);
-                return result;
+                return ColorHelper.convertUserColor(rgb);
             }
 
             public UserColorsFilter(FontMgr enclosing_instance)
@@ -1005,8 +983,7 @@ namespace genrap.ui.appLogic.mgrs
 
                 // The report colour, which may be missing, is converted to the chooser's
                 // chosen-colour form.
-                object result = ColorHelper.convertColorToChoosedColor(bgColor);
-                return result;
+                return ColorHelper.convertColorToChoosedColor(bgColor);
             }
 
             public FontBgColorFilter(FontMgr enclosing_instance)
@@ -1029,8 +1006,7 @@ namespace genrap.ui.appLogic.mgrs
                 FontOption fo = (FontOption)o;
                 genrap.reportschema.@base.Color bgColor = fo.tryGetBgColor();
 
-                object result = ColorHelper.convertColorToChoosedColor(bgColor);
-                return result;
+                return ColorHelper.convertColorToChoosedColor(bgColor);
             }
 
             public ToolbarFontBgColorFilter(FontMgr enclosing_instance)
@@ -1054,8 +1030,7 @@ namespace genrap.ui.appLogic.mgrs
                 FontOption fo = (FontOption)o;
 
                 genrap.reportschema.@base.Color color = fo.tryGetColor();
-                object result = ColorHelper.convertColorToChoosedColor(color);
-                return result;
+                return ColorHelper.convertColorToChoosedColor(color);
             }
 
             public FontFgColorFilter(FontMgr enclosing_instance)
@@ -1078,8 +1053,7 @@ namespace genrap.ui.appLogic.mgrs
                 FontOption fo = (FontOption)o;
 
                 genrap.reportschema.@base.Color color = fo.tryGetColor();
-                object result = ColorHelper.convertColorToChoosedColor(color);
-                return result;
+                return ColorHelper.convertColorToChoosedColor(color);
             }
 
             public ToolbarFontFgColorFilter(FontMgr enclosing_instance)
@@ -1100,8 +1074,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 FontOption fo = (FontOption)o;
-                object result = fo.tryGetUnderline();
-                return result;
+                return fo.tryGetUnderline();
             }
 
             public UnderlineFilter(FontMgr enclosing_instance)

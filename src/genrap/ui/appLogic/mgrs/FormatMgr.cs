@@ -20,14 +20,12 @@ namespace genrap.ui.appLogic.mgrs {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             ObjectImpl.clone(this);
-            object a = base.MemberwiseClone();
-            return a;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string a = ObjectImpl.jloToString(this);
-            return a;
+            return ObjectImpl.jloToString(this);
         }
 
         private readonly ocean.models.Model logicM;
@@ -100,8 +98,7 @@ namespace genrap.ui.appLogic.mgrs {
         /// </summary>
         private genrap.logic.intf.appliers.LogicOption getLogicOption() {
             // The logic model has to hold an ExtLogic, or the cast throws.
-            genrap.logic.intf.appliers.LogicOption result = ((genrap.logic.intf.appliers.ExtLogic)this.logicM.get()).getLogicOption();
-            return result;
+            return ((genrap.logic.intf.appliers.ExtLogic)this.logicM.get()).getLogicOption();
         }
 
         /// <summary>
@@ -109,8 +106,7 @@ namespace genrap.ui.appLogic.mgrs {
         /// </summary>
         private genrap.logic.intf.types.ELStyle getStyleFromModel() {
             // The style model has to hold an ELStyle, or the cast throws.
-            genrap.logic.intf.types.ELStyle result = (genrap.logic.intf.types.ELStyle)this.styleM.get();
-            return result;
+            return (genrap.logic.intf.types.ELStyle)this.styleM.get();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(32)]
@@ -137,14 +133,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object a = base.MemberwiseClone();
-                return a;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string a = ObjectImpl.jloToString(this);
-                return a;
+                return ObjectImpl.jloToString(this);
             }
         }
     }

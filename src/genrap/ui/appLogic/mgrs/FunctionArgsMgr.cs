@@ -27,14 +27,12 @@ namespace genrap.ui.appLogic.mgrs {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             ObjectImpl.clone(this);
-            object a = base.MemberwiseClone();
-            return a;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string a = ObjectImpl.jloToString(this);
-            return a;
+            return ObjectImpl.jloToString(this);
         }
 
         private readonly genrap.ui.framework.ParentComp pc;
@@ -63,8 +61,7 @@ namespace genrap.ui.appLogic.mgrs {
         }
 
         public virtual genrap.ui.appLogic.dialogs.FunctionArgsDialog getFunctionArgsDialog() {
-            genrap.ui.appLogic.dialogs.FunctionArgsDialog result = new FunctionArgsMgr.ArgsDialog(this);
-            return result;
+            return new FunctionArgsMgr.ArgsDialog(this);
         }
 
         /// <summary>
@@ -79,35 +76,29 @@ namespace genrap.ui.appLogic.mgrs {
         }
 
         private string getDafaultInt() {
-            string result = "0";
-            return result;
+            return "0";
         }
 
         private string getDafaultBoolean() {
-            string result = "true";
-            return result;
+            return "true";
         }
 
         private string getDafaultDecimal() {
-            string result = "0.0";
-            return result;
+            return "0.0";
         }
 
         private string getDafaultString() {
             // The default string text comes from the dictionary, so it follows the active
             // language.
-            string result = VerifierFix.genCastToString(this.dictionary.get(OtherlabelDictLabelKeys.getFunctionParamsDefaultString()).get());
-            return result;
+            return VerifierFix.genCastToString(this.dictionary.get(OtherlabelDictLabelKeys.getFunctionParamsDefaultString()).get());
         }
 
         private string getDefaultDate() {
-            string result = "1900-01-01 00:00:00";
-            return result;
+            return "1900-01-01 00:00:00";
         }
 
         private string getDefaultError() {
-            string result = VerifierFix.genCastToString(this.dictionary.get(ErrorDictLabelKeys.getData()).get());
-            return result;
+            return VerifierFix.genCastToString(this.dictionary.get(ErrorDictLabelKeys.getData()).get());
         }
 
         /// <summary>
@@ -136,8 +127,7 @@ namespace genrap.ui.appLogic.mgrs {
             } else {
                 throw Err.errM(type);
             }
-            genrap.odl.intf.types.datatypes.TypedValue result = genrap.odl.intf.types.datatypes.TypedValue.create(value, type);
-            return result;
+            return genrap.odl.intf.types.datatypes.TypedValue.create(value, type);
         }
 
         /// <summary>
@@ -163,20 +153,17 @@ namespace genrap.ui.appLogic.mgrs {
             } else {
                 throw Err.errM(type);
             }
-            genrap.odl.intf.types.expr.ValueExpr result = genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create(value, type));
-            return result;
+            return genrap.odl.intf.types.expr.ValueExpr.createConstVal(genrap.odl.intf.types.datatypes.TypedValue.create(value, type));
         }
 
         private genrap.odl.intf.types.erschema.Function tryGetFunction(string functionName) {
             genrap.odl.intf.types.erschema.ERSchema erSchema = this.getERSchema();
             genrap.odl.intf.types.erschema.FunctionDefs functions = erSchema.getFunctions();
-            genrap.odl.intf.types.erschema.Function result = functions.tryGet(functionName);
-            return result;
+            return functions.tryGet(functionName);
         }
 
         private genrap.odl.intf.types.erschema.ERSchema getERSchema() {
-            genrap.odl.intf.types.erschema.ERSchema result = ODDLHelper.getERSchema((genrap.logic.intf.appliers.ODDLValue)this.oddlM.get());
-            return result;
+            return ODDLHelper.getERSchema((genrap.logic.intf.appliers.ODDLValue)this.oddlM.get());
         }
 
         /// <summary>
@@ -184,8 +171,7 @@ namespace genrap.ui.appLogic.mgrs {
         /// </summary>
         private genrap.ufn.intf.types.UFNames getUFNames() {
             genrap.logic.intf.appliers.ExtLogic logic = (genrap.logic.intf.appliers.ExtLogic)this.logicM.get();
-            genrap.ufn.intf.types.UFNames result = UFNHelpers.getEnhancedUFNames(logic.getUfs());
-            return result;
+            return UFNHelpers.getEnhancedUFNames(logic.getUfs());
         }
 
         /// <summary>
@@ -230,8 +216,7 @@ namespace genrap.ui.appLogic.mgrs {
                 inputParams = inputParams.add(genrap.ui.appLogic.mgrs.types.FunctionParameter.create(inputParam.getName(), this.getValue(this.getDefaultArg(inputParam)), inputParam.getType()));
                 j++;
             }
-            genrap.odl.intf.types.expr.ValueExprs result = FunctionParamsDialog.tryShow(this.pc, this.cFactory, this.exprTextFunc, dropEnv, this.getUFNames(), inputParams, this.ecFact, this.dictionary, constsOnly, this.ufsConfM);
-            return result;
+            return FunctionParamsDialog.tryShow(this.pc, this.cFactory, this.exprTextFunc, dropEnv, this.getUFNames(), inputParams, this.ecFact, this.dictionary, constsOnly, this.ufsConfM);
         }
 
         /// <summary>
@@ -241,8 +226,7 @@ namespace genrap.ui.appLogic.mgrs {
         private string getValue(genrap.odl.intf.types.datatypes.TypedValue defaultArg) {
             string value = defaultArg.tryGetValue();
             Err.errN(value);
-            string valueString = value;
-            return valueString;
+            return value;
         }
 
         [com.ms.vjsharp.cor.JavaFlags(32)]
@@ -254,15 +238,13 @@ namespace genrap.ui.appLogic.mgrs {
             private FunctionArgsMgr owner;
 
             public virtual genrap.odl.intf.types.expr.ValueExprs tryGetArgs(string functionName, genrap.odl.intf.types.query.ExtendedEnv dropEnv, bool constsOnly) {
-                genrap.odl.intf.types.expr.ValueExprs result = this.owner.tryPromptForArgs(functionName, dropEnv, constsOnly);
-                return result;
+                return this.owner.tryPromptForArgs(functionName, dropEnv, constsOnly);
             }
 
             public virtual genrap.odl.intf.types.expr.ValueExprs tryGetQueryArgs(genrap.odl.intf.types.erschema.FunctionParams @params, bool noDialog) {
                 // Query arguments are read in an environment with empty stacks, params and
                 // dictionary, and with constsOnly set, so only constant values can be entered.
-                genrap.odl.intf.types.expr.ValueExprs result = this.owner.tryPropmtForArgs(genrap.odl.intf.types.query.ExtendedEnv.create(genrap.odl.intf.types.query.QueryEnv.create(genrap.odl.intf.types.query.EnvStack.EMPTY, genrap.odl.intf.types.query.RSQueryParams.EMPTY, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY), genrap.odl.intf.types.query.ExprDict.EMPTY), true, @params, noDialog);
-                return result;
+                return this.owner.tryPropmtForArgs(genrap.odl.intf.types.query.ExtendedEnv.create(genrap.odl.intf.types.query.QueryEnv.create(genrap.odl.intf.types.query.EnvStack.EMPTY, genrap.odl.intf.types.query.RSQueryParams.EMPTY, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY), genrap.odl.intf.types.query.ExprDict.EMPTY), true, @params, noDialog);
             }
 
             public ArgsDialog(FunctionArgsMgr owner) {
@@ -276,14 +258,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object a = base.MemberwiseClone();
-                return a;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string a = ObjectImpl.jloToString(this);
-                return a;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -296,8 +276,7 @@ namespace genrap.ui.appLogic.mgrs {
             /// throw.
             /// </summary>
             public virtual object filter(object o) {
-                object result = ODDLHelper.getODDLValue((genrap.logic.intf.appliers.DocumentOption)o);
-                return result;
+                return ODDLHelper.getODDLValue((genrap.logic.intf.appliers.DocumentOption)o);
             }
 
             public OddlFilter() {
@@ -307,14 +286,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object a = base.MemberwiseClone();
-                return a;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string a = ObjectImpl.jloToString(this);
-                return a;
+                return ObjectImpl.jloToString(this);
             }
         }
     }

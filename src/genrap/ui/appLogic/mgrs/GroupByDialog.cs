@@ -104,8 +104,7 @@ namespace genrap.ui.appLogic.mgrs
             // The disposer is kept so refreshItemsPanel can take this child panel out again before
             // it adds a new one.
             this.itemsPanelDisposerOrNull = this.addToPanel(this.itemsPanel, itemsPanel.getHandle());
-            Panel panel_ = panel;
-            return panel_;
+            return panel;
         }
 
         /// <summary>
@@ -127,8 +126,7 @@ namespace genrap.ui.appLogic.mgrs
 
         private Panel createItemsPanel()
         {
-            Panel panel = FrameworkCreator.createPanel(new UniLayout(1, 0, 10, 4));
-            return panel;
+            return FrameworkCreator.createPanel(new UniLayout(1, 0, 10, 4));
         }
 
         /// <summary>
@@ -159,8 +157,7 @@ namespace genrap.ui.appLogic.mgrs
             this.addToPanel(itemPanel, this.createGroupByDialogItemKindCombo(itemM, itemS));
             Model exprTypeM = this.getExprType(itemM);
             this.addToPanel(itemPanel, this.mkExprCreatorButton(exprTypeM, exprTextM, exprTextS));
-            CompHandle handle = itemPanel.getHandle();
-            return handle;
+            return itemPanel.getHandle();
         }
 
         private Model getExprType(Model itemM)
@@ -168,20 +165,17 @@ namespace genrap.ui.appLogic.mgrs
             // The filter ignores its input and reads the item model again. The builder's return
             // type therefore follows the item's current kind: an expression gives a value and a
             // link gives an entity.
-            Model model = new FilterModel(itemM, new GroupByDialog.ExprTypeFilter(this, itemM));
-            return model;
+            return new FilterModel(itemM, new GroupByDialog.ExprTypeFilter(this, itemM));
         }
 
         private Model getItemTextModel(Model itemM)
         {
-            Model model = new FilterModel(itemM, new GroupByDialog.ItemTextFilter(this, itemM));
-            return model;
+            return new FilterModel(itemM, new GroupByDialog.ItemTextFilter(this, itemM));
         }
 
         private ArgProc getExprTextSetter(Model itemM, ArgProc itemS)
         {
-            ArgProc ap = new GroupByDialog.ExprTextSetter(this, itemM, itemS);
-            return ap;
+            return new GroupByDialog.ExprTextSetter(this, itemM, itemS);
         }
 
         private CompHandle mkExprCreatorButton(Model typeM, Model exprModel, ArgProc exprSetter)
@@ -200,8 +194,7 @@ namespace genrap.ui.appLogic.mgrs
             // enabled state and selection, and that Action is the one the toolbar button uses.
             action = new Action(action.handler, action.image, action.shortcut, action.label, action.enabled, action
                 .selectedOrNull);
-            CompHandle exprCreatorButton = this.cf.createToolbarButton(action, CompsHelper.EMPTY_PROC);
-            return exprCreatorButton;
+            return this.cf.createToolbarButton(action, CompsHelper.EMPTY_PROC);
         }
 
         private CompHandle createGroupItemTextBox(Model itemTextM, ArgProc itemTextS)
@@ -215,15 +208,13 @@ namespace genrap.ui.appLogic.mgrs
 
         private ArgProc getItemSetter(SimpleModel gbSM, int ix)
         {
-            ArgProc ap = new GroupByDialog.ItemSetter(this, gbSM, ix);
-            return ap;
+            return new GroupByDialog.ItemSetter(this, gbSM, ix);
         }
 
         private Model getItemModel(Model model, int ix)
         {
             Filter filter = new GroupByDialog.ItemFilter(this, ix);
-            Model itemModel = new FilterModel(model, filter);
-            return itemModel;
+            return new FilterModel(model, filter);
         }
 
         /// <summary>
@@ -262,8 +253,7 @@ namespace genrap.ui.appLogic.mgrs
         {
             Model itemKindM = new FilterModel(itemM, new GroupByDialog.ItemKindFilter(this, itemM));
             ArgProc itemKindS = new GroupByDialog.ItemKindSetter(this, itemM, itemS);
-            CompHandle itemKindCombo = this.createGroupItemKindCombo(itemKindM, itemKindS);
-            return itemKindCombo;
+            return this.createGroupItemKindCombo(itemKindM, itemKindS);
         }
 
         private CompHandle createGroupItemKindCombo(Model itemKindM, ArgProc itemKindS)
@@ -271,8 +261,7 @@ namespace genrap.ui.appLogic.mgrs
             Model labelM = new FilterModel(itemKindM, new GroupByDialog.KindSelectionFilter(this));
             ArgProc action = new GroupByDialog.KindComboAction(this);
             Menu menu = this.createGroupItemKindMenu(itemKindS);
-            CompHandle kindCombo = this.cf.createToolbarCombo(labelM, action, menu, EMPTY_PROC, false);
-            return kindCombo;
+            return this.cf.createToolbarCombo(labelM, action, menu, EMPTY_PROC, false);
         }
 
         private Menu createGroupItemKindMenu(ArgProc itemKindS)
@@ -282,8 +271,7 @@ namespace genrap.ui.appLogic.mgrs
             items = items.add(new Menu.Item(exprAction));
             Action linkAction = new Action(new GroupByDialog.SelectLinkKindProc(this, itemKindS), this.dictionary.get(ContextmenuDictLabelKeys.getGroupItemKindLink()), ImageHelper.getImage(IconsFunc.ADDED_RELATED_GRID));
             items = items.add(new Menu.Item(linkAction));
-            Menu menu = new Menu(items);
-            return menu;
+            return new Menu(items);
         }
 
         /// <summary>
@@ -313,8 +301,7 @@ namespace genrap.ui.appLogic.mgrs
         {
             ImageOption img = ImageHelper.getImage(IconsFunc.DELETE);
             Action action = new Action(new GroupByDialog.DeleteItemProc(this, ix), this.dictionary.get(ButtonDictLabelKeys.getDel()), img);
-            CompHandle button = this.cf.createToolbarButton(action, EMPTY_PROC);
-            return button;
+            return this.cf.createToolbarButton(action, EMPTY_PROC);
         }
 
         private CompHandle createIterExprTextBox()
@@ -329,14 +316,12 @@ namespace genrap.ui.appLogic.mgrs
 
         private CompHandle createLabel(Model labelM)
         {
-            CompHandle label = this.cf.createTextLabel(labelM);
-            return label;
+            return this.cf.createTextLabel(labelM);
         }
 
         private Disposable addToPanel(Panel panel, CompHandle handle)
         {
-            Disposable disposer = panel.add(handle, ImmOption.createNone());
-            return disposer;
+            return panel.add(handle, ImmOption.createNone());
         }
 
         /// <summary>
@@ -349,8 +334,7 @@ namespace genrap.ui.appLogic.mgrs
         {
             GroupByDialog dialog = new GroupByDialog(pc, cf, dictionary, gb, env, itemsEnv, ecFactory,
                 exprTextFunc, erschema, ufn, ufsConfM);
-            GroupByDialogM rval = dialog.tryShow(pc);
-            return rval;
+            return dialog.tryShow(pc);
         }
 
         private GroupByDialogM tryShow(ParentComp pc)
@@ -490,8 +474,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 GroupByDialogItem item = (GroupByDialogItem)this.itemM.get();
-                object rval = item.getExprText();
-                return rval;
+                return item.getExprText();
             }
 
             public ItemTextFilter(GroupByDialog outer, Model itemM)
@@ -615,8 +598,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 GroupByDialogItem item = (GroupByDialogItem)this.itemM.get();
-                object rval = item.getKind();
-                return rval;
+                return item.getKind();
             }
 
             public ItemKindFilter(GroupByDialog outer, Model itemM)
@@ -662,8 +644,7 @@ namespace genrap.ui.appLogic.mgrs
             {
                 GroupItemKind kind = (GroupItemKind)o;
                 Action action = this.outer.getSelectionAction(kind);
-                object rval = action;
-                return rval;
+                return action;
             }
 
             public KindSelectionFilter(GroupByDialog outer)
@@ -752,8 +733,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 GroupByDialogM gb = (GroupByDialogM)o;
-                object rval = gb.getIterExprText();
-                return rval;
+                return gb.getIterExprText();
             }
 
             public IterExprTextFilter(GroupByDialog outer)
@@ -794,8 +774,7 @@ namespace genrap.ui.appLogic.mgrs
             /// </summary>
             public virtual bool close()
             {
-                bool result = this.outer.checkClose(this.outer.engine);
-                return result;
+                return this.outer.checkClose(this.outer.engine);
             }
 
             public CloseChecker(GroupByDialog outer)

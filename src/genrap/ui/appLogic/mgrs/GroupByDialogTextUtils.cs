@@ -43,8 +43,7 @@ namespace genrap.ui.appLogic.mgrs {
                 genrap.ufn.intf.types.UFNames ufn, 
                 genrap.odl.intf.types.erschema.ERSchema er) {
             GroupByDialogTextUtils instance = new GroupByDialogTextUtils(exprTextFunc, env, ufn, er);
-            GroupByDialogM res = instance.printGroupByExpr(gbExpr);
-            return res;
+            return instance.printGroupByExpr(gbExpr);
         }
         
         /// <summary>
@@ -57,8 +56,7 @@ namespace genrap.ui.appLogic.mgrs {
                 genrap.ufn.intf.types.UFNames ufn, 
                 genrap.odl.intf.types.erschema.ERSchema erschema) {
             GroupByDialogTextUtils instance = new GroupByDialogTextUtils(exprTextFunc, env, ufn, erschema);
-            GroupByParseRes res = instance.parseGroupByDialogResult(gb);
-            return res;
+            return instance.parseGroupByDialogResult(gb);
         }
         
         private genrap.ui.appLogic.mgrs.types.GroupByDialogM printGroupByExpr(genrap.odl.intf.types.expr.GroupByExpr gbExpr) {
@@ -86,8 +84,7 @@ namespace genrap.ui.appLogic.mgrs {
                 }
             }
             
-            genrap.ui.appLogic.mgrs.types.GroupByDialogM res = genrap.ui.appLogic.mgrs.types.GroupByDialogM.create(iterText, items);
-            return res;
+            return genrap.ui.appLogic.mgrs.types.GroupByDialogM.create(iterText, items);
         }
                
         /// <summary>
@@ -113,20 +110,17 @@ namespace genrap.ui.appLogic.mgrs {
             string txt = exprTextFunc.tryPrettyPrintLinkExpr(genrap.odl.intf.types.expr.LinkExpr.create(genrap.odl.intf.types.expr.EnvRef.mkLocal(0, 0), path), ufn, iterEnv);
             // A null print result becomes an empty string, so the dialog field shows empty rather
             // than failing.
-            string res = txt == null ? "" : txt;
-            return res;
+            return txt == null ? "" : txt;
         }
         
         private string printExpr(genrap.odl.intf.types.expr.ValueExpr expr, genrap.odl.intf.types.query.ExtendedEnv env) {
             string txt = exprTextFunc.tryPrettyPrintValueExpr(expr, ufn, env);
-            string res = txt == null ? "" : txt;
-            return res;
+            return txt == null ? "" : txt;
         }
         
         private string printIterExpr(genrap.odl.intf.types.expr.GroupByForExpr expr) {
             string txt = exprTextFunc.tryPrettyPrintForExpr(genrap.odl.helpers.ForExprHelpers.toForExpr(expr), env, ufn);
-            string res = txt == null ? "" : txt;
-            return res;
+            return txt == null ? "" : txt;
         }
         
         /// <summary>
@@ -230,8 +224,7 @@ namespace genrap.ui.appLogic.mgrs {
         private genrap.odl.intf.types.expr.ForExpr tryParseForExpr(string text,
                 genrap.odl.intf.types.query.ExtendedEnv env, 
                 genrap.ufn.intf.types.UFNames ufn) {
-            genrap.odl.intf.types.expr.ForExpr expr = exprTextFunc.tryParseForExpr(text, env, ufn);
-            return expr;
+            return exprTextFunc.tryParseForExpr(text, env, ufn);
         }
     }
 }

@@ -39,13 +39,11 @@ namespace genrap.ui.appLogic.mgrs {
         private readonly Proc initialFocusTransfer;
 
         public static HTabPosDialog getHTabPosDialog(RSHTabPosArray posArray, Length defTabSize, ParentComp pc, CompsFactory cFactory, Dictionary dictionary) {
-            HTabPosDialog handM = new HTabPosDialog(posArray, defTabSize, pc, cFactory, dictionary);
-            return handM;
+            return new HTabPosDialog(posArray, defTabSize, pc, cFactory, dictionary);
         }
 
         public virtual Panel getMainPanel() {
-            Panel retM__ = mainPanel;
-            return retM__;
+            return mainPanel;
         }
 
         public static HTabSettingsModify show(RSHTabPosArray posArray, Length defTabSize, ParentComp pc, CompsFactory cFactory, Dictionary dictionary) {
@@ -54,8 +52,7 @@ namespace genrap.ui.appLogic.mgrs {
             // Starts with both settings null, so a caller can tell "unchanged" apart from any real
             // value.
             HTabSettingsModify modifyM = HTabSettingsModify.create((Length) null, (HTabPosModify) null);
-            HTabSettingsModify retM__ = checkResult(defTabSize, dialog, res.eq(DialogResult.createOK()), modifyM);
-            return retM__;
+            return checkResult(defTabSize, dialog, res.eq(DialogResult.createOK()), modifyM);
         }
 
         /// <summary>
@@ -73,8 +70,7 @@ namespace genrap.ui.appLogic.mgrs {
                     modify = modify.setHTabPos(dialog.getTabPos());
                 }
             }
-            HTabSettingsModify retM__ = modify;
-            return retM__;
+            return modify;
         }
 
         /// <summary>
@@ -93,13 +89,11 @@ namespace genrap.ui.appLogic.mgrs {
             if (currentM.size() != 0) {
                 posArrayM = currentM;
             }
-            HTabPosModify retM__ = HTabPosModify.create(posArrayM, toRemovePosM);
-            return retM__;
+            return HTabPosModify.create(posArrayM, toRemovePosM);
         }
 
         private RSHTabPosArray getCurrentTabPosArray() {
-            RSHTabPosArray retM__ = (RSHTabPosArray) posArraySM.get();
-            return retM__;
+            return (RSHTabPosArray) posArraySM.get();
         }
 
         /// <summary>
@@ -145,8 +139,7 @@ namespace genrap.ui.appLogic.mgrs {
         }
 
         private static CompHandle createTextLabel(CompsFactory cFactory, Model textM) {
-            CompHandle retM__ = cFactory.createTextLabel(textM);
-            return retM__;
+            return cFactory.createTextLabel(textM);
         }
 
         private static void addToPanel(Panel panel, CompHandle handle) {
@@ -155,8 +148,7 @@ namespace genrap.ui.appLogic.mgrs {
         }
 
         private TextBoxHandle createEditBox(CompsFactory cFactory, Model getter, ArgProc setter) {
-            TextBoxHandle retM__ = cFactory.createRichTextBox(UnitHelper.ROW_1, CharGraphicUnit.create(7), getter, setter, MODEL_TRUE, (Proc) null, false);
-            return retM__;
+            return cFactory.createRichTextBox(UnitHelper.ROW_1, CharGraphicUnit.create(7), getter, setter, MODEL_TRUE, (Proc) null, false);
         }
 
         private void showIncorrectParamsMsg() {
@@ -176,8 +168,7 @@ namespace genrap.ui.appLogic.mgrs {
             panel.add(createTextLabel(cFactory, dictionary.get(LabelDictLabelKeys.getHtabPosition())), NewGridLayout.createConstrain(0, 1, 0, 1, LayoutConstsFunc.VERT_GROUP_HORIZ_CONN_INSETS));
             TextBoxHandle textFieldHandleM = dialogM.createEditBox(cFactory, textNewPosSM.getModel(), textNewPosSM.getSetter());
             panel.add(textFieldHandleM.getHandle(), NewGridLayout.createConstrain(1, 2, 0, 1, LayoutConstsFunc.VERT_GROUP_HORIZ_ZERO_INSETS));
-            Proc retM__ = textFieldHandleM.getFocusTransfer();
-            return retM__;
+            return textFieldHandleM.getFocusTransfer();
         }
 
         /// <summary>
@@ -185,15 +176,13 @@ namespace genrap.ui.appLogic.mgrs {
         /// input.
         /// </summary>
         private Length tryParsePositive(System.String text) {
-            Length retM__ = LengthInterpreter.tryParsePositive(text, decimalPoint);
-            return retM__;
+            return LengthInterpreter.tryParsePositive(text, decimalPoint);
         }
 
         private Length tryGetNewPos() {
             HTabPosDialog dialogM = this;
             System.String tEMP0200 = (System.String) textNewPosSM.get();
-            Length newPosM = dialogM.tryParsePositive(tEMP0200);
-            return newPosM;
+            return dialogM.tryParsePositive(tEMP0200);
         }
 
         /// <summary>
@@ -223,8 +212,7 @@ namespace genrap.ui.appLogic.mgrs {
         private Model getContainsNumberModel(Model model) {
             Filter fM = new ContainsNumberFilter(this);
             Model transformM = new FilterModel(model, fM);
-            Model retM__ = transformM;
-            return retM__;
+            return transformM;
         }
 
         private void addAlignmentLabel(Panel panel) {
@@ -247,8 +235,7 @@ namespace genrap.ui.appLogic.mgrs {
             Filter fM = new NotNullFilter(this);
             Model convertedModelM = new FilterModel(selectedTabPosSM.getModel(), fM);
             Action removeActionM = new Action(actionM, ImageOption.createNone(), Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getDel()), convertedModelM, (Model) null);
-            CompHandle retM__ = cFactory.createButton(removeActionM, EMPTY_PROC);
-            return retM__;
+            return cFactory.createButton(removeActionM, EMPTY_PROC);
         }
 
         private CompHandle createDefHTabSizeControl() {
@@ -256,14 +243,12 @@ namespace genrap.ui.appLogic.mgrs {
             Validator validatorM = dialogM.createLengthValidator();
             StringValidator strValidatorM = ValidatorHelper.getStringValidator(validatorM, dictionary.get(OtherlabelDictLabelKeys.getHtabDefSizeEmpty()), dictionary);
             InputField inputM = InputField.createStr(textDefTabSizeSM.getModel(), textDefTabSizeSM.getSetter(), dictionary.get(LabelDictLabelKeys.getDefHtabSizeName()), strValidatorM, CharGraphicUnit.create(7), CompsHelper.MODEL_TRUE, ToStringFilterHelper.getFromAny(), content);
-            CompHandle labeledCompHandleM = EditBox.createWithoutLabel(cFactory, inputM);
-            return labeledCompHandleM;
+            return EditBox.createWithoutLabel(cFactory, inputM);
         }
 
         private Validator createLengthValidator() {
             Validator valM = new LengthValidator(this);
-            Validator lengthFormatValidatorM = valM;
-            return lengthFormatValidatorM;
+            return valM;
         }
 
         private CompHandle createHTabPosList() {
@@ -274,23 +259,19 @@ namespace genrap.ui.appLogic.mgrs {
             Filter f2M = new ObjectOptionFilter(this);
             Model selectedM = new FilterModel(selectedTabPosSM.getModel(), f2M);
             ListAction actionM = new ListAction(dialogM.listSetter(), MODEL_TRUE, selectedM, viewM, convAM);
-            CompHandle retM__ = cFactory.createList(RowGraphicUnit.create(5), CharGraphicUnit.create(13), actionM, (Menu) null);
-            return retM__;
+            return cFactory.createList(RowGraphicUnit.create(5), CharGraphicUnit.create(13), actionM, (Menu) null);
         }
 
         private RSHTabPos tryGetSelected() {
-            RSHTabPos retM__ = (RSHTabPos) selectedTabPosSM.get();
-            return retM__;
+            return (RSHTabPos) selectedTabPosSM.get();
         }
 
         private ArgProc listSetter() {
-            ArgProc retM__ = new ListSelectionSetter(this);
-            return retM__;
+            return new ListSelectionSetter(this);
         }
 
         private ArgProc doTabPosChanged() {
-            ArgProc retM__ = new TabPosChangedSetter(this);
-            return retM__;
+            return new TabPosChangedSetter(this);
         }
 
         /// <summary>
@@ -358,8 +339,7 @@ namespace genrap.ui.appLogic.mgrs {
                 retTabs = retTabs.add(posTabs.get(minPosM));
                 posTabs = posTabs.remove(minPosM);
             }
-            RSHTabPosArray retM__ = retTabs;
-            return retM__;
+            return retTabs;
         }
 
         /// <summary>
@@ -390,8 +370,7 @@ namespace genrap.ui.appLogic.mgrs {
         /// as separate stops.
         /// </summary>
         private System.Boolean isVeryNear(System.Int64 pos1, System.Int64 pos2) {
-            System.Boolean retM__ = System.Math.Abs(pos1 - pos2) < MIN_TABPOS_DIFF;
-            return retM__;
+            return System.Math.Abs(pos1 - pos2) < MIN_TABPOS_DIFF;
         }
 
         /// <summary>
@@ -433,14 +412,12 @@ namespace genrap.ui.appLogic.mgrs {
         /// tryParsePositive.
         /// </summary>
         private System.String toStringInDefaultUnit(Length length) {
-            System.String retM__ = LengthInterpreter.print(length, decimalPoint);
-            return retM__;
+            return LengthInterpreter.print(length, decimalPoint);
         }
 
         private System.String convertTabPos(RSHTabPos tabPos) {
             HTabPosDialog dialogM = this;
-            System.String retM__ = dialogM.toStringInDefaultUnit(tabPos.getPos());
-            return retM__;
+            return dialogM.toStringInDefaultUnit(tabPos.getPos());
         }
 
         public class EmptyProc : Proc {
@@ -507,8 +484,7 @@ namespace genrap.ui.appLogic.mgrs {
                         }
                     }
                 }
-                ListItem retM__ = ListItem.create(nameValM, null, null, null);
-                return retM__;
+                return ListItem.create(nameValM, null, null, null);
             }
 
             public AlignmentListFilter(HTabPosDialog dialog) {
@@ -589,8 +565,7 @@ namespace genrap.ui.appLogic.mgrs {
 
             public virtual ListItem convert(System.Object o) {
                 RSHTabPos posValM = (RSHTabPos) o;
-                ListItem retM__ = ListItem.create(dialog.convertTabPos(posValM), null, null, null);
-                return retM__;
+                return ListItem.create(dialog.convertTabPos(posValM), null, null, null);
             }
 
             public TabPosListFilter(HTabPosDialog dialog) {
@@ -611,8 +586,7 @@ namespace genrap.ui.appLogic.mgrs {
                 for (System.Int32 i = 0; i < retArray.Length; i++) {
                     retArray[i] = listM.get(i);
                 }
-                System.Object retM__ = retArray;
-                return retM__;
+                return retArray;
             }
 
             public TabPosArrayFilter(HTabPosDialog dialog) {

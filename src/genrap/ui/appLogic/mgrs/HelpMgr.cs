@@ -37,8 +37,7 @@ namespace genrap.ui.appLogic.mgrs
         {
             // Each call creates a new proc bound to this manager. The constructor calls it once
             // and keeps that instance as helpContentsActionProc.
-            ocean.common.Proc proc = new HelpContentsProc(this);
-            return proc;
+            return new HelpContentsProc(this);
         }
 
         [com.ms.vjsharp.cor.JavaFlags(32)]
@@ -85,16 +84,14 @@ namespace genrap.ui.appLogic.mgrs
                 // The Java clone check runs before the shallow copy, so the declared
                 // CloneNotSupportedException can surface here.
                 com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
                 // Returns the Java-style Object text rather than the .NET type name.
-                string text = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
         }
 
@@ -104,15 +101,13 @@ namespace genrap.ui.appLogic.mgrs
         {
             // As in the inner class, the Java clone check precedes the shallow copy.
             com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            string text = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-            return text;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
         }
     }
 }

@@ -80,8 +80,7 @@ namespace genrap.ui.appLogic.mgrs {
             InputField.Array labels = InputField.Array.EMPTY;
             labels = labels.add(createPlaceDropDownLists(valueGetterPlace));
             labels = labels.add(createAlignDropDownLists(valueGetterAlign));
-            CompHandle group = EditBox.createGroup(cFactory, labels);
-            return group;
+            return EditBox.createGroup(cFactory, labels);
         }
 
         private InputField createPlaceDropDownLists(Model valueGetterPlace) {
@@ -92,8 +91,7 @@ namespace genrap.ui.appLogic.mgrs {
             ArgProc valueSetter = new PlaceSetter(this, pPlace);
             ListFilter listFilter = new PlaceListFilter(this);
             Model values = new ConstModel(pageNumberPlaceOptionArray);
-            InputField inputField = InputField.createDropDown(valueGetterPlace, valueSetter, dictionary.get(LabelDictLabelKeys.getInsertPageNumberPlace()), CharGraphicUnit.create(0), this.enabled, listFilter, values);
-            return inputField;
+            return InputField.createDropDown(valueGetterPlace, valueSetter, dictionary.get(LabelDictLabelKeys.getInsertPageNumberPlace()), CharGraphicUnit.create(0), this.enabled, listFilter, values);
         }
 
         private InputField createAlignDropDownLists(Model valueGetterAlign) {
@@ -104,8 +102,7 @@ namespace genrap.ui.appLogic.mgrs {
             ArgProc valueSetter = new AlignSetter(this, pAlign);
             ListFilter listFilter = new AlignListFilter(this);
             Model values = new ConstModel(pageNumberAlignOptionArray);
-            InputField inputField = InputField.createDropDown(valueGetterAlign, valueSetter, dictionary.get(LabelDictLabelKeys.getInsertPageNumberAlign()), CharGraphicUnit.create(0), this.enabled, listFilter, values);
-            return inputField;
+            return InputField.createDropDown(valueGetterAlign, valueSetter, dictionary.get(LabelDictLabelKeys.getInsertPageNumberAlign()), CharGraphicUnit.create(0), this.enabled, listFilter, values);
         }
 
         private CompHandle createCheckBox(Model firstGetter, Model lastGetter) {
@@ -114,8 +111,7 @@ namespace genrap.ui.appLogic.mgrs {
             CheckBoxGroup.CheckBox[] checkBoxOptions = new CheckBoxGroup.CheckBox[]{new CheckBoxGroup.CheckBox(CheckBoxHelper.getCheckBoxAction(firstGetter, setterFirst, dictionary.get(OtherlabelDictLabelKeys.getFirstPageHeaders()), enabled), null), new CheckBoxGroup.CheckBox(CheckBoxHelper.getCheckBoxAction(lastGetter, setterLast, dictionary.get(OtherlabelDictLabelKeys.getLastPageHeaders()), enabled), null)};
             // The group is created with a null model, so each check box relies only on its own
             // getter and setter.
-            CompHandle checkOptions = CheckBoxGroup.create(cFactory, (Model)null, checkBoxOptions);
-            return checkOptions;
+            return CheckBoxGroup.create(cFactory, (Model)null, checkBoxOptions);
         }
 
         private PageNumberInsertSetup show() {
@@ -143,8 +139,7 @@ namespace genrap.ui.appLogic.mgrs {
         /// </summary>
         public static PageNumberInsertSetup show(ParentComp pc, CompsFactory cFactory, PageNumberInsertSetup pageNumberInsertSetup, Dictionary dictionary) {
             InsertPageNumberDialog dialog = new InsertPageNumberDialog(pc, cFactory, pageNumberInsertSetup, dictionary);
-            PageNumberInsertSetup pn = dialog.show();
-            return pn;
+            return dialog.show();
         }
 
         /// <summary>

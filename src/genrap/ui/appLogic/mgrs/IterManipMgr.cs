@@ -52,26 +52,22 @@ namespace genrap.ui.appLogic.mgrs
 
         private Proc showDetailRowProc()
         {
-            Proc p = new DetailsRowProc(this);
-            return p;
+            return new DetailsRowProc(this);
         }
 
         private Proc showHeaderFooterDialogProc(Model aeM)
         {
-            Proc p = new HeaderFooterDialogProc(this, aeM);
-            return p;
+            return new HeaderFooterDialogProc(this, aeM);
         }
 
         private Proc showSortOrderDialogProc()
         {
-            Proc p = new SortDialogProc(this);
-            return p;
+            return new SortDialogProc(this);
         }
 
         private Proc showFilterForExprDialogProc()
         {
-            Proc p = new FilterForExprDialogProc(this);
-            return p;
+            return new FilterForExprDialogProc(this);
         }
 
         private void doChangeFilter(FilterExprsOption filter)
@@ -94,8 +90,7 @@ namespace genrap.ui.appLogic.mgrs
 
         private Proc showFilterExprDialogProc()
         {
-            Proc p = new FilterDialogProc(this);
-            return p;
+            return new FilterDialogProc(this);
         }
 
         /// <summary>
@@ -109,14 +104,12 @@ namespace genrap.ui.appLogic.mgrs
 
         private Proc avoidBreakingRowsProc()
         {
-            Proc p = new BreakGridRowsProc(this);
-            return p;
+            return new BreakGridRowsProc(this);
         }
 
         private Proc insertRowNumberMenuProc()
         {
-            Proc p = new RowNumberProc(this);
-            return p;
+            return new RowNumberProc(this);
         }
 
         readonly CompsFactory cFactory;

@@ -645,8 +645,7 @@ public class LogicMgr {
 	}
 
 	private Proc doInsertCurrentDateProc() {
-		Proc p = new InsertCurrentDateProc(this);
-		return p;
+		return new InsertCurrentDateProc(this);
 	}
 
 	private class InsertCurrentDateProc : Proc
@@ -678,8 +677,7 @@ public class LogicMgr {
 	}
 
 	private Proc doInsertPageNumberProc() {
-		Proc p = new InsertPageNumberProc(this);
-		return p;
+		return new InsertPageNumberProc(this);
 	}
 
 	private class InsertPageNumberProc : Proc
@@ -703,8 +701,7 @@ public class LogicMgr {
 	}
 
 	private Proc doInsertRowUnderProc() {
-		Proc p = new InsertRowUnderProc(this);
-		return p;
+		return new InsertRowUnderProc(this);
 	}
 
 	private class InsertRowUnderProc : Proc
@@ -718,8 +715,7 @@ public class LogicMgr {
 	}
 
 	private Proc doInsertRowAboveProc() {
-		Proc p = new InsertRowAboveProc(this);
-		return p;
+		return new InsertRowAboveProc(this);
 	}
 
 	private class InsertRowAboveProc : Proc
@@ -730,8 +726,7 @@ public class LogicMgr {
 	}
 
 	private Proc doInsertColBeforeProc() {
-		Proc p = new InsertColBeforeProc(this);
-		return p;
+		return new InsertColBeforeProc(this);
 	}
 
 	private class InsertColBeforeProc : Proc
@@ -742,8 +737,7 @@ public class LogicMgr {
 	}
 
 	private Proc doInsertColAfterProc() {
-		Proc p = new InsertColAfterProc(this);
-		return p;
+		return new InsertColAfterProc(this);
 	}
 
 	private class InsertColAfterProc : Proc
@@ -754,8 +748,7 @@ public class LogicMgr {
 	}
 
 	private Proc doMergeCellsProc() {
-		Proc p = new MergeCellsProc(this);
-		return p;
+		return new MergeCellsProc(this);
 	}
 	
 	private class MergeCellsProc : Proc
@@ -796,8 +789,7 @@ public class LogicMgr {
 	
 	
 	private Proc defaultSortProc(bool ascending) {
-		Proc p = new DefaultSortProc(this, ascending);
-		return p;
+		return new DefaultSortProc(this, ascending);
 	}
 
 	private class DefaultSortProc : Proc
@@ -864,13 +856,11 @@ public class LogicMgr {
 	/// the cast throws.
 	/// </summary>
 	private LogicOption getLogicOption() {
-		LogicOption logicOption = ((ExtLogic) logicM.@get()).getLogicOption();
-		return logicOption;
+		return ((ExtLogic) logicM.@get()).getLogicOption();
 	}
 	
 	private Proc doCutProc() {
-		Proc p = new CutProc(this);
-		return p;
+		return new CutProc(this);
 	}
 	
 	private class CutProc : Proc
@@ -881,8 +871,7 @@ public class LogicMgr {
 	}
 
 	private Proc doCopyProc() {
-		Proc p = new CopyProc(this);
-		return p;
+		return new CopyProc(this);
 	}
 
 	private class CopyProc : Proc
@@ -893,8 +882,7 @@ public class LogicMgr {
 	}
 
 	private Proc doCopyAsRtfProc() {		
-		Proc p = new CopyAsRtfProc(this);		
-		return p;
+		return new CopyAsRtfProc(this);
 	}
 	
 	private class CopyAsRtfProc : Proc
@@ -905,8 +893,7 @@ public class LogicMgr {
 	}
 
 	private Proc doPasteFromClipProc() {
-		Proc p = new PasteFromClipProc(this);
-		return p;
+		return new PasteFromClipProc(this);
 	}
 
 	private class PasteFromClipProc : Proc
@@ -931,8 +918,7 @@ public class LogicMgr {
 	}
 
 	private Proc doPasteProc() {
-		Proc p = new PasteProc(this);
-		return p;
+		return new PasteProc(this);
 	}
 
 	private class PasteProc : Proc
@@ -943,8 +929,7 @@ public class LogicMgr {
 	}
 
 	private Proc doPasteSpecialProc() {
-		Proc p = new PasteSpecialProc(this);
-		return p;
+		return new PasteSpecialProc(this);
 	}
 
 	private class PasteSpecialProc : Proc
@@ -955,8 +940,7 @@ public class LogicMgr {
 	}
 
 	private Proc doInsertImageProc() {
-		Proc p = new InsertImageProc(this);
-		return p;
+		return new InsertImageProc(this);
 	}
 
 	private class InsertImageProc : Proc
@@ -1027,8 +1011,7 @@ public class LogicMgr {
 	}
 
 	private Proc doSelectAllProc() {
-		Proc p = new SelectAllProc(this);
-		return p;
+		return new SelectAllProc(this);
 	}
 
 	private class SelectAllProc : Proc
@@ -1039,8 +1022,7 @@ public class LogicMgr {
 	}
 
 	private Proc doShowTableLinesProc() {
-		Proc p = new ShowTableLinesProc(this);
-		return p;
+		return new ShowTableLinesProc(this);
 	}
 
 	private class ShowTableLinesProc : Proc
@@ -1056,8 +1038,7 @@ public class LogicMgr {
 	}
 
 	private Proc doShowAllVariablesProc() {
-		Proc p = new ShowAllVariablesProc(this);
-		return p;
+		return new ShowAllVariablesProc(this);
 	}
 
 	private class ShowAllVariablesProc : Proc
@@ -1068,8 +1049,7 @@ public class LogicMgr {
 	}
 
 	private Proc doToggleEditHeadersModeProc() {
-		Proc p = new ToggleEditHeadersModeProc(this);
-		return p;
+		return new ToggleEditHeadersModeProc(this);
 	}
 
 	private class ToggleEditHeadersModeProc : Proc
@@ -1084,8 +1064,7 @@ public class LogicMgr {
 	}
 
 	private Proc doShowSpecialSignsProc() {
-		Proc p = new ShowSpecialSignsProc(this);
-		return p;
+		return new ShowSpecialSignsProc(this);
 	}
 
 	private class ShowSpecialSignsProc : Proc
@@ -1096,8 +1075,7 @@ public class LogicMgr {
 	}
 
 	private Proc doShowFormulasProc() {
-		Proc p = new ShowFormulasProc(this);
-		return p;
+		return new ShowFormulasProc(this);
 	}
 
 	private class ShowFormulasProc : Proc
@@ -1111,8 +1089,7 @@ public class LogicMgr {
 	}
 
 	private Proc doExpandOuterProc() {
-		Proc p = new ExpandOuterProc(this);
-		return p;
+		return new ExpandOuterProc(this);
 	}
 
 	private class ExpandOuterProc : Proc
@@ -1123,8 +1100,7 @@ public class LogicMgr {
 	}
 
 	private Proc doExpandInnerProc() {
-		Proc p = new ExpandInnerProc(this);
-		return p;
+		return new ExpandInnerProc(this);
 	}
 
 	private class ExpandInnerProc : Proc
@@ -1173,8 +1149,7 @@ public class LogicMgr {
 	private ExtensionFilter createExtensionFilter() {
 		Extensions extensions = ExtensionsHelper.convert(iFactory.getSupportedExts());
 		ExtensionFilterEntry entry = ExtensionFilterEntry.create((string)dictionary.@get(OtherlabelDictLabelKeys.getImageFileFilterDescr()).@get(), extensions);
-		ExtensionFilter filter = ExtensionFilter.EMPTY.@add(entry);
-		return filter;
+		return ExtensionFilter.EMPTY.@add(entry);
 	}
 }
 }

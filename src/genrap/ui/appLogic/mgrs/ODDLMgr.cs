@@ -33,15 +33,13 @@ namespace genrap.ui.appLogic.mgrs
 		private static Model getStoreModel(Model docM)
 		{
 			Filter f = new SmFilter();
-			Model mo = new FilterModel(docM, f);
-			return mo;
+			return new FilterModel(docM, f);
 		}
 
 		private static Model createODDLValueM(Model docM)
 		{
 			Filter f = new OVFilter();
-			Model mo = new FilterModel(docM, f);
-			return mo;
+			return new FilterModel(docM, f);
 		}
 
 
@@ -223,14 +221,12 @@ namespace genrap.ui.appLogic.mgrs
 		private ODDLSchema getOddlSchema()
 		{
 			ODDLMgr me = this;
-			ODDLSchema r = me.getOddlValue().getSchema().getSchema();
-			return r;
+			return me.getOddlValue().getSchema().getSchema();
 		}
 
 		private ODDLValue getOddlValue()
 		{
-			ODDLValue r = (ODDLValue)oddlValueM.get();
-			return r;
+			return (ODDLValue)oddlValueM.get();
 		}
 
 
@@ -242,8 +238,7 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual object filter(object o)
 			{
 				DocumentOption opt = (DocumentOption)o;
-				object r = opt.getStore().getServerState();
-				return r;
+				return opt.getStore().getServerState();
 			}
 		}
 
@@ -252,8 +247,7 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual object filter(object o)
 			{
 				DocumentOption opt = (DocumentOption)o;
-				object r = ODDLHelper.getODDLValue(opt);
-				return r;
+				return ODDLHelper.getODDLValue(opt);
 			}
 		}
 	}

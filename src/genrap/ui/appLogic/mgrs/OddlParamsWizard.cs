@@ -352,8 +352,7 @@ namespace genrap.ui.appLogic.mgrs
 
         ODDLSchema getODDLSchema()
         {
-            ODDLSchema erschema = ((AppODDLSchema)oddlM.get()).getSchema();
-            return erschema;
+            return ((AppODDLSchema)oddlM.get()).getSchema();
         }
 
         /// <summary>
@@ -471,8 +470,7 @@ namespace genrap.ui.appLogic.mgrs
                     cnt++;
                 }
             }
-            EntityRef[] res = that.sortByUFName(ret);
-            return res;
+            return that.sortByUFName(ret);
         }
 
         EntityRef[] sortByUFName(EntityRef[] ret)
@@ -589,21 +587,18 @@ namespace genrap.ui.appLogic.mgrs
 
         melvoro.types.UFSCompConfig getUFSCompConfig()
         {
-            melvoro.types.UFSCompConfig cfg = (melvoro.types.UFSCompConfig)ufsConfM.get();
-            return cfg;
+            return (melvoro.types.UFSCompConfig)ufsConfM.get();
         }
 
         types.OddlParamsWizardState createState(appLogic.dialog.types.StringInput name, types.OddlParamType type, EntityRefOption entType, reportschema.document.ParamPrompt promptOrNull, RSQueryArgValue v)
         {
             types.OddlParamData pd = types.OddlParamData.create(name, type, entType, v, promptOrNull);
-            types.OddlParamsWizardState daState = types.OddlParamsWizardState.create(pd, false, appLogic.dialog.types.StringInput.createValid(""));
-            return daState;
+            return types.OddlParamsWizardState.create(pd, false, appLogic.dialog.types.StringInput.createValid(""));
         }
 
         ocean.models.Model getParamM()
         {
-            ocean.models.Model absValue = new ocean.models.FilterModel(stateSM.getModel(), new OddlParamsWizard.ParamFilter(this));
-            return absValue;
+            return new ocean.models.FilterModel(stateSM.getModel(), new OddlParamsWizard.ParamFilter(this));
         }
 
         void setParam(types.OddlParamData param)
@@ -637,8 +632,7 @@ namespace genrap.ui.appLogic.mgrs
         SchemaPrivileges tryGetSchemaPrivileges()
         {
             ufn.intf.types.UFSchema schema = (ufn.intf.types.UFSchema)ufsM.get();
-            SchemaPrivileges spOrNull = schema.tryGetPrivileges();
-            return spOrNull;
+            return schema.tryGetPrivileges();
         }
 
         /// <summary>
@@ -651,8 +645,7 @@ namespace genrap.ui.appLogic.mgrs
             string origName = oldNameOrNull == null ? "" : " " + oldNameOrNull;
             if (origName.Length > pxLength)
                 origName = origName.Substring(0, 19) + "...";
-            ocean.models.Model m = new ocean.models.ConstModel(header.get().ToString() + origName);
-            return m;
+            return new ocean.models.ConstModel(header.get().ToString() + origName);
         }
 
         /// <summary>
@@ -688,16 +681,14 @@ namespace genrap.ui.appLogic.mgrs
                 ptype = RSQueryParamType.createEntity(asRef(option));
             else
                 throw ocean.common.Err.errM(st);
-            RSQueryParamKey pkey = RSQueryParamKey.create(name, ptype);
-            return pkey;
+            return RSQueryParamKey.create(name, ptype);
         }
 
         EntityDefs cropEnts(EntityDefs ents, UFNames ufn)
         {
             UFEntityDict ent2ent = ufn.getEnt().getByEnt();
             UFAttrDictDict ent2attr2attr = ufn.getAttr().getByEntAttr();
-            EntityDefs entities = genrap.ui.appLogic.helpers.EntityHelper.cropEnts(ents, ent2ent, ent2attr2attr);
-            return entities;
+            return genrap.ui.appLogic.helpers.EntityHelper.cropEnts(ents, ent2ent, ent2attr2attr);
         }
 
         /// <summary>
@@ -749,8 +740,7 @@ namespace genrap.ui.appLogic.mgrs
 
                 ocean.common.ArgProc afterInput = new OddlParamsWizard.FirstStep.EntitySetter(this);
                 appLogic.dialog.InputField inputObj = appLogic.dialog.InputField.createDropDown(all, afterInput, null, genrap.ui.framework.types.CharGraphicUnit.create(23), entEnabledSM.getModel(), lf, values);
-                genrap.ui.framework.CompHandle ch1 = appLogic.comps.EditBox.createWithoutLabel(wizard.cFactory, inputObj);
-                return ch1;
+                return appLogic.comps.EditBox.createWithoutLabel(wizard.cFactory, inputObj);
             }
 
             genrap.ui.framework.CompHandle createContentPanel()
@@ -771,8 +761,7 @@ namespace genrap.ui.appLogic.mgrs
                 genrap.ui.framework.CompHandle b = appLogic.comps.CheckBoxGroup.create(wizard.cFactory, wizard.dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getOddlParamSpecialOptions()), cbs);
                 appLogic.helpers.CompsHelper.addToPanel(p, wizard.cFactory.createTextLabel(new ocean.models.ConstModel(" ")));
                 appLogic.helpers.CompsHelper.addToPanel(p, b);
-                genrap.ui.framework.CompHandle res = p.getHandle();
-                return res;
+                return p.getHandle();
             }
 
             genrap.ui.compLib.@base.Action getIsListAction()
@@ -784,32 +773,27 @@ namespace genrap.ui.appLogic.mgrs
 
             ocean.models.Model getIsListModel()
             {
-                ocean.models.Model absValue = new ocean.models.FilterModel(wizard.paramM, new OddlParamsWizard.FirstStep.IsListFilter(this));
-                return absValue;
+                return new ocean.models.FilterModel(wizard.paramM, new OddlParamsWizard.FirstStep.IsListFilter(this));
             }
 
             ocean.models.Model getIsListEnabledModel()
             {
-                ocean.models.Model absValue = new ocean.models.FilterModel(wizard.paramM, new OddlParamsWizard.FirstStep.IsListEnabledFilter(this));
-                return absValue;
+                return new ocean.models.FilterModel(wizard.paramM, new OddlParamsWizard.FirstStep.IsListEnabledFilter(this));
             }
 
             ocean.common.Proc getIsListProc()
             {
-                ocean.common.Proc r = new OddlParamsWizard.FirstStep.IsListToggle(this);
-                return r;
+                return new OddlParamsWizard.FirstStep.IsListToggle(this);
             }
 
             ocean.common.ArgProc getTypeSetter()
             {
-                ocean.common.ArgProc r = new OddlParamsWizard.FirstStep.TypeSetter(this);
-                return r;
+                return new OddlParamsWizard.FirstStep.TypeSetter(this);
             }
 
             appLogic.dialog.types.StringInput getDefName()
             {
-                appLogic.dialog.types.StringInput re = wizard.getInitName((string)wizard.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getParameter()).get());
-                return re;
+                return wizard.getInitName((string)wizard.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getParameter()).get());
             }
 
             /// <summary>
@@ -831,20 +815,17 @@ namespace genrap.ui.appLogic.mgrs
 
             ocean.models.Model getTypeModel()
             {
-                ocean.models.Model type = new ocean.models.FilterModel(wizard.paramM, new OddlParamsWizard.FirstStep.TypeFilter(this));
-                return type;
+                return new ocean.models.FilterModel(wizard.paramM, new OddlParamsWizard.FirstStep.TypeFilter(this));
             }
 
             public virtual ocean.common.Proc tryGetInitialFocusTransfer()
             {
-                ocean.common.Proc res = initialFocusTransfer;
-                return res;
+                return initialFocusTransfer;
             }
 
             public virtual appLogic.dialog.WizardStep getNext()
             {
-                appLogic.dialog.WizardStep res = new OddlParamsWizard.SecondStep(wizard);
-                return res;
+                return new OddlParamsWizard.SecondStep(wizard);
             }
 
             public virtual appLogic.dialog.WizardStep getPrev()
@@ -854,32 +835,27 @@ namespace genrap.ui.appLogic.mgrs
 
             public virtual ocean.models.Model getNextEnabled()
             {
-                ocean.models.Model res = engine.getValidGetter();
-                return res;
+                return engine.getValidGetter();
             }
 
             public virtual ocean.models.Model getPrevEnabled()
             {
-                ocean.models.Model res = FALSE_M;
-                return res;
+                return FALSE_M;
             }
 
             public virtual ocean.models.Model getOkEnabled()
             {
-                ocean.models.Model res = FALSE_M;
-                return res;
+                return FALSE_M;
             }
 
             public virtual genrap.ui.framework.CompHandle getHeader()
             {
-                genrap.ui.framework.CompHandle res = engine.getHeaderPanel();
-                return res;
+                return engine.getHeaderPanel();
             }
 
             public virtual genrap.ui.framework.CompHandle getContent()
             {
-                genrap.ui.framework.CompHandle res = engine.getContentPanel();
-                return res;
+                return engine.getContentPanel();
             }
 
             public virtual void dispose()
@@ -889,8 +865,7 @@ namespace genrap.ui.appLogic.mgrs
 
             public virtual appLogic.dialog.WizardStep tryGetAfterOk()
             {
-                appLogic.dialog.WizardStep r = null;
-                return r;
+                return null;
             }
 
             public class EntityItemFilter : genrap.ui.compLib.@base.ListFilter
@@ -900,8 +875,7 @@ namespace genrap.ui.appLogic.mgrs
                 public virtual genrap.ui.compLib.types.ListItem convert(object o)
                 {
                     EntityRef er = (EntityRef)o;
-                    genrap.ui.compLib.types.ListItem li = genrap.ui.compLib.types.ListItem.create(ufn.UFNFactory.create().getEntityUFName(step.wizard.getUFNames(), er), (string)null, (string)null, (java.lang.Integer)null);
-                    return li;
+                    return genrap.ui.compLib.types.ListItem.create(ufn.UFNFactory.create().getEntityUFName(step.wizard.getUFNames(), er), (string)null, (string)null, (java.lang.Integer)null);
                 }
 
                 public EntityItemFilter(OddlParamsWizard.FirstStep step)
@@ -1187,8 +1161,7 @@ namespace genrap.ui.appLogic.mgrs
 
             ocean.models.Model getEnabledSubDialog()
             {
-                ocean.models.Model absValue = new ocean.models.FilterModel(wizard.paramM, new OddlParamsWizard.SecondStep.SubDialogEnabledFilter(this));
-                return absValue;
+                return new ocean.models.FilterModel(wizard.paramM, new OddlParamsWizard.SecondStep.SubDialogEnabledFilter(this));
             }
 
             bool canShowSubDialog(types.OddlParamData data)
@@ -1205,8 +1178,7 @@ namespace genrap.ui.appLogic.mgrs
 
             ocean.models.FilterModel createOddlSchemaM()
             {
-                ocean.models.FilterModel fm = new ocean.models.FilterModel(wizard.oddlM, new OddlParamsWizard.SecondStep.OddlSchemaFilter(this));
-                return fm;
+                return new ocean.models.FilterModel(wizard.oddlM, new OddlParamsWizard.SecondStep.OddlSchemaFilter(this));
             }
 
             /// <summary>
@@ -1244,8 +1216,7 @@ namespace genrap.ui.appLogic.mgrs
 
             reportschema.document.ParamPrompt createSimple(string name, types.OddlParamType type, DataType dt)
             {
-                reportschema.document.ParamPrompt prompt = mgr::prompting.dialogs.ParamFunc.getDefaultPrompt(name, ParamDataType.create(dt, type.getIsList()), mgr::helpers.ParametersHelper.createDefaults(wizard.dictionary));
-                return prompt;
+                return mgr::prompting.dialogs.ParamFunc.getDefaultPrompt(name, ParamDataType.create(dt, type.getIsList()), mgr::helpers.ParametersHelper.createDefaults(wizard.dictionary));
             }
 
             /// <summary>
@@ -1262,8 +1233,7 @@ namespace genrap.ui.appLogic.mgrs
                     ocean.common.Err.errN(vc);
                     vps = vps.put(vc.getName(), ParamDataType.create(vc.getType(), vc.getList()));
                 }
-                RSQueryValueParams vp2 = vps;
-                return vp2;
+                return vps;
             }
 
             /// <summary>
@@ -1280,8 +1250,7 @@ namespace genrap.ui.appLogic.mgrs
                     ocean.common.Err.errN(ec);
                     eps = eps.put(ec.getName(), ec.getValue());
                 }
-                reportschema.document.RSEntityParams eparms = eps;
-                return eparms;
+                return eps;
             }
 
             /// <summary>
@@ -1299,14 +1268,12 @@ namespace genrap.ui.appLogic.mgrs
 
             ocean.common.ArgProc getNameSetter()
             {
-                ocean.common.ArgProc r = new OddlParamsWizard.SecondStep.NameSetter(this);
-                return r;
+                return new OddlParamsWizard.SecondStep.NameSetter(this);
             }
 
             ocean.models.Model getNameGetter()
             {
-                ocean.models.Model absValue = new ocean.models.FilterModel(wizard.paramM, new OddlParamsWizard.SecondStep.NameFilter(this));
-                return absValue;
+                return new ocean.models.FilterModel(wizard.paramM, new OddlParamsWizard.SecondStep.NameFilter(this));
             }
 
             ocean.models.Model getTypeName()
@@ -1357,14 +1324,12 @@ namespace genrap.ui.appLogic.mgrs
                 genrap.ui.framework.CompHandle labelC = wizard.cFactory.createTextLabel(label);
                 panel.add(labelC, appLogic.layouts.NewGridLayout.createConstrain(0, 1, beginVConstr, beginVConstr + 1, appLogic.layouts.LayoutConstsFunc.VERT_GROUP_HORIZ_CONN_INSETS, 0.0, 0.0));
                 panel.add(main, appLogic.layouts.NewGridLayout.createConstrain(1, 2, beginVConstr, beginVConstr + 1, appLogic.layouts.LayoutConstsFunc.VERT_GROUP_HORIZ_ZERO_INSETS, 1.0, 0.0));
-                ocean.common.Proc uft = main.getFocusTransfer();
-                return uft;
+                return main.getFocusTransfer();
             }
 
             appLogic.dialog.StringValidator getNameValidator()
             {
-                appLogic.dialog.StringValidator sv = appLogic.dialog.ValidatorHelper.getStringValidator(new OddlParamsWizard.SecondStep.NameValidator(this), wizard.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getParamNameObject()), wizard.dictionary);
-                return sv;
+                return appLogic.dialog.ValidatorHelper.getStringValidator(new OddlParamsWizard.SecondStep.NameValidator(this), wizard.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getParamNameObject()), wizard.dictionary);
             }
 
             bool hasQuot(string label)
@@ -1375,8 +1340,7 @@ namespace genrap.ui.appLogic.mgrs
 
             public virtual ocean.common.Proc tryGetInitialFocusTransfer()
             {
-                ocean.common.Proc r = this.initialFocusTransfer;
-                return r;
+                return this.initialFocusTransfer;
             }
 
             public virtual appLogic.dialog.WizardStep getNext()
@@ -1386,8 +1350,7 @@ namespace genrap.ui.appLogic.mgrs
 
             public virtual appLogic.dialog.WizardStep getPrev()
             {
-                appLogic.dialog.WizardStep r = new OddlParamsWizard.FirstStep(this.wizard);
-                return r;
+                return new OddlParamsWizard.FirstStep(this.wizard);
             }
 
             public virtual ocean.models.Model getNextEnabled()
@@ -1407,14 +1370,12 @@ namespace genrap.ui.appLogic.mgrs
 
             public virtual genrap.ui.framework.CompHandle getHeader()
             {
-                genrap.ui.framework.CompHandle h = this.engine.getHeaderPanel();
-                return h;
+                return this.engine.getHeaderPanel();
             }
 
             public virtual genrap.ui.framework.CompHandle getContent()
             {
-                genrap.ui.framework.CompHandle c = this.engine.getContentPanel();
-                return c;
+                return this.engine.getContentPanel();
             }
 
             public virtual void dispose()
@@ -1424,8 +1385,7 @@ namespace genrap.ui.appLogic.mgrs
 
             public virtual appLogic.dialog.WizardStep tryGetAfterOk()
             {
-                appLogic.dialog.WizardStep r = null;
-                return r;
+                return null;
             }
 
             public class ValueConfigSetter : logic.intf.appliers.DialogConfigCmd.MMIntf
@@ -1526,8 +1486,7 @@ namespace genrap.ui.appLogic.mgrs
                 
                 public virtual object filter(object o)
                 {
-                    object res = !this.step.canShowSubDialog((types.OddlParamData)o) ? java.lang.Boolean.FALSE : java.lang.Boolean.TRUE;
-                    return res;
+                    return !this.step.canShowSubDialog((types.OddlParamData)o) ? java.lang.Boolean.FALSE : java.lang.Boolean.TRUE;
                 }
 
                 public SubDialogEnabledFilter(OddlParamsWizard.SecondStep step)
@@ -1630,8 +1589,7 @@ namespace genrap.ui.appLogic.mgrs
                 if (userMode)
                     entities = wizard.cropEnts(entities, ufNames);
                 entities = wizard.cropEntsWitoutPK(entities);
-                EntityRef[] refs = wizard.asEntityRefsArray(entities.getAll());
-                return refs;
+                return wizard.asEntityRefsArray(entities.getAll());
             }
 
             public EntitiesFilter(OddlParamsWizard wizard, bool userMode, ufn.intf.types.UFNames ufNames)

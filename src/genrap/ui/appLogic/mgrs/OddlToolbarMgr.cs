@@ -140,13 +140,11 @@ public class OddlToolbarMgr : ocean.common.Disposable
         genrap.logic.intf.appliers.ODDLValue oddlValue = docOption.getStore().getOddlValue();
         genrap.logic.intf.appliers.ServerState serverState = docOption.getStore().getServerState();
         string text = createTextBoxStr(queryArgsOrNull, oddlValue, selQParam);
-        genrap.ui.appLogic.mgrs.types.OddlToolbarState state = genrap.ui.appLogic.mgrs.types.OddlToolbarState.create(rsEntityParams, selQParam, queryArgsOrNull, oddlValue, serverState, ufSchema, text);
-        return state;
+        return genrap.ui.appLogic.mgrs.types.OddlToolbarState.create(rsEntityParams, selQParam, queryArgsOrNull, oddlValue, serverState, ufSchema, text);
     }
     
     private static genrap.ui.appLogic.mgrs.types.ParamOption paramFromEntry(genrap.reportschema.document.RSEntityParams.Entry entry) {
-        genrap.ui.appLogic.mgrs.types.ParamOption param = genrap.ui.appLogic.mgrs.types.ParamOption.mkParam(entry.key, entry.value);
-        return param;
+        return genrap.ui.appLogic.mgrs.types.ParamOption.mkParam(entry.key, entry.value);
     }
     
     /// <summary>
@@ -176,8 +174,7 @@ public class OddlToolbarMgr : ocean.common.Disposable
     /// object is treated as unchanged.
     /// </summary>
     private ocean.models.Model getEnabledM() {
-        ocean.models.Model model = (ocean.models.Model) new ocean.models.CachedModel((ocean.models.Model) new ocean.models.FilterModel(this.stateSM.getModel(), new EnabledFilter(this)), ocean.common.Comparators.getEqualsComparator());
-        return model;
+        return (ocean.models.Model) new ocean.models.CachedModel((ocean.models.Model) new ocean.models.FilterModel(this.stateSM.getModel(), new EnabledFilter(this)), ocean.common.Comparators.getEqualsComparator());
     }
     
     /// <summary>
@@ -190,8 +187,7 @@ public class OddlToolbarMgr : ocean.common.Disposable
     }
     
     private ocean.models.Model getSelQParamM() {
-        ocean.models.Model model = (ocean.models.Model) new ocean.models.FilterModel(this.stateSM.getModel(), new SelQParamFilter(this));
-        return model;
+        return (ocean.models.Model) new ocean.models.FilterModel(this.stateSM.getModel(), new SelQParamFilter(this));
     }
     
     /// <summary>
@@ -208,8 +204,7 @@ public class OddlToolbarMgr : ocean.common.Disposable
     }
     
     private ocean.common.ArgProc getSelQParamSetter() {
-        ocean.common.ArgProc setter = (ocean.common.ArgProc) new SelQParamSetter(this);
-        return setter;
+        return (ocean.common.ArgProc) new SelQParamSetter(this);
     }
     
     /// <summary>
@@ -217,8 +212,7 @@ public class OddlToolbarMgr : ocean.common.Disposable
     /// as unchanged.
     /// </summary>
     private ocean.models.Model getTextBoxM() {
-        ocean.models.Model model = (ocean.models.Model) new ocean.models.CachedModel((ocean.models.Model) new ocean.models.FilterModel(this.stateSM.getModel(), new TextBoxFilter(this)), ocean.common.Comparators.getEqualsComparator());
-        return model;
+        return (ocean.models.Model) new ocean.models.CachedModel((ocean.models.Model) new ocean.models.FilterModel(this.stateSM.getModel(), new TextBoxFilter(this)), ocean.common.Comparators.getEqualsComparator());
     }
     
     /// <summary>
@@ -232,8 +226,7 @@ public class OddlToolbarMgr : ocean.common.Disposable
     }
     
     private ocean.common.ArgProc getTextBoxSetter() {
-        ocean.common.ArgProc setter = (ocean.common.ArgProc) new TextBoxSetter(this);
-        return setter;
+        return (ocean.common.ArgProc) new TextBoxSetter(this);
     }
     
     private genrap.logic.intf.appliers.ServerState getServerState() {
@@ -278,8 +271,7 @@ public class OddlToolbarMgr : ocean.common.Disposable
     }
     
     private ocean.common.Proc updateState() {
-        ocean.common.Proc proc = (ocean.common.Proc) new UpdateStateProc(this);
-        return proc;
+        return (ocean.common.Proc) new UpdateStateProc(this);
     }
     
     /// <summary>
@@ -343,16 +335,14 @@ public class OddlToolbarMgr : ocean.common.Disposable
     }
     
     public virtual genrap.ui.framework.CompHandle createEntityNameControl() {
-        genrap.ui.framework.CompHandle handle = this.cFactory.createComboBox(this.createSelectedParameterAction(), this.focusTransfer, this.CONST_CB_ENTITY_WIDTH);
-        return handle;
+        return this.cFactory.createComboBox(this.createSelectedParameterAction(), this.focusTransfer, this.CONST_CB_ENTITY_WIDTH);
     }
     
     /// <summary>
     /// Committing the textbox runs the parse proc, which reads the key from the text model.
     /// </summary>
     public virtual genrap.ui.framework.CompHandle createEntityKeyControl() {
-        genrap.ui.framework.CompHandle handle = this.cFactory.createTextBox(genrap.ui.appLogic.helpers.UnitHelper.ROW_1, genrap.ui.appLogic.helpers.UnitConfigHelper.DBKEY_FIELD_SIZE, this.getTextBoxM(), this.getTextBoxSetter(), this.getEnabledM(), this.doParseRecordProc(), genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, this.focusTransfer);
-        return handle;
+        return this.cFactory.createTextBox(genrap.ui.appLogic.helpers.UnitHelper.ROW_1, genrap.ui.appLogic.helpers.UnitConfigHelper.DBKEY_FIELD_SIZE, this.getTextBoxM(), this.getTextBoxSetter(), this.getEnabledM(), this.doParseRecordProc(), genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, this.focusTransfer);
     }
     
     private genrap.ui.compLib.@base.Action createAction(ocean.common.Proc handle, ocean.models.Model labelM, genrap.ui.framework.types.Image image, ocean.models.Model enabled) {
@@ -364,48 +354,39 @@ public class OddlToolbarMgr : ocean.common.Disposable
     }
     
     private ocean.common.Proc doParseRecordProc() {
-        ocean.common.Proc proc = (ocean.common.Proc) new ParseRecordProc(this);
-        return proc;
+        return (ocean.common.Proc) new ParseRecordProc(this);
     }
     
     private ocean.common.Proc doFirstRecordProc() {
-        ocean.common.Proc proc = (ocean.common.Proc) new FirstActionProc(this);
-        return proc;
+        return (ocean.common.Proc) new FirstActionProc(this);
     }
     
     private ocean.common.Proc doPreviousRecordProc() {
-        ocean.common.Proc proc = (ocean.common.Proc) new PreviousActionProc(this);
-        return proc;
+        return (ocean.common.Proc) new PreviousActionProc(this);
     }
     
     private ocean.common.Proc doNextRecordProc() {
-        ocean.common.Proc proc = (ocean.common.Proc) new NextActionProc(this);
-        return proc;
+        return (ocean.common.Proc) new NextActionProc(this);
     }
     
     private ocean.common.Proc doLastRecordProc() {
-        ocean.common.Proc proc = (ocean.common.Proc) new LastActionProc(this);
-        return proc;
+        return (ocean.common.Proc) new LastActionProc(this);
     }
     
     private ocean.common.Proc doFirstRecordProcWorker() {
-        ocean.common.Proc proc = (ocean.common.Proc) new FirstRecordWorker(this);
-        return proc;
+        return (ocean.common.Proc) new FirstRecordWorker(this);
     }
     
     private ocean.common.Proc doPreviousRecordProcWorker() {
-        ocean.common.Proc proc = (ocean.common.Proc) new PreviousRecordWorker(this);
-        return proc;
+        return (ocean.common.Proc) new PreviousRecordWorker(this);
     }
     
     private ocean.common.Proc doNextRecordProcWorker() {
-        ocean.common.Proc proc = (ocean.common.Proc) new NextRecordWorker(this);
-        return proc;
+        return (ocean.common.Proc) new NextRecordWorker(this);
     }
     
     private ocean.common.Proc doLastRecordProcWorker() {
-        ocean.common.Proc proc = (ocean.common.Proc) new LastRecordWorker(this);
-        return proc;
+        return (ocean.common.Proc) new LastRecordWorker(this);
     }
     
     /// <summary>
@@ -468,8 +449,7 @@ public class OddlToolbarMgr : ocean.common.Disposable
         {
             throw ocean.common.Err.errM(state);
         } // end if-else if
-        genrap.logic.intf.appliers.ServerState serverState = sState.setOddlState(state);
-        return serverState;
+        return sState.setOddlState(state);
     }
     
     public class EnabledFilter : ocean.models.Filter
@@ -532,8 +512,7 @@ public class OddlToolbarMgr : ocean.common.Disposable
         
         public virtual object filter(object o) {
             genrap.ui.appLogic.mgrs.types.OddlToolbarState state = (genrap.ui.appLogic.mgrs.types.OddlToolbarState) o;
-            object selQParam = state.getSelQParam();
-            return selQParam;
+            return state.getSelQParam();
         }
     }
     
@@ -563,8 +542,7 @@ public class OddlToolbarMgr : ocean.common.Disposable
         
         public virtual object filter(object o) {
             genrap.ui.appLogic.mgrs.types.OddlToolbarState state = (genrap.ui.appLogic.mgrs.types.OddlToolbarState) o;
-            object text = state.getTextbox();
-            return text;
+            return state.getTextbox();
         }
     }
     

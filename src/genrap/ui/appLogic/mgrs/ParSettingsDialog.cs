@@ -715,14 +715,12 @@ namespace genrap.ui.appLogic.mgrs {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual  object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object copy = base.MemberwiseClone();
-            return copy;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override  System.String ToString() {
-            System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return text;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 
         [com.ms.vjsharp.cor.InnerAttribute()]
@@ -747,14 +745,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -781,14 +777,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -821,14 +815,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -857,14 +849,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -893,14 +883,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -933,14 +921,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -970,14 +956,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1012,14 +996,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1099,14 +1081,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1163,14 +1143,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1199,14 +1177,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1235,14 +1211,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1272,14 +1246,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1309,14 +1281,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1351,14 +1321,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1437,14 +1405,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1515,14 +1481,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1574,14 +1538,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1638,14 +1600,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1676,14 +1636,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1714,14 +1672,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1751,14 +1707,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1805,14 +1759,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1859,14 +1811,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1939,14 +1889,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -1998,14 +1946,12 @@ namespace genrap.ui.appLogic.mgrs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual  object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override  System.String ToString() {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
     }    

@@ -9,13 +9,11 @@ namespace genrap.ui.appLogic.mgrs {
     /// </summary>
     public class PasteCommandInvoker : PasteCmd.NianioMMFunc {
         public virtual PasteDialogState openCmd(PasteDialogState state, PasteExtCmds.AccIntfFunc deliverer) {
-            PasteDialogState result = state;
-            return result;
+            return state;
         }
 
         public virtual PasteDialogState setFormatCmd(PasteDialogState state, ClipDataFormat value, PasteExtCmds.AccIntfFunc deliverer) {
-            PasteDialogState result = state.setClipFormat(value);
-            return result;
+            return state.setClipFormat(value);
         }
 
         /// <summary>
@@ -24,14 +22,12 @@ namespace genrap.ui.appLogic.mgrs {
         /// </summary>
         public virtual PasteDialogState closeCmd(PasteDialogState state, PasteExtCmds.AccIntfFunc deliverer) {
             PasteCommandInvoker _this = this;
-            PasteDialogState result = _this.onCancel(state, deliverer);
-            return result;
+            return _this.onCancel(state, deliverer);
         }
 
         private PasteDialogState onCancel(PasteDialogState state, PasteExtCmds.AccIntfFunc deliverer) {
             deliverer.post(PasteExtCmd.createCloseDialogExtCmd());
-            PasteDialogState result = state;
-            return result;
+            return state;
         }
 
         /// <summary>
@@ -44,14 +40,12 @@ namespace genrap.ui.appLogic.mgrs {
             deliverer.post(PasteExtCmd.createCreateResultExtCmd(format));
             deliverer.post(PasteExtCmd.createCloseDialogExtCmd());
 
-            PasteDialogState result = state;
-            return result;
+            return state;
         }        
 
         public virtual PasteDialogState cancelPressedCmd(PasteDialogState state, PasteExtCmds.AccIntfFunc deliverer) {
             PasteCommandInvoker _this = this;
-            PasteDialogState result = _this.onCancel(state, deliverer);
-            return result;
+            return _this.onCancel(state, deliverer);
         }
 
         /// <summary>
@@ -59,8 +53,7 @@ namespace genrap.ui.appLogic.mgrs {
         /// </summary>
         public static PasteDialogInputs getUI(PasteDialogState state) {
             ClipDataFormat format = state.getClipFormat();
-            PasteDialogInputs result = PasteDialogInputs.create(format);
-            return result;
+            return PasteDialogInputs.create(format);
         }
     }
 }

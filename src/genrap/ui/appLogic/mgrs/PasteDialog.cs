@@ -68,8 +68,7 @@ namespace genrap.ui.appLogic.mgrs {
         /// valid.
         /// </summary>
         private PasteDialogState createInitState(AvailableClipDataFormats formats) {
-            PasteDialogState result = PasteDialogState.create(formats.get(0));
-            return result;
+            return PasteDialogState.create(formats.get(0));
         }
 
         private Model createFormatListModel(AvailableClipDataFormats formats) {
@@ -78,20 +77,17 @@ namespace genrap.ui.appLogic.mgrs {
             for (int i = 0; i < count; i++)
                 items[i] = formats.get(i);
 
-            Model result = new ConstModel(items);
-            return result;
+            return new ConstModel(items);
         }
 
         private CachedModel createUIModel() {
             // Caching with an equality comparator keeps listeners from being notified when a new
             // state maps to equal inputs.
-            CachedModel result = new CachedModel(new FilterModel(invoker.getModel(), new UIFilter(this)), Comparators.getEqualsComparator());
-            return result;
+            return new CachedModel(new FilterModel(invoker.getModel(), new UIFilter(this)), Comparators.getEqualsComparator());
         }
 
         private CloseHandler createCloseHandler() {
-            CloseHandler result = new DialogCloseHandler(this);
-            return result;
+            return new DialogCloseHandler(this);
         }
 
         private CompHandle createDialogContent(CompHandle okButton) {
@@ -101,8 +97,7 @@ namespace genrap.ui.appLogic.mgrs {
             panel.add(_this.createHeader(), NewGridLayout.createConstrain(0, 1, 0, 1, Insets.create(0, 0, 0, 0), 1d, 1d, GridCellAlignment.createStretch(), GridCellAlignment.createStretch()));
             panel.add(_this.createFormats(), NewGridLayout.createConstrain(0, 1, 1, 2, LayoutConstsFunc.MAIN_PANEL_MARGINS));
             panel.add(_this.createButtonsPanel(okButton), NewGridLayout.createConstrain(0, 1, 2, 3, Insets.create(0, 0, 0, 0), 1d, 1d, NewGridLayout.END, NewGridLayout.STRETCH));
-            CompHandle result = panel.getHandle();
-            return result;
+            return panel.getHandle();
         }
 
         private CompHandle createHeader() {
@@ -112,13 +107,11 @@ namespace genrap.ui.appLogic.mgrs {
             ConstModel textM = new ConstModel(dictionary.get(HeaderDictLabelKeys.getPasteDialogPrompt()).get());
             CompHandle label = cFactory.createRichTextLabel(-1, foregroundM, backgroundM, false, textM, (CharGraphicUnit)null, false);
             panel.add(label, NewGridLayout.createConstrain(0, 1, 0, 1));
-            CompHandle result = panel.getHandle();
-            return result;
+            return panel.getHandle();
         }
 
         private CompHandle createFormatsLabel() {
-            CompHandle result = cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getPasteDialogFormats()));
-            return result;
+            return cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getPasteDialogFormats()));
         }
 
         private CompHandle createFormats() {
@@ -129,8 +122,7 @@ namespace genrap.ui.appLogic.mgrs {
             // Captured here so the list gets the focus when the dialog opens.
             initialFocusTransfer = formatList.getFocusTransfer();
             panel.add(formatList, NewGridLayout.createConstrain(0, 1, 1, 2));
-            CompHandle result = panel.getHandle();
-            return result;
+            return panel.getHandle();
         }
 
         private CompHandle createButtonsPanel(CompHandle okButton) {
@@ -142,30 +134,25 @@ namespace genrap.ui.appLogic.mgrs {
             Action cancelAction = new Action(_this.createCancelButtonPressedProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getCancel()), CompsHelper.MODEL_TRUE, (Model)null);
             CompHandle cancelButton = cFactory.createButton(cancelAction, CompsHelper.EMPTY_PROC);
             panel.add(cancelButton, ImmOption.createNone());
-            CompHandle result = panel.getHandle();
-            return result;
+            return panel.getHandle();
         }
 
         private Proc createCancelButtonPressedProc() {
-            Proc result = new CancelButtonPressedProc(this);
-            return result;
+            return new CancelButtonPressedProc(this);
         }
 
         private CompHandle createOKButton() {
             PasteDialog _this = this;
             Action okAction = new Action(_this.createOkButtonPressedProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getOk()), enabled, (Model)null);
-            CompHandle result = cFactory.createButton(okAction, CompsHelper.EMPTY_PROC);
-            return result;
+            return cFactory.createButton(okAction, CompsHelper.EMPTY_PROC);
         }
 
         private Proc createOkButtonPressedProc() {
-            Proc result = new OkButtonPressedProc(this);
-            return result;
+            return new OkButtonPressedProc(this);
         }
 
         private NianioInvoker.Nianio createNianio() {
-            NianioInvoker.Nianio result = new PasteNianio(this);
-            return result;
+            return new PasteNianio(this);
         }
 
         /// <summary>
@@ -201,8 +188,7 @@ namespace genrap.ui.appLogic.mgrs {
             Model selectedM = new CachedModel(new FilterModel(uiM, new SelectedFormatFilter(this)), Comparators.getEqualsComparator());
             ListAction listAction = new ListAction(selectProc, enabled, selectedM, formatM, listFilter);
             // The list is 4 rows tall and 23 characters wide.
-            CompHandle result = cFactory.createList(RowGraphicUnit.create(4), CharGraphicUnit.create(23), listAction, new Menu(Menu.ItemArray.ZERO));
-            return result;
+            return cFactory.createList(RowGraphicUnit.create(4), CharGraphicUnit.create(23), listAction, new Menu(Menu.ItemArray.ZERO));
         }
 
         /// <summary>
@@ -231,8 +217,7 @@ namespace genrap.ui.appLogic.mgrs {
             _this.doPost(PasteCmd.createOpenCmd());
             // Blocks until the dialog closes; resultOrNull is read only after that.
             dialog.showModal(parentComp, true);
-            ClipDataFormat result = resultOrNull;
-            return result;
+            return resultOrNull;
         }
 
         private void doPost(PasteCmd cmd) {
@@ -247,8 +232,7 @@ namespace genrap.ui.appLogic.mgrs {
             }
 
             public virtual object filter(object o) {
-                object result = PasteCommandInvoker.getUI((PasteDialogState)o);
-                return result;
+                return PasteCommandInvoker.getUI((PasteDialogState)o);
             }
         }
 
@@ -265,8 +249,7 @@ namespace genrap.ui.appLogic.mgrs {
             /// </summary>
             public virtual bool close() {
                 owner.doPost(PasteCmd.createCloseCmd());
-                bool result = false;
-                return result;
+                return false;
             }
         }
 
@@ -306,8 +289,7 @@ namespace genrap.ui.appLogic.mgrs {
                 // so nothing carries over between calls.
                 PasteCmd.InvokerST invokerST = PasteCmd.InvokerST.create((PasteDialogState)subject, new PasteCommandInvoker());
                 invokerST.getIntf().invoke((PasteCmd)cmd);
-                NianioInvoker.NianioInvResult result = new NianioInvoker.NianioInvResult(invokerST.getResult(), invokerST.getExternalCmds());
-                return result;
+                return new NianioInvoker.NianioInvResult(invokerST.getResult(), invokerST.getExternalCmds());
             }
 
             public virtual void applyExternal(object extCmds) {
@@ -364,8 +346,7 @@ namespace genrap.ui.appLogic.mgrs {
                 else
                     throw Err.errM(format);
 
-                ListItem result = ListItem.create(text, (string)null, (string)null, (java.lang.Integer)null);
-                return result;
+                return ListItem.create(text, (string)null, (string)null, (java.lang.Integer)null);
             }
         }
 
@@ -377,8 +358,7 @@ namespace genrap.ui.appLogic.mgrs {
             }
 
             public virtual object filter(object o) {
-                object result = ObjectOption.createValue(((PasteDialogInputs)o).getFormat());
-                return result;
+                return ObjectOption.createValue(((PasteDialogInputs)o).getFormat());
             }
         }
     }

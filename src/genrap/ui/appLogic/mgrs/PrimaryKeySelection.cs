@@ -129,20 +129,17 @@ namespace genrap.ui.appLogic.mgrs
 
 			panel.add(this.createDisplayTypeOption(), GridLayout.createLocation(GridLocation.createBottomLeft()));
 
-			CompHandle panelHandle = panel.getHandle();
-			return panelHandle;
+			return panel.getHandle();
 		}
 
 		public virtual Proc getInitialFocusTransfer()
 		{
-			Proc finalInitialFocusTransfer = this.initialFocusTransfer;
-			return finalInitialFocusTransfer;
+			return this.initialFocusTransfer;
 		}
 
 		public virtual CompHandle getMainPanelHandle()
 		{
-			CompHandle finalMainPanelHandle = this.mainPanelHandle;
-			return finalMainPanelHandle;
+			return this.mainPanelHandle;
 		}
 
 
@@ -159,8 +156,7 @@ namespace genrap.ui.appLogic.mgrs
 
 			Panel regularPanel = FrameworkCreator.createPanel(new UniLayout(0, 0));
 			regularPanel.add(res, ImmOption.createNone());
-			CompHandle result = regularPanel.getHandle();
-			return result;
+			return regularPanel.getHandle();
 		}
 
 		private CompHandle createKeyColEditPanel(Panel panel)
@@ -173,20 +169,17 @@ namespace genrap.ui.appLogic.mgrs
 
 			Panel regularPanel = FrameworkCreator.createPanel(new UniLayout(0, 0));
 			regularPanel.add(res, ImmOption.createNone());
-			CompHandle result = regularPanel.getHandle();
-			return result;
+			return regularPanel.getHandle();
 		}
 
 		private Model getSelectedNonPKEnabled()
 		{
-			Model res = new FilterModel(pkColsSM.getModel(), new PKColsHaveSelectedNonKeyCol(this));
-			return res;
+			return new FilterModel(pkColsSM.getModel(), new PKColsHaveSelectedNonKeyCol(this));
 		}
 
 		private Model getSelectedPKEnabled()
 		{
-			Model res = new FilterModel(pkColsSM.getModel(), new PKColsHaveSelectedKeyCol(this));
-			return res;
+			return new FilterModel(pkColsSM.getModel(), new PKColsHaveSelectedKeyCol(this));
 		}
 
 		public virtual SPResultColArray getResult()
@@ -195,8 +188,7 @@ namespace genrap.ui.appLogic.mgrs
 			// display-type state are not returned.
 			SPResultColArray cols = ((PKColsInputs) this.pkColsSM.get()).getCols();
 
-			SPResultColArray result = cols;
-			return result;
+			return cols;
 		}
 
 		private CompHandle createButtonsPanel()
@@ -261,15 +253,13 @@ namespace genrap.ui.appLogic.mgrs
 			CheckBoxGroup.CheckBox CBdisplayType = new CheckBoxGroup.CheckBox(CheckBoxHelper.getCheckBoxAction(model, setDisplayType, dictionary.get(OtherlabelDictLabelKeys.getDisplayType()), CompsHelper.MODEL_TRUE), null);
 			Panel panel = FrameworkCreator.createPanelWithInsets(Insets.create(5, 0, 0, 0), new UniLayout(0, 0));
 			CompsHelper.addToPanel(panel, CheckBoxGroup.create(this.cf, null, CBdisplayType));
-			CompHandle result = panel.getHandle();
-			return result;
+			return panel.getHandle();
 		}
 
 		private CompHandle createButton(Proc handler, Model label, Model enabled)
 		{
 			genrap.ui.compLib.@base.Action buttonAction = new genrap.ui.compLib.@base.Action(handler, ImageOption.createNone(), Shortcut.createNone(), label, enabled, null);
-			CompHandle result = this.cf.createButton(buttonAction, CompsHelper.EMPTY_PROC);
-			return result;
+			return this.cf.createButton(buttonAction, CompsHelper.EMPTY_PROC);
 		}
 
 		private CompHandle createPrimaryKeyList(ListFilter displayFilter)
@@ -278,8 +268,7 @@ namespace genrap.ui.appLogic.mgrs
 			ArgProc setter = new ProcSetSelectedKeyCol(this);
 			Model getter = new FilterModel(pkColsSM.getModel(), new PKColsToSelectedKeyColOption(this));
 
-			CompHandle result = this.createList(setter, getter, values, displayFilter);
-			return result;
+			return this.createList(setter, getter, values, displayFilter);
 		}
 
 		private CompHandle createNonPrimaryKeyList(ListFilter displayFilter)
@@ -288,8 +277,7 @@ namespace genrap.ui.appLogic.mgrs
 			ArgProc setter = new ProcSetSelectedNonKeyCol(this);
 			Model getter = new FilterModel(pkColsSM.getModel(), new PKColsToSelectedNonKeyColOption(this));
 
-			CompHandle result = this.createList(setter, getter, values, displayFilter);
-			return result;
+			return this.createList(setter, getter, values, displayFilter);
 		}
 
 		private Boolean hasNonPKCols(PKColsInputs uqi)
@@ -313,15 +301,13 @@ namespace genrap.ui.appLogic.mgrs
 		private CompHandle createList(ArgProc setter, Model getter, Model values, ListFilter filter)
 		{
 			ListAction action = new ListAction(setter, CompsHelper.MODEL_TRUE, getter, values, filter);
-			CompHandle res = this.cf.createNewList(RowGraphicUnit.create(10), CharGraphicUnit.create(32), action, null);
-			return res;
+			return this.cf.createNewList(RowGraphicUnit.create(10), CharGraphicUnit.create(32), action, null);
 		}
 
 		private ArgProc getSelectedColSetter(Boolean key)
 		{
 			ArgProc result = new ProcSetSelectedCol(this, key);
-			ArgProc finalResult = result;
-			return finalResult;
+			return result;
 		}
 
 		/// <summary>
@@ -341,8 +327,7 @@ namespace genrap.ui.appLogic.mgrs
 					break;
 				}
 			}
-			SPResultColArray result = cols;
-			return result;
+			return cols;
 		}
 
 		/// <summary>
@@ -371,8 +356,7 @@ namespace genrap.ui.appLogic.mgrs
 					itemName += " : " + TypeHelper.getDataTypeName(col.getType().getType(), this.owner.dictionary);
 				}
 
-				ListItem result = ListItem.create(itemName, null, null, null);
-				return result;
+				return ListItem.create(itemName, null, null, null);
 			}
 		}
 
@@ -444,8 +428,7 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual Object filter(Object o)
 			{
 				PKColsInputs inputs = (PKColsInputs) o;
-				Object result = new java.lang.Boolean(inputs.getDoDisplayType());
-				return result;
+				return new java.lang.Boolean(inputs.getDoDisplayType());
 			}
 		}
 
@@ -461,8 +444,7 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual Object filter(Object o)
 			{
 				PKColsInputs inputs = (PKColsInputs) o;
-				Object res = new java.lang.Boolean(inputs.tryGetSelectedNonKeyCol() != null);
-				return res;
+				return new java.lang.Boolean(inputs.tryGetSelectedNonKeyCol() != null);
 			}
 		}
 
@@ -478,8 +460,7 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual Object filter(Object o)
 			{
 				PKColsInputs inputs = (PKColsInputs) o;
-				Object res = new java.lang.Boolean(inputs.tryGetSelectedKeyCol() != null);
-				return res;
+				return new java.lang.Boolean(inputs.tryGetSelectedKeyCol() != null);
 			}
 		}
 
@@ -497,8 +478,7 @@ namespace genrap.ui.appLogic.mgrs
 				PKColsInputs inputs = (PKColsInputs) o;
 				// True while the stored key count is below the number of columns. This relies on
 				// the count staying in step with the flags.
-				Object result = new java.lang.Boolean(inputs.getCols().size() != inputs.getPrimaryKeySize());
-				return result;
+				return new java.lang.Boolean(inputs.getCols().size() != inputs.getPrimaryKeySize());
 			}
 		}
 
@@ -595,8 +575,7 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual Object filter(Object o)
 			{
 				PKColsInputs inputs = (PKColsInputs) o;
-				Object result = new java.lang.Boolean(inputs.getPrimaryKeySize() != 0);
-				return result;
+				return new java.lang.Boolean(inputs.getPrimaryKeySize() != 0);
 			}
 		}
 

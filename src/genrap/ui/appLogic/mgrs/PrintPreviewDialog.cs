@@ -360,8 +360,7 @@ namespace genrap.ui.appLogic.mgrs
         #region private Proc doClosing()
         private Proc doClosing()
         {
-            Proc result = new ClosingProc(this);
-            return result;
+            return new ClosingProc(this);
         }
         #endregion
 

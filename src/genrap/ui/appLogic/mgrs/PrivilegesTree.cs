@@ -58,8 +58,7 @@ namespace genrap.ui.appLogic.mgrs
 
         private UFSCompConfig getUFSCompConfig(Model ufsConfM)
         {
-            UFSCompConfig cfg = ((UFSCompConfig)(ufsConfM.get()));
-            return cfg;
+            return ((UFSCompConfig)(ufsConfM.get()));
         }
 
         /// <summary>
@@ -131,8 +130,7 @@ namespace genrap.ui.appLogic.mgrs
             // Fails on a node without data. Every node built by createNode carries a
             // PrivilegesSelTreeNode.
             Err.errN(treeDataOrNull);
-            PrivilegesSelTreeNode treeSelData = (PrivilegesSelTreeNode)treeDataOrNull;
-            return treeSelData;
+            return (PrivilegesSelTreeNode)treeDataOrNull;
         }
 
         /// <summary>
@@ -147,8 +145,7 @@ namespace genrap.ui.appLogic.mgrs
 
         private static TreeViewNode tryFindNode(TreeViewNodes nodes, TreeNodePtr ptr)
         {
-            TreeViewNode node = TreeViewHelper.tryFindTreeNode(nodes, ptr);
-            return node;
+            return TreeViewHelper.tryFindTreeNode(nodes, ptr);
         }
 
         private void createTreeNodes(UniqueIdGen gen)
@@ -278,8 +275,7 @@ namespace genrap.ui.appLogic.mgrs
 
             // The whole list is re-sorted after each insertion, so building n entities costs n
             // sorts. The result is still ordered by display name.
-            TreeViewNodes res = sortByName(nodes.add(node));
-            return res;
+            return sortByName(nodes.add(node));
         }
 
         /// <summary>
@@ -306,8 +302,7 @@ namespace genrap.ui.appLogic.mgrs
             String label = ufnIntf.getEntityUFName(ufNames, entRef);
             TreeViewNode node = createNode(id, label, icon, data, TreeChildren.createChildren(childs));
 
-            TreeViewNodes res = sortByName(nodes.add(node));
-            return res;
+            return sortByName(nodes.add(node));
         }
 
         private TreeViewNodes createAttrNodes(EntityRef ent, RecAttrType attr, PrivilegeGroup privilegeGroup, UniqueIdGen gen, bool positive)
@@ -334,8 +329,7 @@ namespace genrap.ui.appLogic.mgrs
                 }
             }
 
-            TreeViewNodes res = sortByName(nodes);
-            return res;
+            return sortByName(nodes);
         }
 
         private TreeViewNode createAttrNode(EntityRef ent, AttrRef attr, String id)
@@ -370,8 +364,7 @@ namespace genrap.ui.appLogic.mgrs
 
         private static MultiSelTreeView getTreeModel(SimpleModel treeSM)
         {
-            MultiSelTreeView tree = ((MultiSelTreeView)(treeSM.getModel().get()));
-            return tree;
+            return ((MultiSelTreeView)(treeSM.getModel().get()));
         }
 
         /// <summary>
@@ -431,8 +424,7 @@ namespace genrap.ui.appLogic.mgrs
 
             public virtual bool startDrag(bool special)
             {
-                bool startDrag = false;
-                return startDrag;
+                return false;
             }
 
             public virtual void expand(TreeNodePtr ptr)
@@ -527,8 +519,7 @@ namespace genrap.ui.appLogic.mgrs
 
         public MultiTreeMM createTreeMM(SimpleModel treeSM)
         {
-            MultiTreeMM mm = new PrivilegesTreeMM(this, treeSM);
-            return mm;
+            return new PrivilegesTreeMM(this, treeSM);
         }
 
         /// <summary>
@@ -633,14 +624,12 @@ namespace genrap.ui.appLogic.mgrs
         private static TreeNodePtr firstPointer(TreeNodePtr ptr)
         {
             // Returns a one-element path made of the first element of ptr. ptr must be non-empty.
-            TreeNodePtr father = TreeNodePtr.EMPTY.add(ptr.get(0));
-            return father;
+            return TreeNodePtr.EMPTY.add(ptr.get(0));
         }
 
         private static PrivilegesSelTreeNode getTreeData(TreeViewNode node)
         {
-            PrivilegesSelTreeNode selectedData = asTreeData(node.tryGetData());
-            return selectedData;
+            return asTreeData(node.tryGetData());
         }
     }
 }

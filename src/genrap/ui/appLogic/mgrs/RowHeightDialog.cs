@@ -99,14 +99,12 @@ public class RowHeightDialog {
   }
   
   private ArgProc getCheckBoxSetter() {
-    ArgProc p = new AutomaticSetter(this);
-    return p;
+    return new AutomaticSetter(this);
   }
   
   private Model getCheckBoxGetter(Model rowHeightDialogM) {
     Filter bF = new AutomaticFilter();
-    Model m = new FilterModel(rowHeightDialogM, bF);
-    return m;
+    return new FilterModel(rowHeightDialogM, bF);
   }
   
   /// <summary>
@@ -189,8 +187,7 @@ public class RowHeightDialog {
   }
   
   private Model getEnabledM() {
-    Model m = new FilterModel(this.rowHeightDialogSM.getModel(), new EnabledFilter());
-    return m;
+    return new FilterModel(this.rowHeightDialogSM.getModel(), new EnabledFilter());
   }
 
   private class DialogComparator : EqualsComparator {

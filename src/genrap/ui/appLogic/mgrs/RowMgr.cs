@@ -34,8 +34,7 @@ public class RowMgr {
   }
   
   private Proc createShowRowHeightSetupDialogProc() {
-    Proc p = new ShowDialogProc(this);
-    return p;
+    return new ShowDialogProc(this);
   }
   
   private void doShowRowHeightSetupDialog() {

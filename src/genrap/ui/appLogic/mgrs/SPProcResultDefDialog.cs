@@ -216,8 +216,7 @@ namespace genrap.ui.appLogic.mgrs
                             } else if (newResult.isCancel()) {
                                 return null;
                             } else if (newResult.isResult()) {
-                                genrap.odl.intf.types.erschema.SPResultColArray syncResult = this.syncResult(newResult.asResult());
-                                return syncResult;
+                                return this.syncResult(newResult.asResult());
                             } else {
                                 throw ocean.common.Err.errM(newResult);
                             }
@@ -315,8 +314,7 @@ namespace genrap.ui.appLogic.mgrs
         public static genrap.ui.appLogic.mgrs.types.SPResultDefOption show(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory factory, string fn, genrap.odl.intf.types.erschema.Function function, ProcTypeRetriver procTypeRetriver, genrap.ui.appLogic.dialogs.FunctionArgsDialog fArgsDialog, genrap.ui.appLogic.dialogs.ErrorDialog dialog, genrap.odl.intf.types.erschema.ODDLSchema oddlSchema, bool procDialog, genrap.ui.lang.Dictionary dictionary) {
             ocean.models.Model titleM = dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getSpResultDialog());
             SPProcResultDefDialog d = new SPProcResultDefDialog(pc, factory, procTypeRetriver, fn, function, fArgsDialog, dialog, oddlSchema, titleM, dictionary, true, true, procDialog, DEFAULT_SCROLL_PANEL_WIDTH, DEFAULT_SCROLL__PANEL_HEIGHT, null);
-            genrap.ui.appLogic.mgrs.types.SPResultDefOption ret = d.show();
-            return ret;
+            return d.show();
         }
 
         /// <summary>
@@ -327,8 +325,7 @@ namespace genrap.ui.appLogic.mgrs
         public static genrap.ui.appLogic.mgrs.types.SPResultDefOption show(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory factory, string entity, genrap.ui.appLogic.dialogs.FunctionArgsDialog fArgsDialog, genrap.ui.appLogic.dialogs.ErrorDialog dialog, genrap.odl.intf.types.erschema.ODDLSchema oddlSchema, genrap.ui.lang.Dictionary dictionary) {
             ocean.models.Model titleM = dictionary.get(genrap.lang.helpers.TooltipDictLabelKeys.getSetPrimaryKeys());
             SPProcResultDefDialog d = new SPProcResultDefDialog(pc, factory, null, entity, genrap.odl.intf.types.erschema.Function.create(genrap.odl.intf.types.erschema.FunctionParams.EMPTY, genrap.odl.intf.types.erschema.ReturnType.createTable()), fArgsDialog, dialog, oddlSchema, titleM, dictionary, false, true, false, DEFAULT_SCROLL_PANEL_WIDTH, DEFAULT_SCROLL__PANEL_HEIGHT, null);
-            genrap.ui.appLogic.mgrs.types.SPResultDefOption ret = d.show();
-            return ret;
+            return d.show();
         }
 
         /// <summary>

@@ -103,8 +103,7 @@ namespace genrap.ui.appLogic.mgrs
 		{
 			ocean.common.ArgProc textAP = new SearchDialog.TextSetter(this);
 			genrap.ui.appLogic.dialog.StringValidator validator = genrap.ui.appLogic.dialog.ValidatorHelper.getStringValidator((Model) this.dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getSearchTextObject()), this.dictionary);
-			genrap.ui.appLogic.dialog.InputField text = genrap.ui.appLogic.dialog.InputField.createStr(this.textGetter, textAP, this.dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getSearchField()), validator, genrap.ui.framework.types.CharGraphicUnit.create(20), this.enabled, genrap.ui.appLogic.dialog.ToStringFilterHelper.getFromAny(), this.content);
-			return text;
+			return genrap.ui.appLogic.dialog.InputField.createStr(this.textGetter, textAP, this.dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getSearchField()), validator, genrap.ui.framework.types.CharGraphicUnit.create(20), this.enabled, genrap.ui.appLogic.dialog.ToStringFilterHelper.getFromAny(), this.content);
 		}                             
 
 		//----------------------------------------------------------------------
@@ -193,8 +192,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				// Always allows the dialog to close, so the window close button behaves like
 				// Cancel.
-				bool eventHandled = true;
-				return eventHandled;
+				return true;
 			}
 
 			/** @see #getMainPanel */
@@ -386,8 +384,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				// Both arguments are expected to be SearchInputs; any other type causes a cast
 				// exception.
-				bool ret = ((SearchInputs) o1).eq((genrap.ui.appLogic.mgrs.types.SearchInputs) o2);
-				return ret;
+				return ((SearchInputs) o1).eq((genrap.ui.appLogic.mgrs.types.SearchInputs) o2);
 			}
 
 			/** @attribute synthetic */
@@ -672,8 +669,7 @@ namespace genrap.ui.appLogic.mgrs
 		public virtual object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object o = base.MemberwiseClone();
-			return o;
+			return base.MemberwiseClone();
 		}
 
 		/**
@@ -682,8 +678,7 @@ namespace genrap.ui.appLogic.mgrs
 		[System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never)]
 		public override string ToString()
 		{
-			string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return s;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

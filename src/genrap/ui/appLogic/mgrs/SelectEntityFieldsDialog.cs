@@ -68,14 +68,12 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private TreeNodesPtr getListItems(MultiSelTreeView treeView)
 		{
-			TreeNodesPtr orderList = treeView.getNodesPtr();
-			return orderList;
+			return treeView.getNodesPtr();
 		}
 		
 		private static EntityDefs.Entry tryGetEntry(genrap.odl.intf.types.erschema.ERSchema er, EntityRef elem)
 		{
-			EntityDefs.Entry entry = er.getEntities().tryGetEntry(elem.getEntityName());
-			return entry;
+			return er.getEntities().tryGetEntry(elem.getEntityName());
 		}
 		
 		public static SelectedEntityFieldArray tryShow(ParentComp pc, genrap.ui.compLib.@base.CompsFactory cFactory, genrap.odl.intf.types.expr.EntityRef elem, genrap.odl.intf.types.erschema.ERSchema er, genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.erschema.ODDLIndex oddlIndex, bool special, genrap.ui.lang.Dictionary dictionary, genrap.odl.intf.types.erschema.SchemaPrivileges privilegesOrNull, bool cropToUFN, bool favourites, Model ufsConfM)
@@ -84,21 +82,18 @@ namespace genrap.ui.appLogic.mgrs
 			SelectEntityFieldsDialog selDialog;
 			if (entry == null)
 			{
-				SelectedEntityFieldArray emptyResult = SelectedEntityFieldArray.EMPTY;
-				return emptyResult;
+				return SelectedEntityFieldArray.EMPTY;
 			}
 			selDialog = new SelectEntityFieldsDialog(cFactory, er, ufn, oddlIndex, entry, dictionary, privilegesOrNull, cropToUFN, favourites, ufsConfM);
 			// Without the special flag the dialog is shown only when the entity has no default
 			// fields visible to the caller; otherwise the defaults are returned silently.
 			if (special || selDialog.df.size() == 0)
 			{
-				SelectedEntityFieldArray shownResult = selDialog.tryShow(pc);
-				return shownResult;
+				return selDialog.tryShow(pc);
 			}
 			else
 			{
-				SelectedEntityFieldArray defaultResult = selDialog.tryGetSelectedFields();
-				return defaultResult;
+				return selDialog.tryGetSelectedFields();
 			}
 		}
 		
@@ -122,8 +117,7 @@ namespace genrap.ui.appLogic.mgrs
 				// it, so callers see EMPTY and null as different outcomes.
 				if (node != null && this.isEmptyViewNode(node))
 				{
-					SelectedEntityFieldArray emptyResult = SelectedEntityFieldArray.EMPTY;
-					return emptyResult;
+					return SelectedEntityFieldArray.EMPTY;
 				}
 				ColSelSelectedAttr selAttr = SelectEntityFieldsTree.tryFigureSelectedData(ptr, tree.getNodes(), this.ent);
 				if (selAttr == null)
@@ -174,8 +168,7 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private bool isEmptyViewNode(TreeViewNode node)
 		{
-			bool res = node.tryGetData() == null;
-			return res;
+			return node.tryGetData() == null;
 		}
 		
 		/// <summary>
@@ -237,15 +230,13 @@ namespace genrap.ui.appLogic.mgrs
 			addToPanel(panel, treeHandle);
 			addToPanel(panel, this.cFactory.createVSplitPanel(0, 0).getHandle());
 			addToPanel(panel, this.createOrderList());
-			CompHandle res = panel.getHandle();
-			return res;
+			return panel.getHandle();
 		}
 		
 		private CompHandle createTree()
 		{
 			MultiTreeMM modelModel = this.treeEngine.createTreeMM(this.dialogStateSM);
-			CompHandle res = this.cFactory.createMultiTree(Dim.create(220, 200), this.getTreeModel(this.dialogStateSM.getModel()), modelModel, (Model) null);
-			return res;
+			return this.cFactory.createMultiTree(Dim.create(220, 200), this.getTreeModel(this.dialogStateSM.getModel()), modelModel, (Model) null);
 		}
 		
 		public class OrderListFilter : Filter
@@ -269,8 +260,7 @@ namespace genrap.ui.appLogic.mgrs
 					items[index] = list.get(i);
 					index = index + 1;
 				}
-				object res = items;
-				return res;
+				return items;
 			}
 			
 			public OrderListFilter(SelectEntityFieldsDialog owner) : base()
@@ -305,8 +295,7 @@ namespace genrap.ui.appLogic.mgrs
 			/// </summary>
 			public virtual object filter(object o)
 			{
-				object none = ObjectOption.createNone();
-				return none;
+				return ObjectOption.createNone();
 			}
 			
 			public NoSelectionFilter(SelectEntityFieldsDialog owner) : base()
@@ -328,8 +317,7 @@ namespace genrap.ui.appLogic.mgrs
 				// Every order list pointer is expected to resolve to a tree node; a missing node
 				// is treated as an error rather than shown as blank.
 				Err.errN((object) node);
-				ListItem res = ListItem.create(node.getTextToDisplay(), (string) null, (string) null, (java.lang.Integer) null);
-				return res;
+				return ListItem.create(node.getTextToDisplay(), (string) null, (string) null, (java.lang.Integer) null);
 			}
 			
 			public ListDisplayFilter(SelectEntityFieldsDialog owner) : base()
@@ -346,8 +334,7 @@ namespace genrap.ui.appLogic.mgrs
 			public virtual object filter(object o)
 			{
 				SelectEntityFieldsDialogState dState = (SelectEntityFieldsDialogState) this.stateModel.get();
-				object treeView = dState.getTreeView();
-				return treeView;
+				return dState.getTreeView();
 			}
 			
 			public TreeViewFilter(SelectEntityFieldsDialog owner, Model stateModel) : base()
@@ -362,27 +349,23 @@ namespace genrap.ui.appLogic.mgrs
 			Model fModel = new FilterModel(this.dialogStateSM.getModel(), new SelectEntityFieldsDialog.OrderListFilter(this));
 			ArgProc changeOuterSel = new SelectEntityFieldsDialog.OrderListSetter(this);
 			Model orderListFilteredModel = new FilterModel(this.dialogStateSM.getModel(), new SelectEntityFieldsDialog.NoSelectionFilter(this));
-			CompHandle res = this.createList(changeOuterSel, orderListFilteredModel, fModel, this.getListDisplayFilter());
-			return res;
+			return this.createList(changeOuterSel, orderListFilteredModel, fModel, this.getListDisplayFilter());
 		}
 		
 		private ListFilter getListDisplayFilter()
 		{
-			ListFilter res = new SelectEntityFieldsDialog.ListDisplayFilter(this);
-			return res;
+			return new SelectEntityFieldsDialog.ListDisplayFilter(this);
 		}
 		
 		private CompHandle createList(ArgProc setter, Model getter, Model values, ListFilter filter)
 		{
 			ListAction listAction = new ListAction(setter, CompsHelper.MODEL_TRUE, getter, values, filter);
-			CompHandle res = this.cFactory.createNewList(RowGraphicUnit.create(12), CharGraphicUnit.create(20), listAction, (Menu) null);
-			return res;
+			return this.cFactory.createNewList(RowGraphicUnit.create(12), CharGraphicUnit.create(20), listAction, (Menu) null);
 		}
 		
 		private Model getTreeModel(Model model)
 		{
-			Model res = new FilterModel(model, new SelectEntityFieldsDialog.TreeViewFilter(this, model));
-			return res;
+			return new FilterModel(model, new SelectEntityFieldsDialog.TreeViewFilter(this, model));
 		}
 		
 		private SelectedEntityFieldArray tryShow(ParentComp pc)
@@ -415,26 +398,22 @@ namespace genrap.ui.appLogic.mgrs
 			UFAttrDict attrDict = this.ufn.getAttr().getByEntAttr().tryGet(ent.getEntityName());
 			if (attrDict == null)
 			{
-				genrap.ufn.intf.types.ExprFormat plainFormat = genrap.ufn.intf.types.ExprFormat.create(genrap.ufn.intf.types.ExprFormatKind.createPlain(), genrap.ufn.intf.types.BreakSymbolFormat.createNone());
-				return plainFormat;
+				return genrap.ufn.intf.types.ExprFormat.create(genrap.ufn.intf.types.ExprFormatKind.createPlain(), genrap.ufn.intf.types.BreakSymbolFormat.createNone());
 			}
 			else
 			{
 				UFAttrName attrName = attrDict.tryGet(key);
 				if (attrName == null)
 				{
-					genrap.ufn.intf.types.ExprFormat plainFormat = genrap.ufn.intf.types.ExprFormat.create(genrap.ufn.intf.types.ExprFormatKind.createPlain(), genrap.ufn.intf.types.BreakSymbolFormat.createNone());
-					return plainFormat;
+					return genrap.ufn.intf.types.ExprFormat.create(genrap.ufn.intf.types.ExprFormatKind.createPlain(), genrap.ufn.intf.types.BreakSymbolFormat.createNone());
 				}
 				else if (attrName.tryGetFormat() != null)
 				{
-					genrap.ufn.intf.types.ExprFormat attrFormat = attrName.tryGetFormat();
-					return attrFormat;
+					return attrName.tryGetFormat();
 				}
 				else
 				{
-					genrap.ufn.intf.types.ExprFormat plainFormat = genrap.ufn.intf.types.ExprFormat.create(genrap.ufn.intf.types.ExprFormatKind.createPlain(), genrap.ufn.intf.types.BreakSymbolFormat.createNone());
-					return plainFormat;
+					return genrap.ufn.intf.types.ExprFormat.create(genrap.ufn.intf.types.ExprFormatKind.createPlain(), genrap.ufn.intf.types.BreakSymbolFormat.createNone());
 				}
 			}
 		}
@@ -442,8 +421,7 @@ namespace genrap.ui.appLogic.mgrs
 		private genrap.ufn.intf.types.ExprFormat getUFFormat(string key, genrap.odl.intf.types.expr.EntityRef start, genrap.odl.intf.types.expr.LinkPath path)
 		{
 			genrap.odl.intf.types.expr.EntityRef target = resolveTarget(this.er, start, path);
-			genrap.ufn.intf.types.ExprFormat res = this.getUFFormat(key, target);
-			return res;
+			return this.getUFFormat(key, target);
 		}
 		
 		private static void addToPanel(Panel panel, CompHandle handle)
@@ -454,8 +432,7 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private static CompHandle createTextLabel(genrap.ui.compLib.@base.CompsFactory cFactory, Model textM)
 		{
-			CompHandle res = cFactory.createTextLabel(textM);
-			return res;
+			return cFactory.createTextLabel(textM);
 		}
 		
 		private string getUFNEntityName(genrap.odl.intf.types.expr.EntityRef ent)
@@ -471,8 +448,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				displayName = ufn.getName();
 			}
-			string res = displayName;
-			return res;
+			return displayName;
 		}
 		
 		/// <summary>
@@ -494,8 +470,7 @@ namespace genrap.ui.appLogic.mgrs
 				}
 				else
 				{
-					string attrDisplayName = attrName.getName();
-					return attrDisplayName;
+					return attrName.getName();
 				}
 			}
 		}
@@ -503,8 +478,7 @@ namespace genrap.ui.appLogic.mgrs
 		private string getUFName(string key, genrap.odl.intf.types.expr.EntityRef start, genrap.odl.intf.types.expr.LinkPath path)
 		{
 			genrap.odl.intf.types.expr.EntityRef target = resolveTarget(this.er, start, path);
-			string res = this.getUFName(key, target);
-			return res;
+			return this.getUFName(key, target);
 		}
 		
 		/// <summary>
@@ -556,8 +530,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				found = rels.tryGet(relLink.getRelRef().getRelName());
 			}
-			Relationship res = found;
-			return res;
+			return found;
 		}
 		
 		/// <summary>
@@ -616,8 +589,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				throw Err.errM((object) spath);
 			}
-			genrap.odl.intf.types.expr.EntityRef target = parent;
-			return target;
+			return parent;
 		}
 		
 		/// <summary>
@@ -636,8 +608,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				fields = DefaultFields.EMPTY;
 			}
-			DefaultFields res = fields;
-			return res;
+			return fields;
 		}
 	}
 }

@@ -76,8 +76,7 @@ namespace genrap.ui.appLogic.mgrs
 		[com.ms.vjsharp.cor.JavaFlags(25)]
 		public static SelectEntityFieldsTree create(genrap.odl.intf.types.erschema.ERSchema er, genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.erschema.ODDLIndex oddlIndex, genrap.ui.lang.Dictionary dictionary, genrap.odl.intf.types.erschema.SchemaPrivileges privilegesOrNull, bool cropToUFN, ocean.models.Model ufsConfM, genrap.melvoro.intf.MelvoRoIntfFunc ufsPropertiesHelper)
 		{
-			SelectEntityFieldsTree menu = new SelectEntityFieldsTree(er, ufn, oddlIndex, dictionary, privilegesOrNull, cropToUFN, ufsConfM, ufsPropertiesHelper);
-			return menu;
+			return new SelectEntityFieldsTree(er, ufn, oddlIndex, dictionary, privilegesOrNull, cropToUFN, ufsConfM, ufsPropertiesHelper);
 		}
 		
 		private SelectEntityFieldsTree(genrap.odl.intf.types.erschema.ERSchema er, genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.erschema.ODDLIndex oddlIndex, genrap.ui.lang.Dictionary dictionary, genrap.odl.intf.types.erschema.SchemaPrivileges privilegesOrNull, bool cropToUFN, ocean.models.Model ufsConfM, genrap.melvoro.intf.MelvoRoIntfFunc ufsPropertiesHelper)
@@ -128,8 +127,7 @@ namespace genrap.ui.appLogic.mgrs
 			
 			public virtual bool startDrag(bool special)
 			{
-				bool retVal = false;
-				return retVal;
+				return false;
 			}
 			
 			/// <summary>
@@ -398,8 +396,7 @@ namespace genrap.ui.appLogic.mgrs
 		{
 			public virtual genrap.ui.compLib.types.TreeViewNodes figureChildren(schema.runtime.datatypes.ImmObject parentData)
 			{
-				genrap.ui.compLib.types.TreeViewNodes children = enclosingInstance.expand(asTreeData(parentData));
-				return children;
+				return enclosingInstance.expand(asTreeData(parentData));
 			}
 			private SelectEntityFieldsTree enclosingInstance;
 			
@@ -420,8 +417,7 @@ namespace genrap.ui.appLogic.mgrs
 		private genrap.ui.compLib.types.TreeViewNodes tryExpand(genrap.ui.compLib.types.TreeNodePtr ptr, genrap.ui.compLib.types.TreeViewNodes rootNodes)
 		{
 			genrap.ui.appLogic.helpers.TreeViewHelper.LazyChildrenExpander treeExpander = new NodeExpander(this);
-			genrap.ui.compLib.types.TreeViewNodes expandedRootNodes = genrap.ui.appLogic.helpers.TreeViewHelper.tryExpand(rootNodes, ptr, treeExpander);
-			return expandedRootNodes;
+			return genrap.ui.appLogic.helpers.TreeViewHelper.tryExpand(rootNodes, ptr, treeExpander);
 		}
 
 		[com.ms.vjsharp.cor.InnerAttribute]
@@ -442,8 +438,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// </summary>
 		private static genrap.ui.appLogic.mgrs.types.ColSelTreeNode asTreeData(schema.runtime.datatypes.ImmObject treeData)
 		{
-			genrap.ui.appLogic.mgrs.types.ColSelTreeNode node = (genrap.ui.appLogic.mgrs.types.ColSelTreeNode) treeData;
-			return node;
+			return (genrap.ui.appLogic.mgrs.types.ColSelTreeNode) treeData;
 		}
 		
 		/// <summary>
@@ -501,8 +496,7 @@ namespace genrap.ui.appLogic.mgrs
 				}
 			}
 			
-			genrap.ui.compLib.types.TreeViewNodes result = sortByLabel(nodes);
-			return result;
+			return sortByLabel(nodes);
 		}
 		
 		/// <summary>
@@ -519,8 +513,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 			if (attrRefOrValExpr == null)
 				attrRefOrValExpr = genrap.ui.appLogic.erschema.types.AttrRefOrValExpr.createAttr(attrRef);
-			genrap.ui.appLogic.erschema.types.EntityAttrOrExpr attr = genrap.ui.appLogic.erschema.types.EntityAttrOrExpr.create(attrRefOrValExpr, genrap.odl.intf.types.datatypes.DataType.createString(), attrRef.getKey());
-			return attr;
+			return genrap.ui.appLogic.erschema.types.EntityAttrOrExpr.create(attrRefOrValExpr, genrap.odl.intf.types.datatypes.DataType.createString(), attrRef.getKey());
 		}
 		
 		/// <summary>
@@ -554,8 +547,7 @@ namespace genrap.ui.appLogic.mgrs
 			genrap.ui.appLogic.erschema.types.EntityRelArray rels = enclosingInstance.entityUtils.getEntityRelArray(enclosingInstance.melvoRoIntf, entityRef);
 			rootNodes = rootNodes.concat(enclosingInstance.createRelsNodes(entityRef, rels, idGen));
 			
-			genrap.ui.compLib.types.TreeViewNodes treeViewNodes = rootNodes;
-			return treeViewNodes;
+			return rootNodes;
 		}
 		
 		/// <summary>
@@ -595,8 +587,7 @@ namespace genrap.ui.appLogic.mgrs
 					notInFolders = notInFolders.add(node);
 				}
 			}
-			genrap.ui.compLib.types.TreeViewNodes result = nodes.concat(sortByLabel(notInFolders));
-			return result;
+			return nodes.concat(sortByLabel(notInFolders));
 		}
 		
 		/// <summary>
@@ -617,8 +608,7 @@ namespace genrap.ui.appLogic.mgrs
 				toRemove = enclosingInstance.addChildrenToDict(toRemove, children);
 			}
 			
-			genrap.odl.intf.types.expr.AttrRefDict result = toRemove;
-			return result;
+			return toRemove;
 		}
 		
 		private genrap.odl.intf.types.expr.AttrRefDict addChildrenToDict(genrap.odl.intf.types.expr.AttrRefDict result, genrap.ufn.intf.types.AttrRefArray children)
@@ -646,8 +636,7 @@ namespace genrap.ui.appLogic.mgrs
 					nodes = nodes.add(enclosingInstance.createFolderNode(folder, gen.getNewId()));
 				}
 			}
-			genrap.ui.compLib.types.TreeViewNodes result = nodes;
-			return result;
+			return nodes;
 		}
 		
 		/// <summary>
@@ -705,8 +694,7 @@ namespace genrap.ui.appLogic.mgrs
 			
 			singleRelNodes = sortByLabel(singleRelNodes);
 			multiRelNodes = sortByLabel(multiRelNodes);
-			genrap.ui.compLib.types.TreeViewNodes result = singleRelNodes.concat(multiRelNodes);
-			return result;
+			return singleRelNodes.concat(multiRelNodes);
 		}
 		
 		/// <summary>
@@ -719,8 +707,7 @@ namespace genrap.ui.appLogic.mgrs
 			System.String label = enclosingInstance.getRelTreeLabel(rel);
 			genrap.ui.framework.types.Image icon = genrap.ui.appLogic.ufscomp.EntityUtils.getIconForRel(er, enclosingInstance.ufn, entFrom, rel.getToEntity(), rel.getLink());
 			genrap.ui.appLogic.mgrs.types.ColSelTreeNode data = genrap.ui.appLogic.mgrs.types.ColSelTreeNode.createSingleRel(rel);
-			genrap.ui.compLib.types.TreeViewNode node = enclosingInstance.createNode(id, label, icon, data, genrap.ui.compLib.types.TreeChildren.createLazy());
-			return node;
+			return enclosingInstance.createNode(id, label, icon, data, genrap.ui.compLib.types.TreeChildren.createLazy());
 		}
 		
 		/// <summary>
@@ -734,8 +721,7 @@ namespace genrap.ui.appLogic.mgrs
 			
 			genrap.ui.compLib.types.TreeChildren children = genrap.ui.compLib.types.TreeChildren.createLazy();
 			genrap.ui.appLogic.mgrs.types.ColSelTreeNode data = genrap.ui.appLogic.mgrs.types.ColSelTreeNode.createMultiRel(rel);
-			genrap.ui.compLib.types.TreeViewNode node = enclosingInstance.createNode(id, label, genrap.ui.appLogic.ufscomp.EntityUtils.getIconForRel(er, enclosingInstance.ufn, entFrom, rel.getToEntity(), rel.getLink()), data, children);
-			return node;
+			return enclosingInstance.createNode(id, label, genrap.ui.appLogic.ufscomp.EntityUtils.getIconForRel(er, enclosingInstance.ufn, entFrom, rel.getToEntity(), rel.getLink()), data, children);
 		}
 		
 		/// <summary>
@@ -755,8 +741,7 @@ namespace genrap.ui.appLogic.mgrs
 				treeChildren = genrap.ui.compLib.types.TreeChildren.createNone();
 			
 			genrap.ui.appLogic.mgrs.types.ColSelTreeNode data = genrap.ui.appLogic.mgrs.types.ColSelTreeNode.createFolder(folder);
-			genrap.ui.compLib.types.TreeViewNode node = enclosingInstance.createNode(id, label, SelectEntityFieldsTree.ICON_FOLDER, data, treeChildren);
-			return node;
+			return enclosingInstance.createNode(id, label, SelectEntityFieldsTree.ICON_FOLDER, data, treeChildren);
 		}
 		
 		/// <summary>
@@ -781,8 +766,7 @@ namespace genrap.ui.appLogic.mgrs
 				}
 			}
 			
-			genrap.ui.compLib.types.TreeViewNodes result = nodes;
-			return result;
+			return nodes;
 		}
 		
 		/// <summary>
@@ -815,8 +799,7 @@ namespace genrap.ui.appLogic.mgrs
 			genrap.odl.intf.types.expr.RelLink link = rel.getLink();
 			// Relation labels depend on direction, because the link's forward flag is passed
 			// along.
-			System.String label = genrap.ufn.UFNFactory.create().getLinkUFName(this.ufn, link.getRelRef(), link.getForward());
-			return label;
+			return genrap.ufn.UFNFactory.create().getLinkUFName(this.ufn, link.getRelRef(), link.getForward());
 		}
 		
 		private System.String getAggrLabel(genrap.odl.intf.types.expr.AggrFunction fun)
@@ -849,8 +832,7 @@ namespace genrap.ui.appLogic.mgrs
 		private genrap.ui.compLib.types.TreeViewNode createNode(System.String id, System.String label, genrap.ui.framework.types.Image icon, genrap.ui.appLogic.mgrs.types.ColSelTreeNode data, genrap.ui.compLib.types.TreeChildren children)
 		{
 			// Nodes are never editable, and the same icon is used for both states.
-			genrap.ui.compLib.types.TreeViewNode node = genrap.ui.compLib.types.TreeViewNode.create(id, label, genrap.ui.compLib.types.EditableOption.createNo(), icon, icon, null, data, children);
-			return node;
+			return genrap.ui.compLib.types.TreeViewNode.create(id, label, genrap.ui.compLib.types.EditableOption.createNo(), icon, icon, null, data, children);
 		}
 		
 		/// <summary>
@@ -880,14 +862,12 @@ namespace genrap.ui.appLogic.mgrs
 				}
 			}
 			
-			genrap.ui.appLogic.erschema.types.EntityAttrOrExprArray result = selected;
-			return result;
+			return selected;
 		}
 		
 		private static System.String asString(ocean.models.Model model)
 		{
-			System.String str = (System.String) model.get();
-			return str;
+			return (System.String) model.get();
 		}
 		
 		/// <summary>
@@ -997,8 +977,7 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private static genrap.ui.compLib.types.SelectEntityFieldsDialogState getStateModel(ocean.models.SimpleModel stateSM)
 		{
-			genrap.ui.compLib.types.SelectEntityFieldsDialogState stateM = (genrap.ui.compLib.types.SelectEntityFieldsDialogState) stateSM.getModel().get();
-			return stateM;
+			return (genrap.ui.compLib.types.SelectEntityFieldsDialogState) stateSM.getModel().get();
 		}
 		
 		/// <summary>
@@ -1118,8 +1097,7 @@ namespace genrap.ui.appLogic.mgrs
 				selectedPtrs = selectedPtrs.add(pointer.add(children.get(i).getId()));
 			}
 			
-			genrap.ui.compLib.types.TreeNodesPtr result = selectedPtrs;
-			return result;
+			return selectedPtrs;
 		}
 		
 		/// <summary>
@@ -1190,8 +1168,7 @@ namespace genrap.ui.appLogic.mgrs
 			else
 				throw ocean.common.Err.errM(pointer);
 			
-			genrap.ui.compLib.types.TreeNodePtr result = enclosingInstance.tryFindField(linkPath, aggrFun, field.getAttrOrExpr(), treeAccessor);
-			return result;
+			return enclosingInstance.tryFindField(linkPath, aggrFun, field.getAttrOrExpr(), treeAccessor);
 		}
 
 		/// <summary>
@@ -1455,8 +1432,7 @@ namespace genrap.ui.appLogic.mgrs
 		[com.ms.vjsharp.cor.JavaFlags(25)]
 		public static genrap.ui.appLogic.mgrs.types.ColSelSelectedAttr tryFigureSelectedData(genrap.ui.compLib.types.TreeNodePtr selected, genrap.ui.compLib.types.TreeViewNodes rootNodes, genrap.odl.intf.types.expr.EntityRef baseEntity)
 		{
-			genrap.ui.appLogic.mgrs.types.ColSelSelectedAttr selectedAttr = SelectEntityFieldsTree.tryGetAttrPath(selected, rootNodes, baseEntity, genrap.odl.intf.types.expr.LinkPath.EMPTY);
-			return selectedAttr;
+			return SelectEntityFieldsTree.tryGetAttrPath(selected, rootNodes, baseEntity, genrap.odl.intf.types.expr.LinkPath.EMPTY);
 		}
 
 		/// <summary>
@@ -1536,8 +1512,7 @@ namespace genrap.ui.appLogic.mgrs
 			genrap.ui.compLib.types.TreeViewNodes childNodes = tryAsChildren(treeChild);
 			ocean.common.Err.errN(childNodes);
 			
-			genrap.ui.compLib.types.TreeViewNode node = findNode(childNodes, ptr);
-			return node;
+			return findNode(childNodes, ptr);
 		}
 		
 		private static genrap.ui.compLib.types.TreeViewNodes tryAsChildren(genrap.ui.compLib.types.TreeChildren children)
@@ -1605,16 +1580,14 @@ namespace genrap.ui.appLogic.mgrs
 		/// </summary>
 		private static genrap.ui.compLib.types.TreeNodePtr firstPointer(genrap.ui.compLib.types.TreeNodePtr ptr)
 		{
-			genrap.ui.compLib.types.TreeNodePtr pointer = genrap.ui.compLib.types.TreeNodePtr.EMPTY.add(ptr.get(0));
-			return pointer;
+			return genrap.ui.compLib.types.TreeNodePtr.EMPTY.add(ptr.get(0));
 		}
 		
 		private static genrap.ui.compLib.types.TreeNodePtr secondPointer(genrap.ui.compLib.types.TreeNodePtr ptr)
 		{
 			ocean.common.Err.ensure(ptr.size() > 1);
 			
-			genrap.ui.compLib.types.TreeNodePtr pointer = genrap.ui.compLib.types.TreeNodePtr.EMPTY.add(ptr.get(1));
-			return pointer;		
+			return genrap.ui.compLib.types.TreeNodePtr.EMPTY.add(ptr.get(1));
 		}
 	}
 }

@@ -98,21 +98,18 @@ namespace genrap.ui.appLogic.mgrs
         private Model getSortOrderM()
         {
             // A read view of the state that yields only the current SortOrderText.
-            Model mV = new FilterModel(this.stateSM.getModel(), new SortOrderFilter(this));
-            return mV;
+            return new FilterModel(this.stateSM.getModel(), new SortOrderFilter(this));
         }
 
         private Model getSelectedM()
         {
             // A read view of the state that yields only the selected SortItem.
-            Model mV = new FilterModel(this.stateSM.getModel(), new SelectedFilter(this));
-            return mV;
+            return new FilterModel(this.stateSM.getModel(), new SelectedFilter(this));
         }
 
         private ArgProc getSelectedSetter()
         {
-            ArgProc argProc = new SelectedSetterProc(this);
-            return argProc;
+            return new SelectedSetterProc(this);
         }
 
         private void setState(SortOrderText sort, SortItem selected)
@@ -135,8 +132,7 @@ namespace genrap.ui.appLogic.mgrs
 
         private CompHandle createLabel(Model labelM)
         {
-            CompHandle handle = this.cFactory.createTextLabel(labelM);
-            return handle;
+            return this.cFactory.createTextLabel(labelM);
         }
 
         private CompHandle createUpButton()
@@ -233,8 +229,7 @@ namespace genrap.ui.appLogic.mgrs
 
         private string getAscentMsg()
         {
-            string msg = (string) this.dictionary.get(OtherlabelDictLabelKeys.getSortDialogAscending()).get();
-            return msg;
+            return (string) this.dictionary.get(OtherlabelDictLabelKeys.getSortDialogAscending()).get();
         }
 
         private string getDescentMsg()
@@ -247,32 +242,27 @@ namespace genrap.ui.appLogic.mgrs
 
         private Proc doDelProc()
         {
-            Proc proc = new DelProc(this);
-            return proc;
+            return new DelProc(this);
         }
 
         private Proc doUpProc()
         {
-            Proc proc = new UpProc(this);
-            return proc;
+            return new UpProc(this);
         }
 
         private Proc doDownProc()
         {
-            Proc proc = new DownProc(this);
-            return proc;
+            return new DownProc(this);
         }
 
         private Proc doEditProc()
         {
-            Proc proc = new EditProc(this);
-            return proc;
+            return new EditProc(this);
         }
 
         private Proc doAddProc()
         {
-            Proc proc = new AddProc(this);
-            return proc;
+            return new AddProc(this);
         }
 
         /// <summary>
@@ -653,8 +643,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 SortOrderDialogState stateV = (SortOrderDialogState) o;
-                object resultV = stateV.getSortOrder();
-                return resultV;
+                return stateV.getSortOrder();
             }
 
             internal SortOrderFilter(SortOrderDialog enclosing_this)
@@ -670,8 +659,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 SortOrderDialogState stateV = (SortOrderDialogState) o;
-                object resultV = stateV.getSelected();
-                return resultV;
+                return stateV.getSelected();
             }
 
             internal SelectedFilter(SortOrderDialog enclosing_this)
@@ -849,8 +837,7 @@ namespace genrap.ui.appLogic.mgrs
                     arrV[i] = SortItem.create(i, listV.get(i));
                 }
 
-                object resultV = arrV;
-                return resultV;
+                return arrV;
             }
 
             internal SortItemsFilter(SortOrderDialog enclosing_this)
@@ -879,8 +866,7 @@ namespace genrap.ui.appLogic.mgrs
                     text = new java.lang.StringBuffer().append(text).append(rV.getText()).ToString();
                 }
 
-                ListItem r = ListItem.create(text, (string) null, (string) null, (java.lang.Integer) null);
-                return r;
+                return ListItem.create(text, (string) null, (string) null, (java.lang.Integer) null);
             }
 
             internal SortItemListFilter(SortOrderDialog enclosing_this)
@@ -896,8 +882,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 SortOrderDialogState stateV = (SortOrderDialogState) o;
-                object resultV = ObjectOption.createValue(stateV.getSelected());
-                return resultV;
+                return ObjectOption.createValue(stateV.getSelected());
             }
 
             internal SelectedOptionFilter(SortOrderDialog enclosing_this)

@@ -67,14 +67,12 @@ namespace genrap.ui.appLogic.mgrs
 
         private ArgProc createProcTypeUpdater()
         {
-            ArgProc res = new UpdateProcTypeProc(this);
-            return res;
+            return new UpdateProcTypeProc(this);
         }
 
         private ProcTypeRetriver createProcRetriver()
         {
-            ProcTypeRetriver res = new RetrieveProcTypeImpl(this);
-            return res;
+            return new RetrieveProcTypeImpl(this);
         }
 
         /// <summary>
@@ -139,8 +137,7 @@ namespace genrap.ui.appLogic.mgrs
         private static Model getStoreModel(Model docM)
         {
             Filter filter = new ServerStateFilter();
-            Model storeM = new FilterModel(docM, filter);
-            return storeM;
+            return new FilterModel(docM, filter);
         }
 
         /// <summary>
@@ -281,8 +278,7 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private Model getTypeGetter(Model docM, string procName)
         {
-            Model pk = new FilterModel(docM, new ReturnTypeFilter(this, procName));
-            return pk;
+            return new FilterModel(docM, new ReturnTypeFilter(this, procName));
         }
 
         /// <summary>
@@ -399,8 +395,7 @@ namespace genrap.ui.appLogic.mgrs
             string funcName = funRef.getFn();
             Proc proc = new SetTypeProc(this, funcName, function);
             Action pep = new Action(proc, ImageOption.createNone(), Shortcut.createNone(), dictionary.get(OtherlabelDictLabelKeys.getDetails()), getDetailsEnabledModel(typeM), null);
-            CompHandle ck = CompsHelper.createButton(cFact, pep);
-            return ck;
+            return CompsHelper.createButton(cFact, pep);
         }
 
         /// <summary>
@@ -436,14 +431,12 @@ namespace genrap.ui.appLogic.mgrs
 
         private Model getDetailsEnabledModel(Model typeM)
         {
-            Model fps = new FilterModel(typeM, new DetailsEnabledFilter(this));
-            return fps;
+            return new FilterModel(typeM, new DetailsEnabledFilter(this));
         }
 
         private Model getTypeNameM(Model typeM)
         {
-            Model filter = new FilterModel(typeM, new TypeNameFilter(this));
-            return filter;
+            return new FilterModel(typeM, new TypeNameFilter(this));
         }
 
         virtual public void doShowProperties(FunctionRef funRef, Function function)
@@ -538,8 +531,7 @@ namespace genrap.ui.appLogic.mgrs
                     }
                 }
             }
-            SQLMapping sqlMapping = mapping.setEntities(entMappings);
-            return sqlMapping;
+            return mapping.setEntities(entMappings);
         }
 
         public class UpdateProcTypeProc : ArgProc
@@ -592,8 +584,7 @@ namespace genrap.ui.appLogic.mgrs
 
             public virtual SPResultDefResult retriveProcType(UserProcCall procCall)
             {
-                SPResultDefResult result = _enclosing.doRetrieveProcType(procCall);
-                return result;
+                return _enclosing.doRetrieveProcType(procCall);
             }
 
             #region Private members
@@ -643,8 +634,7 @@ namespace genrap.ui.appLogic.mgrs
                 DocumentOption opt = (DocumentOption) o;
                 Function func = opt.getStore().getOddlValue().getSchema().getSchema().getEr().getFunctions().tryGet(procName);
                 Err.errN(func);
-                object retType = func.getReturnType();
-                return retType;
+                return func.getReturnType();
             }
 
             #region Private members

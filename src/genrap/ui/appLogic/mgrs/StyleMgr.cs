@@ -89,31 +89,26 @@ namespace genrap.ui.appLogic.mgrs {
       }
       
       public virtual genrap.ui.framework.CompHandle createFontNameControl(ocean.common.Proc focusTransfer) {
-         genrap.ui.framework.CompHandle ch = cFactory.createComboBox(fontMgr.createFontNameAction(), focusTransfer, fontMgr.createFontNameParser(), true, true);
-         return ch;
+         return cFactory.createComboBox(fontMgr.createFontNameAction(), focusTransfer, fontMgr.createFontNameParser(), true, true);
       }
       
       public virtual genrap.ui.framework.CompHandle createFontSizeControl(ocean.common.Proc focusTransfer) {
-         genrap.ui.framework.CompHandle ch = cFactory.createComboBox(fontMgr.createFontSizeAction(), focusTransfer, fontMgr.createFontSizeParser(), false, true);
-         return ch;
+         return cFactory.createComboBox(fontMgr.createFontSizeAction(), focusTransfer, fontMgr.createFontSizeParser(), false, true);
       }
       
       public virtual genrap.ui.framework.CompHandle createFontColorCombo(ocean.common.Proc focusTransfer) {
-         genrap.ui.framework.CompHandle ch = fontMgr.createFontFgColorControlToolbar(focusTransfer);
-         return ch;
+         return fontMgr.createFontFgColorControlToolbar(focusTransfer);
       }
       
       public virtual genrap.ui.framework.CompHandle createFontBackgroundCombo(ocean.common.Proc focusTransfer) {
-         genrap.ui.framework.CompHandle ch = fontMgr.createFontBgColorControlToolbar(focusTransfer);
-         return ch;
+         return fontMgr.createFontBgColorControlToolbar(focusTransfer);
       }
       
       /// <summary>
       /// Throws on the cast if the style model holds anything other than an ELStyle.
       /// </summary>
       private ELStyle getStyleFromModel() {
-         ELStyle style = (ELStyle)this.styleM.get();
-         return style;
+         return (ELStyle)this.styleM.get();
       }
       
       /// <summary>
@@ -133,8 +128,7 @@ namespace genrap.ui.appLogic.mgrs {
          
          private genrap.logic.intf.types.FontOption getFontOption() {
             ELStyle style = (ELStyle)styleM.get();
-            FontOption font = style.getFont();
-            return font;
+            return style.getFont();
          }
          
          /// <summary>
@@ -237,8 +231,7 @@ namespace genrap.ui.appLogic.mgrs {
          /// its own slot.
          /// </summary>
          private static genrap.logic.intf.types.StyleModify mkEmptyStyle() {
-            StyleModify m = StyleModify.create(null, null, null, null, null, null, null, null, null, null, null);
-            return m;
+            return StyleModify.create(null, null, null, null, null, null, null, null, null, null, null);
          }
       }
       
@@ -293,8 +286,7 @@ namespace genrap.ui.appLogic.mgrs {
       private static readonly RSTextAlign DEFAULT_JUSTIFY_KIND = RSTextAlign.createLeft();
       
       private RSTextAlign tryGetProperTextAlign(genrap.logic.intf.types.ELStyle style) {
-         RSTextAlign a = tryGetProperAlign(style.tryGetTextAlign(), style.tryGetDirection());
-         return a;
+         return tryGetProperAlign(style.tryGetTextAlign(), style.tryGetDirection());
       }
       
       /// <summary>
@@ -335,8 +327,7 @@ namespace genrap.ui.appLogic.mgrs {
          private StyleMgr owner;
          public virtual object filter(object o) {
             ELStyle s = (ELStyle)o;
-            object ret = s.getFont();
-            return ret;
+            return s.getFont();
          }
          public FontFilter(StyleMgr owner) {
             this.owner = owner;

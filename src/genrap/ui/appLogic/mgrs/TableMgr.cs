@@ -221,8 +221,7 @@ namespace genrap.ui.appLogic.mgrs
 				/// </summary>
 				public virtual bool compare(System.Object o1, System.Object o2)
 				{
-					bool retValue = ((TableInputs) o1).eq((TableInputs) o2);
-					return retValue;
+					return ((TableInputs) o1).eq((TableInputs) o2);
 				}
 			}
 			private class WidthSetter : ArgProc
@@ -282,8 +281,7 @@ namespace genrap.ui.appLogic.mgrs
 				/// </summary>
 				public virtual System.Object  filter(System.Object o)
 				{
-					System.Object retValue = ((TableInputs) o).getWidth();
-					return retValue;
+					return ((TableInputs) o).getWidth();
 				}
 			}
 			private class HeightSetter : ArgProc
@@ -341,8 +339,7 @@ namespace genrap.ui.appLogic.mgrs
 				/// </summary>
 				public virtual System.Object  filter(System.Object o)
 				{
-					System.Object retValue = ((TableInputs) o).getHeight();
-					return retValue;
+					return ((TableInputs) o).getHeight();
 				}
 			}
 		}
@@ -397,8 +394,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private Proc doTopCenterAlignChanged()
 		{
-			Proc actionProc = new TopCenterAlignProc(this);
-			return actionProc;
+			return new TopCenterAlignProc(this);
 		}
 
 		private class TopCenterAlignProc : Proc

@@ -50,8 +50,7 @@ namespace genrap.ui.appLogic.mgrs
 			Filter filter = new VisibilityFilter(this, type);
 			FilterModel model = new FilterModel(this.toolbarVisM, filter);
 			// The enabled model is a constant true, so availability is set only by isAvailable.
-			Action act = new Action(cmd, ImageOption.createNone(), Shortcut.createNone(), label, new ConstModel(java.lang.Boolean.TRUE), model, isAvailable);
-			return act;
+			return new Action(cmd, ImageOption.createNone(), Shortcut.createNone(), label, new ConstModel(java.lang.Boolean.TRUE), model, isAvailable);
 		}
 
 		/// <summary>
@@ -208,8 +207,7 @@ namespace genrap.ui.appLogic.mgrs
 		public virtual Action getToolbarAction(ToolbarProperties properties,bool isAppmenu, bool isAvailable)
 		{
 			
-			Action act = this.createAction(properties.getToolbarType(), !isAppmenu?dictionary.get(properties.getName()):dictionary.get(properties.getAppMenuName()), isAvailable);
-			return act;
+			return this.createAction(properties.getToolbarType(), !isAppmenu?dictionary.get(properties.getName()):dictionary.get(properties.getAppMenuName()), isAvailable);
 		}
 		
 		/// <summary>
@@ -246,8 +244,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				// The model value must be a ToolbarFlags, otherwise this cast throws.
 				bool visible = owner.getVisible(((ToolbarFlags)o), this.type);
-				Object response = owner.getBoolOption(visible);
-				return response;
+				return owner.getBoolOption(visible);
 			}
 
 			public VisibilityFilter(ToolbarMgr owner, ToolbarType type)

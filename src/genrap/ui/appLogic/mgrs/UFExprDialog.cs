@@ -75,8 +75,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private Panel createPanel()
 		{
-			Panel panel = FrameworkCreator.createPanel(new UniLayout(1, 0, 20, 10));
-			return panel;
+			return FrameworkCreator.createPanel(new UniLayout(1, 0, 20, 10));
 		}
 
 		private void addPanel(Panel panel, CompHandle handle)
@@ -95,8 +94,7 @@ namespace genrap.ui.appLogic.mgrs
 			ExpressionCreatorMM mm = new ExprCreatedHandler(this);
 			ExpressionCreatorMgr mgr = new ExpressionCreatorMgr(getExprTextModel(), mm, pc, cf, CompsHelper.MODEL_TRUE, dictionary, ecFactory.create(new ConstModel(createEnv()), ufsConfM), ExpressionCreatorReturnType.createValue());
 			Action creatorAction = mgr.creatorAction;
-			CompHandle toolbarHandle = cf.createToolbarButton(creatorAction, CompsHelper.EMPTY_PROC);
-			return toolbarHandle;
+			return cf.createToolbarButton(creatorAction, CompsHelper.EMPTY_PROC);
 		}
 
 		//Entities serve as an environment in expression creator.
@@ -105,15 +103,13 @@ namespace genrap.ui.appLogic.mgrs
 			EnvStackItem enstackItem = EnvStackItem.create(EnvItem.createEntity(EntityRefOption.createEntity(entityRef)), EnvItems.EMPTY, EnvIdent.createIdent(entityRef.getEntityName()), PrevElem.createNone(), null);
 			EnvStack enStack = EnvStack.EMPTY.add(enstackItem);
 			QueryEnv queryEnv = QueryEnv.create(enStack, RSQueryParams.EMPTY, RSQueryValueParams.EMPTY);
-			ExtendedEnv extEnv = ExtendedEnv.create(queryEnv, ExprDict.EMPTY);
-			return extEnv;
+			return ExtendedEnv.create(queryEnv, ExprDict.EMPTY);
 		}
 
 		public static UFExprDialogResult tryShowDialog(ParentComp pc, CompsFactory cf, ExpressionCreatorFactory ecFactory, RecAttrType entityAttrsOrNull, ExpressionIntf expressionFunc, UFNames ufn, String exprName, String exprText, EntityRef ent, Dictionary dictionary, bool isEdit,Model ufsConfM)
 		{
 			UFExprDialog ufExprDialog = new UFExprDialog(pc, cf, ecFactory, entityAttrsOrNull, expressionFunc, ufn, exprName, exprText, ent, ufsConfM,dictionary);
-			UFExprDialogResult ret = ufExprDialog.tryShow(pc, isEdit);
-			return ret;
+			return ufExprDialog.tryShow(pc, isEdit);
 		}
 
 		/// <summary>
@@ -162,26 +158,22 @@ namespace genrap.ui.appLogic.mgrs
 		private StringValidator getInputValidator()
 		{
 			
-			StringValidator validator = ValidatorHelper.getStringValidator(new NameValidator(this), this.dictionary.get(OtherlabelDictLabelKeys.getUfnameObject()), this.dictionary);
-			return validator;
+			return ValidatorHelper.getStringValidator(new NameValidator(this), this.dictionary.get(OtherlabelDictLabelKeys.getUfnameObject()), this.dictionary);
 		}
 
 		private String getExprName()
 		{
-			String str = InputHelper.getString(((StringInput)this.exprNameSM.getModel().get()));
-			return str;
+			return InputHelper.getString(((StringInput)this.exprNameSM.getModel().get()));
 		}
 
 		private Model getExprTextModel()
 		{
-			Model model = new FilterModel(this.exprTextSM.getModel(), new ExprTextFilter(this));
-			return model;
+			return new FilterModel(this.exprTextSM.getModel(), new ExprTextFilter(this));
 		}
 
 		private String getExprText()
 		{
-			String str = InputHelper.getString(((StringInput)this.exprTextSM.getModel().get()));
-			return str;
+			return InputHelper.getString(((StringInput)this.exprTextSM.getModel().get()));
 		}
 
 		/// <summary>
@@ -282,8 +274,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				// Looks for clashes in the entity attributes, in the user-function attribute with
 				// that name, and in the existing expressions. The attrs and exprs may be null.
-				bool columnNameExists = UFNameChecker.columnNameExists(name, owner.entityAttrsOrNull, owner.ufn.getAttr().getByName().tryGet(name), owner.ufExprsOrNull, owner.entityRef);
-				return columnNameExists;
+				return UFNameChecker.columnNameExists(name, owner.entityAttrsOrNull, owner.ufn.getAttr().getByName().tryGet(name), owner.ufExprsOrNull, owner.entityRef);
 			}
 
 			public NameValidator(UFExprDialog owner)

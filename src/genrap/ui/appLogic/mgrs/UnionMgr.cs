@@ -43,16 +43,14 @@ namespace genrap.ui.appLogic.mgrs {
 		//UTIL
 		public static genrap.odl.intf.types.erschema.ODDLSchema getOddlSchema(ocean.models.Model docM) {
 			genrap.logic.intf.appliers.DocumentOption opt = ((genrap.logic.intf.appliers.DocumentOption)(docM.get()));
-			genrap.odl.intf.types.erschema.ODDLSchema result = opt.getStore().getOddlValue().getSchema().getSchema();
-			return result;
+			return opt.getStore().getOddlValue().getSchema().getSchema();
 		}
 		
 		private static ocean.models.Model getStoreModel(ocean.models.Model docM) {
 			// Gives a live view of the server state inside the document model, read later by
 			// doExecute.
 			ocean.models.Filter filter = new UnionMgr.State();
-			ocean.models.Model result = new ocean.models.FilterModel(docM, filter);
-			return result;
+			return new ocean.models.FilterModel(docM, filter);
 		}
 
 		/// <summary>
@@ -80,8 +78,7 @@ namespace genrap.ui.appLogic.mgrs {
 		}
 
 		private ocean.models.Model getODDLModel() {
-			ocean.models.Model result = new ocean.models.FilterModel(this.docM, new UnionMgr.OddlSchemaFilter(this));
-			return result;
+			return new ocean.models.FilterModel(this.docM, new UnionMgr.OddlSchemaFilter(this));
 		}
 		
 		public virtual void doCreateUnion(genrap.odl.intf.types.expr.EntityRefs ents) {
@@ -164,8 +161,7 @@ namespace genrap.ui.appLogic.mgrs {
 		}
 		
 		private genrap.odl.intf.types.erschema.SchemaPrivileges tryGetSchemaPrivileges() {
-			genrap.odl.intf.types.erschema.SchemaPrivileges result = ((genrap.logic.intf.appliers.ExtLogic)(this.logicM.get())).getUfs().tryGetPrivileges();
-			return result;
+			return ((genrap.logic.intf.appliers.ExtLogic)(this.logicM.get())).getUfs().tryGetPrivileges();
 		}
 		
 		private bool canUnion(genrap.odl.intf.types.expr.EntityRefs ents) {
@@ -243,8 +239,7 @@ namespace genrap.ui.appLogic.mgrs {
 			genrap.odl.intf.types.erschema.SQLTableDef table = genrap.odl.intf.types.erschema.SQLTableDef.createUnionEnt(unionEnt);
 			genrap.odl.intf.types.erschema.AttrsSQLMapping mapping = UnionMgr.createAttrsSQLMapping(result);
 			genrap.odl.intf.types.erschema.PKColumns pkCols = UnionMgr.createPKColumns(result);
-			genrap.odl.intf.types.erschema.EntitySQLMapping esqlMapping = genrap.odl.intf.types.erschema.EntitySQLMapping.create(table, mapping, pkCols, true, genrap.odl.intf.types.erschema.SQLTableDriver.createDefault());
-			return esqlMapping;
+			return genrap.odl.intf.types.erschema.EntitySQLMapping.create(table, mapping, pkCols, true, genrap.odl.intf.types.erschema.SQLTableDriver.createDefault());
 		}
 		
 		private static genrap.odl.intf.types.erschema.PKColumns createPKColumns(genrap.ui.appLogic.mgrs.types.UnionResult result) {
@@ -330,8 +325,7 @@ namespace genrap.ui.appLogic.mgrs {
 				}
 			}
 			entsTemp = UnionMgr.setRelatedCols(columns, entsTemp);
-			genrap.odl.intf.types.erschema.UnionEnt unionEnt = genrap.odl.intf.types.erschema.UnionEnt.create(result.getEntName(), result.getDistinct(), UnionMgr.convert(entsTemp));
-			return unionEnt;
+			return genrap.odl.intf.types.erschema.UnionEnt.create(result.getEntName(), result.getDistinct(), UnionMgr.convert(entsTemp));
 		}
 		
 		private static genrap.ui.appLogic.mgrs.types.UnionRelatedEntsTemp setRelatedCols(genrap.ui.appLogic.mgrs.types.UnionColumnsResult columns, genrap.ui.appLogic.mgrs.types.UnionRelatedEntsTemp unionEnts) {
@@ -362,8 +356,7 @@ namespace genrap.ui.appLogic.mgrs {
 				genrap.odl.intf.types.erschema.FieldAttrType fieldGeneralUface = genrap.odl.intf.types.erschema.FieldAttrType.create(column.getColType(), false);
 				attrs = attrs.put(column.getColName(), fieldGeneralUface);
 			}
-			genrap.odl.intf.types.erschema.Entity entity = genrap.odl.intf.types.erschema.Entity.create(attrs, false);
-			return entity;
+			return genrap.odl.intf.types.erschema.Entity.create(attrs, false);
 		}
 		
 		private genrap.odl.intf.types.erschema.ODDLSchema rebuildODDLSchema(genrap.odl.intf.types.erschema.SQLMapping sqlMapping, string name, genrap.odl.intf.types.erschema.Entity entity, genrap.odl.intf.types.erschema.EntitySQLMapping mapping, bool isAdd) {
@@ -388,8 +381,7 @@ namespace genrap.ui.appLogic.mgrs {
 			mappings = mappings.put(name, mapping);
 			sqlMapping = sqlMapping.setEntities(mappings);
 
-			genrap.odl.intf.types.erschema.ODDLSchema oddl = genrap.odl.intf.types.erschema.ODDLSchema.create(er, genrap.odl.intf.types.erschema.Mapping.createSql(sqlMapping));
-			return oddl;
+			return genrap.odl.intf.types.erschema.ODDLSchema.create(er, genrap.odl.intf.types.erschema.Mapping.createSql(sqlMapping));
 		}
 		
 		private void addToUfn(genrap.odl.intf.types.erschema.UnionEnt unionEnt, genrap.ui.appLogic.mgrs.types.UnionResult result, bool isAdd) {

@@ -203,8 +203,7 @@ namespace genrap.ui.appLogic.mgrs
 			SQLMapping sm = getSqlMapping(mapping);
 			sm = changeSqlMapping(sm, qName, mEntDef, qFunc);
 			
-			ODDLSchema s = ODDLSchema.create(er, Mapping.createSql(sm));
-			return s;
+			return ODDLSchema.create(er, Mapping.createSql(sm));
 		}
 		
 		private static SQLMapping changeSqlMapping(SQLMapping sqlMapping, string queryName, EntitySQLMapping entSQLMapping, 
@@ -224,8 +223,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 			sqlMapping = sqlMapping.setFunctions(fm);
 			
-			SQLMapping ret = sqlMapping;
-			return ret;
+			return sqlMapping;
 		}
 		
 		/// <summary>
@@ -254,8 +252,7 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private ODDLSchema getOddlSchema() {
 			DocumentOption store = (DocumentOption)docM.get();
-			ODDLSchema schema = store.getStore().getOddlValue().getSchema().getSchema();
-			return schema;
+			return store.getStore().getOddlValue().getSchema().getSchema();
 		}
 		
 		private RSQueryArgs tryCorrectEntityArgs(ODDLSchema oddl) {
@@ -280,8 +277,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// </summary>
 		private static ocean.models.Model getStoreModel(Model docM) {
 			ocean.models.Filter filter = new StateFilter();
-			ocean.models.Model ret = new ocean.models.FilterModel(docM, filter);
-			return ret;
+			return new ocean.models.FilterModel(docM, filter);
 		}
 		
 		public virtual void remove(StringArray queriesToRemove) {
@@ -320,13 +316,11 @@ namespace genrap.ui.appLogic.mgrs
 		}
 
 		private UFSchema getUFSchema() {
-			UFSchema s = ((ExtLogic)logicM.get()).getUfs();
-			return s;
+			return ((ExtLogic)logicM.get()).getUfs();
 		}
 
 		private UFNames getUFNames() {
-			UFNames n = UFNHelpers.getEnhancedUFNames(getUFSchema());
-			return n;
+			return UFNHelpers.getEnhancedUFNames(getUFSchema());
 		}
 
 		private MetadataInfo tryGetQueryInfo(string entityName) {
@@ -383,8 +377,7 @@ namespace genrap.ui.appLogic.mgrs
 		}
 		
 		private static FunctionParam toParam(SPResultCol col) {
-			FunctionParam p = FunctionParam.create(col.getName(), col.getType().getType(), Mode.createIn());
-			return p;
+			return FunctionParam.create(col.getName(), col.getType().getType(), Mode.createIn());
 		}
 		
 		private SPResultColArray getCols(Entity entityDef, EntitySQLMapping esm) {
@@ -474,8 +467,7 @@ namespace genrap.ui.appLogic.mgrs
 			fs = fs.remove(entityName);
 			er = er.setFunctions(fs);
 			
-			ODDLSchema s = ODDLSchema.create(er, Mapping.createSql(sm));
-			return s;
+			return ODDLSchema.create(er, Mapping.createSql(sm));
 		}
 		
 		private static RSQueryParams extractRSQueryParams(RSEntityParams @params) {

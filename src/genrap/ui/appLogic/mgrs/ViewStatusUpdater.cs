@@ -39,20 +39,17 @@ namespace genrap.ui.appLogic.mgrs
 			// Listens through a CachedModel with an equality comparator, so a new value equal to
 			// the old one does not redraw the status bar.
 			ocean.models.Model cm = new ocean.models.CachedModel(parentModel, ocean.common.Comparators.getEqualsComparator());
-			ocean.common.Disposable disposer = cm.addListener(proc);
-			return disposer;
+			return cm.addListener(proc);
 		}
 		
 		private ocean.common.Proc doPagesChangedProc()
 		{
-			ocean.common.Proc p = new ViewStatusUpdaterAnonymousProc1(this);
-			return p;
+			return new ViewStatusUpdaterAnonymousProc1(this);
 		}
 		
 		private ocean.common.Proc doServerStateChangedProc()
 		{
-			ocean.common.Proc p = new ViewStatusUpdaterAnonymousProc2(this);
-			return p;
+			return new ViewStatusUpdaterAnonymousProc2(this);
 		}
 		
 		private void  setPageInfo(int pageNo, int pagesCount)
@@ -83,13 +80,11 @@ namespace genrap.ui.appLogic.mgrs
 		virtual public System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			System.Object clone = base.MemberwiseClone();
-			return clone;
+			return base.MemberwiseClone();
 		}
 		public override System.String ToString()
 		{
-			System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return text;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 		
 		public class ViewStatusUpdaterAnonymousProc1 : ocean.common.Proc
@@ -111,13 +106,11 @@ namespace genrap.ui.appLogic.mgrs
 			virtual public System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				System.Object clone = base.MemberwiseClone();
-				return clone;
+				return base.MemberwiseClone();
 			}
 			public override System.String ToString()
 			{
-				System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-				return text;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 		
@@ -137,13 +130,11 @@ namespace genrap.ui.appLogic.mgrs
 			virtual public System.Object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				System.Object clone = base.MemberwiseClone();
-				return clone;
+				return base.MemberwiseClone();
 			}
 			public override System.String ToString()
 			{
-				System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-				return text;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -80,8 +80,7 @@ namespace genrap.ui.appLogic.mgrs
 			ViewportMgr self = this;
 			
 			ocean.common.ArgProc pageSetter = new AnonymousClassArgProc(this);
-			genrap.ui.framework.CompHandle result = self.createPageControl(pageSetter, self.getPageNoModel(), ft);
-			return result;
+			return self.createPageControl(pageSetter, self.getPageNoModel(), ft);
 		}
 		
 		/// <summary>
@@ -91,8 +90,7 @@ namespace genrap.ui.appLogic.mgrs
 		public ocean.models.Model getPageNoModel()
 		{
 			ocean.models.Filter f = new AnonymousClassFilter3(this);
-			ocean.models.Model result = new ocean.models.FilterModel(pageCountM, f);
-			return result;
+			return new ocean.models.FilterModel(pageCountM, f);
 		}
 		
 		/// <summary>
@@ -101,8 +99,7 @@ namespace genrap.ui.appLogic.mgrs
 		public ocean.models.Model getPagesCountModel()
 		{
 			ocean.models.Filter f = new AnonymousClassFilter4(this);
-			ocean.models.Model result = new ocean.models.FilterModel(pageCountM, f);
-			return result;
+			return new ocean.models.FilterModel(pageCountM, f);
 		}
 		
 		/// <summary>
@@ -114,8 +111,7 @@ namespace genrap.ui.appLogic.mgrs
 			genrap.ui.compLib.@base.ListFilter convert = new AnonymousClassListFilter(this);
 			genrap.ui.compLib.@base.ListAction listAction = new genrap.ui.compLib.@base.ListAction(pageSetter, enabled, selectedM, pagesModel, convert);
 			
-			genrap.ui.framework.CompHandle result = cFactory.createComboBox(listAction, ft, PAGES_LIST_WIDTH);
-			return result;
+			return cFactory.createComboBox(listAction, ft, PAGES_LIST_WIDTH);
 		}
 		
 		public virtual genrap.ui.framework.CompHandle createZoomControl(ocean.common.Proc ft)
@@ -125,8 +121,7 @@ namespace genrap.ui.appLogic.mgrs
 			ocean.common.ArgProc zoomSetter = new AnonymousClassArgProc2(this);
 				
 			ocean.models.Filter f = new AnonymousClassFilter5(this);
-			genrap.ui.framework.CompHandle result = self.createZoomControl(zoomSetter, new ocean.models.CachedModel(new ocean.models.FilterModel(viewportM, f), ocean.common.Comparators.getEqualsComparator()), ft);
-			return result;
+			return self.createZoomControl(zoomSetter, new ocean.models.CachedModel(new ocean.models.FilterModel(viewportM, f), ocean.common.Comparators.getEqualsComparator()), ft);
 		}
 		
 		/// <summary>
@@ -188,8 +183,7 @@ namespace genrap.ui.appLogic.mgrs
 			genrap.ui.compLib.@base.ListAction listAction = new genrap.ui.compLib.@base.ListAction(zoomSet, enabled, convSelectedM.getModel(), valueM.getModel(), convert);
 			
 			genrap.ui.framework.CompHandle combo = cFactory.createComboBox(listAction, ft);
-			genrap.ui.framework.CompHandle result = genrap.ui.appLogic.helpers.CompHandleHelper.createHandleWithDisposer(combo, multiDispo);
-			return result;
+			return genrap.ui.appLogic.helpers.CompHandleHelper.createHandleWithDisposer(combo, multiDispo);
 		}
 		
 		/// <summary>
@@ -204,8 +198,7 @@ namespace genrap.ui.appLogic.mgrs
 			string pageWidthZvS = (string) dictionary.get(OtherlabelDictLabelKeys.getPageWidthZoom()).get();
 			string allPageZvS = (string) dictionary.get(OtherlabelDictLabelKeys.getAllPageZoom()).get();
 			
-			object result = genrap.logic.intf.appliers.ZoomComboElement.create(zoom, self.convertZoom(zoom, pageWidthZvS, allPageZvS));
-			return result;
+			return genrap.logic.intf.appliers.ZoomComboElement.create(zoom, self.convertZoom(zoom, pageWidthZvS, allPageZvS));
 		}
 		
 		/// <summary>
@@ -230,14 +223,12 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private ocean.common.Proc doPrevPageProc()
 		{
-			ocean.common.Proc result = new AnonymousClassProc3(this);
-			return result;
+			return new AnonymousClassProc3(this);
 		}
 		
 		private ocean.common.Proc doNextPageProc()
 		{
-			ocean.common.Proc result = new AnonymousClassProc4(this);
-			return result;
+			return new AnonymousClassProc4(this);
 		}
 		
 		private void doPageChanged(int page)
@@ -298,20 +289,17 @@ namespace genrap.ui.appLogic.mgrs
 			
 			str.append(value);
 			
-			string result = str.ToString();
-			return result;
+			return str.ToString();
 		}
 		
 		public virtual ocean.common.Proc doShowSelectPageDialogProc()
 		{
-			ocean.common.Proc result = new AnonymousClassProc5(this);
-			return result;
+			return new AnonymousClassProc5(this);
 		}
 		
 		private ocean.common.Proc doShowSelectZoomDialogProc()
 		{
-			ocean.common.Proc result = new AnonymousClassProc6(this);
-			return result;
+			return new AnonymousClassProc6(this);
 		}
 		
 		/// <summary>
@@ -588,8 +576,7 @@ namespace genrap.ui.appLogic.mgrs
 			layout.add(cFactory.createTextLabel(msgM), genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(0, 1, 0, 1, genrap.ui.appLogic.layouts.LayoutConstsFunc.VERT_ZERO_HORIZ_CONN_INSETS));
 			layout.add(contents, genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(1, 2, 0, 1, genrap.ui.appLogic.layouts.LayoutConstsFunc.VERT_ZERO_HORIZ_ZERO_INSETS));
 			
-			genrap.ui.appLogic.dialogs.MsgBoxResult result = genrap.ui.appLogic.dialogs.CustomMsgBox.show(parentComp, cFactory, titleM, layout.getHandle(), initialFocusTransfer, genrap.ui.appLogic.dialogs.ButtonsConsts.OK_CANCEL, dictionary, false);
-			return result;
+			return genrap.ui.appLogic.dialogs.CustomMsgBox.show(parentComp, cFactory, titleM, layout.getHandle(), initialFocusTransfer, genrap.ui.appLogic.dialogs.ButtonsConsts.OK_CANCEL, dictionary, false);
 		}
 		
 		/// <summary>
@@ -764,8 +751,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				java.lang.Integer value = (java.lang.Integer) o;
 				
-				genrap.ui.compLib.types.ListItem result = genrap.ui.compLib.types.ListItem.create(ViewportMgr.getText(value.intValue() + 1, 5), null, null, null);
-				return result;
+				return genrap.ui.compLib.types.ListItem.create(ViewportMgr.getText(value.intValue() + 1, 5), null, null, null);
 			}
 			public AnonymousClassListFilter(ViewportMgr enclosingInstance)
 			{
@@ -930,8 +916,7 @@ namespace genrap.ui.appLogic.mgrs
 			{
 				genrap.logic.intf.appliers.ZoomComboElement value = (genrap.logic.intf.appliers.ZoomComboElement) o;
 				
-				genrap.ui.compLib.types.ListItem result = genrap.ui.compLib.types.ListItem.create(value.getDisplay(), null, null, null);
-				return result;
+				return genrap.ui.compLib.types.ListItem.create(value.getDisplay(), null, null, null);
 			}
 			public AnonymousClassListFilter2(ViewportMgr enclosingInstance)
 			{

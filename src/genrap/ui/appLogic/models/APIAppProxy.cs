@@ -90,8 +90,7 @@ namespace genrap.ui.appLogic.models
 			// links come from ReportLState.
 			LogicState logicState = LogicState.create(els.getStyle(), els.getBdStyle(), els.getBackgroundStyle(), els.getActionsEnabled(), self.convertContextMenuState(els.getContextMenuState()));
 			ReportLState reportState = els.getReportLState();
-			Logic logic = Logic.create(logicState, els.getAutoscroll(), els.getOptions(), els.getState().getReport(), reportState.getExpr(), reportState.getExprs(), reportState.getSelections(), reportState.getLinks(), reportState.getEntityStack(), reportState.getIsSelection(), reportState.getChartSelection());
-			return logic;
+			return Logic.create(logicState, els.getAutoscroll(), els.getOptions(), els.getState().getReport(), reportState.getExpr(), reportState.getExprs(), reportState.getSelections(), reportState.getLinks(), reportState.getEntityStack(), reportState.getIsSelection(), reportState.getChartSelection());
 		}
 
 		private ContextMenuState convertContextMenuState(ContextMenuInternalState contextMenuState)

@@ -461,8 +461,7 @@ namespace genrap.ui.appLogic.models
         {
             Filter filter = new RSModelFilter();
             Model model = new FilterModel(repositoryModel, filter);
-            Model result = new CachedModel(model, Comparators.getEqualsComparator());
-            return result;
+            return new CachedModel(model, Comparators.getEqualsComparator());
         }
 
         public virtual Model getUfnModel()
@@ -545,8 +544,7 @@ namespace genrap.ui.appLogic.models
                 reportLState.getIsSelection(),
                 reportLState.getChartSelection()
             );
-            Logic b = result;
-            return b;
+            return result;
         }
 
         /// <summary>

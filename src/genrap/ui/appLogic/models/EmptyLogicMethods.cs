@@ -34,8 +34,7 @@ namespace genrap.ui.appLogic.models {
 		/// carries from one call to the next.
 		/// </summary>
 		private static LogicIntf createLogicFunc(FontMS fontMS, ERSchema schema) {
-			genrap.logic.intf.LogicIntf logicFunc = genrap.logic.factory.LogicFactory.createFunc(fontMS, schema);
-			return logicFunc;
+			return genrap.logic.factory.LogicFactory.createFunc(fontMS, schema);
 		}
 		
 		/// <summary>
@@ -43,8 +42,7 @@ namespace genrap.ui.appLogic.models {
 		/// and entities without primary keys are not passed to the engine.
 		/// </summary>
 		private LogicIntf createLogicFunc() {
-			genrap.logic.intf.LogicIntf logicFunc = createLogicFunc(this.fontMS, this.schema);
-			return logicFunc;
+			return createLogicFunc(this.fontMS, this.schema);
 		}
 
 		/// <summary>
@@ -434,8 +432,7 @@ namespace genrap.ui.appLogic.models {
 
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override string ToString() {
-			string _this_cp = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-			return _this_cp;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
 		}
 
 		/// <summary>

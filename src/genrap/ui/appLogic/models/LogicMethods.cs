@@ -34,20 +34,17 @@ namespace genrap.ui.appLogic.models {
         /// "try" prefix.
         /// </summary>
         public virtual genrap.logic.intf.PrintIntf tryCreatePrintIntf() {
-            genrap.logic.intf.PrintIntf printIntf = genrap.logic.factory.LogicFactory.createPrintFunc(this.fontMS);
-            return printIntf;
+            return genrap.logic.factory.LogicFactory.createPrintFunc(this.fontMS);
         }
         /// <summary>
         /// Every public query goes through here, so each call builds a new logic object from the
         /// shared font metrics and schema.
         /// </summary>
         private static genrap.logic.intf.LogicIntf createLogicFunc(genrap.logic.intf.FontMS fontMS, genrap.odl.intf.types.erschema.ERSchema schema) {
-            genrap.logic.intf.LogicIntf logicIntf = genrap.logic.factory.LogicFactory.createFunc(fontMS, schema);
-            return logicIntf;
+            return genrap.logic.factory.LogicFactory.createFunc(fontMS, schema);
         }
         private genrap.logic.intf.LogicIntf createLogicFunc() {
-            genrap.logic.intf.LogicIntf logicIntf = createLogicFunc(this.fontMS, this.schema);
-            return logicIntf;
+            return createLogicFunc(this.fontMS, this.schema);
         }
         /// <summary>
         /// Builds the logic object over the schema cropped to the user-facing names rather than the
@@ -56,8 +53,7 @@ namespace genrap.ui.appLogic.models {
         private genrap.logic.intf.LogicIntf createLogicFuncCroppedToUF() {
             LogicMethods self = this;
             genrap.odl.intf.types.erschema.ERSchema croppedSchema = self.cropSchemaToUF(this.schema);
-            genrap.logic.intf.LogicIntf logicIntf = createLogicFunc(this.fontMS, croppedSchema);
-            return logicIntf;
+            return createLogicFunc(this.fontMS, croppedSchema);
         }
         /// <summary>
         /// Crops entities using both the entity and the per-entity attribute dictionaries, then
@@ -75,16 +71,14 @@ namespace genrap.ui.appLogic.models {
             entityDefs = genrap.ui.appLogic.helpers.EntityHelper.cropEnts(entityDefs, entDict, attrDict);
             relationshipDefs = genrap.ui.appLogic.helpers.EntityHelper.cropRels(relationshipDefs, relDict);
             functionDefs = genrap.ui.appLogic.helpers.EntityHelper.cropFuncs(functionDefs, funDict);
-            genrap.odl.intf.types.erschema.ERSchema croppedSchema = ers.setEntities(entityDefs).setRels(relationshipDefs).setFunctions(functionDefs);
-            return croppedSchema;
+            return ers.setEntities(entityDefs).setRels(relationshipDefs).setFunctions(functionDefs);
         }
         /// <summary>
         /// Rebuilt on every call from the full schema, the user-defined relationships and entsWPK.
         /// Even when remapping uses the cropped schema, this user schema is based on the full one.
         /// </summary>
         private genrap.odl.intf.types.erschema.UserdefERSchema getUschema() {
-            genrap.odl.intf.types.erschema.UserdefERSchema uschema = genrap.odl.intf.types.erschema.UserdefERSchema.create(this.schema, LogicMethods.toUserDefRels(this.ufSchema.getUserDefRels()), this.entsWPK);
-            return uschema;
+            return genrap.odl.intf.types.erschema.UserdefERSchema.create(this.schema, LogicMethods.toUserDefRels(this.ufSchema.getUserDefRels()), this.entsWPK);
         }
         /// <summary>
         /// Keeps the order of userDefRels. An empty array yields UserDefRels.EMPTY. add returns a
@@ -97,8 +91,7 @@ namespace genrap.ui.appLogic.models {
             for (i = 0; i < userDefRels.size(); i++) {
                 rels = rels.add(userDefRels.get(i).getRel());
             }
-            genrap.odl.intf.types.erschema.UserDefRels result = rels;
-            return result;
+            return rels;
         }
         public virtual genrap.logic.intf.types.BorderModify tryGetBorderStyle() {
             LogicMethods self = this;
@@ -604,8 +597,7 @@ namespace genrap.ui.appLogic.models {
         /// </summary>
         public virtual genrap.reportschema.document.ChartDesc tryCreateChartDescFromGrid() {
             LogicMethods self = this;
-            genrap.reportschema.document.ChartDesc chartDesc = self.createLogicFunc().createChartDescFromGrid(this.els, this.schema, genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(this.ufSchema));
-            return chartDesc;
+            return self.createLogicFunc().createChartDescFromGrid(this.els, this.schema, genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(this.ufSchema));
         }
         public virtual genrap.odl.intf.types.expr.ValueExpr tryRemapExpr(genrap.odl.intf.types.expr.ValueExpr expr, genrap.odl.intf.types.expr.EntityRef entityRef, genrap.odl.intf.types.expr.EnvRef envRef, genrap.odl.intf.types.expr.LinkPath path, genrap.odl.intf.types.query.ExtendedEnv env) {
             LogicMethods self = this;
@@ -752,8 +744,7 @@ namespace genrap.ui.appLogic.models {
         /// </summary>
         public virtual genrap.odl.intf.types.query.ExtendedEnv tryGetDropExprEnv(genrap.logic.intf.types.Loc loc, genrap.reportschema.clipboard.RSClipboard clipboard) {
             LogicMethods self = this;
-            genrap.odl.intf.types.query.ExtendedEnv env = self.createLogicFunc().tryGetDropExprEnv(this.els, loc, clipboard);
-            return env;
+            return self.createLogicFunc().tryGetDropExprEnv(this.els, loc, clipboard);
         }
         public virtual genrap.logic.intf.types.ExprCorrectOption checkExprCorrect(string expr, genrap.odl.intf.types.query.ExtendedEnv env, genrap.odl.intf.types.query.ExtendedEnv folioEnv) {
             LogicMethods self = this;
@@ -776,8 +767,7 @@ namespace genrap.ui.appLogic.models {
         /// </summary>
         public virtual genrap.odl.intf.types.expr.ValueExpr inline(genrap.odl.intf.types.expr.ValueExpr vExpr, genrap.odl.intf.types.query.ExtendedEnv env, genrap.odl.intf.types.erschema.ERSchema schema) {
             LogicMethods self = this;
-            genrap.odl.intf.types.expr.ValueExpr inlined = self.createLogicFunc().inline(vExpr, env, schema);
-            return inlined;
+            return self.createLogicFunc().inline(vExpr, env, schema);
         }
         public virtual genrap.reportschema.document.BarcodeDesc tryGetBarcodeDesc() {
             LogicMethods self = this;
@@ -818,8 +808,7 @@ namespace genrap.ui.appLogic.models {
         /// </summary>
         public virtual genrap.logic.intf.types.SplitInfo tryGetSplitInfo() {
             LogicMethods self = this;
-            genrap.logic.intf.types.SplitInfo splitInfo = LogicMethods.tryConvert(self.createLogicFunc().canSplitCell(this.els));
-            return splitInfo;
+            return LogicMethods.tryConvert(self.createLogicFunc().canSplitCell(this.els));
         }
         /// <summary>
         /// No maps to null, Yes maps to its SplitInfo. Any other state throws the value returned by
@@ -1010,16 +999,14 @@ namespace genrap.ui.appLogic.models {
         public virtual object MemberwiseClone() {
             // Runs before the copy is made, so if it throws, no clone is produced.
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object theClone = base.MemberwiseClone();
-            return theClone;
+            return base.MemberwiseClone();
         }
         /// <summary>
         /// The text comes from ObjectImpl.jloToString, not from any field of this class.
         /// </summary>
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return result;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

@@ -48,8 +48,7 @@ namespace genrap.ui.appLogic.outline
 		
 		private genrap.ui.framework.types.ImageOption getImageOp(genrap.ui.framework.types.Image image)
 		{
-			genrap.ui.framework.types.ImageOption imageOp = ImageHelper.getImage(image);
-			return imageOp;
+			return ImageHelper.getImage(image);
 		}
 		
 		public virtual genrap.ui.compLib.@base.SingleTreeMM getTreeMM()
@@ -83,8 +82,7 @@ namespace genrap.ui.appLogic.outline
 		//Used by: a)Constructor.
 		private ocean.models.Model createTreeM(ocean.models.Model ufsCompM)
 		{
-			ocean.models.Model retVal = getTreeModel(ufsCompM);
-			return retVal;
+			return getTreeModel(ufsCompM);
 		}
 		
 		public virtual ocean.models.Model getTreeModel()

@@ -608,16 +608,14 @@ namespace genrap.ui.appLogic.resources{
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public new virtual Object MemberwiseClone(){
 			ObjectImpl.clone((Object)this);
-			Object jLOclone = base.MemberwiseClone();
-			return jLOclone;
+			return base.MemberwiseClone();
 		}
 		/// <summary>
 		/// Returns the Java-side object string form.
 		/// </summary>
 		[JavaFlags(4227073)]
 		public override String ToString(){
-			String stringValue = ObjectImpl.jloToString((Object)this);
-			return stringValue;
+			return ObjectImpl.jloToString((Object)this);
 		}
 		/// <summary>
 		/// Needed only for callers that create an instance; all real work is in the static method.

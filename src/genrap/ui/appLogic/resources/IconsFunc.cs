@@ -213,8 +213,7 @@ namespace genrap.ui.appLogic.resources{
 		static public Image convert(IconType type){
 			// Only the name string links an icon kind to its image file. Renaming a resource means
 			// changing the string in IconTypeConverterFunc as well.
-			Image imageFromName = Image.create(IconTypeConverterFunc.convertToString(type));
-			return imageFromName;
+			return Image.create(IconTypeConverterFunc.convertToString(type));
 		}
 		/// <summary>
 		/// The Java-style clone hook. It first calls ObjectImpl.clone, then does a shallow
@@ -224,16 +223,14 @@ namespace genrap.ui.appLogic.resources{
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public new virtual Object MemberwiseClone(){
 			ObjectImpl.clone((Object)this);
-			Object jLOclone = base.MemberwiseClone();
-			return jLOclone;
+			return base.MemberwiseClone();
 		}
 		/// <summary>
 		/// Delegates to the Java-side object string form, not the .NET default type name.
 		/// </summary>
 		[JavaFlags(4227073)]
 		public override String ToString(){
-			String stringValue = ObjectImpl.jloToString((Object)this);
-			return stringValue;
+			return ObjectImpl.jloToString((Object)this);
 		}
 		/// <summary>
 		/// The class has only static behaviour that matters, but the public constructor stays so

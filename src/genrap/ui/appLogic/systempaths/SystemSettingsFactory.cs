@@ -16,8 +16,7 @@ namespace genrap.ui.appLogic.systempaths
         public static SystemSettingsRetrieverIntf create()
         {
             var retriever = new SystemSettingsRetriever();
-            SystemSettingsRetrieverIntf ret = new SystemSettingsRetrieverAdapter(retriever);
-            return ret;
+            return new SystemSettingsRetrieverAdapter(retriever);
         }
 
         /// <summary>
@@ -34,8 +33,7 @@ namespace genrap.ui.appLogic.systempaths
 
             public virtual string getUserDataDir()
             {
-                var retus = retriever.getUserDataDir();
-                return retus;
+                return retriever.getUserDataDir();
             }
 
             /// <summary>
@@ -44,68 +42,57 @@ namespace genrap.ui.appLogic.systempaths
             /// </summary>
             public virtual string tryGetSystemFontsDir()
             {
-                var retus = retriever.tryGetSystemFontsDir();
-                return retus;
+                return retriever.tryGetSystemFontsDir();
             }
 
             public virtual string getNumberSeparatorSymbol()
             {
-                var retus = retriever.getNumberSeparatorSymbol();
-                return retus;
+                return retriever.getNumberSeparatorSymbol();
             }
 
             public virtual int getNumberDigitsAfterPoint()
             {
-                var retus = retriever.getNumberDigitsAfterPoint();
-                return retus;
+                return retriever.getNumberDigitsAfterPoint();
             }
 
             public virtual int getNumberDigitsInGroup()
             {
-                var retus = retriever.getNumberDigitsInGroup();
-                return retus;
+                return retriever.getNumberDigitsInGroup();
             }
 
             public virtual string getCurrencySeparatorSymbol()
             {
-                var retus = retriever.getCurrencySeparatorSymbol();
-                return retus;
+                return retriever.getCurrencySeparatorSymbol();
             }
 
             public virtual int getCurrencyDigitsAfterPoint()
             {
-                var retus = retriever.getCurrencyDigitsAfterPoint();
-                return retus;
+                return retriever.getCurrencyDigitsAfterPoint();
             }
 
             public virtual int getCurrencyDigitsInGroup()
             {
-                var retus = retriever.getCurrencyDigitsInGroup();
-                return retus;
+                return retriever.getCurrencyDigitsInGroup();
             }
 
             public virtual string getCurrencySymbol()
             {
-                var retus = retriever.getCurrencySymbol();
-                return retus;
+                return retriever.getCurrencySymbol();
             }
 
             public virtual string getPercentSeparatorSymbol()
             {
-                var retus = retriever.getPercentSeparatorSymbol();
-                return retus;
+                return retriever.getPercentSeparatorSymbol();
             }
 
             public virtual int getPercentDigitsAfterPoint()
             {
-                var retus = retriever.getPercentDigitsAfterPoint();
-                return retus;
+                return retriever.getPercentDigitsAfterPoint();
             }
 
             public virtual int getPercentDigitsInGroup()
             {
-                var retus = retriever.getPercentDigitsInGroup();
-                return retus;
+                return retriever.getPercentDigitsInGroup();
             }
 
             /// <summary>
@@ -114,20 +101,17 @@ namespace genrap.ui.appLogic.systempaths
             /// </summary>
             public virtual string getNumberGroupSeparatorSymbol()
             {
-                var retus = retriever.getNumberGroupSeparatorSymbol();
-                return retus;
+                return retriever.getNumberGroupSeparatorSymbol();
             }
 
             public virtual string getCurrencyGroupSeparatorSymbol()
             {
-                var retus = retriever.getCurrencyGroupSeparatorSymbol();
-                return retus;
+                return retriever.getCurrencyGroupSeparatorSymbol();
             }
 
             public virtual string getPercentGroupSeparatorSymbol()
             {
-                var retus = retriever.getPercentGroupSeparatorSymbol();
-                return retus;
+                return retriever.getPercentGroupSeparatorSymbol();
             }
 
             public SystemSettingsRetrieverAdapter(SystemSettingsRetriever retriever)

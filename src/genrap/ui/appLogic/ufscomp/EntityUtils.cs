@@ -34,8 +34,7 @@ namespace genrap.ui.appLogic.ufscomp
         /// </summary>
         public static EntityUtils create(ERSchema erSchema, UFNames ufn, ODDLIndex oddlIndex, PrivilegeGroup privilegeGroupOrNull, bool cropToUFN, Model ufsConfM)
         {
-            var ret = new EntityUtils(erSchema, ufn, oddlIndex, privilegeGroupOrNull, cropToUFN, ufsConfM);
-            return ret;
+            return new EntityUtils(erSchema, ufn, oddlIndex, privilegeGroupOrNull, cropToUFN, ufsConfM);
         }
 
         private EntityUtils(ERSchema erSchema, UFNames ufn, ODDLIndex oddlIndex, PrivilegeGroup privilegeGroupOrNull, bool cropToUFN, Model ufsConfM)
@@ -49,8 +48,7 @@ namespace genrap.ui.appLogic.ufscomp
 
         private static string getAttrUFName(UFNames ufn, EntityRef entity, AttrRef @ref)
         {
-            var attrUFNameOpt = UFNFactory.create().getAttrUFName(ufn, entity, @ref);
-            return attrUFNameOpt;
+            return UFNFactory.create().getAttrUFName(ufn, entity, @ref);
         }
 
         /// <summary>
@@ -71,8 +69,7 @@ namespace genrap.ui.appLogic.ufscomp
                 array = array.add(attrOrExpr);
             }
 
-            EntityAttrOrExprArray exprs = array;
-            return exprs;
+            return array;
         }
 
         /// <summary>
@@ -91,28 +88,24 @@ namespace genrap.ui.appLogic.ufscomp
                 array1 = array1.add(attrOrExpr);
             }
 
-            EntityAttrOrExprArray exprs = array.concat(array1);
-            return exprs;
+            return array.concat(array1);
         }
 
         public static Image getIconForAttr(UFNames ufNames, EntityRef ent, AttrRef attr)
         {
             // A non-null user-facing name selects the "with name" variant of the icon. The same
             // rule applies to functions and entities below.
-            Image image = UFNFactory.create().tryGetAttrUFName(ufNames, ent, attr) != null ? IconsFunc.COLUMN_WITH_UFNAME : IconsFunc.COLUMN;
-            return image;
+            return UFNFactory.create().tryGetAttrUFName(ufNames, ent, attr) != null ? IconsFunc.COLUMN_WITH_UFNAME : IconsFunc.COLUMN;
         }
 
         public static Image getIconForFun(UFNames ufNames, FunctionRef funRef)
         {
-            Image image = UFNFactory.create().tryGetFunUFName(ufNames, funRef) != null ? IconsFunc.FUNCTION_GRID_WITH_UFNAME : IconsFunc.FUNCTION_GRID;
-            return image;
+            return UFNFactory.create().tryGetFunUFName(ufNames, funRef) != null ? IconsFunc.FUNCTION_GRID_WITH_UFNAME : IconsFunc.FUNCTION_GRID;
         }
 
         public static Image getIconForEntity(UFNames ufNames, EntityRef @ref)
         {
-            Image image = UFNFactory.create().tryGetEntityUFName(ufNames, @ref) != null ? IconsFunc.GRID_WITH_UFNAME : IconsFunc.GRID;
-            return image;
+            return UFNFactory.create().tryGetEntityUFName(ufNames, @ref) != null ? IconsFunc.GRID_WITH_UFNAME : IconsFunc.GRID;
         }
 
         /// <summary>
@@ -170,8 +163,7 @@ namespace genrap.ui.appLogic.ufscomp
         /// </summary>
         private static Image getIconForUserDefRel(bool fromOneOne, bool toOneOne)
         {
-            Image image = fromOneOne && toOneOne ? IconsFunc.ADDED_RELATED_GRID_ONE_ONE : IconsFunc.ADDED_RELATED_GRID_ONE_MANY;
-            return image;
+            return fromOneOne && toOneOne ? IconsFunc.ADDED_RELATED_GRID_ONE_ONE : IconsFunc.ADDED_RELATED_GRID_ONE_MANY;
         }
 
         private static Image getIconForRelatedGrid(bool hasUFName, bool fromOneOne, bool toOneOne)
@@ -218,14 +210,12 @@ namespace genrap.ui.appLogic.ufscomp
                 array = addAttrs(array, entityND, ufn, entity);
             }
 
-            EntityAttrOrExprArray attrs = array;
-            return attrs;
+            return array;
         }
 
         public virtual EntityAttrOrExprArray getAttrOrExprArray(MelvoRoIntfFunc melvoRoIntf, EntityRef entity)
         {
-            EntityAttrOrExprArray attrOrExprArray = EntityUtils.getAttrOrExprArray(entity, erSchema, ufn, oddlIndex, privilegeGroupOrNull, cropToUFN, melvoRoIntf);
-            return attrOrExprArray;
+            return EntityUtils.getAttrOrExprArray(entity, erSchema, ufn, oddlIndex, privilegeGroupOrNull, cropToUFN, melvoRoIntf);
         }
 
         /// <summary>
@@ -243,8 +233,7 @@ namespace genrap.ui.appLogic.ufscomp
                 array1 = array1.add(getEntityRel(relRef, relationship, ufLinkNd.getForward(), null));
             }
 
-            EntityRelArray links1 = array.concat(array1);
-            return links1;
+            return array.concat(array1);
         }
 
         /// <summary>
@@ -288,8 +277,7 @@ namespace genrap.ui.appLogic.ufscomp
 
         public virtual EntityRelArray getEntityRelArray(MelvoRoIntfFunc melvoRoIntf, EntityRef entity)
         {
-            EntityRelArray entityRelArray = EntityUtils.getEntityRelArray(entity, erSchema, ufn, oddlIndex, privilegeGroupOrNull, cropToUFN, melvoRoIntf);
-            return entityRelArray;
+            return EntityUtils.getEntityRelArray(entity, erSchema, ufn, oddlIndex, privilegeGroupOrNull, cropToUFN, melvoRoIntf);
         }
 
         /// <summary>
@@ -315,28 +303,24 @@ namespace genrap.ui.appLogic.ufscomp
         {
             RelLink link = RelLink.create(rel, isForward, udRelOrNull);
             // The target entity follows the same direction rule as the quantity in getEntityRel.
-            ToEntityRel ret = ToEntityRel.create(link, !isForward ? relat.getEntFrom() : relat.getEntTo());
-            return ret;
+            return ToEntityRel.create(link, !isForward ? relat.getEntFrom() : relat.getEntTo());
         }
 
         public virtual AttrRefArray getSafeFolderChildren(MelvoRoIntfFunc melvoRoIntf, UFFolder folder)
         {
-            AttrRefArray safeChildren = melvoRoIntf.getSafeFolderChildren(folder, ufn, privilegeGroupOrNull, cropToUFN);
-            return safeChildren;
+            return melvoRoIntf.getSafeFolderChildren(folder, ufn, privilegeGroupOrNull, cropToUFN);
         }
 
         public virtual UFFolderArray getSafeFolders(MelvoRoIntfFunc melvoRoIntf)
         {
-            UFFolderArray safeFolders = melvoRoIntf.getSafeFolders(privilegeGroupOrNull, cropToUFN, ufn);
-            return safeFolders;
+            return melvoRoIntf.getSafeFolders(privilegeGroupOrNull, cropToUFN, ufn);
         }
 
         public static Image getIconForUserQuery(UFNames ufNames, EntityRef @ref)
         {
             // The comparison is the reverse of the other icon helpers. A null name gives the plain
             // ADDED_GRID icon.
-            Image image = UFNFactory.create().tryGetEntityUFName(ufNames, @ref) == null ? IconsFunc.ADDED_GRID : IconsFunc.ADDED_GRID_WITH_UF_NAME;
-            return image;
+            return UFNFactory.create().tryGetEntityUFName(ufNames, @ref) == null ? IconsFunc.ADDED_GRID : IconsFunc.ADDED_GRID_WITH_UF_NAME;
         }
     }
 }

@@ -517,14 +517,12 @@ public class InputsComparator : EqualsComparator {
         NewRadioButtonGroup.RadioButton[] buttons = new NewRadioButtonGroup.RadioButton[size];
         buttons[0] = new NewRadioButtonGroup.RadioButton(ElemNameKind.createDefault(), dictionary.get(LabelDictLabelKeys.getDefaultUfname()), enabled, defaultSub);
         buttons[1] = new NewRadioButtonGroup.RadioButton(ElemNameKind.createCustom(), dictionary.get(LabelDictLabelKeys.getCustomUfname()), enabled, customSub);
-        NewRadioButtonGroup.RadioButton[] different = buttons;
-        return different;
+        return buttons;
     }
     
     private StringValidator getInputValidator() {
         Validator    val  = new NewUFNameDialog.NameValidator(this);
-        StringValidator different = ValidatorHelper.getStringValidator(val, dictionary.get(OtherlabelDictLabelKeys.getUfnameObject()), dictionary);
-        return different;
+        return ValidatorHelper.getStringValidator(val, dictionary.get(OtherlabelDictLabelKeys.getUfnameObject()), dictionary);
     }
     
     /// <summary>

@@ -83,15 +83,13 @@ namespace genrap.ui.appLogic.ufscomp
       {
         genrap.odl.intf.types.expr.EntityRef ent = expr.getEntity();
         string text = prettyPrint(expr.getExpr(), ent);
-        string res = text;
-        return res;
+        return text;
       }
 
       private string getEntityName(genrap.ufn.intf.types.UFPotExpr expr)
       {
         genrap.odl.intf.types.expr.EntityRef ent = expr.getEntity();
-        string res = genrap.ufn.helpers.UFNHelpers.getEntityUFName(this.ufn, ent.getEntityName());
-        return res;
+        return genrap.ufn.helpers.UFNHelpers.getEntityUFName(this.ufn, ent.getEntityName());
       }
 
       private string prettyPrint(
@@ -104,8 +102,7 @@ namespace genrap.ui.appLogic.ufscomp
         string text = exprFunc.tryPrettyPrintExpr(
             exprKind, ExtendedEnv.create(env, ExprDict.EMPTY), ExtendedEnv.create(env, ExprDict.EMPTY), this.ufn);
         // A failed pretty print becomes a visible marker string instead of null.
-        string res = text == null ? "!ERROR!" : text;
-        return res;
+        return text == null ? "!ERROR!" : text;
       }
 
       private string getDefaultName(genrap.ufn.intf.types.UFPotExpr expr, genrap.ufn.intf.types.UFExprs ufExprs)
@@ -113,8 +110,7 @@ namespace genrap.ui.appLogic.ufscomp
         genrap.odl.intf.types.expr.EntityRef entRef = expr.getEntity();
         string candidateName = this.getName(entRef, ufExprs);
         string name_0 = candidateName;
-        string name_1 = name_0;
-        return name_1;
+        return name_0;
       }
 
       /// <summary>
@@ -132,8 +128,7 @@ namespace genrap.ui.appLogic.ufscomp
           i++;
           name = inc + i;
         }
-        string res = name;
-        return res;
+        return name;
       }
 
       /// <summary>
@@ -209,16 +204,14 @@ namespace genrap.ui.appLogic.ufscomp
       {
         string newName = getName();
         genrap.ufn.intf.types.UFPotExpr fromNamed = expr.setName(newName);
-        genrap.ufn.intf.types.UFPotExpr res = fromNamed;
-        return res;
+        return fromNamed;
       }
 
       private string getName()
       {
         // Reads the validated text from the model; the validator has already rejected duplicate
         // names.
-        string name = genrap.ui.appLogic.dialog.InputHelper.getString((genrap.ui.appLogic.dialog.types.StringInput)this.nameSM.getModel().get());
-        return name;
+        return genrap.ui.appLogic.dialog.InputHelper.getString((genrap.ui.appLogic.dialog.types.StringInput)this.nameSM.getModel().get());
       }
 
       private sealed class NameValidator : genrap.ui.appLogic.dialog.Validator

@@ -44,8 +44,7 @@ namespace genrap.ui.appLogic.ufscomp
 
     private ocean.common.Proc getAddUFExprProc()
     {
-      ocean.common.Proc proc = new AddUFExprProc(this);
-      return proc;
+      return new AddUFExprProc(this);
     }
 
     /// <summary>
@@ -156,8 +155,7 @@ namespace genrap.ui.appLogic.ufscomp
       {
         result = genrap.odl.intf.types.datatypes.DataType.createString();
       }
-      genrap.odl.intf.types.datatypes.DataType res = result;
-      return res;
+      return result;
     }
 
     /// <summary>
@@ -218,8 +216,7 @@ namespace genrap.ui.appLogic.ufscomp
           exprs = exprs.put(i, ufPotExpr2);
         }
       }
-      genrap.ufn.intf.types.UFPotExprs res_0 = exprs;
-      return res_0;
+      return exprs;
     }
 
     private genrap.ufn.intf.types.UFPotExpr tryShowDialog(
@@ -229,27 +226,23 @@ namespace genrap.ui.appLogic.ufscomp
         genrap.ufn.intf.types.UFExprs ufExprs,
         bool fullDialog)
     {
-      genrap.ufn.intf.types.UFPotExpr result = UFExprFromReportDialog.tryShowDialog(pc, cf, er, expr, exprTextFunc, ufn, ufExprs, fullDialog, dictionary);
-      return result;
+      return UFExprFromReportDialog.tryShowDialog(pc, cf, er, expr, exprTextFunc, ufn, ufExprs, fullDialog, dictionary);
     }
 
     private genrap.odl.intf.types.erschema.ERSchema getERSchema()
     {
       genrap.logic.intf.appliers.DocumentOption docOpt = (genrap.logic.intf.appliers.DocumentOption)this.docM.get();
-      genrap.odl.intf.types.erschema.ERSchema er = genrap.ui.appLogic.helpers.ODDLHelper.getERSchema(docOpt);
-      return er;
+      return genrap.ui.appLogic.helpers.ODDLHelper.getERSchema(docOpt);
     }
 
     private genrap.ufn.intf.types.UFSchema getUFSchema()
     {
-      genrap.ufn.intf.types.UFSchema ufs = ((genrap.logic.intf.appliers.ExtLogic)this.logicM.get()).getUfs();
-      return ufs;
+      return ((genrap.logic.intf.appliers.ExtLogic)this.logicM.get()).getUfs();
     }
 
     private genrap.ufn.intf.types.UFNames getUFNames()
     {
-      genrap.ufn.intf.types.UFNames ufNames = genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(getUFSchema());
-      return ufNames;
+      return genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(getUFSchema());
     }
 
     /// <summary>

@@ -26,8 +26,7 @@ namespace genrap.ui.appLogic.ufscomp
 			EntityRef parentEnt, string parentName, UFFolderArray folders, string elemNameOrNull, Dictionary dictionary)
 		{
 			UFFolderDialog fd = new UFFolderDialog(pc, cf, parentEnt, parentName, folders, elemNameOrNull, dictionary);
-			FolderDialogResultOption res = fd.show();
-			return res;
+			return fd.show();
 		}
 
 		private String tryGetNewFolderName()
@@ -172,8 +171,7 @@ namespace genrap.ui.appLogic.ufscomp
 
 		private FolderOption getFirstFolder(UFFolderArray folders)
 		{
-			FolderOption fo = FolderOption.createNone();
-			return fo;
+			return FolderOption.createNone();
 		}
 
 		private CompHandle createMainPanel()
@@ -191,8 +189,7 @@ namespace genrap.ui.appLogic.ufscomp
 
 			panel.add(createNewButton(), NewGridLayout.createConstrain(1, 2, 1, 2,
 				NewGridLayout.STRETCH, NewGridLayout.BEGIN));
-			CompHandle res = panel.getHandle();
-			return res;
+			return panel.getHandle();
 		}
 
 		private CompHandle createNewButton()
@@ -286,8 +283,7 @@ namespace genrap.ui.appLogic.ufscomp
 			ocean.models.Model itemsModel = new FilterModel(inputsSM.getModel(), new ItemsFilter(this));
 			ListAction la = new ListAction(listFocusTransfer, CompsHelper.MODEL_TRUE,
 				sizeModel, itemsModel, listFilter);
-			CompHandle res = cf.createNewList(RowGraphicUnit.create(7), CharGraphicUnit.create(30), la, null);
-			return res;
+			return cf.createNewList(RowGraphicUnit.create(7), CharGraphicUnit.create(30), la, null);
 		}
 
 		private object[] sort(object[] vals)

@@ -84,14 +84,12 @@ namespace genrap.ui.appLogic.ufscomp
             this.initialFocusTransfer = textBox.getFocusTransfer();
             CompsHelper.addToPanel(panel, textBox);
             CompsHelper.addToPanel(panel, this.cf.createTextLabel(this.dictionary.get(OtherlabelDictLabelKeys.getUfnamePromptEnd())));
-            var handle = panel.getHandle();
-            return handle;
+            return panel.getHandle();
         }
 
         private Panel createPanel()
         {
-            var panel = FrameworkCreator.createPanelWithInsets(Insets.create(5, 5, 5, 5), new UniLayout(1, 0, 20, 10));
-            return panel;
+            return FrameworkCreator.createPanelWithInsets(Insets.create(5, 5, 5, 5), new UniLayout(1, 0, 20, 10));
         }
 
         private CompHandle createMain()
@@ -99,14 +97,12 @@ namespace genrap.ui.appLogic.ufscomp
             var panel = this.createPanel();
             CompsHelper.addToPanel(panel, this.cf.createTextLabel(this.getPromptBegin()));
             CompsHelper.addToPanel(panel, this.createTextBox());
-            var handle = panel.getHandle();
-            return handle;
+            return panel.getHandle();
         }
 
         private string getNameFwd()
         {
-            var name = StringImpl.trim((string)this.nameSM.getModel().get());
-            return name;
+            return StringImpl.trim((string)this.nameSM.getModel().get());
         }
 
         /// <summary>
@@ -119,8 +115,7 @@ namespace genrap.ui.appLogic.ufscomp
             {
                 name = new StringBuffer().append(StringImpl.substring(name, 0, 12)).append("...").ToString();
             }
-            var result = name;
-            return result;
+            return name;
         }
 
         /// <summary>
@@ -159,8 +154,7 @@ namespace genrap.ui.appLogic.ufscomp
                 }
                 throw Err.errM(elem);
             }
-            var prompt = this.dictionary.get(OtherlabelDictLabelKeys.getUfnamePromptBegin(), new ConstModel(labelKey));
-            return prompt;
+            return this.dictionary.get(OtherlabelDictLabelKeys.getUfnamePromptBegin(), new ConstModel(labelKey));
         }
 
         /// <summary>

@@ -52,8 +52,7 @@ namespace genrap.ui.appLogic.ufscomp
         private ERSchema getERSchema()
         {
             DocumentOption documentOption = (DocumentOption)this.docM.get();
-            ERSchema erSchema = ODDLHelper.getERSchema(documentOption);
-            return erSchema;
+            return ODDLHelper.getERSchema(documentOption);
         }
 
         /// <summary>
@@ -137,8 +136,7 @@ namespace genrap.ui.appLogic.ufscomp
 
         private EntitiesIndex getEntitiesIndex()
         {
-            EntitiesIndex entities = ((DocumentOption)this.docM.get()).getStore().getOddlValue().getIndex().getEntities();
-            return entities;
+            return ((DocumentOption)this.docM.get()).getStore().getOddlValue().getIndex().getEntities();
         }
 
         /// <summary>
@@ -185,14 +183,12 @@ namespace genrap.ui.appLogic.ufscomp
 
         private UFSchema getUFSchema()
         {
-            UFSchema ufs = ((ExtLogic)this.logicM.get()).getUfs();
-            return ufs;
+            return ((ExtLogic)this.logicM.get()).getUfs();
         }
 
         private UFExprs getUFExprs()
         {
-            UFExprs exprs = this.getUFSchema().getExprs();
-            return exprs;
+            return this.getUFSchema().getExprs();
         }
 
         /// <summary>
@@ -413,14 +409,12 @@ namespace genrap.ui.appLogic.ufscomp
 
         private UFNames getUFNames(Model logicM)
         {
-            UFNames enhancedUFNames = UFNHelpers.getEnhancedUFNames(((ExtLogic)logicM.get()).getUfs());
-            return enhancedUFNames;
+            return UFNHelpers.getEnhancedUFNames(((ExtLogic)logicM.get()).getUfs());
         }
 
         private MelvoRoIntfFunc getViewHelper()
         {
-            MelvoRoIntfFunc melvoRoIntfFunc = MelvoRoFactoryFunc.createMelvoRoIntfWithoutPropertiesCheck((UFSCompConfig)this.configM.get());
-            return melvoRoIntfFunc;
+            return MelvoRoFactoryFunc.createMelvoRoIntfWithoutPropertiesCheck((UFSCompConfig)this.configM.get());
         }
 
         /// <summary>

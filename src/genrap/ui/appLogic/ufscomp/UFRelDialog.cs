@@ -101,14 +101,12 @@ namespace genrap.ui.appLogic.ufscomp{
 		private ERSchema getErSchema()
 		{
 			ODDLValue oddlValue = ODDLHelper.getODDLValue((DocumentOption)docM.get());
-			ERSchema erSchema = oddlValue.getSchema().getSchema().getEr();
-			return erSchema;
+			return oddlValue.getSchema().getSchema().getEr();
 		}
 
 		private ocean.common.Proc docChangedProc()
 		{
-			ocean.common.Proc proc = new DocChangedProc(this);
-			return proc;
+			return new DocChangedProc(this);
 		}
 
 		private sealed class DocChangedProc:ocean.common.Proc
@@ -143,8 +141,7 @@ namespace genrap.ui.appLogic.ufscomp{
 
 		private Model getInputsM()
 		{
-			Model filterModel = new FilterModel(stateSM.getModel(),new InputsFilter(this));
-			return filterModel;
+			return new FilterModel(stateSM.getModel(),new InputsFilter(this));
 		}
 
 		private sealed class InputsFilter:Filter
@@ -153,8 +150,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			public object filter (object o)
 			{
 				UFRelDialogState state = (UFRelDialogState)o;
-				UFRelInputs inputs = state.getInputs();
-				return inputs;
+				return state.getInputs();
 			}
 			public InputsFilter(UFRelDialog dialog)
 			{
@@ -171,8 +167,7 @@ namespace genrap.ui.appLogic.ufscomp{
 
 		private Model getEntitiesArrM()
 		{
-			Model filterModel = new FilterModel(stateSM.getModel(),new EntitiesArrFilter(this));
-			return filterModel;
+			return new FilterModel(stateSM.getModel(),new EntitiesArrFilter(this));
 		}
 
 		private sealed class EntitiesArrFilter:Filter
@@ -198,8 +193,7 @@ namespace genrap.ui.appLogic.ufscomp{
 
 		private ArgProc selectedSetter()
 		{
-			ArgProc argProc = new SelectedSetter(this);
-			return argProc;
+			return new SelectedSetter(this);
 		}
 
 		private sealed class SelectedSetter: ArgProc
@@ -437,8 +431,7 @@ namespace genrap.ui.appLogic.ufscomp{
 				Err.errN(ent);
 				refs = refs.add(ent);
 			}
-			EntityRefs entityRefs = refs;
-			return entityRefs;
+			return refs;
 		}
 
 		private sealed class EntityNameComparator:FullComparator
@@ -510,8 +503,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			private UFRelDialog dialog;
 			public bool compare (object o1, object o2)
 			{
-				bool result = ((UFRelInputs)o1).eq((UFRelInputs)o2);
-				return result;
+				return ((UFRelInputs)o1).eq((UFRelInputs)o2);
 			}
 			public InputsComparator(UFRelDialog dialog)
 			{
@@ -554,8 +546,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			private UFRelDialog dialog;
 			public object filter (object o)
 			{
-				object result = ((UFRelInputs)o).getName();
-				return result;
+				return ((UFRelInputs)o).getName();
 			}
 			public NameFwdFilter(UFRelDialog dialog)
 			{
@@ -600,8 +591,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			private UFRelDialog dialog;
 			public object filter (object o)
 			{
-				object result = ((UFRelInputs)o).getNameBackwards();
-				return result;
+				return ((UFRelInputs)o).getNameBackwards();
 			}
 			public NameBkwFilter(UFRelDialog dialog)
 			{
@@ -733,8 +723,7 @@ namespace genrap.ui.appLogic.ufscomp{
 					EqCond cond = inputs.getConditions().get(i);
 					array[i] = EqCond.create(cond.getCol1(), cond.getCol2());
 				}
-				object result = array;
-				return result;
+				return array;
 			}
 			public CondsFilter(UFRelDialog dialog)
 			{
@@ -813,8 +802,7 @@ namespace genrap.ui.appLogic.ufscomp{
 
 		private string getUfnName(EntityRef ent)
 		{
-			string entityName = genrap.ufn.helpers.UFNHelpers.getEntityUFName(this.ufn, ent.getEntityName());
-			return entityName;
+			return genrap.ufn.helpers.UFNHelpers.getEntityUFName(this.ufn, ent.getEntityName());
 		}
 
 		private CompHandle createButtonsPanel(Model getter)
@@ -828,8 +816,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			CompsHelper.addToPanel(panel, dialog.createButton(cp, dialog.dictionary.get(ButtonDictLabelKeys.getAdd()), dialog.getEqCondsAddEnabledModel()));
 			CompsHelper.addToPanel(panel, dialog.createButton(ep, dialog.dictionary.get(ButtonDictLabelKeys.getEdit()), buttonsEnabledM));
 			CompsHelper.addToPanel(panel, dialog.createButton(dp, dialog.dictionary.get(ButtonDictLabelKeys.getDel()), buttonsEnabledM));
-			CompHandle result = panel.getHandle();
-			return result;
+			return panel.getHandle();
 		}
 
 		private sealed class AddCondProc:ocean.common.Proc
@@ -967,8 +954,7 @@ namespace genrap.ui.appLogic.ufscomp{
 		private Model getEqCondsAddEnabledModel()
 		{
 			UFRelDialog uFRelDialog = this;
-			Model result = new FilterModel(uFRelDialog.getInputsM(),new AddEnabledFilter(this));
-			return result;
+			return new FilterModel(uFRelDialog.getInputsM(),new AddEnabledFilter(this));
 		}
 
 		private sealed class AddEnabledFilter:Filter
@@ -998,14 +984,12 @@ namespace genrap.ui.appLogic.ufscomp{
 			genrap.ui.compLib.@base.Action action = new genrap.ui.compLib.@base.Action(
 				fire,ImageOption.createNone(), Shortcut.createNone(), label, enabled, null
 			);
-			CompHandle result = CompsHelper.createButton(cf, action);
-			return result;
+			return CompsHelper.createButton(cf, action);
 		}
 
 		private ListFilter getAttrsFilter(EntityRef ent)
 		{
-			ListFilter result = new AttrListFilter(this, ent);
-			return result;
+			return new AttrListFilter(this, ent);
 		}
 
 		private sealed class AttrListFilter:ListFilter
@@ -1016,8 +1000,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			{
 				string attrRef = (string)o;
 				string attrUFName = genrap.ufn.helpers.UFNHelpers.getAttrUFName(dialog.ufn, entity.getEntityName(), attrRef);
-				ListItem result = ListItem.create(attrUFName, null, null, null);
-				return result;
+				return ListItem.create(attrUFName, null, null, null);
 			}
 			public AttrListFilter(UFRelDialog dialog, EntityRef entity)
 			{
@@ -1033,8 +1016,7 @@ namespace genrap.ui.appLogic.ufscomp{
 		/// </summary>
 		private Model getAttrs(EntityRef ent)
 		{
-			Model result = new FilterModel(docM,new AttrsFilter(this, ent));
-			return result;
+			return new FilterModel(docM,new AttrsFilter(this, ent));
 		}
 
 		private sealed class AttrsFilter:Filter
@@ -1106,8 +1088,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			private UFRelDialog dialog;
 			public object filter (object o)
 			{
-				object result = ObjectOption.createValue(((UFRelInputs)o).getToEnt());
-				return result;
+				return ObjectOption.createValue(((UFRelInputs)o).getToEnt());
 			}
 			public ToEntFilter(UFRelDialog dialog)
 			{
@@ -1168,8 +1149,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			private UFRelDialog dialog;
 			public object filter (object o)
 			{
-				object result = ObjectOption.createValue(((UFRelInputs)o).getFromEnt());
-				return result;
+				return ObjectOption.createValue(((UFRelInputs)o).getFromEnt());
 			}
 			public FromEntFilter(UFRelDialog dialog)
 			{
@@ -1209,8 +1189,7 @@ namespace genrap.ui.appLogic.ufscomp{
 		private ListFilter getEntityConvertValueFilter()
 		{
 			ListFilter result = new EntityListFilter(this);
-			ListFilter filter = result;
-			return filter;
+			return result;
 		}
 
 		private sealed class EntityListFilter:ListFilter
@@ -1260,8 +1239,7 @@ namespace genrap.ui.appLogic.ufscomp{
 			private UFRelDialog dialog;
 			public object filter (object o)
 			{
-				object result = ObjectOption.createValue(((UFRelInputs)o).getConnectivity());
-				return result;
+				return ObjectOption.createValue(((UFRelInputs)o).getConnectivity());
 			}
 			public ConnectivityFilter(UFRelDialog dialog)
 			{
@@ -1338,8 +1316,7 @@ namespace genrap.ui.appLogic.ufscomp{
 		{
 			UFRelDialog dialog = new UFRelDialog(cf, pc, entitiesIndex, rel, null, docM, ufn,
 				dictionary, privilegesOrNull, true, ufsConfM);
-			UFUserDefRel result = dialog.tryDoShow(pc, true);
-			return result;
+			return dialog.tryDoShow(pc, true);
 		}
 
 		/// <summary>
@@ -1352,8 +1329,7 @@ namespace genrap.ui.appLogic.ufscomp{
 		{
 			UFRelDialog dialog = new UFRelDialog(cf, pc, entitiesIndex,null,fromEnt, docM, ufn,
 				dictionary, privilegesOrNull, false, ufsConfM);
-			UFUserDefRel result = dialog.tryDoShow(pc, false);
-			return result;
+			return dialog.tryDoShow(pc, false);
 		}
 
 		/// <summary>

@@ -53,8 +53,7 @@ namespace genrap.ui.appLogic.ufscomp
 			genrap.ufn.intf.types.UFSchema ufs = logic.getUfs();
 			// The names come from the schema the logic model holds at call time, so each dialog
 			// sees the current state.
-			genrap.ufn.intf.types.UFNames ufn = genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(ufs);
-			return ufn;
+			return genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(ufs);
 		}
 		
 		private genrap.odl.intf.types.erschema.EntitiesIndex getEntitiesIndex()
@@ -63,8 +62,7 @@ namespace genrap.ui.appLogic.ufscomp
 			genrap.logic.intf.appliers.DocumentStore store = doco.getStore();
 			genrap.logic.intf.appliers.ODDLValue oddlv = store.getOddlValue();
 			genrap.odl.intf.types.erschema.ODDLIndex schIndex = oddlv.getIndex();
-			genrap.odl.intf.types.erschema.EntitiesIndex entIndex = schIndex.getEntities();
-			return entIndex;
+			return schIndex.getEntities();
 		}
 		
 		public virtual void  removeUserDefRels(genrap.logic.intf.types.StringArray rels)
@@ -117,14 +115,12 @@ namespace genrap.ui.appLogic.ufscomp
 		/// </summary>
 		private genrap.odl.intf.types.erschema.SchemaPrivileges tryGetPrivileges()
 		{
-			genrap.odl.intf.types.erschema.SchemaPrivileges privs = ((genrap.logic.intf.appliers.ExtLogic) logicM.get()).getUfs().tryGetPrivileges();
-			return privs;
+			return ((genrap.logic.intf.appliers.ExtLogic) logicM.get()).getUfs().tryGetPrivileges();
 		}
 		
 		private static bool eqStr(System.String s1, System.String s2)
 		{
-			bool equal = s1.Equals(s2);
-			return equal;
+			return s1.Equals(s2);
 		}
 	}
 }

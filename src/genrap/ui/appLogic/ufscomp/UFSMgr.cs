@@ -146,8 +146,7 @@ namespace genrap.ui.appLogic.ufscomp {
         }
         
         private ocean.common.Proc createFilterEntActionProc() {
-            ocean.common.Proc proc = new UFSMgr.FilterEntActionProc(this);
-            return proc;
+            return new UFSMgr.FilterEntActionProc(this);
         }
         
         private void doAddFilterEnt() {
@@ -158,23 +157,19 @@ namespace genrap.ui.appLogic.ufscomp {
         }
         
         private genrap.ufn.intf.types.UFNames getUFNames() {
-            genrap.ufn.intf.types.UFNames ufNames = genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(this.getUFS());
-            return ufNames;
+            return genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(this.getUFS());
         }
         
         private genrap.logic.intf.appliers.UFSCompState getUFSCompState() {
-            genrap.logic.intf.appliers.UFSCompState uFSCompState = ((genrap.logic.intf.appliers.UFSCompState)(this.ufsCompM.get()));
-            return uFSCompState;
+            return ((genrap.logic.intf.appliers.UFSCompState)(this.ufsCompM.get()));
         }
         
         private genrap.melvoro.types.UFSFilterConfig getUFSFilterConfig() {
-            genrap.melvoro.types.UFSFilterConfig uFSFilterConfig = ((genrap.melvoro.types.UFSFilterConfig)(this.ufsFilterConfM.get()));
-            return uFSFilterConfig;
+            return ((genrap.melvoro.types.UFSFilterConfig)(this.ufsFilterConfM.get()));
         }
         
         private genrap.ufn.intf.types.UFSchema getUFS() {
-            genrap.ufn.intf.types.UFSchema schema = ((genrap.logic.intf.appliers.ExtLogic)(this.logicM.get())).getUfs();
-            return schema;
+            return ((genrap.logic.intf.appliers.ExtLogic)(this.logicM.get())).getUfs();
         }
         
         /// <summary>
@@ -190,33 +185,27 @@ namespace genrap.ui.appLogic.ufscomp {
                 return null;
             }
             genrap.odl.intf.types.erschema.ERSchema erSchema = this.getERSchema();
-            genrap.reportschema.clipboard.RSClipboard clipboard = genrap.ui.appLogic.ufscomp.ufstree.UFSHelpers.tryGetClipboard(special, this.getMelvoRoIntf().getUseDefaultExprFormat(), erSchema, this.getUFSchema(), this.func, erSchema.getRels(), selection, this.ufsConfigM);
-            return clipboard;
+            return genrap.ui.appLogic.ufscomp.ufstree.UFSHelpers.tryGetClipboard(special, this.getMelvoRoIntf().getUseDefaultExprFormat(), erSchema, this.getUFSchema(), this.func, erSchema.getRels(), selection, this.ufsConfigM);
         }
         
         private bool getEnabledDocument() {
-            bool enabled = ((java.lang.Boolean)(this.enabledM.get())).booleanValue();
-            return enabled;
+            return ((java.lang.Boolean)(this.enabledM.get())).booleanValue();
         }
         
         private genrap.odl.intf.types.erschema.ERSchema getERSchema() {
-            genrap.odl.intf.types.erschema.ERSchema erSchema = genrap.ui.appLogic.helpers.ODDLHelper.getERSchema(this.getODDL());
-            return erSchema;
+            return genrap.ui.appLogic.helpers.ODDLHelper.getERSchema(this.getODDL());
         }
         
         private genrap.ufn.intf.types.UFSchema getUFSchema() {
-            genrap.ufn.intf.types.UFSchema ufSchema = this.getUFS();
-            return ufSchema;
+            return this.getUFS();
         }
         
         private genrap.logic.intf.appliers.ODDLValue getODDL() {
-            genrap.logic.intf.appliers.ODDLValue oddl = this.getUFSCompState().getOddl();
-            return oddl;
+            return this.getUFSCompState().getOddl();
         }
         
         private genrap.melvoro.intf.MelvoRoIntfFunc getMelvoRoIntf() {
-            genrap.melvoro.intf.MelvoRoIntfFunc melvoRoIntf = genrap.melvoro.factory.MelvoRoFactoryFunc.createMelvoRoIntfWithoutPropertiesCheck(((genrap.melvoro.types.UFSCompConfig)(this.ufsConfigM.get())));
-            return melvoRoIntf;
+            return genrap.melvoro.factory.MelvoRoFactoryFunc.createMelvoRoIntfWithoutPropertiesCheck(((genrap.melvoro.types.UFSCompConfig)(this.ufsConfigM.get())));
         }
         
         /// <summary>
@@ -225,19 +214,16 @@ namespace genrap.ui.appLogic.ufscomp {
         /// </summary>
         private static ocean.models.Model createUFSSelM(ocean.models.Model ufsCompM) {
             ocean.models.Filter ufsComdM = new UFSMgr.SelectionFilter();
-            ocean.models.Model model = new ocean.models.FilterModel(ufsCompM, ufsComdM);
-            return model;
+            return new ocean.models.FilterModel(ufsCompM, ufsComdM);
         }
         
         private ocean.models.Model createTreeM(ocean.models.Model ufsCompM) {
-            ocean.models.Model treeModel = this.getTreeModel(ufsCompM);
-            return treeModel;
+            return this.getTreeModel(ufsCompM);
         }
         
         private ocean.models.Model getTreeModel(ocean.models.Model ufsCompM) {
             ocean.models.Filter filter = new UFSMgr.TreeFilter(this);
-            ocean.models.Model model = new ocean.models.FilterModel(ufsCompM, filter);
-            return model;
+            return new ocean.models.FilterModel(ufsCompM, filter);
         }
         
         /// <summary>
@@ -456,8 +442,7 @@ namespace genrap.ui.appLogic.ufscomp {
                     throw ocean.common.Err.errM(((object)(elemToRemove)));
                 }
             }
-            genrap.ufscomp.types.ElemsToRemove result2 = elemsToRemove;
-            return result2;
+            return elemsToRemove;
         }
         
         /// <summary>
@@ -516,68 +501,55 @@ namespace genrap.ui.appLogic.ufscomp {
                     }
                 }
             }
-            genrap.ufscomp.types.ElemsToRemove result = elems;
-            return result;
+            return elems;
         }
         
         private ocean.common.Proc createSetPrimaryKeysActionProc() {
-            ocean.common.Proc proc = new UFSMgr.SetPrimaryKeysActionProc(this);
-            return proc;
+            return new UFSMgr.SetPrimaryKeysActionProc(this);
         }
         
         private ocean.common.Proc createAddOddlParamActionProc() {
-            ocean.common.Proc proc = new UFSMgr.AddOddlParamActionProc(this);
-            return proc;
+            return new UFSMgr.AddOddlParamActionProc(this);
         }
         
         private ocean.common.Proc createEditUFFieldsActionProc() {
-            ocean.common.Proc proc = new UFSMgr.EditUFFieldsActionProc(this);
-            return proc;
+            return new UFSMgr.EditUFFieldsActionProc(this);
         }
         
         private ocean.common.Proc createEditUFFormatActionProc() {
-            ocean.common.Proc proc = new UFSMgr.EditUFFormatActionProc(this);
-            return proc;
+            return new UFSMgr.EditUFFormatActionProc(this);
         }
         
         private ocean.common.Proc createAddUserDefRelActionProc() {
-            ocean.common.Proc proc = new UFSMgr.AddUserDefRelActionProc(this);
-            return proc;
+            return new UFSMgr.AddUserDefRelActionProc(this);
         }
         
         private ocean.common.Proc createAddUFExprActionProc() {
-            ocean.common.Proc proc = new UFSMgr.AddUFExprActionProc(this);
-            return proc;
+            return new UFSMgr.AddUFExprActionProc(this);
         }
         
         private ocean.common.Proc createEditUFNameActionProc() {
-            ocean.common.Proc proc = new UFSMgr.EditUFNameActionProc(this);
-            return proc;
+            return new UFSMgr.EditUFNameActionProc(this);
         }
         
         private ocean.common.Proc createSpecialPasteActionProc() {
-            ocean.common.Proc proc = new UFSMgr.SpecialPasteActionProc(this);
-            return proc;
+            return new UFSMgr.SpecialPasteActionProc(this);
         }
         
         private ocean.common.Proc createClearFilterTextActionProc() {
-            ocean.common.Proc proc = new UFSMgr.ClearFilterTextActionProc(this);
-            return proc;
+            return new UFSMgr.ClearFilterTextActionProc(this);
         }
         
         private ocean.common.Proc createShowTreeFilterOptionsActionProc() {
-            ocean.common.Proc proc = new UFSMgr.ShowTreeFilterOptionsActionProc(this);
-            return proc;
+            return new UFSMgr.ShowTreeFilterOptionsActionProc(this);
         }
         
         private ocean.common.Proc createPasteActionProc() {
-            ocean.common.Proc proc = new UFSMgr.PasteActionProc(this);
-            return proc;
+            return new UFSMgr.PasteActionProc(this);
         }
         
         private ocean.common.Proc createShowTreeOptionsActionProc() {
-            ocean.common.Proc proc = new UFSMgr.ShowTreeOptionsActionProc(this);
-            return proc;
+            return new UFSMgr.ShowTreeOptionsActionProc(this);
         }
         
         private genrap.melvoro.types.UFPropertyRefArray getAllProperties() {
@@ -590,13 +562,11 @@ namespace genrap.ui.appLogic.ufscomp {
                 genrap.ufn.intf.types.UFProperty uufProp = uufProperties.get(i);
                 result = result.add(uufProp.getName());
             }
-            genrap.melvoro.types.UFPropertyRefArray result2 = result;
-            return result2;
+            return result;
         }
         
         private ocean.common.Proc createAutoAddUFNamesActionProc() {
-            ocean.common.Proc proc = new UFSMgr.AutoAddUFNamesActionProc(this);
-            return proc;
+            return new UFSMgr.AutoAddUFNamesActionProc(this);
         }
         
         private void doAutoAddUFNames() {
@@ -614,8 +584,7 @@ namespace genrap.ui.appLogic.ufscomp {
                 genrap.ufscomp.types.UFTreeData data = datas.get(i);
                 result = this.getNameableElem(result, data);
             }
-            genrap.ufscomp.types.UFNameableElems result2 = result;
-            return result2;
+            return result;
         }
         
         private genrap.ufscomp.types.UFStorableInFolderElems getMovableToFolderElems(genrap.ufscomp.types.UFTreeDatas datas) {
@@ -627,8 +596,7 @@ namespace genrap.ui.appLogic.ufscomp {
                 genrap.ufscomp.types.UFTreeData data = datas.get(i);
                 result = this.getMovableToFolderElem(result, data);
             }
-            genrap.ufscomp.types.UFStorableInFolderElems result2 = result;
-            return result2;
+            return result;
         }
         
         [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/Error;")]
@@ -670,8 +638,7 @@ namespace genrap.ui.appLogic.ufscomp {
                     }
                 }
             }
-            genrap.ufscomp.types.UFNameableElems result2 = result;
-            return result2;
+            return result;
         }
         
         [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/Error;")]
@@ -707,33 +674,27 @@ namespace genrap.ui.appLogic.ufscomp {
                     }
                 }
             }
-            genrap.ufscomp.types.UFStorableInFolderElems result2 = result;
-            return result2;
+            return result;
         }
         
         private ocean.common.Proc createRemoveActionProc() {
-            ocean.common.Proc proc = new UFSMgr.RemoveActionProc(this);
-            return proc;
+            return new UFSMgr.RemoveActionProc(this);
         }
         
         private ocean.common.Proc createPropertiesActionProc() {
-            ocean.common.Proc proc = new UFSMgr.PropertiesActionProc(this);
-            return proc;
+            return new UFSMgr.PropertiesActionProc(this);
         }
         
         private ocean.common.Proc createNewFolderActionProc() {
-            ocean.common.Proc proc = new UFSMgr.NewFolderActionProc(this);
-            return proc;
+            return new UFSMgr.NewFolderActionProc(this);
         }
         
         private ocean.common.Proc createMoveToFolderActionProc() {
-            ocean.common.Proc proc = new UFSMgr.MoveToFolderActionProc(this);
-            return proc;
+            return new UFSMgr.MoveToFolderActionProc(this);
         }
         
         private ocean.common.Proc createUnionEntActionProc() {
-            ocean.common.Proc proc = new UFSMgr.UnionEntActionProc(this);
-            return proc;
+            return new UFSMgr.UnionEntActionProc(this);
         }
         
         /// <summary>
@@ -1100,32 +1061,27 @@ namespace genrap.ui.appLogic.ufscomp {
         
         private genrap.ufn.intf.types.UFSchemaElem tryGetUFSchemaElem(bool validOnly) {
             genrap.ufscomp.types.UFTreeData oneElem = this.tryGetSelElem();
-            genrap.ufn.intf.types.UFSchemaElem res = ((oneElem != null) ? genrap.ui.appLogic.ufscomp.ufstree.UFSMgrHelper.tryAsSchemaElem(oneElem, validOnly) : null);
-            return res;
+            return ((oneElem != null) ? genrap.ui.appLogic.ufscomp.ufstree.UFSMgrHelper.tryAsSchemaElem(oneElem, validOnly) : null);
         }
         
         private genrap.ufscomp.types.UFTreeData tryGetSelElem() {
             genrap.ufscomp.types.UFTreeDatas selection = ((genrap.ufscomp.types.UFTreeDatas)(this.ufsSelM.get()));
-            genrap.ufscomp.types.UFTreeData selDataOrNull = UFSMgr.tryAsSingleElem(selection);
-            return selDataOrNull;
+            return UFSMgr.tryAsSingleElem(selection);
         }
         
         private genrap.odl.intf.types.expr.EntityRef tryGetEntitySel(bool validOnly) {
             genrap.ufscomp.types.UFTreeData selDataOrNull = this.tryGetSelElem();
-            genrap.odl.intf.types.expr.EntityRef entOrNull = ((selDataOrNull == null) ? null : genrap.ui.appLogic.ufscomp.ufstree.UFSMgrHelper.tryAsEntitySel(selDataOrNull, validOnly));
-            return entOrNull;
+            return ((selDataOrNull == null) ? null : genrap.ui.appLogic.ufscomp.ufstree.UFSMgrHelper.tryAsEntitySel(selDataOrNull, validOnly));
         }
         
         private genrap.ufscomp.types.UFTFunNdLeaf tryGetFunSel() {
             genrap.ufscomp.types.UFTreeData selData = this.tryGetSelElem();
-            genrap.ufscomp.types.UFTFunNdLeaf funLeaf = ((selData == null) ? null : genrap.ui.appLogic.ufscomp.ufstree.UFSMgrHelper.tryAsFunction(selData));
-            return funLeaf;
+            return ((selData == null) ? null : genrap.ui.appLogic.ufscomp.ufstree.UFSMgrHelper.tryAsFunction(selData));
         }
         
         private genrap.odl.intf.types.expr.EntityRef tryGetEntityOrFunSel(bool validOnly) {
             genrap.ufscomp.types.UFTreeData selData = this.tryGetSelElem();
-            genrap.odl.intf.types.expr.EntityRef entOrNullOrFunc = ((selData == null) ? null : genrap.ui.appLogic.ufscomp.ufstree.UFSMgrHelper.tryAsEntityOrFunRef(selData, validOnly));
-            return entOrNullOrFunc;
+            return ((selData == null) ? null : genrap.ui.appLogic.ufscomp.ufstree.UFSMgrHelper.tryAsEntityOrFunRef(selData, validOnly));
         }
         
         /// <summary>
@@ -1196,35 +1152,30 @@ namespace genrap.ui.appLogic.ufscomp {
         }
         
         public virtual genrap.ui.framework.CompHandle createSearchBox() {
-            genrap.ui.framework.CompHandle searchBox = this.createSearchBox(this.ufsNamesPatternM, new UFSMgr.SearchBoxArgProc(this));
-            return searchBox;
+            return this.createSearchBox(this.ufsNamesPatternM, new UFSMgr.SearchBoxArgProc(this));
         }
         
         private genrap.ui.framework.CompHandle createSearchBox(ocean.models.Model textM, ocean.common.ArgProc proc) {
             // One row high and ten characters wide.
-            genrap.ui.framework.CompHandle cHnd = this.cFactory.createTextBox(genrap.ui.framework.types.RowGraphicUnit.create(1), genrap.ui.framework.types.CharGraphicUnit.create(10), textM, proc, new ocean.models.ConstModel(java.lang.Boolean.TRUE));
-            return cHnd;
+            return this.cFactory.createTextBox(genrap.ui.framework.types.RowGraphicUnit.create(1), genrap.ui.framework.types.CharGraphicUnit.create(10), textM, proc, new ocean.models.ConstModel(java.lang.Boolean.TRUE));
         }
         
         private ocean.models.Model createUfsNamesPatternM() {
             // Cached with an equals comparator so that listeners of the search box see a change
             // only when the pattern text really differs.
-            ocean.models.Model model = new ocean.models.CachedModel(new UFSMgr.UFSNamesPatternM(this, this.ufsCompM, new UFSMgr.UFSNamesPatternFilter(this)), ocean.common.Comparators.getEqualsComparator());
-            return model;
+            return new ocean.models.CachedModel(new UFSMgr.UFSNamesPatternM(this, this.ufsCompM, new UFSMgr.UFSNamesPatternFilter(this)), ocean.common.Comparators.getEqualsComparator());
         }
         
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
         
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return s;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
         
         [com.ms.vjsharp.cor.JavaFlags(32)]
@@ -1248,14 +1199,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1273,8 +1222,7 @@ namespace genrap.ui.appLogic.ufscomp {
                 genrap.ufscomp.types.TreeViewNodes nodes = state.getNodes();
                 genrap.ufscomp.types.MultiSelection sel = state.getSelection();
                 sel = genrap.ufscomp.helpers.UFSTreeFunc.getSelected(sel, nodes);
-                object r = genrap.ufscomp.helpers.UFSTreeFunc.getUFSTreeDatas(nodes, sel.getNodes());
-                return r;
+                return genrap.ufscomp.helpers.UFSTreeFunc.getUFSTreeDatas(nodes, sel.getNodes());
             }
             
             public SelectionFilter() {
@@ -1284,14 +1232,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1332,8 +1278,7 @@ namespace genrap.ui.appLogic.ufscomp {
                 // stays equal.
                 genrap.ufscomp.types.MultiSelection sel = state.getSelection();
                 sel = genrap.ufscomp.helpers.UFSTreeFunc.getSelected(sel, nodes);
-                object result = genrap.ui.compLib.types.MultiSelTreeView.create(genrap.ui.appLogic.helpers.TypeConverter.toCompLib(sel.getNodes()), ret, state.getIsTreeEditable(), genrap.ui.appLogic.helpers.TypeConverter.toCompLib(state.getExpanded()));
-                return result;
+                return genrap.ui.compLib.types.MultiSelTreeView.create(genrap.ui.appLogic.helpers.TypeConverter.toCompLib(sel.getNodes()), ret, state.getIsTreeEditable(), genrap.ui.appLogic.helpers.TypeConverter.toCompLib(state.getExpanded()));
             }
             
             public TreeFilter(UFSMgr mgr) {
@@ -1344,14 +1289,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1376,14 +1319,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1408,14 +1349,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1440,14 +1379,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1472,14 +1409,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1504,14 +1439,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1536,14 +1469,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1568,14 +1499,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1600,14 +1529,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1632,14 +1559,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1671,14 +1596,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1703,14 +1626,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1742,14 +1663,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1774,14 +1693,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1806,14 +1723,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1838,14 +1753,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1870,14 +1783,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1902,14 +1813,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1934,14 +1843,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1966,14 +1873,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -1994,14 +1899,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public new object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         
@@ -2016,8 +1919,7 @@ namespace genrap.ui.appLogic.ufscomp {
             
             public virtual object filter(object o) {
                 // The search box shows the pattern held in the component state.
-                object r = ((genrap.logic.intf.appliers.UFSCompState)(o)).getUfsFilterPattern();
-                return r;
+                return ((genrap.logic.intf.appliers.UFSCompState)(o)).getUfsFilterPattern();
             }
             
             public UFSNamesPatternFilter(UFSMgr mgr) {
@@ -2028,14 +1930,12 @@ namespace genrap.ui.appLogic.ufscomp {
             [com.ms.vjsharp.cor.JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
     }

@@ -15,8 +15,7 @@ namespace genrap.ui.appLogic.ufscomp{
         /// </summary>
         public static genrap.melvoro.types.UFSLorveNorions getDefaultUFNOptions()
         {
-            genrap.melvoro.types.UFSLorveNorions out_Renamed = genrap.melvoro.types.UFSLorveNorions.create(genrap.melvoro.types.UFSWorkingMode.createFullEdit(), genrap.melvoro.types.PropertiesOptions.createNone());
-            return out_Renamed;
+            return genrap.melvoro.types.UFSLorveNorions.create(genrap.melvoro.types.UFSWorkingMode.createFullEdit(), genrap.melvoro.types.PropertiesOptions.createNone());
         }
         
         /// <summary>
@@ -25,29 +24,25 @@ namespace genrap.ui.appLogic.ufscomp{
         /// </summary>
         public static genrap.melvoro.types.UFSLorveNorions getDefaultUFNUserOptions()
         {
-            genrap.melvoro.types.UFSLorveNorions out_Renamed = genrap.melvoro.types.UFSLorveNorions.create(genrap.melvoro.types.UFSWorkingMode.createCustom(userModeOptions), genrap.melvoro.types.PropertiesOptions.createNone());
-            return out_Renamed;
+            return genrap.melvoro.types.UFSLorveNorions.create(genrap.melvoro.types.UFSWorkingMode.createCustom(userModeOptions), genrap.melvoro.types.PropertiesOptions.createNone());
         }
         
         public static genrap.melvoro.types.CustomOptions getDefaultTreeViewOptions()
         {
             // The argument order must match CustomOptions.create exactly, because most arguments
             // are unlabeled booleans and swapping two still compiles.
-            genrap.melvoro.types.CustomOptions out_Renamed = genrap.melvoro.types.CustomOptions.create(true, genrap.melvoro.types.AddUFNames.createAuto(), true, true, true, genrap.melvoro.types.ShowUFNames.create(true, genrap.melvoro.types.SeparateUFN.createBoth(), true, true, true, true), true, true, genrap.melvoro.types.ShowParams.createFolder(), genrap.melvoro.types.ShowUserDefRel.create(false, true), true, true, true, false);
-            return out_Renamed;
+            return genrap.melvoro.types.CustomOptions.create(true, genrap.melvoro.types.AddUFNames.createAuto(), true, true, true, genrap.melvoro.types.ShowUFNames.create(true, genrap.melvoro.types.SeparateUFN.createBoth(), true, true, true, true), true, true, genrap.melvoro.types.ShowParams.createFolder(), genrap.melvoro.types.ShowUserDefRel.create(false, true), true, true, true, false);
         }
         
         public virtual object MemberwiseClone()
         {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            System.Object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
         
         public override string ToString()
         {
-            string out_Renamed = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return out_Renamed;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

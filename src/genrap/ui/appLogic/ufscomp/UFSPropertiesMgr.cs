@@ -60,14 +60,12 @@ namespace genrap.ui.appLogic.ufscomp{
             public virtual object MemberwiseClone()
             {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
             
             public override string ToString()
             {
-                string out_Renamed = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return out_Renamed;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         private readonly genrap.ui.framework.ParentComp parentComp;
@@ -136,8 +134,7 @@ namespace genrap.ui.appLogic.ufscomp{
         
         private ocean.common.Proc getShowPropertiesDialogProc()
         {
-            ocean.common.Proc out_Renamed = new UFSPropertiesMgr.ShowPropertiesDialogProc(this);
-            return out_Renamed;
+            return new UFSPropertiesMgr.ShowPropertiesDialogProc(this);
         }
         
         /// <summary>
@@ -158,8 +155,7 @@ namespace genrap.ui.appLogic.ufscomp{
             // The element list is reset to EMPTY, because Property carries only the name, owners
             // and excluded set. Any elements held by the original UFProperty are not kept through
             // an edit round trip.
-            UFProperty out_Renamed = UFProperty.create(property.getName(), UFSchemaElemArray.EMPTY, property.getOwners(), property.getExcluded());
-            return out_Renamed;
+            return UFProperty.create(property.getName(), UFSchemaElemArray.EMPTY, property.getOwners(), property.getExcluded());
         }
         
         private PropertyArray toPropertyArray(UFPropertyArray properties)
@@ -176,8 +172,7 @@ namespace genrap.ui.appLogic.ufscomp{
         /// </summary>
         private Property toProperty(UFProperty property)
         {
-            Property out_Renamed = Property.create(property.getName(), property.getOwners(), property.getExcluded());
-            return out_Renamed;
+            return Property.create(property.getName(), property.getOwners(), property.getExcluded());
         }
         
         private EntitiesIndex getEntitiesIndex()
@@ -212,14 +207,12 @@ namespace genrap.ui.appLogic.ufscomp{
         public virtual object MemberwiseClone()
         {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            System.Object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
         
         public override string ToString()
         {
-            string out_Renamed = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return out_Renamed;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

@@ -129,8 +129,7 @@ public class UFSWorkingModeDialog
 		Tab tab1 = createTab((p).getHandle(), dictionary.get(OtherlabelDictLabelKeys.getUfsWorkingModeChoice()));
 		Tab tab2 = createTab((p2).getHandle(), dictionary.get(OtherlabelDictLabelKeys.getUfsPropertiesChoice()));
 		Tab[] tabs = new Tab[]{tab1, tab2};
-		CompHandle tabControl = cf.createTabControl(tabs, getSelectedTabProc(), TabAlignment.createTop());
-		return tabControl;
+		return cf.createTabControl(tabs, getSelectedTabProc(), TabAlignment.createTop());
 	}
 	private CompHandle createPropertiesControl()
 	{
@@ -234,8 +233,7 @@ public class UFSWorkingModeDialog
 	}
 	private ImmObject createNodeData(string property)
 	{
-		ImmObject data = UFPropertyRef.create(property);
-		return data;
+		return UFPropertyRef.create(property);
 	}
 	private CompHandle createPropertiesTree()
 	{
@@ -243,8 +241,7 @@ public class UFSWorkingModeDialog
 		MultiTreeMM multiTreeMM = new PropertiesTreeMM(this);
 		// Fixed size of 220 by 92. The nodes come from the filtered model, so the tree refreshes
 		// whenever modeSM changes.
-		CompHandle newPropertiesHandle = cf.createMultiTree(Dim.create(220, 92), treeNodesModel, multiTreeMM, null);
-		return newPropertiesHandle;
+		return cf.createMultiTree(Dim.create(220, 92), treeNodesModel, multiTreeMM, null);
 	}
 	private CompHandle createWorkingModeTabContent()
 	{
@@ -264,8 +261,7 @@ public class UFSWorkingModeDialog
 	}
 	private Model getModeModel(Model model)
 	{
-		Model modeModel = new FilterModel(model, new ModeFilter());
-		return modeModel;
+		return new FilterModel(model, new ModeFilter());
 	}
 	private ArgProc getSelectedTabProc()
 	{
@@ -360,8 +356,7 @@ public class UFSWorkingModeDialog
 				}
 			}
 		}
-		UFSLorveNorions result = UFSLorveNorions.create(broMode, convertToResultProperties(resultProperties));
-		return result;
+		return UFSLorveNorions.create(broMode, convertToResultProperties(resultProperties));
 	}
 	/// <summary>
 	/// A properties-to-show list that ends up empty is still returned as an empty list, not as
@@ -461,8 +456,7 @@ public class UFSWorkingModeDialog
 				}
 			}
 		}
-		UFSOptionsInput result = UFSOptionsInput.create(modeInput, getInitialOptions(inputOptions.getPropertiesOptions()));
-		return result;
+		return UFSOptionsInput.create(modeInput, getInitialOptions(inputOptions.getPropertiesOptions()));
 	}
 	private UFSPropertiesOptions getInitialOptions(PropertiesOptions propertiesOptions)
 	{
@@ -504,8 +498,7 @@ public class UFSWorkingModeDialog
 	}
 	private Model getCustomEnabledModel()
 	{
-		Model customEnabledModel = new FilterModel(modeSM.getModel(), new CustomEnabledFilter());
-		return customEnabledModel;
+		return new FilterModel(modeSM.getModel(), new CustomEnabledFilter());
 	}
 	/// <summary>
 	/// Chooses the starting options for the custom-options dialog. For a non-custom input it uses
@@ -518,8 +511,7 @@ public class UFSWorkingModeDialog
 		if (mode.isFullEdit() || mode.isWithReady() || mode.isReadOnly() || mode.isOnlyUFN())
 		{
 			CustomOptions newCustomOptions = newCustomOptionsOrNull;
-			CustomOptions customOptions = (newCustomOptions == null ? UFSOptionsHelper.getDefaultTreeViewOptions() : newCustomOptions);
-			return customOptions;
+			return (newCustomOptions == null ? UFSOptionsHelper.getDefaultTreeViewOptions() : newCustomOptions);
 		}
 		else
 		{
@@ -750,8 +742,7 @@ public class UFSWorkingModeDialog
 			Err.errN(node);
 			UFPropertyRef data = (UFPropertyRef)node.tryGetData();
 			Err.errN(data);
-			string key = data.getPropertyName();
-			return key;
+			return data.getPropertyName();
 		}
 		public virtual void keyPressed(TreeKey key)
 		{

@@ -273,8 +273,7 @@ namespace genrap.ui.appLogic.updaters {
 				} else {
 					throw ocean.common.Err.errM(_local_logicOption);
 				}
-				System.Object _local_result = _temp_local_result;
-				return _local_result;
+				return _temp_local_result;
 			}
 			
 			public RenderingStateFilter(RenderingUpdater owner) : base() {

@@ -97,8 +97,7 @@ namespace genrap.ui.compLib.@base
 
         public static string getShortcutStr(Action act)
         {
-            string s = ShortcutHelper.getShortCutRepresentation(act.shortcut);
-            return s;
+            return ShortcutHelper.getShortCutRepresentation(act.shortcut);
         }
 
 

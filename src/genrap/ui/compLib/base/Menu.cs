@@ -191,14 +191,12 @@ namespace genrap.ui.compLib.@base
                 {
                     // Reads the field directly; the nested submenu is fully constructed before
                     // this one, so its enabled model is already set.
-                    Model m = menu.enabledM;
-                    return m;
+                    return menu.enabledM;
                 }
 
                 private Model getModel(Action action)
                 {
-                    Model m = action.enabled;
-                    return m;
+                    return action.enabled;
                 }
 
                 public virtual object get()
@@ -355,8 +353,7 @@ namespace genrap.ui.compLib.@base
             {
                 // The focus transfer field is never assigned here, so menus built this way have
                 // none.
-                Menu m = new Menu(this.items, focusTransferOrNull);
-                return m;
+                return new Menu(this.items, focusTransferOrNull);
             }
 
             private ItemArray items;

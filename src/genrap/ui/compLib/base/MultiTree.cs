@@ -179,8 +179,7 @@ namespace genrap.ui.compLib.@base
 
         public virtual bool startDrag(bool special)
         {
-            bool res = this.mm.startDrag(special);
-            return res;
+            return this.mm.startDrag(special);
         }
 
         public virtual void expand(genrap.ui.compLib.types.TreeNodePtr ptr)
@@ -195,8 +194,7 @@ namespace genrap.ui.compLib.@base
         private bool belongsToSelection(genrap.ui.compLib.types.TreeNodePtr ptr)
         {
             genrap.ui.compLib.types.MultiSelTreeView treeCast = (genrap.ui.compLib.types.MultiSelTreeView)this.tree.get();
-            bool res = treeCast.getNodesPtr().find(ptr) != -1 ? true : false;
-            return res;
+            return treeCast.getNodesPtr().find(ptr) != -1 ? true : false;
         }
 
         /// <summary>
@@ -220,8 +218,7 @@ namespace genrap.ui.compLib.@base
                     }
                 }
             }
-            genrap.ui.compLib.types.TreeViewNodes res = sibs;
-            return res;
+            return sibs;
         }
 
         /// <summary>
@@ -231,8 +228,7 @@ namespace genrap.ui.compLib.@base
         private bool areSiblings(genrap.ui.compLib.types.TreeNodePtr ptr1, genrap.ui.compLib.types.TreeNodePtr ptr2)
         {
             int sz1 = ptr1.size();
-            bool res = sz1 == ptr2.size() && (sz1 == 0 || ptr1.remove(sz1 - 1).eq(ptr2.remove(sz1 - 1))) ? true : false;
-            return res;
+            return sz1 == ptr2.size() && (sz1 == 0 || ptr1.remove(sz1 - 1).eq(ptr2.remove(sz1 - 1))) ? true : false;
         }
 
         /// <summary>
@@ -344,15 +340,13 @@ namespace genrap.ui.compLib.@base
         public virtual new object MemberwiseClone()
         {
             ObjectImpl.clone((object)this);
-            object TempObject1 = base.MemberwiseClone();
-            return TempObject1;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            string TempObject0 = ObjectImpl.jloToString((object)this);
-            return TempObject0;
+            return ObjectImpl.jloToString((object)this);
         }
     }
 }

@@ -32,14 +32,12 @@ namespace genrap.ui.compLib.@base
 
         public virtual bool isValue()
         {
-            bool res = this.variant == 0 ? true : false;
-            return res;
+            return this.variant == 0 ? true : false;
         }
 
         public virtual bool isNone()
         {
-            bool res = this.variant == 1 ? true : false;
-            return res;
+            return this.variant == 1 ? true : false;
         }
 
         /// <summary>
@@ -76,15 +74,13 @@ namespace genrap.ui.compLib.@base
         public virtual new object MemberwiseClone()
         {
             com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-            object TempObject1 = base.MemberwiseClone();
-            return TempObject1;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            string TempObject0 = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-            return TempObject0;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
         }
     }
 }

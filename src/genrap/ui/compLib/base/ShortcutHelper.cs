@@ -175,8 +175,7 @@ namespace genrap.ui.compLib.@base
                     throw Err.errM((object)sp);
                 }
             }
-            string res = temp;
-            return res;
+            return temp;
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -184,15 +183,13 @@ namespace genrap.ui.compLib.@base
         public virtual new object MemberwiseClone()
         {
             ObjectImpl.clone((object)this);
-            object TempObject1 = base.MemberwiseClone();
-            return TempObject1;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            string TempObject0 = ObjectImpl.jloToString((object)this);
-            return TempObject0;
+            return ObjectImpl.jloToString((object)this);
         }
     }
 }

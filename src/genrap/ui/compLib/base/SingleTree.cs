@@ -52,8 +52,7 @@ namespace genrap.ui.compLib.@base
 
         public virtual bool startDrag(bool special)
         {
-            bool res = this.mm.startDrag(special);
-            return res;
+            return this.mm.startDrag(special);
         }
 
         public virtual void expand(genrap.ui.compLib.types.TreeNodePtr ptr)
@@ -80,15 +79,13 @@ namespace genrap.ui.compLib.@base
         public virtual new object MemberwiseClone()
         {
             ObjectImpl.clone((object)this);
-            object TempObject1 = base.MemberwiseClone();
-            return TempObject1;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            string TempObject0 = ObjectImpl.jloToString((object)this);
-            return TempObject0;
+            return ObjectImpl.jloToString((object)this);
         }
     }
 }

@@ -308,8 +308,7 @@ public class ExtensionFilter : ImmObject {
 	}
 	public virtual ExtensionFilterEntry get(int ix) {
 	// The cast holds because add, put and insert only ever store ExtensionFilterEntry elements.
-	var value = ((ExtensionFilterEntry) arr.get(ix));
-	return value;
+	return ((ExtensionFilterEntry) arr.get(ix));
 	}
 	public virtual int find(ExtensionFilterEntry elem) {
 	return arr.find(elem);
@@ -461,8 +460,7 @@ public class Extensions : ImmObject {
 	return S;
 	}
 	public virtual String get(int ix) {
-	var value = (String) arr.get(ix);
-	return value;
+	return (String) arr.get(ix);
 	}
 	public virtual int find(String elem) {
 	return arr.find(elem);
@@ -717,8 +715,7 @@ public class GlobalKeys : ImmObject {
 	return S;
 	}
 	public virtual seeshell.types.Key get(int ix) {
-	var value = ((seeshell.types.Key) arr.get(ix));
-	return value;
+	return ((seeshell.types.Key) arr.get(ix));
 	}
 	public virtual int find(seeshell.types.Key elem) {
 	return arr.find(elem);

@@ -84,8 +84,7 @@ namespace genrap.ui.compLib.types
         }
         public virtual genrap.ui.compLib.types.HTabPos get(System.Int32 ix)
         {
-            genrap.ui.compLib.types.HTabPos _x = (genrap.ui.compLib.types.HTabPos)this.arr.get(ix);
-            return _x;
+            return (genrap.ui.compLib.types.HTabPos)this.arr.get(ix);
         }
         public virtual System.Int32 find(genrap.ui.compLib.types.HTabPos elem)
         {

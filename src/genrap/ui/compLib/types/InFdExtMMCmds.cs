@@ -96,8 +96,7 @@ namespace genrap.ui.compLib.types
 
 		public virtual InFdExtMMCmd get(int ix)
 		{
-			InFdExtMMCmd retVal = (InFdExtMMCmd) arr.get(ix);
-			return retVal;
+			return (InFdExtMMCmd) arr.get(ix);
 		}
 
 		public virtual int find(InFdExtMMCmd elem)

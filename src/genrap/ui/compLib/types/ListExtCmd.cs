@@ -100,8 +100,7 @@ public class ListExtCmds : schema.runtime.datatypes.ImmObject
 
     public virtual ListExtCmd get(int ix)
     {
-        ListExtCmd elem = (ListExtCmd)this.arr.get(ix);
-        return elem;
+        return (ListExtCmd)this.arr.get(ix);
 
     }
 

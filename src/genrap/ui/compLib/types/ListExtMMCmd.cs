@@ -98,8 +98,7 @@ public class ListExtMMCmds : schema.runtime.datatypes.ImmObject
 
     public virtual ListExtMMCmd get(int ix)
     {
-        ListExtMMCmd elem = (ListExtMMCmd)this.arr.get(ix);
-        return elem;
+        return (ListExtMMCmd)this.arr.get(ix);
 
     }
 

@@ -79,8 +79,7 @@ public class ListItems : schema.runtime.datatypes.ImmObject
 
 	public virtual ListItem get(int ix)
 	{
-		ListItem res = (ListItem) arr.get(ix);
-		return res;
+		return (ListItem) arr.get(ix);
 	}
 
 	public virtual int find(ListItem elem)

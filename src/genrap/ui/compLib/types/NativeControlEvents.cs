@@ -79,8 +79,7 @@ public virtual genrap.ui.compLib.types.NativeControlEvents concat(genrap.ui.comp
 }
 public virtual genrap.ui.compLib.types.NativeControlEvent get(int ix) {
     // The cast holds because only NativeControlEvent values are ever stored.
-    genrap.ui.compLib.types.NativeControlEvent result = (genrap.ui.compLib.types.NativeControlEvent)arr.get(ix);
-    return result;
+    return (genrap.ui.compLib.types.NativeControlEvent)arr.get(ix);
 }
 /// <summary>
 /// The result is the position reported by the underlying array lookup.

@@ -87,8 +87,7 @@ namespace genrap.ui.compLib.types
 		
 		public virtual RGBColor get(int ix)
 		{
-			RGBColor res = (RGBColor) arr.get(ix);
-			return res;
+			return (RGBColor) arr.get(ix);
 		}
 		
 		public virtual int find(RGBColor elem)

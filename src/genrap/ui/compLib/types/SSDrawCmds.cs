@@ -58,8 +58,7 @@ public class SSDrawCmds : schema.runtime.datatypes.ImmObject
 
 	public virtual genrap.ui.compLib.types.SSDrawCmd get(int ix)
 	{
-		genrap.ui.compLib.types.SSDrawCmd cmd = (genrap.ui.compLib.types.SSDrawCmd)this.arr.get(ix);
-		return cmd;
+		return (genrap.ui.compLib.types.SSDrawCmd)this.arr.get(ix);
 	}
 
 	public override System.String ToString()

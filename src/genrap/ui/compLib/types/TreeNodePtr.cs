@@ -89,8 +89,7 @@ namespace genrap.ui.compLib.types
         public virtual String get(int ix)
         {
             // Elements were stored as String, so the cast gives back the stored text.
-            var arrayIndexPrimitive = com.ms.vjsharp.lang.VerifierFix.genCastToString(arr.get(ix));
-            return arrayIndexPrimitive;
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(arr.get(ix));
         }
 
         public virtual int find(String elem)

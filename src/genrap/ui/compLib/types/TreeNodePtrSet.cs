@@ -86,8 +86,7 @@ namespace genrap.ui.compLib.types
 
         private static TreeNodePtrSetElem castElem(Object obj)
         {
-            TreeNodePtrSetElem res = (TreeNodePtrSetElem) obj;
-            return res;
+            return (TreeNodePtrSetElem) obj;
         }
 
         public virtual TreeNodePtrSetElem tryGet(String key)

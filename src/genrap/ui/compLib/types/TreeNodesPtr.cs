@@ -90,8 +90,7 @@ namespace genrap.ui.compLib.types
         public virtual TreeNodePtr get(int ix)
         {
             // The cast holds because only TreeNodePtr values are ever put into arr.
-            var arrayIndexPrimitive = (TreeNodePtr)arr.get(ix);
-            return arrayIndexPrimitive;
+            return (TreeNodePtr)arr.get(ix);
         }
 
         public virtual int find(TreeNodePtr elem)

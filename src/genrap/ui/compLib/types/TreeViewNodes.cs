@@ -76,8 +76,7 @@ namespace genrap.ui.compLib.types {
 
         public virtual TreeViewNode get(int ix) {
             // The cast always succeeds because only TreeViewNode elements are ever stored.
-            TreeViewNode x = (TreeViewNode)this.arr.get(ix);
-            return x;
+            return (TreeViewNode)this.arr.get(ix);
         }
 
         public virtual int find(TreeViewNode elem) {

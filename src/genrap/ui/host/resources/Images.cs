@@ -75,8 +75,7 @@ namespace genrap.ui.host.resources
 
 		private static Bitmap getAppImage(string filename)
 		{
-			Bitmap result = new Bitmap(typeof(Images), filename);
-			return result;
+			return new Bitmap(typeof(Images), filename);
 		}
 	}
 }

@@ -198,8 +198,7 @@ namespace genrap.ui.appLogic.appargs.types
 		{
 			// This cast never fails for elements added through this class, since add, put and
 			// insert accept only strings.
-			System.String elem = ((System.String) this.arr.get(ix));
-			return elem;
+			return ((System.String) this.arr.get(ix));
 		}
 		
 		/// <summary>

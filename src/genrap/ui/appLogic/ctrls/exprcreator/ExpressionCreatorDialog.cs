@@ -127,8 +127,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			Panel panel = FrameworkCreator.createPanel(new GridLayout(0, 2));
 			addToGridPanel(panel, mkLabel(desc, cFactory), GridLocation.createTop());
 			addToGridPanel(panel, tree, GridLocation.createCenter());
-			CompHandle handle = panel.getHandle();
-			return handle;
+			return panel.getHandle();
 		}
 
 		private static FunctionDict storeFunctionSpecs(SpecialFunctionsAccess access, Dictionary dict)
@@ -136,8 +135,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			FunctionTypes functions = FunctionHelper.getFunctions(access, dict);
 			FunctionDict dict2 = FunctionDict.create();
 			dict2 = storeFunctionSpecs(functions, dict2);
-			FunctionDict result = dict2;
-			return result;
+			return dict2;
 		}
 
 		private static FunctionDict storeFunctionSpecs(FunctionTypes types, FunctionDict dict)
@@ -160,8 +158,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 				}
 				throw Err.errM(functionType);
 			}
-			FunctionDict result = dict;
-			return result;
+			return dict;
 		}
 
 		private static FunctionDict storeLeaf(FunctionDict dict, FunctionLeaf leaf)
@@ -186,20 +183,17 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 				}
 				throw Err.errM(kind);
 			}
-			FunctionDict result = dict;
-			return result;
+			return dict;
 		}
 
 		private Proc getInitialFocusTransfer()
 		{
-			Proc result = new InitialFocusProc(this);
-			return result;
+			return new InitialFocusProc(this);
 		}
 
 		private static CompHandle mkLabel(Model expr, CompsFactory cFactory)
 		{
-			CompHandle result = cFactory.createTextLabel(expr);
-			return result;
+			return cFactory.createTextLabel(expr);
 		}
 
 		private static void addToGridPanel(Panel panel, CompHandle comp, GridLocation location)
@@ -234,27 +228,23 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 					num = i + 1;
 				}
 			}
-			string result = stringBuild.dispose();
-			return result;
+			return stringBuild.dispose();
 		}
 
 		private CompHandle createInformationBox(ParentComp pc, Model model, Proc focusTransfer, CompsFactory cFactory)
 		{
-			CompHandle result = InfoLabel.create(pc, model, UnitConfigHelper.EXPR_CREATOR_INFO_WIDTH, focusTransfer, cFactory, dict, false);
-			return result;
+			return InfoLabel.create(pc, model, UnitConfigHelper.EXPR_CREATOR_INFO_WIDTH, focusTransfer, cFactory, dict, false);
 		}
 
 		private TextBoxHandle createExpresionBox(CompsFactory cFactory)
 		{
 			Model isDataBase = new ConstModel(java.lang.Boolean.TRUE);
-			TextBoxHandle result = cFactory.createFormattedRichTextBox(UnitConfigHelper.EXPRESSION_BOX_ROWS, CharGraphicUnit.create(1), exprSM.getModel(), exprSM.getSetter(), isDataBase, getExprChangedProc(), true, false, getCaretProc());
-			return result;
+			return cFactory.createFormattedRichTextBox(UnitConfigHelper.EXPRESSION_BOX_ROWS, CharGraphicUnit.create(1), exprSM.getModel(), exprSM.getSetter(), isDataBase, getExprChangedProc(), true, false, getCaretProc());
 		}
 
 		private Proc getCaretProc()
 		{
-			Proc result = new CaretProc(this);
-			return result;
+			return new CaretProc(this);
 		}
 
 		/// <summary>
@@ -284,8 +274,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			{
 				envStack = ecIntf.getEnv().getEnv().getStack();
 			}
-			EnvStack result = envStack;
-			return result;
+			return envStack;
 		}
 
 		/// <summary>
@@ -401,14 +390,12 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 
 		private Proc getExprChangedProc()
 		{
-			Proc result = new ExprChangedProc(this);
-			return result;
+			return new ExprChangedProc(this);
 		}
 
 		private FieldsTree.FieldsTreeMM getFieldsMM()
 		{
-			FieldsTree.FieldsTreeMM result = new FieldsListener(this);
-			return result;
+			return new FieldsListener(this);
 		}
 
 		private void doInsertField(FieldSpecInfo fsi)
@@ -423,8 +410,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 
 		private FunctionsTree.FunctionsTreeMM getFunctionsMM()
 		{
-			FunctionsTree.FunctionsTreeMM result = new FunctionsListener(this);
-			return result;
+			return new FunctionsListener(this);
 		}
 
 		private void doInsertFunction(int argSpecIx, FunctionSpec fs)
@@ -456,8 +442,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			SimpleModel model = new SimpleModel(TextBoxState.create(expr, caret));
 			FunctionDict fd = storeFunctionSpecs(ecIntf.getSpecialFunctionsAccess(), dict);
 			ExpressionCreatorDialog expressionCreatorDialog = new ExpressionCreatorDialog(pc, model, cFactory, dict, ecIntf, type, fd);
-			string result = expressionCreatorDialog.tryShow(pc, cFactory);
-			return result;
+			return expressionCreatorDialog.tryShow(pc, cFactory);
 		}
 
 		private string tryShow(ParentComp pc, CompsFactory cFactory)
@@ -492,14 +477,12 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 
 		private Dim getPrefferedDim()
 		{
-			Dim result = Dim.create(cfg.getWidth(), cfg.getHeight());
-			return result;
+			return Dim.create(cfg.getWidth(), cfg.getHeight());
 		}
 
 		private ArgProc getPrefferedApplier()
 		{
-			ArgProc result = new PrefferedApplier(this);
-			return result;
+			return new PrefferedApplier(this);
 		}
 
 		private bool validateExpr()
@@ -541,8 +524,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 
 		private static string str(Model model)
 		{
-			string result = (string)model.get();
-			return result;
+			return (string)model.get();
 		}
 
 		/// <summary>

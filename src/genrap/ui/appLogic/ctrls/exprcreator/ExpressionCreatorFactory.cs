@@ -62,15 +62,13 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		{
 			ExpressionCreatorFactory _ = this;
 			// The same environment serves as both the expression and the folio environment.
-			ExpressionCreatorIntf res = _.create(envM, envM, ufsConfM);
-			return res;
+			return _.create(envM, envM, ufsConfM);
 		}
 
 		private ExpressionCreatorIntf create(ocean.models.Model envM, ocean.models.Model folioEnvM, ocean.models.Model ufsConfM)
 		{
 			// No entity parameters and the data set shown.
-			ExpressionCreatorIntf res = create(envM, folioEnvM, null, ufsConfM, true);
-			return res;
+			return create(envM, folioEnvM, null, ufsConfM, true);
 		}
 
 		public virtual ExpressionCreatorIntf create(ocean.models.Model envM, ocean.models.Model folioEnvM, RSEntityParams entityParamsOrNull, ocean.models.Model ufsConfM, bool showDataSet)
@@ -83,14 +81,12 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			{
 				option = RSEntityParamsOption.createValue(epsOrNull);
 			}
-			ExpressionCreatorIntf res = new ExpressionCreatorIntf(documentM, logicM, privilegeGroupM, envM, folioEnvM, checkExpr, textExpr, dict, userMode, new ocean.models.ConstModel(option), ufsConfM, showDataSet, configMM, configM, regexFactory);
-			return res;
+			return new ExpressionCreatorIntf(documentM, logicM, privilegeGroupM, envM, folioEnvM, checkExpr, textExpr, dict, userMode, new ocean.models.ConstModel(option), ufsConfM, showDataSet, configMM, configM, regexFactory);
 		}
 
 		public virtual ExpressionCreatorIntf create(ocean.models.Model ufsConfM)
 		{
-			ExpressionCreatorIntf res = create(false, ufsConfM);
-			return res;
+			return create(false, ufsConfM);
 		}
 
 		public virtual ExpressionCreatorIntf create(bool details, ocean.models.Model ufsConfM)
@@ -100,14 +96,12 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			// Without details the folio environment is a separate model reading the current folio
 			// environment; with details both parameters share one folio model.
 			ocean.models.Model folioEnvM = !details ? _.mkEnvModel(true) : envM;
-			ExpressionCreatorIntf res = _.create(envM, folioEnvM, ufsConfM);
-			return res;
+			return _.create(envM, folioEnvM, ufsConfM);
 		}
 
 		private ocean.models.Model mkEnvModel(bool folio)
 		{
-			ocean.models.Model t = new ExpressionCreatorFactory.EnvModel(this, folio);
-			return t;
+			return new ExpressionCreatorFactory.EnvModel(this, folio);
 		}
 
 		public class PrivilegeGroupFilter : ocean.models.Filter
@@ -171,8 +165,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 				// interface on each get; registering one is only logged, and the returned handle
 				// does nothing on dispose.
 				ocean.common.Err.info("Internal error");
-				ocean.common.Disposable res = new ExpressionCreatorFactory.EnvModel.EmptyDisposable(this);
-				return res;
+				return new ExpressionCreatorFactory.EnvModel.EmptyDisposable(this);
 			}
 
 			public virtual System.Object @get()
@@ -191,8 +184,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			{
 				// The folio flag chooses between the current folio environment and the current
 				// expression environment.
-				genrap.odl.intf.types.query.ExtendedEnv env = !folio ? factory.textExpr.tryGetCurrentExprEnv() : factory.textExpr.tryGetCurrentFolioEnv();
-				return env;
+				return !folio ? factory.textExpr.tryGetCurrentExprEnv() : factory.textExpr.tryGetCurrentFolioEnv();
 			}
 
 			public EnvModel(ExpressionCreatorFactory a, bool b) : base()

@@ -85,40 +85,33 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		public virtual ExpressionWizardConfig getConfig()
 		{
 			FullConfig cfg = (FullConfig)this.configM.get();
-			ExpressionWizardConfig result = cfg.getConfig().getWizards().getExpressionWizard();
-			return result;
+			return cfg.getConfig().getWizards().getExpressionWizard();
 		}
 		public virtual UFNames getUFNames()
 		{
-			UFNames result = UFNHelpers.getEnhancedUFNames(((ExtLogic)this.logicM.get()).getUfs());
-			return result;
+			return UFNHelpers.getEnhancedUFNames(((ExtLogic)this.logicM.get()).getUfs());
 		}
 		private ERSchema getERSchema()
 		{
 			DocumentOption doc = (DocumentOption)this.documentM.get();
-			ERSchema result = ODDLHelper.getERSchema(doc);
-			return result;
+			return ODDLHelper.getERSchema(doc);
 		}
 		private ODDLIndex getODDLIndex()
 		{
-			ODDLIndex result = this.getODDLValue().getIndex();
-			return result;
+			return this.getODDLValue().getIndex();
 		}
 		private ODDLValue getODDLValue()
 		{
 			DocumentOption doc = (DocumentOption)this.documentM.get();
-			ODDLValue result = ODDLHelper.getODDLValue(doc);
-			return result;
+			return ODDLHelper.getODDLValue(doc);
 		}
 		public virtual ExtendedEnv getEnv()
 		{
-			ExtendedEnv we = (ExtendedEnv)this.envM.get();
-			return we;
+			return (ExtendedEnv)this.envM.get();
 		}
 		private ExtendedEnv getFolioEnv()
 		{
-			ExtendedEnv fe = (ExtendedEnv)this.folioEnvM.get();
-			return fe;
+			return (ExtendedEnv)this.folioEnvM.get();
 		}
 		/// <summary>
 		/// When the data set is hidden, no entities are listed at all. Callers that look up
@@ -140,38 +133,32 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		}
 		public virtual FunctionDefs getFunctions()
 		{
-			FunctionDefs result = this.getERSchema().getFunctions();
-			return result;
+			return this.getERSchema().getFunctions();
 		}
 		public virtual bool checkEntity(MelvoRoIntfFunc melvoRoIntf, EntityRef entity)
 		{
 			PrivilegeGroup privilegeGroup = (PrivilegeGroup)this.privilegeGroupM.get();
-			bool result = melvoRoIntf.checkEntity(privilegeGroup, entity);
-			return result;
+			return melvoRoIntf.checkEntity(privilegeGroup, entity);
 		}
 		public virtual bool checkProcedure(MelvoRoIntfFunc melvoRoIntf, FunctionRef function)
 		{
 			PrivilegeGroup privilegeGroup = (PrivilegeGroup)this.privilegeGroupM.get();
-			bool result = melvoRoIntf.checkFunction(privilegeGroup, function);
-			return result;
+			return melvoRoIntf.checkFunction(privilegeGroup, function);
 		}
 		public virtual bool checkAttr(MelvoRoIntfFunc melvoRoIntf, EntityRef ent, AttrRef attr)
 		{
 			PrivilegeGroup privilegeGroup = (PrivilegeGroup)this.privilegeGroupM.get();
-			bool result = melvoRoIntf.checkAttr(privilegeGroup, ent, attr);
-			return result;
+			return melvoRoIntf.checkAttr(privilegeGroup, ent, attr);
 		}
 		public virtual bool checkExpr(MelvoRoIntfFunc melvoRoIntf, UFExpr expr)
 		{
 			PrivilegeGroup privilegeGroup = (PrivilegeGroup)this.privilegeGroupM.get();
 			// Each call starts from a fresh, empty set of UF expressions.
-			bool result = melvoRoIntf.checkExpr(privilegeGroup, expr, UFNFactory.createUFExprs());
-			return result;
+			return melvoRoIntf.checkExpr(privilegeGroup, expr, UFNFactory.createUFExprs());
 		}
 		public virtual ExprCorrectOption checkSyntaxExprCorrect(string expr)
 		{
-			ExprCorrectOption result = dah.checkExprCorrect(expr, this.getEnv(), this.getFolioEnv());
-			return result;
+			return dah.checkExprCorrect(expr, this.getEnv(), this.getFolioEnv());
 		}
 		/// <summary>
 		/// Entity return types must parse as a for-expression. Every other return type must parse
@@ -206,15 +193,13 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		{
 			ExtendedEnv env = this.getEnv();
 			UFNames names = this.getUFNames();
-			ExprKind result = this.textExpr.tryParseExprKind(expr, env, names);
-			return result;
+			return this.textExpr.tryParseExprKind(expr, env, names);
 		}
 		public virtual ForExpr tryGetForExpr(string expr)
 		{
 			ExtendedEnv env = this.getEnv();
 			UFNames names = this.getUFNames();
-			ForExpr forExpr = this.textExpr.tryParseForExpr(expr, env, names);
-			return forExpr;
+			return this.textExpr.tryParseForExpr(expr, env, names);
 		}
 		/// <summary>
 		/// Global and local kinds count as valid and the error kind as invalid. Any other kind
@@ -405,13 +390,11 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		}
 		private static bool isMatchingType(DataType dt1, DataType dt2)
 		{
-			bool result = ODLFactory.createTypeEval().isMatchingType(dt1, dt2);
-			return result;
+			return ODLFactory.createTypeEval().isMatchingType(dt1, dt2);
 		}
 		public virtual GridAccessibleExprs tryGetAvlFields()
 		{
-			GridAccessibleExprs result = dah.tryGetGridAccessibleExprs(this.getEnv(), this.getFolioEnv());
-			return result;
+			return dah.tryGetGridAccessibleExprs(this.getEnv(), this.getFolioEnv());
 		}
 		/// <summary>
 		/// The overridden stack is placed into the main environment. That same environment is then
@@ -421,8 +404,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		{
 			ExtendedEnv env = this.getEnv();
 			env = env.setEnv(env.getEnv().setStack(stack));
-			GridAccessibleExprs result = dah.tryGetGridAccessibleExprs(env, env);
-			return result;
+			return dah.tryGetGridAccessibleExprs(env, env);
 		}
 		/// <summary>
 		/// Each stack element lists its primary item first, followed by the item's other items. An
@@ -440,8 +422,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 				stack = stack.add(getStackElem(items, e.getIdent(), e.tryGetGroup() != null ? true : false));
 				i++;
 			}
-			Stack result = stack;
-			return result;
+			return stack;
 		}
 		/// <summary>
 		/// Same conversion as getStack, but for a given stack instead of the current environment's
@@ -470,8 +451,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 				i++;
 			}
 			StackItems stackItems = stackItemList;
-			StackElem result = StackElem.create(ident, group, stackItems);
-			return result;
+			return StackElem.create(ident, group, stackItems);
 		}
 		private StackItem getStackItem(EnvItem item)
 		{
@@ -602,8 +582,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		{
 			string name = entity.getEntityName();
 			genrap.ufn.intf.types.UFEntityName ufName = this.getUFNames().getEnt().getByEnt().tryGet(name);
-			string result = (ufName != null) ? ufName.getName() : name;
-			return result;
+			return (ufName != null) ? ufName.getName() : name;
 		}
 		private string getEntityLabel(EntityRefOption entRef)
 		{
@@ -627,13 +606,11 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		}
 		public virtual EntityAttrOrExprArray getAttrOrExprArray(MelvoRoIntfFunc melvoRoIntf, EntityRef entity)
 		{
-			EntityAttrOrExprArray result = EntityUtils.getAttrOrExprArray(entity, this.getERSchema(), this.getUFNames(), this.getODDLIndex(), (PrivilegeGroup)this.privilegeGroupM.get(), this.userMode, melvoRoIntf);
-			return result;
+			return EntityUtils.getAttrOrExprArray(entity, this.getERSchema(), this.getUFNames(), this.getODDLIndex(), (PrivilegeGroup)this.privilegeGroupM.get(), this.userMode, melvoRoIntf);
 		}
 		public virtual genrap.ui.appLogic.ctrls.exprcreator.types.EntityRelArray getRefs(MelvoRoIntfFunc melvoRoIntf, EntityRef entity)
 		{
-			genrap.ui.appLogic.ctrls.exprcreator.types.EntityRelArray result = ExpressionCreatorIntf.convert(EntityUtils.getEntityRelArray(entity, this.getERSchema(), this.getUFNames(), this.getODDLIndex(), (PrivilegeGroup)this.privilegeGroupM.get(), this.userMode, melvoRoIntf));
-			return result;
+			return ExpressionCreatorIntf.convert(EntityUtils.getEntityRelArray(entity, this.getERSchema(), this.getUFNames(), this.getODDLIndex(), (PrivilegeGroup)this.privilegeGroupM.get(), this.userMode, melvoRoIntf));
 		}
 		/// <summary>
 		/// The relation direction (to-one or to-many) is dropped in conversion. Only the link and
@@ -649,8 +626,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 				rels = rels.add(ExpressionCreatorIntf.convert(e));
 				i++;
 			}
-			genrap.ui.appLogic.ctrls.exprcreator.types.EntityRelArray result = rels;
-			return result;
+			return rels;
 		}
 		private static genrap.ui.appLogic.ctrls.exprcreator.types.EntityRel convert(genrap.ui.appLogic.erschema.types.EntityRel rel)
 		{
@@ -670,28 +646,23 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 					throw Err.errM(rel);
 				}
 			}
-			genrap.ui.appLogic.ctrls.exprcreator.types.EntityRel result = genrap.ui.appLogic.ctrls.exprcreator.types.EntityRel.create(etr.getLink(), etr.getToEntity());
-			return result;
+			return genrap.ui.appLogic.ctrls.exprcreator.types.EntityRel.create(etr.getLink(), etr.getToEntity());
 		}
 		public virtual string getRelLabel(RelLink link)
 		{
-			string result = this.ufnIntf.getLinkUFName(this.getUFNames(), link.getRelRef(), link.getForward());
-			return result;
+			return this.ufnIntf.getLinkUFName(this.getUFNames(), link.getRelRef(), link.getForward());
 		}
 		public virtual string getRelLabel(RelRef @ref, bool forward)
 		{
-			string result = this.ufnIntf.getLinkUFName(this.getUFNames(), @ref, forward);
-			return result;
+			return this.ufnIntf.getLinkUFName(this.getUFNames(), @ref, forward);
 		}
 		public virtual string getValueLabel(EnvIdent ident, DataType type)
 		{
-			string result = this.getLabelDesc(this.getIdentLabel(ident), type);
-			return result;
+			return this.getLabelDesc(this.getIdentLabel(ident), type);
 		}
 		public virtual string getEntityLabel(EnvIdent ident, EntityRefOption entRef)
 		{
-			string result = new StringBuilder().Append(this.getIdentLabel(ident)).Append(" : ").Append(this.getEntityLabel(entRef)).ToString();
-			return result;
+			return new StringBuilder().Append(this.getIdentLabel(ident)).Append(" : ").Append(this.getEntityLabel(entRef)).ToString();
 		}
 		public virtual string getIdentLabel(EnvIdent ident)
 		{
@@ -715,8 +686,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		}
 		private string getLabelDesc(string id, DataType type)
 		{
-			string result = new StringBuilder().Append(id).Append(" : ").Append(this.getTypeLabel(type)).ToString();
-			return result;
+			return new StringBuilder().Append(id).Append(" : ").Append(this.getTypeLabel(type)).ToString();
 		}
 		/// <summary>
 		/// Returns an empty string when the entity or attribute is not found, including when
@@ -732,8 +702,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 				if (fieldAttrType != null)
 				{
 					{
-						string result = this.getTypeLabel(fieldAttrType.getType());
-						return result;
+						return this.getTypeLabel(fieldAttrType.getType());
 					}
 				}
 			}
@@ -751,8 +720,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 					if (fieldAttrType2 != null)
 					{
 						{
-							string result2 = this.getTypeLabel(fieldAttrType2.getType());
-							return result2;
+							return this.getTypeLabel(fieldAttrType2.getType());
 						}
 					}
 				}
@@ -813,13 +781,11 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		/// </summary>
 		public virtual string getLabelForAttr(AttrValueExpr v, EntityRef type)
 		{
-			string label = this.ufnIntf.getAttrUFName(this.getUFNames(), type, v.getAttrRef());
-			return label;
+			return this.ufnIntf.getAttrUFName(this.getUFNames(), type, v.getAttrRef());
 		}
 		private string getLabelForUserExpr(ExprWithName ewn, EntityRef type)
 		{
-			string label = this.ufnIntf.getAttrUFName(this.getUFNames(), type, AttrRef.create(ewn.getName()));
-			return label;
+			return this.ufnIntf.getAttrUFName(this.getUFNames(), type, AttrRef.create(ewn.getName()));
 		}
 		/// <summary>
 		/// Prints the user expression relative to its own entity. If printing fails, it falls back
@@ -847,8 +813,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		/// </summary>
 		private static ExtendedEnv mkEntityEnv(EntityRef ent)
 		{
-			ExtendedEnv result = ExtendedEnv.create(ODLFactory.createEnvHelpers().mkEntityEnv(EnvIdent.createUnknown(), ent), ExprDict.EMPTY);
-			return result;
+			return ExtendedEnv.create(ODLFactory.createEnvHelpers().mkEntityEnv(EnvIdent.createUnknown(), ent), ExprDict.EMPTY);
 		}
 		/// <summary>
 		/// A value attribute is rendered as "[" + environment path + link path + attribute name +
@@ -883,8 +848,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		}
 		private string doGetLabelForAttr(AttrValueExpr v, EntityRef type)
 		{
-			string label = this.ufnIntf.getAttrUFName(this.getUFNames(), type, v.getAttrRef());
-			return label;
+			return this.ufnIntf.getAttrUFName(this.getUFNames(), type, v.getAttrRef());
 		}
 		/// <summary>
 		/// A parameter is shown as "/name/". A local reference starts with "./", adds one "../" for
@@ -945,8 +909,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 				path = string.Concat(path, "/");
 				i++;
 			}
-			string result = path;
-			return result;
+			return path;
 		}
 		/// <summary>
 		/// Entity parameters are listed first and value parameters after them. Entity parameters
@@ -959,8 +922,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			VEParams @params = VEParams.EMPTY;
 			@params = this.addEntityParams(melvoRoIntf, @params, this.getEntityParams());
 			@params = this.addValueParams(@params, env.getVParams());
-			VEParams result = @params;
-			return result;
+			return @params;
 		}
 		/// <summary>
 		/// Parameters passed in explicitly take precedence over those of the report logic. With
@@ -1045,8 +1007,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 				}
 				i++;
 			}
-			VEParams result = @params;
-			return result;
+			return @params;
 		}
 		private VEParams addValueParams(VEParams @params, genrap.odl.intf.types.query.RSQueryValueParams valueParams)
 		{
@@ -1063,29 +1024,24 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 				@params = @params.add(VEParam.mkValue(s, k.key, k.value.getSimpleType(), k.value.getList()));
 				i++;
 			}
-			VEParams result = @params;
-			return result;
+			return @params;
 		}
 		private static string getStr(Model strModel)
 		{
-			string result = (string)strModel.get();
-			return result;
+			return (string)strModel.get();
 		}
 		public virtual ValueExpr tryRemapExpr(ValueExpr expr, EntityRef entityRef, EnvRef envRef, LinkPath path)
 		{
-			ValueExpr result = this.textExpr.tryRemapExpr(expr, entityRef, envRef, path, this.getEnv());
-			return result;
+			return this.textExpr.tryRemapExpr(expr, entityRef, envRef, path, this.getEnv());
 		}
 		private UFSCompConfig getUFSConfig()
 		{
-			UFSCompConfig result = (UFSCompConfig)this.ufsConfM.get();
-			return result;
+			return (UFSCompConfig)this.ufsConfM.get();
 		}
 		public virtual DataType tryGetDataType(ValueExpr expr, EntityRef entityRef)
 		{
 			ExtendedEnv env = ExpressionCreatorIntf.mkEntityEnv(entityRef);
-			DataType result = this.textExpr.tryGetDataType(expr, env);
-			return result;
+			return this.textExpr.tryGetDataType(expr, env);
 		}
 		/// <summary>
 		/// Only SQL mappings carry SQL table definitions. For XML mappings this returns null, so
@@ -1316,8 +1272,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		}
 		public virtual bool getUserMode()
 		{
-			bool result = this.userMode;
-			return result;
+			return this.userMode;
 		}
 		/// <summary>
 		/// Each flag is true when the privilege group does not forbid that feature.
@@ -1328,8 +1283,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			PrivilegeGroup privilegeGroup = (PrivilegeGroup)this.privilegeGroupM.get();
 			bool where = !privilegeGroup.getForbidden().getWhere() == t;
 			bool sql = !privilegeGroup.getForbidden().getSql() == t;
-			SpecialFunctionsAccess result = SpecialFunctionsAccess.create(sql, where);
-			return result;
+			return SpecialFunctionsAccess.create(sql, where);
 		}
 		/// <summary>
 		/// The text is tried first as a value expression, then as a for-expression. If neither
@@ -1353,15 +1307,13 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 			{
 				reformattedValueExpr = textExpr.tryNicePrettyPrintValueExpr(valueExpr, names, env);
 			}
-			string result = reformattedValueExpr != null ? reformattedValueExpr : expr;
-			return result;
+			return reformattedValueExpr != null ? reformattedValueExpr : expr;
 		}
 		public virtual string getProcedureLabel(FunctionRef funRef, ReturnType ret)
 		{
 			string funName = this.getProcedureLabel(funRef);
 			string @type = this.getProcedureType(ret);
-			string result = new StringBuilder().Append(funName).Append(" : ").Append(@type).ToString();
-			return result;
+			return new StringBuilder().Append(funName).Append(" : ").Append(@type).ToString();
 		}
 		/// <summary>
 		/// Falls back to the raw function name when no user-facing name exists.
@@ -1405,63 +1357,51 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		}
 		public virtual string getProcedureParamLabel(FunctionParam param)
 		{
-			string result = new StringBuilder().Append(param.getName()).Append(" : ").Append(this.getTypeLabel(param.getType())).ToString();
-			return result;
+			return new StringBuilder().Append(param.getName()).Append(" : ").Append(this.getTypeLabel(param.getType())).ToString();
 		}
 		public virtual string getProcedureReturnValueLabel(AttrRef attrRef, FieldAttrType value)
 		{
-			string result = new StringBuilder().Append(attrRef.getKey()).Append(" : ").Append(this.getTypeLabel(value.getType())).ToString();
-			return result;
+			return new StringBuilder().Append(attrRef.getKey()).Append(" : ").Append(this.getTypeLabel(value.getType())).ToString();
 		}
 		public virtual string getDomainLabel(EntityRef entRef)
 		{
-			string result = new StringBuilder().Append("[*").Append(this.getEntityLabel(entRef)).Append("]").ToString();
-			return result;
+			return new StringBuilder().Append("[*").Append(this.getEntityLabel(entRef)).Append("]").ToString();
 		}
 		public virtual string getLinkLabel(LinkPath link, EnvRef envRef)
 		{
-			string result = new StringBuilder().Append("[").Append(this.getLabel(envRef)).Append(this.getLabel(link)).Append("]").ToString();
-			return result;
+			return new StringBuilder().Append("[").Append(this.getLabel(envRef)).Append(this.getLabel(link)).Append("]").ToString();
 		}
 		public virtual UFFolderArray getSafeFolders(MelvoRoIntfFunc melvoRoIntf)
 		{
-			UFFolderArray result = melvoRoIntf.getSafeFolders((PrivilegeGroup)this.privilegeGroupM.get(), this.userMode, this.getUFNames());
-			return result;
+			return melvoRoIntf.getSafeFolders((PrivilegeGroup)this.privilegeGroupM.get(), this.userMode, this.getUFNames());
 		}
 		public virtual AttrRefArray getSafeFolderChildren(MelvoRoIntfFunc melvoRoIntf, UFFolder folder)
 		{
-			AttrRefArray result = melvoRoIntf.getSafeFolderChildren(folder, this.getUFNames(), (PrivilegeGroup)this.privilegeGroupM.get(), this.userMode);
-			return result;
+			return melvoRoIntf.getSafeFolderChildren(folder, this.getUFNames(), (PrivilegeGroup)this.privilegeGroupM.get(), this.userMode);
 		}
 		public virtual MelvoRoIntfFunc createMelvoRoIntf()
 		{
-			MelvoRoIntfFunc result = MelvoRoFactoryFunc.createMelvoRoIntf(this.getUFNames(), this.getERSchema(), this.getUFSConfig());
-			return result;
+			return MelvoRoFactoryFunc.createMelvoRoIntf(this.getUFNames(), this.getERSchema(), this.getUFSConfig());
 		}
 		public virtual genrap.ui.framework.types.Image getIconForAttr(EntityRef ent, AttrRef attr)
 		{
-			genrap.ui.framework.types.Image result = EntityUtils.getIconForAttr(this.getUFNames(), ent, attr);
-			return result;
+			return EntityUtils.getIconForAttr(this.getUFNames(), ent, attr);
 		}
 		public virtual genrap.ui.framework.types.Image getIconForFun(FunctionRef funRef)
 		{
-			genrap.ui.framework.types.Image result = EntityUtils.getIconForFun(this.getUFNames(), funRef);
-			return result;
+			return EntityUtils.getIconForFun(this.getUFNames(), funRef);
 		}
 		public virtual genrap.ui.framework.types.Image getIconForRel(EntityRef fromEntity, EntityRef toEntity, RelLink relLink)
 		{
-			genrap.ui.framework.types.Image result = EntityUtils.getIconForRel(this.getERSchema(), this.getUFNames(), fromEntity, toEntity, relLink);
-			return result;
+			return EntityUtils.getIconForRel(this.getERSchema(), this.getUFNames(), fromEntity, toEntity, relLink);
 		}
 		public virtual genrap.ui.framework.types.Image getIconForEntity(EntityRef @ref)
 		{
-			genrap.ui.framework.types.Image result = EntityUtils.getIconForEntity(this.getUFNames(), @ref);
-			return result;
+			return EntityUtils.getIconForEntity(this.getUFNames(), @ref);
 		}
 		public virtual genrap.ui.framework.types.Image getIconForUserQuery(EntityRef @ref)
 		{
-			genrap.ui.framework.types.Image result = EntityUtils.getIconForUserQuery(this.getUFNames(), @ref);
-			return result;
+			return EntityUtils.getIconForUserQuery(this.getUFNames(), @ref);
 		}
 		/// <summary>
 		/// Returns an empty string when printing fails, never null.
@@ -1550,8 +1490,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
 		}
 		public virtual RegexFactory getRegexFactory()
 		{
-			RegexFactory result = this.regexFactory;
-			return result;
+			return this.regexFactory;
 		}
 	}
 }

@@ -63,14 +63,12 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
             // can change at run time.
             Model visible = new ConstModel(BoolOption.createFalse());
 			ImageOption image = ImageHelper.getImage(IconsFunc.EXPRESSION_CREATOR);
-			Action temp1 = new Action(action, image, Shortcut.createNone(), dict.get(ButtonDictLabelKeys.getExpressionCreator()), enabled, visible);
-			return temp1;
+			return new Action(action, image, Shortcut.createNone(), dict.get(ButtonDictLabelKeys.getExpressionCreator()), enabled, visible);
 		}
 
 		private Proc doCreateProc()
 		{
-			Proc temp0 = new ExpressionCreatorMgr.ShowCreatorProc(this);
-			return temp0;
+			return new ExpressionCreatorMgr.ShowCreatorProc(this);
 		} /*doCreateProc*/
 
         public readonly Proc creatorActionProc;

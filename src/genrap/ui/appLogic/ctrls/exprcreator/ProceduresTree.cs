@@ -44,8 +44,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
           functions = EntityHelper.cropFuncs(functions, uffuncs);
         }
         ProceduresTree tree = new ProceduresTree(entities, dict, ecIntf, ftree);
-        TreeViewNodes root = tree.createRoot(functions);
-        return root;
+        return tree.createRoot(functions);
       }
 
       private TreeViewNodes createRoot(FunctionDefs functions)
@@ -58,8 +57,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
         {
           // Sorting happens once after all children are added, so the tree is sorted by name, not
           // by map order. Ids assigned during insertion are not renumbered.
-          TreeViewNodes sorted = TreeHelper.sortByName(nodes);
-          return sorted;
+          return TreeHelper.sortByName(nodes);
         }
       }
 
@@ -116,8 +114,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
       private TreeViewNodes addClickMe(TreeViewNodes nodes, String name, int paramCount) {
 
         String label = getStr(dict.get(OtherlabelDictLabelKeys.getInsertProcedure()));
-        TreeViewNodes ret = addProcInsert(nodes, IconsFunc.FUNCTION, label, name, paramCount);
-        return ret;
+        return addProcInsert(nodes, IconsFunc.FUNCTION, label, name, paramCount);
       }
 
       private static TreeViewNodes addProcInsert(TreeViewNodes nodes, Image icon, String label, String name, int paramCount) {
@@ -168,8 +165,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
           }
         }
         {
-          TreeViewNodes result = elems;
-          return result;
+          return elems;
         }
       }
       private TreeViewNodes addReturnValue(TreeViewNodes nodes, String label) {
@@ -184,8 +180,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator
         // Links are resolved from the local environment at position (0, 0) with an empty link
         // path. This roots them at the returned table itself.
         EnvRef envRef = EnvRef.createLocal(LocalEnvRef.create(0, 0));
-        TreeViewNodes ret = ftree.addEntityRefNodes(elems, envRef, LinkPath.EMPTY, entRef);
-        return ret;
+        return ftree.addEntityRefNodes(elems, envRef, LinkPath.EMPTY, entRef);
       }
 
       /// <summary>

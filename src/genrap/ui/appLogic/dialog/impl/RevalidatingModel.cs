@@ -60,8 +60,7 @@ using java.lang;
             }
 
             lock (this.@lock) {
-                Disposable listenerDispose = new ListenerDisposable(this, proc);
-                return listenerDispose;
+                return new ListenerDisposable(this, proc);
             }
         }
 

@@ -97,8 +97,7 @@ public class ArgumentKindArray : ImmObject
     /// </summary>
     public ArgumentKind get(int ix)
     {
-        ArgumentKind o = (ArgumentKind) arr.get(ix);
-        return o;
+        return (ArgumentKind) arr.get(ix);
     }
 
     public int find(ArgumentKind elem)

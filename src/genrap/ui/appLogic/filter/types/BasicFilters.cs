@@ -91,8 +91,7 @@ public class BasicFilters : ImmObject
     /// </summary>
     public IdBasicFilterM get(int ix)
     {
-        IdBasicFilterM o = (IdBasicFilterM) arr.get(ix);
-        return o;
+        return (IdBasicFilterM) arr.get(ix);
     }
 
     public int find(IdBasicFilterM elem)

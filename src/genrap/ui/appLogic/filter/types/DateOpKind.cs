@@ -131,56 +131,47 @@ namespace genrap.ui.appLogic.filter.types
 
 		public virtual bool isBetween()
 		{
-			bool tmp = this.variant == 0;
-			return tmp;
+			return this.variant == 0;
 		}
 
 		public virtual bool isAfter()
 		{
-			bool tmp = this.variant == 1;
-			return tmp;
+			return this.variant == 1;
 		}
 
 		public virtual bool isBefore()
 		{
-			bool tmp = this.variant == 2;
-			return tmp;
+			return this.variant == 2;
 		}
 
 		public virtual bool isYear()
 		{
-			bool tmp = this.variant == 3;
-			return tmp;
+			return this.variant == 3;
 		}
 
 		public virtual bool isMonth()
 		{
-			bool tmp = this.variant == 4;
-			return tmp;
+			return this.variant == 4;
 		}
 
 		public virtual bool isEqual()
 		{
-			bool tmp = this.variant == 5;
-			return tmp;
+			return this.variant == 5;
 		}
 
 		public virtual bool isNotEqual()
 		{
-			bool tmp = this.variant == 6;
-			return tmp;
+			return this.variant == 6;
 		}
 
 		public virtual bool isIsNull()
 		{
-			bool tmp = this.variant == 7;
-			return tmp;
+			return this.variant == 7;
 		}
 
 		public virtual bool isIsNotNull()
 		{
-			bool tmp = this.variant == 8;
-			return tmp;
+			return this.variant == 8;
 		}
 
 		/// <summary>
@@ -274,8 +265,7 @@ namespace genrap.ui.appLogic.filter.types
 			{
 				return false;
 			}
-			bool tmp = this.variant == obj.variant;
-			return tmp;
+			return this.variant == obj.variant;
 		}
 
 		public override bool Equals(object obj)

@@ -129,13 +129,11 @@ namespace genrap.ui.appLogic.filter.types
 			genrap.odl.intf.types.expr.EntityRef f2 = o2.getType();
 			if (f1 == null)
 			{
-				bool tmp = f2 == null;
-				return tmp;
+				return f2 == null;
 			}
 			else if (f2 != null)
 			{
-				bool tmp1 = f1.eq(f2);
-				return tmp1;
+				return f1.eq(f2);
 			}
 			else
 			{
@@ -149,13 +147,11 @@ namespace genrap.ui.appLogic.filter.types
 			genrap.odl.intf.types.expr.EnvRef f2 = o2.getEnvRef();
 			if (f1 == null)
 			{
-				bool tmp = f2 == null;
-				return tmp;
+				return f2 == null;
 			}
 			else if (f2 != null)
 			{
-				bool tmp1 = f1.eq(f2);
-				return tmp1;
+				return f1.eq(f2);
 			}
 			else
 			{
@@ -169,13 +165,11 @@ namespace genrap.ui.appLogic.filter.types
 			genrap.odl.intf.types.expr.LinkPath f2 = o2.getLink();
 			if (f1 == null)
 			{
-				bool tmp = f2 == null;
-				return tmp;
+				return f2 == null;
 			}
 			else if (f2 != null)
 			{
-				bool tmp1 = f1.eq(f2);
-				return tmp1;
+				return f1.eq(f2);
 			}
 			else
 			{

@@ -84,13 +84,11 @@ namespace genrap.ui.appLogic.filter.types
 			string f2 = o2.getQuery();
 			if (f1 == null)
 			{
-				bool tmp = f2 == null;
-				return tmp;
+				return f2 == null;
 			}
 			else if (f2 != null)
 			{
-				bool tmp1 = com.ms.vjsharp.lang.StringImpl.equals(f1, f2);
-				return tmp1;
+				return com.ms.vjsharp.lang.StringImpl.equals(f1, f2);
 			}
 			else
 			{

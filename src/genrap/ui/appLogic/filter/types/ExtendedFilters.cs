@@ -33,8 +33,7 @@ namespace genrap.ui.appLogic.filter.types
 		/// </summary>
 		public virtual bool eq(ExtendedFilters obj)
 		{
-			bool tmp = this.arr.Equals(obj.arr);
-			return tmp;
+			return this.arr.Equals(obj.arr);
 		}
 
 		public override bool Equals(object obj)
@@ -119,8 +118,7 @@ namespace genrap.ui.appLogic.filter.types
 		/// </summary>
 		public virtual IdExtendedFilterM @get(int ix)
 		{
-			IdExtendedFilterM tmp = (IdExtendedFilterM)this.arr.@get(ix);
-			return tmp;
+			return (IdExtendedFilterM)this.arr.@get(ix);
 		}
 
 		public virtual int find(IdExtendedFilterM elem)

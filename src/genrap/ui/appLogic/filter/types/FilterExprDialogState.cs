@@ -107,13 +107,11 @@ namespace genrap.ui.appLogic.filter.types
 			genrap.ui.appLogic.filter.types.BasicFilters f2 = o2.getBasic();
 			if (f1 == null)
 			{
-				bool tmp = f2 == null;
-				return tmp;
+				return f2 == null;
 			}
 			else if (f2 != null)
 			{
-				bool tmp1 = f1.eq(f2);
-				return tmp1;
+				return f1.eq(f2);
 			}
 			else
 			{
@@ -131,13 +129,11 @@ namespace genrap.ui.appLogic.filter.types
 			genrap.ui.appLogic.filter.types.ExtendedFilters f2 = o2.getExtended();
 			if (f1 == null)
 			{
-				bool tmp = f2 == null;
-				return tmp;
+				return f2 == null;
 			}
 			else if (f2 != null)
 			{
-				bool tmp1 = f1.eq(f2);
-				return tmp1;
+				return f1.eq(f2);
 			}
 			else
 			{

@@ -48,21 +48,18 @@ namespace genrap.ui.appLogic.filter.types
 		public static FilterExprM mkBasic(genrap.logic.intf.types.BasicFilterField arg, FilterExprOpKindOption op, FilterExprOpArgs args)
 		{
 			BasicFilterM tmp = BasicFilterM.create(arg, op, args);
-			FilterExprM tmp1 = FilterExprM.createBasic(tmp);
-			return tmp1;
+			return FilterExprM.createBasic(tmp);
 		}
 
 		public static FilterExprM mkExtended(string query)
 		{
 			ExtendedFilterM tmp = ExtendedFilterM.create(query);
-			FilterExprM tmp1 = FilterExprM.createExtended(tmp);
-			return tmp1;
+			return FilterExprM.createExtended(tmp);
 		}
 
 		public virtual bool isBasic()
 		{
-			bool tmp = this.variant == 0;
-			return tmp;
+			return this.variant == 0;
 		}
 
 		/// <summary>
@@ -78,8 +75,7 @@ namespace genrap.ui.appLogic.filter.types
 
 		public virtual bool isExtended()
 		{
-			bool tmp = this.variant == 1;
-			return tmp;
+			return this.variant == 1;
 		}
 
 		public virtual ExtendedFilterM asExtended()
@@ -136,8 +132,7 @@ namespace genrap.ui.appLogic.filter.types
 			if (tmp)
 			{
 				string tmp1 = new java.lang.StringBuffer().append("basic(").append(this.asBasic()).append(")").ToString();
-				string tmp2 = tmp1;
-				return tmp2;
+				return tmp1;
 			}
 			else
 			{
@@ -145,8 +140,7 @@ namespace genrap.ui.appLogic.filter.types
 				if (tmp3)
 				{
 					string tmp4 = new java.lang.StringBuffer().append("extended(").append(this.asExtended()).append(")").ToString();
-					string tmp5 = tmp4;
-					return tmp5;
+					return tmp4;
 				}
 				else
 				{
@@ -177,13 +171,11 @@ namespace genrap.ui.appLogic.filter.types
 				object f2 = obj.value;
 				if (f1 == null)
 				{
-					bool tmp2 = f2 == null;
-					return tmp2;
+					return f2 == null;
 				}
 				else if (f2 != null)
 				{
-					bool tmp3 = f1.Equals(f2);
-					return tmp3;
+					return f1.Equals(f2);
 				}
 				else
 				{

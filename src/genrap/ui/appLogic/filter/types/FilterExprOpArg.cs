@@ -119,13 +119,11 @@ namespace genrap.ui.appLogic.filter.types
 			genrap.ui.appLogic.filter.types.ArgType f2 = o2.getArgType();
 			if (f1 == null)
 			{
-				bool tmp = f2 == null;
-				return tmp;
+				return f2 == null;
 			}
 			else if (f2 != null)
 			{
-				bool tmp1 = f1.eq(f2);
-				return tmp1;
+				return f1.eq(f2);
 			}
 			else
 			{
@@ -143,13 +141,11 @@ namespace genrap.ui.appLogic.filter.types
 			string f2 = o2.getValue();
 			if (f1 == null)
 			{
-				bool tmp = f2 == null;
-				return tmp;
+				return f2 == null;
 			}
 			else if (f2 != null)
 			{
-				bool tmp1 = com.ms.vjsharp.lang.StringImpl.equals(f1, f2);
-				return tmp1;
+				return com.ms.vjsharp.lang.StringImpl.equals(f1, f2);
 			}
 			else
 			{
@@ -163,13 +159,11 @@ namespace genrap.ui.appLogic.filter.types
 			genrap.ui.appLogic.filter.types.ArgumentKind f2 = o2.getKind();
 			if (f1 == null)
 			{
-				bool tmp = f2 == null;
-				return tmp;
+				return f2 == null;
 			}
 			else if (f2 != null)
 			{
-				bool tmp1 = f1.eq(f2);
-				return tmp1;
+				return f1.eq(f2);
 			}
 			else
 			{

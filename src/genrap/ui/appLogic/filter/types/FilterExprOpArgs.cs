@@ -178,8 +178,7 @@ namespace genrap.ui.appLogic.filter.types {
         public virtual genrap.ui.appLogic.filter.types.FilterExprOpArg get(int ix) {
             // The cast cannot fail for arrays built through this class, because add, put and
             // insert accept only FilterExprOpArg.
-            genrap.ui.appLogic.filter.types.FilterExprOpArg value = ((genrap.ui.appLogic.filter.types.FilterExprOpArg)(arr.get(ix)));
-            return value;
+            return ((genrap.ui.appLogic.filter.types.FilterExprOpArg)(arr.get(ix)));
         }
 
         /// <summary>

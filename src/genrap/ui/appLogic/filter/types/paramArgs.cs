@@ -93,8 +93,7 @@ namespace genrap.ui.appLogic.filter.types
 
     public virtual System.String get(int ix)
     {
-      System.String elem = (System.String)arr.get(ix);
-      return elem;
+      return (System.String)arr.get(ix);
     }
 
     public virtual int find(System.String elem)

@@ -92,8 +92,7 @@ namespace genrap.ui.appLogic.images.types
 
         public virtual String get(int ix)
         {
-            String result = ((String) arr.get(ix));
-            return result;
+            return ((String) arr.get(ix));
         }
 
         public virtual int find(String elem)

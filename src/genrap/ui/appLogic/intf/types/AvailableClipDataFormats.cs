@@ -63,8 +63,7 @@ namespace genrap.ui.appLogic.intf.types
 
         public virtual ClipDataFormat get(int ix)
         {
-            ClipDataFormat result = ((ClipDataFormat) arr.get(ix));
-            return result;
+            return ((ClipDataFormat) arr.get(ix));
         }
 
         public override String ToString()

@@ -93,8 +93,7 @@ namespace genrap.ui.appLogic.intf.types
 		public virtual SupportedDataSource get(int ix)
 		{
 			// The cast is valid because the mutators accept only SupportedDataSource.
-			SupportedDataSource result = (SupportedDataSource)this.arr.get(ix);
-			return result;
+			return (SupportedDataSource)this.arr.get(ix);
 		}
 		
 		public virtual int find(SupportedDataSource elem)

@@ -103,8 +103,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// The cast cannot fail, because add, put and insert only store AttrSQLMapping.
         /// </summary>
         public virtual AttrSQLMapping get(int ix) {
-            AttrSQLMapping res = ((AttrSQLMapping)(this.arr.get(ix)));
-            return res;
+            return ((AttrSQLMapping)(this.arr.get(ix)));
         }
         
         public virtual int find(AttrSQLMapping elem) {

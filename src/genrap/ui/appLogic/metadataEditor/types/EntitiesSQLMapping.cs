@@ -92,8 +92,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         }
         
         private static EntitySQLMapping castElem(object obj) {
-            EntitySQLMapping elem = ((EntitySQLMapping)(obj));
-            return elem;
+            return ((EntitySQLMapping)(obj));
         }
         
         /// <summary>

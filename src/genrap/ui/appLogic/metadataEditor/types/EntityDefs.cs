@@ -89,8 +89,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         }
         
         private static Entity castElem(object obj) {
-            Entity elem = ((Entity)(obj));
-            return elem;
+            return ((Entity)(obj));
         }
         
         /// <summary>

@@ -92,8 +92,7 @@ namespace genrap.ui.appLogic.metadataEditor.types
 
 		public virtual EntityKind @get(int ix)
 		{
-			EntityKind result = (EntityKind)arr.@get(ix);
-			return result;
+			return (EntityKind)arr.@get(ix);
 		}
 
 		/// <summary>

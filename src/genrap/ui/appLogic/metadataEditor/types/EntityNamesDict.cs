@@ -90,8 +90,7 @@ namespace genrap.ui.appLogic.metadataEditor.types
 
 		private static EntityName castElem(object obj)
 		{
-			EntityName result = (EntityName)obj;
-			return result;
+			return (EntityName)obj;
 		}
 
 		public virtual EntityName tryGet(string key)

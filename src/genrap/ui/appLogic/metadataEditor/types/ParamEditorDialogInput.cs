@@ -110,8 +110,7 @@ public class ParamEditorDialogInput : ImmObject {
 		return hash;
 	}
 	public virtual object MemberwiseClone() {
-		object clone = this.value == null ? new ParamEditorDialogInput(this.variant) : new ParamEditorDialogInput(this.variant, this.value);
-		return clone;
+		return this.value == null ? new ParamEditorDialogInput(this.variant) : new ParamEditorDialogInput(this.variant, this.value);
 	}
 } // class
 } // package

@@ -109,8 +109,7 @@ public class ParamEditorDialogResult : ImmObject {
 		return hash;
 	}
 	public virtual object MemberwiseClone() {
-		object clone = this.value == null ? new ParamEditorDialogResult(this.variant) : new ParamEditorDialogResult(this.variant, this.value);
-		return clone;
+		return this.value == null ? new ParamEditorDialogResult(this.variant) : new ParamEditorDialogResult(this.variant, this.value);
 	}
 } // class
 } // package

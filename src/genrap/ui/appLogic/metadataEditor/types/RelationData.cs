@@ -32,8 +32,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
             sc.err.SchemaException.ensure( relRef != null );
             sc.err.SchemaException.ensure( rel != null );
             sc.err.SchemaException.ensure( eqConds != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationData instance = new genrap.ui.appLogic.metadataEditor.types.RelationData( relRef, rel, eqConds );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationData( relRef, rel, eqConds );
         }
         private RelationData( string relRef, genrap.odl.intf.types.expr.Relationship rel, genrap.odl.intf.types.expr.EqConds eqConds ) {
             this.hash = 0;
@@ -56,18 +55,15 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// </summary>
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationData setRelRef( string relRef ) {
             sc.err.SchemaException.ensure( relRef != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationData instance = new genrap.ui.appLogic.metadataEditor.types.RelationData( relRef, this.rel, this.eqConds );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationData( relRef, this.rel, this.eqConds );
         }
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationData setRel( genrap.odl.intf.types.expr.Relationship rel ) {
             sc.err.SchemaException.ensure( rel != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationData instance = new genrap.ui.appLogic.metadataEditor.types.RelationData( this.relRef, rel, this.eqConds );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationData( this.relRef, rel, this.eqConds );
         }
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationData setEqConds( genrap.odl.intf.types.expr.EqConds eqConds ) {
             sc.err.SchemaException.ensure( eqConds != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationData instance = new genrap.ui.appLogic.metadataEditor.types.RelationData( this.relRef, this.rel, eqConds );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationData( this.relRef, this.rel, eqConds );
         }
         public override bool Equals( object obj ) {
             return ( ( obj is RelationData ) 

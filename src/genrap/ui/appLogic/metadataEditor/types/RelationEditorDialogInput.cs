@@ -28,8 +28,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
             sc.err.SchemaException.ensure( entities != null );
             sc.err.SchemaException.ensure( rels != null );
             sc.err.SchemaException.ensure( editType != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput( entities, rels, editType );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput( entities, rels, editType );
         }
         private RelationEditorDialogInput( genrap.ui.appLogic.metadataEditor.types.EntityDefs entities, genrap.odl.intf.types.erschema.RelationshipDefs rels, genrap.ui.appLogic.metadataEditor.types.EditorType editType ) {
             this.hash = 0;
@@ -52,18 +51,15 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// </summary>
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput setEntities( genrap.ui.appLogic.metadataEditor.types.EntityDefs entities ) {
             sc.err.SchemaException.ensure( entities != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput( entities, this.rels, this.editType );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput( entities, this.rels, this.editType );
         }
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput setRels( genrap.odl.intf.types.erschema.RelationshipDefs rels ) {
             sc.err.SchemaException.ensure( rels != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput( this.entities, rels, this.editType );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput( this.entities, rels, this.editType );
         }
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput setEditType( genrap.ui.appLogic.metadataEditor.types.EditorType editType ) {
             sc.err.SchemaException.ensure( editType != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput( this.entities, this.rels, editType );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogInput( this.entities, this.rels, editType );
         }
         public override bool Equals( object obj ) {
             return ( ( obj is RelationEditorDialogInput ) 

@@ -24,8 +24,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// always holds data.
         /// </summary>
         public static genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogResult createOK( genrap.ui.appLogic.metadataEditor.types.RelationData value ) {
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogResult instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogResult( 0, value );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogResult( 0, value );
         }
         public static genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogResult createCancel() {
             return RelationEditorDialogResult.CONST_CANCEL;

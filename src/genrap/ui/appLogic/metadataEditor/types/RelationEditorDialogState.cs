@@ -31,8 +31,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
             sc.err.SchemaException.ensure( erName != null );
             sc.err.SchemaException.ensure( relationData != null );
             sc.err.SchemaException.ensure( selection != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( entities, rels, erName, relationData, selection );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( entities, rels, erName, relationData, selection );
         }
         private RelationEditorDialogState( genrap.ui.appLogic.metadataEditor.types.EntityDefs entities, genrap.odl.intf.types.erschema.RelationshipDefs rels, genrap.ui.appLogic.dialog.types.StringInput erName,  genrap.ui.appLogic.metadataEditor.types.RelationData relationData, genrap.ui.appLogic.metadataEditor.types.EqCondOption selection ) {
             this.hash = 0;
@@ -63,18 +62,15 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// </summary>
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState setEntities( genrap.ui.appLogic.metadataEditor.types.EntityDefs entities ) {
             sc.err.SchemaException.ensure( entities != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( entities, this.rels, this.erName,  this.relationData, this.selection );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( entities, this.rels, this.erName,  this.relationData, this.selection );
         }
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState setRels( genrap.odl.intf.types.erschema.RelationshipDefs rels ) {
             sc.err.SchemaException.ensure( rels != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( this.entities, rels, this.erName,  this.relationData, this.selection );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( this.entities, rels, this.erName,  this.relationData, this.selection );
         }
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState setErName( genrap.ui.appLogic.dialog.types.StringInput erName ) {
             sc.err.SchemaException.ensure( erName != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( this.entities, this.rels, erName,  this.relationData, this.selection );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( this.entities, this.rels, erName,  this.relationData, this.selection );
         }
         /// <summary>
         /// Replacing the relation data is how edits to the relation show up in the state. The
@@ -82,13 +78,11 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// </summary>
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState setRelationData(  genrap.ui.appLogic.metadataEditor.types.RelationData relationData ) {
             sc.err.SchemaException.ensure( relationData != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( this.entities, this.rels, this.erName, relationData, this.selection );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( this.entities, this.rels, this.erName, relationData, this.selection );
         }
         public virtual genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState setSelection( genrap.ui.appLogic.metadataEditor.types.EqCondOption selection ) {
             sc.err.SchemaException.ensure( selection != null );
-            genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState instance = new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( this.entities, this.rels, this.erName,  this.relationData, selection );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RelationEditorDialogState( this.entities, this.rels, this.erName,  this.relationData, selection );
         }
         public override bool Equals( object obj ) {
             return ( ( obj is RelationEditorDialogState ) 

@@ -41,30 +41,25 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         /// </summary>
         public virtual genrap.ui.appLogic.metadataEditor.types.RemovedAttrs add( genrap.odl.intf.types.expr.AttrRef elem ) {
             sc.err.SchemaException.ensure( elem != null );
-            genrap.ui.appLogic.metadataEditor.types.RemovedAttrs instance = new genrap.ui.appLogic.metadataEditor.types.RemovedAttrs( this.arr.add( elem ) );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RemovedAttrs( this.arr.add( elem ) );
         }
         public virtual genrap.ui.appLogic.metadataEditor.types.RemovedAttrs put( int i, genrap.odl.intf.types.expr.AttrRef elem ) {
             sc.err.SchemaException.ensure( elem != null );
-            genrap.ui.appLogic.metadataEditor.types.RemovedAttrs instance = new genrap.ui.appLogic.metadataEditor.types.RemovedAttrs( this.arr.put( i, elem ) );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RemovedAttrs( this.arr.put( i, elem ) );
         }
         public virtual genrap.ui.appLogic.metadataEditor.types.RemovedAttrs insert( int pos, genrap.odl.intf.types.expr.AttrRef elem ) {
             sc.err.SchemaException.ensure( elem != null );
-            genrap.ui.appLogic.metadataEditor.types.RemovedAttrs instance = new genrap.ui.appLogic.metadataEditor.types.RemovedAttrs( this.arr.insert( pos, elem ) );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RemovedAttrs( this.arr.insert( pos, elem ) );
         }
         /// <summary>
         /// Unlike add, put and insert, remove and move take no null check because they store no new
         /// element. Index range rules come from the backing array.
         /// </summary>
         public virtual genrap.ui.appLogic.metadataEditor.types.RemovedAttrs remove( int index ) {
-            genrap.ui.appLogic.metadataEditor.types.RemovedAttrs instance = new genrap.ui.appLogic.metadataEditor.types.RemovedAttrs( this.arr.remove( index ) );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RemovedAttrs( this.arr.remove( index ) );
         }
         public virtual genrap.ui.appLogic.metadataEditor.types.RemovedAttrs move( int oldpos, int newpos ) {
-            genrap.ui.appLogic.metadataEditor.types.RemovedAttrs instance = new genrap.ui.appLogic.metadataEditor.types.RemovedAttrs( this.arr.move( oldpos, newpos ) );
-            return instance;
+            return new genrap.ui.appLogic.metadataEditor.types.RemovedAttrs( this.arr.move( oldpos, newpos ) );
         }
         /// <summary>
         /// Appends each element of obj in order. This builds one intermediate list per element; an
@@ -79,8 +74,7 @@ namespace genrap.ui.appLogic.metadataEditor.types {
         }
         public virtual genrap.odl.intf.types.expr.AttrRef get( int ix ) {
             // The cast holds because every insertion path accepts only AttrRef.
-            genrap.odl.intf.types.expr.AttrRef elem = ( genrap.odl.intf.types.expr.AttrRef )this.arr.get( ix );
-            return elem;
+            return ( genrap.odl.intf.types.expr.AttrRef )this.arr.get( ix );
         }
         public virtual int find( genrap.odl.intf.types.expr.AttrRef elem ) {
             return this.arr.find( elem );

@@ -149,13 +149,11 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		virtual public System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			System.Object clone = base.MemberwiseClone();
-			return clone;
+			return base.MemberwiseClone();
 		}
 		public override System.String ToString()
 		{
-			System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return text;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -93,8 +93,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 			// Keep the disposer so refreshItemsPanel can remove exactly this set of rows before it
 			// adds the next one.
 			itemsPanelDisposerOrNull = this.addToPanel(itemsPanel, itemsPnl.getHandle());
-			genrap.ui.framework.Panel ret = panel;
-			return ret;
+			return panel;
 		}
 
 		// void refreshItemsPanel()
@@ -116,8 +115,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		// Panel createItemsPanel()
 		private genrap.ui.framework.Panel createItemsPanel()
 		{
-			genrap.ui.framework.Panel itemsPnl = genrap.ui.framework.FrameworkCreator.createPanel(new genrap.ui.appLogic.layouts.UniLayout(1, 0, 10, 4));
-			return itemsPnl;
+			return genrap.ui.framework.FrameworkCreator.createPanel(new genrap.ui.appLogic.layouts.UniLayout(1, 0, 10, 4));
 		}
 
 		// void addPanelItems(Panel panel)
@@ -144,8 +142,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 			this.addToPanel(panel, this.createGroupItemTextBox(itemTextM, exprTextS));
 			ocean.models.Model exprTypeM = this.getExprType(itemM);
 			this.addToPanel(panel, this.mkExprCreatorButton(exprTypeM, itemTextM, exprTextS));
-			var ret = panel.getHandle();
-			return ret;
+			return panel.getHandle();
 		}
 
 		// Model getExprType(Model itemM)
@@ -155,8 +152,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 			// items, an entity for link items.
 			ocean.models.Filter foo = new genrap.ui.appLogic.mgrs.analysis.DuplicateDetectionDialog.ExprTypeFilter(this, itemM);
 			ocean.models.Model exprTypeM = new ocean.models.FilterModel(itemM, (ocean.models.Filter)foo);
-			var ret = exprTypeM;
-			return ret;
+			return exprTypeM;
 		}
 
 		// Model getItemTextModel(Model itemM)
@@ -164,8 +160,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		{
 			ocean.models.Filter foo = new genrap.ui.appLogic.mgrs.analysis.DuplicateDetectionDialog.ItemTextFilter(this, itemM);
 			ocean.models.Model itemTextM = new ocean.models.FilterModel(itemM, (ocean.models.Filter)foo);
-			var ret = itemTextM;
-			return ret;
+			return itemTextM;
 		}
 
 		// ArgProc getExprTextSetter(Model itemM, ArgProc itemS)
@@ -173,8 +168,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		{
 			ocean.common.ArgProc newVar = new genrap.ui.appLogic.mgrs.analysis.DuplicateDetectionDialog.ExprTextSetter(this, itemM, itemS);
 			ocean.common.ArgProc exprTextS = newVar;
-			var ret = exprTextS;
-			return ret;
+			return exprTextS;
 		}
 
 		// CompHandle mkExprCreatorButton(Model typeM, Model exprModel, ArgProc exprSetter)
@@ -192,22 +186,19 @@ namespace genrap.ui.appLogic.mgrs.analysis
 			// enabled and selected state.
 			genrap.ui.compLib.@base.Action dbAct = new genrap.ui.compLib.@base.Action(mainAction.handler, mainAction.image, mainAction.shortcut, mainAction.label, mainAction.enabled, mainAction.selectedOrNull);
 			genrap.ui.framework.CompHandle mkExprCreatorButton = cf.createToolbarButton(dbAct, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC);
-			var ret = mkExprCreatorButton;
-			return ret;
+			return mkExprCreatorButton;
 		}
 
 		// CompHandle createGroupItemTextBox(Model itemTextM, ArgProc itemTextS)
 		private genrap.ui.framework.CompHandle createGroupItemTextBox(ocean.models.Model itemTextM, ocean.common.ArgProc itemTextS)
 		{
-			genrap.ui.framework.CompHandle textBox = cf.createTextBox(genrap.ui.framework.types.RowGraphicUnit.create(1), genrap.ui.framework.types.CharGraphicUnit.create(25), itemTextM, itemTextS, new ocean.models.ConstModel(java.lang.Boolean.TRUE));
-			return textBox;
+			return cf.createTextBox(genrap.ui.framework.types.RowGraphicUnit.create(1), genrap.ui.framework.types.CharGraphicUnit.create(25), itemTextM, itemTextS, new ocean.models.ConstModel(java.lang.Boolean.TRUE));
 		}
 
 		// ArgProc getItemSetter(SimpleModel gbSM, int ix)
 		private ocean.common.ArgProc getItemSetter(ocean.models.SimpleModel gbSM, int ix)
 		{
-			ocean.common.ArgProc itemS = new genrap.ui.appLogic.mgrs.analysis.DuplicateDetectionDialog.ItemSetter(this, gbSM, ix);
-			return itemS;
+			return new genrap.ui.appLogic.mgrs.analysis.DuplicateDetectionDialog.ItemSetter(this, gbSM, ix);
 		}
 
 		// Model getItemModel(Model model, int ix)
@@ -215,8 +206,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		{
 			ocean.models.Filter filt = new DuplicateDetectionDialog.ItemFilter(this, ix);
 			ocean.models.Model itemM = new ocean.models.FilterModel(model, filt);
-			var ret = itemM;
-			return ret;
+			return itemM;
 		}
 
 		// void addGroupItem()
@@ -256,23 +246,20 @@ namespace genrap.ui.appLogic.mgrs.analysis
 			genrap.ui.framework.types.ImageOption image = genrap.ui.appLogic.helpers.ImageHelper.getImage(genrap.ui.appLogic.resources.IconsFunc.DELETE);
 			genrap.ui.compLib.@base.Action delAction = new genrap.ui.compLib.@base.Action(new DuplicateDetectionDialog.RemoveItemProc(this, ix), dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getDel()), image);
 			genrap.ui.framework.CompHandle delButton = cf.createToolbarButton(delAction, EMPTY_PROC);
-			var ret = delButton;
-			return ret;
+			return delButton;
 		}
 
 		// CompHandle createLabel(Model labelM)
 		private genrap.ui.framework.CompHandle createLabel(ocean.models.Model labelM)
 		{
-			genrap.ui.framework.CompHandle label = cf.createTextLabel(labelM);
-			return label;
+			return cf.createTextLabel(labelM);
 		}
 
 		// Disposable addToPanel(Panel panel, CompHandle handle)
 		private ocean.common.Disposable addToPanel(genrap.ui.framework.Panel panel, genrap.ui.framework.CompHandle handle)
 		{
 			ocean.common.Disposable disp = panel.add(handle, genrap.ui.framework.types.ImmOption.createNone());
-			var ret = disp;
-			return ret;
+			return disp;
 		}
 
 		// GroupByDialogM tryShow(ParentComp pc, CompsFactory cf, Dictionary dictionary, GroupByDialogM gb, ExtendedEnv env, ExtendedEnv itemsEnv, ExpressionCreatorFactory ecFactory, ExprTextIntf exprTextIntf, ERSchema erschema, UFNames ufn, Model ufsConfM)
@@ -280,8 +267,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		{
 			DuplicateDetectionDialog duplDD = new DuplicateDetectionDialog(pc, cf, dictionary, gb, env, itemsEnv, ecFactory, exprTextIntf, erschema, ufn, ufsConfM);
 			genrap.ui.appLogic.mgrs.types.GroupByDialogM tryShow = duplDD.tryShow(pc);
-			var ret = tryShow;
-			return ret;
+			return tryShow;
 		}
 
 		// GroupByDialogM tryShow(ParentComp pc)
@@ -429,8 +415,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 			public virtual object filter(object o)
 			{
 				genrap.ui.appLogic.mgrs.types.GroupByDialogItem item = (genrap.ui.appLogic.mgrs.types.GroupByDialogItem)itemM.get();
-				object exprText = item.getExprText();
-				return exprText;
+				return item.getExprText();
 			}
 
 			public ItemTextFilter(DuplicateDetectionDialog owner, ocean.models.Model itemM) : 
@@ -586,8 +571,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
 			public virtual bool close()
 			{
-				bool close = owner.checkClose(owner.engine);
-				return close;
+				return owner.checkClose(owner.engine);
 			}
 
 			public DialogCloseHandler(DuplicateDetectionDialog owner) : 

@@ -103,8 +103,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                     }
                 }
             }
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         /// <summary>
@@ -115,8 +114,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
         private genrap.ui.appLogic.mgrs.types.GapDetectionDlgState doStart(genrap.ui.appLogic.mgrs.types.GapDetectionDlgState state, genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.MM acc) {
             acc.invoke(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.createSetMsg(genrap.ui.appLogic.mgrs.types.Msgs.createInfo()));
             acc.invoke(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.createSetMsgColor(genrap.ui.appLogic.mgrs.types.MsgColor.createBlack()));
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         /// <summary>
@@ -158,8 +156,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             // updateEnable writes.
             state = generatedSelfObject.updateEnable(acc, state, dataType);
             generatedSelfObject.updateMsg(acc, state);
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         /// <summary>
@@ -177,22 +174,19 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             state = state.setDataType(dataType);
             state = state.setField(genrap.ui.appLogic.mgrs.types.Field.createValueRef(expr));
             generatedSelfObject.updateMsg(acc, state);
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         private genrap.ui.appLogic.mgrs.types.GapDetectionDlgState doShowExprPanel(genrap.ui.appLogic.mgrs.types.GapDetectionDlgState state, genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.MM acc) {
             acc.invoke(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.createShowExprPanel());
             state = state.setActivePanel(genrap.ui.appLogic.mgrs.types.ActivePanel.createExpr());
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         private genrap.ui.appLogic.mgrs.types.GapDetectionDlgState doShowFieldPanel(genrap.ui.appLogic.mgrs.types.GapDetectionDlgState state, genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.MM acc) {
             acc.invoke(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.createShowFieldPanel());
             state = state.setActivePanel(genrap.ui.appLogic.mgrs.types.ActivePanel.createFields());
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         /// <summary>
@@ -218,8 +212,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             }
 
             generatedSelfObject.updateMsg(acc, state);
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         /// <summary>
@@ -229,8 +222,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
         /// </summary>
         private genrap.ui.appLogic.mgrs.types.GapDetectionDlgState doSetDataType(genrap.ui.appLogic.mgrs.types.GapDetectionDlgState state, genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.MM acc, genrap.odl.intf.types.expr.DatePart part) {
             acc.invoke(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.createSetDataType(part));
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state.setDataType(genrap.odl.intf.types.query.DataTypeExt.createDatetime(part));
-            return returnValue_;
+            return state.setDataType(genrap.odl.intf.types.query.DataTypeExt.createDatetime(part));
         }
 
         /// <summary>
@@ -239,8 +231,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
         /// </summary>
         private genrap.ui.appLogic.mgrs.types.GapDetectionDlgState doSetColor(genrap.ui.appLogic.mgrs.types.GapDetectionDlgState state, genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.MM acc, genrap.reportschema.@base.Color color) {
             acc.invoke(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.createSetColor(color));
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state.setStyleModifier(state.getStyleModifier().setFontStyle(state.getStyleModifier().getFontStyle().setBgColor(color)));
-            return returnValue_;
+            return state.setStyleModifier(state.getStyleModifier().setFontStyle(state.getStyleModifier().getFontStyle().setBgColor(color)));
         }
 
         /// <summary>
@@ -257,8 +248,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 acc.invoke(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.createSetShowGap());
             }
 
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         /// <summary>
@@ -274,8 +264,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 acc.invoke(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.createSetShowGapRange());
             }
 
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         /// <summary>
@@ -291,8 +280,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 acc.invoke(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.createSetNullAsGap());
             }
 
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         /// <summary>
@@ -319,14 +307,12 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 }
             }
 
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         private genrap.ui.appLogic.mgrs.types.GapDetectionDlgState doCancel(genrap.ui.appLogic.mgrs.types.GapDetectionDlgState state, genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.MM acc) {
             acc.invoke(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd.createCancel());
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         /// <summary>
@@ -395,8 +381,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 }
             }
 
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgState returnValue_ = state;
-            return returnValue_;
+            return state;
         }
 
         /// <summary>
@@ -492,14 +477,12 @@ namespace genrap.ui.appLogic.mgrs.analysis {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object returnValue_ = base.MemberwiseClone();
-            return returnValue_;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string returnValue_ = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return returnValue_;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

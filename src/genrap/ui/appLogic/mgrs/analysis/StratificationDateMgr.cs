@@ -124,8 +124,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             // getInt assumes the interval input holds a valid integer. Reaching here through OK
             // relies on the dialog having rejected invalid input.
             int amount = InputHelper.getInt(interval.getInterval());
-            genrap.logic.intf.types.StratificationDateInterval ret = genrap.logic.intf.types.StratificationDateInterval.create(amount, interval.getUnit());
-            return ret;
+            return genrap.logic.intf.types.StratificationDateInterval.create(amount, interval.getUnit());
         }
 
         
@@ -150,8 +149,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
         }
 
         private CompHandle createDivider(Model title) {
-            CompHandle ret = cFactory.createDivider(title);
-            return ret;
+            return cFactory.createDivider(title);
         }
 
         private void addFromMinCheckBox(Panel panel) {
@@ -187,8 +185,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             // The dialog opens with focus in the interval field.
             content.setInitialFocusTransfer(intField.getFocusTransfer());
 
-            CompHandle ret = p.getHandle();
-            return ret;
+            return p.getHandle();
         }
 
         private StringValidator getIntervalValidator() {
@@ -210,8 +207,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             ListAction listaction = new ListAction(action, enabled, new FilterModel(stratM, getCurrentIntervalUnit()),
                 new SimpleModel(input).getModel(), listFilter);
 
-            CompHandle ret = cFactory.createComboBox(listaction, CompsHelper.EMPTY_PROC);
-            return ret;
+            return cFactory.createComboBox(listaction, CompsHelper.EMPTY_PROC);
         }
 
         /// <summary>
@@ -232,8 +228,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
         }
 
         private Filter getCurrentIntervalUnit() {
-            Filter filter = new CurrentIntervalUnitFilter(this);
-            return filter;
+            return new CurrentIntervalUnitFilter(this);
         }
 
         /// <summary>
@@ -242,18 +237,15 @@ namespace genrap.ui.appLogic.mgrs.analysis {
         /// </summary>
         private Action getMinAction() {
             //Works like check/uncheck box
-            Action action = new Action(minProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getStratDateMinvalueField()), enabled, getMinModel());
-            return action;
+            return new Action(minProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getStratDateMinvalueField()), enabled, getMinModel());
         }
 
         private Proc minProc() {
-            Proc proc = new MinKindProc(this);
-            return proc;
+            return new MinKindProc(this);
         }
 
         private Model getMinModel() {
-            Model ret = new FilterModel(stratM, new MinModelFilter(this));
-            return ret;
+            return new FilterModel(stratM, new MinModelFilter(this));
         }
 
         /// <summary>
@@ -262,18 +254,15 @@ namespace genrap.ui.appLogic.mgrs.analysis {
         /// </summary>
         private Action getMaxAction() {
             //Works like check/uncheck box
-            Action action = new Action(maxProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getStratDateMaxvalueField()), enabled, getMaxModel());
-            return action;
+            return new Action(maxProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getStratDateMaxvalueField()), enabled, getMaxModel());
         }
 
         private Proc maxProc() {
-            Proc proc = new MaxKindProc(this);
-            return proc;
+            return new MaxKindProc(this);
         }
 
         private Model getMaxModel() {
-            Model model = new FilterModel(stratM, new MaxModelFilter(this));
-            return model;
+            return new FilterModel(stratM, new MaxModelFilter(this));
         }
 
         /// <summary>
@@ -308,8 +297,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 throw Err.errM(kind);
             }
 
-            StratificationDateMinMax ret = range;
-            return ret;
+            return range;
         }
 
 
@@ -349,13 +337,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
 
         private StringValidator getMinValidator() {
             Validator validator = new MinValidator(this);
-            StringValidator ret = ValidatorHelper.getStringValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getStratDateMinvalueObject()), dictionary);
-            return ret;
+            return ValidatorHelper.getStringValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getStratDateMinvalueObject()), dictionary);
         }
 
         private Model getMinEnabled() {
-            Model model = new FilterModel(stratM, new MinEnabledFilter(this));
-            return model;
+            return new FilterModel(stratM, new MinEnabledFilter(this));
         }
 
         
@@ -375,13 +361,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
 
         private StringValidator getMaxValidator() {
             Validator validator = new MaxValidator(this);
-            StringValidator stringValidator = ValidatorHelper.getStringValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getStratDateMaxvalueObject()), dictionary);
-            return stringValidator;
+            return ValidatorHelper.getStringValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getStratDateMaxvalueObject()), dictionary);
         }
 
         private Model getMaxEnabled() {
-            Model model = new FilterModel(stratM, new MaxEnabledFilter(this));
-            return model;
+            return new FilterModel(stratM, new MaxEnabledFilter(this));
         }
 
         [JavaInterfaces("1;ocean/common/EqualsComparator;")]
@@ -391,8 +375,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             public virtual bool compare(object o1, object o2) {
                 // Two inputs count as equal when eq holds. This decides whether the cached model
                 // reports a change.
-                bool ret = ((StratificationDateInputs)o1).eq((StratificationDateInputs)o2);
-                return ret;
+                return ((StratificationDateInputs)o1).eq((StratificationDateInputs)o2);
             }
 
             public InputsEqualsComparator(StratificationDateMgr owner) {
@@ -405,13 +388,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -425,8 +406,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 // the stored fromMin flag. It wraps the flag as a Java Boolean for the checkbox
                 // model.
                 StratificationDateInputs curValue = (StratificationDateInputs) owner.stratSM.get();
-                object ret = new java.lang.Boolean(curValue.getFromMin());
-                return ret;
+                return new java.lang.Boolean(curValue.getFromMin());
             }
 
             public FromMinFilter(StratificationDateMgr owner) {
@@ -439,13 +419,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -471,13 +449,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -507,13 +483,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -524,8 +498,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
 
             public virtual object filter(object o) {
                 // Exposes the interval amount input to the edit box; the unit is shown separately.
-                object ret = ((StratificationDateInputs)o).getInterval().getInterval();
-                return ret;
+                return ((StratificationDateInputs)o).getInterval().getInterval();
             }
 
             public IntervalFilter(StratificationDateMgr owner) {
@@ -538,13 +511,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -585,13 +556,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -602,8 +571,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
 
             public virtual ListItem convert(object o) {
                 // Only the text of the list item is set; the other parts are left null.
-                ListItem ret = ListItem.create(owner.changeIntervalUnitKind((StratificationDateIntervalUnit) o), null, null, null);
-                return ret;
+                return ListItem.create(owner.changeIntervalUnitKind((StratificationDateIntervalUnit) o), null, null, null);
             }
 
             public IntervalUnitListFilter(StratificationDateMgr owner) {
@@ -616,13 +584,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -650,13 +616,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -669,8 +633,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 // Reads the unit from stratSM rather than from the filtered argument. The combo
                 // box selection therefore tracks the stored unit.
                 StratificationDateInputs curValue = (StratificationDateInputs) owner.stratSM.get();
-                object ret = curValue.getInterval().getUnit();
-                return ret;
+                return curValue.getInterval().getUnit();
             }
 
             public CurrentIntervalUnitFilter(StratificationDateMgr owner) {
@@ -683,13 +646,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -716,13 +677,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -737,8 +696,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 // isAuto XOR true is simply "not automatic". An automatic bound gives an unchecked
                 // option and a manual date gives a checked one. For example, automatic gives true
                 // ^ true = false, which is unchecked.
-                object ret = BoolOptionHelper.getOption(owner.isAuto(curValue.getMinValue()) ^ isManual);
-                return ret;
+                return BoolOptionHelper.getOption(owner.isAuto(curValue.getMinValue()) ^ isManual);
             }
 
             public MinModelFilter(StratificationDateMgr owner) {
@@ -751,13 +709,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -783,13 +739,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -803,8 +757,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 StratificationDateInputs curValue = (StratificationDateInputs) o;
                 // Same inversion as for the lower bound: the box is checked exactly when the upper
                 // bound is a manual date.
-                object ret = BoolOptionHelper.getOption(owner.isAuto(curValue.getMaxValue()) ^ isManual);
-                return ret;
+                return BoolOptionHelper.getOption(owner.isAuto(curValue.getMaxValue()) ^ isManual);
             }
 
             public MaxModelFilter(StratificationDateMgr owner) {
@@ -817,13 +770,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -853,13 +804,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -871,8 +820,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             public virtual object filter(object o) {
                 // The field shows the stored lower-bound input, including the format placeholder
                 // while it is automatic.
-                object ret = ((StratificationDateInputs)o).getMinValue().getValue();
-                return ret;
+                return ((StratificationDateInputs)o).getMinValue().getValue();
             }
 
             public MinValueFilter(StratificationDateMgr owner) {
@@ -885,13 +833,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -930,13 +876,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -951,8 +895,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 // The lower-date field is editable only when the bound is manual: isAuto false ^
                 // true = true. The "from lower date" checkbox uses this same model, so it is also
                 // greyed out while the lower bound is automatic.
-                object ret = new java.lang.Boolean(owner.isAuto(curValue.getMinValue()) ^ isManual);
-                return ret;
+                return new java.lang.Boolean(owner.isAuto(curValue.getMinValue()) ^ isManual);
             }
 
             public MinEnabledFilter(StratificationDateMgr owner) {
@@ -965,13 +908,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -1000,13 +941,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -1016,8 +955,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             private StratificationDateMgr owner;
 
             public virtual object filter(object o) {
-                object ret = ((StratificationDateInputs)o).getMaxValue().getValue();
-                return ret;
+                return ((StratificationDateInputs)o).getMaxValue().getValue();
             }
 
             public MaxValueFilter(StratificationDateMgr owner) {
@@ -1030,13 +968,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -1074,13 +1010,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -1094,8 +1028,7 @@ namespace genrap.ui.appLogic.mgrs.analysis {
                 StratificationDateInputs curValue = (StratificationDateInputs) o;
                 // The upper-date field is editable only when the upper bound is manual. The logic
                 // is the same XOR as for the lower bound.
-                object ret = new java.lang.Boolean(owner.isAuto(curValue.getMaxValue()) ^ isManual);
-                return ret;
+                return new java.lang.Boolean(owner.isAuto(curValue.getMaxValue()) ^ isManual);
             }
 
             public MaxEnabledFilter(StratificationDateMgr owner) {
@@ -1108,13 +1041,11 @@ namespace genrap.ui.appLogic.mgrs.analysis {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone(this);
-                object ret = base.MemberwiseClone();
-                return ret;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string ret = ObjectImpl.jloToString(this);
-                return ret;
+                return ObjectImpl.jloToString(this);
             }
         }
     }

@@ -65,8 +65,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
             public bool compare(object o1, object o2)
             {
-                var f = ((StratificationInputs) o1).eq((StratificationInputs) o2);
-                return f;
+                return ((StratificationInputs) o1).eq((StratificationInputs) o2);
             }
 
             public InputsComparator(StratificationMgr mgr)
@@ -170,8 +169,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
         /// </summary>
         private Model getMinEnabled()
         {
-            Model f = new FilterModel(this.stratM, new MinEnabledFilter(this));
-            return f;
+            return new FilterModel(this.stratM, new MinEnabledFilter(this));
         }
 
         private class MinEnabledFilter : Filter
@@ -180,8 +178,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
             
             public object filter(object o)
             {
-                object f = new java.lang.Boolean(mgr.isAuto(((StratificationInputs) o).getMinValue()) == false);
-                return f;
+                return new java.lang.Boolean(mgr.isAuto(((StratificationInputs) o).getMinValue()) == false);
             }
 
             public MinEnabledFilter(StratificationMgr mgr)
@@ -192,8 +189,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
         private Model getMaxEnabled()
         {
-            Model f = new FilterModel(this.stratM, new MaxEnabledFilter(this));
-            return f;
+            return new FilterModel(this.stratM, new MaxEnabledFilter(this));
         }
 
         private class MaxEnabledFilter : Filter
@@ -202,8 +198,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
             public object filter(object o)
             {
-                object f = new java.lang.Boolean(this.mgr.isAuto(((StratificationInputs) o).getMaxValue()) == false);
-                return f;
+                return new java.lang.Boolean(this.mgr.isAuto(((StratificationInputs) o).getMaxValue()) == false);
             }
 
             public MaxEnabledFilter(StratificationMgr mgr)
@@ -295,8 +290,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
             public object filter(object o)
             {
-                var f = ((StratificationInputs) o).getInterval();
-                return f;
+                return ((StratificationInputs) o).getInterval();
             }
 
             public IntervalFilter(StratificationMgr mgr)
@@ -325,8 +319,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
             public object filter(object o)
             {
                 var v = (StratificationInputs) mgr.stratSM.get();
-                object f = new java.lang.Boolean(v.getFromMin());
-                return f;
+                return new java.lang.Boolean(v.getFromMin());
             }
 
             public FromMinFilth(StratificationMgr mgr)
@@ -367,8 +360,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
             SubComponent sc = new SubComponent(EditBox.createWithoutLabel(cFactory, minInput), null, Align.createLEFT());
             CheckBoxGroup.CheckBox cb = new CheckBoxGroup.CheckBox(this.getMinAction(), sc);
             CompsHelper.addToPanel(minPanel, CheckBoxGroup.create(cFactory, null, cb));
-            CompHandle f = minPanel.getHandle();
-            return f;
+            return minPanel.getHandle();
         }
 
         private class MinValueArgProc : ArgProc
@@ -397,8 +389,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
             {
                 // Shows the stored input even while the bound is automatic, so the box keeps the
                 // last typed or empty value.
-                object f = ((StratificationInputs) o).getMinValue().getValue();
-                return f;
+                return ((StratificationInputs) o).getMinValue().getValue();
             }
 
             public MinValueFilter(StratificationMgr mgr)
@@ -413,8 +404,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
         /// </summary>
         private StringValidator getDoubleValidator(Model subject, Model @object)
         {
-            StringValidator f = ValidatorHelper.getDoubleValidator(subject, @object, Gender.createMasculinum(), this.dictionary);
-            return f;
+            return ValidatorHelper.getDoubleValidator(subject, @object, Gender.createMasculinum(), this.dictionary);
         }
         
         private CompHandle createMaxValueField(DialogContent content)
@@ -429,8 +419,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
             SubComponent sc = new SubComponent(EditBox.createWithoutLabel(cFactory, maxInput), null, Align.createLEFT());
             CheckBoxGroup.CheckBox cb = new CheckBoxGroup.CheckBox(this.getMaxAction(), sc);            
             CompsHelper.addToPanel(maxPanel, CheckBoxGroup.create(cFactory, null, cb));
-            CompHandle f = maxPanel.getHandle();
-            return f;
+            return maxPanel.getHandle();
         }
 
         private class MaxValueArgProc : ArgProc
@@ -457,8 +446,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
             public object filter(object o)
             {
-                object f = ((StratificationInputs) o).getMaxValue().getValue();
-                return f;
+                return ((StratificationInputs) o).getMaxValue().getValue();
             }
 
             public MaxValueFilter(StratificationMgr mgr)
@@ -483,8 +471,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
             public object filter(object o)
             {
                 var ss = (StratificationInputs) mgr.stratSM.get();
-                object f = new java.lang.Boolean(ss.getSum());
-                return f;
+                return new java.lang.Boolean(ss.getSum());
             }
 
             public SumFilter(StratificationMgr mgr)
@@ -526,8 +513,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
             public object filter(object o)
             {
                 var ss = (StratificationInputs) mgr.stratSM.get();
-                object f = new java.lang.Boolean(ss.getCount());
-                return f;
+                return new java.lang.Boolean(ss.getCount());
             }
 
             public CountFilter(StratificationMgr mgr)
@@ -558,8 +544,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
             Panel optionsPanel = FrameworkCreator.createPanel(new UniLayout(1, 2));
             CompsHelper.addToPanel(optionsPanel, this.createSumChcekBox());
             CompsHelper.addToPanel(optionsPanel, this.createCountChcekBox());
-            CompHandle f = optionsPanel.getHandle();
-            return f;
+            return optionsPanel.getHandle();
         }
 
         private DialogContent createContent()
@@ -593,8 +578,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
         private CompHandle createDivider(Model title)
         {
-            var f = cFactory.createDivider(title);
-            return f;
+            return cFactory.createDivider(title);
         }
 
         private Action getMinAction()
@@ -621,8 +605,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
         private Proc getMinProc()
         {
-            Proc f = new MinProc(this);
-            return f;
+            return new MinProc(this);
         }
 
         private class MinProc : Proc
@@ -644,8 +627,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
         private Proc getMaxProc()
         {
-            Proc f = new MaxProc(this);
-            return f;
+            return new MaxProc(this);
         }
 
         private class MaxProc : Proc
@@ -667,8 +649,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
         
         private Model getMaxModel()
         {
-            Model f = new FilterModel(this.stratM, new MaxModelFilter(this));
-            return f;
+            return new FilterModel(this.stratM, new MaxModelFilter(this));
         }
 
         private class MaxModelFilter : Filter
@@ -678,8 +659,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
             public object filter(object o)
             {
                 // Checked means the bound is fixed, not automatic.
-                var f = BoolOptionHelper.getOption(this.mgr.isAuto(((StratificationInputs) o).getMaxValue()) == false);
-                return f;
+                return BoolOptionHelper.getOption(this.mgr.isAuto(((StratificationInputs) o).getMaxValue()) == false);
             }
 
             public MaxModelFilter(StratificationMgr mgr)
@@ -690,8 +670,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
         private Model getMinModel()
         {
-            Model f = new FilterModel(this.stratM, new MinModelFilter(this));
-            return f;
+            return new FilterModel(this.stratM, new MinModelFilter(this));
         }
         
         private class MinModelFilter : Filter
@@ -700,8 +679,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 
             public object filter(object o)
             {
-                var f = BoolOptionHelper.getOption(this.mgr.isAuto(((StratificationInputs) o).getMinValue()) == false);
-                return f;
+                return BoolOptionHelper.getOption(this.mgr.isAuto(((StratificationInputs) o).getMinValue()) == false);
             }
 
             public MinModelFilter(StratificationMgr mgr)
@@ -756,8 +734,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
                 .get().ToString());
             var t2 = StratificationOption.create(ss.getCount(), this.dictionary.get(LabelDictLabelKeys.getStratOptionsCountText())
                 .get().ToString());
-            var f = Stratification.create(itrv, min, max, ss.getFromMin(), t1, t2);
-            return f;
+            return Stratification.create(itrv, min, max, ss.getFromMin(), t1, t2);
         }
     }
 }

@@ -99,18 +99,15 @@ public class ChartAlphaFillDialog {
     }
     
     private ocean.models.Model getSelectedColorModel() {
-        ocean.models.Model model = new ocean.models.FilterModel(this.fillM, new SelectedColorFilter());
-        return model;
+        return new ocean.models.FilterModel(this.fillM, new SelectedColorFilter());
     }
     
     private ocean.models.Model getUserColorsModel() {
-        ocean.models.Model model = new ocean.models.FilterModel(this.userColorM, new UserColorsFilter());
-        return model;
+        return new ocean.models.FilterModel(this.userColorM, new UserColorsFilter());
     }
     
     private ocean.common.ArgProc colorSetter() {
-        ocean.common.ArgProc ap = new ColorSetterProc(this);
-        return ap;
+        return new ColorSetterProc(this);
     }
     
     private genrap.ui.framework.CompHandle createColorPanel() {
@@ -141,23 +138,19 @@ public class ChartAlphaFillDialog {
     }
     
     private ocean.common.Proc alphaProc() {
-        ocean.common.Proc p = new AlphaToggleProc(this);
-        return p;
+        return new AlphaToggleProc(this);
     }
     
     private ocean.common.Proc descProc() {
-        ocean.common.Proc p = new DescToggleProc(this);
-        return p;
+        return new DescToggleProc(this);
     }
     
     private ocean.models.Model getAlphaModel() {
-        ocean.models.Model model = new ocean.models.FilterModel(this.fillM, new AlphaFilter());
-        return model;
+        return new ocean.models.FilterModel(this.fillM, new AlphaFilter());
     }
     
     private ocean.models.Model getDescModel() {
-        ocean.models.Model model = new ocean.models.FilterModel(this.fillM, new DescFilter());
-        return model;
+        return new ocean.models.FilterModel(this.fillM, new DescFilter());
     }
     
     /// <summary>
@@ -169,8 +162,7 @@ public class ChartAlphaFillDialog {
         genrap.ui.appLogic.mgrs.charts.ChartAlphaFillDialog d = new genrap.ui.appLogic.mgrs.charts.ChartAlphaFillDialog(pc, cFactory, fillSM, lineStyle, dictionary, genrap.ui.appLogic.mgrs.charts.ChartDialogHelper.isLineChart(type), ChartAlphaFillDialog.isPie(type), is3D, userColorM, configMM);
         genrap.ui.framework.Panel mainPanel = d.createMainPanel(thicknessPanel, colorPanelOrNull, lineStylePanel);
         genrap.ui.appLogic.dialog.DialogContent content = new genrap.ui.appLogic.dialog.DialogContent(dictionary.get(genrap.lang.helpers.HeaderDictLabelKeys.getChartSeries()), mainPanel.getHandle());
-        genrap.reportschema.document.ChartStyleModify chartStyleModify = d.tryShow(content, lineSM, lineStyle);
-        return chartStyleModify;
+        return d.tryShow(content, lineSM, lineStyle);
     }
     
     /// <summary>
@@ -179,8 +171,7 @@ public class ChartAlphaFillDialog {
     /// </summary>
     public static genrap.ui.framework.Panel createChartAlphaFillPanel(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory cFactory, genrap.reportschema.@base.RSBorderLine lineStyle, genrap.ui.lang.Dictionary dictionary, genrap.reportschema.document.RSChartType type, bool is3D, ocean.models.Model userColorM, genrap.logic.intf.appliers.ConfigCmd.MMIntf configMM, ocean.models.SimpleModel fillSM, genrap.ui.framework.CompHandle thicknessPanel, genrap.ui.framework.CompHandle colorPanelOrNull, genrap.ui.framework.CompHandle lineStylePanel) {
         genrap.ui.appLogic.mgrs.charts.ChartAlphaFillDialog d = new genrap.ui.appLogic.mgrs.charts.ChartAlphaFillDialog(pc, cFactory, fillSM, lineStyle, dictionary, genrap.ui.appLogic.mgrs.charts.ChartDialogHelper.isLineChart(type), ChartAlphaFillDialog.isPie(type), is3D, userColorM, configMM);
-        genrap.ui.framework.Panel mainPanel = d.createMainPanel(thicknessPanel, colorPanelOrNull, lineStylePanel);
-        return mainPanel;
+        return d.createMainPanel(thicknessPanel, colorPanelOrNull, lineStylePanel);
     }
     
     /// <summary>
@@ -238,8 +229,7 @@ public class ChartAlphaFillDialog {
         genrap.reportschema.document.RSSerieStyle serieStyle = genrap.reportschema.document.RSSerieStyle.create(color, input.getIsAlpha(), input.getHasDesc());
         // Every other style slot is null, so applying this changes only the border line and the
         // serie style of the chart.
-        genrap.reportschema.document.ChartStyleModify modify = genrap.reportschema.document.ChartStyleModify.create(null, null, null, null, styleLine, null, null, null, serieStyle, null, null);
-        return modify;
+        return genrap.reportschema.document.ChartStyleModify.create(null, null, null, null, styleLine, null, null, null, serieStyle, null, null);
     }
     
     /// <summary>
@@ -264,8 +254,7 @@ public class ChartAlphaFillDialog {
         if (color.eq(oldLine.getColor()) || isLineChart) {
             color = null;
         }
-        genrap.reportschema.document.RSStyleBorderLine lineStyle = genrap.reportschema.document.RSStyleBorderLine.create(style, length, color);
-        return lineStyle;
+        return genrap.reportschema.document.RSStyleBorderLine.create(style, length, color);
     }
     
     public class SelectedColorFilter : ocean.models.Filter {
@@ -292,8 +281,7 @@ public class ChartAlphaFillDialog {
         
         public object filter(object o) {
             genrap.logic.intf.types.RGBColors uc = (genrap.logic.intf.types.RGBColors)o;
-            object choosedColorsUC = genrap.ui.appLogic.helpers.ColorHelper.convertUserColor(uc);
-            return choosedColorsUC;
+            return genrap.ui.appLogic.helpers.ColorHelper.convertUserColor(uc);
         }
         
     }
@@ -406,8 +394,7 @@ public class ChartAlphaFillDialog {
         
         public object filter(object o) {
             genrap.ui.appLogic.mgrs.types.ChartAlphaFillInput input = (genrap.ui.appLogic.mgrs.types.ChartAlphaFillInput)o;
-            object newOption = genrap.ui.appLogic.helpers.BoolOptionHelper.getOption(input.getIsAlpha());
-            return newOption;
+            return genrap.ui.appLogic.helpers.BoolOptionHelper.getOption(input.getIsAlpha());
         }
         
     }
@@ -416,8 +403,7 @@ public class ChartAlphaFillDialog {
         
         public object filter(object o) {
             genrap.ui.appLogic.mgrs.types.ChartAlphaFillInput input = (genrap.ui.appLogic.mgrs.types.ChartAlphaFillInput)o;
-            object newOption = genrap.ui.appLogic.helpers.BoolOptionHelper.getOption(input.getHasDesc());
-            return newOption;
+            return genrap.ui.appLogic.helpers.BoolOptionHelper.getOption(input.getHasDesc());
         }
         
     }

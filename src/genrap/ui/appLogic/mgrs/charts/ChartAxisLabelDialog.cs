@@ -68,8 +68,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             /// </summary>
             public virtual bool compare(Object o1, Object o2)
             {
-                bool result = ((ChartTextInputs)o1).eq((ChartTextInputs)o2);
-                return result;
+                return ((ChartTextInputs)o1).eq((ChartTextInputs)o2);
             }
 
             public TextInputComparator(ChartAxisLabelDialog owner0)
@@ -95,8 +94,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             public virtual Object filter(Object o)
             {
                 ChartTextInputs input = (ChartTextInputs)o;
-                Object result = input.getText();
-                return result;
+                return input.getText();
             }
 
             public TextFilter(ChartAxisLabelDialog owner0)
@@ -142,8 +140,7 @@ namespace genrap.ui.appLogic.mgrs.charts
         {
             ChartAxisLabelDialog dialog = new ChartAxisLabelDialog(pc, cFactory, dictionary, label, visible);
             DialogContent comp = dialog.createPanel(headerM, labelM, fontPanel);
-            ChartStyleModify result = dialog.tryShow(comp, titleM, fontSM);
-            return result;
+            return dialog.tryShow(comp, titleM, fontSM);
         }
 
         private DialogContent createPanel(Model header, Model label, CompHandle fontPanel)
@@ -190,8 +187,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             // leads to the title being hidden.
             InputField labelInputField = InputField.createStr(proppertyM, writer, label, ValidatorHelper.getStringOrNullValidator(ValidatorHelper.EMPTY, dictionary.get(OtherlabelDictLabelKeys.getChartXAxisLabelObject()), dictionary), CharGraphicUnit.create(20), enabled, ToStringFilterHelper.getFromAny(), content);
             CompsHelper.addToPanel(wLabel, EditBox.create(cFactory, labelInputField));
-            CompHandle main = wLabel.getHandle();
-            return main;
+            return wLabel.getHandle();
         }
 
         private ChartStyleModify tryShow(DialogContent content, Model titleM, SimpleModel fontSM)
@@ -224,15 +220,13 @@ namespace genrap.ui.appLogic.mgrs.charts
             }
             // Only the font, text and visibility slots are set. The nulls leave every other chart
             // style property unchanged.
-            ChartStyleModify styleModify = ChartStyleModify.create(null, FontOptionHelper.convert(FontOptionHelper.getFontResult(fontSM)), labelText, new java.lang.Boolean(visible), null, null, null, null, null, null, null);
-            return styleModify;
+            return ChartStyleModify.create(null, FontOptionHelper.convert(FontOptionHelper.getFontResult(fontSM)), labelText, new java.lang.Boolean(visible), null, null, null, null, null, null, null);
         }
 
         private String getLabelText()
         {
             ChartTextInputs holder = (ChartTextInputs)labelSM.get();
-            String labelText = InputHelper.getString(holder.getText());
-            return labelText;
+            return InputHelper.getString(holder.getText());
         }
     }
 }

@@ -43,8 +43,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             // break symbol. Only its panel is embedded here, as a tab.
             ExprFormatDialog formatDialog = new ExprFormatDialog(pc, cFactory, ExprFormatRSToUFNMapper.convert(ExprFormat.create(format, BreakSymbolFormat.createNone())), dictionary, sysRetr);
             DialogContent comp = dialog.createPanel(headerM, fontPanel, formatDialog.getFormatPanel());
-            ChartStyleModify result = dialog.tryShow(comp, titleM, fontSM, formatDialog);
-            return result;
+            return dialog.tryShow(comp, titleM, fontSM, formatDialog);
         }
 
         private DialogContent createPanel(Model headerM, CompHandle fontPanel, CompHandle formatPanel)
@@ -86,8 +85,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             ExprFormatKind format = ExprFormatUFNToRSMapper.convert(formatDialog.getResult().getKind());
             // Only the font and format slots are set. The title text and visibility stay null, so
             // they are left unchanged.
-            ChartStyleModify styleModify = ChartStyleModify.create(null, FontOptionHelper.convert(FontOptionHelper.getFontResult(fontSM)), null, null, null, null, null, null, null, null, format);
-            return styleModify;
+            return ChartStyleModify.create(null, FontOptionHelper.convert(FontOptionHelper.getFontResult(fontSM)), null, null, null, null, null, null, null, null, format);
         }
     }
 }

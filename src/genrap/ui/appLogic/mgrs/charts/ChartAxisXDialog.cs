@@ -63,8 +63,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			// Focus goes to the tab control, not the checkbox; createMainPanel passes focus false
 			// to the general panel so this assignment is the one kept.
 			this.initialFocusTransfer = tabControl.getFocusTransfer();
-			CompHandle a = result.getHandle();
-			return a;
+			return result.getHandle();
 		}
 
 		private CompHandle createGenralPanel(Model titleM, bool focus, CompHandle thicknessPanel, CompHandle colorPanel, CompHandle lineStylePanel)
@@ -76,8 +75,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			CompHandle f = LineStyleDialog.createLineStylePanel(cFactory, dictionary, thicknessPanel, colorPanel, lineStylePanel);
 			CompsHelper.addToPanel(lineStylePanelView, f);
 			CompsHelper.addToPanel(result, lineStylePanelView.getHandle());
-			CompHandle a = result.getHandle();
-			return a;
+			return result.getHandle();
 		}
 
 		private CompHandle createVisibleField(Model titleM, bool focus)
@@ -89,22 +87,19 @@ namespace genrap.ui.appLogic.mgrs.charts
 			CompsHelper.addToPanel(result, checkBoxAxisXVisible);
 			if (focus)
 				e.initialFocusTransfer = checkBoxAxisXVisible.getFocusTransfer();
-			CompHandle a = result.getHandle();
-			return a;
+			return result.getHandle();
 		}
 
 		private Model getAxisXVisibleModel()
 		{
 			// The checkbox reads the visibility as an Option built from the bool rather than the
 			// raw value, and VisibleFilter casts to java.lang.Boolean, so visibleSM must always hold one.
-			Model a = new FilterModel(this.visibleM, new VisibleFilter(this));
-			return a;
+			return new FilterModel(this.visibleM, new VisibleFilter(this));
 		}
 
 		private Proc getAxisXVisibleProc()
 		{
-			Proc a = new ToggleVisibleProc(this);
-			return a;
+			return new ToggleVisibleProc(this);
 		}
 
 		private ChartStyleModify tryShow(DialogContent content, SimpleModel lineSM, SimpleModel fontSM, ExprFormatDialog formatDialog)
@@ -141,8 +136,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			ExprFormatKind kind = ExprFormatUFNToRSMapper.convert(formatDialog.getResult().getKind());
 			// Only font, visibility, border line and value format are set; the null arguments
 			// leave the other style parts out of the change.
-			ChartStyleModify result = ChartStyleModify.create(null, FontOptionHelper.convert(FontOptionHelper.getFontResult(fontSM)), null, visibleResult, RSStyleBorderLine.create(lineResult.getLineStyle(), lineResult.getThickness(), lineResult.getColor()), null, null, null, null, null, kind);
-			return result;
+			return ChartStyleModify.create(null, FontOptionHelper.convert(FontOptionHelper.getFontResult(fontSM)), null, visibleResult, RSStyleBorderLine.create(lineResult.getLineStyle(), lineResult.getThickness(), lineResult.getColor()), null, null, null, null, null, kind);
 		}
 
 		// startup method
@@ -157,8 +151,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			ExprFormatDialog formatDialog = new ExprFormatDialog(pc, cFactory, ExprFormatRSToUFNMapper.convert(exprFormat), dictionary, sysRetr);
 			CompHandle mainPanel = obj.createMainPanel(fontPanel, formatDialog.getFormatPanel(), dictionary.get(OtherlabelDictLabelKeys.getChartAxisXVisible()), thicknessPanel, colorPanel, lineStylePanel);
 			DialogContent content = new DialogContent(dictionary.get(HeaderDictLabelKeys.getChartXAxis()), mainPanel);
-			ChartStyleModify result = obj.tryShow(content, lineSM, fontSM, formatDialog);
-			return result;
+			return obj.tryShow(content, lineSM, fontSM, formatDialog);
 		}
 
 		// startup method
@@ -170,8 +163,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			// control here.
 			CompHandle generalPanel = obj.createGenralPanel(dictionary.get(OtherlabelDictLabelKeys.getChartAxisXVisible()), true, thicknessPanel, colorPanel, lineStylePanel);
 			DialogContent content = new DialogContent(dictionary.get(HeaderDictLabelKeys.getChartXAxis()), generalPanel);
-			ChartStyleModify result = obj.tryShow(content, lineSM);
-			return result;
+			return obj.tryShow(content, lineSM);
 		}
 
 		private ChartStyleModify tryShow(DialogContent content, SimpleModel lineSM)
@@ -201,8 +193,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			java.lang.Boolean visibleResult = (java.lang.Boolean)this.visibleSM.get();
 			// This variant has no font or format tabs, so only visibility and the border line are
 			// filled in.
-			ChartStyleModify result = ChartStyleModify.create(null, null, null, visibleResult, RSStyleBorderLine.create(lineResult.getLineStyle(), lineResult.getThickness(), lineResult.getColor()), null, null, null, null, null, null);
-			return result;
+			return ChartStyleModify.create(null, null, null, visibleResult, RSStyleBorderLine.create(lineResult.getLineStyle(), lineResult.getThickness(), lineResult.getColor()), null, null, null, null, null, null);
 		}
 
 		//startup method
@@ -213,8 +204,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			ChartAxisXDialog handler = new ChartAxisXDialog(pc, cFactory, dictionary, visibleSM);
 			// The checkbox label comes from the Y-axis visibility key, unlike the two dialog entry
 			// points, which use the X-axis key.
-			CompHandle a = CompHandleHelper.createHandleWithFocusTransfer(handler.createGenralPanel(dictionary.get(OtherlabelDictLabelKeys.getChartAxisYVisible()), focus, thicknessPanel, colorPanel, lineStylePanel), handler.initialFocusTransfer);
-			return a;
+			return CompHandleHelper.createHandleWithFocusTransfer(handler.createGenralPanel(dictionary.get(OtherlabelDictLabelKeys.getChartAxisYVisible()), focus, thicknessPanel, colorPanel, lineStylePanel), handler.initialFocusTransfer);
 		}
 
 		
@@ -236,8 +226,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			public virtual bool compare(object o1, object o2)
 			{
-				bool a = ((java.lang.Boolean)o1).Equals(o2);
-				return a;
+				return ((java.lang.Boolean)o1).Equals(o2);
 			}
 			
 			public VisibleComparator(ChartAxisXDialog a)
@@ -250,8 +239,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				java.lang.Boolean a = (java.lang.Boolean)o;
-				BoolOption result = BoolOptionHelper.getOption(a);
-				return result;
+				return BoolOptionHelper.getOption(a);
 			}
 			
 			public VisibleFilter(ChartAxisXDialog a)

@@ -10,8 +10,7 @@ namespace genrap.ui.appLogic.mgrs.charts {
 public class ChartConfig {
 	public static ChartDataSizeLimit getMaxDataSize() {
 		// At most MAX_DATA_SIZE (100) data items are allowed per chart.
-		ChartDataSizeLimit maxDataSizeL = ChartDataSizeLimit.createLimit(MAX_DATA_SIZE);
-		return maxDataSizeL;
+		return ChartDataSizeLimit.createLimit(MAX_DATA_SIZE);
 	}
 	
 //	 --- Domyslne ustawienia --------------------------------------------------------------------
@@ -121,8 +120,7 @@ public class ChartConfig {
 	/// Every call returns the same shared instance.
 	/// </summary>
 	public static RSAreaFill getDefaultBackground() {
-		RSAreaFill areaFill = DEFAULT_BACKGROUND_AREA_FILL;
-		return areaFill;
+		return DEFAULT_BACKGROUND_AREA_FILL;
 	}
 	
 	// border line data serii
@@ -133,8 +131,7 @@ public class ChartConfig {
 	
 	public static RSChartLegend getDefaultLegend() {
 		// The legend is shown on the right by default, with no border and no fill.
-		RSChartLegend legend = RSChartLegend.create(true, RSChartLegendPos.createRight(), DEFAULT_LEGEND_AREA);
-		return legend;
+		return RSChartLegend.create(true, RSChartLegendPos.createRight(), DEFAULT_LEGEND_AREA);
 	}
 	
 	public static RSChartGridWall getDefaultGridWall() {		
@@ -143,15 +140,13 @@ public class ChartConfig {
 		RSChartWallColor wallColor = RSChartWallColor.create(Color.createColor(GRID_WALL_COLOR), true);
 		// The wall is outlined with a 1-dot black dashed line.
 		RSBorderLine borderLine = RSBorderLine.create(GRID_WALL_LINE_STYLE, GRID_WALL_LINE_THICKNESS, GRID_WALL_LINE_COLOR);
-		RSChartGridWall gridWall = RSChartGridWall.create(wallColor, borderLine);
-		return gridWall;
+		return RSChartGridWall.create(wallColor, borderLine);
 	}	
 	
 	public static RSChartDataArea getDefaultDataArea() {
 		// The data area takes the default horizontal and vertical grid lines plus two flags,
 		// passed as true and false.
-		RSChartDataArea area = RSChartDataArea.create(DEFAULT_DATA_AREA_FILL, DEFAULT_HLINE, DEFAULT_VLINE, true, false);
-		return area;
+		return RSChartDataArea.create(DEFAULT_DATA_AREA_FILL, DEFAULT_HLINE, DEFAULT_VLINE, true, false);
 	}
 	
 	// booleany

@@ -132,8 +132,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			multiDisposer.add(lineSM.getModel().addListener(this_1.updatePreviewProc()));
 			compHandle1 = genrap.ui.appLogic.helpers.CompHandleHelper.createHandleWithDisposer(compHandle1, multiDisposer);
 			panel1.add(compHandle1, genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(0, 2, 3 + shift, 4 + shift, genrap.ui.appLogic.layouts.LayoutConstsFunc.DIVIDER_INDENT_VERT_ZERO_HORIZ_GROUP_INSETS, genrap.ui.appLogic.layouts.NewGridLayout.CENTER, genrap.ui.appLogic.layouts.NewGridLayout.CENTER));
-			genrap.ui.framework.Panel result1 = panel1;
-			return result1;
+			return panel1;
 		}
 
 		private int getShift()
@@ -161,20 +160,17 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			ocean.models.Model filterModel1 = new ocean.models.FilterModel(shadeM, (ocean.models.Filter)new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.ShadeVisibleFilter(this));
 			ocean.common.ArgProc valueSetter0 = new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.ShadeSetter(this);
-			genrap.ui.framework.CompHandle result1 = genrap.ui.appLogic.helpers.CompsHelper.createCheckBox(cFactory, genrap.ui.appLogic.comps.CheckBoxHelper.getCheckBoxAction(filterModel1, valueSetter0, dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getChartShade()), enabled));
-			return result1;
+			return genrap.ui.appLogic.helpers.CompsHelper.createCheckBox(cFactory, genrap.ui.appLogic.comps.CheckBoxHelper.getCheckBoxAction(filterModel1, valueSetter0, dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getChartShade()), enabled));
 		}
 
 		private ocean.common.Proc updatePreviewProc()
 		{
-			ocean.common.Proc result = new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.UpdatePreview(this);
-			return result;
+			return new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.UpdatePreview(this);
 		}
 
 		private genrap.ui.framework.CompHandle createDivider(ocean.models.Model title)
 		{
-			genrap.ui.framework.CompHandle result = cFactory.createDivider(title);
-			return result;
+			return cFactory.createDivider(title);
 		}
 
 		private genrap.ui.framework.CompHandle createBorderPanel(genrap.ui.framework.CompHandle thicknessPanel, genrap.ui.framework.CompHandle colorPanel, genrap.ui.framework.CompHandle lineStylePanel)
@@ -186,8 +182,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			// so this panel must be created before tryShow runs.
 			initialFocusTransfer = handle1.getFocusTransfer();
 			genrap.ui.appLogic.helpers.CompsHelper.addToPanel(gridPanel1, handle1);
-			genrap.ui.framework.CompHandle result = gridPanel1.getHandle();
-			return result;
+			return gridPanel1.getHandle();
 		}
 
 		private genrap.ui.framework.CompHandle createBackgroundPanel()
@@ -199,8 +194,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			genrap.ui.framework.Panel panel1 = genrap.ui.framework.FrameworkCreator.createPanel((genrap.ui.framework.Layout)new genrap.ui.appLogic.layouts.UniLayout(1, 0));
 			genrap.ui.framework.CompHandle compHandle1 = genrap.ui.appLogic.comps.NewRadioButtonGroup.create(cFactory, dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getChartBackground()), filterModel1, valueSetter0, radioButtons);
 			genrap.ui.appLogic.helpers.CompsHelper.addToPanel(panel1, compHandle1);
-			genrap.ui.framework.CompHandle result1 = panel1.getHandle();
-			return result1;
+			return panel1.getHandle();
 		}
 
 		private genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton[] getBGEntries()
@@ -221,16 +215,14 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			genrap.ui.appLogic.mgrs.charts.ChartFillDialog this_1 = this;
 			ocean.common.ArgProc colorEnabledSetter = new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.ColorEnabledSetter(this);
-			genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton result1 = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.ui.appLogic.mgrs.types.InputChartFillKind.createColor(), dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getChartBackgroundColor()), enabled, new genrap.ui.appLogic.comps.SubComponent(this_1.createColorPanel().getHandle(), colorEnabledSetter, genrap.ui.appLogic.comps.types.Align.createLEFT()));
-			return result1;
+			return new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.ui.appLogic.mgrs.types.InputChartFillKind.createColor(), dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getChartBackgroundColor()), enabled, new genrap.ui.appLogic.comps.SubComponent(this_1.createColorPanel().getHandle(), colorEnabledSetter, genrap.ui.appLogic.comps.types.Align.createLEFT()));
 		}
 
 		private genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton getEfectRadioButton()
 		{
 			genrap.ui.appLogic.mgrs.charts.ChartFillDialog this_1 = this;
 			ocean.common.ArgProc effectEnabledSetter = new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.EffectEnabledSetter(this);
-			genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton result1 = new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.ui.appLogic.mgrs.types.InputChartFillKind.createMore(), dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getChartEffectFill()), enabled, new genrap.ui.appLogic.comps.SubComponent(this_1.createEffectButton(), effectEnabledSetter, genrap.ui.appLogic.comps.types.Align.createLEFT()));
-			return result1;
+			return new genrap.ui.appLogic.comps.NewRadioButtonGroup.RadioButton(genrap.ui.appLogic.mgrs.types.InputChartFillKind.createMore(), dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getChartEffectFill()), enabled, new genrap.ui.appLogic.comps.SubComponent(this_1.createEffectButton(), effectEnabledSetter, genrap.ui.appLogic.comps.types.Align.createLEFT()));
 		}
 
 		private genrap.ui.framework.Panel createColorPanel()
@@ -243,8 +235,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			// goes through ColorChoosedSetter and is only possible while colorEnabled is true.
 			genrap.ui.framework.CompHandle colorSelNoinput = cFactory.createColorSel(pc, chooserM, userColorsModel, colorChoosedSetter, colorEnabled.getModel(), genrap.ui.compLib.types.RGBColorOption.createNone(), genrap.ui.appLogic.helpers.ColorHelper.getBaseRGBColors(), genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getTransparent()), dictionary, 90);
 			genrap.ui.appLogic.helpers.CompsHelper.addToPanel(panel1, colorSelNoinput);
-			genrap.ui.framework.Panel result1 = panel1;
-			return result1;
+			return panel1;
 		}
 
 		private genrap.ui.framework.CompHandle createEffectButton()
@@ -253,8 +244,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			ocean.common.ArgProc backgroundEffectSetter = new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.BackgroundEffectSetter(this);
 			// The button's action opens the effect dialog; the second proc does nothing.
 			genrap.ui.framework.CompHandle result1 = cFactory.createButton(this_1.getBackgroundAction(backgroundEffectSetter), new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.EmptyProc(this));
-			genrap.ui.framework.CompHandle result = result1;
-			return result;
+			return result1;
 		}
 
 		private genrap.ui.compLib.@base.Action getBackgroundAction(ocean.common.ArgProc backgroundEffectSetter)
@@ -278,8 +268,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			genrap.ui.appLogic.mgrs.charts.ChartFillDialog dialog = new genrap.ui.appLogic.mgrs.charts.ChartFillDialog(pc, cFactory, gFactory, iFactory, fms, areaFill, bgdSM, bgdM, lineSM, dictionary, userColorM, configMM, configM, shadeSM);
 			genrap.ui.framework.Panel panel1 = dialog.createMainPanel(thicknessPanel, colorPanel, lineStylePanel);
 			genrap.ui.appLogic.dialog.DialogContent content = new genrap.ui.appLogic.dialog.DialogContent(headerM, panel1.getHandle());
-			genrap.reportschema.document.ChartStyleModify result1 = dialog.tryShow(content, titleM);
-			return result1;
+			return dialog.tryShow(content, titleM);
 		}
 
 		/// <summary>
@@ -291,8 +280,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			ocean.models.Model bgdM = new ocean.models.CachedModel(bgdSM.getModel(), (ocean.common.EqualsComparator)new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.PanelInputBackgroundComparator());
 			genrap.ui.appLogic.mgrs.charts.ChartFillDialog dialog = new genrap.ui.appLogic.mgrs.charts.ChartFillDialog(pc, cFactory, gFactory, iFactory, fms, areaFill, bgdSM, bgdM, lineSM, dictionary, userColorM, configMM, configM, shadeSM);
 			genrap.ui.framework.Panel result1 = dialog.createMainPanel(thicknessPanel, colorPanel, lineStylePanel);
-			genrap.ui.framework.Panel result = result1;
-			return result;
+			return result1;
 		}
 
 		private genrap.reportschema.document.ChartStyleModify tryShow(genrap.ui.appLogic.dialog.DialogContent content, ocean.models.Model titleM)
@@ -342,8 +330,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			java.lang.Boolean visible = this_1.getShadeVisible();
 			// Only the shade visibility, the border line difference against the starting border
 			// and the background are set; every other style field is passed as null.
-			genrap.reportschema.document.ChartStyleModify result1 = genrap.reportschema.document.ChartStyleModify.create(null, null, null, visible, ChartDialogHelper.getStyleLineDifference(oldAreaFill.getBorderLine(), outBorder), background, null, null, null, null, null);
-			return result1;
+			return genrap.reportschema.document.ChartStyleModify.create(null, null, null, visible, ChartDialogHelper.getStyleLineDifference(oldAreaFill.getBorderLine(), outBorder), background, null, null, null, null, null);
 		}
 
 		private java.lang.Boolean getShadeVisible()
@@ -386,8 +373,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 
 			public virtual bool compare(object o1, object o2)
 			{
-				bool result1 = ((genrap.renderschema.DrawCmds)o1).eq((genrap.renderschema.DrawCmds)o2);
-				return result1;
+				return ((genrap.renderschema.DrawCmds)o1).eq((genrap.renderschema.DrawCmds)o2);
 			}
 
 			public DrawCmdsComparator(genrap.ui.appLogic.mgrs.charts.ChartFillDialog dialog)
@@ -402,8 +388,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 
 			public virtual bool compare(object o1, object o2)
 			{
-				bool result1 = ((genrap.ui.appLogic.mgrs.types.ChartShadeInput)o1).eq((genrap.ui.appLogic.mgrs.types.ChartShadeInput)o2);
-				return result1;
+				return ((genrap.ui.appLogic.mgrs.types.ChartShadeInput)o1).eq((genrap.ui.appLogic.mgrs.types.ChartShadeInput)o2);
 			}
 
 			public ShadeInputComparator(genrap.ui.appLogic.mgrs.charts.ChartFillDialog dialog)
@@ -511,8 +496,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				genrap.ui.appLogic.mgrs.types.InputChartBackground inputChartBackground1 = (genrap.ui.appLogic.mgrs.types.InputChartBackground)o;
-				object result1 = inputChartBackground1.getKindFill();
-				return result1;
+				return inputChartBackground1.getKindFill();
 			}
 
 			public KindFillFilter(genrap.ui.appLogic.mgrs.charts.ChartFillDialog dialog)
@@ -620,8 +604,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 				genrap.ui.appLogic.mgrs.types.InputChartBackground inputChartBackground1 = (genrap.ui.appLogic.mgrs.types.InputChartBackground)o;
 				string colorInput = inputChartBackground1.getColor();
 				genrap.ui.compLib.types.Color color1 = ChartDialogHelper.convertColor(colorInput);
-				object result1 = genrap.ui.appLogic.helpers.ColorHelper.convertColorToChoosedColor(color1);
-				return result1;
+				return genrap.ui.appLogic.helpers.ColorHelper.convertColorToChoosedColor(color1);
 			}
 
 			public ChooserColorFilter(genrap.ui.appLogic.mgrs.charts.ChartFillDialog dialog)
@@ -637,8 +620,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				genrap.logic.intf.types.RGBColors u = (genrap.logic.intf.types.RGBColors)o;
-				object result1 = genrap.ui.appLogic.helpers.ColorHelper.convertUserColor(u);
-				return result1;
+				return genrap.ui.appLogic.helpers.ColorHelper.convertUserColor(u);
 			}
 
 			public UserColorsFilter(genrap.ui.appLogic.mgrs.charts.ChartFillDialog dialog)
@@ -770,8 +752,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			public virtual bool compare(object o1, object o2)
 			{
-				bool result1 = ((genrap.ui.appLogic.mgrs.types.InputChartBackground)o1).eq((genrap.ui.appLogic.mgrs.types.InputChartBackground)o2);
-				return result1;
+				return ((genrap.ui.appLogic.mgrs.types.InputChartBackground)o1).eq((genrap.ui.appLogic.mgrs.types.InputChartBackground)o2);
 			}
 
 			public InputBackgroundComparator()
@@ -783,8 +764,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			public virtual bool compare(object o1, object o2)
 			{
-				bool result1 = ((genrap.ui.appLogic.mgrs.types.InputChartBackground)o1).eq((genrap.ui.appLogic.mgrs.types.InputChartBackground)o2);
-				return result1;
+				return ((genrap.ui.appLogic.mgrs.types.InputChartBackground)o1).eq((genrap.ui.appLogic.mgrs.types.InputChartBackground)o2);
 			}
 
 			public PanelInputBackgroundComparator()

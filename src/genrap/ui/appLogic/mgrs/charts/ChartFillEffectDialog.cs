@@ -97,15 +97,13 @@ namespace genrap.ui.appLogic.mgrs.charts
         }
         private ChartFillEffectDialogState createState(InputChartBackground bgd, DrawCmds gradient, DrawCmds image)
         {
-            ChartFillEffectDialogState cfeds = ChartFillEffectDialogState.create(bgd, gradient, image);
-            return cfeds;
+            return ChartFillEffectDialogState.create(bgd, gradient, image);
         }
         private Model getBgM()
         {
             // The equality comparator means listeners hear of a change only when the background
             // actually differs, not on every state write such as a preview-only update.
-            Model bgM = new CachedModel((Model)new FilterModel(stateSM.getModel(), (Filter)new ChartFillEffectDialog.BackgroundFilter(this)), Comparators.getEqualsComparator());
-            return bgM;
+            return new CachedModel((Model)new FilterModel(stateSM.getModel(), (Filter)new ChartFillEffectDialog.BackgroundFilter(this)), Comparators.getEqualsComparator());
         }
         /// <summary>
         /// The state is immutable, so every change builds a new one and stores it back.
@@ -130,8 +128,7 @@ namespace genrap.ui.appLogic.mgrs.charts
         }
         private RSChartImage tryGetImage(InputChartBackground oldBg)
         {
-            RSChartImage image = ChartDialogHelper.tryGetImage(oldBg, iFactory);
-            return image;
+            return ChartDialogHelper.tryGetImage(oldBg, iFactory);
         }
         /// <summary>
         /// Entry point. Builds the dialog from the old background, shows it modally and returns the
@@ -141,8 +138,7 @@ namespace genrap.ui.appLogic.mgrs.charts
         {
             ChartFillEffectDialog cfed = new ChartFillEffectDialog(pc, cFactory, gFactory, iFactory, oldBg, dictionary, fms, userColorM, configMM, configM);
             DialogContent content = cfed.createMainPanel();
-            InputChartBackground bg = cfed.tryShow(content);
-            return bg;
+            return cfed.tryShow(content);
         }
         /// <summary>
         /// The result is read from bgM only after the dialog closes.
@@ -206,8 +202,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 
             // An empty path is reported with its own message, separate from missing-file and
             // not-an-image messages.
-            StringValidator stringValidator = ValidatorHelper.getStringValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getChartImageEmptyPath()), dictionary);
-            return stringValidator;
+            return ValidatorHelper.getStringValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getChartImageEmptyPath()), dictionary);
         }
 
         private DialogContent createMainPanel()
@@ -260,8 +255,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             // selectors.
             Model gradientEnabledM = new FilterModel(bgM, (Filter)new ChartFillEffectDialog.GradientEnabledFilter(this));
 
-            NewRadioButtonGroup.RadioButton gradientItem = new NewRadioButtonGroup.RadioButton(InputChartBackgroundKind.createGradient(), dictionary.get(LabelDictLabelKeys.getChartGradient()), enabled, new SubComponent(fillbgdialog.createGradientPanel(gradientEnabledM).getHandle(), EMPTY_ARG_PROC, Align.createBOTTOM()));
-            return gradientItem;
+            return new NewRadioButtonGroup.RadioButton(InputChartBackgroundKind.createGradient(), dictionary.get(LabelDictLabelKeys.getChartGradient()), enabled, new SubComponent(fillbgdialog.createGradientPanel(gradientEnabledM).getHandle(), EMPTY_ARG_PROC, Align.createBOTTOM()));
         }
 
         private NewRadioButtonGroup.RadioButton getImageRadioButton(DialogContent content)
@@ -272,8 +266,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             // can run.
             Model imageEnabledM = new FilterModel(bgM, (Filter)new ChartFillEffectDialog.ImageEnabledFilter(this));
 
-            NewRadioButtonGroup.RadioButton imageItem = new NewRadioButtonGroup.RadioButton(InputChartBackgroundKind.createImage(), dictionary.get(LabelDictLabelKeys.getChartImage()), enabled, new SubComponent(thisImageWidget.createImageSelPanel(imageEnabledM, content).getHandle(), EMPTY_ARG_PROC, Align.createBOTTOM()));
-            return imageItem;
+            return new NewRadioButtonGroup.RadioButton(InputChartBackgroundKind.createImage(), dictionary.get(LabelDictLabelKeys.getChartImage()), enabled, new SubComponent(thisImageWidget.createImageSelPanel(imageEnabledM, content).getHandle(), EMPTY_ARG_PROC, Align.createBOTTOM()));
         }
         private ExtensionFilter createExtensionFilter()
         {
@@ -289,8 +282,7 @@ namespace genrap.ui.appLogic.mgrs.charts
         {
             Proc runnable = new ChartFillEffectDialog.BrowseProc(this, backgroundImageSetter);
 
-            Action action = new Action(runnable, ImageOption.createNone(), Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getImportWizardView()), (Model)imageEnabledM, (Model)null);
-            return action;
+            return new Action(runnable, ImageOption.createNone(), Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getImportWizardView()), (Model)imageEnabledM, (Model)null);
         }
         private genrap.ui.compLib.types.FSPath getImagePath()
         {
@@ -377,8 +369,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 
         private Model getUserColors()
         {
-            Model userColors = new FilterModel(userColorM, (Filter)new ChartFillEffectDialog.UserColorsFilter(this));
-            return userColors;
+            return new FilterModel(userColorM, (Filter)new ChartFillEffectDialog.UserColorsFilter(this));
         }
         private CompHandle createColor1(Model gradientEnabledM)
         {
@@ -389,8 +380,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 
             // Both colour selectors offer white as the default option, along with the base colours
             // and the user's saved colours.
-            CompHandle color1Sel = cFactory.createColorSel(pc, colorM, thisfillBgDialog.getUserColors(), setter, gradientEnabledM, RGBColorOption.createRgb(RGBColor.create(255, 255, 255)), ColorHelper.getBaseRGBColors(), CompsHelper.EMPTY_PROC, dictionary.get(OtherlabelDictLabelKeys.getDefaultColours()), dictionary, 76);
-            return color1Sel;
+            return cFactory.createColorSel(pc, colorM, thisfillBgDialog.getUserColors(), setter, gradientEnabledM, RGBColorOption.createRgb(RGBColor.create(255, 255, 255)), ColorHelper.getBaseRGBColors(), CompsHelper.EMPTY_PROC, dictionary.get(OtherlabelDictLabelKeys.getDefaultColours()), dictionary, 76);
         }
         private CompHandle createColor2(Model gradientEnabledM)
         {
@@ -399,8 +389,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             ArgProc setter = new ChartFillEffectDialog.Color2Setter(this);
             Model colorM = new FilterModel(bgM, (Filter)new ChartFillEffectDialog.Color2Filter(this));
 
-            CompHandle color2Sel = cFactory.createColorSel(pc, colorM, thisfillBgDialog.getUserColors(), setter, gradientEnabledM, RGBColorOption.createRgb(RGBColor.create(255, 255, 255)), ColorHelper.getBaseRGBColors(), CompsHelper.EMPTY_PROC, dictionary.get(OtherlabelDictLabelKeys.getDefaultColours()), dictionary, 76);
-            return color2Sel;
+            return cFactory.createColorSel(pc, colorM, thisfillBgDialog.getUserColors(), setter, gradientEnabledM, RGBColorOption.createRgb(RGBColor.create(255, 255, 255)), ColorHelper.getBaseRGBColors(), CompsHelper.EMPTY_PROC, dictionary.get(OtherlabelDictLabelKeys.getDefaultColours()), dictionary, 76);
         }
         private static Color convertColor(string color)
         {
@@ -574,8 +563,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             public virtual object filter(object o)
             {
                 InputChartBackground bg = (InputChartBackground)o;
-                object image = bg.getImage();
-                return image;
+                return bg.getImage();
             }
         }
         public class BackgroundFilter : Filter
@@ -609,8 +597,7 @@ namespace genrap.ui.appLogic.mgrs.charts
                 // The incoming value is ignored and the kind is read from bgM directly. The result
                 // is the same because this filter is attached to bgM itself.
                 InputChartBackground bg = (InputChartBackground)fillBgDialog.bgM.get();
-                object kind = bg.getKind();
-                return kind;
+                return bg.getKind();
             }
         }
         public class GradientEnabledFilter : Filter

@@ -60,22 +60,19 @@ namespace genrap.ui.appLogic.mgrs.charts
 		private Action getGridLineVisibleAction(Model visibleTitleM)
 		{
 			ChartGridLineDialog thisM = this;
-			Action createHeaderAction = new Action(thisM.gridLineVisibleProc(), ImageOption.createNone(), Shortcut.createNone(), visibleTitleM, enabled, thisM.getGridLineVisibleModel());
-			return createHeaderAction;
+			return new Action(thisM.gridLineVisibleProc(), ImageOption.createNone(), Shortcut.createNone(), visibleTitleM, enabled, thisM.getGridLineVisibleModel());
 		}
 		
 		private Model getGridLineVisibleModel()
 		{
 			// The check box reads the state as an option built by BoolOptionHelper, not as a raw
 			// Boolean.
-			Model gridLineM = new FilterModel(visibleM, new VisibleOptionFilter(this));
-			return gridLineM;
+			return new FilterModel(visibleM, new VisibleOptionFilter(this));
 		}
 		
 		private Proc gridLineVisibleProc()
 		{
-			Proc headerVisibleP = new ToggleVisibleProc(this);
-			return headerVisibleP;
+			return new ToggleVisibleProc(this);
 		}
 		
 		/// <summary>
@@ -86,8 +83,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			ChartGridLineDialog dialog = new ChartGridLineDialog(pc, cFactory, dictionary, visible);
 			DialogContent content = dialog.createMainPanel(visibleTitleM, headerM, thicknessPanel, colorPanel, lineStylePanel);
-			ChartStyleModify result = dialog.tryShow(content, lineSM, titleM);
-			return result;
+			return dialog.tryShow(content, lineSM, titleM);
 		}
 		
 		private ChartStyleModify tryShow(DialogContent content, SimpleModel lineSM, Model titleM)
@@ -113,15 +109,13 @@ namespace genrap.ui.appLogic.mgrs.charts
 			Boolean visibleM = (Boolean) visibleSM.get();
 			// Every slot except the visibility flag and the grid-line style is null, so OK changes
 			// only these two.
-			ChartStyleModify result = ChartStyleModify.create(null, null, null, visibleM, RSStyleBorderLine.create(bl.getLineStyle(), bl.getThickness(), bl.getColor()), null, null, null, null, null, null);
-			return result;
+			return ChartStyleModify.create(null, null, null, visibleM, RSStyleBorderLine.create(bl.getLineStyle(), bl.getThickness(), bl.getColor()), null, null, null, null, null, null);
 		}
 		public class VisibleComparator : EqualsComparator
 		{
 			virtual public bool compare(object o1, object o2)
 			{
-				bool result = (((Boolean) o1)).Equals((Boolean) o2);
-				return result;
+				return (((Boolean) o1)).Equals((Boolean) o2);
 			}
 			public VisibleComparator(ChartGridLineDialog outer)
 			{
@@ -137,8 +131,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			virtual public object filter(object o)
 			{
 				Boolean b = (Boolean) o;
-				object result = BoolOptionHelper.getOption(b.booleanValue());
-				return result;
+				return BoolOptionHelper.getOption(b.booleanValue());
 			}
 			public VisibleOptionFilter(ChartGridLineDialog outer)
 			{

@@ -48,8 +48,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		public static Panel createChartRangePanel(CompsFactory cFactory, Dictionary dictionary, SimpleModel rangeSM, DialogContent content)
 		{
 			ChartRangeDialog dialog = new ChartRangeDialog(cFactory, dictionary, rangeSM, content);
-			Panel panel = dialog.createMainPanel();
-			return panel;
+			return dialog.createMainPanel();
 		}
 
 		private Panel createMainPanel()
@@ -74,44 +73,37 @@ namespace genrap.ui.appLogic.mgrs.charts
 			CompsHelper.addToPanel(panel, createMaxValueField(fieldWidth));
 			CompsHelper.addToPanel(panel, cFactory.createCheckBox(getUnitAutoAction(), CompsHelper.EMPTY_PROC));
 			CompsHelper.addToPanel(panel, createUnitValueField(fieldWidth));
-			CompHandle widget = panel.getHandle();
-			return widget;
+			return panel.getHandle();
 		}
 
 		private Action getMinAutoAction()
 		{
-			Action action = new Action(minAutoProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getChartValueRangeMin()), enabled, getMinAutoModel());
-			return action;
+			return new Action(minAutoProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getChartValueRangeMin()), enabled, getMinAutoModel());
 		}
 
 		private Action getMaxAutoAction()
 		{
-			Action action = new Action(maxAutoProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getChartValueRangeMax()), enabled, getMaxAutoModel());
-			return action;
+			return new Action(maxAutoProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getChartValueRangeMax()), enabled, getMaxAutoModel());
 		}
 
 		private Action getUnitAutoAction()
 		{
-			Action action = new Action(unitAutoProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getChartValueRangeUnit()), enabled, getUnitAutoModel());
-			return action;
+			return new Action(unitAutoProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getChartValueRangeUnit()), enabled, getUnitAutoModel());
 		}
 
 		private Proc minAutoProc()
 		{
-			Proc proc = new MinAutoProc(this);
-			return proc;
+			return new MinAutoProc(this);
 		}
 
 		private Proc maxAutoProc()
 		{
-			Proc proc = new MaxAutoProc(this);
-			return proc;
+			return new MaxAutoProc(this);
 		}
 
 		private Proc unitAutoProc()
 		{
-			Proc proc = new UnitAutoProc(this);
-			return proc;
+			return new UnitAutoProc(this);
 		}
 
 		private CompHandle createMinValueField(CharGraphicUnit fieldWidth)
@@ -120,8 +112,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			Model model = new FilterModel(rangeM, new MinValueFilter(this));
 			ArgProc proc = new SetMinValueProc(this);
 			InputField field = InputField.createDouble(model, proc, dictionary.get(OtherlabelDictLabelKeys.getChartMinValueObject()), chartRangeDialog.getMinValidator(), fieldWidth, chartRangeDialog.getMinEnabled(), ToStringFilterHelper.getFromAny(), content);
-			CompHandle widget = EditBox.createWithoutLabel(cFactory, field);
-			return widget;
+			return EditBox.createWithoutLabel(cFactory, field);
 		}
 
 		private CompHandle createMaxValueField(CharGraphicUnit fieldWidth)
@@ -130,8 +121,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			Model model = new FilterModel(rangeM, new MaxValueFilter(this));
 			ArgProc proc = new SetMaxValueProc(this);
 			InputField field = InputField.createDouble(model, proc, dictionary.get(OtherlabelDictLabelKeys.getChartMaxValueObject()), chartRangeDialog.getMaxValidator(), fieldWidth, chartRangeDialog.getMaxEnabled(), ToStringFilterHelper.getFromAny(), content);
-			CompHandle widget = EditBox.createWithoutLabel(cFactory, field);
-			return widget;
+			return EditBox.createWithoutLabel(cFactory, field);
 		}
 
 		private CompHandle createUnitValueField(CharGraphicUnit fieldWidth)
@@ -140,8 +130,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			Model model = new FilterModel(rangeM, new UnitValueFilter(this));
 			ArgProc proc = new SetUnitValueProc(this);
 			InputField field = InputField.createDouble(model, proc, dictionary.get(OtherlabelDictLabelKeys.getChartUnitValueObject()), chartRangeDialog.getUnitValidator(), fieldWidth, chartRangeDialog.getUnitEnabled(), ToStringFilterHelper.getFromAny(), content);
-			CompHandle widget = EditBox.createWithoutLabel(cFactory, field);
-			return widget;
+			return EditBox.createWithoutLabel(cFactory, field);
 		}
 
 		private bool isCustom(InputChartValueRange range)
@@ -165,38 +154,32 @@ namespace genrap.ui.appLogic.mgrs.charts
 
 		private Model getMinAutoModel()
 		{
-			Model model = new FilterModel(rangeM, new MinAutoFilter(this));
-			return model;
+			return new FilterModel(rangeM, new MinAutoFilter(this));
 		}
 
 		private Model getMinEnabled()
 		{
-			Model model = new FilterModel(rangeM, new MinEnabledFilter(this));
-			return model;
+			return new FilterModel(rangeM, new MinEnabledFilter(this));
 		}
 
 		private Model getMaxEnabled()
 		{
-			Model model = new FilterModel(rangeM, new MaxEnabledFilter(this));
-			return model;
+			return new FilterModel(rangeM, new MaxEnabledFilter(this));
 		}
 
 		private Model getUnitEnabled()
 		{
-			Model model = new FilterModel(rangeM, new UnitEnabledFilter(this));
-			return model;
+			return new FilterModel(rangeM, new UnitEnabledFilter(this));
 		}
 
 		private Model getMaxAutoModel()
 		{
-			Model model = new FilterModel(rangeM, new MaxAutoFilter(this));
-			return model;
+			return new FilterModel(rangeM, new MaxAutoFilter(this));
 		}
 
 		private Model getUnitAutoModel()
 		{
-			Model model = new FilterModel(rangeM, new UnitAutoFilter(this));
-			return model;
+			return new FilterModel(rangeM, new UnitAutoFilter(this));
 		}
 
 		private InputChartValueRange changeKind(InputChartValueRange range)
@@ -214,8 +197,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 				}
 				range = range.setKind(ValueKind.createAuto());
 			}
-			InputChartValueRange newValueRange = range;
-			return newValueRange;
+			return range;
 		}
 
 		private InputChartValueRange setValueRange(InputChartValueRange range, DoubleInput o)
@@ -241,8 +223,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		private StringValidator getUnitValidator()
 		{
 			UnitValueValidator validator = new UnitValueValidator(this);
-			StringValidator stringValidator = ValidatorHelper.getDoubleValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getChartUnitValueSubject()), dictionary.get(OtherlabelDictLabelKeys.getChartUnitValueObject()), Gender.createFemininum(), false, false, dictionary);
-			return stringValidator;
+			return ValidatorHelper.getDoubleValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getChartUnitValueSubject()), dictionary.get(OtherlabelDictLabelKeys.getChartUnitValueObject()), Gender.createFemininum(), false, false, dictionary);
 		}
 
 		private bool isValid(DoubleInput input)
@@ -288,15 +269,13 @@ namespace genrap.ui.appLogic.mgrs.charts
 		private StringValidator getMaxValidator()
 		{
 			MaxValueValidator validator = new MaxValueValidator(this);
-			StringValidator stringValidator = ValidatorHelper.getDoubleValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getChartMaxValueSubject()), dictionary.get(OtherlabelDictLabelKeys.getChartMaxValueObject()), Gender.createFemininum(), false, false, dictionary);
-			return stringValidator;
+			return ValidatorHelper.getDoubleValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getChartMaxValueSubject()), dictionary.get(OtherlabelDictLabelKeys.getChartMaxValueObject()), Gender.createFemininum(), false, false, dictionary);
 		}
 
 		private StringValidator getMinValidator()
 		{
 			MinValueValidator validator = new MinValueValidator(this);
-			StringValidator stringValidator = ValidatorHelper.getDoubleValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getChartMinValueSubject()), dictionary.get(OtherlabelDictLabelKeys.getChartMinValueObject()), Gender.createFemininum(), false, false, dictionary);
-			return stringValidator;
+			return ValidatorHelper.getDoubleValidator(validator, dictionary.get(OtherlabelDictLabelKeys.getChartMinValueSubject()), dictionary.get(OtherlabelDictLabelKeys.getChartMinValueObject()), Gender.createFemininum(), false, false, dictionary);
 		}
 
 		private bool valid(double min, DoubleInput max, DoubleInput unit)
@@ -437,8 +416,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 
 			public virtual bool compare(object o1, object o2)
 			{
-				bool equal = ((InputChartRange)o1).eq((InputChartRange)o2);
-				return equal;
+				return ((InputChartRange)o1).eq((InputChartRange)o2);
 			}
 		}
 
@@ -519,8 +497,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				InputChartRange range = (InputChartRange)o;
-				object value = range.getMin().getValue();
-				return value;
+				return range.getMin().getValue();
 			}
 		}
 
@@ -557,8 +534,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				InputChartRange range = (InputChartRange)o;
-				object value = range.getMax().getValue();
-				return value;
+				return range.getMax().getValue();
 			}
 		}
 
@@ -595,8 +571,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				InputChartRange range = (InputChartRange)o;
-				object value = range.getUnit().getValue();
-				return value;
+				return range.getUnit().getValue();
 			}
 		}
 
@@ -637,8 +612,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				InputChartRange range = (InputChartRange)o;
-				object option = BoolOptionHelper.getOption(dialog.isCustom(range.getMin()));
-				return option;
+				return BoolOptionHelper.getOption(dialog.isCustom(range.getMin()));
 			}
 		}
 
@@ -657,8 +631,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				InputChartRange range = (InputChartRange)o;
-				object isEnabled = new java.lang.Boolean(dialog.isCustom(range.getMin()));
-				return isEnabled;
+				return new java.lang.Boolean(dialog.isCustom(range.getMin()));
 			}
 		}
 
@@ -677,8 +650,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				InputChartRange range = (InputChartRange)o;
-				object isEnabled = new java.lang.Boolean(dialog.isCustom(range.getMax()));
-				return isEnabled;
+				return new java.lang.Boolean(dialog.isCustom(range.getMax()));
 			}
 		}
 
@@ -697,8 +669,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				InputChartRange range = (InputChartRange)o;
-				object isEnabled = new java.lang.Boolean(dialog.isCustom(range.getUnit()));
-				return isEnabled;
+				return new java.lang.Boolean(dialog.isCustom(range.getUnit()));
 			}
 		}
 
@@ -717,8 +688,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				InputChartRange range = (InputChartRange)o;
-				object option = BoolOptionHelper.getOption(dialog.isCustom(range.getMax()));
-				return option;
+				return BoolOptionHelper.getOption(dialog.isCustom(range.getMax()));
 			}
 		}
 
@@ -737,8 +707,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				InputChartRange range = (InputChartRange)o;
-				object option = BoolOptionHelper.getOption(dialog.isCustom(range.getUnit()));
-				return option;
+				return BoolOptionHelper.getOption(dialog.isCustom(range.getUnit()));
 			}
 		}
 

@@ -53,8 +53,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 
         public static ChartStyle generateChartStyle(ChartDesc desc, String styleName)
         {
-            ChartStyle styleObj =  ChartStyle.create(styleName, desc);
-            return styleObj;
+            return  ChartStyle.create(styleName, desc);
         }
 
         /// <summary>

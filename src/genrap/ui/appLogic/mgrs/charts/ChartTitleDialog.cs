@@ -153,8 +153,7 @@ namespace genrap.ui.appLogic.mgrs.charts
         private String getTitleText()
         {
             ChartTextInputs inputs  = (ChartTextInputs)this.titleSM.get();
-            String result = InputHelper.getString(inputs.getText());
-            return result;
+            return InputHelper.getString(inputs.getText());
         }
 
         /// <returns>nullt ad ha cancelt nyomott</returns>
@@ -238,8 +237,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             private ChartTitleDialog owner;
             public virtual bool compare(object o1, object o2)
             {
-                bool equal = ((ChartTextInputs)o1).eq((ChartTextInputs)o2);
-                return equal;
+                return ((ChartTextInputs)o1).eq((ChartTextInputs)o2);
             }
 
             public TitleInputsComparator(ChartTitleDialog owner)
@@ -254,8 +252,7 @@ namespace genrap.ui.appLogic.mgrs.charts
             public virtual object filter(object o)
             {
                 ChartTextInputs inputs = (ChartTextInputs)o;
-                object text = inputs.getText();
-                return text;
+                return inputs.getText();
             }
 
             public TitleTextFilter(ChartTitleDialog owner)

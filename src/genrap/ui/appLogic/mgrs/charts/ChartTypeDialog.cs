@@ -35,15 +35,13 @@ namespace genrap.ui.appLogic.mgrs.charts
 			// Runs after createPanel(), so the content gets the transfer that points into this
 			// panel, not the one passed in.
 			content.setInitialFocusTransfer(initialFocusTransfer);
-			genrap.ui.appLogic.dialog.DialogContent result = content;
-			return result;
+			return content;
 		}
 		/// <para>The transfer is copied, but also stored and changed to the created
 		/// component, that is in this panel.</para>
 		public virtual ocean.common.Proc getInitialFocusTransfer()
 		{
-			ocean.common.Proc transfer = initialFocusTransfer;
-			return transfer;
+			return initialFocusTransfer;
 		}
 		private genrap.ui.framework.CompHandle createPanel()
 		{
@@ -84,8 +82,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			genrap.ui.appLogic.helpers.CompsHelper.addToPanel(styleWrapper, stylePanel.getHandle());
 			genrap.ui.appLogic.helpers.CompsHelper.addToPanel(mainPanel, is3DPanel.getHandle());
 			genrap.ui.appLogic.helpers.CompsHelper.addToPanel(mainPanel, styleWrapper.getHandle());
-			genrap.ui.framework.CompHandle handle = mainPanel.getHandle();
-			return handle;
+			return mainPanel.getHandle();
 		}
 		private genrap.ui.compLib.@base.Action getIs3DAction()
 		{
@@ -95,23 +92,19 @@ namespace genrap.ui.appLogic.mgrs.charts
 		}
 		private ocean.models.Model getIs3DModel()
 		{
-			ocean.models.Model model = new ocean.models.FilterModel(chartM, new ChartTypeDialog.Is3DFilter(this));
-			return model;
+			return new ocean.models.FilterModel(chartM, new ChartTypeDialog.Is3DFilter(this));
 		}
 		private ocean.common.Proc is3DProc()
 		{
-			ocean.common.Proc proc = new ChartTypeDialog.Is3DToggle(this);
-			return proc;
+			return new ChartTypeDialog.Is3DToggle(this);
 		}
 		private ocean.common.ArgProc getTypeSetter()
 		{
-			ocean.common.ArgProc setter = new ChartTypeDialog.TypeSetter(this);
-			return setter;
+			return new ChartTypeDialog.TypeSetter(this);
 		}
 		private ocean.models.Model getTypeGetter()
 		{
-			ocean.models.Model model = new ocean.models.FilterModel(chartM, new ChartTypeDialog.TypeFilter(this));
-			return model;
+			return new ocean.models.FilterModel(chartM, new ChartTypeDialog.TypeFilter(this));
 		}
 		/// <summary>
 		/// Maps ChartInputs to the boolean option that the 3D checkbox shows.
@@ -123,8 +116,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			{
 				genrap.ui.appLogic.mgrs.types.ChartInputs inputs = (genrap.ui.appLogic.mgrs.types.ChartInputs)o;
 				// Converts the plain boolean into the option form that the checkbox model reads.
-				object option = genrap.ui.appLogic.helpers.BoolOptionHelper.getOption(inputs.getIs3D());
-				return option;
+				return genrap.ui.appLogic.helpers.BoolOptionHelper.getOption(inputs.getIs3D());
 			}
 			public Is3DFilter(ChartTypeDialog owner) : base()
 			{
@@ -207,8 +199,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			public virtual object filter(object o)
 			{
 				genrap.ui.appLogic.mgrs.types.ChartInputs inputs = (genrap.ui.appLogic.mgrs.types.ChartInputs)o;
-				object type = inputs.getType();
-				return type;
+				return inputs.getType();
 			}
 			public TypeFilter(ChartTypeDialog owner) : base()
 			{

@@ -104,8 +104,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		
 		private static CompHandle createTextLabel(CompsFactory cFactory, Model textM)
 		{
-			CompHandle result = cFactory.createTextLabel(textM);
-			return result;
+			return cFactory.createTextLabel(textM);
 		}
 	}
 }

@@ -59,8 +59,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				cmds = cmds.add(genrap.renderschema.DrawCmd.createBgRect(genrap.renderschema.DrawBgRect.create(colRect, color)));
 				cmds = genrap.ui.appLogic.mgrs.helpers.ColorsPreviewHelper.drawBorder(genrap.ui.appLogic.mgrs.helpers.ColorsPreviewHelper.lpx(Xoffset), genrap.ui.appLogic.mgrs.helpers.ColorsPreviewHelper.lpx(yBorderSpace), genrap.ui.appLogic.mgrs.helpers.ColorsPreviewHelper.lpx(Xoffset) + colRect.getW(), genrap.ui.appLogic.mgrs.helpers.ColorsPreviewHelper.lpx(yBorderSpace) + colRect.getH(), genrap.ui.appLogic.mgrs.helpers.ColorsPreviewHelper.LINECOLOR, genrap.ui.appLogic.mgrs.helpers.ColorsPreviewHelper.lpx(LINEWIDTH), cmds);
 			}
-			genrap.renderschema.DrawCmds res = cmds;
-			return res;
+			return cmds;
 		}
 
 		private static System.String toString(genrap.ui.compLib.types.RGBColor rgb)
@@ -84,8 +83,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 			}
 			// Builds "#rrggbb", for example R=255, G=8, B=0 gives "#ff0800". Channels above 255
 			// would give more than two digits and a longer string.
-			System.String res = new System.Text.StringBuilder().Append("#").Append(R).Append(G).Append(B).ToString();
-			return res;
+			return new System.Text.StringBuilder().Append("#").Append(R).Append(G).Append(B).ToString();
 		}
 
 		/// <summary>
@@ -98,8 +96,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 			cmds = cmds.add(genrap.renderschema.DrawCmd.createLine(genrap.renderschema.DrawLine.create(x1, y2, x2, y2, genrap.renderschema.LineStyle.createSolid(), width, color)));
 			cmds = cmds.add(genrap.renderschema.DrawCmd.createLine(genrap.renderschema.DrawLine.create(x2, y2, x2, y1, genrap.renderschema.LineStyle.createSolid(), width, color)));
 			cmds = cmds.add(genrap.renderschema.DrawCmd.createLine(genrap.renderschema.DrawLine.create(x2, y1, x1, y1, genrap.renderschema.LineStyle.createSolid(), width, color)));
-			genrap.renderschema.DrawCmds res = cmds;
-			return res;
+			return cmds;
 		}
 	} // class ColorsPreviewHelper
 } // namespace genrap.ui.appLogic.mgrs.helpers

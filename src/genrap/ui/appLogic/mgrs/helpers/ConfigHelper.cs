@@ -196,8 +196,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 					//ignore this conection.
 				}
 			}
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList resCast = res;
-			return resCast;
+			return res;
 		}
 		/// <summary>
 		/// Same loop as convertHist but keeps only SQL Server entries; the other filter methods
@@ -217,8 +216,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 					//ignore this conection.
 				}
 			}
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList resCast = res;
-			return resCast;
+			return res;
 		}
 		public static genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList filterDB2Hist(genrap.config.ServerHistory servHist)
 		{
@@ -234,8 +232,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 					//ignore this conection.
 				}
 			}
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList resCast = res;
-			return resCast;
+			return res;
 		}
 		public static genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList filterOracleHist(genrap.config.ServerHistory servHist)
 		{
@@ -251,8 +248,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 					//ignore this conection.
 				}
 			}
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList resCast = res;
-			return resCast;
+			return res;
 		}
 		public static genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList filterXMLHist(genrap.config.ServerHistory servHist)
 		{
@@ -268,8 +264,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 					//ignore this conection.
 				}
 			}
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList resCast = res;
-			return resCast;
+			return res;
 		}
 		public static genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList filterMultiDSHist(genrap.config.ServerHistory servHist)
 		{
@@ -285,8 +280,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 					//ignore this conection.
 				}
 			}
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList resCast = res;
-			return resCast;
+			return res;
 		}
 		public static genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList filterLotusHist(genrap.config.ServerHistory servHist)
 		{
@@ -302,8 +296,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 					//ignore this conection.
 				}
 			}
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList resCast = res;
-			return resCast;
+			return res;
 		}
 
 		/// <summary>
@@ -368,8 +361,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 			for (System.Int32 i = 0; i < size; i++)
 				res = res.add(commands.get(i));
 
-			genrap.odl.intf.types.server.SQLCommands resCast = res;
-			return resCast;
+			return res;
 		}
 
 		private static genrap.odl.intf.types.server.DataSources convert(genrap.config.DataSources sources)
@@ -382,14 +374,12 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				Err.errN(src);
 				res = res.put(genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convert(src));
 			}
-			genrap.odl.intf.types.server.DataSources resCast = res;
-			return resCast;
+			return res;
 		}
 
 		private static genrap.odl.intf.types.server.DataSource convert(genrap.config.DataSource source)
 		{
-			genrap.odl.intf.types.server.DataSource res = genrap.odl.intf.types.server.DataSource.create(source.getName(), genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convert(source.getBody()));
-			return res;
+			return genrap.odl.intf.types.server.DataSource.create(source.getName(), genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convert(source.getBody()));
 		}
 
 		/// <summary>
@@ -407,8 +397,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 
 		private static genrap.odl.intf.types.server.ODBCDriverInfo convert(genrap.config.ODBCDriverInfo info)
 		{
-			genrap.odl.intf.types.server.ODBCDriverInfo res = genrap.odl.intf.types.server.ODBCDriverInfo.create(info.getName(), genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convert(info.getParameters()), genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convert(info.getKind()));
-			return res;
+			return genrap.odl.intf.types.server.ODBCDriverInfo.create(info.getName(), genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convert(info.getParameters()), genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convert(info.getKind()));
 		}
 
 		/// <summary>
@@ -438,14 +427,12 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				Err.errN(parameter);
 				res = res.put(genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convert(parameter));
 			}
-			genrap.odl.intf.types.server.ODBCParameters resCast = res;
-			return resCast;
+			return res;
 		}
 
 		private static genrap.odl.intf.types.server.ODBCParameter convert(genrap.config.ODBCParameter parameter)
 		{
-			genrap.odl.intf.types.server.ODBCParameter res = genrap.odl.intf.types.server.ODBCParameter.create(parameter.getKey(), parameter.getValue());
-			return res;
+			return genrap.odl.intf.types.server.ODBCParameter.create(parameter.getKey(), parameter.getValue());
 		}
 
 
@@ -515,8 +502,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 
 		private static genrap.logic.intf.types.RGBColor convert(genrap.config.RGBColor c)
 		{
-			genrap.logic.intf.types.RGBColor res = genrap.logic.intf.types.RGBColor.create(c.getR(), c.getG(), c.getB());
-			return res;
+			return genrap.logic.intf.types.RGBColor.create(c.getR(), c.getG(), c.getB());
 		}
 		/// <summary>
 		/// Converts the colours one by one, keeping their order; an empty list gives EMPTY.
@@ -527,13 +513,11 @@ namespace genrap.ui.appLogic.mgrs.helpers
 			for (System.Int32 i = 0; i < c.size(); i++)
 				res = res.add(convert(c.get(i)));
 
-			genrap.logic.intf.types.RGBColors resCast = res;
-			return resCast;
+			return res;
 		}
 		private static genrap.config.RGBColor convert(genrap.logic.intf.types.RGBColor c)
 		{
-			genrap.config.RGBColor res = genrap.config.RGBColor.create(c.getR(), c.getG(), c.getB());
-			return res;
+			return genrap.config.RGBColor.create(c.getR(), c.getG(), c.getB());
 		}
 		public static genrap.config.RGBColors convert(genrap.logic.intf.types.RGBColors c)
 		{
@@ -541,8 +525,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 			for (System.Int32 i = 0; i < c.size(); i++)
 				res = res.add(convert(c.get(i)));
 
-			genrap.config.RGBColors resCast = res;
-			return resCast;
+			return res;
 		}
 	} // class ConfigHelper
 } // namespace genrap.ui.appLogic.mgrs.helpers

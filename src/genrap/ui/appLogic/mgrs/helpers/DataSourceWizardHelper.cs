@@ -39,8 +39,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 		{
 			// Produces the history label, a colon, then the comma-separated source names, e.g.
 			// "label: a, b, c".
-			string str = C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getImportWizardDatasourcesHistory()).get()) + DataSourceWizardHelper.CL + DataSourceWizardHelper.getList(sources);
-			return str;
+			return C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getImportWizardDatasourcesHistory()).get()) + DataSourceWizardHelper.CL + DataSourceWizardHelper.getList(sources);
 		}
 
 
@@ -61,8 +60,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				sb.append(source.getName());
 				if (i + 1 < srcs.Length) sb.append(DataSourceWizardHelper.CM);
 			}
-			string str = sb.dispose();
-			return str;
+			return sb.dispose();
 		}
 
 		private static string prettyPrint(genrap.config.DatabaseServer ds, bool printDSName, genrap.ui.lang.Dictionary dictionary, string dsName)
@@ -92,8 +90,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 		{
 			// Unlike the SQL Server case, DB2 always shows the user and never asks for a trusted
 			// login.
-			string str = ( printDSName ? dsName + DataSourceWizardHelper.CL : "" ) + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserAddress()).get()) + DataSourceWizardHelper.EQ + ds.getAddress() + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserDatabase()).get()) + DataSourceWizardHelper.EQ + ds.getDatabase() + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserUser()).get()) + DataSourceWizardHelper.EQ + ds.getUser();
-			return str;
+			return ( printDSName ? dsName + DataSourceWizardHelper.CL : "" ) + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserAddress()).get()) + DataSourceWizardHelper.EQ + ds.getAddress() + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserDatabase()).get()) + DataSourceWizardHelper.EQ + ds.getDatabase() + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserUser()).get()) + DataSourceWizardHelper.EQ + ds.getUser();
 		}
 
 
@@ -101,8 +98,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 		{
 			// Both paths are cut to at most 50 characters so that long URIs do not stretch the
 			// description.
-			string str = ( printDSName ? C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserXml()).get()) + DataSourceWizardHelper.CL : "" ) + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserUri()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getUri(), MAX_PATH_SIZE) + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserXsd()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getXsd(), MAX_PATH_SIZE);
-			return str;
+			return ( printDSName ? C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserXml()).get()) + DataSourceWizardHelper.CL : "" ) + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserUri()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getUri(), MAX_PATH_SIZE) + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserXsd()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getXsd(), MAX_PATH_SIZE);
 		}
 
 
@@ -110,8 +106,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 		{
 			// The kind label comes from the title labels, not the other labels that the remaining
 			// kinds use.
-			string str = ( printDSName ? C.genCastToString(dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getLotusDataSource()).get()) + DataSourceWizardHelper.CL : "" ) + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserLotusFile()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getDbFileName(), MAX_PATH_SIZE) + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserLotusServer()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getServerName(), MAX_PATH_SIZE);
-			return str;
+			return ( printDSName ? C.genCastToString(dictionary.get(genrap.lang.helpers.TitleDictLabelKeys.getLotusDataSource()).get()) + DataSourceWizardHelper.CL : "" ) + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserLotusFile()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getDbFileName(), MAX_PATH_SIZE) + DataSourceWizardHelper.CM + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserLotusServer()).get()) + DataSourceWizardHelper.EQ + DataSourceWizardHelper.preparePath(f.getServerName(), MAX_PATH_SIZE);
 		}
 
 
@@ -146,8 +141,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 			}
 			else
 				throw ocean.common.Err.errM(ods_desc);
-			string str = retS + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserUser()).get()) + DataSourceWizardHelper.EQ + ods.getUser();
-			return str;
+			return retS + C.genCastToString(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getDataSourceHistBrowserUser()).get()) + DataSourceWizardHelper.EQ + ods.getUser();
 		}
 
 
@@ -203,8 +197,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 		{
 			// Compares with a freshly created none value, which depends on eq being value
 			// equality.
-			bool retB = serv.eq(genrap.config.DatabaseServerOption.createNone());
-			return retB;
+			return serv.eq(genrap.config.DatabaseServerOption.createNone());
 		}
 
 

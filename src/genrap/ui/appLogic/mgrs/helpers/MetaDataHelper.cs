@@ -50,8 +50,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				num = 0;
 			else
 				num = 1;
-			bool res = num != 0;
-			return res;
+			return num != 0;
 		}
 
 
@@ -60,8 +59,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 			genrap.odl.intf.types.erschema.ODDLIndex indx = genrap.odl.ODLFactory.create().getIndex(sch);
 			// Builds the index from the plain schema, then wraps the schema together with the
 			// entities that have no primary key.
-			genrap.logic.intf.appliers.ODDLValue retV = genrap.logic.intf.appliers.ODDLValue.create(genrap.odl.intf.types.erschema.AppODDLSchema.create(sch, genrap.odl.helpers.PrimaryKeyHelper.createEntsWithoutPK(sch.getMapping())), indx);
-			return retV;
+			return genrap.logic.intf.appliers.ODDLValue.create(genrap.odl.intf.types.erschema.AppODDLSchema.create(sch, genrap.odl.helpers.PrimaryKeyHelper.createEntsWithoutPK(sch.getMapping())), indx);
 		}
 
 

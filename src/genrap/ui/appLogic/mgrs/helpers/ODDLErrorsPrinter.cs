@@ -15,8 +15,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 		{
 			// A new printer is made for each call, keeping the dictionary only for that message.
 			genrap.ui.appLogic.mgrs.helpers.ODDLErrorsPrinter printer = new genrap.ui.appLogic.mgrs.helpers.ODDLErrorsPrinter(dictionary);
-			string str = printer.printErrors(errors);
-			return str;
+			return printer.printErrors(errors);
 		}
 
 
@@ -42,8 +41,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 			}
 			errB.append("\n");
 			{
-				string str = errB.ToString();
-				return str;
+				return errB.ToString();
 			}
 		}
 
@@ -60,8 +58,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				errB.append(errors.get(i));
 			}
 			errB.append("\n");
-			string str = errB.ToString();
-			return str;
+			return errB.ToString();
 		}
 
 
@@ -99,8 +96,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				errB.append("\n");
 			}
 			{
-				string str = errB.ToString();
-				return str;
+				return errB.ToString();
 			}
 		}
 
@@ -117,8 +113,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				errB.append(error);
 			}
 			errB.append("\n");
-			string str = errB.ToString();
-			return str;
+			return errB.ToString();
 		}
 
 
@@ -152,8 +147,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				errB.append("\n");
 			}
 			{
-				string str = errB.ToString();
-				return str;
+				return errB.ToString();
 			}
 		}
 
@@ -170,8 +164,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				errB.append(error.getEnt()).append(".").append(error.getAttr());
 			}
 			errB.append("\n");
-			string str = errB.ToString();
-			return str;
+			return errB.ToString();
 		}
 
 
@@ -207,8 +200,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 				errB.append("\n");
 			}
 			{
-				string str = errB.ToString();
-				return str;
+				return errB.ToString();
 			}
 		}
 
@@ -229,8 +221,7 @@ namespace genrap.ui.appLogic.mgrs.helpers
 			genrap.odl.intf.types.misc.RelErrors relErrors = errors.getRelErrors();
 			if (relErrors.size() > 0)
 				errB.append(self.descrRelErrors(relErrors));
-			string str = errB.ToString();
-			return str;
+			return errB.ToString();
 		}
 
 		private readonly genrap.ui.lang.Dictionary dictionary;

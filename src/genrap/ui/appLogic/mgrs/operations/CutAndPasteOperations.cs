@@ -75,8 +75,7 @@ public class CutAndPasteOperations
 	private static Model createOddlModel(Model docM)
 	{
 		Filter filter = new OddlValueFilter();
-		Model oddlM = new CachedModel(new FilterModel(docM, filter), Comparators.getReferenceComparator());
-		return oddlM;
+		return new CachedModel(new FilterModel(docM, filter), Comparators.getReferenceComparator());
 	}
 
 	/// <summary>
@@ -115,8 +114,7 @@ public class CutAndPasteOperations
 	private ClipboardData prepareData(RSClipboardData data)
 	{
 		string rtfText = RtfUtil.tryConvertToString(data.getRtf(), this.chartFactory, this.fms, this.imgConverter, this.dialog);
-		ClipboardData dataToPaste = ClipboardData.create(data.tryGetOwn(), data.tryGetHtml(), data.tryGetTxt(), data.tryGetImage(), rtfText);
-		return dataToPaste;
+		return ClipboardData.create(data.tryGetOwn(), data.tryGetHtml(), data.tryGetTxt(), data.tryGetImage(), rtfText);
 	}
 
 	public virtual void doCopyAsRtf()
@@ -333,8 +331,7 @@ public class CutAndPasteOperations
 	/// </summary>
 	private RSQueryArg getValueArg(string argName)
 	{
-		RSQueryArg arg = genrap.odl.intf.types.query.RSQueryArgHelper.createArgWithEmptyValue(argName);
-		return arg;
+		return genrap.odl.intf.types.query.RSQueryArgHelper.createArgWithEmptyValue(argName);
 	}
 
 	/// <summary>
@@ -344,8 +341,7 @@ public class CutAndPasteOperations
 	private RSQueryArg getODDLEntityArg(EntityRef @ref, string argName, ODDLSchema oddl)
 	{
 		string entity = @ref.getEntityName();
-		RSQueryArg arg = genrap.odl.intf.types.query.RSQueryArgHelper.createEntityArg(argName, genrap.odl.intf.types.query.RSQueryArgHelper.getEmptyEntityArgValue(entity, oddl), genrap.odl.intf.types.query.RSQueryArgHelper.extractEntityArgType(oddl, entity));
-		return arg;
+		return genrap.odl.intf.types.query.RSQueryArgHelper.createEntityArg(argName, genrap.odl.intf.types.query.RSQueryArgHelper.getEmptyEntityArgValue(entity, oddl), genrap.odl.intf.types.query.RSQueryArgHelper.extractEntityArgType(oddl, entity));
 	}
 
 	/// <summary>
@@ -573,8 +569,7 @@ public class CutAndPasteOperations
 
 	private EntityRef getEntityRef(EntityTail tail)
 	{
-		EntityRef entityRef = tail.getTailType();
-		return entityRef;
+		return tail.getTailType();
 	}
 	
 	private RSClipboard setAttrUFName(RSClipboard clip)

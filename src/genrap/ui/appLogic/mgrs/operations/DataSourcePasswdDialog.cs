@@ -190,14 +190,12 @@ namespace genrap.ui.appLogic.mgrs.operations
 
             // An EmptyProc is handed to createButton next to the action, and its run does nothing.
             ocean.common.Proc proc2 = new DataSourcePasswdDialog.EmptyProc(this);
-            genrap.ui.framework.CompHandle button = cFactory.createButton(action, proc2);
-            return button;
+            return cFactory.createButton(action, proc2);
         }
 
         private ocean.common.ArgProc getPasswdSetter()
         {
-            ocean.common.ArgProc argProc = new DataSourcePasswdDialog.PasswdSetter(this);
-            return argProc;
+            return new DataSourcePasswdDialog.PasswdSetter(this);
         }
 
         /// <summary>
@@ -387,8 +385,7 @@ namespace genrap.ui.appLogic.mgrs.operations
         public static genrap.ui.appLogic.mgrs.types.DataSourcePasswdDialogResult show(genrap.ui.framework.ParentComp parentComp, genrap.ui.compLib.@base.CompsFactory cFactory, genrap.ui.lang.Dictionary dictionary, genrap.ufn.intf.types.DatabaseServerOption server)
         {
             DataSourcePasswdDialog dataSourcePasswdDialog = new DataSourcePasswdDialog(parentComp, cFactory, dictionary, server);
-            genrap.ui.appLogic.mgrs.types.DataSourcePasswdDialogResult a = dataSourcePasswdDialog.doShow();
-            return a;
+            return dataSourcePasswdDialog.doShow();
         }
 
         private genrap.ui.appLogic.mgrs.types.DataSourcePasswdDialogResult doShow()
@@ -529,8 +526,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 
         private ocean.common.ArgProc getUserSetter()
         {
-            ocean.common.ArgProc argProc = new DataSourcePasswdDialog.UserSetter(this);
-            return argProc;
+            return new DataSourcePasswdDialog.UserSetter(this);
         }
 
         /// <summary>

@@ -164,14 +164,12 @@ namespace genrap.ui.appLogic.mgrs.operations
 				documentMM.setIsChangedUfn(true);
 			}
 			UFSchema ufs = UFNFactory.create().uncompactify(ufn);
-			UFSchema result = ufs;
-			return result;
+			return ufs;
 		}
 		private Server getServer(UFSchema ufs, Server defServer)
 		{
 			DatabaseServerOption serverOpt = ufs.tryGetServer();
-			Server docSoptServer = serverOpt != null ? toServer(serverOpt) : defServer;
-			return docSoptServer;
+			return serverOpt != null ? toServer(serverOpt) : defServer;
 		}
 		private AppendUfnResult openUfn(UFSchemaCompact ufn, FSPath pathOrNull, bool apiMode, bool checkGrsEnts)
 		{
@@ -254,8 +252,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				dialog.showDetailedError(dictionary.get(TitleDictLabelKeys.getPriviligesWarning()), dictionary.get(MessageDictLabelKeys.getPriviligesWarning()), dictionary.get(MessageDictLabelKeys.getPriviligesWarningDetails()));
 				ufn = ufn.setPrivileges(null);
 			}
-			UFSchemaCompact result = ufn;
-			return result;
+			return ufn;
 		}
 		private UFSchemaCompact updateFileLocatorsIfPresent(UFSchemaCompact ufsc, FSPath referencePathOrNull)
 		{
@@ -359,8 +356,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		private string getUfnFilePathFromGrsPath(UFNFilePath ufnFilePath, FSPath path)
 		{
 			string ufnPath = ufnFilePath.getUfnFile();
-			string result = getUfnPath(ufnPath, path.getPath());
-			return result;
+			return getUfnPath(ufnPath, path.getPath());
 		}
 		private string getUfnPath(string ufnPath, string path)
 		{
@@ -445,8 +441,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 					UserError ue = ex;
 					showDetailedUserError(ue);
 				}
-				AppendUfnResultOption result2 = AppendUfnResultOption.createNone();
-				return result2;
+				return AppendUfnResultOption.createNone();
 			}
 			finally
 			{
@@ -543,8 +538,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				System.Threading.Monitor.Exit(obj);
 			}
-			bool res = result;
-			return res;
+			return result;
 		}
 		private bool askForSave(DocumentOption option)
 		{
@@ -880,8 +874,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 					throw Err.errM(docServer);
 				}
 			}
-			GrsSetServerPasswdResult finalRes = setServerPasswd(result, docServer);
-			return finalRes;
+			return setServerPasswd(result, docServer);
 		}
 		private bool isNoneServer(Server server)
 		{

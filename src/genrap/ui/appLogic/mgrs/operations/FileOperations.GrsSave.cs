@@ -246,8 +246,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
         /// closed. The app-level close runs only if this returns true.
         /// </summary>
         private Boolean closeGrs() {
-            Boolean closed = (isRepositoryOpen()) ? doCloseRepositoryGrs() : closeGrsFile(getDocument(), false);
-            return closed;
+            return (isRepositoryOpen()) ? doCloseRepositoryGrs() : closeGrsFile(getDocument(), false);
         }
         
         public virtual void doSaveGrsProc() {
@@ -338,8 +337,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
                 RSQueryArgs queryArgs = removeUnusedArgs(logD.getQueryArgs(), logELState.getState().getReport().getEntityParams(), logELState.getState().getReport().getValueParams());
                 // No compact ODDL is stored. Only the schema part the report uses is kept, and
                 // query args that no report parameter refers to are dropped.
-                GenrapGrs grsSummary = GenrapGrs.create(logELState.getState().getReport(), (ODDLCompact)null, extractedSchema, queryArgs, serverOpt, ufnFilePath);
-                return grsSummary;
+                return GenrapGrs.create(logELState.getState().getReport(), (ODDLCompact)null, extractedSchema, queryArgs, serverOpt, ufnFilePath);
             } else {
                 return null;
             }
@@ -418,8 +416,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
         
         private RSQueryArgs removeUnusedArgs(RSQueryArgs args, RSEntityParams entityParams, RSQueryValueParams valueParams) {
             ODLValidatorIntf validator = ODLFactory.createValidator();
-            RSQueryArgs res = validator.removeUnusedArgs(args, extractRSQueryParams(entityParams), valueParams);
-            return res;
+            return validator.removeUnusedArgs(args, extractRSQueryParams(entityParams), valueParams);
         }
         
         /// <summary>

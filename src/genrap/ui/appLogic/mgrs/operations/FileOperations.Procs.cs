@@ -248,8 +248,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				finally
 				{
 				}
-				GenrapGrsOrError grsOrError = result;
-				return grsOrError;
+				return result;
 			}
 			
 			/// <summary>
@@ -271,8 +270,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 					owner.showDetailedUserError(err);
 					result = false;
 				}
-				bool answer = result;
-				return answer;
+				return result;
 			}
 			
 			public virtual HtmlData tryParseHTML(FSPath path, ProcQueue downloadQueue)
@@ -297,8 +295,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				finally
 				{
 				}
-				GenrapUfn ufn = result;
-				return ufn;
+				return result;
 			}
 			
 			/// <summary>
@@ -320,8 +317,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 					owner.showDetailedUserError(err);
 					result = false;
 				}
-				bool answer = result;
-				return answer;
+				return result;
 			}
 			
 			/// <summary>
@@ -348,32 +344,27 @@ namespace genrap.ui.appLogic.mgrs.operations
 				// Runs only if the read either succeeded or threw a UserError; any other exception
 				// skips this call and leaves the opening status shown.
 				owner.statOps.setOperationDone();
-				DataReport report = result;
-				return report;
+				return result;
 			}
 			
 			public virtual System.String getFileSeparator()
 			{
-				System.String result = handler.getFileSeparator();
-				return result;
+				return handler.getFileSeparator();
 			}
 			
 			public virtual bool canWrite(System.String path)
 			{
-				bool result = handler.canWrite(path);
-				return result;
+				return handler.canWrite(path);
 			}
 			
 			public virtual bool canRead(System.String path)
 			{
-				bool result = handler.canRead(path);
-				return result;
+				return handler.canRead(path);
 			}
 			
 			public virtual bool fileExists(System.String path)
 			{
-				bool result = handler.fileExists(path);
-				return result;
+				return handler.fileExists(path);
 			}
 			
 			/// <summary>
@@ -397,14 +388,12 @@ namespace genrap.ui.appLogic.mgrs.operations
 			
 			public virtual bool createNewFile(System.String path)
 			{
-				bool result = handler.createNewFile(path);
-				return result;
+				return handler.createNewFile(path);
 			}
 			
 			public virtual System.String tryGetCanonicalPath(System.String path)
 			{
-				System.String result = handler.tryGetCanonicalPath(path);
-				return result;
+				return handler.tryGetCanonicalPath(path);
 			}
 			
 			public virtual Configuration tryReadConfig(FSPath path)
@@ -417,8 +406,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				finally
 				{
 				}
-				Configuration config = result;
-				return config;
+				return result;
 			}
 			
 			/// <summary>
@@ -435,8 +423,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				finally
 				{
 				}
-				bool answer = result;
-				return answer;
+				return result;
 			}
 			
 			/// <summary>

@@ -671,8 +671,7 @@ namespace genrap.ui.appLogic.mgrs.operations
                 return null;
             }
 
-            Configuration configInfo = config;
-            return configInfo;
+            return config;
         }
 
         private bool closeUfnFile(DocumentOption docopt)
@@ -908,8 +907,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 
         private QuestionMsgBox createQuestionMsgBox()
         {
-            QuestionMsgBox mb = MsgBox.getQuestionMsgBox(cFactory, dictionary);
-            return mb;
+            return MsgBox.getQuestionMsgBox(cFactory, dictionary);
         }
 
         // grs open

@@ -188,8 +188,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 
 		private FileOpHandlerForApplet getFOpAppletHandler(FileOpHandlerForApplet fileOpHandlerForApplet)
 		{
-			FileOpHandlerForApplet rv = new AppletFileOpHandler(this, fileOpHandlerForApplet);
-			return rv;
+			return new AppletFileOpHandler(this, fileOpHandlerForApplet);
 		}
 
 		private FileOperationsHandler tryGetFOpHandler(FileOperationsHandler fileOperationsHandlerOrNull)
@@ -201,8 +200,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 
 		private FileOperationsHandler getFOpHandler(FileOperationsHandler fileOperationsHandler)
 		{
-			FileOperationsHandler rv = new FileOpHandlerWrapper(this, fileOperationsHandler);
-			return rv;
+			return new FileOpHandlerWrapper(this, fileOperationsHandler);
 		}
 
 		private void applyAppResultWithRetrieve(SetODDLResult appRes, bool apiMode)

@@ -77,8 +77,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
         }
 
         private Model getErrorMsg(CondSelName name) {
-            Model msg = dictionary.get(ErrorDictLabelKeys.getInvalidElemConditionalSelection(), new ConstModel(name.getName()));
-            return msg;
+            return dictionary.get(ErrorDictLabelKeys.getInvalidElemConditionalSelection(), new ConstModel(name.getName()));
         }
 
         /// <summary>
@@ -190,8 +189,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
                 parentElemsText = parentElemsText + "; ";
             }
             Model[] placeArgs = new Model[] { same.getKind(kind.getKind()), new ConstModel(parentElemsText), same.getElem(loc.getPos(), error.getKind()), details };
-            string place = (string)dictionary.get(ErrorDictLabelKeys.getInvalidElemPosition(), placeArgs).get();
-            return place;
+            return (string)dictionary.get(ErrorDictLabelKeys.getInvalidElemPosition(), placeArgs).get();
         }
 
         /// <summary>

@@ -22,8 +22,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
             if (index != -1) {
                 name = name.Substring(0, index);
             }
-            string imageDir = name + "_" + "files";
-            return imageDir;
+            return name + "_" + "files";
         }
 
         /// <summary>
@@ -41,8 +40,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
                         // The folder path is rebuilt here only to name it in the error message.
                         java.io.File faultyDir = new java.io.File(outFile.getParent(), imgsDirName);
                         string name = faultyDir.ToString() + "";
-                        HtmlDetailResult dirError = HtmlDetailResult.createDirCreateError(name);
-                        return dirError;
+                        return HtmlDetailResult.createDirCreateError(name);
                     }
                     else {
                         HTMLImages images = getAllImages(htmlPage, chartFactory, fms);
@@ -51,8 +49,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
                         }
                         else {
                             if (imagesResult.isError()) {
-                                HtmlDetailResult imageError = HtmlDetailResult.createImageSaveError(imagesResult.asError());
-                                return imageError;
+                                return HtmlDetailResult.createImageSaveError(imagesResult.asError());
                             }
                             else {
                                 throw Err.errM(imagesResult);
@@ -63,8 +60,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
             }
             else {
                 if (htmlResult.isError()) {
-                    HtmlDetailResult fileError = HtmlDetailResult.createFileSaveError(htmlResult.asError());
-                    return fileError;
+                    return HtmlDetailResult.createFileSaveError(htmlResult.asError());
                 }
                 else {
                     throw Err.errM(htmlResult);
@@ -94,8 +90,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
         }
 
         private static bool containsExternalFiles(HTMLPage htmlPage) {
-            bool contains = htmlPage.getImages().size() > 0 || htmlPage.getVectorImages().size() > 0;
-            return contains;
+            return htmlPage.getImages().size() > 0 || htmlPage.getVectorImages().size() > 0;
         }
 
         private static HtmlResult saveImages(HTMLImages images, java.io.File imgsDir) {
@@ -106,8 +101,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
                 }
                 else {
                     if (result.isError()) {
-                        HtmlResult error = result;
-                        return error;
+                        return result;
                     }
                     else {
                         throw Err.errM(result);
@@ -146,14 +140,12 @@ namespace genrap.ui.appLogic.mgrs.operations {
                 catch (IOException e) {
                     IOException ex = e;
                     e.printStackTrace();
-                    HtmlResult writeError = HtmlResult.createError(file + " " + ex.getMessage());
-                    return writeError;
+                    return HtmlResult.createError(file + " " + ex.getMessage());
                 }
             }
             else {
                 if (output.isError()) {
-                    HtmlResult openError = HtmlResult.createError(output.asError());
-                    return openError;
+                    return HtmlResult.createError(output.asError());
                 }
                 else {
                     throw Err.errM(output);
@@ -174,8 +166,7 @@ namespace genrap.ui.appLogic.mgrs.operations {
             }
             else {
                 if (output.isError()) {
-                    HtmlResult openError = HtmlResult.createError(output.asError());
-                    return openError;
+                    return HtmlResult.createError(output.asError());
                 }
                 else {
                     throw Err.errM(output);
@@ -188,13 +179,11 @@ namespace genrap.ui.appLogic.mgrs.operations {
             }
             catch (UnsupportedEncodingException unsupportedEncoding) {
                 string errorMessage = unsupportedEncoding.getMessage();
-                HtmlResult encodingError = HtmlResult.createError(errorMessage == null ? "" : errorMessage);
-                return encodingError;
+                return HtmlResult.createError(errorMessage == null ? "" : errorMessage);
             }
             catch (IOException io) {
                 string errorMessage = io.getMessage();
-                HtmlResult writeError = HtmlResult.createError(errorMessage == null ? "" : errorMessage);
-                return writeError;
+                return HtmlResult.createError(errorMessage == null ? "" : errorMessage);
             }
             return HtmlResult.createOK();
         }

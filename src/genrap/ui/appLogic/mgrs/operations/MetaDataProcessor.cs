@@ -520,8 +520,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		private ODDLSchema getSchema()
 		{
 			ODDLValue val = this.getOddlValue();
-			ODDLSchema retVal = val.getSchema().getSchema();
-			return retVal;
+			return val.getSchema().getSchema();
 		}
 		
 		private ODDLValue getOddlValue()

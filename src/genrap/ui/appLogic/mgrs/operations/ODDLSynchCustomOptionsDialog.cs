@@ -195,8 +195,7 @@ namespace genrap.ui.appLogic.mgrs.operations
     private static Action createAction(Proc proc, Model labelM, Model selectedM)
     {
       // TRUE_MODEL keeps every check box enabled, and the label is a constant description.
-      Action res = new Action(proc, ImageHelper.EMPTY, Shortcut.createNone(), labelM, TRUE_MODEL, selectedM);
-      return res;
+      return new Action(proc, ImageHelper.EMPTY, Shortcut.createNone(), labelM, TRUE_MODEL, selectedM);
     }
 
     private class EntSelectedFilter : Filter

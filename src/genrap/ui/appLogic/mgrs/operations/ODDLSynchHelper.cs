@@ -23,8 +23,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			genrap.ui.appLogic.mgrs.types.FuncDecisions funcDecs = createAddAllFuncDecisions(allConflicts.getFuncs());
 			genrap.ui.appLogic.mgrs.types.RelDecisions relDecs = createAddAllRelDecisions(allConflicts.getRels());
 
-			genrap.ui.appLogic.mgrs.types.ODDLConflictsDecisions result = genrap.ui.appLogic.mgrs.types.ODDLConflictsDecisions.create(entityDecs, funcDecs, relDecs);
-			return result;
+			return genrap.ui.appLogic.mgrs.types.ODDLConflictsDecisions.create(entityDecs, funcDecs, relDecs);
 		}
 
 		//#region mecalogic add
@@ -177,8 +176,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			genrap.ui.appLogic.mgrs.types.FuncDecisions funcDecs = createFuncDecisions(allConflicts.getFuncs());
 			genrap.ui.appLogic.mgrs.types.RelDecisions relDecs = createRelDecisions(allConflicts.getRels());
 
-			genrap.ui.appLogic.mgrs.types.ODDLConflictsDecisions result = genrap.ui.appLogic.mgrs.types.ODDLConflictsDecisions.create(entityDecs, funcDecs, relDecs);
-			return result;
+			return genrap.ui.appLogic.mgrs.types.ODDLConflictsDecisions.create(entityDecs, funcDecs, relDecs);
 		}
 
 		//#region privates

@@ -167,8 +167,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		private Action createShowCustomOptionsAction()
 		{
 			Proc showCustomOptionsAction = new ShowCustomOptionsProc(this);
-			Action result = new Action(showCustomOptionsAction, ImageOption.createNone(), Shortcut.createNone(), dictionary.get(genrap.lang.helpers.TooltipDictLabelKeys.getUfstCustomOptions()), getCustomEnabledModel(), null);
-			return result;
+			return new Action(showCustomOptionsAction, ImageOption.createNone(), Shortcut.createNone(), dictionary.get(genrap.lang.helpers.TooltipDictLabelKeys.getUfstCustomOptions()), getCustomEnabledModel(), null);
 		}
 
 		public class ShowCustomOptionsProc : Proc
@@ -198,8 +197,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		/// </summary>
 		private Model getCustomEnabledModel()
 		{
-			Model result = new FilterModel(modeSM.getModel(), new CustomEnabledFilter(this));
-			return result;
+			return new FilterModel(modeSM.getModel(), new CustomEnabledFilter(this));
 		}
 
 		public class CustomEnabledFilter : Filter
@@ -248,8 +246,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 
 		private static ODDLConflictsDecisions createDefOpts(AllCompareConflicts allConflicts)
 		{
-			ODDLConflictsDecisions result = ODDLSynchHelper.convertOnlyToAddDecs(allConflicts);
-			return result;
+			return ODDLSynchHelper.convertOnlyToAddDecs(allConflicts);
 		}
 	}
 }

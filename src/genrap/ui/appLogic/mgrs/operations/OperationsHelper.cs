@@ -50,8 +50,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		public static System.String getRepositoryName(RRepFileState fileState, Dictionary dictionary)
 		{
 			FSPath a = fileState.tryGetFilePath();
-			System.String b = FileHelper.getRepFileName(TypeConverter.toCompLib(a), dictionary);
-			return b;
+			return FileHelper.getRepFileName(TypeConverter.toCompLib(a), dictionary);
 		}
 		
 		public static System.String shortenFileName(System.String fileName)

@@ -110,8 +110,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			// A configured settings file wins over the default; either way the path is forced to a
 			// "conf" extension.
 			FSPath b = FileHelper.fixPathExtension(getPath(ConfigHelper.convert(a.getConfigFile()), getDefConfigPath()), "conf", separator);
-			FSPath c = b;
-			return c;
+			return b;
 		}
 		
 		/// <summary>
@@ -124,8 +123,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			if ((System.Object) a == null)
 			{
 				dialog.show(dictionary.get(OtherlabelDictLabelKeys.getMessageError()), dictionary.get(ErrorDictLabelKeys.getSecurityExceptionInfo()));
-				FSPath c = null;
-				return c;
+				return null;
 			}
 			FSPath b = FileHelper.fixPathExtension(a, ext, separator);
 			FileDialogResult d = cFactory.showSaveFileDialog(parentComp, b, extFilter, dictionary, ext, createQuestionMsgBox());
@@ -184,8 +182,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		
 		public virtual System.String getUserDataDir()
 		{
-			System.String a = sysPathsRetr.getUserDataDir();
-			return a;
+			return sysPathsRetr.getUserDataDir();
 		}
 		
 		private FSPath tryGetCurrentReportPath()
@@ -260,8 +257,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				d = FSPath.create(b.get(0).getPath());
 			}
 			FSPath e = tryBuildPath(c, d, ext);
-			FSPath f = e;
-			return f;
+			return e;
 		}
 		
 		private FSPath tryBuildPath(FSPath namePathOrNull, FSPath dirPathOrNull, System.String ext)
@@ -332,8 +328,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		{
 			File a = new File(path);
 			System.String name = a.getName();
-			System.String c = name;
-			return c;
+			return name;
 		}
 		
 		/// <summary>
@@ -357,8 +352,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		private System.String fixExt(System.String basePath, System.String ext)
 		{
 			FSPath a = FSPath.create(basePath);
-			System.String result = FileHelper.fixPathExtension(a, ext, separator).getPath();
-			return result;
+			return FileHelper.fixPathExtension(a, ext, separator).getPath();
 		}
 		
 		private FSPath getDefConfigPath()
@@ -371,8 +365,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			// follows the platform.
 			System.String sep = java.lang.System.getProperty("file.separator");
 			path = updatePath(dir, path, sep);
-			FSPath a = FSPath.create(path);
-			return a;
+			return FSPath.create(path);
 		}
 		
 		private static FSPath getPath(FSPathOption path, FSPath defPath)
@@ -416,14 +409,12 @@ namespace genrap.ui.appLogic.mgrs.operations
 		
 		private DocumentOption GetDocument()
 		{
-			DocumentOption a = (DocumentOption) documentModel.get();
-			return a;
+			return (DocumentOption) documentModel.get();
 		}
 		
 		private QuestionMsgBox createQuestionMsgBox()
 		{
-			QuestionMsgBox a = MsgBox.getQuestionMsgBox(cFactory, dictionary);
-			return a;
+			return MsgBox.getQuestionMsgBox(cFactory, dictionary);
 		}
 	}
 }

@@ -270,8 +270,7 @@ namespace genrap.ui.appLogic.mgrs.operations
             
             Model okButtonEnabledM = new CachedModel(new FilterModel(this.uiM, new OkButtonEnabledFilter(this)), Comparators.getEqualsComparator());
             Action okA = new Action(this.createOkButtonPressedProc(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getOk()), okButtonEnabledM, null);
-            CompHandle okButton = cFactory.createButton(okA, CompsHelper.EMPTY_PROC);
-            return okButton;
+            return cFactory.createButton(okA, CompsHelper.EMPTY_PROC);
 
         }
         
@@ -464,8 +463,7 @@ namespace genrap.ui.appLogic.mgrs.operations
                 
                 this.outer.doPost(RTFOptionsCmd.createCloseCmd());
                 // don't intercept closing by the dialog title-bar's [x]
-                bool result = false;
-                return result;
+                return false;
 
             }
 

@@ -287,15 +287,13 @@ namespace genrap.ui.appLogic.mgrs.operations
         public virtual Object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            Object __result = base.MemberwiseClone();
-            return __result;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override String ToString()
         {
-            String __result = ObjectImpl.jloToString(this);
-            return __result;
+            return ObjectImpl.jloToString(this);
         }
 
 		[InnerAttribute]
@@ -326,15 +324,13 @@ namespace genrap.ui.appLogic.mgrs.operations
             public virtual Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                Object __result = base.MemberwiseClone();
-                return __result;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override String ToString()
             {
-                String __result = ObjectImpl.jloToString(this);
-                return __result;
+                return ObjectImpl.jloToString(this);
             }
 		}
 
@@ -366,15 +362,13 @@ namespace genrap.ui.appLogic.mgrs.operations
             public virtual Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                Object __result = base.MemberwiseClone();
-                return __result;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override String ToString()
             {
-                String __result = ObjectImpl.jloToString(this);
-                return __result;
+                return ObjectImpl.jloToString(this);
             }
 		}
 		
@@ -406,15 +400,13 @@ namespace genrap.ui.appLogic.mgrs.operations
             public virtual Object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                Object __result = base.MemberwiseClone();
-                return __result;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override String ToString()
             {
-                String __result = ObjectImpl.jloToString(this);
-                return __result;
+                return ObjectImpl.jloToString(this);
             }
 		}
 	}

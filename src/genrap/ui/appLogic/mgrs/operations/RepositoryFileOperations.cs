@@ -70,14 +70,12 @@ namespace genrap.ui.appLogic.mgrs.operations
 		
 		public virtual ReposedReportFileHandler createReposedReportHandler()
 		{
-			ReposedReportFileHandler handler = new ReposedReportHandler(this);
-			return handler;
+			return new ReposedReportHandler(this);
 		}
 		
 		private RepositoryDocOption unwrap(Model repositoryM)
 		{
-			RepositoryDocOption opt = (RepositoryDocOption) repositoryM.get();
-			return opt;
+			return (RepositoryDocOption) repositoryM.get();
 		}
 		
 		/// <summary>
@@ -142,8 +140,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		
 		private QuestionMsgBox createQuestionMsgBox()
 		{
-			QuestionMsgBox box = MsgBox.getQuestionMsgBox(cFactory, dictionary);
-			return box;		
+			return MsgBox.getQuestionMsgBox(cFactory, dictionary);
 		}
 		
 		/// <summary>
@@ -217,8 +214,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		
 		private bool isRepositoryOpen()
 		{
-			bool isOpen = tryGetRepository() != null;
-			return isOpen;
+			return tryGetRepository() != null;
 		}
 
 		private java.lang.Boolean trySaveGrsIfChg()
@@ -281,16 +277,14 @@ namespace genrap.ui.appLogic.mgrs.operations
 
 		private bool hasUfnChanged() 
 		{
-			bool isChanged = getDocument().getUfn().getIsChanged();
-			return isChanged;
+			return getDocument().getUfn().getIsChanged();
 		}
 
 		public virtual bool saveRepositoryAs()
 		{
 			java.lang.Boolean successfulSavingGrs = trySaveGrsIfChg();
 			if (successfulSavingGrs == null) { return false; }
-			bool conf = doSaveRepAs();
-			return conf;
+			return doSaveRepAs();
 		}
 		
 		/// <summary>
@@ -355,8 +349,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		{
 			UFSchema schema = (UFSchema) ufsM.get();
 			UFSchemaCompact compact = UFNFactory.create().compactify(schema);
-			ReportRepositoryFile file = ReportRepositoryFile.create(repository, compact);
-			return file;
+			return ReportRepositoryFile.create(repository, compact);
 		}
 
 		public virtual void openRepository()
@@ -436,8 +429,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 
 		private DocumentOption getDocument()
 		{
-			DocumentOption doc = (DocumentOption) docM.get();
-			return doc;
+			return (DocumentOption) docM.get();
 		}
 
 		/// <summary>
@@ -604,8 +596,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 				if (isSaved == null) { return false; }
 				owner.repTreeMM.closeReport();
 				if (isExit) {
-					bool isOverwrite = owner.saveRepositoryIfChg();
-					return isOverwrite;
+					return owner.saveRepositoryIfChg();
 				} else {
 					return true;
 				}
@@ -614,8 +605,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			public virtual ReposedReport tryReadFromGrs(genrap.logic.intf.appliers.FSPath path)
 			{
 				GenrapGrs grs = owner.tryReadGrs(TypeConverter.toCompLib(path));
-				ReposedReport grsOpt = tryConvert(grs);
-				return grsOpt;
+				return tryConvert(grs);
 			}
 		}
 	}

@@ -206,15 +206,13 @@ namespace genrap.ui.appLogic.mgrs.operations
         public virtual Object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            Object __result = base.MemberwiseClone();
-            return __result;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override String ToString()
         {
-            String __result = ObjectImpl.jloToString(this);
-            return __result;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

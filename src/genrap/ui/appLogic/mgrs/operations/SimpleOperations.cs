@@ -84,21 +84,18 @@ namespace genrap.ui.appLogic.mgrs.operations
 		private ELStyle getStyleFromModel()
 		{
 			// The style model must hold an ELStyle; any other value makes the cast throw.
-			ELStyle style = (ELStyle)this.styleM.get();
-			return style;
+			return (ELStyle)this.styleM.get();
 		}
 
 		private static Boolean isTrue(java.lang.Boolean bold)
 		{
 			// A null Boolean is read as false.
-			Boolean value_1 = bold != null ? bold.booleanValue() : false;
-			return value_1;
+			return bold != null ? bold.booleanValue() : false;
 		}
 
 		private static Boolean isUnderlined(Underline underlineOrNull)
 		{
-			Boolean value_1 = underlineOrNull != null && !underlineOrNull.eq(Underline.createNone()) ? false : true;
-			return value_1;
+			return underlineOrNull != null && !underlineOrNull.eq(Underline.createNone()) ? false : true;
 		}
 
         [JavaFlags(4227077)]
@@ -106,15 +103,13 @@ namespace genrap.ui.appLogic.mgrs.operations
         public virtual Object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            Object __result = base.MemberwiseClone();
-            return __result;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override String ToString()
         {
-            String __result = ObjectImpl.jloToString(this);
-            return __result;
+            return ObjectImpl.jloToString(this);
         }
 	}
 }

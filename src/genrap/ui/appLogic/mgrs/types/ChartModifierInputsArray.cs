@@ -85,8 +85,7 @@ namespace genrap.ui.appLogic.mgrs.types
         /// The cast cannot fail, because only ChartModifierInputs are ever stored.
         /// </summary>
         public virtual ChartModifierInputs get(int ix) {
-            ChartModifierInputs result = (ChartModifierInputs)arr.get(ix);
-            return result;
+            return (ChartModifierInputs)arr.get(ix);
         }
         
         /// <summary>

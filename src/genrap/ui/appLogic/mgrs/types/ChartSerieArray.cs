@@ -80,8 +80,7 @@ namespace genrap.ui.appLogic.mgrs.types
         /// Safe cast, because add, put and insert only ever store ChartSerie.
         /// </summary>
         public virtual ChartSerie get(int ix) {
-            ChartSerie result = (ChartSerie)arr.get(ix);
-            return result;
+            return (ChartSerie)arr.get(ix);
         }
         
         public virtual int find(ChartSerie elem) {

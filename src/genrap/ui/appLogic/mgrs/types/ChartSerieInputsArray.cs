@@ -81,8 +81,7 @@ public class ChartSerieInputsArray: ImmObject {
   }
 
   public virtual ChartSerieInputs get(int ix) {
-    ChartSerieInputs ret = (ChartSerieInputs)arr.get(ix);
-    return ret;
+    return (ChartSerieInputs)arr.get(ix);
   }
 
   public virtual int find(ChartSerieInputs elem) {

@@ -79,8 +79,7 @@ public class ChartStyles: ImmObject {
   }
 
   public virtual ChartStyle get(int ix) {
-    ChartStyle ret = (ChartStyle)arr.get(ix);
-    return ret;
+    return (ChartStyle)arr.get(ix);
   }
 
   /// <summary>

@@ -716,8 +716,7 @@ public class DataSourceDBStepExtCmds :  ImmObject
 	}
 	public virtual DataSourceDBStepExtCmd get(  int ix)
 	{
-		DataSourceDBStepExtCmd boxRetVal = (DataSourceDBStepExtCmd) arr.get(ix);
-		return boxRetVal;
+		return (DataSourceDBStepExtCmd) arr.get(ix);
 	}
 	public virtual int find(  DataSourceDBStepExtCmd elem)
 	{

@@ -118,8 +118,7 @@ public class DataSourceErrorTable : schema.runtime.datatypes.ImmObject
     /// </summary>
     public virtual DataSourceErrorHeader get(int ix)
     {
-        DataSourceErrorHeader t = (DataSourceErrorHeader)(System.Object)arr.get(ix);
-        return t;
+        return (DataSourceErrorHeader)(System.Object)arr.get(ix);
     }
 
     /// <summary>

@@ -100,8 +100,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
         public virtual DataSourceExtCmd get(int ix)
         {
-            DataSourceExtCmd res = (DataSourceExtCmd)arr.get(ix);
-            return res;
+            return (DataSourceExtCmd)arr.get(ix);
         }
 
         public virtual int find(DataSourceExtCmd elem)

@@ -211,8 +211,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
         public virtual DataSourceFirstStepExtCmd get(int ix)
         {
-            var dataSourceFirstStepExtCmd = (DataSourceFirstStepExtCmd) arr.get(ix);
-            return dataSourceFirstStepExtCmd;
+            return (DataSourceFirstStepExtCmd) arr.get(ix);
         }
 
         public virtual int find(DataSourceFirstStepExtCmd elem)

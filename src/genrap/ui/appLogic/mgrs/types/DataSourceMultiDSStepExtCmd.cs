@@ -493,8 +493,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         }
 
         public virtual DataSourceMultiDSStepExtCmd get(int ix) {
-            DataSourceMultiDSStepExtCmd e = (DataSourceMultiDSStepExtCmd)this.arr.get(ix);
-            return e;
+            return (DataSourceMultiDSStepExtCmd)this.arr.get(ix);
         }
 
         /// <summary>

@@ -99,8 +99,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		public override string ToString()
 		{
 			// The output includes the password in plain text.
-			string stringBuffer = new java.lang.StringBuffer().append("{").append("user=").append(this.getUser()).append(", ").append("password=").append(this.getPassword()).append("}").ToString();
-			return stringBuffer;
+			return new java.lang.StringBuffer().append("{").append("user=").append(this.getUser()).append(", ").append("password=").append(this.getPassword()).append("}").ToString();
 		}
 
 		public override int GetHashCode()

@@ -87,8 +87,7 @@ public class DataSourcePasswdDialogExtCmds : schema.runtime.datatypes.ImmObject{
     }
 
     public virtual DataSourcePasswdDialogExtCmd get(int ix) {
-        DataSourcePasswdDialogExtCmd result = (DataSourcePasswdDialogExtCmd)arr.get(ix);
-        return result;
+        return (DataSourcePasswdDialogExtCmd)arr.get(ix);
     }
 
     public virtual int find(DataSourcePasswdDialogExtCmd elem) {

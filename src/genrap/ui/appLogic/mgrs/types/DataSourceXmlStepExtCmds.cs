@@ -92,8 +92,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		
 		public virtual DataSourceXmlStepExtCmd get(int ix)
 		{
-			DataSourceXmlStepExtCmd res = (DataSourceXmlStepExtCmd)arr.get(ix);
-			return res;
+			return (DataSourceXmlStepExtCmd)arr.get(ix);
 		}
 		
 		public virtual int find(DataSourceXmlStepExtCmd elem)

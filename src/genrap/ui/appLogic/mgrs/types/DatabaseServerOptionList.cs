@@ -76,8 +76,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		
 		public virtual genrap.config.DatabaseServerOption get(int ix)
 		{
-			genrap.config.DatabaseServerOption r = ((genrap.config.DatabaseServerOption) arr.get(ix));
-			return r;
+			return ((genrap.config.DatabaseServerOption) arr.get(ix));
 		}
 		
 		public virtual int find(genrap.config.DatabaseServerOption elem)

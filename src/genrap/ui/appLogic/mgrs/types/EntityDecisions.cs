@@ -127,8 +127,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
         private static genrap.ui.appLogic.mgrs.types.EntityDecision castElem(object obj)
         {
-            genrap.ui.appLogic.mgrs.types.EntityDecision a = (genrap.ui.appLogic.mgrs.types.EntityDecision)obj;
-            return a;
+            return (genrap.ui.appLogic.mgrs.types.EntityDecision)obj;
         }
 
         public virtual genrap.ui.appLogic.mgrs.types.EntityDecision tryGet(string key)

@@ -125,8 +125,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
         public virtual genrap.odl.intf.types.expr.ValueExpr get(int ix)
         {
-            genrap.odl.intf.types.expr.ValueExpr a = ((genrap.odl.intf.types.expr.ValueExpr)arr.get(ix));
-            return a;
+            return ((genrap.odl.intf.types.expr.ValueExpr)arr.get(ix));
         }
 
         /// <summary>

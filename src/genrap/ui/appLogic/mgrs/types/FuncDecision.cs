@@ -203,8 +203,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
         private static FuncDecision castElem(System.Object obj)
         {
-            FuncDecision e = (FuncDecision)obj;
-            return e;
+            return (FuncDecision)obj;
         }
 
         /// <summary>
@@ -559,8 +558,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
         public virtual FunctionParameter get(int ix)
         {
-            FunctionParameter a = (FunctionParameter)arr.get(ix);
-            return a;
+            return (FunctionParameter)arr.get(ix);
         }
 
         /// <summary>

@@ -116,8 +116,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         public virtual genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd get(int ix) {
             // The cast through object holds because add, put and insert accept only
             // GapDetectionDlgExtCmd.
-            genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd result = (genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd) (object) arr.get(ix); 
-            return result;
+            return (genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd) (object) arr.get(ix);
         }
         
         public virtual int find(genrap.ui.appLogic.mgrs.types.GapDetectionDlgExtCmd elem) {

@@ -112,8 +112,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         }
         
         public virtual genrap.ui.appLogic.mgrs.types.GroupByDialogItem get(int ix) {
-            genrap.ui.appLogic.mgrs.types.GroupByDialogItem result = (genrap.ui.appLogic.mgrs.types.GroupByDialogItem) (object) arr.get(ix); 
-            return result;
+            return (genrap.ui.appLogic.mgrs.types.GroupByDialogItem) (object) arr.get(ix);
         }
         
         public virtual int find(genrap.ui.appLogic.mgrs.types.GroupByDialogItem elem) {

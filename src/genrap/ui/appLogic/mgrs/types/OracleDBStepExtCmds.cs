@@ -83,8 +83,7 @@ public class OracleDBStepExtCmds : ImmObject {
     return res;
   }
   public virtual OracleDBStepExtCmd get(int ix) {
-    OracleDBStepExtCmd res = (OracleDBStepExtCmd) arr.get(ix);
-    return res;
+    return (OracleDBStepExtCmd) arr.get(ix);
   }
   /// <summary>
   /// Equality follows OracleDBStepExtCmd.Equals, so any payload-free command matches the shared

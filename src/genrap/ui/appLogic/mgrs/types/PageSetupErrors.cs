@@ -93,8 +93,7 @@ namespace genrap.ui.appLogic.mgrs.types
         public virtual PageSetupError get(int ix)
         {
             // The cast holds because only PageSetupError values enter through add, put and insert.
-            PageSetupError res = (PageSetupError)(arr.get(ix));
-            return res;
+            return (PageSetupError)(arr.get(ix));
         }
 
         /// <summary>

@@ -114,8 +114,7 @@ namespace genrap.ui.appLogic.mgrs.types
         public virtual PasteExtCmd get(int ix)
         {
             // The cast holds because add, put and insert only accept PasteExtCmd values.
-            PasteExtCmd res = ((PasteExtCmd)(this.arr.get(ix)));
-            return res;
+            return ((PasteExtCmd)(this.arr.get(ix)));
         }
         
         public virtual int find(PasteExtCmd elem)

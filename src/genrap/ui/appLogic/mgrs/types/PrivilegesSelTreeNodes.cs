@@ -163,8 +163,7 @@ namespace genrap.ui.appLogic.mgrs.types
         {
             // The cast holds because only add, put and insert store elements, and all of them take
             // PrivilegesSelTreeNode.
-            PrivilegesSelTreeNode t_1 = (PrivilegesSelTreeNode)arr.get(ix);
-            return t_1;
+            return (PrivilegesSelTreeNode)arr.get(ix);
         }
         
         /// <summary>

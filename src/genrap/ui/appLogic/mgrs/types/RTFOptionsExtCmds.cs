@@ -91,8 +91,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         }
 
         public virtual RTFOptionsExtCmd get(int ix) {
-            RTFOptionsExtCmd res = ((RTFOptionsExtCmd) this.arr.get(ix));
-            return res;
+            return ((RTFOptionsExtCmd) this.arr.get(ix));
         }
 
         public virtual int find(RTFOptionsExtCmd elem) {

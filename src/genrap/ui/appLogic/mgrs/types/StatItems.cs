@@ -28,8 +28,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         
         [com.ms.vjsharp.cor.JavaFlags(25)]
         public static StatItems create() {
-            StatItems res = StatItems.EMPTY;
-            return res;
+            return StatItems.EMPTY;
         }
         
         /// <summary>
@@ -84,8 +83,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         
         private static StatItem castElem(object obj) {
             StatItem res = ((StatItem)(obj));
-            StatItem res0 = res;
-            return res0;
+            return res;
         }
         
         /// <summary>

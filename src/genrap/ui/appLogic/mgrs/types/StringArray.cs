@@ -93,8 +93,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
         public virtual string get(int ix)
         {
-            string _castValue = (string)arr.get(ix);
-            return _castValue;
+            return (string)arr.get(ix);
         }
 
         public virtual int find(string elem)

@@ -84,8 +84,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
         private static StringDictEntry castElem(object obj)
         {
-            StringDictEntry _castValue = (StringDictEntry)obj;
-            return _castValue;
+            return (StringDictEntry)obj;
         }
 
         public virtual StringDictEntry tryGet(string key)

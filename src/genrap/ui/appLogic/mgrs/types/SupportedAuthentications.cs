@@ -92,8 +92,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
         public virtual SupportedAuthentication get(int ix)
         {
-            SupportedAuthentication _castValue = (SupportedAuthentication)arr.get(ix);
-            return _castValue;
+            return (SupportedAuthentication)arr.get(ix);
         }
 
         /// <summary>

@@ -109,8 +109,7 @@ namespace genrap.ui.appLogic.mgrs.types
         /// </summary>
         public virtual UnionColumnErrorHeader get(int ix)
         {
-            UnionColumnErrorHeader result = (UnionColumnErrorHeader)arr.get(ix);
-            return result;
+            return (UnionColumnErrorHeader)arr.get(ix);
         }
 
         public virtual int find(UnionColumnErrorHeader elem)

@@ -78,8 +78,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		}
 		public virtual UnionColumnExtCmd get(int ix)
 		{
-			UnionColumnExtCmd result = (UnionColumnExtCmd)this.arr.get(ix);
-			return result;
+			return (UnionColumnExtCmd)this.arr.get(ix);
 		}
 		public virtual int find(UnionColumnExtCmd elem)
 		{

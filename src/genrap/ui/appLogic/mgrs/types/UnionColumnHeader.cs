@@ -56,8 +56,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		public virtual UnionColumnErrorHeader asError()
 		{
 			schema.runtime.err.SchemaException.ensure(this.isError());
-			UnionColumnErrorHeader result = (UnionColumnErrorHeader)this.value;
-			return result;
+			return (UnionColumnErrorHeader)this.value;
 		}
 		public virtual void match()
 		{

@@ -57,8 +57,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		public virtual UnionColumnResult asColumn()
 		{
 			schema.runtime.err.SchemaException.ensure(this.isColumn());
-			UnionColumnResult result = (UnionColumnResult)this.value;
-			return result;
+			return (UnionColumnResult)this.value;
 		}
 		public virtual bool isNone()
 		{

@@ -68,8 +68,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		}
 		private static UnionColumn castElem(object obj)
 		{
-			UnionColumn result = (UnionColumn)obj;
-			return result;
+			return (UnionColumn)obj;
 		}
 		public virtual UnionColumn tryGet(string key)
 		{

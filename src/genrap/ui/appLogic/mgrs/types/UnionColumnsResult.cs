@@ -72,8 +72,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		}
 		public virtual UnionColumnResult get(int ix)
 		{
-			UnionColumnResult result = (UnionColumnResult)this.arr.get(ix);
-			return result;
+			return (UnionColumnResult)this.arr.get(ix);
 		}
 		public virtual int find(UnionColumnResult elem)
 		{

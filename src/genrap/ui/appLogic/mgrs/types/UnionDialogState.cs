@@ -242,8 +242,7 @@ public class UnionEntities : ImmObject {
 	}
 
 	private static UnionEntity castElem(Object obj) {
-		UnionEntity o = (UnionEntity)obj;
-		return o;
+		return (UnionEntity)obj;
 	}
 	public virtual UnionEntity tryGet(String key) {
 		return (UnionEntity)map.get(key);
@@ -651,8 +650,7 @@ public class UnionEntityColumns : ImmObject {
 	}
 
 	public virtual UnionEntityColumn get(int ix) {
-		UnionEntityColumn o = (UnionEntityColumn)arr.get(ix);
-		return o;
+		return (UnionEntityColumn)arr.get(ix);
 	}
 	public virtual int find(UnionEntityColumn elem) {
 		return arr.find(elem);

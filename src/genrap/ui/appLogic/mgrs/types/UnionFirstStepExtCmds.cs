@@ -181,8 +181,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		public virtual genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmd get(int ix)
 		{
 			// The cast holds because only UnionFirstStepExtCmd elements are ever stored.
-			genrap.ui.appLogic.mgrs.types.UnionFirstStepExtCmd retVal_1 = (UnionFirstStepExtCmd) arr.get(ix);
-			return retVal_1;
+			return (UnionFirstStepExtCmd) arr.get(ix);
 		}
 
 		/// <summary>

@@ -93,8 +93,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
         public virtual UnionRelatedEntTemp get(int ix)
         {
-            UnionRelatedEntTemp result = (UnionRelatedEntTemp)arr.get(ix);
-            return result;
+            return (UnionRelatedEntTemp)arr.get(ix);
         }
 
         public virtual int find(UnionRelatedEntTemp elem)

@@ -84,8 +84,7 @@ namespace genrap.ui.appLogic.mgrs.types {
 		}
 
 		public virtual UnionSecondStepExtCmd get(int ix) {
-			UnionSecondStepExtCmd result = (UnionSecondStepExtCmd)this.arr.get(ix);
-			return result;
+			return (UnionSecondStepExtCmd)this.arr.get(ix);
 		}
 
 		public virtual int find(UnionSecondStepExtCmd elem) {

@@ -244,8 +244,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         
         [com.ms.vjsharp.cor.JavaFlags(25)]
         public static UnionSelectedColumns create() {
-            UnionSelectedColumns result = EMPTY;
-            return result;
+            return EMPTY;
         }
         
         public virtual bool eq(UnionSelectedColumns obj) {
@@ -296,13 +295,11 @@ namespace genrap.ui.appLogic.mgrs.types {
         }
         
         private static UnionSelectedColumn castElem(object obj) {
-            UnionSelectedColumn result = ((UnionSelectedColumn)(obj));
-            return result;
+            return ((UnionSelectedColumn)(obj));
         }
         
         public virtual UnionSelectedColumn tryGet(string key) {
-            UnionSelectedColumn result = ((UnionSelectedColumn)(this.map.get(key)));
-            return result;
+            return ((UnionSelectedColumn)(this.map.get(key)));
         }
         
         public virtual UnionSelectedColumn[] getAll() {
@@ -327,8 +324,7 @@ namespace genrap.ui.appLogic.mgrs.types {
                 // ToString.
                 arr[ix++] = UnionSelectedColumns.castElem(value);
             }
-            UnionSelectedColumn[] result = arr;
-            return result;
+            return arr;
         }
         
         public virtual int size() {
@@ -342,21 +338,18 @@ namespace genrap.ui.appLogic.mgrs.types {
             // replaces the earlier one in the returned collection.
             schema.runtime.err.SchemaException.ensure(((elem != null) 
                             && (thiz.getKey(elem) != null)));
-            UnionSelectedColumns result = new UnionSelectedColumns(this.map.put(thiz.getKey(elem), elem));
-            return result;
+            return new UnionSelectedColumns(this.map.put(thiz.getKey(elem), elem));
         }
         
         private string getKey(UnionSelectedColumn elem) {
-            string result = elem.getKey();
-            return result;
+            return elem.getKey();
         }
         
         public virtual UnionSelectedColumns remove(string key) {
             // Removing a key that is absent is left to the underlying record; only a null key is
             // rejected here.
             schema.runtime.err.SchemaException.ensure((key != null));
-            UnionSelectedColumns result = new UnionSelectedColumns(this.map.@removeKey(key));
-            return result;
+            return new UnionSelectedColumns(this.map.@removeKey(key));
         }
         
         public override string ToString() {
@@ -441,23 +434,19 @@ namespace genrap.ui.appLogic.mgrs.types {
         }
         
         public static UnionSelectedEntity createDataSet(UnionEntity value) {
-            UnionSelectedEntity result = new UnionSelectedEntity(0, value);
-            return result;
+            return new UnionSelectedEntity(0, value);
         }
         
         public static UnionSelectedEntity createNone() {
-            UnionSelectedEntity result = CONST_NONE;
-            return result;
+            return CONST_NONE;
         }
         
         public static UnionSelectedEntity mkDataSet(string key, string entName, UnionEntityColumns cols) {
-            UnionSelectedEntity result = UnionSelectedEntity.createDataSet(UnionEntity.create(key, entName, cols));
-            return result;
+            return UnionSelectedEntity.createDataSet(UnionEntity.create(key, entName, cols));
         }
         
         public virtual bool isDataSet() {
-            bool result = (this.variant == 0);
-            return result;
+            return (this.variant == 0);
         }
         
         /// <summary>
@@ -465,13 +454,11 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// </summary>
         public virtual UnionEntity asDataSet() {
             schema.runtime.err.SchemaException.ensure(this.isDataSet());
-            UnionEntity result = ((UnionEntity)(this.value));
-            return result;
+            return ((UnionEntity)(this.value));
         }
         
         public virtual bool isNone() {
-            bool result = (this.variant == 1);
-            return result;
+            return (this.variant == 1);
         }
         
         /// <summary>
@@ -592,13 +579,11 @@ namespace genrap.ui.appLogic.mgrs.types {
         }
         
         public static UnionStep createFirst() {
-            UnionStep result = CONST_FIRST;
-            return result;
+            return CONST_FIRST;
         }
         
         public static UnionStep createSecond() {
-            UnionStep result = CONST_SECOND;
-            return result;
+            return CONST_SECOND;
         }
         
         public virtual void match() {
@@ -614,13 +599,11 @@ namespace genrap.ui.appLogic.mgrs.types {
         }
         
         public virtual bool isFirst() {
-            bool result = (this.variant == 0);
-            return result;
+            return (this.variant == 0);
         }
         
         public virtual bool isSecond() {
-            bool result = (this.variant == 1);
-            return result;
+            return (this.variant == 1);
         }
         
         public override string ToString() {
@@ -703,18 +686,15 @@ namespace genrap.ui.appLogic.mgrs.types {
         }
         
         public static UnionStepOption createStep(UnionStep value) {
-            UnionStepOption result = new UnionStepOption(0, value);
-            return result;
+            return new UnionStepOption(0, value);
         }
         
         public static UnionStepOption createNone() {
-            UnionStepOption result = CONST_NONE;
-            return result;
+            return CONST_NONE;
         }
         
         public virtual bool isStep() {
-            bool result = (this.variant == 0);
-            return result;
+            return (this.variant == 0);
         }
         
         /// <summary>
@@ -722,13 +702,11 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// </summary>
         public virtual UnionStep asStep() {
             schema.runtime.err.SchemaException.ensure(this.isStep());
-            UnionStep result = ((UnionStep)(this.value));
-            return result;
+            return ((UnionStep)(this.value));
         }
         
         public virtual bool isNone() {
-            bool result = (this.variant == 1);
-            return result;
+            return (this.variant == 1);
         }
         
         public virtual void match() {
@@ -970,8 +948,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         
         public virtual ValueArray add(genrap.ui.appLogic.dialog.types.StringInput elem) {
             schema.runtime.err.SchemaException.ensure((elem != null));
-            ValueArray result = new ValueArray(this.arr.@add(elem));
-            return result;
+            return new ValueArray(this.arr.@add(elem));
         }
         
         /// <summary>
@@ -980,24 +957,20 @@ namespace genrap.ui.appLogic.mgrs.types {
         /// </summary>
         public virtual ValueArray put(int i, genrap.ui.appLogic.dialog.types.StringInput elem) {
             schema.runtime.err.SchemaException.ensure((elem != null));
-            ValueArray result = new ValueArray(this.arr.put(i, elem));
-            return result;
+            return new ValueArray(this.arr.put(i, elem));
         }
         
         public virtual ValueArray insert(int pos, genrap.ui.appLogic.dialog.types.StringInput elem) {
             schema.runtime.err.SchemaException.ensure((elem != null));
-            ValueArray result = new ValueArray(this.arr.insert(pos, elem));
-            return result;
+            return new ValueArray(this.arr.insert(pos, elem));
         }
         
         public virtual ValueArray remove(int index) {
-            ValueArray result = new ValueArray(this.arr.@remove(index));
-            return result;
+            return new ValueArray(this.arr.@remove(index));
         }
         
         public virtual ValueArray move(int oldpos, int newpos) {
-            ValueArray result = new ValueArray(this.arr.move(oldpos, newpos));
-            return result;
+            return new ValueArray(this.arr.move(oldpos, newpos));
         }
         
         /// <summary>
@@ -1013,8 +986,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         }
         
         public virtual genrap.ui.appLogic.dialog.types.StringInput @get(int ix) {
-            genrap.ui.appLogic.dialog.types.StringInput result = ((genrap.ui.appLogic.dialog.types.StringInput)(this.arr.@get(ix)));
-            return result;
+            return ((genrap.ui.appLogic.dialog.types.StringInput)(this.arr.@get(ix)));
         }
         
         /// <summary>

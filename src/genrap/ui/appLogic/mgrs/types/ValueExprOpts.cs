@@ -86,8 +86,7 @@ namespace genrap.ui.appLogic.mgrs.types
 		
 		public virtual  ValueExprOpt get(int ix)
 		{
-			ValueExprOpt res = (ValueExprOpt) this.arr.get(ix);
-			return res;
+			return (ValueExprOpt) this.arr.get(ix);
 		}
 		
 		public virtual  int find(ValueExprOpt elem)

@@ -93,8 +93,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
 		public virtual WizardsSetupError get(int ix)
 		{
-			WizardsSetupError o = (WizardsSetupError)(arr.get(ix));
-			return o;
+			return (WizardsSetupError)(arr.get(ix));
 		}
 
 		public virtual int find(WizardsSetupError elem)

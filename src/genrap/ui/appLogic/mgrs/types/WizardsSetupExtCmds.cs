@@ -85,8 +85,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
 		public virtual WizardsSetupExtCmd get(int ix)
 		{
-			WizardsSetupExtCmd o = (WizardsSetupExtCmd)(arr.get(ix));
-			return o;
+			return (WizardsSetupExtCmd)(arr.get(ix));
 		}
 
 		public virtual int find(WizardsSetupExtCmd elem)

@@ -181,8 +181,7 @@ namespace genrap.ui.appLogic.models.common
 		/// </summary>
 		private static bool isNoneServer(Server server)
 		{
-			bool temp = server.eq(Server.createNone());
-			return temp;
+			return server.eq(Server.createNone());
 		}
 	
 		private static UFSCompState getInitialUFSState(FullConfig fc, ODDLValue oddl, ODDLState state,

@@ -36,21 +36,18 @@ namespace genrap.ui.appLogic.portal.common
 
 		public Model getLinkLabelsM()
 		{
-			Model retModel = linkLabelsM;
-			return retModel;
+			return linkLabelsM;
 		}
 		private Filter getLinksFilter()
 		{
-			Filter filter = new LinkLabels.LinksFilter(this);
-			return filter;
+			return new LinkLabels.LinksFilter(this);
 		}
 
 		public string getUniqueLabelName()
 		{
 			LinkItem[] labels = (LinkItem[])linkLabelsM.get();
 			String name = getUniqueTitle((String)dictionary.get(OtherlabelDictLabelKeys.getNewLinkName()).get(), labels);
-			String retName = name;
-			return retName;
+			return name;
 		}
 
 		/// <summary>
@@ -69,8 +66,7 @@ namespace genrap.ui.appLogic.portal.common
 				i++;
 			}
 
-			String retName = name;			
-			return retName;
+			return name;
 		}
 
 		/// <summary>
@@ -92,8 +88,7 @@ namespace genrap.ui.appLogic.portal.common
 
 		private Filter linkLabelsExtractor()
 		{
-			Filter filter = new LinkLabels.LinkLabelsExtractor(this);
-			return filter;
+			return new LinkLabels.LinkLabelsExtractor(this);
 		}
 
 		/// <summary>
@@ -115,27 +110,23 @@ namespace genrap.ui.appLogic.portal.common
 				}
 			}
 			
-			LinkItems finalLinks = retLinks;			
-			return finalLinks;
+			return retLinks;
 		}
 
 		private static Model createDocSelectionExistM(Model logicM)
 		{
 			Filter filter = new LinkLabels.DocSelectionExistFilter();
-			Model existSelM = new FilterModel(logicM, filter);
-			return existSelM;
+			return new FilterModel(logicM, filter);
 		}
 
 		public Model getCanAddLinkM()
 		{
-			Model retModel = canAddLinkM;
-			return retModel;
+			return canAddLinkM;
 		}
 
 		private static Model cachedModel(Model model)
 		{
-			Model cachedModel = new CachedModel(model, Comparators.getEqualsComparator());
-			return cachedModel;
+			return new CachedModel(model, Comparators.getEqualsComparator());
 		}	
 		
 		public class LinksFilter : Filter
@@ -198,8 +189,7 @@ namespace genrap.ui.appLogic.portal.common
 					array[i] = titles.get(i);
 				}
 			
-				LinkItem[] retArray = array;
-				return retArray;
+				return array;
 			}
 			
 			public LinkLabelsExtractor(LinkLabels enclosing_0)

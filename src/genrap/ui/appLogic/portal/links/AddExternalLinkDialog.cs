@@ -78,8 +78,7 @@ namespace genrap.ui.appLogic.portal.links
 
 		private CompHandle createTextLabel(Model textM)
 		{
-			CompHandle retHandle = cFactory.createTextLabel(textM);
-			return retHandle;
+			return cFactory.createTextLabel(textM);
 		}
 
 		private static void addToPanel(Panel panel, CompHandle handle)
@@ -130,8 +129,7 @@ namespace genrap.ui.appLogic.portal.links
 		public static ExternalLinkSpec tryShow(ParentComp pc, CompsFactory cFactory, ErrorDialog errDialog, Model logicM, ExternalLinkSpec mod, Dictionary dictionary, ExpressionCreatorIntf ecIntf, Boolean isEdited)
 		{
 			AddExternalLinkDialog dialog = new AddExternalLinkDialog(pc, cFactory, errDialog, logicM, mod, dictionary, ecIntf, isEdited);
-			ExternalLinkSpec retSpec = dialog.tryShowWithCheck(pc);
-			return retSpec;
+			return dialog.tryShowWithCheck(pc);
 		}
 
 		/// <summary>

@@ -36,16 +36,14 @@ namespace genrap.ui.appLogic.portal.links
 
     public virtual Model getModel()
     {
-      Model res = stateSM.getModel();
-      return res;
+      return stateSM.getModel();
     }
     /// <summary>
     /// Exposes only the selected LinkItemOption, projected out of the full state by SelectedFilter.
     /// </summary>
     public virtual Model getSelectedM()
     {
-      Model res = new FilterModel(stateSM.getModel(), new SelectedFilter(this));
-      return res;
+      return new FilterModel(stateSM.getModel(), new SelectedFilter(this));
     }
     public virtual void setSelected(LinkItemOption selected)
     {
@@ -66,8 +64,7 @@ namespace genrap.ui.appLogic.portal.links
 
       bool isSel = st.isSelected(b, selected);
       bool isExtSel = st.isExternalSelected(b, selected);
-      object res = LinksCompState.create(selected, isSel, isExtSel);
-      return res;
+      return LinksCompState.create(selected, isSel, isExtSel);
     }
     private bool isExternalSelected(bool enabled, LinkItemOption option)
     {
@@ -77,13 +74,11 @@ namespace genrap.ui.appLogic.portal.links
       // Looks the link up by its content and link indexes, so those indexes must still be valid in
       // the current logic.
       RSContentLink l = LinksMgr.tryGetSelectedLinkData(logicM, i);
-      bool res = l != null && isExternal(l);
-      return res;
+      return l != null && isExternal(l);
     }
     private bool isSelected(bool enabled, LinkItemOption option)
     {
-      bool res = enabled && LinksMgr.tryAsMyItem(option) != null;
-      return res;
+      return enabled && LinksMgr.tryAsMyItem(option) != null;
     }
     /// <summary>
     /// Throws for any destination that is neither repository nor external, so a new destination
@@ -102,8 +97,7 @@ namespace genrap.ui.appLogic.portal.links
     }
     private Proc enabledChangedProc()
     {
-      Proc res = new EnabledChangedProc(this);
-      return res;
+      return new EnabledChangedProc(this);
     }
     
 
@@ -113,8 +107,7 @@ namespace genrap.ui.appLogic.portal.links
       public virtual Object filter(Object o)
       {
         LinksCompState cast = ((LinksCompState)o);
-        object res = cast.getSelected();
-        return res;
+        return cast.getSelected();
       }
       public SelectedFilter(CompState owner) : base()
       {

@@ -82,18 +82,15 @@ namespace genrap.ui.appLogic.portal.links
         }
         private Proc doAddExtLinkProc()
         {
-            Proc res = new AddExtLinkProc(this);
-            return res;
+            return new AddExtLinkProc(this);
         }
         private Proc doDelLinkProc()
         {
-            Proc res = new DelLinkProc(this);
-            return res;
+            return new DelLinkProc(this);
         }
         private Proc doEditExtLinkProc()
         {
-            Proc res = new EditExtLinkProc(this);
-            return res;
+            return new EditExtLinkProc(this);
         }
         /// <summary>
         /// Returns null for a repository destination, which makes the edit action do nothing for
@@ -134,8 +131,7 @@ namespace genrap.ui.appLogic.portal.links
         /// </summary>
         private static ExtendedEnv mkEmptyEnv()
         {
-            ExtendedEnv emptyEnv = ExtendedEnv.create(QueryEnv.create(EnvStack.EMPTY, RSQueryParams.EMPTY, RSQueryValueParams.EMPTY), ExprDict.EMPTY);
-            return emptyEnv;
+            return ExtendedEnv.create(QueryEnv.create(EnvStack.EMPTY, RSQueryParams.EMPTY, RSQueryValueParams.EMPTY), ExprDict.EMPTY);
         }
         private ExternalLinkSpec tryShow(ExternalLinkSpec linkSpec, ErrorDialog errorDialog, Model logicM, ExpressionCreatorIntf ecIntf, bool isEdited)
         {
@@ -154,8 +150,7 @@ namespace genrap.ui.appLogic.portal.links
         {
             var st = this;
             LinkItemOption o = st.getSelected();
-            LinkItem i = tryAsMyItem(o);
-            return i;
+            return tryAsMyItem(o);
         }
         /// <summary>
         /// Returns null when no logic is loaded and throws for any other unexpected option kind.
@@ -177,15 +172,13 @@ namespace genrap.ui.appLogic.portal.links
             // swapping them reads the wrong link.
             RSContentLinks cl = logic.getLinks().get(item.getContentIndex());
             RSContentLink l = cl.get(item.getLinkIndexInContent());
-            RSContentLink res = l;
-            return res;
+            return l;
         }
         private LinkItemOption getSelected()
         {
             var st = this;
             var m = st.state.getSelectedM();
-            LinkItemOption res = (LinkItemOption)m.get();
-            return res;
+            return (LinkItemOption)m.get();
         }
 
         /// <summary>
@@ -311,8 +304,7 @@ namespace genrap.ui.appLogic.portal.links
 
             private bool anythingChanged(String titleOrNull, RptLinkDest linkDestOrNull)
             {
-                bool res = titleOrNull != null || linkDestOrNull != null;
-                return res;
+                return titleOrNull != null || linkDestOrNull != null;
             }
             public EditExtLinkProc(LinksMgr owner) : base()
             {

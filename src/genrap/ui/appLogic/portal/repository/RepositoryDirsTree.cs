@@ -45,8 +45,7 @@ namespace genrap.ui.appLogic.portal.repository
         {
             RepositoryDirsTree i = new RepositoryDirsTree(cFactory, parentComp, dict, root);
 
-            CreateRepEmptyReportCmd res = i.tryShow();
-            return res;
+            return i.tryShow();
         }
         private RepositoryDirsTree(CompsFactory cFactory, ParentComp parentComp, Dictionary dict, ReportRepository root)
         {
@@ -85,8 +84,7 @@ namespace genrap.ui.appLogic.portal.repository
         }
         private SingleTreeMM getTreeMM()
         {
-            SingleTreeMM res = new DirsTreeMM(this);
-            return res;
+            return new DirsTreeMM(this);
         }
         private CompHandle createText(DialogContent content)
         {
@@ -136,13 +134,11 @@ namespace genrap.ui.appLogic.portal.repository
             // last selected.
             ReposedReportPath path = RepositoryTreeFunc.convert(st.getTreeView().getNodePtr());
 
-            CreateRepEmptyReportCmd res = CreateRepEmptyReportCmd.create(path, cressN);
-            return res;
+            return CreateRepEmptyReportCmd.create(path, cressN);
         }
         private TreeView getTreeView()
         {
-            TreeView res = (TreeView)treeSM.get();
-            return res;
+            return (TreeView)treeSM.get();
         }
 
         /// <summary>
@@ -159,8 +155,7 @@ namespace genrap.ui.appLogic.portal.repository
             }
             public virtual bool startDrag(bool special)
             {
-                bool res = false;
-                return res;
+                return false;
             }
             public virtual void expand(TreeNodePtr ptr)
             {

@@ -74,8 +74,7 @@ public class UFSFilterConfigurationDialog
   public static UFSFilterConfig tryShow(ParentComp parentComp, CompsFactory cFactory, Dictionary dictionary, UFSFilterConfig config, bool userMode, ProcDispatcher uiThread)
   {
     UFSFilterConfigurationDialog dlg = new UFSFilterConfigurationDialog(parentComp, cFactory, dictionary, config, userMode, uiThread);
-    UFSFilterConfig result = dlg.tryDoShow();
-    return result;
+    return dlg.tryDoShow();
   }
   
   /// <summary>
@@ -93,8 +92,7 @@ public class UFSFilterConfigurationDialog
     // the user works with the dialog.
     dialogContent.dispose();
     
-    UFSFilterConfig result = resultOrNull;
-    return result;
+    return resultOrNull;
   }
   
   private void doPost(UFSFilterConfigurationCmd cmd)
@@ -172,8 +170,7 @@ public class UFSFilterConfigurationDialog
   
   private Proc createOkButtonPressedProc()
   {
-    Proc proc = new UFSFilterConfigurationDialog.OkPressedProc(this);
-    return proc;
+    return new UFSFilterConfigurationDialog.OkPressedProc(this);
   }
 
   
@@ -198,8 +195,7 @@ public class UFSFilterConfigurationDialog
   
   private Proc createCancelButtonPressedProc()
   {
-    Proc proc = new UFSFilterConfigurationDialog.CancelPressedProc(this);
-    return proc;
+    return new UFSFilterConfigurationDialog.CancelPressedProc(this);
   }
 
   
@@ -224,8 +220,7 @@ public class UFSFilterConfigurationDialog
   
   private Proc createResetButtonPressedProc()
   {
-    Proc proc = new UFSFilterConfigurationDialog.ResetPressedProc(this);
-    return proc;
+    return new UFSFilterConfigurationDialog.ResetPressedProc(this);
   }
 
   
@@ -827,14 +822,12 @@ public class UFSFilterConfigurationDialog
     
     header.add(headerLabel, NewGridLayout.createConstrain(0, 1, 0, 1));
 
-    Panel localReturn = header;
-    return localReturn;
+    return header;
   }
   
   private NianioInvoker.Nianio createNianio()
   {
-    NianioInvoker.Nianio nianio = new UFSFilterConfigurationDialog.DialogNianio(this);
-    return nianio;
+    return new UFSFilterConfigurationDialog.DialogNianio(this);
   }
 
   public class DialogNianio : NianioInvoker.Nianio
@@ -852,8 +845,7 @@ public class UFSFilterConfigurationDialog
       UFSFilterConfigurationCmd.InvokerST invokerST = UFSFilterConfigurationCmd.InvokerST.create((UFSFilterConfigurationState)subject, new UFSFilterConfigurationDialogFunc());
       invokerST.getIntf().invoke((UFSFilterConfigurationCmd)cmd);
       
-      NianioInvoker.NianioInvResult result = new NianioInvoker.NianioInvResult(invokerST.getResult(), invokerST.getExternalCmds());
-      return result;
+      return new NianioInvoker.NianioInvResult(invokerST.getResult(), invokerST.getExternalCmds());
     }
 
     public virtual void applyExternal(object extCmds)
@@ -932,8 +924,7 @@ public class UFSFilterConfigurationDialog
     // All widget models derive from this one cached view. getUI is recomputed whenever the
     // invoker's state model changes, and the equality comparator suppresses changes that produce
     // an equal UI value.
-    Model m2 = new CachedModel(new FilterModel(invoker.getModel(), new UFSFilterConfigurationDialog.UIFilter(this)), Comparators.getEqualsComparator());
-    return m2;
+    return new CachedModel(new FilterModel(invoker.getModel(), new UFSFilterConfigurationDialog.UIFilter(this)), Comparators.getEqualsComparator());
   }
 
   public class UIFilter : Filter

@@ -7,8 +7,7 @@ namespace genrap.ui.appLogic.ufscomp.nianio {
 	public class UFSFilterConfigurationDialogFunc : UFSFilterConfigurationCmd.NianioMMFunc {
 		public virtual UFSFilterConfigurationState cancelPressedCmd(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
 			UFSFilterConfigurationDialogFunc this_ = this;
-			UFSFilterConfigurationState r = this_.onCancel(state, deliverer);
-			return r;
+			return this_.onCancel(state, deliverer);
 		}
 		/// <summary>
 		/// Closing the window is handled exactly like cancel: the dialog closes and no result is
@@ -16,58 +15,48 @@ namespace genrap.ui.appLogic.ufscomp.nianio {
 		/// </summary>
 		public virtual UFSFilterConfigurationState closeCmd(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
 			UFSFilterConfigurationDialogFunc this_ = this;
-			UFSFilterConfigurationState r = this_.onCancel(state, deliverer);
-			return r;
+			return this_.onCancel(state, deliverer);
 		}
 		private UFSFilterConfigurationState onCancel(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
 			// Cancel leaves the state untouched and posts only the close command, so no result
 			// reaches the caller.
 			deliverer.post(UFSFilterConfigurationExtCmd.createCloseDialogExtCmd());
-			UFSFilterConfigurationState r = state;
-			return r;
+			return state;
 		}
 		public virtual UFSFilterConfigurationState okPressedCmd(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
 			// The result is posted before the close command, so the caller gets the chosen
 			// settings before the dialog goes away.
 			deliverer.post(UFSFilterConfigurationExtCmd.createCreateResultExtCmd(state));
 			deliverer.post(UFSFilterConfigurationExtCmd.createCloseDialogExtCmd());
-			UFSFilterConfigurationState r = state;
-			return r;
+			return state;
 		}
 		public virtual UFSFilterConfigurationState openCmd(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
-			UFSFilterConfigurationState r = state;
-			return r;
+			return state;
 		}
 		public virtual UFSFilterConfigurationState setCaseSensitive(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
 			bool invRight = true;
 			// XOR with true flips the flag, so every call toggles the checkbox value rather than
 			// setting it.
-			UFSFilterConfigurationState r = state.setCaseSensitive(state.getCaseSensitive() ^ invRight);
-			return r;
+			return state.setCaseSensitive(state.getCaseSensitive() ^ invRight);
 		}
 		public virtual UFSFilterConfigurationState setFilterAttrs(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
 			bool invRight = true;
-			UFSFilterConfigurationState r = state.setFilterAttrs(state.getFilterAttrs() ^ invRight);
-			return r;
+			return state.setFilterAttrs(state.getFilterAttrs() ^ invRight);
 		}
 		public virtual UFSFilterConfigurationState setFilterEnts(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
 			bool invRight = true;
-			UFSFilterConfigurationState r = state.setFilterEnts(state.getFilterEnts() ^ invRight);
-			return r;
+			return state.setFilterEnts(state.getFilterEnts() ^ invRight);
 		}
 		public virtual UFSFilterConfigurationState setFilterFuncs(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
 			bool invRight = true;
-			UFSFilterConfigurationState r = state.setFilterFuncs(state.getFilterFuncs() ^ invRight);
-			return r;
+			return state.setFilterFuncs(state.getFilterFuncs() ^ invRight);
 		}
 		public virtual UFSFilterConfigurationState setFilterRels(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
 			bool invRight = true;
-			UFSFilterConfigurationState r = state.setFilterRels(state.getFilterRels() ^ invRight);
-			return r;
+			return state.setFilterRels(state.getFilterRels() ^ invRight);
 		}
 		public virtual UFSFilterConfigurationState setSearchNames(UFSFilterConfigurationState state, SearchNamesSelection value, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
-			UFSFilterConfigurationState r = state.setSearchNames(value);
-			return r;
+			return state.setSearchNames(value);
 		}
 		/// <summary>
 		/// Builds the view input from the state. Exactly one of the three search-name options comes
@@ -121,8 +110,7 @@ namespace genrap.ui.appLogic.ufscomp.nianio {
 		}
 		public virtual UFSFilterConfigurationState setPrefixMode(UFSFilterConfigurationState state, UFSFilterConfigurationExtCmds.AccIntfFunc deliverer) {
 			bool invRight = true;
-			UFSFilterConfigurationState r = state.setPrefixMode(state.getPrefixMode() ^ invRight);
-			return r;
+			return state.setPrefixMode(state.getPrefixMode() ^ invRight);
 		}
 	}
 }

@@ -167,8 +167,7 @@ namespace genrap.ui.appLogic.ufscomp.types
       public virtual FolderOption get(int ix)
       {
          // The cast holds because add, put and insert only ever store FolderOption values.
-         var result = (FolderOption)this.arr.get(ix);
-         return result;
+         return (FolderOption)this.arr.get(ix);
       }
 
       /// <summary>

@@ -296,8 +296,7 @@ SchemaException.ensure(elem != null);
 
         public virtual UFSFilterConfigurationExtCmd get(int ix)
         {
-            UFSFilterConfigurationExtCmd elem = (UFSFilterConfigurationExtCmd)arr.get(ix);
-            return elem;
+            return (UFSFilterConfigurationExtCmd)arr.get(ix);
         }
         public virtual int find(UFSFilterConfigurationExtCmd elem)
         {

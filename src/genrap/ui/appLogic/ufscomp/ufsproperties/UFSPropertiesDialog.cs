@@ -174,12 +174,10 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties {
             return this.createButton(new RemoveSelFromOwnersProc(this, ownerM), dictionary.get(ButtonDictLabelKeys.getMoveSelLeft()), getter);
         }
         private Model createNonOwnerModel() {
-            Model multiSelTreeNodePtrsGetter = new FilterModel(inputsSM.getModel(), new NonOwnerTreeFilter(this));
-            return multiSelTreeNodePtrsGetter;
+            return new FilterModel(inputsSM.getModel(), new NonOwnerTreeFilter(this));
         }
         private Model createOwnerModel() {
-            Model multiSelTreeNodePtrsGetter = new FilterModel(inputsSM.getModel(), new OwnerTreeFilter(this));
-            return multiSelTreeNodePtrsGetter;
+            return new FilterModel(inputsSM.getModel(), new OwnerTreeFilter(this));
         }
         /// <summary>
         /// With no property selected, the tree is empty. Unlike getOwners, no excluded elements are

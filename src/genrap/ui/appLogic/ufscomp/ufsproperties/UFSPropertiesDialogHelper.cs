@@ -29,8 +29,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
     {
         public static TreeViewNodes getNodes(Model treeM)
         {
-            TreeViewNodes result = ((MultiSelTreeView)treeM.get()).getNodes();
-            return result;
+            return ((MultiSelTreeView)treeM.get()).getNodes();
         }
 
         /// <summary>
@@ -47,8 +46,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
             // assignment would lose the selection.
             pi = pi.setNonOwnerSelection(newSel2);
             pi = pi.setOwnerSelection(newSel);
-            PropertiesInputs result = pi;
-            return result;
+            return pi;
         }
 
         /// <summary>
@@ -77,8 +75,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
                 }
                 i++;
             }
-            TreeNodesPtr result = empty;
-            return result;
+            return empty;
         }
 
         /// <summary>
@@ -87,8 +84,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
         /// </summary>
         private static TreeNodesPtr getFirstNodePtr(TreeViewNodes nodes)
         {
-            TreeNodesPtr result = TreeNodesPtr.EMPTY.add(TreeNodePtr.EMPTY.add(nodes.get(0).getId()));
-            return result;
+            return TreeNodesPtr.EMPTY.add(TreeNodePtr.EMPTY.add(nodes.get(0).getId()));
         }
 
         /// <summary>
@@ -103,8 +99,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
                 UFSchemaElemWithProperty element = (UFSchemaElemWithProperty)nodes.get(i).tryGetData();
                 if (element != null && element.eq(data))
                 {
-                    TreeNodePtr result = TreeNodePtr.EMPTY.add(nodes.get(i).getId());
-                    return result;
+                    return TreeNodePtr.EMPTY.add(nodes.get(i).getId());
                 }
                 i++;
             }
@@ -115,8 +110,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
         {
             pi = pi.setOwnerSelection(ptrs);
             pi = UFSPropertiesDialogHelper.clearNonOwnersSelection(pi);
-            PropertiesInputs result = pi;
-            return result;
+            return pi;
         }
 
         /// <summary>
@@ -141,8 +135,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
                 }
                 i++;
             }
-            UFSchemaElemWithPropertyArray result = empty;
-            return result;
+            return empty;
         }
 
         /// <summary>
@@ -163,24 +156,21 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
                 }
                 i++;
             }
-            TreeNodesPtr result = empty;
-            return result;
+            return empty;
         }
 
         public static PropertiesInputs setNonOwnersSelectionAndClearOwners(PropertiesInputs pi, TreeNodesPtr ptr)
         {
             pi = pi.setNonOwnerSelection(ptr);
             pi = UFSPropertiesDialogHelper.clearOwnersSelection(pi);
-            PropertiesInputs result = pi;
-            return result;
+            return pi;
         }
 
         public static PropertiesInputs setOwnersAndNonOwnersSelection(PropertiesInputs pi, TreeNodesPtr ownersSel, TreeNodesPtr nonOwnersSel)
         {
             pi = pi.setOwnerSelection(ownersSel);
             pi = pi.setNonOwnerSelection(nonOwnersSel);
-            PropertiesInputs result = pi;
-            return result;
+            return pi;
         }
 
         /// <summary>
@@ -191,8 +181,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
         {
             pi = UFSPropertiesDialogHelper.clearNonOwnersSelection(pi);
             pi = UFSPropertiesDialogHelper.clearOwnersSelection(pi);
-            PropertiesInputs result = pi;
-            return result;
+            return pi;
         }
 
         private static PropertiesInputs clearOwnersSelection(PropertiesInputs pi)
@@ -205,8 +194,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
             {
                 pi = pi.setOwnerSelection(TreeNodesPtr.EMPTY);
             }
-            PropertiesInputs result = pi;
-            return result;
+            return pi;
         }
 
         private static PropertiesInputs clearNonOwnersSelection(PropertiesInputs pi)
@@ -219,8 +207,7 @@ namespace genrap.ui.appLogic.ufscomp.ufsproperties
             {
                 pi = pi.setNonOwnerSelection(TreeNodesPtr.EMPTY);
             }
-            PropertiesInputs result = pi;
-            return result;
+            return pi;
         }
 
         /// <summary>

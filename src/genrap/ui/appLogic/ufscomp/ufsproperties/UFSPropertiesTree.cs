@@ -107,8 +107,7 @@ public class UFSPropertiesTree {
       /// Dragging is never started from this tree.
       /// </summary>
       public virtual bool startDrag( bool special ) {
-         bool result = false;
-         return result;
+         return false;
       }
 
       public virtual void expand( ui.compLib.types.TreeNodePtr ptr ) {

@@ -380,8 +380,7 @@ public class UFSClipboardPreparer {
    private static odl.intf.types.expr.EntityRef tryGetLastEntity( odl.intf.types.expr.LinkPath path, odl.intf.types.erschema.RelationshipDefs relDefs ) {
       ocean.common.Err.ensure( path.size() > 0 );
       odl.intf.types.expr.RelLink lastLk = path.get( path.size() - 1 );
-      odl.intf.types.expr.EntityRef entity = tryGetPointedEntity( lastLk, relDefs );
-      return entity;
+      return tryGetPointedEntity( lastLk, relDefs );
    }
 
 

@@ -77,7 +77,6 @@ public class UFSHelpers {
  /// defaultFormat moved after func.
  /// </summary>
  public static RSClipboard tryGetClipboard(bool special, bool defaultFormat, ERSchema er, UFSchema ufn, ExpressionIntf func, RelationshipDefs relDefs, UFTreeDatas elem, ocean.models.Model configM) {
-  RSClipboard clipboard = UFSClipboardPreparer.tryGetClipboard(er, ufn, func, special, defaultFormat, relDefs, elem, configM);
-  return clipboard;
+  return UFSClipboardPreparer.tryGetClipboard(er, ufn, func, special, defaultFormat, relDefs, elem, configM);
  }
 }

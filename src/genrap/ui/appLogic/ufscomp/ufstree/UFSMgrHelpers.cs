@@ -12,14 +12,12 @@ public class UFSMgrHelpers {
 
  public static Model getTreeMenuModel(Model ufsCompM) {
   Filter filter = new MenuFilter();
-  Model result = new FilterModel(ufsCompM, filter);
-  return result;
+  return new FilterModel(ufsCompM, filter);
  }
 
  public static Model createSelectionM(Model ufsCompM) {
   Filter filter = new SelectionFilter();
-  Model result = new FilterModel(ufsCompM, filter);
-  return result;
+  return new FilterModel(ufsCompM, filter);
  }
 
  /// <summary>

@@ -216,8 +216,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps {
 
             public Loc getLastLoc() {
                 var pnt = parent.view.PointToClient(lastPnt);
-                var loc = parent.getLoc(pnt);
-                return loc;
+                return parent.getLoc(pnt);
             }
 
             private void DoDrag(bool drop, bool delete) {
@@ -611,8 +610,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps {
                     return null;
                 }
 
-                var contextActionModel = (genrap.ui.compLib.@base.ContextMenu) parent.contextActionM.get();
-                return contextActionModel;
+                return (genrap.ui.compLib.@base.ContextMenu) parent.contextActionM.get();
             }
 
             /// <summary>
@@ -1179,8 +1177,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps {
 
             // VIEW does not depend on its PSize model (VIEW are never layouted, they ocupy all avialable area).
             // Therefore, it makes no sense to track PSize model and invoke layout methods.
-            var handle = CompHelper.createHandleWithDisposer(view, msize, disposer, new CompHelper.GotoClose(gotoClose));
-            return handle;
+            return CompHelper.createHandleWithDisposer(view, msize, disposer, new CompHelper.GotoClose(gotoClose));
         }
 
         private void gotoClose() {
@@ -1266,8 +1263,7 @@ namespace genrap.ui.brireRelmpLib.dotnet.comps {
                 xx = (int) (tr.dpt.GetLogPx(x + viewX)/zoom);
                 yy = (int) (tr.dpt.GetLogPx(y)/zoom);
             }
-            var loc = Loc.create(xx, yy, page);
-            return loc;
+            return Loc.create(xx, yy, page);
         }
 
         /// <summary>

@@ -26,8 +26,7 @@ namespace genrap.ui.compLib.@base.impl
 		* */
 		public static PrioHash create()
 		{
-			PrioHash o = new PrioHashImpl();
-			return o;
+			return new PrioHashImpl();
 		}
 		
 		/// <summary>
@@ -42,14 +41,12 @@ namespace genrap.ui.compLib.@base.impl
 			{
 				ht[key] = val;
 			}
-			PrioVal newVal = availableVal == null ? val : availableVal;
-			return newVal;
+			return availableVal == null ? val : availableVal;
 		}
 	
 		public virtual PrioVal tryGet(object key)
 		{
-			PrioVal val = (PrioVal) ht[key];
-			return val;
+			return (PrioVal) ht[key];
 		}
 
 		public virtual PrioVal tryRemove(object key)
@@ -102,8 +99,7 @@ namespace genrap.ui.compLib.@base.impl
 
 		public virtual bool isEmpty()
 		{
-			bool empty = ht.Count == 0;
-			return empty;
+			return ht.Count == 0;
 		}
 
 		/// <summary>

@@ -793,8 +793,7 @@ namespace genrap.ui.compLib.dotnet.comps
 			/// coordinates; this offset stays 21 even when the combo height grows.
 			/// </summary>
 			private System.Drawing.Point getComboLocation(){
-				System.Drawing.Point loc2 = this.PointToScreen(new System.Drawing.Point(0, 21));
-				return loc2;
+				return this.PointToScreen(new System.Drawing.Point(0, 21));
 				}
 			
 			/// <summary>

@@ -117,8 +117,7 @@ namespace genrap.ui.compLib.dotnet.comps
 			
 			private FSPath getPath()
 			{
-				FSPath path = FSPath.create(this.dialog.SelectedPath);
-				return path;
+				return FSPath.create(this.dialog.SelectedPath);
 				
 			}
 			
@@ -375,8 +374,7 @@ namespace genrap.ui.compLib.dotnet.comps
 			
 			private FSPath getPath()
 			{
-				FSPath path = FSPath.create(dialog.FileName);
-				return path;
+				return FSPath.create(dialog.FileName);
 			}
 			
 			private Boolean filenameMatchesFilter()

@@ -255,8 +255,7 @@ namespace genrap.ui.compLib.dotnet.comps
 		public static CompHandle create(Model selected, ArgProc selectedSetter, Menu values, Proc focusTransfer, ImageSet imageSet)
 		{
 			Create dlg = new Create(ToolbarCombo.invokeCreate);
-			CompHandle ch = (CompHandle)UIThread.postDlg(dlg, selected, selectedSetter, values, focusTransfer, imageSet);
-			return ch;
+			return (CompHandle)UIThread.postDlg(dlg, selected, selectedSetter, values, focusTransfer, imageSet);
 		}
 
 		private static CompHandle invokeCreate(Model selected, ArgProc selectedSetter, Menu values, Proc focusTransfer, ImageSet imageSet)
@@ -350,8 +349,7 @@ namespace genrap.ui.compLib.dotnet.comps
 		private Proc createFocusChanged(Control ctrl)
 		{
 			Proc dlg = new ProcDelegate(this.doFocusChanged);
-			Proc proc = WinFormsHelper.createWinFormsProc(ctrl, dlg);
-			return proc;
+			return WinFormsHelper.createWinFormsProc(ctrl, dlg);
 		}
 
 		private bool isFocused()
@@ -565,8 +563,7 @@ namespace genrap.ui.compLib.dotnet.comps
 		private Proc createSelectedChanged(Control ctrl)
 		{
 			Proc dlg = new ProcDelegate(this.updateButtonComp);
-			Proc proc = WinFormsHelper.createWinFormsProc(ctrl, dlg);
-			return proc;
+			return WinFormsHelper.createWinFormsProc(ctrl, dlg);
 		}
 
 
@@ -581,8 +578,7 @@ namespace genrap.ui.compLib.dotnet.comps
 		private Proc createEnabledChanged(Control ctrl)
 		{
 			Proc dlg = new ProcDelegate(this.updateButtonComp);
-			Proc proc = WinFormsHelper.createWinFormsProc(ctrl, dlg);
-			return proc;
+			return WinFormsHelper.createWinFormsProc(ctrl, dlg);
 		}
 
 		private Menu convertMenu(Menu menu)

@@ -40,8 +40,7 @@ namespace genrap.ui.compLib.dotnet.intf
 
 		System.Drawing.Image getNativeImage(genrap.ui.framework.types.Image image)
 		{
-			System.Drawing.Image nativeImage = FrameworkGetter.getNativeImage(imageSet, image);
-			return nativeImage;
+			return FrameworkGetter.getNativeImage(imageSet, image);
 		}
 
 		/// <summary>

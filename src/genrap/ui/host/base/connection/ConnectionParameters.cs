@@ -201,8 +201,7 @@ namespace genrap.ui.host.@base.connection
 		
 		public virtual ConnectionParameter get(int ix)
 		{
-			ConnectionParameter result = (ConnectionParameter) arr.get(ix);
-			return result;
+			return (ConnectionParameter) arr.get(ix);
 		}
 		
 		public virtual int find(ConnectionParameter elem)

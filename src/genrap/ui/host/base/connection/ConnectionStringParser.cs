@@ -149,8 +149,7 @@ namespace genrap.ui.host.@base.connection {
                 param = param.setName(StringImpl.toLowerCase(param.getName()));
                 res = res.put(param);
             }
-            ParametersDict ret = res;
-            return ret;
+            return res;
         }
     }
 }

@@ -76,8 +76,7 @@ namespace genrap.ui.host.@base.connection
 
         private static ConnectionParameter castElem(object obj)
         {
-            ConnectionParameter ret = (ConnectionParameter)obj;
-            return ret;
+            return (ConnectionParameter)obj;
         }
 
         public virtual ConnectionParameter tryGet(string key)

@@ -13,8 +13,7 @@ namespace genrap.ui.host.@base.connection {
         
         public static ConnectionParameters tryParseParams(string dataSource) {
             ParamsParser parser = new ParamsParser(dataSource);
-            ConnectionParameters res = parser.tryParseParams(true);
-            return res;
+            return parser.tryParseParams(true);
         }
         
         private ConnectionParameters tryParseParams(bool expectEof) {

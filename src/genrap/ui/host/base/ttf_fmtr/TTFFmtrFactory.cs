@@ -13,13 +13,11 @@ namespace genrap.ui.host.@base.ttf_fmtr
 
         public static genrap.ui.appLogic.fmtr.FontsMetrics createTTFFontsMetrics()
         {
-            genrap.ui.appLogic.fmtr.FontsMetrics result = new genrap.ui.host.@base.ttf_fmtr.impl.FontsMetricsImpl();
-            return result;
+            return new genrap.ui.host.@base.ttf_fmtr.impl.FontsMetricsImpl();
         }
         public static genrap.ui.appLogic.fmtr.FontsMetrics createTTFFontsMetrics(string[] ttfPaths)
         {
-            genrap.ui.appLogic.fmtr.FontsMetrics result = new genrap.ui.host.@base.ttf_fmtr.impl.FontsMetricsImpl(ttfPaths);
-            return result;
+            return new genrap.ui.host.@base.ttf_fmtr.impl.FontsMetricsImpl(ttfPaths);
         }
 
         public virtual object MemberwiseClone()

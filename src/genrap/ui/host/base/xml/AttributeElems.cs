@@ -78,8 +78,7 @@ namespace genrap.ui.host.@base.xml
 		
 		public virtual AttributeElem get(int ix)
 		{
-			AttributeElem obj = (AttributeElem)arr.get(ix);
-			return obj;
+			return (AttributeElem)arr.get(ix);
 		}
 		
 		public virtual int find(AttributeElem elem)

@@ -31,14 +31,12 @@ namespace genrap.ui.host.@base.xml {
                     msg = "";
                 }
             }
-            String m = msg;
-            return m;
+            return msg;
         }
         
         /// <generated/>
         public virtual genrap.odl.intf.types.datatypes.ErrorKind getErrorKind() {
-            genrap.odl.intf.types.datatypes.ErrorKind e = this.error;
-            return e;
+            return this.error;
         }
         
         /// <generated/>
@@ -46,8 +44,7 @@ namespace genrap.ui.host.@base.xml {
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public new Object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
     }
 }

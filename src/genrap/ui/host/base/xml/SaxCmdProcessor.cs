@@ -42,8 +42,7 @@ namespace genrap.ui.host.@base.xml {
             // The new element starts with its generated ID and validated attributes, no previous
             // child name, and index -1, meaning no sequence position has been matched yet.
             stack = stack.add(StackElemData.create(qName, "", newTree, XSDTypeV, -1));
-            Stack s = stack;
-            return s;
+            return stack;
         }
         
         private static Stack addElement(int id, StackElemData popOrNull, StackElemData eOrNull, String qNameOrNull, Stack stack) {
@@ -121,8 +120,7 @@ namespace genrap.ui.host.@base.xml {
             }
             eOrNull = eOrNull.setPrevElemName(qNameOrNull);
             stack = stack.put((stack.size() - 1), eOrNull);
-            Stack s = stack;
-            return s;
+            return stack;
         }
         
         private static Stack addSequenceElements(StackElemData popOrNull, StackElemData eOrNull, String qNameOrNull, TreeData treeD, Stack stack) {
@@ -182,8 +180,7 @@ namespace genrap.ui.host.@base.xml {
             }
             eOrNull = eOrNull.setPrevElemName(qNameOrNull);
             stack = stack.put((stack.size() - 1), eOrNull);
-            Stack s = stack;
-            return s;
+            return stack;
         }
         
         private static Stack addRootList(StackElemData root, TreeData list, Stack stack) {
@@ -212,8 +209,7 @@ namespace genrap.ui.host.@base.xml {
             if (!genrap.odl_xml.helpers.XMLSchemaHelper.hasPrimKey(elem, xmlMapping)) {
                 tree = tree.put(genrap.odl_xml.helpers.XMLSchemaHelper.getID(elem, xmlMapping), FieldData.createScalar((id + "")));
             }
-            TreeData t = tree;
-            return t;
+            return tree;
         }
         
         private static TreeData setID(TreeData tree, String elem, String id) {
@@ -221,8 +217,7 @@ namespace genrap.ui.host.@base.xml {
             if (!genrap.odl_xml.helpers.XMLSchemaHelper.hasPrimKey(elem, xmlMapping)) {
                 tree = tree.put(genrap.odl_xml.helpers.XMLSchemaHelper.getID(elem, xmlMapping), FieldData.createScalar(id));
             }
-            TreeData t = tree;
-            return t;
+            return tree;
         }
         
         [JavaThrownExceptions("1;genrap/ui/host/base/xml/SaxCmdException;")]
@@ -258,8 +253,7 @@ namespace genrap.ui.host.@base.xml {
                     }
                 }
             }
-            TreeData t = tree;
-            return t;
+            return tree;
         }
         
         /// <summary>
@@ -290,8 +284,7 @@ namespace genrap.ui.host.@base.xml {
             else {
                 throw ocean.common.Err.errM(field);
             }
-            ArrData r = arr;
-            return r;
+            return arr;
         }
         
         /// <summary>
@@ -358,8 +351,7 @@ namespace genrap.ui.host.@base.xml {
                 ocean.common.Err.errN(state);
                 SaxCmdProcessor.printError(e);
             }
-            SaxParseState s = state;
-            return s;
+            return state;
         }
         
         private static void printError(SaxCmdException e) {
@@ -381,8 +373,7 @@ namespace genrap.ui.host.@base.xml {
             // Character data may arrive in several chunks, so it is appended to, not replacing,
             // the pending value.
             state = state.setValue((state.getValue() + character.getValue()));
-            SaxParseState r = state;
-            return r;
+            return state;
         }
         
         [JavaThrownExceptions("1;genrap/ui/host/base/xml/SaxCmdException;")]
@@ -452,8 +443,7 @@ namespace genrap.ui.host.@base.xml {
                 }
                 state = state.setStack(stack);
             }
-            SaxParseState s = state;
-            return s;
+            return state;
         }
         
         private static bool isSimple(StackElemData pop) {
@@ -594,8 +584,7 @@ namespace genrap.ui.host.@base.xml {
             else {
                 throw ocean.common.Err.errM(typeVariant);
             }
-            SaxParseState s = state;
-            return s;
+            return state;
         }
         
         [JavaThrownExceptions("1;genrap/ui/host/base/xml/SaxCmdException;")]
@@ -610,8 +599,7 @@ namespace genrap.ui.host.@base.xml {
             state = state.setList(TreeData.EMPTY);
             state = state.setId((id + 1));
             state = state.setStack(stack);
-            SaxParseState s = state;
-            return s;
+            return state;
         }
         
         private static bool isFlagSequenceElem(SaxSequenceFlag flag) {
@@ -659,8 +647,7 @@ namespace genrap.ui.host.@base.xml {
                 stack = stack.remove((stack.size() - 1));
                 ArrData arr = SaxCmdProcessor.getArrData(pop.getData(), pop.getName());
                 newRes = newRes.put(pop.getName(), FieldData.createArr(arr));
-                TreeData result = newRes;
-                return result;
+                return newRes;
             }
             else {
                 return null;
@@ -676,15 +663,13 @@ namespace genrap.ui.host.@base.xml {
         [JavaFlags(4227077)]
         public virtual System.Object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object r = base.MemberwiseClone();
-            return r;
+            return base.MemberwiseClone();
         }
         
         /// <generated/>
         [JavaFlags(4227073)]
         public override String ToString() {
-            String r = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return r;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

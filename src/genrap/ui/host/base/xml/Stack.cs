@@ -71,8 +71,7 @@ namespace genrap.ui.host.@base.xml
 
 		public virtual StackElemData get(int ix)
 		{
-			StackElemData result = (StackElemData)this.arr.get(ix);
-			return result;
+			return (StackElemData)this.arr.get(ix);
 		}
 
 		public virtual int find(StackElemData elem)

@@ -57,8 +57,7 @@ namespace genrap.ui.host.dotnet.api
             ODDLDataSource dataSource = Helpers.createDataSource(conn);
             try
             {
-                Printout result = new Printout(UIIntf.preparePrintout( grsFile, dataSource, pars.getRSQueryArgs(), parentOrNull, langNameOrNull, null, null, dict, externalUIState));
-                return result;
+                return new Printout(UIIntf.preparePrintout( grsFile, dataSource, pars.getRSQueryArgs(), parentOrNull, langNameOrNull, null, null, dict, externalUIState));
             }
             finally
             {
@@ -167,8 +166,7 @@ namespace genrap.ui.host.dotnet.api
                 {
                     throw new System.Exception();
                 }
-                genrap.odl.intf.ODDLDataSource ds = new genrap.odl_sql.SQLDataSource(driver, genrap.odl_sql.sql.types.SqlFormatType.createMssql());
-                return ds;
+                return new genrap.odl_sql.SQLDataSource(driver, genrap.odl_sql.sql.types.SqlFormatType.createMssql());
             }
             else if (server.isOracle())
             {
@@ -179,8 +177,7 @@ namespace genrap.ui.host.dotnet.api
                 }
                 // Unlike the other drivers, Oracle's setServer result is not checked.
                 driver.setServer(server);
-                genrap.odl.intf.ODDLDataSource ds = new genrap.odl_sql.SQLDataSource(driver, genrap.odl_sql.sql.types.SqlFormatType.createOracle(true));
-                return ds;
+                return new genrap.odl_sql.SQLDataSource(driver, genrap.odl_sql.sql.types.SqlFormatType.createOracle(true));
             }
             else if (server.isDb2())
             {
@@ -189,8 +186,7 @@ namespace genrap.ui.host.dotnet.api
                 {
                     throw new System.Exception();
                 }
-                genrap.odl.intf.ODDLDataSource ds = new genrap.odl_sql.SQLDataSource(driver, genrap.odl_sql.sql.types.SqlFormatType.createDb2());
-                return ds;
+                return new genrap.odl_sql.SQLDataSource(driver, genrap.odl_sql.sql.types.SqlFormatType.createDb2());
             }
             else if (server.isXml())
             {
@@ -213,8 +209,7 @@ namespace genrap.ui.host.dotnet.api
             }
             else if (server.isNone())
             {
-                genrap.odl.intf.ODDLDataSource ds = new genrap.odl.intf.EmptyDataSource();
-                return ds;
+                return new genrap.odl.intf.EmptyDataSource();
             }
             else if (server.isMulti())
             {
@@ -255,8 +250,7 @@ namespace genrap.ui.host.dotnet.api
         public static genrap.logic.intf.FontMS createFontMS()
         {
             FontsMetrics fontsMetrics = FmtrFactory.createSystemFontsMetrics();
-            genrap.logic.intf.FontMS fms = fontsMetrics.getFontMS(65536);
-            return fms;
+            return fontsMetrics.getFontMS(65536);
         }
     }
 }

@@ -158,8 +158,7 @@ namespace genrap.ui.host.dotnet.clipboard
 
         public static RtfDocument tryParseRtf(string rtf)
         {
-            RtfDocument r = RtfDocumentCreator.tryConvertFromString(rtf, new MyImageReaderImplForRtf(), new ExtendedCharDecoderImpl());
-            return r;
+            return RtfDocumentCreator.tryConvertFromString(rtf, new MyImageReaderImplForRtf(), new ExtendedCharDecoderImpl());
         }
 
         public static genrap.convertschema.HtmlData parseHtml(string html, ProcQueue downloadQueue)

@@ -172,12 +172,10 @@ namespace genrap.ui.host.dotnet.fileop
                 throw error.getError(GenrapError.createGrsReadError(), new java.lang.Exception());
             // Relative references inside the HTML are resolved against the file's own path.
             URLReader urlReader = new URLReaderImpl(path.getPath());
-            genrap.convertschema.HtmlData htmlData = parser.tryParseHtml(content, urlReader, new MyImageReaderImpl());
-            return htmlData;
+            return parser.tryParseHtml(content, urlReader, new MyImageReaderImpl());
         }
         public virtual  RtfDocument tryParseRTF(FSPath path) {
-            RtfDocument rtfDocument = RtfDocumentCreator.tryConvertFromFile(path.getPath(), new MyImageReaderImplForRtf(), new ExtendedCharDecoderImpl());
-            return rtfDocument;
+            return RtfDocumentCreator.tryConvertFromFile(path.getPath(), new MyImageReaderImplForRtf(), new ExtendedCharDecoderImpl());
         }
         /// <summary>
         /// Returns null on any I/O failure, a file over int.MaxValue bytes, or a read that returns
@@ -348,8 +346,7 @@ namespace genrap.ui.host.dotnet.fileop
             if(!System.IO.File.Exists(path.getPath()))
                 throw error.getError(genrap.ui.appLogic.intf.types.GenrapError.mkFileNotExistsError(path.getPath()), new java.lang.Exception());
             try {
-                genrap.config.Configuration config = readConfigFile(path);
-                return config;
+                return readConfigFile(path);
             }
             catch(Exception ex) {
                 throw error.getError(GenrapError.createConfigReadError(), new java.lang.Exception(ex.Message + "\n" + ex.StackTrace));

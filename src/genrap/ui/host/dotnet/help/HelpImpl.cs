@@ -93,8 +93,7 @@ namespace genrap.ui.host.dotnet.help
 		{
 			ProcessStartInfo startInfo = new ProcessStartInfo(path);
 			startInfo.WindowStyle = ProcessWindowStyle.Maximized;
-			Process helpProcess = Process.Start(startInfo);
-			return helpProcess;
+			return Process.Start(startInfo);
 		}
 		
 		/// <summary>

@@ -53,20 +53,17 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
         /// </summary>
         static FieldSpecInfo mkSpecInfo(String spec)
         {
-            FieldSpecInfo result = FieldSpecInfo.create(spec, spec.Length);
-            return result;
+            return FieldSpecInfo.create(spec, spec.Length);
         }
 
         static String getParamSpec(String param)
         {
-            String result = "param(\"" + param + "\")";
-            return result;
+            return "param(\"" + param + "\")";
         }
 
         static String getValueSpec(genrap.odl.intf.types.expr.LocalEnvRef localRef)
         {
-            String result = "valueref(" + localRef.getStackIx() + ", " + localRef.getItemIx() + ")";
-            return result;
+            return "valueref(" + localRef.getStackIx() + ", " + localRef.getItemIx() + ")";
         }
 
         static FieldSpecInfo getProcSpecInfo(ProcedureSpec spec)
@@ -88,8 +85,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
                     buf.Append(", ");
             }
             buf.Append(")");
-            FieldSpecInfo result = FieldSpecInfo.create(buf.ToString(), cursorPos);
-            return result;
+            return FieldSpecInfo.create(buf.ToString(), cursorPos);
         }
 
         public static EntityRefNode tryGetEntity(FieldTreeNode node)

@@ -328,8 +328,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
 
         private static ArgSpecItem mkArgSpec(String spec, Model specDesc)
         {
-            ArgSpecItem result = ArgSpecItem.create(spec, str(specDesc));
-            return result;
+            return ArgSpecItem.create(spec, str(specDesc));
         }
 
         private static FunctionSpecs getTextSpecs(Dictionary dict)
@@ -488,8 +487,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
             // The description is a dictionary template filled with the integer-part and
             // decimal-part phrases, in that order.
             String desc = str(dict.get(MessageDictLabelKeys.getFunctionLocalWordyOption(), new Model[] { intM, decM }));
-            ArgSpecItem result = ArgSpecItem.create(@string, desc);
-            return result;
+            return ArgSpecItem.create(@string, desc);
         }
 
         private static FunctionSpecs getOtherFuncSpecs(SpecialFunctionsAccess access, Dictionary dict)
@@ -522,30 +520,26 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
         {
             FunctionSpecKind kind = FunctionSpecKind.createValue();
             FunctionSpec spec = FunctionSpec.create(name, desc, kind, type);
-            FunctionSpecs result = specs.add(spec);
-            return result;
+            return specs.add(spec);
         }
 
         private static FunctionSpecs addPref(FunctionSpecs specs, String name, String desc, ArgType result, ArgType arg)
         {
             FunctionSpecKind kind = FunctionSpecKind.createPrefix(arg);
             FunctionSpec spec = FunctionSpec.create(name, desc, kind, result);
-            FunctionSpecs ret = specs.add(spec);
-            return ret;
+            return specs.add(spec);
         }
 
         private static FunctionSpecs addInf(FunctionSpecs specs, String name, String desc, ArgType result, ArgType arg1, ArgType arg2)
         {
             FunctionSpecKind kind = FunctionSpecKind.mkInfix(arg1, arg2);
             FunctionSpec spec = FunctionSpec.create(name, desc, kind, result);
-            FunctionSpecs ret = specs.add(spec);
-            return ret;
+            return specs.add(spec);
         }
 
         private static ArgArr addArg(ArgType arg, ArgArr arr)
         {
-            ArgArr result = arr.add(Arg.create(ArgNameOpt.createNone(), arg));
-            return result;
+            return arr.add(Arg.create(ArgNameOpt.createNone(), arg));
         }
 
         /// <summary>
@@ -557,42 +551,36 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
                                             ArgType arg1, ArgType arg2, ArgType arg3)
         {
             ArgArr args = addArg(arg3, addArg(arg2, addArg(arg1, ArgArr.EMPTY)));
-            FunctionSpecs ret = addFnc(specs, name, desc, spec, result, args, false);
-            return ret;
+            return addFnc(specs, name, desc, spec, result, args, false);
         }
 
         private static FunctionSpecs addFnc(FunctionSpecs specs, String name, String desc, ArgType result, ArgType arg1, ArgType arg2, ArgType arg3)
         {
             ArgArr args = addArg(arg3, addArg(arg2, addArg(arg1, ArgArr.EMPTY)));
-            FunctionSpecs ret = addFnc(specs, name, desc, null, result, args, false);
-            return ret;
+            return addFnc(specs, name, desc, null, result, args, false);
         }
 
         private static FunctionSpecs addFnc(FunctionSpecs specs, String name, String desc, ArgSpec spec, ArgType result, ArgType arg1, ArgType arg2)
         {
             ArgArr args = addArg(arg2, addArg(arg1, ArgArr.EMPTY));
-            FunctionSpecs ret = addFnc(specs, name, desc, spec, result, args, false);
-            return ret;
+            return addFnc(specs, name, desc, spec, result, args, false);
         }
 
         private static FunctionSpecs addFnc(FunctionSpecs specs, String name, String desc, ArgType result, ArgType arg1, ArgType arg2)
         {
             ArgArr args = addArg(arg2, addArg(arg1, ArgArr.EMPTY));
-            FunctionSpecs ret = addFnc(specs, name, desc, null, result, args, false);
-            return ret;
+            return addFnc(specs, name, desc, null, result, args, false);
         }
 
         private static FunctionSpecs addFnc(FunctionSpecs specs, String name, String desc, ArgType result, ArgType arg1)
         {
             ArgArr args = addArg(arg1, ArgArr.EMPTY);
-            FunctionSpecs ret = addFnc(specs, name, desc, null, result, args, false);
-            return ret;
+            return addFnc(specs, name, desc, null, result, args, false);
         }
 
         private static FunctionSpecs addFnc(FunctionSpecs specs, String name, String desc, ArgType result)
         {
-            FunctionSpecs ret = addFnc(specs, name, desc, null, result, ArgArr.EMPTY, false);
-            return ret;
+            return addFnc(specs, name, desc, null, result, ArgArr.EMPTY, false);
         }
 
         /// <summary>
@@ -604,22 +592,19 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
             Args argss = Args.create(args, infinite, specOrNull);
             FunctionSpecKind kind = FunctionSpecKind.createFunc(argss);
             FunctionSpec spec = FunctionSpec.create(name, desc, kind, result);
-            FunctionSpecs ret = specs.add(spec);
-            return ret;
+            return specs.add(spec);
         }
 
         private static FunctionSpecs addLocalFunc(FunctionSpecs specs, String name, String desc, ArgType result)
         {
             ArgArr args = ArgArr.EMPTY;
-            FunctionSpecs ret = addLocalFunc(specs, name, desc, null, result, args);
-            return ret;
+            return addLocalFunc(specs, name, desc, null, result, args);
         }
 
         private static FunctionSpecs addLocalFunc(FunctionSpecs specs, String name, String desc, ArgSpec spec, ArgType result, ArgType arg1, ArgType arg2)
         {
             ArgArr args = addArg(arg2, addArg(arg1, ArgArr.EMPTY));
-            FunctionSpecs ret = addLocalFunc(specs, name, desc, spec, result, args);
-            return ret;
+            return addLocalFunc(specs, name, desc, spec, result, args);
         }
 
         /// <summary>
@@ -630,8 +615,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
             Args argss = Args.create(args, false, specOrNull);
             FunctionSpecKind kind = FunctionSpecKind.createLocalFunc(argss);
             FunctionSpec spec = FunctionSpec.create(name, desc, kind, result);
-            FunctionSpecs ret = specs.add(spec);
-            return ret;
+            return specs.add(spec);
         }
 
         /// <summary>
@@ -640,8 +624,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
         /// </summary>
         private static String str(Model strModel)
         {
-            String result = ((String)(strModel.get()));
-            return result;
+            return ((String)(strModel.get()));
         }
 
         /// <summary>
@@ -665,8 +648,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
         private static FunctionSpecInfo getFuncInfoAsValue(String name)
         {
             String s = name;
-            FunctionSpecInfo result = FunctionSpecInfo.create(s, s.Length);
-            return result;
+            return FunctionSpecInfo.create(s, s.Length);
         }
 
         /// <summary>
@@ -676,15 +658,13 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
         private static FunctionSpecInfo getFuncInfoAsInfix(String name)
         {
             String s = " " + name + " ";
-            FunctionSpecInfo result = FunctionSpecInfo.create(s, s.Length);
-            return result;
+            return FunctionSpecInfo.create(s, s.Length);
         }
 
         private static FunctionSpecInfo getFuncInfoAsPrefix(String name)
         {
             String s = name;
-            FunctionSpecInfo result = FunctionSpecInfo.create(s, s.Length);
-            return result;
+            return FunctionSpecInfo.create(s, s.Length);
         }
 
         /// <summary>
@@ -694,8 +674,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
         private static FunctionSpecInfo getFuncInfoAsFunc(String name, int specIx, Args args)
         {
             FunctionSpecInfo fa = getFuncArgs(true, specIx, args);
-            FunctionSpecInfo result = FunctionSpecInfo.create(name + fa.getInfo(), name.Length + fa.getIx());
-            return result;
+            return FunctionSpecInfo.create(name + fa.getInfo(), name.Length + fa.getIx());
         }
 
         /// <summary>
@@ -704,8 +683,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
         private static FunctionSpecInfo getFuncInfoAsLocalFunc(String name, int specIx, Args args)
         {
             FunctionSpecInfo fa = getFuncArgs(false, specIx, args);
-            FunctionSpecInfo result = FunctionSpecInfo.create(name + fa.getInfo(), name.Length + fa.getIx());
-            return result;
+            return FunctionSpecInfo.create(name + fa.getInfo(), name.Length + fa.getIx());
         }
 
         /// <summary>
@@ -788,8 +766,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
                 if (argNo < lastArg) sb.append(","); // comma betwenn arg
             }
             sb.append(")");
-            FunctionSpecInfo result = FunctionSpecInfo.create(sb.ToString(), specIx);
-            return result;
+            return FunctionSpecInfo.create(sb.ToString(), specIx);
         }
 
         /// <summary>
@@ -798,8 +775,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
         /// </summary>
         private static String tryGetSpec(int specIx, ArgSpec spec)
         {
-            String result = ((specIx >= 0) && (specIx < spec.getSpec().size())) ? spec.getSpec().get(specIx).getSpec() : null;
-            return result;
+            return ((specIx >= 0) && (specIx < spec.getSpec().size())) ? spec.getSpec().get(specIx).getSpec() : null;
         }
 
         /// <summary>
@@ -815,8 +791,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.helpers
                 sb.append(",");
             }
             sb.append(" ");
-            String result = sb.ToString();
-            return result;
+            return sb.ToString();
         }
     }
 }

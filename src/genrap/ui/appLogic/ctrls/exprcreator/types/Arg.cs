@@ -219,8 +219,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
        {
            // The cast cannot fail, because only Arg values ever enter arr through add, put and
            // insert.
-           Arg result = (Arg)arr.get(ix);
-           return result;
+           return (Arg)arr.get(ix);
        }
        /// <summary>
        /// Поиск элемента в массиве.
@@ -714,8 +713,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
        public virtual ArgSpecItem get(int ix)
        {
            // The cast cannot fail, because only ArgSpecItem values are ever stored.
-           ArgSpecItem result = (ArgSpecItem)arr.get(ix);
-           return result;
+           return (ArgSpecItem)arr.get(ix);
        }
        /// <summary>
        /// Поиск элемента в массиве.

@@ -99,8 +99,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types {
     }
 
     public virtual AttrRef get(int ix) {
-      AttrRef tmp0 = (AttrRef)this.arr.get(ix);
-      return tmp0;
+      return (AttrRef)this.arr.get(ix);
     }
 
     public virtual int find(AttrRef elem) {

@@ -89,8 +89,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types {
         }
         
         private static genrap.ui.appLogic.ctrls.exprcreator.types.FunctionSpec castElem(object obj) {
-            genrap.ui.appLogic.ctrls.exprcreator.types.FunctionSpec v0 = ((genrap.ui.appLogic.ctrls.exprcreator.types.FunctionSpec)(obj));
-            return v0;
+            return ((genrap.ui.appLogic.ctrls.exprcreator.types.FunctionSpec)(obj));
         }
         
         /// <summary>

@@ -122,8 +122,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
         
         public virtual FunctionSpec get(int ix)
         {
-            FunctionSpec elem = (FunctionSpec)this.arr.get(ix);
-            return elem;
+            return (FunctionSpec)this.arr.get(ix);
         }
         
         /// <summary>

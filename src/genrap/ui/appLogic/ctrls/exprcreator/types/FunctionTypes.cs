@@ -122,8 +122,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
         
         public virtual FunctionType get(int ix)
         {
-            FunctionType elem = (FunctionType)this.arr.get(ix);
-            return elem;
+            return (FunctionType)this.arr.get(ix);
         }
         
         /// <summary>

@@ -96,8 +96,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 
         public virtual RefLink get(int ix)
         {
-            RefLink result = (RefLink)this.arr.get(ix);
-            return result;
+            return (RefLink)this.arr.get(ix);
         }
 
         public virtual int find(RefLink elem)

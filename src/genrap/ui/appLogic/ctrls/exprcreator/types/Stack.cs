@@ -95,8 +95,7 @@ namespace genrap.ui.appLogic.ctrls.exprcreator.types
 
         public virtual StackElem get(int ix)
         {
-            StackElem result = (StackElem)this.arr.get(ix);
-            return result;
+            return (StackElem)this.arr.get(ix);
         }
 
         public virtual int find(StackElem elem)

@@ -37,8 +37,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			private BackgroundStyleDialog outer;
 			public object filter(object o)
 			{
-				object a = BackgroundStyleDialogFunc.getUI((BackgroundStyleState)o, genrap.ui.appLogic.mgrs.backgrounds.helpers.DialogConsts.PREVIEW_SIZE);
-				return a;
+				return BackgroundStyleDialogFunc.getUI((BackgroundStyleState)o, genrap.ui.appLogic.mgrs.backgrounds.helpers.DialogConsts.PREVIEW_SIZE);
 			}
 			public UIFilter(BackgroundStyleDialog a)
 			{
@@ -54,8 +53,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			private BackgroundStyleDialog outer;
 			public object filter(object o)
 			{
-				object a = ((BackgroundStyleDialogInputs)o).getPreviewCmds();
-				return a;
+				return ((BackgroundStyleDialogInputs)o).getPreviewCmds();
 			}
 			public PreviewFilter(BackgroundStyleDialog a)
 			{
@@ -83,8 +81,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			}
 			public virtual bool close()
 			{
-				bool a = true;
-				return a;
+				return true;
 			}
 		}
 		/// <summary>
@@ -97,8 +94,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			public virtual bool close()
 			{
 				this.outer.doPost(BackgroundStyleCmd.createCloseCmd());
-				bool a = false;
-				return a;
+				return false;
 			}
 			public CloseCmdHandler(BackgroundStyleDialog a)
 			{
@@ -157,8 +153,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			private BackgroundStyleDialog outer;
 			public object filter(object o)
 			{
-				object a = this.outer.getHeaderMsg(((BackgroundStyleDialogInputs)o).getHeader());
-				return a;
+				return this.outer.getHeaderMsg(((BackgroundStyleDialogInputs)o).getHeader());
 			}
 			public HeaderMsgFilter(BackgroundStyleDialog a)
 			{
@@ -222,8 +217,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			private BackgroundStyleDialog outer;
 			public object filter(object o)
 			{
-				object a = ((BackgroundStyleDialogInputs)o).getImagePositioning();
-				return a;
+				return ((BackgroundStyleDialogInputs)o).getImagePositioning();
 			}
 			public ImagePositioningFilter(BackgroundStyleDialog a)
 			{
@@ -247,8 +241,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			private BackgroundStyleDialog outer;
 			public object filter(object o)
 			{
-				object a = ((BackgroundStyleDialogInputs)o).getImageFilePath();
-				return a;
+				return ((BackgroundStyleDialogInputs)o).getImageFilePath();
 			}
 			public ImageFilePathFilter(BackgroundStyleDialog a)
 			{
@@ -320,8 +313,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			public object filter(object o)
 			{
 				RGBColors a = (RGBColors)o;
-				object b = ColorHelper.convertUserColor(a);
-				return b;
+				return ColorHelper.convertUserColor(a);
 			}
 			public UserColorsFilter(BackgroundStyleDialog a)
 			{
@@ -333,8 +325,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			private BackgroundStyleDialog outer;
 			public object filter(object o)
 			{
-				object a = ((BackgroundStyleDialogInputs)o).getSolidFillColor();
-				return a;
+				return ((BackgroundStyleDialogInputs)o).getSolidFillColor();
 			}
 			public SolidFillColorFilter(BackgroundStyleDialog a)
 			{
@@ -424,8 +415,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			private BackgroundStyleDialog outer;
 			public object filter(object o)
 			{
-				object a = ((BackgroundStyleDialogInputs)o).getGradientFillColor1();
-				return a;
+				return ((BackgroundStyleDialogInputs)o).getGradientFillColor1();
 			}
 			public GradientFillColor1Filter(BackgroundStyleDialog a)
 			{
@@ -468,8 +458,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			private BackgroundStyleDialog outer;
 			public object filter(object o)
 			{
-				object a = ((BackgroundStyleDialogInputs)o).getGradientFillColor2();
-				return a;
+				return ((BackgroundStyleDialogInputs)o).getGradientFillColor2();
 			}
 			public GradientFillColor2Filter(BackgroundStyleDialog a)
 			{
@@ -739,8 +728,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			private BackgroundStyleDialog outer;
 			public object filter(object o)
 			{
-				object a = (!((BackgroundStyleDialogInputs)o).getOkEnabled()) ? (java.lang.Boolean.FALSE) : java.lang.Boolean.TRUE;
-				return a;
+				return (!((BackgroundStyleDialogInputs)o).getOkEnabled()) ? (java.lang.Boolean.FALSE) : java.lang.Boolean.TRUE;
 			}
 			public OkEnabledFilter(BackgroundStyleDialog a)
 			{
@@ -771,8 +759,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			{
 				BackgroundStyleCmd.InvokerST a = BackgroundStyleCmd.InvokerST.create((BackgroundStyleState)subject, (BackgroundStyleCmd.NianioMMFunc)new BackgroundStyleDialogFunc());
 				a.getIntf().invoke((BackgroundStyleCmd)cmd);
-				NianioInvoker.NianioInvResult b = new NianioInvoker.NianioInvResult((object)a.getResult(), (object)a.getExternalCmds());
-				return b;
+				return new NianioInvoker.NianioInvResult((object)a.getResult(), (object)a.getExternalCmds());
 			}
 			public virtual void applyExternal(object extCmds)
 			{
@@ -853,8 +840,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			c[0] = ImagePositioning.createStretched();
 			c[1] = ImagePositioning.createCentered();
 			c[2] = ImagePositioning.createTiled();
-			Model b = new ConstModel((object)c);
-			return b;
+			return new ConstModel((object)c);
 		}
 		/// <summary>
 		/// CachedModel with an equality comparator suppresses notifications when a recomputed view
@@ -862,18 +848,15 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 		/// </summary>
 		private Model createUIModel()
 		{
-			Model a = new CachedModel((Model)new FilterModel(invoker.getModel(), (Filter)new BackgroundStyleDialog.UIFilter(this)), Comparators.getEqualsComparator());
-			return a;
+			return new CachedModel((Model)new FilterModel(invoker.getModel(), (Filter)new BackgroundStyleDialog.UIFilter(this)), Comparators.getEqualsComparator());
 		}
 		private Model createPreviewModel()
 		{
-			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.PreviewFilter(this)), Comparators.getEqualsComparator());
-			return a;
+			return new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.PreviewFilter(this)), Comparators.getEqualsComparator());
 		}
 		private CloseHandler createCloseHandler()
 		{
-			CloseHandler a = new BackgroundStyleDialog.CloseCmdHandler(this);
-			return a;
+			return new BackgroundStyleDialog.CloseCmdHandler(this);
 		}
 		/// <summary>
 		/// The outer grid holds the header in row 0 and the content in row 1. Inside the content,
@@ -890,8 +873,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			this.createPreview(c);
 			this.createButtons(okButton, c);
 			a.add(c.getHandle(), NewGridLayout.createConstrain(0, 1, 1, 2));
-			CompHandle d = a.getHandle();
-			return d;
+			return a.getHandle();
 		}
 		private Panel createHeader()
 		{
@@ -903,8 +885,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			// header state.
 			CompHandle e = cFactory.createRichTextLabel(-1, c, (Model)b, false, d, (CharGraphicUnit)null, false);
 			a.add(e, NewGridLayout.createConstrain(0, 1, 0, 1));
-			Panel f = a;
-			return f;
+			return a;
 		}
 		private void createPreview(Panel panel)
 		{
@@ -914,18 +895,15 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 		}
 		private CompHandle createSolidFillLabel()
 		{
-			CompHandle a = cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getBackgroundDialogSolidFillColor()));
-			return a;
+			return cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getBackgroundDialogSolidFillColor()));
 		}
 		private CompHandle createGradientFillColor2Label()
 		{
-			CompHandle a = cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getBackgroundDialogGradientFillColor2()));
-			return a;
+			return cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getBackgroundDialogGradientFillColor2()));
 		}
 		private CompHandle createGradientFillColor1Label()
 		{
-			CompHandle a = cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getBackgroundDialogGradientFillColor1()));
-			return a;
+			return cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getBackgroundDialogGradientFillColor1()));
 		}
 		/// <summary>
 		/// The three radio groups each use the left column for labels and columns 1 to 3 for
@@ -964,13 +942,11 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 		}
 		private CompHandle createWallpaperPositioningLabel()
 		{
-			CompHandle a = cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getBackgroundDialogWallpaperPositioning()));
-			return a;
+			return cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getBackgroundDialogWallpaperPositioning()));
 		}
 		private CompHandle createWallpaperFileLabel()
 		{
-			CompHandle a = cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getBackgroundDialogWallpaperFile()));
-			return a;
+			return cFactory.createTextLabel(dictionary.get(LabelDictLabelKeys.getBackgroundDialogWallpaperFile()));
 		}
 		private CompHandle createImageFilePositionComboBox()
 		{
@@ -978,19 +954,16 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			ListFilter b = new BackgroundStyleDialog.ImagePositioningListFilter(this);
 			Model c = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.ImagePositioningFilter(this)), Comparators.getEqualsComparator());
 			ListAction d = new ListAction(a, wallpaperControlsEnabledM, c, positioningM, b);
-			CompHandle e = cFactory.createComboBox(d, CompsHelper.EMPTY_PROC);
-			return e;
+			return cFactory.createComboBox(d, CompsHelper.EMPTY_PROC);
 		}
 		private CompHandle createImageFilePathBrowseButton()
 		{
 			Action a = new Action(this.createBrowseButtonPressedProc(), ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getBackgroundDialogWallpaperBrowse()), wallpaperControlsEnabledM, (Model)null);
-			CompHandle b = cFactory.createButton(a, CompsHelper.EMPTY_PROC);
-			return b;
+			return cFactory.createButton(a, CompsHelper.EMPTY_PROC);
 		}
 		private Proc createBrowseButtonPressedProc()
 		{
-			Proc a = new BackgroundStyleDialog.BrowseButtonPressedProc(this);
-			return a;
+			return new BackgroundStyleDialog.BrowseButtonPressedProc(this);
 		}
 		private CompHandle createImageFilePathTextBox()
 		{
@@ -998,52 +971,44 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			ArgProc b = new BackgroundStyleDialog.SetImageFilePathProc(this);
 			// The path box is sized to 20 characters and, like the browse button, is enabled only
 			// while wallpaper is selected.
-			CompHandle c = cFactory.createRichTextBox(UnitHelper.ROW_1, CharGraphicUnit.create(20), a, b, wallpaperControlsEnabledM, (Proc)null, true).getHandle();
-			return c;
+			return cFactory.createRichTextBox(UnitHelper.ROW_1, CharGraphicUnit.create(20), a, b, wallpaperControlsEnabledM, (Proc)null, true).getHandle();
 		}
 		private Model createWallpaperControlsEnabledModel()
 		{
 			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.WallpaperControlsEnabledFilter(this)), Comparators.getEqualsComparator());
-			Model b = a;
-			return b;
+			return a;
 		}
 		private Model getUserColors()
 		{
-			Model a = new FilterModel(userColorM, (Filter)new BackgroundStyleDialog.UserColorsFilter(this));
-			return a;
+			return new FilterModel(userColorM, (Filter)new BackgroundStyleDialog.UserColorsFilter(this));
 		}
 		private CompHandle createSolidFillColorChooser()
 		{
 			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.SolidFillColorFilter(this)), Comparators.getEqualsComparator());
 			ArgProc b = new BackgroundStyleDialog.SetSolidFillColorProc(this);
-			CompHandle c = this.createColorChooser(a, b, solidFillControlsEnabledM, dictionary.get(OtherlabelDictLabelKeys.getTransparent()));
-			return c;
+			return this.createColorChooser(a, b, solidFillControlsEnabledM, dictionary.get(OtherlabelDictLabelKeys.getTransparent()));
 		}
 		private Model createSolidFillControlsEnabledModel()
 		{
 			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.SolidFillControlsEnabledFilter(this)), Comparators.getEqualsComparator());
-			Model b = a;
-			return b;
+			return a;
 		}
 		private CompHandle createGradientFillColor1Chooser()
 		{
 			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.GradientFillColor1Filter(this)), Comparators.getEqualsComparator());
 			ArgProc b = new BackgroundStyleDialog.SetGradientFillColor1Proc(this);
-			CompHandle c = this.createColorChooser(a, b, gradientFillControlsEnabledM, dictionary.get(OtherlabelDictLabelKeys.getDefaultColours()));
-			return c;
+			return this.createColorChooser(a, b, gradientFillControlsEnabledM, dictionary.get(OtherlabelDictLabelKeys.getDefaultColours()));
 		}
 		private CompHandle createGradientFillColor2Chooser()
 		{
 			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.GradientFillColor2Filter(this)), Comparators.getEqualsComparator());
 			ArgProc b = new BackgroundStyleDialog.SetGradientFillColor2Proc(this);
-			CompHandle c = this.createColorChooser(a, b, gradientFillControlsEnabledM, dictionary.get(OtherlabelDictLabelKeys.getDefaultColours()));
-			return c;
+			return this.createColorChooser(a, b, gradientFillControlsEnabledM, dictionary.get(OtherlabelDictLabelKeys.getDefaultColours()));
 		}
 		private Model createGradientFillControlsEnabledModel()
 		{
 			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.GradientFillControlsEnabledFilter(this)), Comparators.getEqualsComparator());
-			Model b = a;
-			return b;
+			return a;
 		}
 		/// <summary>
 		/// Every chooser offers white as its default colour together with the base palette and the
@@ -1052,32 +1017,28 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 		/// </summary>
 		private CompHandle createColorChooser(Model colorM, ArgProc setter, Model enabledM, Model colorOpt)
 		{
-			CompHandle a = cFactory.createColorSel(parentComp, colorM, this.getUserColors(), setter, enabledM, RGBColorOption.createRgb(genrap.ui.compLib.types.RGBColor.create(255, 255, 255)), ColorHelper.getBaseRGBColors(), CompsHelper.EMPTY_PROC, colorOpt, dictionary, '\u004c');
-			return a;
+			return cFactory.createColorSel(parentComp, colorM, this.getUserColors(), setter, enabledM, RGBColorOption.createRgb(genrap.ui.compLib.types.RGBColor.create(255, 255, 255)), ColorHelper.getBaseRGBColors(), CompsHelper.EMPTY_PROC, colorOpt, dictionary, '\u004c');
 		}
 		private CompHandle createImageFillRB()
 		{
 			Proc a = new BackgroundStyleDialog.SelectWallpaperProc(this);
 			Model b = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.WallpaperSelectedFilter(this)), Comparators.getEqualsComparator());
 			Action c = new Action(a, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getBackgroundDialogWallpaper()), CompsHelper.MODEL_TRUE, b);
-			CompHandle d = cFactory.createRadioButton(c, CompsHelper.EMPTY_PROC);
-			return d;
+			return cFactory.createRadioButton(c, CompsHelper.EMPTY_PROC);
 		}
 		private CompHandle createGradientFillRB()
 		{
 			Proc a = new BackgroundStyleDialog.SelectGradientFillProc(this);
 			Model b = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.GradientFillSelectedFilter(this)), Comparators.getEqualsComparator());
 			Action c = new Action(a, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getBackgroundDialogGradientFill()), CompsHelper.MODEL_TRUE, b);
-			CompHandle d = cFactory.createRadioButton(c, CompsHelper.EMPTY_PROC);
-			return d;
+			return cFactory.createRadioButton(c, CompsHelper.EMPTY_PROC);
 		}
 		private CompHandle createSolidFillRB()
 		{
 			Proc a = new BackgroundStyleDialog.SelectSolidFillProc(this);
 			Model b = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.SolidFillSelectedFilter(this)), Comparators.getEqualsComparator());
 			Action c = new Action(a, ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), dictionary.get(LabelDictLabelKeys.getBackgroundDialogSolidFill()), CompsHelper.MODEL_TRUE, b);
-			CompHandle d = cFactory.createRadioButton(c, CompsHelper.EMPTY_PROC);
-			return d;
+			return cFactory.createRadioButton(c, CompsHelper.EMPTY_PROC);
 		}
 		private void createButtons(CompHandle okButton, Panel panel)
 		{
@@ -1092,13 +1053,11 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			Action b = new Action(this.createCancelButtonPressedProc(), ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getCancel()), CompsHelper.MODEL_TRUE, (Model)null);
 			CompHandle c = cFactory.createButton(b, CompsHelper.EMPTY_PROC);
 			a.add(c, ImmOption.createNone());
-			CompHandle d = a.getHandle();
-			return d;
+			return a.getHandle();
 		}
 		private Proc createCancelButtonPressedProc()
 		{
-			Proc a = new BackgroundStyleDialog.CancelButtonPressedProc(this);
-			return a;
+			return new BackgroundStyleDialog.CancelButtonPressedProc(this);
 		}
 		/// <summary>
 		/// Prompt and no-selection share the same prompt text. The two errors differ: one for an
@@ -1145,18 +1104,15 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.OkEnabledFilter(this)), Comparators.getEqualsComparator());
 			Action b = new Action(this.createOkButtonPressedProc(), ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getOk()), a, (Model)null);
 			CompHandle c = cFactory.createButton(b, CompsHelper.EMPTY_PROC);
-			CompHandle d = c;
-			return d;
+			return c;
 		}
 		private Proc createOkButtonPressedProc()
 		{
-			Proc a = new BackgroundStyleDialog.OkButtonPressedProc(this);
-			return a;
+			return new BackgroundStyleDialog.OkButtonPressedProc(this);
 		}
 		private NianioInvoker.Nianio createNianio()
 		{
-			NianioInvoker.Nianio a = new BackgroundStyleDialog.DialogNianio(this);
-			return a;
+			return new BackgroundStyleDialog.DialogNianio(this);
 		}
 		/// <summary>
 		/// Applies the side effects the state machine asks for, one by one in list order. A close
@@ -1275,8 +1231,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			Extensions a = ExtensionsHelper.convert(iFactory.getSupportedExts());
 			ExtensionFilterEntry b = ExtensionFilterEntry.create(com.ms.vjsharp.lang.VerifierFix.genCastToString((object)dictionary.get(OtherlabelDictLabelKeys.getImageFileFilterDescr()).get()), a);
 			ExtensionFilter c = ExtensionFilter.EMPTY.add(b);
-			ExtensionFilter d = c;
-			return d;
+			return c;
 		}
 		private void doClose()
 		{
@@ -1303,8 +1258,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 		public static BackgroundStyleModify tryShow(ParentComp parentComp, CompsFactory cFactory, BrireRelmpsFactory gFactory, ImageReader iFactory, genrap.logic.intf.FontMS fms, ErrorDialog errDialog, BackgroundStyleModify modify, LogicBackgroundStyle backgroundStyle, BackgroundStyleMM backgroundStyleMM, Dictionary dictionary, ProcDispatcher uiThread, Model userColorM)
 		{
 			BackgroundStyleDialog b = new BackgroundStyleDialog(parentComp, cFactory, gFactory, iFactory, fms, modify, dictionary, uiThread, userColorM);
-			BackgroundStyleModify a = b.tryDoShow();
-			return a;
+			return b.tryDoShow();
 		}
 		/// <summary>
 		/// Posts the open command before showing the modal dialog, so the state machine sees it
@@ -1322,8 +1276,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			dialogContent.dispose();
 			// Stays null unless a create-result external command ran before the dialog closed, so
 			// cancelling or closing the window without it yields null.
-			BackgroundStyleModify a = resultOrNull;
-			return a;
+			return resultOrNull;
 		}
 		/// <summary>
 		/// Every control reaches the state only through this method; no handler changes the state

@@ -26,8 +26,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.nianio {
         }
         static public BackgroundStyleState createInitialState()
         {
-            BackgroundStyleState state = BackgroundStyleStateFactoryFunc.createDefaultState();
-            return state;
+            return BackgroundStyleStateFactoryFunc.createDefaultState();
         }
         static public BackgroundStyleState createInitialState(BackgroundStyle styleOrNull)
         {
@@ -65,8 +64,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.nianio {
             // the change is lost.
             state = state.setSolidFillColor(solidFillColor);
             state = state.setSelectedStyle(SelectedBackgroundStyle.createSolidFill());
-            BackgroundStyleState result = state;
-            return result;
+            return state;
         }
         static private BackgroundStyleState createInitialState(String gradientFillColor1, String gradientFillColor2)
         {
@@ -75,8 +73,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.nianio {
             state = state.setGradientFillColor1(Color.createColor(gradientFillColor1));
             state = state.setGradientFillColor2(Color.createColor(gradientFillColor2));
             state = state.setSelectedStyle(SelectedBackgroundStyle.createGradientFill());
-            BackgroundStyleState result = state;
-            return result;
+            return state;
         }
         static private BackgroundStyleState createInitialState(RSImage image, Positioning positioning)
         {
@@ -98,8 +95,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.nianio {
                 throw Err.errM(positioning);
             }
             state = state.setSelectedStyle(SelectedBackgroundStyle.createWallpaper());
-            BackgroundStyleState result = state;
-            return result;
+            return state;
         }
     }
 }

@@ -99,8 +99,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.types
 
         public virtual BackgroundStyleExtCmd get(int ix)
         {
-            BackgroundStyleExtCmd res = (BackgroundStyleExtCmd)arr.get(ix);
-            return res;
+            return (BackgroundStyleExtCmd)arr.get(ix);
         }
 
         public virtual int find(BackgroundStyleExtCmd elem)

@@ -54,8 +54,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             public override System.String ToString()
             {
                 // Gives the Java-style class name and hash text, not a description of the handler.
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
             }
 
         }
@@ -80,8 +79,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
                 // The flag picks plain or detailed formatting, and labels come from the dialog's
                 // dictionary, so the dialog must already hold it.
                 System.String text = DataSourceWizardHelper.prettyPrint(server, this.prettyPrintFlag, this.dialog.dictionary);
-                ListItem item = ListItem.create(text, null, null, null);
-                return item;
+                return ListItem.create(text, null, null, null);
             }
 
             public ServerOptionListFilter(DataSourceDialog owner, System.Boolean prettyPrintFlag)
@@ -99,15 +97,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             public virtual System.Object MemberwiseClone()
             {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override System.String ToString()
             {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
             }
 
         }
@@ -139,15 +135,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             public virtual System.Object MemberwiseClone()
             {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override System.String ToString()
             {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
             }
 
         }
@@ -179,15 +173,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             public virtual System.Object MemberwiseClone()
             {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object copy = base.MemberwiseClone();
-                return copy;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override System.String ToString()
             {
-                System.String text = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
             }
 
         }

@@ -65,8 +65,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
                 // The row shows DataSourceDialog.getShortCommand of the command text, not the full
                 // text, so the editor that SetSqlCommandProc feeds stays the only place where the
                 // whole command is visible.
-                genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(DataSourceDialog.getShortCommand(entry.getCommand()), ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
-                return item;
+                return genrap.ui.compLib.types.ListItem.create(DataSourceDialog.getShortCommand(entry.getCommand()), ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
             }
             public SqlCommandListFilter(DataSourceDialog owner) {
                 dialog = owner;
@@ -219,8 +218,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private DataSourceDialog dialog;
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
-                genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create((string)o, ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
-                return item;
+                return genrap.ui.compLib.types.ListItem.create((string)o, ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
             }
             public ODBCNameListFilter(DataSourceDialog owner) {
                 dialog = owner;
@@ -265,8 +263,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             private DataSourceDialog dialog;
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
                 genrap.odl.intf.types.server.ODBCParameter parameter = ((genrap.odl.intf.types.server.ODBCParameter)(o));
-                genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(((new java.lang.StringBuffer().append(parameter.getKey()).append("=").append(parameter.getValue()))).ToString(), ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
-                return item;
+                return genrap.ui.compLib.types.ListItem.create(((new java.lang.StringBuffer().append(parameter.getKey()).append("=").append(parameter.getValue()))).ToString(), ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
             }
             public ODBCParamListFilter(DataSourceDialog owner) {
                 dialog = owner;
@@ -321,8 +318,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             private DataSourceDialog dialog;
             public virtual genrap.ui.compLib.types.ListItem convert(object o) {
                 genrap.odl.intf.types.server.DataSource source = ((genrap.odl.intf.types.server.DataSource)(o));
-                genrap.ui.compLib.types.ListItem item = genrap.ui.compLib.types.ListItem.create(source.getName(), ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
-                return item;
+                return genrap.ui.compLib.types.ListItem.create(source.getName(), ((string)(null)), ((string)(null)), ((java.lang.Integer)(null)));
             }
             public DSListFilter(DataSourceDialog owner) {
                 dialog = owner;

@@ -80,8 +80,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             self.addHistoryPanel(innerPanel, historyComp);
             self.addMetaDataRetrieveComp(innerPanel);
             pan.add(innerPanel.getHandle(), genrap.ui.appLogic.layouts.GridLayout.createLocation(genrap.ui.appLogic.layouts.GridLocation.createCenter()));
-            genrap.ui.framework.CompHandle result = pan.getHandle();
-            return result;
+            return pan.getHandle();
         }
         
         private genrap.ui.framework.CompHandle getOracleDriverComboBox(genrap.ui.framework.types.CharGraphicUnit length) {
@@ -94,13 +93,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             genrap.ui.compLib.@base.ListAction action = new genrap.ui.compLib.@base.ListAction(self.getDriverSetter(), changesEnabledSM.getModel(), oracleDriverInputSM.getModel(), values, conv);
             // The driver combo uses this class's EMPTY_PROC, while the ODBC combos use
             // CompsHelper.EMPTY_PROC.
-            genrap.ui.framework.CompHandle result = cFactory.createComboBox(action, EMPTY_PROC, length);
-            return result;
+            return cFactory.createComboBox(action, EMPTY_PROC, length);
         }
         
         private ocean.common.ArgProc getDriverSetter() {
-            ocean.common.ArgProc result = new DataSourceDialog.SetOracleDriverProc(this);
-            return result;
+            return new DataSourceDialog.SetOracleDriverProc(this);
         }
         
         /// <summary>
@@ -196,8 +193,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             // Unlike the Oracle panel, no metadata component is added here.
             self.addHistoryPanel(innerPanel, histCompOrNull);
             pan.add(innerPanel.getHandle(), genrap.ui.appLogic.layouts.GridLayout.createLocation(genrap.ui.appLogic.layouts.GridLocation.createCenter()));
-            genrap.ui.framework.CompHandle result = pan.getHandle();
-            return result;
+            return pan.getHandle();
         }
         
         /// <summary>
@@ -211,8 +207,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             // multiInitialFocusTransfer.
             self.addDSListPanel(innerPanel);
             self.addODBCDSPanel(innerPanel);
-            genrap.ui.framework.CompHandle result = innerPanel.getHandle();
-            return result;
+            return innerPanel.getHandle();
         }
         
         private void addODBCDSPanel(genrap.ui.framework.Panel odbcPanel) {
@@ -263,8 +258,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             // The browse button only sends a command, and whatever happens after the press is done
             // by the command handler. It is enabled only while a data source is selected.
             genrap.ui.compLib.@base.Action action = self.createToolbarAction(self.createInvokeNianioCmdProc(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createDsnFileButtonPressedCmd())), selectedDSEnabledSM.getModel(), dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getImportWizardView()), genrap.ui.appLogic.helpers.ImageHelper.getImage(genrap.ui.appLogic.resources.IconsFunc.OPEN_FILE));
-            genrap.ui.framework.CompHandle result = cFactory.createToolbarButton(action, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC);
-            return result;
+            return cFactory.createToolbarButton(action, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC);
         }
         
         private genrap.ui.compLib.@base.TextInputParser getNameParser() {
@@ -312,22 +306,19 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             // update it until the panel is rebuilt. The same holds for the new data source name in
             // createAddDSButton.
             genrap.ui.compLib.@base.Action action = self.createAction(self.createInvokeNianioCmdProc(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createAddODBCParamButtonPressedCmd(((string)(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getImportWizardNewParameterName()).get()))))), selectedDSEnabledSM.getModel(), dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getImportWizardAdd()), null);
-            genrap.ui.framework.CompHandle result = genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
-            return result;
+            return genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
         }
         
         private genrap.ui.framework.CompHandle createEditParamButton() {
             DataSourceDialog self = this;
             genrap.ui.compLib.@base.Action action = self.createAction(self.createInvokeNianioCmdProc(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createEditODBCParamButtonPressedCmd())), selectedParamEnabledSM.getModel(), dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getImportWizardEdit()), null);
-            genrap.ui.framework.CompHandle result = genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
-            return result;
+            return genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
         }
         
         private genrap.ui.framework.CompHandle createRemoveParamButton() {
             DataSourceDialog self = this;
             genrap.ui.compLib.@base.Action action = self.createAction(self.createInvokeNianioCmdProc(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createRemoveODBCParamButtonPressedCmd())), selectedParamEnabledSM.getModel(), dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getImportWizardRemove()), null);
-            genrap.ui.framework.CompHandle result = genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
-            return result;
+            return genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
         }
         
         private genrap.ui.compLib.@base.ListAction getParamsListAction() {
@@ -338,8 +329,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
         }
         
         private ocean.common.ArgProc getDSNameSetter() {
-            ocean.common.ArgProc result = new DataSourceDialog.SetDSNameProc(this);
-            return result;
+            return new DataSourceDialog.SetDSNameProc(this);
         }
         
         /// <summary>
@@ -386,20 +376,17 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource {
             // Adding a source depends on changesEnabledSM, while removing one needs a selected
             // source.
             genrap.ui.compLib.@base.Action action = self.createAction(self.createInvokeNianioCmdProc(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createAddDSButtonPressedCmd(((string)(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getImportWizardNewDatasourceName()).get()))))), changesEnabledSM.getModel(), dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getImportWizardAdd()), null);
-            genrap.ui.framework.CompHandle result = genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
-            return result;
+            return genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
         }
         
         private genrap.ui.framework.CompHandle createRemoveDSButton() {
             DataSourceDialog self = this;
             genrap.ui.compLib.@base.Action action = self.createAction(self.createInvokeNianioCmdProc(genrap.ui.appLogic.mgrs.types.DataSourceCmd.createMultiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createRemoveDSButtonPressedCmd())), selectedDSEnabledSM.getModel(), dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getImportWizardRemove()), null);
-            genrap.ui.framework.CompHandle result = genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
-            return result;
+            return genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
         }
         
         private ocean.common.ArgProc getODBCNameSetter() {
-            ocean.common.ArgProc result = new DataSourceDialog.SetODBCNameProc(this);
-            return result;
+            return new DataSourceDialog.SetODBCNameProc(this);
         }
         
         /// <summary>

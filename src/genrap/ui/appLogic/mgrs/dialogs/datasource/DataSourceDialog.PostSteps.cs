@@ -454,8 +454,7 @@ public partial class DataSourceDialog {
     }
     
                 private Proc getFlipRetrieveMetaDataProc() {
-        Proc flipRetrieveMetaDataProc = new FlipRetrieveMetaDataProc(this);
-        return flipRetrieveMetaDataProc;
+        return new FlipRetrieveMetaDataProc(this);
     }
     
                 /// <summary>
@@ -476,8 +475,7 @@ public partial class DataSourceDialog {
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public virtual object MemberwiseClone() {
         ObjectImpl.clone(this);
-        object jclone = base.MemberwiseClone();
-        return jclone;
+        return base.MemberwiseClone();
     }
     
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -518,8 +516,7 @@ public partial class DataSourceDialog {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
         ObjectImpl.clone(this);
-        object jclone = base.MemberwiseClone();
-        return jclone;
+        return base.MemberwiseClone();
     }
     
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -554,8 +551,7 @@ public partial class DataSourceDialog {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
         ObjectImpl.clone(this);
-        object jclone = base.MemberwiseClone();
-        return jclone;
+        return base.MemberwiseClone();
     }
     
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -589,8 +585,7 @@ public partial class DataSourceDialog {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
         ObjectImpl.clone(this);
-        object jclone = base.MemberwiseClone();
-        return jclone;
+        return base.MemberwiseClone();
     }
     
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -624,8 +619,7 @@ public partial class DataSourceDialog {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
         ObjectImpl.clone(this);
-        object jclone = base.MemberwiseClone();
-        return jclone;
+        return base.MemberwiseClone();
     }
     
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -659,8 +653,7 @@ public partial class DataSourceDialog {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
         ObjectImpl.clone(this);
-        object jclone = base.MemberwiseClone();
-        return jclone;
+        return base.MemberwiseClone();
     }
     
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -698,8 +691,7 @@ public partial class DataSourceDialog {
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
         ObjectImpl.clone(this);
-        object jclone = base.MemberwiseClone();
-        return jclone;
+        return base.MemberwiseClone();
     }
     
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -733,8 +725,7 @@ public partial class DataSourceDialog {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
         ObjectImpl.clone(this);
-        object jclone = base.MemberwiseClone();
-        return jclone;
+        return base.MemberwiseClone();
     }
     
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -772,8 +763,7 @@ public partial class DataSourceDialog {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
         ObjectImpl.clone(this);
-        object jclone = base.MemberwiseClone();
-        return jclone;
+        return base.MemberwiseClone();
     }
     
             [com.ms.vjsharp.cor.JavaFlags(4227073)]

@@ -80,8 +80,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			lotusRBInitialFocusTransfer = lotusRB.getFocusTransfer();
 			noneRBInitialFocusTransfer = noneRB.getFocusTransfer();
 			multiRBInitialFocusTransfer = multiRB.getFocusTransfer();
-			CompHandle rc = result.getHandle();
-			return rc;
+			return result.getHandle();
 		}
 
 		/// <summary>
@@ -214,8 +213,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 				(55), sqlCommandText.getModel(), getSqlCommandSetter(), new ConstModel(java.lang.Boolean.TRUE)), NewGridLayout
 				.createConstrain(0, 2, 5, 6, LayoutConstsFunc.DIVIDER_INDENT_VERT_ZERO_HORIZ_GROUP_INSETS
 				));
-			CompHandle rc = result.getHandle();
-			return rc;
+			return result.getHandle();
 		}
 
 		private Action getUpSqlCommandButton()
@@ -301,8 +299,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private ArgProc getSqlCommandSetter()
 		{
-			ArgProc rc = (new SetSqlCommandProc(this));
-			return rc;
+			return (new SetSqlCommandProc(this));
 		}
 
 		private CompHandle createDB2Content()
@@ -326,8 +323,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private CompHandle createMulitDSContent()
 		{
-			CompHandle result = getMultiDSPanel();
-			return result;
+			return getMultiDSPanel();
 		}
 
 		private CompHandle createLotusContent()
@@ -421,8 +417,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			addMetaDataRetrieveComp(cont);
 			result.add(cont.getHandle(), GridLayout.createLocation(GridLocation.createCenter
 				()));
-			CompHandle rc = result.getHandle();
-			return rc;
+			return result.getHandle();
 		}
 
 		/// <summary>
@@ -458,8 +453,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			addHistoryPanel(cont, histCompOrNull);
 			result.add(cont.getHandle(), GridLayout.createLocation(GridLocation.createCenter
 				()));
-			CompHandle rc = result.getHandle();
-			return rc;
+			return result.getHandle();
 		}
 	}
 }

@@ -51,22 +51,19 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		private CompHandle createFirstBrowseButton()
 		{
 			Action action = createAction(createInvokeNianioCmdProc(DataSourceCmd.createXmlStepCmd(DataSourceXmlStepCmd.createXmlBrowseButtonPressedCmd())), changesEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getImportWizardView()), null);
-			CompHandle result = CompsHelper.createButton(cFactory, action);
-			return result;
+			return CompsHelper.createButton(cFactory, action);
 		}
 
 		private CompHandle createLotusBrowseButton()
 		{
 			Action action = createAction(createInvokeNianioCmdProc(DataSourceCmd.createLotusStepCmd(DataSourceLotusStepCmd.createBrowseButtonPressedCmd())), lotusFileChooserEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getImportWizardView()), null);
-			CompHandle result = CompsHelper.createButton(cFactory, action);
-			return result;
+			return CompsHelper.createButton(cFactory, action);
 		}
 
 		private CompHandle createSecondBrowseButton()
 		{
 			Action action = createAction(createInvokeNianioCmdProc(DataSourceCmd.createXmlStepCmd(DataSourceXmlStepCmd.createXsdBrowseButtonPressedCmd())), changesEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getImportWizardSecondView()), null);
-			CompHandle result = CompsHelper.createButton(cFactory, action);
-			return result;
+			return CompsHelper.createButton(cFactory, action);
 		}
 
 		/// <summary>
@@ -227,32 +224,27 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 
 		private ArgProc getOracleTnsnameSetter()
 		{
-			ArgProc result = new OracleTnsnameHandler(this);
-			return result;
+			return new OracleTnsnameHandler(this);
 		}
 
 		private ArgProc getOracleServerSetter()
 		{
-			ArgProc result = new OracleServerHandler(this);
-			return result;
+			return new OracleServerHandler(this);
 		}
 
 		private ArgProc getOracleDatabaseSetter()
 		{
-			ArgProc result = new OracleDatabaseHandler(this);
-			return result;
+			return new OracleDatabaseHandler(this);
 		}
 
 		private ArgProc getOracleUserSetter()
 		{
-			ArgProc result = new OracleUserHandler(this);
-			return result;
+			return new OracleUserHandler(this);
 		}
 
 		private ArgProc getOraclePasswordSetter()
 		{
-			ArgProc result = new OraclePasswordHandler(this);
-			return result;
+			return new OraclePasswordHandler(this);
 		}
 
 		/// <summary>
@@ -482,8 +474,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			ListFilter filter = new ServerOptionListFilter(this, printDSName);
 			ArgProc invokeNianioProc = new ChooseFromHistoryProc(this);
 			ListAction listAction = new ListAction(invokeNianioProc, enabledM, historyChosenSM.getModel(), histArrSM.getModel(), filter);
-			CompHandle result = cFactory.createComboBox(listAction, EMPTY_PROC, HISTORY_COMBO_WIDTH);
-			return result;
+			return cFactory.createComboBox(listAction, EMPTY_PROC, HISTORY_COMBO_WIDTH);
 		}
 
 		/// <summary>

@@ -145,8 +145,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		public static ServerResultOption show(ParentComp parentComp, Model documentM, CompsFactory cFactory, Dictionary dictionary, Model changesEnabledM, Model configM, genrap.ui.appLogic.intf.types.SupportedDataSources dataSrcs, StringArray odbcDriverList, StringArray odbcDsnList)
 		{
 			DataSourceDialog diag = new DataSourceDialog(parentComp, documentM, cFactory, dictionary, changesEnabledM, configM, dataSrcs, odbcDriverList, odbcDsnList);
-			ServerResultOption result = diag.doShow();
-			return result;
+			return diag.doShow();
 		}
 
 		private ServerResultOption doShow()
@@ -159,8 +158,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			disposer.dispose();
 			// The result is read after disposal. It stays none unless a handler set it before the
 			// dialog closed, so closing by cancel or by the close handler returns none.
-			ServerResultOption result = serverResultOption;
-			return result;
+			return serverResultOption;
 		}
 
 		private void createContentPanel()
@@ -199,8 +197,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		{
 			Panel headerPanel = FrameworkCreator.createHeader(new UniLayout(0, 0));
 			CompsHelper.addToPanel(headerPanel, cFactory.createRichTextLabel(-1, colorSM.getModel(), new ConstModel(Color.createTransparent()), false, headerSM.getModel(), null, false));
-			CompHandle result = headerPanel.getHandle();
-			return result;
+			return headerPanel.getHandle();
 		}
 
 		private CompHandle createButtonsPanel(CompHandle okButton, CompHandle nextButton)
@@ -216,16 +213,14 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			CompsHelper.addToPanel(bottomPanel, nextButton);
 			CompsHelper.addToPanel(bottomPanel, okButton);
 			CompsHelper.addToPanel(bottomPanel, self.createCancelButton());
-			CompHandle result = bottomPanel.getHandle();
-			return result;
+			return bottomPanel.getHandle();
 		}
 
 		private CompHandle createOkButton()
 		{
 			DataSourceDialog self = this;
 			Proc localInvokeNianioCmdProc = new OkProc(this);
-			CompHandle result = self.createButton(localInvokeNianioCmdProc, okEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardFinish()));
-			return result;
+			return self.createButton(localInvokeNianioCmdProc, okEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardFinish()));
 		}
 
 		private CompHandle createCancelButton()
@@ -233,32 +228,28 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			DataSourceDialog self = this;
 			Proc localDoCloseProc = new CancelProc(this);
 			// Cancel is always enabled, so the user can always leave the dialog.
-			CompHandle result = self.createButton(localDoCloseProc, new ConstModel(java.lang.Boolean.TRUE), dictionary.get(ButtonDictLabelKeys.getCancel()));
-			return result;
+			return self.createButton(localDoCloseProc, new ConstModel(java.lang.Boolean.TRUE), dictionary.get(ButtonDictLabelKeys.getCancel()));
 		}
 
 		private CompHandle createPrevButton()
 		{
 			DataSourceDialog self = this;
 			Proc localPrevStepContentProc = new PrevProc(this);
-			CompHandle result = self.createButton(localPrevStepContentProc, prevEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardPrev()));
-			return result;
+			return self.createButton(localPrevStepContentProc, prevEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardPrev()));
 		}
 
 		private CompHandle createNextButton()
 		{
 			DataSourceDialog self = this;
 			Proc localNextStepContentProc = new NextProc(this);
-			CompHandle result = self.createButton(localNextStepContentProc, nextEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardNext()));
-			return result;
+			return self.createButton(localNextStepContentProc, nextEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardNext()));
 		}
 
 		private CompHandle createButton(Proc fire, Model enabled, Model label)
 		{
 			DataSourceDialog self = this;
 			Action act = self.createAction(fire, enabled, label, null);
-			CompHandle result = CompsHelper.createButton(cFactory, act);
-			return result;
+			return CompsHelper.createButton(cFactory, act);
 		}
 
 		private void doClose()
@@ -272,14 +263,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 		/// </summary>
 		private Action createAction(Proc fire, Model enabled, Model label, Model selectedOrNull)
 		{
-			Action act = new Action(fire, ImageOption.createNone(), Shortcut.createNone(), label, enabled, selectedOrNull);
-			return act;
+			return new Action(fire, ImageOption.createNone(), Shortcut.createNone(), label, enabled, selectedOrNull);
 		}
 
 		private Action createToolbarAction(Proc fire, Model enabled, Model label, ImageOption image)
 		{
-			Action act = new Action(fire, image, Shortcut.createNone(), label, enabled, null);
-			return act;
+			return new Action(fire, image, Shortcut.createNone(), label, enabled, null);
 		}
 
 		private DataSourceDialog(ParentComp pc, Model documentM, CompsFactory cFactory, Dictionary dictionary, Model changesEnabledM, Model configM, genrap.ui.appLogic.intf.types.SupportedDataSources dataSrcs, StringArray odbcDriverList, StringArray odbcDsnList)
@@ -344,26 +333,22 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			{
 				allTabs[i] = names.get((int)i);
 			}
-			string[] result = allTabs;
-			return result;
+			return allTabs;
 		}
 
 		private Proc getChangesEnabledProc(Model changesModelM)
 		{
-			Proc result = new SetChangesEnabledProc(this, changesModelM);
-			return result;
+			return new SetChangesEnabledProc(this, changesModelM);
 		}
 
 		private Proc getConfigChangedProc()
 		{
-			Proc result = new SetConfigProc(this);
-			return result;
+			return new SetConfigProc(this);
 		}
 
 		private Proc createInvokeNianioCmdProc(DataSourceCmd cmd)
 		{
-			Proc result = new InvokeCmdProc(this, cmd);
-			return result;
+			return new InvokeCmdProc(this, cmd);
 		}
 
 		private CompHandle createFirstStepContent()
@@ -371,8 +356,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
 			DataSourceDialog self = this;
 			Panel formatsPanel = FrameworkCreator.createPanel(new GridLayout());
 			formatsPanel.add(self.createContent(), GridLayout.createLocation(GridLocation.createCenter()));
-			CompHandle result = formatsPanel.getHandle();
-			return result;
+			return formatsPanel.getHandle();
 		}
 	}
 }

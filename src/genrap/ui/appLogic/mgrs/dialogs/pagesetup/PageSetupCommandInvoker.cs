@@ -29,14 +29,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup {
         public virtual object MemberwiseClone() {
             // Calls the Java-style clone check before copying the fields.
             ObjectImpl.clone((object)this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
     
         [JavaFlags(4227073)]
         public override string ToString() {
-            string ret = ObjectImpl.jloToString((object)this);
-            return ret;
+            return ObjectImpl.jloToString((object)this);
         }
     
         /// <summary>
@@ -459,8 +457,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup {
         }
     
         private Length tryGetValue(String value) {
-            Length length = LengthInterpreter.tryParse(value, decimalPoint);
-            return length;
+            return LengthInterpreter.tryParse(value, decimalPoint);
         }
     
         private PageSetupDialogState validateCorrectness(PageSetupDialogState state) {

@@ -144,8 +144,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 			string footerS = LengthInterpreter.print(pageSetup.getHfStyle().getBottomSpace(), decimalPoint);
 			bool first = pageSetup.getSpecialHFPresence().getFirstPageHFPresent();
 			bool last = pageSetup.getSpecialHFPresence().getLastPageHFPresent();
-			genrap.ui.appLogic.mgrs.types.PageSetupDialogState state = PageSetupDialogState.create(format, widthS, heightS, orient, leftS, rightS, topS, bottomS, headerS, footerS, first, last, PageSetupErrors.EMPTY, true, pageFormats);
-			return state;
+			return PageSetupDialogState.create(format, widthS, heightS, orient, leftS, rightS, topS, bottomS, headerS, footerS, first, last, PageSetupErrors.EMPTY, true, pageFormats);
 		}
 		
 		/// <summary>
@@ -178,8 +177,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 		{
 			PageSetupExtCmds.AccST deliverer = new PageSetupExtCmds.AccST();
 			doGetChanges(oldState, newState, deliverer);
-			PageSetupExtCmds changes = deliverer.getResult();
-			return changes;
+			return deliverer.getResult();
 		}
 		
 		/// <summary>
@@ -561,16 +559,14 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 			// The header label binds both its colour and its text to models, so setHeader can
 			// switch between the black title and a red error message without rebuilding the label.
 			CompsHelper.addToPanel(panel, cFactory.createRichTextLabel(- 1, colorSM.getModel(), new ConstModel(Color.createTransparent()), false, dialogHeaderSM.getModel(), null, false));
-			CompHandle componentHandle = panel.getHandle();
-			return componentHandle;
+			return panel.getHandle();
 		}
 		
 		
 		public static genrap.ui.appLogic.mgrs.types.PageSetupOption show(ParentComp pc, genrap.ui.compLib.@base.CompsFactory cFactory, genrap.logic.intf.types.PageSetup pageSetup, genrap.ui.lang.Dictionary dictionary)
 		{
 			genrap.ui.appLogic.mgrs.dialogs.pagesetup.PageSetupDialog pageSetupDialog = new genrap.ui.appLogic.mgrs.dialogs.pagesetup.PageSetupDialog(pc, cFactory, pageSetup, dictionary);
-			genrap.ui.appLogic.mgrs.types.PageSetupOption result = pageSetupDialog.show();
-			return result;
+			return pageSetupDialog.show();
 		}
 		
 		/// <summary>
@@ -582,8 +578,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 		{
 			this.dialog.showModal(pc, true);
 			mainPanel.getHandle().dispose();
-			PageSetupOption pageSetup = this.resultOption;
-			return pageSetup;
+			return this.resultOption;
 		}
 		
 		private CompHandle getMainPanel()
@@ -592,8 +587,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 			addPaperPanel(panel);
 			addMarginsPanel(panel);
 			addHeaderFooterPanel(panel);
-			CompHandle componentHandle = panel.getHandle();
-			return componentHandle;
+			return panel.getHandle();
 		}
 		
 		private void addPaperPanel(Panel contentPanel)
@@ -628,8 +622,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 			Panel panel = FrameworkCreator.createPanelWithInsets(Insets.create(0, insetsValue, insetsValue, insetsValue), new ButtonsLayout());
 			CompsHelper.addToPanel(panel, okButton);
 			CompsHelper.addToPanel(panel, createCancelButton());
-			CompHandle componentHandle = panel.getHandle();
-			return componentHandle;
+			return panel.getHandle();
 		}
 		
 		private void addSizePanel(Panel contentPanel)
@@ -693,88 +686,74 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 			// back to FormatSetter, which casts it to PageFormat.
 			ListFilter filter = new PageFormatListFilter(this);
 			ListAction action = new ListAction(getFormatSetter(), enabled, formatSM.getModel(), formatsSM.getModel(), filter);
-			CompHandle comboBox = cFactory.createComboBox(action, EMPTY_PROC, TEXT_BOX_WIDTH);
-			return comboBox;
+			return cFactory.createComboBox(action, EMPTY_PROC, TEXT_BOX_WIDTH);
 		}
 		
 		private CompHandle createWidthEditBox()
 		{
-			CompHandle editbox = cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, widthSM.getModel(), getWidthSetter(), enabled);
-			return editbox;
+			return cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, widthSM.getModel(), getWidthSetter(), enabled);
 		}
 		
 		private CompHandle createHeightEditBox()
 		{
-			CompHandle editbox = cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, heightSM.getModel(), getHeightSetter(), enabled);
-			return editbox;
+			return cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, heightSM.getModel(), getHeightSetter(), enabled);
 		}
 		
 		private CompHandle createPortraitRadioButton()
 		{
-			CompHandle radioButton = cFactory.createRadioButton(new Action(new PortraitOrientProc(this), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getPagePortraitOrient()), enabled, portraitSM.getModel()), EMPTY_PROC);
-			return radioButton;
+			return cFactory.createRadioButton(new Action(new PortraitOrientProc(this), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getPagePortraitOrient()), enabled, portraitSM.getModel()), EMPTY_PROC);
 		}
 		
 		private CompHandle createLandscapeRadioButton()
 		{
-			CompHandle radioButton = cFactory.createRadioButton(new Action(new LandscapeOrientProc(this), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getPageLandscapeOrient()), enabled, landscapeSM.getModel()), EMPTY_PROC);
-			return radioButton;
+			return cFactory.createRadioButton(new Action(new LandscapeOrientProc(this), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getPageLandscapeOrient()), enabled, landscapeSM.getModel()), EMPTY_PROC);
 		}
 		
 		private CompHandle createLeftEditBox()
 		{
-			CompHandle editbox = cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, leftSM.getModel(), getLeftSetter(), enabled);
-			return editbox;
+			return cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, leftSM.getModel(), getLeftSetter(), enabled);
 		}
 		
 		private CompHandle createRightEditBox()
 		{
-			CompHandle editbox = cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, rightSM.getModel(), getRightSetter(), enabled);
-			return editbox;
+			return cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, rightSM.getModel(), getRightSetter(), enabled);
 		}
 		
 		private CompHandle createTopEditBox()
 		{
-			CompHandle editbox = cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, topSM.getModel(), getTopSetter(), enabled);
-			return editbox;
+			return cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, topSM.getModel(), getTopSetter(), enabled);
 		}
 		
 		private CompHandle createBottomEditBox()
 		{
-			CompHandle editbox = cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, bottomSM.getModel(), getBottomSetter(), enabled);
-			return editbox;
+			return cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, bottomSM.getModel(), getBottomSetter(), enabled);
 		}
 		
 		private CompHandle createHeaderEditBox()
 		{
 			// Header and footer spacing use the narrower box sized for lengths without decimals,
 			// while all other length boxes use the width sized for decimals.
-			CompHandle editbox = cFactory.createTextBox(RowGraphicUnit.create(1), SMALL_TEXT_BOX_WIDTH, headerSM.getModel(), getHeaderSetter(), enabled);
-			return editbox;
+			return cFactory.createTextBox(RowGraphicUnit.create(1), SMALL_TEXT_BOX_WIDTH, headerSM.getModel(), getHeaderSetter(), enabled);
 		}
 		
 		private CompHandle createFooterEditBox()
 		{
-			CompHandle editbox = cFactory.createTextBox(RowGraphicUnit.create(1), SMALL_TEXT_BOX_WIDTH, footerSM.getModel(), getFooterSetter(), enabled);
-			return editbox;
+			return cFactory.createTextBox(RowGraphicUnit.create(1), SMALL_TEXT_BOX_WIDTH, footerSM.getModel(), getFooterSetter(), enabled);
 		}
 		
 		private CompHandle createFirstCheckBox()
 		{
-			CompHandle checkBox = cFactory.createCheckBox(new Action(getFirstSetter(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getFirstPageHeaders()), enabled, firstSM.getModel()), EMPTY_PROC);
-			return checkBox;
+			return cFactory.createCheckBox(new Action(getFirstSetter(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getFirstPageHeaders()), enabled, firstSM.getModel()), EMPTY_PROC);
 		}
 		
 		private CompHandle createLastCheckBox()
 		{
-			CompHandle checkBox = cFactory.createCheckBox(new Action(getLastSetter(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getLastPageHeaders()), enabled, lastSM.getModel()), EMPTY_PROC);
-			return checkBox;
+			return cFactory.createCheckBox(new Action(getLastSetter(), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getLastPageHeaders()), enabled, lastSM.getModel()), EMPTY_PROC);
 		}
 		
 		private CompHandle getLabel(ocean.models.Model text)
 		{
-			CompHandle label = cFactory.createTextLabel(text);
-			return label;
+			return cFactory.createTextLabel(text);
 		}
 		
 		private CompHandle createOkButton()
@@ -782,22 +761,19 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 			Proc fire = new OkProc(this);
 			// OK is bound to okEnabledSM, so the state logic can disable it while an entry is
 			// invalid; Cancel stays always enabled.
-			CompHandle button = createButton(fire, okEnabledSM.getModel(), dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getOk()));
-			return button;
+			return createButton(fire, okEnabledSM.getModel(), dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getOk()));
 		}
 		
 		private CompHandle createCancelButton()
 		{
 			Proc fire = new CancelProc(this);
-			CompHandle button = createButton(fire, enabled, dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getCancel()));
-			return button;
+			return createButton(fire, enabled, dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getCancel()));
 		}
 		
 		private CompHandle createButton(Proc fire, ocean.models.Model enabled, ocean.models.Model label)
 		{
 			genrap.ui.compLib.@base.Action action = createAction(fire, enabled, label, null);
-			CompHandle button = genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
-			return button;
+			return genrap.ui.appLogic.helpers.CompsHelper.createButton(cFactory, action);
 		}
 		
 		private genrap.ui.compLib.@base.Action createAction(Proc fire, ocean.models.Model enabled, ocean.models.Model label, ocean.models.Model selectedOrNull)
@@ -809,78 +785,67 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 		private ArgProc getFormatSetter()
 		{
 			ArgProc setter = new FormatSetter(this);
-			ArgProc proc = setter;
-			return proc;
+			return setter;
 		}
 		
 		private ArgProc getWidthSetter()
 		{
 			ArgProc setter = new WidthSetter(this);
-			ArgProc proc = setter;
-			return proc;
+			return setter;
 		}
 		
 		private ArgProc getHeightSetter()
 		{
 			ArgProc setter = new HeightSetter(this);
-			ArgProc proc = setter;
-			return proc;
+			return setter;
 		}
 		
 		private ArgProc getLeftSetter()
 		{
 			ArgProc setter = new LeftSetter(this);
-			ArgProc proc = setter;
-			return proc;
+			return setter;
 		}
 		
 		private ArgProc getRightSetter()
 		{
 			ArgProc setter = new RightSetter(this);
-			ArgProc proc = setter;
-			return proc;
+			return setter;
 		}
 		
 		private ArgProc getTopSetter()
 		{
 			ArgProc setter = new TopSetter(this);
-			ArgProc proc = setter;
-			return proc;
+			return setter;
 		}
 		
 		private ArgProc getBottomSetter()
 		{
 			ArgProc setter = new BottomSetter(this);
-			ArgProc proc = setter;
-			return proc;
+			return setter;
 		}
 		
 		private ArgProc getHeaderSetter()
 		{
 			ArgProc setter = new HeaderSetter(this);
-			ArgProc proc = setter;
-			return proc;
+			return setter;
 		}
 		
 		private ArgProc getFooterSetter()
 		{
 			ArgProc setter = new FooterSetter(this);
-			ArgProc proc = setter;
-			return proc;
+			return setter;
 		}
 		
 		private Proc getFirstSetter()
 		{
 			Proc first = new FirstPageSetter(this);
-			Proc proc = first;
-			return proc;
+			return first;
 		}
 		
 		private Proc getLastSetter()
 		{
 			Proc last = new LastPageSetter(this);
-			Proc proc = last;
-			return proc;
+			return last;
 		}
 		
 		public class EmptyProc
@@ -904,8 +869,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 			public virtual genrap.ui.compLib.types.ListItem convert(object o)
 			{
 				genrap.ui.appLogic.mgrs.types.PageFormat pageFormat = (genrap.ui.appLogic.mgrs.types.PageFormat) o;
-				genrap.ui.compLib.types.ListItem listItem = genrap.ui.compLib.types.ListItem.create(pageFormat.getLabel(), null, null, null);
-				return listItem;
+				return genrap.ui.compLib.types.ListItem.create(pageFormat.getLabel(), null, null, null);
 			}
 			
 			public PageFormatListFilter(genrap.ui.appLogic.mgrs.dialogs.pagesetup.PageSetupDialog owner)

@@ -79,8 +79,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
         public static UnionResultType show(ParentComp pc, CompsFactory cFactory, Dictionary dictionary, ODDLSchema oddl, UFSchema ufs, UnionOpKind kind, UnionEntity[] restEnts, UnionEntity[] unionEnts, bool userMode)
         {
             UnionDialog ud = new UnionDialog(pc, cFactory, dictionary, oddl, ufs, kind, restEnts, unionEnts, userMode);
-            UnionResultType ur = ud.doShow();
-            return ur;
+            return ud.doShow();
         }
 
         /// <summary>
@@ -144,36 +143,31 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
         private CompHandle createOkButton()
         {
             Proc p = new OkProc(this);
-            CompHandle ch = createButton(p, okEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardFinish()));
-            return ch;
+            return createButton(p, okEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardFinish()));
         }
 
         private CompHandle createCancelButton()
         {
             Proc p = new CancelProc(this);
-            CompHandle ch = createButton(p, new ConstModel(Boolean.TRUE), dictionary.get(ButtonDictLabelKeys.getCancel()));
-            return ch;
+            return createButton(p, new ConstModel(Boolean.TRUE), dictionary.get(ButtonDictLabelKeys.getCancel()));
         }
 
         private CompHandle createPrevButton()
         {
             Proc p = new PrevProc(this);
-            CompHandle ch = createButton(p, prevEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardPrev()));
-            return ch;
+            return createButton(p, prevEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardPrev()));
         }
 
         private CompHandle createNextButton()
         {
             Proc p = new NextProc(this);
-            CompHandle ch = createButton(p, nextEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardNext()));
-            return ch;
+            return createButton(p, nextEnabledSM.getModel(), dictionary.get(ButtonDictLabelKeys.getWizardNext()));
         }
 
         private CompHandle createButton(Proc fire, Model enabled, Model label)
         {
             Action a = createAction(fire, enabled, label, null);
-            CompHandle ch = CompsHelper.createButton(cFactory, a);
-            return ch;
+            return CompsHelper.createButton(cFactory, a);
         }
 
         private void doClose()
@@ -183,8 +177,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
 
         private Action createAction(Proc fire, Model enabled, Model label, Model selectedOrNull)
         {
-            Action a = new Action(fire, ImageOption.createNone(), Shortcut.createNone(), label, enabled, selectedOrNull);
-            return a;
+            return new Action(fire, ImageOption.createNone(), Shortcut.createNone(), label, enabled, selectedOrNull);
         }
 
         /// <summary>
@@ -262,8 +255,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
         private Boolean isNotEmpty(SimpleModel entsSM)
         {
             UnionEntity[] ents = (UnionEntity[])entsSM.get();
-            Boolean b = ents.Length > 0 ? Boolean.TRUE : Boolean.FALSE;
-            return b;
+            return ents.Length > 0 ? Boolean.TRUE : Boolean.FALSE;
         }
 
         /// <summary>
@@ -666,15 +658,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
         private CompHandle createDistinctRadioButton()
         {
             Action a = new Action(new DistinctProc(this), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(OtherlabelDictLabelKeys.getUnionDistinctValues()), CompsHelper.MODEL_TRUE, distinctValuesSM.getModel());
-            CompHandle Ch = cFactory.createRadioButton(a, CompsHelper.EMPTY_PROC);
-            return Ch;
+            return cFactory.createRadioButton(a, CompsHelper.EMPTY_PROC);
         }
 
         private CompHandle createAllRadioButton()
         {
             Action a = new Action(new AllProc(this), ImageOption.createNone(), Shortcut.createNone(), dictionary.get(OtherlabelDictLabelKeys.getUnionAllValues()), CompsHelper.MODEL_TRUE, allValuesSM.getModel());
-            CompHandle Ch = cFactory.createRadioButton(a, CompsHelper.EMPTY_PROC);
-            return Ch;
+            return cFactory.createRadioButton(a, CompsHelper.EMPTY_PROC);
         }
 
         /// <summary>
@@ -756,16 +746,14 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
         {
             ArgProc rt = new AvailableSelectionHandler(this);
             ListFilter lf = new AvailableListFilter(this);
-            ListAction a = new ListAction(rt, CompsHelper.MODEL_TRUE, selectedAvailableSM.getModel(), availableListSM.getModel(), lf);
-            return a;
+            return new ListAction(rt, CompsHelper.MODEL_TRUE, selectedAvailableSM.getModel(), availableListSM.getModel(), lf);
         }
 
         private ListAction getUnionListAction()
         {
             ArgProc rt = new UnionSelectionHandler(this);
             ListFilter lf = new UnionListFilter(this);
-            ListAction a = new ListAction(rt, CompsHelper.MODEL_TRUE, selectedUnionSM.getModel(), unionListSM.getModel(), lf);
-            return a;
+            return new ListAction(rt, CompsHelper.MODEL_TRUE, selectedUnionSM.getModel(), unionListSM.getModel(), lf);
         }
 
         private CompHandle createSecondStepContent()
@@ -819,8 +807,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
 
             public bool close()
             {
-                bool b = true;
-                return b;
+                return true;
             }
         }
 
@@ -1006,8 +993,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
                 UnionEntity entr = (UnionEntity)o;
                 UnionDialogState state = (UnionDialogState)parent.wizardNianioStateSM.get();
                 UFNames ufnName = state.getFirstStepState().getUfnNames();
-                ListItem li = ListItem.create(parent.ufnIntf.getEntityUFName(ufnName, EntityRef.create(entr.getEntName())), null, null, null);
-                return li;
+                return ListItem.create(parent.ufnIntf.getEntityUFName(ufnName, EntityRef.create(entr.getEntName())), null, null, null);
             }
         }
 
@@ -1042,8 +1028,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
                 UnionEntity entr = (UnionEntity)o;
                 UnionDialogState state = (UnionDialogState)parent.wizardNianioStateSM.get();
                 UFNames ufnName = state.getFirstStepState().getUfnNames();
-                ListItem li = ListItem.create(parent.ufnIntf.getEntityUFName(ufnName, EntityRef.create(entr.getEntName())), null, null, null);
-                return li;
+                return ListItem.create(parent.ufnIntf.getEntityUFName(ufnName, EntityRef.create(entr.getEntName())), null, null, null);
             }
         }
 
@@ -1082,8 +1067,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union
                 String pk = "";
                 if (col.getIsPK()) pk = " [+]";
                 String name = col.getColName() + ": " + genrap.ui.appLogic.helpers.TypeHelper.getDataTypeName(col.getColType(), parent.dictionary) + pk;
-                ListItem li = ListItem.create(name, null, null, null);
-                return li;
+                return ListItem.create(name, null, null, null);
             }
         }
     }

@@ -203,14 +203,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 		private Model getQueryTextModel()
 		{
 			Filter stringFilter = new UserQueryEditStep.QueryTextFilter(this);
-			Model queryTextModel = new FilterModel(this.querySM.getModel(), stringFilter);
-			return queryTextModel;
+			return new FilterModel(this.querySM.getModel(), stringFilter);
 		}
 
 		private StringValidator getEmptyQueryNameValidator()
 		{
-			StringValidator validator = new UserQueryEditStep.QueryNameValidator(this);
-			return validator;
+			return new UserQueryEditStep.QueryNameValidator(this);
 		}
 
 		private Model getEditModeEnabled()
@@ -229,20 +227,17 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 		private Action getInsertWhereAction()
 		{
-			Action action = new UserQueryEditStep.InsertWhereAction(this, new UserQueryEditStep.InsertWhereProc(this), this.dictionary.get(OtherlabelDictLabelKeys.getUserQueryInsertWhere()), ImageOption.createNone());
-			return action;
+			return new UserQueryEditStep.InsertWhereAction(this, new UserQueryEditStep.InsertWhereProc(this), this.dictionary.get(OtherlabelDictLabelKeys.getUserQueryInsertWhere()), ImageOption.createNone());
 		}
 
 		private Action getInsertParameterAction()
 		{
-			Action action = new UserQueryEditStep.InsertParameterAction(this, new UserQueryEditStep.InsertParameterProc(this), this.dictionary.get(OtherlabelDictLabelKeys.getUserQueryInsertParameter()), ImageOption.createNone());
-			return action;
+			return new UserQueryEditStep.InsertParameterAction(this, new UserQueryEditStep.InsertParameterProc(this), this.dictionary.get(OtherlabelDictLabelKeys.getUserQueryInsertParameter()), ImageOption.createNone());
 		}
 
 		private ArgProc getQuerySetter()
 		{
-			ArgProc querySetter = new UserQueryEditStep.QuerySetter(this);
-			return querySetter;
+			return new UserQueryEditStep.QuerySetter(this);
 		}
 
 		/// <summary>
@@ -252,8 +247,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 		private Model getDriversModel()
 		{
 			Filter driversFilter = new UserQueryEditStep.DriversFilter(this);
-			Model driversModel = new FilterModel(this.stateM, driversFilter);
-			return driversModel;
+			return new FilterModel(this.stateM, driversFilter);
 		}
 
 		/// <summary>
@@ -275,15 +269,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 		private ArgProc getDriverNameSetter()
 		{
-			ArgProc driverNameSetter = new UserQueryEditStep.DriverNameSetter(this);
-			return driverNameSetter;
+			return new UserQueryEditStep.DriverNameSetter(this);
 		}
 
 		private Model getDriverNameModel()
 		{
 			Filter driverNameFilter = new UserQueryEditStep.DriverNameFilter(this);
-			Model driverNameModel = new FilterModel(this.driverInfoSM.getModel(), driverNameFilter);
-			return driverNameModel;
+			return new FilterModel(this.driverInfoSM.getModel(), driverNameFilter);
 		}
 
 		/// <summary>
@@ -307,8 +299,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 
 		private Action getTestAction()
 		{
-			Action action = new UserQueryEditStep.TestAction(this, new UserQueryEditStep.TestProc(this), this.dictionary.get(ButtonDictLabelKeys.getUserQueryTestSql()), ImageOption.createNone());
-			return action;
+			return new UserQueryEditStep.TestAction(this, new UserQueryEditStep.TestProc(this), this.dictionary.get(ButtonDictLabelKeys.getUserQueryTestSql()), ImageOption.createNone());
 		}
 
 		/// <summary>

@@ -483,8 +483,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 		private static genrap.odl.intf.types.erschema.FunctionParam getParam(genrap.odl.intf.types.erschema.SPResultCol col)
 		{
 			
-			genrap.odl.intf.types.erschema.FunctionParam param = genrap.odl.intf.types.erschema.FunctionParam.create(col.getName(), col.getType().getType(), genrap.odl.intf.types.erschema.Mode.createIn());
-			return param;
+			return genrap.odl.intf.types.erschema.FunctionParam.create(col.getName(), col.getType().getType(), genrap.odl.intf.types.erschema.Mode.createIn());
 		}
 		
 		public static bool hasName(System.String name, genrap.odl.intf.types.erschema.SPResultColArray cols)
@@ -511,8 +510,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 		public static genrap.odl.intf.types.erschema.SPResultCol getNewCol(System.String name)
 		{
 			
-			genrap.odl.intf.types.erschema.SPResultCol newCol = genrap.odl.intf.types.erschema.SPResultCol.create(name, genrap.odl.intf.types.erschema.FieldAttrType.create(genrap.odl.intf.types.datatypes.DataType.createString(), false), DEFAULT_SQL_TYPE, false);
-			return newCol;
+			return genrap.odl.intf.types.erschema.SPResultCol.create(name, genrap.odl.intf.types.erschema.FieldAttrType.create(genrap.odl.intf.types.datatypes.DataType.createString(), false), DEFAULT_SQL_TYPE, false);
 		}
 		
 		public static genrap.ui.appLogic.mgrs.types.CheckRes tryTestSql(genrap.odl.intf.ODDLDataSource source, genrap.logic.intf.appliers.ServerState state, genrap.odl.intf.types.erschema.SQLTableDriver driver, genrap.ui.appLogic.intf.ExprTextIntf exprTextFunc, genrap.ui.lang.Dictionary dict, System.String query, genrap.odl.intf.types.erschema.FunctionParams queryParams, genrap.ui.appLogic.dialogs.FunctionArgsDialog fArgsDialog, genrap.odl.intf.types.erschema.SPResultColArray array)
@@ -684,8 +682,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			{
 				ret.Append(", ...");
 			}
-			System.String retVal = ret.ToString();
-			return retVal;
+			return ret.ToString();
 		}
 	}
 }

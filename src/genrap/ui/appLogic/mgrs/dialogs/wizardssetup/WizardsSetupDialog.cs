@@ -105,8 +105,7 @@ public class WizardsSetupDialog {
     string propWidth = "" + propC.getWidth();
     string propHeight = "" + propC.getHeight();
 
-    WizardsSetupDialogState state = WizardsSetupDialogState.create(exprWidth, exprHeight, propWidth, propHeight);
-    return state;
+    return WizardsSetupDialogState.create(exprWidth, exprHeight, propWidth, propHeight);
   }
 
   /// <summary>
@@ -117,8 +116,7 @@ public class WizardsSetupDialog {
       WizardsConfig wc, Dictionary dictionary, SystemSettingsRetrieverIntf sysRetr, ProcDispatcher uiThread) {
     WizardsSetupDialog that = new WizardsSetupDialog(pc, cFactory, wc, dictionary, sysRetr, uiThread);
 
-    WizardsSetupOption result = that.show();
-    return result;
+    return that.show();
   }
 
   private WizardsSetupOption show() {
@@ -130,8 +128,7 @@ public class WizardsSetupDialog {
     // holds the last value stored by applyExternal.
     mainPanel.getHandle().dispose();
 
-    WizardsSetupOption result = resultOption;
-    return result;
+    return resultOption;
   }
 
   private CompHandle getMainPanel() {
@@ -141,8 +138,7 @@ public class WizardsSetupDialog {
 
     addPdPanel(contentPanel);
 
-    CompHandle result = contentPanel.getHandle();
-    return result;
+    return contentPanel.getHandle();
   }
 
   private void addEcPanel(Panel contentPanel) {
@@ -177,8 +173,7 @@ public class WizardsSetupDialog {
 
     CompsHelper.addToPanel(panel, createCancelButton());
 
-    CompHandle result = panel.getHandle();
-    return result;
+    return panel.getHandle();
   }
 
   private void addEcWidthHeightPanel(Panel contentPanel) {
@@ -234,34 +229,29 @@ public class WizardsSetupDialog {
 
     // Every box is one row high and five characters wide. TRUE_MODEL keeps all four boxes enabled
     // at all times.
-    CompHandle result = cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, m, getEcWidthSetter(), TRUE_MODEL);
-    return result;
+    return cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, m, getEcWidthSetter(), TRUE_MODEL);
   }
 
   private CompHandle createEcHeightEditBox() {
     Model m = new FilterModel(uiM, new EcHeightFilter(this));
 
-    CompHandle result = cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, m, getEcHeightSetter(), TRUE_MODEL);
-    return result;
+    return cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, m, getEcHeightSetter(), TRUE_MODEL);
   }
 
   private CompHandle createPdWidthEditBox() {
     Model m = new FilterModel(uiM, new PdWidthFilter(this));
 
-    CompHandle result = cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, m, getPdWidthSetter(), TRUE_MODEL);
-    return result;
+    return cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, m, getPdWidthSetter(), TRUE_MODEL);
   }
 
   private CompHandle createPdHeightEditBox() {
     Model m = new FilterModel(uiM, new PdHeightFilter(this));
 
-    CompHandle result = cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, m, getPdHeightSetter(), TRUE_MODEL);
-    return result;
+    return cFactory.createTextBox(TEXT_BOX_ROWS, TEXT_BOX_WIDTH, m, getPdHeightSetter(), TRUE_MODEL);
   }
 
   private CompHandle getLabel(Model text) {
-    CompHandle result = cFactory.createTextLabel(text);
-    return result;
+    return cFactory.createTextLabel(text);
   }
 
   private CompHandle createOkButton() {
@@ -271,21 +261,18 @@ public class WizardsSetupDialog {
     // valid.
     Model enabled = new FilterModel(uiM, new OkEnabledFilter(this));
 
-    CompHandle result = createButton(fire, enabled, dictionary.get(ButtonDictLabelKeys.getOk()));
-    return result;
+    return createButton(fire, enabled, dictionary.get(ButtonDictLabelKeys.getOk()));
   }
 
   private CompHandle createCancelButton() {
     Proc fire = new CancelFireProc(this);
 
-    CompHandle result = createButton(fire, TRUE_MODEL, dictionary.get(ButtonDictLabelKeys.getCancel()));
-    return result;
+    return createButton(fire, TRUE_MODEL, dictionary.get(ButtonDictLabelKeys.getCancel()));
   }
 
   private CompHandle createButton(Proc fire, Model enabled, Model label) {
     Action action = createAction(fire, enabled, label, null);
-    CompHandle result = CompsHelper.createButton(cFactory, action);
-    return result;
+    return CompsHelper.createButton(cFactory, action);
   }
 
   //------------------------------------------------------------------------------------------------
@@ -293,8 +280,7 @@ public class WizardsSetupDialog {
   //------------------------------------------------------------------------------------------------
 
   private Action createAction(Proc fire, Model enabled, Model label, Model selectedOrNull) {
-    Action result = new Action(fire, ImageOption.createNone(), Shortcut.createNone(), label, enabled, selectedOrNull);
-    return result;
+    return new Action(fire, ImageOption.createNone(), Shortcut.createNone(), label, enabled, selectedOrNull);
   }
 
   private ArgProc getEcWidthSetter() {
@@ -393,8 +379,7 @@ public class WizardsSetupDialog {
     panel.add(label,
         NewGridLayout.createConstrain(0, 1, 0, 1, LayoutConstsFunc.VERT_ZERO_HORIZ_ZERO_INSETS, 0, 0));
 
-    CompHandle comp = panel.getHandle();
-    return comp;
+    return panel.getHandle();
   }
 
   private string getHeaderMsg(WizardsSetupError error) {
@@ -499,8 +484,7 @@ public class WizardsSetupDialog {
 
     public virtual object filter(object o) {
       WizardsSetupUI that = (WizardsSetupUI)o;
-      object result = that.getEcWidth();
-      return result;
+      return that.getEcWidth();
     }
   }
 
@@ -513,8 +497,7 @@ public class WizardsSetupDialog {
 
     public virtual object filter(object o) {
       WizardsSetupUI that = (WizardsSetupUI)o;
-      object result = that.getEcHeight();
-      return result;
+      return that.getEcHeight();
     }
   }
 
@@ -527,8 +510,7 @@ public class WizardsSetupDialog {
 
     public virtual object filter(object o) {
       WizardsSetupUI that = (WizardsSetupUI)o;
-      object result = that.getPdWidth();
-      return result;
+      return that.getPdWidth();
     }
   }
 
@@ -541,8 +523,7 @@ public class WizardsSetupDialog {
 
     public virtual object filter(object o) {
       WizardsSetupUI that = (WizardsSetupUI)o;
-      object result = that.getPdHeight();
-      return result;
+      return that.getPdHeight();
     }
   }
 
@@ -687,8 +668,7 @@ public class WizardsSetupDialog {
 
       // The UI view is computed from the whole dialog state by WizardsSetupCommandInvoker, so the
       // validation rules live there and not in this class.
-      object result = WizardsSetupCommandInvoker.getUI(st);
-      return result;
+      return WizardsSetupCommandInvoker.getUI(st);
     }
   }
 

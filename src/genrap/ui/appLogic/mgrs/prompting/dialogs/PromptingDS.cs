@@ -77,8 +77,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
             {
                 // Hits return a fresh result wrapping the cached value rather than the original
                 // result object.
-                genrap.odl.intf.types.datatypes.LimitedTreeDataResult data = genrap.odl.intf.types.datatypes.LimitedTreeDataResult.createData(cached.getValue());
-                return data;
+                return genrap.odl.intf.types.datatypes.LimitedTreeDataResult.createData(cached.getValue());
             }
         }
 

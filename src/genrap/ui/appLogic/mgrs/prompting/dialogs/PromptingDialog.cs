@@ -122,8 +122,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 		{
 			// The primary-key placeholder text and the default values depend on the current
 			// language. That is why LangChangeProc recomputes them.
-			PromptingLangConst constrs = PromptingLangConst.create(((System.String)dictionary.get(ControlconstDictLabelKeys.getPromptDialogPkValue()).get()), promptingDefaultsIntf.createDefaultVals(dictionary));
-			return constrs;
+			return PromptingLangConst.create(((System.String)dictionary.get(ControlconstDictLabelKeys.getPromptDialogPkValue()).get()), promptingDefaultsIntf.createDefaultVals(dictionary));
 		}
 
 		private NianioInvoker.Nianio createNianio()
@@ -145,8 +144,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 			content.add(z.wrapInScroll(parameters), NewGridLayout.createConstrain(0, 1, 1, 2, 1d, 1d));
 			content.add(z.createBottomPanel(allowCancel, uiM, okButton), NewGridLayout.createConstrain(0, 1, 2, 3, 0d, 0d));
 
-			CompHandle result = content.getHandle();
-			return result;
+			return content.getHandle();
 		}
 
 		private CompHandle createOKButton(CompsFactory cFactory, Model uiM)
@@ -158,8 +156,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 			Action okAct = new Action(z.createOkButtonPressedProc(), ImageOption.createNone(), Shortcut.createNone(), this.dictionary.get(ButtonDictLabelKeys.getOk()), okEnabledM, (Model)null);
 			CompHandle okButton = cFactory.createButton(okAct, CompsHelper.EMPTY_PROC);
 
-			CompHandle result = okButton;
-			return result;
+			return okButton;
 		}
 
 		private CompHandle createParameters(Model uiM)
@@ -214,14 +211,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 
 			pane.add(cardPanel.getHandle(), NewGridLayout.createConstrain(0, 1, 0, 1));
 
-			CompHandle result = pane.getHandle();
-			return result;
+			return pane.getHandle();
 		}
 
 		private CompHandle wrapInScroll(CompHandle content)
 		{
-			CompHandle result = this.cFactory.createScrollPanel(content, PromptingDialog.WIDTH, PromptingDialog.HEIGHT, true);
-			return result;
+			return this.cFactory.createScrollPanel(content, PromptingDialog.WIDTH, PromptingDialog.HEIGHT, true);
 		}
 
 		private CompHandle createBottomPanel(bool allowCancel, Model uiM, CompHandle okButton)
@@ -232,8 +227,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 			holder.add(z.createStatusPanel(uiM), GridLayout.createLocation(GridLocation.createBottomLeft()));
 			holder.add(z.createButtonPanel(allowCancel, okButton), GridLayout.createLocation(GridLocation.createBottom()));
 
-			CompHandle result = holder.getHandle();
-			return result;
+			return holder.getHandle();
 		}
 
 		private CompHandle createHeader(Model uiM)
@@ -245,8 +239,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 			CompHandle label = cFactory.createRichTextLabel(-1, textM, colorM, false, headerM, CharGraphicUnit.create(50), false);
 			CompsHelper.addToPanel(holder, label);
 
-			CompHandle result = holder.getHandle();
-			return result;
+			return holder.getHandle();
 		}
 
 		private CompHandle createStatusPanel(Model uiM)
@@ -258,8 +251,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 			CompHandle txt = cFactory.createTextLabel(txtM);
 			holder.add(txt, GridLayout.createLocation(GridLocation.createLeft()));
 
-			CompHandle result = holder.getHandle();
-			return result;
+			return holder.getHandle();
 		}
 
 		private CompHandle createButtonPanel(bool allowCancel, CompHandle okButton)
@@ -277,8 +269,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 				panel.add(cancelButton, ImmOption.createNone());
 			}
 
-			CompHandle result = panel.getHandle();
-			return result;
+			return panel.getHandle();
 		}
 
 		private Model getParamUIM(Model uiM, string key)
@@ -453,8 +444,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 
 			// Read after closing, so a SetResult applied before the Close command is what the
 			// caller receives.
-			RSQueryArgs result = this.resultOrNull;
-			return result;
+			return this.resultOrNull;
 		}
 
 		//////////////////////////////////////////////////////////////////////////
@@ -661,8 +651,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 				st = PromptingDialogCmd.InvokerST.create((PromptingState)subject, new PromptingDialogFunc());
 				st.getIntf().invoke((PromptingDialogCmd)cmd);
 
-				NianioInvoker.NianioInvResult result = new NianioInvoker.NianioInvResult(st.getResult(), st.getExternalCmds());
-				return result;
+				return new NianioInvoker.NianioInvResult(st.getResult(), st.getExternalCmds());
 			}
 
 			public virtual void applyExternal(System.Object extCmds)
@@ -707,8 +696,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 
 				// Card indices must match the order in which createParameters added the cards: 0
 				// for the inputs, 1 for the "all hidden" label.
-				System.Object result = !ui.getAllHidden() ? CardPanel.createConstrain(0) : CardPanel.createConstrain(1);
-				return result;
+				return !ui.getAllHidden() ? CardPanel.createConstrain(0) : CardPanel.createConstrain(1);
 			}
 
 			public CardFilter(PromptingDialog owner)
@@ -800,8 +788,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 				// inputs were built once from it.
 				Err.errN(param);
 
-				System.Object result = param;
-				return result;
+				return param;
 			}
 
 			public ParamUIFilter(PromptingDialog owner, System.String key)

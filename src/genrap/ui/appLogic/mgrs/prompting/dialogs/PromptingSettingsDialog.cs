@@ -154,8 +154,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         }
         
         private NianioInvoker.Nianio createNianioInvoker() {
-            NianioInvoker.Nianio nianio = new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.DialogNianio(this);
-            return nianio;
+            return new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.DialogNianio(this);
         }
         
         private void doPost(PromptingSettingsDialogCmd cmd) {
@@ -215,28 +214,23 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         }
         
         private static PromptSetLangConst getDefValConst(Dictionary dictionary, PromptingDefaultsIntf promptingDefaultsIntf) {
-            PromptSetLangConst tmp = PromptSetLangConst.create(promptingDefaultsIntf.createDefaultVals(dictionary), ((string)(dictionary.get(OtherDictLabelKeys.getPromptListForIdent()).get())));
-            return tmp;
+            return PromptSetLangConst.create(promptingDefaultsIntf.createDefaultVals(dictionary), ((string)(dictionary.get(OtherDictLabelKeys.getPromptListForIdent()).get())));
         }
         
         private Model createEntityModel(Model advM) {
-            Model em = new FilterModel(advM, new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.EntityModelFilter(this));
-            return em;
+            return new FilterModel(advM, new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.EntityModelFilter(this));
         }
         
         private Model createListModel(Model advM) {
-            Model em = new FilterModel(advM, new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.ListModelFilter(this));
-            return em;
+            return new FilterModel(advM, new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.ListModelFilter(this));
         }
         
         private Model createSingleModel(Model advM) {
-            Model em = new FilterModel(advM, new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.SingleModelFilter(this));
-            return em;
+            return new FilterModel(advM, new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.SingleModelFilter(this));
         }
         
         private string getHeaderMsg(PromptingSettingsHeader header) {
-            string s = ((string)(this.getHeaderMsgModel(header).get()));
-            return s;
+            return ((string)(this.getHeaderMsgModel(header).get()));
         }
         
         /// <summary>
@@ -250,8 +244,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
             }
             else {
                 if (header.isDisplError()) {
-                    Model error = getHeaderMsgModel(header.asDisplError());
-                    return error;
+                    return getHeaderMsgModel(header.asDisplError());
                 }
                 else {
                     throw Err.errM(header);
@@ -261,13 +254,11 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         
         private Model getHeaderMsgModel(PromptSetValidatorMsg msg) {
             if (msg.isBasic()) {
-                Model basic = getHeaderMsgModel(msg.asBasic());
-                return basic;
+                return getHeaderMsgModel(msg.asBasic());
             }
             else {
                 if (msg.isAdvanced()) {
-                    Model adv = getHeaderMsgModel(msg.asAdvanced());
-                    return adv;
+                    return getHeaderMsgModel(msg.asAdvanced());
                 }
                 else {
                     throw Err.errM(msg);
@@ -277,18 +268,15 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         
         private Model getHeaderMsgModel(PromptSetAdvancedError error) {
             if (error.isSingle()) {
-                Model single = getHeaderMsgModel(error.asSingle());
-                return single;
+                return getHeaderMsgModel(error.asSingle());
             }
             else {
                 if (error.isList()) {
-                    Model list = getHeaderMsgModel(error.asList());
-                    return list;
+                    return getHeaderMsgModel(error.asList());
                 }
                 else {
                     if (error.isEntity()) {
-                        Model entity = getHeaderMsgModel(error.asEntity());
-                        return entity;
+                        return getHeaderMsgModel(error.asEntity());
                     }
                     else {
                         throw Err.errM(error);
@@ -303,8 +291,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
             }
             else {
                 if (error.isInvalidFromList()) {
-                    Model m = this.getHeaderMsgModel(error.asInvalidFromList());
-                    return m;
+                    return this.getHeaderMsgModel(error.asInvalidFromList());
                 }
                 else {
                     throw Err.errM(error);
@@ -314,8 +301,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         
         private Model getHeaderMsgModel(PromptSetListError error) {
             if (error.isInvalidDefault()) {
-                Model msg = getHeaderMsgModel(error.asInvalidDefault());
-                return msg;
+                return getHeaderMsgModel(error.asInvalidDefault());
             }
             else {
                 if (error.isInvalidNewDefault()) {
@@ -329,13 +315,11 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         
         private Model getHeaderMsgModel(InvalidFromList msg) {
             if (msg.isInvalidStatic()) {
-                Model stat = getHeaderMsgModel(msg.asInvalidStatic());
-                return stat;
+                return getHeaderMsgModel(msg.asInvalidStatic());
             }
             else {
                 if (msg.isInvalidDynamic()) {
-                    Model dyn = getHeaderMsgModel(msg.asInvalidDynamic());
-                    return dyn;
+                    return getHeaderMsgModel(msg.asInvalidDynamic());
                 }
                 else {
                     throw Err.errM(msg);
@@ -501,8 +485,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         private string tryShowCreator(ExprCreatorArgs args) {
             ExpressionCreatorIntf ec = this.ecFactory.create(new ConstModel(args.getEnv()), this.ufsConfM);
             ExpressionCreatorReturnType retype = convert(args.getType());
-            string res = ExpressionCreatorDialog.tryShow(args.getValue(), this.dialog.asParentComp(), this.cFactory, this.dictionary, ec, retype);
-            return res;
+            return ExpressionCreatorDialog.tryShow(args.getValue(), this.dialog.asParentComp(), this.cFactory, this.dictionary, ec, retype);
         }
         
         private static ExpressionCreatorReturnType convert(ExprType type) {
@@ -565,8 +548,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         }
         
         private static PromptingSettingsDialogCmd asDialogCmd(string res, ExprCreatorId id) {
-            PromptingSettingsDialogCmd tmp = PromptingSettingsDialogCmd.createSettingChanged(asPromptSetCmd(res, id));
-            return tmp;
+            return PromptingSettingsDialogCmd.createSettingChanged(asPromptSetCmd(res, id));
         }
         
         private static PromptSetCmd asPromptSetCmd(string res, ExprCreatorId id) {
@@ -637,8 +619,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         }
         
         private static PromptSetFromListCmd asFromListCmd(string res, ExprCreatorId id) {
-            PromptSetFromListCmd tmp = PromptSetFromListCmd.createDynamicChanged(asFromDynamicListCmd(res, id));
-            return tmp;
+            return PromptSetFromListCmd.createDynamicChanged(asFromDynamicListCmd(res, id));
         }
         
         /// <summary>
@@ -662,8 +643,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         }
         
         private static PromptSetDefaultValCmd asDefaultValCmd(string res) {
-            PromptSetDefaultValCmd tmp = PromptSetDefaultValCmd.createExpressionChange(res);
-            return tmp;
+            return PromptSetDefaultValCmd.createExpressionChange(res);
         }
         
         /// <summary>
@@ -708,8 +688,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         }
         
         private static ExpressionInputCmd asExpressionCmd(string res) {
-            ExpressionInputCmd tmp = ExpressionInputCmd.createExpressionChange(res);
-            return tmp;
+            return ExpressionInputCmd.createExpressionChange(res);
         }
         
         /// <summary>
@@ -733,63 +712,51 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
         }
         
         private static PromptSetCondCmd asCondCmd(string res) {
-            PromptSetCondCmd tmp = PromptSetCondCmd.createExpresionChange(res);
-            return tmp;
+            return PromptSetCondCmd.createExpresionChange(res);
         }
         
         private static PromptingSettingsDialogCmd createAdvancedCmd(PromptSetAdvancedCmd c) {
-            PromptingSettingsDialogCmd tmp = PromptingSettingsDialogCmd.createSettingChanged(PromptSetCmd.createAdvanced(c));
-            return tmp;
+            return PromptingSettingsDialogCmd.createSettingChanged(PromptSetCmd.createAdvanced(c));
         }
         
         private EntityValueSettings.EntityValueHandler createEntityHandler() {
-            EntityValueSettings.EntityValueHandler tmp = new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.EntityHandler(this);
-            return tmp;
+            return new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.EntityHandler(this);
         }
         
         private ListValueSettings.ListValueSettingsHandler createListHandler() {
-            ListValueSettings.ListValueSettingsHandler tmp = new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.ListHandler(this);
-            return tmp;
+            return new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.ListHandler(this);
         }
         
         private SingleValueSettings.SingleValueSettingsHandler createSingleHandler() {
-            SingleValueSettings.SingleValueSettingsHandler tmp = new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.SingleHandler(this);
-            return tmp;
+            return new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.SingleHandler(this);
         }
         
         private BasicPromptSettingsComp.BasicPromptSettingsHandler createBasicHandler() {
-            BasicPromptSettingsComp.BasicPromptSettingsHandler tmp = new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.BasicHandler(this);
-            return tmp;
+            return new genrap.ui.appLogic.mgrs.prompting.dialogs.PromptingSettingsDialog.BasicHandler(this);
         }
         
         private Proc createUFNamesChangeProc(Model ufnM) {
-            Proc tmp = new PromptingSettingsDialog.UFNamesChangeProc(this, ufnM);
-            return tmp;
+            return new PromptingSettingsDialog.UFNamesChangeProc(this, ufnM);
         }
         
         private Proc createOddlStateChangeProc(Model oddlStateM) {
-            Proc tmp = new PromptingSettingsDialog.OddlStateChangeProc(this, oddlStateM);
-            return tmp;
+            return new PromptingSettingsDialog.OddlStateChangeProc(this, oddlStateM);
         }
         
         private Proc createOddlChangeProc(Model oddlM) {
-            Proc tmp = new PromptingSettingsDialog.OddlChangeProc(this, oddlM);
-            return tmp;
+            return new PromptingSettingsDialog.OddlChangeProc(this, oddlM);
         }
         
         private CloseHandler createCloseHandler() {
-            CloseHandler tmp = new PromptingSettingsDialog.DialogCloseHandler(this);
-            return tmp;
+            return new PromptingSettingsDialog.DialogCloseHandler(this);
         }
         
         private Proc createOkButtonPressedProc() {
-            Proc tmp = new PromptingSettingsDialog.OkButtonPressedProc(this);
-            return tmp;
+            return new PromptingSettingsDialog.OkButtonPressedProc(this);
         }
         
         private Proc createCancelButtonPressedProc() {
-            Proc tmp = new PromptingSettingsDialog.CancelButtonPressedProc(this);
-            return tmp;
+            return new PromptingSettingsDialog.CancelButtonPressedProc(this);
         }
         
         public class DialogUIFilter : Filter {
@@ -902,8 +869,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs {
             public NianioInvoker.NianioInvResult invoke(object subject, object cmd) {
                 PromptingSettingsDialogCmd.InvokerST invoker = PromptingSettingsDialogCmd.InvokerST.create(((PromptingSettingsDialogState)(subject)), new PromptingSettingsDialogFunc());
                 invoker.getIntf().invoke(((PromptingSettingsDialogCmd)(cmd)));
-                NianioInvoker.NianioInvResult result = new NianioInvoker.NianioInvResult(invoker.getResult(), invoker.getExternalCmds());
-                return result;
+                return new NianioInvoker.NianioInvResult(invoker.getResult(), invoker.getExternalCmds());
             }
             
             public void applyExternal(object extCmds) {

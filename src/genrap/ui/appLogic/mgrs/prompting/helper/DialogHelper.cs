@@ -13,28 +13,24 @@ namespace genrap.ui.appLogic.mgrs.prompting.helper
 		{
 			// Filtering runs first; the cache sits on top, so each filtered value is kept and
 			// later reads compare entries by equality.
-			Model _result = new CachedModel(new FilterModel(m, f), Comparators.getEqualsComparator());
-			return _result;
+			return new CachedModel(new FilterModel(m, f), Comparators.getEqualsComparator());
 		}
 
 		public static Model getNegatedBoolOptionModel(Model boolM)
 		{
-			Model _result = getBoolOptionModel(boolM, true);
-			return _result;
+			return getBoolOptionModel(boolM, true);
 		}
 
 		public static Model getBoolOptionModel(Model boolM)
 		{
-			Model _result = getBoolOptionModel(boolM, false);
-			return _result;
+			return getBoolOptionModel(boolM, false);
 		}
 
 		private static Model getBoolOptionModel(Model boolM, bool negate)
 		{
             // The source model is left untouched; the returned model shows each yes/no value as a
             // display option, flipped first when negate is true.
-            Model _result = new FilterModel(boolM, new BoolOptionFilter(negate));
-            return _result;
+            return new FilterModel(boolM, new BoolOptionFilter(negate));
 		}
 
 		public class BoolOptionFilter : Filter
@@ -51,8 +47,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.helper
 				{
 					_val = BoolOptionHelper.negate(_val);
 				}
-				object _result = BoolOptionHelper.getOption(_val);
-				return _result;
+				return BoolOptionHelper.getOption(_val);
 			}
 
 			public BoolOptionFilter(bool negated)

@@ -85,8 +85,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 
 			PromptSetDefaultValState defNew = createDefaultValue(prompt.getDefaultValueForNewField(), er, strDefVal, ufn, env);
 			PromptSetFromList defList = createPromptSetFromList(prompt.getDefaultValue(), strDefVal, ufn, env, er, dict.getForExprIdent());
-			PromptSetList list = PromptSetList.create(type, defNew, defList);
-			return list;
+			return PromptSetList.create(type, defNew, defList);
 		}
 
 		/// <summary>
@@ -152,8 +151,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 			ExtendedEnv extendedEnv = ExprFunc.extendEnv(globalEnv, list.getForExpr(), forExprIdent, er);
 			string column = ExprFunc.prettyPrintExpr(list.getColumn(), er, ufn, extendedEnv);
 
-			PromptSetFromDynamicList dynamic = PromptSetFromDynamicList.create(false, globalEnv, forExpr, column, forExprIdent);
-			return dynamic;
+			return PromptSetFromDynamicList.create(false, globalEnv, forExpr, column, forExprIdent);
 		}
 
 		private static PromptSetFromDynamicList createDefaultDynamicList(bool allDisabled, ExtendedEnv globalEnv, string forExprIdent)
@@ -172,8 +170,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 			// The placeholder list holds one entry, the type's default value, so the editor never
 			// starts from an empty static list.
 			StaticValueList entries = StaticValueList.EMPTY.add(strDefVal);
-			PromptSetFromStaticList list = createPromptSetFromStaticList(entries, strDefVal);
-			return list;
+			return createPromptSetFromStaticList(entries, strDefVal);
 		}
 
 		private static PromptSetFromStaticList createPromptSetFromStaticList(StaticValueList entries, string strDefVal)
@@ -214,8 +211,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 			}
 			else throw Err.errM(defNew);
 
-			PromptSetDefaultValState defVal = PromptSetDefaultValState.create(isDefined, defKind, strDefVal, inputExpr, env);
-			return defVal;
+			return PromptSetDefaultValState.create(isDefined, defKind, strDefVal, inputExpr, env);
 		}
 
 		/// <summary>
@@ -247,8 +243,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 			}
 			else throw Err.errM(defaultValue);
 
-			PromptSetDefaultValState defValState = PromptSetDefaultValState.create(isDefined, defKind, defVal, inputExpr, globalEnv);
-			return defValState;
+			return PromptSetDefaultValState.create(isDefined, defKind, defVal, inputExpr, globalEnv);
 		}
 
 		private static PromptSetSingleState createSingleAdvanced(SingleValueParamPrompt prompt, UFNames ufn, ExtendedEnv globalEnv, PromptingDefValConst dict, ERSchema er, string forExprIdent)
@@ -258,8 +253,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 
 			PromptSetDefaultValState defVal = createDefaultValue(prompt.getDefaultValue(), strDefVal, er, ufn, globalEnv);
 			PromptSetFromList list = createPromptSetFromListV(prompt.tryGetFromList(), strDefVal, ufn, globalEnv, er, forExprIdent);
-			PromptSetSingleState state = PromptSetSingleState.create(type, defVal, list);
-			return state;
+			return PromptSetSingleState.create(type, defVal, list);
 		}
 
 		/// <summary>
@@ -273,8 +267,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 				globalEnv.setEnv(ODLFactory.createEnvHelpers().pushEntity(globalEnv.getEnv(), EntityRefOption.createEntity(entityRef), EnvIdent.createIdent(name)));
 			ExpressionInputState filter = createExpressionInputState(prompt.tryGetDisplayValueFilter(), er, ufn, extEnv, ExprType.createBoolean());
 			ExpressionInputState displayexpr = createExpressionInputState(prompt.tryGetDisplayExpr(), er, ufn, extEnv, ExprType.createValue());
-			PrompSetEntity entity = PrompSetEntity.create(entityRef, filter, displayexpr);
-			return entity;
+			return PrompSetEntity.create(entityRef, filter, displayexpr);
 		}
 
 		private static ExpressionInputState createExpressionInputState(genrap.odl.intf.types.expr.ValueExpr exprOrNull, ERSchema er, UFNames ufn, ExtendedEnv env, ExprType type)
@@ -300,8 +293,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 			EnableableString descr = createEnableableString(prompt.tryGetDescription(), "");
 			PromptSetCondState displayCond = getCondition(prompt.getDisplayCondition(), er, ufn, globalEnv);
 			PromptSetCondState readOnlyCond = getCondition(prompt.getReadOnly(), er, ufn, globalEnv);
-			PromptSetBasicState basic = PromptSetBasicState.create(prompt.getName(), prompt.getRequired(), label, descr, displayCond, readOnlyCond);
-			return basic;
+			return PromptSetBasicState.create(prompt.getName(), prompt.getRequired(), label, descr, displayCond, readOnlyCond);
 		}
 
 		private static EnableableString createEnableableString(string labelOrNull, string defVal)
@@ -375,8 +367,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio
 
 		private static PromptSetFromList prettyPrintDecimal(PromptSetFromList defaultValue, genrap.odl.intf.types.datatypes.DataType type, char decimalPoint)
 		{
-			PromptSetFromList state = defaultValue.setStaticValue(prettyPrintDecimal(defaultValue.getStaticValue(), type, decimalPoint));
-			return state;
+			return defaultValue.setStaticValue(prettyPrintDecimal(defaultValue.getStaticValue(), type, decimalPoint));
 		}
 
 		private static PromptSetFromStaticList prettyPrintDecimal(PromptSetFromStaticList staticValue, genrap.odl.intf.types.datatypes.DataType type, char decimalPoint)

@@ -20,8 +20,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
             // Each call makes a fresh instance to hold the schema, state, dictionary and parameter
             // sets, so the helper methods do not have to pass them along.
             PromptingStateFactoryFunc self = new PromptingStateFactoryFunc(oddlSchema, oddlState, dict, entityParams, valueParams);
-            genrap.ui.appLogic.mgrs.prompting.types.PromptingState result = self.doCreateInitialPromptingState(promptsOrNull, initArgs, limit, oddlState, priv, langConst, createDefaultPrompt, ufn);
-            return result;
+            return self.doCreateInitialPromptingState(promptsOrNull, initArgs, limit, oddlState, priv, langConst, createDefaultPrompt, ufn);
         }
 
         private genrap.ui.appLogic.mgrs.prompting.types.PromptingState doCreateInitialPromptingState(genrap.reportschema.document.ParameterPrompts promptsOrNull, genrap.odl.intf.types.query.RSQueryArgs initArgs, genrap.odl.intf.types.query.DataLimit limit, genrap.logic.intf.appliers.ODDLState odlState
@@ -52,8 +51,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
                     accu = accu.add(item);
                 }
             }
-            genrap.odl.intf.types.query.RSQueryArgs itemsOut = accu;
-            return itemsOut;
+            return accu;
         }
 
         private genrap.ui.appLogic.mgrs.prompting.types.ParameterKeys getKeys(genrap.ui.appLogic.mgrs.prompting.types.ParamKeyWithNames key) {
@@ -61,8 +59,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
             for (int i = 0, n = key.size(); i < n; i++) {
                 accu = accu.add(key.get(i).getKey());
             }
-            genrap.ui.appLogic.mgrs.prompting.types.ParameterKeys itemsOut = accu;
-            return itemsOut;
+            return accu;
         }
 
         private genrap.ui.appLogic.mgrs.prompting.types.ParamKeyWithNames getKeys(genrap.reportschema.document.ParameterPrompts @params) {
@@ -72,14 +69,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
                 ocean.common.Err.errN(prompt);
                 accu = accu.add(genrap.ui.appLogic.mgrs.prompting.types.ParamKeyWithName.create(prompt.getName(), self.getLabel(prompt)));
             }
-            genrap.ui.appLogic.mgrs.prompting.types.ParamKeyWithNames itemsOut = accu;
-            return itemsOut;
+            return accu;
         }
 
         private string getLabel(genrap.reportschema.document.ParamPrompt p) {
             string tryLabel = p.tryGetLabel();
-            string label = tryLabel != null ? tryLabel : p.getName();
-            return label;
+            return tryLabel != null ? tryLabel : p.getName();
         }
 
         private genrap.ui.appLogic.mgrs.prompting.types.ParameterKeys getFetchOrder(genrap.reportschema.document.ParameterPrompts parameterPrompts) {
@@ -87,8 +82,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
             // Constant prompts are left out of the fetch order because they never need data loaded
             // or reloaded; only prompts that can change go to the dependency sorter.
             parameterPrompts = self.removeConsts(parameterPrompts);
-            genrap.ui.appLogic.mgrs.prompting.types.ParameterKeys result = genrap.ui.appLogic.mgrs.prompting.nianio.impl.PromptingDependenciesSorterST.getFetchOrder(parameterPrompts);
-            return result;
+            return genrap.ui.appLogic.mgrs.prompting.nianio.impl.PromptingDependenciesSorterST.getFetchOrder(parameterPrompts);
         }
 
         private genrap.reportschema.document.ParameterPrompts removeConsts(genrap.reportschema.document.ParameterPrompts @params) {
@@ -100,8 +94,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
                     accu = accu.put(prompt);
                 }
             }
-            genrap.reportschema.document.ParameterPrompts itemsOut = accu;
-            return itemsOut;
+            return accu;
         }
 
         /// <summary>
@@ -111,41 +104,35 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
         /// </summary>
         private bool isConst(genrap.reportschema.document.ParamPrompt prompt) {
             PromptingStateFactoryFunc self = this;
-            bool result = self.isConst(prompt.getDisplayCondition()) && (self.isConst(prompt.getReadOnly()) && self.isConst(prompt.getParamType()));
-            return result;
+            return self.isConst(prompt.getDisplayCondition()) && (self.isConst(prompt.getReadOnly()) && self.isConst(prompt.getParamType()));
         }
 
         private bool isConst(genrap.reportschema.document.ParamPromptType type) {
             PromptingStateFactoryFunc self = this;
             // An unknown prompt type raises an error instead of defaulting to constant or
             // non-constant.
-            bool result = type.isEntity() ? self.isConst(type.asEntity()) : type.isSingleValue() ? self.isConst(type.asSingleValue()) : type.isValueList() ? self.isConst(type.asValueList()) : throw ocean.common.Err.errM(type);
-            return result;
+            return type.isEntity() ? self.isConst(type.asEntity()) : type.isSingleValue() ? self.isConst(type.asSingleValue()) : type.isValueList() ? self.isConst(type.asValueList()) : throw ocean.common.Err.errM(type);
         }
 
         private bool isConst(genrap.reportschema.document.ListValueParamPrompt prompt) {
             PromptingStateFactoryFunc self = this;
-            bool result = self.isConst(prompt.getDefaultValue()) && self.isConst(prompt.getDefaultValueForNewField());
-            return result;
+            return self.isConst(prompt.getDefaultValue()) && self.isConst(prompt.getDefaultValueForNewField());
         }
 
         private bool isConst(genrap.reportschema.document.NewListValueDefault val) {
             // An expression default for new list entries makes the list prompt non-constant; a
             // literal value or no setting keeps it constant.
-            bool result = val.isExpr() ? false : val.isVal() || val.isNotSet() ? true : throw ocean.common.Err.errM(val);
-            return result;
+            return val.isExpr() ? false : val.isVal() || val.isNotSet() ? true : throw ocean.common.Err.errM(val);
         }
 
         private bool isConst(genrap.reportschema.document.ListValueParamDefault val) {
             PromptingStateFactoryFunc self = this;
-            bool result = val.isVal() ? self.isConst(val.asVal()) : val.isNone() || val.isNotSet() ? true : throw ocean.common.Err.errM(val);
-            return result;
+            return val.isVal() ? self.isConst(val.asVal()) : val.isNone() || val.isNotSet() ? true : throw ocean.common.Err.errM(val);
         }
 
         private bool isConst(genrap.reportschema.document.ValueFromList list) {
             // A dynamic list has to be loaded, so it makes the prompt non-constant.
-            bool result = list.isStatic() ? true : list.isDynamic() ? false : throw ocean.common.Err.errM(list);
-            return result;
+            return list.isStatic() ? true : list.isDynamic() ? false : throw ocean.common.Err.errM(list);
         }
 
         private bool isConst(genrap.reportschema.document.SingleValueParamPrompt prompt) {
@@ -156,26 +143,22 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
             if (tryFromList != null) {
                 b1 = self.isConst(tryFromList);
             }
-            bool result = b1 && self.isConst(prompt.getDefaultValue());
-            return result;
+            return b1 && self.isConst(prompt.getDefaultValue());
         }
 
         private bool isConst(genrap.reportschema.document.SingleValueParamDefault val) {
-            bool result = val.isExpr() ? false : val.isVal() || val.isNone() || val.isNotSet() ? true : throw ocean.common.Err.errM(val);
-            return result;
+            return val.isExpr() ? false : val.isVal() || val.isNone() || val.isNotSet() ? true : throw ocean.common.Err.errM(val);
         }
 
         /// <summary>
         /// Entity prompts are never constant, so they always take part in the fetch order.
         /// </summary>
         private bool isConst(genrap.reportschema.document.EntityParamPrompt prompt) {
-            bool result = false;
-            return result;
+            return false;
         }
 
         private bool isConst(genrap.reportschema.document.ParamPromptCondition cond) {
-            bool result = cond.isNever() || cond.isAllways() ? true : cond.isWhenTrue() ? false : throw ocean.common.Err.errM(cond);
-            return result;
+            return cond.isNever() || cond.isAllways() ? true : cond.isWhenTrue() ? false : throw ocean.common.Err.errM(cond);
         }
 
         private genrap.reportschema.document.ParameterPrompts getParameterPrompts(genrap.reportschema.document.ParameterPrompts promptsOrNull, genrap.reportschema.document.RSEntityParams entityParams, genrap.odl.intf.types.query.RSQueryValueParams valueParams, bool createDefaultPrompt, genrap.ufn.intf.types.UFNames ufn) {
@@ -224,8 +207,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
                 genrap.ui.appLogic.mgrs.prompting.types.ParameterInputValue input = self.getInput(prompt.getParamType(), valueOrNull, editable);
                 accu = accu.put(genrap.ui.appLogic.mgrs.prompting.types.ParameterInput.create(name, visible, setToNone, editable, prompt, input));
             }
-            genrap.ui.appLogic.mgrs.prompting.types.ParameterInputs itemsOut = accu;
-            return itemsOut;
+            return accu;
         }
 
         /// <summary>
@@ -367,8 +349,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
              else {
                 throw ocean.common.Err.errM(r);
             }
-            genrap.reportschema.document.StaticValueList result = accu;
-            return result;
+            return accu;
         }
 
         private string getDefaultValueForSingle(genrap.odl.intf.types.datatypes.DataType type, genrap.reportschema.document.NewListValueDefault defaultValueForNewField) {
@@ -555,19 +536,16 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio {
         private bool getReadOnly(genrap.reportschema.document.ParamPromptCondition readOnly) {
             // WhenTrue counts as read-only here, so a conditional field starts locked, the same
             // way getVisible starts it hidden.
-            bool result = readOnly.isNever() ? false : readOnly.isAllways() ? true : readOnly.isWhenTrue() ? true : throw ocean.common.Err.errM(readOnly);
-            return result;
+            return readOnly.isNever() ? false : readOnly.isAllways() ? true : readOnly.isWhenTrue() ? true : throw ocean.common.Err.errM(readOnly);
         }
 
         private static bool getVisible(genrap.reportschema.document.ParamPromptCondition displayCondition) {
             // Only Allways yields true; Never and WhenTrue both start the field hidden.
-            bool result = displayCondition.isNever() ? false : displayCondition.isAllways() ? true : displayCondition.isWhenTrue() ? false : throw ocean.common.Err.errM(displayCondition);
-            return result;
+            return displayCondition.isNever() ? false : displayCondition.isAllways() ? true : displayCondition.isWhenTrue() ? false : throw ocean.common.Err.errM(displayCondition);
         }
 
         private static genrap.odl.intf.types.query.ParamDataType convertDataType(genrap.odl.intf.types.datatypes.DataType type, bool isList) {
-            genrap.odl.intf.types.query.ParamDataType result = genrap.odl.intf.types.query.ParamDataType.create(type, isList);
-            return result;
+            return genrap.odl.intf.types.query.ParamDataType.create(type, isList);
         }
     }
 }

@@ -239,8 +239,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     {
      com.ms.vjsharp.lang.ObjectImpl.clone((object)((genrap.ui.appLogic.mgrs.prompting.types.DynamicListUI)this));
     {{
-      System.Object ret_137 = (System.Object)(base.MemberwiseClone());
-      return ret_137;
+      return (System.Object)(base.MemberwiseClone());
      }
     }
    }

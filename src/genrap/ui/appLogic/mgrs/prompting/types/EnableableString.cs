@@ -159,8 +159,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     {
      com.ms.vjsharp.lang.ObjectImpl.clone((object)((genrap.ui.appLogic.mgrs.prompting.types.EnableableString)this));
     {{
-      System.Object ret_146 = (System.Object)(base.MemberwiseClone());
-      return ret_146;
+      return (System.Object)(base.MemberwiseClone());
      }
     }
    }

@@ -204,8 +204,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     {
      com.ms.vjsharp.lang.ObjectImpl.clone((object)((genrap.ui.appLogic.mgrs.prompting.types.EnableableStringChange)this));
     {{
-      System.Object ret_158 = (System.Object)(base.MemberwiseClone());
-      return ret_158;
+      return (System.Object)(base.MemberwiseClone());
      }
     }
    }
@@ -244,8 +243,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
      {
       com.ms.vjsharp.lang.ObjectImpl.clone((object)((genrap.ui.appLogic.mgrs.prompting.types.EnableableStringChange.MMConvST)this));
      {{
-       System.Object ret_216 = (System.Object)(base.MemberwiseClone());
-       return ret_216;
+       return (System.Object)(base.MemberwiseClone());
       }
      }
     }
@@ -296,8 +294,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
       {
        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
       {{
-        System.Object ret_219 = (System.Object)(base.MemberwiseClone());
-        return ret_219;
+        return (System.Object)(base.MemberwiseClone());
        }
       }
      }
@@ -345,8 +342,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
       {
        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
       {{
-        System.Object ret_222 = (System.Object)(base.MemberwiseClone());
-        return ret_222;
+        return (System.Object)(base.MemberwiseClone());
        }
       }
      }
@@ -391,8 +387,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
      {
       com.ms.vjsharp.lang.ObjectImpl.clone((object)((genrap.ui.appLogic.mgrs.prompting.types.EnableableStringChange.NianioConvFunc)this));
      {{
-       System.Object ret_227 = (System.Object)(base.MemberwiseClone());
-       return ret_227;
+       return (System.Object)(base.MemberwiseClone());
       }
      }
     }
@@ -447,8 +442,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
       {
        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
       {{
-        System.Object ret_232 = (System.Object)(base.MemberwiseClone());
-        return ret_232;
+        return (System.Object)(base.MemberwiseClone());
        }
       }
      }
@@ -510,8 +504,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
       {
        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
       {{
-        System.Object ret_237 = (System.Object)(base.MemberwiseClone());
-        return ret_237;
+        return (System.Object)(base.MemberwiseClone());
        }
       }
      }
@@ -611,8 +604,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
      {
       com.ms.vjsharp.lang.ObjectImpl.clone((object)((genrap.ui.appLogic.mgrs.prompting.types.EnableableStringChange.InvokerST)this));
      {{
-       System.Object ret_245 = (System.Object)(base.MemberwiseClone());
-       return ret_245;
+       return (System.Object)(base.MemberwiseClone());
       }
      }
     }
@@ -662,8 +654,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
       {
        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
       {{
-        System.Object ret_248 = (System.Object)(base.MemberwiseClone());
-        return ret_248;
+        return (System.Object)(base.MemberwiseClone());
        }
       }
      }
@@ -719,8 +710,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
       {
        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
       {{
-        System.Object ret_251 = (System.Object)(base.MemberwiseClone());
-        return ret_251;
+        return (System.Object)(base.MemberwiseClone());
        }
       }
      }

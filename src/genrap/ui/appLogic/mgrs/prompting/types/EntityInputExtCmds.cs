@@ -90,8 +90,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
     }
     public virtual EntityInputExtCmd get(int ix)
     {
-      EntityInputExtCmd res = (EntityInputExtCmd) arr.get(ix);
-      return res;
+      return (EntityInputExtCmd) arr.get(ix);
     }
     public virtual int find(EntityInputExtCmd elem)
     {

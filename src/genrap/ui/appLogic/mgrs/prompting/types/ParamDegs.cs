@@ -67,8 +67,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
         }
 
         static ParamDeg castElem( object obj ) {
-            ParamDeg elem = (ParamDeg) obj;
-            return elem;
+            return (ParamDeg) obj;
         }
 
         /// <summary>

@@ -128,8 +128,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
         {
             bool anyBool0 = this.isSingleValue();
             schema.runtime.err.SchemaException.ensure(anyBool0);
-            string result = (string)this.value;
-            return result;
+            return (string)this.value;
         }
 
         public virtual bool isSingleValueFromList()
@@ -286,36 +285,31 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
             bool anyBool0 = this.isBooleanValue();
             if (anyBool0)
             {
-                string tmp0 = new java.lang.StringBuffer().append("booleanValue(").append(this.asBooleanValue()).append(")").ToString();
-                return tmp0;
+                return new java.lang.StringBuffer().append("booleanValue(").append(this.asBooleanValue()).append(")").ToString();
             }
 
             bool anyBool1 = this.isSingleValue();
             if (anyBool1)
             {
-                string tmp1 = new java.lang.StringBuffer().append("singleValue(").append(this.asSingleValue()).append(")").ToString();
-                return tmp1;
+                return new java.lang.StringBuffer().append("singleValue(").append(this.asSingleValue()).append(")").ToString();
             }
 
             bool anyBool2 = this.isSingleValueFromList();
             if (anyBool2)
             {
-                string tmp2 = new java.lang.StringBuffer().append("singleValueFromList(").append(this.asSingleValueFromList()).append(")").ToString();
-                return tmp2;
+                return new java.lang.StringBuffer().append("singleValueFromList(").append(this.asSingleValueFromList()).append(")").ToString();
             }
 
             bool anyBool3 = this.isEditableValueList();
             if (anyBool3)
             {
-                string tmp3 = new java.lang.StringBuffer().append("editableValueList(").append(this.asEditableValueList()).append(")").ToString();
-                return tmp3;
+                return new java.lang.StringBuffer().append("editableValueList(").append(this.asEditableValueList()).append(")").ToString();
             }
 
             bool anyBool4 = this.isEntityValue();
             if (anyBool4)
             {
-                string tmp4 = new java.lang.StringBuffer().append("entityValue(").append(this.asEntityValue()).append(")").ToString();
-                return tmp4;
+                return new java.lang.StringBuffer().append("entityValue(").append(this.asEntityValue()).append(")").ToString();
             }
 
             throw schema.runtime.err.SchemaException.err();

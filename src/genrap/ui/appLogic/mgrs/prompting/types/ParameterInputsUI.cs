@@ -142,8 +142,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 
         private static genrap.ui.appLogic.mgrs.prompting.types.ParameterInputUI castElem(object obj)
         {
-            genrap.ui.appLogic.mgrs.prompting.types.ParameterInputUI result = (genrap.ui.appLogic.mgrs.prompting.types.ParameterInputUI)obj;
-            return result;
+            return (genrap.ui.appLogic.mgrs.prompting.types.ParameterInputUI)obj;
         }
 
         public virtual genrap.ui.appLogic.mgrs.prompting.types.ParameterInputUI tryGet(string key)
@@ -205,8 +204,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 
         private string getKey(genrap.ui.appLogic.mgrs.prompting.types.ParameterInputUI elem)
         {
-            string result = elem.getKey();
-            return result;
+            return elem.getKey();
         }
 
         /// <summary>

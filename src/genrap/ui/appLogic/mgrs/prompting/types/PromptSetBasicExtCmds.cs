@@ -122,8 +122,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
     // array element info
 
     public virtual PromptSetBasicExtCmd get(int ix) {
-      PromptSetBasicExtCmd res = (PromptSetBasicExtCmd)arr.get(ix);
-      return res;
+      return (PromptSetBasicExtCmd)arr.get(ix);
     }
 
     /**

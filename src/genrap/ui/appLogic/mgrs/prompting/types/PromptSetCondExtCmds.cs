@@ -99,8 +99,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 		/// </summary>
 		public virtual PromptSetCondExtCmd get(int ix)
 		{
-			genrap.ui.appLogic.mgrs.prompting.types.PromptSetCondExtCmd res = (genrap.ui.appLogic.mgrs.prompting.types.PromptSetCondExtCmd)(arr.get(ix));
-			return res;
+			return (genrap.ui.appLogic.mgrs.prompting.types.PromptSetCondExtCmd)(arr.get(ix));
 		}
 
 		public virtual int find(genrap.ui.appLogic.mgrs.prompting.types.PromptSetCondExtCmd elem)

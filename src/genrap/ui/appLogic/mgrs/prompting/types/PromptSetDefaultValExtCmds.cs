@@ -92,8 +92,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 		
 		public virtual PromptSetDefaultValExtCmd get(int ix)
 		{
-			PromptSetDefaultValExtCmd ret_ = (PromptSetDefaultValExtCmd) arr.get(ix);
-			return ret_;
+			return (PromptSetDefaultValExtCmd) arr.get(ix);
 		}
 		
 		public virtual int find(PromptSetDefaultValExtCmd elem)

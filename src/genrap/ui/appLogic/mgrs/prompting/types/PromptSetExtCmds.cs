@@ -122,8 +122,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
         /// </summary>
         public virtual PromptSetExtCmd get(int ix)
         {
-            PromptSetExtCmd elem = (PromptSetExtCmd)arr.get(ix);
-            return elem;
+            return (PromptSetExtCmd)arr.get(ix);
         }
         public virtual int find(PromptSetExtCmd elem)
         {

@@ -143,8 +143,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 
         public virtual types.PromptSetFromListExtCmd get(int ix)
         {
-            types.PromptSetFromListExtCmd ret = (types.PromptSetFromListExtCmd)this.arr.get(ix);
-            return ret;
+            return (types.PromptSetFromListExtCmd)this.arr.get(ix);
         }
 
         public virtual int find(types.PromptSetFromListExtCmd elem)

@@ -162,8 +162,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 
 		public virtual PromptSetListExtCmd get(int ix)
 		{
-			PromptSetListExtCmd value = (PromptSetListExtCmd)(object)arr.get(ix);
-			return value;
+			return (PromptSetListExtCmd)(object)arr.get(ix);
 		}
 
 		public virtual int find(PromptSetListExtCmd elem)

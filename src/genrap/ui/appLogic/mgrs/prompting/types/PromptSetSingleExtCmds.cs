@@ -92,8 +92,7 @@ return o;
 
 public virtual  PromptSetSingleExtCmd get(int ix)
 { 
-PromptSetSingleExtCmd result = (PromptSetSingleExtCmd)(Object)(arr.get(ix));
-return result;
+return (PromptSetSingleExtCmd)(Object)(arr.get(ix));
 }
 
 public virtual  int find(PromptSetSingleExtCmd elem)

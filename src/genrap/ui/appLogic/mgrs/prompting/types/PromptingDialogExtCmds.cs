@@ -131,8 +131,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types {
 
         public virtual PromptingDialogExtCmd get(int ix) {
             // The cast holds because only PromptingDialogExtCmd elements are ever inserted.
-            PromptingDialogExtCmd res = ((PromptingDialogExtCmd) (this.arr.get(ix)));
-            return res;
+            return ((PromptingDialogExtCmd) (this.arr.get(ix)));
         }
 
         public virtual int find(PromptingDialogExtCmd elem) {

@@ -40,8 +40,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 			// Defaults are applied after correction so they fill whatever the corrected arguments
 			// still leave unset.
 			args = ValueParamsHelper.setDefaultArgs(args, valueParams);
-			RSQueryArgs return_ = args;
-			return return_;
+			return args;
 		}
 
 		private static RSQueryParams extractRSQueryParams(RSEntityParams @params)
@@ -59,8 +58,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 				qps = qps.put(entry.key, entry.value.getRef());
 			}
 
-			RSQueryParams return_ = qps;
-			return return_;
+			return qps;
 		}
 	}
 }

@@ -26,8 +26,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 			public virtual object filter(object o)
 			{
 				RepositoryCompState state = (RepositoryCompState)o;
-				object return_ = state.getRepository();
-				return return_;
+				return state.getRepository();
 			}
 		}
 
@@ -46,8 +45,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 				TreeViewNodes viewNodes = RepositoryTreeFunc.createTreeView(reportRepository, false);
 				// The tree is rebuilt from the whole state, so a change to selection, expansion or
 				// repository all yield a new tree.
-				object return_ = RepositoryTreeHelpers.getTree(viewNodes, state.getSelected(), state.getExpandedNds());
-				return return_;
+				return RepositoryTreeHelpers.getTree(viewNodes, state.getSelected(), state.getExpandedNds());
 			}
 		}
 
@@ -60,8 +58,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 			public virtual object filter(object o)
 			{
 				RepositoryCompState state = (RepositoryCompState)o;
-				object return_ = state.getSelected();
-				return return_;
+				return state.getSelected();
 			}
 		}
 
@@ -101,32 +98,27 @@ namespace genrap.ui.appLogic.portal.repository.impl
 
 		private RepositoryCompState createState(TreeNodePtr selection, TreeNodePtrSet expNds)
 		{
-			RepositoryCompState return_ = RepositoryCompState.create((RepositoryDocOption)this.repTreeM.get(), selection, expNds);
-			return return_;
+			return RepositoryCompState.create((RepositoryDocOption)this.repTreeM.get(), selection, expNds);
 		}
 
 		public virtual Model getModel()
 		{
-			Model return_ = this.stateSM.getModel();
-			return return_;
+			return this.stateSM.getModel();
 		}
 
 		public virtual Model getRepTreeM()
 		{
-			Model return_ = new FilterModel(this.stateSM.getModel(), new RepositoryFilter());
-			return return_;
+			return new FilterModel(this.stateSM.getModel(), new RepositoryFilter());
 		}
 
 		public virtual Model getTreeM()
 		{
-			Model return_ = new FilterModel(this.stateSM.getModel(), new TreeFilter());
-			return return_;
+			return new FilterModel(this.stateSM.getModel(), new TreeFilter());
 		}
 
 		public virtual Model getSelectionM()
 		{
-			Model return_ = new FilterModel(this.stateSM.getModel(), new SelectionFilter());
-			return return_;
+			return new FilterModel(this.stateSM.getModel(), new SelectionFilter());
 		}
 
 		public virtual void setSelection(TreeNodePtr selection)
@@ -147,8 +139,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 
 		private Proc repositoryChangedProc()
 		{
-			Proc return_ = new RepositoryChangedProc(this);
-			return return_;
+			return new RepositoryChangedProc(this);
 		}
 
 		public virtual void setExpandedNds(TreeNodePtrSet ptrSet)
@@ -161,8 +152,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 		private static ReportRepository tryGetRepository(RepositoryDocOption recDocOpt)
 		{
 			RepositoryDoc doc = tryGetRep(recDocOpt);
-			ReportRepository return_ = (doc != null?doc.getRep():null);
-			return return_;
+			return (doc != null?doc.getRep():null);
 		}
 
 		/// <summary>

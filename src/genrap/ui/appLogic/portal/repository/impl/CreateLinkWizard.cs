@@ -88,14 +88,12 @@ namespace genrap.ui.appLogic.portal.repository.impl
         {
             LinkSpec linkSpec = LinkSpec.create(proposedLabel, selected, null);
             var treeView = createTreeView(linkSpec, root);
-            var state = CreateLinkWizardState.create(linkSpec, root, treeView);
-            return state;
+            return CreateLinkWizardState.create(linkSpec, root, treeView);
         }
 
         private TreeView createTreeView(LinkSpec linkSpec, ReportRepository root)
         {
-            var treeView = RepositoryTreeFunc.createTreeView(root, linkSpec.getDest(), false);
-            return treeView;
+            return RepositoryTreeFunc.createTreeView(root, linkSpec.getDest(), false);
         }
 
         private ReportRepository getRoot()
@@ -103,8 +101,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
             // The cast holds because stateSM only ever receives CreateLinkWizardState values, set
             // in the constructor and in the setters below.
             var state = (CreateLinkWizardState) stateSM.get();
-            var root = state.getRoot();
-            return root;
+            return state.getRoot();
         }
 
         /// <summary>
@@ -176,8 +173,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 
         private static RepositoryLinkSpec convert(LinkSpec linkSpec)
         {
-            var retVal = RepositoryLinkSpec.create(linkSpec.getName(), linkSpec.getDest(), CreateLinkWizard.convert(linkSpec.tryGetParams()));
-            return retVal;
+            return RepositoryLinkSpec.create(linkSpec.getName(), linkSpec.getDest(), CreateLinkWizard.convert(linkSpec.tryGetParams()));
         }
 
         /// <summary>
@@ -243,20 +239,17 @@ namespace genrap.ui.appLogic.portal.repository.impl
 
         private static RSEntityParams getEntityParamsDef(ReposedReport rr)
         {
-            RSEntityParams paramz = rr.getRpt().getEntityParams();
-            return paramz;
+            return rr.getRpt().getEntityParams();
         }
 
         private static RSQueryValueParams getValueParamsDef(ReposedReport rr)
         {
-            RSQueryValueParams paramz = rr.getRpt().getValueParams();
-            return paramz;
+            return rr.getRpt().getValueParams();
         }
 
         private TreeView getTreeView()
         {
-            TreeView ret = (TreeView) this.getTreeViewM().get();
-            return ret;
+            return (TreeView) this.getTreeViewM().get();
         }
 
         /// <summary>
@@ -292,8 +285,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 
         private LinkSpec getLinkSpec()
         {
-            LinkSpec ret = (LinkSpec) this.getLinkSpecM().get();
-            return ret;
+            return (LinkSpec) this.getLinkSpecM().get();
         }
 
         /// <summary>
@@ -303,14 +295,12 @@ namespace genrap.ui.appLogic.portal.repository.impl
         {
             var tryGetParams = this.getLinkSpec().tryGetParams();
             Err.errN(tryGetParams);
-            var ret = tryGetParams;
-            return ret;
+            return tryGetParams;
         }
 
         private UFSCompConfig getUFSCompConfig()
         {
-            UFSCompConfig config = (UFSCompConfig) this.ufsConfM.get();
-            return config;
+            return (UFSCompConfig) this.ufsConfM.get();
         }
 
         /// <summary>
@@ -376,14 +366,12 @@ namespace genrap.ui.appLogic.portal.repository.impl
                                              genrap.ui.appLogic.dialog.types.StringInput.createValid("")));
             }
 
-            ParamMappings paramMappings = ParamMappings.create(valueParams, remappers);
-            return paramMappings;
+            return ParamMappings.create(valueParams, remappers);
         }
 
         private ArgProc getValueParamSetter(System.String paramName)
         {
-            ArgProc paramSetter = new CreateLinkWizard.ValueParamSetter(this, paramName);
-            return paramSetter;
+            return new CreateLinkWizard.ValueParamSetter(this, paramName);
         }
 
         /// <summary>
@@ -396,8 +384,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
             var oldValueParam = valueParams.tryGet(paramName);
             Err.errN(oldValueParam);
             rpMap = rpMap.setValueParams(valueParams.put(oldValueParam.setValue(expr)));
-            ParamMappings ret = rpMap;
-            return ret;
+            return rpMap;
         }
 
         /// <summary>
@@ -407,8 +394,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
         private Model getValueParamModel(System.String paramName)
         {
             Filter f = new CreateLinkWizard.ValueParamFilter(this, paramName);
-            Model m = new CachedModelBeta(new FilterModel(this.getLinkSpecM(), f), Comparators.getEqualsComparator());
-            return m;
+            return new CachedModelBeta(new FilterModel(this.getLinkSpecM(), f), Comparators.getEqualsComparator());
         }
 
         /// <summary>
@@ -447,14 +433,12 @@ namespace genrap.ui.appLogic.portal.repository.impl
             // The expression creator button sees only the raw text of the current input, whatever
             // its validation state, via stringInputValueM.
             CompHandle createExprButton = this.mkExprCreatorButton(paramType, this.stringInputValueM(exprModel), exprSetter);
-            InputField control = this.mkExprEditBox(paramName, exprModel, exprSetter, createExprButton, dialog);
-            return control;
+            return this.mkExprEditBox(paramName, exprModel, exprSetter, createExprButton, dialog);
         }
 
         private Model stringInputValueM(Model stringInputM)
         {
-            Model m = new FilterModel(stringInputM, new CreateLinkWizard.StringInputValueFilter(this));
-            return m;
+            return new FilterModel(stringInputM, new CreateLinkWizard.StringInputValueFilter(this));
         }
 
         private InputField mkExprEditBox(System.String paramName,
@@ -489,8 +473,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
                                                                     this.exprCreator, convertType(paramType));
 
             CompHandle button = this.cFactory.createToolbarButton(exprMgr.creatorAction, CompsHelper.EMPTY_PROC);
-            CompHandle ret = button;
-            return ret;
+            return button;
         }
 
         /// <summary>
@@ -565,8 +548,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
                 {
                     wizard.setSelectedPath(selected, changed);
                 }
-                WizardStep next = new CreateLinkWizard.ParamsMappingDialog(wizard);
-                return next;
+                return new CreateLinkWizard.ParamsMappingDialog(wizard);
             }
 
             public WizardStep getPrev()
@@ -576,8 +558,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 
             public Model getNextEnabled()
             {
-                Model m = new FilterModel(wizard.stateSM.getModel(), new CreateLinkWizard.ChooseReportDialog.NextEnabledFilter(this));
-                return m;
+                return new FilterModel(wizard.stateSM.getModel(), new CreateLinkWizard.ChooseReportDialog.NextEnabledFilter(this));
             }
 
             public Model getPrevEnabled()
@@ -587,8 +568,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 
             public Model getOkEnabled()
             {
-                Model m = new FilterModel(wizard.stateSM.getModel(), new CreateLinkWizard.ChooseReportDialog.OkEnabledFilter(this));
-                return m;
+                return new FilterModel(wizard.stateSM.getModel(), new CreateLinkWizard.ChooseReportDialog.OkEnabledFilter(this));
             }
 
             public void dispose()
@@ -621,8 +601,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
                 Filter nameFilter = new CreateLinkWizard.ChooseReportDialog.LinkNameFilter(this);
                 Model nameModel = new FilterModel(wizard.getLinkSpecM(), nameFilter);
                 InputField field = InputField.createStr(nameModel, nameSetter, wizard.dictionary.get(LabelDictLabelKeys.getLinkName()), validator, CharGraphicUnit.create(20), CompsHelper.MODEL_TRUE, ToStringFilterHelper.getFromAny(), dialog);
-                CompHandle handle = EditBox.create(wizard.cFactory, field);
-                return handle;
+                return EditBox.create(wizard.cFactory, field);
             }
 
             private CompHandle createTree()
@@ -631,8 +610,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
                 // The tree is sized from the wizard size: 30 narrower and 60 lower, leaving room
                 // for the name field below it.
                 Dim dim = Dim.create(CreateLinkWizard.WIZARD_DIM.getW() - 30, CreateLinkWizard.WIZARD_DIM.getH() - 60);
-                CompHandle tree = wizard.cFactory.createSingleTree(dim, wizard.getTreeViewM(), treeMM, new ConstModel(new Menu(Menu.ItemArray.ZERO)));
-                return tree;
+                return wizard.cFactory.createSingleTree(dim, wizard.getTreeViewM(), treeMM, new ConstModel(new Menu(Menu.ItemArray.ZERO)));
             }
 
             private ReposedReport tryGetSelectedReport(TreeView treeView)
@@ -934,8 +912,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
             /// </summary>
             public WizardStep getPrev()
             {
-                WizardStep prev = new CreateLinkWizard.ChooseReportDialog(wizard);
-                return prev;
+                return new CreateLinkWizard.ChooseReportDialog(wizard);
             }
 
             public Model getNextEnabled()
@@ -976,8 +953,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
             private Model isMappingValidM()
             {
                 Filter f = new CreateLinkWizard.ParamsMappingDialog.MappingValidFilter(this);
-                Model m = new FilterModel(wizard.getLinkSpecM(), f);
-                return m;
+                return new FilterModel(wizard.getLinkSpecM(), f);
             }
 
             public WizardStep tryGetAfterOk()

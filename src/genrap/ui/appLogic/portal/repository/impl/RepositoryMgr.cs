@@ -98,26 +98,22 @@ namespace genrap.ui.appLogic.portal.repository.impl
 		
 		private Proc doPasteNodeProc()
 		{
-			Proc res = new PasteNodeProc(this);
-			return res;
+			return new PasteNodeProc(this);
 		}
 		
 		private Proc doMoveNodeProc()
 		{
-			Proc res = new MoveNodeProc(this);
-			return res;
+			return new MoveNodeProc(this);
 		}
 		
 		private Proc doEditLabelProc()
 		{
-			Proc res = new EditLabelProc(this);
-			return res;
+			return new EditLabelProc(this);
 		}
 		
 		private Proc doAddReportFileProc()
 		{
-			Proc res = new AddReportFileProc(this);
-			return res;
+			return new AddReportFileProc(this);
 		}
 		
 		/// <summary>
@@ -187,8 +183,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 		private static ReportRepository tryGetRepository(RepositoryDocOption recDocOpt)
 		{
 			RepositoryDoc doc = tryGetRep(recDocOpt);
-			ReportRepository res = doc != null?doc.getRep():null;
-			return res;
+			return doc != null?doc.getRep():null;
 		}
 		
 		/// <summary>
@@ -199,8 +194,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 			RepositoryMgr self = this;
 			ReportRepository optRep = tryGetRepository(self.getRepDocOpt());
 			Err.errN(optRep);
-			ReportRepository res = optRep;
-			return res;
+			return optRep;
 		}
 		
 		/// <summary>
@@ -221,14 +215,12 @@ namespace genrap.ui.appLogic.portal.repository.impl
 		
 		private Proc doCreateDirectoryProc()
 		{
-			Proc res = new CreateDirectoryProc(this);
-			return res;
+			return new CreateDirectoryProc(this);
 		}
 		
 		private Proc doCreateReportProc()
 		{
-			Proc res = new CreateReportProc(this);
-			return res;
+			return new CreateReportProc(this);
 		}
 		
 		/// <summary>
@@ -272,32 +264,27 @@ namespace genrap.ui.appLogic.portal.repository.impl
 		
 		private Proc doDeleteProc()
 		{
-			Proc res = new DeleteProc(this);
-			return res;
+			return new DeleteProc(this);
 		}
 		
 		private Proc doEditProc()
 		{
-			Proc res = new EditProc(this);
-			return res;
+			return new EditProc(this);
 		}
 		
 		private Proc doAddLinkProc(Model docM, Model logicM)
 		{
-			Proc res = new AddLinkProc(this, logicM, docM);
-			return res;
+			return new AddLinkProc(this, logicM, docM);
 		}
 		
 		private Proc doGotoLinkedProc()
 		{
-			Proc res = new GotoLinkedProc(this);
-			return res;
+			return new GotoLinkedProc(this);
 		}
 		
 		public virtual SingleTreeMM getTreeMM()
 		{
-			SingleTreeMM res = new RepositoryTreeMM(this);
-			return res;
+			return new RepositoryTreeMM(this);
 		}
 		
 		/// <summary>
@@ -318,8 +305,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 		
 		public virtual Model getTreeModel()
 		{
-			Model res = treeM;
-			return res;
+			return treeM;
 		}
 		
 		/// <summary>
@@ -329,8 +315,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 		private ReposedReportPath getSelectedPath()
 		{
 			RepositoryCompState st = (RepositoryCompState) state.getModel().get();
-			ReposedReportPath res = convert(st.getSelected());
-			return res;
+			return convert(st.getSelected());
 		}
 		
 		private static ReposedReportPath convert(TreeNodePtr node)
@@ -380,8 +365,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 		private RepositoryDocOption getRepDocOpt()
 		{
 			RepositoryCompState cs = (RepositoryCompState) state.getModel().get();
-			RepositoryDocOption res = cs.getRepository();
-			return res;
+			return cs.getRepository();
 		}
 		
 		/// <summary>
@@ -670,15 +654,13 @@ namespace genrap.ui.appLogic.portal.repository.impl
 			
 			private UFSchema getUFSchema()
 			{
-				UFSchema res = ((ExtLogic) logicM.get()).getUfs();
-				return res;
+				return ((ExtLogic) logicM.get()).getUfs();
 			}
 			
 			private ERSchema getERSchema()
 			{
 				DocumentOption docOpt = (DocumentOption) docM.get();
-				ERSchema res = ODDLHelper.getERSchema(docOpt);
-				return res;
+				return ODDLHelper.getERSchema(docOpt);
 			}
 			
 			internal AddLinkProc(RepositoryMgr enclInstance, Model logicM, Model docM)
@@ -733,8 +715,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
 			/// </summary>
 			public virtual System.Boolean startDrag(System.Boolean special)
 			{
-				System.Boolean res = false;
-				return res;
+				return false;
 			}
 			
 			/// <summary>

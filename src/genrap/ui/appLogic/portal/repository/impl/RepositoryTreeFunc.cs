@@ -160,15 +160,13 @@ public class RepositoryTreeFunc {
       }
     }
 
-    TreeViewNodes h = a;
-    return h;
+    return a;
 
   
   }
 
   private static TreeViewNode getTreeViewNodeFromReport(genrap.reportschema.repository.RRepDataNode node) {
-    TreeViewNode a = TreeViewNode.create(node.getId(), node.getLabel(), EditableOption.createNo(), IconsFunc.NEW_FILE, IconsFunc.NEW_FILE, node.getLabel(), (ImmObject)null, TreeChildren.createNone());
-    return a;
+    return TreeViewNode.create(node.getId(), node.getLabel(), EditableOption.createNo(), IconsFunc.NEW_FILE, IconsFunc.NEW_FILE, node.getLabel(), (ImmObject)null, TreeChildren.createNone());
 
   }
 

@@ -83,8 +83,7 @@ public class TreeLabelDialog {
   private System.String getName() {
     // Leading and trailing spaces are removed, so a blank entry comes back as an empty string, not
     // null.
-    System.String a = ((System.String)nameSM.getModel().get()).Trim();
-    return a;
+    return ((System.String)nameSM.getModel().get()).Trim();
   
   }
 

@@ -73,8 +73,7 @@ namespace genrap.ui.host.@base.images.types
 
         private static Color castElem(object obj)
         {
-            Color ret = (Color)obj;
-            return ret;
+            return (Color)obj;
         }
 
         public virtual Color tryGet(string key)

@@ -173,8 +173,7 @@ namespace genrap.ui.host.@base.sqldriver.driver
 
         private static JDBCQuery mkSQL(SqlFormatter formatter, SelectStmt stmt)
         {
-            JDBCQuery sql = formatter.formatQuery(stmt);
-            return sql;
+            return formatter.formatQuery(stmt);
         }
 
         private static genrap.ui.host.@base.sqldriver.types.NamedParams conv(genrap.odl_sql.sql.types.NamedParams args)
@@ -421,8 +420,7 @@ namespace genrap.ui.host.@base.sqldriver.driver
             WorkerThread.post(thread, cmd, resMgr);
 
             ConnectErrorDesc resultMsg = waitForConnect(result);
-            SetServerResult setServerResult = getResult(resultMsg);
-            return setServerResult;
+            return getResult(resultMsg);
         }
 
         /// <summary>
@@ -467,8 +465,7 @@ namespace genrap.ui.host.@base.sqldriver.driver
                     WorkerCmdKind.createConnect(WorkerConnectCmd.create(connResId, server))));
 
             ConnectErrorDesc resultMsg = waitForConnect(result);
-            SetServerResult setServerResult = getResult(resultMsg);
-            return setServerResult;
+            return getResult(resultMsg);
         }
 
         /// <summary>

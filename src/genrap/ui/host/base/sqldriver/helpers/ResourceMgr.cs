@@ -217,15 +217,13 @@ namespace genrap.ui.host.@base.sqldriver.helpers
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String text = ObjectImpl.jloToString((System.Object) this);
-			return text;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 		
 		[JavaFlags(58)]
@@ -244,8 +242,7 @@ namespace genrap.ui.host.@base.sqldriver.helpers
 			
 			public CloseableResource tryGetResource()
 			{
-				CloseableResource res = this.resOrNull;
-				return res;
+				return this.resOrNull;
 			}
 			
 			public void  setResource(CloseableResource resource)
@@ -258,15 +255,13 @@ namespace genrap.ui.host.@base.sqldriver.helpers
 			public System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 	}

@@ -25,8 +25,7 @@ namespace genrap.ui.host.@base.sqldriver.impl
 		{
 			CloseableResource read = (CloseableResource) this.pipe.tryRead();
 			this.length--;
-			CloseableResource res = read;
-			return res;
+			return read;
 		}
 		
 		public virtual void  write(CloseableResource res)
@@ -57,15 +56,13 @@ namespace genrap.ui.host.@base.sqldriver.impl
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String text = ObjectImpl.jloToString((System.Object) this);
-			return text;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

@@ -22,8 +22,7 @@ namespace genrap.ui.host.@base.sqldriver.impl
 		
 		public virtual System.Object tryRead()
 		{
-			System.Object cmd = this.pipe.tryRead();
-			return cmd;
+			return this.pipe.tryRead();
 		}
 		
 		public virtual void  close()
@@ -41,15 +40,13 @@ namespace genrap.ui.host.@base.sqldriver.impl
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String text = ObjectImpl.jloToString((System.Object) this);
-			return text;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

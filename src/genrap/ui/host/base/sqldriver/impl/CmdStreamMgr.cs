@@ -40,8 +40,7 @@ namespace genrap.ui.host.@base.sqldriver.impl
 			
 			public CmdStream getStream()
 			{
-				CmdStream result = this.stream;
-				return result;
+				return this.stream;
 			}
 			
 			private void  InitBlock(CmdStreamMgr enclosingInstance)
@@ -58,15 +57,13 @@ namespace genrap.ui.host.@base.sqldriver.impl
 			public System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -82,8 +79,7 @@ namespace genrap.ui.host.@base.sqldriver.impl
 			{
 				throw Err.err();
 			}
-			CmdStream stream = box.getStream();
-			return stream;
+			return box.getStream();
 		}
 		
 		/// <summary>
@@ -106,8 +102,7 @@ namespace genrap.ui.host.@base.sqldriver.impl
 		{
 			CmdStreamMgr.CmdStreamBox box = new CmdStreamMgr.CmdStreamBox(this, id, new CmdStream());
 			this.list.add((Object) box);
-			CmdStream stream = box.getStream();
-			return stream;
+			return box.getStream();
 		}
 		
 		private CmdStreamMgr.CmdStreamBox tryFindStreamById(int id)
@@ -155,15 +150,13 @@ namespace genrap.ui.host.@base.sqldriver.impl
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String text = ObjectImpl.jloToString((System.Object) this);
-			return text;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

@@ -39,8 +39,7 @@ namespace genrap.ui.host.@base.sqldriver.impl
 			
 			public ResultStream getStream()
 			{
-				ResultStream result = this.stream;
-				return result;
+				return this.stream;
 			}
 			
 			private void  InitBlock(ResultMgr enclosingInstance)
@@ -57,15 +56,13 @@ namespace genrap.ui.host.@base.sqldriver.impl
 			public System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -84,8 +81,7 @@ namespace genrap.ui.host.@base.sqldriver.impl
 			{
 				ResultMgr.ResultStreamBox box = new ResultMgr.ResultStreamBox(this, id, new ResultStream());
 				this.list.add((Object) box);
-				ResultStream resultStream = box.getStream();
-				return resultStream;
+				return box.getStream();
 			}
 			finally
 			{
@@ -139,15 +135,13 @@ namespace genrap.ui.host.@base.sqldriver.impl
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String text = ObjectImpl.jloToString((System.Object) this);
-			return text;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

@@ -30,8 +30,7 @@ namespace genrap.ui.host.@base.sqldriver.impl
 			System.Object result = this.pipe.tryRead();
 			Err.errN(result);
 			this.pipe.close();
-			System.Object value = result;
-			return value;
+			return result;
 		}
 		
 		public ResultStream()
@@ -44,15 +43,13 @@ namespace genrap.ui.host.@base.sqldriver.impl
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String text = ObjectImpl.jloToString((System.Object) this);
-			return text;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

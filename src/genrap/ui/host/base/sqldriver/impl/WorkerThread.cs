@@ -74,15 +74,13 @@ namespace genrap.ui.host.@base.sqldriver.impl
 			public System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object copy = base.MemberwiseClone();
-				return copy;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String text = ObjectImpl.jloToString((System.Object) this);
-				return text;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -161,8 +159,7 @@ namespace genrap.ui.host.@base.sqldriver.impl
 		{
 			System.String tmp = e.getLocalizedMessage();
 			// A missing message becomes an empty string so the error always has text.
-			System.String msg = (tmp == null?"":tmp);
-			return msg;
+			return (tmp == null?"":tmp);
 		}
 		
 		public WorkerThread()
@@ -174,15 +171,13 @@ namespace genrap.ui.host.@base.sqldriver.impl
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String text = ObjectImpl.jloToString((System.Object) this);
-			return text;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

@@ -453,8 +453,7 @@ namespace genrap.ui.host.@base.sqldriver.types {
 		/// above ensure.
 		/// </summary>
 		public virtual string get(int ix) {
-			string o = (string)arr.get(ix);
-			return o;
+			return (string)arr.get(ix);
 		}
 		public virtual int find(string elem) {
 			return arr.find(elem);

@@ -44,14 +44,12 @@ namespace genrap.ui.host.@base.ttf_fmtr.impl
             {
                 throw Err.err("Can not create default font font metrics");
             }
-            FontMS.FontM result = new FontMImpl(scale, fontName, fontMetricOrNull.getAscent(), fontMetricOrNull.getDescent(), fontMetricOrNull);
-            return result;
+            return new FontMImpl(scale, fontName, fontMetricOrNull.getAscent(), fontMetricOrNull.getDescent(), fontMetricOrNull);
         }
 
         public virtual string getFontName()
         {
-            string result = fontName;
-            return result;
+            return fontName;
         }
         public virtual int getScale()
         {
@@ -75,8 +73,7 @@ namespace genrap.ui.host.@base.ttf_fmtr.impl
         }
         public virtual bool canDisplay(char ch)
         {
-            bool result = canDisplay(tryGetAndPutValue(ch));
-            return result;
+            return canDisplay(tryGetAndPutValue(ch));
         }
 
         /// <summary>
@@ -105,8 +102,7 @@ namespace genrap.ui.host.@base.ttf_fmtr.impl
         }
         private Integer tryGetCharWidth(char ch)
         {
-            Integer result = ttf.tryGetWidth(ch);
-            return result;
+            return ttf.tryGetWidth(ch);
         }
 
         /// <summary>
@@ -140,8 +136,7 @@ namespace genrap.ui.host.@base.ttf_fmtr.impl
         public virtual bool canDisplay(Integer vOrNull)
         {
             bool isNull = vOrNull == null;
-            bool result = isNull == false;
-            return result;
+            return isNull == false;
         }
         public virtual object MemberwiseClone()
         {

@@ -51,15 +51,13 @@ namespace genrap.ui.host.@base.ttf_fmtr.impl {
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual System.Object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object r = base.MemberwiseClone();
-            return r;
+            return base.MemberwiseClone();
         }
         
         /// <generated/>
         [JavaFlags(4227073)]
         public override String ToString() {
-            String r = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return r;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

@@ -30,8 +30,7 @@ namespace genrap.ui.host.@base.ttf_fmtr.impl {
         public virtual genrap.logic.intf.FontMS getFontMS(int scale) {
             // Each call builds a new metrics cache, so callers that want reuse must keep the
             // returned object rather than ask again per lookup.
-            genrap.logic.intf.FontMS fms = new genrap.ui.host.@base.ttf_fmtr.impl.FontMSImpl(scale, ttfPathsOrNull);
-            return fms;
+            return new genrap.ui.host.@base.ttf_fmtr.impl.FontMSImpl(scale, ttfPathsOrNull);
         }
         
         /// <generated/>
@@ -46,8 +45,7 @@ namespace genrap.ui.host.@base.ttf_fmtr.impl {
                     throw ocean.common.Err.err();
                 }
             }
-            string[] fs = fontsC;
-            return fs;
+            return fontsC;
         }
         
         /// <generated/>
@@ -55,15 +53,13 @@ namespace genrap.ui.host.@base.ttf_fmtr.impl {
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual System.Object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object r = base.MemberwiseClone();
-            return r;
+            return base.MemberwiseClone();
         }
         
         /// <generated/>
         [JavaFlags(4227073)]
         public override String ToString() {
-            String r = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return r;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

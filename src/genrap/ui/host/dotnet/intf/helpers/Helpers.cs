@@ -113,8 +113,7 @@ namespace genrap.ui.host.dotnet.intf.helpers
 					throw new Exception("incorrect Lotus data source");
 				}
 
-				ClientSideDataSource dataSource = new ClientSideDataSource(driver);
-				return dataSource;
+				return new ClientSideDataSource(driver);
 			}
 
 
@@ -144,8 +143,7 @@ namespace genrap.ui.host.dotnet.intf.helpers
 				if(!driver.setServer(server).isOk()){
 					throw Err.err("can not connect to ODBC server");
 				}
-				SQLDataSource ds = new SQLDataSource(driver, SqlFormatType.createOdbc());
-				return ds; 
+				return new SQLDataSource(driver, SqlFormatType.createOdbc());
 			}
 
 			// None and named servers get an empty data source with no connection.
@@ -171,8 +169,7 @@ namespace genrap.ui.host.dotnet.intf.helpers
 			InitReportEntityParams eParams = InitReportEntityParams.EMPTY;
 			InitReportType iType = InitReportType.createBlank();
 
-			InitReport initReport = InitReport.create(iType, vParams, eParams);
-			return initReport;
+			return InitReport.create(iType, vParams, eParams);
 		}
 	}
 }

@@ -78,8 +78,7 @@ namespace genrap.ui.host.dotnet.sqldriver.oranative
 
         public static DummyOracleNativeDriver create()
         {
-            DummyOracleNativeDriver instance =  new DummyOracleNativeDriver();
-            return instance;
+            return  new DummyOracleNativeDriver();
         }
 
         public connection.DriverCapabilities getCapabilities()

@@ -39,8 +39,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			// produced by the rules above or set directly by the caller.
 			if (state.getChangesEnabled() != newState.getChangesEnabled())
 				newState = _this.changeEnabled(newState, deliverer);
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState result = newState;
-			return result;
+			return newState;
 		}
 		/// <summary>
 		/// Pushes the dialog-wide changes-enabled flag down into the sub-states whose fields depend
@@ -59,8 +58,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			newState = newState.setOracleStepState(temp);
 			genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState temp2 = _this.changeEnabled(newState.getMultiDSStepState(), enable, deliverer);
 			newState = newState.setMultiDSStepState(temp2);
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp3 = newState;
-			return temp3;
+			return newState;
 		}
 		/// <summary>
 		/// Oracle fields are enabled only when changes are enabled and the matching input option is
@@ -78,8 +76,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			oracleState = genrap.ui.appLogic.mgrs.dialogs.datasource.nianio.OracleDBStepCommandInvoker.createInvoke(oracleState, genrap.ui.appLogic.mgrs.types.OracleDBStepCmd.createSetDetailsEnabledCmd(detailed && newChangesEnabled));
 			oracleState = genrap.ui.appLogic.mgrs.dialogs.datasource.nianio.OracleDBStepCommandInvoker.createInvoke(oracleState, genrap.ui.appLogic.mgrs.types.OracleDBStepCmd.createSetTnsnameEnabledCmd(tnsname && newChangesEnabled));
 			oracleState = genrap.ui.appLogic.mgrs.dialogs.datasource.nianio.OracleDBStepCommandInvoker.createInvoke(oracleState, genrap.ui.appLogic.mgrs.types.OracleDBStepCmd.createSetTnsRadioButtonEnabledCmd(client && newChangesEnabled));
-			genrap.ui.appLogic.mgrs.types.OracleDBStepState temp = oracleState;
-			return temp;
+			return oracleState;
 		}
 		/// <summary>
 		/// Maps the selected-data-source option to a bool: none gives false, ds gives true. Any
@@ -123,8 +120,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			bool seldParam = DataSourceCommandInvoker.isSelectedParam(inputs.getSelectedParam());
 			multiState = genrap.ui.appLogic.mgrs.dialogs.datasource.nianio.DataSourceMultiDSStepCommandInvoker.createInvoke(multiState, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createSetSelDSChangesEnabledCmd(seldDS && newChangesEnabled), deliverer);
 			multiState = genrap.ui.appLogic.mgrs.dialogs.datasource.nianio.DataSourceMultiDSStepCommandInvoker.createInvoke(multiState, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd.createSetSelParamChangesEnabledCmd(seldParam && newChangesEnabled), deliverer);
-			genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState temp = multiState;
-			return temp;
+			return multiState;
 		}
 		/// <summary>
 		/// Recomputes buttons only when the multi-source error table itself changed. Prev is always
@@ -147,8 +143,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				// (next, prev, ok) order of DataSourceButtonInfo.create.
 				newState = _this.updateButtonInfo(newState, true, false, cannotFinish);
 			}
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = newState;
-			return temp;
+			return newState;
 		}
 		/// <summary>
 		/// Same rule as the multi-source step, applied to the XML step: Prev on, Next off, OK only
@@ -164,8 +159,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				bool cannotFinish = empty;
 				newState = _this.updateButtonInfo(newState, true, false, cannotFinish);
 			}
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = newState;
-			return temp;
+			return newState;
 		}
 		/// <summary>
 		/// Same rule for the Lotus step: Prev on, Next off, OK only when the Lotus error table is
@@ -181,8 +175,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				bool cannotFinish = empty;
 				newState = _this.updateButtonInfo(newState, true, false, cannotFinish);
 			}
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = newState;
-			return temp;
+			return newState;
 		}
 		/// <summary>
 		/// DB2 leads on to the SQL commands step, so Next and OK are both enabled only when the DB2
@@ -200,8 +193,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				// any error disables both while Prev stays on.
 				newState = _this.updateButtonInfo(newState, true, cannotFinish, cannotFinish);
 			}
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = newState;
-			return temp;
+			return newState;
 		}
 		/// <summary>
 		/// Same rule as DB2 for the Oracle step: Next and OK both follow an empty error table.
@@ -216,8 +208,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				bool cannotFinish = empty;
 				newState = _this.updateButtonInfo(newState, true, cannotFinish, cannotFinish);
 			}
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = newState;
-			return temp;
+			return newState;
 		}
 		/// <summary>
 		/// Same rule as DB2 for the MSSQL step: Next and OK both follow an empty error table.
@@ -232,8 +223,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				bool cannotFinish = empty;
 				newState = _this.updateButtonInfo(newState, true, cannotFinish, cannotFinish);
 			}
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = newState;
-			return temp;
+			return newState;
 		}
 		/// <summary>
 		/// Updates buttons after the first-step radio choice or its history selection changed.
@@ -281,8 +271,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 						newState = _this.updateButtonInfo(newState, false, noneHist != dbNotNone, false);
 				}
 			}
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = newState;
-			return temp;
+			return newState;
 		}
 		/// <summary>
 		/// Argument order is (prev, next, ok), while DataSourceButtonInfo.create takes (next, prev,
@@ -290,8 +279,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		/// </summary>
 		private genrap.ui.appLogic.mgrs.types.DataSourceDialogState updateButtonInfo(genrap.ui.appLogic.mgrs.types.DataSourceDialogState newState, bool prevEnabled, bool nextEnabled, bool okEnabled)
 		{
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = newState.setButtonInfo(genrap.ui.appLogic.mgrs.types.DataSourceButtonInfo.create(nextEnabled, prevEnabled, okEnabled));
-			return temp;
+			return newState.setButtonInfo(genrap.ui.appLogic.mgrs.types.DataSourceButtonInfo.create(nextEnabled, prevEnabled, okEnabled));
 		}
 		/// <summary>
 		/// Ends the wizard. For OK it builds the connection for the visible step and posts it. For
@@ -355,8 +343,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			else
 				throw ocean.common.Err.errM(result);
 			deliverer.post(genrap.ui.appLogic.mgrs.types.DataSourceExtCmd.createCloseDialogExtCmd());
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		/// <summary>
 		/// Builds a DB2 connection from the DB2 inputs. The SQL commands come from the shared
@@ -365,8 +352,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		private genrap.ui.appLogic.mgrs.types.ServerResult getDb2Result(genrap.ui.appLogic.mgrs.types.DataSourceDialogState state, bool retriveMetaData)
 		{
 			var inputs = state.getDb2StepState().getInput();
-			genrap.ui.appLogic.mgrs.types.ServerResult temp = genrap.ui.appLogic.mgrs.types.ServerResult.createConnect(genrap.ui.appLogic.mgrs.types.ServerConnectStruct.create(genrap.odl.intf.types.server.Server.createDb2(genrap.odl.intf.types.server.DB2Server.create(inputs.getServer(), inputs.getDb(), inputs.getUser(), inputs.getPassword(), state.getCommandsStepState().getCommands())), retriveMetaData));
-			return temp;
+			return genrap.ui.appLogic.mgrs.types.ServerResult.createConnect(genrap.ui.appLogic.mgrs.types.ServerConnectStruct.create(genrap.odl.intf.types.server.Server.createDb2(genrap.odl.intf.types.server.DB2Server.create(inputs.getServer(), inputs.getDb(), inputs.getUser(), inputs.getPassword(), state.getCommandsStepState().getCommands())), retriveMetaData));
 		}
 		/// <summary>
 		/// Builds an SQL Server connection. The trusted flag goes through together with user and
@@ -375,8 +361,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		private genrap.ui.appLogic.mgrs.types.ServerResult getMsSqlResult(genrap.ui.appLogic.mgrs.types.DataSourceDialogState state, bool retriveMetaData)
 		{
 			var inputs = state.getMssqlStepState().getInput();
-			genrap.ui.appLogic.mgrs.types.ServerResult temp = genrap.ui.appLogic.mgrs.types.ServerResult.createConnect(genrap.ui.appLogic.mgrs.types.ServerConnectStruct.create(genrap.odl.intf.types.server.Server.createServer(genrap.odl.intf.types.server.SQLServer.create(inputs.getServer(), inputs.getDb(), inputs.getTrusted(), inputs.getUser(), inputs.getPassword(), state.getCommandsStepState().getCommands())), retriveMetaData));
-			return temp;
+			return genrap.ui.appLogic.mgrs.types.ServerResult.createConnect(genrap.ui.appLogic.mgrs.types.ServerConnectStruct.create(genrap.odl.intf.types.server.Server.createServer(genrap.odl.intf.types.server.SQLServer.create(inputs.getServer(), inputs.getDb(), inputs.getTrusted(), inputs.getUser(), inputs.getPassword(), state.getCommandsStepState().getCommands())), retriveMetaData));
 		}
 		/// <summary>
 		/// Builds an Oracle connection in one of three forms. The native driver uses a JDBC thin
@@ -402,8 +387,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			}
 			else
 				throw ocean.common.Err.errM(driver);
-			genrap.ui.appLogic.mgrs.types.ServerResult destination = temp;
-			return destination;
+			return temp;
 		}
 		/// <summary>
 		/// Public entry for picking a history entry. The radio button is switched to History when
@@ -413,8 +397,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		{
 			DataSourceCommandInvoker _this = this;
 			genrap.ui.appLogic.mgrs.types.DataSourceDialogState beginState = state;
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, _this.chooseFromHistoryList(state, option, deliverer, true), deliverer);
-			return temp;
+			return _this.getChanges(beginState, _this.chooseFromHistoryList(state, option, deliverer, true), deliverer);
 		}
 		/// <summary>
 		/// Records the picked entry on the first step in every case. On the first step it may also
@@ -455,8 +438,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				// Runs after the sub-state is filled, so the helper sees the restored inputs.
 				state = DataSourceNianioHelperFunc.setRetrieveMetaData(state);
 			}
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = state;
-			return temp;
+			return state;
 		}
 		/// <summary>
 		/// Posts the full initial UI picture from the current state, then sets the first-step
@@ -491,8 +473,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			deliverer.post(genrap.ui.appLogic.mgrs.types.DataSourceExtCmd.createSetHeaderExtCmd(genrap.ui.appLogic.mgrs.types.DataSourceHeader.createNormal(genrap.ui.appLogic.mgrs.types.DataSourceNormalHeader.createImportWizardChooseSource())));
 			deliverer.post(genrap.ui.appLogic.mgrs.types.DataSourceExtCmd.createFirstStepExtCmd(genrap.ui.appLogic.mgrs.types.DataSourceFirstStepExtCmd.createSetSelectedExtCmd(genrap.ui.appLogic.mgrs.types.DataSourceRBSelection.create(state.getFirstStepState().getChosen(), true))));
 			deliverer.post(genrap.ui.appLogic.mgrs.types.DataSourceExtCmd.createSetInitialFocusExtCmd(state.getFirstStepState().getChosen()));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		/// <summary>
 		/// Moves to the next step. Calling this when the step has no successor throws, so the Next
@@ -517,8 +498,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			}
 			else
 				throw ocean.common.Err.errM(dataSourceStep);
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		/// <summary>
 		/// DB steps always go on to the SQL commands step. The first step's successor depends on
@@ -617,8 +597,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			}
 			else
 				throw ocean.common.Err.errM(dataSourceStep);
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		/// <summary>
 		/// Every second step goes back to the first step. The SQL commands step goes back to the DB
@@ -667,8 +646,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				temp2 = false;
 			state = changedState.setCurrentHistoryEnabled(temp2);
 			state = state.setButtonInfo(_this.getButtonInfo(state, state.getVisibleStep()));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		/// <summary>
 		/// Loads the server history from the configuration and preselects its first entry without
@@ -681,8 +659,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			state = state.setWholeHistory(_this.getWholeHistory(state, config));
 			if (state.getWholeHistory().size() != 0)
 				state = _this.chooseFromHistoryList(state, state.getWholeHistory().get(0), deliverer, false);
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		/// <summary>
 		/// Converts the configured server history into the dialog's option list.
@@ -690,8 +667,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		private genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList getWholeHistory(genrap.ui.appLogic.mgrs.types.DataSourceDialogState state, genrap.config.FullConfig config)
 		{
 			var confHistory = config.getConfig().getServerHistory();
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList destination = genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convertHist(confHistory);
-			return destination;
+			return genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convertHist(confHistory);
 		}
 		/// <summary>
 		/// Prepares the state for the target step before it becomes visible. It sets the buttons
@@ -740,8 +716,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			// sub-state.
 			state = _this.firstStepCmd(state, genrap.ui.appLogic.mgrs.types.DataSourceFirstStepCmd.createSetLastHistoryChosenCmd(_this.updateFirstStepLastHistoryChosen(state, step)), deliverer);
 			deliverer.post(genrap.ui.appLogic.mgrs.types.DataSourceExtCmd.createSetHeaderExtCmd(_this.getHeader(state, step)));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = state;
-			return temp;
+			return state;
 		}
 		/// <summary>
 		/// Copies the DB step's SQL commands into the commands step and records which server it
@@ -769,8 +744,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			{
 				throw ocean.common.Err.errM(step);
 			}
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = state;
-			return temp;
+			return state;
 		}
 		/// <summary>
 		/// Fills the multi-source step from history only when the remembered entry is a
@@ -921,8 +895,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				temp = genrap.ui.appLogic.mgrs.types.DataSourceKind.createLotus();
 			else
 				throw ocean.common.Err.errM(hist);
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp2 = firstStepCmd(state, genrap.ui.appLogic.mgrs.types.DataSourceFirstStepCmd.createSetKindCmd(temp), deliverer);
-			return temp2;
+			return firstStepCmd(state, genrap.ui.appLogic.mgrs.types.DataSourceFirstStepCmd.createSetKindCmd(temp), deliverer);
 		}
 		/// <summary>
 		/// The first step lists the whole history. Second steps list only entries of their own
@@ -962,8 +935,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				if (lastItem != null)
 					empty = empty.add(lastItem);
 			}
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList destination = empty;
-			return destination;
+			return empty;
 		}
 		/// <summary>
 		/// Returns the option when its server type matches the step, otherwise null. None entries
@@ -1310,56 +1282,49 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			DataSourceCommandInvoker _this = this;
 			genrap.ui.appLogic.mgrs.types.DataSourceDialogState beginState = state;
 			state = state.setFirstStepState(DataSourceFirstStepCommandInvoker.createInvoke(state.getFirstStepState(), value));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		public virtual genrap.ui.appLogic.mgrs.types.DataSourceDialogState mssqlStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDialogState state, genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd value, genrap.ui.appLogic.mgrs.types.DataSourceExtCmds.AccIntfFunc deliverer)
 		{
 			DataSourceCommandInvoker _this = this;
 			genrap.ui.appLogic.mgrs.types.DataSourceDialogState beginState = state;
 			state = state.setMssqlStepState(DataSourceDBStepCommandInvoker.createInvoke(state.getMssqlStepState(), value));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		public virtual genrap.ui.appLogic.mgrs.types.DataSourceDialogState oracleStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDialogState state, genrap.ui.appLogic.mgrs.types.OracleDBStepCmd value, genrap.ui.appLogic.mgrs.types.DataSourceExtCmds.AccIntfFunc deliverer)
 		{
 			DataSourceCommandInvoker _this = this;
 			genrap.ui.appLogic.mgrs.types.DataSourceDialogState beginState = state;
 			state = state.setOracleStepState(OracleDBStepCommandInvoker.createInvoke(state.getOracleStepState(), value));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		public virtual genrap.ui.appLogic.mgrs.types.DataSourceDialogState db2StepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDialogState state, genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd value, genrap.ui.appLogic.mgrs.types.DataSourceExtCmds.AccIntfFunc deliverer)
 		{
 			DataSourceCommandInvoker _this = this;
 			genrap.ui.appLogic.mgrs.types.DataSourceDialogState beginState = state;
 			state = state.setDb2StepState(DataSourceDBStepCommandInvoker.createInvoke(state.getDb2StepState(), value));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		public virtual genrap.ui.appLogic.mgrs.types.DataSourceDialogState xmlStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDialogState state, genrap.ui.appLogic.mgrs.types.DataSourceXmlStepCmd value, genrap.ui.appLogic.mgrs.types.DataSourceExtCmds.AccIntfFunc deliverer)
 		{
 			DataSourceCommandInvoker _this = this;
 			genrap.ui.appLogic.mgrs.types.DataSourceDialogState beginState = state;
 			state = state.setXmlStepState(DataSourceXmlStepCommandInvoker.createInvoke(state.getXmlStepState(), value, deliverer));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		public virtual genrap.ui.appLogic.mgrs.types.DataSourceDialogState lotusStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDialogState state, genrap.ui.appLogic.mgrs.types.DataSourceLotusStepCmd value, genrap.ui.appLogic.mgrs.types.DataSourceExtCmds.AccIntfFunc deliverer)
 		{
 			DataSourceCommandInvoker _this = this;
 			genrap.ui.appLogic.mgrs.types.DataSourceDialogState beginState = state;
 			state = state.setLotusStepState(DataSourceLotusStepCommandInvoker.createInvoke(state.getLotusStepState(), value, deliverer));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		public virtual genrap.ui.appLogic.mgrs.types.DataSourceDialogState multiDSStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDialogState state, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepCmd value, genrap.ui.appLogic.mgrs.types.DataSourceExtCmds.AccIntfFunc deliverer)
 		{
 			DataSourceCommandInvoker _this = this;
 			genrap.ui.appLogic.mgrs.types.DataSourceDialogState beginState = state;
 			state = state.setMultiDSStepState(DataSourceMultiDSStepCommandInvoker.createInvoke(state.getMultiDSStepState(), value, deliverer));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		/// <summary>
 		/// != true negates the old value, so this toggles the flag. Example: true becomes false.
@@ -1371,16 +1336,14 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			genrap.ui.appLogic.mgrs.types.DataSourceDialogState beginState = state;
 			bool old = state.getRetrieveMetaData();
 			state = state.setRetrieveMetaData(old != caTrue);
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		public virtual genrap.ui.appLogic.mgrs.types.DataSourceDialogState sqlCommandsStepCmd(genrap.ui.appLogic.mgrs.types.DataSourceDialogState state, genrap.ui.appLogic.mgrs.types.SqlCommandsCmd value, genrap.ui.appLogic.mgrs.types.DataSourceExtCmds.AccIntfFunc deliverer)
 		{
 			DataSourceCommandInvoker _this = this;
 			genrap.ui.appLogic.mgrs.types.DataSourceDialogState beginState = state;
 			state = state.setCommandsStepState(SqlCommandsStepCommandInvoker.createInvoke(state.getCommandsStepState(), value, deliverer));
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = _this.getChanges(beginState, state, deliverer);
-			return temp;
+			return _this.getChanges(beginState, state, deliverer);
 		}
 		/// <summary>
 		/// Copies the commands step's SQL back into the DB step being returned to. Non-DB steps are
@@ -1399,8 +1362,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			{
 				throw ocean.common.Err.errM(step);
 			}
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState temp = state;
-			return temp;
+			return state;
 		}
 	}
 }

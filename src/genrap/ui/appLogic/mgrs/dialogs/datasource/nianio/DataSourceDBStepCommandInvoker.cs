@@ -15,8 +15,7 @@ public class DataSourceDBStepCommandInvoker : genrap.ui.appLogic.mgrs.types.Data
 		
 		genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.InvokerST invoker = genrap.ui.appLogic.mgrs.types.DataSourceDBStepCmd.InvokerST.create(state, new genrap.ui.appLogic.mgrs.dialogs.datasource.nianio.DataSourceDBStepCommandInvoker());
 		invoker.getIntf().invoke(value);
-		genrap.ui.appLogic.mgrs.types.DataSourceDBStepState o = invoker.getResult();
-		return o;
+		return invoker.getResult();
 	}
 
 	

@@ -10,8 +10,7 @@ public class DataSourceFirstStepCommandInvoker : genrap.ui.appLogic.mgrs.types.D
 		
 		genrap.ui.appLogic.mgrs.types.DataSourceFirstStepCmd.InvokerST invoker = genrap.ui.appLogic.mgrs.types.DataSourceFirstStepCmd.InvokerST.create(state, new genrap.ui.appLogic.mgrs.dialogs.datasource.nianio.DataSourceFirstStepCommandInvoker());
 		invoker.getIntf().invoke(value);
-		genrap.ui.appLogic.mgrs.types.DataSourceFirstStepState o = invoker.getResult();
-		return o;
+		return invoker.getResult();
 	}
 
 	

@@ -14,8 +14,7 @@ public class DataSourceLotusStepCommandInvoker : genrap.ui.appLogic.mgrs.types.D
 		// Posting happens after the command has run, so the dialog receives the commands in the
 		// order they were raised.
 		genrap.ui.appLogic.mgrs.dialogs.datasource.nianio.DataSourceLotusStepCommandInvoker.invokeLotusStepExternal(deliverer, invoker.getExternalCmds());
-		genrap.ui.appLogic.mgrs.types.DataSourceLotusStepState o = invoker.getResult();
-		return o;
+		return invoker.getResult();
 	}
 
 	

@@ -15,8 +15,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
         // queued, each wrapped as a multi-source step command for the outer deliverer.
         invokeMultiDSStepExternal(deliverer, invokerST.getExternalCmds());
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = invokerST.getResult();
-        return result;
+        return invokerST.getResult();
     }
 
     private static void invokeMultiDSStepExternal(genrap.ui.appLogic.mgrs.types.DataSourceExtCmds.AccIntfFunc deliverer, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds result)
@@ -64,8 +63,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             }
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     private genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState updateParams(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState, genrap.ui.appLogic.mgrs.types.SelectedODBCParamOption selectedParam, genrap.ui.appLogic.mgrs.types.SelectedDSOption selectedDS, genrap.odl.intf.types.server.ODBCDriverInfo odbcDriverInfo, genrap.odl.intf.types.server.ODBCParameters @params)
@@ -85,8 +83,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
 
         multiDSStepState = selfX.updateDSList(multiDSStepState);
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState addODBCParam(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState, genrap.odl.intf.types.server.ODBCParameter newParam, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
@@ -105,8 +102,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             multiDSStepState = selfX.updateParams(multiDSStepState, genrap.ui.appLogic.mgrs.types.SelectedODBCParamOption.createParam(newParam), selectedDS, odbcDriverInfoOpt, newParams);
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState removeODBCParamButtonPressedCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
@@ -152,8 +148,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             }
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     private genrap.odl.intf.types.server.ODBCParameter tryGetNextParam(genrap.odl.intf.types.server.ODBCParameters @params, string key)
@@ -210,8 +205,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             }
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState addODBCParamButtonPressedCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState, string prefix, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
@@ -229,8 +223,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             deliverer.post(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmd.createOpenODBCParametrAdd(genrap.ui.appLogic.mgrs.types.ODBCParameterEditParams.create(emptyODBCParam, odbcDriverInfoOpt.getParameters())));
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     private genrap.odl.intf.types.server.ODBCDriverInfo tryGetODBCDriverInfo(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState)
@@ -240,8 +233,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
         genrap.ui.appLogic.mgrs.types.MultiDataSourceInput input = multiDSStepState.getInput();
         genrap.ui.appLogic.mgrs.types.SelectedDSOption selectedDS = input.getSelectedDS();
 
-        genrap.odl.intf.types.server.ODBCDriverInfo result = selfX.tryGetODBCDriverInfo(selectedDS);
-        return result;
+        return selfX.tryGetODBCDriverInfo(selectedDS);
     }
 
     private genrap.odl.intf.types.server.ODBCParameter getNewParam(genrap.odl.intf.types.server.ODBCParameters parameters, string prefix)
@@ -249,8 +241,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
         DataSourceMultiDSStepCommandInvoker selfX = this;
 
         string newName = selfX.genName(prefix, parameters);
-        genrap.odl.intf.types.server.ODBCParameter result = genrap.odl.intf.types.server.ODBCParameter.create(newName, "");
-        return result;
+        return genrap.odl.intf.types.server.ODBCParameter.create(newName, "");
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState removeDSButtonPressedCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
@@ -292,8 +283,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             multiDSStepState = selfX.setSelectedDSCmd(multiDSStepState, nextDS, deliverer);
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     private genrap.odl.intf.types.server.DataSource tryGetNextDS(genrap.odl.intf.types.server.DataSources datasources, string name)
@@ -338,28 +328,24 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
         // edits through updateDSList find it under its key.
         multiDSStepState = selfX.setSelectedDSCmd(multiDSStepState, genrap.ui.appLogic.mgrs.types.SelectedDSOption.createDs(emptyDS), deliverer);
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     private genrap.odl.intf.types.server.ODBCDriverInfo getEmptyODBC()
     {
-        genrap.odl.intf.types.server.ODBCDriverInfo result = genrap.odl.intf.types.server.ODBCDriverInfo.create("", genrap.odl.intf.types.server.ODBCParameters.EMPTY, genrap.odl.intf.types.server.ODBCDriverKind.createDsn());
-        return result;
+        return genrap.odl.intf.types.server.ODBCDriverInfo.create("", genrap.odl.intf.types.server.ODBCParameters.EMPTY, genrap.odl.intf.types.server.ODBCDriverKind.createDsn());
     }
 
     private genrap.odl.intf.types.server.DataSource getEmptyDS()
     {
         DataSourceMultiDSStepCommandInvoker selfX = this;
 
-        genrap.odl.intf.types.server.DataSource result = genrap.odl.intf.types.server.DataSource.create("", genrap.odl.intf.types.server.DataSourceBody.createOdbc(selfX.getEmptyODBC()));
-        return result;
+        return genrap.odl.intf.types.server.DataSource.create("", genrap.odl.intf.types.server.DataSourceBody.createOdbc(selfX.getEmptyODBC()));
     }
 
     private genrap.odl.intf.types.server.ODBCDriverInfo getInitialODBC()
     {
-        genrap.odl.intf.types.server.ODBCDriverInfo result = genrap.odl.intf.types.server.ODBCDriverInfo.create("DSN", genrap.odl.intf.types.server.ODBCParameters.EMPTY, genrap.odl.intf.types.server.ODBCDriverKind.createDsn());
-        return result;
+        return genrap.odl.intf.types.server.ODBCDriverInfo.create("DSN", genrap.odl.intf.types.server.ODBCParameters.EMPTY, genrap.odl.intf.types.server.ODBCDriverKind.createDsn());
     }
 
     private string genName(string prefix, genrap.odl.intf.types.server.DataSources datasources)
@@ -374,8 +360,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             newName = new java.lang.StringBuffer().append(prefix).append(nameSuffix).ToString();
             nameSuffix++;
         }
-        string result = newName;
-        return result;
+        return newName;
     }
 
     private string genName(string prefix, genrap.odl.intf.types.server.ODBCParameters @params)
@@ -387,8 +372,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             newName = new java.lang.StringBuffer().append(prefix).append(nameSuffix).ToString();
             nameSuffix++;
         }
-        string result = newName;
-        return result;
+        return newName;
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState setODBCNameCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState, string name, bool setPath, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
@@ -426,8 +410,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             multiDSStepState = selfX.updateDSList(multiDSStepState);
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState setSelectedODBCDriverKind(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState, genrap.odl.intf.types.server.ODBCDriverKind kind, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
@@ -448,16 +431,14 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             multiDSStepState = selfX.updateDSList(multiDSStepState);
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState setSelectedODBCParamCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState, genrap.ui.appLogic.mgrs.types.SelectedODBCParamOption selectedParam, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
     {
         multiDSStepState = multiDSStepState.setInput(multiDSStepState.getInput().setSelectedParam(selectedParam));
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState setSelectedDSCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState, genrap.ui.appLogic.mgrs.types.SelectedDSOption selectedDS, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
@@ -474,8 +455,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
         // resets the parameter selection to None.
         multiDSStepState = selfX.updateDSPanel(multiDSStepState);
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState setDSNameCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState, string name, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
@@ -495,8 +475,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             multiDSStepState = selfX.updateDSList(multiDSStepState);
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     private genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState setWizardExistDSValidState(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState state, string name)
@@ -548,8 +527,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             }
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = state;
-        return result;
+        return state;
     }
 
     private genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState setWizardEmptyValidState(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState state, string @string, genrap.ui.appLogic.mgrs.types.DataSourceErrorHeader header)
@@ -573,8 +551,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             }
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = state;
-        return result;
+        return state;
     }
 
     private bool isValidDSName(string name, genrap.ui.appLogic.mgrs.types.MultiDataSourceInput inputs)
@@ -694,8 +671,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
             throw ocean.common.Err.errM((object)selectedDS);
         }
 
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     private genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState updateDSPanel(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState multiDSStepState)
@@ -738,8 +714,7 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
         }
 
         multiDSStepState = multiDSStepState.setInput(input);
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = multiDSStepState;
-        return result;
+        return multiDSStepState;
     }
 
     private genrap.odl.intf.types.server.ODBCDriverInfo tryGetODBCDriverInfo(genrap.ui.appLogic.mgrs.types.SelectedDSOption selectedDS)
@@ -853,20 +828,17 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
         // Nothing in the state changes; only the file chooser is requested, using the last path
         // stored by setODBCNameCmd.
         deliverer.post(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmd.createOpenDsnFileChooser(state.getDsnFileChooserParams()));
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = state;
-        return result;
+        return state;
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState setSelDSChangesEnabledCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState state, bool value, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
     {
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = state.setSelDSChangesEnabled(value);
-        return result;
+        return state.setSelDSChangesEnabled(value);
     }
 
     public virtual genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState setSelParamChangesEnabledCmd(genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState state, bool value, genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepExtCmds.AccIntfFunc deliverer)
     {
-        genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState result = state.setSelParamChangesEnabled(value);
-        return result;
+        return state.setSelParamChangesEnabled(value);
     }
 
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
@@ -876,14 +848,12 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
         // The Java clone call runs first so that the J# runtime can raise
         // CloneNotSupportedException before the shallow copy is made.
         com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-        object result = base.MemberwiseClone();
-        return result;
+        return base.MemberwiseClone();
     }
 
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override string ToString()
     {
-        string result = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-        return result;
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
     }
 }

@@ -117,8 +117,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			state = setChoice(state, initialServer);
 			state = updateNotSupportedDataSrcs(state);
             
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState result = state;
-			return result;
+			return state;
 		}
 
 		private static genrap.ui.appLogic.mgrs.types.SQLCommandsStepState createCommandsStepState()
@@ -149,8 +148,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		{
 			genrap.odl.intf.types.server.DataSources initialDataSources = DataSourceServerHelper.convert(getMultiDataSourceFromHistory(config));
 			genrap.config.DatabaseServerOption defVal = getDefValue(createMultiDSHist(config));
-			genrap.ui.appLogic.mgrs.types.DataSourceMultiDSStepState mulDSStepState = createMultiDSStepState(initialDataSources, defVal, changesEnabled);
-			return mulDSStepState;
+			return createMultiDSStepState(initialDataSources, defVal, changesEnabled);
 		}
 
 		private static genrap.ui.appLogic.mgrs.types.DataSourceFirstStepState createFirstStepState(genrap.config.FullConfig config)
@@ -297,8 +295,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			}
 			state = state.setStepErrors(errors);
 			
-			genrap.ui.appLogic.mgrs.types.DataSourceDBStepState result = state;
-			return result;
+			return state;
 		}
 		
 		private static genrap.ui.appLogic.mgrs.types.DataSourceDBStepState updateDBEnabledControls(genrap.ui.appLogic.mgrs.types.DataSourceDBStepState state, bool changesEnabled)
@@ -308,8 +305,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			// allowed.
 			state = state.setUserPwdEnabled(!trusted && changesEnabled);
 			
-			genrap.ui.appLogic.mgrs.types.DataSourceDBStepState result = state;
-			return result;
+			return state;
 		}
 
 		private static genrap.ui.appLogic.mgrs.types.OracleDBStepState updateNotSupportedOracleDrivers(genrap.ui.appLogic.mgrs.types.OracleDBStepState state)
@@ -340,8 +336,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			}
 			
 			state = state.setStepErrors(errors);
-			genrap.ui.appLogic.mgrs.types.OracleDBStepState result = state;
-			return result;
+			return state;
 		}
 
 		private static genrap.ui.appLogic.mgrs.types.OracleDBStepState updateOracleEnabledControls(genrap.ui.appLogic.mgrs.types.OracleDBStepState state, bool changesEnabled)
@@ -359,8 +354,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			state = state.setTnsnameEnabled(tnameEnabled && changesEnabled);
 			state = state.setTnsRadioButtonEnabled(tnameRadioButtonEnabled && changesEnabled);
 			
-			genrap.ui.appLogic.mgrs.types.OracleDBStepState result = state;
-			return result;
+			return state;
 		}
 
 		
@@ -403,24 +397,21 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		{
 			genrap.config.ServerHistory history = config.getConfig().getServerHistory();
 			
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList list = genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convertHist(history);
-			return list;
+			return genrap.ui.appLogic.mgrs.helpers.ConfigHelper.convertHist(history);
 		}
 
 		private static genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList createSqlJavaHist(genrap.config.FullConfig config)
 		{
 			genrap.config.ServerHistory history = config.getConfig().getServerHistory();
 			
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList list = genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterMSSQLHist(history);
-			return list;
+			return genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterMSSQLHist(history);
 		}
 
 		private static genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList createLotusHist(genrap.config.FullConfig config)
 		{
 			genrap.config.ServerHistory history = config.getConfig().getServerHistory();
 			
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList list = genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterLotusHist(history);
-			return list;
+			return genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterLotusHist(history);
 		}
 
 		
@@ -428,8 +419,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		{
 			genrap.config.ServerHistory history = config.getConfig().getServerHistory();
 			
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList list = genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterDB2Hist(history);
-			return list;
+			return genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterDB2Hist(history);
 		}
 
 		
@@ -437,8 +427,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		{
 			genrap.config.ServerHistory history = config.getConfig().getServerHistory();
 			
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList list = genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterOracleHist(history);
-			return list;
+			return genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterOracleHist(history);
 		}
 
 		
@@ -446,8 +435,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		{
 			genrap.config.ServerHistory history = config.getConfig().getServerHistory();
 			
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList list = genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterXMLHist(history);
-			return list;
+			return genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterXMLHist(history);
 		}
 
 		
@@ -455,8 +443,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		{
 			genrap.config.ServerHistory history = config.getConfig().getServerHistory();
 			
-			genrap.ui.appLogic.mgrs.types.DatabaseServerOptionList list = genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterMultiDSHist(history);
-			return list;
+			return genrap.ui.appLogic.mgrs.helpers.ConfigHelper.filterMultiDSHist(history);
 		}
 		
 		
@@ -479,8 +466,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		
 		private static genrap.odl.intf.types.server.Server prepareActualServer(DocumentOption document)
 		{
-			genrap.odl.intf.types.server.Server result = document.getStore().getServerState().getServer();
-			return result;
+			return document.getStore().getServerState().getServer();
 		}
 		
  
@@ -550,8 +536,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 					continue;
 				if (server.isOracle())
 				{
-					genrap.config.OracleDatabaseServer result = server.asOracle();
-					return result;
+					return server.asOracle();
 				}
 				throw ocean.common.Err.errM(server);
 			}
@@ -820,8 +805,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				throw ocean.common.Err.errM(server);
 			}
             
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState result = state;
-			return result;
+			return state;
 		}
 		
 		
@@ -836,8 +820,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				genrap.ui.appLogic.mgrs.types.DBDataSourceInputs input = state.getMssqlStepState().getInput();
 				// The password and trusted flag are not compared, so changing only those keeps the
 				// server the same.
-				bool result = StringImpl.equals(sql.getAddress(), input.getServer()) && StringImpl.equals(sql.getDatabase(), input.getDb()) && StringImpl.equals(sql.getUser(), input.getUser());
-				return result;
+				return StringImpl.equals(sql.getAddress(), input.getServer()) && StringImpl.equals(sql.getDatabase(), input.getDb()) && StringImpl.equals(sql.getUser(), input.getUser());
 			}
 			else if (page.isOracle())
 			{
@@ -965,8 +948,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			{
 				genrap.ui.appLogic.mgrs.types.DBDataSourceInputs input = state.getDb2StepState().getInput();
 				// DB2 identity compares the address, the database and the user, not the password.
-				bool result = StringImpl.equals(db2.getAddress(), input.getServer()) && StringImpl.equals(db2.getDatabase(), input.getDb()) && StringImpl.equals(db2.getUser(), input.getUser());
-				return result;
+				return StringImpl.equals(db2.getAddress(), input.getServer()) && StringImpl.equals(db2.getDatabase(), input.getDb()) && StringImpl.equals(db2.getUser(), input.getUser());
 			}
 			else if (page.isMulti())
 			{
@@ -1037,8 +1019,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			{
 				genrap.ui.appLogic.mgrs.types.LotusDataSourceInputs input = state.getLotusStepState().getInput();
 				// Lotus identity compares only the file name and the server name.
-				bool result = StringImpl.equals(lotus.getDbFileName(), input.getDbFileName()) && StringImpl.equals(lotus.getServerName(), input.getServer());
-				return result;
+				return StringImpl.equals(lotus.getDbFileName(), input.getDbFileName()) && StringImpl.equals(lotus.getServerName(), input.getServer());
 			}
 			else if (page.isDb2())
 			{
@@ -1084,8 +1065,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				// The multi input counts as the same server only if it equals what createInitInput
 				// would build from the document's data sources, so any change in the selection,
 				// the names or the parameters counts as a different server.
-				bool result = input.eq(createInitInput(datasources, state.getChangesEnabled()));
-				return result;
+				return input.eq(createInitInput(datasources, state.getChangesEnabled()));
 			}
 			else if (page.isSqlCommands())
 			{
@@ -1274,8 +1254,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			}
 			state = state.setFirstStepState(state.getFirstStepState().setChosen(kind));
             
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState result = state;
-			return result;
+			return state;
 		}
 
 		
@@ -1301,8 +1280,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 			state = state.setLotusStepState(lotus);
 			state = state.setMultiDSStepState(mulDS);
 			
-			genrap.ui.appLogic.mgrs.types.DataSourceDialogState result = state;
-			return result;
+			return state;
 		}
 
 		
@@ -1315,8 +1293,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				stepErrors = stepErrors.add(genrap.ui.appLogic.mgrs.types.DataSourceErrorHeader.createDataSourceNotSupported(dataSrcName));
 			}
 			
-			genrap.ui.appLogic.mgrs.types.DataSourceErrorTable result = stepErrors;
-			return result;
+			return stepErrors;
 		}
 		
 		
@@ -1329,8 +1306,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 				result = result.add(convertSupportedDataSrc(dataSrc));
 			}
 			
-			genrap.ui.appLogic.mgrs.types.SupportedDataSources dataSrcs_conv_1 = result;
-			return dataSrcs_conv_1;
+			return result;
 		}
 
 		/// <summary>
@@ -1387,8 +1363,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource.nianio
 		{
 			DataSourceExtCmds.AccST deliverer = new DataSourceExtCmds.AccST();
 			getChanges(oldState, newState, deliverer);
-			genrap.ui.appLogic.mgrs.types.DataSourceExtCmds all = deliverer.getResult();
-			return all;
+			return deliverer.getResult();
 		}
 		
 		/// <summary>

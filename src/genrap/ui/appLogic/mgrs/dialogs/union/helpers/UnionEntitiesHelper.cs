@@ -158,8 +158,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 		public virtual Model createEntities()
 		{
 			UnionEntitiesHelper that = this;
-			Model oML = new FilterModel(oddlM, new UnionEntitiesFilter(that));
-			return oML;
+			return new FilterModel(oddlM, new UnionEntitiesFilter(that));
 		}
 		
 		public virtual EntitiesSQLMapping getEntitiesMapping( ODDLSchema schema)
@@ -226,8 +225,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 				ents = that.getEntsAttrs(ents, key, ent);
 			}
 
-			EntityDefs result = ents;
-			return result;
+			return ents;
 		}
 		
 		private EntityDefs getEntsAttrs(EntityDefs ents, String entkey, Entity ent)
@@ -411,14 +409,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 			public virtual System.Object MemberwiseClone()
 			{
 				ocean.glue.ObjectHelper.clone(this);
-				Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			public override System.String ToString()
 			{
-			    String result = ocean.glue.ObjectHelper.jloToString(this);
-			    return result;
+			    return ocean.glue.ObjectHelper.jloToString(this);
 			}
 			
 			#endregion
@@ -429,14 +425,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 		public virtual System.Object MemberwiseClone()
 		{
 			ocean.glue.ObjectHelper.clone(this);
-			Object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		public override System.String ToString()
 		{
-		    String result = ocean.glue.ObjectHelper.jloToString(this);
-		    return result;
+		    return ocean.glue.ObjectHelper.jloToString(this);
 		}
 		
 		#endregion
@@ -474,14 +468,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 			public virtual System.Object MemberwiseClone()
 			{
 				ocean.glue.ObjectHelper.clone(this);
-				Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			public override System.String ToString()
 			{
-			    String result = ocean.glue.ObjectHelper.jloToString(this);
-			    return result;
+			    return ocean.glue.ObjectHelper.jloToString(this);
 			}
 			
 			#endregion

@@ -257,14 +257,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
 		public virtual System.Object MemberwiseClone()
 		{
 			ocean.glue.ObjectHelper.clone(this);
-			Object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		public override System.String ToString()
 		{
-		    String result = ocean.glue.ObjectHelper.jloToString(this);
-		    return result;
+		    return ocean.glue.ObjectHelper.jloToString(this);
 		}
 		
 		#endregion

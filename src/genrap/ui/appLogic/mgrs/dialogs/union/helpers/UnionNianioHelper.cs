@@ -16,8 +16,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
         {
             // The dialog always opens on the first step, with Next as the only enabled button.
             UnionButtonInfo buttonInfo = UnionButtonInfo.create(false, false, true);
-            UnionDialogState result = UnionDialogState.create(createUnionFirstStepState(restEnts, unionEnts, oddl, ufs, kind, defaultName, userMode), createUnionSecondStepState(kind, oddl, unionEnts), UnionStep.createFirst(), buttonInfo);
-            return result;
+            return UnionDialogState.create(createUnionFirstStepState(restEnts, unionEnts, oddl, ufs, kind, defaultName, userMode), createUnionSecondStepState(kind, oddl, unionEnts), UnionStep.createFirst(), buttonInfo);
         }
 
         /// <summary>
@@ -54,8 +53,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                     throw Err.errM(kind);
                 }
             }
-            UnionFirstStepState result = UnionFirstStepState.create(name, isEdit, kind_1, UnionSelectedEntity.createNone(), UnionSelectedEntity.createNone(), convert(restEnts), convert(unionEnts), errors, ufNames, oddl, userMode);
-            return result;
+            return UnionFirstStepState.create(name, isEdit, kind_1, UnionSelectedEntity.createNone(), UnionSelectedEntity.createNone(), convert(restEnts), convert(unionEnts), errors, ufNames, oddl, userMode);
         }
 
         /// <summary>
@@ -91,8 +89,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 name = initialName + idx;
                 idx++;
             }
-            string result = name;
-            return result;
+            return name;
         }
 
         private static bool isUniqueName(ERSchema er, UFNames ufNames, string name)
@@ -100,27 +97,23 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
             EntityDefs entities = er.getEntities();
             if (entities.hasKey(name))
             {
-                bool result = false;
-                return result;
+                return false;
             }
 
             FunctionDefs functions = er.getFunctions();
             if (functions.hasKey(name))
             {
-                bool result_1 = false;
-                return result_1;
+                return false;
             }
 
             // A missing or empty UF name array means no UF entity uses the name.
             UFEntityArray ufEntity = ufNames.getEnt().getByName().tryGet(name);
             if (ufEntity == null || ufEntity.size() == 0)
             {
-                bool result_2 = true;
-                return result_2;
+                return true;
             }
 
-            bool result_3 = false;
-            return result_3;
+            return false;
         }
 
         /// <summary>
@@ -154,8 +147,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                     throw Err.errM(kind);
                 }
             }
-            UnionSecondStepState result = UnionSecondStepState.create(cols, UnionSelectedCol.createNone(), UnionErrorTable.EMPTY);
-            return result;
+            return UnionSecondStepState.create(cols, UnionSelectedCol.createNone(), UnionErrorTable.EMPTY);
         }
 
         /// <summary>
@@ -177,8 +169,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 result = result.add(UnionColumnResult.create(UnionColumn.create(entry.key, entry.value.getType(), asm.getSqlType(), isPK(esm.getPkCols(), entry.key)), UnionSelectedColumns.EMPTY));
             }
             result = getColumns(result, cos(unionEnt, unionEnts), unionEnts);
-            UnionColumnsResult result_1 = result;
-            return result_1;
+            return result;
         }
 
         /// <summary>
@@ -200,8 +191,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 result = result.add(UnionRelatedEntTemp.create(unionEnt.getKey(), unionEnt.getEntName(), relEnts.get(j).getCols()));
                 relEnts = relEnts.remove(j);
             }
-            UnionRelatedEntsTemp result_1 = result;
-            return result_1;
+            return result;
         }
 
         private static int findFirst(UnionRelatedEnts relEnts, string name)
@@ -210,13 +200,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
             {
                 if (relEnts.get(i).getEntName().Equals(name))
                 {
-                    var result = i;
-                    return result;
+                    return i;
                 }
             }
 
-            var result_1 = -1;
-            return result_1;
+            return -1;
         }
 
         /// <summary>
@@ -242,8 +230,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 ucr = ucr.setRelatedColumns(relCols);
                 result = result.add(ucr);
             }
-            UnionColumnsResult result_1 = result;
-            return result_1;
+            return result;
         }
 
         /// <summary>
@@ -264,15 +251,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                         UnionEntityColumn unionEntityColumn = unionEntityColumns.get(k);
                         if (unionEntityColumn.getColName().Equals(colName))
                         {
-                            string result = unionEntityColumn.getColSqlType();
-                            return result;
+                            return unionEntityColumn.getColSqlType();
                         }
                     }
                 }
             }
 
-            string result_1 = "VARCHAR";
-            return result_1;
+            return "VARCHAR";
         }
 
         /// <summary>
@@ -291,23 +276,20 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                     {
                         if (unionEntityColumns.get(k).getColName().Equals(colName))
                         {
-                            DataType result = unionEntityColumns.get(k).getColType();
-                            return result;
+                            return unionEntityColumns.get(k).getColType();
                         }
                     }
                 }
             }
 
-            var result_1 = DataType.createError();
-            return result_1;
+            return DataType.createError();
         }
 
         private UnionEntity setUniqueKey(UnionEntities union, UnionEntity selected)
         {
             string uniqueKey = getKey(union, selected.getEntName());
             selected = selected.setKey(uniqueKey);
-            UnionEntity result = selected;
-            return result;
+            return selected;
         }
 
         /// <summary>
@@ -321,15 +303,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
             int i = 1;
             if (ents.tryGet(entName) == null)
             {
-                string result = entName;
-                return result;
+                return entName;
             }
             for (i = 1; ents.tryGet(entName) != null; i++)
             {
                 entName = originalName + i;
             }
-            string result_1 = entName;
-            return result_1;
+            return entName;
         }
 
         /// <summary>
@@ -343,13 +323,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 PKColumn pkCol = pkCols.get(i);
                 if (pkCol.getAttrRef().getKey().Equals(colName))
                 {
-                    bool result = true;
-                    return result;
+                    return true;
                 }
             }
 
-            bool result_1 = false;
-            return result_1;
+            return false;
         }
 
         /// <summary>
@@ -365,8 +343,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 Err.errN(ue);
                 result = result.put(ue);
             }
-            UnionEntities result_1 = result;
-            return result_1;
+            return result;
         }
 
         public static UnionExtCmds getChanges(UnionDialogState oldState, UnionDialogState newState)
@@ -376,8 +353,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
             // Changes are compared part by part and posted in a fixed order: first step, second
             // step, visible step, then buttons. Button and default-button commands therefore
             // always follow any step switch posted in the same batch.
-            UnionExtCmds result_1 = result.getResult();
-            return result_1;
+            return result.getResult();
         }
 
         private static void getChanges(UnionDialogState state, UnionDialogState newState, UnionExtCmds.AccIntfFunc deliverer)
@@ -561,8 +537,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 {
                     if (isFirstStepError(stepErrors.get(i)))
                     {
-                        UnionHeader result = UnionHeader.createError(stepErrors.get(i));
-                        return result;
+                        return UnionHeader.createError(stepErrors.get(i));
                     }
                 }
             }
@@ -574,8 +549,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                     {
                         if (!isFirstStepError(stepErrors.get(j)))
                         {
-                            UnionHeader result_1 = UnionHeader.createError(stepErrors.get(j));
-                            return result_1;
+                            return UnionHeader.createError(stepErrors.get(j));
                         }
                     }
                 }
@@ -584,8 +558,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                     throw Err.errM(visibleStep);
                 }
             }
-            UnionHeader result_2 = normalHeader;
-            return result_2;
+            return normalHeader;
         }
 
         /// <summary>
@@ -596,15 +569,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
         {
             if (error.isEmptyName() || error.isExistingName() || error.isDiffrentSchema() || error.isEmptyDatasets() || error.isUnknownDataset())
             {
-                bool result_3 = true;
-                return result_3;
+                return true;
             }
             else
             {
                 if (error.isEmptyColumns())
                 {
-                    bool result_4 = false;
-                    return result_4;
+                    return false;
                 }
                 else
                 {
@@ -631,15 +602,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                     type = firstColumn.getColType();
                     sqlType = firstColumn.getColSqlType();
                 }
-                UnionColumnDialogState result = UnionColumnDialogState.create(name, type, sqlType, false, createInitialUnionSelectedColumns(selectedColumnsSM), convert(columns), getUnionColumns(unionColumns), false, UnionColumnErrorTable.EMPTY, ufNames);
-                return result;
+                return UnionColumnDialogState.create(name, type, sqlType, false, createInitialUnionSelectedColumns(selectedColumnsSM), convert(columns), getUnionColumns(unionColumns), false, UnionColumnErrorTable.EMPTY, ufNames);
             }
 
             // The edit case copies the existing column. The column being edited is excluded from
             // the other columns, which are used for name checks.
             UnionColumn col = columnOrNull.getColumn();
-            UnionColumnDialogState result_1 = UnionColumnDialogState.create(col.getColName(), col.getColType(), col.getColSqlType(), col.getIsPK(), columnOrNull.getRelatedColumns(), convert(columns), getUnionColumns(unionColumns, columnOrNull), true, UnionColumnErrorTable.EMPTY, ufNames);
-            return result_1;
+            return UnionColumnDialogState.create(col.getColName(), col.getColType(), col.getColSqlType(), col.getIsPK(), columnOrNull.getRelatedColumns(), convert(columns), getUnionColumns(unionColumns, columnOrNull), true, UnionColumnErrorTable.EMPTY, ufNames);
         }
 
         /// <summary>
@@ -655,8 +624,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 name = initialName + idx;
                 idx++;
             }
-            string result = name;
-            return result;
+            return name;
         }
 
         /// <summary>
@@ -671,13 +639,11 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 Err.errN(columnResult);
                 if (columnResult.getColumn().getColName().Equals(name.Trim()))
                 {
-                    bool result = false;
-                    return result;
+                    return false;
                 }
             }
 
-            bool result_1 = true;
-            return result_1;
+            return true;
         }
 
         /// <summary>
@@ -710,8 +676,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 UnionSelectedColumn cr = (UnionSelectedColumn) (sm.get());
                 result = result.put(cr);
             }
-            UnionSelectedColumns result_1 = result;
-            return result_1;
+            return result;
         }
 
         /// <summary>
@@ -730,8 +695,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                     result = result.put(columnResult.getColumn());
                 }
             }
-            UnionColumns result_1 = result;
-            return result_1;
+            return result;
         }
 
         private static UnionColumns getUnionColumns(UnionColumnResult[] columns)
@@ -743,16 +707,14 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 Err.errN(columnResult);
                 result = result.put(columnResult.getColumn());
             }
-            UnionColumns result_1 = result;
-            return result_1;
+            return result;
         }
 
         public static UnionColumnExtCmds getChanges(UnionColumnDialogState oldState, UnionColumnDialogState newState)
         {
             UnionColumnExtCmds.AccST result = new UnionColumnExtCmds.AccST();
             getChanges(oldState, newState, result);
-            UnionColumnExtCmds result_1 = result.getResult();
-            return result_1;
+            return result.getResult();
         }
 
         /// <summary>

@@ -258,8 +258,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 
 		private Proc createInvokeNianioCmdProc(UnionColumnCmd cmd)
 		{
-			Proc result = new UnionColumnDialog.InvokeCmdProc(this, cmd);
-			return result;
+			return new UnionColumnDialog.InvokeCmdProc(this, cmd);
 		}
 
 		/// <summary>
@@ -385,8 +384,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 		/// </summary>
 		public static UnionColumnResultType show(ParentComp pc, CompsFactory cFactory, Dictionary dictionary, UnionEntity[] columns, UnionColumnResult[] unionColumns, UnionColumnResult columnOrNull, UFSchema ufs)
 		{
-			UnionColumnResultType result = new UnionColumnDialog(pc, cFactory, dictionary, columns, unionColumns, columnOrNull, ufs).doShow();
-			return result;
+			return new UnionColumnDialog(pc, cFactory, dictionary, columns, unionColumns, columnOrNull, ufs).doShow();
 		}
 
 		/// <summary>
@@ -398,8 +396,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			this.dialog.showModal(this.pc, true);
 			this.mainPanel.getHandle().dispose();
 			this.disposer.dispose();
-			UnionColumnResultType result = this.result;
-			return result;
+			return this.result;
 		}
 
 		/// <summary>
@@ -424,8 +421,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 
 		private ArgProc getNameSetter()
 		{
-			ArgProc result = new UnionColumnDialog.NameSetter(this);
-			return result;
+			return new UnionColumnDialog.NameSetter(this);
 		}
 
 		/// <summary>
@@ -434,21 +430,18 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 		/// </summary>
 		private Model createTypesM()
 		{
-			Model result = new FilterModel((Model)this.typeSM.getModel(), new UnionColumnDialog.TypeNameFilter(this));
-			return result;
+			return new FilterModel((Model)this.typeSM.getModel(), new UnionColumnDialog.TypeNameFilter(this));
 		}
 
 		private Action getPKAction()
 		{
 			UnionColumnDialog unionColumnDialog = this;
-			Action result = new Action(unionColumnDialog.getPKSetter(), ImageOption.createNone(), Shortcut.createNone(), (Model)this.dictionary.get(OtherlabelDictLabelKeys.getUnionColumnPrimaryKey()), CompsHelper.MODEL_TRUE, (Model)this.pkSM.getModel());
-			return result;
+			return new Action(unionColumnDialog.getPKSetter(), ImageOption.createNone(), Shortcut.createNone(), (Model)this.dictionary.get(OtherlabelDictLabelKeys.getUnionColumnPrimaryKey()), CompsHelper.MODEL_TRUE, (Model)this.pkSM.getModel());
 		}
 
 		private Proc getPKSetter()
 		{
-			Proc result = new UnionColumnDialog.PrimaryKeySetter(this);
-			return result;
+			return new UnionColumnDialog.PrimaryKeySetter(this);
 		}
 
 		private void createRelatedColumnsPanel()
@@ -480,8 +473,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 				CompsHelper.addToPanel(result, c);
 				CompsHelper.addToPanel(result, c2);
 			}
-			CompHandle compHandle = result.getHandle();
-			return compHandle;
+			return result.getHandle();
 		}
 
 		/// <summary>
@@ -497,14 +489,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			Err.errN(simpleModel);
 			SimpleModel simpleModel2 = this.columnsSM[i];
 			Err.errN(simpleModel2);
-			ListAction result = new ListAction(setter, CompsHelper.MODEL_TRUE, (Model)simpleModel.getModel(), (Model)simpleModel2.getModel(), filter);
-			return result;
+			return new ListAction(setter, CompsHelper.MODEL_TRUE, (Model)simpleModel.getModel(), (Model)simpleModel2.getModel(), filter);
 		}
 
 		private UFNames getUFNames()
 		{
-			UFNames result = UFNHelpers.getEnhancedUFNames(this.ufs);
-			return result;
+			return UFNHelpers.getEnhancedUFNames(this.ufs);
 		}
 
 		/// <summary>
@@ -526,8 +516,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 
 			public virtual bool close()
 			{
-				bool result = true;
-				return result;
+				return true;
 			}
 		}
 
@@ -608,8 +597,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			public virtual object filter(object o)
 			{
 				DataType dataType = (DataType)o;
-				object typeName = TypeHelper.getDataTypeName(dataType, this.owner.dictionary);
-				return typeName;
+				return TypeHelper.getDataTypeName(dataType, this.owner.dictionary);
 			}
 
 			public TypeNameFilter(UnionColumnDialog a)
@@ -671,8 +659,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			public virtual ListItem convert(object o)
 			{
 				UnionSelectedColumn unionSelectedColumn = (UnionSelectedColumn)o;
-				ListItem listItem = ListItem.create(((string)UFNHelpers.getAttrUFName(this.owner.getUFNames(), unionSelectedColumn.getEntName(), unionSelectedColumn.getColName())) + ": " + TypeHelper.getDataTypeName(unionSelectedColumn.getColType(), this.owner.dictionary), null, null, null);
-				return listItem;
+				return ListItem.create(((string)UFNHelpers.getAttrUFName(this.owner.getUFNames(), unionSelectedColumn.getEntName(), unionSelectedColumn.getColName())) + ": " + TypeHelper.getDataTypeName(unionSelectedColumn.getColType(), this.owner.dictionary), null, null, null);
 			}
 
 			public ColumnItemFilter(UnionColumnDialog a)

@@ -104,8 +104,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			deliverer.post(UnionExtCmd.createCloseDialogExtCmd());
 			// oldState and state are the same object here, since nothing reassigns state in this
 			// method.
-			UnionDialogState newState = self.getChanges(oldState, state);
-			return newState;
+			return self.getChanges(oldState, state);
 		}
 		private bool getDistinct(MultiKind multiKind)
 		{
@@ -128,16 +127,14 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			UnionCommandInvoker self = this;
 			UnionDialogState oldState = state;
 			state = state.setFirstStepState(UnionFirstStepCommandInvoker.createInvoke(state.getFirstStepState(), value, deliverer));
-			UnionDialogState newState = self.getChanges(oldState, state);
-			return newState;
+			return self.getChanges(oldState, state);
 		}
 		public virtual UnionDialogState secondStepCmd(UnionDialogState state, UnionSecondStepCmd value, AccIntfFunc deliverer)
 		{
 			UnionCommandInvoker self = this;
 			UnionDialogState oldState = state;
 			state = state.setSecondStepState(UnionSecondStepCommandInvoker.createInvoke(state.getSecondStepState(), value, deliverer));
-			UnionDialogState newState = self.getChanges(oldState, state);
-			return newState;
+			return self.getChanges(oldState, state);
 		}
 		public virtual UnionDialogState initCmd(UnionDialogState state, AccIntfFunc deliverer)
 		{
@@ -152,8 +149,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			// the first error.
 			deliverer.post(UnionExtCmd.createSetHeaderExtCmd(self.getHeader(oldState, UnionStep.createFirst())));
 			deliverer.post(UnionExtCmd.createSetInitialFocusTransfer(UnionStep.createFirst()));
-			UnionDialogState newState = self.getChanges(oldState, state);
-			return newState;
+			return self.getChanges(oldState, state);
 		}
 		private void setInitialInputs(UnionDialogState state, AccIntfFunc deliverer)
 		{
@@ -202,8 +198,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			{
 				throw Err.errM(option);
 			}
-			UnionDialogState newState = self.getChanges(oldState, state);
-			return newState;
+			return self.getChanges(oldState, state);
 		}
 		/// <summary>
 		/// Maps the first step to the second and the second to none, because the wizard has exactly
@@ -262,8 +257,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			{
 				throw Err.errM(option);
 			}
-			UnionDialogState newState = self.getChanges(oldState, state);
-			return newState;
+			return self.getChanges(oldState, state);
 		}
 		/// <summary>
 		/// Maps the second step to the first and the first to none.
@@ -382,8 +376,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 		{
 			System.Object tempCloneVar0;
 			tempCloneVar0 = this;
-			string tempCloneVar1 = com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) tempCloneVar0);
-			return tempCloneVar1;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object) tempCloneVar0);
 		}
 	}
 }

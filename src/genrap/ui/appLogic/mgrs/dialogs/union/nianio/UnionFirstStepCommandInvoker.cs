@@ -46,8 +46,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 		UnionFirstStepCmdInvokerST cmd_invoker = UnionFirstStepCmdInvokerST.create(state, new genrap.ui.appLogic.mgrs.dialogs.union.nianio.UnionFirstStepCommandInvoker());
 		cmd_invoker.getIntf().invoke(value);
 		invokeFirstStepExternal(deliverer, cmd_invoker.getExternalCmds());
-		UnionFirstStepState outcome_state = cmd_invoker.getResult();
-		return outcome_state;
+		return cmd_invoker.getResult();
 	}
 	
 	
@@ -63,8 +62,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 	public virtual UnionFirstStepState setNameCmd(UnionFirstStepState state, string name, UnionFirstStepExtCmds.AccIntfFunc deliverer)
 	{
 		state = state.setName(name);
-		UnionFirstStepState res = this.validate(state);
-		return res;
+		return this.validate(state);
 	}
 	
 	
@@ -131,8 +129,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 			unionFirstStepState = unionFirstStepState.setUnion(union);
 		}
 		
-		UnionFirstStepState res = this.validate(unionFirstStepState);
-		return res;
+		return this.validate(unionFirstStepState);
 	}
 	
 	
@@ -253,8 +250,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 			result = result.add(UnionEntityColumn.create(attribute.key, attribute.value.getType(), attrSQLMapping.getSqlType()));
 		}
 		
-		UnionEntityColumns finalReturn = result;
-		return finalReturn;
+		return result;
 	}
 
 	/// <summary>
@@ -296,8 +292,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 			}
 			ent = ent.setAttr(recAttrs);
 		}
-		Entity finalReturn = ent;
-		return finalReturn;
+		return ent;
 	}
 
 	/// <summary>
@@ -319,16 +314,14 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 					UnionEntity prev = ents[ents_i - 1];
 					ErrStatics.errN(prev);
 					
-					UnionSelectedEntity result = UnionSelectedEntity.createDataSet(prev);
-					return result;
+					return UnionSelectedEntity.createDataSet(prev);
 				}
 				else if (ents_i != ents.Length - 1)
 				{
 					UnionEntity next = ents[ents_i + 1];
 					ErrStatics.errN(next);
 					
-					UnionSelectedEntity result = UnionSelectedEntity.createDataSet(next);
-					return result;
+					return UnionSelectedEntity.createDataSet(next);
 				}
 			}
 		}
@@ -380,8 +373,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 			state = state.setStepErrors(errors);
 		}
 		
-		UnionFirstStepState res = this.validate(state);
-		return res;
+		return this.validate(state);
 	}
 	
 	
@@ -422,8 +414,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 		}
 		
 		unionFirstStepState = unionFirstStepState.setUnion(union);
-		UnionFirstStepState res = this.validate(unionFirstStepState);
-		return res;
+		return this.validate(unionFirstStepState);
 	}
 	
 	
@@ -436,8 +427,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 		
 		state = state.setStepErrors(errors);
 		state = state.setUnion(UnionEntities.EMPTY);
-		UnionFirstStepState res = this.validate(state);
-		return res;
+		return this.validate(state);
 	}
 	
 	private UnionErrorTable removeAllFromUnknownDatasetErrors(UnionErrorTable errors, UnionEntity[] ents)
@@ -472,8 +462,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 		state = this.validateSchema(state);
 		state = this.validateDataSets(state);
 		
-		UnionFirstStepState result = state;
-		return result;
+		return state;
 	}
 
 	/// <summary>
@@ -522,8 +511,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 			
 			state = state.setStepErrors(errors);
 		}
-		UnionFirstStepState result = state;
-		return result;
+		return state;
 	}
 
 	/// <summary>
@@ -549,8 +537,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 					errors = errors.add(UnionErrorHeader.createUnknownDataset(ent2.getEntName()));
 				}
 				
-				UnionErrorTable finalReturn = errors;
-				return finalReturn;
+				return errors;
 			}
 			else
 			{
@@ -575,8 +562,7 @@ public class UnionFirstStepCommandInvoker : UnionFirstStepCmdNianioMMFunc
 			errors = errors.remove(diffrentSchemaIdx);
 		}
 		
-		UnionErrorTable result = errors;
-		return result;
+		return errors;
 	}
 
 	private UnionFirstStepState validateNameField(UnionFirstStepState state)

@@ -101,14 +101,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		private ConditionInput.ConditionInputHandler createReadonlyCondHandle()
 		{
-			ConditionInput.ConditionInputHandler result = new ReadonlyCondHandler(this);
-			return result;
+			return new ReadonlyCondHandler(this);
 		}
 
 		private ConditionInput.ConditionInputHandler createDisplayCondHandle()
 		{
-			ConditionInput.ConditionInputHandler result = new DisplayCondHandler(this);
-			return result;
+			return new DisplayCondHandler(this);
 		}
 
 		private CompHandle createComponent(CompHandle displConditionInput, CompHandle readonlyConditionInput
@@ -158,32 +156,27 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		private ArgProc createLabelSetter()
 		{
-			ArgProc result = new LabelSetter(this);
-			return result;
+			return new LabelSetter(this);
 		}
 
 		private Proc createToggleLabelSetProc()
 		{
-			Proc result = new ToggleLabelSetProc(this);
-			return result;
+			return new ToggleLabelSetProc(this);
 		}
 
 		private ArgProc createDescriptionSetter()
 		{
-			ArgProc result = new DescriptionSetter(this);
-			return result;
+			return new DescriptionSetter(this);
 		}
 
 		private Proc createToggleDescriptionSetProc()
 		{
-			Proc result = new ToggleDescriptionSetProc(this);
-			return result;
+			return new ToggleDescriptionSetProc(this);
 		}
 
 		private Proc createToggleRequiredProc()
 		{
-			Proc result = new ToggleRequiredProc(this);
-			return result;
+			return new ToggleRequiredProc(this);
 		}
 
 		[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never
@@ -210,8 +203,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 		{
 			public object filter(object o)
 			{
-				object result = ((PromptSetBasicUI)o).getName();
-				return result;
+				return ((PromptSetBasicUI)o).getName();
 			}
 
 			internal NameFilter(BasicPromptSettingsComp owner)
@@ -280,8 +272,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 		{
 			public object filter(object o)
 			{
-				object result = ((PromptSetBasicUI)o).getLabel().getValue();
-				return result;
+				return ((PromptSetBasicUI)o).getLabel().getValue();
 			}
 
 			internal LabelFilter(BasicPromptSettingsComp owner)
@@ -300,8 +291,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 		{
 			public object filter(object o)
 			{
-				object result = ((PromptSetBasicUI)o).getDescription().getValue();
-				return result;
+				return ((PromptSetBasicUI)o).getDescription().getValue();
 			}
 
 			internal DescriptionFilter(BasicPromptSettingsComp owner)
@@ -344,8 +334,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 			/// </summary>
 			public object filter(object o)
 			{
-				object result = ((PromptSetBasicUI)o).getDisplay();
-				return result;
+				return ((PromptSetBasicUI)o).getDisplay();
 			}
 
 			internal DisplayFilter(BasicPromptSettingsComp owner)
@@ -367,8 +356,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 			/// </summary>
 			public object filter(object o)
 			{
-				object result = ((PromptSetBasicUI)o).getReadOnly();
-				return result;
+				return ((PromptSetBasicUI)o).getReadOnly();
 			}
 
 			internal ReadonlyFilter(BasicPromptSettingsComp owner)

@@ -33,8 +33,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             panel.@add(filterExprHandle.createFirstHandle(), genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(0, 1, 1, 2, genrap.ui.appLogic.layouts.LayoutConstsFunc.VERT_ZERO_HORIZ_CONN_INSETS, 0d, 0d));
             // This overload takes no insets argument, unlike the other three cells.
             panel.@add(filterExprHandle.createSecondHandle(), genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(1, 2, 1, 2, 1d, 0d));
-            genrap.ui.framework.CompHandle compHandle = panel.getHandle();
-            return compHandle;
+            return panel.getHandle();
         }
         
         /// <summary>
@@ -42,13 +41,11 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
         /// with the display handler would send edits to the wrong expression.
         /// </summary>
         private genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput.ExpressionInputHandler createFilterExprMM() {
-            genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput.ExpressionInputHandler handler = new EntityValueSettings.FilterExprHandler(this);
-            return handler;
+            return new EntityValueSettings.FilterExprHandler(this);
         }
 
         private genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput.ExpressionInputHandler createDisplExprMM() {
-            genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps.ExpressionInput.ExpressionInputHandler handler = new EntityValueSettings.DisplayExprHandler(this);
-            return handler;
+            return new EntityValueSettings.DisplayExprHandler(this);
         }
 
         /// <summary>
@@ -56,8 +53,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
         /// panel.
         /// </summary>
         public virtual genrap.ui.framework.CompHandle getCompHandle() {
-            genrap.ui.framework.CompHandle result = handle;
-            return result;
+            return handle;
         }
         
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
@@ -66,14 +62,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             // This call runs before the base copy, so any exception it throws stops the clone and
             // nothing is returned.
             com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
         
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string text = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
-            return text;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
         }
         
         [com.ms.vjsharp.cor.InnerAttribute]
@@ -85,8 +79,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             private EntityValueSettings outer;
             
             public virtual object filter(object o) {
-                object expr = ((genrap.ui.appLogic.mgrs.prompting.types.PrompSetEntityUI)(o)).getDisplayExpr();
-                return expr;
+                return ((genrap.ui.appLogic.mgrs.prompting.types.PrompSetEntityUI)(o)).getDisplayExpr();
             }
 
             public DisplayExprFilter(EntityValueSettings outer) {
@@ -102,14 +95,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
         
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string text = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
             }
         }
         
@@ -122,8 +113,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             private EntityValueSettings outer;
             
             public virtual object filter(object o) {
-                object expr = ((genrap.ui.appLogic.mgrs.prompting.types.PrompSetEntityUI)(o)).getFilterExpr();
-                return expr;
+                return ((genrap.ui.appLogic.mgrs.prompting.types.PrompSetEntityUI)(o)).getFilterExpr();
             }
             
             public FilterExprFilter(EntityValueSettings outer) {
@@ -137,14 +127,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string text = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
             }
         }
         
@@ -171,14 +159,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string text = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
             }
         }
         
@@ -205,14 +191,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string text = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
             }
         }
         

@@ -110,12 +110,10 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             }
         }
         private ocean.models.Filter createLabelColorF() {
-            ocean.models.Filter f = new GeneralParameterInput.LabelColorFilter(this);
-            return f;
+            return new GeneralParameterInput.LabelColorFilter(this);
         }
         public static GeneralParameterInput create(GeneralParameterInput.GeneralParameterInputHandler intf, genrap.ui.compLib.@base.CompsFactory factory, genrap.ui.lang.Dictionary dictionary, ocean.models.Model uiM, genrap.ui.appLogic.mgrs.prompting.types.ParameterInputKind kind) {
-            GeneralParameterInput result = new GeneralParameterInput(intf, factory, dictionary, uiM, kind);
-            return result;
+            return new GeneralParameterInput(intf, factory, dictionary, uiM, kind);
         }
         /// <summary>
         /// Order here: isShown is reset first so a later show rebuilds everything, then the
@@ -196,8 +194,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             items = items.add(new genrap.ui.compLib.@base.Menu.Item(self.createActionForKind(genrap.ui.appLogic.mgrs.prompting.types.EntityValueInputKind.createInputField(), false)));
             // Picking an entry runs the chosen item's action. The combo's own argument proc does
             // nothing.
-            genrap.ui.framework.CompHandle handle = cFactory.createToolbarCombo(model, new GeneralParameterInput.NoOpArgProc(this), new genrap.ui.compLib.@base.Menu(items), genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, false);
-            return handle;
+            return cFactory.createToolbarCombo(model, new GeneralParameterInput.NoOpArgProc(this), new genrap.ui.compLib.@base.Menu(items), genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, false);
         }
         /// <summary>
         /// Builds the action for one entity input kind. With toggle true it posts a plain toggle of
@@ -233,8 +230,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
         /// and the card panel each get their own.
         /// </summary>
         private ocean.models.Model createEntInputKindM() {
-            ocean.models.Model model = genrap.ui.appLogic.mgrs.prompting.helper.DialogHelper.createCachedFilter(inputM, new GeneralParameterInput.EntityInputKindFilter(this));
-            return model;
+            return genrap.ui.appLogic.mgrs.prompting.helper.DialogHelper.createCachedFilter(inputM, new GeneralParameterInput.EntityInputKindFilter(this));
         }
         /// <summary>
         /// Add and remove buttons of the editable value list, side by side. Each is enabled by its
@@ -247,16 +243,13 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             genrap.ui.compLib.@base.Action removeButtonAction = new genrap.ui.compLib.@base.Action(self.getRemoveProc(), genrap.ui.framework.types.ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), dictionary.@get(genrap.lang.helpers.ButtonDictLabelKeys.getPromptListRemove()), genrap.ui.appLogic.mgrs.prompting.helper.DialogHelper.createCachedFilter(inputM, new GeneralParameterInput.RemoveEnabledFilter(this)), null);
             genrap.ui.appLogic.helpers.CompsHelper.addToPanel(panel, cFactory.createButton(addButtonAction, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC));
             genrap.ui.appLogic.helpers.CompsHelper.addToPanel(panel, cFactory.createButton(removeButtonAction, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC));
-            genrap.ui.framework.CompHandle handle = panel.getHandle();
-            return handle;
+            return panel.getHandle();
         }
         private ocean.common.Proc getRemoveProc() {
-            ocean.common.Proc result = new GeneralParameterInput.RemoveValueProc(this);
-            return result;
+            return new GeneralParameterInput.RemoveValueProc(this);
         }
         private ocean.common.Proc getAddProc() {
-            ocean.common.Proc result = new GeneralParameterInput.AddValueProc(this);
-            return result;
+            return new GeneralParameterInput.AddValueProc(this);
         }
         /// <summary>
         /// Only the editable value list asks for a resizable input area. Every other known kind is
@@ -321,8 +314,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             genrap.ui.framework.CardPanel panel = genrap.ui.framework.FrameworkCreator.createCardPanel(((ocean.models.Model)(new ocean.models.FilterModel(self.createEntInputKindM(), new GeneralParameterInput.EntityCardFilter(this)))));
             panel.addCard(self.createEntInputField(), genrap.ui.framework.CardPanel.createConstrain(0));
             panel.addCard(self.createEntComboBox(), genrap.ui.framework.CardPanel.createConstrain(1));
-            genrap.ui.framework.CompHandle handle = panel.getHandle();
-            return handle;
+            return panel.getHandle();
         }
         private genrap.ui.framework.CompHandle createEntComboBox() {
             GeneralParameterInput self = this;
@@ -358,8 +350,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             genrap.ui.framework.CompHandle listHandle = cFactory.createList(genrap.ui.framework.types.RowGraphicUnit.create(LIST_HEIGHT), genrap.ui.framework.types.CharGraphicUnit.create(INPUT_WIDTH), list, null);
             listListFocusOrNull = listHandle.getFocusTransfer();
             panel.add(listHandle, genrap.ui.appLogic.layouts.NewGridLayout.createConstrain(0, 1, 1, 2, ((double)(1)), ((double)(1))));
-            genrap.ui.framework.CompHandle handle = panel.getHandle();
-            return handle;
+            return panel.getHandle();
         }
         /// <summary>
         /// Wraps a list command as an editable-value-list change and hands it to the handler.
@@ -368,37 +359,31 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             intf.post(genrap.ui.appLogic.mgrs.prompting.types.PromptingDialogValueChange.createValueChange(genrap.ui.appLogic.mgrs.prompting.types.ParameterValueChange.createEditableValueListChanged(cmd)));
         }
         private ocean.common.ArgProc createEVLInputSetter() {
-            ocean.common.ArgProc result = new GeneralParameterInput.ListInputSetter(this);
-            return result;
+            return new GeneralParameterInput.ListInputSetter(this);
         }
         private ocean.models.Model createEVLInputGetter() {
             ocean.models.Filter f = new GeneralParameterInput.ListInputValueFilter(this);
-            ocean.models.Model model = new ocean.models.FilterModel(inputM, f);
-            return model;
+            return new ocean.models.FilterModel(inputM, f);
         }
         private genrap.ui.compLib.@base.ListFilter createEVLListFilter() {
             genrap.ui.compLib.@base.ListFilter result = new GeneralParameterInput.StaticListItemFilter(this);
             return result;
         }
         private ocean.models.Model createEVLListGetter() {
-            ocean.models.Model result = genrap.ui.appLogic.mgrs.prompting.helper.DialogHelper.createCachedFilter(inputM, new GeneralParameterInput.ListSelectedFilter(this));
-            return result;
+            return genrap.ui.appLogic.mgrs.prompting.helper.DialogHelper.createCachedFilter(inputM, new GeneralParameterInput.ListSelectedFilter(this));
         }
         private ocean.models.Model createEVLValuesM() {
-            ocean.models.Model result = genrap.ui.appLogic.mgrs.prompting.helper.DialogHelper.createCachedFilter(inputM, new GeneralParameterInput.ListEntriesFilter(this));
-            return result;
+            return genrap.ui.appLogic.mgrs.prompting.helper.DialogHelper.createCachedFilter(inputM, new GeneralParameterInput.ListEntriesFilter(this));
         }
         private ocean.common.ArgProc createListSetter() {
-            ocean.common.ArgProc result = new GeneralParameterInput.ListSelectionSetter(this);
-            return result;
+            return new GeneralParameterInput.ListSelectionSetter(this);
         }
         /// <summary>
         /// Single value from a list: a combo over the SingleValueFromListUI held in inputM.
         /// </summary>
         private genrap.ui.framework.CompHandle createSingleFromList() {
             GeneralParameterInput self = this;
-            genrap.ui.framework.CompHandle handle = self.createComboBox(inputM, self.createSFLComboBoxSetter(), detailEnabledM);
-            return handle;
+            return self.createComboBox(inputM, self.createSFLComboBoxSetter(), detailEnabledM);
         }
         /// <summary>
         /// Shared by the single-from-list and entity combos. uiM must yield a
@@ -411,21 +396,17 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             genrap.ui.compLib.@base.ListFilter listF = new GeneralParameterInput.ComboItemFilter(this);
             ocean.models.Filter f = new GeneralParameterInput.ComboLabelFilter(this);
             genrap.ui.compLib.@base.ListAction list = new genrap.ui.compLib.@base.ListAction(setter, enabledM, valuesM, shownModel, listF);
-            genrap.ui.framework.CompHandle handle = self.createComboBox(list, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, genrap.ui.framework.types.CharGraphicUnit.create(INPUT_WIDTH), f);
-            return handle;
+            return self.createComboBox(list, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, genrap.ui.framework.types.CharGraphicUnit.create(INPUT_WIDTH), f);
         }
         private ocean.common.ArgProc createSFLComboBoxSetter() {
-            ocean.common.ArgProc result = new GeneralParameterInput.SingleFromListSetter(this);
-            return result;
+            return new GeneralParameterInput.SingleFromListSetter(this);
         }
         private genrap.ui.framework.CompHandle createSingleValue() {
             GeneralParameterInput self = this;
-            genrap.ui.framework.CompHandle handle = cFactory.createTextBox(genrap.ui.framework.types.RowGraphicUnit.create(1), genrap.ui.framework.types.CharGraphicUnit.create(INPUT_WIDTH), inputM, self.createSingleTextBoxSetter(), detailEnabledM);
-            return handle;
+            return cFactory.createTextBox(genrap.ui.framework.types.RowGraphicUnit.create(1), genrap.ui.framework.types.CharGraphicUnit.create(INPUT_WIDTH), inputM, self.createSingleTextBoxSetter(), detailEnabledM);
         }
         private ocean.common.ArgProc createSingleTextBoxSetter() {
-            ocean.common.ArgProc result = new GeneralParameterInput.SingleValueSetter(this);
-            return result;
+            return new GeneralParameterInput.SingleValueSetter(this);
         }
         /// <summary>
         /// The boolean choice always offers true first and false second, labelled from the
@@ -441,8 +422,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             // inputM serves as the selected value here, so the boolean input model itself is the
             // current BooleanValue.
             genrap.ui.compLib.@base.ListAction list = new genrap.ui.compLib.@base.ListAction(self.createBooleanComboBoxSetter(), detailEnabledM, inputM, new ocean.models.ConstModel(values), listF);
-            genrap.ui.framework.CompHandle handle = self.createComboBox(list, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, genrap.ui.framework.types.CharGraphicUnit.create(INPUT_WIDTH), displayFilter);
-            return handle;
+            return self.createComboBox(list, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC, genrap.ui.framework.types.CharGraphicUnit.create(INPUT_WIDTH), displayFilter);
         }
         /// <summary>
         /// Card panel that swaps an editable combo and a read-only text box on the action's enabled
@@ -459,24 +439,19 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             panel.addCard(valueToShowH, genrap.ui.framework.types.CardPanelConstrain.create(1));
             panel.addCard(comboH, genrap.ui.framework.types.CardPanelConstrain.create(0));
             // Focus requests go to the combo even while the read-only card is showing.
-            genrap.ui.framework.CompHandle handle = genrap.ui.appLogic.helpers.CompHandleHelper.createHandleWithFocusTransfer(panel.getHandle(), focusTrans);
-            return handle;
+            return genrap.ui.appLogic.helpers.CompHandleHelper.createHandleWithFocusTransfer(panel.getHandle(), focusTrans);
         }
         private ocean.common.ArgProc createBooleanComboBoxSetter() {
-            ocean.common.ArgProc result = new GeneralParameterInput.BooleanValueSetter(this);
-            return result;
+            return new GeneralParameterInput.BooleanValueSetter(this);
         }
         public virtual genrap.ui.framework.CompHandle getLabelComp() {
-            genrap.ui.framework.CompHandle result = labelPanel.getHandle();
-            return result;
+            return labelPanel.getHandle();
         }
         public virtual genrap.ui.framework.CompHandle getInputComp() {
-            genrap.ui.framework.CompHandle result = inputPanel.getHandle();
-            return result;
+            return inputPanel.getHandle();
         }
         public virtual genrap.ui.framework.CompHandle getExtComp() {
-            genrap.ui.framework.CompHandle result = extPanel.getHandle();
-            return result;
+            return extPanel.getHandle();
         }
         /// <summary>
         /// Label row: the "set" checkbox first, then the parameter label. The label's text comes
@@ -491,8 +466,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             genrap.ui.framework.CompHandle labelH = cFactory.createRichTextLabel(-1, labelColorM, new ocean.models.ConstModel(genrap.ui.compLib.types.Color.createTransparent()), false, labelM, genrap.ui.framework.types.CharGraphicUnit.create(LABEL_WIDTH), false);
             genrap.ui.appLogic.helpers.CompsHelper.addToPanel(panel, boxH);
             genrap.ui.appLogic.helpers.CompsHelper.addToPanel(panel, labelH);
-            genrap.ui.framework.CompHandle handle = panel.getHandle();
-            return handle;
+            return panel.getHandle();
         }
         /// <summary>
         /// The checkbox has an empty caption and shows checkBoxValM. A click posts a toggle-set
@@ -504,8 +478,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs {
             return result;
         }
         private ocean.common.Proc createNoneSetter() {
-            ocean.common.Proc result = new GeneralParameterInput.ToggleSetProc(this);
-            return result;
+            return new GeneralParameterInput.ToggleSetProc(this);
         }
         /// <summary>
         /// Only removes the uiM listener. It does not run hide.

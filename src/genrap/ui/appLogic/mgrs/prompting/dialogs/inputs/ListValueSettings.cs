@@ -55,8 +55,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 			Model modelName = dictionary.get(LabelDictLabelKeys.getPromptLvDefaultNew());
 			// The cached filter reads the new-entry default out of the PromptSetListUI model, so
 			// this input only sees that one value.
-			SettingsDefaultValueInput r = new SettingsDefaultValueInput(cFactory, dictionary, createNewDefMM(), DialogHelper.createCachedFilter(m, new Inner_createNewItemDefaultHandle_0(this)), type, modelName, false);
-			return r;
+			return new SettingsDefaultValueInput(cFactory, dictionary, createNewDefMM(), DialogHelper.createCachedFilter(m, new Inner_createNewItemDefaultHandle_0(this)), type, modelName, false);
 		}
 
 		class Inner_createNewItemDefaultHandle_0 : Filter
@@ -71,8 +70,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 				// The cast assumes the model m passed to the constructor holds a PromptSetListUI.
 				// Any other object throws InvalidCastException here.
 				PromptSetListUI m = ((PromptSetListUI)o);
-				object ret = m.getNewValDefault();
-				return ret;
+				return m.getNewValDefault();
 			}
 
 			private readonly ListValueSettings _enclosing;
@@ -84,8 +82,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 			// This ValueFromListInput gets true as its last argument, while the single-value
 			// panel's list input gets false. The two list inputs differ only in that flag and the
 			// filter.
-			ValueFromListInput r = new ValueFromListInput(cFactory, dictionary, createDefaultSelectionMM(), DialogHelper.createCachedFilter(m, new Inner_createDefaultSelectionHandle_0(this)), type, modelName, true);
-			return r;
+			return new ValueFromListInput(cFactory, dictionary, createDefaultSelectionMM(), DialogHelper.createCachedFilter(m, new Inner_createDefaultSelectionHandle_0(this)), type, modelName, true);
 		}
 
 		class Inner_createDefaultSelectionHandle_0 : Filter
@@ -98,8 +95,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 			public object filter(object o)
 			{
 				PromptSetListUI m = ((PromptSetListUI)o);
-				object ret = m.getDefaultValue();
-				return ret;
+				return m.getDefaultValue();
 			}
 
 			private readonly ListValueSettings _enclosing;
@@ -107,8 +103,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		private SettingsDefaultValueInput.SettingsDefaultValueInputHandler createNewDefMM()
 		{
-			SettingsDefaultValueInput.SettingsDefaultValueInputHandler mm = new Inner_createNewDefMM_0(this);
-			return mm;
+			return new Inner_createNewDefMM_0(this);
 		}
 
 		class Inner_createNewDefMM_0 : SettingsDefaultValueInput.SettingsDefaultValueInputHandler
@@ -130,8 +125,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		private ValueFromListInput.ValueFromListInputHandler createDefaultSelectionMM()
 		{
-			ValueFromListInput.ValueFromListInputHandler mm = new Inner_createDefaultSelectionMM_0(this);
-			return mm;
+			return new Inner_createDefaultSelectionMM_0(this);
 		}
 
 		class Inner_createDefaultSelectionMM_0 : ValueFromListInput.ValueFromListInputHandler
@@ -151,8 +145,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		public virtual CompHandle getCompHandle()
 		{
-			CompHandle r = handle;
-			return r;
+			return handle;
 		}
 
 		/// <summary>

@@ -66,8 +66,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 			Model modelName = dictionary.get(LabelDictLabelKeys.getPromptSvFromlist());
 			// This list input passes false where the default value input below passes true. The
 			// list-value panel uses the opposite pairing.
-			ValueFromListInput r = new ValueFromListInput(cFactory, dictionary, createListMM(), DialogHelper.createCachedFilter(m, new Inner_createFromListHandle_0(this)), type, modelName, false);
-			return r;
+			return new ValueFromListInput(cFactory, dictionary, createListMM(), DialogHelper.createCachedFilter(m, new Inner_createFromListHandle_0(this)), type, modelName, false);
 		}
 
 		class Inner_createFromListHandle_0 : Filter
@@ -82,8 +81,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 				// The cast assumes the model m passed to the constructor holds a
 				// PromptSetSingleUI. Any other object throws InvalidCastException.
 				PromptSetSingleUI m = ((PromptSetSingleUI)o);
-				object ret = m.getFromList();
-				return ret;
+				return m.getFromList();
 			}
 
 			private readonly SingleValueSettings _enclosing;
@@ -92,8 +90,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 		private SettingsDefaultValueInput createDefaultValueHandle(Model m, DataType type)
 		{
 			Model modelName = dictionary.get(LabelDictLabelKeys.getPromptSvDefault());
-			SettingsDefaultValueInput r = new SettingsDefaultValueInput(cFactory, dictionary, createDefMM(), DialogHelper.createCachedFilter(m, new Inner_createDefaultValueHandle_0(this)), type, modelName, true);
-			return r;
+			return new SettingsDefaultValueInput(cFactory, dictionary, createDefMM(), DialogHelper.createCachedFilter(m, new Inner_createDefaultValueHandle_0(this)), type, modelName, true);
 		}
 
 		class Inner_createDefaultValueHandle_0 : Filter
@@ -106,8 +103,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 			public object filter(object o)
 			{
 				PromptSetSingleUI m = ((PromptSetSingleUI)o);
-				object ret = m.getDefaultValue();
-				return ret;
+				return m.getDefaultValue();
 			}
 
 			private readonly SingleValueSettings _enclosing;
@@ -115,8 +111,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		private SettingsDefaultValueInput.SettingsDefaultValueInputHandler createDefMM()
 		{
-			SettingsDefaultValueInput.SettingsDefaultValueInputHandler mm = new Inner_createDefMM_0(this);
-			return mm;
+			return new Inner_createDefMM_0(this);
 		}
 
 		class Inner_createDefMM_0 : SettingsDefaultValueInput.SettingsDefaultValueInputHandler
@@ -136,8 +131,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		private ValueFromListInput.ValueFromListInputHandler createListMM()
 		{
-			ValueFromListInput.ValueFromListInputHandler mm = new Inner_createListMM_0(this);
-			return mm;
+			return new Inner_createListMM_0(this);
 		}
 
 		class Inner_createListMM_0 : ValueFromListInput.ValueFromListInputHandler
@@ -159,8 +153,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		public virtual CompHandle getCompHandle()
 		{
-			CompHandle r = handle;
-			return r;
+			return handle;
 		}
 
 		/// <summary>

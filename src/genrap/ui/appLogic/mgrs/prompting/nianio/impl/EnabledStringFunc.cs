@@ -14,14 +14,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 
         public static EnableableStringChange.NianioFunc createFunc()
         {
-            EnableableStringChange.NianioFunc func = EnableableStringChange.NianioConvFunc.asNianioFunc(new EnabledStringFunc());
-            return func;
+            return EnableableStringChange.NianioConvFunc.asNianioFunc(new EnabledStringFunc());
         }
 
         public virtual EnableableString value(EnableableString state, string value)
         {
-            EnableableString res = state.setValue(value);
-            return res;
+            return state.setValue(value);
         }
 
         /// <summary>
@@ -31,8 +29,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
         public virtual EnableableString check(EnableableString state)
         {
             bool one = true;
-            EnableableString res = state.setEnabled(state.getEnabled() ^ one);
-            return res;
+            return state.setEnabled(state.getEnabled() ^ one);
         }
     }
 }

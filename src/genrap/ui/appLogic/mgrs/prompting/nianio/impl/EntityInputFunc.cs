@@ -12,8 +12,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
     public class EntityInputFunc : EntityValueChanged.NianioMMFunc {
         
         public static EntityValueChanged.NianioFunc create(bool detailEnabled) {
-            EntityValueChanged.NianioFunc f = EntityValueChanged.NianioConvFunc.asNianioFunc(new EntityInputFunc(detailEnabled));
-            return f;
+            return EntityValueChanged.NianioConvFunc.asNianioFunc(new EntityInputFunc(detailEnabled));
         }
         private EntityInputFunc(bool detailEnabled) {
             this.detailEnabled = detailEnabled;
@@ -110,8 +109,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
             // Position 3 is reached through is_.@get, so the typed-text item must be appended
             // before any "(...)" item.
             SingleValueFromListUI value = SingleValueFromListUI.create(is_.@get(comboBoxValue), is_);
-            EntityInputUI ui = EntityInputUI.create(!allDisabled, input.getInputKind(), input.getInputFieldValue(), value);
-            return ui;
+            return EntityInputUI.create(!allDisabled, input.getInputKind(), input.getInputFieldValue(), value);
         }
         
         /// <summary>

@@ -10,8 +10,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
     public class ExpressionInputFunc : ExpressionInputCmd.NianioMMFunc {
         
         public static ExpressionInputCmd.NianioFunc create(ExprCreatorId id) {
-            ExpressionInputCmd.NianioFunc f = ExpressionInputCmd.NianioConvFunc.asNianioFunc(new ExpressionInputFunc(id));
-            return f;
+            return ExpressionInputCmd.NianioConvFunc.asNianioFunc(new ExpressionInputFunc(id));
         }
         public ExpressionInputFunc(ExprCreatorId id) {
             this.id = id;

@@ -48,8 +48,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 				}
 				fetchStats = fetchStats.put(fetchState);
 			}
-			PromptDataUpdater ret = m.chooseNext(state.setFetchStats(fetchStats), deliverer);
-			return ret;
+			return m.chooseNext(state.setFetchStats(fetchStats), deliverer);
 		}
 
 		private ParamValues addExternal(ParamValues args, RSQueryArgs externalArgs)
@@ -93,8 +92,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 			{
 				throw Err.errM(oldState);
 			}
-			ParameterFetchState ret = fs.setState(state);
-			return ret;
+			return fs.setState(state);
 		}
 
 		private PromptDataUpdater chooseNext(PromptDataUpdater state, FetchDataCmds.AccIntfFunc deliverer)

@@ -23,8 +23,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		
 		public static PromptSetBasicCmd.NianioFunc createFunc(ExprCreatorId id)
 		{
-			PromptSetBasicCmd.NianioFunc result = PromptSetBasicCmd.NianioConvFunc.asNianioFunc(new PromptSetBasicFunc(id));
-			return result;
+			return PromptSetBasicCmd.NianioConvFunc.asNianioFunc(new PromptSetBasicFunc(id));
 		}
 		
 		
@@ -35,8 +34,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		/// </summary>
 		private PromptSetCondExtCmds.AccIntfFunc asCondition(bool display, PromptSetBasicExtCmds.AccIntfFunc deliverer)
 		{
-			PromptSetCondExtCmds.AccIntfFunc result = new PromptSetBasicFunc.ConditionDeliverer(this, deliverer, display);
-			return result;
+			return new PromptSetBasicFunc.ConditionDeliverer(this, deliverer, display);
 		}
 		
 		
@@ -44,24 +42,21 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		{
 			bool val = true;
 			// XOR with true flips the flag, so each call reverses the previous one.
-			PromptSetBasicState result = state.setRequired(state.getRequired() ^ val);
-			return result;
+			return state.setRequired(state.getRequired() ^ val);
 		}
 		
 		
 		public virtual PromptSetBasicState labelCmd(PromptSetBasicState state, EnableableStringChange value, PromptSetBasicExtCmds.AccIntfFunc deliverer)
 		{
 			EnableableString newValue = EnabledStringFunc.createFunc().invoke(state.getLabel(), value);
-			PromptSetBasicState result = state.setLabel(newValue);
-			return result;
+			return state.setLabel(newValue);
 		}
 		
 		
 		public virtual PromptSetBasicState descriptionCmd(PromptSetBasicState state, EnableableStringChange value, PromptSetBasicExtCmds.AccIntfFunc deliverer)
 		{
 			EnableableString newValue = EnabledStringFunc.createFunc().invoke(state.getDescription(), value);
-			PromptSetBasicState result = state.setDescription(newValue);
-			return result;
+			return state.setDescription(newValue);
 		}
 		
 		
@@ -72,8 +67,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 			// id.add(6). This keeps their results apart, so these offsets must not be changed or
 			// reused.
 			PromptSetCondState newState = PromptSetCondFunc.createFunc(id.add(5)).invoke(state.getDisplay(), value, _this.asCondition(true, deliverer));
-			PromptSetBasicState result = state.setDisplay(newState);
-			return result;
+			return state.setDisplay(newState);
 		}
 		
 		
@@ -82,8 +76,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		{
 			PromptSetBasicFunc _this = this;
 			PromptSetCondState newState = PromptSetCondFunc.createFunc(id.add(6)).invoke(state.getReadOnly(), value, _this.asCondition(false, deliverer));
-			PromptSetBasicState result = state.setReadOnly(newState);
-			return result;
+			return state.setReadOnly(newState);
 		}
 		
 		
@@ -143,8 +136,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 			{
 				valid = 1;
 			}
-			bool result = valid != 0;
-			return result;
+			return valid != 0;
 		}
 		
 		
@@ -152,8 +144,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		{
 			PromptSetCondUI displayCondResult = PromptSetCondFunc.getUI(basic.getDisplay());
 			PromptSetCondUI readonlyCondResult = PromptSetCondFunc.getUI(basic.getReadOnly());
-			PromptSetBasicUI result = PromptSetBasicUI.create(basic.getName(), basic.getRequired(), basic.getLabel(), basic.getDescription(), displayCondResult, readonlyCondResult);
-			return result;
+			return PromptSetBasicUI.create(basic.getName(), basic.getRequired(), basic.getLabel(), basic.getDescription(), displayCondResult, readonlyCondResult);
 		}
 		
 		
@@ -162,16 +153,14 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			System.Object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 		
 		
@@ -234,16 +223,14 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 			public virtual System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				System.Object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -21,8 +21,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		
 		public static PromptSetCondCmd.NianioFunc createFunc(ExprCreatorId id)
 		{
-			PromptSetCondCmd.NianioFunc result = PromptSetCondCmd.NianioConvFunc.asNianioFunc(new PromptSetCondFunc(id));
-			return result;
+			return PromptSetCondCmd.NianioConvFunc.asNianioFunc(new PromptSetCondFunc(id));
 		}
 		
 		
@@ -68,22 +67,19 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 			// input for an expression. The focus command is posted before the new state is
 			// returned.
 			deliverer.post(PromptSetCondExtCmd.createControl(ConditionalInputCmd.createTransferFocus(focus)));
-			PromptSetCondState result = state.setInputKind(value);
-			return result;
+			return state.setInputKind(value);
 		}
 		
 		
 		public virtual PromptSetCondState staticValueChange(PromptSetCondState state, PromptSetStaticCondKind value, PromptSetCondExtCmds.AccIntfFunc deliverer)
 		{
-			PromptSetCondState result = state.setComboboxValue(value);
-			return result;
+			return state.setComboboxValue(value);
 		}
 		
 		
 		public virtual PromptSetCondState expresionChange(PromptSetCondState state, System.String value, PromptSetCondExtCmds.AccIntfFunc deliverer)
 		{
-			PromptSetCondState result = state.setExpresionValue(value);
-			return result;
+			return state.setExpresionValue(value);
 		}
 		
 		
@@ -94,15 +90,13 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 			ExprCreatorCmd input_2 = ExprCreatorCmd.mkShow(state.getExpresionValue(), ExprType.createBoolean(), state.getEnv());
 			PromptSetCondExtCmd input = PromptSetCondExtCmd.mkExprCreator(id, input_2);
 			deliverer.post(input);
-			PromptSetCondState result = state;
-			return result;
+			return state;
 		}
 		
 		
 		public static PromptSetCondUI getUI(PromptSetCondState state)
 		{
-			PromptSetCondUI result = PromptSetCondUI.create(state.getInputKind(), state.getComboboxValue(), state.getExpresionValue());
-			return result;
+			return PromptSetCondUI.create(state.getInputKind(), state.getComboboxValue(), state.getExpresionValue());
 		}
 		
 		
@@ -147,16 +141,14 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			System.Object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

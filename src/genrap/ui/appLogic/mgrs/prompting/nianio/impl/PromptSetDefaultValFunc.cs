@@ -29,8 +29,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		
 		public static PromptSetDefaultValCmd.NianioFunc create(DataType type, ExprCreatorId id, bool allowNone)
 		{
-			PromptSetDefaultValCmd.NianioFunc result = PromptSetDefaultValCmd.NianioConvFunc.asNianioFunc(new PromptSetDefaultValFunc(type, id, allowNone));
-			return result;
+			return PromptSetDefaultValCmd.NianioConvFunc.asNianioFunc(new PromptSetDefaultValFunc(type, id, allowNone));
 		}
 		
 		
@@ -38,8 +37,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		public virtual PromptSetDefaultValState toggleEnabled(PromptSetDefaultValState state, PromptSetDefaultValExtCmds.AccIntfFunc deliverer)
 		{
 			bool val = true;
-			PromptSetDefaultValState result = state.setEnabled(state.getEnabled() ^ val);
-			return result;
+			return state.setEnabled(state.getEnabled() ^ val);
 		}
 		
 		
@@ -70,8 +68,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 				throw Err.errM(kind);
 			}
 			
-			PromptSetDefaultValState result_1 = inputKindChangeTo(state, result, deliverer);
-			return result_1;
+			return inputKindChangeTo(state, result, deliverer);
 		}
 		
 		
@@ -111,15 +108,13 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		
 		public virtual PromptSetDefaultValState inputChange(PromptSetDefaultValState state, System.String value, PromptSetDefaultValExtCmds.AccIntfFunc deliverer)
 		{
-			PromptSetDefaultValState result = state.setInputValue(value);
-			return result;
+			return state.setInputValue(value);
 		}
 		
 		
 		public virtual PromptSetDefaultValState expressionChange(PromptSetDefaultValState state, System.String value, PromptSetDefaultValExtCmds.AccIntfFunc deliverer)
 		{
-			PromptSetDefaultValState result = state.setExpressionValue(value);
-			return result;
+			return state.setExpressionValue(value);
 		}
 		
 		
@@ -129,8 +124,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 			// The expression creator is shown with the prompt's data type, converted to an
 			// expression type, so that it builds an expression of a matching type.
 			deliverer.post(PromptSetDefaultValExtCmd.mkExprCreator(id, ExprCreatorCmd.mkShow(state.getExpressionValue(), ExprFunc.convertType(type), state.getEnv())));
-			PromptSetDefaultValState result = state;
-			return result;
+			return state;
 		}
 		
 		
@@ -195,16 +189,14 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			System.Object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -61,43 +61,37 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
 			genrap.ui.appLogic.mgrs.prompting.types.PromptingEntityValues evValues = genrap.ui.appLogic.mgrs.prompting.nianio.impl.PromptingDataFunc.tryAsEntityValues(fieldData);
 			// A fetch that yields no entity values leaves the result untouched, so a missing or
 			// unreadable field never clears combo values set earlier.
-			genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult result = evValues == null ? res : res.setParameterType(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult.createEntity(evTypeResult.setComboValues(genrap.ui.appLogic.mgrs.prompting.types.EVDataFetchResult.create(evValues, getHasMore(limitsOrNull)))));
-			return result;
+			return evValues == null ? res : res.setParameterType(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult.createEntity(evTypeResult.setComboValues(genrap.ui.appLogic.mgrs.prompting.types.EVDataFetchResult.create(evValues, getHasMore(limitsOrNull)))));
 		}
 
 		private static System.Boolean getHasMore(genrap.odl.intf.types.datatypes.ArrDataLimits limitsOrNull) {
 			// Without limits for this key the list is treated as complete; only the fetched limits
 			// can report that more rows exist than were returned.
-			System.Boolean hasMore = limitsOrNull != null ? limitsOrNull.getMoreData() : false;
-			return hasMore;
+			return limitsOrNull != null ? limitsOrNull.getMoreData() : false;
 		}
 
 		private static genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult updateListValueDefSel(genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult res, genrap.odl.intf.types.datatypes.FieldData fieldData) {
 			genrap.ui.appLogic.mgrs.prompting.types.StaticListData lvRes = asListValue(res.tryGetParameterType());
 			genrap.reportschema.document.StaticValueList slist = genrap.ui.appLogic.mgrs.prompting.nianio.impl.PromptingDataFunc.tryAsValueList(fieldData);
-			genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult result = slist == null ? res : res.setParameterType(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult.createList(lvRes.setDefaultSelected(slist)));
-			return result;
+			return slist == null ? res : res.setParameterType(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult.createList(lvRes.setDefaultSelected(slist)));
 		}
 
 		private static genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult updateListValueDefNew(genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult res, genrap.odl.intf.types.datatypes.FieldData fieldData) {
 			genrap.ui.appLogic.mgrs.prompting.types.StaticListData lvRes = asListValue(res.tryGetParameterType());
 			System.String newValue = genrap.ui.appLogic.mgrs.prompting.nianio.impl.PromptingDataFunc.tryAsString(fieldData);
-			genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult result = newValue == null ? res : res.setParameterType(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult.createList(lvRes.setDefaultNew(newValue)));
-			return result;
+			return newValue == null ? res : res.setParameterType(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult.createList(lvRes.setDefaultNew(newValue)));
 		}
 
 		private static genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult updateSingleValueFromList(genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult res, genrap.odl.intf.types.datatypes.FieldData fieldData, genrap.odl.intf.types.datatypes.ArrDataLimits limitsOrNull) {
 			genrap.ui.appLogic.mgrs.prompting.types.PromptingSVTypeDataFetchResult svTypeResult = asSingleValue(res.tryGetParameterType());
 			genrap.reportschema.document.StaticValueList slist = genrap.ui.appLogic.mgrs.prompting.nianio.impl.PromptingDataFunc.tryAsValueList(fieldData);
-			genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult result = slist == null ? res : res.setParameterType(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult.createSingle(svTypeResult.setFromList(genrap.ui.appLogic.mgrs.prompting.types.ListFetchResult.create(slist, getHasMore(limitsOrNull)))));
-			return result;
+			return slist == null ? res : res.setParameterType(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult.createSingle(svTypeResult.setFromList(genrap.ui.appLogic.mgrs.prompting.types.ListFetchResult.create(slist, getHasMore(limitsOrNull)))));
 		}
 
 		private static genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult updateSingleValueDefault(genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult res, genrap.odl.intf.types.datatypes.FieldData fieldData) {
 			genrap.ui.appLogic.mgrs.prompting.types.PromptingSVTypeDataFetchResult svTypeResult = asSingleValue(res.tryGetParameterType());
 			System.String newValue = genrap.ui.appLogic.mgrs.prompting.nianio.impl.PromptingDataFunc.tryAsString(fieldData);
-			genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult result = newValue == null ? res : res.setParameterType(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult.createSingle(svTypeResult.setDefaultValue(newValue)));
-			return result;
+			return newValue == null ? res : res.setParameterType(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult.createSingle(svTypeResult.setDefaultValue(newValue)));
 		}
 
 		private static genrap.ui.appLogic.mgrs.prompting.types.PromptingEVTypeDataFetchResult asEntityValue(genrap.ui.appLogic.mgrs.prompting.types.PromptingTypeDataFetchResult resultOrNull) {
@@ -159,15 +153,13 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
 		private static genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult updateDisplay(genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult input, genrap.odl.intf.types.datatypes.FieldData fieldData) {
 			// Display is set even when the value cannot be read as a boolean, which may reset it
 			// to null; read-only below keeps the earlier value instead.
-			genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult result = input.setDisplay(genrap.ui.appLogic.mgrs.prompting.nianio.impl.PromptingDataFunc.tryAsBool(fieldData));
-			return result;
+			return input.setDisplay(genrap.ui.appLogic.mgrs.prompting.nianio.impl.PromptingDataFunc.tryAsBool(fieldData));
 		}
 
 		private static genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult updateReadOnly(genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult input, genrap.odl.intf.types.datatypes.FieldData fieldData) {
 			java.lang.Boolean readonlyValue = genrap.ui.appLogic.mgrs.prompting.nianio.impl.PromptingDataFunc.tryAsBool(fieldData);
 			// A null read-only value keeps whatever was already stored.
-			genrap.ui.appLogic.mgrs.prompting.types.PromptingDataFetchResult result = readonlyValue == null ? input : input.setReadonly(readonlyValue);
-			return result;
+			return readonlyValue == null ? input : input.setReadonly(readonlyValue);
 		}
 
 		public static genrap.odl.intf.types.query.RSQueryParams excludeRSQueryParams(genrap.reportschema.document.RSEntityParams ep, genrap.odl.intf.types.query.ParamKeys fullDeps) {
@@ -247,8 +239,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
 			genrap.odl.intf.types.erschema.EntsWithoutPK ents = genrap.odl.helpers.PrimaryKeyHelper.createEntsWithoutPK(oddl.getMapping());
 			genrap.odl.intf.QueryFixerIntf fixer = genrap.odl.ODLFactory.createQueryFixer(genrap.odl.intf.types.erschema.ERSchemaWithPKInfo.create(oddl.getEr(), ents), tryGetPriv(priv), oddl.getMapping());
 			// The query sent for fetching is the fixed one, never the query as first built.
-			genrap.odl.intf.types.query.RSQuery fixedQuery = fixer.fixQuery(lastQuery);
-			return fixedQuery;
+			return fixer.fixQuery(lastQuery);
 		}
 
 		private static genrap.odl.intf.types.erschema.SchemaPrivileges tryGetPriv(genrap.odl.intf.types.erschema.SchemaPrivilegesOption priv) {
@@ -282,8 +273,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
 			// flat node.
 			vars = vars.concat(prompStateProv.getVars());
 			iters = iters.concat(prompStateProv.getIters());
-			genrap.odl.intf.types.query.RSQueryNode node = genrap.odl.intf.types.query.RSQueryNode.create(vars, iters);
-			return node;
+			return genrap.odl.intf.types.query.RSQueryNode.create(vars, iters);
 		}
 
 		private static genrap.odl.intf.types.query.QueryVarExpr tryGetExpr(genrap.reportschema.document.ParamPromptCondition displayCondition) {
@@ -341,8 +331,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
 			}
 			else if (!defaultValue.isVal() && !defaultValue.isNone() && !defaultValue.isNotSet())
 				throw ocean.common.Err.errM(defaultValue);
-			genrap.odl.intf.types.query.RSQueryNode node = genrap.odl.intf.types.query.RSQueryNode.create(vars, iters);
-			return node;
+			return genrap.odl.intf.types.query.RSQueryNode.create(vars, iters);
 		}
 
 		private static genrap.odl.intf.types.query.QueryIter tryCreateValueListIter(genrap.reportschema.document.ValueFromList fromList, System.String key) {
@@ -368,8 +357,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
 			// rather than by key.
 			genrap.odl.intf.types.query.QueryVar valVar = genrap.odl.intf.types.query.QueryVar.create("", genrap.odl.intf.types.query.QueryVarExpr.createValueExpr(list.getColumn()));
 			genrap.odl.intf.types.query.RSQueryNode node = genrap.odl.intf.types.query.RSQueryNode.create(genrap.odl.intf.types.query.QueryVars.EMPTY.add(valVar), genrap.odl.intf.types.query.QueryIters.EMPTY);
-			genrap.odl.intf.types.query.QueryIter valIter = genrap.odl.intf.types.query.QueryIter.create(key, orderedExpr, node);
-			return valIter;
+			return genrap.odl.intf.types.query.QueryIter.create(key, orderedExpr, node);
 		}
 
 		private static genrap.odl.intf.types.query.RSQueryNode createNodeForEntity(genrap.reportschema.document.EntityParamPrompt prompt, genrap.odl.intf.types.erschema.ODDLSchema oddl) {
@@ -379,8 +367,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
 			// and optional display var per row.
 			genrap.odl.intf.types.query.QueryIter evList = createQueryIter(oddl, prompt);
 			iters = iters.add(evList);
-			genrap.odl.intf.types.query.RSQueryNode node = genrap.odl.intf.types.query.RSQueryNode.create(vars, iters);
-			return node;
+			return genrap.odl.intf.types.query.RSQueryNode.create(vars, iters);
 		}
 
 		private static genrap.odl.intf.types.query.QueryIter createQueryIter(genrap.odl.intf.types.erschema.ODDLSchema oddl, genrap.reportschema.document.EntityParamPrompt prompt) {
@@ -403,8 +390,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
 				sortOrder = getSortOrder(getPKExprs(entity, oddl));
 			genrap.odl.intf.types.expr.ForEntity forEntities = genrap.odl.intf.types.expr.ForEntity.create(genrap.odl.intf.types.expr.DomainExpr.createAll(entity), displayFilter);
 			genrap.odl.intf.types.query.OrderedForExpr orderedForEntities = genrap.odl.intf.types.query.OrderedForExpr.create(genrap.odl.intf.types.expr.ForExpr.createForEntity(forEntities), sortOrder);
-			genrap.odl.intf.types.query.QueryIter iter = genrap.odl.intf.types.query.QueryIter.create(ENTITYVAL_PREFIX, orderedForEntities, genrap.odl.intf.types.query.RSQueryNode.create(vars, genrap.odl.intf.types.query.QueryIters.EMPTY));
-			return iter;
+			return genrap.odl.intf.types.query.QueryIter.create(ENTITYVAL_PREFIX, orderedForEntities, genrap.odl.intf.types.query.RSQueryNode.create(vars, genrap.odl.intf.types.query.QueryIters.EMPTY));
 		}
 
 		private static genrap.odl.intf.types.query.SortOrder getSortOrder(genrap.odl.intf.types.expr.ValueExprs exprs) {
@@ -464,8 +450,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.nianio.impl {
 			}
 			else if (!defaultValueForNewField.isVal() && !defaultValueForNewField.isNotSet())
 				throw ocean.common.Err.errM(defaultValueForNewField);
-			genrap.odl.intf.types.query.RSQueryNode node = genrap.odl.intf.types.query.RSQueryNode.create(vars, iters);
-			return node;
+			return genrap.odl.intf.types.query.RSQueryNode.create(vars, iters);
 		}
 
 		private static genrap.odl.intf.types.erschema.AttrRefs tryGetPkAttrs(genrap.odl.intf.types.expr.EntityRef entity, genrap.odl.intf.types.erschema.ODDLSchema schema) {

@@ -118,8 +118,7 @@ public class ValueParamMappings : ImmObject
     private static ValueParamMapping castElem(
         object obj)
     {
-        ValueParamMapping el = (ValueParamMapping)obj;
-        return el;
+        return (ValueParamMapping)obj;
     }
     
     public virtual ValueParamMapping tryGet(

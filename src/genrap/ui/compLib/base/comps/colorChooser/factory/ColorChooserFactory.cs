@@ -25,8 +25,7 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.factory
             genrap.ui.compLib.types.ColorChooserState state = genrap.ui.compLib.types.ColorChooserState.create(content, baseColors, defaultColor, initSize, initMoreHeight, initplainRows, genrap.ui.compLib.types.CCLabels.create(defaultColorLabel, moreColorsLabel), genrap.ui.compLib.types.CCSelection.createDefault(), genrap.ui.compLib.types.CCLookSettings.create(selectionColor, window, font));
             state = genrap.ui.compLib.@base.comps.colorChooser.impl.ColorChooserGeomHelper.updateColorChooserSize(state, fontMS);
             genrap.ui.compLib.types.SSDrawCmds drawCmds = genrap.ui.compLib.@base.comps.colorChooser.impl.ColorChooserGeomHelper.getSSDrawCmd(state, fontMS);
-            genrap.ui.compLib.types.ColorChooserInitialState res = genrap.ui.compLib.types.ColorChooserInitialState.create(state, drawCmds);
-            return res;
+            return genrap.ui.compLib.types.ColorChooserInitialState.create(state, drawCmds);
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -34,15 +33,13 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.factory
         public virtual new object MemberwiseClone()
         {
             com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-            object TempObject1 = base.MemberwiseClone();
-            return TempObject1;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            string TempObject0 = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-            return TempObject0;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
         }
     }
 }

@@ -131,8 +131,7 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.impl {
                 }
                 widthFloat += font.getWidth(ch) * label.getFont().getFontSize() / DPI;
             }
-            var widthInt = new Double(widthFloat).intValue();
-            return widthInt;
+            return new Double(widthFloat).intValue();
         }
 
         public static SSDrawCmds getSSDrawCmd(ColorChooserState newState, FontMS fontMS) {
@@ -502,8 +501,7 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.impl {
             x = rect.getX() + x;
             // y is a baseline estimate: the row's middle plus half the font size.
             var y = rect.getY() + rect.getH() / 2 + font.getFontSize() / 2;
-            Point p = Point.create(x, y);
-            return p;
+            return Point.create(x, y);
         }
 
         /// <summary>

@@ -33,8 +33,7 @@ namespace genrap.ui.compLib.@base.comps.colorChooser.impl
 
 		public static ColorChooserImpl create(FontMS fontMS)
 		{
-			ColorChooserImpl o = new ColorChooserImpl(fontMS);
-			return o;
+			return new ColorChooserImpl(fontMS);
 		}
 
 		/// <summary>

@@ -40,8 +40,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.@base
 			{
 				flag = 1;
 			}
-			bool res = (flag) != 0?true:false;
-			return res;
+			return (flag) != 0?true:false;
 		}
 		
 		public virtual bool isError()
@@ -55,8 +54,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.@base
 			{
 				flag = 1;
 			}
-			bool res = (flag) != 0?true:false;
-			return res;
+			return (flag) != 0?true:false;
 		}
 		
 		/// <summary>
@@ -71,22 +69,19 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.@base
 		
 		public virtual ConnectErrorDesc getError()
 		{
-			ConnectErrorDesc res = this.err;
-			return res;
+			return this.err;
 		}
 		
 		public static ConnectResult createConnection(Connection conn)
 		{
 			// A successful result still carries an ok error description, so getError never returns
 			// null for it.
-			ConnectResult res = new ConnectResult(conn, ConnectErrorDesc.createOk());
-			return res;
+			return new ConnectResult(conn, ConnectErrorDesc.createOk());
 		}
 		
 		public static ConnectResult createError(ConnectErrorDesc err)
 		{
-			ConnectResult res = new ConnectResult(null, err);
-			return res;
+			return new ConnectResult(null, err);
 		}
 		
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -94,15 +89,13 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.@base
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String text = ObjectImpl.jloToString((System.Object) this);
-			return text;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

@@ -22,8 +22,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.@base
 					msgOrNull = "";
 				}
 			}
-			var msg = msgOrNull;
-			return msg;
+			return msgOrNull;
 		}
 	}
 }

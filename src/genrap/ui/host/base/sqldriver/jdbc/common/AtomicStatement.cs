@@ -101,8 +101,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.common
 
 		Statement tryGetStatement()
 		{
-			var result = ((object)this.stmtOrNull == null ? this.pStmtOrNull : this.stmtOrNull);
-			return result;
+			return ((object)this.stmtOrNull == null ? this.pStmtOrNull : this.stmtOrNull);
 		}
 
 		/// <summary>

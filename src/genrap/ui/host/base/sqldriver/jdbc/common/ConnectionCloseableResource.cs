@@ -16,8 +16,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.common
 
 		public virtual Connection getConnection()
 		{
-			var result = this.conn;
-			return result;
+			return this.conn;
 		}
 
 		public virtual void close()

@@ -20,8 +20,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.oracle
 
 		public virtual Connection getConnection()
 		{
-			var result = this.conn;
-			return result;
+			return this.conn;
 		}
 
 		public virtual void close()

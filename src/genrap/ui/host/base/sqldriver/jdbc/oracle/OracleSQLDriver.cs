@@ -32,33 +32,27 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.oracle
         {
             public virtual bool fullFunctionSupport()
             {
-                bool result = true;
-                return result;
+                return true;
             }
             public virtual bool selectListWhereSubquerySupport()
             {
-                bool result = true;
-                return result;
+                return true;
             }
             public virtual bool fromSubquerySupport()
             {
-                bool result = true;
-                return result;
+                return true;
             }
             public virtual bool advancedExpressionsSupport()
             {
-                bool result = true;
-                return result;
+                return true;
             }
             public virtual bool fullSchemaQuerySupport()
             {
-                bool result = true;
-                return result;
+                return true;
             }
             public virtual bool unionSupport()
             {
-                bool result = true;
-                return result;
+                return true;
             }
 
             public virtual object MemberwiseClone()
@@ -77,13 +71,11 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.oracle
         {
             public virtual JDBCQuery formatQuery(SelectStmt stmt)
             {
-                JDBCQuery result = genrap.odl_sql.sql.SqlFormatter.getJDBCQuery(stmt, SqlFormatType.createOracle(true));
-                return result;
+                return genrap.odl_sql.sql.SqlFormatter.getJDBCQuery(stmt, SqlFormatType.createOracle(true));
             }
             public virtual string formatProc(ProcExecStmt stmt)
             {
-                string result = genrap.odl_sql.sql.SqlFormatter.getExecString(stmt, SqlFormatType.createOracle(true));
-                return result;
+                return genrap.odl_sql.sql.SqlFormatter.getExecString(stmt, SqlFormatType.createOracle(true));
             }
             /// <summary>
             /// Wraps the query so Oracle returns its column layout with no rows; ROWNUM &lt; 1 is
@@ -91,8 +83,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.oracle
             /// </summary>
             public virtual string formatMetadata(string query)
             {
-                string result = new StringBuffer().append("SELECT * FROM (").append(query).append(") WHERE ROWNUM < 1").ToString();
-                return result;
+                return new StringBuffer().append("SELECT * FROM (").append(query).append(") WHERE ROWNUM < 1").ToString();
             }
 
             public virtual object MemberwiseClone()
@@ -149,8 +140,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.oracle
         {
             OracleResourceMgr resMgr = new OracleResourceMgr(connFactory);
             WorkerThreadProcessor processor = new WorkerThreadProcessor(resMgr, connFactory);
-            SQLDriver result = new DriverSchema(resMgr, processor, formatter, capabilities);
-            return result;
+            return new DriverSchema(resMgr, processor, formatter, capabilities);
         }
 
         public virtual object MemberwiseClone()
@@ -552,8 +542,7 @@ namespace genrap.ui.host.@base.sqldriver.jdbc.oracle
 
         private static ConnectResult mkErr(ConnectErrorDesc err)
         {
-            ConnectResult result = ConnectResult.createError(err);
-            return result;
+            return ConnectResult.createError(err);
         }
         /// <summary>
         /// Plain Oracle servers connect through DriverManager using server settings, and external

@@ -42,8 +42,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps
 		public virtual CompHandle createFirstHandle()
 		{
 			ExpressionInput _this = this;
-			CompHandle box = cFactory.createCheckBox(_this.createDefSetCheckboxAction(), CompsHelper.EMPTY_PROC);
-			return box;
+			return cFactory.createCheckBox(_this.createDefSetCheckboxAction(), CompsHelper.EMPTY_PROC);
 		}
 		/// <summary>
 		/// Text box with the expression creator button to its right; the box takes the stretch
@@ -62,31 +61,26 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps
 			// the expression is switched off; its locked model is a constant false.
 			Action act = new Action( _this.createShowExprCreatorProc(), ico, Shortcut.createNone(), dict.get(ButtonDictLabelKeys.getExpressionCreator()), enabledM, locked);
 			panel.add(cFactory.createToolbarButton(act, CompsHelper.EMPTY_PROC), NewGridLayout.createConstrain(1, 2, 0, 1, 0, 0));
-			CompHandle ret = panel.getHandle();
-			return ret;
+			return panel.getHandle();
 		}
 		private ocean.common.Proc createShowExprCreatorProc()
 		{
-			ocean.common.Proc proc = new ShowExprCreatorProc(this);
-			return proc;
+			return new ShowExprCreatorProc(this);
 		}
 		private ocean.common.ArgProc createExpressionChangeProc()
 		{
-			ocean.common.ArgProc proc = new ExpressionChangeProc(this);
-			return proc;
+			return new ExpressionChangeProc(this);
 		}
 		private Action createDefSetCheckboxAction()
 		{
 			ExpressionInput _this = this;
 			// The checkbox is always enabled; its checked state is enabledM seen as a BoolOption,
 			// so toggling posts a command and the box shows whatever the model reports next.
-			Action act = new Action(_this.createToggleEnabledProc(), ImageOption.createNone(), Shortcut.createNone(), labelM, CompsHelper.MODEL_TRUE, DialogHelper.getBoolOptionModel(enabledM) );
-			return act;
+			return new Action(_this.createToggleEnabledProc(), ImageOption.createNone(), Shortcut.createNone(), labelM, CompsHelper.MODEL_TRUE, DialogHelper.getBoolOptionModel(enabledM) );
 		}
 		private ocean.common.Proc createToggleEnabledProc()
 		{
-			ocean.common.Proc proc = new ToggleEnabledProc(this);
-			return proc;
+			return new ToggleEnabledProc(this);
 		}
 		public class EnabledFilter
 			:   Filter
@@ -96,8 +90,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps
 			{
 				// Maps the enabled flag to a boxed Java Boolean, so the model holds
 				// java.lang.Boolean.TRUE or FALSE rather than a .NET bool.
-				object obj = !((ExpressionInputUI)o).getEnabled() ? java.lang.Boolean.FALSE : java.lang.Boolean.TRUE;
-				return obj;
+				return !((ExpressionInputUI)o).getEnabled() ? java.lang.Boolean.FALSE : java.lang.Boolean.TRUE;
 			}
 			public EnabledFilter(ExpressionInput a)
 			{
@@ -110,8 +103,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps
 			readonly ExpressionInput owner;
 			public virtual object filter(object o)
 			{
-				object obj = ((ExpressionInputUI)o).getExpression();
-				return obj;
+				return ((ExpressionInputUI)o).getExpression();
 			}
 			public ExpressionFilter(ExpressionInput a)
 			{

@@ -299,8 +299,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs.subcomps
 		private CompHandle createInputField()
 		{
 			ArgProc onAccept = new InputAcceptHandler(this);
-			CompHandle inputField = cFactory.createTextBox(RowGraphicUnit.create(1), CharGraphicUnit.create(WIDTH), inputValueSM, onAccept, enabledSM);
-			return inputField;
+			return cFactory.createTextBox(RowGraphicUnit.create(1), CharGraphicUnit.create(WIDTH), inputValueSM, onAccept, enabledSM);
 		}
 
 		public class InputAcceptHandler : ArgProc
