@@ -72,8 +72,7 @@ namespace genrap.config {
 		}
 	
 		private static DataSource castElem(object obj) {
-			DataSource elem = (DataSource)(obj);
-			return elem;
+			return (DataSource)(obj);
 		}
 	
 		public virtual DataSource tryGet(string key) {

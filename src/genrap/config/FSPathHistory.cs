@@ -103,8 +103,7 @@ namespace genrap.config
         /// </summary>
         public virtual FSPath get(int ix)
         {
-            FSPath elem = (FSPath) (arr.get(ix));
-            return elem;
+            return (FSPath) (arr.get(ix));
         }
 
         public virtual int find(FSPath elem)

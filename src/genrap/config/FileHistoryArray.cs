@@ -101,8 +101,7 @@ namespace genrap.config
 
         public virtual FileHistory get(int ix)
         {
-            FileHistory elem = (FileHistory) (arr.get(ix));
-            return elem;
+            return (FileHistory) (arr.get(ix));
         }
 
         /// <summary>

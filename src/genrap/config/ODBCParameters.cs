@@ -79,8 +79,7 @@ namespace  genrap.config {
         }
         
         private static ODBCParameter castElem(object obj) {
-            ODBCParameter elem = ((ODBCParameter) obj);
-            return elem;
+            return ((ODBCParameter) obj);
         }
         
         public virtual ODBCParameter tryGet(string key) {

@@ -78,8 +78,7 @@ namespace genrap.config
 		/// Index checks are left to ObjectArray.get.
 		/// </summary>
 		public virtual RGBColor get(int ix) {
-			RGBColor result = (RGBColor)arr.get(ix);
-			return result;
+			return (RGBColor)arr.get(ix);
 		}
 		public virtual int find(RGBColor elem) {
 			return arr.find(elem);

@@ -142,8 +142,7 @@ namespace genrap.config
         /// <returns> a value of type System.String at index ix in this vector.</returns>
         public virtual System.String get(int ix)
         {
-            System.String result = com.ms.vjsharp.lang.VerifierFix.genCastToString(this.arr.get(ix));
-            return result;
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.arr.get(ix));
         }
 
         /// <summary>

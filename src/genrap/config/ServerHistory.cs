@@ -80,8 +80,7 @@ namespace genrap.config
 			return result;
 		}
 		public virtual ServerWithState get(int ix) {
-			ServerWithState result = (ServerWithState)arr.get(ix);
-			return result;
+			return (ServerWithState)arr.get(ix);
 		}
 		/// <summary>
 		/// The search uses ObjectArray's own comparison. Its result for a missing entry is whatever

@@ -97,8 +97,7 @@ namespace genrap.config
 		public virtual System.String get(int ix)
 		{
 			// The cast succeeds because only strings are ever stored through add, put and insert.
-			System.String tmp_2 = (System.String) arr.get(ix);
-			return tmp_2;
+			return (System.String) arr.get(ix);
 		}
 		
 		public virtual int find(System.String elem)

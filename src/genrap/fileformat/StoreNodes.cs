@@ -70,8 +70,7 @@ public class StoreNodes:ImmObject{
 	}
 
 	public virtual StoreNode get(int ix) {
-		StoreNode ret = (StoreNode)arr.get(ix);
-		return ret;
+		return (StoreNode)arr.get(ix);
 	}
 
 	public virtual int find(StoreNode elem) {

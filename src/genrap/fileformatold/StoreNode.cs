@@ -193,8 +193,7 @@ public class StoreNode : schema.runtime.datatypes.ImmObject {
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone() {
         com.ms.vjsharp.lang.ObjectImpl.clone(this);
-        object o = base.MemberwiseClone();
-        return o;
+        return base.MemberwiseClone();
     }
 
     /// <summary>
@@ -246,8 +245,7 @@ public class StoreNode : schema.runtime.datatypes.ImmObject {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -352,8 +350,7 @@ public class StoreNode : schema.runtime.datatypes.ImmObject {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -401,8 +398,7 @@ public class StoreNode : schema.runtime.datatypes.ImmObject {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]

@@ -128,8 +128,7 @@ public class StoreNodes : schema.runtime.datatypes.ImmObject {
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone() {
         com.ms.vjsharp.lang.ObjectImpl.clone(this);
-        object o = base.MemberwiseClone();
-        return o;
+        return base.MemberwiseClone();
     }
 
     /// <summary>
@@ -174,8 +173,7 @@ public class StoreNodes : schema.runtime.datatypes.ImmObject {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -225,8 +223,7 @@ public class StoreNodes : schema.runtime.datatypes.ImmObject {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object o = base.MemberwiseClone();
-                return o;
+                return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -266,8 +263,7 @@ public class StoreNodes : schema.runtime.datatypes.ImmObject {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]

@@ -9,19 +9,16 @@ namespace genrap.lang
 		private readonly DictLabels labels;
 		public static DictLabels createEmptyLabels()
 		{
-			DictLabels emptyLabels = DictLabels.EMPTY;
-			return emptyLabels;
+			return DictLabels.EMPTY;
 		}
 		
 		public static DictionaryFunc create(Dictionary dictionary, string lang)
 		{
-			DictionaryFunc df = new DictionaryFunc(dictionary, lang);
-			return df;
+			return new DictionaryFunc(dictionary, lang);
 		}
 		public static DictionaryFunc create(DictLabels labels)
 		{
-			DictionaryFunc df = new DictionaryFunc(labels);
-			return df;
+			return new DictionaryFunc(labels);
 		}
 		
 		/// <summary>
@@ -67,8 +64,7 @@ namespace genrap.lang
 		}
 		public virtual string get(DictLabelKey key, string arg)
 		{
-			string str = this.get(key, ArgsArray.EMPTY.add(arg));
-			return str;
+			return this.get(key, ArgsArray.EMPTY.add(arg));
 		}
 		
 		/// <summary>
@@ -114,14 +110,12 @@ namespace genrap.lang
 					str = str + textOrNull[i];
 				}
 			}
-			string result = str;
-			return result;
+			return str;
 		}
 		
 		public static bool equals(DictLabels labels1, DictLabels labels2)
 		{
-			bool isEq = labels1.eq(labels2);
-			return isEq;
+			return labels1.eq(labels2);
 		}
 		
 		/// <summary>
@@ -138,8 +132,7 @@ namespace genrap.lang
 				ocean.common.Err.errN(de);
 				langs = langs.add(Lang.create(i, de.getLang(), de.getLangName(), de.getAppMenuName()));
 			}
-			Langs result = langs;
-			return result;
+			return langs;
 		}
 		
 		/// <summary>

@@ -103,8 +103,7 @@ namespace genrap.lang
         {
             // Only Lang elements are stored, since every entry point checks that, so this cast
             // does not fail.
-            Lang val1 = (Lang) this.arr.get(ix);
-            return val1;
+            return (Lang) this.arr.get(ix);
         }
         //### fragment get 0 end
         //### fragment find 0 begin

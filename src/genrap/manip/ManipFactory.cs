@@ -12,8 +12,7 @@ namespace genrap.manip
 		/// </summary>
 		public static genrap.manip.intf.Manipulator create()
 		{
-			genrap.manip.intf.Manipulator result = new genrap.manip.impl.ManipulatorImpl();
-			return result;
+			return new genrap.manip.impl.ManipulatorImpl();
 		}
 
 [com.ms.vjsharp.cor.JavaFlags(4227077)]
@@ -22,16 +21,14 @@ namespace genrap.manip
 		public virtual object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 
 [com.ms.vjsharp.cor.JavaFlags(4227073)]
 
 		public override string ToString()
 		{
-			string result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -9,38 +9,31 @@ namespace genrap.odl {
     /// or shared between callers.
     /// </summary>
     public static ODLIntf create() {
-      ODLIntf result = new genrap.odl.impl.ODLImpl();
-      return result;
+      return new genrap.odl.impl.ODLImpl();
     }
 
     public static EnvUtilsIntf createEnvUtils(ERSchema er) {
-      EnvUtilsIntf result = new genrap.odl.impl.EnvUtilsImpl(er);
-      return result;
+      return new genrap.odl.impl.EnvUtilsImpl(er);
     }
 
     public static EnvHelpersIntf createEnvHelpers() {
-      EnvHelpersIntf result = new genrap.odl.impl.EnvHelpersImpl();
-      return result;
+      return new genrap.odl.impl.EnvHelpersImpl();
     }
 
     public static TrustedEnvUtilsIntf createTrustedEnvUtils(ERSchema er) {
-      TrustedEnvUtilsIntf result = new genrap.odl.impl.TrustedEnvUtilsImpl(er);
-      return result;
+      return new genrap.odl.impl.TrustedEnvUtilsImpl(er);
     }
 
     public static TypeEvalIntf createTypeEval() {
-      TypeEvalIntf result = new genrap.odl.impl.TypeEvalImpl();
-      return result;
+      return new genrap.odl.impl.TypeEvalImpl();
     }
 
     public static EnvStackRefChangerIntf createEnvStackRefChanger() {
-      EnvStackRefChangerIntf result = new genrap.odl.impl.EnvStackRefChangerImpl();
-      return result;
+      return new genrap.odl.impl.EnvStackRefChangerImpl();
     }
 
     public static ODLValidatorIntf createValidator() {
-      ODLValidatorIntf result = new genrap.odl.impl.ODLValidatorImpl();
-      return result;
+      return new genrap.odl.impl.ODLValidatorImpl();
     }
 
     /// <summary>
@@ -52,8 +45,7 @@ namespace genrap.odl {
       SchemaPrivileges privilegesOrNull,
       Mapping mapping
     ) {
-      QueryFixerIntf result = new genrap.odl.impl.QueryFixerImpl(er, privilegesOrNull, mapping);
-      return result;
+      return new genrap.odl.impl.QueryFixerImpl(er, privilegesOrNull, mapping);
     }
   }
 }

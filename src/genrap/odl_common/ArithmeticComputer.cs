@@ -518,8 +518,7 @@ namespace genrap.odl_common
 		public static odl_common.types.StringNullOrError computeE()
 		{
 			ocean.common.BigNum value = ocean.common.BigNum.fromDouble(System.Math.E);
-			odl_common.types.StringNullOrError result = odl_common.types.StringNullOrError.createString(ocean.common.BigNum.toStringDecimal(value));
-			return result;
+			return odl_common.types.StringNullOrError.createString(ocean.common.BigNum.toStringDecimal(value));
 		}
 
 		/// <summary>
@@ -528,8 +527,7 @@ namespace genrap.odl_common
 		public static odl_common.types.StringNullOrError computePi()
 		{
 			ocean.common.BigNum value = ocean.common.BigNum.fromDouble(System.Math.PI);
-			odl_common.types.StringNullOrError result = odl_common.types.StringNullOrError.createString(ocean.common.BigNum.toStringDecimal(value));
-			return result;
+			return odl_common.types.StringNullOrError.createString(ocean.common.BigNum.toStringDecimal(value));
 		}
 
 		/// <summary>

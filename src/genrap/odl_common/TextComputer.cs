@@ -210,8 +210,7 @@ namespace genrap.odl_common
         public static StringOrError strPrefix(String str, String strPos) 
         {
             int pos = DataTypesTranslation.toInteger(strPos);
-            StringOrError result = mkStr(safeSubstring(str, 0, pos));
-            return result;
+            return mkStr(safeSubstring(str, 0, pos));
         }
         
         public static StringOrError strSuffix(String str, String strPos) 
@@ -220,8 +219,7 @@ namespace genrap.odl_common
             // and the result "lo". A count larger than the length gives a negative start, which
             // safeSubstring clamps to 0, returning the whole string.
             int pos = StringImpl.length(str) - DataTypesTranslation.toInteger(strPos);
-            StringOrError result = mkStr(safeSubstring(str, pos, StringImpl.length(str)));
-            return result;
+            return mkStr(safeSubstring(str, pos, StringImpl.length(str)));
         }
         
         /// <summary>
@@ -289,8 +287,7 @@ namespace genrap.odl_common
         
         private static StringOrError mkStr(String @string) 
         {
-            StringOrError result = StringOrError.createString(@string);
-            return result;
+            return StringOrError.createString(@string);
         }
         
         /// <summary>
@@ -304,8 +301,7 @@ namespace genrap.odl_common
                 index = 0;
             else
                 index = StringHelper.indexOf(pattern, str) + 1;
-            StringOrError result = mkStr(StringImpl.valueOf(index));
-            return result;
+            return mkStr(StringImpl.valueOf(index));
         }        
     }
 }

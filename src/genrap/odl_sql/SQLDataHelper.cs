@@ -272,8 +272,7 @@ namespace genrap.odl_sql
             // comparison uses that type.
             ValueExpr cmpTo = ValueExpr.createConstVal(TypedValue.create(currVal, dt));
             BinaryExprKind cmp = BinaryExprKind.createCmp(cek);
-            ValueExpr attrFilterBinExpr = ValueExpr.createBinaryExpr(BinaryValueExpr.create(t, cmpTo, cmp));
-            return attrFilterBinExpr;
+            return ValueExpr.createBinaryExpr(BinaryValueExpr.create(t, cmpTo, cmp));
         }
     }
 }

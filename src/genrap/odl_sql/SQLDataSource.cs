@@ -177,8 +177,7 @@ namespace genrap.odl_sql
 		
 		public virtual LimitedTreeDataResult fetchData(ODDLSchema schema, RSQuery query, RSQueryArgs args, genrap.odl.intf.types.query.DataLimit limit)
 		{
-			LimitedTreeDataResult res = fetchData(schema, query, args, limit, false);
-			return res;
+			return fetchData(schema, query, args, limit, false);
 		}
 		
 		public virtual OddlParameterArrayOption getFirstArgValue(System.String entityName, ODDLSchema oddl)

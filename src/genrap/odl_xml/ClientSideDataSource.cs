@@ -38,68 +38,57 @@ namespace genrap.odl_xml
 
         public virtual ODDLSchemaResult retrieveODDL()
         {
-            ODDLSchemaResult result = source.retrieveODDL();
-            return result;
+            return source.retrieveODDL();
         }
 
         public virtual SetServerResult setServer(Server server)
         {
-            SetServerResult result = source.setServer(server);
-            return result;
+            return source.setServer(server);
         }
 
         public virtual Server getServer()
         {
-            Server result = source.getServer();
-            return result;
+            return source.getServer();
         }
 
         public virtual LimitedTreeDataResult fetchData(ODDLSchema schema, RSQuery query, RSQueryArgs args, DataLimit limit)
         {
-            LimitedTreeDataResult result = source.fetchData(schema, query, args, limit);
-            return result;
+            return source.fetchData(schema, query, args, limit);
         }
 
         public virtual OddlParameterArrayOption getFirstArgValue(string entity, ODDLSchema oddl)
         {
-            OddlParameterArrayOption result = source.getFirstArgValue(entity, oddl);
-            return result;
+            return source.getFirstArgValue(entity, oddl);
         }
 
         public virtual OddlParameterArrayOption getPreviousArgValue(OddlParameterArray currVal, string entity, ODDLSchema oddl)
         {
-            OddlParameterArrayOption result = source.getPreviousArgValue(currVal, entity, oddl);
-            return result;
+            return source.getPreviousArgValue(currVal, entity, oddl);
         }
 
         public virtual OddlParameterArrayOption getNextArgValue(OddlParameterArray currVal, string entity, ODDLSchema oddl)
         {
-            OddlParameterArrayOption result = source.getNextArgValue(currVal, entity, oddl);
-            return result;
+            return source.getNextArgValue(currVal, entity, oddl);
         }
 
         public virtual OddlParameterArrayOption getLastArgValue(string entity, ODDLSchema oddl)
         {
-            OddlParameterArrayOption result = source.getLastArgValue(entity, oddl);
-            return result;
+            return source.getLastArgValue(entity, oddl);
         }
 
         public virtual SPResultDefResult retrieveProcRetType(ODDLSchema schema, UserProcCall proc)
         {
-            SPResultDefResult result = source.retrieveProcRetType(schema, proc);
-            return result;
+            return source.retrieveProcRetType(schema, proc);
         }
 
         public virtual QueryMetaRes retrieveQueryMetadata(string query, bool executeOnly)
         {
-            QueryMetaRes result = source.retrieveQueryMetadata(query, executeOnly);
-            return result;
+            return source.retrieveQueryMetadata(query, executeOnly);
         }
 
         public virtual bool reloadData()
         {
-            bool result = source.reloadData();
-            return result;
+            return source.reloadData();
         }
 
         /// <summary>
@@ -117,8 +106,7 @@ namespace genrap.odl_xml
 
         public virtual genrap.odl.intf.QueryUtils getQueryUtils()
         {
-            genrap.odl.intf.QueryUtils result = source.getQueryUtils();
-            return result;
+            return source.getQueryUtils();
         }
     }
 }

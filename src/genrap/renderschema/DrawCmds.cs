@@ -53,8 +53,7 @@ public class DrawCmds : ImmObject
 	}
 	public virtual DrawCmd get(int ix)
 	{ 
-		DrawCmd result = (DrawCmd) arr.get(ix);
-		return result;
+		return (DrawCmd) arr.get(ix);
 	}
 	public override string ToString()
 	{ 

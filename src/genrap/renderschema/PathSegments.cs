@@ -96,8 +96,7 @@ namespace genrap.renderschema
 		
 		public virtual genrap.renderschema.PathSegment get(int ix)
 		{
-			genrap.renderschema.PathSegment res = (genrap.renderschema.PathSegment)(arr.get(ix));
-			return res;
+			return (genrap.renderschema.PathSegment)(arr.get(ix));
 		}
 		
 		public virtual int find(genrap.renderschema.PathSegment elem)

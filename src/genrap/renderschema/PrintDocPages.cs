@@ -97,8 +97,7 @@ namespace genrap.renderschema
 		public virtual genrap.renderschema.PrintDocPage get(int ix)
 		{
 			// The cast holds because only PrintDocPage values are ever stored.
-			genrap.renderschema.PrintDocPage res = (genrap.renderschema.PrintDocPage)(arr.get(ix));
-			return res;
+			return (genrap.renderschema.PrintDocPage)(arr.get(ix));
 		}
 		
 		public virtual int find(genrap.renderschema.PrintDocPage elem)

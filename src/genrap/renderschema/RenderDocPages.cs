@@ -86,8 +86,7 @@ namespace genrap.renderschema
         public virtual RenderDocPage get(int ix)
         {
             // The cast holds because every insertion path accepts only RenderDocPage.
-            RenderDocPage result = (RenderDocPage)this.arr.get(ix);
-            return result;
+            return (RenderDocPage)this.arr.get(ix);
         }
 
         public virtual int find(RenderDocPage elem)

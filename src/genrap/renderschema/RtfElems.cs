@@ -89,8 +89,7 @@ public class RtfElems : ImmObject
 
 	public virtual RtfBasicElem get(int ix)
 	{
-		RtfBasicElem result = (RtfBasicElem)this.arr.get(ix);
-		return result;
+		return (RtfBasicElem)this.arr.get(ix);
 	}
 
 	public virtual int find(RtfBasicElem elem)

@@ -89,8 +89,7 @@ public class SelectionArea : ImmObject
 
 	public virtual Rect get(int ix)
 	{
-		Rect result = (Rect)this.arr.get(ix);
-		return result;
+		return (Rect)this.arr.get(ix);
 	}
 
 	public virtual int find(Rect elem)

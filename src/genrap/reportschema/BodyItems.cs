@@ -63,8 +63,7 @@ namespace genrap.reportschema {
 			return r;
 		}
 		public virtual GroupCmdItemBody get(System.Int32 ix) {
-			GroupCmdItemBody r = (GroupCmdItemBody)this.arr.get(ix);
-			return r;
+			return (GroupCmdItemBody)this.arr.get(ix);
 		}
 		public virtual System.Int32 find(GroupCmdItemBody elem) {
 			return this.arr.find(elem);

@@ -62,8 +62,7 @@ namespace genrap.reportschema {
 			return r;
 		}
 		public virtual CellLinePtr get(System.Int32 ix) {
-			CellLinePtr r = (CellLinePtr)this.arr.get(ix);
-			return r;
+			return (CellLinePtr)this.arr.get(ix);
 		}
 		public virtual System.Int32 find(CellLinePtr elem) {
 			return this.arr.find(elem);

@@ -92,8 +92,7 @@ namespace genrap.reportschema
         public virtual DataRemapper get(int ix)
         {
             // The cast holds because only DataRemapper values are ever stored in the array.
-            var result = (DataRemapper)this.arr.get(ix);
-            return result;
+            return (DataRemapper)this.arr.get(ix);
         }
 
         public virtual int find(DataRemapper elem)

@@ -75,8 +75,7 @@ namespace genrap.reportschema
 		}
 
 		private static LinkParam castElem(Object obj) {
-			LinkParam a = (LinkParam) obj;
-			return a;
+			return (LinkParam) obj;
 		}
 
 		public virtual LinkParam tryGet(String key) 

@@ -120,8 +120,7 @@ namespace genrap.reportschema
       public virtual RemapperAction get(int ix)
       {
          // The cast always succeeds because add, put and insert accept only RemapperAction.
-         RemapperAction val = (RemapperAction) arr.get(ix);
-         return val;
+         return (RemapperAction) arr.get(ix);
       }
 
       public virtual int find(RemapperAction elem)

@@ -35,8 +35,7 @@ namespace genrap.rtfimporter
         public static RtfDocument tryConvertFromString(string rtfData, ImageReader imageReader, ExtendedCharDecoder charDecoder)
         {
             var rtfDocumentCreator = new RtfDocumentCreator(imageReader, charDecoder);
-            RtfDocument rtfDoc = rtfDocumentCreator.tryConvertFromStream(new StringReader(rtfData));
-            return rtfDoc;
+            return rtfDocumentCreator.tryConvertFromStream(new StringReader(rtfData));
         }
 
         public static RtfDocument tryConvertFromFile(string fileName, ImageReader imageReader, ExtendedCharDecoder charDecoder)
@@ -205,8 +204,7 @@ namespace genrap.rtfimporter
                     throw Err.errM(token);
                 }
             }
-            var genericContent = endGroup(complex, braceLevel);
-            return genericContent;
+            return endGroup(complex, braceLevel);
         }
 
         private CtrlWordProcessingResult processControlWordWithParamWithTC(GenericComplex complex,
@@ -237,8 +235,7 @@ namespace genrap.rtfimporter
                     complex = processControlWord(complex, ctrlWord.getName(), ctrlWord.getParam());
                 }
             }
-            var result = CtrlWordProcessingResult.create(tcState, complex);
-            return result;
+            return CtrlWordProcessingResult.create(tcState, complex);
         }
 
         private static TextConversionState updateTCState(GenericComplex complex, TextConversionState tcState)
@@ -436,8 +433,7 @@ namespace genrap.rtfimporter
                 wasChanged = false;
             }
 
-            TextConversionManipResult res = TextConversionManipResult.create(wasChanged, tcState, unicodeChar);
-            return res;
+            return TextConversionManipResult.create(wasChanged, tcState, unicodeChar);
         }
 
 
@@ -451,8 +447,7 @@ namespace genrap.rtfimporter
 
         private TextConversionState createEmptyTextConversion()
         {
-            TextConversionState result = TextConversionState.create(1, 0, 3);
-            return result;
+            return TextConversionState.create(1, 0, 3);
         }
 
 
@@ -600,8 +595,7 @@ namespace genrap.rtfimporter
                 contentOrNull = convert(tok, complex, tcState, newBraceLevel);
             }
 
-            var resultComplex = useContent(tok, complex, contentOrNull);
-            return resultComplex;
+            return useContent(tok, complex, contentOrNull);
         }
 
         private GenericContent tryProcessDestination(RTFTokenizer tok, GenericComplex complex, TextConversionState tcState, int newBraceLevel,
@@ -984,8 +978,7 @@ namespace genrap.rtfimporter
             {
                 // Character style groups are parsed as main content in the current state rather
                 // than collected as a style definition.
-                GenericContent newContentOrNull = convert(tok, GenericComplex.createStandard(stdComplex), tcState, newBraceLevel);
-                return newContentOrNull;
+                return convert(tok, GenericComplex.createStandard(stdComplex), tcState, newBraceLevel);
             }
             return contentOrNull;
         }
@@ -1015,8 +1008,7 @@ namespace genrap.rtfimporter
             // field default values.
             if (stdComplex != null && !stdComplex.getContent().getIgnoreFieldDefaultValue())
             {
-                GenericContent newContentOrNull = convert(tok, GenericComplex.createStandard(stdComplex), tcState, newBraceLevel);
-                return newContentOrNull;
+                return convert(tok, GenericComplex.createStandard(stdComplex), tcState, newBraceLevel);
             }
             return contentOrNull;
         }
@@ -1028,8 +1020,7 @@ namespace genrap.rtfimporter
 
             if (stdComplex != null)
             {
-                GenericContent newContentOrNull = convert(tok, processFieldDest(stdComplex, newBraceLevel), tcState, newBraceLevel);
-                return newContentOrNull;
+                return convert(tok, processFieldDest(stdComplex, newBraceLevel), tcState, newBraceLevel);
             }
             return contentOrNull;
         }
@@ -1057,8 +1048,7 @@ namespace genrap.rtfimporter
             complex = addFootnoteMark(complex, mark);
             StandardContent content = complex.getContent().setIsFootnoteText(true);
             content = content.setFootnoteTextEndLevel(newBraceLevel);
-            StandardComplex result = complex.setContent(content);
-            return result;
+            return complex.setContent(content);
         }
 
         private static StandardComplex addFootnoteMark(StandardComplex complex, string mark)
@@ -1084,8 +1074,7 @@ namespace genrap.rtfimporter
             // when no link is open, so an open link keeps its own end level.
             if (!stdComplex.getContent().getIsLinkStarted())
                 stdComplex = stdComplex.setContent(stdComplex.getContent().setLinkLevel(newBraceLevel - 1));
-            GenericComplex result = GenericComplex.createStandard(stdComplex);
-            return result;
+            return GenericComplex.createStandard(stdComplex);
         }
 
         private GenericComplex useContent(RTFTokenizer tok, GenericComplex complex, GenericContent contentOrNull)

@@ -157,8 +157,7 @@ namespace genrap.convertschema.rtf
 		{
 			// The cast holds because add only accepts Color values. ix is not range-checked here;
 			// out-of-range indexes fail inside ListObjectArray.
-			Color result = (Color) arr.get(ix);
-			return result;
+			return (Color) arr.get(ix);
 		}
 		
 		public override System.String ToString()

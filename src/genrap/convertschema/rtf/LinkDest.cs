@@ -165,8 +165,7 @@ namespace genrap.convertschema.rtf
 		public virtual Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			Object c = base.MemberwiseClone();
-			return c;
+			return base.MemberwiseClone();
 		}
 		
 		private int hash;

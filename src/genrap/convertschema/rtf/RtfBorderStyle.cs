@@ -188,8 +188,7 @@ namespace genrap.convertschema.rtf
 		public virtual Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			Object c = base.MemberwiseClone();
-			return c;
+			return base.MemberwiseClone();
 		}
 		
 		private readonly System.Int32 variant;

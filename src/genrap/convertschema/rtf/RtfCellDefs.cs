@@ -61,8 +61,7 @@ namespace genrap.convertschema.rtf
         /// </summary>
         public virtual RtfCellDef get(int ix)
         {
-            RtfCellDef val = (RtfCellDef) arr.get(ix);
-            return val;
+            return (RtfCellDef) arr.get(ix);
         }
     
         public override String ToString()

@@ -59,8 +59,7 @@ namespace genrap.convertschema.rtf
     
         public virtual RtfCell get(int ix)
         {
-            RtfCell val = (RtfCell) arr.get(ix);
-            return val;
+            return (RtfCell) arr.get(ix);
         }
     
         /// <summary>

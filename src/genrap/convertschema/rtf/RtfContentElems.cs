@@ -94,8 +94,7 @@ namespace genrap.convertschema.rtf
     
         public virtual RtfContentElem get(int ix)
         {
-            RtfContentElem val = (RtfContentElem) arr.get(ix);
-            return val;
+            return (RtfContentElem) arr.get(ix);
         }
     
         /// <summary>

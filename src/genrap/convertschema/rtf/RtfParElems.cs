@@ -65,8 +65,7 @@ namespace genrap.convertschema.rtf
         public virtual RtfParElem get(int ix)
         {
             // The index must be within 0..size()-1; range checking is left to ListObjectArray.
-            RtfParElem ret = (RtfParElem)arr.get(ix);
-            return ret;
+            return (RtfParElem)arr.get(ix);
         }
 
         //## Object.toString ##

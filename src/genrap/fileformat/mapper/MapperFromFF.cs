@@ -18,8 +18,7 @@ namespace genrap.fileformat.mapper
 		/// </summary>
 		private static reportschema.fileFormat.StoreNode map(fileformat.StoreNode s)
 		{
-			reportschema.fileFormat.StoreNode ret = reportschema.fileFormat.StoreNode.create(s.getText(), map(s.getClipboardOpt()), map(s.getChildren()));
-			return ret;
+			return reportschema.fileFormat.StoreNode.create(s.getText(), map(s.getClipboardOpt()), map(s.getChildren()));
 		}
 
 		/// <summary>
@@ -31,8 +30,7 @@ namespace genrap.fileformat.mapper
 			reportschema.fileFormat.StoreNodes xs = reportschema.fileFormat.StoreNodes.EMPTY;
 			for (int i = 0; i < s.size(); i++)
 				xs = xs.add(map(s.get(i)));
-			reportschema.fileFormat.StoreNodes ret = xs;
-			return ret;
+			return xs;
 		}
 
 		/// <summary>

@@ -13,8 +13,7 @@ namespace genrap.fileformat.mapper
 	{
 		private static fileformat.StoreNode map(reportschema.fileFormat.StoreNode s)
 		{
-			fileformat.StoreNode ret = fileformat.StoreNode.create(s.getText(), map(s.getClipboardOpt()), map(s.getChildren()));
-			return ret;
+			return fileformat.StoreNode.create(s.getText(), map(s.getClipboardOpt()), map(s.getChildren()));
 		}
 
 		private static fileformat.StoreNodes map(reportschema.fileFormat.StoreNodes s)
@@ -22,8 +21,7 @@ namespace genrap.fileformat.mapper
 			fileformat.StoreNodes xs = fileformat.StoreNodes.EMPTY;
 			for (int i = 0; i < s.size(); i++)
 				xs = xs.add(map(s.get(i)));
-			fileformat.StoreNodes ret = xs;
-			return ret;
+			return xs;
 		}
 
 		/// <summary>
@@ -48,14 +46,12 @@ namespace genrap.fileformat.mapper
 
 		public static fileformat.ReportRepositoryFile map(reportschema.repository.ReportRepositoryFile s)
 		{
-			fileformat.ReportRepositoryFile ret = fileformat.ReportRepositoryFile.create(MapperRepositoryToFF.map(s.getRep()), MapperUfnToFF.map(s.getUfn()));
-			return ret;
+			return fileformat.ReportRepositoryFile.create(MapperRepositoryToFF.map(s.getRep()), MapperUfnToFF.map(s.getUfn()));
 		}
 
 		public static fileformat.GenrapUfn map(reportschema.fileFormat.GenrapUfn s)
 		{
-			fileformat.GenrapUfn ret = fileformat.GenrapUfn.create(MapperUfnToFF.map(s.getUfn()));
-			return ret;
+			return fileformat.GenrapUfn.create(MapperUfnToFF.map(s.getUfn()));
 		}
 
 		/// <summary>

@@ -55,8 +55,7 @@ namespace genrap.fileformat.ui
 			schema.runtime.err.SchemaException.ensure(contextMenu != null);
 			schema.runtime.err.SchemaException.ensure(available != null);
 			
-			ActionDefinition val_Renamed = new ActionDefinition(type, name, contextMenuNameOrNull, toolbarNameOrNull, contextHelpOrNull, contextMenu, iconOrNull, shortcutOrNull, available);
-			return val_Renamed;
+			return new ActionDefinition(type, name, contextMenuNameOrNull, toolbarNameOrNull, contextHelpOrNull, contextMenu, iconOrNull, shortcutOrNull, available);
 		}
 		
 		/// <summary> Returns the value of the type field.</summary>
@@ -121,16 +120,14 @@ namespace genrap.fileformat.ui
 		{
 			schema.runtime.err.SchemaException.ensure(type != null);
 			
-			ActionDefinition val_Renamed = new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, icon, shortcut, available);
-			return val_Renamed;
+			return new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, icon, shortcut, available);
 		}
 		
 		public virtual ActionDefinition setName(ActionName name)
 		{
 			schema.runtime.err.SchemaException.ensure(name != null);
 			
-			ActionDefinition val_Renamed = new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, icon, shortcut, available);
-			return val_Renamed;
+			return new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, icon, shortcut, available);
 		}
 		
 		/// <summary>
@@ -139,52 +136,45 @@ namespace genrap.fileformat.ui
 		public virtual ActionDefinition setContextMenuName(ActionName contextMenuNameOrNull)
 		{
 
-			ActionDefinition val_Renamed = new ActionDefinition(type, name, contextMenuNameOrNull, toolbarName, contextHelp, contextMenu, icon, shortcut, available);
-			return val_Renamed;
+			return new ActionDefinition(type, name, contextMenuNameOrNull, toolbarName, contextHelp, contextMenu, icon, shortcut, available);
 		}
 		
 		public virtual ActionDefinition setToolbarName(ActionName toolbarNameOrNull)
 		{
 
-			ActionDefinition val_Renamed = new ActionDefinition(type, name, contextMenuName, toolbarNameOrNull, contextHelp, contextMenu, icon, shortcut, available);
-			return val_Renamed;
+			return new ActionDefinition(type, name, contextMenuName, toolbarNameOrNull, contextHelp, contextMenu, icon, shortcut, available);
 		}
 		
 		public virtual ActionDefinition setContextHelp(ContextHelpKey contextHelpOrNull)
 		{
 
-			ActionDefinition val_Renamed = new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelpOrNull, contextMenu, icon, shortcut, available);
-			return val_Renamed;
+			return new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelpOrNull, contextMenu, icon, shortcut, available);
 		}
 		
 		public virtual ActionDefinition setContextMenu(ContextMenuActivatorSets contextMenu)
 		{
 			schema.runtime.err.SchemaException.ensure(contextMenu != null);
 			
-			ActionDefinition val_Renamed = new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, icon, shortcut, available);
-			return val_Renamed;
+			return new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, icon, shortcut, available);
 		}
 		
 		public virtual ActionDefinition setIcon(IconType iconOrNull)
 		{
 
-			ActionDefinition val_Renamed = new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, iconOrNull, shortcut, available);
-			return val_Renamed;
+			return new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, iconOrNull, shortcut, available);
 		}
 		
 		public virtual ActionDefinition setShortcut(GenRapShortcut shortcutOrNull)
 		{
 
-			ActionDefinition val_Renamed = new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, icon, shortcutOrNull, available);
-			return val_Renamed;
+			return new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, icon, shortcutOrNull, available);
 		}
 		
 		public virtual ActionDefinition setAvailable(ActionNonAvailableConditions available)
 		{
 			schema.runtime.err.SchemaException.ensure(available != null);
 			
-			ActionDefinition val_Renamed = new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, icon, shortcut, available);
-			return val_Renamed;
+			return new ActionDefinition(type, name, contextMenuName, toolbarName, contextHelp, contextMenu, icon, shortcut, available);
 		}
 		
 		public  override bool Equals(System.Object obj)

@@ -111,8 +111,7 @@ namespace genrap
                 /// </summary>
                 public /*virtual*/ ActionDefinition get(int ix)
                 {
-                    var v = (ActionDefinition)arr.get(ix);
-                    return v;
+                    return (ActionDefinition)arr.get(ix);
                 }
 
                 public /*virtual*/ int find(ActionDefinition elem)

@@ -117,8 +117,7 @@ namespace genrap.fileformat.ui
         }
         
         public virtual ActionNonAvailableCondition get(int ix) {
-            ActionNonAvailableCondition result = ((ActionNonAvailableCondition)(this.arr.get(ix)));
-            return result;
+            return ((ActionNonAvailableCondition)(this.arr.get(ix)));
         }
         
         /// <summary>

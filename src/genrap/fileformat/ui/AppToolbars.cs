@@ -88,8 +88,7 @@ namespace genrap.fileformat.ui {
         }
         
         private static AppToolbar castElem(object obj) {
-            AppToolbar o = ((AppToolbar)(obj));
-            return o;
+            return ((AppToolbar)(obj));
         }
         
         public virtual AppToolbar tryGet(string key) {

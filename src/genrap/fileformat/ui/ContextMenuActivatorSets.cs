@@ -85,8 +85,7 @@ public class ContextMenuActivatorSets : ImmObject {
   }
   
   public virtual ContextMenuActivatorSet get(int ix) {
-    ContextMenuActivatorSet elem = (ContextMenuActivatorSet)(arr.get(ix));
-    return elem;
+    return (ContextMenuActivatorSet)(arr.get(ix));
   }
   public virtual int find(ContextMenuActivatorSet elem) {
     return arr.find(elem);

@@ -445,8 +445,7 @@ public class GenRapShortCutMappings : ImmObject
 	}
 	public virtual GenRapShortcutMapping get(int ix)
 	{
-		GenRapShortcutMapping elem = (GenRapShortcutMapping)arr.get(ix);
-		return elem;
+		return (GenRapShortcutMapping)arr.get(ix);
 	}
 	public override String ToString()
 	{

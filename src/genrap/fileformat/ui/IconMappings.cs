@@ -94,8 +94,7 @@ namespace genrap.fileformat.ui
 		
 		public virtual IconMapping get(int ix)
 		{
-			IconMapping result = (IconMapping) arr.get(ix);
-			return result;
+			return (IconMapping) arr.get(ix);
 		}
 		
 		public virtual int find(IconMapping elem)

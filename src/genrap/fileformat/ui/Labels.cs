@@ -47,8 +47,7 @@ namespace genrap.fileformat.ui
 
 		public virtual Label get(int ix)
 		{
-			Label v = (Label)arr.get(ix);
-			return v;
+			return (Label)arr.get(ix);
 		}
 
 		public override string ToString()

@@ -87,8 +87,7 @@ public class MainMenuView: schema.runtime.datatypes.ImmObject
   
     public virtual SubMenuItem get(int ix)
     {
-        SubMenuItem t = (SubMenuItem) arr.get(ix);
-        return t; 
+        return (SubMenuItem) arr.get(ix);
     }
 
     public virtual int find(SubMenuItem elem)

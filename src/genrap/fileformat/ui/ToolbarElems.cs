@@ -110,8 +110,7 @@ namespace genrap.fileformat.ui
         
         public virtual ToolbarElem get(int ix)
         {
-            ToolbarElem val = ((ToolbarElem) (this.arr.get(ix)));
-            return val;
+            return ((ToolbarElem) (this.arr.get(ix)));
         }
         
         /// <summary>

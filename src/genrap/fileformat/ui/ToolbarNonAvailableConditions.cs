@@ -109,8 +109,7 @@ namespace genrap.fileformat.ui
         
         public virtual ToolbarNonAvailableCondition get(int ix)
         {
-            ToolbarNonAvailableCondition val = ((ToolbarNonAvailableCondition) (this.arr.get(ix)));
-            return val;
+            return ((ToolbarNonAvailableCondition) (this.arr.get(ix)));
         }
         
         /// <summary>

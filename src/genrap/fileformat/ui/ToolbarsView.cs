@@ -109,8 +109,7 @@ namespace genrap.fileformat.ui
         
         public virtual ToolbarView get(int ix)
         {
-            ToolbarView val = ((ToolbarView) (this.arr.get(ix)));
-            return val;
+            return ((ToolbarView) (this.arr.get(ix)));
         }
         
         /// <summary>

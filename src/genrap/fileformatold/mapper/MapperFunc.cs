@@ -26,8 +26,7 @@ namespace genrap.fileformatold.mapper
 
 		public static GenrapUfn map(genrap.fileformat.GenrapUfn ufn)
 		{
-			GenrapUfn result = GenrapUfn.create(MapperUFN.map(ufn.getUfn()));
-			return result;
+			return GenrapUfn.create(MapperUFN.map(ufn.getUfn()));
 		}
 
 		/// <summary>

@@ -16,8 +16,7 @@ namespace genrap.geom.barcode {
         public static ImageDesc printBarcodeRgn(RSBarcode barcode, DataContext data, TextMetrics tms, int parElemPos, Color bgColor) 
         {
             DataString val = data.getBarcodeValue(barcode.getExpr(), barcode.getType()).getDs();
-            ImageDesc image = printBarcodeRgn(barcode, val, tms, parElemPos, bgColor);
-            return image;
+            return printBarcodeRgn(barcode, val, tms, parElemPos, bgColor);
         }
 
         public static ImageDesc printBarcodeRgn(RSBarcode barcode, DataString text, TextMetrics tms, int parElemPos, Color bgColor) {

@@ -320,8 +320,7 @@ namespace genrap.geom.barcode {
 			for( Int32 i = 0; i < text.Length; i++ ) {
 				lines = lines.add(BarcodeLine.create(text[i] == '1'));
 			}
-			BarcodeSingleCode res = BarcodeSingleCode.create(null, (Int64) 0, length, lines);
-			return res;
+			return BarcodeSingleCode.create(null, (Int64) 0, length, lines);
 		}
 
 		private static BarcodeSingleCode createCode(String text, Int32 pos, RSBarcode barcode, Int64 length, RSFont font, TextMetrics tms) {
@@ -341,8 +340,7 @@ namespace genrap.geom.barcode {
 			}
 			
 			Int64 charCenter = getCharCenter(text[pos], getCodeWidth(type, getThickness(barcode)), font, tms);
-			BarcodeSingleCode res = BarcodeSingleCode.create( text[pos] + "", charCenter, length, lines);
-			return res;
+			return BarcodeSingleCode.create( text[pos] + "", charCenter, length, lines);
 		}
 
 		/// <summary>

@@ -80,8 +80,7 @@ namespace genrap.geom.clipboard
 		*/
 		public static genrap.reportschema.clipboard.RSClipboard importTxt(string txt, genrap.reportschema.document.RSPar style)
 		{
-			genrap.reportschema.clipboard.RSClipboard rscb = genrap.geom.clipboard.txt.importTxt.TxtImport.importTxt(txt, style);
-			return rscb;
+			return genrap.geom.clipboard.txt.importTxt.TxtImport.importTxt(txt, style);
 		}
 
 		/**
@@ -102,8 +101,7 @@ namespace genrap.geom.clipboard
 			genrap.reportschema.document.RSContent content = genrap.reportschema.document.RSContent.create(genrap.reportschema.document.RSContentModifierArray.EMPTY, genrap.reportschema.document.RSContentLinks.EMPTY, ce);
 			genrap.reportschema.clipboard.ClipboardDataContext context = genrap.reportschema.clipboard.ClipboardDataContext.create(genrap.reportschema.clipboard.EntityTails.EMPTY, genrap.reportschema.clipboard.ValueTails.EMPTY);
 			string cde = null;
-			genrap.reportschema.clipboard.RSClipboard rscb = genrap.reportschema.clipboard.RSClipboard.createContent(genrap.reportschema.clipboard.ContentClipboardExt.create(context, content, (genrap.reportschema.clipboard.ReportProperties)null, true, cde));
-			return rscb;
+			return genrap.reportschema.clipboard.RSClipboard.createContent(genrap.reportschema.clipboard.ContentClipboardExt.create(context, content, (genrap.reportschema.clipboard.ReportProperties)null, true, cde));
 		}
 	}
 }

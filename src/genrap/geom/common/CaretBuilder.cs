@@ -9,14 +9,12 @@ namespace genrap.geom.common {
 		public static RSCaret mkCaret(
 				RSReportContPtr prefix,
 				RSCaretPtr suffix) {
-			RSCaret ret = RSCaret.create(prefix, suffix);
-			return ret;
+			return RSCaret.create(prefix, suffix);
 		}
 
 		public static RSCaretPtr mkEmptyContent(
 				bool beginSel) {
-			RSCaretPtr ret = RSCaretPtr.createEmptyContent(beginSel);
-			return ret;
+			return RSCaretPtr.createEmptyContent(beginSel);
 		}
 
 		public static RSCaretPtr mkBeforeElem(
@@ -49,8 +47,7 @@ namespace genrap.geom.common {
 		public static RSCaretPtr mkParEnd(
 				int contentPos) {
 			RSCaretElemPtr elemPtr = mkParEnd();
-			RSCaretPtr ptr = mkPtr(contentPos, elemPtr);
-			return ptr;
+			return mkPtr(contentPos, elemPtr);
 		}
 		
 		/// <summary>

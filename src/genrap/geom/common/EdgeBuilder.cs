@@ -123,8 +123,7 @@ namespace genrap.geom.common
 		{
             // Pridani hrany uvnitr cesty, tak jak je, tedy s Report
             rssel.RSContentPtr ptr = repContPtr.getPtr().add(edge);
-            rssel.RSReportContPtr retVal = repContPtr.setPtr(ptr);
-            return retVal;
+            return repContPtr.setPtr(ptr);
 		}
 	}
 }

@@ -49,8 +49,7 @@ namespace genrap.geom.converter
 				// The report is laid out with no maximum context size and no fixed context width
 				// or height.
 				string html = convertReportToHtml(report, DataContext.create(data), tm, uriGen, xhtml);
-				HTMLPage page = HTMLPage.create(html, uriGen.getImages(), uriGen.getVectorImages());
-				return page;
+				return HTMLPage.create(html, uriGen.getImages(), uriGen.getVectorImages());
 			}
 
 			/// <summary>
@@ -61,8 +60,7 @@ namespace genrap.geom.converter
 			{
 				URIGenerator uriGen = URIGenerator.create(linkGen);
 				string html = convertReportToHtml(report, DataContext.create(data), tm, uriGen, false);
-				HTMLPage page = HTMLPage.create(html, uriGen.getImages(), uriGen.getVectorImages());
-				return page;
+				return HTMLPage.create(html, uriGen.getImages(), uriGen.getVectorImages());
 			}
 
 			public static RtfElems convertReportToRtf(RSReportLayout report, DataMode data, TextMetrics tm, RtfExportOptions options)
@@ -91,8 +89,7 @@ namespace genrap.geom.converter
 					// The three flags are fixed for every clipboard export, whatever the report's
 					// own settings are.
 					RtfExportOptions options = RtfExportOptions.create(false, false, true);
-					RtfElems rtfElems = RtfConverter.convertToRtf(evReport, options);
-					return rtfElems;
+					return RtfConverter.convertToRtf(evReport, options);
 				}
 				else
 				{
@@ -116,8 +113,7 @@ namespace genrap.geom.converter
 					// the selection's context is used as it stands.
 					EVDOM.EVReport evReport = convertSelContentToEVReport(clipboard.asContent().getContent(), report, sel, data, tm, null);
 					URIGenerator uriGen = URIGenerator.create(createImgUriGen());
-					string html = HTMLConverter.convertToHTML(evReport, uriGen, false);
-					return html;
+					return HTMLConverter.convertToHTML(evReport, uriGen, false);
 				}
 				else
 				{
@@ -137,8 +133,7 @@ namespace genrap.geom.converter
 				else if (clipboard.isContent())
 				{
 					EVDOM.EVReport evReport = convertSelContentToEVReport(clipboard.asContent().getContent(), report, sel, data, tm, null);
-					string txt = TXTConverter.convertToTXT(evReport);
-					return txt;
+					return TXTConverter.convertToTXT(evReport);
 				}
 				else
 				{
@@ -148,8 +143,7 @@ namespace genrap.geom.converter
 
 			private static string convertReportToHtml(RSReportLayout report, DataContext data, TextMetrics tm, URIGenerator uriGen, bool xhtml)
 			{
-				string html = HTMLConverter.convertToHTML(EVReportFactory.createEVReport(report, data, tm, null, - 1L, - 1L), uriGen, xhtml);
-				return html;
+				return HTMLConverter.convertToHTML(EVReportFactory.createEVReport(report, data, tm, null, - 1L, - 1L), uriGen, xhtml);
 			}
 
 			/// <summary>
@@ -168,15 +162,13 @@ namespace genrap.geom.converter
 				// returned by setContent.
 				RSReportLayout RSModel = report.setContent(content);
 
-				EVDOM.EVReport evReport = EVReportFactory.createEVReport(RSModel, dataContext, tm, maxContextDimOrNull, LengthHelper.calcLogPx(contextWidth), LengthHelper.calcLogPx(report.getPageSize().getHeight()));
-				return evReport;
+				return EVReportFactory.createEVReport(RSModel, dataContext, tm, maxContextDimOrNull, LengthHelper.calcLogPx(contextWidth), LengthHelper.calcLogPx(report.getPageSize().getHeight()));
 			}
 
 			private static DataContext getSelDataContext(RSReportLayout report, RSSel sel, DataMode dataMode)
 			{
 				DataRowPtr dataRowPtrsPath = genrap.geom.data.GridContext.getGridContext(report, sel);
-				DataContext actualDataContext = createActualDataContext(dataRowPtrsPath, dataMode);
-				return actualDataContext;
+				return createActualDataContext(dataRowPtrsPath, dataMode);
 			}
 
 			/// <summary>
@@ -193,26 +185,22 @@ namespace genrap.geom.converter
 					DataContextArray array = ctx.getArray(sdc.get(i).getExprId());
 					ctx = array.get(sdc.get(i).getRowNo());
 				}
-				DataContext resultDC = ctx;
-				return resultDC;
+				return ctx;
 			}
 
 			private static ImageURIGenerator createImgUriGen()
 			{
-				ImageURIGenerator imgUriGen = new AnonymousImageURIGenerator();
-				return imgUriGen;
+				return new AnonymousImageURIGenerator();
 			}
 
 			public static RSReportLayout importRtfToRS(RtfDocument rtfData)
 			{
-				genrap.reportschema.document.ReportSchema report = RtfImport.importRtfToRS(rtfData);
-				return report;
+				return RtfImport.importRtfToRS(rtfData);
 			}
 
 			public static RSClipboard importRtfToClipboard(RtfDocument rtfData)
 			{
-				RSClipboard clipboard = RtfImport.importRtfToClipboard(rtfData);
-				return clipboard;
+				return RtfImport.importRtfToClipboard(rtfData);
 			}
 
 			/// <summary>

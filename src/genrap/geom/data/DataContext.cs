@@ -85,8 +85,7 @@ namespace genrap.geom.data
 
 		public virtual DataContextArray getArray(String baseRef)
 		{
-			DataContextArray array = new DataContextArray(dc.getArray(baseRef), env);
-			return array;
+			return new DataContextArray(dc.getArray(baseRef), env);
 		}
 
 		/// <summary>
@@ -104,14 +103,12 @@ namespace genrap.geom.data
 
 		public virtual String getValue(FormatExpr expr)
 		{
-			String val = exprFormatter.format(convert(evaluator.getString(expr.getExpr())), expr.getFormatting().getFormat().getKind());
-			return val;
+			return exprFormatter.format(convert(evaluator.getString(expr.getExpr())), expr.getFormatting().getFormat().getKind());
 		}
 
 		public virtual String getValue(Expr expr)
 		{
-			String val = evaluator.getString(expr).getVal();
-			return val;
+			return evaluator.getString(expr).getVal();
 		}
 
 		public virtual FormattedParElem format(TextMetrics tm, RSParElem elem, RSContentModifierArray sel, ExprValues selValues)
@@ -376,8 +373,7 @@ namespace genrap.geom.data
 		private String getChartLabelValue(Expr expr, ExprFormatKind format)
 		{
 			DataString str = evaluator.getString(expr);
-			String val = exprFormatter.format(convert(str), format);
-			return val;
+			return exprFormatter.format(convert(str), format);
 		}
 
 		/// <summary>
@@ -549,8 +545,7 @@ namespace genrap.geom.data
 		{
 			SimpleDataDict sdd = dc.dm.getSdd();
 			DataString str = evaluator.getStringFromBarcode(expr, type, sdd.getError());
-			DataStringWithSizeErrInfo res = DataStringWithSizeErrInfo.create(str, sdd.getAreaTooSmall());
-			return res;
+			return DataStringWithSizeErrInfo.create(str, sdd.getAreaTooSmall());
 		}
 
 		/// <summary>

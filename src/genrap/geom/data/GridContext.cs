@@ -6,8 +6,7 @@ namespace genrap.geom.data {
     public class GridContext {
         [com.ms.vjsharp.cor.JavaFlags(25)]
         public static genrap.geom.data.types.DataRowPtr getGridContext(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel) {
-            genrap.geom.data.types.DataRowPtr result = getGridContext(report, getContext(sel));
-            return result;
+            return getGridContext(report, getContext(sel));
         }
         
         /// <summary>
@@ -78,8 +77,7 @@ namespace genrap.geom.data {
                 content = getNextRSContent(edge.getElemEdge(), elem);
             }
             
-            genrap.geom.data.types.DataRowPtr result = rowPtr;
-            return result;
+            return rowPtr;
         }
         
         /// <summary>
@@ -191,8 +189,7 @@ namespace genrap.geom.data {
             // Normal headers and footers are fetched with tryGet and may be absent. The check here
             // covers both.
             genrap.geom.common.GeomErr.errN(hOrNull);
-            genrap.reportschema.document.RSContent content = hOrNull.getCells().@get(colNumber).getContent();
-            return content;
+            return hOrNull.getCells().@get(colNumber).getContent();
         }
         
         /// <summary>
@@ -236,14 +233,12 @@ namespace genrap.geom.data {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
         
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string text = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-            return text;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
         }
     }
 }

@@ -30,14 +30,12 @@ public class NormalSelDraw {
 
   public static SelectionArea tryDrawSelection(LPageObj page, RSNormalSel sel, TextMetrics tm) {
     ContentRegion contentOrNull = ContentRegionFinder.tryFindContentRegion(page, sel.getContext());
-    SelectionArea selArea = tryDrawSelection(contentOrNull, sel.getBegin(), sel.getEnd(), tm);
-    return selArea;
+    return tryDrawSelection(contentOrNull, sel.getBegin(), sel.getEnd(), tm);
   }
 
   private static SelectionArea tryDrawSelection(ContentRegion contentOrNull, RSSelPtr begin, RSSelPtr end, TextMetrics tm) {
     NormalSelDraw dr = new NormalSelDraw(tm);
-    SelectionArea selArea = dr.tryDoDrawSelection(contentOrNull, begin, end);
-    return selArea;
+    return dr.tryDoDrawSelection(contentOrNull, begin, end);
   }
 
   /// <summary>

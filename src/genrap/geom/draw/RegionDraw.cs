@@ -61,8 +61,7 @@ namespace genrap.geom.draw
             rd.doDrawPageNoBg(pageObj);
             rd.doDrawPageBorders(pageObj);
             // dispose collects everything the passes emitted into the returned command list.
-            DrawCmds drawCmds = accum.dispose();
-            return drawCmds;
+            return accum.dispose();
         }
 
         /// <summary>
@@ -148,8 +147,7 @@ namespace genrap.geom.draw
 
         private static Region tryGetRegion(LDOM.ContentRegion regionOrNull)
         {
-            Region a = regionOrNull != null ? regionOrNull.getRegion() : null;
-            return a;
+            return regionOrNull != null ? regionOrNull.getRegion() : null;
         }
 
         private void drawSurrounder(long x1, long y1, long w, long h)
@@ -269,8 +267,7 @@ namespace genrap.geom.draw
                 }
             }
 
-            DrawParams x = @params;
-            return x;
+            return @params;
         }
 
         private void drawCmd(DrawCmd drawCmd)
@@ -1029,8 +1026,7 @@ namespace genrap.geom.draw
         private String getDisplayText(LText lText)
         {
             var text = lText.getText();
-            var result = WeightTextHelper.getDisplayText(text);
-            return result;
+            return WeightTextHelper.getDisplayText(text);
         }
 
         /// <summary>
@@ -1133,8 +1129,7 @@ namespace genrap.geom.draw
                 b = 1;
             }
 
-            var result = b != 0;
-            return result;
+            return b != 0;
         }
 
         private static bool isFirstRow(int firstRow, int row)
@@ -1149,8 +1144,7 @@ namespace genrap.geom.draw
                 b = 1;
             }
 
-            var result = b != 0;
-            return result;
+            return b != 0;
         }
 
         /// <summary>
@@ -1227,20 +1221,17 @@ namespace genrap.geom.draw
         /// </summary>
         private int getLastRow(TableRegion region)
         {
-            var result = region.getRgn().getRowFirst() + region.getRgn().getRowNum() - 1;
-            return result;
+            return region.getRgn().getRowFirst() + region.getRgn().getRowNum() - 1;
         }
 
         private int getFirstRow(TableRegion region)
         {
-            var result = region.getRgn().getRowFirst();
-            return result;
+            return region.getRgn().getRowFirst();
         }
 
         private int getLastRow(GridRegion region)
         {
-            var result = region.getRgn().getRowFirst() + region.getRgn().getRowNum() - 1;
-            return result;
+            return region.getRgn().getRowFirst() + region.getRgn().getRowNum() - 1;
         }
 
         /// <summary>
@@ -1957,8 +1948,7 @@ namespace genrap.geom.draw
 
         private genrap.renderschema.Rect conv(Rect r)
         {
-            genrap.renderschema.Rect clone = genrap.renderschema.Rect.create(r.getX(), r.getY(), r.getW(), r.getH());
-            return clone;
+            return genrap.renderschema.Rect.create(r.getX(), r.getY(), r.getW(), r.getH());
         }
 
         /// <summary>

@@ -45,8 +45,7 @@ namespace genrap.geom.draw
         public static ObjectSize calcNewSize(BorderPlace place,ObjectSize objSize, Point point, ObjectSize pageSize)
         {
             ResizeUtils resizeUtils = new ResizeUtils(pageSize);
-            ObjectSize resultObjSize = resizeUtils.CalcNewSize(point,place,objSize);
-            return resultObjSize;
+            return resizeUtils.CalcNewSize(point,place,objSize);
         }
 
         /// <summary>
@@ -103,8 +102,7 @@ namespace genrap.geom.draw
                 y1 = y2 - height;
             // The corners are rebuilt in top-left and bottom-right order from the fixed and
             // dragged values.
-            ObjectSize result = ObjectSize.create(Point.create(x2, y1), Point.create(x1, y2));
-            return result;
+            return ObjectSize.create(Point.create(x2, y1), Point.create(x1, y2));
         }
 
         private ObjectSize calcAngleTopLeft(long x1, long y1, long x2, long y2)
@@ -117,8 +115,7 @@ namespace genrap.geom.draw
                 x1 = x2 - width;
             if (y2 - y1 > height)
                 y1 = y2 - height;
-            ObjectSize result = ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
-            return result;
+            return ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
         }
 
         /// <summary>
@@ -135,8 +132,7 @@ namespace genrap.geom.draw
                 x1 = x2 - width;
             if (y1 - y2 > height)
                 y1 = y2 + height;
-            ObjectSize result = ObjectSize.create(Point.create(x1, y2),Point.create(x2, y1));
-            return result;
+            return ObjectSize.create(Point.create(x1, y2),Point.create(x2, y1));
         }
 
         /// <summary>
@@ -153,8 +149,7 @@ namespace genrap.geom.draw
                 x2 = x1 + width;
             if (y2 - y1 > height)
                 y2 = y1 + height;
-            ObjectSize result = ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
-            return result;
+            return ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
         }
 
         /// <summary>
@@ -167,8 +162,7 @@ namespace genrap.geom.draw
                 y2 = y1 + MIN_SIZE;
             if (y2 - y1 > height)
                 y2 = height + y1;
-            ObjectSize result = ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
-            return result;
+            return ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
         }
 
         private ObjectSize calcTopBorder(long x1, long y1, long x2, long y2)
@@ -177,8 +171,7 @@ namespace genrap.geom.draw
                 y1 = y2 - MIN_SIZE;
             if (y2 - y1 > height)
                 y1 = y2 - height;
-            ObjectSize result = ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
-            return result;
+            return ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
         }
 
         private ObjectSize calcRightBorder(long x1, long y1, long x2, long y2)
@@ -187,8 +180,7 @@ namespace genrap.geom.draw
                 x2 = x1 + MIN_SIZE;
             if (x2 - x1 > width)
                 x2 = width + x1;
-            ObjectSize result = ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
-            return result;
+            return ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
         }
 
         /// <summary>
@@ -201,8 +193,7 @@ namespace genrap.geom.draw
                 x1 = x2 - MIN_SIZE;
             if (x2 - x1 > width)
                 x1 = x2 - width;
-            ObjectSize result = ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
-            return result;
+            return ObjectSize.create(Point.create(x1, y1),Point.create(x2, y2));
         }
 
         private long CalcNewLeftTab(Point point,ObjectSize currentSize)

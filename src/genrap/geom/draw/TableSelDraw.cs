@@ -46,8 +46,7 @@ namespace genrap.geom.draw
                 if (SelectionHelper.inSelection(ptrs, rgn.getRow(), rgn.getCol(), table.getNode().getRS()))
                     area = area.add(conv(cell.getRect()));
             }
-            SelectionArea result = area;
-            return result;
+            return area;
         }
 
         /// <summary>
@@ -67,8 +66,7 @@ namespace genrap.geom.draw
 
         private static Rect conv(genrap.geom.geom_doc.Rect rect)
         {
-            Rect r = Rect.create(rect.getX(), rect.getY(), rect.getW(), rect.getH());
-            return r;
+            return Rect.create(rect.getX(), rect.getY(), rect.getW(), rect.getH());
         }
     }
 }

@@ -29,8 +29,7 @@ namespace genrap.geom.draw
         public static SelectionArea tryDrawVarSel(LPageObj page, RSCaret caret)
         {
             VarSelDraw instance = new VarSelDraw();
-            SelectionArea area = instance.tryDoDrawVarSel(page, caret);
-            return area;
+            return instance.tryDoDrawVarSel(page, caret);
         }
 
         /// <summary>
@@ -41,8 +40,7 @@ namespace genrap.geom.draw
         {
             VarSelDraw varSelDraw = new VarSelDraw();
             varSelDraw.doDrawAllVarSel(page);
-            SelectionArea area = varSelDraw.area;
-            return area;
+            return varSelDraw.area;
         }
 
         private void doDrawAllVarSel(LPageObj page)
@@ -55,8 +53,7 @@ namespace genrap.geom.draw
 
         private genrap.geom.ldom.intf.Region tryGetRegion(ContentRegion regionOrNull)
         {
-            genrap.geom.ldom.intf.Region result = regionOrNull != null ? regionOrNull.getRegion() : null;
-            return result;
+            return regionOrNull != null ? regionOrNull.getRegion() : null;
         }
 
         /// <summary>
@@ -272,8 +269,7 @@ namespace genrap.geom.draw
 
         private static Rect conv(genrap.geom.geom_doc.Rect rect)
         {
-            Rect r = Rect.create(rect.getX(), rect.getY(), rect.getW(), rect.getH());
-            return r;
+            return Rect.create(rect.getX(), rect.getY(), rect.getW(), rect.getH());
         }
 
         private int getParPos(TokenPtr ptr, int parSize)

@@ -30,8 +30,7 @@ namespace genrap.geom.draw_utils
             // The null marks the accumulator as disposed, so the same commands cannot be handed
             // out twice.
             cmdsOrNull = null;
-            DrawCmds result = disposedCmds;
-            return result;
+            return disposedCmds;
         }
     }
 }

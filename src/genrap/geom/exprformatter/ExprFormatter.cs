@@ -793,8 +793,7 @@ namespace genrap.geom.exprformatter
 		}
 		public static ExprFormatter create(bool showFormulas)
 		{
-		    ExprFormatter formatter = new ExprFormatter(showFormulas);
-		    return formatter;
+		    return new ExprFormatter(showFormulas);
 		}
 		
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")][com.ms.vjsharp.cor.JavaFlags(4227077)]
@@ -802,16 +801,14 @@ namespace genrap.geom.exprformatter
 		{
 		    com.ms.vjsharp.lang.ObjectImpl.clone((object) this);
 		    {
-		        System.Object tmp = base.MemberwiseClone();
-		        return tmp;
+		        return base.MemberwiseClone();
 		    }
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-		    System.String tmp = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-		    return tmp;
+		    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -51,8 +51,7 @@ namespace genrap.geom.geom_doc
         public virtual GCellRgn get(System.Int32 ix)
         {
             // An index out of range fails in the backing array, not here.
-            GCellRgn result = (GCellRgn) arr.get(ix);
-            return result;
+            return (GCellRgn) arr.get(ix);
         }
         public override System.String ToString()
         {

@@ -48,8 +48,7 @@ namespace genrap.geom.geom_doc
         {
             // A bad index fails inside the backing array. The cast cannot fail because add accepts
             // only GridColSign.
-            GridColSign result = (GridColSign) arr.get(ix);
-            return result;
+            return (GridColSign) arr.get(ix);
         }
         public override System.String ToString()
         {

@@ -793,8 +793,7 @@ namespace genrap.geom.geom_doc {
 
         public virtual ImageRgn get(int ix) {
             // The cast holds because add is the only way in and it accepts only ImageRgn.
-            ImageRgn nr = ((ImageRgn)(this.arr.get(ix)));
-            return nr;
+            return ((ImageRgn)(this.arr.get(ix)));
         }
 
         public  override System.String ToString() {

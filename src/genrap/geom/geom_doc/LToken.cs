@@ -338,8 +338,7 @@ namespace genrap.geom.geom_doc {
         /// whatever that array does.
         /// </summary>
         public virtual genrap.geom.geom_doc.LToken get(int ix) {
-            genrap.geom.geom_doc.LToken v = (genrap.geom.geom_doc.LToken)this.arr.get(ix);
-            return v;
+            return (genrap.geom.geom_doc.LToken)this.arr.get(ix);
         }
 
         public override String ToString() {
@@ -969,8 +968,7 @@ namespace genrap.geom.geom_doc {
         }
 
         public virtual genrap.geom.geom_doc.ParLine get(int ix) {
-            genrap.geom.geom_doc.ParLine v = (genrap.geom.geom_doc.ParLine)this.arr.get(ix);
-            return v;
+            return (genrap.geom.geom_doc.ParLine)this.arr.get(ix);
         }
 
         /// <summary>

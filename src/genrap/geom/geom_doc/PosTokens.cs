@@ -66,8 +66,7 @@ namespace genrap.geom.geom_doc
         /// </summary>
         public virtual PosToken get(int ix)
         {
-            PosToken elem = (PosToken)this.arr.get(ix);
-            return elem;
+            return (PosToken)this.arr.get(ix);
         }
 
         public override String ToString()

@@ -61,8 +61,7 @@ namespace genrap.geom.geom_doc
 
         public virtual RCElemRgn get(int ix)
         {
-            RCElemRgn elem = (RCElemRgn)this.arr.get(ix);
-            return elem;
+            return (RCElemRgn)this.arr.get(ix);
         }
 
         /// <summary>

@@ -70,8 +70,7 @@ namespace genrap.geom.geom_doc
 		/// </summary>
 		public virtual TCellRgn get(int ix)
 		{
-			TCellRgn el = (TCellRgn) arr.get(ix);
-			return el;
+			return (TCellRgn) arr.get(ix);
 		}
 
 		/// <summary>

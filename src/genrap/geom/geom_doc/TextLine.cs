@@ -312,8 +312,7 @@ namespace genrap.geom.geom_doc
         public virtual genrap.geom.geom_doc.TextLine get(int ix)
         {
             // The cast holds because add, put and insert only ever store TextLine values.
-            genrap.geom.geom_doc.TextLine res = ((genrap.geom.geom_doc.TextLine) arr.get(ix));
-            return res;
+            return ((genrap.geom.geom_doc.TextLine) arr.get(ix));
         }
 
         /// <summary>

@@ -58,8 +58,7 @@ namespace genrap.geom.impl {
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override string ToString() {
-			string toString_result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return toString_result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

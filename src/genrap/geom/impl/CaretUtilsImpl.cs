@@ -39,8 +39,7 @@ namespace genrap.geom.impl {
 		}
 		
 		public virtual genrap.geom.intf.types.CaretCmpResult cmpCaret (selAndPtrs.RSCaret ptr1, selAndPtrs.RSCaret ptr2) {
-			genrap.geom.intf.types.CaretCmpResult result = genrap.geom.caret.ptr.CaretCompare.cmpCaret(ptr1, ptr2);
-			return result;
+			return genrap.geom.caret.ptr.CaretCompare.cmpCaret(ptr1, ptr2);
 		}
 		
 		public virtual genrap.geom.intf.types.CaretPos getSelectAllCaretPos (genrap.geom.intf.types.ReportWithData rd, selAndPtrs.ReportElemPtr kind) {
@@ -52,13 +51,11 @@ namespace genrap.geom.impl {
 		}
 		
 		public virtual selAndPtrs.RSCaret getDocBeginCaret (genrap.geom.intf.types.ReportWithData rd, selAndPtrs.ReportElemPtr kind) {
-			selAndPtrs.RSCaret result = Bounds.getDocBound(new genrap.geom.rdom.@base.Report(rd), kind, true);
-			return result;
+			return Bounds.getDocBound(new genrap.geom.rdom.@base.Report(rd), kind, true);
 		}
 		
 		public virtual genrap.geom.intf.types.CaretPos extractCaretPosFromRSSel (genrap.geom.intf.types.ReportWithData rd, selAndPtrs.RSSel sel) {
-			genrap.geom.intf.types.CaretPos result = SelectionConverter.convert(rd, sel);
-			return result;
+			return SelectionConverter.convert(rd, sel);
 		}
 		
 		/// <summary>
@@ -66,13 +63,11 @@ namespace genrap.geom.impl {
 		/// references are repaired as well.
 		/// </summary>
 		public virtual genrap.geom.intf.types.CaretPos repairCaretPos (genrap.geom.intf.types.ReportWithData rd, genrap.geom.intf.types.CaretPos caret, int pagesCount) {
-			genrap.geom.intf.types.CaretPos result = genrap.geom.valid.CaretValidator.repairCaretPos(rd, caret, pagesCount, false);
-			return result;
+			return genrap.geom.valid.CaretValidator.repairCaretPos(rd, caret, pagesCount, false);
 		}
 		
 		public virtual genrap.geom.intf.types.CaretPos repairCaretPosPageRefs (genrap.geom.intf.types.ReportWithData rd, genrap.geom.intf.types.CaretPos caret, int pagesCount) {
-			genrap.geom.intf.types.CaretPos result = genrap.geom.valid.CaretValidator.repairCaretPos(rd, caret, pagesCount, true);
-			return result;
+			return genrap.geom.valid.CaretValidator.repairCaretPos(rd, caret, pagesCount, true);
 		}
 		
 		/// <summary>
@@ -190,8 +185,7 @@ namespace genrap.geom.impl {
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override string ToString() {
-			string toString_result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return toString_result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

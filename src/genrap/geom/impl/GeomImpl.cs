@@ -130,8 +130,7 @@ namespace genrap.geom.impl
             // The report is validated before any pagination, so layout runs only on a report that
             // passed the checks.
             RSValidator.ensureValid(rd.getReport(), VALIDATE);
-            GeomDocCache pbreaks2 = PBreaksGeom.layoutPageWithCaret(tm, rd, pbreaks, caret, cache);
-            return pbreaks2;
+            return PBreaksGeom.layoutPageWithCaret(tm, rd, pbreaks, caret, cache);
         }
 
         /// <summary>
@@ -146,22 +145,19 @@ namespace genrap.geom.impl
                                                   RSCaret caret, bool editHeaderFooter)
         {
             RSValidator.ensureValid(rd.getReport(), VALIDATE);
-            GeomDocWithFirstDirty cdPage = PBreaksGeom.layoutFirstDirtyPage(tm, firstDirty, rd, pbreaks, caret, editHeaderFooter);
-            return cdPage;
+            return PBreaksGeom.layoutFirstDirtyPage(tm, firstDirty, rd, pbreaks, caret, editHeaderFooter);
         }
 
         public virtual GeomDocCache layoutPage(ReportWithData rd, PageBreaks pbreaks,
                                        GeomDocPage pageNr, RSCaret caret, bool editHeaderFooter, GeomBoxCache cache)
         {
             RSValidator.ensureValid(rd.getReport(), VALIDATE);
-            GeomDocCache cdPage = PBreaksGeom.layoutPage(tm, rd, pbreaks, pageNr, caret, editHeaderFooter, cache);
-            return cdPage;
+            return PBreaksGeom.layoutPage(tm, rd, pbreaks, pageNr, caret, editHeaderFooter, cache);
         }
 
 		public virtual PageBreaks mkEmptyPageBreaks()
 		{
-			PageBreaks pbreaks2 = PBreaksGeom.mkEmptyPageBreaks();
-			return pbreaks2;
+			return PBreaksGeom.mkEmptyPageBreaks();
 		}
 		
         /// <summary>
@@ -173,8 +169,7 @@ namespace genrap.geom.impl
         /// </summary>
         public virtual GeomDocPage tryGetPageNumberAsPage(int page, PageBreaks pbreaks)
         {
-            GeomDocPage res = PBreaksGeom.tryGetPageNumberAsPage(page, pbreaks);
-            return res;
+            return PBreaksGeom.tryGetPageNumberAsPage(page, pbreaks);
         }
 		
         public virtual RenderDocPage drawPage(ReportWithData rd, GeomDoc geom, CaretPos caret, VisibleSelections vSel, DragVis drag, bool showSpecialSigns, bool showTableLines, bool showAllVariables, bool editHeaderFooter, int pageNr, RSChartElemPtr chartElemPtr)
@@ -183,8 +178,7 @@ namespace genrap.geom.impl
             // match the data fails here instead of inside the renderer.
             CaretValidator.ensureValid(rd, caret, VALIDATE);
 
-            RenderDocPage renderDocPage = Drawing.drawPage(mkLayt(rd, geom), caret, vSel, drag, tm, showSpecialSigns, showTableLines, showAllVariables, editHeaderFooter, pageNr, chartElemPtr);
-            return renderDocPage;
+            return Drawing.drawPage(mkLayt(rd, geom), caret, vSel, drag, tm, showSpecialSigns, showTableLines, showAllVariables, editHeaderFooter, pageNr, chartElemPtr);
         }
 
         public virtual RenderDoc drawDoc(ReportWithData rd, GeomDoc geom, CaretPos caret, VisibleSelections vSel, DragVis drag, bool showSpecialSigns, bool showTableLines, bool showAllVariables, bool editHeaderFooter, int pageNr, int pagesCount, RSChartElemPtr chartElemPtr)
@@ -192,8 +186,7 @@ namespace genrap.geom.impl
 
             CaretValidator.ensureValid(rd, caret, VALIDATE);
 
-            RenderDoc renderDoc = Drawing.drawDoc(mkLayt(rd, geom), caret, vSel, drag, tm, showSpecialSigns, showTableLines, showAllVariables, editHeaderFooter, pageNr, pagesCount, chartElemPtr);
-            return renderDoc;
+            return Drawing.drawDoc(mkLayt(rd, geom), caret, vSel, drag, tm, showSpecialSigns, showTableLines, showAllVariables, editHeaderFooter, pageNr, pagesCount, chartElemPtr);
         }
 
         public virtual bool isInsideSelection(ReportWithData rd, GeomDoc geom, CaretPos caret,
@@ -201,8 +194,7 @@ namespace genrap.geom.impl
         {
             CaretValidator.ensureValid(rd, caret, VALIDATE);
             // Hit test of (x, y) against the area covered by the current selection.
-            bool ret = AreaUtils.isInsideArea(Drawing.getSelectionArea(mkLayt(rd, geom), caret, tm), x, y);
-            return ret;
+            return AreaUtils.isInsideArea(Drawing.getSelectionArea(mkLayt(rd, geom), caret, tm), x, y);
         }
 
         /// <summary>
@@ -237,8 +229,7 @@ namespace genrap.geom.impl
         /// </summary>
         private static LPageObj mkLayt(ReportWithData rd, GeomDoc geom)
         {
-            LPageObj lt = new LPageObjImpl(rd, geom);
-            return lt;
+            return new LPageObjImpl(rd, geom);
         }
 
         /// <summary>
@@ -276,15 +267,13 @@ namespace genrap.geom.impl
                                       bool editHeaderFooter)
         {
             // Returns null when the point maps to no caret position.
-            RSCaret ret = CaretPtrLocator.tryFindCaret(mkLayt(rd, geom), x, y, possAftElem, editHeaderFooter, tm);
-            return ret;
+            return CaretPtrLocator.tryFindCaret(mkLayt(rd, geom), x, y, possAftElem, editHeaderFooter, tm);
         }
 
         public virtual CaretPos tryLocateCaretPos(ReportWithData rd, GeomDoc geom, long x, long y,
                                           bool editHeaderFooter)
         {
-            CaretPos ret = CaretPtrLocator.tryFindCaretPos(mkLayt(rd, geom), x, y, editHeaderFooter, tm);
-            return ret;
+            return CaretPtrLocator.tryFindCaretPos(mkLayt(rd, geom), x, y, editHeaderFooter, tm);
         }
 
         public virtual long getCaretX(ReportWithData rd, GeomDoc geom, RSCaret caret, bool shift)
@@ -309,14 +298,12 @@ namespace genrap.geom.impl
         /// </summary>
         public virtual ClickedAreaKind figureClickedArea(GeomDoc geomDoc, long x, long y)
         {
-            ClickedAreaKind ret = ContentRegionLocator.figureClickedArea(geomDoc, x, y);
-            return ret;
+            return ContentRegionLocator.figureClickedArea(geomDoc, x, y);
         }
 
         public virtual RSCaret convertAfterParElemToParEnd(ReportWithData rd, GeomDoc geom, RSCaret caret)
         {
-            RSCaret ret = CaretPtrLocator.convertAfterParElemToParEnd(mkLayt(rd, geom), caret);
-            return ret;
+            return CaretPtrLocator.convertAfterParElemToParEnd(mkLayt(rd, geom), caret);
         }
 
         public virtual ColumnPtr tryFindColumnBorder(ReportWithData rd, GeomDoc geom, long x, long y, bool editHeaderFooter)
@@ -345,15 +332,13 @@ namespace genrap.geom.impl
 		    // The column pointer comes from the caller and is checked strictly before the widths
 		    // are computed.
 		    CaretValidator.ensureValidColumnPtr(rd, ptr, VALIDATE);
-			TableHDims newW = ColumnWidthUtils.tryCalcColumnNewWidths(mkLayt(rd, geom), ptr, mouseX);
-			return newW;
+			return ColumnWidthUtils.tryCalcColumnNewWidths(mkLayt(rd, geom), ptr, mouseX);
 		}
 
         public virtual ColumnXOpt getColumnNewX(ReportWithData rd, GeomDoc geom, ColumnPtr ptr, long mouseX)
         {
             CaretValidator.ensureValidColumnPtr(rd, ptr, VALIDATE);
-            ColumnXOpt columnXOpt = ColumnWidthUtils.calcColumnNewX(mkLayt(rd, geom), ptr, mouseX);
-            return columnXOpt;
+            return ColumnWidthUtils.calcColumnNewX(mkLayt(rd, geom), ptr, mouseX);
         }
 		
         public virtual RSPlace tryFindPlace(ReportWithData rd, GeomDoc geom, long x, long y, bool editHeaderFooter)
@@ -392,88 +377,74 @@ namespace genrap.geom.impl
 
         public virtual string convertRSClipboardToTxt(ReportSchema report, RSSel sel, RSClipboard rsClip, DataMode data)
         {
-            string s = Converter.convertSelContentToTxt(report, sel, rsClip, data, tm);
-            return s;
+            return Converter.convertSelContentToTxt(report, sel, rsClip, data, tm);
         }
 
         public virtual string convertRSClipboardToHtml(ReportSchema report, RSSel sel, RSClipboard rsClip, DataMode data)
         {
-            string s = Converter.convertSelContentToHtml(report, sel, rsClip, data, tm);
-            return s;
+            return Converter.convertSelContentToHtml(report, sel, rsClip, data, tm);
         }
         public virtual RtfElems convertRSClipboardToRtf(ReportSchema report, RSSel sel, RSClipboard rsClip, DataMode data)
         {
-            RtfElems s = Converter.convertSelContentToRTF(report, sel, rsClip, data, tm);
-            return s;
+            return Converter.convertSelContentToRTF(report, sel, rsClip, data, tm);
         }
 
         public virtual HTMLPage convertReportToHtml(ReportSchema report, DataMode data, string imagesDir, bool xhtml)
         {
             
-            HTMLPage s = Converter.convertReportToHtml(report, data, tm, imagesDir, xhtml);
-            return s;
+            return Converter.convertReportToHtml(report, data, tm, imagesDir, xhtml);
         }
         
         public virtual HTMLPage convertReportToHtml(ReportSchema report, DataMode data, LinkGeneratorIntf linkGen)
         {
             
-            HTMLPage s = Converter.convertReportToHtml(report, data, tm, linkGen);
-            return s;
+            return Converter.convertReportToHtml(report, data, tm, linkGen);
         }
 
         public virtual RtfElems convertReportToRtf(ReportSchema report, DataMode data, RtfExportOptions options)
         {
-            RtfElems s = Converter.convertReportToRtf(report, data, tm, options);
-            return s;
+            return Converter.convertReportToRtf(report, data, tm, options);
         }
 
         public virtual RSClipboard tryImportHtml(ReportSchema report, RSSel sel, HtmlData htmlData)
         {
-            RSClipboard s = ClipboardConverter.tryImportHtml(report, sel, htmlData, tm);
-            return s;
+            return ClipboardConverter.tryImportHtml(report, sel, htmlData, tm);
         }
 
         public virtual ReportSchema tryImportHtml(HtmlData htmlData)
         {
-            ReportSchema s = ClipboardConverter.tryImportHtml(htmlData, tm);
-            return s;
+            return ClipboardConverter.tryImportHtml(htmlData, tm);
         }
 
         public virtual RSClipboard importTxt(string txt, RSPar style)
         {
-            RSClipboard clip = ClipboardConverter.importTxt(txt, style);
-            return clip;
+            return ClipboardConverter.importTxt(txt, style);
         }
 
         public virtual RSClipboard importImage(RSImage img, RSPar style)
         {
-            RSClipboard clip = ClipboardConverter.importImage(img, style);
-            return clip;
+            return ClipboardConverter.importImage(img, style);
         }
 
         public virtual CaretPos trySelectLine(ReportWithData rd, GeomDoc geomDoc, long y,
                                       bool editHeaderFooter)
         {
-            CaretPos caret = LineSelector.trySelectLine(mkLayt(rd, geomDoc), y, editHeaderFooter, tm);
-            return caret;
+            return LineSelector.trySelectLine(mkLayt(rd, geomDoc), y, editHeaderFooter, tm);
         }
 
         public virtual CaretPos selectWord(ReportWithData rd, GeomDoc geomDoc, RSCaret caret)
         {
-            CaretPos caret2 = WordWalk.selectWord(mkLayt(rd, geomDoc), tm, caret);
-            return caret2;
+            return WordWalk.selectWord(mkLayt(rd, geomDoc), tm, caret);
         }
 		
         public virtual CaretPos selectParagraph(ReportWithData rd, GeomDoc geomDoc, RSCaret caret)
         {
-            CaretPos caret2 = ParWalk.selectParagraph(mkLayt(rd, geomDoc), tm, caret);
-            return caret2;
+            return ParWalk.selectParagraph(mkLayt(rd, geomDoc), tm, caret);
         }
 
         public virtual bool isInLeftMargin(ReportWithData rd, GeomDoc geomDoc, long x)	
 		{            
-			bool ret = CaretPtrLocator.isInLeftMargin(mkLayt(rd, geomDoc), x);			
-			return ret;            
+			return CaretPtrLocator.isInLeftMargin(mkLayt(rd, geomDoc), x);
 		}		
 
 		public virtual GeomPageablePrintDoc createPageablePrinting(ReportWithData rd, GeomPrintingScope scope)
@@ -556,8 +527,7 @@ namespace genrap.geom.impl
             {
                 rd = cropToEmptyData(rd);                
             }
-            SearchResult result = DocumentSearcher.find(rd, dirFwd, caretPos, text, caseSens);
-            return result;
+            return DocumentSearcher.find(rd, dirFwd, caretPos, text, caseSens);
 
         }
 
@@ -568,8 +538,7 @@ namespace genrap.geom.impl
         /// </summary>
         private static ReportWithData cropToEmptyData(ReportWithData rd)
         {            
-            ReportWithData empty = rd.setData(DataMode.create(DataModeKind.createNormal(), DataModeBody.createData(LimitedTreeData.create(TreeData.EMPTY, TreeDataLimits.EMPTY)), SimpleDataDict.create("", "", "")));
-            return empty;
+            return rd.setData(DataMode.create(DataModeKind.createNormal(), DataModeBody.createData(LimitedTreeData.create(TreeData.EMPTY, TreeDataLimits.EMPTY)), SimpleDataDict.create("", "", "")));
         }
 
 
@@ -707,20 +676,17 @@ namespace genrap.geom.impl
 
         public virtual RSChartElemPlace tryFindChartElemPlace(ReportWithData rd, GeomDoc geom, long x, long y, bool editHeaderFooter)
         {
-            RSChartElemPlace place = PlaceLocator.tryFindChartElemPlace(mkLayt(rd, geom), x, y, editHeaderFooter);
-            return place;
+            return PlaceLocator.tryFindChartElemPlace(mkLayt(rd, geom), x, y, editHeaderFooter);
         }
 
         public virtual PositionOrSizeCmd tryGetNewChartPositionOrSize(ReportWithData reportWithData, GeomDoc geomDoc, RSChartElemPlace ptrChart, PositionOrSizeOpt positionOrSize)
         {
-            PositionOrSizeCmd positionOrSizeCmd = ChartUtils.tryCalcNewChartPositionOrSize(mkLayt(reportWithData, geomDoc), ptrChart, positionOrSize);
-            return positionOrSizeCmd;
+            return ChartUtils.tryCalcNewChartPositionOrSize(mkLayt(reportWithData, geomDoc), ptrChart, positionOrSize);
         }
 
         public virtual PositionOrSizeOpt getCurrentChartPositionOrSize(ReportWithData reportWithData, GeomDoc geomDoc,	RSChartElemPlace ptrChart, Point point)
         {
-            PositionOrSizeOpt positionOrSizeOpt = ChartUtils.CalcCurrentChartPositionOrSize(mkLayt(reportWithData, geomDoc), ptrChart, point);
-            return positionOrSizeOpt;
+            return ChartUtils.CalcCurrentChartPositionOrSize(mkLayt(reportWithData, geomDoc), ptrChart, point);
         }
 
         public virtual RowPtr tryFindRowBorder(ReportWithData rd, GeomDoc geom, long x, long y, bool editHeaderFooter)
@@ -738,15 +704,13 @@ namespace genrap.geom.impl
         public virtual RowYOpt getRowNewY(ReportWithData rd, GeomDoc geom, RowPtr ptr, long mouseY, int pageIx)
         {
             CaretValidator.ensureValidRowPtr(rd, ptr, VALIDATE);
-            RowYOpt newY = RowHeightUtil.calcRowNewY(mkLayt(rd, geom), ptr, mouseY, pageIx);
-            return newY;
+            return RowHeightUtil.calcRowNewY(mkLayt(rd, geom), ptr, mouseY, pageIx);
         }
 
         public virtual Length tryCalcRowNewHeight(ReportWithData rd, GeomDoc geom, RowPtr ptr, long mouseY)
         {
             CaretValidator.ensureValidRowPtr(rd, ptr, VALIDATE);
-            Length newH = RowHeightUtil.tryCalcRowNewHeight(mkLayt(rd, geom), ptr, mouseY);
-            return newH;
+            return RowHeightUtil.tryCalcRowNewHeight(mkLayt(rd, geom), ptr, mouseY);
         }
 
 
@@ -754,20 +718,17 @@ namespace genrap.geom.impl
         {
             // An empty page cache wrapped in the box type that the layout and caret methods
             // expect.
-            GeomBoxCache cache = PageCacheFunc.box(PageCacheFunc.mkEmptyCache());
-            return cache;
+            return PageCacheFunc.box(PageCacheFunc.mkEmptyCache());
         }
 
         public virtual RSClipboard tryImportRtfFromClipboard(RtfDocument rtf)
         {
-            RSClipboard s = Converter.importRtfToClipboard(rtf);
-            return s;
+            return Converter.importRtfToClipboard(rtf);
         }
 
         public virtual ReportSchema tryImportRtf(RtfDocument rtfData)
         {
-            ReportSchema s = Converter.importRtfToRS(rtfData);
-            return s;
+            return Converter.importRtfToRS(rtfData);
         }
     }
 }

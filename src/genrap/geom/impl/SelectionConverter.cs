@@ -50,8 +50,7 @@ namespace genrap.geom.impl
         private static genrap.reportschema.selAndPtrs.RSReportContPtr addTableEdge(genrap.reportschema.selAndPtrs.RSReportContPtr context, int row, int col, int pos)
         {
             genrap.reportschema.selAndPtrs.RSContentEdge edge = genrap.reportschema.selAndPtrs.RSContentEdge.create(pos, genrap.reportschema.selAndPtrs.RSContentElemEdge.createTable(genrap.reportschema.selAndPtrs.RSTableEdge.create(row, col)));
-            genrap.reportschema.selAndPtrs.RSReportContPtr R0 = addEdge(context, edge);
-            return R0;
+            return addEdge(context, edge);
         }
 
         /// <summary>
@@ -62,8 +61,7 @@ namespace genrap.geom.impl
         {
             genrap.reportschema.selAndPtrs.RSReportContPtr begContext = addTableEdge(((genrap.reportschema.selAndPtrs.RSTableSel)sel).getTablePtr().getContent(), ((genrap.reportschema.selAndPtrs.RSTableSel)sel).getBegin().getRow(), ((genrap.reportschema.selAndPtrs.RSTableSel)sel).getBegin().getCol(), ((genrap.reportschema.selAndPtrs.RSTableSel)sel).getTablePtr().getPos());
             genrap.reportschema.selAndPtrs.RSReportContPtr endContext = addTableEdge(((genrap.reportschema.selAndPtrs.RSTableSel)sel).getTablePtr().getContent(), ((genrap.reportschema.selAndPtrs.RSTableSel)sel).getEnd().getRow(), ((genrap.reportschema.selAndPtrs.RSTableSel)sel).getEnd().getCol(), ((genrap.reportschema.selAndPtrs.RSTableSel)sel).getTablePtr().getPos());
-            genrap.geom.intf.types.CaretPos R0 = makeCaret(rd, begContext, endContext);
-            return R0;
+            return makeCaret(rd, begContext, endContext);
         }
 
         /// <summary>
@@ -109,8 +107,7 @@ namespace genrap.geom.impl
         {
             genrap.reportschema.selAndPtrs.RSReportContPtr begContext = addGridEdge(((genrap.reportschema.selAndPtrs.RSGridSel)sel).getGridPtr().getContent(), ((genrap.reportschema.selAndPtrs.RSGridSel)sel).getBegin().getRow(), ((genrap.reportschema.selAndPtrs.RSGridSel)sel).getBegin().getCol(), ((genrap.reportschema.selAndPtrs.RSGridSel)sel).getGridPtr().getPos());
             genrap.reportschema.selAndPtrs.RSReportContPtr endContext = addGridEdge(((genrap.reportschema.selAndPtrs.RSGridSel)sel).getGridPtr().getContent(), ((genrap.reportschema.selAndPtrs.RSGridSel)sel).getEnd().getRow(), ((genrap.reportschema.selAndPtrs.RSGridSel)sel).getEnd().getCol(), ((genrap.reportschema.selAndPtrs.RSGridSel)sel).getGridPtr().getPos());
-            genrap.geom.intf.types.CaretPos R0 = makeCaret(rd, begContext, endContext);
-            return R0;
+            return makeCaret(rd, begContext, endContext);
         }
 
         /// <summary>
@@ -123,8 +120,7 @@ namespace genrap.geom.impl
             genrap.reportschema.document.RSContent endCont = new genrap.geom.rdom.@base.Report(rd).getContentNode(endContext).getRS();
             genrap.reportschema.selAndPtrs.RSCaretPtr begPtr = getCaretPtr(begCont, true);
             genrap.reportschema.selAndPtrs.RSCaretPtr endPtr = getCaretPtr(endCont, false);
-            genrap.geom.intf.types.CaretPos R0 = genrap.geom.intf.types.CaretPos.create(genrap.reportschema.selAndPtrs.RSCaret.create(begContext, begPtr), genrap.reportschema.selAndPtrs.RSCaret.create(endContext, endPtr));
-            return R0;
+            return genrap.geom.intf.types.CaretPos.create(genrap.reportschema.selAndPtrs.RSCaret.create(begContext, begPtr), genrap.reportschema.selAndPtrs.RSCaret.create(endContext, endPtr));
         }
 
         /// <summary>
@@ -135,22 +131,19 @@ namespace genrap.geom.impl
         {
             genrap.reportschema.selAndPtrs.RSReportContPtr begContext = getBeginContext(rd, sel);
             genrap.reportschema.selAndPtrs.RSReportContPtr endContext = getEndContext(rd, sel);
-            genrap.geom.intf.types.CaretPos R0 = genrap.geom.intf.types.CaretPos.create(genrap.reportschema.selAndPtrs.RSCaret.create(begContext, mapLeftCaret(rd, ((genrap.reportschema.selAndPtrs.RSNormalSel)sel).getBegin(), begContext)), genrap.reportschema.selAndPtrs.RSCaret.create(endContext, mapRightCaret(rd, ((genrap.reportschema.selAndPtrs.RSNormalSel)sel).getEnd(), endContext)));
-            return R0;
+            return genrap.geom.intf.types.CaretPos.create(genrap.reportschema.selAndPtrs.RSCaret.create(begContext, mapLeftCaret(rd, ((genrap.reportschema.selAndPtrs.RSNormalSel)sel).getBegin(), begContext)), genrap.reportschema.selAndPtrs.RSCaret.create(endContext, mapRightCaret(rd, ((genrap.reportschema.selAndPtrs.RSNormalSel)sel).getEnd(), endContext)));
         }
 
         private static genrap.reportschema.selAndPtrs.RSReportContPtr getEndContext(genrap.geom.intf.types.ReportWithData rd, genrap.reportschema.selAndPtrs.RSNormalSel sel)
         {
             genrap.reportschema.document.RSSelPtr end = ((genrap.reportschema.selAndPtrs.RSNormalSel)sel).getEnd();
-            genrap.reportschema.selAndPtrs.RSReportContPtr R0 = getContext(rd, end, ((genrap.reportschema.selAndPtrs.RSNormalSel)sel).getContext(), false);
-            return R0;
+            return getContext(rd, end, ((genrap.reportschema.selAndPtrs.RSNormalSel)sel).getContext(), false);
         }
 
         private static genrap.reportschema.selAndPtrs.RSReportContPtr getBeginContext(genrap.geom.intf.types.ReportWithData rd, genrap.reportschema.selAndPtrs.RSNormalSel sel)
         {
             genrap.reportschema.document.RSSelPtr begin = ((genrap.reportschema.selAndPtrs.RSNormalSel)sel).getBegin();
-            genrap.reportschema.selAndPtrs.RSReportContPtr R0 = getContext(rd, begin, ((genrap.reportschema.selAndPtrs.RSNormalSel)sel).getContext(), true);
-            return R0;
+            return getContext(rd, begin, ((genrap.reportschema.selAndPtrs.RSNormalSel)sel).getContext(), true);
         }
 
         /// <summary>
@@ -359,8 +352,7 @@ namespace genrap.geom.impl
             }
             genrap.reportschema.selAndPtrs.RSGridEdge edge = genrap.reportschema.selAndPtrs.RSGridEdge.create(col, iterEd);
             genrap.reportschema.selAndPtrs.RSContentElemEdge elemEdge = genrap.reportschema.selAndPtrs.RSContentElemEdge.createGrid(edge);
-            genrap.reportschema.selAndPtrs.RSReportContPtr R0 = addEdge(oldContext, genrap.reportschema.selAndPtrs.RSContentEdge.create(pos, elemEdge));
-            return R0;
+            return addEdge(oldContext, genrap.reportschema.selAndPtrs.RSContentEdge.create(pos, elemEdge));
         }
 
         /// <summary>
@@ -368,8 +360,7 @@ namespace genrap.geom.impl
         /// </summary>
         private static genrap.reportschema.selAndPtrs.RSReportContPtr addEdge(genrap.reportschema.selAndPtrs.RSReportContPtr repPtr, genrap.reportschema.selAndPtrs.RSContentEdge edge)
         {
-            genrap.reportschema.selAndPtrs.RSReportContPtr R0 = ((genrap.reportschema.selAndPtrs.RSReportContPtr)repPtr).setPtr(((genrap.reportschema.selAndPtrs.RSReportContPtr)repPtr).getPtr().add(edge));
-            return R0;
+            return ((genrap.reportschema.selAndPtrs.RSReportContPtr)repPtr).setPtr(((genrap.reportschema.selAndPtrs.RSReportContPtr)repPtr).getPtr().add(edge));
         }
 
         /// <summary>
@@ -607,8 +598,7 @@ namespace genrap.geom.impl
         {
             genrap.reportschema.selAndPtrs.RSCaret caret = tryGetCaret(sel);
             ocean.common.Err.errN((object)caret);
-            genrap.geom.intf.types.CaretPos R0 = genrap.geom.intf.types.CaretPos.create(caret, caret);
-            return R0;
+            return genrap.geom.intf.types.CaretPos.create(caret, caret);
         }
 
         /// <summary>

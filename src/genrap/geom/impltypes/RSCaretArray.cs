@@ -99,8 +99,7 @@ public class RSCaretArray : ImmObject
 
     public virtual RSCaret get(int ix)
     {
-        RSCaret result = (RSCaret)arr.get(ix);
-        return result;
+        return (RSCaret)arr.get(ix);
     }
 
     public virtual int find(RSCaret elem)

@@ -145,8 +145,7 @@ namespace genrap.geom.layout
             ensureBreakMatches(breakOrNull, resultNoHF.getNextBreak());
             LPage page = LPage.create(resultNoHF.getContent(), headerOrNull, footerOrNull);
 
-            PageAndBreak result = PageAndBreak.create(page, resultNoHF.getNextBreak());
-            return result;
+            return PageAndBreak.create(page, resultNoHF.getNextBreak());
         }
 
         private void ensureBreakMatches(LBreak expectedBreakOrNull, LBreak resultBreak)
@@ -174,8 +173,7 @@ namespace genrap.geom.layout
             ContentRgn footerOrNull = tryLayoutFooter(hfKind, calcInitialFooterSpace(rpt, headerOrNull, _limitOrNull, contentH));
 
             LPage page = LPage.create(mainContent, headerOrNull, footerOrNull);
-            PageAndBreak result = PageAndBreak.create(page, LBreak.createEnd());
-            return result;
+            return PageAndBreak.create(page, LBreak.createEnd());
         }
 
         private static bool includeLastPageHF(LBreak lbr, RDOM.ReportRoot root, bool isFirstPage)
@@ -209,15 +207,13 @@ namespace genrap.geom.layout
         private ContentRgn tryLayoutHeader(HeadersSimpleKind hfKind, LaySpace space)
         {
             Layouter.HeadersGetter getter = new HeaderGetter(this);
-            ContentRgn result = tryLayoutHF(_root, getter, hfKind, space);
-            return result;
+            return tryLayoutHF(_root, getter, hfKind, space);
         }
 
         private ContentRgn tryLayoutFooter(HeadersSimpleKind hfKind, LaySpace space)
         {
             Layouter.HeadersGetter getter = new FooterGetter(this);
-            ContentRgn result = tryLayoutHF(_root, getter, hfKind, space);
-            return result;
+            return tryLayoutHF(_root, getter, hfKind, space);
         }
 
         private ContentRgn tryLayoutHF(RDOM.ReportRoot root, Layouter.HeadersGetter getter, HeadersSimpleKind hfKind, LaySpace space)
@@ -275,8 +271,7 @@ namespace genrap.geom.layout
                 }
             }
 
-            ContentNode result = isHFVisible(node, editHeaderFooter) ? node : null;
-            return result;
+            return isHFVisible(node, editHeaderFooter) ? node : null;
         }
 
         private static HeadersPtr convert(HeadersSimpleKind hfKind, int pageNo)
@@ -303,8 +298,7 @@ namespace genrap.geom.layout
         {
             // An empty header or footer is dropped unless header and footer editing is on, so it
             // takes no space on the page and can still be edited when it does.
-            bool result = (nodeOrNull != null && (editHeaderFooter || nodeOrNull.getRS().getElems().size() > 0));
-            return result;
+            return (nodeOrNull != null && (editHeaderFooter || nodeOrNull.getRS().getElems().size() > 0));
         }
 
         private static HeadersLimit createHFLimit(ContentRgn headerOrNull, ContentRgn footerOrNull, PageLimit limitOrNull)
@@ -367,8 +361,7 @@ namespace genrap.geom.layout
 
         private static ContentRgn updateXY(ContentRgn rgn, long x, long y)
         {
-            ContentRgn result = rgn.setX(x).setY(y);
-            return result;
+            return rgn.setX(x).setY(y);
         }
 
         private static LaySpace calcInitialFooterSpace(ReportSchema rpt, ContentRgn headerOrNull, PageLimit limitOrNull,
@@ -393,8 +386,7 @@ namespace genrap.geom.layout
                 footerH = limitOrNull.getHeadersLimit().getFooterH();
             }
 
-            LaySpace result = LaySpace.create(getPageWidthLogPx(rpt), footerH, true);
-            return result;
+            return LaySpace.create(getPageWidthLogPx(rpt), footerH, true);
         }
 
         private static LaySpace calcInitialHeaderSpace(ReportSchema rpt, PageLimit limitOrNull, long reservedPlace)
@@ -416,8 +408,7 @@ namespace genrap.geom.layout
                 headerH = limitOrNull.getHeadersLimit().getHeaderH();
             }
 
-            LaySpace result = LaySpace.create(getPageWidthLogPx(rpt), headerH, true);
-            return result;
+            return LaySpace.create(getPageWidthLogPx(rpt), headerH, true);
         }
 
         private static LaySpace calcInitialPageSpace(ReportSchema rpt, HeadersLimit hfLimit)
@@ -477,8 +468,7 @@ namespace genrap.geom.layout
 
             public ContentNode tryGetHF(HeadersPtr kind)
             {
-                ContentNode result = _owner._root.tryGetHeader(kind);
-                return result;
+                return _owner._root.tryGetHeader(kind);
             }
         }
 
@@ -493,8 +483,7 @@ namespace genrap.geom.layout
 
             public ContentNode tryGetHF(HeadersPtr kind)
             {
-                ContentNode result = _owner._root.tryGetFooter(kind);
-                return result;
+                return _owner._root.tryGetFooter(kind);
             }
         }
 

@@ -18,15 +18,13 @@ namespace genrap.geom.pbreaks
 			PageBreaks pbreaks, GeomDocPage pageNr, RSCaret caret,
 			bool editHeaderFooter, GeomBoxCache cache)
 		{
-			GeomDocCache rv = PBreaksLayouter.layoutPage(tm, rd, pbreaks, pageNr, caret, editHeaderFooter, cache);
-			return rv;
+			return PBreaksLayouter.layoutPage(tm, rd, pbreaks, pageNr, caret, editHeaderFooter, cache);
 		}
 
 		public static GeomDocCache layoutPageWithCaret(TextMetrics tm, ReportWithData rd,
 			PageBreaks pbreaks, RSCaret caret, GeomBoxCache cache)
 		{
-			GeomDocCache rv = PBreaksLayouter.layoutPageWithCaret(tm, rd, pbreaks, caret, cache);
-			return rv;
+			return PBreaksLayouter.layoutPageWithCaret(tm, rd, pbreaks, caret, cache);
 		}
 
 		public static GeomDocWithFirstDirty layoutFirstDirtyPage(TextMetrics tm, int firstDirty, ReportWithData rd,
@@ -81,14 +79,12 @@ namespace genrap.geom.pbreaks
 		private static CaretWalk.FullPagesIterator createFullPagesIterator(
 			PBreaksPagesIterator pbci)
 		{
-			CaretWalk.FullPagesIterator iter = new PagesIteratorAdapter(pbci);
-			return iter;
+			return new PagesIteratorAdapter(pbci);
 		}
 
 		public static GeomDocPage tryGetPageNumberAsPage(int page, PageBreaks pbreaks)
 		{
-			GeomDocPage rv = PBreaksLayouter.tryGetPageNumberAsPage(page, pbreaks);
-			return rv;
+			return PBreaksLayouter.tryGetPageNumberAsPage(page, pbreaks);
 		}
 
 		/// <summary>
@@ -114,14 +110,12 @@ namespace genrap.geom.pbreaks
 			public readonly PBreaksPagesIterator pagesIterator;
 			public virtual LDOM.LPageObj tryGetNextPage()
 			{
-				LDOM.LPageObj rv = pagesIterator.tryGetNextPage();
-				return rv;
+				return pagesIterator.tryGetNextPage();
 			}
 
 			public virtual LDOM.LPageObj tryGetPrevPage()
 			{
-				LDOM.LPageObj rv = pagesIterator.tryGetPrevPage();
-				return rv;
+				return pagesIterator.tryGetPrevPage();
 			}
 
 			public PagesIteratorAdapter(PBreaksPagesIterator iterator)

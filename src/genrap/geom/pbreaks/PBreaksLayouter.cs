@@ -46,8 +46,7 @@ namespace genrap.geom.pbreaks {
 public class PBreaksLayouter {
 
     public static GeomDocCache layoutPage(TextMetrics tm, ReportWithData rd, PageBreaks pbreaks, GeomDocPage pageNr, selAndPtrsRSCaret caret, bool editHeaderFooter, GeomBoxCache cache) {
-        GeomDocCache result = doLayoutPage(tm, rd, pbreaks, pageNr, caret, editHeaderFooter, cache);
-        return result;
+        return doLayoutPage(tm, rd, pbreaks, pageNr, caret, editHeaderFooter, cache);
 	}
 
 	/// <summary>
@@ -87,8 +86,7 @@ public class PBreaksLayouter {
 		if (pageNr == null) {
 		    throw GeomErr.err("Invalid first dirty page number");
 		}
-        GeomDocWithFirstDirty result = doLayoutFirstDirtyPage(tm, rd, pbreaks, pageNr, caret, editHeaderFooter);
-        return result;
+        return doLayoutFirstDirtyPage(tm, rd, pbreaks, pageNr, caret, editHeaderFooter);
 	}
 
 
@@ -108,8 +106,7 @@ public class PBreaksLayouter {
         // The break list must be updated before building the document, because the page count and
         // the caret test both read the new list.
         pbreaks = updatePBreaks(genPage.getPage(),  pageNr,  pbreaks);
-        GeomDocCache lp = GeomDocCache.create(mkGeomDoc(rd, genPage.getPage().getPage(), pbreaks, pageNr, caret), GeomDocCacheFunc.box(genPage.getCache()));
-        return lp;
+        return GeomDocCache.create(mkGeomDoc(rd, genPage.getPage().getPage(), pbreaks, pageNr, caret), GeomDocCacheFunc.box(genPage.getCache()));
     }
 
     /// <summary>
@@ -126,8 +123,7 @@ public class PBreaksLayouter {
         } else {
             throw GeomErr.err();
         }
-        PageBreaks result = pbreaks;
-        return result;
+        return pbreaks;
     }
 
 	private static GeomDocWithFirstDirty doLayoutFirstDirtyPage(TextMetrics tm, ReportWithData rd, PageBreaks pbreaks, GeomDocPage pageNr, selAndPtrsRSCaret caret, bool editHeaderFooter) {
@@ -269,8 +265,7 @@ public class PBreaksLayouter {
             toPageIsAfterCaret  = PBreaksCaretComparator.isAfter(toPageStart, toPageNoStart+1, caret);
         }
 
-        bool result = fromPageIsBeforeCaret && toPageIsAfterCaret ? true : false;
-        return result;
+        return fromPageIsBeforeCaret && toPageIsAfterCaret ? true : false;
     }
 
 	private static RSLinePtr getBreakForPage(GeomDocPage pageNr, PageBreaks pbreaks) {
@@ -313,8 +308,7 @@ public class PBreaksLayouter {
         } else {
             throw GeomErr.err();
         }
-        PageBreaks result = breaks.setPtrs(breakPtrs).setHeadersLimits(hfLimits);
-        return result;
+        return breaks.setPtrs(breakPtrs).setHeadersLimits(hfLimits);
     }
 
     /// <summary>
@@ -334,8 +328,7 @@ public class PBreaksLayouter {
         // old break at that position.
         breaks  = updateAt(at-1, breaks, hfLimit, ptr);   // -1. -1 down as break start page0
         breaks  = preserveOrder(at, ptr, breaks);
-        PageBreaks result = breaks;
-        return result;
+        return breaks;
     }
 
     private static PageBreaks updateAt(int index, PageBreaks breaks, HeadersLimit hfLimit, RSLinePtr ptr) {
@@ -348,8 +341,7 @@ public class PBreaksLayouter {
             breakPtrs   = breakPtrs.add(ptr);
             hfLimits    = hfLimits.put(index, hfLimit).add(hfLimit);
         }
-        PageBreaks result = breaks.setPtrs(breakPtrs).setHeadersLimits(hfLimits);
-        return result;
+        return breaks.setPtrs(breakPtrs).setHeadersLimits(hfLimits);
 	}
 
     /// <summary>
@@ -375,8 +367,7 @@ public class PBreaksLayouter {
                 stop        = TRUE;
             }
         }
-        PageBreaks result = breaks.setPtrs(breakPtrs).setHeadersLimits(hfLimits);
-        return result;
+        return breaks.setPtrs(breakPtrs).setHeadersLimits(hfLimits);
     }
 
     private static GeomDocWithFirstDirty mkGeomDocWithFirstDirty(GeomDocWithBreaks doc, FirstDirtyPageNr dirty) {

@@ -29,8 +29,7 @@ namespace genrap.geom.print {
     /// first getNextPage call.
     /// </summary>
     public virtual GeomPageablePrintDoc createPrinting(ReportWithData rd, GeomPrintingScope scope) {
-      GeomPageablePrintDoc result = GeomPageablePrintDoc.create(rd, State.createPreprocessing(PagesPreprocessingState.create(scope)));
-      return result;
+      return GeomPageablePrintDoc.create(rd, State.createPreprocessing(PagesPreprocessingState.create(scope)));
     }
 
     public virtual GeomPageablePrintingResult getNextPage(GeomPageablePrintDoc gpPrintDoc) {
@@ -100,8 +99,7 @@ namespace genrap.geom.print {
       // one to the next call.
       GeomPageablePrintDoc intermediateState = GeomPageablePrintDoc.create(rd, State.createGeneration(pgs));
       GeomPageableIntermediatePrintingResult ir = GeomPageableIntermediatePrintingResult.create(intermediateState, pdp);
-      GeomPageablePrintingResult result = GeomPageablePrintingResult.createIntermediateResult(ir);
-      return result;
+      return GeomPageablePrintingResult.createIntermediateResult(ir);
     }
 
     /// <summary>
@@ -133,8 +131,7 @@ namespace genrap.geom.print {
       // Measurement starts at the report's first line with an empty list of page limits.
       LayoutStep1 layoutStep1 = LayoutStep1.create(beginingPageBreak(), PageLimits.EMPTY);
       PageLimits limits = this.layoutPages1(rd, layoutStep1);
-      GeomPageablePrintDoc result = this.finalizeLayoutPhase1(rd, limits, scope);
-      return result;
+      return this.finalizeLayoutPhase1(rd, limits, scope);
     }
 
     private LayoutStep1 performLayoutStep1(ReportWithData rd, LBreak currentBreak, RSLinePtr linePtr, PageLimits limits) {
@@ -154,8 +151,7 @@ namespace genrap.geom.print {
       // count equals the page count.
       currentBreak = p.getLimit().getNext();
       limits = limits.add(p.getLimit());
-      LayoutStep1 result = LayoutStep1.create(currentBreak, limits);
-      return result;
+      return LayoutStep1.create(currentBreak, limits);
     }
 
     private PageLimits layoutPages1(ReportWithData rd, LayoutStep1 layoutStep1) {
@@ -174,16 +170,14 @@ namespace genrap.geom.print {
           throw Err.errM(currentBreak);
         }
       }
-      PageLimits result = limers;
-      return result;
+      return limers;
     }
 
     private GeomPageablePrintDoc finalizeLayoutPhase1(ReportWithData rd, PageLimits limits, GeomPrintingScope scope) {
       // Generation restarts from the same beginning break with last page number 0, reusing the
       // limits measured in phase one.
       GeomPagesGenerationState pgs = GeomPagesGenerationState.create(limits, PageablePrinting.beginingPageBreak(), 0, scope);
-      GeomPageablePrintDoc result = GeomPageablePrintDoc.create(rd, State.createGeneration(pgs));
-      return result;
+      return GeomPageablePrintDoc.create(rd, State.createGeneration(pgs));
     }
 
     private PageWithNextBreakOrNone layoutPageForPrinting(ReportWithData rd, LayoutPageForPrintingCmd cmd) {
@@ -211,8 +205,7 @@ namespace genrap.geom.print {
       long pageHeight = PageablePrinting.toLogPx(rd.getReport().getPageSize().getHeight());
       DrawParams drawParams2 = DrawParams.create(false, false, DisplayMode.createDocument());
       LDOM.LPageObj lPageObj2 = new LPageObjImpl(rd, lPage, pageHeight, pageWidth, pageNr, pagesCount);
-      PrintDocPage result = PrintDocPage.create(RegionDraw.drawPage(lPageObj2, drawParams2));
-      return result;
+      return PrintDocPage.create(RegionDraw.drawPage(lPageObj2, drawParams2));
     }
 
     private static long toLogPx(Length length) {
@@ -225,8 +218,7 @@ namespace genrap.geom.print {
     /// the same point.
     /// </summary>
     private static LBreak beginingPageBreak() {
-      LBreak result = LBreak.createBreak(RSLinePtr.create(0, LineType.createBeforeElem()));
-      return result;
+      return LBreak.createBreak(RSLinePtr.create(0, LineType.createBeforeElem()));
     }
 
     public virtual GeomPrintProgressState extractPrintState(GeomPageablePrintDoc doc) {
@@ -254,20 +246,17 @@ namespace genrap.geom.print {
       } else {
         throw Err.errM(state);
       }
-      GeomPrintProgressState result = GeomPrintProgressState.create(gpp, pageNr, gsc);
-      return result;
+      return GeomPrintProgressState.create(gpp, pageNr, gsc);
     }
 
     public virtual RenderDocDim getPrintDim(GeomPageablePrintDoc doc) {
-      RenderDocDim result = this.getPrintDim(doc.getReportWithData().getReport());
-      return result;
+      return this.getPrintDim(doc.getReportWithData().getReport());
     }
 
     public virtual RenderDocDim getPrintDim(ReportSchema rs) {
       long pageWidth = PageablePrinting.toLogPx(rs.getPageSize().getWidth());
       long pageHeight = PageablePrinting.toLogPx(rs.getPageSize().getHeight());
-      RenderDocDim result = RenderDocHelper.createRenderDocDim(pageWidth, pageHeight, rs.getPageSize().getOrient(), rs.getMargin());
-      return result;
+      return RenderDocHelper.createRenderDocDim(pageWidth, pageHeight, rs.getPageSize().getOrient(), rs.getMargin());
     }
 
   }

@@ -54,8 +54,7 @@ public class DocumentSearcher
         // match is not found again.
         genrap.reportschema.selAndPtrs.RSCaret startCaret = (fwd?end:beg);
         DocumentSearcher searcher = new DocumentSearcher(rd, fwd, startCaret, caseSens);
-        genrap.geom.intf.types.SearchResult a = searcher.find(text);
-        return a;
+        return searcher.find(text);
     }
     
     
@@ -542,14 +541,12 @@ public class DocumentSearcher
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public virtual object MemberwiseClone() {
         com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
-        object a = base.MemberwiseClone();
-        return a;
+        return base.MemberwiseClone();
     }
     
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override string ToString() {
-        string a = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
-        return a;
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
     }
 }
 }

@@ -20,8 +20,7 @@ namespace genrap.geom.search
         public static RSCaret mkTextCaret(ParElemNodeS penode, int charPos)
         {
             RSCaretElemPtr ptr = CaretBuilder.mkParText(penode.getParPos(), charPos, true);
-            RSCaret caret = mkCaret(penode, ptr);
-            return caret;
+            return mkCaret(penode, ptr);
         }
 
         /// <summary>
@@ -30,8 +29,7 @@ namespace genrap.geom.search
         /// </summary>
         public static RSCaret mkCaret(ParElemNodeS penode, RSCaretElemPtr ptr)
         {
-            RSCaret caret = mkCaret(penode.getParent(), ptr);
-            return caret;
+            return mkCaret(penode.getParent(), ptr);
         }
 
         /// <summary>
@@ -53,14 +51,12 @@ namespace genrap.geom.search
         public static RSCaret mkTextCaret(RDOM.ParElemNode penode, int charPos)
         {
             RSCaretElemPtr ptr = CaretBuilder.mkParText(penode.getParPos(), charPos, true);
-            RSCaret caret = mkCaret(penode, ptr);
-            return caret;
+            return mkCaret(penode, ptr);
         }
 
         public static RSCaret mkCaret(RDOM.ParElemNode penode, RSCaretElemPtr ptr)
         {
-            RSCaret caret = mkCaret(penode.getParent(), ptr);
-            return caret;
+            return mkCaret(penode.getParent(), ptr);
         }
 
         public static RSCaret mkCaret(RDOM.ParNode pnode, RSCaretElemPtr ptr)

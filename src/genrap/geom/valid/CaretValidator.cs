@@ -90,15 +90,13 @@ namespace genrap.geom.valid {
 		private genrap.geom.rdom.intf.RDOM.GridNode GetGridNode(genrap.reportschema.selAndPtrs.RSContentElemPtr gridPtr) {
 			genrap.geom.rdom.intf.RDOM.ContentElemNode en = GetElemNode(gridPtr);
 			err.ensure(en.isGrid(), "expected grid node");
-			genrap.geom.rdom.intf.RDOM.GridNode gn = en.asGrid();
-			return gn;
+			return en.asGrid();
 		}
 		
 		private genrap.geom.rdom.intf.RDOM.TableNode GetTableNode(genrap.reportschema.selAndPtrs.RSContentElemPtr tablePtr) {
 			genrap.geom.rdom.intf.RDOM.ContentElemNode en = GetElemNode(tablePtr);
 			err.ensure(en.isTable(), "expected table node");
-			genrap.geom.rdom.intf.RDOM.TableNode tn = en.asTable();
-			return tn;
+			return en.asTable();
 		}
 		
 		/// <summary>
@@ -108,8 +106,7 @@ namespace genrap.geom.valid {
 		private genrap.geom.rdom.intf.RDOM.ContentElemNode GetElemNode(genrap.reportschema.selAndPtrs.RSContentElemPtr ptr) {
 			genrap.geom.rdom.intf.RDOM.ContentNode cn = GetContent(ptr.getContent());
 			err.ensure(Within(ptr.getPos(), cn.size()), "invalid elem pos");
-			genrap.geom.rdom.intf.RDOM.ContentElemNode en = cn.getElem(ptr.getPos());
-			return en;
+			return cn.getElem(ptr.getPos());
 		}
 		
 		/// <summary>
@@ -237,13 +234,11 @@ namespace genrap.geom.valid {
 			genrap.reportschema.document.RSReportHeaders rsHeaders = report.getRoot().getRS().getHeaders();
 			genrap.reportschema.selAndPtrs.ReportElemPtr kind = caret.getPrefix().getKind();
 			genrap.reportschema.selAndPtrs.ReportElemPtr newKind = RepairCaretPageRefs(kind, rsHeaders, pagesCount);
-			genrap.reportschema.selAndPtrs.RSCaret newCaret = SetNewCaretKind(caret, newKind);
-			return newCaret;
+			return SetNewCaretKind(caret, newKind);
 		}
 		
 		private static genrap.reportschema.selAndPtrs.RSCaret SetNewCaretKind(genrap.reportschema.selAndPtrs.RSCaret caret, genrap.reportschema.selAndPtrs.ReportElemPtr kind) {
-			genrap.reportschema.selAndPtrs.RSCaret newCaret = caret.setPrefix(caret.getPrefix().setKind(kind));
-			return newCaret;
+			return caret.setPrefix(caret.getPrefix().setKind(kind));
 		}
 		
 		/// <summary>
@@ -456,8 +451,7 @@ namespace genrap.geom.valid {
 						}
 						genrap.reportschema.selAndPtrs.RSCaretPtr ptr = GetLeftCaretPtr(top.getRS());
 						genrap.reportschema.selAndPtrs.RSReportContPtr newPrefix = prefix.setPtr(newContentPtrs);
-						genrap.reportschema.selAndPtrs.RSCaret newCaret = genrap.reportschema.selAndPtrs.RSCaret.create(newPrefix, ptr);
-						return newCaret;
+						return genrap.reportschema.selAndPtrs.RSCaret.create(newPrefix, ptr);
 					}
 				}
 			}
@@ -730,8 +724,7 @@ namespace genrap.geom.valid {
 		private genrap.geom.rdom.intf.RDOM.ContentNode GetContent(genrap.geom.rdom.intf.RDOM.ContentNode cn, genrap.reportschema.selAndPtrs.RSContentEdge edge) {
 			int pos = edge.getPos();
 			err.ensure(Within(pos, cn.size()), "invalid edge pos");
-			genrap.geom.rdom.intf.RDOM.ContentNode res = GetContent(cn.getElem(pos), edge.getElemEdge());
-			return res;
+			return GetContent(cn.getElem(pos), edge.getElemEdge());
 		}
 		
 		/// <summary>
@@ -1272,8 +1265,7 @@ namespace genrap.geom.valid {
 		/// </summary>
 		public static genrap.geom.intf.types.CaretPos repairCaretPos(genrap.geom.intf.types.ReportWithData rd, genrap.geom.intf.types.CaretPos caret, int pagesCount, bool validatePageRefsOnly) {
 			genrap.geom.valid.CaretValidator validator = new genrap.geom.valid.CaretValidator(new genrap.geom.rdom.@base.Report(rd), false);
-			genrap.geom.intf.types.CaretPos newCaret = validator.Validate(caret, pagesCount, validatePageRefsOnly);
-			return newCaret;
+			return validator.Validate(caret, pagesCount, validatePageRefsOnly);
 		}
 		
 		/// <summary>

@@ -542,8 +542,7 @@ public class ArgsArray : ImmObject
 
     public virtual string get(int ix)
     {
-        string result = VerifierFix.genCastToString(this.arr.get(ix));
-        return result;
+        return VerifierFix.genCastToString(this.arr.get(ix));
     }
 
     public virtual int find(string elem)
@@ -722,8 +721,7 @@ public class ArgsArray : ImmObject
 
         public virtual bool hasNext()
         {
-            bool result = this.position < this.owner.size();
-            return result;
+            return this.position < this.owner.size();
         }
 
 [JavaFlags(32770)]

@@ -23,8 +23,7 @@ public class ResourceLoader {
         // The downloader keeps the base rather than the collected entries, so resources are stored
         // with their raw addresses and only resolved at download time.
         Downloader downloader = new ResolvingDownloader(baseURLOrNull, uriReader);
-        var downloaded = ResourcesDownloader.loadResources(resources, downloader, downloadQueue);
-        return downloaded;
+        return ResourcesDownloader.loadResources(resources, downloader, downloadQueue);
     }
 
 

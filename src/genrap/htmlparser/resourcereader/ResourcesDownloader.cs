@@ -15,7 +15,6 @@ public class ResourcesDownloader {
     /// MultiThreadDownloading.
     /// </summary>
     public static DownloadedResources/*!*/ loadResources(Resources/*!*/ @in, Downloader/*!*/ d, ProcQueue/*!*/ downloadQueue) {
-        var result = MultiThreadDownloading.download(d, @in, downloadQueue);
-        return result;
+        return MultiThreadDownloading.download(d, @in, downloadQueue);
     }
 }

@@ -14,8 +14,7 @@ namespace genrap.lang.helpers
 		{
 			// Every key ends in "_BUTTON", which keeps button keys apart from other label keys
 			// that share a stem, such as "ADD" or "CANCEL".
-			DictLabelKey dictLabelKey = DictLabelKey.create("ADD_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("ADD_BUTTON");
 		}
 
 		public static DictLabelKey getAddEnumName()
@@ -23,32 +22,27 @@ namespace genrap.lang.helpers
 			// The key string must match the entry in the language dictionaries exactly, including
 			// case; renaming the method is harmless, but changing the literal breaks the lookup
 			// unless every dictionary changes with it.
-			DictLabelKey dictLabelKey = DictLabelKey.create("ADD_ENUM_NAME_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("ADD_ENUM_NAME_BUTTON");
 		}
 
 		public static DictLabelKey getAddFilter()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("ADD_FILTER_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("ADD_FILTER_BUTTON");
 		}
 
 		public static DictLabelKey getAdvancedName()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("ADVANCED_NAME_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("ADVANCED_NAME_BUTTON");
 		}
 
 		public static DictLabelKey getApply()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("APPLY_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("APPLY_BUTTON");
 		}
 
 		public static DictLabelKey getBackgroundDialogWallpaperBrowse()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("BACKGROUND_DIALOG_WALLPAPER_BROWSE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("BACKGROUND_DIALOG_WALLPAPER_BROWSE_BUTTON");
 		}
 
 		/// <summary>
@@ -57,40 +51,34 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getCancel()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("CANCEL_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CANCEL_BUTTON");
 		}
 
 		public static DictLabelKey getChartAddSerie()
 		{
 			// "SERIE" is the spelling stored in the key, so it must stay as written to match the
 			// dictionary entries.
-			DictLabelKey dictLabelKey = DictLabelKey.create("CHART_ADD_SERIE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CHART_ADD_SERIE_BUTTON");
 		}
 
 		public static DictLabelKey getChartBackground()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("CHART_BACKGROUND_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CHART_BACKGROUND_BUTTON");
 		}
 
 		public static DictLabelKey getChartLegendEntry()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("CHART_LEGEND_ENTRY_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CHART_LEGEND_ENTRY_BUTTON");
 		}
 
 		public static DictLabelKey getChartRemoveSerie()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("CHART_REMOVE_SERIE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CHART_REMOVE_SERIE_BUTTON");
 		}
 
 		public static DictLabelKey getChartSort()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("CHART_SORT_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CHART_SORT_BUTTON");
 		}
 
 		/// <summary>
@@ -99,38 +87,32 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getConfigDialogAdd()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("CONFIG_DIALOG_ADD_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CONFIG_DIALOG_ADD_BUTTON");
 		}
 
 		public static DictLabelKey getConfigDialogBrowse()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("CONFIG_DIALOG_BROWSE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CONFIG_DIALOG_BROWSE_BUTTON");
 		}
 
 		public static DictLabelKey getConfigDialogClear()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("CONFIG_DIALOG_CLEAR_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CONFIG_DIALOG_CLEAR_BUTTON");
 		}
 
 		public static DictLabelKey getConfigDialogDelete()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("CONFIG_DIALOG_DELETE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CONFIG_DIALOG_DELETE_BUTTON");
 		}
 
 		public static DictLabelKey getConfigDialogSet()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("CONFIG_DIALOG_SET_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("CONFIG_DIALOG_SET_BUTTON");
 		}
 
 		public static DictLabelKey getDataSourceHist()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("DATA_SOURCE_HIST_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BUTTON");
 		}
 
 		/// <summary>
@@ -139,92 +121,77 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getDel()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("DEL_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("DEL_BUTTON");
 		}
 
 		public static DictLabelKey getDialogSelect()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("DIALOG_SELECT_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("DIALOG_SELECT_BUTTON");
 		}
 
 		public static DictLabelKey getDown()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("DOWN_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("DOWN_BUTTON");
 		}
 
 		public static DictLabelKey getEdit()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("EDIT_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("EDIT_BUTTON");
 		}
 
 		public static DictLabelKey getEmailSendDialogSend()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("EMAIL_SEND_DIALOG_SEND_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("EMAIL_SEND_DIALOG_SEND_BUTTON");
 		}
 
 		public static DictLabelKey getExpressionCreator()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("EXPRESSION_CREATOR_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("EXPRESSION_CREATOR_BUTTON");
 		}
 
 		public static DictLabelKey getGroupByDialogAdd()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("GROUP_BY_DIALOG_ADD_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("GROUP_BY_DIALOG_ADD_BUTTON");
 		}
 
 		public static DictLabelKey getHelp()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("HELP_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("HELP_BUTTON");
 		}
 
 		public static DictLabelKey getImportWizardAdd()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("IMPORT_WIZARD_ADD_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("IMPORT_WIZARD_ADD_BUTTON");
 		}
 
 		public static DictLabelKey getImportWizardEdit()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("IMPORT_WIZARD_EDIT_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("IMPORT_WIZARD_EDIT_BUTTON");
 		}
 
 		public static DictLabelKey getImportWizardRemove()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("IMPORT_WIZARD_REMOVE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("IMPORT_WIZARD_REMOVE_BUTTON");
 		}
 
 		public static DictLabelKey getImportWizardSecondView()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("IMPORT_WIZARD_SECOND_VIEW_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("IMPORT_WIZARD_SECOND_VIEW_BUTTON");
 		}
 
 		public static DictLabelKey getImportWizardView()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("IMPORT_WIZARD_VIEW_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("IMPORT_WIZARD_VIEW_BUTTON");
 		}
 
 		public static DictLabelKey getMetadataAutoRetrieve()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("METADATA_AUTO_RETRIEVE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("METADATA_AUTO_RETRIEVE_BUTTON");
 		}
 
 		public static DictLabelKey getMetadataEditEntity()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("METADATA_EDIT_ENTITY_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("METADATA_EDIT_ENTITY_BUTTON");
 		}
 
 		/// <summary>
@@ -234,8 +201,7 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getMetadataEditFun()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("METADATA_EDIT_FUN_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("METADATA_EDIT_FUN_BUTTON");
 		}
 
 		/// <summary>
@@ -244,26 +210,22 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getMetadataEditRel()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("METADATA_EDIT_REL_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("METADATA_EDIT_REL_BUTTON");
 		}
 
 		public static DictLabelKey getMetadataNewFun()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("METADATA_NEW_FUN_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("METADATA_NEW_FUN_BUTTON");
 		}
 
 		public static DictLabelKey getMetadataNewRel()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("METADATA_NEW_REL_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("METADATA_NEW_REL_BUTTON");
 		}
 
 		public static DictLabelKey getMetadataRemove()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("METADATA_REMOVE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("METADATA_REMOVE_BUTTON");
 		}
 
 		/// <summary>
@@ -272,20 +234,17 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getMetadataRemoveEntity()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("METADATA_REMOVE_ENTITY_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("METADATA_REMOVE_ENTITY_BUTTON");
 		}
 
 		public static DictLabelKey getMetadataRemoveFunction()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("METADATA_REMOVE_FUNCTION_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("METADATA_REMOVE_FUNCTION_BUTTON");
 		}
 
 		public static DictLabelKey getMetadataRemoveRelation()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("METADATA_REMOVE_RELATION_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("METADATA_REMOVE_RELATION_BUTTON");
 		}
 
 		/// <summary>
@@ -293,20 +252,17 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getMoreColours()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("MORE_COLOURS_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("MORE_COLOURS_BUTTON");
 		}
 
 		public static DictLabelKey getMoveAllLeft()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("MOVE_ALL_LEFT_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("MOVE_ALL_LEFT_BUTTON");
 		}
 
 		public static DictLabelKey getMoveAllRight()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("MOVE_ALL_RIGHT_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("MOVE_ALL_RIGHT_BUTTON");
 		}
 
 		/// <summary>
@@ -315,32 +271,27 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getMoveSelLeft()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("MOVE_SEL_LEFT_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("MOVE_SEL_LEFT_BUTTON");
 		}
 
 		public static DictLabelKey getMoveSelRight()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("MOVE_SEL_RIGHT_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("MOVE_SEL_RIGHT_BUTTON");
 		}
 
 		public static DictLabelKey getNo()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("NO_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("NO_BUTTON");
 		}
 
 		public static DictLabelKey getOk()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("OK_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("OK_BUTTON");
 		}
 
 		public static DictLabelKey getOpen()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("OPEN_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("OPEN_BUTTON");
 		}
 
 		/// <summary>
@@ -348,68 +299,57 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getPasswdDialogConnect()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("PASSWD_DIALOG_CONNECT_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("PASSWD_DIALOG_CONNECT_BUTTON");
 		}
 
 		public static DictLabelKey getPasswdDialogOffline()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("PASSWD_DIALOG_OFFLINE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("PASSWD_DIALOG_OFFLINE_BUTTON");
 		}
 
 		public static DictLabelKey getPromptListAdd()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("PROMPT_LIST_ADD_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("PROMPT_LIST_ADD_BUTTON");
 		}
 
 		public static DictLabelKey getPromptListRemove()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("PROMPT_LIST_REMOVE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("PROMPT_LIST_REMOVE_BUTTON");
 		}
 
 		public static DictLabelKey getPromptProperties()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("PROMPT_PROPERTIES_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("PROMPT_PROPERTIES_BUTTON");
 		}
 
 		public static DictLabelKey getSave()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("SAVE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("SAVE_BUTTON");
 		}
 
 		public static DictLabelKey getSearch()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("SEARCH_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("SEARCH_BUTTON");
 		}
 
 		public static DictLabelKey getSelectedFieldDown()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("SELECTED_FIELD_DOWN_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("SELECTED_FIELD_DOWN_BUTTON");
 		}
 
 		public static DictLabelKey getSelectedFieldUp()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("SELECTED_FIELD_UP_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("SELECTED_FIELD_UP_BUTTON");
 		}
 
 		public static DictLabelKey getSet()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("SET_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("SET_BUTTON");
 		}
 
 		public static DictLabelKey getSetValue()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("SET_VALUE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("SET_VALUE_BUTTON");
 		}
 
 		/// <summary>
@@ -418,8 +358,7 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getUfscompFilterSettingsDefaultSettings()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_DEFAULT_SETTINGS_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_DEFAULT_SETTINGS_BUTTON");
 		}
 
 		/// <summary>
@@ -427,14 +366,12 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getUfEditPropertyName()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("UF_EDIT_PROPERTY_NAME_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("UF_EDIT_PROPERTY_NAME_BUTTON");
 		}
 
 		public static DictLabelKey getUfNewProperty()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("UF_NEW_PROPERTY_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("UF_NEW_PROPERTY_BUTTON");
 		}
 
 		/// <summary>
@@ -443,26 +380,22 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getUfPropertyEditExcludes()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("UF_PROPERTY_EDIT_EXCLUDES_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("UF_PROPERTY_EDIT_EXCLUDES_BUTTON");
 		}
 
 		public static DictLabelKey getUnionAddColumn()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("UNION_ADD_COLUMN_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("UNION_ADD_COLUMN_BUTTON");
 		}
 
 		public static DictLabelKey getUnionModifyColumn()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("UNION_MODIFY_COLUMN_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("UNION_MODIFY_COLUMN_BUTTON");
 		}
 
 		public static DictLabelKey getUnionRemoveColumn()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("UNION_REMOVE_COLUMN_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("UNION_REMOVE_COLUMN_BUTTON");
 		}
 
 		/// <summary>
@@ -471,32 +404,27 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getUpdate()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("UPDATE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("UPDATE_BUTTON");
 		}
 
 		public static DictLabelKey getUp()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("UP_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("UP_BUTTON");
 		}
 
 		public static DictLabelKey getUserQueryAdd()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("USER_QUERY_ADD_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("USER_QUERY_ADD_BUTTON");
 		}
 
 		public static DictLabelKey getUserQueryRemove()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("USER_QUERY_REMOVE_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("USER_QUERY_REMOVE_BUTTON");
 		}
 
 		public static DictLabelKey getUserQueryTest()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("USER_QUERY_TEST_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("USER_QUERY_TEST_BUTTON");
 		}
 
 		/// <summary>
@@ -505,26 +433,22 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getUserQueryTestSql()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("USER_QUERY_TEST_SQL_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("USER_QUERY_TEST_SQL_BUTTON");
 		}
 
 		public static DictLabelKey getWizardCancel()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("WIZARD_CANCEL_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("WIZARD_CANCEL_BUTTON");
 		}
 
 		public static DictLabelKey getWizardFinish()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("WIZARD_FINISH_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("WIZARD_FINISH_BUTTON");
 		}
 
 		public static DictLabelKey getWizardNext()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("WIZARD_NEXT_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("WIZARD_NEXT_BUTTON");
 		}
 
 		/// <summary>
@@ -533,20 +457,17 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getWizardOk()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("WIZARD_OK_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("WIZARD_OK_BUTTON");
 		}
 
 		public static DictLabelKey getWizardPrev()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("WIZARD_PREV_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("WIZARD_PREV_BUTTON");
 		}
 
 		public static DictLabelKey getYes()
 		{
-			DictLabelKey dictLabelKey = DictLabelKey.create("YES_BUTTON");
-			return dictLabelKey;
+			return DictLabelKey.create("YES_BUTTON");
 		}
 
 		/// <summary>

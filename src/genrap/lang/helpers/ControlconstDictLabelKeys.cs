@@ -16,20 +16,17 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getAfter()
 		{
-			DictLabelKey value = DictLabelKey.create("AFTER_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("AFTER_CONTROLCONST");
 		}
 
 		public static DictLabelKey getAnalysisGapDetectionToolbarExpression()
 		{
-			DictLabelKey value = DictLabelKey.create("ANALYSIS_GAP_DETECTION_TOOLBAR_EXPRESSION_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_TOOLBAR_EXPRESSION_CONTROLCONST");
 		}
 
 		public static DictLabelKey getAnalysisGapDetectionToolbarField()
 		{
-			DictLabelKey value = DictLabelKey.create("ANALYSIS_GAP_DETECTION_TOOLBAR_FIELD_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_TOOLBAR_FIELD_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -37,14 +34,12 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getAnchorDefaultName()
 		{
-			DictLabelKey value = DictLabelKey.create("ANCHOR_DEFAULT_NAME_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("ANCHOR_DEFAULT_NAME_CONTROLCONST");
 		}
 
 		public static DictLabelKey getAnchorNameObject()
 		{
-			DictLabelKey value = DictLabelKey.create("ANCHOR_NAME_OBJECT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("ANCHOR_NAME_OBJECT_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -53,26 +48,22 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getBackgroundDialogWallpaperPositioningCentered()
 		{
-			DictLabelKey value = DictLabelKey.create("BACKGROUND_DIALOG_WALLPAPER_POSITIONING_CENTERED_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("BACKGROUND_DIALOG_WALLPAPER_POSITIONING_CENTERED_CONTROLCONST");
 		}
 
 		public static DictLabelKey getBackgroundDialogWallpaperPositioningStretched()
 		{
-			DictLabelKey value = DictLabelKey.create("BACKGROUND_DIALOG_WALLPAPER_POSITIONING_STRETCHED_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("BACKGROUND_DIALOG_WALLPAPER_POSITIONING_STRETCHED_CONTROLCONST");
 		}
 
 		public static DictLabelKey getBackgroundDialogWallpaperPositioningTiled()
 		{
-			DictLabelKey value = DictLabelKey.create("BACKGROUND_DIALOG_WALLPAPER_POSITIONING_TILED_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("BACKGROUND_DIALOG_WALLPAPER_POSITIONING_TILED_CONTROLCONST");
 		}
 
 		public static DictLabelKey getBefore()
 		{
-			DictLabelKey value = DictLabelKey.create("BEFORE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("BEFORE_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -81,8 +72,7 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getBetween()
 		{
-			DictLabelKey value = DictLabelKey.create("BETWEEN_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("BETWEEN_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -91,14 +81,12 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getBoldItalicName()
 		{
-			DictLabelKey value = DictLabelKey.create("BOLD_ITALIC_NAME_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("BOLD_ITALIC_NAME_CONTROLCONST");
 		}
 
 		public static DictLabelKey getBoldName()
 		{
-			DictLabelKey value = DictLabelKey.create("BOLD_NAME_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("BOLD_NAME_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -107,8 +95,7 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getBoolean()
 		{
-			DictLabelKey value = DictLabelKey.create("BOOLEAN_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("BOOLEAN_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -117,32 +104,27 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getChartBar()
 		{
-			DictLabelKey value = DictLabelKey.create("CHART_BAR_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CHART_BAR_CONTROLCONST");
 		}
 
 		public static DictLabelKey getChartIs3d()
 		{
-			DictLabelKey value = DictLabelKey.create("CHART_IS3D_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CHART_IS3D_CONTROLCONST");
 		}
 
 		public static DictLabelKey getChartLine()
 		{
-			DictLabelKey value = DictLabelKey.create("CHART_LINE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CHART_LINE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getChartPie()
 		{
-			DictLabelKey value = DictLabelKey.create("CHART_PIE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CHART_PIE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getChartStackedBar()
 		{
-			DictLabelKey value = DictLabelKey.create("CHART_STACKED_BAR_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CHART_STACKED_BAR_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -151,44 +133,37 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getChartStyleClassic()
 		{
-			DictLabelKey value = DictLabelKey.create("CHART_STYLE_CLASSIC_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CHART_STYLE_CLASSIC_CONTROLCONST");
 		}
 
 		public static DictLabelKey getChartStyleDefault()
 		{
-			DictLabelKey value = DictLabelKey.create("CHART_STYLE_DEFAULT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CHART_STYLE_DEFAULT_CONTROLCONST");
 		}
 
 		public static DictLabelKey getChartStyleForPrinting()
 		{
-			DictLabelKey value = DictLabelKey.create("CHART_STYLE_FOR_PRINTING_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CHART_STYLE_FOR_PRINTING_CONTROLCONST");
 		}
 
 		public static DictLabelKey getChartStyleTurquoise()
 		{
-			DictLabelKey value = DictLabelKey.create("CHART_STYLE_TURQUOISE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CHART_STYLE_TURQUOISE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getChartStyleUser()
 		{
-			DictLabelKey value = DictLabelKey.create("CHART_STYLE_USER_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CHART_STYLE_USER_CONTROLCONST");
 		}
 
 		public static DictLabelKey getCondSelExprObject()
 		{
-			DictLabelKey value = DictLabelKey.create("COND_SEL_EXPR_OBJECT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("COND_SEL_EXPR_OBJECT_CONTROLCONST");
 		}
 
 		public static DictLabelKey getCondSelTitleObject()
 		{
-			DictLabelKey value = DictLabelKey.create("COND_SEL_TITLE_OBJECT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("COND_SEL_TITLE_OBJECT_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -197,8 +172,7 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getCondSelToolbox()
 		{
-			DictLabelKey value = DictLabelKey.create("COND_SEL_TOOLBOX_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("COND_SEL_TOOLBOX_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -206,44 +180,37 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getConfigDialogDataSources()
 		{
-			DictLabelKey value = DictLabelKey.create("CONFIG_DIALOG_DATA_SOURCES_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CONFIG_DIALOG_DATA_SOURCES_CONTROLCONST");
 		}
 
 		public static DictLabelKey getConfigDialogExportImport()
 		{
-			DictLabelKey value = DictLabelKey.create("CONFIG_DIALOG_EXPORT_IMPORT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CONFIG_DIALOG_EXPORT_IMPORT_CONTROLCONST");
 		}
 
 		public static DictLabelKey getConfigDialogOther()
 		{
-			DictLabelKey value = DictLabelKey.create("CONFIG_DIALOG_OTHER_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CONFIG_DIALOG_OTHER_CONTROLCONST");
 		}
 
 		public static DictLabelKey getConfigDialogReports()
 		{
-			DictLabelKey value = DictLabelKey.create("CONFIG_DIALOG_REPORTS_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CONFIG_DIALOG_REPORTS_CONTROLCONST");
 		}
 
 		public static DictLabelKey getConfigDialogTools()
 		{
-			DictLabelKey value = DictLabelKey.create("CONFIG_DIALOG_TOOLS_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CONFIG_DIALOG_TOOLS_CONTROLCONST");
 		}
 
 		public static DictLabelKey getConfigDialogUfs()
 		{
-			DictLabelKey value = DictLabelKey.create("CONFIG_DIALOG_UFS_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CONFIG_DIALOG_UFS_CONTROLCONST");
 		}
 
 		public static DictLabelKey getConfigDialogUfsDisplay()
 		{
-			DictLabelKey value = DictLabelKey.create("CONFIG_DIALOG_UFS_DISPLAY_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CONFIG_DIALOG_UFS_DISPLAY_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -252,14 +219,12 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getContains()
 		{
-			DictLabelKey value = DictLabelKey.create("CONTAINS_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("CONTAINS_CONTROLCONST");
 		}
 
 		public static DictLabelKey getDataSetType()
 		{
-			DictLabelKey value = DictLabelKey.create("DATA_SET_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("DATA_SET_TYPE_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -269,8 +234,7 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getDatetime()
 		{
-			DictLabelKey value = DictLabelKey.create("DATETIME_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("DATETIME_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -278,50 +242,42 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getDateTime()
 		{
-			DictLabelKey value = DictLabelKey.create("DATE_TIME_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("DATE_TIME_CONTROLCONST");
 		}
 
 		public static DictLabelKey getDecimal()
 		{
-			DictLabelKey value = DictLabelKey.create("DECIMAL_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("DECIMAL_CONTROLCONST");
 		}
 
 		public static DictLabelKey getEndsWith()
 		{
-			DictLabelKey value = DictLabelKey.create("ENDS_WITH_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("ENDS_WITH_CONTROLCONST");
 		}
 
 		public static DictLabelKey getEnum()
 		{
-			DictLabelKey value = DictLabelKey.create("ENUM_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("ENUM_CONTROLCONST");
 		}
 
 		public static DictLabelKey getEquals()
 		{
-			DictLabelKey value = DictLabelKey.create("EQUALS_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("EQUALS_CONTROLCONST");
 		}
 
 		public static DictLabelKey getErrorType()
 		{
-			DictLabelKey value = DictLabelKey.create("ERROR_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("ERROR_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getExprType()
 		{
-			DictLabelKey value = DictLabelKey.create("EXPR_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("EXPR_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFieldType()
 		{
-			DictLabelKey value = DictLabelKey.create("FIELD_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FIELD_TYPE_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -331,14 +287,12 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getFunctionAggregationType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_AGGREGATION_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_AGGREGATION_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionCompareType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_COMPARE_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_COMPARE_TYPE_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -347,98 +301,82 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getFunctionConstFalseDesc()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_CONST_FALSE_DESC_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_CONST_FALSE_DESC_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionConstTrueDesc()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_CONST_TRUE_DESC_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_CONST_TRUE_DESC_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionConstType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_CONST_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_CONST_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionConversionType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_CONVERSION_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_CONVERSION_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionDateType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_DATE_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_DATE_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionLocalType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_LOCAL_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_LOCAL_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionLogicType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_LOGIC_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_LOGIC_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionMathematicBaseType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_MATHEMATIC_BASE_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_MATHEMATIC_BASE_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionMathematicExponentialType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_MATHEMATIC_EXPONENTIAL_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_MATHEMATIC_EXPONENTIAL_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionMathematicLogarithmicType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_MATHEMATIC_LOGARITHMIC_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_MATHEMATIC_LOGARITHMIC_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionMathematicRootType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_MATHEMATIC_ROOT_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_MATHEMATIC_ROOT_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionMathematicSpecialType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_MATHEMATIC_SPECIAL_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_MATHEMATIC_SPECIAL_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionMathematicTrigonometricType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_MATHEMATIC_TRIGONOMETRIC_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_MATHEMATIC_TRIGONOMETRIC_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionMathematicType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_MATHEMATIC_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_MATHEMATIC_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionOtherType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_OTHER_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_OTHER_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getFunctionTextType()
 		{
-			DictLabelKey value = DictLabelKey.create("FUNCTION_TEXT_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("FUNCTION_TEXT_TYPE_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -447,20 +385,17 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getGreat()
 		{
-			DictLabelKey value = DictLabelKey.create("GREAT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("GREAT_CONTROLCONST");
 		}
 
 		public static DictLabelKey getGreatEqual()
 		{
-			DictLabelKey value = DictLabelKey.create("GREAT_EQUAL_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("GREAT_EQUAL_CONTROLCONST");
 		}
 
 		public static DictLabelKey getInteger()
 		{
-			DictLabelKey value = DictLabelKey.create("INTEGER_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("INTEGER_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -468,68 +403,57 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getIsNotNull()
 		{
-			DictLabelKey value = DictLabelKey.create("IS_NOT_NULL_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("IS_NOT_NULL_CONTROLCONST");
 		}
 
 		public static DictLabelKey getIsNull()
 		{
-			DictLabelKey value = DictLabelKey.create("IS_NULL_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("IS_NULL_CONTROLCONST");
 		}
 
 		public static DictLabelKey getItalicName()
 		{
-			DictLabelKey value = DictLabelKey.create("ITALIC_NAME_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("ITALIC_NAME_CONTROLCONST");
 		}
 
 		public static DictLabelKey getLess()
 		{
-			DictLabelKey value = DictLabelKey.create("LESS_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("LESS_CONTROLCONST");
 		}
 
 		public static DictLabelKey getLessEqual()
 		{
-			DictLabelKey value = DictLabelKey.create("LESS_EQUAL_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("LESS_EQUAL_CONTROLCONST");
 		}
 
 		public static DictLabelKey getLinkToolbox()
 		{
-			DictLabelKey value = DictLabelKey.create("LINK_TOOLBOX_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("LINK_TOOLBOX_CONTROLCONST");
 		}
 
 		public static DictLabelKey getListingType()
 		{
-			DictLabelKey value = DictLabelKey.create("LISTING_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("LISTING_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getMonth()
 		{
-			DictLabelKey value = DictLabelKey.create("MONTH_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("MONTH_CONTROLCONST");
 		}
 
 		public static DictLabelKey getNegative()
 		{
-			DictLabelKey value = DictLabelKey.create("NEGATIVE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("NEGATIVE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getNormalName()
 		{
-			DictLabelKey value = DictLabelKey.create("NORMAL_NAME_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("NORMAL_NAME_CONTROLCONST");
 		}
 
 		public static DictLabelKey getNotEquals()
 		{
-			DictLabelKey value = DictLabelKey.create("NOT_EQUALS_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("NOT_EQUALS_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -538,26 +462,22 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getNotGreat()
 		{
-			DictLabelKey value = DictLabelKey.create("NOT_GREAT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("NOT_GREAT_CONTROLCONST");
 		}
 
 		public static DictLabelKey getNotLess()
 		{
-			DictLabelKey value = DictLabelKey.create("NOT_LESS_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("NOT_LESS_CONTROLCONST");
 		}
 
 		public static DictLabelKey getNumber()
 		{
-			DictLabelKey value = DictLabelKey.create("NUMBER_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("NUMBER_CONTROLCONST");
 		}
 
 		public static DictLabelKey getOutlineToolbox()
 		{
-			DictLabelKey value = DictLabelKey.create("OUTLINE_TOOLBOX_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("OUTLINE_TOOLBOX_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -566,26 +486,22 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getParAlignCenter()
 		{
-			DictLabelKey value = DictLabelKey.create("PAR_ALIGN_CENTER_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PAR_ALIGN_CENTER_CONTROLCONST");
 		}
 
 		public static DictLabelKey getParAlignJustify()
 		{
-			DictLabelKey value = DictLabelKey.create("PAR_ALIGN_JUSTIFY_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PAR_ALIGN_JUSTIFY_CONTROLCONST");
 		}
 
 		public static DictLabelKey getParAlignLeft()
 		{
-			DictLabelKey value = DictLabelKey.create("PAR_ALIGN_LEFT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PAR_ALIGN_LEFT_CONTROLCONST");
 		}
 
 		public static DictLabelKey getParAlignRight()
 		{
-			DictLabelKey value = DictLabelKey.create("PAR_ALIGN_RIGHT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PAR_ALIGN_RIGHT_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -593,32 +509,27 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getPasteDialogFormatHtml()
 		{
-			DictLabelKey value = DictLabelKey.create("PASTE_DIALOG_FORMAT_HTML_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PASTE_DIALOG_FORMAT_HTML_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPasteDialogFormatImage()
 		{
-			DictLabelKey value = DictLabelKey.create("PASTE_DIALOG_FORMAT_IMAGE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PASTE_DIALOG_FORMAT_IMAGE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPasteDialogFormatOwn()
 		{
-			DictLabelKey value = DictLabelKey.create("PASTE_DIALOG_FORMAT_OWN_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PASTE_DIALOG_FORMAT_OWN_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPasteDialogFormatRtf()
 		{
-			DictLabelKey value = DictLabelKey.create("PASTE_DIALOG_FORMAT_RTF_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PASTE_DIALOG_FORMAT_RTF_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPasteDialogFormatTxt()
 		{
-			DictLabelKey value = DictLabelKey.create("PASTE_DIALOG_FORMAT_TXT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PASTE_DIALOG_FORMAT_TXT_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -627,50 +538,42 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getPdValueArgKind()
 		{
-			DictLabelKey value = DictLabelKey.create("PD_VALUE_ARG_KIND_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PD_VALUE_ARG_KIND_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPdValueListArgKind()
 		{
-			DictLabelKey value = DictLabelKey.create("PD_VALUE_LIST_ARG_KIND_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PD_VALUE_LIST_ARG_KIND_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPercent()
 		{
-			DictLabelKey value = DictLabelKey.create("PERCENT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PERCENT_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPlain()
 		{
-			DictLabelKey value = DictLabelKey.create("PLAIN_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PLAIN_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPlainIndent()
 		{
-			DictLabelKey value = DictLabelKey.create("PLAIN_INDENT_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PLAIN_INDENT_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPlainSpacing()
 		{
-			DictLabelKey value = DictLabelKey.create("PLAIN_SPACING_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PLAIN_SPACING_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPositive()
 		{
-			DictLabelKey value = DictLabelKey.create("POSITIVE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("POSITIVE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPrice()
 		{
-			DictLabelKey value = DictLabelKey.create("PRICE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PRICE_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -679,56 +582,47 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getPromptConditionAlways()
 		{
-			DictLabelKey value = DictLabelKey.create("PROMPT_CONDITION_ALWAYS_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PROMPT_CONDITION_ALWAYS_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPromptConditionNever()
 		{
-			DictLabelKey value = DictLabelKey.create("PROMPT_CONDITION_NEVER_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PROMPT_CONDITION_NEVER_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPromptDialogPkValue()
 		{
-			DictLabelKey value = DictLabelKey.create("PROMPT_DIALOG_PK_VALUE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PROMPT_DIALOG_PK_VALUE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPromptInputkindExpression()
 		{
-			DictLabelKey value = DictLabelKey.create("PROMPT_INPUTKIND_EXPRESSION_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PROMPT_INPUTKIND_EXPRESSION_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPromptInputkindManual()
 		{
-			DictLabelKey value = DictLabelKey.create("PROMPT_INPUTKIND_MANUAL_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PROMPT_INPUTKIND_MANUAL_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPromptInputkindNone()
 		{
-			DictLabelKey value = DictLabelKey.create("PROMPT_INPUTKIND_NONE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PROMPT_INPUTKIND_NONE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPromptInputkindStatic()
 		{
-			DictLabelKey value = DictLabelKey.create("PROMPT_INPUTKIND_STATIC_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PROMPT_INPUTKIND_STATIC_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPromptSettingsDynamicList()
 		{
-			DictLabelKey value = DictLabelKey.create("PROMPT_SETTINGS_DYNAMIC_LIST_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PROMPT_SETTINGS_DYNAMIC_LIST_CONTROLCONST");
 		}
 
 		public static DictLabelKey getPromptSettingsStaticList()
 		{
-			DictLabelKey value = DictLabelKey.create("PROMPT_SETTINGS_STATIC_LIST_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PROMPT_SETTINGS_STATIC_LIST_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -737,32 +631,27 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getPromptSetToNone()
 		{
-			DictLabelKey value = DictLabelKey.create("PROMPT_SET_TO_NONE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("PROMPT_SET_TO_NONE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getRepToolbox()
 		{
-			DictLabelKey value = DictLabelKey.create("REP_TOOLBOX_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("REP_TOOLBOX_CONTROLCONST");
 		}
 
 		public static DictLabelKey getStartsWith()
 		{
-			DictLabelKey value = DictLabelKey.create("STARTS_WITH_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("STARTS_WITH_CONTROLCONST");
 		}
 
 		public static DictLabelKey getString()
 		{
-			DictLabelKey value = DictLabelKey.create("STRING_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("STRING_CONTROLCONST");
 		}
 
 		public static DictLabelKey getUfsToolbox()
 		{
-			DictLabelKey value = DictLabelKey.create("UFS_TOOLBOX_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("UFS_TOOLBOX_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -770,14 +659,12 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getUnionColumnNew()
 		{
-			DictLabelKey value = DictLabelKey.create("UNION_COLUMN_NEW_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("UNION_COLUMN_NEW_CONTROLCONST");
 		}
 
 		public static DictLabelKey getUnionNameNew()
 		{
-			DictLabelKey value = DictLabelKey.create("UNION_NAME_NEW_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("UNION_NAME_NEW_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -785,26 +672,22 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getUnknownType()
 		{
-			DictLabelKey value = DictLabelKey.create("UNKNOWN_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("UNKNOWN_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getValueType()
 		{
-			DictLabelKey value = DictLabelKey.create("VALUE_TYPE_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("VALUE_TYPE_CONTROLCONST");
 		}
 
 		public static DictLabelKey getYear()
 		{
-			DictLabelKey value = DictLabelKey.create("YEAR_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("YEAR_CONTROLCONST");
 		}
 
 		public static DictLabelKey getZero()
 		{
-			DictLabelKey value = DictLabelKey.create("ZERO_CONTROLCONST");
-			return value;
+			return DictLabelKey.create("ZERO_CONTROLCONST");
 		}
 
 		/// <summary>
@@ -824,16 +707,14 @@ namespace genrap.lang.helpers
 		public virtual object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object value = base.MemberwiseClone();
-			return value;
+			return base.MemberwiseClone();
 		}
 
 		public override string ToString()
 		{
 			// Text comes from the J# runtime's Java-style conversion rather than from
 			// Object.ToString. Code that compares or logs this string sees the runtime's format.
-			string value = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return value;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -11,28 +11,23 @@ namespace genrap.lang.helpers
         {
             // A new key is built on every call, so callers get a fresh instance rather than a
             // shared one.
-            DictLabelKey result = DictLabelKey.create("API_HTML_FORMAT_DESC_OTHER");
-            return result;
+            return DictLabelKey.create("API_HTML_FORMAT_DESC_OTHER");
         }
         public static DictLabelKey getApiPdfFormatDesc()
         {
-            DictLabelKey result = DictLabelKey.create("API_PDF_FORMAT_DESC_OTHER");
-            return result;
+            return DictLabelKey.create("API_PDF_FORMAT_DESC_OTHER");
         }
         public static DictLabelKey getApiPsFormatDesc()
         {
-            DictLabelKey result = DictLabelKey.create("API_PS_FORMAT_DESC_OTHER");
-            return result;
+            return DictLabelKey.create("API_PS_FORMAT_DESC_OTHER");
         }
         public static DictLabelKey getApiRtfFormatDesc()
         {
-            DictLabelKey result = DictLabelKey.create("API_RTF_FORMAT_DESC_OTHER");
-            return result;
+            return DictLabelKey.create("API_RTF_FORMAT_DESC_OTHER");
         }
         public static DictLabelKey getApiXlsFormatDesc()
         {
-            DictLabelKey result = DictLabelKey.create("API_XLS_FORMAT_DESC_OTHER");
-            return result;
+            return DictLabelKey.create("API_XLS_FORMAT_DESC_OTHER");
         }
         /// <summary>
         /// Returns only the key for the decimal point label; the separator text itself comes from
@@ -40,8 +35,7 @@ namespace genrap.lang.helpers
         /// </summary>
         public static DictLabelKey getDecimalPoint()
         {
-            DictLabelKey result = DictLabelKey.create("DECIMAL_POINT_OTHER");
-            return result;
+            return DictLabelKey.create("DECIMAL_POINT_OTHER");
         }
         /// <summary>
         /// Returns the key whose label is shown for empty text; this method never yields an empty
@@ -49,23 +43,19 @@ namespace genrap.lang.helpers
         /// </summary>
         public static DictLabelKey getEmptyText()
         {
-            DictLabelKey result = DictLabelKey.create("EMPTY_TEXT_OTHER");
-            return result;
+            return DictLabelKey.create("EMPTY_TEXT_OTHER");
         }
         public static DictLabelKey getEqual()
         {
-            DictLabelKey result = DictLabelKey.create("EQUAL_OTHER");
-            return result;
+            return DictLabelKey.create("EQUAL_OTHER");
         }
         public static DictLabelKey getImagePercentUnit()
         {
-            DictLabelKey result = DictLabelKey.create("IMAGE_PERCENT_UNIT_OTHER");
-            return result;
+            return DictLabelKey.create("IMAGE_PERCENT_UNIT_OTHER");
         }
         public static DictLabelKey getPromptListForIdent()
         {
-            DictLabelKey result = DictLabelKey.create("PROMPT_LIST_FOR_IDENT_OTHER");
-            return result;
+            return DictLabelKey.create("PROMPT_LIST_FOR_IDENT_OTHER");
         }
         /// <summary>
         /// The report schema element keys share the "REPORT_SCHEMA_ELEMENT_NAME_" prefix, followed
@@ -73,23 +63,19 @@ namespace genrap.lang.helpers
         /// </summary>
         public static DictLabelKey getReportSchemaElementNameConditionalSelection()
         {
-            DictLabelKey result = DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_CONDITIONAL_SELECTION_OTHER");
-            return result;
+            return DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_CONDITIONAL_SELECTION_OTHER");
         }
         public static DictLabelKey getReportSchemaElementNameGridDetails()
         {
-            DictLabelKey result = DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_GRID_DETAILS_OTHER");
-            return result;
+            return DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_GRID_DETAILS_OTHER");
         }
         public static DictLabelKey getReportSchemaElementNameGridFooter()
         {
-            DictLabelKey result = DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_GRID_FOOTER_OTHER");
-            return result;
+            return DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_GRID_FOOTER_OTHER");
         }
         public static DictLabelKey getReportSchemaElementNameGridHeader()
         {
-            DictLabelKey result = DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_GRID_HEADER_OTHER");
-            return result;
+            return DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_GRID_HEADER_OTHER");
         }
         /// <summary>
         /// Grid page header and footer have keys separate from the plain page header and footer, so
@@ -97,43 +83,35 @@ namespace genrap.lang.helpers
         /// </summary>
         public static DictLabelKey getReportSchemaElementNameGridPageFooter()
         {
-            DictLabelKey result = DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_GRID_PAGE_FOOTER_OTHER");
-            return result;
+            return DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_GRID_PAGE_FOOTER_OTHER");
         }
         public static DictLabelKey getReportSchemaElementNameGridPageHeader()
         {
-            DictLabelKey result = DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_GRID_PAGE_HEADER_OTHER");
-            return result;
+            return DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_GRID_PAGE_HEADER_OTHER");
         }
         public static DictLabelKey getReportSchemaElementNamePageFooter()
         {
-            DictLabelKey result = DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_PAGE_FOOTER_OTHER");
-            return result;
+            return DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_PAGE_FOOTER_OTHER");
         }
         public static DictLabelKey getReportSchemaElementNamePageHeader()
         {
-            DictLabelKey result = DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_PAGE_HEADER_OTHER");
-            return result;
+            return DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_PAGE_HEADER_OTHER");
         }
         public static DictLabelKey getReportSchemaElementNamePageMainContent()
         {
-            DictLabelKey result = DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_PAGE_MAIN_CONTENT_OTHER");
-            return result;
+            return DictLabelKey.create("REPORT_SCHEMA_ELEMENT_NAME_PAGE_MAIN_CONTENT_OTHER");
         }
         public static DictLabelKey getToolbar()
         {
-            DictLabelKey result = DictLabelKey.create("TOOLBAR_OTHER");
-            return result;
+            return DictLabelKey.create("TOOLBAR_OTHER");
         }
         public static DictLabelKey getUnionColumnObject()
         {
-            DictLabelKey result = DictLabelKey.create("UNION_COLUMN_OBJECT_OTHER");
-            return result;
+            return DictLabelKey.create("UNION_COLUMN_OBJECT_OTHER");
         }
         public static DictLabelKey getUnionObject()
         {
-            DictLabelKey result = DictLabelKey.create("UNION_OBJECT_OTHER");
-            return result;
+            return DictLabelKey.create("UNION_OBJECT_OTHER");
         }
         /// <summary>
         /// All members are static, so creating an instance gives access to nothing extra.

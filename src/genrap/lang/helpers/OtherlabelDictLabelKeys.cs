@@ -29,110 +29,92 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getAboutBuild()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ABOUT_BUILD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ABOUT_BUILD_OTHERLABEL");
 		} //getAboutBuild
 		
 		public static DictLabelKey getAboutCopyright()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ABOUT_COPYRIGHT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ABOUT_COPYRIGHT_OTHERLABEL");
 		} //getAboutCopyright
 		
 		public static DictLabelKey getAboutVersion()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ABOUT_VERSION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ABOUT_VERSION_OTHERLABEL");
 		} //getAboutVersion
 		
 		public static DictLabelKey getAboutVisit()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ABOUT_VISIT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ABOUT_VISIT_OTHERLABEL");
 		} //getAboutVisit
 		
 		public static DictLabelKey getAboutWebsite()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ABOUT_WEBSITE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ABOUT_WEBSITE_OTHERLABEL");
 		} //getAboutWebsite
 		
 		public static DictLabelKey getAcceptAllFileFilter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ACCEPT_ALL_FILE_FILTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ACCEPT_ALL_FILE_FILTER_OTHERLABEL");
 		} //getAcceptAllFileFilter
 		
 		public static DictLabelKey getAccurateSpacing()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ACCURATE_SPACING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ACCURATE_SPACING_OTHERLABEL");
 		} //getAccurateSpacing
 		
 		public static DictLabelKey getAddedColumnEntity()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ADDED_COLUMN_ENTITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ADDED_COLUMN_ENTITY_OTHERLABEL");
 		} //getAddedColumnEntity
 		
 		public static DictLabelKey getAllowedCopying()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ALLOWED_COPYING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ALLOWED_COPYING_OTHERLABEL");
 		} //getAllowedCopying
 		
 		public static DictLabelKey getAllowedHighResPics()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ALLOWED_HIGH_RES_PICS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ALLOWED_HIGH_RES_PICS_OTHERLABEL");
 		} //getAllowedHighResPics
 		
 		public static DictLabelKey getAllowedModifyingContent()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ALLOWED_MODIFYING_CONTENT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ALLOWED_MODIFYING_CONTENT_OTHERLABEL");
 		} //getAllowedModifyingContent
 		
 		public static DictLabelKey getAllowedModifyAnnotations()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ALLOWED_MODIFY_ANNOTATIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ALLOWED_MODIFY_ANNOTATIONS_OTHERLABEL");
 		} //getAllowedModifyAnnotations
 		
 		public static DictLabelKey getAllowedMswordpadCompatibility()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ALLOWED_MSWORDPAD_COMPATIBILITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ALLOWED_MSWORDPAD_COMPATIBILITY_OTHERLABEL");
 		} //getAllowedMswordpadCompatibility
 		
 		public static DictLabelKey getAllowedPrinting()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ALLOWED_PRINTING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ALLOWED_PRINTING_OTHERLABEL");
 		} //getAllowedPrinting
 		
 		public static DictLabelKey getAllAttributes()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ALL_ATTRIBUTES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ALL_ATTRIBUTES_OTHERLABEL");
 		} //getAllAttributes
 		
 		public static DictLabelKey getAllElems()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ALL_ELEMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ALL_ELEMS_OTHERLABEL");
 		} //getAllElems
 		
 		public static DictLabelKey getAllPageZoom()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ALL_PAGE_ZOOM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ALL_PAGE_ZOOM_OTHERLABEL");
 		} //getAllPageZoom
 		
 		public static DictLabelKey getAlwaysAsk()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ALWAYS_ASK_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ALWAYS_ASK_OTHERLABEL");
 		} //getAlwaysAsk
 		
 		/// <summary>
@@ -141,14 +123,12 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getAnalysisBenfordChartSerieBenford()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_BENFORD_CHART_SERIE_BENFORD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_BENFORD_CHART_SERIE_BENFORD_OTHERLABEL");
 		} //getAnalysisBenfordChartSerieBenford
 		
 		public static DictLabelKey getAnalysisBenfordChartSerieReal()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_BENFORD_CHART_SERIE_REAL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_BENFORD_CHART_SERIE_REAL_OTHERLABEL");
 		} //getAnalysisBenfordChartSerieReal
 		
 		/// <summary>
@@ -157,50 +137,42 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getAnalysisBenfordChartTitleOne()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_BENFORD_CHART_TITLE_ONE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_BENFORD_CHART_TITLE_ONE_OTHERLABEL");
 		} //getAnalysisBenfordChartTitleOne
 		
 		public static DictLabelKey getAnalysisBenfordChartTitleThree()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_BENFORD_CHART_TITLE_THREE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_BENFORD_CHART_TITLE_THREE_OTHERLABEL");
 		} //getAnalysisBenfordChartTitleThree
 		
 		public static DictLabelKey getAnalysisBenfordChartTitleTwo()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_BENFORD_CHART_TITLE_TWO_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_BENFORD_CHART_TITLE_TWO_OTHERLABEL");
 		} //getAnalysisBenfordChartTitleTwo
 		
 		public static DictLabelKey getAnalysisDuplicateDetectionDialog()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_DUPLICATE_DETECTION_DIALOG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_DUPLICATE_DETECTION_DIALOG_OTHERLABEL");
 		} //getAnalysisDuplicateDetectionDialog
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogAddOptionsGap()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_ADD_OPTIONS_GAP_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_ADD_OPTIONS_GAP_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogAddOptionsGap
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogAddOptionsGapRange()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_ADD_OPTIONS_GAP_RANGE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_ADD_OPTIONS_GAP_RANGE_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogAddOptionsGapRange
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogAddOptionsInfo()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_ADD_OPTIONS_INFO_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_ADD_OPTIONS_INFO_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogAddOptionsInfo
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogAddOptionsTreatNull()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_ADD_OPTIONS_TREAT_NULL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_ADD_OPTIONS_TREAT_NULL_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogAddOptionsTreatNull
 		
 		/// <summary>
@@ -209,146 +181,122 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getAnalysisGapDetectionDialogEditDatepartDay()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_DAY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_DAY_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogEditDatepartDay
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogEditDatepartHour()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_HOUR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_HOUR_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogEditDatepartHour
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogEditDatepartMinute()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_MINUTE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_MINUTE_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogEditDatepartMinute
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogEditDatepartMonth()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_MONTH_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_MONTH_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogEditDatepartMonth
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogEditDatepartSecond()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_SECOND_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_SECOND_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogEditDatepartSecond
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogEditDatepartYear()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_YEAR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_DATEPART_YEAR_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogEditDatepartYear
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogEditGapSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_GAP_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_EDIT_GAP_SUBJECT_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogEditGapSubject
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogFormatInfo()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_FORMAT_INFO_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_FORMAT_INFO_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogFormatInfo
 		
 		public static DictLabelKey getAnalysisGapDetectionDialogPresentation()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_PRESENTATION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_DIALOG_PRESENTATION_OTHERLABEL");
 		} //getAnalysisGapDetectionDialogPresentation
 		
 		public static DictLabelKey getAnalysisGapDetectionSelectionName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANALYSIS_GAP_DETECTION_SELECTION_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANALYSIS_GAP_DETECTION_SELECTION_NAME_OTHERLABEL");
 		} //getAnalysisGapDetectionSelectionName
 		
 		public static DictLabelKey getAnd()
 		{
-			DictLabelKey dlk = DictLabelKey.create("AND_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("AND_OTHERLABEL");
 		} //getAnd
 		
 		public static DictLabelKey getAnonymousListing()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ANONYMOUS_LISTING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ANONYMOUS_LISTING_OTHERLABEL");
 		} //getAnonymousListing
 		
 		public static DictLabelKey getArabicIndicNumberFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ARABIC_INDIC_NUMBER_FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ARABIC_INDIC_NUMBER_FORMAT_OTHERLABEL");
 		} //getArabicIndicNumberFormat
 		
 		public static DictLabelKey getAtleastSpacing()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ATLEAST_SPACING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ATLEAST_SPACING_OTHERLABEL");
 		} //getAtleastSpacing
 		
 		public static DictLabelKey getAutoAdd()
 		{
-			DictLabelKey dlk = DictLabelKey.create("AUTO_ADD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("AUTO_ADD_OTHERLABEL");
 		} //getAutoAdd
 		
 		public static DictLabelKey getAvgFilter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("AVG_FILTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("AVG_FILTER_OTHERLABEL");
 		} //getAvgFilter
 		
 		public static DictLabelKey getAvg()
 		{
-			DictLabelKey dlk = DictLabelKey.create("AVG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("AVG_OTHERLABEL");
 		} //getAvg
 		
 		public static DictLabelKey getBackgroundDialogPreview()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BACKGROUND_DIALOG_PREVIEW_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BACKGROUND_DIALOG_PREVIEW_OTHERLABEL");
 		} //getBackgroundDialogPreview
 		
 		public static DictLabelKey getBackgroundDialogProperties()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BACKGROUND_DIALOG_PROPERTIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BACKGROUND_DIALOG_PROPERTIES_OTHERLABEL");
 		} //getBackgroundDialogProperties
 		
 		public static DictLabelKey getBarcodeColors()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_COLORS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_COLORS_OTHERLABEL");
 		} //getBarcodeColors
 		
 		public static DictLabelKey getBarcodeContent()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_CONTENT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_CONTENT_OTHERLABEL");
 		} //getBarcodeContent
 		
 		public static DictLabelKey getBarcodeDimensions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_DIMENSIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_DIMENSIONS_OTHERLABEL");
 		} //getBarcodeDimensions
 		
 		public static DictLabelKey getBarcodeExpressionObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_EXPRESSION_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_EXPRESSION_OBJECT_OTHERLABEL");
 		} //getBarcodeExpressionObject
 		
 		public static DictLabelKey getBarcodeHeightObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_HEIGHT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_HEIGHT_OBJECT_OTHERLABEL");
 		} //getBarcodeHeightObject
 		
 		/// <summary>
@@ -358,440 +306,367 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getBarcodeHeightSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_HEIGHT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_HEIGHT_SUBJECT_OTHERLABEL");
 		} //getBarcodeHeightSubject
 		
 		public static DictLabelKey getBarcodeTypeCode128()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_TYPE_CODE128_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_TYPE_CODE128_OTHERLABEL");
 		} //getBarcodeTypeCode128
 		
 		public static DictLabelKey getBarcodeTypeCode39()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_TYPE_CODE39_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_TYPE_CODE39_OTHERLABEL");
 		} //getBarcodeTypeCode39
 		
 		public static DictLabelKey getBarcodeTypeEan128()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_TYPE_EAN128_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_TYPE_EAN128_OTHERLABEL");
 		} //getBarcodeTypeEan128
 		
 		public static DictLabelKey getBarcodeTypeEan13()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_TYPE_EAN13_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_TYPE_EAN13_OTHERLABEL");
 		} //getBarcodeTypeEan13
 		
 		public static DictLabelKey getBarcodeTypeEan8()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_TYPE_EAN8_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_TYPE_EAN8_OTHERLABEL");
 		} //getBarcodeTypeEan8
 		
 		public static DictLabelKey getBarcodeTypeInterleaved()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_TYPE_INTERLEAVED_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_TYPE_INTERLEAVED_OTHERLABEL");
 		} //getBarcodeTypeInterleaved
 		
 		public static DictLabelKey getBarcodeWidthObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_WIDTH_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_WIDTH_OBJECT_OTHERLABEL");
 		} //getBarcodeWidthObject
 		
 		public static DictLabelKey getBarcodeWidthSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BARCODE_WIDTH_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BARCODE_WIDTH_SUBJECT_OTHERLABEL");
 		} //getBarcodeWidthSubject
 		
 		public static DictLabelKey getBlack()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BLACK_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BLACK_OTHERLABEL");
 		} //getBlack
 		
 		public static DictLabelKey getBlue()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BLUE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BLUE_OTHERLABEL");
 		} //getBlue
 		
 		public static DictLabelKey getBottom()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BOTTOM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BOTTOM_OTHERLABEL");
 		} //getBottom
 		
 		public static DictLabelKey getBottomPageMarginObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BOTTOM_PAGE_MARGIN_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BOTTOM_PAGE_MARGIN_OBJECT_OTHERLABEL");
 		} //getBottomPageMarginObject
 		
 		public static DictLabelKey getBottomPageMarginSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("BOTTOM_PAGE_MARGIN_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("BOTTOM_PAGE_MARGIN_SUBJECT_OTHERLABEL");
 		} //getBottomPageMarginSubject
 		
 		public static DictLabelKey getCanEditUfnames()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CAN_EDIT_UFNAMES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CAN_EDIT_UFNAMES_OTHERLABEL");
 		} //getCanEditUfnames
 		
 		public static DictLabelKey getChangeName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHANGE_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHANGE_NAME_OTHERLABEL");
 		} //getChangeName
 		
 		public static DictLabelKey getChartAutoscale()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_AUTOSCALE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_AUTOSCALE_OTHERLABEL");
 		} //getChartAutoscale
 		
 		public static DictLabelKey getChartAxisLabelTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_AXIS_LABEL_TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_AXIS_LABEL_TAB_OTHERLABEL");
 		} //getChartAxisLabelTab
 		
 		public static DictLabelKey getChartAxisTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_AXIS_TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_AXIS_TAB_OTHERLABEL");
 		} //getChartAxisTab
 		
 		public static DictLabelKey getChartAxisXVisible()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_AXIS_X_VISIBLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_AXIS_X_VISIBLE_OTHERLABEL");
 		} //getChartAxisXVisible
 		
 		public static DictLabelKey getChartAxisYVisible()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_AXIS_Y_VISIBLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_AXIS_Y_VISIBLE_OTHERLABEL");
 		} //getChartAxisYVisible
 		
 		public static DictLabelKey getChartBaseObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_BASE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_BASE_OBJECT_OTHERLABEL");
 		} //getChartBaseObject
 		
 		public static DictLabelKey getChartBgBorderDivider()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_BG_BORDER_DIVIDER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_BG_BORDER_DIVIDER_OTHERLABEL");
 		} //getChartBgBorderDivider
 		
 		public static DictLabelKey getChartBgTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_BG_TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_BG_TAB_OTHERLABEL");
 		} //getChartBgTab
 		
 		public static DictLabelKey getChartCondSelXAxis()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_COND_SEL_X_AXIS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_COND_SEL_X_AXIS_OTHERLABEL");
 		} //getChartCondSelXAxis
 		
 		public static DictLabelKey getChartCondSelYAxis()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_COND_SEL_Y_AXIS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_COND_SEL_Y_AXIS_OTHERLABEL");
 		} //getChartCondSelYAxis
 		
 		public static DictLabelKey getChartDefLabelsExpr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_DEF_LABELS_EXPR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_DEF_LABELS_EXPR_OTHERLABEL");
 		} //getChartDefLabelsExpr
 		
 		public static DictLabelKey getChartFontTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_FONT_TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_FONT_TAB_OTHERLABEL");
 		} //getChartFontTab
 		
 		public static DictLabelKey getChartFormatValueLabelTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_FORMAT_VALUE_LABEL_TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_FORMAT_VALUE_LABEL_TAB_OTHERLABEL");
 		} //getChartFormatValueLabelTab
 		
 		public static DictLabelKey getChartHgridLineVisible()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_HGRID_LINE_VISIBLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_HGRID_LINE_VISIBLE_OTHERLABEL");
 		} //getChartHgridLineVisible
 		
 		public static DictLabelKey getChartImageEmptyPath()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_IMAGE_EMPTY_PATH_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_IMAGE_EMPTY_PATH_OTHERLABEL");
 		} //getChartImageEmptyPath
 		
 		public static DictLabelKey getChartImageInvalidImage()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_IMAGE_INVALID_IMAGE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_IMAGE_INVALID_IMAGE_OTHERLABEL");
 		} //getChartImageInvalidImage
 		
 		public static DictLabelKey getChartImageInvalidPath()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_IMAGE_INVALID_PATH_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_IMAGE_INVALID_PATH_OTHERLABEL");
 		} //getChartImageInvalidPath
 		
 		public static DictLabelKey getChartLabelsObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_LABELS_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_LABELS_OBJECT_OTHERLABEL");
 		} //getChartLabelsObject
 		
 		public static DictLabelKey getChartLegendKeyTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_LEGEND_KEY_TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_LEGEND_KEY_TAB_OTHERLABEL");
 		} //getChartLegendKeyTab
 		
 		public static DictLabelKey getChartLegendPosBottom()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_LEGEND_POS_BOTTOM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_LEGEND_POS_BOTTOM_OTHERLABEL");
 		} //getChartLegendPosBottom
 		
 		public static DictLabelKey getChartLegendPosLeft()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_LEGEND_POS_LEFT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_LEGEND_POS_LEFT_OTHERLABEL");
 		} //getChartLegendPosLeft
 		
 		public static DictLabelKey getChartLegendPosNone()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_LEGEND_POS_NONE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_LEGEND_POS_NONE_OTHERLABEL");
 		} //getChartLegendPosNone
 		
 		public static DictLabelKey getChartLegendPosRight()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_LEGEND_POS_RIGHT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_LEGEND_POS_RIGHT_OTHERLABEL");
 		} //getChartLegendPosRight
 		
 		public static DictLabelKey getChartLegendPosTop()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_LEGEND_POS_TOP_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_LEGEND_POS_TOP_OTHERLABEL");
 		} //getChartLegendPosTop
 		
 		public static DictLabelKey getChartMaxValueObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_MAX_VALUE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_MAX_VALUE_OBJECT_OTHERLABEL");
 		} //getChartMaxValueObject
 		
 		public static DictLabelKey getChartMaxValueSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_MAX_VALUE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_MAX_VALUE_SUBJECT_OTHERLABEL");
 		} //getChartMaxValueSubject
 		
 		public static DictLabelKey getChartMinValueObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_MIN_VALUE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_MIN_VALUE_OBJECT_OTHERLABEL");
 		} //getChartMinValueObject
 		
 		public static DictLabelKey getChartMinValueSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_MIN_VALUE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_MIN_VALUE_SUBJECT_OTHERLABEL");
 		} //getChartMinValueSubject
 		
 		public static DictLabelKey getChartNewSerieExpr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_NEW_SERIE_EXPR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_NEW_SERIE_EXPR_OTHERLABEL");
 		} //getChartNewSerieExpr
 		
 		public static DictLabelKey getChartNewSerieName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_NEW_SERIE_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_NEW_SERIE_NAME_OTHERLABEL");
 		} //getChartNewSerieName
 		
 		public static DictLabelKey getChartPosHeightObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_POS_HEIGHT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_POS_HEIGHT_OBJECT_OTHERLABEL");
 		} //getChartPosHeightObject
 		
 		public static DictLabelKey getChartPosHeightSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_POS_HEIGHT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_POS_HEIGHT_SUBJECT_OTHERLABEL");
 		} //getChartPosHeightSubject
 		
 		public static DictLabelKey getChartPosIndentObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_POS_INDENT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_POS_INDENT_OBJECT_OTHERLABEL");
 		} //getChartPosIndentObject
 		
 		public static DictLabelKey getChartPosIndentSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_POS_INDENT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_POS_INDENT_SUBJECT_OTHERLABEL");
 		} //getChartPosIndentSubject
 		
 		public static DictLabelKey getChartPosWidhtObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_POS_WIDHT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_POS_WIDHT_OBJECT_OTHERLABEL");
 		} //getChartPosWidhtObject
 		
 		public static DictLabelKey getChartPosWidthSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_POS_WIDTH_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_POS_WIDTH_SUBJECT_OTHERLABEL");
 		} //getChartPosWidthSubject
 		
 		public static DictLabelKey getChartPropertiesTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_PROPERTIES_TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_PROPERTIES_TAB_OTHERLABEL");
 		} //getChartPropertiesTab
 		
 		public static DictLabelKey getChartRotation()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_ROTATION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_ROTATION_OTHERLABEL");
 		} //getChartRotation
 		
 		public static DictLabelKey getChartSeriesDivider()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_SERIES_DIVIDER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_SERIES_DIVIDER_OTHERLABEL");
 		} //getChartSeriesDivider
 		
 		public static DictLabelKey getChartSeriesTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_SERIES_TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_SERIES_TAB_OTHERLABEL");
 		} //getChartSeriesTab
 		
 		public static DictLabelKey getChartSeriesVisible()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_SERIES_VISIBLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_SERIES_VISIBLE_OTHERLABEL");
 		} //getChartSeriesVisible
 		
 		public static DictLabelKey getChartSerieAlpha()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_SERIE_ALPHA_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_SERIE_ALPHA_OTHERLABEL");
 		} //getChartSerieAlpha
 		
 		public static DictLabelKey getChartSerieDescVisible()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_SERIE_DESC_VISIBLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_SERIE_DESC_VISIBLE_OTHERLABEL");
 		} //getChartSerieDescVisible
 		
 		public static DictLabelKey getChartSerieExprObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_SERIE_EXPR_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_SERIE_EXPR_OBJECT_OTHERLABEL");
 		} //getChartSerieExprObject
 		
 		public static DictLabelKey getChartSerieNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_SERIE_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_SERIE_NAME_OBJECT_OTHERLABEL");
 		} //getChartSerieNameObject
 		
 		public static DictLabelKey getChartShade()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_SHADE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_SHADE_OTHERLABEL");
 		} //getChartShade
 		
 		public static DictLabelKey getChartSize()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_SIZE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_SIZE_OTHERLABEL");
 		} //getChartSize
 		
 		public static DictLabelKey getChartTitleObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_TITLE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_TITLE_OBJECT_OTHERLABEL");
 		} //getChartTitleObject
 		
 		public static DictLabelKey getChartUnitValueObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_UNIT_VALUE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_UNIT_VALUE_OBJECT_OTHERLABEL");
 		} //getChartUnitValueObject
 		
 		public static DictLabelKey getChartUnitValueSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_UNIT_VALUE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_UNIT_VALUE_SUBJECT_OTHERLABEL");
 		} //getChartUnitValueSubject
 		
 		public static DictLabelKey getChartVgridLineVisible()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_VGRID_LINE_VISIBLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_VGRID_LINE_VISIBLE_OTHERLABEL");
 		} //getChartVgridLineVisible
 		
 		public static DictLabelKey getChartXAxisLabelObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_X_AXIS_LABEL_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_X_AXIS_LABEL_OBJECT_OTHERLABEL");
 		} //getChartXAxisLabelObject
 		
 		public static DictLabelKey getChartYAxisLabelObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CHART_Y_AXIS_LABEL_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CHART_Y_AXIS_LABEL_OBJECT_OTHERLABEL");
 		} //getChartYAxisLabelObject
 		
 		public static DictLabelKey getClearCondSelSelection()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CLEAR_COND_SEL_SELECTION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CLEAR_COND_SEL_SELECTION_OTHERLABEL");
 		} //getClearCondSelSelection
 		
 		public static DictLabelKey getClipContextEmpty()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CLIP_CONTEXT_EMPTY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CLIP_CONTEXT_EMPTY_OTHERLABEL");
 		} //getClipContextEmpty
 		
 		public static DictLabelKey getClipContextNoSelection()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CLIP_CONTEXT_NO_SELECTION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CLIP_CONTEXT_NO_SELECTION_OTHERLABEL");
 		} //getClipContextNoSelection
 		
 		public static DictLabelKey getCloseConnectionMenuName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CLOSE_CONNECTION_MENU_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CLOSE_CONNECTION_MENU_NAME_OTHERLABEL");
 		} //getCloseConnectionMenuName
 		
 		/// <summary>
@@ -800,56 +675,47 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getColumnSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COLUMN_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COLUMN_SUBJECT_OTHERLABEL");
 		} //getColumnSubject
 		
 		public static DictLabelKey getColAutomatic()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_AUTOMATIC_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_AUTOMATIC_OTHERLABEL");
 		} //getColAutomatic
 		
 		public static DictLabelKey getColCountObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_COUNT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_COUNT_OBJECT_OTHERLABEL");
 		} //getColCountObject
 		
 		public static DictLabelKey getColCountSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_COUNT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_COUNT_SUBJECT_OTHERLABEL");
 		} //getColCountSubject
 		
 		public static DictLabelKey getColFormatBreakSymbolDefault()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_BREAK_SYMBOL_DEFAULT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_BREAK_SYMBOL_DEFAULT_OTHERLABEL");
 		} //getColFormatBreakSymbolDefault
 		
 		public static DictLabelKey getColFormatBreakSymbolName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_BREAK_SYMBOL_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_BREAK_SYMBOL_NAME_OTHERLABEL");
 		} //getColFormatBreakSymbolName
 		
 		public static DictLabelKey getColFormatBreakSymbolNone()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_BREAK_SYMBOL_NONE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_BREAK_SYMBOL_NONE_OTHERLABEL");
 		} //getColFormatBreakSymbolNone
 		
 		public static DictLabelKey getColFormatBreakSymbolObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_BREAK_SYMBOL_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_BREAK_SYMBOL_OBJECT_OTHERLABEL");
 		} //getColFormatBreakSymbolObject
 		
 		public static DictLabelKey getColFormatCurrencyObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_CURRENCY_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_CURRENCY_OBJECT_OTHERLABEL");
 		} //getColFormatCurrencyObject
 		
 		/// <summary>
@@ -858,356 +724,297 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getColFormatCurrency()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_CURRENCY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_CURRENCY_OTHERLABEL");
 		} //getColFormatCurrency
 		
 		public static DictLabelKey getColFormatCurrencySubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_CURRENCY_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_CURRENCY_SUBJECT_OTHERLABEL");
 		} //getColFormatCurrencySubject
 		
 		public static DictLabelKey getColFormatDateObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_DATE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_DATE_OBJECT_OTHERLABEL");
 		} //getColFormatDateObject
 		
 		public static DictLabelKey getColFormatDate()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_DATE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_DATE_OTHERLABEL");
 		} //getColFormatDate
 		
 		public static DictLabelKey getColFormatDateSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_DATE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_DATE_SUBJECT_OTHERLABEL");
 		} //getColFormatDateSubject
 		
 		public static DictLabelKey getColFormatDigitsObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_DIGITS_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_DIGITS_OBJECT_OTHERLABEL");
 		} //getColFormatDigitsObject
 		
 		public static DictLabelKey getColFormatDigitsSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_DIGITS_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_DIGITS_SUBJECT_OTHERLABEL");
 		} //getColFormatDigitsSubject
 		
 		public static DictLabelKey getColFormatGroupField()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_GROUP_FIELD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_GROUP_FIELD_OTHERLABEL");
 		} //getColFormatGroupField
 		
 		public static DictLabelKey getColFormatGroupObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_GROUP_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_GROUP_OBJECT_OTHERLABEL");
 		} //getColFormatGroupObject
 		
 		public static DictLabelKey getColFormatGroupSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_GROUP_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_GROUP_SUBJECT_OTHERLABEL");
 		} //getColFormatGroupSubject
 		
 		public static DictLabelKey getColFormatNumber()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_NUMBER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_NUMBER_OTHERLABEL");
 		} //getColFormatNumber
 		
 		public static DictLabelKey getColFormatPercent()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_PERCENT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_PERCENT_OTHERLABEL");
 		} //getColFormatPercent
 		
 		public static DictLabelKey getColFormatPlain()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_PLAIN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_PLAIN_OTHERLABEL");
 		} //getColFormatPlain
 		
 		public static DictLabelKey getColFormatSeparatorObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_SEPARATOR_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_SEPARATOR_OBJECT_OTHERLABEL");
 		} //getColFormatSeparatorObject
 		
 		public static DictLabelKey getColFormatSeparatorSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_SEPARATOR_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_SEPARATOR_SUBJECT_OTHERLABEL");
 		} //getColFormatSeparatorSubject
 		
 		public static DictLabelKey getColFormatText()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COL_FORMAT_TEXT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COL_FORMAT_TEXT_OTHERLABEL");
 		} //getColFormatText
 		
 		public static DictLabelKey getCondSelFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COND_SEL_FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COND_SEL_FORMAT_OTHERLABEL");
 		} //getCondSelFormat
 		
 		public static DictLabelKey getCondSelGridCells()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COND_SEL_GRID_CELLS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COND_SEL_GRID_CELLS_OTHERLABEL");
 		} //getCondSelGridCells
 		
 		public static DictLabelKey getConfigDialogAdvancedFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_ADVANCED_FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_ADVANCED_FORMAT_OTHERLABEL");
 		} //getConfigDialogAdvancedFormat
 		
 		public static DictLabelKey getConfigDialogChart()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_CHART_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_CHART_OTHERLABEL");
 		} //getConfigDialogChart
 		
 		public static DictLabelKey getConfigDialogColors()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_COLORS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_COLORS_OTHERLABEL");
 		} //getConfigDialogColors
 		
 		public static DictLabelKey getConfigDialogDataAdvance()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_DATA_ADVANCE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_DATA_ADVANCE_OTHERLABEL");
 		} //getConfigDialogDataAdvance
 		
 		public static DictLabelKey getConfigDialogDataLimit()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_DATA_LIMIT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_DATA_LIMIT_OTHERLABEL");
 		} //getConfigDialogDataLimit
 		
 		public static DictLabelKey getConfigDialogData()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_DATA_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_DATA_OTHERLABEL");
 		} //getConfigDialogData
 		
 		public static DictLabelKey getConfigDialogDisplayOpts()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_DISPLAY_OPTS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_DISPLAY_OPTS_OTHERLABEL");
 		} //getConfigDialogDisplayOpts
 		
 		public static DictLabelKey getConfigDialogElemsVisibility()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_ELEMS_VISIBILITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_ELEMS_VISIBILITY_OTHERLABEL");
 		} //getConfigDialogElemsVisibility
 		
 		public static DictLabelKey getConfigDialogExportImportPaths()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_EXPORT_IMPORT_PATHS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_EXPORT_IMPORT_PATHS_OTHERLABEL");
 		} //getConfigDialogExportImportPaths
 		
 		public static DictLabelKey getConfigDialogExpression()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_EXPRESSION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_EXPRESSION_OTHERLABEL");
 		} //getConfigDialogExpression
 		
 		public static DictLabelKey getConfigDialogExprBodies()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_EXPR_BODIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_EXPR_BODIES_OTHERLABEL");
 		} //getConfigDialogExprBodies
 		
 		public static DictLabelKey getConfigDialogExprHighlight()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_EXPR_HIGHLIGHT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_EXPR_HIGHLIGHT_OTHERLABEL");
 		} //getConfigDialogExprHighlight
 		
 		public static DictLabelKey getConfigDialogFilterOpts()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_FILTER_OPTS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_FILTER_OPTS_OTHERLABEL");
 		} //getConfigDialogFilterOpts
 		
 		public static DictLabelKey getConfigDialogFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_FORMAT_OTHERLABEL");
 		} //getConfigDialogFormat
 		
 		public static DictLabelKey getConfigDialogGridLines()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_GRID_LINES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_GRID_LINES_OTHERLABEL");
 		} //getConfigDialogGridLines
 		
 		public static DictLabelKey getConfigDialogLanguage()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_LANGUAGE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_LANGUAGE_OTHERLABEL");
 		} //getConfigDialogLanguage
 		
 		public static DictLabelKey getConfigDialogListing()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_LISTING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_LISTING_OTHERLABEL");
 		} //getConfigDialogListing
 		
 		public static DictLabelKey getConfigDialogNavigation()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_NAVIGATION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_NAVIGATION_OTHERLABEL");
 		} //getConfigDialogNavigation
 		
 		public static DictLabelKey getConfigDialogParams()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_PARAMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_PARAMS_OTHERLABEL");
 		} //getConfigDialogParams
 		
 		public static DictLabelKey getConfigDialogRepository()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_REPOSITORY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_REPOSITORY_OTHERLABEL");
 		} //getConfigDialogRepository
 		
 		public static DictLabelKey getConfigDialogSave()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_SAVE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_SAVE_OTHERLABEL");
 		} //getConfigDialogSave
 		
 		public static DictLabelKey getConfigDialogSelections()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_SELECTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_SELECTIONS_OTHERLABEL");
 		} //getConfigDialogSelections
 		
 		public static DictLabelKey getConfigDialogShowSelectionsElems()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_SHOW_SELECTIONS_ELEMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_SHOW_SELECTIONS_ELEMS_OTHERLABEL");
 		} //getConfigDialogShowSelectionsElems
 		
 		public static DictLabelKey getConfigDialogShowToolbox()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_SHOW_TOOLBOX_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_SHOW_TOOLBOX_OTHERLABEL");
 		} //getConfigDialogShowToolbox
 		
 		public static DictLabelKey getConfigDialogSpecialSigns()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_SPECIAL_SIGNS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_SPECIAL_SIGNS_OTHERLABEL");
 		} //getConfigDialogSpecialSigns
 		
 		public static DictLabelKey getConfigDialogStandard()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_STANDARD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_STANDARD_OTHERLABEL");
 		} //getConfigDialogStandard
 		
 		public static DictLabelKey getConfigDialogTables()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_TABLES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_TABLES_OTHERLABEL");
 		} //getConfigDialogTables
 		
 		public static DictLabelKey getConfigDialogToolbars()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_TOOLBARS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_TOOLBARS_OTHERLABEL");
 		} //getConfigDialogToolbars
 		
 		public static DictLabelKey getConfigDialogToolbox()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_TOOLBOX_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_TOOLBOX_OTHERLABEL");
 		} //getConfigDialogToolbox
 		
 		public static DictLabelKey getConfigDialogView()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_VIEW_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_VIEW_OTHERLABEL");
 		} //getConfigDialogView
 		
 		public static DictLabelKey getConfigDialogWizardsConfig()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_WIZARDS_CONFIG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_WIZARDS_CONFIG_OTHERLABEL");
 		} //getConfigDialogWizardsConfig
 		
 		public static DictLabelKey getConfigDialogZoom()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_DIALOG_ZOOM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_DIALOG_ZOOM_OTHERLABEL");
 		} //getConfigDialogZoom
 		
 		public static DictLabelKey getConfigFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIG_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIG_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getConfigFileFilterDescr
 		
 		public static DictLabelKey getConfirmRemove()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CONFIRM_REMOVE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CONFIRM_REMOVE_OTHERLABEL");
 		} //getConfirmRemove
 		
 		public static DictLabelKey getCopyCondSelActionName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COPY_COND_SEL_ACTION_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COPY_COND_SEL_ACTION_NAME_OTHERLABEL");
 		} //getCopyCondSelActionName
 		
 		public static DictLabelKey getCopy()
 		{
-			DictLabelKey dlk = DictLabelKey.create("COPY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("COPY_OTHERLABEL");
 		} //getCopy
 		
 		public static DictLabelKey getCurrencyPosAfter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CURRENCY_POS_AFTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CURRENCY_POS_AFTER_OTHERLABEL");
 		} //getCurrencyPosAfter
 		
 		public static DictLabelKey getCurrencyPosBefore()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CURRENCY_POS_BEFORE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CURRENCY_POS_BEFORE_OTHERLABEL");
 		} //getCurrencyPosBefore
 		
 		public static DictLabelKey getCustomPageFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CUSTOM_PAGE_FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CUSTOM_PAGE_FORMAT_OTHERLABEL");
 		} //getCustomPageFormat
 		
 		public static DictLabelKey getCut()
 		{
-			DictLabelKey dlk = DictLabelKey.create("CUT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("CUT_OTHERLABEL");
 		} //getCut
 		
 		public static DictLabelKey getDatabaseName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATABASE_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATABASE_NAME_OTHERLABEL");
 		} //getDatabaseName
 		
 		/// <summary>
@@ -1216,416 +1023,347 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getDatalimitDialogFetchAll()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATALIMIT_DIALOG_FETCH_ALL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATALIMIT_DIALOG_FETCH_ALL_OTHERLABEL");
 		} //getDatalimitDialogFetchAll
 		
 		public static DictLabelKey getDatalimitDialogRowLimit()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATALIMIT_DIALOG_ROW_LIMIT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATALIMIT_DIALOG_ROW_LIMIT_OTHERLABEL");
 		} //getDatalimitDialogRowLimit
 		
 		public static DictLabelKey getDataLimitObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_LIMIT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_LIMIT_OBJECT_OTHERLABEL");
 		} //getDataLimitObject
 		
 		public static DictLabelKey getDataLimitSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_LIMIT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_LIMIT_SUBJECT_OTHERLABEL");
 		} //getDataLimitSubject
 		
 		public static DictLabelKey getDataSet()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SET_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SET_OTHERLABEL");
 		} //getDataSet
 		
 		public static DictLabelKey getDataSourceHistBrowserAddress()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_ADDRESS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_ADDRESS_OTHERLABEL");
 		} //getDataSourceHistBrowserAddress
 		
 		public static DictLabelKey getDataSourceHistBrowserClient()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_CLIENT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_CLIENT_OTHERLABEL");
 		} //getDataSourceHistBrowserClient
 		
 		public static DictLabelKey getDataSourceHistBrowserDatabase()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_DATABASE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_DATABASE_OTHERLABEL");
 		} //getDataSourceHistBrowserDatabase
 		
 		public static DictLabelKey getDataSourceHistBrowserDatasource()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_DATASOURCE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_DATASOURCE_OTHERLABEL");
 		} //getDataSourceHistBrowserDatasource
 		
 		public static DictLabelKey getDataSourceHistBrowserDb2()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_DB2_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_DB2_OTHERLABEL");
 		} //getDataSourceHistBrowserDb2
 		
 		public static DictLabelKey getDataSourceHistBrowserDriver()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_DRIVER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_DRIVER_OTHERLABEL");
 		} //getDataSourceHistBrowserDriver
 		
 		public static DictLabelKey getDataSourceHistBrowserLotusFile()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_LOTUS_FILE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_LOTUS_FILE_OTHERLABEL");
 		} //getDataSourceHistBrowserLotusFile
 		
 		public static DictLabelKey getDataSourceHistBrowserLotusServer()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_LOTUS_SERVER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_LOTUS_SERVER_OTHERLABEL");
 		} //getDataSourceHistBrowserLotusServer
 		
 		public static DictLabelKey getDataSourceHistBrowserMssql()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_MSSQL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_MSSQL_OTHERLABEL");
 		} //getDataSourceHistBrowserMssql
 		
 		public static DictLabelKey getDataSourceHistBrowserNative()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_NATIVE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_NATIVE_OTHERLABEL");
 		} //getDataSourceHistBrowserNative
 		
 		public static DictLabelKey getDataSourceHistBrowserOracle()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_ORACLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_ORACLE_OTHERLABEL");
 		} //getDataSourceHistBrowserOracle
 		
 		public static DictLabelKey getDataSourceHistBrowserProvider()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_PROVIDER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_PROVIDER_OTHERLABEL");
 		} //getDataSourceHistBrowserProvider
 		
 		public static DictLabelKey getDataSourceHistBrowserTnsalias()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_TNSALIAS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_TNSALIAS_OTHERLABEL");
 		} //getDataSourceHistBrowserTnsalias
 		
 		public static DictLabelKey getDataSourceHistBrowserTrustedConn()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_TRUSTED_CONN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_TRUSTED_CONN_OTHERLABEL");
 		} //getDataSourceHistBrowserTrustedConn
 		
 		public static DictLabelKey getDataSourceHistBrowserUri()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_URI_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_URI_OTHERLABEL");
 		} //getDataSourceHistBrowserUri
 		
 		public static DictLabelKey getDataSourceHistBrowserUser()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_USER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_USER_OTHERLABEL");
 		} //getDataSourceHistBrowserUser
 		
 		public static DictLabelKey getDataSourceHistBrowserXml()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_XML_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_XML_OTHERLABEL");
 		} //getDataSourceHistBrowserXml
 		
 		public static DictLabelKey getDataSourceHistBrowserXsd()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_XSD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATA_SOURCE_HIST_BROWSER_XSD_OTHERLABEL");
 		} //getDataSourceHistBrowserXsd
 		
 		public static DictLabelKey getDatetimeDate()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATETIME_DATE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATETIME_DATE_OTHERLABEL");
 		} //getDatetimeDate
 		
 		public static DictLabelKey getDatetimeTime()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DATETIME_TIME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DATETIME_TIME_OTHERLABEL");
 		} //getDatetimeTime
 		
 		public static DictLabelKey getDbObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DB_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DB_OBJECT_OTHERLABEL");
 		} //getDbObject
 		
 		public static DictLabelKey getDefaultColours()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DEFAULT_COLOURS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DEFAULT_COLOURS_OTHERLABEL");
 		} //getDefaultColours
 		
 		public static DictLabelKey getDefaultDateParamVal()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DEFAULT_DATE_PARAM_VAL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DEFAULT_DATE_PARAM_VAL_OTHERLABEL");
 		} //getDefaultDateParamVal
 		
 		public static DictLabelKey getDefault()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DEFAULT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DEFAULT_OTHERLABEL");
 		} //getDefault
 		
 		public static DictLabelKey getDefaultText()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DEFAULT_TEXT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DEFAULT_TEXT_OTHERLABEL");
 		} //getDefaultText
 		
 		public static DictLabelKey getDefaultTextParamVal()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DEFAULT_TEXT_PARAM_VAL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DEFAULT_TEXT_PARAM_VAL_OTHERLABEL");
 		} //getDefaultTextParamVal
 		
 		public static DictLabelKey getDetailedRb()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DETAILED_RB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DETAILED_RB_OTHERLABEL");
 		} //getDetailedRb
 		
 		public static DictLabelKey getDetailsCollapsed()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DETAILS_COLLAPSED_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DETAILS_COLLAPSED_OTHERLABEL");
 		} //getDetailsCollapsed
 		
 		public static DictLabelKey getDetailsExpanded()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DETAILS_EXPANDED_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DETAILS_EXPANDED_OTHERLABEL");
 		} //getDetailsExpanded
 		
 		public static DictLabelKey getDetails()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DETAILS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DETAILS_OTHERLABEL");
 		} //getDetails
 		
 		public static DictLabelKey getDialogFileReplace()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DIALOG_FILE_REPLACE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DIALOG_FILE_REPLACE_OTHERLABEL");
 		} //getDialogFileReplace
 		
 		public static DictLabelKey getDialogSelect()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DIALOG_SELECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DIALOG_SELECT_OTHERLABEL");
 		} //getDialogSelect
 		
 		public static DictLabelKey getDisplayType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DISPLAY_TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DISPLAY_TYPE_OTHERLABEL");
 		} //getDisplayType
 		
 		public static DictLabelKey getDocumentListName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DOCUMENT_LIST_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DOCUMENT_LIST_NAME_OTHERLABEL");
 		} //getDocumentListName
 		
 		public static DictLabelKey getDocumentListNew()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DOCUMENT_LIST_NEW_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DOCUMENT_LIST_NEW_OTHERLABEL");
 		} //getDocumentListNew
 		
 		public static DictLabelKey getDocumentListRefresh()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DOCUMENT_LIST_REFRESH_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DOCUMENT_LIST_REFRESH_OTHERLABEL");
 		} //getDocumentListRefresh
 		
 		public static DictLabelKey getDontShow()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DONT_SHOW_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DONT_SHOW_OTHERLABEL");
 		} //getDontShow
 		
 		public static DictLabelKey getDoubleSpacing()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DOUBLE_SPACING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DOUBLE_SPACING_OTHERLABEL");
 		} //getDoubleSpacing
 		
 		public static DictLabelKey getDoubleStrikeName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DOUBLE_STRIKE_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DOUBLE_STRIKE_NAME_OTHERLABEL");
 		} //getDoubleStrikeName
 		
 		public static DictLabelKey getDriverClient()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DRIVER_CLIENT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DRIVER_CLIENT_OTHERLABEL");
 		} //getDriverClient
 		
 		public static DictLabelKey getDriverNative()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DRIVER_NATIVE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DRIVER_NATIVE_OTHERLABEL");
 		} //getDriverNative
 		
 		public static DictLabelKey getDsnFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("DSN_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("DSN_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getDsnFileFilterDescr
 		
 		public static DictLabelKey getEasternArabicIndicNumberFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EASTERN_ARABIC_INDIC_NUMBER_FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EASTERN_ARABIC_INDIC_NUMBER_FORMAT_OTHERLABEL");
 		} //getEasternArabicIndicNumberFormat
 		
 		public static DictLabelKey getEditReportParam()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EDIT_REPORT_PARAM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EDIT_REPORT_PARAM_OTHERLABEL");
 		} //getEditReportParam
 		
 		public static DictLabelKey getEffectsName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EFFECTS_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EFFECTS_NAME_OTHERLABEL");
 		} //getEffectsName
 		
 		public static DictLabelKey getEmptyDocumentGrsName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EMPTY_DOCUMENT_GRS_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EMPTY_DOCUMENT_GRS_NAME_OTHERLABEL");
 		} //getEmptyDocumentGrsName
 		
 		public static DictLabelKey getEmptyDocumentRepName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EMPTY_DOCUMENT_REP_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EMPTY_DOCUMENT_REP_NAME_OTHERLABEL");
 		} //getEmptyDocumentRepName
 		
 		public static DictLabelKey getEmptyDocumentUfnName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EMPTY_DOCUMENT_UFN_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EMPTY_DOCUMENT_UFN_NAME_OTHERLABEL");
 		} //getEmptyDocumentUfnName
 		
 		public static DictLabelKey getEmptyEnumList()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EMPTY_ENUM_LIST_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EMPTY_ENUM_LIST_OTHERLABEL");
 		} //getEmptyEnumList
 		
 		public static DictLabelKey getEmptyExprFilterLabel()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EMPTY_EXPR_FILTER_LABEL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EMPTY_EXPR_FILTER_LABEL_OTHERLABEL");
 		} //getEmptyExprFilterLabel
 		
 		public static DictLabelKey getEmptyFilterLabel()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EMPTY_FILTER_LABEL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EMPTY_FILTER_LABEL_OTHERLABEL");
 		} //getEmptyFilterLabel
 		
 		public static DictLabelKey getEmptyList()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EMPTY_LIST_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EMPTY_LIST_OTHERLABEL");
 		} //getEmptyList
 		
 		public static DictLabelKey getEntities()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ENTITIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ENTITIES_OTHERLABEL");
 		} //getEntities
 		
 		public static DictLabelKey getEntityAttrName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ENTITY_ATTR_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ENTITY_ATTR_NAME_OTHERLABEL");
 		} //getEntityAttrName
 		
 		public static DictLabelKey getEntityParamsMapping()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ENTITY_PARAMS_MAPPING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ENTITY_PARAMS_MAPPING_OTHERLABEL");
 		} //getEntityParamsMapping
 		
 		public static DictLabelKey getEntityParams()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ENTITY_PARAMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ENTITY_PARAMS_OTHERLABEL");
 		} //getEntityParams
 		
 		public static DictLabelKey getEnumDefaultNone()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ENUM_DEFAULT_NONE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ENUM_DEFAULT_NONE_OTHERLABEL");
 		} //getEnumDefaultNone
 		
 		public static DictLabelKey getEuropeanNumberFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EUROPEAN_NUMBER_FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EUROPEAN_NUMBER_FORMAT_OTHERLABEL");
 		} //getEuropeanNumberFormat
 		
 		public static DictLabelKey getExistRecord()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EXIST_RECORD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EXIST_RECORD_OTHERLABEL");
 		} //getExistRecord
 		
 		public static DictLabelKey getExpressionCreatorAllEntities()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EXPRESSION_CREATOR_ALL_ENTITIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EXPRESSION_CREATOR_ALL_ENTITIES_OTHERLABEL");
 		} //getExpressionCreatorAllEntities
 		
 		public static DictLabelKey getExpressionCreatorReportExpressions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EXPRESSION_CREATOR_REPORT_EXPRESSIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EXPRESSION_CREATOR_REPORT_EXPRESSIONS_OTHERLABEL");
 		} //getExpressionCreatorReportExpressions
 		
 		public static DictLabelKey getExpressionFormatName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EXPRESSION_FORMAT_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EXPRESSION_FORMAT_NAME_OTHERLABEL");
 		} //getExpressionFormatName
 		
 		public static DictLabelKey getExprFormatName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EXPR_FORMAT_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EXPR_FORMAT_NAME_OTHERLABEL");
 		} //getExprFormatName
 		
 		public static DictLabelKey getExpr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("EXPR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("EXPR_OTHERLABEL");
 		} //getExpr
 		
 		/// <summary>
@@ -1634,686 +1372,572 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getFalseC()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FALSE_C_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FALSE_C_OTHERLABEL");
 		} //getFalseC
 		
 		public static DictLabelKey getFalse()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FALSE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FALSE_OTHERLABEL");
 		} //getFalse
 		
 		public static DictLabelKey getFileRepActionName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILE_REP_ACTION_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILE_REP_ACTION_NAME_OTHERLABEL");
 		} //getFileRepActionName
 		
 		public static DictLabelKey getFilterBasicEmptyLabel()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_BASIC_EMPTY_LABEL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_BASIC_EMPTY_LABEL_OTHERLABEL");
 		} //getFilterBasicEmptyLabel
 		
 		public static DictLabelKey getFilterEntCopyProperties()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_ENT_COPY_PROPERTIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_ENT_COPY_PROPERTIES_OTHERLABEL");
 		} //getFilterEntCopyProperties
 		
 		public static DictLabelKey getFilterEntCopyRelations()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_ENT_COPY_RELATIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_ENT_COPY_RELATIONS_OTHERLABEL");
 		} //getFilterEntCopyRelations
 		
 		public static DictLabelKey getFilterEntCopyRelationsWarning()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_ENT_COPY_RELATIONS_WARNING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_ENT_COPY_RELATIONS_WARNING_OTHERLABEL");
 		} //getFilterEntCopyRelationsWarning
 		
 		public static DictLabelKey getFilterEntFilterObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_ENT_FILTER_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_ENT_FILTER_OBJECT_OTHERLABEL");
 		} //getFilterEntFilterObject
 		
 		public static DictLabelKey getFilterEntNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_ENT_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_ENT_NAME_OBJECT_OTHERLABEL");
 		} //getFilterEntNameObject
 		
 		public static DictLabelKey getFilterExprArgKind()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_EXPR_ARG_KIND_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_EXPR_ARG_KIND_OTHERLABEL");
 		} //getFilterExprArgKind
 		
 		public static DictLabelKey getFilterExprName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_EXPR_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_EXPR_NAME_OTHERLABEL");
 		} //getFilterExprName
 		
 		public static DictLabelKey getFilterParamArgKind()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_PARAM_ARG_KIND_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_PARAM_ARG_KIND_OTHERLABEL");
 		} //getFilterParamArgKind
 		
 		public static DictLabelKey getFilterValueArgKind()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_VALUE_ARG_KIND_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_VALUE_ARG_KIND_OTHERLABEL");
 		} //getFilterValueArgKind
 		
 		public static DictLabelKey getFilterValueListArgKind()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FILTER_VALUE_LIST_ARG_KIND_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FILTER_VALUE_LIST_ARG_KIND_OTHERLABEL");
 		} //getFilterValueListArgKind
 		
 		public static DictLabelKey getFirstlineIndentation()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FIRSTLINE_INDENTATION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FIRSTLINE_INDENTATION_OTHERLABEL");
 		} //getFirstlineIndentation
 		
 		public static DictLabelKey getFirstPageHeaders()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FIRST_PAGE_HEADERS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FIRST_PAGE_HEADERS_OTHERLABEL");
 		} //getFirstPageHeaders
 		
 		public static DictLabelKey getFolderSelectedElems()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FOLDER_SELECTED_ELEMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FOLDER_SELECTED_ELEMS_OTHERLABEL");
 		} //getFolderSelectedElems
 		
 		public static DictLabelKey getForbid()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FORBID_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FORBID_OTHERLABEL");
 		} //getForbid
 		
 		public static DictLabelKey getFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FORMAT_OTHERLABEL");
 		} //getFormat
 		
 		public static DictLabelKey getFrom()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FROM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FROM_OTHERLABEL");
 		} //getFrom
 		
 		public static DictLabelKey getFunctionNodes()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FUNCTION_NODES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FUNCTION_NODES_OTHERLABEL");
 		} //getFunctionNodes
 		
 		public static DictLabelKey getFunctionParamsDefaultString()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FUNCTION_PARAMS_DEFAULT_STRING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FUNCTION_PARAMS_DEFAULT_STRING_OTHERLABEL");
 		} //getFunctionParamsDefaultString
 		
 		public static DictLabelKey getFunctionParamsSpecify()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FUNCTION_PARAMS_SPECIFY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FUNCTION_PARAMS_SPECIFY_OTHERLABEL");
 		} //getFunctionParamsSpecify
 		
 		public static DictLabelKey getFunctionParamsTitle()
 		{
-			DictLabelKey dlk = DictLabelKey.create("FUNCTION_PARAMS_TITLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("FUNCTION_PARAMS_TITLE_OTHERLABEL");
 		} //getFunctionParamsTitle
 		
 		public static DictLabelKey getGlobalUfsOptions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GLOBAL_UFS_OPTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GLOBAL_UFS_OPTIONS_OTHERLABEL");
 		} //getGlobalUfsOptions
 		
 		public static DictLabelKey getGray()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRAY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRAY_OTHERLABEL");
 		} //getGray
 		
 		public static DictLabelKey getGreen()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GREEN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GREEN_OTHERLABEL");
 		} //getGreen
 		
 		public static DictLabelKey getGregorian()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GREGORIAN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GREGORIAN_OTHERLABEL");
 		} //getGregorian
 		
 		public static DictLabelKey getGridAggrFieldsAvg()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRID_AGGR_FIELDS_AVG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRID_AGGR_FIELDS_AVG_OTHERLABEL");
 		} //getGridAggrFieldsAvg
 		
 		public static DictLabelKey getGridAggrFieldsMax()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRID_AGGR_FIELDS_MAX_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRID_AGGR_FIELDS_MAX_OTHERLABEL");
 		} //getGridAggrFieldsMax
 		
 		public static DictLabelKey getGridAggrFieldsMin()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRID_AGGR_FIELDS_MIN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRID_AGGR_FIELDS_MIN_OTHERLABEL");
 		} //getGridAggrFieldsMin
 		
 		public static DictLabelKey getGridAggrFieldsSum()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRID_AGGR_FIELDS_SUM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRID_AGGR_FIELDS_SUM_OTHERLABEL");
 		} //getGridAggrFieldsSum
 		
 		public static DictLabelKey getGridFirstPageHeader()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRID_FIRST_PAGE_HEADER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRID_FIRST_PAGE_HEADER_OTHERLABEL");
 		} //getGridFirstPageHeader
 		
 		public static DictLabelKey getGridLastPageFooter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRID_LAST_PAGE_FOOTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRID_LAST_PAGE_FOOTER_OTHERLABEL");
 		} //getGridLastPageFooter
 		
 		public static DictLabelKey getGridMainFooter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRID_MAIN_FOOTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRID_MAIN_FOOTER_OTHERLABEL");
 		} //getGridMainFooter
 		
 		public static DictLabelKey getGridMainHeader()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRID_MAIN_HEADER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRID_MAIN_HEADER_OTHERLABEL");
 		} //getGridMainHeader
 		
 		public static DictLabelKey getGridPageFooter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRID_PAGE_FOOTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRID_PAGE_FOOTER_OTHERLABEL");
 		} //getGridPageFooter
 		
 		public static DictLabelKey getGridPageHeader()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRID_PAGE_HEADER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRID_PAGE_HEADER_OTHERLABEL");
 		} //getGridPageHeader
 		
 		public static DictLabelKey getGroupByDetails()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GROUP_BY_DETAILS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GROUP_BY_DETAILS_OTHERLABEL");
 		} //getGroupByDetails
 		
 		public static DictLabelKey getGroupByDialogListing()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GROUP_BY_DIALOG_LISTING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GROUP_BY_DIALOG_LISTING_OTHERLABEL");
 		} //getGroupByDialogListing
 		
 		public static DictLabelKey getGroupBy()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GROUP_BY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GROUP_BY_OTHERLABEL");
 		} //getGroupBy
 		
 		public static DictLabelKey getGroupItemExpr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GROUP_ITEM_EXPR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GROUP_ITEM_EXPR_OTHERLABEL");
 		} //getGroupItemExpr
 		
 		public static DictLabelKey getGroupItemKindExpr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GROUP_ITEM_KIND_EXPR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GROUP_ITEM_KIND_EXPR_OTHERLABEL");
 		} //getGroupItemKindExpr
 		
 		public static DictLabelKey getGroupItemKindLink()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GROUP_ITEM_KIND_LINK_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GROUP_ITEM_KIND_LINK_OTHERLABEL");
 		} //getGroupItemKindLink
 		
 		public static DictLabelKey getGrsFileCheckboxText()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GRS_FILE_CHECKBOX_TEXT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GRS_FILE_CHECKBOX_TEXT_OTHERLABEL");
 		} //getGrsFileCheckboxText
 		
 		public static DictLabelKey getGuessWarningCaption()
 		{
-			DictLabelKey dlk = DictLabelKey.create("GUESS_WARNING_CAPTION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("GUESS_WARNING_CAPTION_OTHERLABEL");
 		} //getGuessWarningCaption
 		
 		public static DictLabelKey getHangingIndentation()
 		{
-			DictLabelKey dlk = DictLabelKey.create("HANGING_INDENTATION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("HANGING_INDENTATION_OTHERLABEL");
 		} //getHangingIndentation
 		
 		public static DictLabelKey getHeaderFooterDivider()
 		{
-			DictLabelKey dlk = DictLabelKey.create("HEADER_FOOTER_DIVIDER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("HEADER_FOOTER_DIVIDER_OTHERLABEL");
 		} //getHeaderFooterDivider
 		
 		public static DictLabelKey getHideSelection()
 		{
-			DictLabelKey dlk = DictLabelKey.create("HIDE_SELECTION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("HIDE_SELECTION_OTHERLABEL");
 		} //getHideSelection
 		
 		public static DictLabelKey getHtabAlignCenter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("HTAB_ALIGN_CENTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("HTAB_ALIGN_CENTER_OTHERLABEL");
 		} //getHtabAlignCenter
 		
 		public static DictLabelKey getHtabAlignLeft()
 		{
-			DictLabelKey dlk = DictLabelKey.create("HTAB_ALIGN_LEFT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("HTAB_ALIGN_LEFT_OTHERLABEL");
 		} //getHtabAlignLeft
 		
 		public static DictLabelKey getHtabAlignRight()
 		{
-			DictLabelKey dlk = DictLabelKey.create("HTAB_ALIGN_RIGHT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("HTAB_ALIGN_RIGHT_OTHERLABEL");
 		} //getHtabAlignRight
 		
 		public static DictLabelKey getHtabDefSizeEmpty()
 		{
-			DictLabelKey dlk = DictLabelKey.create("HTAB_DEF_SIZE_EMPTY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("HTAB_DEF_SIZE_EMPTY_OTHERLABEL");
 		} //getHtabDefSizeEmpty
 		
 		public static DictLabelKey getHtabSetTabs()
 		{
-			DictLabelKey dlk = DictLabelKey.create("HTAB_SET_TABS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("HTAB_SET_TABS_OTHERLABEL");
 		} //getHtabSetTabs
 		
 		public static DictLabelKey getHtmlFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("HTML_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("HTML_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getHtmlFileFilterDescr
 		
 		public static DictLabelKey getImageFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMAGE_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMAGE_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getImageFileFilterDescr
 		
 		public static DictLabelKey getImageHorizontalScaleObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMAGE_HORIZONTAL_SCALE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMAGE_HORIZONTAL_SCALE_OBJECT_OTHERLABEL");
 		} //getImageHorizontalScaleObject
 		
 		public static DictLabelKey getImageHorizontalScaleSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMAGE_HORIZONTAL_SCALE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMAGE_HORIZONTAL_SCALE_SUBJECT_OTHERLABEL");
 		} //getImageHorizontalScaleSubject
 		
 		public static DictLabelKey getImagePreserveRatio()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMAGE_PRESERVE_RATIO_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMAGE_PRESERVE_RATIO_OTHERLABEL");
 		} //getImagePreserveRatio
 		
 		public static DictLabelKey getImageSizeHeightObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMAGE_SIZE_HEIGHT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMAGE_SIZE_HEIGHT_OBJECT_OTHERLABEL");
 		} //getImageSizeHeightObject
 		
 		public static DictLabelKey getImageSizeHeightSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMAGE_SIZE_HEIGHT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMAGE_SIZE_HEIGHT_SUBJECT_OTHERLABEL");
 		} //getImageSizeHeightSubject
 		
 		public static DictLabelKey getImageSizeWidthObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMAGE_SIZE_WIDTH_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMAGE_SIZE_WIDTH_OBJECT_OTHERLABEL");
 		} //getImageSizeWidthObject
 		
 		public static DictLabelKey getImageSizeWidthSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMAGE_SIZE_WIDTH_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMAGE_SIZE_WIDTH_SUBJECT_OTHERLABEL");
 		} //getImageSizeWidthSubject
 		
 		public static DictLabelKey getImageVerticalScaleObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMAGE_VERTICAL_SCALE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMAGE_VERTICAL_SCALE_OBJECT_OTHERLABEL");
 		} //getImageVerticalScaleObject
 		
 		public static DictLabelKey getImageVerticalScaleSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMAGE_VERTICAL_SCALE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMAGE_VERTICAL_SCALE_SUBJECT_OTHERLABEL");
 		} //getImageVerticalScaleSubject
 		
 		public static DictLabelKey getImportWizardAdvancedExpressionSupport()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_ADVANCED_EXPRESSION_SUPPORT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_ADVANCED_EXPRESSION_SUPPORT_OTHERLABEL");
 		} //getImportWizardAdvancedExpressionSupport
 		
 		public static DictLabelKey getImportWizardChooseSource()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_CHOOSE_SOURCE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_CHOOSE_SOURCE_OTHERLABEL");
 		} //getImportWizardChooseSource
 		
 		public static DictLabelKey getImportWizardDatasourcesHistory()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_DATASOURCES_HISTORY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_DATASOURCES_HISTORY_OTHERLABEL");
 		} //getImportWizardDatasourcesHistory
 		
 		public static DictLabelKey getImportWizardDataLimitAll()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_DATA_LIMIT_ALL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_DATA_LIMIT_ALL_OTHERLABEL");
 		} //getImportWizardDataLimitAll
 		
 		public static DictLabelKey getImportWizardDataLimitGet()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_DATA_LIMIT_GET_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_DATA_LIMIT_GET_OTHERLABEL");
 		} //getImportWizardDataLimitGet
 		
 		public static DictLabelKey getImportWizardDataLimitNotMoreThan()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_DATA_LIMIT_NOT_MORE_THAN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_DATA_LIMIT_NOT_MORE_THAN_OTHERLABEL");
 		} //getImportWizardDataLimitNotMoreThan
 		
 		public static DictLabelKey getImportWizardDataLimitRecords()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_DATA_LIMIT_RECORDS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_DATA_LIMIT_RECORDS_OTHERLABEL");
 		} //getImportWizardDataLimitRecords
 		
 		public static DictLabelKey getImportWizardDataSource()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_DATA_SOURCE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_DATA_SOURCE_OTHERLABEL");
 		} //getImportWizardDataSource
 		
 		public static DictLabelKey getImportWizardHistoryRadioButton()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_HISTORY_RADIO_BUTTON_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_HISTORY_RADIO_BUTTON_OTHERLABEL");
 		} //getImportWizardHistoryRadioButton
 		
 		public static DictLabelKey getImportWizardNewDatasourceName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_NEW_DATASOURCE_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_NEW_DATASOURCE_NAME_OTHERLABEL");
 		} //getImportWizardNewDatasourceName
 		
 		public static DictLabelKey getImportWizardNewDsnName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_NEW_DSN_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_NEW_DSN_NAME_OTHERLABEL");
 		} //getImportWizardNewDsnName
 		
 		public static DictLabelKey getImportWizardNewParameterName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_NEW_PARAMETER_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_NEW_PARAMETER_NAME_OTHERLABEL");
 		} //getImportWizardNewParameterName
 		
 		public static DictLabelKey getImportWizardOdbcTypeDriver()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_ODBC_TYPE_DRIVER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_ODBC_TYPE_DRIVER_OTHERLABEL");
 		} //getImportWizardOdbcTypeDriver
 		
 		public static DictLabelKey getImportWizardOdbcTypeDsn()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_ODBC_TYPE_DSN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_ODBC_TYPE_DSN_OTHERLABEL");
 		} //getImportWizardOdbcTypeDsn
 		
 		public static DictLabelKey getImportWizardOdbcTypeFileDsn()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_ODBC_TYPE_FILE_DSN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_ODBC_TYPE_FILE_DSN_OTHERLABEL");
 		} //getImportWizardOdbcTypeFileDsn
 		
 		public static DictLabelKey getImportWizardParameterTitle()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_PARAMETER_TITLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_PARAMETER_TITLE_OTHERLABEL");
 		} //getImportWizardParameterTitle
 		
 		public static DictLabelKey getImportWizardRecentlyUsed()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_RECENTLY_USED_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_RECENTLY_USED_OTHERLABEL");
 		} //getImportWizardRecentlyUsed
 		
 		public static DictLabelKey getImportWizardSourceDb2()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_SOURCE_DB2_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_SOURCE_DB2_OTHERLABEL");
 		} //getImportWizardSourceDb2
 		
 		public static DictLabelKey getImportWizardSourceLotus()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_SOURCE_LOTUS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_SOURCE_LOTUS_OTHERLABEL");
 		} //getImportWizardSourceLotus
 		
 		public static DictLabelKey getImportWizardSourceMssql()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_SOURCE_MSSQL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_SOURCE_MSSQL_OTHERLABEL");
 		} //getImportWizardSourceMssql
 		
 		public static DictLabelKey getImportWizardSourceOdbc()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_SOURCE_ODBC_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_SOURCE_ODBC_OTHERLABEL");
 		} //getImportWizardSourceOdbc
 		
 		public static DictLabelKey getImportWizardSourceOracle()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_SOURCE_ORACLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_SOURCE_ORACLE_OTHERLABEL");
 		} //getImportWizardSourceOracle
 		
 		public static DictLabelKey getImportWizardSourceXml()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_SOURCE_XML_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_SOURCE_XML_OTHERLABEL");
 		} //getImportWizardSourceXml
 		
 		public static DictLabelKey getImportWizardSqlCommand()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_SQL_COMMAND_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_SQL_COMMAND_OTHERLABEL");
 		} //getImportWizardSqlCommand
 		
 		public static DictLabelKey getImportWizardTrustedConnectionChkbox()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_TRUSTED_CONNECTION_CHKBOX_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_TRUSTED_CONNECTION_CHKBOX_OTHERLABEL");
 		} //getImportWizardTrustedConnectionChkbox
 		
 		public static DictLabelKey getImportWizardWorkOffline()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IMPORT_WIZARD_WORK_OFFLINE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IMPORT_WIZARD_WORK_OFFLINE_OTHERLABEL");
 		} //getImportWizardWorkOffline
 		
 		public static DictLabelKey getIndentationByObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INDENTATION_BY_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INDENTATION_BY_OBJECT_OTHERLABEL");
 		} //getIndentationByObject
 		
 		public static DictLabelKey getIndentationBySubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INDENTATION_BY_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INDENTATION_BY_SUBJECT_OTHERLABEL");
 		} //getIndentationBySubject
 		
 		public static DictLabelKey getIndentationLeftObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INDENTATION_LEFT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INDENTATION_LEFT_OBJECT_OTHERLABEL");
 		} //getIndentationLeftObject
 		
 		public static DictLabelKey getIndentationLeftSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INDENTATION_LEFT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INDENTATION_LEFT_SUBJECT_OTHERLABEL");
 		} //getIndentationLeftSubject
 		
 		public static DictLabelKey getIndentationRightObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INDENTATION_RIGHT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INDENTATION_RIGHT_OBJECT_OTHERLABEL");
 		} //getIndentationRightObject
 		
 		public static DictLabelKey getIndentationRightSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INDENTATION_RIGHT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INDENTATION_RIGHT_SUBJECT_OTHERLABEL");
 		} //getIndentationRightSubject
 		
 		public static DictLabelKey getInformation()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INFORMATION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INFORMATION_OTHERLABEL");
 		} //getInformation
 		
 		public static DictLabelKey getInsertDomain()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_DOMAIN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_DOMAIN_OTHERLABEL");
 		} //getInsertDomain
 		
 		public static DictLabelKey getInsertLink()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_LINK_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_LINK_OTHERLABEL");
 		} //getInsertLink
 		
 		public static DictLabelKey getInsertPageNumberAlignCenter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_PAGE_NUMBER_ALIGN_CENTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_PAGE_NUMBER_ALIGN_CENTER_OTHERLABEL");
 		} //getInsertPageNumberAlignCenter
 		
 		public static DictLabelKey getInsertPageNumberAlignLeft()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_PAGE_NUMBER_ALIGN_LEFT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_PAGE_NUMBER_ALIGN_LEFT_OTHERLABEL");
 		} //getInsertPageNumberAlignLeft
 		
 		public static DictLabelKey getInsertPageNumberAlignRight()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_PAGE_NUMBER_ALIGN_RIGHT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_PAGE_NUMBER_ALIGN_RIGHT_OTHERLABEL");
 		} //getInsertPageNumberAlignRight
 		
 		public static DictLabelKey getInsertPageNumberDialog()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_PAGE_NUMBER_DIALOG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_PAGE_NUMBER_DIALOG_OTHERLABEL");
 		} //getInsertPageNumberDialog
 		
 		public static DictLabelKey getInsertPageNumberFirst()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_PAGE_NUMBER_FIRST_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_PAGE_NUMBER_FIRST_OTHERLABEL");
 		} //getInsertPageNumberFirst
 		
 		public static DictLabelKey getInsertPageNumberLast()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_PAGE_NUMBER_LAST_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_PAGE_NUMBER_LAST_OTHERLABEL");
 		} //getInsertPageNumberLast
 		
 		public static DictLabelKey getInsertPageNumberOptions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_PAGE_NUMBER_OPTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_PAGE_NUMBER_OPTIONS_OTHERLABEL");
 		} //getInsertPageNumberOptions
 		
 		public static DictLabelKey getInsertPageNumberPlaceFooter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_PAGE_NUMBER_PLACE_FOOTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_PAGE_NUMBER_PLACE_FOOTER_OTHERLABEL");
 		} //getInsertPageNumberPlaceFooter
 		
 		public static DictLabelKey getInsertPageNumberPlaceHeader()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_PAGE_NUMBER_PLACE_HEADER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_PAGE_NUMBER_PLACE_HEADER_OTHERLABEL");
 		} //getInsertPageNumberPlaceHeader
 		
 		public static DictLabelKey getInsertProcedure()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INSERT_PROCEDURE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INSERT_PROCEDURE_OTHERLABEL");
 		} //getInsertProcedure
 		
 		public static DictLabelKey getInvalidBottomMargin()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INVALID_BOTTOM_MARGIN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INVALID_BOTTOM_MARGIN_OTHERLABEL");
 		} //getInvalidBottomMargin
 		
 		public static DictLabelKey getInvalidLeftMargin()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INVALID_LEFT_MARGIN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INVALID_LEFT_MARGIN_OTHERLABEL");
 		} //getInvalidLeftMargin
 		
 		public static DictLabelKey getInvalidRightMargin()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INVALID_RIGHT_MARGIN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INVALID_RIGHT_MARGIN_OTHERLABEL");
 		} //getInvalidRightMargin
 		
 		public static DictLabelKey getInvalidTopMargin()
 		{
-			DictLabelKey dlk = DictLabelKey.create("INVALID_TOP_MARGIN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("INVALID_TOP_MARGIN_OTHERLABEL");
 		} //getInvalidTopMargin
 		
 		/// <summary>
@@ -2322,1202 +1946,1002 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getIn()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IN_OTHERLABEL");
 		} //getIn
 		
 		public static DictLabelKey getIsEmpty()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IS_EMPTY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IS_EMPTY_OTHERLABEL");
 		} //getIsEmpty
 		
 		public static DictLabelKey getIsNotEmpty()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IS_NOT_EMPTY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IS_NOT_EMPTY_OTHERLABEL");
 		} //getIsNotEmpty
 		
 		public static DictLabelKey getIs()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IS_OTHERLABEL");
 		} //getIs
 		
 		public static DictLabelKey getIsTreeEditable()
 		{
-			DictLabelKey dlk = DictLabelKey.create("IS_TREE_EDITABLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("IS_TREE_EDITABLE_OTHERLABEL");
 		} //getIsTreeEditable
 		
 		public static DictLabelKey getLanguage()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LANGUAGE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LANGUAGE_OTHERLABEL");
 		} //getLanguage
 		
 		public static DictLabelKey getLangArg()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LANG_ARG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LANG_ARG_OTHERLABEL");
 		} //getLangArg
 		
 		public static DictLabelKey getLastPageHeaders()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LAST_PAGE_HEADERS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LAST_PAGE_HEADERS_OTHERLABEL");
 		} //getLastPageHeaders
 		
 		public static DictLabelKey getLeft()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LEFT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LEFT_OTHERLABEL");
 		} //getLeft
 		
 		public static DictLabelKey getLeftPageMarginObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LEFT_PAGE_MARGIN_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LEFT_PAGE_MARGIN_OBJECT_OTHERLABEL");
 		} //getLeftPageMarginObject
 		
 		public static DictLabelKey getLeftPageMarginSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LEFT_PAGE_MARGIN_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LEFT_PAGE_MARGIN_SUBJECT_OTHERLABEL");
 		} //getLeftPageMarginSubject
 		
 		public static DictLabelKey getLengthArg()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LENGTH_ARG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LENGTH_ARG_OTHERLABEL");
 		} //getLengthArg
 		
 		public static DictLabelKey getLimitNeighbour()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LIMIT_NEIGHBOUR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LIMIT_NEIGHBOUR_OTHERLABEL");
 		} //getLimitNeighbour
 		
 		public static DictLabelKey getLimitNoLimit()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LIMIT_NO_LIMIT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LIMIT_NO_LIMIT_OTHERLABEL");
 		} //getLimitNoLimit
 		
 		public static DictLabelKey getLinespacingAtObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LINESPACING_AT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LINESPACING_AT_OBJECT_OTHERLABEL");
 		} //getLinespacingAtObject
 		
 		public static DictLabelKey getLinespacingAtSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LINESPACING_AT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LINESPACING_AT_SUBJECT_OTHERLABEL");
 		} //getLinespacingAtSubject
 		
 		public static DictLabelKey getListings()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LISTINGS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LISTINGS_OTHERLABEL");
 		} //getListings
 		
 		public static DictLabelKey getLocalUfsOptions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LOCAL_UFS_OPTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LOCAL_UFS_OPTIONS_OTHERLABEL");
 		} //getLocalUfsOptions
 		
 		public static DictLabelKey getLotusDbObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("LOTUS_DB_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("LOTUS_DB_OBJECT_OTHERLABEL");
 		} //getLotusDbObject
 		
 		public static DictLabelKey getMarginsDivider()
 		{
-			DictLabelKey dlk = DictLabelKey.create("MARGINS_DIVIDER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("MARGINS_DIVIDER_OTHERLABEL");
 		} //getMarginsDivider
 		
 		public static DictLabelKey getMaxFilter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("MAX_FILTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("MAX_FILTER_OTHERLABEL");
 		} //getMaxFilter
 		
 		public static DictLabelKey getMax()
 		{
-			DictLabelKey dlk = DictLabelKey.create("MAX_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("MAX_OTHERLABEL");
 		} //getMax
 		
 		public static DictLabelKey getMessageError()
 		{
-			DictLabelKey dlk = DictLabelKey.create("MESSAGE_ERROR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("MESSAGE_ERROR_OTHERLABEL");
 		} //getMessageError
 		
 		public static DictLabelKey getMessageInformation()
 		{
-			DictLabelKey dlk = DictLabelKey.create("MESSAGE_INFORMATION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("MESSAGE_INFORMATION_OTHERLABEL");
 		} //getMessageInformation
 		
 		public static DictLabelKey getMessageWarning()
 		{
-			DictLabelKey dlk = DictLabelKey.create("MESSAGE_WARNING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("MESSAGE_WARNING_OTHERLABEL");
 		} //getMessageWarning
 		
 		public static DictLabelKey getMetadataAddOnlyNewElems()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ADD_ONLY_NEW_ELEMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ADD_ONLY_NEW_ELEMS_OTHERLABEL");
 		} //getMetadataAddOnlyNewElems
 		
 		public static DictLabelKey getMetadataAddWholeNewSchema()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ADD_WHOLE_NEW_SCHEMA_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ADD_WHOLE_NEW_SCHEMA_OTHERLABEL");
 		} //getMetadataAddWholeNewSchema
 		
 		public static DictLabelKey getMetadataAttrNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ATTR_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ATTR_NAME_OBJECT_OTHERLABEL");
 		} //getMetadataAttrNameObject
 		
 		public static DictLabelKey getMetadataAttrSqlNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ATTR_SQL_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ATTR_SQL_NAME_OBJECT_OTHERLABEL");
 		} //getMetadataAttrSqlNameObject
 		
 		public static DictLabelKey getMetadataAttrTypeObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ATTR_TYPE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ATTR_TYPE_OBJECT_OTHERLABEL");
 		} //getMetadataAttrTypeObject
 		
 		public static DictLabelKey getMetadataAutoRetrieving()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_AUTO_RETRIEVING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_AUTO_RETRIEVING_OTHERLABEL");
 		} //getMetadataAutoRetrieving
 		
 		public static DictLabelKey getMetadataConflicts()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_CONFLICTS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_CONFLICTS_OTHERLABEL");
 		} //getMetadataConflicts
 		
 		public static DictLabelKey getMetadataCustom()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_CUSTOM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_CUSTOM_OTHERLABEL");
 		} //getMetadataCustom
 		
 		public static DictLabelKey getMetadataDiffAttrs()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_ATTRS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_ATTRS_OTHERLABEL");
 		} //getMetadataDiffAttrs
 		
 		public static DictLabelKey getMetadataDiffDataSet()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_DATA_SET_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_DATA_SET_OTHERLABEL");
 		} //getMetadataDiffDataSet
 		
 		public static DictLabelKey getMetadataDiffEntFilter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_ENT_FILTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_ENT_FILTER_OTHERLABEL");
 		} //getMetadataDiffEntFilter
 		
 		public static DictLabelKey getMetadataDiffEqcols()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_EQCOLS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_EQCOLS_OTHERLABEL");
 		} //getMetadataDiffEqcols
 		
 		public static DictLabelKey getMetadataDiffFuncKind()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_FUNC_KIND_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_FUNC_KIND_OTHERLABEL");
 		} //getMetadataDiffFuncKind
 		
 		public static DictLabelKey getMetadataDiffFuncParams()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_FUNC_PARAMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_FUNC_PARAMS_OTHERLABEL");
 		} //getMetadataDiffFuncParams
 		
 		public static DictLabelKey getMetadataDiffFuncResult()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_FUNC_RESULT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_FUNC_RESULT_OTHERLABEL");
 		} //getMetadataDiffFuncResult
 		
 		public static DictLabelKey getMetadataDiffPk()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_PK_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_PK_OTHERLABEL");
 		} //getMetadataDiffPk
 		
 		public static DictLabelKey getMetadataDiffQty()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_QTY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_QTY_OTHERLABEL");
 		} //getMetadataDiffQty
 		
 		public static DictLabelKey getMetadataDiffQuery()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_QUERY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_QUERY_OTHERLABEL");
 		} //getMetadataDiffQuery
 		
 		public static DictLabelKey getMetadataDiffRelEnts()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_REL_ENTS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_REL_ENTS_OTHERLABEL");
 		} //getMetadataDiffRelEnts
 		
 		public static DictLabelKey getMetadataDiffUnion()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_DIFF_UNION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_DIFF_UNION_OTHERLABEL");
 		} //getMetadataDiffUnion
 		
 		public static DictLabelKey getMetadataEmptyColumnName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_EMPTY_COLUMN_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_EMPTY_COLUMN_NAME_OTHERLABEL");
 		} //getMetadataEmptyColumnName
 		
 		public static DictLabelKey getMetadataEntities()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ENTITIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ENTITIES_OTHERLABEL");
 		} //getMetadataEntities
 		
 		public static DictLabelKey getMetadataEntityDriverNamed()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ENTITY_DRIVER_NAMED_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ENTITY_DRIVER_NAMED_OTHERLABEL");
 		} //getMetadataEntityDriverNamed
 		
 		public static DictLabelKey getMetadataEntityDriverNormal()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ENTITY_DRIVER_NORMAL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ENTITY_DRIVER_NORMAL_OTHERLABEL");
 		} //getMetadataEntityDriverNormal
 		
 		public static DictLabelKey getMetadataEntityNamedDriverNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ENTITY_NAMED_DRIVER_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ENTITY_NAMED_DRIVER_NAME_OBJECT_OTHERLABEL");
 		} //getMetadataEntityNamedDriverNameObject
 		
 		public static DictLabelKey getMetadataEntityStatusNotChecked()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ENTITY_STATUS_NOT_CHECKED_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ENTITY_STATUS_NOT_CHECKED_OTHERLABEL");
 		} //getMetadataEntityStatusNotChecked
 		
 		public static DictLabelKey getMetadataEntityStatusOk()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ENTITY_STATUS_OK_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ENTITY_STATUS_OK_OTHERLABEL");
 		} //getMetadataEntityStatusOk
 		
 		public static DictLabelKey getMetadataEntityStatusWrong()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_ENTITY_STATUS_WRONG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_ENTITY_STATUS_WRONG_OTHERLABEL");
 		} //getMetadataEntityStatusWrong
 		
 		public static DictLabelKey getMetadataFunctionReturnEntity()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUNCTION_RETURN_ENTITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUNCTION_RETURN_ENTITY_OTHERLABEL");
 		} //getMetadataFunctionReturnEntity
 		
 		public static DictLabelKey getMetadataFunctionSimpleTypeValue()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUNCTION_SIMPLE_TYPE_VALUE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUNCTION_SIMPLE_TYPE_VALUE_OTHERLABEL");
 		} //getMetadataFunctionSimpleTypeValue
 		
 		public static DictLabelKey getMetadataFunctionStatusOk()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUNCTION_STATUS_OK_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUNCTION_STATUS_OK_OTHERLABEL");
 		} //getMetadataFunctionStatusOk
 		
 		public static DictLabelKey getMetadataFunctionStatusWrong()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUNCTION_STATUS_WRONG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUNCTION_STATUS_WRONG_OTHERLABEL");
 		} //getMetadataFunctionStatusWrong
 		
 		public static DictLabelKey getMetadataFunctionTableType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUNCTION_TABLE_TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUNCTION_TABLE_TYPE_OTHERLABEL");
 		} //getMetadataFunctionTableType
 		
 		public static DictLabelKey getMetadataFunctionType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUNCTION_TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUNCTION_TYPE_OTHERLABEL");
 		} //getMetadataFunctionType
 		
 		public static DictLabelKey getMetadataFunctionUnknownType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUNCTION_UNKNOWN_TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUNCTION_UNKNOWN_TYPE_OTHERLABEL");
 		} //getMetadataFunctionUnknownType
 		
 		public static DictLabelKey getMetadataFuncEntConflict()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUNC_ENT_CONFLICT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUNC_ENT_CONFLICT_OTHERLABEL");
 		} //getMetadataFuncEntConflict
 		
 		public static DictLabelKey getMetadataFuns()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUNS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUNS_OTHERLABEL");
 		} //getMetadataFuns
 		
 		public static DictLabelKey getMetadataFunMappingNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUN_MAPPING_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUN_MAPPING_NAME_OBJECT_OTHERLABEL");
 		} //getMetadataFunMappingNameObject
 		
 		public static DictLabelKey getMetadataFunNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_FUN_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_FUN_NAME_OBJECT_OTHERLABEL");
 		} //getMetadataFunNameObject
 		
 		public static DictLabelKey getMetadataLeaveOldSchema()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_LEAVE_OLD_SCHEMA_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_LEAVE_OLD_SCHEMA_OTHERLABEL");
 		} //getMetadataLeaveOldSchema
 		
 		public static DictLabelKey getMetadataNameSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NAME_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NAME_SUBJECT_OTHERLABEL");
 		} //getMetadataNameSubject
 		
 		public static DictLabelKey getMetadataNewAttrs()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_ATTRS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_ATTRS_OTHERLABEL");
 		} //getMetadataNewAttrs
 		
 		public static DictLabelKey getMetadataNewAttrInitialName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_ATTR_INITIAL_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_ATTR_INITIAL_NAME_OTHERLABEL");
 		} //getMetadataNewAttrInitialName
 		
 		public static DictLabelKey getMetadataNewDataSet()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_DATA_SET_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_DATA_SET_OTHERLABEL");
 		} //getMetadataNewDataSet
 		
 		public static DictLabelKey getMetadataNewElemsQuestion()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_ELEMS_QUESTION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_ELEMS_QUESTION_OTHERLABEL");
 		} //getMetadataNewElemsQuestion
 		
 		public static DictLabelKey getMetadataNewEntity()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_ENTITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_ENTITY_OTHERLABEL");
 		} //getMetadataNewEntity
 		
 		public static DictLabelKey getMetadataNewEntityWithFilter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_ENTITY_WITH_FILTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_ENTITY_WITH_FILTER_OTHERLABEL");
 		} //getMetadataNewEntityWithFilter
 		
 		public static DictLabelKey getMetadataNewFunc()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_FUNC_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_FUNC_OTHERLABEL");
 		} //getMetadataNewFunc
 		
 		public static DictLabelKey getMetadataNewFuncRetDataSet()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_FUNC_RET_DATA_SET_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_FUNC_RET_DATA_SET_OTHERLABEL");
 		} //getMetadataNewFuncRetDataSet
 		
 		public static DictLabelKey getMetadataNewFunInitialName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_FUN_INITIAL_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_FUN_INITIAL_NAME_OTHERLABEL");
 		} //getMetadataNewFunInitialName
 		
 		public static DictLabelKey getMetadataNewRelation()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_RELATION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_RELATION_OTHERLABEL");
 		} //getMetadataNewRelation
 		
 		public static DictLabelKey getMetadataNewRelInitialName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_REL_INITIAL_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_REL_INITIAL_NAME_OTHERLABEL");
 		} //getMetadataNewRelInitialName
 		
 		public static DictLabelKey getMetadataNewSqlEntity()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_SQL_ENTITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_SQL_ENTITY_OTHERLABEL");
 		} //getMetadataNewSqlEntity
 		
 		public static DictLabelKey getMetadataNewSqlUnionEntity()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_NEW_SQL_UNION_ENTITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_NEW_SQL_UNION_ENTITY_OTHERLABEL");
 		} //getMetadataNewSqlUnionEntity
 		
 		public static DictLabelKey getMetadataParamNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_PARAM_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_PARAM_NAME_OBJECT_OTHERLABEL");
 		} //getMetadataParamNameObject
 		
 		public static DictLabelKey getMetadataPosInvalid()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_POS_INVALID_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_POS_INVALID_OTHERLABEL");
 		} //getMetadataPosInvalid
 		
 		public static DictLabelKey getMetadataPosSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_POS_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_POS_SUBJECT_OTHERLABEL");
 		} //getMetadataPosSubject
 		
 		public static DictLabelKey getMetadataProcedureType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_PROCEDURE_TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_PROCEDURE_TYPE_OTHERLABEL");
 		} //getMetadataProcedureType
 		
 		public static DictLabelKey getMetadataRels()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_RELS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_RELS_OTHERLABEL");
 		} //getMetadataRels
 		
 		public static DictLabelKey getMetadataRelNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_REL_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_REL_NAME_OBJECT_OTHERLABEL");
 		} //getMetadataRelNameObject
 		
 		public static DictLabelKey getMetadataRelQtyMany()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_REL_QTY_MANY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_REL_QTY_MANY_OTHERLABEL");
 		} //getMetadataRelQtyMany
 		
 		public static DictLabelKey getMetadataRelQtyOneOrNull()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_REL_QTY_ONE_OR_NULL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_REL_QTY_ONE_OR_NULL_OTHERLABEL");
 		} //getMetadataRelQtyOneOrNull
 		
 		public static DictLabelKey getMetadataRelQtyOne()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_REL_QTY_ONE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_REL_QTY_ONE_OTHERLABEL");
 		} //getMetadataRelQtyOne
 		
 		public static DictLabelKey getMetadataRelQtyTo()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_REL_QTY_TO_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_REL_QTY_TO_OTHERLABEL");
 		} //getMetadataRelQtyTo
 		
 		public static DictLabelKey getMetadataSqlNameSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_SQL_NAME_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_SQL_NAME_SUBJECT_OTHERLABEL");
 		} //getMetadataSqlNameSubject
 		
 		public static DictLabelKey getMetadataSubtitle()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_SUBTITLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_SUBTITLE_OTHERLABEL");
 		} //getMetadataSubtitle
 		
 		public static DictLabelKey getMetadataUnionEntityEdit()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_UNION_ENTITY_EDIT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_UNION_ENTITY_EDIT_OTHERLABEL");
 		} //getMetadataUnionEntityEdit
 		
 		public static DictLabelKey getMetadataUnionEntityNew()
 		{
-			DictLabelKey dlk = DictLabelKey.create("METADATA_UNION_ENTITY_NEW_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("METADATA_UNION_ENTITY_NEW_OTHERLABEL");
 		} //getMetadataUnionEntityNew
 		
 		public static DictLabelKey getMinFilter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("MIN_FILTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("MIN_FILTER_OTHERLABEL");
 		} //getMinFilter
 		
 		public static DictLabelKey getMin()
 		{
-			DictLabelKey dlk = DictLabelKey.create("MIN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("MIN_OTHERLABEL");
 		} //getMin
 		
 		public static DictLabelKey getModification()
 		{
-			DictLabelKey dlk = DictLabelKey.create("MODIFICATION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("MODIFICATION_OTHERLABEL");
 		} //getModification
 		
 		public static DictLabelKey getMultipleSpacing()
 		{
-			DictLabelKey dlk = DictLabelKey.create("MULTIPLE_SPACING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("MULTIPLE_SPACING_OTHERLABEL");
 		} //getMultipleSpacing
 		
 		public static DictLabelKey getName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NAME_OTHERLABEL");
 		} //getName
 		
 		public static DictLabelKey getNegElems()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NEG_ELEMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NEG_ELEMS_OTHERLABEL");
 		} //getNegElems
 		
 		public static DictLabelKey getNegFormatMinus()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NEG_FORMAT_MINUS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NEG_FORMAT_MINUS_OTHERLABEL");
 		} //getNegFormatMinus
 		
 		public static DictLabelKey getNegFormatParenthesis()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NEG_FORMAT_PARENTHESIS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NEG_FORMAT_PARENTHESIS_OTHERLABEL");
 		} //getNegFormatParenthesis
 		
 		public static DictLabelKey getNeverAdd()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NEVER_ADD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NEVER_ADD_OTHERLABEL");
 		} //getNeverAdd
 		
 		public static DictLabelKey getNewElement()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NEW_ELEMENT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NEW_ELEMENT_OTHERLABEL");
 		} //getNewElement
 		
 		public static DictLabelKey getNewFolderInitName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NEW_FOLDER_INIT_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NEW_FOLDER_INIT_NAME_OTHERLABEL");
 		} //getNewFolderInitName
 		
 		public static DictLabelKey getNewFolderName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NEW_FOLDER_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NEW_FOLDER_NAME_OTHERLABEL");
 		} //getNewFolderName
 		
 		public static DictLabelKey getNewFolder()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NEW_FOLDER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NEW_FOLDER_OTHERLABEL");
 		} //getNewFolder
 		
 		public static DictLabelKey getNewLinkName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NEW_LINK_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NEW_LINK_NAME_OTHERLABEL");
 		} //getNewLinkName
 		
 		public static DictLabelKey getNoneGroup()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NONE_GROUP_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NONE_GROUP_OTHERLABEL");
 		} //getNoneGroup
 		
 		public static DictLabelKey getNoneIndentation()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NONE_INDENTATION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NONE_INDENTATION_OTHERLABEL");
 		} //getNoneIndentation
 		
 		public static DictLabelKey getNone()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NONE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NONE_OTHERLABEL");
 		} //getNone
 		
 		public static DictLabelKey getNotFound()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NOT_FOUND_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NOT_FOUND_OTHERLABEL");
 		} //getNotFound
 		
 		public static DictLabelKey getNotShowOther()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NOT_SHOW_OTHER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NOT_SHOW_OTHER_OTHERLABEL");
 		} //getNotShowOther
 		
 		public static DictLabelKey getNoChangesSpacing()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NO_CHANGES_SPACING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NO_CHANGES_SPACING_OTHERLABEL");
 		} //getNoChangesSpacing
 		
 		public static DictLabelKey getNumberOfRecord()
 		{
-			DictLabelKey dlk = DictLabelKey.create("NUMBER_OF_RECORD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("NUMBER_OF_RECORD_OTHERLABEL");
 		} //getNumberOfRecord
 		
 		public static DictLabelKey getOddlParamBoolType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ODDL_PARAM_BOOL_TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ODDL_PARAM_BOOL_TYPE_OTHERLABEL");
 		} //getOddlParamBoolType
 		
 		public static DictLabelKey getOddlParamDateType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ODDL_PARAM_DATE_TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ODDL_PARAM_DATE_TYPE_OTHERLABEL");
 		} //getOddlParamDateType
 		
 		public static DictLabelKey getOddlParamIsList()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ODDL_PARAM_IS_LIST_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ODDL_PARAM_IS_LIST_OTHERLABEL");
 		} //getOddlParamIsList
 		
 		public static DictLabelKey getOddlParamNumType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ODDL_PARAM_NUM_TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ODDL_PARAM_NUM_TYPE_OTHERLABEL");
 		} //getOddlParamNumType
 		
 		public static DictLabelKey getOddlParamTextType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ODDL_PARAM_TEXT_TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ODDL_PARAM_TEXT_TYPE_OTHERLABEL");
 		} //getOddlParamTextType
 		
 		public static DictLabelKey getOldReportFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("OLD_REPORT_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("OLD_REPORT_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getOldReportFileFilterDescr
 		
 		public static DictLabelKey getOledbDatasourceName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("OLEDB_DATASOURCE_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("OLEDB_DATASOURCE_NAME_OTHERLABEL");
 		} //getOledbDatasourceName
 		
 		public static DictLabelKey getOledbProviderName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("OLEDB_PROVIDER_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("OLEDB_PROVIDER_NAME_OTHERLABEL");
 		} //getOledbProviderName
 		
 		public static DictLabelKey getOneandahalfSpacing()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ONEANDAHALF_SPACING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ONEANDAHALF_SPACING_OTHERLABEL");
 		} //getOneandahalfSpacing
 		
 		public static DictLabelKey getOpenRemoteDocMenuName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("OPEN_REMOTE_DOC_MENU_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("OPEN_REMOTE_DOC_MENU_NAME_OTHERLABEL");
 		} //getOpenRemoteDocMenuName
 		
 		public static DictLabelKey getOraDriverName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ORA_DRIVER_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ORA_DRIVER_NAME_OTHERLABEL");
 		} //getOraDriverName
 		
 		public static DictLabelKey getOr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("OR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("OR_OTHERLABEL");
 		} //getOr
 		
 		public static DictLabelKey getOtherElems()
 		{
-			DictLabelKey dlk = DictLabelKey.create("OTHER_ELEMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("OTHER_ELEMS_OTHERLABEL");
 		} //getOtherElems
 		
 		public static DictLabelKey getOtherNodes()
 		{
-			DictLabelKey dlk = DictLabelKey.create("OTHER_NODES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("OTHER_NODES_OTHERLABEL");
 		} //getOtherNodes
 		
 		public static DictLabelKey getOwnerPasswdConfirmObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("OWNER_PASSWD_CONFIRM_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("OWNER_PASSWD_CONFIRM_OBJECT_OTHERLABEL");
 		} //getOwnerPasswdConfirmObject
 		
 		public static DictLabelKey getOwnerPasswdObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("OWNER_PASSWD_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("OWNER_PASSWD_OBJECT_OTHERLABEL");
 		} //getOwnerPasswdObject
 		
 		public static DictLabelKey getPageFooterObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_FOOTER_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_FOOTER_OBJECT_OTHERLABEL");
 		} //getPageFooterObject
 		
 		public static DictLabelKey getPageFooter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_FOOTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_FOOTER_OTHERLABEL");
 		} //getPageFooter
 		
 		public static DictLabelKey getPageFooterSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_FOOTER_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_FOOTER_SUBJECT_OTHERLABEL");
 		} //getPageFooterSubject
 		
 		public static DictLabelKey getPageHeaderObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_HEADER_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_HEADER_OBJECT_OTHERLABEL");
 		} //getPageHeaderObject
 		
 		public static DictLabelKey getPageHeader()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_HEADER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_HEADER_OTHERLABEL");
 		} //getPageHeader
 		
 		public static DictLabelKey getPageHeaderSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_HEADER_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_HEADER_SUBJECT_OTHERLABEL");
 		} //getPageHeaderSubject
 		
 		public static DictLabelKey getPageHeightObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_HEIGHT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_HEIGHT_OBJECT_OTHERLABEL");
 		} //getPageHeightObject
 		
 		public static DictLabelKey getPageHeightSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_HEIGHT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_HEIGHT_SUBJECT_OTHERLABEL");
 		} //getPageHeightSubject
 		
 		public static DictLabelKey getPageLandscapeOrient()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_LANDSCAPE_ORIENT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_LANDSCAPE_ORIENT_OTHERLABEL");
 		} //getPageLandscapeOrient
 		
 		public static DictLabelKey getPagePortraitOrient()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_PORTRAIT_ORIENT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_PORTRAIT_ORIENT_OTHERLABEL");
 		} //getPagePortraitOrient
 		
 		public static DictLabelKey getPageSetupHeader()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_SETUP_HEADER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_SETUP_HEADER_OTHERLABEL");
 		} //getPageSetupHeader
 		
 		public static DictLabelKey getPageWidthObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_WIDTH_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_WIDTH_OBJECT_OTHERLABEL");
 		} //getPageWidthObject
 		
 		public static DictLabelKey getPageWidthSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_WIDTH_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_WIDTH_SUBJECT_OTHERLABEL");
 		} //getPageWidthSubject
 		
 		public static DictLabelKey getPageWidthZoom()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAGE_WIDTH_ZOOM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAGE_WIDTH_ZOOM_OTHERLABEL");
 		} //getPageWidthZoom
 		
 		public static DictLabelKey getPaperDivider()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PAPER_DIVIDER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PAPER_DIVIDER_OTHERLABEL");
 		} //getPaperDivider
 		
 		public static DictLabelKey getParameterArg()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PARAMETER_ARG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PARAMETER_ARG_OTHERLABEL");
 		} //getParameterArg
 		
 		public static DictLabelKey getParameter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PARAMETER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PARAMETER_OTHERLABEL");
 		} //getParameter
 		
 		public static DictLabelKey getParameterType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PARAMETER_TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PARAMETER_TYPE_OTHERLABEL");
 		} //getParameterType
 		
 		public static DictLabelKey getParamkindText()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PARAMKIND_TEXT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PARAMKIND_TEXT_OTHERLABEL");
 		} //getParamkindText
 		
 		public static DictLabelKey getParamNameChanging()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PARAM_NAME_CHANGING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PARAM_NAME_CHANGING_OTHERLABEL");
 		} //getParamNameChanging
 		
 		public static DictLabelKey getParamNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PARAM_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PARAM_NAME_OBJECT_OTHERLABEL");
 		} //getParamNameObject
 		
 		public static DictLabelKey getParamNameSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PARAM_NAME_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PARAM_NAME_SUBJECT_OTHERLABEL");
 		} //getParamNameSubject
 		
 		public static DictLabelKey getParamValueObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PARAM_VALUE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PARAM_VALUE_OBJECT_OTHERLABEL");
 		} //getParamValueObject
 		
 		public static DictLabelKey getParamValueSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PARAM_VALUE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PARAM_VALUE_SUBJECT_OTHERLABEL");
 		} //getParamValueSubject
 		
 		public static DictLabelKey getPasswordName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PASSWORD_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PASSWORD_NAME_OTHERLABEL");
 		} //getPasswordName
 		
 		public static DictLabelKey getPassObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PASS_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PASS_OBJECT_OTHERLABEL");
 		} //getPassObject
 		
 		public static DictLabelKey getPasteCondSelActionName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PASTE_COND_SEL_ACTION_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PASTE_COND_SEL_ACTION_NAME_OTHERLABEL");
 		} //getPasteCondSelActionName
 		
 		public static DictLabelKey getPaste()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PASTE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PASTE_OTHERLABEL");
 		} //getPaste
 		
 		public static DictLabelKey getPdfFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PDF_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PDF_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getPdfFileFilterDescr
 		
 		public static DictLabelKey getPdfObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PDF_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PDF_OBJECT_OTHERLABEL");
 		} //getPdfObject
 		
 		public static DictLabelKey getPermit()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PERMIT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PERMIT_OTHERLABEL");
 		} //getPermit
 		
 		public static DictLabelKey getPersian()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PERSIAN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PERSIAN_OTHERLABEL");
 		} //getPersian
 		
 		public static DictLabelKey getPlainFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PLAIN_FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PLAIN_FORMAT_OTHERLABEL");
 		} //getPlainFormat
 		
 		public static DictLabelKey getPositionArg()
 		{
-			DictLabelKey dlk = DictLabelKey.create("POSITION_ARG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("POSITION_ARG_OTHERLABEL");
 		} //getPositionArg
 		
 		public static DictLabelKey getPositivePrivileges()
 		{
-			DictLabelKey dlk = DictLabelKey.create("POSITIVE_PRIVILEGES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("POSITIVE_PRIVILEGES_OTHERLABEL");
 		} //getPositivePrivileges
 		
 		public static DictLabelKey getPosElems()
 		{
-			DictLabelKey dlk = DictLabelKey.create("POS_ELEMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("POS_ELEMS_OTHERLABEL");
 		} //getPosElems
 		
 		public static DictLabelKey getPreviewName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PREVIEW_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PREVIEW_NAME_OTHERLABEL");
 		} //getPreviewName
 		
 		public static DictLabelKey getPrimaryKey()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PRIMARY_KEY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PRIMARY_KEY_OTHERLABEL");
 		} //getPrimaryKey
 		
 		public static DictLabelKey getPrint()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PRINT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PRINT_OTHERLABEL");
 		} //getPrint
 		
 		public static DictLabelKey getPrintPreviewOnePage()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PRINT_PREVIEW_ONE_PAGE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PRINT_PREVIEW_ONE_PAGE_OTHERLABEL");
 		} //getPrintPreviewOnePage
 		
 		public static DictLabelKey getPrintPreviewTwoPages()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PRINT_PREVIEW_TWO_PAGES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PRINT_PREVIEW_TWO_PAGES_OTHERLABEL");
 		} //getPrintPreviewTwoPages
 		
 		public static DictLabelKey getPrivilegesActionName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PRIVILEGES_ACTION_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PRIVILEGES_ACTION_NAME_OTHERLABEL");
 		} //getPrivilegesActionName
 		
 		public static DictLabelKey getPromptDescriptionDefault()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PROMPT_DESCRIPTION_DEFAULT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PROMPT_DESCRIPTION_DEFAULT_OTHERLABEL");
 		} //getPromptDescriptionDefault
 		
 		public static DictLabelKey getPromptDialogAllHidden()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PROMPT_DIALOG_ALL_HIDDEN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PROMPT_DIALOG_ALL_HIDDEN_OTHERLABEL");
 		} //getPromptDialogAllHidden
 		
 		public static DictLabelKey getPromptLabelDefault()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PROMPT_LABEL_DEFAULT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PROMPT_LABEL_DEFAULT_OTHERLABEL");
 		} //getPromptLabelDefault
 		
 		public static DictLabelKey getPromptRequired()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PROMPT_REQUIRED_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PROMPT_REQUIRED_OTHERLABEL");
 		} //getPromptRequired
 		
 		public static DictLabelKey getPromptSettingsAdvancedTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PROMPT_SETTINGS_ADVANCED_TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PROMPT_SETTINGS_ADVANCED_TAB_OTHERLABEL");
 		} //getPromptSettingsAdvancedTab
 		
 		public static DictLabelKey getPromptSettingsBasicTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PROMPT_SETTINGS_BASIC_TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PROMPT_SETTINGS_BASIC_TAB_OTHERLABEL");
 		} //getPromptSettingsBasicTab
 		
 		public static DictLabelKey getProperties()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PROPERTIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PROPERTIES_OTHERLABEL");
 		} //getProperties
 		
 		public static DictLabelKey getPsFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("PS_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("PS_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getPsFileFilterDescr
 		
 		public static DictLabelKey getRed()
 		{
-			DictLabelKey dlk = DictLabelKey.create("RED_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("RED_OTHERLABEL");
 		} //getRed
 		
 		public static DictLabelKey getRegisterDialogInput()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REGISTER_DIALOG_INPUT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REGISTER_DIALOG_INPUT_OTHERLABEL");
 		} //getRegisterDialogInput
 		
 		public static DictLabelKey getRegistrationCodeObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REGISTRATION_CODE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REGISTRATION_CODE_OBJECT_OTHERLABEL");
 		} //getRegistrationCodeObject
 		
 		public static DictLabelKey getRemapperAddValueParam()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REMAPPER_ADD_VALUE_PARAM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REMAPPER_ADD_VALUE_PARAM_OTHERLABEL");
 		} //getRemapperAddValueParam
 		
 		public static DictLabelKey getRemapperEmptyView()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REMAPPER_EMPTY_VIEW_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REMAPPER_EMPTY_VIEW_OTHERLABEL");
 		} //getRemapperEmptyView
 		
 		public static DictLabelKey getRemapperLinkToAs()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REMAPPER_LINK_TO_AS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REMAPPER_LINK_TO_AS_OTHERLABEL");
 		} //getRemapperLinkToAs
 		
 		public static DictLabelKey getRemapperLinkToGroupItem()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REMAPPER_LINK_TO_GROUP_ITEM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REMAPPER_LINK_TO_GROUP_ITEM_OTHERLABEL");
 		} //getRemapperLinkToGroupItem
 		
 		public static DictLabelKey getRemapperLinkToValueParam()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REMAPPER_LINK_TO_VALUE_PARAM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REMAPPER_LINK_TO_VALUE_PARAM_OTHERLABEL");
 		} //getRemapperLinkToValueParam
 		
 		public static DictLabelKey getRemoveUfname()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REMOVE_UFNAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REMOVE_UFNAME_OTHERLABEL");
 		} //getRemoveUfname
 		
 		public static DictLabelKey getReportFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REPORT_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REPORT_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getReportFileFilterDescr
 		
 		public static DictLabelKey getReportParams()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REPORT_PARAMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REPORT_PARAMS_OTHERLABEL");
 		} //getReportParams
 		
 		public static DictLabelKey getRepFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("REP_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("REP_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getRepFileFilterDescr
 		
 		public static DictLabelKey getRight()
 		{
-			DictLabelKey dlk = DictLabelKey.create("RIGHT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("RIGHT_OTHERLABEL");
 		} //getRight
 		
 		public static DictLabelKey getRightPageMarginObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("RIGHT_PAGE_MARGIN_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("RIGHT_PAGE_MARGIN_OBJECT_OTHERLABEL");
 		} //getRightPageMarginObject
 		
 		public static DictLabelKey getRightPageMarginSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("RIGHT_PAGE_MARGIN_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("RIGHT_PAGE_MARGIN_SUBJECT_OTHERLABEL");
 		} //getRightPageMarginSubject
 		
 		public static DictLabelKey getRowCountObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ROW_COUNT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ROW_COUNT_OBJECT_OTHERLABEL");
 		} //getRowCountObject
 		
 		public static DictLabelKey getRowCountSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ROW_COUNT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ROW_COUNT_SUBJECT_OTHERLABEL");
 		} //getRowCountSubject
 		
 		public static DictLabelKey getRowHeightObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ROW_HEIGHT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ROW_HEIGHT_OBJECT_OTHERLABEL");
 		} //getRowHeightObject
 		
 		public static DictLabelKey getRowHeightSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("ROW_HEIGHT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("ROW_HEIGHT_SUBJECT_OTHERLABEL");
 		} //getRowHeightSubject
 		
 		public static DictLabelKey getRtfFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("RTF_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("RTF_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getRtfFileFilterDescr
 		
 		/// <summary>
@@ -3526,272 +2950,227 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getSaveAsElmevioGrsVersion2006()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SAVE_AS_ELMEVIO_GRS_VERSION_2006_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SAVE_AS_ELMEVIO_GRS_VERSION_2006_OTHERLABEL");
 		} //getSaveAsElmevioGrsVersion2006
 		
 		public static DictLabelKey getSaveAsElmevioUfnVersion2006()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SAVE_AS_ELMEVIO_UFN_VERSION_2006_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SAVE_AS_ELMEVIO_UFN_VERSION_2006_OTHERLABEL");
 		} //getSaveAsElmevioUfnVersion2006
 		
 		public static DictLabelKey getSearchCaseSensitive()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SEARCH_CASE_SENSITIVE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SEARCH_CASE_SENSITIVE_OTHERLABEL");
 		} //getSearchCaseSensitive
 		
 		public static DictLabelKey getSearchDirBackwards()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SEARCH_DIR_BACKWARDS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SEARCH_DIR_BACKWARDS_OTHERLABEL");
 		} //getSearchDirBackwards
 		
 		public static DictLabelKey getSearchDirForwards()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SEARCH_DIR_FORWARDS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SEARCH_DIR_FORWARDS_OTHERLABEL");
 		} //getSearchDirForwards
 		
 		public static DictLabelKey getSearchInData()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SEARCH_IN_DATA_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SEARCH_IN_DATA_OTHERLABEL");
 		} //getSearchInData
 		
 		public static DictLabelKey getSearchTextObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SEARCH_TEXT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SEARCH_TEXT_OBJECT_OTHERLABEL");
 		} //getSearchTextObject
 		
 		public static DictLabelKey getSelectEntities()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SELECT_ENTITIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SELECT_ENTITIES_OTHERLABEL");
 		} //getSelectEntities
 		
 		public static DictLabelKey getSelectExpr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SELECT_EXPR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SELECT_EXPR_OTHERLABEL");
 		} //getSelectExpr
 		
 		public static DictLabelKey getSelectReportParams()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SELECT_REPORT_PARAMS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SELECT_REPORT_PARAMS_OTHERLABEL");
 		} //getSelectReportParams
 		
 		public static DictLabelKey getSeparateOther()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SEPARATE_OTHER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SEPARATE_OTHER_OTHERLABEL");
 		} //getSeparateOther
 		
 		public static DictLabelKey getSeparateUfnBoth()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SEPARATE_UFN_BOTH_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SEPARATE_UFN_BOTH_OTHERLABEL");
 		} //getSeparateUfnBoth
 		
 		public static DictLabelKey getSeparateUfnNo()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SEPARATE_UFN_NO_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SEPARATE_UFN_NO_OTHERLABEL");
 		} //getSeparateUfnNo
 		
 		public static DictLabelKey getServerConnect()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SERVER_CONNECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SERVER_CONNECT_OTHERLABEL");
 		} //getServerConnect
 		
 		public static DictLabelKey getServerDialog()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SERVER_DIALOG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SERVER_DIALOG_OTHERLABEL");
 		} //getServerDialog
 		
 		public static DictLabelKey getServerName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SERVER_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SERVER_NAME_OTHERLABEL");
 		} //getServerName
 		
 		public static DictLabelKey getServerObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SERVER_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SERVER_OBJECT_OTHERLABEL");
 		} //getServerObject
 		
 		public static DictLabelKey getServerOffline()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SERVER_OFFLINE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SERVER_OFFLINE_OTHERLABEL");
 		} //getServerOffline
 		
 		public static DictLabelKey getServerXml()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SERVER_XML_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SERVER_XML_OTHERLABEL");
 		} //getServerXml
 		
 		public static DictLabelKey getSetLabel()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SET_LABEL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SET_LABEL_OTHERLABEL");
 		} //getSetLabel
 		
 		public static DictLabelKey getSetName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SET_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SET_NAME_OTHERLABEL");
 		} //getSetName
 		
 		public static DictLabelKey getShadeName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHADE_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHADE_NAME_OTHERLABEL");
 		} //getShadeName
 		
 		public static DictLabelKey getShowhideFirstPageheader()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOWHIDE_FIRST_PAGEHEADER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOWHIDE_FIRST_PAGEHEADER_OTHERLABEL");
 		} //getShowhideFirstPageheader
 		
 		public static DictLabelKey getShowhideLastPagefooter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOWHIDE_LAST_PAGEFOOTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOWHIDE_LAST_PAGEFOOTER_OTHERLABEL");
 		} //getShowhideLastPagefooter
 		
 		public static DictLabelKey getShowConditionsActionName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_CONDITIONS_ACTION_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_CONDITIONS_ACTION_NAME_OTHERLABEL");
 		} //getShowConditionsActionName
 		
 		public static DictLabelKey getShowConditions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_CONDITIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_CONDITIONS_OTHERLABEL");
 		} //getShowConditions
 		
 		public static DictLabelKey getShowContext()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_CONTEXT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_CONTEXT_OTHERLABEL");
 		} //getShowContext
 		
 		public static DictLabelKey getShowFunctions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_FUNCTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_FUNCTIONS_OTHERLABEL");
 		} //getShowFunctions
 		
 		public static DictLabelKey getShowFuncHierarchy()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_FUNC_HIERARCHY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_FUNC_HIERARCHY_OTHERLABEL");
 		} //getShowFuncHierarchy
 		
 		public static DictLabelKey getShowSeparateFolder()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_SEPARATE_FOLDER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_SEPARATE_FOLDER_OTHERLABEL");
 		} //getShowSeparateFolder
 		
 		public static DictLabelKey getShowSeparateUserDefRel()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_SEPARATE_USER_DEF_REL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_SEPARATE_USER_DEF_REL_OTHERLABEL");
 		} //getShowSeparateUserDefRel
 		
 		public static DictLabelKey getShowTypes()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_TYPES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_TYPES_OTHERLABEL");
 		} //getShowTypes
 		
 		public static DictLabelKey getShowUfexpr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_UFEXPR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_UFEXPR_OTHERLABEL");
 		} //getShowUfexpr
 		
 		public static DictLabelKey getShowUfnames()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_UFNAMES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_UFNAMES_OTHERLABEL");
 		} //getShowUfnames
 		
 		public static DictLabelKey getShowUserDefRelInEntity()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_USER_DEF_REL_IN_ENTITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_USER_DEF_REL_IN_ENTITY_OTHERLABEL");
 		} //getShowUserDefRelInEntity
 		
 		public static DictLabelKey getShowValidOnly()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SHOW_VALID_ONLY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SHOW_VALID_ONLY_OTHERLABEL");
 		} //getShowValidOnly
 		
 		public static DictLabelKey getSingleNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SINGLE_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SINGLE_NAME_OBJECT_OTHERLABEL");
 		} //getSingleNameObject
 		
 		public static DictLabelKey getSingleSpacing()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SINGLE_SPACING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SINGLE_SPACING_OTHERLABEL");
 		} //getSingleSpacing
 		
 		public static DictLabelKey getSingleStrikeName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SINGLE_STRIKE_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SINGLE_STRIKE_NAME_OTHERLABEL");
 		} //getSingleStrikeName
 		
 		public static DictLabelKey getSortDialogAscending()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SORT_DIALOG_ASCENDING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SORT_DIALOG_ASCENDING_OTHERLABEL");
 		} //getSortDialogAscending
 		
 		public static DictLabelKey getSortDialogDescending()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SORT_DIALOG_DESCENDING_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SORT_DIALOG_DESCENDING_OTHERLABEL");
 		} //getSortDialogDescending
 		
 		public static DictLabelKey getSpacingAfterObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SPACING_AFTER_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SPACING_AFTER_OBJECT_OTHERLABEL");
 		} //getSpacingAfterObject
 		
 		public static DictLabelKey getSpacingAfterSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SPACING_AFTER_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SPACING_AFTER_SUBJECT_OTHERLABEL");
 		} //getSpacingAfterSubject
 		
 		public static DictLabelKey getSpacingBeforeObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SPACING_BEFORE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SPACING_BEFORE_OBJECT_OTHERLABEL");
 		} //getSpacingBeforeObject
 		
 		public static DictLabelKey getSpacingBeforeSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SPACING_BEFORE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SPACING_BEFORE_SUBJECT_OTHERLABEL");
 		} //getSpacingBeforeSubject
 		
 		/// <summary>
@@ -3800,218 +3179,182 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getSpAutoGussName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SP_AUTO_GUSS_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SP_AUTO_GUSS_NAME_OTHERLABEL");
 		} //getSpAutoGussName
 		
 		public static DictLabelKey getSpRefresh()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SP_REFRESH_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SP_REFRESH_OTHERLABEL");
 		} //getSpRefresh
 		
 		public static DictLabelKey getSqlDriverName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SQL_DRIVER_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SQL_DRIVER_NAME_OTHERLABEL");
 		} //getSqlDriverName
 		
 		public static DictLabelKey getSqlForbidden()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SQL_FORBIDDEN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SQL_FORBIDDEN_OTHERLABEL");
 		} //getSqlForbidden
 		
 		public static DictLabelKey getStratDateIntervalObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_INTERVAL_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_INTERVAL_OBJECT_OTHERLABEL");
 		} //getStratDateIntervalObject
 		
 		public static DictLabelKey getStratDateIntervalRangeDivider()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_INTERVAL_RANGE_DIVIDER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_INTERVAL_RANGE_DIVIDER_OTHERLABEL");
 		} //getStratDateIntervalRangeDivider
 		
 		public static DictLabelKey getStratDateIntervalSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_INTERVAL_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_INTERVAL_SUBJECT_OTHERLABEL");
 		} //getStratDateIntervalSubject
 		
 		public static DictLabelKey getStratDateMaxvalueObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_MAXVALUE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_MAXVALUE_OBJECT_OTHERLABEL");
 		} //getStratDateMaxvalueObject
 		
 		public static DictLabelKey getStratDateMaxvalueSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_MAXVALUE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_MAXVALUE_SUBJECT_OTHERLABEL");
 		} //getStratDateMaxvalueSubject
 		
 		public static DictLabelKey getStratDateMinvalueFromOption()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_MINVALUE_FROM_OPTION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_MINVALUE_FROM_OPTION_OTHERLABEL");
 		} //getStratDateMinvalueFromOption
 		
 		public static DictLabelKey getStratDateMinvalueObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_MINVALUE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_MINVALUE_OBJECT_OTHERLABEL");
 		} //getStratDateMinvalueObject
 		
 		public static DictLabelKey getStratDateMinvalueSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_MINVALUE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_MINVALUE_SUBJECT_OTHERLABEL");
 		} //getStratDateMinvalueSubject
 		
 		public static DictLabelKey getStratDateUnitDays()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_UNIT_DAYS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_UNIT_DAYS_OTHERLABEL");
 		} //getStratDateUnitDays
 		
 		public static DictLabelKey getStratDateUnitMonths()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_UNIT_MONTHS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_UNIT_MONTHS_OTHERLABEL");
 		} //getStratDateUnitMonths
 		
 		public static DictLabelKey getStratDateUnitYears()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_DATE_UNIT_YEARS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_DATE_UNIT_YEARS_OTHERLABEL");
 		} //getStratDateUnitYears
 		
 		public static DictLabelKey getStratIntervalObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_INTERVAL_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_INTERVAL_OBJECT_OTHERLABEL");
 		} //getStratIntervalObject
 		
 		public static DictLabelKey getStratIntervalRangeDivider()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_INTERVAL_RANGE_DIVIDER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_INTERVAL_RANGE_DIVIDER_OTHERLABEL");
 		} //getStratIntervalRangeDivider
 		
 		public static DictLabelKey getStratIntervalSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_INTERVAL_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_INTERVAL_SUBJECT_OTHERLABEL");
 		} //getStratIntervalSubject
 		
 		public static DictLabelKey getStratMaxvalueObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_MAXVALUE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_MAXVALUE_OBJECT_OTHERLABEL");
 		} //getStratMaxvalueObject
 		
 		public static DictLabelKey getStratMaxvalueSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_MAXVALUE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_MAXVALUE_SUBJECT_OTHERLABEL");
 		} //getStratMaxvalueSubject
 		
 		public static DictLabelKey getStratMinvalueFromOption()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_MINVALUE_FROM_OPTION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_MINVALUE_FROM_OPTION_OTHERLABEL");
 		} //getStratMinvalueFromOption
 		
 		public static DictLabelKey getStratMinvalueObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_MINVALUE_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_MINVALUE_OBJECT_OTHERLABEL");
 		} //getStratMinvalueObject
 		
 		public static DictLabelKey getStratMinvalueSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_MINVALUE_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_MINVALUE_SUBJECT_OTHERLABEL");
 		} //getStratMinvalueSubject
 		
 		public static DictLabelKey getStratOptionsCount()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_OPTIONS_COUNT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_OPTIONS_COUNT_OTHERLABEL");
 		} //getStratOptionsCount
 		
 		public static DictLabelKey getStratOptions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_OPTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_OPTIONS_OTHERLABEL");
 		} //getStratOptions
 		
 		public static DictLabelKey getStratOptionsSum()
 		{
-			DictLabelKey dlk = DictLabelKey.create("STRAT_OPTIONS_SUM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("STRAT_OPTIONS_SUM_OTHERLABEL");
 		} //getStratOptionsSum
 		
 		public static DictLabelKey getSubName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SUB_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SUB_NAME_OTHERLABEL");
 		} //getSubName
 		
 		public static DictLabelKey getSumFilter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SUM_FILTER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SUM_FILTER_OTHERLABEL");
 		} //getSumFilter
 		
 		public static DictLabelKey getSum()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SUM_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SUM_OTHERLABEL");
 		} //getSum
 		
 		public static DictLabelKey getSupName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("SUP_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("SUP_NAME_OTHERLABEL");
 		} //getSupName
 		
 		public static DictLabelKey getTab()
 		{
-			DictLabelKey dlk = DictLabelKey.create("TAB_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("TAB_OTHERLABEL");
 		} //getTab
 		
 		public static DictLabelKey getTnsnameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("TNSNAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("TNSNAME_OBJECT_OTHERLABEL");
 		} //getTnsnameObject
 		
 		public static DictLabelKey getTop()
 		{
-			DictLabelKey dlk = DictLabelKey.create("TOP_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("TOP_OTHERLABEL");
 		} //getTop
 		
 		public static DictLabelKey getTopPageMarginObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("TOP_PAGE_MARGIN_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("TOP_PAGE_MARGIN_OBJECT_OTHERLABEL");
 		} //getTopPageMarginObject
 		
 		public static DictLabelKey getTopPageMarginSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("TOP_PAGE_MARGIN_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("TOP_PAGE_MARGIN_SUBJECT_OTHERLABEL");
 		} //getTopPageMarginSubject
 		
 		public static DictLabelKey getTransparent()
 		{
-			DictLabelKey dlk = DictLabelKey.create("TRANSPARENT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("TRANSPARENT_OTHERLABEL");
 		} //getTransparent
 		
 		/// <summary>
@@ -4019,338 +3362,282 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getTrueC()
 		{
-			DictLabelKey dlk = DictLabelKey.create("TRUE_C_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("TRUE_C_OTHERLABEL");
 		} //getTrueC
 		
 		public static DictLabelKey getTrue()
 		{
-			DictLabelKey dlk = DictLabelKey.create("TRUE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("TRUE_OTHERLABEL");
 		} //getTrue
 		
 		public static DictLabelKey getTrustedConnVal()
 		{
-			DictLabelKey dlk = DictLabelKey.create("TRUSTED_CONN_VAL_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("TRUSTED_CONN_VAL_OTHERLABEL");
 		} //getTrustedConnVal
 		
 		public static DictLabelKey getType()
 		{
-			DictLabelKey dlk = DictLabelKey.create("TYPE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("TYPE_OTHERLABEL");
 		} //getType
 		
 		public static DictLabelKey getUfexprDefaultName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFEXPR_DEFAULT_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFEXPR_DEFAULT_NAME_OTHERLABEL");
 		} //getUfexprDefaultName
 		
 		public static DictLabelKey getUfexprDialogExprObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFEXPR_DIALOG_EXPR_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFEXPR_DIALOG_EXPR_OBJECT_OTHERLABEL");
 		} //getUfexprDialogExprObject
 		
 		public static DictLabelKey getUfexprWizardDialogLabelObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFEXPR_WIZARD_DIALOG_LABEL_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFEXPR_WIZARD_DIALOG_LABEL_OBJECT_OTHERLABEL");
 		} //getUfexprWizardDialogLabelObject
 		
 		public static DictLabelKey getUfnamesOptions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFNAMES_OPTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFNAMES_OPTIONS_OTHERLABEL");
 		} //getUfnamesOptions
 		
 		public static DictLabelKey getUfnameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFNAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFNAME_OBJECT_OTHERLABEL");
 		} //getUfnameObject
 		
 		public static DictLabelKey getUfnamePromptAttr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFNAME_PROMPT_ATTR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFNAME_PROMPT_ATTR_OTHERLABEL");
 		} //getUfnamePromptAttr
 		
 		public static DictLabelKey getUfnamePromptBegin()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFNAME_PROMPT_BEGIN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFNAME_PROMPT_BEGIN_OTHERLABEL");
 		} //getUfnamePromptBegin
 		
 		public static DictLabelKey getUfnamePromptEnd()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFNAME_PROMPT_END_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFNAME_PROMPT_END_OTHERLABEL");
 		} //getUfnamePromptEnd
 		
 		public static DictLabelKey getUfnamePromptEntity()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFNAME_PROMPT_ENTITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFNAME_PROMPT_ENTITY_OTHERLABEL");
 		} //getUfnamePromptEntity
 		
 		public static DictLabelKey getUfnamePromptMid()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFNAME_PROMPT_MID_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFNAME_PROMPT_MID_OTHERLABEL");
 		} //getUfnamePromptMid
 		
 		public static DictLabelKey getUfnameTitle()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFNAME_TITLE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFNAME_TITLE_OTHERLABEL");
 		} //getUfnameTitle
 		
 		public static DictLabelKey getUfnFileCheckboxText()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFN_FILE_CHECKBOX_TEXT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFN_FILE_CHECKBOX_TEXT_OTHERLABEL");
 		} //getUfnFileCheckboxText
 		
 		public static DictLabelKey getUfnFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFN_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFN_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getUfnFileFilterDescr
 		
 		public static DictLabelKey getUfscompAllEntities()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_ALL_ENTITIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_ALL_ENTITIES_OTHERLABEL");
 		} //getUfscompAllEntities
 		
 		public static DictLabelKey getUfscompCustomMode()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_CUSTOM_MODE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_CUSTOM_MODE_OTHERLABEL");
 		} //getUfscompCustomMode
 		
 		public static DictLabelKey getUfscompEmptySchema()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_EMPTY_SCHEMA_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_EMPTY_SCHEMA_OTHERLABEL");
 		} //getUfscompEmptySchema
 		
 		public static DictLabelKey getUfscompFilterSettingsCaseSensitive()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_CASE_SENSITIVE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_CASE_SENSITIVE_OTHERLABEL");
 		} //getUfscompFilterSettingsCaseSensitive
 		
 		public static DictLabelKey getUfscompFilterSettingsFilterAttributes()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_FILTER_ATTRIBUTES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_FILTER_ATTRIBUTES_OTHERLABEL");
 		} //getUfscompFilterSettingsFilterAttributes
 		
 		public static DictLabelKey getUfscompFilterSettingsFilterEntities()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_FILTER_ENTITIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_FILTER_ENTITIES_OTHERLABEL");
 		} //getUfscompFilterSettingsFilterEntities
 		
 		public static DictLabelKey getUfscompFilterSettingsFilterFunctions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_FILTER_FUNCTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_FILTER_FUNCTIONS_OTHERLABEL");
 		} //getUfscompFilterSettingsFilterFunctions
 		
 		public static DictLabelKey getUfscompFilterSettingsFilterRels()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_FILTER_RELS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_FILTER_RELS_OTHERLABEL");
 		} //getUfscompFilterSettingsFilterRels
 		
 		public static DictLabelKey getUfscompFilterSettingsNamesSchemaOnly()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_NAMES_SCHEMA_ONLY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_NAMES_SCHEMA_ONLY_OTHERLABEL");
 		} //getUfscompFilterSettingsNamesSchemaOnly
 		
 		public static DictLabelKey getUfscompFilterSettingsNamesUfnAndSchema()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_NAMES_UFN_AND_SCHEMA_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_NAMES_UFN_AND_SCHEMA_OTHERLABEL");
 		} //getUfscompFilterSettingsNamesUfnAndSchema
 		
 		public static DictLabelKey getUfscompFilterSettingsNamesUfnOnly()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_NAMES_UFN_ONLY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_NAMES_UFN_ONLY_OTHERLABEL");
 		} //getUfscompFilterSettingsNamesUfnOnly
 		
 		public static DictLabelKey getUfscompFilterSettingsPrefixMode()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_PREFIX_MODE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_FILTER_SETTINGS_PREFIX_MODE_OTHERLABEL");
 		} //getUfscompFilterSettingsPrefixMode
 		
 		public static DictLabelKey getUfscompFullEditMode()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_FULL_EDIT_MODE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_FULL_EDIT_MODE_OTHERLABEL");
 		} //getUfscompFullEditMode
 		
 		public static DictLabelKey getUfscompNoUfnamedElements()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_NO_UFNAMED_ELEMENTS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_NO_UFNAMED_ELEMENTS_OTHERLABEL");
 		} //getUfscompNoUfnamedElements
 		
 		public static DictLabelKey getUfscompOnlyUfnMode()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_ONLY_UFN_MODE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_ONLY_UFN_MODE_OTHERLABEL");
 		} //getUfscompOnlyUfnMode
 		
 		public static DictLabelKey getUfscompOtherEntities()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_OTHER_ENTITIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_OTHER_ENTITIES_OTHERLABEL");
 		} //getUfscompOtherEntities
 		
 		public static DictLabelKey getUfscompOtherOptions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_OTHER_OPTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_OTHER_OPTIONS_OTHERLABEL");
 		} //getUfscompOtherOptions
 		
 		public static DictLabelKey getUfscompReadOnlyMode()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_READ_ONLY_MODE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_READ_ONLY_MODE_OTHERLABEL");
 		} //getUfscompReadOnlyMode
 		
 		public static DictLabelKey getUfscompUfsEntities()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_UFS_ENTITIES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_UFS_ENTITIES_OTHERLABEL");
 		} //getUfscompUfsEntities
 		
 		public static DictLabelKey getUfscompUserdefRels()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_USERDEF_RELS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_USERDEF_RELS_OTHERLABEL");
 		} //getUfscompUserdefRels
 		
 		public static DictLabelKey getUfscompWorkWithReadyMode()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFSCOMP_WORK_WITH_READY_MODE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFSCOMP_WORK_WITH_READY_MODE_OTHERLABEL");
 		} //getUfscompWorkWithReadyMode
 		
 		public static DictLabelKey getUfstOptions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFST_OPTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFST_OPTIONS_OTHERLABEL");
 		} //getUfstOptions
 		
 		public static DictLabelKey getUfsOnlyOption()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFS_ONLY_OPTION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFS_ONLY_OPTION_OTHERLABEL");
 		} //getUfsOnlyOption
 		
 		public static DictLabelKey getUfsPropertiesChoice()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFS_PROPERTIES_CHOICE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFS_PROPERTIES_CHOICE_OTHERLABEL");
 		} //getUfsPropertiesChoice
 		
 		public static DictLabelKey getUfsWorkingModeChoice()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UFS_WORKING_MODE_CHOICE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UFS_WORKING_MODE_CHOICE_OTHERLABEL");
 		} //getUfsWorkingModeChoice
 		
 		public static DictLabelKey getUfFirst()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UF_FIRST_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UF_FIRST_OTHERLABEL");
 		} //getUfFirst
 		
 		public static DictLabelKey getUfPropertyInitName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UF_PROPERTY_INIT_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UF_PROPERTY_INIT_NAME_OTHERLABEL");
 		} //getUfPropertyInitName
 		
 		public static DictLabelKey getUnionAllValues()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNION_ALL_VALUES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNION_ALL_VALUES_OTHERLABEL");
 		} //getUnionAllValues
 		
 		public static DictLabelKey getUnionColumnDatasets()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNION_COLUMN_DATASETS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNION_COLUMN_DATASETS_OTHERLABEL");
 		} //getUnionColumnDatasets
 		
 		public static DictLabelKey getUnionColumnPrimaryKey()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNION_COLUMN_PRIMARY_KEY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNION_COLUMN_PRIMARY_KEY_OTHERLABEL");
 		} //getUnionColumnPrimaryKey
 		
 		public static DictLabelKey getUnionDatasets()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNION_DATASETS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNION_DATASETS_OTHERLABEL");
 		} //getUnionDatasets
 		
 		public static DictLabelKey getUnionDistinctValues()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNION_DISTINCT_VALUES_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNION_DISTINCT_VALUES_OTHERLABEL");
 		} //getUnionDistinctValues
 		
 		public static DictLabelKey getUnknownC()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNKNOWN_C_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNKNOWN_C_OTHERLABEL");
 		} //getUnknownC
 		
 		public static DictLabelKey getUnknownDataset()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNKNOWN_DATASET_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNKNOWN_DATASET_OTHERLABEL");
 		} //getUnknownDataset
 		
 		public static DictLabelKey getUnknownEntity()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNKNOWN_ENTITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNKNOWN_ENTITY_OTHERLABEL");
 		} //getUnknownEntity
 		
 		public static DictLabelKey getUnknownIdent()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNKNOWN_IDENT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNKNOWN_IDENT_OTHERLABEL");
 		} //getUnknownIdent
 		
 		public static DictLabelKey getUnknownMale()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNKNOWN_MALE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNKNOWN_MALE_OTHERLABEL");
 		} //getUnknownMale
 		
 		public static DictLabelKey getUnregisteredVersion()
 		{
-			DictLabelKey dlk = DictLabelKey.create("UNREGISTERED_VERSION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("UNREGISTERED_VERSION_OTHERLABEL");
 		} //getUnregisteredVersion
 		
 		public static DictLabelKey getUserdefrelDialogCond()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USERDEFREL_DIALOG_COND_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USERDEFREL_DIALOG_COND_OTHERLABEL");
 		} //getUserdefrelDialogCond
 		
 		/// <summary>
@@ -4359,332 +3646,277 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getUserdefrelDialogEntity1()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USERDEFREL_DIALOG_ENTITY1_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USERDEFREL_DIALOG_ENTITY1_OTHERLABEL");
 		} //getUserdefrelDialogEntity1
 		
 		public static DictLabelKey getUserdefrelDialogEntity2()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USERDEFREL_DIALOG_ENTITY2_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USERDEFREL_DIALOG_ENTITY2_OTHERLABEL");
 		} //getUserdefrelDialogEntity2
 		
 		public static DictLabelKey getUserdefrelDialogName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USERDEFREL_DIALOG_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USERDEFREL_DIALOG_NAME_OTHERLABEL");
 		} //getUserdefrelDialogName
 		
 		public static DictLabelKey getUserdefrelDialogQty1()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USERDEFREL_DIALOG_QTY1_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USERDEFREL_DIALOG_QTY1_OTHERLABEL");
 		} //getUserdefrelDialogQty1
 		
 		public static DictLabelKey getUserdefrelDialogQty2()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USERDEFREL_DIALOG_QTY2_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USERDEFREL_DIALOG_QTY2_OTHERLABEL");
 		} //getUserdefrelDialogQty2
 		
 		public static DictLabelKey getUserdefrelDialogQtyMany()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USERDEFREL_DIALOG_QTY_MANY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USERDEFREL_DIALOG_QTY_MANY_OTHERLABEL");
 		} //getUserdefrelDialogQtyMany
 		
 		public static DictLabelKey getUserdefrelDialogQtyOne()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USERDEFREL_DIALOG_QTY_ONE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USERDEFREL_DIALOG_QTY_ONE_OTHERLABEL");
 		} //getUserdefrelDialogQtyOne
 		
 		public static DictLabelKey getUserDefRelDefaultBkwName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_DEF_REL_DEFAULT_BKW_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_DEF_REL_DEFAULT_BKW_NAME_OTHERLABEL");
 		} //getUserDefRelDefaultBkwName
 		
 		public static DictLabelKey getUserDefRelDefaultName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_DEF_REL_DEFAULT_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_DEF_REL_DEFAULT_NAME_OTHERLABEL");
 		} //getUserDefRelDefaultName
 		
 		public static DictLabelKey getUserDefRelFromNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_DEF_REL_FROM_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_DEF_REL_FROM_NAME_OBJECT_OTHERLABEL");
 		} //getUserDefRelFromNameObject
 		
 		public static DictLabelKey getUserDefRelManyToMany()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_DEF_REL_MANY_TO_MANY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_DEF_REL_MANY_TO_MANY_OTHERLABEL");
 		} //getUserDefRelManyToMany
 		
 		public static DictLabelKey getUserDefRelManyToOne()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_DEF_REL_MANY_TO_ONE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_DEF_REL_MANY_TO_ONE_OTHERLABEL");
 		} //getUserDefRelManyToOne
 		
 		public static DictLabelKey getUserDefRelOneToMany()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_DEF_REL_ONE_TO_MANY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_DEF_REL_ONE_TO_MANY_OTHERLABEL");
 		} //getUserDefRelOneToMany
 		
 		public static DictLabelKey getUserDefRelOneToOne()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_DEF_REL_ONE_TO_ONE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_DEF_REL_ONE_TO_ONE_OTHERLABEL");
 		} //getUserDefRelOneToOne
 		
 		public static DictLabelKey getUserDefRelToNameObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_DEF_REL_TO_NAME_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_DEF_REL_TO_NAME_OBJECT_OTHERLABEL");
 		} //getUserDefRelToNameObject
 		
 		public static DictLabelKey getUserName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_NAME_OTHERLABEL");
 		} //getUserName
 		
 		public static DictLabelKey getUserObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_OBJECT_OTHERLABEL");
 		} //getUserObject
 		
 		public static DictLabelKey getUserPasswdConfirmObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_PASSWD_CONFIRM_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_PASSWD_CONFIRM_OBJECT_OTHERLABEL");
 		} //getUserPasswdConfirmObject
 		
 		public static DictLabelKey getUserPasswdObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_PASSWD_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_PASSWD_OBJECT_OTHERLABEL");
 		} //getUserPasswdObject
 		
 		public static DictLabelKey getUserQueryInsertParameter()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_QUERY_INSERT_PARAMETER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_QUERY_INSERT_PARAMETER_OTHERLABEL");
 		} //getUserQueryInsertParameter
 		
 		public static DictLabelKey getUserQueryInsertWhere()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_QUERY_INSERT_WHERE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_QUERY_INSERT_WHERE_OTHERLABEL");
 		} //getUserQueryInsertWhere
 		
 		public static DictLabelKey getUserQueryNewColName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_QUERY_NEW_COL_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_QUERY_NEW_COL_NAME_OTHERLABEL");
 		} //getUserQueryNewColName
 		
 		public static DictLabelKey getUserQueryNewEntity()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_QUERY_NEW_ENTITY_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_QUERY_NEW_ENTITY_OTHERLABEL");
 		} //getUserQueryNewEntity
 		
 		public static DictLabelKey getUserQueryNewParameterName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_QUERY_NEW_PARAMETER_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_QUERY_NEW_PARAMETER_NAME_OTHERLABEL");
 		} //getUserQueryNewParameterName
 		
 		public static DictLabelKey getUserQueryPk()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_QUERY_PK_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_QUERY_PK_OTHERLABEL");
 		} //getUserQueryPk
 		
 		public static DictLabelKey getUserQueryRetrieveOnNext()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_QUERY_RETRIEVE_ON_NEXT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_QUERY_RETRIEVE_ON_NEXT_OTHERLABEL");
 		} //getUserQueryRetrieveOnNext
 		
 		public static DictLabelKey getUserQueryTestOk()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_QUERY_TEST_OK_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_QUERY_TEST_OK_OTHERLABEL");
 		} //getUserQueryTestOk
 		
 		public static DictLabelKey getUserQueryTestResultCaption()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USER_QUERY_TEST_RESULT_CAPTION_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USER_QUERY_TEST_RESULT_CAPTION_OTHERLABEL");
 		} //getUserQueryTestResultCaption
 		
 		public static DictLabelKey getUseDefaultExprFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USE_DEFAULT_EXPR_FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USE_DEFAULT_EXPR_FORMAT_OTHERLABEL");
 		} //getUseDefaultExprFormat
 		
 		public static DictLabelKey getUseDefaultFormat()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USE_DEFAULT_FORMAT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USE_DEFAULT_FORMAT_OTHERLABEL");
 		} //getUseDefaultFormat
 		
 		public static DictLabelKey getUseOwnerPasswd()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USE_OWNER_PASSWD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USE_OWNER_PASSWD_OTHERLABEL");
 		} //getUseOwnerPasswd
 		
 		public static DictLabelKey getUseUserPasswd()
 		{
-			DictLabelKey dlk = DictLabelKey.create("USE_USER_PASSWD_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("USE_USER_PASSWD_OTHERLABEL");
 		} //getUseUserPasswd
 		
 		public static DictLabelKey getValue()
 		{
-			DictLabelKey dlk = DictLabelKey.create("VALUE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("VALUE_OTHERLABEL");
 		} //getValue
 		
 		public static DictLabelKey getValueRefkindText()
 		{
-			DictLabelKey dlk = DictLabelKey.create("VALUE_REFKIND_TEXT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("VALUE_REFKIND_TEXT_OTHERLABEL");
 		} //getValueRefkindText
 		
 		public static DictLabelKey getViewOptions()
 		{
-			DictLabelKey dlk = DictLabelKey.create("VIEW_OPTIONS_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("VIEW_OPTIONS_OTHERLABEL");
 		} //getViewOptions
 		
 		public static DictLabelKey getWhereForbidden()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WHERE_FORBIDDEN_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WHERE_FORBIDDEN_OTHERLABEL");
 		} //getWhereForbidden
 		
 		public static DictLabelKey getWhite()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WHITE_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WHITE_OTHERLABEL");
 		} //getWhite
 		
 		public static DictLabelKey getWizardsSetupEcHeightObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_EC_HEIGHT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_EC_HEIGHT_OBJECT_OTHERLABEL");
 		} //getWizardsSetupEcHeightObject
 		
 		public static DictLabelKey getWizardsSetupEcHeightSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_EC_HEIGHT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_EC_HEIGHT_SUBJECT_OTHERLABEL");
 		} //getWizardsSetupEcHeightSubject
 		
 		public static DictLabelKey getWizardsSetupEcWidthObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_EC_WIDTH_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_EC_WIDTH_OBJECT_OTHERLABEL");
 		} //getWizardsSetupEcWidthObject
 		
 		public static DictLabelKey getWizardsSetupEcWidthSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_EC_WIDTH_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_EC_WIDTH_SUBJECT_OTHERLABEL");
 		} //getWizardsSetupEcWidthSubject
 		
 		public static DictLabelKey getWizardsSetupExprCreator()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_EXPR_CREATOR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_EXPR_CREATOR_OTHERLABEL");
 		} //getWizardsSetupExprCreator
 		
 		public static DictLabelKey getWizardsSetupHeader()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_HEADER_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_HEADER_OTHERLABEL");
 		} //getWizardsSetupHeader
 		
 		public static DictLabelKey getWizardsSetupParamsDialog()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_PARAMS_DIALOG_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_PARAMS_DIALOG_OTHERLABEL");
 		} //getWizardsSetupParamsDialog
 		
 		public static DictLabelKey getWizardsSetupPdHeightObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_PD_HEIGHT_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_PD_HEIGHT_OBJECT_OTHERLABEL");
 		} //getWizardsSetupPdHeightObject
 		
 		public static DictLabelKey getWizardsSetupPdHeightSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_PD_HEIGHT_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_PD_HEIGHT_SUBJECT_OTHERLABEL");
 		} //getWizardsSetupPdHeightSubject
 		
 		public static DictLabelKey getWizardsSetupPdWidthObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_PD_WIDTH_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_PD_WIDTH_OBJECT_OTHERLABEL");
 		} //getWizardsSetupPdWidthObject
 		
 		public static DictLabelKey getWizardsSetupPdWidthSubject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("WIZARDS_SETUP_PD_WIDTH_SUBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("WIZARDS_SETUP_PD_WIDTH_SUBJECT_OTHERLABEL");
 		} //getWizardsSetupPdWidthSubject
 		
 		public static DictLabelKey getXlsFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("XLS_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("XLS_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getXlsFileFilterDescr
 		
 		public static DictLabelKey getXmlDataFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("XML_DATA_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("XML_DATA_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getXmlDataFileFilterDescr
 		
 		public static DictLabelKey getXmlDriverName()
 		{
-			DictLabelKey dlk = DictLabelKey.create("XML_DRIVER_NAME_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("XML_DRIVER_NAME_OTHERLABEL");
 		} //getXmlDriverName
 		
 		public static DictLabelKey getXmlObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("XML_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("XML_OBJECT_OTHERLABEL");
 		} //getXmlObject
 		
 		public static DictLabelKey getXmlUri()
 		{
-			DictLabelKey dlk = DictLabelKey.create("XML_URI_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("XML_URI_OTHERLABEL");
 		} //getXmlUri
 		
 		public static DictLabelKey getXsdObject()
 		{
-			DictLabelKey dlk = DictLabelKey.create("XSD_OBJECT_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("XSD_OBJECT_OTHERLABEL");
 		} //getXsdObject
 		
 		public static DictLabelKey getXsdSchemaFileFilterDescr()
 		{
-			DictLabelKey dlk = DictLabelKey.create("XSD_SCHEMA_FILE_FILTER_DESCR_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("XSD_SCHEMA_FILE_FILTER_DESCR_OTHERLABEL");
 		} //getXsdSchemaFileFilterDescr
 		
 		/// <summary>
@@ -4693,8 +3925,7 @@ namespace genrap.lang.helpers
 		/// </summary>
 		public static DictLabelKey getXsdUri()
 		{
-			DictLabelKey dlk = DictLabelKey.create("XSD_URI_OTHERLABEL");
-			return dlk;
+			return DictLabelKey.create("XSD_URI_OTHERLABEL");
 		} //getXsdUri
 	} //OtherlabelDictLabelKeys
 } //namespace genrap.lang.helpers

@@ -34,8 +34,7 @@ namespace genrap.log.fact
 
       public static GenrapLog getInstance()
       {
-         GenrapLog result = instance;
-         return result;
+         return instance;
       }
 
 

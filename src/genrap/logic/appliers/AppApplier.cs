@@ -106,8 +106,7 @@ namespace genrap.logic.appliers
 		private static UFNames getUFNames(AppDoc ad)
 		{
 			UFSchema ufs = ad.getDocument().getLogic().getUfs();
-			UFNames ufn = UFNHelpers.getEnhancedUFNames(ufs);
-			return ufn;
+			return UFNHelpers.getEnhancedUFNames(ufs);
 		}
 		
 		private void  updateMainMenu()
@@ -275,16 +274,14 @@ namespace genrap.logic.appliers
             
             private ViewportApplier createViewportApplier()
             {
-                ViewportApplier va = new ViewportApplier(_enclosing.appDoc.getDocument().getLogic().getViewport());
-                return va;
+                return new ViewportApplier(_enclosing.appDoc.getDocument().getLogic().getViewport());
             }
             
             private DocumentApplier createDocumentApplier()
             {
                 // The repository flag and the run and storing flags are read here. Anything that
                 // changes them must be stored before this is called.
-                DocumentApplier da = new DocumentApplier(_enclosing.appDoc.getDocument(), _enclosing.fontms, isRepositoryOpen(), _enclosing.appDoc.getAppState().getRunFlags(), _enclosing.appDoc.getAppState().getInfoStoring());
-                return da;
+                return new DocumentApplier(_enclosing.appDoc.getDocument(), _enclosing.fontms, isRepositoryOpen(), _enclosing.appDoc.getAppState().getRunFlags(), _enclosing.appDoc.getAppState().getInfoStoring());
             }
             
             private ConfigApplier createConfigApplier()
@@ -316,8 +313,7 @@ namespace genrap.logic.appliers
             
             private ServerState getServerState()
             {
-                ServerState ss = _enclosing.appDoc.getDocument().getDocument().getStore().getServerState();
-                return ss;
+                return _enclosing.appDoc.getDocument().getDocument().getStore().getServerState();
             }
             
             private ODDLIndex index(ODDLSchema oddl)
@@ -372,8 +368,7 @@ namespace genrap.logic.appliers
             {
                 LogicDoc logic = _enclosing.appDoc.getDocument().getLogic().setViewport(vpd);
                 DocumentDoc doc = _enclosing.appDoc.getDocument().setLogic(logic);
-                AppDoc appdoc = _enclosing.appDoc.setDocument(doc);
-                return appdoc;
+                return _enclosing.appDoc.setDocument(doc);
             }
             
             /// <summary>

@@ -27,13 +27,11 @@ namespace genrap.logic.appliers {
         
         public virtual CondSelCompCmd.MMIntf getMM() {
             CondSelCompApplier _this = this;
-            CondSelCompCmd.MMIntf mm = _this.createCondSelMM();
-            return mm;
+            return _this.createCondSelMM();
         }
 
         private CondSelCompCmd.MMIntf createCondSelMM() {
-            CondSelCompCmd.MMIntf res = new CondSelMM(this);
-            return res;
+            return new CondSelMM(this);
         }
         
         /// <summary>
@@ -117,13 +115,11 @@ namespace genrap.logic.appliers {
                     items = items.add(CondSelItem.create(j - 1, i, data.getModifier().getTitle(), data.getCondition()));
                 }
             }
-            CondSelItems result = items;
-            return result;
+            return items;
         }
         
         public virtual CondSelComp dispose() {
-            CondSelComp result = condSel;
-            return result;
+            return condSel;
         }
         
         public class CondSelMM : CondSelCompCmd.MMIntf {

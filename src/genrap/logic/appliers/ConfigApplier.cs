@@ -23,19 +23,16 @@ namespace genrap.logic.appliers {
         }
         
         public virtual genrap.config.FullConfig dispose() {
-            genrap.config.FullConfig result = fConf;
-            return result;
+            return fConf;
         }
 
         public virtual genrap.logic.intf.appliers.ConfigCmd.MMIntf getMM() {
             ConfigApplier _this = this;
-            genrap.logic.intf.appliers.ConfigCmd.MMIntf res = _this.createConfigMM();
-            return res;
+            return _this.createConfigMM();
         }
 
         private genrap.logic.intf.appliers.ConfigCmd.MMIntf createConfigMM() {
-            genrap.logic.intf.appliers.ConfigCmd.MMIntf res = new ConfigMM(this);
-            return res;
+            return new ConfigMM(this);
         }
         
         /// <summary>
@@ -346,8 +343,7 @@ namespace genrap.logic.appliers {
             hist = hist.insert(0, item);
             for (; hist.size() > maxSize; hist = hist.remove(hist.size() - 1)) {
             }
-            GrsHistory result = hist;
-            return result;
+            return hist;
         }
         
         /// <summary>
@@ -365,8 +361,7 @@ namespace genrap.logic.appliers {
             hist = hist.insert(0, cPath);
             for (; hist.size() > maxSize; hist = hist.remove(hist.size() - 1)) {
             }
-            FSPathHistory result = hist;
-            return result;
+            return hist;
         }
         
         /// <summary>
@@ -485,24 +480,21 @@ namespace genrap.logic.appliers {
         /// newer entry replaces the older one.
         /// </summary>
         private static bool isSame(OracleDatabaseServer server1, OracleDatabaseServer server2) {
-            bool result = server1.getDescriptor().eq(server2.getDescriptor()) && server1.getUser().Equals(server2.getUser());
-            return result;
+            return server1.getDescriptor().eq(server2.getDescriptor()) && server1.getUser().Equals(server2.getUser());
         }
         
         /// <summary>
         /// DB2 entries match on address, database and user.
         /// </summary>
         private static bool isSame(DB2DatabaseServer server1, DB2DatabaseServer server2) {
-            bool result = (server1.getAddress().Equals(server2.getAddress()) && server1.getDatabase().Equals(server2.getDatabase())) && server1.getUser().Equals(server2.getUser());
-            return result;
+            return (server1.getAddress().Equals(server2.getAddress()) && server1.getDatabase().Equals(server2.getDatabase())) && server1.getUser().Equals(server2.getUser());
         }
         
         /// <summary>
         /// Server entries match on address, database and login.
         /// </summary>
         private static bool isSame(DatabaseServer server1, DatabaseServer server2) {
-            bool result = (server1.getAddress().Equals(server2.getAddress()) && server1.getDatabase().Equals(server2.getDatabase())) && server1.getLogin().eq(server2.getLogin());
-            return result;
+            return (server1.getAddress().Equals(server2.getAddress()) && server1.getDatabase().Equals(server2.getDatabase())) && server1.getLogin().eq(server2.getLogin());
         }
         
         /// <summary>

@@ -33,8 +33,7 @@ namespace genrap.logic.appliers{
 		{
 			// Each call returns a fresh adapter. The adapter builds a new LogicMMImpl per invoked
 			// command, but all of them write back into this applier's doc field.
-			genrap.logic.intf.appliers.LogicCmd.MMIntf NotImplementedReturn = genrap.logic.intf.appliers.LogicCmd.MMConv.asIntf(new LogicMMAdapter(this));
-			return NotImplementedReturn;
+			return genrap.logic.intf.appliers.LogicCmd.MMConv.asIntf(new LogicMMAdapter(this));
 		}
 		
 		/// <summary>
@@ -51,30 +50,26 @@ namespace genrap.logic.appliers{
 			// A rendering that was scheduled but not started is moved to in-progress only here,
 			// once, when the document is handed out.
 			varLclTmp = updateRendering(varLclTmp);
-			genrap.logic.intf.appliers.LogicDoc NotImplementedReturn = varLclTmp;
-			return NotImplementedReturn;
+			return varLclTmp;
 		}
 		
 		private genrap.ufn.intf.types.UFNames getUFNames()
 		{
 			// Builds the enhanced names from the user-defined schema on every call. Results are
 			// not cached, so each command sees the names as they stand at that moment.
-			genrap.ufn.intf.types.UFNames NotImplementedReturn = genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(doc.getUfs());
-			return NotImplementedReturn;
+			return genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(doc.getUfs());
 		}
 		
 		private genrap.logic.impl.ReportLogicInvoker createInvoker()
 		{
 			// A new invoker is built per execution, so changes to privileges or names made by
 			// earlier commands are picked up.
-			genrap.logic.impl.ReportLogicInvoker NotImplementedReturn = genrap.logic.impl.ReportLogicInvoker.createReportLogicInvoker(fontMS, this.schema, doc.getUfs().tryGetPrivileges(), genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(doc.getUfs()));
-			return NotImplementedReturn;
+			return genrap.logic.impl.ReportLogicInvoker.createReportLogicInvoker(fontMS, this.schema, doc.getUfs().tryGetPrivileges(), genrap.ufn.helpers.UFNHelpers.getEnhancedUFNames(doc.getUfs()));
 		}
 		
 		private genrap.logic.intf.appliers.LogicCmd.MMIntf createLogicMM()
 		{
-			genrap.logic.intf.appliers.LogicCmd.MMIntf NotImplementedReturn = new LogicMMImpl(this);
-			return NotImplementedReturn;
+			return new LogicMMImpl(this);
 		}
 		
 		/// <summary>
@@ -190,8 +185,7 @@ namespace genrap.logic.appliers{
 				attrs = attrs.add(attr);
 				folder = folder.setChildren(attrs);
 			}
-			genrap.ufn.intf.types.UFFolderArray NotImplementedReturn = folders.put(find(folders, folder), folder);
-			return NotImplementedReturn;
+			return folders.put(find(folders, folder), folder);
 		}
 		
 		/// <summary>
@@ -232,8 +226,7 @@ namespace genrap.logic.appliers{
 		
 		private genrap.ufn.intf.types.UFFolderArray getAllFolders()
 		{
-			genrap.ufn.intf.types.UFFolderArray NotImplementedReturn = doc.getUfs().getFolders();
-			return NotImplementedReturn;
+			return doc.getUfs().getFolders();
 		}
 		
 		/// <summary>
@@ -244,8 +237,7 @@ namespace genrap.logic.appliers{
 		{
 			ufs = ufs.setProperties(properties);
 			ufs = ufs.setNames(ufs.getNames().setProperties(properties));
-			genrap.ufn.intf.types.UFSchema NotImplementedReturn = ufs;
-			return NotImplementedReturn;
+			return ufs;
 		}
 		
 		/// <summary>
@@ -296,8 +288,7 @@ namespace genrap.logic.appliers{
 					args = args.put(argName);
 				}
 			}
-			genrap.logic.intf.types.ArgNamesDict NotImplementedReturn = args;
-			return NotImplementedReturn;
+			return args;
 		}
 		
 		/// <summary>
@@ -312,14 +303,12 @@ namespace genrap.logic.appliers{
 					args = args.remove(argName.getName());
 				}
 			}
-			genrap.logic.intf.types.ArgNamesDict NotImplementedReturn = args;
-			return NotImplementedReturn;
+			return args;
 		}
 		
 		private genrap.logic.intf.LogicIntf createLogicFunc()
 		{
-			genrap.logic.intf.LogicIntf NotImplementedReturn = genrap.logic.internalfactory.InternalLogicFactory.createFunc(fontMS, this.schema);
-			return NotImplementedReturn;
+			return genrap.logic.internalfactory.InternalLogicFactory.createFunc(fontMS, this.schema);
 		}
 		
 		/// <summary>
@@ -328,14 +317,12 @@ namespace genrap.logic.appliers{
 		/// </summary>
 		private static genrap.logic.intf.appliers.DocumentLogicState changeLogic(genrap.logic.intf.types.ELState els)
 		{
-			genrap.logic.intf.appliers.DocumentLogicState NotImplementedReturn = genrap.logic.intf.appliers.DocumentLogicState.createLogic(els);
-			return NotImplementedReturn;
+			return genrap.logic.intf.appliers.DocumentLogicState.createLogic(els);
 		}
 		
 		private genrap.logic.intf.appliers.DocumentLogicState getDls()
 		{
-			genrap.logic.intf.appliers.DocumentLogicState NotImplementedReturn = doc.getDocumentLogicState();
-			return NotImplementedReturn;
+			return doc.getDocumentLogicState();
 		}
 		
 		private void  setDls(genrap.logic.intf.appliers.DocumentLogicState dls)
@@ -386,8 +373,7 @@ namespace genrap.logic.appliers{
 		
 		private ViewportApplier createViewportApplier()
 		{
-			ViewportApplier NotImplementedReturn = new ViewportApplier(doc.getViewport());
-			return NotImplementedReturn;
+			return new ViewportApplier(doc.getViewport());
 		}
 		
 		/// <summary>
@@ -407,8 +393,7 @@ namespace genrap.logic.appliers{
 			/// </summary>
 			private genrap.logic.impl.LogicMMCmdsFactory createLogic()
 			{
-				genrap.logic.impl.LogicMMCmdsFactory NotImplementedReturn = genrap.logic.impl.LogicMMCmdsFactory.createMM(applier.fontMS, applier.schema, applier.getUFNames());
-				return NotImplementedReturn;
+				return genrap.logic.impl.LogicMMCmdsFactory.createMM(applier.fontMS, applier.schema, applier.getUFNames());
 			}
 			
 			/// <summary>

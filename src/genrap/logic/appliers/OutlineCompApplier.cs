@@ -25,21 +25,18 @@ namespace genrap.logic.appliers
 		/// </summary>
 		virtual public OutlineCompState dispose()
 		{
-			OutlineCompState result = state;
-			return result;
+			return state;
 		}
 		public virtual genrap.logic.intf.appliers.OutlineCompCmd.MMIntf getMM()
 		{
-			OutlineCompCmd.MMIntf result = createUfCompMM();
-			return result;
+			return createUfCompMM();
 		}
 
         private OutlineCompCmd.MMIntf createUfCompMM()
 		{
             // The MMIntf keeps a reference to this applier, so changes it makes land in this
             // instance's state field.
-            OutlineCompCmd.MMIntf result = new AnonymousClassMMIntf(this);
-            return result;
+            return new AnonymousClassMMIntf(this);
 		}
 
         public class AnonymousClassMMIntf : OutlineCompCmd.MMIntf

@@ -189,14 +189,12 @@ namespace genrap.logic.appliers
         }
         public virtual RepositoryCmd.MMIntf getMM()
         {
-            RepositoryCmd.MMIntf result = createRepositoryMM();
-            return result;
+            return createRepositoryMM();
         }
         private static OperationInfo getInitialOperation()
         {
             // A fresh document starts with no operation info and no pending node command.
-            OperationInfo result = OperationInfo.create(null, RRepNodeCmd.createNone());
-            return result;
+            return OperationInfo.create(null, RRepNodeCmd.createNone());
         }
         private static ReportRepository getInitialRepositoryTree(System.String label)
         {
@@ -240,8 +238,7 @@ namespace genrap.logic.appliers
         }
         private ReportRepository getRep()
         {
-            ReportRepository result = getRepDoc().getRep();
-            return result;
+            return getRepDoc().getRep();
         }
         private RepositoryDoc getRepDoc()
         {
@@ -263,14 +260,12 @@ namespace genrap.logic.appliers
         }
         private RepositoryCmd.MMIntf createRepositoryMM()
         {
-            RepositoryCmd.MMIntf result = new AnonymousClassMMIntf(this);
-            return result;
+            return new AnonymousClassMMIntf(this);
         }
         private static RepositoryDocOption chgCurDoc(RepositoryDoc repDoc, RRepCurrentDoc curDocOrNull)
         {
             repDoc = repDoc.setState(repDoc.getState().setCurrentDoc(curDocOrNull));
-            RepositoryDocOption result = RepositoryDocOption.createValue(repDoc);
-            return result;
+            return RepositoryDocOption.createValue(repDoc);
         }
         private static int getUniqueIdent(ReportRepository tree)
         {
@@ -284,8 +279,7 @@ namespace genrap.logic.appliers
         private static RRepCurrentDoc figureCurDoc(ReportRepository rep, ReposedReportPath path)
         {
             StringArray labels = RepositoryTreeHelper.getPathLabels(rep.getRoot(), path);
-            RRepCurrentDoc result = RRepCurrentDoc.create(path, labels);
-            return result;
+            return RRepCurrentDoc.create(path, labels);
         }
         private static ReportRepository addDirectory(RRepDirectory root, ReposedReportPath path, System.String label
                                                      , ReportRepository tree)
@@ -304,8 +298,7 @@ namespace genrap.logic.appliers
                 root = RepositoryTreeHelper.setRepDirectory(root, path, dir);
                 tree = tree.setRoot(root);
             }
-            ReportRepository result = tree;
-            return result;
+            return tree;
         }
         private static RRepDirectory addReport(RRepDirectory root, ReposedReportPath path, System.String label
                                                , ReposedReport report, System.String id)
@@ -315,8 +308,7 @@ namespace genrap.logic.appliers
             Err.errN(dir);
             RRepDataNode node = RRepDataNode.create(id, report, label);
             dir = dir.setReports(dir.getReports().add(node));
-            RRepDirectory result = RepositoryTreeHelper.setRepDirectory(root, path, dir);
-            return result;
+            return RepositoryTreeHelper.setRepDirectory(root, path, dir);
         }
         private static RRepDirectory deleteNode(RRepDirectory root, ReposedReportPath path)
         {
@@ -337,8 +329,7 @@ namespace genrap.logic.appliers
                     root = RepositoryTreeHelper.setRepDirectory(root, dirPath, dir);
                 }
             }
-            RRepDirectory result = root;
-            return result;
+            return root;
         }
         private static RRepDirectory setNodeLabel(RRepDirectory root, ReposedReportPath path, System.String label)
         {
@@ -354,8 +345,7 @@ namespace genrap.logic.appliers
                     root = RepositoryTreeHelper.setRepDirectory(root, dirPath, dir);
                 }
             }
-            RRepDirectory result = root;
-            return result;
+            return root;
         }
         private static RRepDirectory doPasteTreeNode(RRepDirectory root, ReposedReportPath from, ReposedReportPath to
                                                      )
@@ -384,8 +374,7 @@ namespace genrap.logic.appliers
                 root = RepositoryTreeHelper.setRepDirectory(root, to, toDir);
                 root = deleteNode(root, from);
             }
-            RRepDirectory result = root;
-            return result;
+            return root;
         }
         
         /// <summary>
@@ -396,8 +385,7 @@ namespace genrap.logic.appliers
         {
             RepositoryDocOption opt = repDocOpt;
             repDocOpt = RepositoryDocOption.createNone();
-            RepositoryDocOption result = opt;
-            return result;
+            return opt;
         }
       }
 }

@@ -49,8 +49,7 @@ public class ELStateHelper {
         } else {
             throw Err.errM(chartSel);
         }
-        ELState res = els.setReportLState(lstate);
-        return res;
+        return els.setReportLState(lstate);
     }
     
     public static RSChartElemPtr /*!place?*/ getChartSelection(ELState els) /*nm:getChartSelection*/ {
@@ -123,8 +122,7 @@ public class ELStateHelper {
     public static ReportWithData getReportWithData(ELState els) /*nm:getReportWithData*/ {
         ReportSchema report = getReport(els);
         DataMode dataMode = getDataMode(els);
-        ReportWithData res = ReportWithData.create(report, dataMode);
-        return res;
+        return ReportWithData.create(report, dataMode);
     }
     
     public static ELState setCaretPos(ELState els, CaretPos cp) /*nm:setCaretPos*/ {
@@ -135,8 +133,7 @@ public class ELStateHelper {
         CaretPosDict carets = els.getState().getCarets();
         carets = carets.put(userId, cp);
         state = state.setCarets(carets);
-        ELState res = els.setState(state);
-        return res;
+        return els.setState(state);
     }
     
     public static ReportWithData getReportWithData(ReportState state, bool showFormulas, LimitedTreeData data, SimpleDataDict /*!item?*/ sdd) /*nm:getReportWithData*/ {

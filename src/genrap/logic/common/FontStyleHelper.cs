@@ -10,8 +10,7 @@ public class FontStyleHelper /*nm:FontStyleHelper*/{
     /// </summary>
     public static ManipFontStyle convert(ELStyle style) /*nm:convert*/ {
         FontOption font = style.getFont();
-        ManipFontStyle res = ManipFontStyle.create(font.tryGetFontName(), font.tryGetFontSize(), font.tryGetDensity(), font.tryGetColor(), font.tryGetBgColor(), font.tryGetBold(), font.tryGetItalic(), font.tryGetStrike(), font.tryGetSubSup(), font.tryGetUnderline(), font.tryGetShade());
-        return res;
+        return ManipFontStyle.create(font.tryGetFontName(), font.tryGetFontSize(), font.tryGetDensity(), font.tryGetColor(), font.tryGetBgColor(), font.tryGetBold(), font.tryGetItalic(), font.tryGetStrike(), font.tryGetSubSup(), font.tryGetUnderline(), font.tryGetShade());
     }
 } /*FontStyleHelper*/
 

@@ -38,44 +38,37 @@ namespace genrap.logic.factory
 	{
 		public static LogicIntf createFunc(FontMS fontms, ERSchema er)
 		{
-			LogicIntf logicIntf = genrap.logic.internalfactory.InternalLogicFactory.createFunc(fontms, er);
-			return logicIntf;
+			return genrap.logic.internalfactory.InternalLogicFactory.createFunc(fontms, er);
 		}
 
 		public static PrintIntf createPrintFunc(FontMS fontms)
 		{
-			PrintIntf printIntf = genrap.logic.internalfactory.InternalLogicFactory.createPrintFunc(fontms);
-			return printIntf;
+			return genrap.logic.internalfactory.InternalLogicFactory.createPrintFunc(fontms);
 		}
 
 		public static AppApplierIntf createAppApplier(AppDoc appDoc, FontMS fontms)
 		{
-			AppApplierIntf appApplierIntf = new AppApplier(appDoc, fontms);
-			return appApplierIntf;
+			return new AppApplier(appDoc, fontms);
 		}
 
 		public static RSQueryExtractorIntf createQueryExtractor()
 		{
-			RSQueryExtractorIntf rSQueryExtractorIntf = new QueryExtractor();
-			return rSQueryExtractorIntf;
+			return new QueryExtractor();
 		}
 
 		public static PortalIntf createPortal(FontMS fms)
 		{
-			PortalIntf _v_portal_ = PortalImpl.create(fms);
-			return _v_portal_;
+			return PortalImpl.create(fms);
 		}
 
 		public static TreeDataFixerIntf createTreeDataFixer()
 		{
-			TreeDataFixerIntf _v_fixer_ = new TreeDataFixerImpl();
-			return _v_fixer_;
+			return new TreeDataFixerImpl();
 		}
 
 		public static RenderAutomatonIntf createRenderAutomaton(FontMS fontms)
 		{
-			RenderAutomatonIntf _v_automaton_ = RenderAutomaton.create(fontms);
-			return _v_automaton_;
+			return RenderAutomaton.create(fontms);
 		}
 
 		/// <summary>
@@ -86,8 +79,7 @@ namespace genrap.logic.factory
 		{
 			DynamicMenuState dynamicState = DynamicMenuStateCreator.createDynamicState(fc, dictionary);
 			FullMenuView _v_menuForAppDoc_ = FullMenuCreatorFunc.create(fc.getMainMenuState(), dynamicState);
-			AppDoc initialAppDoc = AppDoc.create(documentDoc, appState, option, fc, _v_menuForAppDoc_, dictionary);
-			return initialAppDoc;
+			return AppDoc.create(documentDoc, appState, option, fc, _v_menuForAppDoc_, dictionary);
 		}
 
 		/// <summary>
@@ -103,8 +95,7 @@ namespace genrap.logic.factory
 			/// </summary>
 			public virtual RSQuery extractQuery(ReportSchema rs, ERSchemaWithPKInfo schema, SchemaPrivileges privilegesOrNull, Mapping mapping)
 			{
-				RSQuery query = RSQueryExtractor.extractQuery(rs, schema, privilegesOrNull, mapping);
-				return query;
+				return RSQueryExtractor.extractQuery(rs, schema, privilegesOrNull, mapping);
 			}
 
 			/// <summary>
@@ -113,8 +104,7 @@ namespace genrap.logic.factory
 			/// </summary>
 			public virtual RSQuery extractQueryWithoutFix(ReportSchema rs, ERSchema schema)
 			{
-				RSQuery query = RSQueryExtractor.extractQueryWithoutFix(rs, schema);
-				return query;
+				return RSQueryExtractor.extractQueryWithoutFix(rs, schema);
 			}
 		}
 	}

@@ -10,8 +10,7 @@ namespace genrap.logic.factory
 	{
 		public static ParserPPrinterFunc createParserPPrinterFunc()
 		{
-			ParserPPrinterFunc _v_parserpprinter_ = new ParserPPrinterImplFunc();
-			return _v_parserpprinter_;
+			return new ParserPPrinterImplFunc();
 		}
 	}
 }

@@ -12,8 +12,7 @@ namespace genrap.logic.factory
 	{
 		public static PagesGeneratorProxy createPagesGeneratorProxy(PrintIntf printingGetter)
 		{
-			PagesGeneratorProxy _v_pagesGeneratorProxy_ = new PagesGeneratorProxyImpl(printingGetter);
-			return _v_pagesGeneratorProxy_;
+			return new PagesGeneratorProxyImpl(printingGetter);
 		}
 	}
 }

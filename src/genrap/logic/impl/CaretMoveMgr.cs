@@ -164,8 +164,7 @@ namespace genrap.logic.impl
 
 		private GeomBoxCache getCache(ELState els)
 		{
-			GeomBoxCache cache = els.getCache().getGeom();
-			return cache;
+			return els.getCache().getGeom();
 		}
 
 		/// <summary>

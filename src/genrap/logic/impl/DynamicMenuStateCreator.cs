@@ -12,8 +12,7 @@ namespace genrap.logic.impl {
     public class DynamicMenuStateCreator
     {
         public static DynamicMenuState createDynamicState(FullConfig fc, Dictionary dictionary) {
-	  DynamicMenuState ret = DynamicMenuState.create(getGrsHistory(fc), getUfnHistory(fc), getLangs(dictionary), getToolbars(fc.getToolbar().getMain().concat(fc.getToolbar().getRepository())));
-	  return ret;
+	  return DynamicMenuState.create(getGrsHistory(fc), getUfnHistory(fc), getLangs(dictionary), getToolbars(fc.getToolbar().getMain().concat(fc.getToolbar().getRepository())));
 	}
 
 	private static FileHistoryArray getGrsHistory(FullConfig fc) {
@@ -43,8 +42,7 @@ namespace genrap.logic.impl {
 	}
 
 	private static Langs getLangs(Dictionary dictionary) {
-	  Langs ret = DictionaryFunc.getLangs(dictionary);
-	  return ret;
+	  return DictionaryFunc.getLangs(dictionary);
 	}
 
 	/// <summary>

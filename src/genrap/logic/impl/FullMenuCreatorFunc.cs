@@ -25,8 +25,7 @@ namespace genrap.logic.impl {
 	}
 
 	private static FullSubMenuItem createSubMenu(SubMenuItem subMenuItem, DynamicMenuState dynamicMenuState) {
-	  FullSubMenuItem ret = FullSubMenuItem.create(subMenuItem.getId(), createItems(subMenuItem.getItems(), dynamicMenuState));
-	  return ret;
+	  return FullSubMenuItem.create(subMenuItem.getId(), createItems(subMenuItem.getItems(), dynamicMenuState));
 	}
 
 	private static FullMenuItems createItems(MenuItems items, DynamicMenuState dynamicMenuState) {

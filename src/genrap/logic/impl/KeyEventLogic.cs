@@ -72,8 +72,7 @@ namespace genrap.logic.impl {
 	// The chart selection is cleared in the same command batch, so it never points at the element
 	// being deleted.
 	cmds = cmds.add(LogicCmd.createSetChartSelection(RSChartElemPtr.createNone()));
-	ExecuteCmd ret = ExecuteCmd.create(cmds, RemoteCmd.createReportCmd(ReportCmd.mkDeleteChartElem(els.getUserId(), chartElemPtr)));
-	return ret;
+	return ExecuteCmd.create(cmds, RemoteCmd.createReportCmd(ReportCmd.mkDeleteChartElem(els.getUserId(), chartElemPtr)));
   }
 
   public virtual ExecuteCmd processBackspaceKey(ERSchema schema, ELState els) {
@@ -90,8 +89,7 @@ namespace genrap.logic.impl {
 
   private ExecuteCmd processNewLineKey(ERSchema schema, ELState els) {
 	NewElemStyle style = manip.getInsertFont(els);
-	ExecuteCmd ret = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertNewLine(els.getUserId(), schema, style)));
-	return ret;
+	return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertNewLine(els.getUserId(), schema, style)));
   }
 
   private ExecuteCmd processPageBrKey(ERSchema schema, ELState els) {
@@ -109,27 +107,23 @@ namespace genrap.logic.impl {
 
   private ExecuteCmd processBrKey(ERSchema schema, ELState els) {
 	NewElemStyle style = manip.getInsertFont(els);
-	ExecuteCmd ret = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertBr(els.getUserId(), schema, style)));
-	return ret;
+	return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertBr(els.getUserId(), schema, style)));
   }
 
   private ExecuteCmd processNbspKey(ERSchema schema, ELState els) {
 	NewElemStyle style = manip.getInsertFont(els);
-	ExecuteCmd ret = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertNbsp(els.getUserId(), schema, style)));
-	return ret;
+	return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertNbsp(els.getUserId(), schema, style)));
   }
 
   private ExecuteCmd processTabKey(ERSchema schema, ELState els) {
 	NewElemStyle style = manip.getInsertFont(els);
-	ExecuteCmd ret = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertHTab(els.getUserId(), schema, style)));
-	return ret;
+	return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertHTab(els.getUserId(), schema, style)));
   }
 
 	private ExecuteCmd processOrdinaryKey(ERSchema schema, ELState els, string c) {
 	  KeyEventLogic self = this;
 
-	  ExecuteCmd ret = self.insertCharacter(schema, els, c);
-	  return ret;
+	  return self.insertCharacter(schema, els, c);
 	}
 
 	private ExecuteCmd insertCharacter(ERSchema schema, ELState els, string c) {
@@ -137,13 +131,11 @@ namespace genrap.logic.impl {
 
 	  // The inserted text takes the insert style from the current editor state.
 	  NewElemStyle style = manip.getInsertFont(els);
-	  ExecuteCmd ret = self.insertCharWithFont(schema, els, c, style);
-	  return ret;
+	  return self.insertCharWithFont(schema, els, c, style);
 	}
 
 	private ExecuteCmd insertCharWithFont(ERSchema schema, ELState els, string c, NewElemStyle style) {
-	  ExecuteCmd ret = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertChar(els.getUserId(), schema, c, style)));
-	  return ret;
+	  return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertChar(els.getUserId(), schema, c, style)));
 	}
 
 	/// <summary>

@@ -78,20 +78,17 @@ namespace genrap.logic.impl {
 	    /// determined.
 	    /// </summary>
 	    private BackgroundStyleModify setBackgroundStyleStyleAttributes(ManipBackgroundStyle style) {
-		    BackgroundStyleModify result = BackgroundStyleModify.create(style.tryGetStyle());
-		    return result;
+		    return BackgroundStyleModify.create(style.tryGetStyle());
 	    }
 
 	    public virtual BorderModify getBorderStyle(ELState els) {
 		    ManipBorderStyle m11 = Updating.getBorderStyle(els, geom, manip);
-		    BorderModify result = this.setBorderStyleAttributes(m11);
-		    return result;
+		    return this.setBorderStyleAttributes(m11);
         }
 
 	    public virtual BackgroundStyleModify getBackgroundStyle(ELState els) {
 		    ManipBackgroundStyle m11 = Updating.getBackgroundStyleStyle(els, geom, manip);
-		    BackgroundStyleModify result = this.setBackgroundStyleStyleAttributes(m11);
-		    return result;
+		    return this.setBackgroundStyleStyleAttributes(m11);
 	    }
 
 	    /// <summary>
@@ -138,13 +135,11 @@ namespace genrap.logic.impl {
 	    /// so text, RTF and HTML exports show data values rather than the editor's view.
 	    /// </summary>
 	    private static DataMode getDataMode(ELState els) {
-		    DataMode dataMode = DataMode.create(DataModeKind.createForPrinting(), DataModeBody.createData(els.getData()), els.getSimpleDict());
-		    return dataMode;
+		    return DataMode.create(DataModeKind.createForPrinting(), DataModeBody.createData(els.getData()), els.getSimpleDict());
 	    }
 
 	    private static RSSel getRSSel(ELState els, ManipInfo manip, DataMode dataMode) {
-		    RSSel sel = manip.getSel(ReportWithData.create(els.getState().getReport(), dataMode), ELStateHelper.getCaretPos(els));
-		    return sel;
+		    return manip.getSel(ReportWithData.create(els.getState().getReport(), dataMode), ELStateHelper.getCaretPos(els));
 	    }
 
 	    /// <summary>
@@ -239,8 +234,7 @@ namespace genrap.logic.impl {
         /// tree data is given.
         /// </summary>
         public virtual genrap.renderschema.HTMLPage convertToHtml(ReportSchema rs, TreeData dataOrNull, string imagesDir, bool xhtml, SimpleDataDict sdd) {
-            genrap.renderschema.HTMLPage pageSchema = geom.convertReportToHtml(rs, DataModeHelper.createForPrinting(dataOrNull, sdd), imagesDir, xhtml);
-            return pageSchema;
+            return geom.convertReportToHtml(rs, DataModeHelper.createForPrinting(dataOrNull, sdd), imagesDir, xhtml);
         }
         
         /// <summary>
@@ -264,8 +258,7 @@ namespace genrap.logic.impl {
 
         public virtual RtfElems convertReportToRtf(ReportSchema rs, TreeData tdOrNull, SimpleDataDict sdd, RtfExportDialogOptions options) {
             RtfExportOptions options2 = this.map(options);
-            RtfElems pageSchema = geom.convertReportToRtf(rs, DataModeHelper.createForPrinting(tdOrNull, sdd), options2);
-            return pageSchema;
+            return geom.convertReportToRtf(rs, DataModeHelper.createForPrinting(tdOrNull, sdd), options2);
         }
 		
         /// <summary>
@@ -296,8 +289,7 @@ namespace genrap.logic.impl {
         }
 
         public virtual ReportSchema tryImportHtml(genrap.convertschema.HtmlData htmlData) {
-            ReportSchema result = geom.tryImportHtml(htmlData);
-            return result;
+            return geom.tryImportHtml(htmlData);
 	    }
 
         public virtual ReportSchema tryImportRtf(genrap.convertschema.rtf.RtfDocument rtfData) {
@@ -381,8 +373,7 @@ namespace genrap.logic.impl {
 
         public virtual SortOrderOption getBaseRefOrderExpr(ELState els, UFNames ufNames) {
             ReportWithData reportwd = ELStateHelper.getReportWithData(els);
-            SortOrderOption result = manip.getBaseRefOrderExpr(els.getState().getReport(), sel.getSel(reportwd, ELStateHelper.getCaretPos(els)), ufNames, schema);
-            return result;
+            return manip.getBaseRefOrderExpr(els.getState().getReport(), sel.getSel(reportwd, ELStateHelper.getCaretPos(els)), ufNames, schema);
         }
 
 	    /// <summary>
@@ -422,13 +413,11 @@ namespace genrap.logic.impl {
         public virtual bool canChangeBaseRefGroupByExpr(ELState els, GroupByExpr expr) {
             RSSel rsSel = sel.getSel(ELStateHelper.getReportWithData(els), ELStateHelper.getCaretPos(els));
             ReportSchema reportSchema = ELStateHelper.getReport(els);
-            bool result = manip.canChangeBaseRefGroupByExpr(reportSchema, rsSel, expr);
-            return result;
+            return manip.canChangeBaseRefGroupByExpr(reportSchema, rsSel, expr);
         }
 
         public virtual DataType tryGetDataType(ValueExpr expr, ExtendedEnv env) {
-            DataType result = ExpressionHelper.tryResolveType(env, expr, schema);
-            return result;
+            return ExpressionHelper.tryResolveType(env, expr, schema);
         }
 
         /// <summary>
@@ -563,8 +552,7 @@ namespace genrap.logic.impl {
 
         public virtual ExtendedEnv getCurrentExprEnv(ELState els, bool isFolio) {
             ReportWithData rwd = ELStateHelper.getReportWithData(els);
-            ExtendedEnv result = manip.getCurrentExprEnv(els.getState().getReport(), sel.getSel(rwd, ELStateHelper.getCaretPos(els)), schema, isFolio);
-            return result;
+            return manip.getCurrentExprEnv(els.getState().getReport(), sel.getSel(rwd, ELStateHelper.getCaretPos(els)), schema, isFolio);
         }
 
         /// <summary>
@@ -595,39 +583,33 @@ namespace genrap.logic.impl {
 
         public virtual ExtendedEnv tryGetCurrentGridEnv(ELState els, bool inside) {
             ReportWithData rwd = ELStateHelper.getReportWithData(els);
-            ExtendedEnv env = manip.tryGetCurrentGridEnv(els.getState().getReport(), sel.getSel(rwd, ELStateHelper.getCaretPos(els)), schema, inside);
-            return env;
+            return manip.tryGetCurrentGridEnv(els.getState().getReport(), sel.getSel(rwd, ELStateHelper.getCaretPos(els)), schema, inside);
         }
 
         public virtual ExtendedEnv getExprEnvForBaseRef(ELState els, UFNames ufn, string baseRef) {
             ReportWithData rwd = ELStateHelper.getReportWithData(els);
-            ExtendedEnv env = manip.getExprEnvForBaseRef(els.getState().getReport(), sel.getSel(rwd, ELStateHelper.getCaretPos(els)), schema, ufn, baseRef);
-            return env;
+            return manip.getExprEnvForBaseRef(els.getState().getReport(), sel.getSel(rwd, ELStateHelper.getCaretPos(els)), schema, ufn, baseRef);
         }
 
         public virtual ExtendedEnv tryGetCurrentFilterExprEnv(ELState els) {
             ReportWithData rwd = ELStateHelper.getReportWithData(els);
-            ExtendedEnv env = manip.tryGetCurrentFilterExprEnv(els.getState().getReport(), sel.getSel(rwd, ELStateHelper.getCaretPos(els)), schema);
-            return env;
+            return manip.tryGetCurrentFilterExprEnv(els.getState().getReport(), sel.getSel(rwd, ELStateHelper.getCaretPos(els)), schema);
         }
 
         public virtual genrap.logic.intf.types.ExprCorrectOption checkExprCorrect(ELState els, string expr, UFNames ufNames) {
             ReportWithData reportWithData = ELStateHelper.getReportWithData(els);
             genrap.manip.intf.types.ExprCorrectOption exprCorrectOption = manip.checkExprCorrect(expr, els.getState().getReport(), schema, sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)), ufNames);
-            genrap.logic.intf.types.ExprCorrectOption result = ExprErrHelper.repack(exprCorrectOption);
-            return result;
+            return ExprErrHelper.repack(exprCorrectOption);
         }
 
         public virtual genrap.logic.intf.types.ExprCorrectOption checkExprCorrect(string expr, UFNames ufNames, ExtendedEnv env, ExtendedEnv folioEnv) {
             genrap.manip.intf.types.ExprCorrectOption exprCorrectOption = manip.checkExprCorrect(expr, schema, ufNames, env, folioEnv);
-            genrap.logic.intf.types.ExprCorrectOption result = ExprErrHelper.repack(exprCorrectOption);
-            return result;
+            return ExprErrHelper.repack(exprCorrectOption);
         }
 
         public virtual bool isInsideGridOrIter(ELState els) {
             ReportWithData reportWithData = ELStateHelper.getReportWithData(els);
-            bool result = manip.isInsideGridOrIter(sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)));
-            return result;
+            return manip.isInsideGridOrIter(sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)));
         }
 
         /// <summary>
@@ -652,53 +634,43 @@ namespace genrap.logic.impl {
         }
 
         public virtual bool canRemoveEntityParam(ReportSchema report, string paramName) {
-            bool result = manip.canRemoveEntityParam(schema, report, paramName);
-            return result;
+            return manip.canRemoveEntityParam(schema, report, paramName);
         }
 
         public virtual string prettyPrintExpr(ExprKind expr, ExtendedEnv env, ExtendedEnv folioEnv, UFNames ufn) {
-            string result = manip.prettyPrintExpr(expr, env, folioEnv, ufn, schema);
-            return result;
+            return manip.prettyPrintExpr(expr, env, folioEnv, ufn, schema);
         }
 
         public virtual string prettyPrintForExpr(ForExpr expr, ExtendedEnv env, UFNames ufn) {
-            string result = manip.prettyPrintForExpr(expr, env, ufn, schema);
-            return result;
+            return manip.prettyPrintForExpr(expr, env, ufn, schema);
         }
 
         public virtual ValueExpr tryParseValueExpr(string text, ExtendedEnv env, UFNames ufn) {
-            ValueExpr result = manip.tryParseValueExpr(text, env, ufn, schema);
-            return result;
+            return manip.tryParseValueExpr(text, env, ufn, schema);
         }
 
         public virtual ForExpr tryParseForExpr(string text, ExtendedEnv env, UFNames ufn) {
-            ForExpr result = manip.tryParseForExpr(text, env, ufn, schema);
-            return result;
+            return manip.tryParseForExpr(text, env, ufn, schema);
         }
         
         public virtual ExprKind parseExprKind(string text, ExtendedEnv env, UFNames ufn) {
-            ExprKind result = manip.parseExprKind(text, env, ufn, schema);
-            return result;
+            return manip.parseExprKind(text, env, ufn, schema);
         }
 
         public virtual string prettyPrintExpr(ValueExpr expr, UFNames ufn, ExtendedEnv env) {
-            string result = manip.prettyPrintExpr(expr, ufn, env, schema);
-            return result;
+            return manip.prettyPrintExpr(expr, ufn, env, schema);
         }
 
         public virtual string prettyNicePrintExpr(ValueExpr expr, UFNames ufn, ExtendedEnv env) {
-            string result = manip.prettyNicePrintExpr(expr, ufn, env, schema);
-            return result;
+            return manip.prettyNicePrintExpr(expr, ufn, env, schema);
         }
 
         public virtual string prettyPrintLinkExpr(LinkExpr expr, UFNames ufn, ExtendedEnv env) {
-            string result = manip.prettyPrintLinkExpr(expr, env, ufn, schema);
-            return result;
+            return manip.prettyPrintLinkExpr(expr, env, ufn, schema);
         }
 
         public virtual LinkPath tryParseLinkPath(string text, UFNames ufn, ExtendedEnv env) {
-            LinkPath result = manip.tryParseLinkPath(text, env, ufn, schema);
-            return result;
+            return manip.tryParseLinkPath(text, env, ufn, schema);
         }
 
 		public virtual RSClipboard tryGetUFExprContent(ELState els, UFExpr expr, EntityTail tail) {
@@ -710,8 +682,7 @@ namespace genrap.logic.impl {
         public virtual SortAvailableFields getAvailableSortFields(ELState els) {
 
             ReportWithData rwd = ELStateHelper.getReportWithData(els);
-            SortAvailableFields result = manip.getAvailableSortFields(els.getState().getReport(), sel.getSel(rwd, ELStateHelper.getCaretPos(els)), schema);
-            return result;
+            return manip.getAvailableSortFields(els.getState().getReport(), sel.getSel(rwd, ELStateHelper.getCaretPos(els)), schema);
         }
 
         /// <summary>
@@ -758,16 +729,14 @@ namespace genrap.logic.impl {
         public virtual GroupByExpr tryGetGroupItemsFromSelection(ELState els) {
             ReportSchema report = els.getState().getReport();
             RSSel selInsideReport = manip.getSel(ReportWithData.create(report, DataMode.create(DataModeKind.createNormal(), DataModeBody.createData(els.getData()), els.getSimpleDict())), ELStateHelper.getCaretPos(els));
-            GroupByExpr result = manip.tryGetGroupItems(report, schema, selInsideReport);
-            return result;
+            return manip.tryGetGroupItems(report, schema, selInsideReport);
         }
 
         public virtual CommonMargin getCellSelCommonMargin(ELState els) {
             ReportWithData reportWithData = ELStateHelper.getReportWithData(els);
             ReportSchema reportSchema = els.getState().getReport();
             RSSel sel = this.sel.getSel(reportWithData, ELStateHelper.getCaretPos(els));
-            CommonMargin result = this.manip.getCellSelCommonMargin(reportSchema, sel);
-            return result;
+            return this.manip.getCellSelCommonMargin(reportSchema, sel);
         }
 
         /// <summary>
@@ -783,8 +752,7 @@ namespace genrap.logic.impl {
             Length left = margin.getLeft();
             Length right = margin.getRight();
 
-            Length result = LengthHelper.aSubBSubC(pageXSize, left, right);
-            return result;
+            return LengthHelper.aSubBSubC(pageXSize, left, right);
         }
 
         /// <summary>
@@ -800,8 +768,7 @@ namespace genrap.logic.impl {
             Length top = margin.getTop();
             Length bottom = margin.getBottom();
 
-            Length result = LengthHelper.aSubBSubC(pageYSize, top, bottom);
-            return result;
+            return LengthHelper.aSubBSubC(pageYSize, top, bottom);
         }
 
         /// <summary>
@@ -813,14 +780,12 @@ namespace genrap.logic.impl {
             ReportWithData reportWithData = ELStateHelper.getReportWithData(els);
             GeomDocCache cache = geom.layoutPageWithCaret(reportWithData, els.getState().getPBreaks(), caretPos.getBeg(), getCache(els));
             long absoluteParOffsetPx = geom.getAbsoluteParOffsetX(reportWithData, cache.getDoc().getGeomDoc(), caretPos.getBeg(), false);
-            Length result = LengthHelper.createLogPx(absoluteParOffsetPx);
-            return result;
+            return LengthHelper.createLogPx(absoluteParOffsetPx);
         }
 
         public virtual RSColsWidth getTableGridColsWidth(ELState els) {
             ReportWithData reportWithData = ELStateHelper.getReportWithData(els);
-            RSColsWidth result = manip.getTableGridColsWidth(els.getState().getReport(), sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)));
-            return result;
+            return manip.getTableGridColsWidth(els.getState().getReport(), sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)));
         }
 
         /// <summary>
@@ -828,19 +793,16 @@ namespace genrap.logic.impl {
         /// </summary>
         public virtual ChartDesc tryGetCurrentChartDesc(ELState els, ERSchema schema, UFNames ufn) {
             ReportWithData reportWithData = ELStateHelper.getReportWithData(els);
-            ChartDesc result = manip.tryGetChartDesc(reportWithData.getReport(), sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)), schema, ufn);
-            return result;
+            return manip.tryGetChartDesc(reportWithData.getReport(), sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)), schema, ufn);
         }
 
         public virtual ChartDesc createChartDescFromGrid(ELState els, ERSchema schema, UFNames ufn) {
             ReportWithData reportWithData = ELStateHelper.getReportWithData(els);
-            ChartDesc result = manip.createChartDescFromGrid(reportWithData.getReport(), sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)), schema, ufn);
-            return result;
+            return manip.createChartDescFromGrid(reportWithData.getReport(), sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)), schema, ufn);
         }
 
         private RSSel getCurrentSel(ELState els, ReportWithData rd) {
-            RSSel s = sel.getSel(rd, ELStateHelper.getCaretPos(els));
-            return s;
+            return sel.getSel(rd, ELStateHelper.getCaretPos(els));
         }
 
         public virtual DataRemapperArray getMappings(ELState els, RSEntityParams paramsToMap, UFNames ufn, UserdefERSchema uschema) {
@@ -849,8 +811,7 @@ namespace genrap.logic.impl {
             ReportSchema rs = rwd.getReport();
             RSSel s = getCurrentSel(els, rwd);
 
-            DataRemapperArray result = manip.getMappings(uschema, s, rs, paramsToMap, ufn);
-            return result;
+            return manip.getMappings(uschema, s, rs, paramsToMap, ufn);
         }
 
         public virtual LinkedReposedReport tryGetActiveLinkedReport(ELState els) {
@@ -897,8 +858,7 @@ namespace genrap.logic.impl {
         }
 
         public virtual ValueExpr tryRemapExpr(ValueExpr expr, EntityRef entityRef, EnvRef envRef, LinkPath path, ExtendedEnv eenv) {
-            ValueExpr result = manip.remapExpr(schema, eenv.getEnv(), expr, entityRef, envRef, path);
-            return result;
+            return manip.remapExpr(schema, eenv.getEnv(), expr, entityRef, envRef, path);
         }
 
         /// <summary>
@@ -929,8 +889,7 @@ namespace genrap.logic.impl {
             if (envElems != folioElems) {
                 isFolio = true;
             }
-            GridAccessibleExprs result = AccessibleExpr.getExpr(isFolio, folioEnv, schema);
-            return result;
+            return AccessibleExpr.getExpr(isFolio, folioEnv, schema);
         }
 
         /// <summary>
@@ -943,8 +902,7 @@ namespace genrap.logic.impl {
             RSSel selInsideReport = this.getCurrentSel(els, reportWithData);
 
             ContentSelPtr selPtr = ContentSelPtr.create(ix, ixx, selInsideReport);
-            ExtendedEnv result = manip.getCurrentCondSelExprEnv(schema, els.getState().getReport(), selPtr);
-            return result;
+            return manip.getCurrentCondSelExprEnv(schema, els.getState().getReport(), selPtr);
         }
 
         /// <summary>
@@ -957,8 +915,7 @@ namespace genrap.logic.impl {
             var factory = ManipFactory.create().getRptLinksManip();
 
 	        RSSel rs = factory.getLinkSelection(els.getState().getReport(), ContentSelPtr.create(ix, ixx, selInsideReport));
-	        ExtendedEnv result = manip.getCurrentExprEnv(els.getState().getReport(), rs, schema, false);
-	        return result;
+	        return manip.getCurrentExprEnv(els.getState().getReport(), rs, schema, false);
         }
 
         public virtual RSAnchorData tryGetAnchor(ELState els) {
@@ -966,8 +923,7 @@ namespace genrap.logic.impl {
             ReportSchema rs = reportWithData.getReport();
             RSSel selInsideReport = this.getCurrentSel(els, reportWithData);
 
-            RSAnchorData anchor = manip.tryGetAnchor(selInsideReport, rs);
-            return anchor;
+            return manip.tryGetAnchor(selInsideReport, rs);
         }
 
         /// <summary>
@@ -981,20 +937,17 @@ namespace genrap.logic.impl {
             RSSel selInsideReport = this.getCurrentSel(els, reportWithData);
 
             var size = manip.tryGetImageSize(rs, selInsideReport);
-            ImageSize result = size is null ? null : ImageSize.create(size.getWidth(), size.getHeight(), ImageScale.create(size.getScale().getHorizontalSize(), size.getScale().getVerticalSize()));
-            return result;
+            return size is null ? null : ImageSize.create(size.getWidth(), size.getHeight(), ImageScale.create(size.getScale().getHorizontalSize(), size.getScale().getVerticalSize()));
         }
 
         public virtual bool isFontAvailable(ELState els) {
             RSSel selInsideReport = this.getCurrentSel(els, ELStateHelper.getReportWithData(els));
 
-            bool result = manip.isFontAvailable(els, selInsideReport);
-            return result;
+            return manip.isFontAvailable(els, selInsideReport);
         }
 
         public virtual ValueExpr inline(ValueExpr vExpr, ExtendedEnv env, ERSchema schema) {
-            ValueExpr result = manip.inline(vExpr, env, schema);
-            return result;
+            return manip.inline(vExpr, env, schema);
         }
 
         /// <summary>
@@ -1002,14 +955,12 @@ namespace genrap.logic.impl {
         /// getWorkAreaWidth.
         /// </summary>
         public virtual Length getMaxColWidth(ELState els) {
-            Length workAreaWidth = this.getWorkAreaWidth(els);
-            return workAreaWidth;
+            return this.getWorkAreaWidth(els);
         }
 
         public virtual genrap.logic.intf.types.CanSplit canSplitCell(ELState els) {
             ReportWithData reportWithData = ELStateHelper.getReportWithData(els);
-            genrap.logic.intf.types.CanSplit result = convert(manip.canSplitCell(els.getState().getReport(), sel.getSel(reportWithData, ELStateHelper.getCaretPos(els))));
-            return result;
+            return convert(manip.canSplitCell(els.getState().getReport(), sel.getSel(reportWithData, ELStateHelper.getCaretPos(els))));
         }
 
         /// <summary>
@@ -1032,8 +983,7 @@ namespace genrap.logic.impl {
         /// Carries across only the row span and column span.
         /// </summary>
         private static genrap.logic.intf.types.SplitInfo convert(genrap.manip.intf.types.SplitInfo i) {
-            genrap.logic.intf.types.SplitInfo result = genrap.logic.intf.types.SplitInfo.create(i.getRowspan(), i.getColspan());
-            return result;
+            return genrap.logic.intf.types.SplitInfo.create(i.getRowspan(), i.getColspan());
         }
 
         public virtual Length getTableGridWidth(ELState els) {
@@ -1078,13 +1028,11 @@ namespace genrap.logic.impl {
             Length left = margin.getLeft();
             Length right = margin.getRight();
 
-            Length result = LengthHelper.aSubBSubC(pageXSize, left, right);
-            return result;
+            return LengthHelper.aSubBSubC(pageXSize, left, right);
         }
 
         public virtual string prettyPrintFunction(Functions function) {
-            string result = manip.prettyPrintFunction(function);
-            return result;
+            return manip.prettyPrintFunction(function);
         }
 
         /// <summary>
@@ -1100,15 +1048,13 @@ namespace genrap.logic.impl {
             Length top = margin.getTop();
             Length bottom = margin.getBottom();
 
-            Length result = LengthHelper.aSubBSubC(pageYSize, top, bottom);
-            return result;
+            return LengthHelper.aSubBSubC(pageYSize, top, bottom);
         }
 
         public virtual RSRowsHeightArray tryGetTableRowHeight(ELState els) {
             ReportWithData reportWithData = ELStateHelper.getReportWithData(els);
 
-            RSRowsHeightArray result = manip.tryGetTableRowHeight(els.getState().getReport(), sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)));
-            return result;
+            return manip.tryGetTableRowHeight(els.getState().getReport(), sel.getSel(reportWithData, ELStateHelper.getCaretPos(els)));
         }
 
         /// <summary>
@@ -1118,8 +1064,7 @@ namespace genrap.logic.impl {
             ReportSchema rs = ELStateHelper.getReport(els);
             RSSel s = getCurrentSel(els, ELStateHelper.getReportWithData(els));
 
-            BarcodeDesc result = manip.tryGetBarcodeDesc(rs, s, schema, ufn);
-            return result;
+            return manip.tryGetBarcodeDesc(rs, s, schema, ufn);
         }
 
         /// <summary>
@@ -1129,13 +1074,11 @@ namespace genrap.logic.impl {
             ReportSchema rs = ELStateHelper.getReport(els);
             RSSel s = getCurrentSel(els, ELStateHelper.getReportWithData(els));
 
-            string result = manip.tryGetExprStr(rs, s, schema, ufn);
-            return result;
+            return manip.tryGetExprStr(rs, s, schema, ufn);
         }
 
         public virtual string prettyNicePrintForExpr(ForExpr forExpr, UFNames ufn, ExtendedEnv env) {
-            string result = manip.prettyNicePrintForExpr(forExpr, ufn, env, schema);
-            return result;
+            return manip.prettyNicePrintForExpr(forExpr, ufn, env, schema);
         }
 
         /// <summary>
@@ -1145,18 +1088,15 @@ namespace genrap.logic.impl {
         public virtual GroupByExpr tryGetItemsFromSelection(ELState els) {
             ReportSchema report = els.getState().getReport();
             RSSel selInsideReport = manip.getSel(ReportWithData.create(report, DataMode.create(DataModeKind.createNormal(), DataModeBody.createData(els.getData()), els.getSimpleDict())), ELStateHelper.getCaretPos(els));
-            GroupByExpr result = manip.tryGetItems(report, schema, selInsideReport);
-            return result;
+            return manip.tryGetItems(report, schema, selInsideReport);
         }
 
         public virtual ValueExpr convertFilterExpr(genrap.logic.intf.types.FilterExpr filterExpr) {
-            ValueExpr result = FilterHelper.convertFilterExpr(filterExpr);
-            return result;
+            return FilterHelper.convertFilterExpr(filterExpr);
         }
 
         public virtual FilterExpr extractValueExprForFilter(ERSchema er, ExtendedEnv env, ValueExpr expr) {
-            FilterExpr result = FilterHelper.extractValueExprForFilter(expr, er, env);
-            return result;
+            return FilterHelper.extractValueExprForFilter(expr, er, env);
         }
 
 	    /// <summary>
@@ -1164,8 +1104,7 @@ namespace genrap.logic.impl {
 	    /// laid out can be reused.
 	    /// </summary>
 	    private static GeomBoxCache getCache(ELState els) {
-		    GeomBoxCache cache = els.getCache().getGeom();
-		    return cache;
+		    return els.getCache().getGeom();
 	    }
 
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
@@ -1175,16 +1114,14 @@ namespace genrap.logic.impl {
 			// clone rules, including CloneNotSupportedException for classes that are not
 			// cloneable, would not apply.
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override string ToString() {
 			// Uses the Java Object.toString form supplied by the J# runtime, so the text matches
 			// what Java callers expect.
-			string result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

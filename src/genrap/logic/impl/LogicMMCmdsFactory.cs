@@ -63,8 +63,7 @@ public class LogicMMCmdsFactory
 	private readonly ReportLogic reportLogic;
 	public static LogicMMCmdsFactory createMM(FontMS fontms, ERSchema schema, UFNames ufNames)
 	{
-		LogicMMCmdsFactory mem = new LogicMMCmdsFactory(fontms, schema, ufNames);
-		return mem;
+		return new LogicMMCmdsFactory(fontms, schema, ufNames);
 	}
 	/// <summary>
 	/// Construction order matters: geom is built from the converted font metrics first, because
@@ -88,23 +87,19 @@ public class LogicMMCmdsFactory
 	/// </summary>
 	public virtual ExecuteCmd processKey(ELState els, string text)
 	{
-		ExecuteCmd mem = keyLogic.processKey(this.schema, els, text);
-		return mem;
+		return keyLogic.processKey(this.schema, els, text);
 	}
 	public virtual ExecuteCmd processMouse(ELState els, ELMouseEvent evt)
 	{
-		ExecuteCmd mem = mouseLogic.processMouse(this.schema, els, evt);
-		return mem;
+		return mouseLogic.processMouse(this.schema, els, evt);
 	}
 	public virtual ExecuteCmd startAutoScroll()
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createStartAutoScroll()), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createStartAutoScroll()), null);
 	}
 	public virtual ExecuteCmd stopAutoScroll()
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createStopAutoScroll()), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createStopAutoScroll()), null);
 	}
 	/// <summary>
 	/// The location command is created first and handed to autoScrollDrag, which builds on it, so
@@ -113,8 +108,7 @@ public class LogicMMCmdsFactory
 	public virtual ExecuteCmd setAutoScrollLocation(Loc location, ELState els)
 	{
 		LogicCmds cmds = LogicCmds.EMPTY.add(LogicCmd.createSetAutoScrollLocation(location));
-		ExecuteCmd mem = mouseLogic.autoScrollDrag(els, location, cmds);
-		return mem;
+		return mouseLogic.autoScrollDrag(els, location, cmds);
 	}
 	/// <summary>
 	/// Local only: it restores the arrow cursor and a normal drag state, and sends nothing to the
@@ -125,78 +119,63 @@ public class LogicMMCmdsFactory
 		LogicCmds cmds = LogicCmds.EMPTY;
 		cmds = cmds.add(LogicCmd.createSetMouseCursor(MouseCursor.createArrow()));
 		cmds = cmds.add(LogicCmd.createSetDrag(DragState.createNormal()));
-		ExecuteCmd mem = ExecuteCmd.create(cmds, null);
-		return mem;
+		return ExecuteCmd.create(cmds, null);
 	}
 	public virtual ExecuteCmd mouseDroppedOutside(ELState els, bool deleteSel)
 	{
-		ExecuteCmd mem = mouseLogic.mouseDroppedOutside(this.schema, els, deleteSel);
-		return mem;
+		return mouseLogic.mouseDroppedOutside(this.schema, els, deleteSel);
 	}
 	public virtual ExecuteCmd externalDrag(ELState els, Loc loc, RSClipboard clipboard, bool realExternal)
 	{
-		ExecuteCmd mem = mouseLogic.externalDrag(els, loc, clipboard, realExternal);
-		return mem;
+		return mouseLogic.externalDrag(els, loc, clipboard, realExternal);
 	}
 	public virtual ExecuteCmd externalDragCancel(ELState els)
 	{
-		ExecuteCmd mem = mouseLogic.externalDragCancel(els);
-		return mem;
+		return mouseLogic.externalDragCancel(els);
 	}
 	public virtual ExecuteCmd externalDragStop(ELState els, Loc loc, RSClipboard clipboard, SelectedRemapperArray remapper, bool realExternal, bool forcePasteAtPlace)
 	{
-		ExecuteCmd mem = mouseLogic.externalDragStop(this.schema, els, loc, clipboard, remapper, realExternal, forcePasteAtPlace);
-		return mem;
+		return mouseLogic.externalDragStop(this.schema, els, loc, clipboard, remapper, realExternal, forcePasteAtPlace);
 	}
 	public virtual ExecuteCmd modifyFont(ELState els, StyleModify mod)
 	{
-		ExecuteCmd mem = styleLogic.modifyStyle(els, mod);
-		return mem;
+		return styleLogic.modifyStyle(els, mod);
 	}
 	public virtual ExecuteCmd modifyBorder(ELState els, BorderModify mod)
 	{
-		ExecuteCmd mem = styleLogic.modifyBorder(els, mod);
-		return mem;
+		return styleLogic.modifyBorder(els, mod);
 	}
 	public virtual ExecuteCmd modifyBackgroundStyle(ELState els, BackgroundStyle mod)
 	{
-		ExecuteCmd mem = styleLogic.modifyBackgroundStyle(els, mod);
-		return mem;
+		return styleLogic.modifyBackgroundStyle(els, mod);
 	}
 	public virtual ExecuteCmd changeBorderLine(ELState els, BorderLineModify line)
 	{
-		ExecuteCmd mem = styleLogic.changeBorderLine(els, line);
-		return mem;
+		return styleLogic.changeBorderLine(els, line);
 	}
 	public virtual ExecuteCmd changeHAlign(ELState els, RSHAlign align)
 	{
-		ExecuteCmd mem = styleLogic.changeHAlign(els, align);
-		return mem;
+		return styleLogic.changeHAlign(els, align);
 	}
 	public virtual ExecuteCmd changeMargins(ELState els, MarginModify margin)
 	{
-		ExecuteCmd mem = this.changeDocMargin(els, margin);
-		return mem;
+		return this.changeDocMargin(els, margin);
 	}
 	public virtual ExecuteCmd changeTextAlign(ELState els, RSTextAlign align)
 	{
-		ExecuteCmd mem = styleLogic.changeTextAlign(els, align);
-		return mem;
+		return styleLogic.changeTextAlign(els, align);
 	}
 	public virtual ExecuteCmd changeParDirection(ELState els, RSDirection dir)
 	{
-		ExecuteCmd mem = styleLogic.changeParDirection(els, dir);
-		return mem;
+		return styleLogic.changeParDirection(els, dir);
 	}
 	public virtual ExecuteCmd changeVAlign(ELState state, RSVAlign align)
 	{
-		ExecuteCmd mem = styleLogic.changeVAlign(state, align);
-		return mem;
+		return styleLogic.changeVAlign(state, align);
 	}
 	public virtual ExecuteCmd toggleBorder(ELState state, BorderQualifier border)
 	{
-		ExecuteCmd mem = styleLogic.toggleBorder(state, border);
-		return mem;
+		return styleLogic.toggleBorder(state, border);
 	}
 	/// <summary>
 	/// Only the caret position goes remote, so every user's caret is tracked by the shared report.
@@ -208,28 +187,23 @@ public class LogicMMCmdsFactory
 		CaretPos newCaretPos = GeomFactory.createCaretUtils().getSelectAllCaretPos(ELStateHelper.getReportWithData(els), ELStateHelper.getReportElemKind(els));
 		LogicCmds cmds = LogicCmds.EMPTY;
 		cmds = cmds.add(LogicCmd.createSetGoToCaret(false));
-		ExecuteCmd mem = ExecuteCmd.create(cmds, RemoteCmd.createReportCmd(ReportCmd.mkSetCaretPos(els.getUserId(), newCaretPos)));
-		return mem;
+		return ExecuteCmd.create(cmds, RemoteCmd.createReportCmd(ReportCmd.mkSetCaretPos(els.getUserId(), newCaretPos)));
 	}
 	public virtual ExecuteCmd toggleShowSpecialSigns(ELState els)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createToggleShowSpecialSigns()), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createToggleShowSpecialSigns()), null);
 	}
 	public virtual ExecuteCmd toggleShowAllVariables(ELState els)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createToggleShowAllVariables()), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createToggleShowAllVariables()), null);
 	}
 	public virtual ExecuteCmd toggleShowTableLines(ELState els)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createToggleShowTableLines()), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createToggleShowTableLines()), null);
 	}
 	public virtual ExecuteCmd toggleShowFormulas(ELState els)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createToggleShowFormulas()), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createToggleShowFormulas()), null);
 	}
 	/// <summary>
 	/// Toggles on the current state: if header or footer editing is active it stops, otherwise it
@@ -246,8 +220,7 @@ public class LogicMMCmdsFactory
 		{
 			reportCmd = createStartEditHeadersMode(els, HeaderOrFooter.createHeader());
 		}
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(reportCmd));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(reportCmd));
 	}
 	/// <summary>
 	/// The page comes from the caret state, so editing starts on the page the caret is on.
@@ -257,111 +230,90 @@ public class LogicMMCmdsFactory
 		int page = els.getCaretState().getRcs().getPage();
 		int pages = ELStateHelper.getPagesCount(els);
 		CaretPos caretPos = ELStateHelper.getCaretPos(els);
-		ReportCmd mem = ReportCmd.mkStartEditHeadersMode(els.getUserId(), page, pages, dest, caretPos);
-		return mem;
+		return ReportCmd.mkStartEditHeadersMode(els.getUserId(), page, pages, dest, caretPos);
 	}
 	public virtual ExecuteCmd changeSpecialHeaders(ELState els, SpecialHeadersPresence headersPresence)
 	{
-		ExecuteCmd mem = reportLogic.changeSpecialHeaders(els, headersPresence);
-		return mem;
+		return reportLogic.changeSpecialHeaders(els, headersPresence);
 	}
 	public virtual ExecuteCmd downFontSize(ELState els)
 	{
-		ExecuteCmd mem = styleLogic.downFontSize(els);
-		return mem;
+		return styleLogic.downFontSize(els);
 	}
 	public virtual ExecuteCmd upFontSize(ELState els)
 	{
-		ExecuteCmd mem = styleLogic.upFontSize(els);
-		return mem;
+		return styleLogic.upFontSize(els);
 	}
 	public virtual ExecuteCmd toggleBold(ELState els)
 	{
-		ExecuteCmd mem = styleLogic.toggleBold(els);
-		return mem;
+		return styleLogic.toggleBold(els);
 	}
 	public virtual ExecuteCmd toggleItalic(ELState els)
 	{
-		ExecuteCmd mem = styleLogic.toggleItalic(els);
-		return mem;
+		return styleLogic.toggleItalic(els);
 	}
 	public virtual ExecuteCmd toggleUnderline(ELState els)
 	{
-		ExecuteCmd mem = styleLogic.toggleUnderline(els);
-		return mem;
+		return styleLogic.toggleUnderline(els);
 	}
 	public virtual ExecuteCmd createTable(ELState els, int columns, int rows)
 	{
-		ExecuteCmd mem = reportLogic.createTable(els, columns, rows);
-		return mem;
+		return reportLogic.createTable(els, columns, rows);
 	}
 	public virtual ExecuteCmd createChart(ELState els, UFNames ufn, ChartDesc chart)
 	{
-		ExecuteCmd mem = reportLogic.createChart(els, ufn, chart);
-		return mem;
+		return reportLogic.createChart(els, ufn, chart);
 	}
 	public virtual ExecuteCmd editChart(ELState els, UFNames ufn, ChartDesc chart)
 	{
-		ExecuteCmd mem = reportLogic.editChart(els, ufn, chart);
-		return mem;
+		return reportLogic.editChart(els, ufn, chart);
 	}
 	public virtual ExecuteCmd changeChartElemStyle(ELState els, UFNames ufn, ChartStyleModify chartModify)
 	{
-		ExecuteCmd mem = reportLogic.changeChartElemStyle(els, ufn, chartModify);
-		return mem;
+		return reportLogic.changeChartElemStyle(els, ufn, chartModify);
 	}
 	public virtual ExecuteCmd deleteChartElem(ELState els, UFNames ufn, ChartElemPtr chartElemPtr)
 	{
-		ExecuteCmd mem = reportLogic.deleteChartElem(els, ufn, chartElemPtr);
-		return mem;
+		return reportLogic.deleteChartElem(els, ufn, chartElemPtr);
 	}
 	public virtual ExecuteCmd insertBarcode(ELState els, UFNames ufn, BarcodeDesc barcode)
 	{
 		NewElemStyle insertFont = this.manip.getInsertFont(els);
-		ExecuteCmd mem = reportLogic.insertBarcode(els, ufn, barcode, insertFont);
-		return mem;
+		return reportLogic.insertBarcode(els, ufn, barcode, insertFont);
 	}
 	public virtual ExecuteCmd editBarcode(ELState els, UFNames ufn, BarcodeDesc barcode)
 	{
 		NewElemStyle insertFont = this.manip.getInsertFont(els);
-		ExecuteCmd mem = reportLogic.editBarcode(els, ufn, barcode, insertFont);
-		return mem;
+		return reportLogic.editBarcode(els, ufn, barcode, insertFont);
 	}
 	public virtual ExecuteCmd changeExprIntoBarcode(ELState els, UFNames ufn, string expr)
 	{
 		NewElemStyle insertFont = this.manip.getInsertFont(els);
-		ExecuteCmd mem = reportLogic.changeBarcodeIntoExpr(els, ufn, expr, insertFont);
-		return mem;
+		return reportLogic.changeBarcodeIntoExpr(els, ufn, expr, insertFont);
 	}
 	public virtual ExecuteCmd insertRow(ELState els, bool isInsertedUnder)
 	{
-		ExecuteCmd mem = reportLogic.insertRow(els, isInsertedUnder);
-		return mem;
+		return reportLogic.insertRow(els, isInsertedUnder);
 	}
 	public virtual ExecuteCmd insertCol(ELState els, bool isInsertedAfter)
 	{
-		ExecuteCmd mem = reportLogic.insertCol(els, isInsertedAfter);
-		return mem;
+		return reportLogic.insertCol(els, isInsertedAfter);
 	}
 	public virtual ExecuteCmd splitCell(ELState els, int rows, int cols)
 	{
-		ExecuteCmd mem = reportLogic.splitCell(els, rows, cols);
-		return mem;
+		return reportLogic.splitCell(els, rows, cols);
 	}
 	public virtual ExecuteCmd mergeCells(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.mergeCells(els);
-		return mem;
+		return reportLogic.mergeCells(els);
 	}
 	public virtual ExecuteCmd insertDetailsRow(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.insertDetailsRow(els);
-		return mem;
+		return reportLogic.insertDetailsRow(els);
 	}
 	public virtual ExecuteCmd setDocMargin(ELState els, MarginSide side, RS.@base.Length value)
 	{
-		ExecuteCmd mem = this.changeDocMargin(els, LogicMMCmdsFactory.mkMarginModify(side, value));
-		return mem;
+		return this.changeDocMargin(els, LogicMMCmdsFactory.mkMarginModify(side, value));
 	}
 	/// <summary>
 	/// Builds a modifier with all four sides null and sets only the requested side, so the other
@@ -387,8 +339,7 @@ public class LogicMMCmdsFactory
 		{
 			marginMod = marginMod.setBottom(pt);
 		}
-		MarginModify mem = marginMod;
-		return mem;
+		return marginMod;
 	}
 	/// <summary>
 	/// Both changeMargins and setDocMargin come through here, so a margin change always reaches the
@@ -396,8 +347,7 @@ public class LogicMMCmdsFactory
 	/// </summary>
 	private ExecuteCmd changeDocMargin(ELState els, MarginModify mod)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeDocMargin(els.getUserId(), mod)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeDocMargin(els.getUserId(), mod)));
 	}
 	/// <summary>
 	/// Undo and redo are remote and keyed by user id, so each user steps through the history kept
@@ -405,21 +355,18 @@ public class LogicMMCmdsFactory
 	/// </summary>
 	public virtual ExecuteCmd undo(ELState els)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createUndo(els.getUserId()));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createUndo(els.getUserId()));
 	}
 	public virtual ExecuteCmd redo(ELState els)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createRedo(els.getUserId()));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createRedo(els.getUserId()));
 	}
 	/// <summary>
 	/// Local only: the fetched data is stored for the view and the document is not changed.
 	/// </summary>
 	public virtual ExecuteCmd updateData(ELState els, LimitedTreeData data)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSetData(data)), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSetData(data)), null);
 	}
 	/// <summary>
 	/// An empty baseExprId means a new expression; it is inserted with the style at the caret. Any
@@ -442,39 +389,33 @@ public class LogicMMCmdsFactory
 	}
 	public virtual ExecuteCmd changeExpressionFormat(ELState els, genrap.ufn.intf.types.ExprFormat exprf)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeExprFormat(els.getUserId(), ExprFormatUFNToRSMapper.convert(exprf))));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeExprFormat(els.getUserId(), ExprFormatUFNToRSMapper.convert(exprf))));
 	}
 	/// <summary>
 	/// A new PasteMgr is built on each call, using the shared manip and geom.
 	/// </summary>
 	public virtual ExecuteCmd paste(ELState els, convertschema.ClipboardDataToPaste data, SelectedRemapperArray remapper)
 	{
-		ExecuteCmd mem = new PasteMgr(this.manip, this.geom).paste(this.schema, els, data, remapper);
-		return mem;
+		return new PasteMgr(this.manip, this.geom).paste(this.schema, els, data, remapper);
 	}
 	public virtual ExecuteCmd processCaretMove(ELState state, CaretMove move)
 	{
-		ExecuteCmd mem = new CaretMoveMgr(this.geom).move(state, move);
-		return mem;
+		return new CaretMoveMgr(this.geom).move(state, move);
 	}
 	/// <summary>
 	/// These build a fresh KeyEventLogic over the same manip instead of using keyLogic.
 	/// </summary>
 	public virtual ExecuteCmd processParElem(ELState els, ParElem elem)
 	{
-		ExecuteCmd mem = new KeyEventLogic(this.manip).insertParElem(this.schema, els, elem);
-		return mem;
+		return new KeyEventLogic(this.manip).insertParElem(this.schema, els, elem);
 	}
 	public virtual ExecuteCmd processDelete(ELState els)
 	{
-		ExecuteCmd mem = new KeyEventLogic(this.manip).processDeleteKey(this.schema, els);
-		return mem;
+		return new KeyEventLogic(this.manip).processDeleteKey(this.schema, els);
 	}
 	public virtual ExecuteCmd processBackspace(ELState els)
 	{
-		ExecuteCmd mem = new KeyEventLogic(this.manip).processBackspaceKey(this.schema, els);
-		return mem;
+		return new KeyEventLogic(this.manip).processBackspaceKey(this.schema, els);
 	}
 	/// <summary>
 	/// A caret alone has no range to put a conditional selection on, so the result is an empty
@@ -503,48 +444,40 @@ public class LogicMMCmdsFactory
 		RSSel curSel = styleLogic.getCurSel(els);
 		RSSel newSel = ManipFactory.create().getContentModifiersManip().getModifierSelection(els.getState().getReport(), ContentSelPtr.create(ix, ixx, curSel));
 		CaretPos caretPos = new Selections(this.geom).getCaretPos(ELStateHelper.getReportWithData(els), newSel);
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSelectCondSel(caretPos)), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSelectCondSel(caretPos)), null);
 	}
 	public virtual ExecuteCmd removeCondSel(ELState els, int ix, int ixx)
 	{
 		RSSel curSel = styleLogic.getCurSel(els);
-		ExecuteCmd mem = reportLogic.removeCondSel(els, curSel, ix, ixx);
-		return mem;
+		return reportLogic.removeCondSel(els, curSel, ix, ixx);
 	}
 	public virtual ExecuteCmd moveUpCondSel(ELState els, int ix, int ixx)
 	{
 		RSSel curSel = styleLogic.getCurSel(els);
-		ExecuteCmd mem = reportLogic.moveUpCondSel(els, curSel, ix, ixx);
-		return mem;
+		return reportLogic.moveUpCondSel(els, curSel, ix, ixx);
 	}
 	public virtual ExecuteCmd moveDownCondSel(ELState els, int ix, int ixx)
 	{
 		RSSel curSel = styleLogic.getCurSel(els);
-		ExecuteCmd mem = reportLogic.moveDownCondSel(els, curSel, ix, ixx);
-		return mem;
+		return reportLogic.moveDownCondSel(els, curSel, ix, ixx);
 	}
 	public virtual ExecuteCmd changeCondSel(ELState els, UFNames ufNames, int ix, int ixx, CondSelModifierInfo mod)
 	{
 		RSSel curSel = styleLogic.getCurSel(els);
-		ExecuteCmd mem = reportLogic.changeCondSel(els, ufNames, curSel, ix, ixx, mod);
-		return mem;
+		return reportLogic.changeCondSel(els, ufNames, curSel, ix, ixx, mod);
 	}
 	public virtual ExecuteCmd gotoDownCondSel(ELState els, int ix, int ixx)
 	{
 		RSSel curSel = styleLogic.getCurSel(els);
-		ExecuteCmd mem = reportLogic.gotoDownCondSel(els, curSel, ix, ixx);
-		return mem;
+		return reportLogic.gotoDownCondSel(els, curSel, ix, ixx);
 	}
 	public virtual ExecuteCmd setODDLParams(ELState els, EntityParamChangesDict qparams, ValueParamChangesDict vparams)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkSetQueryParams(els.getUserId(), qparams, vparams)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkSetQueryParams(els.getUserId(), qparams, vparams)));
 	}
 	public virtual ExecuteCmd removeODDLParams(ELState els, ODDLParamKeys value)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkRemoveOddlParams(els.getUserId(), value)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkRemoveOddlParams(els.getUserId(), value)));
 	}
 	/// <summary>
 	/// Both changes go as one combined report command. The query parameters are set before the
@@ -552,46 +485,38 @@ public class LogicMMCmdsFactory
 	/// </summary>
 	public virtual ExecuteCmd updatePromptingSettings(ELState els, EntityParamChangesDict qparams, ValueParamChangesDict vparams, PromptChangesDict prompts)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkCombine(ReportCmd.mkSetQueryParams(els.getUserId(), qparams, vparams), ReportCmd.mkUpdatePromptingSettings(els.getUserId(), prompts))));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkCombine(ReportCmd.mkSetQueryParams(els.getUserId(), qparams, vparams), ReportCmd.mkUpdatePromptingSettings(els.getUserId(), prompts))));
 	}
 	public virtual ExecuteCmd defaultSort(ELState els, bool ascending, UFNames ufNames)
 	{
-		ExecuteCmd mem = reportLogic.defaultSort(els, ascending, ufNames);
-		return mem;
+		return reportLogic.defaultSort(els, ascending, ufNames);
 	}
 	public virtual ExecuteCmd changeBaseRefOrderExpr(ELState els, UFNames ufNames, SortOrderText order)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeBaseRefSortOrder(els.getUserId(), this.schema, order, ufNames)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeBaseRefSortOrder(els.getUserId(), this.schema, order, ufNames)));
 	}
 	public virtual ExecuteCmd changeBaseRefFilterExpr(ELState els, UFNames ufNames, FilterExpr filter)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeBaseRefFilterExpr(els.getUserId(), FilterHelper.convertFilterExpr(filter))));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeBaseRefFilterExpr(els.getUserId(), FilterHelper.convertFilterExpr(filter))));
 	}
 	public virtual ExecuteCmd changeBaseRefGroupByExpr(ELState els, GroupByExpr gbExpr)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeBaseRefGroupByExpr(els.getUserId(), gbExpr)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeBaseRefGroupByExpr(els.getUserId(), gbExpr)));
 	}
 	public virtual ExecuteCmd insertAnchor(ELState els, RSAnchorData specElem)
 	{
 		NewElemStyle insertFont = this.manip.getInsertFont(els);
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertAnchor(els.getUserId(), specElem, insertFont, this.schema)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertAnchor(els.getUserId(), specElem, insertFont, this.schema)));
 	}
 	public virtual ExecuteCmd editAnchor(ELState els, RSAnchorData specElem)
 	{
 		NewElemStyle insertFont = this.manip.getInsertFont(els);
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkEditAnchor(els.getUserId(), specElem, insertFont, this.schema)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkEditAnchor(els.getUserId(), specElem, insertFont, this.schema)));
 	}
 	public virtual ExecuteCmd insertImage(ELState els, RS.@base.RSImage image)
 	{
 		NewElemStyle insertFont = this.manip.getInsertFont(els);
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertImage(els.getUserId(), this.schema, image, insertFont)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkInsertImage(els.getUserId(), this.schema, image, insertFont)));
 	}
 	/// <summary>
 	/// Clears walk, drag, dragged content, clipboard and autoscroll, with autoscroll stopped at
@@ -607,124 +532,100 @@ public class LogicMMCmdsFactory
 		els = els.setAutoscroll(AutoScroll.create(AutoScrollRunning.createStopped(), Loc.create(0L, 0L, 0)));
 		els = upd.updateGeomDoc(els);
 		LogicCmd i = LogicCmd.createResetState(els);
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(i), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(i), null);
 	}
 	public virtual ExecuteCmd showHeader(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.showHeader(els);
-		return mem;
+		return reportLogic.showHeader(els);
 	}
 	public virtual ExecuteCmd showFooter(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.showFooter(els);
-		return mem;
+		return reportLogic.showFooter(els);
 	}
 	public virtual ExecuteCmd showHideLastPageFooter(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.showHideLastPageFooter(els);
-		return mem;
+		return reportLogic.showHideLastPageFooter(els);
 	}
 	public virtual ExecuteCmd showHideFirstPageHeader(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.showHideFirstPageHeader(els);
-		return mem;
+		return reportLogic.showHideFirstPageHeader(els);
 	}
 	public virtual ExecuteCmd removePageFooter(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.removePageFooter(els);
-		return mem;
+		return reportLogic.removePageFooter(els);
 	}
 	public virtual ExecuteCmd removePageHeader(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.removePageHeader(els);
-		return mem;
+		return reportLogic.removePageHeader(els);
 	}
 	public virtual ExecuteCmd removeFooter(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.removeFooter(els);
-		return mem;
+		return reportLogic.removeFooter(els);
 	}
 	public virtual ExecuteCmd removeHeader(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.removeHeader(els);
-		return mem;
+		return reportLogic.removeHeader(els);
 	}
 	public virtual ExecuteCmd showPageFooter(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.showPageFooter(els);
-		return mem;
+		return reportLogic.showPageFooter(els);
 	}
 	public virtual ExecuteCmd setGridHeadersFooters(ELState els, HeaderFooterModify hf)
 	{
-		ExecuteCmd mem = reportLogic.setGridHeadersFooters(els, hf);
-		return mem;
+		return reportLogic.setGridHeadersFooters(els, hf);
 	}
 	public virtual ExecuteCmd addExpr(ELState els, AdvExprKind kind)
 	{
 		NewElemStyle insertFont = this.manip.getInsertFont(els);
-		ExecuteCmd mem = reportLogic.addExpr(els, kind, insertFont);
-		return mem;
+		return reportLogic.addExpr(els, kind, insertFont);
 	}
 	public virtual ExecuteCmd groupByExprs(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.groupByExprs(els);
-		return mem;
+		return reportLogic.groupByExprs(els);
 	}
 	public virtual ExecuteCmd groupByEntity(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.groupByEntity(els);
-		return mem;
+		return reportLogic.groupByEntity(els);
 	}
 	public virtual ExecuteCmd groupByMultipleItems(ELState els, GroupByExpr gbExpr)
 	{
-		ExecuteCmd mem = reportLogic.groupByMultipleItems(els, gbExpr);
-		return mem;
+		return reportLogic.groupByMultipleItems(els, gbExpr);
 	}
 	public virtual ExecuteCmd ungroup(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.ungroup(els);
-		return mem;
+		return reportLogic.ungroup(els);
 	}
 	public virtual ExecuteCmd addGroupItemByExpr(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.addGroupItemByExpr(els);
-		return mem;
+		return reportLogic.addGroupItemByExpr(els);
 	}
 	public virtual ExecuteCmd addGroupItemByEntity(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.addGroupItemByEntity(els);
-		return mem;
+		return reportLogic.addGroupItemByEntity(els);
 	}
 	public virtual ExecuteCmd removeGroupItem(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.removeGroupItem(els);
-		return mem;
+		return reportLogic.removeGroupItem(els);
 	}
 	public virtual ExecuteCmd showPageHeader(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.showPageHeader(els);
-		return mem;
+		return reportLogic.showPageHeader(els);
 	}
 	public virtual ExecuteCmd changeHTabSettings(ELState state, HTabSettingsModify tabSettings)
 	{
-		ExecuteCmd mem = styleLogic.changeHTabSettings(state, tabSettings);
-		return mem;
+		return styleLogic.changeHTabSettings(state, tabSettings);
 	}
 	public virtual ExecuteCmd changeParSettings(ELState state, ParSettingsModify parSettings)
 	{
-		ExecuteCmd mem = styleLogic.changeParSettings(state, parSettings);
-		return mem;
+		return styleLogic.changeParSettings(state, parSettings);
 	}
 	public virtual ExecuteCmd insertHTabPos(ELState state, RSHTabPos tabPos)
 	{
-		ExecuteCmd mem = styleLogic.insertHTabPos(state, tabPos);
-		return mem;
+		return styleLogic.insertHTabPos(state, tabPos);
 	}
 	public virtual ExecuteCmd removeHTabPos(ELState state, long logPxValue)
 	{
-		ExecuteCmd mem = styleLogic.removeHTabPos(state, logPxValue);
-		return mem;
+		return styleLogic.removeHTabPos(state, logPxValue);
 	}
 	/// <summary>
 	/// Not found yields an empty command. Found sends the match as the new caret and asks the view
@@ -751,64 +652,52 @@ public class LogicMMCmdsFactory
 	}
 	public virtual ExecuteCmd setViewportWindow(ELState els, ViewportWindow vWind)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSetViewportWindow(vWind)), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSetViewportWindow(vWind)), null);
 	}
 	public virtual ExecuteCmd expandOuter(ELState els)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkExpandOuter(els.getUserId(), this.schema)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkExpandOuter(els.getUserId(), this.schema)));
 	}
 	public virtual ExecuteCmd expandInner(ELState els)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkExpandInner(els.getUserId(), this.schema)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkExpandInner(els.getUserId(), this.schema)));
 	}
 	public virtual ExecuteCmd changeHeaderFooterStyle(ELState els, HeaderFooterStyle style)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeHeaderFooterStyle(els.getUserId(), style)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangeHeaderFooterStyle(els.getUserId(), style)));
 	}
 	public virtual ExecuteCmd changePageSize(ELState els, PageDim dim)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangePageSize(els.getUserId(), dim)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkChangePageSize(els.getUserId(), dim)));
 	}
 	public virtual ExecuteCmd toogleBreakGridRows(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.toogleBreakGridRows(els);
-		return mem;
+		return reportLogic.toogleBreakGridRows(els);
 	}
 	public virtual ExecuteCmd applyTableGridCellMarginModify(ELState els, MarginModify marginMod)
 	{
-		ExecuteCmd mem = reportLogic.applyTableGridCellMarginModify(els, marginMod);
-		return mem;
+		return reportLogic.applyTableGridCellMarginModify(els, marginMod);
 	}
 	public virtual ExecuteCmd changeTableGridColsWidth(ELState els, RSColsWidth colsWidth)
 	{
-		ExecuteCmd mem = reportLogic.changeTableGridColsWidth(els, colsWidth);
-		return mem;
+		return reportLogic.changeTableGridColsWidth(els, colsWidth);
 	}
 	public virtual ExecuteCmd changePageSetup(ELState els, PageSetup setup)
 	{
-		ExecuteCmd mem = reportLogic.changePageSetup(els, setup);
-		return mem;
+		return reportLogic.changePageSetup(els, setup);
 	}
 	public virtual ExecuteCmd changeChartIntoGrid(ELState els)
 	{
-		ExecuteCmd mem = reportLogic.changeChartIntoGrid(els);
-		return mem;
+		return reportLogic.changeChartIntoGrid(els);
 	}
 	public virtual ExecuteCmd changeGridIntoChart(ELState els, ChartDesc desc)
 	{
-		ExecuteCmd mem = reportLogic.changeGridIntoChart(els, desc);
-		return mem;
+		return reportLogic.changeGridIntoChart(els, desc);
 	}
 	public virtual ExecuteCmd createRptLink(ELState els, UFNames ufNames, string title, RptLinkDest linkDest)
 	{
 		RSSel curSel = styleLogic.getCurSel(els);
-		ExecuteCmd mem = reportLogic.createRptLink(els, this.schema, ufNames, title, curSel, linkDest);
-		return mem;
+		return reportLogic.createRptLink(els, this.schema, ufNames, title, curSel, linkDest);
 	}
 	/// <summary>
 	/// Both indices are read against the current selection, so they are only valid while that
@@ -817,8 +706,7 @@ public class LogicMMCmdsFactory
 	private ContentSelPtr getContentSelPtr(ELState els, int indexInContent, int indexContentsPath)
 	{
 		RSSel sel = styleLogic.getCurSel(els);
-		ContentSelPtr mem = ContentSelPtr.create(indexInContent, indexContentsPath, sel);
-		return mem;
+		return ContentSelPtr.create(indexInContent, indexContentsPath, sel);
 	}
 	/// <summary>
 	/// The link at the indices is selected locally. The selected link keeps the caret position and
@@ -829,28 +717,24 @@ public class LogicMMCmdsFactory
 		ContentSelPtr cselPtr = this.getContentSelPtr(els, indexInContent, indexContentsPath);
 		RSSel newSel = ManipFactory.create().getRptLinksManip().getLinkSelection(els.getState().getReport(), cselPtr);
 		CaretPos caretPos = new Selections(this.geom).getCaretPos(ELStateHelper.getReportWithData(els), newSel);
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSelectRptLink(SelectedLink.create(caretPos, indexContentsPath, indexInContent))), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSelectRptLink(SelectedLink.create(caretPos, indexContentsPath, indexInContent))), null);
 	}
 	public virtual ExecuteCmd removeRptLink(ELState els, int indexInContent, int indexContentsPath)
 	{
 		ContentSelPtr cselPtr = this.getContentSelPtr(els, indexInContent, indexContentsPath);
-		ExecuteCmd mem = reportLogic.removeRptLink(els, cselPtr);
-		return mem;
+		return reportLogic.removeRptLink(els, cselPtr);
 	}
 	/// <summary>
 	/// The false flag is fixed for every cut made here.
 	/// </summary>
 	public virtual ExecuteCmd cut(ELState state)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkCut(state.getUserId(), this.schema, false)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkCut(state.getUserId(), this.schema, false)));
 	}
 	public virtual ExecuteCmd addExpression(ELState state, UFNames enhancedUFNames, string expr, string id)
 	{
 		NewElemStyle style = StyleUtils.extractNewElemStyle(state.getStyle());
-		ExecuteCmd mem = reportLogic.insertExpr(state, enhancedUFNames, expr, id, style);
-		return mem;
+		return reportLogic.insertExpr(state, enhancedUFNames, expr, id, style);
 	}
 	/// <summary>
 	/// Turns the page alignment into a text alignment in the inserted style. Any alignment other
@@ -877,16 +761,14 @@ public class LogicMMCmdsFactory
 			throw ocean.common.Err.errM(pageAlign);
 		}
 		style = style.setTextAlign(textAlign);
-		ExecuteCmd mem = reportLogic.insertPageNumber(state, headerOrFooter, pageAlign, genrap.manip.intf.types.FirstLastInsertPgNr.create(firstLastPgNr.getFirst(), firstLastPgNr.getLast()), style);
-		return mem;
+		return reportLogic.insertPageNumber(state, headerOrFooter, pageAlign, genrap.manip.intf.types.FirstLastInsertPgNr.create(firstLastPgNr.getFirst(), firstLastPgNr.getLast()), style);
 	}
 	/// <summary>
 	/// The scale is passed on as its horizontal and vertical sizes.
 	/// </summary>
 	public virtual ExecuteCmd setImageScale(ELState els, ImageScale scale)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkSetImageScale(els.getUserId(), ManipImageScale.create(scale.getHorizontalSize(), scale.getVerticalSize()))));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(ReportCmd.mkSetImageScale(els.getUserId(), ManipImageScale.create(scale.getHorizontalSize(), scale.getVerticalSize()))));
 	}
 	/// <summary>
 	/// tryGetTitle and tryGetDest are passed through as they are, so the link modifier carries
@@ -896,81 +778,67 @@ public class LogicMMCmdsFactory
 	{
 		ContentSelPtr cselPtr = this.getContentSelPtr(els, indexInContent, indexContentsPath);
 		ManipLinkModifier mod = ManipLinkModifier.create(cselPtr, linkModifier.tryGetTitle(), linkModifier.tryGetDest());
-		ExecuteCmd mem = reportLogic.modifyRptLink(els, this.schema, ufNames, mod);
-		return mem;
+		return reportLogic.modifyRptLink(els, this.schema, ufNames, mod);
 	}
 	/// <summary>
 	/// Local only: the context menu is closed at the given point.
 	/// </summary>
 	public virtual ExecuteCmd contextMenuClosed(ELState state, Pnt value)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createCloseContextMenu(value)), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createCloseContextMenu(value)), null);
 	}
 	public virtual ExecuteCmd setVisualFlags(ELState els, config.VisualFlags vf)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSetVisualFlags(vf)), null);
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSetVisualFlags(vf)), null);
 	}
 	public virtual ExecuteCmd insertConstDate(string date, ELState state, UFNames enhancedUFNames)
 	{
 		NewElemStyle style = StyleUtils.extractNewElemStyle(state.getStyle());
-		ExecuteCmd mem = reportLogic.insertConstDate(date, state, enhancedUFNames, style);
-		return mem;
+		return reportLogic.insertConstDate(date, state, enhancedUFNames, style);
 	}
 	public virtual ExecuteCmd changeRowHeight(ELState state, RSRowsHeight height)
 	{
-		ExecuteCmd mem = reportLogic.changeRowHeight(state, height);
-		return mem;
+		return reportLogic.changeRowHeight(state, height);
 	}
 	public virtual ExecuteCmd replaceGridWithExpr(ELState els, AdvExprKind kind)
 	{
 		NewElemStyle insertFont = this.manip.getInsertFont(els);
-		ExecuteCmd mem = reportLogic.replaceGridWithExpr(els, kind, insertFont);
-		return mem;
+		return reportLogic.replaceGridWithExpr(els, kind, insertFont);
 	}
 	public virtual ExecuteCmd expandAggregation(ELState els, UFSchema ufs)
 	{
 		NewElemStyle insertFont = this.manip.getInsertFont(els);
-		ExecuteCmd mem = reportLogic.expandAggregation(els, ufs, insertFont);
-		return mem;
+		return reportLogic.expandAggregation(els, ufs, insertFont);
 	}
 	public virtual ExecuteCmd stratification(ELState els, Stratification strat)
 	{
-		ExecuteCmd mem = reportLogic.startification(els, strat);
-		return mem;
+		return reportLogic.startification(els, strat);
 	}
 	public virtual ExecuteCmd stratificationDate(ELState els, StratificationDate strat)
 	{
-		ExecuteCmd mem = reportLogic.startificationDate(els, strat);
-		return mem;
+		return reportLogic.startificationDate(els, strat);
 	}
 	public virtual ExecuteCmd detectGap(GapDetectionSetup setup, string expr, ELState state, UFNames enhancedUFNames)
 	{
 		NewElemStyle style = StyleUtils.extractNewElemStyle(state.getStyle());
-		ExecuteCmd mem = reportLogic.detectGap(setup, expr, state, enhancedUFNames, style);
-		return mem;
+		return reportLogic.detectGap(setup, expr, state, enhancedUFNames, style);
 	}
 	public virtual ExecuteCmd detectDuplicate(ELState state, GroupByExpr duplicateExpr)
 	{
-		ExecuteCmd mem = reportLogic.detectDuplicate(state, duplicateExpr);
-		return mem;
+		return reportLogic.detectDuplicate(state, duplicateExpr);
 	}
 	public virtual ExecuteCmd selectExpression(ELState els, string id)
 	{
-		ExecuteCmd mem = ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSetGoToCaret(true)), RemoteCmd.createReportCmd(ReportCmd.mkSelectExpr(els.getUserId(), id)));
-		return mem;
+		return ExecuteCmd.create(LogicCmds.EMPTY.add(LogicCmd.createSetGoToCaret(true)), RemoteCmd.createReportCmd(ReportCmd.mkSelectExpr(els.getUserId(), id)));
 	}
 	public virtual ExecuteCmd benfordAnalysis(BenfordOptions benfordOptions, ELState state)
 	{
-		ExecuteCmd mem = reportLogic.benfordAnalysis(benfordOptions, state);
-		return mem;
+		return reportLogic.benfordAnalysis(benfordOptions, state);
 	}
 	public virtual ExecuteCmd insertInitReport(ELState els, UFNames ufn, InitReport initReport)
 	{
 		NewElemStyle insertStyle = StyleUtils.extractNewElemStyle(els.getStyle());
-		ExecuteCmd mem = reportLogic.insertInitReport(els, ufn, initReport, insertStyle);
-		return mem;
+		return reportLogic.insertInitReport(els, ufn, initReport, insertStyle);
 	}
 }
 } //~namespace genrap.logic.impl

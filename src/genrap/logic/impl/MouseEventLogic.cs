@@ -755,8 +755,7 @@ namespace genrap.logic.impl
 
         private static bool isHFEdited(genrap.logic.intf.types.ELState els)
         {
-            bool boolRes = genrap.logic.common.ELStateHelper.isHeaderFooterEdited(els);
-            return boolRes;            
+            return genrap.logic.common.ELStateHelper.isHeaderFooterEdited(els);
         }
 
 	    private genrap.logic.types.ExecuteCmd setCaretPos(genrap.logic.intf.types.ELState els, genrap.logic.intf.types.Loc loc, genrap.geom.intf.types.GeomDoc geomDoc, genrap.logic.types.LogicCmds cmds)
@@ -1141,8 +1140,7 @@ namespace genrap.logic.impl
 
 		private genrap.logic.types.ExecuteCmd updateDragState(genrap.logic.intf.types.ELState els, genrap.logic.intf.types.DragState state, genrap.logic.types.LogicCmds cmds)
 		{
-		    genrap.logic.types.ExecuteCmd cmd = genrap.logic.types.ExecuteCmd.create(cmds.add(genrap.logic.types.LogicCmd.createSetDrag(state)), null);
-		    return cmd;
+		    return genrap.logic.types.ExecuteCmd.create(cmds.add(genrap.logic.types.LogicCmd.createSetDrag(state)), null);
 		}
 
 		/// <summary>
@@ -1175,8 +1173,7 @@ namespace genrap.logic.impl
 
 		private genrap.logic.types.ExecuteCmd createEmptyComand()
 		{
-		    genrap.logic.types.ExecuteCmd cmd = genrap.logic.types.ExecuteCmd.create(genrap.logic.types.LogicCmds.EMPTY, null);
-		    return cmd;
+		    return genrap.logic.types.ExecuteCmd.create(genrap.logic.types.LogicCmds.EMPTY, null);
 		}
 
 		/// <summary>
@@ -1239,8 +1236,7 @@ namespace genrap.logic.impl
 	    private static genrap.logic.intf.types.DragGridCol getDrag(genrap.reportschema.selAndPtrs.RSGridPlace place)
 		{
 		    genrap.reportschema.selAndPtrs.RSContentElemPtr gridPtr = place.getGridPtr();
-		    genrap.logic.intf.types.DragGridCol dragGridCol = genrap.logic.intf.types.DragGridCol.create(gridPtr.getContent(), gridPtr.getPos(), place.getCol(), place.getCol());
-		    return dragGridCol;
+		    return genrap.logic.intf.types.DragGridCol.create(gridPtr.getContent(), gridPtr.getPos(), place.getCol(), place.getCol());
 		}
 
 		/// <summary>
@@ -1261,8 +1257,7 @@ namespace genrap.logic.impl
 				destCol = target - 1;
 			}
 			genrap.logic.intf.types.ReportCmd moveCmd = genrap.logic.intf.types.ReportCmd.mkMoveGridCol(els.getUserId(), gridCol.getPtr(), gridCol.getPos(), srcCol, destCol);
-			genrap.logic.types.ExecuteCmd result = genrap.logic.types.ExecuteCmd.create(cmds, genrap.logic.intf.types.RemoteCmd.createReportCmd(moveCmd));
-			return result;
+			return genrap.logic.types.ExecuteCmd.create(cmds, genrap.logic.intf.types.RemoteCmd.createReportCmd(moveCmd));
 		}
 
 	    private genrap.reportschema.selAndPtrs.RSContentElemPtr getGridPtr(genrap.logic.intf.types.DragGridCol gridCol)

@@ -22,8 +22,7 @@ namespace genrap.logic.impl
 
         public static PortalIntf create(genrap.logic.intf.FontMS fontms)
         {
-            PortalIntf portal = new PortalImpl(GeomFactory.create(FontMSConverter.createGeomFontMS(fontms)));
-            return portal;
+            return new PortalImpl(GeomFactory.create(FontMSConverter.createGeomFontMS(fontms)));
         }
 
         public PortalImpl(Geom geom)

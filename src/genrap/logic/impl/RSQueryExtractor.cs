@@ -25,8 +25,7 @@ namespace genrap.logic.impl
 
         public static RSQuery extractQueryWithoutFix(ReportSchema rs, ERSchema schema)
         {
-            RSQuery query = OdlRsFunc.extractQuery(rs, schema);
-            return query;
+            return OdlRsFunc.extractQuery(rs, schema);
         }
     }
 }

@@ -29,8 +29,7 @@ namespace genrap.logic.impl
 
         public static RenderAutomaton create(FontMS fontms)
         {
-            RenderAutomaton a = new RenderAutomaton(GeomFactory.create(FontMSConverter.createGeomFontMS(fontms)));
-            return a;
+            return new RenderAutomaton(GeomFactory.create(FontMSConverter.createGeomFontMS(fontms)));
         }
 
         public RenderAutomaton(Geom geom)
@@ -45,8 +44,7 @@ namespace genrap.logic.impl
             // one step of the automaton.
             els = ELStateHelper.invalidateRendering(els);
             els = a.doUpdateView(els);
-            RenderingStep b = a.renderingStep(els);
-            return b;
+            return a.renderingStep(els);
         }
 
         private ELState gotoDrawPage(ELState els, FirstDirtyPageNr dirty, CurrentPageNo page, int progress)
@@ -56,8 +54,7 @@ namespace genrap.logic.impl
             els = els.setRenderState(b);
             els = a.updateFirstDirty(els, dirty);
             els = RenderAutomaton.updateState(els);
-            ELState c = els;
-            return c;
+            return els;
         }
 
         private ELState gotoLayoutDirty(ELState els, FirstDirtyPageNr dirty, CurrentPageNo page)
@@ -67,8 +64,7 @@ namespace genrap.logic.impl
             els = els.setRenderState(b);
             els = a.updateFirstDirty(els, dirty);
             els = RenderAutomaton.updateState(els);
-            ELState c = els;
-            return c;
+            return els;
         }
 
         private ELState gotoValid(ELState els, CurrentPageNo page)
@@ -78,8 +74,7 @@ namespace genrap.logic.impl
             els = els.setRenderState(b);
             els = a.updateFirstDirty(els, FirstDirtyPageNr.createNone());
             els = RenderAutomaton.updateState(els);
-            ELState c = els;
-            return c;
+            return els;
         }
 
         private ELState gotoFindCaret(ELState els, bool goToCaret)
@@ -88,14 +83,12 @@ namespace genrap.logic.impl
             RenderCaretState b = els.getCaretState().getRcs();
             els = a.setRCS(els, RenderCaretState.create(b.getPage(), goToCaret, true));
             els = RenderAutomaton.updateState(els);
-            ELState c = els;
-            return c;
+            return els;
         }
 
         private ELState setRCS(ELState els, RenderCaretState rcs)
         {
-            ELState a = els.setCaretState(els.getCaretState().setRcs(rcs));
-            return a;
+            return els.setCaretState(els.getCaretState().setRcs(rcs));
         }
 
         private ELState gotoRefreshVisible(ELState els, CurrentPageNo page, int progress)
@@ -105,8 +98,7 @@ namespace genrap.logic.impl
             els = els.setRenderState(b);
             els = a.updateFirstDirty(els, FirstDirtyPageNr.createNone());
             els = RenderAutomaton.updateState(els);
-            ELState c = els;
-            return c;
+            return els;
         }
 
         public virtual ELState caretStateChange(ELState els, bool goToCaret)
@@ -151,20 +143,17 @@ namespace genrap.logic.impl
                 // updateView call continues the search.
                 els = a.gotoFindCaret(els, goToCaret);
             }
-            ELState b = a.setCache(geomDoc.getCache(), els);
-            return b;
+            return a.setCache(geomDoc.getCache(), els);
         }
 
         private ELState setCache(GeomBoxCache cache, ELState els)
         {
-            ELState a = els.setCache(RenderCache.create(cache));
-            return a;
+            return els.setCache(RenderCache.create(cache));
         }
 
         private GeomBoxCache getCache(ELState els)
         {
-            GeomBoxCache cache = els.getCache().getGeom();
-            return cache;
+            return els.getCache().getGeom();
         }
 
         public virtual ELState updateDrawing(ELState els, bool needLayout)
@@ -177,8 +166,7 @@ namespace genrap.logic.impl
             // mark that was already recorded is kept. Drawing always restarts at progress 0 on the
             // current page.
             FirstDirtyPageNr dirty = !needLayout ? a.getFirstDirty(els) : FirstDirtyPageNr.createNumber(0);
-            ELState b = a.gotoDrawPage(els, dirty, a.getCurrentPage(state), 0);
-            return b;
+            return a.gotoDrawPage(els, dirty, a.getCurrentPage(state), 0);
         }
 
         public virtual ELState updateViewportWindow(ELState els, int firstPageNo, int visiblePages)
@@ -198,8 +186,7 @@ namespace genrap.logic.impl
             {
                 els = a.setVisiblePages(els, visiblePages);
             }
-            ELState b = els;
-            return b;
+            return els;
         }
 
         private ELState setVisiblePages(ELState els, int visiblePages)
@@ -208,37 +195,32 @@ namespace genrap.logic.impl
             int oldVisiblePages = els.getVisiblePages();
             if (visiblePages == oldVisiblePages)
             {
-                ELState b = els;
-                return b;
+                return els;
             }
             els = els.setVisiblePages(visiblePages);
             RenderState rs = els.getRenderState();
             if (rs.isValid())
             {
                 els = a.gotoDrawPage(els, FirstDirtyPageNr.createNone(), rs.asValid(), 0);
-                ELState c = els;
-                return c;
+                return els;
             }
             // A drawing run that is already in progress reads the new visible count on its next
             // step, so no restart is needed.
             if (rs.isDrawPage())
             {
-                ELState d = els;
-                return d;
+                return els;
             }
             if (rs.isRefreshVisible())
             {
                 // A refresh becomes a full draw pass with no dirty pages, because the refresh
                 // would only end in the valid state.
                 els = a.gotoDrawPage(els, FirstDirtyPageNr.createNone(), rs.asRefreshVisible().getCurrentPage(), 0);
-                ELState e = els;
-                return e;
+                return els;
             }
             if (rs.isLayoutDirty())
             {
                 els = a.gotoDrawPage(els, a.getFirstDirty(els), rs.asLayoutDirty().getCurrentPage(), 0);
-                ELState f = els;
-                return f;
+                return els;
             }
             throw Err.errM(rs);
         }
@@ -283,8 +265,7 @@ namespace genrap.logic.impl
 
         private RenderingStep renderingStep(ELState els)
         {
-            RenderingStep a = RenderingStep.create(els.getState().getPBreaks(), els.getRenderState(), els.getNeedUpdate(), els.getCaretState(), els.getView(), els.getCache());
-            return a;
+            return RenderingStep.create(els.getState().getPBreaks(), els.getRenderState(), els.getNeedUpdate(), els.getCaretState(), els.getView(), els.getCache());
         }
 
         private ELState layoutDirty(ELState els, LayoutDirtyState lds)
@@ -322,8 +303,7 @@ namespace genrap.logic.impl
                     els = a.gotoLayoutDirty(els, dirty, lds.getCurrentPage());
                 }
             }
-            ELState b = els;
-            return b;
+            return els;
         }
 
         private int getPageToDraw(DrawPageState dps)
@@ -411,15 +391,13 @@ namespace genrap.logic.impl
             {
                 els = a.drawPage(els, geomDocCache.getDoc(), pageToDraw, dps.getProgress());
             }
-            ELState b = els;
-            return b;
+            return els;
         }
 
         private ELState updateRenderDocDim(ELState els)
         {
             RenderDocDim dim = geom.getRenderDocDim(ELStateHelper.getReport(els));
-            ELState a = els.setView(els.getView().setDim(dim));
-            return a;
+            return els.setView(els.getView().setDim(dim));
         }
 
         private ELState drawPage(ELState els, GeomDocWithBreaks geomDoc, int pageToDraw, int progress)
@@ -449,8 +427,7 @@ namespace genrap.logic.impl
             }
             viewResult = viewResult.setPages(renderPages);
             els = els.setView(viewResult);
-            ELState a = els;
-            return a;
+            return els;
         }
 
         private ELState drawDoc(ELState els, GeomDocWithBreaks geomDoc, int currPage)
@@ -459,8 +436,7 @@ namespace genrap.logic.impl
             RSChartElemPtr chartSelection = ELStateHelper.getChartSelection(els);
             RenderDoc renderDoc = geom.drawDoc(ELStateHelper.getReportWithData(els), geomDoc.getGeomDoc(), ELStateHelper.getCaretPos(els), ELStateHelper.getVisSelections(els), DragVisUtils.getVis(els.getDrag()), opt.getShowSpecialSigns(), opt.getShowTableLines(), opt.getShowAllVariables(), ELStateHelper.isHeaderFooterEdited(els), currPage, getPagesCount(geomDoc), chartSelection);
             els = els.setView(renderDoc);
-            ELState a = els;
-            return a;
+            return els;
         }
 
         private CurrentPageNo getCurrentPage(RenderState state)
@@ -492,14 +468,12 @@ namespace genrap.logic.impl
         private ELState updateFirstDirty(ELState els, FirstDirtyPageNr dirty)
         {
             PageBreaks pageBreaks = els.getState().getPBreaks().setFirstDirty(dirty);
-            ELState a = els.setState(els.getState().setPBreaks(pageBreaks));
-            return a;
+            return els.setState(els.getState().setPBreaks(pageBreaks));
         }
 
         private FirstDirtyPageNr getFirstDirty(ELState els)
         {
-            FirstDirtyPageNr a = els.getState().getPBreaks().getFirstDirty();
-            return a;
+            return els.getState().getPBreaks().getFirstDirty();
         }
 
         private static int getPagesCount(GeomDocWithBreaks doc)
@@ -519,8 +493,7 @@ namespace genrap.logic.impl
             CaretState cs = els.getCaretState();
             cs = cs.setIsValid(RenderAutomaton.isCaretValid(cs.getRcs(), els.getRenderState()));
             els = els.setCaretState(cs);
-            ELState a = els;
-            return a;
+            return els;
         }
 
         private static bool isCaretValid(RenderCaretState caretState, RenderState renderState)
@@ -601,8 +574,7 @@ namespace genrap.logic.impl
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object a = base.MemberwiseClone();
-            return a;
+            return base.MemberwiseClone();
         }
 
         #endregion
@@ -612,8 +584,7 @@ namespace genrap.logic.impl
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string a = ObjectImpl.jloToString(this);
-            return a;
+            return ObjectImpl.jloToString(this);
         }
 
         #endregion

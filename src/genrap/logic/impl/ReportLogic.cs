@@ -47,8 +47,7 @@ namespace genrap.logic.impl
 		/// </summary>
 		private static ExecuteCmd wrap(ReportCmd cmd)
 		{
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(cmd));
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, RemoteCmd.createReportCmd(cmd));
 		}
 
 		public virtual ExecuteCmd createTable(ELState els, int columns, int rows)
@@ -276,8 +275,7 @@ namespace genrap.logic.impl
 		{
 			NewElemStyle style = getANewElemStyle(els);
 			RemoteCmd cmd = RemoteCmd.createReportCmd(ReportCmd.mkGroupByExpr(els.getUserId(), gbExpr, style, schema));
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		/// <summary>
@@ -296,8 +294,7 @@ namespace genrap.logic.impl
 			{
 				cmd = RemoteCmd.createReportCmd(ReportCmd.mkGroupBy(els.getUserId(), GroupCmdItem.create(format.getFormat(), BodyItems.EMPTY.add(GroupCmdItemBody.createExpr(format.getExpr()))), style, schema));
 			}
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		/// <summary>
@@ -306,8 +303,7 @@ namespace genrap.logic.impl
 		/// </summary>
 		private RSSel getSel(ELState els)
 		{
-			RSSel sel = selections.getSel(ELStateHelper.getReportWithData(els), ELStateHelper.getCaretPos(els));
-			return sel;
+			return selections.getSel(ELStateHelper.getReportWithData(els), ELStateHelper.getCaretPos(els));
 		}
 
 		/// <summary>
@@ -326,15 +322,13 @@ namespace genrap.logic.impl
 				GroupCmdItem gItem = GroupCmdItem.create(format.getFormat(), BodyItems.EMPTY.add(GroupCmdItemBody.createEntity(format.getEntity())));
 				cmd = RemoteCmd.createReportCmd(ReportCmd.mkGroupBy(els.getUserId(), gItem, style, schema));
 			}
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		public virtual ExecuteCmd ungroup(ELState els)
 		{
 			RemoteCmd cmd = RemoteCmd.createReportCmd(ReportCmd.mkUngroup(els.getUserId()));
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		/// <summary>
@@ -352,8 +346,7 @@ namespace genrap.logic.impl
 			{
 				cmd = RemoteCmd.createReportCmd(ReportCmd.mkAddGroupItem(els.getUserId(), GroupCmdItem.create(format.getFormat(), BodyItems.EMPTY.add(GroupCmdItemBody.createExpr(format.getExpr()))), style));
 			}
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		public virtual ExecuteCmd addGroupItemByEntity(ELState els)
@@ -367,8 +360,7 @@ namespace genrap.logic.impl
 			{
 				cmd = RemoteCmd.createReportCmd(ReportCmd.mkAddGroupItem(els.getUserId(), GroupCmdItem.create(format.getFormat(), BodyItems.EMPTY.add(GroupCmdItemBody.createEntity(format.getEntity()))), style));
 			}
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		public virtual ExecuteCmd removeGroupItem(ELState els)
@@ -382,8 +374,7 @@ namespace genrap.logic.impl
 			{
 				cmd = RemoteCmd.createReportCmd(ReportCmd.mkRemoveGroupItem(els.getUserId(), schema));
 			}
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		/// <summary>
@@ -394,8 +385,7 @@ namespace genrap.logic.impl
 		private NewElemStyle getANewElemStyle(ELState els)
 		{
 			ELStyle style = StyleUtils.createCurrentElemStyle(manip.getSelectionStyle(els.getState().getReport(), RSSel.createCaret(ELStateHelper.getCaretPos(els).getBeg()), FontStyleHelper.convert(els.getStyle())), els.getStyle());
-			NewElemStyle result = StyleUtils.extractNewElemStyle(style);
-			return result;
+			return StyleUtils.extractNewElemStyle(style);
 		}
 
 		public virtual ExecuteCmd toogleBreakGridRows(ELState els)
@@ -597,8 +587,7 @@ namespace genrap.logic.impl
 		/// </summary>
 		private genrap.manip.intf.types.StratificationOption convert(genrap.logic.intf.types.StratificationOption option)
 		{
-			genrap.manip.intf.types.StratificationOption result = genrap.manip.intf.types.StratificationOption.create(option.getChecked(), option.getText());
-			return result; 
+			return genrap.manip.intf.types.StratificationOption.create(option.getChecked(), option.getText());
 		}
 
 		/// <summary>
@@ -617,8 +606,7 @@ namespace genrap.logic.impl
 			{
 				cmd = RemoteCmd.createReportCmd(ReportCmd.mkStratification(els.getUserId(), GroupCmdItem.create(format.getFormat(), BodyItems.EMPTY.add(GroupCmdItemBody.createExpr(format.getExpr()))), style, schema, genrap.manip.intf.types.Stratification.create(strat.getInterval(), strat.tryGetMinValue(), strat.tryGetMaxValue(), strat.getFromMin(), convert(strat.getSum()), convert(strat.getCount()))));
 			}
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		/// <summary>
@@ -653,8 +641,7 @@ namespace genrap.logic.impl
 				unit = genrap.manip.intf.types.StratificationDateIntervalUnit.createDay();
 			else
 				throw Err.errM(lUnit);
-			genrap.manip.intf.types.StratificationDateInterval result = genrap.manip.intf.types.StratificationDateInterval.create(interval.getInterval(), unit);
-			return result;
+			return genrap.manip.intf.types.StratificationDateInterval.create(interval.getInterval(), unit);
 		}
 
 		/// <summary>
@@ -685,8 +672,7 @@ namespace genrap.logic.impl
 							convert(stratL.getMaxValue()), 
 							stratL.getFromMin())));
 			}
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		public virtual ExecuteCmd detectGap(GapDetectionSetup setup, String title, ELState state, UFNames enhancedUFNames, NewElemStyle style)
@@ -715,14 +701,12 @@ namespace genrap.logic.impl
 		/// </summary>
 		private GapDetectionDescExt map(GapDetectionSetup setup)
 		{
-			GapDetectionDescExt result = GapDetectionDescExt.create(GapDetectionDesc.create(map(setup.getField()), setup.getGap(), map(setup.getAdditionalOptions()), setup.getDataType()), setup.getGapTitle(), setup.getGapRangeTitle());
-			return result;
+			return GapDetectionDescExt.create(GapDetectionDesc.create(map(setup.getField()), setup.getGap(), map(setup.getAdditionalOptions()), setup.getDataType()), setup.getGapTitle(), setup.getGapRangeTitle());
 		}
 
 		private genrap.manip.intf.types.AdditionalOptions map(genrap.logic.intf.appliers.AdditionalOptions additionalOptions)
 		{
-			genrap.manip.intf.types.AdditionalOptions result = genrap.manip.intf.types.AdditionalOptions.create(additionalOptions.getShowGap(), additionalOptions.getShowGapRange(), additionalOptions.getTreatNullAsGap());
-			return result;
+			return genrap.manip.intf.types.AdditionalOptions.create(additionalOptions.getShowGap(), additionalOptions.getShowGapRange(), additionalOptions.getTreatNullAsGap());
 		}
 
 		/// <summary>
@@ -743,14 +727,12 @@ namespace genrap.logic.impl
 
 		private genrap.manip.intf.types.ExprData map(genrap.logic.intf.appliers.ExprData data)
 		{
-			genrap.manip.intf.types.ExprData result = genrap.manip.intf.types.ExprData.create(data.getExpr(), data.getEntityName(), data.getEnv(), data.getExpr());
-			return result;
+			return genrap.manip.intf.types.ExprData.create(data.getExpr(), data.getEntityName(), data.getEnv(), data.getExpr());
 		}
 
 		private genrap.manip.intf.types.AttrRefExpr map(genrap.logic.intf.types.AttrRefExpr expr)
 		{
-			genrap.manip.intf.types.AttrRefExpr result = genrap.manip.intf.types.AttrRefExpr.create(expr.tryGetId(), map(expr.getAttrExpr()), expr.getEntity(), expr.getType());
-			return result;
+			return genrap.manip.intf.types.AttrRefExpr.create(expr.tryGetId(), map(expr.getAttrExpr()), expr.getEntity(), expr.getType());
 		}
 
 		/// <summary>
@@ -771,16 +753,14 @@ namespace genrap.logic.impl
 
 		private genrap.manip.intf.types.ExprWithName map(genrap.ufn.intf.types.ExprWithName name)
 		{
-			genrap.manip.intf.types.ExprWithName result = genrap.manip.intf.types.ExprWithName.create(name.getExpr(), name.getName());
-			return result;
+			return genrap.manip.intf.types.ExprWithName.create(name.getExpr(), name.getName());
 		}
 
 		public virtual ExecuteCmd detectDuplicate(ELState state, GroupByExpr duplicateExpr)
 		{
 			NewElemStyle style = this.getANewElemStyle(state);
 			RemoteCmd cmd = RemoteCmd.createReportCmd(ReportCmd.mkDetectDuplicate(state.getUserId(), duplicateExpr, style, schema));
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		/// <summary>
@@ -790,20 +770,17 @@ namespace genrap.logic.impl
 		public virtual ExecuteCmd benfordAnalysis(genrap.logic.intf.types.BenfordOptions benfordOptions, ELState state)
 		{
 			RemoteCmd cmd = RemoteCmd.createReportCmd(ReportCmd.mkBenfordAnalysis(map(benfordOptions), state.getUserId(), schema));
-			ExecuteCmd result = ExecuteCmd.create(LogicCmds.EMPTY, cmd);
-			return result;
+			return ExecuteCmd.create(LogicCmds.EMPTY, cmd);
 		}
 
 		private genrap.manip.intf.types.BenfordOptions map(genrap.logic.intf.types.BenfordOptions bOpt)
 		{
-			genrap.manip.intf.types.BenfordOptions result = genrap.manip.intf.types.BenfordOptions.create(map(bOpt.getLeading()), bOpt.getExpr(), map(bOpt.getTexts()));
-			return result;
+			return genrap.manip.intf.types.BenfordOptions.create(map(bOpt.getLeading()), bOpt.getExpr(), map(bOpt.getTexts()));
 		}
 
 		private BenfordText map(genrap.logic.intf.types.BenfordTexts txt)
 		{
-			BenfordText result = BenfordText.create(txt.getChartTitle(), txt.getBenfordSerieLabel(), txt.getRealSerieLabel());
-			return result;
+			return BenfordText.create(txt.getChartTitle(), txt.getBenfordSerieLabel(), txt.getRealSerieLabel());
 		}
 
 		/// <summary>

@@ -27,8 +27,7 @@ namespace genrap.logic.impl
                                                                   SchemaPrivileges privilegesOrNull,
                                                                   UFNames ufNames)
         {
-            ReportLogicInvoker r = new ReportLogicInvoker(fontms, schema, privilegesOrNull, ufNames);
-            return r;
+            return new ReportLogicInvoker(fontms, schema, privilegesOrNull, ufNames);
         }
 
         ReportLogicInvoker(FontMS fontms,

@@ -192,8 +192,7 @@ namespace genrap.logic.impl
                         RRepDataNode nd = data.get(repidx);
                         RRepDataNode nd1 = nd.setLabel(label);
                         RRepDataNodes data1 = data.put(repidx, nd1);
-                        RRepDirectory node1 = node.setReports(data1);
-                        return node1;
+                        return node.setReports(data1);
                     }
                 }
                 else
@@ -202,8 +201,7 @@ namespace genrap.logic.impl
                     RRepDirectory nd = nodes.get(idx);
                     RRepDirectory nd1 = nd.setLabel(label);
                     RRepDirectories nodes1 = nodes.put(idx, nd1);
-                    RRepDirectory node1 = node.setSubDirs(nodes1);
-                    return node1;
+                    return node.setSubDirs(nodes1);
                 }
             }
             else
@@ -233,16 +231,14 @@ namespace genrap.logic.impl
                     {
                         RRepDataNodes data = node.getReports();
                         RRepDataNodes data1 = data.remove(repidx);
-                        RRepDirectory node1 = node.setReports(data1);
-                        return node1;
+                        return node.setReports(data1);
                     }
                 }
                 else
                 {
                     RRepDirectories nodes = node.getSubDirs();
                     RRepDirectories nodes1 = nodes.remove(idx);
-                    RRepDirectory node1 = node.setSubDirs(nodes1);
-                    return node1;
+                    return node.setSubDirs(nodes1);
                 }
             }
             else
@@ -317,8 +313,7 @@ namespace genrap.logic.impl
         /// </summary>
         public static ReposedReportPath tryFindReportNode(RRepDirectory root, string wantedNameOrNull)
         {
-            ReposedReportPath ret = tryFindReport(root, wantedNameOrNull, ReposedReportPath.EMPTY);
-            return ret;
+            return tryFindReport(root, wantedNameOrNull, ReposedReportPath.EMPTY);
         }
 
         private static ReposedReportPath tryFindReport(RRepDirectory root, string wantedNameOrNull, ReposedReportPath parent)
@@ -368,8 +363,7 @@ namespace genrap.logic.impl
                     return null;
                 }
             }
-            ReposedReportPath retpath = parent.add(r.getId());
-            return retpath;
+            return parent.add(r.getId());
         }
 
         private static RRepDataNode tryFindReport(RRepDataNodes reports, string wantedName)

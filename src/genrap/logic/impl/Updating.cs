@@ -60,8 +60,7 @@ public class Updating
             {
                 bd = bd.setColor(tmp3_54);
             }
-            genrap.logic.intf.types.BorderLine ret_65 = bd;
-            return ret_65;
+            return bd;
         }
         private genrap.logic.intf.types.ELState setBdStyle(genrap.logic.intf.types.ELState els, genrap.manip.intf.types.ManipBorderStyle mbs)
         {
@@ -104,13 +103,11 @@ public class Updating
             {
                 bdStyle = bdStyle.setAddBorderThickness(tmp11_122);
             }
-            genrap.logic.intf.types.ELState ret_134 = els.setBdStyle(bdStyle);
-            return ret_134;
+            return els.setBdStyle(bdStyle);
         }
         private genrap.logic.intf.types.BorderLine convert(genrap.reportschema.@base.RSBorderLine line)
         {
-            genrap.logic.intf.types.BorderLine ret_7 = genrap.logic.intf.types.BorderLine.create(line.getLineStyle(), line.getThickness(), line.getColor());
-            return ret_7;
+            return genrap.logic.intf.types.BorderLine.create(line.getLineStyle(), line.getThickness(), line.getColor());
         }
         /// <summary>
         /// Returns false for a bare caret and true for normal, grid and table selections; any other
@@ -148,8 +145,7 @@ public class Updating
             els = fthis.setBdStyle(els, manipBorderStyle);
             els = els.setStyle(elStyle);
             els = fthis.validateCaretPos(els);
-            genrap.logic.intf.types.ELState ret_32 = els;
-            return ret_32;
+            return els;
         }
         /// <summary>
         /// When a caret sits directly inside a table cell, border and background queries need a
@@ -251,13 +247,11 @@ public class Updating
                     throw Err.errM(chartSelection2);
                 }
             }
-            genrap.manip.intf.types.DataPtr ret_20 = this.manip.tryGetDataPtr(els.getState().getReport(), exprPtr);
-            return ret_20;
+            return this.manip.tryGetDataPtr(els.getState().getReport(), exprPtr);
         }
         private genrap.reportschema.selAndPtrs.RSSel getCurSel(genrap.logic.intf.types.ELState els)
         {
-            genrap.reportschema.selAndPtrs.RSSel sel = Updating.mkCU().interpretCaretAsSelection(ELStateHelper.getReportWithData(els), ELStateHelper.getCaretPos(els));
-            return sel;
+            return Updating.mkCU().interpretCaretAsSelection(ELStateHelper.getReportWithData(els), ELStateHelper.getCaretPos(els));
         }
         /// <summary>
         /// Resolves the selection whose borders the border tools apply to. For a caret in a table
@@ -286,8 +280,7 @@ public class Updating
                 }
             }
             genrap.manip.intf.types.ManipBorderStyle ret_21 = manipInfo.getBorderStyle(ELStateHelper.getReport(els), sel, FontStyleHelper.convert(els.getStyle()));
-            genrap.manip.intf.types.ManipBorderStyle selStyle = ret_21;
-            return selStyle;
+            return ret_21;
         }
         /// <summary>
         /// Resolves the selection in the same way as getBorderStyle, then asks for its background
@@ -314,8 +307,7 @@ public class Updating
                     throw LogicErr.err();
                 }
             }
-            genrap.manip.intf.types.ManipBackgroundStyle fObject = manipInfo.getBackgroundStyle(ELStateHelper.getReport(els), sel, FontStyleHelper.convert(els.getStyle()));
-            return fObject;
+            return manipInfo.getBackgroundStyle(ELStateHelper.getReport(els), sel, FontStyleHelper.convert(els.getStyle()));
         }
         /// <summary>
         /// Used after the report content changes. The redraw comes first because caret repair and
@@ -331,14 +323,12 @@ public class Updating
             els = ELStateHelper.setChartSelection(els, genrap.reportschema.selAndPtrs.RSChartElemPtr.createNone());
             els = fthis.updatePrittyExpr(els);
             els = fthis.doUpdateCaret(els, updateCurStyle);
-            genrap.logic.intf.types.ELState ret_11 = els;
-            return ret_11;
+            return els;
         }
         private genrap.logic.intf.types.ELState doUpdateCaret(genrap.logic.intf.types.ELState els)
         {
             Updating fthis = this;
-            genrap.logic.intf.types.ELState ret_5 = fthis.doUpdateCaret(els, true);
-            return ret_5;
+            return fthis.doUpdateCaret(els, true);
         }
         /// <summary>
         /// Undo flags are refreshed first. The report local state must be rebuilt before the scroll
@@ -365,8 +355,7 @@ public class Updating
             {
             }
             els = fthis.updateActionsEnabled(els);
-            genrap.logic.intf.types.ELState ret_24 = els;
-            return ret_24;
+            return els;
         }
         /// <summary>
         /// Expression info is refreshed first. The other parts come from the current selection:
@@ -387,8 +376,7 @@ public class Updating
             rLSt = rLSt.setExprs(this.manip.getExprDict(rptSchema, erSchema));
             els = els.setReportLState(rLSt);
             els = els.setOptions(els.getOptions().setEditHeaderFooter(ELStateHelper.isHeaderFooterEdited(els)));
-            genrap.logic.intf.types.ELState ret_46 = els;
-            return ret_46;
+            return els;
         }
         /// <summary>
         /// Only an explicitly selected expression pointer produces expression info and a possible
@@ -419,8 +407,7 @@ public class Updating
             }
             genrap.logic.intf.types.ExprInfoOption convExprInfo = ExprOptionConverter.convertToExprInfoOption(exprInfo, this.manip, erSchema, ufNames, errorKind);
             genrap.logic.intf.types.ReportLState rls2 = els.getReportLState().setExpr(convExprInfo);
-            genrap.logic.intf.types.ELState els2 = els.setReportLState(rls2);
-            return els2;
+            return els.setReportLState(rls2);
         }
         /// <summary>
         /// Only a chart series or the X value labels carry a main expression. Series number n maps
@@ -455,8 +442,7 @@ public class Updating
                     }
                 }
             }
-            genrap.reportschema.selAndPtrs.RSExprPtr ret_38 = genrap.reportschema.selAndPtrs.RSExprPtr.create(pos.getContent(), genrap.reportschema.selAndPtrs.RSExprElemPtr.createRegularElem(genrap.reportschema.selAndPtrs.RSRegularElemPtr.create(pos.getPos(), genrap.reportschema.selAndPtrs.RSRegularElemPtrBody.createChart(chartKind))));
-            return ret_38;
+            return genrap.reportschema.selAndPtrs.RSExprPtr.create(pos.getContent(), genrap.reportschema.selAndPtrs.RSExprElemPtr.createRegularElem(genrap.reportschema.selAndPtrs.RSRegularElemPtr.create(pos.getPos(), genrap.reportschema.selAndPtrs.RSRegularElemPtrBody.createChart(chartKind))));
         }
         /// <summary>
         /// Expression errors are checked before listing errors, so when both are present only the
@@ -473,14 +459,12 @@ public class Updating
                 genrap.odl.intf.types.datatypes.DataErrorInfo tmp5_36 = DataPtrHelper.tryGetExprError(dataPtr, lState);
                 if (tmp5_36 != null)
                 {
-                    genrap.logic.intf.types.ExprErrorKind ret_48 = genrap.logic.intf.types.ExprErrorKind.createExpr(tmp5_36);
-                    return ret_48;
+                    return genrap.logic.intf.types.ExprErrorKind.createExpr(tmp5_36);
                 }
                 genrap.logic.intf.types.ListingError tmp8_52 = DataPtrHelper.tryGetErrorListing(dataPtr, lState);
                 if (tmp8_52 != null)
                 {
-                    genrap.logic.intf.types.ExprErrorKind ret_67 = genrap.logic.intf.types.ExprErrorKind.createListing(tmp8_52);
-                    return ret_67;
+                    return genrap.logic.intf.types.ExprErrorKind.createListing(tmp8_52);
                 }
             }
             return null;
@@ -501,8 +485,7 @@ public class Updating
             else
             {
             }
-            genrap.logic.intf.types.ELState ret_40 = els;
-            return ret_40;
+            return els;
         }
         /// <summary>
         /// Used after an operation that can change expressions. Expression info and formula text
@@ -516,8 +499,7 @@ public class Updating
             els = fthis.updatePrittyExpr(els);
             els = render.updateDrawing(els, true);
             els = fthis.validateCaretPos(els);
-            genrap.logic.intf.types.ELState ret_15 = render.caretStateChange(els, true);
-            return ret_15;
+            return render.caretStateChange(els, true);
         }
         /// <summary>
         /// Repairs the caret against the current report and page count. A caret left pointing at
@@ -530,8 +512,7 @@ public class Updating
             System.Int32 pNo = ELStateHelper.getPagesCount(els);
             caret = cupdater.repairCaretPos(rowData, caret, pNo);
             els = ELStateHelper.setCaretPos(els, caret);
-            genrap.logic.intf.types.ELState ret_13 = els;
-            return ret_13;
+            return els;
         }
         /// <summary>
         /// Same as validateCaretPos, but uses the page-reference variant of the repair call.
@@ -543,16 +524,14 @@ public class Updating
             System.Int32 pNo = ELStateHelper.getPagesCount(els);
             caret = cupdater.repairCaretPosPageRefs(rowData, caret, pNo);
             els = ELStateHelper.setCaretPos(els, caret);
-            genrap.logic.intf.types.ELState ret_13 = els;
-            return ret_13;
+            return els;
         }
         public virtual genrap.logic.intf.types.ELState updateCaret(genrap.logic.intf.types.ELState els)
         {
             Updating fthis = this;
             els = render.updateDrawing(els, false);
             els = fthis.doUpdateCaret(els);
-            genrap.logic.intf.types.ELState ret_11 = els;
-            return ret_11;
+            return els;
         }
         /// <summary>
         /// Undo is available when at least one command is queued and redo when the redo list is
@@ -566,19 +545,16 @@ public class Updating
             undoSt = undoSt.setCanUndo(undoState.getCmds().size() > 0);
             undoSt = undoSt.setCanRedo(undoState.getRedo().size() > 0);
             els = els.setActionsEnabled(actions.setUndo(undoSt));
-            genrap.logic.intf.types.ELState ret_19 = els;
-            return ret_19;
+            return els;
         }
         public virtual genrap.logic.intf.types.ELState updateDragState(genrap.logic.intf.types.ELState els, genrap.logic.intf.types.DragState state)
         {
             els = els.setDrag(state);
-            genrap.logic.intf.types.ELState ret_5 = els;
-            return ret_5;
+            return els;
         }
         public virtual genrap.logic.intf.types.ELState updateDragColumn(genrap.logic.intf.types.ELState els, genrap.logic.intf.types.DragColumn column)
         {
-            genrap.logic.intf.types.ELState ret_7 = updateDragState(els, genrap.logic.intf.types.DragState.createColumn(column));
-            return ret_7;
+            return updateDragState(els, genrap.logic.intf.types.DragState.createColumn(column));
         }
         /// <summary>
         /// Builds the first editor state for a report. With formulas shown, the data mode renders
@@ -644,13 +620,11 @@ public class Updating
             els = fthis.updateReportLState(els);
             els = fthis.updateActionsEnabled(els);
             els = fthis.updateBordersAndBackgroundStyleEnabled(els, genrap.reportschema.selAndPtrs.RSSel.createCaret(caret));
-            genrap.logic.intf.types.ELState ret_217 = els;
-            return ret_217;
+            return els;
         }
         private static genrap.logic.intf.types.RenderCache mkRenderCache(genrap.geom.intf.cache.types.GeomBoxCache cache)
         {
-            genrap.logic.intf.types.RenderCache ret_4 = genrap.logic.intf.types.RenderCache.create(cache);
-            return ret_4;
+            return genrap.logic.intf.types.RenderCache.create(cache);
         }
         /// <summary>
         /// All flags are computed from a single selection, which is interpreted once from the
@@ -676,8 +650,7 @@ public class Updating
             els = fthis.updateBordersAndBackgroundStyleEnabled(els, sel);
             els = fthis.updateGridHeaderAndFooterEnabled(els, rs, sel);
             els = fthis.updateAnalysisEnabled(els, rs);
-            genrap.logic.intf.types.ELState ret_85 = fthis.updateContextMenu(els, sel, rcd);
-            return ret_85;
+            return fthis.updateContextMenu(els, sel, rcd);
         }
         /// <summary>
         /// Analysis is enabled only when group-by items can be found for the current selection. The
@@ -689,8 +662,7 @@ public class Updating
             genrap.odl.intf.types.expr.GroupByExpr groupByExpr = this.manip.tryGetItems(els.getState().getReport(), erSchema, this.manip.getSel(genrap.geom.intf.types.ReportWithData.create(rs, genrap.geom.intf.types.DataMode.create(genrap.geom.intf.types.DataModeKind.createNormal(), genrap.geom.intf.types.DataModeBody.createData(els.getData()), els.getSimpleDict())), ELStateHelper.getCaretPos(els)));
             actions = actions.setIsAnalysisEnabled(!(null==groupByExpr));
             els = els.setActionsEnabled(actions);
-            genrap.logic.intf.types.ELState ret_35 = els;
-            return ret_35;
+            return els;
         }
         private genrap.logic.intf.types.ActionsEnabled updateActionsEnabledOther(genrap.logic.intf.types.ActionsEnabled enabled, genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSSel sel, genrap.geom.intf.types.CaretPos caret, genrap.logic.intf.types.ELState els, genrap.logic.intf.types.ExprInfoOption exprInfo)
         {
@@ -712,8 +684,7 @@ public class Updating
             enabled = enabled.setIsNumberType(fthis.isNumberType(rs, sel));
             enabled = enabled.setIsFontAvailable(this.manip.isFontAvailable(els, sel));
             enabled = enabled.setIsFormatExpr(fthis.isFormatExpr(exprInfo));
-            genrap.logic.intf.types.ActionsEnabled ret_175 = enabled;
-            return ret_175;
+            return enabled;
         }
         /// <summary>
         /// True only when the expression info carries a format expression; no info gives false, and
@@ -780,8 +751,7 @@ public class Updating
             enabled = enabled.setCanChangeRowHeight(isTable);
             enabled = enabled.setCanSplit(canSplit);
             enabled = enabled.setCanMerge(canMerge);
-            genrap.logic.intf.types.ActionsEnabled ret_36 = enabled;
-            return ret_36;
+            return enabled;
         }
         /// <summary>
         /// Maps the two-valued split result to a boolean and throws on any other value.
@@ -829,8 +799,7 @@ public class Updating
             // resolves to a non-error type; an unresolved type (null) disables it too.
             enabled = enabled.setCanExprFilter((enabled.getCanExprFilter()) && (fthis.isFilterExprValid(rs, sel)));
             enabled = enabled.setCanFilter(canFilter);
-            genrap.logic.intf.types.ActionsEnabled ret_38 = enabled;
-            return ret_38;
+            return enabled;
         }
         private genrap.logic.intf.types.ActionsEnabled updateActionsEnabledForGroup(genrap.logic.intf.types.ActionsEnabled enabled, genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSSel sel)
         {
@@ -842,8 +811,7 @@ public class Updating
             enabled = enabled.setCanRemoveGroupItem(this.manip.canRemoveGroupItem(rs, sel));
             enabled = enabled.setCanShowGroupByDialog(this.manip.canShowGroupByDialog(rs, sel));
             enabled = enabled.setCanAddMultipleGroupItems(this.manip.canAddMultipleGroupItems(rs, erSchema, sel));
-            genrap.logic.intf.types.ActionsEnabled ret_34 = enabled;
-            return ret_34;
+            return enabled;
         }
         /// <summary>
         /// The isChart flag used for the visibility options comes from whether a chart description
@@ -886,8 +854,7 @@ public class Updating
             enabled = enabled.setIsChartVGridVisible((isChart) && (!(isPie)));
             enabled = enabled.setIsChartHGridWallVisible((isChart) && (!(isPie)) && (isChart3D));
             enabled = enabled.setIsChartVGridWallVisible((isChart) && (!(isPie)) && (isChart3D));
-            genrap.logic.intf.types.ActionsEnabled ret_51 = enabled;
-            return ret_51;
+            return enabled;
         }
         /// <summary>
         /// A closed menu is left as it is. An opening or opened menu is recomputed at its stored
@@ -936,8 +903,7 @@ public class Updating
             genrap.geom.intf.types.CaretPos caret = ELStateHelper.getCaretPos(els);
             genrap.reportschema.selAndPtrs.RSSel sel = cu.interpretCaretAsSelection(rowData, caret);
             genrap.logic.intf.types.ContextAction action = this.ctxMenuUpd.updateContextAction(els, sel, rowData);
-            genrap.logic.intf.types.ELState ret_23 = els.setContextMenuState(genrap.logic.intf.types.ContextMenuInternalState.createOpening(genrap.logic.intf.types.OpenContextMenuState.create(pnt, action)));
-            return ret_23;
+            return els.setContextMenuState(genrap.logic.intf.types.ContextMenuInternalState.createOpening(genrap.logic.intf.types.OpenContextMenuState.create(pnt, action)));
         }
         /// <summary>
         /// True only when the filter expression resolves to a non-error type; if the type cannot be
@@ -1040,8 +1006,7 @@ public class Updating
                     throw Err.errM(sel);
                 }
             }
-            genrap.logic.intf.types.ELState ret_63 = els.setActionsEnabled(actions.setCanChangeBorders(status).setCanChangeBackgroundStyle(status));
-            return ret_63;
+            return els.setActionsEnabled(actions.setCanChangeBorders(status).setCanChangeBackgroundStyle(status));
         }
         /// <summary>
         /// Enabled only for a collapsed caret (start equal to end) that lies on a content link
@@ -1149,30 +1114,25 @@ public class Updating
         }
         private genrap.logic.intf.types.ELOptions getInitialOptions(System.Boolean showSpecialSigns, System.Boolean showTableLines, System.Boolean showAllVariables, System.Boolean showFormulas, System.Boolean editHeaderFooter)
         {
-            genrap.logic.intf.types.ELOptions ret_26 = genrap.logic.intf.types.ELOptions.create(showSpecialSigns, showTableLines, showAllVariables, showFormulas, editHeaderFooter);
-            return ret_26;
+            return genrap.logic.intf.types.ELOptions.create(showSpecialSigns, showTableLines, showAllVariables, showFormulas, editHeaderFooter);
         }
         private genrap.logic.intf.types.BdStyle getInitialBdStyle()
         {
             genrap.logic.intf.types.BorderLine line = Defaults.getBorderDefaultLine();
-            genrap.logic.intf.types.BdStyle ret_28 = genrap.logic.intf.types.BdStyle.create(null, null, null, null, null, null, line, null);
-            return ret_28;
+            return genrap.logic.intf.types.BdStyle.create(null, null, null, null, null, null, line, null);
         }
         private genrap.logic.intf.types.LogicBackgroundStyle getInitialBackgroundStyle()
         {
-            genrap.logic.intf.types.LogicBackgroundStyle ret_11 = genrap.logic.intf.types.LogicBackgroundStyle.create(genrap.reportschema.document.BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createTransparent()));
-            return ret_11;
+            return genrap.logic.intf.types.LogicBackgroundStyle.create(genrap.reportschema.document.BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createTransparent()));
         }
         private genrap.logic.intf.types.ELStyle getInitialStyle()
         {
             Updating fthis = this;
-            genrap.logic.intf.types.ELStyle ret_51 = genrap.logic.intf.types.ELStyle.create(fthis.getInitialFont(), null, null, null, null, null, genrap.logic.intf.types.MarginModify.create(null, null, null, null), Defaults.getDefaultTextAlign(), Defaults.getDefaultDirection(), Defaults.getDefaultLineSpacing(), Defaults.getDefaultTextIndent());
-            return ret_51;
+            return genrap.logic.intf.types.ELStyle.create(fthis.getInitialFont(), null, null, null, null, null, genrap.logic.intf.types.MarginModify.create(null, null, null, null), Defaults.getDefaultTextAlign(), Defaults.getDefaultDirection(), Defaults.getDefaultLineSpacing(), Defaults.getDefaultTextIndent());
         }
         private genrap.logic.intf.types.FontOption getInitialFont()
         {
-            genrap.logic.intf.types.FontOption ret_11 = Defaults.getDefaultFont();
-            return ret_11;
+            return Defaults.getDefaultFont();
         }
         /// <summary>
         /// The caret state is changed only when the go-to-caret flag actually differs from the
@@ -1187,8 +1147,7 @@ public class Updating
             else
             {
             }
-            genrap.logic.intf.types.ELState ret_26 = render.updateViewportWindow(els, window.getFirstPageNo(), window.getVisiblePages());
-            return ret_26;
+            return render.updateViewportWindow(els, window.getFirstPageNo(), window.getVisiblePages());
         }
         /// <summary>
         /// Aggregate functions can be added only at a bare caret, never over a selected range.
@@ -1365,8 +1324,7 @@ public class Updating
         /// </summary>
         private static genrap.geom.intf.CaretUtils mkCU()
         {
-            genrap.geom.intf.CaretUtils ret_11 = genrap.geom.GeomFactory.createCaretUtils();
-            return ret_11;
+            return genrap.geom.GeomFactory.createCaretUtils();
         }
     }
 }

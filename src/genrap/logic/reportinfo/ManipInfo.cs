@@ -53,32 +53,27 @@ namespace genrap.logic.reportinfo
 		public virtual ManipStyle getCaretFont(ReportSchema rs, RSCaret caret)
 		{
 			RSSel sel = RSSel.createCaret(caret);
-			ManipStyle style = this.manip.getStyleManip().getSelectionStyle(rs, sel, null);
-			return style;
+			return this.manip.getStyleManip().getSelectionStyle(rs, sel, null);
 		}
  
 		public virtual RSClipboard getClipboard(ERSchema schema, ELState els)
 		{
-			RSClipboard rs = clip.getClipboard(schema, els);
-			return rs;
+			return clip.getClipboard(schema, els);
 		}
  
 		public virtual ClipContextOption getClipboardDataContext(ERSchema schema, ELState els)
 		{
-			ClipContextOption context = clip.getClipboardDataContext(schema, els);
-			return context;
+			return clip.getClipboardDataContext(schema, els);
 		}
  
 		public virtual RSSel getSel(ReportWithData rd, CaretPos caret)
 		{
-			RSSel sel = selections.getSel(rd, caret);
-			return sel;
+			return selections.getSel(rd, caret);
 		}
  
 		public virtual bool isPointingSameChart(RSSel sel, RSChartElemPlace chartElemPtr)
 		{
-			bool flags = this.manip.getChartManip().isPointingSameChart(sel, chartElemPtr);
-			return flags;
+			return this.manip.getChartManip().isPointingSameChart(sel, chartElemPtr);
 		}
  
 		/// <summary>
@@ -90,20 +85,17 @@ namespace genrap.logic.reportinfo
 		{
 			caret = CaretPos.create(caret.getBeg(), caret.getBeg());
 			RSSel sel = selections.getSel(rd, caret);
-			ManipStyle manipStyle = this.manip.getStyleManip().getSelectionStyle(rd.getReport(), sel, style);
-			return manipStyle;
+			return this.manip.getStyleManip().getSelectionStyle(rd.getReport(), sel, style);
 		}
  
 		public virtual ManipStyle getSelectionStyle(ReportSchema rs, RSSel sel, ManipFontStyle style)
 		{
-			ManipStyle manipStyle = this.manip.getStyleManip().getSelectionStyle(rs, sel, style);
-			return manipStyle;
+			return this.manip.getStyleManip().getSelectionStyle(rs, sel, style);
 		}
  
 		public virtual ManipBorderStyle getBorderStyle(ReportSchema rs, RSSel sel, ManipFontStyle style)
 		{
-			ManipBorderStyle manipBorderStyle = this.manip.getStyleManip().getSelectionStyle(rs, sel, style).getBorder();
-			return manipBorderStyle;
+			return this.manip.getStyleManip().getSelectionStyle(rs, sel, style).getBorder();
 		}
  
 		/// <summary>
@@ -112,8 +104,7 @@ namespace genrap.logic.reportinfo
 		/// </summary>
 		public virtual ManipBackgroundStyle getBackgroundStyle(ReportSchema rs, RSSel sel, ManipFontStyle style)
 		{
-			ManipBackgroundStyle manipBackgroundStyle = ManipBackgroundStyle.create(this.manip.getStyleManip().getSelectionStyle(rs, sel, style).tryGetBackgroundStyle());
-			return manipBackgroundStyle;
+			return ManipBackgroundStyle.create(this.manip.getStyleManip().getSelectionStyle(rs, sel, style).tryGetBackgroundStyle());
 		}
  
 		/// <summary>
@@ -145,38 +136,32 @@ namespace genrap.logic.reportinfo
 			}
 			// The font from the editor state is applied last, so it wins over the font taken from
 			// the selection.
-			NewElemStyle newElemStyle1 = StyleUtils.extractFontStyle(els.getStyle().getFont(), newElemStyle);
-			return newElemStyle1;
+			return StyleUtils.extractFontStyle(els.getStyle().getFont(), newElemStyle);
 		}
  
 		public virtual DataRemapperArray getDataRemappers(UserdefERSchema schema, ReportSchema report, RSPlace place, RSClipboard clipboard, bool special, UFNames ufn, bool allowParamAdd)
 		{
-			DataRemapperArray pasteRemappers = this.manip.getSelManip().getPasteRemappers(schema, report, place, clipboard, special, ufn, allowParamAdd);
-			return pasteRemappers;
+			return this.manip.getSelManip().getPasteRemappers(schema, report, place, clipboard, special, ufn, allowParamAdd);
 		}
  
 		public virtual SortOrderOption getBaseRefOrderExpr(ReportSchema schema, RSSel sel, UFNames ufn, ERSchema er)
 		{
-			SortOrderOption baseRefOrderExpr = this.manip.getSelManip().getBaseRefOrderExpr(schema, sel, ufn, er);
-			return baseRefOrderExpr;
+			return this.manip.getSelManip().getBaseRefOrderExpr(schema, sel, ufn, er);
 		}
  
 		public virtual FilterExprOption getBaseRefFilterExpr(ReportSchema schema, RSSel sel, ERSchema er)
 		{
-			FilterExprOption baseRefFilterExpr = this.manip.getSelManip().getBaseRefFilterExpr(schema, sel, er);
-			return baseRefFilterExpr;
+			return this.manip.getSelManip().getBaseRefFilterExpr(schema, sel, er);
 		}
  
 		public virtual bool canFilter(ReportSchema rs, RSSel sel)
 		{
-			bool flag = this.manip.getSelManip().canFilter(rs, sel);
-			return flag;
+			return this.manip.getSelManip().canFilter(rs, sel);
 		}
  
 		public virtual BaseRefContentExprs tryGetBaseRefContextExprs(ReportSchema schema, RSSel sel, ERSchema er)
 		{
-			BaseRefContentExprs baseRefContentExpr = this.manip.getSelManip().tryGetBaseRefContextExprs(schema, sel, er);
-			return baseRefContentExpr;
+			return this.manip.getSelManip().tryGetBaseRefContextExprs(schema, sel, er);
 		}
  
 		/// <summary>
@@ -185,8 +170,7 @@ namespace genrap.logic.reportinfo
 		/// </summary>
 		public virtual VarRef tryGetCurrentExprForFilter(ReportSchema schema, RSSel sel, ERSchema er)
 		{
-			VarRef varRef = this.manip.getSelManip().tryGetCurrentExpr(schema, sel, er);
-			return varRef;
+			return this.manip.getSelManip().tryGetCurrentExpr(schema, sel, er);
 		}
  
 		/// <summary>
@@ -213,74 +197,62 @@ namespace genrap.logic.reportinfo
 		public virtual RSContentLinksPath getCurrentRptLinks(ELState els, RSSel sel)
 		{
 			ReportSchema report = els.getState().getReport();
-			RSContentLinksPath currentLinks = this.manip.getRptLinksManip().getCurrentLinks(report, sel);
-			return currentLinks;
+			return this.manip.getRptLinksManip().getCurrentLinks(report, sel);
 		}
  
 		public virtual DataRemapperArray getMappings(UserdefERSchema ufErSchema, RSSel curSel, ReportSchema report, RSEntityParams paramsToMap, UFNames ufn)
 		{
-			DataRemapperArray mappings = this.manip.getRptLinksManip().getMappings(ufErSchema, curSel, report, paramsToMap, ufn);
-			return mappings;
+			return this.manip.getRptLinksManip().getMappings(ufErSchema, curSel, report, paramsToMap, ufn);
 		}
  
 		public virtual ContentLinkWithPtr tryFindContentLink(RSCaret caret, ReportSchema report)
 		{
-			ContentLinkWithPtr contentLinkWithPtr = this.manip.getRptLinksManip().tryFindContentLink(caret, report);
-			return contentLinkWithPtr;
+			return this.manip.getRptLinksManip().tryFindContentLink(caret, report);
 		}
  
 		public virtual EntityStack getCurrentEntityStack(ReportSchema report, RSSel sel, ERSchema schema)
 		{
-			EntityStack currentEntityStack = this.manip.getSelManip().getCurrentEntityStack(report, sel, schema);
-			return currentEntityStack;
+			return this.manip.getSelManip().getCurrentEntityStack(report, sel, schema);
 		}
  
 		public virtual ExtendedEnv getCurrentExprEnv(ReportSchema report, RSSel sel, ERSchema schema, bool isFolio)
 		{
-			ExtendedEnv currentExprEnv = this.manip.getSelManip().getCurrentExprEnv(report, sel, schema, isFolio);
-			return currentExprEnv;
+			return this.manip.getSelManip().getCurrentExprEnv(report, sel, schema, isFolio);
 		}
  
 		public virtual ExprDict getExprDict(ReportSchema report, ERSchema schema)
 		{
-			ExprDict exprDict = this.manip.getSelManip().getExprDict(report, schema);
-			return exprDict;
+			return this.manip.getSelManip().getExprDict(report, schema);
 		}
  
 		public virtual ExtendedEnv tryGetCurrentGridEnv(ReportSchema report, RSSel sel, ERSchema schema, bool inside)
 		{
-			ExtendedEnv extendedEnv = this.manip.getSelManip().tryGetCurrentGridEnv(report, sel, schema, inside);
-			return extendedEnv;
+			return this.manip.getSelManip().tryGetCurrentGridEnv(report, sel, schema, inside);
 		}
  
 		public virtual ExtendedEnv getDropExprEnv(ReportSchema report, RSPlace place, ERSchema schema, RSClipboard clipboard)
 		{
-			ExtendedEnv dropExprEnv = this.manip.getSelManip().getDropExprEnv(report, place, schema, clipboard);
-			return dropExprEnv;
+			return this.manip.getSelManip().getDropExprEnv(report, place, schema, clipboard);
 		}
  
 		public virtual ExtendedEnv tryGetCurrentFilterExprEnv(ReportSchema report, RSSel sel, ERSchema schema)
 		{
-			ExtendedEnv extendedEnv = this.manip.getSelManip().tryGetCurrentFilterExprEnv(report, sel, schema);
-			return extendedEnv;
+			return this.manip.getSelManip().tryGetCurrentFilterExprEnv(report, sel, schema);
 		}
  
 		public virtual ExtendedEnv getCurrentCondSelExprEnv(ERSchema schema, ReportSchema report, ContentSelPtr selPtr)
 		{
-			ExtendedEnv currentExtendedEnv = this.manip.getContentModifiersManip().getCurrentExtendedEnv(schema, report, selPtr);
-			return currentExtendedEnv;
+			return this.manip.getContentModifiersManip().getCurrentExtendedEnv(schema, report, selPtr);
 		}
  
 		public virtual ExprCorrectOption checkExprCorrect(string expr, ReportSchema report, ERSchema schema, RSSel sel, UFNames ufn)
 		{
-			ExprCorrectOption exprCorrectOption = this.manip.getExpressionManip().checkExprCorrect(expr, report, schema, sel, ufn);
-			return exprCorrectOption;
+			return this.manip.getExpressionManip().checkExprCorrect(expr, report, schema, sel, ufn);
 		}
  
 		public virtual ExprCorrectOption checkExprCorrect(string expr, ERSchema schema, UFNames ufn, ExtendedEnv env, ExtendedEnv folioEnv)
 		{
-			ExprCorrectOption exprCorrectOption = this.manip.getExpressionManip().checkExprCorrect(expr, schema, ufn, env, folioEnv);
-			return exprCorrectOption;
+			return this.manip.getExpressionManip().checkExprCorrect(expr, schema, ufn, env, folioEnv);
 		}
  
 		/// <summary>
@@ -289,44 +261,37 @@ namespace genrap.logic.reportinfo
 		/// </summary>
 		public virtual bool isGridOrIterSelected(RSSel sel)
 		{
-			bool flag = this.manip.getSelManip().isGridSelected(sel);
-			return flag;
+			return this.manip.getSelManip().isGridSelected(sel);
 		}
  
 		public virtual bool isInsideTable(RSSel sel)
 		{
-			bool flag = this.manip.getTableManip().isInsideTable(sel);
-			return flag;
+			return this.manip.getTableManip().isInsideTable(sel);
 		}
  
 		public virtual bool isInsideGrid(RSSel sel)
 		{
-			bool flag = this.manip.getTableManip().isInsideGrid(sel);
-			return flag;
+			return this.manip.getTableManip().isInsideGrid(sel);
 		}
  
 		public virtual CanSplit canSplitCell(ReportSchema report, RSSel sel)
 		{
-			CanSplit canSplitCell = this.manip.getTableManip().canSplitCell(report, sel);
-			return canSplitCell;
+			return this.manip.getTableManip().canSplitCell(report, sel);
 		}
  
 		public virtual bool canMergeCells(ReportSchema report, RSSel sel)
 		{
-			bool flag = this.manip.getTableManip().canMergeCells(report, sel);
-			return flag;
+			return this.manip.getTableManip().canMergeCells(report, sel);
 		}
  
 		public virtual bool isInsideSomeGrid(RSSel sel)
 		{
-			bool flag = this.manip.getTableManip().isInsideSomeGrid(sel);
-			return flag;
+			return this.manip.getTableManip().isInsideSomeGrid(sel);
 		}
  
 		public virtual bool isGridSelected(RSSel sel)
 		{
-			bool flag = this.manip.getSelManip().isGridSelected(sel);
-			return flag;
+			return this.manip.getSelManip().isGridSelected(sel);
 		}
  
 		/// <summary>
@@ -368,110 +333,92 @@ namespace genrap.logic.reportinfo
  
 		public virtual ManipImageSize tryGetImageSize(ReportSchema rs, RSSel sel)
 		{
-			ManipImageSize manipImageSize = this.manip.getImageManip().tryGetImageSize(rs, sel);
-			return manipImageSize;
+			return this.manip.getImageManip().tryGetImageSize(rs, sel);
 		}
  
 		public virtual bool canRemoveEntityParam(ERSchema schema, ReportSchema report, string paramName)
 		{
-			bool flag = this.manip.getEntityManip().canRemoveEntityParam(schema, report, paramName);
-			return flag;
+			return this.manip.getEntityManip().canRemoveEntityParam(schema, report, paramName);
 		}
  
 		public virtual bool canAddExpr(ReportSchema rs, RSCaret caret, AdvExprKind kind)
 		{
-			bool flag = this.manip.getFolioManip().canAddExpr(rs, caret, kind);
-			return flag;
+			return this.manip.getFolioManip().canAddExpr(rs, caret, kind);
 		}
  
 		public virtual string prettyPrintExpr(ValueExpr expr, UFNames ufn, ExtendedEnv env, ERSchema er)
 		{
-			string str = this.manip.getExpressionManip().prettyPrintExpr(expr, ufn, env, er);
-			return str;
+			return this.manip.getExpressionManip().prettyPrintExpr(expr, ufn, env, er);
 		}
  
 		public virtual string prettyNicePrintExpr(ValueExpr expr, UFNames ufn, ExtendedEnv env, ERSchema er)
 		{
-			string str = this.manip.getExpressionManip().prettyNicePrintExpr(expr, ufn, env, er);
-			return str;
+			return this.manip.getExpressionManip().prettyNicePrintExpr(expr, ufn, env, er);
 		}
  
 		public virtual string prettyPrintExpr(ExprKind expr, ExtendedEnv env, ExtendedEnv folioEnv, UFNames ufn, ERSchema er)
 		{
-			string str = this.manip.getExpressionManip().prettyPrintExpr(expr, env, folioEnv, ufn, er);
-			return str;
+			return this.manip.getExpressionManip().prettyPrintExpr(expr, env, folioEnv, ufn, er);
 		}
  
 		public virtual string prettyPrintForExpr(ForExpr expr, ExtendedEnv env, UFNames ufn, ERSchema schema)
 		{
-			string str = this.manip.getExpressionManip().prettyPrintForExpr(expr, env, ufn, schema);
-			return str;
+			return this.manip.getExpressionManip().prettyPrintForExpr(expr, env, ufn, schema);
 		}
  
 		public virtual ExprsText prettyPrint(ReportSchema report, ERSchema erSchema, UFNames ufNames)
 		{
-			ExprsText exprsText = this.manip.getExpressionManip().prettyPrint(report, erSchema, ufNames);
-			return exprsText;
+			return this.manip.getExpressionManip().prettyPrint(report, erSchema, ufNames);
 		}
  
 		public virtual ValueExpr tryParseValueExpr(string text, ExtendedEnv env, UFNames ufn, ERSchema er)
 		{
-			ValueExpr valueExpr = this.manip.getExpressionManip().tryParseValueExpr(text, env, ufn, er);
-			return valueExpr;
+			return this.manip.getExpressionManip().tryParseValueExpr(text, env, ufn, er);
 		}
  
 		public virtual ForExpr tryParseForExpr(string text, ExtendedEnv env, UFNames ufn, ERSchema schema)
 		{
-			ForExpr forExpr = this.manip.getExpressionManip().tryParseForExpr(text, env, ufn, schema);
-			return forExpr;
+			return this.manip.getExpressionManip().tryParseForExpr(text, env, ufn, schema);
 		}
  
 		public virtual ExprKind parseExprKind(string text, ExtendedEnv env, UFNames ufn, ERSchema schema)
 		{
-			ExprKind exprKind = this.manip.getExpressionManip().parseExprKind(text, env, ufn, schema);
-			return exprKind;
+			return this.manip.getExpressionManip().parseExprKind(text, env, ufn, schema);
 		}
  
 		public virtual string prettyPrintLinkExpr(LinkExpr expr, ExtendedEnv env, UFNames ufn, ERSchema schema)
 		{
-			string str = this.manip.getExpressionManip().prettyPrintLinkExpr(expr, env, ufn, schema);
-			return str;
+			return this.manip.getExpressionManip().prettyPrintLinkExpr(expr, env, ufn, schema);
 		}
  
 		public virtual LinkPath tryParseLinkPath(string text, ExtendedEnv env, UFNames ufn, ERSchema er)
 		{
-			LinkPath linkPath = this.manip.getExpressionManip().tryParseLinkPath(text, env, ufn, er);
-			return linkPath;
+			return this.manip.getExpressionManip().tryParseLinkPath(text, env, ufn, er);
 		}
  
 		public virtual RSClipboard tryGetUFExprContent(UFExpr expr, EntityTail tail, ReportSchema report, ERSchema schema, NewElemStyle elemStyle)
 		{
-			RSClipboard rSClipboard = this.manip.getExpressionManip().tryGetUFExprContent(expr, tail, report, schema, elemStyle);
-			return rSClipboard;
+			return this.manip.getExpressionManip().tryGetUFExprContent(expr, tail, report, schema, elemStyle);
 		}
  
 		public virtual ValueExprWithFormat tryGetExprToGroupBy(ReportSchema rs, RSSel sel)
 		{
-			ValueExprWithFormat valueExprWithFormat = this.manip.getGroupManip().tryGetExpr(rs, sel);
-			return valueExprWithFormat;
+			return this.manip.getGroupManip().tryGetExpr(rs, sel);
 		}
  
 		public virtual GroupCmdEntityItemWithFormat tryGetLinkExprToGroupBy(ReportSchema rs, RSSel sel)
 		{
-			GroupCmdEntityItemWithFormat groupCmdEntityItemWithFormat = this.manip.getGroupManip().tryGetLinkExpr(rs, sel);
-			return groupCmdEntityItemWithFormat;
+			return this.manip.getGroupManip().tryGetLinkExpr(rs, sel);
 		}
  
 		public virtual ValueExprWithFormat tryGetExprToAddGroupItem(ReportSchema rs, RSSel sel)
 		{
-			ValueExprWithFormat valueExprWithFormat = this.manip.getGroupManip().tryGetExprToAddGroupItem(rs, sel);
-			return valueExprWithFormat;
+			return this.manip.getGroupManip().tryGetExprToAddGroupItem(rs, sel);
 		}
  
 		public virtual GroupCmdEntityItemWithFormat tryGetLinkExprToAddGroupItem(ReportSchema rs, RSSel sel)
 		{
-			GroupCmdEntityItemWithFormat groupCmdEntityItemWithFormat = this.manip.getGroupManip().tryGetLinkExprToAddGroupItem(rs, sel);
-			return groupCmdEntityItemWithFormat;
+			return this.manip.getGroupManip().tryGetLinkExprToAddGroupItem(rs, sel);
 		}
  
 		/// <summary>
@@ -618,62 +565,52 @@ namespace genrap.logic.reportinfo
  
 		public virtual RSGrid tryGetRSGrid(ReportSchema rs, RSSel sel)
 		{
-			RSGrid rSGrid = this.manip.getSelManip().tryGetRSGrid(rs, sel);
-			return rSGrid;
+			return this.manip.getSelManip().tryGetRSGrid(rs, sel);
 		}
  
 		public virtual ExprOption getExprInfo(ERSchema schema, ReportSchema report, RSSel sel)
 		{
-			ExprOption exprInfo = this.manip.getTextManip().getExprInfo(schema, report, sel);
-			return exprInfo;
+			return this.manip.getTextManip().getExprInfo(schema, report, sel);
 		}
  
 		public virtual ExprOption getExprInfo(ERSchema schema, ReportSchema report, RSExprPtr exprPtr)
 		{
-			ExprOption exprInfo = this.manip.getTextManip().getExprInfo(schema, report, exprPtr);
-			return exprInfo;
+			return this.manip.getTextManip().getExprInfo(schema, report, exprPtr);
 		}
  
 		public virtual ExprOption getExprInfo(ERSchema schema, ReportSchema report, string id)
 		{
-			ExprOption exprInfo = this.manip.getTextManip().getExprInfo(schema, report, id);
-			return exprInfo;
+			return this.manip.getTextManip().getExprInfo(schema, report, id);
 		}
  
 		public virtual SortAvailableFields getAvailableSortFields(ReportSchema report, RSSel sel, ERSchema er)
 		{
-			SortAvailableFields availableSortFields = this.manip.getSelManip().getAvailableSortFields(report, sel, er);
-			return availableSortFields;
+			return this.manip.getSelManip().getAvailableSortFields(report, sel, er);
 		}
  
 		public virtual bool isDefaultSortExpr(Expr expr)
 		{
-			bool flag = this.manip.getExpressionManip().isDefaultSortExpr(expr);
-			return flag;
+			return this.manip.getExpressionManip().isDefaultSortExpr(expr);
 		}
  
 		public virtual bool isFilterExr(Expr expr)
 		{
-			bool flag = this.manip.getExpressionManip().isFilterExpr(expr);
-			return flag;
+			return this.manip.getExpressionManip().isFilterExpr(expr);
 		}
  
 		public virtual GroupByExpr tryGetBaseRefGroupByExpr(ReportSchema report, RSSel sel)
 		{
-			GroupByExpr groupByExpr = this.manip.getGroupManip().tryGetBaseRefGroupByExpr(report, sel);
-			return groupByExpr;
+			return this.manip.getGroupManip().tryGetBaseRefGroupByExpr(report, sel);
 		}
  
 		public virtual bool canChangeBaseRefGroupByExpr(ReportSchema rs, RSSel rsSel, GroupByExpr expr)
 		{
-			bool flag = this.manip.getGroupManip().canChangeBaseRefGroupByExpr(rs, rsSel, expr);
-			return flag;
+			return this.manip.getGroupManip().canChangeBaseRefGroupByExpr(rs, rsSel, expr);
 		}
  
 		public virtual GroupByExpr tryGetGroupItems(ReportSchema rs, ERSchema erschema, RSSel sel)
 		{
-			GroupByExpr groupByExpr = this.manip.getGroupManip().tryGetGroupItemsFromSelection(rs, erschema, sel);
-			return groupByExpr;
+			return this.manip.getGroupManip().tryGetGroupItemsFromSelection(rs, erschema, sel);
 		}
  
 		/// <summary>
@@ -702,62 +639,52 @@ namespace genrap.logic.reportinfo
 		public virtual genrap.logic.intf.types.CommonMargin getCellSelCommonMargin(ReportSchema rs, RSSel sel)
 		{
 			genrap.manip.intf.types.CommonMargin cellSelCommonMargin = this.manip.getMarginManip().getCellSelCommonMargin(rs, sel);
-			genrap.logic.intf.types.CommonMargin commonMargin = genrap.logic.intf.types.CommonMargin.create(cellSelCommonMargin.tryGetLeft(), cellSelCommonMargin.tryGetRight(), cellSelCommonMargin.tryGetTop(), cellSelCommonMargin.tryGetBottom());
-			return commonMargin;
+			return genrap.logic.intf.types.CommonMargin.create(cellSelCommonMargin.tryGetLeft(), cellSelCommonMargin.tryGetRight(), cellSelCommonMargin.tryGetTop(), cellSelCommonMargin.tryGetBottom());
 		}
  
 		public virtual RSColsWidth getTableGridColsWidth(ReportSchema rs, RSSel sel)
 		{
-			RSColsWidth tableGridCols = this.manip.getTableManip().getTableGridCols(rs, sel);
-			return tableGridCols;
+			return this.manip.getTableManip().getTableGridCols(rs, sel);
 		}
  
 		public virtual bool isInsideChart(RSSel sel, ReportSchema report)
 		{
-			bool flag = this.manip.getChartManip().isInsideChart(sel, report);
-			return flag;
+			return this.manip.getChartManip().isInsideChart(sel, report);
 		}
  
 		public virtual ChartDesc tryGetChartDesc(ReportSchema report, RSSel sel, ERSchema schema, UFNames ufn)
 		{
-			ChartDesc chartDesc = this.manip.getChartManip().tryChartDesc(sel, report, schema, ufn);
-			return chartDesc;
+			return this.manip.getChartManip().tryChartDesc(sel, report, schema, ufn);
 		}
  
 		public virtual ChartDesc createChartDescFromGrid(ReportSchema report, RSSel sel, ERSchema schema, UFNames ufn)
 		{
-			ChartDesc chartDescFromGrid = this.manip.getChartManip().createChartDescFromGrid(sel, report, schema, ufn);
-			return chartDescFromGrid;
+			return this.manip.getChartManip().createChartDescFromGrid(sel, report, schema, ufn);
 		}
  
 		public virtual bool canChangeIntoChart(RSSel sel, ReportSchema report)
 		{
-			bool flag = this.manip.getChartManip().canChangeIntoChart(sel, report);
-			return flag;
+			return this.manip.getChartManip().canChangeIntoChart(sel, report);
 		}
  
 		public virtual DataPtr tryGetDataPtr(ReportSchema report, RSExprPtr exprPtr)
 		{
-			DataPtr dataPtr = this.manip.getDataManip().tryGetDataPtr(report, exprPtr);
-			return dataPtr;
+			return this.manip.getDataManip().tryGetDataPtr(report, exprPtr);
 		}
  
 		public virtual ValueExpr remapExpr(ERSchema schema, QueryEnv env, ValueExpr expr, EntityRef entityRef, EnvRef envRef, LinkPath path)
 		{
-			ValueExpr valueExpr = this.manip.getExpressionManip().remapExpr(schema, env, expr, entityRef, envRef, path);
-			return valueExpr;
+			return this.manip.getExpressionManip().remapExpr(schema, env, expr, entityRef, envRef, path);
 		}
  
 		public virtual bool isInsideBarcode(RSSel sel, ReportSchema report)
 		{
-			bool flag = this.manip.getBarcodeManip().isInsideBarcode(sel, report);
-			return flag;
+			return this.manip.getBarcodeManip().isInsideBarcode(sel, report);
 		}
  
 		public virtual ExtendedEnv getExprEnvForBaseRef(ReportSchema report, RSSel sel, ERSchema schema, UFNames ufn, string baseRef)
 		{
-			ExtendedEnv exprEnvForBaseRef = this.manip.getChartManip().getExprEnvForBaseRef(report, sel, schema, ufn, baseRef);
-			return exprEnvForBaseRef;
+			return this.manip.getChartManip().getExprEnvForBaseRef(report, sel, schema, ufn, baseRef);
 		}
  
 		/// <summary>
@@ -808,8 +735,7 @@ namespace genrap.logic.reportinfo
 		/// </summary>
 		public virtual bool isFontAvailable(ELState els, RSSel sel)
 		{
-			bool flag = this.manip.getChartManip().isFontAvailable(sel, ELStateHelper.getChartSelection(els), els.getState().getReport());
-			return flag;
+			return this.manip.getChartManip().isFontAvailable(sel, ELStateHelper.getChartSelection(els), els.getState().getReport());
 		}
  
 		/// <summary>
@@ -854,50 +780,42 @@ namespace genrap.logic.reportinfo
 		
 		public virtual ValueExpr inline(ValueExpr vExpr, ExtendedEnv env, ERSchema schema)
 		{
-			ValueExpr valueExpr = this.manip.getExpressionManip().inline(vExpr, env, schema);
-			return valueExpr;
+			return this.manip.getExpressionManip().inline(vExpr, env, schema);
 		}
  
 		public virtual bool canExpandAggregation(RSCaret caret, ReportSchema report)
 		{
-			bool flag = this.manip.getAdvActionManip().canExpandAggregation(report, caret);
-			return flag;
+			return this.manip.getAdvActionManip().canExpandAggregation(report, caret);
 		}
  
 		public virtual string prettyPrintFunction(Functions function)
 		{
-			string str = this.manip.getExpressionManip().prettyPrintFunction(function);
-			return str;
+			return this.manip.getExpressionManip().prettyPrintFunction(function);
 		}
  
 		public virtual RSRowsHeightArray tryGetTableRowHeight(ReportSchema rs, RSSel sel)
 		{
-			RSRowsHeightArray rSRowsHeightArray = this.manip.getTableManip().tryGetTableRowHeight(rs, sel);
-			return rSRowsHeightArray;
+			return this.manip.getTableManip().tryGetTableRowHeight(rs, sel);
 		}
  
 		public virtual BarcodeDesc tryGetBarcodeDesc(ReportSchema rs, RSSel curSel, ERSchema schema, UFNames ufn)
 		{
-			BarcodeDesc barcodeDesc = this.manip.getBarcodeManip().tryGetBarcodeDesc(rs, curSel, schema, ufn);
-			return barcodeDesc;
+			return this.manip.getBarcodeManip().tryGetBarcodeDesc(rs, curSel, schema, ufn);
 		}
  
 		public virtual string tryGetExprStr(ReportSchema rs, RSSel curSel, ERSchema schema, UFNames ufn)
 		{
-			string str = this.manip.getTextManip().tryGetExprStr(schema, rs, ufn, curSel);
-			return str;
+			return this.manip.getTextManip().tryGetExprStr(schema, rs, ufn, curSel);
 		}
  
 		public virtual string prettyNicePrintForExpr(ForExpr forExpr, UFNames ufn, ExtendedEnv env, ERSchema er)
 		{
-			string str = this.manip.getExpressionManip().prettyNicePrintForExpr(forExpr, ufn, env, er);
-			return str;
+			return this.manip.getExpressionManip().prettyNicePrintForExpr(forExpr, ufn, env, er);
 		}
  
 		public virtual GroupByExpr tryGetItems(ReportSchema report, ERSchema schema, RSSel sel)
 		{
-			GroupByExpr groupByExpr = this.manip.getGroupManip().tryGetItemsFromSelection(report, schema, sel);
-			return groupByExpr;
+			return this.manip.getGroupManip().tryGetItemsFromSelection(report, schema, sel);
 		}
 	}
 }

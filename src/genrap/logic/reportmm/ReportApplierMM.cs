@@ -70,16 +70,14 @@ namespace genrap.logic.reportmm {
         }
 
         public virtual genrap.logic.intf.types.ReportCmd.MM getMM() {
-            genrap.logic.intf.types.ReportCmd.MM a = this.mm;
-            return a;
+            return this.mm;
         }
 
         /// <summary>
         /// Returns the state as left by the last applied command.
         /// </summary>
         public virtual genrap.logic.intf.types.ReportState getValue() {
-            genrap.logic.intf.types.ReportState a = this.state;
-            return a;
+            return this.state;
         }
 
         private class MyReportMMIntf : genrap.logic.intf.types.ReportCmd.MMIntf {
@@ -95,8 +93,7 @@ namespace genrap.logic.reportmm {
             }
 
             private genrap.reportschema.document.ReportSchema getReport() {
-                genrap.reportschema.document.ReportSchema a = this.owner.state.getReport();
-                return a;
+                return this.owner.state.getReport();
             }
             
             public virtual void applyBorderStyle(string userId, genrap.logic.intf.types.BordersStyleArray bStyleArray, genrap.manip.intf.types.AddBorderThicknessModifier abtmod) {
@@ -289,8 +286,7 @@ namespace genrap.logic.reportmm {
                 if (caretsOrNull == null) {
                     throw ocean.common.Err.err();
                 }
-                genrap.geom.intf.types.CaretPos carets = caretsOrNull;
-                return carets;
+                return caretsOrNull;
             }
 
             /// <summary>
@@ -300,8 +296,7 @@ namespace genrap.logic.reportmm {
             private genrap.reportschema.selAndPtrs.RSSel getCurSel(string userId) {
                 var self = this;
                 genrap.geom.intf.types.ReportWithData reportSel = genrap.logic.common.ELStateHelper.getReportWithData(this.owner.state, this.owner.showFormulas, this.owner.data, this.owner.sdd);
-                genrap.reportschema.selAndPtrs.RSSel sel = this.owner.selections.getSel(reportSel, self.getCaretPos(userId));
-                return sel;
+                return this.owner.selections.getSel(reportSel, self.getCaretPos(userId));
             }
             
             /// <summary>
@@ -317,8 +312,7 @@ namespace genrap.logic.reportmm {
                     carets = carets.add(genrap.manip.intf.types.RSDualCaret.create(entrys[i].value.getBeg(), entrys[i].value.getEnd()));
                 }
 
-                genrap.manip.intf.types.RSDualCaretArray result = carets;
-                return result;
+                return carets;
             }
 
             /// <summary>
@@ -355,8 +349,7 @@ namespace genrap.logic.reportmm {
             }
 
             private genrap.reportschema.RSLinePtrs getPageBreaks() {
-                genrap.reportschema.RSLinePtrs pageBreaks = this.owner.state.getPBreaks().getPtrs();
-                return pageBreaks;
+                return this.owner.state.getPBreaks().getPtrs();
             }
             
             public virtual void backspace(string userId, genrap.odl.intf.types.erschema.ERSchema schema) {
@@ -616,8 +609,7 @@ namespace genrap.logic.reportmm {
                 if (mod.tryGetTop() != null) {
                     margin = margin.setTop(mod.tryGetTop());
                 }
-                genrap.reportschema.document.RSMargin result = margin;
-                return result;
+                return margin;
             }
 
             public virtual void createTable(string userId, genrap.odl.intf.types.erschema.ERSchema schema, int columns, int rows, genrap.manip.intf.types.NewElemStyle style, genrap.reportschema.@base.RSBorderLine border) {

@@ -24,8 +24,7 @@ namespace genrap.logic.undo
 			ReportCmdGroupType undoType = ReportCmdGroupType.createNone();
 			// The same empty list is passed for commands and redo; this relies on the list being
 			// replaced rather than changed in place whenever it is updated.
-			UndoQueue undo = UndoQueue.create(reportState, cmd, cmd, undoType, undoType);
-			return undo;
+			return UndoQueue.create(reportState, cmd, cmd, undoType, undoType);
 		}
 	}
 }

@@ -150,8 +150,7 @@ namespace genrap.logic.undo
 				// state has now.
 				ReportApplierMM m = mmfactory.create(state.setPBreaks(cmd.getPbreaks()));
 				m.getMM().invoke(cmd.getCmdKind().asReportCmd());
-				ReportState st = m.getValue();
-				return st;
+				return m.getValue();
 			}
 			else
 			{

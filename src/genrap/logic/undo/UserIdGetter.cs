@@ -765,8 +765,7 @@ namespace genrap.logic.undo
 			// Must run before the copy, so that a class which does not support cloning fails
 			// before any object is created.
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 
 [com.ms.vjsharp.cor.JavaFlags(4227073)]
@@ -774,8 +773,7 @@ namespace genrap.logic.undo
 		public override string ToString()
 		{
 			// Produces the Java-style text form of the object through the J# runtime.
-			string result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -176,8 +176,7 @@ using com.ms.vjsharp;
 			genrap.reportschema.document.RSSelPtr ptr = genrap.reportschema.document.RSSelPtr.create(pos, genrap.reportschema.document.RSSelElemPtr.createPar(rsParPtr));
 			genrap.reportschema.selAndPtrs.RSReportContPtr prefix = caret.getPrefix();
 			genrap.reportschema.selAndPtrs.RSSel sel = genrap.reportschema.selAndPtrs.RSSel.createNormal(genrap.reportschema.selAndPtrs.RSNormalSel.create(prefix, ptr, ptr));
-			genrap.reportschema.selAndPtrs.RSSel result = sel;
-			return result;
+			return sel;
 		}
 
 		private genrap.reportschema.document.FormatExpr tryExpandExpr(genrap.reportschema.document.ReportSchema report, genrap.odl.intf.types.erschema.ERSchema erschema, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.selAndPtrs.RSCaret caret)
@@ -185,8 +184,7 @@ using com.ms.vjsharp;
 			// Only the report from the expander is used. Its shape and caret are discarded, and
 			// the original caret is reused to find the new expression.
 			genrap.manip.impl.types.NewManipResult manipResult = genrap.manip.impl.complex.Expander.expandInner(sel, report, erschema);
-			genrap.reportschema.document.FormatExpr result = genrap.manip.impl.structmanip.ExprPtrHelper.tryGetCurrentExpr(manipResult.getReport(), caret);
-			return result;
+			return genrap.manip.impl.structmanip.ExprPtrHelper.tryGetCurrentExpr(manipResult.getReport(), caret);
 		}
 
 		/// <summary>
@@ -221,8 +219,7 @@ using com.ms.vjsharp;
 			// The caret is placed at the start of the grid's last column, in the detail row. For a
 			// grid with 3 columns, this is column index 2.
 			genrap.reportschema.selAndPtrs.RSCaret caretInChart = genrap.manip.impl.helpers.CaretHelper.createCaretAtBeginOfGridCell(caret.getPrefix(), rsContent, position, grid.getColumns().size() - 1, genrap.reportschema.document.RSIterRow.createDetail());
-			genrap.manip.impl.types.NewManipResult result = genrap.manip.impl.helpers.ResultHelper.createWithCaret(genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, caret.getPrefix(), rsContent), contentManip.getShape(), caretInChart);
-			return result;
+			return genrap.manip.impl.helpers.ResultHelper.createWithCaret(genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, caret.getPrefix(), rsContent), contentManip.getShape(), caretInChart);
 		}
 
 		/// <summary>
@@ -407,16 +404,14 @@ using com.ms.vjsharp;
 		public virtual object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 
 [com.ms.vjsharp.cor.JavaFlags(4227073)]
 
 		public override string ToString()
 		{
-			string result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -27,15 +27,13 @@ namespace genrap.manip.impl
             // The report must pass validation before the analysis runs, so a bad input fails here
             // and not deep inside the gap-detection code.
             Validator.validate(report, breaks);
-            ManipResult res = Validator.validate(GapDetectionManip.detectGapFilter(desc, caret, report, breaks, schema, carets, manip, style));
-            return res;
+            return Validator.validate(GapDetectionManip.detectGapFilter(desc, caret, report, breaks, schema, carets, manip, style));
         }
         
         public virtual ManipResult detectGapSelect(GapDetectionDescExt desc, RSStyleModifier mod, string title, RSCaret caret, ReportSchema report, RSLinePtrs breaks, ERSchema schema, UFNames ufn, RSDualCaretArray carets, Manipulator manip, NewElemStyle style)
         {
             Validator.validate(report, breaks);
-            ManipResult res = Validator.validate(GapDetectionManip.detectGapSelect(desc, mod, title, caret, report, breaks, schema, ufn, carets, manip, style));
-            return res;
+            return Validator.validate(GapDetectionManip.detectGapSelect(desc, mod, title, caret, report, breaks, schema, ufn, carets, manip, style));
         }
         
         public virtual ManipResult benfordAnalysis(BenfordOptions benfordOptions, RSCaret caret, ERSchema erschema, ReportSchema report, RSLinePtrs breaks, RSDualCaretArray carets, Manipulator manip)
@@ -43,31 +41,27 @@ namespace genrap.manip.impl
             Validator.validate(report, breaks);
             // Benford returns a result in the other format, so it is converted against the same
             // breaks and carets before the final validation.
-            ManipResult res = Validator.validate(ResultConverter.convert(BenfordAnalysisManip.benfordAnalysis(benfordOptions, caret, erschema, report, carets, manip), breaks, carets));
-            return res;
+            return Validator.validate(ResultConverter.convert(BenfordAnalysisManip.benfordAnalysis(benfordOptions, caret, erschema, report, carets, manip), breaks, carets));
         }
         
         public virtual ManipResult stratification(GroupByManip groupManip, GroupCmdItem expr, NewElemStyle style, ERSchema erSchema, ReportSchema rs, Stratification strat, RSLinePtrs breaks, RSCaret caret, RSDualCaretArray array, RSSel sel)
         {
             // Unlike the other analyses, neither the input nor the result is validated here; the
             // call is passed straight through.
-            ManipResult res = StratificationManip.stratification(groupManip, expr, style, erSchema, rs, strat, breaks, caret, array, sel);
-            return res;
+            return StratificationManip.stratification(groupManip, expr, style, erSchema, rs, strat, breaks, caret, array, sel);
         }
         
         public virtual ManipResult stratificationDate(GroupByManip groupManip, GroupCmdItem expr, NewElemStyle style, ERSchema erSchema, ReportSchema rs, StratificationDate strat, RSLinePtrs breaks, RSDualCaretArray array, RSSel sel)
         {
             // Takes no caret, unlike the value-based stratification; its position comes from the
             // selection and carets only.
-            ManipResult res = StratificationDateManip.stratificationDate(groupManip, expr, style, erSchema, rs, strat, breaks, array, sel);
-            return res;
+            return StratificationDateManip.stratificationDate(groupManip, expr, style, erSchema, rs, strat, breaks, array, sel);
         }
         
         public virtual ManipResult detectDuplicate(RSCaret caret, ERSchema erschema, ReportSchema report, GroupByExpr detectExpr, RSLinePtrs breaks, RSDualCaretArray carets, NewElemStyle style, Manipulator manip)
         {
             Validator.validate(report, breaks);
-            ManipResult res = Validator.validate(DuplicateDetectionManip.detectDuplicate(caret, erschema, report, detectExpr, breaks, carets, style, manip));
-            return res;
+            return Validator.validate(DuplicateDetectionManip.detectDuplicate(caret, erschema, report, detectExpr, breaks, carets, style, manip));
         }
 
         public AnalysisManipImpl()
@@ -82,15 +76,13 @@ namespace genrap.manip.impl
             // Called first, before the memberwise copy, so the Java clone contract can throw
             // CloneNotSupportedException before any copy is made.
             ObjectImpl.clone(this);
-            object res = base.MemberwiseClone();
-            return res;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string res = ObjectImpl.jloToString(this);
-            return res;
+            return ObjectImpl.jloToString(this);
         }
 
     }

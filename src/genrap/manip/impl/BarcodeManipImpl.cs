@@ -38,15 +38,13 @@ namespace genrap.manip.impl
             // The caret is validated too, since its prefix chooses the data context used to parse
             // the expression.
             Validator.validate(report, breaks, caret);
-            ManipResult res = Validator.validate(ResultConverter.convert(editBarcode(schema, report, barcode, style, caret, breaks, carets, ufn, sel), breaks, carets));
-            return res;
+            return Validator.validate(ResultConverter.convert(editBarcode(schema, report, barcode, style, caret, breaks, carets, ufn, sel), breaks, carets));
         }
         
         public virtual ManipResult changeBarcodeIntoExpr(string expr, NewElemStyle style, ReportSchema report, RSCaret caret, RSLinePtrs breaks, RSDualCaretArray carets, ERSchema schema, UFNames ufn, RSSel sel)
         {
             Validator.validate(report, breaks, caret);
-            ManipResult res = Validator.validate(ResultConverter.convert(changeBarcodeIntoExpr(schema, report, expr, style, caret, breaks, carets, ufn, sel), breaks, carets));
-            return res;
+            return Validator.validate(ResultConverter.convert(changeBarcodeIntoExpr(schema, report, expr, style, caret, breaks, carets, ufn, sel), breaks, carets));
         }
         
         public virtual bool isInsideBarcode(RSSel sel, ReportSchema report)
@@ -54,8 +52,7 @@ namespace genrap.manip.impl
             // A selection that is a barcode returns a pointer; every other valid selection returns
             // null. A structurally inconsistent selection throws instead.
             ManipBarcodePtr barcodePtr = tryGetManipBarcodePtr(report, sel);
-            bool res = barcodePtr != null;
-            return res;
+            return barcodePtr != null;
         }
         
         public virtual BarcodeDesc tryGetBarcodeDesc(ReportSchema rs, RSSel sel, ERSchema schema, UFNames ufn)
@@ -447,8 +444,7 @@ namespace genrap.manip.impl
             QueryEnv env = DataContextUtil.createInitialEnv(schema, DataContextUtil.getDataContext(report, ptr));
             QueryEnv gridEnv = GridEnvExtractor.getGridEnv(schema, env, report, ptr);
             ExprKind expr_ = expr.getExpr();
-            string res = PrettyExprWriter.print(expr_, ufn, schema, env, gridEnv, dict);
-            return res;
+            return PrettyExprWriter.print(expr_, ufn, schema, env, gridEnv, dict);
         }
 
         public BarcodeManipImpl()
@@ -461,15 +457,13 @@ namespace genrap.manip.impl
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object res = base.MemberwiseClone();
-            return res;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string res = ObjectImpl.jloToString(this);
-            return res;
+            return ObjectImpl.jloToString(this);
         }
 
     }

@@ -18,8 +18,7 @@ namespace genrap.manip.impl
         
         public virtual RSCaret getStartCaret(ReportSchema report)
         {
-            RSCaret res = getStartCaret(report, ReportElemPtr.createMainContent());
-            return res;
+            return getStartCaret(report, ReportElemPtr.createMainContent());
         }
         
         private RSCaret getStartCaret(ReportSchema report, ReportElemPtr kind)
@@ -32,8 +31,7 @@ namespace genrap.manip.impl
             // The suffix is built from the actual content, so empty content gets an empty-content
             // caret and not a pointer into an element.
             RSCaretPtr caretPtr = CaretHelper.createSuffixAtBeginOfContent(content);
-            RSCaret res = RSCaret.create(prefix, caretPtr);
-            return res;
+            return RSCaret.create(prefix, caretPtr);
         }
         
         public virtual RSCaret getStartHeadersCaret(ReportSchema rs, int pageNo, int pagesCount, HeaderOrFooter dest)
@@ -54,8 +52,7 @@ namespace genrap.manip.impl
             {
                 throw ManipErrors.inconsistentSchema();
             }
-            RSCaret res = getStartCaret(rs, kind);
-            return res;
+            return getStartCaret(rs, kind);
         }
         
         private HeadersPtr getHeadersKind(int pageNo, int pagesCount, RSReportHeaders headers)
@@ -90,15 +87,13 @@ namespace genrap.manip.impl
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object res = base.MemberwiseClone();
-            return res;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string res = ObjectImpl.jloToString(this);
-            return res;
+            return ObjectImpl.jloToString(this);
         }
 
     }

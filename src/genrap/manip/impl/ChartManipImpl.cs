@@ -72,14 +72,12 @@ namespace genrap.manip.impl
 
 		public virtual RSChart createRSChartFromGridColumn(ReportSchema report, RSGrid grid, int columnNr, FormatExpr expr, ExprDict dict)
 		{
-			RSChart retVal = GridIntoChartManip.createRSChartFromGridColumn(report, grid, columnNr, expr, dict);
-			return retVal;
+			return GridIntoChartManip.createRSChartFromGridColumn(report, grid, columnNr, expr, dict);
 		}
 
 		public virtual ChartDesc createChartDescFromGrid(RSSel sel, ReportSchema report, ERSchema schema, UFNames ufn)
 		{
-			ChartDesc retVal = GridIntoChartManip.createChartDescFromGrid(sel, report, schema, ufn);
-			return retVal;
+			return GridIntoChartManip.createChartDescFromGrid(sel, report, schema, ufn);
 		}
 
 		public virtual ManipResult changeGridIntoChart(ReportSchema report, RSSel sel, RSLinePtrs breaks, RSDualCaretArray carets, ERSchema erschema, ChartDesc desc)
@@ -165,20 +163,17 @@ namespace genrap.manip.impl
 
 		public virtual ChartDesc tryChartDesc(RSSel sel, ReportSchema report, ERSchema schema, UFNames ufn)
 		{
-			ChartDesc desc = ChartCreateManip.tryChartDesc(sel, report, schema, ufn);
-			return desc;
+			return ChartCreateManip.tryChartDesc(sel, report, schema, ufn);
 		}
 
 		public virtual bool canChangeIntoChart(RSSel sel, ReportSchema report)
 		{
-			bool retVal = GridIntoChartManip.canChangeIntoChart(sel, report);
-			return retVal;
+			return GridIntoChartManip.canChangeIntoChart(sel, report);
 		}
 
 		public virtual ExtendedEnv getExprEnvForBaseRef(ReportSchema report, RSSel sel, ERSchema schema, UFNames ufn, string baseRef)
 		{
-			ExtendedEnv retVal = ChartCreateManip.getExprEnvForBaseRef(report, sel, schema, ufn, baseRef);
-			return retVal;
+			return ChartCreateManip.getExprEnvForBaseRef(report, sel, schema, ufn, baseRef);
 		}
 
 		/// <summary>

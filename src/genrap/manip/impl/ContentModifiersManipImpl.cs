@@ -80,8 +80,7 @@ namespace genrap.manip.impl
 			RSContentModifier cm = content.getContentModifiers().get(csPtr.getSelIndex());
 			// The modifier selection is stored relative to its content, so it is converted using
 			// that content's container pointer.
-			RSSel condSel = SelHelper.convertCondSelToSel(outerPtr, cm.getSelection());
-			return condSel;
+			return SelHelper.convertCondSelToSel(outerPtr, cm.getSelection());
 		}
 
 		/// <summary>

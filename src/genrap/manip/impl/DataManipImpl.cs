@@ -14,8 +14,7 @@ namespace genrap.manip.impl
 		/// </summary>
 		public virtual DataPtr tryGetDataPtr(ReportSchema report, RSExprPtr exprPtr)
 		{
-			DataPtr dataPtr = DataWalk.tryGetDataPtr(report, exprPtr);
-			return dataPtr;
+			return DataWalk.tryGetDataPtr(report, exprPtr);
 		}
 	}
 }

@@ -13,8 +13,7 @@ namespace genrap.manip.impl
 		/// </summary>
 		public virtual bool canRemoveEntityParam(ERSchema schema, ReportSchema report, string paramName)
 		{
-			bool retVal = RemoveEntityChecker.canRemove(schema, report, paramName);
-			return retVal;
+			return RemoveEntityChecker.canRemove(schema, report, paramName);
 		}
 	}
 }

@@ -81,8 +81,7 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 		genrap.reportschema.selAndPtrs.RSContentElemPtr gridPtr = _this.getCurrentGridPtr(rs, caret);
 		int column = _this.getGridColumn(gridPtr, caret);
 		genrap.reportschema.document.RSGrid grid = _this.getGrid(rs, gridPtr);
-		genrap.reportschema.document.RSContent detailContent = grid.getColumns().get(column).getDetail().getContent();
-		return detailContent;
+		return grid.getColumns().get(column).getDetail().getContent();
 	}
 
 	private genrap.reportschema.document.RSGrid tryGetCurrentGrid(genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSCaret caret)
@@ -153,8 +152,7 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 
 	private genrap.manip.intf.types.ManipResult insertExprToReport(genrap.reportschema.document.FormatExpr expr, genrap.manip.intf.types.NewElemStyle style, genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSCaret caret, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets)
 	{
-		genrap.manip.intf.types.ManipResult result = genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.complex.TextElemsManip.insertExpr(expr, style, report, caret), breaks, carets);
-		return result;
+		return genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.complex.TextElemsManip.insertExpr(expr, style, report, caret), breaks, carets);
 	}
 
 	/// <summary>
@@ -171,8 +169,7 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 		// Page footer cells are reached through getHeader() on the page footer row. The column
 		// index must exist in that row.
 		genrap.reportschema.document.RSContent content = grid.tryGetPageFooter().getHeader().getCells().get(col).getContent();
-		genrap.reportschema.selAndPtrs.RSCaret caret = genrap.reportschema.selAndPtrs.RSCaret.create(_this.mkPageFooterPrefix(gridPtr, col), _this.getBeginSufix(content));
-		return caret;
+		return genrap.reportschema.selAndPtrs.RSCaret.create(_this.mkPageFooterPrefix(gridPtr, col), _this.getBeginSufix(content));
 	}
 
 	private genrap.reportschema.selAndPtrs.RSCaret getNormalFooterPtr(genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSContentElemPtr gridPtr, int col)
@@ -184,8 +181,7 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 			throw genrap.manip.impl.err.ManipErrors.internalError();
 		}
 		genrap.reportschema.document.RSContent content = grid.tryGetNormalFooter().getCells().get(col).getContent();
-		genrap.reportschema.selAndPtrs.RSCaret caret = genrap.reportschema.selAndPtrs.RSCaret.create(_this.mkFooterPrefix(gridPtr, col), _this.getBeginSufix(content));
-		return caret;
+		return genrap.reportschema.selAndPtrs.RSCaret.create(_this.mkFooterPrefix(gridPtr, col), _this.getBeginSufix(content));
 	}
 
 	/// <summary>
@@ -218,14 +214,12 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 	{
 		// The caret path is the grid's content prefix plus one grid edge with the given column and
 		// page footer row 0.
-		genrap.reportschema.selAndPtrs.RSReportContPtr prefix = genrap.manip.impl.helpers.ContextHelper.addEdge(gridPtr.getContent(), genrap.reportschema.selAndPtrs.RSContentEdge.create(gridPtr.getPos(), genrap.reportschema.selAndPtrs.RSContentElemEdge.createGrid(genrap.reportschema.selAndPtrs.RSGridEdge.create(col, genrap.reportschema.selAndPtrs.RSIterEdge.createPageFooter(0)))));
-		return prefix;
+		return genrap.manip.impl.helpers.ContextHelper.addEdge(gridPtr.getContent(), genrap.reportschema.selAndPtrs.RSContentEdge.create(gridPtr.getPos(), genrap.reportschema.selAndPtrs.RSContentElemEdge.createGrid(genrap.reportschema.selAndPtrs.RSGridEdge.create(col, genrap.reportschema.selAndPtrs.RSIterEdge.createPageFooter(0)))));
 	}
 
 	private genrap.reportschema.selAndPtrs.RSReportContPtr mkFooterPrefix(genrap.reportschema.selAndPtrs.RSContentElemPtr gridPtr, int col)
 	{
-		genrap.reportschema.selAndPtrs.RSReportContPtr prefix = genrap.manip.impl.helpers.ContextHelper.addEdge(gridPtr.getContent(), genrap.reportschema.selAndPtrs.RSContentEdge.create(gridPtr.getPos(), genrap.reportschema.selAndPtrs.RSContentElemEdge.createGrid(genrap.reportschema.selAndPtrs.RSGridEdge.create(col, genrap.reportschema.selAndPtrs.RSIterEdge.createFooter(0)))));
-		return prefix;
+		return genrap.manip.impl.helpers.ContextHelper.addEdge(gridPtr.getContent(), genrap.reportschema.selAndPtrs.RSContentEdge.create(gridPtr.getPos(), genrap.reportschema.selAndPtrs.RSContentElemEdge.createGrid(genrap.reportschema.selAndPtrs.RSGridEdge.create(col, genrap.reportschema.selAndPtrs.RSIterEdge.createFooter(0)))));
 	}
 
 	private int getGridColumn(genrap.reportschema.selAndPtrs.RSContentElemPtr gridPtr, genrap.reportschema.selAndPtrs.RSCaret caret)
@@ -241,15 +235,13 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 
 	private genrap.reportschema.document.RSGrid getGrid(genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSContentElemPtr gridPtr)
 	{
-		genrap.reportschema.document.RSGrid grid = genrap.manip.impl.structmanip.ReportManip.getGrid(rs, gridPtr);
-		return grid;
+		return genrap.manip.impl.structmanip.ReportManip.getGrid(rs, gridPtr);
 	}
 
 	private genrap.reportschema.document.FormatExpr tryGetCurrentExpr(genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSCaret caret)
 	{
 		ExprMakerManipImpl _this = this;
-		genrap.reportschema.document.FormatExpr expr = _this.tryGetCurrentOrAnyGlobalExprInColumn(rs, caret);
-		return expr;
+		return _this.tryGetCurrentOrAnyGlobalExprInColumn(rs, caret);
 	}
 
 	private genrap.reportschema.selAndPtrs.RSContentElemPtr getCurrentGridPtr(genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSCaret caret)
@@ -397,8 +389,7 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 		}
 		genrap.reportschema.document.Expr newExpr = _this.createNewExpr(rs, kind, expr, grid.getBaseRef());
 		genrap.reportschema.selAndPtrs.RSCaret footerPtr = _this.getNormalFooterPtr(rs, gridPtr, column);
-		genrap.manip.intf.types.ManipResult result2 = genrap.manip.impl.validator.Validator.validate(_this.insertExprToReport(_this.mkFormatExpr(newExpr, formPattern, kind), style, rs, footerPtr, breaks, carets));
-		return result2;
+		return genrap.manip.impl.validator.Validator.validate(_this.insertExprToReport(_this.mkFormatExpr(newExpr, formPattern, kind), style, rs, footerPtr, breaks, carets));
 	}
 
 	private genrap.manip.intf.types.ManipResult insertPageExpr(genrap.reportschema.document.ReportSchema rs, genrap.manip.intf.types.NewElemStyle style, genrap.reportschema.selAndPtrs.RSCaret caret, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets, genrap.manip.intf.types.AdvExprKind kind)
@@ -437,8 +428,7 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 		// extracted from the updated report.
 		genrap.reportschema.document.Expr newExpr = _this.createNewExpr(rs, kind, oldExpr.getExpr(), grid.getBaseRef());
 		genrap.reportschema.selAndPtrs.RSCaret footerPtr = _this.getPageFooterPtr(rs, gridPtr, column);
-		genrap.manip.intf.types.ManipResult result2 = genrap.manip.impl.validator.Validator.validate(_this.insertExprToReport(_this.mkFormatExpr(newExpr, oldExpr.getFormatting(), kind), style, rs, footerPtr, breaks, carets));
-		return result2;
+		return genrap.manip.impl.validator.Validator.validate(_this.insertExprToReport(_this.mkFormatExpr(newExpr, oldExpr.getFormatting(), kind), style, rs, footerPtr, breaks, carets));
 	}
 
 	/// <summary>
@@ -540,8 +530,7 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 		{
 			throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
 		}
-		genrap.reportschema.document.Expr expandedNewExpr = genrap.manip.impl.expr.ExprHelper.changeExprId(newExpr, dict);
-		return expandedNewExpr;
+		return genrap.manip.impl.expr.ExprHelper.changeExprId(newExpr, dict);
 	}
 
 	private genrap.reportschema.document.Expr createAggregation(genrap.reportschema.document.Expr expr, genrap.reportschema.document.IterRef baseRef, string id, genrap.odl.intf.types.expr.AggrFunction func)
@@ -605,8 +594,7 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 		result = genrap.manip.impl.complex.Cut.copyAndCutSel(emptyERSchema, rs, gridSel, false, false);
 		shape = shape.concat(result.getShape());
 		result = result.setShape(shape);
-		genrap.manip.intf.types.ManipResult result2 = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(result, breaks, carets));
-		return result2;
+		return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(result, breaks, carets));
 	}
 
 	private genrap.reportschema.document.RSIterRow getEndRow(genrap.reportschema.document.RSGrid grid)
@@ -650,15 +638,13 @@ public class ExprMakerManipImpl : genrap.manip.intf.ExprMakerManip
 	public virtual object MemberwiseClone()
 	{
 		com.ms.vjsharp.lang.ObjectImpl.clone(this);
-		object clone = base.MemberwiseClone();
-		return clone;
+		return base.MemberwiseClone();
 	}
 
 	[com.ms.vjsharp.cor.JavaFlags(4227073)]
 	public override string ToString()
 	{
-		string tmp = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-		return tmp;
+		return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 	}
 
 }

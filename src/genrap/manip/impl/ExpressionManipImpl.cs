@@ -33,8 +33,7 @@ namespace genrap.manip.impl
 			// Both come from the same context pointer.
 			genrap.manip.impl.expr.ExprParser parser = new genrap.manip.impl.expr.ExprParser(ers, initialEnv, folioEnv, ufn, exprDict);
 
-			genrap.manip.intf.types.ExprCorrectOption opt = parser.checkExprCorrect(expr);
-			return opt;
+			return parser.checkExprCorrect(expr);
 		}
 
         /// <summary>
@@ -47,8 +46,7 @@ namespace genrap.manip.impl
 
 			genrap.manip.impl.expr.ExprParser parser = new genrap.manip.impl.expr.ExprParser(ers, env.getEnv(), folioEnv.getEnv(), ufn, exprDict);
 
-			genrap.manip.intf.types.ExprCorrectOption opt = parser.checkExprCorrect(expr);
-			return opt;
+			return parser.checkExprCorrect(expr);
 		}
 
         public static genrap.odl.intf.types.expr.ValueExpr tryParseValueExpr(String text

@@ -20,8 +20,7 @@ namespace genrap
 					genrap.manip.impl.validator.Validator.validate(report, breaks, sel);
 					// The result is validated only after conversion, so the check sees the
 					// caller's line breaks and carets, not the internal result.
-					genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(res, breaks, carets));
-					return result;
+					return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(res, breaks, carets));
 				}
 				
 				
@@ -31,8 +30,7 @@ namespace genrap
 					// starts from a checked schema.
 					genrap.manip.impl.validator.Validator.validate(report, breaks, sel);
 					genrap.manip.impl.types.NewManipResult res = genrap.manip.impl.complex.DetailRowInserter.insertDetailRow(report, sel);
-					genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(res, breaks, carets));
-					return result;
+					return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(res, breaks, carets));
 				}
 				
 				
@@ -47,16 +45,14 @@ namespace genrap
 				{
 					// Runs the runtime's Java clone step before the shallow copy is made.
 					com.ms.vjsharp.lang.ObjectImpl.clone(this);
-					object result = base.MemberwiseClone();
-					return result;
+					return base.MemberwiseClone();
 				}
 				
 				
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override System.String ToString()
 				{
-					System.String example = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-					return example;
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}

@@ -371,8 +371,7 @@ namespace genrap.manip.impl
             GroupByManipImpl _this = this;
             RSContent content = ReportManip.getContent(rs, elemPtr.getContent());
             RSContentElem elem = content.getElems().@get(elemPtr.getPos());
-            RSGrid grid = _this.toGrid(elem);
-            return grid;
+            return _this.toGrid(elem);
         }
 
 
@@ -743,8 +742,7 @@ namespace genrap.manip.impl
         /// </summary>
         private ForExpr getForExpr(RSGrid grid)
         {
-            ForExpr expr = grid.getBaseRef().getQuery().getExpr().getIter();
-            return expr;
+            return grid.getBaseRef().getQuery().getExpr().getIter();
         }
 
 
@@ -1445,15 +1443,13 @@ namespace genrap.manip.impl
                 }
             }
             DataContext context = DataContextUtil.getDataContext(rs, repPtr);
-            QueryEnv env = DataContextUtil.createInitialEnv(er, context);
-            return env;
+            return DataContextUtil.createInitialEnv(er, context);
         }
 
 
         private string getId(RSGrid grid)
         {
-            string id = grid.getBaseRef().getIdent();
-            return id;
+            return grid.getBaseRef().getIdent();
         }
 
 
@@ -1503,8 +1499,7 @@ namespace genrap.manip.impl
             // Obj.clone is called before the memberwise copy, following the J# object model used
             // here.
             Obj.clone(this);
-            object retval = base.MemberwiseClone();
-            return retval;
+            return base.MemberwiseClone();
         }
 
 
@@ -1529,8 +1524,7 @@ namespace genrap.manip.impl
 
             public ValueExprs getExprs()
             {
-                ValueExprs retval = result;
-                return retval;
+                return result;
             }
 
 
@@ -1549,36 +1543,31 @@ namespace genrap.manip.impl
                         _this.checkExpr(expr);
                     }
                 }
-                genrap.reportschema.document.Expr retval = expr;
-                return retval;
+                return expr;
             }
 
 
             public RSGrid walkGrid(QueryEnv env, RSGrid grid)
             {
-                RSGrid retval = grid;
-                return retval;
+                return grid;
             }
 
 
             public RSChart walkChart(QueryEnv env, RSChart chart)
             {
-                RSChart retval = chart;
-                return retval;
+                return chart;
             }
 
 
             public IdentExpr walkExpr(QueryEnv env, string id, IdentExpr expr)
             {
-                IdentExpr retval = expr;
-                return retval;
+                return expr;
             }
 
 
             public ParamPrompt walkPrompt(QueryEnv env, ParamPrompt prompt)
             {
-                ParamPrompt retval = prompt;
-                return retval;
+                return prompt;
             }
 
 
@@ -1645,8 +1634,7 @@ namespace genrap.manip.impl
             public object MemberwiseClone()
             {
                 Obj.clone(this);
-                object retval = base.MemberwiseClone();
-                return retval;
+                return base.MemberwiseClone();
             }
 
 

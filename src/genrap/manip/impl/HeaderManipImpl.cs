@@ -27,8 +27,7 @@ public class HeaderManipImpl
         genrap.manip.impl.validator.Validator.validate(report, breaks, sel);
         // The converted result is validated as well, so a structurally broken edit fails here
         // instead of reaching the caller.
-        genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.complex.HeaderImpl.showGridHeader(report, sel, row), breaks, carets));
-        return result;
+        return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.complex.HeaderImpl.showGridHeader(report, sel, row), breaks, carets));
     }
 
     /// <summary>
@@ -38,8 +37,7 @@ public class HeaderManipImpl
     public virtual genrap.manip.intf.types.ManipResult removeGridHeader(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.selAndPtrs.RSIterEdge row, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets)
     {
         genrap.manip.impl.validator.Validator.validate(report, breaks, sel);
-        genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.complex.HeaderImpl.removeGridHeader(report, sel, row), breaks, carets));
-        return result;
+        return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.complex.HeaderImpl.removeGridHeader(report, sel, row), breaks, carets));
     }
 
     /// <summary>
@@ -49,8 +47,7 @@ public class HeaderManipImpl
     public virtual genrap.manip.intf.types.ManipResult showHideGridFirstPageHeader(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets)
     {
         genrap.manip.impl.validator.Validator.validate(report, breaks, sel);
-        genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.complex.HeaderImpl.showHideGridFirstPageHeader(report, sel), breaks, carets));
-        return result;
+        return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.complex.HeaderImpl.showHideGridFirstPageHeader(report, sel), breaks, carets));
     }
 
     /// <summary>
@@ -60,8 +57,7 @@ public class HeaderManipImpl
     public virtual genrap.manip.intf.types.ManipResult showHideGridLastPageFooter(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets)
     {
         genrap.manip.impl.validator.Validator.validate(report, breaks, sel);
-        genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.complex.HeaderImpl.showHideGridLastPageFooter(report, sel), breaks, carets));
-        return result;
+        return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.complex.HeaderImpl.showHideGridLastPageFooter(report, sel), breaks, carets));
     }
 
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -71,15 +67,13 @@ public class HeaderManipImpl
         // Runs the clone check first, so a CloneNotSupportedException from it stops the call
         // before the memberwise copy is made.
         ObjectImpl.clone(this);
-        Object result = base.MemberwiseClone();
-        return result;
+        return base.MemberwiseClone();
     }
 
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override String ToString()
     {
-        String result = ObjectImpl.jloToString(this);
-        return result;
+        return ObjectImpl.jloToString(this);
     }
 
 }

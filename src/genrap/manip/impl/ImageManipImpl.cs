@@ -500,15 +500,13 @@ public class ImageManipImpl
     public virtual Object MemberwiseClone()
     {
         ObjectImpl.clone(this);
-        Object result = base.MemberwiseClone();
-        return result;
+        return base.MemberwiseClone();
     }
 
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override String ToString()
     {
-        String result = ObjectImpl.jloToString(this);
-        return result;
+        return ObjectImpl.jloToString(this);
     }
 
 }

@@ -52,8 +52,7 @@ public class InitReportManipImpl : InitReportManip
         // caller's page breaks and carets, then validated before it is returned.
         NewManipResult res = ResultHelper.createWithCaret(ReportManip.changeRSContent(report, caret.getPrefix(), cm.getResult()), cm.getShape(), caret);
         ManipResult res2 = ResultConverter.convert(res, breaks, carets);
-        ManipResult validated = Validator.validate(res2);
-        return validated;
+        return Validator.validate(res2);
     } //method insertGrid
     
     public virtual ManipResult insertForm(string entity, StringArray attrs, string paramName, ReportSchema report, RSCaret caret, NewElemStyle style, RSLinePtrs breaks, RSDualCaretArray carets, ERSchema er, UFNames ufn)
@@ -137,8 +136,7 @@ public class InitReportManipImpl : InitReportManip
             caret = getCaret(res.getCaret());
             carets = res.getCaretArray();
         } //for
-        ManipResult validated = Validator.validate(res);
-        return validated;
+        return Validator.validate(res);
     } //method insertForm
     
     public virtual ManipResult insertSimpleList(string entity, StringArray attrs, ReportSchema report, RSCaret caret, NewElemStyle style, RSLinePtrs breaks, RSDualCaretArray carets, ERSchema er, UFNames ufn)
@@ -160,8 +158,7 @@ public class InitReportManipImpl : InitReportManip
         report = report.setContent(newContent);
         NewManipResult res = ResultHelper.createWithCaret(ReportManip.changeRSContent(report, caret.getPrefix(), cm.getResult()), cm.getShape(), caret);
         ManipResult res2 = ResultConverter.convert(res, breaks, carets);
-        ManipResult validated = Validator.validate(res2);
-        return validated;
+        return Validator.validate(res2);
     } //method insertSimpleList
     
     /// <summary>
@@ -334,8 +331,7 @@ public class InitReportManipImpl : InitReportManip
     
     private static RSBorderLine createEmptyBorderLine()
     {
-        RSBorderLine line = RSBorderLine.create(LineStyle.createNone(), LengthHelper.createZero(), Color.createTransparent());
-        return line;
+        return RSBorderLine.create(LineStyle.createNone(), LengthHelper.createZero(), Color.createTransparent());
     } //method createEmptyBorderLine
     
     private static RSPar createDummyPar(RSFont font)
@@ -345,8 +341,7 @@ public class InitReportManipImpl : InitReportManip
         // are invisible: no line style, zero width, transparent colour.
         RSMargin margin = RSMargin.create(LengthHelper.createCm(0.1), LengthHelper.createCm(0.1), LengthHelper.createZero(), LengthHelper.createZero());
         RSParBorder border = RSParBorder.create(createEmptyBorderLine(), createEmptyBorderLine(), createEmptyBorderLine(), createEmptyBorderLine());
-        RSPar dummy = RSPar.create(font, RSHTabPosArray.EMPTY, margin, border, RSTextAlign.createLeft(), RSDirection.createLeftToRight(), RSLineSpacing.createAtLeast(LengthHelper.createMm(1.0)), RSTextIndent.createNone(), dummyPars, false, GridHelper.createDefaultBackgroundStyle());
-        return dummy;
+        return RSPar.create(font, RSHTabPosArray.EMPTY, margin, border, RSTextAlign.createLeft(), RSDirection.createLeftToRight(), RSLineSpacing.createAtLeast(LengthHelper.createMm(1.0)), RSTextIndent.createNone(), dummyPars, false, GridHelper.createDefaultBackgroundStyle());
     } //method createDummyPar
 } //class InitReportManipImpl
 

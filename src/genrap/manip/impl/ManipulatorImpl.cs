@@ -26,63 +26,53 @@ namespace genrap.manip.impl
 	{
 		public virtual TextManip getTextManip()
 		{
-			TextManip l_TextManip = new TextManipImpl();
-			return l_TextManip;
+			return new TextManipImpl();
 		}
 	
 		public virtual SelManip getSelManip()
 		{
-			SelManip l_SelManip = new SelManipImpl();
-			return l_SelManip;
+			return new SelManipImpl();
 		}
 	
 		public virtual StyleManip getStyleManip()
 		{
-			StyleManip l_StyleManip = new StyleManipImpl();
-			return l_StyleManip;
+			return new StyleManipImpl();
 		}
 	
 		public virtual ColumnWidthManip getColumnWidthManip()
 		{
-			ColumnWidthManip l_ColumnWidthManip = new ColumnWidthManipImpl();
-			return l_ColumnWidthManip;
+			return new ColumnWidthManipImpl();
 		}
 	
 		public virtual HeaderManip getHeaderManip()
 		{
-			HeaderManip l_HeaderManip = new HeaderManipImpl();
-			return l_HeaderManip;
+			return new HeaderManipImpl();
 		}
 	
 		public virtual TableManip getTableManip()
 		{
-			TableManip l_TableManip = new TableManipImpl();
-			return l_TableManip;
+			return new TableManipImpl();
 		}
 	
 		public virtual MarginManip getMarginManip()
 		{
-			MarginManip l_MarginManip = new MarginManipImpl();
-			return l_MarginManip;
+			return new MarginManipImpl();
 		}
 	
 		public virtual ContentModifiersManip getContentModifiersManip()
 		{
-			ContentModifiersManip l_ContentModifiersManip = new ContentModifiersManipImpl();
-			return l_ContentModifiersManip;
+			return new ContentModifiersManipImpl();
 		}
 	
 		public virtual ExpressionManip getExpressionManip()
 		{
 			// Unlike the other getters, this passes itself as the owner of the adapter.
-			ExpressionManip l_ExpressionManip = new ManipulatorImpl.ExpressionManipAdapter(this);
-			return l_ExpressionManip;
+			return new ManipulatorImpl.ExpressionManipAdapter(this);
 		}
 	
 		public virtual EntityManip getEntityManip()
 		{
-			EntityManip l_EntityManip = new EntityManipImpl();
-			return l_EntityManip;
+			return new EntityManipImpl();
 		}
 	
 		/// <summary>
@@ -90,80 +80,67 @@ namespace genrap.manip.impl
 		/// </summary>
 		public virtual ExprMakerManip getFolioManip()
 		{
-			ExprMakerManip l_ExprMakerManip = new ExprMakerManipImpl();
-			return l_ExprMakerManip;
+			return new ExprMakerManipImpl();
 		}
 	
 		public virtual CaretManip getCaretManip()
 		{
-			CaretManip l_CaretManip = new CaretManipImpl();
-			return l_CaretManip;
+			return new CaretManipImpl();
 		}
 	
 		public virtual GroupByManip getGroupManip()
 		{
-			GroupByManip l_GroupByManip = new GroupByManipImpl();
-			return l_GroupByManip;
+			return new GroupByManipImpl();
 		}
 	
 		public virtual GridManip getGridManip()
 		{
-			GridManip l_GridManip = new GridManipImpl();
-			return l_GridManip;
+			return new GridManipImpl();
 		}
 	
 		public virtual PageHeadresManip getPageHeadresManip()
 		{
-			PageHeadresManip l_PageHeadresManip = new PageHeadresManipImpl();
-			return l_PageHeadresManip;
+			return new PageHeadresManipImpl();
 		}
 	
 		public virtual RptLinksManip getRptLinksManip()
 		{
-			RptLinksManip l_RptLinksManip = new RptLinksManipImpl();
-			return l_RptLinksManip;
+			return new RptLinksManipImpl();
 		}
 	
 		public virtual ChartManip getChartManip()
 		{
-			ChartManip l_ChartManip = new ChartManipImpl();
-			return l_ChartManip;
+			return new ChartManipImpl();
 		}
 	
 		public virtual BarcodeManip getBarcodeManip()
 		{
-			BarcodeManip l_BarcodeManip = new BarcodeManipImpl();
-			return l_BarcodeManip;
+			return new BarcodeManipImpl();
 		}
 	
 		public virtual ImageManip getImageManip()
 		{
-			ImageManip l_ImageManip = new ImageManipImpl();
-			return l_ImageManip;
+			return new ImageManipImpl();
 		}
 	
 		public virtual DataManip getDataManip()
 		{
-			DataManip l_DataManip = new DataManipImpl();
-			return l_DataManip;
+			return new DataManipImpl();
 		}
 	
 		public virtual AdvActionManip getAdvActionManip()
 		{
-			AdvActionManip l_AdvActionManip = new AdvActionManipImpl();
-			return l_AdvActionManip;
+			return new AdvActionManipImpl();
 		}
 	
 		public virtual AnalysisManip getAnalysisManip()
 		{
-			AnalysisManip l_AnalysisManip = new AnalysisManipImpl();
-			return l_AnalysisManip;
+			return new AnalysisManipImpl();
 		}
 	
 		public virtual InitReportManip getInitReportManip()
 		{
-			InitReportManip l_InitReportManip = new InitReportManipImpl();
-			return l_InitReportManip;
+			return new InitReportManipImpl();
 		}
 	
 		/// <summary>
@@ -175,8 +152,7 @@ namespace genrap.manip.impl
 		public virtual new Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			Object l_Object = base.MemberwiseClone();
-			return l_Object;
+			return base.MemberwiseClone();
 		}
 	
 		/// <summary>
@@ -209,60 +185,51 @@ namespace genrap.manip.impl
 			/// </summary>
 			public virtual ExprCorrectOption checkExprCorrect(String expr, ReportSchema schema, ERSchema ers, RSSel sel, UFNames ufn)
 			{
-				ExprCorrectOption l_ExprCorrectOption = ExpressionManipImpl.checkExprCorrect(expr, schema, ers, sel, ufn);
-				return l_ExprCorrectOption;
+				return ExpressionManipImpl.checkExprCorrect(expr, schema, ers, sel, ufn);
 			}
 	
 			public virtual ExprCorrectOption checkExprCorrect(String expr, ERSchema ers, UFNames ufn, ExtendedEnv env, ExtendedEnv folioEnv)
 			{
-				ExprCorrectOption l_ExprCorrectOption = ExpressionManipImpl.checkExprCorrect(expr, ers, ufn, env, folioEnv);
-				return l_ExprCorrectOption;
+				return ExpressionManipImpl.checkExprCorrect(expr, ers, ufn, env, folioEnv);
 			}
 	
 			public virtual ValueExpr tryParseValueExpr(String text, ExtendedEnv env, UFNames ufn, ERSchema er)
 			{
-				ValueExpr l_ValueExpr = ExpressionManipImpl.tryParseValueExpr(text, env, ufn, er);
-				return l_ValueExpr;
+				return ExpressionManipImpl.tryParseValueExpr(text, env, ufn, er);
 			}
 	
 			public virtual ForExpr tryParseForExpr(String text, ExtendedEnv env, UFNames ufn, ERSchema schema)
 			{
-				ForExpr l_ForExpr = ExpressionManipImpl.tryParseForExpr(text, env, ufn, schema);
-				return l_ForExpr;
+				return ExpressionManipImpl.tryParseForExpr(text, env, ufn, schema);
 			}
 	
 			public virtual ExprKind parseExprKind(String text, ExtendedEnv env, UFNames ufn, ERSchema schema)
 			{
-				ExprKind l_ExprKind = ExpressionManipImpl.parseExprKind(text, env, ufn, schema);
-				return l_ExprKind;
+				return ExpressionManipImpl.parseExprKind(text, env, ufn, schema);
 			}
 	
 			public virtual String prettyPrintExpr(ExprKind expr, ExtendedEnv env, ExtendedEnv folioEnv, UFNames ufn, ERSchema er)
 			{
-				String result = ExpressionManipImpl.prettyPrintExpr(expr, env, folioEnv, ufn, er);
-				return result;
+				return ExpressionManipImpl.prettyPrintExpr(expr, env, folioEnv, ufn, er);
 			}
 	
 			public virtual String prettyPrintForExpr(ForExpr expr, ExtendedEnv env, UFNames ufn, ERSchema schema)
 			{
-				String result = ExpressionManipImpl.prettyPrintForExpr(expr, env, ufn, schema);
-				return result;
+				return ExpressionManipImpl.prettyPrintForExpr(expr, env, ufn, schema);
 			}
 	
 			public virtual RSClipboard tryGetUFExprContent(UFExpr expr, EntityTail tail, ReportSchema report, ERSchema schema, NewElemStyle elemStyle)
 			{
 				// Content for user-function expressions comes from TextElemsManip, not from
 				// ExpressionManipImpl.
-				RSClipboard l_RSClipboard = genrap.manip.impl.complex.TextElemsManip.tryGetUFExprContent(expr, tail, report, schema, elemStyle);
-				return l_RSClipboard;
+				return genrap.manip.impl.complex.TextElemsManip.tryGetUFExprContent(expr, tail, report, schema, elemStyle);
 			}
 	
 			public virtual ExprsText prettyPrint(ReportSchema report, ERSchema schema, UFNames ufn)
 			{
 				// The interface name prettyPrint maps to ExpressionManipImpl.print for the whole
 				// report.
-				ExprsText l_ExprsText = ExpressionManipImpl.print(report, schema, ufn);
-				return l_ExprsText;
+				return ExpressionManipImpl.print(report, schema, ufn);
 			}
 	
 			/// <summary>
@@ -271,8 +238,7 @@ namespace genrap.manip.impl
 			/// </summary>
 			public virtual String prettyPrintExpr(ValueExpr expr, UFNames ufn, ExtendedEnv env, ERSchema er)
 			{
-				String result = ExpressionManipImpl.prettyPrintExpr(expr, env, ufn, er);
-				return result;
+				return ExpressionManipImpl.prettyPrintExpr(expr, env, ufn, er);
 			}
 	
 			/// <summary>
@@ -280,14 +246,12 @@ namespace genrap.manip.impl
 			/// </summary>
 			public virtual String prettyNicePrintExpr(ValueExpr expr, UFNames ufn, ExtendedEnv env, ERSchema er)
 			{
-				String result = ExpressionManipImpl.prettyNicePrintExpr(expr, env, ufn, er);
-				return result;
+				return ExpressionManipImpl.prettyNicePrintExpr(expr, env, ufn, er);
 			}
 	
 			public virtual String prettyPrintExpr(ExprHolder expr, ExtendedEnv env, ExtendedEnv folioEnv, UFNames ufn, ERSchema er)
 			{
-				String result = ExpressionManipImpl.prettyPrintExpr(expr, env, folioEnv, ufn, er);
-				return result;
+				return ExpressionManipImpl.prettyPrintExpr(expr, env, folioEnv, ufn, er);
 			}
 	
 			/// <summary>
@@ -296,8 +260,7 @@ namespace genrap.manip.impl
 			/// </summary>
 			public virtual bool isDefaultSortExpr(Expr expr)
 			{
-				bool l_boolean = genrap.manip.impl.expr.ExprHelper.isValueExpr(expr);
-				return l_boolean;
+				return genrap.manip.impl.expr.ExprHelper.isValueExpr(expr);
 			}
 	
 			/// <summary>
@@ -306,20 +269,17 @@ namespace genrap.manip.impl
 			/// </summary>
 			public virtual bool isFilterExpr(Expr expr)
 			{
-				bool l_boolean = !(genrap.manip.impl.expr.ExprHelper.tryGetVarRef(expr) == null);
-				return l_boolean;
+				return !(genrap.manip.impl.expr.ExprHelper.tryGetVarRef(expr) == null);
 			}
 	
 			public virtual String prettyPrintLinkExpr(LinkExpr expr, ExtendedEnv env, UFNames ufn, ERSchema er)
 			{
-				String result = ExpressionManipImpl.prettyPrintLinkExpr(expr, env, ufn, er);
-				return result;
+				return ExpressionManipImpl.prettyPrintLinkExpr(expr, env, ufn, er);
 			}
 	
 			public virtual LinkPath tryParseLinkPath(String text, ExtendedEnv env, UFNames ufn, ERSchema er)
 			{
-				LinkPath l_LinkPath = ExpressionManipImpl.tryParseLinkPath(text, env, ufn, er);
-				return l_LinkPath;
+				return ExpressionManipImpl.tryParseLinkPath(text, env, ufn, er);
 			}
 	
 			/// <summary>
@@ -327,20 +287,17 @@ namespace genrap.manip.impl
 			/// </summary>
 			public virtual ValueExpr remapExpr(ERSchema ers, QueryEnv env, ValueExpr expr, EntityRef entityRef, EnvRef envRef, LinkPath path)
 			{
-				ValueExpr result = ExpressionManipImpl.remapExpr(ers, env, expr, entityRef, envRef, path);
-				return result;
+				return ExpressionManipImpl.remapExpr(ers, env, expr, entityRef, envRef, path);
 			}
 	
 			public virtual ValueExpr inline(ValueExpr vExpr, ExtendedEnv env, ERSchema schema)
 			{
-				ValueExpr l_ValueExpr = ExpressionManipImpl.inline(vExpr, env, schema);
-				return l_ValueExpr;
+				return ExpressionManipImpl.inline(vExpr, env, schema);
 			}
 	
 			public virtual String prettyPrintFunction(Functions function)
 			{
-				String text = genrap.manip.impl.expr.FunctionsPrettyPrinter.prettyPrint(function);
-				return text;
+				return genrap.manip.impl.expr.FunctionsPrettyPrinter.prettyPrint(function);
 			}
 	
 			/// <summary>
@@ -349,8 +306,7 @@ namespace genrap.manip.impl
 			/// </summary>
 			public virtual String prettyNicePrintForExpr(ForExpr forExpr, UFNames ufn, ExtendedEnv env, ERSchema er)
 			{
-				String text = ExpressionManipImpl.prettyNicePrintForExpr(forExpr, env, ufn, er);
-				return text;
+				return ExpressionManipImpl.prettyNicePrintForExpr(forExpr, env, ufn, er);
 			}
 	
 			/// <summary>
@@ -362,8 +318,7 @@ namespace genrap.manip.impl
 			public virtual new Object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				Object l_Object = base.MemberwiseClone();
-				return l_Object;
+				return base.MemberwiseClone();
 			}
 	
 			[JavaFlags(4227073)]

@@ -79,8 +79,7 @@ namespace genrap.manip.impl
 			// 
 			// return getCommonMargin(table, sel)
 			//
-			CommonMargin result = getCommonMargin(table, sel);
-			return result;
+			return getCommonMargin(table, sel);
 		}
 		
 		private CommonMargin getCommonMargin(ReportSchema report, RSGridSel sel)
@@ -96,8 +95,7 @@ namespace genrap.manip.impl
 			// 
 			// return getCommonMargin(grid, sel)
 			//
-			CommonMargin result = getCommonMargin(grid, sel);
-			return result;
+			return getCommonMargin(grid, sel);
 		}
 		
 		/// <summary>
@@ -164,8 +162,7 @@ namespace genrap.manip.impl
 			//
 			// report := report[sel.tablePtr.content] := cList
 			//
-			ReportSchema result = ReportManip.changeRSContent(report, sel.getTablePtr().getContent(), cList);
-			return result;
+			return ReportManip.changeRSContent(report, sel.getTablePtr().getContent(), cList);
 		}
 		
 		private static ReportSchema applyMarginOnGrid(MarginModify modify, ReportSchema report, RSGridSel sel)
@@ -195,8 +192,7 @@ namespace genrap.manip.impl
 			//
 			// report := report[sel.gridPtr.content] := cList
 			//
-			ReportSchema result = ReportManip.changeRSContent(report, sel.getGridPtr().getContent(), cList);
-			return result;
+			return ReportManip.changeRSContent(report, sel.getGridPtr().getContent(), cList);
 		}
 
 		/// <summary>
@@ -234,8 +230,7 @@ namespace genrap.manip.impl
 				rows = rows.put(i, row);
 
 			}
-			RSTable result = table.setRows(rows);
-			return result;
+			return table.setRows(rows);
 		}
 
 		/// <summary>
@@ -269,8 +264,7 @@ namespace genrap.manip.impl
 				column = column.setDetail(detail);
 				columns = columns.put(i, column);
 			}
-			RSGrid rslt = grid.setColumns(columns);
-			return rslt;
+			return grid.setColumns(columns);
 		}
 
 		/// <summary>
@@ -297,8 +291,7 @@ namespace genrap.manip.impl
 					break;
 				}
 			}
-			RSGrid rslt = grid;
-			return rslt;
+			return grid;
 		}
 
 		/// <summary>
@@ -347,8 +340,7 @@ namespace genrap.manip.impl
 			{
 				throw ManipErrors.inconsistentSchema();
 			}
-			RSGrid rslt = grid;
-			return rslt;
+			return grid;
 		}
 
 		private static RSGridPageHeader tryApplyModifyOnHeader
@@ -489,8 +481,7 @@ namespace genrap.manip.impl
 			{
 				margin = margin.setBottom(boc);
 			}
-			RSMargin rslt = margin;
-			return rslt;
+			return margin;
 		}
 
 		/// <summary>
@@ -605,8 +596,7 @@ namespace genrap.manip.impl
 
 			
 
-			CommonMargin r = common.getResult();
-			return r;
+			return common.getResult();
 		}
 		
 		private static CommonMargin getCommonMargin(RSGrid grid, RSGridSel sel)
@@ -631,8 +621,7 @@ namespace genrap.manip.impl
 				RSMargin margin = applyCellMargin(cell.tryGetMargin(), grid.getMargin());
 				common.joinMargin(margin);
 			}
-			CommonMargin r = common.getResult();
-			return r;
+			return common.getResult();
 		}
 		
 		/// <summary>
@@ -668,8 +657,7 @@ namespace genrap.manip.impl
 					break;
 				}
 			}
-			RSCells rslt = cells;
-			return rslt;
+			return cells;
 		}
 		
 		private static RSCells getCellsForRowOfGrid(RSGrid grid, int ixCB, int ixCE, RSIterRow row)
@@ -710,8 +698,7 @@ namespace genrap.manip.impl
 			{
 				throw ManipErrors.inconsistentSchema();
 			}
-			RSCells rslt = cells;
-			return rslt;
+			return cells;
 		}
 		
 		private static RSCells getHeaderCells(RSGridHeader headerOrNull, int ixCB, int ixCE)

@@ -45,16 +45,14 @@ namespace genrap.manip.impl
 
 			result = result.setShape(shape);
 			
-			ManipResult res = Validator.validate(ResultConverter.convert(result, pageBreaks, carets));
-			return res;
+			return Validator.validate(ResultConverter.convert(result, pageBreaks, carets));
 		}
 
 		private ReportSchema setHeadersPresence(ReportSchema rs, ManipSpecialHeadersPresence headersPresence)
 		{
 			RSReportHeaders headers = rs.getHeaders();
 			headers = setHeadersPresence(headers, headersPresence);
-			ReportSchema rslt = rs.setHeaders(headers);
-			return rslt;
+			return rs.setHeaders(headers);
 		}
 
 		/// <summary>
@@ -111,16 +109,14 @@ namespace genrap.manip.impl
 				}
 			}
 
-			RSReportHeaders rslt = headers.setFirst(firstHF).setLast(lastHF);
-			return rslt;
+			return headers.setFirst(firstHF).setLast(lastHF);
 		}
 
 		private HeaderFooter createEmptyHF()
 		{
 			RSContent header = ContentHelper.createEmpty();
 			// The same empty content object serves as both header and footer.
-			HeaderFooter rslt = HeaderFooter.create(header, header);
-			return rslt;
+			return HeaderFooter.create(header, header);
 		}
 
 		public virtual ManipResult insertPageNumber(PageNumberPlace headerOrFooterPlace, FirstLastInsertPgNr nr, int pageCount, RSReportContPtr context, ReportSchema report, RSDualCaretArray caretsArray, RSLinePtrs pageBreaks, ERSchema schema, NewElemStyle style)
@@ -164,8 +160,7 @@ namespace genrap.manip.impl
 			
 			TextManip tman = new TextManipImpl();
 
-			ManipResult result = tman.insertPageNumberParagraph(schema, headerOrFooterPlace, nr, style, report, pageBreaks, caretsArray);
-			return result;
+			return tman.insertPageNumberParagraph(schema, headerOrFooterPlace, nr, style, report, pageBreaks, caretsArray);
 		}
 	}
 }

@@ -25,8 +25,7 @@ namespace genrap.manip.impl {
             Validator.validate(report, breaks, sel);
             NewManipResult res;
             res = ContentLinks.add(report, title, sel, linkDest, erSchema, ufn);
-            ManipResult ret = asManipResult(res, breaks, carets);
-            return ret;
+            return asManipResult(res, breaks, carets);
         }
 
         public virtual ManipResult modify(ReportSchema report, ManipLinkModifier modifier, ERSchema erSchema, UFNames ufn, RSLinePtrs breaks, RSDualCaretArray carets) {
@@ -35,16 +34,14 @@ namespace genrap.manip.impl {
             Validator.validate(report, breaks, modifier.getPtr().getSel());
             NewManipResult res;
             res = ContentLinks.modify(report, modifier, erSchema, ufn);
-            ManipResult ret = asManipResult(res, breaks, carets);
-            return ret;
+            return asManipResult(res, breaks, carets);
         }
 
         public virtual ManipResult remove(ReportSchema report, ContentSelPtr csPtr, RSLinePtrs breaks, RSDualCaretArray carets) {
             Validator.validate(report, breaks, csPtr.getSel());
             NewManipResult res;
             res = ContentLinks.remove(report, csPtr);
-            ManipResult ret = asManipResult(res, breaks, carets);
-            return ret;
+            return asManipResult(res, breaks, carets);
         }
 
         public virtual RSContentLinksPath getCurrentLinks(ReportSchema report, RSSel sel) {
@@ -59,8 +56,7 @@ namespace genrap.manip.impl {
         /// every edit returned from this class passed the same check.
         /// </summary>
         private static ManipResult asManipResult(NewManipResult res, RSLinePtrs breaks, RSDualCaretArray carets) {
-            ManipResult conv = validator.Validator.validate(shape.ResultConverter.convert(res, breaks, carets));
-            return conv;
+            return validator.Validator.validate(shape.ResultConverter.convert(res, breaks, carets));
         }
 
         public virtual RSSel getLinkSelection(ReportSchema report, ContentSelPtr csPtr) {

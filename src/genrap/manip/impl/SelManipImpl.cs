@@ -91,32 +91,28 @@ namespace genrap.manip.impl {
             Validator.validate(report, breaks);
             ComposedResult pasteResult;
             pasteResult = Paste.paste(schema, block, remapper, report, place, style);
-            ManipResult ret = Validator.validate(ResultConverter.convert(pasteResult, breaks, carets));
-            return ret;
+            return Validator.validate(ResultConverter.convert(pasteResult, breaks, carets));
         }
 
         public virtual ManipResult moveGridCol(ReportSchema report, RSContentElemPtr gridPtr, int fromCol, int toCol, RSLinePtrs breaks, RSDualCaretArray carets) {
             Validator.validate(report, breaks);
             ComposedResult res;
             res = GridColMove.moveGridCol(report, gridPtr, fromCol, toCol, breaks, carets);
-            ManipResult ret = Validator.validate(ResultConverter.convert(res, breaks, carets));
-            return ret;
+            return Validator.validate(ResultConverter.convert(res, breaks, carets));
         }
 
         public virtual ManipResult cutAndPaste(ERSchema schema, ReportSchema report, RSPlace place, RSSel sel, SelectedRemapperArray remapper, NewElemStyle style, RSLinePtrs breaks, RSDualCaretArray carets) {
             Validator.validate(report, breaks, sel);
             ComposedResult result;
             result = CutAndPaste.cutAndPaste(schema, sel, remapper, report, place, style);
-            ManipResult ret = Validator.validate(ResultConverter.convert(result, breaks, carets));
-            return ret;
+            return Validator.validate(ResultConverter.convert(result, breaks, carets));
         }
 
         public virtual ManipResult changeBaseRefSortOrder(ReportSchema report, RSSel sel, SortOrderText order, RSLinePtrs breaks, RSDualCaretArray carets, ERSchema schema, UFNames ufn) {
             Validator.validate(report, breaks, sel);
             ComposedResult rez;
             rez = BaseRefManip.changeBaseRefSortOrder(schema, report, sel, order, ufn);
-            ManipResult ret = Validator.validate(ResultConverter.convert(rez, breaks, carets));
-            return ret;
+            return Validator.validate(ResultConverter.convert(rez, breaks, carets));
         }
 
         /// <summary>
@@ -126,23 +122,20 @@ namespace genrap.manip.impl {
         public virtual ManipResult changeBaseRefSortOrder(ReportSchema report, RSSel sel, ValueExpr sortExpr, RSLinePtrs breaks, RSDualCaretArray carets) {
             ComposedResult rez;
             rez = BaseRefManip.changeBaseRefSortOrder(report, sel, sortExpr);
-            ManipResult ret = ResultConverter.convert(rez, breaks, carets);
-            return ret;
+            return ResultConverter.convert(rez, breaks, carets);
         }
 
         public virtual ManipResult changeSortOrder(ReportSchema report, RSContentElemPtr ptr, ValueExpr sortExpr, RSLinePtrs breaks, RSDualCaretArray carets) {
             ComposedResult rez;
             rez = BaseRefManip.changeSortOrder(report, ptr, sortExpr);
-            ManipResult ret = ResultConverter.convert(rez, breaks, carets);
-            return ret;
+            return ResultConverter.convert(rez, breaks, carets);
         }
 
         public virtual ManipResult changeBaseRefFilterExpr(ReportSchema report, RSSel sel, ValueExpr filter, RSLinePtrs breaks, RSDualCaretArray carets) {
             Validator.validate(report, breaks, sel);
             ComposedResult rez;
             rez = BaseRefManip.changeBaseRefFilterExpr(report, sel, filter);
-            ManipResult ret = Validator.validate(ResultConverter.convert(rez, breaks, carets));
-            return ret;
+            return Validator.validate(ResultConverter.convert(rez, breaks, carets));
         }
 
         public virtual SortOrderOption getBaseRefOrderExpr(ReportSchema report, RSSel sel, UFNames ufn, ERSchema er) {
@@ -208,8 +201,7 @@ namespace genrap.manip.impl {
         public virtual bool isInsideSomeGrid(RSSel sel) {
             // True whenever a grid encloses the selection at any depth, not only when the grid
             // itself is selected.
-            bool ret = SelHelper.tryGetGridSuperContext(sel) != null;
-            return ret;
+            return SelHelper.tryGetGridSuperContext(sel) != null;
         }
 
         public virtual ExtendedEnv getCurrentExprEnv(ReportSchema report, RSSel sel, ERSchema schema, bool isFolio) {
@@ -244,16 +236,14 @@ namespace genrap.manip.impl {
             Validator.validate(report, breaks, sel);
             ComposedResult rez;
             rez = Expander.expandInner(sel, report, schema);
-            ManipResult ret = Validator.validate(ResultConverter.convert(rez, breaks, carets));
-            return ret;
+            return Validator.validate(ResultConverter.convert(rez, breaks, carets));
         }
 
         public virtual ManipResult expandOuter(ReportSchema report, RSSel sel, ERSchema schema, RSLinePtrs breaks, RSDualCaretArray carets) {
             Validator.validate(report, breaks, sel);
             ComposedResult rez;
             rez = Expander.expandOuter(sel, report, schema);
-            ManipResult ret = Validator.validate(ResultConverter.convert(rez, breaks, carets));
-            return ret;
+            return Validator.validate(ResultConverter.convert(rez, breaks, carets));
         }
 
         public virtual RSContent getContent(ReportSchema report, RSReportContPtr ptr) {

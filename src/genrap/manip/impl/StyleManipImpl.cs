@@ -22,8 +22,7 @@ namespace genrap.manip.impl {
 		public virtual ManipResult applyStyle(ManipParStyle modifier, ReportSchema report, RSSel sel, RSLinePtrs breaks, RSDualCaretArray carets) {
 			Validator.validate(report, breaks, sel);
 			ComposedResult result = StyleImpl.apply(report, sel, modifier);
-			ManipResult ret = Validator.validate(ResultConverter.convert(result, breaks, carets));
-			return ret;
+			return Validator.validate(ResultConverter.convert(result, breaks, carets));
 		}
 
 		/// <summary>
@@ -40,16 +39,14 @@ namespace genrap.manip.impl {
 			Validator.validate(report, breaks, sel);
             ComposedResult result;
             result = BorderStyleManipImpl.applyBorderStyle(modifier, report, sel);
-            ManipResult ret = Validator.validate(ResultConverter.convert(result, breaks, carets)); 
-            return ret;
+            return Validator.validate(ResultConverter.convert(result, breaks, carets));
 		}
 
 		public virtual ManipResult applyBackgroundStyle(BackgroundStyleModifier modifier, ReportSchema report, RSSel sel, RSLinePtrs breaks, RSDualCaretArray carets) {
 			Validator.validate(report, breaks, sel);
             ComposedResult result;
             result = BackgroundStyleManipImpl.applyBackgroundStyle(modifier, report, sel);
-            ManipResult ret = Validator.validate(ResultConverter.convert(result, breaks, carets));
-            return ret;
+            return Validator.validate(ResultConverter.convert(result, breaks, carets));
 		}
 	}
 }

@@ -7,8 +7,7 @@ namespace genrap.manip.impl {
     /// </summary>
     public virtual genrap.manip.intf.types.ManipResult createTable(genrap.reportschema.document.ReportSchema report, genrap.manip.intf.types.NewElemStyle style, genrap.reportschema.@base.RSBorderLine border, int columns, int rows, genrap.reportschema.selAndPtrs.RSCaret caret, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets) {
       genrap.manip.impl.validator.Validator.validate(report, breaks, caret);
-      genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.simple.ObjectCreator.createTable(report, caret, border, columns, rows), breaks, carets));
-      return result;
+      return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.simple.ObjectCreator.createTable(report, caret, border, columns, rows), breaks, carets));
     }    
     
     public virtual genrap.manip.intf.types.ManipResult mergeCells(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets) {
@@ -32,8 +31,7 @@ namespace genrap.manip.impl {
       // After a merge a table selection collapses to the rectangle's top-left cell (see newSel).
       // The old selection may point at cells that no longer exist on their own.
       genrap.manip.impl.types.NewManipResult newResult = genrap.manip.impl.helpers.ResultHelper.createWithSel(report, conMn.getShape(), this.newSel(sel, rect));
-      genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(newResult, breaks, carets));
-      return result;
+      return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(newResult, breaks, carets));
     }
     
     public virtual genrap.manip.intf.types.ManipResult splitCell(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel, int rows, int cols, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets) {
@@ -54,8 +52,7 @@ namespace genrap.manip.impl {
       // The original selection is returned. Its cell coordinates still name the split cell's
       // top-left position.
       genrap.manip.impl.types.NewManipResult newResult = genrap.manip.impl.helpers.ResultHelper.createWithSel(report, conMn.getShape(), sel);
-      genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(newResult, breaks, carets));
-      return result;
+      return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(newResult, breaks, carets));
     }
     
     /// <summary>
@@ -326,8 +323,7 @@ namespace genrap.manip.impl {
       // The prefix is rebuilt with the shortened path, so the lookup in insertCol finds the
       // containing content and not the cell's content.
       genrap.reportschema.selAndPtrs.RSReportContPtr newPrefix = prefix.setPtr(c);
-      genrap.manip.intf.types.ManipResult result = this.insertCol(pos, colId, rowId, newPrefix, rs, selection, breaks, carets, isColAfter);
-      return result;
+      return this.insertCol(pos, colId, rowId, newPrefix, rs, selection, breaks, carets, isColAfter);
     }
     
     /// <summary>
@@ -349,8 +345,7 @@ namespace genrap.manip.impl {
         genrap.reportschema.document.ReportSchema reportSchema = genrap.manip.impl.structmanip.ReportManip.changeRSContent(rs, prefix, content.getResult());
         result = genrap.manip.impl.helpers.ResultHelper.createWithoutSel(reportSchema, content.getShape());
       }
-      genrap.manip.intf.types.ManipResult r = genrap.manip.impl.shape.ResultConverter.convert(result, breaks, carets);
-      return r;
+      return genrap.manip.impl.shape.ResultConverter.convert(result, breaks, carets);
     }
     
     private genrap.reportschema.document.RSContentElem tryExpandGrid(genrap.reportschema.document.RSContentElem elem, genrap.reportschema.document.RSContentElem value, genrap.reportschema.document.RSContentElem title) {
@@ -420,8 +415,7 @@ namespace genrap.manip.impl {
       }
       newGrid = newGrid.setNormalHeader(normal);
       newGrid = newGrid.setPageHeader(page);
-      genrap.reportschema.document.RSGrid el = newGrid;
-      return el;
+      return newGrid;
     }
     
     /// <summary>
@@ -433,8 +427,7 @@ namespace genrap.manip.impl {
       genrap.reportschema.document.RSContent content = c.getContent();
       content = content.setElems(content.getElems().add(text));
       c = c.setContent(content);
-      genrap.reportschema.document.RSGridHeader h = header.setCells(header.getCells().put(currCol, c));
-      return h;
+      return header.setCells(header.getCells().put(currCol, c));
     }
     
     /// <summary>
@@ -446,8 +439,7 @@ namespace genrap.manip.impl {
       genrap.reportschema.document.RSContent content = newCol.getDetail().getContent();
       content = content.setElems(content.getElems().add(newElem));
       newCol = newCol.setDetail(newCol.getDetail().setContent(content));
-      genrap.reportschema.document.RSGrid grid = newGrid.setColumns(newGrid.getColumns().put(currCol, newCol));
-      return grid;
+      return newGrid.setColumns(newGrid.getColumns().put(currCol, newCol));
     }
     
     /// <summary>
@@ -667,8 +659,7 @@ namespace genrap.manip.impl {
       genrap.reportschema.selAndPtrs.RSContentEdge contEdge = genrap.reportschema.selAndPtrs.RSContentEdge.create(pos, an);
       genrap.reportschema.selAndPtrs.RSContentPtr p = caret.getPrefix().getPtr().put(caret.getPrefix().getPtr().size() - 1, contEdge);
       genrap.reportschema.selAndPtrs.RSReportContPtr newCont = contPtr.setPtr(p);
-      genrap.reportschema.selAndPtrs.RSSel newSel = genrap.reportschema.selAndPtrs.RSSel.createCaret(caret.setPrefix(newCont));
-      return newSel;
+      return genrap.reportschema.selAndPtrs.RSSel.createCaret(caret.setPrefix(newCont));
     }
     
     /// <summary>
@@ -677,8 +668,7 @@ namespace genrap.manip.impl {
     private genrap.reportschema.selAndPtrs.RSSel newTableSelection(int pos, genrap.reportschema.selAndPtrs.RSTableSel tableSel) {
       genrap.reportschema.document.RSTableSelPtr begin = tableSel.getBegin().setRow(tableSel.getBegin().getRow() + 1);
       genrap.reportschema.document.RSTableSelPtr end = tableSel.getEnd().setRow(tableSel.getEnd().getRow() + 1);
-      genrap.reportschema.selAndPtrs.RSSel sel = genrap.reportschema.selAndPtrs.RSSel.mkTable(tableSel.getTablePtr(), begin, end);
-      return sel;
+      return genrap.reportschema.selAndPtrs.RSSel.mkTable(tableSel.getTablePtr(), begin, end);
     }
     
     /// <summary>
@@ -725,8 +715,7 @@ namespace genrap.manip.impl {
     }
     
     public virtual bool isInsideSomeGrid(genrap.reportschema.selAndPtrs.RSSel sel) {
-      bool result = genrap.manip.impl.helpers.SelHelper.tryGetGridSuperContext(sel) != null;
-      return result;
+      return genrap.manip.impl.helpers.SelHelper.tryGetGridSuperContext(sel) != null;
     }
     
     /// <summary>
@@ -778,8 +767,7 @@ namespace genrap.manip.impl {
       int pos = tableGridPtr.getPos();
       genrap.reportschema.document.RSContent content = genrap.manip.impl.structmanip.ReportManip.getContent(rs, prefix);
       genrap.reportschema.document.RSContentElem elem = content.getElems().get(pos);
-      genrap.reportschema.document.RSContentElem rSContentElem = elem;
-      return rSContentElem;
+      return elem;
     }
     
     /// <summary>
@@ -824,8 +812,7 @@ namespace genrap.manip.impl {
         genrap.reportschema.document.RSColWidth colWidth = genrap.reportschema.document.RSColWidth.create(cols.get(i).tryGetWidth());
         colsWidth = colsWidth.add(colWidth);
       }
-      genrap.reportschema.document.RSColsWidth result = colsWidth;
-      return result;
+      return colsWidth;
     }
     
     private genrap.reportschema.document.RSColsWidth getRSColsWidthGrid(genrap.reportschema.document.RSGrid grid) {
@@ -835,8 +822,7 @@ namespace genrap.manip.impl {
         genrap.reportschema.document.RSColWidth colWidth = genrap.reportschema.document.RSColWidth.create(cols.get(i).tryGetWidth());
         colsWidth = colsWidth.add(colWidth);
       }
-      genrap.reportschema.document.RSColsWidth result = colsWidth;
-      return result;
+      return colsWidth;
     }
     
     /// <summary>
@@ -877,8 +863,7 @@ namespace genrap.manip.impl {
     private genrap.manip.impl.types.NewManipResult getNewManipResult(genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.selAndPtrs.RSReportContPtr newPrefix, int pos, genrap.reportschema.document.RSContent con, genrap.reportschema.document.RSContentElem el) {
       genrap.reportschema.document.RSContent newContent = genrap.manip.impl.structmanip.ReportManip.putContentElem(con, pos, el);
       genrap.reportschema.document.ReportSchema reportSchema = genrap.manip.impl.structmanip.ReportManip.changeRSContent(rs, newPrefix, newContent);
-      genrap.manip.impl.types.NewManipResult newResult = genrap.manip.impl.helpers.ResultHelper.createWithSel(reportSchema, genrap.manip.impl.types.ManipShape.EMPTY, sel);
-      return newResult;
+      return genrap.manip.impl.helpers.ResultHelper.createWithSel(reportSchema, genrap.manip.impl.types.ManipShape.EMPTY, sel);
     }
     
     /// <summary>
@@ -958,15 +943,13 @@ namespace genrap.manip.impl {
     private genrap.manip.impl.types.NewManipResult getGridNewManipResultMargin(genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.document.RSMargin margin, genrap.reportschema.selAndPtrs.RSReportContPtr newPrefix, int pos, genrap.reportschema.document.RSContent con, genrap.reportschema.document.RSGrid grid) {
       grid = grid.setMargin(margin);
       genrap.reportschema.document.RSContentElem ce = genrap.reportschema.document.RSContentElem.createGrid(grid);
-      genrap.manip.impl.types.NewManipResult result = this.getNewManipResult(rs, sel, newPrefix, pos, con, ce);
-      return result;
+      return this.getNewManipResult(rs, sel, newPrefix, pos, con, ce);
     }
     
     private genrap.manip.impl.types.NewManipResult getTableNewManipResultMargin(genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.document.RSMargin margin, genrap.reportschema.selAndPtrs.RSReportContPtr newPrefix, int pos, genrap.reportschema.document.RSContent con, genrap.reportschema.document.RSTable table) {
       table = table.setMargin(margin);
       genrap.reportschema.document.RSContentElem ce = genrap.reportschema.document.RSContentElem.createTable(table);
-      genrap.manip.impl.types.NewManipResult result = this.getNewManipResult(rs, sel, newPrefix, pos, con, ce);
-      return result;
+      return this.getNewManipResult(rs, sel, newPrefix, pos, con, ce);
     }
     
     /// <summary>
@@ -1019,8 +1002,7 @@ namespace genrap.manip.impl {
       }
       grid = grid.setColumns(cols);
       genrap.reportschema.document.RSContentElem ce = genrap.reportschema.document.RSContentElem.createGrid(grid);
-      genrap.manip.impl.types.NewManipResult result = this.getNewManipResult(rs, sel, newPrefix, pos, con, ce);
-      return result;
+      return this.getNewManipResult(rs, sel, newPrefix, pos, con, ce);
     }
     
     private genrap.manip.impl.types.NewManipResult getTableNewManipResultCols(genrap.reportschema.document.ReportSchema rs, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.document.RSColsWidth colsWidth, genrap.reportschema.selAndPtrs.RSReportContPtr newPrefix, int pos, genrap.reportschema.document.RSContent con, genrap.reportschema.document.RSTable table) {
@@ -1031,8 +1013,7 @@ namespace genrap.manip.impl {
       }
       table = table.setCols(cols);
       genrap.reportschema.document.RSContentElem ce = genrap.reportschema.document.RSContentElem.createTable(table);
-      genrap.manip.impl.types.NewManipResult result = this.getNewManipResult(rs, sel, newPrefix, pos, con, ce);
-      return result;
+      return this.getNewManipResult(rs, sel, newPrefix, pos, con, ce);
     }
     
     /// <summary>
@@ -1072,8 +1053,7 @@ namespace genrap.manip.impl {
         genrap.reportschema.selAndPtrs.RSTableSel rowSel = genrap.manip.impl.helpers.SelHelper.asTableRowSel(sel.asCaret());
         if (genrap.manip.impl.helpers.SelHelper.isTableRowSelected(rowSel)) {
           genrap.reportschema.document.RSTableRow rows = table.getRows().get(rowSel.getBegin().getRow());
-          genrap.reportschema.document.RSRowsHeightArray rowsHeight = r.add(genrap.reportschema.document.RSRowsHeight.create(rows.tryGetHeight()));
-          return rowsHeight;
+          return r.add(genrap.reportschema.document.RSRowsHeight.create(rows.tryGetHeight()));
         }
         return null;
       }
@@ -1086,8 +1066,7 @@ namespace genrap.manip.impl {
           genrap.reportschema.document.RSTableRow rows = table.getRows().get(row);
           r = r.add(genrap.reportschema.document.RSRowsHeight.create(rows.tryGetHeight()));
         }
-        genrap.reportschema.document.RSRowsHeightArray result = r;
-        return result;
+        return r;
       }
       else {
         if (sel.isGrid() || sel.isNormal()) {
@@ -1125,8 +1104,7 @@ namespace genrap.manip.impl {
     /// </summary>
     public virtual genrap.manip.intf.types.ManipResult setRowHeight(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSReportContPtr ptr, int pos, int row, genrap.reportschema.@base.Length length, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets) {
       genrap.manip.impl.validator.Validator.validate(report, breaks);
-      genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.simple.RowHeight.setRowHeight(report, ptr, pos, row, length), breaks, carets));
-      return result;
+      return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.simple.RowHeight.setRowHeight(report, ptr, pos, row, length), breaks, carets));
     }
     
     /// <summary>
@@ -1135,8 +1113,7 @@ namespace genrap.manip.impl {
     /// </summary>
     public virtual genrap.manip.intf.types.ManipResult setRowsHeight(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets, genrap.reportschema.document.RSRowsHeight height) {
       genrap.manip.impl.validator.Validator.validate(report, breaks);
-      genrap.manip.intf.types.ManipResult result = genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.simple.RowHeight.setRowsHeight(report, sel, height), breaks, carets));
-      return result;
+      return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(genrap.manip.impl.simple.RowHeight.setRowsHeight(report, sel, height), breaks, carets));
     }
     
     public TableManipImpl() {
@@ -1151,14 +1128,12 @@ namespace genrap.manip.impl {
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone() {
       com.ms.vjsharp.lang.ObjectImpl.clone(this);
-      object o = base.MemberwiseClone();
-      return o;
+      return base.MemberwiseClone();
     }
     
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override string ToString() {
-      string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-      return s;
+      return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
     }
   }
 }

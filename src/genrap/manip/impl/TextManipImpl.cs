@@ -93,8 +93,7 @@ public class TextManipImpl : genrap.manip.intf.TextManip {
     /// No validation is done here, unlike the editing methods, because nothing is changed.
     /// </summary>
     public virtual RSAnchorData tryGetCurrentAnchor(ReportSchema rs, RSCaret caret) {
-	RSAnchorData anchor = TextElemsManip.tryGetCurrentAnchor(rs, caret);
-	return anchor;
+	return TextElemsManip.tryGetCurrentAnchor(rs, caret);
     }
 
     /// <summary>
@@ -307,8 +306,7 @@ public class TextManipImpl : genrap.manip.intf.TextManip {
 	ValueExpr ve=veWithEnv.getExpr();
 	QueryEnv env=veWithEnv.getEnv();
 	ExprDict dict=ExpressionExtractor.extract(rs, schema);
-	string text = PrettyExprWriter.print(ve, ufNames, schema, env, dict);
-	return text;
+	return PrettyExprWriter.print(ve, ufNames, schema, env, dict);
     }
 
     public virtual RSExprPtr tryGetExprPtr(ReportSchema report, RSSel sel) {

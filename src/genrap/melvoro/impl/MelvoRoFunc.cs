@@ -249,8 +249,7 @@ namespace genrap.melvoro.impl
         }
         private bool findUFNamedRel(string entityName)
         {
-            bool result = userNamedRelsIndex.hasKey(entityName);
-            return result;
+            return userNamedRelsIndex.hasKey(entityName);
         }
         private bool findUFNamedAttr(UFNames ufNames, string entityName)
         {
@@ -264,18 +263,15 @@ namespace genrap.melvoro.impl
         }
         private bool findUserDefRelForEntity(UFNames ufNames, string entityName)
         {
-            bool result = userDefRelsIndex.hasKey(entityName);
-            return result;
+            return userDefRelsIndex.hasKey(entityName);
         }
         private bool findUserDefExprForEntity(string entityName)
         {
-            bool result = userDefExprsIndex.hasKey(entityName);
-            return result;
+            return userDefExprsIndex.hasKey(entityName);
         }
         private bool hasEntityUFName(UFNames ufn, string entityName)
         {
-            bool result = ufn.getEnt().getByEnt().hasKey(entityName);
-            return result;
+            return ufn.getEnt().getByEnt().hasKey(entityName);
         }
         private bool hasAttrUFName(UFNames ufn, string entity, string attr)
         {
@@ -304,8 +300,7 @@ namespace genrap.melvoro.impl
         }
         private bool hasFunUFName(UFNames ufNames, string funName)
         {
-            bool result = ufNames.getFun().getByFun().hasKey(funName);
-            return result;
+            return ufNames.getFun().getByFun().hasKey(funName);
         }
         /// <summary>
         /// Relationships are checked only against the friendly-name options. The properties helper
@@ -360,8 +355,7 @@ namespace genrap.melvoro.impl
         }
         public virtual bool canDisplayUserRel(string ident, bool forward)
         {
-            bool result = ufsPropertiesHelper.canDisplayUserRel(ident, forward);
-            return result;
+            return ufsPropertiesHelper.canDisplayUserRel(ident, forward);
         }
         /// <summary>
         /// When checkUFOnlyAndProperties is false, the attribute always passes this step and only
@@ -406,118 +400,95 @@ namespace genrap.melvoro.impl
         }
         public virtual bool showFuncHierarchy()
         {
-            bool result = ufsOptionsHelper.showFuncHierarchy();
-            return result;
+            return ufsOptionsHelper.showFuncHierarchy();
         }
         public virtual bool isTreeEditable()
         {
-            bool result = ufsOptionsHelper.isTreeEditable();
-            return result;
+            return ufsOptionsHelper.isTreeEditable();
         }
         public virtual bool canEditUFNames()
         {
-            bool result = ufsOptionsHelper.canEditUFNames();
-            return result;
+            return ufsOptionsHelper.canEditUFNames();
         }
         public virtual bool isSchemaReadOnly()
         {
-            bool result = ufsOptionsHelper.isSchemaReadOnly();
-            return result;
+            return ufsOptionsHelper.isSchemaReadOnly();
         }
         public virtual bool autoAddUFName()
         {
-            bool result = ufsOptionsHelper.autoAddUFName();
-            return result;
+            return ufsOptionsHelper.autoAddUFName();
         }
         public virtual bool askForUFName()
         {
-            bool result = ufsOptionsHelper.askForUFName();
-            return result;
+            return ufsOptionsHelper.askForUFName();
         }
         public virtual bool differentIconsForUFNames()
         {
-            bool result = ufsOptionsHelper.differentIconsForUFNames();
-            return result;
+            return ufsOptionsHelper.differentIconsForUFNames();
         }
         public virtual bool showUFNames()
         {
-            bool result = ufsOptionsHelper.showUFNames();
-            return result;
+            return ufsOptionsHelper.showUFNames();
         }
         public virtual bool ufnFirst()
         {
-            bool result = ufsOptionsHelper.ufnFirst();
-            return result;
+            return ufsOptionsHelper.ufnFirst();
         }
         public virtual bool showFunctions()
         {
-            bool result = ufsOptionsHelper.showFunctions();
-            return result;
+            return ufsOptionsHelper.showFunctions();
         }
         public virtual bool showStack()
         {
-            bool result = ufsOptionsHelper.showStack();
-            return result;
+            return ufsOptionsHelper.showStack();
         }
         public virtual bool showSeparateUFS()
         {
-            bool result = ufsOptionsHelper.showSeparateUFS();
-            return result;
+            return ufsOptionsHelper.showSeparateUFS();
         }
         public virtual bool showUFEntInRest()
         {
-            bool result = ufsOptionsHelper.showUFEntInRest();
-            return result;
+            return ufsOptionsHelper.showUFEntInRest();
         }
         public virtual bool showValidOnly()
         {
-            bool result = ufsOptionsHelper.showValidOnly();
-            return result;
+            return ufsOptionsHelper.showValidOnly();
         }
         public virtual bool showTypes()
         {
-            bool result = ufsOptionsHelper.showTypes();
-            return result;
+            return ufsOptionsHelper.showTypes();
         }
         public virtual bool showUFExpr()
         {
-            bool result = ufsOptionsHelper.showUFExpr();
-            return result;
+            return ufsOptionsHelper.showUFExpr();
         }
         public virtual bool showUserDefLinksInEnt()
         {
-            bool result = ufsOptionsHelper.showUserDefLinksInEnt();
-            return result;
+            return ufsOptionsHelper.showUserDefLinksInEnt();
         }
         public virtual bool showUserDefRelsInFolder()
         {
-            bool result = ufsOptionsHelper.showUserDefRelsInFolder();
-            return result;
+            return ufsOptionsHelper.showUserDefRelsInFolder();
         }
         public virtual bool separateOther()
         {
-            bool result = ufsOptionsHelper.separateOther();
-            return result;
+            return ufsOptionsHelper.separateOther();
         }
         public virtual bool showOther()
         {
-            bool result = ufsOptionsHelper.showOther();
-            return result;
+            return ufsOptionsHelper.showOther();
         }
         public virtual bool showParams()
         {
-            bool result = ufsOptionsHelper.showParams();
-            return result;
+            return ufsOptionsHelper.showParams();
         }
         public virtual bool getUseDefaultExprFormat()
         {
-            bool result = ufsOptionsHelper.getUseDefaultExprFormat();
-            return result;
+            return ufsOptionsHelper.getUseDefaultExprFormat();
         }
         public virtual bool getConfirmRemove()
         {
-            bool result = ufsOptionsHelper.getConfirmRemove();
-            return result;
+            return ufsOptionsHelper.getConfirmRemove();
         }
         /// <summary>
         /// Only privileges are checked; friendly names, display options and properties are skipped.
@@ -709,8 +680,7 @@ namespace genrap.melvoro.impl
         public virtual object MemberwiseClone()
         {
             global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
         [global::com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()

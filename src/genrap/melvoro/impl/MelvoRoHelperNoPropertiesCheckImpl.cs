@@ -10,36 +10,30 @@ namespace genrap.melvoro.impl
     {
         public virtual bool canDisplayEntity(string entityName)
         {
-            bool result = true;
-            return result;
+            return true;
         }
         public virtual bool canDisplayFun(string funName)
         {
-            bool result = true;
-            return result;
+            return true;
         }
         public virtual bool canDisplayRel(string relName, bool forward)
         {
-            bool result = true;
-            return result;
+            return true;
         }
         public virtual bool canDisplayUserRel(string ident, bool forward)
         {
-            bool result = true;
-            return result;
+            return true;
         }
         public virtual bool canDisplayAttr(string attr, string entity)
         {
-            bool result = true;
-            return result;
+            return true;
         }
         [global::com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [global::com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
             global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
         [global::com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()

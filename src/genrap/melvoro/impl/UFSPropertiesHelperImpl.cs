@@ -260,26 +260,22 @@ namespace genrap.melvoro.impl
 
         private bool contains(genrap.melvoro.impl.types.ExcludedRelsWithDirectionsDict dict, string relName)
         {
-            bool result = dict.hasKey(relName);
-            return result;
+            return dict.hasKey(relName);
         }
 
         private bool contains(genrap.melvoro.impl.types.AttrsRefDict attrsDict, string attr)
         {
-            bool result = attrsDict.hasKey(attr);
-            return result;
+            return attrsDict.hasKey(attr);
         }
 
         private bool isAmong(genrap.melvoro.impl.types.ElemsWithPropertyDict owners, string name)
         {
-            bool result = owners.hasKey(name);
-            return result;
+            return owners.hasKey(name);
         }
 
         private bool isSelected(string propertyName)
         {
-            bool result = propertiesDict.hasKey(propertyName);
-            return result;
+            return propertiesDict.hasKey(propertyName);
         }
 
         /// <summary>
@@ -321,8 +317,7 @@ namespace genrap.melvoro.impl
                     result = self.addFun(property, result);
                 }
             }
-            genrap.melvoro.impl.types.PropertyOwnersIndexWithNames index = result;
-            return index;
+            return result;
         }
 
         /// <summary>
@@ -386,8 +381,7 @@ namespace genrap.melvoro.impl
                     result = self.addEntity(property, result, entities);
                 }
             }
-            genrap.melvoro.impl.types.PropertyOwnersIndexWithNames index = result;
-            return index;
+            return result;
         }
 
         /// <summary>
@@ -464,8 +458,7 @@ namespace genrap.melvoro.impl
                     result = self.addUserRelToRelsDict(property, result);
                 }
             }
-            genrap.melvoro.impl.types.ExcludedRelsIndex index = result;
-            return index;
+            return result;
         }
 
         /// <summary>
@@ -565,8 +558,7 @@ namespace genrap.melvoro.impl
                     result = self.addRelToRelsDict(property, result);
                 }
             }
-            genrap.melvoro.impl.types.ExcludedRelsIndex index = result;
-            return index;
+            return result;
         }
 
         /// <summary>
@@ -634,8 +626,7 @@ namespace genrap.melvoro.impl
                     result = self.addPropertyToEntityDict(property, result);
                 }
             }
-            genrap.melvoro.impl.types.ExcludedAttrsIndex index = result;
-            return index;
+            return result;
         }
 
         /// <summary>
@@ -722,8 +713,7 @@ namespace genrap.melvoro.impl
             {
                 result = result.put(genrap.melvoro.impl.types.UFPropertyDictElem.create(array.@get(i)));
             }
-            genrap.melvoro.impl.types.UFPropertyDict dict = result;
-            return dict;
+            return result;
         }
 
         /// <summary>
@@ -735,8 +725,7 @@ namespace genrap.melvoro.impl
         public virtual object MemberwiseClone()
         {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
 
         /// <summary>
@@ -746,8 +735,7 @@ namespace genrap.melvoro.impl
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            string result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return result;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

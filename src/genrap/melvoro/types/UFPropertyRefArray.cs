@@ -82,8 +82,7 @@ namespace genrap.melvoro.types {
         }
         
         public virtual string get(int ix) {
-            string ret = ((string)(this.arr.get(ix)));
-            return ret;
+            return ((string)(this.arr.get(ix)));
         }
         
         public virtual int find(string elem) {

@@ -16,20 +16,17 @@ namespace genrap.odl.helpers {
     public static bool isMatchingType(DataType type1, DataType type2) {
       // Delegates to the shared evaluator, so matching rules live only in the evaluator
       // implementation.
-      bool result = typeEval.isMatchingType(type1, type2);
-      return result;
+      return typeEval.isMatchingType(type1, type2);
     }
 
     //------------------------------------------------------------
     public static bool isMatchingType(SqlDataType type1, SqlDataType type2) {
-      bool result = typeEval.isMatchingType(type1, type2);
-      return result;
+      return typeEval.isMatchingType(type1, type2);
     }
 
     //------------------------------------------------------------
     public static bool isMatchingParamType(ParamDataType type1, ParamDataType type2) {
-      bool result = typeEval.isMatchingParamType(type1, type2);
-      return result;
+      return typeEval.isMatchingParamType(type1, type2);
     }
   }
 }

@@ -8,14 +8,12 @@ namespace genrap.odl.helpers {
     //------------------------------------------------------------
     public static string print(RSQuery query) {
       // Each call builds a fresh ODL object just to print.
-      string result = ODLFactory.create().print(query);
-      return result;
+      return ODLFactory.create().print(query);
     }
 
     //------------------------------------------------------------
     public static string print(ForExpr fexpr) {
-      string result = ODLFactory.create().print(fexpr);
-      return result;
+      return ODLFactory.create().print(fexpr);
     }
   }
 }

@@ -29,8 +29,7 @@ namespace genrap.odl.impl {
     public static bool check(string entName, Mapping mapping, ERSchema er) {
       // A new checker per call, so node states never carry over between checks.
       CyclicReferenceChecker checker = new CyclicReferenceChecker(mapping, er);
-      bool result = checker.checkDfs(entName);
-      return result;
+      return checker.checkDfs(entName);
     }
 
     //------------------------------------------------------------
@@ -300,8 +299,7 @@ namespace genrap.odl.impl {
 
     //------------------------------------------------------------
     private bool visit(IterGroupExpr expr) {
-      bool result = visit(expr.getFilter());
-      return result;
+      return visit(expr.getFilter());
     }
 
     //------------------------------------------------------------

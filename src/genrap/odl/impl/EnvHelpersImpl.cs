@@ -24,25 +24,21 @@ namespace genrap.odl.impl
         {
             // The try-prefixed form is kept separate from resolveEntityRef; callers choose between
             // them, and this class never falls back from one to the other.
-            EntityRefOption res = EnvUtils.tryResolveEntityRef(envRef, env);
-            return res;
+            return EnvUtils.tryResolveEntityRef(envRef, env);
         }
         public virtual QueryEnv pushEntity(QueryEnv qenv, EntityRefOption ent, EnvIdent ident)
         {
             // Returns the QueryEnv produced by EnvUtils; callers should use the returned value
             // rather than assume qenv itself was updated.
-            QueryEnv res = EnvUtils.pushEntity(qenv, ent, ident);
-            return res;
+            return EnvUtils.pushEntity(qenv, ent, ident);
         }
         public virtual EntityRefOption resolveEntityRef(genrap.odl.intf.types.expr.EnvRef @ref, genrap.odl.intf.types.query.QueryEnv env)
         {
-            EntityRefOption res = EnvUtils.resolveEntityRef(@ref, env);
-            return res;
+            return EnvUtils.resolveEntityRef(@ref, env);
         }
         public virtual genrap.odl.intf.types.datatypes.DataType tryResolveValueRef(genrap.odl.intf.types.expr.LocalEnvRef @ref, genrap.odl.intf.types.query.QueryEnv env)
         {
-            genrap.odl.intf.types.datatypes.DataType res = EnvUtils.tryResolveValueRef(@ref, env);
-            return res;
+            return EnvUtils.tryResolveValueRef(@ref, env);
         }
         /// <summary>
         /// Root environment is built from the whole query, while mkEmptyEnv below starts from bare
@@ -50,18 +46,15 @@ namespace genrap.odl.impl
         /// </summary>
         public virtual QueryEnv mkRootEnv(RSQuery query)
         {
-            QueryEnv res = EnvUtils.mkRootEnv(query);
-            return res;
+            return EnvUtils.mkRootEnv(query);
         }
         public virtual QueryEnv mkEntityEnv(genrap.odl.intf.types.query.EnvIdent ident, genrap.odl.intf.types.expr.EntityRef ent)
         {
-            QueryEnv res = EnvUtils.mkEntityEnv(ident, ent);
-            return res;
+            return EnvUtils.mkEntityEnv(ident, ent);
         }
         public virtual QueryEnv mkEmptyEnv(RSQueryParams @params, genrap.odl.intf.types.query.RSQueryValueParams vparams)
         {
-            QueryEnv res = EnvUtils.mkEmptyEnv(@params, vparams);
-            return res;
+            return EnvUtils.mkEmptyEnv(@params, vparams);
         }
         public EnvHelpersImpl()
         {
@@ -71,16 +64,14 @@ namespace genrap.odl.impl
         public virtual System.Object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            System.Object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
         [JavaFlags(4227073)]
         public override System.String ToString()
         {
             // Uses the J# Object.toString behaviour rather than the .NET default, keeping string
             // output consistent with other J# objects.
-            System.String str = ObjectImpl.jloToString(this);
-            return str;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

@@ -21,26 +21,22 @@ namespace genrap.odl.impl
         /// </summary>
         public virtual RSQueryNode changeNodeStackRefs(RSQueryNode node, ForExpr outerForExprOrNull, int dx, int lb)
         {
-            RSQueryNode res = EnvStackRefChanger.changeStackRefs(node, outerForExprOrNull, dx, lb);
-            return res;
+            return EnvStackRefChanger.changeStackRefs(node, outerForExprOrNull, dx, lb);
         }
         public virtual ForExpr changeForExprStackRefs(ForExpr expr, ForExpr outerForExprOrNull, int dx, int lb)
         {
-            ForExpr res = EnvStackRefChanger.changeStackRefs(expr, outerForExprOrNull, dx, lb);
-            return res;
+            return EnvStackRefChanger.changeStackRefs(expr, outerForExprOrNull, dx, lb);
         }
         /// <summary>
         /// Link expressions take no enclosing ForExpr, unlike the other three overloads.
         /// </summary>
         public virtual LinkExpr changeLinkExprStackRefs(LinkExpr expr, int dx, int lb)
         {
-            LinkExpr res = EnvStackRefChanger.changeStackRefs(expr, dx, lb);
-            return res;
+            return EnvStackRefChanger.changeStackRefs(expr, dx, lb);
         }
         public virtual ValueExpr changeValueExprStackRefs(ValueExpr expr, ForExpr outerForExprOrNull, int dx, int lb)
         {
-            ValueExpr res = EnvStackRefChanger.changeStackRefs(expr, outerForExprOrNull, dx, lb);
-            return res;
+            return EnvStackRefChanger.changeStackRefs(expr, outerForExprOrNull, dx, lb);
         }
         public EnvStackRefChangerImpl()
         {
@@ -52,14 +48,12 @@ namespace genrap.odl.impl
             // The J# clone check runs before the shallow copy and may throw
             // CloneNotSupportedException.
             ObjectImpl.clone(this);
-            System.Object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
         [JavaFlags(4227073)]
         public override System.String ToString()
         {
-            System.String str = ObjectImpl.jloToString(this);
-            return str;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

@@ -32,8 +32,7 @@ namespace genrap.odl.impl
         }
         public virtual QueryEnv extendEnv(QueryEnv env, ForExpr forExpr, EnvIdent ident)
         {
-            QueryEnv r = eu.extendEnv(env, forExpr, ident);
-            return r;
+            return eu.extendEnv(env, forExpr, ident);
         }
         /// <summary>
         /// Overloads differ only in the kind of iterator; a ForEntity axis and a ForExpr are
@@ -41,23 +40,19 @@ namespace genrap.odl.impl
         /// </summary>
         public virtual QueryEnv tryExtendEnv(QueryEnv env, ForEntity axis, EnvIdent ident)
         {
-            QueryEnv r = eu.tryExtendEnv(env, axis, ident);
-            return r;
+            return eu.tryExtendEnv(env, axis, ident);
         }
         public virtual QueryEnv tryExtendEnv(QueryEnv env, ForExpr iter, EnvIdent ident)
         {
-            QueryEnv r = eu.tryExtendEnv(env, iter, ident);
-            return r;
+            return eu.tryExtendEnv(env, iter, ident);
         }
         public virtual EntityRefOption tryResolveDomain(DomainExpr expr, QueryEnv env)
         {
-            EntityRefOption r = eu.tryResolveDomain(expr, env);
-            return r;
+            return eu.tryResolveDomain(expr, env);
         }
         public virtual EntityRefOption tryResolveAttrEntity(AttrValueExpr expr, QueryEnv env)
         {
-            EntityRefOption res = eu.tryResolveAttrEntity(expr, env);
-            return res;
+            return eu.tryResolveAttrEntity(expr, env);
         }
         [JavaFlags(4227077)]
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -66,14 +61,12 @@ namespace genrap.odl.impl
             // The J# clone check runs first; the copy shares the same EnvUtils instance, since
             // MemberwiseClone copies the reference and not the object.
             ObjectImpl.clone(this);
-            System.Object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
         [JavaFlags(4227073)]
         public override System.String ToString()
         {
-            System.String str = ObjectImpl.jloToString(this);
-            return str;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

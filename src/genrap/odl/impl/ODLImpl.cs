@@ -50,8 +50,7 @@ namespace genrap.odl.impl
             // The false flag is passed fixed to TypeChecker.resolveType; this is the only
             // difference from calling the helper directly, so changing it changes the behaviour of
             // every caller of tryResolveType.
-            DataType r = TypeChecker.resolveType(false, expr, env, er);
-            return r;
+            return TypeChecker.resolveType(false, expr, env, er);
         }
         public virtual int compareLocalePL(String s1, String s2)
         {
@@ -62,13 +61,11 @@ namespace genrap.odl.impl
         }
         public virtual ODDLIndex getIndex(ODDLSchema oddl)
         {
-            ODDLIndex r = ODDLIndexUtils.getIndex(oddl);
-            return r;
+            return ODDLIndexUtils.getIndex(oddl);
         }
         public virtual EntityAttrRefs extractAttrRefs(ValueExpr expr, QueryEnv env, ERSchema er)
         {
-            EntityAttrRefs r = AttrRefsExtractor.extractAttrRefs(expr, env, er);
-            return r;
+            return AttrRefsExtractor.extractAttrRefs(expr, env, er);
         }
         /// <summary>
         /// The two inlineGroupItem overloads share stackRef and itemRef semantics; one works on a
@@ -76,25 +73,21 @@ namespace genrap.odl.impl
         /// </summary>
         public virtual RSQueryNode inlineGroupItem(RSQueryNode node, int stackRef, int itemRef, GroupItem grpItem)
         {
-            RSQueryNode r = GroupItemInliner.inlineGroupItem(node, stackRef, itemRef, grpItem);
-            return r;
+            return GroupItemInliner.inlineGroupItem(node, stackRef, itemRef, grpItem);
         }
         public virtual GroupItem inlineGroupItem(GroupItem expr, int stackRef, int itemRef, GroupItem grpItem)
         {
-            GroupItem r = GroupItemInliner.inlineGroupItem(expr, stackRef, itemRef, grpItem);
-            return r;
+            return GroupItemInliner.inlineGroupItem(expr, stackRef, itemRef, grpItem);
         }
         public virtual ODDLCompact compactify(ODDLSchema oddl)
         {
             // compactify and expand are paired; expand takes the ODDLCompact form that compactify
             // produces.
-            ODDLCompact r = ODDLCompactifier.compactify(oddl);
-            return r;
+            return ODDLCompactifier.compactify(oddl);
         }
         public virtual ODDLSchema expand(ODDLCompact oddl)
         {
-            ODDLSchema r = ODDLCompactifier.expand(oddl);
-            return r;
+            return ODDLCompactifier.expand(oddl);
         }
         /// <summary>
         /// Narrowing is done against the ERSchema given here, so the result depends on which schema
@@ -102,18 +95,15 @@ namespace genrap.odl.impl
         /// </summary>
         public virtual SQLMapping narrowSql(SQLMapping sql, ERSchema er)
         {
-            SQLMapping r = ODDLNarrower.narrowSql(sql, er);
-            return r;
+            return ODDLNarrower.narrowSql(sql, er);
         }
         public virtual XMLMapping narrowXml(XMLMapping xml, ERSchema er)
         {
-            XMLMapping r = ODDLNarrower.narrowXml(xml, er);
-            return r;
+            return ODDLNarrower.narrowXml(xml, er);
         }
         public virtual ERSchema extractSupport(RSQuery query, ODDLSchema oddl)
         {
-            ERSchema r = SupportExtractor.extractSupport(query, oddl);
-            return r;
+            return SupportExtractor.extractSupport(query, oddl);
         }
         /// <summary>
         /// Both print overloads use the same printer, so a ForExpr printed alone matches its text
@@ -121,33 +111,28 @@ namespace genrap.odl.impl
         /// </summary>
         public virtual String print(ForExpr fexpr)
         {
-            String r = QueryPP.print(fexpr);
-            return r;
+            return QueryPP.print(fexpr);
         }
         public virtual String print(RSQuery query)
         {
-            String r = QueryPP.print(query);
-            return r;
+            return QueryPP.print(query);
         }
         public virtual Datetime tryParseDatetime(String datetime)
         {
             // try-prefixed parsers come from DatetimeHelpers; how they report input that cannot be
             // parsed is decided there, not here.
-            Datetime r = DatetimeHelpers.tryParseDatetime(datetime);
-            return r;
+            return DatetimeHelpers.tryParseDatetime(datetime);
         }
         public virtual String tryUnifyDatetime(String datetime)
         {
-            String r = DatetimeHelpers.tryUnifyDatetime(datetime);
-            return r;
+            return DatetimeHelpers.tryUnifyDatetime(datetime);
         }
         /// <summary>
         /// Takes the same kind of input string as tryUnifyDatetime, but calls the date-only helper.
         /// </summary>
         public virtual String tryUnifyDate(String datetime)
         {
-            String r = DatetimeHelpers.tryUnifyDate(datetime);
-            return r;
+            return DatetimeHelpers.tryUnifyDate(datetime);
         }
         /// <summary>
         /// Named addMissingInfo but delegates to ODDLSchemaAppender.append; synchStruct is passed
@@ -155,36 +140,30 @@ namespace genrap.odl.impl
         /// </summary>
         public virtual ODDLSchema addMissingInfo(ODDLSchema baseOddl, ODDLSchema appOddl, ODDLSynchStruct synchStruct)
         {
-            ODDLSchema r = ODDLSchemaAppender.append(baseOddl, appOddl, synchStruct);
-            return r;
+            return ODDLSchemaAppender.append(baseOddl, appOddl, synchStruct);
         }
         public virtual OddlSchemaCompareRes compare(ODDLSchema baseSch, ODDLSchema otherSch)
         {
             // baseSch is the reference side; swapping the arguments can change the result.
-            OddlSchemaCompareRes r = ODDLComparer.compare(baseSch, otherSch);
-            return r;
+            return ODDLComparer.compare(baseSch, otherSch);
         }
         public virtual RSQueryParamKeys getRSQueryParamKeys(ValueExpr expr)
         {
-            RSQueryParamKeys r = ParamExtractorST.getRSQueryParamKeys(expr);
-            return r;
+            return ParamExtractorST.getRSQueryParamKeys(expr);
         }
         public virtual RSQueryParamKeys getRSQueryParamKeys(ForExpr expr)
         {
-            RSQueryParamKeys r = ParamExtractorST.getRSQueryParamKeys(expr);
-            return r;
+            return ParamExtractorST.getRSQueryParamKeys(expr);
         }
         public virtual ODDLSchemaErrors check(ODDLSchema sch)
         {
-            ODDLSchemaErrors r = ODDLChecker.check(sch);
-            return r;
+            return ODDLChecker.check(sch);
         }
         public virtual ODDLSchema repair(ODDLSchemaErrors errors, ODDLSchema sch)
         {
             // Named repair but calls ODDLRepairingTool.check, passing errors and then the schema;
             // the helper's returned schema is the result.
-            ODDLSchema r = ODDLRepairingTool.check(errors, sch);
-            return r;
+            return ODDLRepairingTool.check(errors, sch);
         }
         public ODLImpl()
         {
@@ -196,14 +175,12 @@ namespace genrap.odl.impl
             // The J# clone check runs before the shallow copy and may throw
             // CloneNotSupportedException.
             ObjectImpl.clone(this);
-            System.Object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
         [JavaFlags(4227073)]
         public override System.String ToString()
         {
-            System.String str = ObjectImpl.jloToString(this);
-            return str;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

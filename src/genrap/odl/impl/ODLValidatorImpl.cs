@@ -26,8 +26,7 @@ namespace genrap.odl.impl
         {
             // Note the argument order: checkData takes the type first, isTypeCorrect below takes
             // the value first, and they call different helpers.
-            bool r = DataChecker.check(type, value);
-            return r;
+            return DataChecker.check(type, value);
         }
         public virtual void validateOddl(ODDLSchema oddl)
         {
@@ -41,13 +40,11 @@ namespace genrap.odl.impl
         {
             // Delegates to RSQueryArgHelper from the interface types package, not to the validator
             // package used by checkData.
-            bool r = RSQueryArgHelper.isTypeCorrect(value, type);
-            return r;
+            return RSQueryArgHelper.isTypeCorrect(value, type);
         }
         public virtual bool isIdentValid(System.String ident)
         {
-            bool r = SqlIdentValidator.isIdentValid(ident);
-            return r;
+            return SqlIdentValidator.isIdentValid(ident);
         }
         /// <summary>
         /// oddlOrNull may be null; it is forwarded as is, so the helper alone decides what is
@@ -55,8 +52,7 @@ namespace genrap.odl.impl
         /// </summary>
         public virtual RSQueryArgsValidationResult validateAndCorrectArgs(RSQueryArgs args, RSQueryParams entityParams, RSQueryValueParams valueParams, ODDLSchema oddlOrNull)
         {
-            RSQueryArgsValidationResult r = RSQueryArgsValidator.validateAndCorrectArgs(args, entityParams, valueParams, oddlOrNull);
-            return r;
+            return RSQueryArgsValidator.validateAndCorrectArgs(args, entityParams, valueParams, oddlOrNull);
         }
         /// <summary>
         /// Same signature as validateAndCorrectArgs but calls a separate helper, validateAPIArgs;
@@ -64,29 +60,25 @@ namespace genrap.odl.impl
         /// </summary>
         public virtual RSQueryArgsValidationResult validateAPIArgs(RSQueryArgs args, RSQueryParams entityParams, RSQueryValueParams valueParams, ODDLSchema oddlOrNull)
         {
-            RSQueryArgsValidationResult r = RSQueryArgsValidator.validateAPIArgs(args, entityParams, valueParams, oddlOrNull);
-            return r;
+            return RSQueryArgsValidator.validateAPIArgs(args, entityParams, valueParams, oddlOrNull);
         }
         /// <summary>
         /// colsNum is forwarded to the helper unchanged, with no range check here.
         /// </summary>
         public virtual RSQueryArgs resetEntityArg(System.String argName, int colsNum, RSQueryArgs args)
         {
-            RSQueryArgs r = RSQueryArgsValidator.resetEntityArg(argName, colsNum, args);
-            return r;
+            return RSQueryArgsValidator.resetEntityArg(argName, colsNum, args);
         }
         public virtual RSQueryArgs correctEntityArgs(RSQueryArgs args, RSQueryParams entityParams, ODDLSchema oddl)
         {
-            RSQueryArgs r = RSQueryArgsValidator.correctEntityArgs(args, entityParams, oddl);
-            return r;
+            return RSQueryArgsValidator.correctEntityArgs(args, entityParams, oddl);
         }
         /// <summary>
         /// The result comes from the helper; callers should use the returned RSQueryArgs.
         /// </summary>
         public virtual RSQueryArgs removeUnusedArgs(RSQueryArgs args, RSQueryParams entityParams, RSQueryValueParams valueParams)
         {
-            RSQueryArgs r = RSQueryArgsValidator.removeUnusedArgs(args, entityParams, valueParams);
-            return r;
+            return RSQueryArgsValidator.removeUnusedArgs(args, entityParams, valueParams);
         }
         public ODLValidatorImpl()
         {
@@ -98,14 +90,12 @@ namespace genrap.odl.impl
             // The J# clone check runs before the shallow copy and may throw
             // CloneNotSupportedException.
             ObjectImpl.clone(this);
-            System.Object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
         [JavaFlags(4227073)]
         public override System.String ToString()
         {
-            System.String str = ObjectImpl.jloToString(this);
-            return str;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

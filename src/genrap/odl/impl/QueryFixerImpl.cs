@@ -1277,8 +1277,7 @@ namespace genrap.odl.impl
 		{
 			bool tempAux0;
 			tempAux0 = qty.eq(genrap.odl.intf.types.expr.RelQty.createOne()) || qty.eq(genrap.odl.intf.types.expr.RelQty.createOneOrNone());
-			bool isSingular = tempAux0;
-			return isSingular;
+			return tempAux0;
 		}
 		
 		private static genrap.odl.intf.types.expr.RelQty tryGetLinkQty(genrap.odl.intf.types.expr.RelLink link, genrap.odl.intf.types.erschema.ERSchema er)
@@ -1798,24 +1797,21 @@ namespace genrap.odl.impl
 		{
 			genrap.odl.intf.types.datatypes.DataErrorInfo error = tryGetError(iter);
 			Err.errN(error);
-			genrap.odl.intf.types.expr.ValueExpr ret = genrap.odl.intf.types.expr.ValueExpr.createError(error);
-			return ret;
+			return genrap.odl.intf.types.expr.ValueExpr.createError(error);
 		}
 		
 		private static bool isError(genrap.odl.intf.types.expr.ValueExpr expr)
 		{
 			bool tempAux1;
 			tempAux1 = null != tryGetError(expr);
-			bool isError = tempAux1;
-			return isError;
+			return tempAux1;
 		}
 		
 		private static bool isError(genrap.odl.intf.types.expr.ForExpr forExpr)
 		{
 			bool tempAux2;
 			tempAux2 = null != tryGetError(forExpr);
-			bool isError = tempAux2;
-			return isError;
+			return tempAux2;
 		}
 		
 		/// <summary>

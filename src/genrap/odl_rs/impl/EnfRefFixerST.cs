@@ -377,8 +377,7 @@ public class EnfRefFixerST
     ForExpr t = ForExprHelpers.toForExpr(iter);
     t = fixDomain ? this.fixForExpr (t, env, ident)
                     : this.fix (t, env, ident);
-    GroupByForExpr r = ForExprHelpers.toGroupByForExpr (t);
-    return r;
+    return ForExprHelpers.toGroupByForExpr (t);
   }
 
   private GroupItems fix (GroupItems items, QueryEnv env, EnvIdent ident)

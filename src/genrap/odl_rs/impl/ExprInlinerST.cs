@@ -32,8 +32,7 @@ namespace genrap.odl_rs.impl
       public static ValueExpr inline(QueryEnv env, ValueExpr expr, ExprDict exprs, ERSchema schema)
       {
          var inliner = new ExprInlinerST(schema, exprs);
-         var outExpr = inliner.inline(env, expr);
-         return outExpr;
+         return inliner.inline(env, expr);
       }
 
       private ValueExpr tryInline(QueryEnv env, ValueExpr expr, string id)
@@ -78,8 +77,7 @@ namespace genrap.odl_rs.impl
 
       private bool getIsVisited(string id)
       {
-         var isVisited = this.nodes.hasKey(id);
-         return isVisited;
+         return this.nodes.hasKey(id);
       }
 
       private ValueExpr inline(QueryEnv env, ValueExpr expr)
@@ -229,8 +227,7 @@ namespace genrap.odl_rs.impl
          var fixerInfo = FixerErrorLocation.createExpression();
          var errMsg = FixerErrorInfo.create(fixerMsg, fixerInfo);
          var dataError = DataErrorInfo.createFixer(errMsg);
-         var errExpr = ValueExpr.createError(dataError);
-         return errExpr;
+         return ValueExpr.createError(dataError);
       }
 
       /// <summary>
@@ -253,8 +250,7 @@ namespace genrap.odl_rs.impl
             }
          }
 
-         var diff = envStack.size() - i;
-         return diff;
+         return envStack.size() - i;
       }
 
       /// <summary>
@@ -380,8 +376,7 @@ namespace genrap.odl_rs.impl
          }
 
          expr = expr.setExpr(this.inline(env, expr.getExpr()));
-         var outExpr = expr;
-         return outExpr;
+         return expr;
       }
 
       /// <summary>
@@ -556,14 +551,12 @@ namespace genrap.odl_rs.impl
             }
          }
 
-         var env3 = iter;
-         return env3;
+         return iter;
       }
 
       private QueryEnv getEnv(QueryEnv env)
       {
-         var env2 = env;
-         return env2;
+         return env;
       }
 
       private GroupItem inline(QueryEnv env, GroupItem item)
@@ -597,8 +590,7 @@ namespace genrap.odl_rs.impl
          }
 
          entity = entity.setFilter(this.inline(env, entity.getFilter()));
-         var env3 = entity;
-         return env3;
+         return entity;
       }
 
       private DomainExpr inline(QueryEnv env, DomainExpr domain)
@@ -654,30 +646,26 @@ namespace genrap.odl_rs.impl
             valueExprs = valueExprs.put(i, this.inline(env, valueExprs.get(i)));
          }
 
-         var outExprs = valueExprs;
-         return outExprs;
+         return valueExprs;
       }
 
       private BinaryValueExpr inline(QueryEnv env, BinaryValueExpr expr)
       {
          expr = expr.setE1(this.inline(env, expr.getE1()));
          expr = expr.setE2(this.inline(env, expr.getE2()));
-         var expr2 = expr;
-         return expr2;
+         return expr;
       }
 
       private UnaryValueExpr inline(QueryEnv env, UnaryValueExpr expr)
       {
          expr = expr.setExpr(this.inline(env, expr.getExpr()));
-         var outExpr = expr;
-         return outExpr;
+         return expr;
       }
 
       public static OrderedForExpr inline(QueryEnv env, OrderedForExpr expr, ExprDict exprs, ERSchema schema, string ident)
       {
          var inliner = new ExprInlinerST(schema, exprs);
-         var expr2 = inliner.doInline(env, expr, ident);
-         return expr2;
+         return inliner.doInline(env, expr, ident);
       }
 
       /// <summary>
@@ -695,8 +683,7 @@ namespace genrap.odl_rs.impl
          }
 
          expr = expr.setSortOrder(this.inline(env, expr.getSortOrder()));
-         var expr2 = expr;
-         return expr2;
+         return expr;
       }
 
       private SortOrder inline(QueryEnv env, SortOrder sortOrder)
@@ -707,15 +694,13 @@ namespace genrap.odl_rs.impl
             sortOrder = sortOrder.put(i, this.inline(env, sortOrder.get(i)));
          }
 
-         var order = sortOrder;
-         return order;
+         return sortOrder;
       }
 
       private OrderExpr inline(QueryEnv env, OrderExpr expr)
       {
          expr = expr.setExpr(this.inline(env, expr.getExpr()));
-         var expr2 = expr;
-         return expr2;
+         return expr;
       }
    }
 }

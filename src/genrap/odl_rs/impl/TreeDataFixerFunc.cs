@@ -90,8 +90,7 @@ namespace genrap.odl_rs.impl
 				}
 				
 				private static RSGridHeader tryGetHeader(RSGridPageHeader headerOrNull) {
-						RSGridHeader result = (headerOrNull != null) ? headerOrNull.getHeader() : null;
-						return result;
+						return (headerOrNull != null) ? headerOrNull.getHeader() : null;
 				}
 				
 				private static TreeData fix(RSGridColumns columns, DataRef ptr, TreeData td) {
@@ -210,13 +209,11 @@ namespace genrap.odl_rs.impl
 				}
 				
 				private static TreeDataChecker.ValueCheckerFunc getWordyChecker() {
-						TreeDataChecker.ValueCheckerFunc valueCheckerFunc = new TreeDataFixerFunc.WordyChecker();
-						return valueCheckerFunc;
+						return new TreeDataFixerFunc.WordyChecker();
 				}
 				
 				private static TreeDataChecker.BarcodeCheckerFunc getBarcodeChecker() {
-						TreeDataChecker.BarcodeCheckerFunc barcodeCheckerFunc = new TreeDataFixerFunc.BarcodeChecker();
-						return barcodeCheckerFunc;
+						return new TreeDataFixerFunc.BarcodeChecker();
 				}
 				
 				private static TreeData fix(string id, NewFolioSum sum, DataRef ptr, TreeData td) {
@@ -234,8 +231,7 @@ namespace genrap.odl_rs.impl
 				}
 				
 				private static TreeDataChecker.ValueCheckerFunc getFolioChecker() {
-						TreeDataChecker.ValueCheckerFunc valueCheckerFunc = new TreeDataFixerFunc.FolioChecker();
-						return valueCheckerFunc;
+						return new TreeDataFixerFunc.FolioChecker();
 				}
 				
 				public TreeDataFixerFunc() {

@@ -13,18 +13,15 @@ namespace genrap.odl_xml.client_side_data_source {
 		/// it.
 		/// </summary>
 		public static ODDLSchema tryRetrieveODDL(ODDLSchema schemaOrNull) {
-			genrap.odl.intf.types.erschema.ODDLSchema schema = schemaOrNull;
-			return schema;
+			return schemaOrNull;
 		}
 		
 		public static genrap.odl.intf.types.parameters.OddlParameterArrayOption getFirstArgValue(String ref_Renamed, ODDLSchema oddl, genrap.odl_xml.engine.XmlQueryComputer computerOrNull) {
-			genrap.odl.intf.types.parameters.OddlParameterArrayOption res = getFirstOrLastArgValue(ref_Renamed, oddl, computerOrNull, true);
-			return res;
+			return getFirstOrLastArgValue(ref_Renamed, oddl, computerOrNull, true);
 		}
 		
 		public static genrap.odl.intf.types.parameters.OddlParameterArrayOption getLastArgValue(String ref_Renamed, ODDLSchema oddl, genrap.odl_xml.engine.XmlQueryComputer computerOrNull) {
-			genrap.odl.intf.types.parameters.OddlParameterArrayOption res = getFirstOrLastArgValue(ref_Renamed, oddl, computerOrNull, false);
-			return res;
+			return getFirstOrLastArgValue(ref_Renamed, oddl, computerOrNull, false);
 		}
 		
 		/// <summary>
@@ -67,13 +64,11 @@ namespace genrap.odl_xml.client_side_data_source {
 		}
 		
 		public static genrap.odl.intf.types.parameters.OddlParameterArrayOption getPreviousArgValue(genrap.odl.intf.types.parameters.OddlParameterArray currVal, String ref_Renamed, ODDLSchema oddl, genrap.odl_xml.engine.XmlQueryComputer computerOrNull) {
-			genrap.odl.intf.types.parameters.OddlParameterArrayOption res = getPreviousOrNextArgValue(currVal, ref_Renamed, oddl, computerOrNull, true);
-			return res;
+			return getPreviousOrNextArgValue(currVal, ref_Renamed, oddl, computerOrNull, true);
 		}
 		
 		public static genrap.odl.intf.types.parameters.OddlParameterArrayOption getNextArgValue(genrap.odl.intf.types.parameters.OddlParameterArray currVal, String ref_Renamed, ODDLSchema oddl, genrap.odl_xml.engine.XmlQueryComputer computerOrNull) {
-			genrap.odl.intf.types.parameters.OddlParameterArrayOption res = getPreviousOrNextArgValue(currVal, ref_Renamed, oddl, computerOrNull, false);
-			return res;
+			return getPreviousOrNextArgValue(currVal, ref_Renamed, oddl, computerOrNull, false);
 		}
 		
 		/// <summary>
@@ -129,13 +124,11 @@ namespace genrap.odl_xml.client_side_data_source {
 		/// null from the query engine becomes a null result.
 		/// </summary>
 		public static genrap.odl.intf.types.datatypes.LimitedTreeData tryFetchData(ODDLSchema schema, genrap.odl.intf.types.query.RSQuery query, genrap.odl.intf.types.query.RSQueryArgs args, genrap.odl.intf.types.query.DataLimit limit, genrap.odl_xml.types.TreeDataWalkerState walkerState) {
-			genrap.odl.intf.types.datatypes.LimitedTreeData ret = tryConvertData(genrap.odl_xml.engine.XmlQueryComputer.tryComputeRSQuery(schema, query, args, walkerState));
-			return ret;
+			return tryConvertData(genrap.odl_xml.engine.XmlQueryComputer.tryComputeRSQuery(schema, query, args, walkerState));
 		}
 		
 		public static genrap.odl_xml.types.TreeDataWalkerState convert(genrap.odl_xml.engine.XmlQueryComputer computer) {
-			genrap.odl_xml.types.TreeDataWalkerState state = genrap.odl_xml.engine.XmlQueryComputer.convert(computer);
-			return state;
+			return genrap.odl_xml.engine.XmlQueryComputer.convert(computer);
 		}
 		
 		private static genrap.odl.intf.types.datatypes.LimitedTreeData tryConvertData(genrap.odl.intf.types.datatypes.TreeData dataOrNull) {
@@ -145,8 +138,7 @@ namespace genrap.odl_xml.client_side_data_source {
 		}
 		
 		private static genrap.odl.intf.types.datatypes.LimitedTreeData mkLimitedTreeData(genrap.odl.intf.types.datatypes.TreeData data) {
-			genrap.odl.intf.types.datatypes.LimitedTreeData res = genrap.odl.intf.types.datatypes.LimitedTreeData.create(data, genrap.odl.intf.types.datatypes.TreeDataLimits.EMPTY);
-			return res;
+			return genrap.odl.intf.types.datatypes.LimitedTreeData.create(data, genrap.odl.intf.types.datatypes.TreeDataLimits.EMPTY);
 		}
 		
 		/// <summary>

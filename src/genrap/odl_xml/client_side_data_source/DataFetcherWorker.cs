@@ -25,8 +25,7 @@ namespace genrap.odl_xml.client_side_data_source {
 			thread.join();
 			// Cleared after join so a later cancel does not stop a finished thread.
 			threadOrNull = null;
-			LimitedTreeDataResult result = t.getResult();
-			return result;
+			return t.getResult();
 		}
 		
 		public virtual void  cancel() {

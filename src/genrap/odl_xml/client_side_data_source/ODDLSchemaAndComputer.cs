@@ -26,8 +26,7 @@ namespace genrap.odl_xml.client_side_data_source {
 		}
 		
 		public static ODDLSchemaAndComputer tryCreateSchemaAndComputer(ResultSetsReader rs) {
-			ODDLSchemaAndComputer res = tryCreateSchemaAndComputer(rs, DEFAULT_DATA_LIMIT);
-			return res;
+			return tryCreateSchemaAndComputer(rs, DEFAULT_DATA_LIMIT);
 		}
 		
 		/// <summary>

@@ -67,8 +67,7 @@ namespace genrap.odl_xml.client_side_data_source {
 		}
 		
 		public virtual Server getServer() {
-			Server server = Server.createExternalResultSets();
-			return server;
+			return Server.createExternalResultSets();
 		}
 		
 		public virtual LimitedTreeDataResult fetchData(ODDLSchema schema, RSQuery query, RSQueryArgs args, DataLimit limit) {
@@ -90,23 +89,19 @@ namespace genrap.odl_xml.client_side_data_source {
 		}
 		
 		public virtual OddlParameterArrayOption getFirstArgValue(String ref_Renamed, ODDLSchema oddl) {
-			OddlParameterArrayOption res = ClientSideDataSourceHelper.getFirstArgValue(ref_Renamed, oddl, ODDLSchemaAndComputer.tryGetComputer(oOrNull));
-			return res;
+			return ClientSideDataSourceHelper.getFirstArgValue(ref_Renamed, oddl, ODDLSchemaAndComputer.tryGetComputer(oOrNull));
 		}
 		
 		public virtual OddlParameterArrayOption getPreviousArgValue(OddlParameterArray currVal, String ref_Renamed, ODDLSchema oddl) {
-			OddlParameterArrayOption res = ClientSideDataSourceHelper.getPreviousArgValue(currVal, ref_Renamed, oddl, ODDLSchemaAndComputer.tryGetComputer(oOrNull));
-			return res;
+			return ClientSideDataSourceHelper.getPreviousArgValue(currVal, ref_Renamed, oddl, ODDLSchemaAndComputer.tryGetComputer(oOrNull));
 		}
 		
 		public virtual OddlParameterArrayOption getNextArgValue(OddlParameterArray currVal, String ref_Renamed, ODDLSchema oddl) {
-			OddlParameterArrayOption res = ClientSideDataSourceHelper.getNextArgValue(currVal, ref_Renamed, oddl, ODDLSchemaAndComputer.tryGetComputer(oOrNull));
-			return res;
+			return ClientSideDataSourceHelper.getNextArgValue(currVal, ref_Renamed, oddl, ODDLSchemaAndComputer.tryGetComputer(oOrNull));
 		}
 
 		public virtual OddlParameterArrayOption getLastArgValue(String ref_Renamed, ODDLSchema oddl) {
-			OddlParameterArrayOption res = ClientSideDataSourceHelper.getLastArgValue(ref_Renamed, oddl, ODDLSchemaAndComputer.tryGetComputer(oOrNull));
-			return res;
+			return ClientSideDataSourceHelper.getLastArgValue(ref_Renamed, oddl, ODDLSchemaAndComputer.tryGetComputer(oOrNull));
 		}
 		
 		public virtual SPResultDefResult retrieveProcRetType(ODDLSchema schema, UserProcCall proc) {
@@ -130,8 +125,7 @@ namespace genrap.odl_xml.client_side_data_source {
 		}
 		
 		public virtual QueryUtils getQueryUtils() {
-			QueryUtils queryUtils = new genrap.odl.intf.EmptyQueryUtils();
-			return queryUtils;
+			return new genrap.odl.intf.EmptyQueryUtils();
 		}
 	}
 	

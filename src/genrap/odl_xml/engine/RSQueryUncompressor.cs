@@ -47,8 +47,7 @@ namespace genrap.odl_xml.engine
 		/// </summary>
 		public static RSQuery uncompressRSQuery(ERSchema er, EntitiesAsRels compressed, RSQuery query)
 		{
-			RSQuery q = query.setRoot(uncompressRSQueryNode(er, compressed, query.getRoot()));
-			return q;
+			return query.setRoot(uncompressRSQueryNode(er, compressed, query.getRoot()));
 		}
 
 		/// <summary>
@@ -67,8 +66,7 @@ namespace genrap.odl_xml.engine
 			{
 				vars = vars.add(node.getVars().get(i).setExpr(uncompressValueExpr(er, compressed, node.getVars().get(i).getExpr())));
 			}
-			RSQueryNode n = node.setIters(iters).setVars(vars);
-			return n;
+			return node.setIters(iters).setVars(vars);
 		}
 
 		private static QueryVarExpr uncompressValueExpr(ERSchema er, EntitiesAsRels compressed, QueryVarExpr expr)
@@ -89,8 +87,7 @@ namespace genrap.odl_xml.engine
 		private static IdentExpr uncompressIdentExpr(ERSchema er, EntitiesAsRels compressed, IdentExpr expr)
 		{
 			LinkPath lp = uncompressLinkPath(er, compressed, expr.getLinkPath());
-			IdentExpr i = expr.setLinkPath(lp);
-			return i;
+			return expr.setLinkPath(lp);
 		}
 
 		private static ValueExpr uncompressValueExpr(ERSchema er, EntitiesAsRels compressed, ValueExpr expr)
@@ -185,8 +182,7 @@ namespace genrap.odl_xml.engine
 			{
 				so = so.add(expr.getSortOrder().get(i).setExpr(uncompressValueExpr(er, compressed, expr.getSortOrder().get(i).getExpr())));
 			}
-			OrderedForExpr ofe = OrderedForExpr.create(iter, so);
-			return ofe;
+			return OrderedForExpr.create(iter, so);
 		}
 
 		private static ForExpr uncompressForExpr(ERSchema er, EntitiesAsRels compressed, ForExpr expr)
@@ -265,8 +261,7 @@ namespace genrap.odl_xml.engine
 		private static ForEntity uncompressForEntity(ERSchema er, EntitiesAsRels compressed, ForEntity forEntity)
 		{
 			DomainExpr domain = uncompressDomainExpr(er, compressed, forEntity.getDomain());
-			ForEntity fe = forEntity.setDomain(domain).setFilter(uncompressValueExpr(er, compressed, forEntity.getFilter()));
-			return fe;
+			return forEntity.setDomain(domain).setFilter(uncompressValueExpr(er, compressed, forEntity.getFilter()));
 		}
 
 		private static DomainExpr uncompressDomainExpr(ERSchema er, EntitiesAsRels compressed, DomainExpr expr)

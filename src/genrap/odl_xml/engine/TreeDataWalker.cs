@@ -30,16 +30,14 @@ namespace genrap.odl_xml.engine
 		{
 			TreeDataWalker b = a.treeDataWalkerOrNull;
 			TreeDataWalkerState c = (b != null)?TreeDataWalker.convert(b):null;
-			TreeDataWalkerState d = TreeDataWalkerState.create(a.shortcuts, a.treePositions, a.xmlMapping, a.er, a.tree, a.map, c);
-			return d;
+			return TreeDataWalkerState.create(a.shortcuts, a.treePositions, a.xmlMapping, a.er, a.tree, a.map, c);
 		}
 		
 		public static TreeDataWalker convert(TreeDataWalkerState a)
 		{
 			TreeDataWalkerState b = a.tryGetTreeDataWalker();
 			TreeDataWalker c = (b != null)?TreeDataWalker.convert(b):null;
-			TreeDataWalker d = new TreeDataWalker(a.getShortcuts(), a.getTreePositions(), a.getXmlMapping(), a.getEr(), a.getTree(), c, a.getMap());
-			return d;
+			return new TreeDataWalker(a.getShortcuts(), a.getTreePositions(), a.getXmlMapping(), a.getEr(), a.getTree(), c, a.getMap());
 		}
 		
 		private TreeDataWalker(XmlEntityShortcuts shortcuts, XmlEntityPositions treePositions, EntitiesXMLMapping xmlMapping, global::genrap.odl.intf.types.erschema.ERSchema er, global::genrap.odl.intf.types.datatypes.TreeData tree, TreeDataWalker treeDataWalkerOrNull, XmlEntityIndexesMap map)
@@ -98,14 +96,12 @@ namespace genrap.odl_xml.engine
 			
 			XmlEntityIndexesMap map = XmlEntityIndexesMap.EMPTY;
 			
-			TreeDataWalker w = new TreeDataWalker(s, positions, xmlMapping, er, tree, treeDataWalkerOrNull, map);
-			return w;
+			return new TreeDataWalker(s, positions, xmlMapping, er, tree, treeDataWalkerOrNull, map);
 		}
 		
 		public virtual TreeData getData()
 		{
-			TreeData result = tree;
-			return result;
+			return tree;
 		}
 		
 		private static global::genrap.odl_xml.engine.cache.XmlIndexingEngine.XmlDataAccess createDataAccessor(TreeDataWalker walker)
@@ -178,14 +174,12 @@ namespace genrap.odl_xml.engine
 				}
 			}
 			
-			XmlKeys resultCast = res;
-			return resultCast;
+			return res;
 		}
 		
 		private static System.Boolean match(System.String attributeName, System.Boolean match, TreeData.Entry entry)
 		{
-			System.Boolean result = entry.key.Equals(attributeName) && match;
-			return result;
+			return entry.key.Equals(attributeName) && match;
 		}
 		
 		/// <summary>
@@ -249,8 +243,7 @@ namespace genrap.odl_xml.engine
 				}
 			}
 			
-			XmlRecordPositions resultCast = res;
-			return resultCast;
+			return res;
 		}
 		
 		public virtual System.String tryFirstKey(System.String entity)
@@ -1226,22 +1219,19 @@ namespace genrap.odl_xml.engine
 					}
 			}
 			
-			XmlRecords resultCast = result;
-			return resultCast;
+			return result;
 		}
 		
 		private static XmlEnvStack pushElem(XmlEnvStack stack, XmlEnvElem item)
 		{
 			// Index 0 is the top of the stack.
-			XmlEnvStack result = stack.insert(0, XmlEnvStackElem.create(XmlEnvElems.EMPTY.add(item), null));
-			return result;
+			return stack.insert(0, XmlEnvStackElem.create(XmlEnvElems.EMPTY.add(item), null));
 		}
 		
 		private static System.String tryGetBaseEntName(EntitiesXMLMapping xmlMapping, System.String entity)
 		{
 			EntityXMLMapping xmlMappingOrNull = xmlMapping.tryGet(entity);
-			System.String result = (xmlMappingOrNull == null)?null:((xmlMappingOrNull.tryGetFilter() == null)?null:xmlMappingOrNull.tryGetFilter().getBaseName());
-			return result;
+			return (xmlMappingOrNull == null)?null:((xmlMappingOrNull.tryGetFilter() == null)?null:xmlMappingOrNull.tryGetFilter().getBaseName());
 		}
 		
 		private XmlRecords tryGetFilteredXmlRecords(EntitiesXMLMapping xmlMapping, XmlKeys keys, System.String entity, XmlEnvStack stack)
@@ -1369,8 +1359,7 @@ namespace genrap.odl_xml.engine
 			
 			public virtual StringNullOrError getAttributeValue(TreeData tree, System.String attr)
 			{
-				StringNullOrError result = TreeDataWalker.getAttributeValue(tree, attr);
-				return result;
+				return TreeDataWalker.getAttributeValue(tree, attr);
 			}
 
 			public WalkerDataAccess(TreeDataWalker walker)

@@ -144,14 +144,12 @@ namespace genrap.odl_xml.engine {
 			// Both operands are converted before combining only if the first is false, since ||
 			// skips the second call when the first is true.
 			bool resultb = genrap.odl_common.DataTypesHelper.toBoolean(v1) || genrap.odl_common.DataTypesHelper.toBoolean(v2);
-			String result = genrap.odl_common.DataTypesTranslation.toString(resultb);
-			return result;
+			return genrap.odl_common.DataTypesTranslation.toString(resultb);
 		}
 
 		public static String computeAnd(String v1, String v2) {
 			bool resultb = genrap.odl_common.DataTypesHelper.toBoolean(v1) && genrap.odl_common.DataTypesHelper.toBoolean(v2);
-			String result = genrap.odl_common.DataTypesTranslation.toString(resultb);
-			return result;
+			return genrap.odl_common.DataTypesTranslation.toString(resultb);
 		}
 
 		/// <summary>

@@ -559,8 +559,7 @@ namespace genrap.odl_xml.engine
         {
             // Returns a new stack with a single-element frame at index 0 and no group. The stack
             // passed in is not changed here.
-            XmlEnvStack t = stack.insert(0, XmlEnvStackElem.create(XmlEnvElems.EMPTY.add(elem), null));
-            return t;
+            return stack.insert(0, XmlEnvStackElem.create(XmlEnvElems.EMPTY.add(elem), null));
         }
 
 

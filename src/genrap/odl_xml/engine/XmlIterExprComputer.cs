@@ -16,14 +16,12 @@ namespace genrap.odl_xml.engine
 		public static FieldData tryComputeIterExpr(OrderedForExpr expr, RSQueryNode root, ERSchema er, EntitiesXMLMapping xmlMapping, TreeData tree, RSQueryArgs args, RSQueryParams @params, RSQueryValueParams valueParams, XmlEnvStack stack, TreeDataWalker treeWalker, XmlQueryComputer computer, StringNullOrError today)
 		{ // tryComputeIterExpr
 			XmlIterExprComputer it = new XmlIterExprComputer(er, xmlMapping, tree, args, @params, valueParams, treeWalker, computer, today);
-			FieldData result = it.tryComputeIterExpr(expr, stack, root);
-			return result;
+			return it.tryComputeIterExpr(expr, stack, root);
 		}
 
 		public static XmlIterExprComputer create(ERSchema er, EntitiesXMLMapping xmlMapping, TreeData tree, RSQueryArgs args, RSQueryParams @params, RSQueryValueParams valueParams, TreeDataWalker treeWalker, XmlQueryComputer computer, StringNullOrError today)
 		{ // create
-			XmlIterExprComputer it = new XmlIterExprComputer(er, xmlMapping, tree, args, @params, valueParams, treeWalker, computer, today);
-			return it;
+			return new XmlIterExprComputer(er, xmlMapping, tree, args, @params, valueParams, treeWalker, computer, today);
 		}
 
 		private XmlIterExprComputer(ERSchema er, EntitiesXMLMapping xmlMapping, TreeData tree, RSQueryArgs args, RSQueryParams @params, RSQueryValueParams valueParams, TreeDataWalker treeWalker, XmlQueryComputer computer, StringNullOrError today)
@@ -89,8 +87,7 @@ namespace genrap.odl_xml.engine
 					{
 						if (sortExprVar.isErr())
 						{
-							FieldData fieldData = FieldData.createError(sortExprVar.asErr());
-							return fieldData;
+							return FieldData.createError(sortExprVar.asErr());
 						}
 						else
 						{
@@ -147,14 +144,12 @@ namespace genrap.odl_xml.engine
 
 		private XmlEnvStack pushStack(XmlEnvStack stack, XmlEnvElems items, XmlEnvGroup groupOrNull)
 		{ // pushStack
-			XmlEnvStack newStack = stack.insert(0, XmlEnvStackElem.create(items, groupOrNull));
-			return newStack;
+			return stack.insert(0, XmlEnvStackElem.create(items, groupOrNull));
 		}
 
 		private static XmlEnvStack pushElem(XmlEnvStack stack, XmlEnvElem item)
 		{ // pushElem
-			XmlEnvStack newStack = stack.insert(0, XmlEnvStackElem.create(XmlEnvElems.EMPTY.@add(item), null));
-			return newStack;
+			return stack.insert(0, XmlEnvStackElem.create(XmlEnvElems.EMPTY.@add(item), null));
 		}
 
 		/// <summary>
@@ -230,8 +225,7 @@ namespace genrap.odl_xml.engine
 			EnvElemType elemType = @record.getValue();
 			if (elemType.isEntity())
 			{
-				string key = elemType.asEntity().getKey();
-				return key;
+				return elemType.asEntity().getKey();
 			}
 			else
 			{
@@ -240,8 +234,7 @@ namespace genrap.odl_xml.engine
 					StringOrNull scalar = elemType.asScalar();
 					if (scalar.isString())
 					{
-						string value = scalar.asString();
-						return value;
+						return scalar.asString();
 					}
 					else
 					{
@@ -759,8 +752,7 @@ namespace genrap.odl_xml.engine
 			rrrecords = rrrecords.@add(elem2);
 			groups = groups.put(XmlGroupEntry.create(key, rrrecords));
 			forResultGroup = forResultGroup.setGroups(groups);
-			XmlForResult newResult = XmlForResult.create(records, forResultGroup);
-			return newResult;
+			return XmlForResult.create(records, forResultGroup);
 		}
 
 		/// <summary>
@@ -860,8 +852,7 @@ namespace genrap.odl_xml.engine
 					throw Err.errM(groupItem);
 				}
 			}
-			XmlEnvElem outRV = retValue;
-			return outRV;
+			return retValue;
 		}
 
 		/// <summary>

@@ -40,8 +40,7 @@ namespace genrap.odl_xml.engine
         
         public /*public*/ virtual TreeDataWalker tryGetWalker()
         {/*tryGetWalker*/
-            TreeDataWalker t = dataWalkerOrNull;
-            return t;
+            return dataWalkerOrNull;
         }/*tryGetWalker*/
       
        
@@ -83,8 +82,7 @@ namespace genrap.odl_xml.engine
         {/*tryFindFirstKeyValue*/
             TreeDataWalker Local_dataWalker = dataWalkerOrNull;
             Err.errN(Local_dataWalker);
-            String Local_result = Local_dataWalker.tryFirstKey(entity);
-            return Local_result;
+            return Local_dataWalker.tryFirstKey(entity);
         }/*tryFindFirstKeyValue*/
         
         
@@ -92,24 +90,21 @@ namespace genrap.odl_xml.engine
         {/*tryFindPreviousKeyValue*/
             TreeDataWalker Local_dataWalker = dataWalkerOrNull;
             Err.errN(Local_dataWalker);
-            String Local_result = Local_dataWalker.tryPreviousKey(current, entity);
-            return Local_result;
+            return Local_dataWalker.tryPreviousKey(current, entity);
         }/*tryFindPreviousKeyValue*/
         
         public /*public*/ virtual String tryFindNextKeyValue(String current, String entity)
         {/*tryFindNextKeyValue*/
             TreeDataWalker Local_dataWalker = dataWalkerOrNull;
             Err.errN(Local_dataWalker);
-            String Local_result = Local_dataWalker.tryNextKey(current, entity);
-            return Local_result;
+            return Local_dataWalker.tryNextKey(current, entity);
         }/*tryFindNextKeyValue*/
         
         public /*public*/ virtual String tryFindLastKeyValue(String entity)
         {/*tryFindLastKeyValue*/
             TreeDataWalker Local_dataWalker = dataWalkerOrNull;
             Err.errN(Local_dataWalker);
-            String Local_result = Local_dataWalker.tryLastKey(entity);
-            return Local_result;
+            return Local_dataWalker.tryLastKey(entity);
         }/*tryFindLastKeyValue*/
         
         /// <summary>
@@ -164,8 +159,7 @@ namespace genrap.odl_xml.engine
         {/*convert*/
             TreeDataWalker Local_dataWalker = computer.dataWalkerOrNull;
             Err.errN(Local_dataWalker);
-            TreeDataWalkerState Local_result = TreeDataWalker.convert(Local_dataWalker);
-            return Local_result;
+            return TreeDataWalker.convert(Local_dataWalker);
         }/*convert*/
         
         public /*public*/ virtual TreeData tryComputeRSQuery(ODDLSchema oddl, RSQuery rsQuery,
@@ -323,8 +317,7 @@ namespace genrap.odl_xml.engine
             XmlQueryComputer functionThis = this;
             StringNullOrError localValue = functionThis.computeExprValue(er, xmlMapping, data, expr, args, params1, 
                     valueParams, stack, today);
-            FieldData Local_result = functionThis.convert(localValue);
-            return Local_result;
+            return functionThis.convert(localValue);
         }/*computeValue*/
         
         /// <summary>
@@ -380,15 +373,13 @@ namespace genrap.odl_xml.engine
             // that is returned comes from base.MemberwiseClone, which is shallow, so the clone
             // shares the same walker.
             ObjectImpl.clone(this);
-            Object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
         
         [JavaFlags(4227073)]
         public override String ToString()
         {
-            String f = ObjectImpl.jloToString(this);
-            return f;
+            return ObjectImpl.jloToString(this);
         }
     
     }/*XmlQueryComputer*/

@@ -33,8 +33,7 @@ namespace genrap.odl_xml.engine
 			return computer2.computeExpr(expr, xmlMapping, stack);
 		}
 		public static XmlValueExprComputer create(ERSchema er, TreeData tree, RSQueryArgs args, RSQueryParams @params, RSQueryValueParams valueParams, TreeDataWalker treeWalker, XmlIterExprComputer iterComputer, StringNullOrError today) {
-			XmlValueExprComputer computer = new XmlValueExprComputer(er, tree, args, @params, valueParams, treeWalker, iterComputer, today);
-			return computer;
+			return new XmlValueExprComputer(er, tree, args, @params, valueParams, treeWalker, iterComputer, today);
 		}
 		private XmlValueExprComputer(ERSchema er, TreeData tree, RSQueryArgs args, RSQueryParams @params, RSQueryValueParams valueParams, TreeDataWalker treeWalker, XmlIterExprComputer iterComputer, StringNullOrError today) {
 			this.er = er;
@@ -119,8 +118,7 @@ namespace genrap.odl_xml.engine
 			return result;
 		}
 		private XmlEnvElem resolveEnvRef(EnvRef envRef, XmlEnvStack stack) {
-			XmlEnvElem xmlEnvElem = XmlEnvRefHelper.resolveEnvRef(envRef, args, stack, @params);
-			return xmlEnvElem;
+			return XmlEnvRefHelper.resolveEnvRef(envRef, args, stack, @params);
 		}
 		public virtual StringNullOrError computeValueExpr(ValueExpr expr, XmlEnvStack stack) {
 			XmlValueExprComputer computer = this;
@@ -397,8 +395,7 @@ namespace genrap.odl_xml.engine
 		}
 		private string computeDatePart(DatePart datePart, string value) {
 			string text = StringImpl.valueOf(DateOperationsComputer.computeDatePart(datePart, value));
-			string result = text;
-			return result;
+			return text;
 		}
 		private StringNullOrError computeBinaryValueExpr(BinaryValueExpr binary, XmlEnvStack stack) {
 			XmlValueExprComputer computer = this;
@@ -644,8 +641,7 @@ namespace genrap.odl_xml.engine
 			return result;
 		}
 		private StringOrError mkStr(string @string) {
-			StringOrError result = StringOrError.createString(@string);
-			return result;
+			return StringOrError.createString(@string);
 		}
 		private StringNullOrError computeMultiExpr(MultiValueExpr multi, XmlEnvStack stack) {
 			XmlValueExprComputer computer = this;
@@ -669,8 +665,7 @@ namespace genrap.odl_xml.engine
 			else if (!kind.isToday() && !kind.isReplace() && !kind.isLpad() && !kind.isRpad() && !kind.isCreateDate() && !kind.isCreateTime() && !kind.isStrCat() && !kind.isInfixStrCat()) {
 				throw Err.errM(kind);
 			}
-			StringNullOrError result = computer.computeMultiExpr(val0, multi, stack, exprs);
-			return result;
+			return computer.computeMultiExpr(val0, multi, stack, exprs);
 		}
 		/// <summary>
 		/// Dispatches multi-argument expressions. The result of the first argument, already
@@ -730,8 +725,7 @@ namespace genrap.odl_xml.engine
 			StringNullOrError stringNullOrError = computeValueExpr(exprs.get(0), stack);
 			StringNullOrError stringNullOrError2 = computeValueExpr(exprs.get(1), stack);
 			StringNullOrError stringNullOrError3 = computeValueExpr(exprs.get(2), stack);
-			StringNullOrError result = TextComputer.computeRpad(stringNullOrError, stringNullOrError2, stringNullOrError3);
-			return result;
+			return TextComputer.computeRpad(stringNullOrError, stringNullOrError2, stringNullOrError3);
 		}
 		private StringNullOrError computeLpad(ValueExprs exprs, XmlEnvStack stack) {
 			if (exprs.size() != 3) {
@@ -740,8 +734,7 @@ namespace genrap.odl_xml.engine
 			StringNullOrError stringNullOrError = computeValueExpr(exprs.get(0), stack);
 			StringNullOrError stringNullOrError2 = computeValueExpr(exprs.get(1), stack);
 			StringNullOrError stringNullOrError3 = computeValueExpr(exprs.get(2), stack);
-			StringNullOrError result = TextComputer.computeLpad(stringNullOrError, stringNullOrError2, stringNullOrError3);
-			return result;
+			return TextComputer.computeLpad(stringNullOrError, stringNullOrError2, stringNullOrError3);
 		}
 		private StringNullOrError computeReplace(ValueExprs exprs, XmlEnvStack stack) {
 			if (exprs.size() != 3) {
@@ -750,8 +743,7 @@ namespace genrap.odl_xml.engine
 			StringNullOrError stringNullOrError = computeValueExpr(exprs.get(0), stack);
 			StringNullOrError pattern = computeValueExpr(exprs.get(1), stack);
 			StringNullOrError stringNullOrError2 = computeValueExpr(exprs.get(2), stack);
-			StringNullOrError result = TextComputer.computeReplace(stringNullOrError, pattern, stringNullOrError2);
-			return result;
+			return TextComputer.computeReplace(stringNullOrError, pattern, stringNullOrError2);
 		}
 		private StringNullOrError computeCreateDateTime(StringArrayOrNullableOrError result, bool time) {
 			XmlValueExprComputer computer = this;
@@ -820,8 +812,7 @@ namespace genrap.odl_xml.engine
 			for (int i = 0; i < array.size(); i++) {
 				stringBuffer.append(array.get(i));
 			}
-			string result = stringBuffer.ToString();
-			return result;
+			return stringBuffer.ToString();
 		}
 		/// <summary>
 		/// Evaluates every argument, with no short-circuit. An error takes precedence over null,
@@ -851,8 +842,7 @@ namespace genrap.odl_xml.engine
 					}
 				}
 			}
-			StringArrayOrNullableOrError computeResult = computer.getComputeResult(nullable, errorOrNull, result);
-			return computeResult;
+			return computer.getComputeResult(nullable, errorOrNull, result);
 		}
 		private StringArrayOrNullableOrError getComputeResult(bool nullable, DataErrorInfo errorOrNull, StringArray result) {
 			StringArrayOrNullableOrError result2;
@@ -876,8 +866,7 @@ namespace genrap.odl_xml.engine
 		/// same instant.
 		/// </summary>
 		private StringNullOrError computeToday() {
-			StringNullOrError result = today;
-			return result;
+			return today;
 		}
 		/// <summary>
 		/// The condition is compared with "true" as a boolean. A false result and a failed parse
@@ -1006,8 +995,7 @@ namespace genrap.odl_xml.engine
 						}
 						else {
 							if (stringOrError.isErr()) {
-								BoolOrError result = BoolOrError.createErr(stringOrError.asErr());
-								return result;
+								return BoolOrError.createErr(stringOrError.asErr());
 							}
 							throw Err.errM(stringOrError);
 						}
@@ -1015,20 +1003,17 @@ namespace genrap.odl_xml.engine
 					BoolOrError boolOrError = ArithmeticComputer.computeCmpBoolean(leftVal, text2, CmpExprKind.createEq(), leftType);
 					if (boolOrError.isBool()) {
 						if (boolOrError.asBool()) {
-							BoolOrError result = boolOrError;
-							return result;
+							return boolOrError;
 						}
 						continue;
 					}
 					if (boolOrError.isErr()) {
-						BoolOrError result = boolOrError;
-						return result;
+						return boolOrError;
 					}
 					throw Err.errM(boolOrError);
 				}
 			}
-			BoolOrError result2 = BoolOrError.createBool(false);
-			return result2;
+			return BoolOrError.createBool(false);
 		}
 		/// <summary>
 		/// Returns the parameter name only for a value-parameter expression, and null for every
@@ -1085,8 +1070,7 @@ namespace genrap.odl_xml.engine
 		private StringNullOrError computeSubstringExpr(StringOrNull r0, ValueExprs exprs, XmlEnvStack stack) {
 			StringNullOrError stringNullOrError = computeValueExpr(exprs.get(1), stack);
 			StringNullOrError stringNullOrError2 = computeValueExpr(exprs.get(2), stack);
-			StringNullOrError result = TextComputer.substring(r0, stringNullOrError, stringNullOrError2);
-			return result;
+			return TextComputer.substring(r0, stringNullOrError, stringNullOrError2);
 		}
 		private StringNullOrError computeAttribute(AttrValueExpr attrExpr, XmlEnvStack stack) {
 			XmlValueExprComputer computer = this;
@@ -1162,8 +1146,7 @@ namespace genrap.odl_xml.engine
 			}
 			else {
 				if (xmlForResultOrError.isError()) {
-					StringNullOrError result = StringNullOrError.createErr(xmlForResultOrError.asError());
-					return result;
+					return StringNullOrError.createErr(xmlForResultOrError.asError());
 				}
 				throw Err.errM(xmlForResultOrError);
 			}
@@ -1181,8 +1164,7 @@ namespace genrap.odl_xml.engine
 					continue;
 				}
 				if (stringNullOrError.isErr()) {
-					StringNullOrError result2 = stringNullOrError;
-					return result2;
+					return stringNullOrError;
 				}
 				if (stringNullOrError.isNull()) {
 					continue;
@@ -1222,14 +1204,12 @@ namespace genrap.odl_xml.engine
 		private XmlEnvGroup tryGetGroup(XmlForResultGroup groupsOrNull, XmlEnvElems record) {
 			// Groups exist only when the for-expression groups its records. Otherwise every record
 			// is pushed without a group.
-			XmlEnvGroup xmlEnvGroup = groupsOrNull != null ? XmlIterExprComputer.tryGetGroup(groupsOrNull, record) : null;
-			return xmlEnvGroup;
+			return groupsOrNull != null ? XmlIterExprComputer.tryGetGroup(groupsOrNull, record) : null;
 		}
 		private XmlEnvStack pushStack(XmlEnvStack stack, XmlEnvElems items, XmlEnvGroup groupOrNull) {
 			// Inserting at index 0 makes the current record the innermost scope. This matches the
 			// stack indexes used by value references.
-			XmlEnvStack result = stack.insert(0, XmlEnvStackElem.create(items, groupOrNull));
-			return result;
+			return stack.insert(0, XmlEnvStackElem.create(items, groupOrNull));
 		}
 		/// <summary>
 		/// Only inline for-expressions are supported. A reference to a named iteration is an
@@ -1252,13 +1232,11 @@ namespace genrap.odl_xml.engine
 		[JavaFlags(4227077)]
 		public virtual object MemberwiseClone() {
 			ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
 		public override string ToString() {
-			string result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

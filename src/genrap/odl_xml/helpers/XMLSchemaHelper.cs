@@ -92,8 +92,7 @@ public class XMLSchemaHelper
 
     public static String getAttrName(String origName)
     {
-        String attrName = origName;
-        return attrName;
+        return origName;
     }
 
     /// <summary>
@@ -101,20 +100,17 @@ public class XMLSchemaHelper
     /// </summary>
     public static String getAlternativeAttrName(String origName, int k)
     {
-        String attrName = origName + k;
-        return attrName;
+        return origName + k;
     }
 
     public static String getFieldName(String origName)
     {
-        String fieldName = origName;
-        return fieldName;
+        return origName;
     }
 
     public static String getValueName()
     {
-        String value = VALUE;
-        return value;
+        return VALUE;
     }
 
     /// <summary>
@@ -122,8 +118,7 @@ public class XMLSchemaHelper
     /// </summary>
     public static String getRelName(String parent, String son)
     {
-        String val = son + IN + parent;
-        return val;
+        return son + IN + parent;
     }
 
     /// <summary>
@@ -147,8 +142,7 @@ public class XMLSchemaHelper
 
     public static String getREL(String entity)
     {
-        String val = (REL + entity);
-        return val;
+        return (REL + entity);
     }
 
     /// <summary>

@@ -34,8 +34,7 @@ public class LotusDataSource: ODDLDataSource
 
     public ODDLSchemaResult retrieveODDL()
     {
-        ODDLSchemaResult res = LotusODDLPreparer.retrieveODDL(this.driver);
-        return res;
+        return LotusODDLPreparer.retrieveODDL(this.driver);
     }
 
     /// <summary>
@@ -54,8 +53,7 @@ public class LotusDataSource: ODDLDataSource
 
     public Server getServer()
     {
-        Server server = driver.getServer();
-        return server;
+        return driver.getServer();
     }
 
     /// <summary>
@@ -210,14 +208,12 @@ public class LotusDataSource: ODDLDataSource
 
     public SPResultDefResult retrieveProcRetType(ODDLSchema schema, UserProcCall proc)
     {
-        SPResultDefResult res = SPResultDefResult.createError();
-        return res;
+        return SPResultDefResult.createError();
     }
 
     public bool hierarchySupport()
     {
-        bool supported = LotusDataSource.HIERARCHY_SUPPORT;
-        return supported;
+        return LotusDataSource.HIERARCHY_SUPPORT;
     }
 
     /// <summary>
@@ -263,8 +259,7 @@ public class LotusDataSource: ODDLDataSource
         ERSchema schema = core.extractSupport(query, oddl);
         SQLMapping map = getSqlMapping(oddl.getMapping());
         map = core.narrowSql(map, schema);
-        ODDLSchema result = ODDLSchema.create(schema, Mapping.createSql(map));
-        return result;
+        return ODDLSchema.create(schema, Mapping.createSql(map));
     }
 
     /// <summary>
@@ -274,8 +269,7 @@ public class LotusDataSource: ODDLDataSource
     public bool reloadData()
     {
         this.dataExtractor.cleanCache();
-        bool res = true;
-        return res;
+        return true;
     }
 
     public void cancel()
@@ -284,14 +278,12 @@ public class LotusDataSource: ODDLDataSource
 
     public QueryMetaRes retrieveQueryMetadata(String query, bool executeOnly)
     {
-        QueryMetaRes res = QueryMetaRes.createConnError();
-        return res;
+        return QueryMetaRes.createConnError();
     }
 
     public QueryUtils getQueryUtils()
     {
-        QueryUtils result = new EmptyQueryUtils();
-        return result;
+        return new EmptyQueryUtils();
     }
 }
 }

@@ -37,8 +37,7 @@ namespace genrap.odl_xml.metadata
             
             // The mapping is read after the walk, because the walk is what fills the computer's
             // fields.
-            genrap.odl.intf.types.erschema.ODDLSchema odlSchema = genrap.odl.intf.types.erschema.ODDLSchema.create(erSchema, genrap.odl.intf.types.erschema.Mapping.createXml(genrap.odl.intf.types.erschema.XMLMapping.create(computer.mapping, computer.changedNames, computer.entitiesMapping, xmlSchema)));
-            return odlSchema;
+            return genrap.odl.intf.types.erschema.ODDLSchema.create(erSchema, genrap.odl.intf.types.erschema.Mapping.createXml(genrap.odl.intf.types.erschema.XMLMapping.create(computer.mapping, computer.changedNames, computer.entitiesMapping, xmlSchema)));
         }
 
         private genrap.odl.intf.types.erschema.EntitiesAsRels mapping = genrap.odl.intf.types.erschema.EntitiesAsRels.EMPTY;
@@ -59,8 +58,7 @@ namespace genrap.odl_xml.metadata
             genrap.odl.intf.types.erschema.XSDDefElem type = genrap.odl_xml.helpers.XMLSchemaHelper.tryResolveDefElem(elem, elemMap);
             if (type == null) return null;
 
-            genrap.odl.intf.types.erschema.ERSchema newER = my.tryAddElemToERSchema(er, type, elem.getQuantity(), elemMap, pkMap, root);
-            return newER;
+            return my.tryAddElemToERSchema(er, type, elem.getQuantity(), elemMap, pkMap, root);
         }
 
         /// <summary>
@@ -125,8 +123,7 @@ namespace genrap.odl_xml.metadata
 
             // The child counts as a root only when its parent is the root and it was treated as a
             // relation. Its own entity is then skipped as well.
-            genrap.odl.intf.types.erschema.ERSchema newER = my.tryAddElemToERSchema(er, type, elem.getQuantity(), elemMap, pkMap, rootIsParent && asRelation);
-            return newER;
+            return my.tryAddElemToERSchema(er, type, elem.getQuantity(), elemMap, pkMap, rootIsParent && asRelation);
         }
         
         /// <summary>
@@ -200,8 +197,7 @@ namespace genrap.odl_xml.metadata
 
             genrap.odl.intf.types.erschema.Entity entity = genrap.odl.intf.types.erschema.Entity.create(attrs, false);
 
-            genrap.odl.intf.types.erschema.ERSchema newER = genrap.odl.intf.types.erschema.ERSchema.create(er.getEntities().put(name, entity), er.getRels(), er.getFunctions());
-            return newER;
+            return genrap.odl.intf.types.erschema.ERSchema.create(er.getEntities().put(name, entity), er.getRels(), er.getFunctions());
         }
 
         private bool hasPrimKey(genrap.odl.intf.types.erschema.XMLPrimKeys keys)
@@ -430,8 +426,7 @@ namespace genrap.odl_xml.metadata
         {
             genrap.odl.intf.types.erschema.XSDDefElem @ref = genrap.odl_xml.helpers.XMLSchemaHelper.tryResolveDefElem(elem, elemMap);
             ocean.common.Err.ensure(@ref != null);
-            string name = @ref.getName();
-            return name;
+            return @ref.getName();
         }
     }
 }

@@ -30,8 +30,7 @@ namespace genrap.odl_xml.metadata
             Err.errN(uri);
             Err.errN(xsd);
 
-            bool isOk = reader.trySetUri(uri, xsd);
-            return isOk;
+            return reader.trySetUri(uri, xsd);
         }
 
         /// <summary>
@@ -48,8 +47,7 @@ namespace genrap.odl_xml.metadata
         /// </summary>
         public static ODDLReader createExternal(XMLReader reader)
         {
-            ODDLReader oddl = new ODDLReader(null, null, reader);
-            return oddl;
+            return new ODDLReader(null, null, reader);
         }
 
         /// <summary>

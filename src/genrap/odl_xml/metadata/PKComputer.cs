@@ -14,8 +14,7 @@ namespace genrap.odl_xml.metadata{
     public class PKComputer  {
         public static XMLPrimKeyMap tryComputePK(XSDElem elem, XSDElemMap elemMap){
     		// The walk starts from the root with no inherited keys and an empty map.
-    		XMLPrimKeyMap ret = tryComputePK(elem, XSDKeys.EMPTY, XMLPrimKeyMap.EMPTY, elemMap);
-    		return ret;
+    		return tryComputePK(elem, XSDKeys.EMPTY, XMLPrimKeyMap.EMPTY, elemMap);
         }
         private static XMLPrimKeyMap tryComputePK(XSDElem elem, XSDKeys pks,
     			XMLPrimKeyMap ret, XSDElemMap elemMap){
@@ -62,8 +61,7 @@ namespace genrap.odl_xml.metadata{
             return __genTownship;
         }
         private static XMLPrimKeyMap tryComputePK(XSDComplexGroup group, XSDKeys pks, XMLPrimKeyMap ret, XSDElemMap elemMap) {
-    		XMLPrimKeyMap __genTownship = tryComputePK(group.getElems(), pks, ret, elemMap);
-    		return __genTownship;
+    		return tryComputePK(group.getElems(), pks, ret, elemMap);
         }
 
         private static XMLPrimKeyMap tryComputePK(XSDElemMap types, XSDKeys pks, XMLPrimKeyMap ret, XSDElemMap elemMap){
@@ -121,8 +119,7 @@ namespace genrap.odl_xml.metadata{
         }
         
         private static bool samePK(XMLPrimKeys keys, XMLPrimKeys keys2) {
-    		bool __genTownship = keys.Equals(keys2);
-    		return __genTownship;
+    		return keys.Equals(keys2);
     		}
 
         private static XSDElemMap tryGetXSDElemMap(XSDTypeVariant type, XSDElemMap elemMap){

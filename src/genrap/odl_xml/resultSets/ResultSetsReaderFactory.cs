@@ -9,8 +9,7 @@ namespace genrap.odl_xml.resultSets{
 		/// tables and masters are handed on unchanged to ResultSetsReaderImpl.
 		/// </summary>
 		public static ResultSetsReader create(ResultSet[] tables, string[] masters){
-			ResultSetsReader reader = new ResultSetsReaderImpl(tables, masters);
-			return reader;
+			return new ResultSetsReaderImpl(tables, masters);
         }
     }
 }

@@ -112,8 +112,7 @@ namespace genrap.odl_xml.types
 
 		private static ElemPresence castElem(System.Object obj)
 		{
-			ElemPresence elem = (ElemPresence) obj;
-			return elem;
+			return (ElemPresence) obj;
 		}
 
 		public virtual ElemPresence tryGet(System.String key)

@@ -100,8 +100,7 @@ namespace genrap.odl_xml.types
 
 		private static ElemUsage castElem(System.Object obj)
 		{
-			ElemUsage elem = (ElemUsage) obj;
-			return elem;
+			return (ElemUsage) obj;
 		}
 
 		public virtual ElemUsage tryGet(System.String key)

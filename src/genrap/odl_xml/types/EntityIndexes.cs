@@ -101,8 +101,7 @@ namespace genrap.odl_xml.types {
 		}
 
 		private static genrap.odl_xml.types.XmlEntityIndex castElem(object obj) {
-			genrap.odl_xml.types.XmlEntityIndex ret = (genrap.odl_xml.types.XmlEntityIndex) obj;
-			return ret;
+			return (genrap.odl_xml.types.XmlEntityIndex) obj;
 		}
 
 		/// <summary>
@@ -301,8 +300,7 @@ namespace genrap.odl_xml.types {
 		}
 
 		private static genrap.odl_xml.types.EntityIndexedColumns castElem(object obj) {
-			genrap.odl_xml.types.EntityIndexedColumns ret = (genrap.odl_xml.types.EntityIndexedColumns) obj;
-			return ret;
+			return (genrap.odl_xml.types.EntityIndexedColumns) obj;
 		}
 
 		/// <summary>
@@ -480,8 +478,7 @@ namespace genrap.odl_xml.types {
 		}
 
 		private static genrap.odl_xml.types.EntityIndex castElem(object obj) {
-			genrap.odl_xml.types.EntityIndex ret = (genrap.odl_xml.types.EntityIndex) obj;
-			return ret;
+			return (genrap.odl_xml.types.EntityIndex) obj;
 		}
 
 		/// <summary>
@@ -795,8 +792,7 @@ namespace genrap.odl_xml.types {
 		}
 
 		public virtual genrap.odl_xml.types.NamedTreeData get(int ix) {
-			genrap.odl_xml.types.NamedTreeData obj = (genrap.odl_xml.types.NamedTreeData) this.arr.get(ix);
-			return obj;
+			return (genrap.odl_xml.types.NamedTreeData) this.arr.get(ix);
 		}
 
 		/// <summary>
@@ -1081,8 +1077,7 @@ namespace genrap.odl_xml.types {
 		}
 
 		public virtual string get(int ix) {
-			string obj = (string) this.arr.get(ix);
-			return obj;
+			return (string) this.arr.get(ix);
 		}
 
 		public virtual int find(string elem) {

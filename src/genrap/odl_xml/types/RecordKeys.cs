@@ -141,8 +141,7 @@ namespace genrap.odl_xml.types
         
         private static XmlRecordKeys castElem(object obj)
         {
-            XmlRecordKeys result = ((XmlRecordKeys)(obj));
-            return result;
+            return ((XmlRecordKeys)(obj));
         }
         
         // ///

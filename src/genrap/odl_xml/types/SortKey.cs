@@ -188,8 +188,7 @@ namespace genrap.odl_xml.types
         // 
         public virtual XmlTypedValue get(int ix)
         {
-            XmlTypedValue result = ((XmlTypedValue)(this.arr.get(ix)));
-            return result;
+            return ((XmlTypedValue)(this.arr.get(ix)));
         }
         
         // ///

@@ -190,8 +190,7 @@ namespace genrap.odl_xml.types
         // 
         public virtual string get(int ix)
         {
-            string result = ((string)(this.arr.get(ix)));
-            return result;
+            return ((string)(this.arr.get(ix)));
         }
         
         // ///

@@ -194,8 +194,7 @@ namespace genrap.odl_xml.types
         // 
         public virtual genrap.odl_common.types.StringNullOrError get(int ix)
         {
-            genrap.odl_common.types.StringNullOrError result = ((genrap.odl_common.types.StringNullOrError)(this.arr.get(ix)));
-            return result;
+            return ((genrap.odl_common.types.StringNullOrError)(this.arr.get(ix)));
         }
         
         // ///

@@ -1184,8 +1184,7 @@ namespace genrap.odl_xml.types
 		
 		public virtual TreePosition get(int ix)
 		{
-			TreePosition v = (TreePosition) arr.get(ix);
-			return v;
+			return (TreePosition) arr.get(ix);
 		}
 		
 		/// <summary>

@@ -106,8 +106,7 @@ public class UserdefRelDescArray
 
   public virtual genrap.odl_xml.types.UserdefRelDesc get(int ix)
   {
-    genrap.odl_xml.types.UserdefRelDesc ret = (genrap.odl_xml.types.UserdefRelDesc)(object)arr.get(ix);
-    return ret;
+    return (genrap.odl_xml.types.UserdefRelDesc)(object)arr.get(ix);
   }
 
   /// <summary>

@@ -109,8 +109,7 @@ public class UserdefRelDescDict
 
   private static genrap.odl_xml.types.UserdefRelDesc castElem(object obj)
   {
-    genrap.odl_xml.types.UserdefRelDesc ret = (genrap.odl_xml.types.UserdefRelDesc)obj;
-    return ret;
+    return (genrap.odl_xml.types.UserdefRelDesc)obj;
   }
 
   public virtual genrap.odl_xml.types.UserdefRelDesc tryGet(string key)

@@ -105,8 +105,7 @@ public class XmlEntityIndexesMap
 
   private static genrap.odl_xml.types.XmlEntityIndexes castElem(object obj)
   {
-    genrap.odl_xml.types.XmlEntityIndexes ret = (genrap.odl_xml.types.XmlEntityIndexes)obj;
-    return ret;
+    return (genrap.odl_xml.types.XmlEntityIndexes)obj;
   }
 
   public virtual genrap.odl_xml.types.XmlEntityIndexes tryGet(string key)

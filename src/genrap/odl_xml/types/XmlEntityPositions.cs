@@ -127,8 +127,7 @@ namespace genrap.odl_xml.types
 
 		private static XmlEntityPosition CastElem(object obj)
 		{
-			XmlEntityPosition cast = (XmlEntityPosition)obj;
-			return cast;
+			return (XmlEntityPosition)obj;
 		}
 
 		/// <summary>
@@ -182,8 +181,7 @@ namespace genrap.odl_xml.types
 
 		private string GetKey(XmlEntityPosition elem)
 		{
-			string key = elem.getEntity();
-			return key;
+			return elem.getEntity();
 		}
 
 		public virtual XmlEntityPositions remove(string key)

@@ -121,8 +121,7 @@ namespace genrap.odl_xml.types
 
 		private static XmlRecordKeys CastElem(object obj)
 		{
-			XmlRecordKeys cast = (XmlRecordKeys)obj;
-			return cast;
+			return (XmlRecordKeys)obj;
 		}
 
 		/// <summary>
@@ -172,8 +171,7 @@ namespace genrap.odl_xml.types
 
 		private string GetKey(XmlRecordKeys elem)
 		{
-			string key = elem.getKey();
-			return key;
+			return elem.getKey();
 		}
 
 		/// <summary>

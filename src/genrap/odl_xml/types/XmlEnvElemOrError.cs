@@ -63,8 +63,7 @@ namespace genrap.odl_xml.types
 		public virtual XmlEnvElem asOk()
 		{
 			schema.runtime.err.SchemaException.ensure(isOk());
-			XmlEnvElem cast = (XmlEnvElem)value;
-			return cast;
+			return (XmlEnvElem)value;
 		}
 
 		public virtual bool isError()
@@ -87,8 +86,7 @@ namespace genrap.odl_xml.types
 		public virtual DataErrorInfo asError()
 		{
 			schema.runtime.err.SchemaException.ensure(isError());
-			DataErrorInfo cast = (DataErrorInfo)value;
-			return cast;
+			return (DataErrorInfo)value;
 		}
 
 		public virtual void match()

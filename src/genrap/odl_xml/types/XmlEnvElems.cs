@@ -95,8 +95,7 @@ namespace genrap.odl_xml.types
 
 		public virtual XmlEnvElem get(int ix)
 		{
-			XmlEnvElem cast = (XmlEnvElem)arr.get(ix);
-			return cast;
+			return (XmlEnvElem)arr.get(ix);
 		}
 
 		public virtual int find(XmlEnvElem elem)

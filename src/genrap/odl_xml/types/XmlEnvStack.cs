@@ -94,8 +94,7 @@ namespace genrap.odl_xml.types
 
 		public virtual XmlEnvStackElem get(int ix)
 		{
-			XmlEnvStackElem cast = (XmlEnvStackElem)arr.get(ix);
-			return cast;
+			return (XmlEnvStackElem)arr.get(ix);
 		}
 
 		public virtual int find(XmlEnvStackElem elem)

@@ -106,8 +106,7 @@ namespace genrap.odl_xml.types
 
         private static XmlGroupEntry castElem(Object obj)
         {
-            XmlGroupEntry res = (XmlGroupEntry) obj;
-            return res;
+            return (XmlGroupEntry) obj;
         }
 
         public virtual XmlGroupEntry tryGet(String key)

@@ -70,8 +70,7 @@ public class XmlKeys : ImmObject {
 	}
 
 	public virtual  String get(int ix) {
-		String res = VerifierFix.genCastToString(arr.get(ix));
-		return res;
+		return VerifierFix.genCastToString(arr.get(ix));
 	}
 
 	public virtual  int find(String elem) {
@@ -266,8 +265,7 @@ public class XmlRecordPositions : ImmObject {
 	}
 
 	private static  XmlEntity castElem(Object obj) {
-		XmlEntity res = (XmlEntity) obj;
-		return res;
+		return (XmlEntity) obj;
 	}
 
 	public virtual  XmlEntity tryGet(String key) {
@@ -423,8 +421,7 @@ public class XmlRecords : ImmObject {
 	}
 
 	public virtual  XmlEnvElem get(int ix) {
-		XmlEnvElem res = (XmlEnvElem) arr.get(ix);
-		return res;
+		return (XmlEnvElem) arr.get(ix);
 	}
 
 	public virtual  int find(XmlEnvElem elem) {
@@ -777,8 +774,7 @@ public class XmlValues : ImmObject {
 	}
 
 	public virtual  String get(int ix) {
-		String res = VerifierFix.genCastToString(arr.get(ix));
-		return res;
+		return VerifierFix.genCastToString(arr.get(ix));
 	}
 
 	public virtual  int find(String elem) {

@@ -13,30 +13,26 @@ namespace genrap.outlinecomp.helpers
    {
       private static TreeViewNode tryFindTreeNode(TreeViewNodes nodes, TreeNodePtr ptr)
       {
-         TreeViewNode result = TreeViewFunc.tryFindTreeNode(nodes, ptr);
-         return result;
+         return TreeViewFunc.tryFindTreeNode(nodes, ptr);
       }
 
 
       public static OutlineFullView getFullView(ExprDict exprDict)
       {
-         OutlineFullView result = genrap.outlinecomp.impl.OutlineFullViewBuilderFunc.createView(exprDict);
-         return result;
+         return genrap.outlinecomp.impl.OutlineFullViewBuilderFunc.createView(exprDict);
       }
 
 
       public static TreeViewNodes getTreeViewNodes(OutlineFullView fullView)
       {
-         TreeViewNodes result = OutlineTreeViewFunc.getTreeViewNodes(fullView);
-         return result;
+         return OutlineTreeViewFunc.getTreeViewNodes(fullView);
       }
 
 
       public static NamedExpr tryGetExpr(TreeViewNodes nodes, TreeNodePtr ptr)
       {
          TreeViewNode node = TreeViewFunc.tryFindTreeNode(nodes, ptr);
-         NamedExpr result = node == null ? null : node.getExpr();
-         return result;
+         return node == null ? null : node.getExpr();
       }
 
 
@@ -44,8 +40,7 @@ namespace genrap.outlinecomp.helpers
       {
          // An empty pointer leaves the expanded set unchanged; otherwise every ancestor on the
          // path is marked expanded as well.
-         ExpandedNodes result = ptr.size() == 0 ? ex : addPath(ex, ptr, 0);
-         return result;
+         return ptr.size() == 0 ? ex : addPath(ex, ptr, 0);
       }
 
 
@@ -53,8 +48,7 @@ namespace genrap.outlinecomp.helpers
       {
          // An empty pointer leaves the set unchanged; only the last id on the path is marked
          // collapsed, its ancestors keep their state.
-         ExpandedNodes result = ptr.size() == 0 ? exp : removePath(exp, ptr, 0);
-         return result;
+         return ptr.size() == 0 ? exp : removePath(exp, ptr, 0);
       }
 
 
@@ -116,8 +110,7 @@ namespace genrap.outlinecomp.helpers
       private static ExpandedNodes getExpandedNodexForId(ExpandedNodes ex, String id)
       {
          ExpandedNodesElem el = ex.tryGet(id);
-         ExpandedNodes result = el == null ? ExpandedNodes.EMPTY : el.getVal();
-         return result;
+         return el == null ? ExpandedNodes.EMPTY : el.getVal();
       }
 
 
@@ -128,15 +121,13 @@ namespace genrap.outlinecomp.helpers
       public static TreeNodePtr getSelected(TreeNodePtr ptr, TreeViewNodes nodes)
       {
          TreeNodePtr repaired = tryRepair(ptr, nodes);
-         TreeNodePtr result = repaired != null ? repaired : TreeNodePtr.EMPTY;
-         return result;
+         return repaired != null ? repaired : TreeNodePtr.EMPTY;
       }
 
 
       private static TreeNodePtr tryRepair(TreeNodePtr ptr, TreeViewNodes nodes)
       {
-         TreeNodePtr result = tryFindTreeNode(nodes, ptr) == null ? null : ptr;
-         return result;
+         return tryFindTreeNode(nodes, ptr) == null ? null : ptr;
       }
 
    }

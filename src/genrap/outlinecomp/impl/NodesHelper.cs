@@ -16,8 +16,7 @@ namespace genrap.outlinecomp.impl
       {
          TreeViewNode[] toSort = createArr(nodes);
          Sorter.sort(toSort, new NodesHelper.NodeTextComparator());
-         TreeViewNodes result = createColl(toSort);
-         return result;
+         return createColl(toSort);
       }
 
 
@@ -34,8 +33,7 @@ namespace genrap.outlinecomp.impl
                result1[i] = arr.get(i);
             }
 
-            TreeViewNode[] result = result1;
-            return result;
+            return result1;
          }
          else
          {

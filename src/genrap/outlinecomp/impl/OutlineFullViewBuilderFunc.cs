@@ -16,8 +16,7 @@ namespace genrap.outlinecomp.impl
       public static OutlineFullView createView(ExprDict exprDict)
       {
          SubNodes subnodes = expandHierarchy(toSubNodes(exprDict), 0);
-         OutlineFullView result = OutlineFullView.create(subnodes);
-         return result;
+         return OutlineFullView.create(subnodes);
       }
 
 
@@ -32,8 +31,7 @@ namespace genrap.outlinecomp.impl
             result = result.put(ExprsHierarchyNode.create(expr.getId(), expr.getEnv(), expr.getKind(), expr.getExprOrigin(), SubNodes.EMPTY));
          }
 
-         SubNodes result1 = result;
-         return result1;
+         return result;
       }
 
 
@@ -69,8 +67,7 @@ namespace genrap.outlinecomp.impl
          }
 
          // Nodes left at this level have their own children nested one depth further down.
-         SubNodes result = expandNodes(subnodes, pos);
-         return result;
+         return expandNodes(subnodes, pos);
       }
 
 
@@ -108,8 +105,7 @@ namespace genrap.outlinecomp.impl
          subLogicNode = subLogicNode.setSubNodes(subLogicNode.getSubNodes().put(node));
          subnodes = subnodes.put(subLogicNode);
          subnodes = subnodes.remove(node.getId());
-         SubNodes result = subnodes;
-         return result;
+         return subnodes;
       }
 
 
@@ -122,8 +118,7 @@ namespace genrap.outlinecomp.impl
             result = result.put(temp.setSubNodes(expandHierarchy(temp.getSubNodes(), pos + 1)));
          }
 
-         SubNodes result1 = result;
-         return result1;
+         return result;
       }
 
 

@@ -14,15 +14,13 @@ namespace genrap.outlinecomp.outlinetree
       public static TreeViewNodes getTreeViewNodes(OutlineFullView view)
       {
          // Each level is sorted by display text.
-         TreeViewNodes result = createSubNodes(view.getSubNodes());
-         return result;
+         return createSubNodes(view.getSubNodes());
       }
 
 
       private static TreeViewNodes getOutlineLevel(ExprsHierarchyNode exprsHierarchy)
       {
-         TreeViewNodes result = exprsHierarchy.getSubNodes().size() == 0 ? TreeViewNodes.EMPTY : createSubNodes(exprsHierarchy.getSubNodes());
-         return result;
+         return exprsHierarchy.getSubNodes().size() == 0 ? TreeViewNodes.EMPTY : createSubNodes(exprsHierarchy.getSubNodes());
       }
 
 
@@ -36,8 +34,7 @@ namespace genrap.outlinecomp.outlinetree
          }
 
          result = NodesHelper.sort(result);
-         TreeViewNodes result1 = result;
-         return result1;
+         return result;
       }
 
 
@@ -51,8 +48,7 @@ namespace genrap.outlinecomp.outlinetree
          TreeViewNodes subLevels = getOutlineLevel(node);
          NamedExpr expr = getNamedExpr(node);
          Icon icon = getIcon(expr);
-         TreeViewNode result = TreeViewNode.create(textToDisplay, textToDisplay, icon, expr, subLevels);
-         return result;
+         return TreeViewNode.create(textToDisplay, textToDisplay, icon, expr, subLevels);
       }
 
 
@@ -62,8 +58,7 @@ namespace genrap.outlinecomp.outlinetree
       /// </summary>
       private static NamedExpr getNamedExpr(ExprsHierarchyNode node)
       {
-         NamedExpr result = NamedExpr.create(node.getId(), node.getKind(), node.getEnv(), node.getOrigin());
-         return result;
+         return NamedExpr.create(node.getId(), node.getKind(), node.getEnv(), node.getOrigin());
       }
 
 
@@ -109,8 +104,7 @@ namespace genrap.outlinecomp.outlinetree
             icon = Icon.createInternalExpr();
          }
 
-         Icon result = icon;
-         return result;
+         return icon;
       }
 
 
@@ -127,8 +121,7 @@ namespace genrap.outlinecomp.outlinetree
          }
 
          result = NodesHelper.sort(result);
-         TreeViewNodes result1 = result;
-         return result1;
+         return result;
       }
 
 
@@ -161,8 +154,7 @@ namespace genrap.outlinecomp.outlinetree
       {
          Icon icon = getIcon(expr);
          String id = expr.getId();
-         TreeViewNode result = TreeViewNode.create(id, id, icon, expr, TreeViewNodes.EMPTY);
-         return result;
+         return TreeViewNode.create(id, id, icon, expr, TreeViewNodes.EMPTY);
       }
 
    }

@@ -105,8 +105,7 @@ namespace genrap.outlinecomp.types {
         }
         
         private static ExpandedNodesElem castElem(object obj) {
-            ExpandedNodesElem elem = ((ExpandedNodesElem)(obj));
-            return elem;
+            return ((ExpandedNodesElem)(obj));
         }
         
         /// <summary>
@@ -970,8 +969,7 @@ namespace genrap.outlinecomp.types {
         }
         
         private static ExprsHierarchyNode castElem(object obj) {
-            ExprsHierarchyNode elem = ((ExprsHierarchyNode)(obj));
-            return elem;
+            return ((ExprsHierarchyNode)(obj));
         }
         
         /// <summary>

@@ -89,8 +89,7 @@ namespace genrap.outlinecomp.types
 		public virtual System.String get(int ix)
 		{
 			// Elements are stored as plain objects and cast back to string on the way out.
-			System.String ret = com.ms.vjsharp.lang.VerifierFix.genCastToString(this.arr.get(ix));
-			return ret;
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(this.arr.get(ix));
 		}
 		
 		public virtual int find(System.String elem)

@@ -88,8 +88,7 @@ namespace genrap.outlinecomp.types
 		{
 			// The cast cannot fail, because only TreeViewNode values are ever stored through add,
 			// put and insert.
-			TreeViewNode ret = (TreeViewNode) this.arr.get(ix);
-			return ret;
+			return (TreeViewNode) this.arr.get(ix);
 		}
 		
 		public virtual int find(TreeViewNode elem)

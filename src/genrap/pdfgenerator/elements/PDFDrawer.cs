@@ -43,8 +43,7 @@ namespace genrap.pdfgenerator.elements
 			// Example: a width of 39009280 source units (595.25 inches at 65536 per inch is not
 			// intended here; take 8.5 inches = 557056 units) gives 72 * 557056 / 65536 = 612
 			// points.
-			genrap.logic.intf.types.Dim result = genrap.logic.intf.types.Dim.create(DOCUMENT_DPI * size.getWidth() / DPI,DOCUMENT_DPI * size.getHeight() / DPI);
-			return result;
+			return genrap.logic.intf.types.Dim.create(DOCUMENT_DPI * size.getWidth() / DPI,DOCUMENT_DPI * size.getHeight() / DPI);
 		}
 		/// <summary>
 		/// Starts from a generic access-denied error and narrows it when the path exists; a file

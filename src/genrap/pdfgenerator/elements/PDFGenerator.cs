@@ -405,8 +405,7 @@ namespace genrap.pdfgenerator.fonts
 		//-----------------------
 		public virtual string[] getNames()
 		{
-			string[] names = fontsTT.getFontFamNames();
-			return names;
+			return fontsTT.getFontFamNames();
 		}
 		//-----------------------
 		public virtual genrap.pdfgenerator.errors.PDFFontsCheckRes checkFonts()

@@ -114,8 +114,7 @@ public class PageablePDFGenerator
         SimpleReference infoRef = Info.write(refNumGen, writer, encrOrNull);
         Catalog catalog = new Catalog(refNumGen, docSize.getWidth(), docSize.getHeight(), ttfsOrNull);
 
-        PDFStructures retVal = new PDFStructures(refNumGen, encrOrNull, encRefOrNull, infoRef, catalog);
-        return retVal;
+        return new PDFStructures(refNumGen, encrOrNull, encRefOrNull, infoRef, catalog);
     }
 
     /// <summary>
@@ -132,8 +131,7 @@ public class PageablePDFGenerator
 
     public virtual PDFReturnCode generate(String filePdf)
     {
-        PDFReturnCode retVal = generate(filePdf, null);
-        return retVal;
+        return generate(filePdf, null);
     }
 
     private PDFStructures writePages(TextFileWriter writer, PDFOptions optionsOrNull)
@@ -254,8 +252,7 @@ public class PageablePDFGenerator
 
     private PDFFontsCheckRes checkFonts(Catalog catalog)
     {
-        PDFFontsCheckRes retVal = catalog.checkFonts();
-        return retVal;
+        return catalog.checkFonts();
     }
 }
 }

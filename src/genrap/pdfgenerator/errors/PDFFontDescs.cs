@@ -86,8 +86,7 @@ namespace genrap.pdfgenerator.errors
 		
 		public virtual PDFFontDesc get(int ix)
 		{
-			PDFFontDesc ret = (PDFFontDesc) this.arr.get(ix);
-			return ret;
+			return (PDFFontDesc) this.arr.get(ix);
 		}
 		
 		public virtual int find(PDFFontDesc elem)

@@ -128,13 +128,11 @@ namespace genrap.pdfgenerator.fonts {
 
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone((T1Font)this);
-            object m_result = base.MemberwiseClone();
-            return m_result;
+            return base.MemberwiseClone();
         }
 
         public override string ToString() {
-            string m_result = com.ms.vjsharp.lang.ObjectImpl.jloToString((T1Font)this);
-            return m_result;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString((T1Font)this);
         }
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/pdfgenerator/fonts/FontCharset;")]
@@ -167,13 +165,11 @@ namespace genrap.pdfgenerator.fonts {
                 int glIndex = size;
                 uCodes[size++] = uCode;
                 int characterWidth = outerFont.afmMapper.getWidth(uCode);
-                FontItem result = new FontItem(uCode, true, glIndex, -1, characterWidth, refNumber);
-                return result;
+                return new FontItem(uCode, true, glIndex, -1, characterWidth, refNumber);
             }
 
             public virtual bool isFull() {
-                bool result = size == T1Font.CHARSET_SIZE;
-                return result;
+                return size == T1Font.CHARSET_SIZE;
             }
 
             public virtual genrap.pdfgenerator.references.FontReference write(genrap.pdfgenerator.utils.TextFileWriter writer, genrap.pdfgenerator.utils.Encryptor encrOrNull) {
@@ -218,13 +214,11 @@ namespace genrap.pdfgenerator.fonts {
 
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone((T1FontCharset)this);
-                object m_result = base.MemberwiseClone();
-                return m_result;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string m_result = com.ms.vjsharp.lang.ObjectImpl.jloToString((T1FontCharset)this);
-                return m_result;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((T1FontCharset)this);
             }
 
         } // T1FontCharset

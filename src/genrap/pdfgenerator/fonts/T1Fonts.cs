@@ -94,13 +94,11 @@ namespace genrap.pdfgenerator.fonts {
 
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone((T1Fonts)this);
-            object m_result = base.MemberwiseClone();
-            return m_result;
+            return base.MemberwiseClone();
         }
 
         public override string ToString() {
-            string m_result = com.ms.vjsharp.lang.ObjectImpl.jloToString((T1Fonts)this);
-            return m_result;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString((T1Fonts)this);
         }
 
     } // T1Fonts

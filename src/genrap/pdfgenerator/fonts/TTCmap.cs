@@ -51,8 +51,7 @@ namespace genrap.pdfgenerator.fonts {
         private static string getHexString(int i) {
             // Pads the hex form to four digits, so 65 becomes <0041>; values above 0xFFFF produce
             // more digits.
-            string result = "<" + genrap.pdfgenerator.utils.TextUtils.prefaceString(java.lang.Integer.toString(i, 16), 4) + ">";
-            return result;
+            return "<" + genrap.pdfgenerator.utils.TextUtils.prefaceString(java.lang.Integer.toString(i, 16), 4) + ">";
         }
 
         /**
@@ -100,13 +99,11 @@ namespace genrap.pdfgenerator.fonts {
 
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone((TTCmap)this);
-            object m_result = base.MemberwiseClone();
-            return m_result;
+            return base.MemberwiseClone();
         }
 
         public override string ToString() {
-            string m_result = com.ms.vjsharp.lang.ObjectImpl.jloToString((TTCmap)this);
-            return m_result;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString((TTCmap)this);
         }
 
     }

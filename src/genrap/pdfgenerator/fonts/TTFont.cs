@@ -45,13 +45,11 @@ namespace genrap.pdfgenerator.fonts {
         }
 
         public virtual bool isBold() {
-            bool result = core.isBold();
-            return result;
+            return core.isBold();
         }
 
         public virtual bool isItalic() {
-            bool result = core.isItalic();
-            return result;
+            return core.isItalic();
         }
 
         public virtual int getKerning(char glIndFirst,
@@ -159,19 +157,16 @@ namespace genrap.pdfgenerator.fonts {
         }
 
         public virtual java.lang.Integer tryGetWidth(char ch) {
-            java.lang.Integer result = core.tryGetPtWidth(ch);
-            return result;
+            return core.tryGetPtWidth(ch);
         }
 
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone((TTFont)this);
-            object m_result = base.MemberwiseClone();
-            return m_result;
+            return base.MemberwiseClone();
         }
 
         public override string ToString() {
-            string m_result = com.ms.vjsharp.lang.ObjectImpl.jloToString((TTFont)this);
-            return m_result;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString((TTFont)this);
         }
         [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/pdfgenerator/fonts/FontCharset;")]
         private class TTFontCharset : FontCharset {
@@ -209,8 +204,7 @@ namespace genrap.pdfgenerator.fonts {
             }
 
             public virtual bool isFull() {
-                bool result = fontItemsList.size() == TTFont.CHARSET_SIZE;
-                return result;
+                return fontItemsList.size() == TTFont.CHARSET_SIZE;
             }
 
             private genrap.pdfgenerator.references.SimpleReference writeFont(genrap.pdfgenerator.utils.TextFileWriter writer, string subsetName, genrap.pdfgenerator.references.SimpleReference descRef, genrap.pdfgenerator.references.SimpleReference cmapRef) {
@@ -226,8 +220,7 @@ namespace genrap.pdfgenerator.fonts {
                 buf.append("endobj" + "\n");
 
                 int pos = writer.write(buf.ToString());
-                genrap.pdfgenerator.references.SimpleReference result = new genrap.pdfgenerator.references.SimpleReference(refNumber, pos);
-                return result;
+                return new genrap.pdfgenerator.references.SimpleReference(refNumber, pos);
             }
 
             /// <summary>
@@ -261,8 +254,7 @@ namespace genrap.pdfgenerator.fonts {
 
                 fontRef = be.writeFont(writer, subsetName, descendantRef, cmapRef);
 
-                genrap.pdfgenerator.references.FontReference result = new genrap.pdfgenerator.references.TTFontReference(fontRef, cmapRef, descendantRef, descRef, embFileRef);
-                return result;
+                return new genrap.pdfgenerator.references.TTFontReference(fontRef, cmapRef, descendantRef, descRef, embFileRef);
             }
 
             /// <summary>
@@ -280,13 +272,11 @@ namespace genrap.pdfgenerator.fonts {
 
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone((TTFontCharset)this);
-                object m_result = base.MemberwiseClone();
-                return m_result;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string m_result = com.ms.vjsharp.lang.ObjectImpl.jloToString((TTFontCharset)this);
-                return m_result;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((TTFontCharset)this);
             }
         } //TTFontCharset
 
@@ -318,13 +308,11 @@ namespace genrap.pdfgenerator.fonts {
 
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone((MyComparator)this);
-                object m_result = base.MemberwiseClone();
-                return m_result;
+                return base.MemberwiseClone();
             }
 
             public override string ToString() {
-                string m_result = com.ms.vjsharp.lang.ObjectImpl.jloToString((MyComparator)this);
-                return m_result;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((MyComparator)this);
             }
         }
     } // TTFont

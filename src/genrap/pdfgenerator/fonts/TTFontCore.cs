@@ -199,8 +199,7 @@ namespace genrap.pdfgenerator.fonts {
         /// Does not take the lock, and returns null before checkTablesRead has run.
         /// </summary>
         public virtual genrap.pdfgenerator.tttables.Hhea getHhea() {
-            genrap.pdfgenerator.tttables.Hhea result = hhea;
-            return result;
+            return hhea;
         }
     }
 }

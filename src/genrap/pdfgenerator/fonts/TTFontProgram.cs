@@ -135,8 +135,7 @@ namespace genrap.pdfgenerator.fonts {
             genrap.pdfgenerator.fonts.TTFontProgram.addTable(outpTablesHeader, outpTablesBody, outpTablesHeaderHeader, "glyf", locaAndGlyfs.second);
             // The reader is closed here, so write cannot be called again without reopening it.
             reader.close();
-            genrap.pdfgenerator.utils.ByteArrayContainer fontProgram = outpTablesHeader.append(outpTablesBody).dispose();
-            return fontProgram;
+            return outpTablesHeader.append(outpTablesBody).dispose();
         }
         private static void addTable(genrap.pdfgenerator.utils.ByteBufferBuilder header, genrap.pdfgenerator.utils.ByteBufferBuilder contents, int headerSize, string tableName, genrap.pdfgenerator.utils.ByteArrayContainer tableBody) {
             int outputBodyOffset = headerSize + contents.getOffset();
@@ -178,8 +177,7 @@ namespace genrap.pdfgenerator.fonts {
             }
             genrap.pdfgenerator.fonts.TTFontProgram.pad(outLoca);
             genrap.pdfgenerator.fonts.TTFontProgram.pad(outGlyf);
-            genrap.pdfgenerator.fonts.TTFontProgram.BuffersPair buffers = new genrap.pdfgenerator.fonts.TTFontProgram.BuffersPair(outLoca.dispose(), outGlyf.dispose());
-            return buffers;
+            return new genrap.pdfgenerator.fonts.TTFontProgram.BuffersPair(outLoca.dispose(), outGlyf.dispose());
         }
         /// <summary>
         /// Sums the table as big-endian 32-bit words and keeps the low 32 bits. Bytes past the last
@@ -203,8 +201,7 @@ namespace genrap.pdfgenerator.fonts {
                 ocean.common.Err.errN(item);
                 glyphIndexes = glyphIndexes.add(item.glyphIndex);
             }
-            genrap.pdfgenerator.fonts.types.GlyphIndexes result = glyphIndexes;
-            return result;
+            return glyphIndexes;
         }
         /// <summary>
         /// Returns the glyphs to embed, sorted in ascending order. Glyph 0 (.notdef) is always

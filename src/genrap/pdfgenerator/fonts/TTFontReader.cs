@@ -32,8 +32,7 @@ namespace genrap.pdfgenerator.fonts
 				int length = reader.readInt();
 				tableEntries.put(tableName, new TTFontReader.TableEntry(checkSum, offset, length));
 			}
-			java.util.HashMap result = tableEntries;
-			return result;
+			return tableEntries;
 		}
 		/// <summary>
 		/// Returns null when the table is absent. Otherwise it seeks to the table and reads exactly
@@ -55,8 +54,7 @@ namespace genrap.pdfgenerator.fonts
 		public virtual SByte[] readTableContents(genrap.pdfgenerator.utils.RandomAccessFileReader reader, java.util.HashMap tableEntries, System.String tableName)
 		{
 			TTFontReader thiz = this;
-			SByte[] contents = thiz.readTableContentsInner(reader, tableEntries, tableName);
-			return contents;
+			return thiz.readTableContentsInner(reader, tableEntries, tableName);
 		}
 		public virtual TTFontReader.FontNames readNames(genrap.pdfgenerator.utils.RandomAccessFileReader reader, java.util.HashMap tableEntries)
 		{
@@ -215,8 +213,7 @@ namespace genrap.pdfgenerator.fonts
 			SByte[] contents = thiz.readTableContentsInner(reader, tableEntries, "kern");
 			return (genrap.pdfgenerator.tttables.Kern)((contents == null) ? (genrap.pdfgenerator.tttables.Kern) null : ((System.Func<genrap.pdfgenerator.tttables.Kern>)(() =>
 			{
-				genrap.pdfgenerator.tttables.Kern kern = new genrap.pdfgenerator.tttables.Kern(contents, head.getUnitsPerEm());
-				return kern;
+				return new genrap.pdfgenerator.tttables.Kern(contents, head.getUnitsPerEm());
 			}))());
 		}
 		public virtual genrap.pdfgenerator.tttables.Loca readLoca(genrap.pdfgenerator.utils.RandomAccessFileReader reader, java.util.HashMap tableEntries, genrap.pdfgenerator.tttables.Head head)

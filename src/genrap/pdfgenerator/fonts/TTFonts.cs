@@ -166,8 +166,7 @@ namespace genrap.pdfgenerator.fonts
 						refs.add(fontRefs[i]);
 					}
 				}
-				genrap.pdfgenerator.references.FontReference[] result = (genrap.pdfgenerator.references.FontReference[]) refs.toArray(new genrap.pdfgenerator.references.FontReference[refs.size()]);
-				return result;
+				return (genrap.pdfgenerator.references.FontReference[]) refs.toArray(new genrap.pdfgenerator.references.FontReference[refs.size()]);
 			}
 		}
 		public virtual System.String[] getFontFamNames()

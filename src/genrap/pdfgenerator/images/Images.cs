@@ -49,8 +49,7 @@ namespace genrap.pdfgenerator.images
 					genrap.pdfgenerator.references.SimpleReference imageReference = img.write(writer, encrOrNull);
 					refs.add(imageReference);
 				}
-				genrap.pdfgenerator.references.SimpleReference[] result = (genrap.pdfgenerator.references.SimpleReference[]) refs.toArray(new genrap.pdfgenerator.references.SimpleReference[refs.size()]);
-				return result;
+				return (genrap.pdfgenerator.references.SimpleReference[]) refs.toArray(new genrap.pdfgenerator.references.SimpleReference[refs.size()]);
 			}
 		}
 		private java.util.HashMap images;

@@ -133,8 +133,7 @@ namespace genrap.pdfgenerator.types
 
 		public virtual AFMCharMetric get(int ix)
 		{
-			AFMCharMetric aFMCharMetric = (AFMCharMetric)this.arr.get(ix);
-			return aFMCharMetric;
+			return (AFMCharMetric)this.arr.get(ix);
 		}
 
 		public virtual int find(AFMCharMetric elem)

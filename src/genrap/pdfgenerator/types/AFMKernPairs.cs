@@ -128,8 +128,7 @@ namespace genrap.pdfgenerator.types
 
 		public virtual AFMKernPair get(int ix)
 		{
-			AFMKernPair aFMKernPair = (AFMKernPair)this.arr.get(ix);
-			return aFMKernPair;
+			return (AFMKernPair)this.arr.get(ix);
 		}
 
 		public virtual int find(AFMKernPair elem)

@@ -129,8 +129,7 @@ namespace genrap.pdfgenerator.types
 
 		public virtual AFMLigature get(int ix)
 		{
-			AFMLigature aFMLigature = (AFMLigature)this.arr.get(ix);
-			return aFMLigature;
+			return (AFMLigature)this.arr.get(ix);
 		}
 
 		public virtual int find(AFMLigature elem)

@@ -98,15 +98,13 @@ public class Mappers {
 
 
 	public static String[] getFontNames() {
-		String[] r = FontEntriesNames.getNames(afmMappers, new FontNameGetter1());
-		return r;
+		return FontEntriesNames.getNames(afmMappers, new FontNameGetter1());
 	}
 
 	public class FontNameGetter1 : FontNameGetter {
 		
 		public String tryGetBestFontName(Object mapper) {
-			String name = ((AFMMapper) mapper).getFontName();
-			return name;
+			return ((AFMMapper) mapper).getFontName();
 		}
 		
 	}

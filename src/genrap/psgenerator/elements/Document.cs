@@ -59,13 +59,11 @@ namespace genrap.psgenerator.elements {
         }
 
         public static Document create(PSDocDim dim, bool embedFontsOnEachPage, bool useDeflate, PSGradientType psGradientType) {
-            Document t = new Document(dim, null, embedFontsOnEachPage, useDeflate, psGradientType);
-            return t;
+            return new Document(dim, null, embedFontsOnEachPage, useDeflate, psGradientType);
         }
 
         public static Document create(PSDocDim dim, string[] ttfsOrNull, bool embedFontsOnEachPage, bool useDeflate, PSGradientType psGradientType) {
-            Document t = new Document(dim, ttfsOrNull, embedFontsOnEachPage, useDeflate, psGradientType);
-            return t;
+            return new Document(dim, ttfsOrNull, embedFontsOnEachPage, useDeflate, psGradientType);
         }
 
         /// <summary>
@@ -75,8 +73,7 @@ namespace genrap.psgenerator.elements {
         public virtual PSReturnCode generateHeaderTo(OutputStream @out) {
             Document self = this;
             ByteArrayContainer header = self.header.generate(psGradientType);
-            PSReturnCode ret = self.writeToStream(@out, header);
-            return ret;
+            return self.writeToStream(@out, header);
         }
 
         public virtual PSReturnCode generatePageTo(OutputStream @out, genrap.renderschema.PrintDocPage printDocPage) {
@@ -183,8 +180,7 @@ namespace genrap.psgenerator.elements {
             trailer.append(TRAILER);
             trailer.append("%%Pages: " + pages);
             trailer.append('\n');
-            PSReturnCode ret = self.writeToStream(@out, trailer.dispose());
-            return ret;
+            return self.writeToStream(@out, trailer.dispose());
         }
 
         private void generateLine(Page page, DrawLine line) {
@@ -343,22 +339,19 @@ namespace genrap.psgenerator.elements {
         }
 
         public virtual PSFontsCheckRes checkFonts() {
-            PSFontsCheckRes ret = this.fonts.checkFonts();
-            return ret;
+            return this.fonts.checkFonts();
         }
 
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString() {
-            string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return s;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

@@ -23,8 +23,7 @@ namespace genrap.psgenerator.elements {
         }
 
         public static DocumentHeader create(PSDocDim psDim, bool useDeflate) {
-            DocumentHeader t = new DocumentHeader(psDim, useDeflate);
-            return t;
+            return new DocumentHeader(psDim, useDeflate);
         }
 
         public virtual ByteArrayContainer generate(PSGradientType psGrad) {
@@ -244,8 +243,7 @@ namespace genrap.psgenerator.elements {
                 header.append(" 0 translate 90 rotate } >> setpagedevice\n");
             }
 
-            ByteArrayContainer result = header.dispose();
-            return result;
+            return header.dispose();
         }
 
         private ByteArrayContainer getDate() {
@@ -255,8 +253,7 @@ namespace genrap.psgenerator.elements {
             if (actualDate != null) {
                 documentBegin.append("%%CreationDate: ").append(actualDate).append('\n');
             }
-            ByteArrayContainer result = documentBegin.dispose();
-            return result;
+            return documentBegin.dispose();
         }
 
         private ByteArrayContainer getDocumentMedia() {
@@ -266,8 +263,7 @@ namespace genrap.psgenerator.elements {
             // height.
             mediaBegin.append("%%DocumentMedia: ").append(self.getPaperFormat(psDim)).append(" ").append(TextUtils.intRoundNumber(!psDim.isPortraitOriented() ? psDim.getPageHeight() : psDim.getPageWidth())).append(
                 " ").append(TextUtils.intRoundNumber(!psDim.isPortraitOriented() ? psDim.getPageWidth() : psDim.getPageHeight())).append(" 0 () ()\n");
-            ByteArrayContainer result = mediaBegin.dispose();
-            return result;
+            return mediaBegin.dispose();
         }
 
         private string getPaperFormat(PSDocDim psDim) {
@@ -279,8 +275,7 @@ namespace genrap.psgenerator.elements {
                 width = height;
                 height = psDim.getPageWidth();
             }
-            string result = PaperSizeUtil.findMatchingPaperFormat(width, height);
-            return result;
+            return PaperSizeUtil.findMatchingPaperFormat(width, height);
         }
 
         private ByteArrayContainer getOrientation() {
@@ -290,22 +285,19 @@ namespace genrap.psgenerator.elements {
             } else {
                 orientationBegin.append("%%Orientation: Landscape\n");
             }
-            ByteArrayContainer result = orientationBegin.dispose();
-            return result;
+            return orientationBegin.dispose();
         }
 
         [JavaFlags(4227077)]
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString() {
-            string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return s;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

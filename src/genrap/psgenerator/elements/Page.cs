@@ -123,22 +123,19 @@ namespace genrap.psgenerator.elements {
         }
 
         public virtual ByteArrayContainer generate(bool useDeflate) {
-            ByteArrayContainer result = contents.generate(useDeflate);
-            return result;
+            return contents.generate(useDeflate);
         }
 
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString() {
-            string s = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return s;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

@@ -81,8 +81,7 @@ namespace genrap.psgenerator.errors
 		public virtual PSFontDesc get(int ix)
 		{
 			// The cast holds because add, put and insert only accept PSFontDesc.
-			PSFontDesc o = (PSFontDesc)arr.get(ix);
-			return o;
+			return (PSFontDesc)arr.get(ix);
 		}
 		public virtual int find(PSFontDesc elem)
 		{

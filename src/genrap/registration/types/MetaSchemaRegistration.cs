@@ -121,8 +121,7 @@ namespace genrap.registration.types
 		}
 		public virtual RegistrationKey get(int ix)
 		{
-			RegistrationKey res = (RegistrationKey)this.arr.get(ix);
-			return res;
+			return (RegistrationKey)this.arr.get(ix);
 		}
 		/// <summary>
 		/// Index lookup is handed to the backing array.

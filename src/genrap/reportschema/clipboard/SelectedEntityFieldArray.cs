@@ -96,8 +96,7 @@ namespace genrap.reportschema.clipboard
         /// </summary>
         public virtual SelectedEntityField get(int ix)
         {
-            SelectedEntityField result = (SelectedEntityField)this.arr.get(ix);
-            return result;
+            return (SelectedEntityField)this.arr.get(ix);
         }
 
         public virtual int find(SelectedEntityField elem)

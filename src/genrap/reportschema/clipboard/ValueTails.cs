@@ -104,8 +104,7 @@ namespace genrap.reportschema.clipboard
 
         private static ValueTail asElem(Object obj)
         {
-            ValueTail result = (ValueTail)obj;
-            return result;
+            return (ValueTail)obj;
         }
 
         public virtual ValueTail tryGet(String key)

@@ -106,13 +106,11 @@ public class ChartElemPtr
     private static readonly ChartElemPtr CONST_TITLE = new ChartElemPtr(0);
     public virtual bool isTitle()
     {
-        bool result = variant == 0;
-        return result;
+        return variant == 0;
     }
     public virtual bool isSerie()
     {
-        bool result = variant == 1;
-        return result;
+        return variant == 1;
     }
     /// <summary>
     /// Fails through SchemaException unless this is a serie; callers must check isSerie first.
@@ -128,85 +126,71 @@ public class ChartElemPtr
     private static readonly ChartElemPtr CONST_XVALUELABELS = new ChartElemPtr(2);
     public virtual bool isXValueLabels()
     {
-        bool result = variant == 2;
-        return result;
+        return variant == 2;
     }
     private static readonly ChartElemPtr CONST_YVALUELABELS = new ChartElemPtr(3);
     public virtual bool isYValueLabels()
     {
-        bool result = variant == 3;
-        return result;
+        return variant == 3;
     }
     private static readonly ChartElemPtr CONST_BACKGROUND = new ChartElemPtr(4);
     public virtual bool isBackground()
     {
-        bool result = variant == 4;
-        return result;
+        return variant == 4;
     }
     private static readonly ChartElemPtr CONST_DATAAREA = new ChartElemPtr(5);
     public virtual bool isDataArea()
     {
-        bool result = variant == 5;
-        return result;
+        return variant == 5;
     }
     private static readonly ChartElemPtr CONST_HGRIDSTYLE = new ChartElemPtr(6);
     public virtual bool isHGridStyle()
     {
-        bool result = variant == 6;
-        return result;
+        return variant == 6;
     }
     private static readonly ChartElemPtr CONST_VGRIDSTYLE = new ChartElemPtr(7);
     public virtual bool isVGridStyle()
     {
-        bool result = variant == 7;
-        return result;
+        return variant == 7;
     }
     private static readonly ChartElemPtr CONST_LEGEND = new ChartElemPtr(8);
     public virtual bool isLegend()
     {
-        bool result = variant == 8;
-        return result;
+        return variant == 8;
     }
     private static readonly ChartElemPtr CONST_AXEX = new ChartElemPtr(9);
     public virtual bool isAxeX()
     {
-        bool result = variant == 9;
-        return result;
+        return variant == 9;
     }
     private static readonly ChartElemPtr CONST_AXEY = new ChartElemPtr(10);
     public virtual bool isAxeY()
     {
-        bool result = variant == 10;
-        return result;
+        return variant == 10;
     }
     private static readonly ChartElemPtr CONST_AXEXLABEL = new ChartElemPtr(11);
     public virtual bool isAxeXLabel()
     {
-        bool result = variant == 11;
-        return result;
+        return variant == 11;
     }
     private static readonly ChartElemPtr CONST_AXEYLABEL = new ChartElemPtr(12);
     public virtual bool isAxeYLabel()
     {
-        bool result = variant == 12;
-        return result;
+        return variant == 12;
     }
     private static readonly ChartElemPtr CONST_HGRIDWALL = new ChartElemPtr(13);
     public virtual bool isHGridWall()
     {
-        bool result = variant == 13;
-        return result;
+        return variant == 13;
     }
     private static readonly ChartElemPtr CONST_VGRIDWALL = new ChartElemPtr(14);
     public virtual bool isVGridWall()
     {
-        bool result = variant == 14;
-        return result;
+        return variant == 14;
     }
     public virtual bool isBorder()
     {
-        bool result = variant == 15;
-        return result;
+        return variant == 15;
     }
     /// <summary>
     /// Fails unless this is a border; the cast matches the BorderPlace stored by createBorder.
@@ -214,8 +198,7 @@ public class ChartElemPtr
     public virtual BorderPlace asBorder()
     {
         SchemaException.ensure(this.isBorder());
-        BorderPlace result = (BorderPlace) value;
-        return result;
+        return (BorderPlace) value;
     }
         
     /// <summary>
@@ -426,15 +409,13 @@ public class ChartElemPtr
         {
             // Equal variants still need equal payloads: two series are equal only with the same
             // index, two borders only with equal BorderPlace.
-            bool result = value == null ? obj.value == null : value.Equals(obj.value);
-            return result;
+            return value == null ? obj.value == null : value.Equals(obj.value);
         }
         return false;
     }
     public  override bool Equals(System.Object obj)
     {
-        bool result = obj is ChartElemPtr && eq((ChartElemPtr) obj);
-        return result;
+        return obj is ChartElemPtr && eq((ChartElemPtr) obj);
     }
     public  override int GetHashCode()
     {

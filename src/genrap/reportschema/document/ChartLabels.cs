@@ -55,8 +55,7 @@ public class ChartLabels
         
     public  override bool Equals(System.Object obj)
     {
-        bool result = obj is ChartLabels && eq((ChartLabels) obj);
-        return result;
+        return obj is ChartLabels && eq((ChartLabels) obj);
     }
     public virtual bool eq(ChartLabels obj)
     {
@@ -86,15 +85,13 @@ public class ChartLabels
         System.String i2 = o2.getLabels();
         // The null branch can't be taken for instances built through create, but it keeps the
         // comparison total.
-        bool result = i1 == null ? i2 == null : i1.Equals(i2);
-        return result;
+        return i1 == null ? i2 == null : i1.Equals(i2);
     }
     private static bool eqLabelsColor(ChartLabels o1, ChartLabels o2)
     {
         System.String i1 = o1.getLabelsColor();
         System.String i2 = o2.getLabelsColor();
-        bool result = i1 == null ? i2 == null : i1.Equals(i2);
-        return result;
+        return i1 == null ? i2 == null : i1.Equals(i2);
     }
         
     public override System.String ToString()

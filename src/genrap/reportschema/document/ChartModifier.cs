@@ -77,8 +77,7 @@ public class ChartModifier
         
     public  override bool Equals(System.Object obj)
     {
-        bool result = obj is ChartModifier && eq((ChartModifier) obj);
-        return result;
+        return obj is ChartModifier && eq((ChartModifier) obj);
     }
     /// <summary>
     /// Fields are compared in declaration order and the method stops at the first mismatch;
@@ -116,29 +115,25 @@ public class ChartModifier
     {
         System.String i1 = o1.getTitle();
         System.String i2 = o2.getTitle();
-        bool result = i1 == null ? i2 == null : i1.Equals(i2);
-        return result;
+        return i1 == null ? i2 == null : i1.Equals(i2);
     }
     private static bool eqExpr(ChartModifier o1, ChartModifier o2)
     {
         System.String i1 = o1.getExpr();
         System.String i2 = o2.getExpr();
-        bool result = i1 == null ? i2 == null : i1.Equals(i2);
-        return result;
+        return i1 == null ? i2 == null : i1.Equals(i2);
     }
     private static bool eqSelection(ChartModifier o1, ChartModifier o2)
     {
         RSChartCondSel i1 = o1.getSelection();
         RSChartCondSel i2 = o2.getSelection();
-        bool result = i1 == null ? i2 == null : i1.eq(i2);
-        return result;
+        return i1 == null ? i2 == null : i1.eq(i2);
     }
     private static bool eqModifier(ChartModifier o1, ChartModifier o2)
     {
         RSStyleModifier i1 = o1.getModifier();
         RSStyleModifier i2 = o2.getModifier();
-        bool result = i1 == null ? i2 == null : i1.eq(i2);
-        return result;
+        return i1 == null ? i2 == null : i1.eq(i2);
     }
         
     public override System.String ToString()

@@ -37,8 +37,7 @@ public class ChartModifiers
     }
     public  override bool Equals(System.Object obj)
     {
-        bool result = obj is ChartModifiers && eq((ChartModifiers) obj);
-        return result;
+        return obj is ChartModifiers && eq((ChartModifiers) obj);
     }
     public virtual int size()
     {
@@ -85,8 +84,7 @@ public class ChartModifiers
     }
     public virtual ChartModifier get(int ix)
     {
-        ChartModifier result = (ChartModifier) arr.get(ix);
-        return result;
+        return (ChartModifier) arr.get(ix);
     }
     /// <summary>
     /// Index lookup is delegated to ObjectArray, which uses its own equality and its own not-found

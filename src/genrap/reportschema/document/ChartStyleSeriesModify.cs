@@ -96,8 +96,7 @@ namespace genrap.reportschema.document {
 		/// ChartStyleSerieModify values.
 		/// </summary>
 		public virtual genrap.reportschema.document.ChartStyleSerieModify get(int ix) {
-			genrap.reportschema.document.ChartStyleSerieModify ret = (genrap.reportschema.document.ChartStyleSerieModify)(object)this.arr.get(ix);
-			return ret;
+			return (genrap.reportschema.document.ChartStyleSerieModify)(object)this.arr.get(ix);
 		}
 
 		/// <summary>

@@ -97,8 +97,7 @@ namespace genrap.reportschema.document
 
         public virtual ContentModifierData get(int ix)
         {
-            ContentModifierData v = (ContentModifierData)arr.get(ix);
-            return v;
+            return (ContentModifierData)arr.get(ix);
         }
 
         // Lookup goes through ObjectArray.find; the meaning of a miss is whatever that returns.

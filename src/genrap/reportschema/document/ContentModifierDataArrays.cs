@@ -97,8 +97,7 @@ namespace genrap.reportschema.document
 
         public virtual ContentModifierDataArray get(int ix)
         {
-            ContentModifierDataArray v = (ContentModifierDataArray)arr.get(ix);
-            return v;
+            return (ContentModifierDataArray)arr.get(ix);
         }
 
         public virtual int find(ContentModifierDataArray elem)

@@ -128,8 +128,7 @@ public class EnumValues : schema.runtime.datatypes.ImmObject {
     } //hasKey
 
     private static EnumValue castElem(object obj) {
-        EnumValue elem = (EnumValue)obj;
-        return elem;
+        return (EnumValue)obj;
     } //castElem
 
     //documentation start(EnumValues.tryGet)

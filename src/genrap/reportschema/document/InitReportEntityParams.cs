@@ -101,8 +101,7 @@ namespace genrap.reportschema.document
 		}
 		private static genrap.reportschema.document.InitReportEntityParam castElem(object obj)
 		{
-			genrap.reportschema.document.InitReportEntityParam a = (genrap.reportschema.document.InitReportEntityParam)obj;
-			return a;
+			return (genrap.reportschema.document.InitReportEntityParam)obj;
 		}
 		public virtual genrap.reportschema.document.InitReportEntityParam tryGet(string key)
 		{

@@ -33,20 +33,17 @@ namespace genrap.reportschema.document
 
         public static ParamPromptType createEntity(genrap.reportschema.document.EntityParamPrompt value)
         {
-            ParamPromptType _genVar_x = new ParamPromptType(0, value);
-            return _genVar_x;
+            return new ParamPromptType(0, value);
         }
 
         public static ParamPromptType createSingleValue(genrap.reportschema.document.SingleValueParamPrompt value)
         {
-            ParamPromptType _genVar_x = new ParamPromptType(1, value);
-            return _genVar_x;
+            return new ParamPromptType(1, value);
         }
 
         public static ParamPromptType createValueList(genrap.reportschema.document.ListValueParamPrompt value)
         {
-            ParamPromptType _genVar_x = new ParamPromptType(2, value);
-            return _genVar_x;
+            return new ParamPromptType(2, value);
         }
 
         /// <summary>
@@ -55,26 +52,22 @@ namespace genrap.reportschema.document
         /// </summary>
         public static ParamPromptType mkEntity(genrap.odl.intf.types.expr.EntityRef type, genrap.odl.intf.types.expr.ValueExpr displayValueFilterOrNull, genrap.odl.intf.types.expr.ValueExpr displayExprOrNull)
         {
-            ParamPromptType _genVar_x = createEntity(genrap.reportschema.document.EntityParamPrompt.create(type, displayValueFilterOrNull, displayExprOrNull));
-            return _genVar_x;
+            return createEntity(genrap.reportschema.document.EntityParamPrompt.create(type, displayValueFilterOrNull, displayExprOrNull));
         }
 
         public static ParamPromptType mkSingleValue(genrap.odl.intf.types.datatypes.DataType type, genrap.reportschema.document.ValueFromList fromListOrNull, genrap.reportschema.document.SingleValueParamDefault defaultValue)
         {
-            ParamPromptType _genVar_x = createSingleValue(genrap.reportschema.document.SingleValueParamPrompt.create(type, fromListOrNull, defaultValue));
-            return _genVar_x;
+            return createSingleValue(genrap.reportschema.document.SingleValueParamPrompt.create(type, fromListOrNull, defaultValue));
         }
 
         public static ParamPromptType mkValueList(genrap.odl.intf.types.datatypes.DataType type, genrap.reportschema.document.ListValueParamInKind inputKind, genrap.reportschema.document.ListValueParamDefault defaultValue, genrap.reportschema.document.NewListValueDefault defaultValueForNewField)
         {
-            ParamPromptType _genVar_x = createValueList(genrap.reportschema.document.ListValueParamPrompt.create(type, inputKind, defaultValue, defaultValueForNewField));
-            return _genVar_x;
+            return createValueList(genrap.reportschema.document.ListValueParamPrompt.create(type, inputKind, defaultValue, defaultValueForNewField));
         }
 
         public virtual bool isEntity()
         {
-            bool _genVar_x = (variant == 0);
-            return _genVar_x;
+            return (variant == 0);
         }
 
         /// <summary>
@@ -88,8 +81,7 @@ namespace genrap.reportschema.document
 
         public virtual bool isSingleValue()
         {
-            bool _genVar_x = (variant == 1);
-            return _genVar_x;
+            return (variant == 1);
         }
 
         public virtual genrap.reportschema.document.SingleValueParamPrompt asSingleValue()
@@ -100,8 +92,7 @@ namespace genrap.reportschema.document
 
         public virtual bool isValueList()
         {
-            bool _genVar_x = (variant == 2);
-            return _genVar_x;
+            return (variant == 2);
         }
 
         public virtual genrap.reportschema.document.ListValueParamPrompt asValueList()
@@ -189,14 +180,12 @@ namespace genrap.reportschema.document
             }
             // Variant must match as well as payload, since equal payload objects under different
             // tags would be different prompts.
-            bool _genVar_x = (variant == obj.variant) && ((value == null) ? (obj.value == null) : ((obj.value == null)?false:(value.Equals(obj.value))));
-            return _genVar_x;
+            return (variant == obj.variant) && ((value == null) ? (obj.value == null) : ((obj.value == null)?false:(value.Equals(obj.value))));
         }
 
         public override bool Equals(object obj)
         {
-            bool _genVar_x = (obj is genrap.reportschema.document.ParamPromptType && eq((genrap.reportschema.document.ParamPromptType)obj));
-            return _genVar_x;
+            return (obj is genrap.reportschema.document.ParamPromptType && eq((genrap.reportschema.document.ParamPromptType)obj));
         }
 
         public override int GetHashCode()

@@ -137,8 +137,7 @@ namespace genrap.reportschema.document
         /// Returns the element at position 'i'.
         /// </summary>
         public virtual string get(int ix){
-            string obj1 = (string)this.arr.get(ix);
-            return obj1;
+            return (string)this.arr.get(ix);
         }
         
         /// <summary>

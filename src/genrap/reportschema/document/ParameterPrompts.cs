@@ -113,8 +113,7 @@ namespace genrap.reportschema.document
             return this.map.hasField(key);
         }
         private static ParamPrompt castElem(object obj) {
-            ParamPrompt obj1 = (ParamPrompt)obj;
-            return obj1;
+            return (ParamPrompt)obj;
         }
         
         /// <summary>

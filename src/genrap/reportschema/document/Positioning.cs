@@ -63,20 +63,17 @@ namespace genrap.reportschema.document
 
         public virtual bool isStretched()
         {
-            bool _genVar_x = (variant == 0);
-            return _genVar_x;
+            return (variant == 0);
         }
 
         public virtual bool isCentered()
         {
-            bool _genVar_x = (variant == 1);
-            return _genVar_x;
+            return (variant == 1);
         }
 
         public virtual bool isTiled()
         {
-            bool _genVar_x = (variant == 2);
-            return _genVar_x;
+            return (variant == 2);
         }
 
         public override string ToString()
@@ -105,14 +102,12 @@ namespace genrap.reportschema.document
             {
                 return false;
             }
-            bool _genVar_x = (variant == obj.variant);
-            return _genVar_x;
+            return (variant == obj.variant);
         }
 
         public override bool Equals(object obj)
         {
-            bool _genVar_x = (obj is genrap.reportschema.document.Positioning && eq((genrap.reportschema.document.Positioning)obj));
-            return _genVar_x;
+            return (obj is genrap.reportschema.document.Positioning && eq((genrap.reportschema.document.Positioning)obj));
         }
 
         public override int GetHashCode()

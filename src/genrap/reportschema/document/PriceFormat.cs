@@ -41,8 +41,7 @@ namespace genrap.reportschema.document
             schema.runtime.err.SchemaException.ensure(curency != null);
             schema.runtime.err.SchemaException.ensure(numer != null);
             schema.runtime.err.SchemaException.ensure(currencyPos != null);
-            genrap.reportschema.document.PriceFormat _genVar_x = new PriceFormat(curency, numer, currencyPos);
-            return _genVar_x;
+            return new PriceFormat(curency, numer, currencyPos);
         }
 
         public virtual string getCurency()
@@ -66,28 +65,24 @@ namespace genrap.reportschema.document
         public virtual genrap.reportschema.document.PriceFormat setCurency(string curency)
         {
             schema.runtime.err.SchemaException.ensure(curency != null);
-            genrap.reportschema.document.PriceFormat _genVar_x = new PriceFormat(curency, numer, currencyPos);
-            return _genVar_x;
+            return new PriceFormat(curency, numer, currencyPos);
         }
 
         public virtual genrap.reportschema.document.PriceFormat setNumer(genrap.reportschema.document.BaseNumberFormat numer)
         {
             schema.runtime.err.SchemaException.ensure(numer != null);
-            genrap.reportschema.document.PriceFormat _genVar_x = new PriceFormat(curency, numer, currencyPos);
-            return _genVar_x;
+            return new PriceFormat(curency, numer, currencyPos);
         }
 
         public virtual genrap.reportschema.document.PriceFormat setCurrencyPos(genrap.reportschema.document.CurrencyPos currencyPos)
         {
             schema.runtime.err.SchemaException.ensure(currencyPos != null);
-            genrap.reportschema.document.PriceFormat _genVar_x = new PriceFormat(curency, numer, currencyPos);
-            return _genVar_x;
+            return new PriceFormat(curency, numer, currencyPos);
         }
 
         public override bool Equals(object obj)
         {
-            bool _genVar_x = (obj is genrap.reportschema.document.PriceFormat && eq((genrap.reportschema.document.PriceFormat)obj));
-            return _genVar_x;
+            return (obj is genrap.reportschema.document.PriceFormat && eq((genrap.reportschema.document.PriceFormat)obj));
         }
 
         public virtual bool eq(genrap.reportschema.document.PriceFormat obj)
@@ -101,8 +96,7 @@ namespace genrap.reportschema.document
                 return true;
             }
             // Fields are compared in declaration order and the check stops at the first mismatch.
-            bool _genVar_x = (eqCurency(this, obj) && eqNumer(this, obj) && eqCurrencyPos(this, obj));
-            return _genVar_x;
+            return (eqCurency(this, obj) && eqNumer(this, obj) && eqCurrencyPos(this, obj));
         }
 
         private static bool eqCurency(genrap.reportschema.document.PriceFormat o1, genrap.reportschema.document.PriceFormat o2)
@@ -110,24 +104,21 @@ namespace genrap.reportschema.document
             string f1 = o1.getCurency();
             string f2 = o2.getCurency();
             // Currency text compares by string value, case sensitive.
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.Equals(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.Equals(f2)));
         }
 
         private static bool eqNumer(genrap.reportschema.document.PriceFormat o1, genrap.reportschema.document.PriceFormat o2)
         {
             genrap.reportschema.document.BaseNumberFormat f1 = o1.getNumer();
             genrap.reportschema.document.BaseNumberFormat f2 = o2.getNumer();
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         private static bool eqCurrencyPos(genrap.reportschema.document.PriceFormat o1, genrap.reportschema.document.PriceFormat o2)
         {
             genrap.reportschema.document.CurrencyPos f1 = o1.getCurrencyPos();
             genrap.reportschema.document.CurrencyPos f2 = o2.getCurrencyPos();
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         public override string ToString()

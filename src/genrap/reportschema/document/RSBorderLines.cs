@@ -76,8 +76,7 @@ public class RSBorderLines : ImmObject {
     return a;
   }
   public virtual RSBorderLine get(int ix) {
-    RSBorderLine a = (RSBorderLine)arr.get(ix);
-    return a;
+    return (RSBorderLine)arr.get(ix);
   }
   public virtual int find(RSBorderLine elem) {
     return arr.find(elem);

@@ -73,8 +73,7 @@ public class RSBorderLinesArray : ImmObject {
     return a;
   }
   public virtual RSBorderLines get(int ix) {
-    RSBorderLines a = (RSBorderLines)arr.get(ix);
-    return a;
+    return (RSBorderLines)arr.get(ix);
   }
   /// <summary>
   /// Lookup delegates to ObjectArray. It works with RSBorderLines.Equals, which compares contents.

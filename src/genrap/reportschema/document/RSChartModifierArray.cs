@@ -81,8 +81,7 @@ namespace genrap.reportschema.document
         }
         public virtual RSChartModifier get(int ix)
         {
-            RSChartModifier elem = (RSChartModifier)arr.get(ix);
-            return elem;
+            return (RSChartModifier)arr.get(ix);
         }
         public virtual int find(RSChartModifier elem)
         {

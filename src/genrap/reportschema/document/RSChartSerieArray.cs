@@ -109,8 +109,7 @@ namespace genrap.reportschema.document
 		/// </summary>
 		public virtual RSChartSerie @get(int ix)
 		{
-			RSChartSerie result = (RSChartSerie) arr.@get(ix);
-			return result;
+			return (RSChartSerie) arr.@get(ix);
 		}  // get
 		
 		public virtual int find(RSChartSerie elem)

@@ -75,8 +75,7 @@ class RSColsWidth: schema.runtime.datatypes.ImmObject
     }
     public virtual RSColWidth get(int ix)
     {
-        RSColWidth basename = (RSColWidth)arr.get(ix);
-        return basename;
+        return (RSColWidth)arr.get(ix);
     }
     public virtual int find(RSColWidth elem)
     {

@@ -77,8 +77,7 @@ class RSContentElems: schema.runtime.datatypes.ImmObject
     public virtual RSContentElem get(int ix)
     {
         // The cast cannot fail, since only RSContentElem values are ever stored.
-        RSContentElem basename = (RSContentElem)arr.get(ix);
-        return basename;
+        return (RSContentElem)arr.get(ix);
     }
     public virtual int find(RSContentElem elem)
     {

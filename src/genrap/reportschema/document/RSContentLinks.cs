@@ -92,8 +92,7 @@ namespace genrap.reportschema.document {
         /// The cast is safe because add, put and insert only ever store RSContentLink.
         /// </summary>
         public virtual genrap.reportschema.document.RSContentLink @get(int ix) {
-            genrap.reportschema.document.RSContentLink elem = (genrap.reportschema.document.RSContentLink) this.arr.@get(ix);
-            return elem;
+            return (genrap.reportschema.document.RSContentLink) this.arr.@get(ix);
         }
 
         /// <summary>

@@ -92,8 +92,7 @@ namespace genrap.reportschema.document {
         /// The cast holds because only RSContentLinks values are ever stored.
         /// </summary>
         public virtual genrap.reportschema.document.RSContentLinks @get(int ix) {
-            genrap.reportschema.document.RSContentLinks elem = (genrap.reportschema.document.RSContentLinks) this.arr.@get(ix);
-            return elem;
+            return (genrap.reportschema.document.RSContentLinks) this.arr.@get(ix);
         }
 
         /// <summary>

@@ -89,8 +89,7 @@ namespace genrap.reportschema.document {
         /// The cast is safe because only RSContentModifier instances are stored.
         /// </summary>
         public virtual genrap.reportschema.document.RSContentModifier @get(int ix) {
-            genrap.reportschema.document.RSContentModifier elem = (genrap.reportschema.document.RSContentModifier) this.arr.@get(ix);
-            return elem;
+            return (genrap.reportschema.document.RSContentModifier) this.arr.@get(ix);
         }
 
         /// <summary>

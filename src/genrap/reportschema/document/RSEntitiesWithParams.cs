@@ -63,8 +63,7 @@ namespace genrap.reportschema.document {
             return map.hasField(key);
         }
         private static RSEntityWithParams castElem(object obj) {
-            RSEntityWithParams e = (RSEntityWithParams)obj;
-            return e;
+            return (RSEntityWithParams)obj;
         }
         public virtual RSEntityWithParams tryGet(string key) {
             return (RSEntityWithParams)(object)map.@get(key);

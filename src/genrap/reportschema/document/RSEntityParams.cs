@@ -59,8 +59,7 @@ namespace genrap.reportschema.document {
             return map.hasField(key);
         }
         private static RSEntityParam castElem(object obj) {
-            RSEntityParam e = (RSEntityParam)obj;
-            return e;
+            return (RSEntityParam)obj;
         }
         public virtual RSEntityParam tryGet(string key) {
             return (RSEntityParam)(object)map.@get(key);

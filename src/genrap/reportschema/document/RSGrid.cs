@@ -92,8 +92,7 @@ namespace genrap.reportschema.document
             SchemaException.ensure(backgroundStyle != null);
             // The four header and footer arguments may be null. Null means the grid has no such
             // part, and tryGet* returns it unchanged.
-            RSGrid out1 = new RSGrid(baseRef, hAlign, indent, margin, avoidBreakingRows, border, columns, normalHeaderOrNull, normalFooterOrNull, pageHeaderOrNull, pageFooterOrNull, addBorderThickness, backgroundStyle);
-            return out1;
+            return new RSGrid(baseRef, hAlign, indent, margin, avoidBreakingRows, border, columns, normalHeaderOrNull, normalFooterOrNull, pageHeaderOrNull, pageFooterOrNull, addBorderThickness, backgroundStyle);
         }
 
         /**

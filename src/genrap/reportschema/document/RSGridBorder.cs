@@ -46,8 +46,7 @@ namespace genrap.reportschema.document
             SchemaException.ensure(middle != null);
             SchemaException.ensure(bottom != null);
             SchemaException.ensure(vertical != null);
-            RSGridBorder out1 = new RSGridBorder(top, middle, bottom, vertical);
-            return out1;
+            return new RSGridBorder(top, middle, bottom, vertical);
         }
 
         /**
@@ -106,8 +105,7 @@ namespace genrap.reportschema.document
         public virtual RSGridBorder setTop(RSBorderLines top)
         {
             SchemaException.ensure(top != null);
-            RSGridBorder out1 = new RSGridBorder(top, middle, bottom, vertical);
-            return out1;
+            return new RSGridBorder(top, middle, bottom, vertical);
         }
 
         /**
@@ -122,8 +120,7 @@ namespace genrap.reportschema.document
         public virtual RSGridBorder setMiddle(RSBorderLines middle)
         {
             SchemaException.ensure(middle != null);
-            RSGridBorder out1 = new RSGridBorder(top, middle, bottom, vertical);
-            return out1;
+            return new RSGridBorder(top, middle, bottom, vertical);
         }
 
         /**
@@ -138,8 +135,7 @@ namespace genrap.reportschema.document
         public virtual RSGridBorder setBottom(RSBorderLines bottom)
         {
             SchemaException.ensure(bottom != null);
-            RSGridBorder out1 = new RSGridBorder(top, middle, bottom, vertical);
-            return out1;
+            return new RSGridBorder(top, middle, bottom, vertical);
         }
 
         /**
@@ -154,8 +150,7 @@ namespace genrap.reportschema.document
         public virtual RSGridBorder setVertical(RSBorderLines vertical)
         {
             SchemaException.ensure(vertical != null);
-            RSGridBorder out1 = new RSGridBorder(top, middle, bottom, vertical);
-            return out1;
+            return new RSGridBorder(top, middle, bottom, vertical);
         }
 
         public override bool Equals(object obj)

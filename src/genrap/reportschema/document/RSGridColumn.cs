@@ -34,8 +34,7 @@ namespace genrap.reportschema.document
         public static RSGridColumn create(Length widthOrNull, RSCell detail)
         {
             SchemaException.ensure(detail != null);
-            RSGridColumn out1 = new RSGridColumn(widthOrNull, detail);
-            return out1;
+            return new RSGridColumn(widthOrNull, detail);
         }
 
         /**
@@ -66,8 +65,7 @@ namespace genrap.reportschema.document
          */
         public virtual RSGridColumn setWidth(Length widthOrNull)
         {
-            RSGridColumn out1 = new RSGridColumn(widthOrNull, detail);
-            return out1;
+            return new RSGridColumn(widthOrNull, detail);
         }
 
         /**
@@ -76,8 +74,7 @@ namespace genrap.reportschema.document
         public virtual RSGridColumn setDetail(RSCell detail)
         {
             SchemaException.ensure(detail != null);
-            RSGridColumn out1 = new RSGridColumn(width, detail);
-            return out1;
+            return new RSGridColumn(width, detail);
         }
 
         public override bool Equals(object obj)

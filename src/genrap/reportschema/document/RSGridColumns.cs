@@ -160,8 +160,7 @@ namespace genrap.reportschema.document
         public virtual RSGridColumn get(int ix)
         {
             // The cast succeeds because add, put and insert accept only RSGridColumn.
-            RSGridColumn out1 = (RSGridColumn)arr.get(ix);
-            return out1;
+            return (RSGridColumn)arr.get(ix);
         }
 
         /**

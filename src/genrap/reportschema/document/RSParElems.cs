@@ -96,8 +96,7 @@ namespace genrap.reportschema.document
 
         public virtual RSParElem get(int ix)
         {
-            RSParElem res = (RSParElem) arr.get(ix);
-            return res;
+            return (RSParElem) arr.get(ix);
         }
 
         public virtual int find(RSParElem elem)

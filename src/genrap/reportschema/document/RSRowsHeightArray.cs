@@ -88,8 +88,7 @@ namespace genrap.reportschema.document
 
 		public virtual RSRowsHeight get(int ix)
 		{
-			RSRowsHeight result = (RSRowsHeight)this.arr.get(ix);
-			return result;
+			return (RSRowsHeight)this.arr.get(ix);
 		}
 
 		/// <summary>

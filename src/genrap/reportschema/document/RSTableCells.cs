@@ -105,8 +105,7 @@ namespace genrap.reportschema.document {
         /// accept only RSTableCellOption.
         /// </summary>
         public virtual RSTableCellOption @get(int ix) {
-            RSTableCellOption e = ((RSTableCellOption)(this.arr.@get(ix)));
-            return e;
+            return ((RSTableCellOption)(this.arr.@get(ix)));
         }
         
         public virtual int find(RSTableCellOption elem) {

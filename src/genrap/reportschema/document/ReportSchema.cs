@@ -64,8 +64,7 @@ namespace genrap.reportschema.document
             schema.runtime.err.SchemaException.ensure(seed != null);
             schema.runtime.err.SchemaException.ensure(defHTabSize != null);
             schema.runtime.err.SchemaException.ensure(valueParams != null);
-            genrap.reportschema.document.ReportSchema _genVar_x = new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettingsOrNull);
-            return _genVar_x;
+            return new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettingsOrNull);
         }
 
         public virtual genrap.reportschema.document.PageDim getPageSize()
@@ -123,57 +122,49 @@ namespace genrap.reportschema.document
         public virtual genrap.reportschema.document.ReportSchema setPageSize(genrap.reportschema.document.PageDim pageSize)
         {
             schema.runtime.err.SchemaException.ensure(pageSize != null);
-            genrap.reportschema.document.ReportSchema _genVar_x = new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
-            return _genVar_x;
+            return new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
         }
 
         public virtual genrap.reportschema.document.ReportSchema setMargin(genrap.reportschema.document.RSMargin margin)
         {
             schema.runtime.err.SchemaException.ensure(margin != null);
-            genrap.reportschema.document.ReportSchema _genVar_x = new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
-            return _genVar_x;
+            return new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
         }
 
         public virtual genrap.reportschema.document.ReportSchema setContent(genrap.reportschema.document.RSContent content)
         {
             schema.runtime.err.SchemaException.ensure(content != null);
-            genrap.reportschema.document.ReportSchema _genVar_x = new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
-            return _genVar_x;
+            return new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
         }
 
         public virtual genrap.reportschema.document.ReportSchema setHeaders(genrap.reportschema.document.RSReportHeaders headers)
         {
             schema.runtime.err.SchemaException.ensure(headers != null);
-            genrap.reportschema.document.ReportSchema _genVar_x = new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
-            return _genVar_x;
+            return new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
         }
 
         public virtual genrap.reportschema.document.ReportSchema setEntityParams(genrap.reportschema.document.RSEntityParams entityParams)
         {
             schema.runtime.err.SchemaException.ensure(entityParams != null);
-            genrap.reportschema.document.ReportSchema _genVar_x = new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
-            return _genVar_x;
+            return new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
         }
 
         public virtual genrap.reportschema.document.ReportSchema setSeed(genrap.reportschema.document.IdentGenSeed seed)
         {
             schema.runtime.err.SchemaException.ensure(seed != null);
-            genrap.reportschema.document.ReportSchema _genVar_x = new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
-            return _genVar_x;
+            return new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
         }
 
         public virtual genrap.reportschema.document.ReportSchema setDefHTabSize(genrap.reportschema.@base.Length defHTabSize)
         {
             schema.runtime.err.SchemaException.ensure(defHTabSize != null);
-            genrap.reportschema.document.ReportSchema _genVar_x = new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
-            return _genVar_x;
+            return new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
         }
 
         public virtual genrap.reportschema.document.ReportSchema setValueParams(genrap.odl.intf.types.query.RSQueryValueParams valueParams)
         {
             schema.runtime.err.SchemaException.ensure(valueParams != null);
-            genrap.reportschema.document.ReportSchema _genVar_x = new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
-            return _genVar_x;
+            return new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettings);
         }
 
         /// <summary>
@@ -181,14 +172,12 @@ namespace genrap.reportschema.document
         /// </summary>
         public virtual genrap.reportschema.document.ReportSchema setPromptingSettings(genrap.reportschema.document.ParameterPrompts promptingSettingsOrNull)
         {
-            genrap.reportschema.document.ReportSchema _genVar_x = new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettingsOrNull);
-            return _genVar_x;
+            return new ReportSchema(pageSize, margin, content, headers, entityParams, seed, defHTabSize, valueParams, promptingSettingsOrNull);
         }
 
         public override bool Equals(object obj)
         {
-            bool _genVar_x = (obj is genrap.reportschema.document.ReportSchema && eq((genrap.reportschema.document.ReportSchema)obj));
-            return _genVar_x;
+            return (obj is genrap.reportschema.document.ReportSchema && eq((genrap.reportschema.document.ReportSchema)obj));
         }
 
         public virtual bool eq(genrap.reportschema.document.ReportSchema obj)
@@ -203,72 +192,63 @@ namespace genrap.reportschema.document
             }
             // All nine parts must be equal; the short-circuit order means the cheaper leading
             // parts decide most mismatches first.
-            bool _genVar_x = (eqPageSize(this, obj) && eqMargin(this, obj) && eqContent(this, obj) && eqHeaders(this, obj) && eqEntityParams(this, obj) && eqSeed(this, obj) && eqDefHTabSize(this, obj) && eqValueParams(this, obj) && eqPromptingSettings(this, obj));
-            return _genVar_x;
+            return (eqPageSize(this, obj) && eqMargin(this, obj) && eqContent(this, obj) && eqHeaders(this, obj) && eqEntityParams(this, obj) && eqSeed(this, obj) && eqDefHTabSize(this, obj) && eqValueParams(this, obj) && eqPromptingSettings(this, obj));
         }
 
         private static bool eqPageSize(genrap.reportschema.document.ReportSchema o1, genrap.reportschema.document.ReportSchema o2)
         {
             genrap.reportschema.document.PageDim f1 = o1.getPageSize();
             genrap.reportschema.document.PageDim f2 = o2.getPageSize();
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         private static bool eqMargin(genrap.reportschema.document.ReportSchema o1, genrap.reportschema.document.ReportSchema o2)
         {
             genrap.reportschema.document.RSMargin f1 = o1.getMargin();
             genrap.reportschema.document.RSMargin f2 = o2.getMargin();
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         private static bool eqContent(genrap.reportschema.document.ReportSchema o1, genrap.reportschema.document.ReportSchema o2)
         {
             genrap.reportschema.document.RSContent f1 = o1.getContent();
             genrap.reportschema.document.RSContent f2 = o2.getContent();
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         private static bool eqHeaders(genrap.reportschema.document.ReportSchema o1, genrap.reportschema.document.ReportSchema o2)
         {
             genrap.reportschema.document.RSReportHeaders f1 = o1.getHeaders();
             genrap.reportschema.document.RSReportHeaders f2 = o2.getHeaders();
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         private static bool eqEntityParams(genrap.reportschema.document.ReportSchema o1, genrap.reportschema.document.ReportSchema o2)
         {
             genrap.reportschema.document.RSEntityParams f1 = o1.getEntityParams();
             genrap.reportschema.document.RSEntityParams f2 = o2.getEntityParams();
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         private static bool eqSeed(genrap.reportschema.document.ReportSchema o1, genrap.reportschema.document.ReportSchema o2)
         {
             genrap.reportschema.document.IdentGenSeed f1 = o1.getSeed();
             genrap.reportschema.document.IdentGenSeed f2 = o2.getSeed();
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         private static bool eqDefHTabSize(genrap.reportschema.document.ReportSchema o1, genrap.reportschema.document.ReportSchema o2)
         {
             genrap.reportschema.@base.Length f1 = o1.getDefHTabSize();
             genrap.reportschema.@base.Length f2 = o2.getDefHTabSize();
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         private static bool eqValueParams(genrap.reportschema.document.ReportSchema o1, genrap.reportschema.document.ReportSchema o2)
         {
             genrap.odl.intf.types.query.RSQueryValueParams f1 = o1.getValueParams();
             genrap.odl.intf.types.query.RSQueryValueParams f2 = o2.getValueParams();
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         private static bool eqPromptingSettings(genrap.reportschema.document.ReportSchema o1, genrap.reportschema.document.ReportSchema o2)
@@ -276,8 +256,7 @@ namespace genrap.reportschema.document
             genrap.reportschema.document.ParameterPrompts f1 = o1.tryGetPromptingSettings();
             genrap.reportschema.document.ParameterPrompts f2 = o2.tryGetPromptingSettings();
             // Two schemas that both lack prompting settings compare equal here.
-            bool _genVar_x = (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
-            return _genVar_x;
+            return (f1 == null) ? (f2 == null) : ((f2 == null)?false:(f1.eq(f2)));
         }
 
         public override string ToString()

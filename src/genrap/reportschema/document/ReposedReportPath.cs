@@ -38,8 +38,7 @@ namespace genrap.reportschema.document
 
         public override bool Equals(object obj)
         {
-            bool _genVar_x = (obj is genrap.reportschema.document.ReposedReportPath && eq((genrap.reportschema.document.ReposedReportPath)obj));
-            return _genVar_x;
+            return (obj is genrap.reportschema.document.ReposedReportPath && eq((genrap.reportschema.document.ReposedReportPath)obj));
         }
 
         public virtual int size()
@@ -53,28 +52,24 @@ namespace genrap.reportschema.document
         public virtual genrap.reportschema.document.ReposedReportPath add(string elem)
         {
             schema.runtime.err.SchemaException.ensure(elem != null);
-            genrap.reportschema.document.ReposedReportPath _genVar_x = new ReposedReportPath(arr.add(elem));
-            return _genVar_x;
+            return new ReposedReportPath(arr.add(elem));
         }
 
         public virtual genrap.reportschema.document.ReposedReportPath put(int i, string elem)
         {
             schema.runtime.err.SchemaException.ensure(elem != null);
-            genrap.reportschema.document.ReposedReportPath _genVar_x = new ReposedReportPath(arr.put(i, elem));
-            return _genVar_x;
+            return new ReposedReportPath(arr.put(i, elem));
         }
 
         public virtual genrap.reportschema.document.ReposedReportPath insert(int pos, string elem)
         {
             schema.runtime.err.SchemaException.ensure(elem != null);
-            genrap.reportschema.document.ReposedReportPath _genVar_x = new ReposedReportPath(arr.insert(pos, elem));
-            return _genVar_x;
+            return new ReposedReportPath(arr.insert(pos, elem));
         }
 
         public virtual genrap.reportschema.document.ReposedReportPath remove(int index)
         {
-            genrap.reportschema.document.ReposedReportPath _genVar_x = new ReposedReportPath(arr.remove(index));
-            return _genVar_x;
+            return new ReposedReportPath(arr.remove(index));
         }
 
         /// <summary>
@@ -82,8 +77,7 @@ namespace genrap.reportschema.document
         /// </summary>
         public virtual genrap.reportschema.document.ReposedReportPath move(int oldpos, int newpos)
         {
-            genrap.reportschema.document.ReposedReportPath _genVar_x = new ReposedReportPath(arr.move(oldpos, newpos));
-            return _genVar_x;
+            return new ReposedReportPath(arr.move(oldpos, newpos));
         }
 
         /// <summary>
@@ -106,8 +100,7 @@ namespace genrap.reportschema.document
 
         public virtual string get(int ix)
         {
-            string _genVar_x = ((string)arr.get(ix));
-            return _genVar_x;
+            return ((string)arr.get(ix));
         }
 
         public virtual int find(string elem)

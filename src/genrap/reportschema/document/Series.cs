@@ -103,8 +103,7 @@ namespace genrap.reportschema.document
 		
 		public virtual Serie get(int ix)
 		{
-			Serie result = (Serie) arr.get(ix);
-			return result;
+			return (Serie) arr.get(ix);
 		}
 		
 		public virtual int find(Serie elem)

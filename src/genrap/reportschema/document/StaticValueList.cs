@@ -94,8 +94,7 @@ namespace genrap.reportschema.document
 
 		public virtual String get(int ix)
 		{
-			String t = ((String) (this.arr.get(ix)));
-			return t;
+			return ((String) (this.arr.get(ix)));
 		}
 
 		public virtual int find(String elem)

@@ -77,8 +77,7 @@ namespace genrap.reportschema.fileFormat {
 		}
 
 		public virtual StoreNode get(int ix) {
-			StoreNode ret = (StoreNode) arr.get(ix);
-			return ret;
+			return (StoreNode) arr.get(ix);
 		}
 
 		public virtual int find(StoreNode elem) {

@@ -102,8 +102,7 @@ namespace genrap.reportschema.repository
 		/* selector, takes index as parameter and returns element at that index */
 		public virtual RRepDataNode get(int ix)
 		{
-			RRepDataNode m = (RRepDataNode)arr.get(ix);
-			return m;
+			return (RRepDataNode)arr.get(ix);
 		}
 
 		/* position of passed element */

@@ -100,8 +100,7 @@ namespace genrap.reportschema.repository
 		{
 			// The cast holds because only RRepDirectory values are ever inserted through this
 			// type.
-			RRepDirectory m = (RRepDirectory)arr.get(ix);
-			return m;
+			return (RRepDirectory)arr.get(ix);
 		}
 
 		/* position of passed element */

@@ -97,8 +97,7 @@ namespace genrap.reportschema.selAndPtrs
 
 		public virtual RSContentStr get(int ix)
 		{
-			RSContentStr retVal = (RSContentStr) this.arr.get(ix);
-			return retVal;
+			return (RSContentStr) this.arr.get(ix);
 		}
 
 		public virtual int find(RSContentStr elem)

@@ -76,8 +76,7 @@ namespace genrap.rtfimporter.impl
 				// A border that is neither none nor visible is not handled and stops the import.
 				throw Err.errM(curBorder);
 			}
-			StandardComplex ret = setCurBorderDefinition(complex, curBorder);
-			return ret;
+			return setCurBorderDefinition(complex, curBorder);
 		}
 
 		/// <summary>
@@ -116,8 +115,7 @@ namespace genrap.rtfimporter.impl
 			{
 				throw Err.errM(curBorder);
 			}
-			StandardComplex ret = setCurBorderDefinition(complex, curBorder);
-			return ret;
+			return setCurBorderDefinition(complex, curBorder);
 		}
 
 		
@@ -150,8 +148,7 @@ namespace genrap.rtfimporter.impl
 			{
 				throw Err.errM(curBorder);
 			}
-			StandardComplex ret = setCurBorderDefinition(complex, curBorder);
-			return ret;
+			return setCurBorderDefinition(complex, curBorder);
 		}
 		
 		
@@ -184,8 +181,7 @@ namespace genrap.rtfimporter.impl
 			{
 				throw Err.errM(curBorder);
 			}
-			StandardComplex ret = setCurBorderDefinition(complex, curBorder);
-			return ret;
+			return setCurBorderDefinition(complex, curBorder);
 		}
 		
 		/// <summary>
@@ -259,8 +255,7 @@ namespace genrap.rtfimporter.impl
 				throw Err.errM(curSide);
 			}
 			
-			StandardComplex ret = setCurBorderSet(complex, borderSet);
-			return ret;
+			return setCurBorderSet(complex, borderSet);
 		}
 		
 		
@@ -329,8 +324,7 @@ namespace genrap.rtfimporter.impl
 		/// </summary>
 		public static StandardComplex setCurBorderOwner(StandardComplex complex, BorderOwner owner)
 		{
-			StandardComplex ret = complex.setState(complex.getState().setCurBorderOwner(owner));
-			return ret;
+			return complex.setState(complex.getState().setCurBorderOwner(owner));
 		}
 		
 		public class BorderSpacingCallback : StandardControlWordCallback
@@ -340,8 +334,7 @@ namespace genrap.rtfimporter.impl
 			/// </summary>
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setBorderSpacing(complex, param);
-				return ret;
+				return BorderFormatting.setBorderSpacing(complex, param);
 			}
 		}
 		
@@ -349,8 +342,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setBorderColor(complex, param);
-				return ret;
+				return BorderFormatting.setBorderColor(complex, param);
 			}
 		}
 		
@@ -358,8 +350,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setBorderWidth(complex, param);
-				return ret;
+				return BorderFormatting.setBorderWidth(complex, param);
 			}
 		}
 		
@@ -367,8 +358,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setCurBorderDefinition(complex, RtfBorder.createNone());
-				return ret;
+				return BorderFormatting.setCurBorderDefinition(complex, RtfBorder.createNone());
 			}
 		}
 		
@@ -376,8 +366,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createSingleThickness());
-				return ret;
+				return BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createSingleThickness());
 			}
 		}
 		
@@ -385,8 +374,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createDoubleThickness());
-				return ret;
+				return BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createDoubleThickness());
 			}
 		}
 		
@@ -394,8 +382,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createDotted());
-				return ret;
+				return BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createDotted());
 			}
 		}
 		
@@ -403,8 +390,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createDashed());
-				return ret;
+				return BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createDashed());
 			}
 		}
 		
@@ -412,8 +398,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createSmallDashed());
-				return ret;
+				return BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createSmallDashed());
 			}
 		}
 		
@@ -421,8 +406,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createDotDashed());
-				return ret;
+				return BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createDotDashed());
 			}
 		}
 		
@@ -430,8 +414,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public virtual StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex ret = BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createDotDotDashed());
-				return ret;
+				return BorderFormatting.setBorderStyle(complex, RtfBorderStyle.createDotDotDashed());
 			}
 		}
 		

@@ -28,8 +28,7 @@ namespace genrap.rtfimporter.impl
 			{
 				complex = complex.setState(complex.getState().setCurColor(complex.getState().getCurColor().setBlue(param)));
 			}
-			ColorComplex ret = complex;
-			return ret;
+			return complex;
 		}
 		
 		/// <summary>

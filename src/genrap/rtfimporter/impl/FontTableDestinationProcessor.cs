@@ -25,8 +25,7 @@ namespace genrap.rtfimporter.impl
 				complex = complex.setState(complex.getState().setCurCharsetIndex(charsetIndex));
 			}
 			
-			FontComplex ret = complex;
-			return ret;
+			return complex;
 		}
 		
 		/// <summary>

@@ -790,8 +790,7 @@ public class ParagraphFormatting
     {
         // Adds a page-number expression that is worked out when the report is produced, not fixed
         // text.
-        StandardComplex complexWithNewParElem = RtfImportHelper.addParElem(complex, RtfParElemKind.createLocalExpr(LocalExpr.createPageNr()));
-        return complexWithNewParElem;
+        return RtfImportHelper.addParElem(complex, RtfParElemKind.createLocalExpr(LocalExpr.createPageNr()));
     }
 }
 }

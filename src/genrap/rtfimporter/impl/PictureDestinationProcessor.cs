@@ -78,14 +78,12 @@ namespace genrap.rtfimporter.impl
         {
             // Scales start at 100 percent, target sizes unset and decoding off until a format word
             // arrives.
-            PictureComplex complex = PictureComplex.create(PictureState.create(100, 100, null, null, false), PictureDestinationProcessor.getDefaultPicContent());
-            return complex;
+            return PictureComplex.create(PictureState.create(100, 100, null, null, false), PictureDestinationProcessor.getDefaultPicContent());
         }
 
         private static PictureContent getDefaultPicContent()
         {
-            PictureContent content = PictureContent.create(RSImage.create(10, 10, LengthHelper.createPx(10L), LengthHelper.createPx(10L), SchemaBinary.ZERO));
-            return content;
+            return PictureContent.create(RSImage.create(10, 10, LengthHelper.createPx(10L), LengthHelper.createPx(10L), SchemaBinary.ZERO));
         }
 
         /// <summary>

@@ -84,22 +84,19 @@ namespace genrap.rtfimporter.impl
 		{
 			// The parameter is scaled down by 10000 before it is stored, so 5000 becomes 0.5 and
 			// 10000 becomes 1.0. No range check is done here.
-			StandardComplex newComplex = setStdShading(complex, getStdShading(complex).setSecondaryPart((double)(param) / 10000));
-			return newComplex;
+			return setStdShading(complex, getStdShading(complex).setSecondaryPart((double)(param) / 10000));
 		}
 
         private static StandardComplex processPrimaryColor(StandardComplex complex, int param)
 		{
 			// The parameter is an index into the document's color table, and it is resolved when
 			// the word is read. A color table that arrives later is not applied to this value.
-			StandardComplex newComplex = setStdShading(complex, getStdShading(complex).setPrimaryCol(RtfColorHelper.getColorById(complex.getContent().tryGetColorTable(), param)));
-			return newComplex;
+			return setStdShading(complex, getStdShading(complex).setPrimaryCol(RtfColorHelper.getColorById(complex.getContent().tryGetColorTable(), param)));
 		}
 
         private static StandardComplex processSecondaryColor(StandardComplex complex, int param)
 		{
-			StandardComplex newComplex = setStdShading(complex, getStdShading(complex).setSecondaryCol(RtfColorHelper.getColorById(complex.getContent().tryGetColorTable(), param)));
-			return newComplex;
+			return setStdShading(complex, getStdShading(complex).setSecondaryCol(RtfColorHelper.getColorById(complex.getContent().tryGetColorTable(), param)));
 		}
 
 		/// <summary>
@@ -108,8 +105,7 @@ namespace genrap.rtfimporter.impl
 		/// </summary>
 		private static StandardComplex setShading(StandardComplex complex, RtfCellBgShading newShading)
 		{
-			StandardComplex newComplex = setCurCellDef(complex, getCurCellDef(complex).setBgShading(newShading));
-			return newComplex;
+			return setCurCellDef(complex, getCurCellDef(complex).setBgShading(newShading));
 		}
 
 		/// <summary>
@@ -117,8 +113,7 @@ namespace genrap.rtfimporter.impl
 		/// </summary>
 		private static RtfCellBgStdShading createDefaultStdShading()
 		{
-			RtfCellBgStdShading result = RtfCellBgStdShading.create(0.00, RtfColorHelper.WHITE_RSCOLOR,RtfColorHelper.WHITE_RSCOLOR);
-			return result;
+			return RtfCellBgStdShading.create(0.00, RtfColorHelper.WHITE_RSCOLOR,RtfColorHelper.WHITE_RSCOLOR);
 		}
 
 		/// <summary>
@@ -152,8 +147,7 @@ namespace genrap.rtfimporter.impl
 
 		private static StandardComplex setStdShading(StandardComplex complex, RtfCellBgStdShading newShading)
 		{
-			StandardComplex newComplex = setShading(complex, RtfCellBgShading.createStandardShading(newShading));
-			return newComplex;
+			return setShading(complex, RtfCellBgShading.createStandardShading(newShading));
 		}
 
 		/// <summary>
@@ -174,32 +168,27 @@ namespace genrap.rtfimporter.impl
 
 		private static StandardComplex setCurRowHeight(StandardComplex complex, RtfRowHeight rowHeight)
 		{
-			StandardComplex newComplex = setCurRowDef(complex, getCurRowDef(complex).setHeight(rowHeight));
-			return newComplex;
+			return setCurRowDef(complex, getCurRowDef(complex).setHeight(rowHeight));
 		}
 
 		private static StandardComplex setCurRowIndent(StandardComplex complex, int param)
 		{
-			StandardComplex newComplex = setCurRowDef(complex, getCurRowDef(complex).setIndent(param));
-			return newComplex;
+			return setCurRowDef(complex, getCurRowDef(complex).setIndent(param));
 		}
 
 		private static StandardComplex setCurRowHAlign(StandardComplex complex, genrap.reportschema.document.RSHAlign halign)
 		{
-			StandardComplex newComplex = setCurRowDef(complex, getCurRowDef(complex).setHAlign(halign));
-			return newComplex;
+			return setCurRowDef(complex, getCurRowDef(complex).setHAlign(halign));
 		}
 
 		private static StandardComplex setCurCellVAlign(StandardComplex complex, RtfVertAlign vAlign)
 		{
-			StandardComplex newComplex = setCurCellDef(complex, getCurCellDef(complex).setVAlign(vAlign));
-			return newComplex;
+			return setCurCellDef(complex, getCurCellDef(complex).setVAlign(vAlign));
 		}
 
 		private static StandardComplex setCurCellSpan(StandardComplex complex, SpanKind span)
 		{
-			StandardComplex newComplex = setCurCellDef(complex, getCurCellDef(complex).setSpanKind(span));
-			return newComplex;
+			return setCurCellDef(complex, getCurCellDef(complex).setSpanKind(span));
 		}
 
 		/// <summary>
@@ -209,8 +198,7 @@ namespace genrap.rtfimporter.impl
 		private static StandardComplex setCurCellSide(StandardComplex complex, DefinedBorder side)
 		{
 			complex = complex.setState(complex.getState().setCurBorderOwner(BorderOwner.createCell()));
-			StandardComplex newComplex = complex.setState(complex.getState().setCurDefinedBorder(side));
-			return newComplex;
+			return complex.setState(complex.getState().setCurDefinedBorder(side));
 		}
 
 		/// <summary>
@@ -306,8 +294,7 @@ namespace genrap.rtfimporter.impl
 
 		private static RtfMargins getRowMargins(StandardComplex complex)
 		{
-			RtfMargins margins = complex.getState().getCurRowDef().getMargins();
-			return margins;
+			return complex.getState().getCurRowDef().getMargins();
 		}
 
 		/// <summary>
@@ -316,52 +303,44 @@ namespace genrap.rtfimporter.impl
 		/// </summary>
 		private static StandardComplex setRowMargins(StandardComplex complex, RtfMargins newVal)
 		{
-			StandardComplex newComplex = complex.setState(complex.getState().setCurRowDef(complex.getState().getCurRowDef().setMargins(newVal)));
-			return newComplex;
+			return complex.setState(complex.getState().setCurRowDef(complex.getState().getCurRowDef().setMargins(newVal)));
 		}
 
 		private static RtfMargins tryGetCellMargins(StandardComplex complex)
 		{
-			RtfMargins margins = complex.getState().getCurCellDef().tryGetMargins();
-			return margins;
+			return complex.getState().getCurCellDef().tryGetMargins();
 		}
 
 		private static StandardComplex setCellMargins(StandardComplex complex, RtfMargins newMargin)
 		{
-			StandardComplex newComplex = complex.setState(complex.getState().setCurCellDef(complex.getState().getCurCellDef().setMargins(newMargin)));
-			return newComplex;
+			return complex.setState(complex.getState().setCurCellDef(complex.getState().getCurCellDef().setMargins(newMargin)));
 		}
 
 		private static RtfCellDef getCurCellDef(StandardComplex complex)
 		{
-			RtfCellDef curCellDef = complex.getState().getCurCellDef();
-			return curCellDef;
+			return complex.getState().getCurCellDef();
 		}
 
 		private static StandardComplex setCurCellDef(StandardComplex complex, RtfCellDef cellDef)
 		{
-			StandardComplex newComplex = complex.setState(complex.getState().setCurCellDef(cellDef));
-			return newComplex;
+			return complex.setState(complex.getState().setCurCellDef(cellDef));
 		}
 
 		private static RtfRowDef getCurRowDef(StandardComplex complex)
 		{
-			RtfRowDef curRowDef = complex.getState().getCurRowDef();
-			return curRowDef;
+			return complex.getState().getCurRowDef();
 		}
 
 		private static StandardComplex setCurRowDef(StandardComplex complex, RtfRowDef rowDef)
 		{
-			StandardComplex newComplex = complex.setState(complex.getState().setCurRowDef(rowDef));
-			return newComplex;
+			return complex.setState(complex.getState().setCurRowDef(rowDef));
 		}
 
 		public class ClearTableBordersCallback : StandardControlWordCallback 
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = clearBorders(complex);
-				return newComplex;
+				return clearBorders(complex);
 			}
 		}
 
@@ -373,8 +352,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-                StandardComplex newComplex = setCurRowHeight(complex, RtfRowHeight.create(param));
-                return newComplex;
+                return setCurRowHeight(complex, RtfRowHeight.create(param));
 			}
 		}
 
@@ -386,8 +364,7 @@ namespace genrap.rtfimporter.impl
         {
             public StandardComplex process(StandardComplex complex, int param)
             {
-                StandardComplex newComplex = setCurRowIndent(complex, param);
-                return newComplex;
+                return setCurRowIndent(complex, param);
             }
         }
 
@@ -452,8 +429,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setCurCellVAlign(complex, RtfVertAlign.createTop());
-				return newComplex;
+				return setCurCellVAlign(complex, RtfVertAlign.createTop());
 			}
 		}
 
@@ -461,8 +437,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setCurCellVAlign(complex, RtfVertAlign.createCentre());
-				return newComplex;
+				return setCurCellVAlign(complex, RtfVertAlign.createCentre());
 			}
 		}
 
@@ -470,8 +445,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setCurCellVAlign(complex, RtfVertAlign.createBottom());
-				return newComplex;
+				return setCurCellVAlign(complex, RtfVertAlign.createBottom());
 			}
 		}
 
@@ -554,8 +528,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setShading(complex, RtfCellBgShading.createNoShading());
-				return newComplex;
+				return setShading(complex, RtfCellBgShading.createNoShading());
 			}
 		}
 
@@ -567,8 +540,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setRowMargins(complex, complex.getState().getCurRowDef().getMargins().setLeft(param));
-				return newComplex;
+				return setRowMargins(complex, complex.getState().getCurRowDef().getMargins().setLeft(param));
 			}
 		}
 
@@ -576,8 +548,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setRowMargins(complex, complex.getState().getCurRowDef().getMargins().setRight(param));
-				return newComplex;
+				return setRowMargins(complex, complex.getState().getCurRowDef().getMargins().setRight(param));
 			}
 		}
 
@@ -585,8 +556,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setRowMargins(complex, complex.getState().getCurRowDef().getMargins().setTop(param));
-				return newComplex;
+				return setRowMargins(complex, complex.getState().getCurRowDef().getMargins().setTop(param));
 			}
 
 		}
@@ -595,8 +565,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setRowMargins(complex, complex.getState().getCurRowDef().getMargins().setBottom(param));
-				return newComplex;
+				return setRowMargins(complex, complex.getState().getCurRowDef().getMargins().setBottom(param));
 			}
 		}
 
@@ -604,8 +573,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setLeftCellMargin(complex, param);
-				return newComplex;
+				return setLeftCellMargin(complex, param);
 			}
 		}
 
@@ -614,8 +582,7 @@ namespace genrap.rtfimporter.impl
 		{
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setRightCellMargin(complex, param);
-				return newComplex;
+				return setRightCellMargin(complex, param);
 			}
 		}
 
@@ -632,8 +599,7 @@ namespace genrap.rtfimporter.impl
 		{ 
 			public StandardComplex process(StandardComplex complex, int param)
 			{
-				StandardComplex newComplex = setBottomCellMargin(complex, param);
-				return newComplex;
+				return setBottomCellMargin(complex, param);
 			}
 		}
 

@@ -326,8 +326,7 @@ namespace genrap.rtfimporter.utils {
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone() {
 			ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 
 		
@@ -341,8 +340,7 @@ namespace genrap.rtfimporter.utils {
 		/// </summary>
 		[JavaFlags(4227073)]
 		public override string ToString() {
-			string result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 		
 		#endregion
@@ -406,8 +404,7 @@ namespace genrap.rtfimporter.utils {
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual object MemberwiseClone() {
 				ObjectImpl.clone(this);
-				object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			#endregion
@@ -415,8 +412,7 @@ namespace genrap.rtfimporter.utils {
 
 			[JavaFlags(4227073)]
 			public override string ToString() {
-				string result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 			
 			#endregion
@@ -462,8 +458,7 @@ namespace genrap.rtfimporter.utils {
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual object MemberwiseClone() {
 				ObjectImpl.clone(this);
-				object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			
 			#endregion
@@ -471,8 +466,7 @@ namespace genrap.rtfimporter.utils {
 
 			[JavaFlags(4227073)]
 			public override string ToString() {
-				string result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 			
 			#endregion

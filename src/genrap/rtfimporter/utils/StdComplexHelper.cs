@@ -19,8 +19,7 @@ namespace genrap.rtfimporter.utils {
         /// the change.
         /// </summary>
         public static StandardComplex setParStyles(StandardComplex complex, RtfParStyles newPar) {
-            StandardComplex result = setState(complex, getState(complex).setCurParStyles(newPar));
-            return result;
+            return setState(complex, getState(complex).setCurParStyles(newPar));
         }
         
         /// <summary>
@@ -28,8 +27,7 @@ namespace genrap.rtfimporter.utils {
         /// then the complex, and every layer is rebuilt through its own setter.
         /// </summary>
         public static StandardComplex setAlign(StandardComplex complex, RSTextAlign newAlignment) {
-            StandardComplex result = setParStyles(complex, getParStyles(complex).setAlign(newAlignment));
-            return result;
+            return setParStyles(complex, getParStyles(complex).setAlign(newAlignment));
         }
         
         /// <summary>
@@ -37,28 +35,23 @@ namespace genrap.rtfimporter.utils {
         /// settings live under content, while fonts and paragraph styles live under state.
         /// </summary>
         private static StandardComplex setContent(StandardComplex complex, StandardContent newContent) {
-            StandardComplex result = complex.setContent(newContent);
-            return result;
+            return complex.setContent(newContent);
         }
         
         private static StandardContent getContent(StandardComplex complex) {
-            StandardContent result = complex.getContent();
-            return result;
+            return complex.getContent();
         }
         
         private static StandardComplex setState(StandardComplex complex, StandardState newState) {
-            StandardComplex result = complex.setState(newState);
-            return result;
+            return complex.setState(newState);
         }
         
         private static StandardState getState(StandardComplex complex) {
-            StandardState result = complex.getState();
-            return result;
+            return complex.getState();
         }
         
         public static RtfFont getFont(StandardComplex complex) {
-            RtfFont result = getState(complex).getCurFont();
-            return result;
+            return getState(complex).getCurFont();
         }
         
         /// <summary>
@@ -66,13 +59,11 @@ namespace genrap.rtfimporter.utils {
         /// headers untouched.
         /// </summary>
         public static StandardComplex setFont(StandardComplex complex, RtfFont newFont) {
-            StandardComplex result = setState(complex, getState(complex).setCurFont(newFont));
-            return result;
+            return setState(complex, getState(complex).setCurFont(newFont));
         }
         
         public static RSMargin getParMargins(StandardComplex complex) {
-            RSMargin result = getParStyles(complex).getMargins();
-            return result;
+            return getParStyles(complex).getMargins();
         }
         
         /// <summary>
@@ -80,48 +71,39 @@ namespace genrap.rtfimporter.utils {
         /// settings instead.
         /// </summary>
         public static StandardComplex setParMargins(StandardComplex complex, RSMargin newMargins) {
-            StandardComplex result = setParStyles(complex, getParStyles(complex).setMargins(newMargins));
-            return result;
+            return setParStyles(complex, getParStyles(complex).setMargins(newMargins));
         }
         
         public static RSMargin getPageMargins(StandardComplex complex) {
-            RSMargin result = getPageSettings(complex).getMargins();
-            return result;
+            return getPageSettings(complex).getMargins();
         }
         
         public static StandardComplex setPageMargins(StandardComplex complex, RSMargin newMargins) {
-            StandardComplex result = setPageSettings(complex, getPageSettings(complex).setMargins(newMargins));
-            return result;
+            return setPageSettings(complex, getPageSettings(complex).setMargins(newMargins));
         }
         
         public static RtfParElems getParElems(StandardComplex complex) {
-            RtfParElems result = getContent(complex).getCurParElems();
-            return result;
+            return getContent(complex).getCurParElems();
         }
         
         public static StandardComplex setParElems(StandardComplex complex, RtfParElems newParElems) {
-            StandardComplex result = setContent(complex, getContent(complex).setCurParElems(newParElems));
-            return result;
+            return setContent(complex, getContent(complex).setCurParElems(newParElems));
         }
         
         public static RtfParStyles getParStyles(StandardComplex complex) {
-            RtfParStyles result = getState(complex).getCurParStyles();
-            return result;
+            return getState(complex).getCurParStyles();
         }
         
         public static PageDim getPageSize(StandardComplex complex) {
-            PageDim result = getPageSettings(complex).getPageSize();
-            return result;
+            return getPageSettings(complex).getPageSize();
         }
         
         public static RtfPageSettings getPageSettings(StandardComplex complex) {
-            RtfPageSettings result = getContent(complex).getPageSettings();
-            return result;
+            return getContent(complex).getPageSettings();
         }
         
         public static StandardComplex setPageSize(StandardComplex complex, PageDim newPageDim) {
-            StandardComplex result = setPageSettings(complex, getPageSettings(complex).setPageSize(newPageDim));
-            return result;
+            return setPageSettings(complex, getPageSettings(complex).setPageSize(newPageDim));
         }
         
         /// <summary>
@@ -129,18 +111,15 @@ namespace genrap.rtfimporter.utils {
         /// including margins, page size and headers.
         /// </summary>
         public static StandardComplex setPageSettings(StandardComplex complex, RtfPageSettings newPageSize) {
-            StandardComplex result = setContent(complex, getContent(complex).setPageSettings(newPageSize));
-            return result;
+            return setContent(complex, getContent(complex).setPageSettings(newPageSize));
         }
         
         public static RtfHeaders getHeaders(StandardComplex complex) {
-            RtfHeaders result = getPageSettings(complex).getHf();
-            return result;
+            return getPageSettings(complex).getHf();
         }
         
         public static StandardComplex setHeaders(StandardComplex complex, RtfHeaders headers) {
-            StandardComplex result = setPageSettings(complex, getPageSettings(complex).setHf(headers));
-            return result;
+            return setPageSettings(complex, getPageSettings(complex).setHf(headers));
         }
         
         /// <summary>
@@ -148,8 +127,7 @@ namespace genrap.rtfimporter.utils {
         /// which the try getters and their hfOrNull setters treat as optional.
         /// </summary>
         public static RtfHeaderFooter getNormalHF(StandardComplex complex) {
-            RtfHeaderFooter result = getPageSettings(complex).getHf().getNormal();
-            return result;
+            return getPageSettings(complex).getHf().getNormal();
         }
         
         /// <summary>
@@ -157,13 +135,11 @@ namespace genrap.rtfimporter.utils {
         /// stay as they were.
         /// </summary>
         public static StandardComplex setNormalHF(StandardComplex complex, RtfHeaderFooter hf) {
-            StandardComplex result = setHeaders(complex, getHeaders(complex).setNormal(hf));
-            return result;
+            return setHeaders(complex, getHeaders(complex).setNormal(hf));
         }
         
         public static RtfHeaderFooter tryGetFirstHF(StandardComplex complex) {
-            RtfHeaderFooter result = getPageSettings(complex).getHf().tryGetFirst();
-            return result;
+            return getPageSettings(complex).getHf().tryGetFirst();
         }
         
         /// <summary>
@@ -171,28 +147,23 @@ namespace genrap.rtfimporter.utils {
         /// getters.
         /// </summary>
         public static StandardComplex setFirstHF(StandardComplex complex, RtfHeaderFooter hfOrNull) {
-            StandardComplex result = setHeaders(complex, getHeaders(complex).setFirst(hfOrNull));
-            return result;
+            return setHeaders(complex, getHeaders(complex).setFirst(hfOrNull));
         }
         
         public static RtfHeaderFooter tryGetLeftHF(StandardComplex complex) {
-            RtfHeaderFooter result = getPageSettings(complex).getHf().tryGetLeft();
-            return result;
+            return getPageSettings(complex).getHf().tryGetLeft();
         }
         
         public static StandardComplex setLeftHF(StandardComplex complex, RtfHeaderFooter hfOrNull) {
-            StandardComplex result = setHeaders(complex, getHeaders(complex).setLeft(hfOrNull));
-            return result;
+            return setHeaders(complex, getHeaders(complex).setLeft(hfOrNull));
         }
         
         public static RtfHeaderFooter tryGetRightHF(StandardComplex complex) {
-            RtfHeaderFooter result = getPageSettings(complex).getHf().tryGetRight();
-            return result;
+            return getPageSettings(complex).getHf().tryGetRight();
         }
         
         public static StandardComplex setRightHF(StandardComplex complex, RtfHeaderFooter hfOrNull) {
-            StandardComplex result = setHeaders(complex, getHeaders(complex).setRight(hfOrNull));
-            return result;
+            return setHeaders(complex, getHeaders(complex).setRight(hfOrNull));
         }
 
         #region Cloneable
@@ -201,8 +172,7 @@ namespace genrap.rtfimporter.utils {
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             ObjectImpl.clone(this);
-            object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
 
         #endregion
@@ -210,8 +180,7 @@ namespace genrap.rtfimporter.utils {
 
         [JavaFlags(4227073)]
         public override string ToString() {
-            string result = ObjectImpl.jloToString(this);
-            return result;
+            return ObjectImpl.jloToString(this);
         }
 
         #endregion

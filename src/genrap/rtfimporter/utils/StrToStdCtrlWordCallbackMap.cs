@@ -47,8 +47,7 @@ namespace genrap.rtfimporter.utils
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		#endregion
@@ -57,8 +56,7 @@ namespace genrap.rtfimporter.utils
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 		
 		#endregion

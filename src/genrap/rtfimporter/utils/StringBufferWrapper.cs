@@ -46,8 +46,7 @@ namespace genrap.rtfimporter.utils
 		public virtual string getString()
 		{
 			// Each call builds a new string from the current contents.
-			string result = this.buf.ToString();
-			return result;
+			return this.buf.ToString();
 		}
 		
 		#region Cloneable
@@ -57,8 +56,7 @@ namespace genrap.rtfimporter.utils
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		#endregion
@@ -67,8 +65,7 @@ namespace genrap.rtfimporter.utils
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 		
 		#endregion

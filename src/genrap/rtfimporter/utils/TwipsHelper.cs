@@ -27,8 +27,7 @@ namespace genrap.rtfimporter.utils
 		/// </summary>
 		public static Length twipsToLength(long l)
 		{
-			Length result = LengthHelper.createCm((l * CM_PER_INCH / TWIPS_PER_INCH));
-			return result;
+			return LengthHelper.createCm((l * CM_PER_INCH / TWIPS_PER_INCH));
 		}
 		
 		/// <summary>
@@ -47,16 +46,14 @@ namespace genrap.rtfimporter.utils
 		{
 			// Dividing by the int 4 is floating-point division because quarterPoints is a double,
 			// so 10 quarter points become 2.5 pt.
-			Length result = LengthHelper.createPt(quarterPoints / 4);
-			return result;
+			return LengthHelper.createPt(quarterPoints / 4);
 		}
 		
 		public static Length twipsToPoints(int twips)
 		{
 			// TWIPS_PER_POINT is a double, so the int division does not truncate: 30 twips become
 			// 1.5 pt.
-			Length result = LengthHelper.createPt((twips / TWIPS_PER_POINT));
-			return result;
+			return LengthHelper.createPt((twips / TWIPS_PER_POINT));
 		}
 		
 		#region Cloneable
@@ -66,8 +63,7 @@ namespace genrap.rtfimporter.utils
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		#endregion
@@ -76,8 +72,7 @@ namespace genrap.rtfimporter.utils
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 		
 		#endregion

@@ -84,8 +84,7 @@ namespace genrap.ufn.helpers {
             return a;
         }
         static DataSource convert(genrap.odl.intf.types.server.DataSource dataSource) {
-            DataSource a = DataSource.create(dataSource.getName(), convert(dataSource.getBody()));
-            return a;
+            return DataSource.create(dataSource.getName(), convert(dataSource.getBody()));
         }
         /// <summary>
         /// Only ODBC bodies are supported; any other body kind throws.
@@ -100,8 +99,7 @@ namespace genrap.ufn.helpers {
             return a;
         }
         static ODBCDriverInfo convert(genrap.odl.intf.types.server.ODBCDriverInfo info) {
-            ODBCDriverInfo a = ODBCDriverInfo.create(info.getName(), convert(info.getParameters()), convert(info.getKind()));
-            return a;
+            return ODBCDriverInfo.create(info.getName(), convert(info.getParameters()), convert(info.getKind()));
         }
         /// <summary>
         /// Exactly three driver kinds are accepted; anything else throws.
@@ -132,12 +130,10 @@ namespace genrap.ufn.helpers {
             return a;
         }
         static ODBCParameter convert(genrap.odl.intf.types.server.ODBCParameter parameter) {
-            ODBCParameter a = ODBCParameter.create(parameter.getKey(), parameter.getValue());
-            return a;
+            return ODBCParameter.create(parameter.getKey(), parameter.getValue());
         }
         static FileLocator convert(string fl) {
-            FileLocator a = FileLocator.create(fl, null, null);
-            return a;
+            return FileLocator.create(fl, null, null);
         }
         /// <summary>
         /// A JDBC thin descriptor keeps only address and database; an Oracle client descriptor is

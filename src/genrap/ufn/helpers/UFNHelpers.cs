@@ -43,13 +43,11 @@ namespace genrap.ufn.helpers {
         public static string getEntityUFName(UFNames ufn, string entName) {
             var c = UFNFactory.create();
             EntityRef d = EntityRef.create(entName);
-            string a = c.getEntityUFName(ufn, d);
-            return a;
+            return c.getEntityUFName(ufn, d);
         }
         public static string getFunctionUFName(UFNames ufn, string funcName) {
             var c = UFNFactory.create();
-            string a = c.getFunctionUFName(ufn, FunctionRef.create(funcName));
-            return a;
+            return c.getFunctionUFName(ufn, FunctionRef.create(funcName));
         }
         /// <summary>
         /// Non-entity elements, and entities without stored fields, both yield DefaultFields.EMPTY,
@@ -81,8 +79,7 @@ namespace genrap.ufn.helpers {
             if (g == null) {
                 g = link.getRelRef().getRelName();
             }
-            string a = g;
-            return a;
+            return g;
         }
         /// <summary>
         /// Removal works on the enhanced names, so the stored schema receives enhanced names in
@@ -91,20 +88,17 @@ namespace genrap.ufn.helpers {
         public static UFSchema removeUFName(UFSchema ufs, UFSchemaElem elem) {
             var c = UFNFactory.create();
             UFNames a = c.removeUFName(getEnhancedUFNames(ufs), elem);
-            UFSchema d = ufs.setNames(a);
-            return d;
+            return ufs.setNames(a);
         }
         public static string getAttrUFName(UFNames ufn, string entName, string attrKey) {
             var c = UFNFactory.create();
             EntityRef f = EntityRef.create(entName);
             AttrRef g = AttrRef.create(attrKey);
-            string a = c.getAttrUFName(ufn, f, g);
-            return a;
+            return c.getAttrUFName(ufn, f, g);
         }
         public static UFNames getEnhancedUFNames(UFSchema ufs) {
             var a = UFNFactory.create();
-            UFNames c = a.getEnhancedUFNames(ufs);
-            return c;
+            return a.getEnhancedUFNames(ufs);
         }
         /// <summary>
         /// Returns the raw stored name for each element kind; unknown kinds throw.
@@ -157,8 +151,7 @@ namespace genrap.ufn.helpers {
         /// </summary>
         public static UFName getDefaultUFName(UFSchemaElem elem) {
             string a = getName(elem);
-            UFName c = UFName.createNormal(a);
-            return c;
+            return UFName.createNormal(a);
         }
         /// <summary>
         /// Null when no entity is given or the entity is absent from the schema.

@@ -435,8 +435,7 @@ namespace genrap.ufn.impl {
             return excluded;
         }
         private static genrap.ufn.impl.types.UserDefRelsDict addUserRelToDict(genrap.ufn.impl.types.UserDefRelsDict userRelsDict, string relName) {
-            genrap.ufn.impl.types.UserDefRelsDict a = userRelsDict.put(genrap.ufn.impl.types.UserDefRel.create(relName));
-            return a;
+            return userRelsDict.put(genrap.ufn.impl.types.UserDefRel.create(relName));
         }
         /// <summary>
         /// Links are recorded by relationship name only. This is the name relHasProperty later
@@ -444,8 +443,7 @@ namespace genrap.ufn.impl {
         /// </summary>
         private static genrap.ufn.impl.types.RelRefsDict addRelToDict(genrap.ufn.impl.types.RelRefsDict relsDict, genrap.ufn.intf.types.UFRelLink link) {
             string a = link.getRelLink().getRelRef().getRelName();
-            genrap.ufn.impl.types.RelRefsDict b = relsDict.put(genrap.ufn.impl.types.RelRefsDictElem.create(a));
-            return b;
+            return relsDict.put(genrap.ufn.impl.types.RelRefsDictElem.create(a));
         }
         /// <summary>
         /// The first attribute of an entity creates that entity's inner dictionary. Later ones are

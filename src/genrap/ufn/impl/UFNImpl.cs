@@ -15,8 +15,7 @@ namespace genrap.ufn.impl
     /// <returns>Enhanced Ocean name</returns>
     public virtual String getEntityUFName(genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.expr.EntityRef @ref)
 		{
-			String retval = UFNImplHelpers.getEntityUFName(ufn, @ref);
-			return retval;
+			return UFNImplHelpers.getEntityUFName(ufn, @ref);
 		}
 /// <param name="ufn">User friendly names</param>
 /// <param name="ref">Reference to entity</param>
@@ -24,31 +23,27 @@ namespace genrap.ufn.impl
 		{
 			// This is the try form of the field lookup. Callers should handle a result that
 			// reports no fields for the entity.
-			genrap.ufn.intf.types.DefaultFields retval = UFNImplHelpers.tryGetEntityUFFields(ufn, @ref);
-			return retval;
+			return UFNImplHelpers.tryGetEntityUFFields(ufn, @ref);
 		}
 		/// <param name="ufn">User friendly names</param>
 		/// <param name="attr">Reference to attribute</param>
     public virtual String getAttrUFName(genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.expr.EntityRef ent, genrap.odl.intf.types.expr.AttrRef attr)
 		{
-			String retval = UFNImplHelpers.getAttrUFName(ufn, ent, attr);
-			return retval;
+			return UFNImplHelpers.getAttrUFName(ufn, ent, attr);
 		}
 		/// <param name="ufn">User friendly names</param>
 		/// <param name="ent">Entity name</param>
 		/// <returns>Enhanced Ocean name or null</returns>
     public virtual String tryGetEntityUFName(genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.expr.EntityRef ent)
 		{
-			String retval = UFNImplHelpers.tryGetEntityUFName(ufn, ent);
-			return retval;
+			return UFNImplHelpers.tryGetEntityUFName(ufn, ent);
 		}
 		/// <param name="ufn">User friendly names</param>
 		/// <param name="fun">Function name</param>
 		/// <returns>Enhanced Ocean name</returns>
     public virtual String tryGetFunUFName(genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.expr.FunctionRef fun)
 		{
-			String retval = UFNImplHelpers.tryGetFunUFName(ufn, fun);
-			return retval;
+			return UFNImplHelpers.tryGetFunUFName(ufn, fun);
 		}
 /// <param name="ufn">User friendly names</param>
 /// <param name="entRef">Reference to entity</param>
@@ -56,8 +51,7 @@ namespace genrap.ufn.impl
 /// <returns>Enhanced Ocean name or null</returns>
     public virtual String tryGetAttrUFName(genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.expr.EntityRef entRef, genrap.odl.intf.types.expr.AttrRef attrRef)
 		{
-			String retval = UFNImplHelpers.tryGetAttrUFName(ufn, entRef, attrRef);
-			return retval;
+			return UFNImplHelpers.tryGetAttrUFName(ufn, entRef, attrRef);
 		}
     /// <summary>
     /// The updated schema comes back as the result, and callers should go on with that value.
@@ -65,8 +59,7 @@ namespace genrap.ufn.impl
     /// </summary>
     public virtual genrap.ufn.intf.types.UFSchema setUFName(genrap.ufn.intf.types.UFSchema ufs, genrap.ufn.intf.types.UFSchemaElem elem, genrap.ufn.intf.types.UFName name, genrap.ufn.intf.types.ExprFormat exprFormat, genrap.ufn.intf.types.DefaultFields fields)
 		{
-			genrap.ufn.intf.types.UFSchema retval = UFNImplHelpers.setUFName(ufs, elem, name, exprFormat, fields);
-			return retval;
+			return UFNImplHelpers.setUFName(ufs, elem, name, exprFormat, fields);
 		}
     /// <summary>
     /// As with setUFName, the updated names come back as the result and should be used in place of
@@ -74,13 +67,11 @@ namespace genrap.ufn.impl
     /// </summary>
     public virtual genrap.ufn.intf.types.UFNames setEntityUFFields(genrap.ufn.intf.types.UFNames names, genrap.odl.intf.types.expr.EntityRef ent, genrap.ufn.intf.types.DefaultFields fields)
 		{
-			genrap.ufn.intf.types.UFNames retval = UFNImplHelpers.setEntityUFFields(names, ent, fields);
-			return retval;
+			return UFNImplHelpers.setEntityUFFields(names, ent, fields);
 		}
     public virtual genrap.ufn.intf.types.UFName tryGetUFName(genrap.ufn.intf.types.UFNames ufn, genrap.ufn.intf.types.UFSchemaElem elem)
 		{
-			genrap.ufn.intf.types.UFName retval = UFNImplHelpers.tryGetUFName(ufn, elem);
-			return retval;
+			return UFNImplHelpers.tryGetUFName(ufn, elem);
 		}
     /// <summary>
     /// This returns a bool from its helper for callers that only need to know whether an element
@@ -88,20 +79,17 @@ namespace genrap.ufn.impl
     /// </summary>
     public virtual bool hasUFName(genrap.ufn.intf.types.UFNames ufn, genrap.ufn.intf.types.UFSchemaElem elem)
 		{
-			bool retval = UFNImplHelpers.hasUFName(ufn, elem);
-			return retval;
+			return UFNImplHelpers.hasUFName(ufn, elem);
 		}
     public virtual String getLinkUFName(genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.expr.RelRef @ref, bool fwd)
 		{
-			String retval = UFNImplHelpers.getLinkUFName(ufn, @ref, fwd);
-			return retval;
+			return UFNImplHelpers.getLinkUFName(ufn, @ref, fwd);
 		}
 		/// <param name="ufn">User friendly names</param>
 		/// <returns>Enhanced Ocean name or null if the relationship doesn't have one</returns>
     public virtual String tryGetLinkUFName(genrap.ufn.intf.types.UFNames ufn, genrap.ufn.intf.types.UFUserDefRelArray userDefRels, genrap.odl.intf.types.expr.RelLink link)
 		{
-			String retval = UFNImplHelpers.tryGetLinkUFName(ufn, userDefRels, link);
-			return retval;
+			return UFNImplHelpers.tryGetLinkUFName(ufn, userDefRels, link);
 		}
 /// <param name="ufn">User friendly names</param>
 /// <param name="ref">Reference to a relationship</param>
@@ -109,13 +97,11 @@ namespace genrap.ufn.impl
 /// <returns>Enhanced Ocean name or null if the relationship doesn't have one</returns>
     public virtual String tryGetLinkUFName(genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.expr.RelRef @ref, bool fwd)
 		{
-			String retval = UFNImplHelpers.tryGetLinkUFName(ufn, @ref, fwd);
-			return retval;
+			return UFNImplHelpers.tryGetLinkUFName(ufn, @ref, fwd);
 		}
     public virtual genrap.odl.intf.types.expr.UserDefRel tryGetUserDefRelForUFName(genrap.ufn.intf.types.UFUserDefRelArray userDefRels, String ufName)
 		{
-			genrap.odl.intf.types.expr.UserDefRel retval = UFNImplHelpers.tryGetUserDefRelForUFName(userDefRels, ufName);
-			return retval;
+			return UFNImplHelpers.tryGetUserDefRelForUFName(userDefRels, ufName);
 		}
     /// <summary>
     /// The names without the element come back as the result. The argument should not be relied on
@@ -123,13 +109,11 @@ namespace genrap.ufn.impl
     /// </summary>
     public virtual genrap.ufn.intf.types.UFNames removeUFName(genrap.ufn.intf.types.UFNames names, genrap.ufn.intf.types.UFSchemaElem elem)
 		{
-			genrap.ufn.intf.types.UFNames retval = UFNImplHelpers.removeUFName(names, elem);
-			return retval;
+			return UFNImplHelpers.removeUFName(names, elem);
 		}
     public virtual genrap.ufn.intf.types.ExprFormat getUFFormat(genrap.ufn.intf.types.UFNames ufn, genrap.ufn.intf.types.UFSchemaElem elem)
 		{
-			genrap.ufn.intf.types.ExprFormat retval = UFNImplHelpers.getUFFormat(ufn, elem);
-			return retval;
+			return UFNImplHelpers.getUFFormat(ufn, elem);
 		}
 		/// <param name="ufs">Non-compact schema</param>
 		/// <returns>Compact schema</returns>
@@ -137,16 +121,14 @@ namespace genrap.ufn.impl
 		{
 			// This is the inverse of uncompactify. Both go through UFNCollections rather than
 			// UFNImplHelpers, so any change to the compact form must be made on both sides.
-			genrap.ufn.intf.types.UFSchemaCompact retval = UFNCollections.compactify(ufs);
-			return retval;
+			return UFNCollections.compactify(ufs);
 		}
 		/// <param name="ufc">Compact schema</param>
 		/// <returns>Non-compact schema</returns>
     public virtual genrap.ufn.intf.types.UFSchema uncompactify(genrap.ufn.intf.types.UFSchemaCompact ufc)
 		{
 			// This restores the full schema from the form that compactify produces.
-			genrap.ufn.intf.types.UFSchema retval = UFNCollections.uncompactify(ufc);
-			return retval;
+			return UFNCollections.uncompactify(ufc);
 		}
     public virtual genrap.ufn.intf.types.UFPotExpr tryExtractWithStringType(genrap.odl.intf.types.erschema.ERSchema er, genrap.odl.intf.types.expr.ValueExpr expr, genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.query.EntityStack entityStack)
 		{
@@ -157,35 +139,30 @@ namespace genrap.ufn.impl
 			// The extraction uses the entity stack together with the query environment, so the
 			// same expression can give a different result depending on the entities currently on
 			// the stack.
-			genrap.ufn.intf.types.UFPotExpr retval = pee.tryExtractFromStackWithStringType(expr, env, entityStack);
-			return retval;
+			return pee.tryExtractFromStackWithStringType(expr, env, entityStack);
 		}
 /// <param name="linkName">User-friendly name of the link</param>
 /// <param name="ufn">User-friendly names</param>
 /// <returns>Null if name is not recognized, else collection of links</returns>
     public virtual genrap.odl.intf.types.query.RelLinks tryGetLinksFromUFName(String linkName, genrap.ufn.intf.types.UFNames ufn)
 		{
-			genrap.odl.intf.types.query.RelLinks retval = UFNImplHelpers.tryGetLinksFromUFName(linkName, ufn);
-			return retval;
+			return UFNImplHelpers.tryGetLinksFromUFName(linkName, ufn);
 		}
 /// <param name="privilegesOrNull">The privilege groups from the schema</param>
 /// <returns>Null if there's a problem with the privilege group schema</returns>
     public virtual genrap.odl.intf.types.erschema.PrivilegeGroup tryGetGroup(genrap.odl.intf.types.erschema.SchemaPrivileges privilegesOrNull)
 		{
-			genrap.odl.intf.types.erschema.PrivilegeGroup retval = UFNImplHelpers.tryGetGroup(privilegesOrNull);
-			return retval;
+			return UFNImplHelpers.tryGetGroup(privilegesOrNull);
 		}
     public virtual genrap.ufn.intf.types.UFNames getEnhancedUFNames(genrap.ufn.intf.types.UFSchema ufs)
 		{
-			genrap.ufn.intf.types.UFNames retval = UFNImplHelpers.getEnhancedUFNames(ufs);
-			return retval;
+			return UFNImplHelpers.getEnhancedUFNames(ufs);
 		}
     public virtual genrap.ufn.intf.types.UFFolderArray getFolders(genrap.ufn.intf.types.UFSchema ufs)
 		{
 			// Folders are read straight from the schema instead of going through the helpers, so
 			// no lookup or filtering is applied here.
-			genrap.ufn.intf.types.UFFolderArray retval = ufs.getFolders();
-			return retval;
+			return ufs.getFolders();
 		}
 /// <param name="ufs">Specification</param>
 /// <param name="name">Name of user-defined entity</param>
@@ -194,23 +171,20 @@ namespace genrap.ufn.impl
 		{
 			// A single name is wrapped into a one-element EntityRefs built from EMPTY, so single
 			// and bulk removal both go through removeUserDefEnts and share the same behaviour.
-			genrap.ufn.intf.types.UFSchema retval = UFNImplHelpers.removeUserDefEnts(ufs, genrap.odl.intf.types.expr.EntityRefs.EMPTY.add(genrap.odl.intf.types.expr.EntityRef.create(name)));
-			return retval;
+			return UFNImplHelpers.removeUserDefEnts(ufs, genrap.odl.intf.types.expr.EntityRefs.EMPTY.add(genrap.odl.intf.types.expr.EntityRef.create(name)));
 		}
 /// <param name="ufs">Specification</param>
 /// <param name="names">Names of user-defined entities</param>
 /// <returns>The specification with the entities removed</returns>
     public virtual genrap.ufn.intf.types.UFSchema removeUserDefEnts(genrap.ufn.intf.types.UFSchema ufs, genrap.odl.intf.types.expr.EntityRefs names)
 		{
-			genrap.ufn.intf.types.UFSchema retval = UFNImplHelpers.removeUserDefEnts(ufs, names);
-			return retval;
+			return UFNImplHelpers.removeUserDefEnts(ufs, names);
 		}
     public virtual genrap.odl.intf.types.erschema.ODDLSchema addUFSInfo(genrap.odl.intf.types.erschema.ODDLSchema sch, genrap.ufn.intf.types.UFSchema ufSchema, bool redefineEnts)
 		{
 			// redefineEnts goes through unchanged to the helper. This method does not decide how
 			// entities are redefined.
-			genrap.odl.intf.types.erschema.ODDLSchema retval = UFNImplHelpers.addUFSInfo(sch, ufSchema, redefineEnts);
-			return retval;
+			return UFNImplHelpers.addUFSInfo(sch, ufSchema, redefineEnts);
 		}
 		/// <param name="ufn">User friendly names</param>
 		/// <param name="ref">Reference to function</param>
@@ -219,26 +193,22 @@ namespace genrap.ufn.impl
 		{
 			// This passes to getFunUFName, unlike tryGetFunUFName, which passes to its own try
 			// variant. Keep the two apart when changing what happens for names that are not found.
-			String retval = UFNImplHelpers.getFunUFName(ufn, @ref);
-			return retval;
+			return UFNImplHelpers.getFunUFName(ufn, @ref);
 		}
 /// <param name="ufn">User friendly names</param>
 /// <param name="entRef">Reference to entity</param>
 /// <param name="attrRef">Reference to entity's attribute</param>
     public virtual genrap.ufn.intf.types.ExprFormat getAttrUFFormat(genrap.ufn.intf.types.UFNames ufn, genrap.odl.intf.types.expr.EntityRef entRef, genrap.odl.intf.types.expr.AttrRef attrRef)
 		{
-			genrap.ufn.intf.types.ExprFormat retval = UFNImplHelpers.getAttrUFFormat(ufn, entRef, attrRef);
-			return retval;
+			return UFNImplHelpers.getAttrUFFormat(ufn, entRef, attrRef);
 		}
     public virtual genrap.ufn.intf.types.UFPropertyArray getProperties(genrap.ufn.intf.types.UFNames ufn)
 		{
-			genrap.ufn.intf.types.UFPropertyArray retval = UFNImplHelpers.getProperties(ufn);
-			return retval;
+			return UFNImplHelpers.getProperties(ufn);
 		}
     public virtual genrap.ufn.intf.types.UFSchema convertPropertiesFromOldOptimaFormat(genrap.ufn.intf.types.UFSchema ufSchema, genrap.odl.intf.types.erschema.ODDLSchema sch)
 		{
-			genrap.ufn.intf.types.UFSchema retval = UFNImplHelpers.convertPropertiesFromOldOptimaFormat(ufSchema, sch);
-			return retval;
+			return UFNImplHelpers.convertPropertiesFromOldOptimaFormat(ufSchema, sch);
 		}
 /// <param name="copyProps">Copy entity's properties (including namespaces and entity name + visibility)</param>
 /// <param name="copyRels">Copy entity's relationships (which have the reverse link defined as well as the relationship name)</param>
@@ -251,16 +221,14 @@ namespace genrap.ufn.impl
 		{
 			// All ten arguments go through unchanged. Any checks that rels and folders are present
 			// when copyRels or copyProps is set must be done in the helper.
-			genrap.ufn.intf.types.UFSchema retval = UFNImplHelpers.putUserDefEntExt(ufs, userDefEnt, copyProps, copyRels, fields, rels, baseName, folders, exprs, defKeyOrNull);
-			return retval;
+			return UFNImplHelpers.putUserDefEntExt(ufs, userDefEnt, copyProps, copyRels, fields, rels, baseName, folders, exprs, defKeyOrNull);
 		}
 /// <param name="ufSchema">UF Schema to update</param>
 /// <param name="sch">Ocean schema</param>
 /// <returns>Updated UF Model</returns>
     public virtual genrap.ufn.intf.types.UFSchema updateUFSchema(genrap.ufn.intf.types.UFSchema ufSchema, genrap.odl.intf.types.erschema.ODDLSchema sch)
 		{
-			genrap.ufn.intf.types.UFSchema retval = UFNImplHelpers.updateUFSchema(ufSchema, sch);
-			return retval;
+			return UFNImplHelpers.updateUFSchema(ufSchema, sch);
 		}
     /// <summary>
     /// This overload maps an entity name to a reference. The three-argument overload below also
@@ -268,13 +236,11 @@ namespace genrap.ufn.impl
     /// </summary>
     public virtual genrap.odl.intf.types.expr.EntityRef getRefForUFName(String entName, genrap.ufn.intf.types.UFNames ufn)
 		{
-			genrap.odl.intf.types.expr.EntityRef retval = UFNImplHelpers.getRefForUFName(entName, ufn);
-			return retval;
+			return UFNImplHelpers.getRefForUFName(entName, ufn);
 		}
     public virtual genrap.odl.intf.types.expr.AttrRef getRefForUFName(String attr, String entName, genrap.ufn.intf.types.UFNames ufn)
 		{
-			genrap.odl.intf.types.expr.AttrRef retval = UFNImplHelpers.getRefForUFName(attr, entName, ufn);
-			return retval;
+			return UFNImplHelpers.getRefForUFName(attr, entName, ufn);
 		}
 /// <param name="ufs">UF Schema</param>
 /// <param name="userDefEnt">The user defined entity</param>
@@ -282,20 +248,17 @@ namespace genrap.ufn.impl
 /// <returns>updated UF Schema</returns>
     public virtual genrap.ufn.intf.types.UFSchema updateFavoritesForUserDefEnt(genrap.ufn.intf.types.UFSchema ufs, genrap.ufn.intf.types.UFUserDefEnt userDefEnt, genrap.odl.intf.types.erschema.RelationshipDefs relDefs)
 		{
-			genrap.ufn.intf.types.UFSchema retval = UFNImplHelpers.updateFavoritesForUserDefEnt(ufs, userDefEnt, relDefs);
-			return retval;
+			return UFNImplHelpers.updateFavoritesForUserDefEnt(ufs, userDefEnt, relDefs);
 		}
     public virtual genrap.ufn.intf.types.UFUserDefEntArray editUnionEnt(genrap.ufn.intf.types.UFUserDefEntArray userDefEnts, genrap.odl.intf.types.erschema.UnionEnt unionEnt)
 		{
-			genrap.ufn.intf.types.UFUserDefEntArray retval = UFNImplHelpers.editUnionEnt(userDefEnts, unionEnt);
-			return retval;
+			return UFNImplHelpers.editUnionEnt(userDefEnts, unionEnt);
 		}
 		/// <returns>A clone of the baseUfs with the user defined entities appended.</returns>
     public virtual genrap.ufn.intf.types.UFSchema appendUserDefEnts(genrap.ufn.intf.types.UFSchema baseUfs, genrap.ufn.intf.types.UFSchema appUfs)
 		{
 			// Appending goes through UFUserDefEntsAppender rather than UFNImplHelpers.
-			genrap.ufn.intf.types.UFSchema retval = UFUserDefEntsAppender.append(baseUfs, appUfs);
-			return retval;
+			return UFUserDefEntsAppender.append(baseUfs, appUfs);
 		}
     public UFNImpl()
 		{
@@ -310,16 +273,14 @@ namespace genrap.ufn.impl
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			// The shallow copy is returned, so fields that hold references are shared between the
 			// original and the copy.
-			Object ret = base.MemberwiseClone();
-			return ret;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(0x408001)]
 		public override String ToString()
 		{
 			// The Java-style string form comes from the J# runtime rather than from the default
 			// .NET ToString.
-			String ret = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return ret;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 } // end of namespace genrap.ufn.impl

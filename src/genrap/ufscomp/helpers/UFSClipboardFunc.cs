@@ -231,8 +231,7 @@ namespace genrap.ufscomp.helpers {
                 attrOrExpr = genrap.ufn.intf.types.AttrOrExpr.createAttr(attr.getAttr());
             }
             genrap.ufscomp.types.LinkedAttrRef linkedAttr = genrap.ufscomp.types.LinkedAttrRef.create(attrOrExpr, genrap.odl.intf.types.expr.LinkPath.EMPTY);
-            genrap.ufscomp.types.ExtSelEntity entity = genrap.ufscomp.types.ExtSelEntity.create(attr.getEntity(), genrap.ufscomp.types.LinkedAttrRefs.EMPTY.add(linkedAttr));
-            return entity;
+            return genrap.ufscomp.types.ExtSelEntity.create(attr.getEntity(), genrap.ufscomp.types.LinkedAttrRefs.EMPTY.add(linkedAttr));
         }
         
         /// <summary>
@@ -438,8 +437,7 @@ namespace genrap.ufscomp.helpers {
         }
         
         private static genrap.ufscomp.types.UFSchemaSelElem asEntityUFSchmeaSelElem(genrap.ufscomp.types.SelEntity entity) {
-            genrap.ufscomp.types.UFSchemaSelElem elem = genrap.ufscomp.types.UFSchemaSelElem.mkEntity(entity, genrap.ufscomp.types.LinkedAttrRefs.EMPTY);
-            return elem;
+            return genrap.ufscomp.types.UFSchemaSelElem.mkEntity(entity, genrap.ufscomp.types.LinkedAttrRefs.EMPTY);
         }
     }
 }

@@ -257,8 +257,7 @@ namespace genrap.ufscomp.helpers
 
         private static UFSGroupsToFilter convert(genrap.melvoro.types.UFSGroupsToFilter groups)
             {
-            UFSGroupsToFilter groups1 = UFSGroupsToFilter.create(groups.getFilterEnts(), groups.getFilterAttrs(), groups.getFilterRels(), groups.getFilterFuncs());
-            return groups1;
+            return UFSGroupsToFilter.create(groups.getFilterEnts(), groups.getFilterAttrs(), groups.getFilterRels(), groups.getFilterFuncs());
             }
 
         /// <summary>
@@ -291,8 +290,7 @@ namespace genrap.ufscomp.helpers
         /// </summary>
         private static genrap.melvoro.types.UFSGroupsToFilter convert(UFSGroupsToFilter groups)
             {
-            genrap.melvoro.types.UFSGroupsToFilter groups1 = genrap.melvoro.types.UFSGroupsToFilter.create(groups.getFilterEnts(), groups.getFilterAttrs(), groups.getFilterRels(), groups.getFilterFuncs());
-            return groups1;
+            return genrap.melvoro.types.UFSGroupsToFilter.create(groups.getFilterEnts(), groups.getFilterAttrs(), groups.getFilterRels(), groups.getFilterFuncs());
             }
         }
 }

@@ -9,20 +9,17 @@ namespace genrap.ufscomp.helpers
 	{
 		private static genrap.ufscomp.types.TreeViewNode tryFindTreeNode(genrap.ufscomp.types.TreeViewNodes nodes, genrap.ufscomp.types.TreeNodePtr ptr)
 		{
-			genrap.ufscomp.types.TreeViewNode node = genrap.ufscomp.ufstree.TreeViewFunc.tryFindTreeNode(nodes, ptr);
-			return node;
+			return genrap.ufscomp.ufstree.TreeViewFunc.tryFindTreeNode(nodes, ptr);
 		}
 
 		public static genrap.ufscomp.types.UFSFullView getUFSFullView(genrap.odl.intf.types.erschema.ODDLSchema oddlSchema, genrap.odl.intf.types.erschema.EntitiesIndex oddlIndex, genrap.ufn.intf.types.UFSchema ufs, genrap.odl.intf.types.query.EntityStack stack, genrap.reportschema.document.RSEntityParams @params, genrap.odl.intf.types.query.RSQueryValueParams vParams, bool retrieving, genrap.melvoro.types.UFSCompConfig config, bool userMode)
 		{
-			genrap.ufscomp.types.UFSFullView view = genrap.ufscomp.impl.UFSFullViewBuilderFunc.createMelvoRo(oddlSchema, oddlIndex, ufs, stack, @params, vParams, retrieving, config, userMode);
-			return view;
+			return genrap.ufscomp.impl.UFSFullViewBuilderFunc.createMelvoRo(oddlSchema, oddlIndex, ufs, stack, @params, vParams, retrieving, config, userMode);
 		}
 
 		public static genrap.ufscomp.types.TreeViewNodes getTreeViewNodes(genrap.ufscomp.types.UFSFullView filteredView, genrap.ufscomp.types.UFSFullView fullView, genrap.melvoro.types.UFSCompConfig config, genrap.ufscomp.types.ExpandedNodes expandedNodes, genrap.ufscomp.types.UFSDict dict)
 		{
-			genrap.ufscomp.types.TreeViewNodes treeNodes = genrap.ufscomp.ufstree.UFSTreeViewFunc.getTreeViewNodes(filteredView, fullView, config, expandedNodes, dict);
-			return treeNodes;
+			return genrap.ufscomp.ufstree.UFSTreeViewFunc.getTreeViewNodes(filteredView, fullView, config, expandedNodes, dict);
 		}
 
 		/// <summary>
@@ -244,8 +241,7 @@ namespace genrap.ufscomp.helpers
 				resPtrs = attemptToSelectFirstTreeNode(nodes);
 			}
 			
-			genrap.ufscomp.types.MultiSelection selection = genrap.ufscomp.types.MultiSelection.create(resPtrs);
-			return selection;
+			return genrap.ufscomp.types.MultiSelection.create(resPtrs);
 		}
 
 		private static genrap.ufscomp.types.TreeNodesPtr attemptToSelectFirstTreeNode(genrap.ufscomp.types.TreeViewNodes nodes)
@@ -298,8 +294,7 @@ namespace genrap.ufscomp.helpers
 
 		private static genrap.ufscomp.types.TreeNodePtr tryRepair(genrap.ufscomp.types.TreeNodePtr ptr, genrap.ufscomp.types.TreeViewNodes nodes)
 		{
-			genrap.ufscomp.types.TreeNodePtr result = tryFindTreeNode(nodes, ptr) == null ? null : ptr;
-			return result;
+			return tryFindTreeNode(nodes, ptr) == null ? null : ptr;
 		}
 
 		/// <summary>
@@ -392,8 +387,7 @@ namespace genrap.ufscomp.helpers
 
 		public static genrap.ufscomp.types.UFTEntityNd tryGetEntityNd(genrap.odl.intf.types.erschema.EntitiesIndex oddlIndex, genrap.odl.intf.types.erschema.ERSchema er, genrap.ufn.intf.types.UFNames ufn, string key, genrap.odl.intf.types.erschema.PrivilegeGroup privilegeGroupOrNull, bool cropToUFN, genrap.melvoro.intf.MelvoRoIntfFunc melvoRoIntf)
 		{
-			genrap.ufscomp.types.UFTEntityNd entityNd = genrap.ufscomp.impl.UFSFullViewBuilderFunc.tryGetEntityNd(oddlIndex, er, ufn, key, privilegeGroupOrNull, cropToUFN, melvoRoIntf);
-			return entityNd;
+			return genrap.ufscomp.impl.UFSFullViewBuilderFunc.tryGetEntityNd(oddlIndex, er, ufn, key, privilegeGroupOrNull, cropToUFN, melvoRoIntf);
 		}
 
 		/// <summary>

@@ -79,8 +79,7 @@ namespace genrap.ufscomp.impl
 		/// </summary>
 		public virtual genrap.ufscomp.types.TreeViewNodes dispose()
 		{
-			genrap.ufscomp.types.TreeViewNodes result = nodes;
-			return result;
+			return nodes;
 		}
 
 		public virtual bool isEmpty()
@@ -95,8 +94,7 @@ namespace genrap.ufscomp.impl
 				empty = 1;
 			}
 			
-			bool result = (empty != 0);
-			return result;
+			return (empty != 0);
 		}
 
 		public class TextToDisplayComparator : ocean.common.FullComparator

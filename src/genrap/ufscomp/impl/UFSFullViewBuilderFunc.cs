@@ -368,8 +368,7 @@ namespace genrap.ufscomp.impl
     private PrivilegeGroup tryGetGroup(UFSchema ufs)
     {
       SchemaPrivileges privileges = ufs.tryGetPrivileges();
-      PrivilegeGroup grOrNull = ufnIntf.tryGetGroup(privileges);
-      return grOrNull;
+      return ufnIntf.tryGetGroup(privileges);
     }
 
     /// <summary>
@@ -429,8 +428,7 @@ namespace genrap.ufscomp.impl
       String entityName = entityRef.getEntityName();
       UFTUserLinkNds links = getLinksNoCheck(index, entityName);
       links = links.add(UFTUserLinkNd.create(userDefRel, isForward));
-      UFUserDefLinkIndex ret = index.put(UFUserDefLinkIndexElem.create(entityName, links));
-      return ret;
+      return index.put(UFUserDefLinkIndexElem.create(entityName, links));
     }
 
     /// <summary>
@@ -695,8 +693,7 @@ namespace genrap.ufscomp.impl
     /// </summary>
     private EnvItems getItems(EnvStackItem item)
     {
-      var items = item.getItems().insert(0, item.getItem());
-      return items;
+      return item.getItems().insert(0, item.getItem());
     }
 
     /// <summary>
@@ -842,8 +839,7 @@ namespace genrap.ufscomp.impl
 
       ret = addUFNOnlyEnts(ret, er.getEntities(), this.ufn, userDefExprIndex, privilegeGroupOrNull);
 
-      var resFv = fv.setEnts(ret).setProcEnts(entProcs);
-      return resFv;
+      return fv.setEnts(ret).setProcEnts(entProcs);
     }
 
     /// <summary>
@@ -915,8 +911,7 @@ namespace genrap.ufscomp.impl
     /// </summary>
     private string createKey(EntityRef ent, string attr)
     {
-      var key = ent.getEntityName() + KEY_SEPARATOR + attr;
-      return key;
+      return ent.getEntityName() + KEY_SEPARATOR + attr;
     }
 
     private bool hasUFExpr(UFUserDefExprIndex userDefExprIndex, string entKey, AttrRef attrRef)
@@ -939,8 +934,7 @@ namespace genrap.ufscomp.impl
 
     private UFTEntityNd addField(UFTEntityNd uftEnt, UFTFieldNd nd)
     {
-      var ret = uftEnt.setFields(uftEnt.getFields().add(nd));
-      return ret;
+      return uftEnt.setFields(uftEnt.getFields().add(nd));
     }
 
     /// <summary>
@@ -1018,20 +1012,17 @@ namespace genrap.ufscomp.impl
 
     private UFTFolderNds getFolders(string name)
     {
-      var folders = getFolders(folderIdx, name);
-      return folders;
+      return getFolders(folderIdx, name);
     }
 
     private UFExprNds getUserDefExprs(string name)
     {
-      UFExprNds exprs = getExprs(userDefExprIndex, name);
-      return exprs;
+      return getExprs(userDefExprIndex, name);
     }
 
     private UFTUserLinkNds getUserDefLinks(string name)
     {
-      UFTUserLinkNds links = getLinks(userDefLinkIdx, name);
-      return links;
+      return getLinks(userDefLinkIdx, name);
     }
 
     /// <summary>
@@ -1077,8 +1068,7 @@ namespace genrap.ufscomp.impl
     private bool checkLink(bool forward, Relationship rel)
     {
       EntityRef ent = forward ? rel.getEntTo() : rel.getEntFrom();
-      bool b = !isFuncKey(ent.getEntityName()) && melvoRo.checkEntity(privilegeGroupOrNull, ent);
-      return b;
+      return !isFuncKey(ent.getEntityName()) && melvoRo.checkEntity(privilegeGroupOrNull, ent);
     }
 
     private UFTFieldNds getFields(EntityRef entRef, RecAttrType attr, bool cropToUFN)
@@ -1106,26 +1096,22 @@ namespace genrap.ufscomp.impl
 
     private string tryGetAttrUFName(EntityRef entRef, AttrRef attrRef)
     {
-      string ufName = ufnIntf.tryGetAttrUFName(this.ufn, entRef, attrRef);
-      return ufName;
+      return ufnIntf.tryGetAttrUFName(this.ufn, entRef, attrRef);
     }
 
     private string tryGetEntityUfn(EntityRef entRef)
     {
-      string ufName = ufnIntf.tryGetEntityUFName(this.ufn, entRef);
-      return ufName;
+      return ufnIntf.tryGetEntityUFName(this.ufn, entRef);
     }
 
     private string tryGetFunUFName(FunctionRef funRef)
     {
-      string funUFName = ufnIntf.tryGetFunUFName(this.ufn, funRef);
-      return funUFName;
+      return ufnIntf.tryGetFunUFName(this.ufn, funRef);
     }
 
     private string tryGetLinkUFName(RelRef relRef, bool forward)
     {
-      string ufName = ufnIntf.tryGetLinkUFName(this.ufn, relRef, forward);
-      return ufName;
+      return ufnIntf.tryGetLinkUFName(this.ufn, relRef, forward);
     }
 
     /// <summary>
@@ -1164,8 +1150,7 @@ namespace genrap.ufscomp.impl
     {
       var entityName = tryAsEntityName(detailType);
       var ret = (entityName != null ? tryGetEntityNd(entityName, false) : null);
-      DetailsInfo res = ret != null ? DetailsInfo.create(ret, true) : DetailsInfo.create(null, false);
-      return res;
+      return ret != null ? DetailsInfo.create(ret, true) : DetailsInfo.create(null, false);
     }
 
     private string tryAsEntityName(EntityRefOption detailType)
@@ -1209,8 +1194,7 @@ namespace genrap.ufscomp.impl
     private bool isFuncKey(string key)
     {
       var tryGet = er.getFunctions().tryGet(key);
-      bool b = tryGet != null;
-      return b;
+      return tryGet != null;
     }
 
     /// <summary>
@@ -1221,8 +1205,7 @@ namespace genrap.ufscomp.impl
       PrivilegeGroup privilegeGroupOrNull, bool cropToUFN, MelvoRoIntfFunc melvoRoIntf)
     {
       var obj = new UFSFullViewBuilderFunc(oddlIndex, er, ufn, privilegeGroupOrNull, melvoRoIntf);
-      UFTEntityNd uftent = obj.tryGetEntityNd(key, cropToUFN);
-      return uftent;
+      return obj.tryGetEntityNd(key, cropToUFN);
     }
 
     private UFTEntityNd tryGetEntityNd(string key, bool cropToUFN)

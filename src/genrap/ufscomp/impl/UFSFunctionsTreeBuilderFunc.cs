@@ -16,8 +16,7 @@ namespace genrap.ufscomp.impl
         /// </summary>
         public static genrap.ufscomp.types.UFTFunNds getFuncNodes(genrap.ufscomp.types.FuncMap funcMap)
         {
-            genrap.ufscomp.types.UFTFunNds funNodes = buildTreeHierarchy(funcMap);
-            return funNodes;
+            return buildTreeHierarchy(funcMap);
         }
 
         /// <summary>

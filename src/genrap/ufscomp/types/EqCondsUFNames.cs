@@ -54,8 +54,7 @@ return result;
 }
  public virtual EqCondsUFName get(System.Int32 ix)
 {
-EqCondsUFName result = (EqCondsUFName)arr.get(ix);
-return result;
+return (EqCondsUFName)arr.get(ix);
 }
  /// <summary>
  /// Uses the array's own search, so the match rule is whatever ObjectArray.find applies.

@@ -571,8 +571,7 @@ namespace genrap.ufscomp.types
 		}
 		private static FuncMapElem castElem(Object obj)
 		{
-			FuncMapElem r = (FuncMapElem)obj;
-			return r;
+			return (FuncMapElem)obj;
 		}
 		public virtual FuncMapElem tryGet(String key)
 		{

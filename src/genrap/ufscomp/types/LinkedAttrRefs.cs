@@ -68,8 +68,7 @@ public class LinkedAttrRefs : ImmObject
   /// </summary>
   public virtual LinkedAttrRef get(int ix)
   {
-    LinkedAttrRef _result = (LinkedAttrRef)arr.get(ix);
-    return _result;
+    return (LinkedAttrRef)arr.get(ix);
   }
 
   /// <summary>

@@ -64,8 +64,7 @@ public class ParamsToRemove : ImmObject
   /// </summary>
   public virtual ParamToRemove get(int ix)
   {
-    ParamToRemove _result = (ParamToRemove)arr.get(ix);
-    return _result;
+    return (ParamToRemove)arr.get(ix);
   }
 
   /// <summary>

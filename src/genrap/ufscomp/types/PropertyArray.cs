@@ -145,8 +145,7 @@ namespace genrap.ufscomp.types
 			{
 				// Elements can be cast back to Property because every insertion path only accepts
 				// Property.
-				Property res = (Property) this.arr.get(ix);
-				return res;
+				return (Property) this.arr.get(ix);
 			}
 			
 			/// <summary> Returns index of first occurence of element in the array.</summary>

@@ -107,8 +107,7 @@ namespace genrap.ufscomp.types
 			
 			private static PropertyOwnersIndexElem castElem(System.Object obj)
 			{
-				PropertyOwnersIndexElem elem = (PropertyOwnersIndexElem) obj;
-				return elem;
+				return (PropertyOwnersIndexElem) obj;
 			}
 			
 			/// <summary> Returns index position for given key.</summary>

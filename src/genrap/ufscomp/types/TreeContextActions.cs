@@ -108,14 +108,12 @@ namespace genrap.ufscomp.types
 
 		public virtual bool isEmpty()
 		{
-			bool retval = (variant == 0);
-			return retval;
+			return (variant == 0);
 		}
 
 		public virtual bool isActions()
 		{
-			bool retval = (variant == 1);
-			return retval;
+			return (variant == 1);
 		}
 
 		public virtual TreeContextActionMatrix asActions()
@@ -193,14 +191,12 @@ namespace genrap.ufscomp.types
 
 			// Two values are equal only when both variant and payload match, so two empty
 			// instances are always equal.
-			bool retval = ((variant == obj.variant) && ((value == null) ? (obj.value == null) : ((obj.value != null) && value.Equals(obj.value))));
-			return retval;
+			return ((variant == obj.variant) && ((value == null) ? (obj.value == null) : ((obj.value != null) && value.Equals(obj.value))));
 		}
 
 		public override bool Equals(object obj)
 		{
-			bool retval = ((obj is TreeContextActions) && eq((TreeContextActions)obj));
-			return retval;
+			return ((obj is TreeContextActions) && eq((TreeContextActions)obj));
 		}
 
 		public override int GetHashCode()

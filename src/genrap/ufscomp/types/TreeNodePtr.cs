@@ -36,14 +36,12 @@ namespace genrap.ufscomp.types
 		/// </summary>
 		public virtual bool eq(TreeNodePtr obj)
 		{
-			bool retval = arr.Equals(obj.arr);
-			return retval;
+			return arr.Equals(obj.arr);
 		}
 
 		public override bool Equals(object obj)
 		{
-			bool retval = ((obj is TreeNodePtr) && eq((TreeNodePtr)obj));
-			return retval;
+			return ((obj is TreeNodePtr) && eq((TreeNodePtr)obj));
 		}
 
 		public virtual int size()
@@ -100,8 +98,7 @@ namespace genrap.ufscomp.types
 
 		public virtual string get(int ix)
 		{
-			string retval = (string)arr.get(ix);
-			return retval;
+			return (string)arr.get(ix);
 		}
 
 		public virtual int find(string elem)

@@ -36,14 +36,12 @@ namespace genrap.ufscomp.types
 		/// </summary>
 		public virtual bool eq(TreeNodesPtr obj)
 		{
-			bool retval = arr.Equals(obj.arr);
-			return retval;
+			return arr.Equals(obj.arr);
 		}
 
 		public override bool Equals(object obj)
 		{
-			bool retval = ((obj is TreeNodesPtr) && eq((TreeNodesPtr)obj));
-			return retval;
+			return ((obj is TreeNodesPtr) && eq((TreeNodesPtr)obj));
 		}
 
 		public virtual int size()
@@ -100,8 +98,7 @@ namespace genrap.ufscomp.types
 
 		public virtual TreeNodePtr get(int ix)
 		{
-			TreeNodePtr retval = (TreeNodePtr)arr.get(ix);
-			return retval;
+			return (TreeNodePtr)arr.get(ix);
 		}
 
 		/// <summary>

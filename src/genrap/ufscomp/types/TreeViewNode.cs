@@ -143,8 +143,7 @@ namespace genrap.ufscomp.types
 
 		public override bool Equals(object obj)
 		{
-			bool retval = ((obj is TreeViewNode) && eq((TreeViewNode)obj));
-			return retval;
+			return ((obj is TreeViewNode) && eq((TreeViewNode)obj));
 		}
 
 		public virtual bool eq(TreeViewNode obj)
@@ -161,8 +160,7 @@ namespace genrap.ufscomp.types
 
 			// Field comparisons run in declaration order and stop at the first mismatch; children
 			// are compared last because they may hold a whole subtree.
-			bool retval = (eqId(this, obj) && eqTextToDisplay(this, obj) && eqEditableOption(this, obj) && eqIcon(this, obj) && eqTooltip(this, obj) && eqData(this, obj) && eqChildren(this, obj));
-			return retval;
+			return (eqId(this, obj) && eqTextToDisplay(this, obj) && eqEditableOption(this, obj) && eqIcon(this, obj) && eqTooltip(this, obj) && eqData(this, obj) && eqChildren(this, obj));
 		}
 
 		/// <summary>
@@ -173,56 +171,49 @@ namespace genrap.ufscomp.types
 		{
 			string v1 = o1.getId();
 			string v2 = o2.getId();
-			bool retval = ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.Equals(v2)));
-			return retval;
+			return ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.Equals(v2)));
 		}
 
 		private static bool eqTextToDisplay(TreeViewNode o1, TreeViewNode o2)
 		{
 			string v1 = o1.getTextToDisplay();
 			string v2 = o2.getTextToDisplay();
-			bool retval = ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.Equals(v2)));
-			return retval;
+			return ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.Equals(v2)));
 		}
 
 		private static bool eqEditableOption(TreeViewNode o1, TreeViewNode o2)
 		{
 			EditableOption v1 = o1.getEditableOption();
 			EditableOption v2 = o2.getEditableOption();
-			bool retval = ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
-			return retval;
+			return ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
 		}
 
 		private static bool eqIcon(TreeViewNode o1, TreeViewNode o2)
 		{
 			Icon v1 = o1.getIcon();
 			Icon v2 = o2.getIcon();
-			bool retval = ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
-			return retval;
+			return ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
 		}
 
 		private static bool eqTooltip(TreeViewNode o1, TreeViewNode o2)
 		{
 			string v1 = o1.tryGetTooltip();
 			string v2 = o2.tryGetTooltip();
-			bool retval = ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.Equals(v2)));
-			return retval;
+			return ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.Equals(v2)));
 		}
 
 		private static bool eqData(TreeViewNode o1, TreeViewNode o2)
 		{
 			UFSTreeNode v1 = o1.tryGetData();
 			UFSTreeNode v2 = o2.tryGetData();
-			bool retval = ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
-			return retval;
+			return ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
 		}
 
 		private static bool eqChildren(TreeViewNode o1, TreeViewNode o2)
 		{
 			TreeChildren v1 = o1.getChildren();
 			TreeChildren v2 = o2.getChildren();
-			bool retval = ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
-			return retval;
+			return ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
 		}
 
 		/// <summary>

@@ -49,14 +49,12 @@ namespace genrap.ufscomp.types
 				return true; // (copy)
 			}
 
-			bool retval = arr.Equals(obj.arr);
-			return retval;
+			return arr.Equals(obj.arr);
 		}
 
 		public override bool Equals(object obj)
 		{
-			bool retval = ((obj is TreeViewNodes) && eq((TreeViewNodes)obj));
-			return retval;
+			return ((obj is TreeViewNodes) && eq((TreeViewNodes)obj));
 		}
 
 		public virtual int size()
@@ -76,8 +74,7 @@ namespace genrap.ufscomp.types
 
 		public virtual TreeViewNode get(int ix)
 		{
-			TreeViewNode retval = (TreeViewNode)arr.get(ix);
-			return retval;
+			return (TreeViewNode)arr.get(ix);
 		}
 
 		/// <summary>

@@ -62,8 +62,7 @@ namespace genrap.ufscomp.types
 
 		public override bool Equals(object obj)
 		{
-			bool retval = ((obj is UFExprData) && eq((UFExprData)obj));
-			return retval;
+			return ((obj is UFExprData) && eq((UFExprData)obj));
 		}
 
 		public virtual bool eq(UFExprData obj)
@@ -80,24 +79,21 @@ namespace genrap.ufscomp.types
 
 			// Two values are equal only when both the attribute reference and the format match;
 			// two null formats count as equal.
-			bool retval = (eqAttrRef(this, obj) && eqFormat(this, obj));
-			return retval;
+			return (eqAttrRef(this, obj) && eqFormat(this, obj));
 		}
 
 		private static bool eqAttrRef(UFExprData o1, UFExprData o2)
 		{
 			ExtEntityAttrRef v1 = o1.getAttrRef();
 			ExtEntityAttrRef v2 = o2.getAttrRef();
-			bool retval = ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
-			return retval;
+			return ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
 		}
 
 		private static bool eqFormat(UFExprData o1, UFExprData o2)
 		{
 			ExprFormat v1 = o1.tryGetFormat();
 			ExprFormat v2 = o2.tryGetFormat();
-			bool retval = ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
-			return retval;
+			return ((v1 == null) ? (v2 == null) : ((v2 != null) && v1.eq(v2)));
 		}
 
 		public override string ToString()

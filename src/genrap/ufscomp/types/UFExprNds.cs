@@ -64,8 +64,7 @@ namespace genrap.ufscomp.types
         /// </summary>
         public virtual UFExprNd get(int ix)
         {
-            UFExprNd res =  (UFExprNd) arr.get(ix);
-            return res;
+            return  (UFExprNd) arr.get(ix);
         }                
 
         public override string ToString()

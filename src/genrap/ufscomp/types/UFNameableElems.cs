@@ -48,8 +48,7 @@ namespace genrap.ufscomp.types {
         /// An out-of-range index is handled by the backing array's get, not checked here.
         /// </summary>
         public virtual UFNameableElem get(int ix) {
-            UFNameableElem r = (UFNameableElem)this.arr.get(ix);
-            return r;
+            return (UFNameableElem)this.arr.get(ix);
         }
 
         public override string ToString() {

@@ -69,8 +69,7 @@ namespace genrap.ufscomp.types {
         }
 
         private static UFParentFolderIndexElem castElem(object obj) {
-            UFParentFolderIndexElem e = (UFParentFolderIndexElem)obj;
-            return e;
+            return (UFParentFolderIndexElem)obj;
         }
 
         public virtual UFParentFolderIndexElem tryGet(string key) {

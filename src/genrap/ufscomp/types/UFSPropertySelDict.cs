@@ -78,8 +78,7 @@ namespace genrap.ufscomp.types
 		
 		private static UFSPropertySelDictElem castElem(System.Object obj)
 		{
-			UFSPropertySelDictElem res = (UFSPropertySelDictElem) obj;
-			return res;
+			return (UFSPropertySelDictElem) obj;
 		}
 		
 		public virtual UFSPropertySelDictElem tryGet(System.String key)

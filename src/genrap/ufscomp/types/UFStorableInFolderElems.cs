@@ -86,8 +86,7 @@ namespace genrap.ufscomp.types
 		
 		public virtual UFStorableInFolderElem get(int ix)
 		{
-			UFStorableInFolderElem res = (UFStorableInFolderElem) this.arr.get(ix);
-			return res;
+			return (UFStorableInFolderElem) this.arr.get(ix);
 		}
 		
 		/// <summary>

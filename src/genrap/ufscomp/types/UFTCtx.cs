@@ -48,8 +48,7 @@ namespace genrap.ufscomp.types
 		
 		public virtual UFTCtxElems get(int ix)
 		{
-			UFTCtxElems res = (UFTCtxElems) this.arr.get(ix);
-			return res;
+			return (UFTCtxElems) this.arr.get(ix);
 		}
 		
 		public  override System.String ToString()

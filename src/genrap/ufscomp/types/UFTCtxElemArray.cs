@@ -70,8 +70,7 @@ public class UFTCtxElemArray : schema.runtime.datatypes.ImmObject {
 	/// ListObjectArray.get does.
 	/// </summary>
 	public virtual UFTCtxElem get(int ix) {
-		UFTCtxElem res = (UFTCtxElem) (object) this.arr.get(ix);
-		return res;
+		return (UFTCtxElem) (object) this.arr.get(ix);
 	}
 
 	public override string ToString() {

@@ -69,8 +69,7 @@ public class UFTEntities : schema.runtime.datatypes.ImmObject {
 	}
 
 	public virtual UFTEntityNd get(int ix) {
-		UFTEntityNd res = (UFTEntityNd) (object) this.arr.get(ix);
-		return res;
+		return (UFTEntityNd) (object) this.arr.get(ix);
 	}
 
 	public override string ToString() {

@@ -60,8 +60,7 @@ namespace genrap.ufscomp.types
 		
 		public virtual UFTFieldNd get(int ix)
 		{
-			UFTFieldNd ret = (UFTFieldNd) arr.get(ix);
-			return ret;
+			return (UFTFieldNd) arr.get(ix);
 		}
 		
 		public override string ToString()

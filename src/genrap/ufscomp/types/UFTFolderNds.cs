@@ -60,8 +60,7 @@ namespace genrap.ufscomp.types
 		
 		public virtual UFFolder get(int ix)
 		{
-			UFFolder ret = (UFFolder) arr.get(ix);
-			return ret;
+			return (UFFolder) arr.get(ix);
 		}
 		
 		public override string ToString()

@@ -92,8 +92,7 @@ namespace genrap.ufscomp.types
 		
 		private static UFTFunNdsElem castElem(object obj)
 		{
-			UFTFunNdsElem e = (UFTFunNdsElem) obj;
-			return e;
+			return (UFTFunNdsElem) obj;
 		}
 		
 		public virtual UFTFunNdsElem tryGet(string key)

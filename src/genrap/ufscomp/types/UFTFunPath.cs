@@ -80,8 +80,7 @@ namespace genrap.ufscomp.types {
         }
         
         public virtual String get(int ix) {
-            String tmp = ((String)(TSUtils.genCastToString(this.arr.get(ix))));
-            return tmp;
+            return ((String)(TSUtils.genCastToString(this.arr.get(ix))));
         }
         
         public virtual int find(String elem) {

@@ -56,8 +56,7 @@ namespace genrap.ufscomp.types {
         /// by the backing array.
         /// </summary>
         public virtual UFTLinkNd get(int ix) {
-            UFTLinkNd tmp = ((UFTLinkNd)(this.arr.get(ix)));
-            return tmp;
+            return ((UFTLinkNd)(this.arr.get(ix)));
         }
         
         public override String ToString() {

@@ -56,8 +56,7 @@ namespace genrap.ufscomp.types {
         /// The cast relies on add being the only writer, and add accepts only UFTParamNd.
         /// </summary>
         public virtual UFTParamNd get(int ix) {
-            UFTParamNd tmp = ((UFTParamNd)(this.arr.get(ix)));
-            return tmp;
+            return ((UFTParamNd)(this.arr.get(ix)));
         }
         
         public override String ToString() {

@@ -24,8 +24,7 @@ namespace genrap.ufscomp.types {
 		public static UFTUserDefRel create(genrap.ufn.intf.types.UFUserDefRel rel, String entFromUFNameOrNull, String entToUFNameOrNull, EqCondsUFNames eqCondsUFNames) {
 			schema.runtime.err.SchemaException.ensure(rel != null);
 			schema.runtime.err.SchemaException.ensure(eqCondsUFNames != null);
-			UFTUserDefRel obj0 = new UFTUserDefRel(rel, entFromUFNameOrNull, entToUFNameOrNull, eqCondsUFNames);
-			return obj0;
+			return new UFTUserDefRel(rel, entFromUFNameOrNull, entToUFNameOrNull, eqCondsUFNames);
 		}
 
 		public virtual genrap.ufn.intf.types.UFUserDefRel getRel() {
@@ -46,24 +45,20 @@ namespace genrap.ufscomp.types {
 
 		public virtual UFTUserDefRel setRel(genrap.ufn.intf.types.UFUserDefRel rel) {
 			schema.runtime.err.SchemaException.ensure(rel != null);
-			UFTUserDefRel obj0 = new UFTUserDefRel(rel, this.entFromUFName, this.entToUFName, this.eqCondsUFNames);
-			return obj0;
+			return new UFTUserDefRel(rel, this.entFromUFName, this.entToUFName, this.eqCondsUFNames);
 		}
 
 		public virtual UFTUserDefRel setEntFromUFName(String entFromUFNameOrNull) {
-			UFTUserDefRel obj0 = new UFTUserDefRel(this.rel, entFromUFNameOrNull, this.entToUFName, this.eqCondsUFNames);
-			return obj0;
+			return new UFTUserDefRel(this.rel, entFromUFNameOrNull, this.entToUFName, this.eqCondsUFNames);
 		}
 
 		public virtual UFTUserDefRel setEntToUFName(String entToUFNameOrNull) {
-			UFTUserDefRel obj0 = new UFTUserDefRel(this.rel, this.entFromUFName, entToUFNameOrNull, this.eqCondsUFNames);
-			return obj0;
+			return new UFTUserDefRel(this.rel, this.entFromUFName, entToUFNameOrNull, this.eqCondsUFNames);
 		}
 
 		public virtual UFTUserDefRel setEqCondsUFNames(EqCondsUFNames eqCondsUFNames) {
 			schema.runtime.err.SchemaException.ensure(eqCondsUFNames != null);
-			UFTUserDefRel obj0 = new UFTUserDefRel(this.rel, this.entFromUFName, this.entToUFName, eqCondsUFNames);
-			return obj0;
+			return new UFTUserDefRel(this.rel, this.entFromUFName, this.entToUFName, eqCondsUFNames);
 		}
 
 		public override bool Equals(Object obj) {

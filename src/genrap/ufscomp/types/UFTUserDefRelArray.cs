@@ -41,8 +41,7 @@ namespace genrap.ufscomp.types {
 		}
 
 		public virtual UFTUserDefRel get(int ix) {
-			UFTUserDefRel obj0 = (UFTUserDefRel)(this.arr.get(ix));
-			return obj0;
+			return (UFTUserDefRel)(this.arr.get(ix));
 		}
 
 		public override String ToString() {

@@ -18,8 +18,7 @@ namespace genrap.ufscomp.types {
 			schema.runtime.err.SchemaException.ensure(rel != null);
 			// This check always passes, since a bool argument has no invalid value.
 			schema.runtime.err.SchemaException.ensure(true);
-			UFTUserLinkNd obj0 = new UFTUserLinkNd(rel, forward);
-			return obj0;
+			return new UFTUserLinkNd(rel, forward);
 		}
 
 		public virtual genrap.ufn.intf.types.UFUserDefRel getRel() {
@@ -32,14 +31,12 @@ namespace genrap.ufscomp.types {
 
 		public virtual UFTUserLinkNd setRel(genrap.ufn.intf.types.UFUserDefRel rel) {
 			schema.runtime.err.SchemaException.ensure(rel != null);
-			UFTUserLinkNd obj0 = new UFTUserLinkNd(rel, this.forward);
-			return obj0;
+			return new UFTUserLinkNd(rel, this.forward);
 		}
 
 		public virtual UFTUserLinkNd setForward(bool forward) {
 			schema.runtime.err.SchemaException.ensure(true);
-			UFTUserLinkNd obj0 = new UFTUserLinkNd(this.rel, forward);
-			return obj0;
+			return new UFTUserLinkNd(this.rel, forward);
 		}
 
 		public override bool Equals(Object obj) {

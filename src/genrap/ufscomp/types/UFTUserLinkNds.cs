@@ -41,8 +41,7 @@ namespace genrap.ufscomp.types {
 		}
 
 		public virtual UFTUserLinkNd get(int ix) {
-			UFTUserLinkNd obj0 = (UFTUserLinkNd)(this.arr.get(ix));
-			return obj0;
+			return (UFTUserLinkNd)(this.arr.get(ix));
 		}
 
 		public override String ToString() {

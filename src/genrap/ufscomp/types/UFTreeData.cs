@@ -39,58 +39,47 @@ namespace genrap.ufscomp.types {
 		/// numbers staying in step, e.g. createEntity uses 0 and isEntity tests for 0.
 		/// </summary>
 		public static UFTreeData createEntity(SelEntity value) {
-			UFTreeData obj0 = new UFTreeData(0, value);
-			return obj0;
+			return new UFTreeData(0, value);
 		}
 
 		public static UFTreeData createAttr(ExtEntityAttrRef value) {
-			UFTreeData obj0 = new UFTreeData(1, value);
-			return obj0;
+			return new UFTreeData(1, value);
 		}
 
 		public static UFTreeData createLink(UFLinkData value) {
-			UFTreeData obj0 = new UFTreeData(2, value);
-			return obj0;
+			return new UFTreeData(2, value);
 		}
 
 		public static UFTreeData createUserLink(UFUserLinkData value) {
-			UFTreeData obj0 = new UFTreeData(3, value);
-			return obj0;
+			return new UFTreeData(3, value);
 		}
 
 		public static UFTreeData createUserDefRel(genrap.ufn.intf.types.UFUserDefRel value) {
-			UFTreeData obj0 = new UFTreeData(4, value);
-			return obj0;
+			return new UFTreeData(4, value);
 		}
 
 		public static UFTreeData createUfExpr(UFExprData value) {
-			UFTreeData obj0 = new UFTreeData(5, value);
-			return obj0;
+			return new UFTreeData(5, value);
 		}
 
 		public static UFTreeData createFun(UFTFunNdLeaf value) {
-			UFTreeData obj0 = new UFTreeData(6, value);
-			return obj0;
+			return new UFTreeData(6, value);
 		}
 
 		public static UFTreeData createFunPack(SelFunPack value) {
-			UFTreeData obj0 = new UFTreeData(7, value);
-			return obj0;
+			return new UFTreeData(7, value);
 		}
 
 		public static UFTreeData createFunField(UFFunFieldData value) {
-			UFTreeData obj0 = new UFTreeData(8, value);
-			return obj0;
+			return new UFTreeData(8, value);
 		}
 
 		public static UFTreeData createValueParam(SelValue value) {
-			UFTreeData obj0 = new UFTreeData(9, value);
-			return obj0;
+			return new UFTreeData(9, value);
 		}
 
 		public static UFTreeData createStackValue(SelValue value) {
-			UFTreeData obj0 = new UFTreeData(10, value);
-			return obj0;
+			return new UFTreeData(10, value);
 		}
 
 		/// <summary>
@@ -104,8 +93,7 @@ namespace genrap.ufscomp.types {
 		/// Variant 11 is skipped here because it belongs to "other".
 		/// </summary>
 		public static UFTreeData createFolder(genrap.ufn.intf.types.UFFolder value) {
-			UFTreeData obj0 = new UFTreeData(12, value);
-			return obj0;
+			return new UFTreeData(12, value);
 		}
 
 		/// <summary>
@@ -113,53 +101,43 @@ namespace genrap.ufscomp.types {
 		/// straight to the payload's create method.
 		/// </summary>
 		public static UFTreeData mkEntity(genrap.odl.intf.types.expr.EntityRef entity, genrap.odl.intf.types.expr.LinkPath rootPath, string ufnNameOrNull, SelEntityKind kind, bool isUserDefTable, bool isFilterEntTable, bool isUnionEntTable, bool isValid) {
-			UFTreeData obj0 = createEntity(SelEntity.create(entity, rootPath, ufnNameOrNull, kind, isUserDefTable, isFilterEntTable, isUnionEntTable, isValid));
-			return obj0;
+			return createEntity(SelEntity.create(entity, rootPath, ufnNameOrNull, kind, isUserDefTable, isFilterEntTable, isUnionEntTable, isValid));
 		}
 
 		public static UFTreeData mkAttr(SelEntity entity, genrap.odl.intf.types.expr.AttrRef attr, string ufnNameOrNull, bool isValid) {
-			UFTreeData obj0 = createAttr(ExtEntityAttrRef.create(entity, attr, ufnNameOrNull, isValid));
-			return obj0;
+			return createAttr(ExtEntityAttrRef.create(entity, attr, ufnNameOrNull, isValid));
 		}
 
 		public static UFTreeData mkLink(SelEntity toEnt, genrap.odl.intf.types.expr.EntityRef fromEnt, genrap.odl.intf.types.expr.RelLink relLink, string ufNameOrNull) {
-			UFTreeData obj0 = createLink(UFLinkData.create(toEnt, fromEnt, relLink, ufNameOrNull));
-			return obj0;
+			return createLink(UFLinkData.create(toEnt, fromEnt, relLink, ufNameOrNull));
 		}
 
 		public static UFTreeData mkUserLink(UFLinkData link, string userDefRelId) {
-			UFTreeData obj0 = createUserLink(UFUserLinkData.create(link, userDefRelId));
-			return obj0;
+			return createUserLink(UFUserLinkData.create(link, userDefRelId));
 		}
 
 		public static UFTreeData mkUfExpr(ExtEntityAttrRef attrRef, genrap.ufn.intf.types.ExprFormat formatOrNull) {
-			UFTreeData obj0 = createUfExpr(UFExprData.create(attrRef, formatOrNull));
-			return obj0;
+			return createUfExpr(UFExprData.create(attrRef, formatOrNull));
 		}
 
 		public static UFTreeData mkFun(genrap.odl.intf.types.expr.FunctionRef name, genrap.odl.intf.types.erschema.Function function, string ufnNameOrNull, bool isUserDefQuery) {
-			UFTreeData obj0 = createFun(UFTFunNdLeaf.create(name, function, ufnNameOrNull, isUserDefQuery));
-			return obj0;
+			return createFun(UFTFunNdLeaf.create(name, function, ufnNameOrNull, isUserDefQuery));
 		}
 
 		public static UFTreeData mkFunPack(string name) {
-			UFTreeData obj0 = createFunPack(SelFunPack.create(name));
-			return obj0;
+			return createFunPack(SelFunPack.create(name));
 		}
 
 		public static UFTreeData mkFunField(genrap.odl.intf.types.expr.FunctionRef fun, genrap.odl.intf.types.expr.AttrRef field) {
-			UFTreeData obj0 = createFunField(UFFunFieldData.create(fun, field));
-			return obj0;
+			return createFunField(UFFunFieldData.create(fun, field));
 		}
 
 		public static UFTreeData mkValueParam(genrap.odl.intf.types.datatypes.DataType type, bool isList, SelEntityKind kind) {
-			UFTreeData obj0 = createValueParam(SelValue.create(type, isList, kind));
-			return obj0;
+			return createValueParam(SelValue.create(type, isList, kind));
 		}
 
 		public static UFTreeData mkStackValue(genrap.odl.intf.types.datatypes.DataType type, bool isList, SelEntityKind kind) {
-			UFTreeData obj0 = createStackValue(SelValue.create(type, isList, kind));
-			return obj0;
+			return createStackValue(SelValue.create(type, isList, kind));
 		}
 
 		public virtual bool isEntity() {

@@ -44,8 +44,7 @@ namespace genrap.ufscomp.types {
 		}
 
 		public virtual UFTreeData get(int ix) {
-			UFTreeData obj0 = (UFTreeData)(this.arr.get(ix));
-			return obj0;
+			return (UFTreeData)(this.arr.get(ix));
 		}
 
 		public override String ToString() {

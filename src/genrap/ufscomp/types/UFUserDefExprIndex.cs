@@ -67,8 +67,7 @@ namespace genrap.ufscomp.types {
 		//}}} Has key ...................................
 		//{{{ Get .......................................
 		private static UFUserDefExprIndexElem castElem(Object obj) {
-			UFUserDefExprIndexElem elem = (UFUserDefExprIndexElem)obj;
-			return elem;
+			return (UFUserDefExprIndexElem)obj;
 		}
 		public virtual UFUserDefExprIndexElem tryGet(System.String key) {
 			// Returns null when the key is absent, and no exception is thrown.

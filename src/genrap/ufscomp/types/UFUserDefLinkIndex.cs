@@ -65,8 +65,7 @@ namespace genrap.ufscomp.types {
 		//}}} Has key ...................................
 		//{{{ Get .......................................
 		private static UFUserDefLinkIndexElem castElem(Object obj) {
-			UFUserDefLinkIndexElem elem = (UFUserDefLinkIndexElem)obj;
-			return elem;
+			return (UFUserDefLinkIndexElem)obj;
 		}
 		public virtual UFUserDefLinkIndexElem tryGet(System.String key) {
 			// Returns null when the key is absent, and no exception is thrown.

@@ -87,8 +87,7 @@ namespace genrap.ufscomp.types
 		
 		private static UserdefRelDesc castElem(System.Object obj)
 		{
-			UserdefRelDesc val_Renamed = (UserdefRelDesc) obj;
-			return val_Renamed;
+			return (UserdefRelDesc) obj;
 		}
 		
 		/// <summary>

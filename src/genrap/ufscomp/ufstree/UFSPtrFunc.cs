@@ -53,37 +53,31 @@ namespace genrap.ufscomp.ufstree{
 			// The parent entity name is part of the identifier, so folders with the same temporary
 			// ident under different entities stay distinct. Example: parent "Order" with ident "3"
 			// gives "fol:Order:3".
-			System.String result = FOLDER_ID + folder.getParent().getEntityName() +":"+  folder.getTmpIdent();
-			return result;
+			return FOLDER_ID + folder.getParent().getEntityName() +":"+  folder.getTmpIdent();
 		}
 
 		public static System.String getGroupingEntityPtr(System.String ident){
-			System.String result = GROUPING_ENTITY_ID + ident;
-			return result;
+			return GROUPING_ENTITY_ID + ident;
 		}
 
 		public static System.String getGroupingEntityPtr(System.String entityName, SelEntityStackKind ident){
 			// There is no separator between the ident, the item index and the entity name. Ident
 			// "g", index 1 and name "2X" give the same text as index 12 and name "X".
-			System.String result = GROUPING_ENTITY_ID + ident.getIdent()+ident.getItemIx() + entityName;
-			return result;
+			return GROUPING_ENTITY_ID + ident.getIdent()+ident.getItemIx() + entityName;
 		}
 
 		public static System.String getGroupingPtr( SelEntityStackKind kind){
-			System.String result = GROUPING_ENTITY_ID + kind.getIdent()+kind.getItemIx();
-			return result;
+			return GROUPING_ENTITY_ID + kind.getIdent()+kind.getItemIx();
 		}
 		
 		public static System.String getGroupingPtr( System.String ident, int i){
 			// This matches the identifier from the SelEntityStackKind overload when ident and i
 			// equal that kind's getIdent() and getItemIx().
-			System.String result = GROUPING_ENTITY_ID +ident+i;
-			return result;
+			return GROUPING_ENTITY_ID +ident+i;
 		}
 
 		public static System.String getGroupingDetailsPtr(System.String ident){
-			System.String result = GROUPING_DETAILS_ID +ident;
-			return result;
+			return GROUPING_DETAILS_ID +ident;
 		}
 
 		//P
@@ -103,30 +97,25 @@ namespace genrap.ufscomp.ufstree{
 		}
 
 		public static System.String getUserDefRelsRootPtr(){
-			System.String result = USER_DEF_RELS_ROOT_ID;
-			return result;
+			return USER_DEF_RELS_ROOT_ID;
 		}
 
 		public static System.String getContextParamRoot(){
 			// This is the bare prefix that getContextParamPtr also begins with. The root is
 			// "ctxparam:" and a child is, for example, "ctxparam:0:Name".
-			System.String result = CONTEXT_PARAM_ID ;
-			return result;
+			return CONTEXT_PARAM_ID ;
 		}
 
 		public static System.String getUserDefRelPtr( UFUserDefRel userDefRel){
-			System.String result = REL_UD+ userDefRel.getIdent();
-			return result;
+			return REL_UD+ userDefRel.getIdent();
 		}
 
 		public static System.String getFuncParamPtr( FunctionParam param){
-			System.String result = FUNCTION_PARAM_NODE_ID + param.getName();
-			return result;
+			return FUNCTION_PARAM_NODE_ID + param.getName();
 		}
 
 		public static System.String getOtherPtr(){
-			System.String result = OTHER_NODE_ID;
-			return result;
+			return OTHER_NODE_ID;
 		}
 
 		public static System.String getContextValuePtr( int i, UFTValueNd value){
@@ -162,19 +151,16 @@ namespace genrap.ufscomp.ufstree{
 		}
 		
 		public static System.String getParamEtnityPtr(  UFTParamNd paramNd){
-			System.String result = PARAM_NODE_ID + paramNd.getId();
-			return result;
+			return PARAM_NODE_ID + paramNd.getId();
 		}
 
 		public static System.String getValueParamPtr(  UFTValueParamNd param){
-			System.String result = VALUE_PARAM_ID + param.getName();
-			return result;
+			return VALUE_PARAM_ID + param.getName();
 		}
 
 		//E
 		public static System.String getEntityPtr( UFTEntityNd entity){
-			System.String result = ENTITY_NODE_ID + entity.getEntity().getEntityName();
-			return result;
+			return ENTITY_NODE_ID + entity.getEntity().getEntityName();
 		}
 		
 		public static System.String getLinkPtr(UFTLinkNd link){
@@ -192,35 +178,29 @@ namespace genrap.ufscomp.ufstree{
 		}
 
 		public static System.String getUFExprPtr(UFExprNd expr){
-			System.String result = UFS_EXPR_ID + expr.getExpr().getTmpIdent();
-			return result;
+			return UFS_EXPR_ID + expr.getExpr().getTmpIdent();
 		}
 
 		public static System.String getUFSRootPtr(){
-			System.String result = UFS_ROOT_ID;
-			return result;
+			return UFS_ROOT_ID;
 		}
 
 		public static System.String getParamRootPtr(){
-			System.String result = PARAM_ROOT_ID;
-			return result;
+			return PARAM_ROOT_ID;
 		}
 
 		public static System.String getEntitiesRootPtr(){
-			System.String result = ENTITIES_ROOT_ID;
-			return result;
+			return ENTITIES_ROOT_ID;
 		}
 	
 		public static System.String getFunctionRootPtr(){
-			System.String result = FUNCTIONS_ROOT_ID;
-			return result;
+			return FUNCTIONS_ROOT_ID;
 		}
 
 		public static System.String getFieldPtr( UFTFieldNd fieldNd){
 			// A field is keyed only by its attribute key, so two fields with the same key in
 			// different entities get the same identifier.
-			System.String result = FIELD_NODE_ID + fieldNd.getAttr().getKey();
-			return result;
+			return FIELD_NODE_ID + fieldNd.getAttr().getKey();
 		}
 
 

@@ -49,8 +49,7 @@ namespace genrap.ufscomp.ufstree{
 
 		public static System.String getLabel( UFTEntityNd entity, MelvoRoIntfFunc melvoRoIntf,
 			UFSDict dict, bool editable){
-			System.String result = getLabel(entity.getEntity().getEntityName(),entity.tryGetUfnName(), entity.getIsUFNOnly(), melvoRoIntf, dict, editable);
-			return result;
+			return getLabel(entity.getEntity().getEntityName(),entity.tryGetUfnName(), entity.getIsUFNOnly(), melvoRoIntf, dict, editable);
 		}
 		
 		public static System.String getLabel(System.String prefix, UFTEntityNd entity, MelvoRoIntfFunc melvoRoIntf,
@@ -70,8 +69,7 @@ namespace genrap.ufscomp.ufstree{
 
 		public static System.String getLabel(FunctionParam param, MelvoRoIntfFunc melvoRoIntf, UFSDict dictionary){
 			System.String suffix = getReturnLabel(param.getType(), melvoRoIntf, dictionary);
-			System.String result = param.getName() + suffix;
-			return result;
+			return param.getName() + suffix;
 		}
 
 		private static System.String getLabel( System.String name, System.String ufnNameOrNull, bool isUFNOnly,
@@ -181,13 +179,11 @@ namespace genrap.ufscomp.ufstree{
 		}
 
 		private static System.String getTypeSufix(  DataType type, MelvoRoIntfFunc melvoRoIntf, UFSDict dictionary){
-			System.String result = melvoRoIntf.showTypes() ? " : " + getTypeName(type, dictionary) : "";
-			return result;
+			return melvoRoIntf.showTypes() ? " : " + getTypeName(type, dictionary) : "";
 		}
 
 		private static System.String getReturnLabel(  DataType type, MelvoRoIntfFunc melvoRoIntf, UFSDict dictionary){
-			System.String result = getTypeSufix (type, melvoRoIntf, dictionary);
-			return result;
+			return getTypeSufix (type, melvoRoIntf, dictionary);
 		}
 
 		private static System.String getTypeName(DataType type, UFSDict dictionary){
@@ -219,8 +215,7 @@ namespace genrap.ufscomp.ufstree{
 			
 			System.String tmp0 = editable ? attrLabel :
 				optional + attrLabel + getTypeSufix(fieldNd.getType().getType(), melvoRoIntf, dictionary);
-			System.String result = tmp0;
-			return result;
+			return tmp0;
 		}
 		
 				
@@ -228,8 +223,7 @@ namespace genrap.ufscomp.ufstree{
 			UFSDict dict, bool editable){
 			System.String linkName = getLinkName(link, melvoRoIntf, editable);
 			System.String linkType = getLinkType(link.getForward(), link.getRel(), toEnt, melvoRoIntf, dict, editable);
-			System.String type = linkName + linkType;
-			return type;
+			return linkName + linkType;
 		}
 
 		private static System.String getLinkType(bool fwd, Relationship rel, UFTEntityNd toEnt,

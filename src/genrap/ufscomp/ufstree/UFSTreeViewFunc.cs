@@ -185,8 +185,7 @@ namespace genrap.ufscomp.ufstree
 
 			var viewFunc = new UFSTreeViewFunc(viewIntf, filteredEnts, allEnts, filteredView.getProcEnts(), dict, filteredView.getFuncLeafMap(), UFSFunctionsTreeBuilderFunc.getFuncNodes(filteredView.getFuncLeafMap()));
 
-			TreeViewNodes result = viewFunc.getTreeViewNodes(filteredView, expandedNodes);
-			return result;
+			return viewFunc.getTreeViewNodes(filteredView, expandedNodes);
 		}
 
 		/// <summary>
@@ -267,8 +266,7 @@ namespace genrap.ufscomp.ufstree
 				handleEmptyView(view, builder);
 			}
 
-			TreeViewNodes result = builder.dispose();
-			return result;
+			return builder.dispose();
 		}
 
 		/// <summary>
@@ -312,8 +310,7 @@ namespace genrap.ufscomp.ufstree
 		/// </summary>
 		private bool isViewEmpty(UFSFullView view)
 		{
-			var result = view.getContentContext().size() == 0 && view.getParams().getObjectParam().size() == 0 && view.getParams().getValueParams().size() == 0 && entPr.getUFSEntities().size() == 0 && entPr.getNotUFSEntities().size() == 0 && view.getFuncLeafMap().size() == 0;
-			return result;
+			return view.getContentContext().size() == 0 && view.getParams().getObjectParam().size() == 0 && view.getParams().getValueParams().size() == 0 && entPr.getUFSEntities().size() == 0 && entPr.getNotUFSEntities().size() == 0 && view.getFuncLeafMap().size() == 0;
 		}
 
 		private void addEmptyViewNode(TreeViewNodesBuilder builder, string msg)
@@ -352,8 +349,7 @@ namespace genrap.ufscomp.ufstree
 		private ExpandedNodes tryGetNodes(ExpandedNodes expParams, string treePtr)
 		{
 			var elem = expParams.tryGet(treePtr);
-			var nodes = elem == null ? null : elem.getVal();
-			return nodes;
+			return elem == null ? null : elem.getVal();
 		}
 
 		private void addUserDefRels(TreeViewNodesBuilder builder, UFTUserDefRelArray userRels)
@@ -897,8 +893,7 @@ namespace genrap.ufscomp.ufstree
 		/// </summary>
 		private bool doAddField(UFFolder wishedParentOrNull, UFFolder actualParentOrNull)
 		{
-			var result = wishedParentOrNull == null ? actualParentOrNull == null : (actualParentOrNull != null ? wishedParentOrNull.eq(actualParentOrNull) : false);
-			return result;
+			return wishedParentOrNull == null ? actualParentOrNull == null : (actualParentOrNull != null ? wishedParentOrNull.eq(actualParentOrNull) : false);
 		}
 
 		private void addFields(TreeViewNodesBuilder builder, UFTFieldNds fields, FunctionRef name)
@@ -1150,15 +1145,13 @@ namespace genrap.ufscomp.ufstree
 		{
 			var _this = this;
 
-			var prefix = groupped ? _this.getGroupItemLabel(itemIdx) : ident;
-			return prefix;
+			return groupped ? _this.getGroupItemLabel(itemIdx) : ident;
 		}
 
 		private string getGroupItemLabel(int itemIdx)
 		{
 			// For example, item 2 gives the group text followed by " (2)".
-			var prefix = new StringBuffer().append(dict.getGroupItemExpr()).append(" (").append(itemIdx).append(")").ToString();
-			return prefix;
+			return new StringBuffer().append(dict.getGroupItemExpr()).append(" (").append(itemIdx).append(")").ToString();
 		}
 
 		private void addContextEntity(TreeViewNodesBuilder builder, UFTEntityNd nd, string prefix, LinkPath path, Icon icon, string treePtr, ExpandedNodes nodesOrNull, SelEntityKind kind)
@@ -1273,8 +1266,7 @@ namespace genrap.ufscomp.ufstree
 
 		private TreeViewNode createParamsNd(string paramRootPtr, TreeChildren children)
 		{
-			var result = TreeViewNode.create(paramRootPtr, dict.getOddlParams(), EditableOption.createNo(), Icon.createFolder(), null, OTHER_TREE_DATA, children);
-			return result;
+			return TreeViewNode.create(paramRootPtr, dict.getOddlParams(), EditableOption.createNo(), Icon.createFolder(), null, OTHER_TREE_DATA, children);
 		}
 
 		private TreeViewNode createFunParam(FunctionParam param)
@@ -1396,8 +1388,7 @@ namespace genrap.ufscomp.ufstree
 			var _this = this;
 			var icon = !UFSTreeLabelFunc.isRelOneToOne(userDefRel) ? Icon.createAddedRelatedGridOneMany() : Icon.createAddedRelatedGridOneOne();
 
-			var result = TreeViewNode.create(UFSPtrFunc.getUserDefRelPtr(userDefRel.getRel()), UFSTreeLabelFunc.getLabel(userDefRel, melvoRoIntf, dict, false), EditableOption.createNo(), icon, null, _this.createLeafData(userDefRel), TreeChildren.createNone());
-			return result;
+			return TreeViewNode.create(UFSPtrFunc.getUserDefRelPtr(userDefRel.getRel()), UFSTreeLabelFunc.getLabel(userDefRel, melvoRoIntf, dict, false), EditableOption.createNo(), icon, null, _this.createLeafData(userDefRel), TreeChildren.createNone());
 		}
 
 		private TreeViewNode createValueParamNd(UFTValueParamNd param)
@@ -1405,8 +1396,7 @@ namespace genrap.ufscomp.ufstree
 			var _this = this;
 			var icon = Icon.createParam(param.getSelValue().getType());
 
-			var result = TreeViewNode.create(UFSPtrFunc.getValueParamPtr(param), UFSTreeLabelFunc.getLabel(param, melvoRoIntf, dict, false), EditableOption.createNo(), icon, null, _this.createLeafData(param), TreeChildren.createNone());
-			return result;
+			return TreeViewNode.create(UFSPtrFunc.getValueParamPtr(param), UFSTreeLabelFunc.getLabel(param, melvoRoIntf, dict, false), EditableOption.createNo(), icon, null, _this.createLeafData(param), TreeChildren.createNone());
 		}
 
 		/// <summary>
@@ -1490,28 +1480,24 @@ namespace genrap.ufscomp.ufstree
 		private Icon getIconForUserQuery(UFTEntityNd param)
 		{
 			var _this = this;
-			var result = param.tryGetUfnName() == null || !_this.melvoRoIntf.showUFNames() ? Icon.createUserQuery() : Icon.createUserQueryWithUfName();
-			return result;
+			return param.tryGetUfnName() == null || !_this.melvoRoIntf.showUFNames() ? Icon.createUserQuery() : Icon.createUserQueryWithUfName();
 		}
 
 		private LinkPath extendPath(LinkPath parentPath, UFTLinkNd link)
 		{
 			var _this = this;
-			var result = parentPath.add(_this.createRelLink(link));
-			return result;
+			return parentPath.add(_this.createRelLink(link));
 		}
 
 		private LinkPath extendPath(LinkPath parentPath, UFTUserLinkNd userLink)
 		{
 			var _this = this;
-			var result = parentPath.add(_this.createRelLink(userLink));
-			return result;
+			return parentPath.add(_this.createRelLink(userLink));
 		}
 
 		private RelLink createRelLink(UFTLinkNd link)
 		{
-			var result = RelLink.create(link.getRelRef(), link.getForward(), null);
-			return result;
+			return RelLink.create(link.getRelRef(), link.getForward(), null);
 		}
 
 		/// <summary>
@@ -1530,8 +1516,7 @@ namespace genrap.ufscomp.ufstree
 		private UFTEntityNd tryGetToEntity(UFTLinkNd link)
 		{
 			var _this = this;
-			var result = _this.tryGetToEntity(link.getRel(), link.getForward());
-			return result;
+			return _this.tryGetToEntity(link.getRel(), link.getForward());
 		}
 
 		/// <summary>
@@ -1543,30 +1528,26 @@ namespace genrap.ufscomp.ufstree
 		{
 			var entRef = !fwd ? rel.getEntFrom() : rel.getEntTo();
 			var elem = allEntities.tryGet(entRef.getEntityName());
-			var result = elem == null ? null : elem.getVal();
-			return result;
+			return elem == null ? null : elem.getVal();
 		}
 
 		private UFTEntityNd tryGetToEntity(UFTUserLinkNd userLink)
 		{
 			var _this = this;
-			var result = _this.tryGetToEntity(userLink.getRel().getRel().getRel(), userLink.getForward());
-			return result;
+			return _this.tryGetToEntity(userLink.getRel().getRel().getRel(), userLink.getForward());
 		}
 
 
 		private TreeViewNode createRetriving()
 		{
 			var retriveLabel = dict.getRetrievingOddl();
-			var result = TreeViewNode.create("retriving:", retriveLabel, EditableOption.createNo(), Icon.createRetrieving(), null, OTHER_TREE_DATA, TreeChildren.createNone());
-			return result;
+			return TreeViewNode.create("retriving:", retriveLabel, EditableOption.createNo(), Icon.createRetrieving(), null, OTHER_TREE_DATA, TreeChildren.createNone());
 		}
 
 		private TreeChildren getChildrenWithoutLinks(UFTEntityNd nd, LinkPath path, ExpandedNodes nodesOrNull, SelEntityKind kind, UFFolder parentOrNull)
 		{
 			var _this = this;
-			var result = _this.doGetChildren(nd, path, nodesOrNull, kind, parentOrNull, false);
-			return result;
+			return _this.doGetChildren(nd, path, nodesOrNull, kind, parentOrNull, false);
 		}
 
 		/// <summary>
@@ -1575,15 +1556,13 @@ namespace genrap.ufscomp.ufstree
 		/// </summary>
 		private bool isParentNotFolder(UFFolder parentOrNull)
 		{
-			var result = parentOrNull == null;
-			return result;
+			return parentOrNull == null;
 		}
 
 		private TreeChildren getChildren(UFTEntityNd nd, LinkPath path, ExpandedNodes nodesOrNull, SelEntityKind kind, UFFolder parentOrNull)
 		{
 			var _this = this;
-			var result = _this.doGetChildren(nd, path, nodesOrNull, kind, parentOrNull, true);
-			return result;
+			return _this.doGetChildren(nd, path, nodesOrNull, kind, parentOrNull, true);
 		}
 
 		/// <summary>
@@ -1628,8 +1607,7 @@ namespace genrap.ufscomp.ufstree
 
 			var childNodes = builder.dispose();
 
-			var result = asTreeChildren(childNodes);
-			return result;
+			return asTreeChildren(childNodes);
 		}
 
 		/// <summary>
@@ -1791,8 +1769,7 @@ namespace genrap.ufscomp.ufstree
 		private TreeViewNode createFolderNd(UFFolder folder, SelEntity selEnt, UFTEntityNd nd, LinkPath path, ExpandedNodes nodesOrNull)
 		{
 			var _this = this;
-			var result = TreeViewNode.create(UFSPtrFunc.getUFFolderPtr(folder), folder.getName(), EditableOption.createYes(folder.getName()), Icon.createFolder(), null, createLeafData(UFTreeData.createFolder(folder)), _this.getChildren(nd, path, nodesOrNull, selEnt.getKind(), folder));
-			return result;
+			return TreeViewNode.create(UFSPtrFunc.getUFFolderPtr(folder), folder.getName(), EditableOption.createYes(folder.getName()), Icon.createFolder(), null, createLeafData(UFTreeData.createFolder(folder)), _this.getChildren(nd, path, nodesOrNull, selEnt.getKind(), folder));
 
 		}
 
@@ -1851,46 +1828,39 @@ namespace genrap.ufscomp.ufstree
 		private SelEntity createSelEntity(UFTEntityNd nd, LinkPath path, SelEntityKind kind)
 		{
 			// The last flag is the inverse of the UFN-only marker.
-			var result = SelEntity.create(nd.getEntity(), path, nd.tryGetUfnName(), kind, nd.getIsUserDefTable(), nd.getIsFilterEntTable(), nd.getIsUnionEntTable(), nd.getIsUFNOnly() ? false : true);
-			return result;
+			return SelEntity.create(nd.getEntity(), path, nd.tryGetUfnName(), kind, nd.getIsUserDefTable(), nd.getIsFilterEntTable(), nd.getIsUnionEntTable(), nd.getIsUFNOnly() ? false : true);
 		}
 
 		private static UFSTreeNode createLeafData(UFTreeData elem)
 		{
-			var result = UFSTreeNode.createSelElem(elem);
-			return result;
+			return UFSTreeNode.createSelElem(elem);
 		}
 
 		private UFSTreeNode createLeafData(UFTUserDefRel userDefRel)
 		{
-			var result = createLeafData(UFTreeData.createUserDefRel(userDefRel.getRel()));
-			return result;
+			return createLeafData(UFTreeData.createUserDefRel(userDefRel.getRel()));
 		}
 
 		private UFSTreeNode createLeafData(UFTValueNd nd)
 		{
-			var result = createLeafData(UFTreeData.createStackValue(nd.getSelValue()));
-			return result;
+			return createLeafData(UFTreeData.createStackValue(nd.getSelValue()));
 		}
 
 		private UFSTreeNode createLeafData(UFTValueParamNd param)
 		{
-			var result = createLeafData(UFTreeData.createValueParam(param.getSelValue()));
-			return result;
+			return createLeafData(UFTreeData.createValueParam(param.getSelValue()));
 		}
 
 		private UFSTreeNode createLeafData(FunctionRef name, AttrRef field)
 		{
-			var result = createLeafData(UFTreeData.mkFunField(name, field));
-			return result;
+			return createLeafData(UFTreeData.mkFunField(name, field));
 		}
 
 		private UFSTreeNode createLeafData(UFTEntityNd nd, LinkPath path, SelEntityKind kind)
 		{
 			var _this = this;
 			var sel = _this.createSelEntity(nd, path, kind);
-			var result = createLeafData(UFTreeData.createEntity(sel));
-			return result;
+			return createLeafData(UFTreeData.createEntity(sel));
 		}
 
 		/// <summary>
@@ -1924,16 +1894,14 @@ namespace genrap.ufscomp.ufstree
 		{
 			var _this = this;
 			var linkData = _this.createUFLinkData(fromEnt, toEnt, _this.createRelLink(link), path, kind, link.tryGetUfnName());
-			var leafData = createLeafData(UFTreeData.createLink(linkData));
-			return leafData;
+			return createLeafData(UFTreeData.createLink(linkData));
 		}
 
 		private UFLinkData createUFLinkData(UFTEntityNd fromEnt, UFTEntityNd toEnt, RelLink link, LinkPath path, SelEntityKind kind, string ufNameOrNull)
 		{
 			var _this = this;
 			var sel = _this.createSelEntity(toEnt, path, kind);
-			var linkData = UFLinkData.create(sel, fromEnt.getEntity(), link, ufNameOrNull);
-			return linkData;
+			return UFLinkData.create(sel, fromEnt.getEntity(), link, ufNameOrNull);
 		}
 
 		private UFSTreeNode createLeafData(UFTUserLinkNd userLink, UFTEntityNd toEnt, UFTEntityNd fromEnt, LinkPath path, SelEntityKind kind)
@@ -1942,27 +1910,23 @@ namespace genrap.ufscomp.ufstree
 			var link = _this.createRelLink(userLink);
 
 			var linkData = _this.createUFLinkData(fromEnt, toEnt, link, path, kind, null);
-			var leafData = createLeafData(UFTreeData.mkUserLink(linkData, userLink.getRel().getIdent()));
-			return leafData;
+			return createLeafData(UFTreeData.mkUserLink(linkData, userLink.getRel().getIdent()));
 		}
 
 		private UFSTreeNode createLeafData(UFTFieldNd fieldNd, SelEntity entitySel)
 		{
 			// The last flag is the inverse of UFN-only, as for entities.
-			var leafData = createLeafData(UFTreeData.mkAttr(entitySel, fieldNd.getAttr(), fieldNd.tryGetUfnName(), fieldNd.getIsUFNOnly() ? false : true));
-			return leafData;
+			return createLeafData(UFTreeData.mkAttr(entitySel, fieldNd.getAttr(), fieldNd.tryGetUfnName(), fieldNd.getIsUFNOnly() ? false : true));
 		}
 
 		private UFSTreeNode createLeafData(UFExprNd expr, SelEntity selEnt)
 		{
-			var leafData = createLeafData(UFTreeData.mkUfExpr(ExtEntityAttrRef.create(selEnt, expr.getExpr().getAttr(), expr.tryGetUfnName(), true), expr.getExpr().tryGetFormat()));
-			return leafData;
+			return createLeafData(UFTreeData.mkUfExpr(ExtEntityAttrRef.create(selEnt, expr.getExpr().getAttr(), expr.tryGetUfnName(), true), expr.getExpr().tryGetFormat()));
 		}
 
 		private UFSTreeNode createLeafData(UFTFunNdLeaf nd)
 		{
-			var result = createLeafData(UFTreeData.createFun(nd));
-			return result;
+			return createLeafData(UFTreeData.createFun(nd));
 		}
 
 		/// <summary>
@@ -1971,8 +1935,7 @@ namespace genrap.ufscomp.ufstree
 		/// </summary>
 		private ExpandedNodes getExpanded(ExpandedNodes nodesOrNull)
 		{
-			var result = nodesOrNull != null ? nodesOrNull : ExpandedNodes.EMPTY;
-			return result;
+			return nodesOrNull != null ? nodesOrNull : ExpandedNodes.EMPTY;
 		}
 
 		/// <summary>
@@ -1981,8 +1944,7 @@ namespace genrap.ufscomp.ufstree
 		/// </summary>
 		private static TreeChildren asTreeChildren(TreeViewNodes nodes)
 		{
-			var result = nodes.size() != 0 ? TreeChildren.createChildren(nodes) : TreeChildren.createNone();
-			return result;
+			return nodes.size() != 0 ? TreeChildren.createChildren(nodes) : TreeChildren.createNone();
 		}
 	}
 

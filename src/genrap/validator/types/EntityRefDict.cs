@@ -90,8 +90,7 @@ namespace genrap.validator.types
 
 		private static odl.intf.types.expr.EntityRef castElem(Object obj)
 		{
-			var ret = (odl.intf.types.expr.EntityRef)(obj);
-			return ret;
+			return (odl.intf.types.expr.EntityRef)(obj);
 		}
 
 		/// <summary>

@@ -92,8 +92,7 @@ namespace genrap.validator.types
 
 		public virtual ForeignKey get(int ix)
 		{
-			ForeignKey ret = (ForeignKey)(arr.get(ix));
-			return ret;
+			return (ForeignKey)(arr.get(ix));
 		}
 
 		public virtual int find(ForeignKey elem)

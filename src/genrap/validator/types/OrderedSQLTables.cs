@@ -90,8 +90,7 @@ namespace genrap.validator.types
 
 		public virtual SQLTable get(int ix)
 		{
-			SQLTable ret = (SQLTable)(arr.get(ix));
-			return ret;
+			return (SQLTable)(arr.get(ix));
 		}
 
 		public virtual int find(SQLTable elem)

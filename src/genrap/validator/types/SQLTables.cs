@@ -78,8 +78,7 @@ namespace genrap.validator.types {
 		}
 		
 		private static genrap.validator.types.SQLTable castElem(object obj) {
-			genrap.validator.types.SQLTable elem = ((genrap.validator.types.SQLTable) obj);
-			return elem;
+			return ((genrap.validator.types.SQLTable) obj);
 		}
 		
 		/// <summary>

@@ -79,8 +79,7 @@ namespace genrap.validator.types {
 		}
 		
 		public virtual genrap.validator.types.SQLAttribute get(int ix) {
-			genrap.validator.types.SQLAttribute elem = ((genrap.validator.types.SQLAttribute) this.arr.get(ix));
-			return elem;
+			return ((genrap.validator.types.SQLAttribute) this.arr.get(ix));
 		}
 		
 		/// <summary>

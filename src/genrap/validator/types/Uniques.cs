@@ -74,8 +74,7 @@ namespace genrap.validator.types {
 		}
 		
 		public virtual genrap.validator.types.Unique get(int ix) {
-			genrap.validator.types.Unique elem = ((genrap.validator.types.Unique) this.arr.get(ix));
-			return elem;
+			return ((genrap.validator.types.Unique) this.arr.get(ix));
 		}
 		
 		public virtual int find(genrap.validator.types.Unique elem) {

@@ -90,8 +90,7 @@ namespace genrap.config.ui.types {
         public virtual ContextMenuActivatorSet get(int ix) {
             // The cast holds because add, put and insert only ever store ContextMenuActivatorSet
             // values.
-            ContextMenuActivatorSet r = (ContextMenuActivatorSet)arr.get(ix);
-            return r;
+            return (ContextMenuActivatorSet)arr.get(ix);
         }
 
         public virtual int find(ContextMenuActivatorSet elem) {

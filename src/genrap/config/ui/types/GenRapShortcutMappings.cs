@@ -68,8 +68,7 @@ namespace genrap.config.ui.types
 		
 		public virtual GenRapShortcutMapping get(int ix)
 		{
-			GenRapShortcutMapping y = (GenRapShortcutMapping) this.arr.get(ix);
-			return y;
+			return (GenRapShortcutMapping) this.arr.get(ix);
 		}
 		
 		public override System.String ToString()

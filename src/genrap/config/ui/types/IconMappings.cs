@@ -115,8 +115,7 @@ namespace genrap.config.ui.types
 		/// </param>
 		public virtual IconMapping get(int ix)
 		{
-			IconMapping y = (IconMapping) this.arr.get(ix);
-			return y;
+			return (IconMapping) this.arr.get(ix);
 		}
 
 		/// <param name="elem"> != null

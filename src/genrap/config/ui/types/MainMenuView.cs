@@ -90,8 +90,7 @@ namespace genrap.config.ui.types {
 			return a;
 		}
 		public virtual SubMenuItem @get(int ix) {
-			SubMenuItem a = (SubMenuItem)arr.@get(ix);
-			return a;
+			return (SubMenuItem)arr.@get(ix);
 		}
 		public virtual int find(SubMenuItem elem) {
 			return arr.find((object)elem);

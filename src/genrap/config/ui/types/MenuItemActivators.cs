@@ -86,8 +86,7 @@ namespace genrap.config.ui.types {
 			return a;
 		}
 		public virtual string @get(int ix) {
-			string a = (string)arr.@get(ix);
-			return a;
+			return (string)arr.@get(ix);
 		}
 		/// <summary>
 		/// Searches through ObjectArray.find, whose result when nothing is found is decided by

@@ -82,8 +82,7 @@ namespace genrap.config.ui.types {
 			return a;
 		}
 		public virtual MenuItem @get(int ix) {
-			MenuItem a = (MenuItem)arr.@get(ix);
-			return a;
+			return (MenuItem)arr.@get(ix);
 		}
 		public virtual int find(MenuItem elem) {
 			return arr.find((object)elem);

@@ -80,8 +80,7 @@ namespace genrap.config.ui.types {
         }
         
         public virtual ToolbarProperties get(int ix) {
-            ToolbarProperties ret = ((ToolbarProperties)(arr.get(ix)));
-            return ret;
+            return ((ToolbarProperties)(arr.get(ix)));
         }
         
         public virtual int find(ToolbarProperties elem) {

@@ -80,8 +80,7 @@ namespace genrap.config.ui.types {
         }
         
         public virtual ToolbarView get(int ix) {
-            ToolbarView ret = ((ToolbarView)(arr.get(ix)));
-            return ret;
+            return ((ToolbarView)(arr.get(ix)));
         }
         
         public virtual int find(ToolbarView elem) {

@@ -12,8 +12,7 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         public static fileformattypesDocument.ChartDataSizeLimit getDefaultDataLimit()
         {
-            fileformattypesDocument.ChartDataSizeLimit limit = fileformattypesDocument.ChartDataSizeLimit.createNolimit();
-            return limit;
+            return fileformattypesDocument.ChartDataSizeLimit.createNolimit();
         }
 
         private static readonly fileformattypesbase.Length ZERO_LENGTH = fileformattypesbase.LengthHelper.createZero();
@@ -281,8 +280,7 @@ namespace genrap.fileformat.mapper.helpers
                     GRID_WALL_LINE_THICKNESS,
                     GRID_WALL_LINE_COLOR);
 
-            fileformattypesDocument.RSChartGridWall grid = fileformattypesDocument.RSChartGridWall.create(wallColor, border);
-            return grid;
+            return fileformattypesDocument.RSChartGridWall.create(wallColor, border);
         }
     }
 

@@ -67,8 +67,7 @@ namespace genrap.fileformat.mapper.helpers {
         /// Value and unit are carried over unchanged; no unit conversion happens here.
         /// </summary>
         public static RS.Length map(FF.Length l) {
-            RS.Length t = RS.Length.create(l.getValue(), l.getUnit());
-            return t;
+            return RS.Length.create(l.getValue(), l.getUnit());
         }
         
         public static RS.Strike tryMap(FF.Strike pOrNull) {
@@ -294,8 +293,7 @@ namespace genrap.fileformat.mapper.helpers {
         /// so a missing style, thickness or colour is not tolerated here.
         /// </summary>
         public static RS.RSBorderLine map(FF.RSBorderLine l) {
-            RS.RSBorderLine ret = RS.RSBorderLine.create(MapperBaseFromFF.map(l.getLineStyle()), MapperBaseFromFF.map(l.getThickness()), MapperBaseFromFF.map(l.getColor()));
-            return ret;
+            return RS.RSBorderLine.create(MapperBaseFromFF.map(l.getLineStyle()), MapperBaseFromFF.map(l.getThickness()), MapperBaseFromFF.map(l.getColor()));
         }
         
         /// <summary>

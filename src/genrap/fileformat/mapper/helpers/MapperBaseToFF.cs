@@ -54,8 +54,7 @@ namespace genrap.fileformat.mapper.helpers {
         }
         
         public static FF.Length map(RS.Length l) {
-            FF.Length t = FF.Length.create(l.getValue(), l.getUnit());
-            return t;
+            return FF.Length.create(l.getValue(), l.getUnit());
         }
         
         public static FF.Strike tryMap(RS.Strike pOrNull) {
@@ -219,13 +218,11 @@ namespace genrap.fileformat.mapper.helpers {
             // The size getters are passed to map with no null check, so the model image must
             // always carry both sizes. The reading side guarantees this by computing sizes when
             // the file has none.
-            FF.RSImage ret = FF.RSImage.create(i.getWidth(), i.getHeigth(), null, null, MapperBaseToFF.map(i.getHorizontalSize()), MapperBaseToFF.map(i.getVerticalSize()), i.getData());
-            return ret;
+            return FF.RSImage.create(i.getWidth(), i.getHeigth(), null, null, MapperBaseToFF.map(i.getHorizontalSize()), MapperBaseToFF.map(i.getVerticalSize()), i.getData());
         }
         
         public static FF.RSBorderLine map(RS.RSBorderLine l) {
-            FF.RSBorderLine ret = FF.RSBorderLine.create(MapperBaseToFF.map(l.getLineStyle()), MapperBaseToFF.map(l.getThickness()), MapperBaseToFF.map(l.getColor()));
-            return ret;
+            return FF.RSBorderLine.create(MapperBaseToFF.map(l.getLineStyle()), MapperBaseToFF.map(l.getThickness()), MapperBaseToFF.map(l.getColor()));
         }
         
         /// <summary>

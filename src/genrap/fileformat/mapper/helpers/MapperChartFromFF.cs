@@ -117,8 +117,7 @@ public class MapperChartFromFF
 
     private static RS.RSChartRange map(FF.RSVRange range)
     {
-      RS.RSChartRange result = RS.RSChartRange.create(map(range.getMin()), map(range.getMax()), map(range.getUnit()));
-      return result;
+      return RS.RSChartRange.create(map(range.getMin()), map(range.getMax()), map(range.getUnit()));
     }
 
     private static RS.RSChartDataArea map(FF.RSVChartDataArea dataArea)
@@ -243,8 +242,7 @@ public class MapperChartFromFF
 
     private static RS.Gradient map(FF.Gradient gradient)
     {
-      RS.Gradient result = RS.Gradient.create(gradient.getColor1(), gradient.getColor2());
-      return result;
+      return RS.Gradient.create(gradient.getColor1(), gradient.getColor2());
     }
 
     private static RS.RSChartType map(FF.RSChartType type)
@@ -277,8 +275,7 @@ public class MapperChartFromFF
         if ((object)mappedModifier != null)
           mycieciwo = mycieciwo.add(mappedModifier);
       }
-      RS.RSChartModifierArray result = mycieciwo;
-      return result;
+      return mycieciwo;
     }
 
     private static RS.RSChartModifier tryMap(FF.RSVChartModifier modifier)
@@ -334,20 +331,17 @@ public class MapperChartFromFF
         mycieciwo = RS.RSChartSerieColor.createDefault();
       else
         throw ocean.common.Err.errM(color);
-      RS.RSSerieStyle result = RS.RSSerieStyle.create(mycieciwo, true, false);
-      return result;
+      return RS.RSSerieStyle.create(mycieciwo, true, false);
     }
 
     private static RS.RSChartLabels map(FF.RSVChartLabels labels)
     {
-      RS.RSChartLabels result = RS.RSChartLabels.create(MapperRSFromFFHelperOne.map(labels.getExpr().getExpr()));
-      return result;
+      return RS.RSChartLabels.create(MapperRSFromFFHelperOne.map(labels.getExpr().getExpr()));
     }
 
     private static RS.RSChartImage map(FF.RSChartImage image)
     {
-      RS.RSChartImage result = RS.RSChartImage.create(image.getWidth(), image.getHeigth(), image.getData());
-      return result;
+      return RS.RSChartImage.create(image.getWidth(), image.getHeigth(), image.getData());
     }
     
     /// <summary>
@@ -444,8 +438,7 @@ public class MapperChartFromFF
 
     private static RS.RSChartLabels map(FF.RSChartLabels chartLabels)
     {
-      RS.RSChartLabels result = RS.RSChartLabels.create(MapperRSFromFFHelperOne.map(chartLabels.getExpr()));
-      return result; 
+      return RS.RSChartLabels.create(MapperRSFromFFHelperOne.map(chartLabels.getExpr()));
     }
 
     private static RS.RSAreaFill createBackground(FF.RSChartBackground chartBackground)
@@ -461,8 +454,7 @@ public class MapperChartFromFF
         throw ocean.common.Err.errM(chartBackground);
       // The older layout stores only the fill. The border is the default, and the background is
       // always shaded.
-      RS.RSAreaFill result = RS.RSAreaFill.create(newBackground, ChartConfig.DEFAULT_BACKGROUND_BORDERLINE, ChartConfig.WITH_SHADE);
-      return result;
+      return RS.RSAreaFill.create(newBackground, ChartConfig.DEFAULT_BACKGROUND_BORDERLINE, ChartConfig.WITH_SHADE);
     }
 
     private static RS.RSChartLegend map(FF.RSChartLegend chartLegend)
@@ -506,8 +498,7 @@ public class MapperChartFromFF
                           MapperRSFromFFExprFormatHelper.map(yFormatting)
                         );
 
-      RS.RSChartAxes result = RS.RSChartAxes.create(xAxe, yAxe);
-      return result;
+      return RS.RSChartAxes.create(xAxe, yAxe);
     }
 
     /// <summary>

@@ -219,14 +219,12 @@ namespace genrap.fileformat.mapper.helpers {
     }
 
     private static Gradient map(genrap.reportschema.document.Gradient gradient) {
-        Gradient result = Gradient.create(gradient.getColor1(), gradient.getColor2());
-        return result;
+        return Gradient.create(gradient.getColor1(), gradient.getColor2());
     }
 
     private static RSChartImage map(genrap.reportschema.document.RSChartImage image) {
         // The image data goes across as the same object, not as a copy.
-        RSChartImage result = RSChartImage.create(image.getWidth(), image.getHeigth(), image.getData());
-        return result;
+        return RSChartImage.create(image.getWidth(), image.getHeigth(), image.getData());
     }
 
     private static RSChartType map(genrap.reportschema.document.RSChartType type) {
@@ -269,8 +267,7 @@ namespace genrap.fileformat.mapper.helpers {
                 genrap.fileformat.types.document.Formatting.create(
                     MapperRSToFFExprFormatHelper.convert(format),
                     genrap.fileformat.types.document.BreakSymbolFormat.createNone()));
-        RSVChartLabels result = RSVChartLabels.create(formatExpr);
-        return result;
+        return RSVChartLabels.create(formatExpr);
     }
 
     /// <summary>

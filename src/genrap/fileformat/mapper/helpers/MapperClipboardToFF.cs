@@ -52,8 +52,7 @@ namespace genrap.fileformat.mapper.helpers
         {
             // The properties go through MapperRSToFF.tryMap, so they may be null. getCutPar and
             // tryGetTitle are copied without conversion, and the title may be null.
-            ContentClipboardExt result = ContentClipboardExt.create(map(ext.getContext()), MapperRSToFF.map(ext.getContent()), MapperRSToFF.tryMap(ext.tryGetProperties()), ext.getCutPar(), ext.tryGetTitle());
-            return result;
+            return ContentClipboardExt.create(map(ext.getContext()), MapperRSToFF.map(ext.getContent()), MapperRSToFF.tryMap(ext.tryGetProperties()), ext.getCutPar(), ext.tryGetTitle());
         }
 
         /// <summary>
@@ -62,8 +61,7 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         private static ClipboardDataContext map(genrap.reportschema.clipboard.ClipboardDataContext context)
         {
-            ClipboardDataContext result = ClipboardDataContext.create(map(context.getParams()), map(context.getVparams()));
-            return result;
+            return ClipboardDataContext.create(map(context.getParams()), map(context.getVparams()));
         }
 
         /// <summary>
@@ -85,8 +83,7 @@ namespace genrap.fileformat.mapper.helpers
                 }
             }
             {
-                ValueTails mapped = result;
-                return mapped;
+                return result;
             }
         }
 
@@ -158,8 +155,7 @@ namespace genrap.fileformat.mapper.helpers
             }
             // The element type, tail type and root path are converted by their own schema, ODL and
             // query mappers. getIsList is passed through unchanged.
-            ValueTail result = ValueTail.create(mappedKind, mappedIdent, MapperErschemaToFF.map(value.getElemType()), MapperOdlToFF.map(value.getTailType()), value.getIsList(), MapperRSQueryToFF.map(value.getRootPath()));
-            return result;
+            return ValueTail.create(mappedKind, mappedIdent, MapperErschemaToFF.map(value.getElemType()), MapperOdlToFF.map(value.getTailType()), value.getIsList(), MapperRSQueryToFF.map(value.getRootPath()));
         }
 
         /// <summary>
@@ -179,8 +175,7 @@ namespace genrap.fileformat.mapper.helpers
                 }
             }
             {
-                EntityTails mapped = result;
-                return mapped;
+                return result;
             }
         }
 
@@ -264,8 +259,7 @@ namespace genrap.fileformat.mapper.helpers
                     throw Err.errM(qty);
                 }
             }
-            EntityTail result = EntityTail.create(mappedKind, mappedIdent, MapperErschemaToFF.map(value.getTailType()), MapperRSQueryToFF.map(value.getCutPath()), MapperRSQueryToFF.map(value.getRootPath()), mappedQty, value.getAllowIterGroup(), value.tryGetUfname());
-            return result;
+            return EntityTail.create(mappedKind, mappedIdent, MapperErschemaToFF.map(value.getTailType()), MapperRSQueryToFF.map(value.getCutPath()), MapperRSQueryToFF.map(value.getRootPath()), mappedQty, value.getAllowIterGroup(), value.tryGetUfname());
         }
 
         /// <summary>
@@ -303,8 +297,7 @@ namespace genrap.fileformat.mapper.helpers
         private static EntityClipboardExt map(genrap.reportschema.clipboard.EntityClipboardExt ext)
         {
             // The selected fields are optional and stay null when absent.
-            EntityClipboardExt result = EntityClipboardExt.create(map(ext.getTail()), tryMap(ext.tryGetFileds()));
-            return result;
+            return EntityClipboardExt.create(map(ext.getTail()), tryMap(ext.tryGetFileds()));
         }
 
         /// <summary>
@@ -356,22 +349,19 @@ namespace genrap.fileformat.mapper.helpers
             }
             // The format goes through MapperRSToFFExprFormatHelper rather than the general
             // mappers. The name is copied unchanged.
-            SelectedEntityField result = SelectedEntityField.create(mappedAttrOrExpr, MapperRSQueryToFF.map(field.getLinkPath()), field.getName(), MapperRSToFFExprFormatHelper.convertExprFormat(field.getFormat()));
-            return result;
+            return SelectedEntityField.create(mappedAttrOrExpr, MapperRSQueryToFF.map(field.getLinkPath()), field.getName(), MapperRSToFFExprFormatHelper.convertExprFormat(field.getFormat()));
         }
 
         private static AttributeClipboardExt map(genrap.reportschema.clipboard.AttributeClipboardExt ext)
         {
-            AttributeClipboardExt result = AttributeClipboardExt.create(map(ext.getTail()), map(ext.getAttribute()));
-            return result;
+            return AttributeClipboardExt.create(map(ext.getTail()), map(ext.getAttribute()));
         }
 
         private static FunctionClipboardExt map(genrap.reportschema.clipboard.FunctionClipboardExt ext)
         {
             // The arguments and the fields are both optional. Each goes through a null-preserving
             // tryMap.
-            FunctionClipboardExt result = FunctionClipboardExt.create(MapperErschemaToFF.map(ext.getRef()), tryMap(ext.tryGetArgs()), tryMap(ext.tryGetFileds()));
-            return result;
+            return FunctionClipboardExt.create(MapperErschemaToFF.map(ext.getRef()), tryMap(ext.tryGetArgs()), tryMap(ext.tryGetFileds()));
         }
 
         /// <summary>
@@ -394,8 +384,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static ValueClipboardExt map(genrap.reportschema.clipboard.ValueClipboardExt ext)
         {
-            ValueClipboardExt result = ValueClipboardExt.create(map(ext.getTail()));
-            return result;
+            return ValueClipboardExt.create(map(ext.getTail()));
         }
 
         /// <summary>
@@ -404,8 +393,7 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         private static ClipboardDataContextOld map(genrap.reportschema.clipboard.ClipboardDataContextOld c)
         {
-            ClipboardDataContextOld result = ClipboardDataContextOld.create(MapperRSToFF.map(c.getParams()), MapperRSQueryToFF.map(c.getVparams()));
-            return result;
+            return ClipboardDataContextOld.create(MapperRSToFF.map(c.getParams()), MapperRSQueryToFF.map(c.getVparams()));
         }
 
         /// <summary>
@@ -468,14 +456,12 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         private static CutParClipboard map(genrap.reportschema.clipboard.CutParClipboard c)
         {
-            CutParClipboard result = CutParClipboard.create(map(c.getContext()), MapperRSToFF.map(c.getContent()));
-            return result;
+            return CutParClipboard.create(map(c.getContext()), MapperRSToFF.map(c.getContent()));
         }
 
         private static ContentClipboard map(genrap.reportschema.clipboard.ContentClipboard c)
         {
-            ContentClipboard result = ContentClipboard.create(map(c.getContext()), MapperRSToFF.map(c.getContent()));
-            return result;
+            return ContentClipboard.create(map(c.getContext()), MapperRSToFF.map(c.getContent()));
         }
 
         /// <summary>
@@ -484,8 +470,7 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         private static AttributeClipboard map(genrap.reportschema.clipboard.AttributeClipboard a)
         {
-            AttributeClipboard result = AttributeClipboard.create(MapperErschemaToFF.map(a.getEntity()), MapperErschemaToFF.map(a.getAttribute()));
-            return result;
+            return AttributeClipboard.create(MapperErschemaToFF.map(a.getEntity()), MapperErschemaToFF.map(a.getAttribute()));
         }
 
         public MapperClipboardToFF()
@@ -499,8 +484,7 @@ namespace genrap.fileformat.mapper.helpers
         public virtual object MemberwiseClone()
         {
 			ObjectImpl.clone(this);
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
 
         /// <summary>
@@ -509,8 +493,7 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         public override string ToString()
         {
-            string text = ObjectImpl.jloToString(this);
-            return text;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

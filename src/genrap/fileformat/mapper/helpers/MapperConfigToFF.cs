@@ -64,8 +64,7 @@ namespace genrap.fileformat.mapper.helpers
 	    }
 	    private static CondSelFlags map(genrap.config.CondSelFlags cf)
 	    {
-	        var condSelFlags = CondSelFlags.create( cf.getShowConditions() );
-	        return condSelFlags;
+	        return CondSelFlags.create( cf.getShowConditions() );
 	    }
 	    private static ToolbarFlags map(genrap.config.ToolbarFlags tf)
 	    {
@@ -143,8 +142,7 @@ namespace genrap.fileformat.mapper.helpers
 	        // just its address and database.
 	        if (descriptor.isTnsname())
 	        {
-	            var tns = OracleClientDescriptor.createTnsname( descriptor.asTnsname() );
-	            return tns;
+	            return OracleClientDescriptor.createTnsname( descriptor.asTnsname() );
 	        }
 	        else if (descriptor.isDetailed())
 	        {
@@ -213,38 +211,31 @@ namespace genrap.fileformat.mapper.helpers
 	        // new branch.
 	        if (d.isNone())
 	        {
-	            var dbNone = DatabaseServerOption.createNone();
-	            return dbNone;
+	            return DatabaseServerOption.createNone();
 	        }
 	        else if (d.isServer())
 	        {
-	            var dbServer = DatabaseServerOption.createServer( map(d.asServer()) );
-	            return dbServer;
+	            return DatabaseServerOption.createServer( map(d.asServer()) );
 	        }
 	        else if (d.isDb2())
 	        {
-	            var dbDb2 = DatabaseServerOption.createDb2( map(d.asDb2()) );
-	            return dbDb2;
+	            return DatabaseServerOption.createDb2( map(d.asDb2()) );
 	        }
 	        else if (d.isXml())
 	        {
-	            var dbXml = DatabaseServerOption.createXml( map(d.asXml()) );
-	            return dbXml;
+	            return DatabaseServerOption.createXml( map(d.asXml()) );
 	        } 
 	        else if (d.isOracle())
 	        {
-	            var dbOracle = DatabaseServerOption.createOracle( map(d.asOracle()) );
-	            return dbOracle;
+	            return DatabaseServerOption.createOracle( map(d.asOracle()) );
 	        }
 	        else if (d.isMulti())
 	        {
-	            var dbMulti = DatabaseServerOption.createMulti( map(d.asMulti()) );
-	            return dbMulti;
+	            return DatabaseServerOption.createMulti( map(d.asMulti()) );
 	        }
 	        else if (d.isLotus())
 	        {
-	            var dbLotus = DatabaseServerOption.createLotus( map(d.asLotus()) );
-	            return dbLotus;
+	            return DatabaseServerOption.createLotus( map(d.asLotus()) );
 	        }
 	        
 	        throw Err.errM(d);
@@ -317,18 +308,15 @@ namespace genrap.fileformat.mapper.helpers
 	    {
 	        if (kind.isDsn())
 	        {
-	            var res = ODBCDriverKind.createDsn();
-	            return res;
+	            return ODBCDriverKind.createDsn();
 	        }
 	        else if (kind.isDriver())
 	        {
-	            var res = ODBCDriverKind.createDriver();
-	            return res;
+	            return ODBCDriverKind.createDriver();
 	        }
 	        else if (kind.isFileDsn())
 	        {
-	            var res = ODBCDriverKind.createFileDsn();
-	            return res;
+	            return ODBCDriverKind.createFileDsn();
 	        }
 	        
 	        throw Err.errM(kind);
@@ -359,18 +347,15 @@ namespace genrap.fileformat.mapper.helpers
 	    {
 	        if (s.isOnline())
 	        {
-	            var aOnline = ServerState.createOnline();
-	            return aOnline;
+	            return ServerState.createOnline();
 	        }
 	        else if (s.isOffline())
 	        {
-	            var aOffline = ServerState.createOffline();
-	            return aOffline;
+	            return ServerState.createOffline();
 	        }       
 	        else if (s.isNoDataSource())
 	        {
-	            var aNoDataSource = ServerState.createNoDataSource();
-	            return aNoDataSource;
+	            return ServerState.createNoDataSource();
 	        } 
 	        
 	        throw Err.errM(s);
@@ -403,13 +388,11 @@ namespace genrap.fileformat.mapper.helpers
 	        // here.
 	        if (d.isFetchAll())
 	        {
-	            var dl = DataLimit.createFetchAll();
-	            return dl;
+	            return DataLimit.createFetchAll();
 	        }
 	        else if (d.isRowLimit())
 	        {
-	            var dl = DataLimit.createRowLimit( d.asRowLimit() );
-	            return dl;
+	            return DataLimit.createRowLimit( d.asRowLimit() );
 	        }
 
 	        throw Err.errM(d);
@@ -428,8 +411,7 @@ namespace genrap.fileformat.mapper.helpers
 	    }
 	    private static FSPath map(genrap.config.FSPath s)
 	    {
-	        var aFSPath = FSPath.create( s.getPath() );
-	        return aFSPath;
+	        return FSPath.create( s.getPath() );
 	    }
 	    private static GrsWithLimit map(genrap.config.GrsWithLimit s)
 	    {
@@ -460,13 +442,11 @@ namespace genrap.fileformat.mapper.helpers
 	        // An absent path is written as the None variant rather than as null.
 	        if (s.isNone())
 	        {
-	            var aFP = FSPathOption.createNone();
-	            return aFP;
+	            return FSPathOption.createNone();
 	        }
 	        else if (s.isPath())
 	        {
-	            var aFP = FSPathOption.createPath( map( s.asPath() ) );
-	            return aFP;
+	            return FSPathOption.createPath( map( s.asPath() ) );
 	        }
 	        
 	        throw Err.errM(s);
@@ -478,13 +458,11 @@ namespace genrap.fileformat.mapper.helpers
 	    {
 	        if (s.isReadOnly())
 	        {
-	            var aCM = ConfigMode.createReadOnly();
-	            return aCM;
+	            return ConfigMode.createReadOnly();
 	        }
 	        else if (s.isReadWrite())
 	        {
-	            var aCM = ConfigMode.createReadWrite();
-	            return aCM;
+	            return ConfigMode.createReadWrite();
 	        }
 	        
 	        throw Err.errM(s);
@@ -495,18 +473,15 @@ namespace genrap.fileformat.mapper.helpers
 	        {
 	            // Only the normal zoom carries a value, which is copied unchanged. Page width and
 	            // whole page carry none.
-	            var aNormal = Zoom.createNormal( z.asNormal() );
-	            return aNormal;
+	            return Zoom.createNormal( z.asNormal() );
 	        }
 	        else if (z.isPageWidth())
 	        {
-	            var aPageWidth = Zoom.createPageWidth();
-	            return aPageWidth;
+	            return Zoom.createPageWidth();
 	        }
 	        else if (z.isAllPage())
 	        {
-	            var aAllPage = Zoom.createAllPage();
-	            return aAllPage;
+	            return Zoom.createAllPage();
 	        }
 
 	        throw Err.errM(z);
@@ -563,8 +538,7 @@ namespace genrap.fileformat.mapper.helpers
 	    }
 	    private static UFSLorveNorions map(genrap.config.UFSLorveNorions c)
 	    {
-	        var lorveNors = UFSLorveNorions.create( map( c.getUfsWorkingMode() ) );
-	        return lorveNors;
+	        return UFSLorveNorions.create( map( c.getUfsWorkingMode() ) );
 	    }
 	    /// <summary>
 	    /// The custom mode is the only working mode that carries nested options. The other four are
@@ -574,28 +548,23 @@ namespace genrap.fileformat.mapper.helpers
 	    {
 	        if (c.isFullEdit())
 	        {
-	            var fullEdit = UFSWorkingMode.createFullEdit();
-	            return fullEdit;
+	            return UFSWorkingMode.createFullEdit();
 	        }
 	        else if (c.isWithReady())
 	        {
-	            var withReady = UFSWorkingMode.createWithReady();
-	            return withReady;
+	            return UFSWorkingMode.createWithReady();
 	        }
 	        else if (c.isReadOnly())
 	        {
-	            var readOnly = UFSWorkingMode.createReadOnly();
-	            return readOnly;
+	            return UFSWorkingMode.createReadOnly();
 	        }
 	        else if (c.isOnlyUFN())
 	        {
-	            var onlyUfn = UFSWorkingMode.createOnlyUFN();
-	            return onlyUfn;
+	            return UFSWorkingMode.createOnlyUFN();
 	        }
 	        else if (c.isCustom())
 	        {
-	            var custom = UFSWorkingMode.createCustom( map( c.asCustom() ) );
-	            return custom;
+	            return UFSWorkingMode.createCustom( map( c.asCustom() ) );
 	        }
 	        
 	        throw Err.errM(c);
@@ -627,18 +596,15 @@ namespace genrap.fileformat.mapper.helpers
 	    {
 	        if (c.isAsk())
 	        {
-	            var ask = AddUFNames.createAsk();
-	            return ask;
+	            return AddUFNames.createAsk();
 	        }
 	        else if (c.isAuto())
 	        {
-	            var auto = AddUFNames.createAuto();
-	            return auto;
+	            return AddUFNames.createAuto();
 	        }
 	        else if (c.isNever())
 	        {
-	            var never = AddUFNames.createNever();
-	            return never;
+	            return AddUFNames.createNever();
 	        }
 	        
 	        throw Err.errM(c);
@@ -660,18 +626,15 @@ namespace genrap.fileformat.mapper.helpers
 	    {
 	        if (c.isYes())
 	        {
-	            var yes = SeparateUFN.createYes();
-	            return yes;
+	            return SeparateUFN.createYes();
 	        }
 	        else if (c.isNo())
 	        {
-	            var no = SeparateUFN.createNo();
-	            return no;
+	            return SeparateUFN.createNo();
 	        }
 	        else if (c.isBoth())
 	        {
-	            var both = SeparateUFN.createBoth();
-	            return both;
+	            return SeparateUFN.createBoth();
 	        }
 	        
 	        throw Err.errM(c);
@@ -683,13 +646,11 @@ namespace genrap.fileformat.mapper.helpers
 	    {
 	        if (c.isNone())
 	        {
-	            var none = ShowParams.createNone();
-	            return none;
+	            return ShowParams.createNone();
 	        }
 	        else if (c.isFolder())
 	        {
-	            var folder = ShowParams.createFolder();
-	            return folder;
+	            return ShowParams.createFolder();
 	        }
 
 	        throw Err.errM(c);
@@ -702,8 +663,7 @@ namespace genrap.fileformat.mapper.helpers
 	    }
 	    private static RGBColor map(genrap.config.RGBColor c)
 	    {
-	        var rgb = RGBColor.create( c.getR(), c.getG(), c.getB() );
-	        return rgb;
+	        return RGBColor.create( c.getR(), c.getG(), c.getB() );
 	    }
 	    private static RGBColors map(genrap.config.RGBColors c)
 	    {

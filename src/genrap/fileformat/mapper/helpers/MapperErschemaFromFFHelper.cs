@@ -14,8 +14,7 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         public static genrap.odl.intf.types.erschema.ODDLCompact map(genrap.fileformat.types.erschema.ODDLCompact o)
         {
-            genrap.odl.intf.types.erschema.ODDLCompact r = genrap.odl.intf.types.erschema.ODDLCompact.create(map(o.getEntities()), map(o.getRels()), map(o.getFunctions()));
-            return r;
+            return genrap.odl.intf.types.erschema.ODDLCompact.create(map(o.getEntities()), map(o.getRels()), map(o.getFunctions()));
         }
 
         public static genrap.odl.intf.types.erschema.FunctionMapping map(genrap.fileformat.types.erschema.FunctionMapping e)
@@ -60,8 +59,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static genrap.odl.intf.types.erschema.EntityCompact map(genrap.fileformat.types.erschema.EntityCompact e)
         {
-            genrap.odl.intf.types.erschema.EntityCompact r = genrap.odl.intf.types.erschema.EntityCompact.create(e.tryGetTable(), map(e.getPkey()), map(e.getAttrs()), e.getIsReturnEntity());
-            return r;
+            return genrap.odl.intf.types.erschema.EntityCompact.create(e.tryGetTable(), map(e.getPkey()), map(e.getAttrs()), e.getIsReturnEntity());
         }
 
         /// <summary>
@@ -124,8 +122,7 @@ namespace genrap.fileformat.mapper.helpers
                 b = b.add(map(r.get(ctr__)));
             }
 
-            genrap.odl.intf.types.erschema.PKColumnsCompact u = b;
-            return u;
+            return b;
         }
 
         /// <summary>
@@ -154,14 +151,12 @@ namespace genrap.fileformat.mapper.helpers
 
             }
 
-            genrap.odl.intf.types.erschema.FunctionParams u = b;
-            return u;
+            return b;
         }
 
         private static genrap.odl.intf.types.erschema.PKColumnCompact map(genrap.fileformat.types.erschema.PKColumnCompact p)
         {
-            genrap.odl.intf.types.erschema.PKColumnCompact r = genrap.odl.intf.types.erschema.PKColumnCompact.create(p.getSqlCol(), p.getSqlType(), MapperOdlFromFF.map(p.getType()));
-            return r;
+            return genrap.odl.intf.types.erschema.PKColumnCompact.create(p.getSqlCol(), p.getSqlType(), MapperOdlFromFF.map(p.getType()));
         }
 
         /// <summary>
@@ -281,8 +276,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static genrap.odl.intf.types.erschema.AttrCompact map(genrap.fileformat.types.erschema.AttrCompact a)
         {
-            genrap.odl.intf.types.erschema.AttrCompact u = genrap.odl.intf.types.erschema.AttrCompact.create(a.tryGetSqlCol(), a.getSqlType(), MapperOdlFromFF.map(a.getType()), a.getOptional(), a.tryGetOrdinalPos());
-            return u;
+            return genrap.odl.intf.types.erschema.AttrCompact.create(a.tryGetSqlCol(), a.getSqlType(), MapperOdlFromFF.map(a.getType()), a.getOptional(), a.tryGetOrdinalPos());
         }
 
         private static genrap.odl.intf.types.erschema.RelsCompact map(genrap.fileformat.types.erschema.RelsCompact r)
@@ -379,8 +373,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static genrap.odl.intf.types.expr.EqCond map(genrap.fileformat.types.expr.EqCond e)
         {
-            genrap.odl.intf.types.expr.EqCond u = genrap.odl.intf.types.expr.EqCond.create(genrap.odl.intf.types.expr.AttrRef.create(e.getCol1()), genrap.odl.intf.types.expr.AttrRef.create(e.getCol2()));
-            return u;
+            return genrap.odl.intf.types.expr.EqCond.create(genrap.odl.intf.types.expr.AttrRef.create(e.getCol1()), genrap.odl.intf.types.expr.AttrRef.create(e.getCol2()));
         }
 
         /// <summary>
@@ -410,8 +403,7 @@ namespace genrap.fileformat.mapper.helpers
                 b = b.add(map(r.get(ctr__)));
             }
 
-            genrap.odl.intf.types.expr.EqConds u = b;
-            return u;
+            return b;
         }
 
         public static genrap.odl.intf.types.erschema.SchemaPrivileges tryMap(genrap.fileformat.types.erschema.SchemaPrivileges pOrNull)
@@ -431,8 +423,7 @@ namespace genrap.fileformat.mapper.helpers
 
         public static genrap.odl.intf.types.erschema.SchemaPrivileges map(genrap.fileformat.types.erschema.SchemaPrivileges p)
         {
-            genrap.odl.intf.types.erschema.SchemaPrivileges u = genrap.odl.intf.types.erschema.SchemaPrivileges.create(map(p.getCurrGroup()), map(p.getPrivilegeGroups()));
-            return u;
+            return genrap.odl.intf.types.erschema.SchemaPrivileges.create(map(p.getCurrGroup()), map(p.getPrivilegeGroups()));
         }
 
         /// <summary>
@@ -464,8 +455,7 @@ namespace genrap.fileformat.mapper.helpers
 
         public static genrap.odl.intf.types.erschema.GroupRef map(genrap.fileformat.types.erschema.GroupRef g)
         {
-            genrap.odl.intf.types.erschema.GroupRef u = genrap.odl.intf.types.erschema.GroupRef.create(g.getGroupName());
-            return u;
+            return genrap.odl.intf.types.erschema.GroupRef.create(g.getGroupName());
         }
 
         /// <summary>
@@ -536,8 +526,7 @@ namespace genrap.fileformat.mapper.helpers
 
         public static genrap.odl.intf.types.erschema.Privileges map(genrap.fileformat.types.erschema.Privileges p)
         {
-            genrap.odl.intf.types.erschema.Privileges u = genrap.odl.intf.types.erschema.Privileges.create(map(p.getEntities()), map(p.getFunctions()));
-            return u;
+            return genrap.odl.intf.types.erschema.Privileges.create(map(p.getEntities()), map(p.getFunctions()));
         }
 
         public static genrap.odl.intf.types.erschema.Entities map(genrap.fileformat.types.erschema.Entities es)
@@ -550,14 +539,12 @@ namespace genrap.fileformat.mapper.helpers
                 b = b.put(map(createTmp__5));
             }
 
-            genrap.odl.intf.types.erschema.Entities u = b;
-            return u;
+            return b;
         }
 
         public static genrap.odl.intf.types.erschema.EntityPrivilege map(genrap.fileformat.types.erschema.EntityPrivilege e)
         {
-            genrap.odl.intf.types.erschema.EntityPrivilege u = genrap.odl.intf.types.erschema.EntityPrivilege.create(e.getEntityName(), map(e.getAttrs()));
-            return u;
+            return genrap.odl.intf.types.erschema.EntityPrivilege.create(e.getEntityName(), map(e.getAttrs()));
         }
 
         /// <summary>
@@ -595,8 +582,7 @@ namespace genrap.fileformat.mapper.helpers
                 b = b.add(MapperErschemaFromFF.map(a.get(ctr__4)));
             }
 
-            genrap.odl.intf.types.erschema.AttrRefs u = b;
-            return u;
+            return b;
         }
 
         public static genrap.odl.intf.types.erschema.FunctionRefs map(genrap.fileformat.types.erschema.FunctionRefs f)
@@ -608,14 +594,12 @@ namespace genrap.fileformat.mapper.helpers
                 b = b.add(MapperErschemaFromFF.map(f.get(ctr__5)));
             }
 
-            genrap.odl.intf.types.erschema.FunctionRefs u = b;
-            return u;
+            return b;
         }
 
         public static genrap.odl.intf.types.erschema.DangerousFuncs map(genrap.fileformat.types.erschema.DangerousFuncs d)
         {
-            genrap.odl.intf.types.erschema.DangerousFuncs u = genrap.odl.intf.types.erschema.DangerousFuncs.create(d.getSql(), d.getWhere());
-            return u;
+            return genrap.odl.intf.types.erschema.DangerousFuncs.create(d.getSql(), d.getWhere());
         }
 
         public MapperErschemaFromFFHelper()

@@ -42,20 +42,17 @@ namespace genrap.fileformat.mapper.helpers
 
         public static genrap.fileformat.types.erschema.SPResultDef map(genrap.odl.intf.types.erschema.SPResultDef s)
         {
-            genrap.fileformat.types.erschema.SPResultDef u = genrap.fileformat.types.erschema.SPResultDef.create(MapperErschemaToFFHelper.map(s.getCols()));
-            return u;
+            return genrap.fileformat.types.erschema.SPResultDef.create(MapperErschemaToFFHelper.map(s.getCols()));
         }
 
         public static genrap.fileformat.types.expr.EntityRef map(genrap.odl.intf.types.expr.EntityRef e)
         {
-            genrap.fileformat.types.expr.EntityRef u = genrap.fileformat.types.expr.EntityRef.create(e.getEntityName());
-            return u;
+            return genrap.fileformat.types.expr.EntityRef.create(e.getEntityName());
         }
 
         public static genrap.fileformat.types.expr.RelRef map(genrap.odl.intf.types.expr.RelRef r)
         {
-            genrap.fileformat.types.expr.RelRef u = genrap.fileformat.types.expr.RelRef.create(r.getRelName());
-            return u;
+            return genrap.fileformat.types.expr.RelRef.create(r.getRelName());
         }
 
         public static genrap.fileformat.types.expr.AttrRef tryMap(genrap.odl.intf.types.expr.AttrRef pOrNull)
@@ -75,8 +72,7 @@ namespace genrap.fileformat.mapper.helpers
 
         public static genrap.fileformat.types.expr.AttrRef map(genrap.odl.intf.types.expr.AttrRef a)
         {
-            genrap.fileformat.types.expr.AttrRef u = genrap.fileformat.types.expr.AttrRef.create(a.getKey());
-            return u;
+            return genrap.fileformat.types.expr.AttrRef.create(a.getKey());
         }
 
         public static genrap.fileformat.types.expr.UserDefRel tryMap(genrap.odl.intf.types.expr.UserDefRel pOrNull)
@@ -96,20 +92,17 @@ namespace genrap.fileformat.mapper.helpers
 
         public static genrap.fileformat.types.expr.UserDefRel map(genrap.odl.intf.types.expr.UserDefRel u)
         {
-            genrap.fileformat.types.expr.UserDefRel r = genrap.fileformat.types.expr.UserDefRel.create(MapperErschemaToFFHelper.map(u.getRel()), MapperErschemaToFFHelper.map(u.getEqConds()));
-            return r;
+            return genrap.fileformat.types.expr.UserDefRel.create(MapperErschemaToFFHelper.map(u.getRel()), MapperErschemaToFFHelper.map(u.getEqConds()));
         }
 
         public static genrap.fileformat.types.expr.FunctionRef map(genrap.odl.intf.types.expr.FunctionRef f)
         {
-            genrap.fileformat.types.expr.FunctionRef u = genrap.fileformat.types.expr.FunctionRef.create(f.getFn());
-            return u;
+            return genrap.fileformat.types.expr.FunctionRef.create(f.getFn());
         }
 
         public static genrap.fileformat.types.erschema.XMLMapping map(genrap.odl.intf.types.erschema.XMLMapping e)
         {
-            genrap.fileformat.types.erschema.XMLMapping u = genrap.fileformat.types.erschema.XMLMapping.create(MapperErschemaToFFHelper.map(e.getEntitiesAsRels()), MapperErschemaToFFHelper.map(e.getChangedAttributeNames()), MapperErschemaToFFHelper.map(e.getEntities()), MapperXmlToFF.tryMap(e.tryGetXmlSchema()));
-            return u;
+            return genrap.fileformat.types.erschema.XMLMapping.create(MapperErschemaToFFHelper.map(e.getEntitiesAsRels()), MapperErschemaToFFHelper.map(e.getChangedAttributeNames()), MapperErschemaToFFHelper.map(e.getEntities()), MapperXmlToFF.tryMap(e.tryGetXmlSchema()));
         }
 
         /// <summary>
@@ -136,8 +129,7 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         public static genrap.fileformat.types.erschema.SQLMapping map(genrap.odl.intf.types.erschema.SQLMapping e)
         {
-            genrap.fileformat.types.erschema.SQLMapping r = genrap.fileformat.types.erschema.SQLMapping.create(map(e.getEntities()), map(e.getRels()), map(e.getFunctions()));
-            return r;
+            return genrap.fileformat.types.erschema.SQLMapping.create(map(e.getEntities()), map(e.getRels()), map(e.getFunctions()));
         }
 
         private static genrap.fileformat.types.erschema.RelsSQLMapping map(genrap.odl.intf.types.erschema.RelsSQLMapping e)
@@ -187,14 +179,12 @@ namespace genrap.fileformat.mapper.helpers
 
         private static genrap.fileformat.types.erschema.RelSQLMapping map(genrap.odl.intf.types.erschema.RelSQLMapping e)
         {
-            genrap.fileformat.types.erschema.RelSQLMapping r = genrap.fileformat.types.erschema.RelSQLMapping.create(MapperErschemaToFFHelper.map(e.getConds()));
-            return r;
+            return genrap.fileformat.types.erschema.RelSQLMapping.create(MapperErschemaToFFHelper.map(e.getConds()));
         }
 
         private static genrap.fileformat.types.erschema.AttrSQLMapping map(genrap.odl.intf.types.erschema.AttrSQLMapping e)
         {
-            genrap.fileformat.types.erschema.AttrSQLMapping r = genrap.fileformat.types.erschema.AttrSQLMapping.create(e.getSqlColumn(), e.getSqlType(), e.tryGetOrdinalPos());
-            return r;
+            return genrap.fileformat.types.erschema.AttrSQLMapping.create(e.getSqlColumn(), e.getSqlType(), e.tryGetOrdinalPos());
         }
 
         /// <summary>
@@ -247,8 +237,7 @@ namespace genrap.fileformat.mapper.helpers
             }
 
             // The last argument is always false for mappings written here.
-            genrap.fileformat.types.erschema.EntitySQLMapping r = genrap.fileformat.types.erschema.EntitySQLMapping.create(sqlTable, map(e.getAttrs()), MapperErschemaToFFHelper.map(e.getPkCols()), sqlQuery, filter, union, e.getUserDefCols(), map(e.getDriver()), false);
-            return r;
+            return genrap.fileformat.types.erschema.EntitySQLMapping.create(sqlTable, map(e.getAttrs()), MapperErschemaToFFHelper.map(e.getPkCols()), sqlQuery, filter, union, e.getUserDefCols(), map(e.getDriver()), false);
         }
 
         /// <summary>
@@ -324,8 +313,7 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         public static genrap.fileformat.types.erschema.EntityAttrRef map(genrap.odl.intf.types.erschema.EntityAttrRef @ref)
         {
-            genrap.fileformat.types.erschema.EntityAttrRef u = genrap.fileformat.types.erschema.EntityAttrRef.create(map(@ref.getEntity()), map(@ref.getAttr()));
-            return u;
+            return genrap.fileformat.types.erschema.EntityAttrRef.create(map(@ref.getEntity()), map(@ref.getAttr()));
         }
 
         /// <summary>

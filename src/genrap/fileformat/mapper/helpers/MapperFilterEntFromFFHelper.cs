@@ -10,14 +10,12 @@ namespace genrap.fileformat.mapper.helpers
 		{
 				public static EntWithFilter map(genrap.fileformat.types.filterent.EntWithFilter e)
 				{
-						EntWithFilter result = EntWithFilter.create(e.getName(), map(e.getBaseEntFilter()));
-						return result;
+						return EntWithFilter.create(e.getName(), map(e.getBaseEntFilter()));
 				}
 
 				public static BaseEntFilter map(genrap.fileformat.types.filterent.BaseEntFilter e)
 				{
-						BaseEntFilter result = BaseEntFilter.create(e.getBaseName(), MapperRSQueryFromFF.map(e.getExpr()));
-						return result;
+						return BaseEntFilter.create(e.getBaseName(), MapperRSQueryFromFF.map(e.getExpr()));
 				}
 
 				/// <summary>

@@ -10,14 +10,12 @@ namespace genrap.fileformat.mapper.helpers
 		{
 				public static genrap.fileformat.types.filterent.EntWithFilter map(EntWithFilter e)
 				{
-						genrap.fileformat.types.filterent.EntWithFilter result = genrap.fileformat.types.filterent.EntWithFilter.create(e.getName(), map(e.getBaseEntFilter()));
-						return result;
+						return genrap.fileformat.types.filterent.EntWithFilter.create(e.getName(), map(e.getBaseEntFilter()));
 				}
 
 				public static genrap.fileformat.types.filterent.BaseEntFilter map(BaseEntFilter e)
 				{
-						genrap.fileformat.types.filterent.BaseEntFilter result = genrap.fileformat.types.filterent.BaseEntFilter.create(e.getBaseName(), MapperRSQueryToFF.map(e.getExpr()));
-						return result;
+						return genrap.fileformat.types.filterent.BaseEntFilter.create(e.getBaseName(), MapperRSQueryToFF.map(e.getExpr()));
 				}
 
 				/// <summary>

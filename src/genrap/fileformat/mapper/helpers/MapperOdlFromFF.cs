@@ -128,8 +128,7 @@ namespace genrap.fileformat.mapper.helpers
 				{
 						// The value from tryGetValue, which may be null, is passed on unmapped.
 						// Only the type is converted.
-						TypedValue result = TypedValue.create(t.tryGetValue(), map(t.getType()));
-						return result;
+						return TypedValue.create(t.tryGetValue(), map(t.getType()));
 				}
 
 				/// <summary>
@@ -271,8 +270,7 @@ namespace genrap.fileformat.mapper.helpers
 
 				private static ArrDataLimits map(genrap.fileformat.types.datatypes.ArrDataLimits a)
 				{
-						ArrDataLimits result = ArrDataLimits.create(a.getMoreData(), map(a.getChildren()));
-						return result;
+						return ArrDataLimits.create(a.getMoreData(), map(a.getChildren()));
 				}
 
 				/// <summary>

@@ -64,8 +64,7 @@ namespace genrap.fileformat.mapper.helpers
 
 				public static genrap.fileformat.types.datatypes.TypedValue map(TypedValue t)
 				{
-						genrap.fileformat.types.datatypes.TypedValue result = genrap.fileformat.types.datatypes.TypedValue.create(t.tryGetValue(), map(t.getType()));
-						return result;
+						return genrap.fileformat.types.datatypes.TypedValue.create(t.tryGetValue(), map(t.getType()));
 				}
 
 				public static genrap.fileformat.types.datatypes.TreeData map(TreeData t)
@@ -193,8 +192,7 @@ namespace genrap.fileformat.mapper.helpers
 				/// </summary>
 				private static genrap.fileformat.types.datatypes.ArrDataLimits map(ArrDataLimits a)
 				{
-						genrap.fileformat.types.datatypes.ArrDataLimits result = genrap.fileformat.types.datatypes.ArrDataLimits.create(a.getMoreData(), mapArray(a.getChildren()));
-						return result;
+						return genrap.fileformat.types.datatypes.ArrDataLimits.create(a.getMoreData(), mapArray(a.getChildren()));
 				}
 
 				/// <summary>

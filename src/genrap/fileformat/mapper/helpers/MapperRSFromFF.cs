@@ -83,8 +83,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static PageDim map(genrap.fileformat.types.document.PageDim p)
         {
-            PageDim result = PageDim.create(MapperBaseFromFF.map(p.getWidth()), MapperBaseFromFF.map(p.getHeight()), map(p.getOrient()));
-            return result;
+            return PageDim.create(MapperBaseFromFF.map(p.getWidth()), MapperBaseFromFF.map(p.getHeight()), map(p.getOrient()));
         }
 
         /// <summary>
@@ -123,8 +122,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static RSEntityParam map(genrap.fileformat.types.document.RSEntityParam r)
         {
-            RSEntityParam result = RSEntityParam.create(r.getTitle(), MapperErschemaFromFF.map(r.getRef()));
-            return result;
+            return RSEntityParam.create(r.getTitle(), MapperErschemaFromFF.map(r.getRef()));
         }
 
         /// <summary>
@@ -150,8 +148,7 @@ namespace genrap.fileformat.mapper.helpers
         {
             // The first and last header/footer are optional and stay null when absent; the normal
             // one is always required.
-            RSReportHeaders result = RSReportHeaders.create(MapperBaseFromFF.map(r.getTopSpace()), MapperBaseFromFF.map(r.getBottomSpace()), tryMap(r.tryGetFirst()), tryMap(r.tryGetLast()), map(r.getNormal()));
-            return result;
+            return RSReportHeaders.create(MapperBaseFromFF.map(r.getTopSpace()), MapperBaseFromFF.map(r.getBottomSpace()), tryMap(r.tryGetFirst()), tryMap(r.tryGetLast()), map(r.getNormal()));
         }
 
         /// <summary>
@@ -173,14 +170,12 @@ namespace genrap.fileformat.mapper.helpers
 
         private static HeaderFooter map(genrap.fileformat.types.document.HeaderFooter h)
         {
-            HeaderFooter result = HeaderFooter.create(map(h.getHeader()), map(h.getFooter()));
-            return result;
+            return HeaderFooter.create(map(h.getHeader()), map(h.getFooter()));
         }
 
         private static IdentGenSeed map(genrap.fileformat.types.document.IdentGenSeed i)
         {
-            IdentGenSeed result = IdentGenSeed.create(i.getPrefix(), i.getIx());
-            return result;
+            return IdentGenSeed.create(i.getPrefix(), i.getIx());
         }
 
         /// <summary>
@@ -232,8 +227,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static RSGridBorder map(genrap.fileformat.types.document.RSGridBorder r)
         {
-            RSGridBorder result = RSGridBorder.create(MapperRSFromFFHelperOne.map(r.getTop()), MapperRSFromFFHelperOne.map(r.getMiddle()), MapperRSFromFFHelperOne.map(r.getBottom()), MapperRSFromFFHelperOne.map(r.getVertical()));
-            return result;
+            return RSGridBorder.create(MapperRSFromFFHelperOne.map(r.getTop()), MapperRSFromFFHelperOne.map(r.getMiddle()), MapperRSFromFFHelperOne.map(r.getBottom()), MapperRSFromFFHelperOne.map(r.getVertical()));
         }
 
         /// <summary>
@@ -251,8 +245,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static RSGridColumn map(genrap.fileformat.types.document.RSGridColumn r)
         {
-            RSGridColumn result = RSGridColumn.create(MapperBaseFromFF.tryMap(r.tryGetWidth()), map(r.getDetail()));
-            return result;
+            return RSGridColumn.create(MapperBaseFromFF.tryMap(r.tryGetWidth()), map(r.getDetail()));
         }
 
         /// <summary>
@@ -294,8 +287,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static RSGridHeader map(genrap.fileformat.types.document.RSGridHeader r)
         {
-            RSGridHeader result = RSGridHeader.create(map(r.getCells()), MapperRSFromFFHelperOne.map(r.getHorizBorders()), MapperRSFromFFHelperOne.map(r.getVertBorders()));
-            return result;
+            return RSGridHeader.create(map(r.getCells()), MapperRSFromFFHelperOne.map(r.getHorizBorders()), MapperRSFromFFHelperOne.map(r.getVertBorders()));
         }
 
         /// <summary>
@@ -379,8 +371,7 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         private static RSCell mapCell(genrap.fileformat.types.document.RSCell r, genrap.fileformat.types.document.BackgroundStyle backgroundStyle)
         {
-            var rSCell = RSCell.create(MapperRSFromFFHelperOne.map(r.getVAlign()), MapperRSFromFFHelperOne.tryMap(r.tryGetMargin()), map(r.getContent()), MapperRSFromFFHelperOne.map(backgroundStyle));
-            return rSCell;
+            return RSCell.create(MapperRSFromFFHelperOne.map(r.getVAlign()), MapperRSFromFFHelperOne.tryMap(r.tryGetMargin()), map(r.getContent()), MapperRSFromFFHelperOne.map(backgroundStyle));
         }
 
         public static RSTable map(genrap.fileformat.types.document.RSTable r)
@@ -449,15 +440,13 @@ namespace genrap.fileformat.mapper.helpers
 
         private static RSTableCol map(genrap.fileformat.types.document.RSTableCol r)
         {
-            RSTableCol result = RSTableCol.create(MapperBaseFromFF.tryMap(r.tryGetWidth()));
-            return result;
+            return RSTableCol.create(MapperBaseFromFF.tryMap(r.tryGetWidth()));
         }
 
         private static RSTableRow map(genrap.fileformat.types.document.RSTableRow r)
         {
             // Row height is optional and goes through tryMap.
-            RSTableRow result = RSTableRow.create(map(r.getCells()), MapperRSFromFFHelperTwo.tryMap(r.tryGetHeight()));
-            return result;
+            return RSTableRow.create(map(r.getCells()), MapperRSFromFFHelperTwo.tryMap(r.tryGetHeight()));
         }
     }
 }

@@ -93,8 +93,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static EnumFormat map(genrap.fileformat.types.document.EnumFormat format)
         {
-            EnumFormat result = EnumFormat.create(map(format.getValues()), map(format.getDefaultValue()));
-            return result;
+            return EnumFormat.create(map(format.getValues()), map(format.getDefaultValue()));
         }
 
         private static EnumDefault map(genrap.fileformat.types.document.EnumDefault defaultValue)
@@ -139,8 +138,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static EnumValue map(genrap.fileformat.types.document.EnumValue val)
         {
-            EnumValue result = EnumValue.create(val.getKey(), val.getValue());
-            return result;
+            return EnumValue.create(val.getKey(), val.getValue());
         }
 
         /// <summary>
@@ -149,8 +147,7 @@ namespace genrap.fileformat.mapper.helpers
         /// </summary>
         private static genrap.fileformat.types.document.DateFormat map(string @string)
         {
-            genrap.fileformat.types.document.DateFormat result = genrap.fileformat.types.document.DateFormat.create(@string, genrap.fileformat.types.document.CalendarKind.createGregorian(), genrap.fileformat.types.document.NumberFormat.createEuropean());
-            return result;
+            return genrap.fileformat.types.document.DateFormat.create(@string, genrap.fileformat.types.document.CalendarKind.createGregorian(), genrap.fileformat.types.document.NumberFormat.createEuropean());
         }
 
         private static CalendarKind map(genrap.fileformat.types.document.CalendarKind calendar)
@@ -207,14 +204,12 @@ namespace genrap.fileformat.mapper.helpers
 
         private static DateFormat map(genrap.fileformat.types.document.DateFormat format)
         {
-            DateFormat result = DateFormat.create(format.getDatetime(), map(format.getCalendar()), map(format.getNumberFormat()));
-            return result;
+            return DateFormat.create(format.getDatetime(), map(format.getCalendar()), map(format.getNumberFormat()));
         }
 
         private static PriceFormat map(genrap.fileformat.types.document.PriceFormat p)
         {
-            PriceFormat result = PriceFormat.create(p.getCurency(), map(p.getNumer()), map(p.getCurrencyPos()));
-            return result;
+            return PriceFormat.create(p.getCurency(), map(p.getNumer()), map(p.getCurrencyPos()));
         }
 
         private static CurrencyPos map(genrap.fileformat.types.document.CurrencyPos curencyPos)
@@ -242,8 +237,7 @@ namespace genrap.fileformat.mapper.helpers
 
         private static BaseNumberFormat map(genrap.fileformat.types.document.BaseNumberFormat b)
         {
-            BaseNumberFormat result = BaseNumberFormat.create(b.getDigtSep(), b.getDigtsAfterSep(), MapperRSFromFFHelperTwo.map(b.getGrouping()), map(b.getNumberFormat()), map(b.getNegFormat()));
-            return result;
+            return BaseNumberFormat.create(b.getDigtSep(), b.getDigtsAfterSep(), MapperRSFromFFHelperTwo.map(b.getGrouping()), map(b.getNumberFormat()), map(b.getNegFormat()));
         }
 
         private static NegFormat map(genrap.fileformat.types.document.NegFormat negFormat)

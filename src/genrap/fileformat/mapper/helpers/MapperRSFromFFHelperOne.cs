@@ -98,8 +98,7 @@ namespace genrap.fileformat.mapper.helpers {
 			} 
 		    // The alpha flag is copied from the file, while the last flag is always set to false
 		    // by this mapping.
-		    RSSerieStyle serieStyle = RSSerieStyle.create(color,chartSerieColor.getIsAlpha(), false);
-		    return serieStyle;
+		    return RSSerieStyle.create(color,chartSerieColor.getIsAlpha(), false);
 		}
 		
 		private static RSPar map(genrap.fileformat.types.document.RSPar r) {
@@ -220,8 +219,7 @@ namespace genrap.fileformat.mapper.helpers {
 		}
 				
 		private static RSAnchorData map(genrap.fileformat.types.document.RSAnchorData elem) {
-			RSAnchorData result = RSAnchorData.create(elem.getLabel());
-			return result;
+			return RSAnchorData.create(elem.getLabel());
 		}
 		
 		public static RSTextAlign map(genrap.fileformat.types.document.RSTextAlign r) { 

@@ -266,8 +266,7 @@ namespace genrap.fileformat.mapper.helpers {
         /// dropped).
         /// </summary>
         private static GroupItems getItems(GroupByExpr g) {
-            GroupItems gi = g.getGroupItems().insert(0, g.getGroup());
-            return gi;
+            return g.getGroupItems().insert(0, g.getGroup());
         }
 
         /// <summary>

@@ -48,20 +48,17 @@ namespace genrap.fileformat.mapper.helpers {
         }
 
         private static AggrLinkPath map(genrap.odl.intf.types.query.AggrLinkPath a) {
-            AggrLinkPath ret_ = AggrLinkPath.create(MapperRSQueryToFF.map(a.getLinkPath()), MapperRSQueryToFFHelper.map(a.getAggrKind()));
-            return ret_;
+            return AggrLinkPath.create(MapperRSQueryToFF.map(a.getLinkPath()), MapperRSQueryToFFHelper.map(a.getAggrKind()));
         }
 
         public static RSQueryVarRef map(genrap.odl.intf.types.query.RSQueryVarRef r) {
             // The text part is always built from a fixed string and never taken from the source.
             // Only the expression is converted.
-            RSQueryVarRef ret_ = RSQueryVarRef.create(ValueExprWithText.create("", MapperRSQueryToFF.map(r.getExpr())));
-            return ret_;
+            return RSQueryVarRef.create(ValueExprWithText.create("", MapperRSQueryToFF.map(r.getExpr())));
         }
 
         public static RSQueryBaseRef map(genrap.odl.intf.types.query.RSQueryBaseRef r) {
-            RSQueryBaseRef ret_ = RSQueryBaseRef.create(MapperRSQueryToFF.map(r.getExpr()));
-            return ret_;
+            return RSQueryBaseRef.create(MapperRSQueryToFF.map(r.getExpr()));
         }
 
         /// <summary>
@@ -96,8 +93,7 @@ namespace genrap.fileformat.mapper.helpers {
         }
 
         private static RSQueryArg map(genrap.odl.intf.types.query.RSQueryArg r) {
-            RSQueryArg ret_ = RSQueryArg.create(r.getName(), MapperRSQueryToFF.map(r.getValue()));
-            return ret_;
+            return RSQueryArg.create(r.getName(), MapperRSQueryToFF.map(r.getValue()));
         }
 
         /// <summary>
@@ -160,8 +156,7 @@ namespace genrap.fileformat.mapper.helpers {
         }
 
         private static OrderedForExpr map(genrap.odl.intf.types.query.OrderedForExpr o) {
-            OrderedForExpr ret_ = OrderedForExpr.create(MapperRSQueryToFF.map(o.getIter()), MapperRSQueryToFF.map(o.getSortOrder()));
-            return ret_;
+            return OrderedForExpr.create(MapperRSQueryToFF.map(o.getIter()), MapperRSQueryToFF.map(o.getSortOrder()));
         }
 
         private static SortOrder map(genrap.odl.intf.types.query.SortOrder a) {
@@ -273,8 +268,7 @@ namespace genrap.fileformat.mapper.helpers {
 
         private static IterGroupExpr map(global::genrap.odl.intf.types.expr.IterGroupExpr expr) {
             // The reference is passed through unchanged. Only the filter is converted.
-            IterGroupExpr ret_ = IterGroupExpr.create(expr.getRef(), MapperRSQueryToFF.map(expr.getFilter()));
-            return ret_;
+            return IterGroupExpr.create(expr.getRef(), MapperRSQueryToFF.map(expr.getFilter()));
         }
 
         private static GroupItems map(global::genrap.odl.intf.types.expr.GroupItems items) {
@@ -321,15 +315,13 @@ namespace genrap.fileformat.mapper.helpers {
         public static RelLink map(genrap.odl.intf.types.expr.RelLink r) {
             // The direction flag is passed through, the user-defined relation may be null through
             // tryMap, and the last argument is always false.
-            RelLink ret_ = RelLink.create(MapperErschemaToFF.map(r.getRelRef()), r.getForward(), MapperErschemaToFF.tryMap(r.tryGetUserDefRel()), false);
-            return ret_;
+            return RelLink.create(MapperErschemaToFF.map(r.getRelRef()), r.getForward(), MapperErschemaToFF.tryMap(r.tryGetUserDefRel()), false);
         }
 
         private static ForEntity map(genrap.odl.intf.types.expr.ForEntity f) {
             // The filter is wrapped with a fixed text string. The source provides only the domain
             // and the filter expression.
-            ForEntity ret_ = ForEntity.create(MapperRSQueryToFF.map(f.getDomain()), ValueExprWithText.create("", MapperRSQueryToFF.map(f.getFilter())));
-            return ret_;
+            return ForEntity.create(MapperRSQueryToFF.map(f.getDomain()), ValueExprWithText.create("", MapperRSQueryToFF.map(f.getFilter())));
         }
 
         /// <summary>
@@ -357,18 +349,15 @@ namespace genrap.fileformat.mapper.helpers {
         }
 
         private static LinkExpr map(genrap.odl.intf.types.expr.LinkExpr l) {
-            LinkExpr ret_ = LinkExpr.create(MapperRSQueryToFF.map(l.getEnvRef()), MapperRSQueryToFF.map(l.getLinkPath()));
-            return ret_;
+            return LinkExpr.create(MapperRSQueryToFF.map(l.getEnvRef()), MapperRSQueryToFF.map(l.getLinkPath()));
         }
 
         private static WhereDomain map(genrap.odl.intf.types.expr.WhereDomain w) {
-            WhereDomain ret_ = WhereDomain.create(MapperErschemaToFF.map(w.getEntity()), MapperRSQueryToFF.map(w.getCondition()));
-            return ret_;
+            return WhereDomain.create(MapperErschemaToFF.map(w.getEntity()), MapperRSQueryToFF.map(w.getCondition()));
         }
 
         private static UserFunct map(genrap.odl.intf.types.expr.UserFunct u) {
-            UserFunct ret_ = UserFunct.create(MapperErschemaToFF.map(u.getName()), MapperRSQueryToFF.map(u.getArgs()));
-            return ret_;
+            return UserFunct.create(MapperErschemaToFF.map(u.getName()), MapperRSQueryToFF.map(u.getArgs()));
         }
 
         public static genrap.fileformat.types.expr.ValueExprs map(genrap.odl.intf.types.expr.ValueExprs a) {
@@ -384,8 +373,7 @@ namespace genrap.fileformat.mapper.helpers {
         }
 
         public static IdentExpr map(genrap.odl.intf.types.query.IdentExpr expr) {
-            IdentExpr ret_ = IdentExpr.create(MapperRSQueryToFF.map(expr.getEnvRef()), MapperRSQueryToFF.map(expr.getLinkPath()));
-            return ret_;
+            return IdentExpr.create(MapperRSQueryToFF.map(expr.getEnvRef()), MapperRSQueryToFF.map(expr.getLinkPath()));
         }
 
         /// <summary>

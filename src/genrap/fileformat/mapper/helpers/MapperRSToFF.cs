@@ -171,8 +171,7 @@ namespace genrap.fileformat.mapper.helpers
 				ext = MapperRSToFFHelperTwo.map(ld.asExternal());
 			else
 				throw Err.errM(link);
-			RSContentLink ret = RSContentLink.create(link.getTitle(),map(link.getSelection()), destRep, @params, ext);
-			return ret;
+			return RSContentLink.create(link.getTitle(),map(link.getSelection()), destRep, @params, ext);
 		}
 
 		private static global::genrap.fileformat.types.document.RSLinkParams map(global::genrap.reportschema.document.RSLinkParams @params)

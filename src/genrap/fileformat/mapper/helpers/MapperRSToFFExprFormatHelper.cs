@@ -11,14 +11,12 @@ namespace genrap.fileformat.mapper.helpers
 		
 		public static ExprFormat convertExprFormat(global::genrap.reportschema.document.ExprFormat exprFormat)
 		{
-			ExprFormat ret = convert(exprFormat.getKind());
-			return ret;
+			return convert(exprFormat.getKind());
 		}
 		
 		public static BreakSymbolFormat convertBreakSymbol(global::genrap.reportschema.document.ExprFormat exprFormat)
 		{
-			BreakSymbolFormat ret = convert(exprFormat.getBreakSymbol());
-			return ret;
+			return convert(exprFormat.getBreakSymbol());
 		}
 		
 		/// <summary>
@@ -71,8 +69,7 @@ namespace genrap.fileformat.mapper.helpers
 		
 		private static EnumFormat map(global::genrap.reportschema.document.EnumFormat format)
 		{
-			EnumFormat ret = EnumFormat.create(map(format.getValues()), map(format.getDefaultValue()));
-			return ret;
+			return EnumFormat.create(map(format.getValues()), map(format.getDefaultValue()));
 		}
 
 		private static EnumDefault map(global::genrap.reportschema.document.EnumDefault defaultValue)
@@ -104,8 +101,7 @@ namespace genrap.fileformat.mapper.helpers
 
 		private static EnumValue map(global::genrap.reportschema.document.EnumValue val)
 		{
-			EnumValue ret = EnumValue.create(val.getKey(), val.getValue());
-			return ret;
+			return EnumValue.create(val.getKey(), val.getValue());
 		}
 
 		private static BreakSymbolFormat convert(global::genrap.reportschema.document.BreakSymbolFormat format)

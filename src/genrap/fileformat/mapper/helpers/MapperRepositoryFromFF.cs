@@ -12,14 +12,12 @@ namespace genrap.fileformat.mapper.helpers
 		{
 				public static ReportRepository map(genrap.fileformat.types.repository.ReportRepository rep)
 				{
-						ReportRepository result = ReportRepository.create(map(rep.getRoot()), rep.getUniqueIdent());
-						return result;
+						return ReportRepository.create(map(rep.getRoot()), rep.getUniqueIdent());
 				}
 
 				private static RRepDirectory map(genrap.fileformat.types.repository.RRepDirectory root)
 				{
-						RRepDirectory result = RRepDirectory.create(root.getId(), map(root.getReports()), map(root.getSubDirs()), root.getLabel());
-						return result;
+						return RRepDirectory.create(root.getId(), map(root.getReports()), map(root.getSubDirs()), root.getLabel());
 				}
 
 				private static RRepDirectories map(genrap.fileformat.types.repository.RRepDirectories subDirs)
@@ -105,8 +103,7 @@ namespace genrap.fileformat.mapper.helpers
 				{
 						// Entity filters for the schema mapping start from an empty dictionary.
 						ReposedReport repos = ReposedReport.create(report, MapperOdlFromFF.map(s.getData()), MapperErschemaFromFF.tryMap(s.tryGetOddlSchema(), genrap.fileformat.types.filterent.EntWithFilterDict.EMPTY), MapperRSQueryFromFF.map(s.getArgs()));
-						ReposedReportOrError result = ReposedReportOrError.createReport(repos);
-						return result;
+						return ReposedReportOrError.createReport(repos);
 				}
 		}
 }

@@ -12,14 +12,12 @@ namespace genrap.fileformat.mapper.helpers
 		{
 				public static genrap.fileformat.types.repository.ReportRepository map(genrap.reportschema.repository.ReportRepository rep)
 				{
-						genrap.fileformat.types.repository.ReportRepository result = genrap.fileformat.types.repository.ReportRepository.create(map(rep.getRoot()), rep.getUniqueIdent());
-						return result;
+						return genrap.fileformat.types.repository.ReportRepository.create(map(rep.getRoot()), rep.getUniqueIdent());
 				}
 
 				private static genrap.fileformat.types.repository.RRepDirectory map(genrap.reportschema.repository.RRepDirectory root)
 				{
-						genrap.fileformat.types.repository.RRepDirectory result = genrap.fileformat.types.repository.RRepDirectory.create(root.getId(), map(root.getReports()), map(root.getSubDirs()), root.getLabel());
-						return result;
+						return genrap.fileformat.types.repository.RRepDirectory.create(root.getId(), map(root.getReports()), map(root.getSubDirs()), root.getLabel());
 				}
 
 				private static RRepDirectories map(genrap.reportschema.repository.RRepDirectories subDirs)
@@ -46,16 +44,14 @@ namespace genrap.fileformat.mapper.helpers
 
 				private static genrap.fileformat.types.repository.RRepDataNode map(genrap.reportschema.repository.RRepDataNode node)
 				{
-						genrap.fileformat.types.repository.RRepDataNode result = genrap.fileformat.types.repository.RRepDataNode.create(node.getId(), map(node.getReport()), node.getLabel());
-						return result;
+						return genrap.fileformat.types.repository.RRepDataNode.create(node.getId(), map(node.getReport()), node.getLabel());
 				}
 
 				private static genrap.fileformat.types.repository.ReposedReport map(genrap.reportschema.repository.ReposedReport s)
 				{
 						// The schema is read through its try accessor and mapped with tryMap, so a
 						// report without a schema is still written.
-						genrap.fileformat.types.repository.ReposedReport result = genrap.fileformat.types.repository.ReposedReport.create(MapperRSToFF.map(s.getRpt()), MapperOdlToFF.map(s.getData()), MapperErschemaToFF.tryMap(s.tryGetOddlSchema()), MapperRSQueryToFF.map(s.getArgs()));
-						return result;
+						return genrap.fileformat.types.repository.ReposedReport.create(MapperRSToFF.map(s.getRpt()), MapperOdlToFF.map(s.getData()), MapperErschemaToFF.tryMap(s.tryGetOddlSchema()), MapperRSQueryToFF.map(s.getArgs()));
 				}
 		}
 }

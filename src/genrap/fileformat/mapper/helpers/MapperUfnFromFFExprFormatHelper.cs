@@ -73,8 +73,7 @@ namespace genrap.fileformat.mapper.helpers
         }
         private static EnumFormat map(FEnumFormat format)
         {
-            EnumFormat enumFormat = EnumFormat.create(map(format.getValues()), map(format.getDefaultValue()));
-            return enumFormat;
+            return EnumFormat.create(map(format.getValues()), map(format.getDefaultValue()));
         }
         private static EnumDefault map(FEnumDefault defaultValue)
         {
@@ -106,13 +105,11 @@ namespace genrap.fileformat.mapper.helpers
         }
         private static FDateFormat map(string datetimeString)
         {
-            FDateFormat dateFormat = FDateFormat.create(datetimeString, FCalendarKind.createGregorian(), FNumberFormat.createEuropean());
-            return dateFormat;
+            return FDateFormat.create(datetimeString, FCalendarKind.createGregorian(), FNumberFormat.createEuropean());
         }
         private static DateFormat map(FDateFormat format)
         {
-            DateFormat dateFormat = DateFormat.create(format.getDatetime(), map(format.getCalendar()), map(format.getNumberFormat()));
-            return dateFormat;
+            return DateFormat.create(format.getDatetime(), map(format.getCalendar()), map(format.getNumberFormat()));
         }
         private static NumberFormat map(FNumberFormat numberFormat)
         {
@@ -144,8 +141,7 @@ namespace genrap.fileformat.mapper.helpers
         }
         private static PriceFormat map(FPriceFormat p)
         {
-            PriceFormat priceFormat = PriceFormat.create(p.getCurency(), map(p.getNumer()), map(p.getCurrencyPos()));
-            return priceFormat;
+            return PriceFormat.create(p.getCurency(), map(p.getNumer()), map(p.getCurrencyPos()));
         }
         private static CurrencyPos map(FCurrencyPos curencyPos)
         {
@@ -163,8 +159,7 @@ namespace genrap.fileformat.mapper.helpers
         }
         private static BaseNumberFormat map(FBaseNumberFormat b)
         {
-            BaseNumberFormat baseNumberFormat = BaseNumberFormat.create(b.getDigtSep(), b.getDigtsAfterSep(), map(b.getGrouping()), map(b.getNumberFormat()), map(b.getNegFormat()));
-            return baseNumberFormat;
+            return BaseNumberFormat.create(b.getDigtSep(), b.getDigtsAfterSep(), map(b.getGrouping()), map(b.getNumberFormat()), map(b.getNegFormat()));
         }
         private static NegFormat map(FNegFormat negFormat)
         {

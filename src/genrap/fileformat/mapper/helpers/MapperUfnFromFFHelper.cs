@@ -180,8 +180,7 @@ namespace genrap.fileformat.mapper.helpers
             relativePath = u.tryGetXsdRelativePath();
             name = u.tryGetXsdFileName();
             FileLocator xsd = FileLocator.create(u.getXsd(), relativePath, name);
-            genrap.ufn.intf.types.XMLFile res = genrap.ufn.intf.types.XMLFile.create(locator, xsd);
-            return res;
+            return genrap.ufn.intf.types.XMLFile.create(locator, xsd);
         }
 
 

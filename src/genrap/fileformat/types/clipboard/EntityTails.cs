@@ -77,8 +77,7 @@ namespace genrap.fileformat.types.clipboard
 		}
 		private static EntityTail castElem(System.Object obj)
 		{
-			EntityTail o = (EntityTail) obj;
-			return o;
+			return (EntityTail) obj;
 		}
 		public virtual EntityTail tryGet(System.String key)
 		{

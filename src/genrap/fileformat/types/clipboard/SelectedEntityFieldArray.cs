@@ -164,8 +164,7 @@ namespace genrap.fileformat.types.clipboard
         /// </summary>
         public virtual SelectedEntityField get(int ix)
         {
-            SelectedEntityField elem = (SelectedEntityField)(object)this.arr.get(ix);
-            return elem;
+            return (SelectedEntityField)(object)this.arr.get(ix);
         }
 
         public virtual int find(SelectedEntityField elem)

@@ -51,8 +51,7 @@ namespace genrap.fileformat.types.config
 		public virtual CondSelFlags setShowConditions(bool showConditions)
 		{
 			SchemaException.ensure(true);
-			CondSelFlags result = new CondSelFlags(showConditions);
-			return result;
+			return new CondSelFlags(showConditions);
 		}
 
 		public override bool Equals(object obj)

@@ -87,8 +87,7 @@ namespace genrap.fileformat.types.config {
 			return map.hasField(key);
 		}
 		private static DataSource castElem(Object obj) {
-			DataSource a = (DataSource)obj;
-			return a;
+			return (DataSource)obj;
 		}
 		public virtual DataSource tryGet(String key) {
 			return (DataSource)map.get(key);

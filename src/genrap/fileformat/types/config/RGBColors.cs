@@ -87,8 +87,7 @@ namespace genrap.fileformat.types.config {
         }
         
         public virtual RGBColor get(int ix) {
-            RGBColor result = ((RGBColor)(this.arr.get(ix)));
-            return result;
+            return ((RGBColor)(this.arr.get(ix)));
         }
         
         public virtual int find(RGBColor elem) {

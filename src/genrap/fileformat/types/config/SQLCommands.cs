@@ -144,8 +144,7 @@ namespace genrap.fileformat.types.config
 
 		public virtual string get(int ix)
 		{
-			string element = (string)this.arr.get(ix);
-			return element;
+			return (string)this.arr.get(ix);
 		}
 
 		public virtual int find(string elem)

@@ -86,8 +86,7 @@ namespace genrap.fileformat.types.datatypes
         
         private static FieldData castElem(Object obj)
         {
-            FieldData result = (FieldData) obj;
-            return result;
+            return (FieldData) obj;
         }
         
         /// <summary>

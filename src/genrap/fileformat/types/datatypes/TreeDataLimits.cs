@@ -133,8 +133,7 @@ namespace genrap.fileformat.types.datatypes
         {
             // Throws on a value that is not an ArrDataLimits. put only ever stores ArrDataLimits,
             // so this cast holds for every entry.
-            ArrDataLimits res = (ArrDataLimits)obj;
-            return res;
+            return (ArrDataLimits)obj;
         }
 
         /// <summary> Returns the element of found entry or 

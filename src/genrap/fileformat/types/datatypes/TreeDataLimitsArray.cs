@@ -102,8 +102,7 @@ namespace genrap.fileformat.types.datatypes
 
         public virtual TreeDataLimits get(int ix)
         {
-            TreeDataLimits x = (TreeDataLimits)this.arr.get(ix);
-            return x;
+            return (TreeDataLimits)this.arr.get(ix);
         }
 
         public virtual int find(TreeDataLimits elem)

@@ -99,8 +99,7 @@ namespace genrap.fileformat.types.document {
         }
         
         private static EnumValue castElem(object obj) {
-            EnumValue child = ((EnumValue)(obj));
-            return child;
+            return ((EnumValue)(obj));
         }
         
         public virtual EnumValue tryGet(string key) {

@@ -106,8 +106,7 @@ namespace genrap.fileformat.types.document {
         }
         
         public virtual RSChartSerie get(int ix) {
-            RSChartSerie result = ((RSChartSerie)(this.arr.get(ix)));
-            return result;
+            return ((RSChartSerie)(this.arr.get(ix)));
         }
         
         /// <summary>

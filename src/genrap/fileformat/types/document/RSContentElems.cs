@@ -148,8 +148,7 @@ namespace genrap.fileformat.types.document
 		public virtual genrap.fileformat.types.document.RSContentElem get(System.Int32 ix)
 		{
 			// The cast cannot fail because only RSContentElem values are ever stored.
-			genrap.fileformat.types.document.RSContentElem result = ((genrap.fileformat.types.document.RSContentElem) this.arr.get(ix));
-			return result;
+			return ((genrap.fileformat.types.document.RSContentElem) this.arr.get(ix));
 		}
 		
 		/// <summary>

@@ -100,8 +100,7 @@ namespace genrap.fileformat.types.document
 
 		public virtual genrap.fileformat.types.document.RSContentLink get(System.Int32 ix)
 		{
-			genrap.fileformat.types.document.RSContentLink rez = (genrap.fileformat.types.document.RSContentLink)arr.@get(ix);
-			return rez;
+			return (genrap.fileformat.types.document.RSContentLink)arr.@get(ix);
 		}
 
 		public virtual System.Int32 find(genrap.fileformat.types.document.RSContentLink elem)

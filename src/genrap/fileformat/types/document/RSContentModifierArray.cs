@@ -71,8 +71,7 @@ namespace genrap.fileformat.types.document {
 		}
 
 		public virtual RSContentModifier get(int ix) {
-			RSContentModifier elem = (RSContentModifier)arr.get(ix);
-			return elem;
+			return (RSContentModifier)arr.get(ix);
 		}
 
 		public virtual int find(RSContentModifier elem) {

@@ -104,8 +104,7 @@ namespace genrap.fileformat.types.document
 		{
 			// The cast cannot fail as long as every insertion path goes through add, put or
 			// insert, which accept only this element type.
-			RSContentModifierArray result = (RSContentModifierArray)arr.get(ix);
-			return result;
+			return (RSContentModifierArray)arr.get(ix);
 		}
 
 		public virtual int find(RSContentModifierArray elem)

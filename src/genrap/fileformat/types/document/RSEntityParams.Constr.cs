@@ -23,8 +23,7 @@ public partial class RSEntityParams
             isDone = false;
         }
         public virtual UntypedConstr asUntyped() {
-            UntypedConstr var = new UntypedConstr(new RSEntityParams.Constr.ElemConstr(this));
-            return var;
+            return new UntypedConstr(new RSEntityParams.Constr.ElemConstr(this));
         }
         public virtual RSEntityParams dispose() {
             // Fails if the array constructor's done was never called.
@@ -47,8 +46,7 @@ public partial class RSEntityParams
             private RSEntityParam.Constr nextValOrNull;
 
             public virtual UntypedConstr nextElemConstr() {
-                UntypedConstr var = new UntypedConstr(new RSEntityParams.Constr.ElemConstr.EntryConstr(this));
-                return var;
+                return new UntypedConstr(new RSEntityParams.Constr.ElemConstr.EntryConstr(this));
             }
 
             public virtual void done() {
@@ -100,8 +98,7 @@ public partial class RSEntityParams
         private java.util.Iterator iter;
 
         public virtual SchemaTraverser next() {
-            SchemaTraverser var = new SchemaTraverser(new RSEntityParams.ElemTraverser.EntryTraverser(this));
-            return var;
+            return new SchemaTraverser(new RSEntityParams.ElemTraverser.EntryTraverser(this));
         }
 
         public virtual Boolean hasNext() {

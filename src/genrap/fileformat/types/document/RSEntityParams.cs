@@ -98,8 +98,7 @@ public partial class RSEntityParams : ImmObject
     }
 
     public virtual RSEntityParam tryGet(System.String key) {
-        RSEntityParam result = (RSEntityParam)map.get(key);
-        return result;
+        return (RSEntityParam)map.get(key);
     }
 
     public virtual RSEntityParams.Entry tryGetEntry(System.String key) {
@@ -210,8 +209,7 @@ public partial class RSEntityParams : ImmObject
     }
 
     public virtual SchemaTraverser traverser() {
-        SchemaTraverser var = new SchemaTraverser(new RSEntityParams.ElemTraverser(this));
-        return var;
+        return new SchemaTraverser(new RSEntityParams.ElemTraverser(this));
     }
 
     public static RSEntityParams.Constr constructor() {

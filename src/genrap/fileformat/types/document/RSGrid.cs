@@ -622,8 +622,7 @@ namespace genrap.fileformat.types.document
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String ret = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-				return ret;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 		
@@ -1040,8 +1039,7 @@ namespace genrap.fileformat.types.document
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override System.String ToString()
 				{
-					System.String ret = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-					return ret;
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 			
@@ -1056,8 +1054,7 @@ namespace genrap.fileformat.types.document
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String ret = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-				return ret;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

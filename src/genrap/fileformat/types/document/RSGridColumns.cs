@@ -163,8 +163,7 @@ public virtual RSGridColumns concat(RSGridColumns obj) {
 }
 
 public virtual RSGridColumn get(int ix) {
-	RSGridColumn tmp = (RSGridColumn) this.arr.get(ix);
-	return tmp;
+	return (RSGridColumn) this.arr.get(ix);
 }
 
 /**

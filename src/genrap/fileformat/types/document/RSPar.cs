@@ -457,8 +457,7 @@ namespace genrap.fileformat.types.document
         {
             Boolean value1 = o1.getAddBorderThickness();
             Boolean value2 = o2.getAddBorderThickness();
-            Boolean result = value1 == value2;
-            return result;
+            return value1 == value2;
         }
 
         static Boolean eqBackgroundStyle(RSPar o1, RSPar o2)
@@ -560,8 +559,7 @@ namespace genrap.fileformat.types.document
         public virtual SchemaTraverser traverser()
         {
             StructTraverser structTraverser = new RSPar.FieldsTraverser(this);
-            SchemaTraverser result = new SchemaTraverser(structTraverser);
-            return result;
+            return new SchemaTraverser(structTraverser);
         }
 
         /// <summary>
@@ -632,8 +630,7 @@ namespace genrap.fileformat.types.document
             public virtual UntypedConstr asUntyped()
             {
                 StructConstr structConstr = new RSPar.Constr.FieldsConstr(this);
-                UntypedConstr result = new UntypedConstr(structConstr);
-                return result;
+                return new UntypedConstr(structConstr);
             }
 
             /// <summary>
@@ -992,8 +989,7 @@ namespace genrap.fileformat.types.document
                     case 10:
                         SimpleVal value = SimpleVal.createBool(
                             this.par.getAddBorderThickness());
-                        SchemaTraverser traverser = new SchemaTraverser(value);
-                        return traverser;
+                        return new SchemaTraverser(value);
                     case 11:
                         return this.par.getBackgroundStyle().traverser();
                 }

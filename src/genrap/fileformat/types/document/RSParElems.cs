@@ -102,8 +102,7 @@ namespace genrap.fileformat.types.document
 
         public virtual RSParElem get(int ix)
         {
-            RSParElem result = (RSParElem)this.arr.get(ix);
-            return result;
+            return (RSParElem)this.arr.get(ix);
         }
 
         public virtual int find(RSParElem elem)

@@ -102,8 +102,7 @@ namespace genrap.fileformat.types.document
 
         public virtual RSTableCell get(int ix)
         {
-            RSTableCell ret = (RSTableCell)this.arr.get(ix);
-            return ret;
+            return (RSTableCell)this.arr.get(ix);
         }
 
         public virtual int find(RSTableCell elem)

@@ -107,8 +107,7 @@ namespace genrap.fileformat.types.document
 		{
 			// The cast assumes the backing array holds only chart modifiers, which add, put and
 			// insert enforce.
-			RSVChartModifier v = (RSVChartModifier)arr.get(ix);
-			return v;
+			return (RSVChartModifier)arr.get(ix);
 		}
 
 		public virtual System.Int32 find(RSVChartModifier elem)

@@ -120,8 +120,7 @@ namespace genrap.fileformat.types.document
 
         public virtual RSVChartSerie get(int ix)
         {
-            RSVChartSerie obj = (RSVChartSerie)this.arr.get(ix);
-            return obj;
+            return (RSVChartSerie)this.arr.get(ix);
         }
 
         public virtual int find(RSVChartSerie elem)

@@ -84,8 +84,7 @@ namespace genrap.fileformat.types.document
         }
         public virtual String get(int ix)
         {
-            String res = (String)arr.get(ix);
-            return res;
+            return (String)arr.get(ix);
         }
         public virtual int find(String elem)
         {

@@ -141,8 +141,7 @@ namespace genrap.fileformat.types.document
 		public virtual System.String get(int ix)
 		{
 			// The cast holds because only strings are ever stored in arr.
-			System.String ret = (System.String) (arr.get(ix));
-			return ret;
+			return (System.String) (arr.get(ix));
 		}
 		public virtual int find(System.String elem)
 		{

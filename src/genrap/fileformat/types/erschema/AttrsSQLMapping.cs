@@ -115,8 +115,7 @@ namespace genrap.fileformat.types.erschema
 
         private static AttrSQLMapping castElem(object obj)
         {
-            AttrSQLMapping attrSQLMapping = (AttrSQLMapping)obj;
-            return attrSQLMapping;
+            return (AttrSQLMapping)obj;
 
         }
 

@@ -124,8 +124,7 @@ namespace genrap.fileformat.types.erschema
 		
 		private static EntityPrivilege castElem(object obj)
 		{
-			EntityPrivilege tmp4 = (EntityPrivilege) obj;
-			return tmp4;
+			return (EntityPrivilege) obj;
 		}
 		
 		public virtual EntityPrivilege tryGet(string key)

@@ -124,8 +124,7 @@ namespace genrap.fileformat.types.erschema
 		
 		public virtual string get(int ix)
 		{
-			string tmp = (string) VerifierFix.genCastToString((object) arr.get(ix));
-			return tmp;
+			return (string) VerifierFix.genCastToString((object) arr.get(ix));
 		}
 		
 		public virtual int find(string elem)

@@ -97,16 +97,14 @@ namespace genrap.fileformat.types.erschema
 		
 		private static EntityCompact castElem(Object obj)
 		{
-			EntityCompact r = (EntityCompact) obj;
-			return r;
+			return (EntityCompact) obj;
 		}
 		
 		public virtual EntityCompact tryGet(String key)
 		{
 			// Returns null both for a missing key and for a null stored value. Use hasKey or
 			// tryGetEntry to tell them apart.
-			EntityCompact r = (EntityCompact) map.get(key);
-			return r;
+			return (EntityCompact) map.get(key);
 		}
 		
 		public virtual Entry tryGetEntry(String key)

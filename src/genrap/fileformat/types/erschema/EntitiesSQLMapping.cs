@@ -97,16 +97,14 @@ namespace genrap.fileformat.types.erschema
 		
 		private static EntitySQLMapping castElem(Object obj)
 		{
-			EntitySQLMapping r = (EntitySQLMapping) obj;
-			return r;
+			return (EntitySQLMapping) obj;
 		}
 		
 		public virtual EntitySQLMapping tryGet(String key)
 		{
 			// Returns null both for a missing key and for a null stored value. Use hasKey or
 			// tryGetEntry to tell them apart.
-			EntitySQLMapping r = (EntitySQLMapping) map.get(key);
-			return r;
+			return (EntitySQLMapping) map.get(key);
 		}
 		
 		public virtual Entry tryGetEntry(String key)

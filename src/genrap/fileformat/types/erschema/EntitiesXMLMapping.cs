@@ -128,8 +128,7 @@ namespace genrap.fileformat.types.erschema
 
 		private static EntityXMLMapping castElem(object obj)
 		{
-			EntityXMLMapping val = (EntityXMLMapping)obj;
-			return val;
+			return (EntityXMLMapping)obj;
 		}
 
 		//  Try to select an element from the immutable collection checking

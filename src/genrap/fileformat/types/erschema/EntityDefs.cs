@@ -384,8 +384,7 @@ public class EntityDefs : ImmObject
 
 	private static Entity castElem(object obj)
 	{
-		Entity elem = (Entity) obj;
-		return elem;
+		return (Entity) obj;
 	}
 
 	public virtual Entity tryGet(String key)

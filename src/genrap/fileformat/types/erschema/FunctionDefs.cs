@@ -119,8 +119,7 @@ namespace genrap.fileformat.types.erschema
 
         private static genrap.fileformat.types.erschema.Function castElem(object obj)
         {
-            genrap.fileformat.types.erschema.Function function = (genrap.fileformat.types.erschema.Function)obj;
-            return function;
+            return (genrap.fileformat.types.erschema.Function)obj;
         }
 
         /// <summary>
@@ -565,8 +564,7 @@ namespace genrap.fileformat.types.erschema
 
         private static genrap.fileformat.types.erschema.SQLFunction castElem(object obj)
         {
-            genrap.fileformat.types.erschema.SQLFunction sqlFunction = (genrap.fileformat.types.erschema.SQLFunction)obj;
-            return sqlFunction;
+            return (genrap.fileformat.types.erschema.SQLFunction)obj;
         }
 
         /// <summary>

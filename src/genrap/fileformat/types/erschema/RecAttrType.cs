@@ -118,8 +118,7 @@ namespace genrap.fileformat.types.erschema
 
         private static FieldAttrType castElem(object obj)
         {
-            FieldAttrType result = (FieldAttrType)obj;
-            return result;
+            return (FieldAttrType)obj;
         }
 
         public virtual FieldAttrType tryGet(string key)

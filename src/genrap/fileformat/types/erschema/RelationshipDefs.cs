@@ -118,8 +118,7 @@ namespace genrap.fileformat.types.erschema
 
         private static Relationship castElem(object obj)
         {
-            Relationship result = (Relationship)obj;
-            return result;
+            return (Relationship)obj;
         }
 
         public virtual Relationship tryGet(string key)

@@ -62,8 +62,7 @@ public class RelsSQLMapping : ImmObject{
         return this.map.hasField(key);
     }
     static genrap.fileformat.types.erschema.RelSQLMapping castElem(System.Object obj) {
-        genrap.fileformat.types.erschema.RelSQLMapping obj_anyVal = (genrap.fileformat.types.erschema.RelSQLMapping)obj;
-        return obj_anyVal;
+        return (genrap.fileformat.types.erschema.RelSQLMapping)obj;
     }
     public genrap.fileformat.types.erschema.RelSQLMapping tryGet(System.String key) {
         return (genrap.fileformat.types.erschema.RelSQLMapping)this.map.get(key);

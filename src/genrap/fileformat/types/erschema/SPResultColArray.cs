@@ -88,8 +88,7 @@ namespace genrap.fileformat.types.erschema
         }
         public virtual SPResultCol get(int ix)
         {
-            SPResultCol result = (SPResultCol)this.arr.get(ix);
-            return result;
+            return (SPResultCol)this.arr.get(ix);
         }
         public virtual int find(SPResultCol elem)
         {

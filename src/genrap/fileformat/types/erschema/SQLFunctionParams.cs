@@ -104,8 +104,7 @@ namespace genrap.fileformat.types.erschema {
 		}
 		
 		public virtual SQLFunctionParam get(System.Int32 ix) {
-			SQLFunctionParam val = (SQLFunctionParam) arr.get(ix);
-			return val;
+			return (SQLFunctionParam) arr.get(ix);
 		}
 		
 		

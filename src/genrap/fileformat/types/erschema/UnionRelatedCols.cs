@@ -101,8 +101,7 @@ namespace genrap.fileformat.types.erschema {
         }
         
         private static UnionRelatedCol castElem(object obj) {
-            UnionRelatedCol cElem = ((UnionRelatedCol)(obj));
-            return cElem;
+            return ((UnionRelatedCol)(obj));
         }
         
         public virtual UnionRelatedCol tryGet(string key) {

@@ -92,8 +92,7 @@ namespace genrap.fileformat.types.erschema {
         }
         
         public virtual UnionRelatedEnt get(int ix) {
-            UnionRelatedEnt result = ((UnionRelatedEnt)(this.arr.get(ix)));
-            return result;
+            return ((UnionRelatedEnt)(this.arr.get(ix)));
         }
         
         /// <summary>

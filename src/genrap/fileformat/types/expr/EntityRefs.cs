@@ -82,8 +82,7 @@ namespace genrap.fileformat.types.expr
 		}
 		public virtual EntityRef get(int ix)
 		{
-			EntityRef res = (EntityRef) arr.get(ix);
-			return res;
+			return (EntityRef) arr.get(ix);
 		}
 		public virtual int find(EntityRef elem)
 		{

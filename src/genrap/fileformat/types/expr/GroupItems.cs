@@ -98,8 +98,7 @@ public class GroupItems : ImmObject {
 
 
     public virtual GroupItem get(int ix) {
-        GroupItem item = (GroupItem) this.arr.get(ix);
-        return item;
+        return (GroupItem) this.arr.get(ix);
     }
 
 

@@ -116,8 +116,7 @@ namespace genrap.fileformat.types.filterent
 
 		private static EntWithFilter castElem(object obj)
 		{
-			EntWithFilter result = (EntWithFilter)obj;
-			return result;
+			return (EntWithFilter)obj;
 		}
 
 		public virtual EntWithFilter tryGet(string key)

@@ -148,8 +148,7 @@ namespace genrap.fileformat.types.query
 
         public virtual string get(int ix)
         {
-            string result = (string)arr.get(ix);
-            return result;
+            return (string)arr.get(ix);
         }
 
         public virtual int find(string elem)

@@ -153,8 +153,7 @@ namespace genrap.fileformat.types.query
 
         public virtual RSQueryArg get(int ix)
         {
-            RSQueryArg result = (RSQueryArg)arr.get(ix);
-            return result;
+            return (RSQueryArg)arr.get(ix);
         }
 
         /// <summary>

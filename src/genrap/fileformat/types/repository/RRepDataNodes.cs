@@ -84,8 +84,7 @@ namespace genrap.fileformat.types.repository {
         }
 
         public RRepDataNode get(int ix) {
-            RRepDataNode elem = (RRepDataNode)arr.get(ix);
-            return elem;
+            return (RRepDataNode)arr.get(ix);
         }
 
         public int find(RRepDataNode elem) {

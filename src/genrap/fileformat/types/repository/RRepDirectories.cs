@@ -84,8 +84,7 @@ namespace genrap.fileformat.types.repository {
         }
 
         public RRepDirectory get(int ix) {
-            RRepDirectory elem = (RRepDirectory)arr.get(ix);
-            return elem;
+            return (RRepDirectory)arr.get(ix);
         }
 
         public int find(RRepDirectory elem) {

@@ -144,8 +144,7 @@ namespace genrap.fileformat.types.ufn
 			/// </summary>
 			public virtual AttrRef get(int ix)
 			{
-				genrap.fileformat.types.expr.AttrRef _genrap_val = ((AttrRef)this.arr.get(ix));
-				return _genrap_val;
+				return ((AttrRef)this.arr.get(ix));
 			}
 
 			/// <summary>

@@ -109,8 +109,7 @@ namespace genrap.fileformat.types.ufn
 
 		private static DataSource castElem(System.Object obj)
 		{
-			DataSource v = (DataSource)obj;
-			return v;
+			return (DataSource)obj;
 		}
 
 		/// <returns> element with particular key, or null if not present.

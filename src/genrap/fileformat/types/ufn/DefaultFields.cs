@@ -109,8 +109,7 @@ namespace genrap.fileformat.types.ufn
 		
 		public virtual DefaultField @get(System.Int32 ix)
 		{
-			DefaultField elem = (DefaultField) arr.@get(ix);
-			return elem;
+			return (DefaultField) arr.@get(ix);
 		}
 		
 		public virtual System.Int32 find(DefaultField elem)

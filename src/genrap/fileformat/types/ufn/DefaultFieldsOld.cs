@@ -93,8 +93,7 @@ namespace genrap.fileformat.types.ufn
 		}
 		public virtual System.String get(int ix)
 		{
-			System.String downCast = com.ms.vjsharp.lang.VerifierFix.genCastToString(arr.get(ix));
-			return downCast;
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(arr.get(ix));
 		}
 		public virtual int find(System.String elem)
 		{

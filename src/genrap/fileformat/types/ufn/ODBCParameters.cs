@@ -127,8 +127,7 @@ namespace genrap.fileformat.types.ufn
 		//
 		private static ODBCParameter castElem(Object obj)
 		{
-			ODBCParameter ok = (ODBCParameter) obj;
-			return ok;
+			return (ODBCParameter) obj;
 		}
 
 		public virtual ODBCParameter tryGet(String key)

@@ -102,8 +102,7 @@ namespace genrap.fileformat.types.ufn
         
         public virtual System.String get(int ix)
         {
-            System.String o = (System.String)arr.get(ix);
-            return o;
+            return (System.String)arr.get(ix);
         }
         
         public virtual int find(System.String elem)

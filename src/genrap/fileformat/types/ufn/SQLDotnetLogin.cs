@@ -88,14 +88,12 @@ namespace genrap.fileformat.types.ufn
 		
 		public virtual bool isTrusted()
 		{
-			bool SupportClass_block0 = (bool) (this.variant == 0);
-			return SupportClass_block0;
+			return (bool) (this.variant == 0);
 		}
 		
 		public virtual bool isUsrpwd()
 		{
-			bool SupportClass_block1 = (bool) (this.variant == 1);
-			return SupportClass_block1;
+			return (bool) (this.variant == 1);
 		}
 		
 		/// <summary>
@@ -109,8 +107,7 @@ namespace genrap.fileformat.types.ufn
 		
 		public virtual bool isUnknownVariant()
 		{
-			bool SupportClass_block2 = (bool) (this.variant == 2);
-			return SupportClass_block2;
+			return (bool) (this.variant == 2);
 		}
 		
 		/// <summary>
@@ -180,14 +177,12 @@ namespace genrap.fileformat.types.ufn
 		{
 			// Null payloads count as equal to each other; otherwise payloads compare by Equals, so
 			// two separately built usrpwd values with the same user and password are equal.
-			bool SupportClass_block3 = (bool) (obj != null && ((System.Object) this == (System.Object) obj || (this.variant == obj.variant && (this.value == null && obj.value == null || this.value != null && obj.value != null && this.value.Equals(obj.value)))));
-			return SupportClass_block3;
+			return (bool) (obj != null && ((System.Object) this == (System.Object) obj || (this.variant == obj.variant && (this.value == null && obj.value == null || this.value != null && obj.value != null && this.value.Equals(obj.value)))));
 		}
 		
 		public  override bool Equals(System.Object obj)
 		{
-			bool SupportClass_block4 = (bool) (obj is genrap.fileformat.types.ufn.SQLDotnetLogin && this.eq((genrap.fileformat.types.ufn.SQLDotnetLogin) obj));
-			return SupportClass_block4;
+			return (bool) (obj is genrap.fileformat.types.ufn.SQLDotnetLogin && this.eq((genrap.fileformat.types.ufn.SQLDotnetLogin) obj));
 		}
 		
 		public  override int GetHashCode()

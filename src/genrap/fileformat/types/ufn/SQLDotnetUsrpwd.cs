@@ -74,32 +74,28 @@ namespace genrap.fileformat.types.ufn
 		
 		public  override bool Equals(System.Object obj)
 		{
-			bool SupportClass_block5 = (bool) (obj is genrap.fileformat.types.ufn.SQLDotnetUsrpwd && this.eq((genrap.fileformat.types.ufn.SQLDotnetUsrpwd) obj));
-			return SupportClass_block5;
+			return (bool) (obj is genrap.fileformat.types.ufn.SQLDotnetUsrpwd && this.eq((genrap.fileformat.types.ufn.SQLDotnetUsrpwd) obj));
 		}
 		
 		public virtual bool eq(genrap.fileformat.types.ufn.SQLDotnetUsrpwd obj)
 		{
 			// Identity short-circuits first; otherwise both user and password must match, with two
 			// null passwords equal.
-			bool SupportClass_block6 = (bool) (obj != null && ((System.Object) this == (System.Object) obj || (genrap.fileformat.types.ufn.SQLDotnetUsrpwd.eqUser(this, obj) && genrap.fileformat.types.ufn.SQLDotnetUsrpwd.eqPassword(this, obj))));
-			return SupportClass_block6;
+			return (bool) (obj != null && ((System.Object) this == (System.Object) obj || (genrap.fileformat.types.ufn.SQLDotnetUsrpwd.eqUser(this, obj) && genrap.fileformat.types.ufn.SQLDotnetUsrpwd.eqPassword(this, obj))));
 		}
 		
 		private static bool eqUser(genrap.fileformat.types.ufn.SQLDotnetUsrpwd o1, genrap.fileformat.types.ufn.SQLDotnetUsrpwd o2)
 		{
 			System.String v1 = o1.getUser();
 			System.String v2 = o2.getUser();
-			bool SupportClass_block7 = (bool) (v1 == null && v2 == null || v1 != null && v2 != null && v1.Equals(v2));
-			return SupportClass_block7;
+			return (bool) (v1 == null && v2 == null || v1 != null && v2 != null && v1.Equals(v2));
 		}
 		
 		private static bool eqPassword(genrap.fileformat.types.ufn.SQLDotnetUsrpwd o1, genrap.fileformat.types.ufn.SQLDotnetUsrpwd o2)
 		{
 			System.String v1 = o1.tryGetPassword();
 			System.String v2 = o2.tryGetPassword();
-			bool SupportClass_block8 = (bool) (v1 == null && v2 == null || v1 != null && v2 != null && v1.Equals(v2));
-			return SupportClass_block8;
+			return (bool) (v1 == null && v2 == null || v1 != null && v2 != null && v1.Equals(v2));
 		}
 		
 		public  override System.String ToString()

@@ -95,8 +95,7 @@ namespace genrap.fileformat.types.ufn
 
         public virtual UFAttrName get(int ix)
         {
-            UFAttrName val = (UFAttrName)arr.get(ix);
-            return val;
+            return (UFAttrName)arr.get(ix);
         }
 
         public virtual int find(UFAttrName elem)

@@ -96,8 +96,7 @@ namespace genrap.fileformat.types.ufn
 
 		public virtual UFRelName get(int ix)
 		{
-			UFRelName res = (UFRelName)arr.get(ix);
-			return res;
+			return (UFRelName)arr.get(ix);
 		}
 
 		public virtual int find(UFRelName elem)

@@ -102,8 +102,7 @@ namespace genrap.fileformat.types.ufn
 		/// </summary>
 		public virtual UFRelDefault get(int ix)
 		{
-			UFRelDefault res = (UFRelDefault)arr.get(ix);
-			return res;
+			return (UFRelDefault)arr.get(ix);
 		}
 
 		public virtual int find(UFRelDefault elem)

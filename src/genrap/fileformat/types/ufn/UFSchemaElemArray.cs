@@ -102,8 +102,7 @@ namespace genrap.fileformat.types.ufn{
 
 		public virtual UFSchemaElem  get(int ix){
 
-			UFSchemaElem result = (UFSchemaElem )this.arr.get(ix);
-			return result;
+			return (UFSchemaElem )this.arr.get(ix);
 		}
 
 		public virtual int find(UFSchemaElem  elem){

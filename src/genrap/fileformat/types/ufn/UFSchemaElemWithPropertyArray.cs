@@ -103,8 +103,7 @@ namespace genrap.fileformat.types.ufn{
 
 		public virtual UFSchemaElemWithProperty  get(int ix){
 
-			UFSchemaElemWithProperty result = (UFSchemaElemWithProperty )this.arr.get(ix);
-			return result;
+			return (UFSchemaElemWithProperty )this.arr.get(ix);
 		}
 
 		public virtual int find(UFSchemaElemWithProperty  elem){

@@ -99,8 +99,7 @@ namespace genrap.fileformat.types.xml
 
         public virtual XPathField get(int ix)
         {
-            XPathField elem = (XPathField)this.arr.get(ix);
-            return elem;
+            return (XPathField)this.arr.get(ix);
         }
 
         public virtual int find(XPathField elem)

@@ -87,8 +87,7 @@ namespace genrap.fileformat.types.xml {
         }
         
         public virtual XPathPath get(int ix) {
-            XPathPath xpathPath = ((XPathPath)(this.arr.get(ix)));
-            return xpathPath;
+            return ((XPathPath)(this.arr.get(ix)));
         }
         
         public virtual int find(XPathPath elem) {

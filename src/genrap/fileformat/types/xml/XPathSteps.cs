@@ -102,8 +102,7 @@ namespace genrap.fileformat.types.xml
         public virtual XPathStep get(int ix)
         {
             // The cast holds because every insertion path accepts only XPathStep.
-            XPathStep elem = (XPathStep)arr.get(ix);
-            return elem;
+            return (XPathStep)arr.get(ix);
         }
 
         public virtual int find(XPathStep elem)

@@ -102,8 +102,7 @@ namespace genrap.fileformat.types.xml
 
         public virtual XSDKey get(int ix)
         {
-            XSDKey key = (XSDKey)this.arr.get(ix);
-            return key;
+            return (XSDKey)this.arr.get(ix);
         }
 
         /// <summary>

@@ -31,8 +31,7 @@ namespace genrap.fileformatold.mapper.helpers
         /// </summary>
         private static OldDoc.RSStyleModifier map(NewDoc.RSStyleModifier mod)
         {
-            OldDoc.RSStyleModifier m = OldDoc.RSStyleModifier.create(map(mod.getFontStyle()), MapperHelper.tryMap(mod.tryGetAlign()), MapperHelper.tryMap(mod.tryGetMargin()), mod.tryGetIsHidden());
-            return m;
+            return OldDoc.RSStyleModifier.create(map(mod.getFontStyle()), MapperHelper.tryMap(mod.tryGetAlign()), MapperHelper.tryMap(mod.tryGetMargin()), mod.tryGetIsHidden());
         }
 
         /// <summary>
@@ -115,48 +114,41 @@ namespace genrap.fileformatold.mapper.helpers
         /// </summary>
         private static OldDoc.RSIterCondSel map(NewDoc.RSIterCondSel sel)
         {
-            OldDoc.RSIterCondSel s = OldDoc.RSIterCondSel.create(sel.getPos(), map(sel.getBegin()), map(sel.getEnd()));
-            return s;
+            return OldDoc.RSIterCondSel.create(sel.getPos(), map(sel.getBegin()), map(sel.getEnd()));
         }
 
         private static OldDoc.RSTableCondSel map(NewDoc.RSTableCondSel sel)
         {
-            OldDoc.RSTableCondSel s = OldDoc.RSTableCondSel.create(sel.getPos(), map(sel.getBegin()), map(sel.getEnd()));
-            return s;
+            return OldDoc.RSTableCondSel.create(sel.getPos(), map(sel.getBegin()), map(sel.getEnd()));
         }
 
         private static OldDoc.RSTableSelPtr map(NewDoc.RSTableSelPtr ptr)
         {
             // Both the deprecated and the optional row and column are carried over, so the legacy
             // pointer gets every coordinate the current one has.
-            OldDoc.RSTableSelPtr s = OldDoc.RSTableSelPtr.create(ptr.getDeprecatedRow(), ptr.getDeprecatedCol(), ptr.tryGetRow(), ptr.tryGetCol());
-            return s;
+            return OldDoc.RSTableSelPtr.create(ptr.getDeprecatedRow(), ptr.getDeprecatedCol(), ptr.tryGetRow(), ptr.tryGetCol());
         }
 
         private static OldDoc.RSGridCondSel map(NewDoc.RSGridCondSel sel)
         {
-            OldDoc.RSGridCondSel s = OldDoc.RSGridCondSel.create(sel.getPos(), map(sel.getBegin()), map(sel.getEnd()));
-            return s;
+            return OldDoc.RSGridCondSel.create(sel.getPos(), map(sel.getBegin()), map(sel.getEnd()));
         }
 
         private static OldDoc.RSGridSelPtr map(NewDoc.RSGridSelPtr ptr)
         {
             // The column passes through as it is, while the row is an iterator row variant and
             // must be mapped.
-            OldDoc.RSGridSelPtr s = OldDoc.RSGridSelPtr.create(ptr.getCol(), map(ptr.getRow()));
-            return s;
+            return OldDoc.RSGridSelPtr.create(ptr.getCol(), map(ptr.getRow()));
         }
 
         private static OldDoc.RSNormalCondSel map(NewDoc.RSNormalCondSel sel)
         {
-            OldDoc.RSNormalCondSel s = OldDoc.RSNormalCondSel.create(map(sel.getBegin()), map(sel.getEnd()));
-            return s;
+            return OldDoc.RSNormalCondSel.create(map(sel.getBegin()), map(sel.getEnd()));
         }
 
         private static OldDoc.RSSelPtr map(NewDoc.RSSelPtr selPtr)
         {
-            OldDoc.RSSelPtr s = OldDoc.RSSelPtr.create(selPtr.getPos(), map(selPtr.getElemPtr()));
-            return s;
+            return OldDoc.RSSelPtr.create(selPtr.getPos(), map(selPtr.getElemPtr()));
         }
 
         /// <summary>
@@ -207,8 +199,7 @@ namespace genrap.fileformatold.mapper.helpers
 
         private static OldDoc.RSSelTextPtr map(NewDoc.RSSelTextPtr ptr)
         {
-            OldDoc.RSSelTextPtr p = OldDoc.RSSelTextPtr.create(ptr.getParElemPos(), ptr.getCharPos());
-            return p;
+            return OldDoc.RSSelTextPtr.create(ptr.getParElemPos(), ptr.getCharPos());
         }
 
         /// <summary>

@@ -47,8 +47,7 @@ namespace genrap.fileformatold.mapper.helpers
         {
             // The more-data flag passes through as it is; the child limit trees are mapped one by
             // one.
-            OldData.ArrDataLimits t = OldData.ArrDataLimits.create(value.getMoreData(), map(value.getChildren()));
-            return t;
+            return OldData.ArrDataLimits.create(value.getMoreData(), map(value.getChildren()));
         }
 
         private static OldData.TreeDataLimitsArray map(NewData.TreeDataLimitsArray children)

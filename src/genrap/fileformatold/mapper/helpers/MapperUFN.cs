@@ -43,8 +43,7 @@ public class MapperUFN
         UFEntityArray array = UFEntityArray.EMPTY;
         for (int i = 0; i < entityNames.size(); ++i)
             array = array.add(map(entityNames.get(i)));
-        UFEntityArray result = array;
-        return result;
+        return array;
     }
 
     static UFEntityName map(genrap.fileformat.types.ufn.UFEntityName name)
@@ -80,8 +79,7 @@ public class MapperUFN
         DefaultFieldsOld array = DefaultFieldsOld.EMPTY;
         for (int i = 0; i < old.size(); ++i)
             array = array.add(old.get(i));
-        DefaultFieldsOld result = array;
-        return result;
+        return array;
     }
 
     static DefaultFields map(genrap.fileformat.types.ufn.DefaultFields defFields)
@@ -89,8 +87,7 @@ public class MapperUFN
         DefaultFields array = DefaultFields.EMPTY;
         for (int i = 0; i < defFields.size(); ++i)
             array = array.add(map(defFields.get(i)));
-        DefaultFields result = array;
-        return result;
+        return array;
     }
 
     static DefaultField map(genrap.fileformat.types.ufn.DefaultField field)
@@ -154,8 +151,7 @@ public class MapperUFN
 
     static ExprWithName map(genrap.fileformat.types.ufn.ExprWithName name)
     {
-        ExprWithName result = ExprWithName.create(MapperExpression.map(name.getExpr()), name.getName());
-        return result;
+        return ExprWithName.create(MapperExpression.map(name.getExpr()), name.getName());
     }
 
     static ScalarLinkPath map(genrap.fileformat.types.query.ScalarLinkPath linkPath)
@@ -203,8 +199,7 @@ public class MapperUFN
         UFAttrArray array = UFAttrArray.EMPTY;
         for (int i = 0; i < attrNames.size(); ++i)
             array = array.add(map(attrNames.get(i)));
-        UFAttrArray result = array;
-        return result;
+        return array;
     }
 
     static UFAttrName map(genrap.fileformat.types.ufn.UFAttrName name)
@@ -222,8 +217,7 @@ public class MapperUFN
         UFRelArray array = UFRelArray.EMPTY;
         for (int i = 0; i < relNames.size(); ++i)
             array = array.add(map(relNames.get(i)));
-        UFRelArray result = array;
-        return result;
+        return array;
     }
 
     static UFRelName map(genrap.fileformat.types.ufn.UFRelName name)
@@ -240,8 +234,7 @@ public class MapperUFN
         UFExprs array = UFExprs.EMPTY;
         for (int i = 0; i < exprs.size(); ++i)
             array = array.add(map(exprs.get(i)));
-        UFExprs result = array;
-        return result;
+        return array;
     }
 
     static UFExpr map(genrap.fileformat.types.ufn.UFExpr expr)
@@ -326,8 +319,7 @@ public class MapperUFN
 
     static PriceFormat map(genrap.fileformat.types.ufn.PriceFormat format)
     {
-        PriceFormat result = PriceFormat.create(format.getCurency(), map(format.getNumer()));
-        return result;
+        return PriceFormat.create(format.getCurency(), map(format.getNumer()));
     }
 
     static BaseNumberFormat map(genrap.fileformat.types.ufn.BaseNumberFormat format)
@@ -397,8 +389,7 @@ public class MapperUFN
 
     static EnumFormat map(genrap.fileformat.types.ufn.EnumFormat format)
     {
-        EnumFormat result = EnumFormat.create(map(format.getValues()), map(format.getDefaultValue()));
-        return result;
+        return EnumFormat.create(map(format.getValues()), map(format.getDefaultValue()));
     }
 
     static EnumValues map(genrap.fileformat.types.ufn.EnumValues values)
@@ -419,8 +410,7 @@ public class MapperUFN
 
     static EnumValue map(genrap.fileformat.types.ufn.EnumValue val)
     {
-        EnumValue result = EnumValue.create(val.getKey(), val.getValue());
-        return result;
+        return EnumValue.create(val.getKey(), val.getValue());
     }
 
     static EnumDefault map(genrap.fileformat.types.ufn.EnumDefault defaultValue)
@@ -466,14 +456,12 @@ public class MapperUFN
         UFRelDefaultArray array = UFRelDefaultArray.EMPTY;
         for (int i = 0; i < relDefault.size(); ++i)
             array = array.add(map(relDefault.get(i)));
-        UFRelDefaultArray result = array;
-        return result;
+        return array;
     }
 
     static UFRelDefault map(genrap.fileformat.types.ufn.UFRelDefault def)
     {
-        UFRelDefault result = UFRelDefault.create(MapperLinks.map(def.getRel()));
-        return result;
+        return UFRelDefault.create(MapperLinks.map(def.getRel()));
     }
 
     static UFUserDefRelArray map(genrap.fileformat.types.ufn.UFUserDefRelArray rels)
@@ -481,8 +469,7 @@ public class MapperUFN
         UFUserDefRelArray array = UFUserDefRelArray.EMPTY;
         for (int i = 0; i < rels.size(); ++i)
             array = array.add(map(rels.get(i)));
-        UFUserDefRelArray result = array;
-        return result;
+        return array;
     }
 
     static UFUserDefRel map(genrap.fileformat.types.ufn.UFUserDefRel rel)
@@ -505,8 +492,7 @@ public class MapperUFN
                 array = array.add(mapped);
         }
 
-        UFUserDefEntArray result = array;
-        return result;
+        return array;
     }
 
     static UFUserDefEnt tryMap(genrap.fileformat.types.ufn.UFUserDefEnt ent)
@@ -529,8 +515,7 @@ public class MapperUFN
 
     static SPResultDef map(genrap.fileformat.types.erschema.SPResultDef ent)
     {
-        SPResultDef result = SPResultDef.create(map(ent.getCols()));
-        return result;
+        return SPResultDef.create(map(ent.getCols()));
     }
 
     static SPResultColArray map(genrap.fileformat.types.erschema.SPResultColArray cols)
@@ -538,8 +523,7 @@ public class MapperUFN
         SPResultColArray array = SPResultColArray.EMPTY;
         for (int i = 0; i < cols.size(); ++i)
             array = array.add(map(cols.get(i)));
-        SPResultColArray result = array;
-        return result;
+        return array;
     }
 
     static SPResultCol map(genrap.fileformat.types.erschema.SPResultCol col)
@@ -609,8 +593,7 @@ public class MapperUFN
     {
         // Both the current group and the privilege groups must be present once privileges exist at
         // all.
-        SchemaPrivileges result = SchemaPrivileges.create(map(privileges.getCurrGroup()), map(privileges.getPrivilegeGroups()));
-        return result;
+        return SchemaPrivileges.create(map(privileges.getCurrGroup()), map(privileges.getPrivilegeGroups()));
     }
 
     static GroupOption map(genrap.fileformat.types.erschema.GroupOption currGroup)
@@ -633,8 +616,7 @@ public class MapperUFN
 
     static GroupRef map(genrap.fileformat.types.erschema.GroupRef @ref)
     {
-        GroupRef result = GroupRef.create(@ref.getGroupName());
-        return result;
+        return GroupRef.create(@ref.getGroupName());
     }
 
     static PrivilegeGroups map(genrap.fileformat.types.erschema.PrivilegeGroups privilegeGroups)
@@ -683,8 +665,7 @@ public class MapperUFN
     {
         // Entities and functions are both required; the entity entries are keyed, while the
         // function references keep their order.
-        Privileges result = Privileges.create(map(negativeP.getEntities()), map(negativeP.getFunctions()));
-        return result;
+        return Privileges.create(map(negativeP.getEntities()), map(negativeP.getFunctions()));
     }
 
     static FunctionRefs map(genrap.fileformat.types.erschema.FunctionRefs functions)
@@ -692,8 +673,7 @@ public class MapperUFN
         FunctionRefs array = FunctionRefs.EMPTY;
         for (int i = 0; i < functions.size(); ++i)
             array = array.add(MapperExpression.map(functions.get(i)));
-        FunctionRefs result = array;
-        return result;
+        return array;
     }
 
     static Entities map(genrap.fileformat.types.erschema.Entities entities)
@@ -712,8 +692,7 @@ public class MapperUFN
 
     static EntityPrivilege map(genrap.fileformat.types.erschema.EntityPrivilege val)
     {
-        EntityPrivilege result = EntityPrivilege.create(val.getEntityName(), map(val.getAttrs()));
-        return result;
+        return EntityPrivilege.create(val.getEntityName(), map(val.getAttrs()));
     }
 
     static genrap.fileformatold.types.erschema.AttrPrivileges map(genrap.fileformat.types.erschema.AttrPrivileges attrs)
@@ -741,15 +720,13 @@ public class MapperUFN
         AttrRefs array = AttrRefs.EMPTY;
         for (int i = 0; i < refs.size(); ++i)
             array = array.add(MapperExpression.map(refs.get(i)));
-        AttrRefs result = array;
-        return result;
+        return array;
     }
 
     static DangerousFuncs map(genrap.fileformat.types.erschema.DangerousFuncs forbidden)
     {
         // Both the SQL and the where values are copied over without conversion.
-        DangerousFuncs result = DangerousFuncs.create(forbidden.getSql(), forbidden.getWhere());
-        return result;
+        return DangerousFuncs.create(forbidden.getSql(), forbidden.getWhere());
     }
 
     static UFUserDefKeysArray map(genrap.fileformat.types.ufn.UFUserDefKeysArray userDefKeys)
@@ -757,15 +734,13 @@ public class MapperUFN
         UFUserDefKeysArray array = UFUserDefKeysArray.EMPTY;
         for (int i = 0; i < userDefKeys.size(); ++i)
             array = array.add(map(userDefKeys.get(i)));
-        UFUserDefKeysArray result = array;
-        return result;
+        return array;
     }
 
     static UFDefKey map(genrap.fileformat.types.ufn.UFDefKey key)
     {
         // The entity name is copied as it is, and the key columns are converted by MapperSQL.
-        UFDefKey result = UFDefKey.create(key.getEntName(), MapperSQL.map(key.getCols()));
-        return result;
+        return UFDefKey.create(key.getEntName(), MapperSQL.map(key.getCols()));
     }
 
     static UFFunArray map(genrap.fileformat.types.ufn.UFFunArray funNames)
@@ -773,15 +748,13 @@ public class MapperUFN
         UFFunArray array = UFFunArray.EMPTY;
         for (int i = 0; i < funNames.size(); ++i)
             array = array.add(map(funNames.get(i)));
-        UFFunArray result = array;
-        return result;
+        return array;
     }
 
     static UFFunName map(genrap.fileformat.types.ufn.UFFunName name)
     {
         // The function reference is converted and the display name is copied as it is.
-        UFFunName result = UFFunName.create(MapperExpression.map(name.getFn()), name.getName());
-        return result;
+        return UFFunName.create(MapperExpression.map(name.getFn()), name.getName());
     }
 }
 }

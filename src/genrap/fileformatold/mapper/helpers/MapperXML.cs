@@ -16,8 +16,7 @@ namespace genrap.fileformatold.mapper.helpers
 		/// </summary>
 		public static genrap.fileformatold.types.erschema.XMLMapping map(genrap.fileformat.types.erschema.XMLMapping mapping)
 		{
-			genrap.fileformatold.types.erschema.XMLMapping result = genrap.fileformatold.types.erschema.XMLMapping.create(genrap.fileformatold.mapper.helpers.MapperXML.map(mapping.getEntitiesAsRels()), genrap.fileformatold.mapper.helpers.MapperXML.map(mapping.getChangedAttributeNames()), genrap.fileformatold.mapper.helpers.MapperXML.tryMap(mapping.tryGetEntities()), genrap.fileformatold.mapper.helpers.MapperXML.tryMap(mapping.tryGetXmlSchema()));
-			return result;
+			return genrap.fileformatold.types.erschema.XMLMapping.create(genrap.fileformatold.mapper.helpers.MapperXML.map(mapping.getEntitiesAsRels()), genrap.fileformatold.mapper.helpers.MapperXML.map(mapping.getChangedAttributeNames()), genrap.fileformatold.mapper.helpers.MapperXML.tryMap(mapping.tryGetEntities()), genrap.fileformatold.mapper.helpers.MapperXML.tryMap(mapping.tryGetXmlSchema()));
 		}
 		
 		/// <summary>
@@ -74,8 +73,7 @@ namespace genrap.fileformatold.mapper.helpers
 		/// </summary>
 		private static genrap.fileformatold.types.erschema.EntitiesXMLMapping tryMap(genrap.fileformat.types.erschema.EntitiesXMLMapping mappingOrNull)
 		{
-			genrap.fileformatold.types.erschema.EntitiesXMLMapping result = ((object) mappingOrNull == null)?null:genrap.fileformatold.mapper.helpers.MapperXML.map(mappingOrNull);
-			return result;
+			return ((object) mappingOrNull == null)?null:genrap.fileformatold.mapper.helpers.MapperXML.map(mappingOrNull);
 		}
 		
 		/// <summary>
@@ -99,16 +97,14 @@ namespace genrap.fileformatold.mapper.helpers
 		
 		private static genrap.fileformatold.types.erschema.EntityXMLMapping map(genrap.fileformat.types.erschema.EntityXMLMapping val)
 		{
-			genrap.fileformatold.types.erschema.EntityXMLMapping result = genrap.fileformatold.types.erschema.EntityXMLMapping.create(val.getEntityName(), genrap.fileformatold.mapper.helpers.MapperXML.map(val.getPkCols()));
-			return result;
+			return genrap.fileformatold.types.erschema.EntityXMLMapping.create(val.getEntityName(), genrap.fileformatold.mapper.helpers.MapperXML.map(val.getPkCols()));
 		}
 		
 		private static genrap.fileformatold.types.erschema.PKColumn map(genrap.fileformat.types.erschema.PKColumn pkCols)
 		{
 			// The ER type goes through the shared expression mapper; the SQL column and SQL type
 			// are copied unchanged.
-			genrap.fileformatold.types.erschema.PKColumn result = genrap.fileformatold.types.erschema.PKColumn.create(pkCols.getSqlColumn(), genrap.fileformatold.mapper.helpers.MapperExpression.map(pkCols.getErType()), pkCols.getSqlType());
-			return result;
+			return genrap.fileformatold.types.erschema.PKColumn.create(pkCols.getSqlColumn(), genrap.fileformatold.mapper.helpers.MapperExpression.map(pkCols.getErType()), pkCols.getSqlType());
 		}
 		
 		/// <summary>
@@ -117,15 +113,13 @@ namespace genrap.fileformatold.mapper.helpers
 		private static genrap.fileformatold.types.xml.XMLSchema tryMap(genrap.fileformat.types.xml.XMLSchema schemaOrNull)
 		{
 			
-			genrap.fileformatold.types.xml.XMLSchema result = ((object) schemaOrNull == null)?null:genrap.fileformatold.mapper.helpers.MapperXML.map(schemaOrNull);
-			return result;
+			return ((object) schemaOrNull == null)?null:genrap.fileformatold.mapper.helpers.MapperXML.map(schemaOrNull);
 		}
 		
 		private static genrap.fileformatold.types.xml.XMLSchema map(genrap.fileformat.types.xml.XMLSchema schema)
 		{
 			// Root and target namespace are copied as they are; only the element map is converted.
-			genrap.fileformatold.types.xml.XMLSchema result = genrap.fileformatold.types.xml.XMLSchema.create(genrap.fileformatold.mapper.helpers.MapperXML.map(schema.getElems()), schema.getRoot(), schema.getTargetNamespace());
-			return result;
+			return genrap.fileformatold.types.xml.XMLSchema.create(genrap.fileformatold.mapper.helpers.MapperXML.map(schema.getElems()), schema.getRoot(), schema.getTargetNamespace());
 		}
 		
 		private static genrap.fileformatold.types.xml.XSDElemMap map(genrap.fileformat.types.xml.XSDElemMap elems)
@@ -145,8 +139,7 @@ namespace genrap.fileformatold.mapper.helpers
 		
 		private static genrap.fileformatold.types.xml.XSDElem map(genrap.fileformat.types.xml.XSDElem val)
 		{
-			genrap.fileformatold.types.xml.XSDElem result = genrap.fileformatold.types.xml.XSDElem.create(val.getKey(), genrap.fileformatold.mapper.helpers.MapperXML.map(val.getDef()), genrap.fileformatold.mapper.helpers.MapperXML.map(val.getQuantity()));
-			return result;
+			return genrap.fileformatold.types.xml.XSDElem.create(val.getKey(), genrap.fileformatold.mapper.helpers.MapperXML.map(val.getDef()), genrap.fileformatold.mapper.helpers.MapperXML.map(val.getQuantity()));
 		}
 		
 		/// <summary>
@@ -180,14 +173,12 @@ namespace genrap.fileformatold.mapper.helpers
 		{
 			// Name, namespace and the multiused flag are copied as they are; only the type is
 			// converted.
-			genrap.fileformatold.types.xml.XSDDefElem result = genrap.fileformatold.types.xml.XSDDefElem.create(elem.getName(), elem.getNameSpace(), genrap.fileformatold.mapper.helpers.MapperXML.map(elem.getType()), elem.getMultiused());
-			return result;
+			return genrap.fileformatold.types.xml.XSDDefElem.create(elem.getName(), elem.getNameSpace(), genrap.fileformatold.mapper.helpers.MapperXML.map(elem.getType()), elem.getMultiused());
 		}
 		
 		private static genrap.fileformatold.types.xml.XSDType map(genrap.fileformat.types.xml.XSDType type)
 		{
-			genrap.fileformatold.types.xml.XSDType result = genrap.fileformatold.types.xml.XSDType.create(genrap.fileformatold.mapper.helpers.MapperXML.map(type.getType()), genrap.fileformatold.mapper.helpers.MapperXML.map(type.getAttributes()), genrap.fileformatold.mapper.helpers.MapperXML.map(type.getPrimaryKeys()));
-			return result;
+			return genrap.fileformatold.types.xml.XSDType.create(genrap.fileformatold.mapper.helpers.MapperXML.map(type.getType()), genrap.fileformatold.mapper.helpers.MapperXML.map(type.getAttributes()), genrap.fileformatold.mapper.helpers.MapperXML.map(type.getPrimaryKeys()));
 		}
 		
 		private static genrap.fileformatold.types.xml.XSDTypeVariant map(genrap.fileformat.types.xml.XSDTypeVariant type)
@@ -232,8 +223,7 @@ namespace genrap.fileformatold.mapper.helpers
 		
 		private static genrap.fileformatold.types.xml.XSDComplexGroup map(genrap.fileformat.types.xml.XSDComplexGroup group)
 		{
-			genrap.fileformatold.types.xml.XSDComplexGroup result = genrap.fileformatold.types.xml.XSDComplexGroup.create(genrap.fileformatold.mapper.helpers.MapperXML.map(group.getQty()), genrap.fileformatold.mapper.helpers.MapperXML.map(group.getElems()));
-			return result;
+			return genrap.fileformatold.types.xml.XSDComplexGroup.create(genrap.fileformatold.mapper.helpers.MapperXML.map(group.getQty()), genrap.fileformatold.mapper.helpers.MapperXML.map(group.getElems()));
 		}
 		
 		private static genrap.fileformatold.types.xml.XSDAttributes map(genrap.fileformat.types.xml.XSDAttributes attributes)
@@ -253,8 +243,7 @@ namespace genrap.fileformatold.mapper.helpers
 		
 		private static genrap.fileformatold.types.xml.XSDAttribute map(genrap.fileformat.types.xml.XSDAttribute val)
 		{
-			genrap.fileformatold.types.xml.XSDAttribute result = genrap.fileformatold.types.xml.XSDAttribute.create(val.getName(), genrap.fileformatold.mapper.helpers.MapperXML.map(val.getXmlType()));
-			return result;
+			return genrap.fileformatold.types.xml.XSDAttribute.create(val.getName(), genrap.fileformatold.mapper.helpers.MapperXML.map(val.getXmlType()));
 		}
 		
 		/// <summary>
@@ -315,8 +304,7 @@ namespace genrap.fileformatold.mapper.helpers
 		
 		private static genrap.fileformatold.types.xml.XSDKey map(genrap.fileformat.types.xml.XSDKey key)
 		{
-			genrap.fileformatold.types.xml.XSDKey result = genrap.fileformatold.types.xml.XSDKey.create(genrap.fileformatold.mapper.helpers.MapperXML.map(key.getSelector()), genrap.fileformatold.mapper.helpers.MapperXML.map(key.getFields()));
-			return result;
+			return genrap.fileformatold.types.xml.XSDKey.create(genrap.fileformatold.mapper.helpers.MapperXML.map(key.getSelector()), genrap.fileformatold.mapper.helpers.MapperXML.map(key.getFields()));
 		}
 		
 		private static genrap.fileformatold.types.xml.XPathSelector map(genrap.fileformat.types.xml.XPathSelector selector)
@@ -332,8 +320,7 @@ namespace genrap.fileformatold.mapper.helpers
 		private static genrap.fileformatold.types.xml.XPathPath map(genrap.fileformat.types.xml.XPathPath path)
 		{
 			// The all-prefixed flag is copied unchanged; the steps are converted in order.
-			genrap.fileformatold.types.xml.XPathPath result = genrap.fileformatold.types.xml.XPathPath.create(path.getIsAllPrefixed(), genrap.fileformatold.mapper.helpers.MapperXML.map(path.getSteps()));
-			return result;
+			return genrap.fileformatold.types.xml.XPathPath.create(path.getIsAllPrefixed(), genrap.fileformatold.mapper.helpers.MapperXML.map(path.getSteps()));
 		}
 		
 		private static genrap.fileformatold.types.xml.XPathFields map(genrap.fileformat.types.xml.XPathFields fields)
@@ -350,8 +337,7 @@ namespace genrap.fileformatold.mapper.helpers
 		{
 			// A field is its steps followed by one final accessor, which can be an element or an
 			// attribute.
-			genrap.fileformatold.types.xml.XPathField result = genrap.fileformatold.types.xml.XPathField.create(field.getIsAllPrefixed(), genrap.fileformatold.mapper.helpers.MapperXML.map(field.getSteps()), genrap.fileformatold.mapper.helpers.MapperXML.map(field.getLast()));
-			return result;
+			return genrap.fileformatold.types.xml.XPathField.create(field.getIsAllPrefixed(), genrap.fileformatold.mapper.helpers.MapperXML.map(field.getSteps()), genrap.fileformatold.mapper.helpers.MapperXML.map(field.getLast()));
 		}
 		
 		private static genrap.fileformatold.types.xml.XPathSteps map(genrap.fileformat.types.xml.XPathSteps steps)
@@ -440,8 +426,7 @@ namespace genrap.fileformatold.mapper.helpers
 		{
 			// The namespace may be null; tryGetNamespace and create pass it along without
 			// checking.
-			genrap.fileformatold.types.xml.XPathQName result = genrap.fileformatold.types.xml.XPathQName.create(name.tryGetNamespace(), name.getName());
-			return result;
+			return genrap.fileformatold.types.xml.XPathQName.create(name.tryGetNamespace(), name.getName());
 		}
 		
 		private static genrap.fileformatold.types.xml.ElemQty map(genrap.fileformat.types.xml.ElemQty quantity)

@@ -100,8 +100,7 @@ namespace genrap.fileformatold.types.datatypes {
 		}
 
 		public virtual TreeData get(int ix) {
-			TreeData elem = ((TreeData)(this.arr.get(ix)));
-			return elem;
+			return ((TreeData)(this.arr.get(ix)));
 		}
 
 		public virtual int find(TreeData elem) {

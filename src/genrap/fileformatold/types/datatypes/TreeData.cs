@@ -81,8 +81,7 @@ public class TreeData : ImmObject {
   }
 
   private static FieldData castElem(Object obj) {
-    FieldData val = (FieldData) obj;
-    return val;
+    return (FieldData) obj;
   }
 
   public virtual FieldData tryGet(String key) {
@@ -375,8 +374,7 @@ public class TreeDataLimits : ImmObject {
   }
 
   private static ArrDataLimits castElem(Object obj) {
-    ArrDataLimits val = (ArrDataLimits) obj;
-    return val;
+    return (ArrDataLimits) obj;
   }
 
   public virtual ArrDataLimits tryGet(String key) {

@@ -301,8 +301,7 @@ namespace genrap.fileformatold.types.datatypes
 		
 		public virtual TreeDataLimits get(int ix)
 		{
-			TreeDataLimits result = (TreeDataLimits)this.arr.get(ix);
-			return result;
+			return (TreeDataLimits)this.arr.get(ix);
 		}
 		
 		public virtual int find(TreeDataLimits elem)

@@ -422,8 +422,7 @@ namespace genrap.fileformatold.types.document {
       }
 
       private static EnumValue castElem(object obj) {
-         EnumValue cast = (EnumValue)obj;
-         return cast;
+         return (EnumValue)obj;
       }
 
       public virtual EnumValue tryGet(string key) {

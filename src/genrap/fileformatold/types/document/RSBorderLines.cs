@@ -99,8 +99,7 @@ namespace genrap.fileformatold.types.document {
 			return new Constr();
 		}
 		public new virtual Object MemberwiseClone() {
-			Object r = base.MemberwiseClone();
-			return r;
+			return base.MemberwiseClone();
 		}
 		/// <summary>
 		/// Builds a list step by step while a file is read. It starts from EMPTY, and dispose only
@@ -121,8 +120,7 @@ namespace genrap.fileformatold.types.document {
 				return this.constructed;
 			}
 			public new virtual Object MemberwiseClone() {
-				Object r = base.MemberwiseClone();
-				return r;
+				return base.MemberwiseClone();
 			}
 			public override String ToString() {
 				return base.ToString();
@@ -168,8 +166,7 @@ namespace genrap.fileformatold.types.document {
 					this.nextOrNull = null;
 				}
 				public new virtual Object MemberwiseClone() {
-					Object r = base.MemberwiseClone();
-					return r;
+					return base.MemberwiseClone();
 				}
 				public override String ToString() {
 					return base.ToString();
@@ -201,8 +198,7 @@ namespace genrap.fileformatold.types.document {
 				this.position = 0;
 			}
 			public new virtual Object MemberwiseClone() {
-				Object r = base.MemberwiseClone();
-				return r;
+				return base.MemberwiseClone();
 			}
 			public override String ToString() {
 				return base.ToString();

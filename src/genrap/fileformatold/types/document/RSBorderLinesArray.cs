@@ -99,8 +99,7 @@ namespace genrap.fileformatold.types.document {
 			return new Constr();
 		}
 		public new virtual Object MemberwiseClone() {
-			Object r = base.MemberwiseClone();
-			return r;
+			return base.MemberwiseClone();
 		}
 		/// <summary>
 		/// Step-by-step builder used while reading a file. It begins at EMPTY, and dispose fails
@@ -121,8 +120,7 @@ namespace genrap.fileformatold.types.document {
 				return this.constructed;
 			}
 			public new virtual Object MemberwiseClone() {
-				Object r = base.MemberwiseClone();
-				return r;
+				return base.MemberwiseClone();
 			}
 			public override String ToString() {
 				return base.ToString();
@@ -167,8 +165,7 @@ namespace genrap.fileformatold.types.document {
 					this.nextOrNull = null;
 				}
 				public new virtual Object MemberwiseClone() {
-					Object r = base.MemberwiseClone();
-					return r;
+					return base.MemberwiseClone();
 				}
 				public override String ToString() {
 					return base.ToString();
@@ -198,8 +195,7 @@ namespace genrap.fileformatold.types.document {
 				this.position = 0;
 			}
 			public new virtual Object MemberwiseClone() {
-				Object r = base.MemberwiseClone();
-				return r;
+				return base.MemberwiseClone();
 			}
 			public override String ToString() {
 				return base.ToString();

@@ -85,8 +85,7 @@ namespace genrap.fileformatold.types.document
 		}
 
 		public virtual RSCell get(int ix) {
-			RSCell res = ((RSCell)arr.get(ix));
-			return res;
+			return ((RSCell)arr.get(ix));
 		}
 
 		public virtual int find(RSCell elem) {

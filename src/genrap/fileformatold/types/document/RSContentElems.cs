@@ -313,8 +313,7 @@ namespace genrap.fileformatold.types.document
 
         public virtual RSContentElem get(int ix)
         {
-            RSContentElem result = (RSContentElem)this.arr.get(ix);
-            return result;
+            return (RSContentElem)this.arr.get(ix);
         }
 
         /// <summary>

@@ -96,8 +96,7 @@ namespace genrap.fileformatold.types.document {
 
 		public virtual RSContentLink get(int ix) {
 			// The cast holds because add, put and insert accept only RSContentLink.
-			RSContentLink val = (RSContentLink) arr.get(ix);
-			return val;
+			return (RSContentLink) arr.get(ix);
 		}
 
 		public virtual int find(RSContentLink elem) {

@@ -47,8 +47,7 @@ namespace genrap.fileformatold.types.document {
             SchemaException.ensure(expr != null);
             SchemaException.ensure(selection != null);
             SchemaException.ensure(modifier != null);
-            RSContentModifier ret = new RSContentModifier(title, expr, selection, modifier);
-            return ret;
+            return new RSContentModifier(title, expr, selection, modifier);
         }
         public virtual string getTitle() {
             return this.title_;
@@ -68,23 +67,19 @@ namespace genrap.fileformatold.types.document {
         /// </summary>
         public virtual RSContentModifier setTitle(string title) {
             SchemaException.ensure(title != null);
-            RSContentModifier ret = new RSContentModifier(title, this.expr_, this.selection_, this.modifier_);
-            return ret;
+            return new RSContentModifier(title, this.expr_, this.selection_, this.modifier_);
         }
         public virtual RSContentModifier setExpr(Expr expr) {
             SchemaException.ensure(expr != null);
-            RSContentModifier ret = new RSContentModifier(this.title_, expr, this.selection_, this.modifier_);
-            return ret;
+            return new RSContentModifier(this.title_, expr, this.selection_, this.modifier_);
         }
         public virtual RSContentModifier setSelection(RSCondSel selection) {
             SchemaException.ensure(selection != null);
-            RSContentModifier ret = new RSContentModifier(this.title_, this.expr_, selection, this.modifier_);
-            return ret;
+            return new RSContentModifier(this.title_, this.expr_, selection, this.modifier_);
         }
         public virtual RSContentModifier setModifier(RSStyleModifier modifier) {
             SchemaException.ensure(modifier != null);
-            RSContentModifier ret = new RSContentModifier(this.title_, this.expr_, this.selection_, modifier);
-            return ret;
+            return new RSContentModifier(this.title_, this.expr_, this.selection_, modifier);
         }
         public override bool Equals(object obj) {
             if (((obj is RSContentModifier) 

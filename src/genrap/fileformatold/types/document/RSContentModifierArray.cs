@@ -45,29 +45,24 @@ namespace genrap.fileformatold.types.document {
         /// </summary>
         public virtual RSContentModifierArray add(RSContentModifier elem) {
             SchemaException.ensure(elem != null);
-            RSContentModifierArray result = new RSContentModifierArray(this.arr.add(elem));
-            return result;
+            return new RSContentModifierArray(this.arr.add(elem));
         }
         /// <summary>
         /// Index bounds are left to ObjectArray; only null elements are checked in this class.
         /// </summary>
         public virtual RSContentModifierArray put(int i, RSContentModifier elem) {
             SchemaException.ensure(elem != null);
-            RSContentModifierArray result = new RSContentModifierArray(this.arr.put(i, elem));
-            return result;
+            return new RSContentModifierArray(this.arr.put(i, elem));
         }
         public virtual RSContentModifierArray insert(int pos, RSContentModifier elem) {
             SchemaException.ensure(elem != null);
-            RSContentModifierArray result = new RSContentModifierArray(this.arr.insert(pos, elem));
-            return result;
+            return new RSContentModifierArray(this.arr.insert(pos, elem));
         }
         public virtual RSContentModifierArray remove(int index) {
-            RSContentModifierArray result = new RSContentModifierArray(this.arr.remove(index));
-            return result;
+            return new RSContentModifierArray(this.arr.remove(index));
         }
         public virtual RSContentModifierArray move(int oldpos, int newpos) {
-            RSContentModifierArray result = new RSContentModifierArray(this.arr.move(oldpos, newpos));
-            return result;
+            return new RSContentModifierArray(this.arr.move(oldpos, newpos));
         }
         /// <summary>
         /// Appends the elements of obj one at a time after this list's elements. With an empty obj
@@ -82,8 +77,7 @@ namespace genrap.fileformatold.types.document {
             return result;
         }
         public virtual RSContentModifier get(int ix) {
-            RSContentModifier elem = ((RSContentModifier)(this.arr.get(ix)));
-            return elem;
+            return ((RSContentModifier)(this.arr.get(ix)));
         }
         public virtual int find(RSContentModifier elem) {
             return this.arr.find(elem);

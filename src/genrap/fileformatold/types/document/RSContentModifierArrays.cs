@@ -85,8 +85,7 @@ namespace genrap.fileformatold.types.document
 			return rsContentModifierArrays;
 		}
 		public virtual RSContentModifierArray get(int ix) {
-			RSContentModifierArray t = (RSContentModifierArray)arr.get(ix);
-			return t;
+			return (RSContentModifierArray)arr.get(ix);
 		}
 		public virtual int find(RSContentModifierArray elem) {
 			return arr.find(elem);

@@ -113,8 +113,7 @@ namespace genrap.fileformatold.types.document
 
         private static RSEntityParam castElem(object obj)
         {
-            RSEntityParam rSEntityParam = (RSEntityParam)obj;
-            return rSEntityParam;
+            return (RSEntityParam)obj;
         }
 
         public virtual RSEntityParam tryGet(string key)

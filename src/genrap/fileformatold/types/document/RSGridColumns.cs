@@ -105,8 +105,7 @@ public class RSGridColumns : ImmObject
 
     public virtual RSGridColumn get(int ix)
     {
-        RSGridColumn res = (RSGridColumn)arr.get(ix);
-        return res;
+        return (RSGridColumn)arr.get(ix);
     }
 
     /// <summary>

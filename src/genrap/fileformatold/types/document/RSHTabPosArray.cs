@@ -138,8 +138,7 @@ namespace genrap.fileformatold.types.document {
 		public virtual RSHTabPos get(int ix)
 		{
 			// Casts without checking; this relies on only RSHTabPos elements ever being stored.
-			RSHTabPos res = (RSHTabPos) this.arr.get(ix);
-			return res;
+			return (RSHTabPos) this.arr.get(ix);
 		}
 		
 		

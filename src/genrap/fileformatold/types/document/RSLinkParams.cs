@@ -101,8 +101,7 @@ namespace genrap.fileformatold.types.document
 
         public virtual RSLinkParam get(int ix)
         {
-            RSLinkParam t0 = ((RSLinkParam)(this.arr.get(ix)));
-            return t0;
+            return ((RSLinkParam)(this.arr.get(ix)));
         }
 
         public virtual int find(RSLinkParam elem)

@@ -149,8 +149,7 @@ namespace genrap.fileformatold.types.document
                 SchemaException.ensure(isDone);
                 // create checks again that every reference field is non-null, so a default that is
                 // null would fail here.
-                var result = RSPar.create(fontVal, hTabPosVal, marginDeprecatedVal, marginVal, borderVal, alignVal, directionVal, lineSpacingVal, indentVal, elemsVal, addBorderThicknessVal);
-                return result;
+                return RSPar.create(fontVal, hTabPosVal, marginDeprecatedVal, marginVal, borderVal, alignVal, directionVal, lineSpacingVal, indentVal, elemsVal, addBorderThicknessVal);
             }
 
             [JavaFlags(4227077)]
@@ -670,8 +669,7 @@ namespace genrap.fileformatold.types.document
         public virtual RSPar setFont(RSFont font)
         {
             SchemaException.ensure(font != null);
-            var result = new RSPar(font, hTabPos, marginDeprecated, margin, border, align, direction, lineSpacing, indent, elems, addBorderThickness);
-            return result;
+            return new RSPar(font, hTabPos, marginDeprecated, margin, border, align, direction, lineSpacing, indent, elems, addBorderThickness);
         }
 
         public virtual RSPar setHTabPos(RSHTabPosArray hTabPos)

@@ -108,8 +108,7 @@ namespace genrap.fileformatold.types.document
 		[com.ms.vjsharp.cor.JavaFlags(1)]
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;schema/runtime/err/SchemaException;")]
 		public virtual RSTableCell get(int ix) {
-			RSTableCell rSTableCell = (RSTableCell)this.arr.get(ix);
-			return rSTableCell;
+			return (RSTableCell)this.arr.get(ix);
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(1)]

@@ -87,8 +87,7 @@ namespace genrap.fileformatold.types.document {
     }
 
     public virtual RSTableCol get(int ix) {
-      RSTableCol value = (RSTableCol) arr.get(ix);
-      return value;
+      return (RSTableCol) arr.get(ix);
     }
 
     public virtual int find(RSTableCol elem) {

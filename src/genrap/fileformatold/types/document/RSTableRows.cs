@@ -146,8 +146,7 @@ namespace genrap.fileformatold.types.document
 
         public virtual RSTableRow get(int ix)
         {
-            RSTableRow elem = (RSTableRow) arr.get(ix);
-            return elem;
+            return (RSTableRow) arr.get(ix);
         }
 
         /// <summary>

@@ -80,8 +80,7 @@ namespace genrap.fileformatold.types.document
 
         public virtual RSVChartSerie get(int ix)
         {
-            RSVChartSerie retVal = (RSVChartSerie) arr.get(ix);
-            return retVal;
+            return (RSVChartSerie) arr.get(ix);
         }
 
         public virtual int find(RSVChartSerie elem)

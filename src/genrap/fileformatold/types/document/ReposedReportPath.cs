@@ -96,8 +96,7 @@ namespace  genrap.fileformatold.types.document
         }
         
         public virtual string get(int ix) {
-            string elem = ((string)(this.arr.get(ix)));
-            return elem;
+            return ((string)(this.arr.get(ix)));
         }
         
         public virtual int find(string elem) {

@@ -76,8 +76,7 @@ public class AttrsSQLMapping : schema.runtime.datatypes.ImmObject {
     }
 
     private static AttrSQLMapping castElem(object obj) {
-        AttrSQLMapping a = (AttrSQLMapping)((object)obj);
-        return a;
+        return (AttrSQLMapping)((object)obj);
     }
 
     public virtual AttrSQLMapping tryGet(string key) {

@@ -74,8 +74,7 @@ public class ChangedAttributes : schema.runtime.datatypes.ImmObject {
     }
 
     private static string castElem(object obj) {
-        string a = (string)(obj);
-        return a;
+        return (string)(obj);
     }
 
     public virtual string tryGet(string key) {

@@ -390,8 +390,7 @@ namespace genrap.fileformatold.types.erschema
 		/// </summary>
 		private static ChangedAttributes castElem(System.Object obj)
 		{
-			ChangedAttributes oe = (ChangedAttributes) obj;
-			return oe;
+			return (ChangedAttributes) obj;
 		}
 		/// <summary>
 		/// Returns null when the key is absent; the cast to ChangedAttributes throws if the stored

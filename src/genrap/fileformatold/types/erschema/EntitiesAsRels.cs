@@ -54,8 +54,7 @@ public EntitiesAsRels()
  public virtual EntitiesAsRels add(string elem)
     {
         schema.runtime.err.SchemaException.ensure(elem != null);
-        EntitiesAsRels newContainer = new EntitiesAsRels(arr.add(elem));
-        return newContainer;
+        return new EntitiesAsRels(arr.add(elem));
     }
 
         /// <summary>
@@ -107,8 +106,7 @@ public EntitiesAsRels()
 
         public virtual string get(int ix)
         {
-            string result = (string)arr.get(ix);
-            return result;
+            return (string)arr.get(ix);
         }
 
         public virtual int find(string elem)

@@ -157,8 +157,7 @@ namespace genrap.fileformatold.types.erschema
 		/// </summary>
 		private static EntityCompact castElem(object obj)
 		{
-			var retVal = (EntityCompact)(object)(obj);
-			return retVal;
+			return (EntityCompact)(object)(obj);
 		}
 
 		/// <summary>

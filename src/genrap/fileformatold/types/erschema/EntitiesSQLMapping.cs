@@ -157,8 +157,7 @@ namespace genrap.fileformatold.types.erschema
 		/// </summary>
 		private static EntitySQLMapping castElem(object obj)
 		{
-			var retVal = (EntitySQLMapping)(object)(obj);
-			return retVal;
+			return (EntitySQLMapping)(object)(obj);
 		}
 
 		/// <summary>

@@ -94,8 +94,7 @@ namespace genrap.fileformatold.types.erschema {
         /// Index is zero-based; range checks are left to ObjectArray.
         /// </summary>
         public virtual EntityAttrRef get(Int32 ix) {
-            EntityAttrRef elem = (EntityAttrRef)arr.get(ix);
-            return elem;
+            return (EntityAttrRef)arr.get(ix);
         }
 
         public virtual Int32 find(EntityAttrRef elem) {

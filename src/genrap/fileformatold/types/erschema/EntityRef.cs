@@ -314,8 +314,7 @@ namespace genrap.fileformatold.types.erschema
         }
         public virtual EntityRef get(int ix)
         {
-            EntityRef elem = (EntityRef)(this.arr.get(ix));
-            return elem;
+            return (EntityRef)(this.arr.get(ix));
         }
         public virtual int find(EntityRef elem)
         {

@@ -97,8 +97,7 @@ namespace genrap.fileformatold.types.erschema
 		
 		public virtual EqCond get(int ix)
 		{
-			EqCond ret = (EqCond) arr.get(ix);
-			return ret;
+			return (EqCond) arr.get(ix);
 		}
 		
 		public virtual int find(EqCond elem)

@@ -112,8 +112,7 @@ namespace genrap.fileformatold.types.erschema
 		}
 		private static Function castElem(System.Object obj)
 		{
-			Function o = (Function)obj;
-			return o;
+			return (Function)obj;
 		}
 		/// <summary>
 		/// Returns null when the key is absent; hasKey distinguishes the two cases.

@@ -137,8 +137,7 @@ namespace genrap
 					}
 					private static SQLFunction castElem(object obj)
 					{
-						SQLFunction result = (SQLFunction)obj;
-						return result;
+						return (SQLFunction)obj;
 					}
 					public virtual SQLFunction tryGet(string key)
 					{

@@ -84,8 +84,7 @@ namespace genrap.fileformatold.types.erschema
 
 		private static FieldAttrType castElem(System.Object obj)
 		{
-			FieldAttrType elem = (FieldAttrType)obj;
-			return elem;
+			return (FieldAttrType)obj;
 		}
 
 		/// <summary>

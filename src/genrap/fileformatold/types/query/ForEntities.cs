@@ -92,8 +92,7 @@ namespace genrap.fileformatold.types.query
 		}
 		public virtual ForEntity get(int ix)
 		{
-			ForEntity forEntity = (ForEntity)this.arr.get(ix);
-			return forEntity;
+			return (ForEntity)this.arr.get(ix);
 		}
 		public virtual int find(ForEntity elem)
 		{

@@ -74,8 +74,7 @@ namespace genrap.fileformatold.types.query {
             return result;
         }
         public virtual GroupItem get(int ix) {
-            GroupItem result = (GroupItem)arr.get(ix);
-            return result;
+            return (GroupItem)arr.get(ix);
         }
         public virtual int find(GroupItem elem) {
             int result = arr.find(elem);

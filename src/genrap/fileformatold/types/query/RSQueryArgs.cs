@@ -86,8 +86,7 @@ namespace genrap.fileformatold.types.query
 		}
 		public virtual RSQueryArg get(int ix)
 		{
-			RSQueryArg result = (RSQueryArg)arr.get(ix);
-			return result;
+			return (RSQueryArg)arr.get(ix);
 		}
 		public virtual int find(RSQueryArg elem)
 		{

@@ -89,8 +89,7 @@ namespace genrap.fileformatold.types.query
 
 		private static DataType castElem(object obj)
 		{
-			DataType a = (DataType) obj;
-			return a;
+			return (DataType) obj;
 		}
 
 		public virtual DataType tryGet(string key)

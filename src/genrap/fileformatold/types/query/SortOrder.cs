@@ -113,8 +113,7 @@ namespace genrap.fileformatold.types.query {
         }
 
         public virtual OrderExpr get(int ix) {
-            OrderExpr elem = (OrderExpr)this.arr.get(ix);
-            return elem;
+            return (OrderExpr)this.arr.get(ix);
         }
 
         /// <summary>

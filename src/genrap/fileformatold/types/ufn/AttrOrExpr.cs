@@ -22,28 +22,24 @@ namespace genrap.fileformatold.types.ufn {
 		
 		public virtual bool isAttr()
 		{
-		bool result = (variant == 0);
-		return result;
+		return (variant == 0);
 		}
 		
 		public virtual String asAttr()
 		{
 		schema.runtime.err.SchemaException.ensure(isAttr());
-		String result = ((String)value);
-		return result;
+		return ((String)value);
 		}
 		
 		public virtual bool isExpr()
 		{
-		bool result = (variant == 1);
-		return result;
+		return (variant == 1);
 		}
 		
 		public virtual ExprWithName asExpr()
 		{
 		schema.runtime.err.SchemaException.ensure(isExpr());
-		ExprWithName result = ((ExprWithName)value);
-		return result;
+		return ((ExprWithName)value);
 		}
 		
 		private AttrOrExpr(int variant, Object value)
@@ -126,8 +122,7 @@ namespace genrap.fileformatold.types.ufn {
 		
 		public override bool Equals(Object obj)
 		{
-		bool result = (obj is AttrOrExpr) && eq(((AttrOrExpr)obj));
-		return result;
+		return (obj is AttrOrExpr) && eq(((AttrOrExpr)obj));
 		}
 		
 		public override int GetHashCode()
@@ -195,8 +190,7 @@ namespace genrap.fileformatold.types.ufn {
 			public virtual AttrOrExpr dispose()
 			{
 			schema.runtime.err.SchemaException.ensure(resultOrNull != null);
-			AttrOrExpr result = resultOrNull;
-			return result;
+			return resultOrNull;
 			}
 			
 			[System.Diagnostics.DebuggerStepThrough()]
@@ -216,8 +210,7 @@ namespace genrap.fileformatold.types.ufn {
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override String ToString()
 			{
-			String result = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
 			}
 			
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
@@ -234,14 +227,12 @@ namespace genrap.fileformatold.types.ufn {
 				if (com.ms.vjsharp.lang.StringImpl.equals(variantName, (object)"attr")) {
 					owner.chosen = 0;
 					owner.attrConstr = schema.runtime.accessors.constructors.SimpleConstr.create();
-					schema.runtime.accessors.constructors.UntypedConstr result = new schema.runtime.accessors.constructors.UntypedConstr(owner.attrConstr);
-					return result;
+					return new schema.runtime.accessors.constructors.UntypedConstr(owner.attrConstr);
 				}
 				if (com.ms.vjsharp.lang.StringImpl.equals(variantName, (object)"expr")) {
 					owner.chosen = 1;
 					owner.exprConstr = genrap.fileformatold.types.ufn.ExprWithName.constructor();
-					schema.runtime.accessors.constructors.UntypedConstr result = owner.exprConstr.asUntyped();
-					return result;
+					return owner.exprConstr.asUntyped();
 				}
 				throw schema.runtime.err.SchemaException.err();
 				}
@@ -296,8 +287,7 @@ namespace genrap.fileformatold.types.ufn {
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override String ToString()
 				{
-				String result = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
-				return result;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
 				}
 				
 			}	// end class VariantConstrImpl
@@ -316,13 +306,11 @@ namespace genrap.fileformatold.types.ufn {
 			{
 			if (owner.isAttr()) {
 				String attr = owner.asAttr();
-				schema.runtime.accessors.traversers.SchemaTraverser result = new schema.runtime.accessors.traversers.SchemaTraverser(schema.runtime.accessors.types.SimpleVal.createString(attr));
-				return result;
+				return new schema.runtime.accessors.traversers.SchemaTraverser(schema.runtime.accessors.types.SimpleVal.createString(attr));
 			}
 			if (owner.isExpr()) {
 				ExprWithName expr = owner.asExpr();
-				schema.runtime.accessors.traversers.SchemaTraverser result = expr.traverser();
-				return result;
+				return expr.traverser();
 			}
 			throw schema.runtime.err.SchemaException.err();
 			}
@@ -365,8 +353,7 @@ namespace genrap.fileformatold.types.ufn {
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override String ToString()
 			{
-			String result = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
 			}
 			
 		}	// end class VariantTraverserImpl
@@ -458,8 +445,7 @@ namespace genrap.fileformatold.types.ufn {
 		
 		public override bool Equals(Object obj)
 		{
-		bool result = (obj is BaseNumberFormat) && eq(((BaseNumberFormat)obj));
-		return result;
+		return (obj is BaseNumberFormat) && eq(((BaseNumberFormat)obj));
 		}
 		
 		public virtual bool eq(BaseNumberFormat obj)
@@ -680,8 +666,7 @@ namespace genrap.fileformatold.types.ufn {
 			public virtual BaseNumberFormat dispose()
 			{
 			schema.runtime.err.SchemaException.ensure(isDone);
-			BaseNumberFormat result = BaseNumberFormat.create(digtSepVal, digtsAfterSepVal, groupingVal, numberFormatVal);
-			return result;
+			return BaseNumberFormat.create(digtSepVal, digtsAfterSepVal, groupingVal, numberFormatVal);
 			}
 			
 			[System.Diagnostics.DebuggerStepThrough()]
@@ -701,8 +686,7 @@ namespace genrap.fileformatold.types.ufn {
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override String ToString()
 			{
-			String result = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
 			}
 			
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
@@ -721,8 +705,7 @@ namespace genrap.fileformatold.types.ufn {
 						{
 						
 						owner.digtSepConstrOrNull = schema.runtime.accessors.constructors.SimpleConstr.create();
-						schema.runtime.accessors.constructors.UntypedConstr result = new schema.runtime.accessors.constructors.UntypedConstr(owner.digtSepConstrOrNull);
-						return result;
+						return new schema.runtime.accessors.constructors.UntypedConstr(owner.digtSepConstrOrNull);
 					}
 					
 					
@@ -731,8 +714,7 @@ namespace genrap.fileformatold.types.ufn {
 						{
 						
 						owner.digtsAfterSepConstrOrNull = schema.runtime.accessors.constructors.SimpleConstr.create();
-						schema.runtime.accessors.constructors.UntypedConstr result = new schema.runtime.accessors.constructors.UntypedConstr(owner.digtsAfterSepConstrOrNull);
-						return result;
+						return new schema.runtime.accessors.constructors.UntypedConstr(owner.digtsAfterSepConstrOrNull);
 					}
 					
 					
@@ -742,8 +724,7 @@ namespace genrap.fileformatold.types.ufn {
 						{
 						
 						owner.groupingConstrOrNull = GroupFormat.constructor();
-						schema.runtime.accessors.constructors.UntypedConstr result = owner.groupingConstrOrNull.asUntyped();
-						return result;
+						return owner.groupingConstrOrNull.asUntyped();
 					}
 					
 					
@@ -753,8 +734,7 @@ namespace genrap.fileformatold.types.ufn {
 						{
 						
 						owner.numberFormatConstrOrNull = NumberFormat.constructor();
-						schema.runtime.accessors.constructors.UntypedConstr result = owner.numberFormatConstrOrNull.asUntyped();
-						return result;
+						return owner.numberFormatConstrOrNull.asUntyped();
 					}
 					
 					
@@ -826,8 +806,7 @@ namespace genrap.fileformatold.types.ufn {
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override String ToString()
 				{
-				String result = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
-				return result;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
 				}
 				
 			}	// end class StructConstrImpl
@@ -849,32 +828,28 @@ namespace genrap.fileformatold.types.ufn {
 					{
 					
 					String digtSep = owner.getDigtSep();
-					schema.runtime.accessors.traversers.SchemaTraverser result = new schema.runtime.accessors.traversers.SchemaTraverser(schema.runtime.accessors.types.SimpleVal.createString(digtSep));
-					return result;
+					return new schema.runtime.accessors.traversers.SchemaTraverser(schema.runtime.accessors.types.SimpleVal.createString(digtSep));
 				}
 				
 				case 1:
 					{
 						
 					int digtsAfterSep = owner.getDigtsAfterSep();
-					schema.runtime.accessors.traversers.SchemaTraverser result = new schema.runtime.accessors.traversers.SchemaTraverser(schema.runtime.accessors.types.SimpleVal.createInt(digtsAfterSep));
-					return result;
+					return new schema.runtime.accessors.traversers.SchemaTraverser(schema.runtime.accessors.types.SimpleVal.createInt(digtsAfterSep));
 				}
 				
 				case 2:
 					{
 						
 					GroupFormat grouping = owner.getGrouping();
-					schema.runtime.accessors.traversers.SchemaTraverser result = grouping.traverser();
-					return result;
+					return grouping.traverser();
 				}
 				
 				case 3:
 					{
 						
 					NumberFormat numberFormat = owner.getNumberFormat();
-					schema.runtime.accessors.traversers.SchemaTraverser result = numberFormat.traverser();
-					return result;
+					return numberFormat.traverser();
 				}
 				
 				default:
@@ -893,8 +868,7 @@ namespace genrap.fileformatold.types.ufn {
 					if (objA == null) {
 						return objB == null;
 					}
-					bool result = (objB != null) && objA.eq(objB);
-					return result;
+					return (objB != null) && objA.eq(objB);
 				}
 				
 				default:
@@ -931,8 +905,7 @@ namespace genrap.fileformatold.types.ufn {
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override String ToString()
 			{
-			String result = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
 			}
 			
 		}	// end class StructTraverserImpl

@@ -82,8 +82,7 @@ namespace genrap.fileformatold.types.ufn
 
 		public virtual  genrap.fileformatold.types.ufn.UFAttrName get(System.Int32 ix)
 		{
-			UFAttrName a = (genrap.fileformatold.types.ufn.UFAttrName) arr.get(ix);
-			return a;
+			return (genrap.fileformatold.types.ufn.UFAttrName) arr.get(ix);
 		}
 		public virtual  System.Int32 find(genrap.fileformatold.types.ufn.UFAttrName elem)
 		{

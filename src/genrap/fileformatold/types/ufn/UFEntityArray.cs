@@ -110,8 +110,7 @@ public class UFEntityArray : ImmObject
     /// </summary>
     public virtual UFEntityName get(int ix) 
     {
-        UFEntityName elem = (UFEntityName)arr.get(ix);
-        return elem;
+        return (UFEntityName)arr.get(ix);
     }
 
     public virtual int find(UFEntityName elem) 

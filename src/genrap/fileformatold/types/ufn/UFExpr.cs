@@ -42,33 +42,27 @@ namespace genrap.fileformatold.types.ufn
 		}
 		public virtual EntityRef getEntity()
 		{
-			EntityRef result = this.entity;
-			return result;
+			return this.entity;
 		}
 		public virtual AttrRef getAttr()
 		{
-			AttrRef result = this.attr;
-			return result;
+			return this.attr;
 		}
 		public virtual ValueExpr getExpr()
 		{
-			ValueExpr result = this.expr;
-			return result;
+			return this.expr;
 		}
 		public virtual DataType getType()
 		{
-			DataType result = this.type;
-			return result;
+			return this.type;
 		}
 		public virtual ExprFormat tryGetFormat()
 		{
-			ExprFormat result = this.format;
-			return result;
+			return this.format;
 		}
 		public virtual BreakSymbolFormat getBreakSymbol()
 		{
-			BreakSymbolFormat result = this.breakSymbol;
-			return result;
+			return this.breakSymbol;
 		}
 		/// <summary>
 		/// Each setter returns a new instance and leaves this one unchanged. Each keeps the same

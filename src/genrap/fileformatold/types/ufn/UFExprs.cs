@@ -83,8 +83,7 @@ namespace genrap.fileformatold.types.ufn
 		}
 		public virtual UFExpr get(int ix)
 		{
-			UFExpr res = (UFExpr)this.arr.get(ix);
-			return res;
+			return (UFExpr)this.arr.get(ix);
 		}
 		public virtual int find(UFExpr elem)
 		{
@@ -146,8 +145,7 @@ namespace genrap.fileformatold.types.ufn
 			public virtual UFExprs dispose()
 			{
 				global::schema.runtime.err.SchemaException.ensure(this.isDone);
-				UFExprs result = this.constructed;
-				return result;
+				return this.constructed;
 			}
 			public virtual System.Object MemberwiseClone()
 			{

@@ -124,8 +124,7 @@ namespace genrap.fileformatold.types.ufn
 			RelRef v2 = o2.getRel();
 			// Null-tolerant comparison; two null relations count as equal even though public
 			// creation never lets rel be null.
-			bool fld_res_ = v1 == null? v2 == null : v2 != null && v1.eq(v2);
-			return fld_res_;
+			return v1 == null? v2 == null : v2 != null && v1.eq(v2);
 		}
 
 		/// <summary>

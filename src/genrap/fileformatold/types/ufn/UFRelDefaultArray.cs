@@ -201,8 +201,7 @@ namespace genrap.fileformatold.types.ufn
 		public virtual UFRelDefault get(int ix)
 		{
 			// The cast is sound because add, put and insert only accept UFRelDefault elements.
-			UFRelDefault ret = (UFRelDefault) arr.get(ix);
-			return ret;
+			return (UFRelDefault) arr.get(ix);
 		}
 
 		/// <param name="elem"> element to find </param>

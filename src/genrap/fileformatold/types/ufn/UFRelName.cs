@@ -161,8 +161,7 @@ namespace genrap.fileformatold.types.ufn
 		{
 			RelRef v1 = o1.getRel();
 			RelRef v2 = o2.getRel();
-			bool fld_res_ = v1 == null? v2 == null : v2 != null && v1.eq(v2);
-			return fld_res_;
+			return v1 == null? v2 == null : v2 != null && v1.eq(v2);
 		}
 
 		/// <summary>
@@ -173,8 +172,7 @@ namespace genrap.fileformatold.types.ufn
 			String v1 = o1.tryGetNameFwd();
 			String v2 = o2.tryGetNameFwd();
 			// Names compare by ordinal String.Equals; null equals only null.
-			bool fld_res_ = v1 == null? v2 == null : v2 != null && v1.Equals(v2);
-			return fld_res_;
+			return v1 == null? v2 == null : v2 != null && v1.Equals(v2);
 		}
 
 		/// <summary>
@@ -184,8 +182,7 @@ namespace genrap.fileformatold.types.ufn
 		{
 			String v1 = o1.tryGetNameBkw();
 			String v2 = o2.tryGetNameBkw();
-			bool fld_res_ = v1 == null? v2 == null : v2 != null && v1.Equals(v2);
-			return fld_res_;
+			return v1 == null? v2 == null : v2 != null && v1.Equals(v2);
 		}
 
 		/// <summary>

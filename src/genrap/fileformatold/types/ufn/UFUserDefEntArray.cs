@@ -86,8 +86,7 @@ namespace genrap.fileformatold.types.ufn
         /// The cast always succeeds because only UFUserDefEnt elements are ever stored.
         /// </summary>
         public virtual UFUserDefEnt get(int ix) {
-            UFUserDefEnt a = (UFUserDefEnt) this.arr.get(ix);
-            return a;
+            return (UFUserDefEnt) this.arr.get(ix);
         }
 
         public virtual int find(UFUserDefEnt elem) {

@@ -103,8 +103,7 @@ namespace genrap.fileformatold.types.ufn
 		
 		public virtual UFDefKey @get(int ix)
 		{
-			UFDefKey elem = (UFDefKey) arr.@get(ix);
-			return elem;
+			return (UFDefKey) arr.@get(ix);
 		}
 		
 		public virtual int find(UFDefKey elem)

@@ -211,8 +211,7 @@ public class UFUserDefRelArray : ImmObject
 	}
 
 	public virtual UFUserDefRel @get(int ix) {
-		UFUserDefRel userdefrel = (UFUserDefRel)(object)arr.@get(ix);
-		return userdefrel;
+		return (UFUserDefRel)(object)arr.@get(ix);
 	}
 
 	public virtual int find(UFUserDefRel elem) {
@@ -241,8 +240,7 @@ public class UFUserDefRelArray : ImmObject
 	}
 
 	public virtual SchemaTraverser traverser() {
-		SchemaTraverser result = new SchemaTraverser(new ElemTraverser(this));
-		return result;
+		return new SchemaTraverser(new ElemTraverser(this));
 	}
 
     [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

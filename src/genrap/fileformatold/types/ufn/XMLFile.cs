@@ -319,8 +319,7 @@ public class XMLFile : ImmObject
 	}
 
 	public virtual SchemaTraverser traverser() {
-		SchemaTraverser result = new SchemaTraverser(new FieldTraverser(this));
-		return result;
+		return new SchemaTraverser(new FieldTraverser(this));
 	}
 
 	[JavaFlags(25)]

@@ -239,8 +239,7 @@ public class ElemQty : ImmObject
 	}
 
 	public virtual SchemaTraverser traverser() {
-		SchemaTraverser result = new SchemaTraverser(new ChoiceTraverser(this));
-		return result;
+		return new SchemaTraverser(new ChoiceTraverser(this));
 	}
 
 	[JavaFlags(25)]

@@ -99,8 +99,7 @@ namespace genrap.fileformatold.types.xml
 
 		public virtual XPathPath get(int ix)
 		{
-			XPathPath elem = (XPathPath)this.arr.get(ix);
-			return elem;
+			return (XPathPath)this.arr.get(ix);
 		}
 
 		public virtual int find(XPathPath elem)

@@ -94,8 +94,7 @@ namespace genrap.fileformatold.types.xml
 
 		public virtual XPathStep get(int ix)
 		{
-			XPathStep res = (XPathStep) arr.get(ix);
-			return res;
+			return (XPathStep) arr.get(ix);
 		}
 
 		public virtual int find(XPathStep elem)

@@ -242,8 +242,7 @@ namespace genrap.fileformatold.types.xml
 		
 		private static XSDElem castElem(System.Object obj)
 		{
-			XSDElem elem = (XSDElem) obj;
-			return elem;
+			return (XSDElem) obj;
 		}
 		
 		public virtual bool hasKey(System.String key)

@@ -242,8 +242,7 @@ namespace genrap.fileformatold.types.xml
 		
 		public virtual XSDElem get(int ix)
 		{
-			XSDElem val = (XSDElem) arr.get(ix);
-			return val;
+			return (XSDElem) arr.get(ix);
 		}
 		
 		public virtual int find(XSDElem elem)

@@ -115,8 +115,7 @@ namespace genrap.fileformatold.types.xml
         
         public virtual XSDKey get(int ix)
         {
-            var elem = (XSDKey) arr.get(ix);
-            return elem;
+            return (XSDKey) arr.get(ix);
         }
         
         public virtual int find(XSDKey elem)

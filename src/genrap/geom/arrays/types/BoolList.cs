@@ -540,8 +540,7 @@ namespace genrap.geom.arrays.types {
     ///
     /// <returns>element of array</returns>
     public virtual BoolList get (int ix) {
-      BoolList result0 = (BoolList) this.arr.get (ix);
-      return result0;
+      return (BoolList) this.arr.get (ix);
     }
 
 
@@ -647,8 +646,7 @@ namespace genrap.geom.arrays.types {
     ///
     /// <returns>element of array</returns>
     public virtual DoubleList get (int ix) {
-      DoubleList result0 = (DoubleList) this.arr.get (ix);
-      return result0;
+      return (DoubleList) this.arr.get (ix);
     }
 
 
@@ -753,8 +751,7 @@ namespace genrap.geom.arrays.types {
     ///
     /// <returns>element of array</returns>
     public virtual StringList get (int ix) {
-      StringList result0 = (StringList) this.arr.get (ix);
-      return result0;
+      return (StringList) this.arr.get (ix);
     }
 
 
@@ -860,8 +857,7 @@ namespace genrap.geom.arrays.types {
     ///
     /// <returns>element of array</returns>
     public virtual MultiStringList get (int ix) {
-      MultiStringList result0 = (MultiStringList) this.arr.get (ix);
-      return result0;
+      return (MultiStringList) this.arr.get (ix);
     }
 
 
@@ -967,8 +963,7 @@ namespace genrap.geom.arrays.types {
     /// <returns>element of array</returns>
     public virtual String get (int ix) {
       // Returns the shared string instance as it was stored.
-      String result0 = (String) this.arr.get (ix);
-      return result0;
+      return (String) this.arr.get (ix);
     }
 
 

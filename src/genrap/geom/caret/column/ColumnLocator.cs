@@ -110,8 +110,7 @@ namespace genrap.geom.caret.column
         {
             // The pointer names the element by its parent content and position, not by the layout
             // region, so it can be resolved again after relayout.
-            ColumnPtr rer = ColumnPtr.create(region.getParent().getRgn().getPtr(), region.getContentPos(), colIx);
-            return rer;
+            return ColumnPtr.create(region.getParent().getRgn().getPtr(), region.getContentPos(), colIx);
         }
 
         private static ColumnPtr tryFindInTCell(TCellRegion cell, long x, long y)

@@ -236,16 +236,14 @@ namespace genrap.geom.caret.column
         {
             long width = region.getRgn().getW();
             genrap.reportschema.document.RSGrid grid = region.getNode().getRS();
-            LengthArray ret = ColumnWidths.calcColWidths(grid, width);
-            return ret;
+            return ColumnWidths.calcColWidths(grid, width);
         }
 
         private LengthArray getTableColWidths(TableRegion region)
         {
             long width = region.getRgn().getW();
             RSTable table = region.getNode().getRS();
-            LengthArray ret = ColumnWidths.calcCellWidths(table, width);
-            return ret;
+            return ColumnWidths.calcCellWidths(table, width);
         }
     }
 }

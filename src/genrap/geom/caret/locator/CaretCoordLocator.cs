@@ -270,14 +270,12 @@ namespace genrap.geom.caret.locator
     {
         CaretCoordLocator locator = this;
         
-        CaretCoord res = mkCoord(region.getRegion(), region.getBeforeElemSign().getRect());
-        return res;
+        return mkCoord(region.getRegion(), region.getBeforeElemSign().getRect());
     }        private CaretCoord findAfterChartCoord(LDOM.ChartRegion region)
     {
         CaretCoordLocator locator = this;
         
-        CaretCoord res = mkCoordAfter(region.getRect(), region.getAfterElemSign().getRect());
-        return res;
+        return mkCoordAfter(region.getRect(), region.getAfterElemSign().getRect());
     }
 
         private CaretCoord findBeforePageBrCoord(LDOM.PageBrRegion region)
@@ -316,8 +314,7 @@ namespace genrap.geom.caret.locator
             // The sign rect is relative to the element's region, so its X and Y are offset by the
             // region's origin to get page coordinates; width and height are kept from the sign.
             Rect r2 = Rect.create(r.getX() + rect.getX(), r.getY() + rect.getY(), rect.getW(), rect.getH());
-            CaretCoord res = locator.mkCoord(r2, r2.getX());
-            return res;
+            return locator.mkCoord(r2, r2.getX());
         }
 
         private CaretCoord tryFindAfterTableCoord(LDOM.TableRegion region)
@@ -333,8 +330,7 @@ namespace genrap.geom.caret.locator
             // The caret goes after the sign: X is the base X plus the sign's X plus its width.
             // With a base X of 100, a sign X of 4 and a sign width of 6, the caret X is 110.
             Rect res = Rect.create(@base.getX() + rect.getX() + rect.getW(), @base.getY() + rect.getY(), rect.getW(), rect.getH());
-            CaretCoord ret = locator.mkCoord(res, res.getX());
-            return ret;
+            return locator.mkCoord(res, res.getX());
         }
 
         private CaretCoord tryFindBeforeTableCoord(LDOM.TableRegion region)
@@ -348,14 +344,12 @@ namespace genrap.geom.caret.locator
         {
             // The second Bounds argument picks the begin bound when true and the end bound when
             // false. The same holds in getEnd.
-            RSCaret bounds = new Bounds(layt.getRdom(), true).getBound(cer.getNode());
-            return bounds;
+            return new Bounds(layt.getRdom(), true).getBound(cer.getNode());
         }
 
         private RSCaret getEnd(LDOM.ContentElemRegion cer)
         {
-            RSCaret bounds = new Bounds(layt.getRdom(), false).getBound(cer.getNode());
-            return bounds;
+            return new Bounds(layt.getRdom(), false).getBound(cer.getNode());
         }
 
         /// <summary>
@@ -425,8 +419,7 @@ namespace genrap.geom.caret.locator
             {
                 return null;
             }
-            CaretCoord coord = locator.findCoord(token, ptr);
-            return coord;
+            return locator.findCoord(token, ptr);
         }
 
         private CaretCoord tryFindAfterParCoord(LDOM.ParRegion par)
@@ -477,8 +470,7 @@ namespace genrap.geom.caret.locator
         private bool isEmptyContentToken(LDOM.LTokenObj token)
         {
             TokenPtr ptr = token.getToken().getPtr();
-            bool res = ptr.eq(TokenPtr.createEmptyContent());
-            return res;
+            return ptr.eq(TokenPtr.createEmptyContent());
         }
 
         private CaretCoord findCoord(LDOM.LTokenObj token, RSCaretParPtr ptr)
@@ -854,8 +846,7 @@ namespace genrap.geom.caret.locator
             {
                 throw Err.errM(side);
             }
-            CaretCoord coord = locator.mkCoord(token.getRegion(), token.getTextX(res, tm));
-            return coord;
+            return locator.mkCoord(token.getRegion(), token.getTextX(res, tm));
         }
 
         private CaretCoord mkCoord(LDOM.LTokenObj token, bool before)
@@ -863,15 +854,13 @@ namespace genrap.geom.caret.locator
             CaretCoordLocator locator = this;
             // before picks the token's leading bound, and false picks its trailing bound. The
             // bound is supplied by LTokenDirHelper.
-            CaretCoord res = locator.mkCoord(token.getRegion(), LTokenDirHelper.getBound(token, before));
-            return res;
+            return locator.mkCoord(token.getRegion(), LTokenDirHelper.getBound(token, before));
         }
 
         private CaretCoord mkCoord(Region region, long x)
         {
             CaretCoordLocator locator = this;
-            CaretCoord pos = locator.mkCoord(region.getRect(), x);
-            return pos;
+            return locator.mkCoord(region.getRect(), x);
         }
 
         private CaretCoord mkCoord(Rect rect, long x)

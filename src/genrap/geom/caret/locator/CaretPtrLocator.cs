@@ -103,8 +103,7 @@ namespace genrap.geom.caret.locator
 		}
 		public static RSCaret convertAfterParElemToParEnd(LDOM.LPageObj obj, RSCaret caret)
 		{
-			var caretR = convertAfterParElemToParEnd(obj.getRdom(), caret);
-			return caretR;
+			return convertAfterParElemToParEnd(obj.getRdom(), caret);
 		}
 		private static RSCaret convertAfterParElemToParEnd(Report report, RSCaret caret)
 		{
@@ -400,8 +399,7 @@ namespace genrap.geom.caret.locator
 		}
 		private static Boolean isInsideRect(long x, long y, Rect rect)
 		{
-			var result = getDist(rect, x, y) <= 0;
-			return result;
+			return getDist(rect, x, y) <= 0;
 		}
 		private static Region getNearestChild(Region region, long x, long y)
 		{
@@ -454,8 +452,7 @@ namespace genrap.geom.caret.locator
 		}
 		private static LDOM.LTokenObj getLToken(Region region)
 		{
-			var child = region.asVariant().asLToken();
-			return child;
+			return region.asVariant().asLToken();
 		}
 		private static Boolean isZeroLenghtText(LDOM.LTokenObj child)
 		{
@@ -514,8 +511,7 @@ namespace genrap.geom.caret.locator
 			// Signed distance of x1 from the span [x, x+w] is never negative: 0 inside or on
 			// either edge, otherwise the gap to the nearer edge. Example: x=10, w=5 gives 3 for
 			// x1=7, 0 for x1=12 or 15, and 2 for x1=17.
-			var d = x1 < x ? x - x1 : (x1 <= x + w ? 0 : x1 - (x + w));
-			return d;
+			return x1 < x ? x - x1 : (x1 <= x + w ? 0 : x1 - (x + w));
 		}
 		private static RSCaret findCaretInToken
 	    (LDOM.LTokenObj token, long x, TextMetrics tm)

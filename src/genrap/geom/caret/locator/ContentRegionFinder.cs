@@ -71,15 +71,13 @@ public class ContentRegionFinder
 	{
 		ContentRegionFinder crf = new ContentRegionFinder();
 
-		ContentRegion result = crf.tryFindCREdge(region, edge);
-		return result;
+		return crf.tryFindCREdge(region, edge);
 	}
 
 	
 	private static ContentRegion tryGetTopContent(LPageObj layt, RSReportContPtr repPtr)
 	{
-		ContentRegion result = LPageUtils.tryGetContent(layt ,repPtr.getKind());
-		return result;
+		return LPageUtils.tryGetContent(layt ,repPtr.getKind());
 	}
 
 	/// <summary>
@@ -137,8 +135,7 @@ public class ContentRegionFinder
 	{
 		ContentRegionFinder crf = this;
 
-		ContentRegion result = crf.tryFindCRInTable(region, contentPos, edge.getRow(), edge.getCol());
-		return result;
+		return crf.tryFindCRInTable(region, contentPos, edge.getRow(), edge.getCol());
 	}
 
 	private ContentRegion tryFindCRInTable(

@@ -36,16 +36,14 @@ public class ContentRegionLocator
 		ContentRgn r = obj.tryGetHeader();		
 		// A page with no header has no header area. The boundary used is the top of the body
 		// content.
-		bool result = r != null ? y < obj.getContent().getY(): false; 
-		return result;
+		return r != null ? y < obj.getContent().getY(): false;
 	}
 
 	private static bool isFooterArea(LPage obj, long x, long y)
 	{
 		ContentRgn r = obj.tryGetFooter();
 		// A click on the footer's top edge itself counts as outside the footer.
-		bool result = r != null ? y > r.getY() : false;
-		return result;
+		return r != null ? y > r.getY() : false;
 	}
 
 	public static ContentRegion tryFindGridPlaceRegion(LPageObj obj, long x, long y, bool editHeaderFooter)

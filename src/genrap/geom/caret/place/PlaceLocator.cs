@@ -83,8 +83,7 @@ namespace genrap.geom.caret.place
 		private static RSPlace tryFindTabularPlace(LPageObj layt, long x, long y, bool editHeaderFooter)
 		{
 			PlaceLocator thv = new PlaceLocator(layt, x, y, editHeaderFooter);
-			RSPlace retval_Renamed = thv.trySearch(layt);
-			return retval_Renamed;
+			return thv.trySearch(layt);
 		}
 		
 		private PlaceLocator(LPageObj layt, long x, long y, bool editHeaderFooter)
@@ -101,15 +100,13 @@ namespace genrap.geom.caret.place
 		{
 			PlaceLocator thiz_Renamed = this;
 			ContentRegion iter = ContentRegionLocator.tryFindTopContentRegion(page, x, y, editHeaderFooter);
-			RSPlace retval_Renamed = (iter != null) ? thiz_Renamed.trySearchRegion(iter.getRegion()) : null;
-			return retval_Renamed;
+			return (iter != null) ? thiz_Renamed.trySearchRegion(iter.getRegion()) : null;
 		}
 		
 		public static RSChartElemPlace tryFindChartElemPlace(LPageObj layt, long x, long y, bool editHeaderFooter)
 		{
 			PlaceLocator thv = new PlaceLocator(layt, x, y, editHeaderFooter);
-			RSChartElemPlace retval_Renamed = thv.trySearchChartElem(layt);
-			return retval_Renamed;
+			return thv.trySearchChartElem(layt);
 		}
 		
 		/// <summary>
@@ -287,28 +284,24 @@ namespace genrap.geom.caret.place
 		private static RSPlace mkTableCross(TCellRegion cell, int col, int row)
 		{
 			// The table element is the cell region's grandparent.
-			RSPlace retval_Renamed = RSPlace.createTableCross(RSTablePlace.create(getPtr(cell.getParent().getParent()), col, row));
-			return retval_Renamed;
+			return RSPlace.createTableCross(RSTablePlace.create(getPtr(cell.getParent().getParent()), col, row));
 		}
 		
 		private RSPlace mkTableVLine(TCellRegion cell, int col, int row)
 		{
-			RSPlace retval_Renamed = RSPlace.createTableVLine(RSTablePlace.create(getPtr(cell.getParent().getParent()), col, row));
-			return retval_Renamed;
+			return RSPlace.createTableVLine(RSTablePlace.create(getPtr(cell.getParent().getParent()), col, row));
 		}
 		
 		private static RSContentElemPtr getPtr(ContentElemRegion region)
 		{
 			// A content element is addressed by its container's pointer plus its position inside
 			// that container.
-			RSContentElemPtr retval_Renamed = RSContentElemPtr.create(region.getParent().getRgn().getPtr(), region.getContentPos());
-			return retval_Renamed;
+			return RSContentElemPtr.create(region.getParent().getRgn().getPtr(), region.getContentPos());
 		}
 		
 		private RSPlace mkGridCross(GCellRegion cell, int col, RSIterEdge row)
 		{
-			RSPlace retval_Renamed = RSPlace.createGridPlace(RSGridPlace.create(RSGridPlaceKind.createGridCross(), getPtr(cell.getParent().getParent()), col, row));
-			return retval_Renamed;
+			return RSPlace.createGridPlace(RSGridPlace.create(RSGridPlaceKind.createGridCross(), getPtr(cell.getParent().getParent()), col, row));
 		}
 		
 		/// <summary>
@@ -522,8 +515,7 @@ namespace genrap.geom.caret.place
 					throw GeomErr.errM(pos);
 				}
 			}
-			GridHeaderInfo retval_Renamed = thv;
-			return retval_Renamed;
+			return thv;
 		}
 		
 		/// <summary>
@@ -642,8 +634,7 @@ namespace genrap.geom.caret.place
 		
 		private RSPlace mkGridHLine(GCellRegion cell, int col, RSIterEdge row)
 		{
-			RSPlace retval_Renamed = RSPlace.createGridPlace(RSGridPlace.create(RSGridPlaceKind.createGridHLine(), getPtr(cell.getParent().getParent()), col, row));
-			return retval_Renamed;
+			return RSPlace.createGridPlace(RSGridPlace.create(RSGridPlaceKind.createGridHLine(), getPtr(cell.getParent().getParent()), col, row));
 		}
 		
 		private bool isNearHLine(long x0, long y0, long w)
@@ -653,8 +644,7 @@ namespace genrap.geom.caret.place
 		
 		private RSPlace mkGridVLine(GCellRegion cell, int col, RSIterEdge row)
 		{
-			RSPlace retval_Renamed = RSPlace.createGridPlace(RSGridPlace.create(RSGridPlaceKind.createGridVLine(), getPtr(cell.getParent().getParent()), col, row));
-			return retval_Renamed;
+			return RSPlace.createGridPlace(RSGridPlace.create(RSGridPlaceKind.createGridVLine(), getPtr(cell.getParent().getParent()), col, row));
 		}
 		
 		/// <summary>
@@ -664,8 +654,7 @@ namespace genrap.geom.caret.place
 		{
 			PlaceLocator thiz_Renamed = this;
 			ContentRegion iter = ContentRegionLocator.tryFindGridPlaceRegion(page, x, y, editHeaderFooter);
-			RSGridPlace retval_Renamed = (iter != null) ? thiz_Renamed.trySearchGridColRegion(iter.getRegion()) : null;
-			return retval_Renamed;
+			return (iter != null) ? thiz_Renamed.trySearchGridColRegion(iter.getRegion()) : null;
 		}
 		
 		private RSGridPlace trySearchGridColRegion(Region regionOrNull)
@@ -713,8 +702,7 @@ namespace genrap.geom.caret.place
 		{
 			PlaceLocator thiz_Renamed = this;
 			ContentRegion iter = ContentRegionLocator.tryFindTopContentRegion(page, x, y, editHeaderFooter);
-			RSChartElemPlace retval_Renamed = (iter != null) ? thiz_Renamed.trySearchElem(iter.getRegion()) : null;
-			return retval_Renamed;
+			return (iter != null) ? thiz_Renamed.trySearchElem(iter.getRegion()) : null;
 		}
 		
 		private RSChartElemPlace trySearchElem(Region regionOrNull)
@@ -807,8 +795,7 @@ namespace genrap.geom.caret.place
 		{
 			rect = rect.setX(rect.getX() + base_Renamed.getX());
 			rect = rect.setY(rect.getY() + base_Renamed.getY());
-			Rect retval_Renamed = rect;
-			return retval_Renamed;
+			return rect;
 		}
 	}
 }

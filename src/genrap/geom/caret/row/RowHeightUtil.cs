@@ -125,8 +125,7 @@ namespace genrap.geom.caret.row
 
             long y = tTCellRegion.getRect().getY();
             mouseY -= y;
-            Length newH = LengthHelper.createLogPx(mouseY);
-            return newH;
+            return LengthHelper.createLogPx(mouseY);
         }
         private int getColsSize()
         {

@@ -96,8 +96,7 @@ namespace genrap.geom.caret.sel {
 	}
 
 	private RSSelPtr asSelPtr(RSContentEdge edge, bool begin) {
-	    RSSelPtr result = asSelPtr(edge.getPos(), edge.getElemEdge(), begin);
-	    return result;
+	    return asSelPtr(edge.getPos(), edge.getElemEdge(), begin);
 	}
 
 	private RSSelPtr asSelPtr(int pos, RSContentElemEdge elem, bool begin) {
@@ -131,8 +130,7 @@ namespace genrap.geom.caret.sel {
 		ParNode par = node.asPar();
 		elemPtr = CaretNormalizator.normalize(par, elemPtr, selStart);
 	    }
-	    RSSelPtr result = asSelPtr(pos, elemPtr, selStart);
-	    return result;
+	    return asSelPtr(pos, elemPtr, selStart);
 	}
 
 	private RSSelPtr asSelPtr(int pos, RSCaretElemPtr ptr, bool selStart) {
@@ -167,13 +165,11 @@ namespace genrap.geom.caret.sel {
 	}
 
 	private RSSelPtr mkFirstSelPtr(int pos) {
-	    RSSelPtr result = mkBoundSelPtr(pos, true);
-	    return result;
+	    return mkBoundSelPtr(pos, true);
 	}
 
 	private RSSelPtr mkLastSelPtr(int pos) {
-	    RSSelPtr result = mkBoundSelPtr(pos, false);
-	    return result;
+	    return mkBoundSelPtr(pos, false);
 	}
 
 	private RSSelPtr mkBoundSelPtr(int pos, bool first) {
@@ -247,8 +243,7 @@ namespace genrap.geom.caret.sel {
 	}
 
 	private RSSelPtr asSelPtr(int pos, RSCaretElemPar par, bool selStart) {
-	    RSSelPtr result = asSelPtr(pos, par.getParPos(), par.getParElemPtr(), selStart);
-	    return result;
+	    return asSelPtr(pos, par.getParPos(), par.getParElemPtr(), selStart);
 	}
 
 	private RSSelPtr asSelPtr(int pos, int parPos, RSParElemPtr ptr, bool selStart) {
@@ -403,8 +398,7 @@ namespace genrap.geom.caret.sel {
 		    throw Err.errM(elemPtr);
 		}
 	    }
-	    RSCaretInsidePtr result = ptr;
-	    return result;
+	    return ptr;
 	}
 
 	private RSSel getSel(RSSelPtr begin, RSSelPtr end) {
@@ -562,8 +556,7 @@ namespace genrap.geom.caret.sel {
 	private static RSIterRow minGridRow(RSIterRow row1, RSIterRow row2) {
 	    // On a tie the second row is returned. This is harmless because equal rows are
 	    // interchangeable.
-	    RSIterRow result = less(row1, row2) ? row1 : row2;
-	    return result;
+	    return less(row1, row2) ? row1 : row2;
 	}
 
 	private static bool less(RSIterRow row1, RSIterRow row2) {
@@ -577,8 +570,7 @@ namespace genrap.geom.caret.sel {
 	}
 
 	private static RSIterRow maxGridRow(RSIterRow row1, RSIterRow row2) {
-	    RSIterRow result = less(row1, row2) ? row2 : row1;
-	    return result;
+	    return less(row1, row2) ? row2 : row1;
 	}
 
 	private RSSel getSel(RSCaretElemPtr ptr, RSContentEdge edge) {
@@ -687,8 +679,7 @@ namespace genrap.geom.caret.sel {
 
 	private ContentElemNode getCElemNode(int contentPos) {
 	    ContentNode root = report.getContentNode(reportContPtr);
-	    ContentElemNode result = root.getElem(contentPos);
-	    return result;
+	    return root.getElem(contentPos);
 	}
 
 	private static RSIterRow asGridRow(RSIterEdge edge) {

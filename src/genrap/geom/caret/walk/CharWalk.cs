@@ -552,8 +552,7 @@ namespace genrap.geom.caret.walk
             // instead of jumping into the next element.
             if ((node.isGrid() || node.isTable()) && fwd && !shift)
             {
-                RSCaret c = mkAfterElem(node);
-                return c;
+                return mkAfterElem(node);
             }
             ContentNode parent = node.getParent();
             // The neighbouring element in the enclosing content; -1 at the first element or size()
@@ -623,8 +622,7 @@ namespace genrap.geom.caret.walk
         private RSCaret tryNextCharAfterPar(ParNode node)
         {
             ContentElemNode parentOrNull = node.getParent();
-            RSCaret resOrNull = tryNextCharAfterContentElem(parentOrNull);
-            return resOrNull;
+            return tryNextCharAfterContentElem(parentOrNull);
         }
 
         private RSCaret tryNextChar(ContentNode node, int pos,
@@ -1086,8 +1084,7 @@ namespace genrap.geom.caret.walk
 
         private Report getReport()
         {
-            Report report = layt.getRdom();
-            return report;
+            return layt.getRdom();
         }
 
         private RSCaret getBegin(ContentNode node)

@@ -343,8 +343,7 @@ namespace genrap.geom.caret.walk
 			{
 				throw genrap.geom.common.GeomErr.err();
 			}
-			genrap.reportschema.selAndPtrs.RSCaretPtr ret = @out;
-			return ret;
+			return @out;
 		}
 
 		public static genrap.reportschema.selAndPtrs.RSCaret tryMoveLineBound(genrap.geom.ldom.intf.LDOM.LPageObj layt, genrap.reportschema.selAndPtrs.RSCaret caret, bool shift, bool begin, genrap.geom.common.TextMetrics tm)

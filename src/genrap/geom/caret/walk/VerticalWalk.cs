@@ -461,8 +461,7 @@ namespace genrap.geom.caret.walk {
 			}
 
 			public Rect getRect(int cellIx) {
-				Rect ret = region.getCell(cellIx).getRect();
-				return ret;
+				return region.getCell(cellIx).getRect();
 			}
 
 			public GridCellGetter(VerticalWalk My_in, GridRegion region_in) {
@@ -487,8 +486,7 @@ namespace genrap.geom.caret.walk {
 			}
 
 			public Rect getRect(int cellIx) {
-				Rect ret = region.getCell(cellIx).getRect();
-				return ret;
+				return region.getCell(cellIx).getRect();
 			}
 
 			public TableCellGetter(VerticalWalk My_in, TableRegion region_in) {

@@ -43,8 +43,7 @@ namespace genrap.geom.caret.walk
             RSCaret wordCaretEnd = getWordEnd(obj, tm, initCaret);
             // When both walks stop at once, for instance on a paragraph end, begin and end are the
             // same caret and the selection is empty.
-            CaretPos selection = CaretPos.create(wordCaretBeg, wordCaretEnd);
-            return selection;
+            return CaretPos.create(wordCaretBeg, wordCaretEnd);
         }
 
         //-----------------------------------------------------------------
@@ -52,8 +51,7 @@ namespace genrap.geom.caret.walk
         private static RSCaret getWordEnd(LDOM.LPageObj obj, TextMetrics tm,
             RSCaret initCaret)
         {
-            RSCaret ret = moveWordSelect(obj, initCaret, true, true);
-            return ret;
+            return moveWordSelect(obj, initCaret, true, true);
         }
 
         //-----------------------------------------------------------------
@@ -61,8 +59,7 @@ namespace genrap.geom.caret.walk
         private static RSCaret getWordBeg(LDOM.LPageObj obj, TextMetrics tm,
             RSCaret initCaret)
         {
-            RSCaret ret = moveWordSelect(obj, initCaret, true, false);
-            return ret;
+            return moveWordSelect(obj, initCaret, true, false);
         }
 
         //-----------------------------------------------------------------

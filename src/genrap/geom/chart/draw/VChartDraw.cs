@@ -52,8 +52,7 @@ namespace genrap.geom.chart.draw {
         // that both shadow lines are equally thick.
         shadowWidth = LengthHelper.logpx2px(LengthHelper.calcLogPx(nullOrShadow.getRight().getLineStyle().getThickness()), 65536d);
       }
-      ImageDesc res = ImageDesc.create(LengthHelper.logpx2px(rgn.getW(), 65536d) + shadowWidth, LengthHelper.logpx2px(rgn.getH(), 65536d) + shadowWidth, utils.disposeDrawCmds(), 1);
-      return res;
+      return ImageDesc.create(LengthHelper.logpx2px(rgn.getW(), 65536d) + shadowWidth, LengthHelper.logpx2px(rgn.getH(), 65536d) + shadowWidth, utils.disposeDrawCmds(), 1);
     }
     
     /// <summary>
@@ -158,8 +157,7 @@ namespace genrap.geom.chart.draw {
         throw Err.errM(drr);
       }
       res = Rect.create(res.getX(), res.getY(), res.getW(), res.getH());
-      Rect result = res;
-      return result;
+      return res;
     }
     
     private void drawVCChartAxis(VCAxisRgns xAxisrgnsOrNull, VCAxisRgns yAxisrgnsOrNull) {
@@ -476,8 +474,7 @@ namespace genrap.geom.chart.draw {
         ymin = MathHelper.min(y, ymin); ymax = MathHelper.max(y, ymax);
         it.nextSegment();
       }
-      Path res = result.setSegments(segments).setBounds(_this.convRect(Rect.create(MathHelper.round(xmin), MathHelper.round(ymin), MathHelper.round(xmax-xmin), MathHelper.round(ymax-ymin))));
-      return res;
+      return result.setSegments(segments).setBounds(_this.convRect(Rect.create(MathHelper.round(xmin), MathHelper.round(ymin), MathHelper.round(xmax-xmin), MathHelper.round(ymax-ymin))));
     }
     
     /// <summary>
@@ -495,8 +492,7 @@ namespace genrap.geom.chart.draw {
       path = path.reverse();
       path.append(pieSlice.ConvertToBezier(), true);
       path.closePath();
-      Path result = _this.generatePath(path);
-      return result;
+      return _this.generatePath(path);
     }
     
 
@@ -954,8 +950,7 @@ namespace genrap.geom.chart.draw {
     
     private genrap.renderschema.Rect convRect(genrap.geom.chart.types.Rect r) 
     {
-      genrap.renderschema.Rect result = genrap.renderschema.Rect.create(r.getX(), r.getY(), r.getW(), r.getH());
-      return result;
+      return genrap.renderschema.Rect.create(r.getX(), r.getY(), r.getW(), r.getH());
     }
     
     /// <summary>
@@ -986,15 +981,13 @@ namespace genrap.geom.chart.draw {
     
     private genrap.renderschema.AlphaColor convAlpha(AlphaColor a) 
     {
-      genrap.renderschema.AlphaColor result =  genrap.renderschema.AlphaColor.create(utils.color(a.getColor()), a.getAlpha());
-      return result;
+      return  genrap.renderschema.AlphaColor.create(utils.color(a.getColor()), a.getAlpha());
     }
     
     private Gradient convGradient(genrap.geom.chart.types.Gradient g) 
     {
       VChartDraw _this = this;
-      Gradient result =  Gradient.create(utils.color( g.getColor1()), utils.color( g.getColor2()), _this.convRect(g.getRect()));
-      return result;
+      return  Gradient.create(utils.color( g.getColor1()), utils.color( g.getColor2()), _this.convRect(g.getRect()));
     }
 
     /// <summary>

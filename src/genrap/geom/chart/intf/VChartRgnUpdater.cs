@@ -30,8 +30,7 @@ namespace genrap.geom.chart.intf {
 		/// </summary>
 		public static genrap.geom.chart.intf.types.doc.VChartRgn updateRgn(genrap.geom.chart.intf.types.doc.VChartRgn rgn, long px, long py){
 			VChartRgnUpdater u = new VChartRgnUpdater(rgn, px, py);
-			genrap.geom.chart.intf.types.doc.VChartRgn result = u.doUpdateRgn();
-			return result;
+			return u.doUpdateRgn();
 		}
 
 		private genrap.geom.chart.intf.types.doc.VChartRgn doUpdateRgn(){
@@ -42,8 +41,7 @@ namespace genrap.geom.chart.intf {
 			VCShadow shadow = self.tryGetShadow();
 			// getX and getY read the region held in the field, which is never reassigned, so every
 			// part gets the same base offset.
-			genrap.geom.chart.intf.types.doc.VChartRgn result = rgn.setX(self.getX()).setY(self.getY()).setTitleRgn(titles).setLegendRgn(legend).setChartRgn(chart).setShadow(shadow);
-			return result;
+			return rgn.setX(self.getX()).setY(self.getY()).setTitleRgn(titles).setLegendRgn(legend).setChartRgn(chart).setShadow(shadow);
 		}
 
 		private VCTitleRgn tryGetTitleRgn(){
@@ -211,8 +209,7 @@ namespace genrap.geom.chart.intf {
 				ygridlineOrNull = self.translateLines(ygridlineOrNull, px, py);
 			}
 			grid = grid.setXlines(xgridlineOrNull).setYlines(ygridlineOrNull);
-			VCGridWithDepth result = gridWithDepth.setGrid(grid).setBottomWall(bottomWall).setLeftWall(leftWall);
-			return result;
+			return gridWithDepth.setGrid(grid).setBottomWall(bottomWall).setLeftWall(leftWall);
 		}
 
 		private LinesWithDepth translateLinesWithDepth(LinesWithDepth lines, long px, long py){
@@ -270,8 +267,7 @@ namespace genrap.geom.chart.intf {
 
 		private Line translateLine(Line line, long px, long py){
 			// Only the end points move; the line style is carried over.
-			Line result = Line.create(px + line.getX1(), py + line.getY1(), px + line.getX2(), py + line.getY2(), line.getLineStyle());
-			return result;
+			return Line.create(px + line.getX1(), py + line.getY1(), px + line.getX2(), py + line.getY2(), line.getLineStyle());
 		}
 
 		private long getY(){
@@ -301,8 +297,7 @@ namespace genrap.geom.chart.intf {
 
 		private VCShadow tryGetShadow(){
 			VChartRgnUpdater self = this;
-			VCShadow result = self.tryTranslateShadow(rgn.tryGetShadow(), self.getX(), self.getY());
-			return result;
+			return self.tryTranslateShadow(rgn.tryGetShadow(), self.getX(), self.getY());
 		}
 
 		[JavaFlags(4227077)]

@@ -51,8 +51,7 @@ namespace genrap.geom.chart.layout
         public static intf.types.doc.VChartRgn layout(genrap.geom.chart.intf.types.desc.ChartWithData chart, genrap.geom.fontms.FontMS fms, bool showHidden)
         {
           VChartLayouter layouter = new VChartLayouter(chart, fms, showHidden);
-          genrap.geom.chart.intf.types.doc.VChartRgn r = layouter.doLayout();
-          return r;
+          return layouter.doLayout();
         }
 
         /// <summary>

@@ -187,14 +187,12 @@ namespace genrap.geom.chart.locator
 
         private Rect moveRect(Rect rect)
         {
-            Rect rect2 = Rect.create(rect.getX(), rect.getY(), rect.getW(), rect.getH());
-            return rect2;
+            return Rect.create(rect.getX(), rect.getY(), rect.getW(), rect.getH());
         }
 
         private Rect takeRectFromBar(Bar bar)
         {
-            Rect rect = moveRect(Rect.create(bar.getX(), bar.getY(), bar.getW(), bar.getH()));
-            return rect;
+            return moveRect(Rect.create(bar.getX(), bar.getY(), bar.getW(), bar.getH()));
         }
 
         /// <summary>
@@ -267,8 +265,7 @@ namespace genrap.geom.chart.locator
             Bar bar = barW.getBar();
             long x_depth = barW.getX_depth();
             long y_depth = barW.getY_depth();
-            bool isIn = isInRect3D(takeRectFromBar(bar), x_depth, y_depth);
-            return isIn;
+            return isInRect3D(takeRectFromBar(bar), x_depth, y_depth);
         }
 
         /// <summary>
@@ -312,8 +309,7 @@ namespace genrap.geom.chart.locator
             Line line = line3D.getLine();
             long x_depth = line3D.getX_depth();
             long y_depth = line3D.getY_depth();
-            Quadrangle quad = Quadrangle.create(line.getX1() + x_depth, line.getY1() - y_depth, line.getX2() + x_depth, line.getY2() - y_depth, line.getX2(), line.getY2(), line.getX1(), line.getY1());
-            return quad;
+            return Quadrangle.create(line.getX1() + x_depth, line.getY1() - y_depth, line.getX2() + x_depth, line.getY2() - y_depth, line.getX2(), line.getY2(), line.getX1(), line.getY1());
         }
 
         /// <summary>
@@ -324,8 +320,7 @@ namespace genrap.geom.chart.locator
         private Rect createRectFromLineX(Line line, int size)
         {
             long h = chart.getChartRgn().getH() / size / 3;
-            Rect rect = Rect.create(line.getX1(), line.getY1() - h / 2, line.getX2() - line.getX1(), h);
-            return rect;
+            return Rect.create(line.getX1(), line.getY1() - h / 2, line.getX2() - line.getX1(), h);
         }
         /// <summary>
         /// This is the vertical counterpart of createRectFromLineX: the width is W / count / 3,
@@ -334,8 +329,7 @@ namespace genrap.geom.chart.locator
         private Rect createRectFromLineY(Line line, int size)
         {
             long w = chart.getChartRgn().getW() / size / 3;
-            Rect rect = Rect.create(line.getX2() - w / 2, line.getY1(), w, line.getY2() - line.getY1());
-            return rect;
+            return Rect.create(line.getX2() - w / 2, line.getY1(), w, line.getY2() - line.getY1());
         }
 
         /// <summary>
@@ -366,29 +360,24 @@ namespace genrap.geom.chart.locator
             long margin_xx = chart.getChartRgn().getW() * 0;
             if (line.getX2() < line.getX1() + margin_xx && line.getX2() > line.getX1() - margin_xx)
             {
-                Quadrangle line_shape = Quadrangle.create(line.getX2() - margin_xx, line.getY2(), line.getX2() + margin_xx, line.getY2(), line.getX1() + margin_xx, line.getY1(), line.getX1() - margin_xx, line.getY1());
-                return line_shape;
+                return Quadrangle.create(line.getX2() - margin_xx, line.getY2(), line.getX2() + margin_xx, line.getY2(), line.getX1() + margin_xx, line.getY1(), line.getX1() - margin_xx, line.getY1());
             }
             else if (line.getX1() < line.getX2() + margin_xx && line.getX1() > line.getX2() - margin_xx)
             {
-                Quadrangle line_shape = Quadrangle.create(line.getX2() - margin_xx, line.getY2(), line.getX2() + margin_xx, line.getY2(), line.getX1() + margin_xx, line.getY1(), line.getX1() - margin_xx, line.getY1());
-                return line_shape;
+                return Quadrangle.create(line.getX2() - margin_xx, line.getY2(), line.getX2() + margin_xx, line.getY2(), line.getX1() + margin_xx, line.getY1(), line.getX1() - margin_xx, line.getY1());
             }
             else if (line.getY1() < line.getY2() + margin_yy && line.getY1() > line.getY2() - margin_yy)
             {
-                Quadrangle line_shape = Quadrangle.create(line.getX2(), line.getY2() - margin_yy, line.getX1(), line.getY1() - margin_yy, line.getX1(), line.getY1() + margin_yy, line.getX2(), line.getY2() + margin_yy);
-                return line_shape;
+                return Quadrangle.create(line.getX2(), line.getY2() - margin_yy, line.getX1(), line.getY1() - margin_yy, line.getX1(), line.getY1() + margin_yy, line.getX2(), line.getY2() + margin_yy);
             }
             else if (line.getY2() < line.getY1() + margin_yy && line.getY2() > line.getY1() - margin_yy)
             {
-                Quadrangle line_shape = Quadrangle.create(line.getX2(), line.getY2() - margin_yy, line.getX1(), line.getY1() - margin_yy, line.getX1(), line.getY1() + margin_yy, line.getX2(), line.getY2() + margin_yy);
-                return line_shape;
+                return Quadrangle.create(line.getX2(), line.getY2() - margin_yy, line.getX1(), line.getY1() - margin_yy, line.getX1(), line.getY1() + margin_yy, line.getX2(), line.getY2() + margin_yy);
             }
             else
             {
                 long temp = log_px * 10;
-                Quadrangle line_shape = Quadrangle.create(line.getX1(), line.getY1() - temp, line.getX2(), line.getY2() - temp, line.getX2(), line.getY2() + temp, line.getX1(), line.getY1() + temp);
-                return line_shape;
+                return Quadrangle.create(line.getX1(), line.getY1() - temp, line.getX2(), line.getY2() - temp, line.getX2(), line.getY2() + temp, line.getX1(), line.getY1() + temp);
             }
         }
 
@@ -710,8 +699,7 @@ namespace genrap.geom.chart.locator
             long borderDepth = 1500;
             long borderThickness = getBorderThickness(reg, 2 * borderDepth);
             Rect regBigger = Rect.create(reg.getX() - borderDepth, reg.getY() - borderDepth, reg.getW() + 2 * borderDepth, reg.getH() + 2 * borderDepth);
-            ChartElemPtr ptr = tryBorder(regBigger, borderThickness);
-            return ptr;
+            return tryBorder(regBigger, borderThickness);
         }
 
         private long getBorderThickness(VChartRgn vchartrgn, long min_size)

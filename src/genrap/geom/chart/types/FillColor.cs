@@ -149,8 +149,7 @@ public class FillColor: schema.runtime.datatypes.ImmObject {
 
   public virtual object MemberwiseClone()/* throws CloneNotSupportedException*/ {
     ObjectImpl.clone(this);
-    object clone = base.MemberwiseClone();
-    return clone;
+    return base.MemberwiseClone();
   }
   }
 }

@@ -168,8 +168,7 @@ public class LineChartRgn: schema.runtime.datatypes.ImmObject {
 
   public virtual object MemberwiseClone()/* throws CloneNotSupportedException*/ {
     com.ms.vjsharp.lang.ObjectImpl.clone(this);
-    object clone = base.MemberwiseClone();
-    return clone;
+    return base.MemberwiseClone();
   }
 
 }

@@ -26,8 +26,7 @@ namespace genrap.geom.chart.types {
         /// </summary>
         public static VCGridWithDepth create(VCGrid grid, VCGridWall leftWallOrNull, VCGridWall bottomWallOrNull) {
             SchemaException.ensure(grid != null);
-            genrap.geom.chart.types.VCGridWithDepth _the_result = new genrap.geom.chart.types.VCGridWithDepth(grid, leftWallOrNull, bottomWallOrNull);
-            return _the_result;
+            return new genrap.geom.chart.types.VCGridWithDepth(grid, leftWallOrNull, bottomWallOrNull);
         }
         public virtual VCGrid getGrid() {
             return this.grid;
@@ -44,30 +43,26 @@ namespace genrap.geom.chart.types {
         /// </summary>
         public virtual genrap.geom.chart.types.VCGridWithDepth setGrid(VCGrid grid) {
             SchemaException.ensure(grid != null);
-            genrap.geom.chart.types.VCGridWithDepth _the_result = new genrap.geom.chart.types.VCGridWithDepth(grid, this.leftWall, this.bottomWall);
-            return _the_result;
+            return new genrap.geom.chart.types.VCGridWithDepth(grid, this.leftWall, this.bottomWall);
         }
         /// <summary>
         /// Passing null removes the left wall; the grid and bottom wall carry over unchanged.
         /// </summary>
         public virtual genrap.geom.chart.types.VCGridWithDepth setLeftWall(VCGridWall leftWallOrNull) {
-            genrap.geom.chart.types.VCGridWithDepth _the_result = new genrap.geom.chart.types.VCGridWithDepth(this.grid, leftWallOrNull, this.bottomWall);
-            return _the_result;
+            return new genrap.geom.chart.types.VCGridWithDepth(this.grid, leftWallOrNull, this.bottomWall);
         }
         /// <summary>
         /// Passing null removes the bottom wall; the grid and left wall carry over unchanged.
         /// </summary>
         public virtual genrap.geom.chart.types.VCGridWithDepth setBottomWall(VCGridWall bottomWallOrNull) {
-            genrap.geom.chart.types.VCGridWithDepth _the_result = new genrap.geom.chart.types.VCGridWithDepth(this.grid, this.leftWall, bottomWallOrNull);
-            return _the_result;
+            return new genrap.geom.chart.types.VCGridWithDepth(this.grid, this.leftWall, bottomWallOrNull);
         }
 
         /// <summary>
         /// Only another VCGridWithDepth can be equal; any other type, or null, gives false.
         /// </summary>
         public override bool Equals(object obj) {
-            bool _the_result = obj is genrap.geom.chart.types.VCGridWithDepth && eq((genrap.geom.chart.types.VCGridWithDepth) obj);
-            return _the_result;
+            return obj is genrap.geom.chart.types.VCGridWithDepth && eq((genrap.geom.chart.types.VCGridWithDepth) obj);
         }
         // vs 2 VCGridWithDepth nie moze miec parametru o typie ObjectImpl inaczej eq bedzie rozpoznawane jako ObjectImpl.eq
         public virtual bool eq(genrap.geom.chart.types.VCGridWithDepth obj) {
@@ -78,27 +73,23 @@ namespace genrap.geom.chart.types {
                 return true;
             }
             // Every part must match, and two absent walls count as equal.
-            bool _the_result = eqGrid(this, obj) && eqLeftWall(this, obj) && eqBottomWall(this, obj);
-            return _the_result;
+            return eqGrid(this, obj) && eqLeftWall(this, obj) && eqBottomWall(this, obj);
         }
         private static bool eqGrid(genrap.geom.chart.types.VCGridWithDepth o1, genrap.geom.chart.types.VCGridWithDepth o2) {
             VCGrid v1 = o1.getGrid();
             VCGrid v2 = o2.getGrid();
             // Null on both sides counts as equal; otherwise the grids' own eq decides.
-            bool _the_result = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-            return _the_result;
+            return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
         }
         private static bool eqLeftWall(genrap.geom.chart.types.VCGridWithDepth o1, genrap.geom.chart.types.VCGridWithDepth o2) {
             VCGridWall v1 = o1.tryGetLeftWall();
             VCGridWall v2 = o2.tryGetLeftWall();
-            bool _the_result = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-            return _the_result;
+            return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
         }
         private static bool eqBottomWall(genrap.geom.chart.types.VCGridWithDepth o1, genrap.geom.chart.types.VCGridWithDepth o2) {
             VCGridWall v1 = o1.tryGetBottomWall();
             VCGridWall v2 = o2.tryGetBottomWall();
-            bool _the_result = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-            return _the_result;
+            return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
         }
         public override string ToString() {
             java.lang.StringBuffer sb = new java.lang.StringBuffer();
@@ -112,8 +103,7 @@ namespace genrap.geom.chart.types {
             sb.append("bottomWall=");
             sb.append(this.tryGetBottomWall());
             sb.append("}");
-            string _the_result = sb.ToString();
-            return _the_result;
+            return sb.ToString();
         }
         /// <summary>
         /// The hash is computed once and cached; zero means "not yet computed".
@@ -142,8 +132,7 @@ namespace genrap.geom.chart.types {
         /// </summary>
         new public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object _the_result = base.MemberwiseClone();
-            return _the_result;
+            return base.MemberwiseClone();
         }
     }
 }

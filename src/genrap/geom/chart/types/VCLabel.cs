@@ -43,8 +43,7 @@ namespace genrap.geom.chart.types {
             SchemaException.ensure(textrect != null);
             SchemaException.ensure(tokens != null);
             SchemaException.ensure(font != null);
-            genrap.geom.chart.types.VCLabel _the_result = new genrap.geom.chart.types.VCLabel(x, y, w, h, textrect, tokens, font, rotation, isHidden);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabel(x, y, w, h, textrect, tokens, font, rotation, isHidden);
         }
         public virtual long getX() {
             return this.x;
@@ -78,60 +77,50 @@ namespace genrap.geom.chart.types {
         /// unchanged.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabel setX(long x) {
-            genrap.geom.chart.types.VCLabel _the_result = new genrap.geom.chart.types.VCLabel(x, this.y, this.w, this.h, this.textrect, this.tokens, this.font, this.rotation, this.isHidden);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabel(x, this.y, this.w, this.h, this.textrect, this.tokens, this.font, this.rotation, this.isHidden);
         }
         public virtual genrap.geom.chart.types.VCLabel setY(long y) {
-            genrap.geom.chart.types.VCLabel _the_result = new genrap.geom.chart.types.VCLabel(this.x, y, this.w, this.h, this.textrect, this.tokens, this.font, this.rotation, this.isHidden);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabel(this.x, y, this.w, this.h, this.textrect, this.tokens, this.font, this.rotation, this.isHidden);
         }
         public virtual genrap.geom.chart.types.VCLabel setW(long w) {
-            genrap.geom.chart.types.VCLabel _the_result = new genrap.geom.chart.types.VCLabel(this.x, this.y, w, this.h, this.textrect, this.tokens, this.font, this.rotation, this.isHidden);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabel(this.x, this.y, w, this.h, this.textrect, this.tokens, this.font, this.rotation, this.isHidden);
         }
         public virtual genrap.geom.chart.types.VCLabel setH(long h) {
-            genrap.geom.chart.types.VCLabel _the_result = new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, h, this.textrect, this.tokens, this.font, this.rotation, this.isHidden);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, h, this.textrect, this.tokens, this.font, this.rotation, this.isHidden);
         }
         /// <summary>
         /// Repeats the create check so a null text rectangle can never enter through a setter.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabel setTextrect(genrap.geom.chart.types.Rect textrect) {
             SchemaException.ensure(textrect != null);
-            genrap.geom.chart.types.VCLabel _the_result = new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, this.h, textrect, this.tokens, this.font, this.rotation, this.isHidden);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, this.h, textrect, this.tokens, this.font, this.rotation, this.isHidden);
         }
         /// <summary>
         /// The tokens must not be null, though an empty token list is accepted.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabel setTokens(genrap.geom.chart.types.VCLabelTokens tokens) {
             SchemaException.ensure(tokens != null);
-            genrap.geom.chart.types.VCLabel _the_result = new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, this.h, this.textrect, tokens, this.font, this.rotation, this.isHidden);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, this.h, this.textrect, tokens, this.font, this.rotation, this.isHidden);
         }
         /// <summary>
         /// The font must not be null, just as create requires.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabel setFont(genrap.reportschema.document.RSFont font) {
             SchemaException.ensure(font != null);
-            genrap.geom.chart.types.VCLabel _the_result = new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, this.h, this.textrect, this.tokens, font, this.rotation, this.isHidden);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, this.h, this.textrect, this.tokens, font, this.rotation, this.isHidden);
         }
         public virtual genrap.geom.chart.types.VCLabel setRotation(double rotation) {
-            genrap.geom.chart.types.VCLabel _the_result = new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, this.h, this.textrect, this.tokens, this.font, rotation, this.isHidden);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, this.h, this.textrect, this.tokens, this.font, rotation, this.isHidden);
         }
         public virtual genrap.geom.chart.types.VCLabel setIsHidden(bool isHidden) {
-            genrap.geom.chart.types.VCLabel _the_result = new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, this.h, this.textrect, this.tokens, this.font, this.rotation, isHidden);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabel(this.x, this.y, this.w, this.h, this.textrect, this.tokens, this.font, this.rotation, isHidden);
         }
 
         /// <summary>
         /// Only another VCLabel can be equal; any other type, or null, gives false.
         /// </summary>
         public override bool Equals(object obj) {
-            bool _the_result = obj is genrap.geom.chart.types.VCLabel && eq((genrap.geom.chart.types.VCLabel) obj);
-            return _the_result;
+            return obj is genrap.geom.chart.types.VCLabel && eq((genrap.geom.chart.types.VCLabel) obj);
         }
         // vs 2 VCLabel nie moze miec parametru o typie ObjectImpl inaczej eq bedzie rozpoznawane jako ObjectImpl.eq
         public virtual bool eq(genrap.geom.chart.types.VCLabel obj) {
@@ -142,67 +131,57 @@ namespace genrap.geom.chart.types {
                 return true;
             }
             // Fields are compared in declaration order and stop at the first difference.
-            bool _the_result = eqX(this, obj) && eqY(this, obj) && eqW(this, obj) && eqH(this, obj) && eqTextrect(this, obj) && eqTokens(this, obj) && eqFont(this, obj) && eqRotation(this, obj) && eqIsHidden(this, obj);
-            return _the_result;
+            return eqX(this, obj) && eqY(this, obj) && eqW(this, obj) && eqH(this, obj) && eqTextrect(this, obj) && eqTokens(this, obj) && eqFont(this, obj) && eqRotation(this, obj) && eqIsHidden(this, obj);
         }
         private static bool eqX(genrap.geom.chart.types.VCLabel o1, genrap.geom.chart.types.VCLabel o2) {
             long v1 = o1.getX();
             long v2 = o2.getX();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqY(genrap.geom.chart.types.VCLabel o1, genrap.geom.chart.types.VCLabel o2) {
             long v1 = o1.getY();
             long v2 = o2.getY();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqW(genrap.geom.chart.types.VCLabel o1, genrap.geom.chart.types.VCLabel o2) {
             long v1 = o1.getW();
             long v2 = o2.getW();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqH(genrap.geom.chart.types.VCLabel o1, genrap.geom.chart.types.VCLabel o2) {
             long v1 = o1.getH();
             long v2 = o2.getH();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqTextrect(genrap.geom.chart.types.VCLabel o1, genrap.geom.chart.types.VCLabel o2) {
             genrap.geom.chart.types.Rect v1 = o1.getTextrect();
             genrap.geom.chart.types.Rect v2 = o2.getTextrect();
             // Both references are never null after create, but the null branches keep the
             // comparison uniform.
-            bool _the_result = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-            return _the_result;
+            return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
         }
         private static bool eqTokens(genrap.geom.chart.types.VCLabel o1, genrap.geom.chart.types.VCLabel o2) {
             genrap.geom.chart.types.VCLabelTokens v1 = o1.getTokens();
             genrap.geom.chart.types.VCLabelTokens v2 = o2.getTokens();
             // Token lists compare element by element through VCLabelTokens.eq.
-            bool _the_result = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-            return _the_result;
+            return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
         }
         private static bool eqFont(genrap.geom.chart.types.VCLabel o1, genrap.geom.chart.types.VCLabel o2) {
             genrap.reportschema.document.RSFont v1 = o1.getFont();
             genrap.reportschema.document.RSFont v2 = o2.getFont();
-            bool _the_result = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-            return _the_result;
+            return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
         }
         private static bool eqRotation(genrap.geom.chart.types.VCLabel o1, genrap.geom.chart.types.VCLabel o2) {
             double v1 = o1.getRotation();
             double v2 = o2.getRotation();
             // Plain double comparison: NaN never equals itself, so a label with NaN rotation is
             // not equal even to a copy, and 0.0 equals -0.0.
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqIsHidden(genrap.geom.chart.types.VCLabel o1, genrap.geom.chart.types.VCLabel o2) {
             bool v1 = o1.getIsHidden();
             bool v2 = o2.getIsHidden();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         /// <summary>
         /// Prints every field as {x=..., ..., isHidden=...}, with nested objects shown through
@@ -238,8 +217,7 @@ namespace genrap.geom.chart.types {
             sb.append("isHidden=");
             sb.append(this.getIsHidden());
             sb.append("}");
-            string _the_result = sb.ToString();
-            return _the_result;
+            return sb.ToString();
         }
 
         /// <summary>
@@ -248,8 +226,7 @@ namespace genrap.geom.chart.types {
         /// </summary>
         new public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object _the_result = base.MemberwiseClone();
-            return _the_result;
+            return base.MemberwiseClone();
         }
     }
 }

@@ -31,8 +31,7 @@ namespace genrap.geom.chart.types {
         /// </summary>
         public static VCLabelToken create(long x, long y, long w, long h, string text, long @base) {
             SchemaException.ensure(text != null);
-            genrap.geom.chart.types.VCLabelToken _the_result = new genrap.geom.chart.types.VCLabelToken(x, y, w, h, text, @base);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelToken(x, y, w, h, text, @base);
         }
         public virtual long getX() {
             return this.x;
@@ -57,40 +56,33 @@ namespace genrap.geom.chart.types {
         /// unchanged.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabelToken setX(long x) {
-            genrap.geom.chart.types.VCLabelToken _the_result = new genrap.geom.chart.types.VCLabelToken(x, this.y, this.w, this.h, this.text, this._base);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelToken(x, this.y, this.w, this.h, this.text, this._base);
         }
         public virtual genrap.geom.chart.types.VCLabelToken setY(long y) {
-            genrap.geom.chart.types.VCLabelToken _the_result = new genrap.geom.chart.types.VCLabelToken(this.x, y, this.w, this.h, this.text, this._base);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelToken(this.x, y, this.w, this.h, this.text, this._base);
         }
         public virtual genrap.geom.chart.types.VCLabelToken setW(long w) {
-            genrap.geom.chart.types.VCLabelToken _the_result = new genrap.geom.chart.types.VCLabelToken(this.x, this.y, w, this.h, this.text, this._base);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelToken(this.x, this.y, w, this.h, this.text, this._base);
         }
         public virtual genrap.geom.chart.types.VCLabelToken setH(long h) {
-            genrap.geom.chart.types.VCLabelToken _the_result = new genrap.geom.chart.types.VCLabelToken(this.x, this.y, this.w, h, this.text, this._base);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelToken(this.x, this.y, this.w, h, this.text, this._base);
         }
         /// <summary>
         /// Repeats the create check so the text is never null.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabelToken setText(string text) {
             SchemaException.ensure(text != null);
-            genrap.geom.chart.types.VCLabelToken _the_result = new genrap.geom.chart.types.VCLabelToken(this.x, this.y, this.w, this.h, text, this._base);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelToken(this.x, this.y, this.w, this.h, text, this._base);
         }
         public virtual genrap.geom.chart.types.VCLabelToken setBase(long @base) {
-            genrap.geom.chart.types.VCLabelToken _the_result = new genrap.geom.chart.types.VCLabelToken(this.x, this.y, this.w, this.h, this.text, @base);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelToken(this.x, this.y, this.w, this.h, this.text, @base);
         }
 
         /// <summary>
         /// Only another VCLabelToken can be equal; any other type, or null, gives false.
         /// </summary>
         public override bool Equals(object obj) {
-            bool _the_result = obj is genrap.geom.chart.types.VCLabelToken && eq((genrap.geom.chart.types.VCLabelToken) obj);
-            return _the_result;
+            return obj is genrap.geom.chart.types.VCLabelToken && eq((genrap.geom.chart.types.VCLabelToken) obj);
         }
         // vs 2 VCLabelToken nie moze miec parametru o typie ObjectImpl inaczej eq bedzie rozpoznawane jako ObjectImpl.eq
         public virtual bool eq(genrap.geom.chart.types.VCLabelToken obj) {
@@ -101,45 +93,38 @@ namespace genrap.geom.chart.types {
                 return true;
             }
             // All six fields must match, compared in declaration order.
-            bool _the_result = eqX(this, obj) && eqY(this, obj) && eqW(this, obj) && eqH(this, obj) && eqText(this, obj) && eqBase(this, obj);
-            return _the_result;
+            return eqX(this, obj) && eqY(this, obj) && eqW(this, obj) && eqH(this, obj) && eqText(this, obj) && eqBase(this, obj);
         }
         private static bool eqX(genrap.geom.chart.types.VCLabelToken o1, genrap.geom.chart.types.VCLabelToken o2) {
             long v1 = o1.getX();
             long v2 = o2.getX();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqY(genrap.geom.chart.types.VCLabelToken o1, genrap.geom.chart.types.VCLabelToken o2) {
             long v1 = o1.getY();
             long v2 = o2.getY();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqW(genrap.geom.chart.types.VCLabelToken o1, genrap.geom.chart.types.VCLabelToken o2) {
             long v1 = o1.getW();
             long v2 = o2.getW();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqH(genrap.geom.chart.types.VCLabelToken o1, genrap.geom.chart.types.VCLabelToken o2) {
             long v1 = o1.getH();
             long v2 = o2.getH();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqText(genrap.geom.chart.types.VCLabelToken o1, genrap.geom.chart.types.VCLabelToken o2) {
             string v1 = o1.getText();
             string v2 = o2.getText();
             // Text is compared with the J# string equality, which is ordinal and case-sensitive.
-            bool _the_result = v1 == null ? v2 == null : v2 != null && com.ms.vjsharp.lang.StringImpl.equals(v1, v2);
-            return _the_result;
+            return v1 == null ? v2 == null : v2 != null && com.ms.vjsharp.lang.StringImpl.equals(v1, v2);
         }
         private static bool eqBase(genrap.geom.chart.types.VCLabelToken o1, genrap.geom.chart.types.VCLabelToken o2) {
             long v1 = o1.getBase();
             long v2 = o2.getBase();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         /// <summary>
         /// Text is printed raw with no quoting, so commas or braces inside it make the output
@@ -166,8 +151,7 @@ namespace genrap.geom.chart.types {
             sb.append("base=");
             sb.append(this.getBase());
             sb.append("}");
-            string _the_result = sb.ToString();
-            return _the_result;
+            return sb.ToString();
         }
 
         /// <summary>
@@ -176,8 +160,7 @@ namespace genrap.geom.chart.types {
         /// </summary>
         new public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object _the_result = base.MemberwiseClone();
-            return _the_result;
+            return base.MemberwiseClone();
         }
     }
 }

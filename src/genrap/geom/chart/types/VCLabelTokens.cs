@@ -25,12 +25,10 @@ namespace genrap.geom.chart.types {
         /// Reads obj.arr directly, so a null argument throws instead of returning false.
         /// </summary>
         public virtual bool eq(genrap.geom.chart.types.VCLabelTokens obj) {
-            bool _the_result = this.arr.Equals(obj.arr);
-            return _the_result;
+            return this.arr.Equals(obj.arr);
         }
         public override bool Equals(object obj) {
-            bool _the_result = obj is genrap.geom.chart.types.VCLabelTokens && eq((genrap.geom.chart.types.VCLabelTokens) obj);
-            return _the_result;
+            return obj is genrap.geom.chart.types.VCLabelTokens && eq((genrap.geom.chart.types.VCLabelTokens) obj);
         }
         public virtual int size() {
             int _the_result = this.arr.size();
@@ -41,29 +39,24 @@ namespace genrap.geom.chart.types {
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabelTokens add(VCLabelToken elem) {
             SchemaException.ensure(elem != null);
-            genrap.geom.chart.types.VCLabelTokens _the_result = new genrap.geom.chart.types.VCLabelTokens(this.arr.add(elem));
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelTokens(this.arr.add(elem));
         }
         /// <summary>
         /// Replaces the element at i; the index range is checked by ObjectArray.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabelTokens put(int i, VCLabelToken elem) {
             SchemaException.ensure(elem != null);
-            genrap.geom.chart.types.VCLabelTokens _the_result = new genrap.geom.chart.types.VCLabelTokens(this.arr.put(i, elem));
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelTokens(this.arr.put(i, elem));
         }
         public virtual genrap.geom.chart.types.VCLabelTokens insert(int pos, VCLabelToken elem) {
             SchemaException.ensure(elem != null);
-            genrap.geom.chart.types.VCLabelTokens _the_result = new genrap.geom.chart.types.VCLabelTokens(this.arr.insert(pos, elem));
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelTokens(this.arr.insert(pos, elem));
         }
         public virtual genrap.geom.chart.types.VCLabelTokens remove(int index) {
-            genrap.geom.chart.types.VCLabelTokens _the_result = new genrap.geom.chart.types.VCLabelTokens(this.arr.remove(index));
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelTokens(this.arr.remove(index));
         }
         public virtual genrap.geom.chart.types.VCLabelTokens move(int oldpos, int newpos) {
-            genrap.geom.chart.types.VCLabelTokens _the_result = new genrap.geom.chart.types.VCLabelTokens(this.arr.move(oldpos, newpos));
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabelTokens(this.arr.move(oldpos, newpos));
         }
         /// <summary>
         /// Runs one add per element, building a new list each time; with an empty argument this
@@ -80,8 +73,7 @@ namespace genrap.geom.chart.types {
         /// The cast is sound because only VCLabelToken instances can be stored.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabelToken get(int ix) {
-            genrap.geom.chart.types.VCLabelToken _the_result = (genrap.geom.chart.types.VCLabelToken) this.arr.get(ix);
-            return _the_result;
+            return (genrap.geom.chart.types.VCLabelToken) this.arr.get(ix);
         }
         public virtual int find(VCLabelToken elem) {
             int _the_result = this.arr.find(elem);
@@ -102,8 +94,7 @@ namespace genrap.geom.chart.types {
                 } 
             }
             sb.append("]");
-            string _the_result = sb.ToString();
-            return _the_result;
+            return sb.ToString();
         }
         /// <summary>
         /// Taken from the array, consistent with eq.
@@ -119,8 +110,7 @@ namespace genrap.geom.chart.types {
         /// </summary>
         new public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object _the_result = base.MemberwiseClone();
-            return _the_result;
+            return base.MemberwiseClone();
         }
     }
 }

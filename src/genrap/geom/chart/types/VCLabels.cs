@@ -24,12 +24,10 @@ namespace genrap.geom.chart.types {
         /// Reads obj.arr directly, so a null argument throws instead of returning false.
         /// </summary>
         public virtual bool eq(genrap.geom.chart.types.VCLabels obj) {
-            bool _the_result = this.arr.Equals(obj.arr);
-            return _the_result;
+            return this.arr.Equals(obj.arr);
         }
         public override bool Equals(object obj) {
-            bool _the_result = obj is genrap.geom.chart.types.VCLabels && eq((genrap.geom.chart.types.VCLabels) obj);
-            return _the_result;
+            return obj is genrap.geom.chart.types.VCLabels && eq((genrap.geom.chart.types.VCLabels) obj);
         }
         public virtual int size() {
             int _the_result = this.arr.size();
@@ -40,32 +38,27 @@ namespace genrap.geom.chart.types {
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabels add(VCLabel elem) {
             SchemaException.ensure(elem != null);
-            genrap.geom.chart.types.VCLabels _the_result = new genrap.geom.chart.types.VCLabels(this.arr.add(elem));
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabels(this.arr.add(elem));
         }
         /// <summary>
         /// Replaces the element at i; the index range is checked by ObjectArray.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabels put(int i, VCLabel elem) {
             SchemaException.ensure(elem != null);
-            genrap.geom.chart.types.VCLabels _the_result = new genrap.geom.chart.types.VCLabels(this.arr.put(i, elem));
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabels(this.arr.put(i, elem));
         }
         /// <summary>
         /// Shifts later elements to make room at pos.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabels insert(int pos, VCLabel elem) {
             SchemaException.ensure(elem != null);
-            genrap.geom.chart.types.VCLabels _the_result = new genrap.geom.chart.types.VCLabels(this.arr.insert(pos, elem));
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabels(this.arr.insert(pos, elem));
         }
         public virtual genrap.geom.chart.types.VCLabels remove(int index) {
-            genrap.geom.chart.types.VCLabels _the_result = new genrap.geom.chart.types.VCLabels(this.arr.remove(index));
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabels(this.arr.remove(index));
         }
         public virtual genrap.geom.chart.types.VCLabels move(int oldpos, int newpos) {
-            genrap.geom.chart.types.VCLabels _the_result = new genrap.geom.chart.types.VCLabels(this.arr.move(oldpos, newpos));
-            return _the_result;
+            return new genrap.geom.chart.types.VCLabels(this.arr.move(oldpos, newpos));
         }
         /// <summary>
         /// Appends each element in turn, building a new list at every step; with an empty argument
@@ -82,8 +75,7 @@ namespace genrap.geom.chart.types {
         /// The cast is sound because add, put and insert accept only VCLabel.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLabel get(int ix) {
-            genrap.geom.chart.types.VCLabel _the_result = (genrap.geom.chart.types.VCLabel) this.arr.get(ix);
-            return _the_result;
+            return (genrap.geom.chart.types.VCLabel) this.arr.get(ix);
         }
         /// <summary>
         /// Delegates to ObjectArray.find; the result for a missing element is whatever that method
@@ -108,8 +100,7 @@ namespace genrap.geom.chart.types {
                 } 
             }
             sb.append("]");
-            string _the_result = sb.ToString();
-            return _the_result;
+            return sb.ToString();
         }
         /// <summary>
         /// Taken from the array, so it matches eq, which compares the arrays.
@@ -125,8 +116,7 @@ namespace genrap.geom.chart.types {
         /// </summary>
         new public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object _the_result = base.MemberwiseClone();
-            return _the_result;
+            return base.MemberwiseClone();
         }
     }
 }

@@ -35,8 +35,7 @@ namespace genrap.geom.chart.types {
         public static VCLegendElemRgn create(long x, long y, long w, long h, genrap.geom.chart.types.VCLegendPict pict, genrap.geom.chart.types.VCLabel label) {
             SchemaException.ensure(pict != null);
             SchemaException.ensure(label != null);
-            genrap.geom.chart.types.VCLegendElemRgn _the_result = new genrap.geom.chart.types.VCLegendElemRgn(x, y, w, h, pict, label);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLegendElemRgn(x, y, w, h, pict, label);
         }
         public virtual long getX() {
             return this.x;
@@ -61,44 +60,37 @@ namespace genrap.geom.chart.types {
         /// unchanged.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLegendElemRgn setX(long x) {
-            genrap.geom.chart.types.VCLegendElemRgn _the_result = new genrap.geom.chart.types.VCLegendElemRgn(x, this.y, this.w, this.h, this.pict, this.label);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLegendElemRgn(x, this.y, this.w, this.h, this.pict, this.label);
         }
         public virtual genrap.geom.chart.types.VCLegendElemRgn setY(long y) {
-            genrap.geom.chart.types.VCLegendElemRgn _the_result = new genrap.geom.chart.types.VCLegendElemRgn(this.x, y, this.w, this.h, this.pict, this.label);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLegendElemRgn(this.x, y, this.w, this.h, this.pict, this.label);
         }
         public virtual genrap.geom.chart.types.VCLegendElemRgn setW(long w) {
-            genrap.geom.chart.types.VCLegendElemRgn _the_result = new genrap.geom.chart.types.VCLegendElemRgn(this.x, this.y, w, this.h, this.pict, this.label);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLegendElemRgn(this.x, this.y, w, this.h, this.pict, this.label);
         }
         public virtual genrap.geom.chart.types.VCLegendElemRgn setH(long h) {
-            genrap.geom.chart.types.VCLegendElemRgn _the_result = new genrap.geom.chart.types.VCLegendElemRgn(this.x, this.y, this.w, h, this.pict, this.label);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLegendElemRgn(this.x, this.y, this.w, h, this.pict, this.label);
         }
         /// <summary>
         /// Repeats the create check so the picture is never null.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLegendElemRgn setPict(genrap.geom.chart.types.VCLegendPict pict) {
             SchemaException.ensure(pict != null);
-            genrap.geom.chart.types.VCLegendElemRgn _the_result = new genrap.geom.chart.types.VCLegendElemRgn(this.x, this.y, this.w, this.h, pict, this.label);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLegendElemRgn(this.x, this.y, this.w, this.h, pict, this.label);
         }
         /// <summary>
         /// Repeats the create check so the label is never null.
         /// </summary>
         public virtual genrap.geom.chart.types.VCLegendElemRgn setLabel(genrap.geom.chart.types.VCLabel label) {
             SchemaException.ensure(label != null);
-            genrap.geom.chart.types.VCLegendElemRgn _the_result = new genrap.geom.chart.types.VCLegendElemRgn(this.x, this.y, this.w, this.h, this.pict, label);
-            return _the_result;
+            return new genrap.geom.chart.types.VCLegendElemRgn(this.x, this.y, this.w, this.h, this.pict, label);
         }
 
         /// <summary>
         /// Only another VCLegendElemRgn can be equal; any other type, or null, gives false.
         /// </summary>
         public override bool Equals(object obj) {
-            bool _the_result = obj is genrap.geom.chart.types.VCLegendElemRgn && eq((genrap.geom.chart.types.VCLegendElemRgn) obj);
-            return _the_result;
+            return obj is genrap.geom.chart.types.VCLegendElemRgn && eq((genrap.geom.chart.types.VCLegendElemRgn) obj);
         }
         // vs 2 VCLegendElemRgn nie moze miec parametru o typie ObjectImpl inaczej eq bedzie rozpoznawane jako ObjectImpl.eq
         public virtual bool eq(genrap.geom.chart.types.VCLegendElemRgn obj) {
@@ -109,45 +101,38 @@ namespace genrap.geom.chart.types {
                 return true;
             }
             // The box is compared first, then the picture and label through their own eq.
-            bool _the_result = eqX(this, obj) && eqY(this, obj) && eqW(this, obj) && eqH(this, obj) && eqPict(this, obj) && eqLabel(this, obj);
-            return _the_result;
+            return eqX(this, obj) && eqY(this, obj) && eqW(this, obj) && eqH(this, obj) && eqPict(this, obj) && eqLabel(this, obj);
         }
         private static bool eqX(genrap.geom.chart.types.VCLegendElemRgn o1, genrap.geom.chart.types.VCLegendElemRgn o2) {
             long v1 = o1.getX();
             long v2 = o2.getX();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqY(genrap.geom.chart.types.VCLegendElemRgn o1, genrap.geom.chart.types.VCLegendElemRgn o2) {
             long v1 = o1.getY();
             long v2 = o2.getY();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqW(genrap.geom.chart.types.VCLegendElemRgn o1, genrap.geom.chart.types.VCLegendElemRgn o2) {
             long v1 = o1.getW();
             long v2 = o2.getW();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqH(genrap.geom.chart.types.VCLegendElemRgn o1, genrap.geom.chart.types.VCLegendElemRgn o2) {
             long v1 = o1.getH();
             long v2 = o2.getH();
-            bool _the_result = v1 == v2;
-            return _the_result;
+            return v1 == v2;
         }
         private static bool eqPict(genrap.geom.chart.types.VCLegendElemRgn o1, genrap.geom.chart.types.VCLegendElemRgn o2) {
             genrap.geom.chart.types.VCLegendPict v1 = o1.getPict();
             genrap.geom.chart.types.VCLegendPict v2 = o2.getPict();
-            bool _the_result = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-            return _the_result;
+            return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
         }
         private static bool eqLabel(genrap.geom.chart.types.VCLegendElemRgn o1, genrap.geom.chart.types.VCLegendElemRgn o2) {
             genrap.geom.chart.types.VCLabel v1 = o1.getLabel();
             genrap.geom.chart.types.VCLabel v2 = o2.getLabel();
             // Label equality goes through VCLabel.eq, field by field, including its rotation.
-            bool _the_result = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-            return _the_result;
+            return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
         }
         /// <summary>
         /// The nested label prints in full, so the output can be long.
@@ -173,8 +158,7 @@ namespace genrap.geom.chart.types {
             sb.append("label=");
             sb.append(this.getLabel());
             sb.append("}");
-            string _the_result = sb.ToString();
-            return _the_result;
+            return sb.ToString();
         }
 
         /// <summary>
@@ -183,8 +167,7 @@ namespace genrap.geom.chart.types {
         /// </summary>
         new public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object _the_result = base.MemberwiseClone();
-            return _the_result;
+            return base.MemberwiseClone();
         }
     }
 }

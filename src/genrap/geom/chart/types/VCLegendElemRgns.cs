@@ -104,8 +104,7 @@ namespace genrap.geom.chart.types
     /// </summary>
     public virtual VCLegendElemRgn get(int ix)
     {
-      VCLegendElemRgn rvar = (VCLegendElemRgn) arr.get(ix);
-      return rvar;
+      return (VCLegendElemRgn) arr.get(ix);
     }
 
     public virtual int find(VCLegendElemRgn elem)

@@ -135,8 +135,7 @@ namespace genrap.geom.chart.types
 
 		public virtual string get(int ix)
 		{
-			string result = VerifierFix.genCastToString(this.arr.get(ix));
-			return result;
+			return VerifierFix.genCastToString(this.arr.get(ix));
 		}
 
 		public virtual int find(string elem)

@@ -23,8 +23,7 @@ namespace genrap.geom.converter.evdom
 					contextDim = Dim.create(contextWidth, contextHeight);
 				}
 
-				EVDOM.EVReport ocReport = new EVReportImpl(report, data, tm, maxContextDimOrNull, contextDim);
-				return ocReport;
+				return new EVReportImpl(report, data, tm, maxContextDimOrNull, contextDim);
 			}
 		}
 }

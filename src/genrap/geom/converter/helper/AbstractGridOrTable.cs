@@ -37,8 +37,7 @@ namespace genrap.geom.converter.helper {
             genrap.geom.data.formating.GridSelAccessor acc = this.gAccOrNull;
             genrap.geom.common.GeomErr.errN(g);
             genrap.geom.common.GeomErr.ensure((acc != null));
-            genrap.reportschema.document.RSContentModifierArray result = acc.getWholeRowModifiers(g, row);
-            return result;
+            return acc.getWholeRowModifiers(g, row);
         }
         
         /// <summary>
@@ -49,8 +48,7 @@ namespace genrap.geom.converter.helper {
             genrap.geom.data.formating.TableSelAccessor acc = this.tAccOrNull;
             genrap.geom.common.GeomErr.errN(t);
             genrap.geom.common.GeomErr.ensure((acc != null));
-            genrap.reportschema.document.RSContentModifierArray result = acc.getWholeRowModifiers(t, row);
-            return result;
+            return acc.getWholeRowModifiers(t, row);
         }
         
         /// <summary>
@@ -62,8 +60,7 @@ namespace genrap.geom.converter.helper {
             genrap.geom.data.formating.TableSelAccessor acc = this.tAccOrNull;
             genrap.geom.common.GeomErr.errN(t);
             genrap.geom.common.GeomErr.ensure((acc != null));
-            genrap.reportschema.document.RSContentModifierArray result = acc.getContentAccessor(row, col).getParentModifiers();
-            return result;
+            return acc.getContentAccessor(row, col).getParentModifiers();
         }
         
         /// <summary>
@@ -75,15 +72,13 @@ namespace genrap.geom.converter.helper {
             if ((gAcc != null)) {
                 genrap.reportschema.document.RSGrid g = this.gOrNull;
                 genrap.geom.common.GeomErr.errN(g);
-                genrap.reportschema.document.RSContentModifierArray result = gAcc.getWholeColModifiers(g, i);
-                return result;
+                return gAcc.getWholeColModifiers(g, i);
             }
             genrap.reportschema.document.RSTable t = this.tOrNull;
             genrap.geom.data.formating.TableSelAccessor tAcc = this.tAccOrNull;
             genrap.geom.common.GeomErr.errN(t);
             genrap.geom.common.GeomErr.ensure((tAcc != null));
-            genrap.reportschema.document.RSContentModifierArray tResult = tAcc.getWholeColModifiers(t, i);
-            return tResult;
+            return tAcc.getWholeColModifiers(t, i);
         }
         
         /// <summary>

@@ -82,8 +82,7 @@ namespace genrap.geom.converter.helper {
 			return result;
 		}
 		public virtual HCell @get(int ix) {
-			HCell cell = (HCell)(object)arr.@get(ix);
-			return cell;
+			return (HCell)(object)arr.@get(ix);
 		}
 		/// <summary>
 		/// Matches through HCell equality, so a different object with the same four coordinates is

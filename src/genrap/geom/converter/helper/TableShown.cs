@@ -94,8 +94,7 @@ namespace genrap.geom.converter.helper {
         /// </summary>
         public virtual bool isWholeRowShown(genrap.reportschema.document.RSIterRow row) {
             bool invert = true;
-            bool shown = (this.data.haveHiddenEfect(this.gridOrTable.getWholeRowModifiers(row), this.gridOrTable.getSelValues()) ^ invert);
-            return shown;
+            return (this.data.haveHiddenEfect(this.gridOrTable.getWholeRowModifiers(row), this.gridOrTable.getSelValues()) ^ invert);
         }
         
         /// <summary>
@@ -104,13 +103,11 @@ namespace genrap.geom.converter.helper {
         public virtual bool isWholeRowShown(int row) {
             genrap.geom.arrays.types.BoolList shownRowsOrNull = this.shownRowsOrNull;
             genrap.geom.common.GeomErr.errN(shownRowsOrNull);
-            bool shown = shownRowsOrNull.get(row);
-            return shown;
+            return shownRowsOrNull.get(row);
         }
         
         public virtual bool isWholeColShown(int i) {
-            bool shown = this.shownCols.get(i);
-            return shown;
+            return this.shownCols.get(i);
         }
         
         /// <summary>
@@ -118,8 +115,7 @@ namespace genrap.geom.converter.helper {
         /// </summary>
         public virtual bool isWholeCellShown(int row, int col) {
             bool invert = true;
-            bool shown = (this.data.haveHiddenEfect(this.gridOrTable.getWholeCellModifiers(row, col), this.gridOrTable.getSelValues()) ^ invert);
-            return shown;
+            return (this.data.haveHiddenEfect(this.gridOrTable.getWholeCellModifiers(row, col), this.gridOrTable.getSelValues()) ^ invert);
         }
         
         public virtual int getShownColsSize() {

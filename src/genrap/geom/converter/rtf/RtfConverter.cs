@@ -50,8 +50,7 @@ using genrap.reportschema.document;
 		// dispose rtf group
 		allRtfGroupAcc.done();
 		
-		genrap.renderschema.RtfElems result = allRtfGroupAcc.dispose();
-		return result;
+		return allRtfGroupAcc.dispose();
 	}
 
 	private const String SEMICOLON = ";";

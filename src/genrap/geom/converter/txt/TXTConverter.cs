@@ -8,8 +8,7 @@ public  class TXTConverter
 		/// </summary>
 		public static  string convertToTXT(genrap.geom.converter.evdom.intf.EVDOM.EVReport evReport)
 	{
-	        string res = genrap.geom.converter.txt.converters.TxtReportConverter.walk(evReport.getContent());
-	        return res;
+	        return genrap.geom.converter.txt.converters.TxtReportConverter.walk(evReport.getContent());
 	}
 }
 }

@@ -25,8 +25,7 @@ public  class BufferCellStruct
 /// </summary>
 public static  BufferCellStruct create(java.lang.StringBuffer buffer, int col, genrap.convertschema.ConvertCellArray xca)
 {
-    BufferCellStruct bcs = new BufferCellStruct(buffer, col, xca);
-    return bcs;
+    return new BufferCellStruct(buffer, col, xca);
 }
 
 public virtual java.lang.StringBuffer getBuffer()

@@ -45,16 +45,14 @@ namespace genrap.geom.converter.xls
         {
             ContentSelAccessor contSelAcc = ContentSelAccessor.createEmpty();
             XlsContentConverter cc = new XlsContentConverter(dataMode, contSelAcc, tm);
-            ConvertCell ret = cc.RSContentXLSWalker(content);
-            return ret;
+            return cc.RSContentXLSWalker(content);
         }
 
         public static ConvertCell convertRSContentToConvertCell(RSContent content, DataContext dataContext, TextMetrics tm)
         {
             ContentSelAccessor contSelAcc = ContentSelAccessor.createEmpty();
             XlsContentConverter cc = new XlsContentConverter(dataContext, contSelAcc, tm);
-            ConvertCell ret = cc.RSContentXLSWalker(content);
-            return ret;
+            return cc.RSContentXLSWalker(content);
         }
 
         private ConvertCell RSContentXLSWalker(RSContent content)
@@ -238,15 +236,13 @@ namespace genrap.geom.converter.xls
             else
                 throw Err.errM(kind);
 
-            BufferCellStruct ret = BufferCellStruct.create(buffer, curCol, xca);
-            return ret;
+            return BufferCellStruct.create(buffer, curCol, xca);
         }
 
         private String getBarcodeValue(RSBarcode barcode)
         {
             // A barcode is exported as the string value of its expression, not as an image.
-            String ret = dataContext.getBarcodeValue(barcode.getExpr(), barcode.getType()).getDs().getVal();
-            return ret;
+            return dataContext.getBarcodeValue(barcode.getExpr(), barcode.getType()).getDs().getVal();
         }
 
         private int getParRowCount(RSPar par)

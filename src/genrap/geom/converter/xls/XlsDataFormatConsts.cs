@@ -20,16 +20,14 @@ public class XlsDataFormatConsts
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override System.String ToString()
         {
-System.String t24 = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-return t24;
+return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual System.Object MemberwiseClone()
         {
 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-System.Object t18 = base.MemberwiseClone();
-return t18;
+return base.MemberwiseClone();
         }
     }
 }

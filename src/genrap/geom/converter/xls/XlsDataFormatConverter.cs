@@ -144,8 +144,7 @@ public class XlsDataFormatConverter
                     result += "0";
                 }
             }
-            System.String fnlResult = result;
-            return fnlResult;
+            return result;
         }
         /// <summary>
         /// The currency is wrapped in [$...] and placed before or after the number code with one
@@ -173,8 +172,7 @@ public class XlsDataFormatConverter
         private static System.String convertPercentFormat(BaseNumberFormat f)
         {
             // A space separates the number code from the percent sign, e.g. "0.0 %".
-            System.String result = convertNumberFormat(f) + " %";
-            return result;
+            return convertNumberFormat(f) + " %";
         }
         public XlsDataFormatConverter()
         {
@@ -182,16 +180,14 @@ public class XlsDataFormatConverter
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override System.String ToString()
         {
-System.String t25 = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-return t25;
+return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual System.Object MemberwiseClone()
         {
 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-System.Object t19 = base.MemberwiseClone();
-return t19;
+return base.MemberwiseClone();
         }
     }
 }

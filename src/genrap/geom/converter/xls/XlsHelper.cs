@@ -80,8 +80,7 @@ public class XlsHelper
 
         private static ConvertCellBorder createEmptyBorder()
         {
-            ConvertCellBorder result = ConvertCellBorder.create(EMPTY_BORDER, EMPTY_BORDER, EMPTY_BORDER, EMPTY_BORDER);
-            return result;
+            return ConvertCellBorder.create(EMPTY_BORDER, EMPTY_BORDER, EMPTY_BORDER, EMPTY_BORDER);
         }
 
         private static ConvertBorderLine convertFromRSBorderLine(RSBorderLine border)
@@ -116,8 +115,7 @@ public class XlsHelper
 
             ConvertColor color = convertColor(border.getColor());
 
-            ConvertBorderLine result = ConvertBorderLine.create(style, convertLength(border.getThickness()), color);
-            return result;
+            return ConvertBorderLine.create(style, convertLength(border.getThickness()), color);
         }
 
         private static double convertLength(Length length)
@@ -444,8 +442,7 @@ public class XlsHelper
                 bottom = convertFromRSBorderLine(borders.getMiddle().get(colNum));
             }
 
-            ConvertCellBorder result = ConvertCellBorder.create(left, right, top, bottom);
-            return result;
+            return ConvertCellBorder.create(left, right, top, bottom);
         }
         /**
          * Tworzy nowy wykres kolumn, wszystkie rozmiary zmieniaja sie na 1.
@@ -541,16 +538,14 @@ public class XlsHelper
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override System.String ToString()
         {
-System.String t27 = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-return t27;
+return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual System.Object MemberwiseClone()
         {
 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-System.Object t21 = base.MemberwiseClone();
-return t21;
+return base.MemberwiseClone();
         }
     }
 }

@@ -13,8 +13,7 @@ namespace genrap.geom.converter.xls {
         /// </summary>
         public static genrap.convertschema.ConvertGrid RSTableXLSWalker(genrap.reportschema.document.RSTable table, genrap.geom.data.formating.TableSelAccessor curSelAcc, genrap.geom.data.DataContext dataContext, genrap.geom.common.TextMetrics tm) {
             XlsTableConverter converter = new XlsTableConverter(dataContext, curSelAcc, tm);
-            genrap.convertschema.ConvertGrid grid = converter.convert(table);
-            return grid;
+            return converter.convert(table);
         }
         private XlsTableConverter(genrap.geom.data.DataContext dataContext, genrap.geom.data.formating.TableSelAccessor curSelAcc, genrap.geom.common.TextMetrics tm) {
             this.dataContext = dataContext;
@@ -56,8 +55,7 @@ namespace genrap.geom.converter.xls {
             // After the last row every rowspan must have ended; a cell reaching past the table
             // fails here.
             ocean.common.Err.ensure(pending.size() == 0);
-            genrap.convertschema.ConvertGrid result = genrap.convertschema.ConvertGrid.create(rows, colSchema);
-            return result;
+            return genrap.convertschema.ConvertGrid.create(rows, colSchema);
         }
         /// <summary>
         /// Flattens span cells into plain cells: a cell with colspan 3 becomes itself plus two
@@ -76,8 +74,7 @@ namespace genrap.geom.converter.xls {
                     cells = cells.@add(genrap.convertschema.ConvertCell.create(genrap.convertschema.ConvertCellContent.mkPar("", ""), cell.getCell().tryGetStyle()));
                 }
             }
-            genrap.convertschema.ConvertCellArray result = cells;
-            return result;
+            return cells;
         }
         /// <summary>
         /// Applies the discrete-row split to every cell of a row, keeping column and span data and
@@ -89,12 +86,10 @@ namespace genrap.geom.converter.xls {
             for (idx = 0; idx < row.size(); idx++) {
                 result = result.@add(cutDiscreteRowsNo(row.@get(idx), rowNo, cut));
             }
-            genrap.convertschema.ConvertGridSRow cutRow = result;
-            return cutRow;
+            return result;
         }
         private static genrap.convertschema.ConvertGridSCell cutDiscreteRowsNo(genrap.convertschema.ConvertGridSCell cell, int rowNo, bool cut) {
-            genrap.convertschema.ConvertGridSCell result = cell.setCell(cutDiscreteRowsNo(cell.getCell(), rowNo, cut));
-            return result;
+            return cell.setCell(cutDiscreteRowsNo(cell.getCell(), rowNo, cut));
         }
         /// <summary>
         /// With missing false, keeps cells whose last covered row is rowNo; with missing true,
@@ -113,8 +108,7 @@ namespace genrap.geom.converter.xls {
                     result = result.@add(cell);
                 }
             }
-            genrap.convertschema.ConvertGridSRow filtered = result;
-            return filtered;
+            return result;
         }
         /// <summary>
         /// Merges two rows already ordered by column into one ordered row; the first row wins only
@@ -142,8 +136,7 @@ namespace genrap.geom.converter.xls {
             for (; secondIdx < second.size(); secondIdx++) {
                 result = result.@add(second.@get(secondIdx));
             }
-            genrap.convertschema.ConvertGridSRow merged = result;
-            return merged;
+            return result;
         }
         /// <summary>
         /// Covered options stand for positions taken by another cell's span and are skipped; any
@@ -170,8 +163,7 @@ namespace genrap.geom.converter.xls {
                     throw ocean.common.Err.errM((object)option);
                 }
             }
-            genrap.convertschema.ConvertGridSRow converted = result;
-            return converted;
+            return result;
         }
         private genrap.convertschema.ConvertGridSCell getCell(genrap.reportschema.document.RSTableCell cell, genrap.reportschema.document.RSBorderLinesArray horizBorders, genrap.reportschema.document.RSBorderLinesArray vertBorders, int rowNum, int colNum, genrap.convertschema.ConvertColor tableClr) {
             XlsTableConverter converter = this;
@@ -195,12 +187,10 @@ namespace genrap.geom.converter.xls {
             genrap.convertschema.ConvertAlignment alignment = XlsHelper.convertAlignment(cell.getCell().getContent());
             genrap.convertschema.ConvertCell cnvCell = converter.RSTableCellXLSWalker(cell.getCell());
             cnvCell = cnvCell.setStyle(genrap.convertschema.ConvertCellStyle.create(alignment, cnvColor, font, border));
-            genrap.convertschema.ConvertGridSCell gridCell = genrap.convertschema.ConvertGridSCell.create(cnvCell, rowNum, colNum, cell.getRowspan(), cell.getColspan());
-            return gridCell;
+            return genrap.convertschema.ConvertGridSCell.create(cnvCell, rowNum, colNum, cell.getRowspan(), cell.getColspan());
         }
         private genrap.convertschema.ConvertCell RSTableCellXLSWalker(genrap.reportschema.document.RSCell cell) {
-            genrap.convertschema.ConvertCell converted = XlsContentConverter.convertRSContentToConvertCell(cell.getContent(), dataContext, tm);
-            return converted;
+            return XlsContentConverter.convertRSContentToConvertCell(cell.getContent(), dataContext, tm);
         }
         /// <summary>
         /// Splits paragraph content: with cut true and at least one row taken, the text stays in
@@ -267,8 +257,7 @@ namespace genrap.geom.converter.xls {
             }
             // The result keeps the original column schema and style, so both parts line up in the
             // same columns.
-            genrap.convertschema.ConvertCell cell = genrap.convertschema.ConvertCell.create(genrap.convertschema.ConvertCellContent.createGrid(result), styleOrNull);
-            return cell;
+            return genrap.convertschema.ConvertCell.create(genrap.convertschema.ConvertCellContent.createGrid(result), styleOrNull);
         }
         /// <summary>
         /// Row height is the largest discrete-row count among the cells passed in, or 0 when there

@@ -74,8 +74,7 @@ namespace genrap.geom.data.expr {
                 }
             }
             
-            string result = text;
-            return result;
+            return text;
         }
         
         /// <summary>
@@ -173,14 +172,12 @@ namespace genrap.geom.data.expr {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
         
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string text = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-            return text;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
         }
     }
 }

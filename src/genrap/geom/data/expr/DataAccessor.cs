@@ -20,35 +20,29 @@ namespace genrap.geom.data.expr {
         }
 
         public static DataAccessor create(genrap.geom.intf.types.DataMode dm) {
-            DataAccessor accessor = new DataAccessor(dm);
-            return accessor;
+            return new DataAccessor(dm);
         }
 
         private static DataAccessor mkRec(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd, genrap.odl.intf.types.datatypes.TreeData rec, genrap.odl.intf.types.datatypes.TreeDataLimits limits) {
             // A record is wrapped together with the limits of its own children, so nested arrays
             // further down still know whether they were cut off.
-            DataAccessor accessor = new DataAccessor(genrap.geom.intf.types.DataMode.create(dmk, genrap.geom.intf.types.DataModeBody.createData(genrap.odl.intf.types.datatypes.LimitedTreeData.create(rec, limits)), sdd));
-            return accessor;
+            return new DataAccessor(genrap.geom.intf.types.DataMode.create(dmk, genrap.geom.intf.types.DataModeBody.createData(genrap.odl.intf.types.datatypes.LimitedTreeData.create(rec, limits)), sdd));
         }
 
         private static DataAccessor mkErrorInData(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd) {
-            DataAccessor accessor = new DataAccessor(genrap.geom.intf.types.DataMode.create(dmk, genrap.geom.intf.types.DataModeBody.createErrorInData(), sdd));
-            return accessor;
+            return new DataAccessor(genrap.geom.intf.types.DataMode.create(dmk, genrap.geom.intf.types.DataModeBody.createErrorInData(), sdd));
         }
 
         private static DataAccessor mkEmptyData(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd) {
-            DataAccessor accessor = new DataAccessor(genrap.geom.intf.types.DataMode.create(dmk, genrap.geom.intf.types.DataModeBody.createEmptyData(), sdd));
-            return accessor;
+            return new DataAccessor(genrap.geom.intf.types.DataMode.create(dmk, genrap.geom.intf.types.DataModeBody.createEmptyData(), sdd));
         }
 
         private static DataAccessor mkShowFormulas(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd, genrap.reportschema.ExprsText exprsText) {
-            DataAccessor accessor = new DataAccessor(genrap.geom.intf.types.DataMode.create(dmk, genrap.geom.intf.types.DataModeBody.createShowFormulas(exprsText), sdd));
-            return accessor;
+            return new DataAccessor(genrap.geom.intf.types.DataMode.create(dmk, genrap.geom.intf.types.DataModeBody.createShowFormulas(exprsText), sdd));
         }
 
         private static DataAccessor mkMoreData(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd) {
-            DataAccessor accessor = new DataAccessor(genrap.geom.intf.types.DataMode.create(dmk, genrap.geom.intf.types.DataModeBody.createMoreData(), sdd));
-            return accessor;
+            return new DataAccessor(genrap.geom.intf.types.DataMode.create(dmk, genrap.geom.intf.types.DataModeBody.createMoreData(), sdd));
         }
 
         private static genrap.geom.data.types.DataString tryAsString(genrap.odl.intf.types.datatypes.FieldData objOrNull, genrap.reportschema.SimpleDataDict sdd) {
@@ -100,8 +94,7 @@ namespace genrap.geom.data.expr {
         }
 
         private DataAccessor.Array mkArray(genrap.odl.intf.types.datatypes.ArrData arr, genrap.odl.intf.types.datatypes.ArrDataLimits arrLimits, genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd) {
-            DataAccessor.Array array = DataAccessor.Array.mkArray(arr, arrLimits, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
-            return array;
+            return DataAccessor.Array.mkArray(arr, arrLimits, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
         }
 
         public virtual DataAccessor.Array getArray(string @ref) {
@@ -184,8 +177,7 @@ namespace genrap.geom.data.expr {
             if (limits == null) {
                 limits = genrap.odl.intf.types.datatypes.ArrDataLimits.create(false, genrap.odl.intf.types.datatypes.TreeDataLimits.EMPTY);
             }
-            genrap.odl.intf.types.datatypes.ArrDataLimits result = limits;
-            return result;
+            return limits;
         }
 
         /// <summary>
@@ -247,13 +239,11 @@ namespace genrap.geom.data.expr {
         }
 
         private genrap.odl.intf.types.datatypes.FieldData tryResolveRef(genrap.odl.intf.types.datatypes.TreeData data, string @ref) {
-            genrap.odl.intf.types.datatypes.FieldData field = data.tryGet(@ref);
-            return field;
+            return data.tryGet(@ref);
         }
 
         public virtual genrap.reportschema.SimpleDataDict getSdd() {
-            genrap.reportschema.SimpleDataDict result = dm.getSdd();
-            return result;
+            return dm.getSdd();
         }
 
         /// <summary>
@@ -316,14 +306,12 @@ namespace genrap.geom.data.expr {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString() {
-            string text = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-            return text;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
         }
         
         [com.ms.vjsharp.cor.JavaFlags(41)]
@@ -360,13 +348,11 @@ namespace genrap.geom.data.expr {
             }
 
             public static DataAccessor.Array mkEmptyDataArray(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd) {
-                DataAccessor.Array array = new DataAccessor.Array(EMPTY_DATA, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
-                return array;
+                return new DataAccessor.Array(EMPTY_DATA, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
             }
 
             public static DataAccessor.Array mkMoreDataArray(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd) {
-                DataAccessor.Array array = new DataAccessor.Array(MORE_DATA, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
-                return array;
+                return new DataAccessor.Array(MORE_DATA, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
             }
 
             private Array(int state, genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd, genrap.reportschema.ExprsText exprsText) {
@@ -379,18 +365,15 @@ namespace genrap.geom.data.expr {
             }
             
             public static DataAccessor.Array mkArray(genrap.odl.intf.types.datatypes.ArrData arr, genrap.odl.intf.types.datatypes.ArrDataLimits arrLimits, genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd, genrap.reportschema.ExprsText exprsText) {
-                DataAccessor.Array array = new DataAccessor.Array(arr, arrLimits, dmk, sdd, exprsText);
-                return array;
+                return new DataAccessor.Array(arr, arrLimits, dmk, sdd, exprsText);
             }
             
             public static DataAccessor.Array mkErrorInDataArray(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd) {
-                DataAccessor.Array array = new DataAccessor.Array(ERROR_IN_DATA, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
-                return array;
+                return new DataAccessor.Array(ERROR_IN_DATA, dmk, sdd, genrap.reportschema.ExprsText.EMPTY);
             }
             
             public static DataAccessor.Array mkShowFormulasArray(genrap.geom.intf.types.DataModeKind dmk, genrap.reportschema.SimpleDataDict sdd, genrap.reportschema.ExprsText exprsText) {
-                DataAccessor.Array array = new DataAccessor.Array(SHOW_FORMULAS, dmk, sdd, exprsText);
-                return array;
+                return new DataAccessor.Array(SHOW_FORMULAS, dmk, sdd, exprsText);
             }
 
             /// <summary>
@@ -473,14 +456,12 @@ namespace genrap.geom.data.expr {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
             
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                string text = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-                return text;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
             }
         }
     }

@@ -39,26 +39,22 @@ namespace genrap.geom.data.expr
 		
 		public virtual java.lang.Integer tryGetCurrentPage()
 		{
-			java.lang.Integer result = this.currentPageOrNull;
-			return result;
+			return this.currentPageOrNull;
 		}
 		
 		public virtual java.lang.Integer tryGetPagesCount()
 		{
-			java.lang.Integer result = this.pagesCountOrNull;
-			return result;
+			return this.pagesCountOrNull;
 		}
 		
 		public virtual java.lang.Integer tryGetCurrentRow()
 		{
-			java.lang.Integer result = this.currentRowOrNull;
-			return result;
+			return this.currentRowOrNull;
 		}
 		
 		public virtual java.lang.Integer tryGetRowsCount()
 		{
-			java.lang.Integer result = this.rowsCountOrNull;
-			return result;
+			return this.rowsCountOrNull;
 		}
 		
 		/// <summary>
@@ -67,32 +63,27 @@ namespace genrap.geom.data.expr
 		/// </summary>
 		public static ExprEnv createEmpty()
 		{
-			ExprEnv result = new ExprEnv(null, null, null, null, 0, 0, true);
-			return result;
+			return new ExprEnv(null, null, null, null, 0, 0, true);
 		}
 		
 		public static ExprEnv createPage(int currentPage, int pagesCount)
 		{
-			ExprEnv result = new ExprEnv(new java.lang.Integer(currentPage), new java.lang.Integer(pagesCount), null, null, 0, 0, true);
-			return result;
+			return new ExprEnv(new java.lang.Integer(currentPage), new java.lang.Integer(pagesCount), null, null, 0, 0, true);
 		}
 		
 		public virtual ExprEnv setPageNr(int pageNr)
 		{
-			ExprEnv result = new ExprEnv(new java.lang.Integer(pageNr), this.pagesCountOrNull, this.currentRowOrNull, this.rowsCountOrNull, this.currentPageBreakRow, this.lastPageBreakRow, this.insideFooter);
-			return result;
+			return new ExprEnv(new java.lang.Integer(pageNr), this.pagesCountOrNull, this.currentRowOrNull, this.rowsCountOrNull, this.currentPageBreakRow, this.lastPageBreakRow, this.insideFooter);
 		}
 		
 		public virtual ExprEnv setRowNr(int currentRow)
 		{
-			ExprEnv result = new ExprEnv(this.currentPageOrNull, this.pagesCountOrNull, new java.lang.Integer(currentRow), this.rowsCountOrNull, this.currentPageBreakRow, this.lastPageBreakRow, this.insideFooter);
-			return result;
+			return new ExprEnv(this.currentPageOrNull, this.pagesCountOrNull, new java.lang.Integer(currentRow), this.rowsCountOrNull, this.currentPageBreakRow, this.lastPageBreakRow, this.insideFooter);
 		}
 		
 		public virtual ExprEnv setRowsCount(int rowsCount)
 		{
-			ExprEnv result = new ExprEnv(this.currentPageOrNull, this.pagesCountOrNull, this.currentRowOrNull, new java.lang.Integer(rowsCount), this.currentPageBreakRow, this.lastPageBreakRow, this.insideFooter);
-			return result;
+			return new ExprEnv(this.currentPageOrNull, this.pagesCountOrNull, this.currentRowOrNull, new java.lang.Integer(rowsCount), this.currentPageBreakRow, this.lastPageBreakRow, this.insideFooter);
 		}
 		
 		public virtual int getCurrentPageBreakRow()
@@ -109,8 +100,7 @@ namespace genrap.geom.data.expr
 		
 		public virtual bool getIsInsideFooter()
 		{
-			bool result = this.insideFooter;
-			return result;
+			return this.insideFooter;
 		}
 		
 		/// <summary>
@@ -119,8 +109,7 @@ namespace genrap.geom.data.expr
 		/// </summary>
 		public virtual ExprEnv setFolioRows(bool insideFooter, int currentPageBreakRow, int lastPageBreakRow)
 		{
-			ExprEnv result = new ExprEnv(this.currentPageOrNull, this.pagesCountOrNull, this.currentRowOrNull, this.rowsCountOrNull, currentPageBreakRow, lastPageBreakRow, insideFooter);
-			return result;
+			return new ExprEnv(this.currentPageOrNull, this.pagesCountOrNull, this.currentRowOrNull, this.rowsCountOrNull, currentPageBreakRow, lastPageBreakRow, insideFooter);
 		}
 		
 		/// <summary>

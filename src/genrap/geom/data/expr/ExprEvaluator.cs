@@ -195,8 +195,7 @@ namespace genrap.geom.data.expr
 		{
 			ExprEvaluator self = this;
 			
-			string result = (null != stringOrNull) ? stringOrNull : self.getErrStr();
-			return result;
+			return (null != stringOrNull) ? stringOrNull : self.getErrStr();
 		}
 
 		/// <summary>
@@ -243,8 +242,7 @@ namespace genrap.geom.data.expr
 		
 		private string doWordy(Wordy wordy)
 		{
-			string result = WordyEvaluator.createWordy(wordy, this.data);
-			return result;
+			return WordyEvaluator.createWordy(wordy, this.data);
 		}
 		
 		/// <summary>
@@ -278,8 +276,7 @@ namespace genrap.geom.data.expr
 		
 		private string getErrStr()
 		{
-			string result = this.data.getSdd().getError();
-			return result;
+			return this.data.getSdd().getError();
 		}
 	}
 }

@@ -40,8 +40,7 @@ namespace genrap.geom.data.expr
 				throw genrap.geom.common.GeomErr.err();
 			}
 			
-			string result = FolioSumEvaluator.sum(array, id, from, to, data);
-			return result;
+			return FolioSumEvaluator.sum(array, id, from, to, data);
 		}
 
 		private static string sum(DataAccessor.Array array, string varIdent, int from, int to, DataAccessor data)

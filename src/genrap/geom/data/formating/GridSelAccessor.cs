@@ -26,8 +26,7 @@ public class GridSelAccessor {
     /// Starts at the header row, so any later trimToRow call is at or after the starting position.
     /// </summary>
     public static GridSelAccessor create(genrap.reportschema.document.RSContentModifierArray parent, genrap.reportschema.document.RSContentModifierArray sel, int elem, genrap.geom.data.types.ExprValues selValues) {
-        GridSelAccessor a = new GridSelAccessor(parent, sel, genrap.reportschema.document.RSIterRow.createHeader(), elem, selValues);
-        return a;
+        return new GridSelAccessor(parent, sel, genrap.reportschema.document.RSIterRow.createHeader(), elem, selValues);
     }
     /// <summary>
     /// Keeps only selections whose end is at or after rowNr. Trimming backwards reports an error
@@ -119,28 +118,22 @@ public class GridSelAccessor {
         return genrap.geom.common.GridRowHelper.isBeforeOrEqual(a, b);
     }
     public virtual ContentSelAccessor getCellContent(int col) {
-        ContentSelAccessor a = ContentSelAccessor.create(getCurrentCellModifiers(col), selValues);
-        return a;
+        return ContentSelAccessor.create(getCurrentCellModifiers(col), selValues);
     }
     public virtual genrap.reportschema.document.RSContentModifierArray getParentModifiers() {
-        genrap.reportschema.document.RSContentModifierArray a = parentModif;
-        return a;
+        return parentModif;
     }
     public virtual GridSelAccessor updateSelValues(genrap.geom.data.types.ExprValues newSelValues) {
-        GridSelAccessor a = new GridSelAccessor(parentModif, selections, row, elemNr, ExprValuesHelper.merge(selValues, newSelValues));
-        return a;
+        return new GridSelAccessor(parentModif, selections, row, elemNr, ExprValuesHelper.merge(selValues, newSelValues));
     }
     public virtual genrap.geom.data.types.ExprValues getSelValues() {
-        genrap.geom.data.types.ExprValues a = selValues;
-        return a;
+        return selValues;
     }
     public virtual genrap.reportschema.document.RSContentModifierArray getSelectionModifiers() {
-        genrap.reportschema.document.RSContentModifierArray a = selections;
-        return a;
+        return selections;
     }
     public virtual genrap.reportschema.document.RSContentModifierArray getAllModifiers() {
-        genrap.reportschema.document.RSContentModifierArray a = parentModif.concat(selections);
-        return a;
+        return parentModif.concat(selections);
     }
     /// <summary>
     /// Parent rules always apply. Grid rules apply from their begin row onward when col falls in
@@ -171,8 +164,7 @@ public class GridSelAccessor {
                 throw ocean.common.Err.errM((object)c);
             }
         }
-        genrap.reportschema.document.RSContentModifierArray e = a;
-        return e;
+        return a;
     }
     /// <summary>
     /// A selection that begins in an earlier element is already active, so it is current. One that
@@ -238,8 +230,7 @@ public class GridSelAccessor {
     /// Columns are inclusive: a 2..4 selection matches col 2, 3 and 4.
     /// </summary>
     private static bool isEarlierOrEqual(genrap.reportschema.document.RSGridCondSel sel, genrap.reportschema.document.RSIterRow row, int col) {
-        bool a = isEarlierOrEqual(sel.getBegin().getRow(), row) && sel.getBegin().getCol() <= col && sel.getEnd().getCol() >= col;
-        return a;
+        return isEarlierOrEqual(sel.getBegin().getRow(), row) && sel.getBegin().getCol() <= col && sel.getEnd().getCol() >= col;
     }
     /// <summary>
     /// Collects rules that cover the whole grid element, on top of the parent rules.
@@ -270,16 +261,14 @@ public class GridSelAccessor {
                 throw ocean.common.Err.errM((object)c);
             }
         }
-        genrap.reportschema.document.RSContentModifierArray g = a;
-        return g;
+        return a;
     }
     /// <summary>
     /// Each side of the selection covers the grid when it lies in another element or sits exactly
     /// at the grid's own boundary.
     /// </summary>
     private bool isWholeSelected(genrap.reportschema.document.RSGrid grid, genrap.reportschema.document.RSSelPtr beg, genrap.reportschema.document.RSSelPtr end) {
-        bool a = (beg.getPos() < elemNr || ContentSelHelper.isGridBeginSel(grid, beg.getElemPtr())) && (end.getPos() > elemNr || ContentSelHelper.isGridEndSel(grid, end.getElemPtr()));
-        return a;
+        return (beg.getPos() < elemNr || ContentSelHelper.isGridBeginSel(grid, beg.getElemPtr())) && (end.getPos() > elemNr || ContentSelHelper.isGridEndSel(grid, end.getElemPtr()));
     }
     /// <summary>
     /// Index of the last column. A grid or cell rule must start at column 0 and reach at least this
@@ -312,8 +301,7 @@ public class GridSelAccessor {
                 throw ocean.common.Err.errM((object)d);
             }
         }
-        genrap.reportschema.document.RSContentModifierArray g = b;
-        return g;
+        return b;
     }
     /// <summary>
     /// A normal selection that begins in an earlier element covers the row. One that begins in this
@@ -391,8 +379,7 @@ public class GridSelAccessor {
                 throw ocean.common.Err.errM((object)c);
             }
         }
-        genrap.reportschema.document.RSContentModifierArray g = a;
-        return g;
+        return a;
     }
     /// <summary>
     /// Parent rules whose expression already has a value keep only their normal-selection forms.
@@ -419,8 +406,7 @@ public class GridSelAccessor {
                 b = b.@add(e);
             }
         }
-        GridSelAccessor g = new GridSelAccessor(b, selections, row, elemNr, h.removeUsedSelValues(c));
-        return g;
+        return new GridSelAccessor(b, selections, row, elemNr, h.removeUsedSelValues(c));
     }
     /// <summary>
     /// Uses ids of the dropped rules. If two dropped rules share an id, the second removal finds
@@ -432,8 +418,7 @@ public class GridSelAccessor {
             genrap.reportschema.document.RSContentModifier c = removed.@get(b);
             a = a.@remove(c.getExpr().getId());
         }
-        genrap.geom.data.types.ExprValues d = a;
-        return d;
+        return a;
     }
 }
 }

@@ -29,12 +29,10 @@ public class ParSelAccessor {
 	    return result;
 	}
 	public virtual RSContentModifierArray getSelections() {
-	    RSContentModifierArray result =  selections;
-	    return result;
+	    return  selections;
 	}
 	public static ParSelAccessor create(RSContentModifierArray parent, RSContentModifierArray sel, int elem, ExprValues selValues) {
-	    ParSelAccessor result = new ParSelAccessor(parent, sel, 0, elem, selValues);
-	    return result;
+	    return new ParSelAccessor(parent, sel, 0, elem, selValues);
 	}
 	/// <summary>
 	/// Builds an accessor moved forward to posNr that keeps only selections ending at or after it.
@@ -53,8 +51,7 @@ public class ParSelAccessor {
                 newMod = newMod.add(mod);
             }
         }
-        ParSelAccessor result = new ParSelAccessor(parentModif, newMod, posNr, elemNr, selValues);
-        return result;
+        return new ParSelAccessor(parentModif, newMod, posNr, elemNr, selValues);
 	}
 	/// <summary>
 	/// True when the selection's end lies at or after paragraph element posNr of element elemNr.
@@ -182,8 +179,7 @@ public class ParSelAccessor {
                 throw ocean.common.Err.errM(cs);
             }
         }
-        var result = res;
-        return result;
+        return res;
 	}
 	/// <summary>
 	/// The parent modifiers come first, followed by the local ones.
@@ -192,8 +188,7 @@ public class ParSelAccessor {
 	    var @this = this;
 		RSContentModifierArray res =  @this.parentModif;
 		res =  res.concat(@this.getLocalCurrentParElemModifiers());
-		var result = res;
-		return result;
+		return res;
 	}
 	/// <summary>
 	/// Returns the next character index after charPos where the set of active selections changes,
@@ -272,16 +267,13 @@ public class ParSelAccessor {
 	            res = res.add(locMod.get(i));
 	        }
 	    }
-		var result = res;
-		return result;
+		return res;
 	}
 	public virtual ExprValues getSelValues() {
-	    ExprValues result =  selValues;
-	    return result;
+	    return  selValues;
 	}
 	public virtual RSContentModifierArray getParentModifiers() {
-	    RSContentModifierArray result =  parentModif;
-	    return result;
+	    return  parentModif;
 	}
 	public virtual RSContentModifierArray getWholeElemModifiers(RSPar par) {
 	    var @this = this;
@@ -298,8 +290,7 @@ public class ParSelAccessor {
 	            throw ocean.common.Err.errM(cs);
 	        }
 		}
-		var result =  res;
-		return result;
+		return  res;
 	}
 	/// <summary>
 	/// The paragraph is wholly selected when the selection starts in an earlier element or at the

@@ -24,8 +24,7 @@ public class TableSelAccessor {
 	}
 
 	public static TableSelAccessor create(RSTable table, RSContentModifierArray parent, RSContentModifierArray sel, int elemNr, ExprValues selValues) {
-	    TableSelAccessor result = new TableSelAccessor(table, parent, sel, elemNr, selValues);
-	    return result;
+	    return new TableSelAccessor(table, parent, sel, elemNr, selValues);
 	}
 	
 	private static int getTableRow(RSSelElemPtr elemPtr) {
@@ -65,8 +64,7 @@ public class TableSelAccessor {
 	            throw ocean.common.Err.errM(cs);
 	        }
 		}
-		ContentSelAccessor result = ContentSelAccessor.create(res, selValues);
-		return result;
+		return ContentSelAccessor.create(res, selValues);
 	}
 	/// <summary>
 	/// Rebuilds the pointers and lets SelectionHelper widen the corners into a rectangle for this
@@ -102,16 +100,13 @@ public class TableSelAccessor {
 	    }
 	}
 	public virtual RSContentModifierArray getParentModifiers() {
-	    RSContentModifierArray result =  parentModif;
-	    return result;
+	    return  parentModif;
 	}
 	public virtual RSContentModifierArray getSelectionModifiers() {
-	    RSContentModifierArray result =  selections;
-	    return result;
+	    return  selections;
 	}
 	public virtual ExprValues getSelValues() {
-	    ExprValues result =  selValues;
-	    return result;
+	    return  selValues;
 	}
 	public virtual RSContentModifierArray getWholeElemModifiers(RSTable table) {
 	    var @this = this;
@@ -135,8 +130,7 @@ public class TableSelAccessor {
 	            throw ocean.common.Err.errM(cs);
 	        }
 		}
-		var result =  res;
-		return result;
+		return  res;
 	}
 	/// <summary>
 	/// Like the paragraph check, but the begin and end pointers must hit this table's first and
@@ -221,8 +215,7 @@ public class TableSelAccessor {
 	            throw ocean.common.Err.errM(cs);
 	        }
 		}
-		var result =  res;
-		return result;
+		return  res;
 	}
 	
 	private static bool isLeftRight(RSTable table, RSTableSelPtr begin, RSTableSelPtr end) {

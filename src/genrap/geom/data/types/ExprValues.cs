@@ -67,8 +67,7 @@ namespace genrap.geom.data.types
 
 		private static DataString castElem(object obj)
 			{
-			DataString r = (DataString)obj;
-			return r;
+			return (DataString)obj;
 		}
 
 		/// <summary>

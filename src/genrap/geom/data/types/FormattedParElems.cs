@@ -95,8 +95,7 @@ namespace genrap.geom.data.types
 
 		public virtual FormattedParElem get(int ix)
 			{
-			FormattedParElem r = (FormattedParElem)arr.get(ix);
-			return r;
+			return (FormattedParElem)arr.get(ix);
 		}
 
 		public virtual int find(FormattedParElem elem)

@@ -121,13 +121,11 @@ namespace genrap.geom.exprformatter.impl
 		}
 		public virtual System.String getMainPart()
 		{
-		    System.String tmp = mainPart;
-		    return tmp;
+		    return mainPart;
 		}
 		public virtual System.String getRest()
 		{
-		    System.String tmp = rest;
-		    return tmp;
+		    return rest;
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227077)][com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -135,16 +133,14 @@ namespace genrap.geom.exprformatter.impl
 		{
 		    com.ms.vjsharp.lang.ObjectImpl.clone((object) this);
 		    {
-		        System.Object tmp = base.MemberwiseClone();
-		        return tmp;
+		        return base.MemberwiseClone();
 		    }
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-		    System.String tmp = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-		    return tmp;
+		    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

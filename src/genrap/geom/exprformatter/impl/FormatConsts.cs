@@ -23,16 +23,14 @@ namespace genrap.geom.exprformatter.impl
 		{
 		    com.ms.vjsharp.lang.ObjectImpl.clone((object) this);
 		    {
-		        System.Object tmp = base.MemberwiseClone();
-		        return tmp;
+		        return base.MemberwiseClone();
 		    }
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-		    System.String tmp = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-		    return tmp;
+		    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -51,8 +51,7 @@ namespace genrap.geom.exprformatter.impl {
 					sb = sb.append(ch);
 				}
 			}
-			string toString_result = sb.ToString();
-			return toString_result;
+			return sb.ToString();
 		}
 		
 		private static bool isDigit (char ch) {
@@ -88,8 +87,7 @@ namespace genrap.geom.exprformatter.impl {
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override string ToString() {
-			string toString_result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return toString_result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -103,8 +103,7 @@ public class CaretPosArray : ImmObject
 
 	public virtual CaretPos get(int ix)
 	{
-		CaretPos r = (CaretPos)arr.get(ix);
-		return r;
+		return (CaretPos)arr.get(ix);
 	}
 
 	public virtual int find(CaretPos elem)

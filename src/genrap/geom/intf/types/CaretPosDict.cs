@@ -103,8 +103,7 @@ public class CaretPosDict : ImmObject
 
 	private static CaretPos castElem(object obj)
 	{
-		CaretPos r = (CaretPos)obj;
-		return r;
+		return (CaretPos)obj;
 	}
 
 	/// <summary>

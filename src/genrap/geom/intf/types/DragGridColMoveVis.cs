@@ -116,8 +116,7 @@ namespace genrap.geom.intf.types
 			{
 				return true;
 			}
-			bool retval__ = eqPtr(this, obj) && eqPos(this, obj) && eqSrcCol(this, obj) && eqTarget(this, obj);
-			return retval__;
+			return eqPtr(this, obj) && eqPos(this, obj) && eqSrcCol(this, obj) && eqTarget(this, obj);
 		}
 
 		/// <summary>
@@ -138,24 +137,21 @@ namespace genrap.geom.intf.types
 		{
 			int x = o1.getPos();
 			int y = o2.getPos();
-			bool retval__ = x == y;
-			return retval__;
+			return x == y;
 		}
 
 		private static bool eqSrcCol(DragGridColMoveVis o1, DragGridColMoveVis o2)
 		{
 			int x = o1.getSrcCol();
 			int y = o2.getSrcCol();
-			bool retval__ = x == y;
-			return retval__;
+			return x == y;
 		}
 
 		private static bool eqTarget(DragGridColMoveVis o1, DragGridColMoveVis o2)
 		{
 			int x = o1.getTarget();
 			int y = o2.getTarget();
-			bool retval__ = x == y;
-			return retval__;
+			return x == y;
 		}
 
 		public override string ToString()

@@ -80,8 +80,7 @@ namespace genrap.geom.intf.types
 			{
 				return true;
 			}
-			bool retval__ = eqObjectSize(this, obj) && eqChartPtr(this, obj);
-			return retval__;
+			return eqObjectSize(this, obj) && eqChartPtr(this, obj);
 		}
 
 		private static bool eqObjectSize(DragSquareVis o1, DragSquareVis o2)

@@ -78,8 +78,7 @@ namespace genrap.geom.intf.types
         }
 
         public virtual HeadersLimit get(int ix) {
-            HeadersLimit res = (HeadersLimit)arr.get(ix);
-            return res;
+            return (HeadersLimit)arr.get(ix);
         }
 
         public virtual int find(HeadersLimit elem) {

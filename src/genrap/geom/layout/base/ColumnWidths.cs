@@ -188,8 +188,7 @@ namespace genrap.geom.layout.@base
                 arr = w;
             }
 
-            LengthArray result = asPtLength(arr);
-            return result;
+            return asPtLength(arr);
         }
 
         public static LongList calcX(LengthArray dims)
@@ -208,8 +207,7 @@ namespace genrap.geom.layout.@base
                 arr2 = arr2.add(x);
             }
 
-            LongList result = arr2;
-            return result;
+            return arr2;
         }
 
         public static long totalSum(LengthArray dims)
@@ -241,14 +239,12 @@ namespace genrap.geom.layout.@base
                 arr = arr.add(asLogPx(widths.get(i)));
             }
 
-            LongList result = arr;
-            return result;
+            return arr;
         }
 
         public static Length asPtLength(long logPx)
         {
-            Length result = LengthHelper.createPt(LengthHelper.calcPt(logPx));
-            return result;
+            return LengthHelper.createPt(LengthHelper.calcPt(logPx));
         }
 
         public static LengthArray asPtLength(LongList widths)
@@ -267,14 +263,12 @@ namespace genrap.geom.layout.@base
 
         public static LengthArray calcColWidths(RSGrid grid, long width)
         {
-            LengthArray result = calcColWidths(grid, width, getAllVisible(grid.getColumns().size()));
-            return result;
+            return calcColWidths(grid, width, getAllVisible(grid.getColumns().size()));
         }
 
         public static LengthArray calcCellWidths(RSTable table, long width)
         {
-            LengthArray result = calcCellWidths(table, width, getAllVisible(table.getCols().size()));
-            return result;
+            return calcCellWidths(table, width, getAllVisible(table.getCols().size()));
         }
 
         public static BoolList getAllVisible(int size)
@@ -286,8 +280,7 @@ namespace genrap.geom.layout.@base
                 arr = arr.add(true);
             }
 
-            BoolList result = arr;
-            return result;
+            return arr;
         }
     }
 }

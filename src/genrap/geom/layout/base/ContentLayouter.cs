@@ -24,8 +24,7 @@ public class ContentLayouter
     genrap.geom.intf.types.LBreak nextBreak = genrap.geom.intf.types.LBreak.createBreak(contentStart);
     genrap.geom.layout.@base.ContentLayouter layouter =
       new genrap.geom.layout.@base.ContentLayouter(node,layDim,nextBreak,sel,elemLayouter,showHidden,contentStart);
-    genrap.geom.layout.types.SingleContentRgn res = layouter.tryDoLayout(nextBreakOrNull);
-    return res;
+    return layouter.tryDoLayout(nextBreakOrNull);
   }
 
   private ContentLayouter(genrap.geom.rdom.intf.RDOM.ContentNode node, genrap.geom.layout.typeset.LayDim layDim, genrap.geom.intf.types.LBreak lbreak, genrap.geom.data.formating.ContentSelAccessor accessor, genrap.geom.layout.@base.ElemLayouter elemLayouter, bool showHidden, genrap.reportschema.RSLinePtr contentStart)
@@ -137,8 +136,7 @@ public class ContentLayouter
 
   private genrap.geom.data.formating.ContentSelAccessor getSel(genrap.geom.data.types.ContentSelAccessorData selData)
   {
-    genrap.geom.data.formating.ContentSelAccessor a = new genrap.geom.data.formating.ContentSelAccessor(selData.getParentModif(),selData.getSelections(),selData.getElem(),selData.getSelValues());
-    return a;
+    return new genrap.geom.data.formating.ContentSelAccessor(selData.getParentModif(),selData.getSelections(),selData.getElem(),selData.getSelValues());
   }
 
   /// <summary>
@@ -420,8 +418,7 @@ public class ContentLayouter
     genrap.geom.layout.types.RCElemRgnOpt rgnOpt =
        genrap.geom.layout.types.RCElemRgnOpt.createRgn(genrap.geom.geom_doc.RCElemRgn.createTable(rgn.getTable()));
     genrap.geom.intf.types.LBreak n = getNextRowBreak(rgn.getNext(),lastItem,pos);
-    genrap.geom.layout.types.SingleElemRgn res = genrap.geom.layout.types.SingleElemRgn.create(rgnOpt,n,rgn.getNextFromNewPage());
-    return res;
+    return genrap.geom.layout.types.SingleElemRgn.create(rgnOpt,n,rgn.getNextFromNewPage());
   }
 
   private static genrap.geom.layout.types.SingleElemRgn asSingleElemRgn(genrap.geom.layout.types.SingleGridRgn rgn, int pos, bool lastItem)
@@ -429,8 +426,7 @@ public class ContentLayouter
     genrap.geom.layout.types.RCElemRgnOpt rgnOpt =
        genrap.geom.layout.types.RCElemRgnOpt.createRgn(genrap.geom.geom_doc.RCElemRgn.createGrid(rgn.getGrid()));
     genrap.geom.intf.types.LBreak n = getNextRowBreak(rgn.getNext(),lastItem,pos);
-    genrap.geom.layout.types.SingleElemRgn res = genrap.geom.layout.types.SingleElemRgn.create(rgnOpt,n,rgn.getNextFromNewPage());
-    return res;
+    return genrap.geom.layout.types.SingleElemRgn.create(rgnOpt,n,rgn.getNextFromNewPage());
   }
 
   private static genrap.geom.layout.types.SingleElemRgn asSingleElemRgn(genrap.geom.intf.cache.layout.types.SingleParRgn rgn, int pos, bool lastItem)
@@ -448,8 +444,7 @@ public class ContentLayouter
       nextBreak = genrap.geom.intf.types.LBreak.createBreak(genrap.reportschema.RSLinePtr.create(pos,l));
     }
     else throw ocean.common.Err.err();
-    genrap.geom.layout.types.SingleElemRgn res = genrap.geom.layout.types.SingleElemRgn.create(rgnOpt,nextBreak,false);
-    return res;
+    return genrap.geom.layout.types.SingleElemRgn.create(rgnOpt,nextBreak,false);
   }
 
   private static genrap.geom.intf.types.LBreak getNextRowBreak(genrap.geom.layout.types.TableRowItemPos nextRgn, bool lastItem, int pos)
@@ -741,8 +736,7 @@ public class ContentLayouter
     else
     {
       genrap.geom.layout.types.RCElemRgnOpt ro = genrap.geom.layout.types.RCElemRgnOpt.createInvisible();
-      genrap.geom.layout.types.SingleElemRgn res = genrap.geom.layout.types.SingleElemRgn.create(ro,nextBreak, false);
-      return res;
+      return genrap.geom.layout.types.SingleElemRgn.create(ro,nextBreak, false);
     }
   }
 
@@ -789,8 +783,7 @@ public class ContentLayouter
         pos, lines, beforeElemSign, afterElemSign, isHidden);
     genrap.geom.intf.types.LBreak nextBreak = ContentLayouter.getNextElemBreak(lastItem,pos);
     genrap.geom.layout.types.RCElemRgnOpt ro = ContentLayouter.getElemRgnOpt(genrap.geom.geom_doc.RCElemRgn.createChart(rgn), isHidden && !showHidden);
-    genrap.geom.layout.types.SingleElemRgn res = genrap.geom.layout.types.SingleElemRgn.create(ro,nextBreak,false);
-    return res;
+    return genrap.geom.layout.types.SingleElemRgn.create(ro,nextBreak,false);
   }
 
   private static long getHorizontalPosition(genrap.reportschema.document.RSChart chart, genrap.geom.layout.typeset.LayDim laydim, long vw)
@@ -832,8 +825,7 @@ public class ContentLayouter
       {
         return null;
       }
-      genrap.geom.layout.types.SingleElemRgn res = ContentLayouter.asSingleElemRgn(rgn,pos,lastItem);
-      return res;
+      return ContentLayouter.asSingleElemRgn(rgn,pos,lastItem);
     }
     else
     {
@@ -856,8 +848,7 @@ public class ContentLayouter
       {
         return null;
       }
-      genrap.geom.layout.types.SingleElemRgn res = ContentLayouter.asSingleElemRgn(rgn,pos,lastItem);
-      return res;
+      return ContentLayouter.asSingleElemRgn(rgn,pos,lastItem);
     }
     else
     {
@@ -873,8 +864,7 @@ public class ContentLayouter
   {
     genrap.geom.layout.types.RCElemRgnOpt rgnOpt = genrap.geom.layout.types.RCElemRgnOpt.createInvisible();
     genrap.geom.intf.types.LBreak nextBreak = getNextElemBreak(lastItem,pos);
-    genrap.geom.layout.types.SingleElemRgn res = genrap.geom.layout.types.SingleElemRgn.create(rgnOpt,nextBreak,nextFromNewPage);
-    return res;
+    return genrap.geom.layout.types.SingleElemRgn.create(rgnOpt,nextBreak,nextFromNewPage);
   }
 
   private static genrap.geom.layout.types.SingleElemRgn createElemToSkip(int pos, bool lastItem)
@@ -896,8 +886,7 @@ public class ContentLayouter
       {
         return null;
       }
-      genrap.geom.layout.types.SingleElemRgn res = ContentLayouter.asSingleElemRgn(rgn,pos,lastItem);
-      return res;
+      return ContentLayouter.asSingleElemRgn(rgn,pos,lastItem);
     }
     else
     {
@@ -910,8 +899,7 @@ public class ContentLayouter
     genrap.geom.data.formating.GridSelAccessor s = sel.getCurrentGridSelAccessor(gridNode.getRS());
     // Grid expression values are computed from the current modifiers before the accessor is used.
     s = s.updateSelValues(gridNode.getExprValues(s.getAllModifiers()));
-    genrap.geom.data.formating.GridSelAccessor res = s;
-    return res;
+    return s;
   }
 
   private static genrap.reportschema.ParLinePtr tryGetPar(genrap.reportschema.LineType line)
@@ -954,30 +942,25 @@ public class ContentLayouter
     {
       genrap.geom.data.formating.ParSelAccessor acc = sel.getCurrentParSelAccessor();
       genrap.geom.rdom.intf.RDOM.ParNode p = rce.asPar();
-      bool res = p.isHidden(acc.getWholeElemModifiers(p.getRS()),acc.getSelValues());
-      return res;
+      return p.isHidden(acc.getWholeElemModifiers(p.getRS()),acc.getSelValues());
     } else if (rce.isTable())
     {
       genrap.geom.rdom.intf.RDOM.TableNode t = rce.asTable();
       genrap.reportschema.document.RSTable rs = t.getRS();
       genrap.geom.data.formating.TableSelAccessor acc = sel.getCurrentTableSelAccessor(rs);
-      bool res = t.isHidden(acc.getWholeElemModifiers(rs),acc.getSelValues());
-      return res;
+      return t.isHidden(acc.getWholeElemModifiers(rs),acc.getSelValues());
     } else if (rce.isGrid())
     {
       genrap.geom.rdom.intf.RDOM.GridNode g = rce.asGrid();
       genrap.geom.data.formating.GridSelAccessor acc = prepareSelector(g,sel);
-      bool res = g.isHidden(acc.getWholeElemModifiers(g.getRS()),acc.getSelValues());
-      return res;
+      return g.isHidden(acc.getWholeElemModifiers(g.getRS()),acc.getSelValues());
     } else if (rce.isPageBr())
     {
-      bool res = rce.asPageBr().isHidden(sel.getCurrentPageBrModifiers(),sel.getSelValues());
-      return res;
+      return rce.asPageBr().isHidden(sel.getCurrentPageBrModifiers(),sel.getSelValues());
     }
     else if (rce.isChart())
     {
-      bool res = rce.asChart().isHidden(sel.getCurrentChartModifiers(),sel.getSelValues());
-      return res;
+      return rce.asChart().isHidden(sel.getCurrentChartModifiers(),sel.getSelValues());
     }
     else throw genrap.geom.common.GeomErr.err();    
   }
@@ -985,14 +968,12 @@ public class ContentLayouter
   public virtual object MemberwiseClone()
   {
     com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-    object a = base.MemberwiseClone();
-    return a;
+    return base.MemberwiseClone();
   }
 
   public override string ToString()
   {
-    string a = com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
-    return a;
+    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
   }
 }; // public class ContentLayouter
 

@@ -38,14 +38,12 @@ namespace genrap.geom.layout.@base
 		{
 			public virtual SingleParRgn tryLayoutPar(ParNode node, LayDim dim, ParSelAccessor sel, ParLinePtr ptr, LParLinePtr nextBreakOrNull, bool showHidden)
 			{
-				SingleParRgn result = genrap.geom.layout.typeset.tokens.tryLayout(node, dim, sel, ptr, nextBreakOrNull, showHidden);
-				return result;
+				return genrap.geom.layout.typeset.tokens.tryLayout(node, dim, sel, ptr, nextBreakOrNull, showHidden);
 			}
 
 			public virtual VChartRgn layoutChart(ChartWithData chart, FontMS fms, bool showHidden)
 			{
-				VChartRgn result = VChartLayouter.layout(chart, fms, showHidden);
-				return result;
+				return VChartLayouter.layout(chart, fms, showHidden);
 			}
 
 			[JavaFlags(4227077)]
@@ -76,16 +74,14 @@ namespace genrap.geom.layout.@base
 		{
 			public virtual SingleParRgn tryLayoutPar(ParNode node, LayDim dim, ParSelAccessor sel, ParLinePtr ptr, LParLinePtr nextBreakOrNull, bool showHidden)
 			{
-				SingleParRgn result = genrap.geom.layout.typeset.tokens.tryLayout(node, dim, sel, ptr, nextBreakOrNull, showHidden);
-				return result;
+				return genrap.geom.layout.typeset.tokens.tryLayout(node, dim, sel, ptr, nextBreakOrNull, showHidden);
 			}
 
 			public virtual VChartRgn layoutChart(ChartWithData chart, FontMS fms, bool showHidden)
 			{
 				// The font metrics and showHidden arguments are ignored, so the chart size must
 				// not depend on them.
-				VChartRgn result = VChartLayouter.layoutSize(chart);
-				return result;
+				return VChartLayouter.layoutSize(chart);
 			}
 
 			[JavaFlags(4227077)]

@@ -28,8 +28,7 @@ namespace genrap.geom.layout.@base
 			long upperLineH, ContentSelAccessor sel, RSLinePtr start, LBreak breakToFitOrNull, ElemLayouter elemLayouter, bool showHidden, BackgroundStyle bgStyle)
 		{
 			GridCellLayouter gridCellLayouter = new GridCellLayouter(node, layDim, upperLineH, sel, start, breakToFitOrNull, elemLayouter, showHidden);
-			genrap.geom.layout.types.SingleGCellRgn result = gridCellLayouter.tryDoLayout(bgStyle);
-			return result;
+			return gridCellLayouter.tryDoLayout(bgStyle);
 		}
 
         /// <summary>
@@ -142,8 +141,7 @@ namespace genrap.geom.layout.@base
 			long num2 = dim.getH() - this.margTop - this.margBottom - this.upperLineH;
 			num2 = MathHelper.max(0L, num2);
 			num = MathHelper.max(0L, num);
-			LayDim result = dim.setPageSize(num, num2);
-			return result;
+			return dim.setPageSize(num, num2);
 		}
 
         private GCellRgn getCellRgn(ContentRgn rc, BackgroundStyle bgStyle)

@@ -68,8 +68,7 @@ namespace genrap.geom.layout.@base
 		public static SingleGridRgn tryLayout(GridNode node, LayDim dim, GridSelAccessor sel, GridRowLinePtr start, GridRowItemPos breakToFitOrNull, ElemLayouter elemLayouter, bool showHidden)
 		{
 			GridLayouter layouter = new GridLayouter(node, dim, sel, breakToFitOrNull, elemLayouter, showHidden, start);
-			SingleGridRgn res = layouter.tryDoLayout(node.getBgStyle());
-			return res;
+			return layouter.tryDoLayout(node.getBgStyle());
 		}
 
 		private static BoolList calculateCellVisibility(GridNode node, GridSelAccessor sel, bool showHidden)
@@ -204,8 +203,7 @@ namespace genrap.geom.layout.@base
 			GCellRgns cells = headersRows.getCells();
 			cells = concat(cells, detailsRows.getRows().getCells());
 			cells = concat(cells, footerRows.getCells());
-			SingleGridRgn res = result(cells, breakPos, detailsRows.getRows().getRowsNum(), isGridBegin(gridStart), gridEnd, curH, detailsRows.getNextFromNewPage(), bgStyle);
-			return res;
+			return result(cells, breakPos, detailsRows.getRows().getRowsNum(), isGridBegin(gridStart), gridEnd, curH, detailsRows.getNextFromNewPage(), bgStyle);
 		}
 		
 		private GCellRgns concat(GCellRgns a, GCellRgns b)
@@ -280,8 +278,7 @@ namespace genrap.geom.layout.@base
 				curRow = tryLayoutDetail(GridRowLinePtr.createBeforeRow(curRowIx + 1), curH, firstRowIx, footerH, pageFooterH);
 			}
 			// Null when not one detail row was accepted. This makes tryDoLayout return null.
-			GridRowsRgnsWithLast res = tryGetResult(lastDetailRow, resRowCells, addedRetailsCount, rowBreakAvoided, curH - initCurH, nextFromNewPage);
-			return res;
+			return tryGetResult(lastDetailRow, resRowCells, addedRetailsCount, rowBreakAvoided, curH - initCurH, nextFromNewPage);
 		}
 		
 		private bool isNextFromNewPage(SingleGCellRgns row)
@@ -376,8 +373,7 @@ namespace genrap.geom.layout.@base
 				curH += getRowH(pageHeader);
 				rowsNum++;
 			}
-			GridRowsRgns res = GridRowsRgns.create(cells, curH - initCurH, rowsNum);
-			return res;
+			return GridRowsRgns.create(cells, curH - initCurH, rowsNum);
 		}
 		
 		/// <summary>
@@ -426,8 +422,7 @@ namespace genrap.geom.layout.@base
 						curH += calcLinesH(node.getRS().getBorder().getBottom());
 				}
 			}
-			GridRowsRgns res = GridRowsRgns.create(cells, curH - initCurH, rowsNum);
-			return res;
+			return GridRowsRgns.create(cells, curH - initCurH, rowsNum);
 		}
 		
 		private LayDim getDetailLayDim(LayDim dim, bool isFirstRegion, bool isLastRegion, long footerH, long pageFooterH)
@@ -482,8 +477,7 @@ namespace genrap.geom.layout.@base
 		{
 			// Cuts 20% of the remaining height from the page height. Example: H = 1000, curH = 200
 			// gives (800 * 0.2) = 160, so the dim height is 840. The long cast truncates.
-			LayDim res = pageDim.decH((long) ((pageDim.getH() - curH) * (1 - MAX_HEADER_FRACT)));
-			return res;
+			return pageDim.decH((long) ((pageDim.getH() - curH) * (1 - MAX_HEADER_FRACT)));
 		}
 		
 		private bool fitsWhole(SingleGCellRgns rowOrNull)
@@ -498,8 +492,7 @@ namespace genrap.geom.layout.@base
 			int curRowIx = getLastRowIx(detailsRows.getRows(), firstRowIx);
 			
 			SingleGCellRgns lastRow = detailsRows.getLastRow();
-			GridRowItemPos res = createTableBreak(lastRow, curRowIx);
-			return res;
+			return createTableBreak(lastRow, curRowIx);
 		}
 		
 		private GridRowItemPos createTableBreak(SingleGCellRgns row, int rowIx)
@@ -582,8 +575,7 @@ namespace genrap.geom.layout.@base
 			long y = 0;
 			long w = tableW;
 			long h = curH;
-			SingleGridRgn res = SingleGridRgn.create(GridRgn.create(x, y, w, h, contentPos, cells, beforeTableElemSign, afterTableElemSign, mkGridColSigns(), isPrinted, getRowIx(gridStart), rowsAdded, lastNotHiddenCol, headerRowBreaked, nextBreakRowBreaked, BackgroundsLayouterHelper.toGeomBackgroundStyle(bgStyle, x, y, w, h)), nextBreak, nextFromNewPage);
-			return res;
+			return SingleGridRgn.create(GridRgn.create(x, y, w, h, contentPos, cells, beforeTableElemSign, afterTableElemSign, mkGridColSigns(), isPrinted, getRowIx(gridStart), rowsAdded, lastNotHiddenCol, headerRowBreaked, nextBreakRowBreaked, BackgroundsLayouterHelper.toGeomBackgroundStyle(bgStyle, x, y, w, h)), nextBreak, nextFromNewPage);
 		}
 		
 		private long calcFooterH(long curH)
@@ -754,8 +746,7 @@ namespace genrap.geom.layout.@base
 			GridSelAccessor pageHeaderSel = gridSel.trimToRow(RSIterRow.createPageHeader());
 			dim = setEmptyPage(dim);
 			long upperLineH = addBorderThickness ? calcLinesH(node.getPageHeaderHBorders()) : 0;
-			SingleGCellRgns cellRgns = tryLayoutGridRow(node.getPageHeaderRow(start, pageHeaderRowIx), dim, pageHeaderSel, upperLineH);
-			return cellRgns;
+			return tryLayoutGridRow(node.getPageHeaderRow(start, pageHeaderRowIx), dim, pageHeaderSel, upperLineH);
 		}
 		
 		private SingleGCellRgns tryLayoutHeader(LayDim dim)
@@ -763,8 +754,7 @@ namespace genrap.geom.layout.@base
 			GridSelAccessor headerSel = gridSel.trimToRow(RSIterRow.createHeader());
 			dim = setEmptyPage(dim);
 			long upperLineH = addBorderThickness ? calcLinesH(node.getHeaderHBorders()) : 0;
-			SingleGCellRgns cellRgns = tryLayoutGridRow(node.getHeaderRow(0), dim, headerSel, upperLineH);
-			return cellRgns;
+			return tryLayoutGridRow(node.getHeaderRow(0), dim, headerSel, upperLineH);
 		}
 		
 		private SingleGCellRgns tryLayoutGridRow(GridCellNodes row, LayDim layDim, GridSelAccessor sel, long upperLineH)
@@ -900,8 +890,7 @@ namespace genrap.geom.layout.@base
 		
 		private static LayDim setEmptyPage(LayDim dim)
 		{
-			LayDim res = dim.setEmptyPage();
-			return res;
+			return dim.setEmptyPage();
 		}
 		
 		/// <summary>

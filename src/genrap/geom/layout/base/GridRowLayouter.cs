@@ -87,8 +87,7 @@ namespace genrap.geom.layout.@base
 		public static SingleGCellRgns tryLayoutRow(RSLinePtrOptions cellStarts, RDOM.GridCellNodes nodes, LayDim layDim, GridSelAccessor sel, int numCol, LongList colW, LongList colX, long tableW,  GridRowItemPos breakToFitOrNull, ElemLayouter elemLayouter, bool showHidden, long upperLineH, BoolList cellVisible)
 		{
 			GridRowLayouter rowLayouter = new GridRowLayouter(nodes, layDim, sel, numCol, colW, colX, tableW, breakToFitOrNull, elemLayouter, showHidden, upperLineH, cellVisible);
-			SingleGCellRgns row = rowLayouter.tryDoLayout(cellStarts);
-			return row;
+			return rowLayouter.tryDoLayout(cellStarts);
 		}
 
 		/// <summary>
@@ -97,8 +96,7 @@ namespace genrap.geom.layout.@base
 		public static SingleGCellRgns tryLayoutRow(RDOM.GridCellNodes nodes, LayDim layDim, GridSelAccessor sel, int numCol, LongList colW, LongList colX, long tableW,  GridRowItemPos breakToFitOrNull, ElemLayouter elemLayouter, bool showHidden, long upperLineH, BoolList cellVisible)
 		{
 			GridRowLayouter rowLayouter = new GridRowLayouter(nodes, layDim, sel, numCol, colW, colX, tableW, breakToFitOrNull, elemLayouter, showHidden, upperLineH, cellVisible);
-			SingleGCellRgns row = rowLayouter.tryDoLayout(null);
-			return row;
+			return rowLayouter.tryDoLayout(null);
 		}
 
 		/// <summary>
@@ -205,8 +203,7 @@ namespace genrap.geom.layout.@base
 		/// <returns> single node </returns>
 		private RDOM.GridCellNode getNode(int colIx)
 		{
-			RDOM.GridCellNode currentNode = nodes.get(colIx);
-			return currentNode;
+			return nodes.get(colIx);
 		}
 
 		private static SingleGCellRgn tryLayoutCell(RDOM.GridCellNode node, LayDim layDim, long upperLineH, ContentSelAccessor sel, RSLinePtr start, GridRowItemPos breakToFitOrNull, ElemLayouter elemLayouter, bool showHidden, BackgroundStyle bgStyle)
@@ -214,8 +211,7 @@ namespace genrap.geom.layout.@base
 			// Null here means the cell is laid out with no forced end.
 			LBreak lineEnd = tryGetCellEnd(breakToFitOrNull, node.getEdge());
 			// Layout a cell in a grid
-			SingleGCellRgn cell = GridCellLayouter.tryLayout(node, layDim, upperLineH, sel, start, lineEnd, elemLayouter, showHidden, bgStyle);
-			return cell;
+			return GridCellLayouter.tryLayout(node, layDim, upperLineH, sel, start, lineEnd, elemLayouter, showHidden, bgStyle);
 		}
 
 		private static LBreak tryGetCellEnd(GridRowItemPos breakToFitOrNull, RSGridEdge edge)

@@ -46,8 +46,7 @@ namespace genrap.geom.layout.@base
 		{
 			RSMargin tableMargin = node.getRS().getMargin();
 			// Cell margin is combined with the table margin as a default.
-			RSMargin margin = MarginHelper.applyCellMargin(getRSTableCell().getCell().tryGetMargin(), tableMargin);
-			return margin;
+			return MarginHelper.applyCellMargin(getRSTableCell().getCell().tryGetMargin(), tableMargin);
 		}
 
 		/// <summary>

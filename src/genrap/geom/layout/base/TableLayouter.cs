@@ -55,8 +55,7 @@ namespace genrap.geom.layout.@base
 			// fails before layout work begins.
 			TableValidator.validate(start);
 			TableLayouter layouter = new TableLayouter(node, dim, sel, breakToFitOrNull, elemLayouter, showHidden);
-			SingleTableRgn single = layouter.tryDoLayout(start, node.getBgStyle());
-			return single;
+			return layouter.tryDoLayout(start, node.getBgStyle());
 		}
 		
 		private TableLayouter(RDOM.TableNode node, LayDim layDim, TableSelAccessor sel, 

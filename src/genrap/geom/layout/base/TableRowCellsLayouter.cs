@@ -60,8 +60,7 @@ namespace genrap.geom.layout.@base
 		BoolList rowsVisible, bool beginRow)
 		{
 			TableRowCellsLayouter layouter = new TableRowCellsLayouter(node, layDim, sel, cellWidths, heights, upperLineH, breakToFitOrNull, elemLayouter, showHidden, colsVisible, rowsVisible);
-			SingleSpannedTCellRgnArrayAndCellPtrs res = layouter.layoutMissingSpans(start, beginRow);
-			return res;
+			return layouter.layoutMissingSpans(start, beginRow);
 		}
 
 
@@ -70,8 +69,7 @@ namespace genrap.geom.layout.@base
 		ElemLayouter elemLayouter, bool showHidden, BoolList colsVisible, BoolList rowsVisible)
 		{
 			TableRowCellsLayouter layouter = new TableRowCellsLayouter(node, layDim, sel, cellWidths, heights, upperLineH, breakToFitOrNull, elemLayouter, showHidden, colsVisible, rowsVisible);
-			SingleSpannedTCellRgnArrayAndCellPtrs res = layouter.tryNormalLayoutRow(start);
-			return res;
+			return layouter.tryNormalLayoutRow(start);
 		}
 		
 		private TableRowCellsLayouter(RDOM.TableNode node, LayDim layDim, TableSelAccessor sel, LongList cellWidths, 
@@ -240,8 +238,7 @@ namespace genrap.geom.layout.@base
 		private static CellInfo getCellInfo(RDOM.TableNode node, CellLinePtr ptr)
 		{
 			TableCellNode cell = TableRowNode.createRow(node, ptr.getRow()).getCell(ptr.getCol());
-			var info = CellInfo.create(cell.getRowspan(), cell.getColspan());
-			return info;
+			return CellInfo.create(cell.getRowspan(), cell.getColspan());
 		}
 		
 		/// <summary>

@@ -128,8 +128,7 @@ namespace genrap.geom.layout.@base
         {
             end = end.setCellLines(missingSpans.getPtrs());
             TableLayoutCmd next = TableLayoutCmd.create(TableRowItemPos.createPos(end), heights, TableLayoutCmdStep.createEnd());
-            SingleTCellRgns ret = SingleTCellRgns.create(missingSpans.getCells(), next, false, false);
-            return ret;
+            return SingleTCellRgns.create(missingSpans.getCells(), next, false, false);
         }
 
 		private static SingleTCellRgns nextRow(RDOM.TableNode node, TableRowLinePtr start, TableRowItemPos breakToFitOrNull, SingleSpannedTCellRgnArrayAndCellPtrs row, CellHeights heights)
@@ -452,8 +451,7 @@ namespace genrap.geom.layout.@base
         {
 			Heights heights = rowsHeights.getHeights();
             heights = heights.put(heights.size() - 1, l);
-            RowsHeights ret = rowsHeights.setHeights(heights);
-            return ret;
+            return rowsHeights.setHeights(heights);
         }
 
 		private static long calcRowH(SingleTCellRgnArray rowCells, java.lang.Long prefferedOrNull)

@@ -14,8 +14,7 @@ namespace genrap.geom.layout.@base
         {
             start = inc(start);
             TableRowLinePtr before = TableRowLinePtrHelper.mkBeforeRow(node, start.getRow());
-            TableRowLinePtr ret = before.setCellLines(merge(before.getCellLines(), extractNotEnding(node, start)));
-            return ret;
+            return before.setCellLines(merge(before.getCellLines(), extractNotEnding(node, start)));
         }
 
         private static TableRowLinePtr inc(TableRowLinePtr start)

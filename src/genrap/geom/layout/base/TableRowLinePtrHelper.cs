@@ -32,8 +32,7 @@ namespace genrap.geom.layout.@base
                 }
             }
 
-            var ret = TableRowLinePtr.create(row, cellPtrs);
-            return ret;
+            return TableRowLinePtr.create(row, cellPtrs);
         }
 
         /// <summary>

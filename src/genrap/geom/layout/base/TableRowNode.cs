@@ -28,8 +28,7 @@ namespace genrap.geom.layout.@base
 
         public static TableRowNode createRow(RDOM.TableNode node, int rowIx)
 		{
-			var ret = new TableRowNode(node, rowIx);
-			return ret;
+			return new TableRowNode(node, rowIx);
 		}
 
 		public virtual TableCellNode getCell(int colIx)
@@ -40,14 +39,12 @@ namespace genrap.geom.layout.@base
 
         public virtual RSRowHeight tryGetRowHeight()
         {
-            RSRowHeight height = node.getRS().getRows().get(rowIx).tryGetHeight();
-            return height;
+            return node.getRS().getRows().get(rowIx).tryGetHeight();
         }
 
         public virtual RSBorderLines getUpperBorders()
         {
-            RSBorderLines lines = node.getRS().getHorizBorders().get(rowIx);
-            return lines;
+            return node.getRS().getHorizBorders().get(rowIx);
         }
 
         /// <summary>
@@ -56,8 +53,7 @@ namespace genrap.geom.layout.@base
         /// </summary>
         public virtual RSBorderLines getBottomBorders()
         {
-            RSBorderLines lines = node.getRS().getHorizBorders().get(rowIx + 1);
-            return lines;
+            return node.getRS().getHorizBorders().get(rowIx + 1);
         }
     }
 }

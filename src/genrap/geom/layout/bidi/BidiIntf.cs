@@ -24,8 +24,7 @@ namespace genrap.geom.layout.bidi
 
 		public static Tokens order(TokensWithLevel tokensWithLevel, RSDirection parDir)
 		{
-			Tokens ret = TextDirector.order(tokensWithLevel, parDir);
-			return ret;
+			return TextDirector.order(tokensWithLevel, parDir);
 		}
 
 		public static RSDirection getCharsDir(sbyte level)
@@ -37,14 +36,12 @@ namespace genrap.geom.layout.bidi
 
 		public static sbyte getUnicodeBidiType(char arg)
 		{
-			var ret = UnicodeBidiCharTypeEvaluator.getUnicodeBidiType(arg);
-			return ret;
+			return UnicodeBidiCharTypeEvaluator.getUnicodeBidiType(arg);
 		}
 
 		public static sbyte getBType()
 		{
-			var ret = UnicodeBidiCharTypeEvaluator.B;
-			return ret;
+			return UnicodeBidiCharTypeEvaluator.B;
 		}
 
 		/// <summary>

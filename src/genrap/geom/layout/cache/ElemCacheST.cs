@@ -51,8 +51,7 @@ namespace genrap.geom.layout.cache
 
         public virtual GeomCacheElems getCache()
         {
-            GeomCacheElems r = GeomCacheElems.create(page, newPars, newCharts);
-            return r;
+            return GeomCacheElems.create(page, newPars, newCharts);
         }
 
         /// <summary>
@@ -148,26 +147,22 @@ namespace genrap.geom.layout.cache
         {
             DataCtxKey dataCtx = getDataCtx(node.getDataCx());
             ParSelAccessorKey selElems = getParSelAccessorKey(sel);
-            ParCacheEnv r = ParCacheEnv.create(dim.getW(), dim.getH(), nextBreakOrNull, ptr, dataCtx, selElems);
-            return r;
+            return ParCacheEnv.create(dim.getW(), dim.getH(), nextBreakOrNull, ptr, dataCtx, selElems);
         }
 
         private static DataCtxKey getDataCtx(DataContext dataCx)
         {
-            DataCtxKey r = DataCtxKey.create(dataCx.tryGetIterIdent(), getExprEnv(dataCx.getEnv()));
-            return r;
+            return DataCtxKey.create(dataCx.tryGetIterIdent(), getExprEnv(dataCx.getEnv()));
         }
 
         private static ExprEnvKey getExprEnv(ExprEnv e)
         {
-            ExprEnvKey r = ExprEnvKey.create(e.tryGetCurrentPage(), e.tryGetPagesCount(), e.tryGetCurrentRow(), e.tryGetRowsCount(), e.getCurrentPageBreakRow(), e.getLastPageBreakRow());
-            return r;
+            return ExprEnvKey.create(e.tryGetCurrentPage(), e.tryGetPagesCount(), e.tryGetCurrentRow(), e.tryGetRowsCount(), e.getCurrentPageBreakRow(), e.getLastPageBreakRow());
         }
 
         private static ParSelAccessorKey getParSelAccessorKey(ParSelAccessor sel)
         {
-            ParSelAccessorKey r = ParSelAccessorKey.create(sel.getPos(), sel.getElemNr(), sel.getParentModifiers(), sel.getSelections());
-            return r;
+            return ParSelAccessorKey.create(sel.getPos(), sel.getElemNr(), sel.getParentModifiers(), sel.getSelections());
         }
     }
 }

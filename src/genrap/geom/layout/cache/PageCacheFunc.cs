@@ -19,13 +19,11 @@ namespace genrap.geom.layout.cache
         const int MAX_CACHE_SIZE = 50;
 
         public static GeomBoxCache box(GeomCache cache) {
-            GeomBoxCache r = GeomBoxCache.create(cache);
-            return r;
+            return GeomBoxCache.create(cache);
         }
 
         public static GeomCache unbox(GeomBoxCache cache) {
-            GeomCache r = cache.getBox();
-            return r;
+            return cache.getBox();
         }
 
         public static GeomCache mkEmptyCache()
@@ -52,22 +50,19 @@ namespace genrap.geom.layout.cache
 
             if (searchPage.getIx() == -1)
             {
-                GeomPageCache r = layoutAndSave(rd, ptr, pageNo, pagesCount, pbreaks, editHeaderFooter, tm, cache);
-                return r;
+                return layoutAndSave(rd, ptr, pageNo, pagesCount, pbreaks, editHeaderFooter, tm, cache);
             }
 
             GeomCacheUnit unit = cache.getCacheUnits().get(searchPage.getIx());
             PageWithNextBreak page = unit.getPage();
             if (limitsDiffer(page, pageNo, pbreaks))
             {
-                GeomPageCache r = layoutAndSave(rd, ptr, pageNo, pagesCount, pbreaks, editHeaderFooter, tm, cache);
-                return r;
+                return layoutAndSave(rd, ptr, pageNo, pagesCount, pbreaks, editHeaderFooter, tm, cache);
             }
             else
             {
                 cache = upPos(searchPage.getIx(), cache);
-                GeomPageCache r = GeomPageCache.create(page, cache);
-                return r;
+                return GeomPageCache.create(page, cache);
             }
         }
 
@@ -162,8 +157,7 @@ namespace genrap.geom.layout.cache
             PageWithNextBreak page = Layouter.layoutPageWithCache(tm, rd, ptr, pageNo, pagesCount, pageLimit, elemsCache, editHeaderFooter);
             cache = setElemsCache(elemsCache.getCache(), cache);
             cache = addUnitCache(ptr, pageNo, page, pagesCount, cache);
-            GeomPageCache r = GeomPageCache.create(page, cache);
-            return r;
+            return GeomPageCache.create(page, cache);
         }
 
 
@@ -179,8 +173,7 @@ namespace genrap.geom.layout.cache
                 return cache;
             }
             units = units.remove(pos).add(units.get(pos));
-            GeomCache r = cache.setCacheUnits(units);
-            return r;
+            return cache.setCacheUnits(units);
         }
 
         private static GeomCache addUnitCache(RSLinePtr ptr, int pageNo, PageWithNextBreak page, int pagesCount,
@@ -193,14 +186,12 @@ namespace genrap.geom.layout.cache
                 units = units.remove(0);
             }
             units = units.add(GeomCacheUnit.create(ptr, pageNo, page, pagesCount));
-            GeomCache r = cache.setCacheUnits(units);
-            return r;
+            return cache.setCacheUnits(units);
         }
 
         private static GeomCache setElemsCache(GeomCacheElems elems, GeomCache cache)
         {
-            GeomCache r = cache.setCacheElems(cache.getCacheElems().put(elems));
-            return r;
+            return cache.setCacheElems(cache.getCacheElems().put(elems));
         }
 
         private static ElemCacheST getElemsCache(int pageNo, GeomCache cache)
@@ -211,8 +202,7 @@ namespace genrap.geom.layout.cache
             {
                 elems = GeomCacheElems.create(pageKey, ParCacheElems.EMPTY, ChartCacheElems.EMPTY);
             }
-            ElemCacheST r = new ElemCacheST(elems);
-            return r;
+            return new ElemCacheST(elems);
         }
 
         /// <summary>
@@ -236,8 +226,7 @@ namespace genrap.geom.layout.cache
                 nextBreak = LBreak.createBreak(ptrs.get(pageNo - 1));
             }
             HeadersLimit hl = pbreaks.getHeadersLimits().get(pageNo - 1);
-            PageLimit r = PageLimit.create(nextBreak, hl);
-            return r;
+            return PageLimit.create(nextBreak, hl);
         }
 
         private static bool isPageClean(int pageNo, PageBreaks pbreaks)

@@ -46,14 +46,12 @@ namespace genrap.geom.layout.helpers
 
 		private static GeomBackgroundStyle toGradientFill(RSDoc.Gradient gradient)
 		{
-			GeomBackgroundStyle result = GeomBackgroundStyle.createGradientFill(gradient);
-			return result;
+			return GeomBackgroundStyle.createGradientFill(gradient);
 		}
 
 		private static GeomBackgroundStyle toSolidFill(RSColor color)
 		{
-			GeomBackgroundStyle result = GeomBackgroundStyle.createSolidFill(color);
-			return result;
+			return GeomBackgroundStyle.createSolidFill(color);
 		}
 
 		/// <summary>
@@ -247,8 +245,7 @@ namespace genrap.geom.layout.helpers
 				}
 			}
 
-			ImageRgns result = rgns;
-			return result;
+			return rgns;
 		}
 
 		/// <summary>

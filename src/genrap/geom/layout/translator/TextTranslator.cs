@@ -12,8 +12,7 @@ namespace genrap.geom.layout.translator
 		/// </summary>
 		public static WeightTextArray translate(string txt, FontMS.FontM tm, RSDoc.RSDirection charsDir)
 		{
-			WeightTextArray result = ArabicLigaturizer.ligaturize(txt, tm, charsDir);
-			return result;
+			return ArabicLigaturizer.ligaturize(txt, tm, charsDir);
 		}
 	}
 }

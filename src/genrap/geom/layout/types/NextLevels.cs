@@ -82,8 +82,7 @@ namespace genrap.geom.layout.types
         //
         public virtual BidiLevel get(int ix)
         {
-            BidiLevel res = ((BidiLevel) arr.get(ix));
-            return res;
+            return ((BidiLevel) arr.get(ix));
         }
         //
         // Convert the object to a string representation.

@@ -84,8 +84,7 @@ namespace genrap.geom.layout.types
         public virtual BidiLevelForParElem get(int ix)
         {
             // The cast relies on add accepting only BidiLevelForParElem elements.
-            BidiLevelForParElem res = ((BidiLevelForParElem) arr.get(ix));
-            return res;
+            return ((BidiLevelForParElem) arr.get(ix));
         }
         //
         // Convert the object to a string representation.

@@ -75,8 +75,7 @@ namespace genrap.geom.layout.types {
 	
 		
 		public virtual SingleTCellRgn get(int ix) {
-			SingleTCellRgn result = (SingleTCellRgn) arr.get(ix); 
-			return result; 
+			return (SingleTCellRgn) arr.get(ix);
 		}
 		
 		public virtual int find(SingleTCellRgn elem) {

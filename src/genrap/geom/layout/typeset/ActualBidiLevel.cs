@@ -116,8 +116,7 @@ namespace genrap.geom.layout.typeset
 		}
 		public virtual BidiLevelsForParElem getLevelsForParElem(int pos)
 		{
-			BidiLevelsForParElem ret = getLevels(new Integer(pos));
-			return ret;
+			return getLevels(new Integer(pos));
 		}
 		public virtual int getLevelForParEnd()
 		{

@@ -70,20 +70,17 @@ namespace genrap.geom.layout.typeset {
         }
 
         private static BidiLevel createLast(int level) {
-            BidiLevel result = BidiLevel.create(LParLinePtr.createLast(), level);
-            return result;
+            return BidiLevel.create(LParLinePtr.createLast(), level);
         }
 
         private static BidiLevel createPos(int pos, int elemPos, int level) {
-            BidiLevel result = BidiLevel.create(LParLinePtr.createPos(ParLinePtr.create(pos, ParLineElemPtr.createText(elemPos))), level);
-            return result;
+            return BidiLevel.create(LParLinePtr.createPos(ParLinePtr.create(pos, ParLineElemPtr.createText(elemPos))), level);
         }
 
         private static sbyte[] tryGetLevels(genrap.geom.rdom.intf.RDOM.ParNode node, string text) {
             sbyte parBidiLevel = BidiLevelsEval.getParBidiLevel((genrap.geom.ldom.intf.LTokenDirHelper.getParDir((node))));
             sbyte[] levels = BidiLevelsEval.tryGetLevels(text, parBidiLevel);
-            sbyte[] result = levels;
-            return result;
+            return levels;
         }
 
 
@@ -135,8 +132,7 @@ namespace genrap.geom.layout.typeset {
         }
 
         private static sbyte[] getLevels(sbyte parBidiLevel, sbyte[] bidiTypes) {
-            sbyte[] result = BidiIntf.getLevels(parBidiLevel, SchemaBinary.create(bidiTypes)).get();
-            return result;
+            return BidiIntf.getLevels(parBidiLevel, SchemaBinary.create(bidiTypes)).get();
         }
 
         /// <summary>
@@ -166,8 +162,7 @@ namespace genrap.geom.layout.typeset {
                 c = text[i];
                 types[i] = BidiIntf.getUnicodeBidiType(c);
             }
-            sbyte[] result = types;
-            return result;
+            return types;
         }
     }
 }

@@ -22,15 +22,13 @@ namespace genrap.geom.layout.typeset {
 
         public LaySpace getSpace()
         {
-            LaySpace result = space;
-            return result;
+            return space;
         }
 
 
         public TextMetrics getTm()
         {
-            TextMetrics result = tm;
-            return result;
+            return tm;
         }
 
         public long getW()
@@ -47,8 +45,7 @@ namespace genrap.geom.layout.typeset {
 
         public Length getDefTabSize()
         {
-            Length result = defTabSize;
-            return result;
+            return defTabSize;
         }
 
         /// <summary>
@@ -110,14 +107,12 @@ namespace genrap.geom.layout.typeset {
 
         private LayDim setSpace(LaySpace newSpace)
         {
-            LayDim result = new LayDim(tm, newSpace, defTabSize);
-            return result;
+            return new LayDim(tm, newSpace, defTabSize);
         }
 
         public LayDim setDefTabSize(Length defTabSize)
         {
-            LayDim result = new LayDim(tm, space, defTabSize);
-            return result;
+            return new LayDim(tm, space, defTabSize);
         }
 
         public LayDim setEmptyPage()
@@ -129,8 +124,7 @@ namespace genrap.geom.layout.typeset {
 
         public bool isEmptyPage()
         {
-            bool result = space.getIsEmptyPage();
-            return result;
+            return space.getIsEmptyPage();
         }
     }
 }

@@ -11,8 +11,7 @@ namespace genrap.geom.layout.typeset {
         /// </summary>
         public static genrap.geom.geom_doc.PosTokenLine alignTokens(genrap.geom.geom_doc.Tokens elems, long layWidth, genrap.reportschema.document.RSTextAlign align, bool isLastLine) {
             genrap.geom.geom_doc.Measure measure = LineAligner.calcLineM(elems);
-            genrap.geom.geom_doc.PosTokenLine result = genrap.geom.geom_doc.PosTokenLine.create(measure.getHeight(), measure.getBase(), LineAligner.alignToLine(layWidth, measure, elems, align, isLastLine));
-            return result;
+            return genrap.geom.geom_doc.PosTokenLine.create(measure.getHeight(), measure.getBase(), LineAligner.alignToLine(layWidth, measure, elems, align, isLastLine));
         }
 
 
@@ -94,8 +93,7 @@ namespace genrap.geom.layout.typeset {
                 }
             }
 
-            genrap.geom.geom_doc.Measure result = genrap.geom.geom_doc.Measure.create(max_height_until_base, width, max_height_until_base + max_height_from_base);
-            return result;
+            return genrap.geom.geom_doc.Measure.create(max_height_until_base, width, max_height_until_base + max_height_from_base);
         }
 
         // index of first Whitespace after content
@@ -141,8 +139,7 @@ namespace genrap.geom.layout.typeset {
                 doSpread = true;
             }
             double spreadX = !doSpread ? 0 : calcSpread(minX, maxX, lineWidth, tokens, firstNotWhitespace, lastNotWhitespace);
-            genrap.geom.geom_doc.PosTokens result = placeTokens(tokens, lineM, startX, spreadX, firstNotWhitespace, lastNotWhitespace);
-            return result;
+            return placeTokens(tokens, lineM, startX, spreadX, firstNotWhitespace, lastNotWhitespace);
         }
 
         private static genrap.geom.geom_doc.PosTokens placeTokens(genrap.geom.geom_doc.Tokens tokens, genrap.geom.geom_doc.Measure lineM, double startX, double spreadX, int firstNotWhitespace, int lastNotWhitespace) {
@@ -176,8 +173,7 @@ namespace genrap.geom.layout.typeset {
             if (tm.getWidth() != width) {
                 token = token.setMeasure(tm.setWidth(width));
             }
-            genrap.geom.geom_doc.PosToken posToken = genrap.geom.geom_doc.PosToken.create(x, token);
-            return posToken;
+            return genrap.geom.geom_doc.PosToken.create(x, token);
         }
 
         /// <summary>

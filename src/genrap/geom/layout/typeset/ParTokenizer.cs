@@ -27,16 +27,14 @@ namespace genrap.geom.layout.typeset {
         /// </summary>
         public static SingleParLine tryTokenizeLine(ParNode node, ParSelAccessor sel, LayDim dim, ParLinePtr ptr, LParLinePtr nextBreakOrNull, bool showHidden, BidiLevels levels, long lineIndent) {
             ParTokenizer tokenizer = new ParTokenizer(node, dim, sel, ptr, nextBreakOrNull, showHidden, null, levels, lineIndent);
-            SingleParLine res = tokenizer.tryDoProcess(ptr.getParPos(), getCharPos(ptr.getElemPos()));
-            return res;
+            return tokenizer.tryDoProcess(ptr.getParPos(), getCharPos(ptr.getElemPos()));
         }
         /// <summary>
         /// Extracts the plain text of the whole paragraph without measuring or building lines.
         /// </summary>
         public static TextWithParElemPtrs getText(ParNode node, ParSelAccessor sel, LayDim dim, bool showHidden) {
             ParLinePtr ptr = ParLinePtr.create(0, ParLineElemPtr.createText(0));
-            TextWithParElemPtrs res = new ParTokenizer(node, dim, sel, ptr, null, showHidden, new TextParElemProcessor(), null, 0).doProcessOnlyText(ptr.getParPos(), getCharPos(ptr.getElemPos()));
-            return res;
+            return new ParTokenizer(node, dim, sel, ptr, null, showHidden, new TextParElemProcessor(), null, 0).doProcessOnlyText(ptr.getParPos(), getCharPos(ptr.getElemPos()));
         }
         private static int getCharPos(ParLineElemPtr elemPos) {
             int charPos;
@@ -97,8 +95,7 @@ namespace genrap.geom.layout.typeset {
             } else {
                 __dummy.processPar(parNode, pos, charPos);
             }
-            SingleParLine res = tryGetResult(curTokens, next);
-            return res;
+            return tryGetResult(curTokens, next);
         }
 
         public virtual TextWithParElemPtrs doProcessOnlyText(int pos, int charPos) {
@@ -109,8 +106,7 @@ namespace genrap.geom.layout.typeset {
             }
             TextParElemProcessor proc = this.textProcOrNull;
             GeomErr.ensure(proc != null);
-            TextWithParElemPtrs res = proc.getResult();
-            return res;
+            return proc.getResult();
         }
         private SingleParLine tryGetResult(TokensWithLevel dirTokens, LParLinePtr next) {
             Tokens tokens = BidiIntf.order(dirTokens, parDir);
@@ -129,8 +125,7 @@ namespace genrap.geom.layout.typeset {
             RSFont realFont = parNode.modifyFont(dim.getTm(), parNode.getRS().getFont(), sel.getParEndModifiers(), sel.getSelValues());
             string defaultSign = EMPTY_CONTENT_SIGN;
             Token parEnd = Token.create(TokenPtrBuilder.mkEmptyContent(), null, null, __dummy.getTextMeasure(defaultSign, realFont), realFont, true, WeightTextHelper.createChars(defaultSign), false);
-            TokensWithLevel res = new TokensWithLevel().add(TokenWithLevel.create(parEnd, level));
-            return res;
+            return new TokensWithLevel().add(TokenWithLevel.create(parEnd, level));
         }
         private void processPar(ParNode par, int pos, int charPos) {
             ParTokenizer __dummy = this;
@@ -197,13 +192,11 @@ namespace genrap.geom.layout.typeset {
             text = text.setText(str);
             elem = elem.setText(text);
             elem = elem.setWhitesp(true);
-            TokenWithLevel res = dirElem.setToken(elem);
-            return res;
+            return dirElem.setToken(elem);
         }
         private bool isNewline(Token elem) {
             string str = elem.getText().getText();
-            bool res = StringImpl.equals(str, "\n");
-            return res;
+            return StringImpl.equals(str, "\n");
         }
         private bool nextBreakReached(ParLinePtr ptr) {
             LParLinePtr nextBreak = this.nextBreakOrNull;
@@ -223,8 +216,7 @@ namespace genrap.geom.layout.typeset {
         private bool fitsInPage(long width) {
             // The first token on a line is always accepted, even if wider than the line, so an
             // over-wide word cannot stall layout forever.
-            bool res = (curW == 0) || (((dim.getW() - curW)) >= width);
-            return res;
+            return (curW == 0) || (((dim.getW() - curW)) >= width);
         }
 
         private void addTokens(TokensWithLevel tokens, int parPos, int lastChar, bool parElemEnd, bool showParBrSym) {
@@ -301,8 +293,7 @@ namespace genrap.geom.layout.typeset {
             RSPar realPar = parNode.getRS();
             RSFont realFont = __dummy.getParEndFont(realPar);
             Measure width = __dummy.getTextMeasure(defaultSign, realFont);
-            TokenWithLevel res = TokenWithLevel.create(Token.create(TokenPtrBuilder.mkParEnd(), null, null, width, realFont, true, WeightTextHelper.createChars(defaultSign), false), level);
-            return res;
+            return TokenWithLevel.create(Token.create(TokenPtrBuilder.mkParEnd(), null, null, width, realFont, true, WeightTextHelper.createChars(defaultSign), false), level);
         }
         private RSFont getParEndFont(RSPar par) {
             RSFont parElemFont;
@@ -315,8 +306,7 @@ namespace genrap.geom.layout.typeset {
             } else {
                 parElemFont = parNode.getElem(parNode.size() - 1).getRS().getFont();
             }
-            RSFont res = parNode.modifyFont(dim.getTm(), parElemFont, modifiers, sel.getSelValues());
-            return res;
+            return parNode.modifyFont(dim.getTm(), parElemFont, modifiers, sel.getSelValues());
         }
         private void processParElem(ParElemNode node, int elemPos, int charPos) {
             ParTokenizer __dummy = this;
@@ -367,8 +357,7 @@ namespace genrap.geom.layout.typeset {
         }
 
         private FormattedParElem getFormatedOther(TextMetrics tm, ParElemNode node, ParSelAccessor sel) {
-            FormattedParElem res = node.getFormatedOther(tm, sel.getCurrentParElemModifiers(), sel.getSelValues());
-            return res;
+            return node.getFormatedOther(tm, sel.getCurrentParElemModifiers(), sel.getSelValues());
         }
 
         private void processExpr(FormattedParElem fElem, string text, int elemPos, int charPos, int parElemTextLen, Formatting formatting) {
@@ -571,8 +560,7 @@ namespace genrap.geom.layout.typeset {
         }
         private static RSFont getRealFont(FormattedParElem elem) {
             RSFont font = elem.getElem().getFont();
-            RSFont core = getRealFont(font);
-            return core;
+            return getRealFont(font);
         }
         private static RSFont getRealFont(RSFont font) {
             RSFont res;
@@ -612,12 +600,10 @@ namespace genrap.geom.layout.typeset {
             RSFont font2 = getRealFont(font1);
             Measure measure2 = __dummy.getTextMeasure(htabSymbol, font2);
             Token htab = Token.create(ptr, __dummy.getTextMeasure(htabSymbol, font1), font1, measure2, font2, false, WeightTextHelper.createChars(htabSymbol), fElem.getIsHidden());
-            Token res = htab;
-            return res;
+            return htab;
         }
         private Measure getTextMeasure(string text, RSFont font) {
-            Measure res = dim.getTm().getTextMeasure(text, font);
-            return res;
+            return dim.getTm().getTextMeasure(text, font);
         }
         private void processHTab(FormattedParElem fElem, int elemPos) {
             ParTokenizer __dummy = this;
@@ -703,8 +689,7 @@ namespace genrap.geom.layout.typeset {
                 }
                 resOrNull = RSHTabPos.create(RSHPosType.createLeft(), LengthHelper.createLogPx(pos));
             }
-            RSHTabPos res = resOrNull;
-            return res;
+            return resOrNull;
         }
 
         private void processBarcode(RSBarcode barcode, RSFont font, DataStringWithSizeErrInfo textOrNull, bool isHidden, int elemPos, TextMetrics tms) {
@@ -745,12 +730,10 @@ namespace genrap.geom.layout.typeset {
         }
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object res = base.MemberwiseClone();
-            return res;
+            return base.MemberwiseClone();
         }
         public override string ToString() {
-            string res = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return res;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

@@ -39,15 +39,13 @@ namespace genrap.geom.layout.typeset
         public virtual System.Object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            System.Object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override System.String ToString()
         {
-            System.String result = ObjectImpl.jloToString(this);
-            return result;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

@@ -48,8 +48,7 @@ namespace genrap.geom.layout.typeset
                 }
                 stringBuffer = stringBuffer.Append(c);
             }
-            string result = stringBuffer.ToString();
-            return result;
+            return stringBuffer.ToString();
         }
 
         public virtual void processBrParElem()
@@ -83,8 +82,7 @@ namespace genrap.geom.layout.typeset
         public virtual TextWithParElemPtrs getResult()
         {
             this.processParEnd();
-            TextWithParElemPtrs result = TextWithParElemPtrs.create(text.ToString(), parElemPtrs);
-            return result;
+            return TextWithParElemPtrs.create(text.ToString(), parElemPtrs);
         }
 
         public TextParElemProcessor()
@@ -99,15 +97,13 @@ namespace genrap.geom.layout.typeset
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string result = ObjectImpl.jloToString(this);
-            return result;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

@@ -48,15 +48,13 @@ namespace genrap.geom.layout.typeset
             public virtual object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                object result = base.MemberwiseClone();
-                return result;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string result = ObjectImpl.jloToString(this);
-                return result;
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -117,8 +115,7 @@ namespace genrap.geom.layout.typeset
         {
             RSParElem elem = elemF.getElem();
             TextTokenizer textTokenizer = new TextTokenizer(elem, realFont, charPos, parPos, contentPos, isVar, dim, availableW, elemF.getIsHidden(), levels, avoidBreaking);
-            TokensWithLevel result = textTokenizer.doBreakText(text, parElemTextLen, breakSymbolOrNull);
-            return result;
+            return textTokenizer.doBreakText(text, parElemTextLen, breakSymbolOrNull);
         }
 
         /// <summary>
@@ -157,8 +154,7 @@ namespace genrap.geom.layout.typeset
                 nextLevelsForParElem2 = nextLevelsForParElem2.add(bidiLevelForParElem);
                 i++;
             }
-            BidiLevelsForParElem result = BidiLevelsForParElem.create(firstLevel, nextLevelsForParElem2);
-            return result;
+            return BidiLevelsForParElem.create(firstLevel, nextLevelsForParElem2);
         }
 
         private static ParLineElemPtr minus(ParLineElemPtr pos, int offset)
@@ -204,8 +200,7 @@ namespace genrap.geom.layout.typeset
             {
                 this.par = textTokenizer.addWordBreak(text3);
             }
-            TokensWithLevel result = this.par;
-            return result;
+            return this.par;
         }
 
         private static int getInt(ParLineElemPtr pos)
@@ -302,14 +297,12 @@ namespace genrap.geom.layout.typeset
 
         private static bool isNewline(TokenKind kind)
         {
-            bool result = kind.eq(TokenKind.createNewline());
-            return result;
+            return kind.eq(TokenKind.createNewline());
         }
 
         private static bool isSpace(TokenKind kind)
         {
-            bool result = kind.eq(TokenKind.createSpace());
-            return result;
+            return kind.eq(TokenKind.createSpace());
         }
 
         private static TokenKind figureKind(char c)
@@ -398,8 +391,7 @@ namespace genrap.geom.layout.typeset
                 num += StringImpl.length(text2);
             }
             while (num2 < StringImpl.length(text));
-            TokensWithLevel result = tokensWithLevel;
-            return result;
+            return tokensWithLevel;
         }
 
         private bool fitsInLine(TokensWithLevel ts, WeightText text)
@@ -459,8 +451,7 @@ namespace genrap.geom.layout.typeset
             }
             // Pointer positions are inclusive: a 4-character token at 10 covers 10 to 13.
             Token token = Token.create(TokenPtrBuilder.mkText(this.parPos, pos + charPos, pos + charPos + WeightTextHelper.getRSLength(text) - 1, this.isVar, parElemTextLen, RSDirection.createLeftToRight()), measure, displayFont2, measure2, displayFont, whitespace, text, this.isHidden);
-            TokenWithLevel result = TokenWithLevel.create(token, this.actLevel);
-            return result;
+            return TokenWithLevel.create(token, this.actLevel);
         }
 
         private TokensWithLevel addWordBreak(string breakSymbol)
@@ -551,8 +542,7 @@ namespace genrap.geom.layout.typeset
             long displayedLength = WeightTextHelper.getDisplayedLength(weightText);
             token = token.setMeasure(measure.setWidth(displayedLength));
             token = token.setWhitesp(false);
-            TokenWithLevel result = tokenLevel.setToken(token);
-            return result;
+            return tokenLevel.setToken(token);
         }
 
         [JavaFlags(4227077)]
@@ -560,15 +550,13 @@ namespace genrap.geom.layout.typeset
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string result = ObjectImpl.jloToString(this);
-            return result;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

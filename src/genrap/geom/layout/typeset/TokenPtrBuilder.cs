@@ -14,14 +14,12 @@ namespace genrap.geom.layout.typeset
     {
         public static TokenPtr mkAnchor(int parPos)
         {
-            TokenPtr result = TokenPtr.createAnchor(TokenAnchorPtr.create(parPos));
-            return result;
+            return TokenPtr.createAnchor(TokenAnchorPtr.create(parPos));
         }
 
         public static TokenPtr mkBr(int parPos)
         {
-            TokenPtr result = TokenPtr.createBr(TokenBrPtr.create(parPos));
-            return result;
+            return TokenPtr.createBr(TokenBrPtr.create(parPos));
         }
 
         /// <summary>
@@ -29,14 +27,12 @@ namespace genrap.geom.layout.typeset
         /// </summary>
         public static TokenPtr mkHTab(int parPos, long signWidth, RSFont signFont)
         {
-            TokenPtr result = TokenPtr.createHTab(TokenHTabPtr.create(parPos, signWidth, signFont));
-            return result;
+            return TokenPtr.createHTab(TokenHTabPtr.create(parPos, signWidth, signFont));
         }
 
         public static TokenPtr mkParEnd()
         {
-            TokenPtr result = TokenPtr.createParEnd();
-            return result;
+            return TokenPtr.createParEnd();
         }
 
         /// <summary>
@@ -44,20 +40,17 @@ namespace genrap.geom.layout.typeset
         /// </summary>
         public static TokenPtr mkImage(int parPos, int height, int width, SchemaBinary data)
         {
-            TokenPtr result = TokenPtr.createImage(TokenImagePtr.create(parPos, height, width, data));
-            return result;
+            return TokenPtr.createImage(TokenImagePtr.create(parPos, height, width, data));
         }
 
         public static TokenPtr mkBarcode(int parPos, BarcodeRgn barcode)
         {
-            TokenPtr result = TokenPtr.createBarcode(TokenBarcodePtr.create(parPos, barcode));
-            return result;
+            return TokenPtr.createBarcode(TokenBarcodePtr.create(parPos, barcode));
         }
 
         public static TokenPtr mkPageBr(int parPos)
         {
-            TokenPtr result = TokenPtr.createPagebr(TokenPageBrPtr.create(parPos));
-            return result;
+            return TokenPtr.createPagebr(TokenPageBrPtr.create(parPos));
         }
 
         /// <summary>
@@ -66,14 +59,12 @@ namespace genrap.geom.layout.typeset
         /// </summary>
         public static TokenPtr mkText(int parPos, int charPos1, int charPos2, bool isVar, int parElemTextLen, RSDirection dir)
         {
-            TokenPtr result = TokenPtr.createText(TokenTextPtr.create(parPos, charPos1, charPos2, isVar, parElemTextLen, dir));
-            return result;
+            return TokenPtr.createText(TokenTextPtr.create(parPos, charPos1, charPos2, isVar, parElemTextLen, dir));
         }
 
         public static TokenPtr mkEmptyContent()
         {
-            TokenPtr result = TokenPtr.createEmptyContent();
-            return result;
+            return TokenPtr.createEmptyContent();
         }
 
         [JavaFlags(4227077)]
@@ -81,15 +72,13 @@ namespace genrap.geom.layout.typeset
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string result = ObjectImpl.jloToString(this);
-            return result;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

@@ -154,8 +154,7 @@ namespace genrap.geom.layout.typeset
             }
             bool isHidden = node.isHidden(sel.getWholeElemModifiers(node.getRS()),
               sel.getSelValues());
-            SingleParRgn result = tryGetResult(acc, node.getParent().getContentPos(), isHidden, begin, node.getRS().getMargin(), node.getBgStyle());
-            return result;
+            return tryGetResult(acc, node.getParent().getContentPos(), isHidden, begin, node.getRS().getMargin(), node.getBgStyle());
         }
         
         /// <summary>

@@ -47,8 +47,7 @@ namespace genrap.geom.ldom.helpers
         
         private static ImageRgn updateParentPos(ImageRgn rgn, long px, long py)
         {
-            ImageRgn res = ImageRgn.create(px + rgn.getX(), py + rgn.getY(), rgn.getW(), rgn.getH());
-            return res;
+            return ImageRgn.create(px + rgn.getX(), py + rgn.getY(), rgn.getW(), rgn.getH());
         }
     }
 }

@@ -90,8 +90,7 @@ namespace genrap.geom.ldom.intf
 		{
 			ReportElemPtr ptrInRegion = region.getRgn().getPtr().getKind();
 			HeadersPtr headerKind = asHeaderFooter(ptrInRegion);
-			bool matches = resetPageNum(ptr).eq(resetPageNum(headerKind));
-			return matches;
+			return resetPageNum(ptr).eq(resetPageNum(headerKind));
 		}
 		private static HeadersPtr resetPageNum(HeadersPtr ptr)
 		{

@@ -46,8 +46,7 @@ namespace genrap.geom.rdom.@base {
     public virtual RDOM.ContentNode getContentNode(RSReportContPtr prefix) {
       RDOM.ContentNode con = this.tryGetTopContent(prefix.getKind());
       Err.ensure(con != null);
-      RDOM.ContentNode result = ContentEdgeUtils.getContentNode(con, prefix.getPtr());
-      return result;
+      return ContentEdgeUtils.getContentNode(con, prefix.getPtr());
     }
 
     /// <summary>

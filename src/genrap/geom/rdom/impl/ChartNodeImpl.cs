@@ -22,8 +22,7 @@ namespace genrap.geom.rdom.impl {
     private readonly ContentElemNodeImpl parent;
 
     public virtual RDOM.ContentElemNode getParent() {
-      RDOM.ContentElemNode result = parent;
-      return result;
+      return parent;
     }
 
     private readonly DataContext dataContext;
@@ -33,8 +32,7 @@ namespace genrap.geom.rdom.impl {
     /// stored.
     /// </summary>
     public virtual bool isHidden(RSContentModifierArray currentChartModifiers, ExprValues selValues) {
-      bool result = dataContext.haveHiddenEfect(currentChartModifiers, selValues);
-      return result;
+      return dataContext.haveHiddenEfect(currentChartModifiers, selValues);
     }
 
     private readonly ChartDataOpt data;
@@ -42,13 +40,11 @@ namespace genrap.geom.rdom.impl {
     private readonly RSChart rs;
 
     public virtual RSChart getRS() {
-      RSChart result = rs;
-      return result;
+      return rs;
     }
 
     public virtual ChartDataOpt getData() {
-      ChartDataOpt result = this.data;
-      return result;
+      return this.data;
     }
 
   }

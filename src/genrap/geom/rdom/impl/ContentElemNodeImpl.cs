@@ -56,8 +56,7 @@ namespace genrap.geom.rdom.impl {
     private readonly RSContentElem rs;
 
     public virtual RSContentElem getRS() {
-      RSContentElem result = rs;
-      return result;
+      return rs;
     }
 
     private readonly int pos;
@@ -79,28 +78,23 @@ namespace genrap.geom.rdom.impl {
     /// constructor.
     /// </summary>
     public virtual bool isTable() {
-      bool result = this.tableOrNull != null;
-      return result;
+      return this.tableOrNull != null;
     }
 
     public virtual bool isPar() {
-      bool result = this.parOrNull != null;
-      return result;
+      return this.parOrNull != null;
     }
 
     public virtual bool isGrid() {
-      bool result = this.gridOrNull != null;
-      return result;
+      return this.gridOrNull != null;
     }
 
     public virtual bool isPageBr() {
-      bool result = this.pageBrOrNull != null;
-      return result;
+      return this.pageBrOrNull != null;
     }
 
     public virtual bool isChart() {
-      bool result = this.chartOrNull != null;
-      return result;
+      return this.chartOrNull != null;
     }
 
     /// <summary>
@@ -138,8 +132,7 @@ namespace genrap.geom.rdom.impl {
     }
 
     public virtual RDOM.ContentNode getParent() {
-      RDOM.ContentNode result = parent;
-      return result;
+      return parent;
     }
 
     public virtual int getContentPos() {
@@ -151,8 +144,7 @@ namespace genrap.geom.rdom.impl {
     /// The pointer is the parent's pointer plus this element's position within the parent.
     /// </summary>
     public virtual RSContentElemPtr getPtr() {
-      RSContentElemPtr result = RSContentElemPtr.create(this.parent.getPtr(), this.pos);
-      return result;
+      return RSContentElemPtr.create(this.parent.getPtr(), this.pos);
     }
 
   }

@@ -76,8 +76,7 @@ namespace genrap.geom.rdom.impl{
 		
 		public virtual Color tryGetBgColor(ContentSelAccessor sel) {
 			RSContentModifierArray modifiers = sel.getParentModifiers();
-			Color bgColor = this.data.tryFormatBgColor(modifiers, sel.getSelValues());
-			return bgColor;
+			return this.data.tryFormatBgColor(modifiers, sel.getSelValues());
 		}
 
 		public virtual string getConditionValue(Expr expr) {
@@ -98,8 +97,7 @@ namespace genrap.geom.rdom.impl{
 		[JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual Object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object value = base.MemberwiseClone();
-			return value;
+			return base.MemberwiseClone();
 		}
 
 		[JavaFlags(4227073)]

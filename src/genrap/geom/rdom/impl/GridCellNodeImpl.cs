@@ -39,8 +39,7 @@ namespace genrap.geom.rdom.impl{
 			RSMargin gridMargin = this.node.getRS().getMargin();
 			// The cell's own margin may be absent, so it is combined with the grid's margin to
 			// give a complete value.
-			RSMargin margin = MarginHelper.applyCellMargin(rSCell.tryGetMargin(), gridMargin);
-			return margin;
+			return MarginHelper.applyCellMargin(rSCell.tryGetMargin(), gridMargin);
 		}
 		
 		public virtual RSVAlign getVAlign() {
@@ -85,8 +84,7 @@ namespace genrap.geom.rdom.impl{
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
 		public virtual Object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object clone = base.MemberwiseClone();
-			return clone;
+			return base.MemberwiseClone();
 		}
 
 		[JavaFlags(4227073)]

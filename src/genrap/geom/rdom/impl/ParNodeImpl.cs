@@ -30,18 +30,15 @@ public class ParNodeImpl : genrap.geom.rdom.intf.RDOM.ParNode {
     }
     
     public virtual genrap.geom.data.DataContext getData() {
-        genrap.geom.data.DataContext a = this.data;
-        return a;
+        return this.data;
     }
     
     public virtual genrap.reportschema.document.RSPar getRS() {
-        genrap.reportschema.document.RSPar a = rs;
-        return a;
+        return rs;
     }
     
     public virtual genrap.geom.rdom.intf.RDOM.ContentElemNode getParent() {
-        genrap.geom.rdom.intf.RDOM.ContentElemNode a = parent;
-        return a;
+        return parent;
     }
     
     public virtual int size() {
@@ -54,53 +51,45 @@ public class ParNodeImpl : genrap.geom.rdom.intf.RDOM.ParNode {
     /// objects; ix must be a valid index into the paragraph's elements.
     /// </summary>
     public virtual genrap.geom.rdom.intf.RDOM.ParElemNode getElem(int ix) {
-        genrap.geom.rdom.intf.RDOM.ParElemNode a = new ParElemNodeImpl(ix, this, rs.getElems().@get(ix), this.data);
-        return a;
+        return new ParElemNodeImpl(ix, this, rs.getElems().@get(ix), this.data);
     }
     
     public virtual bool isEmptyContentPar() {
-        bool a = emptyContentPar;
-        return a;
+        return emptyContentPar;
     }
     
     /// <summary>
     /// Hiding is decided by the data context alone, not by anything stored on the paragraph itself.
     /// </summary>
     public virtual bool isHidden(genrap.reportschema.document.RSContentModifierArray modifiers, genrap.geom.data.types.ExprValues selValues) {
-        bool a = this.data.haveHiddenEfect(modifiers, selValues);
-        return a;
+        return this.data.haveHiddenEfect(modifiers, selValues);
     }
     
     public virtual genrap.reportschema.document.RSFont modifyFont(genrap.geom.common.TextMetrics tm, genrap.reportschema.document.RSFont @base, genrap.reportschema.document.RSContentModifierArray modifiers, genrap.geom.data.types.ExprValues selValues) {
-        genrap.reportschema.document.RSFont a = this.data.modifyFont(tm, @base, modifiers, selValues);
-        return a;
+        return this.data.modifyFont(tm, @base, modifiers, selValues);
     }
     
     public virtual genrap.reportschema.document.BackgroundStyle getBgStyle() {
-        genrap.reportschema.document.BackgroundStyle a = rs.getBackgroundStyle();
-        return a;
+        return rs.getBackgroundStyle();
     }
     
     /// <summary>
     /// Returns the same context as getData.
     /// </summary>
     public virtual genrap.geom.data.DataContext getDataCx() {
-        genrap.geom.data.DataContext a = this.data;
-        return a;
+        return this.data;
     }
     
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public virtual object MemberwiseClone() {
         com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
-        object a = base.MemberwiseClone();
-        return a;
+        return base.MemberwiseClone();
     }
     
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override string ToString() {
-        string a = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
-        return a;
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
     }
 }
 }

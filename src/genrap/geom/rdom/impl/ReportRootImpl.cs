@@ -20,8 +20,7 @@ public class ReportRootImpl : genrap.geom.rdom.intf.RDOM.ReportRoot {
     }
     
     public virtual genrap.reportschema.document.ReportSchema getRS() {
-        genrap.reportschema.document.ReportSchema a = rs;
-        return a;
+        return rs;
     }
     
     public virtual genrap.geom.rdom.intf.RDOM.ContentNode getContent() {
@@ -34,8 +33,7 @@ public class ReportRootImpl : genrap.geom.rdom.intf.RDOM.ReportRoot {
     }
     
     private genrap.reportschema.selAndPtrs.RSReportContPtr getStartContPtr(genrap.reportschema.selAndPtrs.ReportElemPtr kind) {
-        genrap.reportschema.selAndPtrs.RSReportContPtr a = genrap.reportschema.selAndPtrs.RSReportContPtr.create(kind, genrap.reportschema.selAndPtrs.RSContentPtr.EMPTY);
-        return a;
+        return genrap.reportschema.selAndPtrs.RSReportContPtr.create(kind, genrap.reportschema.selAndPtrs.RSContentPtr.EMPTY);
     }
     
     /// <summary>
@@ -158,22 +156,19 @@ public class ReportRootImpl : genrap.geom.rdom.intf.RDOM.ReportRoot {
     }
     
     public virtual genrap.geom.rdom.intf.RDOM.ReportRoot getRoot() {
-        genrap.geom.rdom.intf.RDOM.ReportRoot a = this;
-        return a;
+        return this;
     }
     
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone() {
         com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
-        object a = base.MemberwiseClone();
-        return a;
+        return base.MemberwiseClone();
     }
     
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override string ToString() {
-        string a = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
-        return a;
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
     }
 }
 }

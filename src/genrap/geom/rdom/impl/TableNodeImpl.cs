@@ -23,8 +23,7 @@ public class TableNodeImpl : genrap.geom.rdom.intf.RDOM.TableNode {
     }
     
     public virtual genrap.reportschema.document.RSTable getRS() {
-        genrap.reportschema.document.RSTable a = rs;
-        return a;
+        return rs;
     }
     
     public virtual int getNumCols() {
@@ -60,8 +59,7 @@ public class TableNodeImpl : genrap.geom.rdom.intf.RDOM.TableNode {
     
     private genrap.reportschema.selAndPtrs.RSContentEdge mkCellEdge(int col, int row) {
         // The edge builder takes row before column, the reverse of this method's arguments.
-        genrap.reportschema.selAndPtrs.RSContentEdge a = genrap.geom.common.EdgeBuilder.mkTableEdge(parent.getContentPos(), row, col);
-        return a;
+        return genrap.geom.common.EdgeBuilder.mkTableEdge(parent.getContentPos(), row, col);
     }
     
     private genrap.reportschema.document.RSCell tryGetRSCell(int col, int row) {
@@ -87,37 +85,31 @@ public class TableNodeImpl : genrap.geom.rdom.intf.RDOM.TableNode {
     private genrap.geom.rdom.intf.RDOM.ContentNode getContent() {
         // A table's content is the content node holding the table's element node, i.e. the
         // grandparent.
-        genrap.geom.rdom.intf.RDOM.ContentNode a = parent.getParent();
-        return a;
+        return parent.getParent();
     }
     
     public virtual genrap.geom.rdom.intf.RDOM.ContentElemNode getParent() {
-        genrap.geom.rdom.intf.RDOM.ContentElemNode a = parent;
-        return a;
+        return parent;
     }
     
     public virtual bool isHidden(genrap.reportschema.document.RSContentModifierArray modifiers, genrap.geom.data.types.ExprValues selValues) {
-        bool a = this.data.haveHiddenEfect(modifiers, selValues);
-        return a;
+        return this.data.haveHiddenEfect(modifiers, selValues);
     }
     
     public virtual genrap.reportschema.document.BackgroundStyle getBgStyle() {
-        genrap.reportschema.document.BackgroundStyle a = rs.getBackgroundStyle();
-        return a;
+        return rs.getBackgroundStyle();
     }
     
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public virtual object MemberwiseClone() {
         com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
-        object a = base.MemberwiseClone();
-        return a;
+        return base.MemberwiseClone();
     }
     
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override string ToString() {
-        string a = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
-        return a;
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
     }
 }
 }

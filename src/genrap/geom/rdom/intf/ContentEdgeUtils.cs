@@ -14,15 +14,13 @@ public class ContentEdgeUtils {
         for (int i = 0; (i < ptr.size()); i++) {
             cn = ContentEdgeUtils.getSubContent(cn, ptr.@get(i));
         }
-        RDOM.ContentNode a = cn;
-        return a;
+        return cn;
     }
     
     private static RDOM.ContentNode getSubContent(RDOM.ContentNode cn, genrap.reportschema.selAndPtrs.RSContentEdge edge) {
         // An edge first selects the element at its position, then the sub-content inside that
         // element.
-        RDOM.ContentNode a = ContentEdgeUtils.getSubContent(cn.getElem(edge.getPos()), edge.getElemEdge());
-        return a;
+        return ContentEdgeUtils.getSubContent(cn.getElem(edge.getPos()), edge.getElemEdge());
     }
     
     private static RDOM.ContentNode getSubContent(RDOM.ContentElemNode node, genrap.reportschema.selAndPtrs.RSContentElemEdge edge) {
@@ -59,8 +57,7 @@ public class ContentEdgeUtils {
     }
     
     private static RDOM.ContentNode getSubContent(RDOM.GridNode node, genrap.reportschema.selAndPtrs.RSGridEdge edge) {
-        RDOM.ContentNode a = ContentEdgeUtils.getSubContent(node, edge.getCol(), edge.getRow());
-        return a;
+        return ContentEdgeUtils.getSubContent(node, edge.getCol(), edge.getRow());
     }
     
     private static RDOM.ContentNode getSubContent(RDOM.GridNode node, int col, genrap.reportschema.selAndPtrs.RSIterEdge edge) {
@@ -98,14 +95,12 @@ public class ContentEdgeUtils {
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone() {
         com.ms.vjsharp.lang.ObjectImpl.clone(((object)(this)));
-        object a = base.MemberwiseClone();
-        return a;
+        return base.MemberwiseClone();
     }
     
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override string ToString() {
-        string a = com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
-        return a;
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(((object)(this)));
     }
 }
 }

@@ -55,8 +55,7 @@ namespace genrap.geom.search.types {
         }
 
         public virtual TextElemEntry get(int ix) {
-            TextElemEntry v = ((TextElemEntry)(object)arr.get(ix));
-            return v;
+            return ((TextElemEntry)(object)arr.get(ix));
         }
 
         public override String ToString() {

@@ -136,8 +136,7 @@ namespace genrap.htmlparser.parser.css
 				// stylesheet rules in the cascade.
 				mergedStyle = ExtendedStyleDeclarationHelper.mergeStyleDeclaration(mergedStyle, styleAttrDeclarationOrNull, 100);
 			}
-			StyleDeclaration retDeclaration = genrap.htmlparser.parser.css.helpers.ExtendedStyleDeclarationHelper.convertToStyleDeclaration(mergedStyle);
-			return retDeclaration;
+			return genrap.htmlparser.parser.css.helpers.ExtendedStyleDeclarationHelper.convertToStyleDeclaration(mergedStyle);
 		}
 	}
 }

@@ -141,7 +141,6 @@ public class URLReaderImpl : URLReader {
     /// </summary>
     public virtual string tryResolveURL(string @base, string child) {
 
-        var s = URLHelper.tryResolveURL(@base, child);
-        return s;
+        return URLHelper.tryResolveURL(@base, child);
     }
 }

@@ -43,8 +43,7 @@ namespace genrap.logic.appliers.helpers
         {
             // The row-limit choice needs both a loaded report and a server type that supports a
             // limit.
-            DocumentActionsEnabled a = enabled.setSelectDataLimit(isEnabled && isDataSourceWithLimit(serverState));
-            return a;
+            return enabled.setSelectDataLimit(isEnabled && isDataSourceWithLimit(serverState));
         }
 
         /// <summary>
@@ -87,8 +86,7 @@ namespace genrap.logic.appliers.helpers
         private static DocumentActionsEnabled updateXlsOps(DocumentActionsEnabled enabled, RunFlags runFlags, bool isEnabled)
         {
             enabled = enabled.setGenerateXls(runFlags.getCanGenerateXls() && isEnabled);
-            DocumentActionsEnabled a = enabled.setXlsPreview(runFlags.getCanOpenXls() && isEnabled);
-            return a;
+            return enabled.setXlsPreview(runFlags.getCanOpenXls() && isEnabled);
         }
 
         private static DocumentActionsEnabled updateUfnOps(DocumentActionsEnabled enabled, bool isEnabled, bool isRepOpen)
@@ -97,15 +95,13 @@ namespace genrap.logic.appliers.helpers
             // barred in applet mode or while the repository is open.
             bool a = enabled.getIsNotAppletMode() && isEnabled && !isRepOpen;
             enabled = enabled.setAssociateReportWithUfn(a);
-            DocumentActionsEnabled b = enabled.setSaveUfn(enabled.getIsNotAppletMode() && !isRepOpen);
-            return b;
+            return enabled.setSaveUfn(enabled.getIsNotAppletMode() && !isRepOpen);
         }
 
         private static DocumentActionsEnabled updateGrsOps(DocumentActionsEnabled enabled, RunFlags runFlags, bool isEnabled)
         {
             enabled = enabled.setSaveGrsAs(runFlags.getSaveAsSupported() && isEnabled);
-            DocumentActionsEnabled a = enabled.setCloseGrs(enabled.getIsNotAppletMode() && isEnabled);
-            return a;
+            return enabled.setCloseGrs(enabled.getIsNotAppletMode() && isEnabled);
         }
 
         /// <summary>

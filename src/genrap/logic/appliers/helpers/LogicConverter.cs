@@ -27,8 +27,7 @@ namespace genrap.logic.appliers.helpers
 
         private static Viewport update(RenderDoc renderDoc, Viewport v)
         {
-            Viewport r = v.setRenderView(renderDoc);
-            return r;
+            return v.setRenderView(renderDoc);
         }
 
         /// <summary>

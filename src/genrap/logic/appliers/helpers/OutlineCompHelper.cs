@@ -26,14 +26,12 @@ namespace genrap.logic.appliers.helpers
         private static OutlineCompState updateViews(OutlineCompState state, odt.ExprDict exprDict)
         {
             otr.OutlineFullView fullView = OutlineTreeFunc.getFullView(exprDict);
-            OutlineCompState s = state.setFullView(fullView);
-            return s;
+            return state.setFullView(fullView);
         }
 
         public static OutlineCompState updateTree(OutlineCompState state)
         {
-            OutlineCompState er = updateState(state, state.getExprDict());
-            return er;
+            return updateState(state, state.getExprDict());
         }
 
         /// <summary>
@@ -108,8 +106,7 @@ namespace genrap.logic.appliers.helpers
 
         private static odt.ExprDict getExprDict(ELState ret)
         {
-            odt.ExprDict es = ret.getReportLState().getExprs();
-            return es;
+            return ret.getReportLState().getExprs();
         }
 
         /// <summary>

@@ -18,8 +18,7 @@ namespace genrap.logic.appliers.helpers
 		{
 			genrap.reportschema.clipboard.RSClipboard clip = createGridClipboard(entity, ufn);
 			genrap.reportschema.SelectedRemapperArray remap = createEmptySelectRemapperArray(entity);
-			genrap.logic.intf.appliers.PasteCmd result = genrap.logic.intf.appliers.PasteCmd.create(genrap.convertschema.ClipboardDataToPaste.createOwn(clip), remap);
-			return result;
+			return genrap.logic.intf.appliers.PasteCmd.create(genrap.convertschema.ClipboardDataToPaste.createOwn(clip), remap);
 		}
 		
 		private static genrap.reportschema.SelectedRemapperArray createEmptySelectRemapperArray(genrap.logic.intf.appliers.EntityWithAttrs entity)
@@ -43,8 +42,7 @@ namespace genrap.logic.appliers.helpers
 			genrap.reportschema.SelectedRemapper remap = genrap.reportschema.SelectedRemapper.create(genrap.reportschema.RemapperKey.createEnvRef(envRef), action);
 			// The remapper array holds exactly one entry, keyed by the entity's parameter
 			// reference, so the paste rebinds only that entity.
-			genrap.reportschema.SelectedRemapperArray result = new genrap.reportschema.SelectedRemapperArray().add(remap);
-			return result;
+			return new genrap.reportschema.SelectedRemapperArray().add(remap);
 		}
 		
 		private static genrap.reportschema.clipboard.RSClipboard createGridClipboard(genrap.logic.intf.appliers.EntityWithAttrs entity, genrap.ufn.intf.types.UFNames ufn)
@@ -67,8 +65,7 @@ namespace genrap.logic.appliers.helpers
 				fields = fields.add(genrap.reportschema.clipboard.SelectedEntityField.create(genrap.reportschema.clipboard.SelectedAttrOrExpr.createAttr(attrRef), genrap.odl.intf.types.query.ScalarLinkPath.createSimple(genrap.odl.intf.types.expr.LinkPath.EMPTY), attrUFName, format));
 			}
 			
-			genrap.reportschema.clipboard.RSClipboard result = genrap.reportschema.clipboard.RSClipboard.createEntityPart(genrap.reportschema.clipboard.EntityPart.mkEntity(tails, fields));
-			return result;
+			return genrap.reportschema.clipboard.RSClipboard.createEntityPart(genrap.reportschema.clipboard.EntityPart.mkEntity(tails, fields));
 		}
 	}
 }

@@ -90,8 +90,7 @@ namespace genrap.logic.appliers.helpers
 			}
 			else if (getMelvoRoIntf(config).isSchemaReadOnly())
 			{
-				bool ret = false;
-				return ret;
+				return false;
 			}
 
 			bool result;
@@ -1290,8 +1289,7 @@ namespace genrap.logic.appliers.helpers
 	private static bool isPasteEnabled(TreeViewNodes nodes, TreeNodesPtr ptr, AppODDLSchema schema, UFSchema ufs, UFSCompConfig config)
 	{
 	   UFTreeDatas sel = UFSTreeFunc.getUFSTreeDatas(nodes, ptr);
-	   bool ret = isPasteSelection(sel, schema, ufs, config);
-	   return ret;
+	   return isPasteSelection(sel, schema, ufs, config);
 	}
 
 	private static bool isPasteSelection(UFTreeDatas sel, AppODDLSchema schema, UFSchema ufs, UFSCompConfig config)

@@ -141,15 +141,13 @@ public class UFSCompHelper
     public static ExpandedNodes expand(ExpandedNodes exp, TreeNodePtr ptr)
 
     {
-        ExpandedNodes result = UFSTreeFunc.expand(exp, ptr);
-        return result;
+        return UFSTreeFunc.expand(exp, ptr);
     }
 
     public static ExpandedNodes collapse(ExpandedNodes exp, TreeNodePtr ptr)
 
     {
-        ExpandedNodes result = UFSTreeFunc.collapse(exp, ptr);
-        return result;
+        return UFSTreeFunc.collapse(exp, ptr);
     }
 
     /// <summary>
@@ -201,8 +199,7 @@ public class UFSCompHelper
     private static RSEntityParams getEntityParams(ELState els)
 
     {
-        RSEntityParams result = els.getState().getReport().getEntityParams();
-        return result;
+        return els.getState().getReport().getEntityParams();
     }
 
     /// <summary>

@@ -36,8 +36,7 @@ namespace genrap.logic.appliers.helpers {
                 } else {
                     found = 1;
                 }
-                bool result = found != 0;
-                return result;
+                return found != 0;
             }
 
             [JavaFlags(2)]
@@ -54,14 +53,12 @@ namespace genrap.logic.appliers.helpers {
             [JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone((object)this);
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-                string text = ObjectImpl.jloToString((object)this);
-                return text;
+                return ObjectImpl.jloToString((object)this);
             }
         }
 
@@ -75,8 +72,7 @@ namespace genrap.logic.appliers.helpers {
 
             public virtual bool match(string name, string pattern) {
                 // The pattern is expected to be lower-case already; only the name is converted.
-                bool result = StringImpl.startsWith(StringImpl.toLowerCase(name), pattern);
-                return result;
+                return StringImpl.startsWith(StringImpl.toLowerCase(name), pattern);
             }
 
             [JavaFlags(2)]
@@ -91,14 +87,12 @@ namespace genrap.logic.appliers.helpers {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone((object)this);
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-                string text = ObjectImpl.jloToString((object)this);
-                return text;
+                return ObjectImpl.jloToString((object)this);
             }
         }
 
@@ -117,8 +111,7 @@ namespace genrap.logic.appliers.helpers {
                 } else {
                     found = 1;
                 }
-                bool result = found != 0;
-                return result;
+                return found != 0;
             }
 
             [JavaFlags(2)]
@@ -133,14 +126,12 @@ namespace genrap.logic.appliers.helpers {
             [JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone((object)this);
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-                string text = ObjectImpl.jloToString((object)this);
-                return text;
+                return ObjectImpl.jloToString((object)this);
             }
         }
 
@@ -153,8 +144,7 @@ namespace genrap.logic.appliers.helpers {
             private UFSFilteringHelper owner;
 
             public virtual bool match(string name, string pattern) {
-                bool result = StringImpl.startsWith(name, pattern);
-                return result;
+                return StringImpl.startsWith(name, pattern);
             }
 
             [JavaFlags(2)]
@@ -169,14 +159,12 @@ namespace genrap.logic.appliers.helpers {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
                 ObjectImpl.clone((object)this);
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-                string text = ObjectImpl.jloToString((object)this);
-                return text;
+                return ObjectImpl.jloToString((object)this);
             }
         }
 
@@ -189,22 +177,19 @@ namespace genrap.logic.appliers.helpers {
         private UFTEntityNdFilteringBuffer clearEntAttrs(UFTEntityNdFilteringBuffer buffer) {
             UFTEntityNd entity = buffer.getEntity();
             entity = entity.setFields(UFTFieldNds.EMPTY);
-            UFTEntityNdFilteringBuffer result = buffer.setEntity(entity);
-            return result;
+            return buffer.setEntity(entity);
         }
 
         private UFTEntityNdFilteringBuffer clearEntRels(UFTEntityNdFilteringBuffer buffer) {
             UFTEntityNd entity = buffer.getEntity();
             entity = entity.setLinks(UFTLinkNds.EMPTY);
-            UFTEntityNdFilteringBuffer result = buffer.setEntity(entity);
-            return result;
+            return buffer.setEntity(entity);
         }
 
         private UFTEntityNdFilteringBuffer clearEntUserRels(UFTEntityNdFilteringBuffer buffer) {
             UFTEntityNd entity = buffer.getEntity();
             entity = entity.setUserDefLinks(UFTUserLinkNds.EMPTY);
-            UFTEntityNdFilteringBuffer result = buffer.setEntity(entity);
-            return result;
+            return buffer.setEntity(entity);
         }
 
         /// <summary>
@@ -225,8 +210,7 @@ namespace genrap.logic.appliers.helpers {
                 // An empty pattern restores the full view unfiltered, even when the caller asked
                 // for a follow-up on the filtered view.
                 if (StringImpl.length(pattern) == 0) {
-                    UFSCompState unfiltered = state.setFilteredView(state.getFullView());
-                    return unfiltered;
+                    return state.setFilteredView(state.getFullView());
                 }
                 caseSensitive = config.getCaseSensitive();
                 // The case-insensitive matchers lower-case only the name, so the pattern must be
@@ -688,8 +672,7 @@ namespace genrap.logic.appliers.helpers {
         /// current pattern with oldPattern.
         /// </summary>
         public static UFSCompState filterView(UFSCompState state, string oldPattern) {
-            UFSCompState result = UFSFilteringHelper.filterView(state, UFSFilteringHelper.isFollowUp(state.getUfsFilterPattern(), oldPattern));
-            return result;
+            return UFSFilteringHelper.filterView(state, UFSFilteringHelper.isFollowUp(state.getUfsFilterPattern(), oldPattern));
         }
 
         private static bool isFollowUp(string newPattern, string oldPattern) {
@@ -704,8 +687,7 @@ namespace genrap.logic.appliers.helpers {
             } else {
                 flag = 1;
             }
-            bool result = flag != 0;
-            return result;
+            return flag != 0;
         }
 
         private UFSAttrMatchingResult matchAttrByName(string pattern, UFTFieldNd elem, UFTFieldNds filteredAttrs, UFSFilteringHelper.PatternMatcherIntf matcher) {
@@ -733,8 +715,7 @@ namespace genrap.logic.appliers.helpers {
         }
 
         private bool matchEntityByName(string pattern, UFTEntityNd ent, UFSFilteringHelper.PatternMatcherIntf matcher) {
-            bool result = matcher.match(ent.getEntity().getEntityName(), pattern);
-            return result;
+            return matcher.match(ent.getEntity().getEntityName(), pattern);
         }
 
         private bool matchEntityByUFN(string pattern, UFTEntityNd ent, UFSFilteringHelper.PatternMatcherIntf matcher) {
@@ -746,8 +727,7 @@ namespace genrap.logic.appliers.helpers {
             } else {
                 found = 1;
             }
-            bool result = found != 0;
-            return result;
+            return found != 0;
         }
 
         private UFSFuncMatchingResult matchFuncByName(string pattern, FuncMapElem elem, FuncMap filteredFuncs, UFSFilteringHelper.PatternMatcherIntf matcher) {
@@ -809,14 +789,12 @@ namespace genrap.logic.appliers.helpers {
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             ObjectImpl.clone((object)this);
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString() {
-            string text = ObjectImpl.jloToString((object)this);
-            return text;
+            return ObjectImpl.jloToString((object)this);
         }
 
     }/*UFSFilteringHelper*/

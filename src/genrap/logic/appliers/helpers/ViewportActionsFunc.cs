@@ -23,22 +23,19 @@ public class ViewportActionsFunc {
         bool gotoEnabled = getGoToEnabled(view);
         // The fourth flag is always passed as true, whatever the page state.
         ViewportActionsEnabled enabled = ViewportActionsEnabled.create(nextPageEnabled, prevPageEnabled, gotoEnabled, true);
-        Viewport res = view.setEnabled(enabled);
-        return res;
+        return view.setEnabled(enabled);
     }
     
     private static bool getGoToEnabled(Viewport view) /*nm:getGoToEnabled*/ {
         // Go-to is offered only when there is more than one page; a single-page or empty render
         // disables it.
-        bool res = view.getRenderView().getPagesCount() > 1;
-        return res;
+        return view.getRenderView().getPagesCount() > 1;
     }
     
     private static bool getPrevPageEnabled(Viewport view) /*nm:getPrevPageEnabled*/ {
         // Page numbers are zero-based here, so the previous-page action is off exactly on the
         // first page.
-        bool res = view.getFirstPageNo() > 0;
-        return res;
+        return view.getFirstPageNo() > 0;
     }
     
     private static bool getNextPageEnabled(Viewport view) /*nm:getNextPageEnabled*/ {
@@ -47,8 +44,7 @@ public class ViewportActionsFunc {
         // Next is enabled while at least one page follows the first shown one; for example 5 pages
         // with first page 3 gives 5 - 3 = 2, so next is on, and first page 4 gives 1, so it is
         // off.
-        bool res = pagesCount - beg > 1;
-        return res;
+        return pagesCount - beg > 1;
     }
 } /*ViewportActionsFunc*/
 

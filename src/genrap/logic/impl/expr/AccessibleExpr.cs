@@ -40,16 +40,14 @@ namespace genrap.logic.impl.expr
             }
 
             // If hasDetails was true but the environment stack was empty, detailsExprs stays null.
-            GridAccessibleExprs r = GridAccessibleExprs.create(detailsExprs, stackExprs, selfExprs);
-            return r;
+            return GridAccessibleExprs.create(detailsExprs, stackExprs, selfExprs);
         }
 
 
         private static GridDetailsAccessibleExprs mkDetailsExprs(StackItemAccessibleExprs itemExprs, EnvStackItem stackItem) {
             EnvIdent ident = stackItem.getIdent();
             EntityRefOption entityRef = getDetailsRef(stackItem);
-            GridDetailsAccessibleExprs r = GridDetailsAccessibleExprs.create(ident, entityRef, itemExprs);
-            return r;
+            return GridDetailsAccessibleExprs.create(ident, entityRef, itemExprs);
         }
 
         /// <summary>
@@ -76,8 +74,7 @@ namespace genrap.logic.impl.expr
         /// expression dictionary is kept.
         /// </summary>
         private static ExtendedEnv updStack(EnvStack stack, ExtendedEnv env) {
-            ExtendedEnv r = env.setEnv(env.getEnv().setStack(stack));
-            return r;
+            return env.setEnv(env.getEnv().setStack(stack));
         }
 
         /// <summary>
@@ -203,8 +200,7 @@ namespace genrap.logic.impl.expr
         private static ValueRefExpr getValueRef(string key, ValueExpr ve, ExtendedEnv env, ERSchema er) {
             DataType type = ExpressionHelper.tryResolveType(env, ve, er);
             type = type != null ? type : DataType.createError();
-            ValueRefExpr r = ValueRefExpr.createRefExpr(RefFilterExpr.create(key, type));
-            return r;
+            return ValueRefExpr.createRefExpr(RefFilterExpr.create(key, type));
         }
     }
 }

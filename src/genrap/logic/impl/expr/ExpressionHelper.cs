@@ -16,8 +16,7 @@ namespace genrap.logic.impl.expr
         /// </summary>
         public static DataType tryResolveType(ExtendedEnv env, ValueExpr expr, ERSchema schema) {
             ValueExpr inlinedExpr = OdlRsFunc.inlineExpr(env.getEnv(), expr, env.getExprs(), schema);
-            DataType type = ODLFactory.create().tryResolveType(inlinedExpr, env.getEnv(), schema);
-            return type;
+            return ODLFactory.create().tryResolveType(inlinedExpr, env.getEnv(), schema);
         }
     }
 }

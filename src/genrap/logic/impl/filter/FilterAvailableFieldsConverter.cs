@@ -33,15 +33,13 @@ namespace genrap.logic.impl.filter
 
         public static FilterAvailableFields getAvailableFilterFields(BaseRefContentExprs contextExprs, ExtendedEnv env, ERSchema er) {
             FilterAvailableFieldsConverter c = new FilterAvailableFieldsConverter(contextExprs, env.getEnv(), er, env.getExprs());
-            FilterAvailableFields r = c.doGetAvailableFilterFields();
-            return r;
+            return c.doGetAvailableFilterFields();
         }
 
         private FilterAvailableFields doGetAvailableFilterFields() {
             // Detail variables and nested references are resolved against the base environment,
             // and the entity is taken from the base reference's own iteration.
-            FilterAvailableFields r = FilterAvailableFields.create(getAvailableVarRefs(contextExprs.getDetailExprs().getExprs(), baseEnv), getAvailableBaseRefs(contextExprs.getDetailExprs().getInnerBaseRefs(), baseEnv, contextExprs.getBaseRef().getQuery().getExpr().getIter()), tryGetEntityField(contextExprs.getBaseRef().getQuery().getExpr().getIter()));
-            return r;
+            return FilterAvailableFields.create(getAvailableVarRefs(contextExprs.getDetailExprs().getExprs(), baseEnv), getAvailableBaseRefs(contextExprs.getDetailExprs().getInnerBaseRefs(), baseEnv, contextExprs.getBaseRef().getQuery().getExpr().getIter()), tryGetEntityField(contextExprs.getBaseRef().getQuery().getExpr().getIter()));
         }
 
         /// <summary>
@@ -120,8 +118,7 @@ namespace genrap.logic.impl.filter
             else {
                 EnvItem item = stackItem.getItem();
                 if (item.isEntity()) {
-                    EntityRef entityRef = tryAsEntity(item.asEntity());
-                    return entityRef;
+                    return tryAsEntity(item.asEntity());
                 }
                 else if (item.isValue()) {
                     return null;
@@ -165,8 +162,7 @@ namespace genrap.logic.impl.filter
         /// Returns null when the domain cannot be resolved, as well as the option itself otherwise.
         /// </summary>
         private EntityRefOption tryGetEntityRef(ForEntity forEntity, QueryEnv env) {
-            EntityRefOption r = eu.tryResolveDomain(forEntity.getDomain(), env);
-            return r;
+            return eu.tryResolveDomain(forEntity.getDomain(), env);
         }
 
         private FilterAvailableBaseRefs getAvailableBaseRefs(BaseRefContentExprsArray baseRefs, QueryEnv env, ForExpr parentIter) {

@@ -45,8 +45,7 @@ namespace genrap.logic.impl.filter
         public static FilterExpr extractValueExprForFilter(ERSchema er, QueryEnv env, ExprDict dict, ValueExpr expr)
         {
             FilterExprBuilder b = new FilterExprBuilder(er, env, dict);
-            FilterExpr x = b.buildFilter(expr, EMPTY, env);
-            return x;
+            return b.buildFilter(expr, EMPTY, env);
         }
 
         /// <summary>
@@ -60,8 +59,7 @@ namespace genrap.logic.impl.filter
         public static BasicFilterField tryExtractBasicFilter(ValueExpr expr, ERSchema er, QueryEnv env, ExprDict dict)
         {
             FilterExprBuilder b = new FilterExprBuilder(er, env, dict);
-            BasicFilterField field = b.tryMatchFilterArg(expr, env);
-            return field;
+            return b.tryMatchFilterArg(expr, env);
         }
 
         private FilterExpr buildFilter(ValueExpr expr, FilterExpr res, QueryEnv env)

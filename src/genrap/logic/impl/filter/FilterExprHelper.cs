@@ -27,20 +27,17 @@ namespace genrap.logic.impl.filter
 
 		public static bool isDate(DataType type)
 		{
-			bool res = type.eq(DATE);
-			return res;
+			return type.eq(DATE);
 		}
 
 		public static bool isString(DataType type)
 		{
-			bool res = type.eq(STRING);
-			return res;
+			return type.eq(STRING);
 		}
 
 		public static bool isBoolean(DataType type)
 		{
-			bool res = type.eq(BOOLEAN);
-			return res;
+			return type.eq(BOOLEAN);
 		}
 
 		/// <summary>

@@ -11,14 +11,12 @@ namespace genrap.logic.impl.filter
 	{
 		public static FilterExprOp createIsTrue()
 		{
-			var fltOp = FilterExprOp.createBooleanOp(BooleanExprOp.createIsTrue());
-			return fltOp;
+			return FilterExprOp.createBooleanOp(BooleanExprOp.createIsTrue());
 		}
 
 		public static FilterExprOp createIsFalse()
 		{
-			var fltOp = FilterExprOp.createBooleanOp(BooleanExprOp.createIsFalse());
-			return fltOp;
+			return FilterExprOp.createBooleanOp(BooleanExprOp.createIsFalse());
 		}
 
 		/// <summary>
@@ -85,14 +83,12 @@ namespace genrap.logic.impl.filter
 
 		public static FilterExprOp createYear(ValueExpr e)
 		{
-			var fltOp = FilterExprOp.createDateOp(DateExprOp.createYear(e));
-			return fltOp;
+			return FilterExprOp.createDateOp(DateExprOp.createYear(e));
 		}
 
 		public static FilterExprOp createMonth(ValueExpr e)
 		{
-			var fltOp = FilterExprOp.createDateOp(DateExprOp.createMonth(e));
-			return fltOp;
+			return FilterExprOp.createDateOp(DateExprOp.createMonth(e));
 		}
 
 		/// <summary>
@@ -101,56 +97,47 @@ namespace genrap.logic.impl.filter
 		/// </summary>
 		public static FilterExprOp createZero()
 		{
-			var fltOp = FilterExprOp.createNumberOp(NumberExprOp.createZero());
-			return fltOp;
+			return FilterExprOp.createNumberOp(NumberExprOp.createZero());
 		}
 
 		public static FilterExprOp createNumberEq(ValueExpr re)
 		{
-			var fltOp = FilterExprOp.createNumberOp(NumberExprOp.createEqual(re));
-			return fltOp;
+			return FilterExprOp.createNumberOp(NumberExprOp.createEqual(re));
 		}
 
 		public static FilterExprOp createNumberNeq(ValueExpr re)
 		{
-			var fltOp = FilterExprOp.createNumberOp(NumberExprOp.createNotEqual(re));
-			return fltOp;
+			return FilterExprOp.createNumberOp(NumberExprOp.createNotEqual(re));
 		}
 
 		public static FilterExprOp createPositive()
 		{
-			var fltOp = FilterExprOp.createNumberOp(NumberExprOp.createPositive());
-			return fltOp;
+			return FilterExprOp.createNumberOp(NumberExprOp.createPositive());
 		}
 
 		public static FilterExprOp createNegative()
 		{
-			var fltOp = FilterExprOp.createNumberOp(NumberExprOp.createNegative());
-			return fltOp;
+			return FilterExprOp.createNumberOp(NumberExprOp.createNegative());
 		}
 
 		public static FilterExprOp createNumberGt(ValueExpr re)
 		{
-			var fltOp = FilterExprOp.createNumberOp(NumberExprOp.createGt(re));
-			return fltOp;
+			return FilterExprOp.createNumberOp(NumberExprOp.createGt(re));
 		}
 
 		public static FilterExprOp createNumberLt(ValueExpr re)
 		{
-			var fltOp = FilterExprOp.createNumberOp(NumberExprOp.createLt(re));
-			return fltOp;
+			return FilterExprOp.createNumberOp(NumberExprOp.createLt(re));
 		}
 
 		public static FilterExprOp createNumberGeq(ValueExpr re)
 		{
-			var fltOp = FilterExprOp.createNumberOp(NumberExprOp.createGtEqual(re));
-			return fltOp;
+			return FilterExprOp.createNumberOp(NumberExprOp.createGtEqual(re));
 		}
 
 		public static FilterExprOp createNumberLeq(ValueExpr re)
 		{
-			var fltOp = FilterExprOp.createNumberOp(NumberExprOp.createLtEqual(re));
-			return fltOp;
+			return FilterExprOp.createNumberOp(NumberExprOp.createLtEqual(re));
 		}
 
 		/// <summary>
@@ -159,8 +146,7 @@ namespace genrap.logic.impl.filter
 		/// </summary>
 		public static FilterExprOp createStringEq(ValueExpr e)
 		{
-			var fltOp = FilterExprOp.createStringOp(StringExprOp.create(e, StringFilterOperator.createEqual()));
-			return fltOp;
+			return FilterExprOp.createStringOp(StringExprOp.create(e, StringFilterOperator.createEqual()));
 		}
 
 		public static FilterExprOp createStringNeq(ValueExpr e)
@@ -172,14 +158,12 @@ namespace genrap.logic.impl.filter
 
 		public static FilterExprOp createStringGt(ValueExpr e)
 		{
-			var fltOp = FilterExprOp.createStringOp(StringExprOp.create(e, StringFilterOperator.createGt()));
-			return fltOp;
+			return FilterExprOp.createStringOp(StringExprOp.create(e, StringFilterOperator.createGt()));
 		}
 
 		public static FilterExprOp createStringLt(ValueExpr e)
 		{
-			var fltOp = FilterExprOp.createStringOp(StringExprOp.create(e, StringFilterOperator.createLt()));
-			return fltOp;
+			return FilterExprOp.createStringOp(StringExprOp.create(e, StringFilterOperator.createLt()));
 		}
 
 		public static FilterExprOp createStringGeq(ValueExpr e)
@@ -198,26 +182,22 @@ namespace genrap.logic.impl.filter
 
 		public static FilterExprOp createDateEq(ValueExpr e)
 		{
-			var fltOp = FilterExprOp.createDateOp(DateExprOp.createEqual(e));
-			return fltOp;
+			return FilterExprOp.createDateOp(DateExprOp.createEqual(e));
 		}
 
 		public static FilterExprOp createDateNeq(ValueExpr e)
 		{
-			var fltOp = FilterExprOp.createDateOp(DateExprOp.createNotEqual(e));
-			return fltOp;
+			return FilterExprOp.createDateOp(DateExprOp.createNotEqual(e));
 		}
 
 		public static FilterExprOp createDateAfter(ValueExpr e)
 		{
-			var fltOp = FilterExprOp.createDateOp(DateExprOp.createAfter(e));
-			return fltOp;
+			return FilterExprOp.createDateOp(DateExprOp.createAfter(e));
 		}
 
 		public static FilterExprOp createDateBefore(ValueExpr e)
 		{
-			var fltOp = FilterExprOp.createDateOp(DateExprOp.createBefore(e));
-			return fltOp;
+			return FilterExprOp.createDateOp(DateExprOp.createBefore(e));
 		}
 
 		/// <summary>

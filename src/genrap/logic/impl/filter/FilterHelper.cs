@@ -22,8 +22,7 @@ namespace genrap.logic.impl.filter
         {
             // A filter with no conditions yields the constant true, never null; see
             // FilterExprParser.parse.
-            ValueExpr filterExpr = FilterExprParser.parse(filter);
-            return filterExpr;
+            return FilterExprParser.parse(filter);
         }
 
         /// <summary>
@@ -94,8 +93,7 @@ namespace genrap.logic.impl.filter
         {
             // A report variable is turned into the reference form that filter fields use, based on
             // the expressions in env and the schema.
-            ValueRefExpr valueRefExpr = FilterExprHelper.tryAsValueRefExpr(@ref, env, er);
-            return valueRefExpr;
+            return FilterExprHelper.tryAsValueRefExpr(@ref, env, er);
         }
     }
 }

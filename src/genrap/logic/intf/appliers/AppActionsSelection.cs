@@ -230,8 +230,7 @@ namespace genrap.logic.intf.appliers
 			}
 			// Fields are compared in declaration order and the chain stops at the first mismatch.
 			// showToolbox is compared by value and every other field by its own eq.
-			bool num = eqAdvFormat(this, obj) && eqBorders(this, obj) && eqCellAlign(this, obj) && eqChart(this, obj) && eqCondSel(this, obj) && eqConfig(this, obj) && eqDoc(this, obj) && eqIterManip(this, obj) && eqLogic(this, obj) && eqStyle(this, obj) && eqShowToolbox(this, obj);
-			return num;
+			return eqAdvFormat(this, obj) && eqBorders(this, obj) && eqCellAlign(this, obj) && eqChart(this, obj) && eqCondSel(this, obj) && eqConfig(this, obj) && eqDoc(this, obj) && eqIterManip(this, obj) && eqLogic(this, obj) && eqStyle(this, obj) && eqShowToolbox(this, obj);
 		}
 
 		private static bool eqAdvFormat(AppActionsSelection o1, AppActionsSelection o2)

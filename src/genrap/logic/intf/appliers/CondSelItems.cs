@@ -112,8 +112,7 @@ namespace genrap.logic.intf.appliers {
         /// The cast holds because only CondSelItem values are ever stored.
         /// </summary>
         public virtual  CondSelItem/*nonnull*/ get(int ix) {
-            CondSelItem ret = (CondSelItem)arr.get(ix);
-            return ret;
+            return (CondSelItem)arr.get(ix);
         }
         
         

@@ -125,7 +125,6 @@ public class ConfigActionsSel : ImmObject
     public virtual object MemberwiseClone()
     {
         com.ms.vjsharp.lang.ObjectImpl.clone((object) this);
-        object clone = base.MemberwiseClone();
-        return clone;
+        return base.MemberwiseClone();
     }
 }

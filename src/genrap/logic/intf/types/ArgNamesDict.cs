@@ -67,8 +67,7 @@ namespace genrap.logic.intf.types {
         }
     
         private static ArgName castElem(object obj) {
-            ArgName cached = (ArgName) obj;
-            return cached;
+            return (ArgName) obj;
         }
     
         public virtual ArgName tryGet(string key) {

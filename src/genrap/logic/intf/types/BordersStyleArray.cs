@@ -92,8 +92,7 @@ namespace genrap.logic.intf.types
 
 		public virtual genrap.manip.intf.types.BorderModifier get(System.Int32 ix)
 		{
-			genrap.manip.intf.types.BorderModifier ret = (genrap.manip.intf.types.BorderModifier)this.arr.get(ix);
-			return ret;
+			return (genrap.manip.intf.types.BorderModifier)this.arr.get(ix);
 		}
 		
 		public virtual System.Int32 find(genrap.manip.intf.types.BorderModifier elem)

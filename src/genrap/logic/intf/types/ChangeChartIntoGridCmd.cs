@@ -79,8 +79,7 @@ namespace genrap.logic.intf.types {
             if ((this == obj)) {
                 return true;
             }
-            bool result = (ChangeChartIntoGridCmd.eqUserId(this, obj) && ChangeChartIntoGridCmd.eqStyle(this, obj));
-            return result;
+            return (ChangeChartIntoGridCmd.eqUserId(this, obj) && ChangeChartIntoGridCmd.eqStyle(this, obj));
         }
         
         private static bool eqUserId(ChangeChartIntoGridCmd o1, ChangeChartIntoGridCmd o2) {

@@ -75,8 +75,7 @@ namespace genrap.logic.intf.types {
             if ((this == obj)) {
                 return true;
             }
-            bool result = (ChangeDefHTabSizeCmd.eqUserId(this, obj) && ChangeDefHTabSizeCmd.eqLength(this, obj));
-            return result;
+            return (ChangeDefHTabSizeCmd.eqUserId(this, obj) && ChangeDefHTabSizeCmd.eqLength(this, obj));
         }
         
         private static bool eqUserId(ChangeDefHTabSizeCmd o1, ChangeDefHTabSizeCmd o2) {

@@ -171,8 +171,7 @@ namespace genrap.logic.intf.types
 			buff += (getChart());
 			buff += ("}");
 			//warning: java type java.lang.String is mapped to C# type System.String
-			System.String str = ((System.String)buff);
-			return str;
+			return ((System.String)buff);
 		}
 
 		public override int GetHashCode()

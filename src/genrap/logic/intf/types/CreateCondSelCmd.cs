@@ -295,8 +295,7 @@ namespace genrap.logic.intf.types
 			buff += ((object)tryGetGridCells() == null ? "null" : tryGetGridCells().ToString());
 			buff += ("}");
 			//warning: java type java.lang.String is mapped to C# type System.String
-			System.String str = ((System.String)buff);
-			return str;
+			return ((System.String)buff);
 		}
 
 		public override int GetHashCode()

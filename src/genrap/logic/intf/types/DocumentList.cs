@@ -107,8 +107,7 @@ public class DocumentList : ImmObject
     /// </summary>
     public virtual String get(int ix)
     {
-        String ret = ((String)arr.get(ix));
-        return ret;
+        return ((String)arr.get(ix));
     }
 
     public virtual int find(String elem)

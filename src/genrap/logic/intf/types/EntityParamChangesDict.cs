@@ -92,8 +92,7 @@ namespace genrap.logic.intf.types
 		
 		private static EntityParamChanges castElem(System.Object obj)
 		{
-			EntityParamChanges val = (EntityParamChanges) obj;
-			return val;
+			return (EntityParamChanges) obj;
 		}
 		
 		/// <summary>Returns the element in the map with a given key, or null if absent from the map.</summary>

@@ -76,8 +76,7 @@ namespace genrap.logic.intf.types {
 		}
 
 		public virtual FilterAvailableBaseRef get(int ix) {
-			FilterAvailableBaseRef result = (FilterAvailableBaseRef) arr.get(ix);
-			return result;
+			return (FilterAvailableBaseRef) arr.get(ix);
 		}
 
 		public virtual int find(FilterAvailableBaseRef elem) {

@@ -75,8 +75,7 @@ namespace genrap.logic.intf.types {
 		}
 
 		public virtual ValueRefExpr get(int ix) {
-			ValueRefExpr result = (ValueRefExpr) arr.get(ix);
-			return result;
+			return (ValueRefExpr) arr.get(ix);
 		}
 
 		public virtual int find(ValueRefExpr elem) {

@@ -228,8 +228,7 @@ public class InsertBarcodeCmd : global::schema.runtime.datatypes.ImmObject {
 		// The J# clone helper's result is ignored; the returned copy comes from
 		// base.MemberwiseClone.
 		com.ms.vjsharp.lang.ObjectImpl.clone( this );
-		Object result = base.MemberwiseClone();
-		return result;
+		return base.MemberwiseClone();
 	} //  end of method MemberwiseClone
 	
 	private readonly String userId;

@@ -162,8 +162,7 @@ public class InsertBrCmd : global::schema.runtime.datatypes.ImmObject {
 	public virtual Object MemberwiseClone() {
 		// The J# clone helper is called for its effects only; its result is discarded.
 		com.ms.vjsharp.lang.ObjectImpl.clone( this );
-		Object result = base.MemberwiseClone();
-		return result;
+		return base.MemberwiseClone();
 	} //  end of method MemberwiseClone
 	
 	private readonly String userId;

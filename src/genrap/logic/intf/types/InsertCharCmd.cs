@@ -195,8 +195,7 @@ public class InsertCharCmd : global::schema.runtime.datatypes.ImmObject {
 	public virtual Object MemberwiseClone() {
 		// The J# clone helper is called before the base copy, and its return value is unused.
 		com.ms.vjsharp.lang.ObjectImpl.clone( this );
-		Object result = base.MemberwiseClone();
-		return result;
+		return base.MemberwiseClone();
 	} //  end of method MemberwiseClone
 	
 	private readonly String userId;

@@ -127,8 +127,7 @@ public class InsertColCmd : global::schema.runtime.datatypes.ImmObject {
 	public virtual Object MemberwiseClone() {
 		// The J# clone helper's return value is discarded; the copy comes from the base class.
 		com.ms.vjsharp.lang.ObjectImpl.clone( this );
-		Object result = base.MemberwiseClone();
-		return result;
+		return base.MemberwiseClone();
 	} //  end of method MemberwiseClone
 	
 	private readonly String userId;

@@ -102,8 +102,7 @@ namespace genrap.logic.intf.types
 		/// </summary>
 		public virtual MouseContextType get(System.Int32 ix)
 		{
-			MouseContextType tmp = ((MouseContextType)this.arr.get(ix));
-			return tmp;
+			return ((MouseContextType)this.arr.get(ix));
 		}
 
 		/// <summary>

@@ -124,8 +124,7 @@ namespace genrap.logic.intf.types
 
 		public virtual ODDLParamKey get(int ix)
 		{
-			ODDLParamKey oDDLParamKey = (ODDLParamKey)this.arr.get(ix);
-			return oDDLParamKey;
+			return (ODDLParamKey)this.arr.get(ix);
 		}
 
 		public virtual int find(ODDLParamKey elem)

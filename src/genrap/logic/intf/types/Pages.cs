@@ -52,8 +52,7 @@ namespace genrap.logic.intf.types {
 		}
 
 		public virtual PagesScope get(int ix) {
-			PagesScope a = (PagesScope)arr.get(ix);
-			return a;
+			return (PagesScope)arr.get(ix);
 		}
 
 		public override string ToString() {

@@ -96,8 +96,7 @@ public class PromptChangesDict : ImmObject
 
 	private static PromptChanges castElem(Object obj)
 	{
-		PromptChanges _1 = (PromptChanges)obj;
-		return _1;
+		return (PromptChanges)obj;
 	}
 
 	public virtual PromptChanges tryGet(String key)

@@ -98,8 +98,7 @@ namespace genrap.logic.intf.types
 		
 		public virtual StackItemAccessibleExprs get(int ix)
 		{
-			StackItemAccessibleExprs elem = ((StackItemAccessibleExprs) (arr.get(ix)));
-			return elem;
+			return ((StackItemAccessibleExprs) (arr.get(ix)));
 		}
 		
 		public virtual int find(StackItemAccessibleExprs elem)

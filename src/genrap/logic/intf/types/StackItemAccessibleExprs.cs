@@ -90,8 +90,7 @@ namespace genrap.logic.intf.types
 		
 		public virtual ValueRefExpr get(int ix)
 		{
-			ValueRefExpr elem = ((ValueRefExpr) (arr.get(ix)));
-			return elem;
+			return ((ValueRefExpr) (arr.get(ix)));
 		}
 		
 		public virtual int find(ValueRefExpr elem)

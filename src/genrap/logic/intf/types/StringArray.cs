@@ -83,8 +83,7 @@ namespace genrap.logic.intf.types
 
         public virtual String get(int ix)
         {
-            String _res = (String)arr.get(ix);
-            return _res;
+            return (String)arr.get(ix);
         }
 
         public virtual int find(String elem)

@@ -89,8 +89,7 @@ namespace genrap.logic.intf.types
 		
 		public virtual UndoCmd get(int ix)
 		{
-			UndoCmd ret = (UndoCmd) arr.get(ix);
-			return ret;
+			return (UndoCmd) arr.get(ix);
 		}
 		
 		public virtual int find(UndoCmd elem)

@@ -86,8 +86,7 @@ namespace genrap.logic.intf.types
         
         private static ValueParamChanges castElem(System.Object obj)
         {
-            ValueParamChanges ret = (ValueParamChanges) obj;
-            return ret;
+            return (ValueParamChanges) obj;
         }
         
         public virtual ValueParamChanges tryGet(System.String key)

@@ -34,26 +34,22 @@ namespace genrap.manip.impl.analysis
 		public static ValueExpr createGapExpr(GapDetectionDesc desc, IterRef baseRef) 
 		{
 			GapDetectionExprMaker gapExprCreator = new GapDetectionExprMaker(desc, baseRef);
-			ValueExpr gapValueExpr = gapExprCreator.createGapValueExpr();
-			return gapValueExpr;
+			return gapExprCreator.createGapValueExpr();
 		}
 		public static FormatExpr createGapExprSelect(GapDetectionDesc desc, ValueExpr gapValueExpr, IterRef baseRef, String id) 
 		{
 			GapDetectionExprMaker gapExprCreator = new GapDetectionExprMaker(desc, baseRef);
-			FormatExpr ret = gapExprCreator.createGapExprSel(gapValueExpr, id);
-			return ret;			
+			return gapExprCreator.createGapExprSel(gapValueExpr, id);
 		}
 		public static ValueExpr createGapExprFilter(GapDetectionDesc desc, ValueExpr gapValueExpr, IterRef baseRef, FilterExprOption oldFilter) 
 		{
             GapDetectionExprMaker gapExprCreator = new GapDetectionExprMaker(desc, baseRef);
-            ValueExpr ret = gapExprCreator.createGapValueExprFilter(gapValueExpr, oldFilter);
-            return ret;
+            return gapExprCreator.createGapValueExprFilter(gapValueExpr, oldFilter);
 		}
 		public static FormatExpr createGapValue(GapDetectionDesc desc, ValueExpr gapValueExpr, IterRef baseRef, String id) 
 		{
 			GapDetectionExprMaker gapExprCreator = new GapDetectionExprMaker(desc, baseRef);
-			FormatExpr ret = gapExprCreator.createGapValue(gapValueExpr, id);
-			return ret;			
+			return gapExprCreator.createGapValue(gapValueExpr, id);
 		}
 		/// <summary>
 		/// Sorting uses the raw field value, so rows appear in the same ascending order the gap is
@@ -71,8 +67,7 @@ namespace genrap.manip.impl.analysis
             String id) 
 		{
 			GapDetectionExprMaker gapExprCreator = new GapDetectionExprMaker(desc, baseRef);
-			FormatExpr ret = gapExprCreator.createGapRangeLeftValue(id);
-			return ret;
+			return gapExprCreator.createGapRangeLeftValue(id);
 		}
 		public static FormatExpr createGapRangeInsideValue(
             String id) 
@@ -86,8 +81,7 @@ namespace genrap.manip.impl.analysis
             String id) 
 		{
 			GapDetectionExprMaker gapExprCreator = new GapDetectionExprMaker(desc, baseRef);
-			FormatExpr ret = gapExprCreator.createGapRangeRightValue(id);
-			return ret;
+			return gapExprCreator.createGapRangeRightValue(id);
 		}
 		#endregion
 		#region creating helper expression
@@ -132,8 +126,7 @@ namespace genrap.manip.impl.analysis
             ValueExpr gapValueExpr, 
             String id) 
 		{
-			FormatExpr ret = AnalysisHelper.createFormatExpr(gapValueExpr, id);
-			return ret;
+			return AnalysisHelper.createFormatExpr(gapValueExpr, id);
 		}
 		/// <summary>
 		/// The range label is built from three parts: this row's value on the left, " - " in the
@@ -143,8 +136,7 @@ namespace genrap.manip.impl.analysis
 		private FormatExpr createGapRangeLeftValue(
             String id) 
 		{
-			FormatExpr ret =  AnalysisHelper.createFormatExpr(createValueExprFromData(), id);
-			return ret;
+			return  AnalysisHelper.createFormatExpr(createValueExprFromData(), id);
 		}
 		private FormatExpr createGapRangeRightValue(
             String id) 
@@ -289,8 +281,7 @@ namespace genrap.manip.impl.analysis
 		}
 		private ValueExpr createIsNullExpr() 
 		{
-			ValueExpr ret = ValueExpr.createUnary(UnaryValueExpr.create(createValueExprFromData() , UnaryExprKind.createIsNull()));
-			return ret;
+			return ValueExpr.createUnary(UnaryValueExpr.create(createValueExprFromData() , UnaryExprKind.createIsNull()));
 		}
 		/// <summary>
 		/// Strictly greater than the threshold. With a threshold of 3, a gap of exactly 3 is not

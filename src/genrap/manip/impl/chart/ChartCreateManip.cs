@@ -137,8 +137,7 @@ namespace genrap.manip.impl.chart
 				genrap.manip.impl.structmanip.ContentManip contentManip = new genrap.manip.impl.structmanip.ContentManip(prefix, caret.getPrefix());
 				genrap.manip.impl.types.SplitInfo splitInfo = contentManip.splitContent(caret.getSufix(), true);
 				contentManip.insertContentElem(genrap.reportschema.document.RSContentElem.createChart(chart), splitInfo.getIx());
-				genrap.manip.impl.types.NewManipResult ret = genrap.manip.impl.helpers.ResultHelper.createWithCaret(genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, caret.getPrefix(), contentManip.getResult()), contentManip.getShape(), caret.setSufix(genrap.manip.impl.helpers.CaretHelper.createSuffixAtEndOfContentElem(contentManip.getResult(), splitInfo.getIx())));
-				return ret;
+				return genrap.manip.impl.helpers.ResultHelper.createWithCaret(genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, caret.getPrefix(), contentManip.getResult()), contentManip.getShape(), caret.setSufix(genrap.manip.impl.helpers.CaretHelper.createSuffixAtEndOfContentElem(contentManip.getResult(), splitInfo.getIx())));
 			}
 		}
 		/// <summary>
@@ -155,8 +154,7 @@ namespace genrap.manip.impl.chart
 				genrap.reportschema.document.RSChart newChart = createChart(report, caret, schema, ufn, chartDesc, exprNames);
 				genrap.manip.impl.structmanip.ContentManip contentManip = new genrap.manip.impl.structmanip.ContentManip(prefix, caret.getPrefix());
 				contentManip.replaceContentElemWithoutMapping(genrap.reportschema.document.RSContentElem.createChart(newChart), chartPos);
-				genrap.manip.impl.types.NewManipResult ret = genrap.manip.impl.helpers.ResultHelper.createWithCaret(genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, caret.getPrefix(), contentManip.getResult()), contentManip.getShape(), caret.setSufix(genrap.manip.impl.helpers.CaretHelper.createSuffixAtEndOfContentElem(contentManip.getResult(), chartPos)));
-				return ret;
+				return genrap.manip.impl.helpers.ResultHelper.createWithCaret(genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, caret.getPrefix(), contentManip.getResult()), contentManip.getShape(), caret.setSufix(genrap.manip.impl.helpers.CaretHelper.createSuffixAtEndOfContentElem(contentManip.getResult(), chartPos)));
 			}
 		}
 		/// <summary>
@@ -203,8 +201,7 @@ namespace genrap.manip.impl.chart
 			genrap.reportschema.document.IterRef iterRef = genrap.reportschema.document.IterRef.create(baseExprName, queryRef);
 			genrap.manip.impl.expr.ExprParser sortOrderParser = getSortOrderParser(iterRef, schema, initialEnv, report, ptr, ufn, exprs);
 			iterRef = setSortOrderToIterRef(sortOrder, iterRef, sortOrderParser, exprs);
-			genrap.reportschema.document.IterRef ret = iterRef;
-			return ret;
+			return iterRef;
 		}
 		/// <summary>
 		/// Sort expressions may refer to the chart's own iteration, so the reference is pushed
@@ -215,8 +212,7 @@ namespace genrap.manip.impl.chart
 			env = genrap.manip.impl.common.helpers.DataEnvManip.push(schema, env, iterRef);
 			genrap.odl.intf.types.query.QueryEnv env2 = genrap.manip.impl.data.GridEnvExtractor.getGridEnv(schema, env, report, ptr);
 			genrap.manip.impl.expr.ExprParser sortOrderParser = new genrap.manip.impl.expr.ExprParser(schema, env, env2, ufn, exprs);
-			genrap.manip.impl.expr.ExprParser ret = sortOrderParser;
-			return ret;
+			return sortOrderParser;
 		}
 		/// <summary>
 		/// Replaces any sort order on the reference with the parsed one. Entries whose text does
@@ -238,8 +234,7 @@ namespace genrap.manip.impl.chart
 			expr = expr.setSortOrder(sortOrder);
 			query = query.setExpr(expr);
 			@ref = @ref.setQuery(query);
-			genrap.reportschema.document.IterRef ret = @ref;
-			return ret;
+			return @ref;
 		}
 		/// <summary>
 		/// Builds a chart from the description. The base name is put into exprs after the iteration
@@ -252,24 +247,21 @@ namespace genrap.manip.impl.chart
 			System.String baseRefName = getBaseRefName(exprNames, exprs);
 			genrap.reportschema.document.IterRef iterRef = createIterRef(report, caret, schema, ufn, chart.getBase(), chart.getSortOrder(), exprs, baseRefName);
 			exprs = exprs.put(genrap.odl.intf.types.query.NamedExpr.create(baseRefName, genrap.odl.intf.types.query.NamedExprKind.createUnsupported(), genrap.odl.intf.types.query.EnvStack.EMPTY, genrap.odl.intf.types.query.ExprOrigin.createOther()));
-			genrap.reportschema.document.RSChart ret = doCreateChart(report, caret, schema, ufn, chart, exprNames, iterRef, exprs);
-			return ret;
+			return doCreateChart(report, caret, schema, ufn, chart, exprNames, iterRef, exprs);
 		}
 		/// <summary>
 		/// Index 0 of the name list holds the base reference name, as laid out by extractExprNames.
 		/// </summary>
 		private static System.String getBaseRefName(genrap.manip.impl.types.StringArray exprNames, genrap.odl.intf.types.query.ExprDict exprs)
 		{
-			System.String ret = getExprName(0, exprNames, exprs);
-			return ret;
+			return getExprName(0, exprNames, exprs);
 		}
 		/// <summary>
 		/// Index 1 of the name list holds the x-labels expression name.
 		/// </summary>
 		private static System.String getLabelsExprName(genrap.manip.impl.types.StringArray exprNames, genrap.odl.intf.types.query.ExprDict exprs)
 		{
-			System.String ret = getExprName(1, exprNames, exprs);
-			return ret;
+			return getExprName(1, exprNames, exprs);
 		}
 		/// <summary>
 		/// Series names start at index 2, after the base and labels names. For example, series j =
@@ -277,16 +269,14 @@ namespace genrap.manip.impl.chart
 		/// </summary>
 		private static System.String getSerieExprName(genrap.manip.impl.types.StringArray exprNames, genrap.odl.intf.types.query.ExprDict exprs, int i)
 		{
-			System.String ret = getExprName(i + 2, exprNames, exprs);
-			return ret;
+			return getExprName(i + 2, exprNames, exprs);
 		}
 		/// <summary>
 		/// Reads from the i + 2 offset; callers pass i already shifted past the series names.
 		/// </summary>
 		private static System.String getModifierExprName(genrap.manip.impl.types.StringArray exprNames, genrap.odl.intf.types.query.ExprDict exprs, int i)
 		{
-			System.String ret = getExprName(i + 2, exprNames, exprs);
-			return ret;
+			return getExprName(i + 2, exprNames, exprs);
 		}
 		/// <summary>
 		/// Returns the stored name at index i when the list is long enough; otherwise a fresh
@@ -355,8 +345,7 @@ namespace genrap.manip.impl.chart
 			}
 			// Every display property comes straight from the description. Only the base reference,
 			// series, labels and modifiers are rebuilt.
-			genrap.reportschema.document.RSChart ret = genrap.reportschema.document.RSChart.create(chart.getTitle(), chart.getWidth(), chart.getHeight(), chart.getType(), baseRef, series, labels, modifiers, chart.getBackground(), chart.getDataArea(), chart.getLegend(), chart.getAxes(), chart.getValueRange(), chart.getAutoscale(), chart.getIs3D(), chart.getLimit(), chart.getRotation(), chart.getVGridWall(), chart.getHGridWall(), chart.getHAlign(), chart.getIndent());
-			return ret;
+			return genrap.reportschema.document.RSChart.create(chart.getTitle(), chart.getWidth(), chart.getHeight(), chart.getType(), baseRef, series, labels, modifiers, chart.getBackground(), chart.getDataArea(), chart.getLegend(), chart.getAxes(), chart.getValueRange(), chart.getAutoscale(), chart.getIs3D(), chart.getLimit(), chart.getRotation(), chart.getVGridWall(), chart.getHGridWall(), chart.getHAlign(), chart.getIndent());
 		}
 		/// <summary>
 		/// Returns the description of the chart under the selection, or null when no single chart
@@ -442,8 +431,7 @@ namespace genrap.manip.impl.chart
 		}
 		public static genrap.reportschema.document.ChartDesc translate(genrap.reportschema.document.RSChart chart, genrap.reportschema.selAndPtrs.RSReportContPtr ptr, genrap.reportschema.document.ReportSchema report, genrap.odl.intf.types.erschema.ERSchema schema, genrap.ufn.intf.types.UFNames ufn)
 		{
-			genrap.reportschema.document.ChartDesc ret = createChartDescFromRSChart(ptr, chart, report, schema, ufn);
-			return ret;
+			return createChartDescFromRSChart(ptr, chart, report, schema, ufn);
 		}
 		/// <summary>
 		/// Turns a stored chart back into editable text. The base is printed without the chart's
@@ -467,8 +455,7 @@ namespace genrap.manip.impl.chart
 			{
 				throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
 			}
-			genrap.reportschema.document.ChartDesc ret = genrap.reportschema.document.ChartDesc.create(chart.getType(), chart.getTitle(), chart.getWidth(), chart.getHeight(), getChartBaseRef(report, ptr, schema, ufn, chart.getBaseRef()), false, genrap.reportschema.document.ChartLabels.create(getExpr(report, ptr, schema, ufn, chart.getXLabels().getExpr(), chart.getBaseRef()), getXLabelColor(chart.getAxes().getX())), getModifiers(report, ptr, schema, ufn, chart.getModifiers(), chart.getBaseRef()), getChartSeries(report, ptr, schema, ufn, chart.getSeries(), chart.getBaseRef()), chart.getBackground(), chart.getDataArea(), chart.getLegend(), chart.getAxes(), chart.getValueRange(), chart.getAutoscale(), chart.getIs3D(), chart.getLimit(), chart.getRotation(), chart.getVGridWall(), chart.getHGridWall(), chart.getHAlign(), chart.getIndent(), sortOrderText);
-			return ret;
+			return genrap.reportschema.document.ChartDesc.create(chart.getType(), chart.getTitle(), chart.getWidth(), chart.getHeight(), getChartBaseRef(report, ptr, schema, ufn, chart.getBaseRef()), false, genrap.reportschema.document.ChartLabels.create(getExpr(report, ptr, schema, ufn, chart.getXLabels().getExpr(), chart.getBaseRef()), getXLabelColor(chart.getAxes().getX())), getModifiers(report, ptr, schema, ufn, chart.getModifiers(), chart.getBaseRef()), getChartSeries(report, ptr, schema, ufn, chart.getSeries(), chart.getBaseRef()), chart.getBackground(), chart.getDataArea(), chart.getLegend(), chart.getAxes(), chart.getValueRange(), chart.getAutoscale(), chart.getIs3D(), chart.getLimit(), chart.getRotation(), chart.getVGridWall(), chart.getHGridWall(), chart.getHAlign(), chart.getIndent(), sortOrderText);
 		}
 		
 		/// <summary>
@@ -496,8 +483,7 @@ namespace genrap.manip.impl.chart
 		{
 			genrap.odl.intf.types.query.ExprDict exprDict = genrap.manip.impl.common.ExpressionExtractor.extract(report, schema);
 			genrap.odl.intf.types.query.QueryEnv emptyEnv = genrap.manip.impl.data.DataContextUtil.createInitialEnv(schema, genrap.manip.impl.data.DataContextUtil.getDataContext(report, ptr));
-			System.String ret = genrap.manip.impl.expr.PrettyExprWriter.print(baseRef.getQuery().getExpr().getIter(), ufn, schema, emptyEnv, exprDict);
-			return ret;
+			return genrap.manip.impl.expr.PrettyExprWriter.print(baseRef.getQuery().getExpr().getIter(), ufn, schema, emptyEnv, exprDict);
 		}
 		
 		/// <summary>
@@ -510,8 +496,7 @@ namespace genrap.manip.impl.chart
 			genrap.odl.intf.types.query.QueryEnv emptyEnv = genrap.manip.impl.data.DataContextUtil.createInitialEnv(schema, genrap.manip.impl.data.DataContextUtil.getDataContext(report, ptr));
 			emptyEnv = genrap.manip.impl.common.helpers.DataEnvManip.push(schema, emptyEnv, @ref);
 			genrap.odl.intf.types.query.QueryEnv gridEnv = genrap.manip.impl.data.GridEnvExtractor.getGridEnv(schema, emptyEnv, report, ptr);
-			System.String ret = genrap.manip.impl.expr.PrettyExprWriter.print(expr.getExpr(), ufn, schema, emptyEnv, gridEnv, exprDict);
-			return ret;
+			return genrap.manip.impl.expr.PrettyExprWriter.print(expr.getExpr(), ufn, schema, emptyEnv, gridEnv, exprDict);
 		}
 		
 		/// <summary>
@@ -526,8 +511,7 @@ namespace genrap.manip.impl.chart
 				genrap.reportschema.document.RSChartSerie rschartSerie = series.get(i);
 				newSeries = newSeries.add(genrap.reportschema.document.Serie.create(expr, rschartSerie.getExpr().getFormatting(), rschartSerie.getLineStyle(), rschartSerie.getFillColor(), rschartSerie.getLabel(), rschartSerie.getHasDesc()));
 			}
-			genrap.reportschema.document.Series ret = newSeries;
-			return ret;
+			return newSeries;
 		}
 		
 		/// <summary>
@@ -542,8 +526,7 @@ namespace genrap.manip.impl.chart
 			chart = chart.setHeight(newSize.getHeight());
 			genrap.manip.impl.structmanip.ContentManip contentManip = new genrap.manip.impl.structmanip.ContentManip(content, contPtr);
 			contentManip.replaceContentElemWithoutMapping(genrap.reportschema.document.RSContentElem.createChart(chart), pos);
-			genrap.manip.impl.types.NewManipResult ret = genrap.manip.impl.helpers.ResultHelper.createEmpty(genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, contPtr, contentManip.getResult()));
-			return ret;
+			return genrap.manip.impl.helpers.ResultHelper.createEmpty(genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, contPtr, contentManip.getResult()));
 		}
 		
 		/// <summary>
@@ -557,8 +540,7 @@ namespace genrap.manip.impl.chart
 			chart = chart.setIndent(indent);
 			genrap.manip.impl.structmanip.ContentManip contentManip = new genrap.manip.impl.structmanip.ContentManip(content, contPtr);
 			contentManip.replaceContentElemWithoutMapping(genrap.reportschema.document.RSContentElem.createChart(chart), pos);
-			genrap.manip.impl.types.NewManipResult ret = genrap.manip.impl.helpers.ResultHelper.createEmpty(genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, contPtr, contentManip.getResult()));
-			return ret;
+			return genrap.manip.impl.helpers.ResultHelper.createEmpty(genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, contPtr, contentManip.getResult()));
 		}
 		
 		/// <summary>
@@ -573,8 +555,7 @@ namespace genrap.manip.impl.chart
 				genrap.reportschema.document.RSChartModifier rschartModifier = modifiers.get(i);
 				newModifiers = newModifiers.add(genrap.reportschema.document.ChartModifier.create(rschartModifier.getTitle(), expr, rschartModifier.getSelection(), rschartModifier.getModifier()));
 			}
-			genrap.reportschema.document.ChartModifiers ret = newModifiers;
-			return ret;
+			return newModifiers;
 		}
 	}
 }

@@ -272,28 +272,24 @@ namespace genrap.manip.impl.chart
         }
         static RSBorderLine createEmptyBorderLine()
         {
-            RSBorderLine line = EMPTY_BORDER;
-            return line;
+            return EMPTY_BORDER;
         }
 
         static RSMargin createDefaultGridMargin()
         {
-            RSMargin margin = DEFAULT_GRID_MARGINS;
-            return margin;
+            return DEFAULT_GRID_MARGINS;
         }
 
 
 
         static Length createDefaultGridIndent()
         {
-            Length indent = DEFAULT_GRID_INDENT;
-            return indent;
+            return DEFAULT_GRID_INDENT;
         }
 
         static Boolean createDefaultAvoidBreaking()
         {
-            Boolean avoidBreakingRows = DEFAULT_AVOID_BREAKING_ROWS;
-            return avoidBreakingRows;
+            return DEFAULT_AVOID_BREAKING_ROWS;
         }
 
         /// <summary>
@@ -379,8 +375,7 @@ namespace genrap.manip.impl.chart
             int chartPos = chartPlace.getChartPtr().getPos();
 
             RSCaretPtr parCaretPtr = RSCaretPtr.mkInside(chartPos, RSCaretElemPtr.createAfterElem());
-            RSCaret result = RSCaret.create(contptr, parCaretPtr);
-            return result;
+            return RSCaret.create(contptr, parCaretPtr);
         }
 
         public static Boolean isChart(RSSelElemPtr elemPtr)

@@ -28,8 +28,7 @@ namespace genrap.manip.impl.chart
                 // This replaces the chart without mapping, which fits because the chart stays at
                 // the same content position.
                 cm.replaceContentElemWithoutMapping(RSContentElem.createChart(chart), pos);
-                NewManipResult result = ResultHelper.createEmpty(ReportManip.changeRSContent(report, reportContPtr, cm.getResult()));
-                return result;
+                return ResultHelper.createEmpty(ReportManip.changeRSContent(report, reportContPtr, cm.getResult()));
             }
             else if (chartElemPtr.isNone())
             {
@@ -203,16 +202,14 @@ namespace genrap.manip.impl.chart
         {
             RSChartGridWall gw = chart.getHGridWall();
             gw = gw.setFillColor(gw.getFillColor().setColor(Color.createTransparent()));
-            RSChart result = chart.setHGridWall(gw);
-            return result;
+            return chart.setHGridWall(gw);
         }
 
         static RSChart delVWall(RSChart chart)
         {
             RSChartGridWall gw = chart.getVGridWall();
             gw = gw.setFillColor(gw.getFillColor().setColor(Color.createTransparent()));
-            RSChart result = chart.setVGridWall(gw);
-            return result;
+            return chart.setVGridWall(gw);
         }
 
         /// <summary>

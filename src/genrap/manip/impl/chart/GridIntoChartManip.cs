@@ -293,8 +293,7 @@ namespace genrap.manip.impl.chart
 				}
 			}
 			content = content.setContentModifiers(convertedOnes);
-			genrap.reportschema.document.RSContent retVal = content;
-			return retVal;
+			return content;
 		}
 
 		//for StringArray
@@ -491,8 +490,7 @@ namespace genrap.manip.impl.chart
 			}
 			//in grid there cannot be partially selected cells
 			//because grid selections are block selections
-			genrap.reportschema.selAndPtrs.RSSel sel = genrap.reportschema.selAndPtrs.RSSel.mkGrid(ptr, genrap.reportschema.document.RSGridSelPtr.create(0, begin), genrap.reportschema.document.RSGridSelPtr.create(grid.getColumns().size() - 1, end));
-			return sel;
+			return genrap.reportschema.selAndPtrs.RSSel.mkGrid(ptr, genrap.reportschema.document.RSGridSelPtr.create(0, begin), genrap.reportschema.document.RSGridSelPtr.create(grid.getColumns().size() - 1, end));
 		}
 
 		/// <summary>
@@ -701,8 +699,7 @@ namespace genrap.manip.impl.chart
 					background = background.setBackground(genrap.reportschema.document.RSChartBackground.createColor(genrap.manip.impl.common.helpers.BackgroundStyleHelper.getColorFromBackgroundStyle(headerOrNull.getCells().get(1).getBackgroundStyle())));
 				}
 			}
-			genrap.reportschema.document.RSChartLegend retVal = genrap.reportschema.document.RSChartLegend.create(true, genrap.reportschema.document.RSChartLegendPos.createRight(), background);
-			return retVal;
+			return genrap.reportschema.document.RSChartLegend.create(true, genrap.reportschema.document.RSChartLegendPos.createRight(), background);
 		}
 
 		/// <summary>
@@ -1057,15 +1054,13 @@ namespace genrap.manip.impl.chart
 			genrap.reportschema.document.RSChartLabel serieName = getSerieLabelFromHeader(headerOrNull, 0);
 			genrap.reportschema.document.RSChartSerie serie = getChartSerieFromGrid(serieName, expr);
 
-			genrap.reportschema.document.RSChartSerieArray retVal = genrap.reportschema.document.RSChartSerieArray.EMPTY.add(serie);
-			return retVal;
+			return genrap.reportschema.document.RSChartSerieArray.EMPTY.add(serie);
 		}
 
 		private static genrap.reportschema.document.FormatExpr createRowNrExpr(genrap.odl.intf.types.query.ExprDict exprs)
 		{
 			string ident = genrap.manip.impl.common.helpers.IdentGenerator.getIdent("chart", exprs);
-			genrap.reportschema.document.FormatExpr fExpr = genrap.reportschema.document.FormatExpr.create(genrap.reportschema.document.Expr.create(ident, genrap.reportschema.document.ExprKind.createLocal(genrap.reportschema.document.NewLocalExpr.createRowNr())), genrap.reportschema.document.Formatting.create(genrap.reportschema.document.ExprFormat.create(genrap.reportschema.document.ExprFormatKind.createPlain(), genrap.reportschema.document.BreakSymbolFormat.createNone())));
-			return fExpr;
+			return genrap.reportschema.document.FormatExpr.create(genrap.reportschema.document.Expr.create(ident, genrap.reportschema.document.ExprKind.createLocal(genrap.reportschema.document.NewLocalExpr.createRowNr())), genrap.reportschema.document.Formatting.create(genrap.reportschema.document.ExprFormat.create(genrap.reportschema.document.ExprFormatKind.createPlain(), genrap.reportschema.document.BreakSymbolFormat.createNone())));
 		}
 
 		private static genrap.reportschema.document.RSChartSerie getChartSerieFromGrid(genrap.reportschema.document.RSChartLabel serieName, genrap.reportschema.document.FormatExpr expr)

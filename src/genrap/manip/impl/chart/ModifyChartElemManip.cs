@@ -248,8 +248,7 @@ namespace genrap.manip.impl.chart
         private static RSChartAxes modifyChartYValueLabelFormat(RSChartAxes axes, ExprFormatKind formatting) {
             RSChartAxe yAxis = axes.getY();
             yAxis = yAxis.setValueLabelFormat(formatting);
-            RSChartAxes chartAxes = axes.setY(yAxis);
-            return chartAxes;
+            return axes.setY(yAxis);
         }
         
         /// <summary>
@@ -275,8 +274,7 @@ namespace genrap.manip.impl.chart
         private static RSChartAxes modifyChartXValueLabelFormat(RSChartAxes axes, ExprFormatKind formatting) {
             RSChartAxe xAxis = axes.getX();
             xAxis = xAxis.setValueLabelFormat(formatting);
-            RSChartAxes chartAxes = axes.setX(xAxis);
-            return chartAxes;
+            return axes.setX(xAxis);
         }
         
         /// <summary>

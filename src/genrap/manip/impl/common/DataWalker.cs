@@ -73,8 +73,7 @@ namespace genrap.manip.impl.common
 		/// </summary>
 		public virtual RSContent walk(QueryEnv env, RSContent content, DataWalkerVisitor visitor)
 		{
-			RSContent result = walkContent(env, env, content, visitor);
-			return result;
+			return walkContent(env, env, content, visitor);
 		}
 
 		/// <summary>
@@ -314,8 +313,7 @@ namespace genrap.manip.impl.common
 			else
 				throw ManipErrors.inconsistentSchema();			
 			
-			RSContentModifier result = expr != w ? modifier.setExpr(w) : modifier;			
-			return result;
+			return expr != w ? modifier.setExpr(w) : modifier;
 		}
 
 		private RSChartModifier walkChartModifier(QueryEnv env, QueryEnv folioEnv, 
@@ -323,8 +321,7 @@ namespace genrap.manip.impl.common
 		{
 			Expr expr = modifier.getExpr();
 			Expr w = visitor.walkExpr(env, folioEnv, expr, ExprOrigin.createOther());			
-			RSChartModifier result = expr != w ? modifier.setExpr(w) : modifier;
-			return result;
+			return expr != w ? modifier.setExpr(w) : modifier;
 		}
 		
 		private RSGrid getElemAsGrid(RSContentElem elem)
@@ -430,8 +427,7 @@ namespace genrap.manip.impl.common
 			
 			// The visitor sees the chart only after its series, modifiers and labels have been
 			// walked, so it receives the already rewritten chart.
-			RSChart result = visitor.walkChart(env, chart);
-			return result;
+			return visitor.walkChart(env, chart);
 		}
 		
 		/// <summary>
@@ -467,8 +463,7 @@ namespace genrap.manip.impl.common
 				
 			// As with charts, the visitor is called last, on the grid with all its children
 			// already walked.
-			RSGrid result = visitor.walkGrid(env, grid);
-			return result;
+			return visitor.walkGrid(env, grid);
 			
 		}
 		
@@ -539,8 +534,7 @@ namespace genrap.manip.impl.common
 		{
 			RSCell detail = column.getDetail();
 			RSCell wDetail = walkCell(env, folioEnv, detail, visitor);
-			RSGridColumn result = detail != wDetail ? column.setDetail(wDetail) : column;
-			return result;
+			return detail != wDetail ? column.setDetail(wDetail) : column;
 		}
 
 		private RSGridHeader walkGridHeader(QueryEnv env, QueryEnv folioEnv, 
@@ -548,8 +542,7 @@ namespace genrap.manip.impl.common
 		{
 			RSCells cells = header.getCells();
 			RSCells wCells = walkCells(env, folioEnv, cells, visitor);
-			RSGridHeader result = wCells != cells ? header.setCells(wCells) : header;
-			return result;
+			return wCells != cells ? header.setCells(wCells) : header;
 		}
 
 		private RSCells walkCells(QueryEnv env, QueryEnv folioEnv,
@@ -576,8 +569,7 @@ namespace genrap.manip.impl.common
 				if(elem != welem)
 					elems = elems.put(i, welem);
 			}
-			RSPar result = welems != elems ? par.setElems(elems) : par;
-			return result;
+			return welems != elems ? par.setElems(elems) : par;
 		}
 
 		private RSParElem walkParElem(QueryEnv env, QueryEnv folioEnv, 
@@ -622,8 +614,7 @@ namespace genrap.manip.impl.common
 				if(wRow != row)
 					tRows = tRows.put(i, wRow);
 			}
-			RSTable result = tRows != wRows ? table.setRows(tRows) : table;
-			return result;
+			return tRows != wRows ? table.setRows(tRows) : table;
 		}
 
 		private RSTableRow walkTableRow(QueryEnv env, QueryEnv folioEnv,
@@ -638,8 +629,7 @@ namespace genrap.manip.impl.common
 				if(wCell != cell)
 					cells = cells.put(i, wCell);
 			}
-			RSTableRow result = wCells != cells ? row.setCells(cells) : row;
-			return result;
+			return wCells != cells ? row.setCells(cells) : row;
 		}
 
 		private RSTableCellOption walkTableCell(QueryEnv env, QueryEnv folioEnv, 
@@ -670,8 +660,7 @@ namespace genrap.manip.impl.common
 		{
 			RSContent content = cell.getContent();
 			RSContent wContent = walkContent(env, folioEnv, content, visitor);
-			RSCell result = content != wContent ? cell.setContent(wContent) : cell;
-			return result;
+			return content != wContent ? cell.setContent(wContent) : cell;
 		}
 	}
 }

@@ -22,8 +22,7 @@ namespace genrap.manip.impl.common
             ExpressionExtractorVisitor visitor = new ExpressionExtractorVisitor();
             walker.walk(env, content, visitor);
 
-            ExprDict result = visitor.getResult();
-            return result;
+            return visitor.getResult();
         }
 
         /// <summary>
@@ -40,8 +39,7 @@ namespace genrap.manip.impl.common
                     DataEnvHelpers.createEmpty(rs.getEntityParams(), rs.getValueParams()),
                 rs, visitor);
 
-            ExprDict result = visitor.getResult();
-            return result;
+            return visitor.getResult();
         }
 
         public static ExprDict extract(RSContentElem contentElem,
@@ -49,8 +47,7 @@ namespace genrap.manip.impl.common
             QueryEnv env)
         {
             RSContent content = getContent(contentElem);
-            ExprDict result = extract(content, schemaOrNull, env);
-            return result;
+            return extract(content, schemaOrNull, env);
         }
 
         /// <summary>
@@ -81,8 +78,7 @@ namespace genrap.manip.impl.common
             RSParElem elem = par.getElems().get(ix);
             par = par.setElems(RSParElems.EMPTY.add(elem));
 
-            ExprDict result = extract(RSContentElem.createPar(par), schemaOrNull, env);
-            return result;
+            return extract(RSContentElem.createPar(par), schemaOrNull, env);
         }
 
         /// <summary>
@@ -109,8 +105,7 @@ namespace genrap.manip.impl.common
         /// </summary>
         public static ExprDict extract(ReportSchema report)
         {
-            ExprDict exprs = extract(report, null);
-            return exprs;
+            return extract(report, null);
         }
     }
 }

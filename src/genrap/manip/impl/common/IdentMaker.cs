@@ -46,16 +46,14 @@ namespace genrap.manip.impl.common
                 }
             }
             IdChangeVisitor visitor = getIdChangeVisitor(exprs, clipExprs, newIds);
-            RSContent result = makeIdents(visitor, env, clipContent);
-            return result;
+            return makeIdents(visitor, env, clipContent);
         }
 
         public static RSContent makeIdents(IdChangeVisitor visitor,
             QueryEnv env, RSContent content)
         {
             DataWalker walker = new DataWalker(null);
-            RSContent result = walker.walk(env, content, visitor);
-            return result;
+            return walker.walk(env, content, visitor);
         }
 
         /// <summary>
@@ -91,8 +89,7 @@ namespace genrap.manip.impl.common
                     newIds = newIds.put(clipExpr.getId(), id);
                 }
             }
-            IdChangeVisitor result = new IdChangeVisitor(newIds, clipExprs);
-            return result;
+            return new IdChangeVisitor(newIds, clipExprs);
         }
 
         /// <summary>

@@ -20,14 +20,12 @@ namespace genrap.manip.impl.complex
 		/// </summary>
 		public static NewManipResult changeBaseRefSortOrder(odl.intf.types.erschema.ERSchema schema, ReportSchema report, RSSel sel, odl.intf.types.query.SortOrderText order, genrap.ufn.intf.types.UFNames ufn)
 		{
-			NewManipResult res = BaseRefFunctions.changeBaseRefSortOrder(schema, report, sel, order, ufn);
-			return res;
+			return BaseRefFunctions.changeBaseRefSortOrder(schema, report, sel, order, ufn);
 		}
 		
 		public static NewManipResult changeBaseRefSortOrder(ReportSchema report, RSSel sel, odl.intf.types.expr.ValueExpr sortExpr)
 		{
-			NewManipResult res = BaseRefFunctions.changeBaseRefSortOrder(report, sel, sortExpr);
-			return res;
+			return BaseRefFunctions.changeBaseRefSortOrder(report, sel, sortExpr);
 		}
 		
 		/// <summary>
@@ -36,26 +34,22 @@ namespace genrap.manip.impl.complex
 		/// </summary>
 		public static NewManipResult changeSortOrder(ReportSchema report, RSContentElemPtr ptr, odl.intf.types.expr.ValueExpr sortExpr)
 		{
-	        NewManipResult res = BaseRefFunctions.changeSortOrder(report, ptr, sortExpr);
-	        return res;
+	        return BaseRefFunctions.changeSortOrder(report, ptr, sortExpr);
 		}
 
 		public static NewManipResult changeBaseRefFilterExpr(ReportSchema report, RSSel sel, odl.intf.types.expr.ValueExpr filter)
 		{
-			NewManipResult manipResult = BaseRefFunctions.changeBaseRefFilterExpr(report, sel, filter);
-			return manipResult;
+			return BaseRefFunctions.changeBaseRefFilterExpr(report, sel, filter);
 		}
 		
 		public static odl.intf.types.query.SortOrderOption getBaseRefOrderExpr(ReportSchema report, RSSel sel, genrap.ufn.intf.types.UFNames ufn, odl.intf.types.erschema.ERSchema er)
 		{
-			odl.intf.types.query.SortOrderOption res = BaseRefFunctions.getBaseRefOrderExpr(report, sel, ufn, er);
-			return res;
+			return BaseRefFunctions.getBaseRefOrderExpr(report, sel, ufn, er);
 		}
 
 		public static odl.intf.types.query.SortOrderOption getBaseRefOrderExpr(ReportSchema report, RSReportContPtr ptr, IterRef iterRef, genrap.ufn.intf.types.UFNames ufn, odl.intf.types.erschema.ERSchema er)
 		{
-			odl.intf.types.query.SortOrderOption res = BaseRefFunctions.getBaseRefOrderExpr(report, ptr, iterRef, ufn, er);
-			return res;
+			return BaseRefFunctions.getBaseRefOrderExpr(report, ptr, iterRef, ufn, er);
 		}
  		
 		/// <summary>
@@ -64,14 +58,12 @@ namespace genrap.manip.impl.complex
 		/// </summary>
 		public static bool canFilter(ReportSchema rs, RSSel sel)
 		{
-			bool res = BaseRefFunctions.canFilter(rs, sel);
-			return res;
+			return BaseRefFunctions.canFilter(rs, sel);
 		}
 		
 		public static genrap.manip.intf.types.FilterExprOption getBaseRefFilterExpr(genrap.reportschema.document.ReportSchema report, RSSel sel, odl.intf.types.erschema.ERSchema er)		
 		{
- 			genrap.manip.intf.types.FilterExprOption res = BaseRefFunctions.getBaseRefFilterExpr(report, sel, er);
- 			return res;
+ 			return BaseRefFunctions.getBaseRefFilterExpr(report, sel, er);
 		}
 		
 		/// <summary>
@@ -80,14 +72,12 @@ namespace genrap.manip.impl.complex
 		/// </summary>
 		public static genrap.manip.intf.types.BaseRefContentExprs tryGetBaseRefContextExprs(genrap.reportschema.document.ReportSchema report, RSSel sel, odl.intf.types.erschema.ERSchema er)
 		{
-			genrap.manip.intf.types.BaseRefContentExprs result = BaseRefFunctions.tryGetBaseRefContextExprs(report, sel, er);
-			return result;
+			return BaseRefFunctions.tryGetBaseRefContextExprs(report, sel, er);
 		}
 		
 		public static genrap.reportschema.document.VarRef tryGetCurrentExpr(ReportSchema report, RSSel sel, odl.intf.types.erschema.ERSchema er)
 		{
-		    genrap.reportschema.document.VarRef result = BaseRefFunctions.tryGetCurrentExpr(report, sel, er);
-		    return result;
+		    return BaseRefFunctions.tryGetCurrentExpr(report, sel, er);
 		}
 		
 		/// <summary>
@@ -96,8 +86,7 @@ namespace genrap.manip.impl.complex
 		/// </summary>
 		public static odl.intf.types.query.QueryEnv getCurrentExprEnv(odl.intf.types.erschema.ERSchema er, ReportSchema report, RSSel sel, bool isFolio)
 		{
-			odl.intf.types.query.QueryEnv result = BaseRefFunctions.getCurrentExprEnv(er, report, sel, isFolio);
-			return result;
+			return BaseRefFunctions.getCurrentExprEnv(er, report, sel, isFolio);
 		}
 		
 		/// <summary>
@@ -106,8 +95,7 @@ namespace genrap.manip.impl.complex
 		/// </summary>
 		public static odl.intf.types.query.ExtendedEnv getCurrentExprEnv(odl.intf.types.erschema.ERSchema er, ReportSchema report, RSSel sel, bool isFolio, bool detailInsert)
 		{
-			odl.intf.types.query.ExtendedEnv result = BaseRefFunctions.getCurrentExprEnv(er, report, sel, isFolio, detailInsert);
-			return result;
+			return BaseRefFunctions.getCurrentExprEnv(er, report, sel, isFolio, detailInsert);
 		}
 
 		public static odl.intf.types.query.ExtendedEnv getCurrentExprEnv(odl.intf.types.erschema.ERSchema schema, ReportSchema report, RSReportContPtr ptr)
@@ -122,8 +110,7 @@ namespace genrap.manip.impl.complex
 		/// </summary>
 		public static odl.intf.types.query.ExprDict getExprDict(odl.intf.types.erschema.ERSchema schema, ReportSchema report)
 		{
-		    odl.intf.types.query.ExprDict exprs = ExpressionExtractor.extract(report, schema);
-		    return exprs; 			
+		    return ExpressionExtractor.extract(report, schema);
 		}
 		
 		/// <summary>
@@ -138,8 +125,7 @@ namespace genrap.manip.impl.complex
 		
 		public static odl.intf.types.query.ExtendedEnv tryGetCurrentGridEnv(odl.intf.types.erschema.ERSchema schema, ReportSchema report, RSSel sel, bool inside)
 		{
-		    odl.intf.types.query.ExtendedEnv res = BaseRefFunctions.tryGetCurrentGridEnv(schema, report, sel, inside);
-		    return res;
+		    return BaseRefFunctions.tryGetCurrentGridEnv(schema, report, sel, inside);
 		}
 		
 		public static odl.intf.types.query.ExtendedEnv tryGetCurrentFilterExprEnv(odl.intf.types.erschema.ERSchema er, ReportSchema report, RSSel sel)
@@ -150,20 +136,17 @@ namespace genrap.manip.impl.complex
 		
 		public static odl.intf.types.query.EntityStack getCurrentEntityStack(odl.intf.types.erschema.ERSchema er, ReportSchema report, RSSel sel)
 		{
-		    odl.intf.types.query.EntityStack stack = BaseRefFunctions.getCurrentEntityStack(er, report, sel);
-		    return stack;
+		    return BaseRefFunctions.getCurrentEntityStack(er, report, sel);
 		}
 		
 		public static odl.intf.types.query.SortAvailableFields getAvailableSortFields(ReportSchema report, RSSel sel, odl.intf.types.erschema.ERSchema er)
 		{
-		    odl.intf.types.query.SortAvailableFields fields = BaseRefFunctions.getSortAvailableFields(report, sel, er);
-		    return fields;
+		    return BaseRefFunctions.getSortAvailableFields(report, sel, er);
 		}
 		    	
 		public static RSContentElemPtr tryGetBaseRefElemPtr(ReportSchema report, RSSel sel)
 		{
-		    RSContentElemPtr ptr = BaseRefFunctions.tryGetBaseRefElemPtr(report, sel);
-		    return ptr;
+		    return BaseRefFunctions.tryGetBaseRefElemPtr(report, sel);
 		}
 		
 		/// <summary>
@@ -172,8 +155,7 @@ namespace genrap.manip.impl.complex
 		/// </summary>
 		public static odl.intf.types.query.ExtendedEnv getDropExprEnv(odl.intf.types.erschema.ERSchema schema, genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSPlace place, genrap.reportschema.clipboard.RSClipboard clipboard)
 		{
-			odl.intf.types.query.ExtendedEnv result = BaseRefFunctions.getDropExprEnv(schema, report, place, clipboard);
-			return result;
+			return BaseRefFunctions.getDropExprEnv(schema, report, place, clipboard);
 		}
 	}
 }

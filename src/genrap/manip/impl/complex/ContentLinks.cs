@@ -95,8 +95,7 @@ namespace genrap.manip.impl.complex
 		{
 		    if(linkDestSpec.isRepository())
 		    {
-				ReportSchema newReport = ContentRefUpdater.updateReportParams(report, linkDestSpec.asRepository().getParamMappings().getEntityParams());
-				return newReport;	
+				return ContentRefUpdater.updateReportParams(report, linkDestSpec.asRepository().getParamMappings().getEntityParams());
 		    }
 		    
 		    if(linkDestSpec.isExternal())
@@ -147,8 +146,7 @@ namespace genrap.manip.impl.complex
             RSLinkParams entityParams = prepareEntityParams(@params.getEntityParams(), idGen);
             
             // Value parameters come before entity parameters in the result.
-            RSLinkParams all = valueParams.concat(entityParams);
-            return all;
+            return valueParams.concat(entityParams);
 		}
 
 		private static Expr prepareExpr(string exprString, ERSchema erSchema, UFNames ufn, ReportSchema report, RSReportContPtr ptr)
@@ -205,8 +203,7 @@ namespace genrap.manip.impl.complex
 			// ids.
 			string newId = idGen.getNewId();
 			RSLinkParamExpr typedExpr = RSLinkParamExpr.createIdentExpr(ident);
-			RSLinkParam linkParam = RSLinkParam.create(name, newId, typedExpr);
-			return linkParam; 
+			return RSLinkParam.create(name, newId, typedExpr);
 		}
 
 		private static RSLinkParams prepareValueParams(ValueParamMappings valueParams, ERSchema erSchema, UFNames ufn, ReportSchema report, RSReportContPtr ptr, ExprDict allExprs, IdGenerator idGen)
@@ -234,14 +231,12 @@ namespace genrap.manip.impl.complex
 		private static Expr parseExpr(string value, ExprParser parser, IdGenerator idGen, ExprDict exprs)
 		{
 			string exprIndex = idGen.getNewId();
-			Expr result = ExprParserHelpers.toExpr(parser.parse(value), exprs, value, exprIndex).getExpr();
-			return result;
+			return ExprParserHelpers.toExpr(parser.parse(value), exprs, value, exprIndex).getExpr();
 		}
 		
 		private static genrap.reportschema.document.ExprKind extractExprKind(FormatExpr parsedExpr)
 		{
-			genrap.reportschema.document.ExprKind exprKind = parsedExpr.getExpr().getExpr();
-			return exprKind;
+			return parsedExpr.getExpr().getExpr();
 		}
 		
 		private static ExprParser createParser(ERSchema erSchema, UFNames ufn, ReportSchema report, RSReportContPtr ptr, ExprDict allExprs)
@@ -250,8 +245,7 @@ namespace genrap.manip.impl.complex
             // expressions can refer to both.
             QueryEnv initialEnv = DataContextUtil.createInitialEnv(erSchema, DataContextUtil.getDataContext(report, ptr));
             QueryEnv gridEnv = GridEnvExtractor.getGridEnv(erSchema, initialEnv, report, ptr);
-            ExprParser parser = new ExprParser(erSchema, initialEnv, gridEnv, ufn, allExprs);
-            return parser;
+            return new ExprParser(erSchema, initialEnv, gridEnv, ufn, allExprs);
 		}
 		
 		public static NewManipResult remove(ReportSchema report, ContentSelPtr csPtr)
@@ -270,28 +264,24 @@ namespace genrap.manip.impl.complex
 		{
 			RSContent content = ReportManip.getContent(report, contentPtr);
             content = content.setLinks(content.getLinks().put(csPtr.getSelIndex(), link));
-			ReportSchema result = ReportManip.changeRSContent(report, contentPtr, content);
-			return result;
+			return ReportManip.changeRSContent(report, contentPtr, content);
 		}
 		
 		private static RSContentLink extractLink(RSContentStr contentStr, ContentSelPtr csPtr)
 		{
 			RSContent content = contentStr.getContent();
-			RSContentLink result = content.getLinks().get(csPtr.getSelIndex());
-			return result;
+			return content.getLinks().get(csPtr.getSelIndex());
 		}
 
 		private static RSContentStr extractContextStr(ReportSchema report, ContentSelPtr csPtr)
 		{
 			RSContentStrArray contentArray = ReportManip.getContentArray(report, csPtr.getSel());
-			RSContentStr contentStr = contentArray.get(csPtr.getContentIndex());
-			return contentStr;
+			return contentArray.get(csPtr.getContentIndex());
 		}
 		
 		public static RSContentLinksPath getSelections(ReportSchema report, RSSel sel)
 		{
-			RSContentLinksPath result = ReportManip.getContentLinksPath(report, sel);
-			return result;
+			return ReportManip.getContentLinksPath(report, sel);
 		}
 		
 		public static ContentLinkWithPtr tryFindContentLink(RSCaret caret, ReportSchema report)
@@ -332,8 +322,7 @@ namespace genrap.manip.impl.complex
 		private static bool isCaretInside(ReportSchema report, RSCaret caret, RSCondSel selection, RSReportContPtr ptr)
 		{
 			RSSel sel = SelHelper.convertCondSelToSel(ptr, selection);
-			bool res = InsideChecker.isInside(report, caret, sel);
-			return res;
+			return InsideChecker.isInside(report, caret, sel);
 		}
 		
 		/// <summary>
@@ -361,8 +350,7 @@ namespace genrap.manip.impl.complex
 			{
 				// The placeholder entry is of unsupported kind with an empty environment; it only
 				// reserves the name.
-				ExprDict result = exprs.put(NamedExpr.create(id, NamedExprKind.createUnsupported(), EnvStack.EMPTY, ExprOrigin.createOther()));
-				return result;
+				return exprs.put(NamedExpr.create(id, NamedExprKind.createUnsupported(), EnvStack.EMPTY, ExprOrigin.createOther()));
 			}
 		}
 	}

@@ -56,8 +56,7 @@ public class ContentModifiers
 		content = content.setContentModifiers(content.getContentModifiers().add(cont_mod));
 
 		report = ReportManip.changeRSContent(report, content_ptr, content);
-		NewManipResult result = ResultHelper.createEmpty(report);
-		return result;
+		return ResultHelper.createEmpty(report);
 	}
 
 	/// <summary>
@@ -102,8 +101,7 @@ public class ContentModifiers
 		content = content.setContentModifiers(content.getContentModifiers().add(cont_mod));
 
 		report = ReportManip.changeRSContent(report, content_ptr, content);
-		NewManipResult result = ResultHelper.createEmpty(report);
-		return result;
+		return ResultHelper.createEmpty(report);
 	}
 
 	/** This method does not change the expressions in exprDict. */
@@ -121,8 +119,7 @@ public class ContentModifiers
 				report = ReportManip.changeRSContent(report, ptr, content);
 			}
 		}
-		NewManipResult result = ResultHelper.createEmpty(report);
-		return result;
+		return ResultHelper.createEmpty(report);
 	}
 
 
@@ -141,8 +138,7 @@ public class ContentModifiers
 				report = ReportManip.changeRSContent(report, ptr, content);
 			}
 		}
-		NewManipResult result = ResultHelper.createEmpty(report);
-		return result;
+		return ResultHelper.createEmpty(report);
 	}
 
  	/** Nothing is changed for NULL parameters. */
@@ -196,8 +192,7 @@ public class ContentModifiers
 				report = ReportManip.changeRSContent(report, ptr, content);
 			}
 		}
-		NewManipResult result = ResultHelper.createEmpty(report);
-		return result;
+		return ResultHelper.createEmpty(report);
 	}
 
 	/// <summary>
@@ -259,8 +254,7 @@ public class ContentModifiers
 
 	private static RSContentStrArray getContentArray(ReportSchema report, RSSel sel)
 	{
-		RSContentStrArray content_array = ContentSel.getContentArray(report, sel);
-		return content_array;
+		return ContentSel.getContentArray(report, sel);
 	}
 
 	/// <summary>

@@ -32,8 +32,7 @@ public class ContentSel
 
 	public static RSContentStrArray getContentArray(ReportSchema report, RSSel sel)
 	{
-		RSContentStrArray content_array = ReportManip.getContentArray(report, sel);
-		return content_array;
+		return ReportManip.getContentArray(report, sel);
 	}
 }
 

@@ -74,8 +74,7 @@ public class Cut
 			report = CutInliner.inline(all_exprs, outers, inners, report, schema);
 		}
 		// The clipboard from the cut is handed on in the result.
-		NewManipResult result = NewManipResult.create(report, cut_result.getCaret(), cut_result.getShape(), cut_result.tryGetClipboard(), ExprResult.createFromSel());
-		return result;
+		return NewManipResult.create(report, cut_result.getCaret(), cut_result.getShape(), cut_result.tryGetClipboard(), ExprResult.createFromSel());
 	}
 }
 

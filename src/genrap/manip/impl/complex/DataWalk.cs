@@ -313,8 +313,7 @@ namespace genrap.manip.impl.complex
                 throw ManipErrors.inconsistentSchema();
             }
 
-            ElemPtrIds elemPtrIds = ElemPtrIds.create(folio, exprIds);
-            return elemPtrIds;
+            return ElemPtrIds.create(folio, exprIds);
         }
 
         private RSContent tryWalk(ReportSchema report, RSReportContPtr prefix)

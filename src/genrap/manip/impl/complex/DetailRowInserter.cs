@@ -83,14 +83,12 @@ namespace genrap.manip.impl.complex
         private static ManipShape getShape(RSReportContPtr context, int position)
         {
             ActionKind ak = ActionKind.createInsertDetailRow(InsertDetailRowAction.create(position));
-            ManipShape ms = ManipShape.EMPTY.add(ManipAction.create(context, ak));
-            return ms;
+            return ManipShape.EMPTY.add(ManipAction.create(context, ak));
         }
 
         private RSGrid getResult()
         {
-            RSGrid ret = grid;
-            return ret;
+            return grid;
         }
 
         /// <summary>
@@ -291,8 +289,7 @@ namespace genrap.manip.impl.complex
             // The condition selectors are remapped with the current grid's column count minus one.
             // When this runs for the page footer or footer, the columns have not been replaced
             // yet.
-            RSContent ret = MapperHelper.mapContentCondSel(content.setContentModifiers(correctIds(modifiers)), new MapperDetailRowCond(pos,  row, grid.getColumns().size() - 1));
-            return ret;
+            return MapperHelper.mapContentCondSel(content.setContentModifiers(correctIds(modifiers)), new MapperDetailRowCond(pos,  row, grid.getColumns().size() - 1));
         }
 
         /// <summary>
@@ -317,8 +314,7 @@ namespace genrap.manip.impl.complex
                 }
                 ret = ret.add(cm);
             }
-            RSContentModifierArray ret1 = ret;
-            return ret1;
+            return ret;
         }
 
         private RSTableCell createCell(RSCell createCell)
@@ -333,8 +329,7 @@ namespace genrap.manip.impl.complex
             RSCells cells = RSCells.EMPTY;
             for (int i = 0; i < columns.size(); i++)
                 cells = cells.add(columns.get(i).getDetail());
-            RSCells cells1 = cells;
-            return cells1;
+            return cells;
         }
 
         private RSGridPageHeader tryConvertPageHeaderFooter(RSGridPageHeader headerOrNull, RSIterEdge row)
@@ -400,8 +395,7 @@ namespace genrap.manip.impl.complex
 
         private RSTableRow asRow(RSCells cells)
         {
-            RSTableRow row = RSTableRow.create(asTableCells(cells), null);
-            return row;
+            return RSTableRow.create(asTableCells(cells), null);
         }
 
         private RSTableCells asTableCells(RSCells cells)
@@ -409,8 +403,7 @@ namespace genrap.manip.impl.complex
             RSTableCells ret = RSTableCells.EMPTY;
             for (int i = 0; i < cells.size(); i++)
                 ret = ret.add(RSTableCellOption.createTableCell(createCell(cells.get(i))));
-            RSTableCells ret1 = ret;
-            return ret1;
+            return ret;
         }
 
         private static RSTableCols asTableCols(RSGridColumns columns)
@@ -418,8 +411,7 @@ namespace genrap.manip.impl.complex
             RSTableCols ret = RSTableCols.EMPTY;
             for (int i = 0; i < columns.size(); i++)
                 ret = ret.add(RSTableCol.create(columns.get(i).tryGetWidth()));
-            RSTableCols ret1 = ret;
-            return ret1;
+            return ret;
         }
 
         /// <summary>
@@ -430,8 +422,7 @@ namespace genrap.manip.impl.complex
             RSBorderLines ret = RSBorderLines.EMPTY;
             for (int j = 0; j < i; j++)
                 ret = ret.add(NO_LINE);
-            RSBorderLines ret1 = ret;
-            return ret1;
+            return ret;
         }
     }
 }

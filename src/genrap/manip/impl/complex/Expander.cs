@@ -28,8 +28,7 @@ namespace genrap.manip.impl.complex
 			// The removal must come after the concat, because merged needs the outer set in full.
 			outer = genrap.manip.impl.complex.common.ExprDictHelper.remove(outer, other);
 			report = genrap.manip.impl.common.CutInliner.inline(merged, other, outer, report, schema);
-			genrap.manip.impl.types.NewManipResult ret = genrap.manip.impl.helpers.ResultHelper.createEmpty(report);
-			return ret;
+			return genrap.manip.impl.helpers.ResultHelper.createEmpty(report);
 		}
 
 		/// <summary>
@@ -59,8 +58,7 @@ namespace genrap.manip.impl.complex
 			// The argument order (outer before inner) is what makes the outer side take priority
 			// here, unlike in expandInner.
 			report = genrap.manip.impl.common.CutInliner.inline(merged, outer, inner, report, schema);
-			genrap.manip.impl.types.NewManipResult ret = genrap.manip.impl.helpers.ResultHelper.createEmpty(report);
-			return ret;
+			return genrap.manip.impl.helpers.ResultHelper.createEmpty(report);
 		}
 	}
 }

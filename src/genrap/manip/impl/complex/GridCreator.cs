@@ -99,8 +99,7 @@ namespace genrap.manip.impl.complex
                          tryCreateDefaultGridPageHeader(j), tryCreateDefaultGridPageHeader(j),
                          createDefaultAddBorderThickness(), m.createDefaultGridBackgroundStyle()
                      );
-            RSGrid l = k;
-            return l;
+            return k;
         }
 
         /// <summary>
@@ -179,8 +178,7 @@ namespace genrap.manip.impl.complex
                     s = 1;
                 b = r && s != 0;
             }
-            Col n = Col.create(e, d, k, b);
-            return n;
+            return Col.create(e, d, k, b);
         }
 
         /// <summary>
@@ -243,8 +241,7 @@ namespace genrap.manip.impl.complex
             RSCell j = RSCell.create(RSVAlign.createTop(), createDefaultGridMargin(), ContentHelper.createWith(c),
                   style.getBackgroundStyle()
                   );
-            NamedCol k = NamedCol.create(dict, RSGridColumn.create((Length)null, j), e);
-            return k;
+            return NamedCol.create(dict, RSGridColumn.create((Length)null, j), e);
         }
 
         /// <summary>
@@ -336,14 +333,12 @@ namespace genrap.manip.impl.complex
 
         private static RSPar createParWithElem(NewElemStyle style, RSParElemKind kind)
         {
-            RSPar a = addElemToPar(createEmptyPar(style), style, kind);
-            return a;
+            return addElemToPar(createEmptyPar(style), style, kind);
         }
 
         private static RSPar addElemToPar(RSPar par, NewElemStyle style, RSParElemKind kind)
         {
-            RSPar a = par.setElems(par.getElems().@add(RSParElem.create(style.getFont(), kind)));
-            return a;
+            return par.setElems(par.getElems().@add(RSParElem.create(style.getFont(), kind)));
         }
 
         private static RSPar createEmptyPar(NewElemStyle style)
@@ -357,14 +352,12 @@ namespace genrap.manip.impl.complex
 
         private static RSGridPageHeader tryCreateDefaultGridPageHeader(int max)
         {
-            RSGridPageHeader a = null;
-            return a;
+            return null;
         }
 
         private static bool createDefaultAddBorderThickness()
         {
-            bool a = true;
-            return a;
+            return true;
         }
 
         /// <summary>
@@ -377,32 +370,27 @@ namespace genrap.manip.impl.complex
             int b;
             for (b = 0; b < max; b++)
                 a = a.@add(createEmptyBorderLine());
-            RSGridBorder c = RSGridBorder.create(a, a, a, a.@add(createEmptyBorderLine()));
-            return c;
+            return RSGridBorder.create(a, a, a, a.@add(createEmptyBorderLine()));
         }
 
         private BackgroundStyle createDefaultGridBackgroundStyle()
         {
-            BackgroundStyle a = DEFAULT_BACKGROUND_STYLE;
-            return a;
+            return DEFAULT_BACKGROUND_STYLE;
         }
 
         private static RSBorderLine createEmptyBorderLine()
         {
-            RSBorderLine a = EMPTY_BORDER;
-            return a;
+            return EMPTY_BORDER;
         }
 
         private static RSMargin createDefaultGridMargin()
         {
-            RSMargin a = DEFAULT_GRID_MARGINS;
-            return a;
+            return DEFAULT_GRID_MARGINS;
         }
 
         private static bool createDefaultAvoidBreaking()
         {
-            bool a = true;
-            return a;
+            return true;
         }
 
         /// <summary>
@@ -420,8 +408,7 @@ namespace genrap.manip.impl.complex
                     a = a.@add(createEmptyCell(c));
                     b = b.@add(createEmptyBorderLine());
                 }
-            RSGridHeader e = RSGridHeader.create(a, b, b.@add(createEmptyBorderLine()));
-            return e;
+            return RSGridHeader.create(a, b, b.@add(createEmptyBorderLine()));
         }
 
         private static RSCell createEmptyCell(BackgroundStyle backgroundStyle)
@@ -434,8 +421,7 @@ namespace genrap.manip.impl.complex
 
         private static RSContent createEmptyContent()
         {
-            RSContent a = ContentHelper.createEmpty();
-            return a;
+            return ContentHelper.createEmpty();
         }
 
         /// <summary>
@@ -446,8 +432,7 @@ namespace genrap.manip.impl.complex
             if (fieldNameOrNull != null && StringImpl.compareTo(fieldNameOrNull, "") != 0)
                 grid = grid.setNormalHeader(tryUpdateHeader(style, i, fieldNameOrNull,
                             grid.tryGetNormalHeader()));
-            RSGrid a = grid;
-            return a;
+            return grid;
         }
 
         /// <summary>
@@ -616,8 +601,7 @@ namespace genrap.manip.impl.complex
 
         private static Length createDefaultGridIndent()
         {
-            Length a = DEFAULT_GRID_INDENT;
-            return a;
+            return DEFAULT_GRID_INDENT;
         }
 
         /// <summary>
@@ -863,8 +847,7 @@ namespace genrap.manip.impl.complex
                 a = UFNFactory.create().getEntityUFName(ufs.getNames(), refOrNull.getRef());
             if (StringImpl.length(a) == 0)
                 a = IdentGenerator.getIdent(dict);
-            String b = a;
-            return b;
+            return a;
         }
     }
 }

@@ -13,41 +13,34 @@ namespace genrap.manip.impl.complex
 		}
 		public static genrap.reportschema.document.RSMargin createDefaultGridMargin()
 		{
-			genrap.reportschema.document.RSMargin result = genrap.manip.impl.complex.paste.EntityPaste.createDefaultGridMargin();
-			return result;
+			return genrap.manip.impl.complex.paste.EntityPaste.createDefaultGridMargin();
 		}
 		public static bool createDefaultAvoidBreaking()
 		{
-			bool result = genrap.manip.impl.complex.paste.EntityPaste.createDefaultAvoidBreaking();
-			return result;
+			return genrap.manip.impl.complex.paste.EntityPaste.createDefaultAvoidBreaking();
 		}
 		/// <summary>
 		/// max goes straight to EntityPaste; this method adds no range check of its own.
 		/// </summary>
 		public static genrap.reportschema.document.RSGridBorder createDefaultGridBorder(int max)
 		{
-			genrap.reportschema.document.RSGridBorder result = genrap.manip.impl.complex.paste.EntityPaste.createDefaultGridBorder(max);
-			return result;
+			return genrap.manip.impl.complex.paste.EntityPaste.createDefaultGridBorder(max);
 		}
 		public static genrap.reportschema.document.RSGridColumns createDefaultGridColumns(int max)
 		{
-			genrap.reportschema.document.RSGridColumns result = genrap.manip.impl.complex.paste.EntityPaste.createDefaultGridColumns(max);
-			return result;
+			return genrap.manip.impl.complex.paste.EntityPaste.createDefaultGridColumns(max);
 		}
 		public static genrap.reportschema.document.RSGridHeader createDefaultGridHeader(int max)
 		{
-			genrap.reportschema.document.RSGridHeader result = genrap.manip.impl.complex.paste.EntityPaste.createDefaultGridHeader(max);
-			return result;
+			return genrap.manip.impl.complex.paste.EntityPaste.createDefaultGridHeader(max);
 		}
 		public static genrap.reportschema.document.RSGridPageHeader createDefaultGridPageHeader(int max)
 		{
-			genrap.reportschema.document.RSGridPageHeader result = genrap.manip.impl.complex.paste.EntityPaste.createDefaultGridPageHeader(max);
-			return result;
+			return genrap.manip.impl.complex.paste.EntityPaste.createDefaultGridPageHeader(max);
 		}
 		public static bool createDefaultAddBorderThickness()
 		{
-			bool result = genrap.manip.impl.complex.paste.EntityPaste.createDefaultAddBorderThickness();
-			return result;
+			return genrap.manip.impl.complex.paste.EntityPaste.createDefaultAddBorderThickness();
 		}
 		/// <summary>
 		/// Only forwards; which header cell is written for index i, and how style and field are
@@ -55,8 +48,7 @@ namespace genrap.manip.impl.complex
 		/// </summary>
 		public static genrap.reportschema.document.RSGrid updateGridHeader(genrap.reportschema.document.RSGrid grid, genrap.manip.intf.types.NewElemStyle style, int i, string field)
 		{
-			genrap.reportschema.document.RSGrid result = genrap.manip.impl.complex.paste.EntityPaste.updateGridHeader(grid, style, i, field);
-			return result;
+			return genrap.manip.impl.complex.paste.EntityPaste.updateGridHeader(grid, style, i, field);
 		}
 		/// <summary>
 		/// All nine arguments pass through unchanged, so the detail cell at index i is built
@@ -64,13 +56,11 @@ namespace genrap.manip.impl.complex
 		/// </summary>
 		public static genrap.reportschema.document.RSGrid updateGridDetail(genrap.reportschema.document.RSGrid grid, genrap.manip.intf.types.NewElemStyle style, int i, genrap.reportschema.clipboard.SelectedAttrOrExpr attrOrExpr, genrap.odl.intf.types.query.ScalarLinkPath linkPath, string id, genrap.reportschema.document.ExprFormat exprFormat, genrap.odl.intf.types.erschema.ERSchema er, string entName)
 		{
-			genrap.reportschema.document.RSGrid result = genrap.manip.impl.complex.paste.EntityPaste.updateGridDetail(grid, style, i, attrOrExpr, linkPath, id, exprFormat, er, entName);
-			return result;
+			return genrap.manip.impl.complex.paste.EntityPaste.updateGridDetail(grid, style, i, attrOrExpr, linkPath, id, exprFormat, er, entName);
 		}
 		public static genrap.reportschema.document.BackgroundStyle createDefaultBackgroundStyle()
 		{
-			genrap.reportschema.document.BackgroundStyle result = genrap.manip.impl.complex.paste.EntityPaste.createDefaultBackgroundStyle();
-			return result;
+			return genrap.manip.impl.complex.paste.EntityPaste.createDefaultBackgroundStyle();
 		}
 		public GridHelper()
 		{
@@ -83,15 +73,13 @@ namespace genrap.manip.impl.complex
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			// The copy is shallow; the class declares no fields of its own.
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		public override string ToString()
 		{
 			// Text comes from the J# runtime's Java-style object formatting, not from the default
 			// .NET type name.
-			string result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -69,15 +69,13 @@ namespace genrap.manip.impl.complex
 		}
 		private static RSContentElem toContentElem(RSGrid grid)
 		{
-			RSContentElem res = RSContentElem.createGrid(grid);
-			return res;
+			return RSContentElem.createGrid(grid);
 		}
 		private static RSGrid getGrid(ReportSchema rs, RSContentElemPtr ptr)
 		{
 			RSContent reportCont = ReportManip.getContent(rs, ptr.getContent());
 			RSContentElem elem = reportCont.getElems().get(ptr.getPos());
-			RSGrid grid = toGrid(elem);
-			return grid;
+			return toGrid(elem);
 		}
 		/// <summary>
 		/// Wraps the selected grid in a new outer group grid. The caret selection is moved so that
@@ -153,8 +151,7 @@ namespace genrap.manip.impl.complex
 			rs = ReportManip.changeRSContent(rs, contPtr, nester.getResult());
 			sel = mapSel(sel, elemPtr);
 
-			NewManipResult res = NewManipResult.create(rs, CaretResult.createSel(sel), shape, null, ExprResult.createFromSel());
-			return res;
+			return NewManipResult.create(rs, CaretResult.createSel(sel), shape, null, ExprResult.createFromSel());
 		}
 
 		/// <summary>
@@ -229,8 +226,7 @@ namespace genrap.manip.impl.complex
 				// new group content, past the heading.
 				sel = SelHelper.setPos(sel, 1);
 			}
-			RSSel res = sel;
-			return res;
+			return sel;
 		}
 
 		/// <summary>
@@ -245,8 +241,7 @@ namespace genrap.manip.impl.complex
 			{
 				newItems = newItems.put(i, inlineGroupItem(prevItems, newItems.get(i)));
 			}
-			GroupByExpr newExpr = GroupByExpr.create(expr.getIter(), newItems, expr.getFilter());
-			return newExpr;
+			return GroupByExpr.create(expr.getIter(), newItems, expr.getFilter());
 		}
 
 		private static GroupItem inlineGroupItem(GroupItems items, GroupItem newItem)
@@ -255,8 +250,7 @@ namespace genrap.manip.impl.complex
 			{
 				newItem = inlineGroupItem(newItem, items.get(i), i);
 			}
-			GroupItem res = newItem;
-			return res;
+			return newItem;
 		}
 		/// <summary>
 		/// The grid's base query and every group item are inlined against the expressions of a cut
@@ -291,8 +285,7 @@ namespace genrap.manip.impl.complex
 			{
 				rs = CutInliner.inline(exprDict, underGrouping.getOuterExprs(), exprDictToInline, rs, schema);
 			}
-			GroupItemsInlineResInternal res = GroupItemsInlineResInternal.create(grid, resultItems, rs);
-			return res;
+			return GroupItemsInlineResInternal.create(grid, resultItems, rs);
 		}
 		private static GroupInlineRes inline(RSGrid grid, GroupCmdItem gitem, ERSchema schema, ReportSchema rs, RSContentElemPtr elemPtr)
 		{
@@ -302,8 +295,7 @@ namespace genrap.manip.impl.complex
 			rs = iresInternal.getReport();
 			grid = iresInternal.getGrid();
 			gitem = gitem.setBody(toBodyItems(resultItems, gitem.getBody()));
-			GroupInlineRes res = GroupInlineRes.create(grid, gitem, rs);
-			return res;
+			return GroupInlineRes.create(grid, gitem, rs);
 		}
 
 		/// <summary>
@@ -318,8 +310,7 @@ namespace genrap.manip.impl.complex
 			{
 				res = res.add(toGroupItemCmd(items.get(i), oldBodyItems.get(i)));
 			}
-			BodyItems _res = res;
-			return _res;
+			return res;
 		}
 		/// <summary>
 		/// Unlike the performGroupBy path, this leaves the report unchanged and returns only the
@@ -328,8 +319,7 @@ namespace genrap.manip.impl.complex
 		public static GroupItemsInlineRes inlineItems(RSGrid grid, GroupItems items, ERSchema schema, ReportSchema rs, RSContentElemPtr elemPtr)
 		{
 			GroupItemsInlineResInternal iresInternal = inline(grid, items, schema, rs, elemPtr, false);
-			GroupItemsInlineRes res = GroupItemsInlineRes.create(iresInternal.getGrid(), iresInternal.getGroupItems());
-			return res;
+			return GroupItemsInlineRes.create(iresInternal.getGrid(), iresInternal.getGroupItems());
 		}
 
 		/// <summary>
@@ -389,21 +379,18 @@ namespace genrap.manip.impl.complex
 		{
 			// The selection spans the detail row from column 0 to the last column.
 			RSIterRow iter = RSIterRow.createDetail();
-			RSSel res = RSSel.mkGrid(elemPtr, RSGridSelPtr.create(0, iter), RSGridSelPtr.create(grid.getColumns().size() - 1, iter));
-			return res;
+			return RSSel.mkGrid(elemPtr, RSGridSelPtr.create(0, iter), RSGridSelPtr.create(grid.getColumns().size() - 1, iter));
 		}
 		private static RSGrid updateBaseRef(RSGrid grid, RSQueryBaseRef baseRef)
 		{
-			RSGrid res = grid.setBaseRef(grid.getBaseRef().setQuery(baseRef));
-			return res;
+			return grid.setBaseRef(grid.getBaseRef().setQuery(baseRef));
 		}
 
 		private static RSContent updateElem(RSContent content, int pos, RSGrid grid)
 		{
 			RSContentElems elems = content.getElems();
 			elems = elems.put(pos, toContentElem(grid));
-			RSContent res = content.setElems(elems);
-			return res;
+			return content.setElems(elems);
 		}
 
 		private static GroupItems toGroupItems(BodyItems bodyItems)
@@ -414,8 +401,7 @@ namespace genrap.manip.impl.complex
 			{
 				items = items.add(toGroupItem(bodyItems.get(i)));
 			}
-			GroupItems _items = items;
-			return _items;
+			return items;
 		}
 		private static GroupItem toGroupItem(GroupCmdItemBody gitem)
 		{
@@ -462,8 +448,7 @@ namespace genrap.manip.impl.complex
 			rs = ReportManip.changeRSContent(rs, ptr, nester.getResult());
 
 			ManipShape shape = nester.getShape();
-			NewManipResult res = NewManipResult.create(rs, CaretResult.createNone(), shape, null, ExprResult.createFromSel());
-			return res;
+			return NewManipResult.create(rs, CaretResult.createNone(), shape, null, ExprResult.createFromSel());
 		}
 		/// <summary>
 		/// Entity, join and error iterators do not depend on the outer group, so they stay as they
@@ -498,8 +483,7 @@ namespace genrap.manip.impl.complex
 			RSContentElems elems = content.getElems();
 			elems = elems.put(elemPtr.getPos(), elem);
 			content = content.setElems(elems);
-			ReportSchema res = ReportManip.changeRSContent(rs, elemPtr.getContent(), content);
-			return res;
+			return ReportManip.changeRSContent(rs, elemPtr.getContent(), content);
 		}
 		/// <summary>
 		/// Entity, join and iter-group iterators throw wrongData. Unknown kinds throw
@@ -531,28 +515,23 @@ namespace genrap.manip.impl.complex
 
 		private static ForExpr getForExpr(RSGrid grid)
 		{
-			ForExpr iter = getForExpr(grid.getBaseRef());
-			return iter;
+			return getForExpr(grid.getBaseRef());
 		}
 		private static ForExpr getForExpr(IterRef baseRef)
 		{
-			ForExpr iter = baseRef.getQuery().getExpr().getIter();
-			return iter;
+			return baseRef.getQuery().getExpr().getIter();
 		}
 		private static SortOrder getSortOrder(RSGrid grid)
 		{
-			SortOrder sortOrder = getSortOrder(grid.getBaseRef());
-			return sortOrder;
+			return getSortOrder(grid.getBaseRef());
 		}
 		private static SortOrder getSortOrder(IterRef baseRef)
 		{
-			SortOrder order = baseRef.getQuery().getExpr().getSortOrder();
-			return order;
+			return baseRef.getQuery().getExpr().getSortOrder();
 		}
 		private static RSGrid updateQueryNode(RSGrid grid, RSQueryNode node)
 		{
-			RSGrid res = QueryUpdater.updateNode(grid, node);
-			return res;
+			return QueryUpdater.updateNode(grid, node);
 		}
 		/// <summary>
 		/// dx shifts environment stack references by +1 when nesting and by -1 when ungrouping.
@@ -561,43 +540,37 @@ namespace genrap.manip.impl.complex
 		{
 			RSQueryNode node = QueryExtractor.extractNode(grid);
 			node = ODLFactory.createEnvStackRefChanger().changeNodeStackRefs(node, newIterGroupOrNull, dx, 0);
-			RSGrid res = updateQueryNode(grid, node);
-			return res;
+			return updateQueryNode(grid, node);
 		}
 		private static GroupItem inlineGroupItem(GroupItem expr, GroupItem grpItem, int itemIx)
 		{
 			expr = ODLFactory.create().inlineGroupItem(expr, 0, itemIx, grpItem);
-			GroupItem res = expr;
-			return res;
+			return expr;
 		}
 		private static RSGrid inlineGroupItem(RSGrid grid, GroupItem grpItem, int itemIx)
 		{
 			RSQueryNode node = QueryExtractor.extractNode(grid);
 			node = ODLFactory.create().inlineGroupItem(node, 0, itemIx, grpItem);
-			RSGrid res = updateQueryNode(grid, node);
-			return res;
+			return updateQueryNode(grid, node);
 		}
 
 		private static RSGrid changeIter(RSGrid grid, ForExpr expr)
 		{
 			RSQueryBaseRef baseRef = grid.getBaseRef().getQuery();
 			baseRef = baseRef.setExpr(baseRef.getExpr().setIter(expr));
-			RSGrid res = updateBaseRef(grid, baseRef);
-			return res;
+			return updateBaseRef(grid, baseRef);
 		}
 
 		private static RSQueryBaseRef mkBaseRef(GroupByExpr gbe)
 		{
-			RSQueryBaseRef res = RSQueryBaseRef.create(OrderedForExpr.create(ForExpr.createGroupBy(gbe), SortOrder.EMPTY));
-			return res;
+			return RSQueryBaseRef.create(OrderedForExpr.create(ForExpr.createGroupBy(gbe), SortOrder.EMPTY));
 		}
 		/// <summary>
 		/// Each group heading shows the minimum of the attribute over the group's rows.
 		/// </summary>
 		private static ValueExpr getExpr(string baseRefIdent, ValueExpr attribute)
 		{
-			ValueExpr res = ValueExpr.createAggregationWithRef(AggregationWithRefExpr.create(ForExprVal.createRef(baseRefIdent), attribute, AggrFunction.createMin()));
-			return res;
+			return ValueExpr.createAggregationWithRef(AggregationWithRefExpr.create(ForExprVal.createRef(baseRefIdent), attribute, AggrFunction.createMin()));
 		}
 		/// <summary>
 		/// A stratified heading uses only the last body item and one aggregated expression. An
@@ -616,8 +589,7 @@ namespace genrap.manip.impl.complex
 				ValueExpr expr = getExpr(stratMode.getIdent(), stratMode.getExpr());
 				PrepareGrpElemRes res = getGroupParElem(item.getFormat(), items.get(items.size() - 1), style, itemIx, dict, expr);
 				par = par.setElems(elems.add(res.getParElem()));
-				PrepareGrpElem ret = PrepareGrpElem.create(RSContentElem.createPar(par), Ident.createStratIdent(res.getIdent()));
-				return ret;
+				return PrepareGrpElem.create(RSContentElem.createPar(par), Ident.createStratIdent(res.getIdent()));
 			}
 			else if (strat.isNone())
 			{
@@ -638,8 +610,7 @@ namespace genrap.manip.impl.complex
 					}
 				}
 				par = par.setElems(elems);
-				PrepareGrpElem ret = PrepareGrpElem.create(RSContentElem.createPar(par), Ident.createNone());
-				return ret;
+				return PrepareGrpElem.create(RSContentElem.createPar(par), Ident.createNone());
 			}
 			else
 			{
@@ -649,8 +620,7 @@ namespace genrap.manip.impl.complex
 
 		private static RSParElem mkSpace(NewElemStyle style)
 		{
-			RSParElem elem = RSParElem.create(style.getFont(), RSParElemKind.createText(" "));
-			return elem;
+			return RSParElem.create(style.getFont(), RSParElemKind.createText(" "));
 		}
 
 		private static PrepareGrpElemRes getGroupParElem(ExprFormat format, GroupCmdItemBody body, NewElemStyle style, int itemIx, ExprDict dict, ValueExpr expr)
@@ -681,25 +651,21 @@ namespace genrap.manip.impl.complex
 				throw ManipErrors.inconsistentSchema();
 			}
 			dict = dict.put(NamedExpr.create(ident, NamedExprKind.createUnsupported(), EnvStack.EMPTY, ExprOrigin.createOther()));
-			PrepareGrpElemRes res = PrepareGrpElemRes.create(parElem, dict, ident);
-			return res;
+			return PrepareGrpElemRes.create(parElem, dict, ident);
 		}
 		private static RSParElem mkParElem(ValueExpr expr, NewElemStyle style, string qid, ExprFormat format)
 		{
-			RSParElem parElem = RSParElem.create(style.getFont(), RSParElemKind.mkExpr(Expr.create(qid, ExprKind.createGlobal(RSQueryVarRef.create(expr))), Formatting.create(format)));
-			return parElem;
+			return RSParElem.create(style.getFont(), RSParElemKind.mkExpr(Expr.create(qid, ExprKind.createGlobal(RSQueryVarRef.create(expr))), Formatting.create(format)));
 		}
 
 		private static RSPar createEmptyPar(NewElemStyle style)
 		{
-			RSPar par = RSPar.create(style.getFont(), RSHTabPosArray.EMPTY, style.getMargin(), style.getBorder(), style.getTextAlign(), style.getDirection(), style.getLineSpacing(), style.getIndent(), RSParElems.EMPTY, style.getAddBorderThickness(), style.getBackgroundStyle());
-			return par;
+			return RSPar.create(style.getFont(), RSHTabPosArray.EMPTY, style.getMargin(), style.getBorder(), style.getTextAlign(), style.getDirection(), style.getLineSpacing(), style.getIndent(), RSParElems.EMPTY, style.getAddBorderThickness(), style.getBackgroundStyle());
 		}
 
 		private static RSQueryBaseRef mkBaseRef(ForExpr fExpr, SortOrder order)
 		{
-			RSQueryBaseRef res = RSQueryBaseRef.create(OrderedForExpr.create(fExpr, order));
-			return res;
+			return RSQueryBaseRef.create(OrderedForExpr.create(fExpr, order));
 		}
 
 		/// <summary>
@@ -729,8 +695,7 @@ namespace genrap.manip.impl.complex
 			rs = ReportManip.changeRSContent(rs, detailCont, manip.getResult());
 
 			ManipShape shape = ManipShape.EMPTY.add(ManipAction.create(detailCont, ActionKind.mkInsertContentElem(0, parElem)));
-			NewManipResult res = NewManipResult.create(rs, CaretResult.createNone(), shape, null, ExprResult.createFromSel());
-			return res;
+			return NewManipResult.create(rs, CaretResult.createNone(), shape, null, ExprResult.createFromSel());
 		}
 
 		/// <summary>
@@ -742,14 +707,12 @@ namespace genrap.manip.impl.complex
 			RSContentEdge ptr = elemPtr.getContent().getPtr().get(gbPtr.getContent().getPtr().size());
 			RSReportContPtr gridContPtr = gbPtr.getContent();
 			gridContPtr = gridContPtr.setPtr(gridContPtr.getPtr().add(ptr));
-			RSReportContPtr res = gridContPtr;
-			return res;
+			return gridContPtr;
 		}
 		private static RSQueryBaseRef setForExpr(IterRef baseRef, ForExpr forExpr)
 		{
 			RSQueryBaseRef baseRefOld = baseRef.getQuery();
-			RSQueryBaseRef baseRef2 = baseRefOld.setExpr(baseRefOld.getExpr().setIter(forExpr));
-			return baseRef2;
+			return baseRefOld.setExpr(baseRefOld.getExpr().setIter(forExpr));
 		}
 		/// <summary>
 		/// Returns null when the grid is not a group by or has no keys. removeGroupItem throws
@@ -777,15 +740,13 @@ namespace genrap.manip.impl.complex
 			// their indexes have moved.
 			grid = GroupItemEnvRefChanger.changeGroupItemEnvRefs(grid, itemIx, er, env, dict);
 			rs = updateRSContentElem(rs, elemPtr, toContentElem(grid));
-			NewManipResult res = NewManipResult.create(rs, CaretResult.createNone(), ManipShape.EMPTY, null, ExprResult.createFromSel());
-			return res;
+			return NewManipResult.create(rs, CaretResult.createNone(), ManipShape.EMPTY, null, ExprResult.createFromSel());
 		}
 		private static RSGrid updateForExpr(RSGrid grid, ForExpr forExpr)
 		{
 			RSQueryBaseRef queryBaseRef = grid.getBaseRef().getQuery();
 			queryBaseRef = queryBaseRef.setExpr(queryBaseRef.getExpr().setIter(forExpr));
-			RSGrid g = updateBaseRef(grid, queryBaseRef);
-			return g;
+			return updateBaseRef(grid, queryBaseRef);
 		}
 
 		private static GroupByExpr removeGroupItem(GroupByExpr gbExpr, int itemIx)
@@ -794,8 +755,7 @@ namespace genrap.manip.impl.complex
 				throw ManipErrors.internalError();
 
 			gbExpr = gbExpr.setGroupItems(gbExpr.getGroupItems().remove(itemIx));
-			GroupByExpr res = gbExpr;
-			return res;
+			return gbExpr;
 		}
 		/// <summary>
 		/// Like asGroupBy, but returns null for non-group iterators instead of throwing.

@@ -166,8 +166,7 @@ namespace genrap.manip.impl.complex {
             }
 
             public genrap.odl.intf.types.query.IdentExpr walkExpr(QueryEnv env, String id, genrap.odl.intf.types.query.IdentExpr expr) {
-                var res = owner.exprWalker.walk( expr, env );
-                return res;
+                return owner.exprWalker.walk( expr, env );
             }
 
             public genrap.reportschema.document.ParamPrompt walkPrompt(QueryEnv env, genrap.reportschema.document.ParamPrompt prompt) {                
@@ -548,8 +547,7 @@ namespace genrap.manip.impl.complex {
             }
 
             private genrap.odl.intf.types.query.QueryEnv push(QueryEnv env, genrap.odl.intf.types.expr.ForExpr expr) {
-                var down = genrap.manip.impl.common.helpers.DataEnvManip.push( owner.er, env, expr, genrap.odl.intf.types.query.EnvIdent.createUnknown() );
-                return down;
+                return genrap.manip.impl.common.helpers.DataEnvManip.push( owner.er, env, expr, genrap.odl.intf.types.query.EnvIdent.createUnknown() );
             }
 
             private genrap.odl.intf.types.expr.GroupByExpr walkGroupBy(genrap.odl.intf.types.expr.GroupByExpr expr, QueryEnv env) {
@@ -631,8 +629,7 @@ namespace genrap.manip.impl.complex {
             // A fresh helper is built per call because it holds the per-removal state: the index,
             // the depth and the walker.
             GroupItemEnvRefChanger helper = new GroupItemEnvRefChanger(itemIx, er, env, exprDict);
-            var changed = helper.changeGrid( grid );
-            return changed;
+            return helper.changeGrid( grid );
         }
 
         private genrap.reportschema.document.RSContent changeContent(genrap.reportschema.document.RSContent content) {

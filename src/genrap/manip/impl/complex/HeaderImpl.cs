@@ -12,15 +12,13 @@ public static NewManipResult showGridHeader(
 ReportSchema report, 
 RSSel sel, 
 RSIterEdge row) {
-NewManipResult result = GridHeadersManipFunc.showHeader(report, sel, row);
-return result;
+return GridHeadersManipFunc.showHeader(report, sel, row);
 }
 public static NewManipResult removeGridHeader(
 ReportSchema report, 
 RSSel sel, 
 RSIterEdge row) {
-NewManipResult result = GridHeadersManipFunc.removeHeader(report, sel, row);
-return result;
+return GridHeadersManipFunc.removeHeader(report, sel, row);
 }
 /// <summary>
 /// Toggles rather than sets, so calling it twice restores the original state of the first page
@@ -29,14 +27,12 @@ return result;
 public static NewManipResult showHideGridFirstPageHeader(
 ReportSchema report, 
 RSSel sel) {
-NewManipResult result = GridHeadersManipFunc.showHideFirstPageHeader(report, sel);
-return result;
+return GridHeadersManipFunc.showHideFirstPageHeader(report, sel);
 }
 public static NewManipResult showHideGridLastPageFooter(
 ReportSchema report, 
 RSSel sel) {
-NewManipResult result = GridHeadersManipFunc.showHideLastPageFooter(report, sel);
-return result;
+return GridHeadersManipFunc.showHideLastPageFooter(report, sel);
 }
 }
 }

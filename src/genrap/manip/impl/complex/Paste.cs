@@ -67,34 +67,29 @@ String paramName = RemapperUtil.getValueClipParamName();
 ClipboardDataContext context = ClipboardDataContext.create(EntityTails.EMPTY, ValueTails.EMPTY.put(paramName, type.getTail()));
 ValueExpr valueExpr = ValueExpr.createValueParam(paramName);
 RSContent content = mkContent(style, valueExpr);
-ContentClipboardExt result = ContentClipboardExt.create(context, content, (ReportProperties)null, true, (String)null);
-return result;
+return ContentClipboardExt.create(context, content, (ReportProperties)null, true, (String)null);
 }
 private static RSContent mkContent(
 NewElemStyle style, 
 ValueExpr expr) {
 // The paragraph takes font, margin, border and other layout values from the style and holds one
 // plain-formatted expression with no break symbol.
-RSContent result = mkContent(mkPar(expr, style, "varref_ident"));
-return result;
+return mkContent(mkPar(expr, style, "varref_ident"));
 }
 private static RSContent mkContent(
 RSContentElem elem) {
-RSContent result = ContentHelper.createWith(elem);
-return result;
+return ContentHelper.createWith(elem);
 }
 private static RSContentElem mkPar(
 ValueExpr expr, 
 NewElemStyle style, 
 String qid) {
 RSParElem parElem = RSParElem.create(style.getFont(), RSParElemKind.mkExpr(Expr.create(qid, ExprKind.createGlobal(RSQueryVarRef.create(expr))), Formatting.create(ExprFormat.create(ExprFormatKind.createPlain(), BreakSymbolFormat.createNone()))));
-RSContentElem result = RSContentElem.createPar(createEmptyPar(style).setElems(RSParElems.EMPTY.add(parElem)));
-return result;
+return RSContentElem.createPar(createEmptyPar(style).setElems(RSParElems.EMPTY.add(parElem)));
 }
 private static RSPar createEmptyPar(
 NewElemStyle style) {
-RSPar result = RSPar.create(style.getFont(), RSHTabPosArray.EMPTY, style.getMargin(), style.getBorder(), style.getTextAlign(), style.getDirection(), style.getLineSpacing(), style.getIndent(), RSParElems.EMPTY, style.getAddBorderThickness(), style.getBackgroundStyle());
-return result;
+return RSPar.create(style.getFont(), RSHTabPosArray.EMPTY, style.getMargin(), style.getBorder(), style.getTextAlign(), style.getDirection(), style.getLineSpacing(), style.getIndent(), RSParElems.EMPTY, style.getAddBorderThickness(), style.getBackgroundStyle());
 }
 }
 }

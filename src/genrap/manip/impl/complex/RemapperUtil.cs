@@ -176,8 +176,7 @@ RSPlace place,
 ContentClipboardExt clipboard, 
 Boolean special, 
 UFNames ufn) {
-DataRemapperArray result = DataContextUtil.getRemappers(schema, clipboard.getContext(), clipboard.getContent(), report, place, special, ufn);
-return result;
+return DataContextUtil.getRemappers(schema, clipboard.getContext(), clipboard.getContent(), report, place, special, ufn);
 }
 private static DataRemapperArray getRemappersForValue(
 UserdefERSchema schema, 
@@ -185,16 +184,13 @@ ReportSchema report,
 RSPlace place, 
 ValueClipboardExt clipboard, 
 Boolean special) {
-DataRemapperArray result = DataContextUtil.getRemappersForValue(schema, report, place, clipboard, special);
-return result;
+return DataContextUtil.getRemappersForValue(schema, report, place, clipboard, special);
 }
 private static DataRemapperArray createEmptyRemappers() {
-DataRemapperArray result = DataRemapperArray.EMPTY;
-return result;
+return DataRemapperArray.EMPTY;
 }
 public static String getValueClipParamName() {
-String result = DataContextUtil.getValueClipParamName();
-return result;
+return DataContextUtil.getValueClipParamName();
 }
 }
 }

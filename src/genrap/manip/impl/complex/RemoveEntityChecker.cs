@@ -25,8 +25,7 @@ ExpressionExtractorVisitor extractor = new ExpressionExtractorVisitor();
 walker.walk(queryEnv, report, extractor);
 RemoveEntityCheckerVisitor checker = new RemoveEntityCheckerVisitor(paramName, extractor.getResult());
 walker.walk(queryEnv, report, checker);
-Boolean result = checker.getResult();
-return result;
+return checker.getResult();
 }
 }
 }

@@ -16,29 +16,25 @@ public static NewManipResult processBackspace(
 ReportSchema report, 
 ERSchema schema, 
 RSCaret caret) {
-NewManipResult result = BackspaceKeyManip.processBackspace(report, schema, caret);
-return result;
+return BackspaceKeyManip.processBackspace(report, schema, caret);
 }
 public static NewManipResult processDelete(
 ReportSchema report, 
 ERSchema schema, 
 RSCaret caret) {
-NewManipResult result = DeleteKeyManip.processDelete(report, schema, caret);
-return result;
+return DeleteKeyManip.processDelete(report, schema, caret);
 }
 public static ExprOption getExprInfo(
 ERSchema schema, 
 ReportSchema report, 
 RSSel sel) {
-ExprOption result = ExprInfoManip.getExprInfo(schema, report, sel);
-return result;
+return ExprInfoManip.getExprInfo(schema, report, sel);
 }
 public static ExprOption getExprInfo(
 ERSchema schema, 
 ReportSchema report, 
 RSExprPtr exprPtr) {
-ExprOption result = ExprInfoManip.getExprInfo(schema, report, exprPtr);
-return result;
+return ExprInfoManip.getExprInfo(schema, report, exprPtr);
 }
 /// <summary>
 /// An id that matches no expression in the report gives an empty option rather than an error.
@@ -60,8 +56,7 @@ return result;
 public static RSExprPtr tryGetExprPtr(
 ReportSchema report, 
 RSSel sel) {
-RSExprPtr result = PtrConverter.tryGetExprPtr(report, sel);
-return result;
+return PtrConverter.tryGetExprPtr(report, sel);
 }
 /// <summary>
 /// The new expression text replaces the one with baseExprId and is stored under newExprId.
@@ -73,22 +68,19 @@ ReportSchema report,
 String baseExprId, 
 String newExprId, 
 UFNames ufn) {
-NewManipResult result = ExprManip.changeExpr(schema, expr, report, baseExprId, newExprId, ufn);
-return result;
+return ExprManip.changeExpr(schema, expr, report, baseExprId, newExprId, ufn);
 }
 public static NewManipResult changeParamsNames(
 ReportSchema report, 
 NamesDict entNames, 
 NamesDict valNames) {
-NewManipResult result = ExprManip.changeParamsNames(report, entNames, valNames);
-return result;
+return ExprManip.changeParamsNames(report, entNames, valNames);
 }
 public static NewManipResult changeExprFormat(
 ExprFormat format, 
 ReportSchema report, 
 RSSel sel) {
-NewManipResult result = ExprManip.changeExprFromat(format, report, sel);
-return result;
+return ExprManip.changeExprFromat(format, report, sel);
 }
 }
 }

@@ -60,15 +60,13 @@ namespace genrap.manip.impl.complex
 			
 			//	...zmieniamy suffix Caret'a tak aby wskazywal na poczatek nowego Contentu
 			//	create result with suffix at new content element
-			types.NewManipResult res = helpers.ResultHelper.createWithCaret(structmanip.ReportManip.changeRSContent(report, caret.getPrefix(), content), content_manip.getShape(), caret.setSufix(helpers.CaretHelper.createSuffixAtBeginOfContentElem(content, ix)));
-			return res;
+			return helpers.ResultHelper.createWithCaret(structmanip.ReportManip.changeRSContent(report, caret.getPrefix(), content), content_manip.getShape(), caret.setSufix(helpers.CaretHelper.createSuffixAtBeginOfContentElem(content, ix)));
 		}
 		
 		private static document.RSContentElem createNewLine(types1.NewElemStyle style)
 		{
 			document.RSPar par = document.RSPar.create(style.getFont(), style.getHTabPos(), style.getMargin(), style.getBorder(), style.getTextAlign(), style.getDirection(), style.getLineSpacing(), style.getIndent(), new document.RSParElems(), style.getAddBorderThickness(), style.getBackgroundStyle());
-			document.RSContentElem celem = document.RSContentElem.createPar(par);
-			return celem;
+			return document.RSContentElem.createPar(par);
 		}
 		
 		////// TEKST INSERT_TEXT
@@ -76,50 +74,43 @@ namespace genrap.manip.impl.complex
 		{
 			
 			document.RSParElem elem = createTextElem(txt, style);
-			types.NewManipResult res = insertParElem(elem, style, report, caret);
-			return res;
+			return insertParElem(elem, style, report, caret);
 		}
 		
 		private static document.RSParElem createTextElem(System.String txt, types1.NewElemStyle style)
 		{
-			document.RSParElem elem = document.RSParElem.create(style.getFont(), document.RSParElemKind.createText(txt));
-			return elem;
+			return document.RSParElem.create(style.getFont(), document.RSParElemKind.createText(txt));
 		}
 		
 		///// NBSP		INSERT_NBSP
 		public static types.NewManipResult insertNbsp(types1.NewElemStyle style, document.ReportSchema report, selAndPtrs.RSCaret caret)
 		{
 			document.RSParElem elem = createNbsp(style);
-			types.NewManipResult res = insertParElem(elem, style, report, caret);
-			return res;
+			return insertParElem(elem, style, report, caret);
 		}
 		
 		private static document.RSParElem createNbsp(types1.NewElemStyle style)
 		{
-			document.RSParElem elem = document.RSParElem.create(style.getFont(), document.RSParElemKind.createNbsp());
-			return elem;
+			return document.RSParElem.create(style.getFont(), document.RSParElemKind.createNbsp());
 		}
 		
 		///////		BR
 		public static types.NewManipResult insertBr(types1.NewElemStyle style, document.ReportSchema report, selAndPtrs.RSCaret caret)
 		{
 			document.RSParElem elem = createBr(style);
-			types.NewManipResult res = insertParElem(elem, style, report, caret);
-			return res;
+			return insertParElem(elem, style, report, caret);
 		}
 		
 		private static document.RSParElem createBr(types1.NewElemStyle style)
 		{
-			document.RSParElem elem = document.RSParElem.create(style.getFont(), document.RSParElemKind.createBr());
-			return elem;
+			return document.RSParElem.create(style.getFont(), document.RSParElemKind.createBr());
 		}
 		
 		////	INSERT_DEF_TAB_SIZE
 		public static types.NewManipResult changeDefHTabSize(document.ReportSchema report, @base.Length defTabSize)
 		{
 			report = report.setDefHTabSize(defTabSize);
-			types.NewManipResult res = helpers.ResultHelper.createEmpty(report);
-			return res;
+			return helpers.ResultHelper.createEmpty(report);
 		}
 		
 		////// INSERT_HTAB
@@ -162,8 +153,7 @@ namespace genrap.manip.impl.complex
 		
 		private static document.RSParElem createHTab(types1.NewElemStyle style)
 		{
-			document.RSParElem elem = document.RSParElem.create(style.getFont(), document.RSParElemKind.createHTab());
-			return elem;
+			return document.RSParElem.create(style.getFont(), document.RSParElemKind.createHTab());
 		}
 		
 		//	tworze "par" z par.tab - to trzeba wstawic.
@@ -172,8 +162,7 @@ namespace genrap.manip.impl.complex
 			document.RSPar par = document.RSPar.create(style.getFont(), style.getHTabPos(), style.getMargin(), style.getBorder(), style.getTextAlign(), style.getDirection(), style.getLineSpacing(), style.getIndent(), new document.RSParElems(), style.getAddBorderThickness(), style.getBackgroundStyle());
 			document.RSParElems elems = par.getElems();
 			elems = elems.add(createHTab(style));
-			document.RSContentElem celem = document.RSContentElem.createPar(par.setElems(elems));
-			return celem;
+			return document.RSContentElem.createPar(par.setElems(elems));
 		}
 		
 		/// <summary>
@@ -191,14 +180,12 @@ namespace genrap.manip.impl.complex
 			
 			content = content_manip.getResult();
 			report = structmanip.ReportManip.changeRSContent(report, caret.getPrefix(), content);
-			types.NewManipResult res = helpers.ResultHelper.createWithCaret(report, content_manip.getShape(), caret.setSufix(helpers.CaretHelper.createSuffixAtEndOfContentElem(content, ix)));
-			return res;
+			return helpers.ResultHelper.createWithCaret(report, content_manip.getShape(), caret.setSufix(helpers.CaretHelper.createSuffixAtEndOfContentElem(content, ix)));
 		}
 		
 		private static document.RSParElem createImageElem(@base.RSImage image, types1.NewElemStyle style)
 		{
-			document.RSParElem elem = document.RSParElem.create(style.getFont(), document.RSParElemKind.createImage(image));
-			return elem;
+			return document.RSParElem.create(style.getFont(), document.RSParElemKind.createImage(image));
 		}
 		
 		////////	INSERT_ANCHOR
@@ -206,16 +193,14 @@ namespace genrap.manip.impl.complex
 		{
 			
 			document.RSParElem elem = createAnchor(anchor, style);
-			types.NewManipResult res = insertParElem(elem, style, report, caret);
-			return res;
+			return insertParElem(elem, style, report, caret);
 		}
 		
 		////////	EDIT_ANCHOR
 		public static types.NewManipResult editAnchor(document.RSAnchorData anchor, types1.NewElemStyle style, document.ReportSchema report, selAndPtrs.RSCaret caret)
 		{
 			document.RSParElem elem = createAnchor(anchor, style);
-			types.NewManipResult res = types.NewManipResult.create(updateSpecialElem(report, caret, elem), types1.CaretResult.createNone(), types.ManipShape.EMPTY, (clipboard.RSClipboard) null, types1.ExprResult.createFromSel());
-			return res;
+			return types.NewManipResult.create(updateSpecialElem(report, caret, elem), types1.CaretResult.createNone(), types.ManipShape.EMPTY, (clipboard.RSClipboard) null, types1.ExprResult.createFromSel());
 		}
 		
 		/// <summary>
@@ -583,16 +568,14 @@ namespace genrap.manip.impl.complex
 		
 		private static document.RSParElem createAnchor(document.RSAnchorData anchor, types1.NewElemStyle style)
 		{
-			document.RSParElem elem = document.RSParElem.create(style.getFont(), document.RSParElemKind.createAnchor(anchor));
-			return elem;
+			return document.RSParElem.create(style.getFont(), document.RSParElemKind.createAnchor(anchor));
 		}
 		
 		///////////////	IMAGE	INSERT_IMAGE
 		public static types.NewManipResult insertImage(@base.RSImage image, types1.NewElemStyle style, document.ReportSchema report, selAndPtrs.RSCaret caret)
 		{
 			document.RSParElem elem = createImageElem(image, style);
-			types.NewManipResult res = insertParElem(elem, style, report, caret);
-			return res;
+			return insertParElem(elem, style, report, caret);
 		}
 		
 		///////////////	BARCODE	INSERT_BARCODE
@@ -612,15 +595,13 @@ namespace genrap.manip.impl.complex
 			
 			document.RSBarcode rsBarcode = document.RSBarcode.create(exprString, barcode.getType(), barcode.getWidth(), barcode.getHeight(), barcode.getFgcolor());
 			document.RSParElem elem = createBarcodeElem(rsBarcode, style, schema, caret, report);
-			types.NewManipResult res = insertParElem(elem, style, report, caret);
-			return res;
+			return insertParElem(elem, style, report, caret);
 		}
 		
 		private static document.RSParElem createBarcodeElem(document.RSBarcode barcode, types1.NewElemStyle style, erschema.ERSchema schema, selAndPtrs.RSCaret caret, document.ReportSchema report)
 		{
 			
-			document.RSParElem elem = document.RSParElem.create(style.getFont(), document.RSParElemKind.createBarcode(barcode));
-			return elem;
+			return document.RSParElem.create(style.getFont(), document.RSParElemKind.createBarcode(barcode));
 		}
 		
 		/// <summary>
@@ -719,8 +700,7 @@ namespace genrap.manip.impl.complex
 		
 		private static document.RSContentElem createPageBr(types1.NewElemStyle style)
 		{
-			document.RSContentElem elem = document.RSContentElem.createPageBr();
-			return elem;
+			return document.RSContentElem.createPageBr();
 		}
 		
 		////////////////////////////////////////////
@@ -744,14 +724,12 @@ namespace genrap.manip.impl.complex
 			// Je¿eli s¹ dwa wyra¿enia czysto lokalne skorygowanie id
 			exprString = expr.ExprHelper.changeExprId(exprString, dict, newExprId);
 			document.RSParElem elem = createExprElem(document.FormatExpr.create(exprString, document.Formatting.create(document.ExprFormat.create(document.ExprFormatKind.createPlain(), document.BreakSymbolFormat.createNone()))), style);
-			types.NewManipResult res = insertParElem(elem, style, report, caret);
-			return res;
+			return insertParElem(elem, style, report, caret);
 		}
 		
 		private static document.RSParElem createExprElem(document.FormatExpr expr, types1.NewElemStyle style)
 		{
-			document.RSParElem elem = document.RSParElem.create(style.getFont(), document.RSParElemKind.createExpr(expr));
-			return elem;
+			return document.RSParElem.create(style.getFont(), document.RSParElemKind.createExpr(expr));
 		}
 		
 		// Makes clipboard with content containing expression with content given as strings in tail
@@ -765,14 +743,12 @@ namespace genrap.manip.impl.complex
 		public static types.NewManipResult insertExpr(document.FormatExpr expr, types1.NewElemStyle style, document.ReportSchema report, selAndPtrs.RSCaret caret)
 		{
 			document.RSParElem elem = createExprElem(expr, style);
-			types.NewManipResult res = insertParElem(elem, style, report, caret);
-			return res;
+			return insertParElem(elem, style, report, caret);
 		}
 		
 		private static selAndPtrs.RSCaretPtr getSuffixToParEnd(int pos)
 		{
-			selAndPtrs.RSCaretPtr suffix = selAndPtrs.RSCaretPtr.createInside(selAndPtrs.RSCaretInsidePtr.create(pos, selAndPtrs.RSCaretElemPtr.createPar(selAndPtrs.RSCaretParPtr.createParEnd())));
-			return suffix;
+			return selAndPtrs.RSCaretPtr.createInside(selAndPtrs.RSCaretInsidePtr.create(pos, selAndPtrs.RSCaretElemPtr.createPar(selAndPtrs.RSCaretParPtr.createParEnd())));
 		}
 		
 		//	INSERT_PGNR_BEGIN
@@ -819,8 +795,7 @@ namespace genrap.manip.impl.complex
 			{
 				throw err.ManipErrors.inconsistentSchema();
 			}
-			types.NewManipResult res = types.NewManipResult.create(parUpgrader.getReport(), types1.CaretResult.createNone(), parUpgrader.getShape(), (clipboard.RSClipboard) null, types1.ExprResult.createFromSel());
-			return res;
+			return types.NewManipResult.create(parUpgrader.getReport(), types1.CaretResult.createNone(), parUpgrader.getShape(), (clipboard.RSClipboard) null, types1.ExprResult.createFromSel());
 		}
 		
 		/// <summary>
@@ -859,8 +834,7 @@ namespace genrap.manip.impl.complex
 			contentManip.insertContentElem(document.RSContentElem.createPar(par), ix);
 			reportAndShape = reportAndShape.setReport(structmanip.ReportManip.changeRSContent(reportAndShape.getReport(), contentPtr, contentManip.getResult()));
 			// Shapes are concatenated so the result covers every insert, not just the last one.
-			types.ReportAndShape res = reportAndShape.setShape(reportAndShape.getShape().concat(contentManip.getShape()));
-			return res;
+			return reportAndShape.setShape(reportAndShape.getShape().concat(contentManip.getShape()));
 		}
 		
 		/// <summary>
@@ -894,14 +868,12 @@ namespace genrap.manip.impl.complex
 			parElems = parElems.add(document.RSParElem.create(style.getFont(), document.RSParElemKind.createExpr(actualValueTypePgNr)));
 
 			// Zwracamy parEleme
-			document.RSPar parElem = document.RSPar.create(style.getFont(), style.getHTabPos(), style.getMargin(), style.getBorder(), style.getTextAlign(), style.getDirection(), style.getLineSpacing(), style.getIndent(), parElems, style.getAddBorderThickness(), style.getBackgroundStyle());
-			return parElem;
+			return document.RSPar.create(style.getFont(), style.getHTabPos(), style.getMargin(), style.getBorder(), style.getTextAlign(), style.getDirection(), style.getLineSpacing(), style.getIndent(), parElems, style.getAddBorderThickness(), style.getBackgroundStyle());
 		}
 		
 		private static document.FormatExpr mkLocalExpr(document.NewLocalExpr localExpr)
 		{
-			document.FormatExpr exprString = document.FormatExpr.create(document.Expr.create("", document.ExprKind.createLocal(localExpr)), document.Formatting.create(document.ExprFormat.create(document.ExprFormatKind.createPlain(), document.BreakSymbolFormat.createNone())));
-			return exprString;
+			return document.FormatExpr.create(document.Expr.create("", document.ExprKind.createLocal(localExpr)), document.Formatting.create(document.ExprFormat.create(document.ExprFormatKind.createPlain(), document.BreakSymbolFormat.createNone())));
 		}
 		
 		//    INSERT_EXPR_CONST_DATE

@@ -38,8 +38,7 @@ namespace genrap.manip.impl.data
                     @params = @params.put(action.getName(), action.getName());
                 }
             }
-            ReportSchema report2 = report.setEntityParams(entParams).setValueParams(valParams);
-            return report2;
+            return report.setEntityParams(entParams).setValueParams(valParams);
         }
 
         /// <summary>

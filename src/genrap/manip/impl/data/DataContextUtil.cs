@@ -37,8 +37,7 @@ namespace genrap.manip.impl.data {
         public static DataContext getElemDataContext(ReportSchema report, RSContentElem elem, RSReportContPtr ptr) {
             RSIterRefArray stck = getDataStack(report, ptr, false, true);
             stck = stck.add(getIterRef(elem));
-            DataContext res = DataContext.create(report.getEntityParams(), report.getValueParams(), stck);
-            return res;
+            return DataContext.create(report.getEntityParams(), report.getValueParams(), stck);
         }
 
         private static IterRef getIterRef(RSContentElem elem) {
@@ -52,28 +51,23 @@ namespace genrap.manip.impl.data {
         }
 
         public static DataContext getDataContext(ReportSchema report, RSReportContPtr ptr, bool isFolio, bool lastDetailInsert) {
-            DataContext res = DataContext.create(report.getEntityParams(), report.getValueParams(), getDataStack(report, ptr, isFolio, lastDetailInsert));
-            return res;
+            return DataContext.create(report.getEntityParams(), report.getValueParams(), getDataStack(report, ptr, isFolio, lastDetailInsert));
         }
 
         public static DataContext getDataContext(ReportSchema report, RSReportContPtr ptr, IterRef iterRef, bool isFolio) {
-            DataContext res = DataContext.create(report.getEntityParams(), report.getValueParams(), getDataStack(report, ptr, isFolio, true).add(iterRef));
-            return res;
+            return DataContext.create(report.getEntityParams(), report.getValueParams(), getDataStack(report, ptr, isFolio, true).add(iterRef));
         }
 
         public static DataContext getDataContext(ReportSchema report, RSReportContPtr ptr) {
-            DataContext res = DataContext.create(report.getEntityParams(), report.getValueParams(), getDataStack(report, ptr, false, true));
-            return res;
+            return DataContext.create(report.getEntityParams(), report.getValueParams(), getDataStack(report, ptr, false, true));
         }
 
         public static DataContext getDataContext(ReportSchema report, RSReportContPtr ptr, IterRef iterRef) {
-            DataContext res = DataContext.create(report.getEntityParams(), report.getValueParams(), getDataStack(report, ptr, false, true).add(iterRef));
-            return res;
+            return DataContext.create(report.getEntityParams(), report.getValueParams(), getDataStack(report, ptr, false, true).add(iterRef));
         }
 
         private static RSIterRefArray getDataStack(ReportSchema rs, RSReportContPtr repPtr, bool isFolio, bool lastDetailInsert) {
-            RSIterRefArray res = getDataStack(ContentHelper.getContent(rs, repPtr.getKind()), repPtr.getPtr(), isFolio, lastDetailInsert);
-            return res;
+            return getDataStack(ContentHelper.getContent(rs, repPtr.getKind()), repPtr.getPtr(), isFolio, lastDetailInsert);
         }
 
         /// <summary>
@@ -134,8 +128,7 @@ namespace genrap.manip.impl.data {
                 // detail cell of another grid gives the stack [outer, inner].
                 contStack = contStack.insert(0, grid.getBaseRef());
             }
-            RSIterRefArray res = contStack;
-            return res;
+            return contStack;
         }
 
         /// <summary>
@@ -144,13 +137,11 @@ namespace genrap.manip.impl.data {
         /// </summary>
         private static RSIterRefArray goTableEdge(RSTable table, RSTableEdge edge, RSContentPtr ptr, bool isFolio, bool lastDetailInsert) {
             RSCell cell = TableCellHelper.asCell(table.getRows().get(edge.getRow()).getCells().get(edge.getCol())).getCell();
-            RSIterRefArray contStack = getDataStack(cell.getContent(), ptr, isFolio, lastDetailInsert);
-            return contStack;
+            return getDataStack(cell.getContent(), ptr, isFolio, lastDetailInsert);
         }
 
         private static RemapperActionArray getAvailableActions(EntityTail tail, UserdefERSchema schema, DataContext context, bool special, bool isAttribute, UFNames ufn) {
-            RemapperActionArray res = getAvailableActions(tail, schema.getEr(), schema.getUf(), schema.getEntsWithoutPK(), context, special, isAttribute, ufn);
-            return res;
+            return getAvailableActions(tail, schema.getEr(), schema.getUf(), schema.getEntsWithoutPK(), context, special, isAttribute, ufn);
         }
 
         /// <summary>
@@ -197,8 +188,7 @@ namespace genrap.manip.impl.data {
             if (res.size() > 1 && !hasDomainAllAction(res) && !isFunction(tail.getKind())) {
                 res = res.concat(getAvailableDefaultDomainAllActions(tail, schema));
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         private static bool hasDomainAllAction(RemapperActionArray res) {
@@ -260,8 +250,7 @@ namespace genrap.manip.impl.data {
                     res = res.add(defAction);
                 }
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         private static bool hasAct(RemapperActionArray res, RemapperAction act) {
@@ -326,30 +315,25 @@ namespace genrap.manip.impl.data {
             // Parameter names are made unique against the report's existing parameters only after
             // all remappers are collected. That way, names proposed for different tails in the
             // same paste cannot collide either.
-            DataRemapperArray res2 = filterUniqueRemapperNames(report.getEntityParams(), report.getValueParams(), res);
-            return res2;
+            return filterUniqueRemapperNames(report.getEntityParams(), report.getValueParams(), res);
         }
 
         private static RemapperActionArray getColJoinActions(DataType tailType) {
             // A column join links to the first item of the outermost stack frame, local (0, 0),
             // with an unknown identifier. The tail type does not affect the result.
-            RemapperActionArray res = RemapperActionArray.EMPTY.add(RemapperAction.mkLinkToValue(EnvRef.createLocal(LocalEnvRef.create(0, 0)), EnvIdent.createUnknown()));
-            return res;
+            return RemapperActionArray.EMPTY.add(RemapperAction.mkLinkToValue(EnvRef.createLocal(LocalEnvRef.create(0, 0)), EnvIdent.createUnknown()));
         }
 
         private static RemapperActionArray getColJoinActions(EntityRef @ref) {
-            RemapperActionArray res = RemapperActionArray.EMPTY.add(RemapperAction.mkLinkTo(@ref, EnvRef.createLocal(LocalEnvRef.create(0, 0)), LinkPath.EMPTY, EnvIdent.createUnknown()));
-            return res;
+            return RemapperActionArray.EMPTY.add(RemapperAction.mkLinkTo(@ref, EnvRef.createLocal(LocalEnvRef.create(0, 0)), LinkPath.EMPTY, EnvIdent.createUnknown()));
         }
 
         private static RefKind getRefKind(ValueTail tail) {
-            RefKind res = RefKind.createValue(tail.getTailType());
-            return res;
+            return RefKind.createValue(tail.getTailType());
         }
 
         private static RemapperKey getVKey(System.String key) {
-            RemapperKey res = RemapperKey.createVParam(key);
-            return res;
+            return RemapperKey.createVParam(key);
         }
 
         /// <summary>
@@ -372,8 +356,7 @@ namespace genrap.manip.impl.data {
         }
 
         private static RemapperKey getEntKey(System.String key) {
-            RemapperKey res = RemapperKey.createEnvRef(EnvRef.createParam(key));
-            return res;
+            return RemapperKey.createEnvRef(EnvRef.createParam(key));
         }
 
         /// <summary>
@@ -417,15 +400,13 @@ namespace genrap.manip.impl.data {
                     throw ManipErrors.inconsistentSchema();
                 }
             }
-            DataContext res2 = res;
-            return res2;
+            return res;
         }
 
         public static DataContext getGridDataContext(ReportSchema report, RSContentElemPtr gridPtr) {
             // Uses column 0 and detail row 0 as a representative detail cell, so the grid's base
             // query is on the stack. The result does not depend on which column is chosen.
-            DataContext dataContext = getDataContext(report, ContextHelper.addEdge(gridPtr.getContent(), RSContentEdge.create(gridPtr.getPos(), RSContentElemEdge.createGrid(RSGridEdge.create(0, RSIterEdge.createDetail(0))))));
-            return dataContext;
+            return getDataContext(report, ContextHelper.addEdge(gridPtr.getContent(), RSContentEdge.create(gridPtr.getPos(), RSContentElemEdge.createGrid(RSGridEdge.create(0, RSIterEdge.createDetail(0))))));
         }
 
         /// <summary>
@@ -458,8 +439,7 @@ namespace genrap.manip.impl.data {
             RSIterRefArray res = getDataStack(report, ptr, false, true);
             res = res.add(iterRef);
             DataContext dataContext = DataContext.create(report.getEntityParams(), report.getValueParams(), res);
-            DataContext res2 = dataContext;
-            return res2;
+            return dataContext;
         }
 
         /// <summary>
@@ -477,13 +457,11 @@ namespace genrap.manip.impl.data {
             if (!isFunction(schema, entity) && !entsWPK.hasKey(entity)) {
                 res = res.add(createParamRemapperWithoutLinkPath(entity, ufn));
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         private static bool isFunction(ERSchema schema, System.String entity) {
-            bool isFn = schema.getFunctions().hasKey(entity);
-            return isFn;
+            return schema.getFunctions().hasKey(entity);
         }
 
         /// <summary>
@@ -502,14 +480,12 @@ namespace genrap.manip.impl.data {
             if (allowIterGroup) {
                 res = res.concat(getIterGroupActions(entity, schema, context));
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         private static RemapperAction createParamRemapperWithoutLinkPath(System.String entity, UFNames ufn) {
             System.String paramName = UFNHelpers.getEntityUFName(ufn, entity);
-            RemapperAction action = RemapperAction.createAddParam(AddParamAction.create(EntityRef.create(entity), paramName, LinkPath.EMPTY));
-            return action;
+            return RemapperAction.createAddParam(AddParamAction.create(EntityRef.create(entity), paramName, LinkPath.EMPTY));
         }
 
         /// <summary>
@@ -523,8 +499,7 @@ namespace genrap.manip.impl.data {
                 map = map.add(NodeInfo.create(entities.get(i).getEntity(), NodeInfoType.createInitial(entities.get(i).getEnvRef())));
                 pthArr = pthArr.add(i);
             }
-            SearchInfo res = SearchInfo.create(map, NodeDict.EMPTY, pthArr);
-            return res;
+            return SearchInfo.create(map, NodeDict.EMPTY, pthArr);
         }
 
         public static RemapperKeys getNeededKeys(ERSchema schema, DataContext context, RSContent content, ExprDict exprs) {
@@ -532,8 +507,7 @@ namespace genrap.manip.impl.data {
             ContextCutVisitor visitor = new ContextCutVisitor(schema, queryEnv, exprs);
             DataWalker walker = new DataWalker(schema);
             walker.walk(queryEnv, content, visitor);
-            RemapperKeys res = visitor.getResult();
-            return res;
+            return visitor.getResult();
         }
 
         /// <summary>
@@ -542,8 +516,7 @@ namespace genrap.manip.impl.data {
         /// </summary>
         public static QueryEnv createInitialEnv(ERSchema schema, DataContext context) {
             QueryEnv env = DataEnvHelpers.createEmpty(context.getParams(), context.getVparams());
-            QueryEnv queryEnv = createInitialStack(schema, env, context.getStack());
-            return queryEnv;
+            return createInitialStack(schema, env, context.getStack());
         }
 
         private static QueryEnv createInitialStack(ERSchema schema, QueryEnv env, RSIterRefArray stack) {
@@ -551,8 +524,7 @@ namespace genrap.manip.impl.data {
                 IterRef iterRef = stack.get(i);
                 env = DataEnvManip.push(schema, env, iterRef.getQuery(), EnvIdent.createIdent(iterRef.getIdent()));
             }
-            QueryEnv res = env;
-            return res;
+            return env;
         }
 
         /// <summary>
@@ -569,13 +541,11 @@ namespace genrap.manip.impl.data {
                 tail = tail.setMaxTailQty(Qty.createOne());
             }
             RemapperActionArray actions = getAvailableActions(tail, schema, context, special, isAttribute, ufn);
-            DataRemapperArray map = filterUniqueRemapperNames(report.getEntityParams(), report.getValueParams(), DataRemapperArray.EMPTY.add(DataRemapper.create(getEntityKey(tail), type.getEntityName(), RefKind.createBaseRef(), actions)));
-            return map;
+            return filterUniqueRemapperNames(report.getEntityParams(), report.getValueParams(), DataRemapperArray.EMPTY.add(DataRemapper.create(getEntityKey(tail), type.getEntityName(), RefKind.createBaseRef(), actions)));
         }
 
         private static RemapperKey getEntityKey(EntityTail tail) {
-            RemapperKey key = RemapperKey.createEnvRef(EnvRef.createParam(tail.getTailType().getEntityName()));
-            return key;
+            return RemapperKey.createEnvRef(EnvRef.createParam(tail.getTailType().getEntityName()));
         }
 
         /// <summary>
@@ -604,8 +574,7 @@ namespace genrap.manip.impl.data {
                 dRemapper = dRemapper.setActions(actions);
                 map = map.put(i, dRemapper);
             }
-            DataRemapperArray res = map;
-            return res;
+            return map;
         }
 
         private static bool isParam(RemapperAction act) {
@@ -695,14 +664,12 @@ namespace genrap.manip.impl.data {
             if (schema.getEntities().hasKey(tail.getTailType().getEntityName())) {
                 acts = acts.add(RemapperAction.createDomainAll(tail.getTailType()));
             }
-            RemapperActionArray res = acts;
-            return res;
+            return acts;
         }
 
         private static RemapperActionArray getAvaibleDefaultFunctionActions(EntityTail tail, ERSchema schema, DataContext context) {
             RemapperActionArray acts = RemapperActionArray.EMPTY;
-            RemapperActionArray res = acts;
-            return res;
+            return acts;
         }
 
         /// <summary>
@@ -721,8 +688,7 @@ namespace genrap.manip.impl.data {
                     res = addDefaultStackItemActions(tail.getMaxTailQty(), schema, res, rootPathElems, curStackElem.getItems().get(j), curStackElem.getIdent(), EnvRef.mkLocal(i, 1 + j), iterate);
                 }
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         /// <summary>
@@ -868,13 +834,11 @@ namespace genrap.manip.impl.data {
                     }
                 }
             }
-            RootPathElems res2 = res;
-            return res2;
+            return res;
         }
 
         private static RemapperActionArray getAvailableDefaultActions(EntityTail tail, ERSchema schema, DataContext context) {
-            RemapperActionArray res = getAllAvailableDefaultActions(tail, schema, context);
-            return res;
+            return getAllAvailableDefaultActions(tail, schema, context);
         }
 
         /// <summary>
@@ -912,8 +876,7 @@ namespace genrap.manip.impl.data {
             RemapperActionArray acts = RemapperActionArray.EMPTY;
             RemapperActionArray act = getIterGroupActions(tail.getTailType().getEntityName(), schema, context);
             acts = acts.concat(act);
-            RemapperActionArray res = acts;
-            return res;
+            return acts;
         }
 
         private static RemapperActionArray getIterGroupActions(System.String entityName, ERSchema schema, DataContext context) {
@@ -925,8 +888,7 @@ namespace genrap.manip.impl.data {
                     res = res.add(act);
                 }
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         /// <summary>
@@ -954,8 +916,7 @@ namespace genrap.manip.impl.data {
         }
 
         private static EnvIdent getIdent(QueryEnv env, int ix) {
-            EnvIdent ident = env.getStack().get(ix).getIdent();
-            return ident;
+            return env.getStack().get(ix).getIdent();
         }
 
         private static GroupEnv tryGetGroup(QueryEnv env, int ix) {
@@ -987,8 +948,7 @@ namespace genrap.manip.impl.data {
                     }
                 }
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         private static RemapperActionArray getAvailableNormalActions(EntityTail tail, ERSchema schema, UserDefRels udRels, EntsWithoutPK entsWPK, DataContext context, bool allowIterGroup, UFNames ufn) {
@@ -1021,13 +981,11 @@ namespace genrap.manip.impl.data {
             searchInfo = SearchPaths.searchOneToOne(UserdefERSchema.create(schema, udRels, EntsWithoutPK.EMPTY), searchInfo, entity);
             RemapperActionArray res = new EntityActionsGenerator(createInitialEnv(schema, context)).extractRemapperActions(searchInfo.getNodeMap(), entity);
             res = res.add(RemapperAction.mkFunction(FunctionRef.create(entity)));
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         private static DataContext excludeParamsFromContext(DataContext context) {
-            DataContext retContext = context.setParams(RSEntityParams.EMPTY);
-            return retContext;
+            return context.setParams(RSEntityParams.EMPTY);
         }
 
         private static bool isFunction(TailKind kind) {
@@ -1068,8 +1026,7 @@ namespace genrap.manip.impl.data {
                     }
                 }
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         /// <summary>
@@ -1110,8 +1067,7 @@ namespace genrap.manip.impl.data {
                     actions = actions.insert(i, act);
                 }
             }
-            RemapperActionArray res = actions;
-            return res;
+            return actions;
         }
 
         /// <summary>
@@ -1129,8 +1085,7 @@ namespace genrap.manip.impl.data {
             } else {
                 res = filterActions(env, Tail.createValue(tail), res, false);
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         private static System.String getValueParamName(TailIdent ident) {
@@ -1157,8 +1112,7 @@ namespace genrap.manip.impl.data {
             // The clipboard value is keyed by a fixed parameter name, so only one value remapper
             // is ever built here.
             map = map.add(DataRemapper.create(getVKey(getValueClipParamName()), "value", getRefKind(tail), getAvailableActions(tail, schema.getEr(), context, special)));
-            DataRemapperArray res = filterUniqueRemapperNames(report.getEntityParams(), report.getValueParams(), map);
-            return res;
+            return filterUniqueRemapperNames(report.getEntityParams(), report.getValueParams(), map);
         }
 
         private static RemapperActionArray prepareLinkToVParamActions(ValueTail type, RSQueryValueParams vParams) {
@@ -1170,8 +1124,7 @@ namespace genrap.manip.impl.data {
                     res = res.add(RemapperAction.mkLinkToValue(@ref, EnvIdent.createIdent(vparams[i].key)));
                 }
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         private static RemapperActionArray prepareLinkToVRefActions(DataType type, EnvStack stack) {
@@ -1184,16 +1137,14 @@ namespace genrap.manip.impl.data {
                     res = addLinkToVRefAction(type, res, curItems.get(j), EnvRef.mkLocal(i, 1 + j), curStackVal.getIdent());
                 }
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         private static RemapperActionArray addLinkToVRefAction(DataType type, RemapperActionArray res, EnvItem item, EnvRef @ref, EnvIdent ident) {
             if (isValueOfType(item, type)) {
                 res = res.add(RemapperAction.mkLinkToValue(@ref, ident));
             }
-            RemapperActionArray res2 = res;
-            return res2;
+            return res;
         }
 
         private static bool isValueOfType(EnvItem item, DataType type) {
@@ -1211,8 +1162,7 @@ namespace genrap.manip.impl.data {
         }
 
         public static System.String getValueClipParamName() {
-            System.String res = VALUE_CLIP_PARAM_NAME;
-            return res;
+            return VALUE_CLIP_PARAM_NAME;
         }
 
         /// <summary>
@@ -1227,14 +1177,12 @@ namespace genrap.manip.impl.data {
             EntityTail tail = createTailForParam(param.getRef());
             RemapperActionArray actions = getAvailableActions(tail, ufErSchema, cont, special, isAttribute, ufn);
             DataRemapperArray dRemappers = filterUniqueRemapperNames(report.getEntityParams(), report.getValueParams(), DataRemapperArray.EMPTY.add(DataRemapper.create(getEntityKey(tail), tail.getTailType().getEntityName(), RefKind.createParam(param.getTitle()), actions)));
-            DataRemapper dRemapper = dRemappers.get(0);
-            return dRemapper;
+            return dRemappers.get(0);
         }
 
         private static EntityTail createTailForParam(EntityRef entityToMap) {
             System.String ident = null;
-            EntityTail tail = EntityTail.create(TailKind.createParam(), TailIdent.createNone(), entityToMap, LinkPath.EMPTY, LinkPath.EMPTY, Qty.createOne(), false, ident);
-            return tail;
+            return EntityTail.create(TailKind.createParam(), TailIdent.createNone(), entityToMap, LinkPath.EMPTY, LinkPath.EMPTY, Qty.createOne(), false, ident);
         }
 
         private const System.String VALUE_CLIP_PARAM_NAME = "p";

@@ -30,8 +30,7 @@ namespace genrap.manip.impl.data
 		{
 			// Convenience overload: passing null as the grid name leaves the destination grid
 			// unspecified for identifier creation.
-			RSContent rv = mapClipboardContent(schema, clipContent, remapper, report, ptr, isPaste, null);
-			return rv;
+			return mapClipboardContent(schema, clipContent, remapper, report, ptr, isPaste, null);
 		}
 		public static RSContent mapClipboardContent(ERSchema schema, RSContent clipContent, SelectedRemapperArray remapper, genrap.reportschema.document.ReportSchema report, RSReportContPtr ptr, bool isPaste, String destGridNameOrNull)
 		{

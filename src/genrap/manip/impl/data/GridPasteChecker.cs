@@ -129,8 +129,7 @@ namespace genrap.manip.impl.data
 			QueryEnv env = DataContextUtil.createInitialEnv(schema, context);
 			// Only the bottom of the env stack, the outermost data level of the destination grid,
 			// is compared.
-			EnvItem rv = env.getStack().get(0).getItem();
-			return rv;
+			return env.getStack().get(0).getItem();
 		}
 		/// <summary>
 		/// Builds an env from the clipboard's entity tails and the source grid's base reference
@@ -358,8 +357,7 @@ namespace genrap.manip.impl.data
 				throw ManipErrors.inconsistentSchema();
 			}
 			//
-			bool rv = canInsertContentAsGridCols(schema, place, report, entity);
-			return rv;
+			return canInsertContentAsGridCols(schema, place, report, entity);
 		}
 	}
 }

@@ -140,8 +140,7 @@ namespace genrap.manip.impl.data
 			RSCaret caret = RSCaret.create(ptr, caretPtr);
 			//
 			// final place
-			RSPlace rv = RSPlace.createCaret(caret);
-			return rv;
+			return RSPlace.createCaret(caret);
 		}
 	}
 }

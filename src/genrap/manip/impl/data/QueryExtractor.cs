@@ -15,12 +15,10 @@ namespace genrap.manip.impl.data {
         /// content into one query.
         /// </summary>
         public static genrap.odl.intf.types.query.RSQuery extractQuery(genrap.reportschema.document.ReportSchema rs) {
-            genrap.odl.intf.types.query.RSQuery a = genrap.odl.intf.types.query.RSQuery.create(extractRSQueryParams(rs.getEntityParams()), rs.getValueParams(), getQueryTree(rs));
-            return a;
+            return genrap.odl.intf.types.query.RSQuery.create(extractRSQueryParams(rs.getEntityParams()), rs.getValueParams(), getQueryTree(rs));
         }
         public static genrap.odl.intf.types.query.RSQueryNode extractNode(genrap.reportschema.document.RSContent content) {
-            genrap.odl.intf.types.query.RSQueryNode a = getQueryTree(content);
-            return a;
+            return getQueryTree(content);
         }
         /// <summary>
         /// Copies each entry's key and referenced value into an immutable parameter map; put
@@ -33,23 +31,19 @@ namespace genrap.manip.impl.data {
             for (c = 0; c < a.Length; c++) {
                 b = b.put(a[c].key, a[c].value.getRef());
             }
-            genrap.odl.intf.types.query.RSQueryParams d = b;
-            return d;
+            return b;
         }
         private static genrap.odl.intf.types.query.RSQueryNode getQueryTree(genrap.reportschema.document.ReportSchema rs) {
             QueryExtractor b = new QueryExtractor();
-            genrap.odl.intf.types.query.RSQueryNode a = b.doGetQueryTree(rs);
-            return a;
+            return b.doGetQueryTree(rs);
         }
         private static genrap.odl.intf.types.query.RSQueryNode getQueryTree(genrap.reportschema.document.RSContent rs) {
             QueryExtractor b = new QueryExtractor();
-            genrap.odl.intf.types.query.RSQueryNode a = b.doGetQueryTree(rs);
-            return a;
+            return b.doGetQueryTree(rs);
         }
         public static genrap.odl.intf.types.query.RSQueryNode extractNode(genrap.reportschema.document.RSGrid grid) {
             QueryExtractor b = new QueryExtractor();
-            genrap.odl.intf.types.query.RSQueryNode a = b.doGetQueryTree(grid, genrap.reportschema.document.RSContentModifierArray.EMPTY);
-            return a;
+            return b.doGetQueryTree(grid, genrap.reportschema.document.RSContentModifierArray.EMPTY);
         }
         /// <summary>
         /// Walks a grid at the top level; its own iteration ends up in iters of the node returned
@@ -58,8 +52,7 @@ namespace genrap.manip.impl.data {
         private genrap.odl.intf.types.query.RSQueryNode doGetQueryTree(genrap.reportschema.document.RSGrid grid, genrap.reportschema.document.RSContentModifierArray gridModifiers) {
             QueryExtractor b = this;
             b.addQT(grid, gridModifiers);
-            genrap.odl.intf.types.query.RSQueryNode a = b.getQT();
-            return a;
+            return b.getQT();
         }
         /// <summary>
         /// The column node is built by a fresh instance, so names seen outside the grid do not
@@ -75,8 +68,7 @@ namespace genrap.manip.impl.data {
                 genrap.odl.intf.types.query.QueryVars b = d.doGetFolioVars(gpfOrNull);
                 a = a.setVars(a.getVars().concat(b));
             }
-            genrap.odl.intf.types.query.RSQueryNode c = a;
-            return c;
+            return a;
         }
         private QueryExtractor() {
             vars = genrap.odl.intf.types.query.QueryVars.EMPTY;
@@ -87,18 +79,15 @@ namespace genrap.manip.impl.data {
         private genrap.odl.intf.types.query.RSQueryNode doGetQueryTree(genrap.reportschema.document.ReportSchema rs) {
             QueryExtractor b = this;
             b.addQT(rs.getContent());
-            genrap.odl.intf.types.query.RSQueryNode a = b.getQT();
-            return a;
+            return b.getQT();
         }
         private genrap.odl.intf.types.query.RSQueryNode getQT() {
-            genrap.odl.intf.types.query.RSQueryNode a = genrap.odl.intf.types.query.RSQueryNode.create(vars, iters);
-            return a;
+            return genrap.odl.intf.types.query.RSQueryNode.create(vars, iters);
         }
         private genrap.odl.intf.types.query.RSQueryNode doGetQueryTree(genrap.reportschema.document.RSContent rs) {
             QueryExtractor b = this;
             b.addQT(rs);
-            genrap.odl.intf.types.query.RSQueryNode a = b.getQT();
-            return a;
+            return b.getQT();
         }
         /// <summary>
         /// Column contents are walked before the grid's own modifiers, so the column variables come
@@ -108,8 +97,7 @@ namespace genrap.manip.impl.data {
             QueryExtractor b = this;
             b.addQT(rs);
             b.addQT(modifiers);
-            genrap.odl.intf.types.query.RSQueryNode a = b.getQT();
-            return a;
+            return b.getQT();
         }
         /// <summary>
         /// Returns the variables collected while walking the header.
@@ -117,8 +105,7 @@ namespace genrap.manip.impl.data {
         private genrap.odl.intf.types.query.QueryVars doGetFolioVars(genrap.reportschema.document.RSGridPageHeader gpf) {
             QueryExtractor b = this;
             b.addQT(gpf.getHeader());
-            genrap.odl.intf.types.query.QueryVars a = vars;
-            return a;
+            return vars;
         }
         /// <summary>
         /// The first reference to an identifier wins; a later one with the same ident is dropped
@@ -192,8 +179,7 @@ namespace genrap.manip.impl.data {
                     throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
                 }
             }
-            genrap.reportschema.document.RSContentModifierArray e = a;
-            return e;
+            return a;
         }
         private void addQT(genrap.reportschema.document.RSContentLinks links) {
             QueryExtractor d = this;
@@ -291,17 +277,14 @@ namespace genrap.manip.impl.data {
             for (a = 0; a < chart.getSeries().size(); a++) {
                 c.addQT(chart.getSeries().@get(a).getExpr());
             }
-            genrap.odl.intf.types.query.RSQueryNode b = c.getQT();
-            return b;
+            return c.getQT();
         }
         private static genrap.odl.intf.types.query.RSQueryNode getQueryTree(genrap.reportschema.document.RSChart chart) {
             QueryExtractor b = new QueryExtractor();
-            genrap.odl.intf.types.query.RSQueryNode a = b.doGetQueryTree(chart);
-            return a;
+            return b.doGetQueryTree(chart);
         }
         private System.Exception errM() {
-            System.Exception a = genrap.manip.impl.err.ManipErrors.inconsistentSchema();
-            return a;
+            return genrap.manip.impl.err.ManipErrors.inconsistentSchema();
         }
         /// <summary>
         /// Header and footer contents belong to the level that encloses the grid, since they are

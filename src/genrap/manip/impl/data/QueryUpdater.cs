@@ -8,8 +8,7 @@ namespace genrap.manip.impl.data {
         private readonly genrap.odl.intf.types.query.RSQueryNode node;
         public static genrap.reportschema.document.RSContent updateNode(genrap.reportschema.document.RSContent content, genrap.odl.intf.types.query.RSQueryNode node) {
             QueryUpdater b = new QueryUpdater(node);
-            genrap.reportschema.document.RSContent a = b.process(content);
-            return a;
+            return b.process(content);
         }
         /// <summary>
         /// Each grid and chart is rewritten against its own iteration's child node, through a fresh
@@ -17,23 +16,19 @@ namespace genrap.manip.impl.data {
         /// </summary>
         private genrap.reportschema.document.RSGridColumns updateNode(genrap.reportschema.document.RSGridColumns columns, genrap.odl.intf.types.query.RSQueryNode node) {
             QueryUpdater b = new QueryUpdater(node);
-            genrap.reportschema.document.RSGridColumns a = b.process(columns);
-            return a;
+            return b.process(columns);
         }
         public static genrap.reportschema.document.RSGrid updateNode(genrap.reportschema.document.RSGrid grid, genrap.odl.intf.types.query.RSQueryNode node) {
             QueryUpdater b = new QueryUpdater(node);
-            genrap.reportschema.document.RSGrid a = b.process(grid);
-            return a;
+            return b.process(grid);
         }
         private static genrap.reportschema.document.RSChartSerieArray updateNode(genrap.reportschema.document.RSChartSerieArray series, genrap.odl.intf.types.query.RSQueryNode node) {
             QueryUpdater b = new QueryUpdater(node);
-            genrap.reportschema.document.RSChartSerieArray a = b.process(series);
-            return a;
+            return b.process(series);
         }
         private static genrap.reportschema.document.RSChartLabels updateNode(genrap.reportschema.document.RSChartLabels labels, genrap.odl.intf.types.query.RSQueryNode node) {
             QueryUpdater b = new QueryUpdater(node);
-            genrap.reportschema.document.RSChartLabels a = b.process(labels);
-            return a;
+            return b.process(labels);
         }
         private QueryUpdater(genrap.odl.intf.types.query.RSQueryNode node) {
             this.node = node;
@@ -52,21 +47,18 @@ namespace genrap.manip.impl.data {
             }
             content = content.setElems(a);
             content = content.setContentModifiers(d.process(content.getContentModifiers()));
-            genrap.reportschema.document.RSContent c = content;
-            return c;
+            return content;
         }
         private genrap.reportschema.document.RSContentModifierArray process(genrap.reportschema.document.RSContentModifierArray mods) {
             QueryUpdater c = this;
             int a;
             for (a = 0; a < mods.size(); mods = mods.put(a, c.process(mods.@get(a))), a++) {
             }
-            genrap.reportschema.document.RSContentModifierArray b = mods;
-            return b;
+            return mods;
         }
         private genrap.reportschema.document.RSContentModifier process(genrap.reportschema.document.RSContentModifier mod) {
             QueryUpdater b = this;
-            genrap.reportschema.document.RSContentModifier a = mod.setExpr(b.process(mod.getExpr()));
-            return a;
+            return mod.setExpr(b.process(mod.getExpr()));
         }
         private genrap.reportschema.document.RSContentElem process(genrap.reportschema.document.RSContentElem elem) {
             QueryUpdater b = this;
@@ -101,8 +93,7 @@ namespace genrap.manip.impl.data {
             genrap.reportschema.document.IterRef c = e.update(b.getExpr(), a);
             chart = chart.setSeries(updateNode(chart.getSeries(), b.getNode()));
             chart = chart.setXLabels(updateNode(chart.getXLabels(), b.getNode()));
-            genrap.reportschema.document.RSChart d = chart.setBaseRef(c);
-            return d;
+            return chart.setBaseRef(c);
         }
         /// <summary>
         /// Rebuilds each series with only its expression replaced; line style, fill colour, label
@@ -119,13 +110,11 @@ namespace genrap.manip.impl.data {
                 e = g.process(d.getExpr());
                 a = a.@add(genrap.reportschema.document.RSChartSerie.create(e, d.getLineStyle(), d.getFillColor(), d.getLabel(), d.getHasDesc()));
             }
-            genrap.reportschema.document.RSChartSerieArray f = a;
-            return f;
+            return a;
         }
         private genrap.reportschema.document.RSChartLabels process(genrap.reportschema.document.RSChartLabels labels) {
             QueryUpdater b = this;
-            genrap.reportschema.document.RSChartLabels a = genrap.reportschema.document.RSChartLabels.create(b.process(labels.getExpr()));
-            return a;
+            return genrap.reportschema.document.RSChartLabels.create(b.process(labels.getExpr()));
         }
         private genrap.reportschema.document.RSPar process(genrap.reportschema.document.RSPar par) {
             QueryUpdater d = this;
@@ -133,8 +122,7 @@ namespace genrap.manip.impl.data {
             int b;
             for (b = 0; b < a.size(); a = a.put(b, d.process(a.@get(b))), b++) {
             }
-            genrap.reportschema.document.RSPar c = par.setElems(a);
-            return c;
+            return par.setElems(a);
         }
         private genrap.reportschema.document.RSParElem process(genrap.reportschema.document.RSParElem elem) {
             QueryUpdater c = this;
@@ -151,8 +139,7 @@ namespace genrap.manip.impl.data {
         }
         private genrap.reportschema.document.FormatExpr process(genrap.reportschema.document.FormatExpr expr) {
             QueryUpdater b = this;
-            genrap.reportschema.document.FormatExpr a = expr.setExpr(b.process(expr.getExpr()));
-            return a;
+            return expr.setExpr(b.process(expr.getExpr()));
         }
         private genrap.reportschema.document.RSTable process(genrap.reportschema.document.RSTable table) {
             QueryUpdater d = this;
@@ -160,8 +147,7 @@ namespace genrap.manip.impl.data {
             int b;
             for (b = 0; b < a.size(); a = a.put(b, d.process(a.@get(b))), b++) {
             }
-            genrap.reportschema.document.RSTable c = table.setRows(a);
-            return c;
+            return table.setRows(a);
         }
         private genrap.reportschema.document.RSTableRow process(genrap.reportschema.document.RSTableRow row) {
             QueryUpdater d = this;
@@ -169,8 +155,7 @@ namespace genrap.manip.impl.data {
             int b;
             for (b = 0; b < a.size(); a = a.put(b, d.process(a.@get(b))), b++) {
             }
-            genrap.reportschema.document.RSTableRow c = row.setCells(a);
-            return c;
+            return row.setCells(a);
         }
         private genrap.reportschema.document.RSTableCellOption process(genrap.reportschema.document.RSTableCellOption cell) {
             QueryUpdater d = this;
@@ -202,8 +187,7 @@ namespace genrap.manip.impl.data {
             }
             grid = grid.setBaseRef(d.update(b.getExpr(), a));
             grid = grid.setColumns(d.updateNode(grid.getColumns(), b.getNode()));
-            genrap.reportschema.document.RSGrid c = grid;
-            return c;
+            return grid;
         }
         private genrap.reportschema.document.RSGridColumns process(genrap.reportschema.document.RSGridColumns columns) {
             QueryUpdater e = this;
@@ -216,8 +200,7 @@ namespace genrap.manip.impl.data {
                 c = c.setContent(e.process(c.getContent()));
                 columns = columns.put(a, b.setDetail(c));
             }
-            genrap.reportschema.document.RSGridColumns d = columns;
-            return d;
+            return columns;
         }
         private genrap.reportschema.document.RSGrid processHeaders(genrap.reportschema.document.RSGrid grid) {
             QueryUpdater b = this;
@@ -233,8 +216,7 @@ namespace genrap.manip.impl.data {
             if (grid.tryGetPageFooter() != null) {
                 grid = grid.setPageFooter(b.process(grid.tryGetPageFooter()));
             }
-            genrap.reportschema.document.RSGrid a = grid;
-            return a;
+            return grid;
         }
         private genrap.reportschema.document.RSGridHeader process(genrap.reportschema.document.RSGridHeader header) {
             QueryUpdater e = this;
@@ -246,22 +228,19 @@ namespace genrap.manip.impl.data {
                 c = c.setContent(e.process(c.getContent()));
                 a = a.put(b, c);
             }
-            genrap.reportschema.document.RSGridHeader d = header.setCells(a);
-            return d;
+            return header.setCells(a);
         }
         /// <summary>
         /// Page headers and footers share this type, so both go through here.
         /// </summary>
         private genrap.reportschema.document.RSGridPageHeader process(genrap.reportschema.document.RSGridPageHeader header) {
             QueryUpdater b = this;
-            genrap.reportschema.document.RSGridPageHeader a = header.setHeader(b.process(header.getHeader()));
-            return a;
+            return header.setHeader(b.process(header.getHeader()));
         }
         private genrap.reportschema.document.IterRef update(genrap.odl.intf.types.query.OrderedForExpr expr, genrap.reportschema.document.IterRef @ref) {
             genrap.odl.intf.types.query.RSQueryBaseRef a = @ref.getQuery();
             a = a.setExpr(expr);
-            genrap.reportschema.document.IterRef b = @ref.setQuery(a);
-            return b;
+            return @ref.setQuery(a);
         }
         /// <summary>
         /// Returns the first iteration whose key equals ident, or null when there is none. Only
@@ -282,8 +261,7 @@ namespace genrap.manip.impl.data {
         }
         private genrap.reportschema.document.Expr process(genrap.reportschema.document.Expr expr) {
             QueryUpdater b = this;
-            genrap.reportschema.document.Expr a = expr.setExpr(b.process(expr.getExpr(), expr.getId()));
-            return a;
+            return expr.setExpr(b.process(expr.getExpr(), expr.getId()));
         }
         /// <summary>
         /// Only global references are rewritten; local and error expressions are returned
@@ -360,16 +338,13 @@ namespace genrap.manip.impl.data {
         /// Compares string content by value; two nulls count as equal.
         /// </summary>
         private static bool eq(string s1, string s2) {
-            bool a = s1 == s2;
-            return a;
+            return s1 == s2;
         }
         private static System.Exception err() {
-            System.Exception a = genrap.manip.impl.err.ManipErrors.wrongData();
-            return a;
+            return genrap.manip.impl.err.ManipErrors.wrongData();
         }
         private static System.Exception errM() {
-            System.Exception a = genrap.manip.impl.err.ManipErrors.inconsistentSchema();
-            return a;
+            return genrap.manip.impl.err.ManipErrors.inconsistentSchema();
         }
     }
 }

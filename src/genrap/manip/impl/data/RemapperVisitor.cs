@@ -41,8 +41,7 @@ namespace genrap.manip.impl.data
 			genrap.reportschema.document.IterRef baseRef = grid.getBaseRef();
 			baseRef = self.mapIterRef(env, baseRef);
 			// The grid comes back with only its base reference replaced, through setBaseRef.
-			genrap.reportschema.document.RSGrid result = grid.setBaseRef(baseRef);
-			return result;
+			return grid.setBaseRef(baseRef);
 		}
 		
 		/// <summary> Method walkChart substitutes entities and attributes in queries
@@ -98,8 +97,7 @@ namespace genrap.manip.impl.data
 			query = query.setExpr(expr);
 			@ref = @ref.setQuery(query);
 			
-			genrap.reportschema.document.IterRef result = @ref;
-			return result;
+			return @ref;
 		}
 		
 		private genrap.odl.intf.types.query.SortOrder mapSortOrder(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.query.SortOrder order)
@@ -115,8 +113,7 @@ namespace genrap.manip.impl.data
 				order = order.put(i, expr);
 			}
 			
-			genrap.odl.intf.types.query.SortOrder result = order;
-			return result;
+			return order;
 		}
 		
 		private genrap.odl.intf.types.expr.ForExpr mapForExpr(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.ForExpr forExpr)
@@ -156,8 +153,7 @@ namespace genrap.manip.impl.data
 		
 		private genrap.odl.intf.types.expr.ForExpr toForExpr(genrap.odl.intf.types.expr.GroupByForExpr expr)
 		{
-			genrap.odl.intf.types.expr.ForExpr result = genrap.odl.helpers.ForExprHelpers.toForExpr(expr);
-			return result;
+			return genrap.odl.helpers.ForExprHelpers.toForExpr(expr);
 		}
 		
 		private genrap.odl.intf.types.expr.GroupByExpr mapGroupBy(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.GroupByExpr expr)
@@ -175,8 +171,7 @@ namespace genrap.manip.impl.data
 			genrap.odl.intf.types.query.QueryEnv envItems = genrap.manip.impl.common.helpers.DataEnvManip.push(this.schema, env, genrap.odl.helpers.ForExprHelpers.toForExpr(ind), UNKNOWN);
 			expr = expr.setGroupItems(self.mapGroupItems(envItems, expr.getGroupItems()));
 			
-			genrap.odl.intf.types.expr.GroupByExpr result = expr;
-			return result;
+			return expr;
 		}
 		
 		private genrap.odl.intf.types.expr.GroupByForExpr mapGroupByForExpr(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.GroupByForExpr expr)
@@ -209,8 +204,7 @@ namespace genrap.manip.impl.data
 			{
 			}
 			
-			genrap.odl.intf.types.expr.GroupItems result = items;
-			return result;
+			return items;
 		}
 		
 		private genrap.odl.intf.types.expr.GroupItem mapGroupItem(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.GroupItem item)
@@ -256,8 +250,7 @@ namespace genrap.manip.impl.data
 				env = genrap.manip.impl.common.helpers.DataEnvManip.push(this.schema, env, forEntity, genrap.odl.intf.types.query.EnvIdent.createUnknown());
 			}
 			
-			genrap.odl.intf.types.expr.ForEntities result = entities;
-			return result;
+			return entities;
 		}
 		
 		private genrap.odl.intf.types.expr.GroupByForExpr mapIterGroup(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.IterGroupExpr expr)
@@ -588,8 +581,7 @@ namespace genrap.manip.impl.data
 		private bool isLocalRef(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.EnvRef envRef)
 		{
 			RemapperVisitor self = this;
-			bool result = self.isLocalRef(env, envRef, 0);
-			return result;
+			return self.isLocalRef(env, envRef, 0);
 		}
 		
 		/// <summary>
@@ -685,8 +677,7 @@ namespace genrap.manip.impl.data
 		private genrap.odl.intf.types.query.RSQueryVarRef mapVar(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.query.RSQueryVarRef vRef)
 		{
 			RemapperVisitor self = this;
-			genrap.odl.intf.types.query.RSQueryVarRef result = vRef.setExpr(self.mapExpr(env, vRef.getExpr()));
-			return result;
+			return vRef.setExpr(self.mapExpr(env, vRef.getExpr()));
 		}
 		
 		private genrap.odl.intf.types.expr.ValueExpr mapExpr(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.ValueExpr expr)
@@ -888,8 +879,7 @@ namespace genrap.manip.impl.data
 		private genrap.odl.intf.types.expr.MultiValueExpr mapMultiExpr(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.MultiValueExpr expr)
 		{
 			RemapperVisitor self = this;
-			genrap.odl.intf.types.expr.MultiValueExpr result = expr.setExprs(self.mapExprs(env, expr.getExprs()));
-			return result;
+			return expr.setExprs(self.mapExprs(env, expr.getExprs()));
 		}
 		
 		private genrap.odl.intf.types.expr.ValueExprs mapExprs(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.ValueExprs vExprs)
@@ -900,8 +890,7 @@ namespace genrap.manip.impl.data
 			{
 			}
 			
-			genrap.odl.intf.types.expr.ValueExprs result = vExprs;
-			return result;
+			return vExprs;
 		}
 		
 		private genrap.odl.intf.types.expr.AttrValueExpr mapAttribute(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.AttrValueExpr expr)
@@ -909,8 +898,7 @@ namespace genrap.manip.impl.data
 			RemapperVisitor self = this;
 			genrap.odl.intf.types.expr.LinkExpr link = genrap.odl.intf.types.expr.LinkExpr.create(expr.getEnvRef(), expr.getLinkPath());
 			link = self.mapLinkExpr(env, link);
-			genrap.odl.intf.types.expr.AttrValueExpr result = expr.setEnvRef(link.getEnvRef()).setLinkPath(link.getLinkPath());
-			return result;
+			return expr.setEnvRef(link.getEnvRef()).setLinkPath(link.getLinkPath());
 		}
 		
 		private genrap.odl.intf.types.expr.LinkExpr mapLinkExpr(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.LinkExpr expr)
@@ -981,8 +969,7 @@ namespace genrap.manip.impl.data
 				throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
 			}
 			
-			genrap.odl.intf.types.expr.LinkExpr result = expr;
-			return result;
+			return expr;
 		}
 		
 		private genrap.odl.intf.types.expr.LinkExpr doLinkAction(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.LinkPath linkPath, genrap.reportschema.LinkToAction act)
@@ -1008,8 +995,7 @@ namespace genrap.manip.impl.data
 			
 			// The action's own path comes first and the caller's remaining path is appended after
 			// it.
-			genrap.odl.intf.types.expr.LinkExpr result = genrap.odl.intf.types.expr.LinkExpr.create(@ref, aLinkPath.concat(linkPath));
-			return result;
+			return genrap.odl.intf.types.expr.LinkExpr.create(@ref, aLinkPath.concat(linkPath));
 		}
 		
 		/// <summary>
@@ -1050,8 +1036,7 @@ namespace genrap.manip.impl.data
 			
 		private genrap.odl.intf.types.expr.EnvRef getAbsoluteRef(genrap.odl.intf.types.query.QueryEnv localEnv, genrap.odl.intf.types.expr.EnvRef @ref)
 		{
-			genrap.odl.intf.types.expr.EnvRef result = genrap.manip.impl.common.helpers.DataEnvHelpers.getAbsoluteRef(localEnv, @ref, clipH);
-			return result;
+			return genrap.manip.impl.common.helpers.DataEnvHelpers.getAbsoluteRef(localEnv, @ref, clipH);
 		}
 		
 		private int getAbsoluteRef(genrap.odl.intf.types.query.QueryEnv localEnv, int @ref)
@@ -1089,8 +1074,7 @@ namespace genrap.manip.impl.data
 		/// </summary>
 		public virtual IdentExpr walkExpr(QueryEnv env, string id, IdentExpr expr)
 		{
-			IdentExpr result = expr;
-			return result;
+			return expr;
 		}
 		
 		public virtual ParamPrompt walkPrompt(QueryEnv env, ParamPrompt prompt)
@@ -1103,8 +1087,7 @@ namespace genrap.manip.impl.data
 			// order does not change the result.
 			prompt = prompt.setParamType(self.walkPromptType(prompt.getParamType(), env));
 			
-			ParamPrompt result = prompt;
-			return result;
+			return prompt;
 		}
 		
 		private ParamPromptType walkPromptType(ParamPromptType paramType, QueryEnv env)

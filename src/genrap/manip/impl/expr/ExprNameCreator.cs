@@ -609,8 +609,7 @@ namespace genrap.manip.impl.expr
 		{
 			// The attribute key is returned unchanged; truncation happens only in the ExprKind
 			// print.
-			System.String key = expr.getAttrRef().getKey();
-			return key;
+			return expr.getAttrRef().getKey();
 		}
 		
 		private static System.String createAggFunc(genrap.odl.intf.types.expr.AggrFunction func)

@@ -122,8 +122,7 @@ namespace genrap.manip.impl.expr {
     }
 
     private ExprErrorOption parseExpr(TokenStream stream) {
-      ExprErrorOption opt = this.parseExprPlain(stream);
-      return opt;
+      return this.parseExprPlain(stream);
     }
 
     /// <summary>

@@ -49,8 +49,7 @@ public class ExprTokenHelper {
     }
     else if (token.isError()) {
       // This is the only branch that returns a non-null value here.
-      ExprErrorDescr err = token.asError();
-      return err;
+      return token.asError();
     }
     else {
       throw Err.errM(token);
@@ -123,8 +122,7 @@ public class ExprTokenHelper {
     }
     else if (token.isConstant()) {
       // Calls the private overload below, which splits constants by type.
-      string tokStr = tryGetConstString(token.asConstant());
-      return tokStr;
+      return tryGetConstString(token.asConstant());
     }
     else if (token.isFuncCall()) {
       return null;

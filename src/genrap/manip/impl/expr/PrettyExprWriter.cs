@@ -46,8 +46,7 @@ namespace genrap.manip.impl.expr {
             this.special = special;
         }
         private string dispose() {
-            string r = this.buffer.dispose();
-            return r;
+            return this.buffer.dispose();
         }
         /// <summary>
         /// Formats a report expression in plain form without break marks.
@@ -55,20 +54,17 @@ namespace genrap.manip.impl.expr {
         public static string print(ExprKind expr, genrap.ufn.intf.types.UFNames ufn, ERSchema er, QueryEnv env, QueryEnv folioEnv, ExprDict exprDict) {
             PrettyExprWriter writer = new PrettyExprWriter(ufn, er, exprDict, false);
             writer.print(expr, env, folioEnv);
-            string result = writer.dispose();
-            return result;
+            return writer.dispose();
         }
         public static string printWithoutTest(ExprKind expr, genrap.ufn.intf.types.UFNames ufn, ERSchema er, QueryEnv env, QueryEnv folioEnv, ExprDict exprDict) {
             PrettyExprWriter writer = new PrettyExprWriter(ufn, er, exprDict, false);
             writer.print(expr, env, folioEnv);
-            string result = writer.dispose();
-            return result;
+            return writer.dispose();
         }
         public static string print(ValueExpr expr, genrap.ufn.intf.types.UFNames ufn, ERSchema er, QueryEnv env, ExprDict exprDict) {
             PrettyExprWriter writer = new PrettyExprWriter(ufn, er, exprDict, false);
             writer.print(expr, env);
-            string result = writer.dispose();
-            return result;
+            return writer.dispose();
         }
         /// <summary>
         /// Nice mode: break points are recorded so the buffer can wrap the text.
@@ -76,32 +72,27 @@ namespace genrap.manip.impl.expr {
         public static string printNice(ValueExpr expr, genrap.ufn.intf.types.UFNames ufn, ERSchema er, QueryEnv env, ExprDict exprDict) {
             PrettyExprWriter writer = new PrettyExprWriter(ufn, er, exprDict, true);
             writer.print(expr, env);
-            string result = writer.dispose();
-            return result;
+            return writer.dispose();
         }
         public static string print(ForExpr expr, genrap.ufn.intf.types.UFNames ufn, ERSchema er, QueryEnv env, ExprDict exprDict) {
             PrettyExprWriter writer = new PrettyExprWriter(ufn, er, exprDict, false);
             writer.printForExpr(expr, env);
-            string result = writer.dispose();
-            return result;
+            return writer.dispose();
         }
         public static string printNice(ForExpr forExpr, genrap.ufn.intf.types.UFNames ufn, ERSchema er, QueryEnv env, ExprDict exprDict) {
             PrettyExprWriter writer = new PrettyExprWriter(ufn, er, exprDict, true);
             writer.printForExpr(forExpr, env);
-            string result = writer.dispose();
-            return result;
+            return writer.dispose();
         }
         public static string print(LinkExpr expr, genrap.ufn.intf.types.UFNames ufn, ERSchema er, QueryEnv env, ExprDict exprDict) {
             PrettyExprWriter writer = new PrettyExprWriter(ufn, er, exprDict, false);
             writer.printLinkExprInBrackets(expr, env);
-            string result = writer.dispose();
-            return result;
+            return writer.dispose();
         }
         public static string printWithoutTest(ForExpr expr, genrap.ufn.intf.types.UFNames ufn, ERSchema er, QueryEnv env, ExprDict exprDict) {
             PrettyExprWriter writer = new PrettyExprWriter(ufn, er, exprDict, false);
             writer.printForExpr(expr, env);
-            string result = writer.dispose();
-            return result;
+            return writer.dispose();
         }
         /// <summary>
         /// A global expression is printed through its value-expression form. A local one may need
@@ -321,8 +312,7 @@ namespace genrap.manip.impl.expr {
         /// Escaping is needed only for parser keywords. Other names are written as they are.
         /// </summary>
         private bool needEsc(string @ref) {
-            bool r = ParserHelper.isKeyWord(@ref);
-            return r;
+            return ParserHelper.isKeyWord(@ref);
         }
         private void printValueParam(string param) {
             printFuncCallPrefix("param");
@@ -394,8 +384,7 @@ namespace genrap.manip.impl.expr {
             else if (!iter.isRef()) {
                 throw ManipErrors.inconsistentSchema();
             }
-            QueryEnv r = env;
-            return r;
+            return env;
         }
         private void printForExprVal(ForExprVal iter, QueryEnv env) {
             if (iter.isForExpr()) {
@@ -746,8 +735,7 @@ namespace genrap.manip.impl.expr {
         /// true is still printed.
         /// </summary>
         private bool isTrueExpr(ValueExpr expr) {
-            bool r = expr.eq(ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean())));
-            return r;
+            return expr.eq(ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean())));
         }
         private void printQuote(string @string) {
             buffer.append('"');
@@ -799,8 +787,7 @@ namespace genrap.manip.impl.expr {
                     sbOrNull.append(c);
                 }
             }
-            StringBuild r = sbOrNull;
-            return r;
+            return sbOrNull;
         }
         /// <summary>
         /// Writes the number in upper-case hex, left-padded with zeros to pad digits: 10 with pad 2
@@ -812,8 +799,7 @@ namespace genrap.manip.impl.expr {
             s = StringImpl.toUpperCase(s);
             for (; StringImpl.length(s) < pad; s = "0" + s) {
             }
-            string result = s;
-            return result;
+            return s;
         }
         private void printLinkPath(LinkPath path) {
             for (int i = 0; i < path.size(); i++) {
@@ -1350,16 +1336,14 @@ namespace genrap.manip.impl.expr {
             buffer.append(']');
         }
         private EntityRefOption tryResolve(EntityRefOption entRef, LinkPath path) {
-            EntityRefOption r = ERSchemaHelpers.tryResolveTarget(er, entRef, path);
-            return r;
+            return ERSchemaHelpers.tryResolveTarget(er, entRef, path);
         }
         /// <summary>
         /// Returns null when the reference cannot be resolved in env. Callers then fall back to raw
         /// names.
         /// </summary>
         private static EntityRefOption tryResolve(QueryEnv env, EnvRef @ref) {
-            EntityRefOption r = DataEnvHelpers.tryGetEntity(env, @ref);
-            return r;
+            return DataEnvHelpers.tryGetEntity(env, @ref);
         }
         private static string createAggFunc(AggrFunction func) {
             string r;
@@ -1405,8 +1389,7 @@ namespace genrap.manip.impl.expr {
         /// Plain decimal form of an index, as used in valueref, paths and details.
         /// </summary>
         private static string getInt(int n) {
-            string s = StringImpl.valueOf(n);
-            return s;
+            return StringImpl.valueOf(n);
         }
         /// <summary>
         /// Prints groupby(iteration, expr e…, link […]) followed by an optional filter. The group
@@ -1515,12 +1498,10 @@ namespace genrap.manip.impl.expr {
             }
         }
         private string getEntityUFName(EntityRef @ref) {
-            string r = UFNFactory.create().getEntityUFName(ufn, @ref);
-            return r;
+            return UFNFactory.create().getEntityUFName(ufn, @ref);
         }
         private string getAttrUFName(EntityRef entRef, AttrRef attrRef) {
-            string r = UFNFactory.create().getAttrUFName(ufn, entRef, attrRef);
-            return r;
+            return UFNFactory.create().getAttrUFName(ufn, entRef, attrRef);
         }
         private void printOpenBracket() {
             buffer.append('(');

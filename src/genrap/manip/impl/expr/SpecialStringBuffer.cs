@@ -127,8 +127,7 @@ namespace genrap.manip.impl.expr
 			// The trailing buffer content becomes the last piece even when empty, so the list
 			// always holds at least one piece.
 			StringList allPartsOfLines = this.lines.add(this.buffer.dispose());
-			System.String finalString = new SpecialStringBufferDisposer(this.shortMarks, this.longMarks, this.shifts, this.priorCutsPos, this.priorCutsPri, allPartsOfLines).dispose();
-			return finalString;
+			return new SpecialStringBufferDisposer(this.shortMarks, this.longMarks, this.shifts, this.priorCutsPos, this.priorCutsPri, allPartsOfLines).dispose();
 		}
 
         /// <summary>
@@ -204,8 +203,7 @@ namespace genrap.manip.impl.expr
                     }
                     i++;
                 }
-                var str = builder.dispose();
-                return str;
+                return builder.dispose();
             }
 
             private int processMarks(int pos, int countChars)
@@ -272,20 +270,17 @@ namespace genrap.manip.impl.expr
             }
             private static BoolStack push(BoolStack stackOrNull, bool value)
             {
-                var stack = BoolStack.create(value, stackOrNull);
-                return stack;
+                return BoolStack.create(value, stackOrNull);
             }
 
             private static BoolStack tryPop(BoolStack stackOrNull)
             {
-                var stack = stackOrNull != null ? stackOrNull.tryGetNext() : null;
-                return stack;
+                return stackOrNull != null ? stackOrNull.tryGetNext() : null;
             }
 
             private static bool peek(BoolStack stackOrNull, bool dflt)
             {
-                var flag = stackOrNull != null ? stackOrNull.getValue() : dflt;
-                return flag;
+                return stackOrNull != null ? stackOrNull.getValue() : dflt;
             }
 
             /// <summary>

@@ -610,8 +610,7 @@ namespace genrap.manip.impl.helpers
 		{
 			// pos must index a grid element in content.
 			RSGrid grid = content.getElems().get(pos).asGrid();
-			RSCaret caret = createCaretAtBeginOfGridCell(ptr, grid, pos, ixCB, mkGridRowEdge(row));
-			return caret;
+			return createCaretAtBeginOfGridCell(ptr, grid, pos, ixCB, mkGridRowEdge(row));
 		}
 
 		/// <summary>

@@ -18,13 +18,11 @@ namespace genrap.manip.impl.helpers
         }
 
         static public RSContent createWith(RSContentElem elem) {
-            RSContent content = createWith(RSContentElems.EMPTY.add(elem));
-            return content;
+            return createWith(RSContentElems.EMPTY.add(elem));
         }
 
         static public RSContent createWith(RSContentElems elems) {
-            RSContent content = RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, elems);
-            return content;
+            return RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, elems);
         }
 
         // ---------------------------------------------------------
@@ -70,8 +68,7 @@ namespace genrap.manip.impl.helpers
             } else {
                 throw Err.errM(hk);
             }
-            ReportSchema result = rs.setHeaders(newHeaders);
-            return result;
+            return rs.setHeaders(newHeaders);
         }
 
         /// <summary>

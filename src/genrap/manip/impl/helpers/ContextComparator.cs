@@ -15,8 +15,7 @@ namespace genrap.manip.impl.helpers
         static public bool isSame(RSReportContPtr ptr1, RSReportContPtr ptr2) {
             // Two report pointers match only when they address the same area (body, header or
             // footer variant) and the same edge path.
-            bool result = (isSame(ptr1.getKind(), ptr2.getKind())) && (isSame(ptr1.getPtr(), ptr2.getPtr()));
-            return result;
+            return (isSame(ptr1.getKind(), ptr2.getKind())) && (isSame(ptr1.getPtr(), ptr2.getPtr()));
         }
 
         /// <summary>
@@ -99,8 +98,7 @@ namespace genrap.manip.impl.helpers
             if (edge1.getPos() != edge2.getPos()) {
                 return false;
             }
-            bool res = isSame(edge1.getElemEdge(), edge2.getElemEdge());
-            return res;
+            return isSame(edge1.getElemEdge(), edge2.getElemEdge());
         }
 
         /// <summary>
@@ -135,16 +133,14 @@ namespace genrap.manip.impl.helpers
             if (edge1.getCol() != edge2.getCol()) {
                 return false;
             }
-            bool res = isSame(edge1.getRow(), edge2.getRow());
-            return res;
+            return isSame(edge1.getRow(), edge2.getRow());
         }
 
         /// <summary>
         /// Same container content and same index within it.
         /// </summary>
         static public bool isSame(RSContentElemPtr elemPtr1, RSContentElemPtr elemPtr2) {
-            bool result = isSame(elemPtr1.getContent(), elemPtr2.getContent()) && elemPtr1.getPos() == elemPtr2.getPos();
-            return result;
+            return isSame(elemPtr1.getContent(), elemPtr2.getContent()) && elemPtr1.getPos() == elemPtr2.getPos();
         }
 
         //-----------------------------------------------------   

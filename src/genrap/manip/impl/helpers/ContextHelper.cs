@@ -17,28 +17,23 @@ namespace genrap.manip.impl.helpers
         static public RSReportContPtr addEdge(RSReportContPtr repPtr, RSContentEdge edge) {
             // Each edit returns a new pointer holding an edited path and keeps the original
             // pointer's kind.
-            RSReportContPtr newRepPtr = repPtr.setPtr(repPtr.getPtr().add(edge));
-            return newRepPtr;
+            return repPtr.setPtr(repPtr.getPtr().add(edge));
         }
 
         static public RSReportContPtr rmEdge(RSReportContPtr context, int i) {
-            RSReportContPtr newContext = context.setPtr(context.getPtr().remove(i));
-            return newContext;
+            return context.setPtr(context.getPtr().remove(i));
         }
 
         static public RSReportContPtr putEdge(RSReportContPtr repPtr, int i, RSContentEdge edge) {
-            RSReportContPtr newRepPtr = repPtr.setPtr(repPtr.getPtr().put(i, edge));
-            return newRepPtr;
+            return repPtr.setPtr(repPtr.getPtr().put(i, edge));
         }
 
         static public RSReportContPtr insertEdge(RSReportContPtr repPtr, int i, RSContentEdge edge) {
-            RSReportContPtr newRepPtr = repPtr.setPtr(repPtr.getPtr().insert(i, edge));
-            return newRepPtr;
+            return repPtr.setPtr(repPtr.getPtr().insert(i, edge));
         }
 
         static public RSReportContPtr concatEdges(RSReportContPtr repPtr, RSContentPtr edges) {
-            RSReportContPtr newRepPtr = repPtr.setPtr(repPtr.getPtr().concat(edges));
-            return newRepPtr;
+            return repPtr.setPtr(repPtr.getPtr().concat(edges));
         }
 
         // ---------------------------------------------------------
@@ -133,8 +128,7 @@ namespace genrap.manip.impl.helpers
         /// Strict interval: with b=2 and c=5 only 3 and 4 qualify.
         /// </summary>
         static private bool isBetween(int a, int b, int c) {
-            bool result = (a > b && a < c);
-            return result;
+            return (a > b && a < c);
         }
 
         // ---------------------------------------------------------
@@ -169,8 +163,7 @@ namespace genrap.manip.impl.helpers
             if (!isInside(ptr, elemPtr)) {
                 return null;
             } else {
-                RSContentEdge result = ptr.getPtr().get(elemPtr.getContent().getPtr().size());
-                return result;
+                return ptr.getPtr().get(elemPtr.getContent().getPtr().size());
             }
         }
 
@@ -185,8 +178,7 @@ namespace genrap.manip.impl.helpers
             }
 
             int size = outsideElemPtr.getContent().getPtr().size();
-            RSReportContPtr result = putEdge(insideElemPtr, size, ce);
-            return result;
+            return putEdge(insideElemPtr, size, ce);
         }
 
         static public RSContentEdge tryGetEdge(RSReportContPtr insidePtr, RSReportContPtr outsidePtr) {
@@ -205,8 +197,7 @@ namespace genrap.manip.impl.helpers
             } else if (ContextComparator.isSame(insideElemPtr, outsideElemPtr)) {
                 return null;
             } else {
-                RSContentEdge result = insideElemPtr.get(outsideElemPtr.size());
-                return result;
+                return insideElemPtr.get(outsideElemPtr.size());
             }
         }
 
@@ -220,8 +211,7 @@ namespace genrap.manip.impl.helpers
             }
 
             RSContentPtr newRef = setElemEdge(insideElemPtr.getPtr(), outsideElemPtr.getPtr(), ce);
-            RSReportContPtr result = RSReportContPtr.create(contentType, newRef);
-            return result;
+            return RSReportContPtr.create(contentType, newRef);
         }
 
         static private RSContentPtr setElemEdge(RSContentPtr insideElemPtr, RSContentPtr outsideElemPtr, RSContentEdge ce) {
@@ -233,8 +223,7 @@ namespace genrap.manip.impl.helpers
             }
 
             int size = outsideElemPtr.size();
-            RSContentPtr result = insideElemPtr.put(size, ce);
-            return result;
+            return insideElemPtr.put(size, ce);
         }
 
         //-----------------------------------------------------   

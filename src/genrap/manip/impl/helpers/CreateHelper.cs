@@ -67,8 +67,7 @@ namespace genrap.manip.impl.helpers
         }
 
         private static RSContent createEmptyContent() {
-            RSContent content = ContentHelper.createEmpty();
-            return content;
+            return ContentHelper.createEmpty();
         }
 
         /// <summary>

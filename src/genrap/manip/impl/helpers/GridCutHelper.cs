@@ -112,8 +112,7 @@ namespace genrap.manip.impl.helpers
 		/// </summary>
 		public static bool isWholeWidth(RSGridSelPtr begin, RSGridSelPtr end, RSGrid grid)
 		{
-			bool ret = (begin.getCol() == 0) && (end.getCol() == (grid.getColumns().size() - 1));
-			return ret;
+			return (begin.getCol() == 0) && (end.getCol() == (grid.getColumns().size() - 1));
 		}
 		
 		/// <summary>
@@ -404,8 +403,7 @@ namespace genrap.manip.impl.helpers
 				}
 				horizBrArr = horizBrArr.add(header.getHorizBorders());
 			}
-			RSContentElem elem = RSContentElem.createTable(RSTable.create(grid.getHAlign(), grid.getIndent(), grid.getMargin(), horizBrArr, vertBrArr, tcols, trows, grid.getAddBorderThickness(), grid.getBackgroundStyle()));
-			return elem;
+			return RSContentElem.createTable(RSTable.create(grid.getHAlign(), grid.getIndent(), grid.getMargin(), horizBrArr, vertBrArr, tcols, trows, grid.getAddBorderThickness(), grid.getBackgroundStyle()));
 		}
 		
 		/// <summary>

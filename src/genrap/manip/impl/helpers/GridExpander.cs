@@ -19,8 +19,7 @@ namespace genrap.manip.impl.helpers
         }
         public override System.String ToString()
         {
-            System.String tmpJavaToString = ObjectImpl.jloToString(this);
-            return tmpJavaToString;
+            return ObjectImpl.jloToString(this);
         }
         private static readonly BackgroundStyle DEFAULT_BACKGROUND_STYLE;
 
@@ -93,8 +92,7 @@ namespace genrap.manip.impl.helpers
         private static RSGridPageHeader makePageHeader(RSGrid gr, int totalColCount, BackgroundStyle backgroundStyle)
         {
             RSGridHeader header = makeHeader(gr, totalColCount);
-            RSGridPageHeader pageHeader = RSGridPageHeader.create(false, header);
-            return pageHeader;
+            return RSGridPageHeader.create(false, header);
         }
         /// <summary>
         /// A missing header yields null, or a new empty header when requested; an existing one gets
@@ -147,8 +145,7 @@ namespace genrap.manip.impl.helpers
         {
             // A new header has totalColCount horizontal borders and totalColCount + 1 vertical
             // borders, e.g. 5 columns give 5 and 6.
-            RSGridHeader header = RSGridHeader.create(createCells(gr), createBorders(totalColCount), createBorders(totalColCount + 1));
-            return header;
+            return RSGridHeader.create(createCells(gr), createBorders(totalColCount), createBorders(totalColCount + 1));
         }
 
         /// <summary>

@@ -19,8 +19,7 @@ namespace genrap.manip.impl.helpers
         }
         public override System.String ToString()
         {
-            System.String tmpJavaToString = ObjectImpl.jloToString(this);
-            return tmpJavaToString;
+            return ObjectImpl.jloToString(this);
         }
 
         public static bool isEqual(RSIterRow row1, RSIterRow row2)

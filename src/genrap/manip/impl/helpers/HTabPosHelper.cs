@@ -18,8 +18,7 @@ namespace genrap.manip.impl.helpers
         }
         public override System.String ToString()
         {
-            System.String tmpJavaToString = ObjectImpl.jloToString(this);
-            return tmpJavaToString;
+            return ObjectImpl.jloToString(this);
         }
         /// <summary>
         /// Linear scan returning the first index whose position is at or past pos, or -1 when every

@@ -34,8 +34,7 @@ namespace genrap.manip.impl.helpers
         {
             int row = map(s.getRow(), ixRB, rowspan, rowNums);
             int col = map(s.getCol(), ixCB, colspan, colNums);
-            RSTableSelPtr result = RSTableSelPtr.create(row, col);
-            return result;
+            return RSTableSelPtr.create(row, col);
         }
 	
         /// <summary>
@@ -44,8 +43,7 @@ namespace genrap.manip.impl.helpers
         /// </summary>
         bool isSpanned(RSTableSelPtr s) 
         {
-            bool result = (s.getRow() == ixRB) && (s.getCol() == ixCB);
-            return result;
+            return (s.getRow() == ixRB) && (s.getCol() == ixCB);
         }
 	
         /// <summary>
@@ -100,15 +98,13 @@ namespace genrap.manip.impl.helpers
         public static RSTableEdge map(RSTableEdge te, int ixRB, int ixCB, int rowspan, int colspan, int rowNums, int colNums) 
         {
             MapperTableCellSplitHelper helper = new MapperTableCellSplitHelper(ixRB, ixCB, rowspan, colspan, rowNums, colNums);
-            RSTableEdge result = helper.map(te);
-            return result;
+            return helper.map(te);
         }
 	
         RSTableEdge map(RSTableEdge te) 
         {
             MapperTableCellSplitHelper helper = this;
-            RSTableEdge result = RSTableEdgeHelper.convert(helper.map(RSTableEdgeHelper.convert(te)));
-            return result;
+            return RSTableEdgeHelper.convert(helper.map(RSTableEdgeHelper.convert(te)));
         }
 	
         public static RSTableCondSel mapTable(RSTableCondSel sel, int pos, int ixCB, int ixRB, int rowNums, int colNums, RSTable table, RSTable newTable) 
@@ -227,8 +223,7 @@ namespace genrap.manip.impl.helpers
         {
             int row = getBound(ixRB, rowspan, rowNums);
             int col = getBound(ixCB, colspan, colNums);
-            RSTableSelPtr result = RSTableSelPtr.create(row, col);
-            return result;
+            return RSTableSelPtr.create(row, col);
         }
 	
         RSTableSelPtr getLeftDown() 
@@ -274,20 +269,17 @@ namespace genrap.manip.impl.helpers
             CellLinePtrKind kind = cellLine.getKind();
             MapperTableCellSplitHelper h = new MapperTableCellSplitHelper(ixRB, ixCB, rowspan, colspan, rowNums, colNums);
             // The kind is kept aside because RSTableSelPtr holds only row and column.
-            CellLinePtr result = convert(h.map(convert(cellLine)), kind);
-            return result;
+            return convert(h.map(convert(cellLine)), kind);
         }
 	
         static RSTableSelPtr convert(CellLinePtr c) 
         {
-            RSTableSelPtr result = RSTableSelPtr.create(c.getRow(), c.getCol());
-            return result;
+            return RSTableSelPtr.create(c.getRow(), c.getCol());
         }
 	
         static CellLinePtr convert(RSTableSelPtr c, CellLinePtrKind kind) 
         {
-            CellLinePtr result = CellLinePtr.create(c.getRow(), c.getCol(), kind);
-            return result;
+            return CellLinePtr.create(c.getRow(), c.getCol(), kind);
         }
 	
         /// <summary>

@@ -20,8 +20,7 @@ namespace genrap.manip.impl.helpers
         }
         public override System.String ToString()
         {
-            System.String tmpJavaToString = ObjectImpl.jloToString(this);
-            return tmpJavaToString;
+            return ObjectImpl.jloToString(this);
         }
         /// <summary>
         /// A pointer inside the merged block moves to its top-left cell (ixRB, ixCB); pointers

@@ -88,14 +88,12 @@ namespace genrap.manip.impl.helpers
 	
         static RSTableSelPtr moveLeft(RSTableSelPtr ptr, int ixCB, int ixCE, bool isCol, int col) 
         {
-            RSTableSelPtr result = setCol(ptr, col - (ixCE - ixCB + 1), isCol);
-            return result;
+            return setCol(ptr, col - (ixCE - ixCB + 1), isCol);
         }
 	
         static RSTableSelPtr setCol(RSTableSelPtr ptr, int c, bool isCol) 
         {
-            RSTableSelPtr result = !isCol ? ptr.setRow(c) : ptr.setCol(c);
-            return result;
+            return !isCol ? ptr.setRow(c) : ptr.setCol(c);
         }
 	
         static int getCol(RSTableSelPtr ptr, bool isCol) 
@@ -119,14 +117,12 @@ namespace genrap.manip.impl.helpers
             int colspan = !isCol ? c.getRowspan() : c.getColspan();
             // A cell counts as selected only if its whole span along the axis lies inside the cut
             // range.
-            bool result = (col >= ixCB) && (col + colspan - 1 <= ixCE);
-            return result;
+            return (col >= ixCB) && (col + colspan - 1 <= ixCE);
         }
 	
         static RSTableCell getCell(RSTableSelPtr ptr, RSTable t) 
         {
-            RSTableCell result = TableCellHelper.asCell(t.getRows().get(ptr.getRow()).getCells().get(ptr.getCol()));
-            return result;
+            return TableCellHelper.asCell(t.getRows().get(ptr.getRow()).getCells().get(ptr.getCol()));
         }
 	
         public static RSTableCondSel tryMapTable(RSTableCondSel sel, int pos, RSTable table, int ixCB, int ixCE, bool isCol) 
@@ -166,14 +162,12 @@ namespace genrap.manip.impl.helpers
 	
         public static bool isCellSelected(RSTableEdge t, RSTable table, int ixCB, int ixCE, bool b) 
         {
-            bool result = isCellSelected(RSTableEdgeHelper.convert(t), table, ixCB, ixCE, b);
-            return result;
+            return isCellSelected(RSTableEdgeHelper.convert(t), table, ixCB, ixCE, b);
         }
 	
         public static RSTableEdge map(RSTableEdge te, RSTable table, int ixCB, int ixCE, bool isCol) 
         {
-            RSTableEdge result = RSTableEdgeHelper.convert(map(RSTableEdgeHelper.convert(te), table, ixCB, ixCE, true, isCol));
-            return result;
+            return RSTableEdgeHelper.convert(map(RSTableEdgeHelper.convert(te), table, ixCB, ixCE, true, isCol));
         }
     }
 }

@@ -11,20 +11,17 @@ namespace genrap.manip.impl.helpers
     {
         public static RSTableEdge map(RSTableEdge te, RSTable table) 
         {
-            RSTableEdge result = RSTableEdgeHelper.convert(map(te.getRow(), te.getCol(), table));
-            return result;
+            return RSTableEdgeHelper.convert(map(te.getRow(), te.getCol(), table));
         }
 	
         public static RSTableSelPtr map(RSTableSelPtr ptr, RSTable table) 
         {
-            RSTableSelPtr result = map(ptr.getRow(), ptr.getCol(), table);
-            return result;
+            return map(ptr.getRow(), ptr.getCol(), table);
         }
 	
         static RSTableSelPtr map(int row, int col, RSTable table) 
         {
-            RSTableSelPtr result = SpanHelper.getCovering(table, row, col);
-            return result;
+            return SpanHelper.getCovering(table, row, col);
         }
     }
 }

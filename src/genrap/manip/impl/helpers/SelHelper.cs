@@ -281,8 +281,7 @@ namespace genrap.manip.impl.helpers
 
         private static RSReportContPtr rmEdge(RSReportContPtr context, int i)
         {
-            RSReportContPtr res = ContextHelper.rmEdge(context, i);
-            return res;
+            return ContextHelper.rmEdge(context, i);
         }
 
         /// <summary>
@@ -763,8 +762,7 @@ namespace genrap.manip.impl.helpers
         {
             RSIterRow beg = createPtrToBeginOfGrid(gr);
             RSIterRow end = createPtrToEndOfGrid(gr);
-            RSSel wholeGridSelection = RSSel.createGrid(RSGridSel.create(RSContentElemPtr.create(context, pos), RSGridSelPtr.create(0, beg), RSGridSelPtr.create(gr.getColumns().size() - 1, end)));
-            return wholeGridSelection;
+            return RSSel.createGrid(RSGridSel.create(RSContentElemPtr.create(context, pos), RSGridSelPtr.create(0, beg), RSGridSelPtr.create(gr.getColumns().size() - 1, end)));
         }
 
         /// <summary>
@@ -941,8 +939,7 @@ namespace genrap.manip.impl.helpers
         {
             int selBegin = sel.getBegin().getRow();
             int selEnd = sel.getEnd().getRow();
-            bool ret = selEnd == selBegin;
-            return ret;
+            return selEnd == selBegin;
         }
 
         /// <summary>
@@ -955,14 +952,12 @@ namespace genrap.manip.impl.helpers
             int selEndCol = rect.getEnd().getCol();
             int selBeginRow = rect.getBegin().getRow();
             int selEndRow = rect.getEnd().getRow();
-            bool ret = selBeginCol == 0 && selBeginRow == 0 && selEndCol == table.getCols().size() - 1 && selEndRow == table.getRows().size() - 1;
-            return ret;
+            return selBeginCol == 0 && selBeginRow == 0 && selEndCol == table.getCols().size() - 1 && selEndRow == table.getRows().size() - 1;
         }
 
         public static bool isAllGridColumnsInSelection(RSGrid grid, RSGridSel sel)
         {
-            bool ret = sel.getBegin().getCol() == 0 && sel.getEnd().getCol() == grid.getColumns().size() - 1;
-            return ret;
+            return sel.getBegin().getCol() == 0 && sel.getEnd().getCol() == grid.getColumns().size() - 1;
         }
 
         public static bool isGridSelectedCompletly(RSGrid grid, RSGridSel sel)
@@ -1019,8 +1014,7 @@ namespace genrap.manip.impl.helpers
                 throw ManipErrors.wrongData();
             else
                 throw ManipErrors.inconsistentSchema();
-            RSTable ret = table;
-            return ret;
+            return table;
         }
 
         public static RSGrid getGridFromSel(RSContent content, RSGridSel sel)
@@ -1033,8 +1027,7 @@ namespace genrap.manip.impl.helpers
                 throw ManipErrors.wrongData();
             else
                 throw ManipErrors.inconsistentSchema();
-            RSGrid ret = grid;
-            return ret;
+            return grid;
         }
 
         /// <summary>
@@ -1123,8 +1116,7 @@ namespace genrap.manip.impl.helpers
             RSReportContPtr curContext = SelHelper.getContext(curSel);
             newContext = updatePtrKind(newContext, curContext);
             newContext = updatePtr(newContext, curContext);
-            RSSel res = SelHelper.setContext(newSel, newContext);
-            return res;
+            return SelHelper.setContext(newSel, newContext);
         }
 
         /// <summary>
@@ -1144,8 +1136,7 @@ namespace genrap.manip.impl.helpers
                     break;
                 newContexts = newContexts.put(i, updatedEdge);
             }
-            RSReportContPtr res = newContext.setPtr(newContexts);
-            return res;
+            return newContext.setPtr(newContexts);
         }
 
         /// <summary>
@@ -1207,8 +1198,7 @@ namespace genrap.manip.impl.helpers
             RSIterEdge currIterEdge = curGridEdge.getRow();
             int currRow = SelHelper.getRow(currIterEdge);
             iterEdge = SelHelper.setRow(iterEdge, currRow);
-            RSGridEdge ret = newGridEdge.setRow(iterEdge);
-            return ret;
+            return newGridEdge.setRow(iterEdge);
         }
 
         private static RSIterEdge setRow(RSIterEdge iterEdge, int curRow)
@@ -1272,8 +1262,7 @@ namespace genrap.manip.impl.helpers
             {
                 throw Err.errM(editPtrKind);
             }
-            RSReportContPtr ret = newContext.setKind(origPtrKind);
-            return ret;
+            return newContext.setKind(origPtrKind);
         }
 
         /// <summary>

@@ -11,8 +11,7 @@ namespace genrap.manip.impl.helpers
 		/// </summary>
 		public static BoolArray getCoveredRows(RSTable table)
 		{
-			BoolArray coveredRows = getCovered(table, true);
-			return coveredRows;
+			return getCovered(table, true);
 		}
 
 		/// <summary>
@@ -20,8 +19,7 @@ namespace genrap.manip.impl.helpers
 		/// </summary>
 		public static BoolArray getCoveredCols(RSTable table)
 		{
-			BoolArray coveredCols = getCovered(table, false);
-			return coveredCols;
+			return getCovered(table, false);
 		}
 
 		/// <summary>
@@ -37,8 +35,7 @@ namespace genrap.manip.impl.helpers
 			{
 				@covered = @covered.add(TableCoveredRows.isCovered(table, i, areRows));
 			}
-			BoolArray boolArray = @covered;
-			return boolArray;
+			return @covered;
 		}
 
 		/// <summary>
@@ -65,14 +62,12 @@ namespace genrap.manip.impl.helpers
 
 		public static RSTable removeCoveredRows(RSTable table, BoolArray covered)
 		{
-			RSTable rSTable = TableCoveredRows.removeCovered(table, true, covered);
-			return rSTable;
+			return TableCoveredRows.removeCovered(table, true, covered);
 		}
 
 		public static RSTable removeCoveredCols(RSTable table, BoolArray covered)
 		{
-			RSTable rSTable = TableCoveredRows.removeCovered(table, false, covered);
-			return rSTable;
+			return TableCoveredRows.removeCovered(table, false, covered);
 		}
 
 		/// <summary>
@@ -90,8 +85,7 @@ namespace genrap.manip.impl.helpers
 			{
 				table = TableCoveredRows.removeCols(table, covered);
 			}
-			RSTable rSTable = table;
-			return rSTable;
+			return table;
 		}
 
 		/// <summary>
@@ -114,8 +108,7 @@ namespace genrap.manip.impl.helpers
 				vertBorders = vertBorders.remove(i);
 				rows = rows.remove(i);
 			}
-			RSTable rSTable = table.setRows(rows).setHorizBorders(horizBorders).setVertBorders(vertBorders);
-			return rSTable;
+			return table.setRows(rows).setHorizBorders(horizBorders).setVertBorders(vertBorders);
 		}
 
 		/// <summary>
@@ -160,8 +153,7 @@ namespace genrap.manip.impl.helpers
 				table = table.setVertBorders(table.getVertBorders().put(j, vertBorders));
 				table = table.setRows(table.getRows().put(j, row));
 			}
-			RSTable rSTable = table;
-			return rSTable;
+			return table;
 		}
 
 		private static RSTableCols removeWidths(RSTableCols cols, BoolArray covered)
@@ -174,8 +166,7 @@ namespace genrap.manip.impl.helpers
 					cols = cols.remove(i);
 				}
 			}
-			RSTableCols rSTableCol = cols;
-			return rSTableCol;
+			return cols;
 		}
 
 		/// <summary>
@@ -194,8 +185,7 @@ namespace genrap.manip.impl.helpers
 				}
 				table = table.setRows(table.getRows().put(i, row));
 			}
-			RSTable rSTable = table;
-			return rSTable;
+			return table;
 		}
 
 		private static RSTableCellOption updateSpan(int row, int col, RSTableCellOption cell, bool rows, BoolArray covered)

@@ -83,14 +83,12 @@ namespace genrap.manip.impl.helpers
 
 		private static RSTable insertCols(RSTable ta, int newColCount, int beginCol, bool isColAfter)
 		{
-			RSTable rSTable = TableExpander.insertCols(ta, newColCount, beginCol, isColAfter, true);
-			return rSTable;
+			return TableExpander.insertCols(ta, newColCount, beginCol, isColAfter, true);
 		}
 
 		private static RSTable insertRows(RSTable ta, int newRowCount, int beginRow, bool isRowUnder)
 		{
-			RSTable rSTable = TableExpander.insertCols(ta, newRowCount, beginRow, isRowUnder, false);
-			return rSTable;
+			return TableExpander.insertCols(ta, newRowCount, beginRow, isRowUnder, false);
 		}
 
 		/// <summary>
@@ -116,8 +114,7 @@ namespace genrap.manip.impl.helpers
 			{
 				ta = TableExpander.insertColWidths(ta, newColCount, beginCol);
 			}
-			RSTable rSTable = ta;
-			return rSTable;
+			return ta;
 		}
 
 		private static int getColsSize(RSTable table, bool cols)
@@ -168,8 +165,7 @@ namespace genrap.manip.impl.helpers
 			{
 				cells = cells.insert(beginCol + num, tableCell);
 			}
-			RSTableCells rSTableCell1 = cells;
-			return rSTableCell1;
+			return cells;
 		}
 
 		private static RSTable insertColWidths(RSTable ta, int newColCount, int beginCol)
@@ -184,8 +180,7 @@ namespace genrap.manip.impl.helpers
 				cols = cols.insert(beginCol + 1 + i, RSTableCol.create(length));
 			}
 			ta = ta.setCols(cols);
-			RSTable rSTable = ta;
-			return rSTable;
+			return ta;
 		}
 
 		private static RSTable expandRows(RSTable ta, int newColCount, int newRowCount, int totalNewCols, int beginCol, bool cross)
@@ -268,8 +263,7 @@ namespace genrap.manip.impl.helpers
 					cols = cols.insert(j + beginCol, RSTableCol.create((Length)null));
 				}
 			}
-			RSTableCols rSTableCol = cols;
-			return rSTableCol;
+			return cols;
 		}
 
 		private static RSBorderLinesArray expandHorizBordersForNewRows(RSBorderLinesArray array, int colCount, int newRowCount, int beginRow, bool isInsertedUnder)
@@ -479,8 +473,7 @@ namespace genrap.manip.impl.helpers
 					bls = bls.insert(beginCol + 1, rSBorderLine);
 				}
 			}
-			RSBorderLines rSBorderLine1 = bls;
-			return rSBorderLine1;
+			return bls;
 		}
 	}
 }

@@ -114,8 +114,7 @@ namespace genrap.manip.impl.simple {
                 throw ManipErrors.inconsistentSchema();
             }
             // The selection passed in is returned unchanged alongside the new report.
-            NewManipResult result = ResultHelper.createWithSel(report, ManipShape.EMPTY, sel);
-            return result;
+            return ResultHelper.createWithSel(report, ManipShape.EMPTY, sel);
         }
 
         /// <summary>
@@ -179,8 +178,7 @@ namespace genrap.manip.impl.simple {
             grid = applyBackgroundStyleToGrid(grid, sel, backgroundStyle);
             content = content.setElems(content.getElems().put(sel.getGridPtr().getPos(), RSContentElem.createGrid(grid)));
 
-            ReportSchema newReport = ReportManip.changeRSContent(report, sel.getGridPtr().getContent(), content);
-            return newReport;
+            return ReportManip.changeRSContent(report, sel.getGridPtr().getContent(), content);
         }
 
         /// <summary>
@@ -384,8 +382,7 @@ namespace genrap.manip.impl.simple {
 
         private static RSTable applyBackgroundStyleToTable(BackgroundStyle backgroundStyle,
             RSTable table) {
-            RSTable newTable = table.setBackgroundStyle(backgroundStyle);
-            return newTable;
+            return table.setBackgroundStyle(backgroundStyle);
         }
 
         private static RSTable applyBackgroundStyleToPartOfTable(BackgroundStyle backgroundStyle,
@@ -514,8 +511,7 @@ namespace genrap.manip.impl.simple {
         private static RSContentElem applyBackgroundStyleToTableToSelPtr(BackgroundStyle backgroundStyle, RSContentElem elem, int i) {
             if (elem.isTable()) {
                 RSTable table = elem.asTable();
-                RSContentElem newElem = RSContentElem.createTable(applyBackgroundStyleToTableRows(backgroundStyle, table, 0, i));
-                return newElem;
+                return RSContentElem.createTable(applyBackgroundStyleToTableRows(backgroundStyle, table, 0, i));
             } else if (elem.isPar() || elem.isGrid() || elem.isPageBr() || elem.isChart()) {
                 throw ManipErrors.wrongData();
             } else {
@@ -616,8 +612,7 @@ namespace genrap.manip.impl.simple {
                 content = content.setElems(content.getElems().put(i, applyBackgroundStyleToContentElem(backgroundStyle, content.getElems().get(i))));
             }
             content = content.setElems(content.getElems().put(end, applyBackgroundStyleToElemToSelPtr(backgroundStyle, content.getElems().get(end), sel.getEnd())));
-            ReportSchema newReport = ReportManip.changeRSContent(report, sel.getContext(), content);
-            return newReport;
+            return ReportManip.changeRSContent(report, sel.getContext(), content);
         }
         /// <summary>
         /// Styles one whole content element. Charts and page breaks are returned unchanged, and an

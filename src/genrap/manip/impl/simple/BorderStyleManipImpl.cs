@@ -74,8 +74,7 @@ public class BorderStyleManipImpl {
         } else {
             throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
         }
-        genrap.manip.impl.types.NewManipResult retval = genrap.manip.impl.helpers.ResultHelper.createWithSel(report, genrap.manip.impl.types.ManipShape.EMPTY, sel);
-        return retval;
+        return genrap.manip.impl.helpers.ResultHelper.createWithSel(report, genrap.manip.impl.types.ManipShape.EMPTY, sel);
     }
     /// <summary>
     /// A border style applies to the selected cell rectangle. The thickness setting applies to the
@@ -97,13 +96,11 @@ public class BorderStyleManipImpl {
         // Every level is immutable, so the new table is written into its content and that content
         // into the report. Skipping either step would discard the change.
         content = content.setElems(content.getElems().put(sel.getTablePtr().getPos(), genrap.reportschema.document.RSContentElem.createTable(table)));
-        genrap.reportschema.document.ReportSchema result = genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, sel.getTablePtr().getContent(), content);
-        return result;
+        return genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, sel.getTablePtr().getContent(), content);
     }
     private static genrap.reportschema.document.RSTable applyBorderStyleFromPartOfTable(genrap.manip.intf.types.BorderModifier modifier, genrap.reportschema.document.RSTable table, genrap.reportschema.document.RSTableSelPtr begin, genrap.reportschema.document.RSTableSelPtr end) {
         genrap.reportschema.document.RSTableSelPtrs rect = genrap.reportschema.document.SelectionHelper.getRect(begin, end, table);
-        genrap.reportschema.document.RSTable newTable = applyBorderStyleFromPartOfTable(modifier, table, rect);
-        return newTable;
+        return applyBorderStyleFromPartOfTable(modifier, table, rect);
     }
     private static genrap.reportschema.document.RSTable applyBorderStyleFromPartOfTable(genrap.manip.intf.types.BorderModifier modifier, genrap.reportschema.document.RSTable table, genrap.reportschema.document.RSTableSelPtrs rect) {
         genrap.reportschema.document.RSBorderLinesArray vb = table.getVertBorders();
@@ -128,8 +125,7 @@ public class BorderStyleManipImpl {
                 }
             }
         }
-        genrap.reportschema.document.RSTable newTable = table.setHorizBorders(hb).setVertBorders(vb);
-        return newTable;
+        return table.setHorizBorders(hb).setVertBorders(vb);
     }
     private static genrap.reportschema.document.RSBorderLinesArray modifyVertBorderLineArray(genrap.manip.intf.types.BorderModifier modifier, genrap.reportschema.document.RSTableSelPtrs rect, genrap.reportschema.document.RSBorderLinesArray vb, int row, int col, int rowspan, int colspan) {
         {
@@ -161,8 +157,7 @@ public class BorderStyleManipImpl {
                 }
             }
         }
-        genrap.reportschema.document.RSBorderLinesArray retval = vb;
-        return retval;
+        return vb;
     }
     private static genrap.reportschema.document.RSBorderLinesArray modifyHorizBorderLinesArray(genrap.manip.intf.types.BorderModifier modifier, genrap.reportschema.document.RSTableSelPtrs rect, genrap.reportschema.document.RSBorderLinesArray hb, int row, int col, int rowspan, int colspan) {
         {
@@ -189,8 +184,7 @@ public class BorderStyleManipImpl {
                 }
             }
         }
-        genrap.reportschema.document.RSBorderLinesArray retval = hb;
-        return retval;
+        return hb;
     }
     private static genrap.reportschema.document.RSBorderLinesArray modifyBorderLinesArray(java.lang.Boolean borderOrNull, genrap.reportschema.@base.RSBorderLine bLine, int row, int col, genrap.reportschema.document.RSBorderLinesArray vb) {
         // The outer index is the row (or line) and the inner one, passed as col, is the position
@@ -308,8 +302,7 @@ public class BorderStyleManipImpl {
         return retval;
     }
     private static genrap.reportschema.document.RSSelParPtr createPtrToEndOfPar(genrap.reportschema.document.RSPar par) {
-        genrap.reportschema.document.RSSelParPtr parPtr = genrap.reportschema.document.RSSelParPtr.createParEnd();
-        return parPtr;
+        return genrap.reportschema.document.RSSelParPtr.createParEnd();
     }
     /// <summary>
     /// The last band the grid actually has marks its end: the normal footer, then the page footer,
@@ -353,16 +346,14 @@ public class BorderStyleManipImpl {
         // A range of whole rows becomes a cell rectangle over those rows, which then goes through
         // the same rectangle logic as a cell selection.
         genrap.reportschema.document.RSTableSelPtrs rect = genrap.reportschema.document.NormalTableRowSelHelper.convertToTableSel(table, begin, end);
-        genrap.reportschema.document.RSTable result = applyBorderStyleFromPartOfTable(modifier, table, rect.getBegin(), rect.getEnd());
-        return result;
+        return applyBorderStyleFromPartOfTable(modifier, table, rect.getBegin(), rect.getEnd());
     }
     /// <summary>
     /// The begin and end pointers do not narrow the change. The whole paragraph's border is
     /// changed, just as for a fully selected paragraph.
     /// </summary>
     private static genrap.reportschema.document.RSPar applyBorderStyleFromPartOfPar(genrap.manip.intf.types.BorderModifier modifier, genrap.reportschema.document.RSPar par, genrap.reportschema.document.RSSelParPtr begin, genrap.reportschema.document.RSSelParPtr end) {
-        genrap.reportschema.document.RSPar result = applyBorderStyleFromAllPar(modifier, par);
-        return result;
+        return applyBorderStyleFromAllPar(modifier, par);
     }
     /// <summary>
     /// A row-range selection in a grid always covers every column, from 0 to the column count minus
@@ -371,8 +362,7 @@ public class BorderStyleManipImpl {
     private static genrap.reportschema.document.RSGrid applyBorderStyleFromPartOfGrid(genrap.manip.intf.types.BorderModifier modifier, genrap.reportschema.document.RSGrid grid, genrap.reportschema.document.RSIterRow begin, genrap.reportschema.document.RSIterRow end) {
         int ixCB = 0;
         int ixCE = grid.getColumns().size()-1;
-        genrap.reportschema.document.RSGrid result = applyBorderStyleToGridCells(modifier, grid, begin, end, ixCB, ixCE);
-        return result;
+        return applyBorderStyleToGridCells(modifier, grid, begin, end, ixCB, ixCE);
     }
     private static genrap.reportschema.document.RSContentElem applyBorderStyleFromAllContentElem(genrap.manip.intf.types.ModifierForBorder modifier, genrap.reportschema.document.RSContentElem elem) {
         genrap.reportschema.document.RSContentElem retval;
@@ -426,8 +416,7 @@ public class BorderStyleManipImpl {
         // The full rectangle runs from (0, 0) to (rows − 1, cols − 1). For example, a 3x4 table
         // gives (0, 0) to (2, 3), so its outer lines get the outer styles and all others the inner
         // ones.
-        genrap.reportschema.document.RSTable result = applyBorderStyleFromPartOfTable(modifier, table, genrap.reportschema.document.RSTableSelPtrs.create(genrap.reportschema.document.RSTableSelPtr.create(0, 0), genrap.reportschema.document.RSTableSelPtr.create(table.getRows().size()-1, table.getCols().size()-1)));
-        return result;
+        return applyBorderStyleFromPartOfTable(modifier, table, genrap.reportschema.document.RSTableSelPtrs.create(genrap.reportschema.document.RSTableSelPtr.create(0, 0), genrap.reportschema.document.RSTableSelPtr.create(table.getRows().size()-1, table.getCols().size()-1)));
     }
     private static genrap.reportschema.document.RSPar applyBorderStyleFromAllPar(genrap.manip.intf.types.BorderModifier modifier, genrap.reportschema.document.RSPar par) {
         genrap.reportschema.document.RSParBorder border = par.getBorder();
@@ -437,8 +426,7 @@ public class BorderStyleManipImpl {
         border = border.setTop(genrap.manip.impl.simple.ApplyBorderStyleHelper.modifyBorderLine(modifier.getBorder().tryGetTop(), border.getTop(), modifier.getLine()));
         border = border.setLeft(genrap.manip.impl.simple.ApplyBorderStyleHelper.modifyBorderLine(modifier.getBorder().tryGetLeft(), border.getLeft(), modifier.getLine()));
         border = border.setRight(genrap.manip.impl.simple.ApplyBorderStyleHelper.modifyBorderLine(modifier.getBorder().tryGetRight(), border.getRight(), modifier.getLine()));
-        genrap.reportschema.document.RSPar result = par.setBorder(border);
-        return result;
+        return par.setBorder(border);
     }
     /// <summary>
     /// A whole grid runs from the header band through the footer band, across all columns.
@@ -446,8 +434,7 @@ public class BorderStyleManipImpl {
     private static genrap.reportschema.document.RSGrid applyBorderStyleFromAllGrid(genrap.manip.intf.types.BorderModifier modifier, genrap.reportschema.document.RSGrid grid) {
         int ixCB = 0;
         int ixCE = grid.getColumns().size() - 1;
-        genrap.reportschema.document.RSGrid retval = genrap.manip.impl.simple.ApplyBorderStyleHelper.applyHeaderFooter(modifier, grid, ixCB, ixCE);
-        return retval;
+        return genrap.manip.impl.simple.ApplyBorderStyleHelper.applyHeaderFooter(modifier, grid, ixCB, ixCE);
     }
     /// <summary>
     /// The cell range covers the bands from begin to end and columns ixCB to ixCE inclusive. The
@@ -473,8 +460,7 @@ public class BorderStyleManipImpl {
         // Writes the changed grid back into its content and that content back into the report, as
         // with tables.
         content = content.setElems(content.getElems().put(sel.getGridPtr().getPos(), genrap.reportschema.document.RSContentElem.createGrid(grid)));
-        genrap.reportschema.document.ReportSchema result = genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, sel.getGridPtr().getContent(), content);
-        return result;
+        return genrap.manip.impl.structmanip.ReportManip.changeRSContent(report, sel.getGridPtr().getContent(), content);
     }
     /// <summary>
     /// A caret in empty content styles the element that owns that content. A caret inside an

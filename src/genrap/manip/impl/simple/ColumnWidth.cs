@@ -104,8 +104,7 @@
   rsContent = ReportManip.putContentElem(rsContent, contentPos, contElem);
   // The element is written back into the content, and the content into the report, in that order,
   // because each level is a new immutable value.
-  NewManipResult result = ResultHelper.createEmpty(ReportManip.changeRSContent(rs, ptr, rsContent));
-  return result;
+  return ResultHelper.createEmpty(ReportManip.changeRSContent(rs, ptr, rsContent));
   }
 
   }

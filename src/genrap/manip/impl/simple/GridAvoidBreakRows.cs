@@ -55,8 +55,7 @@ public class GridAvoidBreakRows
   content = cm.getResult();
   report = ReportManip.changeRSContent(report, contextPrefix, content);
 
-  NewManipResult result = ResultHelper.createWithoutSel(report, cm.getShape());
-  return result;
+  return ResultHelper.createWithoutSel(report, cm.getShape());
   }
 
 }

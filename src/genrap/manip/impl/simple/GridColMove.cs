@@ -23,14 +23,12 @@ public class GridColMove
   /// </summary>
   public static NewManipResult moveGridCol(ReportSchema rs, RSContentElemPtr ptr, int fromCol, int toCol, RSLinePtrs breaks, RSDualCaretArray carets)
   {
-  NewManipResult result = moveGridCol(ptr, fromCol, toCol, rs);
-  return result;
+  return moveGridCol(ptr, fromCol, toCol, rs);
   }
 
   private static NewManipResult buildResult(ReportSchema report, ManipShape shape, RSCaret caret)
   {
-  NewManipResult result = ResultHelper.createWithSel(report, shape, RSSel.createCaret(caret));
-  return result;
+  return ResultHelper.createWithSel(report, shape, RSSel.createCaret(caret));
   }
 
   private static NewManipResult moveGridCol(RSContentElemPtr elemPtr, int fromCol, int toCol, ReportSchema report)
@@ -47,8 +45,7 @@ public class GridColMove
   c = cm.getResult();
   report = ReportManip.changeRSContent(report, contptr, c);
   RSCaret caret = createResultCaret(elemPtr, gm.getResult(), toCol);
-  NewManipResult result = buildResult(report, cm.getShape(), caret);
-  return result;
+  return buildResult(report, cm.getShape(), caret);
   }
 
   /// <summary>
@@ -64,8 +61,7 @@ public class GridColMove
   RSContentEdge myEdge = RSContentEdge.create(elemPtr.getPos(), RSContentElemEdge.createGrid(RSGridEdge.create(toCol, RSIterEdge.createDetail(0))));
   resultCtx = ContextHelper.addEdge(resultCtx, myEdge);
 
-  RSCaret caret = RSCaret.create(resultCtx, CaretHelper.createSuffixAtBeginOfContent(grid.getColumns().get(toCol).getDetail().getContent()));
-  return caret;
+  return RSCaret.create(resultCtx, CaretHelper.createSuffixAtBeginOfContent(grid.getColumns().get(toCol).getDetail().getContent()));
   }
 
 }

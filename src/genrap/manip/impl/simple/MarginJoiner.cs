@@ -33,8 +33,7 @@ public class MarginJoiner
 
   public virtual CommonMargin getResult()
   {
-  CommonMargin result = ret;
-  return result;
+  return ret;
   }
 
   public virtual void joinMargin(RSMargin margin)

@@ -74,8 +74,7 @@ public class RowHeight
   }
 
   c = ReportManip.putContentElem(c, pos, elem);
-  NewManipResult result = ResultHelper.createEmpty(ReportManip.changeRSContent(rs, ptr, c));
-  return result;
+  return ResultHelper.createEmpty(ReportManip.changeRSContent(rs, ptr, c));
   }
 
   /// <summary>
@@ -116,8 +115,7 @@ public class RowHeight
   }
 
   c = ReportManip.putContentElem(c, pos, elem);
-  NewManipResult result = ResultHelper.createEmpty(ReportManip.changeRSContent(rs, ptr, c));
-  return result;
+  return ResultHelper.createEmpty(ReportManip.changeRSContent(rs, ptr, c));
   }
 
   /// <summary>
@@ -195,8 +193,7 @@ public class RowHeight
   }
 
   c = ReportManip.putContentElem(c, pos, elem);
-  NewManipResult result = ResultHelper.createEmpty(ReportManip.changeRSContent(rs, ptr, c));
-  return result;
+  return ResultHelper.createEmpty(ReportManip.changeRSContent(rs, ptr, c));
   }
 
   }

@@ -43,13 +43,11 @@ namespace genrap.manip.impl.structmanip
 		}
 	
 		public virtual RSContent getResult() {
-			RSContent __ret = content;
-			return __ret;
+			return content;
 		}
 	
 		public virtual ManipShape getShape() {
-			ManipShape __ret = this.shape;
-			return __ret;
+			return this.shape;
 		}
 	
 		/// <summary>
@@ -65,8 +63,7 @@ namespace genrap.manip.impl.structmanip
 			if (pos < content.getElems().size() - 1) {
 				next = content.getElems().get(pos + 1);
 			}
-			ParManip __ret = new ParManip(new MapperIdentCond(), context, pos, content.getElems().get(pos).asPar(), prev, next);
-			return __ret;
+			return new ParManip(new MapperIdentCond(), context, pos, content.getElems().get(pos).asPar(), prev, next);
 		}
 	
 		public virtual void deleteCondSelection() {
@@ -177,8 +174,7 @@ namespace genrap.manip.impl.structmanip
 		}
 	
 		public virtual SplitInfo splitContent(RSCaretPtr ptr, bool newLine) {
-			SplitInfo __ret = splitContent(ptr, newLine, false);
-			return __ret;
+			return splitContent(ptr, newLine, false);
 		}
 	
 		public virtual SplitInfo splitContent(RSCaretPtr ptr, bool newLine, bool invertSplit) {
@@ -317,8 +313,7 @@ namespace genrap.manip.impl.structmanip
 				trimParFirstBr(pos + 1);
 			}
 			// true means a split took place. pos + 1 is the index of the new tail paragraph.
-			SplitInfo __ret = SplitInfo.create(true, pos + 1, MapperInfo.createNoInfo());
-			return __ret;
+			return SplitInfo.create(true, pos + 1, MapperInfo.createNoInfo());
 		}
 	
 		private SplitInfo splitInsideParElem(int pos, int parPos, RSParElemPtr ptr) {
@@ -351,8 +346,7 @@ namespace genrap.manip.impl.structmanip
 			content = MapperHelper.mapContentCondSel(content, cMapper);
 			this.shape = this.shape.add(ManipAction.create(context, ActionKind.createSplitTextInPar(SplitTextInParAction.create(pos, parPos, ppos))));
 			this.shape = this.shape.add(ManipAction.create(context, ActionKind.createSplitPar(SplitParAction.create(pos, parPos + 1))));
-			SplitInfo __ret = SplitInfo.create(true, pos + 1, MapperInfo.createNoInfo());
-			return __ret;
+			return SplitInfo.create(true, pos + 1, MapperInfo.createNoInfo());
 		}
 	
 		private int getParElemPos(int ppos, RSParElemPtr ptr) {
@@ -533,8 +527,7 @@ namespace genrap.manip.impl.structmanip
 		}
 	
 		private SplitInfo splitRightInIter(int pos, RSIterRow row) {
-			SplitInfo __ret = SplitInfo.create(false, pos + 1, MapperInfo.createNoInfo());
-			return __ret;
+			return SplitInfo.create(false, pos + 1, MapperInfo.createNoInfo());
 		}
 	
 		private SplitInfo splitRightInGrid(int pos, RSIterRow row) {
@@ -800,8 +793,7 @@ namespace genrap.manip.impl.structmanip
 		}
 	
 		private static RSTableSelPtr convert(RSTableSelPtr s) {
-			RSTableSelPtr __ret = RSTableSelPtr.create(s.getRow(), s.getCol());
-			return __ret;
+			return RSTableSelPtr.create(s.getRow(), s.getCol());
 		}
 	
 		private SplitInfo splitTableInsideRow(int pos, int row, bool cutStart) {
@@ -839,13 +831,11 @@ namespace genrap.manip.impl.structmanip
 			content = content.setElems(content.getElems().put(pos, RSContentElem.createTable(table1)).insert(pos + 1, RSContentElem.createTable(table)));
 			content = MapperHelper.mapContentCondSel(content, mapper);
 			this.shape = this.shape.add(ManipAction.create(context, ActionKind.createTableRowSplit(TableRowSplitAction.create(pos, row))));
-			SplitInfo __ret = SplitInfo.create(true, pos + 1, MapperInfo.createNoInfo());
-			return __ret;
+			return SplitInfo.create(true, pos + 1, MapperInfo.createNoInfo());
 		}
 	
 		private SplitInfo splitLeftInIter(int pos, RSIterRow row) {
-			SplitInfo __ret = SplitInfo.create(false, pos, MapperInfo.createNoInfo());
-			return __ret;
+			return SplitInfo.create(false, pos, MapperInfo.createNoInfo());
 		}
 	
 		private SplitInfo splitLeftInGrid(int pos, RSIterRow row) {
@@ -931,8 +921,7 @@ namespace genrap.manip.impl.structmanip
 			if (pos < content.getElems().size() - 1) {
 				next = content.getElems().get(pos + 1);
 			}
-			TableManip __ret = new TableManip(new MapperIdentCond(), context, pos, content.getElems().get(pos).asTable(), prev, next);
-			return __ret;
+			return new TableManip(new MapperIdentCond(), context, pos, content.getElems().get(pos).asTable(), prev, next);
 		}
 	
 		public virtual void updateTable(TableManip tm) {
@@ -944,8 +933,7 @@ namespace genrap.manip.impl.structmanip
 		}
 	
 		public virtual GridManip getGridManip(int pos) {
-			GridManip __ret = new GridManip(new MapperIdentCond(), context, pos, content.getElems().get(pos).asGrid(), content.getElems());
-			return __ret;
+			return new GridManip(new MapperIdentCond(), context, pos, content.getElems().get(pos).asGrid(), content.getElems());
 		}
 	
 		public virtual void updateGrid(GridManip gm) {
@@ -973,8 +961,7 @@ namespace genrap.manip.impl.structmanip
 		}
 	
 		public virtual FullContentOptimizer getFullContentOptimizer(RSSel area, RSCaret caret) {
-			FullContentOptimizer __ret = new FullContentOptimizer(content, caret, context, area);
-			return __ret;
+			return new FullContentOptimizer(content, caret, context, area);
 		}
 	
 		public virtual void updateOptimizer(FullContentOptimizer fco) {
@@ -1031,8 +1018,7 @@ namespace genrap.manip.impl.structmanip
 		
 		private static RSContent mkContent(RSContentElem elem1,
 				RSContentElem elem2) {
-			RSContent res = ContentHelper.createWith(RSContentElems.EMPTY.add(elem1).add(elem2));
-			return res;
+			return ContentHelper.createWith(RSContentElems.EMPTY.add(elem1).add(elem2));
 		}
 
 		public virtual void pullUpNestedElem(int pos, RSContentElemPtr elemPtr) {
@@ -1055,8 +1041,7 @@ namespace genrap.manip.impl.structmanip
 			// Drops the steps this manipulator's own context already covers, so the pointer is
 			// relative to content. For example, with context depth 2, [a,b,c,d] becomes [c,d].
 			elemPtr = elemPtr.setContent(cutPrefix(elemPtr.getContent(), context.getPtr().size()));
-			RSContent __ret = ReportManip.getNestedContent(content, elemPtr.getContent().getPtr());
-			return __ret;
+			return ReportManip.getNestedContent(content, elemPtr.getContent().getPtr());
 		}
 	
 		private RSReportContPtr cutPrefix(RSReportContPtr repPtr, int n) {
@@ -1064,14 +1049,12 @@ namespace genrap.manip.impl.structmanip
 			for (int i = 0; i < n; i++) {
 				p = p.remove(0);
 			}
-			RSReportContPtr __ret = repPtr.setPtr(p);
-			return __ret;
+			return repPtr.setPtr(p);
 		}
 	
 		public virtual RSContentModifierArray getCutCondSel(RSContent content, RSSelPtr begin, RSSelPtr end, bool endOfPar, MapperInfo leftInfo, MapperInfo rightInfo) {
 			MapperNormalCutCond mapper = new MapperNormalCutCond(begin, end, content, endOfPar, leftInfo, rightInfo);
-			RSContentModifierArray __ret = ContentModifierRemapper.remap(content.getContentModifiers(), mapper);
-			return __ret;
+			return ContentModifierRemapper.remap(content.getContentModifiers(), mapper);
 		}
 	
 		public virtual void mapPasteCondSels(RSContent orig, int ix) {
@@ -1141,15 +1124,13 @@ namespace genrap.manip.impl.structmanip
 			int pos = sel.getGridPtr().getPos();
 			MapperCutGridCond mapper = new MapperCutGridCond(pos, sel.getBegin(), sel.getEnd(), info);
 			RSContentModifierArray remapped = ContentModifierRemapper.remap(content.getContentModifiers(), mapper);
-			RSContentModifierArray __ret = remapped;
-			return __ret;
+			return remapped;
 		}
 	
 		public virtual RSContentModifierArray  getCutTableCondSel(int pos, int ixCB, int ixCE, int ixRB, int ixRE, RSTable table, RSTable cutTable) {
 			MapperCutTableCond ctm = new MapperCutTableCond(pos, ixCB, ixCE, ixRB, ixRE,  table, cutTable);
 			RSContentModifierArray remapped = ContentModifierRemapper.remap(content.getContentModifiers(), ctm);
-			RSContentModifierArray __ret = remapped;
-			return __ret;
+			return remapped;
 		}
 	
 		public virtual void changeGridIntoChart(int pos, RSChart chart) {

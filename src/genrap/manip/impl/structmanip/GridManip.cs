@@ -45,20 +45,17 @@ namespace genrap.manip.impl.structmanip
 
         public virtual CondSelMapper getMapper()
         {
-            CondSelMapper a = mapper;
-            return a;
+            return mapper;
         }
 
         public virtual RSGrid getResult()
         {
-            RSGrid a = grid;
-            return a;
+            return grid;
         }
 
         public virtual ManipShape getShape()
         {
-            ManipShape a = shape;
-            return a;
+            return shape;
         }
 
         public virtual int getPos()
@@ -227,8 +224,7 @@ namespace genrap.manip.impl.structmanip
             {
                 flag = 1;
             }
-            bool result = flag != 0;
-            return result;
+            return flag != 0;
         }
 
         private RSGrid updateGridAfterCut(RSGrid grid, int ixCB, int ixCE, bool isHead, bool isPageHead, bool isDetail, bool isFoot, bool isPageFoot, bool cutColumns)
@@ -284,8 +280,7 @@ namespace genrap.manip.impl.structmanip
             border = border.setMiddle(self.updateGridBorderLinesAfterCut(border.getMiddle(), ixCB, ixCE));
             border = border.setTop(self.updateGridBorderLinesAfterCut(border.getTop(), ixCB, ixCE));
             border = border.setVertical(self.updateGridBorderLinesAfterCut(border.getVertical(), ixCB, ixCE));
-            RSGrid result = grid.setBorder(border);
-            return result;
+            return grid.setBorder(border);
         }
 
         /// <summary>
@@ -299,8 +294,7 @@ namespace genrap.manip.impl.structmanip
             {
                 lines = lines.remove(ixCB);
             }
-            RSBorderLines result = lines;
-            return result;
+            return lines;
         }
 
         /// <summary>
@@ -312,8 +306,7 @@ namespace genrap.manip.impl.structmanip
             {
                 cols = cols.remove(ixCB);
             }
-            RSGridColumns result = cols;
-            return result;
+            return cols;
         }
 
         /// <summary>
@@ -331,8 +324,7 @@ namespace genrap.manip.impl.structmanip
                 horizBorders = horizBorders.remove(ixCB);
                 vertBorders = vertBorders.remove(ixCB);
             }
-            RSGridHeader result = header.setCells(cells).setHorizBorders(horizBorders).setVertBorders(vertBorders);
-            return result;
+            return header.setCells(cells).setHorizBorders(horizBorders).setVertBorders(vertBorders);
         }
 
         /// <summary>
@@ -369,8 +361,7 @@ namespace genrap.manip.impl.structmanip
                     grid = self.updateEmptyGridDetail(grid, i);
                 }
             }
-            RSGrid result = grid;
-            return result;
+            return grid;
         }
 
         /// <summary>
@@ -381,8 +372,7 @@ namespace genrap.manip.impl.structmanip
             GridManip self = this;
             grid = grid.setColumns(grid.getColumns().put(i, grid.getColumns().get(i).setDetail(grid.getColumns().get(i).getDetail().setContent(self.createEmptyContent()
 				))));
-            RSGrid result = grid;
-            return result;
+            return grid;
         }
 
         /// <summary>
@@ -394,8 +384,7 @@ namespace genrap.manip.impl.structmanip
             GridManip self = this;
             grid = grid.setNormalHeader(grid.tryGetNormalHeader().setCells(grid.tryGetNormalHeader().getCells().put(i, grid.tryGetNormalHeader().getCells().get(i).setContent(self.createEmptyContent()
 				))));
-            RSGrid result = grid;
-            return result;
+            return grid;
         }
 
         private RSGrid updateEmptyFooterCell(RSGrid grid, int i)
@@ -403,8 +392,7 @@ namespace genrap.manip.impl.structmanip
             GridManip self = this;
             grid = grid.setNormalFooter(grid.tryGetNormalFooter().setCells(grid.tryGetNormalFooter().getCells().put(i, grid.tryGetNormalFooter().getCells().get(i).setContent(self.createEmptyContent()
 				))));
-            RSGrid result = grid;
-            return result;
+            return grid;
         }
 
         private RSGrid updateEmptyPageHeaderCell(RSGrid grid, int i)
@@ -413,8 +401,7 @@ namespace genrap.manip.impl.structmanip
             RSGridHeader header = grid.tryGetPageHeader().getHeader();
             header = header.setCells(header.getCells().put(i, header.getCells().get(i).setContent(self.createEmptyContent())));
             grid = grid.setPageHeader(grid.tryGetPageHeader().setHeader(header));
-            RSGrid result = grid;
-            return result;
+            return grid;
         }
 
         private RSGrid updateEmptyPageFooterCell(RSGrid grid, int i)
@@ -423,14 +410,12 @@ namespace genrap.manip.impl.structmanip
             RSGridHeader header = grid.tryGetPageFooter().getHeader();
             header = header.setCells(header.getCells().put(i, header.getCells().get(i).setContent(self.createEmptyContent())));
             grid = grid.setPageFooter(grid.tryGetPageFooter().setHeader(header));
-            RSGrid result = grid;
-            return result;
+            return grid;
         }
 
         private RSContent createEmptyContent()
         {
-            RSContent result = ContentHelper.createEmpty();
-            return result;
+            return ContentHelper.createEmpty();
         }
 
         /// <summary>
@@ -593,8 +578,7 @@ namespace genrap.manip.impl.structmanip
             header = header.setCells(self.pasteCells(header.getCells(), pasteHeader.getCells(), col));
             header = header.setHorizBorders(self.pasteBorderLines(header.getHorizBorders(), pasteHeader.getHorizBorders(), col));
             header = header.setVertBorders(self.pasteBorderLines(header.getVertBorders(), pasteHeader.getVertBorders(), col));
-            RSGridHeader result = header;
-            return result;
+            return header;
         }
 
         /// <summary>
@@ -608,8 +592,7 @@ namespace genrap.manip.impl.structmanip
             {
                 cells = cells.put(col + i, pasteCells.get(i));
             }
-            RSCells result = cells;
-            return result;
+            return cells;
         }
 
         private RSGridBorder pasteBorder(RSGridBorder border, RSGridBorder pasteBorder, int col)
@@ -619,8 +602,7 @@ namespace genrap.manip.impl.structmanip
             border = border.setMiddle(self.pasteBorderLines(border.getMiddle(), pasteBorder.getMiddle(), col));
             border = border.setTop(self.pasteBorderLines(border.getTop(), pasteBorder.getTop(), col));
             border = border.setVertical(self.pasteBorderLines(border.getVertical(), pasteBorder.getVertical(), col));
-            RSGridBorder result = border;
-            return result;
+            return border;
         }
 
         /// <summary>
@@ -633,8 +615,7 @@ namespace genrap.manip.impl.structmanip
             {
                 borderLines = borderLines.put(col + i, pasteBorderLines.get(i));
             }
-            RSBorderLines result = borderLines;
-            return result;
+            return borderLines;
         }
 
         private RSGridColumns pasteColumns(RSGridColumns columns, RSGridColumns pasteColumns, int col)
@@ -644,8 +625,7 @@ namespace genrap.manip.impl.structmanip
             {
                 columns = columns.put(col + i, pasteColumns.get(i));
             }
-            RSGridColumns result = columns;
-            return result;
+            return columns;
         }
 
         /// <summary>
@@ -733,8 +713,7 @@ namespace genrap.manip.impl.structmanip
             cell = self.updateCellContent(cell, ce, pasteContent);
             col2 = col2.setDetail(cell);
             cols = cols.put(col, col2);
-            RSGrid result = grid.setColumns(cols);
-            return result;
+            return grid.setColumns(cols);
         }
 
         private RSGridHeader tryPasteContentInHeader(RSGridHeader headerOrNull, int col, RSContent pasteContent, RSContentEdge ce)
@@ -759,8 +738,7 @@ namespace genrap.manip.impl.structmanip
             RSCell cell = cells.get(col);
             cell = self.updateCellContent(cell, ce, pasteContent);
             cells = cells.put(col, cell);
-            RSGridHeader result = header.setCells(cells);
-            return result;
+            return header.setCells(cells);
         }
 
         /// <summary>
@@ -781,8 +759,7 @@ namespace genrap.manip.impl.structmanip
             shape = shape.concat(manip.getShape());
             content = manip.getResult();
             content = content.setContentModifiers(pasteContent.getContentModifiers());
-            RSCell result = cell.setContent(content);
-            return result;
+            return cell.setContent(content);
         }
 
         /// <summary>
@@ -815,8 +792,7 @@ namespace genrap.manip.impl.structmanip
             bd = bd.setMiddle(moveHorizBorders(bd.getMiddle(), fromCol, toCol));
             bd = bd.setTop(moveHorizBorders(bd.getTop(), fromCol, toCol));
             bd = bd.setVertical(self.moveVertBorders(bd.getVertical(), fromCol, toCol));
-            RSGridBorder result = bd;
-            return result;
+            return bd;
         }
 
         /// <summary>
@@ -825,8 +801,7 @@ namespace genrap.manip.impl.structmanip
         /// </summary>
         private RSGridColumns moveColumns(RSGridColumns cols, int fromCol, int toCol)
         {
-            RSGridColumns result = cols.remove(fromCol).insert(toCol, cols.get(fromCol));
-            return result;
+            return cols.remove(fromCol).insert(toCol, cols.get(fromCol));
         }
 
         private RSGridHeader moveHeader(RSGridHeader header, int fromCol, int toCol)
@@ -854,8 +829,7 @@ namespace genrap.manip.impl.structmanip
         /// </summary>
         private RSBorderLines moveVertBorders(RSBorderLines vertBorders, int fromCol, int toCol)
         {
-            RSBorderLines result = vertBorders.remove(fromCol).insert(toCol, vertBorders.get(fromCol)).put(toCol + 1, vertBorders.get(fromCol + 1));
-            return result;
+            return vertBorders.remove(fromCol).insert(toCol, vertBorders.get(fromCol)).put(toCol + 1, vertBorders.get(fromCol + 1));
         }
 
         private RSGridPageHeader movePageHeader(RSGridPageHeader header, int fromCol, int toCol)
@@ -876,14 +850,12 @@ namespace genrap.manip.impl.structmanip
 
         private RSCells moveCells(RSCells cells, int fromCol, int toCol)
         {
-            RSCells result = cells.remove(fromCol).insert(toCol, cells.get(fromCol));
-            return result;
+            return cells.remove(fromCol).insert(toCol, cells.get(fromCol));
         }
 
         private static RSBorderLines moveHorizBorders(RSBorderLines lines, int fromCol, int toCol)
         {
-            RSBorderLines result = lines.remove(fromCol).insert(toCol, lines.get(fromCol));
-            return result;
+            return lines.remove(fromCol).insert(toCol, lines.get(fromCol));
         }
 
         /// <summary>
@@ -929,15 +901,13 @@ namespace genrap.manip.impl.structmanip
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string result = ObjectImpl.jloToString(this);
-            return result;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

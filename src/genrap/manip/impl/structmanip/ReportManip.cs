@@ -125,8 +125,7 @@ namespace genrap.manip.impl.structmanip
 				p = p.add(ptr.getPtr().get(i));
 			}
 
-			RSReportContPtr ptr2 = ptr.setPtr(p);
-			return ptr2;
+			return ptr.setPtr(p);
 		}
 
 		/// <summary>

@@ -17,8 +17,7 @@ namespace genrap.manip.impl.structmanip
 		public static RSTable mergeCells(int pos, RSReportContPtr context, RSTable table, int col, int colspan, int row, int rowspan)
 		{
 			table = mergeCellsOnly(pos, context, table, col, colspan, row, rowspan);
-			RSTable afterBorders = mergeBorders(table, col, colspan, row, rowspan);
-			return afterBorders;
+			return mergeBorders(table, col, colspan, row, rowspan);
 		}
 
 		private static RSTable mergeCellsOnly(int pos, RSReportContPtr context, RSTable table, int col, int colspan, int row, int rowspan)

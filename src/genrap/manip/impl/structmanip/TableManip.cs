@@ -31,26 +31,22 @@ namespace genrap.manip.impl.structmanip
 
         public virtual CondSelMapper getMapper()
         {
-            var mapper = this.mapper;
-            return mapper;
+            return this.mapper;
         }
 
         public virtual RSTable getResult()
         {
-            var table = this.table;
-            return table;
+            return this.table;
         }
 
         public virtual int getPos()
         {
-            var pos = this.pos;
-            return pos;
+            return this.pos;
         }
 
         public virtual ManipShape getShape()
         {
-            var shape = this.shape;
-            return shape;
+            return this.shape;
         }
 
         public virtual void cutCells(int ixCB, int ixRB, int ixCE, int ixRE)
@@ -171,8 +167,7 @@ namespace genrap.manip.impl.structmanip
                 mapper = new MapperCombinerCond(mapper, condMapper);
             }
 
-            var mapper_1 = mapper;
-            return mapper_1;
+            return mapper;
         }
 
         public static ManipShape getRows(TableRowsColsCutActionArray arr, bool rows, RSReportContPtr context)
@@ -184,8 +179,7 @@ namespace genrap.manip.impl.structmanip
                 shape = shape.add(ManipAction.create(context, convert(act, rows)));
             }
 
-            var shape_1 = shape;
-            return shape_1;
+            return shape;
         }
 
         private static ActionKind convert(TableRowsCutAction act, bool rows)
@@ -331,8 +325,7 @@ namespace genrap.manip.impl.structmanip
 
         private static RSContent createEmptyContent()
         {
-            var content = ContentHelper.createEmpty();
-            return content;
+            return ContentHelper.createEmpty();
         }
 
 
@@ -433,8 +426,7 @@ namespace genrap.manip.impl.structmanip
                 hori++;
             }
 
-            var destarray_1 = destarray;
-            return destarray_1;
+            return destarray;
         }
 
         /// <summary>

@@ -52,8 +52,7 @@ namespace genrap.manip.impl.structmanip
             // Spans must be widened before the cell arrays grow, because getNewSpan works on the
             // old row and column indices.
             table = updateSpans(table, row, col, rows, colspan, rowspan, rowChange, colChange);
-            RSTable newTable = expandColsAndRows(table, row, col, colspan, rowspan, colChange, rowChange, rowRatio, colRatio);
-            return newTable;
+            return expandColsAndRows(table, row, col, colspan, rowspan, colChange, rowChange, rowRatio, colRatio);
         }
 
         /// <summary>
@@ -304,8 +303,7 @@ namespace genrap.manip.impl.structmanip
         {
             // This is true at the first index of each block. For example, row 2 with rowDiv 2
             // gives true at rows 2, 4 and 6.
-            bool up = (i - row) % rowDiv == 0;
-            return up;
+            return (i - row) % rowDiv == 0;
         }
 
         private static RSTable expandColWidths(RSTable table, int col, int colspan, int colsToExpand)

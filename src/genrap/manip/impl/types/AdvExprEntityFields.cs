@@ -94,8 +94,7 @@ public class AdvExprEntityFields : ImmObject
 	
 	public virtual AdvExprEntityField get(int ix)
 	{
-		AdvExprEntityField ret = (AdvExprEntityField)arr.get(ix);
-		return ret;
+		return (AdvExprEntityField)arr.get(ix);
 	}
 	
 	public virtual int find(AdvExprEntityField elem)

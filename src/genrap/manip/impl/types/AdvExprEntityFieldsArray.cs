@@ -93,8 +93,7 @@ public class AdvExprEntityFieldsArray : ImmObject
 	
 	public virtual AdvExprEntityFields get(int ix)
 	{
-		AdvExprEntityFields ret = (AdvExprEntityFields)arr.get(ix);
-		return ret;
+		return (AdvExprEntityFields)arr.get(ix);
 	}
 	
 	public virtual int find(AdvExprEntityFields elem)

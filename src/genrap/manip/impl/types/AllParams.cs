@@ -64,8 +64,7 @@ namespace genrap.manip.impl.types
 
         private static String castElem(Object obj)
         {
-            String a = (String) obj;
-            return a;
+            return (String) obj;
         }
 
         public virtual String tryGet(String key)

@@ -64,8 +64,7 @@ namespace genrap.manip.impl.types
 
         private static BFSEntry castElem(Object obj)
         {
-            BFSEntry a = (BFSEntry) obj;
-            return a;
+            return (BFSEntry) obj;
         }
 
         public virtual BFSEntry tryGet(String key)

@@ -82,8 +82,7 @@ public class EntityInfoArray : schema.runtime.datatypes.ImmObject
     }
 
     public virtual EntityInfo get(int ix) {
-      EntityInfo res = (EntityInfo)(this.arr.get(ix));
-      return res;
+      return (EntityInfo)(this.arr.get(ix));
     }
 
 

@@ -87,8 +87,7 @@ namespace genrap.manip.impl.types
 
 		public override bool Equals(object obj)
 		{
-			bool result = obj is ManipBarcodePtr && eq((ManipBarcodePtr)obj);
-			return result;
+			return obj is ManipBarcodePtr && eq((ManipBarcodePtr)obj);
 		}
 
 		public virtual bool eq(ManipBarcodePtr obj)
@@ -105,8 +104,7 @@ namespace genrap.manip.impl.types
 
 			// Two pointers are equal only when the position, the content element pointer and the
 			// barcode all match.
-			bool result = eqPos(this, obj) && eqContentElemPtr(this, obj) && eqBarcode(this, obj);
-			return result;
+			return eqPos(this, obj) && eqContentElemPtr(this, obj) && eqBarcode(this, obj);
 		}
 
 		private static bool eqPos(ManipBarcodePtr o1, ManipBarcodePtr o2)

@@ -84,8 +84,7 @@ namespace genrap.manip.impl.types
 
 		public override bool Equals(object obj)
 		{
-			bool result = obj is ManipExprPtr && eq((ManipExprPtr)obj);
-			return result;
+			return obj is ManipExprPtr && eq((ManipExprPtr)obj);
 		}
 
 		public virtual bool eq(ManipExprPtr obj)
@@ -102,8 +101,7 @@ namespace genrap.manip.impl.types
 
 			// Two pointers are equal only when the position, the content element pointer and the
 			// expression all match.
-			bool result = eqPos(this, obj) && eqContentElemPtr(this, obj) && eqExpr(this, obj);
-			return result;
+			return eqPos(this, obj) && eqContentElemPtr(this, obj) && eqExpr(this, obj);
 		}
 
 		private static bool eqPos(ManipExprPtr o1, ManipExprPtr o2)

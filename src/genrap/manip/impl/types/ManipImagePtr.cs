@@ -66,8 +66,7 @@ namespace genrap.manip.impl.types
 
 		public override bool Equals(object obj)
 		{
-			bool result = obj is ManipImagePtr && eq((ManipImagePtr)obj);
-			return result;
+			return obj is ManipImagePtr && eq((ManipImagePtr)obj);
 		}
 
 		public virtual bool eq(ManipImagePtr obj)
@@ -83,8 +82,7 @@ namespace genrap.manip.impl.types
 			}
 
 			// Both the content element pointer and parPos must match for two pointers to be equal.
-			bool result = eqContElemPtr(this, obj) && eqParPos(this, obj);
-			return result;
+			return eqContElemPtr(this, obj) && eqParPos(this, obj);
 		}
 
 		private static bool eqContElemPtr(ManipImagePtr o1, ManipImagePtr o2)

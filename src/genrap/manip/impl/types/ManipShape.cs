@@ -40,8 +40,7 @@ namespace genrap.manip.impl.types
 
 		public override bool Equals(object obj)
 		{
-			bool result = obj is ManipShape && eq((ManipShape)obj);
-			return result;
+			return obj is ManipShape && eq((ManipShape)obj);
 		}
 
 		public virtual int size()
@@ -97,8 +96,7 @@ namespace genrap.manip.impl.types
 
 		public virtual ManipAction get(int ix)
 		{
-			ManipAction res = (ManipAction)arr.get(ix);
-			return res;
+			return (ManipAction)arr.get(ix);
 		}
 
 		public virtual int find(ManipAction elem)

@@ -155,8 +155,7 @@ namespace genrap.manip.impl.types
 
 		public override bool Equals(object obj)
 		{
-			bool result = obj is MapperInfo && eq((MapperInfo)obj);
-			return result;
+			return obj is MapperInfo && eq((MapperInfo)obj);
 		}
 
 		/// <summary>

@@ -122,8 +122,7 @@ namespace genrap.manip.impl.types
 
 		public override bool Equals(object obj)
 		{
-			bool result = obj is NewManipResult && eq((NewManipResult)obj);
-			return result;
+			return obj is NewManipResult && eq((NewManipResult)obj);
 		}
 
 		public virtual bool eq(NewManipResult obj)

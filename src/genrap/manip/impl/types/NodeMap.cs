@@ -97,8 +97,7 @@ namespace genrap.manip.impl.types
 		
 		public virtual NodeInfo get(int ix)
 		{
-			NodeInfo obj = (NodeInfo)arr.get(ix);
-			return obj;
+			return (NodeInfo)arr.get(ix);
 		}
 		
 		public virtual int find(NodeInfo elem)

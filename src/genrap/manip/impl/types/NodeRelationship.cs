@@ -95,8 +95,7 @@ namespace genrap.manip.impl.types
 
 		public virtual RelationshipWithName get(int ix)
 		{
-			RelationshipWithName obj = (RelationshipWithName)arr.get(ix);
-			return obj;
+			return (RelationshipWithName)arr.get(ix);
 		}
 
 		/// <summary>

@@ -37,30 +37,25 @@ namespace genrap.manip.impl.types
 		public virtual RSCaretArray add(RSCaret elem)
 		{
 			SchemaException.ensure(elem != null);
-			RSCaretArray res = new RSCaretArray(arr.add(elem));
-			return res;
+			return new RSCaretArray(arr.add(elem));
 		}
 		public virtual RSCaretArray put(int i, RSCaret elem)
 		{
 			SchemaException.ensure(elem != null);
-			RSCaretArray res = new RSCaretArray(arr.put(i, elem));
-			return res;
+			return new RSCaretArray(arr.put(i, elem));
 		}
 		public virtual RSCaretArray insert(int pos, RSCaret elem)
 		{
 			SchemaException.ensure(elem != null);
-			RSCaretArray res = new RSCaretArray(arr.insert(pos, elem));
-			return res;
+			return new RSCaretArray(arr.insert(pos, elem));
 		}
 		public virtual RSCaretArray remove(int index)
 		{
-			RSCaretArray res = new RSCaretArray(arr.remove(index));
-			return res;
+			return new RSCaretArray(arr.remove(index));
 		}
 		public virtual RSCaretArray move(int oldpos, int newpos)
 		{
-			RSCaretArray res = new RSCaretArray(arr.move(oldpos, newpos));
-			return res;
+			return new RSCaretArray(arr.move(oldpos, newpos));
 		}
 		/// <summary>
 		/// Adds the argument's carets at the end in their order; each goes through add and its null
@@ -77,8 +72,7 @@ namespace genrap.manip.impl.types
 		}
 		public virtual RSCaret get(int ix)
 		{
-			RSCaret res = (RSCaret)(arr.get(ix));
-			return res;
+			return (RSCaret)(arr.get(ix));
 		}
 		public virtual int find(RSCaret elem)
 		{

@@ -37,30 +37,25 @@ namespace genrap.manip.impl.types
 		public virtual RSGridHeaders add(RSGridHeader elem)
 		{
 			SchemaException.ensure(elem != null);
-			RSGridHeaders res = new RSGridHeaders(arr.add(elem));
-			return res;
+			return new RSGridHeaders(arr.add(elem));
 		}
 		public virtual RSGridHeaders put(int i, RSGridHeader elem)
 		{
 			SchemaException.ensure(elem != null);
-			RSGridHeaders res = new RSGridHeaders(arr.put(i, elem));
-			return res;
+			return new RSGridHeaders(arr.put(i, elem));
 		}
 		public virtual RSGridHeaders insert(int pos, RSGridHeader elem)
 		{
 			SchemaException.ensure(elem != null);
-			RSGridHeaders res = new RSGridHeaders(arr.insert(pos, elem));
-			return res;
+			return new RSGridHeaders(arr.insert(pos, elem));
 		}
 		public virtual RSGridHeaders remove(int index)
 		{
-			RSGridHeaders res = new RSGridHeaders(arr.remove(index));
-			return res;
+			return new RSGridHeaders(arr.remove(index));
 		}
 		public virtual RSGridHeaders move(int oldpos, int newpos)
 		{
-			RSGridHeaders res = new RSGridHeaders(arr.move(oldpos, newpos));
-			return res;
+			return new RSGridHeaders(arr.move(oldpos, newpos));
 		}
 		/// <summary>
 		/// Appends the argument's headers in order through add, so each passes its null check; an
@@ -77,8 +72,7 @@ namespace genrap.manip.impl.types
 		}
 		public virtual RSGridHeader get(int ix)
 		{
-			RSGridHeader res = (RSGridHeader)(arr.get(ix));
-			return res;
+			return (RSGridHeader)(arr.get(ix));
 		}
 		public virtual int find(RSGridHeader elem)
 		{

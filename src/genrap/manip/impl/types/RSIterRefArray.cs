@@ -105,8 +105,7 @@ public class RSIterRefArray : ImmObject
 
 	public virtual IterRef get(int ix)
 	{
-		IterRef result = (IterRef) arr.get(ix);
-		return result;
+		return (IterRef) arr.get(ix);
 	}
 
 	public virtual int find(IterRef elem)

@@ -107,8 +107,7 @@ public class RSQueryBaseRefArray : ImmObject
 	/// </summary>
 	public virtual RSQueryBaseRef get(int ix)
 	{
-		RSQueryBaseRef result = (RSQueryBaseRef) arr.get(ix);
-		return result;
+		return (RSQueryBaseRef) arr.get(ix);
 	}
 
 	public virtual int find(RSQueryBaseRef elem)

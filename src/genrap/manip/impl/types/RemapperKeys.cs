@@ -76,8 +76,7 @@ namespace genrap.manip.impl.types {
         }
 
         public virtual ReqRemapperKey get(int ix) {
-            ReqRemapperKey res = (ReqRemapperKey)this.arr.get(ix);
-            return res;
+            return (ReqRemapperKey)this.arr.get(ix);
         }
 
         public virtual int find(ReqRemapperKey elem) {

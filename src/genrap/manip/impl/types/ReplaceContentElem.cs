@@ -18,8 +18,7 @@ namespace genrap.manip.impl.types
 		public static ReplaceContentElem create(int pos)
 		{
 			SchemaException.ensure(true);
-			ReplaceContentElem res = new ReplaceContentElem(pos);
-			return res;
+			return new ReplaceContentElem(pos);
 		}
 		public virtual int getPos()
 		{
@@ -31,8 +30,7 @@ namespace genrap.manip.impl.types
 		public virtual ReplaceContentElem setPos(int pos)
 		{
 			SchemaException.ensure(true);
-			ReplaceContentElem res = new ReplaceContentElem(pos);
-			return res;
+			return new ReplaceContentElem(pos);
 		}
 		public override bool Equals(object obj)
 		{
@@ -42,8 +40,7 @@ namespace genrap.manip.impl.types
 		{
 			if (obj == null) return false;
 			if ((object)this == (object)obj) return true;
-			bool eqPos = ReplaceContentElem.eqPos(this, obj);
-			return eqPos;
+			return ReplaceContentElem.eqPos(this, obj);
 		}
 		private static bool eqPos(ReplaceContentElem o1, ReplaceContentElem o2)
 		{

@@ -27,8 +27,7 @@ namespace genrap.manip.impl.types
 			// Null is rejected here so GetHashCode can call report and shape without a null check.
 			SchemaException.ensure(report != null);
 			SchemaException.ensure(shape != null);
-			ReportAndShape res = new ReportAndShape(report, shape);
-			return res;
+			return new ReportAndShape(report, shape);
 		}
 		public virtual ReportSchema getReport()
 		{
@@ -41,14 +40,12 @@ namespace genrap.manip.impl.types
 		public virtual ReportAndShape setReport(ReportSchema report)
 		{
 			SchemaException.ensure(report != null);
-			ReportAndShape res = new ReportAndShape(report, shape);
-			return res;
+			return new ReportAndShape(report, shape);
 		}
 		public virtual ReportAndShape setShape(ManipShape shape)
 		{
 			SchemaException.ensure(shape != null);
-			ReportAndShape res = new ReportAndShape(report, shape);
-			return res;
+			return new ReportAndShape(report, shape);
 		}
 		/// <summary>
 		/// Equality compares report and shape with their own eq, so two distinct but equal pairs

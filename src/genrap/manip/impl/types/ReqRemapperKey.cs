@@ -32,8 +32,7 @@ namespace genrap.manip.impl.types
 			SchemaException.ensure(cutLink != null);
 			SchemaException.ensure(maxQty != null);
 			SchemaException.ensure(true);
-			ReqRemapperKey res = new ReqRemapperKey(key, cutLink, maxQty, allowIterGroup);
-			return res;
+			return new ReqRemapperKey(key, cutLink, maxQty, allowIterGroup);
 		}
 		public virtual RemapperKey getKey()
 		{
@@ -58,26 +57,22 @@ namespace genrap.manip.impl.types
 		public virtual ReqRemapperKey setKey(RemapperKey key)
 		{
 			SchemaException.ensure(key != null);
-			ReqRemapperKey res = new ReqRemapperKey(key, cutLink, maxQty, allowIterGroup);
-			return res;
+			return new ReqRemapperKey(key, cutLink, maxQty, allowIterGroup);
 		}
 		public virtual ReqRemapperKey setCutLink(LinkPath cutLink)
 		{
 			SchemaException.ensure(cutLink != null);
-			ReqRemapperKey res = new ReqRemapperKey(key, cutLink, maxQty, allowIterGroup);
-			return res;
+			return new ReqRemapperKey(key, cutLink, maxQty, allowIterGroup);
 		}
 		public virtual ReqRemapperKey setMaxQty(Qty maxQty)
 		{
 			SchemaException.ensure(maxQty != null);
-			ReqRemapperKey res = new ReqRemapperKey(key, cutLink, maxQty, allowIterGroup);
-			return res;
+			return new ReqRemapperKey(key, cutLink, maxQty, allowIterGroup);
 		}
 		public virtual ReqRemapperKey setAllowIterGroup(bool allowIterGroup)
 		{
 			SchemaException.ensure(true);
-			ReqRemapperKey res = new ReqRemapperKey(key, cutLink, maxQty, allowIterGroup);
-			return res;
+			return new ReqRemapperKey(key, cutLink, maxQty, allowIterGroup);
 		}
 		public override bool Equals(object obj)
 		{

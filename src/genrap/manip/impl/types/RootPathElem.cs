@@ -26,8 +26,7 @@ namespace genrap.manip.impl.types
 		{
 			SchemaException.ensure(elemType != null);
 			SchemaException.ensure(cutPath != null);
-			RootPathElem res = new RootPathElem(elemType, cutPath);
-			return res;
+			return new RootPathElem(elemType, cutPath);
 		}
 		public virtual EntityRef getElemType()
 		{
@@ -40,14 +39,12 @@ namespace genrap.manip.impl.types
 		public virtual RootPathElem setElemType(EntityRef elemType)
 		{
 			SchemaException.ensure(elemType != null);
-			RootPathElem res = new RootPathElem(elemType, cutPath);
-			return res;
+			return new RootPathElem(elemType, cutPath);
 		}
 		public virtual RootPathElem setCutPath(LinkPath cutPath)
 		{
 			SchemaException.ensure(cutPath != null);
-			RootPathElem res = new RootPathElem(elemType, cutPath);
-			return res;
+			return new RootPathElem(elemType, cutPath);
 		}
 		public override bool Equals(object obj)
 		{

@@ -36,30 +36,25 @@ namespace genrap.manip.impl.types
 		public virtual RootPathElems add(RootPathElem elem)
 		{
 			SchemaException.ensure(elem != null);
-			RootPathElems res = new RootPathElems(arr.add(elem));
-			return res;
+			return new RootPathElems(arr.add(elem));
 		}
 		public virtual RootPathElems put(int i, RootPathElem elem)
 		{
 			SchemaException.ensure(elem != null);
-			RootPathElems res = new RootPathElems(arr.put(i, elem));
-			return res;
+			return new RootPathElems(arr.put(i, elem));
 		}
 		public virtual RootPathElems insert(int pos, RootPathElem elem)
 		{
 			SchemaException.ensure(elem != null);
-			RootPathElems res = new RootPathElems(arr.insert(pos, elem));
-			return res;
+			return new RootPathElems(arr.insert(pos, elem));
 		}
 		public virtual RootPathElems remove(int index)
 		{
-			RootPathElems res = new RootPathElems(arr.remove(index));
-			return res;
+			return new RootPathElems(arr.remove(index));
 		}
 		public virtual RootPathElems move(int oldpos, int newpos)
 		{
-			RootPathElems res = new RootPathElems(arr.move(oldpos, newpos));
-			return res;
+			return new RootPathElems(arr.move(oldpos, newpos));
 		}
 		/// <summary>
 		/// Appends the argument's elements one by one in order, keeping the null check of add; an
@@ -76,8 +71,7 @@ namespace genrap.manip.impl.types
 		}
 		public virtual RootPathElem get(int ix)
 		{
-			RootPathElem res = (RootPathElem)(arr.get(ix));
-			return res;
+			return (RootPathElem)(arr.get(ix));
 		}
 		public virtual int find(RootPathElem elem)
 		{

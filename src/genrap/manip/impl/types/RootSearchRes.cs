@@ -24,8 +24,7 @@ namespace genrap.manip.impl.types
 		public static RootSearchRes create(LinkPath nextPath, Integer nextStackPosOrNull)
 		{
 			SchemaException.ensure(nextPath != null);
-			RootSearchRes res = new RootSearchRes(nextPath, nextStackPosOrNull);
-			return res;
+			return new RootSearchRes(nextPath, nextStackPosOrNull);
 		}
 		public virtual LinkPath getNextPath()
 		{
@@ -38,13 +37,11 @@ namespace genrap.manip.impl.types
 		public virtual RootSearchRes setNextPath(LinkPath nextPath)
 		{
 			SchemaException.ensure(nextPath != null);
-			RootSearchRes res = new RootSearchRes(nextPath, nextStackPos);
-			return res;
+			return new RootSearchRes(nextPath, nextStackPos);
 		}
 		public virtual RootSearchRes setNextStackPos(Integer nextStackPosOrNull)
 		{
-			RootSearchRes res = new RootSearchRes(nextPath, nextStackPosOrNull);
-			return res;
+			return new RootSearchRes(nextPath, nextStackPosOrNull);
 		}
 		public override bool Equals(object obj)
 		{

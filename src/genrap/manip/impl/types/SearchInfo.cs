@@ -105,8 +105,7 @@ public class SearchInfo : ImmObject
 		{
 			return true;
 		}
-		bool result = eqNodeMap(this, obj) && eqNodeDict(this, obj) && eqPaths(this, obj);
-		return result;
+		return eqNodeMap(this, obj) && eqNodeDict(this, obj) && eqPaths(this, obj);
 	}
 
 	/// <summary>
@@ -117,24 +116,21 @@ public class SearchInfo : ImmObject
 	{
 		NodeMap v1 = o1.getNodeMap();
 		NodeMap v2 = o2.getNodeMap();
-		bool result = (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
-		return result;
+		return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
 	}
 
 	static bool eqNodeDict(SearchInfo o1, SearchInfo o2)
 	{
 		NodeDict v1 = o1.getNodeDict();
 		NodeDict v2 = o2.getNodeDict();
-		bool result = (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
-		return result;
+		return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
 	}
 
 	static bool eqPaths(SearchInfo o1, SearchInfo o2)
 	{
 		NodePathArray v1 = o1.getPaths();
 		NodePathArray v2 = o2.getPaths();
-		bool result = (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
-		return result;
+		return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
 	}
 
 	public override string ToString()

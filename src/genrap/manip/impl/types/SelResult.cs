@@ -104,8 +104,7 @@ public class SelResult : ImmObject
 		{
 			return true;
 		}
-		bool result = eqReport(this, obj) && eqSelBlock(this, obj) && eqPtrs(this, obj);
-		return result;
+		return eqReport(this, obj) && eqSelBlock(this, obj) && eqPtrs(this, obj);
 	}
 
 	/// <summary>
@@ -115,24 +114,21 @@ public class SelResult : ImmObject
 	{
 		ReportSchema v1 = o1.getReport();
 		ReportSchema v2 = o2.getReport();
-		bool result = (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
-		return result;
+		return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
 	}
 
 	static bool eqSelBlock(SelResult o1, SelResult o2)
 	{
 		RSClipboard v1 = o1.getSelBlock();
 		RSClipboard v2 = o2.getSelBlock();
-		bool result = (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
-		return result;
+		return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
 	}
 
 	static bool eqPtrs(SelResult o1, SelResult o2)
 	{
 		RSCaretArray v1 = o1.getPtrs();
 		RSCaretArray v2 = o2.getPtrs();
-		bool result = (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
-		return result;
+		return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
 	}
 
 	public override string ToString()

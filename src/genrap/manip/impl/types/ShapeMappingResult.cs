@@ -89,24 +89,21 @@ public class ShapeMappingResult : ImmObject
 		{
 			return true;
 		}
-		bool result = eqPageBreaks(this, obj) && eqCaretArray(this, obj);
-		return result;
+		return eqPageBreaks(this, obj) && eqCaretArray(this, obj);
 	}
 
 	static bool eqPageBreaks(ShapeMappingResult o1, ShapeMappingResult o2)
 	{
 		RSLinePtrs v1 = o1.getPageBreaks();
 		RSLinePtrs v2 = o2.getPageBreaks();
-		bool result = (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
-		return result;
+		return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
 	}
 
 	static bool eqCaretArray(ShapeMappingResult o1, ShapeMappingResult o2)
 	{
 		RSDualCaretArray v1 = o1.getCaretArray();
 		RSDualCaretArray v2 = o2.getCaretArray();
-		bool result = (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
-		return result;
+		return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
 	}
 
 	public override string ToString()

@@ -85,24 +85,21 @@ public class SimpleForExprWithPos : ImmObject
 		{
 			return true;
 		}
-		bool result = eqForExpr(this, obj) && eqIx(this, obj);
-		return result;
+		return eqForExpr(this, obj) && eqIx(this, obj);
 	}
 
 	static bool eqForExpr(SimpleForExprWithPos o1, SimpleForExprWithPos o2)
 	{
 		ForExpr v1 = o1.getForExpr();
 		ForExpr v2 = o2.getForExpr();
-		bool result = (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
-		return result;
+		return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
 	}
 
 	static bool eqIx(SimpleForExprWithPos o1, SimpleForExprWithPos o2)
 	{
 		int v1 = o1.getIx();
 		int v2 = o2.getIx();
-		bool result = (v1 == v2);
-		return result;
+		return (v1 == v2);
 	}
 
 	public override string ToString()

@@ -99,32 +99,28 @@ public class SplitInfo : ImmObject
 		{
 			return true;
 		}
-		bool result = eqCut(this, obj) && eqIx(this, obj) && eqMapperInfo(this, obj);
-		return result;
+		return eqCut(this, obj) && eqIx(this, obj) && eqMapperInfo(this, obj);
 	}
 
 	static bool eqCut(SplitInfo o1, SplitInfo o2)
 	{
 		bool v1 = o1.getCut();
 		bool v2 = o2.getCut();
-		bool result = (v1 == v2);
-		return result;
+		return (v1 == v2);
 	}
 
 	static bool eqIx(SplitInfo o1, SplitInfo o2)
 	{
 		int v1 = o1.getIx();
 		int v2 = o2.getIx();
-		bool result = (v1 == v2);
-		return result;
+		return (v1 == v2);
 	}
 
 	static bool eqMapperInfo(SplitInfo o1, SplitInfo o2)
 	{
 		MapperInfo v1 = o1.getMapperInfo();
 		MapperInfo v2 = o2.getMapperInfo();
-		bool result = (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
-		return result;
+		return (v1 == null ? v2 == null : (v2 != null && v1.eq(v2)));
 	}
 
 	public override string ToString()

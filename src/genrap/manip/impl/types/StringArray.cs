@@ -172,8 +172,7 @@ namespace genrap.manip.impl.types {
 		public virtual String get(int ix) {
 			// Elements are stored as objects and cast back to String on the way out. Only add, put
 			// and insert fill the array, and they accept only strings.
-			String ret = (ObjectOp.genCastToString(arr.get(ix)));
-			return ret;
+			return (ObjectOp.genCastToString(arr.get(ix)));
 		}
 		/**<p>
 		Znalezienie indexu o zadanej wartości lub -1 jeśli taki element nie istnieje.

@@ -69,8 +69,7 @@ namespace genrap.manip.impl.types {
 		}
 
 		public virtual String get(int ix) {
-			String ret = (ObjectOp.genCastToString(arr.get(ix)));
-			return ret;
+			return (ObjectOp.genCastToString(arr.get(ix)));
 		}
 
 		public override System.String ToString() {

@@ -76,8 +76,7 @@ namespace genrap.manip.impl.types {
 		}
 
 		private static StringVal castElem(System.Object obj) {
-			StringVal ret = ((StringVal)obj);
-			return ret;
+			return ((StringVal)obj);
 		}
 
 		public virtual StringVal tryGet(String key) {

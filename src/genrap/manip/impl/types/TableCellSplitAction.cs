@@ -139,40 +139,35 @@ namespace genrap.manip.impl.types {
 		{
 			int v1 = o1.getPos();
 			int v2 = o2.getPos();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxCB(TableCellSplitAction o1, TableCellSplitAction o2) 
 		{
 			int v1 = o1.getIxCB();
 			int v2 = o2.getIxCB();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxRB(TableCellSplitAction o1, TableCellSplitAction o2) 
 		{
 			int v1 = o1.getIxRB();
 			int v2 = o2.getIxRB();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqRows(TableCellSplitAction o1, TableCellSplitAction o2) 
 		{
 			int v1 = o1.getRows();
 			int v2 = o2.getRows();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqCols(TableCellSplitAction o1, TableCellSplitAction o2) 
 		{
 			int v1 = o1.getCols();
 			int v2 = o2.getCols();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqTable(TableCellSplitAction o1, TableCellSplitAction o2) 
@@ -181,8 +176,7 @@ namespace genrap.manip.impl.types {
 			RSTable v2 = o2.getTable();
 			// Compares tables by RSTable.eq. The null cases cannot occur for instances built
 			// through create or setters.
-			bool _retval = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-			return _retval;
+			return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
 		}
 		
 		/// <summary>

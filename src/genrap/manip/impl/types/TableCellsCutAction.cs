@@ -129,40 +129,35 @@ namespace genrap.manip.impl.types {
 		{
 			int v1 = o1.getPos();
 			int v2 = o2.getPos();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxCB(TableCellsCutAction o1, TableCellsCutAction o2) 
 		{
 			int v1 = o1.getIxCB();
 			int v2 = o2.getIxCB();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxRB(TableCellsCutAction o1, TableCellsCutAction o2) 
 		{
 			int v1 = o1.getIxRB();
 			int v2 = o2.getIxRB();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxCE(TableCellsCutAction o1, TableCellsCutAction o2) 
 		{
 			int v1 = o1.getIxCE();
 			int v2 = o2.getIxCE();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxRE(TableCellsCutAction o1, TableCellsCutAction o2) 
 		{
 			int v1 = o1.getIxRE();
 			int v2 = o2.getIxRE();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		/// <summary>

@@ -145,40 +145,35 @@ namespace genrap.manip.impl.types {
 		{
 			int v1 = o1.getPos();
 			int v2 = o2.getPos();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxCB(TableCellsMergeAction o1, TableCellsMergeAction o2) 
 		{
 			int v1 = o1.getIxCB();
 			int v2 = o2.getIxCB();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxCE(TableCellsMergeAction o1, TableCellsMergeAction o2) 
 		{
 			int v1 = o1.getIxCE();
 			int v2 = o2.getIxCE();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxRB(TableCellsMergeAction o1, TableCellsMergeAction o2) 
 		{
 			int v1 = o1.getIxRB();
 			int v2 = o2.getIxRB();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxRE(TableCellsMergeAction o1, TableCellsMergeAction o2) 
 		{
 			int v1 = o1.getIxRE();
 			int v2 = o2.getIxRE();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqTable(TableCellsMergeAction o1, TableCellsMergeAction o2) 
@@ -187,8 +182,7 @@ namespace genrap.manip.impl.types {
 			RSTable v2 = o2.getTable();
 			// The null branches cannot be reached through create or setTable. Equality defers to
 			// RSTable.eq rather than to reference identity.
-			bool _retval = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-			return _retval;
+			return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
 		}
 		
 		/// <summary>

@@ -125,32 +125,28 @@ namespace genrap.manip.impl.types {
 		{
 			int v1 = o1.getPos();
 			int v2 = o2.getPos();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxCB(TableColsAddAction o1, TableColsAddAction o2) 
 		{
 			int v1 = o1.getIxCB();
 			int v2 = o2.getIxCB();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqColCount(TableColsAddAction o1, TableColsAddAction o2) 
 		{
 			int v1 = o1.getColCount();
 			int v2 = o2.getColCount();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIsInsertedAfter(TableColsAddAction o1, TableColsAddAction o2) 
 		{
 			bool v1 = o1.getIsInsertedAfter();
 			bool v2 = o2.getIsInsertedAfter();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqTable(TableColsAddAction o1, TableColsAddAction o2) 
@@ -159,8 +155,7 @@ namespace genrap.manip.impl.types {
 			RSTable v2 = o2.getTable();
 			// Table equality uses RSTable.eq. The field-by-field checks stop at the first
 			// mismatch.
-			bool _retval = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-			return _retval;
+			return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
 		}
 		
 		/// <summary>

@@ -108,24 +108,21 @@ namespace genrap.manip.impl.types {
 		{
 			int v1 = o1.getPos();
 			int v2 = o2.getPos();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxCB(TableColsCutAction o1, TableColsCutAction o2) 
 		{
 			int v1 = o1.getIxCB();
 			int v2 = o2.getIxCB();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqIxCE(TableColsCutAction o1, TableColsCutAction o2) 
 		{
 			int v1 = o1.getIxCE();
 			int v2 = o2.getIxCE();
-			bool _retval = v1 == v2;
-			return _retval;
+			return v1 == v2;
 		}
 		
 		private static bool eqTable(TableColsCutAction o1, TableColsCutAction o2) 
@@ -134,8 +131,7 @@ namespace genrap.manip.impl.types {
 			RSTable v2 = o2.getTable();
 			// Equality of tables goes through RSTable.eq. With create and setTable, neither side
 			// can be null.
-			bool _retval = v1 == null ? v2 == null : v2 != null && v1.eq(v2);
-			return _retval;
+			return v1 == null ? v2 == null : v2 != null && v1.eq(v2);
 		}
 		
 		/// <summary>

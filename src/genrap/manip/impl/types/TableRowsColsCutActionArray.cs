@@ -110,8 +110,7 @@ namespace genrap
 					/// </summary>
 					public virtual TableRowsCutAction get(int ix)
 					{
-						TableRowsCutAction x = ((TableRowsCutAction) arr.get(ix));
-						return x;
+						return ((TableRowsCutAction) arr.get(ix));
 					}
 					
 					public virtual int find(TableRowsCutAction elem)

@@ -35,8 +35,7 @@ namespace genrap.manip.impl.validator
             validate(result.getReport(), result.tryGetPageBreaks());
             validate(result.getReport(), result.getCurrentExpr());
 
-            ManipResult result1 = result;
-            return result1;
+            return result;
         }
 
         /// <summary>

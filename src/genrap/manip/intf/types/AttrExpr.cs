@@ -712,8 +712,7 @@ namespace genrap.manip.intf.types {
         /// The cast holds because only BaseRefContentExprs values are ever stored.
         /// </summary>
         public virtual BaseRefContentExprs get(int ix) {
-            BaseRefContentExprs elem = (BaseRefContentExprs) arr.get(ix);
-            return elem;
+            return (BaseRefContentExprs) arr.get(ix);
         }
 
         /// <summary>

@@ -81,8 +81,7 @@ namespace genrap.manip.intf.types {
         }
 
         public virtual DataPtrKind get(int ix) {
-            DataPtrKind result = (DataPtrKind)arr.get(ix);
-            return result;
+            return (DataPtrKind)arr.get(ix);
         }
 
         public virtual int find(DataPtrKind elem) {

@@ -80,8 +80,7 @@ namespace genrap.manip.intf.types {
         }
 
         public virtual String get(int ix) {
-            String result = (String)arr.get(ix);
-            return result;
+            return (String)arr.get(ix);
         }
 
         public virtual int find(String elem) {

@@ -99,8 +99,7 @@ namespace genrap.manip.intf.types
 
         private static genrap.manip.intf.types.NameDictEntry castElem(object obj)
         {
-            genrap.manip.intf.types.NameDictEntry t = (genrap.manip.intf.types.NameDictEntry)obj;
-            return t;
+            return (genrap.manip.intf.types.NameDictEntry)obj;
         }
 
         public virtual genrap.manip.intf.types.NameDictEntry tryGet(string @key)

@@ -97,8 +97,7 @@ namespace genrap.manip.intf.types
 		{
 			// The cast assumes every stored element is a VarRef, which the add, put and insert
 			// checks keep true.
-			genrap.reportschema.document.VarRef result = (genrap.reportschema.document.VarRef)(((System.Object) arr.get(ix)));
-			return result;
+			return (genrap.reportschema.document.VarRef)(((System.Object) arr.get(ix)));
 		}
 		
         public virtual int find(genrap.reportschema.document.VarRef elem)

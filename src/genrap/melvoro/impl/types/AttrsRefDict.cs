@@ -84,8 +84,7 @@ namespace genrap.melvoro.impl.types
 		
 		private static AttrsRefDictElem castElem(System.Object obj)
 		{
-			AttrsRefDictElem val_Renamed = (AttrsRefDictElem) obj;
-			return val_Renamed;
+			return (AttrsRefDictElem) obj;
 		}
 		
 		/// <summary>

@@ -84,8 +84,7 @@ namespace genrap.melvoro.impl.types
 		
 		private static ElemWithProperty castElem(System.Object obj)
 		{
-			ElemWithProperty val_Renamed = (ElemWithProperty) obj;
-			return val_Renamed;
+			return (ElemWithProperty) obj;
 		}
 		
 		/// <summary>

@@ -84,8 +84,7 @@ namespace genrap.melvoro.impl.types
 		
 		private static EntityAttrsRefDict castElem(System.Object obj)
 		{
-			EntityAttrsRefDict val_Renamed = (EntityAttrsRefDict) obj;
-			return val_Renamed;
+			return (EntityAttrsRefDict) obj;
 		}
 		
 		/// <summary>

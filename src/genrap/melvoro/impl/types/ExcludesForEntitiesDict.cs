@@ -77,8 +77,7 @@ namespace genrap.melvoro.impl.types {
         }
         
         private static ExcludesForEntity castElem(object obj) {
-            ExcludesForEntity v = ((ExcludesForEntity)(obj));
-            return v;
+            return ((ExcludesForEntity)(obj));
         }
         
         public virtual ExcludesForEntity tryGet(string key) {

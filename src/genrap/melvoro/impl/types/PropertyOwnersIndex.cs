@@ -76,8 +76,7 @@ namespace genrap.melvoro.impl.types {
         }
         
         private static PropertyOwnersIndexElem castElem(object obj) {
-            PropertyOwnersIndexElem v = ((PropertyOwnersIndexElem)(obj));
-            return v;
+            return ((PropertyOwnersIndexElem)(obj));
         }
         
         public virtual PropertyOwnersIndexElem tryGet(string key) {

@@ -84,8 +84,7 @@ namespace genrap.melvoro.impl.types {
         }
         
         public virtual PropertyOwner get(int ix) {
-            PropertyOwner v = ((PropertyOwner)(this.arr.get(ix)));
-            return v;
+            return ((PropertyOwner)(this.arr.get(ix)));
         }
         
         /// <summary>

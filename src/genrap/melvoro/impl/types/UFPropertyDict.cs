@@ -140,8 +140,7 @@ namespace genrap.melvoro.impl.types
 		
 		private static UFPropertyDictElem castElem(Object obj)
 		{
-			UFPropertyDictElem dictElem = (UFPropertyDictElem) obj;
-			return dictElem;
+			return (UFPropertyDictElem) obj;
 		}
 		
 		/// <summary> Gets an element of the current dictionary or null if there's no such element

@@ -141,8 +141,7 @@ namespace genrap.melvoro.impl.types
 		
 		private static UserDefExprsForEntity castElem(Object obj)
 		{
-			UserDefExprsForEntity elem = (UserDefExprsForEntity) obj;
-			return elem;
+			return (UserDefExprsForEntity) obj;
 		}
 		
 		/// <summary> Get element of the current index or null, if there's no such element.

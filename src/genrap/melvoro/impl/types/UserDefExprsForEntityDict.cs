@@ -137,8 +137,7 @@ namespace genrap.melvoro.impl.types
 		
 		private static UserDefExpr castElem(Object obj)
 		{
-			UserDefExpr dictElem = (UserDefExpr) obj;
-			return dictElem;
+			return (UserDefExpr) obj;
 		}
 		
 		/// <summary> Gets an element of the current dictionary or null if there's no such element

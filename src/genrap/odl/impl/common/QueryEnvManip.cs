@@ -265,8 +265,7 @@ namespace genrap.odl.impl.common
 		{
 			EnvStack envStack = env.getStack();
 			envStack = envStack.insert(0, elem);
-			QueryEnv env1 = env.setStack(envStack);
-			return env1;
+			return env.setStack(envStack);
 		}
 
 		private static EntityRefOption tryResolveEntity(ERSchema schema, ForEntity entity, QueryEnv env, EnvIdent ident)

@@ -62,8 +62,7 @@ namespace genrap.odl.impl.common
         private FixerErrorLocation peekLocation()
         {
             Err.ensure(locs.size() > 0);
-            FixerErrorLocation front = locs.get(0);
-            return front;
+            return locs.get(0);
         }
 
 

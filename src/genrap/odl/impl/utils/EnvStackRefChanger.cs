@@ -72,8 +72,7 @@ public class EnvStackRefChanger
 		// Every public entry point starts the walk at depth 0, so lb applies as given to the top
 		// level.
 		EnvStackRefChanger changer = new EnvStackRefChanger(outerForExprOrNull, dx, lb);
-		RSQueryNode result = changer.map(node, 0);
-		return result;
+		return changer.map(node, 0);
 	}
 
 	/// <summary>
@@ -86,8 +85,7 @@ public class EnvStackRefChanger
 	public static ValueExpr changeStackRefs(ValueExpr expr, ForExpr outerForExprOrNull, int dx, int lb)
 	{
 		EnvStackRefChanger changer = new EnvStackRefChanger(outerForExprOrNull, dx, lb);
-		ValueExpr result = changer.map(expr, 0);
-		return result;
+		return changer.map(expr, 0);
 	}
 
 	/// <summary>
@@ -100,8 +98,7 @@ public class EnvStackRefChanger
 	public static ForExpr changeStackRefs(ForExpr expr, ForExpr outerForExprOrNull, int dx, int lb)
 	{
 		EnvStackRefChanger changer = new EnvStackRefChanger(outerForExprOrNull, dx, lb);
-		ForExpr result = changer.map(expr, 0);
-		return result;
+		return changer.map(expr, 0);
 	}
 
 	/// <summary>
@@ -115,8 +112,7 @@ public class EnvStackRefChanger
 		// No outer ForExpr is given here, so a group whose mapped index is negative is always kept
 		// as it is.
 		EnvStackRefChanger changer = new EnvStackRefChanger(null, dx, lb);
-		LinkExpr result = changer.map(expr, 0);
-		return result;
+		return changer.map(expr, 0);
 	}
 
 	/// <summary>
@@ -128,8 +124,7 @@ public class EnvStackRefChanger
 	public static EnvRef changeStackRef(EnvRef envRef, int dx, int lb)
 	{
 		EnvStackRefChanger changer = new EnvStackRefChanger(null, dx, lb);
-		EnvRef result = changer.map(envRef, 0);
-		return result;
+		return changer.map(envRef, 0);
 	}
 
 	/// <summary>
@@ -181,8 +176,7 @@ public class EnvStackRefChanger
 	private LocalEnvRef map(LocalEnvRef giRef, int d)
 	{
 		EnvStackRefChanger t = this;
-		LocalEnvRef result = giRef.setStackIx(t.map(giRef.getStackIx(), d));
-		return result;
+		return giRef.setStackIx(t.map(giRef.getStackIx(), d));
 	}
 
 	/// <summary>
@@ -216,8 +210,7 @@ public class EnvStackRefChanger
 			it = it.setNode(this_.map(it.getNode(), d + width));
 			iters = iters.put(i, it);
 		}
-		RSQueryNode result = node.setVars(vars).setIters(iters);
-		return result;
+		return node.setVars(vars).setIters(iters);
 	}
 
 	/// <summary>
@@ -398,8 +391,7 @@ public class EnvStackRefChanger
 	private LinkExpr map(LinkExpr expr, int d)
 	{
 		EnvStackRefChanger t = this;
-		LinkExpr result = expr.setEnvRef(t.map(expr.getEnvRef(), d));
-		return result;
+		return expr.setEnvRef(t.map(expr.getEnvRef(), d));
 	}
 
 	/// <summary>
@@ -596,8 +588,7 @@ public class EnvStackRefChanger
 	private UnaryValueExpr map(UnaryValueExpr expr, int d)
 	{
 		EnvStackRefChanger t = this;
-		UnaryValueExpr result = expr.setExpr(t.map(expr.getExpr(), d));
-		return result;
+		return expr.setExpr(t.map(expr.getExpr(), d));
 	}
 
 	private BinaryValueExpr map(BinaryValueExpr expr, int d)
@@ -613,8 +604,7 @@ public class EnvStackRefChanger
 	private MultiValueExpr map(MultiValueExpr expr, int d)
 	{
 		EnvStackRefChanger t = this;
-		MultiValueExpr result = expr.setExprs(t.map(expr.getExprs(), d));
-		return result;
+		return expr.setExprs(t.map(expr.getExprs(), d));
 	}
 
 	private ValueExprs map(ValueExprs exprs, int d)

@@ -100,8 +100,7 @@ namespace genrap.odl.impl.utils
 
 			doNotAssignVarCtx.appendRels(appSQLMapp.getRels(), appEr.getRels());
 			doNotAssignVarCtx.appendFilterEntities(appSQLMapp.getEntities(), appEr.getEntities());
-			ODDLSchema res = ODDLSchema.create(ERSchema.create(ents, rels, functs), Mapping.createSql(SQLMapping.create(entsMapp, relsMapp, functsMapp)));
-			return res;
+			return ODDLSchema.create(ERSchema.create(ents, rels, functs), Mapping.createSql(SQLMapping.create(entsMapp, relsMapp, functsMapp)));
 		}
 
 		private void appendRels(RelsSQLMapping appRelsMapp, RelationshipDefs appRels)

@@ -78,8 +78,7 @@ namespace genrap.odl.impl.utils
 			doNotAssignVarCtx.appendFilterEntities(appXMLMapp.getEntities(), appEr.getEntities());
 			// The merged mapping is rebuilt with empty entity-as-relationship and changed-entity
 			// lists and no XML schema.
-			ODDLSchema res = ODDLSchema.create(ERSchema.create(ents, rels, functs), Mapping.createXml(XMLMapping.create(EntitiesAsRels.EMPTY, ChangedEntities.EMPTY, entsMapp, (XMLSchema)null)));
-			return res;
+			return ODDLSchema.create(ERSchema.create(ents, rels, functs), Mapping.createXml(XMLMapping.create(EntitiesAsRels.EMPTY, ChangedEntities.EMPTY, entsMapp, (XMLSchema)null)));
 		}
 
 		private void appendEntities(EntitiesXMLMapping appEntsMapp, EntityDefs appEnts)

@@ -21,8 +21,7 @@ namespace genrap.odl.impl.utils
         public static ODDLSchemaErrors check(ERSchema sch, SQLMapping mapp) 
         {
             ODDLSqlChecker w = new ODDLSqlChecker(sch, mapp);
-            ODDLSchemaErrors retval = w.check();
-            return retval;
+            return w.check();
         }
 
         private ODDLSqlChecker(ERSchema sch, SQLMapping mapp)

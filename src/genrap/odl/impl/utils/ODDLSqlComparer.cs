@@ -10,8 +10,7 @@ namespace genrap.odl.impl.utils {
 			// The base side is captured once in the instance, and every comparison looks things up
 			// in it by key.
 			genrap.odl.impl.utils.ODDLSqlComparer comparer = new genrap.odl.impl.utils.ODDLSqlComparer(baseSch, baseMap);
-			genrap.odl.intf.types.misc.OddlSchemaCompareRes res = comparer.compare(otherSch, otherMap);
-			return res;
+			return comparer.compare(otherSch, otherMap);
 		}
 		private ODDLSqlComparer(genrap.odl.intf.types.erschema.ERSchema baseSch, genrap.odl.intf.types.erschema.SQLMapping baseMap) {
 			{
@@ -30,8 +29,7 @@ namespace genrap.odl.impl.utils {
 			// table-returning functions are checked against the entity that shares their key.
 			genrap.odl.intf.types.misc.CompareConflicts funcConflicts = thisRef.compareFuncs(otherMap.getEntities(), otherSch.getEntities(), otherMap.getFunctions(), otherSch.getFunctions());
 			genrap.odl.intf.types.misc.CompareConflicts relConflicts = thisRef.compareRels(otherSch.getRels(), otherMap.getRels());
-			genrap.odl.intf.types.misc.OddlSchemaCompareRes res = createResult(entConflicts, funcConflicts, relConflicts);
-			return res;
+			return createResult(entConflicts, funcConflicts, relConflicts);
 		}
 		private static genrap.odl.intf.types.misc.OddlSchemaCompareRes createResult(genrap.odl.intf.types.misc.CompareConflicts entConflicts, genrap.odl.intf.types.misc.CompareConflicts funcConflicts, genrap.odl.intf.types.misc.CompareConflicts relConflicts) {
 			genrap.odl.intf.types.misc.OddlSchemaCompareRes res;
@@ -185,12 +183,10 @@ namespace genrap.odl.impl.utils {
 			return res;
 		}
 		private static bool sameEntry(genrap.odl.intf.types.erschema.RecAttrType.Entry e1, genrap.odl.intf.types.erschema.RecAttrType.Entry e2) {
-			bool res = e1.key.Equals(e2.key) && e1.value.eq(e2.value);
-			return res;
+			return e1.key.Equals(e2.key) && e1.value.eq(e2.value);
 		}
 		private static bool sameEntry(genrap.odl.intf.types.erschema.AttrsSQLMapping.Entry e1, genrap.odl.intf.types.erschema.AttrsSQLMapping.Entry e2) {
-			bool res = e1.key.Equals(e2.key) && e1.value.getSqlType().Equals(e2.value.getSqlType());
-			return res;
+			return e1.key.Equals(e2.key) && e1.value.getSqlType().Equals(e2.value.getSqlType());
 		}
 		private genrap.odl.intf.types.misc.AttrsConflict compareAtrrs(genrap.odl.intf.types.erschema.EntitySQLMapping baseEsm, genrap.odl.intf.types.erschema.Entity baseEnt, genrap.odl.intf.types.erschema.EntitySQLMapping otherEsm, genrap.odl.intf.types.erschema.Entity otherEnt) {
 			genrap.odl.intf.types.misc.AttrRefs newAttrs = genrap.odl.intf.types.misc.AttrRefs.EMPTY;
@@ -224,8 +220,7 @@ namespace genrap.odl.impl.utils {
 					}
 				}
 			}
-			genrap.odl.intf.types.misc.AttrsConflict res = genrap.odl.intf.types.misc.AttrsConflict.create(newAttrs, conflAttrs);
-			return res;
+			return genrap.odl.intf.types.misc.AttrsConflict.create(newAttrs, conflAttrs);
 		}
 		private genrap.odl.intf.types.misc.CompareConflictOption compareEntity(string entKey, genrap.odl.intf.types.erschema.EntitySQLMapping baseEsm, genrap.odl.intf.types.erschema.Entity baseEnt, genrap.odl.intf.types.erschema.EntitySQLMapping otherEsm, genrap.odl.intf.types.erschema.Entity otherEnt) {
 			genrap.odl.impl.utils.ODDLSqlComparer thisRef = this;
@@ -233,8 +228,7 @@ namespace genrap.odl.impl.utils {
 			// Any difference in the primary-key columns, including their order if eq depends on
 			// order, marks the whole entity as conflicting.
 			bool pkConflict = baseEsm.getPkCols().eq(otherEsm.getPkCols()) ? false : true;
-			genrap.odl.intf.types.misc.CompareConflictOption res = createConflictOpt(entKey, attrsConflict, pkConflict);
-			return res;
+			return createConflictOpt(entKey, attrsConflict, pkConflict);
 		}
 		private static genrap.odl.intf.types.misc.CompareConflictOption createConflictOpt(string entKey, genrap.odl.intf.types.misc.AttrsConflict attrsConflict, bool pkConflict) {
 			genrap.odl.intf.types.misc.CompareConflictOption res;

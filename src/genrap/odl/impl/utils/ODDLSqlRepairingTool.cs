@@ -26,8 +26,7 @@ namespace genrap.odl.impl.utils
 		{
 			// Each call builds a fresh tool, so error sets never carry over between repairs.
 			ODDLSqlRepairingTool tool = new ODDLSqlRepairingTool(errors);
-			ODDLSchema res = tool.repair(sch, mapp);
-			return res;
+			return tool.repair(sch, mapp);
 		}
 		private ODDLSqlRepairingTool(ODDLSchemaErrors errors)
 		{
@@ -83,8 +82,7 @@ namespace genrap.odl.impl.utils
 			// inputs are left unchanged.
 			ERSchema newSch = ERSchema.create(ents, rels, funcs);
 			Mapping newMapp = Mapping.createSql(SQLMapping.create(entsMapp, relsMapp, funcsMapp));
-			ODDLSchema res = ODDLSchema.create(newSch, newMapp);
-			return res;
+			return ODDLSchema.create(newSch, newMapp);
 		}
 		private readonly EntErrors entErrors;
 		private readonly FuncErrors funcErrors;

@@ -24,8 +24,7 @@ namespace genrap.odl.impl.utils
 		public static ODDLSchemaErrors check(ERSchema sch, XMLMapping mapp)
 		{
 			ODDLXMLChecker checker = new ODDLXMLChecker(sch, mapp);
-			ODDLSchemaErrors res = checker.check();
-			return res;
+			return checker.check();
 		}
 		private ODDLXMLChecker(ERSchema sch, XMLMapping mapp)
 		{
@@ -38,8 +37,7 @@ namespace genrap.odl.impl.utils
 			// Only entity filters are checked, so function and relationship errors are always
 			// empty here.
 			EntErrors entErrors = self.checkFilterEntsConsistency();
-			ODDLSchemaErrors res = ODDLSchemaErrors.create(entErrors, FuncErrors.EMPTY, RelErrors.EMPTY);
-			return res;
+			return ODDLSchemaErrors.create(entErrors, FuncErrors.EMPTY, RelErrors.EMPTY);
 		}
 		private EntErrors checkFilterEntsConsistency()
 		{

@@ -34,8 +34,7 @@ namespace genrap.odl.impl.utils
 			// The first schema and mapping are the base, and the second is tested for containment
 			// in it, so swapping the arguments changes the result.
 			ODDLXMLComparer comparer = new ODDLXMLComparer(baseSch, baseMap);
-			OddlSchemaCompareRes res = comparer.compare(otherSch, otherMap);
-			return res;
+			return comparer.compare(otherSch, otherMap);
 		}
 		private ODDLXMLComparer(ERSchema baseSch, XMLMapping baseMap)
 		{
@@ -50,8 +49,7 @@ namespace genrap.odl.impl.utils
 			CompareConflicts relConflicts = CompareConflicts.EMPTY;
 			// Functions and relationships are not compared, so only entity conflicts can turn the
 			// result into a conflict.
-			OddlSchemaCompareRes res = createResult(entConflicts, funcConflicts, relConflicts);
-			return res;
+			return createResult(entConflicts, funcConflicts, relConflicts);
 		}
 		private static OddlSchemaCompareRes createResult(CompareConflicts entConflicts, CompareConflicts funcConflicts, CompareConflicts relConflicts)
 		{
@@ -166,14 +164,12 @@ namespace genrap.odl.impl.utils
 			{
 				return CompareConflictOption.createConflict(CompareConflict.createEntity(tableConflict));
 			}
-			CompareConflictOption cco = self.compareEntity(key, baseEsmOrNull, baseEntOrNull, otherEsmOrNull, otherEnt);
-			return cco;
+			return self.compareEntity(key, baseEsmOrNull, baseEntOrNull, otherEsmOrNull, otherEnt);
 		}
 		private static bool sameEntry(RecAttrType.Entry e1, RecAttrType.Entry e2)
 		{
 			// Two attributes match only when both the name and the type are equal.
-			bool res = StringImpl.equals(e1.key, e2.key) && e1.value.eq(e2.value);
-			return res;
+			return StringImpl.equals(e1.key, e2.key) && e1.value.eq(e2.value);
 		}
 		private AttrsConflict compareAtrrs(Entity baseEnt, Entity otherEnt)
 		{
@@ -221,8 +217,7 @@ namespace genrap.odl.impl.utils
 			{
 				pkConflict = otherEsmOrNull == null || !baseEsmOrNull.getPkCols().eq(otherEsmOrNull.getPkCols());
 			}
-			CompareConflictOption cco = createConflictOpt(entKey, attrsConflict, pkConflict);
-			return cco;
+			return createConflictOpt(entKey, attrsConflict, pkConflict);
 		}
 		private static CompareConflictOption createConflictOpt(string entKey, AttrsConflict attrsConflict, bool pkConflict)
 		{

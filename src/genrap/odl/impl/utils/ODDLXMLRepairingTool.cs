@@ -29,8 +29,7 @@ namespace genrap.odl.impl.utils
 		public static ODDLSchema repair(ODDLSchemaErrors errors, ERSchema sch, XMLMapping mapp)
 		{
 			ODDLXMLRepairingTool tool = new ODDLXMLRepairingTool(errors);
-			ODDLSchema res = tool.repair(sch, mapp);
-			return res;
+			return tool.repair(sch, mapp);
 		}
 		private ODDLXMLRepairingTool(ODDLSchemaErrors errors)
 		{
@@ -59,8 +58,7 @@ namespace genrap.odl.impl.utils
 			// Every other part of the XML mapping is passed through unchanged from the input, and
 			// only the entity mappings are replaced.
 			Mapping newMapp = Mapping.createXml(XMLMapping.create(xmlMapp.getEntitiesAsRels(), xmlMapp.getChangedAttributeNames(), entsMapp, xmlMapp.tryGetXmlSchema()));
-			ODDLSchema res = ODDLSchema.create(newSch, newMapp);
-			return res;
+			return ODDLSchema.create(newSch, newMapp);
 		}
 		private readonly EntErrors entErrors;
 	}

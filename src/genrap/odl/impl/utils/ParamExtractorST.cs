@@ -18,15 +18,13 @@ namespace genrap.odl.impl.utils
             // Each call uses a new extractor, because the collected keys live in instance fields.
             ParamExtractorST extr = new ParamExtractorST();
             extr.process(expr);
-            RSQueryParamKeys res = extr.dispose();
-            return res;
+            return extr.dispose();
         }
         public static RSQueryParamKeys getRSQueryParamKeys(ForExpr expr)
         {
             ParamExtractorST extr = new ParamExtractorST();
             extr.process(expr);
-            RSQueryParamKeys res = extr.dispose();
-            return res;
+            return extr.dispose();
         }
 		private void  process(ValueExpr expr)
 		{
@@ -297,8 +295,7 @@ namespace genrap.odl.impl.utils
 		private RSQueryParamKeys dispose()
 		{
 			// Value and entity parameter keys are returned as two separate sets.
-			RSQueryParamKeys res = RSQueryParamKeys.create(values, entities);
-			return res;
+			return RSQueryParamKeys.create(values, entities);
 		}
 		
 		private ParamKeys values;

@@ -53,8 +53,7 @@ namespace genrap.odl.impl.utils {
         public static ERSchema extractSupport(RSQuery query, ODDLSchema oddl) {
             query = QueryErrorPreprocessor.process(query);
             SupportExtractor extractor = new SupportExtractor(oddl, query);
-            ERSchema result = extractor.extractSupport();
-            return result;
+            return extractor.extractSupport();
         }
         
         private void addSupport(EntityRef ref0) {
@@ -142,8 +141,7 @@ namespace genrap.odl.impl.utils {
             // Runs after every entity has been added, so each entity in the result carries its key
             // attributes, even when the query never names them.
             this.processPK(this.ents);
-            ERSchema result = ERSchema.create(this.ents, this.rels, this.funct);
-            return result;
+            return ERSchema.create(this.ents, this.rels, this.funct);
         }
         
         private void processPK(EntityDefs ents) {

@@ -327,8 +327,7 @@ namespace genrap.odl_rs.impl.extractor
         private QueryEnv getEnv(QueryEnv env, IterRef iterRef)
         {
             QueryEnv extended = eu.tryExtendEnv(env, iterRef.getQuery().getExpr().getIter(), EnvIdent.createIdent(iterRef.getIdent()));
-            QueryEnv result = (extended != null) ? extended : env;
-            return result;
+            return (extended != null) ? extended : env;
         }
 
         private void walkGridPgFooter(QueryEnv env, RSGrid grid, QueryEnv modifiedEnv)

@@ -20,8 +20,7 @@ namespace genrap.odl_rs.impl.extractor
 
         public virtual ExprDict getResult()
         {
-            ExprDict result = exprs;
-            return result;
+            return exprs;
         }
 
         /// <summary>

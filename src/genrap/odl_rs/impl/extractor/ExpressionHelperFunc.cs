@@ -16,15 +16,13 @@ namespace genrap.odl_rs.impl.extractor
             ExpressionExtractorST extractor = new ExpressionExtractorST();
             QueryEnv initEnv = extractInitEnv(rs);
             ContentWalker.walk(rs, initEnv, extractor, schema);
-            ExprDict result = extractor.getResult();
-            return result;
+            return extractor.getResult();
         }
 
         public static QueryEnv extractInitEnv(ReportSchema rs)
         {
             // The walk starts from an empty stack, so any frames come only from grids and charts.
-            QueryEnv env = QueryEnv.create(EnvStack.EMPTY, extractRSQueryParams(rs.getEntityParams()), rs.getValueParams());
-            return env;
+            return QueryEnv.create(EnvStack.EMPTY, extractRSQueryParams(rs.getEntityParams()), rs.getValueParams());
         }
 
         private static RSQueryParams extractRSQueryParams(RSEntityParams @params)
@@ -39,8 +37,7 @@ namespace genrap.odl_rs.impl.extractor
                 queryParams = queryParams.put(entry.key, entry.value.getRef());
             }
 
-            RSQueryParams result = queryParams;
-            return result;
+            return queryParams;
         }
     }
 }

@@ -77,8 +77,7 @@ public class BFSDict : ImmObject {
     }
 
     private static BFSEntry castElem(object obj) {
-        BFSEntry v = (BFSEntry)obj;
-        return v;
+        return (BFSEntry)obj;
     }
 
     public virtual BFSEntry tryGet(System.String key) {

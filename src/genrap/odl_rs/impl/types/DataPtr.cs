@@ -72,8 +72,7 @@ public class DataPtr : ImmObject {
 
     public virtual System.String get(int ix) {
         // The stored element is converted back to a string through the shared cast helper.
-        System.String val__ = VerifierFix.genCastToString(arr.get(ix));
-        return val__;
+        return VerifierFix.genCastToString(arr.get(ix));
     }
     public virtual int find(System.String elem) {
         return arr.find(elem);

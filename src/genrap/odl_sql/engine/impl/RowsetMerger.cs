@@ -340,8 +340,7 @@ public class RowsetMerger
       else
         appendQuoted(idStr, vval);
     }
-    String idString = idStr.ToString();
-    return idString;
+    return idStr.ToString();
   }
 
   //===========================================================================

@@ -40,8 +40,7 @@ namespace genrap.odl_sql.engine.impl
 
         public virtual bool hasWherePlace(string query)
         {
-            bool b = UserQueryProcessor.hasWhere(query);
-            return b;
+            return UserQueryProcessor.hasWhere(query);
         }
 
         /// <summary>
@@ -114,8 +113,7 @@ namespace genrap.odl_sql.engine.impl
         {
             // The name is wrapped in double quotes so that SQL keeps its case and allows special
             // characters. A quote inside the name is not escaped.
-            string sqlName = "\"" + name + "\"";
-            return sqlName;
+            return "\"" + name + "\"";
         }
 
         /// <summary>
@@ -146,8 +144,7 @@ namespace genrap.odl_sql.engine.impl
 
         public virtual QueryArgsDict getUsedArgs(string query)
         {
-            QueryArgsDict queryInQuery = UserQueryProcessor.getUsedArgs(query);
-            return queryInQuery;
+            return UserQueryProcessor.getUsedArgs(query);
         }
 
         /// <summary>

@@ -51,14 +51,12 @@ namespace genrap.odl_sql.engine.impl
             SqlFormatType formatType, bool sortOnServer)
         {
             SqlODLEngine engine = new SqlODLEngine(erSchema, sqlMapping, driver, formatType);
-            LimitedTreeDataResult result = engine.fetchData(query, args, limit, sortOnServer);
-            return result;
+            return engine.fetchData(query, args, limit, sortOnServer);
         }
 
         private LimitedTreeDataResult fetchData(RSQuery query, RSQueryArgs args, DataLimit limit, bool sortOnServer)
         {
-            LimitedTreeDataResult result = doFetchData(query, args, limit, sortOnServer);
-            return result;
+            return doFetchData(query, args, limit, sortOnServer);
         }
 
         private LimitedTreeDataResult doFetchData(RSQuery query, RSQueryArgs args, DataLimit limit, bool sortOnServer)
@@ -354,11 +352,9 @@ namespace genrap.odl_sql.engine.impl
             if (qexpr.isSelect()) {
                 QuerySpec sel = qexpr.asSelect();
                 sel = sel.setLimit(new java.lang.Integer(limit));
-                QueryExpr res = QueryExpr.createSelect(sel);
-                return res;
+                return QueryExpr.createSelect(sel);
             } else if (qexpr.isUnion()) {
-                QueryExpr res = QueryExpr.createUnion(qexpr.asUnion().setQueries(setLimit(qexpr.asUnion().getQueries(), limit)));
-                return res;
+                return QueryExpr.createUnion(qexpr.asUnion().setQueries(setLimit(qexpr.asUnion().getQueries(), limit)));
             } else {
                 throw Err.errM(qexpr);
             }

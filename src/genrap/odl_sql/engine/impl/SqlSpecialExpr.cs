@@ -427,8 +427,7 @@ namespace genrap.odl_sql.engine.impl
             }
             // No FROM clause is given, so the statement selects only the single timestamp
             // expression.
-            SelectStmt todayStmt = getTodayStmt(formatType, sqlExpr, null);
-            return todayStmt;
+            return getTodayStmt(formatType, sqlExpr, null);
         }
 
         static SelectStmt getTodayStmt(SqlFormatType formatType, SqlExpr expr,

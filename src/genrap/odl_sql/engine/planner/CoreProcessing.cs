@@ -48,8 +48,7 @@ public class CoreProcessing : System.Object
     
     private CExprOpt importExpr(CoreStack cs, CoreObj core, Env env, ValueExpr vexpr)
     {
-        CExprOpt result = importExpr(cs, core, env, vexpr, aggrMode);
-        return result;
+        return importExpr(cs, core, env, vexpr, aggrMode);
     }
 
 
@@ -60,8 +59,7 @@ public class CoreProcessing : System.Object
         cs.push(core);
         CExprOpt res = VExprProcessor.importExpr(args, sqlSpecials, aggrMode, oddl, cs, env, expr);
         cs.popInto(core);
-        CExprOpt result = res;
-        return result;
+        return res;
     }
 
     private CoreTblRef importExpr(CoreStack cs, CoreObj core, Env env, genrap.odl.intf.types.expr.LinkExpr expr)
@@ -69,8 +67,7 @@ public class CoreProcessing : System.Object
         cs.push(core);
         CoreTblRef res = VExprProcessor.importLinkExpr(args, sqlSpecials, aggrMode, cs, env, expr, oddl);
         cs.popInto(core);
-        CoreTblRef result = res;
-        return result;
+        return res;
     }
 
     public virtual CoreEnv nestCore(CoreStack cs, Env env, genrap.odl.intf.types.expr.ForExpr iter)
@@ -81,15 +78,13 @@ public class CoreProcessing : System.Object
         // enclosing cores shift by one.
         env = env.increaseCoreRefs();
         Env env2 = extendCore(cs, core, env, iter, true);
-        CoreEnv result = new CoreEnv(core, env2);
-        return result;
+        return new CoreEnv(core, env2);
     }
 
     public virtual Env extendCore(CoreStack cs, CoreObj core, Env env, genrap.odl.intf.types.expr.ForExpr iter)
         /*throws ODLError*/
     {
-        Env result = extendCore(cs, core, env, iter, false);
-        return result;
+        return extendCore(cs, core, env, iter, false);
     }
 
     private Env extendCore(CoreStack cs, CoreObj core, Env env, genrap.odl.intf.types.expr.ForExpr iter, bool nested)
@@ -180,8 +175,7 @@ public class CoreProcessing : System.Object
         {
             throw ocean.common.Err.errM(de);
         }
-        Env result = env2;
-        return result;
+        return env2;
     }
 
     private Env extendByGroupBy(genrap.odl.intf.types.expr.GroupByExpr iter, CoreStack cs, CoreObj core, Env env)
@@ -228,8 +222,7 @@ public class CoreProcessing : System.Object
             core.addFilter(getCExpr(filterCExpr));
             env = updError(true, filterCExpr, env);
         }
-        Env result = env;
-        return result;
+        return env;
     }
     
     private CEnvGBItems mkCEnvGBItems(genrap.odl.intf.types.expr.GroupByExpr iter, GBItemRefs refs)
@@ -281,8 +274,7 @@ public class CoreProcessing : System.Object
         }
         // On error the items are still returned with the error, so planning carries on and the
         // failure is reported through the environment.
-        CGroupByItemsOpt result = err != null ? CGroupByItemsOpt.mkError(err, gbExpr) : CGroupByItemsOpt.createItems(gbExpr); 
-        return result;
+        return err != null ? CGroupByItemsOpt.mkError(err, gbExpr) : CGroupByItemsOpt.createItems(gbExpr);
     }
 
     private Env extendByIterGroup(CoreStack cs, CoreObj core, Env env, bool nested, genrap.odl.intf.types.expr.IterGroupExpr expr)
@@ -332,8 +324,7 @@ public class CoreProcessing : System.Object
             core.addFilter(getCExpr(filterCExpr));
             env2 = updError(true, filterCExpr, env2);
         }
-        Env result = env2;
-        return result;
+        return env2;
     }
     
     private CEnvGroupInfo tryGetGroup(CEnv env, int @ref)
@@ -341,8 +332,7 @@ public class CoreProcessing : System.Object
         CEnvStack stack = env.getStack();
         // A reference past the top of the stack gives null, which the caller treats as a planning
         // failure.
-        CEnvGroupInfo result = @ref >= stack.size() ? null : stack.get(@ref).tryGetGroup();
-        return result;
+        return @ref >= stack.size() ? null : stack.get(@ref).tryGetGroup();
     }
     
     private CExprOpt prepareGroupFilter(CEnvFullGroupInfo gbInfo, CoreStack cs, CoreObj core, int dx, int lb, Env env2)
@@ -384,16 +374,14 @@ public class CoreProcessing : System.Object
         }
         // With no group items the multi-AND has no operands.
         CExpr cand = CExpr.mkSimple(CExprOp.createMultiAnd(), matches, genrap.odl.intf.types.datatypes.SqlDataType.createBoolean());
-        CExprOpt result = err != null ? CExprOpt.mkError(err, cand) :  CExprOpt.createExpr(cand);
-        return result;
+        return err != null ? CExprOpt.mkError(err, cand) :  CExprOpt.createExpr(cand);
     }
     
     private CExpr mkValCExpr(CoreStack cs, CEnvExprGBItem item)
         /*throws ODLError*/
     {
         CoreObj core = cs.getCore(item.getCore());
-        CExpr result = CExpr.createValue(ValCExpr.create(item.getCore(), item.getVal(), core.getInfo().getValType(item.getVal()))); 
-        return result;
+        return CExpr.createValue(ValCExpr.create(item.getCore(), item.getVal(), core.getInfo().getValType(item.getVal())));
     }
     
 
@@ -416,8 +404,7 @@ public class CoreProcessing : System.Object
             paramEnv = paramEnv.put(key, CoreTblRef.create(0, tbl));
         }
         CEnv cenv = CEnv.create(mkQueryEnv(@params), CEnvStack.EMPTY, paramEnv);
-        CoreEnv result = new CoreEnv(core, Env.create(oddl.getER(), cenv));
-        return result;
+        return new CoreEnv(core, Env.create(oddl.getER(), cenv));
     }
 
     private static ParamIdents /*throws ODLError*/ getParamIdents(genrap.odl_sql.engine.planner.common.ODDL oddl, genrap.odl.intf.types.expr.EntityRef ent, String paramKey, ParamNamesMap paramMap)
@@ -437,16 +424,14 @@ public class CoreProcessing : System.Object
 
     private static QueryEnv mkQueryEnv(QParams @params)
     {
-        QueryEnv result = QueryEnv.create(EnvStack.EMPTY, @params.getEnts(), @params.getVals());
-        return result;
+        return QueryEnv.create(EnvStack.EMPTY, @params.getEnts(), @params.getVals());
     }
     
     private static Env updError(bool filter, CExprOpt expr, Env env)
     {
         // A false flag marks the location as sort order, not filter; user-function arguments are
         // recorded that way.
-        Env result = updError(!filter ? ErrorLocation.createSortOrder() : ErrorLocation.createFilter(), tryGetErr(expr), env);
-        return result;
+        return updError(!filter ? ErrorLocation.createSortOrder() : ErrorLocation.createFilter(), tryGetErr(expr), env);
     }
     
     private static Env updError(ErrorLocation loc, genrap.odl.intf.types.datatypes.DataErrorInfo infoOrNull, Env env)
@@ -537,8 +522,7 @@ public class CoreProcessing : System.Object
     private static genrap.odl.intf.types.datatypes.DataErrorInfo tryUpdErr(genrap.odl.intf.types.datatypes.DataErrorInfo info1OrNull, genrap.odl.intf.types.datatypes.DataErrorInfo info2OrNull)
     {
         // The earlier error wins; the second is used only when no error was seen yet.
-        genrap.odl.intf.types.datatypes.DataErrorInfo result = info1OrNull != null ? info1OrNull : info2OrNull;
-        return result;
+        return info1OrNull != null ? info1OrNull : info2OrNull;
     }
 }
 }

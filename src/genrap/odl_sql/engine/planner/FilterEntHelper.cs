@@ -400,8 +400,7 @@ namespace genrap.odl_sql.engine.planner
 
         private static Env extendCore(CoreStack cs, CoreObj core, Env env, ForExpr iter, VParamArgs args, SqlSpecialResults sqlSpecials, AggregationMode aggrMode, ODDL oddl)
         {
-            var env2 = new CoreProcessing(args, sqlSpecials, aggrMode, oddl).extendCore(cs, core, env, iter);
-            return env2;
+            return new CoreProcessing(args, sqlSpecials, aggrMode, oddl).extendCore(cs, core, env, iter);
         }
     }
 }

@@ -72,8 +72,7 @@ namespace genrap.odl_sql.engine.planner
 
         public virtual CoreEnv getInitCore()
         {
-            CoreEnv coreEnv = CoreProcessing.initCore(qparams, oddl, paramMap, vpArgs, sqlSpecials, aggrMode);
-            return coreEnv;
+            return CoreProcessing.initCore(qparams, oddl, paramMap, vpArgs, sqlSpecials, aggrMode);
         }
 
         /// <summary>
@@ -84,21 +83,18 @@ namespace genrap.odl_sql.engine.planner
         {
             Env env = coreEnv.env;
             CoreObj core = coreEnv.core;
-            CoreEnv coreEnvResult = new CoreEnv(core, coreProcessing.extendCore(CoreStack.createEmpty(core.getODDL(), core.getAliasGen()), core, env, iter));
-            return coreEnvResult;
+            return new CoreEnv(core, coreProcessing.extendCore(CoreStack.createEmpty(core.getODDL(), core.getAliasGen()), core, env, iter));
         }
 
         public virtual CoreStack emptyStack(CoreEnv coreEnv)
         {
-            CoreStack coreStack = CoreStack.createEmpty(coreEnv.core.getODDL(), coreEnv.core.getAliasGen());
-            return coreStack;
+            return CoreStack.createEmpty(coreEnv.core.getODDL(), coreEnv.core.getAliasGen());
         }
 
         public virtual CSortItemsOpt prepareSort(SortOrder order, CoreEnv coreEnv)
         {
             global::genrap.odl_sql.engine.planner.NodeSqlPreparer thsptr = this;
-            CSortItemsOpt sortItemsResult = thsptr.useSortItems(order, coreEnv.core, coreEnv.env);
-            return sortItemsResult;
+            return thsptr.useSortItems(order, coreEnv.core, coreEnv.env);
         }
 
         /// <summary>
@@ -113,8 +109,7 @@ namespace genrap.odl_sql.engine.planner
             bool isRoot = deep == 0 ? true : false;
             CQueryVars cvars = thsptr.useQueryVars(vars, core, env);
             int limit = !limitMode || isRoot ? -1 : thsptr.getLimit(deep);
-            LevelSqlPlan levelSqlPlan = thsptr.prepareSql(core.unwrap(), isRoot, cvars, sortItems, parentSigOrNull, limit, sortOnServer);
-            return levelSqlPlan;
+            return thsptr.prepareSql(core.unwrap(), isRoot, cvars, sortItems, parentSigOrNull, limit, sortOnServer);
         }
 
         /// <summary>
@@ -132,8 +127,7 @@ namespace genrap.odl_sql.engine.planner
                 CExprOpt cexps = thsptr.useExpr(core, env, orderExpr.getExpr());
                 if (cexps.isError())
                 {
-                    CSortItemsOpt errorResult = CSortItemsOpt.createError(cexps.asError().getErr());
-                    return errorResult;
+                    return CSortItemsOpt.createError(cexps.asError().getErr());
                 }
                 if (cexps.isExpr())
                 {
@@ -144,8 +138,7 @@ namespace genrap.odl_sql.engine.planner
                     throw Err.errM(cexps);
                 }
             }
-            CSortItemsOpt sortItemsResult = CSortItemsOpt.createItems(csortItems);
-            return sortItemsResult;
+            return CSortItemsOpt.createItems(csortItems);
         }
 
         /// <summary>
@@ -172,8 +165,7 @@ namespace genrap.odl_sql.engine.planner
                 }
                 cqvars = cqvars.@add(CQueryVar.create(@var.getKey(), cexpVal));
             }
-            CQueryVars cqvarsResult = cqvars;
-            return cqvarsResult;
+            return cqvars;
         }
 
         /// <summary>
@@ -313,15 +305,13 @@ namespace genrap.odl_sql.engine.planner
                 selectList = selectList.@add(SQL.mkSelectItem(thsptr.toSqlExpr(expr, cs), ExprTypes.getType(expr), formatType, false));
             }
             SqlCore sqlCore = SqlProducer.toSqlCore(oddl, thsptr.getItems(slp.getPlan().getItems(), isRoot), selectList, core, Cores.EMPTY, formatType, vpArgs, sqlSpecials);
-            LevelSqlPlan levelSQlPlan = thsptr.mkNodeSqlPlan(sqlCore, slp.getPlan(), lvlId, parentLvlId, isRoot, limit, sortOnServer);
-            return levelSQlPlan;
+            return thsptr.mkNodeSqlPlan(sqlCore, slp.getPlan(), lvlId, parentLvlId, isRoot, limit, sortOnServer);
         }
 
         private SelectItem createSelectItem(CExpr expr, Cores cs, bool isTopLevel)
         {
             global::genrap.odl_sql.engine.planner.NodeSqlPreparer thsptr = this;
-            SelectItem selectItem = SQL.mkSelectItem(thsptr.toSqlExpr(expr, cs), ExprTypes.getType(expr), formatType, isTopLevel);
-            return selectItem;
+            return SQL.mkSelectItem(thsptr.toSqlExpr(expr, cs), ExprTypes.getType(expr), formatType, isTopLevel);
         }
 
         /// <summary>
@@ -368,8 +358,7 @@ namespace genrap.odl_sql.engine.planner
             {
                 items = items.@add(SQL.mkSelectItem(SQL.ONE_EXPR, ODDLDataType.createInteger(), formatType, true));
             }
-            SelectList selectListResult = items;
-            return selectListResult;
+            return items;
         }
 
         private LevelSqlPlan mkNodeSqlPlan(SqlCore sqlCore
@@ -392,8 +381,7 @@ namespace genrap.odl_sql.engine.planner
             {
                 selectStmt = thsptr.mkSelectStmt(sqlCore, limit, plan.getSortOrder(), sortOnServer);
             }
-            LevelSqlPlan nodeSqlPlan = LevelSqlPlan.create(selectStmt, lvlId, parentLvlId, plan.getVars(), plan.getErrors(), plan.getIdentVars(), plan.getSortOrder());
-            return nodeSqlPlan;
+            return LevelSqlPlan.create(selectStmt, lvlId, parentLvlId, plan.getVars(), plan.getErrors(), plan.getIdentVars(), plan.getSortOrder());
         }
 
         private SelectStmt mkSelectStmt(SqlCore sqlCore, int limit, PlanSortOrder order, bool sortOnServer)
@@ -407,8 +395,7 @@ namespace genrap.odl_sql.engine.planner
             {
                 selectStmt = selectStmt = SQL.mkLimitedSelectStmt(sqlCore, limit, formatType, order, sortOnServer);
             }
-            SelectStmt selectStmtResult = selectStmt;
-            return selectStmtResult;
+            return selectStmt;
         }
 
         private SqlExpr toSqlExpr(CExpr expr, Cores cs)
@@ -427,8 +414,7 @@ namespace genrap.odl_sql.engine.planner
             CExprOpt cexpsResult = VExprProcessor.importExpr(vpArgs, sqlSpecials, aggrMode, oddl, coreStack, env, expr);
             ODLSqlErr.ensure(coreStack.unwrap().size() == 1 ? true : false);
             coreStack.popInto(core);
-            CExprOpt cexpsResultResult = cexpsResult;
-            return cexpsResultResult;
+            return cexpsResult;
         }
 
         private IdentCExpr useExpr(CoreObj core, Env env, IdentExpr expr)
@@ -437,8 +423,7 @@ namespace genrap.odl_sql.engine.planner
             IdentCExpr identResult = VExprProcessor.importExpr(vpArgs, sqlSpecials, aggrMode, coreStack, env, expr, oddl);
             ODLSqlErr.ensure(coreStack.unwrap().size() == 1 ? true : false);
             coreStack.popInto(core);
-            IdentCExpr identResultResult = identResult;
-            return identResultResult;
+            return identResult;
         }
 
         /// <summary>
@@ -482,16 +467,14 @@ namespace genrap.odl_sql.engine.planner
         public virtual object MemberwiseClone()
         {
             global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object ob = base.MemberwiseClone();
-            return ob;
+            return base.MemberwiseClone();
         }
 
 
         [global::com.ms.vjsharp.cor.JavaFlags(0x408001)]
         public override string ToString()
         {
-            string s = global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return s;
+            return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

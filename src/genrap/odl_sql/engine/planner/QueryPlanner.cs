@@ -126,8 +126,7 @@ namespace genrap.odl_sql.engine.planner
         private PlanError mkErr(bool setAsSort, string key, DataErrorInfo info)
         {
             info = !setAsSort ? info : ErrHelper.changeLocation(ErrorLocation.createSortOrder(), info);
-            PlanError error = PlanError.create(key, info);
-            return error;
+            return PlanError.create(key, info);
         }
 
         /// <summary>
@@ -161,20 +160,17 @@ namespace genrap.odl_sql.engine.planner
             SelectStmt maybeStmt = lp.tryGetStmt();
             // A level without a statement, which only happens for an empty root, still takes a
             // name, with an empty entry.
-            PlanSelectStmt plResult = maybeStmt != null ? PlanSelectStmt.createStmt(maybeStmt) : PlanSelectStmt.createEmpty();
-            return plResult;
+            return maybeStmt != null ? PlanSelectStmt.createStmt(maybeStmt) : PlanSelectStmt.createEmpty();
         }
 
         private static SortOrder getOrder(QueryIter iter)
         {
-            SortOrder r = iter.getExpr().getSortOrder();
-            return r;
+            return iter.getExpr().getSortOrder();
         }
 
         private static QParams getQParams(RSQuery query)
         {
-            QParams qps = QParams.create(query.getParams(), query.getValueParams());
-            return qps;
+            return QParams.create(query.getParams(), query.getValueParams());
         }
 
         [global::com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -182,16 +178,14 @@ namespace genrap.odl_sql.engine.planner
         public virtual object MemberwiseClone()
         {
             global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object objectResult = base.MemberwiseClone();
-            return objectResult;
+            return base.MemberwiseClone();
         }
 
 
         [global::com.ms.vjsharp.cor.JavaFlags(0x408001)]
         public override string ToString()
         {
-            string s = global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return s;
+            return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
 
         [global::com.ms.vjsharp.cor.JavaFlags(0x3A)]
@@ -207,8 +201,7 @@ namespace genrap.odl_sql.engine.planner
                 // statements are added.
                 string nextName = new java.lang.StringBuffer().append("s").append(stmtCnt++).ToString();
                 this.stmts = this.stmts.put(nextName, stmt);
-                string stringResult = nextName;
-                return stringResult;
+                return nextName;
             }
 
             public SqlStmtsDict get()
@@ -232,16 +225,14 @@ namespace genrap.odl_sql.engine.planner
             public object MemberwiseClone()
             {
                 global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                object objectResult = base.MemberwiseClone();
-                return objectResult;
+                return base.MemberwiseClone();
             }
 
 
             [global::com.ms.vjsharp.cor.JavaFlags(0x408001)]
             public override string ToString()
             {
-                string s = global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return s;
+                return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
     }

@@ -110,13 +110,11 @@ namespace genrap.odl_sql.engine.planner
 		virtual public object MemberwiseClone()
 		{
 			ObjectImpl.clone((object)this);
-			object o = base.MemberwiseClone();
-			return o;
+			return base.MemberwiseClone();
 		}
 		public override System.String ToString()
 		{
-			System.String s = ObjectImpl.jloToString((object)this);
-			return s;
+			return ObjectImpl.jloToString((object)this);
 		}
 		/// <summary>
 		/// Joins the values with ", ", so three values a, b, c give "a, b, c". Returns null for a

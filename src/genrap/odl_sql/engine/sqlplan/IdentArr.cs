@@ -103,8 +103,7 @@ namespace genrap.odl_sql.engine.sqlplan
         public virtual string get(int ix)
         {
             // The cast cannot fail, because add, put and insert accept only strings.
-            string ret = (string) this.arr.get(ix);
-            return ret;
+            return (string) this.arr.get(ix);
         }
 
         /// <summary>

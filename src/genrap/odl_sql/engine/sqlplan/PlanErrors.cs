@@ -105,8 +105,7 @@ namespace genrap.odl_sql.engine.sqlplan
         public virtual PlanError get(int ix)
         {
             // The cast cannot fail, because add, put and insert accept only PlanError values.
-            PlanError ret = (PlanError) this.arr.get(ix);
-            return ret;
+            return (PlanError) this.arr.get(ix);
         }
 
         /// <summary>

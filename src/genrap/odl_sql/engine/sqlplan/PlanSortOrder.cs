@@ -64,8 +64,7 @@ public class PlanSortOrder : ImmObject {
         return acc;
     }
     public virtual PlanSortVar get(int ix) {
-        PlanSortVar elem = (PlanSortVar) arr.get(ix);
-        return elem;
+        return (PlanSortVar) arr.get(ix);
     }
     public virtual int find(PlanSortVar elem) {
         return arr.find(elem);

@@ -63,8 +63,7 @@ public class PlanVars : ImmObject {
         return acc;
     }
     public virtual PlanVar get(int ix) {
-        PlanVar elem = (PlanVar) arr.get(ix);
-        return elem;
+        return (PlanVar) arr.get(ix);
     }
     public virtual int find(PlanVar elem) {
         return arr.find(elem);

@@ -108,8 +108,7 @@ namespace genrap.odl_sql.engine.sqlplan
 
         private static LimitedSqlRowset castElem(object obj)
         {
-            LimitedSqlRowset x = (LimitedSqlRowset)obj;
-            return x;
+            return (LimitedSqlRowset)obj;
         }
 
         /// <summary>

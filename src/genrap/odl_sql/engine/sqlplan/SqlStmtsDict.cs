@@ -79,8 +79,7 @@ namespace genrap.odl_sql.engine.sqlplan
 		}
 		private static PlanSelectStmt castElem(Object obj)
 		{
-			PlanSelectStmt result = (PlanSelectStmt) (obj);
-			return result;
+			return (PlanSelectStmt) (obj);
 		}
 		public virtual PlanSelectStmt tryGet(String key)
 		{

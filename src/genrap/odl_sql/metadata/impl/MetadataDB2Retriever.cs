@@ -268,8 +268,7 @@ namespace genrap.odl_sql.metadata.impl
 		public virtual ISColumnsResult retrieveProcMetadata(genrap.odl_sql.sql.types.SqlProc proc)
 		{
 			SQLProcQueryResult result = driver.executeProc(ProcExecStmt.create(proc));
-			ISColumnsResult meta = QueryMetadataHelper.retrieveProcMetadata(result);
-			return meta;
+			return QueryMetadataHelper.retrieveProcMetadata(result);
 		}
 		
 		public virtual QueryMetaRes retrieveQueryMetadata(String query, bool executeOnly)
@@ -355,8 +354,7 @@ namespace genrap.odl_sql.metadata.impl
 			ISQName qName = ISQName.create(row.getPkName(), row.getPkTableSchema(), null);
 			ISQName table = ISQName.create(row.getPkTableName(), row.getPkTableSchema(), null);
 			ISKeyType type = ISKeyType.createUnique();
-			ISKey key = ISKey.create(qName, table, ColumnNameList.EMPTY.add(row.getPkColName()), type);
-			return key;
+			return ISKey.create(qName, table, ColumnNameList.EMPTY.add(row.getPkColName()), type);
 		}
 		
 		/// <summary>
@@ -420,8 +418,7 @@ namespace genrap.odl_sql.metadata.impl
 			ISQName qName = ISQName.create(row.getKeyName(), row.getTableSchema(), null);
 			ISQName table = ISQName.create(row.getTableName(), row.getTableSchema(), null);
 			ISKeyType type = ISKeyType.createPrimary();
-			ISKey key = ISKey.create(qName, table, ColumnNameList.EMPTY, type);
-			return key;
+			return ISKey.create(qName, table, ColumnNameList.EMPTY, type);
 		}
 		
 		private ISKey createISKey(Db2FKColumnsRow row, ISQName pk)
@@ -429,8 +426,7 @@ namespace genrap.odl_sql.metadata.impl
 			ISQName qName = ISQName.create(row.getFkName(), row.getFkTableSchema(), null);
 			ISQName table = ISQName.create(row.getFkTableName(), row.getFkTableSchema(), null);
 			ISKeyType type = ISKeyType.createForeign(pk);
-			ISKey key = ISKey.create(qName, table, ColumnNameList.EMPTY, type);
-			return key;
+			return ISKey.create(qName, table, ColumnNameList.EMPTY, type);
 		}
 		
 		/// <summary>

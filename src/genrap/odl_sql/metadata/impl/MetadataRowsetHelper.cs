@@ -135,13 +135,11 @@ public class MetadataRowsetHelper {
     /// </summary>
     public static string @get(SqlRow row, int ix) {
         String res = tryGet(row, ix);
-        String res_ = res == null ? "" : res;
-        return res_;
+        return res == null ? "" : res;
     }
 
     public static string tryGet(SqlRow row, int ix) {
-        String res = row.@get(ix).tryGetValue();
-        return res;
+        return row.@get(ix).tryGetValue();
     }
 }
 }

@@ -247,8 +247,7 @@ public partial class MetadataSqlRetriever : MetadataRetriever {
         ISKeys keys = _this.getKeys(constraints);
         ISIndexedKeys indexedKeys = MetadataUtil.updateKeys(keys, foreignKeys, pkCols, fkCols);
 
-        InformationSchema informationSchema = InformationSchema.create(tables, indexedKeys, functions);
-        return informationSchema;
+        return InformationSchema.create(tables, indexedKeys, functions);
     }
 
     private ISIndexedFunctions getFunctions(RoutinesRowset routines,
@@ -257,8 +256,7 @@ public partial class MetadataSqlRetriever : MetadataRetriever {
         MetadataSqlRetriever _this = this;
         ISIndexedFunctions ret = _this.createFunctions(routines);
         ret = MetadataUtil.addParameters(ret, parameters);
-        ISIndexedFunctions ret_ = ret;
-        return ret_;
+        return ret;
     }
 
     /// <summary>

@@ -23,15 +23,13 @@ namespace genrap.odl_sql.metadata.impl
         {
             // Always returns a new schema with no entities, relationships, functions or mappings,
             // so callers get an empty model rather than null.
-            ODDLSchemaResult schemaResult = ODDLSchemaResult.createSchema(ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY), Mapping.createSql(SQLMapping.create(EntitiesSQLMapping.EMPTY, RelsSQLMapping.EMPTY, FunctionMapping.EMPTY))));
-            return schemaResult;
+            return ODDLSchemaResult.createSchema(ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY), Mapping.createSql(SQLMapping.create(EntitiesSQLMapping.EMPTY, RelsSQLMapping.EMPTY, FunctionMapping.EMPTY))));
         }
 
         public virtual ISColumnsResult retrieveProcMetadata(SqlProc proc)
         {
             // Procedures never report columns here; the result is always empty.
-            ISColumnsResult columnsResult = ISColumnsResult.createResult(ISColumns.EMPTY);
-            return columnsResult;
+            return ISColumnsResult.createResult(ISColumns.EMPTY);
         }
 
         public virtual QueryMetaRes retrieveQueryMetadata(System.String query, System.Boolean executeOnly)
@@ -60,15 +58,13 @@ namespace genrap.odl_sql.metadata.impl
             // ObjectImpl.clone runs first so a type that does not support cloning throws
             // CloneNotSupportedException before any copy is made; its result is not used.
             ObjectImpl.clone(this);
-            System.Object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override System.String ToString()
         {
-            System.String text = ObjectImpl.jloToString(this);
-            return text;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

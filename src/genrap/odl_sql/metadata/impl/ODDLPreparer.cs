@@ -17,8 +17,7 @@ namespace genrap.odl_sql.metadata.impl
 		public static ODDLSchema prepareODDL(InformationSchema infoSchema)
 		{
 			ODDLPreparer preparer = new  ODDLPreparer(infoSchema);
-			ODDLSchema schema = preparer.doPrepareODDL();
-			return schema;
+			return preparer.doPrepareODDL();
 		}
 
 		readonly private ISTables tables;

@@ -111,8 +111,7 @@ namespace genrap.odl_sql.metadata.impl
       OracleMetadataRetriever __this = this;
       genrap.odl_sql.metadata.types.ISIndexedFunctions functions = __this.createFunctions(routines);
       functions = __this.addParameters(functions, parameters);
-      genrap.odl_sql.metadata.types.ISIndexedFunctions retVal = functions;
-      return retVal;
+      return functions;
     }
 
     /// <summary>

@@ -175,8 +175,7 @@ namespace genrap.odl_sql.metadata.impl
 
                 if (usedCols.hasKey(curColName))
                 {
-                    genrap.odl.intf.types.misc.QuerySpecErr qse = genrap.odl.intf.types.misc.QuerySpecErr.createNamesNotUnique(curColName);
-                    return qse;
+                    return genrap.odl.intf.types.misc.QuerySpecErr.createNamesNotUnique(curColName);
                 }
 
                 usedCols = usedCols.put(curColName, curColName);
@@ -198,8 +197,7 @@ namespace genrap.odl_sql.metadata.impl
 
                 if (!genrap.odl.ODLFactory.createValidator().isIdentValid(curColName))
                 {
-                    genrap.odl.intf.types.misc.QuerySpecErr qse = genrap.odl.intf.types.misc.QuerySpecErr.createWrongCharsInIdent(curColName);
-                    return qse;
+                    return genrap.odl.intf.types.misc.QuerySpecErr.createWrongCharsInIdent(curColName);
                 }
             }
 

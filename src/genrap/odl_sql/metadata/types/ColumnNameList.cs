@@ -83,8 +83,7 @@ namespace genrap.odl_sql.metadata.types
 		}
 		public virtual String get(int ix)
 		{
-			String elem = (String) (arr.get(ix));
-			return elem;
+			return (String) (arr.get(ix));
 		}
 		public virtual int find(String elem)
 		{

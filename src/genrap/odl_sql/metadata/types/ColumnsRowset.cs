@@ -80,8 +80,7 @@ namespace genrap.odl_sql.metadata.types
 		}
 		public virtual ColumnsRow get(int ix)
 		{
-			ColumnsRow elem = (ColumnsRow) (arr.get(ix));
-			return elem;
+			return (ColumnsRow) (arr.get(ix));
 		}
 		/// <summary>
 		/// Searches through the array's own find, which receives the row itself.

@@ -65,8 +65,7 @@ namespace genrap.odl_sql.metadata.types {
 			return res;
 		}
 		public virtual ConstraintsRow get(int ix) {
-			ConstraintsRow val = (ConstraintsRow)arr.get(ix);
-			return val;
+			return (ConstraintsRow)arr.get(ix);
 		}
 		public virtual int find(ConstraintsRow elem) {
 			return arr.find(elem);

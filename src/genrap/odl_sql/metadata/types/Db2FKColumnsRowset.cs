@@ -65,8 +65,7 @@ namespace genrap.odl_sql.metadata.types {
 			return res;
 		}
 		public virtual Db2FKColumnsRow get(int ix) {
-			Db2FKColumnsRow val = (Db2FKColumnsRow)arr.get(ix);
-			return val;
+			return (Db2FKColumnsRow)arr.get(ix);
 		}
 		public virtual int find(Db2FKColumnsRow elem) {
 			return arr.find(elem);

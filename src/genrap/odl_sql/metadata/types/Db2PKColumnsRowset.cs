@@ -92,8 +92,7 @@ public class Db2PKColumnsRowset : schema.runtime.datatypes.ImmObject
     
     public virtual Db2PKColumnsRow get(int ix)
     {
-        Db2PKColumnsRow res = ((Db2PKColumnsRow)this.arr.get(ix));
-        return res;
+        return ((Db2PKColumnsRow)this.arr.get(ix));
     }
     
     public virtual int find(Db2PKColumnsRow elem)

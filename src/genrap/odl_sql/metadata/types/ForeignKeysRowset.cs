@@ -91,8 +91,7 @@ public class ForeignKeysRowset : schema.runtime.datatypes.ImmObject
     
     public virtual ForeignKeysRow get(int ix)
     {
-        ForeignKeysRow res = ((ForeignKeysRow)this.arr.get(ix));
-        return res;
+        return ((ForeignKeysRow)this.arr.get(ix));
     }
     
     public virtual int find(ForeignKeysRow elem)

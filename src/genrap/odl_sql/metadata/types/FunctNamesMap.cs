@@ -64,8 +64,7 @@ public class FunctNamesMap : schema.runtime.datatypes.ImmObject
     
     private static string castElem(object obj)
     {
-        string v = ((string)obj);
-        return v;
+        return ((string)obj);
     }
     
     /// <summary>

@@ -94,8 +94,7 @@ namespace genrap.odl_sql.metadata.types
 		
 		public virtual ISColumn get(int ix)
 		{
-			ISColumn rez = (ISColumn) this.arr.get(ix);
-			return rez;
+			return (ISColumn) this.arr.get(ix);
 		}
 		
 		public virtual int find(ISColumn elem)

@@ -94,8 +94,7 @@ namespace genrap.odl_sql.metadata.types
 		/// </summary>
 		public virtual ISFunction get(int ix)
 		{
-			ISFunction rez = (ISFunction) this.arr.get(ix);
-			return rez;
+			return (ISFunction) this.arr.get(ix);
 		}
 		
 		public virtual int find(ISFunction elem)

@@ -151,8 +151,7 @@ namespace genrap.odl_sql.metadata.types
         {
             // The cast relies on every stored element being an ISParameter, which add, put and
             // insert enforce through their parameter type.
-            genrap.odl_sql.metadata.types.ISParameter ret = (genrap.odl_sql.metadata.types.ISParameter)arr.get(ix);
-            return ret;
+            return (genrap.odl_sql.metadata.types.ISParameter)arr.get(ix);
         }
 
         /// <returns>the element and returns its position in the array</returns>

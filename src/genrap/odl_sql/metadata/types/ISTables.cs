@@ -149,8 +149,7 @@ namespace genrap.odl_sql.metadata.types
         {
             // The cast holds because only ISTable values can be stored through this class's
             // methods.
-            genrap.odl_sql.metadata.types.ISTable ret = (genrap.odl_sql.metadata.types.ISTable)arr.get(ix);
-            return ret;
+            return (genrap.odl_sql.metadata.types.ISTable)arr.get(ix);
         }
 
         /// <returns>the element and returns its position in the array</returns>

@@ -148,8 +148,7 @@ namespace genrap.odl_sql.metadata.types
         {
             // The cast is sound because only KeyColumnsRow values can be stored through this
             // class.
-            genrap.odl_sql.metadata.types.KeyColumnsRow ret = (genrap.odl_sql.metadata.types.KeyColumnsRow)arr.get(ix);
-            return ret;
+            return (genrap.odl_sql.metadata.types.KeyColumnsRow)arr.get(ix);
         }
 
         /// <returns>the element and returns its position in the array</returns>

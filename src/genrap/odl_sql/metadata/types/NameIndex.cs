@@ -111,8 +111,7 @@ namespace genrap.odl_sql.metadata.types
 
         private static genrap.odl_sql.metadata.types.NameIndexEntry castElem(object obj)
         {
-            genrap.odl_sql.metadata.types.NameIndexEntry ret = (genrap.odl_sql.metadata.types.NameIndexEntry)obj;
-            return ret;
+            return (genrap.odl_sql.metadata.types.NameIndexEntry)obj;
         }
 
         /// <summary>

@@ -99,8 +99,7 @@ namespace genrap.odl_sql.metadata.types
 
 		public virtual System.String get(System.Int32 ix)
 		{
-			System.String str = (System.String)this.arr.get(ix);
-			return str;
+			return (System.String)this.arr.get(ix);
 		}
 
 		public virtual System.Int32 find(System.String elem)

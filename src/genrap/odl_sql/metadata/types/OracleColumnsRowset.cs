@@ -97,8 +97,7 @@ namespace genrap.odl_sql.metadata.types
 
 		public virtual genrap.odl_sql.metadata.types.OracleColumnsRow get(System.Int32 ix)
 		{
-			genrap.odl_sql.metadata.types.OracleColumnsRow oracleColumnsRow = (genrap.odl_sql.metadata.types.OracleColumnsRow)this.arr.get(ix);
-			return oracleColumnsRow;
+			return (genrap.odl_sql.metadata.types.OracleColumnsRow)this.arr.get(ix);
 		}
 
 		/// <summary>

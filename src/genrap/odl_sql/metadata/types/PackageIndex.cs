@@ -99,8 +99,7 @@ namespace genrap.odl_sql.metadata.types
 
       private static PackageIndexEntry castElem(Object obj)
       {
-         PackageIndexEntry o = (PackageIndexEntry)obj;
-         return o;
+         return (PackageIndexEntry)obj;
       }
 
       /// <summary>Returns the tryGet component corresponding to the given index<p> </summary>

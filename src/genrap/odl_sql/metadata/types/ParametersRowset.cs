@@ -96,8 +96,7 @@ namespace genrap.odl_sql.metadata.types
 
       public virtual ParametersRow get(int ix)
       {
-         ParametersRow o = (ParametersRow)(Object)arr.get(ix);
-         return o;
+         return (ParametersRow)(Object)arr.get(ix);
       }
 
       public virtual int find(ParametersRow elem)

@@ -96,8 +96,7 @@ namespace genrap.odl_sql.metadata.types
 
       private static SchemaIndexEntry castElem(Object obj)
       {
-         SchemaIndexEntry o = (SchemaIndexEntry)obj;
-         return o;
+         return (SchemaIndexEntry)obj;
       }
 
       /// <summary>Returns the tryGet component corresponding to the given index<p> </summary>

@@ -91,8 +91,7 @@ public class RoutinesRowset : schema.runtime.datatypes.ImmObject
     /// </summary>
     public virtual RoutinesRow get(int ix)
     {
-        RoutinesRow res = (RoutinesRow)this.arr.get(ix);
-        return res;
+        return (RoutinesRow)this.arr.get(ix);
     }
 
     /// <summary>

@@ -85,8 +85,7 @@ public class UsedNames : schema.runtime.datatypes.ImmObject
 
     private static string castElem(object obj)
     {
-        string res = (string)obj;
-        return res;
+        return (string)obj;
     }
 
     /// <summary>

@@ -298,8 +298,7 @@ namespace genrap.odl_sql.metadata.util
             ISColumns newCols = curTable.getColumns();
             newCols = newCols.add(col);
             curTable = curTable.setColumns(newCols);
-            ISTables newTables = tables.put(ix, curTable);
-            return newTables;
+            return tables.put(ix, curTable);
         }
 
         private static ISColumn getISColumn(ColumnsRow row)
@@ -307,8 +306,7 @@ namespace genrap.odl_sql.metadata.util
             // Only the exact string "YES" means nullable; any other value, including lowercase,
             // means not nullable.
             bool nullable = row.getIsNullable() == "YES";
-            ISColumn col = ISColumn.create(row.getColName(), row.getDataType(), nullable, row.tryGetDataScale());
-            return col;
+            return ISColumn.create(row.getColName(), row.getDataType(), nullable, row.tryGetDataScale());
         }
 
         /// <summary>

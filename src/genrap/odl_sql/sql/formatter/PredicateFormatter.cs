@@ -29,8 +29,7 @@ namespace genrap.odl_sql.sql.formatter
         /// </summary>
         private static RuntimeException err()
         {
-            RuntimeException re = ODLSqlErr.err();
-            return re;
+            return ODLSqlErr.err();
         }
 
         private void echo( String str )

@@ -11,8 +11,7 @@ public class SqlFmtLex
 	{
 		private static java.lang.RuntimeException err()
 		{
-			java.lang.RuntimeException t = ODLSqlErr.err();
-			return t;
+			return ODLSqlErr.err();
 		}
 		
 		public static string getAggrKind( SqlAggrKind kind)

@@ -90,8 +90,7 @@ public class CaseSearchedRules : schema.runtime.datatypes.ImmObject
     /// </summary>
     public virtual CaseSearchedRule get(int ix)
     {
-        CaseSearchedRule res = (CaseSearchedRule)this.arr.get(ix);
-        return res;
+        return (CaseSearchedRule)this.arr.get(ix);
     }
 
     /// <summary>

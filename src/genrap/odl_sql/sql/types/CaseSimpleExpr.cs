@@ -427,8 +427,7 @@ namespace genrap.odl_sql.sql.types
 		
 		public virtual CaseSimpleRule get(int ix)
 		{
-			CaseSimpleRule rule = (CaseSimpleRule) arr.get(ix);
-			return rule;
+			return (CaseSimpleRule) arr.get(ix);
 		}
 		
 		public virtual int find(CaseSimpleRule elem)

@@ -126,8 +126,7 @@ namespace genrap.odl_sql.sql.types
         
         private static string castElem(object obj)
         {
-            string tmp = ((string)(obj));
-            return tmp;
+            return ((string)(obj));
         }
         
         public virtual string tryGet(string key)

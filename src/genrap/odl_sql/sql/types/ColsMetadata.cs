@@ -115,8 +115,7 @@ namespace genrap.odl_sql.sql.types
         
         public virtual ColMetadata get(int ix)
         {
-            ColMetadata tmp = ((ColMetadata)(this.arr.get(ix)));
-            return tmp;
+            return ((ColMetadata)(this.arr.get(ix)));
         }
         
         public virtual int find(ColMetadata elem)

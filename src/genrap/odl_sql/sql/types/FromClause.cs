@@ -137,8 +137,7 @@ namespace genrap.odl_sql.sql.types
 		/// </returns>
 		public virtual TableSource get(int ix)
 		{
-			TableSource res = (TableSource) ((TableSource) arr.get(ix));
-			return res;
+			return (TableSource) ((TableSource) arr.get(ix));
 		}
 		
 		/// <summary> Finds the first occurence of element in this array

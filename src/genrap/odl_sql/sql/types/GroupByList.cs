@@ -82,8 +82,7 @@ namespace genrap.odl_sql.sql.types
 		}
 		public virtual GroupByExpr get(int ix)
 		{
-			GroupByExpr result = (GroupByExpr) arr.get(ix);
-			return result;
+			return (GroupByExpr) arr.get(ix);
 		}
 		public virtual int find(GroupByExpr elem)
 		{

@@ -80,8 +80,7 @@ namespace genrap.odl_sql.sql.types
 		public virtual System.String get(int ix)
 		{
 			// The cast always succeeds, because add, put and insert only store strings.
-			System.String result = ((System.String) arr.get(ix));
-			return result;
+			return ((System.String) arr.get(ix));
 		}
 		public virtual int find(System.String elem)
 		{

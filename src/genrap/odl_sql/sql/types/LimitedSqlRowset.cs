@@ -670,8 +670,7 @@ namespace genrap.odl_sql.sql.types
 		
 		public virtual NamedParam get(int ix)
 		{
-			NamedParam elem = ((NamedParam) arr.get(ix));
-			return elem;
+			return ((NamedParam) arr.get(ix));
 		}
 		
 		/// <summary>
@@ -784,8 +783,7 @@ namespace genrap.odl_sql.sql.types
 		
 		public virtual OrderByItem get(int ix)
 		{
-			OrderByItem elem = ((OrderByItem) arr.get(ix));
-			return elem;
+			return ((OrderByItem) arr.get(ix));
 		}
 		
 		public virtual int find(OrderByItem elem)

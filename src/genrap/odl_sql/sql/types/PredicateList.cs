@@ -95,8 +95,7 @@ namespace genrap.odl_sql.sql.types
 
         public virtual Predicate get(int ix)
         {
-            Predicate elem = (Predicate)arr.get(ix);
-            return elem;
+            return (Predicate)arr.get(ix);
         }
 
         public virtual int find(Predicate elem)

@@ -96,8 +96,7 @@ namespace genrap.odl_sql.sql.types
 
         public virtual ColWithType get(int ix)
         {
-            ColWithType elem = (ColWithType)arr.get(ix);
-            return elem;
+            return (ColWithType)arr.get(ix);
         }
 
         public virtual int find(ColWithType elem)

@@ -93,8 +93,7 @@ namespace genrap.odl_sql.sql.types {
         }
         
         public virtual SelectItem get(int ix) {
-            SelectItem temp = (SelectItem)this.arr.get(ix);
-            return temp;
+            return (SelectItem)this.arr.get(ix);
         }
         
         public virtual int find(SelectItem elem) {

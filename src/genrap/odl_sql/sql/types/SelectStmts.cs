@@ -91,8 +91,7 @@ namespace genrap.odl_sql.sql.types {
         }
         
         public virtual SelectStmt get(int ix) {
-            SelectStmt temp = (SelectStmt)this.arr.get(ix);
-            return temp;
+            return (SelectStmt)this.arr.get(ix);
         }
         
         public virtual int find(SelectStmt elem) {

@@ -47,8 +47,7 @@ public class SqlRow : ImmObject {
 	/// range.
 	/// </summary>
 	public virtual genrap.odl_sql.sql.types.SqlScalar get(int ix) {
-		genrap.odl_sql.sql.types.SqlScalar ret = (genrap.odl_sql.sql.types.SqlScalar)arr.get(ix);
-		return ret;
+		return (genrap.odl_sql.sql.types.SqlScalar)arr.get(ix);
 	}
 
 	public override System.String ToString() {

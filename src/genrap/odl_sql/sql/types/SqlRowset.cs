@@ -41,8 +41,7 @@ public class SqlRowset : ImmObject {
 	}
 
 	public virtual genrap.odl_sql.sql.types.SqlRow get(int ix) {
-		genrap.odl_sql.sql.types.SqlRow ret = (genrap.odl_sql.sql.types.SqlRow)arr.get(ix);
-		return ret;
+		return (genrap.odl_sql.sql.types.SqlRow)arr.get(ix);
 	}
 
 	public override System.String ToString() {
@@ -129,8 +128,7 @@ public class SqlRowsetArray : ImmObject {
 	}
 
 	public virtual genrap.odl_sql.sql.types.SqlRowset get(int ix) {
-		genrap.odl_sql.sql.types.SqlRowset ret = (genrap.odl_sql.sql.types.SqlRowset)arr.get(ix);
-		return ret;
+		return (genrap.odl_sql.sql.types.SqlRowset)arr.get(ix);
 	}
 
 	/// <summary>

@@ -65,8 +65,7 @@ namespace genrap.odl_sql.sql.types
             return ret;
         }
         public StmtArg get(int ix) {
-            StmtArg ret = (StmtArg) arr.get(ix);
-            return ret;
+            return (StmtArg) arr.get(ix);
         }
         public int find(StmtArg elem) {
             return arr.find(elem);

@@ -82,8 +82,7 @@ if (x == null) {
  x = EntityIndexedColumns.create(entity, IndexedColumns.EMPTY);
 }
 x = x.setIndexedColumns(x.getIndexedColumns().add(col));
-EntityIndexesDesc y = desc.put(x);
-return y;
+return desc.put(x);
 }
 
  /// <summary>
@@ -104,8 +103,7 @@ for(int r = 0; r <  vars.size(); r++) {
  QueryVar x =  vars.get(r);
 v = v.concat(checkUserDefRelsInExpr(x.getExpr()));
 }
-UserdefRelDescArray o = v;
-return o;
+return v;
 }
 
  /// <summary>
@@ -120,8 +118,7 @@ for(int r = 0; r <  sortOrder.size(); r++) {
 v = v.concat(checkUserDefRelsInValueExpr(sortOrder.get(r).getExpr()));
 }
 v = v.concat(checkUserDefRelsInForExpr(expr.getIter()));
-UserdefRelDescArray q = v;
-return q;
+return v;
 }
 
  /// <summary>
@@ -318,14 +315,12 @@ e = e.concat(checkUserDefRelsInLinkPath(groupItem.asEntity()));
 throw Err.errM(groupItem);
 }
 }
-UserdefRelDescArray gw = e;
-return gw;
+return e;
 }
 
  private static UserdefRelDescArray checkUserDefRelsInIterGroupExpr(IterGroupExpr ige)
 {
-UserdefRelDescArray expr = checkUserDefRelsInValueExpr(ige.getFilter());
-return expr;
+return checkUserDefRelsInValueExpr(ige.getFilter());
 }
 
  /// <summary>
@@ -351,8 +346,7 @@ if (domain.isAll()) {
 throw Err.errM(domain);
 }
 }
-UserdefRelDescArray d = v;
-return d;
+return v;
 }
 
  /// <summary>
@@ -373,8 +367,7 @@ UserdefRelDescArray var_add =  v.add(var_UserdefRelDesc);
 v = var_add;
 }
 }
-UserdefRelDescArray y = v;
-return y;
+return v;
 }
 
 public UserdefRelsExtractor()
@@ -387,15 +380,13 @@ public virtual Object MemberwiseClone()
 {
  Object var_clone = ObjectImpl.clone(this);
 ;
-Object var_MemberwiseClone = base.MemberwiseClone();
-return var_MemberwiseClone;
+return base.MemberwiseClone();
 }
 
 [JavaFlags(4227073)]
 public override String ToString()
 {
-String var_jloToString = ObjectImpl.jloToString(this);
-return var_jloToString;
+return ObjectImpl.jloToString(this);
 }
 }
 

@@ -46,15 +46,13 @@ public virtual Object MemberwiseClone()
 {
  Object var_clone = ObjectImpl.clone(this);
 ;
-Object var_MemberwiseClone = base.MemberwiseClone();
-return var_MemberwiseClone;
+return base.MemberwiseClone();
 }
 
 [JavaFlags(4227073)]
 public override String ToString()
 {
-String var_jloToString = ObjectImpl.jloToString(this);
-return var_jloToString;
+return ObjectImpl.jloToString(this);
 }
 }
 

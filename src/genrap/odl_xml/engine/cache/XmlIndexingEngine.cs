@@ -171,8 +171,7 @@ throw Err.errM(value);
 }
 }
 }
-XmlEntityIndex var_index = index;
-return var_index;
+return index;
 }
 }
 
@@ -186,15 +185,13 @@ public virtual Object MemberwiseClone()
 {
  Object var_clone = ObjectImpl.clone(this);
 ;
-Object var_MemberwiseClone = base.MemberwiseClone();
-return var_MemberwiseClone;
+return base.MemberwiseClone();
 }
 
 [JavaFlags(4227073)]
 public override String ToString()
 {
-String var_jloToString = ObjectImpl.jloToString(this);
-return var_jloToString;
+return ObjectImpl.jloToString(this);
 }
 }
 

@@ -104,8 +104,7 @@ StringOrNull var_createString = StringOrNull.createString(item.asString());
  StringOrNullArray var_add = sn.add(var_createString);
 sn = var_add;
 } else if (item.isErr()) {
-StringOrNullArrayOrError expr = StringOrNullArrayOrError.createErr(item.asErr());
-return expr;
+return StringOrNullArrayOrError.createErr(item.asErr());
 } else if (item.isNull()) {
  StringOrNull var_createNull = StringOrNull.createNull();
  StringOrNullArray var_add2 = sn.add(var_createNull);
@@ -115,8 +114,7 @@ throw Err.errM(item);
 }
 }
  StringOrNullArrayOrError var_createNoErr = StringOrNullArrayOrError.createNoErr(sn);
-StringOrNullArrayOrError expr2 = var_createNoErr;
-return expr2;
+return var_createNoErr;
 }
 
  public static StringNullOrError convert(StringOrError arg)
@@ -145,15 +143,13 @@ public virtual Object MemberwiseClone()
 {
  Object var_clone = ObjectImpl.clone(this);
 ;
-Object var_MemberwiseClone = base.MemberwiseClone();
-return var_MemberwiseClone;
+return base.MemberwiseClone();
 }
 
 [JavaFlags(4227073)]
 public override String ToString()
 {
-String var_jloToString = ObjectImpl.jloToString(this);
-return var_jloToString;
+return ObjectImpl.jloToString(this);
 }
 }
 

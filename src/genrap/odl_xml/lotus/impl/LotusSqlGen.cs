@@ -6,8 +6,7 @@ namespace genrap.odl_xml.lotus.impl {
   {
     public static genrap.odl_xml.lotus.intf.types.LotusQuery createSqlQuery(genrap.odl_xml.lotus.intf.types.EntityCols cols, java.lang.Integer limitOrNull)
     {
-      odl_xml.lotus.intf.types.LotusQuery result = odl_xml.lotus.intf.types.LotusQuery.create(cols, limitOrNull);
-      return result;
+      return odl_xml.lotus.intf.types.LotusQuery.create(cols, limitOrNull);
     }
 
     //--------------------

@@ -22,8 +22,7 @@ namespace genrap.odl_xml.lotus.impl {
     public static genrap.odl_xml.engine.XmlQueryComputer tryCreateComputer(genrap.odl.intf.types.erschema.ODDLSchema oddl, genrap.odl.intf.types.erschema.Mapping xmlMapping, genrap.odl.intf.types.query.RSQuery query, genrap.odl.intf.types.query.DataLimit limit, TableDataExtractor dataExtractor)
     {
       odl_xml.lotus.types.TablesData tables = dataExtractor.fetchData(oddl, query, limit);
-      odl_xml.engine.XmlQueryComputer result = odl_xml.engine.XmlQueryComputer.tryCreateXmlQueryComputer(convert(tables, oddl), oddl.getEr(), xmlMapping);
-      return result;
+      return odl_xml.engine.XmlQueryComputer.tryCreateXmlQueryComputer(convert(tables, oddl), oddl.getEr(), xmlMapping);
     }
 
     //--------------------
@@ -157,8 +156,7 @@ namespace genrap.odl_xml.lotus.impl {
     //--------------------
     public static odl.intf.types.datatypes.LimitedTreeData wrapInLimitedTree(odl.intf.types.datatypes.TreeData data)
     {
-      odl.intf.types.datatypes.LimitedTreeData result = odl.intf.types.datatypes.LimitedTreeData.create(data, odl.intf.types.datatypes.TreeDataLimits.EMPTY);
-      return result;
+      return odl.intf.types.datatypes.LimitedTreeData.create(data, odl.intf.types.datatypes.TreeDataLimits.EMPTY);
     }
   };
 }

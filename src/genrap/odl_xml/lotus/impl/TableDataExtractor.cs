@@ -10,8 +10,7 @@ namespace genrap.odl_xml.lotus.impl {
 
     public static odl_xml.lotus.impl.TableDataExtractor createNew(odl_xml.lotus.intf.LotusDriverIntf driver)
     {
-      odl_xml.lotus.impl.TableDataExtractor result = new odl_xml.lotus.impl.TableDataExtractor(driver);
-      return result;
+      return new odl_xml.lotus.impl.TableDataExtractor(driver);
     }
 
     private TableDataExtractor(odl_xml.lotus.intf.LotusDriverIntf driver)

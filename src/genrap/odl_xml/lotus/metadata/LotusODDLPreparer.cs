@@ -60,8 +60,7 @@ namespace genrap.odl_xml.lotus.metadata
                 }
                 else warn("View " + name + " cannot be used because it has fields with restricted names");
             }
-            genrap.odl_xml.lotus.types.LotusODDLSchema lotusSchema = genrap.odl_xml.lotus.types.LotusODDLSchema.create(entitiesMap, tableMap);
-            return lotusSchema;
+            return genrap.odl_xml.lotus.types.LotusODDLSchema.create(entitiesMap, tableMap);
         }
 
         private static void warn(string msg)
@@ -138,14 +137,12 @@ namespace genrap.odl_xml.lotus.metadata
                 }
                 attrMap = attrMap.put(name, createColType(col.getDatatype(), col.tryGetPrecision()));
             }
-            genrap.odl.intf.types.erschema.Entity ent = genrap.odl.intf.types.erschema.Entity.create(attrMap, false);
-            return ent;
+            return genrap.odl.intf.types.erschema.Entity.create(attrMap, false);
         }
 
 	    private static bool isNameReserved(string attrName)
         {
-            bool isReserved = attrName.Equals("NoteUNID");
-            return isReserved;
+            return attrName.Equals("NoteUNID");
         }
 
         /// <summary>
@@ -153,8 +150,7 @@ namespace genrap.odl_xml.lotus.metadata
         /// </summary>
         private static genrap.odl.intf.types.erschema.FieldAttrType createColType(string sqlType, string precisionOrNull)
         {
-            genrap.odl.intf.types.erschema.FieldAttrType attrType = genrap.odl.intf.types.erschema.FieldAttrType.create(asODLType(sqlType, precisionOrNull), true);
-            return attrType;
+            return genrap.odl.intf.types.erschema.FieldAttrType.create(asODLType(sqlType, precisionOrNull), true);
         }
 
 	    /// <summary>
@@ -204,8 +200,7 @@ namespace genrap.odl_xml.lotus.metadata
         {
             genrap.odl.intf.types.erschema.ERSchema erSchema = genrap.odl.intf.types.erschema.ERSchema.create(lotusSchema.getEntities(), genrap.odl.intf.types.erschema.RelationshipDefs.EMPTY, genrap.odl.intf.types.erschema.FunctionDefs.EMPTY);
             genrap.odl.intf.types.erschema.Mapping mapping = genrap.odl.intf.types.erschema.Mapping.mkSql(lotusSchema.getMapping(), genrap.odl.intf.types.erschema.RelsSQLMapping.EMPTY, genrap.odl.intf.types.erschema.FunctionMapping.EMPTY);
-            genrap.odl.intf.types.erschema.ODDLSchema odlSchema = genrap.odl.intf.types.erschema.ODDLSchema.create(erSchema, mapping);
-            return odlSchema;
+            return genrap.odl.intf.types.erschema.ODDLSchema.create(erSchema, mapping);
         }
     }
 }

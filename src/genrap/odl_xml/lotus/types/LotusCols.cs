@@ -86,8 +86,7 @@ namespace genrap.odl_xml.lotus.types
 
         public virtual LotusCol get(int ix)
         {
-            LotusCol result = (LotusCol) this.arr.get(ix);
-            return result;
+            return (LotusCol) this.arr.get(ix);
         }
 
         public virtual int find(LotusCol elem)

@@ -98,8 +98,7 @@ namespace genrap.odl_xml.lotus.types
 
 		private static LotusEntityName castElem(object obj)
 		{
-			LotusEntityName ret = (LotusEntityName)obj;
-			return ret;
+			return (LotusEntityName)obj;
 		}
 
 		public virtual LotusEntityName tryGet(string key)

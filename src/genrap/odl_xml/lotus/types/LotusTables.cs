@@ -98,8 +98,7 @@ namespace genrap.odl_xml.lotus.types
 
 		private static LotusTable castElem(object obj)
 		{
-			LotusTable ret = (LotusTable)obj;
-			return ret;
+			return (LotusTable)obj;
 		}
 
 		public virtual LotusTable tryGet(string key)

@@ -95,8 +95,7 @@ namespace genrap.odl_xml.lotus.types
 
 		public virtual TableData get(int ix)
 		{
-			TableData ret = (TableData)arr.get(ix);
-			return ret;
+			return (TableData)arr.get(ix);
 		}
 
 		/// <summary>

@@ -97,8 +97,7 @@ namespace genrap.ufn.impl.types
 
         private static AttrsRefDictElem castElem(object obj)
         {
-            AttrsRefDictElem res = (AttrsRefDictElem) obj;
-            return res;
+            return (AttrsRefDictElem) obj;
         }
 
         public virtual AttrsRefDictElem tryGet(string key)

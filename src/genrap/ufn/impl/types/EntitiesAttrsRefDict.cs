@@ -96,8 +96,7 @@ namespace genrap.ufn.impl.types
 
         private static EntityAttrsRefDict castElem(object obj)
         {
-            EntityAttrsRefDict res = (EntityAttrsRefDict) obj;
-            return res;
+            return (EntityAttrsRefDict) obj;
         }
 
         public virtual EntityAttrsRefDict tryGet(string key)

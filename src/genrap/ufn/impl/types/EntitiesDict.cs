@@ -139,8 +139,7 @@ namespace genrap.ufn.impl.types
 		{
 			// Throws InvalidCastException if a value in the map is not an EntitiesDictElem; only
 			// put adds values, and it accepts only that type.
-			EntitiesDictElem elem = (EntitiesDictElem) obj;
-			return elem;
+			return (EntitiesDictElem) obj;
 		}
 		
 		/* ELEMENT OPERATION */

@@ -133,8 +133,7 @@ namespace genrap.ufn.impl.types
 		{
 			// Throws InvalidCastException for a non-FunDictElem value; only put adds values and it
 			// accepts only that type.
-			FunDictElem elem = (FunDictElem) obj;
-			return elem;
+			return (FunDictElem) obj;
 		}
 		
 		/* ELEMENT OPERATION */

@@ -124,8 +124,7 @@ namespace genrap.ufn.impl.types
 		public virtual System.String get(int ix)
 		{
 			// Cast always succeeds because only strings are stored.
-			System.String res = (System.String) arr.get(ix);
-			return res;
+			return (System.String) arr.get(ix);
 		}
 		
 		/// <summary> Tests the presence of a value in this-> </summary>

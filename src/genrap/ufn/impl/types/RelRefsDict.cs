@@ -133,8 +133,7 @@ namespace genrap.ufn.impl.types
 		{
 			// Throws InvalidCastException for a non-RelRefsDictElem value; only put adds values
 			// and it accepts only that type.
-			RelRefsDictElem elem = (RelRefsDictElem) obj;
-			return elem;
+			return (RelRefsDictElem) obj;
 		}
 		
 		/* ELEMENT OPERATION */

@@ -109,8 +109,7 @@ namespace genrap.ufn.impl.types
 		}
 		private static genrap.ufn.impl.types.UserDefRel castElem(object obj)
 		{
-			genrap.ufn.impl.types.UserDefRel b = (genrap.ufn.impl.types.UserDefRel) obj;
-			return b;
+			return (genrap.ufn.impl.types.UserDefRel) obj;
 		}
 		[@JavaFlags(0)]
 		public virtual genrap.ufn.impl.types.UserDefRel tryGet(string key)

@@ -90,8 +90,7 @@ namespace genrap.ufn.intf.types
 		}
 		public virtual genrap.odl.intf.types.expr.AttrRef get(int ix)
 		{
-			genrap.odl.intf.types.expr.AttrRef c = (genrap.odl.intf.types.expr.AttrRef) this.arr.get(ix);
-			return c;
+			return (genrap.odl.intf.types.expr.AttrRef) this.arr.get(ix);
 		}
 		/// <summary>
 		/// The result, including what comes back when the element is not found, is whatever the

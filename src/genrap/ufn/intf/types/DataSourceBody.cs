@@ -32,8 +32,7 @@ public class DataSourceBody : ImmObject {
 
 	public static DataSourceBody mkOdbc(string name, ODBCParameters parameters, ODBCDriverKind kind) {
 		ODBCDriverInfo value = ODBCDriverInfo.create(name, parameters, kind);
-		DataSourceBody _alias_res_ = createOdbc(value);
-		return _alias_res_;
+		return createOdbc(value);
 	}
 
 	public virtual bool isOdbc() {

@@ -87,8 +87,7 @@ public class DataSources : ImmObject {
 	}
 
 	private static DataSource castElem(object obj) {
-		DataSource value = (DataSource)obj;
-		return value;
+		return (DataSource)obj;
 	}
 
 	public virtual DataSource tryGet(string key) {

@@ -74,32 +74,27 @@ public class DatabaseServerOption : ImmObject {
 	/// </summary>
 	public static DatabaseServerOption mkServer(string address, string database, SQLLogin login, SQLCommands commands) {
 		DatabaseServer value = DatabaseServer.create(address, database, login, commands);
-		DatabaseServerOption _alias_res_ = createServer(value);
-		return _alias_res_;
+		return createServer(value);
 	}
 
 	public static DatabaseServerOption mkDb2(string address, string database, string user, string passwordOrNull, SQLCommands commands) {
 		DB2DatabaseServer value = DB2DatabaseServer.create(address, database, user, passwordOrNull, commands);
-		DatabaseServerOption _alias_res_ = createDb2(value);
-		return _alias_res_;
+		return createDb2(value);
 	}
 
 	public static DatabaseServerOption mkXml(FileLocator xml, FileLocator xsd) {
 		XMLFile value = XMLFile.create(xml, xsd);
-		DatabaseServerOption _alias_res_ = createXml(value);
-		return _alias_res_;
+		return createXml(value);
 	}
 
 	public static DatabaseServerOption mkOracle(OracleDatabaseServerDescriptor descriptor, string user, string passwordOrNull, SQLCommands commands) {
 		OracleDatabaseServer value = OracleDatabaseServer.create(descriptor, user, passwordOrNull, commands);
-		DatabaseServerOption _alias_res_ = createOracle(value);
-		return _alias_res_;
+		return createOracle(value);
 	}
 
 	public static DatabaseServerOption mkLotus(string dbFileName, string serverName) {
 		LotusDatabaseServer value = LotusDatabaseServer.create(dbFileName, serverName);
-		DatabaseServerOption _alias_res_ = createLotus(value);
-		return _alias_res_;
+		return createLotus(value);
 	}
 
 	public virtual bool isNone() {

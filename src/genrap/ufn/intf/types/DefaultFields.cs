@@ -141,8 +141,7 @@ namespace genrap.ufn.intf.types
 		 */
 		public virtual DefaultField
 		get(int ix) {
-			DefaultField result = (DefaultField) arr.get(ix);		
-			return result;		
+			return (DefaultField) arr.get(ix);
 		}
 
 		public virtual int

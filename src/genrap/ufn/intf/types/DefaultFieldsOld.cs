@@ -141,8 +141,7 @@ namespace genrap.ufn.intf.types
 		 */
 		public virtual string
 		get(int ix) {
-			string result = (string) arr.get(ix);		
-			return result;		
+			return (string) arr.get(ix);
 		}
 
 		public virtual int

@@ -90,8 +90,7 @@ namespace genrap.ufn.intf.types
 
 		private static EnumValue castElem(object obj)
 		{
-			EnumValue result = (EnumValue)obj;
-			return result;
+			return (EnumValue)obj;
 		}
 
 		public virtual EnumValue tryGet(string key)

@@ -77,8 +77,7 @@ namespace genrap.ufn.intf.types {
         }
 
         private static ODBCParameter castElem(Object obj) {
-            ODBCParameter elem = (ODBCParameter)obj;
-            return elem;
+            return (ODBCParameter)obj;
         }
 
         public virtual ODBCParameter tryGet(string key) {

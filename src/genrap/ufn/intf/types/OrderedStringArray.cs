@@ -90,8 +90,7 @@ using lang = java.lang;
         /// The cast holds because add, put and insert accept only OrderedString values.
         /// </summary>
         public virtual OrderedString get(int ix){
-            genrap.ufn.intf.types.OrderedString result = (OrderedString)this.arr.get(ix);
-            return result;
+            return (OrderedString)this.arr.get(ix);
         }
 
         public virtual int find(OrderedString elem){

@@ -86,8 +86,7 @@ using lang = java.lang;
         }
 
         private static PKColumnDictElem castElem(Object obj){
-            genrap.ufn.intf.types.PKColumnDictElem result = (PKColumnDictElem)obj;
-            return result;
+            return (PKColumnDictElem)obj;
         }
 
         public virtual PKColumnDictElem tryGet(string key){

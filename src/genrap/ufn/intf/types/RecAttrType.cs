@@ -51,8 +51,7 @@ public class RecAttrType : ImmObject {
 		RecAttrType tmp = this; for (int i = 0; i < obj.size(); i++) tmp = tmp.add(obj.get(i)); return tmp;
 	}
 	public virtual FieldAttrType get(int ix) {
-		FieldAttrType x = (FieldAttrType)arr.get(ix);
-		return x;
+		return (FieldAttrType)arr.get(ix);
 	}
 	public virtual int find(FieldAttrType elem) {return arr.find(elem);}
 

@@ -96,8 +96,7 @@ namespace genrap.ufn.intf.types
 
 		public virtual UFAttrName get(int ix)
 		{
-			UFAttrName ret = (UFAttrName)arr.get(ix);
-			return ret;
+			return (UFAttrName)arr.get(ix);
 		}
 		
 		public virtual int find(UFAttrName elem)

@@ -74,8 +74,7 @@ namespace genrap.ufn.intf.types
 		}
 		private static UFAttrArray castElem(System.Object obj)
 		{
-			UFAttrArray ret = (UFAttrArray) obj;
-			return ret;
+			return (UFAttrArray) obj;
 		}
 		
 		/// <summary>

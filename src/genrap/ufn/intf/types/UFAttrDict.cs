@@ -78,8 +78,7 @@ namespace genrap.ufn.intf.types
 		}
 		private static UFAttrName castElem(System.Object obj)
 		{
-			UFAttrName ret = (UFAttrName) obj;
-			return ret;
+			return (UFAttrName) obj;
 		}
 		
 		public virtual UFAttrName tryGet(String key)

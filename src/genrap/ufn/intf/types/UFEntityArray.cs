@@ -77,8 +77,7 @@ public class UFEntityArray : ImmObject {
 	}
 
 	public virtual UFEntityName get(int ix) {
-		UFEntityName e = (UFEntityName) arr.get(ix);
-		return e;
+		return (UFEntityName) arr.get(ix);
 	}
 
 	public virtual int find(UFEntityName elem) {

@@ -90,8 +90,7 @@ namespace genrap.ufn.intf.types  {
 		}
 
 		static UFEntityName castElem(Object obj) { 
-			var res = (UFEntityName)obj; 
-			return res;
+			return (UFEntityName)obj;
 		}
 
 		public virtual UFEntityName tryGet(String key) { 

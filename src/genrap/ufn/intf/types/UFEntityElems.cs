@@ -76,8 +76,7 @@ namespace genrap.ufn.intf.types  {
 
 		public virtual UFEntityElem get(int ix) { 
 			// Index range checks are left to ObjectArray.get.
-			var res = (UFEntityElem)(Object)arr.get(ix); 
-			return res;
+			return (UFEntityElem)(Object)arr.get(ix);
 		}
 
 		/// <summary>

@@ -85,8 +85,7 @@ namespace genrap.ufn.intf.types {
         }
 
         public UFExprJ get(Int32 ix) {
-            UFExprJ x = (UFExprJ)this.arr.get(ix);
-            return x;
+            return (UFExprJ)this.arr.get(ix);
         }
 
         public Int32 find(UFExprJ elem) {

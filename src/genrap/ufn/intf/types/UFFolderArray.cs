@@ -84,8 +84,7 @@ namespace genrap.ufn.intf.types {
         }
 
         public UFFolderJ get(Int32 ix) {
-            UFFolderJ x = (UFFolderJ)this.arr.get(ix);
-            return x;
+            return (UFFolderJ)this.arr.get(ix);
         }
 
         /// <summary>

@@ -79,8 +79,7 @@ namespace genrap.ufn.intf.types {
         }
         
         private static   UFFunArrayDictElem castElem(object obj) {
-            UFFunArrayDictElem elem = ((UFFunArrayDictElem)(obj));
-            return elem;
+            return ((UFFunArrayDictElem)(obj));
         }
         
         public virtual   UFFunArrayDictElem tryGet(string key) {

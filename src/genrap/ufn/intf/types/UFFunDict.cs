@@ -77,8 +77,7 @@ namespace genrap.ufn.intf.types {
         }
         
         private static   UFFunDictElem castElem(object obj) {
-            UFFunDictElem elem = ((UFFunDictElem)(obj));
-            return elem;
+            return ((UFFunDictElem)(obj));
         }
         
         public virtual   UFFunDictElem tryGet(string key) {

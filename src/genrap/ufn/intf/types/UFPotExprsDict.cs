@@ -109,8 +109,7 @@ namespace genrap.ufn.intf.types
 		}
 		private static UFPotExpr castElem(Object obj)
 		{
-			UFPotExpr result = (UFPotExpr) obj;
-			return result;
+			return (UFPotExpr) obj;
 		}
 		public virtual UFPotExpr tryGet(String key)
 		{

@@ -89,8 +89,7 @@ namespace genrap.ufn.intf.types
 		}
 		public virtual UFProperty get(int ix)
 		{
-			UFProperty result = (UFProperty) arr.get(ix);
-			return result;
+			return (UFProperty) arr.get(ix);
 		}
 		public virtual int find(UFProperty elem)
 		{

@@ -89,8 +89,7 @@ namespace genrap.ufn.intf.types
 		}
 		public virtual UFRelName get(int ix)
 		{
-			UFRelName result = (UFRelName) arr.get(ix);
-			return result;
+			return (UFRelName) arr.get(ix);
 		}
 		public virtual int find(UFRelName elem)
 		{

@@ -104,8 +104,7 @@ namespace genrap.ufn.intf.types
 		}
 		private static UFRelArray castElem(Object obj)
 		{
-			UFRelArray result = (UFRelArray) obj;
-			return result;
+			return (UFRelArray) obj;
 		}
 		public virtual UFRelArray tryGet(String key)
 		{

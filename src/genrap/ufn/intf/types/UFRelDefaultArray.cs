@@ -103,8 +103,7 @@ public class UFRelDefaultArray : schema.runtime.datatypes.ImmObject
 
     public virtual UFRelDefault @get(int/*java.lang.Integer*/ ix)
 {
-        UFRelDefault result = (UFRelDefault)this.arr.@get(ix);
-        return result;
+        return (UFRelDefault)this.arr.@get(ix);
     }
 
 

@@ -107,8 +107,7 @@ public class UFRelDict : schema.runtime.datatypes.ImmObject
 
     private static UFRelName castElem(object/*java.lang.Object*/ obj)
 {
-        UFRelName result = (UFRelName)obj;
-        return result;
+        return (UFRelName)obj;
     }
 
 

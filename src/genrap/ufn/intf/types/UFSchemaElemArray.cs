@@ -132,8 +132,7 @@ namespace genrap.ufn.intf.types
 		
 		public virtual UFSchemaElem get(int ix)
 		{
-			UFSchemaElem local2 = (UFSchemaElem)this.arr.get(ix);
-			return local2;
+			return (UFSchemaElem)this.arr.get(ix);
 		}
 		
 		public virtual int find(UFSchemaElem elem)

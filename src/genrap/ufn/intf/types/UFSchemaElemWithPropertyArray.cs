@@ -98,8 +98,7 @@ public virtual genrap.ufn.intf.types.UFSchemaElemWithPropertyArray concat(genrap
 /// </summary>
 public virtual genrap.ufn.intf.types.UFSchemaElemWithProperty get(int ix)
 {
-  genrap.ufn.intf.types.UFSchemaElemWithProperty tmp = (genrap.ufn.intf.types.UFSchemaElemWithProperty)(arr.get(ix));
-  return tmp;
+  return (genrap.ufn.intf.types.UFSchemaElemWithProperty)(arr.get(ix));
 }
 
 public virtual int find(genrap.ufn.intf.types.UFSchemaElemWithProperty elem)

@@ -95,8 +95,7 @@ public virtual genrap.ufn.intf.types.UFSchemaElems concat(genrap.ufn.intf.types.
 
 public virtual genrap.ufn.intf.types.UFSchemaElem get(int ix)
 {
-  genrap.ufn.intf.types.UFSchemaElem tmp = (genrap.ufn.intf.types.UFSchemaElem)(arr.get(ix));
-  return tmp;
+  return (genrap.ufn.intf.types.UFSchemaElem)(arr.get(ix));
 }
 
 public virtual int find(genrap.ufn.intf.types.UFSchemaElem elem)

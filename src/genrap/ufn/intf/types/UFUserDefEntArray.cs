@@ -93,8 +93,7 @@ public virtual genrap.ufn.intf.types.UFUserDefEntArray concat(genrap.ufn.intf.ty
 
 public virtual genrap.ufn.intf.types.UFUserDefEnt get(int ix)
 {
-  genrap.ufn.intf.types.UFUserDefEnt tmp = (genrap.ufn.intf.types.UFUserDefEnt)(arr.get(ix));
-  return tmp;
+  return (genrap.ufn.intf.types.UFUserDefEnt)(arr.get(ix));
 }
 
 /// <summary>

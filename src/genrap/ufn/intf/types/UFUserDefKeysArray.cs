@@ -92,8 +92,7 @@ public virtual genrap.ufn.intf.types.UFUserDefKeysArray concat(genrap.ufn.intf.t
 
 public virtual genrap.ufn.intf.types.UFDefKey get(int ix)
 {
-  genrap.ufn.intf.types.UFDefKey tmp = (genrap.ufn.intf.types.UFDefKey)(arr.get(ix));
-  return tmp;
+  return (genrap.ufn.intf.types.UFDefKey)(arr.get(ix));
 }
 
 /// <summary>

@@ -112,8 +112,7 @@ namespace genrap.ufn.intf.types {
 		/// </summary>
 		public virtual UFUserDefRel get(int ix)
 		{
-			UFUserDefRel res = ((UFUserDefRel)arr.get(ix));
-			return res;
+			return ((UFUserDefRel)arr.get(ix));
 		}
 
 		/// <returns> -1 if <i>element</i> not found, index of it otherwise 

@@ -94,8 +94,7 @@ namespace genrap.fileformat.mapper.helpers.convert {
         }
 
         public virtual IdDict getResult() {
-            IdDict exprs = this.exprs;
-            return exprs;
+            return this.exprs;
         }
 
         public virtual RSContentElem updateContentElem(RSContentElem elem) {

@@ -900,15 +900,13 @@ namespace genrap.fileformat.mapper.helpers.convert
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object ret = base.MemberwiseClone();
-			return ret;
+			return base.MemberwiseClone();
 		}
 
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string ret = ObjectImpl.jloToString(this);
-			return ret;
+			return ObjectImpl.jloToString(this);
 		}
 
 		#endregion

@@ -37,38 +37,32 @@ namespace genrap.fileformat.mapper.helpers.convert
 		/// </summary>
 		public static Length createZero()
 		{
-			Length ret = Length.create(0, POINTS_UNIT);
-			return ret;
+			return Length.create(0, POINTS_UNIT);
 		}
 
 		public static Length createCm(double cm)
 		{
-			Length ret = Length.create(cm, CENTIMETERS_UNIT);
-			return ret;
+			return Length.create(cm, CENTIMETERS_UNIT);
 		}
 
 		public static Length createMm(double mm)
 		{
-			Length ret = Length.create(mm, MILIMETERS_UNIT);
-			return ret;
+			return Length.create(mm, MILIMETERS_UNIT);
 		}
 
 		public static Length createPt(double pt)
 		{
-			Length ret = Length.create(pt, POINTS_UNIT);
-			return ret;
+			return Length.create(pt, POINTS_UNIT);
 		}
 
 		public static Length createLogPx(long lpx)
 		{
-			Length ret = Length.create((double)lpx, LOGPIX_UNIT);
-			return ret;
+			return Length.create((double)lpx, LOGPIX_UNIT);
 		}
 
 		public static Length createPx(long px)
 		{
-			Length ret = Length.create((double)px, PIXELS_UNIT);
-			return ret;
+			return Length.create((double)px, PIXELS_UNIT);
 		}
 
 		public static bool isPercentage(Length length)
@@ -89,8 +83,7 @@ namespace genrap.fileformat.mapper.helpers.convert
 
 		public static Length createPct(double pct)
 		{
-			Length ret = Length.create(pct, PERCENT_UNIT);
-			return ret;
+			return Length.create(pct, PERCENT_UNIT);
 		}
 
 		public static long calcLogPx(Length length)
@@ -206,8 +199,7 @@ namespace genrap.fileformat.mapper.helpers.convert
 		{
 			// The result is always in lpx. A non-percent length ignores whole, and a percent whole
 			// throws inside calcLogPx.
-			Length ret = createLogPx(calcLogPxRelative(length, calcLogPx(whole)));
-			return ret;
+			return createLogPx(calcLogPxRelative(length, calcLogPx(whole)));
 		}
 
 		public static double calcPt(long logPx)
@@ -270,27 +262,23 @@ namespace genrap.fileformat.mapper.helpers.convert
 		{
 			// Arithmetic runs on rounded long lpx, so each operand is rounded to a whole logical
 			// pixel first, and the result is in lpx whatever the input units were.
-			Length ret = createLogPx(calcLogPx(arg1) - calcLogPx(arg2));
-			return ret;
+			return createLogPx(calcLogPx(arg1) - calcLogPx(arg2));
 		}
 
 		public static Length @add(Length arg1, Length arg2)
 		{
-			Length ret = createLogPx(calcLogPx(arg1) + calcLogPx(arg2));
-			return ret;
+			return createLogPx(calcLogPx(arg1) + calcLogPx(arg2));
 		}
 
 		public static Length div(Length arg1, int arg2)
 		{
 			// This is integer division, which truncates toward zero, and an arg2 of 0 throws.
-			Length ret = createLogPx(calcLogPx(arg1) / arg2);
-			return ret;
+			return createLogPx(calcLogPx(arg1) / arg2);
 		}
 
 		public static Length mul(Length arg1, int arg2)
 		{
-			Length ret = createLogPx(calcLogPx(arg1) * arg2);
-			return ret;
+			return createLogPx(calcLogPx(arg1) * arg2);
 		}
 
 		public static int cmp(Length pos, Length pos2)
@@ -326,14 +314,12 @@ namespace genrap.fileformat.mapper.helpers.convert
 			relCWidth = calcRelative(c, a);
 			a = sub(a, relBWidth);
 			a = sub(a, relCWidth);
-			Length ret = a;
-			return ret;
+			return a;
 		}
 
 		public static Length round(Length l)
 		{
-			Length ret = Length.create(roundNumber(l.getValue()), l.getUnit());
-			return ret;
+			return Length.create(roundNumber(l.getValue()), l.getUnit());
 		}
 
 		private static double roundNumber(double n)
@@ -410,15 +396,13 @@ namespace genrap.fileformat.mapper.helpers.convert
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object ret = base.MemberwiseClone();
-			return ret;
+			return base.MemberwiseClone();
 		}
 
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string ret = ObjectImpl.jloToString(this);
-			return ret;
+			return ObjectImpl.jloToString(this);
 		}
 
 		#endregion

@@ -34,8 +34,7 @@ namespace genrap.fileformat.mapper.helpers.convert
 		virtual public ForExprVal walk(ForExprVal fVal)
 		{
 			VarRefWalker _this = this;
-			ForExprVal result = _this.checkForExprVal(fVal);
-			return result;
+			return _this.checkForExprVal(fVal);
 		}
 
 		virtual public ValueExpr walk(ValueExpr vExpr)
@@ -48,8 +47,7 @@ namespace genrap.fileformat.mapper.helpers.convert
 		virtual public ForExpr walk(ForExpr expr)
 		{
 			VarRefWalker _this = this;
-			ForExpr result = _this.checkForExpr(expr);
-			return result;
+			return _this.checkForExpr(expr);
 		}
 
 		virtual public String getBadRef()
@@ -298,8 +296,7 @@ namespace genrap.fileformat.mapper.helpers.convert
 		{
 			VarRefWalker _this = this;
 			ValueExpr filter = _this.checkValueExpr(expr.getFilter());
-			IterGroupExpr result = expr.setFilter(filter);
-			return result;
+			return expr.setFilter(filter);
 		}
 
 		/// <summary>

@@ -102,8 +102,7 @@ namespace genrap.fileformat.mapper.helpers.types
 
         private static IdMapEntry castElem(object obj)
         {
-            IdMapEntry entry = (IdMapEntry)obj;
-            return entry;
+            return (IdMapEntry)obj;
         }
 
         /// <summary>

@@ -98,8 +98,7 @@ namespace genrap.geom.chart.draw.impl {
 			for (int i = coordsSize - 1; i >= 0; i -= 2){
 				newc = newc.add(oldc.get(i - 1)).add(oldc.get(i));
 			}
-			BezierPathSegment that = s.setCoords(newc);
-			return that;
+			return s.setCoords(newc);
 		}
 
 		/// <summary>
@@ -136,8 +135,7 @@ namespace genrap.geom.chart.draw.impl {
 		}
 
 		public virtual bool hasMoreSegments(){
-			bool hasMore = this.currentSegment < this.pathSegments.size();
-			return hasMore;
+			return this.currentSegment < this.pathSegments.size();
 		}
 
 		public virtual void nextSegment(){
@@ -145,8 +143,7 @@ namespace genrap.geom.chart.draw.impl {
 		}
 
 		public virtual PathSegmentType getSegmentType(){
-			PathSegmentType type = this.pathSegments.get(this.currentSegment).getType();
-			return type;
+			return this.pathSegments.get(this.currentSegment).getType();
 		}
 
 		/// <summary>

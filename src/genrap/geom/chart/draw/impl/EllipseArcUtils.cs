@@ -198,18 +198,15 @@ namespace genrap.geom.chart.draw.impl {
 		/// Returns a new arc, so eta1 and eta2 are computed again from the new angle.
 		/// </summary>
 		public virtual EllipseArcUtils setAngleStart(double newAngle){
-			EllipseArcUtils arc = new EllipseArcUtils(this.cx, this.cy, this.a, this.b, newAngle, this.arcAngle, this.isPieSlice);
-			return arc;
+			return new EllipseArcUtils(this.cx, this.cy, this.a, this.b, newAngle, this.arcAngle, this.isPieSlice);
 		}
 
 		public virtual EllipseArcUtils setAngleExtent(double newAngle){
-			EllipseArcUtils arc = new EllipseArcUtils(this.cx, this.cy, this.a, this.b, this.startAngle, newAngle, this.isPieSlice);
-			return arc;
+			return new EllipseArcUtils(this.cx, this.cy, this.a, this.b, this.startAngle, newAngle, this.isPieSlice);
 		}
 
 		public virtual EllipseArcUtils setIsPieSlice(bool newIsPieSlice){
-			EllipseArcUtils arc = new EllipseArcUtils(this.cx, this.cy, this.a, this.b, this.startAngle, this.arcAngle, newIsPieSlice);
-			return arc;
+			return new EllipseArcUtils(this.cx, this.cy, this.a, this.b, this.startAngle, this.arcAngle, newIsPieSlice);
 		}
 
 		public virtual double getStartPointX(){

@@ -214,8 +214,7 @@ namespace genrap.geom.chart.layout.impl
 	
 		private Bar createBar(Rect clipBar, FillColor fillRect, RSBorderLine borderLine)
 		{
-			Bar sb = Bar.create(clipBar.getX(), clipBar.getY(), clipBar.getW(), clipBar.getH(), fillRect, borderLine); 
-			return sb;
+			return Bar.create(clipBar.getX(), clipBar.getY(), clipBar.getW(), clipBar.getH(), fillRect, borderLine);
 		}
 
 		private SplitBars addStackedBar(SplitBars bars, Bars barsAboveAxe, Bars barsUnderAxe)

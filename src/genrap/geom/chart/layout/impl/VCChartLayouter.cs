@@ -210,8 +210,7 @@ namespace genrap.geom.chart.layout.impl
 		public static VCChartRgn layout(ChartWithData chart, Dim dim, TextMetrics tm, long x_depth, long y_depth, LineDepth lineDepthOrNull, bool showHidden)
 		{
 			VCChartLayouter layouter = new VCChartLayouter(chart, dim, tm, x_depth, y_depth, lineDepthOrNull, showHidden);
-			VCChartRgn map = layouter.doLayout();
-			return map;
+			return layouter.doLayout();
 		}
 
 		// ---------------------------------------------------------------------------
@@ -229,8 +228,7 @@ namespace genrap.geom.chart.layout.impl
 			// A pie chart has no axes or grid, so its data area takes the whole chart.
 			if (type.isPie())
 			{
-				VCChartRgn r = VCChartRgn.create(0, 0, totalW, totalH, null, null, this.doLayoutDataRgn(0, 0, Dim.create(totalW, totalH), this.rsChart.getAxes().getY().getValueLabelStyle()), Rect.create(0, 0, 0, 0), bg, borderLine, grid, this.x_depth, this.y_depth, null);
-				return r;
+				return VCChartRgn.create(0, 0, totalW, totalH, null, null, this.doLayoutDataRgn(0, 0, Dim.create(totalW, totalH), this.rsChart.getAxes().getY().getValueLabelStyle()), Rect.create(0, 0, 0, 0), bg, borderLine, grid, this.x_depth, this.y_depth, null);
 			}
 			// The order matters. The Y pre-pass fixes currX, the left edge of the data area, which
 			// the X pre-pass needs for its width. The X pre-pass fixes currY, the X axis position,
@@ -324,8 +322,7 @@ namespace genrap.geom.chart.layout.impl
 					dataXY = this.currY;
 				}
 				VCLabel moreDataXY = this.tryCreateIsMoreDataInfoLabel(dataXY, dataDim);
-				VCChartRgn r = VCChartRgn.create(0, 0, totalW, totalH, xAxisRgnsOrNull, yAxisRgnsOrNull, dataRgn, valuesRect, bg, borderLine, grid, this.x_depth, this.y_depth, moreDataXY);
-				return r;
+				return VCChartRgn.create(0, 0, totalW, totalH, xAxisRgnsOrNull, yAxisRgnsOrNull, dataRgn, valuesRect, bg, borderLine, grid, this.x_depth, this.y_depth, moreDataXY);
 			}
 			throw Err.errM(type);
 		}
@@ -354,13 +351,11 @@ namespace genrap.geom.chart.layout.impl
 			{
 				if (series.get(i).getHasDesc())
 				{
-					bool retVal = true;
-					return retVal;
+					return true;
 				}
 			}
 			{
-				bool retVal = false;
-				return retVal;
+				return false;
 			}
 		}
 
@@ -513,8 +508,7 @@ namespace genrap.geom.chart.layout.impl
 			yAxisRgn = yAxisRgn.setAxis(zeroAxis);
 			valuesRgn = valuesRgn.setY(valuesRgn.getY() + this.descMargin);
 
-			VCAxisRgns yAxisRgns = VCAxisRgns.create(yAxisRgn, valuesRgn, ylabelRgnOrNull);
-			return yAxisRgns;
+			return VCAxisRgns.create(yAxisRgn, valuesRgn, ylabelRgnOrNull);
 		}
 
 		// ---------------------------------------------------------------------------
@@ -587,8 +581,7 @@ namespace genrap.geom.chart.layout.impl
 				xAxisLength -= xAxisLength / (2 * labelCount);
 			}
 			VCAxisRgn xAxisRgn = this.doLayoutAxisRgn(this.currX, 0, Dim.create(xAxisLength, this.axisSize), VCAxisDirection.createHorizontal());
-			VCAxisRgns xAxisRgns = VCAxisRgns.create(xAxisRgn, valuesRgn, xlabelRgnOrNull);
-			return xAxisRgns;
+			return VCAxisRgns.create(xAxisRgn, valuesRgn, xlabelRgnOrNull);
 		}
 
 		// ---------------------------------------------------------------------------
@@ -710,8 +703,7 @@ namespace genrap.geom.chart.layout.impl
 				}
 			}
 			ylabels = newYlabels;
-			VCAxisValuesRgn ret = VCAxisValuesRgn.create(0, 0, labelMaxW, vdim.getH(), VCAxisDirection.createVertical(), ylabels);
-			return ret;
+			return VCAxisValuesRgn.create(0, 0, labelMaxW, vdim.getH(), VCAxisDirection.createVertical(), ylabels);
 		}
 
 		// ---------------------------------------------------------------------------
@@ -794,8 +786,7 @@ namespace genrap.geom.chart.layout.impl
 				}
 			}
 			{
-				VCAxisValuesRgn ret = VCAxisValuesRgn.create(0, 0, vdim.getW(), labelMaxH, VCAxisDirection.createHorizontal(), xlabels);
-				return ret;
+				return VCAxisValuesRgn.create(0, 0, vdim.getW(), labelMaxH, VCAxisDirection.createHorizontal(), xlabels);
 			}
 		}
 
@@ -888,8 +879,7 @@ namespace genrap.geom.chart.layout.impl
 				maxW = MathHelper.max(maxW, label.getW());
 				totalY -= unitDim.getH() - label.getH() / 2;
 			}
-			VCLabels ret = data;
-			return ret;
+			return data;
 		}
 
 		// ---------------------------------------------------------------------------
@@ -1002,8 +992,7 @@ namespace genrap.geom.chart.layout.impl
 				}
 			}
 			VCAxisRgn r = VCAxisRgn.create(x, y, axisDim.getW(), axisDim.getH(), axis, direction, units);
-			VCAxisRgn ret = r;
-			return ret;
+			return r;
 		}
 
 		// ---------------------------------------------------------------------------
@@ -1112,8 +1101,7 @@ namespace genrap.geom.chart.layout.impl
 					ylines = ylines.add(l);
 				}
 			}
-			VCGrid grid = VCGrid.create(xlines, ylines);
-			return grid;
+			return VCGrid.create(xlines, ylines);
 		}
 
 		// ---------------------------------------------------------------------------
@@ -1160,8 +1148,7 @@ namespace genrap.geom.chart.layout.impl
 			xzWall = xzWall = VCGridWall.create(xzlines, xzSpan, VCLayouterConfig.tryGetGridWallFill(this.rsChart.getVGridWall()));
 			VCGridWall zyWall;
 			zyWall = zyWall = VCGridWall.create(zylines, zySpan, VCLayouterConfig.tryGetGridWallFill(this.rsChart.getHGridWall()));
-			VCGridWithDepth grid = VCGridWithDepth.create(grid2D, xzWall, zyWall);
-			return grid;
+			return VCGridWithDepth.create(grid2D, xzWall, zyWall);
 		}
 
 		// ---------------------------------------------------------------------------
@@ -1185,8 +1172,7 @@ namespace genrap.geom.chart.layout.impl
 					px_ += xx;
 				}
 			}
-			Lines ret = lines;
-			return ret;
+			return lines;
 		}
 
 		// ---------------------------------------------------------------------------
@@ -1208,8 +1194,7 @@ namespace genrap.geom.chart.layout.impl
 					px_ += xx;
 				}
 			}
-			Lines ret = lines;
-			return ret;
+			return lines;
 		}
 
 		// ---------------------------------------------------------------------------
@@ -1237,8 +1222,7 @@ namespace genrap.geom.chart.layout.impl
 			line = line.setX2(line.getX2() + x);
 			line = line.setY1(line.getY1() + y);
 			line = line.setY2(line.getY2() + y);
-			Line ret = line;
-			return ret;
+			return line;
 		}
 
 		// ---------------------------------------------------------------------------
@@ -1282,8 +1266,7 @@ namespace genrap.geom.chart.layout.impl
 		private VCAxisScale calcXAxisScale(long xLength, ChartData d)
 		{
 			int n = MathHelper.max(d.getXLabels().size(), 1);
-			VCAxisScale ret = VCAxisScale.create(0, n, 1, xLength / n);
-			return ret;
+			return VCAxisScale.create(0, n, 1, xLength / n);
 		}
 
 		// ---------------------------------------------------------------------------
@@ -1368,8 +1351,7 @@ namespace genrap.geom.chart.layout.impl
 				unit = (max - min) / 1000;
 			}
 			height = yLength / (max - min);
-			VCAxisScale ret = VCAxisScale.create(min, max, unit, height);
-			return ret;
+			return VCAxisScale.create(min, max, unit, height);
 		}
 
 		// ---------------------------------------------------------------------------

@@ -39,8 +39,7 @@ namespace genrap.geom.chart.layout.impl
                   vh = bh;
               }
 
-			Dim sized = Dim.create(vw, vh);
-			return sized;
+			return Dim.create(vw, vh);
 		}
 
 		/// <summary>
@@ -63,8 +62,7 @@ namespace genrap.geom.chart.layout.impl
                   vh = bh;
               }
 
-			Dim sized = Dim.create(vw, vh);
-			return sized;
+			return Dim.create(vw, vh);
 		}
 
 		public static long scaleX(double value, double scaleFactor)

@@ -72,8 +72,7 @@ namespace genrap.geom.chart.layout.impl
 
 		public static string getShadowColor()
 		{
-			string ret = SHADOW_COLOR;
-			return ret;
+			return SHADOW_COLOR;
 		}
 
 		/// <summary>
@@ -90,8 +89,7 @@ namespace genrap.geom.chart.layout.impl
 			Line right = shadow.getRight();
 			right = right.setLineStyle(lineStyle);
 
-			VCShadow nextShadow = VCShadow.create(right, bottom);
-			return nextShadow;
+			return VCShadow.create(right, bottom);
 		}
 
 		/// <summary>
@@ -341,14 +339,12 @@ namespace genrap.geom.chart.layout.impl
 
 		public static Length getDefaultLegendPosLineThickness()
 		{
-			Length lineTickness = LengthHelper.createPt(DEF_LEGEND_POS_LINE_THICKNESS);
-			return lineTickness;
+			return LengthHelper.createPt(DEF_LEGEND_POS_LINE_THICKNESS);
 		}
 
 		public static string getIsMoreDataLabel()
 		{
-			string dataLabel = MORE_DATA;
-			return dataLabel;
+			return MORE_DATA;
 		}
 
 		public static long getIsMoreDataLabelYPos(long xAxisY, long labelHeight, long dataRgnSize)
@@ -402,8 +398,7 @@ namespace genrap.geom.chart.layout.impl
 		{
 			// Rounds the label size to whole points.
 			Length fontSize = LengthHelper.createPt(MathHelper.round(LengthHelper.calcPt(labelSize)));
-			RSFont labelFont = RSFont.create(DEFAULT_FONTNAME, fontSize, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);
-			return labelFont;
+			return RSFont.create(DEFAULT_FONTNAME, fontSize, DEFAULT_DENSITY, DEFAULT_FONTCOLOR, DEFAULT_BGCOLOR, false, false, DEFAULT_STRIKE, DEFAULT_SUBSUP, DEFAULT_UNDERLINE, DEFAULT_SHADE);
 		}
 	}
 }

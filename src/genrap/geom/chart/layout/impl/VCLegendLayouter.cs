@@ -109,8 +109,7 @@ namespace genrap.geom.chart.layout.impl
 				RSChartBackground background = rsChart.getLegend().getAreaStyle().getBackground();
 				RSBorderLine borderLine = rsChart.getLegend().getAreaStyle().getBorderLine();
 
-				VCLegendRgn legendRgn = VCLegendRgn.create(0, 0, size.getW(), size.getH(), legendElems, background, borderLine, null);
-				return legendRgn;
+				return VCLegendRgn.create(0, 0, size.getW(), size.getH(), legendElems, background, borderLine, null);
 			}
 		}
 
@@ -180,8 +179,7 @@ namespace genrap.geom.chart.layout.impl
 				hsum += elem.getH();
 			}
 
-			Dim dim = Dim.create(wmax, hsum);
-			return dim;
+			return Dim.create(wmax, hsum);
 		}
 
 		// include defaults
@@ -244,8 +242,7 @@ namespace genrap.geom.chart.layout.impl
 				serie = rsChart.getSeries().get(i);
 			}
 
-			RSBorderLine lineStyle = serie.getLineStyle();
-			return lineStyle;
+			return serie.getLineStyle();
 		}
 
 		// Zmiana na immutable. Funkcja mutowala to co przyszlo paramtrami wywolania
@@ -392,8 +389,7 @@ namespace genrap.geom.chart.layout.impl
 			else
 				throw Err.errM(valuesOpt);
 
-			ChartLabel label = ChartLabel.create(labelDesc.getText(), labelDesc.getFont(), false);
-			return label;
+			return ChartLabel.create(labelDesc.getText(), labelDesc.getFont(), false);
 		}
 
 		private VCLegendElemRgn doLegendElemLayout(Dim eldim, Dim pictDim, ChartLabel rsLabel,
@@ -421,8 +417,7 @@ namespace genrap.geom.chart.layout.impl
 			label = label.setX(insets).setY((height - label.getH()) / 2);
 
 			VCLegendPict picture = VCLegendPict.create(picRect, color, lineStyle);
-			VCLegendElemRgn el = VCLegendElemRgn.create(0, 0, width, height, picture, label);
-			return el;
+			return VCLegendElemRgn.create(0, 0, width, height, picture, label);
 		}
 
 		private VCLegendElemRgn doTopBottomLegendElemLayout(Dim eldim, Dim pictDim, ChartLabel rsLabel,
@@ -445,8 +440,7 @@ namespace genrap.geom.chart.layout.impl
 			label = label.setX(insets).setY((height - label.getH()) / 2);
 
 			VCLegendPict picture = VCLegendPict.create(picRect, color, lineStyle);
-			VCLegendElemRgn el = VCLegendElemRgn.create(0, 0, width, height, picture, label);
-			return el;
+			return VCLegendElemRgn.create(0, 0, width, height, picture, label);
 		}
 
 

@@ -92,8 +92,7 @@ namespace genrap.geom.chart.layout.impl
 
 			// The label is never taller than the given area.
 			long labelHeight = MathHelper.min(textrect.getH(), dim.getH());
-			VCLabel label = VCLabel.create(0, 0, dim.getW(), labelHeight, textrect, tokenArray, font, 0, false);
-			return label;
+			return VCLabel.create(0, 0, dim.getW(), labelHeight, textrect, tokenArray, font, 0, false);
 		}
 
 		private VCLabel doLayoutIfFitsInW()
@@ -219,8 +218,7 @@ namespace genrap.geom.chart.layout.impl
 				buf = buf.add(token);
 			}
 
-			VCLabelTokens cutTokenArray = (buf);
-			return cutTokenArray;
+			return (buf);
 		}
 
 		private static VCLabelTokens hAlignTokens(VCLabelTokens tokenArray, Align a, long width)
@@ -302,8 +300,7 @@ namespace genrap.geom.chart.layout.impl
 				tokenArray = tokenArray.add(labelToken);
 				y += size.getH();
 			}
-			VCLabelTokens labelTokens = tokenArray;
-			return labelTokens;
+			return tokenArray;
 		}
 
 		private int getTextBreak(String text, int fromIndex, RSFont font, long width, bool breakWords)

@@ -34,8 +34,7 @@ namespace genrap.geom.chart.layout.impl
         public static VCTitleRgn tryLayout(RSChartTitle title, Dim dim, TextMetrics tm, bool autoScale)
         {
             VCTitleLayouter obj = new VCTitleLayouter(title, dim, tm, autoScale);
-            VCTitleRgn rgn = obj.tryDoTitleLayout();
-            return rgn;
+            return obj.tryDoTitleLayout();
         }
 
         // -----------------------------------------------------------------------------------------

@@ -74,8 +74,7 @@ namespace genrap.geom.clipboard.txt.importTxt {
 		}
 		
 		private static RSPar createRSPar(RSParElems elems,  RSPar nes) {
-			RSPar ret = nes.setElems(elems);
-			return ret;
+			return nes.setElems(elems);
 		}
 		
 	}

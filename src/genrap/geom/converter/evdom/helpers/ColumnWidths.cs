@@ -153,8 +153,7 @@ namespace genrap.geom.converter.evdom.helpers
 					}
 				}
 				
-				LengthArray trimWidth = ColumnWidths.trimWidth(w, width);
-				return trimWidth;
+				return ColumnWidths.trimWidth(w, width);
 			}
 			
 			/// <summary>
@@ -174,8 +173,7 @@ namespace genrap.geom.converter.evdom.helpers
 						w[i] = com.ms.vjsharp.util.Utilities.doubleToLong(rate * w[i]);
 					}
 				}
-				LengthArray PtLength = asPtLength(w);
-				return PtLength;
+				return asPtLength(w);
 			}
 			
 			private static long totalSum(LengthArray dims)
@@ -203,14 +201,12 @@ namespace genrap.geom.converter.evdom.helpers
 				{
 					w[i] = asLogPx(widths.get(i));
 				}
-				long[] result = w;
-				return result;
+				return w;
 			}
 			
 			private static Length asPtLength(long logPx)
 			{
-				Length PtLength = LengthHelper.createPt(LengthHelper.calcPt(logPx));
-				return PtLength;
+				return LengthHelper.createPt(LengthHelper.calcPt(logPx));
 			}
 			
 			private static LengthArray asPtLength(long[] widths)
@@ -220,8 +216,7 @@ namespace genrap.geom.converter.evdom.helpers
 				{
 					result = result.add(asPtLength(widths[i]));
 				}
-				LengthArray PtLength = result;
-				return PtLength;
+				return result;
 			}
 		}
 }

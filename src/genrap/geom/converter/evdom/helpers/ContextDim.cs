@@ -57,8 +57,7 @@ namespace genrap.geom.converter.evdom.helpers
         {
             long width = getReportWidth(report);
             long height = getReportHeight(report);
-            Dim contextDim = Dim.create(width, height);
-            return contextDim;
+            return Dim.create(width, height);
         }
 
         private static long getReportWidth(RSReportLayout report)
@@ -102,8 +101,7 @@ namespace genrap.geom.converter.evdom.helpers
         {
             long width = LengthHelper.calcLogPx(LengthHelper.aSubBSubC(LengthHelper.createLogPx(contextDim.getW()), margins.getLeft(), margins.getRight()));
             long height = LengthHelper.calcLogPx(LengthHelper.aSubBSubC(LengthHelper.createLogPx(contextDim.getH()), margins.getTop(), margins.getBottom()));
-            Dim result = Dim.create(width, height);
-            return result;
+            return Dim.create(width, height);
         }
 
         /// <summary>
@@ -113,8 +111,7 @@ namespace genrap.geom.converter.evdom.helpers
         {
             long width = LengthHelper.calcLogPx(LengthHelper.sub(LengthHelper.createLogPx(contextDim.getW()), chart.getIndent()));
             long height = contextDim.getH();
-            Dim result = Dim.create(width, height);
-            return result;
+            return Dim.create(width, height);
         }
 
         /// <summary>

@@ -74,24 +74,21 @@ namespace genrap.geom.converter.evdom.helpers
       // Java-style substring with an exclusive end, so the +1 keeps the last character; for
       // "abcdef" and index 2 the result is "abc".
       text = StringImpl.substring(text, 0, lastCharIx + 1);
-      RSParElem result = createWithText(textElem, text);
-      return result;
+      return createWithText(textElem, text);
     }
 
     private static RSParElem extractFrom(RSParElem textElem, int firstCharIx)
     {
       string text = asText(textElem.getKind());
       text = StringImpl.substring(text, firstCharIx);
-      RSParElem result = createWithText(textElem, text);
-      return result;
+      return createWithText(textElem, text);
     }
 
     private static RSParElem extract(RSParElem textElem, int firstIx, int lastIx)
     {
       string text = asText(textElem.getKind());
       text = StringImpl.substring(text, firstIx, lastIx + 1);
-      RSParElem result = createWithText(textElem, text);
-      return result;
+      return createWithText(textElem, text);
     }
 
     /// <summary>
@@ -114,8 +111,7 @@ namespace genrap.geom.converter.evdom.helpers
 
     private static RSParElem createWithText(RSParElem textElem, string text)
     {
-      RSParElem result = textElem.setKind(RSParElemKind.createText(text));
-      return result;
+      return textElem.setKind(RSParElemKind.createText(text));
     }
 
     /// <summary>
@@ -130,8 +126,7 @@ namespace genrap.geom.converter.evdom.helpers
         string text = asText(formattedParElem.getElem().getKind());
         if (num < StringImpl.length(text)) {
           Err.ensure(num >= 0);
-          RSSelTextPtr result = RSSelTextPtr.create(i, num);
-          return result;
+          return RSSelTextPtr.create(i, num);
         }
         num -= StringImpl.length(text);
       }

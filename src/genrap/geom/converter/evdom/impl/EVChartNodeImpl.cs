@@ -42,8 +42,7 @@ namespace genrap.geom.converter.evdom.impl
         
         public virtual EVPar asPar() 
         {
-            EVPar res = evPar;
-            return res;
+            return evPar;
         }
         
         public virtual genrap.geom.converter.evdom.intf.EVDOM.EVTableNode asTable() 
@@ -54,20 +53,17 @@ namespace genrap.geom.converter.evdom.impl
         
         public virtual bool isPageBr() 
         {
-            bool res = false;
-            return res;
+            return false;
         }
         
         public virtual bool isPar() 
         {
-            bool res = true;
-            return res;
+            return true;
         }
         
         public virtual bool isTable() 
         {
-            bool res = false;
-            return res;
+            return false;
         }
         
         private EVPar convertRSChartToEVImage() 
@@ -109,8 +105,7 @@ namespace genrap.geom.converter.evdom.impl
             {
                 evElems = evElems.add(EVParElem.create(evPar.getFont(), EVParElemKind.createLinkEnd()));
             }
-            EVPar res = EVPar.create(evPar.getFont(), evPar.getHTabPos(), evPar.getMargin(), evPar.getBorder(), evPAHAlign, evPar.getDirection(), evPar.getLineSpacing(), evPar.getIndent(), evElems, evPar.getAddBorderThickness(), evPar.getBackgroundStyle());
-            return res;
+            return EVPar.create(evPar.getFont(), evPar.getHTabPos(), evPar.getMargin(), evPar.getBorder(), evPAHAlign, evPar.getDirection(), evPar.getLineSpacing(), evPar.getIndent(), evElems, evPar.getAddBorderThickness(), evPar.getBackgroundStyle());
         }
         
         /// <summary>
@@ -145,8 +140,7 @@ namespace genrap.geom.converter.evdom.impl
             // The fitted pixel sizes are converted back to logical units for printing.
             long widthLog10um = LengthHelper.calcLogPx(LengthHelper.createPx(w));
             long heightLog10um = LengthHelper.calcLogPx(LengthHelper.createPx(h));
-            ImageDesc res = ChartPrint.printChart(ChartWithData.create(rsChart, chartData, widthLog10um, heightLog10um), fms);
-            return res;
+            return ChartPrint.printChart(ChartWithData.create(rsChart, chartData, widthLog10um, heightLog10um), fms);
         }
         
         private EVPar createPar() 
@@ -159,8 +153,7 @@ namespace genrap.geom.converter.evdom.impl
             RSMargin margin = RSMargin.create(zero, zero, zero, zero);
             RSBorderLine borderLine = RSBorderLine.create(LineStyle.createNone(), zero, Color.createColor("#000000"));
             RSParBorder border = RSParBorder.create(borderLine, borderLine, borderLine, borderLine);
-            EVPar res = EVPar.create(font, RSHTabPosArray.EMPTY, margin, border, RSTextAlign.createLeft(), RSDirection.createLeftToRight(), RSLineSpacing.createMultiple(1.0), RSTextIndent.createNone(), EVParElems.EMPTY, false, BackgroundStyle.createSolidFill(Color.createTransparent()));
-            return res;
+            return EVPar.create(font, RSHTabPosArray.EMPTY, margin, border, RSTextAlign.createLeft(), RSDirection.createLeftToRight(), RSLineSpacing.createMultiple(1.0), RSTextIndent.createNone(), EVParElems.EMPTY, false, BackgroundStyle.createSolidFill(Color.createTransparent()));
         }
     }
 }

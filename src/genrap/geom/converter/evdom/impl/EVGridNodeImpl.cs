@@ -61,8 +61,7 @@ namespace genrap.geom.converter.evdom.impl
 			int header = t.getRepeatedRow();
 			if (header > 0)
 				repeatedHeader0NO = new java.lang.Integer(header);
-			TableStyle tableStyle = TableStyle.create(rsGrid.getHAlign(), rsGrid.getIndent(), repeatedHeader0NO, rsGrid.getAddBorderThickness(), BackgroundStyle.createSolidFill(Color.createTransparent()));
-			return tableStyle;
+			return TableStyle.create(rsGrid.getHAlign(), rsGrid.getIndent(), repeatedHeader0NO, rsGrid.getAddBorderThickness(), BackgroundStyle.createSolidFill(Color.createTransparent()));
 		}
 	
 		/// <summary>
@@ -277,8 +276,7 @@ namespace genrap.geom.converter.evdom.impl
 			// Every cell spans one row and one column; see isCovered.
 			TableCellStyle cellStyle = TableCellStyle.createVisible(VisibleCell.create(borders, innerCellWidth, 1, 1, gridCell.getVAlign(), margin, bgStyle));
 			EVDOM.EVContentNode contentNode = new EVContentNodeImpl(gridCell.getContent(), tm, curContentSelAcc, cellIDims, link_1);
-			EVDOM.EVTableCellNode node = t.createCellNode(cellStyle, contentNode);
-			return node;
+			return t.createCellNode(cellStyle, contentNode);
 		}
 	
 		private EVDOM.EVTableCellNode createCellNode(TableCellStyle cellStyle, EVDOM.EVContentNode evContentNode)
@@ -295,8 +293,7 @@ namespace genrap.geom.converter.evdom.impl
 			bottom0BorderLines = t.getBottomRowHBorders(row);
 			// The vertical border list has one more entry than there are columns. Column c takes
 			// entry c on the left and entry c+1 on the right.
-			TableCellBorders cellBorders = TableCellBorders.create(vertBorders.get(col), top0BorderLines.get(col), vertBorders.get(col + 1), bottom0BorderLines.get(col));
-			return cellBorders;
+			return TableCellBorders.create(vertBorders.get(col), top0BorderLines.get(col), vertBorders.get(col + 1), bottom0BorderLines.get(col));
 		}
 	
 		private RSBorderLines getRowVBorders(GridRowPtr row)

@@ -163,12 +163,10 @@ namespace genrap.geom.converter.evdom.impl {
             }
         }
         private EVDOM.EVHeaderFooterNode convertRSToEVHeaderFooter(RDOM.ContentNode headerOrNull, RDOM.ContentNode footerOrNull) {
-            EVDOM.EVHeaderFooterNode a = new EVHeadersNodeImpl.HeaderFooter(this, headerOrNull, footerOrNull);
-            return a;
+            return new EVHeadersNodeImpl.HeaderFooter(this, headerOrNull, footerOrNull);
         }
         private EVDOM.EVContentNode createEmptyContentNode() {
-            EVDOM.EVContentNode c = new EVHeadersNodeImpl.EmptyContentNode(this);
-            return c;
+            return new EVHeadersNodeImpl.EmptyContentNode(this);
         }
         [JavaFlags(0x408005)]
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

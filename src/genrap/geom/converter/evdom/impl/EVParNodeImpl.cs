@@ -54,23 +54,19 @@ public class EVParNodeImpl : EVContentElemNode {
 	}
 
 	public virtual bool isPar() {
-		bool result = true;
-		return result;
+		return true;
 	}
 
 	public virtual bool isTable() {
-		bool result = false;
-		return result;
+		return false;
 	}
 
 	public virtual bool isPageBr() {
-		bool result = false;
-		return result;
+		return false;
 	}
 
 	public virtual EVPar asPar() {
-		EVPar result = evPar;
-		return result;
+		return evPar;
 	}
 
 	public virtual EVTableNode asTable() {
@@ -170,8 +166,7 @@ public class EVParNodeImpl : EVContentElemNode {
 			FormattedParElems sourceElems = parElemNode.getFormatedText(tm, parSelAcc, 0);
 			ElemsLinks linkRanges = textLinkSplits((asText(parElemNode)).Length, 
 				parElemNode.getParPos(), parElemNode.getParent().size());
-			EVParElems elems = addTextLinks(sourceElems, linkRanges, parElemNode);
-			return elems;
+			return addTextLinks(sourceElems, linkRanges, parElemNode);
 		}
 
 		private EVParElem tryGetFormattedOtherElem(ParElemNode parElemNode) {
@@ -210,8 +205,7 @@ public class EVParNodeImpl : EVContentElemNode {
 			} else {
 				throw ocean.common.Err.errM(kind);
 			}
-			EVParElem result = EVParElem.create(elem.getFont(), evParElemKind);
-			return result;
+			return EVParElem.create(elem.getFont(), evParElemKind);
 		}
 
 		private EVParElemKind getExprElem(ParElemNode parElemNode, ExprKind exprKind) {
@@ -256,8 +250,7 @@ public class EVParNodeImpl : EVContentElemNode {
 			TextLinkTagger linkTagger = new TextLinkTagger(this, 
 							elems, parElemNode);
 			LinkTaggerUtil.addLinks(linkTagger,links);
-			EVParElems result = linkTagger.getResult();
-			return result;
+			return linkTagger.getResult();
 		}
 
 		private ElemsLinks getWholeLinkRanges(int numElems) {
@@ -439,8 +432,7 @@ private class ParElemLinkTagger: LinkTaggerUtil.LinkTagger {
 	}
 
 	public virtual EVParElems getResult() {
-		EVParElems result = evElems;
-		return result;
+		return evElems;
 	}
 }
 
@@ -484,8 +476,7 @@ private class TextLinkTagger: LinkTaggerUtil.LinkTagger {
 	}
 
 	public virtual EVParElems getResult() {
-		EVParElems result = evElems;
-		return result;
+		return evElems;
 	}
 }
 

@@ -39,8 +39,7 @@ public class EVReportImpl : EVReport {
 				}
 
 				virtual public ReportProperties getProperties() {
-					ReportProperties result = reportProps;
-					return result;
+					return reportProps;
 				}
 
 				virtual public EVContentNode getContent() {
@@ -48,13 +47,11 @@ public class EVReportImpl : EVReport {
 					ContentSelAccessor emptyAcc = ContentSelAccessor.createEmpty();
 					// A new content node is built on each call, starting from an empty selection
 					// accessor and with no enclosing link.
-					EVContentNode result = new EVContentNodeImpl(contentNode, tm, emptyAcc, contextDim, null);
-					return result;
+					return new EVContentNodeImpl(contentNode, tm, emptyAcc, contextDim, null);
 				}
 
 				virtual public EVHeadersNode getHeaders() {
-					EVHeadersNode result = new EVHeadersNodeImpl(report.getRoot(), tm, contextDim);
-					return result;
+					return new EVHeadersNodeImpl(report.getRoot(), tm, contextDim);
 				}
 
 }

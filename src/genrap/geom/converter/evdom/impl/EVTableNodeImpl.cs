@@ -89,8 +89,7 @@ namespace genrap.geom.converter.evdom.impl
                 indent = rsTable.getIndent();
             }
             
-            TableStyle t = TableStyle.create(this.rsTable.getHAlign(), indent, null, this.rsTable.getAddBorderThickness(), this.rsTable.getBackgroundStyle());
-            return t;
+            return TableStyle.create(this.rsTable.getHAlign(), indent, null, this.rsTable.getAddBorderThickness(), this.rsTable.getBackgroundStyle());
         }
         
         /*<editor-fold desc="EVTableNode">*/
@@ -100,8 +99,7 @@ namespace genrap.geom.converter.evdom.impl
          */
         public virtual TableStyle getStyle()
         {
-            TableStyle style = this.tableStyle;
-            return style;
+            return this.tableStyle;
         }
         
         /*
@@ -129,8 +127,7 @@ namespace genrap.geom.converter.evdom.impl
         
         private EVDOM.EVTableRowNode createRowNode()
         {
-            EVDOM.EVTableRowNode anonymousClassRowNode = new EVTableNodeImpl.RowNode(this);
-            return anonymousClassRowNode;
+            return new EVTableNodeImpl.RowNode(this);
         }
         
         private int countVisibleCols()
@@ -149,8 +146,7 @@ namespace genrap.geom.converter.evdom.impl
         
         private TableRowStyle getTableRowStyle(int currentRow)
         {
-            TableRowStyle rowStyle = TableRowStyle.create(this.rsTable.getRows().get(currentRow).tryGetHeight());
-            return rowStyle;
+            return TableRowStyle.create(this.rsTable.getRows().get(currentRow).tryGetHeight());
         }
         
         private EVDOM.EVTableCellNode getCellNode(int row, int col)
@@ -231,20 +227,17 @@ namespace genrap.geom.converter.evdom.impl
             // The style uses this column's own width, not the spanned width computed for
             // contentDim.
             TableCellStyle cellStyle = TableCellStyle.createVisible(VisibleCell.create(this.getCellBorders(row, col), this.realWidths.get(col).getWidth(), colspan, rowspan, cell.getVAlign(), cellMargin, cellBgStyle));
-            EVDOM.EVTableCellNode cellNode = this.createCellNode(contentNode, cellStyle);
-            return cellNode;
+            return this.createCellNode(contentNode, cellStyle);
         }
         
         private EVDOM.EVTableCellNode createCellNode(EVDOM.EVContentNode evContentNode, TableCellStyle cellStyle)
         {
-            EVDOM.EVTableCellNode anonymousClassCellNode = new EVTableNodeImpl.CellNode(this, cellStyle, evContentNode);
-            return anonymousClassCellNode;
+            return new EVTableNodeImpl.CellNode(this, cellStyle, evContentNode);
         }
         
         private EVDOM.EVTableCellNode createCoveredCell(Length colWidth, int row, int col)
         {
-            EVDOM.EVTableCellNode anonymousClassCellNode = new EVTableNodeImpl.CoveredCellNode(this, row, col, colWidth);
-            return anonymousClassCellNode;
+            return new EVTableNodeImpl.CoveredCellNode(this, row, col, colWidth);
         }
         
         /// <summary>
@@ -256,8 +249,7 @@ namespace genrap.geom.converter.evdom.impl
             RSBorderLinesArray horizBorders = this.rsTable.getHorizBorders();
             RSBorderLinesArray vertBorders = this.rsTable.getVertBorders();
             
-            TableCellBorders borders = TableCellBorders.create(vertBorders.get(row).get(col), horizBorders.get(row).get(col), this.getRightBorder(vertBorders, row, col), this.getBottomBorder(horizBorders, row, col));
-            return borders;
+            return TableCellBorders.create(vertBorders.get(row).get(col), horizBorders.get(row).get(col), this.getRightBorder(vertBorders, row, col), this.getBottomBorder(horizBorders, row, col));
         }
         
         private RSBorderLine getBottomBorder(RSBorderLinesArray hBorders, int row, int col)
@@ -270,8 +262,7 @@ namespace genrap.geom.converter.evdom.impl
             {
                 bottomBorderRow = nextRow;
             }
-            RSBorderLine bottomBorder = hBorders.get(bottomBorderRow).get(col);
-            return bottomBorder;
+            return hBorders.get(bottomBorderRow).get(col);
         }
         
         private RSBorderLine getRightBorder(RSBorderLinesArray vBorders, int row, int col)
@@ -284,8 +275,7 @@ namespace genrap.geom.converter.evdom.impl
             {
                 rightBorderCell = nextCell;
             }
-            RSBorderLine rightBorder = vBorders.get(row).get(rightBorderCell);
-            return rightBorder;
+            return vBorders.get(row).get(rightBorderCell);
         }
         
         /// <summary>
@@ -359,8 +349,7 @@ namespace genrap.geom.converter.evdom.impl
         
         private EVDOM.EVContentNode createEmptyContentNode()
         {
-            EVDOM.EVContentNode anonymousClassContentNode = new EVTableNodeImpl.EmptyContentNode(this);
-            return anonymousClassContentNode;
+            return new EVTableNodeImpl.EmptyContentNode(this);
         }
         
         /// <summary>
@@ -418,14 +407,12 @@ namespace genrap.geom.converter.evdom.impl
         
         private bool isRowShown(int row)
         {
-            bool shown = !tableNode.isHidden(this.tableSelAcc.getWholeRowModifiers(tableNode.getRS(), row), this.tableSelAcc.getSelValues());
-            return shown;
+            return !tableNode.isHidden(this.tableSelAcc.getWholeRowModifiers(tableNode.getRS(), row), this.tableSelAcc.getSelValues());
         }
         
         private bool isColShown(int col)
         {
-            bool shown = !tableNode.isHidden(this.tableSelAcc.getWholeColModifiers(tableNode.getRS(), col), this.tableSelAcc.getSelValues());
-            return shown;
+            return !tableNode.isHidden(this.tableSelAcc.getWholeColModifiers(tableNode.getRS(), col), this.tableSelAcc.getSelValues());
         }
         
         private RSMargin getCellMargin(RSCell rsCell)
@@ -468,15 +455,13 @@ namespace genrap.geom.converter.evdom.impl
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object retval = base.MemberwiseClone();
-            return retval;
+            return base.MemberwiseClone();
         }
         
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string retval = ObjectImpl.jloToString(this);
-            return retval;
+            return ObjectImpl.jloToString(this);
         }
         /*</editor-fold>*/
         [JavaFlags(32)]
@@ -503,8 +488,7 @@ namespace genrap.geom.converter.evdom.impl
              */
             public virtual TableRowStyle getStyle()
             {
-                TableRowStyle rowStyle = this.style;
-                return rowStyle;
+                return this.style;
             }
             
             /*
@@ -560,15 +544,13 @@ namespace genrap.geom.converter.evdom.impl
             public virtual object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                object retval = base.MemberwiseClone();
-                return retval;
+                return base.MemberwiseClone();
             }
             
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string retval = ObjectImpl.jloToString(this);
-                return retval;
+                return ObjectImpl.jloToString(this);
             }
             /*</editor-fold>*/
         }
@@ -591,8 +573,7 @@ namespace genrap.geom.converter.evdom.impl
              */
             public virtual TableCellStyle getStyle()
             {
-                TableCellStyle style = this.cellStyle;
-                return style;
+                return this.cellStyle;
             }
             
             public virtual bool isCovered()
@@ -602,8 +583,7 @@ namespace genrap.geom.converter.evdom.impl
             
             public virtual EVDOM.EVContentNode getContent()
             {
-                EVDOM.EVContentNode content = this.contentNode;
-                return content;
+                return this.contentNode;
             }
             /*</editor-fold>*/
             
@@ -622,15 +602,13 @@ namespace genrap.geom.converter.evdom.impl
             public virtual object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                object retval = base.MemberwiseClone();
-                return retval;
+                return base.MemberwiseClone();
             }
             
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string retval = ObjectImpl.jloToString(this);
-                return retval;
+                return ObjectImpl.jloToString(this);
             }
             /*</editor-fold>*/
         }
@@ -659,8 +637,7 @@ namespace genrap.geom.converter.evdom.impl
             {
                 // The style is built on each call, from the cell's borders and its single-column
                 // width.
-                TableCellStyle style = TableCellStyle.createCovered(CoveredCell.create(this.owner.getCellBorders(this.row, this.col), this.colWidth));
-                return style;
+                return TableCellStyle.createCovered(CoveredCell.create(this.owner.getCellBorders(this.row, this.col), this.colWidth));
             }
             
             public virtual bool isCovered()
@@ -691,15 +668,13 @@ namespace genrap.geom.converter.evdom.impl
             public virtual object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                object retval = base.MemberwiseClone();
-                return retval;
+                return base.MemberwiseClone();
             }
             
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string retval = ObjectImpl.jloToString(this);
-                return retval;
+                return ObjectImpl.jloToString(this);
             }
             /*</editor-fold>*/
         }
@@ -743,15 +718,13 @@ namespace genrap.geom.converter.evdom.impl
             public virtual object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                object retval = base.MemberwiseClone();
-                return retval;
+                return base.MemberwiseClone();
             }
             
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string retval = ObjectImpl.jloToString(this);
-                return retval;
+                return ObjectImpl.jloToString(this);
             }
             /*</editor-fold>*/
         }

@@ -31,8 +31,7 @@ namespace genrap.geom.converter.evdom.impl
         public static ImageDesc convertRSToEVBarcode(RSBarcode barcode, DataString dataString, int parElemPos, TextMetrics tm, Dim contextDim)
         {
             RSToEVBarcodeConverter evAccessor = new RSToEVBarcodeConverter(barcode, tm, contextDim);
-            ImageDesc imageDesc = evAccessor.convertRSToEVBarcode(dataString, parElemPos);
-            return imageDesc;
+            return evAccessor.convertRSToEVBarcode(dataString, parElemPos);
         }
         
         private ImageDesc convertRSToEVBarcode(DataString dataString, int parElemPos)
@@ -71,8 +70,7 @@ namespace genrap.geom.converter.evdom.impl
             // The barcode is rebuilt with the fitted size, keeping its expression, type and
             // colour, and is drawn on a transparent background.
             RSBarcode recomputedBarcode = RSBarcode.create(this.barcode.getExpr(), this.barcode.getType(), w, h, this.barcode.getFgcolor());
-            ImageDesc imageDesc = BarcodePrint.printBarcodeRgn(recomputedBarcode, dataString, tm, parElemPos, Color.createTransparent());
-            return imageDesc;
+            return BarcodePrint.printBarcodeRgn(recomputedBarcode, dataString, tm, parElemPos, Color.createTransparent());
         }
         /*<editor-fold desc="auto generated object methods">*/
         [JavaFlags(4227077)]
@@ -80,15 +78,13 @@ namespace genrap.geom.converter.evdom.impl
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object retval = base.MemberwiseClone();
-            return retval;
+            return base.MemberwiseClone();
         }
         
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string retval = ObjectImpl.jloToString(this);
-            return retval;
+            return ObjectImpl.jloToString(this);
         }
         /*</editor-fold>*/
     }

@@ -88,8 +88,7 @@ namespace genrap.geom.converter.evdom.types
 		
 		public virtual EVParElem get( int ix )
 		{
-			EVParElem tmp = (EVParElem)( arr.get( ix ) );
-			return tmp;
+			return (EVParElem)( arr.get( ix ) );
 		}
 		
 		public virtual int find( EVParElem elem )

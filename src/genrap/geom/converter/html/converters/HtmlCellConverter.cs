@@ -84,8 +84,7 @@ namespace genrap.geom.converter.html.converters {
         }
         
         private static genrap.geom.converter.html.types.HTMLTag addRowColSpan(genrap.geom.converter.html.types.HTMLTag tag, int rowspan, int colspan) {
-            genrap.geom.converter.html.types.HTMLTag nTag = genrap.geom.converter.html.converters.HtmlCellConverter.addSpan(genrap.geom.converter.html.converters.HtmlCellConverter.addSpan(tag, rowspan, "rowspan"), colspan, "colspan");
-            return nTag;
+            return genrap.geom.converter.html.converters.HtmlCellConverter.addSpan(genrap.geom.converter.html.converters.HtmlCellConverter.addSpan(tag, rowspan, "rowspan"), colspan, "colspan");
         }
         
         /// <summary>

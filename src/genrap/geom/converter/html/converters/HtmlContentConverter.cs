@@ -57,8 +57,7 @@ namespace genrap.geom.converter.html.converters {
         
         private genrap.geom.converter.html.types.HTMLTag createNBSP() {
             genrap.geom.converter.html.types.HTMLTag aTag = genrap.geom.converter.html.helper.HTMLTagHelper.createTextHTMLTag("p", ("" + '\u00A0'));
-            genrap.geom.converter.html.types.HTMLTag p = genrap.geom.converter.html.helper.HTMLTagHelper.addPNbspStyle(aTag, this.styleDefs);
-            return p;
+            return genrap.geom.converter.html.helper.HTMLTagHelper.addPNbspStyle(aTag, this.styleDefs);
         }
         
         private void walk(genrap.geom.converter.evdom.intf.EVDOM.EVContentElemNode elem) {

@@ -101,8 +101,7 @@ namespace genrap.geom.converter.html.converters {
                 return body;
             }
             genrap.geom.converter.html.types.CSSParams cssParams = genrap.geom.converter.html.converters.HtmlMainConverter.asCSSParams(margin);
-            genrap.geom.converter.html.types.HTMLTag body2 = genrap.geom.converter.html.helper.StyleFormatter.addStyleClass(body, "style", cssParams, this.styleDefs);
-            return body2;
+            return genrap.geom.converter.html.helper.StyleFormatter.addStyleClass(body, "style", cssParams, this.styleDefs);
         }
         
         /// <summary>
@@ -114,13 +113,11 @@ namespace genrap.geom.converter.html.converters {
             @params = genrap.geom.converter.html.converters.HtmlMainConverter.addCSSParam(@params, "margin-right", m.getRight());
             @params = genrap.geom.converter.html.converters.HtmlMainConverter.addCSSParam(@params, "margin-top", m.getTop());
             @params = genrap.geom.converter.html.converters.HtmlMainConverter.addCSSParam(@params, "margin-bottom", m.getBottom());
-            genrap.geom.converter.html.types.CSSParams cssParams = @params;
-            return cssParams;
+            return @params;
         }
         
         private static genrap.geom.converter.html.types.CSSParams addCSSParam(genrap.geom.converter.html.types.CSSParams @params, string name, genrap.reportschema.@base.Length value) {
-            genrap.geom.converter.html.types.CSSParams params0 = genrap.geom.converter.html.helper.StylesHelper.addCSSParam(@params, name, genrap.geom.converter.html.helper.StylesHelper.asCSS(value));
-            return params0;
+            return genrap.geom.converter.html.helper.StylesHelper.addCSSParam(@params, name, genrap.geom.converter.html.helper.StylesHelper.asCSS(value));
         }
         
         private void createMetaTag() {

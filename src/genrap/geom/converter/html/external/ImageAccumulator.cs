@@ -21,8 +21,7 @@ public class ImageAccumulator
 
     public static ImageAccumulator create(ImageURIGenerator uriGen)
     {
-        ImageAccumulator acc = new ImageAccumulator(uriGen);
-        return acc;
+        return new ImageAccumulator(uriGen);
     }
 
     private ImageAccumulator(ImageURIGenerator uriGen)
@@ -47,8 +46,7 @@ public class ImageAccumulator
             htmlImg = HTMLImage.create(image.getData(), name);
             this.images = this.images.add(htmlImg);
         }
-        string link = uriGen.createLink(name);
-        return link;
+        return uriGen.createLink(name);
     }
 
     public virtual string vectorImageEncountered(ImageDesc vImage)
@@ -61,8 +59,7 @@ public class ImageAccumulator
             htmlVImage = HTMLVectorImage.create(vImage, name);
             this.vImages = this.vImages.add(htmlVImage);
         }
-        string link = uriGen.createLink(name);
-        return link;
+        return uriGen.createLink(name);
     }
 
     private string tryFind(SchemaBinary data)
@@ -92,13 +89,11 @@ public class ImageAccumulator
 
     public HTMLImages getImages()
     {
-        HTMLImages tmp_images = this.images;
-        return tmp_images;
+        return this.images;
     }
 
     public HTMLVectorImages getVectorImages()
     {
-        HTMLVectorImages tmp_vImages = this.vImages;
-        return tmp_vImages;
+        return this.vImages;
     }
 }

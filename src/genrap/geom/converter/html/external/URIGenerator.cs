@@ -20,8 +20,7 @@ public class URIGenerator
 
     public static URIGenerator create(ImageURIGenerator imgURIGen)
     {
-        URIGenerator gen = new URIGenerator(imgURIGen);
-        return gen;
+        return new URIGenerator(imgURIGen);
     }
 
     /// <summary>
@@ -30,32 +29,27 @@ public class URIGenerator
     public static URIGenerator create(LinkGeneratorIntf linkGen)
     {
         ImageURIGenerator uriGen = new LinkImageURIGenerator(linkGen);
-        URIGenerator gen = new URIGenerator(uriGen);
-        return gen;
+        return new URIGenerator(uriGen);
     }
 
     public virtual string imageEncountered(RSImage image)
     {
-        string link = this.imgAcc.imageEncountered(image);
-        return link;
+        return this.imgAcc.imageEncountered(image);
     }
 
     public virtual string vectorImageEncountered(ImageDesc vImage)
     {
-        string link = this.imgAcc.vectorImageEncountered(vImage);
-        return link;
+        return this.imgAcc.vectorImageEncountered(vImage);
     }
 
     public HTMLImages getImages()
     {
-        HTMLImages tmp_images = this.imgAcc.getImages();
-        return tmp_images;
+        return this.imgAcc.getImages();
     }
 
     public HTMLVectorImages getVectorImages()
     {
-        HTMLVectorImages tmp_vImages = this.imgAcc.getVectorImages();
-        return tmp_vImages;
+        return this.imgAcc.getVectorImages();
     }
 
     /// <summary>
@@ -72,8 +66,7 @@ public class URIGenerator
 
         public virtual string createLink(string imageName)
         {
-            string link = linkGen.createImageLink(imageName);
-            return link;
+            return linkGen.createImageLink(imageName);
         }
     }
 }

@@ -52,7 +52,6 @@ public class HTMLTableHelper
     {
         if (colWidthOrNull == null)
             colWidthOrNull = LengthHelper.div(wholeWidth, cols);
-        Length relWidth = LengthHelper.calcRelative(colWidthOrNull, wholeWidth);
-        return relWidth;
+        return LengthHelper.calcRelative(colWidthOrNull, wholeWidth);
     }
 }

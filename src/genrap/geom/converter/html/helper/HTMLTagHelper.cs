@@ -16,39 +16,33 @@ namespace genrap.geom.converter.html.helper
 		
 		public static HTMLTag createTextHTMLTag(string name, string text)
 		{
-			HTMLTag tag = HTMLTag.create(name, HTMLTagParams.EMPTY, HTMLTagKind.createText(text));
-			return tag;
+			return HTMLTag.create(name, HTMLTagParams.EMPTY, HTMLTagKind.createText(text));
 		}
 		
 		public static HTMLTag createEmptyHTMLTag(string name)
 		{
-			HTMLTag tag = HTMLTag.create(name, HTMLTagParams.EMPTY, HTMLTagKind.createEmpty());
-			return tag;
+			return HTMLTag.create(name, HTMLTagParams.EMPTY, HTMLTagKind.createEmpty());
 		}
 		
 		public static HTMLTag createBeginHTMLTag(string name)
 		{
-			HTMLTag tag = HTMLTag.create(name, HTMLTagParams.EMPTY, HTMLTagKind.createBegin());
-			return tag;
+			return HTMLTag.create(name, HTMLTagParams.EMPTY, HTMLTagKind.createBegin());
 		}
 		
 		public static HTMLTag createEndHTMLTag(string name)
 		{
-			HTMLTag tag = HTMLTag.create(name, HTMLTagParams.EMPTY, HTMLTagKind.createEnd());
-			return tag;
+			return HTMLTag.create(name, HTMLTagParams.EMPTY, HTMLTagKind.createEnd());
 		}
 		
 		public static HTMLTag addTextParam(HTMLTag tag, string name, string value)
 		{
 			HTMLTagParams pars = tag.getParams().add(HTMLTagParam.create(name, HTMLTagParamValue.createText(value)));
-			HTMLTag result = tag.setParams(pars);
-			return result;
+			return tag.setParams(pars);
 		}
 		
 		public static string asHtmlPxString(Length length)
 		{
-			string res = LengthHelper.calcPx(length).ToString();
-			return res;
+			return LengthHelper.calcPx(length).ToString();
 		}
 		
 		//
@@ -176,8 +170,7 @@ namespace genrap.geom.converter.html.helper
 			// An empty alt attribute is always added before src, so the attributes come out in the
 			// order alt, src, width, height.
 			tag = addTextParam(tag, "alt", "");
-			HTMLTag tag1 = addTextParam(tag, "src", imgLink);
-			return tag1;
+			return addTextParam(tag, "src", imgLink);
 		}
 		
 		public static HTMLTag createImageTag(RSImage image, string imgLink)
@@ -189,8 +182,7 @@ namespace genrap.geom.converter.html.helper
 			long vSize = LengthHelper.calcPx(image.getVerticalSize());
 			tag = addTextParam(tag, "width", "" + hSize);
 			tag = addTextParam(tag, "height", "" + vSize);
-			HTMLTag result = tag;
-			return result;
+			return tag;
 		}
 		
 		public static HTMLTag createImageTag(ImageDesc vImage, string imgLink)
@@ -198,15 +190,13 @@ namespace genrap.geom.converter.html.helper
 			HTMLTag tag = createImageTag(imgLink);
 			tag = addTextParam(tag, "width", "" + vImage.getWidth());
 			tag = addTextParam(tag, "height", "" + vImage.getHeight());
-			HTMLTag result = tag;
-			return result;
+			return tag;
 		}
 		
 		public static HTMLTag createLinkTag(string linkURI)
 		{
 			HTMLTag tag = createBeginHTMLTag("a");
-			HTMLTag res = addTextParam(tag, "href", linkURI);
-			return res;
+			return addTextParam(tag, "href", linkURI);
 		}
 		
 		public static HTMLTag addPStyle(HTMLTag tag, StyleTagDefs styleDefs, RSTextAlign textAlign, RSParBorder border,
@@ -214,15 +204,13 @@ namespace genrap.geom.converter.html.helper
 		{
 			CSSParams pars = StylesHelper.getPStyle(textAlign, border, spacing, indent, margin, style, uriGen);
 			tag = StyleFormatter.addStyleClass(tag, "style", pars, styleDefs);
-			HTMLTag result = tag;
-			return result;
+			return tag;
 		}
 		
 		public static HTMLTag addPNbspStyle(HTMLTag tag, StyleTagDefs styleDefs)
 		{
 			tag = StyleFormatter.addStyleClass(tag, "style", StylesHelper.createDefaultPStyle(), styleDefs);
-			HTMLTag result = tag;
-			return result;
+			return tag;
 		}
 	}
 }

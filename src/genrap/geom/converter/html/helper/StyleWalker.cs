@@ -32,8 +32,7 @@ namespace genrap.geom.converter.html.helper
         {
             StyleWalker walker = new StyleWalker(formatter, marginOrNull, uriGen);
             walker.walkContent(content);
-            StyleTagDefs retVal = walker.getStyleTagDefs();
-            return retVal;
+            return walker.getStyleTagDefs();
         }
 
         public virtual StyleTagDefs getStyleTagDefs()
@@ -101,8 +100,7 @@ namespace genrap.geom.converter.html.helper
 
         private static CSSParams addCSSParam(CSSParams @params, String name, genrap.reportschema.@base.Length value)
         {
-            CSSParams retVal = StylesHelper.addCSSParam(@params, name, StylesHelper.asCSS(value));
-            return retVal;
+            return StylesHelper.addCSSParam(@params, name, StylesHelper.asCSS(value));
         }
 
         private void walkContentElem(EVDOM.EVContentElemNode elem)

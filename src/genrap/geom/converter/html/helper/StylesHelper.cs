@@ -335,8 +335,7 @@ namespace genrap.geom.converter.html.helper
         {
             // Only the first gradient color is used, as a solid background color; the gradient
             // itself is not reproduced.
-            CSSParams retVal = @params.add(CSSParam.create("background-color", Values.EMPTY.add(asCSSColor(gradient.getColor1()))));
-            return retVal;
+            return @params.add(CSSParam.create("background-color", Values.EMPTY.add(asCSSColor(gradient.getColor1()))));
         }
 
         private static CSSParams addSolidFillBackground(CSSParams @params, Color clr)
@@ -362,8 +361,7 @@ namespace genrap.geom.converter.html.helper
 
         private static CSSParams addTiledWallpaper(CSSParams @params)
         {
-            CSSParams retVal = @params.add(CSSParam.create("background-repeat", Values.EMPTY.add("repeat")));
-            return retVal;
+            return @params.add(CSSParam.create("background-repeat", Values.EMPTY.add("repeat")));
         }
 
         private static CSSParams addCenteredWallpaper(CSSParams @params)
@@ -388,8 +386,7 @@ namespace genrap.geom.converter.html.helper
                 .add(asCSS(margin.getRight()))
                 .add(asCSS(margin.getBottom()))
                 .add(asCSS(margin.getLeft())));
-            CSSParams retVal = style.add(padding);
-            return retVal;
+            return style.add(padding);
         }
 
         /// <summary>

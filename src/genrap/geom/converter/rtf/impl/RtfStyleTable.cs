@@ -27,18 +27,15 @@ namespace genrap.geom.converter.rtf.impl {
         }
 
         public virtual RtfUniqueElemArray getColorArray() {
-            RtfUniqueElemArray result = this.colorArray;
-            return result;
+            return this.colorArray;
         }
 
         public virtual RtfUniqueElemArray getFontDict() {
-            RtfUniqueElemArray result = this.fontDict;
-            return result;
+            return this.fontDict;
         }
 
         public virtual RtfStyleSheet getStyleSheet() {
-            RtfStyleSheet result = this.styleSheet;
-            return result;
+            return this.styleSheet;
         }
 
         /// <summary>
@@ -79,8 +76,7 @@ namespace genrap.geom.converter.rtf.impl {
             style = addUnderlineStyle(rsFont, style);
             style = addShadowAndSubAndSuperStyle(rsFont, style);
             style = addDensity(rsFont, style);
-            RtfStyleElems result = style;
-            return result;
+            return style;
         }
 
         private static RtfStyleElems addBoldAndItalicStyle(RSFont rsFont, RtfStyleElems style) {
@@ -92,8 +88,7 @@ namespace genrap.geom.converter.rtf.impl {
                 style = addControlWord(style, "i");
             }
 
-            RtfStyleElems result = style;
-            return result;
+            return style;
         }
 
         private static RtfStyleElems addShadowAndSubAndSuperStyle(RSFont rsFont, RtfStyleElems style) {
@@ -115,8 +110,7 @@ namespace genrap.geom.converter.rtf.impl {
                 throw Err.errM(subSup);
             }
 
-            RtfStyleElems result = style;
-            return result;
+            return style;
         }
 
         private static RtfStyleElems addDensity(RSFont rsFont, RtfStyleElems style) {
@@ -128,8 +122,7 @@ namespace genrap.geom.converter.rtf.impl {
                 style = addControlWordParam(style, "expndtw", (int)(expndPt * 20L));
             }
 
-            RtfStyleElems result = style;
-            return result;
+            return style;
         }
 
         private static RtfStyleElems addFontStyle(RSFont rsFont, RtfStyleElems style, int fontColorIndex, int bgColorIndex, int fontIndex) {
@@ -145,8 +138,7 @@ namespace genrap.geom.converter.rtf.impl {
             // RTF font size is in half points, so a 9 pt font becomes fs18.
             style = addControlWordParam(style, "fs",
                 (int)(LengthHelper.calcPt(rsFont.getFontSize()) * 2L));
-            RtfStyleElems result = style;
-            return result;
+            return style;
         }
 
         private static RtfStyleElems addStrikeStyle(RSFont rsFont, RtfStyleElems style) {
@@ -162,8 +154,7 @@ namespace genrap.geom.converter.rtf.impl {
                 throw Err.errM(strike);
             }
 
-            RtfStyleElems result = style;
-            return result;
+            return style;
         }
 
         private static RtfStyleElems addUnderlineStyle(RSFont rsFont, RtfStyleElems style) {
@@ -183,18 +174,15 @@ namespace genrap.geom.converter.rtf.impl {
                 throw Err.errM(underline);
             }
 
-            RtfStyleElems result = style;
-            return result;
+            return style;
         }
 
         private static RtfStyleElems addControlWord(RtfStyleElems style, String word) {
-            RtfStyleElems result = style.add(RtfStyleElem.createStyleWord(RtfStyleWord.create(word)));
-            return result;
+            return style.add(RtfStyleElem.createStyleWord(RtfStyleWord.create(word)));
         }
 
         private static RtfStyleElems addControlWordParam(RtfStyleElems style, String word, int val) {
-            RtfStyleElems result = style.add(RtfStyleElem.createStyleParamWord(RtfStyleWordParam.create(word, val)));
-            return result;
+            return style.add(RtfStyleElem.createStyleParamWord(RtfStyleWordParam.create(word, val)));
         }
 
         /// <summary>
@@ -207,8 +195,7 @@ namespace genrap.geom.converter.rtf.impl {
         }
 
         public static String getEMPTY_CELL_FONT() {
-            String result = RtfStyleTable.EMPTY_CELL_FONT;
-            return result;
+            return RtfStyleTable.EMPTY_CELL_FONT;
         }
 
         public static int getEmptyCellFontSize() {

@@ -37,8 +37,7 @@ namespace genrap.geom.converter.rtf.impl {
         }
 
         public virtual RtfStyleTable createStyleTable() {
-            RtfStyleTable result = new RtfStyleTable(this.fontDict, this.colorArray, this.styleSheet);
-            return result;
+            return new RtfStyleTable(this.fontDict, this.colorArray, this.styleSheet);
         }
 
         private void addColor(Color color) {
@@ -174,8 +173,7 @@ namespace genrap.geom.converter.rtf.impl {
         /// sheet.
         /// </summary>
         public static RtfStyle getStyleFromRSFont(RSFont rsFont, RtfUniqueElemArray fontDict, RtfUniqueElemArray colorArray) {
-            RtfStyle result = RtfStyle.create(RtfStyleType.createCharacter(), "", RtfStyleTable.addFontStyles(rsFont, fontDict, colorArray));
-            return result;
+            return RtfStyle.create(RtfStyleType.createCharacter(), "", RtfStyleTable.addFontStyles(rsFont, fontDict, colorArray));
         }
 
         private void addStyle(EVParElem elem, RtfStyleType type) {

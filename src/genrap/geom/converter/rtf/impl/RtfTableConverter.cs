@@ -322,8 +322,7 @@ namespace genrap.geom.converter.rtf.impl
 															RSBorderLine.create(LineStyle.createNone(), LengthHelper.createPt(0), Color.createColor(RtfTableConverter.BLACK))),
 										RSTextAlign.createLeft(), RSDirection.createLeftToRight(), RSLineSpacing.createMultiple(1.0), RSTextIndent.createNone(),
 										 EVParElems.EMPTY, true, BackgroundStyle.createSolidFill((Color.createTransparent())));
-			var result = RtfParagraphStyle.create(parStyle, nesting);
-			return result;
+			return RtfParagraphStyle.create(parStyle, nesting);
 		}
 
 		/// <summary>
@@ -413,8 +412,7 @@ namespace genrap.geom.converter.rtf.impl
 		private EVDOM.EVTableNode setupFakeTable(int bottomMargin, int topMargin, int curBottomMargin, int curTopMargin,
 										  EVDOM.EVContentNode cellContent, Length rightMargin, Length leftMargin, Length width)
 		{
-			var result = new EVTableNodeImplAnonymousInnerClass(this, width, leftMargin, rightMargin, curTopMargin, topMargin, curBottomMargin, bottomMargin, cellContent);
-			return result;
+			return new EVTableNodeImplAnonymousInnerClass(this, width, leftMargin, rightMargin, curTopMargin, topMargin, curBottomMargin, bottomMargin, cellContent);
 		}
 
 		//indent czyli ile mamy odsunięcia

@@ -96,8 +96,7 @@ namespace genrap.geom.converter.rtf.types
 
 		public virtual RtfCellWidth get(int ix)
 		{
-			RtfCellWidth tmp = (RtfCellWidth)this.arr.get(ix);
-			return tmp;
+			return (RtfCellWidth)this.arr.get(ix);
 		}
 
 		public virtual int find(RtfCellWidth elem)

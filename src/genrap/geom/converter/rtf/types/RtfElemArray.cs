@@ -90,8 +90,7 @@ namespace genrap.geom.converter.rtf.types
 
 		public virtual System.String get(int ix)
 		{
-			System.String tmp = (System.String)this.arr.get(ix);
-			return tmp;
+			return (System.String)this.arr.get(ix);
 		}
 
 		public virtual int find(System.String elem)

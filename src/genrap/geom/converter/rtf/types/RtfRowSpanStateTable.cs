@@ -83,8 +83,7 @@ namespace genrap.geom.converter.rtf.types
 		
 		public virtual RtfRowSpanState get(int ix)
 		{
-			RtfRowSpanState item = (RtfRowSpanState) arr.get(ix);
-			return item;
+			return (RtfRowSpanState) arr.get(ix);
 		}
 		
 		public virtual int find(RtfRowSpanState elem)

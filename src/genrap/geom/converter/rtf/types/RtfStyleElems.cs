@@ -82,8 +82,7 @@ namespace genrap.geom.converter.rtf.types
 		
 		public virtual RtfStyleElem get(int ix)
 		{
-			RtfStyleElem item = (RtfStyleElem) arr.get(ix);
-			return item;
+			return (RtfStyleElem) arr.get(ix);
 		}
 		
 		/// <summary>

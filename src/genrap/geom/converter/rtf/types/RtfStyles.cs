@@ -81,8 +81,7 @@ namespace genrap.geom.converter.rtf.types
 		
 		public virtual RtfStyle get(int ix)
 		{
-			RtfStyle item = (RtfStyle) arr.get(ix);
-			return item;
+			return (RtfStyle) arr.get(ix);
 		}
 		
 		public virtual int find(RtfStyle elem)

@@ -106,8 +106,7 @@ namespace genrap.geom.converter.rtf.utils
 			// The child shares this buffer instead of getting a new one. The opening brace is
 			// written here and the closing brace in done(), so the two calls must always pair.
 			mainGroup.Append("{");
-			RtfGroupAccumulator a = this;
-			return a;
+			return this;
 		}
 
 		public virtual void done()
@@ -122,8 +121,7 @@ namespace genrap.geom.converter.rtf.utils
 			{
 				rtfElems = rtfElems.add(RtfBasicElem.createText(mainGroup.ToString()));
 			}
-			RtfElems a = rtfElems;
-			return a;
+			return rtfElems;
 		}
 	}
 }

@@ -26,8 +26,7 @@ namespace genrap.geom.converter.rtf.utils
 		public static Length twipsToLength(long l)
 		{
 			// No rounding is done here. For example, 1440 twips gives 2.54 cm.
-			Length a = LengthHelper.createCm(l * CM_PER_INCH / TWIPS_PER_INCH);
-			return a;
+			return LengthHelper.createCm(l * CM_PER_INCH / TWIPS_PER_INCH);
 		}
 
 		public static int makeScale(Length act, int orig)

@@ -10,8 +10,7 @@ namespace genrap.geom.converter.rtf.utils
 
 		public static string stringConverter(string text)
 		{
-			string a = RtfStringMaker.escapeIllegalCharacter(text);
-			return a;
+			return RtfStringMaker.escapeIllegalCharacter(text);
 		}
 
 		/// <summary>
@@ -34,8 +33,7 @@ namespace genrap.geom.converter.rtf.utils
 					a.Append(text[b]);
 				}
 			}
-			string c = RtfStringMaker.makeUnicodeText(a.ToString());
-			return c;
+			return RtfStringMaker.makeUnicodeText(a.ToString());
 		}
 
 		private static int changeIfNegative(int firstByte)

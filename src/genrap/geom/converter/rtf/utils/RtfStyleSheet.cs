@@ -41,8 +41,7 @@ namespace genrap.geom.converter.rtf.utils
 
 		public virtual RtfStyle get(int i)
 		{
-			RtfStyle a = styles.get(i);
-			return a;
+			return styles.get(i);
 		}
 
 		/// <summary>

@@ -41,8 +41,7 @@ namespace genrap.geom.converter.rtf.utils
 
 		public virtual string get(int i)
 		{
-			string a = elemArray.get(i);
-			return a;
+			return elemArray.get(i);
 		}
 
 		/// <summary>

@@ -148,8 +148,7 @@ public class EVToRSConverter
         // points at the paragraph's last emitted element.
         s = updateLink(s);
 
-        EVParElemsRes evrslt = EVParElemsRes.create(relms, s);
-        return evrslt;
+        return EVParElemsRes.create(relms, s);
     }
 
     /// <summary>

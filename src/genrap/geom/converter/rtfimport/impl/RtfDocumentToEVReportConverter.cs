@@ -71,8 +71,7 @@ namespace genrap.geom.converter.rtfimport.impl
 		{
 			EVContentElems elems = convertContentElems(rtfContentElems, bg);
 
-			EVContent content = EVContent.create(elems);
-			return content;
+			return EVContent.create(elems);
 		}
 
 		
@@ -193,8 +192,7 @@ namespace genrap.geom.converter.rtfimport.impl
 				true,
 				EVBackgroundStyle.create(parStyles.getBackgroundStyle().getSolidFill())
 				);
-			EVContentElem evParElem = EVContentElem.createPar(evPar);
-			return evParElem;
+			return EVContentElem.createPar(evPar);
 		}
 
 		private static RSTextAlign convertAlign(RtfParStyles rtfParStyles)
@@ -357,8 +355,7 @@ namespace genrap.geom.converter.rtfimport.impl
 
 		private static String tryConvertIntToString(int cellxVal)
 		{
-			String key = Integer.toString(cellxVal);
-			return key;
+			return Integer.toString(cellxVal);
 		}
 
 		private static TableAccumulator addDictKey(TableAccumulator accumulatedTable, String key)
@@ -450,8 +447,7 @@ namespace genrap.geom.converter.rtfimport.impl
 				text = text.ToUpper();
 			}
 
-			EVParElemKind evParElemKind = EVParElemKind.createText(text);
-			return evParElemKind;
+			return EVParElemKind.createText(text);
 		}
 
 		private static RSFont convertRtfFontToRSFont(RtfFont font, Background bg)
@@ -655,14 +651,12 @@ namespace genrap.geom.converter.rtfimport.impl
 
 		private static RSBorderLinesArray setBorder(RSBorderLinesArray lines, RSBorderLine line, int y, int x)
 		{
-			RSBorderLinesArray result = lines.put(y, lines.get(y).put(x, line));
-			return result;
+			return lines.put(y, lines.get(y).put(x, line));
 		}
 
 		private static RSBorderLine getBorder(RSBorderLinesArray lines, int y, int x)
 		{
-			RSBorderLine result = lines.get(y).get(x);
-			return result;
+			return lines.get(y).get(x);
 		}
 
 		private static IntermediateRows convertIntermediateTable(RowAccumulator rtfRows, CellBarPosSortedArray bars)
@@ -1117,8 +1111,7 @@ namespace genrap.geom.converter.rtfimport.impl
 			/// </summary>
 			public static Length twipsToLength(long l)
 			{
-				Length length = LengthHelper.createCm((l * CM_PER_INCH) / TWIPS_PER_INCH);
-				return length;
+				return LengthHelper.createCm((l * CM_PER_INCH) / TWIPS_PER_INCH);
 			}
 
 			private RtfHelper()
@@ -1225,8 +1218,7 @@ namespace genrap.geom.converter.rtfimport.impl
 			int green = Integer.parseInt(colorValue.Substring(3, 2), 16);
 			int blue = Integer.parseInt(colorValue.Substring(5, 2), 16);
 
-			RGB rgb = RGB.create(red, green, blue);
-			return rgb;
+			return RGB.create(red, green, blue);
 		}
 
 		/// <summary>
@@ -1245,8 +1237,7 @@ namespace genrap.geom.converter.rtfimport.impl
 			colorValue.append(RtfDocumentToEVReportConverter.intToHex2(red));
 			colorValue.append(RtfDocumentToEVReportConverter.intToHex2(green));
 			colorValue.append(RtfDocumentToEVReportConverter.intToHex2(blue));
-			Color col = Color.createColor(colorValue.ToString());
-			return col;
+			return Color.createColor(colorValue.ToString());
 		}
 
 		/// <summary>

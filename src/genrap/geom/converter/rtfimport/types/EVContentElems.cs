@@ -99,8 +99,7 @@ namespace genrap.geom.converter.rtfimport.types
 		 */
 		public virtual EVContentElem get(int ix)
 		{
-			EVContentElem obj = (EVContentElem) this.arr.get(ix);
-			return obj;
+			return (EVContentElem) this.arr.get(ix);
 		}
 		/** 
 		 * Find an element in the array 

@@ -68,8 +68,7 @@ namespace genrap.geom.converter.rtfimport.types {
         /// The cast holds because add, put and insert only accept elements of this type.
         /// </summary>
         public virtual EVParElem get(int ix) {
-            EVParElem elem = ((EVParElem)(this.arr.get(ix)));
-            return elem;
+            return ((EVParElem)(this.arr.get(ix)));
         }
         public virtual int find(EVParElem elem) {
             return this.arr.find(elem);

@@ -47,8 +47,7 @@ namespace genrap.geom.converter.rtfimport.types {
         /// The cast holds because add only stores this type.
         /// </summary>
         public virtual EVRealWidth get(int ix) {
-            EVRealWidth elem = ((EVRealWidth)(this.arr.get(ix)));
-            return elem;
+            return ((EVRealWidth)(this.arr.get(ix)));
         }
         public override string ToString() {
             java.lang.StringBuffer buf = new java.lang.StringBuffer();

@@ -9,8 +9,7 @@ public  class TxtReportConverter
 {
     java.lang.StringBuffer res = new java.lang.StringBuffer();
     TxtContentConverter.walk(res, content, false);
-	    string text = res.ToString();
-	    return text;
+	    return res.ToString();
 }
 }
 }

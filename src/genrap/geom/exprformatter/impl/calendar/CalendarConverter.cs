@@ -40,8 +40,7 @@ namespace genrap.geom.exprformatter.impl.calendar {
 		
 		// Converts by simple reinterpretation
 		private static calendar.types.Date convert (implTypes.Date date) {
-			calendar.types.Date create_Date_int_int_int = calendar.types.Date.create(date.getDay(), date.getMonth(), date.getYear());
-			return create_Date_int_int_int;
+			return calendar.types.Date.create(date.getDay(), date.getMonth(), date.getYear());
 		}
 		
 		/// <summary>
@@ -78,8 +77,7 @@ namespace genrap.geom.exprformatter.impl.calendar {
 		
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override string ToString() {
-			string toString_result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return toString_result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

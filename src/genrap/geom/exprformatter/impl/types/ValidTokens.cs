@@ -78,8 +78,7 @@ namespace genrap.geom.exprformatter.impl.types {
             return map.hasField(key);
         }
         private static ValidToken castElem(Object obj) {
-            ValidToken elem = (ValidToken)obj;
-            return elem;
+            return (ValidToken)obj;
         }
         public virtual ValidToken tryGet(String key) {
             return (ValidToken)map.get(key);

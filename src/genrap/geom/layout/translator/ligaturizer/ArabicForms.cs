@@ -56,8 +56,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 
 		public static string form(string a)
 		{
-			string result = ArabicForms.form(a, ArabicForms.formIntf);
-			return result;
+			return ArabicForms.form(a, ArabicForms.formIntf);
 		}
 
 		/// <summary>
@@ -65,8 +64,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 		/// </summary>
 		public static string form(string a, FontMS.FontM tm)
 		{
-			string result = ArabicForms.form(a, ArabicForms.convert(ArabicForms.formIntf, tm));
-			return result;
+			return ArabicForms.form(a, ArabicForms.convert(ArabicForms.formIntf, tm));
 		}
 
         private static ArabicFormIntf convert(ArabicFormIntf f, FontMS.FontM tm)
@@ -333,8 +331,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 				}
 			}
 
-			string result = (stringBuilder).ToString();
-			return result;
+			return (stringBuilder).ToString();
 		}
 
 		/// <summary>

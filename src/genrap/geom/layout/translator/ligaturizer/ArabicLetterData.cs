@@ -67,8 +67,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 			// same finished permutation.
 			order(VALUES, indices);
 			order(KEYS, indices);
-			char[] res = keys ? KEYS : VALUES;
-			return res;
+			return keys ? KEYS : VALUES;
 		}
 		public class LigKeysComparator : FullComparator
 		{
@@ -211,8 +210,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 		{
 			string shex = Integer.toHexString(c);
 			GeomErr.ensure(shex != null);
-			string lastStr = toZeros(shex, 4);
-			return lastStr;
+			return toZeros(shex, 4);
 		}
 		/// <summary>
 		/// Left-pads with zeros up to the width. A longer string is returned unchanged.

@@ -17,8 +17,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 		}
 		public static Character tryGetLigature(string str)
 		{
-			Character ligature = tryGetProperty(LIG_KEYS, LIG_VALUES, str);
-			return ligature;
+			return tryGetProperty(LIG_KEYS, LIG_VALUES, str);
 		}
 		/// <summary>
 		/// As with the mirror search, on duplicate keys the highest matching index is returned.

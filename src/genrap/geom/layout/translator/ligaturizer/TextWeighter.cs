@@ -40,8 +40,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 				arrHelper.addChar(abc, len);
 				i += len;
 			}
-			WeightTextArray res = arrHelper.getArray();
-			return res;
+			return arrHelper.getArray();
 		}
 		private static Character tryWeight(string a, int len, int i, genrap.geom.fontms.FontMS.FontM tm)
 		{
@@ -54,8 +53,7 @@ namespace genrap.geom.layout.translator.ligaturizer
 			Character ligOrNull = LigaturesData.tryGetLigature(str);
 			// A ligature is used only when the font can draw it. Otherwise the caller falls back
 			// to shorter matches.
-			Character aOrNull2 = ligOrNull == null? null : tryDisplay(tm, ligOrNull.charValue());
-			return aOrNull2;
+			return ligOrNull == null? null : tryDisplay(tm, ligOrNull.charValue());
 		}
 		private static Character tryDisplay(genrap.geom.fontms.FontMS.FontM tm, char ch)
 		{

@@ -42,14 +42,12 @@ namespace genrap.manip.impl.common.helpers
 
         public static QueryEnv createEmpty()
         {
-            QueryEnv env = createEmpty(RSEntityParams.EMPTY, RSQueryValueParams.EMPTY);
-            return env;
+            return createEmpty(RSEntityParams.EMPTY, RSQueryValueParams.EMPTY);
         }
 
         public static QueryEnv createEmpty(RSEntityParams @params, RSQueryValueParams vparams)
         {
-            QueryEnv env = QueryEnv.create(EnvStack.EMPTY, toQueryParams(@params), vparams);
-            return env;
+            return QueryEnv.create(EnvStack.EMPTY, toQueryParams(@params), vparams);
         }
 
         /// <summary>

@@ -22,22 +22,19 @@ namespace genrap.manip.impl.common.helpers
         {
             OrderedForExpr orderedForExpr = @ref.getExpr();
             ForExpr forExpr = orderedForExpr.getIter();
-            QueryEnv result = push(schema, env, forExpr, ident);
-            return result;
+            return push(schema, env, forExpr, ident);
         }
 
         public static QueryEnv push(ERSchema schema, QueryEnv env,
             ForEntity forEntity, EnvIdent ident)
         {
-            QueryEnv result = push(schema, env, ForExpr.createForEntity(forEntity), ident);
-            return result;
+            return push(schema, env, ForExpr.createForEntity(forEntity), ident);
         }
 
         public static QueryEnv push(ERSchema schema, QueryEnv env,
             ForExpr forExpr, String ident)
         {
-            QueryEnv result = push(schema, env, forExpr, EnvIdent.createIdent(ident));
-            return result;
+            return push(schema, env, forExpr, EnvIdent.createIdent(ident));
         }
 
         /// <summary>
@@ -47,8 +44,7 @@ namespace genrap.manip.impl.common.helpers
         public static QueryEnv push(ERSchema schema, QueryEnv env,
             ForExpr forExpr, EnvIdent ident)
         {
-            QueryEnv result = ODLFactory.createEnvUtils(schema).extendEnv(env, forExpr, ident);
-            return result;
+            return ODLFactory.createEnvUtils(schema).extendEnv(env, forExpr, ident);
         }
 
         public static EntityRefOption tryResolveEnvRef(EnvRef envRef, QueryEnv env)

@@ -11,13 +11,11 @@ namespace genrap.manip.impl.common.helpers
 		/// </summary>
 		public static RSImage RSChartImageToRSImage(RSChartImage image)
 		{
-			RSImage result = RSImage.create(image.getWidth(), image.getHeigth(), LengthHelper.createPx(image.getWidth()), LengthHelper.createPx(image.getHeigth()), image.getData());
-			return result;
+			return RSImage.create(image.getWidth(), image.getHeigth(), LengthHelper.createPx(image.getWidth()), LengthHelper.createPx(image.getHeigth()), image.getData());
 		}
 		public static RSChartImage RSImageToRSChartImage(RSImage image)
 		{
-			RSChartImage result = RSChartImage.create(image.getWidth(), image.getHeigth(), image.getData());
-			return result;
+			return RSChartImage.create(image.getWidth(), image.getHeigth(), image.getData());
 		}
 	}
 }

@@ -30,8 +30,7 @@ namespace genrap.manip.impl.common.visitors {
 		}
 		
 		public virtual ValueExpr visit(VarRef _ref, QueryEnv env, EnvStack stack) {
-			ValueExpr value = ValueExpr.createExprRef(_ref.getIdent()); 
-			return value;
+			return ValueExpr.createExprRef(_ref.getIdent());
 		}
 
 		public virtual ValueExpr visit(AttrValueExpr expr, QueryEnv env) {
@@ -70,23 +69,19 @@ namespace genrap.manip.impl.common.visitors {
 		}
 		
 		public virtual ForExprVal visit(string id, ForExpr expr, QueryEnv env, EnvStack stack) {
-			ForExprVal value = ForExprVal.createRef(id); 
-			return value;
+			return ForExprVal.createRef(id);
 		}
 		
 		public virtual string visitSimpleExprRef(string id) {
-			string value = id; 
-			return value;
+			return id;
 		}
 		
 		public virtual string visitSimpleBaseRef(string id) {
-			string value = id; 
-			return value;
+			return id;
 		}
 		
 		public virtual bool getResult() {
-			bool value = this.ok; 
-			return value;
+			return this.ok;
 		}
 	}
 }

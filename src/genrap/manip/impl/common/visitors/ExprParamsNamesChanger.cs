@@ -24,38 +24,32 @@ namespace genrap.manip.impl.common.visitors {
 
 		public static genrap.reportschema.document.VarRef change(genrap.reportschema.document.VarRef expr, NamesDict entNames, NamesDict valNames) {
 			ExprParamsNamesChanger _this = new ExprParamsNamesChanger(entNames, valNames);
-			genrap.reportschema.document.VarRef value = _this.change(expr); 
-			return value;
+			return _this.change(expr);
 		}
 		
 		public static genrap.reportschema.document.Expr change(genrap.reportschema.document.Expr expr, NamesDict entNames, NamesDict valNames) {
 			ExprParamsNamesChanger _this = new ExprParamsNamesChanger(entNames, valNames);
-			genrap.reportschema.document.Expr value = _this.change(expr); 
-			return value;
+			return _this.change(expr);
 		}
 		
 		public static ForExpr change(ForExpr expr, NamesDict entNames, NamesDict valNames) {
 			ExprParamsNamesChanger _this = new ExprParamsNamesChanger(entNames, valNames);
-			ForExpr value = _this.change(expr); 
-			return value;
+			return _this.change(expr);
 		}
 		
 		public static ValueExpr change(ValueExpr expr, NamesDict entNames, NamesDict valNames) {
 			ExprParamsNamesChanger _this = new ExprParamsNamesChanger(entNames, valNames);
-			ValueExpr value = _this.change(expr); 
-			return value;
+			return _this.change(expr);
 		}
 		
 		public static IdentExpr change(IdentExpr expr, NamesDict entNames, NamesDict valNames) {
 			ExprParamsNamesChanger _this = new ExprParamsNamesChanger(entNames, valNames);
-			IdentExpr value = _this.change(expr); 
-			return value;
+			return _this.change(expr);
 		}
 		
 		public static SortOrder change(SortOrder order, NamesDict entNames, NamesDict valNames) {
 			ExprParamsNamesChanger _this = new ExprParamsNamesChanger(entNames, valNames);
-			SortOrder value = _this.change(order); 
-			return value;
+			return _this.change(order);
 		}
 		
 		private SortOrder change(SortOrder order) {
@@ -72,20 +66,17 @@ namespace genrap.manip.impl.common.visitors {
 
 		private genrap.reportschema.document.Expr change(genrap.reportschema.document.Expr expr) {
 			ExprParamsNamesChanger _this = this;
-			genrap.reportschema.document.Expr value = expr.setExpr(_this.change(expr.getExpr())); 
-			return value;
+			return expr.setExpr(_this.change(expr.getExpr()));
 		}
 
 		private RSQueryVarRef change(RSQueryVarRef expr) {
 			ExprParamsNamesChanger _this = this;
-			RSQueryVarRef value = expr.setExpr(_this.change(expr.getExpr())); 
-			return value;
+			return expr.setExpr(_this.change(expr.getExpr()));
 		}
 		
 		private genrap.reportschema.document.VarRef change(genrap.reportschema.document.VarRef expr) {
 			ExprParamsNamesChanger _this = this;
-			genrap.reportschema.document.VarRef value = expr.setQuery(_this.change(expr.getQuery())); 
-			return value;
+			return expr.setQuery(_this.change(expr.getQuery()));
 		}
 		
 		private ExprKind change(ExprKind expr) {
@@ -131,14 +122,12 @@ namespace genrap.manip.impl.common.visitors {
 		
 		private NewFolioSum change(NewFolioSum expr) {
 			ExprParamsNamesChanger _this = this;
-			NewFolioSum value = expr.setExpr(_this.change(expr.getExpr())); 
-			return value;
+			return expr.setExpr(_this.change(expr.getExpr()));
 		}
 		
 		private Wordy change(Wordy expr) {
 			ExprParamsNamesChanger _this = this;
-			Wordy value = expr.setMajorText(_this.change(expr.getMajorText())).setMinorText(_this.change(expr.getMinorText())).setValue(_this.change(expr.getValue())); 
-			return value;
+			return expr.setMajorText(_this.change(expr.getMajorText())).setMinorText(_this.change(expr.getMinorText())).setValue(_this.change(expr.getValue()));
 		}
 		
 		private ValueExpr change(ValueExpr expr) {
@@ -203,8 +192,7 @@ namespace genrap.manip.impl.common.visitors {
 			ExprParamsNamesChanger _this = this;
 			// Both the aggregated expression and its iterator are rewritten, since either one may
 			// refer to parameters.
-			AggregationWithRefExpr value = expr.setExpr(_this.change(expr.getExpr())).setIter(_this.change(expr.getIter())); 
-			return value;
+			return expr.setExpr(_this.change(expr.getExpr())).setIter(_this.change(expr.getIter()));
 		}
 		
 		private ForExprVal change(ForExprVal expr) {
@@ -224,8 +212,7 @@ namespace genrap.manip.impl.common.visitors {
 		
 		private UnaryValueExpr change(UnaryValueExpr expr) {
 			ExprParamsNamesChanger _this = this;
-			UnaryValueExpr value = expr.setExpr(_this.change(expr.getExpr())); 
-			return value;
+			return expr.setExpr(_this.change(expr.getExpr()));
 		}
 		
 		private ValueExprs change(ValueExprs @params) {
@@ -239,21 +226,18 @@ namespace genrap.manip.impl.common.visitors {
 		
 		private MultiValueExpr change(MultiValueExpr expr) {
 			ExprParamsNamesChanger _this = this;
-			MultiValueExpr value = expr.setExprs(_this.change(expr.getExprs())); 
-			return value;
+			return expr.setExprs(_this.change(expr.getExprs()));
 		}
 		
 		private ForEntity change(ForEntity expr) {
 			ExprParamsNamesChanger _this = this;
-			ForEntity value = expr.setDomain(_this.change(expr.getDomain())).setFilter(_this.change(expr.getFilter())); 
-			return value;
+			return expr.setDomain(_this.change(expr.getDomain())).setFilter(_this.change(expr.getFilter()));
 		}
 
 		private string change(string name, NamesDict dict) {
 			NameDictEntry nameDictEntry = dict.tryGet(name);
 			// A null result from tryGet means there is no mapping, and the original name is kept.
-			string value = ((nameDictEntry != null) ? nameDictEntry.getValue() : name); 
-			return value;
+			return ((nameDictEntry != null) ? nameDictEntry.getValue() : name);
 		}
 
 		private EnvRef change(EnvRef expr) {
@@ -275,14 +259,12 @@ namespace genrap.manip.impl.common.visitors {
 		
 		private BinaryValueExpr change(BinaryValueExpr expr) {
 			ExprParamsNamesChanger _this = this;
-			BinaryValueExpr value = expr.setE1(_this.change(expr.getE1())).setE2(_this.change(expr.getE2())); 
-			return value;
+			return expr.setE1(_this.change(expr.getE1())).setE2(_this.change(expr.getE2()));
 		}
 		
 		private AttrValueExpr change(AttrValueExpr expr) {
 			ExprParamsNamesChanger _this = this;
-			AttrValueExpr value = expr.setEnvRef(_this.change(expr.getEnvRef())); 
-			return value;
+			return expr.setEnvRef(_this.change(expr.getEnvRef()));
 		}
 		
 		private ForExpr change(ForExpr expr) {
@@ -311,8 +293,7 @@ namespace genrap.manip.impl.common.visitors {
 		
 		private IterGroupExpr change(IterGroupExpr expr) {
 			ExprParamsNamesChanger _this = this;
-			IterGroupExpr value = expr.setFilter(_this.change(expr.getFilter())); 
-			return value;
+			return expr.setFilter(_this.change(expr.getFilter()));
 		}
 		
 		private GroupItem change(GroupItem expr) {
@@ -332,16 +313,14 @@ namespace genrap.manip.impl.common.visitors {
 		
 		private GroupByExpr change(GroupByExpr expr) {
 			ExprParamsNamesChanger _this = this;
-			GroupByExpr value = expr.setFilter(_this.change(expr.getFilter())).setGroupItems(_this.change(expr.getGroupItems())).setIter(_this.change(expr.getIter())); 
-			return value;
+			return expr.setFilter(_this.change(expr.getFilter())).setGroupItems(_this.change(expr.getGroupItems())).setIter(_this.change(expr.getIter()));
 		}
 		
 		private GroupByForExpr change(GroupByForExpr iter) {
 			ExprParamsNamesChanger _this = this;
 			// Converts to a general for-expression so the same renaming applies, then converts
 			// back to the group-by form.
-			GroupByForExpr value = ForExprHelpers.toGroupByForExpr(_this.change(ForExprHelpers.toForExpr(iter))); 
-			return value;
+			return ForExprHelpers.toGroupByForExpr(_this.change(ForExprHelpers.toForExpr(iter)));
 		}
 		
 		private GroupItems change(GroupItems items) {
@@ -367,14 +346,12 @@ namespace genrap.manip.impl.common.visitors {
 		
 		private WhereDomain change(WhereDomain expr) {
 			ExprParamsNamesChanger _this = this;
-			WhereDomain value = expr.setCondition(_this.change(expr.getCondition())); 
-			return value;
+			return expr.setCondition(_this.change(expr.getCondition()));
 		}
 		
 		private UserFunct change(UserFunct expr) {
 			ExprParamsNamesChanger _this = this;
-			UserFunct value = expr.setArgs(_this.change(expr.getArgs())); 
-			return value;
+			return expr.setArgs(_this.change(expr.getArgs()));
 		}
 		
 		private DomainExpr change(DomainExpr expr) {
@@ -400,14 +377,12 @@ namespace genrap.manip.impl.common.visitors {
 		
 		private LinkExpr change(LinkExpr expr) {
 			ExprParamsNamesChanger _this = this;
-			LinkExpr value = expr.setEnvRef(_this.change(expr.getEnvRef())); 
-			return value;
+			return expr.setEnvRef(_this.change(expr.getEnvRef()));
 		}
 		
 		private IdentExpr change(IdentExpr expr) {
 			ExprParamsNamesChanger _this = this;
-			IdentExpr value = expr.setEnvRef(_this.change(expr.getEnvRef())); 
-			return value;
+			return expr.setEnvRef(_this.change(expr.getEnvRef()));
 		}
 	}
 }

@@ -16,23 +16,19 @@ namespace genrap.manip.impl.common.visitors {
         }
 
         public virtual ParamPrompt walkPrompt(QueryEnv env, ParamPrompt prompt) {
-            ParamPrompt value = prompt;
-            return value;
+            return prompt;
         }
 		
         public virtual RSGrid walkGrid(QueryEnv env, RSGrid grid) {
-            RSGrid value = grid;
-            return value;
+            return grid;
         }
 		
         public virtual RSChart walkChart(QueryEnv env, RSChart chart) {
-            RSChart value = chart;
-            return value;
+            return chart;
         }
 		
         public virtual IdentExpr walkExpr(QueryEnv env, string id, IdentExpr expr) {
-            IdentExpr value = expr;
-            return value;
+            return expr;
         }
 
         public virtual genrap.reportschema.document.Expr walkExpr(QueryEnv env, QueryEnv folioEnv, genrap.reportschema.document.Expr expr, ExprOrigin origin) {
@@ -41,13 +37,11 @@ namespace genrap.manip.impl.common.visitors {
             string text = this.printer.print(expr.getExpr(), env, folioEnv);
             // Each expression adds one entry keyed by its id to the collected texts.
             this.exprsText = this.exprsText.put(ExprText.create(expr.getId(), text));
-            genrap.reportschema.document.Expr value = expr; 
-            return value;
+            return expr;
         }
 		
         public virtual ExprsText getResult() {
-            ExprsText value = this.exprsText; 
-            return value;
+            return this.exprsText;
         }
 		
         [JavaInterface]

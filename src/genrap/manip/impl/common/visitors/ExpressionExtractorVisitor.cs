@@ -19,28 +19,24 @@ namespace genrap.manip.impl.common.visitors {
 		}
 		
 		public virtual ParamPrompt walkPrompt(QueryEnv env, ParamPrompt prompt) {
-			ParamPrompt value = prompt;
-			return value;
+			return prompt;
 		}
 		
 		public virtual RSGrid walkGrid(QueryEnv env, RSGrid grid) {
 			// A grid and a chart each register the identifier of their base query with its
 			// iterator, so the two differ only in the origin they record.
 			this.exprs = this.exprs.put(NamedExpr.create(grid.getBaseRef().getIdent(), NamedExprKind.createBaseRef(grid.getBaseRef().getQuery().getExpr().getIter()), env.getStack(), ExprOrigin.createTable()));
-			RSGrid value = grid;
-			return value;
+			return grid;
 		}
 		
 		public virtual RSChart walkChart(QueryEnv env, RSChart chart) {
 			this.exprs = this.exprs.put(NamedExpr.create(chart.getBaseRef().getIdent(), NamedExprKind.createBaseRef(chart.getBaseRef().getQuery().getExpr().getIter()), env.getStack(), ExprOrigin.createChart()));
-			RSChart value = chart;
-			return value;
+			return chart;
 		}
 		
 		public virtual IdentExpr walkExpr(QueryEnv env, string id, IdentExpr expr) {
 			this.exprs = this.exprs.put(NamedExpr.create(id, NamedExprKind.createUnsupported(), env.getStack(), ExprOrigin.createOther()));
-			IdentExpr value = expr;
-			return value;
+			return expr;
 		}
 
 		/// <summary>
@@ -76,13 +72,11 @@ namespace genrap.manip.impl.common.visitors {
 				}
 				this.exprs = this.exprs.put(NamedExpr.create(varRefOption.asId(), NamedExprKind.createUnsupported(), env.getStack(), origin));
 			}
-			genrap.reportschema.document.Expr value2 = expr; 
-			return value2;
+			return expr;
 		}
 		
 		public virtual ExprDict getResult() {
-			ExprDict value = this.exprs; 
-			return value;
+			return this.exprs;
 		}
 	}
 }

@@ -35,8 +35,7 @@ namespace genrap.manip.impl.common.visitors
 		
 		public virtual genrap.odl.intf.types.expr.ValueExpr visit(genrap.odl.intf.types.expr.AttrValueExpr expr, genrap.odl.intf.types.query.QueryEnv env)
 		{
-			genrap.odl.intf.types.expr.ValueExpr result = genrap.odl.intf.types.expr.ValueExpr.createAttribute(expr);
-			return result;
+			return genrap.odl.intf.types.expr.ValueExpr.createAttribute(expr);
 		}
 		
 		/// <summary>
@@ -91,8 +90,7 @@ namespace genrap.manip.impl.common.visitors
 		/// </summary>
 		public virtual genrap.odl.intf.types.expr.EnvRef visit(genrap.odl.intf.types.expr.EnvRef ref_Renamed, genrap.odl.intf.types.query.QueryEnv env)
 		{
-			genrap.odl.intf.types.expr.EnvRef result = ref_Renamed;
-			return result;
+			return ref_Renamed;
 		}
 	}
 }

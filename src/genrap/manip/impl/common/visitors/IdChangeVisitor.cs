@@ -60,8 +60,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				result = newId;
 			}
-			System.String returnToken = result;
-			return returnToken;
+			return result;
 		}
 		
 		/// <summary>
@@ -72,8 +71,7 @@ namespace genrap.manip.impl.common.visitors
 		{
 			IdChangeRefVisitor exprIdChangeChange = new IdChangeRefVisitor(ids);
 			VarRefWalker varRefWalker = new VarRefWalker(exprs, exprIdChangeChange, null);
-			genrap.reportschema.document.VarRef varRef = varRefWalker.walk(genrap.reportschema.document.VarRef.create(vRef.getIdent(), vRef.getQuery()), env);
-			return varRef;
+			return varRefWalker.walk(genrap.reportschema.document.VarRef.create(vRef.getIdent(), vRef.getQuery()), env);
 		}
 		
 		/// <summary>
@@ -99,8 +97,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				throw genrap.manip.impl.err.ManipErrors.internalError();
 			}
-			genrap.odl.intf.types.query.IdentExpr result = expr;
-			return result;
+			return expr;
 		}
 		
 		/// <summary>
@@ -158,8 +155,7 @@ namespace genrap.manip.impl.common.visitors
 			genrap.odl.intf.types.query.OrderedForExpr expr = baseRef.getQuery().getExpr();
 			expr = expr.setIter(walkForExpr(env, expr.getIter()));
 			expr = expr.setSortOrder(walkSortOrder(env, expr.getSortOrder()));
-			genrap.reportschema.document.IterRef retValue = baseRef.setQuery(genrap.odl.intf.types.query.RSQueryBaseRef.create(expr));
-			return retValue;
+			return baseRef.setQuery(genrap.odl.intf.types.query.RSQueryBaseRef.create(expr));
 		}
 		
 		/// <summary>
@@ -176,8 +172,7 @@ namespace genrap.manip.impl.common.visitors
 				orderExpr = orderExpr.setExpr(walkExpr(env, orderExpr.getExpr()));
 				result = result.add(orderExpr);
 			}
-			genrap.odl.intf.types.query.SortOrder returnToken = result;
-			return returnToken;
+			return result;
 		}
 		
 		private genrap.odl.intf.types.expr.ForExpr walkForExpr(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.ForExpr iter)
@@ -213,16 +208,14 @@ namespace genrap.manip.impl.common.visitors
 		private genrap.odl.intf.types.expr.IterGroupExpr walkIterGroup(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.IterGroupExpr expr)
 		{
 			expr = expr.setFilter(walkExpr(env, expr.getFilter()));
-			genrap.odl.intf.types.expr.IterGroupExpr result = expr;
-			return result;
+			return expr;
 		}
 		
 		private genrap.odl.intf.types.expr.GroupByExpr walkGroupBy(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.GroupByExpr expr)
 		{
 			expr = expr.setIter(walkGroupByForExpr(env, expr.getIter()));
 			expr = expr.setFilter(walkExpr(env, expr.getFilter()));
-			genrap.odl.intf.types.expr.GroupByExpr result = expr;
-			return result;
+			return expr;
 		}
 		
 		private genrap.odl.intf.types.expr.GroupByForExpr walkGroupByForExpr(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.GroupByForExpr iter)
@@ -230,16 +223,14 @@ namespace genrap.manip.impl.common.visitors
 			// The group-by iteration is turned into a ForExpr, walked, then turned back, so it
 			// goes through the same rules as other iterations.
 			genrap.odl.intf.types.expr.ForExpr nIter = walkForExpr(env, genrap.odl.helpers.ForExprHelpers.toForExpr(iter));
-			genrap.odl.intf.types.expr.GroupByForExpr result = genrap.odl.helpers.ForExprHelpers.toGroupByForExpr(nIter);
-			return result;
+			return genrap.odl.helpers.ForExprHelpers.toGroupByForExpr(nIter);
 		}
 		
 		private genrap.odl.intf.types.expr.ForEntity walkForEntity(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.ForEntity entity)
 		{
 			entity = entity.setDomain(walkDomain(env, entity.getDomain()));
 			entity = entity.setFilter(walkExpr(env, entity.getFilter()));
-			genrap.odl.intf.types.expr.ForEntity result = entity;
-			return result;
+			return entity;
 		}
 		
 		private genrap.odl.intf.types.expr.DomainExpr walkDomain(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.expr.DomainExpr domain)
@@ -277,8 +268,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				args = args.put(ix, walkExpr(env, args.get(ix)));
 			}
-			genrap.odl.intf.types.expr.ValueExprs result = args;
-			return result;
+			return args;
 		}
 		
 		/// <summary>
@@ -289,8 +279,7 @@ namespace genrap.manip.impl.common.visitors
 		{
 			IdChangeRefVisitor exprIdChangeChange = new IdChangeRefVisitor(ids);
 			VarRefWalker varRefWalker = new VarRefWalker(exprs, exprIdChangeChange, null);
-			genrap.odl.intf.types.expr.ValueExpr result = varRefWalker.walk(vExpr, env);
-			return result;
+			return varRefWalker.walk(vExpr, env);
 		}
 		
 		/// <summary>
@@ -302,8 +291,7 @@ namespace genrap.manip.impl.common.visitors
 			prompt = prompt.setDisplayCondition(walkPromptCondition(prompt.getDisplayCondition(), env));
 			prompt = prompt.setReadOnly(walkPromptCondition(prompt.getReadOnly(), env));
 			prompt = prompt.setParamType(walkPromptType(prompt.getParamType(), env));
-			genrap.reportschema.document.ParamPrompt result = prompt;
-			return result;
+			return prompt;
 		}
 		
 		private genrap.reportschema.document.ParamPromptType walkPromptType(genrap.reportschema.document.ParamPromptType paramType, genrap.odl.intf.types.query.QueryEnv env)
@@ -346,8 +334,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
 			}
-			genrap.reportschema.document.SingleValueParamPrompt result = prompt;
-			return result;
+			return prompt;
 		}
 		
 		private genrap.reportschema.document.ListValueParamPrompt walkPromptVL(genrap.reportschema.document.ListValueParamPrompt prompt, genrap.odl.intf.types.query.QueryEnv env)
@@ -382,8 +369,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
 			}
-			genrap.reportschema.document.ListValueParamPrompt result = prompt;
-			return result;
+			return prompt;
 		}
 		
 		private genrap.reportschema.document.ValueFromList walkPromptFromList(genrap.reportschema.document.ValueFromList list, genrap.odl.intf.types.query.QueryEnv env)
@@ -402,8 +388,7 @@ namespace genrap.manip.impl.common.visitors
 			}
 			else
 				throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
-			genrap.reportschema.document.ValueFromList result = list;
-			return result;
+			return list;
 		}
 		
 		private genrap.reportschema.document.EntityParamPrompt walkPromptEV(genrap.reportschema.document.EntityParamPrompt prompt, genrap.odl.intf.types.query.QueryEnv env)
@@ -420,8 +405,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				prompt = prompt.setDisplayValueFilter(walkExpr(env, valueFilter));
 			}
-			genrap.reportschema.document.EntityParamPrompt result = prompt;
-			return result;
+			return prompt;
 		}
 		
 		/// <summary>

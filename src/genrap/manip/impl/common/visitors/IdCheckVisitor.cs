@@ -27,8 +27,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				res = false;
 			}
-			genrap.reportschema.document.RSGrid result = grid;
-			return result;
+			return grid;
 		}
 		
 		public virtual genrap.reportschema.document.RSChart walkChart(genrap.odl.intf.types.query.QueryEnv env, genrap.reportschema.document.RSChart chart)
@@ -37,8 +36,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				res = false;
 			}
-			genrap.reportschema.document.RSChart result = chart;
-			return result;
+			return chart;
 		}
 		
 		public virtual genrap.odl.intf.types.query.IdentExpr walkExpr(genrap.odl.intf.types.query.QueryEnv env, System.String id, genrap.odl.intf.types.query.IdentExpr expr)
@@ -47,8 +45,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				res = false;
 			}
-			genrap.odl.intf.types.query.IdentExpr result = expr;
-			return result;
+			return expr;
 		}
 		
 		/// <summary>
@@ -115,8 +112,7 @@ namespace genrap.manip.impl.common.visitors
 		/// </summary>
 		public virtual genrap.reportschema.document.ParamPrompt walkPrompt(genrap.odl.intf.types.query.QueryEnv env, genrap.reportschema.document.ParamPrompt prompt)
 		{
-			genrap.reportschema.document.ParamPrompt result = prompt;
-			return result;
+			return prompt;
 		}
 	}
 }

@@ -27,8 +27,7 @@ namespace genrap.manip.impl.common.visitors
 		/// </summary>
 		public virtual genrap.odl.intf.types.expr.ValueExpr visit(genrap.odl.intf.types.expr.AttrValueExpr expr, genrap.odl.intf.types.query.QueryEnv env)
 		{
-			genrap.odl.intf.types.expr.ValueExpr result = genrap.odl.intf.types.expr.ValueExpr.createAttribute(expr);
-			return result;
+			return genrap.odl.intf.types.expr.ValueExpr.createAttribute(expr);
 		}
 		
 		public virtual genrap.odl.intf.types.expr.ForExprVal visit(System.String id, genrap.odl.intf.types.expr.ForExpr expr, genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.query.EnvStack stack)
@@ -59,8 +58,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				throw genrap.manip.impl.err.ManipErrors.internalError();
 			}
-			System.String result = id;
-			return result;
+			return id;
 		}
 		
 		/// <summary>
@@ -68,8 +66,7 @@ namespace genrap.manip.impl.common.visitors
 		/// </summary>
 		public virtual genrap.odl.intf.types.expr.EnvRef visit(genrap.odl.intf.types.expr.EnvRef ref_Renamed, genrap.odl.intf.types.query.QueryEnv env)
 		{
-			genrap.odl.intf.types.expr.EnvRef result = ref_Renamed;
-			return result;
+			return ref_Renamed;
 		}
 	}
 }

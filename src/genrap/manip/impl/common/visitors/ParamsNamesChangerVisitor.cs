@@ -30,8 +30,7 @@ namespace genrap.manip.impl.common.visitors
 			genrap.reportschema.document.IterRef baseRef = grid.getBaseRef();
 			baseRef = walkIterRef(env, baseRef);
 			grid = grid.setBaseRef(baseRef);
-			genrap.reportschema.document.RSGrid result = grid;
-			return result;
+			return grid;
 		}
 		
 		/// <summary>
@@ -40,8 +39,7 @@ namespace genrap.manip.impl.common.visitors
 		/// </summary>
 		public virtual genrap.reportschema.document.Expr walkExpr(genrap.odl.intf.types.query.QueryEnv env, genrap.odl.intf.types.query.QueryEnv folioEnv, genrap.reportschema.document.Expr expr, genrap.odl.intf.types.query.ExprOrigin origin)
 		{
-			genrap.reportschema.document.Expr result = genrap.manip.impl.common.visitors.ExprParamsNamesChanger.change(expr, entNames, valNames);
-			return result;
+			return genrap.manip.impl.common.visitors.ExprParamsNamesChanger.change(expr, entNames, valNames);
 		}
 		
 		private genrap.reportschema.document.IterRef walkIterRef(genrap.odl.intf.types.query.QueryEnv env, genrap.reportschema.document.IterRef baseRef)
@@ -53,8 +51,7 @@ namespace genrap.manip.impl.common.visitors
 			fe = fe.setSortOrder(genrap.manip.impl.common.visitors.ExprParamsNamesChanger.change(fe.getSortOrder(), entNames, valNames));
 			// The query is rebuilt from the renamed for-expression and set on a new reference; the
 			// incoming reference is not the one returned.
-			genrap.reportschema.document.IterRef result = baseRef.setQuery(genrap.odl.intf.types.query.RSQueryBaseRef.create(fe));
-			return result;
+			return baseRef.setQuery(genrap.odl.intf.types.query.RSQueryBaseRef.create(fe));
 		}
 		
 		public virtual genrap.reportschema.document.RSChart walkChart(genrap.odl.intf.types.query.QueryEnv env, genrap.reportschema.document.RSChart chart)
@@ -97,14 +94,12 @@ namespace genrap.manip.impl.common.visitors
 				xLabels = xLabels.setExpr(nxLabel);
 				chart = chart.setXLabels(xLabels);
 			}
-			genrap.reportschema.document.RSChart result = chart;
-			return result;
+			return chart;
 		}
 		
 		public virtual genrap.odl.intf.types.query.IdentExpr walkExpr(genrap.odl.intf.types.query.QueryEnv env, string id, genrap.odl.intf.types.query.IdentExpr expr)
 		{
-			genrap.odl.intf.types.query.IdentExpr result = genrap.manip.impl.common.visitors.ExprParamsNamesChanger.change(expr, entNames, valNames);
-			return result;
+			return genrap.manip.impl.common.visitors.ExprParamsNamesChanger.change(expr, entNames, valNames);
 		}
 		
 		public virtual genrap.reportschema.document.ParamPrompt walkPrompt(genrap.odl.intf.types.query.QueryEnv env, genrap.reportschema.document.ParamPrompt prompt)
@@ -130,8 +125,7 @@ namespace genrap.manip.impl.common.visitors
 			prompt = prompt.setDisplayCondition(walkPromptCondition(prompt.getDisplayCondition(), env));
 			prompt = prompt.setReadOnly(walkPromptCondition(prompt.getReadOnly(), env));
 			prompt = prompt.setParamType(walkPromptType(prompt.getParamType(), env));
-			genrap.reportschema.document.ParamPrompt result = prompt;
-			return result;
+			return prompt;
 		}
 		
 		private genrap.reportschema.document.ParamPromptType walkPromptType(genrap.reportschema.document.ParamPromptType paramType, genrap.odl.intf.types.query.QueryEnv env)
@@ -188,8 +182,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
 			}
-			genrap.reportschema.document.SingleValueParamPrompt result = prompt;
-			return result;
+			return prompt;
 		}
 		
 		private genrap.reportschema.document.ListValueParamPrompt walkPromptVL(genrap.reportschema.document.ListValueParamPrompt prompt, genrap.odl.intf.types.query.QueryEnv env)
@@ -240,8 +233,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
 			}
-			genrap.reportschema.document.ListValueParamPrompt result = prompt;
-			return result;
+			return prompt;
 		}
 		
 		private genrap.reportschema.document.ValueFromList walkPromptFromList(genrap.reportschema.document.ValueFromList list, genrap.odl.intf.types.query.QueryEnv env)
@@ -260,8 +252,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				throw genrap.manip.impl.err.ManipErrors.inconsistentSchema();
 			}
-			genrap.reportschema.document.ValueFromList result = list;
-			return result;
+			return list;
 		}
 		
 		private genrap.reportschema.document.EntityParamPrompt walkPromptEV(genrap.reportschema.document.EntityParamPrompt prompt, genrap.odl.intf.types.query.QueryEnv env)
@@ -277,8 +268,7 @@ namespace genrap.manip.impl.common.visitors
 			{
 				prompt = prompt.setDisplayValueFilter(genrap.manip.impl.common.visitors.ExprParamsNamesChanger.change(fe, entNames, valNames));
 			}
-			genrap.reportschema.document.EntityParamPrompt result = prompt;
-			return result;
+			return prompt;
 		}
 		
 		private genrap.reportschema.document.ParamPromptCondition walkPromptCondition(genrap.reportschema.document.ParamPromptCondition cond, genrap.odl.intf.types.query.QueryEnv env)
@@ -310,15 +300,13 @@ namespace genrap.manip.impl.common.visitors
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone((object)this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string result = ObjectImpl.jloToString((object)this);
-			return result;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

@@ -376,8 +376,7 @@ namespace genrap.manip.impl.common.visitors {
        ident);
       }
       var val = checkValueExpr(expr.getFilter(), env);
-      var res = expr.setFilter(val);
-      return res;
+      return expr.setFilter(val);
     }
 
     private int checkStackIdx(int stackIdx, genrap.odl.intf.types.query.QueryEnv env) {

@@ -44,8 +44,7 @@ namespace genrap.manip.impl.complex.common
         
         public static bool allBeginParSelected(RSSelParPtr ptr, RSPar par)
         {
-            bool selected = NormalCutHelper.isLeftParCut(ptr, par);
-            return selected;
+            return NormalCutHelper.isLeftParCut(ptr, par);
         }
         
         /// <summary>
@@ -65,8 +64,7 @@ namespace genrap.manip.impl.complex.common
                 flag = 1;
             }
             
-            bool selected = flag != 0;
-            return selected;
+            return flag != 0;
         }
         
         /// <summary>
@@ -98,8 +96,7 @@ namespace genrap.manip.impl.complex.common
         
         public static bool allEndParSelected(RSSelParPtr ptr, RSPar par)
         {
-            bool selected = NormalCutHelper.isRightParCut(ptr, par);
-            return selected;
+            return NormalCutHelper.isRightParCut(ptr, par);
         }
         
         /// <summary>
@@ -108,8 +105,7 @@ namespace genrap.manip.impl.complex.common
         /// </summary>
         public static bool allEndTableSelected(int row, RSTable table)
         {
-            bool selected = (row == (table.getRows().size() - 1) ? 1 : 0) != 0;
-            return selected;
+            return (row == (table.getRows().size() - 1) ? 1 : 0) != 0;
         }
         
         /// <summary>
@@ -119,8 +115,7 @@ namespace genrap.manip.impl.complex.common
         public static bool allNormalGridSelected(RSIterRow row, RSIterRow row2, RSGrid 
                                                  grid)
         {
-            bool selected = true;
-            return selected;
+            return true;
         }
         
         /// <summary>
@@ -140,8 +135,7 @@ namespace genrap.manip.impl.complex.common
                 flag = 1;
             }
             
-            bool selected = flag != 0;
-            return selected;
+            return flag != 0;
         }
         
         public AllSelected()

@@ -130,15 +130,13 @@ namespace genrap.manip.impl.complex.common
                 }
             }
             
-            ArtResult result = ArtResult.create(remappers, entTails, vTails);
-            return result;
+            return ArtResult.create(remappers, entTails, vTails);
         }
         
         private RemapperAction getValueAction(DataType tailType, bool isList, string paramName, 
                                               LinkPath cutLink)
         {
-            RemapperAction action = RemapperAction.mkAddVParam(paramName, tailType, isList);
-            return action;
+            return RemapperAction.mkAddVParam(paramName, tailType, isList);
         }
         
         /// <summary>
@@ -528,8 +526,7 @@ namespace genrap.manip.impl.complex.common
                                          ERSchema schema, ReportSchema report)
         {
             AddOptParamAction paramAction = AddOptParamAction.create(entity, paramName, path);
-            RemapperAction action = RemapperAction.createAddOptParam(paramAction);
-            return action;
+            return RemapperAction.createAddOptParam(paramAction);
         }
         
         /// <summary>
@@ -564,20 +561,17 @@ namespace genrap.manip.impl.complex.common
             }
             
             @params = @params.put(name, name);
-            ParamCreateRes result = ParamCreateRes.create(name, @params);
-            return result;
+            return ParamCreateRes.create(name, @params);
         }
         
         public virtual ClipboardDataContext getContext()
         {
-            ClipboardDataContext result = clipContext;
-            return result;
+            return clipContext;
         }
         
         public virtual RSContent getContent()
         {
-            RSContent result = content;
-            return result;
+            return content;
         }
     }
 }

@@ -25,8 +25,7 @@ namespace genrap.manip.impl.complex.common
             }
             
             {
-                ExprDict result = exprs;
-                return result;
+                return exprs;
             }
         }
         
@@ -46,8 +45,7 @@ namespace genrap.manip.impl.complex.common
             }
             
             {
-                ExprDict result = exprs;
-                return result;
+                return exprs;
             }
         }
         

@@ -149,8 +149,7 @@ namespace genrap.manip.impl.complex.common
                 flag = 1;
             }
             
-            bool allCols = flag != 0;
-            return allCols;
+            return flag != 0;
         }
         
         /// <summary>
@@ -158,8 +157,7 @@ namespace genrap.manip.impl.complex.common
         /// </summary>
         private RSTableSelPtr asTableSel(RSGridSelPtr ptr)
         {
-            RSTableSelPtr tablePtr = RSTableSelPtr.create(0, ptr.getCol());
-            return tablePtr;
+            return RSTableSelPtr.create(0, ptr.getCol());
         }
     }
 }

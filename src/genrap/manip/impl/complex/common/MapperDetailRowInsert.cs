@@ -115,8 +115,7 @@ namespace genrap.manip.impl.complex.common
                 flag = 1;
             }
             
-            bool allCols = flag != 0;
-            return allCols;
+            return flag != 0;
         }
     }
 }

@@ -28,8 +28,7 @@ namespace genrap.manip.impl.complex.cut
 		public static genrap.manip.impl.types.CutResult cut(genrap.odl.intf.types.erschema.ERSchema schema, genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSGridSel sel, genrap.reportschema.selAndPtrs.RSPlace placeOrNull, bool beforePaste)
 		{
 			GridCut cut = new GridCut(sel, schema, report, placeOrNull, beforePaste);
-			genrap.manip.impl.types.CutResult result = cut.cut();
-			return result;
+			return cut.cut();
 		}
 		
 		private genrap.manip.impl.types.CutResult cut()
@@ -87,8 +86,7 @@ namespace genrap.manip.impl.complex.cut
 			genrap.odl.intf.types.query.ExprDict clipExpr = genrap.odl.intf.types.query.ExprDict.EMPTY;
 			genrap.reportschema.clipboard.RSClipboard clipboard = 
 				genrap.reportschema.clipboard.RSClipboard.createEmpty();
-			genrap.manip.impl.types.CutResult cutResult = genrap.manip.impl.helpers.ResultHelper.createWithClipbordAndPlaceRemoveSel(reportAfterManip, contentManip.getShape(), clipboard, placeOrNull, clipExpr, contentExpr);
-			return cutResult;
+			return genrap.manip.impl.helpers.ResultHelper.createWithClipbordAndPlaceRemoveSel(reportAfterManip, contentManip.getShape(), clipboard, placeOrNull, clipExpr, contentExpr);
 		}
 		
 		/// <summary>
@@ -143,14 +141,12 @@ namespace genrap.manip.impl.complex.cut
 				genrap.manip.impl.common.ExpressionExtractor.extract(clips, schema, genrap.manip.impl.data.DataContextUtil.createInitialEnv(schema, dataContextCut));
 			// The caret is placed at the start of the content element at the grid's former
 			// position.
-			genrap.manip.impl.types.CutResult cutResult = genrap.manip.impl.helpers.ResultHelper.createWithClipbordAndPlace(report, contentManip.getShape(), genrap.reportschema.selAndPtrs.RSCaret.create(gridPtr.getContent(), genrap.manip.impl.helpers.CaretHelper.createSuffixAtBeginOfContentElem(content, gridPtr.getPos())), clipboard, place, clipExpr, contentExpr);
-			return cutResult;
+			return genrap.manip.impl.helpers.ResultHelper.createWithClipbordAndPlace(report, contentManip.getShape(), genrap.reportschema.selAndPtrs.RSCaret.create(gridPtr.getContent(), genrap.manip.impl.helpers.CaretHelper.createSuffixAtBeginOfContentElem(content, gridPtr.getPos())), clipboard, place, clipExpr, contentExpr);
 		}
 		
 		private static genrap.reportschema.document.RSContent createWith(genrap.reportschema.document.RSContentElem elem)
 		{
-			genrap.reportschema.document.RSContent clips = genrap.manip.impl.helpers.ContentHelper.createWith(elem);
-			return clips;
+			return genrap.manip.impl.helpers.ContentHelper.createWith(elem);
 		}
 		
 		/// <summary>
@@ -232,8 +228,7 @@ namespace genrap.manip.impl.complex.cut
 			genrap.odl.intf.types.query.ExprDict clipExpr = genrap.manip.impl.common.ExpressionExtractor.extract(clips, schema, genrap.manip.impl.data.DataContextUtil.createInitialEnv(schema, dataContextCut));
 			genrap.reportschema.clipboard.RSClipboard clipboard = 
 				genrap.reportschema.clipboard.RSClipboard.createContent(contentClipboard);
-			genrap.manip.impl.types.CutResult cutResult = genrap.manip.impl.helpers.ResultHelper.createWithClipbordAndPlaceRemoveSel(reportAfterManip, contentManip.getShape(), clipboard, place, clipExpr, contentExpr);
-			return cutResult;
+			return genrap.manip.impl.helpers.ResultHelper.createWithClipbordAndPlaceRemoveSel(reportAfterManip, contentManip.getShape(), clipboard, place, clipExpr, contentExpr);
 		}
 		
 		/// <summary>
@@ -307,14 +302,12 @@ namespace genrap.manip.impl.complex.cut
 			bool isDetailsSet = genrap.manip.impl.helpers.GridRowHelper.isBetweenOrEqual(genrap.reportschema.document.RSIterRow.createDetail(), sel.getBegin().getRow(), sel.getEnd().getRow());
 			bool isPageFooterSet = genrap.manip.impl.helpers.GridRowHelper.isBetweenOrEqual(genrap.reportschema.document.RSIterRow.createPageFooter(), sel.getBegin().getRow(), sel.getEnd().getRow());
 			bool isFooterSet = genrap.manip.impl.helpers.GridRowHelper.isBetweenOrEqual(genrap.reportschema.document.RSIterRow.createFooter(), sel.getBegin().getRow(), sel.getEnd().getRow());
-			genrap.manip.impl.types.ConvertInfo info = genrap.manip.impl.types.ConvertInfo.create(isHeaderSet, isPageHeaderSet, isDetailsSet, isPageFooterSet, isFooterSet);
-			return info;
+			return genrap.manip.impl.types.ConvertInfo.create(isHeaderSet, isPageHeaderSet, isDetailsSet, isPageFooterSet, isFooterSet);
 		}
 		
 		public static genrap.reportschema.document.RSContent createWith(genrap.reportschema.document.RSGrid grid)
 		{
-			genrap.reportschema.document.RSContent clips = genrap.manip.impl.helpers.ContentHelper.createWith(genrap.reportschema.document.RSContentElem.createGrid(grid));
-			return clips;
+			return genrap.manip.impl.helpers.ContentHelper.createWith(genrap.reportschema.document.RSContentElem.createGrid(grid));
 		}
 		
 		/// <summary>

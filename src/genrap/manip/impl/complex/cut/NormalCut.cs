@@ -153,8 +153,7 @@ namespace genrap.manip.impl.complex.cut
 
 			RSContentModifierArray cond = cm.getCutCondSel(content, begin, end, optimize, left.getMapperInfo(), right.getMapperInfo());
 
-			RSContent clipboard = RSContent.create(cond, links, elems);
-			return clipboard;
+			return RSContent.create(cond, links, elems);
 		}
 
 		private static bool isNeedForJoinParagraphs(RSContentElems elems, int lIx, bool doJoin,

@@ -381,8 +381,7 @@ namespace genrap.manip.impl.complex.cut
         {
             RSTableCell cell = asCell(table.getRows().get(row1).getCells().get(col1));
 
-            RSTableSelPtr span = RSTableSelPtr.create(cell.getRowspan(), cell.getColspan());
-            return span;
+            return RSTableSelPtr.create(cell.getRowspan(), cell.getColspan());
         }
 
         private static RSTableCell asCell(RSTableCellOption tc)
@@ -474,8 +473,7 @@ namespace genrap.manip.impl.complex.cut
 
         public static RSContent createWith(RSTable table)
         {
-            RSContent content = ContentHelper.createWith(RSContentElem.createTable(table));
-            return content;
+            return ContentHelper.createWith(RSContentElem.createTable(table));
         }
     }
 }

@@ -63,8 +63,7 @@ namespace genrap.manip.impl.complex.cutandpaste
 
 		public static bool isInside(ReportSchema report, RSCaret caret, RSSel sel)
         {
-			bool result = InsideCaretChecker.isInsideCaret(report,caret,sel);
-			return result;
+			return InsideCaretChecker.isInsideCaret(report,caret,sel);
 		}
 	}
 }

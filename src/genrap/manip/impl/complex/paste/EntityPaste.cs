@@ -417,8 +417,7 @@ namespace genrap.manip.impl.complex.paste
 		
 		private static genrap.reportschema.SelectedRemapper correctRemapperKey(genrap.reportschema.SelectedRemapper r, string paramName)
 		{
-			genrap.reportschema.SelectedRemapper val = r.setKey(genrap.reportschema.RemapperKey.createEnvRef(genrap.odl.intf.types.expr.EnvRef.createParam(paramName)));
-			return val;
+			return r.setKey(genrap.reportschema.RemapperKey.createEnvRef(genrap.odl.intf.types.expr.EnvRef.createParam(paramName)));
 		}
 		
 		private static genrap.manip.impl.types.EntityContentRes createIterContent(genrap.reportschema.clipboard.EntityPart @ref, genrap.manip.intf.types.NewElemStyle style, string entName, genrap.odl.intf.types.query.ExprDict exprs, genrap.odl.intf.types.expr.ValueExprs fArgsOrNull, genrap.odl.intf.types.erschema.ERSchema er)
@@ -767,8 +766,7 @@ namespace genrap.manip.impl.complex.paste
 		{
 			grid = grid.setNormalHeader(updateHeader(style, i, field, grid.tryGetNormalHeader()))
 			;
-			genrap.reportschema.document.RSGrid val = grid;
-			return val;
+			return grid;
 		}
 		
 		/// <summary>
@@ -804,8 +802,7 @@ namespace genrap.manip.impl.complex.paste
 		
 		private static genrap.reportschema.document.RSPar createParWithElem(genrap.manip.intf.types.NewElemStyle style, genrap.reportschema.document.RSParElemKind kind)
 		{
-			genrap.reportschema.document.RSPar val = addElemToPar(createEmptyPar(style), style, kind);
-			return val;
+			return addElemToPar(createEmptyPar(style), style, kind);
 		}
 		
 		private static genrap.reportschema.document.RSPar addElemToPar(genrap.reportschema.document.RSPar par, genrap.manip.intf.types.NewElemStyle style, genrap.reportschema.document.RSParElemKind kind)
@@ -887,8 +884,7 @@ namespace genrap.manip.impl.complex.paste
 		
 		public static genrap.reportschema.document.BackgroundStyle createDefaultBackgroundStyle()
 		{
-			genrap.reportschema.document.BackgroundStyle val = DEFAULT_BACKGROUND_STYLE;
-			return val;
+			return DEFAULT_BACKGROUND_STYLE;
 		}
 		
 		private static genrap.reportschema.@base.RSBorderLine createEmptyBorderLine()
@@ -905,20 +901,17 @@ namespace genrap.manip.impl.complex.paste
 		
 		public static genrap.reportschema.document.RSMargin createDefaultGridMargin()
 		{
-			genrap.reportschema.document.RSMargin val = DEFAULT_GRID_MARGINS;
-			return val;
+			return DEFAULT_GRID_MARGINS;
 		}
 		
 		public static bool createDefaultAvoidBreaking()
 		{
-			bool val = false;
-			return val;
+			return false;
 		}
 		
 		public static bool createDefaultAddBorderThickness()
 		{
-			bool val = false;
-			return val;
+			return false;
 		}
 		
 		private static genrap.manip.impl.types.EntityContentRes createPlainContent(genrap.reportschema.clipboard.EntityPart @ref, genrap.manip.intf.types.NewElemStyle style, string entName, genrap.odl.intf.types.query.ExprDict exprs, genrap.odl.intf.types.erschema.ERSchema schema, genrap.reportschema.document.ReportSchema report)

@@ -56,8 +56,7 @@ namespace genrap.manip.impl.complex.paste {
                 genrap.manip.impl.structmanip.ReportManip.getContent(report, ptrToOurContent);
             genrap.manip.impl.types.GridManipResult result = 
                 genrap.manip.impl.types.GridManipResult.create(destGrid, content, genrap.manip.impl.types.ManipShape.EMPTY);
-            genrap.manip.impl.types.NewManipResult heri = GridPaste.pasteContent(result, destGrid, pasteContent, report, place, clipboard.tryGetTitle());
-            return heri;
+            return GridPaste.pasteContent(result, destGrid, pasteContent, report, place, clipboard.tryGetTitle());
         }
         private static genrap.manip.impl.types.NewManipResult pasteContent(
             genrap.manip.impl.types.GridManipResult result, 
@@ -95,8 +94,7 @@ namespace genrap.manip.impl.complex.paste {
             }
             // The caret uses the original column and row of the place, not the ones adjusted
             // above.
-            genrap.manip.impl.types.NewManipResult res = getResult(result.getGrid(), report, result.getContent(), result.getShape(), col, ptrToOurContent, pos, place.getRow());
-            return res;
+            return getResult(result.getGrid(), report, result.getContent(), result.getShape(), col, ptrToOurContent, pos, place.getRow());
         }
         private static genrap.manip.impl.types.GridManipResult pasteContentInCross(
             genrap.manip.impl.types.GridManipResult result, 
@@ -294,8 +292,7 @@ namespace genrap.manip.impl.complex.paste {
             // the caret.
             contentManip.updateGrid(gridManip);
             dGrid = gridManip.getResult();
-            genrap.manip.impl.types.NewManipResult made = getResult(dGrid, report, contentManip.getResult(), contentManip.getShape(), col, ptrToOurContent, pos, place.getRow());
-            return made;
+            return getResult(dGrid, report, contentManip.getResult(), contentManip.getShape(), col, ptrToOurContent, pos, place.getRow());
         }
         private static genrap.reportschema.document.RSGrid pasteGridInCross(
             int col, 
@@ -349,8 +346,7 @@ namespace genrap.manip.impl.complex.paste {
             }
             genrap.reportschema.selAndPtrs.RSReportContPtr ptrToOurContent = place.getGridPtr().getContent();
             int pos = place.getGridPtr().getPos();
-            genrap.manip.impl.types.NewManipResult heri = tryPasteTable(sTable, dGrid, report, place, ptrToOurContent, pos);
-            return heri;
+            return tryPasteTable(sTable, dGrid, report, place, ptrToOurContent, pos);
         }
         private static genrap.manip.impl.types.NewManipResult tryPasteTable(
             genrap.reportschema.document.RSTable sTable, 
@@ -421,8 +417,7 @@ namespace genrap.manip.impl.complex.paste {
                     break;
                 }
             }
-            genrap.manip.impl.types.NewManipResult made = getResult(result.getGrid(), report, result.getContent(), result.getShape(), col, context, pos, place.getRow());
-            return made;
+            return getResult(result.getGrid(), report, result.getContent(), result.getShape(), col, context, pos, place.getRow());
         }
         private static genrap.reportschema.selAndPtrs.RSIterEdge getNewRow(
             genrap.reportschema.selAndPtrs.RSIterEdge row)
@@ -610,8 +605,7 @@ namespace genrap.manip.impl.complex.paste {
 
             genrap.reportschema.selAndPtrs.RSCaretPtr prefix = 
                 genrap.manip.impl.helpers.CaretHelper.createSuffixAtBeginOfContent(content);
-            genrap.reportschema.selAndPtrs.RSCaret ret = genrap.reportschema.selAndPtrs.RSCaret.create(ptr, prefix);
-            return ret;
+            return genrap.reportschema.selAndPtrs.RSCaret.create(ptr, prefix);
         }
         private static genrap.reportschema.selAndPtrs.RSIterEdge updateRow(
             genrap.reportschema.selAndPtrs.RSIterEdge row, 

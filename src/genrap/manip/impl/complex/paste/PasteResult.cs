@@ -80,8 +80,7 @@ namespace genrap.manip.impl.complex.paste{
 			// The content is read again at the cell level, so the caret suffix points into the
 			// cell and not into the enclosing content.
 			content = ReportManip.getContent(report, contentPtr);
-			RSCaret caret = RSCaret.create(contentPtr, CaretHelper.createSuffixAtBeginOfContent(content));
-			return caret;
+			return RSCaret.create(contentPtr, CaretHelper.createSuffixAtBeginOfContent(content));
 		}
 	}
 }

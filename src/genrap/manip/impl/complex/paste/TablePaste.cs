@@ -98,8 +98,7 @@ namespace genrap.manip.impl.complex.paste{
 		private static RSCaret mkCaret(int row, int col, RSTable ta, RSReportContPtr ptr, int pos, RSContent content) {
 			ptr = ContextHelper.addEdge(ptr, RSContentEdge.create(pos, RSContentElemEdge.createTable(RSTableEdge.create(row, col))));
 			RSCaretPtr suffix = CaretHelper.createSuffixAtBeginOfContent(content);
-			RSCaret caret = RSCaret.create(ptr, suffix);
-			return caret;
+			return RSCaret.create(ptr, suffix);
 		}
 
 
@@ -168,8 +167,7 @@ namespace genrap.manip.impl.complex.paste{
 
 			RSCaret caret = mkCaret(row, col, ta, context, pos, TableCellHelper.asCell(ta.getRows().get(row).getCells().get(col)).getCell().getContent());
 
-			NewManipResult result = ResultHelper.createWithCaret(report, shape, caret);
-			return result;
+			return ResultHelper.createWithCaret(report, shape, caret);
 		}
 	}
 }

@@ -979,8 +979,7 @@ namespace genrap.manip.impl.complex.text
             QueryEnv env, ExprDict exprDict)
         {
             string txt = PrettyExprWriter.print(expr.getExpr(), ufn, er, env, exprDict);
-            OrderText ot = OrderText.create(txt, expr.getAscending());
-            return ot;
+            return OrderText.create(txt, expr.getAscending());
         }
 
         /// <summary>

@@ -96,8 +96,7 @@ namespace genrap.manip.impl.complex.text
 			walker.walk(env, report, visitor);
 			QueryEnv gridEnv = GridEnvExtractor.getGridEnv(schema, env, report, context);
 			ExprParser parser = new ExprParser(schema, env, gridEnv, ufn, visitor.getResult());
-			ForExpr forExpr = parser.tryParseForExpr(expr);
-			return forExpr;
+			return parser.tryParseForExpr(expr);
 		}
 
 		/// <summary>
@@ -108,8 +107,7 @@ namespace genrap.manip.impl.complex.text
 		{
 			OrderedForExpr queryExpr = iterRef.getQuery().getExpr();
 			queryExpr = queryExpr.setIter(forExpr);
-			IterRef newBaseRef = iterRef.setQuery(RSQueryBaseRef.create(queryExpr));
-			return newBaseRef;
+			return iterRef.setQuery(RSQueryBaseRef.create(queryExpr));
 		}
 
 		/// <summary>

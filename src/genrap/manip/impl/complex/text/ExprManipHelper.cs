@@ -24,8 +24,7 @@ namespace genrap.manip.impl.complex.text
     public class ExprManipHelper {
 
         public static ExprFormat convert(genrap.ufn.intf.types.ExprFormat exprFormat) {
-            ExprFormat result = ExprFormat.create(convert(exprFormat.getKind()), convert(exprFormat.getBreakSymbol()));
-            return result;
+            return ExprFormat.create(convert(exprFormat.getKind()), convert(exprFormat.getBreakSymbol()));
         }
 
         /// <summary>
@@ -91,8 +90,7 @@ namespace genrap.manip.impl.complex.text
         }
 
         private static EnumFormat convert(genrap.ufn.intf.types.EnumFormat format) {
-            EnumFormat result = EnumFormat.create(convert(format.getValues()), convert(format.getDefaultValue()));
-            return result;
+            return EnumFormat.create(convert(format.getValues()), convert(format.getDefaultValue()));
         }
 
         private static EnumDefault convert(genrap.ufn.intf.types.EnumDefault defaultValue) {
@@ -125,8 +123,7 @@ namespace genrap.manip.impl.complex.text
         }
 
         private static EnumValue convert(genrap.ufn.intf.types.EnumValue val) {
-            EnumValue result = EnumValue.create(val.getKey(), val.getValue());
-            return result;
+            return EnumValue.create(val.getKey(), val.getValue());
         }
 
         /// <summary>
@@ -134,8 +131,7 @@ namespace genrap.manip.impl.complex.text
         /// converted by the overloads below.
         /// </summary>
         private static BaseNumberFormat convert(genrap.ufn.intf.types.BaseNumberFormat number) {
-            BaseNumberFormat result = BaseNumberFormat.create(number.getDigtSep(), number.getDigtsAfterSep(), convert(number.getGrouping()), convert(number.getNumberFormat()), covert(number.getNegFormat()));
-            return result;
+            return BaseNumberFormat.create(number.getDigtSep(), number.getDigtsAfterSep(), convert(number.getGrouping()), convert(number.getNumberFormat()), covert(number.getNegFormat()));
         }
 
         /// <summary>
@@ -181,8 +177,7 @@ namespace genrap.manip.impl.complex.text
         }
 
         private static GroupFormat convert(genrap.ufn.intf.types.GroupFormat format) {
-            GroupFormat result = GroupFormat.create(format.getGroup(), format.getGroupSep());
-            return result;
+            return GroupFormat.create(format.getGroup(), format.getGroupSep());
         }
 
     }

@@ -69,13 +69,11 @@ namespace genrap.manip.impl.complex.text
         private static RSSel getSel(RSReportContPtr contentPtr, RSContentLinks links, LinkPtr ptr) {
             // Links and modifiers keep a conditional selection, which is turned into a plain
             // selection relative to the same content.
-            RSSel sel = SelHelper.convertCondSelToSel(contentPtr, links.get(ptr.getIdx()).getSelection());
-            return sel;
+            return SelHelper.convertCondSelToSel(contentPtr, links.get(ptr.getIdx()).getSelection());
         }
 
         private static RSSel getSel(RSReportContPtr contentPtr, RSContentModifierArray modifiers, GeneralExprPtr ptr) {
-            RSSel sel = SelHelper.convertCondSelToSel(contentPtr, modifiers.get(ptr.getIdx()).getSelection());
-            return sel;
+            return SelHelper.convertCondSelToSel(contentPtr, modifiers.get(ptr.getIdx()).getSelection());
         }
 
         private static RSSel getRegularSel(RSReportContPtr contentPtr, RSContent content, RSRegularElemPtr ptr) {

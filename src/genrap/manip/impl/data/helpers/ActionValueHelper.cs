@@ -113,8 +113,7 @@ namespace genrap.manip.impl.data.helpers {
         private static genrap.odl.intf.types.query.EnvItem getItem(genrap.odl.intf.types.query.EnvStackItem item, int itemIx) { 
             // Item index 0 names the stack entry's main item. Index n, from 1 up, names element
             // n-1 of its extra items.
-            genrap.odl.intf.types.query.EnvItem envItem = (itemIx == 0?item.getItem():item.getItems().@get(itemIx - 1));
-            return envItem;
+            return (itemIx == 0?item.getItem():item.getItems().@get(itemIx - 1));
         }
         
         private static string getIdent(genrap.odl.intf.types.query.EnvStackItem envItem) { 

@@ -202,8 +202,7 @@ namespace genrap.manip.impl.data.helpers {
     private EnvRef getAbsoluteRef(QueryEnv localEnv, EnvRef @ref) {
       // Converts a reference relative to the current local stack into one relative to the outer
       // environment, using the outer stack size as the base.
-      EnvRef r = DataEnvHelpers.getAbsoluteRef(localEnv, @ref, DataEnvHelpers.getStackSize(env));
-      return r;
+      return DataEnvHelpers.getAbsoluteRef(localEnv, @ref, DataEnvHelpers.getStackSize(env));
     }
 
     private int getAbsoluteRef(QueryEnv localEnv, int @ref) {
@@ -304,8 +303,7 @@ namespace genrap.manip.impl.data.helpers {
     }
 
     private Boolean isFree(QueryEnv localEnv, int stackIx) {
-      Boolean r = DataEnvHelpers.isFree(localEnv, stackIx, DataEnvHelpers.getStackSize(env));
-      return r;
+      return DataEnvHelpers.isFree(localEnv, stackIx, DataEnvHelpers.getStackSize(env));
     }
 
     private int getSize(QueryEnv localEnv) {

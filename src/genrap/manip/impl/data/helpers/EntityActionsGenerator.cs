@@ -118,8 +118,7 @@ public partial class EntityActionsGenerator
 
 	public static genrap.manip.impl.types.EntityInfoArray getAvaliableEntities(genrap.odl.intf.types.erschema.ERSchema schema, genrap.manip.impl.types.DataContext context)
 	{
-		genrap.manip.impl.types.EntityInfoArray ctx = extractDataContext(schema, context);
-		return ctx;
+		return extractDataContext(schema, context);
 	}
 
 	/// <summary>
@@ -229,8 +228,7 @@ public partial class EntityActionsGenerator
 			throw genrap.manip.impl.err.ManipErrors.internalError();
 		genrap.reportschema.LinkToAction lta = action.asLinkTo();
 		lta = lta.setLinkPath(lta.getLinkPath().add(link));
-		genrap.reportschema.RemapperAction ret = genrap.reportschema.RemapperAction.createLinkTo(lta);
-		return ret;
+		return genrap.reportschema.RemapperAction.createLinkTo(lta);
 	}
 
 	private genrap.reportschema.RemapperAction goByLoopEdge(genrap.manip.impl.types.NodeInfo info)

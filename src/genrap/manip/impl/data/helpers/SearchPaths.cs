@@ -148,8 +148,7 @@ public class SearchPaths
 			throw genrap.manip.impl.err.ManipErrors.internalError();
 		genrap.manip.impl.types.NodePath action = genrap.manip.impl.types.NodePath.createEdge(genrap.manip.impl.types.NodePathEdge.create(link, ix));
 		genrap.manip.impl.types.Enters enters = putKey(getKey(ix, link), action, info.getType().asNode());
-		genrap.manip.impl.types.NodeMap ret = map.put(destIx, info.setType(genrap.manip.impl.types.NodeInfoType.createNode(enters)));
-		return ret;
+		return map.put(destIx, info.setType(genrap.manip.impl.types.NodeInfoType.createNode(enters)));
 	}
 
 	private genrap.manip.impl.types.EntersKey getKey(System.Int32 ix, genrap.odl.intf.types.expr.RelLink link)
@@ -164,14 +163,12 @@ public class SearchPaths
 		{
 			name = genrap.manip.impl.types.RelationshipName.createErschemaRel(link.getRelRef().getRelName());
 		}
-		genrap.manip.impl.types.EntersKey ret = genrap.manip.impl.types.EntersKey.create(ix, genrap.manip.impl.types.EntersKeySpec.createLink(genrap.manip.impl.types.EntersKeyLink.create(link.getForward(), name)));
-		return ret;
+		return genrap.manip.impl.types.EntersKey.create(ix, genrap.manip.impl.types.EntersKeySpec.createLink(genrap.manip.impl.types.EntersKeyLink.create(link.getForward(), name)));
 	}
 
 	private genrap.manip.impl.types.EntersKey getKey(System.Int32 ixFrom, genrap.manip.impl.types.RelationshipName name, System.Boolean fwd)
 	{
-		genrap.manip.impl.types.EntersKey ret = genrap.manip.impl.types.EntersKey.create(ixFrom, genrap.manip.impl.types.EntersKeySpec.createLink(genrap.manip.impl.types.EntersKeyLink.create(fwd, name)));
-		return ret;
+		return genrap.manip.impl.types.EntersKey.create(ixFrom, genrap.manip.impl.types.EntersKeySpec.createLink(genrap.manip.impl.types.EntersKeyLink.create(fwd, name)));
 	}
 
 	private genrap.manip.impl.types.NodeMap insertEmptyWalk(genrap.manip.impl.types.NodeMap map, System.Int32 ix, System.Int32 destIx)
@@ -180,14 +177,12 @@ public class SearchPaths
 		if (!info.getType().isNode())
 			throw genrap.manip.impl.err.ManipErrors.internalError();
 		genrap.manip.impl.types.Enters enters = putKey(mkKey(ix), genrap.manip.impl.types.NodePath.createLoop(ix), info.getType().asNode());
-		genrap.manip.impl.types.NodeMap ret = map.put(destIx, info.setType(genrap.manip.impl.types.NodeInfoType.createNode(enters)));
-		return ret;
+		return map.put(destIx, info.setType(genrap.manip.impl.types.NodeInfoType.createNode(enters)));
 	}
 
 	private genrap.manip.impl.types.EntersKey mkKey(System.Int32 ix)
 	{
-		genrap.manip.impl.types.EntersKey ret = genrap.manip.impl.types.EntersKey.create(ix, genrap.manip.impl.types.EntersKeySpec.createNone());
-		return ret;
+		return genrap.manip.impl.types.EntersKey.create(ix, genrap.manip.impl.types.EntersKeySpec.createNone());
 	}
 
 	/// <summary>

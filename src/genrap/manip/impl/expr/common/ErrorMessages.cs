@@ -78,8 +78,7 @@ namespace genrap.manip.impl.expr.common
         /// </summary>
         public static ExprErrorType mkParseErrExpectParams(int numberOfParams)
         {
-            ExprErrorType err = mkErr(ExprParseErrorType.createExpectParams(numberOfParams));
-            return err;
+            return mkErr(ExprParseErrorType.createExpectParams(numberOfParams));
         }
 
         /// <summary>
@@ -88,14 +87,12 @@ namespace genrap.manip.impl.expr.common
         /// </summary>
         private static ExprErrorType mkErr(ExprParseErrorType type)
         {
-            ExprErrorType err = ExprErrorType.createParseError(type);
-            return err;
+            return ExprErrorType.createParseError(type);
         }
 
         private static ExprErrorType mkErr(ExprSyntaxErrorType type)
         {
-            ExprErrorType err = ExprErrorType.createSyntaxError(type);
-            return err;
+            return ExprErrorType.createSyntaxError(type);
         }
      }
 }

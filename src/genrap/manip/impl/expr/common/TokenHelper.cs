@@ -37,8 +37,7 @@ namespace genrap.manip.impl.expr.common
         {
             // A match is decided by a non-null value, so a variable-reference token whose asVarref
             // yields null reads as false here, and asVarref then raises internalError.
-            bool result = tryAsVarrref(token) != null;
-            return result;
+            return tryAsVarrref(token) != null;
         }
 
         /// <summary>
@@ -84,8 +83,7 @@ namespace genrap.manip.impl.expr.common
 
         public static bool isConstString(ExprToken token)
         {
-            bool result = tryAsConstString(token) != null;
-            return result;
+            return tryAsConstString(token) != null;
         }
 
         public static string asConstString(ExprToken token)
@@ -150,8 +148,7 @@ namespace genrap.manip.impl.expr.common
 
         public static bool isConstNumber(ExprToken token)
         {
-            bool result = tryAsConstNumber(token) != null;
-            return result;
+            return tryAsConstNumber(token) != null;
         }
 
         /// <summary>
@@ -219,8 +216,7 @@ namespace genrap.manip.impl.expr.common
 
         public static bool isFuncCall(ExprToken token)
         {
-            bool result = tryAsFuncCall(token) != null;
-            return result;
+            return tryAsFuncCall(token) != null;
         }
 
         /// <summary>
@@ -338,8 +334,7 @@ namespace genrap.manip.impl.expr.common
 
         public static bool isError(ExprToken token)
         {
-            bool result = tryAsError(token) != null;
-            return result;
+            return tryAsError(token) != null;
         }
 
         /// <summary>

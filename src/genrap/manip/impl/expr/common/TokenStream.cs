@@ -32,8 +32,7 @@ namespace genrap.manip.impl.expr.common {
         /// <post>	result!=null;</post>
         /// <writes>none;</writes>
         public virtual String getString() {
-            String result = str;
-            return result;
+            return str;
         }
 
         /// <pre>	token!=null;
@@ -315,8 +314,7 @@ namespace genrap.manip.impl.expr.common {
         /// <post>	((#NEW(result).equals(true)) 
         /// 		  or (#NEW(result).equals(false)));</post>
         private bool isTrueKeyword(String s) {
-            bool result = s.Equals("true");
-            return result;
+            return s.Equals("true");
         }
 
         /// <pre>	s!=null;
@@ -324,16 +322,14 @@ namespace genrap.manip.impl.expr.common {
         /// <post>	((#NEW(result).equals(true)) 
         /// 		  or (#NEW(result).equals(false)));</post>
         private bool isFalseKeyword(String s) {
-            bool result = s.Equals("false");
-            return result;
+            return s.Equals("false");
         }
 
         /// <pre>true;</pre>
         /// <post>	((#NEW(result).equals(true)) 
         /// 		  or (#NEW(result).equals(false)));</post>
         private bool isOtherAllowed(char c) {
-            bool result = c=='_';
-            return result;
+            return c=='_';
         }
 
         /// <pre>	str!=null;
@@ -437,8 +433,7 @@ namespace genrap.manip.impl.expr.common {
             int i;
             for (i = 0; arr.size()>0 && isOuterPath(i,arr.get(0)); 
                     arr = arr.remove(0),i++) {} 
-            StringArray result = arr;
-            return result;
+            return arr;
         }
 
         /// <pre>	arr!=null;
@@ -467,8 +462,7 @@ namespace genrap.manip.impl.expr.common {
                 ((i==0) && elem.Trim().Equals("" + '.')))
                 c = 1; else
                 c = 0;
-            bool result = (c != 0);
-            return result;
+            return (c != 0);
         }
 
         /// <pre>	str!=null;
@@ -489,8 +483,7 @@ namespace genrap.manip.impl.expr.common {
                     ind = i+1;
                 }
             }
-            StringArray result = r.add(s.Substring(ind,i-ind));
-            return result;
+            return r.add(s.Substring(ind,i-ind));
         }
 
         /// <pre>	c!=null;
@@ -498,8 +491,7 @@ namespace genrap.manip.impl.expr.common {
         /// <post>	((#NEW(result).equals(true)) 
         /// 		  or (#NEW(result).equals(false)));</post>
         private bool isVarEnd(char c) {
-            bool result = c==']';
-            return result;
+            return c==']';
         }
 
         /// <pre>	c!=null;
@@ -507,8 +499,7 @@ namespace genrap.manip.impl.expr.common {
         /// <post>	((#NEW(result).equals(true)) 
         /// 		  or (#NEW(result).equals(false)));</post>
         private bool isVarBegin(char c) {
-            bool result = c=='[';
-            return result;
+            return c=='[';
         }
 
         /// <pre>	c!=null;
@@ -516,8 +507,7 @@ namespace genrap.manip.impl.expr.common {
         /// <post>	((#NEW(result).equals(true)) 
         /// 		  or (#NEW(result).equals(false)));</post>
         private bool isDot(char c) {
-            bool result = c=='.';
-            return result;
+            return c=='.';
         }
 
         /// <pre>	c!=null;
@@ -525,8 +515,7 @@ namespace genrap.manip.impl.expr.common {
         /// <post>	((#NEW(result).equals(true)) 
         /// 		  or (#NEW(result).equals(false)));</post>
         private bool isComma(char c) {
-            bool result = c==',';
-            return result;
+            return c==',';
         }
 
         /// <pre>	c!=null;
@@ -534,8 +523,7 @@ namespace genrap.manip.impl.expr.common {
         /// <post>	((#NEW(result).equals(true)) 
         /// 		  or (#NEW(result).equals(false)));</post>
         private bool isColon(char c) {
-            bool result = c==':';
-            return result;
+            return c==':';
         }
 
         /// <pre>	str!=null;
@@ -589,8 +577,7 @@ namespace genrap.manip.impl.expr.common {
                 if (move)
                     ix++;
             }
-            ExprOperator result = res;
-            return result;
+            return res;
         }
 
         /// <pre>	op!=null;
@@ -663,8 +650,7 @@ namespace genrap.manip.impl.expr.common {
             if (c=='#' || c=='@')
                 ind = 1; else
                 ind = 0;
-            bool result = (ind != 0);
-            return result;
+            return (ind != 0);
         }
 
         /// <pre>	str!=null;
@@ -691,8 +677,7 @@ namespace genrap.manip.impl.expr.common {
         /// <post>	((#NEW(result).equals(true)) 
         /// 		  or (#NEW(result).equals(false)));</post>
         private bool isLetter(char c) {
-            bool result = Char.IsLetter(c);
-            return result;
+            return Char.IsLetter(c);
         }
 
         /// <pre>	str!=null;
@@ -728,8 +713,7 @@ namespace genrap.manip.impl.expr.common {
             if (c<'0' || c>'9')
                 ind = 0; else
                 ind = 1;
-            bool result = (ind != 0);
-            return result;
+            return (ind != 0);
         }
 
         /// <pre>	str!=null;
@@ -749,8 +733,7 @@ namespace genrap.manip.impl.expr.common {
         /// <post>	((#NEW(result).equals(true)) 
         /// 		  or (#NEW(result).equals(false)));</post>
         private bool isWhite(char c) {
-            bool result = Char.IsWhiteSpace(c);
-            return result;
+            return Char.IsWhiteSpace(c);
         }
 
         /// <pre>	str!=null;

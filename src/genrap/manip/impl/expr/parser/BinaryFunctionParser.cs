@@ -8,8 +8,7 @@ namespace genrap.manip.impl.expr.parser
         /// </summary>
         public static genrap.manip.impl.types.ValueExprOption createBinary(genrap.manip.impl.types.ValueExprsWithPos @params, string expr, genrap.odl.intf.types.expr.BinaryExprKind kind)
         {
-            genrap.manip.impl.types.ValueExprOption valExprOption = genrap.manip.impl.expr.parser.BinaryFunctionParser.createBinary(@params, expr, kind, ((genrap.odl.intf.types.query.EnvStack)(null)));
-            return valExprOption;
+            return genrap.manip.impl.expr.parser.BinaryFunctionParser.createBinary(@params, expr, kind, ((genrap.odl.intf.types.query.EnvStack)(null)));
         }
 
         /// <summary>
@@ -77,8 +76,7 @@ namespace genrap.manip.impl.expr.parser
         {
             genrap.odl.intf.types.expr.BinaryValueExpr binaryVal = genrap.odl.intf.types.expr.BinaryValueExpr.create(left, right, kind);
             genrap.odl.intf.types.expr.ValueExpr binaryExpr = genrap.odl.intf.types.expr.ValueExpr.createBinaryExpr(binaryVal);
-            genrap.manip.impl.types.ValueExprOption opt = genrap.manip.impl.types.ValueExprOption.createExpr(genrap.manip.impl.types.ValueExprWithPos.create(binaryExpr, pos));
-            return opt;
+            return genrap.manip.impl.types.ValueExprOption.createExpr(genrap.manip.impl.types.ValueExprWithPos.create(binaryExpr, pos));
         }
 
         /// <summary>
@@ -262,15 +260,13 @@ namespace genrap.manip.impl.expr.parser
             // Runs the library's clone check before the shallow copy, so its exception for a type
             // that does not allow cloning can surface before a copy is made.
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            object o = base.MemberwiseClone();
-            return o;
+            return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            string str = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return str;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

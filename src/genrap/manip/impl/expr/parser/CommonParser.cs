@@ -159,8 +159,7 @@ namespace genrap.manip.impl.expr.parser {
       if (error.tryGetStackOrNull() == null) {
         error = ExprErrorDescr.create(error.getExpr(), error.getIx(), error.getErrType(), stack);
       }
-      ValueExprOption result = ValueExprOption.createError(error);
-      return result;
+      return ValueExprOption.createError(error);
     }
 
 
@@ -296,8 +295,7 @@ namespace genrap.manip.impl.expr.parser {
       ValueExpr ve0 = vp.getValExpr();
       ve0 = ValueExpr.createParentheses(ve0);
       vp = vp.setValExpr(ve0);
-      ValueExprOption v = ValueExprOption.createExpr(vp);
-      return v;
+      return ValueExprOption.createExpr(vp);
     }
 
     /// <summary> valueExpr.v.c </summary>

@@ -27,16 +27,14 @@ namespace genrap.manip.impl.expr.parser {
     private static ValueExprOption/*!null*/ createE(ValueExprsWithPos/*!null*/ params_, string/*!null*/ expr) {
       EmptyValueExpr eve0 = EmptyValueExpr.createE();
       ValueExpr ve0 = ValueExpr.createEmpty(eve0);
-      ValueExprOption v = ValueExprOption.createExpr(ValueExprWithPos.create(ve0, params_.getIx()));
-      return v;
+      return ValueExprOption.createExpr(ValueExprWithPos.create(ve0, params_.getIx()));
     }
 
     /// <summary> The createPi() function.</summary>
     private static ValueExprOption/*!null*/ createPi(ValueExprsWithPos/*!null*/ params_, string/*!null*/ expr) {
       EmptyValueExpr eve0 = EmptyValueExpr.createPi();
       ValueExpr ve0 = ValueExpr.createEmpty(eve0);
-      ValueExprOption v = ValueExprOption.createExpr(ValueExprWithPos.create(ve0, params_.getIx()));
-      return v;
+      return ValueExprOption.createExpr(ValueExprWithPos.create(ve0, params_.getIx()));
     }
   }
 }

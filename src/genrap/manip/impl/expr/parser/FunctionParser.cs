@@ -1264,8 +1264,7 @@ public class FunctionParser
 	{
 		FunctionRef functionName = FunctionRef.create(func);
 		FunctionRef functionNameWithUfn = UFNParser.tryGetFunFromUFName(functionName, ufn);
-		FunctionRef r = functionNameWithUfn == null ? functionName : functionNameWithUfn;
-		return r;
+		return functionNameWithUfn == null ? functionName : functionNameWithUfn;
 	}
 
 	/// <summary>

@@ -49,8 +49,7 @@ namespace genrap.manip.impl.expr.parser {
 			}
 
 			genrap.odl.intf.types.expr.LinkPath linkpath = UFNParser.parseVarRefPath(path.getPath(), ufn, entityRef, schema);
-			genrap.odl.intf.types.expr.LinkExpr ret = genrap.manip.impl.expr.parser.ParserHelper.mkLinkExpr(path.getEnvRef(), linkpath);
-			return ret;
+			return genrap.manip.impl.expr.parser.ParserHelper.mkLinkExpr(path.getEnvRef(), linkpath);
 		}
 		/// <summary>
 		/// Returns a copy of the path with every empty segment removed, keeping the order of the
@@ -70,8 +69,7 @@ namespace genrap.manip.impl.expr.parser {
 				}
 			}
 
-			genrap.manip.impl.types.VarRefPath ret = path.setPath(newStringArray);
-			return ret;
+			return path.setPath(newStringArray);
 		}
 
 		/// <summary>

@@ -38,8 +38,7 @@ namespace genrap.manip.impl.expr.parser
             }
 
             var linkPath = parseVarRefPath(path.remove(path.size() - 1), ufn, startEntity, schema);
-            var attrExpr = parseAttrRef(path.get(path.size() - 1), schema, ufn, env, linkPath, startRef);
-            return attrExpr;
+            return parseAttrRef(path.get(path.size() - 1), schema, ufn, env, linkPath, startRef);
         }
 
         /// <summary>
@@ -482,8 +481,7 @@ namespace genrap.manip.impl.expr.parser
 
         private static EntityRefOption tryResolve(QueryEnv env, EnvRef envRef)
         {
-            var entityRef = genrap.manip.impl.common.helpers.DataEnvHelpers.tryGetEntity(env, envRef);
-            return entityRef;
+            return genrap.manip.impl.common.helpers.DataEnvHelpers.tryGetEntity(env, envRef);
         }
 
         /// <summary>
@@ -593,8 +591,7 @@ namespace genrap.manip.impl.expr.parser
                 return null;
             }
 
-            var funr = funarr.get(0).getFn();
-            return funr;
+            return funarr.get(0).getFn();
         }
     }
 }

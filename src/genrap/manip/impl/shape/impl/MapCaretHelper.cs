@@ -11,8 +11,7 @@ namespace genrap.manip.impl.shape.impl
 		{
 			
 			MapperGroupBy mapper = new MapperGroupBy(ptr, pos);
-			RSCaret retCaret = mapper.map(caret);
-			return retCaret;
+			return mapper.map(caret);
 		}
 		
 		/// <summary>
@@ -22,8 +21,7 @@ namespace genrap.manip.impl.shape.impl
 		{
 			
 			MapperUngroup mapper = new MapperUngroup(ptr, pos, elemPtr);
-			RSCaret retCaret = mapper.map(caret);
-			return retCaret;
+			return mapper.map(caret);
 		}
 	}
 }

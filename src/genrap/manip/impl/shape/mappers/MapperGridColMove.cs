@@ -39,8 +39,7 @@ namespace genrap.manip.impl.shape.mappers
 
 		public virtual RSLinePtr tryMap( RSLinePtr pBrOrNull )
 		{
-			RSLinePtr br = MappingWalker.map( pBrOrNull, context, new MapperGridColMove.ToplevelMapper( this ));
-			return br;
+			return MappingWalker.map( pBrOrNull, context, new MapperGridColMove.ToplevelMapper( this ));
 		}
 
 		/// <summary>
@@ -171,8 +170,7 @@ namespace genrap.manip.impl.shape.mappers
 			private MapperGridColMove owner;
 			public virtual RSLinePtr tryMap(RSLinePtr pbreak)
 			{
-				RSLinePtr rSLinePtr = owner.mapToplevel(pbreak);
-				return rSLinePtr;
+				return owner.mapToplevel(pbreak);
 			}
 			public ToplevelMapper(MapperGridColMove a)
 			{

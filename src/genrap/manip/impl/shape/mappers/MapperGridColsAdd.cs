@@ -23,8 +23,7 @@ namespace genrap.manip.impl.shape.mappers
 			}
 			public virtual genrap.reportschema.RSLinePtr tryMap(genrap.reportschema.RSLinePtr pbreak)
 			{
-				genrap.reportschema.RSLinePtr rslinePtr = this.parent.mapToplevel(pbreak);
-				return rslinePtr;
+				return this.parent.mapToplevel(pbreak);
 			}
 		} //class ToplevelMapper
 		
@@ -105,8 +104,7 @@ namespace genrap.manip.impl.shape.mappers
 		
 		public virtual genrap.reportschema.RSLinePtr tryMap(genrap.reportschema.RSLinePtr pBrOrNull)
 		{
-			genrap.reportschema.RSLinePtr result = MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
-			return result;
+			return MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
 		}
 		
 		private genrap.reportschema.RSLinePtr mapToplevel(genrap.reportschema.RSLinePtr pBr)

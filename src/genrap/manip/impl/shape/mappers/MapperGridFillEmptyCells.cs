@@ -22,8 +22,7 @@ namespace genrap.manip.impl.shape.mappers
 			}
 			public virtual genrap.reportschema.RSLinePtr tryMap(genrap.reportschema.RSLinePtr pbreak)
 			{
-				genrap.reportschema.RSLinePtr rslinePtr = this.parent.mapToplevel(pbreak);
-				return rslinePtr;
+				return this.parent.mapToplevel(pbreak);
 			}
 		} //class ToplevelMapper
 		
@@ -47,8 +46,7 @@ namespace genrap.manip.impl.shape.mappers
 		
 		public virtual genrap.reportschema.RSLinePtr tryMap(genrap.reportschema.RSLinePtr pBrOrNull)
 		{
-			genrap.reportschema.RSLinePtr result = MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
-			return result;
+			return MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
 		}
 		
 		private genrap.reportschema.RSLinePtr mapToplevel(genrap.reportschema.RSLinePtr pBr)
@@ -126,8 +124,7 @@ namespace genrap.manip.impl.shape.mappers
 			{
 				cols = cols.put(i, genrap.reportschema.RSLinePtrOption.createNone());
 			}
-			genrap.reportschema.RSLinePtrOptions result = cols;
-			return result;
+			return cols;
 		}
 		
 		public virtual genrap.reportschema.selAndPtrs.RSCaret map(genrap.reportschema.selAndPtrs.RSCaret caret)

@@ -32,8 +32,7 @@ namespace genrap.manip.impl.shape.mappers
 		{
 			// Line pointers never enter header or footer bands, so removing a band leaves them as
 			// they are.
-			genrap.reportschema.RSLinePtr result = pBrOrNull;
-			return result;
+			return pBrOrNull;
 		}
 		
 		public virtual genrap.reportschema.selAndPtrs.RSCaret map(genrap.reportschema.selAndPtrs.RSCaret caret)

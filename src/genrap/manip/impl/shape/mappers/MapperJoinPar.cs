@@ -162,14 +162,12 @@ namespace genrap.manip.impl.shape.mappers
         public virtual System.Object MemberwiseClone()
         {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            System.Object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override System.String ToString()
         {
-            System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return result;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
         [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/manip/impl/shape/intf/PBreakToplevelMapper;"), 
             com.ms.vjsharp.cor.InnerAttribute, 
@@ -182,8 +180,7 @@ namespace genrap.manip.impl.shape.mappers
             public virtual genrap.reportschema.RSLinePtr tryMap(
                 genrap.reportschema.RSLinePtr pbreak)
             {
-                genrap.reportschema.RSLinePtr result = this.owner.mapToplevel(pbreak);
-                return result;
+                return this.owner.mapToplevel(pbreak);
             }
             public ToplevelMapper(
                 MapperJoinPar owner)
@@ -199,14 +196,12 @@ namespace genrap.manip.impl.shape.mappers
             public virtual System.Object MemberwiseClone()
             {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object result = base.MemberwiseClone();
-                return result;
+                return base.MemberwiseClone();
             }
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override System.String ToString()
             {
-                System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
     }
@@ -572,14 +567,12 @@ namespace genrap.manip.impl.shape.mappers
         public virtual System.Object MemberwiseClone()
         {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            System.Object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override System.String ToString()
         {
-            System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return result;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
         [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/manip/impl/shape/intf/PBreakToplevelMapper;"), 
             com.ms.vjsharp.cor.InnerAttribute, 
@@ -591,8 +584,7 @@ namespace genrap.manip.impl.shape.mappers
             private MapperParOptimizer owner;
             public virtual genrap.reportschema.RSLinePtr tryMap(genrap.reportschema.RSLinePtr pbreak)
             {
-                genrap.reportschema.RSLinePtr result = this.owner.mapToplevel(pbreak);
-                return result;
+                return this.owner.mapToplevel(pbreak);
             }
             public ToplevelMapper(MapperParOptimizer owner)
             {
@@ -607,14 +599,12 @@ namespace genrap.manip.impl.shape.mappers
             public virtual System.Object MemberwiseClone()
             {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object result = base.MemberwiseClone();
-                return result;
+                return base.MemberwiseClone();
             }
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override System.String ToString()
             {
-                System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
     }
@@ -811,14 +801,12 @@ namespace genrap.manip.impl.shape.mappers
         public virtual System.Object MemberwiseClone()
         {
             com.ms.vjsharp.lang.ObjectImpl.clone(this);
-            System.Object result = base.MemberwiseClone();
-            return result;
+            return base.MemberwiseClone();
         }
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override System.String ToString()
         {
-            System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-            return result;
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
         [com.ms.vjsharp.cor.JavaInterfaces("1;genrap/manip/impl/shape/intf/PBreakToplevelMapper;"), 
             com.ms.vjsharp.cor.InnerAttribute, 
@@ -831,8 +819,7 @@ namespace genrap.manip.impl.shape.mappers
             public virtual genrap.reportschema.RSLinePtr tryMap(
                 genrap.reportschema.RSLinePtr pbreak)
             {
-                genrap.reportschema.RSLinePtr result = this.owner.tryMapToplevel(pbreak);
-                return result;
+                return this.owner.tryMapToplevel(pbreak);
             }
             public ToplevelMapper(
                 MapperRemoveContentElems owner)
@@ -848,14 +835,12 @@ namespace genrap.manip.impl.shape.mappers
             public virtual System.Object MemberwiseClone()
             {
                 com.ms.vjsharp.lang.ObjectImpl.clone(this);
-                System.Object result = base.MemberwiseClone();
-                return result;
+                return base.MemberwiseClone();
             }
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override System.String ToString()
             {
-                System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-                return result;
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
     }

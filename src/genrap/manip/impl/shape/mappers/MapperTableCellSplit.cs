@@ -34,8 +34,7 @@ namespace genrap.manip.impl.shape.mappers
 		
 		public virtual RSLinePtr tryMap(RSLinePtr pBrOrNull)
 		{
-			RSLinePtr lineOpt = MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
-			return lineOpt;
+			return MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
 		}
 		
 		private RSLinePtr mapToplevel(RSLinePtr pBr)
@@ -112,8 +111,7 @@ namespace genrap.manip.impl.shape.mappers
 			}
 			// A new row line is created rather than updated, since its row number may have
 			// changed.
-			TableRowLinePtr newPtr = TableRowLinePtr.create(row, result);
-			return newPtr;
+			return TableRowLinePtr.create(row, result);
 		}
 		
 		public virtual RSCaret map(RSCaret caret)
@@ -150,8 +148,7 @@ namespace genrap.manip.impl.shape.mappers
 		
 		private RSTableCell getCell(int row, int col)
 		{
-			RSTableCell cell = TableCellHelper.asCell(this.table.getRows().get(row).getCells().get(col));
-			return cell;
+			return TableCellHelper.asCell(this.table.getRows().get(row).getCells().get(col));
 		}
 
 		public class ToplevelMapper : PBreakToplevelMapper
@@ -159,8 +156,7 @@ namespace genrap.manip.impl.shape.mappers
 			private MapperTableCellSplit owner;
 			public virtual RSLinePtr tryMap(RSLinePtr pbreak)
 			{
-				RSLinePtr line = owner.mapToplevel(pbreak);
-				return line;
+				return owner.mapToplevel(pbreak);
 			}
 			public ToplevelMapper(MapperTableCellSplit a)
 			{

@@ -38,8 +38,7 @@ namespace genrap.manip.impl.shape.mappers
 		
 		public virtual RSLinePtr tryMap(RSLinePtr pBrOrNull)
 		{
-			RSLinePtr lineOpt = MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
-			return lineOpt;
+			return MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
 		}
 		
 		/// <summary>
@@ -104,8 +103,7 @@ namespace genrap.manip.impl.shape.mappers
 				if ((col >= ixCB && col <= ixCE) && (row >= ixRB && row <= ixRE))
 					cellLines = cellLines.put(i, setNone(cellLine));
 			}
-			TableRowLinePtr newPtr = ptr.setCellLines(cellLines);
-			return newPtr;
+			return ptr.setCellLines(cellLines);
 		}
 		
 		/// <summary>
@@ -171,8 +169,7 @@ namespace genrap.manip.impl.shape.mappers
 			private MapperTableCellsCut owner;
 			public virtual RSLinePtr tryMap(RSLinePtr pbreak)
 			{
-				RSLinePtr line = owner.mapToplevel(pbreak);
-				return line;
+				return owner.mapToplevel(pbreak);
 			}
 			public ToplevelMapper(MapperTableCellsCut a)
 			{

@@ -34,8 +34,7 @@ namespace genrap.manip.impl.shape.mappers
 		
 		public virtual RSLinePtr tryMap(RSLinePtr pBrOrNull)
 		{
-			RSLinePtr lineOpt = MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
-			return lineOpt;
+			return MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
 		}
 		
 		private RSLinePtr mapToplevel(RSLinePtr pBr)
@@ -118,8 +117,7 @@ namespace genrap.manip.impl.shape.mappers
 				}
 			}
 			
-			CellLinePtrs newCellLines = result;
-			return newCellLines;
+			return result;
 		}
 		
 		public virtual RSCaret map(RSCaret caret)
@@ -163,8 +161,7 @@ namespace genrap.manip.impl.shape.mappers
 		{
 			// Indexes rows and then cells of the table passed to the constructor with the remapped
 			// row and column.
-			RSContent content = TableCellHelper.asCell(this.table.getRows().get(te.getRow()).getCells().get(te.getCol())).getCell().getContent();
-			return content;
+			return TableCellHelper.asCell(this.table.getRows().get(te.getRow()).getCells().get(te.getCol())).getCell().getContent();
 		}
 
 		public class ToplevelMapper : PBreakToplevelMapper
@@ -172,8 +169,7 @@ namespace genrap.manip.impl.shape.mappers
 			private MapperTableCellsMerge owner;
 			public virtual RSLinePtr tryMap(RSLinePtr pbreak)
 			{
-				RSLinePtr line = owner.mapToplevel(pbreak);
-				return line;
+				return owner.mapToplevel(pbreak);
 			}
 			public ToplevelMapper(MapperTableCellsMerge a)
 			{

@@ -68,8 +68,7 @@ namespace genrap.manip.impl.shape.mappers
 
 		public virtual RSLinePtr tryMap(RSLinePtr pBrOrNull)
 		{
-			RSLinePtr lineOpt = MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
-			return lineOpt;
+			return MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
 		}
 		
 		private RSLinePtr mapToplevel(RSLinePtr pBr)
@@ -120,8 +119,7 @@ namespace genrap.manip.impl.shape.mappers
 			// Insertion after ixCB starts at the next column.
 			if (isInsertedAfter)
 				fstCol++;
-			TableRowLinePtr newPtr = ptr.setCellLines(this.addCols(ptr.getRow(), fstCol, ptr.getCellLines()));
-			return newPtr;
+			return ptr.setCellLines(this.addCols(ptr.getRow(), fstCol, ptr.getCellLines()));
 		}
 		
 		private CellLinePtrs renum(CellLinePtrs ptrs, int fstCol, int colCount)
@@ -131,8 +129,7 @@ namespace genrap.manip.impl.shape.mappers
 			for (int i = 0; i < ptrs.size(); ptrs = ptrs.put(i, renum(ptrs.get(i), fstCol, colCount)), i++)
 			{
 			}
-			CellLinePtrs tmp_0 = ptrs;
-			return tmp_0;
+			return ptrs;
 		}
 		
 		private CellLinePtr renum(CellLinePtr ptr, int fstCol, int colCount)
@@ -140,8 +137,7 @@ namespace genrap.manip.impl.shape.mappers
 			int col = ptr.getCol();
 			if (col >= fstCol)
 				col += colCount;
-			CellLinePtr newPtr = ptr.setCol(col);
-			return newPtr;
+			return ptr.setCol(col);
 		}
 		
 		private CellLinePtrs addCols(int row, int fstCol, CellLinePtrs oldCellLines)
@@ -198,8 +194,7 @@ namespace genrap.manip.impl.shape.mappers
 			private MapperTableColsAdd owner;
 			public virtual RSLinePtr tryMap(RSLinePtr pbreak)
 			{
-				RSLinePtr line = owner.mapToplevel(pbreak);
-				return line;
+				return owner.mapToplevel(pbreak);
 			}
 			public ToplevelMapper(MapperTableColsAdd a)
 			{

@@ -59,8 +59,7 @@ namespace genrap.manip.impl.shape.mappers
 
 			public virtual RSLinePtr tryMap(RSLinePtr pbreak)
 			{
-				RSLinePtr res = outer.mapToplevel(pbreak);
-				return res;
+				return outer.mapToplevel(pbreak);
 			}
 		}
 		private RSLinePtr mapToplevel(RSLinePtr pBr)

@@ -60,8 +60,7 @@ namespace genrap.manip.impl.shape.mappers
 
 			public virtual RSLinePtr tryMap(RSLinePtr pbreak)
 			{
-				RSLinePtr res = outer.mapToplevel(pbreak);
-				return res;
+				return outer.mapToplevel(pbreak);
 			}
 		}
 		

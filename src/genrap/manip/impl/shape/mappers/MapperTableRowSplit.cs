@@ -30,8 +30,7 @@ namespace genrap.manip.impl.shape.mappers
 
         public virtual RSLinePtr tryMap(RSLinePtr pBrOrNull)
         {
-            RSLinePtr result = MappingWalker.map(pBrOrNull, context, new MapperTableRowSplit.ToplevelMapper(this));
-            return result;
+            return MappingWalker.map(pBrOrNull, context, new MapperTableRowSplit.ToplevelMapper(this));
         }
 
         private RSLinePtr mapToplevel(RSLinePtr pBr)
@@ -106,15 +105,13 @@ namespace genrap.manip.impl.shape.mappers
             for (index = 0; index < cellLines.size(); cellLines = cellLines.put(index, self.mapRow(cellLines.@get(index))), index++)
             {
             }
-            CellLinePtrs result = cellLines;
-            return result;
+            return cellLines;
         }
 
         private CellLinePtr mapRow(CellLinePtr ptr)
         {
             MapperTableRowSplit self = this;
-            CellLinePtr result = ptr.setRow(self.mapRow(ptr.getRow()));
-            return result;
+            return ptr.setRow(self.mapRow(ptr.getRow()));
         }
 
         private int mapRow(int lineRow)
@@ -181,15 +178,13 @@ namespace genrap.manip.impl.shape.mappers
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string text = ObjectImpl.jloToString(this);
-            return text;
+            return ObjectImpl.jloToString(this);
         }
 
         [JavaInterfaces("1;genrap/manip/impl/shape/intf/PBreakToplevelMapper;"), JavaFlags(32), InnerAttribute()]
@@ -200,8 +195,7 @@ namespace genrap.manip.impl.shape.mappers
 
             public virtual RSLinePtr tryMap(RSLinePtr pbreak)
             {
-                RSLinePtr result = owner.mapToplevel(pbreak);
-                return result;
+                return owner.mapToplevel(pbreak);
             }
 
             public ToplevelMapper(MapperTableRowSplit owner)
@@ -217,15 +211,13 @@ namespace genrap.manip.impl.shape.mappers
             public virtual object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string text = ObjectImpl.jloToString(this);
-                return text;
+                return ObjectImpl.jloToString(this);
             }
         }
     }

@@ -56,8 +56,7 @@ namespace genrap.manip.impl.shape.mappers
                         // the caret's prefix. This replaces the old edge for this element.
                         RSContentPtr cp = caret.getPrefix().getPtr().put(this.context.getPtr().size(), ce2);
                         RSReportContPtr context2 = context.setPtr(cp);
-                        RSCaret result = caret.setPrefix(context2);
-                        return result;
+                        return caret.setPrefix(context2);
                     }
                     else if (elemEdge.isGrid())
                     {
@@ -76,8 +75,7 @@ namespace genrap.manip.impl.shape.mappers
         }
         public virtual RSLinePtr tryMap(RSLinePtr pBrOrNull)
         {
-            RSLinePtr res = MappingWalker.map(pBrOrNull, context, new EToplevel2(this));
-            return res;
+            return MappingWalker.map(pBrOrNull, context, new EToplevel2(this));
         }
 
         public class EToplevel2:PBreakToplevelMapper
@@ -95,8 +93,7 @@ namespace genrap.manip.impl.shape.mappers
 
 			public virtual RSLinePtr tryMap(RSLinePtr pbreak)
 			{
-				RSLinePtr res = outer.mapToplevel(pbreak);
-				return res;
+				return outer.mapToplevel(pbreak);
 			}
 		}
 
@@ -144,8 +141,7 @@ namespace genrap.manip.impl.shape.mappers
 		
         private TableRowLinePtr renumRows(TableRowLinePtr ptr) 
         {
-            TableRowLinePtr result = TableRowLinePtr.create(renumRow(ptr.getRow()), renumRows(ptr.getCellLines()));
-            return result;
+            return TableRowLinePtr.create(renumRow(ptr.getRow()), renumRows(ptr.getCellLines()));
         }
 		
 		private CellLinePtrs renumRows(CellLinePtrs cellLines)
@@ -154,15 +150,13 @@ namespace genrap.manip.impl.shape.mappers
 			{
 				cellLines = cellLines.put(i, renumRow(cellLines.get(i)));
             }
-            CellLinePtrs result = cellLines;
-            return result;
+            return cellLines;
 		}
 		
 		
 		private CellLinePtr renumRow(CellLinePtr ptr)
 		{
-            CellLinePtr result = ptr.setRow(renumRow(ptr.getRow()));
-            return result;
+            return ptr.setRow(renumRow(ptr.getRow()));
 		}
 		
 		

@@ -42,8 +42,7 @@ namespace genrap.manip.impl.shape.mappers
         /// </summary>
         public virtual RSLinePtr tryMap(RSLinePtr pBrOrNull)
         {
-            RSLinePtr result = MappingWalker.map(pBrOrNull, context, new MapperTableRowsCut.ToplevelMapper(this));
-            return result;
+            return MappingWalker.map(pBrOrNull, context, new MapperTableRowsCut.ToplevelMapper(this));
         }
 
         private RSLinePtr mapToplevel(RSLinePtr pBr)
@@ -155,8 +154,7 @@ namespace genrap.manip.impl.shape.mappers
                     throw Err.errM(cell);
                 }
             }
-            TableRowLinePtr result = TableRowLinePtr.create(row, lines);
-            return result;
+            return TableRowLinePtr.create(row, lines);
         }
 
         private CellLinePtrs mapLines(CellLinePtrs cellLines)
@@ -170,8 +168,7 @@ namespace genrap.manip.impl.shape.mappers
                 // column order.
                 lines = self.map(lines, cellLines.@get(index));
             }
-            CellLinePtrs result = lines;
-            return result;
+            return lines;
         }
 
         private CellLinePtrs map(CellLinePtrs res, CellLinePtr line)
@@ -221,8 +218,7 @@ namespace genrap.manip.impl.shape.mappers
                     }
                 }
             }
-            CellLinePtrs result = res;
-            return result;
+            return res;
         }
 
         private int getRowspan(CellLinePtr line)
@@ -244,26 +240,22 @@ namespace genrap.manip.impl.shape.mappers
 
         private bool isAfter(int rowBeg, int rowEnd)
         {
-            bool result = (rowEnd > ixRE ? 1 : 0) != 0;
-            return result;
+            return (rowEnd > ixRE ? 1 : 0) != 0;
         }
 
         private bool isBefore(int rowBeg, int rowEnd)
         {
-            bool result = (rowBeg < ixRB ? 1 : 0) != 0;
-            return result;
+            return (rowBeg < ixRB ? 1 : 0) != 0;
         }
 
         private bool isWholeBefore(int rowBeg, int rowEnd)
         {
-            bool result = (rowEnd < ixRB ? 1 : 0) != 0;
-            return result;
+            return (rowEnd < ixRB ? 1 : 0) != 0;
         }
 
         private bool isWholeAfter(int rowBeg, int rowEnd)
         {
-            bool result = (rowBeg > ixRE ? 1 : 0) != 0;
-            return result;
+            return (rowBeg > ixRE ? 1 : 0) != 0;
         }
 
         /// <summary>
@@ -314,23 +306,20 @@ namespace genrap.manip.impl.shape.mappers
 
         private RSContent getEdgeContent(RSTableEdge te)
         {
-            RSContent content = TableCellHelper.asCell(table.getRows().@get(te.getRow()).getCells().@get(te.getCol())).getCell().getContent();
-            return content;
+            return TableCellHelper.asCell(table.getRows().@get(te.getRow()).getCells().@get(te.getCol())).getCell().getContent();
         }
 
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string text = ObjectImpl.jloToString(this);
-            return text;
+            return ObjectImpl.jloToString(this);
         }
 
         [JavaInterfaces("1;genrap/manip/impl/shape/intf/PBreakToplevelMapper;"), JavaFlags(32), InnerAttribute()]
@@ -341,8 +330,7 @@ namespace genrap.manip.impl.shape.mappers
 
             public virtual RSLinePtr tryMap(RSLinePtr pbreak)
             {
-                RSLinePtr result = owner.mapToplevel(pbreak);
-                return result;
+                return owner.mapToplevel(pbreak);
             }
 
             public ToplevelMapper(MapperTableRowsCut owner)
@@ -358,15 +346,13 @@ namespace genrap.manip.impl.shape.mappers
             public virtual object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string text = ObjectImpl.jloToString(this);
-                return text;
+                return ObjectImpl.jloToString(this);
             }
         }
     }

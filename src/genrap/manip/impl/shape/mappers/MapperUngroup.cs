@@ -69,8 +69,7 @@ namespace genrap.manip.impl.shape.mappers
             {
                 prefix = prefix.remove(0);
             }
-            RSContentPtr result = prefix;
-            return result;
+            return prefix;
         }
 
         private static bool isInside(RSReportContPtr prefix, RSContentElemPtr ptr)
@@ -84,8 +83,7 @@ namespace genrap.manip.impl.shape.mappers
             {
                 flag = 1;
             }
-            bool result = flag != 0;
-            return result;
+            return flag != 0;
         }
 
         /// <summary>
@@ -103,8 +101,7 @@ namespace genrap.manip.impl.shape.mappers
             {
                 flag = 1;
             }
-            bool result = flag != 0;
-            return result;
+            return flag != 0;
         }
 
         /// <summary>
@@ -145,8 +142,7 @@ namespace genrap.manip.impl.shape.mappers
 
         public virtual RSLinePtr tryMap(RSLinePtr pBrOrNull)
         {
-            RSLinePtr result = MappingWalker.map(pBrOrNull, context, new MapperUngroup.ToplevelMapper(this));
-            return result;
+            return MappingWalker.map(pBrOrNull, context, new MapperUngroup.ToplevelMapper(this));
         }
 
         private RSLinePtr mapToplevel(RSLinePtr pbreak)
@@ -169,15 +165,13 @@ namespace genrap.manip.impl.shape.mappers
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string text = ObjectImpl.jloToString(this);
-            return text;
+            return ObjectImpl.jloToString(this);
         }
 
         [JavaInterfaces("1;genrap/manip/impl/shape/intf/PBreakToplevelMapper;"), JavaFlags(32), InnerAttribute()]
@@ -188,8 +182,7 @@ namespace genrap.manip.impl.shape.mappers
 
             public virtual RSLinePtr tryMap(RSLinePtr pbreak)
             {
-                RSLinePtr result = owner.mapToplevel(pbreak);
-                return result;
+                return owner.mapToplevel(pbreak);
             }
 
             public ToplevelMapper(MapperUngroup owner)
@@ -205,15 +198,13 @@ namespace genrap.manip.impl.shape.mappers
             public virtual object MemberwiseClone()
             {
                 ObjectImpl.clone(this);
-                object clone = base.MemberwiseClone();
-                return clone;
+                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                string text = ObjectImpl.jloToString(this);
-                return text;
+                return ObjectImpl.jloToString(this);
             }
         }
     }

@@ -149,8 +149,7 @@ namespace genrap.manip.impl.shape.mappers
                     throw ManipErrors.inconsistentSchema();
                 }
             }
-            LineType result = LineType.createGridLine(mapped);
-            return result;
+            return LineType.createGridLine(mapped);
         }
 
         private LineType mapTable(TableRowLinePtr ptr, RSContentElemEdge elemEdge, RSContentPtr tail)
@@ -160,8 +159,7 @@ namespace genrap.manip.impl.shape.mappers
             RSTableEdge tableEdge = elemEdge.asTable();
             int row = tableEdge.getRow();
             int col = tableEdge.getCol();
-            LineType result = LineType.createTableLine(self.map(ptr, row, col, tail));
-            return result;
+            return LineType.createTableLine(self.map(ptr, row, col, tail));
         }
 
         private TableRowLinePtr map(TableRowLinePtr linePtr, int rowIx, int colIx, RSContentPtr ptr)
@@ -278,15 +276,13 @@ namespace genrap.manip.impl.shape.mappers
         public virtual object MemberwiseClone()
         {
             ObjectImpl.clone(this);
-            object clone = base.MemberwiseClone();
-            return clone;
+            return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString()
         {
-            string text = ObjectImpl.jloToString(this);
-            return text;
+            return ObjectImpl.jloToString(this);
         }
     }
 }

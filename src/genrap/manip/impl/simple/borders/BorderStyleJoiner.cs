@@ -36,8 +36,7 @@ public class BorderStyleJoiner
 
   public virtual ManipBorderStyle getResult()
   {
-  ManipBorderStyle result = ret;
-  return result;
+  return ret;
   }
 
   public virtual void joinBottom(RSBorderLine bottom)

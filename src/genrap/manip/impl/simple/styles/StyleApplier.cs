@@ -144,8 +144,7 @@ namespace genrap.manip.impl.simple.styles
         // Drops the temporary modifier again so it never reaches the stored report.
         content = content.setContentModifiers(content.getContentModifiers().remove(content.getContentModifiers().size() - 1));
         report = ReportManip.changeRSContent(report, sel.getContext(), content);
-        NewManipResult result = genrap.manip.impl.helpers.ResultHelper.createWithSel(report, cm.getShape(), condSel);
-        return result;
+        return genrap.manip.impl.helpers.ResultHelper.createWithSel(report, cm.getShape(), condSel);
     }
     
     private static void applyNormal(ContentManip cm, RSSelPtr begin, RSSelPtr end, RSReportContPtr context, ManipParStyle modifier)
@@ -324,8 +323,7 @@ namespace genrap.manip.impl.simple.styles
     private static RSGrid applyInOneNormalGrid(RSGrid grid, RSIterRow firstRow, RSIterRow lastRow, ManipParStyle modifier)
     {
         int lastCol = grid.getColumns().size() - 1;
-        RSGrid result = applyInGrid(grid, 0, firstRow, lastCol, lastRow, modifier);
-        return result;
+        return applyInGrid(grid, 0, firstRow, lastCol, lastRow, modifier);
     }
     
     /// <summary>
@@ -381,14 +379,12 @@ namespace genrap.manip.impl.simple.styles
     private static RSTable applyInOneNormalTable(RSTable table, int firstRowIx, int lastRowIx, ManipParStyle modifier)
     {
         RSTableSelPtrs tableSel = NormalTableRowSelHelper.convertToTableSel(table, firstRowIx, lastRowIx);
-        RSTable result = applyInTable(table, convert(tableSel.getBegin()), convert(tableSel.getEnd()), modifier);
-        return result;
+        return applyInTable(table, convert(tableSel.getBegin()), convert(tableSel.getEnd()), modifier);
     }
     
     private static RSTableSelPtr convert(RSTableSelPtr s)
     {
-        RSTableSelPtr result = RSTableSelPtr.create(s.getRow(), s.getCol());
-        return result;
+        return RSTableSelPtr.create(s.getRow(), s.getCol());
     }
     
     /// <summary>
@@ -436,8 +432,7 @@ namespace genrap.manip.impl.simple.styles
     
     private static RSContent applyContent(RSContent content, ManipParStyle modifier)
     {
-        RSContent result = content.setElems(applyContentElems(content.getElems(), 0, content.getElems().size() - 1, modifier));
-        return result;
+        return content.setElems(applyContentElems(content.getElems(), 0, content.getElems().size() - 1, modifier));
     }
     
     /// <summary>
@@ -458,8 +453,7 @@ namespace genrap.manip.impl.simple.styles
             elems = elems.put(i, applyContentElem(elems.get(i), modifier));
         }
         
-        RSContentElems result = elems;
-        return result;
+        return elems;
     }
     
     /// <summary>
@@ -534,8 +528,7 @@ namespace genrap.manip.impl.simple.styles
         }
         
         chart = chart.setSeries(series);
-        RSChart result = chart;
-        return result;
+        return chart;
     }
     
     /// <summary>
@@ -551,8 +544,7 @@ namespace genrap.manip.impl.simple.styles
             table = table.setHAlign(align);
         }
         
-        RSTable result = applyInTable(table, RSTableSelPtrs.create(RSTableSelPtr.create(0, 0), RSTableSelPtr.create(table.getRows().size() - 1, table.getCols().size() - 1)), modifier);
-        return result;
+        return applyInTable(table, RSTableSelPtrs.create(RSTableSelPtr.create(0, 0), RSTableSelPtr.create(table.getRows().size() - 1, table.getCols().size() - 1)), modifier);
     }
     
     /// <summary>
@@ -583,8 +575,7 @@ namespace genrap.manip.impl.simple.styles
         }
         
         table = table.setRows(rows);
-        RSTable result = table;
-        return result;
+        return table;
     }
     
     /// <summary>
@@ -622,8 +613,7 @@ namespace genrap.manip.impl.simple.styles
         cell = cell.setVAlign(modifyVAlign(cell.getVAlign(), modifier));
         cell = modifyCellBackgroundColor(cell, modifier);
         cell = cell.setContent(applyContent(cell.getContent(), modifier));
-        RSCell result = cell;
-        return result;
+        return cell;
     }
     
     /// <summary>
@@ -673,8 +663,7 @@ namespace genrap.manip.impl.simple.styles
         par = par.setFont(modifyFont(par.getFont(), modifier));
         par = par.setHTabPos(modifyHTabPos(par.getHTabPos(), modifier));
         par = par.setElems(applyParElems(par.getElems(), 0, par.getElems().size() - 1, modifier));
-        RSPar result = par;
-        return result;
+        return par;
     }
     
     private static RSParElems applyParElems(RSParElems elems, int x1, int x2, ManipParStyle modifier)
@@ -684,15 +673,13 @@ namespace genrap.manip.impl.simple.styles
             elems = elems.put(i, applyParElem(elems.get(i), modifier));
         }
         
-        RSParElems result = elems;
-        return result;
+        return elems;
     }
     
     private static RSParElem applyParElem(RSParElem elem, ManipParStyle modifier)
     {
         elem = elem.setFont(modifyFont(elem.getFont(), modifier));
-        RSParElem result = elem;
-        return result;
+        return elem;
     }
     
     /// <summary>
@@ -713,8 +700,7 @@ namespace genrap.manip.impl.simple.styles
         font = font.setUnderline(modifyUnderline(font.getUnderline(), fontStyle));
         font = font.setSubSup(modifySubSup(font.getSubSup(), fontStyle));
         font = font.setShade(modifyShade(font.getShade(), fontStyle));
-        RSFont result = font;
-        return result;
+        return font;
     }
 
     private static SubSup modifySubSup(SubSup subSup, ManipFontStyle style)
@@ -928,8 +914,7 @@ namespace genrap.manip.impl.simple.styles
             margin = margin.setBottom(bottom);
         }
         
-        RSMargin result = margin;
-        return result;
+        return margin;
     }
     
     private static RSLineSpacing modifyLineSpacing(RSLineSpacing lineSpacing, ManipParStyle modifier)
@@ -1077,8 +1062,7 @@ namespace genrap.manip.impl.simple.styles
             grid = grid.setHAlign(align);
         }
         
-        RSGrid result = applyInGrid(grid, 0, RSIterRow.createHeader(), grid.getColumns().size() - 1, RSIterRow.createFooter(), modifier);
-        return result;
+        return applyInGrid(grid, 0, RSIterRow.createHeader(), grid.getColumns().size() - 1, RSIterRow.createFooter(), modifier);
     }
     
     private static NewManipResult applyInTable(ReportSchema report, RSTableSel sel, ManipParStyle modifier)
@@ -1087,14 +1071,12 @@ namespace genrap.manip.impl.simple.styles
         RSTable table = content.getElems().get(sel.getTablePtr().getPos()).asTable();
         content = ReportManip.putContentElem(content, sel.getTablePtr().getPos(), RSContentElem.createTable(applyInTable(table, sel.getBegin(), sel.getEnd(), modifier)));
         report = ReportManip.changeRSContent(report, sel.getTablePtr().getContent(), content);
-        NewManipResult result = genrap.manip.impl.helpers.ResultHelper.createWithSel(report, ManipShape.EMPTY, RSSel.createTable(sel));
-        return result;
+        return genrap.manip.impl.helpers.ResultHelper.createWithSel(report, ManipShape.EMPTY, RSSel.createTable(sel));
     }
     
     private static RSTable applyInTable(RSTable table, RSTableSelPtr end, RSTableSelPtr begin, ManipParStyle modifier)
     {
-        RSTable result = applyInTable(table, SelectionHelper.getRect(begin, end, table), modifier);
-        return result;
+        return applyInTable(table, SelectionHelper.getRect(begin, end, table), modifier);
     }
     
     /// <summary>
@@ -1188,8 +1170,7 @@ namespace genrap.manip.impl.simple.styles
         RSGrid grid = content.getElems().get(sel.getGridPtr().getPos()).asGrid();
         content = ReportManip.putContentElem(content, sel.getGridPtr().getPos(), RSContentElem.createGrid(applyInGrid(grid, sel.getBegin().getCol(), sel.getBegin().getRow(), sel.getEnd().getCol(), sel.getEnd().getRow(), modifier)));
         report = ReportManip.changeRSContent(report, sel.getGridPtr().getContent(), content);
-        NewManipResult result = genrap.manip.impl.helpers.ResultHelper.createWithSel(report, ManipShape.EMPTY, RSSel.createGrid(sel));
-        return result;
+        return genrap.manip.impl.helpers.ResultHelper.createWithSel(report, ManipShape.EMPTY, RSSel.createGrid(sel));
     }
     
     /// <summary>
@@ -1224,8 +1205,7 @@ namespace genrap.manip.impl.simple.styles
             grid = applyGridFooter(grid, x1, x2, modifier);
         }
         
-        RSGrid result = grid;
-        return result;
+        return grid;
     }
     
     private static RSGrid applyGridContent(RSGrid grid, int x1, int x2, ManipParStyle modifier)
@@ -1239,8 +1219,7 @@ namespace genrap.manip.impl.simple.styles
             columns = columns.put(i, col);
         }
         
-        RSGrid result = grid.setColumns(columns);
-        return result;
+        return grid.setColumns(columns);
     }
     
     private static RSGrid applyGridPageFooter(RSGrid grid, int x1, int x2, ManipParStyle modifier)
@@ -1286,8 +1265,7 @@ namespace genrap.manip.impl.simple.styles
             cells = cells.put(i, applyCell(cells.get(i), modifier));
         }
         
-        RSGridHeader result = head.setCells(cells);
-        return result;
+        return head.setCells(cells);
     }
     
     private static RSGrid applyGridPageHeader(RSGrid grid, int x1, int x2, ManipParStyle modifier)
@@ -1412,8 +1390,7 @@ namespace genrap.manip.impl.simple.styles
             }
         }
         
-        NewManipResult result = genrap.manip.impl.helpers.ResultHelper.createWithSel(report, ManipShape.EMPTY, RSSel.createCaret(caret));
-        return result;
+        return genrap.manip.impl.helpers.ResultHelper.createWithSel(report, ManipShape.EMPTY, RSSel.createCaret(caret));
     }
     
     /// <summary>
@@ -1448,8 +1425,7 @@ namespace genrap.manip.impl.simple.styles
             throw ManipErrors.inconsistentSchema();
         }
         content = content.setElems(elems);
-        ReportSchema result = ReportManip.changeRSContent(report, context, content);
-        return result;
+        return ReportManip.changeRSContent(report, context, content);
     }
 
     /// <summary>

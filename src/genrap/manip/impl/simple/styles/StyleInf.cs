@@ -661,8 +661,7 @@ namespace genrap.manip.impl.simple.styles
         /// </summary>
         private static RSTableSelPtr convert(RSTableSelPtr s)
         {
-            RSTableSelPtr result = RSTableSelPtr.create(s.getRow(), s.getCol());
-            return result;
+            return RSTableSelPtr.create(s.getRow(), s.getCol());
         }
 
         /// <summary>

@@ -104,8 +104,7 @@ namespace genrap.manip.impl.simple.styles
 				expected = RSTextAlign.createRight();
 			else
 				throw ManipErrors.internalError();
-			bool result = textAlign.eq(expected);
-			return result;
+			return textAlign.eq(expected);
 		}
 
 		private void joinUnderlineStyle(Underline underline)

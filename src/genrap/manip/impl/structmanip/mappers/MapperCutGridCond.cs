@@ -235,8 +235,7 @@ namespace genrap.manip.impl.structmanip.mappers
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object objectCopy = base.MemberwiseClone();
-			return objectCopy;
+			return base.MemberwiseClone();
 		}
 
 		[JavaFlags(4227073)]

@@ -134,8 +134,7 @@ namespace genrap.manip.impl.structmanip.mappers
 
 		private static RSCondSel convert(int pos, RSTableSelPtrs a)
 		{
-			RSCondSel c = RSCondSel.createTable(RSTableCondSel.create(pos, a.getBegin(), a.getEnd()));
-			return c;
+			return RSCondSel.createTable(RSTableCondSel.create(pos, a.getBegin(), a.getEnd()));
 		}
 
 		private RSCondSel tryMapTable(int bRow, int bCol, int eRow, int eCol)
@@ -192,8 +191,7 @@ namespace genrap.manip.impl.structmanip.mappers
 
 		private static RSTableSelPtr convert3(RSTableSelPtr a)
 		{
-			RSTableSelPtr e = RSTableSelPtr.create(a.getRow(), a.getCol());
-			return e;
+			return RSTableSelPtr.create(a.getRow(), a.getCol());
 		}
 
 		/// <summary>
@@ -223,8 +221,7 @@ namespace genrap.manip.impl.structmanip.mappers
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object objectCopy = base.MemberwiseClone();
-			return objectCopy;
+			return base.MemberwiseClone();
 		}
 
 		[JavaFlags(4227073)]

@@ -96,8 +96,7 @@ namespace genrap.manip.impl.structmanip.mappers
 				gridSel = gridSel.setBegin(gridSel.getBegin().setCol(bCol));
 				gridSel = gridSel.setEnd(gridSel.getEnd().setCol(eCol));
 			}
-			RSGridCondSel retVal = gridSel;
-			return retVal;
+			return gridSel;
 		}
 
 		[JavaFlags(4227077)]
@@ -105,8 +104,7 @@ namespace genrap.manip.impl.structmanip.mappers
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object objectCopy = base.MemberwiseClone();
-			return objectCopy;
+			return base.MemberwiseClone();
 		}
 
 		[JavaFlags(4227073)]

@@ -70,8 +70,7 @@ public class MapperInsertContentElemAddCond
         begin = RSSelPtr.create(beginPos + this.contentPosOffset, begin.getElemPtr());
         end = mapEndPtr(end);
         end = RSSelPtr.create(endPos + this.contentPosOffset, end.getElemPtr());
-        RSNormalCondSel result = RSNormalCondSel.create(begin, end);
-        return result;
+        return RSNormalCondSel.create(begin, end);
     }
 
     /// <summary>
@@ -214,14 +213,12 @@ public class MapperInsertContentElemAddCond
 
     private RSGridCondSel mapGrid(RSGridCondSel sel)
 {
-        RSGridCondSel result = sel.setPos(sel.getPos() + contentPosOffset);
-        return result;
+        return sel.setPos(sel.getPos() + contentPosOffset);
     }
 
     private RSTableCondSel mapTable(RSTableCondSel sel)
 {
-        RSTableCondSel result = sel.setPos(sel.getPos() + contentPosOffset);
-        return result;
+        return sel.setPos(sel.getPos() + contentPosOffset);
     }
 }
 }

@@ -102,8 +102,7 @@ namespace genrap.manip.impl.structmanip.mappers
                 if (localRSSelPtr1 == null || localRSSelPtr2 == null) return null;
             }
             else if (!info.isNoInfo()) throw ManipErrors.inconsistentSchema();
-            RSNormalCondSel result = localMapperNormalCutCond.mkNormal(localRSSelPtr1, localRSSelPtr2);
-            return result;
+            return localMapperNormalCutCond.mkNormal(localRSSelPtr1, localRSSelPtr2);
         }
 
         private RSSelPtr tryMap(GridCutMapperInfo info, RSSelPtr beginSel, RSContentElem elem, int pos)
@@ -120,8 +119,7 @@ namespace genrap.manip.impl.structmanip.mappers
 
         private RSNormalCondSel mkNormal(RSSelPtr begin, RSSelPtr end)
         {
-            RSNormalCondSel result = RSNormalCondSel.create(begin, end);
-            return result;
+            return RSNormalCondSel.create(begin, end);
         }
 
         private RSSelPtr tryMap(RSSelPtr selPtr, ConvertInfo info, RSContentElem elem)
@@ -501,8 +499,7 @@ namespace genrap.manip.impl.structmanip.mappers
                 localRSSelPtr1 = localRSSelPtr1.setPos(localRSSelPtr1.getPos() - i);
                 localRSSelPtr2 = localRSSelPtr2.setPos(localRSSelPtr2.getPos() - i);
             }
-            RSNormalCondSel result = RSNormalCondSel.create(localRSSelPtr1, localRSSelPtr2);
-            return result;
+            return RSNormalCondSel.create(localRSSelPtr1, localRSSelPtr2);
         }
 
         private RSPar getBeginAsPar()

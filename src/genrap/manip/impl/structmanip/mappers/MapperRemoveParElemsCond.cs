@@ -356,14 +356,12 @@ namespace genrap.manip.impl.structmanip.mappers
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object a = base.MemberwiseClone();
-			return a;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string a = ObjectImpl.jloToString((object)this);
-			return a;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

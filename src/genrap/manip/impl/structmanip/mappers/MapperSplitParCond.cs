@@ -64,8 +64,7 @@ namespace genrap.manip.impl.structmanip.mappers
 			MapperSplitParCond phis = this;
 			RSSelPtr a = phis.mapSelPtr(sel.getBegin());
 			RSSelPtr b = phis.mapSelPtr(sel.getEnd());
-			RSNormalCondSel c = sel.setBegin(a).setEnd(b);
-			return c;
+			return sel.setBegin(a).setEnd(b);
 		}
 		private RSSelPtr mapSelPtr(RSSelPtr ptr)
 		{
@@ -149,8 +148,7 @@ namespace genrap.manip.impl.structmanip.mappers
 		/// </summary>
 		private RSSelPtr mapText(RSSelTextPtr ptr)
 		{
-			RSSelPtr a = RSSelPtr.create(pos + 1, RSSelElemPtr.createPar(RSSelParPtr.createTextElem(ptr.setParElemPos(0))));
-			return a;
+			return RSSelPtr.create(pos + 1, RSSelElemPtr.createPar(RSSelParPtr.createTextElem(ptr.setParElemPos(0))));
 		}
 		private RSSelPtr mapNearOther(int ix)
 		{
@@ -201,14 +199,12 @@ namespace genrap.manip.impl.structmanip.mappers
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object a = base.MemberwiseClone();
-			return a;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string a = ObjectImpl.jloToString((object)this);
-			return a;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

@@ -56,8 +56,7 @@ namespace genrap.manip.impl.structmanip.mappers
 		{
 			MapperSplitTextInParCond phis = this;
 			RSCondSel a = RSCondSel.createNormal(RSNormalCondSel.create(phis.mapSelPtr(sel.getBegin()), phis.mapSelPtr(sel.getEnd())));
-			RSCondSel b = a;
-			return b;
+			return a;
 		}
 		private RSSelPtr mapSelPtr(RSSelPtr begin)
 		{
@@ -140,14 +139,12 @@ namespace genrap.manip.impl.structmanip.mappers
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object a = base.MemberwiseClone();
-			return a;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string a = ObjectImpl.jloToString((object)this);
-			return a;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

@@ -74,8 +74,7 @@ namespace genrap.manip.impl.structmanip.mappers
 			MapperTableCellSplitCond phis = this;
 			RSSelPtr a = phis.map(sel.getBegin());
 			RSSelPtr b = phis.map(sel.getEnd());
-			RSNormalCondSel c = sel.setBegin(a).setEnd(b);
-			return c;
+			return sel.setBegin(a).setEnd(b);
 		}
 		/// <summary>
 		/// Only table-row pointers inside the table at pos are renumbered; other pointers are left
@@ -117,8 +116,7 @@ namespace genrap.manip.impl.structmanip.mappers
 		/// </summary>
 		private RSTableCondSel mapTable(RSTableCondSel sel)
 		{
-			RSTableCondSel a = genrap.manip.impl.helpers.MapperTableCellSplitHelper.mapTable(sel, pos, ixCB, ixRB, rowNums, colNums, table, newTable);
-			return a;
+			return genrap.manip.impl.helpers.MapperTableCellSplitHelper.mapTable(sel, pos, ixCB, ixRB, rowNums, colNums, table, newTable);
 		}
 		//--------------------------------------------- clone & toString ------
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -126,14 +124,12 @@ namespace genrap.manip.impl.structmanip.mappers
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object a = base.MemberwiseClone();
-			return a;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string a = ObjectImpl.jloToString((object)this);
-			return a;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

@@ -62,8 +62,7 @@ namespace genrap.manip.impl.structmanip.mappers
 		/// </summary>
 		private RSTableCondSel mapTable(RSTableCondSel sel)
 		{
-			RSTableCondSel a = genrap.manip.impl.helpers.MapperTableCellsMergeHelper.mapTable(sel, pos, ixCB, ixCE, ixRB, ixRE);
-			return a;
+			return genrap.manip.impl.helpers.MapperTableCellsMergeHelper.mapTable(sel, pos, ixCB, ixCE, ixRB, ixRE);
 		}
 		//--------------------------------------------- clone & toString ------
 		[JavaFlags(4227077)]
@@ -71,14 +70,12 @@ namespace genrap.manip.impl.structmanip.mappers
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object a = base.MemberwiseClone();
-			return a;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string a = ObjectImpl.jloToString((object)this);
-			return a;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

@@ -72,8 +72,7 @@ namespace genrap.manip.impl.structmanip.mappers
 		/// </summary>
 		private RSTableCondSel tryMapTable(RSTableCondSel sel)
 		{
-			RSTableCondSel a = genrap.manip.impl.helpers.MapperTableColsCutHelper.tryMapTable(sel, pos, table, ixCB, ixCE, true);
-			return a;
+			return genrap.manip.impl.helpers.MapperTableColsCutHelper.tryMapTable(sel, pos, table, ixCB, ixCE, true);
 		}
 		//--------------------------------------------- clone & toString ------
 		[JavaFlags(4227077)]
@@ -81,14 +80,12 @@ namespace genrap.manip.impl.structmanip.mappers
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object a = base.MemberwiseClone();
-			return a;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string a = ObjectImpl.jloToString((object)this);
-			return a;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

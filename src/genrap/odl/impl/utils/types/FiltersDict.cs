@@ -95,8 +95,7 @@ namespace genrap.odl.impl.utils.types
 
 		public virtual FilterEntry get(int ix)
 		{
-			FilterEntry r = (FilterEntry) this.arr.get(ix);
-			return r;
+			return (FilterEntry) this.arr.get(ix);
 		}
 
 		public virtual int find(FilterEntry elem)

@@ -101,8 +101,7 @@ namespace genrap.odl.impl.utils.types
 
 		private static KeyEntry castElem(System.Object obj)
 		{
-			KeyEntry r = (KeyEntry) ((KeyEntry)obj);
-			return r;
+			return (KeyEntry) ((KeyEntry)obj);
 		}
 
 		public virtual KeyEntry tryGet(System.String key)

@@ -101,8 +101,7 @@ namespace genrap.odl.impl.utils.types
 
 		private static ProcEntry castElem(System.Object obj)
 		{
-			ProcEntry r = (ProcEntry) ((ProcEntry)obj);
-			return r;
+			return (ProcEntry) ((ProcEntry)obj);
 		}
 
 		public virtual ProcEntry tryGet(System.String key)

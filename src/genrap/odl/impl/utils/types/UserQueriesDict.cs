@@ -101,8 +101,7 @@ namespace genrap.odl.impl.utils.types
 
 		private static UserQueryEntry castElem(System.Object obj)
 		{
-			UserQueryEntry r = (UserQueryEntry) ((UserQueryEntry)obj);
-			return r;
+			return (UserQueryEntry) ((UserQueryEntry)obj);
 		}
 
 		public virtual UserQueryEntry tryGet(System.String key)

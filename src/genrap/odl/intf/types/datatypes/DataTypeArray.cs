@@ -87,8 +87,7 @@ namespace genrap.odl.intf.types.datatypes
 		
 		public virtual DataType get(int ix)
 		{
-			DataType it = (DataType) arr.get(ix);
-			return it;
+			return (DataType) arr.get(ix);
 		}
 		
 		public virtual int find(DataType elem)

@@ -88,8 +88,7 @@ namespace genrap.odl.intf.types.datatypes
 		/// </summary>
 		public virtual string get(int ix)
 		{
-			string it = StringImpl.valueOf(arr.get(ix));
-			return it;
+			return StringImpl.valueOf(arr.get(ix));
 		}
 		
 		public virtual int find(string elem)

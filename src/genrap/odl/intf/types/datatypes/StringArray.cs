@@ -93,8 +93,7 @@ namespace genrap.odl.intf.types.datatypes
 
 		public virtual string get(int ix)
 		{
-			string v = (string) arr.get(ix);
-			return v;
+			return (string) arr.get(ix);
 		}
 
 		public virtual int find(string elem)

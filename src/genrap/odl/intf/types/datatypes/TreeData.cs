@@ -97,8 +97,7 @@ namespace genrap.odl.intf.types.datatypes
 
         private static FieldData castElem(object obj)
         {
-            FieldData fieldData = (FieldData)obj;
-            return fieldData;
+            return (FieldData)obj;
         }
 
         /// <summary>

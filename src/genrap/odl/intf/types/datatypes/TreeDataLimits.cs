@@ -80,8 +80,7 @@ namespace genrap.odl.intf.types.datatypes
 		
 		private static ArrDataLimits castElem(System.Object obj)
 		{
-			ArrDataLimits elem = (ArrDataLimits) obj;
-			return elem;
+			return (ArrDataLimits) obj;
 		}
 		
 		/// <summary>

@@ -78,8 +78,7 @@ namespace genrap.odl.intf.types.datatypes
 		
 		public virtual TreeSchemaField get(int ix)
 		{
-			TreeSchemaField elem = (TreeSchemaField) arr_.get(ix);
-			return elem;
+			return (TreeSchemaField) arr_.get(ix);
 		}
 		
 		public virtual int find(TreeSchemaField elem)

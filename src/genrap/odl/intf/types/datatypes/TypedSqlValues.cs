@@ -77,8 +77,7 @@ namespace genrap.odl.intf.types.datatypes
 		
 		public virtual TypedSqlValue get(int ix)
 		{
-			TypedSqlValue elem = (TypedSqlValue) arr_.get(ix);
-			return elem;
+			return (TypedSqlValue) arr_.get(ix);
 		}
 		
 		public virtual int find(TypedSqlValue elem)

@@ -290,8 +290,7 @@ namespace genrap.odl.intf.types.datatypes
 		{
 			// The cast holds because only TypedValue elements are ever stored through add, put or
 			// insert.
-			TypedValue result = (TypedValue) arr.get(ix);
-			return result;
+			return (TypedValue) arr.get(ix);
 		}
 		
 		/// <returns> int<br>

@@ -77,8 +77,7 @@ namespace genrap.odl.intf.types.erschema
         }
 
         public virtual AttrRef get(int ix) {
-            AttrRef res = (AttrRef)this.arr.get(ix);
-            return res;
+            return (AttrRef)this.arr.get(ix);
         }
 
         public virtual int find(AttrRef elem) {

@@ -83,8 +83,7 @@ namespace genrap.odl.intf.types.erschema
         }
 
         private static AttrCompact castElem(Object obj) {
-            AttrCompact res = (AttrCompact)obj;
-            return res;
+            return (AttrCompact)obj;
         }
 
         /// <summary>

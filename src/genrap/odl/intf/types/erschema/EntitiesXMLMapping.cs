@@ -109,8 +109,7 @@ namespace  genrap.odl.intf.types.erschema
 		
 		private static EntityXMLMapping castElem(object obj)
 		{
-			EntityXMLMapping elem = (EntityXMLMapping) obj;
-			return elem;
+			return (EntityXMLMapping) obj;
 		}
 		
 		/// <summary> Result; null if not found.

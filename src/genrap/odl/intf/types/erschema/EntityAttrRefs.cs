@@ -119,8 +119,7 @@ namespace  genrap.odl.intf.types.erschema
 		
 		public virtual EntityAttrRef get(int ix)
 		{
-			EntityAttrRef result = (EntityAttrRef) arr.get(ix);
-			return result;
+			return (EntityAttrRef) arr.get(ix);
 		}
 		
 		/// <summary>

@@ -88,8 +88,7 @@ namespace  genrap.odl.intf.types.erschema
 		
 		private static Entity castElem(object obj)
 		{
-			Entity elem = (Entity) obj;
-			return elem;
+			return (Entity) obj;
 		}
 		
 		/// <summary> Result; null if not found.

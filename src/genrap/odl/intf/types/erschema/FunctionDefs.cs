@@ -119,8 +119,7 @@ namespace genrap.odl.intf.types.erschema
 
         private static Function castElem(object obj)
         {
-            Function function = (Function) obj;
-            return function;
+            return (Function) obj;
         }
 
         /// <summary>

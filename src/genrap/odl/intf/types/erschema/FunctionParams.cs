@@ -139,8 +139,7 @@ public class FunctionParams : ImmObject {
     }
     
     public virtual FunctionParam get(int ix) {
-        FunctionParam elem = ((FunctionParam)(this.arr.get(ix)));
-        return elem;
+        return ((FunctionParam)(this.arr.get(ix)));
     }
     
     public virtual int find(FunctionParam elem) {

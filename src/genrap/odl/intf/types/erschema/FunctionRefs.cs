@@ -141,8 +141,7 @@ public class FunctionRefs : ImmObject {
     }
     
     public virtual genrap.odl.intf.types.expr.FunctionRef get(int ix) {
-        genrap.odl.intf.types.expr.FunctionRef elem = ((genrap.odl.intf.types.expr.FunctionRef)(this.arr.get(ix)));
-        return elem;
+        return ((genrap.odl.intf.types.expr.FunctionRef)(this.arr.get(ix)));
     }
     
     public virtual int find(genrap.odl.intf.types.expr.FunctionRef elem) {

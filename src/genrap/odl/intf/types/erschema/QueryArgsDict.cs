@@ -104,8 +104,7 @@ namespace genrap.odl.intf.types.erschema {
         }
 
         private static QueryArg castElem(object obj) {
-            QueryArg a = (QueryArg)obj;
-            return a;
+            return (QueryArg)obj;
         }
 
         public virtual QueryArg tryGet(string key) {

@@ -89,8 +89,7 @@ namespace genrap.odl.intf.types.erschema {
         }
 
         private static FieldAttrType castElem(object obj) {
-            FieldAttrType a = (FieldAttrType)obj;
-            return a;
+            return (FieldAttrType)obj;
         }
 
         public virtual FieldAttrType tryGet(string key) {

@@ -111,8 +111,7 @@ namespace genrap.odl.intf.types.erschema {
         }
 
         public virtual RelRef get(int ix) {
-            RelRef a = (RelRef)(object)arr.get(ix);
-            return a;
+            return (RelRef)(object)arr.get(ix);
         }
 
         public virtual int find(RelRef elem) {

@@ -90,8 +90,7 @@ namespace genrap.odl.intf.types.erschema {
         }
 
         private static Relationship castElem(object obj) {
-            Relationship a = (Relationship)obj;
-            return a;
+            return (Relationship)obj;
         }
 
         public virtual Relationship tryGet(string key) {

@@ -80,8 +80,7 @@ namespace genrap.odl.intf.types.erschema
 		}
 		private static RelCompact castElem(System.Object obj)
 		{
-			RelCompact elem_ = (RelCompact) obj;
-			return elem_;
+			return (RelCompact) obj;
 		}
 		public virtual RelCompact tryGet(System.String key)
 		{

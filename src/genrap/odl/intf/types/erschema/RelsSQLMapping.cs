@@ -78,8 +78,7 @@ namespace genrap.odl.intf.types.erschema
 		}
 		private static RelSQLMapping castElem(System.Object obj)
 		{
-			RelSQLMapping elem_ = (RelSQLMapping) obj;
-			return elem_;
+			return (RelSQLMapping) obj;
 		}
 		public virtual RelSQLMapping tryGet(System.String key)
 		{

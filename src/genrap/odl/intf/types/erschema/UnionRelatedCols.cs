@@ -88,8 +88,7 @@ namespace genrap.odl.intf.types.erschema
 
         private static UnionRelatedCol castElem(object obj) 
         {
-            UnionRelatedCol result = ((UnionRelatedCol)obj);
-            return result;
+            return ((UnionRelatedCol)obj);
         }
 
         public virtual UnionRelatedCol tryGet(string key) 

@@ -128,8 +128,7 @@ namespace genrap.odl.intf.types.erschema
 
         private static XMLPrimKeyEntry castElem(object obj)
         {
-            XMLPrimKeyEntry Result = (XMLPrimKeyEntry)obj;
-            return Result;
+            return (XMLPrimKeyEntry)obj;
         }
 
 

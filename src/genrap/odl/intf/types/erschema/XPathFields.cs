@@ -108,8 +108,7 @@ namespace genrap.odl.intf.types.erschema
 
         public virtual XPathField get(int ix)
         {
-            XPathField Result = (XPathField)arr.get(ix);
-            return Result;
+            return (XPathField)arr.get(ix);
         }
 
 

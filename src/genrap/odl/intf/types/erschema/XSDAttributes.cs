@@ -54,15 +54,13 @@ namespace genrap.odl.intf.types.erschema
 			return map.hasField(key);
 		}
 		static XSDAttribute castElem(Object obj) {
-			XSDAttribute ret = (XSDAttribute)obj;
-			return ret;
+			return (XSDAttribute)obj;
 		}
 		/// <summary>
 		/// Returns null when the key is absent.
 		/// </summary>
 		public virtual XSDAttribute tryGet(String key) { 
-			XSDAttribute ret = (XSDAttribute)map.get(key);
-			return ret;
+			return (XSDAttribute)map.get(key);
 		}
 		/// <summary>
 		/// Order follows the map iterator.

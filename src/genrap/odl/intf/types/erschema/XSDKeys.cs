@@ -92,8 +92,7 @@ namespace genrap.odl.intf.types.erschema
 
         public virtual XSDKey get(int ix)
         {
-            XSDKey r = (XSDKey) this.arr.get(ix);
-            return r;
+            return (XSDKey) this.arr.get(ix);
         }
 
         public virtual int find(XSDKey elem)

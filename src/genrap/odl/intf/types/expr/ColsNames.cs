@@ -92,8 +92,7 @@ namespace genrap.odl.intf.types.expr
         }
         public virtual String get(int ix)
         {
-            String v = Utils.genCastToString(this.arr.get(ix));
-            return v;
+            return Utils.genCastToString(this.arr.get(ix));
         }
         /// <summary>
         /// Searches by the ObjectArray's own lookup; the return value for an absent name is decided

@@ -71,8 +71,7 @@ namespace genrap.odl.intf.types.expr
         
         public override bool Equals(Object obj)
         {
-            bool result48d65eb5fe1dceb36e9e15d536192cd97e53f52052b = (obj is ForEntity) && eq((ForEntity)obj);
-            return result48d65eb5fe1dceb36e9e15d536192cd97e53f52052b;
+            return (obj is ForEntity) && eq((ForEntity)obj);
         }
         
         public virtual bool eq(ForEntity obj)
@@ -84,8 +83,7 @@ namespace genrap.odl.intf.types.expr
             // Same reference is equal without comparing the parts.
             if (this==obj) return true;
             
-            bool result48d65eb5fe1dcf713301b342ebe754fb0a7bd8a4a14 = eqDomain(this, obj) && eqFilter(this, obj);
-            return result48d65eb5fe1dcf713301b342ebe754fb0a7bd8a4a14;
+            return eqDomain(this, obj) && eqFilter(this, obj);
         }
         
         private static bool eqDomain(ForEntity o1, ForEntity o2)

@@ -85,8 +85,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isForEntity()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60044 = variant == 0;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60044;
+            return variant == 0;
         }
         
         /// <summary>
@@ -101,8 +100,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isForJoin()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60046 = variant == 1;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60046;
+            return variant == 1;
         }
         
         public virtual ForEntities asForJoin()
@@ -113,8 +111,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isGroupBy()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60048 = variant == 2;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60048;
+            return variant == 2;
         }
         
         public virtual GroupByExpr asGroupBy()
@@ -125,8 +122,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isIterGroup()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6004a = variant == 3;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6004a;
+            return variant == 3;
         }
         
         public virtual IterGroupExpr asIterGroup()
@@ -137,8 +133,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isError()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6004c = variant == 4;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6004c;
+            return variant == 4;
         }
         
         public virtual DataErrorInfo asError()
@@ -245,14 +240,12 @@ namespace genrap.odl.intf.types.expr
             
             // Two values are equal only with the same tag and equal payloads, so equal payloads
             // under different tags never compare equal.
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6004e = ((variant == obj.variant) && ((((value) == null) ? ((obj.value) == null) : value.Equals(obj.value))));
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6004e;
+            return ((variant == obj.variant) && ((((value) == null) ? ((obj.value) == null) : value.Equals(obj.value))));
         }
         
         public override bool Equals(Object obj)
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60050 = (obj is ForExpr) && eq((ForExpr)obj);
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60050;
+            return (obj is ForExpr) && eq((ForExpr)obj);
         }
         
         public override int GetHashCode()

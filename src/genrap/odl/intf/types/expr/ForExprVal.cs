@@ -50,8 +50,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isForExpr()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6005a = variant == 0;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6005a;
+            return variant == 0;
         }
         
         public virtual ForExpr asForExpr()
@@ -62,8 +61,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isRef()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6005c = variant == 1;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6005c;
+            return variant == 1;
         }
         
         public virtual String asRef()
@@ -128,14 +126,12 @@ namespace genrap.odl.intf.types.expr
             
             // A reference and a loop expression never compare equal, even if their text looks the
             // same.
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6005e = ((variant == obj.variant) && ((((value) == null) ? ((obj.value) == null) : value.Equals(obj.value))));
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6005e;
+            return ((variant == obj.variant) && ((((value) == null) ? ((obj.value) == null) : value.Equals(obj.value))));
         }
         
         public override bool Equals(Object obj)
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60060 = (obj is ForExprVal) && eq((ForExprVal)obj);
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60060;
+            return (obj is ForExprVal) && eq((ForExprVal)obj);
         }
         
         public override int GetHashCode()

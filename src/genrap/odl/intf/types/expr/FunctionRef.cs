@@ -53,8 +53,7 @@ namespace genrap.odl.intf.types.expr
         
         public override bool Equals(Object obj)
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60064 = (obj is FunctionRef) && eq((FunctionRef)obj);
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60064;
+            return (obj is FunctionRef) && eq((FunctionRef)obj);
         }
         
         public virtual bool eq(FunctionRef obj)
@@ -63,8 +62,7 @@ namespace genrap.odl.intf.types.expr
             
             if (this==obj) return true;
             
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60066 = eqFn(this, obj);
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60066;
+            return eqFn(this, obj);
         }
         
         private static bool eqFn(FunctionRef o1, FunctionRef o2)

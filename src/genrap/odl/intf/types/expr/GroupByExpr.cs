@@ -86,8 +86,7 @@ namespace genrap.odl.intf.types.expr
         
         public override bool Equals(Object obj)
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60068 = (obj is GroupByExpr) && eq((GroupByExpr)obj);
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60068;
+            return (obj is GroupByExpr) && eq((GroupByExpr)obj);
         }
         
         public virtual bool eq(GroupByExpr obj)
@@ -98,8 +97,7 @@ namespace genrap.odl.intf.types.expr
             
             // The parts are compared in order and && stops at the first mismatch, so cheaper
             // comparisons placed first save work.
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6006a = eqIter(this, obj) && eqGroupItems(this, obj) && eqFilter(this, obj);
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6006a;
+            return eqIter(this, obj) && eqGroupItems(this, obj) && eqFilter(this, obj);
         }
         
         private static bool eqIter(GroupByExpr o1, GroupByExpr o2)

@@ -62,8 +62,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isForEntity()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6008a = variant == 0;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6008a;
+            return variant == 0;
         }
         
         public virtual ForEntity asForEntity()
@@ -74,8 +73,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isIterGroup()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6008c = variant == 1;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6008c;
+            return variant == 1;
         }
         
         public virtual IterGroupExpr asIterGroup()
@@ -137,14 +135,12 @@ namespace genrap.odl.intf.types.expr
             if (this==obj) return true;
             
             // Payloads are compared with Equals, which their types override to compare structure.
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6008e = ((variant == obj.variant) && ((((value) == null) ? ((obj.value) == null) : value.Equals(obj.value))));
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6008e;
+            return ((variant == obj.variant) && ((((value) == null) ? ((obj.value) == null) : value.Equals(obj.value))));
         }
         
         public override bool Equals(Object obj)
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60090 = (obj is GroupByForExpr) && eq((GroupByForExpr)obj);
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60090;
+            return (obj is GroupByForExpr) && eq((GroupByForExpr)obj);
         }
         
         public override int GetHashCode()

@@ -47,8 +47,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isExpr()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60096 = variant == 0;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60096;
+            return variant == 0;
         }
         
         public virtual ValueExpr asExpr()
@@ -59,8 +58,7 @@ namespace genrap.odl.intf.types.expr
         
         public virtual bool isEntity()
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a60098 = variant == 1;
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a60098;
+            return variant == 1;
         }
         
         public virtual LinkPath asEntity()
@@ -123,14 +121,12 @@ namespace genrap.odl.intf.types.expr
             if (this==obj) return true;
             
             // An expression key and an entity key are never equal, even over the same target.
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6009a = ((variant == obj.variant) && ((((value) == null) ? ((obj.value) == null) : value.Equals(obj.value))));
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6009a;
+            return ((variant == obj.variant) && ((((value) == null) ? ((obj.value) == null) : value.Equals(obj.value))));
         }
         
         public override bool Equals(Object obj)
         {
-            bool result48d65eb5fe1dcf713301b342ebe754fc16503a6009c = (obj is GroupItem) && eq((GroupItem)obj);
-            return result48d65eb5fe1dcf713301b342ebe754fc16503a6009c;
+            return (obj is GroupItem) && eq((GroupItem)obj);
         }
         
         public override int GetHashCode()

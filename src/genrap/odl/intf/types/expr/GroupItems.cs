@@ -79,8 +79,7 @@ public class GroupItems : ImmObject {
     }
 
     public virtual GroupItem get(int ix) {
-        GroupItem result = (GroupItem) arr.get(ix);
-        return result;
+        return (GroupItem) arr.get(ix);
     }
 
     public virtual int find(GroupItem elem) {

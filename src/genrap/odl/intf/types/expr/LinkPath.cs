@@ -79,8 +79,7 @@ public class LinkPath : ImmObject {
     }
 
     public virtual RelLink get(int ix) {
-        RelLink result = (RelLink) arr.get(ix);
-        return result;
+        return (RelLink) arr.get(ix);
     }
 
     public virtual int find(RelLink elem) {

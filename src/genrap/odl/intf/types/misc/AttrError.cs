@@ -286,8 +286,7 @@ namespace genrap.odl.intf.types.misc
 		
 		private static AttrErrorEntry  castElem(System.Object obj)
 		{
-			AttrErrorEntry res = (AttrErrorEntry) obj;
-			return res;
+			return (AttrErrorEntry) obj;
 		}
 		public /*virtual*/AttrErrorEntry  tryGet(System.String key)
 		{
@@ -472,8 +471,7 @@ namespace genrap.odl.intf.types.misc
 		/// <summary> Retrieves element at given position (index from 0, must exist). </summary>
 		public /*virtual*/genrap.odl.intf.types.expr.AttrRef  get(int ix)
 		{
-			genrap.odl.intf.types.expr.AttrRef res = (genrap.odl.intf.types.expr.AttrRef) arr.get(ix);
-			return res;
+			return (genrap.odl.intf.types.expr.AttrRef) arr.get(ix);
 		}
 		public /*virtual*/int  find(genrap.odl.intf.types.expr.AttrRef elem)
 		{

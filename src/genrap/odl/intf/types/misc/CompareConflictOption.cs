@@ -275,8 +275,7 @@ namespace genrap.odl.intf.types.misc
 
 		public CompareConflict get(int ix)
 		{
-			CompareConflict res = (CompareConflict) arr.get(ix);
-			return res;
+			return (CompareConflict) arr.get(ix);
 		}
 
 		public int find(CompareConflict elem)
@@ -816,8 +815,7 @@ namespace genrap.odl.intf.types.misc
 
 		private static EntErrorEntry castElem(Object obj)
 		{
-			EntErrorEntry elem = (EntErrorEntry) obj;
-			return elem;
+			return (EntErrorEntry) obj;
 		}
 
 		public EntErrorEntry tryGet(String key)

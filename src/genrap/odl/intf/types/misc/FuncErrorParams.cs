@@ -61,8 +61,7 @@ public class FuncErrorParams : schema.runtime.datatypes.ImmObject{
     return result;
   }
   public virtual String get( int ix ) {
-    String result = (String) this.arr.get( ix );
-    return result;
+    return (String) this.arr.get( ix );
   }
   public virtual int find( String elem ) {
     return this.arr.find( elem );

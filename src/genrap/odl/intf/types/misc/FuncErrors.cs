@@ -52,8 +52,7 @@ public class FuncErrors : schema.runtime.datatypes.ImmObject{
     return this.map.hasField( key );
   }
   private static genrap.odl.intf.types.misc.FuncErrorEntry castElem( Object obj ) {
-    genrap.odl.intf.types.misc.FuncErrorEntry result = (genrap.odl.intf.types.misc.FuncErrorEntry) obj;
-    return result;
+    return (genrap.odl.intf.types.misc.FuncErrorEntry) obj;
   }
   public virtual genrap.odl.intf.types.misc.FuncErrorEntry tryGet( String key ) {
     return (genrap.odl.intf.types.misc.FuncErrorEntry) this.map.get( key );

@@ -101,8 +101,7 @@ namespace genrap.odl.intf.types.misc
 
 		private static ODDLSynchItem castElem(System.Object obj)
 		{
-			ODDLSynchItem x = (ODDLSynchItem)obj;
-			return x;
+			return (ODDLSynchItem)obj;
 		}
 
 		public virtual ODDLSynchItem tryGet(System.String key)

@@ -98,8 +98,7 @@ return res;
 
 public virtual RelErrorEqCond get(int ix)
 {
-RelErrorEqCond res = (RelErrorEqCond) arr.get(ix);
-return res;
+return (RelErrorEqCond) arr.get(ix);
 }
 
 public virtual int find(RelErrorEqCond elem)

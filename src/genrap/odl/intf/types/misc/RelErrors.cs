@@ -86,8 +86,7 @@ return map.hasField(key);
 
 private static RelErrorEntry castElem(Object obj)
 {
-RelErrorEntry elem = (RelErrorEntry) obj;
-return elem;
+return (RelErrorEntry) obj;
 }
 
 /// <summary>

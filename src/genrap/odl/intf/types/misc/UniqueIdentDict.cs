@@ -78,8 +78,7 @@ return map.hasField(key);
 
 private static String castElem(Object obj)
 {
-String elem = (String) obj;
-return elem;
+return (String) obj;
 }
 
 /// <summary>

@@ -85,8 +85,7 @@ public class OddlParameterArray : schema.runtime.datatypes.ImmObject
 	{
 		// The cast cannot fail for stored elements because only OddlParameter values are ever
 		// added through the typed mutators.
-		var result = (OddlParameter)arr.get(ix);
-		return result;
+		return (OddlParameter)arr.get(ix);
 	}
 	
 	public virtual int find(OddlParameter elem)

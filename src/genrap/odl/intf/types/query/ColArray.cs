@@ -81,8 +81,7 @@ public class ColArray : schema.runtime.datatypes.ImmObject
 	
 	public virtual Col get(int ix)
 	{
-		var result = (Col)arr.get(ix);
-		return result;
+		return (Col)arr.get(ix);
 	}
 	
 	public virtual int find(Col elem)

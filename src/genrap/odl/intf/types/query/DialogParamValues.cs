@@ -101,8 +101,7 @@ namespace genrap
                         {
                             // Stored items are typed as Object, so each one goes through the
                             // string cast helper.
-                            System.String r = VerifierFix.genCastToString(arr.get(ix));
-                            return r;
+                            return VerifierFix.genCastToString(arr.get(ix));
                         }
 
                         public virtual System.Int32 find(System.String elem)

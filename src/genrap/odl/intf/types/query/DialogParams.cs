@@ -99,8 +99,7 @@ namespace genrap
 
                         public virtual genrap.odl.intf.types.query.DialogParam get(System.Int32 ix)
                         {
-                            genrap.odl.intf.types.query.DialogParam r = (genrap.odl.intf.types.query.DialogParam) arr.get(ix);
-                            return r;
+                            return (genrap.odl.intf.types.query.DialogParam) arr.get(ix);
                         }
 
                         public virtual System.Int32 find(genrap.odl.intf.types.query.DialogParam elem)

@@ -99,8 +99,7 @@ namespace genrap
 
                         public virtual genrap.odl.intf.types.expr.DomainExpr get(System.Int32 ix)
                         {
-                            genrap.odl.intf.types.expr.DomainExpr r = (genrap.odl.intf.types.expr.DomainExpr) arr.get(ix);
-                            return r;
+                            return (genrap.odl.intf.types.expr.DomainExpr) arr.get(ix);
                         }
 
                         public virtual System.Int32 find(genrap.odl.intf.types.expr.DomainExpr elem)

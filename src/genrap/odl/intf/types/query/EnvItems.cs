@@ -99,8 +99,7 @@ namespace genrap.odl.intf.types.query
 		public virtual genrap.odl.intf.types.query.EnvItem get(int ix)
 		{
 			// The cast holds because only EnvItem is ever stored.
-			genrap.odl.intf.types.query.EnvItem result = (genrap.odl.intf.types.query.EnvItem) arr.get(ix);
-			return result;
+			return (genrap.odl.intf.types.query.EnvItem) arr.get(ix);
 		}
 		
 		public virtual int find(genrap.odl.intf.types.query.EnvItem elem)

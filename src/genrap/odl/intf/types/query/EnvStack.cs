@@ -98,8 +98,7 @@ namespace genrap.odl.intf.types.query
 		public virtual genrap.odl.intf.types.query.EnvStackItem get(int ix)
 		{
 			// The cast holds because only EnvStackItem is ever stored.
-			genrap.odl.intf.types.query.EnvStackItem result = (genrap.odl.intf.types.query.EnvStackItem) arr.get(ix);
-			return result;
+			return (genrap.odl.intf.types.query.EnvStackItem) arr.get(ix);
 		}
 		
 		public virtual int find(genrap.odl.intf.types.query.EnvStackItem elem)

@@ -103,8 +103,7 @@ namespace genrap.odl.intf.types.query
 	
 		private static NamedExpr castElem(System.Object obj)
 		{
-			NamedExpr elem = (NamedExpr) obj;
-			return elem;
+			return (NamedExpr) obj;
 		}
 	
 	

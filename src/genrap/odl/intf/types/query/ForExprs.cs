@@ -95,8 +95,7 @@ namespace genrap.odl.intf.types.query
 	
 		public virtual  ForExpr get(int ix)
 		{
-			ForExpr elem = (ForExpr) arr.get(ix);
-			return elem;
+			return (ForExpr) arr.get(ix);
 		}
 	
 		public virtual  int find(ForExpr elem)

@@ -85,8 +85,7 @@ namespace genrap.odl.intf.types.query
 	
 		private static System.String castElem(System.Object obj)
 		{
-			System.String v = (System.String) obj;
-			return v;
+			return (System.String) obj;
 		}
 	
 	

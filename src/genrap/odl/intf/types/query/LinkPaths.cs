@@ -90,8 +90,7 @@ namespace genrap.odl.intf.types.query
 		}
 		public virtual genrap.odl.intf.types.expr.LinkPath get(int ix)
 		{
-			genrap.odl.intf.types.expr.LinkPath r = (genrap.odl.intf.types.expr.LinkPath)(arr.get(ix));
-			return r;
+			return (genrap.odl.intf.types.expr.LinkPath)(arr.get(ix));
 		}
 		public virtual int find(genrap.odl.intf.types.expr.LinkPath elem)
 		{

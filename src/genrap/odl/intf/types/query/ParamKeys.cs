@@ -94,8 +94,7 @@ namespace genrap.odl.intf.types.query
 
         private static ParamKey castElem(System.Object obj)
         {
-            ParamKey e = (ParamKey)obj;
-            return e;
+            return (ParamKey)obj;
         }
 
         /// <summary>

@@ -95,8 +95,7 @@ namespace genrap.odl.intf.types.query
 
         public virtual TypedValue get(int ix)
         {
-            TypedValue p = (TypedValue)arr.get(ix);
-            return p;
+            return (TypedValue)arr.get(ix);
         }
 
         public virtual int find(TypedValue elem)

@@ -86,8 +86,7 @@ namespace genrap.odl.intf.types.query
 
         private static QueryArg castElem(System.Object obj)
         {
-            QueryArg e = (QueryArg)obj;
-            return e;
+            return (QueryArg)obj;
         }
 
         /// <summary>

@@ -89,8 +89,7 @@ namespace genrap.odl.intf.types.query
 		
 		public virtual odl.intf.types.query.QueryIter get(System.Int32 ix)
 		{
-			odl.intf.types.query.QueryIter res = (odl.intf.types.query.QueryIter) this.arr.get(ix);
-			return res;
+			return (odl.intf.types.query.QueryIter) this.arr.get(ix);
 		}
 		
 		/// <summary>

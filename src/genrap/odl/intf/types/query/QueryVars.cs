@@ -88,8 +88,7 @@ namespace genrap.odl.intf.types.query
 		
 		public virtual odl.intf.types.query.QueryVar get(System.Int32 ix)
 		{
-			odl.intf.types.query.QueryVar res = (odl.intf.types.query.QueryVar) this.arr.get(ix);
-			return res;
+			return (odl.intf.types.query.QueryVar) this.arr.get(ix);
 		}
 		
 		public virtual System.Int32 find(odl.intf.types.query.QueryVar elem)

@@ -20,8 +20,7 @@ public class RSQueryArgHelper
 	}
 	public static string getArgName(genrap.odl.intf.types.query.RSQueryArg arg)
 	{
-		string name = arg.getName();
-		return name;
+		return arg.getName();
 	}
 	/*
 	* Value
@@ -82,8 +81,7 @@ public class RSQueryArgHelper
 		{
 			args = args.add(genrap.odl.intf.types.datatypes.TypedValue.create(valueArray.get(i), type.getSimpleType()));
 		}
-		genrap.odl.intf.types.datatypes.TypedArgValue value = genrap.odl.intf.types.datatypes.TypedArgValue.createValue(args);
-		return value;
+		return genrap.odl.intf.types.datatypes.TypedArgValue.createValue(args);
 	}
 	/*
 	* Entity
@@ -175,8 +173,7 @@ public class RSQueryArgHelper
 	//----------------
 	public static genrap.odl.intf.types.query.RSQueryArg createArgWithEmptyValue(string name)
 	{
-		genrap.odl.intf.types.query.RSQueryArg argValue = genrap.odl.intf.types.query.RSQueryArg.create(name, genrap.odl.intf.types.query.RSQueryArgValue.createNone());
-		return argValue;
+		return genrap.odl.intf.types.query.RSQueryArg.create(name, genrap.odl.intf.types.query.RSQueryArgValue.createNone());
 	}
 	
 	public static genrap.odl.intf.types.query.RSQueryArgValue getEmptyEntityArgValue(string entityName, genrap.odl.intf.types.erschema.ODDLSchema oddl)
@@ -234,8 +231,7 @@ public class RSQueryArgHelper
 		{
 			value = value.add("");
 		}
-		genrap.odl.intf.types.query.RSQueryArgValue res = genrap.odl.intf.types.query.RSQueryArgValue.createValue(value);
-		return res;
+		return genrap.odl.intf.types.query.RSQueryArgValue.createValue(value);
 	}
 	//----------------
 	// RSQueryArg creation (arg + type)

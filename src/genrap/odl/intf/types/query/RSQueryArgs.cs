@@ -86,8 +86,7 @@ namespace genrap.odl.intf.types.query {
         }
         
         public virtual RSQueryArg get(int ix) {
-            RSQueryArg res = ((RSQueryArg)(this.arr.get(ix)));
-            return res;
+            return ((RSQueryArg)(this.arr.get(ix)));
         }
         
         public virtual int find(RSQueryArg elem) {

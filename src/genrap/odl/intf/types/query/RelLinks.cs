@@ -87,8 +87,7 @@ namespace genrap.odl.intf.types.query
 		
 		public virtual genrap.odl.intf.types.expr.RelLink get(System.Int32 ix)
 		{
-			genrap.odl.intf.types.expr.RelLink res = (genrap.odl.intf.types.expr.RelLink) this.arr.get(ix);
-			return res;
+			return (genrap.odl.intf.types.expr.RelLink) this.arr.get(ix);
 		}
 		
 		public virtual System.Int32 find(genrap.odl.intf.types.expr.RelLink elem)

@@ -86,8 +86,7 @@ namespace genrap.odl.intf.types.query {
       }
       
       public virtual OrderExpr get(int ix) {
-         OrderExpr r = (OrderExpr)arr.get(ix);
-         return r;
+         return (OrderExpr)arr.get(ix);
       }
       
       /// <summary>

@@ -85,8 +85,7 @@ namespace genrap.odl.intf.types.query {
       }
       
       public virtual OrderText get(int ix) {
-         OrderText r = (OrderText)arr.get(ix);
-         return r;
+         return (OrderText)arr.get(ix);
       }
       
       public virtual int find(OrderText elem) {

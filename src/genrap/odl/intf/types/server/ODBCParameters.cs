@@ -96,8 +96,7 @@ namespace genrap.odl.intf.types.server
         
         private static ODBCParameter castElem(object obj)
         {
-            ODBCParameter result = ((ODBCParameter)(obj));
-            return result;
+            return ((ODBCParameter)(obj));
         }
         
         public virtual ODBCParameter tryGet(string key)

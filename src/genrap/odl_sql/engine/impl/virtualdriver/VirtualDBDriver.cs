@@ -50,8 +50,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver
 
         public static SimpleSQLDriver create(SQLDriver standardDriver)
         {
-            SimpleSQLDriver driver = new SimpleVirtualDriver(standardDriver);
-            return driver;
+            return new SimpleVirtualDriver(standardDriver);
         }
 
         public virtual void close()
@@ -64,8 +63,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver
         /// </summary>
         public virtual DriverCapabilities getCapabilities()
         {
-            DriverCapabilities virtCap = new VirtualCapabilities(this);
-            return virtCap;
+            return new VirtualCapabilities(this);
         }
 
         class StateLessVirtualDriver
@@ -152,14 +150,12 @@ namespace genrap.odl_sql.engine.impl.virtualdriver
             public virtual SQLQueryResult executeQuery(SelectStmt stmt,
                 NamedParams @params)
             {
-                SQLQueryResult result = virtDriver.executeQuery(stmt, @params);
-                return result;
+                return virtDriver.executeQuery(stmt, @params);
             }
 
             public virtual SQLQueryResult executeQuery(String sql, DataLimit limit)
             {
-                SQLQueryResult result = driver.executeQuery(sql, limit);
-                return result;
+                return driver.executeQuery(sql, limit);
             }
         }
 
@@ -178,38 +174,32 @@ namespace genrap.odl_sql.engine.impl.virtualdriver
             /// </summary>
             public virtual bool fullFunctionSupport()
             {
-                bool var = true;
-                return var;
+                return true;
             }
 
             public virtual bool selectListWhereSubquerySupport()
             {
-                bool var = true;
-                return var;
+                return true;
             }
 
             public virtual bool fromSubquerySupport()
             {
-                bool var = true;
-                return var;
+                return true;
             }
 
             public virtual bool advancedExpressionsSupport()
             {
-                bool var = true;
-                return var;
+                return true;
             }
 
             public virtual bool fullSchemaQuerySupport()
             {
-                bool var = true;
-                return var;
+                return true;
             }
 
             public virtual bool unionSupport()
             {
-                bool var = false;
-                return var;
+                return false;
             }
         }
     }

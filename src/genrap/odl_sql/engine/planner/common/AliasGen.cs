@@ -68,20 +68,17 @@ namespace genrap.odl_sql.engine.planner.common
 		/// </summary>
 		public virtual AliasGen getCopy()
 		{
-			AliasGen aliasGen = new AliasGen(nextAlias, nextValRef, nextTableRef);
-			return aliasGen;
+			return new AliasGen(nextAlias, nextValRef, nextTableRef);
 		}
 
 		virtual public object MemberwiseClone()
 		{
 			ObjectImpl.clone((object)this);
-			object o = base.MemberwiseClone();
-			return o;
+			return base.MemberwiseClone();
 		}
 		public override System.String ToString()
 		{
-			System.String s = ObjectImpl.jloToString((object)this);
-			return s;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

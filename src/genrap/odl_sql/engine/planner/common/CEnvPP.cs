@@ -29,8 +29,7 @@ namespace genrap.odl_sql.engine.planner.common
 		public static string print(CEnv env)
 		{
 			CEnvPP pp = new CEnvPP();
-			string s = pp.doPrint(env);
-			return s;
+			return pp.doPrint(env);
 		}
 
 		public CEnvPP()
@@ -52,8 +51,7 @@ namespace genrap.odl_sql.engine.planner.common
 			self.printParams(env.getParams(), env.getQenv().getParams());
 			@out.decIndent();
 			@out.echo("\n]");
-			string s = @out.getString();
-			return s;
+			return @out.getString();
 		}
 
 		private void printGroup(CEnvGroupInfo cgOrNull, GroupEnv qgOrNull)
@@ -102,8 +100,7 @@ namespace genrap.odl_sql.engine.planner.common
 		{
 			// Index 0 is the element's main item and the rest are shifted by one into getItems, so
 			// index 2 reads getItems().get(1).
-			EnvItem a = itemIx == 0 ? item.getItem() : item.getItems().get(itemIx - 1);
-			return a;
+			return itemIx == 0 ? item.getItem() : item.getItems().get(itemIx - 1);
 		}
 
 		private void printParams(CEnvParams cp, RSQueryParams qp)
@@ -122,13 +119,11 @@ namespace genrap.odl_sql.engine.planner.common
 		virtual public object MemberwiseClone()
 		{
 			ObjectImpl.clone((object)this);
-			object o = base.MemberwiseClone();
-			return o;
+			return base.MemberwiseClone();
 		}
 		public override System.String ToString()
 		{
-			System.String s = ObjectImpl.jloToString((object)this);
-			return s;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

@@ -33,8 +33,7 @@ namespace genrap.odl_sql.engine.planner.common
 			}
 			else
 			{
-				CExpr res = expr;
-				return res;
+				return expr;
 			}
 		}
 
@@ -196,8 +195,7 @@ namespace genrap.odl_sql.engine.planner.common
 			{
 				throw Err.errM(op);
 			}
-			CExprs res = exprs1;
-			return res;
+			return exprs1;
 		}
 
 		private static UnifiRange getRange(CExprOp op, CExprs exprs)
@@ -246,8 +244,7 @@ namespace genrap.odl_sql.engine.planner.common
 
 		private static UnifiRange getRange(BinaryExprKind kind)
 		{
-			UnifiRange range = UnifiRange.create(0, 1);
-			return range;
+			return UnifiRange.create(0, 1);
 		}
 
 		/// <summary>
@@ -445,13 +442,11 @@ namespace genrap.odl_sql.engine.planner.common
 		virtual public object MemberwiseClone()
 		{
 			ObjectImpl.clone((object)this);
-			object o = base.MemberwiseClone();
-			return o;
+			return base.MemberwiseClone();
 		}
 		public override System.String ToString()
 		{
-			System.String s = ObjectImpl.jloToString((object)this);
-			return s;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

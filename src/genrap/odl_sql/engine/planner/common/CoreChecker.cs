@@ -92,13 +92,11 @@ namespace genrap.odl_sql.engine.planner.common
 		virtual public object MemberwiseClone()
 		{
 			ObjectImpl.clone((object)this);
-			object o = base.MemberwiseClone();
-			return o;
+			return base.MemberwiseClone();
 		}
 		public override System.String ToString()
 		{
-			System.String s = ObjectImpl.jloToString((object)this);
-			return s;
+			return ObjectImpl.jloToString((object)this);
 		}
 	}
 }

@@ -22,8 +22,7 @@ namespace genrap.odl_sql.engine.planner.common
 
         public static TableInfo getTableInfo(ODDL oddl, Core core, string tblRef)
         {
-            TableInfo info = new CoreInfo(oddl, core).getTable(tblRef);
-            return info;
+            return new CoreInfo(oddl, core).getTable(tblRef);
         }
 
         public static SqlExpr getValSqlExpr(ODDL oddl, Core core, string valRef, SqlFormatType formatType, Cores cs, VParamArgs args, SqlSpecialResults sqlSpecials)
@@ -212,8 +211,7 @@ namespace genrap.odl_sql.engine.planner.common
 
         public static string getTableAlias(CTables tables, string tblRef)
         {
-            string str = getTableAlias(findTable(tables, tblRef).getSource());
-            return str;
+            return getTableAlias(findTable(tables, tblRef).getSource());
         }
 
         /// <summary>
@@ -330,8 +328,7 @@ namespace genrap.odl_sql.engine.planner.common
             {
                 throw ODLSqlErr.err();
             }
-            CSimpleAggrExpr aggr = result;
-            return aggr;
+            return result;
         }
 
         /// <summary>
@@ -354,8 +351,7 @@ namespace genrap.odl_sql.engine.planner.common
             // The numbering is 1-based and uses the current count of aggregate expressions. For
             // example, an extension holding 2 expressions gets "agrc_3". The new expression must
             // be added after this call; otherwise the next call returns the same alias.
-            string ayAlias = new java.lang.StringBuffer().append("agrc_").append(1 + caExt.getAggrExpr().size()).ToString();
-            return ayAlias;
+            return new java.lang.StringBuffer().append("agrc_").append(1 + caExt.getAggrExpr().size()).ToString();
         }
 
         public static SqlExpr getEntityEqSqlExpr(ODDL oddl, Core core1, string tblRef1, Core core2, string tblRef2, SqlFormatType formatType)
@@ -391,8 +387,7 @@ namespace genrap.odl_sql.engine.planner.common
         public static TypedSqlExpr getPkExpr(ODDL oddl, Core core, string tblRef, int pkIx, SqlFormatType formatType)
         {
             TableInfo info = new CoreInfo(oddl, core).getTable(tblRef);
-            TypedSqlExpr result = getPkExpr(oddl, info, pkIx, formatType);
-            return result;
+            return getPkExpr(oddl, info, pkIx, formatType);
         }
 
         /// <summary>
@@ -404,14 +399,12 @@ namespace genrap.odl_sql.engine.planner.common
             SqlDataType type = info.getPkType(pkIx);
             SqlExpr expr = SQL.mkColumn(info.getPkAlias(pkIx), info.getTableAlias(), type);
             expr = getFullAttrSqlExpr(oddl, info.getPKAttrRef(pkIx), info, expr, formatType);
-            TypedSqlExpr result = TypedSqlExpr.create(expr, type);
-            return result;
+            return TypedSqlExpr.create(expr, type);
         }
 
         public static TypedSqlExprs getPkExprs(ODDL oddl, Core core, string tblRef, SqlFormatType formatType)
         {
-            TypedSqlExprs result = getPkExprs(oddl, new CoreInfo(oddl, core).getTable(tblRef), formatType);
-            return result;
+            return getPkExprs(oddl, new CoreInfo(oddl, core).getTable(tblRef), formatType);
         }
 
         private static TypedSqlExprs getPkExprs(ODDL oddl, TableInfo info, SqlFormatType formatType)
@@ -422,8 +415,7 @@ namespace genrap.odl_sql.engine.planner.common
             {
                 result = result.add(getPkExpr(oddl, info, pkIx, formatType));
             }
-            TypedSqlExprs res = result;
-            return res;
+            return result;
         }
 
         public static CoreSig getCoreSig(Core core)
@@ -453,8 +445,7 @@ namespace genrap.odl_sql.engine.planner.common
                     sigValues = sigValues.add(CSigValue.create(val1.getKey(), val1.getType()));
                 }
             }
-            CoreSig result = CoreSig.create(sigTables, sigValues);
-            return result;
+            return CoreSig.create(sigTables, sigValues);
         }
 
         /// <summary>
@@ -657,8 +648,7 @@ namespace genrap.odl_sql.engine.planner.common
                     result = result.add(core.getTables().get(i).getKey());
                 }
             }
-            TblRefs res = result;
-            return res;
+            return result;
         }
 
         public static CoreSig extendSig(CoreSig sig, CGroupByItems items, GBItemRefs refs)
@@ -687,8 +677,7 @@ namespace genrap.odl_sql.engine.planner.common
                     throw Err.errM(item);
                 }
             }
-            CoreSig res = sig;
-            return res;
+            return sig;
         }
 
         public static ValRefs getAllValRefs(Core core)
@@ -699,8 +688,7 @@ namespace genrap.odl_sql.engine.planner.common
                 CValue val1 = core.getValues().get(i);
                 res = res.add(TypedValRef.create(val1.getKey(), val1.getType()));
             }
-            ValRefs result = res;
-            return result;
+            return res;
         }
 
         /// <summary>
@@ -736,8 +724,7 @@ namespace genrap.odl_sql.engine.planner.common
                     break;
                 }
             }
-            Core newCore = core.setTables(tables);
-            return newCore;
+            return core.setTables(tables);
         }
 
         public static string findColName(Core core, string column, string tblRef)
@@ -780,8 +767,7 @@ namespace genrap.odl_sql.engine.planner.common
         public static SelectList getSigItems(ODDL oddl, CoreSig sig, Core core, Cores cs, SqlFormatType formatType, bool isTopLevel, VParamArgs args, SqlSpecialResults sqlSpecials)
         {
             NullInfoSelectList items1 = getExtendedSigItems(oddl, sig, core, cs, formatType, isTopLevel, args, sqlSpecials);
-            SelectList result = getSelectList(items1);
-            return result;
+            return getSelectList(items1);
         }
 
         private static SelectList getSelectList(NullInfoSelectList list)
@@ -792,8 +778,7 @@ namespace genrap.odl_sql.engine.planner.common
             {
                 result = result.add(list.get(i).getItem());
             }
-            SelectList res = result;
-            return res;
+            return result;
         }
 
         public static NullInfoSelectList getExtendedSigItems(ODDL oddl, CoreSig sig, Core core, Cores cs, SqlFormatType formatType, bool isTopLevel, VParamArgs args, SqlSpecialResults sqlSpecials)
@@ -827,8 +812,7 @@ namespace genrap.odl_sql.engine.planner.common
                 SelectItem item = getSigSelectItem(oddl, core, value, formatType, cs, isTopLevel, args, sqlSpecials);
                 result = result.add(NullInfoSelectItem.create(item, true));
             }
-            NullInfoSelectList res = result;
-            return res;
+            return result;
         }
 
         public static string genAlias(ValAliases vas)
@@ -836,23 +820,20 @@ namespace genrap.odl_sql.engine.planner.common
             // Generates the next value alias from the current count. For example, 3 existing
             // aliases give "v4". The result is unique only while aliases are appended and never
             // removed.
-            string alias = new java.lang.StringBuffer().append("v").append(1 + vas.size()).ToString();
-            return alias;
+            return new java.lang.StringBuffer().append("v").append(1 + vas.size()).ToString();
         }
 
         public static string genAlias(TblColAliases aas)
         {
             // Generates a column alias in the same way. For example, 0 existing aliases give "c1".
-            string alias = new java.lang.StringBuffer().append("c").append(1 + aas.size()).ToString();
-            return alias;
+            return new java.lang.StringBuffer().append("c").append(1 + aas.size()).ToString();
         }
 
         public static string genAlias(CAggrExprs simpleAggrs)
         {
             // Generates a simple aggregate alias in the same way. For example, 5 existing entries
             // give "sa6".
-            string alias = new java.lang.StringBuffer().append("sa").append(1 + simpleAggrs.size()).ToString();
-            return alias;
+            return new java.lang.StringBuffer().append("sa").append(1 + simpleAggrs.size()).ToString();
         }
 
         public static SqlDataType getColType(ODDL oddl, Core core, string tblRef, string column)
@@ -994,8 +975,7 @@ namespace genrap.odl_sql.engine.planner.common
 
         public override string ToString()
         {
-            string jl2 = ObjectImpl.jloToString(this);
-            return jl2;
+            return ObjectImpl.jloToString(this);
         }
     }
 

@@ -20,13 +20,11 @@ public class CoreInfo {
     }
     
     public virtual Core unwrapCore() {
-        Core out_ = core;
-        return out_;
+        return core;
     }
     
     public virtual ODDL unwrapODDL() {
-        ODDL out_ = oddl;
-        return out_;
+        return oddl;
     }
     
     public virtual SqlDataType getValType(ValRef valref) {
@@ -35,18 +33,15 @@ public class CoreInfo {
     }
     
     public virtual CoreSig getSig() {
-        CoreSig out_ = CoreHelpers.getCoreSig(core);
-        return out_;
+        return CoreHelpers.getCoreSig(core);
     }
     
     public virtual TableInfo getTable(TblRef tblRef) {
-        TableInfo out_ = new TableInfo(this.oddl, this.core, tblRef);
-        return out_;
+        return new TableInfo(this.oddl, this.core, tblRef);
     }
     
     public virtual TblRefs getAllRegularTblRefs() {
-        TblRefs out_ = CoreHelpers.getAllRegularTblRefs(core);
-        return out_;
+        return CoreHelpers.getAllRegularTblRefs(core);
     }
 }
 
@@ -64,8 +59,7 @@ public class CoreMethods {
     }
 
     public static Core turnIntoSubcore(Core core, ODDL oddl, String subcoreAlias) {
-        Core out_ = new CoreMethods(oddl).turnIntoSubcore(core, subcoreAlias);
-        return out_;
+        return new CoreMethods(oddl).turnIntoSubcore(core, subcoreAlias);
     }
 
     /// <summary>
@@ -131,20 +125,17 @@ public class CoreMethods {
         for (int i = 0; i <= (columns.size() - 1); i++) {            
             aas = addAlias(aas, tblRef, columns.get(i));
         }//for
-        TblColAliases out_ = aas;
-        return out_;
+        return aas;
     }
 
     private static /*bool*/ Boolean eq(String s1, String s2) {
-        Boolean out_ = com.ms.vjsharp.lang.StringImpl.equals(s1, s2);
-        return out_;
+        return com.ms.vjsharp.lang.StringImpl.equals(s1, s2);
     }
     
     public static Core markAttr(Core core, TblRef tblref, AttrRef attr, ODDL oddl) {
         EntityRef ent = new CoreInfo(oddl, core).getTable(tblref).getEntity();
         String column = oddl.getSqlAttrColumn(ent, attr);
-        Core out_ = markColumn(core, tblref, column);
-        return out_;
+        return markColumn(core, tblref, column);
     }
     
     /// <summary>
@@ -184,8 +175,7 @@ public class CoreMethods {
         } else
             throw Err.errM(table.getSource());
         
-        Core out_ = core;
-        return out_;
+        return core;
     }
     
     /// <summary>
@@ -194,8 +184,7 @@ public class CoreMethods {
     private static Columns addColumnMark(Columns marks, String column) {        
         if (!existColumn(marks, column))
             marks = marks.add(column);   
-        Columns out_ = marks;
-        return out_;
+        return marks;
     }
     
     private static Boolean existColumn(Columns marks, String column) {
@@ -212,8 +201,7 @@ public class CoreMethods {
     }
     
     private static TblColAliases addAlias(TblColAliases aas, TblRef tblRef, String column) {
-        TblColAliases out_ = aas.add(TblColAlias.create(tblRef, column, CoreHelpers.genAlias(aas)));
-        return out_;
+        return aas.add(TblColAlias.create(tblRef, column, CoreHelpers.genAlias(aas)));
     }
     
     /// <summary>
@@ -223,8 +211,7 @@ public class CoreMethods {
     public static Core narrowSig(Core core, CoreSig sig) {
         core = core.setTables(narrowSig(core.getTables(), sig.getTables()));
         core = core.setValues(narrowSig(core.getValues(), sig.getValues()));
-        Core out_ = core;
-        return out_;
+        return core;
     }
     
     private static CTables narrowSig(CTables tables, CSigTables sig) {
@@ -241,8 +228,7 @@ public class CoreMethods {
             }//if exists
         }//for
 
-        CTables out_0 = out_;
-        return out_0;
+        return out_;
     }
     
     private static CSigTable tryFind(CSigTables sig, TblRef tblref) {
@@ -267,8 +253,7 @@ public class CoreMethods {
             }//if exists
         }//for
 
-        CValues out_0 = out_;
-        return out_0;
+        return out_;
     }
 
     private static Boolean exists(CSigValues sig, ValRef valref) {
@@ -294,8 +279,7 @@ public class CoreMethods {
             t = t.setDependants(CTableDeps.EMPTY);
             tables = tables.put(i, t);
         }//for
-        Core out_ = core.setTables(tables);
-        return out_;
+        return core.setTables(tables);
     }
 }
 

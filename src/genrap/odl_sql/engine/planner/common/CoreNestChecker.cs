@@ -49,8 +49,7 @@ public class CoreNestChecker {
     /// </summary>
     public static Boolean isClean(CExpr expr, MixedSettings mixedSettings) {
         CoreNestChecker c = new CoreNestChecker(-1, mixedSettings);
-        Boolean out_ = c.checkRefs(expr);
-        return out_;
+        return c.checkRefs(expr);
     }
 
     ///////////////////////////////////
@@ -246,8 +245,7 @@ public class CoreNestChecker {
     }
     
     private Boolean checkRef(CoreTblRef coreTblRef) {
-        Boolean out_ = this.checkRef(coreTblRef.getCore());
-        return out_;
+        return this.checkRef(coreTblRef.getCore());
     }
     
     /// <summary>

@@ -24,13 +24,11 @@ namespace genrap.odl_sql.engine.planner.common
 	}
 	public static CoreObj wrap(Core core, ODDL oddl, AliasGen gen)
 	{
-		CoreObj obj = new CoreObj(core, oddl, gen);
-		return obj;
+		return new CoreObj(core, oddl, gen);
 	}
 	public virtual Core unwrap()
 	{
-		Core rc = core;
-		return rc;
+		return core;
 	}
 	public virtual void set(CoreObj obj)
 	{
@@ -38,18 +36,15 @@ namespace genrap.odl_sql.engine.planner.common
 	}
 	public virtual ODDL getODDL()
 	{
-		ODDL rc = oddl;
-		return rc;
+		return oddl;
 	}
 	public override String ToString()
 	{
-		String rc = new java.lang.StringBuffer().append("CoreObj[").append(core.ToString()).append("]").ToString();
-		return rc;
+		return new java.lang.StringBuffer().append("CoreObj[").append(core.ToString()).append("]").ToString();
 	}
 	public virtual AliasGen getAliasGen()
 	{
-		AliasGen rc = gen;
-		return rc;
+		return gen;
 	}
 	/// <summary>
 	/// Once a core is grouped, any new table has to join outside the grouping. So the grouped core
@@ -63,8 +58,7 @@ namespace genrap.odl_sql.engine.planner.common
 		{
 			self.turnIntoSubcore();
 		}
-		String rc = self.addDBTable(ent, DbTableKind.createAll(), false, true, EntKind.createEntOrUnionEnt(), vpArgs, sqlSpecials, aggrMode, env);
-		return rc;
+		return self.addDBTable(ent, DbTableKind.createAll(), false, true, EntKind.createEntOrUnionEnt(), vpArgs, sqlSpecials, aggrMode, env);
 	}
 	public virtual String joinWhere(EntityRef ent, CExpr condition, VParamArgs vpArgs, SqlSpecialResults sqlSpecials, AggregationMode aggrMode, Env env)
 	{
@@ -262,8 +256,7 @@ namespace genrap.odl_sql.engine.planner.common
 			SqlEqCond eq = eqs.get(i);
 			cols = cols.add(!forward ? eq.getCol2() : eq.getCol1());
 		}
-		Columns rc = cols;
-		return rc;
+		return cols;
 	}
 	private UnionEnt tryGetUnionEnt(EntityRef entRef)
 	{
@@ -287,8 +280,7 @@ namespace genrap.odl_sql.engine.planner.common
 	public virtual String addEntityParam(EntityRef ent, ParamIdents idents, EntKind entKind, VParamArgs vpArgs, SqlSpecialResults sqlSpecials, AggregationMode aggrMode, Env env)
 	{
 		CoreObj self = this;
-		String rc = self.addDBTable(ent, DbTableKind.createParam(idents), false, false, entKind, vpArgs, sqlSpecials, aggrMode, env);
-		return rc;
+		return self.addDBTable(ent, DbTableKind.createParam(idents), false, false, entKind, vpArgs, sqlSpecials, aggrMode, env);
 	}
 	/// <summary>
 	/// Union entities expand into one table per member. Every member gets its own table reference
@@ -329,8 +321,7 @@ namespace genrap.odl_sql.engine.planner.common
 		{
 			tables = tables.add(self.getUnionCTable(ents.get(i).getEntName(), vpArgs, sqlSpecials, aggrMode, env));
 		}
-		UnionEntity rc = UnionEntity.create(EntityRef.create(unionEnt.getEntName()), tables);
-		return rc;
+		return UnionEntity.create(EntityRef.create(unionEnt.getEntName()), tables);
 	}
 	private CTable getUnionCTable(String ent, VParamArgs vpArgs, SqlSpecialResults sqlSpecials, AggregationMode aggrMode, Env env)
 	{
@@ -433,8 +424,7 @@ namespace genrap.odl_sql.engine.planner.common
 	}
 	public static CoreObj createEmpty(ODDL oddl, AliasGen gen)
 	{
-		CoreObj rc = CoreObj.wrap(CoreMethods.mkEmptyCore(), oddl, gen);
-		return rc;
+		return CoreObj.wrap(CoreMethods.mkEmptyCore(), oddl, gen);
 	}
 	public virtual void addFilter(CExpr expr)
 	{
@@ -451,15 +441,13 @@ namespace genrap.odl_sql.engine.planner.common
 	}
 	public virtual CoreInfo getInfo()
 	{
-		CoreInfo rc = new CoreInfo(oddl, core);
-		return rc;
+		return new CoreInfo(oddl, core);
 	}
 	public virtual GBItemRefs generateGroupItemRefs(CGroupByItems gbItems)
 	{
 		CoreObj self = this;
 		GBItemRefs r = self.genGBItemRefs(gbItems);
-		GBItemRefs rc = r;
-		return rc;
+		return r;
 	}
 	public virtual void addGroupItemRefs(GBItemRefs refs, CGroupByItems gbItems)
 	{
@@ -520,8 +508,7 @@ namespace genrap.odl_sql.engine.planner.common
 				throw Err.errM(gbItems.get(i));
 			}
 		}
-		GBItemRefs rc = gbRefs;
-		return rc;
+		return gbRefs;
 	}
 	public virtual void clearForAggr()
 	{
@@ -537,20 +524,17 @@ namespace genrap.odl_sql.engine.planner.common
 	/// </summary>
 	public virtual CoreObj createCopy()
 	{
-		CoreObj rc = CoreObj.wrap(unwrap(), oddl, gen);
-		return rc;
+		return CoreObj.wrap(unwrap(), oddl, gen);
 	}
 	public virtual CoreSig getSig()
 	{
-		CoreSig rc = CoreHelpers.getCoreSig(unwrap());
-		return rc;
+		return CoreHelpers.getCoreSig(unwrap());
 	}
 	public virtual String addAggrExt(Core core2, CExpr expr, AggrFunction aggrFunc, CEnv aggrEnv, ForExpr forExpr, CEnv forEnv)
 	{
 		CoreObj self = this;
 		CAggrExprBody body = CAggrExprBody.mkNormal(aggrFunc, expr);
-		String rc = self.addAggrExt(core2, body, aggrEnv, forExpr, forEnv);
-		return rc;
+		return self.addAggrExt(core2, body, aggrEnv, forExpr, forEnv);
 	}
 	/// <summary>
 	/// A second aggregate with the same for-expression and for-environment shares the existing
@@ -635,8 +619,7 @@ namespace genrap.odl_sql.engine.planner.common
 	public virtual String addCountAggrExt(Core core2, CEnv aggrEnv, ForExpr forExpr, CEnv forEnv)
 	{
 		CoreObj self = this;
-		String rc = self.addAggrExt(core2, CAggrExprBody.createCount(), aggrEnv, forExpr, forEnv);
-		return rc;
+		return self.addAggrExt(core2, CAggrExprBody.createCount(), aggrEnv, forExpr, forEnv);
 	}
 	/// <summary>
 	/// Order matters here. Filters that use aggregate values are stripped first. After that no
@@ -716,8 +699,7 @@ namespace genrap.odl_sql.engine.planner.common
 				exprsNew = exprsNew.add(expr);
 			}
 		}
-		CAggrExprs rc = exprsNew;
-		return rc;
+		return exprsNew;
 	}
 	/// <summary>
 	/// Returns the keys of every aggregate-extension and simple detail aggregate value. These are
@@ -744,8 +726,7 @@ namespace genrap.odl_sql.engine.planner.common
 				throw Err.errM(kind);
 			}
 		}
-		UsedRefs rc = refs;
-		return rc;
+		return refs;
 	}
 	private void removeExpensiveFilters()
 	{
@@ -1034,8 +1015,7 @@ namespace genrap.odl_sql.engine.planner.common
 			CTable table = tables.get(i);
 			rc = rc.add(self.correct(table, changeMap));
 		}
-		CTables rc2 = rc;
-		return rc2;
+		return rc;
 	}
 	private CTable correct(CTable table, SpecialTableChangeMap changeMap)
 	{
@@ -1090,8 +1070,7 @@ namespace genrap.odl_sql.engine.planner.common
 			}
 		}
 		r = self.concat(r, self.getUsedRefs(core.getValues()));
-		UsedRefs rc = r;
-		return rc;
+		return r;
 	}
 	private UsedRefs getUsedRefs(CValues values)
 	{
@@ -1113,8 +1092,7 @@ namespace genrap.odl_sql.engine.planner.common
 				throw Err.errM(kind);
 			}
 		}
-		UsedRefs rc = refs;
-		return rc;
+		return refs;
 	}
 	/// <summary>
 	/// Merges two reference sets. A key already present is overwritten by the new entry.
@@ -1126,8 +1104,7 @@ namespace genrap.odl_sql.engine.planner.common
 		{
 			refs = refs.put(entries[i].key, entries[i].value);
 		}
-		UsedRefs rc = refs;
-		return rc;
+		return refs;
 	}
 	private UsedRefs getUsedRefs(CExpr expr, int coreRef)
 	{
@@ -1171,8 +1148,7 @@ namespace genrap.odl_sql.engine.planner.common
 	private UsedRefs getUsedRefs(CExpr expr)
 	{
 		CoreObj self = this;
-		UsedRefs rc = self.getUsedRefs(expr, 0);
-		return rc;
+		return self.getUsedRefs(expr, 0);
 	}
 	private UsedRefs getUsedRefs(CExprs exprs)
 	{
@@ -1182,8 +1158,7 @@ namespace genrap.odl_sql.engine.planner.common
 		{
 			rc = self.concat(rc, self.getUsedRefs(exprs.get(i)));
 		}
-		UsedRefs rc2 = rc;
-		return rc2;
+		return rc;
 	}
 	public virtual String joinFunc(CUserFunc func)
 	{
@@ -1197,8 +1172,7 @@ namespace genrap.odl_sql.engine.planner.common
 		CTableSource source = CTableSource.mkFunction(func.getName(), tblAlias, func.getArgs(), Columns.EMPTY);
 		CTable cTable = CTable.create(tblRef, EntityRef.create(func.getName().getFn()), source, CTableDeps.EMPTY, false);
 		core = core.setTables(core.getTables().add(cTable));
-		String rc = tblRef;
-		return rc;
+		return tblRef;
 	}
 	public virtual void changeCore(Core core)
 	{
@@ -1208,8 +1182,7 @@ namespace genrap.odl_sql.engine.planner.common
 	{
 		CoreObj self = this;
 		Subcore subcore = self.doGetSubcore();
-		CoreObj rc = CoreObj.wrap(subcore.getCore(), oddl, gen);
-		return rc;
+		return CoreObj.wrap(subcore.getCore(), oddl, gen);
 	}
 	/// <summary>
 	/// Throws when this core has no subcore.
@@ -1221,8 +1194,7 @@ namespace genrap.odl_sql.engine.planner.common
 		{
 			throw ODLSqlErr.err();
 		}
-		Subcore rc = subcore;
-		return rc;
+		return subcore;
 	}
 	public virtual void updateSubcore(Core subcore, CExpr expr)
 	{
@@ -1282,8 +1254,7 @@ namespace genrap.odl_sql.engine.planner.common
 		exprs = exprs.add(CSimpleAggrExpr.create(valRef, CAggrExprBody.createCount()));
 		core = core.setSimpleDetailAggrs(exprs);
 		self.addSimpleAggrVal(valRef, SqlDataType.createInteger());
-		String rc = valRef;
-		return rc;
+		return valRef;
 	}
 	private void addSimpleAggrVal(String valRef, SqlDataType type)
 	{
@@ -1304,8 +1275,7 @@ namespace genrap.odl_sql.engine.planner.common
 		exprs = exprs.add(CSimpleAggrExpr.create(valRef, CAggrExprBody.mkNormal(aggrFunc, expr)));
 		core = core.setSimpleDetailAggrs(exprs);
 		self.addSimpleAggrVal(valRef, type);
-		String rc = valRef;
-		return rc;
+		return valRef;
 	}
 	/// <summary>
 	/// The value is typed by the caller and marked as an aggregate expression.
@@ -1316,14 +1286,12 @@ namespace genrap.odl_sql.engine.planner.common
 		String valRef = gen.genValRef();
 		values = values.add(CValue.create(valRef, type, false, CValueKind.mkExpr(expr, CExprValueKind.createAggr())));
 		core = core.setValues(values);
-		String rc = valRef;
-		return rc;
+		return valRef;
 	}
 	public virtual Object MemberwiseClone()
 	{
 		com.ms.vjsharp.lang.ObjectImpl.clone(this);
-		Object rc = base.MemberwiseClone();
-		return rc;
+		return base.MemberwiseClone();
 	}
 	}
 

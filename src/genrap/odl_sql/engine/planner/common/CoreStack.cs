@@ -13,19 +13,16 @@ namespace genrap.odl_sql.engine.planner.common {
             this.gen = gen;
         }
         public static genrap.odl_sql.engine.planner.common.CoreStack wrap(genrap.odl_sql.engine.planner.types.Cores cores, genrap.odl_sql.engine.planner.common.ODDL oddl, genrap.odl_sql.engine.planner.common.AliasGen gen) {
-            genrap.odl_sql.engine.planner.common.CoreStack result = new genrap.odl_sql.engine.planner.common.CoreStack(cores, oddl, gen);
-            return result;
+            return new genrap.odl_sql.engine.planner.common.CoreStack(cores, oddl, gen);
         }
         public virtual genrap.odl_sql.engine.planner.types.Cores unwrap() {
-            genrap.odl_sql.engine.planner.types.Cores result = this.cores;
-            return result;
+            return this.cores;
         }
         public virtual genrap.odl_sql.engine.planner.common.CoreObj getCore(int coreRef) {
             // References count from the top: coreRef 0 is the last element, so with 3 parts
             // coreRef 2 maps to index 0.
             int ix = this.cores.size() - 1 - coreRef;
-            genrap.odl_sql.engine.planner.common.CoreObj result = genrap.odl_sql.engine.planner.common.CoreObj.wrap(this.cores.get(ix), this.oddl, this.gen);
-            return result;
+            return genrap.odl_sql.engine.planner.common.CoreObj.wrap(this.cores.get(ix), this.oddl, this.gen);
         }
         public virtual void setCore(int coreRef, genrap.odl_sql.engine.planner.common.CoreObj core) {
             int ix = this.cores.size() - 1 - coreRef;
@@ -37,8 +34,7 @@ namespace genrap.odl_sql.engine.planner.common {
             this.cores = this.cores.add(obj.unwrap());
         }
         public virtual genrap.odl_sql.engine.planner.common.ODDL getODDL() {
-            genrap.odl_sql.engine.planner.common.ODDL result = this.oddl;
-            return result;
+            return this.oddl;
         }
         /// <summary>
         /// Precondition: the stack is not empty, otherwise lastIx is -1.
@@ -47,18 +43,15 @@ namespace genrap.odl_sql.engine.planner.common {
             int lastIx = this.cores.size() - 1;
             genrap.odl_sql.engine.planner.types.Core top = this.cores.get(lastIx);
             this.cores = this.cores.remove(lastIx);
-            genrap.odl_sql.engine.planner.common.CoreObj result = genrap.odl_sql.engine.planner.common.CoreObj.wrap(top, this.oddl, this.gen);
-            return result;
+            return genrap.odl_sql.engine.planner.common.CoreObj.wrap(top, this.oddl, this.gen);
         }
         public static genrap.odl_sql.engine.planner.common.CoreStack create(genrap.odl_sql.engine.planner.common.CoreObj core) {
             // The new stack takes its device context and alias generator from the part it starts
             // with.
-            genrap.odl_sql.engine.planner.common.CoreStack result = genrap.odl_sql.engine.planner.common.CoreStack.wrap(genrap.odl_sql.engine.planner.types.Cores.EMPTY.add(core.unwrap()), core.getODDL(), core.getAliasGen());
-            return result;
+            return genrap.odl_sql.engine.planner.common.CoreStack.wrap(genrap.odl_sql.engine.planner.types.Cores.EMPTY.add(core.unwrap()), core.getODDL(), core.getAliasGen());
         }
         public static genrap.odl_sql.engine.planner.common.CoreStack createEmpty(genrap.odl_sql.engine.planner.common.ODDL oddl, genrap.odl_sql.engine.planner.common.AliasGen gen) {
-            genrap.odl_sql.engine.planner.common.CoreStack result = genrap.odl_sql.engine.planner.common.CoreStack.wrap(genrap.odl_sql.engine.planner.types.Cores.EMPTY, oddl, gen);
-            return result;
+            return genrap.odl_sql.engine.planner.common.CoreStack.wrap(genrap.odl_sql.engine.planner.types.Cores.EMPTY, oddl, gen);
         }
         public virtual void popInto(genrap.odl_sql.engine.planner.common.CoreObj core) {
             core.set(this.pop());
@@ -77,12 +70,10 @@ namespace genrap.odl_sql.engine.planner.common {
                 res = new java.lang.StringBuffer().append(res).append("\n").ToString();
             }
             res = new java.lang.StringBuffer().append(res).append("]").ToString();
-            string result = res;
-            return result;
+            return res;
         }
         public virtual genrap.odl_sql.engine.planner.common.AliasGen getAliasGen() {
-            genrap.odl_sql.engine.planner.common.AliasGen result = this.gen;
-            return result;
+            return this.gen;
         }
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -90,8 +81,7 @@ namespace genrap.odl_sql.engine.planner.common {
             // Called for the Java clone contract, which can throw CloneNotSupportedException; the
             // returned object is a shallow copy.
             com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-            object copy = base.MemberwiseClone();
-            return copy;
+            return base.MemberwiseClone();
         }
     }
 }

@@ -18,32 +18,26 @@ namespace genrap.odl_sql.engine.planner.common {
         }
         public static genrap.odl_sql.engine.planner.common.Env create(genrap.odl.intf.types.erschema.ERSchema er, genrap.odl_sql.engine.planner.types.CEnv cenv) {
             // A fresh environment carries no error; one is only attached through pushEnvError.
-            genrap.odl_sql.engine.planner.common.Env result = new genrap.odl_sql.engine.planner.common.Env(cenv, er, null);
-            return result;
+            return new genrap.odl_sql.engine.planner.common.Env(cenv, er, null);
         }
         public virtual genrap.odl_sql.engine.planner.types.CEnv getEnv() {
-            genrap.odl_sql.engine.planner.types.CEnv result = this.env;
-            return result;
+            return this.env;
         }
         public virtual genrap.odl.intf.types.datatypes.DataErrorInfo tryGetEnvErr() {
-            genrap.odl.intf.types.datatypes.DataErrorInfo result = this.envErrOrNull;
-            return result;
+            return this.envErrOrNull;
         }
         public override string ToString() {
-            string result = genrap.odl_sql.engine.planner.common.CEnvPP.print(this.env);
-            return result;
+            return genrap.odl_sql.engine.planner.common.CEnvPP.print(this.env);
         }
         public virtual genrap.odl_sql.engine.planner.types.CoreTblRef translateEntity(genrap.odl.intf.types.expr.EnvRef @ref) {
             genrap.odl_sql.engine.planner.common.Env self = this;
             if (@ref.isParam()) {
                 // Parameters are looked up by name and may give null when the name is absent.
-                genrap.odl_sql.engine.planner.types.CoreTblRef result = this.env.getParams().tryGet(@ref.asParam());
-                return result;
+                return this.env.getParams().tryGet(@ref.asParam());
             } else if (@ref.isLocal()) {
                 genrap.odl.intf.types.expr.LocalEnvRef giRef = @ref.asLocal();
                 // Local references pick a stack level first, then an item within that level.
-                genrap.odl_sql.engine.planner.types.CoreTblRef result = self.asEntity(this.env.getStack().get(giRef.getStackIx()).getItems().get(giRef.getItemIx()));
-                return result;
+                return self.asEntity(this.env.getStack().get(giRef.getStackIx()).getItems().get(giRef.getItemIx()));
             }
             // Reached only when the reference is neither a parameter nor a local one.
             throw ocean.common.Err.errM(@ref);
@@ -53,22 +47,19 @@ namespace genrap.odl_sql.engine.planner.common {
         /// </summary>
         private genrap.odl_sql.engine.planner.types.CoreTblRef asEntity(genrap.odl_sql.engine.planner.types.CEnvItem item) {
             if (item.isEntity()) {
-                genrap.odl_sql.engine.planner.types.CoreTblRef result = item.asEntity();
-                return result;
+                return item.asEntity();
             } else if (item.isValue()) {
                 throw genrap.odl_sql.common.ODLSqlErr.err();
             }
             throw ocean.common.Err.errM(item);
         }
         public virtual genrap.odl.intf.types.query.EntityRefOption resolveEntity(genrap.odl.intf.types.expr.EnvRef @ref) {
-            genrap.odl.intf.types.query.EntityRefOption result = genrap.odl.ODLFactory.createEnvHelpers().resolveEntityRef(@ref, this.env.getQenv());
-            return result;
+            return genrap.odl.ODLFactory.createEnvHelpers().resolveEntityRef(@ref, this.env.getQenv());
         }
         public virtual genrap.odl_sql.engine.planner.types.CoreValRef translateValRef(genrap.odl.intf.types.expr.LocalEnvRef giRef) {
             genrap.odl_sql.engine.planner.common.Env self = this;
             genrap.odl_sql.engine.planner.types.CEnvItem item = this.env.getStack().get(giRef.getStackIx()).getItems().get(giRef.getItemIx());
-            genrap.odl_sql.engine.planner.types.CoreValRef result = self.asValue(item);
-            return result;
+            return self.asValue(item);
         }
         /// <summary>
         /// Mirror of asEntity: an entity item where a value is required is rejected.
@@ -77,26 +68,22 @@ namespace genrap.odl_sql.engine.planner.common {
             if (item.isEntity()) {
                 throw genrap.odl_sql.common.ODLSqlErr.err();
             } else if (item.isValue()) {
-                genrap.odl_sql.engine.planner.types.CoreValRef result = item.asValue();
-                return result;
+                return item.asValue();
             }
             throw ocean.common.Err.errM(item);
         }
         public virtual genrap.odl.intf.types.datatypes.DataType resolveAttrType(genrap.odl.intf.types.expr.AttrValueExpr expr) {
-            genrap.odl.intf.types.datatypes.DataType result = this.trusted.resolveAttrType(expr, this.env.getQenv()).getType();
-            return result;
+            return this.trusted.resolveAttrType(expr, this.env.getQenv()).getType();
         }
         public virtual genrap.odl.intf.types.datatypes.DataType tryResolveValType(genrap.odl.intf.types.expr.LocalEnvRef giRef) {
-            genrap.odl.intf.types.datatypes.DataType result = genrap.odl.ODLFactory.createEnvHelpers().tryResolveValueRef(giRef, this.env.getQenv());
-            return result;
+            return genrap.odl.ODLFactory.createEnvHelpers().tryResolveValueRef(giRef, this.env.getQenv());
         }
         public virtual genrap.odl.intf.types.datatypes.DataType resolveValParamType(string param) {
             // A missing value parameter raises an error instead of returning null, unlike
             // translateEntity.
             genrap.odl.intf.types.query.ParamDataType t = this.env.getQenv().getVParams().tryGet(param);
             if (t != null) {
-                genrap.odl.intf.types.datatypes.DataType result = t.getSimpleType();
-                return result;
+                return t.getSimpleType();
             } else {
                 throw genrap.odl_sql.common.ODLSqlErr.err();
             }
@@ -104,18 +91,15 @@ namespace genrap.odl_sql.engine.planner.common {
         public virtual genrap.odl_sql.engine.planner.common.Env pushEnvError(genrap.odl.intf.types.datatypes.DataErrorInfo envErr) {
             // Keeps the same query state and replaces only the error, so an earlier error is
             // overwritten, not stacked.
-            genrap.odl_sql.engine.planner.common.Env result = new genrap.odl_sql.engine.planner.common.Env(this.env, this.er, envErr);
-            return result;
+            return new genrap.odl_sql.engine.planner.common.Env(this.env, this.er, envErr);
         }
         public virtual genrap.odl_sql.engine.planner.common.Env pushEntity(genrap.odl.intf.types.query.EntityRefOption ent, int coreRef, string tblRef) {
             genrap.odl_sql.engine.planner.common.Env self = this;
-            genrap.odl_sql.engine.planner.common.Env result = self.mkEnv(genrap.odl_sql.engine.planner.common.Env.pushEntity(this.env, ent, coreRef, tblRef));
-            return result;
+            return self.mkEnv(genrap.odl_sql.engine.planner.common.Env.pushEntity(this.env, ent, coreRef, tblRef));
         }
         private genrap.odl_sql.engine.planner.common.Env mkEnv(genrap.odl_sql.engine.planner.types.CEnv env) {
             // New environments made from this one inherit its current error.
-            genrap.odl_sql.engine.planner.common.Env result = new genrap.odl_sql.engine.planner.common.Env(env, this.er, this.envErrOrNull);
-            return result;
+            return new genrap.odl_sql.engine.planner.common.Env(env, this.er, this.envErrOrNull);
         }
         /// <summary>
         /// Keeps two stacks in step: the query environment and the local stack each get one new
@@ -130,8 +114,7 @@ namespace genrap.odl_sql.engine.planner.common {
             // Index 0 is the innermost level, so a new level is inserted at the front and older
             // levels move one step outward.
             stack = stack.insert(0, genrap.odl_sql.engine.planner.types.CEnvStackElem.create(genrap.odl_sql.engine.planner.types.CEnvItems.EMPTY.add(genrap.odl_sql.engine.planner.types.CEnvItem.mkEntity(coreRef, tblRef)), (genrap.odl_sql.engine.planner.types.CEnvGroupInfo)null));
-            genrap.odl_sql.engine.planner.types.CEnv result = env.setQenv(qenv).setStack(stack);
-            return result;
+            return env.setQenv(qenv).setStack(stack);
         }
         /// <summary>
         /// Needed when a new query part is pushed on the core stack: every stored reference counts
@@ -142,8 +125,7 @@ namespace genrap.odl_sql.engine.planner.common {
             genrap.odl_sql.engine.planner.common.Env self = this;
             // Only the local stack and the parameters are shifted; the query environment holds no
             // core references.
-            genrap.odl_sql.engine.planner.common.Env result = self.mkEnv(genrap.odl_sql.engine.planner.types.CEnv.create(this.env.getQenv(), Env.incCR(this.env.getStack()), Env.incCR(this.env.getParams())));
-            return result;
+            return self.mkEnv(genrap.odl_sql.engine.planner.types.CEnv.create(this.env.getQenv(), Env.incCR(this.env.getStack()), Env.incCR(this.env.getParams())));
         }
         /// <summary>
         /// A stack level with no grouping keeps null.
@@ -164,8 +146,7 @@ namespace genrap.odl_sql.engine.planner.common {
         private static genrap.odl_sql.engine.planner.types.CEnvGroupInfo incCR(genrap.odl_sql.engine.planner.types.CEnvGroupInfo info) {
             info = info.setDetailsEntityTblRef(Env.incCR(info.getDetailsEntityTblRef()));
             info = info.setFullInfo(Env.incCR(info.getFullInfo()));
-            genrap.odl_sql.engine.planner.types.CEnvGroupInfo result = info;
-            return result;
+            return info;
         }
         private static genrap.odl_sql.engine.planner.types.CEnvFullGroupInfo incCR(genrap.odl_sql.engine.planner.types.CEnvFullGroupInfo grpInfo) {
             genrap.odl_sql.engine.planner.types.CEnvGBItems items = grpInfo.getGbItems();
@@ -189,8 +170,7 @@ namespace genrap.odl_sql.engine.planner.common {
                     items = items.put(i0, i);
                 }
             }
-            genrap.odl_sql.engine.planner.types.CEnvFullGroupInfo result = grpInfo.setGbItems(items);
-            return result;
+            return grpInfo.setGbItems(items);
         }
         private static genrap.odl_sql.engine.planner.types.CEnvStack incCR(genrap.odl_sql.engine.planner.types.CEnvStack stack) {
             {
@@ -199,8 +179,7 @@ namespace genrap.odl_sql.engine.planner.common {
                 for (i1 = 0; i1 < stack.size(); stack = stack.put(i1, Env.incCR(stack.get(i1))) , i1++) {
                 }
             }
-            genrap.odl_sql.engine.planner.types.CEnvStack result = stack;
-            return result;
+            return stack;
         }
         private static genrap.odl_sql.engine.planner.types.CEnvStackElem incCR(genrap.odl_sql.engine.planner.types.CEnvStackElem elem) {
             genrap.odl_sql.engine.planner.types.CEnvItems items = elem.getItems();
@@ -212,26 +191,21 @@ namespace genrap.odl_sql.engine.planner.common {
             elem = elem.setItems(items);
             // The group info of a level is shifted along with its items.
             elem = elem.setGroup(Env.tryIncCr(elem.tryGetGroup()));
-            genrap.odl_sql.engine.planner.types.CEnvStackElem result = elem;
-            return result;
+            return elem;
         }
         private static genrap.odl_sql.engine.planner.types.CEnvItem incCR(genrap.odl_sql.engine.planner.types.CEnvItem item) {
             if (item.isEntity()) {
-                genrap.odl_sql.engine.planner.types.CEnvItem result = genrap.odl_sql.engine.planner.types.CEnvItem.createEntity(Env.incCR(item.asEntity()));
-                return result;
+                return genrap.odl_sql.engine.planner.types.CEnvItem.createEntity(Env.incCR(item.asEntity()));
             } else if (item.isValue()) {
-                genrap.odl_sql.engine.planner.types.CEnvItem result = genrap.odl_sql.engine.planner.types.CEnvItem.createValue(Env.incCR(item.asValue()));
-                return result;
+                return genrap.odl_sql.engine.planner.types.CEnvItem.createValue(Env.incCR(item.asValue()));
             }
             throw ocean.common.Err.errM(item);
         }
         private static genrap.odl_sql.engine.planner.types.CoreValRef incCR(genrap.odl_sql.engine.planner.types.CoreValRef @ref) {
-            genrap.odl_sql.engine.planner.types.CoreValRef result = @ref.setCore(@ref.getCore() + 1);
-            return result;
+            return @ref.setCore(@ref.getCore() + 1);
         }
         private static genrap.odl_sql.engine.planner.types.CoreTblRef incCR(genrap.odl_sql.engine.planner.types.CoreTblRef @ref) {
-            genrap.odl_sql.engine.planner.types.CoreTblRef result = @ref.setCore(@ref.getCore() + 1);
-            return result;
+            return @ref.setCore(@ref.getCore() + 1);
         }
         private static genrap.odl_sql.engine.planner.types.CEnvParams incCR(genrap.odl_sql.engine.planner.types.CEnvParams @params) {
             // Entries are taken once before the loop; each put replaces the value under an
@@ -243,17 +217,14 @@ namespace genrap.odl_sql.engine.planner.common {
                     @params = @params.put(all[i3].key, Env.incCR(all[i3].value));
                 }
             }
-            genrap.odl_sql.engine.planner.types.CEnvParams result = @params;
-            return result;
+            return @params;
         }
         public virtual genrap.odl.intf.types.query.EntityRefOption resolveTarget(genrap.odl.intf.types.expr.LinkExpr linkExpr) {
             genrap.odl.intf.types.expr.LinkPath linkPath = linkExpr.getLinkPath();
             if (linkPath.size() == 0) {
-                genrap.odl.intf.types.query.EntityRefOption result = this.resolveEntity(linkExpr.getEnvRef());
-                return result;
+                return this.resolveEntity(linkExpr.getEnvRef());
             } else {
-                genrap.odl.intf.types.query.EntityRefOption result = genrap.odl_sql.engine.planner.common.ODDL.getTargetEntity(this.er, linkPath.get(linkPath.size() - 1));
-                return result;
+                return genrap.odl_sql.engine.planner.common.ODDL.getTargetEntity(this.er, linkPath.get(linkPath.size() - 1));
             }
         }
         /// <summary>
@@ -290,12 +261,10 @@ namespace genrap.odl_sql.engine.planner.common {
             // Pushed as the innermost level, next to the query environment level added above.
             stack = stack.insert(0, genrap.odl_sql.engine.planner.types.CEnvStackElem.create(items, gbInfo));
             item = item.setStack(stack);
-            genrap.odl_sql.engine.planner.common.Env result = self.mkEnv(item);
-            return result;
+            return self.mkEnv(item);
         }
         private genrap.odl.intf.types.expr.GroupItems mkArr(genrap.odl.intf.types.expr.GroupItem group) {
-            genrap.odl.intf.types.expr.GroupItems result = genrap.odl.intf.types.expr.GroupItems.EMPTY.add(group);
-            return result;
+            return genrap.odl.intf.types.expr.GroupItems.EMPTY.add(group);
         }
         public virtual int getStackDepth() {
             // The local stack and the query environment stack must always have the same depth; a
@@ -308,8 +277,7 @@ namespace genrap.odl_sql.engine.planner.common {
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
-            object copy = base.MemberwiseClone();
-            return copy;
+            return base.MemberwiseClone();
         }
     }
 }

@@ -7,11 +7,9 @@ namespace genrap.odl_sql.engine.planner.common {
         public static genrap.odl.intf.types.datatypes.DataErrorInfo changeLocation(genrap.odl.intf.types.fixer.ErrorLocation loc, genrap.odl.intf.types.datatypes.DataErrorInfo dataErrorInfo) {
             if (dataErrorInfo.isSql()) {
                 genrap.odl.intf.types.datatypes.SqlErrorInfo info = dataErrorInfo.asSql();
-                genrap.odl.intf.types.datatypes.DataErrorInfo result = genrap.odl.intf.types.datatypes.DataErrorInfo.createSql(genrap.odl_sql.engine.planner.common.ErrHelper.changeLocation(loc, info));
-                return result;
+                return genrap.odl.intf.types.datatypes.DataErrorInfo.createSql(genrap.odl_sql.engine.planner.common.ErrHelper.changeLocation(loc, info));
             } else if (dataErrorInfo.isUnknown() || dataErrorInfo.isParser() || dataErrorInfo.isFixer() || dataErrorInfo.isXml() || dataErrorInfo.isLocal()) {
-                genrap.odl.intf.types.datatypes.DataErrorInfo result = dataErrorInfo;
-                return result;
+                return dataErrorInfo;
             } else {
                 // A kind of error not listed here raises an error, so a new kind must be added to
                 // one of the branches.
@@ -41,8 +39,7 @@ namespace genrap.odl_sql.engine.planner.common {
                 // through.
                 throw ocean.common.Err.errM(info);
             }
-            genrap.odl.intf.types.datatypes.SqlErrorInfo result = info;
-            return result;
+            return info;
         }
     }
 }

@@ -140,8 +140,7 @@ namespace genrap.odl_sql.engine.planner.common
 			genrap.odl_sql.engine.planner.types.CExpr expr)
 		{
 			genrap.odl.intf.types.datatypes.SqlDataType type = getType(expr);
-			genrap.odl.intf.types.datatypes.SqlDataType retType = evalAggrType(aggrOp, type);
-			return retType;
+			return evalAggrType(aggrOp, type);
 		}
 
 		private static genrap.odl.intf.types.datatypes.SqlDataTypeArray getTypes(
@@ -342,8 +341,7 @@ namespace genrap.odl_sql.engine.planner.common
 		{
 			// Equality with the shared INTEGER instance decides whether arithmetic can stay
 			// INTEGER.
-			bool isInt = type.eq(INTEGER);
-			return isInt;
+			return type.eq(INTEGER);
 		}
 
 		private static genrap.odl.intf.types.datatypes.SqlDataType

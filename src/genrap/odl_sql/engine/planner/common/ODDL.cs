@@ -25,13 +25,11 @@ namespace genrap.odl_sql.engine.planner.common
 		}
 
 		public static ODDL wrap (ODDLSchema oddl) {
-			ODDL retODDL_ = new ODDL(oddl);
-			return retODDL_;
+			return new ODDL(oddl);
 		}
 
 		public ODDLSchema unwrap () {
-			ODDLSchema retODDLSchema_ = oddl;
-			return retODDLSchema_;
+			return oddl;
 		}
 
 		/// <summary>
@@ -96,13 +94,11 @@ namespace genrap.odl_sql.engine.planner.common
 		}
 
 		public string getFunctionName (FunctionRef func) {
-			string retString_ = getSqlFunct(func).getName();
-			return retString_;
+			return getSqlFunct(func).getName();
 		}
 
 		public PKColumns getSqlEntPk (EntityRef ent) {
-			PKColumns retPKColumns_ = getSqlEnt(ent).getPkCols();
-			return retPKColumns_;
+			return getSqlEnt(ent).getPkCols();
 		}
 
 		private AttrSQLMapping getSqlAttrMapping (EntityRef ent, AttrRef attr) {
@@ -114,8 +110,7 @@ namespace genrap.odl_sql.engine.planner.common
 		public string getSqlAttrColumn (EntityRef ent, AttrRef attr) {
 			ODDL @this = this;
 			AttrSQLMapping attrSQLMapping = @this.getSqlAttrMapping(ent, attr);
-			string retString_ = attrSQLMapping.getSqlColumn();
-			return retString_;
+			return attrSQLMapping.getSqlColumn();
 		}
 
 		/// <summary>
@@ -156,15 +151,13 @@ namespace genrap.odl_sql.engine.planner.common
 		public bool isSqlDatetime (EntityRef entity, AttrRef attr) {
 			ODDL @this = this;
 			string type = @this.getSqlAttrType(entity, attr).ToUpper();
-			bool retBoolean_ = (type.Equals("DATE") || type.Equals("DATETIME") || type.Equals("SMALLDATETIME"));
-			return retBoolean_;
+			return (type.Equals("DATE") || type.Equals("DATETIME") || type.Equals("SMALLDATETIME"));
 		}
 
 		public bool isSqlBit (EntityRef entity, AttrRef attr) {
 			ODDL @this = this;
 			string type = @this.getSqlAttrType(entity, attr).ToUpper();
-			bool retBoolean_ = type.Equals("BIT");
-			return retBoolean_;
+			return type.Equals("BIT");
 		}
 
 		/// <summary>
@@ -195,8 +188,7 @@ namespace genrap.odl_sql.engine.planner.common
 		private string getSqlAttrType (EntityRef ent, AttrRef attr) {
 			ODDL @this = this;
 			AttrSQLMapping attrSQLMapping = @this.getSqlAttrMapping(ent, attr);
-			string retString_ = attrSQLMapping.getSqlType();
-			return retString_;
+			return attrSQLMapping.getSqlType();
 		}
 
 		/// <summary>
@@ -262,8 +254,7 @@ namespace genrap.odl_sql.engine.planner.common
 				Err.errN(cwt);
 				roc = roc.add(cwt);
 			}
-			RetColOrder retRetColOrder_ = roc;
-			return retRetColOrder_;
+			return roc;
 		}
 
 		public SqlDataType getAttrType (EntityRef entity, AttrRef attrRef) {
@@ -311,8 +302,7 @@ namespace genrap.odl_sql.engine.planner.common
 			foreach (AttrsSQLMapping.Entry entry in aes) {
 				Err.errN(entry);
 				if (entry.value.getSqlColumn().Equals(column)) {
-					AttrRef retAttrRef_ = AttrRef.create(entry.key);
-					return retAttrRef_;
+					return AttrRef.create(entry.key);
 				}
 			}
 			throw Err.err();
@@ -327,8 +317,7 @@ namespace genrap.odl_sql.engine.planner.common
 			}
 			if (driver.isNamed())
 			{
-				odl_sql.sql.types.SQLTableDriver tmp = odl_sql.sql.types.SQLTableDriver.createNamed(driver.asNamed());
-				return tmp;
+				return odl_sql.sql.types.SQLTableDriver.createNamed(driver.asNamed());
 			}
 			throw Err.errM(driver);
 		}
@@ -404,8 +393,7 @@ namespace genrap.odl_sql.engine.planner.common
 
 		public EntityRefOption getTarget (RelLink link) {
 			ERSchema er = oddl.getEr();
-			EntityRefOption retEntityRefOption_ = getTargetEntity(er, link);
-			return retEntityRefOption_;
+			return getTargetEntity(er, link);
 		}
 
 		/// <summary>
@@ -416,13 +404,11 @@ namespace genrap.odl_sql.engine.planner.common
 			odl.intf.types.expr.Relationship rel = RelLinkHelper.tryGetRelationship (link, er.getRels());
 			Err.errN(rel);
 			EntityRef target = link.getForward() ? rel.getEntTo() : rel.getEntFrom();
-			EntityRefOption retEntityRefOption_ = EntityRefOption.createEntity(target);
-			return retEntityRefOption_;
+			return EntityRefOption.createEntity(target);
 		}
 
 		public ERSchema getER () {
-			ERSchema retERSchema_ = oddl.getEr();
-			return retERSchema_;
+			return oddl.getEr();
 		}
 
 		/// <summary>
@@ -433,14 +419,12 @@ namespace genrap.odl_sql.engine.planner.common
 			ERSchema er = oddl.getEr();
 			odl.intf.types.expr.Relationship rel = RelLinkHelper.tryGetRelationship (link, er.getRels());
 			RelQty qty = link.getForward() ? rel.getQtyTo() : rel.getQtyFrom();
-			bool retBoolean_ = ((qty.isOne() || qty.isOneOrNone()) && (!qty.isMany()));
-			return retBoolean_;
+			return ((qty.isOne() || qty.isOneOrNone()) && (!qty.isMany()));
 		}
 
 		public odl.intf.types.erschema.SQLTableDriver getDriver (EntityRef ent) {
 			EntitySQLMapping eSQLm = getSqlEnt(ent);
-			odl.intf.types.erschema.SQLTableDriver retSQLTableDriver_ = eSQLm.getDriver();
-			return retSQLTableDriver_;
+			return eSQLm.getDriver();
 		}
 	}
 }

@@ -25,8 +25,7 @@ namespace genrap.odl_sql.engine.planner.common
 		public PPWriter () : this(INDENT_STR, LINE_SIZE) {}
 
 		public string getString () {
-			string retString_ = sb.ToString();
-			return retString_;
+			return sb.ToString();
 		}
 
 		/// <summary>

@@ -150,18 +150,15 @@ namespace genrap.odl_sql.engine.planner.common
 		}
 
 		public string getAttrAlias (AttrRef attr) {
-			string retString_ = getColAlias(oddl.getSqlAttrColumn(getEntity(), attr));
-			return retString_;
+			return getColAlias(oddl.getSqlAttrColumn(getEntity(), attr));
 		}
 
 		private static bool eq (string s1, string s2) {
-			bool retBoolean_ = s1.Equals(s2);
-			return retBoolean_;
+			return s1.Equals(s2);
 		}
 
 		public EntityRef getEntity () {
-			EntityRef retEntityRef_ = ct.getEnt();
-			return retEntityRef_;
+			return ct.getEnt();
 		}
 
 		/// <summary>
@@ -170,20 +167,17 @@ namespace genrap.odl_sql.engine.planner.common
 		/// </summary>
 		public string getPkAlias (int pkIx) {
 			TableInfo @this = this;
-			string retString_ = getColAlias(oddl.getSqlAttrColumn(getEntity(), @this.getPkCols().get(pkIx).getAttrRef()));
-			return retString_;
+			return getColAlias(oddl.getSqlAttrColumn(getEntity(), @this.getPkCols().get(pkIx).getAttrRef()));
 		}
 
 		public string getPKColumn (int pkIx) {
 			TableInfo @this = this;
-			string retString_ = oddl.getSqlAttrColumn(getEntity(), @this.getPkCols().get(pkIx).getAttrRef());
-			return retString_;
+			return oddl.getSqlAttrColumn(getEntity(), @this.getPkCols().get(pkIx).getAttrRef());
 		}
 
 		public AttrRef getPKAttrRef (int pkIx) {
 			TableInfo @this = this;
-			AttrRef retAttrRef_ = @this.getPkCols().get(pkIx).getAttrRef();
-			return retAttrRef_;
+			return @this.getPkCols().get(pkIx).getAttrRef();
 		}
 
 		public int getPkSize () {
@@ -193,8 +187,7 @@ namespace genrap.odl_sql.engine.planner.common
 		}
 
 		private odl.intf.types.erschema.PKColumns getPkCols () {
-			odl.intf.types.erschema.PKColumns retPKColumns_ = oddl.getSqlEntPk(ct.getEnt());
-			return retPKColumns_;
+			return oddl.getSqlEntPk(ct.getEnt());
 		}
 
 		/// <summary>
@@ -247,8 +240,7 @@ namespace genrap.odl_sql.engine.planner.common
 					columns = columns.add(tCol.getCol());
 				}
 			}
-			Columns retColumns_ = columns;
-			return retColumns_;
+			return columns;
 		}
 
 		/// <summary>
@@ -263,8 +255,7 @@ namespace genrap.odl_sql.engine.planner.common
 			{
 				cols = cols.add(oddl.getSqlAttrColumn(getEntity(), pkCols.get(i).getAttrRef()));
 			}
-			Columns retColumns_ = cols;
-			return retColumns_;
+			return cols;
 		}
 
 		public SqlDataType getAttrType (AttrRef attr) {

@@ -58,8 +58,7 @@ namespace genrap.odl_sql.engine.planner.common
 			}
 			// The union is wrapped as a derived table, so callers can use it as a single table
 			// source.
-			TableExpr result = TableExpr.createDerivedTable(SelectStmt.create(QueryExpr.createUnion(UnionSpec.create(kind, queries)), null));
-			return result;
+			return TableExpr.createDerivedTable(SelectStmt.create(QueryExpr.createUnion(UnionSpec.create(kind, queries)), null));
 		}
 		private QueryExpr getUnionQuery(string ent, scheme.UnionRelatedCols cols, string alias)
 		{
@@ -104,8 +103,7 @@ namespace genrap.odl_sql.engine.planner.common
 				// order for the union to line up.
 				list = list.add(SelectItem.create(SelectItemBody.createColAlias(ColumnAliasItem.create("\"" + col.getColName() + "\"", ColumnItem.createExpr(SqlExpr.createColumn(ColumnExpr.create("\"" + col.getEntColName() + "\"", tblAlias, type))))), type));
 			}
-			SelectList result = list;
-			return result;
+			return list;
 		}
 		private QueryExpr getUnionUnionQuery(string ent, scheme.UnionRelatedCols cols, string alias)
 		{
@@ -113,15 +111,13 @@ namespace genrap.odl_sql.engine.planner.common
 			// A nested union entity gets its own union entity from the matching core table, so its
 			// inner table definition is resolved against that union and not the outer one.
 			FromClause from = FromClause.EMPTY.add(TableSource.mkTable(oddl.getTableDef(EntityRef.create(ent), getUnionEntity(ent), formatType, vpArgs, sqlSpecials, cs), "t" + alias, oddl.toSqlDriver(oddl.getDriver(EntityRef.create(ent)))));
-			QueryExpr query = QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, selectList, from, null, null));
-			return query;
+			return QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, selectList, from, null, null));
 		}
 		private QueryExpr getOtherUnionQuery(string ent, scheme.UnionRelatedCols cols, string alias)
 		{
 			SelectList selectList = getSelectList(ent, cols.getAll(), "t" + alias);
 			FromClause from = FromClause.EMPTY.add(TableSource.mkTable(oddl.getTableDef(EntityRef.create(ent), unionEntity, formatType, vpArgs, sqlSpecials, cs), "t" + alias, oddl.toSqlDriver(oddl.getDriver(EntityRef.create(ent)))));
-			QueryExpr query = QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, selectList, from, null, null));
-			return query;
+			return QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, selectList, from, null, null));
 		}
 		/// <summary>
 		/// Returns the outer union entity when no core table carries this name. A match whose
@@ -171,8 +167,7 @@ namespace genrap.odl_sql.engine.planner.common
 			SelectList selectList = getSelectList(ent.getName(), cols.getAll(), tableAlias);
 			JoinCond join = CoreSqlProducer.getJoin(oddl, selectList, core, cs, formatType, vpArgs, sqlSpecials);
 			// Only the first predicate of the where list is used.
-			QueryExpr query = QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, selectList, toFromClause(join.getFrom()), getWhere(core, join).get(0), null));
-			return query;
+			return QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, selectList, toFromClause(join.getFrom()), getWhere(core, join).get(0), null));
 		}
 		private CTable tryGetTblRef(CTables cTables, string name)
 		{
@@ -285,8 +280,7 @@ namespace genrap.odl_sql.engine.planner.common
 				sqlExpr = SqlProducer.toSqlExpr(oddl, filter, cs.add(core), formatType, vpArgs, sqlSpecials);
 				predicates = predicates.add(SQL.mkPredicate(sqlExpr));
 			}
-			PredicateList result = predicates;
-			return result;
+			return predicates;
 		}
 		private AggregationMode getAggrMode(SqlFormatType formatType)
 		{

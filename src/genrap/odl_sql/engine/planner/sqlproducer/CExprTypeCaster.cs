@@ -19,8 +19,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
 				CExprTypeCaster caster = new CExprTypeCaster();
 				exprs = caster.cast(exprs, SqlDataType.createString());
 			}
-			CExprs result = exprs;
-			return result;
+			return exprs;
 		}
 
 		private CExprs cast(CExprs exprs, SqlDataType type)
@@ -40,8 +39,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
 					exprs = exprs.put(i, expr);
 				}
 			}
-			CExprs result = exprs;
-			return result;
+			return exprs;
 		}
 	}
 }

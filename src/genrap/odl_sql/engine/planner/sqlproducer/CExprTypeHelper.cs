@@ -14,8 +14,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
 		{
 			CExprOp op = CExprOp.createUnary(getCast(type));
 			SimpleCExpr simple = SimpleCExpr.create(op, CExprs.EMPTY.add(expr), type);
-			CExpr result = CExpr.createSimple(simple);
-			return result;
+			return CExpr.createSimple(simple);
 		}
 		/// <summary>
 		/// Only integer, decimal and string targets can be cast to. Boolean, date and datetime

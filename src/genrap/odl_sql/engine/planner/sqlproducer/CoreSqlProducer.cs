@@ -227,8 +227,7 @@ public class CoreSqlProducer
             }
         }
 
-        JoinCond res = addJoin(join, conds, extSql, extTableAlias, false);
-        return res;
+        return addJoin(join, conds, extSql, extTableAlias, false);
     }
 
     /// <summary>
@@ -472,8 +471,7 @@ public class CoreSqlProducer
 
     private TableSource mkSubqueryTS(SqlCore sqlCore, string tableAlias)
     {
-        TableSource ts = TableSource.mkTable(TableExpr.createDerivedTable(SQL.mkSelectStmt(sqlCore, formatType)), tableAlias, SQLTableDriver.createDefault());
-        return ts;
+        return TableSource.mkTable(TableExpr.createDerivedTable(SQL.mkSelectStmt(sqlCore, formatType)), tableAlias, SQLTableDriver.createDefault());
     }
 
     private JoinCond addDbFunction(JoinCond join, DbFunction function, Cores cores)
@@ -489,8 +487,7 @@ public class CoreSqlProducer
                     oddl.getSqlEnt(EntityRef.create(function.getFunc().getFn())))),
             alias, toSqlDriver(this.oddl.getDriver(entityRef)));
 
-        JoinCond res = addTS(join, ts);
-        return res;
+        return addTS(join, ts);
     }
 
     /// <summary>
@@ -943,8 +940,7 @@ public class CoreSqlProducer
 
     private TableInfo getTgtTableInfo(Core core, string dstTblRef)
     {
-        TableInfo res = new CoreInfo(oddl, core).getTable(dstTblRef);
-        return res;
+        return new CoreInfo(oddl, core).getTable(dstTblRef);
     }
 
     private Predicate preapreEqJoin(SqlEqCond cond, RelLink link, TableInfo srcInfo, TableInfo tgtInfo)
@@ -965,14 +961,12 @@ public class CoreSqlProducer
     private TableInfo getSrcTableInfo(DbTableLink link, Cores cs)
     {
         Core core = getCore(cs, link.getCore());
-        TableInfo res = new CoreInfo(oddl, core).getTable(link.getTbl());
-        return res;
+        return new CoreInfo(oddl, core).getTable(link.getTbl());
     }
 
     private static string getTgtColumn(RelLink link1, SqlEqCond cond)
     {
-        string res = !link1.getForward() ? cond.getCol1() : cond.getCol2();
-        return res;
+        return !link1.getForward() ? cond.getCol1() : cond.getCol2();
     }
 
     /// <summary>
@@ -982,8 +976,7 @@ public class CoreSqlProducer
     /// </summary>
     private static string getSrcColumn(RelLink link1, SqlEqCond cond)
     {
-        string res = !link1.getForward() ? cond.getCol2() : cond.getCol1();
-        return res;
+        return !link1.getForward() ? cond.getCol2() : cond.getCol1();
     }
 
     /// <summary>
@@ -992,14 +985,12 @@ public class CoreSqlProducer
     /// </summary>
     private static Core getCore(Cores cs, int coreRef)
     {
-        Core res = cs.get(cs.size() - 1 - coreRef);
-        return res;
+        return cs.get(cs.size() - 1 - coreRef);
     }
 
     private static JoinCond addFilter(JoinCond join, Predicate expr)
     {
-        JoinCond res = join.setWhere(join.getWhere().add(expr));
-        return res;
+        return join.setWhere(join.getWhere().add(expr));
     }
 
     /// <summary>
@@ -1023,8 +1014,7 @@ public class CoreSqlProducer
             throw Err.errM(from);
         }
 
-        JoinCond res = join.setFrom(from);
-        return res;
+        return join.setFrom(from);
     }
 
     /// <summary>
@@ -1049,8 +1039,7 @@ public class CoreSqlProducer
             throw Err.errM(from);
         }
 
-        JoinCond res = join.setFrom(from);
-        return res;
+        return join.setFrom(from);
     }
 
     private static TableSource mkTableTS(TableExpr tableExpr, string tableAlias, SQLTableDriver driver)

@@ -535,8 +535,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
 
 		private static bool isDiv(BinaryExprKind kind)
 		{
-			bool res = kind.eq(BinaryExprKind.createDiv());
-			return res;
+			return kind.eq(BinaryExprKind.createDiv());
 		}
 
 		/// <summary>

@@ -168,8 +168,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
 
         private static bool isSum(AggrFunction aggrOp)
         {
-            bool returnValue = aggrOp.eq(AggrFunction.createSum());
-            return returnValue;
+            return aggrOp.eq(AggrFunction.createSum());
         }
 
 		public static SqlExpr toSqlExists(SqlCore sqlNest, SqlFormatType formatType)

@@ -974,8 +974,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer {
         /// </summary>
         private static genrap.odl_sql.sql.types.SqlExpr createNot(genrap.odl_sql.sql.types.SqlExpr sqlExpr) {
             genrap.odl_sql.sql.types.Predicate predicate = SQL.mkPredicate(sqlExpr);
-            genrap.odl_sql.sql.types.SqlExpr result = genrap.odl_sql.sql.types.SqlExpr.createPredicate(genrap.odl_sql.sql.types.Predicate.createNegation(predicate));
-            return result;
+            return genrap.odl_sql.sql.types.SqlExpr.createPredicate(genrap.odl_sql.sql.types.Predicate.createNegation(predicate));
         }
         
         /// <summary>
@@ -1023,8 +1022,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer {
         /// this class goes through here.
         /// </summary>
         public static genrap.odl_sql.sql.types.SqlExpr mkClientSide(genrap.odl_sql.sql.types.SqlExpr sqlExpr, genrap.odl_sql.sql.types.ClientSideUnaryExprKind unaryKind) {
-            genrap.odl_sql.sql.types.SqlExpr result = genrap.odl_sql.sql.types.SqlExpr.createClientSideSqlExpr(genrap.odl_sql.sql.types.ClientSideSqlExpr.createUnary(genrap.odl_sql.sql.types.ClientSideUnaryValueExpr.create(sqlExpr, unaryKind)));
-            return result;
+            return genrap.odl_sql.sql.types.SqlExpr.createClientSideSqlExpr(genrap.odl_sql.sql.types.ClientSideSqlExpr.createUnary(genrap.odl_sql.sql.types.ClientSideUnaryValueExpr.create(sqlExpr, unaryKind)));
         }
     }
 }

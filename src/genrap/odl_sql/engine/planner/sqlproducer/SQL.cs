@@ -159,8 +159,7 @@ public class SQL
         if (isCastNeeded(sqlExpr)) {
             sqlExpr = mkCastBoolean(sqlExpr);
         }
-        ColumnItem result = ColumnItem.createExpr(sqlExpr);
-        return result;
+        return ColumnItem.createExpr(sqlExpr);
     }
 
     /// <returns>should boolean expresssyon be casted?</returns>
@@ -206,14 +205,12 @@ public class SQL
     /// <returns>SELECT TOP(@topN limit) ...</returns>
     private static QuerySpec mkSelectTop(
         SqlCore core, int limit, SqlFormatType formatType) {
-        QuerySpec result = mkSelectAll(core, new java.lang.Integer(limit), formatType);
-        return result;
+        return mkSelectAll(core, new java.lang.Integer(limit), formatType);
     }
 
     /// <returns>SELECT * from * group by *</returns>
     static public QuerySpec mkSelectAll(SqlCore core, SqlFormatType formatType) {
-        QuerySpec result = mkSelectAll(core, null, formatType);
-        return result;
+        return mkSelectAll(core, null, formatType);
     }
 
     /// <summary>
@@ -261,8 +258,7 @@ public class SQL
         QuerySpec select, PlanSortOrder orderOrNull, bool sortOnServer) {
         QueryExpr expr = QueryExpr.createSelect(select);
         OrderByClause orderClause = tryGetOderByClause(orderOrNull, sortOnServer);
-        SelectStmt result = SelectStmt.create(expr, orderClause);
-        return result;
+        return SelectStmt.create(expr, orderClause);
     }
 
     /// <summary>
@@ -317,20 +313,17 @@ public class SQL
 
     /// <returns>p1 AND p2</returns>
     public static Predicate mkAnd(Predicate   p1, Predicate p2) {
-        Predicate result = createConjunction(mkList(p1, p2));
-        return result;
+        return createConjunction(mkList(p1, p2));
     }
 
     /// <returns>p1 OR p2</returns>
     public static Predicate mkOr(Predicate p1, Predicate p2 ) {
-        Predicate result = createAlternative(mkList(p1, p2));
-        return result;
+        return createAlternative(mkList(p1, p2));
     }
 
     /// <returns>{ p1, p2 }</returns>
     private static PredicateList mkList(Predicate p1, Predicate p2) {
-        PredicateList result = PredicateList.EMPTY.add(p1).add(p2);
-        return result;
+        return PredicateList.EMPTY.add(p1).add(p2);
     }
 
     /// <returns>(SELECT core.COL FROM core)</returns>
@@ -342,8 +335,7 @@ public class SQL
 
     /// <returns>{ item } </returns>
     private static SelectList mkList(SelectItem item) {
-        SelectList result = SelectList.EMPTY.add(item);
-        return result;
+        return SelectList.EMPTY.add(item);
     }
 
     /// <returns>[AVG,COUNT,SUM, COUNT(DISTINCT) .. ](sqlExpr)</returns>
@@ -402,8 +394,7 @@ public class SQL
 
     ///<returns>{ expr alias }</returns>
     public static SelectList mkSelectList(SqlExpr sqlExpr, SqlDataType type) {
-        SelectList result = mkList(SelectItem.create(mkItem(sqlExpr), type));
-        return result;
+        return mkList(SelectItem.create(mkItem(sqlExpr), type));
     }
 
     public static SelectList mkCountSelectList() {
@@ -480,8 +471,7 @@ public class SQL
     }
 
     public static Predicate mkPredicate(SqlExpr expr) {
-        Predicate result = getPredicate(expr);
-        return result;
+        return getPredicate(expr);
     }
 
     /// <summary>

@@ -42,8 +42,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
 
         private static java.lang.RuntimeException err()
         {
-            java.lang.RuntimeException ex = ODLSqlErr.err();
-            return ex;
+            return ODLSqlErr.err();
         }
 
         public static CmpKind toSQL(CmpExprKind kind)

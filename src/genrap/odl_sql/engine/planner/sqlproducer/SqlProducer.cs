@@ -143,8 +143,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
             var ti = expr.getTbl();
             TableInfo tableInfo = CoreHelpers.getTableInfo(oddl, core, ti);
             var attr = expr.getAttr();
-            var sqlExpr = CoreHelpers.getAttrSqlExpr(oddl, tableInfo, attr, formatType);
-            return sqlExpr;
+            return CoreHelpers.getAttrSqlExpr(oddl, tableInfo, attr, formatType);
         }
 
         /// <summary>
@@ -153,8 +152,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
         /// </summary>
         private static Core getCore(Cores cs, int ix)
         {
-            Core core = cs.get((cs.size() - 1) - ix);
-            return core;
+            return cs.get((cs.size() - 1) - ix);
         }
 
         private SqlExpr toSqlExpr(EntityEqCExpr expr, Cores cs)
@@ -163,15 +161,13 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
             Core leftCore = getCore(cs, left.getCore());
             CoreTblRef right = expr.getRight();
             Core rightCore = getCore(cs, right.getCore());
-            var retVal = CoreHelpers.getEntityEqSqlExpr(oddl, leftCore, left.getTbl(), rightCore, right.getTbl(), formatType);
-            return retVal;
+            return CoreHelpers.getEntityEqSqlExpr(oddl, leftCore, left.getTbl(), rightCore, right.getTbl(), formatType);
         }
 
         private SqlExpr toSqlExpr(ValCExpr expr, Cores cs)
         {
             Core core = getCore(cs, expr.getCore());
-            var sqlExpr = CoreHelpers.getValSqlExpr(oddl, core, expr.getVal(), formatType, cs, args, sqlSpecials);
-            return sqlExpr;
+            return CoreHelpers.getValSqlExpr(oddl, core, expr.getVal(), formatType, cs, args, sqlSpecials);
         }
 
         private SqlExpr toSqlExpr(AggrCExpr expr, Cores cs)
@@ -300,8 +296,7 @@ namespace genrap.odl_sql.engine.planner.sqlproducer
         {
             Core core = getCore(cs, icexpr.getCore());
             var tbl = icexpr.getTbl();
-            TypedSqlExprs retVal = CoreHelpers.getPkExprs(oddl, core, tbl, formatType);
-            return retVal;
+            return CoreHelpers.getPkExprs(oddl, core, tbl, formatType);
         }
     }
 }

@@ -114,8 +114,7 @@ namespace genrap.odl_sql.engine.planner.types
         {
             if (ReferenceEquals(obj, null)) return false;
             if (this == obj) return true;
-            bool ret = eqOp(this, obj) && eqNest(this, obj) && eqExpr(this, obj) && eqType(this, obj);
-            return ret;
+            return eqOp(this, obj) && eqNest(this, obj) && eqExpr(this, obj) && eqType(this, obj);
         }
 
         /// <summary>

@@ -104,8 +104,7 @@ namespace genrap.odl_sql.engine.planner.types
         {
             if (ReferenceEquals(obj, null)) return false;
             if (this == obj) return true;
-            bool ret = eqCore(this, obj) && eqTbl(this, obj) && eqAttr(this, obj) && eqType(this, obj);
-            return ret;
+            return eqCore(this, obj) && eqTbl(this, obj) && eqAttr(this, obj) && eqType(this, obj);
         }
 
         private static bool eqCore(AttrCExpr o1, AttrCExpr o2)

@@ -88,8 +88,7 @@ namespace genrap.odl_sql.engine.planner.types
         {
             if (ReferenceEquals(obj, null)) return false;
             if (this == obj) return true;
-            bool ret = eqValref(this, obj) && eqColAlias(this, obj) && eqBody(this, obj);
-            return ret;
+            return eqValref(this, obj) && eqColAlias(this, obj) && eqBody(this, obj);
         }
 
         private static bool eqValref(CAggrExpr o1, CAggrExpr o2)

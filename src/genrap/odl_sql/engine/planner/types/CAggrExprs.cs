@@ -98,8 +98,7 @@ namespace genrap.odl_sql.engine.planner.types
 
 		public virtual CAggrExpr get(int ix)
 		{
-			CAggrExpr elem = (CAggrExpr) arr.get(ix);
-			return elem;
+			return (CAggrExpr) arr.get(ix);
 		}
 
 		public virtual int find(CAggrExpr elem)

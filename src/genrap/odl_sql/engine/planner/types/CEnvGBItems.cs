@@ -73,8 +73,7 @@ namespace genrap.odl_sql.engine.planner.types {
 		}
 
 		public virtual CEnvGBItem get(int ix) {
-			CEnvGBItem res = ((CEnvGBItem)arr.get(ix));
-			return res;
+			return ((CEnvGBItem)arr.get(ix));
 		}
 
 		public virtual int find(CEnvGBItem elem) {

@@ -71,8 +71,7 @@ namespace genrap.odl_sql.engine.planner.types {
 		}
 
 		public virtual CEnvItem get(int ix) {
-			CEnvItem res = ((CEnvItem)arr.get(ix));
-			return res;
+			return ((CEnvItem)arr.get(ix));
 		}
 
 		public virtual int find(CEnvItem elem) {

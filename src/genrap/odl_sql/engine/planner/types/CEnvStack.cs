@@ -64,8 +64,7 @@ namespace genrap.odl_sql.engine.planner.types {
 			return result;
 		}
 		public virtual CEnvStackElem get(int ix) {
-			CEnvStackElem obj = (CEnvStackElem) arr.get(ix);
-			return obj;
+			return (CEnvStackElem) arr.get(ix);
 		}
 		public virtual int find(CEnvStackElem elem) {
 			return arr.find(elem);

@@ -90,8 +90,7 @@ namespace genrap.odl_sql.engine.planner.types
 		
 		public virtual CExpr get(int ix)
 		{
-			CExpr res = (CExpr)arr.get(ix);
-			return res;
+			return (CExpr)arr.get(ix);
 		}
 		
 		

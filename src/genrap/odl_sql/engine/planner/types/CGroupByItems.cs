@@ -88,8 +88,7 @@ namespace genrap.odl_sql.engine.planner.types
 		
 		public virtual CGroupByItem get(int ix)
 		{
-			CGroupByItem res = (CGroupByItem)arr.get(ix);
-			return res;
+			return (CGroupByItem)arr.get(ix);
 		}
 		
 		

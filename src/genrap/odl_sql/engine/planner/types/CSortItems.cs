@@ -71,8 +71,7 @@ using System.Runtime.CompilerServices;using genrap.odl.intf.types.query;namespac
         }
 
         public virtual CSortItem get(int ix) {
-            CSortItem res = ((CSortItem) (this.arr.get(ix)));
-            return res;
+            return ((CSortItem) (this.arr.get(ix)));
         }
 
         public virtual int find(CSortItem elem) {

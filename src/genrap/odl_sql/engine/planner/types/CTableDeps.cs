@@ -71,8 +71,7 @@ using System.Runtime.CompilerServices;using genrap.odl.intf.types.expr;namespace
         }
 
         public virtual CTableDep get(int ix) {
-            CTableDep res = ((CTableDep) (this.arr.get(ix)));
-            return res;
+            return ((CTableDep) (this.arr.get(ix)));
         }
 
         public virtual int find(CTableDep elem) {

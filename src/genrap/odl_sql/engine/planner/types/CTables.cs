@@ -71,8 +71,7 @@ using System.Runtime.CompilerServices;using genrap.odl.intf.types.expr;namespace
         }
 
         public virtual CTable get(int ix) {
-            CTable res = ((CTable) (this.arr.get(ix)));
-            return res;
+            return ((CTable) (this.arr.get(ix)));
         }
 
         public virtual int find(CTable elem) {

@@ -111,8 +111,7 @@ namespace genrap.odl_sql.engine.planner.types
         /// </summary>
         public virtual CoreAggrExt get(System.Int32 ix)
         {
-            CoreAggrExt e = (CoreAggrExt) arr.get(ix);
-            return e;
+            return (CoreAggrExt) arr.get(ix);
         }
 
         /// <summary>

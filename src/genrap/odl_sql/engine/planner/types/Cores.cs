@@ -111,8 +111,7 @@ namespace genrap.odl_sql.engine.planner.types
         /// </summary>
         public virtual Core get(System.Int32 ix)
         {
-            Core e = (Core) arr.get(ix);
-            return e;
+            return (Core) arr.get(ix);
         }
 
         /// <summary>

@@ -78,8 +78,7 @@ public class SpecialTableChangeMap : ICloneable, schema.runtime.datatypes.ImmObj
 
   private TableIdxChange castElem(Object obj)
   {
-    TableIdxChange val0 = (TableIdxChange)obj;
-    return val0;
+    return (TableIdxChange)obj;
   }
 
   public virtual TableIdxChange tryGet(String key)

@@ -91,8 +91,7 @@ namespace genrap.odl_sql.engine.planner.types
 		
 		public virtual ValAlias get(int ix)
 		{
-			ValAlias ret = (ValAlias) arr.get(ix);
-			return ret;
+			return (ValAlias) arr.get(ix);
 		}
 		/// <summary>
 		/// Lookup relies on ObjectArray.find, so matching follows ValAlias.Equals (structural), not

@@ -90,8 +90,7 @@ namespace genrap.odl_sql.engine.planner.types
 		
 		public virtual TypedValRef get(int ix)
 		{
-			TypedValRef ret = (TypedValRef) arr.get(ix);
-			return ret;
+			return (TypedValRef) arr.get(ix);
 		}
 		/// <summary>
 		/// Position lookup delegates to ObjectArray.find, which matches by equality.

@@ -87,8 +87,7 @@ namespace genrap.odl_xml.lotus.intf.types
 
         public virtual LotusColRef get(int ix)
         {
-            LotusColRef retval = (LotusColRef)arr.get(ix);
-            return retval;
+            return (LotusColRef)arr.get(ix);
         }
 
         public virtual int find(LotusColRef elem)

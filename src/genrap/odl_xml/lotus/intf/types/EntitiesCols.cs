@@ -88,8 +88,7 @@ namespace genrap.odl_xml.lotus.intf.types
 
         public virtual EntityCols get(int ix)
         {
-            EntityCols retval = (EntityCols)arr.get(ix);
-            return retval;
+            return (EntityCols)arr.get(ix);
         }
 
         public virtual int find(EntityCols elem)

@@ -88,8 +88,7 @@ namespace genrap.odl_xml.lotus.intf.types
 
         public virtual String get(int ix)
         {
-            String retval = (String)arr.get(ix);
-            return retval;
+            return (String)arr.get(ix);
         }
 
         public virtual int find(String elem)

@@ -59,8 +59,7 @@ namespace genrap.odl_xml.lotus.intf.types {
             return result;
         }
         public virtual genrap.odl_xml.lotus.intf.types.LotusColumn get(int ix) {
-            genrap.odl_xml.lotus.intf.types.LotusColumn elem = (genrap.odl_xml.lotus.intf.types.LotusColumn)this.arr.get(ix);
-            return elem;
+            return (genrap.odl_xml.lotus.intf.types.LotusColumn)this.arr.get(ix);
         }
         /// <summary>
         /// The result comes from the array's find. Its value when no match is found is set by

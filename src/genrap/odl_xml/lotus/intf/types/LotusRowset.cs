@@ -58,8 +58,7 @@ namespace genrap.odl_xml.lotus.intf.types {
             return result;
         }
         public virtual LotusRow get(int ix) {
-            LotusRow elem = (LotusRow)this.arr.get(ix);
-            return elem;
+            return (LotusRow)this.arr.get(ix);
         }
         public virtual int find(LotusRow elem) {
             return this.arr.find(elem);

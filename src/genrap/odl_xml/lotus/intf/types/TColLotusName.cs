@@ -56,8 +56,7 @@ namespace genrap.odl_xml.lotus.intf.types {
             return result;
         }
         public virtual string get(int ix) {
-            string elem = (string)this.arr.get(ix);
-            return elem;
+            return (string)this.arr.get(ix);
         }
         public virtual int find(string elem) {
             return this.arr.find(elem);

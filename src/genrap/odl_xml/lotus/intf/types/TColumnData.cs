@@ -84,8 +84,7 @@ namespace genrap.odl_xml.lotus.intf.types
 
         public virtual string get(int ix)
         {
-            string result = (string) this.arr.get(ix);
-            return result;
+            return (string) this.arr.get(ix);
         }
 
         public virtual int find(string elem)

@@ -84,8 +84,7 @@ namespace genrap.odl_xml.lotus.intf.types
 
         public virtual SingleRowData get(int ix)
         {
-            SingleRowData result = (SingleRowData) this.arr.get(ix);
-            return result;
+            return (SingleRowData) this.arr.get(ix);
         }
 
         public virtual int find(SingleRowData elem)

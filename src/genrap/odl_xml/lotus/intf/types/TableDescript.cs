@@ -57,8 +57,7 @@ namespace genrap.odl_xml.lotus.intf.types {
             return result;
         }
         public virtual TTableMeta get(int ix) {
-            TTableMeta elem = (TTableMeta)this.arr.get(ix);
-            return elem;
+            return (TTableMeta)this.arr.get(ix);
         }
         public virtual int find(TTableMeta elem) {
             return this.arr.find(elem);

@@ -67,8 +67,7 @@ namespace genrap.geom.clipboard.html.importHtml.helpers
 
 		private static java.lang.Integer tryExtractInt(string size)
 		{
-			java.lang.Integer i = ocean.common.IntegerHelper.tryParse(size);
-			return i;
+			return ocean.common.IntegerHelper.tryParse(size);
 		}
 
 		/// <summary>
@@ -216,8 +215,7 @@ namespace genrap.geom.clipboard.html.importHtml.helpers
 
 		public static genrap.geom.clipboard.html.importHtml.types.SimplifiedHTMLBackgroundStyle createDefaultSimplifiedHTMLBackgroundStyle()
 		{
-			genrap.geom.clipboard.html.importHtml.types.SimplifiedHTMLBackgroundStyle bg = genrap.geom.clipboard.html.importHtml.types.SimplifiedHTMLBackgroundStyle.create(null, createDefaultSimplifiedCSSPositioningOptions());
-			return bg;
+			return genrap.geom.clipboard.html.importHtml.types.SimplifiedHTMLBackgroundStyle.create(null, createDefaultSimplifiedCSSPositioningOptions());
 		}
 
 		/// <summary>
@@ -584,20 +582,17 @@ namespace genrap.geom.clipboard.html.importHtml.helpers
 
 		private static genrap.geom.clipboard.html.importHtml.types.PositioningVars addStretchedWeight(genrap.geom.clipboard.html.importHtml.types.PositioningVars vars, int weight)
 		{
-			genrap.geom.clipboard.html.importHtml.types.PositioningVars v = vars.setStretchedWeight(vars.getStretchedWeight() + weight);
-			return v;
+			return vars.setStretchedWeight(vars.getStretchedWeight() + weight);
 		}
 
 		private static genrap.geom.clipboard.html.importHtml.types.PositioningVars addCenteredWeight(genrap.geom.clipboard.html.importHtml.types.PositioningVars vars, int weight)
 		{
-			genrap.geom.clipboard.html.importHtml.types.PositioningVars v = vars.setCenteredWeight(vars.getCenteredWeight() + weight);
-			return v;
+			return vars.setCenteredWeight(vars.getCenteredWeight() + weight);
 		}
 
 		private static genrap.geom.clipboard.html.importHtml.types.PositioningVars addTiledWeight(genrap.geom.clipboard.html.importHtml.types.PositioningVars vars, int weight)
 		{
-			genrap.geom.clipboard.html.importHtml.types.PositioningVars v = vars.setTiledWeight(vars.getTiledWeight() + weight);
-			return v;
+			return vars.setTiledWeight(vars.getTiledWeight() + weight);
 		}
 
 		/// <summary>

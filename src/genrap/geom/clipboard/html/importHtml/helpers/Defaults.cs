@@ -30,14 +30,12 @@ public class Defaults
 		genrap.reportschema.document.RSMargin margin = genrap.reportschema.document.RSMargin.create(pageMargin, pageMargin, pageMargin, pageMargin);
 		// The seed text is the same as DEFAULT_UNIQUE_PREFIX, written out again here. No parameter
 		// prompts are passed.
-		genrap.reportschema.document.ReportSchema schema = genrap.reportschema.document.ReportSchema.create(pageDim, margin, Defaults.createEmptyContent(), Defaults.createInitReportHeaders(), genrap.reportschema.document.RSEntityParams.EMPTY, genrap.reportschema.document.IdentGenSeed.create("unique", 10000), htabSize, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY, (genrap.reportschema.document.ParameterPrompts) null);
-		return schema;
+		return genrap.reportschema.document.ReportSchema.create(pageDim, margin, Defaults.createEmptyContent(), Defaults.createInitReportHeaders(), genrap.reportschema.document.RSEntityParams.EMPTY, genrap.reportschema.document.IdentGenSeed.create("unique", 10000), htabSize, genrap.odl.intf.types.query.RSQueryValueParams.EMPTY, (genrap.reportschema.document.ParameterPrompts) null);
 	}
 
 	private static genrap.reportschema.document.RSContent createEmptyContent()
 	{
-		genrap.reportschema.document.RSContent content = genrap.reportschema.document.RSContent.create(genrap.reportschema.document.RSContentModifierArray.EMPTY, genrap.reportschema.document.RSContentLinks.EMPTY, genrap.reportschema.document.RSContentElems.EMPTY);
-		return content;
+		return genrap.reportschema.document.RSContent.create(genrap.reportschema.document.RSContentModifierArray.EMPTY, genrap.reportschema.document.RSContentLinks.EMPTY, genrap.reportschema.document.RSContentElems.EMPTY);
 	}
 
 	private static genrap.reportschema.document.RSReportHeaders createInitReportHeaders()

@@ -24,8 +24,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
       RSContentConverter __ = this;
       RSContent aRSContent = __.getRSContentExceptColWidths(aNode);
       aRSContent = colWidths.compute(aNode, aRSContent, context);
-      RSContent aRSContent_1 = aRSContent;
-      return aRSContent_1;
+      return aRSContent;
     }
     /// <summary>
     /// Recurses through cell contents, so nested tables inside cells are converted the same way.
@@ -53,8 +52,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
           throw Err.errM(aElem);
         }
       }
-      RSContent aRSContent = RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, aElems);
-      return aRSContent;
+      return RSContent.create(RSContentModifierArray.EMPTY, RSContentLinks.EMPTY, aElems);
     }
     private RSTable getRSTable(SimplifiedHTMLTable table) {
       RSContentConverter __ = this;
@@ -76,8 +74,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
         }
       }
       aTable = __.getRSTableBody(table, aTable);
-      RSTable aRSTable = aTable;
-      return aRSTable;
+      return aTable;
     }
     private RSTable getRSTableBody(SimplifiedHTMLTable table, RSTable rTable) {
       RSContentConverter __ = this;
@@ -147,8 +144,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
         // Reset per row so cells never carry over into the next row.
         cells = RSTableCells.EMPTY;
       }
-      RSTableRows aRSTableRows = rows;
-      return aRSTableRows;
+      return rows;
     }
     /// <summary>
     /// The table-wide grids must be built before the per-cell loop, because cell borders overwrite
@@ -177,8 +173,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
         }
         s++;
       }
-      RSTable aRSTable = rTable;
-      return aRSTable;
+      return rTable;
     }
     /// <summary>
     /// A cell with style but no border leaves the grid untouched.
@@ -190,8 +185,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
         rs = __.setRShorizBorders(rs, r, c, border);
         rs = __.setRSvertBorders(rs, r, c, border);
       }
-      RSTable aRSTable = rs;
-      return aRSTable;
+      return rs;
     }
     /// <summary>
     /// Cell c's left edge is vertical segment c and its right edge is segment c + 1 in row r's
@@ -248,8 +242,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
         aLinesArray = aLinesArray.put(r, aLines);
         rs = rs.setVertBorders(aLinesArray);
       }
-      RSTable aRSTable = rs;
-      return aRSTable;
+      return rs;
     }
     /// <summary>
     /// Cell c's top edge is horizontal line r and its bottom edge is line r + 1, both at segment c.
@@ -308,8 +301,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
         aLinesArray = aLinesArray.put(r, aLines);
         rs = rs.setHorizBorders(aLinesArray);
       }
-      RSTable aRSTable = rs;
-      return aRSTable;
+      return rs;
     }
     private RSTableCell setRSCell(SimplifiedHTMLTableCellStyle tcsOrNull, RSCell cell) {
       int rowspan, colspan;
@@ -343,8 +335,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
     private RSTable getDefaultRSTable() {
       // The default table is left-aligned with zero indent, zero margins and no borders, columns
       // or rows.
-      RSTable aRSTable = RSTable.create(RSHAlign.createLeft(), LengthHelper.createZero(), RSMargin.create(LengthHelper.createCm(0), LengthHelper.createCm(0), LengthHelper.createCm(0), LengthHelper.createCm(0)), RSBorderLinesArray.EMPTY, RSBorderLinesArray.EMPTY, RSTableCols.EMPTY, RSTableRows.EMPTY, false, DEFAULT_BACKGROUND_STYLE);
-      return aRSTable;
+      return RSTable.create(RSHAlign.createLeft(), LengthHelper.createZero(), RSMargin.create(LengthHelper.createCm(0), LengthHelper.createCm(0), LengthHelper.createCm(0), LengthHelper.createCm(0)), RSBorderLinesArray.EMPTY, RSBorderLinesArray.EMPTY, RSTableCols.EMPTY, RSTableRows.EMPTY, false, DEFAULT_BACKGROUND_STYLE);
     }
     /// <summary>
     /// Builds the horizontal border grid: rowCount + 1 lines, each holding colCount segments. Only
@@ -381,8 +372,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
         aSingle = aSingle.add(bl);
       }
       aArray = aArray.add(aSingle);
-      RSBorderLinesArray aRSBorderLinesArray = aArray;
-      return aRSBorderLinesArray;
+      return aArray;
     }
     /// <summary>
     /// Applies the table-level border (color, width, style) to the default edge line. A null border
@@ -438,8 +428,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
           }
         }
       }
-      RSBorderLine aRSBorderLine = defaultRSBorderLineTable;
-      return aRSBorderLine;
+      return defaultRSBorderLineTable;
     }
     /// <summary>
     /// Builds the vertical border grid: rowCount lines, each holding colCount + 1 segments. Only
@@ -464,8 +453,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
         aSingle = aSingle.add(bl);
         aArray = aArray.add(aSingle);
       }
-      RSBorderLinesArray aRSBorderLinesArray = aArray;
-      return aRSBorderLinesArray;
+      return aArray;
     }
     private RSBorderLine setVertBorderA(RSBorderLine defaultRSBorderLineTable, SimplifiedTableBorderCSSStyle borderOrNull) {
       RSContentConverter __ = this;
@@ -513,8 +501,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent {
           }
         }
       }
-      RSBorderLine aRSBorderLine = defaultRSBorderLineTable;
-      return aRSBorderLine;
+      return defaultRSBorderLineTable;
     }
     /// <summary>
     /// A zero-point width is raised to 1 pt, so an explicit border width never yields a

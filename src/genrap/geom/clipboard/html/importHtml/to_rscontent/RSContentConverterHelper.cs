@@ -33,8 +33,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 			{
 				elems = h.dom(elems, r, j);
 			}
-			RSContentElems r1 = elems;
-			return r1;
+			return elems;
 		}
 
 		/// <summary>
@@ -164,8 +163,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 			{
 				defFont = defFont.setDensity(fontSize);
 			}
-			RSFont r = getRSFontStyle(style, defFont);
-			return r;
+			return getRSFontStyle(style, defFont);
 		}
 
 		private static bool isFontSizeOk(Length fontSize)
@@ -235,8 +233,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 			{
 				font = font.setShade(shade);
 			}
-			RSFont r = font;
-			return r;
+			return font;
 		}
 
 		/// <summary>
@@ -294,8 +291,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 			}
 			// The background is applied last, and only if it converts.
 			defPar = setParBgStyle(defPar, sText.getStyle().getBgStyle());
-			RSPar r = defPar;
-			return r;
+			return defPar;
 		}
 
 		private static RSPar setParBgStyle(RSPar par, SimplifiedHTMLBackgroundStyle htmlBgStyle)
@@ -310,8 +306,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 					par = par.setBackgroundStyle(rsBg);
 				}
 			}
-			RSPar r = par;
-			return r;
+			return par;
 		}
 
 		/// <summary>
@@ -341,8 +336,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 			{
 				throw Err.errM(indent);
 			}
-			RSPar r = par;
-			return r;
+			return par;
 		}
 
 		/// <summary>
@@ -372,14 +366,12 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 			{
 				defaultMargin = defaultMargin.setRight(left);
 			}
-			RSMargin r = defaultMargin;
-			return r;
+			return defaultMargin;
 		}
 
 		private static RSTextIndent setDefaultRSIndent()
 		{
-			RSTextIndent r = RSTextIndent.createNone();
-			return r;
+			return RSTextIndent.createNone();
 		}
 
 		private static RSTextIndent getRSIndent(RSTextIndent indentOrNull)
@@ -389,15 +381,13 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 			{
 				r = indentOrNull;
 			}
-			RSTextIndent r1 = r;
-			return r1;
+			return r;
 		}
 
 		private static RSLineSpacing setDefaultRSSpacing()
 		{
 			// Default spacing is single (multiple of 1) when the style sets none.
-			RSLineSpacing r = RSLineSpacing.createMultiple(1);
-			return r;
+			return RSLineSpacing.createMultiple(1);
 		}
 
 		private static RSLineSpacing getRSSpacing(RSLineSpacing lineSpacingOrNull)
@@ -407,8 +397,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 			{
 				r = lineSpacingOrNull;
 			}
-			RSLineSpacing r1 = r;
-			return r1;
+			return r;
 		}
 
 		/// <summary>
@@ -419,8 +408,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent
 			 r)
 		{
 			RSContentConverterHelper c = new RSContentConverterHelper(r);
-			RSContentElems r1 = c.convertIsText(elems, r);
-			return r1;
+			return c.convertIsText(elems, r);
 		}
 
 		public RSContentConverterHelper(SimplifiedHTMLText r)

@@ -26,8 +26,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			if (i != 0)
 			{
 				char ch = (char) i;
-				System.String str = new System.Text.StringBuilder().Append("").Append(ch).ToString();
-				return str;
+				return new System.Text.StringBuilder().Append("").Append(ch).ToString();
 			}
 			else
 				return "";

@@ -93,14 +93,12 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 					value = value.Substring(0, value.Length - 2);
 				}
 			}
-			java.lang.Integer value_1 = ocean.common.IntegerHelper.tryParse(value);
-			return value_1;
+			return ocean.common.IntegerHelper.tryParse(value);
 		}
 		
 		private static System.String getImageSrc(System.String value)
 		{
-			String src = value;
-			return src;
+			return value;
 		}
 		
 		private static genrap.reportschema.document.RSTextAlign getImageAlign(System.String value)

@@ -229,8 +229,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
                     cells = cells.add(UNCOVERED_CELL);
                 rows = rows.add(row.setCells(cells));
             }
-            SimplifiedHTMLTable result = table.setCells(rows);
-            return result;
+            return table.setCells(rows);
         }
 
         private static SimplifiedHTMLTable processCellContents(SimplifiedHTMLTable table)
@@ -250,8 +249,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
                 // Row styles are kept; rebuilding the table keeps its style and column groups.
                 rows = rows.add(SimplifiedHTMLTableRow.create(cells, table.getCells().get(i).tryGetStyle()));
             }
-            var result = SimplifiedHTMLTable.create(table.getStyle(), table.getColGroups(), rows);
-            return result;
+            return SimplifiedHTMLTable.create(table.getStyle(), table.getColGroups(), rows);
         }
 
         private static SimplifiedHTMLTableCell setEqualNumberOfColumnsInEveryRow(SimplifiedHTMLTableCell tableCell)
@@ -260,8 +258,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
             // Cells with no content stay without content.
             if(node != null)
                 node = setEqualNumberOfColumnsInEveryRow(node);
-            var result = SimplifiedHTMLTableCell.create(tableCell.tryGetStyle(), node, tableCell.getCovered());
-            return result;
+            return SimplifiedHTMLTableCell.create(tableCell.tryGetStyle(), node, tableCell.getCovered());
         }
 
         private static int findMaxRowSize(SimplifiedHTMLTable table)

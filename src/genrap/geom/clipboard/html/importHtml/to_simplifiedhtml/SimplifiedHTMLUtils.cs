@@ -183,8 +183,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
             // A fresh instance per call so the whitespace state starts as true and is not shared
             // between calls.
             var test = new SimplifiedHTMLUtils();
-            Node result = test.privateRemoveWhiteSpaces(node);
-            return result;
+            return test.privateRemoveWhiteSpaces(node);
         }
 
         private SimplifiedHTMLUtils()

@@ -311,8 +311,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 		/// </summary>
 		private static java.lang.Integer tryGetNumber(string number)
 		{
-			java.lang.Integer result = ocean.common.IntegerHelper.tryParse(number);
-			return result;
+			return ocean.common.IntegerHelper.tryParse(number);
 		}
 
 		/// <summary>
@@ -511,8 +510,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
                     throw ocean.common.Err.errM(node);
                 }
 			}
-			genrap.geom.clipboard.html.importHtml.types.SimplifiedHTMLTableRow vs = genrap.geom.clipboard.html.importHtml.types.SimplifiedHTMLTableRow.create(tds, styleTr);
-			return vs;
+			return genrap.geom.clipboard.html.importHtml.types.SimplifiedHTMLTableRow.create(tds, styleTr);
 		}
 
 		/// <summary>
@@ -771,8 +769,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
        }
       }
       
-      genrap.geom.clipboard.html.importHtml.types.SimplifiedHTMLCol vCol = genrap.geom.clipboard.html.importHtml.types.SimplifiedHTMLCol.create(colStyle, span);
-      return vCol;
+      return genrap.geom.clipboard.html.importHtml.types.SimplifiedHTMLCol.create(colStyle, span);
      }
      
 		/// <summary>

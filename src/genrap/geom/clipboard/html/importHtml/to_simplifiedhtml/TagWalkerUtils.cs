@@ -50,8 +50,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 		
 		public static SimplifiedHTMLTextStyle newStyle()
 		{
-			SimplifiedHTMLTextStyle retu = NEW_STYLE;
-			return retu;
+			return NEW_STYLE;
 		}
 		
 		static SimplifiedHTMLTextStyle getStyle(SimplifiedHTMLTextStyle style)
@@ -59,8 +58,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			SimplifiedHTMLTextStyle retu = NEW_STYLE;
 			retu = retu.setFontName(style.tryGetFontName());
 			retu = retu.setDirection(style.tryGetDirection());
-			SimplifiedHTMLTextStyle ret_2 = retu;
-			return ret_2;
+			return retu;
 		}
 		
 		/// <summary>
@@ -87,8 +85,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 				}
 				rows = rows.put(k, row);
 			}
-			SimplifiedHTMLElem ret_3 = SimplifiedHTMLElem.createTable(table.setCells(rows));
-			return ret_3;
+			return SimplifiedHTMLElem.createTable(table.setCells(rows));
 		}
 		
 		/// <summary>
@@ -150,8 +147,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			// This runs after the loop because the shared spacing or indent may come from a child
 			// later than the ones already visited.
 			arrayOfChildren = setToAll(arrayOfChildren, lineSpacingOrNull, indentOrNull, par);
-			SimplifiedHTMLNode ret_4 = arrayOfChildren;
-			return ret_4;
+			return arrayOfChildren;
 		}
 		
 		static SimplifiedHTMLNode setToAll(SimplifiedHTMLNode array, genrap.reportschema.document.RSLineSpacing lineSpacingOrNull, genrap.reportschema.document.RSTextIndent indentOrNull, bool par)
@@ -184,8 +180,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 					}
 				}
 			}
-			SimplifiedHTMLNode ret_5 = array;
-			return ret_5;
+			return array;
 		}
 		
 		static SimplifiedHTMLText setIndentToAll(genrap.reportschema.document.RSTextIndent indentOrNull, SimplifiedHTMLText textElem)
@@ -194,8 +189,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			{
 				textElem = textElem.setStyle(textElem.getStyle().setIndent(indentOrNull));
 			}
-			SimplifiedHTMLText ret_16 = textElem;
-			return ret_16;
+			return textElem;
 		}
 		
 		static SimplifiedHTMLText setLineSpacingToAll(genrap.reportschema.document.RSLineSpacing lineSpacingOrNull, SimplifiedHTMLText textElem)
@@ -204,8 +198,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			{
 				textElem = textElem.setStyle(textElem.getStyle().setSpacing(lineSpacingOrNull));
 			}
-			SimplifiedHTMLText ret_17 = textElem;
-			return ret_17;
+			return textElem;
 		}
 		
 		/// <summary>
@@ -217,8 +210,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			childStyle = checkSecondPart(parentStyle, childStyle);
 			childStyle = checkThirdPart(parentStyle, childStyle);
 			childStyle = checkFourthPart(parentStyle, childStyle);
-			SimplifiedHTMLTextStyle res = childStyle;
-			return res;
+			return childStyle;
 		}
 		
 		static SimplifiedHTMLTextStyle checkFourthPart(SimplifiedHTMLTextStyle parentStyle, SimplifiedHTMLTextStyle childStyle)
@@ -245,8 +237,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			{
 				childStyle = childStyle.setIndent(parentStyle.tryGetIndent());
 			}
-			SimplifiedHTMLTextStyle ret_6 = childStyle;
-			return ret_6;
+			return childStyle;
 		}
 		
 		static SimplifiedHTMLTextStyle checkThirdPart(SimplifiedHTMLTextStyle parentStyle, SimplifiedHTMLTextStyle childStyle)
@@ -266,8 +257,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			{
 				childStyle = childStyle.setBgStyle(parentStyle.getBgStyle());
 			}
-			SimplifiedHTMLTextStyle ret_7 = childStyle;
-			return ret_7;
+			return childStyle;
 		}
 		
 		/// <summary>
@@ -292,8 +282,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 					childStyle = childStyle.setMargin(mapMargin(pMargin, cMargin));
 				}
 			}
-			SimplifiedHTMLTextStyle ret_1 = childStyle;
-			return ret_1;
+			return childStyle;
 		}
 		
 		static SimplifiedHTMLTextStyle checkSecondPart(SimplifiedHTMLTextStyle parentStyle, SimplifiedHTMLTextStyle childStyle)
@@ -314,8 +303,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			{
 				childStyle = childStyle.setAlign(parentStyle.tryGetAlign());
 			}
-			SimplifiedHTMLTextStyle ret_2 = childStyle;
-			return ret_2;
+			return childStyle;
 		}
 		
 		static SimplifiedHTMLTextStyle checkFirstPart(SimplifiedHTMLTextStyle parentStyle, SimplifiedHTMLTextStyle childStyle)
@@ -336,8 +324,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			{
 				childStyle = childStyle.setStrike(parentStyle.tryGetStrike());
 			}
-			SimplifiedHTMLTextStyle ret_3 = childStyle;
-			return ret_3;
+			return childStyle;
 		}
 		
 		static SimplifiedHTMLMargin mapMargin(SimplifiedHTMLMargin parent, SimplifiedHTMLMargin child)
@@ -358,8 +345,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			{
 				child = child.setTop(parent.tryGetTop());
 			}
-			SimplifiedHTMLMargin ret_4 = child;
-			return ret_4;
+			return child;
 		}
 		
 		/// <param name="size">e.g. '3', '+2', '-1'</param>
@@ -485,8 +471,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 					context = context.setTextStyle(TextContext.create(null, new java.lang.Integer(fontSize), null, null, 0, null, null));
 				}
 			}
-			Context ret_8 = context;
-			return ret_8;
+			return context;
 		}
 		
 		/// <summary>
@@ -576,8 +561,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			{
 				context = context.setTable(true);
 			}
-			Context ret_9 = context;
-			return ret_9;
+			return context;
 		}
 		
 		public static Context setEndTableContext(string name, Context context)
@@ -586,8 +570,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml
 			{
 				context = context.setTable(false);
 			}
-			Context ret_18 = context;
-			return ret_18;
+			return context;
 		}
 	}
 }

@@ -47,8 +47,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
         public virtual bool isBgColor()
         {
-            bool result = variant == 0;
-            return result;
+            return variant == 0;
         }
 
         public virtual genrap.reportschema.@base.Color asBgColor()
@@ -61,15 +60,13 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
         public virtual bool isBgImage()
         {
-            bool result = variant == 1;
-            return result;
+            return variant == 1;
         }
 
         public virtual BgImage asBgImage()
         {
             SchemaException.ensure(isBgImage());
-            BgImage value = (BgImage)this.value;
-            return value;
+            return (BgImage)this.value;
         }
 
         public virtual void match()
@@ -96,14 +93,12 @@ namespace genrap.geom.clipboard.html.importHtml.types
         {
             if (isBgColor())
             {
-                var result = new java.lang.StringBuffer().append("bgColor(").append(asBgColor()).append(")").ToString();
-                return result;
+                return new java.lang.StringBuffer().append("bgColor(").append(asBgColor()).append(")").ToString();
             }
 
             if (isBgImage())
             {
-                var result = new java.lang.StringBuffer().append("bgImage(").append(asBgImage()).append(")").ToString();
-                return result;
+                return new java.lang.StringBuffer().append("bgImage(").append(asBgImage()).append(")").ToString();
             }
 
             throw SchemaException.err();
@@ -138,8 +133,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
         public override bool Equals(System.Object obj)
         {
-            bool result = obj is Background && eq((Background)obj);
-            return result;
+            return obj is Background && eq((Background)obj);
         }
 
         public override int GetHashCode()

@@ -40,8 +40,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
         public override bool Equals(System.Object obj)
         {
-            bool result = obj is BgImage && eq((BgImage)obj);
-            return result;
+            return obj is BgImage && eq((BgImage)obj);
         }
 
         public virtual bool eq(BgImage obj)
@@ -50,8 +49,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
                 return false;
             if (this == obj)
                 return true;
-            bool result = eqImage(this, obj);
-            return result;
+            return eqImage(this, obj);
         }
 
         private static bool eqImage(BgImage o1, BgImage o2)

@@ -73,64 +73,54 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
         public virtual bool isNone()
         {
-            bool result = variant == 0;
-            return result;
+            return variant == 0;
         }
 
         public virtual bool isUnknown()
         {
-            bool result = variant == 1;
-            return result;
+            return variant == 1;
         }
 
         public virtual bool isLeft()
         {
-            bool result = variant == 2;
-            return result;
+            return variant == 2;
         }
 
         public virtual bool isCenter()
         {
-            bool result = variant == 3;
-            return result;
+            return variant == 3;
         }
 
         public virtual bool isRight()
         {
-            bool result = variant == 4;
-            return result;
+            return variant == 4;
         }
 
         public override System.String ToString()
         {
             if (isNone())
             {
-                System.String result = "none";
-                return result;
+                return "none";
             }
 
             if (isUnknown())
             {
-                System.String result = "unknown";
-                return result;
+                return "unknown";
             }
 
             if (isLeft())
             {
-                System.String result = "left";
-                return result;
+                return "left";
             }
 
             if (isCenter())
             {
-                System.String result = "center";
-                return result;
+                return "center";
             }
 
             if (isRight())
             {
-                System.String result = "right";
-                return result;
+                return "right";
             }
 
             throw SchemaException.err();
@@ -142,14 +132,12 @@ namespace genrap.geom.clipboard.html.importHtml.types
                 return false;
             // Equality depends only on the variant number, so copies from MemberwiseClone compare
             // equal to the cached ones.
-            bool result = variant == obj.variant;
-            return result;
+            return variant == obj.variant;
         }
 
         public override bool Equals(System.Object obj)
         {
-            bool result = obj is HorizPosOpt && eq((HorizPosOpt)obj);
-            return result;
+            return obj is HorizPosOpt && eq((HorizPosOpt)obj);
         }
 
         public override int GetHashCode()

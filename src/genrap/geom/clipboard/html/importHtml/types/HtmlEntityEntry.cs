@@ -33,8 +33,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
             }
             // The value has no constraint; any int is accepted, including zero and negatives.
             SchemaException.ensure(true);
-            var _ret = new HtmlEntityEntry(name, value);
-            return _ret;
+            return new HtmlEntityEntry(name, value);
         }
 
         public virtual System.String getName()
@@ -56,21 +55,18 @@ namespace genrap.geom.clipboard.html.importHtml.types
                 bool result = name != null;
                 SchemaException.ensure(result);
             }
-            var _ret = new HtmlEntityEntry(name, value);
-            return _ret;
+            return new HtmlEntityEntry(name, value);
         }
 
         public virtual HtmlEntityEntry setValue(int value)
         {
             SchemaException.ensure(true);
-            var _ret = new HtmlEntityEntry(name, value);
-            return _ret;
+            return new HtmlEntityEntry(name, value);
         }
 
         public override bool Equals(System.Object obj)
         {
-            bool result = obj is HtmlEntityEntry && eq((HtmlEntityEntry)obj);
-            return result;
+            return obj is HtmlEntityEntry && eq((HtmlEntityEntry)obj);
         }
 
         public virtual bool eq(HtmlEntityEntry obj)
@@ -80,8 +76,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
             if (this == obj)
                 return true;
             // Two entries are equal only if both the name and the value match.
-            bool result = eqName(this, obj) && eqValue(this, obj);
-            return result;
+            return eqName(this, obj) && eqValue(this, obj);
         }
 
         private static bool eqName(HtmlEntityEntry o1, HtmlEntityEntry o2)
@@ -100,8 +95,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
         {
             int v1 = o1.getValue();
             int v2 = o2.getValue();
-            bool result = v1 == v2;
-            return result;
+            return v1 == v2;
         }
 
         public override System.String ToString()

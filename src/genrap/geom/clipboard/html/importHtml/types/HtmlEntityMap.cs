@@ -72,8 +72,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
         public override bool Equals(System.Object obj)
         {
-            bool result = obj is HtmlEntityMap && eq((HtmlEntityMap)obj);
-            return result;
+            return obj is HtmlEntityMap && eq((HtmlEntityMap)obj);
         }
 
         public virtual bool hasKey(System.String key)
@@ -83,8 +82,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
         private static HtmlEntityEntry castElem(System.Object obj)
         {
-            HtmlEntityEntry val = (HtmlEntityEntry)obj;
-            return val;
+            return (HtmlEntityEntry)obj;
         }
 
         public virtual HtmlEntityEntry tryGet(System.String key)
@@ -135,8 +133,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
                 bool result = elem != null && t.getKey(elem) != null;
                 SchemaException.ensure(result);
             }
-            var _ret = new HtmlEntityMap(map.put(t.getKey(elem), elem));
-            return _ret;
+            return new HtmlEntityMap(map.put(t.getKey(elem), elem));
         }
 
         private System.String getKey(HtmlEntityEntry elem)
@@ -151,8 +148,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
                 SchemaException.ensure(result);
             }
             // Removing a key that is absent still returns a new map.
-            var _ret = new HtmlEntityMap(map.removeKey(key));
-            return _ret;
+            return new HtmlEntityMap(map.removeKey(key));
         }
 
         public override System.String ToString()

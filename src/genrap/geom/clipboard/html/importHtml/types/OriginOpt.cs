@@ -71,64 +71,54 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
         public virtual bool isNone()
         {
-            bool result = variant == 0;
-            return result;
+            return variant == 0;
         }
 
         public virtual bool isUnknown()
         {
-            bool result = variant == 1;
-            return result;
+            return variant == 1;
         }
 
         public virtual bool isBorder()
         {
-            bool result = variant == 2;
-            return result;
+            return variant == 2;
         }
 
         public virtual bool isPadding()
         {
-            bool result = variant == 3;
-            return result;
+            return variant == 3;
         }
 
         public virtual bool isContent()
         {
-            bool result = variant == 4;
-            return result;
+            return variant == 4;
         }
 
         public override System.String ToString()
         {
             if (isNone())
             {
-                System.String result = "none";
-                return result;
+                return "none";
             }
 
             if (isUnknown())
             {
-                System.String result = "unknown";
-                return result;
+                return "unknown";
             }
 
             if (isBorder())
             {
-                System.String result = "border";
-                return result;
+                return "border";
             }
 
             if (isPadding())
             {
-                System.String result = "padding";
-                return result;
+                return "padding";
             }
 
             if (isContent())
             {
-                System.String result = "content";
-                return result;
+                return "content";
             }
 
             throw SchemaException.err();
@@ -140,14 +130,12 @@ namespace genrap.geom.clipboard.html.importHtml.types
                 return false;
             // Equality depends only on the variant, so clones compare equal to the cached
             // instances.
-            bool result = variant == obj.variant;
-            return result;
+            return variant == obj.variant;
         }
 
         public override bool Equals(System.Object obj)
         {
-            bool result = obj is OriginOpt && eq((OriginOpt)obj);
-            return result;
+            return obj is OriginOpt && eq((OriginOpt)obj);
         }
 
         public override int GetHashCode()

@@ -71,8 +71,7 @@ public class SimplifiedHTMLColGroups : ImmObject {
 	}
 	
 	public virtual SimplifiedHTMLColGroup get(int ix) {
-		SimplifiedHTMLColGroup result = (SimplifiedHTMLColGroup)this.arr.get(ix);
-		return result;
+		return (SimplifiedHTMLColGroup)this.arr.get(ix);
 	}
 	
 	public virtual int find(SimplifiedHTMLColGroup elem) { return this.arr.find((object)elem); }

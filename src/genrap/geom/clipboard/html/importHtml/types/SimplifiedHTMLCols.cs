@@ -67,8 +67,7 @@ public class SimplifiedHTMLCols : ImmObject {
 	/// The cast relies on add, put and insert storing only SimplifiedHTMLCol elements.
 	/// </summary>
 	public virtual SimplifiedHTMLCol get(int ix) {
-		SimplifiedHTMLCol result = (SimplifiedHTMLCol)this.arr.get(ix);
-		return result;
+		return (SimplifiedHTMLCol)this.arr.get(ix);
 	}
 	
 	public virtual int find(SimplifiedHTMLCol elem) { return this.arr.find((object)elem); }

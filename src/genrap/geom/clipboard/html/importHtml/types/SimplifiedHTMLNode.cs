@@ -136,8 +136,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
         public virtual SimplifiedHTMLElem get(int ix)
         {
-            SimplifiedHTMLElem elem = (SimplifiedHTMLElem)this.arr.get(ix);
-            return elem;
+            return (SimplifiedHTMLElem)this.arr.get(ix);
         }
 
         public virtual int find(SimplifiedHTMLElem elem)

@@ -92,8 +92,7 @@ namespace genrap.geom.clipboard.html.importHtml.types
 
 		public virtual SimplifiedHTMLTextElem get(System.Int32 ix)
 		{
-			SimplifiedHTMLTextElem res = ((SimplifiedHTMLTextElem)arr.get(ix));
-			return res;
+			return ((SimplifiedHTMLTextElem)arr.get(ix));
 		}
 
 		public virtual System.Int32 find(SimplifiedHTMLTextElem elem)

@@ -12,20 +12,17 @@ namespace genrap.geom.converter.evdom.helpers.links
     /// </summary>
     public static bool containsPart(RSNormalCondSel sel, int elem)
     {
-      bool result = !containsWhole(sel, elem) && overlaps(sel, elem);
-      return result;
+      return !containsWhole(sel, elem) && overlaps(sel, elem);
     }
 
     private static bool overlaps(RSNormalCondSel sel, int elem)
     {
-      bool result = sel.getBegin().getPos() <= elem && sel.getEnd().getPos() >= elem;
-      return result;
+      return sel.getBegin().getPos() <= elem && sel.getEnd().getPos() >= elem;
     }
 
     private static bool containsWhole(RSNormalCondSel sel, int elem)
     {
-      bool result = sel.getBegin().getPos() < elem && sel.getEnd().getPos() > elem;
-      return result;
+      return sel.getBegin().getPos() < elem && sel.getEnd().getPos() > elem;
     }
 
     public static RSNormalCondSel tryAsNormal(RSCondSel sel)

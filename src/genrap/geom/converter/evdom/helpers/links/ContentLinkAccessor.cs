@@ -18,14 +18,12 @@ namespace genrap.geom.converter.evdom.helpers.links
     public static ContentLinkAccessor create(RSContentLinks links, RSReportContPtr contentPtr)
     {
       links = ContentLinkAccessor.getValidLinks(links);
-      ContentLinkAccessor result = new ContentLinkAccessor(links, contentPtr);
-      return result;
+      return new ContentLinkAccessor(links, contentPtr);
     }
 
     private static RSContentLinks getValidLinks(RSContentLinks links)
     {
-      RSContentLinks result = links;
-      return result;
+      return links;
     }
 
     private ContentLinkAccessor(RSContentLinks links, RSReportContPtr contentPtr)
@@ -64,14 +62,12 @@ namespace genrap.geom.converter.evdom.helpers.links
 
     private static bool isChartSel(RSSelPtr ptr)
     {
-      bool result = ptr.getElemPtr().eq(RSSelElemPtr.createChart());
-      return result;
+      return ptr.getElemPtr().eq(RSSelElemPtr.createChart());
     }
 
     private LinkData createLinkData(RSContentLink link)
     {
-      LinkData result = LinkData.create(link.getLinkDest(), this.contentPtr);
-      return result;
+      return LinkData.create(link.getLinkDest(), this.contentPtr);
     }
 
     public virtual ParLinkAccessor currentParAccesor(RSPar par, int elemPos)
@@ -84,8 +80,7 @@ namespace genrap.geom.converter.evdom.helpers.links
           result = result.add(parLink);
         }
       }
-      ParLinkAccessor accessor = ParLinkAccessor.create(result);
-      return accessor;
+      return ParLinkAccessor.create(result);
     }
 
     /// <summary>
@@ -127,8 +122,7 @@ namespace genrap.geom.converter.evdom.helpers.links
           result = result.add(tableLink);
         }
       }
-      TableLinkAccessor accessor = TableLinkAccessor.create(result);
-      return accessor;
+      return TableLinkAccessor.create(result);
     }
 
     private TableLink tryGetCurrentTableLink(RSTable table, RSContentLink link, int elemPos)
@@ -189,8 +183,7 @@ namespace genrap.geom.converter.evdom.helpers.links
           result = result.add(gridLink);
         }
       }
-      GridLinkAccessor accessor = GridLinkAccessor.create(result);
-      return accessor;
+      return GridLinkAccessor.create(result);
     }
 
     private GridLink tryGetCurrentGridLink(RSGrid grid, RSContentLink link, int elemPos)

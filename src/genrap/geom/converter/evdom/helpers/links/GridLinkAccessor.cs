@@ -18,8 +18,7 @@ namespace genrap.geom.converter.evdom.helpers.links
 
     public static GridLinkAccessor create(GridLinks links)
     {
-      GridLinkAccessor result = new GridLinkAccessor(links);
-      return result;
+      return new GridLinkAccessor(links);
     }
 
     /// <summary>
@@ -32,8 +31,7 @@ namespace genrap.geom.converter.evdom.helpers.links
       for (int i = 0; i < this.links.size(); i++) {
         GridLink gridLink = this.links.get(i);
         if (gridLink.getBegin().getCol() <= colNo && GridRowHelper.isBeforeOrEqual(gridLink.getBegin().getRow(), row) && gridLink.getEnd().getCol() >= colNo && GridRowHelper.isAfterOrEqual(gridLink.getEnd().getRow(), row)) {
-          LinkData result = gridLink.getData();
-          return result;
+          return gridLink.getData();
         }
       }
 

@@ -44,8 +44,7 @@ namespace genrap.geom.converter.evdom.helpers.links
       ElemsLinks elemsLinks = LinkTaggerUtil.sort(linkRanges);
       elemsLinks = LinkTaggerUtil.removeOverlapping(elemsLinks);
       LinkTaggerUtil.validateSorted(elemsLinks);
-      ElemsLinks result = elemsLinks;
-      return result;
+      return elemsLinks;
     }
 
     /// <summary>
@@ -65,8 +64,7 @@ namespace genrap.geom.converter.evdom.helpers.links
         Err.errN(elemsLink);
         arr = arr.add(elemsLink);
       }
-      ElemsLinks result = arr;
-      return result;
+      return arr;
     }
 
     private static void insert(ElemsLink item, ElemsLink[] items)
@@ -126,8 +124,7 @@ namespace genrap.geom.converter.evdom.helpers.links
         Err.errN(elemsLink);
         elemsLinks = elemsLinks.add(elemsLink);
       }
-      ElemsLinks result = elemsLinks;
-      return result;
+      return elemsLinks;
     }
 
     /// <summary>

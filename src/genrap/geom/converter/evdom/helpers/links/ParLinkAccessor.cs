@@ -11,8 +11,7 @@ namespace genrap.geom.converter.evdom.helpers.links
         private readonly genrap.geom.converter.evdom.helpers.links.types.ParLinks links;
         public static ParLinkAccessor create(genrap.geom.converter.evdom.helpers.links.types.ParLinks links) 
         {
-            ParLinkAccessor accessor = new ParLinkAccessor(links);
-            return accessor;
+            return new ParLinkAccessor(links);
         }
     
         private ParLinkAccessor(genrap.geom.converter.evdom.helpers.links.types.ParLinks links) 
@@ -44,8 +43,7 @@ namespace genrap.geom.converter.evdom.helpers.links
                     res = res.add(genrap.geom.converter.evdom.helpers.links.types.ElemsLink.create(begin, end, link.getData()));
                 }
             }        
-            genrap.geom.converter.evdom.helpers.links.types.ElemsLinks result = res;
-            return result;
+            return res;
         }
         
         /// <summary>
@@ -123,8 +121,7 @@ namespace genrap.geom.converter.evdom.helpers.links
                     res = res.add(linkToAdd);
                 }
             }        
-            genrap.geom.converter.evdom.helpers.links.types.ElemsLinks result = res;
-            return result;
+            return res;
         }
         
         private genrap.geom.converter.evdom.helpers.links.types.ElemsLink tryGetTextLink(genrap.geom.converter.evdom.helpers.links.types.ParLink link, int textLen, int elemPos, int numOfElems) 
@@ -271,8 +268,7 @@ namespace genrap.geom.converter.evdom.helpers.links
         /// </summary>
         public static genrap.geom.converter.evdom.helpers.links.types.ElemsLinks linkToAll(int numElems, genrap.geom.converter.evdom.helpers.links.types.LinkData link) 
         {
-            genrap.geom.converter.evdom.helpers.links.types.ElemsLinks res = genrap.geom.converter.evdom.helpers.links.types.ElemsLinks.EMPTY.add(genrap.geom.converter.evdom.helpers.links.types.ElemsLink.create(0, numElems - 1, link));
-            return res;
+            return genrap.geom.converter.evdom.helpers.links.types.ElemsLinks.EMPTY.add(genrap.geom.converter.evdom.helpers.links.types.ElemsLink.create(0, numElems - 1, link));
         }
     }
 }

@@ -85,8 +85,7 @@ namespace genrap.geom.converter.evdom.helpers.links
         
         private static genrap.reportschema.document.RSSelParPtr createParEnd() 
         {
-            genrap.reportschema.document.RSSelParPtr res = genrap.reportschema.document.RSSelParPtr.createParEnd();
-            return res;
+            return genrap.reportschema.document.RSSelParPtr.createParEnd();
         }
         
         /// <summary>
@@ -281,8 +280,7 @@ namespace genrap.geom.converter.evdom.helpers.links
             }
             if (elemPtr.isGridRow()) 
             {
-                genrap.reportschema.document.RSIterRow kind = elemPtr.asGridRow();
-                return kind;
+                return elemPtr.asGridRow();
             }
             throw ocean.common.Err.err();
         }

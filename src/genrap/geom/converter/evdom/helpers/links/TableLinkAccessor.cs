@@ -14,8 +14,7 @@ namespace genrap.geom.converter.evdom.helpers.links
         
         public static TableLinkAccessor create(genrap.geom.converter.evdom.helpers.links.types.TableLinks links) 
         {
-            TableLinkAccessor accessor = new TableLinkAccessor(links);
-            return accessor;
+            return new TableLinkAccessor(links);
         }
         
         /// <summary>

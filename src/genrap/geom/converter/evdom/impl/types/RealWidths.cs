@@ -103,8 +103,7 @@ namespace genrap.geom.converter.evdom.impl.types
 		public virtual RealWidth @get(int ix)
 		{
 			// The cast fails if the array holds something other than a RealWidth.
-			RealWidth cchk__ = (RealWidth)this.arr.@get(ix);
-			return cchk__;
+			return (RealWidth)this.arr.@get(ix);
 		}
 
 		//Translated from - public int find(RealWidth elem)

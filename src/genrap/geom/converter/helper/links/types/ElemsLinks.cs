@@ -76,8 +76,7 @@ public class ElemsLinks : ImmObject
     }
     public virtual ElemsLink get(int ix) 
     {
-        ElemsLink ret = (ElemsLink)arr.get(ix);
-        return ret;
+        return (ElemsLink)arr.get(ix);
     }
     /// <summary>
     /// Lookup relies on ObjectArray.find; ElemsLink equality is by value, so an equal but distinct

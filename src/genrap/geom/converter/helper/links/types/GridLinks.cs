@@ -78,8 +78,7 @@ public class GridLinks : ImmObject
     }
     public virtual GridLink get(int ix) 
     {
-        GridLink ret = (GridLink)arr.get(ix);
-        return ret;
+        return (GridLink)arr.get(ix);
     }
     public virtual int find(GridLink elem) 
     {

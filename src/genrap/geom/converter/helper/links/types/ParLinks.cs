@@ -79,8 +79,7 @@ public class ParLinks : ImmObject
     public virtual ParLink get(int ix) 
     {
         // The cast cannot fail for lists built here, since only ParLink values are ever added.
-        ParLink ret = (ParLink)arr.get(ix);
-        return ret;
+        return (ParLink)arr.get(ix);
     }
     public virtual int find(ParLink elem) 
     {

@@ -117,8 +117,7 @@ namespace genrap.geom.data.expr.number_to_words.impl
 
         private static string trim(String text)
         {
-            string s = StringHelper.trim(text);
-            return s;
+            return StringHelper.trim(text);
         }
 
         private static string convertLessThanOneThousand(int number)

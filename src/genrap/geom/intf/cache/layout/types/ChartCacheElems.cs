@@ -66,8 +66,7 @@ public class ChartCacheElems : ImmObject
 
     public virtual ChartCacheElem get(int ix)
     {
-        ChartCacheElem result = (ChartCacheElem)arr.get(ix);
-        return result;
+        return (ChartCacheElem)arr.get(ix);
     }
 
     public override String ToString()

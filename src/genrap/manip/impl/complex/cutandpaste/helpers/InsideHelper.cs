@@ -24,8 +24,7 @@ namespace genrap.manip.impl.complex.cutandpaste.helpers
 				
 				flag = 1;
 			} 
-			bool inside = flag != 0;
-			return inside;
+			return flag != 0;
 		}
 
 		/// <summary>
@@ -70,8 +69,7 @@ namespace genrap.manip.impl.complex.cutandpaste.helpers
         {
             RSContentElemPtr elemPtr = tableSel.getTablePtr();
             RSContentElem elem = ReportManip.getContent(report, elemPtr.getContent()).getElems().get(elemPtr.getPos());
-			RSTable table = asTable(elem);
-			return table;
+			return asTable(elem);
 		}
 		
 		/// <summary>

@@ -18,8 +18,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.exception
 
         public virtual DataErrorInfo getInfo()
         {
-            DataErrorInfo var = info;
-            return var;
+            return info;
         }
     }
 }

@@ -208,8 +208,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
         /// </summary>
         public static genrap.odl_sql.sql.types.SqlRowset process(genrap.odl_sql.engine.impl.virtualdriver.types.AggregationSig sig, genrap.odl_sql.sql.types.SqlRowset ret) {
             genrap.odl_sql.sql.types.SqlRowsetArray groups = group(sig, ret);
-            genrap.odl_sql.sql.types.SqlRowset result = computeAggrs(groups, sig);
-            return result;
+            return computeAggrs(groups, sig);
         }
         private static genrap.odl_sql.sql.types.SqlRowset computeAggrs(genrap.odl_sql.sql.types.SqlRowsetArray rowsets, genrap.odl_sql.engine.impl.virtualdriver.types.AggregationSig sig) {
             genrap.odl_sql.sql.types.SqlRowset result = genrap.odl_sql.sql.types.SqlRowset.EMPTY;
@@ -409,8 +408,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
                     n++;
                 }
             }
-            genrap.odl_sql.sql.types.SqlScalar result = genrap.odl_sql.sql.types.SqlScalar.create("" + n, false);
-            return result;
+            return genrap.odl_sql.sql.types.SqlScalar.create("" + n, false);
         }
         private static genrap.odl_sql.sql.types.SqlScalar evaluateAvg(genrap.odl_sql.sql.types.SqlRowset rowset, int col) {
             ocean.common.BigNum sum = ocean.common.BigNum.ZERO;
@@ -627,8 +625,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
         public static genrap.odl_sql.sql.types.SqlRowset sort(genrap.odl_sql.sql.types.SqlRowset rowset, genrap.odl_sql.sql.types.OrderByClause order) {
             genrap.odl_sql.engine.impl.virtualdriver.types.ColumnArray columns = getColumns(order);
             RowComparator comparator = new RowComparator(columns);
-            genrap.odl_sql.sql.types.SqlRowset result = sort(rowset, comparator);
-            return result;
+            return sort(rowset, comparator);
         }
         private static genrap.odl_sql.engine.impl.virtualdriver.types.ColumnArray getColumns(genrap.odl_sql.sql.types.OrderByClause order) {
             genrap.odl_sql.engine.impl.virtualdriver.types.ColumnArray columns = genrap.odl_sql.engine.impl.virtualdriver.types.ColumnArray.EMPTY;

@@ -32,8 +32,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
         /// statement was stored with putQueryRes.
         /// </summary>
         public virtual genrap.odl_sql.sql.types.SQLQueryResult executeQuery(genrap.odl_sql.sql.types.SelectStmt stmt, genrap.odl_sql.sql.types.NamedParams @params) {
-            genrap.odl_sql.sql.types.SQLQueryResult result = this.driver.executeQuery(stmt, @params);
-            return result;
+            return this.driver.executeQuery(stmt, @params);
         }
         
         /// <summary>
@@ -137,13 +136,11 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
         }
         
         public virtual genrap.odl.intf.types.server.SetServerResult setServer(genrap.odl.intf.types.server.Server server) {
-            genrap.odl.intf.types.server.SetServerResult result = this.driver.setServer(server);
-            return result;
+            return this.driver.setServer(server);
         }
         
         public virtual genrap.odl.intf.types.server.Server getServer() {
-            genrap.odl.intf.types.server.Server result = this.driver.getServer();
-            return result;
+            return this.driver.getServer();
         }
         
         /// <summary>
@@ -159,8 +156,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
         /// FROM t" gives "first10#SELECT a FROM t".
         /// </summary>
         private static string getQueryString(string query, genrap.odl_sql.sql.types.DataLimit limit) {
-            string result = new java.lang.StringBuffer().append(getString(limit)).append("#").append(query).ToString();
-            return result;
+            return new java.lang.StringBuffer().append(getString(limit)).append("#").append(query).ToString();
         }
         
         /// <summary>
@@ -210,21 +206,18 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
         /// caching.
         /// </summary>
         public virtual genrap.odl_sql.sql.types.SQLQueryResult executeQuery(string sql, genrap.odl_sql.sql.types.DataLimit limit) {
-            genrap.odl_sql.sql.types.SQLQueryResult result = this.driver.executeQuery(sql, limit);
-            return result;
+            return this.driver.executeQuery(sql, limit);
         }
         
         /// <summary>
         /// Forwarded uncached. Only executeCachedProc consults or fills the procedure cache.
         /// </summary>
         public virtual genrap.odl_sql.sql.types.SQLProcQueryResult executeProc(genrap.odl_sql.sql.types.ProcExecStmt stmt) {
-            genrap.odl_sql.sql.types.SQLProcQueryResult result = this.driver.executeProc(stmt);
-            return result;
+            return this.driver.executeProc(stmt);
         }
         
         public virtual genrap.odl_sql.sql.types.SQLMetadataQueryResult getQueryMetadata(string query) {
-            genrap.odl_sql.sql.types.SQLMetadataQueryResult result = this.driver.getQueryMetadata(query);
-            return result;
+            return this.driver.getQueryMetadata(query);
         }
         
         /// <summary>
@@ -235,8 +228,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
         }
         
         public virtual genrap.odl_sql.sql.connection.DriverCapabilities getCapabilities() {
-            genrap.odl_sql.sql.connection.DriverCapabilities result = this.driver.getCapabilities();
-            return result;
+            return this.driver.getCapabilities();
         }
         
         public virtual void cancel() {

@@ -614,8 +614,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
 
         private static bool IsNull(SqlConstantOpt res)
         {
-            var result = res.eq(NULL);
-            return result;
+            return res.eq(NULL);
         }
 
         /// <summary>

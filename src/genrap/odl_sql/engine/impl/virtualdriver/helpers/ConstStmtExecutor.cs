@@ -29,15 +29,13 @@ public class ConstStmtExecutor
     public static SelectStmt execute(CachedSQLDriver driver, NamedParams @params, SelectStmt stmt)
     {
         ConstStmtExecutor executor = new ConstStmtExecutor(driver, @params);
-        SelectStmt result = executor.executeQuery(stmt);
-        return result;
+        return executor.executeQuery(stmt);
     }
     private SelectStmt executeQuery(SelectStmt stmt)
     {
         ConstStmtExecutor __dummy = this;
         QueryExpr qexpr = stmt.getQueryExpr();
-        SelectStmt result = stmt.setQueryExpr(__dummy.executeQuery(qexpr));
-        return result;
+        return stmt.setQueryExpr(__dummy.executeQuery(qexpr));
     }
     private QueryExpr executeQuery(QueryExpr qexpr)
     {
@@ -80,8 +78,7 @@ public class ConstStmtExecutor
         Predicate where = spec.tryGetWhere();
         if (where != null)
             spec = spec.setWhere(__dummy.execute(where));
-        QuerySpec result = spec;
-        return result;
+        return spec;
     }
     private SelectList execute(SelectList selectList)
     {
@@ -99,8 +96,7 @@ public class ConstStmtExecutor
 
         }
 
-        SelectList result = selectList;
-        return result;
+        return selectList;
     }
     private SelectItem execute(SelectItem item)
     {
@@ -219,8 +215,7 @@ public class ConstStmtExecutor
         SqlExpr elseResult = expr.tryGetElseResult();
         if (elseResult != null)
             elseResult = __dummy.execute(elseResult);
-        CaseSearchedExpr result = CaseSearchedExpr.create(rules, elseResult);
-        return result;
+        return CaseSearchedExpr.create(rules, elseResult);
     }
     private CaseSearchedRules execute(CaseSearchedRules rules)
     {
@@ -234,8 +229,7 @@ public class ConstStmtExecutor
     private CaseSearchedRule execute(CaseSearchedRule rule)
     {
         ConstStmtExecutor __dummy = this;
-        CaseSearchedRule result = CaseSearchedRule.create(__dummy.execute(rule.getWhen()), __dummy.execute(rule.getResult()));
-        return result;
+        return CaseSearchedRule.create(__dummy.execute(rule.getWhen()), __dummy.execute(rule.getResult()));
     }
     private CaseSimpleExpr execute(CaseSimpleExpr expr)
     {
@@ -245,8 +239,7 @@ public class ConstStmtExecutor
         SqlExpr elseResult = expr.tryGetElseResult();
         if (elseResult != null)
             elseResult = __dummy.execute(elseResult);
-        CaseSimpleExpr result = CaseSimpleExpr.create(input, rules, elseResult);
-        return result;
+        return CaseSimpleExpr.create(input, rules, elseResult);
     }
     private CaseSimpleRules execute(CaseSimpleRules rules)
     {
@@ -260,8 +253,7 @@ public class ConstStmtExecutor
     private CaseSimpleRule execute(CaseSimpleRule rule)
     {
         ConstStmtExecutor __dummy = this;
-        CaseSimpleRule result = CaseSimpleRule.create(__dummy.execute(rule.getWhen()), __dummy.execute(rule.getResult()));
-        return result;
+        return CaseSimpleRule.create(__dummy.execute(rule.getWhen()), __dummy.execute(rule.getResult()));
     }
     /// <summary>
     /// Turns a scalar subquery result into a constant. The result must be exactly one row of
@@ -374,8 +366,7 @@ public class ConstStmtExecutor
         SqlRowsetWithInfo rowset = SimplifiedQueryExecutor.executeSimplifiedQuery(driver, @params, stmt);
         // The wrapped result gets an empty table alias, since only its rows and column types are
         // read afterwards.
-        ExtSqlRowsetElem derivedElem = ExtSqlRowsetElem.create("", cols, rowset.getRowset(), rowset.getLimited());
-        return derivedElem;
+        return ExtSqlRowsetElem.create("", cols, rowset.getRowset(), rowset.getLimited());
     }
     private static readonly SqlExpr ZERO = SqlConstsHelper.getIntSqlExpr(0);
 

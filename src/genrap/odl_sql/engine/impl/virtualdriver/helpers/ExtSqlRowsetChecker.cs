@@ -16,8 +16,7 @@ public class ExtSqlRowsetChecker
 {
     public static ExtSqlRowsetElem check(ExtSqlRowsetElem rowset)
     {
-        ExtSqlRowsetElem result = rowset;
-        return result;
+        return rowset;
     }
     public static void write(ColsWithType cols)
     {
@@ -32,8 +31,7 @@ public class ExtSqlRowsetChecker
             buf.append("\n");
         }
 
-        string result = buf.ToString();
-        return result;
+        return buf.ToString();
     }
     private static void print(SqlRow row, java.lang.StringBuffer sb)
     {
@@ -51,8 +49,7 @@ public class ExtSqlRowsetChecker
     {
         java.lang.StringBuffer sb = new java.lang.StringBuffer();
         print(row, sb);
-        string result = sb.ToString();
-        return result;
+        return sb.ToString();
     }
     public static string print(TableAliasExpr tableExpr)
     {
@@ -84,8 +81,7 @@ public class ExtSqlRowsetChecker
             throw Err.errM(table);
         }
 
-        string result = sb.ToString();
-        return result;
+        return sb.ToString();
     }
     public static void write(TableSource ts)
     {
@@ -102,8 +98,7 @@ public class ExtSqlRowsetChecker
             return false;
         }
 
-        bool result = eq(rowset.getRowset(), rowset2.getRowset());
-        return result;
+        return eq(rowset.getRowset(), rowset2.getRowset());
     }
     /// <summary>
     /// Compares rows as a multiset: order is ignored and duplicates must match in number. For

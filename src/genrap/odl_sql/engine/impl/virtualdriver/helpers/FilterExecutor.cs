@@ -121,8 +121,7 @@ public class FilterExecutor
             rowset = rowset.setLimited(true);
         }
 
-        ExtSqlRowsetElem result = rowset.setRowset(res);
-        return result;
+        return rowset.setRowset(res);
     }
 } // end of class FilterExecutor
 } // end of namespace genrap.odl_sql.engine.impl.virtualdriver.helpers

@@ -19,8 +19,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
 		}
 		public static QuerySpec setFrom(QuerySpec querySpec, FromClause fromOrNull)
 		{
-			QuerySpec newQuery = querySpec.setFrom(fromOrNull);
-			return newQuery;
+			return querySpec.setFrom(fromOrNull);
 		}
 		/// <summary>
 		/// Counts every node in the tree, both leaf tables and join nodes. For example, (A JOIN B)
@@ -275,8 +274,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
 				pos += getSize(((TableSource)from.get(i)));
 				tmp = tmp.add(pos - 1);
 			}
-			RootNodes result = tmp;
-			return result;
+			return tmp;
 		}
 		public static StringMap getTableAliases(FromClause from)
 		{
@@ -285,8 +283,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
 			{
 				map = getTableAliases(map, ((TableSource)from.get(i)));
 			}
-			StringMap result = map;
-			return result;
+			return map;
 		}
 		/// <summary>
 		/// An alias takes priority over the table name. Derived tables and user functions without
@@ -350,8 +347,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
 					}
 				}
 			}
-			StringMap result = map;
-			return result;
+			return map;
 		}
 		/// <summary>
 		/// A user query is keyed by its own query text.
@@ -371,8 +367,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
 			{
 				throw Err.errM(tName);
 			}
-			StringMap result = map;
-			return result;
+			return map;
 		}
 		/// <summary>
 		/// Only a plain table is accepted; a join or cross join raises an internal error.

@@ -26,8 +26,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
 				TypedSqlFuncArg baseArg = baseArgs.get(i);
 				tmp = tmp.add(TypedSqlFuncArg.create(baseArg.getName(), args.get(i), baseArg.getType()));
 			}
-			TypedSqlFuncArgs result = tmp;
-			return result;
+			return tmp;
 		}
 	}
 }

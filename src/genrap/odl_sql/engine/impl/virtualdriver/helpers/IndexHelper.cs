@@ -78,8 +78,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
             {
                 throw new SqlError(DataErrorInfo.createSql(SqlErrorInfo.createDiffRowAndColSize()));
             }
-            IndexPosMapEntry res = IndexPosMapEntry.create(idx, checkNull);
-            return res;
+            return IndexPosMapEntry.create(idx, checkNull);
         }
         
         /// <summary>
@@ -729,8 +728,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
         /// </summary>
         private static RowIndex getEmptyIndex()
         {
-            RowIndex res = RowIndex.create(RowIndexValues.EMPTY, null);
-            return res;
+            return RowIndex.create(RowIndexValues.EMPTY, null);
         }
         
         /// <summary>

@@ -561,8 +561,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
             SelectStmt joinStmtLocal = Substitutor.substituteValsSimple(joinStmt, leftRow, leftCols, leftTableAlias);
 
             SqlRowsetWithInfo rightResult = SimplifiedQueryExecutor.executeSimplifiedQuery(driver, @params, joinStmtLocal);
-            ExtSqlRowsetElem rightRowset = ExtSqlRowsetElem.create(rightAlias, rightColNames, rightResult.getRowset(), rightResult.getLimited());
-            return rightRowset;
+            return ExtSqlRowsetElem.create(rightAlias, rightColNames, rightResult.getRowset(), rightResult.getLimited());
         }
 
         private System.String getTableAlias(StringMap aliases)

@@ -119,8 +119,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
         /// as tryAsString does; for example, "12" becomes "12.0".
         /// </summary>
         public static String makeDecimal(String val) {
-            String result = "" + val + ".0";
-            return result;
+            return "" + val + ".0";
         }
         /// <summary>
         /// Null turns into an empty string, while unparsed numeric text gives null. Callers
@@ -214,8 +213,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
             return result;
         }
         static DataErrorInfo createNotDecimal(String val) {
-            DataErrorInfo err = DataErrorInfo.createXml(XmlErrorInfo.createIncorrectDecimal(val));
-            return err;
+            return DataErrorInfo.createXml(XmlErrorInfo.createIncorrectDecimal(val));
         }
         /// <summary>
         /// prevVal only supplies the text for the error message. The public overload passes "", so
@@ -237,8 +235,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
             if (numOrNull == null) {
                 throw new SqlError(createNotDecimal(val));
             }
-            BigNumVal ret = BigNumVal.create(BigNum.toStringDecimal(numOrNull), isDecimal(val));
-            return ret;
+            return BigNumVal.create(BigNum.toStringDecimal(numOrNull), isDecimal(val));
         }
         /// <summary>
         /// When strict is true, a string value counts as not a number even if it looks numeric;
@@ -266,16 +263,14 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
             return result;
         }
         public static BigNumVal tryGetBigNumVal(SqlConstantOpt arg) {
-            BigNumVal ret = tryGetBigNumVal(arg, true);
-            return ret;
+            return tryGetBigNumVal(arg, true);
         }
         /// <summary>
         /// Only looks for a '.' character. An exponent form or another decimal separator does not
         /// count as decimal, and a null argument throws.
         /// </summary>
         public static bool isDecimal(String val) {
-            bool ret = val.IndexOf('.') != -1 ? true : false;
-            return ret;
+            return val.IndexOf('.') != -1 ? true : false;
         }
         public static bool isDecimal(SqlConstantOpt res) {
             bool result;

@@ -27,8 +27,7 @@ public class StmtChecker {
     }
 
     private static bool checkStandardStmt(SelectStmt stmt, DriverCapabilities capabilities) {
-        bool result = checkQueryExpr(stmt.getQueryExpr(), capabilities);
-        return result;
+        return checkQueryExpr(stmt.getQueryExpr(), capabilities);
     }
 
     public static bool checkQueryExpr(QueryExpr queryExpr, DriverCapabilities capabilities) {

@@ -61,8 +61,7 @@ public class StmtHelper {
     /// A union reports no limit, so this is always false for a union.
     /// </summary>
     public static bool getLimitInfo(SelectStmt stmt, SqlRowset rowset) {
-        bool result = getLimitInfo(tryGetLimit(stmt.getQueryExpr()), rowset);
-        return result;
+        return getLimitInfo(tryGetLimit(stmt.getQueryExpr()), rowset);
     }
 
 }

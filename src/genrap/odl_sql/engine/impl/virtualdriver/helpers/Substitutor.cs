@@ -19,8 +19,7 @@ public class Substitutor {
         TableAliasExpr table = TableExprCreator.getTable(rowset);
         from = FromClauseHelper.setTableSource(from, TableSource.createTable(table), pos);
         querySpec = FromClauseHelper.setFrom(querySpec, from);
-        QuerySpec rv = querySpec;
-        return rv;
+        return querySpec;
     }
 
     /// <summary>
@@ -34,16 +33,14 @@ public class Substitutor {
         querySpec = FromClauseHelper.setFrom(querySpec, from);
         SubsitutorVisitor substVisitor = new SubsitutorVisitor(tableAlias, getRowDict(row, cols));
         querySpec = StatementWalker.walk(querySpec, substVisitor);
-        QuerySpec rv = querySpec;
-        return rv;
+        return querySpec;
     }
 
     public static SelectStmt substituteValsSimple(SelectStmt stmt, SqlRow row, ColsWithType cols, System.String tableAlias) {
         SubsitutorVisitor substVisitor = new SubsitutorVisitor(tableAlias, getRowDict(row, cols));
         // The walk starts with the alias set in a freshly pushed, otherwise empty environment.
         stmt = StatementWalker.walk(stmt, substVisitor, StmtEnvUtil.set(StmtEnvUtil.push(StmtEnvUtil.createEmpty()), tableAlias));
-        SelectStmt rv = stmt;
-        return rv;
+        return stmt;
     }
 
     private static RowDict getRowDict(SqlRow row, ColsWithType cols) {
@@ -58,8 +55,7 @@ public class Substitutor {
                 rowDict = rowDict.put(cols.get(i).getName(), row.get(i));
             }
         };
-        RowDict rv = rowDict;
-        return rv;
+        return rowDict;
     }
 
 }

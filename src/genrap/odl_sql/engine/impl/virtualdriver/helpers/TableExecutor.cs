@@ -42,8 +42,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
         {
             ExtSqlRowsetElem rowset = doExecute(table, filterOrNull, usedCols, limitOrNull);
             // Every result is unified before it is returned, whichever branch produced it.
-            ExtSqlRowsetElem unified = ResultUnifier.unify(rowset);
-            return unified;
+            return ResultUnifier.unify(rowset);
         }
         
         ///\brief wykonanie stmt prostego bez dodatkowego filtrowania
@@ -166,8 +165,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
             {
                 stmt = TableExprCreator.getTableSelect(tableName, alias, null, usedCols, limitOrNull);
             }
-            ExtSqlRowsetElem result = executeTable(stmt, alias, filterOrNull, limitOrNull);
-            return result;
+            return executeTable(stmt, alias, filterOrNull, limitOrNull);
         }
         
         private ExtSqlRowsetElem executeWhere(WhereTable table,string alias,SQLTableDriver tableDriver,UsedCols usedCols,Predicate filterOrNull,java.lang.Integer limitOrNull)
@@ -198,8 +196,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
                 //nie mo¿na po³¹czyæ t¹ prost¹ kwerendê i filtr
                 stmt = TableExprCreator.getTableSelect(table.getTableName(), alias, condPred, usedCols, limitOrNull);
             }
-            ExtSqlRowsetElem result = executeTable(stmt, alias, filterOrNull, limitOrNull);
-            return result;
+            return executeTable(stmt, alias, filterOrNull, limitOrNull);
         }
 
         ///\brief wywoluje podkwerendy i zwraca ich wyniki
@@ -387,8 +384,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
             int argsSize = args.size();
             for (int iCnt = 0; iCnt < argsSize; ++iCnt)
                 qDict = qDict.put(getArg(args.get(iCnt)));
-            QueryArgsDict result = qDict;
-            return result;
+            return qDict;
         }
 
         private QueryArg getArg(TypedSqlFuncArg expr)
@@ -398,8 +394,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
             // a NULL constant gives a null value.
             if (exp.isConstant()) {
                 string constStr = tryGetVal(exp.asConstant());
-                QueryArg queryArg = QueryArg.create(expr.getName(), constStr, SqlConstsHelper.getDataType(expr.getType()));
-                return queryArg;
+                return QueryArg.create(expr.getName(), constStr, SqlConstsHelper.getDataType(expr.getType()));
             }
             else if (exp.isColumn() || exp.isParam() ||
                     exp.isScalarFunc() || exp.isCast() || exp.isConvert() || exp.isScalarSubquery() ||
@@ -460,8 +455,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
                     paramType = SQLFuncParamType.createOther();
                 pArray = pArray.add(SQLFuncParam.create(arg.getExpr(), paramType, SqlConstsHelper.getDataType(arg.getType())));
             }
-            ParamArray result = pArray;
-            return result;
+            return pArray;
         }
     }
 }

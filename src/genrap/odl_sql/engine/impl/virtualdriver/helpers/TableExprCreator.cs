@@ -33,8 +33,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
          }
          // The constant row has no FROM clause and is wrapped as a derived table so it can be
          // joined under the given alias like any other table.
-         TableAliasExpr ret = TableAliasExpr.create(TableExpr.createDerivedTable(SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, scalarList, null, null, null)), null)), tableAlias, SQLTableDriver.createDefault());
-         return ret;
+         return TableAliasExpr.create(TableExpr.createDerivedTable(SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, scalarList, null, null, null)), null)), tableAlias, SQLTableDriver.createDefault());
       }
       
       public static SelectStmt getFunctionTable(UserFunction function, UsedCols usedCols, String alias, SQLTableDriver driver, Predicate filterOrNull, java.lang.Integer limitOrNull) {
@@ -42,13 +41,11 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
          // a single constant column is selected instead.
          SelectList selectList = getSelectList(usedCols.tryGet(alias), alias);
          FromClause from = getFrom(function, alias, driver);
-         SelectStmt ret = SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), limitOrNull, selectList, from, filterOrNull, null)), null);
-         return ret;
+         return SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), limitOrNull, selectList, from, filterOrNull, null)), null);
       }
       
       private static FromClause getFrom(UserFunction function, String alias, SQLTableDriver driver) {
-         FromClause ret = FromClause.EMPTY.add(TableSource.createTable(TableAliasExpr.create(TableExpr.createUserFunction(function), alias, driver)));
-         return ret;
+         return FromClause.EMPTY.add(TableSource.createTable(TableAliasExpr.create(TableExpr.createUserFunction(function), alias, driver)));
       }
       
       /// <summary>
@@ -56,13 +53,11 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
       /// for the given type.
       /// </summary>
       private static SelectItemBody createConstItem(String valOrNull, String colAlias, SqlDataType type) {
-         SelectItemBody ret = SelectItemBody.mkColAlias(colAlias, ColumnItem.createExpr(SqlExpr.createConstant(SqlConstsHelper.getSqlConst(valOrNull, type))));
-         return ret;
+         return SelectItemBody.mkColAlias(colAlias, ColumnItem.createExpr(SqlExpr.createConstant(SqlConstsHelper.getSqlConst(valOrNull, type))));
       }
       
       private static SelectItemBody createColItem(String name, SqlDataType type, String tableAlias) {
-         SelectItemBody ret = SelectItemBody.createColAlias(ColumnAliasItem.create(name, ColumnItem.createExpr(SqlExpr.createColumn(ColumnExpr.create(name, tableAlias, type)))));
-         return ret;
+         return SelectItemBody.createColAlias(ColumnAliasItem.create(name, ColumnItem.createExpr(SqlExpr.createColumn(ColumnExpr.create(name, tableAlias, type)))));
       }
       
       public static SelectList getSelectList(ColsWithTypeDict colsOrNull, String tableAlias) {
@@ -88,20 +83,17 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
          ColsWithTypeDict cols = usedCols.tryGet(alias);
          SelectList selectList = TableExprCreator.getSelectList(cols, alias);
          FromClause from = getFrom(tableName, alias, SQLTableDriver.createDefault());
-         SelectStmt ret = SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), limitOrNull, selectList, from, filterOrNull, null)), null);
-         return ret;
+         return SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), limitOrNull, selectList, from, filterOrNull, null)), null);
       }
       
       private static FromClause getFrom(TableName tableName, String alias, SQLTableDriver driver) {
-         FromClause ret = FromClause.EMPTY.add(TableSource.createTable(TableAliasExpr.create(TableExpr.createTableName(tableName), alias, driver)));
-         return ret;
+         return FromClause.EMPTY.add(TableSource.createTable(TableAliasExpr.create(TableExpr.createTableName(tableName), alias, driver)));
       }
       
       public static SelectStmt getJoinStmt(ExtSqlRowsetElem rightRowset, JoinInfo info) {
          // No FROM clause is added here; the join condition becomes the WHERE clause over the
          // right rowset's columns.
-         SelectStmt ret = SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, TableExprCreator.getSelectList(rightRowset), null, info.getCondition(), null)), null);
-         return ret;
+         return SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, TableExprCreator.getSelectList(rightRowset), null, info.getCondition(), null)), null);
       }
       
       private static SelectList appendToList(SelectList selectList, ColsWithType cols, String tableAlias) {
@@ -116,8 +108,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
       }
       
       private static SelectItemBody getColumnExpr(String tableAlias, ColWithType colWithType) {
-         SelectItemBody ret = SelectItemBody.createColumn(ColumnItem.createExpr(SqlExpr.mkColumn(colWithType.getName(), tableAlias, colWithType.getType())));
-         return ret;
+         return SelectItemBody.createColumn(ColumnItem.createExpr(SqlExpr.mkColumn(colWithType.getName(), tableAlias, colWithType.getType())));
       }
       
       public static ColsWithType getColNames(TableAliasExpr table, UsedCols usedCols) {
@@ -129,20 +120,16 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
          // Named and filtered tables expose only the columns recorded as used; derived tables and
          // functions expose what their own select lists or definitions produce.
          if (tableExpr.isTableName()) {
-            ColsWithType ret = getColNames(usedCols, alias);
-            return ret;
+            return getColNames(usedCols, alias);
          }
          if (tableExpr.isWhereTable()) {
-            ColsWithType ret = getColNames(usedCols, alias);
-            return ret;
+            return getColNames(usedCols, alias);
          }
          if (tableExpr.isDerivedTable()) {
-            ColsWithType ret = TableExprCreator.getDerivedColNames(tableExpr.asDerivedTable(), alias);
-            return ret;
+            return TableExprCreator.getDerivedColNames(tableExpr.asDerivedTable(), alias);
          }
          if (tableExpr.isUserFunction()) {
-            ColsWithType ret = TableExprCreator.getFunctionColNames(tableExpr.asUserFunction(), usedCols, alias);
-            return ret;
+            return TableExprCreator.getFunctionColNames(tableExpr.asUserFunction(), usedCols, alias);
          }
          // Any other kind of table expression is unexpected here and raises an error.
          throw Err.errM(tableExpr);
@@ -152,31 +139,26 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
          SQLFunctKind kind = function.getKind();
          if (kind.isFunc()) {
             SelectList funcSelectList = TableExprCreator.getSelectList(usedCols.tryGet(alias), alias);
-            ColsWithType ret = ColNameHelper.getColNames(funcSelectList);
-            return ret;
+            return ColNameHelper.getColNames(funcSelectList);
          }
          // Procedures and queries report their own column sets; only plain functions are narrowed
          // to the used columns.
          if (kind.isProc()) {
-            ColsWithType ret = ColNameHelper.getColNames(kind.asProc());
-            return ret;
+            return ColNameHelper.getColNames(kind.asProc());
          }
          if (kind.isQuery()) {
-            ColsWithType ret = ColNameHelper.getColNames(kind.asQuery());
-            return ret;
+            return ColNameHelper.getColNames(kind.asQuery());
          }
          throw Err.errM(kind);
       }
       
       private static ColsWithType getDerivedColNames(SelectStmt stmt, String alias) {
-         ColsWithType ret = ColNameHelper.getColNames(stmt.getQueryExpr());
-         return ret;
+         return ColNameHelper.getColNames(stmt.getQueryExpr());
       }
       
       private static ColsWithType getColNames(UsedCols usedCols, String alias) {
          SelectList sl = TableExprCreator.getSelectList(usedCols.tryGet(alias), alias);
-         ColsWithType ret = ColNameHelper.getColNames(sl);
-         return ret;
+         return ColNameHelper.getColNames(sl);
       }
       
       /// <summary>
@@ -188,18 +170,15 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
          String rightAlias = right.tryGetAlias();
          // The right alias qualifies every selected column, so it must be present.
          Err.errN(rightAlias);
-         SelectStmt ret = SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), limitOrNull, TableExprCreator.getSelectList(rightColNames, rightAlias), TableExprCreator.getFrom(right), info.getCondition(), null)), null);
-         return ret;
+         return SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), limitOrNull, TableExprCreator.getSelectList(rightColNames, rightAlias), TableExprCreator.getFrom(right), info.getCondition(), null)), null);
       }
       
       private static FromClause getFrom(TableAliasExpr rightTableExpr) {
-         FromClause ret = FromClause.EMPTY.add(TableSource.createTable(rightTableExpr));
-         return ret;
+         return FromClause.EMPTY.add(TableSource.createTable(rightTableExpr));
       }
       
       private static SelectList getSelectList(ColsWithType rightColNames, String rightAlias) {
-         SelectList ret = TableExprCreator.appendToList(SelectList.EMPTY, rightColNames, rightAlias);
-         return ret;
+         return TableExprCreator.appendToList(SelectList.EMPTY, rightColNames, rightAlias);
       }
       
       /// <summary>
@@ -209,32 +188,27 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
       public static SelectStmt getJoinStmt(TableAliasExpr right, ColsWithType rightColNames, java.lang.Integer limitOrNull) {
          String rightAlias = right.tryGetAlias();
          Err.errN(rightAlias);
-         SelectStmt ret = SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), limitOrNull, TableExprCreator.getSelectList(rightColNames, rightAlias), TableExprCreator.getFrom(right), null, null)), null);
-         return ret;
+         return SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), limitOrNull, TableExprCreator.getSelectList(rightColNames, rightAlias), TableExprCreator.getFrom(right), null, null)), null);
       }
       
       public static TableAliasExpr getTable(ExtSqlRowsetElem rowset) {
          // The rowset becomes a FROM-less derived table under its own alias, selecting its columns
          // qualified by that alias.
-         TableAliasExpr ret = TableAliasExpr.create(TableExpr.createDerivedTable(SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, TableExprCreator.getSelectList(rowset), null, null, null)), null)), rowset.getTableAlias(), SQLTableDriver.createDefault());
-         return ret;
+         return TableAliasExpr.create(TableExpr.createDerivedTable(SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, TableExprCreator.getSelectList(rowset), null, null, null)), null)), rowset.getTableAlias(), SQLTableDriver.createDefault());
       }
       
       private static SelectList getSelectList(ExtSqlRowsetElem rowset) {
-         SelectList ret = TableExprCreator.appendToList(SelectList.EMPTY, rowset.getCols(), rowset.getTableAlias());
-         return ret;
+         return TableExprCreator.appendToList(SelectList.EMPTY, rowset.getCols(), rowset.getTableAlias());
       }
       
       public static SelectStmt getFilterStmtSkeleton(ExtSqlRowsetElem rowset, Predicate filter, java.lang.Integer limitOrNull) {
          // Only the select list and filter are set; the FROM clause is left for the caller to fill
          // in.
-         SelectStmt ret = SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), limitOrNull, TableExprCreator.getSelectList(rowset), null, filter, null)), null);
-         return ret;
+         return SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), limitOrNull, TableExprCreator.getSelectList(rowset), null, filter, null)), null);
       }
       
       public static SelectStmt getAuxStmt(ParamArray array) {
-         SelectStmt ret = SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, TableExprCreator.getSelectList(array), null, null, null)), null);
-         return ret;
+         return SelectStmt.create(QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, TableExprCreator.getSelectList(array), null, null, null)), null);
       }
       
       private static SelectList getSelectList(ParamArray @params) {

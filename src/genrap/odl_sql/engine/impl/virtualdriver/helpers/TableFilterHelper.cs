@@ -57,25 +57,21 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
          }
          // Extracting and removing over the same table partition the conjuncts, so the two results
          // joined by AND equal the original filter.
-         Predicate ret = TableFilterHelper.tryGetConjunction(filteredPreds);
-         return ret;
+         return TableFilterHelper.tryGetConjunction(filteredPreds);
       }
       
       private static bool isExclusiveTableFilter(Predicate filter, String table) {
          ExclusiveTableFilterVisitor vis = new ExclusiveTableFilterVisitor(table);
          StatementWalker.walk(SqlExpr.createPredicate(filter), vis, StmtEnv.EMPTY);
-         bool ret = vis.isExclusive();
-         return ret;
+         return vis.isExclusive();
       }
       
       public static Predicate tryGetFilter(QuerySpec querySpec, String table) {
-         Predicate ret = TableFilterHelper.tryGetFilter(querySpec.tryGetWhere(), table);
-         return ret;
+         return TableFilterHelper.tryGetFilter(querySpec.tryGetWhere(), table);
       }
       
       public static QuerySpec removeFilter(QuerySpec querySpec, String table) {
-         QuerySpec ret = querySpec.setWhere(TableFilterHelper.tryRemoveFilter(querySpec.tryGetWhere(), table));
-         return ret;
+         return querySpec.setWhere(TableFilterHelper.tryRemoveFilter(querySpec.tryGetWhere(), table));
       }
       
       private static Predicate tryRemoveFilter(Predicate filterOrNull, String table) {
@@ -121,8 +117,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
                filteredPreds = filteredPreds.add(filter);
             }
          }
-         Predicate ret = TableFilterHelper.tryGetConjunction(filteredPreds);
-         return ret;
+         return TableFilterHelper.tryGetConjunction(filteredPreds);
       }
       
       private static Predicate tryGetConjunction(PredicateList ret) {
@@ -142,8 +137,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
       }
       
       public static java.lang.Integer tryGetLimit(QuerySpec querySpec) {
-         java.lang.Integer ret = querySpec.tryGetLimit();
-         return ret;
+         return querySpec.tryGetLimit();
       }
       
       public static Predicate getWhereFilter(Predicate filterOrNull, SqlExpr whereCond) {

@@ -44,15 +44,13 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers {
       }
       
       private static bool isUncorelated(WhereTable table) {
-         bool ret = TableSourceChecker.isConst(table.getCondition());
-         return ret;
+         return TableSourceChecker.isConst(table.getCondition());
       }
       
       private static bool isConst(SqlExpr expr) {
          ConstStmtCheckerVisitor vis = new ConstStmtCheckerVisitor();
          StatementWalker.walk(expr, vis, StmtEnv.EMPTY);
-         bool ret = vis.getRes();
-         return ret;
+         return vis.getRes();
       }
       
       public static bool isCompound(TableExpr table) {

@@ -163,8 +163,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			AggrElem clone = (AggrElem) base.MemberwiseClone();
-			return clone;
+			return (AggrElem) base.MemberwiseClone();
 		}
 	}
 }

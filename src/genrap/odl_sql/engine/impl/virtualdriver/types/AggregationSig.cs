@@ -49,8 +49,7 @@ public class AggregationSig : ImmObject {
     }
 
     public virtual AggrElem get(int ix) {
-        AggrElem val__ = (AggrElem)arr.get(ix);
-        return val__;
+        return (AggrElem)arr.get(ix);
     }
     /// <summary>
     /// Shared empty signature. add always returns a fresh instance, so EMPTY itself never changes.

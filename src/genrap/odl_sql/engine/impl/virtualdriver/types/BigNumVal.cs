@@ -120,8 +120,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			BigNumVal clone = (BigNumVal) base.MemberwiseClone();
-			return clone;
+			return (BigNumVal) base.MemberwiseClone();
 		}
 	}
 }

@@ -143,8 +143,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			Boolres clone = (Boolres) base.MemberwiseClone();
-			return clone;
+			return (Boolres) base.MemberwiseClone();
 		}
 	}
 }

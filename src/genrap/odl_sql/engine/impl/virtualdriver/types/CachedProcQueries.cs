@@ -77,8 +77,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		}
 		private static CachedProcQuery castElem(System.Object obj)
 		{
-			CachedProcQuery res = (CachedProcQuery) obj;
-			return res;
+			return (CachedProcQuery) obj;
 		}
 		public virtual CachedProcQuery tryGet(System.String key)
 		{
@@ -173,8 +172,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			CachedProcQueries clone = (CachedProcQueries) base.MemberwiseClone();
-			return clone;
+			return (CachedProcQueries) base.MemberwiseClone();
 		}
 	}
 }

@@ -76,8 +76,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		}
 		private static CachedQuery castElem(System.Object obj)
 		{
-			CachedQuery res = (CachedQuery) obj;
-			return res;
+			return (CachedQuery) obj;
 		}
 		public virtual CachedQuery tryGet(System.String key)
 		{
@@ -170,8 +169,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			CachedQueries clone = (CachedQueries) base.MemberwiseClone();
-			return clone;
+			return (CachedQueries) base.MemberwiseClone();
 		}
 	}
 }

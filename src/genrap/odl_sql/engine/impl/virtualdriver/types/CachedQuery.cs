@@ -117,8 +117,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		public virtual System.Object  MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			CachedQuery clone = (CachedQuery) base.MemberwiseClone();
-			return clone;
+			return (CachedQuery) base.MemberwiseClone();
 		}
 	}
 }

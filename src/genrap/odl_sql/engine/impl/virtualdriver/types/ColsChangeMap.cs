@@ -89,8 +89,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 		 * given obj not null
 		 */
 		private static StringMap castElem(object obj) {
-			StringMap ret = ((StringMap)obj);
-			return ret;
+			return ((StringMap)obj);
 		}
 
 		/*

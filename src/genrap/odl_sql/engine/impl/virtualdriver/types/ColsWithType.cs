@@ -50,8 +50,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 		 * @param Requires valid {@link ListObjectArray#range} input
 		 */
 		public virtual ColWithType get(int ix) {
-			ColWithType ret = (ColWithType)arr.get(ix);
-			return ret;
+			return (ColWithType)arr.get(ix);
 		}
 
 		public override string ToString() {

@@ -89,8 +89,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 		 * given obj not null
 		 */
 		private static ColWithType castElem(object obj) {
-			ColWithType ret = ((ColWithType)obj);
-			return ret;
+			return ((ColWithType)obj);
 		}
 
 		/*

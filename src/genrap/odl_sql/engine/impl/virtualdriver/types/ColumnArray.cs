@@ -48,8 +48,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 		 * @param Requires valid {@link ListObjectArray#range} input
 		 */
 		public virtual ColumnOrder get(int ix) {
-			ColumnOrder ret = (ColumnOrder)arr.get(ix);
-			return ret;
+			return (ColumnOrder)arr.get(ix);
 		}
 
 		public override string ToString() {

@@ -46,8 +46,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types {
 			return new IndexPosMap(arr.add(elem));
 		}
 		public virtual IndexPosMapEntry get(int ix) {
-			IndexPosMapEntry ret = (IndexPosMapEntry)arr.get(ix);
-			return ret;
+			return (IndexPosMapEntry)arr.get(ix);
 		}
 		public override String ToString() {
 			StringBuffer buf = new StringBuffer();

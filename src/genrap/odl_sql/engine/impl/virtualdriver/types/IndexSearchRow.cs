@@ -95,8 +95,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		{
 			// No bounds check is done here; an out-of-range index fails inside
 			// ListObjectArray.get.
-			IndexSearchEntry r = (IndexSearchEntry)this.arr.get(ix);
-			return r;
+			return (IndexSearchEntry)this.arr.get(ix);
 		}
 		
 		public override String ToString()

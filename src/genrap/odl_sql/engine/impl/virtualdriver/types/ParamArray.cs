@@ -93,8 +93,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.types
 		public virtual SQLFuncParam get(int ix)
 		{
 			// There is no bounds check here; a bad index fails inside ListObjectArray.get.
-			SQLFuncParam r = (SQLFuncParam)this.arr.get(ix);
-			return r;
+			return (SQLFuncParam)this.arr.get(ix);
 		}
 		
 		public override String ToString()

@@ -62,8 +62,7 @@ return map.hasField(key);
 }
 
 private static genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem castElem(object obj) {
-genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem res = (genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem)obj;
-return res;
+return (genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem)obj;
 }
 
 public virtual genrap.odl_sql.engine.impl.virtualdriver.types.ExtSqlRowsetElem tryGet(string key) {

@@ -74,8 +74,7 @@ return res;
 }
 
 public virtual genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt get(int ix) {
-genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt res = (genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt)(arr.get(ix));
-return res;
+return (genrap.odl_sql.engine.impl.virtualdriver.types.SqlConstantOpt)(arr.get(ix));
 }
 
 /// <summary>

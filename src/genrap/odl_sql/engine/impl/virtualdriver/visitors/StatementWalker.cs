@@ -20,20 +20,17 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 			StatementWalker walker = new StatementWalker(visitor);
 			// A bare query spec gets its own scope level here because the QuerySpec overload below
 			// does not push one.
-			QuerySpec result = walker.walk1(querySpec, StmtEnvUtil.createEmpty());
-			return result;
+			return walker.walk1(querySpec, StmtEnvUtil.createEmpty());
 		}
 		
 		public static SelectStmt walk(SelectStmt stmt, StatementVisitor visitor) {
 			QueryExpr expr = stmt.getQueryExpr();
-			SelectStmt r = stmt.setQueryExpr(new StatementWalker(visitor).walk(expr, StmtEnvUtil.createEmpty()));
-			return r;
+			return stmt.setQueryExpr(new StatementWalker(visitor).walk(expr, StmtEnvUtil.createEmpty()));
 		}
 
 		public static SelectStmt walk(SelectStmt stmt, StatementVisitor visitor, StmtEnv env) {
 			QueryExpr expr = stmt.getQueryExpr();
-			SelectStmt r = stmt.setQueryExpr(new StatementWalker(visitor).walk(expr, env));
-			return r;
+			return stmt.setQueryExpr(new StatementWalker(visitor).walk(expr, env));
 		}
 
 		public static SqlExpr walk(SqlExpr expr, StatementVisitor visitor, StmtEnv env) {
@@ -44,16 +41,14 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 
 		public static Predicate walk(Predicate predicate, StatementVisitor visitor, StmtEnv env) {
 			StatementWalker walker = new StatementWalker(visitor);
-			Predicate result = walker.walk(predicate, env);
-			return result;
+			return walker.walk(predicate, env);
 		}
 
 		// non-public methods ------------------------------------------------------------
 				
 		private QuerySpec walk1(QuerySpec querySpec, StmtEnv env) {
 			env = StmtEnvUtil.push(env);
-			QuerySpec x = walk(querySpec, env);
-			return x;			
+			return walk(querySpec, env);
 		}
 		
 		
@@ -87,8 +82,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 				qs2 = qs2.add(walk(q, env));
 			} 
 					
-			QueryExpr x = QueryExpr.createUnion(union.setQueries(qs2)); 
-			return x;	
+			return QueryExpr.createUnion(union.setQueries(qs2));
 		}
 
 		/// <summary>
@@ -112,8 +106,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 						
 			spec = spec.setSelectList(walk(spec.getSelectList(), env));
 			
-			QuerySpec x = spec;
-			return x;
+			return spec;
 		}
 
 		private FromClauseWithEnv walk(FromClause from, StmtEnv env) {
@@ -128,8 +121,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 				env = te.getEnv();
 			}
 			
-			FromClauseWithEnv x = FromClauseWithEnv.create(from, env);
-			return x;
+			return FromClauseWithEnv.create(from, env);
 		}
 
 		private TableSourceWithEnv walk(TableSource source, StmtEnv env) {
@@ -263,21 +255,18 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 				args = args.put(i, walk(args.get(i), env));				
 			}
 			
-			TypedSqlFuncArgs x = args;
-			return x;
+			return args;
 		}
 
 		private TypedSqlFuncArg walk(TypedSqlFuncArg expr, StmtEnv env) {			
-			TypedSqlFuncArg x = expr.setExpr(walk(expr.getExpr(), env));
-			return x;
+			return expr.setExpr(walk(expr.getExpr(), env));
 		}
 		
 		private SelectStmt walk(SelectStmt stmt, StmtEnv env) {
 			QueryExpr expr = stmt.getQueryExpr();
 			// Nested statements are walked through a fresh walker that shares the same visitor.
 			// Whatever the visitor collects therefore covers the subqueries as well.
-			SelectStmt r = stmt.setQueryExpr(new StatementWalker(visitor).walk(expr, env));
-			return r;
+			return stmt.setQueryExpr(new StatementWalker(visitor).walk(expr, env));
 		}
 		
 		private SelectList walk(SelectList selectList, StmtEnv env) {
@@ -286,8 +275,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 				selectList = selectList.put(i, item.setItem(walk(item.getItem(), env)));
 			}
 			
-			SelectList x = selectList;
-			return x;
+			return selectList;
 		}
 		
 		private SelectItemBody walk(SelectItemBody item, StmtEnv env) {
@@ -484,8 +472,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 				expr = expr.setElseResult(walk(elseResult, env));
 			}
 			
-			CaseSearchedExpr x = expr;
-			return x;
+			return expr;
 		}
 
 		private CaseSimpleExpr walk(CaseSimpleExpr expr, StmtEnv env) {
@@ -507,13 +494,11 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 				expr = expr.setElseResult(walk(elseResult, env));
 			}
 			
-			CaseSimpleExpr x = expr;
-			return x;
+			return expr;
 		}
 
 		private ScalarQuery walk(ScalarQuery query, StmtEnv env) {
-			ScalarQuery x = query.setQueryExpr(new StatementWalker(visitor).walk(query.getQueryExpr(), env));
-			return x;
+			return query.setQueryExpr(new StatementWalker(visitor).walk(query.getQueryExpr(), env));
 		}
 		
 		private SqlExprs walk(SqlExprs exprs, StmtEnv env) {
@@ -571,8 +556,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 		}
 
 		private RestrictedSelectStmt walk(RestrictedSelectStmt query, StmtEnv env) {
-			RestrictedSelectStmt x = query.setQueryExpr(new StatementWalker(visitor).walk(query.getQueryExpr(), env));
-			return x;
+			return query.setQueryExpr(new StatementWalker(visitor).walk(query.getQueryExpr(), env));
 		}
 		
 		private PredicateList walk(PredicateList list, StmtEnv env) {
@@ -582,8 +566,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 				list = list.put(i, walk(list.get(i), env));			
 			}
 			
-			PredicateList x = list;
-			return x;
+			return list;
 		}
 	}
 }

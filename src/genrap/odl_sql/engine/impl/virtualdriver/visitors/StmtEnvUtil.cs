@@ -8,8 +8,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 	public class StmtEnvUtil {
 		
 		public static StmtEnv createEmpty() {
-			StmtEnv x = StmtEnv.EMPTY;
-			return x;
+			return StmtEnv.EMPTY;
 		}
 		
 		public static StmtEnv set(StmtEnv env, string tableAlias) {
@@ -17,13 +16,11 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 			// The public walk entry points always push a level before any alias is set.
 			TablesNames tn = env.get(0);
 			tn = tn.put(TableAlias.create(tableAlias));
-			StmtEnv x = env.put(0, tn);
-			return x;
+			return env.put(0, tn);
 		}
 		
 		public static StmtEnv push(StmtEnv env) {
-			StmtEnv x = env.insert(0, TablesNames.EMPTY);
-			return x;		
+			return env.insert(0, TablesNames.EMPTY);
 		}
 		
 		/// <summary>
@@ -39,8 +36,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 				}
 			}
 			
-			bool x = found == 1;
-			return x;			
+			return found == 1;
 		}
 
 		/// <summary>
@@ -49,13 +45,11 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 		public static bool isFree(StmtEnv env, string tableAlias) {
 			for (int i = 0, n = env.size(); i < n; i++) {
 				if (env.get(i).hasKey(tableAlias)) {
-					bool x = false;
-					return x;
+					return false;
 				}
 			}
 			
-			bool r = true;
-			return r;			
+			return true;
 		}
 	}
 }

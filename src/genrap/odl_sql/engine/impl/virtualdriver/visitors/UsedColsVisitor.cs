@@ -34,8 +34,7 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.visitors {
 		}
 
 		public virtual UsedCols getResult() {
-			UsedCols x = usedCols;
-			return x;
+			return usedCols;
 		}
 
 		/// <summary>

@@ -37,8 +37,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths
 			OptContentData optimalTable = this.optimalColWidths.extract(rsContent, minimalTable
 				, explicitTable);
 			rsContent = Scaling.scaleColumns(rsContent, minimalTable, optimalTable, context);
-			RSContent r = rsContent;
-			return r;
+			return rsContent;
 		}
 	}
 }

@@ -119,8 +119,7 @@ public class IntArray : ImmObject
 	public virtual Int get(Int32 ix)
 	{
 		// The cast holds because add, put and insert accept only Int.
-		Int RESULT = (Int)arr.get(ix);
-		return RESULT;
+		return (Int)arr.get(ix);
 	}
 
 	/// <exception cref="SchemaException"></exception>

@@ -110,8 +110,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 			{
 				return false;
 			}
-			bool rs18 = (variant == obj.variant);
-			return rs18;
+			return (variant == obj.variant);
 		}
 
 		public override bool Equals(object obj)

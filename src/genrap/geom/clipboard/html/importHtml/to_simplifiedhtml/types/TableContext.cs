@@ -143,8 +143,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 			{
 				return true;
 			}
-			bool rs20 = (eqBgStyle(this, obj) && eqHAlign(this, obj) && eqIndent(this, obj) && eqBorder(this, obj) && eqWidth(this, obj) && eqTextStyle(this, obj));
-			return rs20;
+			return (eqBgStyle(this, obj) && eqHAlign(this, obj) && eqIndent(this, obj) && eqBorder(this, obj) && eqWidth(this, obj) && eqTextStyle(this, obj));
 		}
 
 		/// <summary>
@@ -166,8 +165,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs24 = ((b2 != null) && b1.eq(b2));
 				rs23 = rs24;
 			}
-			bool rs15 = (rs23);
-			return rs15;
+			return (rs23);
 		}
 
 		private static bool eqHAlign(TableContext o1, TableContext o2)
@@ -185,8 +183,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs28 = ((b2 != null) && b1.eq(b2));
 				rs27 = rs28;
 			}
-			bool rs16 = (rs27);
-			return rs16;
+			return (rs27);
 		}
 
 		private static bool eqIndent(TableContext o1, TableContext o2)
@@ -204,8 +201,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs32 = ((b2 != null) && b1.eq(b2));
 				rs31 = rs32;
 			}
-			bool rs17 = (rs31);
-			return rs17;
+			return (rs31);
 		}
 
 		private static bool eqBorder(TableContext o1, TableContext o2)
@@ -223,8 +219,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs36 = ((b2 != null) && b1.eq(b2));
 				rs35 = rs36;
 			}
-			bool rs18 = (rs35);
-			return rs18;
+			return (rs35);
 		}
 
 		private static bool eqWidth(TableContext o1, TableContext o2)
@@ -242,8 +237,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs40 = ((b2 != null) && b1.eq(b2));
 				rs39 = rs40;
 			}
-			bool rs19 = (rs39);
-			return rs19;
+			return (rs39);
 		}
 
 		private static bool eqTextStyle(TableContext o1, TableContext o2)
@@ -261,8 +255,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs44 = ((b2 != null) && b1.eq(b2));
 				rs43 = rs44;
 			}
-			bool rs20 = (rs43);
-			return rs20;
+			return (rs43);
 		}
 
 		public override string ToString()

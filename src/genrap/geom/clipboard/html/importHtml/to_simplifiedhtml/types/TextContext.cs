@@ -152,8 +152,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 			{
 				return true;
 			}
-			bool rs25 = (eqBold(this, obj) && eqFonSize(this, obj) && eqTextTransform(this, obj) && eqList(this, obj) && eqLevel(this, obj) && eqHalign(this, obj) && eqLink(this, obj));
-			return rs25;
+			return (eqBold(this, obj) && eqFonSize(this, obj) && eqTextTransform(this, obj) && eqList(this, obj) && eqLevel(this, obj) && eqHalign(this, obj) && eqLink(this, obj));
 		}
 
 		/// <summary>
@@ -175,8 +174,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs29 = ((b2 != null) && b1.Equals(b2));
 				rs28 = rs29;
 			}
-			bool rs15 = (rs28);
-			return rs15;
+			return (rs28);
 		}
 
 		private static bool eqFonSize(TextContext o1, TextContext o2)
@@ -194,8 +192,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs33 = ((b2 != null) && b1.Equals(b2));
 				rs32 = rs33;
 			}
-			bool rs16 = (rs32);
-			return rs16;
+			return (rs32);
 		}
 
 		private static bool eqTextTransform(TextContext o1, TextContext o2)
@@ -213,8 +210,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs37 = ((b2 != null) && b1.eq(b2));
 				rs36 = rs37;
 			}
-			bool rs17 = (rs36);
-			return rs17;
+			return (rs36);
 		}
 
 		private static bool eqList(TextContext o1, TextContext o2)
@@ -232,8 +228,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs41 = ((b2 != null) && b1.eq(b2));
 				rs40 = rs41;
 			}
-			bool rs18 = (rs40);
-			return rs18;
+			return (rs40);
 		}
 
 		/// <summary>
@@ -243,8 +238,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 		{
 			int b1 = o1.getLevel();
 			int b2 = o2.getLevel();
-			bool rs19 = (b1 == b2);
-			return rs19;
+			return (b1 == b2);
 		}
 
 		private static bool eqHalign(TextContext o1, TextContext o2)
@@ -262,8 +256,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs46 = ((b2 != null) && b1.eq(b2));
 				rs45 = rs46;
 			}
-			bool rs20 = (rs45);
-			return rs20;
+			return (rs45);
 		}
 
 		private static bool eqLink(TextContext o1, TextContext o2)
@@ -281,8 +274,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs50 = ((b2 != null) && b1.eq(b2));
 				rs49 = rs50;
 			}
-			bool rs21 = (rs49);
-			return rs21;
+			return (rs49);
 		}
 
 		/// <summary>

@@ -79,8 +79,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 			{
 				return true;
 			}
-			bool rs16 = (eqVariantText(this, obj) && eqTransformText(this, obj));
-			return rs16;
+			return (eqVariantText(this, obj) && eqTransformText(this, obj));
 		}
 
 		private static bool eqVariantText(TextTransform o1, TextTransform o2)
@@ -98,8 +97,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs20 = ((b2 != null) && b1.eq(b2));
 				rs19 = rs20;
 			}
-			bool rs12 = (rs19);
-			return rs12;
+			return (rs19);
 		}
 
 		private static bool eqTransformText(TextTransform o1, TextTransform o2)
@@ -117,8 +115,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 				bool rs24 = ((b2 != null) && b1.eq(b2));
 				rs23 = rs24;
 			}
-			bool rs13 = (rs23);
-			return rs13;
+			return (rs23);
 		}
 
 		public override string ToString()

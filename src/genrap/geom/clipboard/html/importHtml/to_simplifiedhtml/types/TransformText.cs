@@ -127,8 +127,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml.types
 			{
 				return false;
 			}
-			bool rs15 = (variant == obj.variant);
-			return rs15;
+			return (variant == obj.variant);
 		}
 
 		public override bool Equals(object obj)

@@ -88,8 +88,7 @@ namespace genrap.geom.converter.evdom.helpers.links.types
         public virtual ParLink get(int ix)
         {
             // The cast holds because only ParLink values ever enter the array.
-            ParLink elem = (ParLink)this.arr.get(ix);
-            return elem;
+            return (ParLink)this.arr.get(ix);
         }
         public virtual int find(ParLink elem)
         {

@@ -88,8 +88,7 @@ namespace genrap.geom.converter.evdom.helpers.links.types
         public virtual TableLink get(int ix)
         {
             // The cast holds because only TableLink values ever enter the array.
-            TableLink elem = (TableLink)this.arr.get(ix);
-            return elem;
+            return (TableLink)this.arr.get(ix);
         }
         public virtual int find(TableLink elem)
         {

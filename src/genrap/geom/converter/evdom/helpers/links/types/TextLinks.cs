@@ -88,8 +88,7 @@ namespace genrap.geom.converter.evdom.helpers.links.types
         public virtual TextLink get(int ix)
         {
             // The cast holds because only TextLink values ever enter the array.
-            TextLink elem = (TextLink)this.arr.get(ix);
-            return elem;
+            return (TextLink)this.arr.get(ix);
         }
         public virtual int find(TextLink elem)
         {

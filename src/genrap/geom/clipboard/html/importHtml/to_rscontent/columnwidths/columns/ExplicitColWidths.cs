@@ -30,8 +30,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 					content = content.add(explicitTable);
 				}
 			}
-			ExplicitContentData r = ExplicitContentData.create(content);
-			return r;
+			return ExplicitContentData.create(content);
 		}
 
 		private static ExplicitDataCells extractExplicitDataCells(SimplifiedHTMLTable table
@@ -76,8 +75,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 			{
 				r = Utils.lengthToColWidthOrPct(width);
 			}
-			ColWidthOrPct r1 = r;
-			return r1;
+			return r;
 		}
 
 		/// <summary>
@@ -249,8 +247,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 					}
 				}
 			}
-			NonReqColWidthOrPctArray r = widths;
-			return r;
+			return widths;
 		}
 
 		/// <summary>
@@ -293,8 +290,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 			NonReqColWidthOrPctArray widths = extractExplicitColWidths(table);
 			ColWidthOrPct width = tryExtractTableWidth(table);
 			ExplicitDataCells cells = extractExplicitDataCells(table);
-			ExplicitTableData r = ExplicitTableData.create(width, widths, cells);
-			return r;
+			return ExplicitTableData.create(width, widths, cells);
 		}
 	}
 }

@@ -24,8 +24,7 @@ public partial class MinimalColWidths
 	/// </summary>
 	public virtual MinContentData extract(RSContent rsContent, ExplicitContentData explicitData)
 	{
-		MinContentData minData = getMinimalContentData(rsContent, explicitData);
-		return minData;
+		return getMinimalContentData(rsContent, explicitData);
 	}
 
 	private MinContentData getMinimalContentData(RSContent rContent, ExplicitContentData explData)
@@ -54,8 +53,7 @@ public partial class MinimalColWidths
 				max = wid;
 			}
 		}
-		MinContentData outp = MinContentData.create(max, merged);
-		return outp;
+		return MinContentData.create(max, merged);
 	}
 
 	private MinTableDataAndElemWidth getMinimalContentWidth(RSContentElem elem, ExplicitContentData explData, int iterTable)
@@ -89,8 +87,7 @@ public partial class MinimalColWidths
 		{
 			throw Err.errM(elem);
 		}
-		MinTableDataAndElemWidth ret = MinTableDataAndElemWidth.create(width, minTableData, iterTable);
-		return ret;
+		return MinTableDataAndElemWidth.create(width, minTableData, iterTable);
 	}
 
 	private ColWidth getMinimalContentWidth(RSPar par)
@@ -128,16 +125,14 @@ public partial class MinimalColWidths
 		}
 		ColWidth margins = getMargins(par);
 		// Left and right margins are added once per paragraph, on top of its widest run.
-		ColWidth outp = Utils.addWidths(max, margins);
-		return outp;
+		return Utils.addWidths(max, margins);
 	}
 
 	private ColWidth getMargins(RSPar par)
 	{
 		ColWidth left = Utils.lengthToColWidth(par.getMargin().getLeft());
 		ColWidth right = Utils.lengthToColWidth(par.getMargin().getRight());
-		ColWidth sum = Utils.addWidths(left, right);
-		return sum;
+		return Utils.addWidths(left, right);
 	}
 
 	public static ColWidthArray spanWide(ColWidthArray widths, SpanColsWidth spanColsWidth)
@@ -286,8 +281,7 @@ public partial class MinimalColWidths
 		// The fixed correction is added once per measured string, after the longest word is found,
 		// and before the conversion to column width.
 		long len = getLongestWordLen(text, rsFont) + Utils.textMetricsCorrection();
-		ColWidth outp = Utils.textMetricsToColWidth(len);
-		return outp;
+		return Utils.textMetricsToColWidth(len);
 	}
 
 	private long getLongestWordLen(String text, RSFont rsFont)
@@ -385,14 +379,12 @@ public partial class MinimalColWidths
 
 	public virtual Object MemberwiseClone()
 	{
-		Object o = base.MemberwiseClone();
-		return o;
+		return base.MemberwiseClone();
 	}
 
 	public override String ToString()
 	{
-		String s = base.ToString();
-		return s;
+		return base.ToString();
 	}
 }
 }

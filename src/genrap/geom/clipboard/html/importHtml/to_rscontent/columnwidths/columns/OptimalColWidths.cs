@@ -22,8 +22,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 		public virtual OptContentData extract(RSContent rsContent, MinContentData minData,
 			ExplicitContentData explicitData)
 		{
-			OptContentData result = getOptimalContentData(rsContent, minData, explicitData);
-			return result;
+			return getOptimalContentData(rsContent, minData, explicitData);
 		}
 		
 		// 	Internal procedures for the public entry point.
@@ -76,8 +75,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 					throw Err.errM(rsContentElem);
 				}
 			}
-			OptContentData result = OptContentData.create(width, optTableContent);
-			return result;
+			return OptContentData.create(width, optTableContent);
 		}
 		
 		/// <summary>
@@ -95,16 +93,14 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 				widthSum = Utils.addWidths(widthSum, widthOfElem);
 			}
 			ColWidth margins = getMargins(par);
-			ColWidth result = Utils.addWidths(widthSum, margins);
-			return result;
+			return Utils.addWidths(widthSum, margins);
 		}
 		
 		private ColWidth getMargins(RSPar par)
 		{
 			ColWidth leftMargin = Utils.lengthToColWidth(par.getMargin().getLeft());
 			ColWidth rightMargin = Utils.lengthToColWidth(par.getMargin().getRight());
-			ColWidth result = Utils.addWidths(leftMargin, rightMargin);
-			return result;
+			return Utils.addWidths(leftMargin, rightMargin);
 		}
 		
 		/// <summary>
@@ -187,8 +183,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 		private ColWidth getOptimalContentWidth(string text, RSFont rsFont)
 		{
 			long result = getLongestLineLen(text, rsFont) +	Utils.textMetricsCorrection();
-            ColWidth result2 = Utils.textMetricsToColWidth(result);
-            return result2;
+            return Utils.textMetricsToColWidth(result);
 		}
 		
 		/// <summary>

@@ -118,32 +118,27 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
 
         public static Length colWidthToLength(ColWidth colWidth)
         {
-            Length res = LengthHelper.createPx(colWidth.getLen());
-            return res;
+            return LengthHelper.createPx(colWidth.getLen());
         }
 
         public static ColWidth addWidths(ColWidth a, ColWidth b)
         {
-            ColWidth w = ColWidth.create(a.getLen() + b.getLen());
-            return w;
+            return ColWidth.create(a.getLen() + b.getLen());
         }
 
         public static ColWidth substractWidths(ColWidth a, ColWidth b)
         {
-            ColWidth w = ColWidth.create(a.getLen() - b.getLen());
-            return w;
+            return ColWidth.create(a.getLen() - b.getLen());
         }
 
         public static ColPct addPcts(ColPct a, ColPct b)
         {
-            ColPct w = ColPct.create(a.getPct() + b.getPct());
-            return w;
+            return ColPct.create(a.getPct() + b.getPct());
         }
 
         public static ColPct substractPcts(ColPct a, ColPct b)
         {
-            ColPct w = ColPct.create(a.getPct() - b.getPct());
-            return w;
+            return ColPct.create(a.getPct() - b.getPct());
         }
 
         public static Double dividePcts(ColPct a, ColPct b)
@@ -164,14 +159,12 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
         {
             Double product = a.getLen() * factor;
             // Rounds half up. For example, 10 * 0.25 = 2.5 becomes 3, and -2.5 becomes -2.
-            ColWidth w = ColWidth.create((long)Math.Floor((double)product + 0.5));
-            return w;
+            return ColWidth.create((long)Math.Floor((double)product + 0.5));
         }
 
         public static bool equalsZero(ColWidth a)
         {
-            bool res = a.getLen() == 0;
-            return res;
+            return a.getLen() == 0;
         }
 
         public static bool equalsZero(ColPct a)
@@ -181,20 +174,17 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
 
         public static bool colWidthsEqual(ColWidth a, ColWidth b)
         {
-            bool res = a.getLen() == b.getLen();
-            return res;
+            return a.getLen() == b.getLen();
         }
 
         public static ColPct substractColPcts(ColPct a, ColPct b)
         {
-            ColPct c = ColPct.create(a.getPct() - b.getPct());
-            return c;
+            return ColPct.create(a.getPct() - b.getPct());
         }
 
         public static ColWidth summarizeWidths(ColWidthArray w)
         {
-            ColWidth res = summarizeWidths(w, 0, w.size());
-            return res;
+            return summarizeWidths(w, 0, w.size());
         }
 
         /// <summary>
@@ -208,14 +198,12 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
             {
                 sum += w.get(i).getLen();
             }
-            ColWidth res = ColWidth.create(sum);
-            return res;
+            return ColWidth.create(sum);
         }
 
         public static ColWidth imageWidthToColWidth(int imgWidth)
         {
-            ColWidth w = lengthToColWidth(LengthHelper.createPx(imgWidth));
-            return w;
+            return lengthToColWidth(LengthHelper.createPx(imgWidth));
         }
 
         /// <summary>
@@ -224,8 +212,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
         /// </summary>
         public static ColWidth textMetricsToColWidth(long tmLen)
         {
-            ColWidth w = lengthToColWidth(LengthHelper.createLogPx(tmLen));
-            return w;
+            return lengthToColWidth(LengthHelper.createLogPx(tmLen));
         }
 
         /// <summary>
@@ -235,8 +222,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
         public static ColWidth contextualizeColPct(ColWidth context, ColPct pct)
         {
             Double dLen = pct.getPct() / 100 * context.getLen();
-            ColWidth w = ColWidth.create((long)Math.Floor((double)dLen + 0.5));
-            return w;
+            return ColWidth.create((long)Math.Floor((double)dLen + 0.5));
         }
 
         /// <summary>
@@ -246,8 +232,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
         public static ColWidth decontextualizeColWidth(ColWidth spec, ColPct pct)
         {
             Double dLen = spec.getLen() / (pct.getPct() / 100);
-            ColWidth w = ColWidth.create((long)Math.Floor((double)dLen + 0.5));
-            return w;
+            return ColWidth.create((long)Math.Floor((double)dLen + 0.5));
         }
 
         /// <summary>
@@ -275,8 +260,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
                 }   
                 throw Err.errM(optWidthOrPct);
             }
-            ColPct res = ColPct.create(sumPct);
-            return res;
+            return ColPct.create(sumPct);
         }
 
         /// <summary>
@@ -304,8 +288,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
                 }
                 throw Err.errM(optWidthOrPct);
             }
-            ColWidth res = ColWidth.create(sum);
-            return res;
+            return ColWidth.create(sum);
         }
 
         /// <summary>
@@ -333,8 +316,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
                 }
                 throw Err.errM(optWidthOrPct);
             }
-            ColWidth res = ColWidth.create(sum);
-            return res;
+            return ColWidth.create(sum);
         }
 
         /// <summary>
@@ -363,8 +345,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
                 }
                 throw Err.errM(optWidthOrPct);
             }
-            ColWidth res = ColWidth.create(sum);
-            return res;
+            return ColWidth.create(sum);
         }
 
         /// <summary>
@@ -397,8 +378,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
                 }
                 throw Err.errM(optWidthOrPct);
             }
-            ColWidth res = ColWidth.create(sum);
-            return res;
+            return ColWidth.create(sum);
         }
 
         /// <summary>
@@ -425,8 +405,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.typema
                 }
                 throw Err.errM(optWidthOrPct);
             }
-            ColWidth res = ColWidth.create(sum);
-            return res;
+            return ColWidth.create(sum);
         }
 
         /// <summary>

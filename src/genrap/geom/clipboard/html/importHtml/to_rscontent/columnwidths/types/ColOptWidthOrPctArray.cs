@@ -69,8 +69,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
             return result;
         }
         public virtual ColOptWidthOrPct get(int ix) {
-            ColOptWidthOrPct result = (ColOptWidthOrPct)arr.get(ix);
-            return result;
+            return (ColOptWidthOrPct)arr.get(ix);
         }
         public virtual int find(ColOptWidthOrPct elem) {
             return arr.find(elem);

@@ -86,8 +86,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
         }
 
         public virtual genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ColWidth get(int ix) {
-            genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ColWidth res = (genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ColWidth) arr.get(ix);
-            return res;
+            return (genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ColWidth) arr.get(ix);
         }
 
         public virtual int find(genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ColWidth elem) {

@@ -89,8 +89,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
         }
 
         public virtual genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ColWidthOrPct get(int ix) {
-            genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ColWidthOrPct res = (genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ColWidthOrPct) arr.get(ix);
-            return res;
+            return (genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ColWidthOrPct) arr.get(ix);
         }
 
         public virtual int find(genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ColWidthOrPct elem) {

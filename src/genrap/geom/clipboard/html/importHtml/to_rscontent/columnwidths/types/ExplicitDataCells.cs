@@ -88,8 +88,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
         }
 
         public virtual genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitDataRow get(int ix) {
-            genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitDataRow res = (genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitDataRow) arr.get(ix);
-            return res;
+            return (genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitDataRow) arr.get(ix);
         }
 
         public virtual int find(genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitDataRow elem) {

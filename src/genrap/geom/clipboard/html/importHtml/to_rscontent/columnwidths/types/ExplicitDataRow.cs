@@ -89,8 +89,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
         }
 
         public virtual genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitContentData get(int ix) {
-            genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitContentData res = (genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitContentData) arr.get(ix);
-            return res;
+            return (genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitContentData) arr.get(ix);
         }
 
         public virtual int find(genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitContentData elem) {

@@ -89,8 +89,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types 
         }
 
         public virtual genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitTableData get(int ix) {
-            genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitTableData res = (genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitTableData) arr.get(ix);
-            return res;
+            return (genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitTableData) arr.get(ix);
         }
 
         public virtual int find(genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types.ExplicitTableData elem) {

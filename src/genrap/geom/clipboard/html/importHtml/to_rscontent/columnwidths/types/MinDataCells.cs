@@ -98,8 +98,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types
 		
 		public virtual MinDataRow @get(int ix)
 		{
-			MinDataRow elem = (MinDataRow) arr.get(ix);
-			return elem;
+			return (MinDataRow) arr.get(ix);
 		}
 		
 		public virtual int find(MinDataRow elem)

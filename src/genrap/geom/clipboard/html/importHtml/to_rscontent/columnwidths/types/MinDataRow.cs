@@ -97,8 +97,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types
 		
 		public virtual MinContentData @get(int ix)
 		{
-			MinContentData elem = (MinContentData) arr.get(ix);
-			return elem;
+			return (MinContentData) arr.get(ix);
 		}
 		
 		public virtual int find(MinContentData elem)

@@ -96,8 +96,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.types
 		
 		public virtual MinTableData @get(int ix)
 		{
-			MinTableData elem = (MinTableData) arr.get(ix);
-			return elem;
+			return (MinTableData) arr.get(ix);
 		}
 		
 		public virtual int find(MinTableData elem)

@@ -116,8 +116,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 		{
 			ColWidth nonPctSum = Utils.summarizeNonPct(colOptWidthOrPctArray);
 			ColWidth widthForPctSum = Utils.summarizeWidthsForPct(colOptWidthOrPctArray);
-			ColWidth infiniteWidth = Utils.addWidths(nonPctSum, widthForPctSum);
-			return infiniteWidth;
+			return Utils.addWidths(nonPctSum, widthForPctSum);
 		}
 	}
 }

@@ -128,8 +128,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.column
 		public virtual ColPctOrMin get(int ix)
 		{
 			// The cast holds because only ColPctOrMin values are ever stored.
-			ColPctOrMin result = (ColPctOrMin)this.arr.get(ix);
-			return result;
+			return (ColPctOrMin)this.arr.get(ix);
 		}
 
 		public virtual int find(ColPctOrMin elem)

@@ -127,8 +127,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.scalin
 
 		public virtual ColPctOrMin get(int ix)
 		{
-			ColPctOrMin result = (ColPctOrMin)this.arr.get(ix);
-			return result;
+			return (ColPctOrMin)this.arr.get(ix);
 		}
 
 		public virtual int find(ColPctOrMin elem)

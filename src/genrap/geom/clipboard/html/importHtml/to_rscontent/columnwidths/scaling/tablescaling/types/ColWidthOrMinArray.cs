@@ -68,8 +68,7 @@ namespace genrap.geom.clipboard.html.importHtml.to_rscontent.columnwidths.scalin
             return result;
         }
         public virtual ColWidthOrMin get(int ix) {
-            ColWidthOrMin result = (ColWidthOrMin)arr.get(ix);
-            return result;
+            return (ColWidthOrMin)arr.get(ix);
         }
         public virtual int find(ColWidthOrMin elem) {
             return arr.find(elem);
