@@ -14,15 +14,13 @@ namespace ocean.common
 		[JavaFlags(25)]
 		public static EqualsComparator getReferenceComparator()
 		{
-			EqualsComparator c = new Comparators.ReferenceEqualsComparator();
-			return c;
+			return new Comparators.ReferenceEqualsComparator();
 		}
 		
 		[JavaFlags(25)]
 		public static EqualsComparator getEqualsComparator()
 		{
-			EqualsComparator c = new Comparators.ValueEqualsComparator();
-			return c;
+			return new Comparators.ValueEqualsComparator();
 		}
 		
 		public Comparators():base()
@@ -34,15 +32,13 @@ namespace ocean.common
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object _jvc = base.MemberwiseClone();
-			return _jvc;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-			return _jvm;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 		
 		[JavaFlags(32)][JavaInterfaces("1;ocean/common/EqualsComparator;")]
@@ -51,8 +47,7 @@ namespace ocean.common
 		{
 			public virtual bool compare(System.Object o1, System.Object o2)
 			{
-				bool _jvm__ret_2 = o1 == o2;
-				return _jvm__ret_2;
+				return o1 == o2;
 			}
 			public ReferenceEqualsComparator():base()
 			{
@@ -63,15 +58,13 @@ namespace ocean.common
 			public virtual System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object _jvc = base.MemberwiseClone();
-				return _jvc;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-				return _jvm;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -109,15 +102,13 @@ namespace ocean.common
 			public virtual System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object _jvc = base.MemberwiseClone();
-				return _jvc;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-				return _jvm;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 	}

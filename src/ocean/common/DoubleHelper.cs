@@ -31,16 +31,14 @@ namespace ocean.common
 			
 			if (StringImpl.length(s) == 0)
 			{
-				bool _jvm__ret_5 = false;
-				return _jvm__ret_5;
+				return false;
 			}
 			
 			if (StringImpl.charAt(s, 0) == '-')
 			{
 				if (StringImpl.length(s) == 1)
 				{
-					bool _jvm__ret_6 = false;
-					return _jvm__ret_6;
+					return false;
 				}
 				
 				i += 1;
@@ -72,8 +70,7 @@ namespace ocean.common
 				
 				if (c == 'E' || c == 'e')
 				{
-					bool _jvm__ret_7 = foundDigit && isExpotential(i + 1, s);
-					return _jvm__ret_7;
+					return foundDigit && isExpotential(i + 1, s);
 				}
 				
 				return false;
@@ -133,15 +130,13 @@ namespace ocean.common
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object _jvc = base.MemberwiseClone();
-			return _jvc;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-			return _jvm;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

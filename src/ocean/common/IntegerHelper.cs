@@ -21,8 +21,7 @@ namespace ocean.common
 			
 			if (integer == 0)
 			{
-				System.String _jvm__ret_8 = "0";
-				return _jvm__ret_8;
+				return "0";
 			}
 			
 			buf = null;
@@ -44,8 +43,7 @@ namespace ocean.common
 				}
 			}
 			while (shift > 0);
-			System.String _jvm__ret_9 = buf.ToString();
-			return _jvm__ret_9;
+			return buf.ToString();
 		}
 		private static char getHexChar(int mazk)
 		{
@@ -150,15 +148,13 @@ namespace ocean.common
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object _jvc = base.MemberwiseClone();
-			return _jvc;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-			return _jvm;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

@@ -36,15 +36,13 @@ namespace ocean.common
 			public System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object _jvc = base.MemberwiseClone();
-				return _jvc;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-				return _jvm;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -66,8 +64,7 @@ namespace ocean.common
 				throw new NoSuchElementException();
 			}
 			
-			System.Object _jvm__ret_11 = this.head.next.obj;
-			return _jvm__ret_11;
+			return this.head.next.obj;
 		}
 		
 		public virtual System.Object getLast()
@@ -77,8 +74,7 @@ namespace ocean.common
 				throw new NoSuchElementException();
 			}
 			
-			System.Object _jvm__ret_12 = this.head.prev.obj;
-			return _jvm__ret_12;
+			return this.head.prev.obj;
 		}
 		
 		/// <summary>
@@ -126,8 +122,7 @@ namespace ocean.common
 		
 		public virtual bool isEmpty()
 		{
-			bool _jvm__ret_14 = size_Renamed == 0;
-			return _jvm__ret_14;
+			return size_Renamed == 0;
 		}
 		
 		public virtual void  addFirst(System.Object o)
@@ -180,8 +175,7 @@ namespace ocean.common
 		
 		public virtual Iterator iterator()
 		{
-			Iterator _jvm__ret_15 = new ListItr(this);
-			return _jvm__ret_15;
+			return new ListItr(this);
 		}
 		
 		[JavaFlags(4227077)]
@@ -189,15 +183,13 @@ namespace ocean.common
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object _jvc = base.MemberwiseClone();
-			return _jvc;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-			return _jvm;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 		
 		/// <summary>
@@ -218,8 +210,7 @@ namespace ocean.common
 			
 			public bool hasNext()
 			{
-				bool _jvm__ret_16 = this.nextPos != this.owner.size_Renamed;
-				return _jvm__ret_16;
+				return this.nextPos != this.owner.size_Renamed;
 			}
 			
 			public System.Object next()
@@ -233,8 +224,7 @@ namespace ocean.common
 				this.nextEntry = this.nextEntry.next;
 				this.nextPos++;
 				
-				System.Object _jvm__ret_17 = this.last.obj;
-				return _jvm__ret_17;
+				return this.last.obj;
 			}
 			
 			public void  remove()
@@ -282,15 +272,13 @@ namespace ocean.common
 			public System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object _jvc = base.MemberwiseClone();
-				return _jvc;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-				return _jvm;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 	}

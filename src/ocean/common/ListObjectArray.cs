@@ -30,15 +30,13 @@ namespace ocean.common
 			public virtual System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object _jvc = base.MemberwiseClone();
-				return _jvc;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-				return _jvm;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -71,8 +69,7 @@ namespace ocean.common
 				answer = answer.add(Array.get(arr, i));
 			}
 			
-			ListObjectArray _jvm__ret_20 = answer;
-			return _jvm__ret_20;
+			return answer;
 		}
 		
 		public int size()
@@ -96,8 +93,7 @@ namespace ocean.common
 				this.arr = buildArray(this.count, this.head);
 			}
 			
-			System.Object _jvm__ret_22 = this.arr[i];
-			return _jvm__ret_22;
+			return this.arr[i];
 		}
 		
 		private static System.Object[] buildArray(int size, ListObjectArray.ListEntry head)
@@ -115,8 +111,7 @@ namespace ocean.common
 				e = e.prev;
 			}
 			
-			System.Object[] _jvm__ret_23 = arr_Renamed;
-			return _jvm__ret_23;
+			return arr_Renamed;
 		}
 		
 		public ListObjectArray put(int i, System.Object v)
@@ -132,14 +127,12 @@ namespace ocean.common
 			// i private to this copy. The shared prefix is untouched.
 			ListObjectArray.ListEntry target = copyTail(newHead, this.count - i - 1);
 			target.o = v;
-			ListObjectArray _jvm__ret_24 = new ListObjectArray(newHead, this.count);
-			return _jvm__ret_24;
+			return new ListObjectArray(newHead, this.count);
 		}
 		
 		public ListObjectArray add(System.Object o)
 		{
-			ListObjectArray _jvm__ret_25 = new ListObjectArray(new ListEntry(this.head, o), this.count + 1);
-			return _jvm__ret_25;
+			return new ListObjectArray(new ListEntry(this.head, o), this.count + 1);
 		}
 		
 		public ListObjectArray insert(int i, System.Object o)
@@ -156,8 +149,7 @@ namespace ocean.common
 			
 			if (i == this.count)
 			{
-				ListObjectArray _jvm__ret_26 = add(o);
-				return _jvm__ret_26;
+				return add(o);
 			}
 			
 			newHead = copy(this.head);
@@ -167,14 +159,12 @@ namespace ocean.common
 			target.prev = added;
 			
 			newList = new ListObjectArray(newHead, this.count + 1);
-			ListObjectArray _jvm__ret_27 = newList;
-			return _jvm__ret_27;
+			return newList;
 		}
 		
 		private static ListObjectArray.ListEntry copy(ListObjectArray.ListEntry entry)
 		{
-			ListObjectArray.ListEntry _jvm__ret_28 = new ListEntry(entry.prev, entry.o);
-			return _jvm__ret_28;
+			return new ListEntry(entry.prev, entry.o);
 		}
 		
 		private static ListObjectArray.ListEntry copyTail(ListObjectArray.ListEntry last, int numElems)
@@ -186,8 +176,7 @@ namespace ocean.common
 				last = copied;
 			}
 			
-			ListObjectArray.ListEntry _jvm__ret_29 = last;
-			return _jvm__ret_29;
+			return last;
 		}
 		
 		/// <summary>
@@ -218,8 +207,7 @@ namespace ocean.common
 			
 			if (i == this.count - 1)
 			{
-				ListObjectArray _jvm__ret_32 = new ListObjectArray(this.head.prev, this.count - 1);
-				return _jvm__ret_32;
+				return new ListObjectArray(this.head.prev, this.count - 1);
 			}
 			
 			ListObjectArray.ListEntry newHead = copy(this.head);
@@ -228,14 +216,12 @@ namespace ocean.common
 			ListObjectArray.ListEntry target = copyTail(newHead, this.count - i - 2);
 			target.prev = target.prev.prev;
 			
-			ListObjectArray _jvm__ret_33 = new ListObjectArray(newHead, this.count - 1);
-			return _jvm__ret_33;
+			return new ListObjectArray(newHead, this.count - 1);
 		}
 		
 		public override bool Equals(System.Object objOrNull)
 		{
-			bool _jvm__ret_34 = objOrNull == this || (objOrNull != null && objOrNull is ListObjectArray && ((ListObjectArray) objOrNull).count == this.count && this.equalsAllElem((ListObjectArray) objOrNull));
-			return _jvm__ret_34;
+			return objOrNull == this || (objOrNull != null && objOrNull is ListObjectArray && ((ListObjectArray) objOrNull).count == this.count && this.equalsAllElem((ListObjectArray) objOrNull));
 		}
 		
 		private bool equalsAllElem(ListObjectArray arr)
@@ -258,8 +244,7 @@ namespace ocean.common
 				}
 			}
 			
-			bool _jvm__ret_35 = myHead == head2;
-			return _jvm__ret_35;
+			return myHead == head2;
 		}
 		
 		[JavaFlags(4227077)]
@@ -267,15 +252,13 @@ namespace ocean.common
 		public System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object _jvc = base.MemberwiseClone();
-			return _jvc;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-			return _jvm;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

@@ -28,15 +28,13 @@ namespace ocean.common
 			public virtual System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object _jvc = base.MemberwiseClone();
-				return _jvc;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-				return _jvm;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 		
@@ -86,8 +84,7 @@ namespace ocean.common
 					System.Threading.Monitor.Exit(__lockobj_3);
 				}
 				
-				Disposable _jvm__ret_19 = new ListenerList.ListenerRegistration(this, proc);
-				return _jvm__ret_19;
+				return new ListenerList.ListenerRegistration(this, proc);
 			}
 			finally
 			{
@@ -141,15 +138,13 @@ namespace ocean.common
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object _jvc = base.MemberwiseClone();
-			return _jvc;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-			return _jvm;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 		
 		[JavaFlags(32)][JavaInterfaces("1;ocean/common/Disposable;")]
@@ -204,15 +199,13 @@ namespace ocean.common
 			public virtual System.Object MemberwiseClone()
 			{
 				ObjectImpl.clone((System.Object) this);
-				System.Object _jvc = base.MemberwiseClone();
-				return _jvc;
+				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override System.String ToString()
 			{
-				System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-				return _jvm;
+				return ObjectImpl.jloToString((System.Object) this);
 			}
 		}
 	}

@@ -218,15 +218,13 @@ namespace ocean.common
 		public virtual System.Object MemberwiseClone()
 		{
 			ObjectImpl.clone((System.Object) this);
-			System.Object _jvc = base.MemberwiseClone();
-			return _jvc;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override System.String ToString()
 		{
-			System.String _jvm = ObjectImpl.jloToString((System.Object) this);
-			return _jvm;
+			return ObjectImpl.jloToString((System.Object) this);
 		}
 	}
 }

@@ -187,8 +187,7 @@ namespace ocean.models
 
             public virtual Object get()
             {
-                Object r = model.get();
-                return r;
+                return model.get();
             }
         }
     }

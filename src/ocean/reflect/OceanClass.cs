@@ -30,8 +30,7 @@ namespace ocean.reflect
          */
         public static OceanClass createFromClass(Class cls)
         {
-            OceanClass ret = new OceanClass(cls);
-            return ret;
+            return new OceanClass(cls);
         }
 
         /**
@@ -138,14 +137,12 @@ namespace ocean.reflect
          */
         public virtual OceanMethod getJMethod(java.lang.reflect.Method method)
         {
-            OceanMethod ret = new MyMethod(this,method);
-            return ret;
+            return new MyMethod(this,method);
         }
 
         public virtual Class getJClass()
         {
-            Class ret = cls;
-            return ret;
+            return cls;
         }
 
         private class MyMethod : OceanMethod
@@ -163,8 +160,7 @@ namespace ocean.reflect
 
             public virtual System.String getName()
             {
-                System.String ret = method.getName();
-                return ret;
+                return method.getName();
             }
 
             public virtual void invoke(System.Object o, System.Object[] args)

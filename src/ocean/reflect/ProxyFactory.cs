@@ -20,8 +20,7 @@ namespace ocean.reflect
 		public static Object create(OceanClass cls, ProxyHandler handler)
 		{
 			MyProxy mp = new MyProxy(cls, handler);
-			Object transparentProxy = mp.GetTransparentProxy();
-			return transparentProxy;
+			return mp.GetTransparentProxy();
 		}
 
 		/// <summary>
@@ -135,8 +134,7 @@ namespace ocean.reflect
 				handler.invoke(mm, args);
 				// Every call reports Integer(1) as its return value and passes no out arguments,
 				// whatever the handler did.
-				System.Runtime.Remoting.Messaging.IMessage ret = new System.Runtime.Remoting.Messaging.ReturnMessage(new Integer(1), null, 0, null, null);
-				return ret;
+				return new System.Runtime.Remoting.Messaging.ReturnMessage(new Integer(1), null, 0, null, null);
 			}
 		}
 	}

@@ -66,8 +66,7 @@ namespace ocean.tests
 
 		private java.lang.Runnable createTest()
 		{
-			java.lang.Runnable run = new ThreadRunAnonymousInnerClassHelper(this);
-			return run;
+			return new ThreadRunAnonymousInnerClassHelper(this);
 		}
 
 		private class ThreadRunAnonymousInnerClassHelper : java.lang.Runnable

@@ -36,8 +36,7 @@ namespace schema.schemaxml
 
 		public static String writeXML(SchemaTraverser obj, Schema schema, String typeName)
 		{
-			String result = writeXML(obj, schema, typeName, ConverterCol.createEmpty());
-			return result;
+			return writeXML(obj, schema, typeName, ConverterCol.createEmpty());
 		}
 
 		/// <remarks>
@@ -97,8 +96,7 @@ namespace schema.schemaxml
 			StringWriter writer = new StringWriter();
 			XMLOutput @out = new XMLOutput(writer);
 			write(@out, schema, typeName, obj, converters);
-			String result = writer.getBuffer().ToString();
-			return result;
+			return writer.getBuffer().ToString();
 		}
 
 		private static void write(XMLOutput @out, Schema schema, String typeName, SchemaTraverser obj, ConverterCol converters)

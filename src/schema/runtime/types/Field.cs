@@ -49,28 +49,23 @@ namespace schema.runtime.types
             SchemaException.ensure(type != null);
             SchemaException.ensure(true);
             SchemaException.ensure(hints != null);
-            var obj = new Field(name, type, optional, hints);
-            return obj;
+            return new Field(name, type, optional, hints);
         }
         virtual public System.String getName()
         {
-            var ret = this.name;
-            return ret;
+            return this.name;
         }
         virtual public System.String getType()
         {
-            var ret = this.type;
-            return ret;
+            return this.type;
         }
         virtual public bool getOptional()
         {
-            var ret = this.optional;
-            return ret;
+            return this.optional;
         }
         virtual public HintArray getHints()
         {
-            var ret = this.hints;
-            return ret;
+            return this.hints;
         }
         /// <summary>
         /// Copy-on-change: this instance is left unchanged, and the new copy starts with an empty
@@ -79,32 +74,27 @@ namespace schema.runtime.types
         virtual public Field setName(System.String name)
         {
             SchemaException.ensure(name != null);
-            var ret = new Field(name, this.type, this.optional, this.hints);
-            return ret;
+            return new Field(name, this.type, this.optional, this.hints);
         }
         virtual public Field setType(System.String type)
         {
             SchemaException.ensure(type != null);
-            var ret = new Field(this.name, type, this.optional, this.hints);
-            return ret;
+            return new Field(this.name, type, this.optional, this.hints);
         }
         virtual public Field setOptional(bool optional)
         {
             SchemaException.ensure(true);
-            var ret = new Field(this.name, this.type, optional, this.hints);
-            return ret;
+            return new Field(this.name, this.type, optional, this.hints);
         }
         virtual public Field setHints(HintArray hints)
         {
             SchemaException.ensure(hints != null);
-            var ret = new Field(this.name, this.type, this.optional, hints);
-            return ret;
+            return new Field(this.name, this.type, this.optional, hints);
         }
         public override bool Equals(System.Object obj)
         {
             var a = obj;
-            var ret = (a != null) && (a is Field && this.eq((Field) a));
-            return ret;
+            return (a != null) && (a is Field && this.eq((Field) a));
         }
         /// <summary>
         /// Compares by value: name and type by ordinal string equality, optional flag, then hints
@@ -118,29 +108,25 @@ namespace schema.runtime.types
             if ((System.Object) this == (System.Object) obj) {
                 return true;
             }
-            var ret = Field.eqName(this, obj) && Field.eqType(this, obj) && Field.eqOptional(this, obj) && Field.eqHints(this, obj);
-            return ret;
+            return Field.eqName(this, obj) && Field.eqType(this, obj) && Field.eqOptional(this, obj) && Field.eqHints(this, obj);
         }
         static private bool eqName(Field o1, Field o2)
         {
             var x1 = o1.getName();
             var x2 = o2.getName();
-            var ret = ((x1 == null) ? x2 == null : ((x2 != null) && System.String.Equals(x1, x2)));
-            return ret;
+            return ((x1 == null) ? x2 == null : ((x2 != null) && System.String.Equals(x1, x2)));
         }
         static private bool eqType(Field o1, Field o2)
         {
             var x1 = o1.getType();
             var x2 = o2.getType();
-            var ret = ((x1 == null) ? x2 == null : ((x2 != null) && System.String.Equals(x1, x2)));
-            return ret;
+            return ((x1 == null) ? x2 == null : ((x2 != null) && System.String.Equals(x1, x2)));
         }
         static private bool eqOptional(Field o1, Field o2)
         {
             var x1 = o1.getOptional();
             var x2 = o2.getOptional();
-            var ret = (x1 == x2);
-            return ret;
+            return (x1 == x2);
         }
         static private bool eqHints(Field o1, Field o2)
         {
@@ -148,8 +134,7 @@ namespace schema.runtime.types
             var x2 = o2.getHints();
             // The null checks only matter for instances built without create. Through the
             // factories, hints is never null.
-            var ret = ((x1 == null) ? x2 == null : ((x2 != null) && x1.eq(x2)));
-            return ret;
+            return ((x1 == null) ? x2 == null : ((x2 != null) && x1.eq(x2)));
         }
         /// <summary>
         /// Debug text in the form {Name=..., Type=..., Optional=..., Hints=[...]}. It is not meant
@@ -171,8 +156,7 @@ namespace schema.runtime.types
             sb.append("Hints=");
             sb.append((System.Object) this.getHints());
             sb.append("}");
-            var ret = sb.ToString();
-            return ret;
+            return sb.ToString();
         }
         /// <summary>
         /// Computed lazily from the same four fields that eq compares, so equal fields give equal
@@ -194,16 +178,14 @@ namespace schema.runtime.types
                 // computed" and the hash would be recomputed on every call.
                 this.hash = (h != 0) ? h : Field.TYPE_HASH;
             }
-            var ret = this.hash;
-            return ret;
+            return this.hash;
         }
         [vjc::JavaFlags(4227077)]
         [vjc::JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         virtual public Object MemberwiseClone()
         {
             vjl::ObjectImpl.clone(this);
-            var res_ = base.MemberwiseClone();
-            return res_;
+            return base.MemberwiseClone();
         }
     }
 }

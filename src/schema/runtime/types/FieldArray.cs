@@ -38,19 +38,16 @@ namespace schema.runtime.types
         /// </summary>
         virtual public bool eq(FieldArray obj)
         {
-            var ret = this.arr.Equals(obj.arr);
-            return ret;
+            return this.arr.Equals(obj.arr);
         }
         public override bool Equals(System.Object obj)
         {
             var a = obj;
-            var ret = (a != null) && (a is FieldArray && this.eq((FieldArray) a));
-            return ret;
+            return (a != null) && (a is FieldArray && this.eq((FieldArray) a));
         }
         virtual public int size()
         {
-            var ret = this.arr.size();
-            return ret;
+            return this.arr.size();
         }
         /// <summary>
         /// Appends at the end and returns the new list. A null element is rejected before the
@@ -59,33 +56,28 @@ namespace schema.runtime.types
         virtual public FieldArray add(Field elem)
         {
             SchemaException.ensure(elem != null);
-            var ret = new FieldArray(this.arr.add(elem));
-            return ret;
+            return new FieldArray(this.arr.add(elem));
         }
         virtual public FieldArray put(int i, Field elem)
         {
             SchemaException.ensure(elem != null);
-            var ret = new FieldArray(this.arr.put(i, elem));
-            return ret;
+            return new FieldArray(this.arr.put(i, elem));
         }
         virtual public FieldArray insert(int pos, Field elem)
         {
             SchemaException.ensure(elem != null);
-            var ret = new FieldArray(this.arr.insert(pos, elem));
-            return ret;
+            return new FieldArray(this.arr.insert(pos, elem));
         }
         /// <summary>
         /// Index range checking is left to ObjectArray.
         /// </summary>
         virtual public FieldArray remove(int index)
         {
-            var ret = new FieldArray(this.arr.remove(index));
-            return ret;
+            return new FieldArray(this.arr.remove(index));
         }
         virtual public FieldArray move(int oldpos, int newpos)
         {
-            var ret = new FieldArray(this.arr.move(oldpos, newpos));
-            return ret;
+            return new FieldArray(this.arr.move(oldpos, newpos));
         }
         /// <summary>
         /// Appends obj's elements one at a time, in order. Each step creates a new list, so the
@@ -97,14 +89,12 @@ namespace schema.runtime.types
             for (var i = 0; i < obj.size(); i++) {
                 b = b.add(obj.get(i));
             }
-            var ret = b;
-            return ret;
+            return b;
         }
         virtual public Field get(int ix)
         {
             var val = (Field) this.arr.get(ix);
-            var ret = val;
-            return ret;
+            return val;
         }
         /// <summary>
         /// Uses the element search of ObjectArray. The result for a missing element is whatever
@@ -112,8 +102,7 @@ namespace schema.runtime.types
         /// </summary>
         virtual public int find(Field elem)
         {
-            var ret = this.arr.find(elem);
-            return ret;
+            return this.arr.find(elem);
         }
         public override System.String ToString()
         {
@@ -128,24 +117,21 @@ namespace schema.runtime.types
                 }
             }
             sb.append("]");
-            var ret = sb.ToString();
-            return ret;
+            return sb.ToString();
         }
         /// <summary>
         /// Delegates to the underlying array, which keeps the hash consistent with eq.
         /// </summary>
         public override int GetHashCode()
         {
-            var ret = this.arr.GetHashCode();
-            return ret;
+            return this.arr.GetHashCode();
         }
         [vjc::JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [vjc::JavaFlags(4227077)]
         virtual public Object MemberwiseClone()
         {
             vjl::ObjectImpl.clone(this);
-            var res_ = base.MemberwiseClone();
-            return res_;
+            return base.MemberwiseClone();
         }
     }
 }

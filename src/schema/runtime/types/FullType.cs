@@ -37,18 +37,15 @@ namespace schema.runtime.types
         {
             SchemaException.ensure(schema != null);
             SchemaException.ensure(typeDef != null);
-            var obj = new FullType(schema, typeDef);
-            return obj;
+            return new FullType(schema, typeDef);
         }
         virtual public Schema getSchema()
         {
-            var ret = this.schema;
-            return ret;
+            return this.schema;
         }
         virtual public TypeDef getTypeDef()
         {
-            var ret = this.typeDef;
-            return ret;
+            return this.typeDef;
         }
         /// <summary>
         /// Returns a copy with the new schema. The copy gets its own empty hash cache.
@@ -56,20 +53,17 @@ namespace schema.runtime.types
         virtual public FullType setSchema(Schema schema)
         {
             SchemaException.ensure(schema != null);
-            var ret = new FullType(schema, this.typeDef);
-            return ret;
+            return new FullType(schema, this.typeDef);
         }
         virtual public FullType setTypeDef(TypeDef typeDef)
         {
             SchemaException.ensure(typeDef != null);
-            var ret = new FullType(this.schema, typeDef);
-            return ret;
+            return new FullType(this.schema, typeDef);
         }
         public override bool Equals(System.Object obj)
         {
             var a = obj;
-            var ret = (a != null) && (a is FullType && this.eq((FullType) a));
-            return ret;
+            return (a != null) && (a is FullType && this.eq((FullType) a));
         }
         /// <summary>
         /// Value equality that delegates to Schema.eq and TypeDef.eq. Returns true at once for the
@@ -83,22 +77,19 @@ namespace schema.runtime.types
             if ((System.Object) this == (System.Object) obj) {
                 return true;
             }
-            var ret = FullType.eqSchema(this, obj) && FullType.eqTypeDef(this, obj);
-            return ret;
+            return FullType.eqSchema(this, obj) && FullType.eqTypeDef(this, obj);
         }
         static private bool eqSchema(FullType o1, FullType o2)
         {
             var x1 = o1.getSchema();
             var x2 = o2.getSchema();
-            var ret = ((x1 == null) ? x2 == null : ((x2 != null) && x1.eq(x2)));
-            return ret;
+            return ((x1 == null) ? x2 == null : ((x2 != null) && x1.eq(x2)));
         }
         static private bool eqTypeDef(FullType o1, FullType o2)
         {
             var x1 = o1.getTypeDef();
             var x2 = o2.getTypeDef();
-            var ret = ((x1 == null) ? x2 == null : ((x2 != null) && x1.eq(x2)));
-            return ret;
+            return ((x1 == null) ? x2 == null : ((x2 != null) && x1.eq(x2)));
         }
         /// <summary>
         /// Debug text only. It embeds the full ToString of the schema, which can be long.
@@ -113,8 +104,7 @@ namespace schema.runtime.types
             sb.append("typeDef=");
             sb.append((System.Object) this.getTypeDef());
             sb.append("}");
-            var ret = sb.ToString();
-            return ret;
+            return sb.ToString();
         }
         /// <summary>
         /// Depends only on the two fields that eq compares, so equal values hash alike.
@@ -129,16 +119,14 @@ namespace schema.runtime.types
                 // meaningful.
                 this.hash = (h != 0) ? h : FullType.TYPE_HASH;
             }
-            var ret = this.hash;
-            return ret;
+            return this.hash;
         }
         [vjc::JavaFlags(4227077)]
         [vjc::JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         virtual public Object MemberwiseClone()
         {
             vjl::ObjectImpl.clone(this);
-            var res_ = base.MemberwiseClone();
-            return res_;
+            return base.MemberwiseClone();
         }
     }
 }

@@ -40,18 +40,15 @@ namespace schema.runtime.types
         /// </summary>
         static public Hint createJava(JavaHint value)
         {
-            var obj = new Hint(0, value);
-            return obj;
+            return new Hint(0, value);
         }
         static public Hint createXml(XmlHint value)
         {
-            var obj = new Hint(1, value);
-            return obj;
+            return new Hint(1, value);
         }
         virtual public bool isJava()
         {
-            var ret = this.variant == 0;
-            return ret;
+            return this.variant == 0;
         }
         /// <summary>
         /// Fails through ensure when the variant is not Java, instead of casting the wrong type.
@@ -59,19 +56,16 @@ namespace schema.runtime.types
         virtual public JavaHint asJava()
         {
             SchemaException.ensure(this.isJava());
-            var ret = (JavaHint) this.value;
-            return ret;
+            return (JavaHint) this.value;
         }
         virtual public bool isXml()
         {
-            var ret = this.variant == 1;
-            return ret;
+            return this.variant == 1;
         }
         virtual public XmlHint asXml()
         {
             SchemaException.ensure(this.isXml());
-            var ret = (XmlHint) this.value;
-            return ret;
+            return (XmlHint) this.value;
         }
         /// <summary>
         /// Checks that the variant is one of the known ones. It throws only for a variant outside 0
@@ -105,12 +99,10 @@ namespace schema.runtime.types
         public override System.String ToString()
         {
             if (this.isJava()) {
-                var ret = "java(" + this.asJava() + ")";
-                return ret;
+                return "java(" + this.asJava() + ")";
             }
             if (this.isXml()) {
-                var ret_ = "xml(" + this.asXml() + ")";
-                return ret_;
+                return "xml(" + this.asXml() + ")";
             }
             throw SchemaException.err();
         }
@@ -125,14 +117,12 @@ namespace schema.runtime.types
             if ((System.Object) this == (System.Object) obj) {
                 return true;
             }
-            var ret = (this.variant == obj.variant) && ((this.value == null) ? obj.value == null : ((obj.value != null) && this.value.Equals(obj.value)));
-            return ret;
+            return (this.variant == obj.variant) && ((this.value == null) ? obj.value == null : ((obj.value != null) && this.value.Equals(obj.value)));
         }
         public override bool Equals(System.Object obj)
         {
             var a = obj;
-            var ret = (a != null) && (a is Hint && this.eq((Hint) a));
-            return ret;
+            return (a != null) && (a is Hint && this.eq((Hint) a));
         }
         public override int GetHashCode()
         {
@@ -152,16 +142,14 @@ namespace schema.runtime.types
                 // 0 is reserved to mean "not computed", so it is replaced by TYPE_HASH.
                 this.hash = (a != 0) ? a : Hint.TYPE_HASH;
             }
-            var ret = this.hash;
-            return ret;
+            return this.hash;
         }
         [vjc::JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [vjc::JavaFlags(4227077)]
         virtual public Object MemberwiseClone()
         {
             vjl::ObjectImpl.clone(this);
-            var res_ = base.MemberwiseClone();
-            return res_;
+            return base.MemberwiseClone();
         }
     }
 }

@@ -34,19 +34,16 @@ namespace schema.runtime.types
         /// </summary>
         virtual public bool eq(HintArray obj)
         {
-            var ret = this.arr.Equals(obj.arr);
-            return ret;
+            return this.arr.Equals(obj.arr);
         }
         public override bool Equals(System.Object obj)
         {
             var a = obj;
-            var ret = (a != null) && (a is HintArray && this.eq((HintArray) a));
-            return ret;
+            return (a != null) && (a is HintArray && this.eq((HintArray) a));
         }
         virtual public int size()
         {
-            var ret = this.arr.size();
-            return ret;
+            return this.arr.size();
         }
         /// <summary>
         /// Appends at the end and returns the new list. A null element is rejected.
@@ -54,33 +51,28 @@ namespace schema.runtime.types
         virtual public HintArray add(Hint elem)
         {
             SchemaException.ensure(elem != null);
-            var ret = new HintArray(this.arr.add(elem));
-            return ret;
+            return new HintArray(this.arr.add(elem));
         }
         virtual public HintArray put(int i, Hint elem)
         {
             SchemaException.ensure(elem != null);
-            var ret = new HintArray(this.arr.put(i, elem));
-            return ret;
+            return new HintArray(this.arr.put(i, elem));
         }
         virtual public HintArray insert(int pos, Hint elem)
         {
             SchemaException.ensure(elem != null);
-            var ret = new HintArray(this.arr.insert(pos, elem));
-            return ret;
+            return new HintArray(this.arr.insert(pos, elem));
         }
         /// <summary>
         /// Index checking is left to ObjectArray.
         /// </summary>
         virtual public HintArray remove(int index)
         {
-            var ret = new HintArray(this.arr.remove(index));
-            return ret;
+            return new HintArray(this.arr.remove(index));
         }
         virtual public HintArray move(int oldpos, int newpos)
         {
-            var ret = new HintArray(this.arr.move(oldpos, newpos));
-            return ret;
+            return new HintArray(this.arr.move(oldpos, newpos));
         }
         /// <summary>
         /// Appends obj's elements in order, one new list per element. An empty obj returns this
@@ -92,22 +84,19 @@ namespace schema.runtime.types
             for (var i = 0; i < obj.size(); i++) {
                 b = b.add(obj.get(i));
             }
-            var ret = b;
-            return ret;
+            return b;
         }
         virtual public Hint get(int ix)
         {
             var val = (Hint) this.arr.get(ix);
-            var ret = val;
-            return ret;
+            return val;
         }
         /// <summary>
         /// Delegates to ObjectArray.find. The result for a missing element follows that method.
         /// </summary>
         virtual public int find(Hint elem)
         {
-            var ret = this.arr.find(elem);
-            return ret;
+            return this.arr.find(elem);
         }
         public override System.String ToString()
         {
@@ -122,24 +111,21 @@ namespace schema.runtime.types
                 }
             }
             sb.append("]");
-            var ret = sb.ToString();
-            return ret;
+            return sb.ToString();
         }
         /// <summary>
         /// Delegates to the underlying array, matching eq.
         /// </summary>
         public override int GetHashCode()
         {
-            var ret = this.arr.GetHashCode();
-            return ret;
+            return this.arr.GetHashCode();
         }
         [vjc::JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [vjc::JavaFlags(4227077)]
         virtual public Object MemberwiseClone()
         {
             vjl::ObjectImpl.clone(this);
-            var res_ = base.MemberwiseClone();
-            return res_;
+            return base.MemberwiseClone();
         }
     }
 }

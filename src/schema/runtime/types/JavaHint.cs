@@ -55,72 +55,60 @@ namespace schema.runtime.types
         /// </summary>
         static public JavaHint createType(PrimitiveTypeHint value)
         {
-            var obj = new JavaHint(0, value);
-            return obj;
+            return new JavaHint(0, value);
         }
         /// <summary>
         /// Returns the shared instance, so repeated calls yield the same reference.
         /// </summary>
         static public JavaHint createModelManipulator()
         {
-            var obj = JavaHint.CONST_MODELMANIPULATOR;
-            return obj;
+            return JavaHint.CONST_MODELMANIPULATOR;
         }
         static public JavaHint createDictionary(DictKey value)
         {
-            var obj = new JavaHint(2, value);
-            return obj;
+            return new JavaHint(2, value);
         }
         static public JavaHint createList()
         {
-            var obj = JavaHint.CONST_LIST;
-            return obj;
+            return JavaHint.CONST_LIST;
         }
         static public JavaHint createGenerateMeta()
         {
-            var obj = JavaHint.CONST_GENERATEMETA;
-            return obj;
+            return JavaHint.CONST_GENERATEMETA;
         }
         static public JavaHint createGenerateMetaWithVariant(VariantName value)
         {
-            var obj = new JavaHint(5, value);
-            return obj;
+            return new JavaHint(5, value);
         }
         static public JavaHint createNianio(NianioTypeHint value)
         {
-            var obj = new JavaHint(6, value);
-            return obj;
+            return new JavaHint(6, value);
         }
         static public JavaHint createNianioAcc()
         {
-            var obj = JavaHint.CONST_NIANIOACC;
-            return obj;
+            return JavaHint.CONST_NIANIOACC;
         }
         /// <summary>
         /// Convenience helper that wraps a bare name in DictKey first.
         /// </summary>
         static public JavaHint mkDictionary(System.String name)
         {
-            var ret = JavaHint.createDictionary(DictKey.create(name));
-            return ret;
+            return JavaHint.createDictionary(DictKey.create(name));
         }
         static public JavaHint mkGenerateMetaWithVariant(System.String name)
         {
-            var ret = JavaHint.createGenerateMetaWithVariant(VariantName.create(name));
-            return ret;
+            return JavaHint.createGenerateMetaWithVariant(VariantName.create(name));
         }
         /// <summary>
         /// extCmdsOrNull is passed to NianioTypeHint.create unchanged.
         /// </summary>
         static public JavaHint mkNianio(NianioElemInfo state, NianioElemInfo extCmdsOrNull)
         {
-            var ret = JavaHint.createNianio(NianioTypeHint.create(state, extCmdsOrNull));
-            return ret;
+            return JavaHint.createNianio(NianioTypeHint.create(state, extCmdsOrNull));
         }
         virtual public bool isType()
         {
-            var ret = this.variant == 0;
-            return ret;
+            return this.variant == 0;
         }
         /// <summary>
         /// Fails through ensure on any other variant, before the cast.
@@ -128,61 +116,50 @@ namespace schema.runtime.types
         virtual public PrimitiveTypeHint asType()
         {
             SchemaException.ensure(this.isType());
-            var ret = (PrimitiveTypeHint) this.value;
-            return ret;
+            return (PrimitiveTypeHint) this.value;
         }
         virtual public bool isModelManipulator()
         {
-            var ret = this.variant == 1;
-            return ret;
+            return this.variant == 1;
         }
         virtual public bool isDictionary()
         {
-            var ret = this.variant == 2;
-            return ret;
+            return this.variant == 2;
         }
         virtual public DictKey asDictionary()
         {
             SchemaException.ensure(this.isDictionary());
-            var ret = (DictKey) this.value;
-            return ret;
+            return (DictKey) this.value;
         }
         virtual public bool isList()
         {
-            var ret = this.variant == 3;
-            return ret;
+            return this.variant == 3;
         }
         virtual public bool isGenerateMeta()
         {
-            var ret = this.variant == 4;
-            return ret;
+            return this.variant == 4;
         }
         virtual public bool isGenerateMetaWithVariant()
         {
-            var ret = this.variant == 5;
-            return ret;
+            return this.variant == 5;
         }
         virtual public VariantName asGenerateMetaWithVariant()
         {
             SchemaException.ensure(this.isGenerateMetaWithVariant());
-            var ret = (VariantName) this.value;
-            return ret;
+            return (VariantName) this.value;
         }
         virtual public bool isNianio()
         {
-            var ret = this.variant == 6;
-            return ret;
+            return this.variant == 6;
         }
         virtual public NianioTypeHint asNianio()
         {
             SchemaException.ensure(this.isNianio());
-            var ret = (NianioTypeHint) this.value;
-            return ret;
+            return (NianioTypeHint) this.value;
         }
         virtual public bool isNianioAcc()
         {
-            var ret = this.variant == 7;
-            return ret;
+            return this.variant == 7;
         }
         /// <summary>
         /// Accepts exactly variants 0 to 7 and throws for anything else.
@@ -251,36 +228,28 @@ namespace schema.runtime.types
         public override System.String ToString()
         {
             if (this.isType()) {
-                var ret = "type(" + this.asType() + ")";
-                return ret;
+                return "type(" + this.asType() + ")";
             }
             if (this.isModelManipulator()) {
-                var ret_ = "modelManipulator";
-                return ret_;
+                return "modelManipulator";
             }
             if (this.isDictionary()) {
-                var ret_ = "dictionary(" + this.asDictionary() + ")";
-                return ret_;
+                return "dictionary(" + this.asDictionary() + ")";
             }
             if (this.isList()) {
-                var ret_ = "list";
-                return ret_;
+                return "list";
             }
             if (this.isGenerateMeta()) {
-                var ret_ = "generateMeta";
-                return ret_;
+                return "generateMeta";
             }
             if (this.isGenerateMetaWithVariant()) {
-                var ret_ = "generateMetaWithVariant(" + this.asGenerateMetaWithVariant() + ")";
-                return ret_;
+                return "generateMetaWithVariant(" + this.asGenerateMetaWithVariant() + ")";
             }
             if (this.isNianio()) {
-                var ret_ = "nianio(" + this.asNianio() + ")";
-                return ret_;
+                return "nianio(" + this.asNianio() + ")";
             }
             if (this.isNianioAcc()) {
-                var ret_ = "nianioAcc";
-                return ret_;
+                return "nianioAcc";
             }
             throw SchemaException.err();
         }
@@ -296,14 +265,12 @@ namespace schema.runtime.types
             if ((System.Object) this == (System.Object) obj) {
                 return true;
             }
-            var ret = (this.variant == obj.variant) && ((this.value == null) ? obj.value == null : ((obj.value != null) && this.value.Equals(obj.value)));
-            return ret;
+            return (this.variant == obj.variant) && ((this.value == null) ? obj.value == null : ((obj.value != null) && this.value.Equals(obj.value)));
         }
         public override bool Equals(System.Object obj)
         {
             var a = obj;
-            var ret = (a != null) && (a is JavaHint && this.eq((JavaHint) a));
-            return ret;
+            return (a != null) && (a is JavaHint && this.eq((JavaHint) a));
         }
         public override int GetHashCode()
         {
@@ -323,16 +290,14 @@ namespace schema.runtime.types
                 // 0 stays reserved to mean "not computed", so it is replaced by TYPE_HASH.
                 this.hash = (a != 0) ? a : JavaHint.TYPE_HASH;
             }
-            var ret = this.hash;
-            return ret;
+            return this.hash;
         }
         [vjc::JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [vjc::JavaFlags(4227077)]
         virtual public Object MemberwiseClone()
         {
             vjl::ObjectImpl.clone(this);
-            var res_ = base.MemberwiseClone();
-            return res_;
+            return base.MemberwiseClone();
         }
     }
 }

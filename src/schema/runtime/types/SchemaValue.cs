@@ -33,14 +33,12 @@ namespace schema.runtime.types
 		/// </summary>
 		public virtual bool eq(schema.runtime.types.SchemaDictBody obj)
 		{
-			bool __result = (bool)(arr.Equals((System.Object)obj.arr));
-			return __result;
+			return (bool)(arr.Equals((System.Object)obj.arr));
 		}
 		
 		public override bool Equals(Object obj)
 		{
-			bool __result = (obj is schema.runtime.types.SchemaDictBody && this.eq((schema.runtime.types.SchemaDictBody)obj));
-			return __result;
+			return (obj is schema.runtime.types.SchemaDictBody && this.eq((schema.runtime.types.SchemaDictBody)obj));
 		}
 		
 		
@@ -55,8 +53,7 @@ namespace schema.runtime.types
 			// Null entries are rejected, so get always returns a non-null element for a valid
 			// index.
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaDictBody __result = new schema.runtime.types.SchemaDictBody(arr.add(elem));
-			return __result;
+			return new schema.runtime.types.SchemaDictBody(arr.add(elem));
 		}
 		
 		/// <summary>
@@ -65,8 +62,7 @@ namespace schema.runtime.types
 		public virtual schema.runtime.types.SchemaDictBody put(int i, schema.runtime.types.SchemaDictBodyElem elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaDictBody __result = new schema.runtime.types.SchemaDictBody(arr.put(i, elem));
-			return __result;
+			return new schema.runtime.types.SchemaDictBody(arr.put(i, elem));
 		}
 		
 		/// <summary>
@@ -75,8 +71,7 @@ namespace schema.runtime.types
 		public virtual schema.runtime.types.SchemaDictBody insert(int pos, schema.runtime.types.SchemaDictBodyElem elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaDictBody __result = new schema.runtime.types.SchemaDictBody(arr.insert(pos, elem));
-			return __result;
+			return new schema.runtime.types.SchemaDictBody(arr.insert(pos, elem));
 		}
 		
 		/// <summary>
@@ -110,8 +105,7 @@ namespace schema.runtime.types
 		
 		public virtual schema.runtime.types.SchemaDictBodyElem get(int ix)
 		{
-			schema.runtime.types.SchemaDictBodyElem __result = (schema.runtime.types.SchemaDictBodyElem) arr.get(ix);
-			return __result;
+			return (schema.runtime.types.SchemaDictBodyElem) arr.get(ix);
 		}
 		
 		/// <summary>Returns the index of the element or Constants. Comparison goes by Object.equals</summary>
@@ -136,8 +130,7 @@ namespace schema.runtime.types
 				}
 			}
 			sb.append("]");
-			System.String __result = sb.ToString();
-			return __result;
+			return sb.ToString();
 		}
 		
 		/// <summary>must be overridden explicitly to be sure that proper 
@@ -155,8 +148,7 @@ namespace schema.runtime.types
 		public virtual System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			System.Object __result = base.MemberwiseClone();
-			return __result;
+			return base.MemberwiseClone();
 		}
 		static SchemaDictBody()
 		{
@@ -232,8 +224,7 @@ namespace schema.runtime.types
 		}
 		public override bool Equals(Object obj)
 		{
-			bool __result = (obj is global::schema.runtime.types.SchemaDictBodyElem && this.eq((global::schema.runtime.types.SchemaDictBodyElem)obj));
-			return __result;
+			return (obj is global::schema.runtime.types.SchemaDictBodyElem && this.eq((global::schema.runtime.types.SchemaDictBodyElem)obj));
 		}
 		
 		public virtual bool eq(global::schema.runtime.types.SchemaDictBodyElem obj)
@@ -250,16 +241,14 @@ namespace schema.runtime.types
 		{
 			global::schema.runtime.types.SchemaRef obj0 = o1.getRef();
 			global::schema.runtime.types.SchemaRef obj1 = o2.getRef();
-			bool __result = obj0 == null ? obj1 == null : obj1 != null && obj0.eq(obj1);
-			return __result;
+			return obj0 == null ? obj1 == null : obj1 != null && obj0.eq(obj1);
 		}
 		
 		private static bool eqSchema(global::schema.runtime.types.SchemaDictBodyElem o1, global::schema.runtime.types.SchemaDictBodyElem o2)
 		{
 			Schema obj0 = o1.getSchema();
 			Schema obj1 = o2.getSchema();
-			bool __result = obj0 == null ? obj1 == null : obj1 != null && obj0.eq(obj1);
-			return __result;
+			return obj0 == null ? obj1 == null : obj1 != null && obj0.eq(obj1);
 		}
 		
 		public override System.String ToString()
@@ -272,8 +261,7 @@ namespace schema.runtime.types
 			sb.append("Schema=");
 			sb.append(this.getSchema());
 			sb.append("}");
-			System.String __result = sb.ToString();
-			return __result;
+			return sb.ToString();
 		}
 		
 		/// <summary>must be overriden so user-defined type hash is used (on V.J..NET side only)</summary>
@@ -365,8 +353,7 @@ namespace schema.runtime.types
 		
 		public override bool Equals(System.Object obj)
 		{
-			bool __result = (obj is schema.runtime.types.SchemaFieldValue && this.eq((schema.runtime.types.SchemaFieldValue)obj));
-			return __result;
+			return (obj is schema.runtime.types.SchemaFieldValue && this.eq((schema.runtime.types.SchemaFieldValue)obj));
 		}
 		
 		public virtual bool eq(schema.runtime.types.SchemaFieldValue obj)
@@ -383,16 +370,14 @@ namespace schema.runtime.types
 		{
 			System.String obj0 = o1.getName();
 			System.String obj1 = o2.getName();
-			bool __result = obj0 == null ? obj1 == null : obj1 != null && com.ms.vjsharp.lang.StringImpl.equals(obj0, obj1);
-			return __result;
+			return obj0 == null ? obj1 == null : obj1 != null && com.ms.vjsharp.lang.StringImpl.equals(obj0, obj1);
 		}
 		
 		private static bool eqValue(schema.runtime.types.SchemaFieldValue o1, schema.runtime.types.SchemaFieldValue o2)
 		{
 			schema.runtime.types.SchemaValue obj0 = o1.getValue();
 			schema.runtime.types.SchemaValue obj1 = o2.getValue();
-			bool __result = obj0 == null ? obj1 == null : obj1 != null && obj0.eq(obj1);
-			return __result;
+			return obj0 == null ? obj1 == null : obj1 != null && obj0.eq(obj1);
 		}
 		
 		public override System.String ToString()
@@ -405,8 +390,7 @@ namespace schema.runtime.types
 			sb.append("value=");
 			sb.append(this.getValue());
 			sb.append("}");
-			System.String __result = sb.ToString();
-			return __result;
+			return sb.ToString();
 		}
 		
 		/// <summary>must be overriden so user-defined type hash is used (on V.J..NET side only)</summary>
@@ -459,14 +443,12 @@ namespace schema.runtime.types
 		
 		public virtual bool eq(schema.runtime.types.SchemaRef obj)
 		{
-			bool __result = (bool)(arr.Equals((System.Object)obj.arr));
-			return __result;
+			return (bool)(arr.Equals((System.Object)obj.arr));
 		}
 		
 		public override bool Equals(Object obj)
 		{
-			bool __result = (obj is schema.runtime.types.SchemaRef && this.eq((schema.runtime.types.SchemaRef)obj));
-			return __result;
+			return (obj is schema.runtime.types.SchemaRef && this.eq((schema.runtime.types.SchemaRef)obj));
 		}
 		
 		
@@ -480,22 +462,19 @@ namespace schema.runtime.types
 		{
 			// Null names are rejected, so get never returns null for a valid index.
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaRef __result = new schema.runtime.types.SchemaRef(arr.add(elem));
-			return __result;
+			return new schema.runtime.types.SchemaRef(arr.add(elem));
 		}
 		
 		public virtual schema.runtime.types.SchemaRef put(int i, System.String elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaRef __result = new schema.runtime.types.SchemaRef(arr.put(i, elem));
-			return __result;
+			return new schema.runtime.types.SchemaRef(arr.put(i, elem));
 		}
 		
 		public virtual schema.runtime.types.SchemaRef insert(int pos, System.String elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaRef __result = new schema.runtime.types.SchemaRef(arr.insert(pos, elem));
-			return __result;
+			return new schema.runtime.types.SchemaRef(arr.insert(pos, elem));
 		}
 		
 		public virtual schema.runtime.types.SchemaRef remove(int index)
@@ -525,8 +504,7 @@ namespace schema.runtime.types
 		{
 			// Entries are converted back to strings; only strings are ever stored, because add,
 			// put and insert take strings.
-			System.String __result = com.ms.vjsharp.lang.VerifierFix.genCastToString(arr.get(ix));
-			return __result;
+			return com.ms.vjsharp.lang.VerifierFix.genCastToString(arr.get(ix));
 		}
 		
 		/// <summary>Returns the index of the element or Constants. Comparison goes by Object.equals</summary>
@@ -550,8 +528,7 @@ namespace schema.runtime.types
 				}
 			}
 			sb.append("]");
-			System.String __result = sb.ToString();
-			return __result;
+			return sb.ToString();
 		}
 		
 		/// <summary>must be overridden explicitly to be sure that proper 
@@ -569,8 +546,7 @@ namespace schema.runtime.types
 		public virtual System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			System.Object __result = base.MemberwiseClone();
-			return __result;
+			return base.MemberwiseClone();
 		}
 		static SchemaRef()
 		{
@@ -603,14 +579,12 @@ namespace schema.runtime.types
 		
 		public virtual bool eq(schema.runtime.types.SchemaStructValue obj)
 		{
-			bool __result = (bool)(arr.Equals((System.Object)obj.arr));
-			return __result;
+			return (bool)(arr.Equals((System.Object)obj.arr));
 		}
 		
 		public override bool Equals(Object obj)
 		{
-			bool __result = (obj is schema.runtime.types.SchemaStructValue && this.eq((schema.runtime.types.SchemaStructValue)obj));
-			return __result;
+			return (obj is schema.runtime.types.SchemaStructValue && this.eq((schema.runtime.types.SchemaStructValue)obj));
 		}
 		
 		
@@ -625,22 +599,19 @@ namespace schema.runtime.types
 			// Null field values are rejected. Duplicate field names are not checked here, so a
 			// struct may contain the same name twice.
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaStructValue __result = new schema.runtime.types.SchemaStructValue(arr.add(elem));
-			return __result;
+			return new schema.runtime.types.SchemaStructValue(arr.add(elem));
 		}
 		
 		public virtual schema.runtime.types.SchemaStructValue put(int i, schema.runtime.types.SchemaFieldValue elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaStructValue __result = new schema.runtime.types.SchemaStructValue(arr.put(i, elem));
-			return __result;
+			return new schema.runtime.types.SchemaStructValue(arr.put(i, elem));
 		}
 		
 		public virtual schema.runtime.types.SchemaStructValue insert(int pos, schema.runtime.types.SchemaFieldValue elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaStructValue __result = new schema.runtime.types.SchemaStructValue(arr.insert(pos, elem));
-			return __result;
+			return new schema.runtime.types.SchemaStructValue(arr.insert(pos, elem));
 		}
 		
 		public virtual schema.runtime.types.SchemaStructValue remove(int index)
@@ -668,8 +639,7 @@ namespace schema.runtime.types
 		
 		public virtual schema.runtime.types.SchemaFieldValue get(int ix)
 		{
-			schema.runtime.types.SchemaFieldValue __result = (schema.runtime.types.SchemaFieldValue) arr.get(ix);
-			return __result;
+			return (schema.runtime.types.SchemaFieldValue) arr.get(ix);
 		}
 		
 		/// <summary>Returns the index of the element or Constants. Comparison goes by Object.equals</summary>
@@ -693,8 +663,7 @@ namespace schema.runtime.types
 				}
 			}
 			sb.append("]");
-			System.String __result = sb.ToString();
-			return __result;
+			return sb.ToString();
 		}
 		
 		/// <summary>must be overridden explicitly to be sure that proper 
@@ -710,8 +679,7 @@ namespace schema.runtime.types
 		public virtual System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			System.Object __result = base.MemberwiseClone();
-			return __result;
+			return base.MemberwiseClone();
 		}
 		static SchemaStructValue()
 		{
@@ -974,14 +942,12 @@ namespace schema.runtime.types
 		
 		public virtual bool eq(schema.runtime.types.SchemaValues obj)
 		{
-			bool __result = (bool)(arr.Equals((System.Object)obj.arr));
-			return __result;
+			return (bool)(arr.Equals((System.Object)obj.arr));
 		}
 		
 		public override bool Equals(Object obj)
 		{
-			bool __result = (obj is schema.runtime.types.SchemaValues && this.eq((schema.runtime.types.SchemaValues)obj));
-			return __result;
+			return (obj is schema.runtime.types.SchemaValues && this.eq((schema.runtime.types.SchemaValues)obj));
 		}
 		
 		
@@ -995,22 +961,19 @@ namespace schema.runtime.types
 		{
 			// Null entries are rejected; each entry is itself a tagged value.
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaValues __result = new schema.runtime.types.SchemaValues(arr.add(elem));
-			return __result;
+			return new schema.runtime.types.SchemaValues(arr.add(elem));
 		}
 		
 		public virtual schema.runtime.types.SchemaValues put(int i, schema.runtime.types.SchemaValue elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaValues __result = new schema.runtime.types.SchemaValues(arr.put(i, elem));
-			return __result;
+			return new schema.runtime.types.SchemaValues(arr.put(i, elem));
 		}
 		
 		public virtual schema.runtime.types.SchemaValues insert(int pos, schema.runtime.types.SchemaValue elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			schema.runtime.types.SchemaValues __result = new schema.runtime.types.SchemaValues(arr.insert(pos, elem));
-			return __result;
+			return new schema.runtime.types.SchemaValues(arr.insert(pos, elem));
 		}
 		
 		public virtual schema.runtime.types.SchemaValues remove(int index)
@@ -1038,8 +1001,7 @@ namespace schema.runtime.types
 		
 		public virtual schema.runtime.types.SchemaValue get(int ix)
 		{
-			schema.runtime.types.SchemaValue __result = (schema.runtime.types.SchemaValue) arr.get(ix);
-			return __result;
+			return (schema.runtime.types.SchemaValue) arr.get(ix);
 		}
 		
 		/// <summary>Returns the index of the element or Constants. Comparison goes by Object.equals</summary>
@@ -1063,8 +1025,7 @@ namespace schema.runtime.types
 				}
 			}
 			sb.append("]");
-			System.String __result = sb.ToString();
-			return __result;
+			return sb.ToString();
 		}
 		
 		/// <summary>must be overridden explicitly to be sure that proper 
@@ -1080,8 +1041,7 @@ namespace schema.runtime.types
 		public virtual System.Object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			System.Object __result = base.MemberwiseClone();
-			return __result;
+			return base.MemberwiseClone();
 		}
 		static SchemaValues()
 		{

@@ -101,8 +101,7 @@ namespace schema.runtime.types
         }
         private static TypeDef castElem(object obj)
         {
-            TypeDef castObj = (TypeDef) obj;
-            return castObj;
+            return (TypeDef) obj;
         }
         /// <summary><p>Zwraca {@code null} jeżeli nie ma pola w bieżącej wersji.</p>
         /// </summary>
@@ -111,8 +110,7 @@ namespace schema.runtime.types
         public virtual TypeDef tryGet(string key)
         {
             // Returns null when the key is absent.
-            TypeDef res = (TypeDef) map.get(key);
-            return res;
+            return (TypeDef) map.get(key);
         }
         /// <summary><p>Zwraca tablicę elementów.</p>
         /// </summary>

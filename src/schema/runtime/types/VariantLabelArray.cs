@@ -97,8 +97,7 @@ namespace schema.runtime.types
 
 		public virtual VariantLabel get(int ix)
 		{
-			VariantLabel result = (VariantLabel) arr.get(ix);
-			return result;
+			return (VariantLabel) arr.get(ix);
 		}
 
 		public virtual int find(VariantLabel elem)

@@ -103,8 +103,7 @@ namespace schema.runtime.types
 		public virtual String asConversion()
 		{
 			SchemaException.ensure(isConversion());
-			String result = ((String) value);
-			return result;
+			return ((String) value);
 		}
 
 		public virtual bool isRename()
@@ -115,8 +114,7 @@ namespace schema.runtime.types
 		public virtual String asRename()
 		{
 			SchemaException.ensure(isRename());
-			String result = ((String) value);
-			return result;
+			return ((String) value);
 		}
 
 		public virtual bool isNoInline()
@@ -142,8 +140,7 @@ namespace schema.runtime.types
 		public virtual SchemaValue asDefaultValue()
 		{
 			SchemaException.ensure(isDefaultValue());
-			SchemaValue result = ((SchemaValue) value);
-			return result;
+			return ((SchemaValue) value);
 		}
 
 		public virtual bool isDefaultTypeValue()

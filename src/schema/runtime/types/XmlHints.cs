@@ -94,8 +94,7 @@ namespace schema.runtime.types
 
 		public virtual XmlHint get(int ix)
 		{
-			XmlHint result = (XmlHint) arr.get(ix);
-			return result;
+			return (XmlHint) arr.get(ix);
 		}
 
 		public virtual int find(XmlHint elem)

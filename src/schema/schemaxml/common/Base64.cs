@@ -160,8 +160,7 @@ public partial class Base64
 	        try {
 				d.write(chs, 0, chs.Length);
 				d.close();
-				sbyte[] b = @out.toByteArray();	
-				return b;
+				return @out.toByteArray();
 			} catch (java.io.IOException ex) {
 				return null;
 			}

@@ -15,15 +15,13 @@ namespace schema.schemaxml.writer
 		public virtual object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 
 [com.ms.vjsharp.cor.JavaFlags(0x408001)]
 		public override System.String ToString()
 		{
-			System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 		/// <summary>
 		/// Body states only move forward: attributes, then content (text, base64 or child
@@ -43,8 +41,7 @@ namespace schema.schemaxml.writer
 		public static XmlElem create(schema.schemaxml.xmlout.XMLOutput out_Renamed, System.String mainElemName)
 		{
 			MyXmlOut outer = new MyXmlOut(out_Renamed, mainElemName);
-			XmlElem result = outer.getElem();
-			return result;
+			return outer.getElem();
 		}
 
 		private MyXmlOut(schema.schemaxml.xmlout.XMLOutput out_Renamed, System.String mainElem)
@@ -55,8 +52,7 @@ namespace schema.schemaxml.writer
 
 		private XmlElem getElem()
 		{
-			XmlElem result = elem;
-			return result;
+			return elem;
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(0x21)]
@@ -111,16 +107,14 @@ namespace schema.schemaxml.writer
 			{
 				cv.ensure(state == STATE_BODY || state == STATE_ATTRS || state == STATE_ELEM);
 				state = STATE_ELEM;
-				XmlElem result = new XmlElem(cv, name);
-				return result;
+				return new XmlElem(cv, name);
 			}
 
 			public virtual MyXmlOut.XmlElemStream createStream(System.String name)
 			{
 				cv.ensure(state == STATE_BODY || state == STATE_ATTRS || state == STATE_ELEM);
 				state = STATE_ELEM;
-				XmlElemStream result = new XmlElemStream(cv, name);
-				return result;
+				return new XmlElemStream(cv, name);
 			}
 
 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -128,15 +122,13 @@ namespace schema.schemaxml.writer
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 
 [com.ms.vjsharp.cor.JavaFlags(0x408001)]
 			public override System.String ToString()
 			{
-				System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-				return result;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -174,8 +166,7 @@ namespace schema.schemaxml.writer
 			{
 				cw.ensure(state == STATE_ELEM);
 				state = STATE_BODY;
-				XmlBody result = new XmlBody(cw);
-				return result;
+				return new XmlBody(cw);
 			}
 
 			public virtual void  close()
@@ -193,15 +184,13 @@ namespace schema.schemaxml.writer
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 
 [com.ms.vjsharp.cor.JavaFlags(0x408001)]
 			public override System.String ToString()
 			{
-				System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-				return result;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -233,8 +222,7 @@ namespace schema.schemaxml.writer
 			/// </summary>
 			public virtual MyXmlOut.XmlElem createElem()
 			{
-				XmlElem result = new XmlElem(cx, name);
-				return result;
+				return new XmlElem(cx, name);
 			}
 
 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -242,15 +230,13 @@ namespace schema.schemaxml.writer
 			public virtual object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
-				object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 
 [com.ms.vjsharp.cor.JavaFlags(0x408001)]
 			public override System.String ToString()
 			{
-				System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-				return result;
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -20,15 +20,13 @@ namespace schema.schemaxml.writer
 		public virtual object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 
 [com.ms.vjsharp.cor.JavaFlags(0x408001)]
 		public override System.String ToString()
 		{
-			System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 
 [com.ms.vjsharp.cor.JavaThrownExceptions("1;schema/schemaxml/common/XmlIOException;")]

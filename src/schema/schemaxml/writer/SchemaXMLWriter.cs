@@ -20,8 +20,7 @@ namespace schema.schemaxml.writer
 		
 		public static SchemaXMLWriter create(ConverterCol converters)
 		{
-			SchemaXMLWriter result = new SchemaXMLWriter(converters);
-			return result;
+			return new SchemaXMLWriter(converters);
 		}
 
 		private SchemaXMLWriter(ConverterCol converters)
@@ -119,8 +118,7 @@ namespace schema.schemaxml.writer
 			System.String valType = variant.tryGetType();
 			if (valType == null)
 				throw travMismatch();
-			TypeExt result = typeExt.resolveType(valType);
-			return result;
+			return typeExt.resolveType(valType);
 		}
 
 		private VariantLabel figureVariant(System.String label_Renamed, TypeExt typeExt)
@@ -136,8 +134,7 @@ namespace schema.schemaxml.writer
 				// throws.
 				if (varr.get(j).getLabel().Equals(label_Renamed))
 				{
-					VariantLabel result = varr.get(j);
-					return result;
+					return varr.get(j);
 				}
 			}
 			throw travMismatch();
@@ -367,8 +364,7 @@ namespace schema.schemaxml.writer
 
 		private System.Exception travMismatch()
 		{
-			System.Exception result = ocean.common.Err.err("Mismatch between meta-schema and traverser");
-			return result;
+			return ocean.common.Err.err("Mismatch between meta-schema and traverser");
 		}
 
 [com.ms.vjsharp.cor.JavaFlags(0x408005)]
@@ -376,15 +372,13 @@ namespace schema.schemaxml.writer
 		public virtual object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 
 [com.ms.vjsharp.cor.JavaFlags(0x408001)]
 		public override System.String ToString()
 		{
-			System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -38,15 +38,13 @@ namespace schema.schemaxml.xmlout
 		/// <summary>Tests if a character is a letter according to XML standard. </summary>
 		private static bool isLetter(char c)
 		{
-			bool result = (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z');
-			return result;
+			return (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z');
 		}
 		
 		/// <summary>Tests if a character is a digit according to XML standard. </summary>
 		private static bool isDigit(char c)
 		{
-			bool result = (c >= '0' && c <= '9');
-			return result;
+			return (c >= '0' && c <= '9');
 		}
 
 		public XMLNames()
@@ -58,15 +56,13 @@ namespace schema.schemaxml.xmlout
 		public virtual object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 
 [com.ms.vjsharp.cor.JavaFlags(0x408001)]
 		public override System.String ToString()
 		{
-			System.String result = com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
-			return result;
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

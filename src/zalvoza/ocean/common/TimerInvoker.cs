@@ -25,14 +25,12 @@ namespace zalvoza.ocean.common
 			public virtual object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				string result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 			/// <summary>
 			/// Orders by due time, then by id, so two items due at the same millisecond never
@@ -76,14 +74,12 @@ namespace zalvoza.ocean.common
 			public virtual object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				string result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 		[JavaFlags(41)]
@@ -106,14 +102,12 @@ namespace zalvoza.ocean.common
 			public virtual object MemberwiseClone()
 			{
 				ObjectImpl.clone(this);
-				object result = base.MemberwiseClone();
-				return result;
+				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				string result = ObjectImpl.jloToString(this);
-				return result;
+				return ObjectImpl.jloToString(this);
 			}
 		}
 		private static readonly java.util.Comparator ITEM_COMPARATOR = new TimerInvoker.ItemComparator();
@@ -184,8 +178,7 @@ namespace zalvoza.ocean.common
 			{
 				System.Threading.Monitor.Exit(lockObj);
 			}
-			TimerInvoker.Item result = item;
-			return result;
+			return item;
 		}
 		/// <summary>
 		/// Returns false if the item already ran or was removed before.
@@ -255,27 +248,23 @@ namespace zalvoza.ocean.common
 		}
 		public static TimerInvoker.Item post(long time, Runnable proc)
 		{
-			TimerInvoker.Item result = TimerInvoker.INSTANCE.doPost(time, proc);
-			return result;
+			return TimerInvoker.INSTANCE.doPost(time, proc);
 		}
 		public static bool @remove(TimerInvoker.Item item)
 		{
-			bool result = TimerInvoker.INSTANCE.doRemove(item);
-			return result;
+			return TimerInvoker.INSTANCE.doRemove(item);
 		}
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -40,22 +40,19 @@ namespace zalvoza.ocean.datatypes
 		}
 		public virtual DataTransfer get(int i)
 		{
-			DataTransfer result = this.dts[i];
-			return result;
+			return this.dts[i];
 		}
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			string result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

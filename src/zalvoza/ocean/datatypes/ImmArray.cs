@@ -25,8 +25,7 @@ namespace zalvoza.ocean.datatypes
 		}
 		public override ImmArray asArray()
 		{
-			ImmArray result = this;
-			return result;
+			return this;
 		}
 		/// <summary>
 		/// Works for any Java array, including primitive ones, by boxing each element; an empty
@@ -42,8 +41,7 @@ namespace zalvoza.ocean.datatypes
                 immArray = immArray.add(ImmObj.boxObj(java.lang.reflect.Array.get(arr, num)));
 				num++;
 			}
-			ImmArray result = immArray;
-			return result;
+			return immArray;
 		}
 		/// <summary>
 		/// For an array class, builds an array of the component type and unboxes each element as
@@ -81,8 +79,7 @@ namespace zalvoza.ocean.datatypes
 			// Only get checks the index range; put, insert and remove leave bounds to
 			// PersistentArray.
 			OceanException.ensure(i >= 0 && i < this.size());
-			ImmObj result = (ImmObj)this.arr.get(i);
-			return result;
+			return (ImmObj)this.arr.get(i);
 		}
 		public ImmArray put(int i, ImmObj v)
 		{
@@ -91,8 +88,7 @@ namespace zalvoza.ocean.datatypes
 		}
 		public ImmArray add(ImmObj o)
 		{
-			ImmArray result = new ImmArray(this.arr.insert(this.size(), o));
-			return result;
+			return new ImmArray(this.arr.insert(this.size(), o));
 		}
 		public ImmArray insert(int pos, ImmObj o)
 		{
@@ -101,8 +97,7 @@ namespace zalvoza.ocean.datatypes
 		}
 		public ImmArray remove(int index)
 		{
-			ImmArray result = new ImmArray(this.arr.remove(index));
-			return result;
+			return new ImmArray(this.arr.remove(index));
 		}
 		/// <summary>
 		/// newpos is a slot in the original array. Removing oldpos shifts the later slots left by
@@ -116,8 +111,7 @@ namespace zalvoza.ocean.datatypes
 				newpos--;
 			}
 			ImmObj o = this.get(oldpos);
-			ImmArray result = this.remove(oldpos).insert(newpos, o);
-			return result;
+			return this.remove(oldpos).insert(newpos, o);
 		}
         /// <summary>
         /// Returns the first match by Equals, or -1; a null o throws.
@@ -188,13 +182,11 @@ namespace zalvoza.ocean.datatypes
 			{
 				if (!arr.get(i).Equals(this.get(i)))
 				{
-					bool result = false;
-					return result;
+					return false;
 				}
 				i++;
 			}
-			bool result2 = true;
-			return result2;
+			return true;
 		}
 	}
 }

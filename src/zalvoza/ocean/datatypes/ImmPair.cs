@@ -34,24 +34,20 @@ namespace zalvoza.ocean.datatypes {
 
     public virtual Pnt toPnt() {
       // Each part must convert to a number, or the conversion fails for the whole pair.
-      Pnt p = new Pnt(first.asDouble(), second.asDouble());
-      return p;
+      return new Pnt(first.asDouble(), second.asDouble());
     }
 
     public virtual PntInt toPntInt() {
-      PntInt p = new PntInt(first.asInt(), second.asInt());
-      return p;
+      return new PntInt(first.asInt(), second.asInt());
     }
 
     public static ImmPair fromPnt(Pnt p) {
       // Coordinates are boxed through ImmObj.box, so the pair keeps their numeric kind.
-      ImmPair pair = new ImmPair(ImmObj.box(p.x), ImmObj.box(p.y));
-      return pair;
+      return new ImmPair(ImmObj.box(p.x), ImmObj.box(p.y));
     }
 
     public static ImmPair fromPntInt(PntInt p) {
-      ImmPair pair = new ImmPair(ImmObj.box(p.x), ImmObj.box(p.y));
-      return pair;
+      return new ImmPair(ImmObj.box(p.x), ImmObj.box(p.y));
     }
 
     public override object unbox(java.lang.Class cls) {

@@ -48,8 +48,7 @@ namespace zalvoza.ocean.net
 	    /// Returns null once the pipe is closed.
 	    /// </summary>
 	    public ScmSocket accept() {
-			ScmSocket s = (ScmSocket)buf.read();
-			return s;
+			return (ScmSocket)buf.read();
 		}
 
 		/// <summary>
@@ -106,13 +105,11 @@ namespace zalvoza.ocean.net
 			public LinkedList close() {
 				readSem.close();
 				writeSem.close();
-				LinkedList ret = queue;
-				return ret;
+				return queue;
 			}
 
 			public bool isAvail() {
-				bool ret = readSem.getLevel() > 0;
-				return ret;
+				return readSem.getLevel() > 0;
 			}
 		}
 		

@@ -13,8 +13,7 @@ namespace schema.runtime.accessors.constructors
 
 		public static SimpleConstr create()
 		{
-			SimpleConstr res = new SimpleConstr();
-			return res;
+			return new SimpleConstr();
 		}
 
 		private SimpleConstr()
@@ -41,8 +40,7 @@ namespace schema.runtime.accessors.constructors
 		public virtual schema.runtime.accessors.types.SimpleVal dispose()
 		{
 			SchemaException.ensure(isDone);
-			schema.runtime.accessors.types.SimpleVal res = result;
-			return res;
+			return result;
 		}
 	}
 }

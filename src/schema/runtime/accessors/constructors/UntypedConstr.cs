@@ -61,32 +61,27 @@ namespace schema.runtime.accessors.constructors
 
 		public virtual bool isStruct()
 		{
-			bool ret = scOrNull != null;
-			return ret;
+			return scOrNull != null;
 		}
 
 		public virtual bool isArray()
 		{
-			bool ret = acOrNull != null;
-			return ret;
+			return acOrNull != null;
 		}
 
 		public virtual bool isVariant()
 		{
-			bool ret = vcOrNull != null;
-			return ret;
+			return vcOrNull != null;
 		}
 
 		public virtual bool isSimple()
 		{
-			bool ret = simpleOrNull != null;
-			return ret;
+			return simpleOrNull != null;
 		}
 
 		public virtual bool isDictExtKey()
 		{
-			bool ret = dcOrNull != null;
-			return ret;
+			return dcOrNull != null;
 		}
 
 		/// <summary>
@@ -99,8 +94,7 @@ namespace schema.runtime.accessors.constructors
 			{
 				Err.err();
 			}
-			StructConstr ret = scOrNull;
-			return ret;
+			return scOrNull;
 		}
 
 		public virtual ArrayConstr asArray()
@@ -109,8 +103,7 @@ namespace schema.runtime.accessors.constructors
 			{
 				Err.err();
 			}
-			ArrayConstr ret = acOrNull;
-			return ret;
+			return acOrNull;
 		}
 
 		public virtual VariantConstr asVariant()
@@ -119,8 +112,7 @@ namespace schema.runtime.accessors.constructors
 			{
 				Err.err();
 			}
-			VariantConstr ret = vcOrNull;
-			return ret;
+			return vcOrNull;
 		}
 
 		public virtual SimpleConstr asSimple()
@@ -129,8 +121,7 @@ namespace schema.runtime.accessors.constructors
 			{
 				Err.err();
 			}
-			SimpleConstr ret = simpleOrNull;
-			return ret;
+			return simpleOrNull;
 		}
 
 		public virtual DictExtKeyElemConstr asDictExtKey()
@@ -139,8 +130,7 @@ namespace schema.runtime.accessors.constructors
 			{
 				Err.err();
 			}
-			DictExtKeyElemConstr ret = dcOrNull;
-			return ret;
+			return dcOrNull;
 		}
 	}
 }

@@ -18,14 +18,12 @@ namespace schema.runtime.@internal.adt
 		/// </summary>
 		public virtual PersistentMap put(PersistentMapEntry entry)
 		{
-			PersistentMap map = new PersistentMap(BalancedTree.insert(tree, new PersistentMap.Traverser(this, entry.key), entry));
-			return map;
+			return new PersistentMap(BalancedTree.insert(tree, new PersistentMap.Traverser(this, entry.key), entry));
 		}
 		
 		public virtual PersistentMap put(System.String key, System.Object value)
 		{
-			PersistentMap map = put(new PersistentMapEntry(key, value));
-			return map;
+			return put(new PersistentMapEntry(key, value));
 		}
 		
 		/// <summary>
@@ -47,8 +45,7 @@ namespace schema.runtime.@internal.adt
 		/// </returns>
 		public virtual bool contains(System.String key)
 		{
-			bool isContained = BalancedTree.contains(tree, new PersistentMap.Traverser(this, key));
-			return isContained;
+			return BalancedTree.contains(tree, new PersistentMap.Traverser(this, key));
 		}
 		
 		
@@ -58,8 +55,7 @@ namespace schema.runtime.@internal.adt
 		/// </returns>
 		public virtual Iterator getIterator()
 		{
-			Iterator iter = new BalancedTreeJavaIterator(tree);
-			return iter;
+			return new BalancedTreeJavaIterator(tree);
 		}
 		
 		/// <summary>
@@ -187,14 +183,12 @@ namespace schema.runtime.@internal.adt
 		
 		public virtual BalancedTreeObject update(BalancedTreeObject newLeft, BalancedTreeObject newRight)
 		{
-			BalancedTreeObject o = this;
-			return o;
+			return this;
 		}
 		
 		public virtual System.Object getContent()
 		{
-			System.Object thiso = this;
-			return thiso;
+			return this;
 		}
 	}
 }

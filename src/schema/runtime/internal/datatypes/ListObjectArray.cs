@@ -77,8 +77,7 @@ namespace schema.runtime.@internal.datatypes
             ListEntry entry = copy(this.head);
             ListEntry tail = copyTail(entry, count - i - 1);
             tail.o = v;
-            ListObjectArray res = new ListObjectArray(entry, this.count);
-            return res;
+            return new ListObjectArray(entry, this.count);
         }
         
         /// <summary>
@@ -86,8 +85,7 @@ namespace schema.runtime.@internal.datatypes
         /// </summary>
         public ListObjectArray add(System.Object o)
         {
-            ListObjectArray res = new ListObjectArray(new ListEntry(this.head, o), this.count + 1);
-            return res;
+            return new ListObjectArray(new ListEntry(this.head, o), this.count + 1);
         }
         
         public ListObjectArray insert(int i, System.Object o)
@@ -117,8 +115,7 @@ namespace schema.runtime.@internal.datatypes
         
         private static ListEntry copy(ListEntry entry)
         {
-            ListEntry res = new ListEntry(entry.prev, entry.o);
-            return res;
+            return new ListEntry(entry.prev, entry.o);
         }
 		
 		/// <summary>

@@ -30,8 +30,7 @@ namespace schema.runtime.@internal.datatypes
     	
     	public ObjectArray asArray()
 		{
-			ObjectArray o = this;
-			return o;
+			return this;
 		}
 		
 		public int size()
@@ -50,26 +49,22 @@ namespace schema.runtime.@internal.datatypes
 	
 		public ObjectArray put(int i, System.Object v)
 		{
-			ObjectArray arr = new ObjectArray(this.arr.set(i, v));
-			return arr;
+			return new ObjectArray(this.arr.set(i, v));
 		}
 		
 		public ObjectArray add(System.Object o)
 		{
-			ObjectArray arr = new ObjectArray(this.arr.insert(size(), o));
-			return arr;
+			return new ObjectArray(this.arr.insert(size(), o));
 		}
 		
 		public ObjectArray insert(int pos, System.Object o)
 		{
-			ObjectArray arr = new ObjectArray(this.arr.insert(pos, o));
-			return arr;
+			return new ObjectArray(this.arr.insert(pos, o));
 		}
 		
 		public ObjectArray remove(int index)
 		{
-			ObjectArray narr = new ObjectArray(this.arr.remove(index));
-			return narr;
+			return new ObjectArray(this.arr.remove(index));
 		}
 		
 		/// <summary>
@@ -79,8 +74,7 @@ namespace schema.runtime.@internal.datatypes
 		public ObjectArray move(int oldpos, int newpos)
 		{
 			System.Object o = this.get(oldpos);
-			ObjectArray narr = this.remove(oldpos).insert(newpos, o);
-			return narr;
+			return this.remove(oldpos).insert(newpos, o);
 		}
 		
 		/// <summary>

@@ -127,8 +127,7 @@ namespace schema.runtime.@internal.datatypes
 				
 				public virtual bool  hasNext()
 				{
-					bool b = iter.hasNext();
-					return b;
+					return iter.hasNext();
 				}
 				
 				public virtual System.Object  next()

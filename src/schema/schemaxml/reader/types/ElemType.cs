@@ -25,20 +25,17 @@ namespace schema.schemaxml.reader.types
 		
 		public static ElemType createKnown()
 		{
-			ElemType result = CONST_KNOWN;
-			return result;
+			return CONST_KNOWN;
 		}
 		
 		public static ElemType createUnknown()
 		{
-			ElemType result = CONST_UNKNOWN;
-			return result;
+			return CONST_UNKNOWN;
 		}
 		
 		public static ElemType createOther()
 		{
-			ElemType result = CONST_OTHER;
-			return result;
+			return CONST_OTHER;
 		}
 		
 		/// <summary>
@@ -62,20 +59,17 @@ namespace schema.schemaxml.reader.types
 		
 		public virtual bool isKnown()
 		{
-			bool result = variant == 0;
-			return result;
+			return variant == 0;
 		}
 		
 		public virtual bool isUnknown()
 		{
-			bool result = variant == 1;
-			return result;
+			return variant == 1;
 		}
 		
 		public virtual bool isOther()
 		{
-			bool result = variant == 2;
-			return result;
+			return variant == 2;
 		}
 		
 		/// <summary>
@@ -110,8 +104,7 @@ namespace schema.schemaxml.reader.types
 		
 		public override bool Equals(System.Object obj)
 		{
-			bool result = (obj is ElemType) && eq((ElemType) obj);
-			return result;
+			return (obj is ElemType) && eq((ElemType) obj);
 		}
 		
 		/// <summary>
@@ -129,8 +122,7 @@ namespace schema.schemaxml.reader.types
 		public virtual object MemberwiseClone()
 		{
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 	}
 }
