@@ -43,8 +43,7 @@ namespace seeshell
 			
 			private static FontMSFunc.FontMFunc getMetric(SSFont ssF, FontMSFunc fonts)
 			{
-				FontMSFunc.FontMFunc metric = fonts.getFontMetrics(ssF.getFontName(), ssF.getBold(), ssF.getItalic());
-				return metric;
+				return fonts.getFontMetrics(ssF.getFontName(), ssF.getBold(), ssF.getItalic());
 			}
 			
 			public static int getFontAsc(SSFont ssF, FontMSFunc fms, int screenResolution)

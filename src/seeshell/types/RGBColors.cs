@@ -120,8 +120,7 @@ namespace seeshell.types
     public virtual RGBColor get(int ix)
     {
       object fromObj = this.arr.get(ix);
-      RGBColor element = (RGBColor)fromObj;
-      return element;
+      return (RGBColor)fromObj;
     }
 
     public virtual int find(RGBColor elem)

@@ -16,8 +16,7 @@ namespace seeshell
 				/// </summary>
 				public static ListIntfFunc createListImpl(FontMSFunc fonts, RendererIntfFunc rendererOrNull)
 				{
-					ListIntfFunc list = ListImplFunc.create(fonts, rendererOrNull);
-					return list;
+					return ListImplFunc.create(fonts, rendererOrNull);
 				}
 			}
 		}

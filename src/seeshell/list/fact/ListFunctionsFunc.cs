@@ -16,8 +16,7 @@ namespace seeshell
 				/// </summary>
 				public static ListFunctionsIntfFunc createListFunctions(FontMSFunc fonts)
 				{
-					ListFunctionsIntfFunc listFunctions = ListFunctionsImplFunc.create(fonts);
-					return listFunctions;
+					return ListFunctionsImplFunc.create(fonts);
 				}
 			}
 		}

@@ -20,8 +20,7 @@ namespace seeshell
 					int h = elem_h * content.getItems().size();
 					// The label offset is added on both sides of the widest row.
 					int w = calculateWidth(content.getItems(), res, fms, font, iconDim) + 2 * labelXOffset;
-					Size s = Size.create(w, h);
-					return s;
+					return Size.create(w, h);
 				}
 				private static int calculateWidth(ListItems items, int res, FontMSFunc fms, SSFont font, int iconDim)
 				{

@@ -75,8 +75,7 @@ namespace seeshell
 				/// </summary>
 				public static ListFunctionsIntfFunc create(FontMSFunc fonts)
 				{
-					ListFunctionsIntfFunc f = new ListFunctionsImplFunc(fonts);
-					return f;
+					return new ListFunctionsImplFunc(fonts);
 				}
 			}
 		}

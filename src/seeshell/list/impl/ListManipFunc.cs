@@ -16,14 +16,12 @@ namespace seeshell.list.impl {
         }
         
         public static ListManipFunc create() {
-            ListManipFunc listManip = new ListManipFunc();
-            return listManip;
+            return new ListManipFunc();
         }
         
         public virtual Size getSize(ListLookSettings laf, FontMSFunc fonts, ListContent content) {
             int elem_height = GeomHelperFunc.getElemHeight(laf.getFont(), fonts, laf.getResolution(), laf.getIconDim());
-            Size size = GeomHelperFunc.calculateSize(elem_height, content, laf.getResolution(), fonts, laf.getFont(), laf.getBorderThickness(), laf.getLabelXOffset(), laf.getIconDim());
-            return size;
+            return GeomHelperFunc.calculateSize(elem_height, content, laf.getResolution(), fonts, laf.getFont(), laf.getBorderThickness(), laf.getLabelXOffset(), laf.getIconDim());
         }
         
         /// <summary>
@@ -31,8 +29,7 @@ namespace seeshell.list.impl {
         /// changes. The value is not clamped to the content height here.
         /// </summary>
         public virtual ListState scrollVertical(ListState newState, int i) {
-            ListState newState2 = newState.setViewportLoc(newState.getViewportLoc().setY(i));
-            return newState2;
+            return newState.setViewportLoc(newState.getViewportLoc().setY(i));
         }
         
         /// <summary>
@@ -40,8 +37,7 @@ namespace seeshell.list.impl {
         /// </summary>
         public virtual ListState scrollHorizontal(ListState newState, int i) {
             newState = newState.setViewportLoc(newState.getViewportLoc().setX(i));
-            ListState newState2 = newState;
-            return newState2;
+            return newState;
         }
         
         /// <summary>
@@ -676,15 +672,13 @@ namespace seeshell.list.impl {
             int h = newState.getSize().getH() / content.getItems().size();
             int idx = y / h;
             ListItem item = content.getItems().get(idx);
-            string result = item.tryGetTooltip();
-            return result;
+            return item.tryGetTooltip();
         }
         
         public virtual ListState setViewportSize(ListState newState, Size vSize) {
             vSize = vSize.setH(vSize.getH());
             vSize = vSize.setW(vSize.getW());
-            ListState newState2 = newState.setViewportSize(vSize);
-            return newState2;
+            return newState.setViewportSize(vSize);
         }
         
         /// <summary>

@@ -26,8 +26,7 @@ namespace seeshell.scrollbar.fact {
         /// it.
         /// </summary>
         public static seeshell.scrollbar.intf.ScrollBarIntfFunc createScrollBarImpl() {
-            seeshell.scrollbar.intf.ScrollBarIntfFunc scrollbarImpl = new seeshell.scrollbar.impl.ScrollBarImplFunc();
-            return scrollbarImpl;
+            return new seeshell.scrollbar.impl.ScrollBarImplFunc();
         }
     }
 }

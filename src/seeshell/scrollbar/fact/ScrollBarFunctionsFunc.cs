@@ -25,8 +25,7 @@ namespace seeshell.scrollbar.fact {
         /// Each call allocates a new ScrollBarFunctionsImplFunc; nothing is cached.
         /// </summary>
         public static seeshell.scrollbar.intf.ScrollBarFunctionsIntfFunc createScrollBarFunctions() {
-            seeshell.scrollbar.intf.ScrollBarFunctionsIntfFunc scrollbarFunctions = new seeshell.scrollbar.impl.ScrollBarFunctionsImplFunc();
-            return scrollbarFunctions;
+            return new seeshell.scrollbar.impl.ScrollBarFunctionsImplFunc();
         }
     }
 }

@@ -26,14 +26,12 @@ namespace seeshell.scrollbar.impl {
         // command is posted until content is set.
         public virtual seeshell.scrollbar.intf.types.ScrollBarState createInitState(seeshell.types.Orientation orientation, seeshell.scrollbar.intf.types.ScrollBarLookSettings laf) {
             seeshell.scrollbar.intf.types.ScrollContent sbcOld = seeshell.scrollbar.intf.types.ScrollContent.createNone();
-            seeshell.scrollbar.intf.types.ScrollBarState state = seeshell.scrollbar.intf.types.ScrollBarState.create(sbcOld, orientation, true, laf);
-            return state;
+            return seeshell.scrollbar.intf.types.ScrollBarState.create(sbcOld, orientation, true, laf);
         }
         
         // Wraps the width alone; the same width is used as the thickness in getNewScrollBarSize.
         public virtual seeshell.scrollbar.intf.types.ScrollBarLookSettings getLookAndFeel(int scrollbarWidth) {
-            seeshell.scrollbar.intf.types.ScrollBarLookSettings laf = seeshell.scrollbar.intf.types.ScrollBarLookSettings.create(scrollbarWidth);
-            return laf;
+            return seeshell.scrollbar.intf.types.ScrollBarLookSettings.create(scrollbarWidth);
         }
     }
 }

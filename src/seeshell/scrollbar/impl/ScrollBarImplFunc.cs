@@ -57,8 +57,7 @@ namespace seeshell.scrollbar.impl {
         }
         
         private seeshell.scrollbar.intf.types.ScrollBarExtLogicCmds.AccIntfFunc createExternalCmd(seeshell.scrollbar.intf.types.ScrollBarExternalCmds.AccIntfFunc externalMM) {
-            seeshell.scrollbar.intf.types.ScrollBarExtLogicCmds.AccIntfFunc logicMM = new ScrollBarImplFunc.ExtLogicCmdForwarderFunc(this, externalMM);
-            return logicMM;
+            return new ScrollBarImplFunc.ExtLogicCmdForwarderFunc(this, externalMM);
         }
         
         // Adapts the logic layer's outgoing commands to the external command sink, one to one.

@@ -27,8 +27,7 @@ namespace seeshell.textbox.fact {
         /// Delegates to InputFieldImplFunc.create rather than calling a constructor directly.
         /// </summary>
         public static seeshell.textbox.intf.InputFieldIntfFunc createInputFieldImpl(seeshell.intf.FontMSFunc fonts) {
-            seeshell.textbox.intf.InputFieldIntfFunc inputFieldImpl = seeshell.textbox.impl.InputFieldImplFunc.create(fonts);
-            return inputFieldImpl;
+            return seeshell.textbox.impl.InputFieldImplFunc.create(fonts);
         }
     }
 }

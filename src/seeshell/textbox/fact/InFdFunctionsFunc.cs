@@ -26,8 +26,7 @@ namespace seeshell.textbox.fact {
         /// The fonts argument is not passed on here; each call returns a new instance.
         /// </summary>
         public static seeshell.textbox.intf.InFdFunctionsIntfFunc createInputFieldFunctions(seeshell.intf.FontMSFunc fonts) {
-            seeshell.textbox.intf.InFdFunctionsIntfFunc inputFieldFunctions = new seeshell.textbox.impl.InFdFunctionsImplFunc();
-            return inputFieldFunctions;
+            return new seeshell.textbox.impl.InFdFunctionsImplFunc();
         }
     }
 }

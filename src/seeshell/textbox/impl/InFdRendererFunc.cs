@@ -64,8 +64,7 @@ namespace seeshell.textbox.impl
    int x = state.getLocation().getX() + state.getSize().getW() - 5;
    int y = state.getLocation().getY() + 1;
    Rect r = Rect.create(x, y, 4, state.getSize().getH() - 2);
-   SSDrawCmds result = cmds.add(SSDrawCmd.createBgRect(DrawBgRect.create(r, InFdStyleFunc.FIELD_ENABLED)));
-   return result;
+   return cmds.add(SSDrawCmd.createBgRect(DrawBgRect.create(r, InFdStyleFunc.FIELD_ENABLED)));
   }
 
   private SSDrawCmds drawField(InputFieldState state, SSDrawCmds cmds)
@@ -299,8 +298,7 @@ namespace seeshell.textbox.impl
    int textHeight = LengthHelperFunc.getScaledFontSize(font.getFontSize(), state.getLookSettings().getScreenResolution());
    // Floor(x+0.5) rounds half up, so 12.5 becomes 13 and 12.4 becomes 12. The result is a
    // 1-pixel-wide bar with the same vertical extent as the selection highlight.
-   Rect r = Rect.create((int)Math.Floor(position + 0.5f) + p.getX(), state.getSize().getH() - 5 - textHeight + p.getY(), 1, textHeight + 2);
-   return r;
+   return Rect.create((int)Math.Floor(position + 0.5f) + p.getX(), state.getSize().getH() - 5 - textHeight + p.getY(), 1, textHeight + 2);
   }
 
   private float getCursorPosition(InputFieldState state, FontMSFunc fonts)

@@ -105,8 +105,7 @@ namespace seeshell.tree.impl
       else if(visible.isChildren())
       {
         TreeNodes nodes2 = visible.asChildren();
-        TreeNode n2 = trySearch(nodes2, newPtr, fonts);
-        return n2;
+        return trySearch(nodes2, newPtr, fonts);
       }
       else throw Err.errM(visible);
       return n;

@@ -65,8 +65,7 @@ namespace seeshell.tree.impl
       {
         return TreePtr.createNone();
       }
-      TreePtr p = TreePtr.createNode(TreeNodeLoc.create(ptr, kind));
-      return p;
+      return TreePtr.createNode(TreeNodeLoc.create(ptr, kind));
     }
 
     /*Notice: this method assumes the rectangle around the framed text, so interline spaces are excluded*/
@@ -204,8 +203,7 @@ namespace seeshell.tree.impl
     {
       TreeNodeLocation p = getNodeLocationForMouseClick(state.getContent().getNodes(),
                                                         TreeNodeLocation.create(TreeNodePtr.EMPTY, Point.create(0, 0)), h, 0, y);
-      TreeNodePtr ptr = p.getNodePtr();
-      return ptr;
+      return p.getNodePtr();
     }
 
 
@@ -282,8 +280,7 @@ namespace seeshell.tree.impl
       else if(visible.isChildren())
       {
         TreeNodes nodes2 = visible.asChildren();
-        TreeNode n2 = trySearch(nodes2, newPtr, fonts);
-        return n2;
+        return trySearch(nodes2, newPtr, fonts);
       }
       else throw Err.errM(visible);
       return n;

@@ -12,8 +12,7 @@ namespace seeshell.tree.impl
 
     public static TreeFunctionsIntfFunc create(FontMSFunc fonts)
     {
-      TreeFunctionsIntfFunc a = new TreeFunctionsImplFunc(fonts);
-      return a;
+      return new TreeFunctionsImplFunc(fonts);
     }
 
     private readonly FontMSFunc fonts;
@@ -63,8 +62,7 @@ namespace seeshell.tree.impl
       TreeNodePtr f = TreeNodePtr.EMPTY;
       if(nodes.size() > 0)
       {
-        TreeNodePtr ptr = f.add(nodes.get(0).getKey());
-        return ptr;
+        return f.add(nodes.get(0).getKey());
       }
       return f;
     }

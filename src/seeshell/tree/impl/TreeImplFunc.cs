@@ -25,8 +25,7 @@ namespace seeshell.tree.impl
 		
 		public static TreeImplFunc create(FontMSFunc fonts)
 		{
-			TreeImplFunc result = new TreeImplFunc(fonts);
-			return result;
+			return new TreeImplFunc(fonts);
 		}
 		
 		public virtual TreeState invoke(TreeState state, TreeCmd cmd, TreeExternalCmds.AccIntfFunc externalMM)
@@ -252,8 +251,7 @@ namespace seeshell.tree.impl
 			// state.
 			treeState = treeState.setEditMode(treeState.getEditMode().setState(state));
 
-			TreeState result = treeState;
-			return result;
+			return treeState;
 		}
 		
 		[Inner, JavaFlags(32), JavaInterfaces("1;seeshell/textbox/intf/types/InputFieldExternalCmds+AccIntfFunc;")]
@@ -315,8 +313,7 @@ namespace seeshell.tree.impl
 		
 		private TreeLogicExtCmds.AccIntfFunc createExternalCmd(TreeExternalCmds.AccIntfFunc externalMM, TreeState treeState)
 		{
-			TreeLogicExtCmds.AccIntfFunc result = new AnonymousLogicExtCmd(this, externalMM, treeState);
-			return result;
+			return new AnonymousLogicExtCmd(this, externalMM, treeState);
 		}
 		
 		[Inner, JavaFlags(32), JavaInterfaces("1;seeshell/tree/intf/types/TreeLogicExtCmds+AccIntfFunc;")]
@@ -505,8 +502,7 @@ namespace seeshell.tree.impl
 						NodeKind kind = nloc.getKind();
 						if (kind.isLabel())
 						{
-							seeshell.tree.intf.types.TreeLogicCmd logicCmd = TreeLogicCmd.createRename();
-							return logicCmd;
+							return TreeLogicCmd.createRename();
 						}
 						else if (kind.isExpander() || kind.isCheckbox() || kind.isIcon())
 						{
@@ -956,8 +952,7 @@ namespace seeshell.tree.impl
 			if (ptr.isNone())
 			{
 				
-				TreeLogicCmd logicCmd = TreeLogicCmd.createOpenContextMenu(ContexMenuLocation.create(null, loc));
-				return logicCmd;
+				return TreeLogicCmd.createOpenContextMenu(ContexMenuLocation.create(null, loc));
 			}
 			
 			else if (ptr.isNode())
@@ -967,14 +962,12 @@ namespace seeshell.tree.impl
 				NodeKind kind = nloc.getKind();
 				if (kind.isExpander())
 				{
-					TreeLogicCmd logicCmd = TreeLogicCmd.createOpenContextMenu(ContexMenuLocation.create(null, loc));
-					return logicCmd;
+					return TreeLogicCmd.createOpenContextMenu(ContexMenuLocation.create(null, loc));
 				}
 				else if (kind.isIcon() || kind.isLabel())
 				{
 					
-					TreeLogicCmd logicCmd = TreeLogicCmd.createOpenContextMenu(ContexMenuLocation.create(nloc.getNode(), loc));
-					return logicCmd;
+					return TreeLogicCmd.createOpenContextMenu(ContexMenuLocation.create(nloc.getNode(), loc));
 				}
 				else if (kind.isCheckbox())
 				{
@@ -1077,53 +1070,43 @@ namespace seeshell.tree.impl
 			}
 			else if (key.isLeft())
 			{
-				TreeLogicCmd logicCmd = TreeLogicCmd.createCollapse();
-				return logicCmd;
+				return TreeLogicCmd.createCollapse();
 			}
 			else if (key.isRight())
 			{
-				TreeLogicCmd logicCmd = TreeLogicCmd.createExpand(Expand.create(FocusOpt.createFocusedNode(), Drag.createNone()));
-				return logicCmd;
+				return TreeLogicCmd.createExpand(Expand.create(FocusOpt.createFocusedNode(), Drag.createNone()));
 			}
 			else if (key.isBackspace())
 			{
-				TreeLogicCmd logicCmd = tree.getMoveCmd(shift, ctrl, Direction.createLevelUp());
-				return logicCmd;
+				return tree.getMoveCmd(shift, ctrl, Direction.createLevelUp());
 			}
 			else if (key.isHome())
 			{
-				TreeLogicCmd logicCmd = tree.getMoveCmd(shift, ctrl, Direction.createHome());
-				return logicCmd;
+				return tree.getMoveCmd(shift, ctrl, Direction.createHome());
 			}
 			else if (key.isEnd())
 			{
-				TreeLogicCmd logicCmd = tree.getMoveCmd(shift, ctrl, Direction.createEnd());
-				return logicCmd;
+				return tree.getMoveCmd(shift, ctrl, Direction.createEnd());
 			}
 			else if (key.isPageUp())
 			{
-				TreeLogicCmd logicCmd = tree.getMoveCmd(shift, ctrl, Direction.createPageUp());
-				return logicCmd;
+				return tree.getMoveCmd(shift, ctrl, Direction.createPageUp());
 			}
 			else if (key.isPageDown())
 			{
-				TreeLogicCmd logicCmd = tree.getMoveCmd(shift, ctrl, Direction.createPageDown());
-				return logicCmd;
+				return tree.getMoveCmd(shift, ctrl, Direction.createPageDown());
 			}
 			else if (key.isUp())
 			{
-				TreeLogicCmd logicCmd = tree.getMoveCmd(shift, ctrl, Direction.createUp());
-				return logicCmd;
+				return tree.getMoveCmd(shift, ctrl, Direction.createUp());
 			}
 			else if (key.isDown())
 			{
-				TreeLogicCmd logicCmd = tree.getMoveCmd(shift, ctrl, Direction.createDown());
-				return logicCmd;
+				return tree.getMoveCmd(shift, ctrl, Direction.createDown());
 			}
 			else if (key.isSpacebar())
 			{
-				TreeLogicCmd logicCmd = tree.getMoveCmd(shift, ctrl, Direction.createNone());
-				return logicCmd;
+				return tree.getMoveCmd(shift, ctrl, Direction.createNone());
 			}
 			else if (key.isEscape())
 			{
@@ -1135,8 +1118,7 @@ namespace seeshell.tree.impl
 			
 			else if (key.isF2())
 			{
-				TreeLogicCmd logicCmd = TreeLogicCmd.createRename();
-				return logicCmd;
+				return TreeLogicCmd.createRename();
 			}
 
 
@@ -1150,8 +1132,7 @@ namespace seeshell.tree.impl
 					if (StringImpl.equalsIgnoreCase(charKey, "a"))
 					{
 						// Ctrl+A selects all by extending the selection with shift set.
-						TreeLogicCmd cmd = TreeLogicCmd.createMoveSelection(TreeSelectionMoveCmd.create(true, false, Drag.createNone(), Direction.createAll()));
-						return cmd;
+						return TreeLogicCmd.createMoveSelection(TreeSelectionMoveCmd.create(true, false, Drag.createNone(), Direction.createAll()));
 					}
 					
 					else if (StringImpl.equalsIgnoreCase(charKey, "s"))
@@ -1175,8 +1156,7 @@ namespace seeshell.tree.impl
 			
 			else if (key.isContextMenu() || (shift && key.isF10()))
 			{
-				TreeLogicCmd logicCmd = TreeLogicCmd.createOpenContextMenu(ContexMenuLocation.create(null, null));
-				return logicCmd;
+				return TreeLogicCmd.createOpenContextMenu(ContexMenuLocation.create(null, null));
 			}
 				
 				
@@ -1338,15 +1318,13 @@ namespace seeshell.tree.impl
 		public virtual Object MemberwiseClone()
 		{
 			ObjectImpl.clone(this);
-			Object result = base.MemberwiseClone();
-			return result;
+			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override String ToString()
 		{
-			String result = ObjectImpl.jloToString(this);
-			return result;
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -782,8 +782,7 @@ namespace seeshell.tree.impl
         private seeshell.types.Point getPtrLoc(seeshell.tree.intf.types.TreeNodes nodes,
                 seeshell.tree.intf.types.TreeNodePtr ptr, int h, int w)
         {
-            seeshell.types.Point p = TreeCursorParserFunc.getPtrLoc(nodes, ptr, h, w);
-            return p;
+            return TreeCursorParserFunc.getPtrLoc(nodes, ptr, h, w);
         }
     }
 }

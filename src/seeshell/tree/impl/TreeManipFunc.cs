@@ -22,8 +22,7 @@ namespace seeshell.tree.impl
         /// <summary> creates a new E-tree Model </summary>
         public static TreeManipFunc create()
         {
-            TreeManipFunc manipFunc = new TreeManipFunc();
-            return manipFunc;
+            return new TreeManipFunc();
         }
 
         /// <summary> sets whether it is not, it is all or some select </summary>
@@ -124,8 +123,7 @@ namespace seeshell.tree.impl
             }
 
             TreeContent aux = TreeContent.create(nodes, sel, focused, focused, content.getExpandedNodes());
-            TreeContent res = aux;
-            return res;
+            return aux;
         }
 
         private int getNewPageDownPtr(TreeState state, int elemHeight, int linkWidth)
@@ -207,8 +205,7 @@ namespace seeshell.tree.impl
                 // "Bank" and "bonds".
                 if (StringImpl.startsWith(StringImpl.toLowerCase(c), StringImpl.toLowerCase(toChar)))
                 {
-                    TreeNodePtr found = ptr;
-                    return found;
+                    return ptr;
                 }
                 ptr = this.tryGetFollowingNodePtr(nodes, ptr);
                 if (ptr == null)
@@ -217,8 +214,7 @@ namespace seeshell.tree.impl
                 }
                 node = trySearch(nodes, ptr);
             }
-            TreeNodePtr result = focusedPtr;
-            return result;
+            return focusedPtr;
         }
 
         /// <summary>
@@ -229,8 +225,7 @@ namespace seeshell.tree.impl
         {
             TreeNodePtr empty = TreeNodePtr.EMPTY;
             TreeNode first = nodes.get(0);
-            TreeNodePtr result = empty.add(first.getKey());
-            return result;
+            return empty.add(first.getKey());
         }
 
         /// <summary> gets the pointer to the last node </summary>
@@ -257,8 +252,7 @@ namespace seeshell.tree.impl
         /// </summary>
         public virtual TreeContent changeRangeMoveSelection(TreeSelectionMoveCmd cmd, TreeState state)
         {
-            TreeContent content = state.getContent();
-            return content;
+            return state.getContent();
         }
 
         /// <summary> sets whether it is not, it is all or some select for multiple node select </summary>
@@ -297,14 +291,12 @@ namespace seeshell.tree.impl
                 {
                     TreeNodePtrs added = oldSelect.add(focused);
                     TreeSelection addedSel = TreeSelection.createNodes(added);
-                    TreeContent addedContent = TreeContent.create(nodes, addedSel, focused, focused, expanded);
-                    return addedContent;
+                    return TreeContent.create(nodes, addedSel, focused, focused, expanded);
                 }
                 else if ((oldSelect.size() == 1))
                 {
                     TreeSelection emptySel = TreeSelection.createNodes(select);
-                    TreeContent emptyContent = TreeContent.create(nodes, emptySel, null, focused, expanded);
-                    return emptyContent;
+                    return TreeContent.create(nodes, emptySel, null, focused, expanded);
                 }
                 else
                 {
@@ -312,8 +304,7 @@ namespace seeshell.tree.impl
                     // gets a valid index.
                     TreeNodePtrs removed = oldSelect.remove(oldSelect.find(focused));
                     TreeSelection removedSel = TreeSelection.createNodes(removed);
-                    TreeContent removedContent = TreeContent.create(nodes, removedSel, focused, focused, expanded);
-                    return removedContent;
+                    return TreeContent.create(nodes, removedSel, focused, focused, expanded);
                 }
             }
             else
@@ -383,8 +374,7 @@ namespace seeshell.tree.impl
                                 toggled = toggled.remove(toggled.find(newFocused));
                             }
                             TreeSelection toggledSel = TreeSelection.createNodes(toggled);
-                            TreeContent toggledContent = TreeContent.create(nodes, toggledSel, content.tryGetSelectionAnchor(), newFocused, expanded);
-                            return toggledContent;
+                            return TreeContent.create(nodes, toggledSel, content.tryGetSelectionAnchor(), newFocused, expanded);
                         }
                     }
                 }
@@ -401,8 +391,7 @@ namespace seeshell.tree.impl
                         , fonts
                         , state.getLookSettings().getScreenResolution());
                     TreeSelection allSel = TreeSelection.createNodes(oldSelect);
-                    TreeContent allContent = TreeContent.create(nodes, allSel, anchor, focused, expanded);
-                    return allContent;
+                    return TreeContent.create(nodes, allSel, anchor, focused, expanded);
                 }
                 else
                 {
@@ -414,8 +403,7 @@ namespace seeshell.tree.impl
                 {
                     TreeNodePtrs single = select.add(newFocused);
                     TreeSelection singleSel = TreeSelection.createNodes(single);
-                    TreeContent singleContent = TreeContent.create(nodes, singleSel, newFocused, newFocused, expanded);
-                    return singleContent;
+                    return TreeContent.create(nodes, singleSel, newFocused, newFocused, expanded);
                 }
                 else if ((expandSelections) && (!focusOnly))
                 {
@@ -431,15 +419,13 @@ namespace seeshell.tree.impl
                         , fonts
                         , state.getLookSettings().getScreenResolution());
                     TreeSelection rangeSel = TreeSelection.createNodes(oldSelect);
-                    TreeContent rangeContent = TreeContent.create(nodes, rangeSel, anchor, newFocused, expanded);
-                    return rangeContent;
+                    return TreeContent.create(nodes, rangeSel, anchor, newFocused, expanded);
                 }
                 else
                 {
                     TreeSelection keptSel = content.getSelection();
                     TreeNodePtr keptAnchor = content.tryGetSelectionAnchor();
-                    TreeContent keptContent = TreeContent.create(nodes, keptSel, keptAnchor, newFocused, expanded);
-                    return keptContent;
+                    return TreeContent.create(nodes, keptSel, keptAnchor, newFocused, expanded);
                 }
             }
         }
@@ -485,8 +471,7 @@ namespace seeshell.tree.impl
                 }
                 selection = selection.add(current);
             }
-            TreeNodePtrs result = selection;
-            return result;
+            return selection;
         }
 
         /// <summary>
@@ -507,8 +492,7 @@ namespace seeshell.tree.impl
                 current = preceding;
                 selection = selection.add(current);
             }
-            TreeNodePtrs result = selection;
-            return result;
+            return selection;
         }
 
         /// <summary>
@@ -653,8 +637,7 @@ namespace seeshell.tree.impl
                 }
             }
             TreeContent created = TreeContent.create(nodes, content.getSelection(), content.tryGetSelectionAnchor(), content.getFocusedNode(), expanded);
-            TreeContent result = created;
-            return result;
+            return created;
         }
 
         /// <summary> Adds the TextBox Node to the influenced Node </summary>
@@ -667,8 +650,7 @@ namespace seeshell.tree.impl
             TreeNode node = NodesArrayHelperFunc.tryGet(nodes, ptr.get(0));
             if ((node == null))
             {
-                TreeNodes unchanged = nodes;
-                return unchanged;
+                return nodes;
             }
             TreeChildren children = node.getChildren();
             TreeChildren newChildren;
@@ -678,8 +660,7 @@ namespace seeshell.tree.impl
                 // children are.
                 if (((ptr.size() == 1) && StringImpl.equals(ptr.get(0), newNode.getKey())))
                 {
-                    TreeNodes replaced = nodes.add(newNode);
-                    return replaced;
+                    return nodes.add(newNode);
                 }
                 newChildren = TreeChildren.createNone();
             }
@@ -688,8 +669,7 @@ namespace seeshell.tree.impl
                 if (((ptr.size() == 1) && StringImpl.equals(ptr.get(0),
                     newNode.getKey())))
                 {
-                    TreeNodes replaced = nodes.add(newNode);
-                    return replaced;
+                    return nodes.add(newNode);
                 }
                 newChildren = TreeChildren.createCollapsed();
             }
@@ -699,8 +679,7 @@ namespace seeshell.tree.impl
                     StringImpl.equals(ptr.get(0),
                     newNode.getKey())))
                 {
-                    TreeNodes replaced = nodes.add(newNode);
-                    return replaced;
+                    return nodes.add(newNode);
                 }
                 // Deeper levels are only reached through expanded children; for a childless or
                 // collapsed node the node is written back with the same kind of children.
@@ -711,8 +690,7 @@ namespace seeshell.tree.impl
                 throw Err.errM(children);
             }
             TreeNode updated = node.setChildren(newChildren);
-            TreeNodes result = nodes.add(updated);
-            return result;
+            return nodes.add(updated);
         }
 
         /// <summary> checks if the node in a certain pointer is leaf  </summary>
@@ -724,13 +702,11 @@ namespace seeshell.tree.impl
                 TreeChildren children = node.getChildren();
                 if (children.isNone())
                 {
-                    bool leaf = true;
-                    return leaf;
+                    return true;
                 }
                 else if ((children.isCollapsed() || children.isChildren()))
                 {
-                    bool notLeaf = false;
-                    return notLeaf;
+                    return false;
                 }
                 else
                 {
@@ -739,8 +715,7 @@ namespace seeshell.tree.impl
             }
             else
             {
-                bool notFound = false;
-                return notFound;
+                return false;
             }
         }
 
@@ -761,8 +736,7 @@ namespace seeshell.tree.impl
                     , state.getLookSettings().getFont(), Size.create(0, 0), 0, state.getLookSettings().getScreenResolution());
                 state = state.setSize(size);
             }
-            TreeState result = state;
-            return result;
+            return state;
         }
 
         /// <summary> checks if in a certain cursor the node is collapsed </summary>
@@ -771,19 +745,16 @@ namespace seeshell.tree.impl
             TreeNode node = trySearch(nodes, ptr);
             if (node == null)
             {
-                bool notFound = false;
-                return notFound;
+                return false;
             }
             TreeChildren children = node.getChildren();
             if (children.isNone() || children.isCollapsed())
             {
-                bool collapsed = true;
-                return collapsed;
+                return true;
             }
             else if ((children.isChildren()))
             {
-                bool notCollapsed = false;
-                return notCollapsed;
+                return false;
             }
             else
             {
@@ -801,8 +772,7 @@ namespace seeshell.tree.impl
             TreeNode node = this.trySearch(nodes, ptr);
             if (node == null)
             {
-                TreeContent unchanged = state.getContent();
-                return unchanged;
+                return state.getContent();
             }
             BoolOption checkBox = node.tryGetCheckBox();
             if (checkBox != null)
@@ -827,16 +797,14 @@ namespace seeshell.tree.impl
             }
             nodes = putNodeAtPtr(nodes, node, ptr);
             // Only the nodes change; selection, anchor, focus and expanded set are carried over.
-            TreeContent result = TreeContent.create(nodes, state.getContent().getSelection(), state.getContent().tryGetSelectionAnchor(), state.getContent().getFocusedNode(), state.getContent().getExpandedNodes());
-            return result;
+            return TreeContent.create(nodes, state.getContent().getSelection(), state.getContent().tryGetSelectionAnchor(), state.getContent().getFocusedNode(), state.getContent().getExpandedNodes());
         }
 
         /// <summary> gets the point it is on </summary>
         public virtual Point getPtrLoc(TreeNodes nodes, TreeNodePtr ptr, int h, int w)
         {
             Point loc = TreeCursorParserFunc.getPtrLoc(nodes, ptr, h, w);
-            Point result = loc;
-            return result;
+            return loc;
         }
 
         /// <summary> gets the text out of the new editable TextBox </summary>
@@ -851,13 +819,11 @@ namespace seeshell.tree.impl
                 if (editable.isYes())
                 {
                     String text = editable.asYes();
-                    String result = text;
-                    return result;
+                    return text;
                 }
                 else if (editable.isNo())
                 {
-                    String empty = "";
-                    return empty;
+                    return "";
                 }
                 else
                 {
@@ -866,8 +832,7 @@ namespace seeshell.tree.impl
             }
             else
             {
-                String empty = "";
-                return empty;
+                return "";
             }
         }
 
@@ -880,13 +845,11 @@ namespace seeshell.tree.impl
                 EditOption editable = node.getEditable();
                 if (editable.isYes())
                 {
-                    bool yes = true;
-                    return yes;
+                    return true;
                 }
                 else if (editable.isNo())
                 {
-                    bool no = false;
-                    return no;
+                    return false;
                 }
                 else
                 {
@@ -895,8 +858,7 @@ namespace seeshell.tree.impl
             }
             else
             {
-                bool notFound = false;
-                return notFound;
+                return false;
             }
         }
 
@@ -923,8 +885,7 @@ namespace seeshell.tree.impl
                     state = state.setEditMode(state.getEditMode().setState(fieldState));
                 }
             }
-            TreeState result = state;
-            return result;
+            return state;
         }
 
         //scrolls the E-tree Screen horizontally
@@ -942,8 +903,7 @@ namespace seeshell.tree.impl
                     newState = newState.setEditMode(newState.getEditMode().setState(fieldState));
                 }
             }
-            TreeState result = newState;
-            return result;
+            return newState;
         }
 
         /// <summary>
@@ -971,8 +931,7 @@ namespace seeshell.tree.impl
                     {
                         return null;
                     }
-                    TreeNodePtr result = siblingPtr.put(last, precedingKey);
-                    return result;
+                    return siblingPtr.put(last, precedingKey);
                 }
                 precedingKey = sibling.getKey();
             }
@@ -1035,8 +994,7 @@ namespace seeshell.tree.impl
                     }
                 }
             }
-            TreeNodePtr none = null;
-            return none;
+            return null;
         }
 
         /// <summary>
@@ -1091,8 +1049,7 @@ namespace seeshell.tree.impl
 
         private TreeNode getNodeAtPos(TreeNodes newNodes, int i)
         {
-            TreeNode node = newNodes.get(i);
-            return node;
+            return newNodes.get(i);
         }
 
         /// <summary> Gets the Node Position asked

@@ -26,8 +26,7 @@ public class TreeNodePtrsSetFuncImplFunc : TreeNodePtrsSetFuncIntfFunc {
     // Recurses on the path without its first key; a missing element is first created empty so the
     // rest of the path can hang below it.
     e = this.add(e, ptr.remove(0));
-    TreeNodePtrSet newNds = nds.put(e);
-    return newNds;
+    return nds.put(e);
   }
   
   private TreeNodePtrSetElem add(TreeNodePtrSetElem e, TreeNodePtr ptr)

@@ -47,8 +47,7 @@ namespace seeshell.tree.impl
 
     public static TreeRendererFunc create(FontMSFunc fontMS, TreeState state)
     {
-      TreeRendererFunc r = new TreeRendererFunc(fontMS, state);
-      return r;
+      return new TreeRendererFunc(fontMS, state);
     }
 
     private TreeRendererFunc(FontMSFunc fontMS, TreeState state)

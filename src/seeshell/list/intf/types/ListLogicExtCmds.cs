@@ -162,8 +162,7 @@ namespace seeshell.list.intf.types
 
         public virtual ListLogicExtCmd get(int ix)
         {
-            ListLogicExtCmd result = (ListLogicExtCmd)arr.get(ix);
-            return result;
+            return (ListLogicExtCmd)arr.get(ix);
         }
 
         public virtual int find(ListLogicExtCmd elem)

@@ -137,8 +137,7 @@ namespace seeshell.scrollbar.intf.types
 
 		public virtual ScrollBarExtLogicCmd get(int ix)
 		{
-			ScrollBarExtLogicCmd res = (ScrollBarExtLogicCmd) arr.get(ix);
-			return res;
+			return (ScrollBarExtLogicCmd) arr.get(ix);
 		}
 
 		public virtual int find(ScrollBarExtLogicCmd elem)

@@ -105,8 +105,7 @@ namespace seeshell.textbox.intf.types {
             return result;
         }
         public virtual InFdExternalLogicCmd get ( int ix )  {
-            InFdExternalLogicCmd elem = (InFdExternalLogicCmd)arr.get(ix);
-            return elem;
+            return (InFdExternalLogicCmd)arr.get(ix);
         }
         /// <summary>
         /// Position is whatever ObjectArray.find reports for an element equal to elem.

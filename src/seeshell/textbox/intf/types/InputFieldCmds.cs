@@ -85,8 +85,7 @@ namespace seeshell.textbox.intf.types {
 
         public virtual InputFieldCmd get(int ix) {
             // The cast holds because add, put and insert only ever store InputFieldCmd values.
-            InputFieldCmd elem = (InputFieldCmd)arr.get(ix);
-            return elem;
+            return (InputFieldCmd)arr.get(ix);
         }
 
         public virtual int find(InputFieldCmd elem) {

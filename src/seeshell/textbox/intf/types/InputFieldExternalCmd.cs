@@ -94,8 +94,7 @@ namespace seeshell.textbox.intf.types {
         /// </summary>
         public virtual string asAccept() {
             SchemaException.ensure(isAccept());
-            string result = com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
-            return result;
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
         }
 
         public virtual bool isCancel() {
@@ -108,8 +107,7 @@ namespace seeshell.textbox.intf.types {
 
         public virtual seeshell.types.SSDrawCmds asRedraw() {
             SchemaException.ensure(isRedraw());
-            seeshell.types.SSDrawCmds result = (seeshell.types.SSDrawCmds)value;
-            return result;
+            return (seeshell.types.SSDrawCmds)value;
         }
 
         public virtual bool isSetBlinkingCursor() {
@@ -118,8 +116,7 @@ namespace seeshell.textbox.intf.types {
 
         public virtual seeshell.types.BlinkingCursor asSetBlinkingCursor() {
             SchemaException.ensure(isSetBlinkingCursor());
-            seeshell.types.BlinkingCursor result = (seeshell.types.BlinkingCursor)value;
-            return result;
+            return (seeshell.types.BlinkingCursor)value;
         }
 
         public virtual bool isSetFocus() {
@@ -128,8 +125,7 @@ namespace seeshell.textbox.intf.types {
 
         public virtual seeshell.types.ChangeFocus asSetFocus() {
             SchemaException.ensure(isSetFocus());
-            seeshell.types.ChangeFocus result = (seeshell.types.ChangeFocus)value;
-            return result;
+            return (seeshell.types.ChangeFocus)value;
         }
 
         public virtual bool isSetContent() {
@@ -138,8 +134,7 @@ namespace seeshell.textbox.intf.types {
 
         public virtual InputFieldContent asSetContent() {
             SchemaException.ensure(isSetContent());
-            InputFieldContent result = (InputFieldContent)value;
-            return result;
+            return (InputFieldContent)value;
         }
 
         public virtual bool isClip() {
@@ -148,8 +143,7 @@ namespace seeshell.textbox.intf.types {
 
         public virtual seeshell.types.ClipboardExtCmd asClip() {
             SchemaException.ensure(isClip());
-            seeshell.types.ClipboardExtCmd result = (seeshell.types.ClipboardExtCmd)value;
-            return result;
+            return (seeshell.types.ClipboardExtCmd)value;
         }
 
         /// <summary>

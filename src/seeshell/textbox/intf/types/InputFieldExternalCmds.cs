@@ -101,8 +101,7 @@ namespace seeshell.textbox.intf.types
 
         public virtual InputFieldExternalCmd get(int ix)
         {
-            InputFieldExternalCmd elem = (InputFieldExternalCmd)arr.get(ix);
-            return elem;
+            return (InputFieldExternalCmd)arr.get(ix);
         }
 
         public virtual int find(InputFieldExternalCmd elem)

@@ -68,8 +68,7 @@ public class InputFieldState : ImmObject {
 		SchemaException.ensure( true );
 		SchemaException.ensure( true );
 		SchemaException.ensure( lookSettings != null );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 
@@ -127,74 +126,62 @@ public class InputFieldState : ImmObject {
 	/// </summary>
 	public virtual InputFieldState setContent ( InputFieldContent content ) {
 		SchemaException.ensure( content != null );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setDisplayText ( DisplayedText displayText ) {
 		SchemaException.ensure( displayText != null );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setLocation ( seeshell.types.Point location ) {
 		SchemaException.ensure( location != null );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setSize ( seeshell.types.Size size ) {
 		SchemaException.ensure( size != null );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setPreferredViewportSize ( seeshell.types.Size preferredViewportSize ) {
 		SchemaException.ensure( preferredViewportSize != null );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setAutoResizeToTextLength ( bool autoResizeToTextLength ) {
 		SchemaException.ensure( true );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setIsPassword ( bool isPassword ) {
 		SchemaException.ensure( true );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setPreserveSelection ( bool preserveSelection ) {
 		SchemaException.ensure( true );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setEnabled ( bool enabled ) {
 		SchemaException.ensure( true );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setHasFocus ( bool hasFocus ) {
 		SchemaException.ensure( true );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setDragStart ( bool dragStart ) {
 		SchemaException.ensure( true );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	public virtual InputFieldState setLookSettings ( InFdLookSettings lookSettings ) {
 		SchemaException.ensure( lookSettings != null );
-		InputFieldState result = new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
-		return result;
+		return new InputFieldState( content, displayText, location, size, preferredViewportSize, autoResizeToTextLength, isPassword, preserveSelection, enabled, hasFocus, dragStart, lookSettings );
 	}
 
 	/// <summary>

@@ -25,8 +25,7 @@ public class MoveCmd : ImmObject {
 	public static MoveCmd create( bool select, MoveDirection direction ) {
 		SchemaException.ensure( true );
 		SchemaException.ensure( direction != null );
-		MoveCmd result = new MoveCmd( select, direction );
-		return result;
+		return new MoveCmd( select, direction );
 	}
 
 
@@ -40,8 +39,7 @@ public class MoveCmd : ImmObject {
 
 	public virtual MoveCmd setSelect ( bool select ) {
 		SchemaException.ensure( true );
-		MoveCmd result = new MoveCmd( select, direction );
-		return result;
+		return new MoveCmd( select, direction );
 	}
 
 	/// <summary>
@@ -49,8 +47,7 @@ public class MoveCmd : ImmObject {
 	/// </summary>
 	public virtual MoveCmd setDirection ( MoveDirection direction ) {
 		SchemaException.ensure( direction != null );
-		MoveCmd result = new MoveCmd( select, direction );
-		return result;
+		return new MoveCmd( select, direction );
 	}
 
 	public override bool Equals(object obj) {

@@ -25,8 +25,7 @@ public class Selection : ImmObject {
 	public static Selection create( int first, int last ) {
 		SchemaException.ensure( true );
 		SchemaException.ensure( true );
-		Selection result = new Selection( first, last );
-		return result;
+		return new Selection( first, last );
 	}
 
 
@@ -40,8 +39,7 @@ public class Selection : ImmObject {
 
 	public virtual Selection setFirst ( int first ) {
 		SchemaException.ensure( true );
-		Selection result = new Selection( first, last );
-		return result;
+		return new Selection( first, last );
 	}
 
 	/// <summary>
@@ -49,8 +47,7 @@ public class Selection : ImmObject {
 	/// </summary>
 	public virtual Selection setLast ( int last ) {
 		SchemaException.ensure( true );
-		Selection result = new Selection( first, last );
-		return result;
+		return new Selection( first, last );
 	}
 
 	public override bool Equals(object obj) {

@@ -93,8 +93,7 @@ namespace seeshell.tree.intf.types
 
 		public virtual TreeCmd get(int ix)
 		{
-			TreeCmd elem = (TreeCmd) arr.get(ix);
-			return elem;
+			return (TreeCmd) arr.get(ix);
 		}
 
 		public virtual int find(TreeCmd elem)

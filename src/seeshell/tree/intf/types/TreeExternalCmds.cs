@@ -127,8 +127,7 @@ namespace seeshell.tree.intf.types
 
 		public virtual TreeExternalCmd get(int ix)
 		{
-			TreeExternalCmd elem = (TreeExternalCmd) arr.get(ix);
-			return elem;
+			return (TreeExternalCmd) arr.get(ix);
 		}
 
 		public virtual int find(TreeExternalCmd elem)

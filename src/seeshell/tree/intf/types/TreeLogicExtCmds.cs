@@ -135,8 +135,7 @@ namespace seeshell.tree.intf.types
         {
             // The cast cannot fail for stored elements, because add, put and insert accept only
             // TreeLogicExtCmd values.
-            seeshell.tree.intf.types.TreeLogicExtCmd res = (seeshell.tree.intf.types.TreeLogicExtCmd)(this.arr.get(ix));
-            return res;
+            return (seeshell.tree.intf.types.TreeLogicExtCmd)(this.arr.get(ix));
         }
         
         /// <summary>Returns index of the first match or <i>-1</i>.</summary>

@@ -67,8 +67,7 @@ namespace seeshell.tree.intf.types {
       }
 
       private static TreeNodePtrSetElem castElem(object obj) {
-         TreeNodePtrSetElem elem = (TreeNodePtrSetElem)obj;
-         return elem;
+         return (TreeNodePtrSetElem)obj;
       }
 
       public virtual TreeNodePtrSetElem tryGet(string key) {
@@ -314,8 +313,7 @@ namespace seeshell.tree.intf.types {
       }
 
       public virtual TreeNode get(int ix) {
-         TreeNode node = (TreeNode)this.arr.get(ix);
-         return node;
+         return (TreeNode)this.arr.get(ix);
       }
 
       public override string ToString() {
