@@ -51,8 +51,7 @@ namespace ZennoRio {
             // Each column gets a quarter of Config.WIDTH plus 2, 1, 1, 2. With a width of 400 that
             // gives 102, 101, 101, 102, which is 406 in total; integer division drops any
             // remainder.
-            Headers headers = Headers.EMPTY.add(Header.create((Config.WIDTH / 4) + 2, rm.GetString("product_name", culture))).add(Header.create((Config.WIDTH / 4) + 1, rm.GetString("product_mu", culture))).add(Header.create((Config.WIDTH / 4) + 1,rm.GetString("product_net_price", culture))).add(Header.create((Config.WIDTH / 4) + 2, rm.GetString("product_vat", culture)));
-            return headers;
+            return Headers.EMPTY.add(Header.create((Config.WIDTH / 4) + 2, rm.GetString("product_name", culture))).add(Header.create((Config.WIDTH / 4) + 1, rm.GetString("product_mu", culture))).add(Header.create((Config.WIDTH / 4) + 1,rm.GetString("product_net_price", culture))).add(Header.create((Config.WIDTH / 4) + 2, rm.GetString("product_vat", culture)));
         }
         
         protected override void doRemove(){

@@ -115,8 +115,7 @@ namespace ZennoRio.ds
       else
         tinSet = 1;
       SchemaException.ensure(tinSet != 0);
-      Client client = new Client(id, firstname, surname, nameOrNull, street, buildingNr, officeNr, city, zipCode, tin);
-      return client;
+      return new Client(id, firstname, surname, nameOrNull, street, buildingNr, officeNr, city, zipCode, tin);
     }
 
     public virtual int getId()
@@ -127,14 +126,12 @@ namespace ZennoRio.ds
 
     public virtual string getFirstname()
     {
-      string local = this.firstname;
-      return local;
+      return this.firstname;
     }
 
     public virtual string getSurname()
     {
-      string local = this.surname;
-      return local;
+      return this.surname;
     }
 
     /// <summary>
@@ -142,44 +139,37 @@ namespace ZennoRio.ds
     /// </summary>
     public virtual string tryGetName()
     {
-      string local = this.name;
-      return local;
+      return this.name;
     }
 
     public virtual string getStreet()
     {
-      string local = this.street;
-      return local;
+      return this.street;
     }
 
     public virtual string getBuildingNr()
     {
-      string local = this.buildingNr;
-      return local;
+      return this.buildingNr;
     }
 
     public virtual string getOfficeNr()
     {
-      string local = this.officeNr;
-      return local;
+      return this.officeNr;
     }
 
     public virtual string getCity()
     {
-      string local = this.city;
-      return local;
+      return this.city;
     }
 
     public virtual string getZipCode()
     {
-      string local = this.zipCode;
-      return local;
+      return this.zipCode;
     }
 
     public virtual string getTin()
     {
-      string local = this.tin;
-      return local;
+      return this.tin;
     }
 
     /// <summary>
@@ -190,8 +180,7 @@ namespace ZennoRio.ds
     public virtual Client setId(int id)
     {
       SchemaException.ensure(true);
-      Client client = new Client(id, this.firstname, this.surname, this.name, this.street, this.buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
-      return client;
+      return new Client(id, this.firstname, this.surname, this.name, this.street, this.buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
     }
 
     public virtual Client setFirstname(string firstname)
@@ -202,8 +191,7 @@ namespace ZennoRio.ds
       else
         valid = 1;
       SchemaException.ensure(valid != 0);
-      Client client = new Client(this.id, firstname, this.surname, this.name, this.street, this.buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
-      return client;
+      return new Client(this.id, firstname, this.surname, this.name, this.street, this.buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
     }
 
     public virtual Client setSurname(string surname)
@@ -214,8 +202,7 @@ namespace ZennoRio.ds
       else
         valid = 1;
       SchemaException.ensure(valid != 0);
-      Client client = new Client(this.id, this.firstname, surname, this.name, this.street, this.buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
-      return client;
+      return new Client(this.id, this.firstname, surname, this.name, this.street, this.buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
     }
 
     /// <summary>
@@ -223,8 +210,7 @@ namespace ZennoRio.ds
     /// </summary>
     public virtual Client setName(string nameOrNull)
     {
-      Client client = new Client(this.id, this.firstname, this.surname, nameOrNull, this.street, this.buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
-      return client;
+      return new Client(this.id, this.firstname, this.surname, nameOrNull, this.street, this.buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
     }
 
     public virtual Client setStreet(string street)
@@ -235,8 +221,7 @@ namespace ZennoRio.ds
       else
         valid = 1;
       SchemaException.ensure(valid != 0);
-      Client client = new Client(this.id, this.firstname, this.surname, this.name, street, this.buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
-      return client;
+      return new Client(this.id, this.firstname, this.surname, this.name, street, this.buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
     }
 
     public virtual Client setBuildingNr(string buildingNr)
@@ -247,8 +232,7 @@ namespace ZennoRio.ds
       else
         valid = 1;
       SchemaException.ensure(valid != 0);
-      Client client = new Client(this.id, this.firstname, this.surname, this.name, this.street, buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
-      return client;
+      return new Client(this.id, this.firstname, this.surname, this.name, this.street, buildingNr, this.officeNr, this.city, this.zipCode, this.tin);
     }
 
     public virtual Client setOfficeNr(string officeNr)
@@ -259,8 +243,7 @@ namespace ZennoRio.ds
       else
         valid = 1;
       SchemaException.ensure(valid != 0);
-      Client client = new Client(this.id, this.firstname, this.surname, this.name, this.street, this.buildingNr, officeNr, this.city, this.zipCode, this.tin);
-      return client;
+      return new Client(this.id, this.firstname, this.surname, this.name, this.street, this.buildingNr, officeNr, this.city, this.zipCode, this.tin);
     }
 
     public virtual Client setCity(string city)
@@ -271,8 +254,7 @@ namespace ZennoRio.ds
       else
         valid = 1;
       SchemaException.ensure(valid != 0);
-      Client client = new Client(this.id, this.firstname, this.surname, this.name, this.street, this.buildingNr, this.officeNr, city, this.zipCode, this.tin);
-      return client;
+      return new Client(this.id, this.firstname, this.surname, this.name, this.street, this.buildingNr, this.officeNr, city, this.zipCode, this.tin);
     }
 
     public virtual Client setZipCode(string zipCode)
@@ -283,8 +265,7 @@ namespace ZennoRio.ds
       else
         valid = 1;
       SchemaException.ensure(valid != 0);
-      Client client = new Client(this.id, this.firstname, this.surname, this.name, this.street, this.buildingNr, this.officeNr, this.city, zipCode, this.tin);
-      return client;
+      return new Client(this.id, this.firstname, this.surname, this.name, this.street, this.buildingNr, this.officeNr, this.city, zipCode, this.tin);
     }
 
     public virtual Client setTin(string tin)
@@ -295,8 +276,7 @@ namespace ZennoRio.ds
       else
         valid = 1;
       SchemaException.ensure(valid != 0);
-      Client client = new Client(this.id, this.firstname, this.surname, this.name, this.street, this.buildingNr, this.officeNr, this.city, this.zipCode, tin);
-      return client;
+      return new Client(this.id, this.firstname, this.surname, this.name, this.street, this.buildingNr, this.officeNr, this.city, this.zipCode, tin);
     }
 
     /// <summary>
@@ -309,8 +289,7 @@ namespace ZennoRio.ds
         matches = 0;
       else
         matches = 1;
-      bool local = matches != 0;
-      return local;
+      return matches != 0;
     }
 
     /// <summary>
@@ -344,8 +323,7 @@ namespace ZennoRio.ds
     {
       int num1 = o1.getId();
       int num2 = o2.getId();
-      bool local = num1 == num2;
-      return local;
+      return num1 == num2;
     }
 
     /// <summary>
@@ -368,8 +346,7 @@ namespace ZennoRio.ds
         same = 0;
       else
         same = 1;
-      bool local = same != 0;
-      return local;
+      return same != 0;
     }
 
     private static bool eqSurname(Client o1, Client o2)
@@ -388,8 +365,7 @@ namespace ZennoRio.ds
         same = 0;
       else
         same = 1;
-      bool local = same != 0;
-      return local;
+      return same != 0;
     }
 
     private static bool eqName(Client o1, Client o2)
@@ -408,8 +384,7 @@ namespace ZennoRio.ds
         same = 0;
       else
         same = 1;
-      bool local = same != 0;
-      return local;
+      return same != 0;
     }
 
     private static bool eqStreet(Client o1, Client o2)
@@ -428,8 +403,7 @@ namespace ZennoRio.ds
         same = 0;
       else
         same = 1;
-      bool local = same != 0;
-      return local;
+      return same != 0;
     }
 
     private static bool eqBuildingNr(Client o1, Client o2)
@@ -448,8 +422,7 @@ namespace ZennoRio.ds
         same = 0;
       else
         same = 1;
-      bool local = same != 0;
-      return local;
+      return same != 0;
     }
 
     private static bool eqOfficeNr(Client o1, Client o2)
@@ -468,8 +441,7 @@ namespace ZennoRio.ds
         same = 0;
       else
         same = 1;
-      bool local = same != 0;
-      return local;
+      return same != 0;
     }
 
     private static bool eqCity(Client o1, Client o2)
@@ -488,8 +460,7 @@ namespace ZennoRio.ds
         same = 0;
       else
         same = 1;
-      bool local = same != 0;
-      return local;
+      return same != 0;
     }
 
     private static bool eqZipCode(Client o1, Client o2)
@@ -508,8 +479,7 @@ namespace ZennoRio.ds
         same = 0;
       else
         same = 1;
-      bool local = same != 0;
-      return local;
+      return same != 0;
     }
 
     private static bool eqTin(Client o1, Client o2)
@@ -528,8 +498,7 @@ namespace ZennoRio.ds
         same = 0;
       else
         same = 1;
-      bool local = same != 0;
-      return local;
+      return same != 0;
     }
 
     /// <summary>
@@ -570,8 +539,7 @@ namespace ZennoRio.ds
       stringBuffer.append("Tin=");
       stringBuffer.append(this.getTin());
       stringBuffer.append("}");
-      string local = stringBuffer.ToString();
-      return local;
+      return stringBuffer.ToString();
     }
 
     /// <summary>
@@ -611,8 +579,7 @@ namespace ZennoRio.ds
 
     public override bool schemaIsStruct()
     {
-      bool local = true;
-      return local;
+      return true;
     }
 
     /// <summary>
@@ -621,15 +588,13 @@ namespace ZennoRio.ds
     /// </summary>
     public override StructTraverser schemaStructTrav()
     {
-      StructTraverser local = (StructTraverser) new Client.Traverser(this);
-      return local;
+      return (StructTraverser) new Client.Traverser(this);
     }
 
     [JavaFlags(25)]
     public static Client.Constr constructor()
     {
-      Client.Constr local = new Client.Constr();
-      return local;
+      return new Client.Constr();
     }
 
     /// <summary>
@@ -689,8 +654,7 @@ namespace ZennoRio.ds
       /// </summary>
       public virtual UntypedConstr asUntyped()
       {
-        UntypedConstr local = new UntypedConstr(new Client.Constr.UntypedStructConstr(this));
-        return local;
+        return new UntypedConstr(new Client.Constr.UntypedStructConstr(this));
       }
 
       /// <summary>
@@ -700,8 +664,7 @@ namespace ZennoRio.ds
       public virtual Client dispose()
       {
         SchemaException.ensure(this.isDone);
-        Client client = Client.create(this.idVal, this.firstnameVal, this.surnameVal, this.nameVal, this.streetVal, this.buildingNrVal, this.officeNrVal, this.cityVal, this.zipCodeVal, this.tinVal);
-        return client;
+        return Client.create(this.idVal, this.firstnameVal, this.surnameVal, this.nameVal, this.streetVal, this.buildingNrVal, this.officeNrVal, this.cityVal, this.zipCodeVal, this.tinVal);
       }
 
       [JavaFlags(4227077)]
@@ -709,15 +672,13 @@ namespace ZennoRio.ds
       public virtual object MemberwiseClone()
       {
         ObjectImpl.clone((object) this);
-        object local = base.MemberwiseClone();
-        return local;
+        return base.MemberwiseClone();
       }
 
       [JavaFlags(4227073)]
       public override string ToString()
       {
-        string local = ObjectImpl.jloToString((object) this);
-        return local;
+        return ObjectImpl.jloToString((object) this);
       }
 
       [InnerAttribute]
@@ -984,8 +945,7 @@ namespace ZennoRio.ds
       /// </summary>
       public virtual bool isDefault(int fieldIndex)
       {
-        bool local = false;
-        return local;
+        return false;
       }
 
       /// <summary>
@@ -1010,14 +970,12 @@ namespace ZennoRio.ds
         {
           // Id is the only integer field, so it is wrapped as an int value. All the other fields
           // are strings.
-          SimpleVal local = SimpleVal.createInt(this.parent.client.getId());
-          return local;
+          return SimpleVal.createInt(this.parent.client.getId());
         }
 
         public override bool schemaIsSimple()
         {
-          bool local = true;
-          return local;
+          return true;
         }
 
         public IdTraverser(Client.Traverser parent)
@@ -1038,14 +996,12 @@ namespace ZennoRio.ds
 
         public override SimpleVal schemaSimpleTrav()
         {
-          SimpleVal local = SimpleVal.createString(this.parent.client.getFirstname());
-          return local;
+          return SimpleVal.createString(this.parent.client.getFirstname());
         }
 
         public override bool schemaIsSimple()
         {
-          bool local = true;
-          return local;
+          return true;
         }
 
         public FirstnameTraverser(Client.Traverser parent)
@@ -1066,14 +1022,12 @@ namespace ZennoRio.ds
 
         public override SimpleVal schemaSimpleTrav()
         {
-          SimpleVal local = SimpleVal.createString(this.parent.client.getSurname());
-          return local;
+          return SimpleVal.createString(this.parent.client.getSurname());
         }
 
         public override bool schemaIsSimple()
         {
-          bool local = true;
-          return local;
+          return true;
         }
 
         public SurnameTraverser(Client.Traverser parent)
@@ -1098,14 +1052,12 @@ namespace ZennoRio.ds
         /// </summary>
         public override SimpleVal schemaSimpleTrav()
         {
-          SimpleVal local = SimpleVal.createString(this.parent.client.tryGetName());
-          return local;
+          return SimpleVal.createString(this.parent.client.tryGetName());
         }
 
         public override bool schemaIsSimple()
         {
-          bool local = true;
-          return local;
+          return true;
         }
 
         public NameTraverser(Client.Traverser parent)
@@ -1126,14 +1078,12 @@ namespace ZennoRio.ds
 
         public override SimpleVal schemaSimpleTrav()
         {
-          SimpleVal local = SimpleVal.createString(this.parent.client.getStreet());
-          return local;
+          return SimpleVal.createString(this.parent.client.getStreet());
         }
 
         public override bool schemaIsSimple()
         {
-          bool local = true;
-          return local;
+          return true;
         }
 
         public StreetTraverser(Client.Traverser parent)
@@ -1154,14 +1104,12 @@ namespace ZennoRio.ds
 
         public override SimpleVal schemaSimpleTrav()
         {
-          SimpleVal local = SimpleVal.createString(this.parent.client.getBuildingNr());
-          return local;
+          return SimpleVal.createString(this.parent.client.getBuildingNr());
         }
 
         public override bool schemaIsSimple()
         {
-          bool local = true;
-          return local;
+          return true;
         }
 
         public BuildingNrTraverser(Client.Traverser parent)
@@ -1182,14 +1130,12 @@ namespace ZennoRio.ds
 
         public override SimpleVal schemaSimpleTrav()
         {
-          SimpleVal local = SimpleVal.createString(this.parent.client.getOfficeNr());
-          return local;
+          return SimpleVal.createString(this.parent.client.getOfficeNr());
         }
 
         public override bool schemaIsSimple()
         {
-          bool local = true;
-          return local;
+          return true;
         }
 
         public OfficeNrTraverser(Client.Traverser parent)
@@ -1210,14 +1156,12 @@ namespace ZennoRio.ds
 
         public override SimpleVal schemaSimpleTrav()
         {
-          SimpleVal local = SimpleVal.createString(this.parent.client.getCity());
-          return local;
+          return SimpleVal.createString(this.parent.client.getCity());
         }
 
         public override bool schemaIsSimple()
         {
-          bool local = true;
-          return local;
+          return true;
         }
 
         public CityTraverser(Client.Traverser parent)
@@ -1238,14 +1182,12 @@ namespace ZennoRio.ds
 
         public override SimpleVal schemaSimpleTrav()
         {
-          SimpleVal local = SimpleVal.createString(this.parent.client.getZipCode());
-          return local;
+          return SimpleVal.createString(this.parent.client.getZipCode());
         }
 
         public override bool schemaIsSimple()
         {
-          bool local = true;
-          return local;
+          return true;
         }
 
         public ZipCodeTraverser(Client.Traverser parent)
@@ -1266,14 +1208,12 @@ namespace ZennoRio.ds
 
         public override SimpleVal schemaSimpleTrav()
         {
-          SimpleVal local = SimpleVal.createString(this.parent.client.getTin());
-          return local;
+          return SimpleVal.createString(this.parent.client.getTin());
         }
 
         public override bool schemaIsSimple()
         {
-          bool local = true;
-          return local;
+          return true;
         }
 
         public TinTraverser(Client.Traverser parent)

@@ -59,24 +59,20 @@ public class Invoice : SchemaTraverser, ImmObject {
         SchemaException.ensure(true /* INT */);
         SchemaException.ensure(true /* INT */);
         SchemaException.ensure(items != null);
-        Invoice i = new Invoice(id, fullNumber, issueDate, paymentDate, salesmanId, buyerId, customerId, items);
-        return i;
+        return new Invoice(id, fullNumber, issueDate, paymentDate, salesmanId, buyerId, customerId, items);
     }
     virtual public int getId() {
         int res = this.id;
         return res;
     }
     virtual public System.String getFullNumber() {
-        System.String res = this.fullNumber;
-        return res;
+        return this.fullNumber;
     }
     virtual public System.String getIssueDate() {
-        System.String res = this.issueDate;
-        return res;
+        return this.issueDate;
     }
     virtual public System.String getPaymentDate() {
-        System.String res = this.paymentDate;
-        return res;
+        return this.paymentDate;
     }
     virtual public int getSalesmanId() {
         int res = this.salesmanId;
@@ -91,8 +87,7 @@ public class Invoice : SchemaTraverser, ImmObject {
         return res;
     }
     virtual public Items getItems() {
-        Items res = this.items;
-        return res;
+        return this.items;
     }
     /// <summary>
     /// The setters never change this instance. Each returns a new invoice with one field replaced
@@ -101,50 +96,41 @@ public class Invoice : SchemaTraverser, ImmObject {
     /// </summary>
     virtual public Invoice setId(int id) {
         SchemaException.ensure(true /* INT */);
-        Invoice i = new Invoice(id, this.fullNumber, this.issueDate, this.paymentDate, this.salesmanId, this.buyerId, this.customerId, this.items);
-        return i;
+        return new Invoice(id, this.fullNumber, this.issueDate, this.paymentDate, this.salesmanId, this.buyerId, this.customerId, this.items);
     }
     virtual public Invoice setFullNumber(System.String fullNumber) {
         SchemaException.ensure(fullNumber != null);
-        Invoice i = new Invoice(this.id, fullNumber, this.issueDate, this.paymentDate, this.salesmanId, this.buyerId, this.customerId, this.items);
-        return i;
+        return new Invoice(this.id, fullNumber, this.issueDate, this.paymentDate, this.salesmanId, this.buyerId, this.customerId, this.items);
     }
     virtual public Invoice setIssueDate(System.String issueDate) {
         SchemaException.ensure(issueDate != null);
-        Invoice i = new Invoice(this.id, this.fullNumber, issueDate, this.paymentDate, this.salesmanId, this.buyerId, this.customerId, this.items);
-        return i;
+        return new Invoice(this.id, this.fullNumber, issueDate, this.paymentDate, this.salesmanId, this.buyerId, this.customerId, this.items);
     }
     virtual public Invoice setPaymentDate(System.String paymentDate) {
         SchemaException.ensure(paymentDate != null);
-        Invoice i = new Invoice(this.id, this.fullNumber, this.issueDate, paymentDate, this.salesmanId, this.buyerId, this.customerId, this.items);
-        return i;
+        return new Invoice(this.id, this.fullNumber, this.issueDate, paymentDate, this.salesmanId, this.buyerId, this.customerId, this.items);
     }
     virtual public Invoice setSalesmanId(int salesmanId) {
         SchemaException.ensure(true /* INT */);
-        Invoice i = new Invoice(this.id, this.fullNumber, this.issueDate, this.paymentDate, salesmanId, this.buyerId, this.customerId, this.items);
-        return i;
+        return new Invoice(this.id, this.fullNumber, this.issueDate, this.paymentDate, salesmanId, this.buyerId, this.customerId, this.items);
     }
     virtual public Invoice setBuyerId(int buyerId) {
         SchemaException.ensure(true /* INT */);
-        Invoice i = new Invoice(this.id, this.fullNumber, this.issueDate, this.paymentDate, this.salesmanId, buyerId, this.customerId, this.items);
-        return i;
+        return new Invoice(this.id, this.fullNumber, this.issueDate, this.paymentDate, this.salesmanId, buyerId, this.customerId, this.items);
     }
     virtual public Invoice setCustomerId(int customerId) {
         SchemaException.ensure(true /* INT */);
-        Invoice i = new Invoice(this.id, this.fullNumber, this.issueDate, this.paymentDate, this.salesmanId, this.buyerId, customerId, this.items);
-        return i;
+        return new Invoice(this.id, this.fullNumber, this.issueDate, this.paymentDate, this.salesmanId, this.buyerId, customerId, this.items);
     }
     virtual public Invoice setItems(Items items) {
         SchemaException.ensure(items != null);
-        Invoice i = new Invoice(this.id, this.fullNumber, this.issueDate, this.paymentDate, this.salesmanId, this.buyerId, this.customerId, items);
-        return i;
+        return new Invoice(this.id, this.fullNumber, this.issueDate, this.paymentDate, this.salesmanId, this.buyerId, this.customerId, items);
     }
     /// <summary>
     /// Any object that is not an Invoice, including null, compares as unequal.
     /// </summary>
     public override bool Equals(System.Object obj) {
-        bool i = obj is Invoice && this.eq((Invoice) obj);
-        return i;
+        return obj is Invoice && this.eq((Invoice) obj);
     }
     /// <summary>
     /// Field-by-field equality that agrees with GetHashCode: two invoices equal here have equal
@@ -172,8 +158,7 @@ public class Invoice : SchemaTraverser, ImmObject {
     private static bool eqId(Invoice o1, Invoice o2) {
         int i1 = o1.getId();
         int i2 = o2.getId();
-        bool i = (i1 == i2 ? true : false);
-        return i;
+        return (i1 == i2 ? true : false);
     }
     /// <summary>
     /// The null handling is defensive, since create and setFullNumber already reject null.
@@ -224,20 +209,17 @@ public class Invoice : SchemaTraverser, ImmObject {
     private static bool eqSalesmanId(Invoice o1, Invoice o2) {
         int i1 = o1.getSalesmanId();
         int i2 = o2.getSalesmanId();
-        bool i = (i1 == i2 ? true : false);
-        return i;
+        return (i1 == i2 ? true : false);
     }
     private static bool eqBuyerId(Invoice o1, Invoice o2) {
         int i1 = o1.getBuyerId();
         int i2 = o2.getBuyerId();
-        bool i = (i1 == i2 ? true : false);
-        return i;
+        return (i1 == i2 ? true : false);
     }
     private static bool eqCustomerId(Invoice o1, Invoice o2) {
         int i1 = o1.getCustomerId();
         int i2 = o2.getCustomerId();
-        bool i = (i1 == i2 ? true : false);
-        return i;
+        return (i1 == i2 ? true : false);
     }
     /// <summary>
     /// Items are compared with their own eq method, not Equals. The null branches can only be
@@ -289,8 +271,7 @@ public class Invoice : SchemaTraverser, ImmObject {
         res.Append("items=");
         res.Append(this.getItems());
         res.Append("}");
-        System.String ret = res.ToString();
-        return ret;
+        return res.ToString();
     }
     /// <summary>
     /// The hash is computed lazily and cached in the hash field. Zero marks "not yet computed", so
@@ -322,13 +303,11 @@ public class Invoice : SchemaTraverser, ImmObject {
         return ret;
     }
     public override bool schemaIsStruct() {
-        bool res = true;
-        return res;
+        return true;
     }
     public override StructTraverser schemaStructTrav() {
         schemaStructTrav_4_object i = new schemaStructTrav_4_object(this);
-        StructTraverser res = i;
-        return res;
+        return i;
     }
     /// <summary>
     /// Read-only view over one invoice for generic schema code. Each call to tryGetField makes a
@@ -381,8 +360,7 @@ public class Invoice : SchemaTraverser, ImmObject {
         /// No field has a default value, so every field is always written out.
         /// </summary>
         public virtual bool isDefault(int fieldIndex) {
-            bool ret = false;
-            return ret;
+            return false;
         }
         public schemaStructTrav_4_object(Invoice __env_param) {
             this.__env_param = __env_param;
@@ -395,12 +373,10 @@ public class Invoice : SchemaTraverser, ImmObject {
             private schemaStructTrav_4_object __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
-                SimpleVal ret = SimpleVal.createInt(this.__env_param.__env_param.getId());
-                return ret;
+                return SimpleVal.createInt(this.__env_param.__env_param.getId());
             }
             public override bool schemaIsSimple() {
-                bool res = true;
-                return res;
+                return true;
             }
             public schmpr_0_object(schemaStructTrav_4_object __env_param) {
                 this.__env_param = __env_param;
@@ -414,12 +390,10 @@ public class Invoice : SchemaTraverser, ImmObject {
             private schemaStructTrav_4_object __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
-                SimpleVal ret = SimpleVal.createString(this.__env_param.__env_param.getFullNumber());
-                return ret;
+                return SimpleVal.createString(this.__env_param.__env_param.getFullNumber());
             }
             public override bool schemaIsSimple() {
-                bool res = true;
-                return res;
+                return true;
             }
             public schmpr_1_object(schemaStructTrav_4_object __env_param) {
                 this.__env_param = __env_param;
@@ -433,12 +407,10 @@ public class Invoice : SchemaTraverser, ImmObject {
             private schemaStructTrav_4_object __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
-                SimpleVal ret = SimpleVal.createString(this.__env_param.__env_param.getIssueDate());
-                return ret;
+                return SimpleVal.createString(this.__env_param.__env_param.getIssueDate());
             }
             public override bool schemaIsSimple() {
-                bool res = true;
-                return res;
+                return true;
             }
             public schmpr_2_object(schemaStructTrav_4_object __env_param) {
                 this.__env_param = __env_param;
@@ -452,12 +424,10 @@ public class Invoice : SchemaTraverser, ImmObject {
             private schemaStructTrav_4_object __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
-                SimpleVal ret = SimpleVal.createString(this.__env_param.__env_param.getPaymentDate());
-                return ret;
+                return SimpleVal.createString(this.__env_param.__env_param.getPaymentDate());
             }
             public override bool schemaIsSimple() {
-                bool res = true;
-                return res;
+                return true;
             }
             public schmpr_3_object(schemaStructTrav_4_object __env_param) {
                 this.__env_param = __env_param;
@@ -471,12 +441,10 @@ public class Invoice : SchemaTraverser, ImmObject {
             private schemaStructTrav_4_object __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
-                SimpleVal ret = SimpleVal.createInt(this.__env_param.__env_param.getSalesmanId());
-                return ret;
+                return SimpleVal.createInt(this.__env_param.__env_param.getSalesmanId());
             }
             public override bool schemaIsSimple() {
-                bool res = true;
-                return res;
+                return true;
             }
             public schmpr_4_object(schemaStructTrav_4_object __env_param) {
                 this.__env_param = __env_param;
@@ -490,12 +458,10 @@ public class Invoice : SchemaTraverser, ImmObject {
             private schemaStructTrav_4_object __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
-                SimpleVal ret = SimpleVal.createInt(this.__env_param.__env_param.getBuyerId());
-                return ret;
+                return SimpleVal.createInt(this.__env_param.__env_param.getBuyerId());
             }
             public override bool schemaIsSimple() {
-                bool res = true;
-                return res;
+                return true;
             }
             public schmpr_5_object(schemaStructTrav_4_object __env_param) {
                 this.__env_param = __env_param;
@@ -509,12 +475,10 @@ public class Invoice : SchemaTraverser, ImmObject {
             private schemaStructTrav_4_object __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
-                SimpleVal ret = SimpleVal.createInt(this.__env_param.__env_param.getCustomerId());
-                return ret;
+                return SimpleVal.createInt(this.__env_param.__env_param.getCustomerId());
             }
             public override bool schemaIsSimple() {
-                bool res = true;
-                return res;
+                return true;
             }
             public schmpr_6_object(schemaStructTrav_4_object __env_param) {
                 this.__env_param = __env_param;
@@ -525,8 +489,7 @@ public class Invoice : SchemaTraverser, ImmObject {
         }
     }
     public static Constr constructor() {
-        Constr i = new Constr();
-        return i;
+        return new Constr();
     }
     /// <summary>
     /// Step-by-step builder used by schema parsing code. Fields must arrive in the order 0 to 7,
@@ -723,8 +686,7 @@ public class Invoice : SchemaTraverser, ImmObject {
         /// </summary>
         virtual public Invoice dispose() {
             SchemaException.ensure(this.isDone);
-            Invoice res = Invoice.create(this.idVal, this.fullNumberVal, this.issueDateVal, this.paymentDateVal, this.salesmanIdVal, this.buyerIdVal, this.customerIdVal, this.itemsVal);
-            return res;
+            return Invoice.create(this.idVal, this.fullNumberVal, this.issueDateVal, this.paymentDateVal, this.salesmanIdVal, this.buyerIdVal, this.customerIdVal, this.itemsVal);
         }
     }
 }

@@ -38,14 +38,12 @@ namespace ZennoRio.ds
 
 		public virtual bool eq(Items obj)
 		{
-			bool r = arr.Equals(obj.arr);
-			return r;
+			return arr.Equals(obj.arr);
 		}
 
 		public override bool Equals(System.Object obj)
 		{
-			bool r = obj is Items ? eq((Items)obj) : false;
-			return r;
+			return obj is Items ? eq((Items)obj) : false;
 		}
 
 		public virtual int size()
@@ -57,34 +55,29 @@ namespace ZennoRio.ds
 		public virtual Items add(Item elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			Items copy = new Items(arr.add(elem));
-			return copy;
+			return new Items(arr.add(elem));
 		}
 
 		public virtual Items put(int i, Item elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			Items copy = new Items(arr.put(i, elem));
-			return copy;
+			return new Items(arr.put(i, elem));
 		}
 
 		public virtual Items insert(int pos, Item elem)
 		{
 			schema.runtime.err.SchemaException.ensure(elem != null);
-			Items copy = new Items(arr.insert(pos, elem));
-			return copy;
+			return new Items(arr.insert(pos, elem));
 		}
 
 		public virtual Items remove(int index)
 		{
-			Items copy = new Items(arr.remove(index));
-			return copy;
+			return new Items(arr.remove(index));
 		}
 
 		public virtual Items move(int oldpos, int newpos)
 		{
-			Items copy = new Items(arr.move(oldpos, newpos));
-			return copy;
+			return new Items(arr.move(oldpos, newpos));
 		}
 
 		public virtual Items concat(Items obj)
@@ -99,8 +92,7 @@ namespace ZennoRio.ds
 
 		public virtual Item get(int ix)
 		{
-			Item r = (Item)arr.get(ix);
-			return r;
+			return (Item)arr.get(ix);
 		}
 
 		public virtual int find(Item elem)
@@ -119,8 +111,7 @@ namespace ZennoRio.ds
 					b.Append(", ");
 			}
 			b.Append("]");
-			System.String r = b.ToString();
-			return r;
+			return b.ToString();
 		}
 
 		public override int GetHashCode()
@@ -133,22 +124,19 @@ namespace ZennoRio.ds
 
 		public override bool schemaIsArray()
 		{
-			bool r = true;
-			return r;
+			return true;
 		}
 
 		public override ArrayTraverser schemaArrayTrav()
 		{
-			ArrayTraverser result = new AnonymousTraverser(this);
-			return result;
+			return new AnonymousTraverser(this);
 		}
 
 		/*** Internal Constructor of Items ***/
 
 		public static Items.Constr constructor()
 		{
-			Items.Constr result = new Items.Constr();
-			return result;
+			return new Items.Constr();
 		}
 
 		public class Constr
@@ -165,8 +153,7 @@ namespace ZennoRio.ds
 
 			public virtual UntypedConstr asUntyped()
 			{
-				UntypedConstr result = new UntypedConstr(new AnonymousArrayConstr(this));
-				return result;
+				return new UntypedConstr(new AnonymousArrayConstr(this));
 			}
 
 
@@ -176,8 +163,7 @@ namespace ZennoRio.ds
 			public virtual Items dispose()
 			{
 				schema.runtime.err.SchemaException.ensure(isDone);
-				Items r = constructed;
-				return r;
+				return constructed;
 			}
 
 			public class AnonymousArrayConstr : ArrayConstr
@@ -204,8 +190,7 @@ namespace ZennoRio.ds
 				{
 					disposePrevious();
 					nextOrNull = Item.constructor();
-					UntypedConstr r = nextOrNull.asUntyped();
-					return r;
+					return nextOrNull.asUntyped();
 				}
 
 				public virtual void done()
@@ -235,14 +220,12 @@ namespace ZennoRio.ds
 			{
 				schema.runtime.err.SchemaException.ensure(hasNext());
 				cursor++;
-				SchemaTraverser r = (SchemaTraverser)items.get(cursor - 1);
-				return r;
+				return (SchemaTraverser)items.get(cursor - 1);
 			}
 
 			public virtual bool hasNext()
 			{
-				bool r = cursor < items.size();
-				return r;
+				return cursor < items.size();
 			}
 		}
 

@@ -52,8 +52,7 @@ namespace ZennoRio.ds
 			schema.runtime.err.SchemaException.ensure(mu != null);
 			schema.runtime.err.SchemaException.ensure(true);
 			schema.runtime.err.SchemaException.ensure(true);
-			Product result = new Product(id, name, mu, netPrice, vatRate);
-			return result;
+			return new Product(id, name, mu, netPrice, vatRate);
 		}
 
 		public virtual int getId()
@@ -64,14 +63,12 @@ namespace ZennoRio.ds
 
 		public virtual System.String getName()
 		{
-			System.String r = name;
-			return r;
+			return name;
 		}
 
 		public virtual System.String getMu()
 		{
-			System.String r = mu;
-			return r;
+			return mu;
 		}
 
 		public virtual double getNetPrice()
@@ -89,42 +86,36 @@ namespace ZennoRio.ds
 		public virtual Product setId(int id)
 		{
 			schema.runtime.err.SchemaException.ensure(true);
-			Product copy = new Product(id, name, mu, netPrice, vatRate);
-			return copy;
+			return new Product(id, name, mu, netPrice, vatRate);
 		}
 
 		public virtual Product setName(System.String name)
 		{
 			schema.runtime.err.SchemaException.ensure(name != null);
-			Product copy = new Product(id, name, mu, netPrice, vatRate);
-			return copy;
+			return new Product(id, name, mu, netPrice, vatRate);
 		}
 
 		public virtual Product setMu(System.String mu)
 		{
 			schema.runtime.err.SchemaException.ensure(mu != null);
-			Product copy = new Product(id, name, mu, netPrice, vatRate);
-			return copy;
+			return new Product(id, name, mu, netPrice, vatRate);
 		}
 
 		public virtual Product setNetPrice(double netPrice)
 		{
 			schema.runtime.err.SchemaException.ensure(true);
-			Product copy = new Product(id, name, mu, netPrice, vatRate);
-			return copy;
+			return new Product(id, name, mu, netPrice, vatRate);
 		}
 
 		public virtual Product setVatRate(double vatRate)
 		{
 			schema.runtime.err.SchemaException.ensure(true);
-			Product copy = new Product(id, name, mu, netPrice, vatRate);
-			return copy;
+			return new Product(id, name, mu, netPrice, vatRate);
 		}
 
 		public override bool Equals(System.Object obj)
 		{
-			bool r = obj is Product ? eq((Product)obj) : false;
-			return r;
+			return obj is Product ? eq((Product)obj) : false;
 		}
 
 		public virtual bool eq(Product obj)
@@ -149,40 +140,35 @@ namespace ZennoRio.ds
 		{
 			int v1 = o1.getId();
 			int v2 = o2.getId();
-			bool r = v1 == v2;
-			return r;
+			return v1 == v2;
 		}
 
 		private static bool eqName(Product o1, Product o2)
 		{
 			System.String v1 = o1.getName();
 			System.String v2 = o2.getName();
-			bool r = v1 == null ? v2 == null : v2 != null && StringImpl.equals(v1, v2);
-			return r;
+			return v1 == null ? v2 == null : v2 != null && StringImpl.equals(v1, v2);
 		}
 
 		private static bool eqMu(Product o1, Product o2)
 		{
 			System.String v1 = o1.getMu();
 			System.String v2 = o2.getMu();
-			bool r = v1 == null ? v2 == null : v2 != null && StringImpl.equals(v1, v2);
-			return r;
+			return v1 == null ? v2 == null : v2 != null && StringImpl.equals(v1, v2);
 		}
 
 		private static bool eqNetPrice(Product o1, Product o2)
 		{
 			double v1 = o1.getNetPrice();
 			double v2 = o2.getNetPrice();
-			bool r = v1 == v2;
-			return r;
+			return v1 == v2;
 		}
 
 		private static bool eqVatRate(Product o1, Product o2)
 		{
 			double v1 = o1.getVatRate();
 			double v2 = o2.getVatRate();
-			bool r = v1 == v2;
-			return r;
+			return v1 == v2;
 		}
 
 		public override System.String ToString()
@@ -204,8 +190,7 @@ namespace ZennoRio.ds
 			b.Append("vatRate=");
 			b.Append(java.lang.Double.toString(getVatRate()));
 			b.Append("}");
-			System.String r = b.ToString();
-			return r;
+			return b.ToString();
 		}
 		private const int TYPE_HASH = 1355179215;
 
@@ -230,22 +215,19 @@ namespace ZennoRio.ds
 		
 		public override bool schemaIsStruct()
 		{
-			bool r = true;
-			return r;
+			return true;
 		}
 
 		public override StructTraverser schemaStructTrav()
 		{
-			StructTraverser result = new AnonymousTraverser(this);
-			return result;
+			return new AnonymousTraverser(this);
 		}
 
 		/*** Internal Constructor of Product ***/
 
 		public static Product.Constr constructor()
 		{
-			Product.Constr result = new Product.Constr();
-			return result;
+			return new Product.Constr();
 		}
 
 		public class Constr
@@ -287,8 +269,7 @@ namespace ZennoRio.ds
 
 			public virtual UntypedConstr asUntyped()
 			{
-				UntypedConstr result = new UntypedConstr(new AnonymousStructConstr(this));
-				return result;
+				return new UntypedConstr(new AnonymousStructConstr(this));
 			}
 
 
@@ -298,8 +279,7 @@ namespace ZennoRio.ds
 			public virtual Product dispose()
 			{
 				schema.runtime.err.SchemaException.ensure(isDone);
-				Product r = Product.create(idVal, nameVal, muVal, netPriceVal, vatRateVal);
-				return r;
+				return Product.create(idVal, nameVal, muVal, netPriceVal, vatRateVal);
 			}
 
 			public class AnonymousStructConstr : StructConstr
@@ -522,8 +502,7 @@ namespace ZennoRio.ds
 
 			public virtual bool isDefault(int fieldIndex)
 			{
-				bool result = false;
-				return result;
+				return false;
 			}
 
 			public class AnonymousTyped : SchemaTraverser
@@ -537,14 +516,12 @@ namespace ZennoRio.ds
 
 				public override SimpleVal schemaSimpleTrav()
 				{
-					SimpleVal result = SimpleVal.createInt(parent.product.getId());
-					return result;
+					return SimpleVal.createInt(parent.product.getId());
 				}
 
 				public override bool schemaIsSimple()
 				{
-					bool r = true;
-					return r;
+					return true;
 				}
 			}
 
@@ -559,14 +536,12 @@ namespace ZennoRio.ds
 
 				public override SimpleVal schemaSimpleTrav()
 				{
-					SimpleVal result = SimpleVal.createString(parent.product.getName());
-					return result;
+					return SimpleVal.createString(parent.product.getName());
 				}
 
 				public override bool schemaIsSimple()
 				{
-					bool r = true;
-					return r;
+					return true;
 				}
 			}
 
@@ -581,14 +556,12 @@ namespace ZennoRio.ds
 
 				public override SimpleVal schemaSimpleTrav()
 				{
-					SimpleVal result = SimpleVal.createString(parent.product.getMu());
-					return result;
+					return SimpleVal.createString(parent.product.getMu());
 				}
 
 				public override bool schemaIsSimple()
 				{
-					bool r = true;
-					return r;
+					return true;
 				}
 			}
 
@@ -603,14 +576,12 @@ namespace ZennoRio.ds
 
 				public override SimpleVal schemaSimpleTrav()
 				{
-					SimpleVal result = SimpleVal.createDouble(parent.product.getNetPrice());
-					return result;
+					return SimpleVal.createDouble(parent.product.getNetPrice());
 				}
 
 				public override bool schemaIsSimple()
 				{
-					bool r = true;
-					return r;
+					return true;
 				}
 			}
 
@@ -625,14 +596,12 @@ namespace ZennoRio.ds
 
 				public override SimpleVal schemaSimpleTrav()
 				{
-					SimpleVal result = SimpleVal.createDouble(parent.product.getVatRate());
-					return result;
+					return SimpleVal.createDouble(parent.product.getVatRate());
 				}
 
 				public override bool schemaIsSimple()
 				{
-					bool r = true;
-					return r;
+					return true;
 				}
 			}
 		}

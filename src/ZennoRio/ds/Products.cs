@@ -100,8 +100,7 @@ namespace ZennoRio.ds
 		
 		public  virtual Product get (int ix)
 		{
-			Product item = (Product)arr.get (ix);
-			return item;
+			return (Product)arr.get (ix);
 		}
 		
 		public  virtual int find (Product elem)

@@ -100,8 +100,7 @@ namespace ZennoRio.ds
 		
 		public  virtual RepParam get (int ix)
 		{
-			RepParam item = (RepParam)arr.get (ix);
-			return item;
+			return (RepParam)arr.get (ix);
 		}
 		
 		public  virtual int find (RepParam elem)

@@ -54,8 +54,7 @@ namespace ZennoRio.types {
             return r;
         }
         public virtual Cell get(int ix) {
-            Cell r = (Cell)this.arr.get(ix);
-            return r;
+            return (Cell)this.arr.get(ix);
         }
         public virtual int find(Cell elem) {
             return this.arr.find((Object)elem);

@@ -297,13 +297,11 @@ public class ComboElems : ImmObject {
     
     public virtual bool eq(ZennoRio.types.ComboElems obj) {
         // obj must be non-null. Equals calls this only after an is test, which is false for null.
-        bool result = arr.Equals(obj.arr);
-        return result;
+        return arr.Equals(obj.arr);
     }
     
     public override bool Equals(object obj) {
-        bool result = (obj is ZennoRio.types.ComboElems) && eq((ZennoRio.types.ComboElems) obj);
-        return result;
+        return (obj is ZennoRio.types.ComboElems) && eq((ZennoRio.types.ComboElems) obj);
     }
     
     
@@ -684,13 +682,11 @@ public class Headers : ImmObject {
     /// obj must be non-null. Equals reaches here only through an is test, which rejects null.
     /// </summary>
     public virtual bool eq(ZennoRio.types.Headers obj) {
-        bool result = arr.Equals(obj.arr);
-        return result;
+        return arr.Equals(obj.arr);
     }
     
     public override bool Equals(object obj) {
-        bool result = (obj is ZennoRio.types.Headers) && eq((ZennoRio.types.Headers) obj);
-        return result;
+        return (obj is ZennoRio.types.Headers) && eq((ZennoRio.types.Headers) obj);
     }
     
     

@@ -35,13 +35,11 @@ namespace ZennoRio.types {
             schema.runtime.err.SchemaException.ensure((Object)items != null);
             // selId has no range rule: any int, including zero and negatives, is accepted.
             schema.runtime.err.SchemaException.ensure(true);
-            ItemEditModel _t = new ItemEditModel(items, selId);
-            return _t;
+            return new ItemEditModel(items, selId);
         }
         
         public virtual ZennoRio.ds.Items getItems() {
-            ZennoRio.ds.Items _t = this.items;
-            return _t;
+            return this.items;
         }
         
         public virtual int getSelId() {
@@ -51,36 +49,30 @@ namespace ZennoRio.types {
         
         public virtual ItemEditModel setItems(ZennoRio.ds.Items items) {
             schema.runtime.err.SchemaException.ensure((Object)items != null);
-            ItemEditModel _t = new ItemEditModel(items, this.selId);
-            return _t;
+            return new ItemEditModel(items, this.selId);
         }
         
         public virtual ItemEditModel setSelId(int selId) {
             schema.runtime.err.SchemaException.ensure(true);
-            ItemEditModel _t = new ItemEditModel(this.items, selId);
-            return _t;
+            return new ItemEditModel(this.items, selId);
         }
         
         public override bool Equals(object obj) {
-            bool _t = obj is ItemEditModel && this.eq(((ItemEditModel)(obj))) ? true : false;
-            return _t;
+            return obj is ItemEditModel && this.eq(((ItemEditModel)(obj))) ? true : false;
         }
         
         public virtual bool eq(ItemEditModel obj) {
             // A reference match skips the field comparison. items is compared with its own eq, and
             // selId by value.
-            bool _t = (Object)obj == null? false: (Object)this == (Object)obj? true: ItemEditModel.eqItems(this, obj) && ItemEditModel.eqSelId(this, obj)? true: false;
-            return _t;
+            return (Object)obj == null? false: (Object)this == (Object)obj? true: ItemEditModel.eqItems(this, obj) && ItemEditModel.eqSelId(this, obj)? true: false;
         }
         
         private static bool eqItems(ItemEditModel o1, ItemEditModel o2) {
-            bool _t = (Object)o1.getItems() == null? (Object)o2.getItems() == null? true: false: (Object)o2.getItems() == null || !o1.getItems().eq(o2.getItems())? false: true;
-            return _t;
+            return (Object)o1.getItems() == null? (Object)o2.getItems() == null? true: false: (Object)o2.getItems() == null || !o1.getItems().eq(o2.getItems())? false: true;
         }
         
         private static bool eqSelId(ItemEditModel o1, ItemEditModel o2) {
-            bool _t = o1.getSelId() == o2.getSelId()? true: false;
-            return _t;
+            return o1.getSelId() == o2.getSelId()? true: false;
         }
         
         public override string ToString() {
@@ -92,8 +84,7 @@ namespace ZennoRio.types {
             _t.append("selId=");
             _t.append(this.getSelId());
             _t.append("}");
-            string _t1 = _t.ToString();
-            return _t1;
+            return _t.ToString();
         }
         
         public override int GetHashCode() {
@@ -120,8 +111,7 @@ namespace ZennoRio.types {
             // CloneNotSupportedException, no copy is returned. The copy shares items and keeps the
             // cached hash, which stays valid because the fields are equal.
             ObjectImpl.clone(this);
-            object _t = base.MemberwiseClone();
-            return _t;
+            return base.MemberwiseClone();
         }
     }
 }

@@ -34,54 +34,45 @@ namespace ZennoRio.types {
             // Both fields must be non-null, because GetHashCode dereferences them without a check.
             schema.runtime.err.SchemaException.ensure((Object)headers != null);
             schema.runtime.err.SchemaException.ensure((Object)content != null);
-            ListControlData _t = new ListControlData(headers, content);
-            return _t;
+            return new ListControlData(headers, content);
         }
         
         public virtual Headers getHeaders() {
-            Headers _t = this.headers;
-            return _t;
+            return this.headers;
         }
         
         public virtual ContentData getContent() {
-            ContentData _t = this.content;
-            return _t;
+            return this.content;
         }
         
         public virtual ListControlData setHeaders(Headers headers) {
             schema.runtime.err.SchemaException.ensure((Object)headers != null);
-            ListControlData _t = new ListControlData(headers, this.content);
-            return _t;
+            return new ListControlData(headers, this.content);
         }
         
         public virtual ListControlData setContent(ContentData content) {
             schema.runtime.err.SchemaException.ensure((Object)content != null);
-            ListControlData _t = new ListControlData(this.headers, content);
-            return _t;
+            return new ListControlData(this.headers, content);
         }
         
         public override bool Equals(object obj) {
-            bool _t = obj is ListControlData && this.eq(((ListControlData)(obj))) ? true : false;
-            return _t;
+            return obj is ListControlData && this.eq(((ListControlData)(obj))) ? true : false;
         }
         
         public virtual bool eq(ListControlData obj) {
             // A reference match skips the field comparison. headers and content are each compared
             // with their own eq.
-            bool _t = (Object)obj == null? false: (Object)this == (Object)obj? true: ListControlData.eqHeaders(this, obj) && ListControlData.eqContent(this, obj)? true: false;
-            return _t;
+            return (Object)obj == null? false: (Object)this == (Object)obj? true: ListControlData.eqHeaders(this, obj) && ListControlData.eqContent(this, obj)? true: false;
         }
         
         private static bool eqHeaders(ListControlData o1, ListControlData o2) {
             // This null handling never fires for instances built here, since both fields are
             // always non-null.
-            bool _t = (Object)o1.getHeaders() == null? (Object)o2.getHeaders() == null? true: false: (Object)o2.getHeaders() == null || !o1.getHeaders().eq(o2.getHeaders())? false: true;
-            return _t;
+            return (Object)o1.getHeaders() == null? (Object)o2.getHeaders() == null? true: false: (Object)o2.getHeaders() == null || !o1.getHeaders().eq(o2.getHeaders())? false: true;
         }
         
         private static bool eqContent(ListControlData o1, ListControlData o2) {
-            bool _t = (Object)o1.getContent() == null? (Object)o2.getContent() == null? true: false: (Object)o2.getContent() == null || !o1.getContent().eq(o2.getContent())? false: true;
-            return _t;
+            return (Object)o1.getContent() == null? (Object)o2.getContent() == null? true: false: (Object)o2.getContent() == null || !o1.getContent().eq(o2.getContent())? false: true;
         }
         
         public override string ToString() {
@@ -93,8 +84,7 @@ namespace ZennoRio.types {
             _t.append("content=");
             _t.append(this.getContent());
             _t.append("}");
-            string _t1 = _t.ToString();
-            return _t1;
+            return _t.ToString();
         }
         
         public override int GetHashCode() {
@@ -118,8 +108,7 @@ namespace ZennoRio.types {
             // This call runs before the shallow copy, so if it throws, no copy is returned. The
             // copy shares headers and content and keeps the cached hash.
             ObjectImpl.clone(this);
-            object _t = base.MemberwiseClone();
-            return _t;
+            return base.MemberwiseClone();
         }
     }
 }

@@ -35,13 +35,11 @@ namespace ZennoRio.types {
             schema.runtime.err.SchemaException.ensure((Object)products != null);
             // selId has no range rule: any int, including zero and negatives, is accepted.
             schema.runtime.err.SchemaException.ensure(true);
-            ProductListModel _t = new ProductListModel(products, selId);
-            return _t;
+            return new ProductListModel(products, selId);
         }
         
         public virtual ZennoRio.ds.Products getProducts() {
-            ZennoRio.ds.Products _t = this.products;
-            return _t;
+            return this.products;
         }
         
         public virtual int getSelId() {
@@ -51,36 +49,30 @@ namespace ZennoRio.types {
         
         public virtual ProductListModel setProducts(ZennoRio.ds.Products products) {
             schema.runtime.err.SchemaException.ensure((Object)products != null);
-            ProductListModel _t = new ProductListModel(products, this.selId);
-            return _t;
+            return new ProductListModel(products, this.selId);
         }
         
         public virtual ProductListModel setSelId(int selId) {
             schema.runtime.err.SchemaException.ensure(true);
-            ProductListModel _t = new ProductListModel(this.products, selId);
-            return _t;
+            return new ProductListModel(this.products, selId);
         }
         
         public override bool Equals(object obj) {
-            bool _t = obj is ProductListModel && this.eq(((ProductListModel)(obj))) ? true : false;
-            return _t;
+            return obj is ProductListModel && this.eq(((ProductListModel)(obj))) ? true : false;
         }
         
         public virtual bool eq(ProductListModel obj) {
             // A reference match skips the field comparison. products is compared with its own eq,
             // and selId by value.
-            bool _t = (Object)obj == null? false: (Object)this == (Object)obj? true: ProductListModel.eqProducts(this, obj) && ProductListModel.eqSelId(this, obj)? true: false;
-            return _t;
+            return (Object)obj == null? false: (Object)this == (Object)obj? true: ProductListModel.eqProducts(this, obj) && ProductListModel.eqSelId(this, obj)? true: false;
         }
         
         private static bool eqProducts(ProductListModel o1, ProductListModel o2) {
-            bool _t = (Object)o1.getProducts() == null? (Object)o2.getProducts() == null? true: false: (Object)o2.getProducts() == null || !o1.getProducts().eq(o2.getProducts())? false: true;
-            return _t;
+            return (Object)o1.getProducts() == null? (Object)o2.getProducts() == null? true: false: (Object)o2.getProducts() == null || !o1.getProducts().eq(o2.getProducts())? false: true;
         }
         
         private static bool eqSelId(ProductListModel o1, ProductListModel o2) {
-            bool _t = o1.getSelId() == o2.getSelId()? true: false;
-            return _t;
+            return o1.getSelId() == o2.getSelId()? true: false;
         }
         
         public override string ToString() {
@@ -92,8 +84,7 @@ namespace ZennoRio.types {
             _t.append("selId=");
             _t.append(this.getSelId());
             _t.append("}");
-            string _t1 = _t.ToString();
-            return _t1;
+            return _t.ToString();
         }
         
         public override int GetHashCode() {
@@ -117,8 +108,7 @@ namespace ZennoRio.types {
             // This call runs before the shallow copy, so if it throws, no copy is returned. The
             // copy shares products and keeps the cached hash.
             ObjectImpl.clone(this);
-            object _t = base.MemberwiseClone();
-            return _t;
+            return base.MemberwiseClone();
         }
     }
 }

@@ -41,30 +41,25 @@ namespace ZennoRio.types {
         }
         
         public static ReportFile createInitial() {
-            ReportFile _t = ReportFile.CONST_INITIAL;
-            return _t;
+            return ReportFile.CONST_INITIAL;
         }
         
         public static ReportFile createBuildIn(int value) {
             // The int is boxed in java.lang.Integer so that eq can compare it by value through
             // Equals.
-            ReportFile _t = new ReportFile(1, new java.lang.Integer(value));
-            return _t;
+            return new ReportFile(1, new java.lang.Integer(value));
         }
         
         public static ReportFile createUser(string value) {
-            ReportFile _t = new ReportFile(2, value);
-            return _t;
+            return new ReportFile(2, value);
         }
         
         public virtual bool isInitial() {
-            bool _t = this.variant == 0? true: false;
-            return _t;
+            return this.variant == 0? true: false;
         }
         
         public virtual bool isBuildIn() {
-            bool _t = this.variant == 1? true: false;
-            return _t;
+            return this.variant == 1? true: false;
         }
         
         /// <summary>
@@ -77,15 +72,13 @@ namespace ZennoRio.types {
         }
         
         public virtual bool isUser() {
-            bool _t = this.variant == 2? true: false;
-            return _t;
+            return this.variant == 2? true: false;
         }
         
         public virtual string asUser() {
             schema.runtime.err.SchemaException.ensure(this.isUser());
             // A value is stored only for variant 2 after createUser, so value is a string here.
-            string _t = com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
-            return _t;
+            return com.ms.vjsharp.lang.VerifierFix.genCastToString(value);
         }
         
         public virtual void match() {
@@ -154,13 +147,11 @@ namespace ZennoRio.types {
         public virtual bool eq(ReportFile obj) {
             // Two values match only when the variants are equal and the values are equal by
             // Equals, so buildIn(3) never equals user with the same text.
-            bool _t = (Object)obj == null? false: (Object)this == (Object)obj? true: this.variant == obj.variant && ((Object)this.value == null? (Object)obj.value == null: (Object)obj.value != null && ((Object)this.value).Equals(obj.value));
-            return _t;
+            return (Object)obj == null? false: (Object)this == (Object)obj? true: this.variant == obj.variant && ((Object)this.value == null? (Object)obj.value == null: (Object)obj.value != null && ((Object)this.value).Equals(obj.value));
         }
         
         public override bool Equals(object obj) {
-            bool _t = obj is ReportFile && this.eq(((ReportFile)(obj))) ? true : false;
-            return _t;
+            return obj is ReportFile && this.eq(((ReportFile)(obj))) ? true : false;
         }
         
         public override int GetHashCode() {
@@ -189,8 +180,7 @@ namespace ZennoRio.types {
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             ObjectImpl.clone(this);
-            object _t = base.MemberwiseClone();
-            return _t;
+            return base.MemberwiseClone();
         }
     }
 }

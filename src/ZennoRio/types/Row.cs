@@ -35,13 +35,11 @@ namespace ZennoRio.types {
             schema.runtime.err.SchemaException.ensure((Object)cells != null);
             // contentId has no range rule: any int, including zero and negatives, is accepted.
             schema.runtime.err.SchemaException.ensure(true);
-            Row _t = new Row(cells, contentId);
-            return _t;
+            return new Row(cells, contentId);
         }
         
         public virtual Cells getCells() {
-            Cells _t = this.cells;
-            return _t;
+            return this.cells;
         }
         
         public virtual int getContentId() {
@@ -51,36 +49,30 @@ namespace ZennoRio.types {
         
         public virtual Row setCells(Cells cells) {
             schema.runtime.err.SchemaException.ensure((Object)cells != null);
-            Row _t = new Row(cells, this.contentId);
-            return _t;
+            return new Row(cells, this.contentId);
         }
         
         public virtual Row setContentId(int contentId) {
             schema.runtime.err.SchemaException.ensure(true);
-            Row _t = new Row(this.cells, contentId);
-            return _t;
+            return new Row(this.cells, contentId);
         }
         
         public override bool Equals(object obj) {
-            bool _t = obj is Row && this.eq(((Row)(obj))) ? true : false;
-            return _t;
+            return obj is Row && this.eq(((Row)(obj))) ? true : false;
         }
         
         public virtual bool eq(Row obj) {
             // A reference match skips the field comparison. cells is compared with its own eq, and
             // contentId by value.
-            bool _t = (Object)obj == null? false: (Object)this == (Object)obj? true: Row.eqCells(this, obj) && Row.eqContentId(this, obj)? true: false;
-            return _t;
+            return (Object)obj == null? false: (Object)this == (Object)obj? true: Row.eqCells(this, obj) && Row.eqContentId(this, obj)? true: false;
         }
         
         private static bool eqCells(Row o1, Row o2) {
-            bool _t = (Object)o1.getCells() == null? (Object)o2.getCells() == null? true: false: (Object)o2.getCells() == null || !o1.getCells().eq(o2.getCells())? false: true;
-            return _t;
+            return (Object)o1.getCells() == null? (Object)o2.getCells() == null? true: false: (Object)o2.getCells() == null || !o1.getCells().eq(o2.getCells())? false: true;
         }
         
         private static bool eqContentId(Row o1, Row o2) {
-            bool _t = o1.getContentId() == o2.getContentId()? true: false;
-            return _t;
+            return o1.getContentId() == o2.getContentId()? true: false;
         }
         
         public override string ToString() {
@@ -92,8 +84,7 @@ namespace ZennoRio.types {
             _t.append("contentId=");
             _t.append(this.getContentId());
             _t.append("}");
-            string _t1 = _t.ToString();
-            return _t1;
+            return _t.ToString();
         }
         
         public override int GetHashCode() {
@@ -116,8 +107,7 @@ namespace ZennoRio.types {
             // This call runs before the shallow copy, so if it throws, no copy is returned. The
             // copy shares cells and keeps the cached hash.
             ObjectImpl.clone(this);
-            object _t = base.MemberwiseClone();
-            return _t;
+            return base.MemberwiseClone();
         }
     }
 }

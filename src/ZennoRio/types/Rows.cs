@@ -30,13 +30,11 @@ namespace ZennoRio.types {
         }
         
         public virtual bool eq(Rows obj) {
-            bool _t = this.arr.Equals(obj.arr);
-            return _t;
+            return this.arr.Equals(obj.arr);
         }
         
         public override bool Equals(object obj) {
-            bool _t = obj is Rows && this.eq(((Rows)(obj))) ? true : false;
-            return _t;
+            return obj is Rows && this.eq(((Rows)(obj))) ? true : false;
         }
         
         public virtual int size() {
@@ -49,33 +47,28 @@ namespace ZennoRio.types {
         /// </summary>
         public virtual Rows add(Row elem) {
             SchemaException.ensure((object)elem != null);
-            Rows _t = new Rows(this.arr.add(elem));
-            return _t;
+            return new Rows(this.arr.add(elem));
         }
         
         public virtual Rows put(int i, Row elem) {
             SchemaException.ensure((object)elem != null);
-            Rows _t = new Rows(this.arr.put(i, elem));
-            return _t;
+            return new Rows(this.arr.put(i, elem));
         }
         
         public virtual Rows insert(int pos, Row elem) {
             SchemaException.ensure((object)elem != null);
-            Rows _t = new Rows(this.arr.insert(pos, elem));
-            return _t;
+            return new Rows(this.arr.insert(pos, elem));
         }
         
         /// <summary>
         /// Index rules for remove, move and put come from ObjectArray.
         /// </summary>
         public virtual Rows remove(int index) {
-            Rows _t = new Rows(this.arr.remove(index));
-            return _t;
+            return new Rows(this.arr.remove(index));
         }
         
         public virtual Rows move(int oldpos, int newpos) {
-            Rows _t = new Rows(this.arr.move(oldpos, newpos));
-            return _t;
+            return new Rows(this.arr.move(oldpos, newpos));
         }
         
         /// <summary>
@@ -91,14 +84,12 @@ namespace ZennoRio.types {
                     i++;
                 }
             }
-            Rows _t = res;
-            return _t;
+            return res;
         }
         
         public virtual Row get(int ix) {
             Row box = ((Row)(this.arr.get(ix)));
-            Row _t = box;
-            return _t;
+            return box;
         }
         
         public virtual int find(Row elem) {
@@ -119,8 +110,7 @@ namespace ZennoRio.types {
                 }
             }
             sb.append("]");
-            string _t = sb.ToString();
-            return _t;
+            return sb.ToString();
         }
         
         /// <summary>
@@ -136,8 +126,7 @@ namespace ZennoRio.types {
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
             ObjectImpl.clone(this);
-            object _t = base.MemberwiseClone();
-            return _t;
+            return base.MemberwiseClone();
         }
     }
 }
