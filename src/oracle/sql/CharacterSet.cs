@@ -708,8 +708,7 @@ namespace oracle.sql
             // This variant does no surrogate checking and stops at half of lengthBytes. An odd
             // trailing byte is ignored.
             AL16UTF16BytesToJavaChars(bytearray, lengthBytes, ioDataChars);
-            System.String strMetaldata = new System.String(ioDataChars);
-            return strMetaldata;
+            return new System.String(ioDataChars);
         }
         
         internal static int AL16UTF16BytesToJavaChars(sbyte[] bytearray, int offset, int length, char[] javaChars, CharacterConverterBehavior behavior)

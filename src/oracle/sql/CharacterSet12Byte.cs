@@ -40,8 +40,7 @@ namespace oracle.sql
             // the caller can try another set type.
             if(converter.getGroupId() == 1)
             {
-                CharacterSet12Byte instance = new CharacterSet12Byte(id, (CharacterConverter12Byte)(object)converter);
-                return instance;
+                return new CharacterSet12Byte(id, (CharacterConverter12Byte)(object)converter);
             }
 
 			return null;

@@ -38,8 +38,7 @@ namespace oracle.sql
             // Only group 6 converters are accepted; other groups get null.
             if(converter.getGroupId() == 6)
             {
-                CharacterSet2ByteFixed instance = new CharacterSet2ByteFixed(id, (CharacterConverter2ByteFixed)(object)converter);
-                return instance;
+                return new CharacterSet2ByteFixed(id, (CharacterConverter2ByteFixed)(object)converter);
             }
 
 			return null;

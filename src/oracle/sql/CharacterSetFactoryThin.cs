@@ -19,29 +19,24 @@ namespace oracle.sql
             charsetId = 31;
          if (charsetId == 2000)
          {
-            CharacterSetAL16UTF16 al16utf16 = new CharacterSetAL16UTF16(charsetId);
-            return al16utf16;
+            return new CharacterSetAL16UTF16(charsetId);
          }
          // Ids 870 and 871 both map to the modified-UTF-8 converter.
          if (charsetId == 870 || charsetId == 871)
          {
-            CharacterSetUTF utf = new CharacterSetUTF(charsetId);
-            return utf;
+            return new CharacterSetUTF(charsetId);
          }
          if (charsetId == 873)
          {
-            CharacterSetAL32UTF8 al32utf8 = new CharacterSetAL32UTF8(charsetId);
-            return al32utf8;
+            return new CharacterSetAL32UTF8(charsetId);
          }
          if (charsetId == 872)
          {
-            CharacterSetUTFE utfe = new CharacterSetUTFE(charsetId);
-            return utfe;
+            return new CharacterSetUTFE(charsetId);
          }
          if (charsetId == 2002)
          {
-            CharacterSetAL16UTF16LE al16utf16le = new CharacterSetAL16UTF16LE(charsetId);
-            return al16utf16le;
+            return new CharacterSetAL16UTF16LE(charsetId);
          }
          // Ids without a dedicated class are looked up in the table-driven converters.
          CharacterSet charset = CharacterSetWithConverter.getInstance(charsetId);
@@ -49,8 +44,7 @@ namespace oracle.sql
             return charset;
          // Last resort: an unknown charset that passes bytes through only between charsets with
          // the same id.
-         CharacterSetUnknown unknown = new CharacterSetUnknown(charsetId);
-         return unknown;
+         return new CharacterSetUnknown(charsetId);
       }
    
       [com.ms.vjsharp.cor.JavaFlags(0)]

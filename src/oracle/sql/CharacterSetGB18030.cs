@@ -28,8 +28,7 @@ namespace oracle.sql
             // Only group 9 converters are accepted; other groups get null.
             if(converter.getGroupId() == 9)
             {
-                CharacterSetGB18030 instance = new CharacterSetGB18030(id, (CharacterConverterGB18030)(object)converter);
-                return instance;
+                return new CharacterSetGB18030(id, (CharacterConverterGB18030)(object)converter);
             }
 
 			return null;

@@ -39,8 +39,7 @@ namespace oracle.sql
             // Only group 2 converters are accepted; other groups get null.
             if(converter.getGroupId() == 2)
             {
-                CharacterSetJAEUC instance = new CharacterSetJAEUC(id, (CharacterConverterJAEUC)(object)converter);
-                return instance;
+                return new CharacterSetJAEUC(id, (CharacterConverterJAEUC)(object)converter);
             }
 
 			return null;

@@ -19,8 +19,7 @@ namespace oracle.sql
 		{
 			if (converter.getGroupId() == 3)
 			{
-				CharacterSetLCFixed charSet = new CharacterSetLCFixed(charSetId, (oracle.sql.converter.CharacterConverterLCFixed)converter);
-				return charSet;
+				return new CharacterSetLCFixed(charSetId, (oracle.sql.converter.CharacterConverterLCFixed)converter);
 			}
 			return null;
 		}

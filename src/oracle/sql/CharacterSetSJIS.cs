@@ -18,8 +18,7 @@ namespace oracle.sql
 		{
 			if (converter.getGroupId() == 4)
 			{
-				CharacterSetSJIS charSet = new CharacterSetSJIS(charSetId, (oracle.sql.converter.CharacterConverterSJIS)converter);
-				return charSet;
+				return new CharacterSetSJIS(charSetId, (oracle.sql.converter.CharacterConverterSJIS)converter);
 			}
 			return null;
 		}

@@ -18,8 +18,7 @@ namespace oracle.sql
 		{
 			if (converter.getGroupId() == 7)
 			{
-				CharacterSetShift charSet = new CharacterSetShift(charSetId, (oracle.sql.converter.CharacterConverterShift)converter);
-				return charSet;
+				return new CharacterSetShift(charSetId, (oracle.sql.converter.CharacterConverterShift)converter);
 			}
 			return null;
 		}

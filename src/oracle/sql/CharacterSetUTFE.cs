@@ -61,8 +61,7 @@ namespace oracle.sql {
                     // because every byte yields at most one char.
                     char[] chars = new char[length];
                     int charCount = this.UTFEToJavaChar(bytes, offset, count, chars, CharacterSet.CharacterConverterBehavior.REPORT_ERROR);
-                    string result = new String(chars, 0, charCount);
-                    return result;
+                    return new String(chars, 0, charCount);
                 }
                 catch (java.io.UTFDataFormatException ex) {
                     java.sql.SQLException sqlException = new java.sql.SQLException(((java.lang.Throwable)ex).getMessage());
@@ -76,8 +75,7 @@ namespace oracle.sql {
                     int length = ((System.Array)bytes).Length;
                     char[] chars = new char[length];
                     int charCount = this.UTFEToJavaChar(bytes, offset, count, chars, CharacterSet.CharacterConverterBehavior.REPLACEMENT);
-                    string result = new String(chars, 0, charCount);
-                    return result;
+                    return new String(chars, 0, charCount);
                 }
                 catch (java.io.UTFDataFormatException ex) {
                     java.lang.IllegalStateException stateException = new java.lang.IllegalStateException(

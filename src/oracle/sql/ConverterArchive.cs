@@ -120,8 +120,7 @@ using com.ms.vjsharp.lang;
 			{
 				java.io.InputStream input = url.openStream();
 				java.io.ObjectInputStream ois = new java.io.ObjectInputStream(input);
-				System.Object obj = ois.readObject();
-				return obj;
+				return ois.readObject();
 			}
 			catch (java.io.IOException)
 			{

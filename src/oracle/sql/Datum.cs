@@ -175,8 +175,7 @@ using com.ms.vjsharp.lang;
 		
 		public virtual java.io.InputStream getStream()
 		{
-			java.io.ByteArrayInputStream d = new java.io.ByteArrayInputStream(data);
-			return d;
+			return new java.io.ByteArrayInputStream(data);
 		}
 		
 		[JavaThrownExceptions("1;java/sql/SQLException;")]

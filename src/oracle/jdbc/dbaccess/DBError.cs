@@ -178,8 +178,7 @@ namespace oracle.jdbc.dbaccess
 			// get an exception object.
 			String message = findMessage(errNum, obj);
 			int vendorCode = getVendorCode(errNum);
-			SQLException sqlexception = new SQLException(message, (String) null, vendorCode);
-			return sqlexception;
+			return new SQLException(message, (String) null, vendorCode);
 		} // end of method newSqlException(int, Object)
 
 		[JavaThrownExceptions("1;java/sql/SQLException;")]

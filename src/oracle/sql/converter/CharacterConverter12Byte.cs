@@ -236,8 +236,7 @@ namespace oracle.sql.converter {
                 }
         }
 
-        string retVal = new string(tmpOutBuffer, 0, count);
-        return retVal;
+        return new string(tmpOutBuffer, 0, count);
     }
 
     public override sbyte [] toOracleString (string inbuffer)

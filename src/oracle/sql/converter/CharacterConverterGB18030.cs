@@ -336,8 +336,7 @@ namespace oracle.sql.converter
                     i++;
                 }
             }
-            string returnString = com.ms.vjsharp.lang.StringImpl.createString(unicodeString, 0, unicodeStringOffset);
-            return returnString;
+            return com.ms.vjsharp.lang.StringImpl.createString(unicodeString, 0, unicodeStringOffset);
 		}
 		
         /// <summary>

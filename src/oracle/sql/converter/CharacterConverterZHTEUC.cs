@@ -112,8 +112,7 @@ using com.ms.vjsharp.cor;
 							if (count < 4)
 							{
 							// insufficient input characters at the end, just skip it
-								System.String resultTruncated = new System.String(cs, 0, length);
-								return resultTruncated;
+								return new System.String(cs, 0, length);
 							}
 							
 							code = code << 16 | bytes[offset + 2] << 8 & 65280 | bytes[offset + 3] & 255;

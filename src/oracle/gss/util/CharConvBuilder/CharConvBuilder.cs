@@ -30,8 +30,7 @@ namespace oracle.gss.util.CharConvBuilder {
         [JavaFlags(8)]
         internal static string formatCharsetId(int id) {
             string hex = java.lang.Integer.toHexString(id);
-            string padded = CharConvBuilder.HEXPREFIX.Substring(0, CharConvBuilder.HEXPREFIX.Length - hex.Length) + hex;
-            return padded;
+            return CharConvBuilder.HEXPREFIX.Substring(0, CharConvBuilder.HEXPREFIX.Length - hex.Length) + hex;
         }
 
         public CharConvBuilder() {
