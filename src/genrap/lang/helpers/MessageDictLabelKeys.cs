@@ -2327,8 +2327,6 @@ namespace genrap.lang.helpers
         /// </summary>
         public static DictLabelKey getUfnameAmbigousRelNames()
         {
-            // Only the local variable name differs here; the method still returns a fresh key like
-            // the others.
             return DictLabelKey.create("UFNAME_AMBIGOUS_REL_NAMES_MESSAGE");
         }
         /// <summary>
