@@ -36,7 +36,7 @@ namespace ocean.delegates
 		}
 		public override String ToString()
 		{
-			return com.ms.vjsharp.lang.ObjectImpl.jloToString((Object)this);
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -131,7 +131,7 @@ namespace seeshell.types{
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual Object MemberwiseClone(){
-            com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

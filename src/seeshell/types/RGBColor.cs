@@ -197,7 +197,7 @@ namespace seeshell.types
     [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")][JavaFlags(4227077)]
     public virtual object MemberwiseClone()
     {
-ObjectImpl.clone((object)this);
+ObjectImpl.clone(this);
       return base.MemberwiseClone();
     }
 

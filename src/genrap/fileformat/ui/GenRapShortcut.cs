@@ -1613,7 +1613,7 @@ namespace genrap.fileformat.ui{
 					// Calling getClass on a null reference raises the null-reference failure
 					// immediately.
 					if(owner == null){
-						com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)owner);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
 					}
 				}
 
@@ -1622,7 +1622,7 @@ namespace genrap.fileformat.ui{
 				public virtual System.Object MemberwiseClone(){
 					// Runs the Java clone check first, so the Java clone contract still applies
 					// before the shallow copy is made.
-					com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+					com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
@@ -1630,21 +1630,21 @@ namespace genrap.fileformat.ui{
 				public override System.String ToString(){
 					// Uses the Java-style default text for the adapter, which is not a variant
 					// name.
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 			[com.ms.vjsharp.cor.JavaFlags(4227077)]
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual System.Object MemberwiseClone(){
 				// Runs the Java clone check before making the shallow copy.
-				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override System.String ToString(){
 				// Uses the Java-style default text for the builder, which is not a variant name.
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 		[com.ms.vjsharp.cor.InnerAttribute]
@@ -1889,7 +1889,7 @@ namespace genrap.fileformat.ui{
 			public VariantTraverserAdapter(GenRapShortcut owner){
 				this.owner = owner;
 				if(owner == null){
-					com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)owner);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
 				}
 			}
 
@@ -1897,14 +1897,14 @@ namespace genrap.fileformat.ui{
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual System.Object MemberwiseClone(){
 				// Runs the Java clone check before making the shallow copy.
-				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override System.String ToString(){
 				// Uses the Java-style default text for the adapter, which is not a variant name.
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

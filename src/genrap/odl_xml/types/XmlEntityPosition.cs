@@ -163,7 +163,7 @@ public class XmlEntityPosition
 
   public new virtual object MemberwiseClone()
   {
-    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+    com.ms.vjsharp.lang.ObjectImpl.clone(this);
     return base.MemberwiseClone();
   }
 }

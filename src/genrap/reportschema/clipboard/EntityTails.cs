@@ -118,7 +118,7 @@ namespace genrap.reportschema.clipboard
                     Col.ObjectRecord.Entry e=((Col.ObjectRecord.Entry)it.next());
                     int code=StringImpl.hashCode(e.key);
                     Object o=e.value;
-                    int c=((!(o is String))?ObjectImpl.hashCode((Object)o):StringImpl.hashCode(((String)o)));
+                    int c=((!(o is String))?ObjectImpl.hashCode(o):StringImpl.hashCode(((String)o)));
                     h^=c|code^-1;}
                 // A result of 0 is stored as TYPE_HASH, so the empty map also gets a non-zero
                 // cached hash.

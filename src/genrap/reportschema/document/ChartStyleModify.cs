@@ -331,7 +331,7 @@ namespace genrap.reportschema.document {
 			// The J# runtime clone check runs before the CLR shallow copy, so the Java cloning
 			// rules apply first. The copy also carries over the cached hash, which stays valid
 			// because every hashed field is readonly.
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

@@ -205,7 +205,7 @@ namespace genrap.reportschema.document
         public virtual new object MemberwiseClone(){
             // The runtime clone check runs first, so a type that does not permit cloning throws
             // before the shallow copy is made.
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

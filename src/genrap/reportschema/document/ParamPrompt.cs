@@ -297,7 +297,7 @@ namespace genrap.reportschema.document
         [JavaFlags(4227077)] 
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")] 
         public virtual new object MemberwiseClone(){
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

@@ -274,7 +274,7 @@ namespace genrap.reportschema.document
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")] 
         [JavaFlags(4227077)] 
         public virtual new object MemberwiseClone(){
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

@@ -186,7 +186,7 @@ namespace genrap.reportschema.document
     public new virtual object MemberwiseClone()
     {
       // This call is expected to throw, so the memberwise copy below is never reached.
-      com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+      com.ms.vjsharp.lang.ObjectImpl.clone(this);
       return base.MemberwiseClone();
     }
   }

@@ -125,7 +125,7 @@ namespace genrap.reportschema.document
      */
     public new virtual object MemberwiseClone()
     {
-      com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+      com.ms.vjsharp.lang.ObjectImpl.clone(this);
       return base.MemberwiseClone();
     }
   }

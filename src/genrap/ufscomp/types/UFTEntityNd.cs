@@ -264,7 +264,7 @@ public class UFTEntityNd:ImmObject {
   public new virtual System.Object MemberwiseClone() {
     // Runs the Java-side clone check first, which may throw CloneNotSupportedException, before the
     // shallow .NET copy.
-    ObjectImpl.clone((object)this);
+    ObjectImpl.clone(this);
     return base .MemberwiseClone(); }
 }
 }

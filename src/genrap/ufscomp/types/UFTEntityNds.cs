@@ -125,7 +125,7 @@ public class UFTEntityNds:ImmObject {
   [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
   [JavaFlags(4227077)]
   public new virtual System.Object MemberwiseClone() {
-    ObjectImpl.clone((object)this);
+    ObjectImpl.clone(this);
     return base .MemberwiseClone(); }
 }
 }

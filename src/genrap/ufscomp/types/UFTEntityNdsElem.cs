@@ -89,7 +89,7 @@ public class UFTEntityNdsElem:ImmObject {
   [JavaFlags(4227077)]
   [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
   public new virtual System.Object MemberwiseClone() {
-    ObjectImpl.clone((object)this);
+    ObjectImpl.clone(this);
     return base .MemberwiseClone(); }
 }
 }

@@ -240,7 +240,7 @@ namespace oracle.net.nt
         [JavaFlags(4227072)]
         public override string ToString()
         {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
 
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -249,7 +249,7 @@ namespace oracle.net.nt
         {
             // The result of this call is discarded. The returned copy is the shallow one from
             // base.MemberwiseClone.
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

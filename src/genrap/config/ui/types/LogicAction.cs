@@ -461,7 +461,7 @@ namespace genrap.config.ui.types {
 		/// Forwards to the runtime clone hook before making the shallow copy that .NET provides.
 		/// </summary>
 		[com.ms.vjsharp.cor.JavaFlags(4227077)][com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")] public virtual object MemberwiseClone() {
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

@@ -201,7 +201,7 @@ namespace genrap.fileformat.types.@base
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -244,14 +244,14 @@ namespace genrap.fileformat.types.@base
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             [InnerAttribute]
@@ -324,7 +324,7 @@ namespace genrap.fileformat.types.@base
                     this.__Constr_this = outer;
                     if (outer == null)
                     {
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
                     }
                 }
 
@@ -332,14 +332,14 @@ namespace genrap.fileformat.types.@base
                 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual object MemberwiseClone()
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [JavaFlags(4227073)]
                 public override string ToString()
                 {
-                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
         }
@@ -388,7 +388,7 @@ namespace genrap.fileformat.types.@base
                 this.__this = outer;
                 if (outer == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
                 }
             }
 
@@ -396,14 +396,14 @@ namespace genrap.fileformat.types.@base
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
     }

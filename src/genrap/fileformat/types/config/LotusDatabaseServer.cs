@@ -283,7 +283,7 @@ namespace genrap.fileformat.types.config
 					this.outerThis = enclosing_instance;
 					if (enclosing_instance == null)
 					{
-						ObjectImpl.getClass((System.Object)enclosing_instance);
+						ObjectImpl.getClass(enclosing_instance);
 					}
 				}
 				public virtual System.Object MemberwiseClone()
@@ -345,7 +345,7 @@ namespace genrap.fileformat.types.config
 				this.outerThis = enclosing_instance;
 				if (enclosing_instance == null)
 				{
-					ObjectImpl.getClass((System.Object)enclosing_instance);
+					ObjectImpl.getClass(enclosing_instance);
 				}
 			}
 			public virtual System.Object MemberwiseClone()

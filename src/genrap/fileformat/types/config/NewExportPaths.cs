@@ -266,7 +266,7 @@ namespace genrap.fileformat.types.config
 					this.outerThis = enclosing_instance;
 					if (enclosing_instance == null)
 					{
-						ObjectImpl.getClass((System.Object)enclosing_instance);
+						ObjectImpl.getClass(enclosing_instance);
 					}
 				}
 				public virtual System.Object MemberwiseClone()
@@ -330,7 +330,7 @@ namespace genrap.fileformat.types.config
 				this.outerThis = enclosing_instance;
 				if (enclosing_instance == null)
 				{
-					ObjectImpl.getClass((System.Object)enclosing_instance);
+					ObjectImpl.getClass(enclosing_instance);
 				}
 			}
 			public virtual System.Object MemberwiseClone()

@@ -193,7 +193,7 @@ namespace genrap.fileformat.types.config
 		[JavaFlags(4227077)]
 		public virtual Object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -226,14 +226,14 @@ namespace genrap.fileformat.types.config
 			[JavaFlags(4227077)]
 			public virtual Object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return ObjectImpl.jloToString((object)this);
+				return ObjectImpl.jloToString(this);
 			}
 
 			[JavaFlags(32)]
@@ -285,7 +285,7 @@ namespace genrap.fileformat.types.config
 					{
 						// Called only when owner is null, so a null owner fails at construction
 						// instead of on first use.
-						ObjectImpl.getClass((object)owner);
+						ObjectImpl.getClass(owner);
 					}
 
 					this.nextOrNull = null;
@@ -295,14 +295,14 @@ namespace genrap.fileformat.types.config
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public virtual Object MemberwiseClone()
 				{
-					ObjectImpl.clone((object)this);
+					ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				[JavaFlags(4227073)]
 				public override string ToString()
 				{
-					return ObjectImpl.jloToString((object)this);
+					return ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -339,7 +339,7 @@ namespace genrap.fileformat.types.config
 				this.owner = owner;
 				if (owner == null)
 				{
-					ObjectImpl.getClass((object)owner);
+					ObjectImpl.getClass(owner);
 				}
 
 				this.position = 0;
@@ -349,14 +349,14 @@ namespace genrap.fileformat.types.config
 			[JavaFlags(4227077)]
 			public virtual Object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return ObjectImpl.jloToString((object)this);
+				return ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -336,7 +336,7 @@ namespace genrap.fileformat.types.config
 		[JavaFlags(4227077)]
 		public virtual Object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -388,14 +388,14 @@ namespace genrap.fileformat.types.config
 			[JavaFlags(4227077)]
 			public virtual Object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return ObjectImpl.jloToString((object)this);
+				return ObjectImpl.jloToString(this);
 			}
 
 			[JavaFlags(32)]
@@ -530,7 +530,7 @@ namespace genrap.fileformat.types.config
 					this.owner = owner;
 					if (owner == null)
 					{
-						ObjectImpl.getClass((object)owner);
+						ObjectImpl.getClass(owner);
 					}
 				}
 
@@ -538,14 +538,14 @@ namespace genrap.fileformat.types.config
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public virtual Object MemberwiseClone()
 				{
-					ObjectImpl.clone((object)this);
+					ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				[JavaFlags(4227073)]
 				public override string ToString()
 				{
-					return ObjectImpl.jloToString((object)this);
+					return ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -591,7 +591,7 @@ namespace genrap.fileformat.types.config
 				this.owner = owner;
 				if (owner == null)
 				{
-					ObjectImpl.getClass((object)owner);
+					ObjectImpl.getClass(owner);
 				}
 			}
 
@@ -599,14 +599,14 @@ namespace genrap.fileformat.types.config
 			[JavaFlags(4227077)]
 			public virtual Object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return ObjectImpl.jloToString((object)this);
+				return ObjectImpl.jloToString(this);
 			}
 		}
 	}

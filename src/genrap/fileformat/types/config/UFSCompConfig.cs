@@ -335,13 +335,13 @@ namespace genrap.fileformat.types.config
 					this.constr = constr;
 					if (constr == null)
 					{
-						com.ms.vjsharp.lang.ObjectImpl.getClass((object)constr);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(constr);
 					}
 				}
 				
 				public override string ToString()
 				{
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -386,13 +386,13 @@ namespace genrap.fileformat.types.config
 				this.config = config;
 				if (config == null)
 				{
-					com.ms.vjsharp.lang.ObjectImpl.getClass((object)config);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(config);
 				}
 			}
 			
 			public override string ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -262,13 +262,13 @@ namespace genrap.fileformat.types.config
 					this.constr = constr;
 					if (constr == null)
 					{
-						com.ms.vjsharp.lang.ObjectImpl.getClass((object)constr);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(constr);
 					}
 				}
 				
 				public override string ToString()
 				{
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -304,13 +304,13 @@ namespace genrap.fileformat.types.config
 				this.options = options;
 				if (options == null)
 				{
-					com.ms.vjsharp.lang.ObjectImpl.getClass((object)options);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(options);
 				}
 			}
 			
 			public override string ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

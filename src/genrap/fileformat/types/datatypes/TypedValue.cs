@@ -280,7 +280,7 @@ namespace genrap.fileformat.types.datatypes
                     {
                         // Calling getClass on null raises a null-reference error, so a null owner
                         // fails at construction instead of on first use.
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)a);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(a);
                     }
                 }
             }
@@ -325,7 +325,7 @@ namespace genrap.fileformat.types.datatypes
                 this.owner = a;
                 if (a == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)a);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(a);
                 }
             }
         }

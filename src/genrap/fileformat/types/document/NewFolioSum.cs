@@ -185,7 +185,7 @@ public class NewFolioSum : schema.runtime.datatypes.ImmObject
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         
@@ -237,7 +237,7 @@ public class NewFolioSum : schema.runtime.datatypes.ImmObject
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         
@@ -346,7 +346,7 @@ public class NewFolioSum : schema.runtime.datatypes.ImmObject
             public FieldConstr(Constr owner)
             {
                 this.owner = owner;
-                com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
             }
             
             
@@ -354,7 +354,7 @@ public class NewFolioSum : schema.runtime.datatypes.ImmObject
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             
@@ -381,7 +381,7 @@ public class NewFolioSum : schema.runtime.datatypes.ImmObject
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public virtual object MemberwiseClone()
     {
-        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
     
@@ -554,7 +554,7 @@ public class NewGroup : schema.runtime.datatypes.ImmObject
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         
@@ -597,7 +597,7 @@ public class NewGroup : schema.runtime.datatypes.ImmObject
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         
@@ -697,7 +697,7 @@ public class NewGroup : schema.runtime.datatypes.ImmObject
             public FieldConstr(Constr owner)
             {
                 this.owner = owner;
-                com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
             }
             
             
@@ -705,7 +705,7 @@ public class NewGroup : schema.runtime.datatypes.ImmObject
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             
@@ -732,7 +732,7 @@ public class NewGroup : schema.runtime.datatypes.ImmObject
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public virtual object MemberwiseClone()
     {
-        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
     

@@ -344,7 +344,7 @@ public class NewLocalExprKind : ImmObject
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone()
     {
-        ObjectImpl.clone((object)this);
+        ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 
@@ -388,14 +388,14 @@ public class NewLocalExprKind : ImmObject
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override String ToString()
         {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
@@ -504,21 +504,21 @@ public class NewLocalExprKind : ImmObject
                 // Forces a NullPointerException when the owner is null, which gives Java-style
                 // inner-class null checking.
                 if (owner == null)
-                    ObjectImpl.getClass((object)owner);
+                    ObjectImpl.getClass(owner);
             }
 
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override String ToString()
             {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
     }
@@ -585,21 +585,21 @@ public class NewLocalExprKind : ImmObject
         {
             this.owner = owner;
             if (owner == null)
-                ObjectImpl.getClass((object)owner);
+                ObjectImpl.getClass(owner);
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override String ToString()
         {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
     }
 }

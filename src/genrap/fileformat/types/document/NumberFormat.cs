@@ -140,7 +140,7 @@ public class NumberFormat : ImmObject
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone()
     {
-        ObjectImpl.clone((object)this);
+        ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 
@@ -173,14 +173,14 @@ public class NumberFormat : ImmObject
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
 
         [com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
@@ -248,21 +248,21 @@ public class NumberFormat : ImmObject
             {
                 this.owner = owner;
                 if (owner == null)
-                    ObjectImpl.getClass((object)owner);
+                    ObjectImpl.getClass(owner);
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone()
             {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
     }
@@ -303,21 +303,21 @@ public class NumberFormat : ImmObject
             // Forces a NullPointerException for a null owner, matching Java inner-class null
             // checking.
             if (owner == null)
-                ObjectImpl.getClass((object)owner);
+                ObjectImpl.getClass(owner);
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
     }
 }

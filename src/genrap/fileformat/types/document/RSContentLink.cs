@@ -427,7 +427,7 @@ namespace genrap.fileformat.types.document
 					this.owner = owner;
 					// Forces a NullReferenceException when owner is null.
 					if (owner == null)
-						com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)owner);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
 				}
 			}
 		}
@@ -489,7 +489,7 @@ namespace genrap.fileformat.types.document
 				this.link = link;
 				// Forces a NullReferenceException when link is null.
 				if (link == null)
-					com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)link);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(link);
 			}
 		}
 	}

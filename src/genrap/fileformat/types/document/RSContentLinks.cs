@@ -203,7 +203,7 @@ namespace genrap.fileformat.types.document
 				{
 					this.owner = owner;
 					if (owner == null)
-						com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)owner);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
 					nextOrNull = null;
 				}
 			}
@@ -235,7 +235,7 @@ namespace genrap.fileformat.types.document
 			{
 				this.links = links;
 				if (links == null)
-					com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)links);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(links);
 				position = 0;
 			}
 		}

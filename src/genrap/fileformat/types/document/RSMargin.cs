@@ -157,7 +157,7 @@ namespace genrap.fileformat.types.document {
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[JavaFlags(4227077)]
 		public new virtual object MemberwiseClone() {
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		
@@ -201,12 +201,12 @@ namespace genrap.fileformat.types.document {
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			[JavaFlags(4227077)]
 			public new virtual object MemberwiseClone() {
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString() {
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
 			[JavaFlags(32)]
@@ -345,18 +345,18 @@ namespace genrap.fileformat.types.document {
 				public FieldConstr(RSMargin.Constr owner) {
 					this.owner = owner;
 					if (owner == null) {
-						com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
 					}
 				}
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				[JavaFlags(4227077)]
 				public new virtual object MemberwiseClone() {
-					com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 				[JavaFlags(4227073)]
 				public override string ToString() {
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -417,18 +417,18 @@ namespace genrap.fileformat.types.document {
 			public FieldTraverser(RSMargin owner) {
 				this.owner = owner;
 				if (owner == null) {
-					com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
 				}
 			}
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			[JavaFlags(4227077)]
 			public new virtual object MemberwiseClone() {
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString() {
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}
@@ -524,7 +524,7 @@ namespace genrap.fileformat.types.document {
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[JavaFlags(4227077)]
 		public new virtual object MemberwiseClone() {
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		
@@ -561,12 +561,12 @@ namespace genrap.fileformat.types.document {
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			[JavaFlags(4227077)]
 			public new virtual object MemberwiseClone() {
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString() {
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
 			[JavaFlags(32)]
@@ -649,18 +649,18 @@ namespace genrap.fileformat.types.document {
 				public FieldConstr(RSNormalCondSel.Constr owner) {
 					this.owner = owner;
 					if (owner == null) {
-						com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
 					}
 				}
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				[JavaFlags(4227077)]
 				public new virtual object MemberwiseClone() {
-					com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 				[JavaFlags(4227073)]
 				public override string ToString() {
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -698,18 +698,18 @@ namespace genrap.fileformat.types.document {
 			public FieldTraverser(RSNormalCondSel owner) {
 				this.owner = owner;
 				if (owner == null) {
-					com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
 				}
 			}
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			[JavaFlags(4227077)]
 			public new virtual object MemberwiseClone() {
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString() {
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -180,7 +180,7 @@ namespace genrap.fileformat.types.erschema {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone() {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         [com.ms.vjsharp.cor.JavaFlags(41)]
@@ -212,12 +212,12 @@ namespace genrap.fileformat.types.erschema {
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
             [com.ms.vjsharp.cor.InnerAttribute]
             [com.ms.vjsharp.cor.JavaFlags(32)]
@@ -325,18 +325,18 @@ namespace genrap.fileformat.types.erschema {
                 public FieldsConstr(FieldAttrType.Constr a) {
                     owner = a;
                     if (a == null) {
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)a);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(a);
                     }
                 }
                 [com.ms.vjsharp.cor.JavaFlags(4227077)]
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual object MemberwiseClone() {
-                    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString() {
-                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
         }
@@ -372,18 +372,18 @@ namespace genrap.fileformat.types.erschema {
             public FieldsTraverser(FieldAttrType a) {
                 owner = a;
                 if (a == null) {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)a);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(a);
                 }
             }
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
     }

@@ -182,7 +182,7 @@ public class ODDLCompact : schema.runtime.datatypes.ImmObject
 	[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 	public virtual object MemberwiseClone()
 	{
-		com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+		com.ms.vjsharp.lang.ObjectImpl.clone(this);
 		return base.MemberwiseClone();
 	}
 
@@ -370,14 +370,14 @@ public class ODDLCompact : schema.runtime.datatypes.ImmObject
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual object MemberwiseClone()
 			{
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -385,14 +385,14 @@ public class ODDLCompact : schema.runtime.datatypes.ImmObject
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 
@@ -462,14 +462,14 @@ public class ODDLCompact : schema.runtime.datatypes.ImmObject
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -292,14 +292,14 @@ public class ODDLSchema : schema.runtime.datatypes.ImmObject
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual object MemberwiseClone()
 			{
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -307,14 +307,14 @@ public class ODDLSchema : schema.runtime.datatypes.ImmObject
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 
@@ -322,7 +322,7 @@ public class ODDLSchema : schema.runtime.datatypes.ImmObject
 	[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 	public virtual object MemberwiseClone()
 	{
-		com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+		com.ms.vjsharp.lang.ObjectImpl.clone(this);
 		return base.MemberwiseClone();
 	}
 
@@ -380,14 +380,14 @@ public class ODDLSchema : schema.runtime.datatypes.ImmObject
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -135,7 +135,7 @@ namespace genrap.fileformat.types.erschema
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		[JavaFlags(41)]
@@ -165,13 +165,13 @@ namespace genrap.fileformat.types.erschema
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
 			public virtual object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return ObjectImpl.jloToString((object)this);
+				return ObjectImpl.jloToString(this);
 			}
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;"), JavaFlags(32), InnerAttribute]
 			public class ElementConstr : ArrayConstr
@@ -218,20 +218,20 @@ namespace genrap.fileformat.types.erschema
 					// first use.
 					if (outer == null)
 					{
-						ObjectImpl.getClass((object)outer);
+						ObjectImpl.getClass(outer);
 					}
 					this.nextOrNull = null;
 				}
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
 				public virtual object MemberwiseClone()
 				{
-					ObjectImpl.clone((object)this);
+					ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 				[JavaFlags(4227073)]
 				public override string ToString()
 				{
-					return ObjectImpl.jloToString((object)this);
+					return ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -260,20 +260,20 @@ namespace genrap.fileformat.types.erschema
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 				this.position = 0;
 			}
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
 			public virtual object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return ObjectImpl.jloToString((object)this);
+				return ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -136,7 +136,7 @@ namespace genrap.fileformat.types.erschema
 		[JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		[JavaFlags(41)]
@@ -166,13 +166,13 @@ namespace genrap.fileformat.types.erschema
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
 			public virtual object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return ObjectImpl.jloToString((object)this);
+				return ObjectImpl.jloToString(this);
 			}
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;"), JavaFlags(32), InnerAttribute]
 			public class ElementConstr : ArrayConstr
@@ -220,20 +220,20 @@ namespace genrap.fileformat.types.erschema
 					// later.
 					if (outer == null)
 					{
-						ObjectImpl.getClass((object)outer);
+						ObjectImpl.getClass(outer);
 					}
 					this.nextOrNull = null;
 				}
 				[JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public virtual object MemberwiseClone()
 				{
-					ObjectImpl.clone((object)this);
+					ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 				[JavaFlags(4227073)]
 				public override string ToString()
 				{
-					return ObjectImpl.jloToString((object)this);
+					return ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -264,20 +264,20 @@ namespace genrap.fileformat.types.erschema
 				// set.
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 				this.position = 0;
 			}
 			[JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return ObjectImpl.jloToString((object)this);
+				return ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -189,7 +189,7 @@ namespace genrap.fileformat.types.expr
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual System.Object MemberwiseClone()
 		{
-			ObjectImpl.clone((Object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -228,14 +228,14 @@ namespace genrap.fileformat.types.expr
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual System.Object MemberwiseClone()
 			{
-				ObjectImpl.clone((Object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				return ObjectImpl.jloToString((Object)this);
+				return ObjectImpl.jloToString(this);
 			}
 
 			[InnerAttribute]
@@ -336,14 +336,14 @@ namespace genrap.fileformat.types.expr
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public virtual System.Object MemberwiseClone()
 				{
-					ObjectImpl.clone((Object)this);
+					ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				[JavaFlags(4227073)]
 				public override String ToString()
 				{
-					return ObjectImpl.jloToString((Object)this);
+					return ObjectImpl.jloToString(this);
 				}
 
 			}
@@ -399,14 +399,14 @@ namespace genrap.fileformat.types.expr
 			[JavaFlags(4227077)]
 			public virtual System.Object MemberwiseClone()
 			{
-				ObjectImpl.clone((Object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				return ObjectImpl.jloToString((Object)this);
+				return ObjectImpl.jloToString(this);
 			}
 
 		}

@@ -225,7 +225,7 @@ namespace genrap.fileformat.types.expr
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual System.Object MemberwiseClone()
 		{
-			ObjectImpl.clone((Object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -280,14 +280,14 @@ namespace genrap.fileformat.types.expr
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual System.Object MemberwiseClone()
 			{
-				ObjectImpl.clone((Object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				return ObjectImpl.jloToString((Object)this);
+				return ObjectImpl.jloToString(this);
 			}
 
 			[JavaFlags(32)]
@@ -421,14 +421,14 @@ namespace genrap.fileformat.types.expr
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public virtual System.Object MemberwiseClone()
 				{
-					ObjectImpl.clone((Object)this);
+					ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				[JavaFlags(4227073)]
 				public override String ToString()
 				{
-					return ObjectImpl.jloToString((Object)this);
+					return ObjectImpl.jloToString(this);
 				}
 
 			}
@@ -494,14 +494,14 @@ namespace genrap.fileformat.types.expr
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual System.Object MemberwiseClone()
 			{
-				ObjectImpl.clone((Object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				return ObjectImpl.jloToString((Object)this);
+				return ObjectImpl.jloToString(this);
 			}
 
 		}

@@ -123,16 +123,16 @@ namespace genrap.fileformat.types.expr {
             /// </summary>
             public FunctionRefTraverser(FunctionRef target_arg) {
                 this.target = target_arg;
-                if (target_arg == null) com.ms.vjsharp.lang.ObjectImpl.getClass((object)target_arg);
+                if (target_arg == null) com.ms.vjsharp.lang.ObjectImpl.getClass(target_arg);
             }
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override String ToString() {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         [com.ms.vjsharp.cor.JavaFlags(25)]
@@ -141,7 +141,7 @@ namespace genrap.fileformat.types.expr {
         }
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         /// <summary>
@@ -178,12 +178,12 @@ namespace genrap.fileformat.types.expr {
             }
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override String ToString() {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
             [com.ms.vjsharp.cor.InnerAttribute, com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;"), com.ms.vjsharp.cor.JavaFlags(32)]
             public class FunctionRefStructConstr:StructConstr {
@@ -256,16 +256,16 @@ namespace genrap.fileformat.types.expr {
                 /// </summary>
                 public FunctionRefStructConstr(FunctionRef.Constr owner_arg) {
                     this.owner = owner_arg;
-                    if (owner_arg == null) com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner_arg);
+                    if (owner_arg == null) com.ms.vjsharp.lang.ObjectImpl.getClass(owner_arg);
                 }
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)]
                 public virtual object MemberwiseClone() {
-                    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override String ToString() {
-                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
         }
@@ -503,16 +503,16 @@ namespace genrap.fileformat.types.expr {
             /// </summary>
             public GroupByExprTraverser(GroupByExpr target_arg) {
                 this.target = target_arg;
-                if (target_arg == null) com.ms.vjsharp.lang.ObjectImpl.getClass((object)target_arg);
+                if (target_arg == null) com.ms.vjsharp.lang.ObjectImpl.getClass(target_arg);
             }
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override String ToString() {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         [com.ms.vjsharp.cor.JavaFlags(25)]
@@ -521,7 +521,7 @@ namespace genrap.fileformat.types.expr {
         }
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         /// <summary>
@@ -577,12 +577,12 @@ namespace genrap.fileformat.types.expr {
             }
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override String ToString() {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
             [com.ms.vjsharp.cor.InnerAttribute, com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;"), com.ms.vjsharp.cor.JavaFlags(32)]
             public class GroupByExprStructConstr:StructConstr {
@@ -734,16 +734,16 @@ namespace genrap.fileformat.types.expr {
                 /// </summary>
                 public GroupByExprStructConstr(GroupByExpr.Constr owner_arg) {
                     this.owner = owner_arg;
-                    if (owner_arg == null) com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner_arg);
+                    if (owner_arg == null) com.ms.vjsharp.lang.ObjectImpl.getClass(owner_arg);
                 }
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)]
                 public virtual object MemberwiseClone() {
-                    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override String ToString() {
-                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
         }

@@ -215,7 +215,7 @@ namespace genrap.fileformat.types.expr {
                     this.owner=owner;
                     // With a null owner, this call makes construction fail immediately rather than
                     // on first use.
-                    if (owner == null) com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                    if (owner == null) com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
                 [com.ms.vjsharp.cor.JavaFlags(4227077), com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")] 
                 public virtual  object MemberwiseClone() {
@@ -253,7 +253,7 @@ namespace genrap.fileformat.types.expr {
             }
                 public StructTraverserImpl(LocalEnvRef owner) {
                     this.owner=owner;
-                    if (owner == null) com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                    if (owner == null) com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)] 
                 public virtual  object MemberwiseClone() {

@@ -410,7 +410,7 @@ namespace genrap.fileformat.types.expr {
                 }
                 public VariantConstrImpl(MultiExprKind.Constr owner) {
                     this.owner=owner;
-                    if (owner == null) com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                    if (owner == null) com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), com.ms.vjsharp.cor.JavaFlags(4227077)] 
                 public virtual  object MemberwiseClone() {
@@ -474,7 +474,7 @@ namespace genrap.fileformat.types.expr {
             }
                 public VariantTraverserImpl(MultiExprKind owner) {
                     this.owner=owner;
-                    if (owner == null) com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                    if (owner == null) com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
                 [com.ms.vjsharp.cor.JavaFlags(4227077), com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")] 
                 public virtual  object MemberwiseClone() {

@@ -28,13 +28,13 @@ namespace genrap.fileformat.types.expr {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public new virtual object MemberwiseClone() {
-                com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override System.String ToString() {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
 
@@ -124,19 +124,19 @@ namespace genrap.fileformat.types.expr {
                     if (owner != null) {
                         return;
                     }
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)owner);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
 
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 [com.ms.vjsharp.cor.JavaFlags(4227077)]
                 public new virtual object MemberwiseClone() {
-                    com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+                    com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override System.String ToString() {
-                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(32770)]
@@ -184,19 +184,19 @@ namespace genrap.fileformat.types.expr {
                 if (owner != null) {
                     return;
                 }
-                com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)owner);
+                com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
             }
 
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public new virtual object MemberwiseClone() {
-                com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override System.String ToString() {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             [com.ms.vjsharp.cor.JavaFlags(32770)]

@@ -347,7 +347,7 @@ namespace genrap.fileformat.types.query
      owner = a;
      if(a == null)
      {
-      ObjectImpl.getClass((Object)a);
+      ObjectImpl.getClass(a);
      }
     }
 
@@ -424,7 +424,7 @@ namespace genrap.fileformat.types.query
     owner = a;
     if(a == null)
     {
-     ObjectImpl.getClass((Object)a);
+     ObjectImpl.getClass(a);
     }
    }
 
@@ -718,7 +718,7 @@ namespace genrap.fileformat.types.query
      owner = a;
      if(a == null)
      {
-      ObjectImpl.getClass((Object)a);
+      ObjectImpl.getClass(a);
      }
     }
 
@@ -776,7 +776,7 @@ namespace genrap.fileformat.types.query
     owner = a;
     if(a == null)
     {
-     ObjectImpl.getClass((Object)a);
+     ObjectImpl.getClass(a);
     }
    }
 

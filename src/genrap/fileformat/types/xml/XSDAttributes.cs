@@ -260,7 +260,7 @@ namespace genrap.fileformat.types.xml
 
         public virtual System.Object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -300,14 +300,14 @@ namespace genrap.fileformat.types.xml
 
             public virtual System.Object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
 
             public override String ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((Object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
 
@@ -356,20 +356,20 @@ namespace genrap.fileformat.types.xml
                     // construction instead of on first use.
                     if (enclosingInstance == null)
                     {
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((Object)enclosingInstance);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(enclosingInstance);
                     }
                     nextOrNull = null;
                 }
 
                 public virtual System.Object MemberwiseClone()
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+                    com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 public override String ToString()
                 {
-                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((Object)this);
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
         }
@@ -397,7 +397,7 @@ namespace genrap.fileformat.types.xml
                 owner = enclosingInstance;
                 if (enclosingInstance == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((Object)enclosingInstance);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(enclosingInstance);
                 }
                 // The iterator is taken once at construction, so a traverser makes a single pass
                 // and cannot be rewound.
@@ -405,14 +405,14 @@ namespace genrap.fileformat.types.xml
             }
             public virtual System.Object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
 
             public override String ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((Object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 	}

@@ -168,7 +168,7 @@ namespace genrap.fileformat.types.xml
 
 		public virtual System.Object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -215,14 +215,14 @@ namespace genrap.fileformat.types.xml
 
 			public virtual Object MemberwiseClone()
 			{
-				com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 
 			public override String ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((Object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 
 
@@ -320,18 +320,18 @@ namespace genrap.fileformat.types.xml
 					owner = enclosingInstance;
 					if (enclosingInstance == null)
 					{
-						com.ms.vjsharp.lang.ObjectImpl.getClass((Object)enclosingInstance);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(enclosingInstance);
 					}
 				}
 				public virtual System.Object MemberwiseClone()
 				{
-					com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+					com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				public override String ToString()
 				{
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((Object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -367,18 +367,18 @@ namespace genrap.fileformat.types.xml
 				owner = enclosingInstance;
 				if (enclosingInstance == null)
 				{
-					com.ms.vjsharp.lang.ObjectImpl.getClass((Object)enclosingInstance);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(enclosingInstance);
 				}
 			}
 			public virtual System.Object MemberwiseClone()
 			{
-				com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			public override String ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((Object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

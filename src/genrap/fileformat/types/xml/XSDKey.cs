@@ -165,7 +165,7 @@ namespace genrap.fileformat.types.xml
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -210,7 +210,7 @@ namespace genrap.fileformat.types.xml
     // tryGetField.
     if (key == null)
             {
-                com.ms.vjsharp.lang.ObjectImpl.getClass((object)key);
+                com.ms.vjsharp.lang.ObjectImpl.getClass(key);
             }
     this.key = key;
         }
@@ -219,14 +219,14 @@ namespace genrap.fileformat.types.xml
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
         
@@ -277,14 +277,14 @@ namespace genrap.fileformat.types.xml
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
             
             [com.ms.vjsharp.cor.InnerAttribute]
@@ -391,7 +391,7 @@ namespace genrap.fileformat.types.xml
     // Calling getClass on a null reference throws, so a null outer builder fails at once.
     if (outer == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
                 }
     this.outer = outer;
         }
@@ -400,14 +400,14 @@ namespace genrap.fileformat.types.xml
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
             }
         }

@@ -152,7 +152,7 @@ namespace genrap.fileformat.types.xml
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -186,7 +186,7 @@ namespace genrap.fileformat.types.xml
         {
     if (keys == null)
             {
-                com.ms.vjsharp.lang.ObjectImpl.getClass((object)keys);
+                com.ms.vjsharp.lang.ObjectImpl.getClass(keys);
             }
     this.position = (int)0;
     this.keys = keys;
@@ -196,14 +196,14 @@ namespace genrap.fileformat.types.xml
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
         
@@ -237,14 +237,14 @@ namespace genrap.fileformat.types.xml
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
             
             [com.ms.vjsharp.cor.InnerAttribute]
@@ -301,7 +301,7 @@ namespace genrap.fileformat.types.xml
         {
     if (outer == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
                 }
     this.outer = outer;
     this.nextOrNull = null;
@@ -311,14 +311,14 @@ namespace genrap.fileformat.types.xml
                 [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual object MemberwiseClone()
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [com.ms.vjsharp.cor.JavaFlags(4227073)]
                 public override string ToString()
                 {
-                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
         }

@@ -224,7 +224,7 @@ namespace genrap.fileformat.types.xml
         [JavaFlags(0x404005)]
         public virtual Object MemberwiseClone()
         {
-            ObjectImpl.clone((Object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -277,14 +277,14 @@ namespace genrap.fileformat.types.xml
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual Object MemberwiseClone()
             {
-                ObjectImpl.clone((Object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(0x404001)]
             public override string ToString()
             {
-                return ObjectImpl.jloToString((Object)this);
+                return ObjectImpl.jloToString(this);
             }
 
             [JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
@@ -390,14 +390,14 @@ namespace genrap.fileformat.types.xml
                 [JavaFlags(0x404005)]
                 public virtual Object MemberwiseClone()
                 {
-                    ObjectImpl.clone((Object)this);
+                    ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [JavaFlags(0x404001)]
                 public override string ToString()
                 {
-                    return ObjectImpl.jloToString((Object)this);
+                    return ObjectImpl.jloToString(this);
                 }
             }
         }
@@ -446,14 +446,14 @@ namespace genrap.fileformat.types.xml
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual Object MemberwiseClone()
             {
-                ObjectImpl.clone((Object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(0x404001)]
             public override string ToString()
             {
-                return ObjectImpl.jloToString((Object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
     }

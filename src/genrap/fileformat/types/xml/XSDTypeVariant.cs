@@ -266,7 +266,7 @@ namespace genrap.fileformat.types.xml
         [JavaFlags(0x404005)]
         public virtual Object MemberwiseClone()
         {
-            ObjectImpl.clone((Object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -313,14 +313,14 @@ namespace genrap.fileformat.types.xml
             [JavaFlags(0x404005)]
             public virtual Object MemberwiseClone()
             {
-                ObjectImpl.clone((Object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(0x404001)]
             public override string ToString()
             {
-                return ObjectImpl.jloToString((Object)this);
+                return ObjectImpl.jloToString(this);
             }
 
             [JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
@@ -419,14 +419,14 @@ namespace genrap.fileformat.types.xml
                 [JavaFlags(0x404005)]
                 public virtual Object MemberwiseClone()
                 {
-                    ObjectImpl.clone((Object)this);
+                    ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [JavaFlags(0x404001)]
                 public override string ToString()
                 {
-                    return ObjectImpl.jloToString((Object)this);
+                    return ObjectImpl.jloToString(this);
                 }
             }
         }
@@ -506,14 +506,14 @@ namespace genrap.fileformat.types.xml
             [JavaFlags(0x404005)]
             public virtual Object MemberwiseClone()
             {
-                ObjectImpl.clone((Object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(0x404001)]
             public override string ToString()
             {
-                return ObjectImpl.jloToString((Object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
     }

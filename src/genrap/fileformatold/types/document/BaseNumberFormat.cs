@@ -162,7 +162,7 @@ namespace genrap.fileformatold.types.document {
 		}
 
 		public virtual System.Object MemberwiseClone() {
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -204,7 +204,7 @@ namespace genrap.fileformatold.types.document {
 			}
 
 			public virtual System.Object MemberwiseClone() {
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
@@ -333,12 +333,12 @@ namespace genrap.fileformatold.types.document {
 					: base() {
 					owner = a;
 					if (((object)a) == null) {
-						com.ms.vjsharp.lang.ObjectImpl.getClass((object)a);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(a);
 					}
 				}
 
 				public virtual System.Object MemberwiseClone() {
-					com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
@@ -397,12 +397,12 @@ namespace genrap.fileformatold.types.document {
 				: base() {
 				owner = a;
 				if (((object)a) == null) {
-					com.ms.vjsharp.lang.ObjectImpl.getClass((object)a);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(a);
 				}
 			}
 
 			public virtual System.Object MemberwiseClone() {
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 

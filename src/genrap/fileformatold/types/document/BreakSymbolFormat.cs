@@ -160,7 +160,7 @@ namespace genrap.fileformatold.types.document {
 		}
 
 		public virtual System.Object MemberwiseClone() {
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -192,7 +192,7 @@ namespace genrap.fileformatold.types.document {
 			}
 
 			public virtual System.Object MemberwiseClone() {
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
@@ -270,12 +270,12 @@ namespace genrap.fileformatold.types.document {
 					: base() {
 					owner = a;
 					if (((object)a) == null) {
-						com.ms.vjsharp.lang.ObjectImpl.getClass((object)a);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(a);
 					}
 				}
 
 				public virtual System.Object MemberwiseClone() {
-					com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
@@ -323,12 +323,12 @@ namespace genrap.fileformatold.types.document {
 				: base() {
 				owner = a;
 				if (((object)a) == null) {
-					com.ms.vjsharp.lang.ObjectImpl.getClass((object)a);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(a);
 				}
 			}
 
 			public virtual System.Object MemberwiseClone() {
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 

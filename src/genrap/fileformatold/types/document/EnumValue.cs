@@ -137,7 +137,7 @@ namespace genrap.fileformatold.types.document {
 
       [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
       public virtual object MemberwiseClone() {
-         ObjectImpl.clone((object)this);
+         ObjectImpl.clone(this);
          return base.MemberwiseClone();
       }
 
@@ -172,13 +172,13 @@ namespace genrap.fileformatold.types.document {
 
          [JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
          public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
          }
 
          [JavaFlags(4227073)]
          public override string ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
          }
 
          [InnerAttribute, JavaFlags(32), JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
@@ -275,19 +275,19 @@ namespace genrap.fileformatold.types.document {
             public StructConstrImpl(Constr a) {
                this.owner = a;
                if (a == null) {
-                  ObjectImpl.getClass((object)a);
+                  ObjectImpl.getClass(a);
                }
             }
 
             [JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
-               ObjectImpl.clone((object)this);
+               ObjectImpl.clone(this);
                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-               return ObjectImpl.jloToString((object)this);
+               return ObjectImpl.jloToString(this);
             }
          }
 
@@ -327,19 +327,19 @@ namespace genrap.fileformatold.types.document {
          public StructTraverserImpl(EnumValue a) {
             this.owner = a;
             if (a == null) {
-               ObjectImpl.getClass((object)a);
+               ObjectImpl.getClass(a);
             }
          }
 
          [JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
          public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
          }
 
          [JavaFlags(4227073)]
          public override string ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
          }
       }
 
@@ -520,7 +520,7 @@ namespace genrap.fileformatold.types.document {
 
       [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
       public virtual object MemberwiseClone() {
-         ObjectImpl.clone((object)this);
+         ObjectImpl.clone(this);
          return base.MemberwiseClone();
       }
 
@@ -549,13 +549,13 @@ namespace genrap.fileformatold.types.document {
 
          [JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
          public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
          }
 
          [JavaFlags(4227073)]
          public override string ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
          }
 
          [InnerAttribute, JavaFlags(32), JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;")]
@@ -596,20 +596,20 @@ namespace genrap.fileformatold.types.document {
             public ArrayConstrImpl(EnumValues.Constr a) {
                this.owner = a;
                if (a == null) {
-                  ObjectImpl.getClass((object)a);
+                  ObjectImpl.getClass(a);
                }
                this.nextOrNull = (EnumValue.Constr)null;
             }
 
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
-               ObjectImpl.clone((object)this);
+               ObjectImpl.clone(this);
                return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-               return ObjectImpl.jloToString((object)this);
+               return ObjectImpl.jloToString(this);
             }
          }
 
@@ -634,7 +634,7 @@ namespace genrap.fileformatold.types.document {
          public ArrayTraverserImpl(EnumValues a) {
             this.owner = a;
             if (a == null) {
-               ObjectImpl.getClass((object)a);
+               ObjectImpl.getClass(a);
             }
             // The iterator is taken once at construction, so one traverser walks the entries a
             // single time in map order.
@@ -643,13 +643,13 @@ namespace genrap.fileformatold.types.document {
 
          [JavaFlags(4227077), JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
          public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
          }
 
          [JavaFlags(4227073)]
          public override string ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
          }
       }
 

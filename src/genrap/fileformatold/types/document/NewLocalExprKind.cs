@@ -312,7 +312,7 @@ namespace genrap.fileformatold.types.document
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual System.Object MemberwiseClone()
         {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -355,14 +355,14 @@ namespace genrap.fileformatold.types.document
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual System.Object MemberwiseClone()
             {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
     
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
 
             [JavaFlags(32)]
@@ -462,21 +462,21 @@ namespace genrap.fileformatold.types.document
                     this.constr = constr;
                     if (constr != null)
                         return;
-                    ObjectImpl.getClass((object)constr);
+                    ObjectImpl.getClass(constr);
                 }
 
                 [JavaFlags(4227077)]
                 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual System.Object MemberwiseClone()
                 {
-                    ObjectImpl.clone((object)this);
+                    ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
     
                 [JavaFlags(4227073)]
                 public override string ToString()
                 {
-                    return ObjectImpl.jloToString((object)this);
+                    return ObjectImpl.jloToString(this);
                 }
             }
         }
@@ -540,21 +540,21 @@ namespace genrap.fileformatold.types.document
                 this.kind = kind;
                 if (kind != null)
                     return;
-                ObjectImpl.getClass((object)kind);
+                ObjectImpl.getClass(kind);
             }
 
             [JavaFlags(4227077)]
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual System.Object MemberwiseClone()
             {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
     
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
     }

@@ -136,7 +136,7 @@ namespace genrap.fileformatold.types.document
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual System.Object MemberwiseClone()
         {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -175,14 +175,14 @@ namespace genrap.fileformatold.types.document
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual System.Object MemberwiseClone()
             {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
     
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
     
             [JavaFlags(32)]
@@ -246,21 +246,21 @@ namespace genrap.fileformatold.types.document
                     this.constr = constr;
                     if (constr != null)
                         return;
-                    ObjectImpl.getClass((object)constr);
+                    ObjectImpl.getClass(constr);
                 }
 
                 [JavaFlags(4227077)]
                 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual System.Object MemberwiseClone()
                 {
-                    ObjectImpl.clone((object)this);
+                    ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
     
                 [JavaFlags(4227073)]
                 public override string ToString()
                 {
-                    return ObjectImpl.jloToString((object)this);
+                    return ObjectImpl.jloToString(this);
                 }
             }
         }
@@ -298,21 +298,21 @@ namespace genrap.fileformatold.types.document
                 this.format = format;
                 if (format != null)
                     return;
-                ObjectImpl.getClass((object)format);
+                ObjectImpl.getClass(format);
             }
 
             [JavaFlags(4227077)]
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual System.Object MemberwiseClone()
             {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
     
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
     }

@@ -242,7 +242,7 @@ namespace genrap.fileformatold.types.document
 		[JavaFlags(4227077)]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -286,7 +286,7 @@ namespace genrap.fileformatold.types.document
 			[JavaFlags(4227077)]
 			public virtual object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
@@ -440,7 +440,7 @@ namespace genrap.fileformatold.types.document
 					owner=a;
 					if((a)==null)
 					{
-						ObjectImpl.getClass((object)a);
+						ObjectImpl.getClass(a);
 					}
 
 				}
@@ -449,7 +449,7 @@ namespace genrap.fileformatold.types.document
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public virtual object MemberwiseClone()
 				{
-					ObjectImpl.clone((object)this);
+					ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
@@ -541,7 +541,7 @@ namespace genrap.fileformatold.types.document
 				owner=a;
 				if((a)==null)
 				{
-					ObjectImpl.getClass((object)a);
+					ObjectImpl.getClass(a);
 				}
 
 			}
@@ -550,7 +550,7 @@ namespace genrap.fileformatold.types.document
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 

@@ -149,7 +149,7 @@ namespace genrap.fileformatold.types.document
 		[JavaFlags(4227077)]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -186,7 +186,7 @@ namespace genrap.fileformatold.types.document
 			[JavaFlags(4227077)]
 			public virtual object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
@@ -241,7 +241,7 @@ namespace genrap.fileformatold.types.document
 					owner=a;
 					if((a)==null)
 					{
-						ObjectImpl.getClass((object)a);
+						ObjectImpl.getClass(a);
 					}
 
 					nextOrNull=null;
@@ -251,7 +251,7 @@ namespace genrap.fileformatold.types.document
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public virtual object MemberwiseClone()
 				{
-					ObjectImpl.clone((object)this);
+					ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
@@ -295,7 +295,7 @@ namespace genrap.fileformatold.types.document
 				owner=a;
 				if((a)==null)
 				{
-					ObjectImpl.getClass((object)a);
+					ObjectImpl.getClass(a);
 				}
 
 				position=0;
@@ -305,7 +305,7 @@ namespace genrap.fileformatold.types.document
 			[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 

@@ -231,7 +231,7 @@ namespace genrap.fileformatold.types.document{
 
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public virtual System.Object MemberwiseClone() {
-      com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+      com.ms.vjsharp.lang.ObjectImpl.clone(this);
       return base.MemberwiseClone();
     }
 
@@ -284,13 +284,13 @@ namespace genrap.fileformatold.types.document{
 
       [com.ms.vjsharp.cor.JavaFlags(4227077)]
       public virtual System.Object MemberwiseClone() {
-        com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
       }
 
       [com.ms.vjsharp.cor.JavaFlags(4227073)]
       public override String ToString() {
-        return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
       }
     }
 
@@ -346,13 +346,13 @@ namespace genrap.fileformatold.types.document{
 
       [com.ms.vjsharp.cor.JavaFlags(4227077)]
       public virtual System.Object MemberwiseClone() {
-        com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
       }
 
       [com.ms.vjsharp.cor.JavaFlags(4227073)]
       public override String ToString() {
-        return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
       }
 
       /* Untyped variant constructor. */
@@ -431,13 +431,13 @@ namespace genrap.fileformatold.types.document{
 
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual System.Object MemberwiseClone() {
-          com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+          com.ms.vjsharp.lang.ObjectImpl.clone(this);
           return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override String ToString() {
-          return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+          return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
       }
     }

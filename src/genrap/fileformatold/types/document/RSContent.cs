@@ -173,7 +173,7 @@ namespace genrap.fileformatold.types.document{
 
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public virtual System.Object MemberwiseClone() {
-      com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+      com.ms.vjsharp.lang.ObjectImpl.clone(this);
       return base.MemberwiseClone();
     }
 
@@ -217,13 +217,13 @@ namespace genrap.fileformatold.types.document{
 
       [com.ms.vjsharp.cor.JavaFlags(4227077)]
       public virtual System.Object MemberwiseClone() {
-        com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
       }
 
       [com.ms.vjsharp.cor.JavaFlags(4227073)]
       public override String ToString() {
-        return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
       }
     }
 
@@ -279,13 +279,13 @@ namespace genrap.fileformatold.types.document{
 
       [com.ms.vjsharp.cor.JavaFlags(4227077)]
       public virtual System.Object MemberwiseClone() {
-        com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
       }
 
       [com.ms.vjsharp.cor.JavaFlags(4227073)]
       public override String ToString() {
-        return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
       }
 
       /* Untyped struct constructor. */
@@ -384,13 +384,13 @@ namespace genrap.fileformatold.types.document{
 
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual System.Object MemberwiseClone() {
-          com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+          com.ms.vjsharp.lang.ObjectImpl.clone(this);
           return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override String ToString() {
-          return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+          return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
       }
     }

@@ -159,14 +159,14 @@ namespace genrap.fileformatold.types.document
             [JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             /// <summary>
@@ -178,7 +178,7 @@ namespace genrap.fileformatold.types.document
                 this.owner = owner;
                 if (owner == null)
                 {
-                    global::com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                    global::com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
             }
         }
@@ -245,14 +245,14 @@ namespace genrap.fileformatold.types.document
             [JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             /// <summary>
@@ -272,14 +272,14 @@ namespace genrap.fileformatold.types.document
                 [JavaFlags(4227077)]
                 public virtual object MemberwiseClone()
                 {
-                    global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [JavaFlags(4227073)]
                 public override string ToString()
                 {
-                    return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                    return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
 
                 /// <summary>
@@ -405,7 +405,7 @@ namespace genrap.fileformatold.types.document
                     this.owner = owner;
                     if (owner == null)
                     {
-                        global::com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                        global::com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                     }
                 }
             }
@@ -777,7 +777,7 @@ namespace genrap.fileformatold.types.document
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-            global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         /// <summary>

@@ -46,14 +46,14 @@ namespace genrap.fileformatold.types.document
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone()
             {
-                global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             /// <summary>
@@ -77,7 +77,7 @@ namespace genrap.fileformatold.types.document
                 this.owner = owner;
                 if (owner == null)
                 {
-                    global::com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                    global::com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
 
                 this.position = 0;
@@ -118,14 +118,14 @@ namespace genrap.fileformatold.types.document
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone()
             {
-                global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             [JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;")]
@@ -143,14 +143,14 @@ namespace genrap.fileformatold.types.document
                 [JavaFlags(4227077)]
                 public virtual object MemberwiseClone()
                 {
-                    global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [JavaFlags(4227073)]
                 public override string ToString()
                 {
-                    return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                    return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
 
                 /// <summary>
@@ -189,7 +189,7 @@ namespace genrap.fileformatold.types.document
                     this.owner = owner;
                     if (owner == null)
                     {
-                        global::com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                        global::com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                     }
 
                     this.nextOrNull = null;
@@ -361,7 +361,7 @@ namespace genrap.fileformatold.types.document
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-            global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         /// <summary>

@@ -316,7 +316,7 @@ namespace genrap.fileformatold.types.document {
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [JavaFlags(0x408005)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)(this));
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -402,13 +402,13 @@ namespace genrap.fileformatold.types.document {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [JavaFlags(0x408005)]
             public virtual object MemberwiseClone() {
-                ObjectImpl.clone((object)(this));
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(0x408001)]
             public override global::System.String ToString() {
-                return ObjectImpl.jloToString((object)(this));
+                return ObjectImpl.jloToString(this);
             }
             
             [JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
@@ -567,13 +567,13 @@ namespace genrap.fileformatold.types.document {
                 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 [JavaFlags(0x408005)]
                 public virtual object MemberwiseClone() {
-                    ObjectImpl.clone((object)(this));
+                    ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [JavaFlags(0x408001)]
                 public override global::System.String ToString() {
-                    return ObjectImpl.jloToString((object)(this));
+                    return ObjectImpl.jloToString(this);
                 }
                 
             }
@@ -643,13 +643,13 @@ namespace genrap.fileformatold.types.document {
             [JavaFlags(0x408005)]
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
-                ObjectImpl.clone((object)(this));
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(0x408001)]
             public override global::System.String ToString() {
-                return ObjectImpl.jloToString((object)(this));
+                return ObjectImpl.jloToString(this);
             }
             
         }

@@ -186,7 +186,7 @@ return new Mapping.Constr();
 [JavaFlags(4227077)]
 public virtual Object MemberwiseClone()
 {
-ObjectImpl.clone((Object)this);
+ObjectImpl.clone(this);
 return base.MemberwiseClone();
 }
 [JavaFlags(41)]
@@ -220,13 +220,13 @@ return resultOrNull;
 [JavaFlags(4227077)]
 public virtual Object MemberwiseClone()
 {
-ObjectImpl.clone((Object)this);
+ObjectImpl.clone(this);
 return base.MemberwiseClone();
 }
 [JavaFlags(4227073)]
 public override string ToString()
 {
-return ObjectImpl.jloToString((Object)this);
+return ObjectImpl.jloToString(this);
 }
 [JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
 [JavaFlags(32)]
@@ -290,20 +290,20 @@ public VariantConstrImpl(Mapping.Constr outer)
 this.owner = outer;
 if(outer == null)
 {
-ObjectImpl.getClass((Object)outer);
+ObjectImpl.getClass(outer);
 }
 }
 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 [JavaFlags(4227077)]
 public virtual Object MemberwiseClone()
 {
-ObjectImpl.clone((Object)this);
+ObjectImpl.clone(this);
 return base.MemberwiseClone();
 }
 [JavaFlags(4227073)]
 public override string ToString()
 {
-return ObjectImpl.jloToString((Object)this);
+return ObjectImpl.jloToString(this);
 }
 }}
 [JavaInterfaces("1;schema/runtime/accessors/traversers/VariantTraverser;")]
@@ -349,20 +349,20 @@ public VariantTraverserImpl(Mapping outer)
 this.owner = outer;
 if(outer == null)
 {
-ObjectImpl.getClass((Object)outer);
+ObjectImpl.getClass(outer);
 }
 }
 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 [JavaFlags(4227077)]
 public virtual Object MemberwiseClone()
 {
-ObjectImpl.clone((Object)this);
+ObjectImpl.clone(this);
 return base.MemberwiseClone();
 }
 [JavaFlags(4227073)]
 public override string ToString()
 {
-return ObjectImpl.jloToString((Object)this);
+return ObjectImpl.jloToString(this);
 }
 }}
 }

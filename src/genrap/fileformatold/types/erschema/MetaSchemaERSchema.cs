@@ -27,13 +27,13 @@ public MetaSchemaERSchema(){}
 [JavaFlags(4227077)]
 public virtual Object MemberwiseClone()
 {
-ObjectImpl.clone((Object)this);
+ObjectImpl.clone(this);
 return base.MemberwiseClone();
 }
 [JavaFlags(4227073)]
 public override string ToString()
 {
-return ObjectImpl.jloToString((Object)this);
+return ObjectImpl.jloToString(this);
 }
 }
 }

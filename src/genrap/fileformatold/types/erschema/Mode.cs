@@ -120,7 +120,7 @@ return new Mode.Constr();
 [JavaFlags(4227077)]
 public virtual Object MemberwiseClone()
 {
-ObjectImpl.clone((Object)this);
+ObjectImpl.clone(this);
 return base.MemberwiseClone();
 }
 [JavaFlags(41)]
@@ -150,13 +150,13 @@ return resultOrNull;
 [JavaFlags(4227077)]
 public virtual Object MemberwiseClone()
 {
-ObjectImpl.clone((Object)this);
+ObjectImpl.clone(this);
 return base.MemberwiseClone();
 }
 [JavaFlags(4227073)]
 public override string ToString()
 {
-return ObjectImpl.jloToString((Object)this);
+return ObjectImpl.jloToString(this);
 }
 [JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
 [InnerAttribute()]
@@ -227,20 +227,20 @@ public VariantConstrImpl(Mode.Constr outer)
 this.owner = outer;
 if(outer == null)
 {
-ObjectImpl.getClass((Object)outer);
+ObjectImpl.getClass(outer);
 }
 }
 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 [JavaFlags(4227077)]
 public virtual Object MemberwiseClone()
 {
-ObjectImpl.clone((Object)this);
+ObjectImpl.clone(this);
 return base.MemberwiseClone();
 }
 [JavaFlags(4227073)]
 public override string ToString()
 {
-return ObjectImpl.jloToString((Object)this);
+return ObjectImpl.jloToString(this);
 }
 }}
 [InnerAttribute()]
@@ -282,20 +282,20 @@ public VariantTraverserImpl(Mode outer)
 this.owner = outer;
 if(outer == null)
 {
-ObjectImpl.getClass((Object)outer);
+ObjectImpl.getClass(outer);
 }
 }
 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 [JavaFlags(4227077)]
 public virtual Object MemberwiseClone()
 {
-ObjectImpl.clone((Object)this);
+ObjectImpl.clone(this);
 return base.MemberwiseClone();
 }
 [JavaFlags(4227073)]
 public override string ToString()
 {
-return ObjectImpl.jloToString((Object)this);
+return ObjectImpl.jloToString(this);
 }
 }}
 }

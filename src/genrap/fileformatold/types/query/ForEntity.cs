@@ -113,7 +113,7 @@ namespace genrap.fileformatold.types.query {
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public virtual object MemberwiseClone() {
-			global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		/// <summary>
@@ -156,12 +156,12 @@ namespace genrap.fileformatold.types.query {
 			[com.ms.vjsharp.cor.JavaFlags(4227077)]
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual object MemberwiseClone() {
-				global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override string ToString() {
-				return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			[com.ms.vjsharp.cor.JavaFlags(32)]
 			[com.ms.vjsharp.cor.InnerAttribute]
@@ -231,18 +231,18 @@ namespace genrap.fileformatold.types.query {
 				public FieldConstr(ForEntity.Constr builder) : base() {
 					this.builder = builder;
 					if (builder == null) {
-						global::com.ms.vjsharp.lang.ObjectImpl.getClass((object)builder);
+						global::com.ms.vjsharp.lang.ObjectImpl.getClass(builder);
 					}
 				}
 				[com.ms.vjsharp.cor.JavaFlags(4227077)]
 				[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public virtual object MemberwiseClone() {
-					global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override string ToString() {
-					return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -279,18 +279,18 @@ namespace genrap.fileformatold.types.query {
 			public Traverser(ForEntity entity) : base() {
 				this.entity = entity;
 				if (entity == null) {
-					global::com.ms.vjsharp.lang.ObjectImpl.getClass((object)entity);
+					global::com.ms.vjsharp.lang.ObjectImpl.getClass(entity);
 				}
 			}
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			[com.ms.vjsharp.cor.JavaFlags(4227077)]
 			public virtual object MemberwiseClone() {
-				global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override string ToString() {
-				return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -209,7 +209,7 @@ namespace genrap.fileformatold.types.query {
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public virtual object MemberwiseClone() {
-			global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		/// <summary>
@@ -249,12 +249,12 @@ namespace genrap.fileformatold.types.query {
 			[com.ms.vjsharp.cor.JavaFlags(4227077)]
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public virtual object MemberwiseClone() {
-				global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override string ToString() {
-				return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
 			[com.ms.vjsharp.cor.JavaFlags(32)]
@@ -338,18 +338,18 @@ namespace genrap.fileformatold.types.query {
 				public ChoiceConstr(ForExpr.Constr builder) : base() {
 					this.builder = builder;
 					if (builder == null) {
-						global::com.ms.vjsharp.lang.ObjectImpl.getClass((object)builder);
+						global::com.ms.vjsharp.lang.ObjectImpl.getClass(builder);
 					}
 				}
 				[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				[com.ms.vjsharp.cor.JavaFlags(4227077)]
 				public virtual object MemberwiseClone() {
-					global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override string ToString() {
-					return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -416,18 +416,18 @@ namespace genrap.fileformatold.types.query {
 			public Traverser(ForExpr expr) : base() {
 				this.expr = expr;
 				if (expr == null) {
-					global::com.ms.vjsharp.lang.ObjectImpl.getClass((object)expr);
+					global::com.ms.vjsharp.lang.ObjectImpl.getClass(expr);
 				}
 			}
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			[com.ms.vjsharp.cor.JavaFlags(4227077)]
 			public virtual object MemberwiseClone() {
-				global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override string ToString() {
-				return global::com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

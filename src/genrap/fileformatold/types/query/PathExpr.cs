@@ -185,7 +185,7 @@ public class PathExpr : schema.runtime.datatypes.ImmObject
                 // Forces a NullReferenceException on a null outer builder, matching Java
                 // inner-class construction, rather than failing later on first use.
                 if (paramThis == null)
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)paramThis);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(paramThis);
             }
 
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -384,7 +384,7 @@ public class PathExpr : schema.runtime.datatypes.ImmObject
         {
             _this = paramThis;
             if (paramThis == null)
-                com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)paramThis);
+                com.ms.vjsharp.lang.ObjectImpl.getClass(paramThis);
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

@@ -223,7 +223,7 @@ public class RelLink : schema.runtime.datatypes.ImmObject
             {
                 _this = paramThis;
                 if (paramThis == null)
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)paramThis);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(paramThis);
             }
 
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
@@ -487,7 +487,7 @@ public class RelLink : schema.runtime.datatypes.ImmObject
         {
             _this = paramThis;
             if (paramThis == null)
-                com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)paramThis);
+                com.ms.vjsharp.lang.ObjectImpl.getClass(paramThis);
         }
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

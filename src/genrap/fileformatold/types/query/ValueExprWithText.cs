@@ -295,7 +295,7 @@ namespace genrap.fileformatold.types.query
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -340,7 +340,7 @@ namespace genrap.fileformatold.types.query
 
                 if (owner == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)null);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(null);
                 }
             }
 
@@ -348,14 +348,14 @@ namespace genrap.fileformatold.types.query
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -402,14 +402,14 @@ namespace genrap.fileformatold.types.query
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             [JavaFlags(32)]
@@ -530,7 +530,7 @@ namespace genrap.fileformatold.types.query
 
                     if (owner == null)
                     {
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)null);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(null);
                     }
                 }
 
@@ -538,14 +538,14 @@ namespace genrap.fileformatold.types.query
                 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public virtual object MemberwiseClone()
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [JavaFlags(4227073)]
                 public override string ToString()
                 {
-                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
         }

@@ -211,7 +211,7 @@ namespace genrap.fileformatold.types.query
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -251,7 +251,7 @@ namespace genrap.fileformatold.types.query
                 // left usable.
                 if (owner == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)null);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(null);
                 }
 
                 this.index = 0;
@@ -261,14 +261,14 @@ namespace genrap.fileformatold.types.query
             [JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -307,14 +307,14 @@ namespace genrap.fileformatold.types.query
             [JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             [JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;")]
@@ -373,7 +373,7 @@ namespace genrap.fileformatold.types.query
 
                     if (owner == null)
                     {
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)null);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(null);
                     }
 
                     this.nextOrNull = null;
@@ -383,14 +383,14 @@ namespace genrap.fileformatold.types.query
                 [JavaFlags(4227077)]
                 public virtual object MemberwiseClone()
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [JavaFlags(4227073)]
                 public override string ToString()
                 {
-                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
         }

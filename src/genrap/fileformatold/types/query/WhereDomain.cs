@@ -291,7 +291,7 @@ namespace genrap.fileformatold.types.query
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
@@ -337,7 +337,7 @@ namespace genrap.fileformatold.types.query
                 
                 if (owner == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)null);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(null);
                 }
             }
 
@@ -345,14 +345,14 @@ namespace genrap.fileformatold.types.query
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -399,14 +399,14 @@ namespace genrap.fileformatold.types.query
             [JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             [JavaFlags(32)]
@@ -527,7 +527,7 @@ namespace genrap.fileformatold.types.query
 
                     if (owner == null)
                     {
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)null);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(null);
                     }
                 }
 
@@ -535,14 +535,14 @@ namespace genrap.fileformatold.types.query
                 [JavaFlags(4227077)]
                 public virtual object MemberwiseClone()
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                    com.ms.vjsharp.lang.ObjectImpl.clone(this);
                     return base.MemberwiseClone();
                 }
 
                 [JavaFlags(4227073)]
                 public override string ToString()
                 {
-                    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
                 }
             }
         }

@@ -160,7 +160,7 @@ namespace genrap.fileformatold.types.ufn {
 		public virtual Object MemberwiseClone()
 		{
 			object result;
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)(this));
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			result = base.MemberwiseClone();
 			return result;
 		}
@@ -200,7 +200,7 @@ namespace genrap.fileformatold.types.ufn {
 			public virtual Object MemberwiseClone()
 			{
 				object result;
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)(this));
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				result = base.MemberwiseClone();
 				return result;
 			}
@@ -210,7 +210,7 @@ namespace genrap.fileformatold.types.ufn {
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override String ToString()
 			{
-			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
@@ -265,7 +265,7 @@ namespace genrap.fileformatold.types.ufn {
 				{
 				 owner = outer;
 				if (outer == null) {
-					com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
 				}
 				
 				}
@@ -277,7 +277,7 @@ namespace genrap.fileformatold.types.ufn {
 				public virtual Object MemberwiseClone()
 				{
 					object result;
-					com.ms.vjsharp.lang.ObjectImpl.clone((object)(this));
+					com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					result = base.MemberwiseClone();
 					return result;
 				}
@@ -287,7 +287,7 @@ namespace genrap.fileformatold.types.ufn {
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override String ToString()
 				{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 				
 			}	// end class VariantConstrImpl
@@ -331,7 +331,7 @@ namespace genrap.fileformatold.types.ufn {
 			{
 			 owner = outer;
 			if (outer == null) {
-				com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+				com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
 			}
 			
 			}
@@ -343,7 +343,7 @@ namespace genrap.fileformatold.types.ufn {
 			public virtual Object MemberwiseClone()
 			{
 				object result;
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)(this));
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				result = base.MemberwiseClone();
 				return result;
 			}
@@ -353,7 +353,7 @@ namespace genrap.fileformatold.types.ufn {
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override String ToString()
 			{
-			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
 		}	// end class VariantTraverserImpl
@@ -571,7 +571,7 @@ namespace genrap.fileformatold.types.ufn {
 		public virtual Object MemberwiseClone()
 		{
 			object result;
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)(this));
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			result = base.MemberwiseClone();
 			return result;
 		}
@@ -676,7 +676,7 @@ namespace genrap.fileformatold.types.ufn {
 			public virtual Object MemberwiseClone()
 			{
 				object result;
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)(this));
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				result = base.MemberwiseClone();
 				return result;
 			}
@@ -686,7 +686,7 @@ namespace genrap.fileformatold.types.ufn {
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override String ToString()
 			{
-			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
@@ -784,7 +784,7 @@ namespace genrap.fileformatold.types.ufn {
 				{
 				 owner = outer;
 				if (outer == null) {
-					com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
 				}
 				
 				}
@@ -796,7 +796,7 @@ namespace genrap.fileformatold.types.ufn {
 				public virtual Object MemberwiseClone()
 				{
 					object result;
-					com.ms.vjsharp.lang.ObjectImpl.clone((object)(this));
+					com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					result = base.MemberwiseClone();
 					return result;
 				}
@@ -806,7 +806,7 @@ namespace genrap.fileformatold.types.ufn {
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override String ToString()
 				{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 				
 			}	// end class StructConstrImpl
@@ -883,7 +883,7 @@ namespace genrap.fileformatold.types.ufn {
 			{
 			 owner = outer;
 			if (outer == null) {
-				com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+				com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
 			}
 			
 			}
@@ -895,7 +895,7 @@ namespace genrap.fileformatold.types.ufn {
 			public virtual Object MemberwiseClone()
 			{
 				object result;
-				com.ms.vjsharp.lang.ObjectImpl.clone((object)(this));
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				result = base.MemberwiseClone();
 				return result;
 			}
@@ -905,7 +905,7 @@ namespace genrap.fileformatold.types.ufn {
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override String ToString()
 			{
-			return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)(this));
+			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
 		}	// end class StructTraverserImpl

@@ -186,7 +186,7 @@ namespace genrap.fileformatold.types.ufn
 		[JavaFlags(4227077)]
 		public virtual System.Object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		
@@ -231,14 +231,14 @@ namespace genrap.fileformatold.types.ufn
 			[JavaFlags(4227077)]
 			public virtual System.Object MemberwiseClone()
 			{
-				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
 			[JavaInterfaces(@"1;schema/runtime/accessors/constructors/StructConstr;")]
@@ -373,7 +373,7 @@ namespace genrap.fileformatold.types.ufn
 					
 					if (constr == null)
 					{
-						com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)constr);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(constr);
 					}
 				}
 				
@@ -381,14 +381,14 @@ namespace genrap.fileformatold.types.ufn
 				[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public virtual System.Object MemberwiseClone()
 				{
-					com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+					com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 				
 				[JavaFlags(4227073)]
 				public override String ToString()
 				{
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -436,7 +436,7 @@ namespace genrap.fileformatold.types.ufn
 				
 				if (value == null)
 				{
-					com.ms.vjsharp.lang.ObjectImpl.getClass((System.Object)value);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(value);
 				}
 			}
 			
@@ -444,14 +444,14 @@ namespace genrap.fileformatold.types.ufn
 			[JavaFlags(4227077)]
 			public virtual System.Object MemberwiseClone()
 			{
-				com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 			
 			[JavaFlags(4227073)]
 			public override String ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 		}
 	}

@@ -217,7 +217,7 @@ namespace genrap.fileformatold.types.xml {
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             [com.ms.vjsharp.cor.InnerAttribute]
@@ -287,7 +287,7 @@ namespace genrap.fileformatold.types.xml {
                     // Touching a null outer throws here, so a builder never exists without an
                     // owner.
                     if (outer == null) {
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
                     }
                 }
                 }
@@ -337,7 +337,7 @@ namespace genrap.fileformatold.types.xml {
             public ValueTraverser(XPathNameTest outer) {
                 this.owner = outer;
                 if (outer == null) {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
                 }
             }
             }

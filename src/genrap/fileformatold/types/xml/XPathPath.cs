@@ -152,7 +152,7 @@ namespace genrap.fileformatold.types.xml {
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString() {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             [com.ms.vjsharp.cor.InnerAttribute]
@@ -243,7 +243,7 @@ namespace genrap.fileformatold.types.xml {
                 public FieldBuilder(XPathPath.Constr outer) {
                     this.owner = outer;
                     if (outer == null) {
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
                     }
                 }
                 }
@@ -291,7 +291,7 @@ namespace genrap.fileformatold.types.xml {
             public FieldTraverser(XPathPath outer) {
                 this.owner = outer;
                 if (outer == null) {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)outer);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(outer);
                 }
             }
             }

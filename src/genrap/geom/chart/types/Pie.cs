@@ -198,7 +198,7 @@ public class LineWithDepth :
     [JavaFlags(4227077)]
     public new virtual Object MemberwiseClone()
     {
-        ObjectImpl.clone((Object)this);
+        ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 }
@@ -322,7 +322,7 @@ public class PathSegmentType :
     [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public new virtual Object MemberwiseClone()
     {
-        ObjectImpl.clone((Object)this);
+        ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 }
@@ -539,7 +539,7 @@ public class Pie :
     [JavaFlags(4227077)]
     public new virtual Object MemberwiseClone()
     {
-        ObjectImpl.clone((Object)this);
+        ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 }
@@ -723,7 +723,7 @@ public class PieChartRgn :
     [JavaFlags(4227077)]
     public new virtual Object MemberwiseClone()
     {
-        ObjectImpl.clone((Object)this);
+        ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 }
@@ -872,7 +872,7 @@ public class PieDesc :
     [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public new virtual Object MemberwiseClone()
     {
-        ObjectImpl.clone((Object)this);
+        ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 }

@@ -186,7 +186,7 @@ namespace genrap.geom.intf.types
 		[JavaFlags(0x408005)]
 		public virtual System.Object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
     }

@@ -967,13 +967,13 @@ public class ContentLayouter
   
   public virtual object MemberwiseClone()
   {
-    com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+    com.ms.vjsharp.lang.ObjectImpl.clone(this);
     return base.MemberwiseClone();
   }
 
   public override string ToString()
   {
-    return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+    return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
   }
 }; // public class ContentLayouter
 

@@ -157,7 +157,7 @@ namespace genrap.geom.search.types
 		{
 			// The J# clone check runs before the shallow copy. The copy shares elem, penode and
 			// the cached hash.
-			vjsharp::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			vjsharp::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

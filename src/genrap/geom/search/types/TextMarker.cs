@@ -139,7 +139,7 @@ namespace genrap.geom.search.types
 		public virtual System.Object MemberwiseClone()
 		{
 			// The J# clone check runs first. The shallow copy also carries the cached hash.
-			vjsharp::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			vjsharp::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

@@ -162,7 +162,7 @@ namespace genrap.geom.search.types
 		{
 			// The J# clone check runs first. The shallow copy shares caretPos, text and the cached
 			// hash.
-			vjsharp::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			vjsharp::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

@@ -45,20 +45,20 @@ namespace genrap.logic.appliers.helpers {
                 // The null check only makes a null owner throw here, at construction, instead of
                 // later.
                 if (owner == null) {
-                    ObjectImpl.getClass((object)owner);
+                    ObjectImpl.getClass(owner);
                 }
             }
 
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -79,20 +79,20 @@ namespace genrap.logic.appliers.helpers {
             public CaseInsensitivePrefixMatcher(UFSFilteringHelper owner) {
                 this.owner = owner;
                 if (owner == null) {
-                    ObjectImpl.getClass((object)owner);
+                    ObjectImpl.getClass(owner);
                 }
             }
 
             [JavaFlags(4227077)]
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -118,20 +118,20 @@ namespace genrap.logic.appliers.helpers {
             public CaseSensitiveMatcher(UFSFilteringHelper owner) {
                 this.owner = owner;
                 if (owner == null) {
-                    ObjectImpl.getClass((object)owner);
+                    ObjectImpl.getClass(owner);
                 }
             }
 
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [JavaFlags(4227077)]
             public virtual object MemberwiseClone() {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -151,20 +151,20 @@ namespace genrap.logic.appliers.helpers {
             public CaseSensitivePrefixMatcher(UFSFilteringHelper owner) {
                 this.owner = owner;
                 if (owner == null) {
-                    ObjectImpl.getClass((object)owner);
+                    ObjectImpl.getClass(owner);
                 }
             }
 
             [JavaFlags(4227077)]
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual object MemberwiseClone() {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -788,13 +788,13 @@ namespace genrap.logic.appliers.helpers {
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [JavaFlags(4227073)]
         public override string ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
 
     }/*UFSFilteringHelper*/

@@ -65,7 +65,7 @@ namespace genrap.logic.intf.appliers {
 			return hash;
 		}
 		public virtual object MemberwiseClone() {
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

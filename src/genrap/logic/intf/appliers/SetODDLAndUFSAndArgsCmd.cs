@@ -188,7 +188,7 @@ namespace genrap.logic.intf.appliers
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public new virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

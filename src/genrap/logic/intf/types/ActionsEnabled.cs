@@ -1623,7 +1623,7 @@ namespace genrap.logic.intf.types {
             // The runtime's clone hook runs before the shallow copy. The copy shares the insert
             // and undo references and carries over the cached hash, which stays valid because all
             // hashed fields are copied unchanged.
-            ObjectImpl.clone((System.Object)this);
+            ObjectImpl.clone(this);
             // This is a shallow copy; no field is duplicated deeply.
             return base.MemberwiseClone();
         }

@@ -176,7 +176,7 @@ namespace genrap.logic.intf.types
         /** {@inheritDoc} */
         public new virtual Object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 

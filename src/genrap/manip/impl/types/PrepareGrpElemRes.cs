@@ -142,7 +142,7 @@ namespace genrap.manip.impl.types {
         /// a shallow copy is made, so the copy shares parElem, dict and ident.
         /// </summary>
         new public virtual Object MemberwiseClone() {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

@@ -173,7 +173,7 @@ namespace genrap.manip.impl.types {
         }
 
         new public virtual Object MemberwiseClone() {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

@@ -546,7 +546,7 @@ o1Val.Equals((Object)(o2Val));
         public virtual   object MemberwiseClone()
     {
         
-          com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+          com.ms.vjsharp.lang.ObjectImpl.clone(this);
           return base.MemberwiseClone();
     }
 };

@@ -573,7 +573,7 @@ o1Val.eq(o2Val);
         public virtual   object MemberwiseClone()
     {
         
-          com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+          com.ms.vjsharp.lang.ObjectImpl.clone(this);
           return base.MemberwiseClone();
     }
 };

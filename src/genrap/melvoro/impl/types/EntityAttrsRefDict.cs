@@ -153,7 +153,7 @@ namespace genrap.melvoro.impl.types
 
 		public new virtual /*throws*/ object MemberwiseClone()
 		{/*JavaRemoved:JavaTypeExpression*/
-			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone((object)this);
+			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone(this);
 			/*Sortida*/return base.MemberwiseClone();
 		}
 	}
@@ -289,7 +289,7 @@ namespace genrap.melvoro.impl.types
 
 		public new virtual /*throws*/ object MemberwiseClone()
 		{/*JavaRemoved:JavaTypeExpression*/
-			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone((object)this);
+			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone(this);
 			/*Sortida*/return base.MemberwiseClone();
 		}
 	}
@@ -436,7 +436,7 @@ namespace genrap.melvoro.impl.types
 
 		public new virtual /*throws*/ object MemberwiseClone()
 		{/*JavaRemoved:JavaTypeExpression*/
-			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone((object)this);
+			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone(this);
 			/*Sortida*/return base.MemberwiseClone();
 		}
 	}
@@ -591,7 +591,7 @@ namespace genrap.melvoro.impl.types
 
 		public new virtual /*throws*/ object MemberwiseClone()
 		{/*JavaRemoved:JavaTypeExpression*/
-			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone((object)this);
+			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone(this);
 			/*Sortida*/return base.MemberwiseClone();
 		}
 	}
@@ -727,7 +727,7 @@ namespace genrap.melvoro.impl.types
 
 		public new virtual /*throws*/ object MemberwiseClone()
 		{/*JavaRemoved:JavaTypeExpression*/
-			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone((object)this);
+			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone(this);
 			/*Sortida*/return base.MemberwiseClone();
 		}
 	}
@@ -875,7 +875,7 @@ namespace genrap.melvoro.impl.types
 
 		public new virtual /*throws*/ object MemberwiseClone()
 		{/*JavaRemoved:JavaTypeExpression*/
-			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone((object)this);
+			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone(this);
 			/*Sortida*/return base.MemberwiseClone();
 		}
 	}
@@ -1155,7 +1155,7 @@ hashcode ^= o is string ? /*Invocació*/StringImpl.hashCode((string)o) : /*Invoc
 
 		public new virtual /*throws*/ object MemberwiseClone()
 		{/*JavaRemoved:JavaTypeExpression*/
-			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone((object)this);
+			/*JavaRemoved:JavaTypeExpression*/ObjectImpl.clone(this);
 			/*Sortida*/return base.MemberwiseClone();
 		}
 	}

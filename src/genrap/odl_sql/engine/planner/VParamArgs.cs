@@ -109,12 +109,12 @@ namespace genrap.odl_sql.engine.planner
 
 		virtual public object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		public override System.String ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 		/// <summary>
 		/// Joins the values with ", ", so three values a, b, c give "a, b, c". Returns null for a

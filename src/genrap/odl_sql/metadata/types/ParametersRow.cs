@@ -195,7 +195,7 @@ namespace genrap.odl_sql.metadata.types
       }
       public virtual Object MemberwiseClone()
       {
-         com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+         com.ms.vjsharp.lang.ObjectImpl.clone(this);
          return base.MemberwiseClone();
       }
    }

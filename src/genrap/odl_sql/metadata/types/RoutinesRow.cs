@@ -164,7 +164,7 @@ public class RoutinesRow : schema.runtime.datatypes.ImmObject
     {
         // Runs the runtime clone check, which throws CloneNotSupportedException where cloning is
         // not allowed, before the shallow copy.
-        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 }

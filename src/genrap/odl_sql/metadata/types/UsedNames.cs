@@ -191,7 +191,7 @@ public class UsedNames : schema.runtime.datatypes.ImmObject
                 ObjectRecord.Entry entry = (ObjectRecord.Entry)iter.next();
                 int kh = com.ms.vjsharp.lang.StringImpl.hashCode(entry.key);
                 object elem = entry.value;
-                int vh = elem is string ? com.ms.vjsharp.lang.StringImpl.hashCode((string)elem) : com.ms.vjsharp.lang.ObjectImpl.hashCode((object)elem);
+                int vh = elem is string ? com.ms.vjsharp.lang.StringImpl.hashCode((string)elem) : com.ms.vjsharp.lang.ObjectImpl.hashCode(elem);
                 // XOR of per-entry terms makes the hash independent of iteration order, matching
                 // eq.
                 h ^= vh | kh ^ (-1);
@@ -206,7 +206,7 @@ public class UsedNames : schema.runtime.datatypes.ImmObject
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone()
     {
-        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 
@@ -230,14 +230,14 @@ public class UsedNames : schema.runtime.datatypes.ImmObject
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

@@ -123,7 +123,7 @@ public class CaseSearchedExpr : schema.runtime.datatypes.ImmObject
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone()
     {
-        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 }

@@ -114,7 +114,7 @@ namespace genrap.ufn.impl.types
 		[@JavaFlags(4227077)]
 		public virtual object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

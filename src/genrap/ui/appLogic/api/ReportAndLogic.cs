@@ -86,7 +86,7 @@ namespace genrap.ui.appLogic.api
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

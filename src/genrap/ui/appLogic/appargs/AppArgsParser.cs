@@ -422,7 +422,7 @@ namespace genrap.ui.appLogic.appargs
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

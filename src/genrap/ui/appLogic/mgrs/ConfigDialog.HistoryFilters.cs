@@ -20,7 +20,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -43,9 +43,9 @@ namespace genrap.ui.appLogic.mgrs
                 // The runtime's clone step runs first, and the returned copy comes from
                 // base.MemberwiseClone. The method is declared to throw CloneNotSupportedException
                 // for callers using the Java contract.
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
@@ -53,7 +53,7 @@ namespace genrap.ui.appLogic.mgrs
             public override string ToString()
             {
                 // Uses the runtime's Java-style object text rather than the .NET default.
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion
@@ -86,7 +86,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -146,16 +146,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -180,7 +180,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -214,16 +214,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -252,7 +252,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -277,16 +277,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -323,7 +323,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
                 this.serverModel = serverModel;
             }
@@ -348,16 +348,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -389,7 +389,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -423,16 +423,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -456,7 +456,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -514,16 +514,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -548,7 +548,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
                 this.onCleared = onCleared;
             }
@@ -586,16 +586,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -629,7 +629,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
                 this.serverModel = serverModel;
             }
@@ -670,16 +670,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -704,7 +704,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -741,16 +741,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -776,7 +776,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -811,16 +811,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -854,7 +854,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
                 this.grsModel = grsModel;
             }
@@ -879,16 +879,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -920,7 +920,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -954,16 +954,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -988,7 +988,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -1045,16 +1045,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -1079,7 +1079,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
                 this.onCleared = onCleared;
             }
@@ -1112,16 +1112,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -1155,7 +1155,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
                 this.grsModel = grsModel;
             }
@@ -1196,16 +1196,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -1229,7 +1229,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -1263,16 +1263,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -1298,7 +1298,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 
@@ -1331,16 +1331,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -1366,7 +1366,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
                 this.ufsModel = ufsModel;
             }
@@ -1400,16 +1400,16 @@ namespace genrap.ui.appLogic.mgrs
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone()
             {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 object obj = base.MemberwiseClone();
-                return ((object)obj);
+                return obj;
             }
 
 
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
             #endregion // Overrides
@@ -1434,7 +1434,7 @@ namespace genrap.ui.appLogic.mgrs
                 this.dialog = dialog;
                 if (dialog == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)dialog);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(dialog);
                 }
             }
 

@@ -73,7 +73,7 @@ namespace genrap.ui.appLogic.mgrs
                 // construction without an owner.
                 if (owner == null)
                 {
-                    com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+                    com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
                 }
             }
 
@@ -83,7 +83,7 @@ namespace genrap.ui.appLogic.mgrs
             {
                 // The Java clone check runs before the shallow copy, so the declared
                 // CloneNotSupportedException can surface here.
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
@@ -91,7 +91,7 @@ namespace genrap.ui.appLogic.mgrs
             public override string ToString()
             {
                 // Returns the Java-style Object text rather than the .NET type name.
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
 
@@ -100,14 +100,14 @@ namespace genrap.ui.appLogic.mgrs
         public virtual object MemberwiseClone()
         {
             // As in the inner class, the Java clone check precedes the shallow copy.
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+            return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
     }
 }

@@ -607,7 +607,7 @@ namespace genrap.ui.appLogic.resources{
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public new virtual Object MemberwiseClone(){
-			ObjectImpl.clone((Object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		/// <summary>
@@ -615,7 +615,7 @@ namespace genrap.ui.appLogic.resources{
 		/// </summary>
 		[JavaFlags(4227073)]
 		public override String ToString(){
-			return ObjectImpl.jloToString((Object)this);
+			return ObjectImpl.jloToString(this);
 		}
 		/// <summary>
 		/// Needed only for callers that create an instance; all real work is in the static method.

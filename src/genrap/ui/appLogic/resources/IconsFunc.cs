@@ -222,7 +222,7 @@ namespace genrap.ui.appLogic.resources{
 		[JavaFlags(4227077)]
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public new virtual Object MemberwiseClone(){
-			ObjectImpl.clone((Object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		/// <summary>
@@ -230,7 +230,7 @@ namespace genrap.ui.appLogic.resources{
 		/// </summary>
 		[JavaFlags(4227073)]
 		public override String ToString(){
-			return ObjectImpl.jloToString((Object)this);
+			return ObjectImpl.jloToString(this);
 		}
 		/// <summary>
 		/// The class has only static behaviour that matters, but the public constructor stays so

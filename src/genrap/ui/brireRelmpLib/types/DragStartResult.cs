@@ -130,7 +130,7 @@ namespace genrap.ui.brireRelmpLib.types
 
 		public virtual System.Object MemberwiseClone()
 		{
-			ObjectImpl.clone((System.Object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

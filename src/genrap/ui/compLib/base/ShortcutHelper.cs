@@ -182,14 +182,14 @@ namespace genrap.ui.compLib.@base
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         public virtual new object MemberwiseClone()
         {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
     }
 }

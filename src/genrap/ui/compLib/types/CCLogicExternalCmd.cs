@@ -203,7 +203,7 @@ namespace genrap.ui.compLib.types
     {
       // Runs the Java clone check before the shallow .NET copy, so clone follows the Java rules
       // declared by the thrown-exception attribute.
-      com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+      com.ms.vjsharp.lang.ObjectImpl.clone(this);
       return base.MemberwiseClone();
     }
 
@@ -269,14 +269,14 @@ namespace genrap.ui.compLib.types
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-          com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+          com.ms.vjsharp.lang.ObjectImpl.clone(this);
           return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-          return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+          return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
       }
         
@@ -310,14 +310,14 @@ namespace genrap.ui.compLib.types
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone()
         {
-          com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+          com.ms.vjsharp.lang.ObjectImpl.clone(this);
           return base.MemberwiseClone();
         }
 
         [com.ms.vjsharp.cor.JavaFlags(4227073)]
         public override string ToString()
         {
-          return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+          return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
         }
       }
         
@@ -334,14 +334,14 @@ namespace genrap.ui.compLib.types
       [com.ms.vjsharp.cor.JavaFlags(4227073)]
       public override string ToString()
       {
-        return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
       }
 
       [com.ms.vjsharp.cor.JavaFlags(4227077)]
       [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
       public virtual object MemberwiseClone()
       {
-        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
       }
 

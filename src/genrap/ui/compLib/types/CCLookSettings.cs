@@ -185,7 +185,7 @@ namespace genrap.ui.compLib.types
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public virtual object MemberwiseClone()
     {
-      com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+      com.ms.vjsharp.lang.ObjectImpl.clone(this);
       return base.MemberwiseClone();
     }
 

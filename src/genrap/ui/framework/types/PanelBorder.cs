@@ -183,7 +183,7 @@ namespace genrap.ui.framework.types
 
 		public virtual System.Object MemberwiseClone()
 		{
-			ObjectImpl.clone((System.Object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

@@ -151,7 +151,7 @@ namespace genrap.ui.framework.types
 		#region Clone
 
 		public virtual System.Object MemberwiseClone() {
-			ObjectImpl.clone((System.Object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

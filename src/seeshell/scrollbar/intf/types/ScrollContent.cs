@@ -178,7 +178,7 @@ namespace seeshell.scrollbar.intf.types {
         public virtual object MemberwiseClone ( ) /* throws java.lang.CloneNotSupportedException */ {
             // Runs the J# clone path first, which applies Java clone rules before the shallow
             // copy.
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

@@ -133,7 +133,7 @@ namespace seeshell.textbox.intf.types {
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual object MemberwiseClone ( ) /* throws java.lang.CloneNotSupportedException */ {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         /// <summary>
@@ -186,12 +186,12 @@ namespace seeshell.textbox.intf.types {
             [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [com.ms.vjsharp.cor.JavaFlags(4227077)]
             public virtual object MemberwiseClone ( ) /* throws java.lang.CloneNotSupportedException */ {
-                com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+                com.ms.vjsharp.lang.ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             [com.ms.vjsharp.cor.JavaFlags(4227073)]
             public override string ToString ( )  {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
         }
         /// <summary>

@@ -377,7 +377,7 @@ public class InputFieldState : ImmObject {
 	[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 	[JavaFlags(4227077)]
 	public new virtual object MemberwiseClone(){
-		com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+		com.ms.vjsharp.lang.ObjectImpl.clone(this);
 		return base.MemberwiseClone();
 	}
 

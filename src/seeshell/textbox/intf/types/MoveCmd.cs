@@ -107,7 +107,7 @@ public class MoveCmd : ImmObject {
 	[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 	[JavaFlags(4227077)]
 	public new virtual object MemberwiseClone(){
-		com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+		com.ms.vjsharp.lang.ObjectImpl.clone(this);
 		return base.MemberwiseClone();
 	}
 

@@ -213,7 +213,7 @@ public class MoveDirection : ImmObject {
 
 	[JavaFlags(4227077)] [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 	public new virtual object MemberwiseClone(){
-		com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+		com.ms.vjsharp.lang.ObjectImpl.clone(this);
 		return base.MemberwiseClone();
 	}
 

@@ -120,7 +120,7 @@ public class BoolArray : ImmObject {
 	[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 	[JavaFlags(4227077)]
 	public new virtual System.Object MemberwiseClone(){
-		com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+		com.ms.vjsharp.lang.ObjectImpl.clone(this);
 		return base.MemberwiseClone();
 	}
 

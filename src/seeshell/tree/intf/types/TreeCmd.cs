@@ -517,7 +517,7 @@ namespace seeshell.tree.intf.types
 
 					// Strings hash by their characters and other payloads by their own hash code,
 					// so commands with equal payloads hash the same.
-					value = Convert.ToInt32(value ^ ((tmp is string) ? com.ms.vjsharp.lang.StringImpl.hashCode((string)((tmp is string) ? tmp : null)) : ((((object)tmp) != null) ? com.ms.vjsharp.lang.ObjectImpl.hashCode((object)tmp) : 0)));
+					value = Convert.ToInt32(value ^ ((tmp is string) ? com.ms.vjsharp.lang.StringImpl.hashCode((string)((tmp is string) ? tmp : null)) : ((((object)tmp) != null) ? com.ms.vjsharp.lang.ObjectImpl.hashCode(tmp) : 0)));
 				}
 				else
 				{
@@ -536,7 +536,7 @@ namespace seeshell.tree.intf.types
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public new virtual object MemberwiseClone()
 		{
-			object o = com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			object o = com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -563,14 +563,14 @@ namespace seeshell.tree.intf.types
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public new virtual object MemberwiseClone()
 			{
-				object o = com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				object o = com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 
 			[com.ms.vjsharp.cor.JavaInterfaces("1;seeshell/tree/intf/types/TreeCmd+MMST;")]
@@ -663,14 +663,14 @@ namespace seeshell.tree.intf.types
 				[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public new virtual object MemberwiseClone()
 				{
-					object o = com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					object o = com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override string ToString()
 				{
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 
@@ -765,14 +765,14 @@ namespace seeshell.tree.intf.types
 				[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public new virtual object MemberwiseClone()
 				{
-					object o = com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					object o = com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override string ToString()
 				{
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -800,14 +800,14 @@ namespace seeshell.tree.intf.types
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public new virtual object MemberwiseClone()
 			{
-				object o = com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				object o = com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 
 			[com.ms.vjsharp.cor.JavaInterfaces("1;seeshell/tree/intf/types/TreeCmd+NianioMMFunc;")]
@@ -901,14 +901,14 @@ namespace seeshell.tree.intf.types
 				[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public new virtual object MemberwiseClone()
 				{
-					object o = com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					object o = com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override string ToString()
 				{
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 
@@ -997,14 +997,14 @@ namespace seeshell.tree.intf.types
 				[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public new virtual object MemberwiseClone()
 				{
-					object o = com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					object o = com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override string ToString()
 				{
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}
@@ -1076,14 +1076,14 @@ namespace seeshell.tree.intf.types
 			[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 			public new virtual object MemberwiseClone()
 			{
-				object o = com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+				object o = com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
 			[com.ms.vjsharp.cor.JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 
 			[com.ms.vjsharp.cor.InnerAttribute]
@@ -1104,7 +1104,7 @@ namespace seeshell.tree.intf.types
 					// at the first command.
 					if (invoker == null)
 					{
-						com.ms.vjsharp.lang.ObjectImpl.getClass((object)invoker);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(invoker);
 					}
 					this.func = func;
 				}
@@ -1121,14 +1121,14 @@ namespace seeshell.tree.intf.types
 				[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public new virtual object MemberwiseClone()
 				{
-					object o = com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					object o = com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override string ToString()
 				{
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 
@@ -1150,7 +1150,7 @@ namespace seeshell.tree.intf.types
 					// at the first command.
 					if (invoker == null)
 					{
-						com.ms.vjsharp.lang.ObjectImpl.getClass((object)invoker);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(invoker);
 					}
 					this.func = func;
 				}
@@ -1237,14 +1237,14 @@ namespace seeshell.tree.intf.types
 				[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 				public new virtual object MemberwiseClone()
 				{
-					object o = com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+					object o = com.ms.vjsharp.lang.ObjectImpl.clone(this);
 					return base.MemberwiseClone();
 				}
 
 				[com.ms.vjsharp.cor.JavaFlags(4227073)]
 				public override string ToString()
 				{
-					return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
 			}
 		}

@@ -214,7 +214,7 @@ namespace seeshell.tree.intf.types
             ///<summary>Provides the default object string representation.</summary>
             public override System.String ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)(this));
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
             
             public AccST() : base()

@@ -58,7 +58,7 @@ namespace genrap.geom.converter.evdom.impl {
                 // This null check on owner only calls getClass on it, so a null owner fails here
                 // at construction and not later, when getHeader or getFooter reads owner.tm.
                 if (owner == null) {
-                    ObjectImpl.getClass((Object)owner);
+                    ObjectImpl.getClass(owner);
                 }
                 this.header = header;
                 this.footer = footer;
@@ -68,12 +68,12 @@ namespace genrap.geom.converter.evdom.impl {
             public virtual Object MemberwiseClone() {
                 // ObjectImpl.clone runs first so that its clone rules for this object are applied
                 // before the memberwise copy is made.
-                ObjectImpl.clone((Object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             [JavaFlags(0x408001)]
             public override String ToString() {
-                return ObjectImpl.jloToString((Object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
         [JavaInterfaces("1;genrap/geom/converter/evdom/intf/EVDOM+EVContentNode;")]
@@ -96,19 +96,19 @@ namespace genrap.geom.converter.evdom.impl {
             public EmptyContentNode(EVHeadersNodeImpl owner) {
                 this.owner = owner;
                 if (owner == null) {
-                    ObjectImpl.getClass((Object)owner);
+                    ObjectImpl.getClass(owner);
                 }
 
             }
             [JavaFlags(0x408005)]
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             public virtual Object MemberwiseClone() {
-                ObjectImpl.clone((Object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
             [JavaFlags(0x408001)]
             public override String ToString() {
-                return ObjectImpl.jloToString((Object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -171,12 +171,12 @@ namespace genrap.geom.converter.evdom.impl {
         [JavaFlags(0x408005)]
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         public virtual Object MemberwiseClone() {
-            ObjectImpl.clone((Object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         [JavaFlags(0x408001)]
         public override String ToString() {
-            return ObjectImpl.jloToString((Object)this);
+            return ObjectImpl.jloToString(this);
         }
     }
 }

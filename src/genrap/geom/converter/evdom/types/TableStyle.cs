@@ -265,7 +265,7 @@ namespace genrap.geom.converter.evdom.types {
 		public virtual object MemberwiseClone() {
 			// Runs the runtime clone check before the shallow copy. The copy also carries the
 			// cached hash, which stays valid because the fields are the same.
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

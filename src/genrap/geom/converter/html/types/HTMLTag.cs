@@ -116,7 +116,7 @@ namespace genrap.geom.converter.html.types {
 		}
 		public new virtual Object MemberwiseClone() {
 			// Runs the J# clone hook before the shallow .NET copy.
-			com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

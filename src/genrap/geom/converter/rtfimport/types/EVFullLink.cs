@@ -138,7 +138,7 @@ namespace genrap.geom.converter.rtfimport.types {
         
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }
@@ -244,7 +244,7 @@ namespace genrap.geom.converter.rtfimport.types {
         
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }
@@ -351,7 +351,7 @@ namespace genrap.geom.converter.rtfimport.types {
         
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }
@@ -429,7 +429,7 @@ namespace genrap.geom.converter.rtfimport.types {
         
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }
@@ -583,7 +583,7 @@ namespace genrap.geom.converter.rtfimport.types {
         
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }
@@ -661,7 +661,7 @@ namespace genrap.geom.converter.rtfimport.types {
         
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }
@@ -767,7 +767,7 @@ namespace genrap.geom.converter.rtfimport.types {
         
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }
@@ -855,7 +855,7 @@ namespace genrap.geom.converter.rtfimport.types {
         
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;"), JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

@@ -299,14 +299,14 @@ namespace genrap.manip.impl.common.visitors
 		[JavaFlags(4227077)][JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -144,7 +144,7 @@ namespace genrap.manip.impl.structmanip.mappers
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

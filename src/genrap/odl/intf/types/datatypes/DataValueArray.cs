@@ -125,7 +125,7 @@ namespace genrap.odl.intf.types.datatypes
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public virtual object MemberwiseClone()
 		{
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

@@ -109,13 +109,13 @@ namespace genrap.odl.intf.types.erschema {
             [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
             [JavaFlags(4227077)]
             public object MemberwiseClone() {
-                ObjectImpl.clone((object)this);
+                ObjectImpl.clone(this);
                 return base.MemberwiseClone();
             }
 
             [JavaFlags(4227073)]
             public override string ToString() {
-                return ObjectImpl.jloToString((object)this);
+                return ObjectImpl.jloToString(this);
             }
         }
 
@@ -245,7 +245,7 @@ namespace genrap.odl.intf.types.erschema {
         [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

@@ -548,7 +548,7 @@ namespace genrap.odl.intf.types.expr
                     // String payloads use the Java string hash so results match the J# runtime.
                     // Other payloads use the Java object hash, which for payload types such as
                     // CmpExprKind goes through their own hashing.
-                    v = w1 ^ (!(w2 is String) ? ObjectImpl.hashCode((Object)w2) : StringImpl.hashCode((String)w2));
+                    v = w1 ^ (!(w2 is String) ? ObjectImpl.hashCode(w2) : StringImpl.hashCode((String)w2));
                 }
                 else
                 {

@@ -118,12 +118,12 @@ namespace genrap.odl_sql.engine.planner.common
 
 		virtual public object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 		public override System.String ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

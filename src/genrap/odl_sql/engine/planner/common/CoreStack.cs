@@ -80,7 +80,7 @@ namespace genrap.odl_sql.engine.planner.common {
         public virtual object MemberwiseClone() {
             // Called for the Java clone contract, which can throw CloneNotSupportedException; the
             // returned object is a shallow copy.
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

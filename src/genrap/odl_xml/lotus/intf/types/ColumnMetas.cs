@@ -119,7 +119,7 @@ namespace genrap.odl_xml.lotus.intf.types
 
         public virtual Object MemberwiseClone()
         {
-            com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

@@ -58,7 +58,7 @@ namespace genrap.ui.appLogic.api.impl
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

@@ -54,7 +54,7 @@ namespace genrap.ui.appLogic.api.impl
 			[JavaFlags(4227073)]
 			public override string ToString()
 			{
-				return ObjectImpl.jloToString((object)this);
+				return ObjectImpl.jloToString(this);
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace genrap.ui.appLogic.api.impl
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 	}
 }

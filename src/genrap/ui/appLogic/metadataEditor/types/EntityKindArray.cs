@@ -133,7 +133,7 @@ namespace genrap.ui.appLogic.metadataEditor.types
 		[JavaFlags(4227077)]
 		public virtual object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

@@ -486,7 +486,7 @@ namespace genrap.ui.appLogic.mgrs.types
 					{
 						// Raises the runtime's null error when owner is null, so a missing owner
 						// fails at construction.
-						com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
 					}
 					this.func = func;
 				}
@@ -512,7 +512,7 @@ namespace genrap.ui.appLogic.mgrs.types
 					this.owner = owner;
 					if (owner == null)
 					{
-						com.ms.vjsharp.lang.ObjectImpl.getClass((object)owner);
+						com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
 					}
 					this.func = func;
 				}

@@ -125,7 +125,7 @@ namespace genrap.ui.appLogic.mgrs.types {
 
 		public virtual System.Object MemberwiseClone () {
 			System.Object c;
-			com.ms.vjsharp.lang.ObjectImpl.clone((System.Object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			c = base.MemberwiseClone();
 			return c;
 		}

@@ -126,7 +126,7 @@ namespace genrap.ui.appLogic.mgrs.types
 
 		public new virtual object MemberwiseClone()
 		{
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

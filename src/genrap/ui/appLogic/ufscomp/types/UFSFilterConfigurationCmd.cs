@@ -739,7 +739,7 @@ namespace genrap.ui.appLogic.ufscomp.types
                     // Touching a null invoker here fails at construction instead of at the first
                     // command.
                     if (invoker == null)
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)invoker);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(invoker);
                     this.func = func;
                 }
 
@@ -766,7 +766,7 @@ namespace genrap.ui.appLogic.ufscomp.types
                 {
                     outer = invoker;
                     if (invoker == null)
-                        com.ms.vjsharp.lang.ObjectImpl.getClass((object)invoker);
+                        com.ms.vjsharp.lang.ObjectImpl.getClass(invoker);
                     this.func = func;
                 }
 

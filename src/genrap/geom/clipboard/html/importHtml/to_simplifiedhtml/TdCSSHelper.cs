@@ -654,14 +654,14 @@ namespace genrap.geom.clipboard.html.importHtml.to_simplifiedhtml {
         
         public virtual Object MemberwiseClone() {
             Object memberwiseCloneResult;
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             memberwiseCloneResult = base.MemberwiseClone();
             return memberwiseCloneResult;
         }
         
         public override String ToString() {
             String toStringResult;
-            toStringResult = ObjectImpl.jloToString((object)this);
+            toStringResult = ObjectImpl.jloToString(this);
             return toStringResult;
         }
     } // public class TdCSSHelper

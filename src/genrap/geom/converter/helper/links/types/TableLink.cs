@@ -118,7 +118,7 @@ namespace genrap.geom.converter.helper.links.types {
 		public new virtual Object MemberwiseClone() {
 			// Calls the J# clone hook first, so that Java-style clone checks run before the
 			// shallow .NET copy is made.
-			com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

@@ -87,7 +87,7 @@ namespace genrap.geom.converter.helper.links.types {
 			return this.arr.GetHashCode();
 		}
 		public new virtual Object MemberwiseClone() {
-			com.ms.vjsharp.lang.ObjectImpl.clone((Object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

@@ -216,7 +216,7 @@ namespace genrap.geom.intf.cache.layout.types {
 		public virtual object MemberwiseClone() {
 			// The clone call runs the Java clone contract checks first. The copy itself comes from
 			// the CLR memberwise copy, which is shallow.
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

@@ -214,7 +214,7 @@ namespace genrap.geom.intf.cache.layout.types {
 		[com.ms.vjsharp.cor.JavaFlags(0x408005)]
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone() {
-			com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

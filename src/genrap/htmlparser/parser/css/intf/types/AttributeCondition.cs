@@ -129,7 +129,7 @@ namespace genrap.htmlparser.parser.css.intf.types
 		public virtual System.Object MemberwiseClone()
 		{
 			// The J# clone check runs before the shallow copy. The copy keeps the cached hash.
-			vjsharp::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			vjsharp::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

@@ -125,7 +125,7 @@ namespace genrap.htmlparser.parser.css.intf.types
 		{
 			// The J# clone check runs before the shallow copy. Both selectors and the cached hash
 			// are shared with the copy.
-			vjsharp::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+			vjsharp::com.ms.vjsharp.lang.ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 

@@ -75,7 +75,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 				{
 					// This call exists only to fail with an exception when the outer instance is
 					// null.
-					com.ms.vjsharp.lang.ObjectImpl.getClass((object)a);
+					com.ms.vjsharp.lang.ObjectImpl.getClass(a);
 				}
 				this.parent = parent;
 			}

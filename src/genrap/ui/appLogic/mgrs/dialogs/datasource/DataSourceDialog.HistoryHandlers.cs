@@ -54,7 +54,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             public override System.String ToString()
             {
                 // Gives the Java-style class name and hash text, not a description of the handler.
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
         }
@@ -103,7 +103,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             [JavaFlags(4227073)]
             public override System.String ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
         }
@@ -141,7 +141,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             [JavaFlags(4227073)]
             public override System.String ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
         }
@@ -179,7 +179,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.datasource
             [JavaFlags(4227073)]
             public override System.String ToString()
             {
-                return com.ms.vjsharp.lang.ObjectImpl.jloToString((System.Object)this);
+                return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
             }
 
         }

@@ -28,13 +28,13 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup {
         [JavaFlags(4227077)]
         public virtual object MemberwiseClone() {
             // Calls the Java-style clone check before copying the fields.
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     
         [JavaFlags(4227073)]
         public override string ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
     
         /// <summary>

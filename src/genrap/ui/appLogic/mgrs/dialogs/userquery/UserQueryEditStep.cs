@@ -511,7 +511,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 		public virtual object MemberwiseClone()
 		{
 			object clone1;
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			clone1 = base.MemberwiseClone();
 			return(object)clone1;
 		}
@@ -520,7 +520,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 		public override string ToString()
 		{
 			string s;
-			s = ObjectImpl.jloToString((object)this);
+			s = ObjectImpl.jloToString(this);
 			return (string)s;
 		}
 
@@ -545,7 +545,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -554,7 +554,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -563,7 +563,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -598,7 +598,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -607,7 +607,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -616,7 +616,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -665,7 +665,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -674,7 +674,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -683,7 +683,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -701,7 +701,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -710,7 +710,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public new object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -719,7 +719,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -746,7 +746,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -755,7 +755,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public new virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -764,7 +764,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -782,7 +782,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -791,7 +791,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public new object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -800,7 +800,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -838,7 +838,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -847,7 +847,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public new virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -856,7 +856,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -881,7 +881,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -890,7 +890,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -899,7 +899,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -940,7 +940,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -949,7 +949,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -958,7 +958,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -991,7 +991,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -1000,7 +1000,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -1009,7 +1009,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -1048,7 +1048,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -1057,7 +1057,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -1066,7 +1066,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -1084,7 +1084,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -1093,7 +1093,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public new object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -1102,7 +1102,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -1145,7 +1145,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -1154,7 +1154,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public new virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -1163,7 +1163,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -1196,7 +1196,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -1205,7 +1205,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public new virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -1214,7 +1214,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}
@@ -1249,7 +1249,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 				this.outer = outer;
 				if (outer == null)
 				{
-					ObjectImpl.getClass((object)outer);
+					ObjectImpl.getClass(outer);
 				}
 			}
 
@@ -1258,7 +1258,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public virtual object MemberwiseClone()
 			{
 				object clone1;
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				clone1 = base.MemberwiseClone();
 				return(object)clone1;
 			}
@@ -1267,7 +1267,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.userquery
 			public override string ToString()
 			{
 				string s;
-				s = ObjectImpl.jloToString((object)this);
+				s = ObjectImpl.jloToString(this);
 				return (string)s;
 			}
 		}

@@ -292,7 +292,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public  virtual System.Object MemberwiseClone()
       {
-       com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+       com.ms.vjsharp.lang.ObjectImpl.clone(this);
       {{
         return (System.Object)(base.MemberwiseClone());
        }
@@ -303,7 +303,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     public  override string ToString()
       {
       {{
-        System.String ret_220 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this));
+        System.String ret_220 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString(this));
        return (System.String)ret_220;
       }
      
@@ -340,7 +340,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public  virtual System.Object MemberwiseClone()
       {
-       com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+       com.ms.vjsharp.lang.ObjectImpl.clone(this);
       {{
         return (System.Object)(base.MemberwiseClone());
        }
@@ -351,7 +351,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     public  override string ToString()
       {
       {{
-        System.String ret_223 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this));
+        System.String ret_223 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString(this));
        return (System.String)ret_223;
       }
      
@@ -440,7 +440,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public  virtual System.Object MemberwiseClone()
       {
-       com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+       com.ms.vjsharp.lang.ObjectImpl.clone(this);
       {{
         return (System.Object)(base.MemberwiseClone());
        }
@@ -451,7 +451,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     public  override string ToString()
       {
       {{
-        System.String ret_233 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this));
+        System.String ret_233 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString(this));
        return (System.String)ret_233;
       }
      
@@ -502,7 +502,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public  virtual System.Object MemberwiseClone()
       {
-       com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+       com.ms.vjsharp.lang.ObjectImpl.clone(this);
       {{
         return (System.Object)(base.MemberwiseClone());
        }
@@ -513,7 +513,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     public  override string ToString()
       {
       {{
-        System.String ret_238 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this));
+        System.String ret_238 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString(this));
        return (System.String)ret_238;
       }
      
@@ -637,7 +637,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
        this.outer = invoker;
        if(invoker == null) 
           {
-           com.ms.vjsharp.lang.ObjectImpl.getClass((object)invoker);
+           com.ms.vjsharp.lang.ObjectImpl.getClass(invoker);
           }
        this.func = func;
       }
@@ -652,7 +652,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
     public  virtual System.Object MemberwiseClone()
       {
-       com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+       com.ms.vjsharp.lang.ObjectImpl.clone(this);
       {{
         return (System.Object)(base.MemberwiseClone());
        }
@@ -663,7 +663,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     public  override string ToString()
       {
       {{
-        System.String ret_249 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this));
+        System.String ret_249 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString(this));
        return (System.String)ret_249;
       }
      
@@ -688,7 +688,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
        this.outer = invoker;
        if(invoker == null) 
           {
-           com.ms.vjsharp.lang.ObjectImpl.getClass((object)invoker);
+           com.ms.vjsharp.lang.ObjectImpl.getClass(invoker);
           }
        this.func = func;
       }
@@ -708,7 +708,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     [com.ms.vjsharp.cor.JavaFlags(4227077)]
     public  virtual System.Object MemberwiseClone()
       {
-       com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+       com.ms.vjsharp.lang.ObjectImpl.clone(this);
       {{
         return (System.Object)(base.MemberwiseClone());
        }
@@ -719,7 +719,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types{
     public  override string ToString()
       {
       {{
-        System.String ret_252 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this));
+        System.String ret_252 = (System.String)(com.ms.vjsharp.lang.ObjectImpl.jloToString(this));
        return (System.String)ret_252;
       }
      

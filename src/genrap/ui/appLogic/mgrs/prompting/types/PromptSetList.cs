@@ -187,7 +187,7 @@ public override int GetHashCode()
 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 public virtual object MemberwiseClone()
 {
-	ObjectImpl.clone((object)this);
+	ObjectImpl.clone(this);
 	return base.MemberwiseClone();
 }
 }

@@ -179,7 +179,7 @@ public override int GetHashCode()
 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 public virtual object MemberwiseClone()
 {
-	ObjectImpl.clone((object)this);
+	ObjectImpl.clone(this);
 	return base.MemberwiseClone();
 }
 
@@ -212,7 +212,7 @@ public class MMConvST
 	[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 	public virtual object MemberwiseClone()
 	{
-		ObjectImpl.clone((object)this);
+		ObjectImpl.clone(this);
 		return base.MemberwiseClone();
 	}
 
@@ -220,7 +220,7 @@ public class MMConvST
 	[JavaFlags(4227073)]
 	public override string ToString()
 	{
-		return ObjectImpl.jloToString((object)this);
+		return ObjectImpl.jloToString(this);
 	}
 
 
@@ -250,7 +250,7 @@ public class MMConvST
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -258,7 +258,7 @@ public class MMConvST
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 
 
@@ -294,7 +294,7 @@ public class MMConvST
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -302,7 +302,7 @@ public class MMConvST
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 
 
@@ -342,7 +342,7 @@ public class NianioConvFunc
 	[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 	public virtual object MemberwiseClone()
 	{
-		ObjectImpl.clone((object)this);
+		ObjectImpl.clone(this);
 		return base.MemberwiseClone();
 	}
 
@@ -350,7 +350,7 @@ public class NianioConvFunc
 	[JavaFlags(4227073)]
 	public override string ToString()
 	{
-		return ObjectImpl.jloToString((object)this);
+		return ObjectImpl.jloToString(this);
 	}
 
 
@@ -380,7 +380,7 @@ public class NianioConvFunc
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -388,7 +388,7 @@ public class NianioConvFunc
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 
 
@@ -425,7 +425,7 @@ public class NianioConvFunc
 		[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 
@@ -433,7 +433,7 @@ public class NianioConvFunc
 		[JavaFlags(4227073)]
 		public override string ToString()
 		{
-			return ObjectImpl.jloToString((object)this);
+			return ObjectImpl.jloToString(this);
 		}
 
 
@@ -528,7 +528,7 @@ public virtual genrap.ui.appLogic.mgrs.prompting.types.PromptSetListExtCmds getE
 [JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 public virtual object MemberwiseClone()
 {
-	ObjectImpl.clone((object)this);
+	ObjectImpl.clone(this);
 	return base.MemberwiseClone();
 }
 
@@ -536,7 +536,7 @@ public virtual object MemberwiseClone()
 [JavaFlags(4227073)]
 public override string ToString()
 {
-	return ObjectImpl.jloToString((object)this);
+	return ObjectImpl.jloToString(this);
 }
 
 
@@ -565,7 +565,7 @@ private class MyIntf:MMST
 	[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 	public virtual object MemberwiseClone()
 	{
-		ObjectImpl.clone((object)this);
+		ObjectImpl.clone(this);
 		return base.MemberwiseClone();
 	}
 
@@ -573,14 +573,14 @@ private class MyIntf:MMST
 	[JavaFlags(4227073)]
 	public override string ToString()
 	{
-		return ObjectImpl.jloToString((object)this);
+		return ObjectImpl.jloToString(this);
 	}
 
 
 	public MyIntf(InvokerST invoker,NianioFunc func)
 	{
 		if(invoker==null){
-			ObjectImpl.getClass((object)invoker);
+			ObjectImpl.getClass(invoker);
 		}
 
 		this.invoker=invoker;
@@ -617,7 +617,7 @@ private class MyMMIntf:MMIntfST
 	[JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 	public virtual object MemberwiseClone()
 	{
-		ObjectImpl.clone((object)this);
+		ObjectImpl.clone(this);
 		return base.MemberwiseClone();
 	}
 
@@ -625,14 +625,14 @@ private class MyMMIntf:MMIntfST
 	[JavaFlags(4227073)]
 	public override string ToString()
 	{
-		return ObjectImpl.jloToString((object)this);
+		return ObjectImpl.jloToString(this);
 	}
 
 
 	public MyMMIntf(InvokerST invoker,NianioMMFunc func)
 	{
 		if(invoker==null){
-			ObjectImpl.getClass((object)invoker);
+			ObjectImpl.getClass(invoker);
 		}
 
 		this.invoker=invoker;

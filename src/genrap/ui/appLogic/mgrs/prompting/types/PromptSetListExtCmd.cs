@@ -180,7 +180,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 		[JavaFlags(4227077)]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

@@ -67,7 +67,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 			[JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
 			public virtual object MemberwiseClone()
 			{
-				ObjectImpl.clone((object)this);
+				ObjectImpl.clone(this);
 				return base.MemberwiseClone();
 			}
 
@@ -197,7 +197,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.types
 		[JavaThrownExceptions(@"1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone()
 		{
-			ObjectImpl.clone((object)this);
+			ObjectImpl.clone(this);
 			return base.MemberwiseClone();
 		}
 	}

@@ -847,13 +847,13 @@ public class DataSourceMultiDSStepCommandInvoker : genrap.ui.appLogic.mgrs.types
     {
         // The Java clone call runs first so that the J# runtime can raise
         // CloneNotSupportedException before the shallow copy is made.
-        com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+        com.ms.vjsharp.lang.ObjectImpl.clone(this);
         return base.MemberwiseClone();
     }
 
     [com.ms.vjsharp.cor.JavaFlags(4227073)]
     public override string ToString()
     {
-        return com.ms.vjsharp.lang.ObjectImpl.jloToString((object)this);
+        return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
     }
 }
