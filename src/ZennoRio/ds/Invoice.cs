@@ -306,8 +306,7 @@ public class Invoice : SchemaTraverser, ImmObject {
         return true;
     }
     public override StructTraverser schemaStructTrav() {
-        schemaStructTrav_4_object i = new schemaStructTrav_4_object(this);
-        return i;
+        return new schemaStructTrav_4_object(this);
     }
     /// <summary>
     /// Read-only view over one invoice for generic schema code. Each call to tryGetField makes a

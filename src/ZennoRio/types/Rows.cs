@@ -88,8 +88,7 @@ namespace ZennoRio.types {
         }
         
         public virtual Row get(int ix) {
-            Row box = ((Row)(this.arr.get(ix)));
-            return box;
+            return ((Row)(this.arr.get(ix)));
         }
         
         public virtual int find(Row elem) {

@@ -279,8 +279,7 @@ public class Updating
                     throw LogicErr.err();
                 }
             }
-            genrap.manip.intf.types.ManipBorderStyle ret_21 = manipInfo.getBorderStyle(ELStateHelper.getReport(els), sel, FontStyleHelper.convert(els.getStyle()));
-            return ret_21;
+            return manipInfo.getBorderStyle(ELStateHelper.getReport(els), sel, FontStyleHelper.convert(els.getStyle()));
         }
         /// <summary>
         /// Resolves the selection in the same way as getBorderStyle, then asks for its background

@@ -175,8 +175,7 @@ using com.ms.vjsharp;
 			}
 			genrap.reportschema.document.RSSelPtr ptr = genrap.reportschema.document.RSSelPtr.create(pos, genrap.reportschema.document.RSSelElemPtr.createPar(rsParPtr));
 			genrap.reportschema.selAndPtrs.RSReportContPtr prefix = caret.getPrefix();
-			genrap.reportschema.selAndPtrs.RSSel sel = genrap.reportschema.selAndPtrs.RSSel.createNormal(genrap.reportschema.selAndPtrs.RSNormalSel.create(prefix, ptr, ptr));
-			return sel;
+			return genrap.reportschema.selAndPtrs.RSSel.createNormal(genrap.reportschema.selAndPtrs.RSNormalSel.create(prefix, ptr, ptr));
 		}
 
 		private genrap.reportschema.document.FormatExpr tryExpandExpr(genrap.reportschema.document.ReportSchema report, genrap.odl.intf.types.erschema.ERSchema erschema, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.selAndPtrs.RSCaret caret)

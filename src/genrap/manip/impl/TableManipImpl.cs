@@ -766,8 +766,7 @@ namespace genrap.manip.impl {
       genrap.reportschema.selAndPtrs.RSReportContPtr prefix = tableGridPtr.getContent();
       int pos = tableGridPtr.getPos();
       genrap.reportschema.document.RSContent content = genrap.manip.impl.structmanip.ReportManip.getContent(rs, prefix);
-      genrap.reportschema.document.RSContentElem elem = content.getElems().get(pos);
-      return elem;
+      return content.getElems().get(pos);
     }
     
     /// <summary>

@@ -394,8 +394,7 @@ namespace genrap.odl_xml.engine
 			return result2;
 		}
 		private string computeDatePart(DatePart datePart, string value) {
-			string text = StringImpl.valueOf(DateOperationsComputer.computeDatePart(datePart, value));
-			return text;
+			return StringImpl.valueOf(DateOperationsComputer.computeDatePart(datePart, value));
 		}
 		private StringNullOrError computeBinaryValueExpr(BinaryValueExpr binary, XmlEnvStack stack) {
 			XmlValueExprComputer computer = this;

@@ -93,8 +93,7 @@ namespace schema.runtime.types
         }
         virtual public Field get(int ix)
         {
-            var val = (Field) this.arr.get(ix);
-            return val;
+            return (Field) this.arr.get(ix);
         }
         /// <summary>
         /// Uses the element search of ObjectArray. The result for a missing element is whatever

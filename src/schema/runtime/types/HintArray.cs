@@ -88,8 +88,7 @@ namespace schema.runtime.types
         }
         virtual public Hint get(int ix)
         {
-            var val = (Hint) this.arr.get(ix);
-            return val;
+            return (Hint) this.arr.get(ix);
         }
         /// <summary>
         /// Delegates to ObjectArray.find. The result for a missing element follows that method.

@@ -88,8 +88,7 @@ namespace schema.runtime.types
         }
         virtual public JavaHint get(int ix)
         {
-            var val = (JavaHint) this.arr.get(ix);
-            return val;
+            return (JavaHint) this.arr.get(ix);
         }
         /// <summary>
         /// Delegates to ObjectArray.find. The result for a missing element follows that method.

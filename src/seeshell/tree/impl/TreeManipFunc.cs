@@ -122,8 +122,7 @@ namespace seeshell.tree.impl
                 sel = TreeSelection.createNodes(select.add(focused));
             }
 
-            TreeContent aux = TreeContent.create(nodes, sel, focused, focused, content.getExpandedNodes());
-            return aux;
+            return TreeContent.create(nodes, sel, focused, focused, content.getExpandedNodes());
         }
 
         private int getNewPageDownPtr(TreeState state, int elemHeight, int linkWidth)
@@ -636,8 +635,7 @@ namespace seeshell.tree.impl
                     throw Err.errM(children);
                 }
             }
-            TreeContent created = TreeContent.create(nodes, content.getSelection(), content.tryGetSelectionAnchor(), content.getFocusedNode(), expanded);
-            return created;
+            return TreeContent.create(nodes, content.getSelection(), content.tryGetSelectionAnchor(), content.getFocusedNode(), expanded);
         }
 
         /// <summary> Adds the TextBox Node to the influenced Node </summary>
@@ -803,8 +801,7 @@ namespace seeshell.tree.impl
         /// <summary> gets the point it is on </summary>
         public virtual Point getPtrLoc(TreeNodes nodes, TreeNodePtr ptr, int h, int w)
         {
-            Point loc = TreeCursorParserFunc.getPtrLoc(nodes, ptr, h, w);
-            return loc;
+            return TreeCursorParserFunc.getPtrLoc(nodes, ptr, h, w);
         }
 
         /// <summary> gets the text out of the new editable TextBox </summary>
@@ -818,8 +815,7 @@ namespace seeshell.tree.impl
                 EditOption editable = node.getEditable();
                 if (editable.isYes())
                 {
-                    String text = editable.asYes();
-                    return text;
+                    return editable.asYes();
                 }
                 else if (editable.isNo())
                 {

@@ -79,8 +79,7 @@ namespace genrap.geom.layout.typeset {
 
         private static sbyte[] tryGetLevels(genrap.geom.rdom.intf.RDOM.ParNode node, string text) {
             sbyte parBidiLevel = BidiLevelsEval.getParBidiLevel((genrap.geom.ldom.intf.LTokenDirHelper.getParDir((node))));
-            sbyte[] levels = BidiLevelsEval.tryGetLevels(text, parBidiLevel);
-            return levels;
+            return BidiLevelsEval.tryGetLevels(text, parBidiLevel);
         }
 
 

@@ -599,8 +599,7 @@ namespace genrap.geom.layout.typeset {
             RSFont font1 = fElem.getElem().getFont();
             RSFont font2 = getRealFont(font1);
             Measure measure2 = __dummy.getTextMeasure(htabSymbol, font2);
-            Token htab = Token.create(ptr, __dummy.getTextMeasure(htabSymbol, font1), font1, measure2, font2, false, WeightTextHelper.createChars(htabSymbol), fElem.getIsHidden());
-            return htab;
+            return Token.create(ptr, __dummy.getTextMeasure(htabSymbol, font1), font1, measure2, font2, false, WeightTextHelper.createChars(htabSymbol), fElem.getIsHidden());
         }
         private Measure getTextMeasure(string text, RSFont font) {
             return dim.getTm().getTextMeasure(text, font);

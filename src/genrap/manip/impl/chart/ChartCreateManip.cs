@@ -211,8 +211,7 @@ namespace genrap.manip.impl.chart
 		{
 			env = genrap.manip.impl.common.helpers.DataEnvManip.push(schema, env, iterRef);
 			genrap.odl.intf.types.query.QueryEnv env2 = genrap.manip.impl.data.GridEnvExtractor.getGridEnv(schema, env, report, ptr);
-			genrap.manip.impl.expr.ExprParser sortOrderParser = new genrap.manip.impl.expr.ExprParser(schema, env, env2, ufn, exprs);
-			return sortOrderParser;
+			return new genrap.manip.impl.expr.ExprParser(schema, env, env2, ufn, exprs);
 		}
 		/// <summary>
 		/// Replaces any sort order on the reference with the parsed one. Entries whose text does

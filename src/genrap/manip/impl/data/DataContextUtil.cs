@@ -438,8 +438,7 @@ namespace genrap.manip.impl.data {
         public static DataContext getDetailDataContext(ReportSchema report, RSReportContPtr ptr, IterRef iterRef) {
             RSIterRefArray res = getDataStack(report, ptr, false, true);
             res = res.add(iterRef);
-            DataContext dataContext = DataContext.create(report.getEntityParams(), report.getValueParams(), res);
-            return dataContext;
+            return DataContext.create(report.getEntityParams(), report.getValueParams(), res);
         }
 
         /// <summary>
@@ -668,8 +667,7 @@ namespace genrap.manip.impl.data {
         }
 
         private static RemapperActionArray getAvaibleDefaultFunctionActions(EntityTail tail, ERSchema schema, DataContext context) {
-            RemapperActionArray acts = RemapperActionArray.EMPTY;
-            return acts;
+            return RemapperActionArray.EMPTY;
         }
 
         /// <summary>

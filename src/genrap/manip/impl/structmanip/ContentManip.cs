@@ -1123,14 +1123,12 @@ namespace genrap.manip.impl.structmanip
 		public virtual RSContentModifierArray getCutGridCondSel(RSGridSel sel, GridCutMapperInfo info) {
 			int pos = sel.getGridPtr().getPos();
 			MapperCutGridCond mapper = new MapperCutGridCond(pos, sel.getBegin(), sel.getEnd(), info);
-			RSContentModifierArray remapped = ContentModifierRemapper.remap(content.getContentModifiers(), mapper);
-			return remapped;
+			return ContentModifierRemapper.remap(content.getContentModifiers(), mapper);
 		}
 	
 		public virtual RSContentModifierArray  getCutTableCondSel(int pos, int ixCB, int ixCE, int ixRB, int ixRE, RSTable table, RSTable cutTable) {
 			MapperCutTableCond ctm = new MapperCutTableCond(pos, ixCB, ixCE, ixRB, ixRE,  table, cutTable);
-			RSContentModifierArray remapped = ContentModifierRemapper.remap(content.getContentModifiers(), ctm);
-			return remapped;
+			return ContentModifierRemapper.remap(content.getContentModifiers(), ctm);
 		}
 	
 		public virtual void changeGridIntoChart(int pos, RSChart chart) {

@@ -2074,8 +2074,7 @@ namespace genrap.ui.appLogic.fd
 
 			public virtual Object filter(Object o)
 			{
-				CardPanelConstrain r = (CardPanelConstrain)o;
-				return r;
+				return (CardPanelConstrain)o;
 			}
 		}
 
@@ -2171,8 +2170,7 @@ namespace genrap.ui.appLogic.fd
 
 			public virtual Object filter(Object o)
 			{
-				CardPanelConstrain r = (CardPanelConstrain)o;
-				return r;
+				return (CardPanelConstrain)o;
 			}
 		}
 

@@ -711,8 +711,7 @@ namespace genrap.ui.appLogic.filter {
                 /// panel.
                 /// </summary>
                 public virtual object filter(object o) {
-                    genrap.ui.framework.types.CardPanelConstrain layout = ((genrap.ui.framework.types.CardPanelConstrain)(o));
-                    return layout;
+                    return ((genrap.ui.framework.types.CardPanelConstrain)(o));
                 }
 
                 public ConstrainFilter(genrap.ui.appLogic.filter.FilterExprComp.ArgComp owner) {

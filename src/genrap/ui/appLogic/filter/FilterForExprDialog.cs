@@ -133,8 +133,7 @@ namespace genrap.ui.appLogic.filter {
         }
 
         private ocean.common.ArgProc getValuesSetter(System.String id) {
-            ocean.common.ArgProc result = new FilterForExprDialog.ValuesSetterProc(this, id);
-            return result;
+            return new FilterForExprDialog.ValuesSetterProc(this, id);
         }
 
         private ocean.models.Model getFiltersCountM() {

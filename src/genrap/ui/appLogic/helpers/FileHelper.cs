@@ -114,8 +114,7 @@ namespace genrap.ui.appLogic.helpers {
             genrap.ui.compLib.types.Extensions a = new genrap.ui.compLib.types.Extensions();
             a = a.add(ext);
             genrap.ui.compLib.types.ExtensionFilterEntry b = genrap.ui.compLib.types.ExtensionFilterEntry.create(descr, a);
-            genrap.ui.compLib.types.ExtensionFilter c = genrap.ui.compLib.types.ExtensionFilter.EMPTY.add(b);
-            return c;
+            return genrap.ui.compLib.types.ExtensionFilter.EMPTY.add(b);
         }
         
         public static genrap.ui.compLib.types.ExtensionFilter createSingleExtFilter(ocean.models.Model descr, string ext) {
@@ -123,14 +122,12 @@ namespace genrap.ui.appLogic.helpers {
             a = a.add(ext);
             string b = (string)descr.get();
             genrap.ui.compLib.types.ExtensionFilterEntry c = genrap.ui.compLib.types.ExtensionFilterEntry.create(b, a);
-            genrap.ui.compLib.types.ExtensionFilter d = genrap.ui.compLib.types.ExtensionFilter.EMPTY.add(c);
-            return d;
+            return genrap.ui.compLib.types.ExtensionFilter.EMPTY.add(c);
         }
         
         public static genrap.ui.compLib.types.ExtensionFilter createMultipleExtFilter(string descr, genrap.ui.compLib.types.Extensions exts) {
             genrap.ui.compLib.types.ExtensionFilterEntry a = genrap.ui.compLib.types.ExtensionFilterEntry.create(descr, exts);
-            genrap.ui.compLib.types.ExtensionFilter b = genrap.ui.compLib.types.ExtensionFilter.EMPTY.add(a);
-            return b;
+            return genrap.ui.compLib.types.ExtensionFilter.EMPTY.add(a);
         }
         
         public static genrap.ui.compLib.types.ExtensionFilter addExtension(genrap.ui.compLib.types.ExtensionFilter extFilter, string descr, string ext) {

@@ -56,8 +56,7 @@ namespace genrap.ui.appLogic.intf
 		{
 			ErrorImpl errorImpl = this;
 			System.String @string = errorImpl.getMessage(error);
-			UserError userError = new UserError(@string, baseException);
-			return userError;
+			return new UserError(@string, baseException);
 		}
 		/// <summary>
 		/// When throwException is false, the error is only printed to the stack-trace output, and

@@ -117,8 +117,7 @@ public class PlainLayout : genrap.ui.framework.Layout
                 }
             }
         }
-        Dim dimension = Dim.create(maxX, maxY);
-        return dimension;
+        return Dim.create(maxX, maxY);
     }
 
 

@@ -393,8 +393,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
         ListFilter getReturnTypeConvertValueFilter()
         {
-            ListFilter fun = new ReturnTypeConverter(this);
-            return fun;
+            return new ReturnTypeConverter(this);
         }
 
         InputField createFunctKindTypeInput()

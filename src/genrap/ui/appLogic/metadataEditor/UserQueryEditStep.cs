@@ -740,8 +740,7 @@ namespace genrap.ui.appLogic.metadataEditor
 
 			public virtual object filter(object o)
 			{
-				dialog.types.StringInput input = (dialog.types.StringInput) o;
-				return input;
+				return (dialog.types.StringInput) o;
 			}
 
 			public DriverNameFilter(UserQueryEditStep step)

@@ -267,8 +267,7 @@ public class BarcodeDialog {
     // enabled state.
     ocean.common.Proc handler = new ExprCreatorHandler(this, label, eMM, retType);
     genrap.ui.compLib.@base.Action act = new genrap.ui.compLib.@base.Action(handler, action.image, action.shortcut, action.label, action.enabled, action.selectedOrNull);
-    CompHandle r = cFactory.createToolbarButton(act, CompsHelper.EMPTY_PROC);
-    return r;
+    return cFactory.createToolbarButton(act, CompsHelper.EMPTY_PROC);
   }
   
   private ExpressionCreatorIntf getExprCreator(ExpressionCreatorFactory ecFactory) {
@@ -331,8 +330,7 @@ public class BarcodeDialog {
     ToStringFilter toStringF = new TypeToStringFilter(this);
     // The drop-down's entries come from createTypesModel in BarcodeTypes order: EAN-8, then
     // EAN-13.
-    InputField r = InputField.createDropDown(getTypeGetterCombo(), getTypeSetterCombo(), dictionary.get(LabelDictLabelKeys.getBarcodeTypeHeader()), CharGraphicUnit.create(0), enabled, toStringF, createTypesModel());
-    return r;
+    return InputField.createDropDown(getTypeGetterCombo(), getTypeSetterCombo(), dictionary.get(LabelDictLabelKeys.getBarcodeTypeHeader()), CharGraphicUnit.create(0), enabled, toStringF, createTypesModel());
   }
 
   private ocean.models.Model createTypesModel()  {
@@ -576,8 +574,7 @@ public class BarcodeDialog {
   
   // model of selected color
   private ocean.models.Model getFGColorSelectionModel() {
-      ocean.models.Model getFGColor = new FilterModel(barcodeSM.getModel(), new FgColorFilter(this));
-      return getFGColor;
+      return new FilterModel(barcodeSM.getModel(), new FgColorFilter(this));
   }
   
   private ocean.common.ArgProc doFGColorChangedProc() {

@@ -1401,8 +1401,7 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private ListFilter getStyleComboFilter() {
-      ListFilter res = new AnonymousFilter3();
-      return res;
+      return new AnonymousFilter3();
     }
 
     sealed class AnonymousProc40 : ArgProc {
@@ -1440,8 +1439,7 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private ArgProc getStyleComboSetter(ChartStyles chartStyles, ocean.models.SimpleModel selectedChartStyleSM) {
-      ArgProc procSet = new AnonymousProc40(this, selectedChartStyleSM, chartStyles);
-      return procSet;
+      return new AnonymousProc40(this, selectedChartStyleSM, chartStyles);
     }
 
     /// <summary>

@@ -228,8 +228,7 @@ namespace genrap.ui.appLogic.mgrs
 		public static Action createAction(ocean.common.Proc proc, ocean.models.Model labelM, ocean.models.Model selected, ocean.models.Model enabled)
 		{
 			ImageOption image = ImageHelper.EMPTY;
-			Action action = new Action(proc, image, Shortcut.createNone(), labelM, enabled, selected);
-			return action;
+			return new Action(proc, image, Shortcut.createNone(), labelM, enabled, selected);
 		}
 
 		private InputField createTitleField(DialogContent content)
@@ -277,8 +276,7 @@ namespace genrap.ui.appLogic.mgrs
 			// image, shortcut, label and state.
 			ocean.common.Proc proc = new ExprCreatorProc(this, creatorAction);
 			Action action = new Action(proc, creatorAction.image, creatorAction.shortcut, creatorAction.label, creatorAction.enabled, creatorAction.selectedOrNull);
-			CompHandle handle = cFactory.createToolbarButton(action, CompsHelper.EMPTY_PROC);
-			return handle;
+			return cFactory.createToolbarButton(action, CompsHelper.EMPTY_PROC);
 		}
 
 		private void addFormatPanel(FontMgr fontMgr, ocean.models.Model fontM, Panel panel)

@@ -128,8 +128,7 @@ namespace genrap.ui.appLogic.mgrs
     private Model createLangM()
     {
       Model configM = configSM.getModel();
-      Model ftM = new FilterModel(configM, new LangFilter(this));
-      return ftM;
+      return new FilterModel(configM, new LangFilter(this));
     }
 
     /// <summary>

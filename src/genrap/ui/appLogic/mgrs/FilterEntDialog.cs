@@ -189,8 +189,7 @@ public class FilterEntDialog {
         ExpressionCreatorMgr exprCreatorMgr = new ExpressionCreatorMgr(filterExprM, callback, pc, cFactory, TRUE_MODEL, dictionary, ecFactory.create(envM, ufsConfM), ExpressionCreatorReturnType.createBoolean());
 
         genrap.ui.compLib.@base.Action creatorAction = exprCreatorMgr.creatorAction;
-        CompHandle creatorButton = cFactory.createToolbarButton(creatorAction, CompsHelper.EMPTY_PROC);
-        return creatorButton;
+        return cFactory.createToolbarButton(creatorAction, CompsHelper.EMPTY_PROC);
     }
 
     private InputField createFilterExprInput()
@@ -199,8 +198,7 @@ public class FilterEntDialog {
         ocean.common.ArgProc setFilterExprAP = new ArgProcAnonymousInnerClassHelper5(this);
         CompHandle exprCreatorButton = fd.mkExprCreatorButton(setFilterExprAP);
         StringValidator filterValidator = ValidatorHelper.getStringValidator(dictionary.get(OtherlabelDictLabelKeys.getFilterEntFilterObject()), dictionary);
-        InputField filterInput = InputField.createStrWithNeighbour(filterExprGetter, setFilterExprAP, dictionary.get(LabelDictLabelKeys.getFilterEntFilter()), filterValidator, genrap.ui.framework.types.CharGraphicUnit.create(FILTER_EDIT_BOX_SIZE), TRUE_MODEL, ToStringFilterHelper.getFromAny(), content, exprCreatorButton);
-        return filterInput;
+        return InputField.createStrWithNeighbour(filterExprGetter, setFilterExprAP, dictionary.get(LabelDictLabelKeys.getFilterEntFilter()), filterValidator, genrap.ui.framework.types.CharGraphicUnit.create(FILTER_EDIT_BOX_SIZE), TRUE_MODEL, ToStringFilterHelper.getFromAny(), content, exprCreatorButton);
     }
 
     private void addFilterExprField(Panel panel) {

@@ -643,8 +643,7 @@ namespace genrap.ui.appLogic.mgrs
             public virtual object filter(object o)
             {
                 GroupItemKind kind = (GroupItemKind)o;
-                Action action = this.outer.getSelectionAction(kind);
-                return action;
+                return this.outer.getSelectionAction(kind);
             }
 
             public KindSelectionFilter(GroupByDialog outer)

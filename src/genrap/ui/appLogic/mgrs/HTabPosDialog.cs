@@ -211,8 +211,7 @@ namespace genrap.ui.appLogic.mgrs {
 
         private Model getContainsNumberModel(Model model) {
             Filter fM = new ContainsNumberFilter(this);
-            Model transformM = new FilterModel(model, fM);
-            return transformM;
+            return new FilterModel(model, fM);
         }
 
         private void addAlignmentLabel(Panel panel) {
@@ -247,8 +246,7 @@ namespace genrap.ui.appLogic.mgrs {
         }
 
         private Validator createLengthValidator() {
-            Validator valM = new LengthValidator(this);
-            return valM;
+            return new LengthValidator(this);
         }
 
         private CompHandle createHTabPosList() {

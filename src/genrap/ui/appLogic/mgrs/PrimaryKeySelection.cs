@@ -306,8 +306,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private ArgProc getSelectedColSetter(Boolean key)
 		{
-			ArgProc result = new ProcSetSelectedCol(this, key);
-			return result;
+			return new ProcSetSelectedCol(this, key);
 		}
 
 		/// <summary>

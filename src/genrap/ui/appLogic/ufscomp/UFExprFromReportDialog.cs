@@ -82,8 +82,7 @@ namespace genrap.ui.appLogic.ufscomp
       private string getExprText(genrap.ufn.intf.types.UFPotExpr expr)
       {
         genrap.odl.intf.types.expr.EntityRef ent = expr.getEntity();
-        string text = prettyPrint(expr.getExpr(), ent);
-        return text;
+        return prettyPrint(expr.getExpr(), ent);
       }
 
       private string getEntityName(genrap.ufn.intf.types.UFPotExpr expr)
@@ -108,9 +107,7 @@ namespace genrap.ui.appLogic.ufscomp
       private string getDefaultName(genrap.ufn.intf.types.UFPotExpr expr, genrap.ufn.intf.types.UFExprs ufExprs)
       {
         genrap.odl.intf.types.expr.EntityRef entRef = expr.getEntity();
-        string candidateName = this.getName(entRef, ufExprs);
-        string name_0 = candidateName;
-        return name_0;
+        return this.getName(entRef, ufExprs);
       }
 
       /// <summary>
@@ -203,8 +200,7 @@ namespace genrap.ui.appLogic.ufscomp
       private genrap.ufn.intf.types.UFPotExpr getNamedExprs()
       {
         string newName = getName();
-        genrap.ufn.intf.types.UFPotExpr fromNamed = expr.setName(newName);
-        return fromNamed;
+        return expr.setName(newName);
       }
 
       private string getName()

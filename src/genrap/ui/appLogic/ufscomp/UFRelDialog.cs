@@ -1188,8 +1188,7 @@ namespace genrap.ui.appLogic.ufscomp{
 
 		private ListFilter getEntityConvertValueFilter()
 		{
-			ListFilter result = new EntityListFilter(this);
-			return result;
+			return new EntityListFilter(this);
 		}
 
 		private sealed class EntityListFilter:ListFilter

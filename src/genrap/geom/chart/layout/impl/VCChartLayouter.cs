@@ -991,8 +991,7 @@ namespace genrap.geom.chart.layout.impl
 					throw Err.errM(chartDataOpt);
 				}
 			}
-			VCAxisRgn r = VCAxisRgn.create(x, y, axisDim.getW(), axisDim.getH(), axis, direction, units);
-			return r;
+			return VCAxisRgn.create(x, y, axisDim.getW(), axisDim.getH(), axis, direction, units);
 		}
 
 		// ---------------------------------------------------------------------------

@@ -55,8 +55,7 @@ namespace genrap.manip.impl.structmanip.mappers
 		private RSCondSel mapNormalSel(RSNormalCondSel sel)
 		{
 			MapperSplitTextInParCond phis = this;
-			RSCondSel a = RSCondSel.createNormal(RSNormalCondSel.create(phis.mapSelPtr(sel.getBegin()), phis.mapSelPtr(sel.getEnd())));
-			return a;
+			return RSCondSel.createNormal(RSNormalCondSel.create(phis.mapSelPtr(sel.getBegin()), phis.mapSelPtr(sel.getEnd())));
 		}
 		private RSSelPtr mapSelPtr(RSSelPtr begin)
 		{

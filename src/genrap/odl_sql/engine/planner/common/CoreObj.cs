@@ -446,8 +446,7 @@ namespace genrap.odl_sql.engine.planner.common
 	public virtual GBItemRefs generateGroupItemRefs(CGroupByItems gbItems)
 	{
 		CoreObj self = this;
-		GBItemRefs r = self.genGBItemRefs(gbItems);
-		return r;
+		return self.genGBItemRefs(gbItems);
 	}
 	public virtual void addGroupItemRefs(GBItemRefs refs, CGroupByItems gbItems)
 	{

@@ -131,16 +131,14 @@ namespace genrap.ui.appLogic.filter.types
 			bool tmp = this.isBasic();
 			if (tmp)
 			{
-				string tmp1 = new java.lang.StringBuffer().append("basic(").append(this.asBasic()).append(")").ToString();
-				return tmp1;
+				return new java.lang.StringBuffer().append("basic(").append(this.asBasic()).append(")").ToString();
 			}
 			else
 			{
 				bool tmp3 = this.isExtended();
 				if (tmp3)
 				{
-					string tmp4 = new java.lang.StringBuffer().append("extended(").append(this.asExtended()).append(")").ToString();
-					return tmp4;
+					return new java.lang.StringBuffer().append("extended(").append(this.asExtended()).append(")").ToString();
 				}
 				else
 				{

@@ -151,24 +151,20 @@ namespace genrap.ui.appLogic.mgrs.analysis
 			// The kind decides what the expression creator may return: a value for expression
 			// items, an entity for link items.
 			ocean.models.Filter foo = new genrap.ui.appLogic.mgrs.analysis.DuplicateDetectionDialog.ExprTypeFilter(this, itemM);
-			ocean.models.Model exprTypeM = new ocean.models.FilterModel(itemM, (ocean.models.Filter)foo);
-			return exprTypeM;
+			return new ocean.models.FilterModel(itemM, (ocean.models.Filter)foo);
 		}
 
 		// Model getItemTextModel(Model itemM)
 		private ocean.models.Model getItemTextModel(ocean.models.Model itemM)
 		{
 			ocean.models.Filter foo = new genrap.ui.appLogic.mgrs.analysis.DuplicateDetectionDialog.ItemTextFilter(this, itemM);
-			ocean.models.Model itemTextM = new ocean.models.FilterModel(itemM, (ocean.models.Filter)foo);
-			return itemTextM;
+			return new ocean.models.FilterModel(itemM, (ocean.models.Filter)foo);
 		}
 
 		// ArgProc getExprTextSetter(Model itemM, ArgProc itemS)
 		private ocean.common.ArgProc getExprTextSetter(ocean.models.Model itemM, ocean.common.ArgProc itemS)
 		{
-			ocean.common.ArgProc newVar = new genrap.ui.appLogic.mgrs.analysis.DuplicateDetectionDialog.ExprTextSetter(this, itemM, itemS);
-			ocean.common.ArgProc exprTextS = newVar;
-			return exprTextS;
+			return new genrap.ui.appLogic.mgrs.analysis.DuplicateDetectionDialog.ExprTextSetter(this, itemM, itemS);
 		}
 
 		// CompHandle mkExprCreatorButton(Model typeM, Model exprModel, ArgProc exprSetter)
@@ -185,8 +181,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 			// gets its own instance while keeping the same handler, image, shortcut, label,
 			// enabled and selected state.
 			genrap.ui.compLib.@base.Action dbAct = new genrap.ui.compLib.@base.Action(mainAction.handler, mainAction.image, mainAction.shortcut, mainAction.label, mainAction.enabled, mainAction.selectedOrNull);
-			genrap.ui.framework.CompHandle mkExprCreatorButton = cf.createToolbarButton(dbAct, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC);
-			return mkExprCreatorButton;
+			return cf.createToolbarButton(dbAct, genrap.ui.appLogic.helpers.CompsHelper.EMPTY_PROC);
 		}
 
 		// CompHandle createGroupItemTextBox(Model itemTextM, ArgProc itemTextS)
@@ -205,8 +200,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		private ocean.models.Model getItemModel(ocean.models.Model model, int ix)
 		{
 			ocean.models.Filter filt = new DuplicateDetectionDialog.ItemFilter(this, ix);
-			ocean.models.Model itemM = new ocean.models.FilterModel(model, filt);
-			return itemM;
+			return new ocean.models.FilterModel(model, filt);
 		}
 
 		// void addGroupItem()
@@ -245,8 +239,7 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		{
 			genrap.ui.framework.types.ImageOption image = genrap.ui.appLogic.helpers.ImageHelper.getImage(genrap.ui.appLogic.resources.IconsFunc.DELETE);
 			genrap.ui.compLib.@base.Action delAction = new genrap.ui.compLib.@base.Action(new DuplicateDetectionDialog.RemoveItemProc(this, ix), dictionary.get(genrap.lang.helpers.ButtonDictLabelKeys.getDel()), image);
-			genrap.ui.framework.CompHandle delButton = cf.createToolbarButton(delAction, EMPTY_PROC);
-			return delButton;
+			return cf.createToolbarButton(delAction, EMPTY_PROC);
 		}
 
 		// CompHandle createLabel(Model labelM)
@@ -258,16 +251,14 @@ namespace genrap.ui.appLogic.mgrs.analysis
 		// Disposable addToPanel(Panel panel, CompHandle handle)
 		private ocean.common.Disposable addToPanel(genrap.ui.framework.Panel panel, genrap.ui.framework.CompHandle handle)
 		{
-			ocean.common.Disposable disp = panel.add(handle, genrap.ui.framework.types.ImmOption.createNone());
-			return disp;
+			return panel.add(handle, genrap.ui.framework.types.ImmOption.createNone());
 		}
 
 		// GroupByDialogM tryShow(ParentComp pc, CompsFactory cf, Dictionary dictionary, GroupByDialogM gb, ExtendedEnv env, ExtendedEnv itemsEnv, ExpressionCreatorFactory ecFactory, ExprTextIntf exprTextIntf, ERSchema erschema, UFNames ufn, Model ufsConfM)
 		public static genrap.ui.appLogic.mgrs.types.GroupByDialogM tryShow(genrap.ui.framework.ParentComp pc, genrap.ui.compLib.@base.CompsFactory cf, genrap.ui.lang.Dictionary dictionary, genrap.ui.appLogic.mgrs.types.GroupByDialogM gb, genrap.odl.intf.types.query.ExtendedEnv env, genrap.odl.intf.types.query.ExtendedEnv itemsEnv, genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorFactory ecFactory, genrap.ui.appLogic.intf.ExprTextIntf exprTextIntf, genrap.odl.intf.types.erschema.ERSchema erschema, genrap.ufn.intf.types.UFNames ufn, ocean.models.Model ufsConfM)
 		{
 			DuplicateDetectionDialog duplDD = new DuplicateDetectionDialog(pc, cf, dictionary, gb, env, itemsEnv, ecFactory, exprTextIntf, erschema, ufn, ufsConfM);
-			genrap.ui.appLogic.mgrs.types.GroupByDialogM tryShow = duplDD.tryShow(pc);
-			return tryShow;
+			return duplDD.tryShow(pc);
 		}
 
 		// GroupByDialogM tryShow(ParentComp pc)

@@ -243,8 +243,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 			genrap.ui.appLogic.mgrs.charts.ChartFillDialog this_1 = this;
 			ocean.common.ArgProc backgroundEffectSetter = new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.BackgroundEffectSetter(this);
 			// The button's action opens the effect dialog; the second proc does nothing.
-			genrap.ui.framework.CompHandle result1 = cFactory.createButton(this_1.getBackgroundAction(backgroundEffectSetter), new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.EmptyProc(this));
-			return result1;
+			return cFactory.createButton(this_1.getBackgroundAction(backgroundEffectSetter), new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.EmptyProc(this));
 		}
 
 		private genrap.ui.compLib.@base.Action getBackgroundAction(ocean.common.ArgProc backgroundEffectSetter)
@@ -279,8 +278,7 @@ namespace genrap.ui.appLogic.mgrs.charts
 		{
 			ocean.models.Model bgdM = new ocean.models.CachedModel(bgdSM.getModel(), (ocean.common.EqualsComparator)new genrap.ui.appLogic.mgrs.charts.ChartFillDialog.PanelInputBackgroundComparator());
 			genrap.ui.appLogic.mgrs.charts.ChartFillDialog dialog = new genrap.ui.appLogic.mgrs.charts.ChartFillDialog(pc, cFactory, gFactory, iFactory, fms, areaFill, bgdSM, bgdM, lineSM, dictionary, userColorM, configMM, configM, shadeSM);
-			genrap.ui.framework.Panel result1 = dialog.createMainPanel(thicknessPanel, colorPanel, lineStylePanel);
-			return result1;
+			return dialog.createMainPanel(thicknessPanel, colorPanel, lineStylePanel);
 		}
 
 		private genrap.reportschema.document.ChartStyleModify tryShow(genrap.ui.appLogic.dialog.DialogContent content, ocean.models.Model titleM)

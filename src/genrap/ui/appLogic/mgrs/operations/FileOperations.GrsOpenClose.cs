@@ -163,8 +163,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				documentMM.setIsChangedUfn(true);
 			}
-			UFSchema ufs = UFNFactory.create().uncompactify(ufn);
-			return ufs;
+			return UFNFactory.create().uncompactify(ufn);
 		}
 		private Server getServer(UFSchema ufs, Server defServer)
 		{

@@ -109,8 +109,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			FullConfig a = (FullConfig) configModel.get();
 			// A configured settings file wins over the default; either way the path is forced to a
 			// "conf" extension.
-			FSPath b = FileHelper.fixPathExtension(getPath(ConfigHelper.convert(a.getConfigFile()), getDefConfigPath()), "conf", separator);
-			return b;
+			return FileHelper.fixPathExtension(getPath(ConfigHelper.convert(a.getConfigFile()), getDefConfigPath()), "conf", separator);
 		}
 		
 		/// <summary>
@@ -256,8 +255,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 			{
 				d = FSPath.create(b.get(0).getPath());
 			}
-			FSPath e = tryBuildPath(c, d, ext);
-			return e;
+			return tryBuildPath(c, d, ext);
 		}
 		
 		private FSPath tryBuildPath(FSPath namePathOrNull, FSPath dirPathOrNull, System.String ext)
@@ -327,8 +325,7 @@ namespace genrap.ui.appLogic.mgrs.operations
 		public static System.String tryGetFileName(System.String path)
 		{
 			File a = new File(path);
-			System.String name = a.getName();
-			return name;
+			return a.getName();
 		}
 		
 		/// <summary>

@@ -82,8 +82,7 @@ namespace genrap.ui.appLogic.mgrs.types {
         }
         
         private static StatItem castElem(object obj) {
-            StatItem res = ((StatItem)(obj));
-            return res;
+            return ((StatItem)(obj));
         }
         
         /// <summary>

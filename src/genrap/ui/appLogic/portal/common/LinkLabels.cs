@@ -46,8 +46,7 @@ namespace genrap.ui.appLogic.portal.common
 		public string getUniqueLabelName()
 		{
 			LinkItem[] labels = (LinkItem[])linkLabelsM.get();
-			String name = getUniqueTitle((String)dictionary.get(OtherlabelDictLabelKeys.getNewLinkName()).get(), labels);
-			return name;
+			return getUniqueTitle((String)dictionary.get(OtherlabelDictLabelKeys.getNewLinkName()).get(), labels);
 		}
 
 		/// <summary>

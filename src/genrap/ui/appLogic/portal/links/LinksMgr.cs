@@ -171,8 +171,7 @@ namespace genrap.ui.appLogic.portal.links
             // The content index selects the link list and the link index selects the entry in it;
             // swapping them reads the wrong link.
             RSContentLinks cl = logic.getLinks().get(item.getContentIndex());
-            RSContentLink l = cl.get(item.getLinkIndexInContent());
-            return l;
+            return cl.get(item.getLinkIndexInContent());
         }
         private LinkItemOption getSelected()
         {

@@ -975,8 +975,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 		}
 		private Model createWallpaperControlsEnabledModel()
 		{
-			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.WallpaperControlsEnabledFilter(this)), Comparators.getEqualsComparator());
-			return a;
+			return new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.WallpaperControlsEnabledFilter(this)), Comparators.getEqualsComparator());
 		}
 		private Model getUserColors()
 		{
@@ -990,8 +989,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 		}
 		private Model createSolidFillControlsEnabledModel()
 		{
-			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.SolidFillControlsEnabledFilter(this)), Comparators.getEqualsComparator());
-			return a;
+			return new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.SolidFillControlsEnabledFilter(this)), Comparators.getEqualsComparator());
 		}
 		private CompHandle createGradientFillColor1Chooser()
 		{
@@ -1007,8 +1005,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 		}
 		private Model createGradientFillControlsEnabledModel()
 		{
-			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.GradientFillControlsEnabledFilter(this)), Comparators.getEqualsComparator());
-			return a;
+			return new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.GradientFillControlsEnabledFilter(this)), Comparators.getEqualsComparator());
 		}
 		/// <summary>
 		/// Every chooser offers white as its default colour together with the base palette and the
@@ -1103,8 +1100,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 			// while, for example, a wallpaper has no usable image.
 			Model a = new CachedModel((Model)new FilterModel(uiM, (Filter)new BackgroundStyleDialog.OkEnabledFilter(this)), Comparators.getEqualsComparator());
 			Action b = new Action(this.createOkButtonPressedProc(), ImageOption.createNone(), genrap.ui.compLib.types.Shortcut.createNone(), dictionary.get(ButtonDictLabelKeys.getOk()), a, (Model)null);
-			CompHandle c = cFactory.createButton(b, CompsHelper.EMPTY_PROC);
-			return c;
+			return cFactory.createButton(b, CompsHelper.EMPTY_PROC);
 		}
 		private Proc createOkButtonPressedProc()
 		{
@@ -1230,8 +1226,7 @@ namespace genrap.ui.appLogic.mgrs.backgrounds.dialogs
 		{
 			Extensions a = ExtensionsHelper.convert(iFactory.getSupportedExts());
 			ExtensionFilterEntry b = ExtensionFilterEntry.create(com.ms.vjsharp.lang.VerifierFix.genCastToString((object)dictionary.get(OtherlabelDictLabelKeys.getImageFileFilterDescr()).get()), a);
-			ExtensionFilter c = ExtensionFilter.EMPTY.add(b);
-			return c;
+			return ExtensionFilter.EMPTY.add(b);
 		}
 		private void doClose()
 		{

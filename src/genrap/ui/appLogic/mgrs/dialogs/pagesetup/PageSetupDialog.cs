@@ -784,68 +784,57 @@ namespace genrap.ui.appLogic.mgrs.dialogs.pagesetup
 		
 		private ArgProc getFormatSetter()
 		{
-			ArgProc setter = new FormatSetter(this);
-			return setter;
+			return new FormatSetter(this);
 		}
 		
 		private ArgProc getWidthSetter()
 		{
-			ArgProc setter = new WidthSetter(this);
-			return setter;
+			return new WidthSetter(this);
 		}
 		
 		private ArgProc getHeightSetter()
 		{
-			ArgProc setter = new HeightSetter(this);
-			return setter;
+			return new HeightSetter(this);
 		}
 		
 		private ArgProc getLeftSetter()
 		{
-			ArgProc setter = new LeftSetter(this);
-			return setter;
+			return new LeftSetter(this);
 		}
 		
 		private ArgProc getRightSetter()
 		{
-			ArgProc setter = new RightSetter(this);
-			return setter;
+			return new RightSetter(this);
 		}
 		
 		private ArgProc getTopSetter()
 		{
-			ArgProc setter = new TopSetter(this);
-			return setter;
+			return new TopSetter(this);
 		}
 		
 		private ArgProc getBottomSetter()
 		{
-			ArgProc setter = new BottomSetter(this);
-			return setter;
+			return new BottomSetter(this);
 		}
 		
 		private ArgProc getHeaderSetter()
 		{
-			ArgProc setter = new HeaderSetter(this);
-			return setter;
+			return new HeaderSetter(this);
 		}
 		
 		private ArgProc getFooterSetter()
 		{
-			ArgProc setter = new FooterSetter(this);
-			return setter;
+			return new FooterSetter(this);
 		}
 		
 		private Proc getFirstSetter()
 		{
-			Proc first = new FirstPageSetter(this);
-			return first;
+			return new FirstPageSetter(this);
 		}
 		
 		private Proc getLastSetter()
 		{
-			Proc last = new LastPageSetter(this);
-			return last;
+			return new LastPageSetter(this);
 		}
 		
 		public class EmptyProc

@@ -472,8 +472,7 @@ namespace genrap.ui.appLogic.portal.repository.impl
                                                                     CompsHelper.MODEL_TRUE, this.dictionary,
                                                                     this.exprCreator, convertType(paramType));
 
-            CompHandle button = this.cFactory.createToolbarButton(exprMgr.creatorAction, CompsHelper.EMPTY_PROC);
-            return button;
+            return this.cFactory.createToolbarButton(exprMgr.creatorAction, CompsHelper.EMPTY_PROC);
         }
 
         /// <summary>
