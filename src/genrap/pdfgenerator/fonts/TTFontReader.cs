@@ -144,7 +144,7 @@ namespace genrap.pdfgenerator.fonts
 		{
 			TTFontReader thiz = this;
 			SByte[] contents = thiz.readTableContentsInner(reader, tableEntries, "head");
-			return contents != null ? (genrap.pdfgenerator.tttables.Head) new genrap.pdfgenerator.tttables.Head(contents) : ((System.Func<genrap.pdfgenerator.tttables.Head>)(() =>
+			return contents != null ? new genrap.pdfgenerator.tttables.Head(contents) : ((System.Func<genrap.pdfgenerator.tttables.Head>)(() =>
 			{
 				global::ocean.common.Err.info("Missing table \'head\'");
 				return (genrap.pdfgenerator.tttables.Head)null;
@@ -154,7 +154,7 @@ namespace genrap.pdfgenerator.fonts
 		{
 			TTFontReader thiz = this;
 			SByte[] contents = thiz.readTableContentsInner(reader, tableEntries, "hhea");
-			return contents != null ? (genrap.pdfgenerator.tttables.Hhea) new genrap.pdfgenerator.tttables.Hhea(contents) : ((System.Func<genrap.pdfgenerator.tttables.Hhea>)(() =>
+			return contents != null ? new genrap.pdfgenerator.tttables.Hhea(contents) : ((System.Func<genrap.pdfgenerator.tttables.Hhea>)(() =>
 			{
 				global::ocean.common.Err.info("Missing table \'hhea\'");
 				return (genrap.pdfgenerator.tttables.Hhea)null;
@@ -168,7 +168,7 @@ namespace genrap.pdfgenerator.fonts
 		{
 			TTFontReader thiz = this;
 			SByte[] contents = thiz.readTableContentsInner(reader, tableEntries, "OS/2");
-			return contents != null ? (genrap.pdfgenerator.tttables.OS_2) new genrap.pdfgenerator.tttables.OS_2(contents, head.getUnitsPerEm()) : ((System.Func<genrap.pdfgenerator.tttables.OS_2>)(() =>
+			return contents != null ? new genrap.pdfgenerator.tttables.OS_2(contents, head.getUnitsPerEm()) : ((System.Func<genrap.pdfgenerator.tttables.OS_2>)(() =>
 			{
 				global::ocean.common.Err.info("Missing table \'OS/2\'");
 				return (genrap.pdfgenerator.tttables.OS_2)null;
@@ -182,13 +182,13 @@ namespace genrap.pdfgenerator.fonts
 		{
 			TTFontReader thiz = this;
 			SByte[] contents = thiz.readTableContentsInner(reader, tableEntries, "post");
-			return (genrap.pdfgenerator.tttables.Post) new genrap.pdfgenerator.tttables.Post(contents, hhea.getCaretSlopeRise(), hhea.getCaretSlopeRun());
+			return new genrap.pdfgenerator.tttables.Post(contents, hhea.getCaretSlopeRise(), hhea.getCaretSlopeRun());
 		}
 		public virtual genrap.pdfgenerator.tttables.Hmtx readHmtx(genrap.pdfgenerator.utils.RandomAccessFileReader reader, java.util.HashMap tableEntries, genrap.pdfgenerator.tttables.Head head, genrap.pdfgenerator.tttables.Hhea hhea)
 		{
 			TTFontReader thiz = this;
 			SByte[] contents = thiz.readTableContentsInner(reader, tableEntries, "hmtx");
-			return contents != null ? (genrap.pdfgenerator.tttables.Hmtx) new genrap.pdfgenerator.tttables.Hmtx(contents, hhea.getNumOfLongHorMetrics(), head.getUnitsPerEm()) : ((System.Func<genrap.pdfgenerator.tttables.Hmtx>)(() =>
+			return contents != null ? new genrap.pdfgenerator.tttables.Hmtx(contents, hhea.getNumOfLongHorMetrics(), head.getUnitsPerEm()) : ((System.Func<genrap.pdfgenerator.tttables.Hmtx>)(() =>
 			{
 				global::ocean.common.Err.info("Missing table \'hmtx\'");
 				return (genrap.pdfgenerator.tttables.Hmtx)null;
@@ -227,7 +227,7 @@ namespace genrap.pdfgenerator.fonts
 				// An indexToLocFormat of 0 means 16-bit loca entries. Any other value is treated
 				// as 32-bit.
 				shortOffsets = (head.getIndexToLocFormat() == 0);
-				return (genrap.pdfgenerator.tttables.Loca) new genrap.pdfgenerator.tttables.Loca(locaContents, shortOffsets);
+				return new genrap.pdfgenerator.tttables.Loca(locaContents, shortOffsets);
 			}))() : ((System.Func<genrap.pdfgenerator.tttables.Loca>)(() =>
 			{
 				global::ocean.common.Err.info("Missing table \'loca\'");

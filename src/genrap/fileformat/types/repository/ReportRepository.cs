@@ -60,7 +60,7 @@ namespace genrap.fileformat.types.repository {
         public static ReportRepository create(RRepDirectory root, int uniqueIdent) {
             SchemaException.ensure(root != null);
             SchemaException.ensure(true);
-            return (ReportRepository)new ReportRepository(root, uniqueIdent);
+            return new ReportRepository(root, uniqueIdent);
         }
         
         public virtual RRepDirectory getRoot() {

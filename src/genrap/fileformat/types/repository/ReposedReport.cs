@@ -79,7 +79,7 @@ namespace genrap.fileformat.types.repository {
             SchemaException.ensure(rpt != null);
             SchemaException.ensure(data != null);
             SchemaException.ensure(args != null);
-            return (ReposedReport)new ReposedReport(rpt, data, oddlSchemaOrNull, args);
+            return new ReposedReport(rpt, data, oddlSchemaOrNull, args);
         }
         
         public virtual ReportSchema getRpt() {

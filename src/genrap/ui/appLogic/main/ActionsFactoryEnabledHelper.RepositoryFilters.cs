@@ -70,7 +70,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getDocument().getShowMetadataEditor());
+				return new java.lang.Boolean(appActionsEnabled.getDocument().getShowMetadataEditor());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -94,7 +94,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getOddlParamsActionsEnabled());
+				return new java.lang.Boolean(appActionsEnabled.getOddlParamsActionsEnabled());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -113,7 +113,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getOddlParamsActionsEnabled());
+				return new java.lang.Boolean(appActionsEnabled.getOddlParamsActionsEnabled());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -132,7 +132,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getOddlParamsActionsEnabled());
+				return new java.lang.Boolean(appActionsEnabled.getOddlParamsActionsEnabled());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -151,7 +151,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getOddlParamsActionsEnabled());
+				return new java.lang.Boolean(appActionsEnabled.getOddlParamsActionsEnabled());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -174,7 +174,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getDocument().getPromptAllParams());
+				return new java.lang.Boolean(appActionsEnabled.getDocument().getPromptAllParams());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -196,7 +196,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getDocument().getRefreshData());
+				return new java.lang.Boolean(appActionsEnabled.getDocument().getRefreshData());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -220,7 +220,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getAddLink());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getAddLink());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -244,7 +244,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -263,7 +263,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -282,7 +282,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -301,7 +301,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getDelete());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getDelete());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -324,7 +324,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getEdit());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getEdit());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -343,7 +343,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getEditLabel());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getEditLabel());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -367,7 +367,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getEnabled() && appActionsEnabled.getLogic().getRepositoryLinkActive());
+				return new java.lang.Boolean(appActionsEnabled.getEnabled() && appActionsEnabled.getLogic().getRepositoryLinkActive());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -386,7 +386,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getEditLabel());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getEditLabel());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -405,7 +405,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -424,7 +424,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getPasteNode());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getPasteNode());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -443,7 +443,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -462,7 +462,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
+				return new java.lang.Boolean(appActionsEnabled.getRepository().getIsOpen());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -546,7 +546,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getLogic().getIsFontAvailable());
+				return new java.lang.Boolean(appActionsEnabled.getLogic().getIsFontAvailable());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -571,7 +571,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getUfs().getAddFilterEnt());
+				return new java.lang.Boolean(appActionsEnabled.getUfs().getAddFilterEnt());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -590,7 +590,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getUfs().getAddUFExpression());
+				return new java.lang.Boolean(appActionsEnabled.getUfs().getAddUFExpression());
 			}
 			public new virtual Object MemberwiseClone()
 			{
@@ -613,7 +613,7 @@ namespace genrap.ui.appLogic.main
 			public virtual Object filter(Object o)
 			{
 				genrap.logic.intf.appliers.AppActionsEnabled appActionsEnabled = (genrap.logic.intf.appliers.AppActionsEnabled)o;
-				return (java.lang.Boolean) new java.lang.Boolean(appActionsEnabled.getUfs().getAddUFExpr());
+				return new java.lang.Boolean(appActionsEnabled.getUfs().getAddUFExpr());
 			}
 			public new virtual Object MemberwiseClone()
 			{

@@ -53,7 +53,7 @@ namespace genrap.geom.chart.intf.types.desc
 		{
 
 			// The integer is boxed as a Java Integer, which is how asLimit later reads it back.
-			return new Limit(1, (java.lang.Integer) new java.lang.Integer(value));
+			return new Limit(1, new java.lang.Integer(value));
 		}
 
 		public virtual bool isNoLimit()

@@ -65,7 +65,7 @@ namespace genrap.geom.chart.intf.types.desc
 			schema.runtime.err.SchemaException.ensure(true);
 
 			// Each double is boxed as a Java Double, and get and find rely on that boxing.
-			return new NumberArray(arr.add((java.lang.Double) new java.lang.Double(elem)));
+			return new NumberArray(arr.add(new java.lang.Double(elem)));
 		}
 
 		/// <summary>
@@ -76,7 +76,7 @@ namespace genrap.geom.chart.intf.types.desc
 
 			schema.runtime.err.SchemaException.ensure(true);
 
-			return new NumberArray(arr.put(i, (java.lang.Double) new java.lang.Double(elem)));
+			return new NumberArray(arr.put(i, new java.lang.Double(elem)));
 		}
 
 		/// <summary>
@@ -87,7 +87,7 @@ namespace genrap.geom.chart.intf.types.desc
 
 			schema.runtime.err.SchemaException.ensure(true);
 
-			return new NumberArray(arr.insert(pos, (java.lang.Double) new java.lang.Double(elem)));
+			return new NumberArray(arr.insert(pos, new java.lang.Double(elem)));
 		}
 
 		/// <summary>
@@ -141,7 +141,7 @@ namespace genrap.geom.chart.intf.types.desc
 		{
 
 			// Matching is done through the boxed Double by the ObjectArray.
-			return arr.find((java.lang.Double) new java.lang.Double(elem));
+			return arr.find(new java.lang.Double(elem));
 		}
 
 		/// <summary>
