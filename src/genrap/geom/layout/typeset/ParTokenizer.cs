@@ -81,28 +81,26 @@ namespace genrap.geom.layout.typeset {
             this.actLevelOrNull = (levelsOrNull == null) ? null : new ActualBidiLevel(levelsOrNull);
         }
         private SingleParLine tryDoProcess(int pos, int charPos) {
-            ParTokenizer __dummy = this;
             ActualBidiLevel actLevel = this.actLevelOrNull;
             GeomErr.ensure(actLevel != null);
             if (parNode.isEmptyContentPar()) {
                 // An empty content paragraph shows a single placeholder token and is always
                 // finished on this line.
-                curTokens = __dummy.getEmptyContentTokens(actLevel.getLevelForParEnd());
+                curTokens = this.getEmptyContentTokens(actLevel.getLevelForParEnd());
                 next = LParLinePtr.createLast();
             } else if (parNode.size() == 0) {
-                curTokens = curTokens.add(__dummy.mkParEndToken(actLevel.getLevelForParEnd()));
+                curTokens = curTokens.add(this.mkParEndToken(actLevel.getLevelForParEnd()));
                 next = LParLinePtr.createLast();
             } else {
-                __dummy.processPar(parNode, pos, charPos);
+                this.processPar(parNode, pos, charPos);
             }
             return tryGetResult(curTokens, next);
         }
 
         public virtual TextWithParElemPtrs doProcessOnlyText(int pos, int charPos) {
-            ParTokenizer __dummy = this;
             if (parNode.isEmptyContentPar() || parNode.size() == 0) {
             } else {
-                __dummy.processPar(parNode, pos, charPos);
+                this.processPar(parNode, pos, charPos);
             }
             TextParElemProcessor proc = this.textProcOrNull;
             GeomErr.ensure(proc != null);
@@ -121,18 +119,16 @@ namespace genrap.geom.layout.typeset {
             return res;
         }
         private TokensWithLevel getEmptyContentTokens(int level) {
-            ParTokenizer __dummy = this;
             RSFont realFont = parNode.modifyFont(dim.getTm(), parNode.getRS().getFont(), sel.getParEndModifiers(), sel.getSelValues());
             string defaultSign = EMPTY_CONTENT_SIGN;
-            Token parEnd = Token.create(TokenPtrBuilder.mkEmptyContent(), null, null, __dummy.getTextMeasure(defaultSign, realFont), realFont, true, WeightTextHelper.createChars(defaultSign), false);
+            Token parEnd = Token.create(TokenPtrBuilder.mkEmptyContent(), null, null, this.getTextMeasure(defaultSign, realFont), realFont, true, WeightTextHelper.createChars(defaultSign), false);
             return new TokensWithLevel().add(TokenWithLevel.create(parEnd, level));
         }
         private void processPar(ParNode par, int pos, int charPos) {
-            ParTokenizer __dummy = this;
             // charPos applies only to the first element processed; every later element starts at
             // character zero.
             for (int i = pos; (i < par.size()) && !lineIsFull; i++) {
-                __dummy.processParElem(par.getElem(i), i, charPos);
+                this.processParElem(par.getElem(i), i, charPos);
                 charPos = 0;
             }
             // Text extraction builds no tokens, so no paragraph end token is added; a line filled
@@ -141,12 +137,11 @@ namespace genrap.geom.layout.typeset {
             } else if (!lineIsFull) {
                 ActualBidiLevel actLevel = this.actLevelOrNull;
                 GeomErr.ensure(actLevel != null);
-                curTokens = curTokens.add(__dummy.mkParEndToken(actLevel.getLevelForParEnd()));
+                curTokens = curTokens.add(this.mkParEndToken(actLevel.getLevelForParEnd()));
                 next = LParLinePtr.createLast();
             }
         }
         private void addToken(TokenWithLevel dirElem, ParLinePtr ptr) {
-            ParTokenizer __dummy = this;
             Token elem = dirElem.getToken();
             bool ignore = elem.getIsHidden() && !showHidden;
             bool newline = isNewline(elem);
@@ -165,11 +160,11 @@ namespace genrap.geom.layout.typeset {
                 // elsewhere it is dropped.
                 if (!ignore && (!newline || curTokens.size() == 0)) {
                     if (newline) {
-                        dirElem = __dummy.replaceNewline(dirElem);
+                        dirElem = this.replaceNewline(dirElem);
                     }
                     curTokens = curTokens.add(dirElem);
                     curW += elem.getMeasure().getWidth();
-                    if (__dummy.nextBreakReached(ptr)) {
+                    if (this.nextBreakReached(ptr)) {
                         lineIsFull = true;
                     }
                 }
@@ -181,11 +176,10 @@ namespace genrap.geom.layout.typeset {
             }
         }
         private TokenWithLevel replaceNewline(TokenWithLevel dirElem) {
-            ParTokenizer __dummy = this;
             Token elem = dirElem.getToken();
-            GeomErr.ensure(__dummy.isNewline(elem));
+            GeomErr.ensure(this.isNewline(elem));
             string str = " ";
-            Measure width = __dummy.getTextMeasure(str, elem.getFont());
+            Measure width = this.getTextMeasure(str, elem.getFont());
             elem = elem.setMeasure(width);
             elem = elem.setBaseMeasure(width);
             WeightText text = elem.getText();
@@ -220,8 +214,7 @@ namespace genrap.geom.layout.typeset {
         }
 
         private void addTokens(TokensWithLevel tokens, int parPos, int lastChar, bool parElemEnd, bool showParBrSym) {
-            ParTokenizer __dummy = this;
-            TokenTextPtr ptr = __dummy.tryAddTokens(tokens, parPos, lastChar, parElemEnd, showParBrSym);
+            TokenTextPtr ptr = this.tryAddTokens(tokens, parPos, lastChar, parElemEnd, showParBrSym);
             // The line is full when tokens stopped before the element's last character or when a
             // non-text token was reached, so the caller stops processing further elements.
             if ((ptr == null) || (ptr.getCharEnd() != lastChar)) {
@@ -229,12 +222,11 @@ namespace genrap.geom.layout.typeset {
             }
         }
         private TokenTextPtr tryAddTokens(TokensWithLevel tokens, int parPos, int lastChar, bool parElemEnd, bool showParBrSym) {
-            ParTokenizer __dummy = this;
             TokenTextPtr ptr = null;
             for (int i = 0; (i < tokens.size()) && !lineIsFull; i++) {
                 TokenWithLevel token = tokens.get(i);
                 if (showParBrSym) {
-                    __dummy.addIfParBrSym(token);
+                    this.addIfParBrSym(token);
                 }
                 ptr = tryGetTextFromToken(token.getToken().getPtr());
                 if (ptr == null) {
@@ -243,8 +235,8 @@ namespace genrap.geom.layout.typeset {
                 // The position after a token moves to the next element only when this element ends
                 // the paragraph element and the token covers its last character; otherwise it
                 // points at the following character.
-                ParLinePtr nextPos = __dummy.nextPtr(parPos, (parElemEnd && (ptr.getCharEnd() == lastChar)), ptr.getCharEnd());
-                __dummy.addToken(token, nextPos);
+                ParLinePtr nextPos = this.nextPtr(parPos, (parElemEnd && (ptr.getCharEnd() == lastChar)), ptr.getCharEnd());
+                this.addToken(token, nextPos);
             }
             return ptr;
         }
@@ -288,11 +280,10 @@ namespace genrap.geom.layout.typeset {
             return res;
         }
         private TokenWithLevel mkParEndToken(int level) {
-            ParTokenizer __dummy = this;
             string defaultSign = PAR_END_SIGN;
             RSPar realPar = parNode.getRS();
-            RSFont realFont = __dummy.getParEndFont(realPar);
-            Measure width = __dummy.getTextMeasure(defaultSign, realFont);
+            RSFont realFont = this.getParEndFont(realPar);
+            Measure width = this.getTextMeasure(defaultSign, realFont);
             return TokenWithLevel.create(Token.create(TokenPtrBuilder.mkParEnd(), null, null, width, realFont, true, WeightTextHelper.createChars(defaultSign), false), level);
         }
         private RSFont getParEndFont(RSPar par) {
@@ -309,7 +300,6 @@ namespace genrap.geom.layout.typeset {
             return parNode.modifyFont(dim.getTm(), parElemFont, modifiers, sel.getSelValues());
         }
         private void processParElem(ParElemNode node, int elemPos, int charPos) {
-            ParTokenizer __dummy = this;
             // The selection accessor is narrowed to the current element before its formatting is
             // read, so elements must be processed in order.
             sel = sel.trimToPos(elemPos);
@@ -320,14 +310,13 @@ namespace genrap.geom.layout.typeset {
                     FormattedParElem elem = parElems.get(i);
                     string text = tryGetTextFromPar(elem.getElem());
                     Err.ensure(text != null);
-                    ParTokenizer __dummy0 = this;
                     // lastChar is the absolute index of this chunk's last character within the
                     // element, since charPos advances by each chunk's length.
-                    __dummy0.processText(elem, text, elemPos, charPos, (charPos + StringImpl.length(text)) - 1, i == (parElems.size() - 1), StringImpl.length(text));
+                    this.processText(elem, text, elemPos, charPos, (charPos + StringImpl.length(text)) - 1, i == (parElems.size() - 1), StringImpl.length(text));
                     charPos += StringImpl.length(text);
                 }
             } else {
-                FormattedParElem elem = __dummy.getFormatedOther(tm, node, sel);
+                FormattedParElem elem = this.getFormatedOther(tm, node, sel);
                 RSParElemKind elemKind = elem.getElem().getKind();
                 if (elemKind.isText()) {
                     throw Err.err();
@@ -335,21 +324,21 @@ namespace genrap.geom.layout.typeset {
                     string text = node.tryGetVarText();
                     Formatting formatting = elemKind.asExpr().getFormatting();
                     Err.ensure(text != null);
-                    __dummy.processExpr(elem, text, elemPos, charPos, StringImpl.length(text), formatting);
+                    this.processExpr(elem, text, elemPos, charPos, StringImpl.length(text), formatting);
                 } else if (elemKind.isBr()) {
-                    __dummy.processBr(elem, elemPos);
+                    this.processBr(elem, elemPos);
                 } else if ((elemKind.isImage())) {
-                    __dummy.processImage(elemKind.asImage(), elem.getElem().getFont(), elem.getIsHidden(), elemPos);
+                    this.processImage(elemKind.asImage(), elem.getElem().getFont(), elem.getIsHidden(), elemPos);
                 } else if (elemKind.isHTab()) {
-                    __dummy.processHTab(elem, elemPos);
+                    this.processHTab(elem, elemPos);
                 } else if (elemKind.isNbsp()) {
                     GeomErr.err();
                 } else if (elemKind.isAnchor()) {
-                    __dummy.processSpecialElem(elem, elemPos);
+                    this.processSpecialElem(elem, elemPos);
                 } else if (elemKind.isBarcode()) {
                     DataStringWithSizeErrInfo ds = node.tryGetVarDataString();
                     Err.ensure(ds != null);
-                    __dummy.processBarcode(elemKind.asBarcode(), elem.getElem().getFont(), ds, elem.getIsHidden(), elemPos, dim.getTm());
+                    this.processBarcode(elemKind.asBarcode(), elem.getElem().getFont(), ds, elem.getIsHidden(), elemPos, dim.getTm());
                 } else {
                     throw GeomErr.err();
                 }
@@ -361,9 +350,8 @@ namespace genrap.geom.layout.typeset {
         }
 
         private void processExpr(FormattedParElem fElem, string text, int elemPos, int charPos, int parElemTextLen, Formatting formatting) {
-            ParTokenizer __dummy = this;
             if (!showHidden && fElem.getIsHidden()) {
-                next = LParLinePtr.createPos(__dummy.nextElemPar(elemPos));
+                next = LParLinePtr.createPos(this.nextElemPar(elemPos));
             } else {
                 TextParElemProcessor proc = this.textProcOrNull;
                 if (proc != null) {
@@ -387,11 +375,11 @@ namespace genrap.geom.layout.typeset {
                     GeomErr.ensure(actLevel != null);
                     // Number, price, percent and enum values are kept unbroken, while plain and
                     // datetime values may wrap.
-                    bool avoidBreaking = __dummy.avoidBreaking(formatting);
-                    bool showParSym = __dummy.showParSym(formatting);
-                    string parSym = __dummy.tryGetBreakSymbol(formatting);
+                    bool avoidBreaking = this.avoidBreaking(formatting);
+                    bool showParSym = this.showParSym(formatting);
+                    string parSym = this.tryGetBreakSymbol(formatting);
                     TokensWithLevel tokens = TextTokenizer.breakText(realText, getRealFont(fElem), fElem, charPos, elemPos, contentPos, true, dim, (dim.getW() - curW), parElemTextLen, actLevel.getLevelsForParElem(elemPos), avoidBreaking, parSym);
-                    __dummy.addTokens(tokens, elemPos, lastChar, true, showParSym);
+                    this.addTokens(tokens, elemPos, lastChar, true, showParSym);
                 }
             }
         }
@@ -445,9 +433,8 @@ namespace genrap.geom.layout.typeset {
         }
 
         private void processText(FormattedParElem elem, string text, int elemPos, int charPos, int lastChar, bool parElemEnd, int parElemTextLen) {
-            ParTokenizer __dummy = this;
             if (!showHidden && elem.getIsHidden()) {
-                next = LParLinePtr.createPos(__dummy.nextPtr(elemPos, parElemEnd, lastChar));
+                next = LParLinePtr.createPos(this.nextPtr(elemPos, parElemEnd, lastChar));
             } else {
                 TextParElemProcessor proc = this.textProcOrNull;
                 if (proc != null) {
@@ -456,15 +443,14 @@ namespace genrap.geom.layout.typeset {
                     ActualBidiLevel actLevel = this.actLevelOrNull;
                     GeomErr.ensure(actLevel != null);
                     TokensWithLevel tokens = TextTokenizer.breakText(text, getRealFont(elem), elem, charPos, elemPos, contentPos, false, dim, (dim.getW() - curW), parElemTextLen, actLevel.getLevelsForParElem(elemPos), false, null);
-                    __dummy.addTokens(tokens, elemPos, lastChar, parElemEnd, false);
+                    this.addTokens(tokens, elemPos, lastChar, parElemEnd, false);
                 }
             }
         }
         private ParLinePtr nextPtr(int parPos, bool parElemEnd, int charEnd) {
-            ParTokenizer __dummy = this;
             ParLinePtr pos;
             if (parElemEnd) {
-                pos = __dummy.nextElemPar(parPos);
+                pos = this.nextElemPar(parPos);
             } else {
                 ParLineElemPtr elemPtr = ParLineElemPtr.createText(charEnd + 1);
                 pos = ParLinePtr.create(parPos, elemPtr);
@@ -472,27 +458,25 @@ namespace genrap.geom.layout.typeset {
             return pos;
         }
         private void processBr(FormattedParElem elemF, int parPos) {
-            ParTokenizer __dummy = this;
             TextParElemProcessor proc = this.textProcOrNull;
             if (proc != null) {
                 proc.processBrParElem();
             } else {
                 string pagebreak = PAGE_BR_SIGN;
-                Measure width = __dummy.getTextMeasure(pagebreak, elemF.getElem().getFont());
+                Measure width = this.getTextMeasure(pagebreak, elemF.getElem().getFont());
                 Token elem = Token.create(TokenPtrBuilder.mkBr(parPos), null, null, width, elemF.getElem().getFont(), true, WeightTextHelper.createChars(pagebreak), elemF.getIsHidden());
                 ActualBidiLevel actLevel = this.actLevelOrNull;
                 GeomErr.ensure(actLevel != null);
                 // A line break always ends the line, whether or not it fits, and the next line
                 // starts at the element after it.
                 curTokens = curTokens.add(TokenWithLevel.create(elem, actLevel.getLevelsForParElem(parPos).getFirstLevel()));
-                next = LParLinePtr.createPos(__dummy.nextElemPar(parPos));
+                next = LParLinePtr.createPos(this.nextElemPar(parPos));
                 curW += elem.getMeasure().getWidth();
                 lineIsFull = true;
             }
         }
 
         private void processImage(RSImage image, RSFont font, bool hidden, int elemPos) {
-            ParTokenizer __dummy = this;
             TextParElemProcessor proc = this.textProcOrNull;
             if (proc != null) {
                 proc.processImageParElem();
@@ -526,12 +510,11 @@ namespace genrap.geom.layout.typeset {
                 Token elem = Token.create(TokenPtrBuilder.mkImage(elemPos, image.getHeigth(), image.getWidth(), image.getData()), null, null, measure, font, false, WeightTextHelper.createChars(""), hidden);
                 ActualBidiLevel actLevel = this.actLevelOrNull;
                 GeomErr.ensure(actLevel != null);
-                __dummy.addToken(TokenWithLevel.create(elem, actLevel.getLevelsForParElem(elemPos).getFirstLevel()), __dummy.nextElemPar(elemPos));
+                this.addToken(TokenWithLevel.create(elem, actLevel.getLevelsForParElem(elemPos).getFirstLevel()), this.nextElemPar(elemPos));
             }
 
         }
         private void processSpecialElem(FormattedParElem elemF, int elemPos) {
-            ParTokenizer __dummy = this;
             TextParElemProcessor proc = this.textProcOrNull;
             if (proc != null) {
                 proc.processTextParElem("");
@@ -541,14 +524,14 @@ namespace genrap.geom.layout.typeset {
                     GeomErr.err();
                 } else if (kind.isAnchor()) {
                     string defaultSign = ".";
-                    Measure width = __dummy.getTextMeasure(defaultSign, elemF.getElem().getFont());
+                    Measure width = this.getTextMeasure(defaultSign, elemF.getElem().getFont());
                     // The anchor is measured for its height only; its width is zero so it takes no
                     // horizontal space.
                     width = width.setWidth(0);
                     Token elem = Token.create(TokenPtrBuilder.mkAnchor(elemPos), null, null, width, elemF.getElem().getFont(), false, WeightTextHelper.createChars(""), elemF.getIsHidden());
                     ActualBidiLevel actLevel = this.actLevelOrNull;
                     GeomErr.ensure(actLevel != null);
-                    __dummy.addToken(TokenWithLevel.create(elem, actLevel.getLevelsForParElem(elemPos).getFirstLevel()), __dummy.nextElemPar(elemPos));
+                    this.addToken(TokenWithLevel.create(elem, actLevel.getLevelsForParElem(elemPos).getFirstLevel()), this.nextElemPar(elemPos));
                 } else {
                     throw GeomErr.err();
                 }
@@ -591,33 +574,31 @@ namespace genrap.geom.layout.typeset {
             return res;
         }
         private Token mkHTabToken(FormattedParElem fElem, int parPos) {
-            ParTokenizer __dummy = this;
             string htabSymbol = HTAB_SIGN;
             // The pointer stores the tab symbol width in the default font, while the token carries
             // both the unscaled font measure and the sub- or superscript adjusted one.
-            TokenPtr ptr = TokenPtrBuilder.mkHTab(parPos, __dummy.getTextMeasure(htabSymbol, DefaultsGeom.getDefaultRSFont()).getWidth(), DefaultsGeom.getDefaultRSFont());
+            TokenPtr ptr = TokenPtrBuilder.mkHTab(parPos, this.getTextMeasure(htabSymbol, DefaultsGeom.getDefaultRSFont()).getWidth(), DefaultsGeom.getDefaultRSFont());
             RSFont font1 = fElem.getElem().getFont();
             RSFont font2 = getRealFont(font1);
-            Measure measure2 = __dummy.getTextMeasure(htabSymbol, font2);
-            return Token.create(ptr, __dummy.getTextMeasure(htabSymbol, font1), font1, measure2, font2, false, WeightTextHelper.createChars(htabSymbol), fElem.getIsHidden());
+            Measure measure2 = this.getTextMeasure(htabSymbol, font2);
+            return Token.create(ptr, this.getTextMeasure(htabSymbol, font1), font1, measure2, font2, false, WeightTextHelper.createChars(htabSymbol), fElem.getIsHidden());
         }
         private Measure getTextMeasure(string text, RSFont font) {
             return dim.getTm().getTextMeasure(text, font);
         }
         private void processHTab(FormattedParElem fElem, int elemPos) {
-            ParTokenizer __dummy = this;
             TextParElemProcessor proc = this.textProcOrNull;
             if (proc != null) {
                 proc.processHTabParElem();
             } else {
-                Token elem = __dummy.mkHTabToken(fElem, elemPos);
-                long tabPos = __dummy.getLParLinePtrTabPos(curW);
+                Token elem = this.mkHTabToken(fElem, elemPos);
+                long tabPos = this.getLParLinePtrTabPos(curW);
                 long wide = dim.getW();
                 // A tab position at or left of zero, which can happen once lineIndent is
                 // subtracted, produces no token; the element is skipped and the line continues
                 // after it.
                 if (tabPos <= 0) {
-                    next = LParLinePtr.createPos(__dummy.nextElemPar(elemPos));
+                    next = LParLinePtr.createPos(this.nextElemPar(elemPos));
                 } else if (tabPos > wide) {
                     lineIsFull = true;
                     next = LParLinePtr.createPos(ParLinePtr.create(elemPos, ParLineElemPtr.createOther(0)));
@@ -629,7 +610,7 @@ namespace genrap.geom.layout.typeset {
                     elem = elem.setMeasure(elem.getMeasure().setWidth(width));
                     ActualBidiLevel actLevel = this.actLevelOrNull;
                     GeomErr.ensure(actLevel != null);
-                    __dummy.addToken(TokenWithLevel.create(elem, actLevel.getLevelsForParElem(elemPos).getFirstLevel()), __dummy.nextElemPar(elemPos));
+                    this.addToken(TokenWithLevel.create(elem, actLevel.getLevelsForParElem(elemPos).getFirstLevel()), this.nextElemPar(elemPos));
                 }
             }
         }
@@ -643,13 +624,12 @@ namespace genrap.geom.layout.typeset {
         *position
         */
         private long getLParLinePtrTabPos(long currWidth) {
-            ParTokenizer __dummy = this;
             RSHTabPosArray tabs = parNode.getRS().getHTabPos();
             RSHTabPos match = null;
             bool foundPos = false;
             long currTabPos = 0;
             for (int i = 0; i < tabs.size(); i++) {
-                currTabPos = __dummy.calcEffectiveTabPos(tabs.get(i));
+                currTabPos = this.calcEffectiveTabPos(tabs.get(i));
                 // foundPos is reassigned on every pass, so after the loop it holds only whether
                 // the last examined tab had a positive effective position and no earlier one had
                 // set it; it does not accumulate across all tabs.
@@ -667,8 +647,8 @@ namespace genrap.geom.layout.typeset {
             // The current width is shifted back into the paragraph's coordinate system by adding
             // lineIndent, because calcEffectiveTabPos subtracts lineIndent again from whatever
             // position is returned.
-            match = __dummy.mkLParLinePtrTabPosFrom(currWidth + lineIndent, match);
-            long res = __dummy.calcEffectiveTabPos(match);
+            match = this.mkLParLinePtrTabPosFrom(currWidth + lineIndent, match);
+            long res = this.calcEffectiveTabPos(match);
             return res;
         }
         private RSHTabPos mkLParLinePtrTabPosFrom(long currWidth, RSHTabPos resOrNull) {
@@ -692,7 +672,6 @@ namespace genrap.geom.layout.typeset {
         }
 
         private void processBarcode(RSBarcode barcode, RSFont font, DataStringWithSizeErrInfo textOrNull, bool isHidden, int elemPos, TextMetrics tms) {
-            ParTokenizer __dummy = this;
             TextParElemProcessor proc = this.textProcOrNull;
             if (proc != null) {
                 proc.processImageParElem();
@@ -724,7 +703,7 @@ namespace genrap.geom.layout.typeset {
                 Token elem = Token.create(TokenPtrBuilder.mkBarcode(elemPos, barcodeRgn), measure, font, measure, font, false, WeightTextHelper.createChars(text.getVal()), isHidden);
                 ActualBidiLevel actLevel = this.actLevelOrNull;
                 GeomErr.ensure(actLevel != null);
-                __dummy.addToken(TokenWithLevel.create(elem, actLevel.getLevelsForParElem(elemPos).getFirstLevel()), __dummy.nextElemPar(elemPos));
+                this.addToken(TokenWithLevel.create(elem, actLevel.getLevelsForParElem(elemPos).getFirstLevel()), this.nextElemPar(elemPos));
             }
         }
         public virtual object MemberwiseClone() {

@@ -33,22 +33,20 @@ public class ConstStmtExecutor
     }
     private SelectStmt executeQuery(SelectStmt stmt)
     {
-        ConstStmtExecutor __dummy = this;
         QueryExpr qexpr = stmt.getQueryExpr();
-        return stmt.setQueryExpr(__dummy.executeQuery(qexpr));
+        return stmt.setQueryExpr(this.executeQuery(qexpr));
     }
     private QueryExpr executeQuery(QueryExpr qexpr)
     {
-        ConstStmtExecutor __dummy = this;
         QueryExpr result;
         if (qexpr.isSelect())
         {
-            result = QueryExpr.createSelect(__dummy.executeQuery(qexpr.asSelect()));
+            result = QueryExpr.createSelect(this.executeQuery(qexpr.asSelect()));
         }
         else if (qexpr.isUnion())
         {
             // Each branch of a union is rewritten on its own, and branch order is kept.
-            result = QueryExpr.createUnion(qexpr.asUnion().setQueries(__dummy.executeQuery(qexpr.asUnion().getQueries())));
+            result = QueryExpr.createUnion(qexpr.asUnion().setQueries(this.executeQuery(qexpr.asUnion().getQueries())));
         }
         else
         {
@@ -61,10 +59,9 @@ public class ConstStmtExecutor
     }
     private UnionQueries executeQuery(UnionQueries unionQueries)
     {
-        ConstStmtExecutor __dummy = this;
         UnionQueries result = UnionQueries.EMPTY;
         for (int i = 0; i < unionQueries.size(); ++i)
-            result = result.add(__dummy.executeQuery(unionQueries.get(i)));
+            result = result.add(this.executeQuery(unionQueries.get(i)));
         return result;
     }
     /// <summary>
@@ -73,16 +70,14 @@ public class ConstStmtExecutor
     /// </summary>
     private QuerySpec executeQuery(QuerySpec spec)
     {
-        ConstStmtExecutor __dummy = this;
-        spec = spec.setSelectList(__dummy.execute(spec.getSelectList()));
+        spec = spec.setSelectList(this.execute(spec.getSelectList()));
         Predicate where = spec.tryGetWhere();
         if (where != null)
-            spec = spec.setWhere(__dummy.execute(where));
+            spec = spec.setWhere(this.execute(where));
         return spec;
     }
     private SelectList execute(SelectList selectList)
     {
-        ConstStmtExecutor __dummy = this;
         int selectListSize = selectList.size();
         for (int i = 0; i < selectListSize; ++i)
         {
@@ -91,7 +86,7 @@ public class ConstStmtExecutor
             // happens where it is needed.
             if (!ItemChecker.isSupported(item.getItem(), driver.getCapabilities()))
             {
-                selectList = selectList.put(i, __dummy.execute(item));
+                selectList = selectList.put(i, this.execute(item));
             }
 
         }
@@ -100,17 +95,16 @@ public class ConstStmtExecutor
     }
     private SelectItem execute(SelectItem item)
     {
-        ConstStmtExecutor __dummy = this;
         SelectItemBody body = item.getItem();
         SelectItem result;
         if (body.isColumn())
         {
-            result = item.setItem(SelectItemBody.createColumn(__dummy.execute(body.asColumn())));
+            result = item.setItem(SelectItemBody.createColumn(this.execute(body.asColumn())));
         }
         else if (body.isColAlias())
         {
             ColumnAliasItem ca = body.asColAlias();
-            result = item.setItem(SelectItemBody.createColAlias(ca.setExpr(__dummy.execute(ca.getExpr()))));
+            result = item.setItem(SelectItemBody.createColAlias(ca.setExpr(this.execute(ca.getExpr()))));
         }
         else
             throw Err.errM(item);
@@ -119,11 +113,10 @@ public class ConstStmtExecutor
     }
     private ColumnItem execute(ColumnItem item)
     {
-        ConstStmtExecutor __dummy = this;
         ColumnItem result;
         if (item.isExpr())
         {
-            result = ColumnItem.createExpr(__dummy.execute(item.asExpr()));
+            result = ColumnItem.createExpr(this.execute(item.asExpr()));
         }
         else if (item.isCountRows())
         {
@@ -133,7 +126,7 @@ public class ConstStmtExecutor
         else if (item.isAggrExpr())
         {
             SqlAggrExpr expr = item.asAggrExpr();
-            expr = expr.setExpr(__dummy.execute(expr.getExpr()));
+            expr = expr.setExpr(this.execute(expr.getExpr()));
             result = ColumnItem.createAggrExpr(expr);
         }
         else
@@ -143,7 +136,6 @@ public class ConstStmtExecutor
     }
     private SqlExpr execute(SqlExpr expr)
     {
-        ConstStmtExecutor __dummy = this;
         SqlExpr result;
         // Leaf expressions cannot hold a subquery, so they are returned as they are.
         if (expr.isConstant() || expr.isColumn() || expr.isParam() || expr.isScalarFunc() || expr.isKeyword() || expr.isExprWithKeyword())
@@ -153,13 +145,13 @@ public class ConstStmtExecutor
         else if (expr.isCast())
         {
             CastExpr cast = expr.asCast();
-            cast = cast.setExpr(__dummy.execute(cast.getExpr()));
+            cast = cast.setExpr(this.execute(cast.getExpr()));
             result = SqlExpr.createCast(cast);
         }
         else if (expr.isConvert())
         {
             ConvertExpr convert = expr.asConvert();
-            convert = convert.setExpr(__dummy.execute(convert.getExpr()));
+            convert = convert.setExpr(this.execute(convert.getExpr()));
             result = SqlExpr.createConvert(convert);
         }
         else if (expr.isScalarSubquery())
@@ -170,33 +162,33 @@ public class ConstStmtExecutor
             if (driver.getCapabilities().selectListWhereSubquerySupport())
                 result = expr;
             else
-                result = __dummy.getVal(__dummy.executeExtendedQuery(SelectStmt.create(qe, null)));
+                result = this.getVal(this.executeExtendedQuery(SelectStmt.create(qe, null)));
 
         }
         else if (expr.isUnaryExpr())
         {
             SqlUnaryOpExpr unary = expr.asUnaryExpr();
-            unary = unary.setExpr(__dummy.execute(unary.getExpr()));
+            unary = unary.setExpr(this.execute(unary.getExpr()));
             result = SqlExpr.createUnaryExpr(unary);
         }
         else if (expr.isBinaryExpr())
         {
             SqlBinaryOpExpr binary = expr.asBinaryExpr();
-            binary = binary.setExpr1(__dummy.execute(binary.getExpr1()));
-            binary = binary.setExpr2(__dummy.execute(binary.getExpr2()));
+            binary = binary.setExpr1(this.execute(binary.getExpr1()));
+            binary = binary.setExpr2(this.execute(binary.getExpr2()));
             result = SqlExpr.createBinaryExpr(binary);
         }
         else if (expr.isPredicate())
         {
-            result = SqlExpr.createPredicate(__dummy.execute(expr.asPredicate()));
+            result = SqlExpr.createPredicate(this.execute(expr.asPredicate()));
         }
         else if (expr.isCaseSimple())
         {
-            result = SqlExpr.createCaseSimple(__dummy.execute(expr.asCaseSimple()));
+            result = SqlExpr.createCaseSimple(this.execute(expr.asCaseSimple()));
         }
         else if (expr.isCaseSearched())
         {
-            result = SqlExpr.createCaseSearched(__dummy.execute(expr.asCaseSearched()));
+            result = SqlExpr.createCaseSearched(this.execute(expr.asCaseSearched()));
         }
         else if (expr.isClientSideSqlExpr())
         {
@@ -210,50 +202,44 @@ public class ConstStmtExecutor
     }
     private CaseSearchedExpr execute(CaseSearchedExpr expr)
     {
-        ConstStmtExecutor __dummy = this;
-        CaseSearchedRules rules = __dummy.execute(expr.getRules());
+        CaseSearchedRules rules = this.execute(expr.getRules());
         SqlExpr elseResult = expr.tryGetElseResult();
         if (elseResult != null)
-            elseResult = __dummy.execute(elseResult);
+            elseResult = this.execute(elseResult);
         return CaseSearchedExpr.create(rules, elseResult);
     }
     private CaseSearchedRules execute(CaseSearchedRules rules)
     {
-        ConstStmtExecutor __dummy = this;
         CaseSearchedRules result = CaseSearchedRules.EMPTY;
         int rulesSize = rules.size();
         for (int i = 0; i < rulesSize; ++i)
-            result = result.add(__dummy.execute(rules.get(i)));
+            result = result.add(this.execute(rules.get(i)));
         return result;
     }
     private CaseSearchedRule execute(CaseSearchedRule rule)
     {
-        ConstStmtExecutor __dummy = this;
-        return CaseSearchedRule.create(__dummy.execute(rule.getWhen()), __dummy.execute(rule.getResult()));
+        return CaseSearchedRule.create(this.execute(rule.getWhen()), this.execute(rule.getResult()));
     }
     private CaseSimpleExpr execute(CaseSimpleExpr expr)
     {
-        ConstStmtExecutor __dummy = this;
-        SqlExpr input = __dummy.execute(expr.getInput());
-        CaseSimpleRules rules = __dummy.execute(expr.getRules());
+        SqlExpr input = this.execute(expr.getInput());
+        CaseSimpleRules rules = this.execute(expr.getRules());
         SqlExpr elseResult = expr.tryGetElseResult();
         if (elseResult != null)
-            elseResult = __dummy.execute(elseResult);
+            elseResult = this.execute(elseResult);
         return CaseSimpleExpr.create(input, rules, elseResult);
     }
     private CaseSimpleRules execute(CaseSimpleRules rules)
     {
-        ConstStmtExecutor __dummy = this;
         CaseSimpleRules result = CaseSimpleRules.EMPTY;
         int rulesSize = rules.size();
         for (int i = 0; i < rulesSize; ++i)
-            result = result.add(__dummy.execute(rules.get(i)));
+            result = result.add(this.execute(rules.get(i)));
         return result;
     }
     private CaseSimpleRule execute(CaseSimpleRule rule)
     {
-        ConstStmtExecutor __dummy = this;
-        return CaseSimpleRule.create(__dummy.execute(rule.getWhen()), __dummy.execute(rule.getResult()));
+        return CaseSimpleRule.create(this.execute(rule.getWhen()), this.execute(rule.getResult()));
     }
     /// <summary>
     /// Turns a scalar subquery result into a constant. The result must be exactly one row of
@@ -274,42 +260,41 @@ public class ConstStmtExecutor
     }
     private Predicate execute(Predicate predicate)
     {
-        ConstStmtExecutor __dummy = this;
         Predicate result;
         if (predicate.isExpr())
         {
-            result = Predicate.createExpr(__dummy.execute(predicate.asExpr()));
+            result = Predicate.createExpr(this.execute(predicate.asExpr()));
         }
         else if (predicate.isNegation())
         {
-            result = Predicate.createNegation(__dummy.execute(predicate.asNegation()));
+            result = Predicate.createNegation(this.execute(predicate.asNegation()));
         }
         else if (predicate.isConjunction())
         {
-            result = Predicate.createConjunction(__dummy.execute(predicate.asConjunction()));
+            result = Predicate.createConjunction(this.execute(predicate.asConjunction()));
         }
         else if (predicate.isAlternative())
         {
-            result = Predicate.createAlternative(__dummy.execute(predicate.asAlternative()));
+            result = Predicate.createAlternative(this.execute(predicate.asAlternative()));
         }
         else if (predicate.isComparision())
         {
             CmpPredicate cmp = predicate.asComparision();
-            cmp = cmp.setExpr1(__dummy.execute(cmp.getExpr1()));
-            cmp = cmp.setExpr2(__dummy.execute(cmp.getExpr2()));
+            cmp = cmp.setExpr1(this.execute(cmp.getExpr1()));
+            cmp = cmp.setExpr2(this.execute(cmp.getExpr2()));
             result = Predicate.createComparision(cmp);
         }
         else if (predicate.isCheckNull())
         {
             CheckNullPredicate checkNull = predicate.asCheckNull();
-            checkNull = checkNull.setExpr(__dummy.execute(checkNull.getExpr()));
+            checkNull = checkNull.setExpr(this.execute(checkNull.getExpr()));
             result = Predicate.createCheckNull(checkNull);
         }
         else if (predicate.isBelongsTo())
         {
             InPredicate belongsTo = predicate.asBelongsTo();
-            belongsTo = belongsTo.setExpr(__dummy.execute(belongsTo.getExpr()));
-            belongsTo = belongsTo.setTargetSet(__dummy.execute(belongsTo.getTargetSet()));
+            belongsTo = belongsTo.setExpr(this.execute(belongsTo.getExpr()));
+            belongsTo = belongsTo.setTargetSet(this.execute(belongsTo.getTargetSet()));
             result = Predicate.createBelongsTo(belongsTo);
         }
         else if (predicate.isExists())
@@ -319,7 +304,7 @@ public class ConstStmtExecutor
             if (driver.getCapabilities().selectListWhereSubquerySupport())
                 result = predicate;
             else
-                result = __dummy.executeExists(__dummy.executeExtendedQuery(SelectStmt.create(predicate.asExists().getQueryExpr(), null)));
+                result = this.executeExists(this.executeExtendedQuery(SelectStmt.create(predicate.asExists().getQueryExpr(), null)));
 
         }
         else
@@ -341,20 +326,18 @@ public class ConstStmtExecutor
     }
     private SqlExprs execute(SqlExprs list)
     {
-        ConstStmtExecutor __dummy = this;
         SqlExprs result = SqlExprs.EMPTY;
         int listSize = list.size();
         for (int i = 0; i < listSize; ++i)
-            result = result.add(__dummy.execute(list.get(i)));
+            result = result.add(this.execute(list.get(i)));
         return result;
     }
     private PredicateList execute(PredicateList list)
     {
-        ConstStmtExecutor __dummy = this;
         PredicateList result = PredicateList.EMPTY;
         int listSize = list.size();
         for (int i = 0; i < listSize; ++i)
-            result = result.add(__dummy.execute(list.get(i)));
+            result = result.add(this.execute(list.get(i)));
         return result;
     }
     private ExtSqlRowsetElem executeExtendedQuery(SelectStmt stmt)
