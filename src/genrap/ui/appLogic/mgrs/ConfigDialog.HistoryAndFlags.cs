@@ -10,10 +10,10 @@ namespace genrap.ui.appLogic.mgrs
         {
             genrap.config.DatabaseServerOption[] ARR_ = (genrap.config.DatabaseServerOption[])histM.@get();
             genrap.config.DatabaseServerOption first;
-            genrap.ui.compLib.@base.ObjectOption RESULT_;
+            genrap.ui.compLib.@base.ObjectOption result;
             if (ARR_.Length == 0)
             {
-                RESULT_ = genrap.ui.compLib.@base.ObjectOption.createValue(NONE_SERVER);
+                result = genrap.ui.compLib.@base.ObjectOption.createValue(NONE_SERVER);
             }
             else
             {
@@ -21,9 +21,9 @@ namespace genrap.ui.appLogic.mgrs
                 // The first entry must not be null; the check runs before it is wrapped as the
                 // selection.
                 ocean.common.Err.errN(first);
-                RESULT_ = genrap.ui.compLib.@base.ObjectOption.createValue(first);
+                result = genrap.ui.compLib.@base.ObjectOption.createValue(first);
             }
-            return RESULT_;
+            return result;
         }
         /// <summary>
         /// The server history is read through a filter over the shared config model, so the list
@@ -39,18 +39,17 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private genrap.ui.framework.CompHandle createGrsHistComp()
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model listM = OUTER_.getGrsHistM();
+            ocean.models.Model listM = this.getGrsHistM();
             ocean.models.SimpleModel selectedSM = new ocean.models.SimpleModel(getFirstGrsFromList(listM));
             genrap.ui.compLib.@base.ListFilter filter = new GrsHistListFilter(this);
-            ocean.common.Proc searchButtonProc = new ClearGrsSelectionProc(this, selectedSM);
-            ocean.models.Model selectedM = OUTER_.createNotEmptyGrsListAndSelectedM(selectedSM.getModel());
-            ocean.models.Model suggestionsListM = OUTER_.createNotEmptyGrsListM(listM);
-            ocean.common.Proc deleteFromHistButtonProc = OUTER_.createDelFromGrsHistProc(selectedSM);
-            // The search proc doubles as the reset that clear runs after the history is emptied.
-            ocean.common.Proc clearButtonProc = OUTER_.createClearGrsHistProc(searchButtonProc);
+            ocean.common.Proc clearSelectionProc = new ClearGrsSelectionProc(this, selectedSM);
+            ocean.models.Model selectedM = this.createNotEmptyGrsListAndSelectedM(selectedSM.getModel());
+            ocean.models.Model suggestionsListM = this.createNotEmptyGrsListM(listM);
+            ocean.common.Proc deleteFromHistButtonProc = this.createDelFromGrsHistProc(selectedSM);
+            // The clear-selection proc is also the reset that clear runs after the history is emptied.
+            ocean.common.Proc clearButtonProc = this.createClearGrsHistProc(clearSelectionProc);
             ocean.models.Model labelM = dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getConfigDialogRecentlyUsedReports());
-            return OUTER_.createListComp(labelM, listM, selectedSM, filter, selectedM, suggestionsListM, deleteFromHistButtonProc, clearButtonProc);
+            return this.createListComp(labelM, listM, selectedSM, filter, selectedM, suggestionsListM, deleteFromHistButtonProc, clearButtonProc);
         }
         private ocean.models.Model createNotEmptyGrsListM(ocean.models.Model histM)
         {
@@ -165,19 +164,19 @@ namespace genrap.ui.appLogic.mgrs
         {
             genrap.config.GrsWithLimit[] ARR_ = (genrap.config.GrsWithLimit[])histM.@get();
             genrap.config.GrsWithLimit first;
-            genrap.ui.compLib.@base.ObjectOption RESULT_;
+            genrap.ui.compLib.@base.ObjectOption result;
             if (ARR_.Length == 0)
             {
-                RESULT_ = genrap.ui.compLib.@base.ObjectOption.createValue(NONE_GRS);
+                result = genrap.ui.compLib.@base.ObjectOption.createValue(NONE_GRS);
             }
             else
             {
                 first = ARR_[0];
                 // The first entry must not be null before it is used as the selection.
                 ocean.common.Err.errN(first);
-                RESULT_ = genrap.ui.compLib.@base.ObjectOption.createValue(first);
+                result = genrap.ui.compLib.@base.ObjectOption.createValue(first);
             }
-            return RESULT_;
+            return result;
         }
         /// <summary>
         /// Reads the report history through a filter over the shared config model, so each stored
@@ -193,18 +192,17 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private genrap.ui.framework.CompHandle createUfsHistComp()
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model listM = OUTER_.getUfsHistM();
+            ocean.models.Model listM = this.getUfsHistM();
             ocean.models.SimpleModel selectedSM = new ocean.models.SimpleModel(getFirstUfsFromList(listM));
             genrap.ui.compLib.@base.ListFilter filter = new UfsHistListFilter(this);
-            ocean.common.Proc searchButtonProc = new ClearUfsSelectionProc(this, selectedSM);
-            ocean.models.Model selectedM = OUTER_.createNotEmptyUfsListAndSelectedM(selectedSM.getModel());
-            ocean.models.Model suggestionsListM = OUTER_.createNotEmptyUfsListM(listM);
-            ocean.common.Proc deleteFromHistButtonProc = OUTER_.createDelFromUfsHistProc(selectedSM);
-            // The search proc is reused as the reset that runs after the file history is cleared.
-            ocean.common.Proc clearButtonProc = OUTER_.createClearUfsHistProc(searchButtonProc);
+            ocean.common.Proc clearSelectionProc = new ClearUfsSelectionProc(this, selectedSM);
+            ocean.models.Model selectedM = this.createNotEmptyUfsListAndSelectedM(selectedSM.getModel());
+            ocean.models.Model suggestionsListM = this.createNotEmptyUfsListM(listM);
+            ocean.common.Proc deleteFromHistButtonProc = this.createDelFromUfsHistProc(selectedSM);
+            // The clear-selection proc is reused as the reset that runs after the file history is cleared.
+            ocean.common.Proc clearButtonProc = this.createClearUfsHistProc(clearSelectionProc);
             ocean.models.Model labelM = dictionary.get(genrap.lang.helpers.LabelDictLabelKeys.getConfigDialogRecentlyUsedUfs());
-            return OUTER_.createListComp(labelM, listM, selectedSM, filter, selectedM, suggestionsListM, deleteFromHistButtonProc, clearButtonProc);
+            return this.createListComp(labelM, listM, selectedSM, filter, selectedM, suggestionsListM, deleteFromHistButtonProc, clearButtonProc);
         }
         private ocean.models.Model createNotEmptyUfsListM(ocean.models.Model histM)
         {
@@ -312,19 +310,19 @@ namespace genrap.ui.appLogic.mgrs
         {
             genrap.config.FSPath[] ARR_ = (genrap.config.FSPath[])histM.@get();
             genrap.config.FSPath first;
-            genrap.ui.compLib.@base.ObjectOption RESULT_;
+            genrap.ui.compLib.@base.ObjectOption result;
             if (ARR_.Length == 0)
             {
-                RESULT_ = genrap.ui.compLib.@base.ObjectOption.createValue(NONE_UFS);
+                result = genrap.ui.compLib.@base.ObjectOption.createValue(NONE_UFS);
             }
             else
             {
                 first = ARR_[0];
                 // The first entry must not be null before it is used as the selection.
                 ocean.common.Err.errN(first);
-                RESULT_ = genrap.ui.compLib.@base.ObjectOption.createValue(first);
+                result = genrap.ui.compLib.@base.ObjectOption.createValue(first);
             }
-            return RESULT_;
+            return result;
         }
         /// <summary>
         /// Reads the file history through a filter over the shared config model, so each stored
@@ -339,11 +337,10 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private string getExportPath()
         {
-            ConfigDialog OUTER_ = this;
             genrap.config.FullConfig config = (genrap.config.FullConfig)configSM.@get();
             genrap.config.Configuration configg = config.getConfig();
             genrap.config.FSPathHistory hist = configg.getExportPaths().getExportPathHistory();
-            return OUTER_.getFirstFromHist(hist);
+            return this.getFirstFromHist(hist);
         }
         private ocean.common.ArgProc doSetExportPathProc()
         {
@@ -371,11 +368,10 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private string getImagesPath()
         {
-            ConfigDialog OUTER_ = this;
             genrap.config.FullConfig config = (genrap.config.FullConfig)configSM.@get();
             genrap.config.Configuration configg = config.getConfig();
             genrap.config.FSPathHistory hist = configg.getExportPaths().getImagesPathHistory();
-            return OUTER_.getFirstFromHist(hist);
+            return this.getFirstFromHist(hist);
         }
         private ocean.common.ArgProc doSetImagesPathProc()
         {
@@ -428,10 +424,9 @@ namespace genrap.ui.appLogic.mgrs
         /// </summary>
         private genrap.ui.framework.CompHandle createShowAllVariablesComp(ocean.models.Model visualFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowAllVariablesM(visualFlagsM);
+            ocean.models.Model m = this.createShowAllVariablesM(visualFlagsM);
             ocean.common.Proc proc = new FlipShowAllVariablesProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExprHighlight()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExprHighlight()), m, proc);
         }
         private void doFlipShowSpecialSigns()
         {
@@ -450,10 +445,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowSpecialSignsComp(ocean.models.Model visualFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowSpecialSignsM(visualFlagsM);
+            ocean.models.Model m = this.createShowSpecialSignsM(visualFlagsM);
             ocean.common.Proc proc = new FlipShowSpecialSignsProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogSpecialSigns()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogSpecialSigns()), m, proc);
         }
         private void doFlipShowFormulas()
         {
@@ -472,10 +466,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowFormulasComp(ocean.models.Model visualFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowFormulasM(visualFlagsM);
+            ocean.models.Model m = this.createShowFormulasM(visualFlagsM);
             ocean.common.Proc proc = new FlipShowFormulasProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExprBodies()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExprBodies()), m, proc);
         }
         private void doFlipShowTableLines()
         {
@@ -494,10 +487,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowTableLinesComp(ocean.models.Model visualFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowTableLinesM(visualFlagsM);
+            ocean.models.Model m = this.createShowTableLinesM(visualFlagsM);
             ocean.common.Proc proc = new FlipShowTableLinesProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogGridLines()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogGridLines()), m, proc);
         }
         private void doFlipShowToolbox()
         {
@@ -516,10 +508,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowToolboxComp(ocean.models.Model visualFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowToolboxM(visualFlagsM);
+            ocean.models.Model m = this.createShowToolboxM(visualFlagsM);
             ocean.common.Proc proc = new FlipShowToolboxProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogShowToolbox()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogShowToolbox()), m, proc);
         }
         /// <summary>
         /// The toolbar flips follow the same pattern as the visual flags: read the current value,
@@ -546,10 +537,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowRepositoryTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowRepositoryTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowRepositoryTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowRepositoryTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogRepository()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogRepository()), m, proc);
         }
         private void doFlipShowStandardTlb()
         {
@@ -568,10 +558,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowStandardTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowStandardTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowStandardTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowStandardTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogStandard()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogStandard()), m, proc);
         }
         private void doFlipShowFormatTlb()
         {
@@ -590,10 +579,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowFormatTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowFormatTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowFormatTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowFormatTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogFormat()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogFormat()), m, proc);
         }
         private void doFlipShowTableAndBorderTlb()
         {
@@ -612,10 +600,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowTableAndBorderTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowTableAndBorderTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowTableAndBorderTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowTableAndBorderTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogTables()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogTables()), m, proc);
         }
         private void doFlipShowChartsTlb()
         {
@@ -634,10 +621,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowChartsTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowChartsTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowChartsTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowChartsTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogChart()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogChart()), m, proc);
         }
         private void doFlipShowDataAdvanceTlb()
         {
@@ -656,10 +642,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowDataAdvanceTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowDataAdvanceTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowDataAdvanceTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowDataAdvanceTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogDataAdvance()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogDataAdvance()), m, proc);
         }
         private void doFlipShowExprTlb()
         {
@@ -678,10 +663,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowExprTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowExprTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowExprTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowExprTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExpression()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogExpression()), m, proc);
         }
         private void doFlipShowViewTlb()
         {
@@ -700,10 +684,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowViewTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowViewTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowViewTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowViewTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogView()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogView()), m, proc);
         }
         /// <summary>
         /// Inverts the Oddl toolbar flag. Its checkbox is labelled with the params key.
@@ -725,10 +708,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowOddlTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowOddlTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowOddlTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowOddlTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogParams()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogParams()), m, proc);
         }
         private void doFlipShowAdvancedFormatTlb()
         {
@@ -747,10 +729,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowAdvancedFormatTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowAdvancedFormatTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowAdvancedFormatTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowAdvancedFormatTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogAdvancedFormat()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogAdvancedFormat()), m, proc);
         }
         /// <summary>
         /// Inverts the page toolbar flag. Its checkbox is labelled with the navigation key.
@@ -772,10 +753,9 @@ namespace genrap.ui.appLogic.mgrs
         }
         private genrap.ui.framework.CompHandle createShowPageTlbComp(ocean.models.Model toolbarFlagsM)
         {
-            ConfigDialog OUTER_ = this;
-            ocean.models.Model m = OUTER_.createShowPageTlbM(toolbarFlagsM);
+            ocean.models.Model m = this.createShowPageTlbM(toolbarFlagsM);
             ocean.common.Proc proc = new FlipShowPageTlbProc(this);
-            return OUTER_.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogNavigation()), m, proc);
+            return this.createCheckBox(dictionary.get(genrap.lang.helpers.OtherlabelDictLabelKeys.getConfigDialogNavigation()), m, proc);
         }
     }
 }
