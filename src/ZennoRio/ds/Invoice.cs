@@ -306,13 +306,13 @@ public class Invoice : SchemaTraverser, ImmObject {
         return true;
     }
     public override StructTraverser schemaStructTrav() {
-        return new schemaStructTrav_4_object(this);
+        return new Traverser(this);
     }
     /// <summary>
     /// Read-only view over one invoice for generic schema code. Each call to tryGetField makes a
     /// fresh wrapper that reads the value straight from the invoice.
     /// </summary>
-    public class schemaStructTrav_4_object : StructTraverser {
+    public class Traverser : StructTraverser {
         [EditorBrowsable(EditorBrowsableState.Never)]
         private Invoice __env_param;
         
@@ -325,25 +325,25 @@ public class Invoice : SchemaTraverser, ImmObject {
             SchemaTraverser ret;
             switch (fieldIndex) {
                 case 0:
-                    ret = new schmpr_0_object(this);
+                    ret = new IdTraverser(this);
                     break;
                 case 1:
-                    ret = new schmpr_1_object(this);
+                    ret = new FullNumberTraverser(this);
                     break;
                 case 2:
-                    ret = new schmpr_2_object(this);
+                    ret = new IssueDateTraverser(this);
                     break;
                 case 3:
-                    ret = new schmpr_3_object(this);
+                    ret = new PaymentDateTraverser(this);
                     break;
                 case 4:
-                    ret = new schmpr_4_object(this);
+                    ret = new SalesmanIdTraverser(this);
                     break;
                 case 5:
-                    ret = new schmpr_5_object(this);
+                    ret = new BuyerIdTraverser(this);
                     break;
                 case 6:
-                    ret = new schmpr_6_object(this);
+                    ret = new CustomerIdTraverser(this);
                     break;
                 // Items is already a SchemaTraverser, so it is returned directly without a
                 // wrapper.
@@ -361,15 +361,15 @@ public class Invoice : SchemaTraverser, ImmObject {
         public virtual bool isDefault(int fieldIndex) {
             return false;
         }
-        public schemaStructTrav_4_object(Invoice __env_param) {
+        public Traverser(Invoice __env_param) {
             this.__env_param = __env_param;
             if (__env_param == null) {
                 throw new NullReferenceException("An accessed scope variable is NULL(__env_param)");
             }
         }
-        public class schmpr_0_object : SchemaTraverser {
+        public class IdTraverser : SchemaTraverser {
             [EditorBrowsable(EditorBrowsableState.Never)]
-            private schemaStructTrav_4_object __env_param;
+            private Traverser __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
                 return SimpleVal.createInt(this.__env_param.__env_param.getId());
@@ -377,16 +377,16 @@ public class Invoice : SchemaTraverser, ImmObject {
             public override bool schemaIsSimple() {
                 return true;
             }
-            public schmpr_0_object(schemaStructTrav_4_object __env_param) {
+            public IdTraverser(Traverser __env_param) {
                 this.__env_param = __env_param;
                 if (__env_param == null) {
                     throw new NullReferenceException("An accessed scope variable is NULL(__env_param)");
                 }
             }
         }
-        public class schmpr_1_object : SchemaTraverser {
+        public class FullNumberTraverser : SchemaTraverser {
             [EditorBrowsable(EditorBrowsableState.Never)]
-            private schemaStructTrav_4_object __env_param;
+            private Traverser __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
                 return SimpleVal.createString(this.__env_param.__env_param.getFullNumber());
@@ -394,16 +394,16 @@ public class Invoice : SchemaTraverser, ImmObject {
             public override bool schemaIsSimple() {
                 return true;
             }
-            public schmpr_1_object(schemaStructTrav_4_object __env_param) {
+            public FullNumberTraverser(Traverser __env_param) {
                 this.__env_param = __env_param;
                 if (__env_param == null) {
                     throw new NullReferenceException("An accessed scope variable is NULL(__env_param)");
                 }
             }
         }
-        public class schmpr_2_object : SchemaTraverser {
+        public class IssueDateTraverser : SchemaTraverser {
             [EditorBrowsable(EditorBrowsableState.Never)]
-            private schemaStructTrav_4_object __env_param;
+            private Traverser __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
                 return SimpleVal.createString(this.__env_param.__env_param.getIssueDate());
@@ -411,16 +411,16 @@ public class Invoice : SchemaTraverser, ImmObject {
             public override bool schemaIsSimple() {
                 return true;
             }
-            public schmpr_2_object(schemaStructTrav_4_object __env_param) {
+            public IssueDateTraverser(Traverser __env_param) {
                 this.__env_param = __env_param;
                 if (__env_param == null) {
                     throw new NullReferenceException("An accessed scope variable is NULL(__env_param)");
                 }
             }
         }
-        public class schmpr_3_object : SchemaTraverser {
+        public class PaymentDateTraverser : SchemaTraverser {
             [EditorBrowsable(EditorBrowsableState.Never)]
-            private schemaStructTrav_4_object __env_param;
+            private Traverser __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
                 return SimpleVal.createString(this.__env_param.__env_param.getPaymentDate());
@@ -428,16 +428,16 @@ public class Invoice : SchemaTraverser, ImmObject {
             public override bool schemaIsSimple() {
                 return true;
             }
-            public schmpr_3_object(schemaStructTrav_4_object __env_param) {
+            public PaymentDateTraverser(Traverser __env_param) {
                 this.__env_param = __env_param;
                 if (__env_param == null) {
                     throw new NullReferenceException("An accessed scope variable is NULL(__env_param)");
                 }
             }
         }
-        public class schmpr_4_object : SchemaTraverser {
+        public class SalesmanIdTraverser : SchemaTraverser {
             [EditorBrowsable(EditorBrowsableState.Never)]
-            private schemaStructTrav_4_object __env_param;
+            private Traverser __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
                 return SimpleVal.createInt(this.__env_param.__env_param.getSalesmanId());
@@ -445,16 +445,16 @@ public class Invoice : SchemaTraverser, ImmObject {
             public override bool schemaIsSimple() {
                 return true;
             }
-            public schmpr_4_object(schemaStructTrav_4_object __env_param) {
+            public SalesmanIdTraverser(Traverser __env_param) {
                 this.__env_param = __env_param;
                 if (__env_param == null) {
                     throw new NullReferenceException("An accessed scope variable is NULL(__env_param)");
                 }
             }
         }
-        public class schmpr_5_object : SchemaTraverser {
+        public class BuyerIdTraverser : SchemaTraverser {
             [EditorBrowsable(EditorBrowsableState.Never)]
-            private schemaStructTrav_4_object __env_param;
+            private Traverser __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
                 return SimpleVal.createInt(this.__env_param.__env_param.getBuyerId());
@@ -462,16 +462,16 @@ public class Invoice : SchemaTraverser, ImmObject {
             public override bool schemaIsSimple() {
                 return true;
             }
-            public schmpr_5_object(schemaStructTrav_4_object __env_param) {
+            public BuyerIdTraverser(Traverser __env_param) {
                 this.__env_param = __env_param;
                 if (__env_param == null) {
                     throw new NullReferenceException("An accessed scope variable is NULL(__env_param)");
                 }
             }
         }
-        public class schmpr_6_object : SchemaTraverser {
+        public class CustomerIdTraverser : SchemaTraverser {
             [EditorBrowsable(EditorBrowsableState.Never)]
-            private schemaStructTrav_4_object __env_param;
+            private Traverser __env_param;
             
             public override SimpleVal schemaSimpleTrav() {
                 return SimpleVal.createInt(this.__env_param.__env_param.getCustomerId());
@@ -479,7 +479,7 @@ public class Invoice : SchemaTraverser, ImmObject {
             public override bool schemaIsSimple() {
                 return true;
             }
-            public schmpr_6_object(schemaStructTrav_4_object __env_param) {
+            public CustomerIdTraverser(Traverser __env_param) {
                 this.__env_param = __env_param;
                 if (__env_param == null) {
                     throw new NullReferenceException("An accessed scope variable is NULL(__env_param)");
@@ -533,10 +533,10 @@ public class Invoice : SchemaTraverser, ImmObject {
             itemsConstrOrNull = null;
         }
         virtual public UntypedConstr asUntyped() {
-            asUntyped_1_object i = new asUntyped_1_object(this);
+            UntypedStructConstr i = new UntypedStructConstr(this);
             return new UntypedConstr(i);
         }
-        public class asUntyped_1_object : StructConstr {
+        public class UntypedStructConstr : StructConstr {
             [EditorBrowsable(EditorBrowsableState.Never)]
             private Constr __env_param;
             
@@ -672,7 +672,7 @@ public class Invoice : SchemaTraverser, ImmObject {
                 this.disposePrevious();
                 __env_param.isDone = true;
             }
-            public asUntyped_1_object(Constr __env_param) {
+            public UntypedStructConstr(Constr __env_param) {
                 this.__env_param = __env_param;
                 if (__env_param == null) {
                     throw new NullReferenceException("An accessed scope variable is NULL(__env_param)");
