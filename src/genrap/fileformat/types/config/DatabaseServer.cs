@@ -305,17 +305,17 @@ namespace genrap.fileformat.types.config {
 		}
 
 		public virtual SchemaTraverser traverser() {
-			return new SchemaTraverser(new StructTraverserAnon_1(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 
 		public static Constr constructor() {
 			return new Constr();
 		}
 
-		public class StructTraverserAnon_1 : StructTraverser {
+		public class FieldTraverser : StructTraverser {
 			readonly DatabaseServer root;
 
-			public StructTraverserAnon_1(DatabaseServer root) {
+			public FieldTraverser(DatabaseServer root) {
 				this.root = root;
 			}
 
@@ -371,13 +371,13 @@ namespace genrap.fileformat.types.config {
 			SQLCommands/*Struct SQLCommands*/ commandsVal;
 
 			public virtual UntypedConstr asUntyped() {
-				return new UntypedConstr(new StructConstrAnon_2(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 
-			public class StructConstrAnon_2 : StructConstr {
+			public class FieldConstr : StructConstr {
 				readonly Constr cgs;
 
-				public StructConstrAnon_2(Constr cgs) {
+				public FieldConstr(Constr cgs) {
 					this.cgs = cgs;
 				}
 

@@ -290,7 +290,7 @@ namespace genrap.fileformat.types.erschema {
         }
 
         public virtual SchemaTraverser traverser() {
-            return new SchemaTraverser(new _SchemaTraverser(this));
+            return new SchemaTraverser(new FieldTraverser(this));
         }
 
         public static EntitySQLMapping.Constr constructor() {
@@ -327,7 +327,7 @@ namespace genrap.fileformat.types.erschema {
             }
 
             public virtual UntypedConstr asUntyped() {
-                return new UntypedConstr(new _StructConstr(this));
+                return new UntypedConstr(new FieldConstr(this));
             }
 
             /// <summary>
@@ -339,11 +339,11 @@ namespace genrap.fileformat.types.erschema {
                 return EntitySQLMapping.create(this.sqlTableVal, this.attrsVal, this.pkColsVal, this.sqlTableQueryVal, this.filterVal, this.unionVal, this.userDefColsVal, this.driverVal, this.hasExtFilterVal);
             }
 
-            public class _StructConstr : StructConstr {
+            public class FieldConstr : StructConstr {
                 [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
                 private EntitySQLMapping.Constr constr;
 
-                public _StructConstr(EntitySQLMapping.Constr constr) {
+                public FieldConstr(EntitySQLMapping.Constr constr) {
                     this.constr = constr;
                 }
 
@@ -421,7 +421,7 @@ namespace genrap.fileformat.types.erschema {
 
                 /// <summary>
                 /// Fields must be supplied strictly in index order 0 to 8, one call per field.
-                /// These indices must match the ones in _SchemaTraverser.tryGetField, or a written
+                /// These indices must match the ones in FieldTraverser.tryGetField, or a written
                 /// record would be read back into the wrong fields. Each call first finishes the
                 /// previous field and then returns a fresh sub-builder for the next one. A call
                 /// after index 8 throws.
@@ -508,11 +508,11 @@ namespace genrap.fileformat.types.erschema {
             }
         }
 
-        public class _SchemaTraverser : StructTraverser {
+        public class FieldTraverser : StructTraverser {
             [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
             private EntitySQLMapping obj;
 
-            public _SchemaTraverser(EntitySQLMapping obj) {
+            public FieldTraverser(EntitySQLMapping obj) {
                 this.obj = obj;
             }
 

@@ -149,7 +149,7 @@ namespace genrap.fileformat.types.repository {
         }
         
         public virtual SchemaTraverser traverser() {
-            return new SchemaTraverser(new _StructTrav_1(this));
+            return new SchemaTraverser(new StructTraverserImpl(this));
         }
         
         [JavaFlags(25)]
@@ -195,7 +195,7 @@ namespace genrap.fileformat.types.repository {
             }
             
             public virtual UntypedConstr asUntyped() {
-                return new UntypedConstr(new _StructConstr_1(this));
+                return new UntypedConstr(new StructConstrImpl(this));
             }
             
             /// <summary>
@@ -222,7 +222,7 @@ namespace genrap.fileformat.types.repository {
             [JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
             [JavaFlags(32)]
             [InnerAttribute()]
-            public class _StructConstr_1 : StructConstr {
+            public class StructConstrImpl : StructConstr {
                 [EditorBrowsable(EditorBrowsableState.Never)]
                 [JavaFlags(32770)]
                 private Constr outer;
@@ -303,7 +303,7 @@ namespace genrap.fileformat.types.repository {
                     this.outer.isDone = true;
                 }
                 
-                public _StructConstr_1(Constr a) : base() {
+                public StructConstrImpl(Constr a) : base() {
                     if (a == null) {
                         // Called on a null value only to raise the runtime's null-reference error,
                         // so a null outer builder is rejected here.
@@ -329,7 +329,7 @@ namespace genrap.fileformat.types.repository {
         [JavaFlags(32)]
         [JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
         [InnerAttribute()]
-        public class _StructTrav_1 : StructTraverser {
+        public class StructTraverserImpl : StructTraverser {
             [JavaFlags(32770)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             private ReportRepository outer;
@@ -356,7 +356,7 @@ namespace genrap.fileformat.types.repository {
                 return false;
             }
             
-            public _StructTrav_1(ReportRepository a) : base() {
+            public StructTraverserImpl(ReportRepository a) : base() {
                 if (a == null) {
                     ObjectImpl.getClass(a);
                 }

@@ -199,7 +199,7 @@ namespace genrap.fileformat.types.repository {
         }
         
         public virtual SchemaTraverser traverser() {
-            return new SchemaTraverser(new _StructTrav_1(this));
+            return new SchemaTraverser(new StructTraverserImpl(this));
         }
         
         [JavaFlags(25)]
@@ -251,7 +251,7 @@ namespace genrap.fileformat.types.repository {
             }
             
             public virtual UntypedConstr asUntyped() {
-                return new UntypedConstr(new _StructConstr_1(this));
+                return new UntypedConstr(new StructConstrImpl(this));
             }
             
             public virtual ReposedReport dispose() {
@@ -274,7 +274,7 @@ namespace genrap.fileformat.types.repository {
             [JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
             [JavaFlags(32)]
             [InnerAttribute()]
-            public class _StructConstr_1 : StructConstr {
+            public class StructConstrImpl : StructConstr {
                 [EditorBrowsable(EditorBrowsableState.Never)]
                 [JavaFlags(32770)]
                 private Constr outer;
@@ -372,7 +372,7 @@ namespace genrap.fileformat.types.repository {
                     this.outer.isDone = true;
                 }
                 
-                public _StructConstr_1(Constr a) : base() {
+                public StructConstrImpl(Constr a) : base() {
                     if (a == null) {
                         ObjectImpl.getClass(a);
                     }
@@ -396,7 +396,7 @@ namespace genrap.fileformat.types.repository {
         [JavaFlags(32)]
         [JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
         [InnerAttribute()]
-        public class _StructTrav_1 : StructTraverser {
+        public class StructTraverserImpl : StructTraverser {
             [JavaFlags(32770)]
             [EditorBrowsable(EditorBrowsableState.Never)]
             private ReposedReport outer;
@@ -428,7 +428,7 @@ namespace genrap.fileformat.types.repository {
                 return false;
             }
             
-            public _StructTrav_1(ReposedReport a) : base() {
+            public StructTraverserImpl(ReposedReport a) : base() {
                 if (a == null) {
                     ObjectImpl.getClass(a);
                 }
