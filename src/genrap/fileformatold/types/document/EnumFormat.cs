@@ -158,9 +158,9 @@ namespace genrap.fileformatold.types.document
 
         public virtual SchemaTraverser traverser()
         {
-            return new SchemaTraverser(new __StructTraverser(this));
+            return new SchemaTraverser(new FieldTraverser(this));
         }
-        private class __StructTraverser : schema.runtime.accessors.traversers.StructTraverser
+        private class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser
         {
             EnumFormat that;
             public SchemaTraverser tryGetField(int fieldIndex)
@@ -182,7 +182,7 @@ namespace genrap.fileformatold.types.document
                 // Neither field has a default, so every field is reported as explicitly present.
                 return false;
             }
-            public __StructTraverser (EnumFormat that)  {
+            public FieldTraverser (EnumFormat that)  {
                 this.that = that;
             }
         }
@@ -215,9 +215,9 @@ namespace genrap.fileformatold.types.document
             /// </summary>
             public virtual UntypedConstr asUntyped()
             {
-                return new UntypedConstr(new __StructConstr(this));
+                return new UntypedConstr(new FieldConstr(this));
             }
-            private class __StructConstr : schema.runtime.accessors.constructors.StructConstr
+            private class FieldConstr : schema.runtime.accessors.constructors.StructConstr
             {
                 EnumFormat.Constr that;
                 private void disposePrevious()
@@ -293,7 +293,7 @@ namespace genrap.fileformatold.types.document
                     // proceed.
                     that.isDone = true;
                 }
-                public __StructConstr (EnumFormat.Constr that)  {
+                public FieldConstr (EnumFormat.Constr that)  {
                     this.that = that;
                 }}/*Constructor class*/
 
@@ -475,9 +475,9 @@ namespace genrap.fileformatold.types.document
 
         public virtual SchemaTraverser traverser()
         {
-            return new SchemaTraverser(new __VariantTraverser(this));
+            return new SchemaTraverser(new VariantTraverserImpl(this));
         }
-        private class __VariantTraverser : schema.runtime.accessors.traversers.VariantTraverser
+        private class VariantTraverserImpl : schema.runtime.accessors.traversers.VariantTraverser
         {
             EnumDefault that;
             public SchemaTraverser tryGetValue()
@@ -511,7 +511,7 @@ namespace genrap.fileformatold.types.document
                     throw SchemaException.err();
                 }
             }
-            public __VariantTraverser (EnumDefault that)  {
+            public VariantTraverserImpl (EnumDefault that)  {
                 this.that = that;
             }
         }
@@ -542,9 +542,9 @@ namespace genrap.fileformatold.types.document
             /// </summary>
             public virtual UntypedConstr asUntyped()
             {
-                return new UntypedConstr(new __VariantConstr(this));
+                return new UntypedConstr(new VariantConstrImpl(this));
             }
-            private class __VariantConstr : schema.runtime.accessors.constructors.VariantConstr
+            private class VariantConstrImpl : schema.runtime.accessors.constructors.VariantConstr
             {
                 EnumDefault.Constr that;
                 public UntypedConstr typedVariantConstr(String variantName)
@@ -599,7 +599,7 @@ namespace genrap.fileformatold.types.document
                         throw SchemaException.err();
                     }
                 }
-                public __VariantConstr (EnumDefault.Constr that)  {
+                public VariantConstrImpl (EnumDefault.Constr that)  {
                     this.that = that;
                 }}/*Constructor class*/
 

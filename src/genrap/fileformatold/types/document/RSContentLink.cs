@@ -226,7 +226,7 @@ namespace genrap.fileformatold.types.document {
 
 		/// <summary><em>Traverser</em> associated with this data type.</summary>
 		public virtual SchemaTraverser traverser() {
-			return new SchemaTraverser(new _StructTraverser(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 
 		/// <summary>
@@ -245,7 +245,7 @@ namespace genrap.fileformatold.types.document {
 			return base.MemberwiseClone();
 		}
 
-		public class _StructTraverser : StructTraverser {
+		public class FieldTraverser : StructTraverser {
 			private readonly RSContentLink this_;
 
 			/// <summary>
@@ -286,7 +286,7 @@ namespace genrap.fileformatold.types.document {
 				}
 			}
 
-			public _StructTraverser(RSContentLink a) {
+			public FieldTraverser(RSContentLink a) {
 				this_ = a;
 			}
 			
@@ -336,7 +336,7 @@ namespace genrap.fileformatold.types.document {
 			}
 
 			public virtual UntypedConstr asUntyped() {
-				return new UntypedConstr(new _StructConstr(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 
 			public virtual RSContentLink dispose() {
@@ -353,7 +353,7 @@ namespace genrap.fileformatold.types.document {
 				return global::com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 
-			public class _StructConstr : StructConstr {
+			public class FieldConstr : StructConstr {
 				readonly Constr this_;
 
 				/// <summary>
@@ -463,7 +463,7 @@ namespace genrap.fileformatold.types.document {
 					this_.isDone = true;
 				}
 
-				public _StructConstr(Constr a) {
+				public FieldConstr(Constr a) {
 					this_ = a;
 				}
 				

@@ -122,7 +122,7 @@ namespace genrap.fileformatold.types.document {
 
 		/// <summary><em>Traverser</em> associated with this data type.</summary>
 		public virtual SchemaTraverser traverser() {
-			return new SchemaTraverser(new _ArrayTraverser(this));
+			return new SchemaTraverser(new ElemTraverser(this));
 		}
 
 		/// <summary>
@@ -141,7 +141,7 @@ namespace genrap.fileformatold.types.document {
 			return base.MemberwiseClone();
 		}
 
-		public class _ArrayTraverser : ArrayTraverser {
+		public class ElemTraverser : ArrayTraverser {
 			private int index;
 			readonly RSContentLinks this_;
 
@@ -159,7 +159,7 @@ namespace genrap.fileformatold.types.document {
 				return index < this_.size();
 			}
 
-			public _ArrayTraverser(RSContentLinks a) {
+			public ElemTraverser(RSContentLinks a) {
 				this_ = a;
 				index = 0;
 			}
@@ -197,7 +197,7 @@ namespace genrap.fileformatold.types.document {
 			}
 
 			public virtual UntypedConstr asUntyped() {
-				return new UntypedConstr(new _ArrayConstr(this));
+				return new UntypedConstr(new ElemConstr(this));
 			}
 
 			/// <summary>
@@ -208,7 +208,7 @@ namespace genrap.fileformatold.types.document {
 				return constructed;
 			}
 
-			public class _ArrayConstr : ArrayConstr {
+			public class ElemConstr : ArrayConstr {
 				private RSContentLink.Constr nextOrNull;
 				readonly RSContentLinks.Constr this_;
 
@@ -236,7 +236,7 @@ namespace genrap.fileformatold.types.document {
 					this_.isDone = true;
 				}
 
-				public _ArrayConstr(RSContentLinks.Constr a) {
+				public ElemConstr(RSContentLinks.Constr a) {
 					this_ = a;
 					nextOrNull = null;
 				}

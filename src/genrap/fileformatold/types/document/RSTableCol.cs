@@ -112,7 +112,7 @@ namespace genrap.fileformatold.types.document {
       }
 
       public virtual UntypedConstr asUntyped() {
-        return new UntypedConstr(new StructConstr_0(this));
+        return new UntypedConstr(new FieldConstr(this));
       }
 
       public virtual RSTableCol dispose() {
@@ -122,10 +122,10 @@ namespace genrap.fileformatold.types.document {
       }
 
       // Constructor for variable of type Option of Length
-      public class StructConstr_0 : StructConstr {
+      public class FieldConstr : StructConstr {
         private readonly Constr ctor;
 
-        public StructConstr_0(Constr ctor) {
+        public FieldConstr(Constr ctor) {
           this.ctor = ctor;
         }
 

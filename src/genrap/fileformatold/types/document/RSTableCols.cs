@@ -132,7 +132,7 @@ namespace genrap.fileformatold.types.document {
       }
 
       public virtual UntypedConstr asUntyped() {
-        return new UntypedConstr(new ArrayConstr_0(this));
+        return new UntypedConstr(new ElemConstr(this));
       }
 
       public virtual RSTableCols dispose() {
@@ -141,7 +141,7 @@ namespace genrap.fileformatold.types.document {
       }
 
       // Array constructor for the elements of type RSTableCol in RSTableCols
-      public class ArrayConstr_0 : ArrayConstr {
+      public class ElemConstr : ArrayConstr {
 
         /// <summary>
         /// Element still being built; it is appended only when the next element starts or done is
@@ -150,7 +150,7 @@ namespace genrap.fileformatold.types.document {
         private RSTableCol.Constr nextOrNull = null;
         private readonly Constr ctor;
 
-        public ArrayConstr_0(Constr ctor) {
+        public ElemConstr(Constr ctor) {
           this.ctor = ctor;
         }
 

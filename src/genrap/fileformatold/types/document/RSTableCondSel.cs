@@ -158,7 +158,7 @@ namespace genrap.fileformatold.types.document {
       }
 
       public virtual UntypedConstr asUntyped() {
-        return new UntypedConstr(new StructConstr_0(this));
+        return new UntypedConstr(new FieldConstr(this));
       }
 
       public virtual RSTableCondSel dispose() {
@@ -167,10 +167,10 @@ namespace genrap.fileformatold.types.document {
         return RSTableCondSel.create(posVal, beginVal, endVal);
       }
 
-      public class StructConstr_0 : StructConstr {
+      public class FieldConstr : StructConstr {
         private readonly Constr ctor;
 
-        public StructConstr_0(Constr ctor) {
+        public FieldConstr(Constr ctor) {
           this.ctor = ctor;
         }
 

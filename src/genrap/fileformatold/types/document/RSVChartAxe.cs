@@ -262,7 +262,7 @@ namespace genrap.fileformatold.types.document {
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new _RSVChartAxe_StructTraverser(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 		
 		
@@ -331,7 +331,7 @@ namespace genrap.fileformatold.types.document {
 			/// <summary> Returns this object as a generic untyped constructor. </summary>
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new _RSVChartAxe_Constr_StructConstr(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 			
 			/// <summary> Disposes this constructor, creating a new immutable object; throws an exception
@@ -363,7 +363,7 @@ namespace genrap.fileformatold.types.document {
 			[com.ms.vjsharp.cor.InnerAttribute]
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[com.ms.vjsharp.cor.JavaFlags(32)]
-			public class _RSVChartAxe_Constr_StructConstr:StructConstr
+			public class FieldConstr:StructConstr
 			{
 				[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 				[com.ms.vjsharp.cor.JavaFlags(32770)]
@@ -421,7 +421,7 @@ namespace genrap.fileformatold.types.document {
 				/// <summary> Returns an untyped constructor for the field ordered next. </summary>
 				public virtual UntypedConstr nextFieldConstr()
 				{
-					_RSVChartAxe_Constr_StructConstr _r0 = this;
+					FieldConstr _r0 = this;
 					_r0.disposePrevious();
 					
 					// The post-increment hands out field `next` and advances the counter. The next
@@ -452,7 +452,7 @@ namespace genrap.fileformatold.types.document {
 				/// <summary> Skips the field ordered next, which has been defined to be optional. </summary>
 				public virtual void skipNextOptField()
 				{
-					_RSVChartAxe_Constr_StructConstr _r0 = this;
+					FieldConstr _r0 = this;
 					_r0.disposePrevious();
 					
 					switch (__context.next++)
@@ -471,7 +471,7 @@ namespace genrap.fileformatold.types.document {
 				/// <summary> Skips the field ordered next, which has been defined to be default. </summary>
 				public virtual void skipNextDefField()
 				{
-					_RSVChartAxe_Constr_StructConstr _r0 = this;
+					FieldConstr _r0 = this;
 					_r0.disposePrevious();
 					
 					switch (__context.next++)
@@ -492,7 +492,7 @@ namespace genrap.fileformatold.types.document {
 				public virtual void  done()
 				{
 					bool __true = true;
-					_RSVChartAxe_Constr_StructConstr _r0 = this;
+					FieldConstr _r0 = this;
 					// XOR with true is the negation, so calling done a second time throws.
 					SchemaException.ensure(__context.isDone ^ __true);
 					
@@ -506,7 +506,7 @@ namespace genrap.fileformatold.types.document {
 					__context.isDone = true;
 				}
 				
-				public _RSVChartAxe_Constr_StructConstr(Constr enclosing_instance)
+				public FieldConstr(Constr enclosing_instance)
 				{
 					__context = enclosing_instance;
 				}
@@ -529,7 +529,7 @@ namespace genrap.fileformatold.types.document {
 		[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
 		[com.ms.vjsharp.cor.JavaFlags(32)]
 		[com.ms.vjsharp.cor.InnerAttribute]
-		public class _RSVChartAxe_StructTraverser:StructTraverser
+		public class FieldTraverser:StructTraverser
 		{
 			[com.ms.vjsharp.cor.JavaFlags(32770)]
 			[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -574,7 +574,7 @@ namespace genrap.fileformatold.types.document {
 				}
 			}
 			
-			public _RSVChartAxe_StructTraverser(RSVChartAxe enclosing_instance)
+			public FieldTraverser(RSVChartAxe enclosing_instance)
 			{
 				__context = enclosing_instance;
 			}

@@ -162,7 +162,7 @@ namespace genrap.fileformatold.types.document {
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new _RSVChartAxes_StructTraverser(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 		
 		
@@ -213,7 +213,7 @@ namespace genrap.fileformatold.types.document {
 			/// <summary> Returns this object as a generic untyped constructor. </summary>
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new _RSVChartAxes_Constr_StructConstr(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 			
 			/// <summary> Disposes this constructor, creating a new immutable object; throws an exception
@@ -245,7 +245,7 @@ namespace genrap.fileformatold.types.document {
 			[com.ms.vjsharp.cor.InnerAttribute]
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[com.ms.vjsharp.cor.JavaFlags(32)]
-			public class _RSVChartAxes_Constr_StructConstr:StructConstr
+			public class FieldConstr:StructConstr
 			{
 				[com.ms.vjsharp.cor.JavaFlags(32770)]
 				[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -282,7 +282,7 @@ namespace genrap.fileformatold.types.document {
 				/// <summary> Returns an untyped constructor for the field ordered next. </summary>
 				public virtual UntypedConstr nextFieldConstr()
 				{
-					_RSVChartAxes_Constr_StructConstr _r0 = this;
+					FieldConstr _r0 = this;
 					_r0.disposePrevious();
 					
 					switch (__context.next++)
@@ -302,7 +302,7 @@ namespace genrap.fileformatold.types.document {
 				/// <summary> Skips the field ordered next, which has been defined to be optional. </summary>
 				public virtual void skipNextOptField()
 				{
-					_RSVChartAxes_Constr_StructConstr _r0 = this;
+					FieldConstr _r0 = this;
 					_r0.disposePrevious();
 					
 					// Neither field is optional, so this always throws. The counter is still
@@ -327,7 +327,7 @@ namespace genrap.fileformatold.types.document {
 				public virtual void  done()
 				{
 					bool __true = true;
-					_RSVChartAxes_Constr_StructConstr _r0 = this;
+					FieldConstr _r0 = this;
 					// XOR with true negates isDone, so calling done twice is rejected.
 					SchemaException.ensure(__context.isDone ^ __true);
 					
@@ -340,7 +340,7 @@ namespace genrap.fileformatold.types.document {
 					__context.isDone = true;
 				}
 				
-				public _RSVChartAxes_Constr_StructConstr(Constr enclosing_instance)
+				public FieldConstr(Constr enclosing_instance)
 				{
 					__context = enclosing_instance;
 				}
@@ -363,7 +363,7 @@ namespace genrap.fileformatold.types.document {
 		[com.ms.vjsharp.cor.JavaFlags(32)]
 		[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
 		[com.ms.vjsharp.cor.InnerAttribute]
-		public class _RSVChartAxes_StructTraverser:StructTraverser
+		public class FieldTraverser:StructTraverser
 		{
 			[com.ms.vjsharp.cor.JavaFlags(32770)]
 			[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -389,7 +389,7 @@ namespace genrap.fileformatold.types.document {
 				return false;
 			}
 			
-			public _RSVChartAxes_StructTraverser(RSVChartAxes enclosing_instance)
+			public FieldTraverser(RSVChartAxes enclosing_instance)
 			{
 				__context = enclosing_instance;
 			}
