@@ -41,7 +41,7 @@ namespace genrap.fileformatold.types.erschema
         private readonly FunctionMapping functions;
         /// <summary>
         /// Value used for functions when a Constr skips that field as defaulted. The Constr also
-        /// compares against it in _Traverser.isDefault.
+        /// compares against it in FieldTraverser.isDefault.
         /// </summary>
         private static readonly FunctionMapping DEFAULT_FUNCTIONS_VALUE = FunctionMapping.EMPTY;
         /// <summary>
@@ -241,7 +241,7 @@ namespace genrap.fileformatold.types.erschema
         /// <returns>A <see cref="SchemaTraverser">SchemaTraverser</see> over the fields of this object.</returns>
         public virtual SchemaTraverser traverser()
         {
-            return new SchemaTraverser(new _Traverser(this));
+            return new SchemaTraverser(new FieldTraverser(this));
         }
 
         /// <summary>
@@ -302,7 +302,7 @@ namespace genrap.fileformatold.types.erschema
             /// <returns>An <see cref="schema.runtime.accessors.constructors.UntypedConstr">UntypedConstr</see> that represents this <see cref="Constr">Constr</see> instance.</returns>
             public virtual UntypedConstr asUntyped()
             {
-                return new UntypedConstr(new _StructConstr(this));
+                return new UntypedConstr(new FieldConstr(this));
             }
 
             /// <summary>
@@ -331,7 +331,7 @@ namespace genrap.fileformatold.types.erschema
             /// <summary>
             /// Class that implements an unsafe StructConstr interface for <code>this</code> instance containing step-by-step mutation methods for incrementally defining the values of <code>this</code> instance.
             /// </summary>
-            public class _StructConstr : StructConstr
+            public class FieldConstr : StructConstr
             {
                 /// <summary>
                 ///  Reference to the <see cref="Constr">Constr</see> instance being mutated.
@@ -435,7 +435,7 @@ namespace genrap.fileformatold.types.erschema
                     this.etc.isDone = true;
                 }
 
-                public _StructConstr(Constr enclosing_instance)
+                public FieldConstr(Constr enclosing_instance)
                 {
                     this.etc = enclosing_instance;
                     if (enclosing_instance == null)
@@ -463,7 +463,7 @@ namespace genrap.fileformatold.types.erschema
         /// <summary>
         /// Class that implements the SchemaTraverser over the fields of the enclosing instance.
         /// </summary>
-        public class _Traverser : StructTraverser
+        public class FieldTraverser : StructTraverser
         {
             /// <summary>
             ///  Reference to the object instance being traversed.
@@ -504,7 +504,7 @@ namespace genrap.fileformatold.types.erschema
                 return false;
             }
 
-            public _Traverser(ODDLCompact enclosing_instance)
+            public FieldTraverser(ODDLCompact enclosing_instance)
             {
                 this.etd = enclosing_instance;
                 if (enclosing_instance == null)

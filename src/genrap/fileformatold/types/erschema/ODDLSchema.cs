@@ -185,7 +185,7 @@ namespace genrap.fileformatold.types.erschema
         /// <returns>A <see cref="SchemaTraverser">SchemaTraverser</see> over the fields of this object.</returns>
         public virtual SchemaTraverser traverser()
         {
-            return new SchemaTraverser(new _Traverser(this));
+            return new SchemaTraverser(new FieldTraverser(this));
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace genrap.fileformatold.types.erschema
             /// <returns>An <see cref="schema.runtime.accessors.constructors.UntypedConstr">UntypedConstr</see> that represents this <see cref="Constr">Constr</see> instance.</returns>
             public virtual UntypedConstr asUntyped()
             {
-                return new UntypedConstr(new _StructConstr(this));
+                return new UntypedConstr(new FieldConstr(this));
             }
 
             /// <summary>
@@ -266,7 +266,7 @@ namespace genrap.fileformatold.types.erschema
             /// <summary>
             /// Class that implements an unsafe StructConstr interface for <code>this</code> instance containing step-by-step mutation methods for incrementally defining the values of <code>this</code> instance.
             /// </summary>
-            public class _StructConstr : StructConstr
+            public class FieldConstr : StructConstr
             {
                 /// <summary>
                 ///  Reference to the <see cref="Constr">Constr</see> instance being mutated.
@@ -344,7 +344,7 @@ namespace genrap.fileformatold.types.erschema
                     this.ete.isDone = true;
                 }
 
-                public _StructConstr(Constr enclosing_instance)
+                public FieldConstr(Constr enclosing_instance)
                 {
                     this.ete = enclosing_instance;
                     if (enclosing_instance == null)
@@ -371,7 +371,7 @@ namespace genrap.fileformatold.types.erschema
         /// <summary>
         /// Class that implements the SchemaTraverser over the fields of the enclosing instance.
         /// </summary>
-        public class _Traverser : StructTraverser
+        public class FieldTraverser : StructTraverser
         {
             /// <summary>
             ///  Reference to the object instance being traversed.
@@ -400,7 +400,7 @@ namespace genrap.fileformatold.types.erschema
                 return false;
             }
 
-            public _Traverser(ODDLSchema enclosing_instance)
+            public FieldTraverser(ODDLSchema enclosing_instance)
             {
                 this.etf = enclosing_instance;
                 if (enclosing_instance == null)

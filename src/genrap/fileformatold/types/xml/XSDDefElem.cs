@@ -204,7 +204,7 @@ namespace genrap.fileformatold.types.xml
 
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new _Prec(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 
 		[JavaFlags(25)]
@@ -261,7 +261,7 @@ namespace genrap.fileformatold.types.xml
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new _Prec(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 
 			/// <summary>
@@ -291,7 +291,7 @@ namespace genrap.fileformatold.types.xml
 			[Inner]
 			[JavaFlags(32)]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
-			public class _Prec : StructConstr
+			public class FieldConstr : StructConstr
 			{
 				[EditorBrowsable(EditorBrowsableState.Never)]
 				[JavaFlags(32770)]
@@ -387,7 +387,7 @@ namespace genrap.fileformatold.types.xml
 					owner.isDone = true;
 				}
 
-				public _Prec(Constr owner)
+				public FieldConstr(Constr owner)
 				{
 					this.owner = owner;
 					// A null owner is not rejected here; the call inside only touches the null
@@ -417,7 +417,7 @@ namespace genrap.fileformatold.types.xml
 		[Inner]
 		[JavaFlags(32)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
-		public class _Prec : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{
 			[EditorBrowsable(EditorBrowsableState.Never)]
 			[JavaFlags(32770)]
@@ -450,7 +450,7 @@ namespace genrap.fileformatold.types.xml
 				return false;
 			}
 
-			public _Prec(XSDDefElem owner)
+			public FieldTraverser(XSDDefElem owner)
 			{
 				this.owner = owner;
 				if (owner == null)

@@ -167,7 +167,7 @@ namespace genrap.fileformatold.types.xml
 
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new _Prec(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 
 		[JavaFlags(25)]
@@ -218,7 +218,7 @@ namespace genrap.fileformatold.types.xml
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new _Prec(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 
 			/// <summary>
@@ -247,7 +247,7 @@ namespace genrap.fileformatold.types.xml
 			[Inner]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[JavaFlags(32)]
-			public class _Prec : StructConstr
+			public class FieldConstr : StructConstr
 			{
 				[JavaFlags(32770)]
 				[EditorBrowsable(EditorBrowsableState.Never)]
@@ -334,7 +334,7 @@ namespace genrap.fileformatold.types.xml
 					owner.isDone = true;
 				}
 
-				public _Prec(Constr owner)
+				public FieldConstr(Constr owner)
 				{
 					this.owner = owner;
 					if (owner == null)
@@ -362,7 +362,7 @@ namespace genrap.fileformatold.types.xml
 		[Inner]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
 		[JavaFlags(32)]
-		public class _Prec : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{
 			[JavaFlags(32770)]
 			[EditorBrowsable(EditorBrowsableState.Never)]
@@ -391,7 +391,7 @@ namespace genrap.fileformatold.types.xml
 				return false;
 			}
 
-			public _Prec(XSDElem owner)
+			public FieldTraverser(XSDElem owner)
 			{
 				this.owner = owner;
 				if (owner == null)
