@@ -54,7 +54,7 @@ namespace genrap.logic.appliers
 		
 		private AppCmd.MMIntf createAppMM()
 		{
-			return new _MMIntf(this);
+			return new AppMM(this);
 		}
 		
 		/// <summary>
@@ -118,12 +118,12 @@ namespace genrap.logic.appliers
 			appDoc = appDoc.setMainMenu(menu);
 		}
 
-        public class _MMIntf : AppCmd.MMIntf
+        public class AppMM : AppCmd.MMIntf
         {
             private readonly AppApplier _enclosing;
         
             
-            public _MMIntf(AppApplier _enclosing)
+            public AppMM(AppApplier _enclosing)
             {
                 this._enclosing = _enclosing;
             }

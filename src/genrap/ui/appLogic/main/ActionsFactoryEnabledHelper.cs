@@ -321,7 +321,7 @@ namespace genrap.ui.appLogic.main
       else if (action.isDeleteYLabel())
         return new ChartDeleteYLabelFilter();
       else if (action.isEditBackground())
-        return new _FilterEditBackground();
+        return new ChartEditBackgroundFilter();
       else if (action.isEditCondSel())
         return getLogicEnabledFilter();
       else if (action.isEditData())
@@ -776,7 +776,7 @@ namespace genrap.ui.appLogic.main
     /// Editing the chart background needs a chart whose background is shown, as for deleting it
     /// (ChartDeleteBackgroundFilter); the other chart element editors follow the same rule.
     /// </summary>
-    public class _FilterEditBackground : Filter
+    public class ChartEditBackgroundFilter : Filter
     {
       public virtual object filter(object o)
       {

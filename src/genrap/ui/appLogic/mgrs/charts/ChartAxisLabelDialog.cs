@@ -40,7 +40,7 @@ namespace genrap.ui.appLogic.mgrs.charts
         {
             // Assigned before the other fields so createPanel can pass it to the tab control as a
             // no-op tab-change handler.
-            EMPTY_ARG_PROC = new _EMPTY_ARG_PROC(this);
+            EMPTY_ARG_PROC = new EmptyArgProc(this);
             this.pc = pc;
             this.cFactory = cFactory;
             this.dictionary = dictionary;
@@ -161,14 +161,14 @@ namespace genrap.ui.appLogic.mgrs.charts
         }
 
         [InnerAttribute,JavaFlags(32)]
-        public class _EMPTY_ARG_PROC : ArgProc
+        public class EmptyArgProc : ArgProc
         {
             [EditorBrowsable(EditorBrowsableState.Never)]
             private ChartAxisLabelDialog owner;
 
             public virtual void run(Object o) { }
 
-            public _EMPTY_ARG_PROC(ChartAxisLabelDialog owner0)
+            public EmptyArgProc(ChartAxisLabelDialog owner0)
             {
                 this.owner = owner0;
                 if ((owner0 == null))

@@ -16,7 +16,7 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
         {
             this.dataSource = dataSource;
             // Save the listener to remove it on dispose.
-            disp = params_.addListener(new _AnonymousProc(this, params_));
+            disp = params_.addListener(new CacheRefresher(this, params_));
         }
 
         private void refreshCache(genrap.ui.appLogic.mgrs.prompting.types.ParameterKeySet keys)
@@ -104,9 +104,9 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs
 
         
         
-         private class _AnonymousProc : Proc
+         private class CacheRefresher : Proc
         {
-            public _AnonymousProc(PromptingDS enclosing_, Model params_)
+            public CacheRefresher(PromptingDS enclosing_, Model params_)
             {
                 this.enclosing_ = enclosing_;
                 this.params_ = params_;
