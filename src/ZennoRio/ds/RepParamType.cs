@@ -138,7 +138,7 @@ namespace ZennoRio.ds {
                 if (outer.isBoolean()) return null;
                 if (outer.isText()) return null;
                 if (outer.isDatetime()) return null;
-                if (outer.isEntity()) return new SchemaTraverserAnon0(this);
+                if (outer.isEntity()) return new EntityTraverser(this);
                 throw SchemaException.err();
             }
             public virtual String getVariantName() {
@@ -155,7 +155,7 @@ namespace ZennoRio.ds {
             }
             [InnerAttribute()]
             [JavaFlags(32)]
-            public class SchemaTraverserAnon0 : SchemaTraverser {
+            public class EntityTraverser : SchemaTraverser {
                 [EditorBrowsable(EditorBrowsableState.Never)]
                 [JavaFlags(32770)]
                 readonly Traverser outer;
@@ -163,7 +163,7 @@ namespace ZennoRio.ds {
                     return SimpleVal.createString(outer.outer.asEntity());
                 }
                 public override bool schemaIsSimple() { return true; }
-                public SchemaTraverserAnon0(Traverser outer) {
+                public EntityTraverser(Traverser outer) {
                     this.outer = outer;
                     if (outer == null) ObjectImpl.getClass(outer);
                 }
@@ -186,7 +186,7 @@ namespace ZennoRio.ds {
             RepParamType resultOrNull = null;
             [InnerAttribute()]
             [JavaFlags(32)]
-            public class VariantConstrAnon0 : VariantConstr {
+            public class UntypedVariantConstr : VariantConstr {
                 [EditorBrowsable(EditorBrowsableState.Never)]
                 [JavaFlags(32770)]
                 readonly Constr outer;
@@ -247,13 +247,13 @@ namespace ZennoRio.ds {
                         throw SchemaException.err();
                     }
                 }
-                public VariantConstrAnon0(Constr outer) {
+                public UntypedVariantConstr(Constr outer) {
                     this.outer = outer;
                     if (outer == null) ObjectImpl.getClass(outer);
                 }
             }
             public virtual UntypedConstr asUntyped() {
-                return new UntypedConstr(new VariantConstrAnon0(this));
+                return new UntypedConstr(new UntypedVariantConstr(this));
             }
             public virtual RepParamType dispose() {
                 // Fails unless done has produced a result.

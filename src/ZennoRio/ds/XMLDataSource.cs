@@ -231,7 +231,7 @@ namespace ZennoRio.ds {
             Products productsVal;
             [InnerAttribute()]
             [JavaFlags(32)]
-            public class StructConstrAnon : StructConstr {
+            public class UntypedStructConstr : StructConstr {
                 [JavaFlags(32770)]
                 [EditorBrowsable(EditorBrowsableState.Never)]
                 readonly Constr outer;
@@ -298,13 +298,13 @@ namespace ZennoRio.ds {
                     disposePrevious();
                     outer.isDone = true;
                 }
-                public StructConstrAnon(Constr outer) {
+                public UntypedStructConstr(Constr outer) {
                     this.outer = outer;
                     if (outer == null) ObjectImpl.getClass(outer);
                 }
             }
             public virtual UntypedConstr asUntyped() {
-                return new UntypedConstr(new StructConstrAnon(this));
+                return new UntypedConstr(new UntypedStructConstr(this));
             }
             public virtual XMLDataSource dispose() {
                 // dispose before done fails; create re-checks that no field value is null.
