@@ -228,7 +228,7 @@ namespace genrap.fileformat.types.@base
 
             public virtual UntypedConstr asUntyped()
             {
-                return new UntypedConstr((VariantConstr)new Constr.Color_constr_variant_constr_imp1(this));
+                return new UntypedConstr((VariantConstr)new Constr.VariantConstrImpl(this));
             }
 
             /// <summary>
@@ -257,7 +257,7 @@ namespace genrap.fileformat.types.@base
             [InnerAttribute]
             [JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
             [JavaFlags(32)]
-            public class Color_constr_variant_constr_imp1 : VariantConstr
+            public class VariantConstrImpl : VariantConstr
             {
                 [EditorBrowsable(EditorBrowsableState.Never)]
                 [JavaFlags(32770)]
@@ -319,7 +319,7 @@ namespace genrap.fileformat.types.@base
                     }
                 }
 
-                public Color_constr_variant_constr_imp1(Constr outer)
+                public VariantConstrImpl(Constr outer)
                 {
                     this.__Constr_this = outer;
                     if (outer == null)

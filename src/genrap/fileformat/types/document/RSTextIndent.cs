@@ -195,7 +195,7 @@ namespace genrap.fileformat.types.document
             [InnerAttribute]
             [JavaFlags(32)]
             [JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
-            public class Constr_VariantConstr : VariantConstr
+            public class VariantConstrImpl : VariantConstr
             {
                 [JavaFlags(32770)]
                 [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
@@ -267,7 +267,7 @@ namespace genrap.fileformat.types.document
                     }
                 }
 
-                public Constr_VariantConstr(Constr a)
+                public VariantConstrImpl(Constr a)
                 {
                     this.outerThis = a;
                     if (a == null)
@@ -292,7 +292,7 @@ namespace genrap.fileformat.types.document
             #region ==================== методы по работе с результатом ====================
             public virtual UntypedConstr asUntyped()
             {
-                return new UntypedConstr(new Constr_VariantConstr(this));
+                return new UntypedConstr(new VariantConstrImpl(this));
             }
 
             /// <summary>
@@ -391,14 +391,14 @@ namespace genrap.fileformat.types.document
         #region ==================== traverser ====================
         public virtual SchemaTraverser traverser()
         {
-            return new SchemaTraverser(new RSTextIndent_VariantTraverser(this));
+            return new SchemaTraverser(new VariantTraverserImpl(this));
         }
         #endregion
 
         [InnerAttribute]
         [JavaFlags(32)]
         [JavaInterfaces("1;schema/runtime/accessors/traversers/VariantTraverser;")]
-        public class RSTextIndent_VariantTraverser : VariantTraverser
+        public class VariantTraverserImpl : VariantTraverser
         {
             [JavaFlags(32770)]
             [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
@@ -439,7 +439,7 @@ namespace genrap.fileformat.types.document
                     throw SchemaException.err();
             }
 
-            public RSTextIndent_VariantTraverser(RSTextIndent a)
+            public VariantTraverserImpl(RSTextIndent a)
             {
                 this.outerThis = a;
                 if (a == null)

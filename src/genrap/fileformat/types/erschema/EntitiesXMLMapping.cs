@@ -276,7 +276,7 @@ namespace genrap.fileformat.types.erschema
 
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new EntitiesXMLMapping_Traverser(this));
+			return new SchemaTraverser(new ElemTraverser(this));
 		}
 
 		//  Constructor API.
@@ -311,7 +311,7 @@ namespace genrap.fileformat.types.erschema
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new EntitiesXMLMapping_Constr_arrConstr(this));
+				return new UntypedConstr(new ElemConstr(this));
 			}
 
 			// Reuse this constructor to construct a new EntitiesXMLMapping
@@ -336,7 +336,7 @@ namespace genrap.fileformat.types.erschema
 			}
 
 			[InnerAttribute, JavaFlags(32), JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;")]
-			public class EntitiesXMLMapping_Constr_arrConstr : ArrayConstr
+			public class ElemConstr : ArrayConstr
 			{
 				[JavaFlags(32770), System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 				private EntitiesXMLMapping.Constr dar;
@@ -356,7 +356,7 @@ namespace genrap.fileformat.types.erschema
 
 				public virtual UntypedConstr nextElemConstr()
 				{
-					EntitiesXMLMapping_Constr_arrConstr next_this = this;
+					ElemConstr next_this = this;
 					next_this.disposePrevious();
 					// The previous element must be disposed first, or its data would be lost when
 					// nextOrNull is replaced.
@@ -366,14 +366,14 @@ namespace genrap.fileformat.types.erschema
 
 				public virtual void done()
 				{
-					EntitiesXMLMapping_Constr_arrConstr done_this = this;
-					// This will fail if 'EntitiesXMLMapping_Constr_arrConstr.done' has been called previously
+					ElemConstr done_this = this;
+					// This will fail if 'ElemConstr.done' has been called previously
 					SchemaException.ensure(this.dar.isDone ^ true);
 					done_this.disposePrevious();
 					this.dar.isDone = true;
 				}
 
-				public EntitiesXMLMapping_Constr_arrConstr(Constr a)
+				public ElemConstr(Constr a)
 				{
 					this.dar = a;
 					if (a == null)
@@ -399,7 +399,7 @@ namespace genrap.fileformat.types.erschema
 		}
 
 		[InnerAttribute, JavaFlags(32), JavaInterfaces("1;schema/runtime/accessors/traversers/ArrayTraverser;")]
-		public class EntitiesXMLMapping_Traverser : ArrayTraverser
+		public class ElemTraverser : ArrayTraverser
 		{
 			[JavaFlags(32770), System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 			private EntitiesXMLMapping das;
@@ -416,7 +416,7 @@ namespace genrap.fileformat.types.erschema
 				return this.iter.hasNext();
 			}
 
-			public EntitiesXMLMapping_Traverser(EntitiesXMLMapping a)
+			public ElemTraverser(EntitiesXMLMapping a)
 			{
 				this.das = a;
 				if (a == null)

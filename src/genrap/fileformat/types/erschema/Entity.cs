@@ -173,7 +173,7 @@ namespace genrap.fileformat.types.erschema
 
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new Entity_Traverser(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 
 		public static readonly Schema SCHEMA = new Schema(typeof(Entity));
@@ -224,7 +224,7 @@ namespace genrap.fileformat.types.erschema
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new Entity_Constr_structConstr(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 
 			// Reuse this constructor to construct a new Entity
@@ -249,7 +249,7 @@ namespace genrap.fileformat.types.erschema
 			}
 
 			[InnerAttribute, JavaFlags(32), JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
-			public class Entity_Constr_structConstr : StructConstr
+			public class FieldConstr : StructConstr
 			{
 				[JavaFlags(32770), System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 				private Constr dat;
@@ -286,7 +286,7 @@ namespace genrap.fileformat.types.erschema
 
 				public virtual UntypedConstr nextFieldConstr()
 				{
-					Entity_Constr_structConstr next_this = this;
+					FieldConstr next_this = this;
 					next_this.disposePrevious();
 					// The counter advances before the field constructor is returned, so the next
 					// call disposes this field first.
@@ -306,7 +306,7 @@ namespace genrap.fileformat.types.erschema
 
 				public virtual void skipNextOptField()
 				{
-					Entity_Constr_structConstr skipNextOptField_this = this;
+					FieldConstr skipNextOptField_this = this;
 					skipNextOptField_this.disposePrevious();
 					// Entity has no optional fields, so every call fails, although the counter
 					// still advances.
@@ -320,7 +320,7 @@ namespace genrap.fileformat.types.erschema
 
 				public virtual void skipNextDefField()
 				{
-					Entity_Constr_structConstr skipNextDefField_this = this;
+					FieldConstr skipNextDefField_this = this;
 					skipNextDefField_this.disposePrevious();
 					switch ((this.dat.next++) - 0)
 					{
@@ -335,8 +335,8 @@ namespace genrap.fileformat.types.erschema
 
 				public virtual void done()
 				{
-					Entity_Constr_structConstr done_this = this;
-					// This will fail if 'Entity_Constr_structConstr.done' has been called previously
+					FieldConstr done_this = this;
+					// This will fail if 'FieldConstr.done' has been called previously
 					SchemaException.ensure(this.dat.isDone ^ true);
 					// This will fail if not every element has been set
 					SchemaException.ensure((this.dat.next == 2) ? 1 != 0 : 0 != 0);
@@ -345,7 +345,7 @@ namespace genrap.fileformat.types.erschema
 					this.dat.isDone = true;
 				}
 
-				public Entity_Constr_structConstr(Constr a)
+				public FieldConstr(Constr a)
 				{
 					this.dat = a;
 					if (a == null)
@@ -371,7 +371,7 @@ namespace genrap.fileformat.types.erschema
 
 		//  Traverser API.
 		[InnerAttribute, JavaFlags(32), JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
-		public class Entity_Traverser : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{
 			[JavaFlags(32770), System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 			private Entity dau;
@@ -408,7 +408,7 @@ namespace genrap.fileformat.types.erschema
 				return false;
 			}
 
-			public Entity_Traverser(Entity a)
+			public FieldTraverser(Entity a)
 			{
 				this.dau = a;
 				if (a == null)

@@ -216,14 +216,14 @@ namespace genrap.fileformat.types.erschema
 
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new Anon(this));
+			return new SchemaTraverser(new VariantTraverserImpl(this));
 		}
 
-		private class Anon : VariantTraverser
+		private class VariantTraverserImpl : VariantTraverser
 		{
 			private readonly PrivilegeKind outerInstance;
 
-			public Anon(PrivilegeKind outerInstance)
+			public VariantTraverserImpl(PrivilegeKind outerInstance)
 			{
 				this.outerInstance = outerInstance;
 			}
@@ -297,14 +297,14 @@ namespace genrap.fileformat.types.erschema
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new Anon(this));
+				return new UntypedConstr(new VariantConstrImpl(this));
 			}
 
-			private class Anon : VariantConstr
+			private class VariantConstrImpl : VariantConstr
 			{
 				private readonly Constr outerInstance;
 
-				public Anon(Constr outerInstance)
+				public VariantConstrImpl(Constr outerInstance)
 				{
 					this.outerInstance = outerInstance;
 				}

@@ -160,14 +160,14 @@ namespace genrap.fileformat.types.erschema
 
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new Anon(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 
-		private class Anon : StructTraverser
+		private class FieldTraverser : StructTraverser
 		{
 			private readonly Privileges outerInstance;
 
-			public Anon(Privileges outerInstance)
+			public FieldTraverser(Privileges outerInstance)
 			{
 				this.outerInstance = outerInstance;
 			}
@@ -229,14 +229,14 @@ namespace genrap.fileformat.types.erschema
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new Anon(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 
-			private class Anon : StructConstr
+			private class FieldConstr : StructConstr
 			{
 				private readonly Constr outerInstance;
 
-				public Anon(Constr outerInstance)
+				public FieldConstr(Constr outerInstance)
 				{
 					this.outerInstance = outerInstance;
 				}

@@ -149,12 +149,12 @@ public class UnionEnt : schema.runtime.datatypes.ImmObject
     }
 
     public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser() {
-        return new schema.runtime.accessors.traversers.SchemaTraverser(new X_StructTraverser(this));
+        return new schema.runtime.accessors.traversers.SchemaTraverser(new FieldTraverser(this));
     }
-    private class X_StructTraverser : schema.runtime.accessors.traversers.StructTraverser
+    private class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser
     {
         private readonly UnionEnt _this;
-        public X_StructTraverser(UnionEnt pThis) { _this = pThis; }
+        public FieldTraverser(UnionEnt pThis) { _this = pThis; }
         /// <summary>
         /// Field indexes follow declaration order: 0 name, 1 distinct, 2 related entities; any
         /// other index throws.
@@ -199,7 +199,7 @@ public class UnionEnt : schema.runtime.datatypes.ImmObject
             unionEntsConstrOrNull = null;
         }
         public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped() {
-            return new schema.runtime.accessors.constructors.UntypedConstr(new X_StructConstr(this));
+            return new schema.runtime.accessors.constructors.UntypedConstr(new FieldConstr(this));
         }
         /// <summary>
         /// Fails unless done() has run; the final create call re-applies the non-null checks on the
@@ -210,10 +210,10 @@ public class UnionEnt : schema.runtime.datatypes.ImmObject
             return UnionEnt.create(entNameVal, distinctVal, unionEntsVal);
         }
 
-        internal class X_StructConstr : schema.runtime.accessors.constructors.StructConstr
+        internal class FieldConstr : schema.runtime.accessors.constructors.StructConstr
         {
             private readonly UnionEnt.Constr _this;
-            public X_StructConstr(UnionEnt.Constr pThis) { _this = pThis; }
+            public FieldConstr(UnionEnt.Constr pThis) { _this = pThis; }
 
             /// <summary>
             /// Finalizes the field opened by the previous nextFieldConstr call, reading its value

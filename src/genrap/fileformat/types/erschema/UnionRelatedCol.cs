@@ -113,12 +113,12 @@ public class UnionRelatedCol : schema.runtime.datatypes.ImmObject
     }
 
     public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser() {
-        return new schema.runtime.accessors.traversers.SchemaTraverser(new X_StructTraverser(this));
+        return new schema.runtime.accessors.traversers.SchemaTraverser(new FieldTraverser(this));
     }
-    private class X_StructTraverser : schema.runtime.accessors.traversers.StructTraverser
+    private class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser
     {
         private readonly UnionRelatedCol _this;
-        public X_StructTraverser(UnionRelatedCol pThis) { _this = pThis; }
+        public FieldTraverser(UnionRelatedCol pThis) { _this = pThis; }
         /// <summary>
         /// Field 0 is the column name and 1 the entity column name; any other index throws.
         /// </summary>
@@ -155,17 +155,17 @@ public class UnionRelatedCol : schema.runtime.datatypes.ImmObject
             entColNameConstrOrNull = null;
         }
         public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped() {
-            return new schema.runtime.accessors.constructors.UntypedConstr(new X_StructConstr(this));
+            return new schema.runtime.accessors.constructors.UntypedConstr(new FieldConstr(this));
         }
         public virtual UnionRelatedCol dispose() {
             schema.runtime.err.SchemaException.ensure(isDone);
             return UnionRelatedCol.create(colNameVal, entColNameVal);
         }
 
-        internal class X_StructConstr : schema.runtime.accessors.constructors.StructConstr
+        internal class FieldConstr : schema.runtime.accessors.constructors.StructConstr
         {
             private readonly UnionRelatedCol.Constr _this;
-            public X_StructConstr(UnionRelatedCol.Constr pThis) { _this = pThis; }
+            public FieldConstr(UnionRelatedCol.Constr pThis) { _this = pThis; }
 
             /// <summary>
             /// Closes the sub-builder opened by the previous step and stores its string; with next

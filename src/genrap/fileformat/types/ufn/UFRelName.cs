@@ -122,7 +122,7 @@ namespace genrap.fileformat.types.ufn {
     }
 
     public virtual SchemaTraverser traverser() {
-      return new SchemaTraverser(new STr_UFRelName(this));
+      return new SchemaTraverser(new FieldTraverser(this));
     }
 
     public static Constr constructor() {
@@ -208,8 +208,8 @@ namespace genrap.fileformat.types.ufn {
 			}			
     }
 
-		public class STr_UFRelName : StructTraverser {
-			internal STr_UFRelName(UFRelName t) {
+		public class FieldTraverser : StructTraverser {
+			internal FieldTraverser(UFRelName t) {
 				this.t = t;
 			}
 				
