@@ -575,7 +575,7 @@ namespace genrap.fileformatold.types.document
 
             // The traverser keeps a reference to this instance rather than a copy. That is enough
             // because Expr never changes after construction.
-            return new global::schema.runtime.accessors.traversers.SchemaTraverser(new VariantTraverser03(this));
+            return new global::schema.runtime.accessors.traversers.SchemaTraverser(new VariantTraverserImpl(this));
 
 
         }
@@ -633,7 +633,7 @@ namespace genrap.fileformatold.types.document
 
 
                 // Each call wraps this same builder, so every untyped view shares its state.
-                return new global::schema.runtime.accessors.constructors.UntypedConstr(new VariantConstr03(this));
+                return new global::schema.runtime.accessors.constructors.UntypedConstr(new VariantConstrImpl(this));
 
 
             }
@@ -723,7 +723,7 @@ namespace genrap.fileformatold.types.document
             /// <summary>
             /// Untyped adapter that fills the owning Constr by variant name.
             /// </summary>
-            public class VariantConstr03 : global::schema.runtime.accessors.constructors.VariantConstr
+            public class VariantConstrImpl : global::schema.runtime.accessors.constructors.VariantConstr
             {
                 private Constr owner;
 
@@ -928,7 +928,7 @@ namespace genrap.fileformatold.types.document
                 /// <summary>
                 /// <para>Java constructor; creates a new object.</para>
                 /// </summary>
-                public VariantConstr03(Expr.Constr owner)
+                public VariantConstrImpl(Expr.Constr owner)
                 {
 
 
@@ -964,7 +964,7 @@ namespace genrap.fileformatold.types.document
         /// <summary>
         /// Exposes the variant name and the content of one Expr for schema traversal.
         /// </summary>
-        public class VariantTraverser03 : global::schema.runtime.accessors.traversers.VariantTraverser
+        public class VariantTraverserImpl : global::schema.runtime.accessors.traversers.VariantTraverser
         {
             private Expr owner;
 
@@ -1018,7 +1018,7 @@ namespace genrap.fileformatold.types.document
             {
 
 
-                // These names must match the ones accepted by VariantConstr03.typedVariantConstr.
+                // These names must match the ones accepted by VariantConstrImpl.typedVariantConstr.
                 if (this.owner.isGlobal())
                 {
                     return "global";
@@ -1055,7 +1055,7 @@ namespace genrap.fileformatold.types.document
             /// <summary>
             /// <para>Java constructor; creates a new object.</para>
             /// </summary>
-            public VariantTraverser03(Expr owner)
+            public VariantTraverserImpl(Expr owner)
             {
 
 

@@ -811,7 +811,7 @@ namespace genrap.fileformatold.types.document
 
             // The traverser keeps a reference to this instance. ExprFormat never changes after
             // construction.
-            return new global::schema.runtime.accessors.traversers.SchemaTraverser(new VariantTraverser04(this));
+            return new global::schema.runtime.accessors.traversers.SchemaTraverser(new VariantTraverserImpl(this));
 
 
         }
@@ -877,7 +877,7 @@ namespace genrap.fileformatold.types.document
             {
 
 
-                return new global::schema.runtime.accessors.constructors.UntypedConstr(new VariantConstr04(this));
+                return new global::schema.runtime.accessors.constructors.UntypedConstr(new VariantConstrImpl(this));
 
 
             }
@@ -975,7 +975,7 @@ namespace genrap.fileformatold.types.document
             /// Untyped adapter that fills the owning Constr by variant name. Variants with content
             /// go through typedVariantConstr, and plain goes through untypedVariantConstr.
             /// </summary>
-            public class VariantConstr04 : global::schema.runtime.accessors.constructors.VariantConstr
+            public class VariantConstrImpl : global::schema.runtime.accessors.constructors.VariantConstr
             {
                 private Constr owner;
 
@@ -1262,7 +1262,7 @@ namespace genrap.fileformatold.types.document
                 /// <summary>
                 /// <para>Java constructor; creates a new object.</para>
                 /// </summary>
-                public VariantConstr04(ExprFormat.Constr owner)
+                public VariantConstrImpl(ExprFormat.Constr owner)
                 {
 
 
@@ -1297,7 +1297,7 @@ namespace genrap.fileformatold.types.document
         /// <summary>
         /// Exposes the variant name and the content of one ExprFormat for schema traversal.
         /// </summary>
-        public class VariantTraverser04 : global::schema.runtime.accessors.traversers.VariantTraverser
+        public class VariantTraverserImpl : global::schema.runtime.accessors.traversers.VariantTraverser
         {
             private ExprFormat owner;
 
@@ -1373,7 +1373,7 @@ namespace genrap.fileformatold.types.document
             {
 
 
-                // These names must match the ones accepted by VariantConstr04. "plain" is matched
+                // These names must match the ones accepted by VariantConstrImpl. "plain" is matched
                 // there by untypedVariantConstr, and the rest by typedVariantConstr.
                 if (this.owner.isPlain())
                 {
@@ -1432,7 +1432,7 @@ namespace genrap.fileformatold.types.document
             /// <summary>
             /// <para>Java constructor; creates a new object.</para>
             /// </summary>
-            public VariantTraverser04(ExprFormat owner)
+            public VariantTraverserImpl(ExprFormat owner)
             {
 
 

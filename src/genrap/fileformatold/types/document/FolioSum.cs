@@ -149,7 +149,7 @@ namespace genrap.fileformatold.types.document
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new FolioSum.FolioSum_StructTraverser(this));
+			return new SchemaTraverser(new FolioSum.FieldTraverser(this));
 		}
 		
 		private FolioSum(VarRef expr, FolioSumKind kind)
@@ -202,7 +202,7 @@ namespace genrap.fileformatold.types.document
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new FolioSum.Constr.FolioSum_StructConstr(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new FolioSum.Constr.FieldConstr(this));
 			}
 			
 			/// <summary>
@@ -220,7 +220,7 @@ namespace genrap.fileformatold.types.document
 				return base.ToString();
 			}
 			
-			public class FolioSum_StructConstr : schema.runtime.accessors.constructors.StructConstr
+			public class FieldConstr : schema.runtime.accessors.constructors.StructConstr
 			{
 				private FolioSum.Constr owner;
 				
@@ -300,7 +300,7 @@ namespace genrap.fileformatold.types.document
 					owner.isDone = true;
 				}
 				
-				public FolioSum_StructConstr(FolioSum.Constr owner)
+				public FieldConstr(FolioSum.Constr owner)
 				{
 					this.owner = owner;
 				}
@@ -312,7 +312,7 @@ namespace genrap.fileformatold.types.document
 			}
 		}
 		
-		public class FolioSum_StructTraverser : schema.runtime.accessors.traversers.StructTraverser
+		public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser
 		{
 			private FolioSum owner;
 			
@@ -342,7 +342,7 @@ namespace genrap.fileformatold.types.document
 				return false;
 			}
 			
-			public FolioSum_StructTraverser(FolioSum owner)
+			public FieldTraverser(FolioSum owner)
 			{
 				this.owner = owner;
 			}
@@ -449,7 +449,7 @@ namespace genrap.fileformatold.types.document
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new FolioSumKind.FolioSumKind_TraverserForVariant(this));
+			return new SchemaTraverser(new FolioSumKind.VariantTraverserImpl(this));
 		}
 		
 		/// <summary>
@@ -510,7 +510,7 @@ namespace genrap.fileformatold.types.document
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new FolioSumKind.Constr.FolioSumKind_VariantConstr(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new FolioSumKind.Constr.VariantConstrImpl(this));
 			}
 			
 			/// <summary>
@@ -527,7 +527,7 @@ namespace genrap.fileformatold.types.document
 				return base.ToString();
 			}
 			
-			public class FolioSumKind_VariantConstr : schema.runtime.accessors.constructors.VariantConstr
+			public class VariantConstrImpl : schema.runtime.accessors.constructors.VariantConstr
 			{
 				private FolioSumKind.Constr owner;
 				
@@ -578,7 +578,7 @@ namespace genrap.fileformatold.types.document
 					}
 				}
 				
-				public FolioSumKind_VariantConstr(FolioSumKind.Constr owner)
+				public VariantConstrImpl(FolioSumKind.Constr owner)
 				{
 					this.owner = owner;
 				}
@@ -590,7 +590,7 @@ namespace genrap.fileformatold.types.document
 			}
 		}
 		
-		public class FolioSumKind_TraverserForVariant : schema.runtime.accessors.traversers.VariantTraverser
+		public class VariantTraverserImpl : schema.runtime.accessors.traversers.VariantTraverser
 		{
 			private FolioSumKind owner;
 			
@@ -616,7 +616,7 @@ namespace genrap.fileformatold.types.document
 				throw SchemaException.err();
 			}
 			
-			public FolioSumKind_TraverserForVariant(FolioSumKind owner)
+			public VariantTraverserImpl(FolioSumKind owner)
 			{
 				this.owner = owner;
 			}
@@ -742,7 +742,7 @@ namespace genrap.fileformatold.types.document
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new FormatExpr.FormatExpr_StructTraverser(this));
+			return new SchemaTraverser(new FormatExpr.FieldTraverser(this));
 		}
 		
 		private FormatExpr(Expr expr, Formatting formatting)
@@ -791,7 +791,7 @@ namespace genrap.fileformatold.types.document
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new FormatExpr.Constr.FormatExpr_StructConstr(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new FormatExpr.Constr.FieldConstr(this));
 			}
 			
 			public virtual FormatExpr dispose()
@@ -805,7 +805,7 @@ namespace genrap.fileformatold.types.document
 				return base.ToString();
 			}
 			
-			public class FormatExpr_StructConstr : schema.runtime.accessors.constructors.StructConstr
+			public class FieldConstr : schema.runtime.accessors.constructors.StructConstr
 			{
 				private FormatExpr.Constr owner;
 				
@@ -878,7 +878,7 @@ namespace genrap.fileformatold.types.document
 					owner.isDone = true;
 				}
 				
-				public FormatExpr_StructConstr(FormatExpr.Constr owner)
+				public FieldConstr(FormatExpr.Constr owner)
 				{
 					this.owner = owner;
 				}
@@ -890,7 +890,7 @@ namespace genrap.fileformatold.types.document
 			}
 		}
 		
-		public class FormatExpr_StructTraverser : schema.runtime.accessors.traversers.StructTraverser
+		public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser
 		{
 			private FormatExpr owner;
 			
@@ -917,7 +917,7 @@ namespace genrap.fileformatold.types.document
 				return false;
 			}
 			
-			public FormatExpr_StructTraverser(FormatExpr owner)
+			public FieldTraverser(FormatExpr owner)
 			{
 				this.owner = owner;
 			}

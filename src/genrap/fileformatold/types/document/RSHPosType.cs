@@ -159,7 +159,7 @@ namespace genrap.fileformatold.types.document{
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new traverser_VariantTraverser(this));
+			return new SchemaTraverser(new VariantTraverserImpl(this));
 		}
 		
 		public static Constr constructor()
@@ -167,7 +167,7 @@ namespace genrap.fileformatold.types.document{
 			return new Constr();
 		}
 
-		public class traverser_VariantTraverser : VariantTraverser 
+		public class VariantTraverserImpl : VariantTraverser 
 		{
 
 			/// <summary>
@@ -197,7 +197,7 @@ namespace genrap.fileformatold.types.document{
 			[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 			private readonly RSHPosType owner;
 			
-			public traverser_VariantTraverser(RSHPosType a)
+			public VariantTraverserImpl(RSHPosType a)
 			{
 				this.owner = a;
 				if (a == null) 
@@ -231,7 +231,7 @@ namespace genrap.fileformatold.types.document{
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new Constr_VariantConstr(this));
+				return new UntypedConstr(new VariantConstrImpl(this));
 			}
 			
 			
@@ -254,7 +254,7 @@ namespace genrap.fileformatold.types.document{
 			}
 			
 			
-			public class Constr_VariantConstr : VariantConstr
+			public class VariantConstrImpl : VariantConstr
 			{
 				[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 				private readonly RSHPosType.Constr owner;
@@ -324,7 +324,7 @@ namespace genrap.fileformatold.types.document{
 						}
 				}
 				
-				public Constr_VariantConstr(RSHPosType.Constr a)
+				public VariantConstrImpl(RSHPosType.Constr a)
 				{
 					this.owner = a;
 					if (a == null) 

@@ -163,7 +163,7 @@ namespace genrap.fileformatold.types.document {
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new traverser_StructTraverser(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 		
 		public const System.String TYPE_NAME = "RSHTabPos";
@@ -186,7 +186,7 @@ namespace genrap.fileformatold.types.document {
 		
 		private static readonly RSHPosType DEFAULT_KIND_VALUE = RSHPosType.createLeft();
 		
-		public class traverser_StructTraverser : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{
 			
 			/// <summary>
@@ -229,7 +229,7 @@ namespace genrap.fileformatold.types.document {
 				}
 			}
 			
-			public traverser_StructTraverser(RSHTabPos a)
+			public FieldTraverser(RSHTabPos a)
 			{
 				this.owner = a;
 				if (a == null)
@@ -277,7 +277,7 @@ namespace genrap.fileformatold.types.document {
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new Constr_StructConstr(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 			
 			
@@ -298,7 +298,7 @@ namespace genrap.fileformatold.types.document {
 			}
 			
 			
-			public class Constr_StructConstr : StructConstr
+			public class FieldConstr : StructConstr
 			{
 				/// <summary>
 				/// Finalises the field started most recently, which has index next-1. Kind may have
@@ -418,7 +418,7 @@ namespace genrap.fileformatold.types.document {
 					this.owner.isDone = true;
 				}
 				
-				public Constr_StructConstr(RSHTabPos.Constr a)
+				public FieldConstr(RSHTabPos.Constr a)
 				{
 					this.owner = a;
 					if (a == null)

@@ -89,7 +89,7 @@ namespace genrap.fileformatold.types.document {
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new traverser_ArrayTraverser(this));
+			return new SchemaTraverser(new ElemTraverser(this));
 		}
 
 	/// <summary>
@@ -156,7 +156,7 @@ namespace genrap.fileformatold.types.document {
 			return new Constr();
 		}
 		
-		public class traverser_ArrayTraverser : ArrayTraverser
+		public class ElemTraverser : ArrayTraverser
 		{
 			
 			/// <summary>
@@ -184,7 +184,7 @@ namespace genrap.fileformatold.types.document {
 			[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 			private readonly RSHTabPosArray owner;
 			
-			public traverser_ArrayTraverser(RSHTabPosArray a)
+			public ElemTraverser(RSHTabPosArray a)
 			{
 				this.owner = a;
 				if (a == null) 
@@ -219,7 +219,7 @@ namespace genrap.fileformatold.types.document {
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new Constr_ArrayConstr(this));
+				return new UntypedConstr(new ElemConstr(this));
 			}
 			
 			
@@ -236,7 +236,7 @@ namespace genrap.fileformatold.types.document {
 			}
 			
 			
-			public class Constr_ArrayConstr : ArrayConstr
+			public class ElemConstr : ArrayConstr
 			{
 				private RSHTabPos.Constr nextOrNull;
 				
@@ -277,7 +277,7 @@ namespace genrap.fileformatold.types.document {
 					this.owner.isDone = true;
 				}
 				
-				public Constr_ArrayConstr(RSHTabPosArray.Constr a)
+				public ElemConstr(RSHTabPosArray.Constr a)
 				{
 					this.owner = a;
 					if (a == null) 

@@ -131,7 +131,7 @@ namespace genrap.fileformatold.types.document {
         }
 
         public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser() {
-            return new schema.runtime.accessors.traversers.SchemaTraverser(new RSPageHeader_StructTraverser(this));
+            return new schema.runtime.accessors.traversers.SchemaTraverser(new FieldTraverser(this));
         }
 
         public static genrap.fileformatold.types.document.RSPageHeader.Constr constructor() {
@@ -159,7 +159,7 @@ namespace genrap.fileformatold.types.document {
             }
 
             public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped() {
-                return new schema.runtime.accessors.constructors.UntypedConstr(new RSPageHeader_Constr_StructConstr(this));
+                return new schema.runtime.accessors.constructors.UntypedConstr(new FieldConstr(this));
             }
 
             public virtual genrap.fileformatold.types.document.RSPageHeader dispose() {
@@ -168,7 +168,7 @@ namespace genrap.fileformatold.types.document {
                 return genrap.fileformatold.types.document.RSPageHeader.create(this.alwaysVal, this.headerVal);
             }
 
-            public class RSPageHeader_Constr_StructConstr : schema.runtime.accessors.constructors.StructConstr {
+            public class FieldConstr : schema.runtime.accessors.constructors.StructConstr {
                 private genrap.fileformatold.types.document.RSPageHeader.Constr this_Constr;
 
                 private void disposePrevious() {
@@ -250,7 +250,7 @@ namespace genrap.fileformatold.types.document {
                     this_Constr.isDone = true;
                 }
 
-                public RSPageHeader_Constr_StructConstr(genrap.fileformatold.types.document.RSPageHeader.Constr this_Constr) {
+                public FieldConstr(genrap.fileformatold.types.document.RSPageHeader.Constr this_Constr) {
                     this.this_Constr = this_Constr;
 
                     if (this_Constr == null) {
@@ -260,7 +260,7 @@ namespace genrap.fileformatold.types.document {
             }
         }
 
-        public class RSPageHeader_StructTraverser : schema.runtime.accessors.traversers.StructTraverser {
+        public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser {
             private genrap.fileformatold.types.document.RSPageHeader this_RSPageHeader;
 
             public virtual schema.runtime.accessors.traversers.SchemaTraverser tryGetField(int fieldIndex) {
@@ -283,7 +283,7 @@ namespace genrap.fileformatold.types.document {
                 return false;
             }
 
-            public RSPageHeader_StructTraverser(genrap.fileformatold.types.document.RSPageHeader this_RSPageHeader) {
+            public FieldTraverser(genrap.fileformatold.types.document.RSPageHeader this_RSPageHeader) {
                 this.this_RSPageHeader = this_RSPageHeader;
 
                 if (this_RSPageHeader == null) {

@@ -131,7 +131,7 @@ namespace genrap.fileformatold.types.document {
         }
 
         public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser() {
-            return new schema.runtime.accessors.traversers.SchemaTraverser(new RSPageHeaderFooter_StructTraverser(this));
+            return new schema.runtime.accessors.traversers.SchemaTraverser(new FieldTraverser(this));
         }
 
         public static genrap.fileformatold.types.document.RSPageHeaderFooter.Constr constructor() {
@@ -162,7 +162,7 @@ namespace genrap.fileformatold.types.document {
             }
 
             public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped() {
-                return new schema.runtime.accessors.constructors.UntypedConstr(new RSPageHeaderFooter_Constr_StructConstr(this));
+                return new schema.runtime.accessors.constructors.UntypedConstr(new FieldConstr(this));
             }
 
             /// <summary>
@@ -175,7 +175,7 @@ namespace genrap.fileformatold.types.document {
                 return genrap.fileformatold.types.document.RSPageHeaderFooter.create(this.headerVal, this.footerVal);
             }
 
-            public class RSPageHeaderFooter_Constr_StructConstr : schema.runtime.accessors.constructors.StructConstr {
+            public class FieldConstr : schema.runtime.accessors.constructors.StructConstr {
                 private genrap.fileformatold.types.document.RSPageHeaderFooter.Constr this_Constr;
 
                 /// <summary>
@@ -274,7 +274,7 @@ namespace genrap.fileformatold.types.document {
                     this_Constr.isDone = true;
                 }
 
-                public RSPageHeaderFooter_Constr_StructConstr(genrap.fileformatold.types.document.RSPageHeaderFooter.Constr this_Constr) {
+                public FieldConstr(genrap.fileformatold.types.document.RSPageHeaderFooter.Constr this_Constr) {
                     this.this_Constr = this_Constr;
 
                     if (this_Constr == null) {
@@ -284,7 +284,7 @@ namespace genrap.fileformatold.types.document {
             }
         }
 
-        public class RSPageHeaderFooter_StructTraverser : schema.runtime.accessors.traversers.StructTraverser {
+        public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser {
             private genrap.fileformatold.types.document.RSPageHeaderFooter this_RSPageHeaderFooter;
 
             public virtual schema.runtime.accessors.traversers.SchemaTraverser tryGetField(int fieldIndex) {
@@ -310,7 +310,7 @@ namespace genrap.fileformatold.types.document {
                 return false;
             }
 
-            public RSPageHeaderFooter_StructTraverser(genrap.fileformatold.types.document.RSPageHeaderFooter this_RSPageHeaderFooter) {
+            public FieldTraverser(genrap.fileformatold.types.document.RSPageHeaderFooter this_RSPageHeaderFooter) {
                 this.this_RSPageHeaderFooter = this_RSPageHeaderFooter;
 
                 if (this_RSPageHeaderFooter == null) {

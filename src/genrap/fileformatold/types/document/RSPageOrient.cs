@@ -87,7 +87,7 @@ namespace genrap.fileformatold.types.document {
         }
 
         public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser() {
-            return new schema.runtime.accessors.traversers.SchemaTraverser(new RSPageOrient_VariantTraverser(this));
+            return new schema.runtime.accessors.traversers.SchemaTraverser(new VariantTraverserImpl(this));
         }
 
         public static genrap.fileformatold.types.document.RSPageOrient.Constr constructor() {
@@ -107,7 +107,7 @@ namespace genrap.fileformatold.types.document {
             }
 
             public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped() {
-                return new schema.runtime.accessors.constructors.UntypedConstr(new RSPageOrient_Constr_VariantConstr(this));
+                return new schema.runtime.accessors.constructors.UntypedConstr(new VariantConstrImpl(this));
             }
 
             public virtual genrap.fileformatold.types.document.RSPageOrient dispose() {
@@ -116,7 +116,7 @@ namespace genrap.fileformatold.types.document {
                 return resultOrNull;
             }
 
-            public class RSPageOrient_Constr_VariantConstr : schema.runtime.accessors.constructors.VariantConstr {
+            public class VariantConstrImpl : schema.runtime.accessors.constructors.VariantConstr {
                 private genrap.fileformatold.types.document.RSPageOrient.Constr this_Constr;
 
                 /// <summary>
@@ -164,7 +164,7 @@ namespace genrap.fileformatold.types.document {
                     }
                 }
 
-                public RSPageOrient_Constr_VariantConstr(genrap.fileformatold.types.document.RSPageOrient.Constr this_Constr) {
+                public VariantConstrImpl(genrap.fileformatold.types.document.RSPageOrient.Constr this_Constr) {
                     this.this_Constr = this_Constr;
 
                     if (this_Constr == null) {
@@ -174,7 +174,7 @@ namespace genrap.fileformatold.types.document {
             }
         }
 
-        public class RSPageOrient_VariantTraverser : schema.runtime.accessors.traversers.VariantTraverser {
+        public class VariantTraverserImpl : schema.runtime.accessors.traversers.VariantTraverser {
             private genrap.fileformatold.types.document.RSPageOrient this_RSPageOrient;
 
             /// <summary>
@@ -194,7 +194,7 @@ namespace genrap.fileformatold.types.document {
                 }
             }
 
-            public RSPageOrient_VariantTraverser(genrap.fileformatold.types.document.RSPageOrient this_RSPageOrient) {
+            public VariantTraverserImpl(genrap.fileformatold.types.document.RSPageOrient this_RSPageOrient) {
                 this.this_RSPageOrient = this_RSPageOrient;
 
                 if (this_RSPageOrient == null) {

@@ -90,7 +90,7 @@ namespace genrap.fileformatold.types.document {
     }
 
     public virtual SchemaTraverser traverser() {
-      return new SchemaTraverser(new StructTraverser_RSTableCol(this));
+      return new SchemaTraverser(new FieldTraverser(this));
     }
 
     public static Constr constructor() {
@@ -195,10 +195,10 @@ namespace genrap.fileformatold.types.document {
     }
 
     // Struct traverser of RSTableCol
-    public class StructTraverser_RSTableCol : StructTraverser {
+    public class FieldTraverser : StructTraverser {
       private readonly RSTableCol val;
 
-      public StructTraverser_RSTableCol(RSTableCol val) {
+      public FieldTraverser(RSTableCol val) {
         this.val = val;
       }
 

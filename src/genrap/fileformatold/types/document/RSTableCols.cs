@@ -112,7 +112,7 @@ namespace genrap.fileformatold.types.document {
     }
 
     public virtual SchemaTraverser traverser() {
-      return new SchemaTraverser(new RSTableCols_OldArrayTrav(this));
+      return new SchemaTraverser(new ElemTraverser(this));
     }
 
     public static Constr constructor() {
@@ -179,11 +179,11 @@ namespace genrap.fileformatold.types.document {
 
     }
 
-    public class RSTableCols_OldArrayTrav : ArrayTraverser {
+    public class ElemTraverser : ArrayTraverser {
       private int ix = 0;
       private readonly RSTableCols val;
 
-      public RSTableCols_OldArrayTrav(RSTableCols val) {
+      public ElemTraverser(RSTableCols val) {
         this.val = val;
       }
 

@@ -133,7 +133,7 @@ namespace genrap.fileformatold.types.document {
     }
 
     public virtual SchemaTraverser traverser() {
-      return new SchemaTraverser(new StructTraverser_RSTableCondSel(this));
+      return new SchemaTraverser(new FieldTraverser(this));
     }
 
     public static Constr constructor() {
@@ -247,10 +247,10 @@ namespace genrap.fileformatold.types.document {
     }
 
     // Struct traverser of RSTableCondSel
-    public class StructTraverser_RSTableCondSel : StructTraverser {
+    public class FieldTraverser : StructTraverser {
       private readonly RSTableCondSel val;
 
-      public StructTraverser_RSTableCondSel(RSTableCondSel val) {
+      public FieldTraverser(RSTableCondSel val) {
         this.val = val;
       }
 
