@@ -174,7 +174,7 @@ namespace genrap.fileformatold.types.erschema
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new Constr_StructConstrImpl(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 			
 			/// <summary>
@@ -187,11 +187,11 @@ namespace genrap.fileformatold.types.erschema
 				return EqCond.create(col1Val, col2Val);
 			}
 			
-			/// <summary>Class: Constr_StructConstrImpl</summary>
+			/// <summary>Class: FieldConstr</summary>
 			[InnerAttribute]
 			[JavaInterfaces(new System.String[]{"1;schema/runtime/accessors/constructors/StructConstr;"})]
 			[JavaFlags(32)]
-			public class Constr_StructConstrImpl : StructConstr
+			public class FieldConstr : StructConstr
 			{
 				[EditorBrowsable(EditorBrowsableState.Never)]
 				private Constr constr;
@@ -296,7 +296,7 @@ namespace genrap.fileformatold.types.erschema
 				{
 					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
-				public Constr_StructConstrImpl(Constr a)
+				public FieldConstr(Constr a)
 				{
 					this.constr = a;
 					if (a == null)
@@ -316,11 +316,11 @@ namespace genrap.fileformatold.types.erschema
 			}
 		}
 		
-		/// <summary>Class: EqCond_TraverserImpl</summary>
+		/// <summary>Class: FieldTraverser</summary>
 		[InnerAttribute]
 		[JavaInterfaces(new System.String[]{"1;schema/runtime/accessors/traversers/StructTraverser;"})]
 		[JavaFlags(32)]
-		public class EqCond_TraverserImpl : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{
 			[EditorBrowsable(EditorBrowsableState.Never)]
 			private EqCond cond;
@@ -361,7 +361,7 @@ namespace genrap.fileformatold.types.erschema
 			{
 				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
-			public EqCond_TraverserImpl(EqCond a)
+			public FieldTraverser(EqCond a)
 			{
 				this.cond = a;
 				if (a == null)
@@ -371,7 +371,7 @@ namespace genrap.fileformatold.types.erschema
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new EqCond_TraverserImpl(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 		
 		public virtual System.Object MemberwiseClone()

@@ -154,7 +154,7 @@ namespace genrap.fileformatold.types.erschema
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new Constr_ArrayConstrImpl(this));
+				return new UntypedConstr(new ElemConstr(this));
 			}
 			
 			public virtual EqConds dispose()
@@ -163,11 +163,11 @@ namespace genrap.fileformatold.types.erschema
 				return constructed;
 			}
 			
-			/// <summary>Class: Constr_ArrayConstrImpl</summary>
+			/// <summary>Class: ElemConstr</summary>
 			[InnerAttribute]
 			[JavaInterfaces(new System.String[]{"1;schema/runtime/accessors/constructors/ArrayConstr;"})]
 			[JavaFlags(32)]
-			public class Constr_ArrayConstrImpl : ArrayConstr
+			public class ElemConstr : ArrayConstr
 			{
 				private EqCond.Constr nextOrNull;
 				[EditorBrowsable(EditorBrowsableState.Never)]
@@ -211,7 +211,7 @@ namespace genrap.fileformatold.types.erschema
 				{
 					return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 				}
-				public Constr_ArrayConstrImpl(Constr a)
+				public ElemConstr(Constr a)
 				{
 					this.constr = a;
 					if (a == null)
@@ -232,11 +232,11 @@ namespace genrap.fileformatold.types.erschema
 			}
 		}
 		
-		/// <summary>Class: EqConds_TraverserImpl</summary>
+		/// <summary>Class: ElemTraverser</summary>
 		[InnerAttribute]
 		[JavaInterfaces(new System.String[]{"1;schema/runtime/accessors/traversers/ArrayTraverser;"})]
 		[JavaFlags(32)]
-		public class EqConds_TraverserImpl : ArrayTraverser
+		public class ElemTraverser : ArrayTraverser
 		{
 			private int nextIx;
 			[EditorBrowsable(EditorBrowsableState.Never)]
@@ -265,7 +265,7 @@ namespace genrap.fileformatold.types.erschema
 			{
 				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
-			public EqConds_TraverserImpl(EqConds a)
+			public ElemTraverser(EqConds a)
 			{
 				this.conds = a;
 				if (a == null)
@@ -276,7 +276,7 @@ namespace genrap.fileformatold.types.erschema
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new EqConds_TraverserImpl(this));
+			return new SchemaTraverser(new ElemTraverser(this));
 		}
 		
 		public virtual System.Object MemberwiseClone()

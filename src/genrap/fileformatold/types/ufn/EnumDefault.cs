@@ -167,7 +167,7 @@ namespace genrap.fileformatold.types.ufn
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new EnumDefault__Traverser(this));
+			return new SchemaTraverser(new VariantTraverserImpl(this));
 		}
 		
 		public static Constr constructor()
@@ -196,7 +196,7 @@ namespace genrap.fileformatold.types.ufn
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new EnumDefault__Constr(this));
+				return new UntypedConstr(new VariantConstrImpl(this));
 			}
 			
 			public virtual EnumDefault dispose()
@@ -215,7 +215,7 @@ namespace genrap.fileformatold.types.ufn
                 return base.MemberwiseClone();
             }
 			
-			public class EnumDefault__Constr : System.Object, VariantConstr
+			public class VariantConstrImpl : System.Object, VariantConstr
 			{
 				private EnumDefault.Constr owner;
 				
@@ -273,7 +273,7 @@ namespace genrap.fileformatold.types.ufn
 					}
 				}
 				
-				public EnumDefault__Constr(EnumDefault.Constr owner)
+				public VariantConstrImpl(EnumDefault.Constr owner)
 				{
 					this.owner = owner;
 				}
@@ -291,7 +291,7 @@ namespace genrap.fileformatold.types.ufn
 			}
 		}
 		
-		public class EnumDefault__Traverser : System.Object, VariantTraverser
+		public class VariantTraverserImpl : System.Object, VariantTraverser
 		{
 			private EnumDefault target;
 			
@@ -324,7 +324,7 @@ namespace genrap.fileformatold.types.ufn
 				throw SchemaException.err();
 			}
 			
-			public EnumDefault__Traverser(EnumDefault target)
+			public VariantTraverserImpl(EnumDefault target)
 			{
 				this.target = target;
 			}

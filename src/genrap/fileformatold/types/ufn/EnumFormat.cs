@@ -138,7 +138,7 @@ namespace genrap.fileformatold.types.ufn
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new EnumFormat__Traverser(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 		
 		public static Constr constructor()
@@ -171,7 +171,7 @@ namespace genrap.fileformatold.types.ufn
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new EnumFormat__Constr(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 			
 			/// <summary>
@@ -194,7 +194,7 @@ namespace genrap.fileformatold.types.ufn
 			    return GetType().FullName + '@' + this.GetHashCode().ToString("x");
 			}
 			
-			public class EnumFormat__Constr : System.Object, StructConstr
+			public class FieldConstr : System.Object, StructConstr
 			{
 				private EnumFormat.Constr owner;
 				
@@ -280,7 +280,7 @@ namespace genrap.fileformatold.types.ufn
 					this.owner.isDone = true;
 				}
 				
-				public EnumFormat__Constr(EnumFormat.Constr owner)
+				public FieldConstr(EnumFormat.Constr owner)
 				{
 					this.owner = owner;
 				}
@@ -298,7 +298,7 @@ namespace genrap.fileformatold.types.ufn
 			}
 		}
 		
-		public class EnumFormat__Traverser : System.Object, StructTraverser
+		public class FieldTraverser : System.Object, StructTraverser
 		{
 			private EnumFormat target;
 			
@@ -325,7 +325,7 @@ namespace genrap.fileformatold.types.ufn
 				return false;
 			}
 
-			public EnumFormat__Traverser(EnumFormat target)
+			public FieldTraverser(EnumFormat target)
 			{
 				this.target = target;
 			}

@@ -169,7 +169,7 @@ namespace genrap.fileformatold.types.ufn
 		/// <returns> traverser </returns>
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser((StructTraverser) new StructTraverser1(this));
+			return new SchemaTraverser((StructTraverser) new FieldTraverser(this));
 		}
 
 
@@ -200,7 +200,7 @@ namespace genrap.fileformatold.types.ufn
 			/// <returns> asUntyped </returns>
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new StructConstr2(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 
 			/// <returns> inner </returns>
@@ -210,12 +210,12 @@ namespace genrap.fileformatold.types.ufn
 				return UFRelDefault.create(relVal);
 			}
 
-			public class StructConstr2:
+			public class FieldConstr:
 				StructConstr
 			{
 				private UFRelDefault.Constr owner;
 
-				public StructConstr2(UFRelDefault.Constr owner)
+				public FieldConstr(UFRelDefault.Constr owner)
 				{
 					this.owner = owner;
 				}
@@ -303,12 +303,12 @@ namespace genrap.fileformatold.types.ufn
 
 		#region traversers
 
-		public class StructTraverser1:
+		public class FieldTraverser:
 			StructTraverser
 		{
 			private UFRelDefault owner;
 
-			public StructTraverser1(UFRelDefault owner)
+			public FieldTraverser(UFRelDefault owner)
 			{
 				this.owner = owner;
 			}

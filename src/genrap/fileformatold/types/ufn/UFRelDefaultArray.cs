@@ -238,7 +238,7 @@ namespace genrap.fileformatold.types.ufn
 			/// <returns> asUntyped </returns>
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new ArrayConstr3(this));
+				return new UntypedConstr(new ElemConstr(this));
 			}
 
 			/// <returns> inner </returns>
@@ -248,13 +248,13 @@ namespace genrap.fileformatold.types.ufn
 				return constructed;
 			}
 
-			public class ArrayConstr3:
+			public class ElemConstr:
 				ArrayConstr
 			{
 				private UFRelDefault.Constr nextOrNull;
 				private UFRelDefaultArray.Constr owner;
 
-				public ArrayConstr3(UFRelDefaultArray.Constr owner)
+				public ElemConstr(UFRelDefaultArray.Constr owner)
 				{
 					this.owner = owner;
 					nextOrNull = null;
@@ -303,10 +303,10 @@ namespace genrap.fileformatold.types.ufn
 		/// <returns> traverser </returns>
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser((ArrayTraverser) new ArrayTraverser4(this));
+			return new SchemaTraverser((ArrayTraverser) new ElemTraverser(this));
 		}
 
-		public class ArrayTraverser4:
+		public class ElemTraverser:
 			ArrayTraverser
 		{
 			private int pos;
@@ -329,7 +329,7 @@ namespace genrap.fileformatold.types.ufn
 				return pos < owner.size();
 			}
 
-			public ArrayTraverser4(UFRelDefaultArray a):
+			public ElemTraverser(UFRelDefaultArray a):
 				base()
 			{
 				owner = a;

@@ -238,7 +238,7 @@ namespace genrap.fileformatold.types.ufn
 		/// <returns> traverser </returns>
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser((StructTraverser) new StructTraverser5(this));
+			return new SchemaTraverser((StructTraverser) new FieldTraverser(this));
 		}
 
 
@@ -275,7 +275,7 @@ namespace genrap.fileformatold.types.ufn
 			/// <returns> asUntyped </returns>
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new StructConstr6(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 
 			/// <returns> inner </returns>
@@ -285,12 +285,12 @@ namespace genrap.fileformatold.types.ufn
 				return UFRelName.create(relVal, nameFwdVal, nameBkwVal);
 			}
 
-			public class StructConstr6:
+			public class FieldConstr:
 				StructConstr
 			{
 				private UFRelName.Constr owner;
 
-				public StructConstr6(UFRelName.Constr owner)
+				public FieldConstr(UFRelName.Constr owner)
 				{
 					this.owner = owner;
 				}
@@ -404,12 +404,12 @@ namespace genrap.fileformatold.types.ufn
 
 		#region traversers
 
-		public class StructTraverser5:
+		public class FieldTraverser:
 			StructTraverser
 		{
 			private UFRelName owner;
 
-			public StructTraverser5(UFRelName owner)
+			public FieldTraverser(UFRelName owner)
 			{
 				this.owner = owner;
 			}
