@@ -55,12 +55,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 			Model modelName = dictionary.get(LabelDictLabelKeys.getPromptLvDefaultNew());
 			// The cached filter reads the new-entry default out of the PromptSetListUI model, so
 			// this input only sees that one value.
-			return new SettingsDefaultValueInput(cFactory, dictionary, createNewDefMM(), DialogHelper.createCachedFilter(m, new Inner_createNewItemDefaultHandle_0(this)), type, modelName, false);
+			return new SettingsDefaultValueInput(cFactory, dictionary, createNewDefMM(), DialogHelper.createCachedFilter(m, new NewValDefaultFilter(this)), type, modelName, false);
 		}
 
-		class Inner_createNewItemDefaultHandle_0 : Filter
+		class NewValDefaultFilter : Filter
 		{
-			public Inner_createNewItemDefaultHandle_0(ListValueSettings _enclosing)
+			public NewValDefaultFilter(ListValueSettings _enclosing)
 			{
 				this._enclosing = _enclosing;
 			}
@@ -82,12 +82,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 			// This ValueFromListInput gets true as its last argument, while the single-value
 			// panel's list input gets false. The two list inputs differ only in that flag and the
 			// filter.
-			return new ValueFromListInput(cFactory, dictionary, createDefaultSelectionMM(), DialogHelper.createCachedFilter(m, new Inner_createDefaultSelectionHandle_0(this)), type, modelName, true);
+			return new ValueFromListInput(cFactory, dictionary, createDefaultSelectionMM(), DialogHelper.createCachedFilter(m, new DefaultValueFilter(this)), type, modelName, true);
 		}
 
-		class Inner_createDefaultSelectionHandle_0 : Filter
+		class DefaultValueFilter : Filter
 		{
-			public Inner_createDefaultSelectionHandle_0(ListValueSettings _enclosing)
+			public DefaultValueFilter(ListValueSettings _enclosing)
 			{
 				this._enclosing = _enclosing;
 			}
@@ -103,12 +103,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		private SettingsDefaultValueInput.SettingsDefaultValueInputHandler createNewDefMM()
 		{
-			return new Inner_createNewDefMM_0(this);
+			return new NewValDefaultHandler(this);
 		}
 
-		class Inner_createNewDefMM_0 : SettingsDefaultValueInput.SettingsDefaultValueInputHandler
+		class NewValDefaultHandler : SettingsDefaultValueInput.SettingsDefaultValueInputHandler
 		{
-			public Inner_createNewDefMM_0(ListValueSettings _enclosing)
+			public NewValDefaultHandler(ListValueSettings _enclosing)
 			{
 				this._enclosing = _enclosing;
 			}
@@ -125,12 +125,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		private ValueFromListInput.ValueFromListInputHandler createDefaultSelectionMM()
 		{
-			return new Inner_createDefaultSelectionMM_0(this);
+			return new DefaultValueHandler(this);
 		}
 
-		class Inner_createDefaultSelectionMM_0 : ValueFromListInput.ValueFromListInputHandler
+		class DefaultValueHandler : ValueFromListInput.ValueFromListInputHandler
 		{
-			public Inner_createDefaultSelectionMM_0(ListValueSettings _enclosing)
+			public DefaultValueHandler(ListValueSettings _enclosing)
 			{
 				this._enclosing = _enclosing;
 			}

@@ -66,12 +66,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 			Model modelName = dictionary.get(LabelDictLabelKeys.getPromptSvFromlist());
 			// This list input passes false where the default value input below passes true. The
 			// list-value panel uses the opposite pairing.
-			return new ValueFromListInput(cFactory, dictionary, createListMM(), DialogHelper.createCachedFilter(m, new Inner_createFromListHandle_0(this)), type, modelName, false);
+			return new ValueFromListInput(cFactory, dictionary, createListMM(), DialogHelper.createCachedFilter(m, new FromListFilter(this)), type, modelName, false);
 		}
 
-		class Inner_createFromListHandle_0 : Filter
+		class FromListFilter : Filter
 		{
-			public Inner_createFromListHandle_0(SingleValueSettings _enclosing)
+			public FromListFilter(SingleValueSettings _enclosing)
 			{
 				this._enclosing = _enclosing;
 			}
@@ -90,12 +90,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 		private SettingsDefaultValueInput createDefaultValueHandle(Model m, DataType type)
 		{
 			Model modelName = dictionary.get(LabelDictLabelKeys.getPromptSvDefault());
-			return new SettingsDefaultValueInput(cFactory, dictionary, createDefMM(), DialogHelper.createCachedFilter(m, new Inner_createDefaultValueHandle_0(this)), type, modelName, true);
+			return new SettingsDefaultValueInput(cFactory, dictionary, createDefMM(), DialogHelper.createCachedFilter(m, new DefaultValueFilter(this)), type, modelName, true);
 		}
 
-		class Inner_createDefaultValueHandle_0 : Filter
+		class DefaultValueFilter : Filter
 		{
-			public Inner_createDefaultValueHandle_0(SingleValueSettings _enclosing)
+			public DefaultValueFilter(SingleValueSettings _enclosing)
 			{
 				this._enclosing = _enclosing;
 			}
@@ -111,12 +111,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		private SettingsDefaultValueInput.SettingsDefaultValueInputHandler createDefMM()
 		{
-			return new Inner_createDefMM_0(this);
+			return new DefaultValHandler(this);
 		}
 
-		class Inner_createDefMM_0 : SettingsDefaultValueInput.SettingsDefaultValueInputHandler
+		class DefaultValHandler : SettingsDefaultValueInput.SettingsDefaultValueInputHandler
 		{
-			public Inner_createDefMM_0(SingleValueSettings _enclosing)
+			public DefaultValHandler(SingleValueSettings _enclosing)
 			{
 				this._enclosing = _enclosing;
 			}
@@ -131,12 +131,12 @@ namespace genrap.ui.appLogic.mgrs.prompting.dialogs.inputs
 
 		private ValueFromListInput.ValueFromListInputHandler createListMM()
 		{
-			return new Inner_createListMM_0(this);
+			return new FromListHandler(this);
 		}
 
-		class Inner_createListMM_0 : ValueFromListInput.ValueFromListInputHandler
+		class FromListHandler : ValueFromListInput.ValueFromListInputHandler
 		{
-			public Inner_createListMM_0(SingleValueSettings _enclosing)
+			public FromListHandler(SingleValueSettings _enclosing)
 			{
 				this._enclosing = _enclosing;
 			}
