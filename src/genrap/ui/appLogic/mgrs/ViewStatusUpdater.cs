@@ -44,12 +44,12 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private ocean.common.Proc doPagesChangedProc()
 		{
-			return new ViewStatusUpdaterAnonymousProc1(this);
+			return new PagesChangedProc(this);
 		}
 		
 		private ocean.common.Proc doServerStateChangedProc()
 		{
-			return new ViewStatusUpdaterAnonymousProc2(this);
+			return new ServerStateChangedProc(this);
 		}
 		
 		private void  setPageInfo(int pageNo, int pagesCount)
@@ -87,7 +87,7 @@ namespace genrap.ui.appLogic.mgrs
 			return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 		}
 		
-		public class ViewStatusUpdaterAnonymousProc1 : ocean.common.Proc
+		public class PagesChangedProc : ocean.common.Proc
 		{
 			private ViewStatusUpdater enclosing_instance;
 			virtual public void  run()
@@ -98,7 +98,7 @@ namespace genrap.ui.appLogic.mgrs
 				int pagesCount = ((java.lang.Integer) this.enclosing_instance.pagesCountModel.get()).intValue();
 				this.enclosing_instance.setPageInfo(pageNo, pagesCount);
 			}
-			public ViewStatusUpdaterAnonymousProc1(ViewStatusUpdater enclosing_instance)
+			public PagesChangedProc(ViewStatusUpdater enclosing_instance)
 			{
 				this.enclosing_instance = enclosing_instance;
 				if (enclosing_instance == null) { com.ms.vjsharp.lang.ObjectImpl.getClass(enclosing_instance); }
@@ -114,7 +114,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class ViewStatusUpdaterAnonymousProc2 : ocean.common.Proc
+		public class ServerStateChangedProc : ocean.common.Proc
 		{
 			private ViewStatusUpdater enclosing_instance;
 			virtual public void  run()
@@ -122,7 +122,7 @@ namespace genrap.ui.appLogic.mgrs
 				genrap.logic.intf.appliers.ServerState serverState = (genrap.logic.intf.appliers.ServerState) this.enclosing_instance.serverStateModel.get();
 				this.enclosing_instance.statusBar.setServerState(serverState);
 			}
-			public ViewStatusUpdaterAnonymousProc2(ViewStatusUpdater enclosing_instance)
+			public ServerStateChangedProc(ViewStatusUpdater enclosing_instance)
 			{
 				this.enclosing_instance = enclosing_instance;
 				if (enclosing_instance == null) { com.ms.vjsharp.lang.ObjectImpl.getClass(enclosing_instance); }
