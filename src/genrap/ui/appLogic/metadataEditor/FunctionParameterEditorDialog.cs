@@ -169,8 +169,8 @@ namespace genrap.ui.appLogic.metadataEditor
 
         private InputField createTypeInput()
         {
-            Model displayM = new FilterModel(stateSM.getModel(), new FilterImpl1(this));
-            ArgProc valueApply = new ArgProcImpl1(this);
+            Model displayM = new FilterModel(stateSM.getModel(), new TypeFilter(this));
+            ArgProc valueApply = new TypeWriter(this);
             // The type drop-down is always enabled, in both new and edit modes.
             Model enabledM = new ConstModel(java.lang.Boolean.TRUE);
             ListFilter displayConverter = MetadataEditorHelper.getDatatypesConverter(this.dictionary);
@@ -190,8 +190,8 @@ namespace genrap.ui.appLogic.metadataEditor
 
         private InputField createParamNameInput(DialogContent content)
         {
-            Model displayM = new FilterModel(stateSM.getModel(), new FilterImpl2(this));
-            ArgProc valueApply = new ArgProcImpl2(this);
+            Model displayM = new FilterModel(stateSM.getModel(), new NameFilter(this));
+            ArgProc valueApply = new NameWriter(this);
 
             InputField res =
                     InputField.createStr(
@@ -234,11 +234,11 @@ namespace genrap.ui.appLogic.metadataEditor
         /// Reads the current data type from the state and wraps it in an ObjectOption value, which
         /// is the form the drop-down expects.
         /// </summary>
-        public class FilterImpl1 : Filter
+        public class TypeFilter : Filter
         {
             private FunctionParameterEditorDialog sc;
 
-            public FilterImpl1(FunctionParameterEditorDialog sc)
+            public TypeFilter(FunctionParameterEditorDialog sc)
             {
                 this.sc = sc;
             }
@@ -250,11 +250,11 @@ namespace genrap.ui.appLogic.metadataEditor
             }
         }
 
-        public class ArgProcImpl1 : ArgProc
+        public class TypeWriter : ArgProc
         {
             private FunctionParameterEditorDialog sc;
 
-            public ArgProcImpl1(FunctionParameterEditorDialog sc)
+            public TypeWriter(FunctionParameterEditorDialog sc)
             {
                 this.sc = sc;
             }
@@ -290,11 +290,11 @@ namespace genrap.ui.appLogic.metadataEditor
         /// Shows the raw StringInput for the name, so the field can display text that failed
         /// validation.
         /// </summary>
-        public class FilterImpl2 : Filter
+        public class NameFilter : Filter
         {
             private FunctionParameterEditorDialog sc;
 
-            public FilterImpl2(FunctionParameterEditorDialog sc)
+            public NameFilter(FunctionParameterEditorDialog sc)
             {
                 this.sc = sc;
             }
@@ -305,11 +305,11 @@ namespace genrap.ui.appLogic.metadataEditor
             }
         }
 
-        public class ArgProcImpl2 : ArgProc
+        public class NameWriter : ArgProc
         {
             private FunctionParameterEditorDialog sc;
 
-            public ArgProcImpl2(FunctionParameterEditorDialog sc)
+            public NameWriter(FunctionParameterEditorDialog sc)
             {
                 this.sc = sc;
             }
