@@ -215,7 +215,7 @@ namespace genrap.fileformat.types.ufn
 		/// </summary>
 		public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser()
 		{
-			return new schema.runtime.accessors.traversers.SchemaTraverser(new Anonymous_genrap_fileformat_types_ufn_SQLDotnetLogin_schema_runtime_accessors_traversers_VariantTraverser(this));
+			return new schema.runtime.accessors.traversers.SchemaTraverser(new VariantTraverserImpl(this));
 		}
 		
 		[JavaFlags(25)]
@@ -234,7 +234,7 @@ namespace genrap.fileformat.types.ufn
 		[JavaFlags(32)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/VariantTraverser;")]
 		[InnerAttribute]
-		public class Anonymous_genrap_fileformat_types_ufn_SQLDotnetLogin_schema_runtime_accessors_traversers_VariantTraverser : schema.runtime.accessors.traversers.VariantTraverser
+		public class VariantTraverserImpl : schema.runtime.accessors.traversers.VariantTraverser
 		{			
 			[JavaFlags(32770)][EditorBrowsable(EditorBrowsableState.Never)]
 			private genrap.fileformat.types.ufn.SQLDotnetLogin outer;
@@ -283,7 +283,7 @@ namespace genrap.fileformat.types.ufn
 			}
 
 			
-			public Anonymous_genrap_fileformat_types_ufn_SQLDotnetLogin_schema_runtime_accessors_traversers_VariantTraverser(genrap.fileformat.types.ufn.SQLDotnetLogin a)
+			public VariantTraverserImpl(genrap.fileformat.types.ufn.SQLDotnetLogin a)
 			{
 				if (a == null)
 				{
@@ -330,7 +330,7 @@ namespace genrap.fileformat.types.ufn
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new Anonymous_genrap_fileformat_types_ufn_SQLDotnetLogin_schema_runtime_accessors_constructors_VariantConstr(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new VariantConstrImpl(this));
 			}
 			
 			public virtual genrap.fileformat.types.ufn.SQLDotnetLogin dispose()
@@ -356,7 +356,7 @@ namespace genrap.fileformat.types.ufn
 			[JavaFlags(32)]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/VariantConstr;")]
 			[InnerAttribute]
-			public class Anonymous_genrap_fileformat_types_ufn_SQLDotnetLogin_schema_runtime_accessors_constructors_VariantConstr : schema.runtime.accessors.constructors.VariantConstr
+			public class VariantConstrImpl : schema.runtime.accessors.constructors.VariantConstr
 			{				
 				[JavaFlags(32770)][EditorBrowsable(EditorBrowsableState.Never)]
 				private genrap.fileformat.types.ufn.SQLDotnetLogin.Constr outer;
@@ -421,7 +421,7 @@ namespace genrap.fileformat.types.ufn
 					}
 				}
 				
-				public Anonymous_genrap_fileformat_types_ufn_SQLDotnetLogin_schema_runtime_accessors_constructors_VariantConstr(genrap.fileformat.types.ufn.SQLDotnetLogin.Constr a)
+				public VariantConstrImpl(genrap.fileformat.types.ufn.SQLDotnetLogin.Constr a)
 				{
 					if (a == null)
 					{

@@ -130,7 +130,7 @@ namespace genrap.fileformat.types.ufn
 		
 		public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser()
 		{
-			return new schema.runtime.accessors.traversers.SchemaTraverser(new Anonymous_genrap_fileformat_types_ufn_SQLDotnetUsrpwd_schema_runtime_accessors_traversers_StructTraverser(this));
+			return new schema.runtime.accessors.traversers.SchemaTraverser(new StructTraverserImpl(this));
 		}
 		
 		[JavaFlags(25)]
@@ -176,7 +176,7 @@ namespace genrap.fileformat.types.ufn
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new Anonymous_genrap_fileformat_types_ufn_SQLDotnetUsrpwd_schema_runtime_accessors_constructors_StructConstr(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new StructConstrImpl(this));
 			}
 			
 			public virtual genrap.fileformat.types.ufn.SQLDotnetUsrpwd dispose()
@@ -201,7 +201,7 @@ namespace genrap.fileformat.types.ufn
 			[JavaFlags(32)]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[InnerAttribute]
-			public class Anonymous_genrap_fileformat_types_ufn_SQLDotnetUsrpwd_schema_runtime_accessors_constructors_StructConstr : schema.runtime.accessors.constructors.StructConstr
+			public class StructConstrImpl : schema.runtime.accessors.constructors.StructConstr
 			{								private void  disposePrevious()
 				{
 					// Reads out the field begun by the previous step: next-1 is -1 before any
@@ -289,7 +289,7 @@ namespace genrap.fileformat.types.ufn
 					outer.isDone = true;
 				}
 				
-				public Anonymous_genrap_fileformat_types_ufn_SQLDotnetUsrpwd_schema_runtime_accessors_constructors_StructConstr(genrap.fileformat.types.ufn.SQLDotnetUsrpwd.Constr a)
+				public StructConstrImpl(genrap.fileformat.types.ufn.SQLDotnetUsrpwd.Constr a)
 				{
 					if (a == null)
 					{
@@ -316,7 +316,7 @@ namespace genrap.fileformat.types.ufn
 		[JavaFlags(32)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
 		[InnerAttribute]
-		public class Anonymous_genrap_fileformat_types_ufn_SQLDotnetUsrpwd_schema_runtime_accessors_traversers_StructTraverser : schema.runtime.accessors.traversers.StructTraverser
+		public class StructTraverserImpl : schema.runtime.accessors.traversers.StructTraverser
 		{			
 			[JavaFlags(32770)][EditorBrowsable(EditorBrowsableState.Never)]
 			private genrap.fileformat.types.ufn.SQLDotnetUsrpwd outer;
@@ -353,7 +353,7 @@ namespace genrap.fileformat.types.ufn
 				return false;
 			}
 			
-			public Anonymous_genrap_fileformat_types_ufn_SQLDotnetUsrpwd_schema_runtime_accessors_traversers_StructTraverser(genrap.fileformat.types.ufn.SQLDotnetUsrpwd a)
+			public StructTraverserImpl(genrap.fileformat.types.ufn.SQLDotnetUsrpwd a)
 			{
 				if (a == null)
 				{
