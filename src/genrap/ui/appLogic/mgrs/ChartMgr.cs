@@ -350,8 +350,8 @@ namespace genrap.ui.appLogic.mgrs {
       return actionProc;
     }
 
-    sealed class AnonymousProc4 : Proc {
-      internal AnonymousProc4(ChartMgr thisC) {
+    sealed class EditChartTitleProc : Proc {
+      internal EditChartTitleProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -388,11 +388,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartTitleProc() {
-      return new AnonymousProc4(this);
+      return new EditChartTitleProc(this);
     }
 
-    sealed class AnonymousProc5 : Proc {
-      internal AnonymousProc5(ChartMgr thisC) {
+    sealed class EditChartBackgroundProc : Proc {
+      internal EditChartBackgroundProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -424,12 +424,12 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartBackgroundProc() {
-      return new AnonymousProc5(this);
+      return new EditChartBackgroundProc(this);
     }
         
 
-    sealed class AnonymousProc6 : Proc {
-      internal AnonymousProc6(ChartMgr thisC) {
+    sealed class EditChartLegendProc : Proc {
+      internal EditChartLegendProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -458,11 +458,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartLegendProc() {
-      return new AnonymousProc6(this);
+      return new EditChartLegendProc(this);
     }
 
-    sealed class AnonymousProc7 : Proc {
-      internal AnonymousProc7(ChartMgr thisC) {
+    sealed class EditChartAxisXMainProc : Proc {
+      internal EditChartAxisXMainProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -498,11 +498,11 @@ namespace genrap.ui.appLogic.mgrs {
     /// doEditChartAxisXProc is the context variant, with line and visibility only.
     /// </summary>
     private Proc doEditChartAxisXMainProc() {
-      return new AnonymousProc7(this);
+      return new EditChartAxisXMainProc(this);
     }
 
-    sealed class AnonymousProc8 : Proc {
-      internal AnonymousProc8(ChartMgr thisC) {
+    sealed class EditChartAxisXProc : Proc {
+      internal EditChartAxisXProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -527,11 +527,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartAxisXProc() {
-      return new AnonymousProc8(this);
+      return new EditChartAxisXProc(this);
     }
 
-    sealed class AnonymousProc9 : Proc {
-      internal AnonymousProc9(ChartMgr thisC) {
+    sealed class EditChartAxisYMainProc : Proc {
+      internal EditChartAxisYMainProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;      
@@ -570,11 +570,11 @@ namespace genrap.ui.appLogic.mgrs {
     /// context variant without fonts or formats.
     /// </summary>
     private Proc doEditChartAxisYMainProc() {
-      return new AnonymousProc9(this);
+      return new EditChartAxisYMainProc(this);
     }
 
-    sealed class AnonymousProc10 : Proc {
-      internal AnonymousProc10(ChartMgr thisC) {
+    sealed class EditChartAxisYProc : Proc {
+      internal EditChartAxisYProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -601,11 +601,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartAxisYProc() {
-      return new AnonymousProc10(this);
+      return new EditChartAxisYProc(this);
     }
 
-    sealed class AnonymousProc11 : Proc {
-      internal AnonymousProc11(ChartMgr thisC) {
+    sealed class EditChartVGridProc : Proc {
+      internal EditChartVGridProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -632,11 +632,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartVGridProc() {
-      return new AnonymousProc11(this);
+      return new EditChartVGridProc(this);
     }
 
-    sealed class AnonymousProc12 : Proc {
-      internal AnonymousProc12(ChartMgr thisC) {
+    sealed class EditChartHGridProc : Proc {
+      internal EditChartHGridProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -664,11 +664,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartHGridProc() {
-      return new AnonymousProc12(this);
+      return new EditChartHGridProc(this);
     }
 
-    sealed class AnonymousProc13 : Proc {
-      internal AnonymousProc13(ChartMgr thisC) {
+    sealed class EditChartDataAreaProc : Proc {
+      internal EditChartDataAreaProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -702,11 +702,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartDataAreaProc() {
-      return new AnonymousProc13(this);
+      return new EditChartDataAreaProc(this);
     }
 
-    sealed class AnonymousProc14 : Proc {
-      internal AnonymousProc14(ChartMgr thisC) {
+    sealed class EditChartXValueLabelsProc : Proc {
+      internal EditChartXValueLabelsProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -736,11 +736,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartXValueLabelsProc() {
-      return new AnonymousProc14(this);
+      return new EditChartXValueLabelsProc(this);
     }
 
-    sealed class AnonymousProc15 : Proc {
-      internal AnonymousProc15(ChartMgr thisC) {
+    sealed class EditChartYValueLabelsProc : Proc {
+      internal EditChartYValueLabelsProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -768,11 +768,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartYValueLabelsProc() {
-      return new AnonymousProc15(this);
+      return new EditChartYValueLabelsProc(this);
     }
 
-    sealed class AnonymousProc16 : Proc {
-      internal AnonymousProc16(ChartMgr thisC) {
+    sealed class EditChartXLabelProc : Proc {
+      internal EditChartXLabelProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -800,11 +800,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartXLabelProc() {
-      return new AnonymousProc16(this);
+      return new EditChartXLabelProc(this);
     }
 
-    sealed class AnonymousProc17 : Proc {
-      internal AnonymousProc17(ChartMgr thisC) {
+    sealed class EditChartYLabelProc : Proc {
+      internal EditChartYLabelProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -832,11 +832,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartYLabelProc() {
-      return new AnonymousProc17(this);
+      return new EditChartYLabelProc(this);
     }
 
-    sealed class AnonymousProc18 : Proc {
-      internal AnonymousProc18(ChartMgr thisC) {
+    sealed class EditChartVGridWallProc : Proc {
+      internal EditChartVGridWallProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -864,11 +864,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartVGridWallProc() {
-      return new AnonymousProc18(this);
+      return new EditChartVGridWallProc(this);
     }
 
-    sealed class AnonymousProc19 : Proc {
-      internal AnonymousProc19(ChartMgr thisC) {
+    sealed class EditChartHGridWallProc : Proc {
+      internal EditChartHGridWallProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -895,7 +895,7 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartHGridWallProc() {
-      return new AnonymousProc19(this);
+      return new EditChartHGridWallProc(this);
     }
 
     /// <summary>
@@ -922,9 +922,9 @@ namespace genrap.ui.appLogic.mgrs {
       return new AnonymousProc21(this);
     }
 
-    sealed class AnonymousProc22 : Proc {
+    sealed class EditChartTypeProc : Proc {
       private ChartMgr thisC;
-      internal AnonymousProc22(ChartMgr thisC) {
+      internal EditChartTypeProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       public void run()        {
@@ -941,11 +941,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartTypeProc()      {
-      return new AnonymousProc22(this);
+      return new EditChartTypeProc(this);
     }
 
-    sealed class AnonymousProc23 : Proc {
-      internal AnonymousProc23(ChartMgr thisC) {
+    sealed class EditChartDataProc : Proc {
+      internal EditChartDataProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -961,11 +961,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartDataProc()      {
-      return new AnonymousProc23(this);
+      return new EditChartDataProc(this);
     }
 
-    sealed class AnonymousProc24 : Proc {
-      internal AnonymousProc24(ChartMgr thisC) {
+    sealed class EditChartFormattingProc : Proc {
+      internal EditChartFormattingProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -981,7 +981,7 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartFormattingProc()      {
-      return new AnonymousProc24(this);
+      return new EditChartFormattingProc(this);
     }
 
     sealed class AnonymousProc25 : Proc {
@@ -1152,8 +1152,8 @@ namespace genrap.ui.appLogic.mgrs {
       return new AnonymousProc36(this);
     }
     
-    sealed class AnonymousProc37 : Proc {
-      internal AnonymousProc37(ChartMgr thisC) {
+    sealed class EditChartCondSelProc : Proc {
+      internal EditChartCondSelProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1169,7 +1169,7 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartCondSelProc()      {
-      return new AnonymousProc37(this);
+      return new EditChartCondSelProc(this);
     }
 
     /// <summary>
@@ -1629,8 +1629,8 @@ namespace genrap.ui.appLogic.mgrs {
       return result;
     }
 
-    sealed class AnonymousProc44 : Proc {
-      internal AnonymousProc44(ChartMgr thisC) {
+    sealed class EditChartSerieProc : Proc {
+      internal EditChartSerieProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1675,7 +1675,7 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doEditChartSerieProc() {
-      return new AnonymousProc44(this);
+      return new EditChartSerieProc(this);
     }
 
     private readonly ExprTextIntf textExpr;
