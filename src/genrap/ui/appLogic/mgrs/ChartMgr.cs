@@ -906,8 +906,8 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
 
-    sealed class AnonymousProc21 : Proc {
-      internal AnonymousProc21(ChartMgr thisC) {
+    sealed class DeleteChartElemProc : Proc {
+      internal DeleteChartElemProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -919,7 +919,7 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDelete() {
-      return new AnonymousProc21(this);
+      return new DeleteChartElemProc(this);
     }
 
     sealed class EditChartTypeProc : Proc {
@@ -984,8 +984,8 @@ namespace genrap.ui.appLogic.mgrs {
       return new EditChartFormattingProc(this);
     }
 
-    sealed class AnonymousProc25 : Proc {
-      internal AnonymousProc25(ChartMgr thisC) {
+    sealed class DeleteChartTitleProc : Proc {
+      internal DeleteChartTitleProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -995,11 +995,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartTitleProc() {
-      return new AnonymousProc25(this);
+      return new DeleteChartTitleProc(this);
     }
 
-    sealed class AnonymousProc26 : Proc {
-      internal AnonymousProc26(ChartMgr thisC) {
+    sealed class DeleteChartLegendProc : Proc {
+      internal DeleteChartLegendProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1009,11 +1009,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartLegendProc() {
-      return new AnonymousProc26(this);
+      return new DeleteChartLegendProc(this);
     }
 
-    sealed class AnonymousProc27 : Proc {
-      internal AnonymousProc27(ChartMgr thisC) {
+    sealed class DeleteChartBackgroundProc : Proc {
+      internal DeleteChartBackgroundProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1023,11 +1023,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartBackgroundProc() {
-      return new AnonymousProc27(this);
+      return new DeleteChartBackgroundProc(this);
     }
 
-    sealed class AnonymousProc28 : Proc {
-      internal AnonymousProc28(ChartMgr thisC) {
+    sealed class DeleteChartAxeXProc : Proc {
+      internal DeleteChartAxeXProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1037,11 +1037,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartAxeXProc() {
-      return new AnonymousProc28(this);
+      return new DeleteChartAxeXProc(this);
     }
 
-    sealed class AnonymousProc29 : Proc {
-      internal AnonymousProc29(ChartMgr thisC) {
+    sealed class DeleteChartAxeYProc : Proc {
+      internal DeleteChartAxeYProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1051,11 +1051,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartAxeYProc() {
-      return new AnonymousProc29(this);
+      return new DeleteChartAxeYProc(this);
     }
 
-    sealed class AnonymousProc30 : Proc {
-      internal AnonymousProc30(ChartMgr thisC) {
+    sealed class DeleteChartXLabelProc : Proc {
+      internal DeleteChartXLabelProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1065,11 +1065,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartXLabelProc() {
-      return new AnonymousProc30(this);
+      return new DeleteChartXLabelProc(this);
     }
 
-    sealed class AnonymousProc31 : Proc {
-      internal AnonymousProc31(ChartMgr thisC) {
+    sealed class DeleteChartYLabelProc : Proc {
+      internal DeleteChartYLabelProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1079,11 +1079,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartYLabelProc() {
-      return new AnonymousProc31(this);
+      return new DeleteChartYLabelProc(this);
     }
 
-    sealed class AnonymousProc32 : Proc {
-      internal AnonymousProc32(ChartMgr thisC) {
+    sealed class DeleteChartDataAreaProc : Proc {
+      internal DeleteChartDataAreaProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1093,11 +1093,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartDataAreaProc() {
-      return new AnonymousProc32(this);
+      return new DeleteChartDataAreaProc(this);
     }
 
-    sealed class AnonymousProc33 : Proc {
-      internal AnonymousProc33(ChartMgr thisC) {
+    sealed class DeleteChartHGridProc : Proc {
+      internal DeleteChartHGridProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1107,11 +1107,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartHGridProc() {
-      return new AnonymousProc33(this);
+      return new DeleteChartHGridProc(this);
     }
 
-    sealed class AnonymousProc34 : Proc {
-      internal AnonymousProc34(ChartMgr thisC) {
+    sealed class DeleteChartVGridProc : Proc {
+      internal DeleteChartVGridProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1121,11 +1121,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartVGridProc() {
-      return new AnonymousProc34(this);
+      return new DeleteChartVGridProc(this);
     }
 
-    sealed class AnonymousProc35 : Proc {
-      internal AnonymousProc35(ChartMgr thisC) {
+    sealed class DeleteChartVGridWallProc : Proc {
+      internal DeleteChartVGridWallProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1135,11 +1135,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartVGridWallProc() {
-      return new AnonymousProc35(this);
+      return new DeleteChartVGridWallProc(this);
     }
 
-    sealed class AnonymousProc36 : Proc {
-      internal AnonymousProc36(ChartMgr thisC) {
+    sealed class DeleteChartHGridWallProc : Proc {
+      internal DeleteChartHGridWallProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1149,7 +1149,7 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doDeleteChartHGridWallProc() {
-      return new AnonymousProc36(this);
+      return new DeleteChartHGridWallProc(this);
     }
     
     sealed class EditChartCondSelProc : Proc {
