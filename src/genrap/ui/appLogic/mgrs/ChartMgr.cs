@@ -218,12 +218,12 @@ namespace genrap.ui.appLogic.mgrs {
     /// confirmed it.
     /// </summary>
     private Proc doToggle3D() {
-      return new AnonymousProc1(this);
+      return new Toggle3DProc(this);
     }
 
-    sealed class AnonymousProc1 : Proc {
+    sealed class Toggle3DProc : Proc {
       private ChartMgr thisC;
-      internal AnonymousProc1(ChartMgr thisC) {
+      internal Toggle3DProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       public void run() {
@@ -241,11 +241,11 @@ namespace genrap.ui.appLogic.mgrs {
     /// everything else.
     /// </summary>
     private Proc doChangeChartType(RSChartType type) {
-      return new AnonymousProc2(this, type);
+      return new ChangeChartTypeProc(this, type);
     }
 
-    sealed class AnonymousProc2 : Proc {
-      internal AnonymousProc2(ChartMgr thisC, RSChartType type) {
+    sealed class ChangeChartTypeProc : Proc {
+      internal ChangeChartTypeProc(ChartMgr thisC, RSChartType type) {
         this.thisC = thisC;
         this.type = type;
       }
@@ -265,10 +265,10 @@ namespace genrap.ui.appLogic.mgrs {
     /// the current object.
     /// </summary>
     private static Model isChartModel(Model actionsEnabledM) {
-      Filter filter = new AnonymousFilter();
+      Filter filter = new IsChartFilter();
       return new ocean.models.FilterModel(actionsEnabledM, filter);
     }
-    sealed class AnonymousFilter : Filter {
+    sealed class IsChartFilter : Filter {
       public Object filter(Object o) {
         Enabled enabled = (Enabled) o;
         return BoolOptionHelper.asBoolean(enabled.getActions().getIsChart());
@@ -1360,8 +1360,8 @@ namespace genrap.ui.appLogic.mgrs {
       return chartStyles;
     }
 
-    sealed class AnonymousProc38 : Proc {
-      internal AnonymousProc38(ChartMgr thisC, ocean.models.SimpleModel typesSM, ocean.models.SimpleModel selectedChartStyleSM) {
+    sealed class RefreshStyleTypesProc : Proc {
+      internal RefreshStyleTypesProc(ChartMgr thisC, ocean.models.SimpleModel typesSM, ocean.models.SimpleModel selectedChartStyleSM) {
         this.thisC = thisC;
         this.typesSM = typesSM;
         this.selectedChartStyleSM = selectedChartStyleSM;
@@ -1377,7 +1377,7 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc getChangeTypesProc(ocean.models.SimpleModel typesSM, ocean.models.SimpleModel selectedChartStyleSM) {
-      return new AnonymousProc38(this, typesSM, selectedChartStyleSM);
+      return new RefreshStyleTypesProc(this, typesSM, selectedChartStyleSM);
     }
 
     private ChartStyleComboElem[] createStyleTypes(ChartStyles chartStyles) {
@@ -1393,7 +1393,7 @@ namespace genrap.ui.appLogic.mgrs {
      return result;
     }
 
-    sealed class AnonymousFilter3 : ListFilter {
+    sealed class StyleComboListFilter : ListFilter {
       public genrap.ui.compLib.types.ListItem convert(Object o) {
         ChartStyleComboElem comboElem = (ChartStyleComboElem)o;        
         return genrap.ui.compLib.types.ListItem.create(comboElem.getDisplay(), (string)null, (string)null, (java.lang.Integer)null);
@@ -1401,11 +1401,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private ListFilter getStyleComboFilter() {
-      return new AnonymousFilter3();
+      return new StyleComboListFilter();
     }
 
-    sealed class AnonymousProc40 : ArgProc {
-      internal AnonymousProc40(ChartMgr thisC, ocean.models.SimpleModel selectedChartStyleSM, ChartStyles chartStyles) {
+    sealed class StyleComboSetter : ArgProc {
+      internal StyleComboSetter(ChartMgr thisC, ocean.models.SimpleModel selectedChartStyleSM, ChartStyles chartStyles) {
         this.thisC = thisC;
         this.selectedChartStyleSM = selectedChartStyleSM;
         this.chartStyles = chartStyles;
@@ -1439,7 +1439,7 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private ArgProc getStyleComboSetter(ChartStyles chartStyles, ocean.models.SimpleModel selectedChartStyleSM) {
-      return new AnonymousProc40(this, selectedChartStyleSM, chartStyles);
+      return new StyleComboSetter(this, selectedChartStyleSM, chartStyles);
     }
 
     /// <summary>
@@ -1495,11 +1495,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doCreateChartProc() {
-      return new AnonymousProc41(this);
+      return new CreateChartProc(this);
     }
 
-    sealed class AnonymousProc41 : Proc {
-      internal AnonymousProc41(ChartMgr thisC) {
+    sealed class CreateChartProc : Proc {
+      internal CreateChartProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1523,11 +1523,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doChangeChartIntoGridProc() {
-      return new AnonymousProc42(this);
+      return new ChangeChartIntoGridProc(this);
     }
 
-    sealed class AnonymousProc42 : Proc {
-      internal AnonymousProc42(ChartMgr thisC) {
+    sealed class ChangeChartIntoGridProc : Proc {
+      internal ChangeChartIntoGridProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
@@ -1537,11 +1537,11 @@ namespace genrap.ui.appLogic.mgrs {
     }
 
     private Proc doChangeGridIntoChartProc() {
-      return new AnonymousProc43(this);
+      return new ChangeGridIntoChartProc(this);
     }
 
-    sealed class AnonymousProc43 : Proc {
-      internal AnonymousProc43(ChartMgr thisC) {
+    sealed class ChangeGridIntoChartProc : Proc {
+      internal ChangeGridIntoChartProc(ChartMgr thisC) {
         this.thisC = thisC;
       }
       private ChartMgr thisC;
