@@ -60,7 +60,7 @@ namespace genrap.ui.appLogic.mgrs
 			Model fontNames, Dictionary dictionary, Model userColorM, MMIntf configMM, ErrorDialog errorDialog, ChartDesc desc,
 			SimpleModel fontSM, Model configM)
 		{
-			EMPTY_ARG_PROC = new AnonymousArgProc(this);
+			EMPTY_ARG_PROC = new EmptyArgProc(this);
 			this.pc = pc;
 			this.cFactory = cFactory;
 			this.iFactory = iFactory;
@@ -84,7 +84,7 @@ namespace genrap.ui.appLogic.mgrs
 			// Wraps the model with a comparator built on ChartInputs.eq. Dependants are meant to
 			// be notified only when the inputs actually differ, not on every set of an equal
 			// value.
-			chartM = new CachedModelBeta(chartSM.getModel(), new AnonymousEqualsComparator(this));
+			chartM = new CachedModelBeta(chartSM.getModel(), new ChartInputsComparator(this));
 			ChartLegendPosInputs legendPos = getLegendPos();
 			legendPosSM = new SimpleModel(legendPos);
 			enabled = new ConstModel(java.lang.Boolean.TRUE);
@@ -182,7 +182,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private CompHandle createSeriesListPanel()
 		{
-			ListFilter filter = new AnonymousListFilter(this);
+			ListFilter filter = new SerieListFilter(this);
 			// The list is driven entirely from chartM. Its items, its selection and whether it is
 			// enabled are all recomputed from the current ChartInputs.
 			ListAction action = new ListAction(getCurrentSerieSetter(), getListEnabled(),
@@ -198,7 +198,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private Model getListEnabled()
 		{
-			return new FilterModel(chartM, new AnonymousFilter(this));
+			return new FilterModel(chartM, new ListEnabledFilter(this));
 		}
 
 		/// <summary>
@@ -232,18 +232,18 @@ namespace genrap.ui.appLogic.mgrs
 
 		private ArgProc getCurrentSerieSetter()
 		{
-			return new AnonymousArgProc1(this);
+			return new CurrentSerieSetter(this);
 		}
 
 		private Model convertChartSeries()
 		{
-			Filter filter = new AnonymousFilter3(this);
+			Filter filter = new SeriesConverter(this);
 			return new FilterModel(chartM, filter);
 		}
 
 		private Filter getCurrentSerieGetter()
 		{
-			return new AnonymousFilter2(this);
+			return new CurrentSerieGetter(this);
 		}
 
 		private CompHandle getSeriesPanel(DialogContent content)
@@ -279,19 +279,19 @@ namespace genrap.ui.appLogic.mgrs
 
 		private Model getSerieNameGetter()
 		{
-			Model getter = new FilterModel(chartM, new AnonymousFilter1(this));
+			Model getter = new FilterModel(chartM, new SerieNameGetter(this));
 
 			return getter;
 		}
 
 		private ArgProc getSerieNameSetter()
 		{
-			return new AnonymousArgProc3(this);
+			return new SerieNameSetter(this);
 		}
 
 		private Proc getPropertiesSerieProc()
 		{
-			return new AnonymousProc(this);
+			return new OpenSeriePropertiesProc(this);
 		}
 
 		/// <summary>
@@ -311,7 +311,7 @@ namespace genrap.ui.appLogic.mgrs
 
 		private Model getPropertiesButtonEnabled()
 		{
-			return new FilterModel(chartM, new AnonymousFilter4(this));
+			return new FilterModel(chartM, new PropertiesButtonEnabledFilter(this));
 		}
 
 		/// <summary>
@@ -402,12 +402,12 @@ namespace genrap.ui.appLogic.mgrs
 
 		private ArgProc selectLegendPos()
 		{
-			return new AnonymousArgProc2(this);
+			return new LegendPosSetter(this);
 		}
 
 		private ListFilter changeLegendPos()
 		{
-			return new AnonymousListFilter1(this);
+			return new LegendPosListFilter(this);
 		}
 
 		/// <summary>
@@ -532,7 +532,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// <summary>
 		/// A no-op handler for tab changes.
 		/// </summary>
-		sealed class AnonymousArgProc : ArgProc
+		sealed class EmptyArgProc : ArgProc
 		{
 			private readonly ChartLegendDialog b;
 			public void run(Object o)
@@ -540,13 +540,13 @@ namespace genrap.ui.appLogic.mgrs
 				;
 			}
 
-			public AnonymousArgProc(ChartLegendDialog b)
+			public EmptyArgProc(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
 
-		sealed class AnonymousEqualsComparator : EqualsComparator
+		sealed class ChartInputsComparator : EqualsComparator
 		{
 			private readonly ChartLegendDialog b;
 			public bool compare(Object o1, Object o2)
@@ -554,13 +554,13 @@ namespace genrap.ui.appLogic.mgrs
 				return ((ChartInputs) o1).eq((ChartInputs) o2);
 			}
 
-			public AnonymousEqualsComparator(ChartLegendDialog b)
+			public ChartInputsComparator(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
 
-		sealed class AnonymousProc : Proc
+		sealed class OpenSeriePropertiesProc : Proc
 		{
 			private readonly ChartLegendDialog b;
 			public void run()
@@ -589,13 +589,13 @@ namespace genrap.ui.appLogic.mgrs
 				b.tryShow(content, lineSM, fillSM, fontDialog);
 			}
 
-			public AnonymousProc(ChartLegendDialog b)
+			public OpenSeriePropertiesProc(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
 
-		sealed class AnonymousFilter : Filter
+		sealed class ListEnabledFilter : Filter
 		{
 			private readonly ChartLegendDialog b;
 			public Object filter(Object o)
@@ -604,13 +604,13 @@ namespace genrap.ui.appLogic.mgrs
 				return new java.lang.Boolean(areSeriesOk(ci));
 			}
 
-			public AnonymousFilter(ChartLegendDialog b)
+			public ListEnabledFilter(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
 
-		sealed class AnonymousFilter1 : Filter
+		sealed class SerieNameGetter : Filter
 		{
 			private readonly ChartLegendDialog b;
 			public Object filter(Object o)
@@ -619,13 +619,13 @@ namespace genrap.ui.appLogic.mgrs
 				return ((ChartInputs) o).getSeries().get(((ChartInputs) o).getCurrentSerie()).getName();
 			}
 
-			public AnonymousFilter1(ChartLegendDialog b)
+			public SerieNameGetter(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
 
-		sealed class AnonymousFilter2 : Filter
+		sealed class CurrentSerieGetter : Filter
 		{
 			private readonly ChartLegendDialog b;
 			public Object filter(Object o)
@@ -637,12 +637,12 @@ namespace genrap.ui.appLogic.mgrs
 				return ObjectOption.createValue(ChartSerieClass.create(idx, InputHelper.getAnything(sChart.getSeries().get(idx).getName())));
 			}
 
-			public AnonymousFilter2(ChartLegendDialog b)
+			public CurrentSerieGetter(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
-		sealed class AnonymousListFilter : ListFilter
+		sealed class SerieListFilter : ListFilter
 		{
 			private readonly ChartLegendDialog b;
 			public ListItem convert(Object o)
@@ -653,12 +653,12 @@ namespace genrap.ui.appLogic.mgrs
 				return ListItem.create("" + (ccs.getId() + 1) + ". " + ccs.getLabel(), null, null, null);
 			}
 
-			public AnonymousListFilter(ChartLegendDialog b)
+			public SerieListFilter(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
-		sealed class AnonymousArgProc1 : ArgProc
+		sealed class CurrentSerieSetter : ArgProc
 		{
 			private readonly ChartLegendDialog b;
 			public void run(Object o)
@@ -679,13 +679,13 @@ namespace genrap.ui.appLogic.mgrs
 					throw Err.errM(o);
 			}
 
-			public AnonymousArgProc1(ChartLegendDialog b)
+			public CurrentSerieSetter(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
 
-		sealed class AnonymousFilter3 : Filter
+		sealed class SeriesConverter : Filter
 		{
 			private readonly ChartLegendDialog b;
 			public Object filter(Object o)
@@ -702,12 +702,12 @@ namespace genrap.ui.appLogic.mgrs
 				return res;
 			}
 
-			public AnonymousFilter3(ChartLegendDialog b)
+			public SeriesConverter(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
-		sealed class AnonymousArgProc2 : ArgProc
+		sealed class LegendPosSetter : ArgProc
 		{
 			private readonly ChartLegendDialog b;
 			public void run(Object param)
@@ -753,13 +753,13 @@ namespace genrap.ui.appLogic.mgrs
 				b.legendPosSM.set(legendPos);
 			}
 
-			public AnonymousArgProc2(ChartLegendDialog b)
+			public LegendPosSetter(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
 
-		sealed class AnonymousListFilter1 : ListFilter
+		sealed class LegendPosListFilter : ListFilter
 		{
 			private readonly ChartLegendDialog b;
 			public ListItem convert(Object param)
@@ -788,13 +788,13 @@ namespace genrap.ui.appLogic.mgrs
 				throw Err.errM(legendPos);
 			}
 
-			public AnonymousListFilter1(ChartLegendDialog b)
+			public LegendPosListFilter(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
 
-		sealed class AnonymousFilter4 : Filter
+		sealed class PropertiesButtonEnabledFilter : Filter
 		{
 			private readonly ChartLegendDialog b;
 			public Object filter(Object o)
@@ -804,12 +804,12 @@ namespace genrap.ui.appLogic.mgrs
 				return new java.lang.Boolean(ci.getSeries().size() >= 1);
 			}
 
-			public AnonymousFilter4(ChartLegendDialog b)
+			public PropertiesButtonEnabledFilter(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
 		}
-		sealed class AnonymousArgProc3 : ArgProc
+		sealed class SerieNameSetter : ArgProc
 		{
 			private readonly ChartLegendDialog b;
 			public void run(Object o)
@@ -821,7 +821,7 @@ namespace genrap.ui.appLogic.mgrs
 				b.chartSM.set(ci);
 			}
 
-			public AnonymousArgProc3(ChartLegendDialog b)
+			public SerieNameSetter(ChartLegendDialog b)
 			{
 				this.b = b;
 			}
