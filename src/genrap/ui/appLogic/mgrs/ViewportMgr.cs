@@ -59,14 +59,14 @@ namespace genrap.ui.appLogic.mgrs
 			// pageCountM turns the viewport document into a page-count option (none, or first
 			// page, page count, current page). The equals comparator in the cache keeps equal
 			// successive values from being passed on as changes.
-			ocean.models.Filter pageCountFilter = new AnonymousClassFilter(this);
+			ocean.models.Filter pageCountFilter = new PageCountOptionFilter(this);
 			pageCountM = new ocean.models.CachedModel((ocean.models.Model) new ocean.models.FilterModel(viewportM, pageCountFilter), ocean.common.Comparators.getEqualsComparator());
 
 			// The actions are built after pageCountM and the other fields are assigned, because
 			// they capture this instance.
 			prevPageActionProc = self.doPrevPageProc();
 			nextPageActionProc = self.doNextPageProc();
-			ocean.models.Filter pagesFilter = new AnonymousClassFilter2(this);
+			ocean.models.Filter pagesFilter = new PageIndexesFilter(this);
 			// A second equality cache sits in front of pagesModel, so the page array is rebuilt
 			// only when the option actually changes.
 			ocean.models.Model cachedM = new ocean.models.CachedModel(pageCountM, ocean.common.Comparators.getEqualsComparator());
@@ -79,7 +79,7 @@ namespace genrap.ui.appLogic.mgrs
 		{
 			ViewportMgr self = this;
 			
-			ocean.common.ArgProc pageSetter = new AnonymousClassArgProc(this);
+			ocean.common.ArgProc pageSetter = new SetPageProc(this);
 			return self.createPageControl(pageSetter, self.getPageNoModel(), ft);
 		}
 		
@@ -89,7 +89,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// </summary>
 		public ocean.models.Model getPageNoModel()
 		{
-			ocean.models.Filter f = new AnonymousClassFilter3(this);
+			ocean.models.Filter f = new PageNoFilter(this);
 			return new ocean.models.FilterModel(pageCountM, f);
 		}
 		
@@ -98,7 +98,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// </summary>
 		public ocean.models.Model getPagesCountModel()
 		{
-			ocean.models.Filter f = new AnonymousClassFilter4(this);
+			ocean.models.Filter f = new PagesCountFilter(this);
 			return new ocean.models.FilterModel(pageCountM, f);
 		}
 		
@@ -108,7 +108,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// </summary>
 		private genrap.ui.framework.CompHandle createPageControl(ocean.common.ArgProc pageSetter, ocean.models.Model selectedM, ocean.common.Proc ft)
 		{
-			genrap.ui.compLib.@base.ListFilter convert = new AnonymousClassListFilter(this);
+			genrap.ui.compLib.@base.ListFilter convert = new PageListFilter(this);
 			genrap.ui.compLib.@base.ListAction listAction = new genrap.ui.compLib.@base.ListAction(pageSetter, enabled, selectedM, pagesModel, convert);
 			
 			return cFactory.createComboBox(listAction, ft, PAGES_LIST_WIDTH);
@@ -118,9 +118,9 @@ namespace genrap.ui.appLogic.mgrs
 		{
 			ViewportMgr self = this;
 			
-			ocean.common.ArgProc zoomSetter = new AnonymousClassArgProc2(this);
+			ocean.common.ArgProc zoomSetter = new SetZoomProc(this);
 				
-			ocean.models.Filter f = new AnonymousClassFilter5(this);
+			ocean.models.Filter f = new ZoomFilter(this);
 			return self.createZoomControl(zoomSetter, new ocean.models.CachedModel(new ocean.models.FilterModel(viewportM, f), ocean.common.Comparators.getEqualsComparator()), ft);
 		}
 		
@@ -167,8 +167,8 @@ namespace genrap.ui.appLogic.mgrs
 			ocean.models.SimpleModel valueM = new ocean.models.SimpleModel(self.createZoomValues());
 			ocean.models.SimpleModel convSelectedM = new ocean.models.SimpleModel(self.createSelected(selectedM));
 			
-			ocean.common.Proc langChandedReaction = new AnonymousClassProc(this, valueM, convSelectedM, selectedM);
-			ocean.common.Proc selectedChangedReaction = new AnonymousClassProc2(this, convSelectedM, selectedM);
+			ocean.common.Proc langChandedReaction = new LangChangedProc(this, valueM, convSelectedM, selectedM);
+			ocean.common.Proc selectedChangedReaction = new SelectedZoomChangedProc(this, convSelectedM, selectedM);
 			
 			// Both listener registrations are collected in multiDispo and tied to the returned
 			// handle, so disposing the control removes them.
@@ -178,8 +178,8 @@ namespace genrap.ui.appLogic.mgrs
 			
 			// The combo hands back a ZoomComboElement; this unwraps its Zoom before passing it to
 			// the caller's setter.
-			ocean.common.ArgProc zoomSet = new AnonymousClassArgProc3(this, zoomSetter);
-			genrap.ui.compLib.@base.ListFilter convert = new AnonymousClassListFilter2(this);
+			ocean.common.ArgProc zoomSet = new SetZoomFromComboProc(this, zoomSetter);
+			genrap.ui.compLib.@base.ListFilter convert = new ZoomListFilter(this);
 			genrap.ui.compLib.@base.ListAction listAction = new genrap.ui.compLib.@base.ListAction(zoomSet, enabled, convSelectedM.getModel(), valueM.getModel(), convert);
 			
 			genrap.ui.framework.CompHandle combo = cFactory.createComboBox(listAction, ft);
@@ -223,12 +223,12 @@ namespace genrap.ui.appLogic.mgrs
 		
 		private ocean.common.Proc doPrevPageProc()
 		{
-			return new AnonymousClassProc3(this);
+			return new PrevPageProc(this);
 		}
 		
 		private ocean.common.Proc doNextPageProc()
 		{
-			return new AnonymousClassProc4(this);
+			return new NextPageProc(this);
 		}
 		
 		private void doPageChanged(int page)
@@ -294,12 +294,12 @@ namespace genrap.ui.appLogic.mgrs
 		
 		public virtual ocean.common.Proc doShowSelectPageDialogProc()
 		{
-			return new AnonymousClassProc5(this);
+			return new ShowSelectPageDialogProc(this);
 		}
 		
 		private ocean.common.Proc doShowSelectZoomDialogProc()
 		{
-			return new AnonymousClassProc6(this);
+			return new ShowSelectZoomDialogProc(this);
 		}
 		
 		/// <summary>
@@ -333,7 +333,7 @@ namespace genrap.ui.appLogic.mgrs
 			// The dialog edits a local model; the viewer changes only when OK is pressed.
 			ocean.models.SimpleModel selectedM = new ocean.models.SimpleModel(value);
 			
-			ocean.common.ArgProc selectedSetter = new AnonymousClassArgProc4(this, selectedM);
+			ocean.common.ArgProc selectedSetter = new SetDialogPageProc(this, selectedM);
 			genrap.ui.framework.CompHandle control = self.createPageControl(selectedSetter, selectedM.getModel(), EMPTY_FOCUS_TRANSFER);
 			
 			// This must be set before showMsgDialog, which reads initialFocusTransfer to focus the
@@ -507,7 +507,7 @@ namespace genrap.ui.appLogic.mgrs
 			
 			ocean.models.SimpleModel selectedM = new ocean.models.SimpleModel(zoom);
 			
-			ocean.common.ArgProc selectedSetter = new AnonymousClassArgProc5(this, selectedM);
+			ocean.common.ArgProc selectedSetter = new SetDialogZoomProc(this, selectedM);
 			genrap.ui.framework.CompHandle control = self.createZoomControl(selectedSetter, selectedM.getModel(), EMPTY_FOCUS_TRANSFER);
 			
 			// As in the page dialog, this has to be assigned before the dialog is shown.
@@ -583,7 +583,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// Maps the viewport document to the page-count option: none while hidden; otherwise first
 		/// page, rendered page count and current page.
 		/// </summary>
-		public class AnonymousClassFilter : ocean.models.Filter
+		public class PageCountOptionFilter : ocean.models.Filter
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual object filter(object o)
@@ -604,7 +604,7 @@ namespace genrap.ui.appLogic.mgrs
 					throw ocean.common.Err.err();
 				}
 			}
-			public AnonymousClassFilter(ViewportMgr enclosingInstance)
+			public PageCountOptionFilter(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -621,7 +621,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// Supplies the page list. A hidden document still gets one entry (index 0), so the combo
 		/// is never empty.
 		/// </summary>
-		public class AnonymousClassFilter2 : ocean.models.Filter
+		public class PageIndexesFilter : ocean.models.Filter
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual object filter(object o)
@@ -641,7 +641,7 @@ namespace genrap.ui.appLogic.mgrs
 					throw ocean.common.Err.err();
 				}
 			}
-			public AnonymousClassFilter2(ViewportMgr enclosingInstance)
+			public PageIndexesFilter(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -654,7 +654,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class AnonymousClassArgProc : ocean.common.ArgProc
+		public class SetPageProc : ocean.common.ArgProc
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual void run(object o)
@@ -662,7 +662,7 @@ namespace genrap.ui.appLogic.mgrs
 				java.lang.Integer r = (java.lang.Integer) o;
 				enclosingInstance.doPageChanged(r.intValue());
 			}
-			public AnonymousClassArgProc(ViewportMgr enclosingInstance)
+			public SetPageProc(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -678,7 +678,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// <summary>
 		/// Supplies the selected page index, with -1 meaning none while hidden.
 		/// </summary>
-		public class AnonymousClassFilter3 : ocean.models.Filter
+		public class PageNoFilter : ocean.models.Filter
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual object filter(object o)
@@ -698,7 +698,7 @@ namespace genrap.ui.appLogic.mgrs
 					throw ocean.common.Err.err();
 				}
 			}
-			public AnonymousClassFilter3(ViewportMgr enclosingInstance)
+			public PageNoFilter(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -711,7 +711,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class AnonymousClassFilter4 : ocean.models.Filter
+		public class PagesCountFilter : ocean.models.Filter
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual object filter(object o)
@@ -731,7 +731,7 @@ namespace genrap.ui.appLogic.mgrs
 					throw ocean.common.Err.err();
 				}
 			}
-			public AnonymousClassFilter4(ViewportMgr enclosingInstance)
+			public PagesCountFilter(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -744,7 +744,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class AnonymousClassListFilter : genrap.ui.compLib.@base.ListFilter
+		public class PageListFilter : genrap.ui.compLib.@base.ListFilter
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual genrap.ui.compLib.types.ListItem convert(object o)
@@ -753,7 +753,7 @@ namespace genrap.ui.appLogic.mgrs
 				
 				return genrap.ui.compLib.types.ListItem.create(ViewportMgr.getText(value.intValue() + 1, 5), null, null, null);
 			}
-			public AnonymousClassListFilter(ViewportMgr enclosingInstance)
+			public PageListFilter(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -766,7 +766,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class AnonymousClassArgProc2 : ocean.common.ArgProc
+		public class SetZoomProc : ocean.common.ArgProc
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual void run(object o)
@@ -774,7 +774,7 @@ namespace genrap.ui.appLogic.mgrs
 				genrap.logic.intf.appliers.Zoom zoom = (genrap.logic.intf.appliers.Zoom) o;
 				enclosingInstance.doZoomChanged(zoom);
 			}
-			public AnonymousClassArgProc2(ViewportMgr enclosingInstance)
+			public SetZoomProc(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -791,7 +791,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// Supplies the current zoom. A hidden document always reports a normal zoom built from its
 		/// stored factor.
 		/// </summary>
-		public class AnonymousClassFilter5 : ocean.models.Filter
+		public class ZoomFilter : ocean.models.Filter
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual object filter(object o)
@@ -811,7 +811,7 @@ namespace genrap.ui.appLogic.mgrs
 					throw ocean.common.Err.err();
 				}
 			}
-			public AnonymousClassFilter5(ViewportMgr enclosingInstance)
+			public ZoomFilter(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -828,7 +828,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// On a language change, rebuilds the list first and the selection second, so the selected
 		/// label matches the new list entries.
 		/// </summary>
-		public class AnonymousClassProc : ocean.common.Proc
+		public class LangChangedProc : ocean.common.Proc
 		{
 			private ViewportMgr enclosingInstance;
 			public readonly ocean.models.Model selectedM;
@@ -841,7 +841,7 @@ namespace genrap.ui.appLogic.mgrs
 				convSelectedM.set(enclosingInstance.createSelected(selectedM));
 			}
 			
-			public AnonymousClassProc(ViewportMgr enclosingInstance, ocean.models.SimpleModel valueM, ocean.models.SimpleModel convSelectedM, ocean.models.Model selectedM)
+			public LangChangedProc(ViewportMgr enclosingInstance, ocean.models.SimpleModel valueM, ocean.models.SimpleModel convSelectedM, ocean.models.Model selectedM)
 			{
 				if (enclosingInstance == null)
 				{
@@ -860,7 +860,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// <summary>
 		/// On a zoom change, refreshes only the labeled selection; the list stays as it is.
 		/// </summary>
-		public class AnonymousClassProc2 : ocean.common.Proc
+		public class SelectedZoomChangedProc : ocean.common.Proc
 		{
 			private ViewportMgr enclosingInstance;
 			public readonly ocean.models.Model selectedM;
@@ -871,7 +871,7 @@ namespace genrap.ui.appLogic.mgrs
 				convSelectedM.set(enclosingInstance.createSelected(selectedM));
 			}
 			
-			public AnonymousClassProc2(ViewportMgr enclosingInstance, ocean.models.SimpleModel convSelectedM, ocean.models.Model selectedM)
+			public SelectedZoomChangedProc(ViewportMgr enclosingInstance, ocean.models.SimpleModel convSelectedM, ocean.models.Model selectedM)
 			{
 				if (enclosingInstance == null)
 				{
@@ -886,7 +886,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class AnonymousClassArgProc3 : ocean.common.ArgProc
+		public class SetZoomFromComboProc : ocean.common.ArgProc
 		{
 			private ViewportMgr enclosingInstance;
 			public readonly ocean.common.ArgProc zoomSetter;
@@ -895,7 +895,7 @@ namespace genrap.ui.appLogic.mgrs
 				genrap.logic.intf.appliers.ZoomComboElement value = (genrap.logic.intf.appliers.ZoomComboElement) o;
 				zoomSetter.run(value.getValue());
 			}
-			public AnonymousClassArgProc3(ViewportMgr enclosingInstance, ocean.common.ArgProc zoomSetter)
+			public SetZoomFromComboProc(ViewportMgr enclosingInstance, ocean.common.ArgProc zoomSetter)
 			{
 				if (enclosingInstance == null)
 				{
@@ -909,7 +909,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class AnonymousClassListFilter2 : genrap.ui.compLib.@base.ListFilter
+		public class ZoomListFilter : genrap.ui.compLib.@base.ListFilter
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual genrap.ui.compLib.types.ListItem convert(object o)
@@ -918,7 +918,7 @@ namespace genrap.ui.appLogic.mgrs
 				
 				return genrap.ui.compLib.types.ListItem.create(value.getDisplay(), null, null, null);
 			}
-			public AnonymousClassListFilter2(ViewportMgr enclosingInstance)
+			public ZoomListFilter(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -934,14 +934,14 @@ namespace genrap.ui.appLogic.mgrs
 		/// <summary>
 		/// Steps one page back; any limit on the page range is left to logicMM.
 		/// </summary>
-		public class AnonymousClassProc3 : ocean.common.Proc
+		public class PrevPageProc : ocean.common.Proc
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual void run()
 			{
 				enclosingInstance.logicMM.incPageNo(- 1);
 			}
-			public AnonymousClassProc3(ViewportMgr enclosingInstance)
+			public PrevPageProc(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -954,14 +954,14 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class AnonymousClassProc4 : ocean.common.Proc
+		public class NextPageProc : ocean.common.Proc
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual void run()
 			{
 				enclosingInstance.logicMM.incPageNo(1);
 			}
-			public AnonymousClassProc4(ViewportMgr enclosingInstance)
+			public NextPageProc(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -974,14 +974,14 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class AnonymousClassProc5 : ocean.common.Proc
+		public class ShowSelectPageDialogProc : ocean.common.Proc
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual void run()
 			{
 				enclosingInstance.doShowSelectPageDialog();
 			}
-			public AnonymousClassProc5(ViewportMgr enclosingInstance)
+			public ShowSelectPageDialogProc(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -994,14 +994,14 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class AnonymousClassProc6 : ocean.common.Proc
+		public class ShowSelectZoomDialogProc : ocean.common.Proc
 		{
 			private ViewportMgr enclosingInstance;
 			public virtual void run()
 			{
 				enclosingInstance.doShowSelectZoomDialog();
 			}
-			public AnonymousClassProc6(ViewportMgr enclosingInstance)
+			public ShowSelectZoomDialogProc(ViewportMgr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 				{
@@ -1018,7 +1018,7 @@ namespace genrap.ui.appLogic.mgrs
 		/// Dialog setters store into the local model only, so nothing is applied until OK is
 		/// pressed.
 		/// </summary>
-		public class AnonymousClassArgProc4 : ocean.common.ArgProc
+		public class SetDialogPageProc : ocean.common.ArgProc
 		{
 			private ViewportMgr enclosingInstance;
 			public readonly ocean.models.SimpleModel selectedM;
@@ -1027,7 +1027,7 @@ namespace genrap.ui.appLogic.mgrs
 				java.lang.Integer r = (java.lang.Integer) o;
 				selectedM.set(r);
 			}
-			public AnonymousClassArgProc4(ViewportMgr enclosingInstance, ocean.models.SimpleModel selectedM)
+			public SetDialogPageProc(ViewportMgr enclosingInstance, ocean.models.SimpleModel selectedM)
 			{
 				if (enclosingInstance == null)
 				{
@@ -1041,7 +1041,7 @@ namespace genrap.ui.appLogic.mgrs
 			}
 		}
 		
-		public class AnonymousClassArgProc5 : ocean.common.ArgProc
+		public class SetDialogZoomProc : ocean.common.ArgProc
 		{
 			private ViewportMgr enclosingInstance;
 			public readonly ocean.models.SimpleModel selectedM;
@@ -1050,7 +1050,7 @@ namespace genrap.ui.appLogic.mgrs
 				genrap.logic.intf.appliers.Zoom r = (genrap.logic.intf.appliers.Zoom) o;
 				selectedM.set(r);
 			}
-			public AnonymousClassArgProc5(ViewportMgr enclosingInstance, ocean.models.SimpleModel selectedM)
+			public SetDialogZoomProc(ViewportMgr enclosingInstance, ocean.models.SimpleModel selectedM)
 			{
 				if (enclosingInstance == null)
 				{
