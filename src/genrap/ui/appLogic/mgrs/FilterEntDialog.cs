@@ -70,21 +70,21 @@ public class FilterEntDialog {
         // Wrapping the inputs in a cache with this comparator means dependent models see a change
         // only when FilterEntInputs.eq reports the new value as different. Re-storing an equal
         // value does not refresh the getters below.
-        entFilterInputsM = new CachedModelBeta(entFilterInputsSM.getModel(), new ComparatorAnonymousInnerClassHelper(this));
+        entFilterInputsM = new CachedModelBeta(entFilterInputsSM.getModel(), new InputsEqualsComparator(this));
         this.ecFactory = ecFactory;
 
         // Each getter below projects one field of the shared FilterEntInputs. Widgets read through
         // these getters and write back through the ArgProc setters, which replace the whole value
         // in entFilterInputsSM.
-        nameGetter = new CachedModelBeta(new ocean.models.FilterModel(entFilterInputsM, new FilterAnonymousInnerClassHelper(this)), ocean.common.Comparators.getEqualsComparator());
-        baseNameGetter = new CachedModelBeta(new ocean.models.FilterModel(entFilterInputsM, new FilterAnonymousInnerClassHelper2(this)), ocean.common.Comparators.getEqualsComparator());
-        filterExprGetter = new CachedModelBeta(new ocean.models.FilterModel(entFilterInputsM, new FilterAnonymousInnerClassHelper3(this)), ocean.common.Comparators.getEqualsComparator());
-        copyPropsGetter = new CachedModelBeta(new ocean.models.FilterModel(entFilterInputsM, new FilterAnonymousInnerClassHelper4(this)), ocean.common.Comparators.getEqualsComparator());
-        copyRelsGetter = new CachedModelBeta(new ocean.models.FilterModel(entFilterInputsM, new FilterAnonymousInnerClassHelper5(this)), ocean.common.Comparators.getEqualsComparator());
+        nameGetter = new CachedModelBeta(new ocean.models.FilterModel(entFilterInputsM, new NameFilter(this)), ocean.common.Comparators.getEqualsComparator());
+        baseNameGetter = new CachedModelBeta(new ocean.models.FilterModel(entFilterInputsM, new BaseNameFilter(this)), ocean.common.Comparators.getEqualsComparator());
+        filterExprGetter = new CachedModelBeta(new ocean.models.FilterModel(entFilterInputsM, new FilterExprFilter(this)), ocean.common.Comparators.getEqualsComparator());
+        copyPropsGetter = new CachedModelBeta(new ocean.models.FilterModel(entFilterInputsM, new CopyPropsFilter(this)), ocean.common.Comparators.getEqualsComparator());
+        copyRelsGetter = new CachedModelBeta(new ocean.models.FilterModel(entFilterInputsM, new CopyRelsFilter(this)), ocean.common.Comparators.getEqualsComparator());
         // The expression environment is derived from the base entity that is currently selected.
         // Choosing a different base changes the environment that tryGetFilterExpr and the
         // expression creator check the filter against.
-        envM = new ocean.models.CachedModel(new ocean.models.FilterModel(baseNameGetter, new FilterAnonymousInnerClassHelper6(this)), ocean.common.Comparators.getEqualsComparator());
+        envM = new ocean.models.CachedModel(new ocean.models.FilterModel(baseNameGetter, new EnvFilter(this)), ocean.common.Comparators.getEqualsComparator());
     
         Panel panel = FrameworkCreator.createPanel(new UniLayout(1, 0, 0, 10));
         // The content must exist before fillMainPanel, because the input fields created there
@@ -138,7 +138,7 @@ public class FilterEntDialog {
     }
     
     private StringValidator createNameValidator() {
-        return ValidatorHelper.getStringValidator(new ValidatorAnonymousInnerClassHelper(this), dictionary.get(OtherlabelDictLabelKeys.getFilterEntNameObject()), dictionary);
+        return ValidatorHelper.getStringValidator(new UniqueNameValidator(this), dictionary.get(OtherlabelDictLabelKeys.getFilterEntNameObject()), dictionary);
     }
     
     private void addBaseNameLabel(Panel panel) {
@@ -153,12 +153,12 @@ public class FilterEntDialog {
     {
         FilterEntDialog fd = this;
         InputField.Array inputs = InputField.Array.EMPTY;
-        ocean.common.ArgProc setNameAP = new ArgProcAnonymousInnerClassHelper(this);
+        ocean.common.ArgProc setNameAP = new SetNameProc(this);
         InputField nameInput = InputField.createStr(nameGetter, setNameAP, dictionary.get(LabelDictLabelKeys.getFilterEntName()), createNameValidator(), genrap.ui.framework.types.CharGraphicUnit.create(NAME_EDIT_BOX_SIZE), TRUE_MODEL, ToStringFilterHelper.getFromAny(), content);
-        ocean.common.ArgProc setBaseNameAP = new ArgProcAnonymousInnerClassHelper2(this);
-        ListFilter ufnNamesFilter = new ListFilterAnonymousInnerClassHelper(this);
-        Model baseEntsListM = new ocean.models.FilterModel(baseNameGetter, new FilterAnonymousInnerClassHelper7(this));
-        ocean.common.ArgProc baseEntsListHandler = new ArgProcAnonymousInnerClassHelper3(this, setBaseNameAP);
+        ocean.common.ArgProc setBaseNameAP = new SetBaseNameProc(this);
+        ListFilter ufnNamesFilter = new UfNameListFilter(this);
+        Model baseEntsListM = new ocean.models.FilterModel(baseNameGetter, new BaseEntOptionFilter(this));
+        ocean.common.ArgProc baseEntsListHandler = new SetBaseNameFromOptionProc(this, setBaseNameAP);
         InputField baseNameInput = InputField.createDropDown(baseEntsListM, baseEntsListHandler, dictionary.get(LabelDictLabelKeys.getFilterEntBaseName()), genrap.ui.framework.types.CharGraphicUnit.create(ENTS_COMBO_SIZE), TRUE_MODEL, ufnNamesFilter, entitiesM);
         InputField filterExprInput = fd.createFilterExprInput();
         inputs = inputs.add(nameInput);
@@ -182,7 +182,7 @@ public class FilterEntDialog {
     /// </returns>
     private CompHandle mkExprCreatorButton(ocean.common.ArgProc filterExprSetter) {
             
-        ExpressionCreatorMM callback = new ExpressionCreatorMMAnonymousInnerClassHelper(this, filterExprSetter);
+        ExpressionCreatorMM callback = new FilterExprCreatedCallback(this, filterExprSetter);
         // The expression creator starts from the current text, even if that text is invalid.
         Model filterExprM = new ocean.models.FilterModel(filterExprGetter, INPUT_TO_STRING_FILTER);
         // The creator works in the environment of the selected base and requires a boolean result.
@@ -195,7 +195,7 @@ public class FilterEntDialog {
     private InputField createFilterExprInput()
     {
         FilterEntDialog fd = this;
-        ocean.common.ArgProc setFilterExprAP = new ArgProcAnonymousInnerClassHelper5(this);
+        ocean.common.ArgProc setFilterExprAP = new SetFilterExprProc(this);
         CompHandle exprCreatorButton = fd.mkExprCreatorButton(setFilterExprAP);
         StringValidator filterValidator = ValidatorHelper.getStringValidator(dictionary.get(OtherlabelDictLabelKeys.getFilterEntFilterObject()), dictionary);
         return InputField.createStrWithNeighbour(filterExprGetter, setFilterExprAP, dictionary.get(LabelDictLabelKeys.getFilterEntFilter()), filterValidator, genrap.ui.framework.types.CharGraphicUnit.create(FILTER_EDIT_BOX_SIZE), TRUE_MODEL, ToStringFilterHelper.getFromAny(), content, exprCreatorButton);
@@ -214,10 +214,10 @@ public class FilterEntDialog {
     }
     
     private void addCopyOptions(Panel panel) {
-        CheckBox copyPropsCB = new CheckBox(CheckBoxHelper.getCheckBoxAction(copyPropsGetter, new ArgProcAnonymousInnerClassHelper6(this), dictionary.get(OtherlabelDictLabelKeys.getFilterEntCopyProperties()), TRUE_MODEL), null);
+        CheckBox copyPropsCB = new CheckBox(CheckBoxHelper.getCheckBoxAction(copyPropsGetter, new SetCopyPropsProc(this), dictionary.get(OtherlabelDictLabelKeys.getFilterEntCopyProperties()), TRUE_MODEL), null);
         // The relations label gets the extra warning text only when isXml is true; otherwise a
         // blank text fills that slot.
-        CheckBox copyRelsCB = new CheckBox(CheckBoxHelper.getCheckBoxAction(copyRelsGetter, new ArgProcAnonymousInnerClassHelper7(this), dictionary.get(OtherlabelDictLabelKeys.getFilterEntCopyRelations(), !isXml ? BLANK_TEXT_MODEL : dictionary.get(OtherlabelDictLabelKeys.getFilterEntCopyRelationsWarning())), TRUE_MODEL), null);
+        CheckBox copyRelsCB = new CheckBox(CheckBoxHelper.getCheckBoxAction(copyRelsGetter, new SetCopyRelsProc(this), dictionary.get(OtherlabelDictLabelKeys.getFilterEntCopyRelations(), !isXml ? BLANK_TEXT_MODEL : dictionary.get(OtherlabelDictLabelKeys.getFilterEntCopyRelationsWarning())), TRUE_MODEL), null);
         CheckBoxGroup.CheckBox[] checkBoxes = {copyPropsCB, copyRelsCB};
         CompsHelper.addToPanel(panel, CheckBoxGroup.create(cFactory, dictionary.get(LabelDictLabelKeys.getFilterEntCopyHeader()), checkBoxes));
     }
@@ -266,7 +266,7 @@ public class FilterEntDialog {
     private FilterEntResult doShow(Model titleM)
     {
         FilterEntDialog fd = this;
-        AnonymousCloseHandlerImpl ch = new AnonymousCloseHandlerImpl(this);
+        CheckExprCloseHandler ch = new CheckExprCloseHandler(this);
         
         // The close handler can veto OK, so the dialog cannot return OK while the expression fails
         // its check.
@@ -345,7 +345,7 @@ public class FilterEntDialog {
             return getAnything((StringInput)o);
         }
     }
-    public class ComparatorAnonymousInnerClassHelper : ocean.common.EqualsComparator
+    public class InputsEqualsComparator : ocean.common.EqualsComparator
     {
         private void InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -360,7 +360,7 @@ public class FilterEntDialog {
             }
             
         }
-        public ComparatorAnonymousInnerClassHelper(FilterEntDialog enclosingInstance)
+        public InputsEqualsComparator(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -370,7 +370,7 @@ public class FilterEntDialog {
             return ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o1).eq((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o2);
         }
     }
-    public class FilterAnonymousInnerClassHelper : ocean.models.Filter
+    public class NameFilter : ocean.models.Filter
     {
         private void InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -385,7 +385,7 @@ public class FilterEntDialog {
             }
             
         }
-        public FilterAnonymousInnerClassHelper(FilterEntDialog enclosingInstance)
+        public NameFilter(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -394,7 +394,7 @@ public class FilterEntDialog {
             return ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getName();
         }
     }
-    public class FilterAnonymousInnerClassHelper2 : ocean.models.Filter
+    public class BaseNameFilter : ocean.models.Filter
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -409,7 +409,7 @@ public class FilterEntDialog {
             }
             
         }
-        public FilterAnonymousInnerClassHelper2(FilterEntDialog enclosingInstance)
+        public BaseNameFilter(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -418,7 +418,7 @@ public class FilterEntDialog {
             return ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getBaseName();
         }
     }
-    public class FilterAnonymousInnerClassHelper3 : ocean.models.Filter
+    public class FilterExprFilter : ocean.models.Filter
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -433,7 +433,7 @@ public class FilterEntDialog {
             }
             
         }
-        public FilterAnonymousInnerClassHelper3(FilterEntDialog enclosingInstance)
+        public FilterExprFilter(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -442,7 +442,7 @@ public class FilterEntDialog {
             return ((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getFilterExpr();
         }
     }
-    public class FilterAnonymousInnerClassHelper4 : ocean.models.Filter
+    public class CopyPropsFilter : ocean.models.Filter
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -457,7 +457,7 @@ public class FilterEntDialog {
             }
             
         }
-        public FilterAnonymousInnerClassHelper4(FilterEntDialog enclosingInstance)
+        public CopyPropsFilter(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -466,7 +466,7 @@ public class FilterEntDialog {
             return new java.lang.Boolean(((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getCopyProperties());
         }
     }
-    public class FilterAnonymousInnerClassHelper5 : ocean.models.Filter
+    public class CopyRelsFilter : ocean.models.Filter
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -481,7 +481,7 @@ public class FilterEntDialog {
             }
             
         }
-        public FilterAnonymousInnerClassHelper5(FilterEntDialog enclosingInstance)
+        public CopyRelsFilter(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -490,7 +490,7 @@ public class FilterEntDialog {
             return new java.lang.Boolean(((genrap.ui.appLogic.mgrs.types.FilterEntInputs)o).getCopyRelations());
         }
     }
-    public class FilterAnonymousInnerClassHelper6 : ocean.models.Filter
+    public class EnvFilter : ocean.models.Filter
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -505,7 +505,7 @@ public class FilterEntDialog {
             }
             
         }
-        public FilterAnonymousInnerClassHelper6(FilterEntDialog enclosingInstance)
+        public EnvFilter(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -515,7 +515,7 @@ public class FilterEntDialog {
             return mkEnv(ent);
         }
     }
-    public class ValidatorAnonymousInnerClassHelper : genrap.ui.appLogic.dialog.Validator
+    public class UniqueNameValidator : genrap.ui.appLogic.dialog.Validator
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -530,7 +530,7 @@ public class FilterEntDialog {
             }
             
         }
-        public ValidatorAnonymousInnerClassHelper(FilterEntDialog enclosingInstance)
+        public UniqueNameValidator(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -543,7 +543,7 @@ public class FilterEntDialog {
             return (Enclosing_Instance.isEdit() || Enclosing_Instance.helper.checkUniqueEntName(value)) ? ValidationResult.createValid(value) : ValidationResult.createSemInvalid(genrap.ui.appLogic.dialog.types.InvalidString.create((String)Enclosing_Instance.dictionary.get(MessageDictLabelKeys.getFilterEntWrongName()).get(), value));
         }
     }
-    public class ArgProcAnonymousInnerClassHelper : ocean.common.ArgProc
+    public class SetNameProc : ocean.common.ArgProc
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -558,7 +558,7 @@ public class FilterEntDialog {
             }
             
         }
-        public ArgProcAnonymousInnerClassHelper(FilterEntDialog enclosingInstance)
+        public SetNameProc(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -571,7 +571,7 @@ public class FilterEntDialog {
             Enclosing_Instance.entFilterInputsSM.set(fldiNew);
         }
     }
-    public class ArgProcAnonymousInnerClassHelper2 : ocean.common.ArgProc
+    public class SetBaseNameProc : ocean.common.ArgProc
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -586,7 +586,7 @@ public class FilterEntDialog {
             }
             
         }
-        public ArgProcAnonymousInnerClassHelper2(FilterEntDialog enclosingInstance)
+        public SetBaseNameProc(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -599,7 +599,7 @@ public class FilterEntDialog {
             Enclosing_Instance.entFilterInputsSM.set(fldiNew);
         }
     }
-    public class ListFilterAnonymousInnerClassHelper : ListFilter
+    public class UfNameListFilter : ListFilter
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -614,7 +614,7 @@ public class FilterEntDialog {
             }
             
         }
-        public ListFilterAnonymousInnerClassHelper(FilterEntDialog enclosingInstance)
+        public UfNameListFilter(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -625,7 +625,7 @@ public class FilterEntDialog {
             return genrap.ui.compLib.types.ListItem.create(Enclosing_Instance.ufnIntf.getEntityUFName(Enclosing_Instance.ufn, ent), null, null, null);
         }
     }
-    public class FilterAnonymousInnerClassHelper7 : ocean.models.Filter
+    public class BaseEntOptionFilter : ocean.models.Filter
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -640,7 +640,7 @@ public class FilterEntDialog {
             }
             
         }
-        public FilterAnonymousInnerClassHelper7(FilterEntDialog enclosingInstance)
+        public BaseEntOptionFilter(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -652,7 +652,7 @@ public class FilterEntDialog {
             return genrap.ui.compLib.@base.ObjectOption.createValue(ent);
         }
     }
-    public class ArgProcAnonymousInnerClassHelper3 : ocean.common.ArgProc
+    public class SetBaseNameFromOptionProc : ocean.common.ArgProc
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -669,7 +669,7 @@ public class FilterEntDialog {
         }
 
         internal ocean.common.ArgProc setBaseNameAP;
-        public ArgProcAnonymousInnerClassHelper3(FilterEntDialog enclosingInstance, ocean.common.ArgProc setBaseNameAP)
+        public SetBaseNameFromOptionProc(FilterEntDialog enclosingInstance, ocean.common.ArgProc setBaseNameAP)
         {
             InitBlock(enclosingInstance);
             this.setBaseNameAP = setBaseNameAP;
@@ -685,7 +685,7 @@ public class FilterEntDialog {
                 throw ocean.common.Err.errM(oo);
         }
     }
-    public class ExpressionCreatorMMAnonymousInnerClassHelper : genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorMM
+    public class FilterExprCreatedCallback : genrap.ui.appLogic.ctrls.exprcreator.ExpressionCreatorMM
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -701,7 +701,7 @@ public class FilterEntDialog {
             
         }
         internal ocean.common.ArgProc filterExprSetter;
-        public ExpressionCreatorMMAnonymousInnerClassHelper(FilterEntDialog enclosingInstance, ocean.common.ArgProc filterExprSetter)
+        public FilterExprCreatedCallback(FilterEntDialog enclosingInstance, ocean.common.ArgProc filterExprSetter)
         {
             InitBlock(enclosingInstance);
             this.filterExprSetter = filterExprSetter;
@@ -713,7 +713,7 @@ public class FilterEntDialog {
             filterExprSetter.run(genrap.ui.appLogic.dialog.types.StringInput.createValid(expression));
         }
     }
-    public class ArgProcAnonymousInnerClassHelper5 : ocean.common.ArgProc
+    public class SetFilterExprProc : ocean.common.ArgProc
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -728,7 +728,7 @@ public class FilterEntDialog {
             }
             
         }
-        public ArgProcAnonymousInnerClassHelper5(FilterEntDialog enclosingInstance)
+        public SetFilterExprProc(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -740,7 +740,7 @@ public class FilterEntDialog {
             Enclosing_Instance.entFilterInputsSM.set(fldiNew);
         }
     }
-    public class ArgProcAnonymousInnerClassHelper6 : ocean.common.ArgProc
+    public class SetCopyPropsProc : ocean.common.ArgProc
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -755,7 +755,7 @@ public class FilterEntDialog {
             }
             
         }
-        public ArgProcAnonymousInnerClassHelper6(FilterEntDialog enclosingInstance)
+        public SetCopyPropsProc(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -767,7 +767,7 @@ public class FilterEntDialog {
             Enclosing_Instance.entFilterInputsSM.set(fldiNew);
         }
     }
-    public class ArgProcAnonymousInnerClassHelper7 : ocean.common.ArgProc
+    public class SetCopyRelsProc : ocean.common.ArgProc
     {
         private void  InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -782,7 +782,7 @@ public class FilterEntDialog {
             }
             
         }
-        public ArgProcAnonymousInnerClassHelper7(FilterEntDialog enclosingInstance)
+        public SetCopyRelsProc(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
@@ -794,7 +794,7 @@ public class FilterEntDialog {
             Enclosing_Instance.entFilterInputsSM.set(fldiNew);
         }
     }
-    public class AnonymousCloseHandlerImpl : genrap.ui.compLib.@base.CloseHandler
+    public class CheckExprCloseHandler : genrap.ui.compLib.@base.CloseHandler
     {
         private void InitBlock(FilterEntDialog enclosingInstance)
         {
@@ -809,7 +809,7 @@ public class FilterEntDialog {
             }
             
         }
-        public AnonymousCloseHandlerImpl(FilterEntDialog enclosingInstance)
+        public CheckExprCloseHandler(FilterEntDialog enclosingInstance)
         {
             InitBlock(enclosingInstance);
         }
