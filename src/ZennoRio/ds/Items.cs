@@ -129,7 +129,7 @@ namespace ZennoRio.ds
 
 		public override ArrayTraverser schemaArrayTrav()
 		{
-			return new AnonymousTraverser(this);
+			return new ElementsTraverser(this);
 		}
 
 		/*** Internal Constructor of Items ***/
@@ -153,7 +153,7 @@ namespace ZennoRio.ds
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new AnonymousArrayConstr(this));
+				return new UntypedConstr(new ElementsConstr(this));
 			}
 
 
@@ -166,13 +166,13 @@ namespace ZennoRio.ds
 				return constructed;
 			}
 
-			public class AnonymousArrayConstr : ArrayConstr
+			public class ElementsConstr : ArrayConstr
 			{
 				private Item.Constr nextOrNull;
 
 				private Items.Constr owner;
 
-				public AnonymousArrayConstr(Items.Constr owner)
+				public ElementsConstr(Items.Constr owner)
 				{
 					this.owner = owner;
 					nextOrNull = null;
@@ -204,13 +204,13 @@ namespace ZennoRio.ds
 
 		/*** For internal use ***/
 
-		public class AnonymousTraverser : ArrayTraverser
+		public class ElementsTraverser : ArrayTraverser
 		{
 			private int cursor;
 
 			private Items items;
 
-			public AnonymousTraverser(Items items)
+			public ElementsTraverser(Items items)
 			{
 				this.items = items;
 				cursor = 0;

@@ -220,7 +220,7 @@ namespace ZennoRio.ds
 
 		public override StructTraverser schemaStructTrav()
 		{
-			return new AnonymousTraverser(this);
+			return new Traverser(this);
 		}
 
 		/*** Internal Constructor of Product ***/
@@ -269,7 +269,7 @@ namespace ZennoRio.ds
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new AnonymousStructConstr(this));
+				return new UntypedConstr(new UntypedStructConstr(this));
 			}
 
 
@@ -282,11 +282,11 @@ namespace ZennoRio.ds
 				return Product.create(idVal, nameVal, muVal, netPriceVal, vatRateVal);
 			}
 
-			public class AnonymousStructConstr : StructConstr
+			public class UntypedStructConstr : StructConstr
 			{
 				private Product.Constr owner;
 
-				public AnonymousStructConstr(Product.Constr owner)
+				public UntypedStructConstr(Product.Constr owner)
 				{
 					this.owner = owner;
 				}
@@ -446,11 +446,11 @@ namespace ZennoRio.ds
 
 		/*** For internal use ***/
 
-		public class AnonymousTraverser : StructTraverser
+		public class Traverser : StructTraverser
 		{
 			private Product product;
 
-			public AnonymousTraverser(Product product)
+			public Traverser(Product product)
 			{
 				this.product = product;
 			}
@@ -469,31 +469,31 @@ namespace ZennoRio.ds
 					case 0:
 					{
 						SchemaTraverser result;
-						result = new AnonymousTyped(this);
+						result = new IdTraverser(this);
 						return result;
 					}
 					case 1:
 					{
 						SchemaTraverser result;
-						result = new AnonymousTyped2(this);
+						result = new NameTraverser(this);
 						return result;
 					}
 					case 2:
 					{
 						SchemaTraverser result;
-						result = new AnonymousTyped3(this);
+						result = new MuTraverser(this);
 						return result;
 					}
 					case 3:
 					{
 						SchemaTraverser result;
-						result = new AnonymousTyped32(this);
+						result = new NetPriceTraverser(this);
 						return result;
 					}
 					case 4:
 					{
 						SchemaTraverser result;
-						result = new AnonymousTyped322(this);
+						result = new VatRateTraverser(this);
 						return result;
 					}
 				}
@@ -505,11 +505,11 @@ namespace ZennoRio.ds
 				return false;
 			}
 
-			public class AnonymousTyped : SchemaTraverser
+			public class IdTraverser : SchemaTraverser
 			{
-				private Product.AnonymousTraverser parent;
+				private Product.Traverser parent;
 
-				public AnonymousTyped(Product.AnonymousTraverser parent)
+				public IdTraverser(Product.Traverser parent)
 				{
 					this.parent = parent;
 				}
@@ -525,11 +525,11 @@ namespace ZennoRio.ds
 				}
 			}
 
-			public class AnonymousTyped2 : SchemaTraverser
+			public class NameTraverser : SchemaTraverser
 			{
-				private Product.AnonymousTraverser parent;
+				private Product.Traverser parent;
 
-				public AnonymousTyped2(Product.AnonymousTraverser parent)
+				public NameTraverser(Product.Traverser parent)
 				{
 					this.parent = parent;
 				}
@@ -545,11 +545,11 @@ namespace ZennoRio.ds
 				}
 			}
 
-			public class AnonymousTyped3 : SchemaTraverser
+			public class MuTraverser : SchemaTraverser
 			{
-				private Product.AnonymousTraverser parent;
+				private Product.Traverser parent;
 
-				public AnonymousTyped3(Product.AnonymousTraverser parent)
+				public MuTraverser(Product.Traverser parent)
 				{
 					this.parent = parent;
 				}
@@ -565,11 +565,11 @@ namespace ZennoRio.ds
 				}
 			}
 
-			public class AnonymousTyped32 : SchemaTraverser
+			public class NetPriceTraverser : SchemaTraverser
 			{
-				private Product.AnonymousTraverser parent;
+				private Product.Traverser parent;
 
-				public AnonymousTyped32(Product.AnonymousTraverser parent)
+				public NetPriceTraverser(Product.Traverser parent)
 				{
 					this.parent = parent;
 				}
@@ -585,11 +585,11 @@ namespace ZennoRio.ds
 				}
 			}
 
-			public class AnonymousTyped322 : SchemaTraverser
+			public class VatRateTraverser : SchemaTraverser
 			{
-				private Product.AnonymousTraverser parent;
+				private Product.Traverser parent;
 
-				public AnonymousTyped322(Product.AnonymousTraverser parent)
+				public VatRateTraverser(Product.Traverser parent)
 				{
 					this.parent = parent;
 				}
