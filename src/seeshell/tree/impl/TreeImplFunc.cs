@@ -237,13 +237,13 @@ namespace seeshell.tree.impl
 		
 		/// <summary>
 		/// Runs one input-field command and stores the field's new state back into the tree's edit
-		/// mode. Field output is forwarded through AnonymousInFdExtCmd as tree external commands.
+		/// mode. Field output is forwarded through InFdExtCmdForwarder as tree external commands.
 		/// </summary>
 		private TreeState doInvokeInFd(InputFieldCmd cmd, InputFieldState state, TreeState treeState, TreeExternalCmds.AccIntfFunc externalMM)
 		{
 			InputFieldIntfFunc inFd = InFdFactoryFunc.createInputFieldImpl(fonts);
 
-			InputFieldExternalCmds.AccIntfFunc inFdExternalCmd = new AnonymousInFdExtCmd(this, externalMM);
+			InputFieldExternalCmds.AccIntfFunc inFdExternalCmd = new InFdExtCmdForwarder(this, externalMM);
 
 			state = inFd.invoke(state, cmd, inFdExternalCmd);
 			// Only the returned tree state carries the updated field. Callers that discard the
@@ -255,9 +255,9 @@ namespace seeshell.tree.impl
 		}
 		
 		[Inner, JavaFlags(32), JavaInterfaces("1;seeshell/textbox/intf/types/InputFieldExternalCmds+AccIntfFunc;")]
-		public class AnonymousInFdExtCmd : InputFieldExternalCmds.AccIntfFunc
+		public class InFdExtCmdForwarder : InputFieldExternalCmds.AccIntfFunc
 		{
-			public AnonymousInFdExtCmd(TreeImplFunc enclosingInstance, TreeExternalCmds.AccIntfFunc externalMM)
+			public InFdExtCmdForwarder(TreeImplFunc enclosingInstance, TreeExternalCmds.AccIntfFunc externalMM)
 			{
 				this.enclosingInstance = enclosingInstance;
 				this.externalMM = externalMM;
@@ -313,13 +313,13 @@ namespace seeshell.tree.impl
 		
 		private TreeLogicExtCmds.AccIntfFunc createExternalCmd(TreeExternalCmds.AccIntfFunc externalMM, TreeState treeState)
 		{
-			return new AnonymousLogicExtCmd(this, externalMM, treeState);
+			return new LogicExtCmdForwarder(this, externalMM, treeState);
 		}
 		
 		[Inner, JavaFlags(32), JavaInterfaces("1;seeshell/tree/intf/types/TreeLogicExtCmds+AccIntfFunc;")]
-		public class AnonymousLogicExtCmd : TreeLogicExtCmds.AccIntfFunc
+		public class LogicExtCmdForwarder : TreeLogicExtCmds.AccIntfFunc
 		{
-			public AnonymousLogicExtCmd(TreeImplFunc enclosingInstance, TreeExternalCmds.AccIntfFunc externalMM, TreeState treeState)
+			public LogicExtCmdForwarder(TreeImplFunc enclosingInstance, TreeExternalCmds.AccIntfFunc externalMM, TreeState treeState)
 			{
 				this.enclosingInstance = enclosingInstance;
 				this.externalMM = externalMM;
