@@ -24,15 +24,15 @@ namespace ocean.tests
 		{
 			this.setter = setter;
 			this.getter = getter;
-			Proc p = new ProcAnonymousInnerClassHelper(this);
+			Proc p = new ModelChangedProc(this);
 			listnerDispose = getter.addListener(p);
 		}
 
-		private class ProcAnonymousInnerClassHelper : Proc
+		private class ModelChangedProc : Proc
 		{
 			private readonly ModelTest outerInstance;
 
-			public ProcAnonymousInnerClassHelper(ModelTest outerInstance)
+			public ModelChangedProc(ModelTest outerInstance)
 			{
 				this.outerInstance = outerInstance;
 			}
@@ -66,14 +66,14 @@ namespace ocean.tests
 
 		private java.lang.Runnable createTest()
 		{
-			return new ThreadRunAnonymousInnerClassHelper(this);
+			return new UpdateModelRunnable(this);
 		}
 
-		private class ThreadRunAnonymousInnerClassHelper : java.lang.Runnable
+		private class UpdateModelRunnable : java.lang.Runnable
 		{
 			private readonly ModelTest outerInstance;
 
-			public ThreadRunAnonymousInnerClassHelper(ModelTest outerInstance)
+			public UpdateModelRunnable(ModelTest outerInstance)
 			{
 				this.outerInstance = outerInstance;
 			}

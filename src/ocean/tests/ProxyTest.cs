@@ -25,13 +25,13 @@ namespace ocean.tests
 			ocean.common.Err.errN(nesiClass);
 
 			//test class notificator
-			ProxyHandler classNotificator = new ProxyHandlerAnonymousInnerClassHelper(this);
+			ProxyHandler classNotificator = new PrintingProxyHandler(this);
 			Interface i = (Interface) ProxyFactory.create(oclazz, classNotificator);
 			i.methodA();
 			i.methodB(1);
 			i.methodC("obe", new java.lang.Integer(2));
 
-			ProxyHandler handler = new ProxyHandlerAnonymousInnerClassHelper2(this, obj, nesiClass, nesi);
+			ProxyHandler handler = new ForwardingProxyHandler(this, obj, nesiClass, nesi);
 			i = (Interface) ProxyFactory.create(oclazz, handler);
 			i.methodA();
 			i.methodB(1);
@@ -43,11 +43,11 @@ namespace ocean.tests
 			i.methodE(new java.lang.Byte((sbyte) - 1), new java.lang.Short((short) - 2), new java.lang.Integer(- 3), new java.lang.Long((- 4)), new java.lang.Character('a'), new java.lang.Float(- 0.5f), new java.lang.Double(- 0.6), java.lang.Boolean.TRUE);
 		}
 
-		private class ProxyHandlerAnonymousInnerClassHelper : ProxyHandler
+		private class PrintingProxyHandler : ProxyHandler
 		{
 			private readonly ProxyTest outerInstance;
 
-			public ProxyHandlerAnonymousInnerClassHelper(ProxyTest outerInstance)
+			public PrintingProxyHandler(ProxyTest outerInstance)
 			{
 				this.outerInstance = outerInstance;
 			}
@@ -70,14 +70,14 @@ namespace ocean.tests
 			}
 		}
 
-		private class ProxyHandlerAnonymousInnerClassHelper2 : ProxyHandler
+		private class ForwardingProxyHandler : ProxyHandler
 		{
 			private readonly ProxyTest outerInstance;
 			private readonly Object obj;
 			private readonly OceanClass nesiClass;
 			private readonly NotExactlyImplementation nesi;
 
-			public ProxyHandlerAnonymousInnerClassHelper2(ProxyTest outerInstance, Object obj, OceanClass nesiClass, NotExactlyImplementation nesi)
+			public ForwardingProxyHandler(ProxyTest outerInstance, Object obj, OceanClass nesiClass, NotExactlyImplementation nesi)
 			{
 				this.outerInstance = outerInstance;
 				this.obj = obj;
