@@ -69,13 +69,13 @@ namespace ocean.models
 				{
 					last = current;
 				}
-				Proc toEvents = new AnonymousClassProc(this);
+				Proc toEvents = new BaseChangedProc(this);
 				listenerDispose = baseModel.addListener(toEvents);
 			}
 			
 			lock (lock_Renamed)
 			{
-				return new AnonymousClassDisposable(this, proc);
+				return new ListenerDisposable(this, proc);
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace ocean.models
 			}
 		}
 		
-		public class AnonymousClassProc:Proc
+		public class BaseChangedProc:Proc
 		{
 			private CachedModel enclosingInstance;
 			public virtual void  run()
@@ -144,12 +144,12 @@ namespace ocean.models
 				}
 			}
 
-			public AnonymousClassProc(CachedModel enclosingInstance):base()
+			public BaseChangedProc(CachedModel enclosingInstance):base()
 			{
 				InitBlock(enclosingInstance);
 			}
 		}
-		public class AnonymousClassDisposable:Disposable
+		public class ListenerDisposable:Disposable
 		{
 			private readonly Disposable d;
 			private CachedModel enclosingInstance;
@@ -171,7 +171,7 @@ namespace ocean.models
 				}
 			}
 
-			public AnonymousClassDisposable(CachedModel enclosingInstance, Proc proc)
+			public ListenerDisposable(CachedModel enclosingInstance, Proc proc)
 			{
 				this.enclosingInstance = enclosingInstance;
 				this.proc = proc;

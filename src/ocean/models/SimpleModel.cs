@@ -65,7 +65,7 @@ namespace ocean.models
             System.Threading.Monitor.Enter(s1);
             try
             {
-                return new ArgProcAnonymousInnerClassHelper(this);
+                return new SetterProc(this);
             }
             finally
             {
@@ -73,11 +73,11 @@ namespace ocean.models
             }
         }
 
-        private class ArgProcAnonymousInnerClassHelper : ArgProc
+        private class SetterProc : ArgProc
         {
             private readonly SimpleModel outerInstance;
 
-            public ArgProcAnonymousInnerClassHelper(SimpleModel outerInstance)
+            public SetterProc(SimpleModel outerInstance)
             {
                 this.outerInstance = outerInstance;
             }
