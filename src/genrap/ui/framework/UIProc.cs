@@ -19,18 +19,18 @@ namespace genrap.ui.framework
 		/// </summary>
 		public static Proc getUIProc(Proc proc)
 		{
-			return new AnonymousProc(proc);
+			return new PostToUIQueueProc(proc);
 		}
 		#endregion
 		#endregion
 		#endregion
 
 		#region Nested types
-		public class AnonymousProc : Proc
+		public class PostToUIQueueProc : Proc
 		{
 			public readonly Proc proc;
 
-			public AnonymousProc(Proc proc)
+			public PostToUIQueueProc(Proc proc)
 			{
 				this.proc = proc;
 			}
