@@ -39,7 +39,7 @@ public class SqlStmtFormatter
 
     private SqlFmtHandler createHandler()
     {
-        return new AnonymousSqlFmtHandler(this);
+        return new SubFormatterRouter(this);
     }
 
     private void writeExpr(SqlExpr expr)
@@ -370,11 +370,11 @@ public class SqlStmtFormatter
         return genrap.odl_sql.common.ODLSqlErr.err();
     }
 
-    public class AnonymousSqlFmtHandler : SqlFmtHandler
+    public class SubFormatterRouter : SqlFmtHandler
     {
         internal SqlStmtFormatter formatterClass;
 
-        public AnonymousSqlFmtHandler(SqlStmtFormatter enclosingInstance)
+        public SubFormatterRouter(SqlStmtFormatter enclosingInstance)
         {
             this.formatterClass = enclosingInstance;
         }
