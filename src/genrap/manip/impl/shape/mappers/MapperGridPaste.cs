@@ -29,12 +29,12 @@ namespace genrap.manip.impl.shape.mappers
 		{
 			// Only pointers under context reach mapToplevel; null and pointers elsewhere are left
 			// to MappingWalker.
-			return MappingWalker.map(pBrOrNull, context, new PBreakToplevelMapperAnonymousInnerClassHelper(this));
+			return MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
 		}
 		
-		private class PBreakToplevelMapperAnonymousInnerClassHelper : genrap.manip.impl.shape.intf.PBreakToplevelMapper
+		private class ToplevelMapper : genrap.manip.impl.shape.intf.PBreakToplevelMapper
 		{
-			public PBreakToplevelMapperAnonymousInnerClassHelper(MapperGridPaste enclosingInstance)
+			public ToplevelMapper(MapperGridPaste enclosingInstance)
 			{
 				InitBlock(enclosingInstance);
 			}

@@ -26,12 +26,12 @@ namespace genrap.manip.impl.shape.mappers
 		
 		public virtual RSLinePtr tryMap(RSLinePtr pBrOrNull)
 		{
-			return MappingWalker.map(pBrOrNull, context, new PBreakToplevelMapperAnonymousInnerClassHelper(this));
+			return MappingWalker.map(pBrOrNull, context, new ToplevelMapper(this));
 		}
 		
-		private class PBreakToplevelMapperAnonymousInnerClassHelper : genrap.manip.impl.shape.intf.PBreakToplevelMapper
+		private class ToplevelMapper : genrap.manip.impl.shape.intf.PBreakToplevelMapper
 		{
-			public PBreakToplevelMapperAnonymousInnerClassHelper(MapperInsertDetailRow enclosingInstance)
+			public ToplevelMapper(MapperInsertDetailRow enclosingInstance)
 			{
 				InitBlock(enclosingInstance);
 			}
