@@ -36,14 +36,14 @@ namespace genrap.logic.appliers
 		{
             // The MMIntf keeps a reference to this applier, so changes it makes land in this
             // instance's state field.
-            return new AnonymousClassMMIntf(this);
+            return new OutlineCompMM(this);
 		}
 
-        public class AnonymousClassMMIntf : OutlineCompCmd.MMIntf
+        public class OutlineCompMM : OutlineCompCmd.MMIntf
         {
             private OutlineCompApplier outer;
 
-            public AnonymousClassMMIntf(OutlineCompApplier outer)
+            public OutlineCompMM(OutlineCompApplier outer)
             {
                 this.outer = outer;
             }

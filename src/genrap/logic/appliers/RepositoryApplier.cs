@@ -15,10 +15,10 @@ namespace genrap.logic.appliers
     /// </summary>
     public class RepositoryApplier 
     {
-        public class AnonymousClassMMIntf:RepositoryCmd.MMIntf {
+        public class RepositoryMM:RepositoryCmd.MMIntf {
             private RepositoryApplier outer;
             
-            public AnonymousClassMMIntf(RepositoryApplier outer) {
+            public RepositoryMM(RepositoryApplier outer) {
                 this.outer = outer;
             }
             
@@ -260,7 +260,7 @@ namespace genrap.logic.appliers
         }
         private RepositoryCmd.MMIntf createRepositoryMM()
         {
-            return new AnonymousClassMMIntf(this);
+            return new RepositoryMM(this);
         }
         private static RepositoryDocOption chgCurDoc(RepositoryDoc repDoc, RRepCurrentDoc curDocOrNull)
         {
