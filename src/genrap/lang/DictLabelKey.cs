@@ -72,7 +72,7 @@ namespace genrap.lang
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new StructConstrAnonymousInnerClassHelper(this));
+				return new UntypedConstr(new DictLabelKeyStructConstr(this));
 			}
 
 			public virtual DictLabelKey dispose()
@@ -82,11 +82,11 @@ namespace genrap.lang
 				return DictLabelKey.create(keyVal);
 			}
 
-			private class StructConstrAnonymousInnerClassHelper : StructConstr
+			private class DictLabelKeyStructConstr : StructConstr
 			{
 				private readonly Constr outerInstance;
 
-				public StructConstrAnonymousInnerClassHelper(Constr outerInstance)
+				public DictLabelKeyStructConstr(Constr outerInstance)
 				{
 					this.outerInstance = outerInstance;
 				}

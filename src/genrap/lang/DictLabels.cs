@@ -235,7 +235,7 @@ namespace genrap.lang
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new ArrayConstrAnonymousInnerClassHelper(this));
+				return new UntypedConstr(new DictLabelsArrayConstr(this));
 			}
 
 			public virtual DictLabels dispose()
@@ -245,12 +245,12 @@ namespace genrap.lang
 				return constructed;
 			}
 
-			private class ArrayConstrAnonymousInnerClassHelper : ArrayConstr
+			private class DictLabelsArrayConstr : ArrayConstr
 			{
 				private DictLabel.Constr nextOrNull;
 				private readonly Constr outerInstance;
 
-				public ArrayConstrAnonymousInnerClassHelper(Constr outerInstance)
+				public DictLabelsArrayConstr(Constr outerInstance)
 				{
 					this.outerInstance = outerInstance;
 					nextOrNull = null;
