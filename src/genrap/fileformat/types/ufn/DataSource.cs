@@ -203,10 +203,10 @@ namespace genrap.fileformat.types.ufn
 				
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new AnonymousStructConstr(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 			
-			public class AnonymousStructConstr : StructConstr
+			public class FieldConstr : StructConstr
 			{
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
 				private DataSource.Constr enclosing_instance1;
@@ -316,11 +316,11 @@ namespace genrap.fileformat.types.ufn
 					enclosing_instance1.isDone = true;
 				}
 
-				public AnonymousStructConstr(DataSource.Constr enclosing_instance)
+				public FieldConstr(DataSource.Constr enclosing_instance)
 				{
 					this.enclosing_instance1 = enclosing_instance;
 				}
-			} // End of class AnonymousStructConstr
+			} // End of class FieldConstr
 
 			/// <summary>
 			/// Valid only after done(). create() enforces the non-null rules again on the collected
@@ -333,7 +333,7 @@ namespace genrap.fileformat.types.ufn
 			}
 		} // End of inner class Constr
 
-		public class AnonymousSchemaTraverser
+		public class FieldTraverser
 			: StructTraverser
 		{
 			[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
@@ -371,15 +371,15 @@ namespace genrap.fileformat.types.ufn
 				return false;
 			}
 				
-			public AnonymousSchemaTraverser(DataSource enclosing_instance)
+			public FieldTraverser(DataSource enclosing_instance)
 			{
 				this.enclosing_instance = enclosing_instance;
 			}
-		} // End of inner class AnonymousSchemaTraverser
+		} // End of inner class FieldTraverser
 
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new AnonymousSchemaTraverser(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 
 		public static Constr constructor()

@@ -204,10 +204,10 @@ namespace genrap.fileformat.types.ufn
 				
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new AnonymousVariantConstr(this));
+				return new UntypedConstr(new VariantConstrImpl(this));
 			}
 			
-			public class AnonymousVariantConstr : VariantConstr
+			public class VariantConstrImpl : VariantConstr
 			{
 				[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
 				private DataSourceBody.Constr enclosing_instance1;
@@ -264,11 +264,11 @@ namespace genrap.fileformat.types.ufn
 					}
 				}
 
-				public AnonymousVariantConstr(DataSourceBody.Constr enclosing_instance)
+				public VariantConstrImpl(DataSourceBody.Constr enclosing_instance)
 				{
 					this.enclosing_instance1 = enclosing_instance;
 				}
-			} // End of class AnonymousVariantConstr
+			} // End of class VariantConstrImpl
 
 			public virtual DataSourceBody dispose()
 			{
@@ -277,7 +277,7 @@ namespace genrap.fileformat.types.ufn
 			}
 		} // End of inner class Constr
 
-		public class AnonymousSchemaTraverser
+		public class VariantTraverserImpl
 			: VariantTraverser
 		{
 			[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
@@ -309,7 +309,7 @@ namespace genrap.fileformat.types.ufn
 				throw SchemaException.err();
 			}
 	
-			public AnonymousSchemaTraverser(DataSourceBody enclosing_instance)
+			public VariantTraverserImpl(DataSourceBody enclosing_instance)
 			{
 				this.enclosing_instance = enclosing_instance;
 			}
@@ -317,7 +317,7 @@ namespace genrap.fileformat.types.ufn
 
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new AnonymousSchemaTraverser(this));
+			return new SchemaTraverser(new VariantTraverserImpl(this));
 		}
 
 

@@ -233,10 +233,10 @@ namespace genrap.fileformat.types.ufn
 				
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new AnonymousArrayConstr(this));
+				return new UntypedConstr(new ElemConstr(this));
 			}
 			
-			public class AnonymousArrayConstr : ArrayConstr
+			public class ElemConstr : ArrayConstr
 			{
 				private DataSource.Constr nextOrNull;
 				
@@ -265,13 +265,13 @@ namespace genrap.fileformat.types.ufn
 					disposePrevious();
 					enclosing_instance1.isDone = true;
 				}
-				public AnonymousArrayConstr(DataSources.Constr enclosing_instance)
+				public ElemConstr(DataSources.Constr enclosing_instance)
 				{
 					this.enclosing_instance1 = enclosing_instance;
 
 					nextOrNull = null;
 				}
-			} // End of class AnonymousArrayConstr
+			} // End of class ElemConstr
 
 			/// <summary>
 			/// Valid only after done(). Returns EMPTY when no elements were built.
@@ -283,7 +283,7 @@ namespace genrap.fileformat.types.ufn
 			}
 		} // End of inner class Constr
 
-		public class AnonymousSchemaTraverser
+		public class ElemTraverser
 			: ArrayTraverser
 		{
 			private java.util.Iterator iter;
@@ -303,7 +303,7 @@ namespace genrap.fileformat.types.ufn
 				return iter.hasNext();
 			}
 	
-			public AnonymousSchemaTraverser(DataSources enclosing_instance)
+			public ElemTraverser(DataSources enclosing_instance)
 			{
 				this.enclosing_instance = enclosing_instance;
 				// The iterator is created once, so each traverser can walk the entries only a
@@ -314,7 +314,7 @@ namespace genrap.fileformat.types.ufn
 
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new AnonymousSchemaTraverser(this));
+			return new SchemaTraverser(new ElemTraverser(this));
 		}
 
 		public static Constr constructor()
