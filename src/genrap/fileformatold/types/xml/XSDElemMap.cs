@@ -63,7 +63,7 @@ namespace genrap.fileformatold.types.xml
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new ArrayConstrAnonymousInnerClassHelper(this));
+				return new UntypedConstr(new ElemConstr(this));
 			}
 
 			public virtual XSDElemMap dispose()
@@ -83,9 +83,9 @@ namespace genrap.fileformatold.types.xml
 				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
-			public class ArrayConstrAnonymousInnerClassHelper : ArrayConstr
+			public class ElemConstr : ArrayConstr
 			{
-				public ArrayConstrAnonymousInnerClassHelper(Constr enclosingInstance)
+				public ElemConstr(Constr enclosingInstance)
 				{
 					InitBlock(enclosingInstance);
 				}
@@ -145,9 +145,9 @@ namespace genrap.fileformatold.types.xml
 			}
 		}
 
-		public class TraverserAnonymousInnerClassHelper : ArrayTraverser
+		public class ElemTraverser : ArrayTraverser
 		{
-			public TraverserAnonymousInnerClassHelper(XSDElemMap enclosingInstance)
+			public ElemTraverser(XSDElemMap enclosingInstance)
 			{
 				InitBlock(enclosingInstance);
 			}
@@ -340,7 +340,7 @@ namespace genrap.fileformatold.types.xml
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new TraverserAnonymousInnerClassHelper(this));
+			return new SchemaTraverser(new ElemTraverser(this));
 		}
 		public new virtual object MemberwiseClone()
 		{

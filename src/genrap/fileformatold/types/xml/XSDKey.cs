@@ -136,7 +136,7 @@ namespace genrap.fileformatold.types.xml
 		
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new StructTraverserAnonymousInnerClassHelper(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 		public class Constr
 		{
@@ -163,7 +163,7 @@ namespace genrap.fileformatold.types.xml
 			
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new StructConstrAnonymousInnerClassHelper(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 			
 			public virtual XSDKey dispose()
@@ -183,9 +183,9 @@ namespace genrap.fileformatold.types.xml
 				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
-			public class StructConstrAnonymousInnerClassHelper : StructConstr
+			public class FieldConstr : StructConstr
 			{
-				public StructConstrAnonymousInnerClassHelper(Constr enclosingInstance)
+				public FieldConstr(Constr enclosingInstance)
 				{
 					InitBlock(enclosingInstance);
 				}
@@ -299,9 +299,9 @@ namespace genrap.fileformatold.types.xml
 			}
 		}
 		
-		public class StructTraverserAnonymousInnerClassHelper : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{
-			public StructTraverserAnonymousInnerClassHelper(XSDKey enclosingInstance)
+			public FieldTraverser(XSDKey enclosingInstance)
 			{
 				InitBlock(enclosingInstance);
 			}
