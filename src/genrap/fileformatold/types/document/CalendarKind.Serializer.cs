@@ -186,10 +186,10 @@ namespace genrap.fileformatold.types.document
 		/// </summary>
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new AnonomousVariantTraverser(this));
+			return new SchemaTraverser(new VariantTraverserImpl(this));
 		}
 
-		public class AnonomousVariantTraverser : VariantTraverser
+		public class VariantTraverserImpl : VariantTraverser
 		{/// <summary>
 		 /// <para>Traverse variant value, null if none
 		 /// </para>
@@ -216,7 +216,7 @@ namespace genrap.fileformatold.types.document
 				else
 					throw SchemaException.err();
 			}
-			public AnonomousVariantTraverser(CalendarKind __enclosing)
+			public VariantTraverserImpl(CalendarKind __enclosing)
 			{
 				self = __enclosing;
 			}
@@ -257,10 +257,10 @@ namespace genrap.fileformatold.types.document
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new AnonomousVariantConstr(this));
+				return new UntypedConstr(new VariantConstrImpl(this));
 			}
 
-			public class AnonomousVariantConstr : VariantConstr
+			public class VariantConstrImpl : VariantConstr
 			{[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 				private Constr self;
 				public virtual UntypedConstr typedVariantConstr(string variantName)
@@ -305,7 +305,7 @@ namespace genrap.fileformatold.types.document
 							throw SchemaException.err();
 					}
 				}
-				public AnonomousVariantConstr(Constr __enclosing)
+				public VariantConstrImpl(Constr __enclosing)
 				{
 					self = __enclosing;
 				}

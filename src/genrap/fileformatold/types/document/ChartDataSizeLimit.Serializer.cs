@@ -250,10 +250,10 @@ namespace genrap.fileformatold.types.document
 		/// </summary>
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new AnonomousVariantTraverser(this));
+			return new SchemaTraverser(new VariantTraverserImpl(this));
 		}
 
-		public class AnonomousVariantTraverser : VariantTraverser
+		public class VariantTraverserImpl : VariantTraverser
 		{/// <summary>
 		 /// <para>Traverse variant value, null if none
 		 /// </para>
@@ -290,7 +290,7 @@ namespace genrap.fileformatold.types.document
 				else
 					throw SchemaException.err();
 			}
-			public AnonomousVariantTraverser(ChartDataSizeLimit __enclosing)
+			public VariantTraverserImpl(ChartDataSizeLimit __enclosing)
 			{
 				self = __enclosing;
 			}
@@ -331,10 +331,10 @@ namespace genrap.fileformatold.types.document
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new AnonomousVariantConstr(this));
+				return new UntypedConstr(new VariantConstrImpl(this));
 			}
 
-			public class AnonomousVariantConstr : VariantConstr
+			public class VariantConstrImpl : VariantConstr
 			{[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 				private Constr self;
 				/// <summary>
@@ -386,7 +386,7 @@ namespace genrap.fileformatold.types.document
 							throw SchemaException.err();
 					}
 				}
-				public AnonomousVariantConstr(Constr __enclosing)
+				public VariantConstrImpl(Constr __enclosing)
 				{
 					self = __enclosing;
 				}

@@ -205,10 +205,10 @@ namespace genrap.fileformatold.types.document
 		/// </summary>
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new AnonomousStructTraverser(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 
-		public class AnonomousStructTraverser : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{/// <summary>
 		 /// <para>Traverse the field of given unit.
 		 /// Null if not set and <strong>no default value</strong>
@@ -240,7 +240,7 @@ namespace genrap.fileformatold.types.document
 				// No field has a default value, so every field is always written out.
 				return false;
 			}
-			public AnonomousStructTraverser(DateFormat __enclosing)
+			public FieldTraverser(DateFormat __enclosing)
 			{
 				self = __enclosing;
 			}
@@ -291,10 +291,10 @@ namespace genrap.fileformatold.types.document
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new AnonomousStructConstr(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 
-			public class AnonomousStructConstr : StructConstr
+			public class FieldConstr : StructConstr
 			{[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
 				private Constr self;
 				/// <summary>
@@ -395,7 +395,7 @@ namespace genrap.fileformatold.types.document
 					disposePrevious();
 					self.isDone = true;
 				}
-				public AnonomousStructConstr(Constr __enclosing)
+				public FieldConstr(Constr __enclosing)
 				{
 					self = __enclosing;
 				}

@@ -150,7 +150,7 @@ namespace genrap.fileformatold.types.document
 		}
 
 		public virtual SchemaTraverser traverser() {
-			return new SchemaTraverser((StructTraverser)new StructTraverserAnonymousInnerClassHelper(this));
+			return new SchemaTraverser((StructTraverser)new FieldTraverser(this));
 		}
 
 		[JavaFlags(0x00000019)]
@@ -195,7 +195,7 @@ namespace genrap.fileformatold.types.document
 			}
 
 			public virtual UntypedConstr asUntyped() {
-				return new UntypedConstr((StructConstr)new UntypedConstrAnonymousInnerClassHelper(this));
+				return new UntypedConstr((StructConstr)new FieldConstr(this));
 			}
 
 			public virtual RSCell dispose() {
@@ -218,7 +218,7 @@ namespace genrap.fileformatold.types.document
 			[JavaFlags(0x00000020)]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[InnerAttribute()]
-			public class UntypedConstrAnonymousInnerClassHelper : StructConstr {
+			public class FieldConstr : StructConstr {
 				[EditorBrowsableAttribute(EditorBrowsableState.Never)]
 				[JavaFlags(0x00008002)]
 				private Constr owner;
@@ -328,7 +328,7 @@ namespace genrap.fileformatold.types.document
 					disposePrevious();
 					owner.isDone = true;
 				}
-				public UntypedConstrAnonymousInnerClassHelper(Constr owner) : base() {
+				public FieldConstr(Constr owner) : base() {
 					this.owner = owner;
 					if (owner == null)
 						com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
@@ -350,7 +350,7 @@ namespace genrap.fileformatold.types.document
 		[JavaFlags(0x00000020)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
 		[InnerAttribute()]
-		public class StructTraverserAnonymousInnerClassHelper : StructTraverser {
+		public class FieldTraverser : StructTraverser {
 			[JavaFlags(0x00008002)]
 			[EditorBrowsableAttribute(EditorBrowsableState.Never)]
 			private RSCell cell;
@@ -393,7 +393,7 @@ namespace genrap.fileformatold.types.document
 					}
 				}
 			}
-			public StructTraverserAnonymousInnerClassHelper(RSCell cell) : base() {
+			public FieldTraverser(RSCell cell) : base() {
 				this.cell = cell;
 				if (cell == null)
 					com.ms.vjsharp.lang.ObjectImpl.getClass(cell);

@@ -112,7 +112,7 @@ namespace genrap.fileformatold.types.document
 		}
 
 		public virtual SchemaTraverser traverser() {
-			return new SchemaTraverser((ArrayTraverser)new ArrayTraverserAnonymousInnerClassHelper(this));
+			return new SchemaTraverser((ArrayTraverser)new ElemTraverser(this));
 		}
 
 		[JavaFlags(0x00000019)]
@@ -143,7 +143,7 @@ namespace genrap.fileformatold.types.document
 			}
 			
 			public virtual UntypedConstr asUntyped() {
-				return new UntypedConstr((ArrayConstr)new UntypedConstrAnonymousInnerClassHelper(this));
+				return new UntypedConstr((ArrayConstr)new ElemConstr(this));
 			}
 			
 			public virtual RSCells dispose() {
@@ -165,7 +165,7 @@ namespace genrap.fileformatold.types.document
 			[JavaFlags(0x00000020)]
 			[JavaInterfaces("1;schema/runtime/accessors/constructors/ArrayConstr;")]
 			[InnerAttribute()]
-			public class UntypedConstrAnonymousInnerClassHelper : ArrayConstr {
+			public class ElemConstr : ArrayConstr {
 				RSCell.Constr nextOrNull;
 				[EditorBrowsableAttribute(EditorBrowsableState.Never)]
 				[JavaFlags(0x00008002)]
@@ -197,7 +197,7 @@ namespace genrap.fileformatold.types.document
 					owner.isDone = true;
 				}
 
-				public UntypedConstrAnonymousInnerClassHelper(Constr owner) : base() {
+				public ElemConstr(Constr owner) : base() {
 					this.owner = owner;
 					if (owner == null)
 						com.ms.vjsharp.lang.ObjectImpl.getClass(owner);
@@ -220,7 +220,7 @@ namespace genrap.fileformatold.types.document
 		[JavaFlags(0x00000020)]
 		[JavaInterfaces("1;schema/runtime/accessors/traversers/ArrayTraverser;")]
 		[InnerAttribute()]
-		public class ArrayTraverserAnonymousInnerClassHelper : ArrayTraverser {
+		public class ElemTraverser : ArrayTraverser {
 			int position;
 			[EditorBrowsableAttribute(EditorBrowsableState.Never)]
 			[JavaFlags(0x00008002)]
@@ -238,7 +238,7 @@ namespace genrap.fileformatold.types.document
 			public virtual bool hasNext() {
 				return position < cells.size();
 			}
-			public ArrayTraverserAnonymousInnerClassHelper(RSCells cells) : base() {
+			public ElemTraverser(RSCells cells) : base() {
 				this.cells = cells;
 				if (cells == null)
 					com.ms.vjsharp.lang.ObjectImpl.getClass(cells);

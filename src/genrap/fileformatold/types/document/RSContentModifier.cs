@@ -216,7 +216,7 @@ namespace genrap.fileformatold.types.document {
             return this.hash;
         }
         public virtual SchemaTraverser traverser() {
-            return new SchemaTraverser(new StructTraverserAnonymousInnerClassHelper(this));
+            return new SchemaTraverser(new FieldTraverser(this));
         }
         /// <summary>
         /// Entry point for step-by-step building; fields must be supplied in declaration order.
@@ -250,7 +250,7 @@ namespace genrap.fileformatold.types.document {
                 this.modifierConstrOrNull = null;
             }
             public virtual UntypedConstr asUntyped() {
-                return new UntypedConstr(new StructConstrAnonymousInnerClassHelper(this));
+                return new UntypedConstr(new FieldConstr(this));
             }
             /// <summary>
             /// Valid only after done; create then re-checks that all four values are non-null.
@@ -260,7 +260,7 @@ namespace genrap.fileformatold.types.document {
                 return RSContentModifier.create(this.titleVal, this.exprVal, this.selectionVal, this.modifierVal);
             }
             
-            public class StructConstrAnonymousInnerClassHelper : StructConstr {
+            public class FieldConstr : StructConstr {
                 
                 RSContentModifier.Constr enclosing_Renamed;
                 /// <summary>
@@ -362,7 +362,7 @@ namespace genrap.fileformatold.types.document {
                     this.disposePrevious();
                     this.enclosing_Renamed.isDone = true;
                 }
-                public StructConstrAnonymousInnerClassHelper(RSContentModifier.Constr enclosingInstance) {
+                public FieldConstr(RSContentModifier.Constr enclosingInstance) {
                     this.enclosing_Renamed = enclosingInstance;
                 }
             }
@@ -371,7 +371,7 @@ namespace genrap.fileformatold.types.document {
         /// <summary>
         /// Read-only view by field index, in the same 0 to 3 order the builder expects.
         /// </summary>
-        public class StructTraverserAnonymousInnerClassHelper : StructTraverser {
+        public class FieldTraverser : StructTraverser {
             
             RSContentModifier enclosing_Renamed;
             public virtual SchemaTraverser tryGetField(int fieldIndex) {
@@ -401,7 +401,7 @@ namespace genrap.fileformatold.types.document {
             public virtual bool isDefault(int fieldIndex) {
                 return false;
             }
-            public StructTraverserAnonymousInnerClassHelper(RSContentModifier enclosingInstance) {
+            public FieldTraverser(RSContentModifier enclosingInstance) {
                 this.enclosing_Renamed = enclosingInstance;
             }
         }

@@ -103,7 +103,7 @@ namespace genrap.fileformatold.types.document {
             return this.arr.GetHashCode();
         }
         public virtual SchemaTraverser traverser() {
-            return new SchemaTraverser(new ArrayTraverserAnonymousInnerClassHelper(this));
+            return new SchemaTraverser(new ElemTraverser(this));
         }
         public static RSContentModifierArray.Constr constructor() {
             return new RSContentModifierArray.Constr();
@@ -120,7 +120,7 @@ namespace genrap.fileformatold.types.document {
                 this.isDone = false;
             }
             public virtual UntypedConstr asUntyped() {
-                return new UntypedConstr(new ArrayConstrAnonymousInnerClassHelper(this));
+                return new UntypedConstr(new ElemConstr(this));
             }
             /// <summary>
             /// Fails unless done was called, so a list that is only partly built is never returned.
@@ -134,12 +134,12 @@ namespace genrap.fileformatold.types.document {
             /// At most one element builder is open at a time; its result is appended only when the
             /// next element starts or when done runs.
             /// </summary>
-            public class ArrayConstrAnonymousInnerClassHelper : ArrayConstr {
+            public class ElemConstr : ArrayConstr {
                 
                 RSContentModifier.Constr nextOrNull;
                 RSContentModifierArray.Constr enclosing_Renamed;
                 
-                public ArrayConstrAnonymousInnerClassHelper(RSContentModifierArray.Constr enclosingInstance) {
+                public ElemConstr(RSContentModifierArray.Constr enclosingInstance) {
                     this.enclosing_Renamed = enclosingInstance;
                     this.nextOrNull = null;
                 }
@@ -173,7 +173,7 @@ namespace genrap.fileformatold.types.document {
         /// <summary>
         /// Forward-only cursor over the elements; next throws once hasNext is false.
         /// </summary>
-        public class ArrayTraverserAnonymousInnerClassHelper : ArrayTraverser {
+        public class ElemTraverser : ArrayTraverser {
             
             int i = 0;
             RSContentModifierArray enclosing_Renamed;
@@ -185,7 +185,7 @@ namespace genrap.fileformatold.types.document {
             public virtual bool hasNext() {
                 return ((this.i < this.enclosing_Renamed.size()) ? true : false);
             }
-            public ArrayTraverserAnonymousInnerClassHelper(RSContentModifierArray enclosingInstance) {
+            public ElemTraverser(RSContentModifierArray enclosingInstance) {
                 this.enclosing_Renamed = enclosingInstance;
                 this.i = 0;
             }

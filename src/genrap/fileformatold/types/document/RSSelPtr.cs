@@ -141,7 +141,7 @@ namespace genrap.fileformatold.types.document
 		
 		public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser()
 		{
-			return new schema.runtime.accessors.traversers.SchemaTraverser(new AnonymousClassStructTraverser(this));
+			return new schema.runtime.accessors.traversers.SchemaTraverser(new FieldTraverser(this));
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(25)]
@@ -173,7 +173,7 @@ namespace genrap.fileformatold.types.document
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new AnonymousClassStructConstr(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new FieldConstr(this));
 			}
 			
 			/// <summary>
@@ -189,7 +189,7 @@ namespace genrap.fileformatold.types.document
 			[com.ms.vjsharp.cor.JavaFlags(32)]
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[com.ms.vjsharp.cor.InnerAttribute()]
-			public class AnonymousClassStructConstr : schema.runtime.accessors.constructors.StructConstr
+			public class FieldConstr : schema.runtime.accessors.constructors.StructConstr
 			{
 				[com.ms.vjsharp.cor.JavaFlags(32770)]
 				[EditorBrowsable(EditorBrowsableState.Never)]
@@ -286,7 +286,7 @@ namespace genrap.fileformatold.types.document
                     outer.isDone = true;
                 }
 
-				public AnonymousClassStructConstr(Constr enclosingInstance)
+				public FieldConstr(Constr enclosingInstance)
 				{
 					if (enclosingInstance == null)
 						throw new System.NullReferenceException();
@@ -296,7 +296,7 @@ namespace genrap.fileformatold.types.document
 		}
 		
 		[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;"), com.ms.vjsharp.cor.JavaFlags(32), com.ms.vjsharp.cor.InnerAttribute()]
-		public class AnonymousClassStructTraverser : schema.runtime.accessors.traversers.StructTraverser
+		public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser
 		{
 			[com.ms.vjsharp.cor.JavaFlags(32770)]
 			[EditorBrowsable(EditorBrowsableState.Never)]
@@ -330,7 +330,7 @@ namespace genrap.fileformatold.types.document
 				return false;
 			}
 
-			public AnonymousClassStructTraverser(RSSelPtr enclosingInstance)
+			public FieldTraverser(RSSelPtr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 					throw new System.NullReferenceException();

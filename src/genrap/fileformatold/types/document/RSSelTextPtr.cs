@@ -129,7 +129,7 @@ namespace genrap.fileformatold.types.document
 		
 		public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser()
 		{
-			return new schema.runtime.accessors.traversers.SchemaTraverser(new AnonymousClassStructTraverser(this));
+			return new schema.runtime.accessors.traversers.SchemaTraverser(new FieldTraverser(this));
 		}
 		
 		[com.ms.vjsharp.cor.JavaFlags(25)]
@@ -161,7 +161,7 @@ namespace genrap.fileformatold.types.document
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new AnonymousClassStructConstr(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new FieldConstr(this));
 			}
 			
 			/// <summary>
@@ -176,7 +176,7 @@ namespace genrap.fileformatold.types.document
 			[com.ms.vjsharp.cor.JavaFlags(32)]
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[com.ms.vjsharp.cor.InnerAttribute()]
-			public class AnonymousClassStructConstr : schema.runtime.accessors.constructors.StructConstr
+			public class FieldConstr : schema.runtime.accessors.constructors.StructConstr
 			{
 				[com.ms.vjsharp.cor.JavaFlags(32770)]
 				[EditorBrowsable(EditorBrowsableState.Never)]
@@ -271,7 +271,7 @@ namespace genrap.fileformatold.types.document
                     outer.isDone = true;
                 }
 
-				public AnonymousClassStructConstr(Constr enclosingInstance)
+				public FieldConstr(Constr enclosingInstance)
 				{
 					if (enclosingInstance == null)
 						throw new System.NullReferenceException();
@@ -281,7 +281,7 @@ namespace genrap.fileformatold.types.document
 		}
 		
 		[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;"), com.ms.vjsharp.cor.JavaFlags(32), com.ms.vjsharp.cor.InnerAttribute()]
-		public class AnonymousClassStructTraverser : schema.runtime.accessors.traversers.StructTraverser
+		public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser
 		{
 			[com.ms.vjsharp.cor.JavaFlags(32770)]
 			[EditorBrowsable(EditorBrowsableState.Never)]
@@ -315,7 +315,7 @@ namespace genrap.fileformatold.types.document
 				return false;
 			}
 
-			public AnonymousClassStructTraverser(RSSelTextPtr enclosingInstance)
+			public FieldTraverser(RSSelTextPtr enclosingInstance)
 			{
 				if (enclosingInstance == null)
 					throw new System.NullReferenceException();
