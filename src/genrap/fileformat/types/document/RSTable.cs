@@ -344,18 +344,18 @@ namespace genrap.fileformat.types.document
 
 		public virtual SchemaTraverser traverser()
 		{
-			return new SchemaTraverser(new StructTraverserAnonymousInnerClassHelper(this));
+			return new SchemaTraverser(new FieldTraverser(this));
 		}
 
 		/// <summary>
 		/// Exposes the nine fields by index to the schema runtime, for reading them back and for
 		/// detecting defaults.
 		/// </summary>
-		public class StructTraverserAnonymousInnerClassHelper : StructTraverser
+		public class FieldTraverser : StructTraverser
 		{
 			private readonly RSTable outerInstance;
 
-			public StructTraverserAnonymousInnerClassHelper(RSTable outerInstance)
+			public FieldTraverser(RSTable outerInstance)
 			{
 				this.outerInstance = outerInstance;
 			}
@@ -464,11 +464,11 @@ namespace genrap.fileformat.types.document
 			/// Adapter through which the schema runtime drives the build. All state lives in the
 			/// enclosing Constr, so only one of these should drive a given Constr.
 			/// </summary>
-			public class StructConstrAnonymousInnerClassHelper : StructConstr
+			public class FieldConstr : StructConstr
 			{
 				private readonly RSTable.Constr outerInstance;
 
-				public StructConstrAnonymousInnerClassHelper(RSTable.Constr outerInstance)
+				public FieldConstr(RSTable.Constr outerInstance)
 				{
 					this.outerInstance = outerInstance;
 				}
@@ -640,7 +640,7 @@ namespace genrap.fileformat.types.document
 
 			public virtual UntypedConstr asUntyped()
 			{
-				return new UntypedConstr(new StructConstrAnonymousInnerClassHelper(this));
+				return new UntypedConstr(new FieldConstr(this));
 			}
 
 			public virtual RSTable dispose()

@@ -169,7 +169,7 @@ namespace genrap.fileformat.types.document
 
 		public virtual schema.runtime.accessors.traversers.SchemaTraverser traverser()
 		{
-			return new schema.runtime.accessors.traversers.SchemaTraverser(new AnonymousClassStructTraverser(this));
+			return new schema.runtime.accessors.traversers.SchemaTraverser(new FieldTraverser(this));
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(25)]
@@ -212,7 +212,7 @@ namespace genrap.fileformat.types.document
 
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new AnonymousClassStructConstr(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new FieldConstr(this));
 			}
 
 			/// <summary>
@@ -243,7 +243,7 @@ namespace genrap.fileformat.types.document
 			[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/constructors/StructConstr;")]
 			[com.ms.vjsharp.cor.JavaFlags(32)]
 			[com.ms.vjsharp.cor.InnerAttribute]
-			public class AnonymousClassStructConstr : schema.runtime.accessors.constructors.StructConstr
+			public class FieldConstr : schema.runtime.accessors.constructors.StructConstr
 			{
 				[com.ms.vjsharp.cor.JavaFlags(32770)]
 				[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -371,7 +371,7 @@ namespace genrap.fileformat.types.document
 					StaticsInstance.isDone = true;
 				}
 				
-				public AnonymousClassStructConstr(Constr enclosingInstance)
+				public FieldConstr(Constr enclosingInstance)
 				{
 					StaticsInstance = enclosingInstance;
 				}
@@ -397,7 +397,7 @@ namespace genrap.fileformat.types.document
 		[com.ms.vjsharp.cor.JavaInterfaces("1;schema/runtime/accessors/traversers/StructTraverser;")]
 		[com.ms.vjsharp.cor.JavaFlags(32)]
 		[com.ms.vjsharp.cor.InnerAttribute]
-		public class AnonymousClassStructTraverser : schema.runtime.accessors.traversers.StructTraverser
+		public class FieldTraverser : schema.runtime.accessors.traversers.StructTraverser
 		{
 			[com.ms.vjsharp.cor.JavaFlags(32770)]
 			[System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -449,7 +449,7 @@ namespace genrap.fileformat.types.document
 				}
 			}
 
-			public AnonymousClassStructTraverser(RSVChartTitle enclosingInstance)
+			public FieldTraverser(RSVChartTitle enclosingInstance)
 			{
 				StaticsInstance = enclosingInstance;
 			}
