@@ -225,7 +225,7 @@ namespace genrap.fileformatold.types.@base
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new AnonymousSchemaStructConstr(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new FieldConstr(this));
 			}
 			
 			public virtual Length dispose()
@@ -247,9 +247,9 @@ namespace genrap.fileformatold.types.@base
 				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
-			public class AnonymousSchemaStructConstr : schema.runtime.accessors.constructors.StructConstr
+			public class FieldConstr : schema.runtime.accessors.constructors.StructConstr
 			{
-				public AnonymousSchemaStructConstr(Length.Constr enclInstance)
+				public FieldConstr(Length.Constr enclInstance)
 				{
 					InitBlock(enclInstance);
 				}

@@ -223,7 +223,7 @@ namespace genrap.fileformatold.types.@base
 			
 			public virtual schema.runtime.accessors.constructors.UntypedConstr asUntyped()
 			{
-				return new schema.runtime.accessors.constructors.UntypedConstr(new AnonymousVariantConstr(this));
+				return new schema.runtime.accessors.constructors.UntypedConstr(new VariantConstrImpl(this));
 			}
 			
 			public virtual LineStyle dispose()
@@ -243,9 +243,9 @@ namespace genrap.fileformatold.types.@base
 				return com.ms.vjsharp.lang.ObjectImpl.jloToString(this);
 			}
 			
-			public class AnonymousVariantConstr : schema.runtime.accessors.constructors.VariantConstr
+			public class VariantConstrImpl : schema.runtime.accessors.constructors.VariantConstr
 			{
-				public AnonymousVariantConstr(LineStyle.Constr enclInstance)
+				public VariantConstrImpl(LineStyle.Constr enclInstance)
 				{
 					InitBlock(enclInstance);
 				}
