@@ -167,12 +167,12 @@ public class AttributeClipboard : ImmObject
 
         public virtual UntypedConstr asUntyped()
         {
-            return new UntypedConstr(new StructConstrAnonymousInnerClassHelper(this));
+            return new UntypedConstr(new FieldConstr(this));
         }
 
-        private class StructConstrAnonymousInnerClassHelper : StructConstr
+        private class FieldConstr : StructConstr
         {
-            public StructConstrAnonymousInnerClassHelper(Constr outerInstance)
+            public FieldConstr(Constr outerInstance)
             {
                 this.outerInstance = outerInstance;
             }
