@@ -44,7 +44,7 @@ namespace genrap.geom.converter
 			/// </summary>
 			public static HTMLPage convertReportToHtml(RSReportLayout report, DataMode data, TextMetrics tm, string imagesDir, bool xhtml)
 			{
-				genrap.geom.intf.LinkGeneratorIntf imgUriGen = new AnonymousLinkGeneratorIntf(imagesDir);
+				genrap.geom.intf.LinkGeneratorIntf imgUriGen = new StandaloneLinkGenerator(imagesDir);
 				URIGenerator uriGen = URIGenerator.create(imgUriGen);
 				// The report is laid out with no maximum context size and no fixed context width
 				// or height.
@@ -190,7 +190,7 @@ namespace genrap.geom.converter
 
 			private static ImageURIGenerator createImgUriGen()
 			{
-				return new AnonymousImageURIGenerator();
+				return new PlaceholderImageURIGenerator();
 			}
 
 			public static RSReportLayout importRtfToRS(RtfDocument rtfData)
@@ -207,9 +207,9 @@ namespace genrap.geom.converter
 			/// Link generator for standalone HTML export: report links cannot be decoded, always
 			/// encode to "invalidLink", and images resolve to imagesDir + "/" + name.
 			/// </summary>
-			public class AnonymousLinkGeneratorIntf : LinkGeneratorIntf
+			public class StandaloneLinkGenerator : LinkGeneratorIntf
 			{
-				public AnonymousLinkGeneratorIntf(string imagesDir)
+				public StandaloneLinkGenerator(string imagesDir)
 				{
 					this.imagesDir = imagesDir;
 				}
@@ -236,7 +236,7 @@ namespace genrap.geom.converter
 				public readonly string imagesDir;
 			}
 
-			public class AnonymousImageURIGenerator : ImageURIGenerator
+			public class PlaceholderImageURIGenerator : ImageURIGenerator
 			{
 				public virtual string createLink(string imageName)
 				{
