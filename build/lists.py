@@ -3,10 +3,10 @@
 
 usage: python3 build/lists.py [build/X/X.csproj ...]
 
-Every file that a project's Compile items name comes back in, the project is built,
-and the files with compile errors go out, round after round, until it builds. A first-commit file goes to
-build/excluded.txt; a new file (a missing type written for the build) that fails because a first-commit file it
-needs is still listed goes to build/waiting.txt instead of stopping the run.
+Every file that a project's Compile items name comes back in, the project is built, and the files with compile
+errors go out, round after round, until it builds. A first-commit file goes to build/excluded.txt; a new file (a
+missing type written for the build) that fails because a first-commit file it needs is still listed goes to
+build/waiting.txt instead of stopping the run.
 """
 import json, os, re, subprocess, sys
 
