@@ -79,6 +79,32 @@ namespace GenRap.Tests
 			Assert.Equal(1, pasted.getElems().size());
 		}
 
+		// Cutting rows 1-2 and columns 0-1 out of a 3x3 table whose middle cell of row 1 is merged with the one above it (or
+		// with the one to its right) leaves that cell's owner outside the cut: the cut table holds a plain empty cell there,
+		// not a covered one that no cell covers.
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void aTableCutThroughAMergedCellHoldsAnEmptyCellInItsPlace(bool mergedFromAbove)
+		{
+			RSTable table = genrap.manip.impl.helpers.CreateHelper.createTable(NO_LINE, 3, 3);
+			RSTableRows rows = table.getRows();
+			int ownerRow = mergedFromAbove ? 0 : 1;
+			RSTableCells owner = rows.get(ownerRow).getCells();
+			RSTableCell cell = owner.get(1).asTableCell();
+			owner = owner.put(1, RSTableCellOption.createTableCell(mergedFromAbove ? cell.setRowspan(2) : cell.setColspan(2)));
+			rows = rows.put(ownerRow, RSTableRow.create(owner, null));
+			rows = rows.put(1, RSTableRow.create(rows.get(1).getCells().put(mergedFromAbove ? 1 : 2, RSTableCellOption.createCovered()), null));
+			ReportSchema report = rtf("x").setContent(content(RSContentElem.createTable(table.setRows(rows))));
+			RSContentElemPtr ptr = RSContentElemPtr.create(RSReportContPtr.create(ReportElemPtr.createMainContent(), RSContentPtr.EMPTY), 0);
+			genrap.manip.impl.types.CutResult cut = genrap.manip.impl.complex.cut.TableCut.cut(genrap.odl.intf.types.erschema.ERSchema.create(
+				genrap.odl.intf.types.erschema.EntityDefs.EMPTY, genrap.odl.intf.types.erschema.RelationshipDefs.EMPTY,
+				genrap.odl.intf.types.erschema.FunctionDefs.EMPTY), report, RSTableSel.create(ptr, RSTableSelPtr.create(1, 0), RSTableSelPtr.create(2, 1)), null, false);
+			RSTableCells cutRow = cut.tryGetClipboard().asContent().getContent().getElems().get(0).asTable().getRows().get(0).getCells();
+			Assert.True(cutRow.get(0).isTableCell());
+			Assert.True(cutRow.get(1).isTableCell());
+		}
+
 		// The expression editor's text: a short group (a call whose arguments fit) opened inside a group that breaks
 		// stays on one line; the text after the short group's closing shift is not counted in it.
 		[Fact]

@@ -19,7 +19,8 @@ namespace genrap.manip.impl.complex.cut
     /// </summary>
     public class TableCut
     {
-        private static readonly RSTableCellOption EMPTY_TABLE_CELL = RSTableCellOption.createCovered();
+        private static readonly RSTableCellOption EMPTY_TABLE_CELL = RSTableCellOption.createTableCell(RSTableCell.create(1, 1,
+            RSCell.create(RSVAlign.createTop(), null, ContentHelper.createEmpty(), BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createTransparent()))));
 
         /// <summary>
         /// Picks the cut kind from the normalized rectangle: whole table, then block of cells when
@@ -317,8 +318,8 @@ namespace genrap.manip.impl.complex.cut
 
         /// <summary>
         /// A real cell is kept only if its whole span ends inside the selection, and its span is
-        /// then recorded in rowSpans. A cell whose span sticks out becomes a covered placeholder. A
-        /// covered cell with no live span from a kept cell above also becomes a placeholder.
+        /// then recorded in rowSpans. A cell whose span sticks out becomes an empty 1x1 cell. A
+        /// covered cell with no live span from a kept cell above also becomes an empty cell.
         /// Anything else is an inconsistent schema.
         /// </summary>
         private static RSTableCells createCutTableRow(RSTable table, RSTableSelPtrs sel, int i, int[] rowSpans)
