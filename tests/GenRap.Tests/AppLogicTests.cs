@@ -104,6 +104,55 @@ namespace GenRap.Tests
 			Assert.Empty(posts.cmds);
 		}
 
+		// The union column dialog, adding a column or editing one, over a data set with columns and one whose entity
+		// has none, opens with a row (caption and column list) for each data set and closes with no column made.
+		[Theory]
+		[InlineData(false, false)]
+		[InlineData(true, false)]
+		[InlineData(false, true)]
+		public void theUnionColumnDialogOpensOverADataSetWithoutColumns(bool emptyFirst, bool edit)
+		{
+			genrap.ui.framework.ImageSet images = genrap.ui.framework.FrameworkCreator.createImageSet(genrap.ui.host.resources.Images.getImages(), genrap.ui.host.resources.Images.getImages32x32(),
+				genrap.ui.host.resources.Images.getCursors(), genrap.ui.host.resources.Images.getIcons(), genrap.ui.host.resources.Images.getAppImages(),
+				genrap.ui.appLogic.main.IconMappingHelperFunc.convert(genrap.ui.host.resources.ExternalUILoader.loadExternalUIState().getIcons()));
+			genrap.ui.compLib.@base.CompsFactory factory = genrap.ui.compLib.dotnet.intf.WinFormsCompsFactory.createCompsFactory(images, 1,
+				genrap.ui.host.dotnet.fmtr.FmtrFactory.createSystemFontsMetrics().getFontMS(65536), 0);
+			UnionEntity orders = UnionEntity.create("Orders", "Orders", UnionEntityColumns.EMPTY.add(UnionEntityColumn.create("Id", DataType.createInteger(), "INTEGER")));
+			UnionEntity empty = UnionEntity.create("Empty", "Empty", UnionEntityColumns.EMPTY);
+			UnionColumnResult column = UnionColumnResult.create(UnionColumn.create("Id", DataType.createInteger(), "INTEGER", false),
+				UnionSelectedColumns.EMPTY.put(UnionSelectedColumn.create("Orders", "Orders", "Id", DataType.createInteger(), "INTEGER")));
+			int combos = -1;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+			timer.Tick += delegate {
+				foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
+					if (f.Modal)
+					{
+						combos = 0;
+						for (System.Collections.Generic.List<System.Windows.Forms.Control> all = new System.Collections.Generic.List<System.Windows.Forms.Control> { f }; all.Count > 0; all.RemoveAt(0))
+						{
+							if (all[0] is System.Windows.Forms.ComboBox) combos++;
+							foreach (System.Windows.Forms.Control c in all[0].Controls) all.Add(c);
+						}
+						f.Close();
+						break;
+					}
+			};
+			timer.Start();
+			try
+			{
+				UnionColumnResultType result = genrap.ui.appLogic.mgrs.dialogs.union.nianio.UnionColumnDialog.show(new genrap.ui.framework.ParentComp(), factory,
+					new genrap.ui.lang.Dictionary(new ocean.models.SimpleModel(genrap.lang.DictLabels.create()).getModel()),
+					emptyFirst ? new UnionEntity[] { empty, orders } : new UnionEntity[] { orders, empty }, edit ? new UnionColumnResult[] { column } : new UnionColumnResult[0],
+					edit ? column : null, genrap.ufn.helpers.UFNHelpers.getEmptySchema(null));
+				Assert.True(result.isNone());
+				Assert.Equal(2, combos);
+			}
+			finally
+			{
+				timer.Stop();
+			}
+		}
+
 		// In the multi data source step, naming the second source like the first and then editing its
 		// ODBC name keeps both sources: the first is not overwritten.
 		[Fact]

@@ -647,8 +647,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
         }
 
         /// <summary>
-        /// Returns null when nothing is selected. Each model is expected to hold a
-        /// UnionSelectedColumn, and the cast throws if it does not.
+        /// Returns null when nothing is selected. Each model holds a UnionSelectedColumn, or null
+        /// for a data set with no columns.
         /// </summary>
         private static UnionSelectedColumn tryGetFirstColumn(SimpleModel[] selectedColumnsSM)
         {
@@ -674,7 +674,10 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.helpers
                 SimpleModel sm = selectedColumnsSM[i];
                 Err.errN(sm);
                 UnionSelectedColumn cr = (UnionSelectedColumn) (sm.get());
-                result = result.put(cr);
+                if (cr != null)
+                {
+                    result = result.put(cr);
+                }
             }
             return result;
         }

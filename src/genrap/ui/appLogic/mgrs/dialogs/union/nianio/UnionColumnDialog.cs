@@ -46,6 +46,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 
 		private readonly int dsCount;
 
+		private readonly UnionEntity[] ents;
+
 		private readonly UFSchema ufs;
 
 		private UnionColumnResultType result;
@@ -87,6 +89,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			this._lock = new Monitor();
 			this.disposer = new MultiDisposer();
 			this.dsCount = columns.Length;
+			this.ents = columns;
 			this.ufs = ufs;
 			// columnsSM must be built before selectedColumnSM, because createSelectedColumnsSM
 			// reads columnsSM by index.
@@ -119,8 +122,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 
 		/// <summary>
 		/// For each data set, preselects the first available column. A data set with no columns
-		/// gets an empty array in place of a UnionSelectedColumn, so casting that model's value to
-		/// UnionSelectedColumn later fails.
+		/// gets null, which its combo box shows as no selection.
 		/// </summary>
 		private SimpleModel[] createSelectedColumnsSM()
 		{
@@ -137,7 +139,7 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 					result[i] = new SimpleModel(unionSelectedColumn);
 					continue;
 				}
-				result[i] = new SimpleModel(new UnionSelectedColumn[0]);
+				result[i] = new SimpleModel(null);
 			}
 			return result;
 		}
@@ -361,14 +363,18 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 				SimpleModel simpleModel = this.selectedColumnSM[i];
 				Err.errN(simpleModel);
 				UnionSelectedColumn unionSelectedColumn = (UnionSelectedColumn)simpleModel.get();
+				if (unionSelectedColumn == null)
+				{
+					continue;
+				}
 				UnionSelectedColumn unionSelectedColumn2 = selectedColumns.tryGet(unionSelectedColumn.getKey());
 				Err.errN(unionSelectedColumn2);
 				simpleModel.set(unionSelectedColumn2);
 			}
 			// The column type always comes from the first data set's selection. It is written into
 			// the model and also sent back as a command, so the state and the label stay in
-			// agreement.
-			if (this.dsCount > 0)
+			// agreement. A first data set with no columns leaves the type as it is.
+			if (this.dsCount > 0 && this.selectedColumnSM[0].get() != null)
 			{
 				SimpleModel simpleModel2 = this.selectedColumnSM[0];
 				Err.errN(simpleModel2);
@@ -451,8 +457,8 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 		}
 
 		/// <summary>
-		/// Builds two columns (caption and combo box) with one row per data set. array[0] assumes
-		/// every data set has at least one column. An empty entity would throw here.
+		/// Builds two columns (caption and combo box) with one row per data set. The caption is the
+		/// entity's name, so a data set with no columns gets its row too.
 		/// </summary>
 		private CompHandle createDataSets()
 		{
@@ -460,15 +466,12 @@ namespace genrap.ui.appLogic.mgrs.dialogs.union.nianio
 			Panel result = FrameworkCreator.createPanel(new UniLayout(2, this.dsCount, 2, 5));
 			for (int i = 0; i < this.dsCount; i++)
 			{
-				SimpleModel simpleModel = this.columnsSM[i];
-				Err.errN(simpleModel);
-				UnionSelectedColumn[] array = (UnionSelectedColumn[])simpleModel.get();
+				UnionEntity unionEntity = this.ents[i];
+				Err.errN(unionEntity);
 				// A new UFN interface is created on each iteration. It is used only to resolve the
 				// caption name of the entity.
 				genrap.ufn.intf.UFNIntf uFNIntf = UFNFactory.create();
-				UnionSelectedColumn unionSelectedColumn = array[0];
-				Err.errN(unionSelectedColumn);
-				CompHandle c = this.cFactory.createTextLabel(new ConstModel(((string)uFNIntf.getEntityUFName(unionColumnDialog.getUFNames(), EntityRef.create(unionSelectedColumn.getEntName()))) + ": "));
+				CompHandle c = this.cFactory.createTextLabel(new ConstModel(((string)uFNIntf.getEntityUFName(unionColumnDialog.getUFNames(), EntityRef.create(unionEntity.getEntName()))) + ": "));
 				CompHandle c2 = this.cFactory.createComboBox(unionColumnDialog.createAction(i), CompsHelper.EMPTY_PROC);
 				CompsHelper.addToPanel(result, c);
 				CompsHelper.addToPanel(result, c2);
