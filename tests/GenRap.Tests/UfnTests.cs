@@ -55,5 +55,24 @@ namespace GenRap.Tests
 				File.Delete(path);
 			}
 		}
+
+		// The designer's function tree splits an SQL function's name into packages and the function: unquoted
+		// sales.dbo.total gives the same path as quoted "sales"."dbo"."total", with total as the function.
+		[Fact]
+		public void aDottedFunctionNameEndsInTheFunction()
+		{
+			Function fn = Function.create(FunctionParams.EMPTY, ReturnType.createSimple(DataType.createInteger()));
+			ODDLSchema oddl = ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY, RelationshipDefs.EMPTY, FunctionDefs.EMPTY.put("Plain", fn).put("Quoted", fn)),
+				Mapping.mkSql(EntitiesSQLMapping.EMPTY, RelsSQLMapping.EMPTY, FunctionMapping.EMPTY
+					.put("Plain", SQLFunction.create("sales.dbo.total", fn, FunctKind.createFunc()))
+					.put("Quoted", SQLFunction.create("\"sales\".\"dbo\".\"total\"", fn, FunctKind.createFunc()))));
+			genrap.melvoro.types.UFSCompConfig config = genrap.melvoro.types.UFSCompConfig.create(false, genrap.melvoro.types.UFSLorveNorions.create(
+				genrap.melvoro.types.UFSWorkingMode.createFullEdit(), genrap.melvoro.types.PropertiesOptions.createNone()));
+			genrap.ufscomp.types.FuncMap funcs = genrap.ufscomp.impl.UFSFullViewBuilderFunc.createMelvoRo(oddl, genrap.odl.ODLFactory.create().getIndex(oddl).getEntities(),
+				UFNHelpers.getEmptySchema(null), genrap.odl.intf.types.query.EntityStack.create(genrap.odl.intf.types.query.EnvStack.EMPTY), genrap.reportschema.document.RSEntityParams.EMPTY,
+				genrap.odl.intf.types.query.RSQueryValueParams.EMPTY, false, config, false).getFuncLeafMap();
+			Assert.Equal(genrap.ufscomp.types.UFTFunPath.EMPTY.add("psales").add("pdbo").add("ftotal"), funcs.tryGet("Quoted").getPath());
+			Assert.Equal(funcs.tryGet("Quoted").getPath(), funcs.tryGet("Plain").getPath());
+		}
 	}
 }

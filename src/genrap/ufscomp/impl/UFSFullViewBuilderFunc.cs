@@ -200,22 +200,22 @@ namespace genrap.ufscomp.impl
     }
 
     /// <summary>
-    /// Segments are taken from the right, so parents are added innermost first. For example, a.b.c
-    /// gives pc, pb, fa: the leftmost segment becomes the "f" token. Without a dot the whole string
-    /// is the "f" token.
+    /// Segments are taken from the left, as in the quoted form. For example, a.b.c gives pa, pb,
+    /// fc: the rightmost segment becomes the "f" token. Without a dot the whole string is the "f"
+    /// token.
     /// </summary>
     private static UFTFunPath getDotTokenized(string funcPath, UFTFunPath path)
     {
       int dotIndex = funcPath.IndexOf('.');
       if (dotIndex != -1)
       {
-        path = path.add("p" + funcPath.Substring(dotIndex + 1, funcPath.Length - (dotIndex + 1)));
-        funcPath = funcPath.Substring(0, dotIndex);
+        path = path.add("p" + funcPath.Substring(0, dotIndex));
+        funcPath = funcPath.Substring(dotIndex + 1, funcPath.Length - (dotIndex + 1));
         dotIndex = funcPath.IndexOf('.');
         while (dotIndex != -1)
         {
-          path = path.add("p" + funcPath.Substring(dotIndex + 1, funcPath.Length - (dotIndex + 1)));
-          funcPath = funcPath.Substring(0, dotIndex);
+          path = path.add("p" + funcPath.Substring(0, dotIndex));
+          funcPath = funcPath.Substring(dotIndex + 1, funcPath.Length - (dotIndex + 1));
           dotIndex = funcPath.IndexOf('.');
         }
 
