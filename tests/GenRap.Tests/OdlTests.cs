@@ -66,6 +66,27 @@ namespace GenRap.Tests
 			Assert.Equal(4, source.retrieveODDL().asSchema().getEr().getEntities().size());
 		}
 
+		// Appending a supplementary XML schema's filtered entity: it gets the base entity's mapping under its own
+		// name with the filter, and the base entity keeps its own mapping unfiltered.
+		[Fact]
+		public void anAppendedXmlFilteredEntityGetsAMappingOfItsOwn()
+		{
+			Entity customer = Entity.create(RecAttrType.EMPTY.put("id", FieldAttrType.create(DataType.createInteger(), false)), false);
+			EntityXMLMapping customerMapp = EntityXMLMapping.create("Customer", PKColumn.create(AttrRef.create("id"), DataType.createInteger(), ""), null);
+			BaseEntFilter filter = BaseEntFilter.create("Customer", ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean())));
+			ODDLSchema baseOddl = ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY.put("Customer", customer), RelationshipDefs.EMPTY, FunctionDefs.EMPTY),
+				Mapping.createXml(XMLMapping.create(EntitiesAsRels.EMPTY, ChangedEntities.EMPTY, EntitiesXMLMapping.EMPTY.put(customerMapp), null)));
+			ODDLSchema appOddl = ODDLSchema.create(ERSchema.create(EntityDefs.EMPTY.put("Customer", customer).put("BigCustomer", customer), RelationshipDefs.EMPTY, FunctionDefs.EMPTY),
+				Mapping.createXml(XMLMapping.create(EntitiesAsRels.EMPTY, ChangedEntities.EMPTY, EntitiesXMLMapping.EMPTY.put(customerMapp)
+					.put(EntityXMLMapping.create("BigCustomer", customerMapp.getPkCols(), filter)), null)));
+			genrap.odl.intf.types.misc.ODDLSynchDict add = genrap.odl.intf.types.misc.ODDLSynchDict.EMPTY.put(genrap.odl.intf.types.misc.ODDLSynchItem.create("BigCustomer"));
+
+			EntitiesXMLMapping joined = genrap.odl.ODLFactory.create().addMissingInfo(baseOddl, appOddl, genrap.odl.intf.types.misc.ODDLSynchStruct.create(add,
+				genrap.odl.intf.types.misc.ODDLSynchDict.EMPTY, genrap.odl.intf.types.misc.ODDLSynchDict.EMPTY)).getMapping().asXml().getEntities();
+			Assert.Equal(customerMapp, joined.tryGet("Customer"));
+			Assert.Equal(EntityXMLMapping.create("BigCustomer", customerMapp.getPkCols(), filter), joined.tryGet("BigCustomer"));
+		}
+
 		// The XML source walks a link path over every position it reaches: a city's orders, through its customers,
 		// include those of a customer listed before one without orders.
 		[Fact]

@@ -117,9 +117,10 @@ namespace genrap.odl.impl.utils
 				if (appEntOrNull != null && ent != null && entsForAdd.tryGet(key) != null) {
 					EntityXMLMapping baseEsmOrNull = entsMapp.tryGet(entFilter.getBaseName());
 					if (baseEsmOrNull != null) {
-						// The filtered entity takes the base entity's XML mapping with the filter
-						// applied, while its definition comes from the supplementary schema.
-						value = baseEsmOrNull.setFilter(entFilter);
+						// The filtered entity takes the base entity's XML mapping under its own name
+						// with the filter applied, while its definition comes from the supplementary
+						// schema.
+						value = baseEsmOrNull.setFilter(entFilter).setEntityName(key);
 						ents = ents.put(key, appEntOrNull);
 						entsMapp = entsMapp.put(value);
 					}
