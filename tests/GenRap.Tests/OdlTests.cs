@@ -117,6 +117,32 @@ namespace GenRap.Tests
 			Assert.Contains("scalar(12.5)", rows.ToString());
 		}
 
+		// An XML source's records sorted by a text that one of them lacks: as in the SQL engine, the record
+		// without a value sorts after the others when ascending.
+		[Fact]
+		public void anXmlRecordWithoutItsSortValueSortsLast()
+		{
+			string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+			System.IO.Directory.CreateDirectory(dir);
+			string xsd = System.IO.Path.Combine(dir, "shop.xsd"), xml = System.IO.Path.Combine(dir, "shop.xml");
+			System.IO.File.WriteAllText(xsd, "<?xml version=\"1.0\"?><xs:schema xmlns:xs=\"http://www.w3.org/2001/XMLSchema\">"
+				+ "<xs:element name=\"Customer\"><xs:complexType><xs:attribute name=\"name\" type=\"xs:string\"/></xs:complexType></xs:element>"
+				+ "<xs:element name=\"Shop\"><xs:complexType><xs:sequence><xs:element ref=\"Customer\" maxOccurs=\"unbounded\"/></xs:sequence></xs:complexType></xs:element></xs:schema>");
+			System.IO.File.WriteAllText(xml, "<?xml version=\"1.0\"?><Shop><Customer/><Customer name=\"Ann\"/></Shop>");
+			genrap.odl_xml.client_side_data_source.XMLDataSource source = new genrap.odl_xml.client_side_data_source.XMLDataSource(new genrap.ui.host.dotnet.xml.DotnetXMLReader());
+			Assert.True(source.setServer(genrap.odl.intf.types.server.Server.createXml(genrap.odl.intf.types.server.XMLServer.create(xml, xsd))).isOk());
+			ValueExpr all = ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean()));
+			ValueExpr name = ValueExpr.mkAttribute(EnvRef.mkLocal(0, 0), AttrRef.create("name"), LinkPath.EMPTY);
+			RSQuery query = RSQuery.create(RSQueryParams.EMPTY, RSQueryValueParams.EMPTY, RSQueryNode.create(QueryVars.EMPTY,
+				QueryIters.EMPTY.add(QueryIter.create("c", OrderedForExpr.create(ForExpr.mkForEntity(DomainExpr.mkAll("Customer"), all),
+					SortOrder.EMPTY.add(OrderExpr.create(name, true))), RSQueryNode.create(QueryVars.EMPTY.add(QueryVar.create("n",
+						QueryVarExpr.createValueExpr(name))), QueryIters.EMPTY)))));
+
+			LimitedTreeDataResult rows = source.fetchData(source.retrieveODDL().asSchema(), query, RSQueryArgs.EMPTY, genrap.odl.intf.types.query.DataLimit.createFetchAll());
+			System.IO.Directory.Delete(dir, true);
+			Assert.Contains("c = arr([[n = scalar(Ann)], [n = null]])", rows.ToString());
+		}
+
 		// An XML source's repeated text element read after a number field of the same customer: its text
 		// is checked against its own type (string), so the phone is kept and the document's tree is whole.
 		[Fact]

@@ -283,13 +283,13 @@ namespace genrap.odl_xml.engine
 						// at.
 						return 0;
 					}
-					return oneOrMinusOne(o1.getSortKey().@get(i).getAscending() ^ flip);
+					return oneOrMinusOne(o1.getSortKey().@get(i).getAscending());
 				}
 				else
 				{
 					if (val2 == null)
 					{
-						return oneOrMinusOne(o1.getSortKey().@get(i).getAscending());
+						return oneOrMinusOne(o1.getSortKey().@get(i).getAscending() ^ flip);
 					}
 				}
 				// The less-than test runs first and the greater-than test only after it fails. If
