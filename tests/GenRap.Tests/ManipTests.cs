@@ -49,6 +49,26 @@ namespace GenRap.Tests
 			Assert.Equal(2, manip.getShape().size());
 		}
 
+		static readonly RSReportContPtr MAIN = RSReportContPtr.create(ReportElemPtr.createMainContent(), RSContentPtr.EMPTY);
+		static readonly RSCaretPtr PAR_END = RSCaretPtr.mkInside(0, RSCaretElemPtr.createPar(RSCaretParPtr.createParEnd()));
+
+		static RSCaret caretIn(RSContentElemEdge edge)
+		{
+			return RSCaret.create(MAIN.setPtr(RSContentPtr.EMPTY.add(RSContentEdge.create(0, edge))), PAR_END);
+		}
+
+		// A caret in a grid column right of the cut columns 1..2 moves left by the two removed columns;
+		// one left of them stays where it was.
+		[Theory]
+		[InlineData(4, 2)]
+		[InlineData(0, 0)]
+		public void aCaretBesideCutGridColumnsKeepsItsCell(int col, int expected)
+		{
+			RSCaret caret = caretIn(RSContentElemEdge.createGrid(RSGridEdge.create(col, RSIterEdge.createDetail(0))));
+			RSCaret mapped = new genrap.manip.impl.shape.mappers.MapperGridColsCut(MAIN, 0, null, 1, 2, 5).map(caret);
+			Assert.Equal(expected, mapped.getPrefix().getPtr().get(0).getElemEdge().asGrid().getCol());
+		}
+
 		static ReportSchema rtf(string text)
 		{
 			return genrap.geom.converter.rtfimport.RtfImport.importRtfToRS(genrap.rtfimporter.RtfDocumentCreator.tryConvertFromString(

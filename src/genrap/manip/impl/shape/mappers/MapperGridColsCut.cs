@@ -127,7 +127,8 @@ namespace genrap.manip.impl.shape.mappers
 				if (contentElemEdge.isGrid())
 				{
 					genrap.reportschema.selAndPtrs.RSGridEdge gridEdge = contentElemEdge.asGrid();
-					// Carets in cells outside the removed range keep their column index unchanged.
+					// Carets in cells left of the removed range keep their column index; those right
+					// of it move left by the number of removed columns.
 					if (gridEdge.getCol() >= this.ixCB && gridEdge.getCol() <= this.ixCE)
 					{
 						// A caret in a removed column moves to the column left of the cut, or to
@@ -147,6 +148,11 @@ namespace genrap.manip.impl.shape.mappers
 						genrap.reportschema.document.RSContent newContent = _this.getEdgeContent(gridEdge.getRow());
 						caret = caret.setSufix(genrap.manip.impl.helpers.CaretHelper.createSuffixAtBeginOfContent(newContent));
 						caret = caret.setPrefix(genrap.manip.impl.helpers.ContextHelper.addEdge(this.context, elemEdge.setElemEdge(genrap.reportschema.selAndPtrs.RSContentElemEdge.createGrid(gridEdge))));
+					}
+					else if (gridEdge.getCol() > this.ixCE)
+					{
+						gridEdge = gridEdge.setCol(gridEdge.getCol() - (this.ixCE - this.ixCB + 1));
+						caret = caret.setPrefix(genrap.manip.impl.helpers.ContextHelper.setElemEdge(newContext, elemPtr, elemEdge.setElemEdge(genrap.reportschema.selAndPtrs.RSContentElemEdge.createGrid(gridEdge))));
 					}
 					result = caret;
 				}
