@@ -69,6 +69,20 @@ namespace GenRap.Tests
 			Assert.Equal(expected, mapped.getPrefix().getPtr().get(0).getElemEdge().asGrid().getCol());
 		}
 
+		// Table rows inserted at row 1 (above it, or under it) move a caret below them down by the number
+		// of rows inserted, and leave a caret above them where it was.
+		[Theory]
+		[InlineData(false, 0, 0)]
+		[InlineData(false, 1, 3)]
+		[InlineData(true, 1, 1)]
+		[InlineData(true, 2, 4)]
+		public void aCaretBelowInsertedTableRowsMovesDownByTheirNumber(bool under, int row, int expected)
+		{
+			RSCaret caret = caretIn(RSContentElemEdge.createTable(RSTableEdge.create(row, 0)));
+			RSCaret mapped = new genrap.manip.impl.shape.mappers.MapperTableRowsAdd(MAIN, 0, 1, 2, under).map(caret);
+			Assert.Equal(expected, mapped.getPrefix().getPtr().get(0).getElemEdge().asTable().getRow());
+		}
+
 		static ReportSchema rtf(string text)
 		{
 			return genrap.geom.converter.rtfimport.RtfImport.importRtfToRS(genrap.rtfimporter.RtfDocumentCreator.tryConvertFromString(

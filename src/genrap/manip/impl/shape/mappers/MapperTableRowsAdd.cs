@@ -31,46 +31,38 @@ namespace genrap.manip.impl.shape.mappers
 		
         public virtual RSCaret map(RSCaret caret)
         {
-            // Rows inserted below the caret's row leave its row index unchanged.
-            if (isInsertedUnder == false)
+            RSReportContPtr context = caret.getPrefix();
+            RSContentElemPtr pos = RSContentElemPtr.create(this.context, this.pos);
+            RSContentEdge ce = ContextHelper.tryGetEdge(context, pos);
+            if (ce == null)
             {
-                RSReportContPtr context = caret.getPrefix();
-                RSContentElemPtr pos = RSContentElemPtr.create(this.context, this.pos);
-                RSContentEdge ce = ContextHelper.tryGetEdge(context, pos);
-                if (ce == null)
-                {
-                    return caret;
-                }
-                else
-                {
-                    RSContentElemEdge elemEdge = ce.getElemEdge();
-
-                    if (elemEdge.isTable())
-                    {
-                        RSTableEdge te = elemEdge.asTable();
-                        // The row index always moves by one, whatever the value of rowCount.
-                        RSTableEdge te2 = RSTableEdge.create(te.getRow() + 1, te.getCol());
-                        RSContentElemEdge elemEdge2 = RSContentElemEdge.createTable(te2);
-                        RSContentEdge ce2 = RSContentEdge.create(this.pos, elemEdge2);
-                        // The table edge is placed at the depth of this mapper's context within
-                        // the caret's prefix. This replaces the old edge for this element.
-                        RSContentPtr cp = caret.getPrefix().getPtr().put(this.context.getPtr().size(), ce2);
-                        RSReportContPtr context2 = context.setPtr(cp);
-                        return caret.setPrefix(context2);
-                    }
-                    else if (elemEdge.isGrid())
-                    {
-                        throw ManipErrors.inconsistentSchema();
-                    }
-                    else
-                    {
-                        throw ManipErrors.inconsistentSchema();
-                    }
-                }
+                return caret;
             }
             else
             {
-                return caret;
+                RSContentElemEdge elemEdge = ce.getElemEdge();
+
+                if (elemEdge.isTable())
+                {
+                    RSTableEdge te = elemEdge.asTable();
+                    // The row index moves as renumRow moves a line pointer's row.
+                    RSTableEdge te2 = RSTableEdge.create(renumRow(te.getRow()), te.getCol());
+                    RSContentElemEdge elemEdge2 = RSContentElemEdge.createTable(te2);
+                    RSContentEdge ce2 = RSContentEdge.create(this.pos, elemEdge2);
+                    // The table edge is placed at the depth of this mapper's context within
+                    // the caret's prefix. This replaces the old edge for this element.
+                    RSContentPtr cp = caret.getPrefix().getPtr().put(this.context.getPtr().size(), ce2);
+                    RSReportContPtr context2 = context.setPtr(cp);
+                    return caret.setPrefix(context2);
+                }
+                else if (elemEdge.isGrid())
+                {
+                    throw ManipErrors.inconsistentSchema();
+                }
+                else
+                {
+                    throw ManipErrors.inconsistentSchema();
+                }
             }
         }
         public virtual RSLinePtr tryMap(RSLinePtr pBrOrNull)
