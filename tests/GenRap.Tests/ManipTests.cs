@@ -83,6 +83,15 @@ namespace GenRap.Tests
 			Assert.Equal(expected, mapped.getPrefix().getPtr().get(0).getElemEdge().asTable().getRow());
 		}
 
+		// Grid parts compare as they stand in the grid, for edges as for rows: the page footer comes
+		// before the footer.
+		[Fact]
+		public void aPageFooterEdgeComesBeforeTheFooterEdge()
+		{
+			Assert.True(genrap.manip.impl.helpers.GridRowHelper.isBefore(RSIterEdge.createPageFooter(0), RSIterEdge.createFooter(0)));
+			Assert.True(genrap.manip.impl.helpers.GridRowHelper.isBetween(RSIterEdge.createPageFooter(0), RSIterEdge.createDetail(0), RSIterEdge.createFooter(0)));
+		}
+
 		static ReportSchema rtf(string text)
 		{
 			return genrap.geom.converter.rtfimport.RtfImport.importRtfToRS(genrap.rtfimporter.RtfDocumentCreator.tryConvertFromString(

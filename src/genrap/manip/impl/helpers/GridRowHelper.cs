@@ -162,8 +162,7 @@ namespace genrap.manip.impl.helpers
         }
 
         /// <summary>
-        /// Edge ranks put footer 3 before page footer 4, the reverse of row ranks, so the rank of
-        /// an edge and of its row can differ.
+        /// Edge ranks are the row ranks, so an edge and its row compare alike.
         /// </summary>
         public static int asInt(RSIterEdge row)
         {
@@ -174,9 +173,9 @@ namespace genrap.manip.impl.helpers
             else if (row.isDetail())
                 return 2;
             else if (row.isFooter())
-                return 3;
-            else if (row.isPageFooter())
                 return 4;
+            else if (row.isPageFooter())
+                return 3;
             else
                 throw ManipErrors.inconsistentSchema();
         }
