@@ -148,6 +148,16 @@ namespace GenRap.Tests
 			Assert.True(cutRow.get(1).isTableCell());
 		}
 
+		// Toggling row breaking with a caret that names a grid where the report has a paragraph fails
+		// as bad data, from the check of the selection, before the toggle reads it.
+		[Fact]
+		public void toggleBreakRowsOnACaretOutsideAGridFailsAsBadData()
+		{
+			RSCaret caret = caretIn(RSContentElemEdge.createGrid(RSGridEdge.create(0, RSIterEdge.createDetail(0))));
+			Assert.Throws<genrap.manip.impl.err.ManipException>(() => new genrap.manip.impl.GridManipImpl().toggleBreakRows(
+				rtf("one"), RSSel.createCaret(caret), null, genrap.manip.intf.types.RSDualCaretArray.EMPTY));
+		}
+
 		// The expression editor's text: a short group (a call whose arguments fit) opened inside a group that breaks
 		// stays on one line; the text after the short group's closing shift is not counted in it.
 		[Fact]

@@ -13,11 +13,10 @@ namespace genrap
 			{
 				public virtual genrap.manip.intf.types.ManipResult toggleBreakRows(genrap.reportschema.document.ReportSchema report, genrap.reportschema.selAndPtrs.RSSel sel, genrap.reportschema.RSLinePtrs breaks, genrap.manip.intf.types.RSDualCaretArray carets)
 				{
-					// Here the toggle runs before the report is validated, unlike insertDetailRow,
-					// which validates first; the validation therefore sees the already edited
-					// report.
-					genrap.manip.impl.types.NewManipResult res = genrap.manip.impl.simple.GridAvoidBreakRows.toggleBreakRows(report, sel);
+					// Validates breaks and selection before toggling, as insertDetailRow does, so
+					// bad input fails with a manip error before the toggle reads it.
 					genrap.manip.impl.validator.Validator.validate(report, breaks, sel);
+					genrap.manip.impl.types.NewManipResult res = genrap.manip.impl.simple.GridAvoidBreakRows.toggleBreakRows(report, sel);
 					// The result is validated only after conversion, so the check sees the
 					// caller's line breaks and carets, not the internal result.
 					return genrap.manip.impl.validator.Validator.validate(genrap.manip.impl.shape.ResultConverter.convert(res, breaks, carets));
