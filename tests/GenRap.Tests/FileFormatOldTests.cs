@@ -42,6 +42,26 @@ namespace GenRap.Tests
 			Assert.True(table.getBackgroundStyle().asSolidFill().isTransparent());
 		}
 
+		// A table whose cell borders are dot-dash keeps them dot-dash when saved in the 2006 format and opened again.
+		[Fact]
+		public void aDotDashBorderSavedIn2006FormatStaysDotDash()
+		{
+			genrap.reportschema.document.ReportSchema rs = genrap.geom.converter.rtfimport.RtfImport.importRtfToRS(genrap.rtfimporter.RtfDocumentCreator.tryConvertFromString(
+				"{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0 Text\\par\\trowd\\clbrdrt\\brdrdashd\\brdrw10\\clbrdrb\\brdrdashd\\brdrw10\\cellx2000 A\\cell\\row\\pard\\par}", null, new NoCharDecoder()));
+			genrap.reportschema.fileFormat.GenrapGrs grs = genrap.reportschema.fileFormat.GenrapGrs.create(rs, null, null,
+				genrap.odl.intf.types.query.RSQueryArgs.EMPTY, genrap.ufn.intf.types.DatabaseServerOption.createNone(), null);
+			genrap.ui.host.dotnet.fileop.FileOperationsHandlerImpl handler = new genrap.ui.host.dotnet.fileop.FileOperationsHandlerImpl(
+				new genrap.ui.appLogic.intf.ErrorImpl(new genrap.ui.lang.Dictionary(new ocean.models.ConstModel(genrap.lang.DictionaryFunc.createEmptyLabels()))));
+			genrap.ui.compLib.types.FSPath path = genrap.ui.compLib.types.FSPath.create(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genrap-2006-" + System.Guid.NewGuid().ToString("N") + ".grs"));
+			Assert.True(rs.getContent().getElems().get(1).asTable().getHorizBorders().get(0).get(0).getLineStyle().isDotdash());
+
+			Assert.True(handler.saveGrs(path, grs, genrap.ui.compLib.types.Version.createVersion2006()));
+			genrap.reportschema.GenrapGrsOrError back = handler.tryReadGrs(path);
+			System.IO.File.Delete(path.getPath());
+			genrap.reportschema.document.RSTable table = back.asGrs().getRpt().getContent().getElems().get(1).asTable();
+			Assert.True(table.getHorizBorders().get(0).get(0).getLineStyle().isDotdash());
+		}
+
 		// A 2006 report can hold a chart of the older kind (<chart>, as the 2006 writer's RSChart has it: no y label
 		// format); opening it gives the chart back with its title and series.
 		[Fact]

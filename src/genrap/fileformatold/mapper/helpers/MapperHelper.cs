@@ -286,11 +286,9 @@ namespace genrap.fileformatold.mapper.helpers
 						}
 						else
 						{
-							// Dot-dash has no counterpart produced here and is mapped to
-							// createDotted, so a dot-dash border is read back as dotted.
 							if (lineStyle.isDotdash())
 							{
-								result = types.@base.LineStyle.createDotted();
+								result = types.@base.LineStyle.createDotdash();
                             }
                             else
                             {
