@@ -90,5 +90,34 @@ namespace GenRap.Tests
 			Assert.Equal("Old chart", chart.getTitle().getTitle().getText());
 			Assert.Equal(1, chart.getSeries().size());
 		}
+
+		// An older chart may leave out the fields that have defaults (title style, background, legend, axes, lengths,
+		// value range, indent); it opens with its pixel size, a visible legend on the right and an automatic range.
+		[Fact]
+		public void an2006ReportWithAnOlderChartLeavingOutDefaultsOpens()
+		{
+			genrap.reportschema.document.ReportSchema rs = genrap.geom.converter.rtfimport.RtfImport.importRtfToRS(genrap.rtfimporter.RtfDocumentCreator.tryConvertFromString(
+				"{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0 Arial;}}\\pard\\plain\\f0 Sales\\par}", null, new NoCharDecoder()));
+			genrap.reportschema.fileFormat.GenrapGrs grs = genrap.reportschema.fileFormat.GenrapGrs.create(rs, null, null,
+				genrap.odl.intf.types.query.RSQueryArgs.EMPTY, genrap.ufn.intf.types.DatabaseServerOption.createNone(), null);
+			genrap.ui.host.dotnet.fileop.FileOperationsHandlerImpl handler = new genrap.ui.host.dotnet.fileop.FileOperationsHandlerImpl(
+				new genrap.ui.appLogic.intf.ErrorImpl(new genrap.ui.lang.Dictionary(new ocean.models.ConstModel(genrap.lang.DictionaryFunc.createEmptyLabels()))));
+			genrap.ui.compLib.types.FSPath path = genrap.ui.compLib.types.FSPath.create(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "genrap-2006-" + System.Guid.NewGuid().ToString("N") + ".grs"));
+			Assert.True(handler.saveGrs(path, grs, genrap.ui.compLib.types.Version.createVersion2006()));
+			string constVal = "<constVal value=\"x\"><type><string/></type></constVal>", expr = "<expr><exprWithId id=\"c\"><expr><global><expr text=\"\"><expr>" + constVal + "</expr></expr></global></expr></exprWithId></expr>";
+			System.IO.File.WriteAllText(path.getPath(), System.IO.File.ReadAllText(path.getPath()).Replace("</content>",
+				"<RSContentElem><chart title=\"Old chart\" width=\"400\" height=\"300\"><type><bar/></type><baseRef ident=\"chart\"><query><expr><iter><forEntity>"
+				+ "<domain><all entityName=\"Customer\"/></domain><filter text=\"\"><expr>" + constVal + "</expr></filter></forEntity></iter></expr></query></baseRef>"
+				+ "<RSChartSerie name=\"Orders\">" + expr + "<color><default/></color></RSChartSerie><xLabels labelsColor=\"#000000\">" + expr + "</xLabels></chart></RSContentElem></content>"));
+
+			genrap.reportschema.GenrapGrsOrError back = handler.tryReadGrs(path);
+			System.IO.File.Delete(path.getPath());
+			Assert.True(back.isGrs());
+			genrap.reportschema.document.RSChart chart = back.asGrs().getRpt().getContent().getElems().get(1).asChart();
+			Assert.Equal("Old chart", chart.getTitle().getTitle().getText());
+			Assert.True(genrap.reportschema.@base.LengthHelper.createPx(400).eq(chart.getWidth()));
+			Assert.True(chart.getLegend().getVisible() && chart.getLegend().getPos().isRight());
+			Assert.True(chart.getValueRange().getMax().isAuto());
+		}
 	}
 }

@@ -1096,19 +1096,21 @@ namespace genrap.fileformat.types.document
 		private readonly Length indentLength;
 		
 		/// <summary>
-		/// Defaults for fields 7 to 17, used by skipNextDefField and isDefault.
+		/// Defaults for fields 7 to 17, used by skipNextDefField and isDefault. The width and
+		/// height lengths default to a negative length, which the reader replaces by the pixel
+		/// width and height.
 		/// </summary>
 		private static readonly ExprFormat DEFAULT_YLABELS_VALUE = ExprFormat.createPlain();
-		private static readonly RSChartTitle DEFAULT_EXTENDEDTITLE_VALUE = null;
-		private static readonly RSChartBackground DEFAULT_BACKGROUND_VALUE = null;
-		private static readonly RSChartLegend DEFAULT_LEGEND_VALUE = null;
-		private static readonly RSChartAxes DEFAULT_AXES_VALUE = null;
-		private static readonly Length DEFAULT_WIDTHLENGTH_VALUE = null;
-		private static readonly Length DEFAULT_HEIGHTLENGTH_VALUE = null;
-		private static readonly RSValueRange DEFAULT_VALUERANGE_VALUE = null;
+		private static readonly RSChartTitle DEFAULT_EXTENDEDTITLE_VALUE = RSChartTitle.create(true, "#000000");
+		private static readonly RSChartBackground DEFAULT_BACKGROUND_VALUE = RSChartBackground.createColor("#FFFFFF");
+		private static readonly RSChartLegend DEFAULT_LEGEND_VALUE = RSChartLegend.create(true, RSChartLegendPos.createRight());
+		private static readonly RSChartAxes DEFAULT_AXES_VALUE = RSChartAxes.create(true, RSChartAxisLabel.createDefault(), RSChartAxisLabel.createDefault(), "#000000");
+		private static readonly Length DEFAULT_WIDTHLENGTH_VALUE = Length.create(-1, "px");
+		private static readonly Length DEFAULT_HEIGHTLENGTH_VALUE = Length.create(-1, "px");
+		private static readonly RSValueRange DEFAULT_VALUERANGE_VALUE = RSValueRange.createAuto();
 		private const bool DEFAULT_LABELSVISIBLE_VALUE = false;
 		private static readonly RSHAlign DEFAULT_HALIGN_VALUE = RSHAlign.createLeft();
-		private static readonly Length DEFAULT_INDENTLENGTH_VALUE = null;
+		private static readonly Length DEFAULT_INDENTLENGTH_VALUE = Length.create(0, "pt");
 		
 		public static readonly Schema SCHEMA = new Schema(typeof(RSChart));
 		
