@@ -13,13 +13,13 @@ namespace genrap.odl_sql.metadata.impl
 		/// those literals must be changed together.
 		/// </summary>
 		private const String SCHEMAS = "('SYSCAT', 'SYSIBM', 'SYSSTAT', 'SYSTOOLS', 'SYSPROC', 'SQLJ', 'SYSFUN', 'SYSCATV82', 'DB2INFO', 'SYSIBMADM')";
-		private const String TABLES = "('ALIAS', 'MATERIALIZED QUERY TABLE')";
+		private const String TABLES = "('T', 'A', 'S')";
 		
 		/// <summary>
 		/// Combines base objects of the listed types with views. Views are taken only when marked
 		/// valid, and system schemas are excluded from both parts. UNION also drops duplicate rows.
 		/// </summary>
-		public static readonly String LIST_COLUMNS_SQL = "SELECT T.TABSCHEMA AS \"TABLE_SCHEMA\", " + "             T.TABNAME AS \"TABLE_NAME\", " + "             C.COLNAME AS \"COLUMN_NAME\", " + "             C.COLNO AS \"ORDINAL_POSITION\", " + "             C.TYPENAME AS \"DATA_TYPE\", " + "             C.NULLS AS \"IS_NULLABLE\" " + "FROM SYSCAT.TABLES T JOIN SYSCAT.COLUMNS C ON T.TABSCHEMA = C.TABSCHEMA AND T.TABNAME = C.TABNAME " + "WHERE T.TABSCHEMA NOT IN ('SYSCAT', 'SYSIBM', 'SYSSTAT', 'SYSTOOLS', 'SYSPROC', 'SQLJ', 'SYSFUN', 'SYSCATV82', 'DB2INFO', 'SYSIBMADM') " + "  AND T.TYPE IN ('ALIAS', 'MATERIALIZED QUERY TABLE') " + "UNION " + "SELECT V.VIEWSCHEMA AS \"TABLE_SCHEMA\", " + "       V.VIEWNAME AS \"TABLE_NAME\", " + "       C.COLNAME AS \"COLUMN_NAME\", " + "       C.COLNO AS \"ORDINAL_POSITION\", " + "       C.TYPENAME AS \"DATA_TYPE\", " + "       C.NULLS AS \"IS_NULLABLE\" " + "FROM SYSCAT.VIEWS V JOIN SYSCAT.COLUMNS C ON V.VIEWSCHEMA = C.TABSCHEMA AND V.VIEWNAME = C.TABNAME " + "WHERE V.VIEWSCHEMA NOT IN ('SYSCAT', 'SYSIBM', 'SYSSTAT', 'SYSTOOLS', 'SYSPROC', 'SQLJ', 'SYSFUN', 'SYSCATV82', 'DB2INFO', 'SYSIBMADM') " + "  AND V.VALID = 'Y'";
+		public static readonly String LIST_COLUMNS_SQL = "SELECT T.TABSCHEMA AS \"TABLE_SCHEMA\", " + "             T.TABNAME AS \"TABLE_NAME\", " + "             C.COLNAME AS \"COLUMN_NAME\", " + "             C.COLNO AS \"ORDINAL_POSITION\", " + "             C.TYPENAME AS \"DATA_TYPE\", " + "             C.NULLS AS \"IS_NULLABLE\" " + "FROM SYSCAT.TABLES T JOIN SYSCAT.COLUMNS C ON T.TABSCHEMA = C.TABSCHEMA AND T.TABNAME = C.TABNAME " + "WHERE T.TABSCHEMA NOT IN ('SYSCAT', 'SYSIBM', 'SYSSTAT', 'SYSTOOLS', 'SYSPROC', 'SQLJ', 'SYSFUN', 'SYSCATV82', 'DB2INFO', 'SYSIBMADM') " + "  AND T.TYPE IN ('T', 'A', 'S') " + "UNION " + "SELECT V.VIEWSCHEMA AS \"TABLE_SCHEMA\", " + "       V.VIEWNAME AS \"TABLE_NAME\", " + "       C.COLNAME AS \"COLUMN_NAME\", " + "       C.COLNO AS \"ORDINAL_POSITION\", " + "       C.TYPENAME AS \"DATA_TYPE\", " + "       C.NULLS AS \"IS_NULLABLE\" " + "FROM SYSCAT.VIEWS V JOIN SYSCAT.COLUMNS C ON V.VIEWSCHEMA = C.TABSCHEMA AND V.VIEWNAME = C.TABNAME " + "WHERE V.VIEWSCHEMA NOT IN ('SYSCAT', 'SYSIBM', 'SYSSTAT', 'SYSTOOLS', 'SYSPROC', 'SQLJ', 'SYSFUN', 'SYSCATV82', 'DB2INFO', 'SYSIBMADM') " + "  AND V.VALID = 'Y'";
 		/// <summary>
 		/// The UNIQUE_OR_PRIMARY column is filled from TABSCHEMA, and the reader compares that
 		/// value with "PRIMARY" and "UNIQUE".
