@@ -198,5 +198,18 @@ namespace GenRap.Tests
 				.add(genrap.odl_sql.engine.impl.virtualdriver.types.AggrElem.createAggr(SqlAggrKind.createCount()));
 			Assert.Equal(0, genrap.odl_sql.engine.impl.virtualdriver.helpers.AggregationProcessor.process(sig, SqlRowset.EMPTY).size());
 		}
+
+		// The virtual driver names an unaliased column reference of a select list after the column, so the
+		// columns of a derived table such as (SELECT t.id, t.name FROM t) keep their names.
+		[Fact]
+		public void anUnaliasedColumnIsNamedAfterItsColumn()
+		{
+			SelectList list = SelectList.EMPTY
+				.add(SelectItem.create(SelectItemBody.createColumn(ColumnItem.createExpr(SqlExpr.mkColumn("id", "t", SqlDataType.createInteger()))), SqlDataType.createInteger()))
+				.add(SelectItem.create(SelectItemBody.createColumn(ColumnItem.createExpr(SqlExpr.mkColumn("name", "t", SqlDataType.createString()))), SqlDataType.createString()));
+			genrap.odl_sql.engine.impl.virtualdriver.types.ColsWithType cols = genrap.odl_sql.engine.impl.virtualdriver.helpers.ColNameHelper.getColNames(list);
+			Assert.Equal("id", cols.get(0).getName());
+			Assert.Equal("name", cols.get(1).getName());
+		}
 	}
 }

@@ -110,9 +110,9 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
 			return colsWithType;
 		}
 		/// <summary>
-		/// A plain column reference is given the fixed name "unknown", while an aliased item takes
-		/// its alias. The column type always comes from the select item. Any other kind of item
-		/// body throws.
+		/// A plain column reference takes the referenced column's name, any other unaliased item the
+		/// fixed name "unknown", while an aliased item takes its alias. The column type always comes
+		/// from the select item. Any other kind of item body throws.
 		/// </summary>
 		private static ColWithType getName(SelectItem selectItem)
 		{
@@ -120,7 +120,9 @@ namespace genrap.odl_sql.engine.impl.virtualdriver.helpers
 			ColWithType result;
 			if (item.isColumn())
 			{
-				result = ColWithType.create(UNKNOWN_COL_NAME, selectItem.getType());
+				ColumnItem columnItem = item.asColumn();
+				bool isColRef = columnItem.isExpr() && columnItem.asExpr().isColumn();
+				result = ColWithType.create(isColRef ? columnItem.asExpr().asColumn().getName() : UNKNOWN_COL_NAME, selectItem.getType());
 			}
 			else
 			{
