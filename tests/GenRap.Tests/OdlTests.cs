@@ -211,5 +211,20 @@ namespace GenRap.Tests
 			Assert.Equal("id", cols.get(0).getName());
 			Assert.Equal("name", cols.get(1).getName());
 		}
+
+		// For a driver without subquery support, the virtual driver runs a scalar subquery given as a function's
+		// argument itself: UPPER((SELECT 'a')) reaches the driver as UPPER('a').
+		[Fact]
+		public void aSubqueryArgumentOfAFunctionIsFoldedForADriverWithoutSubqueries()
+		{
+			QueryExpr inner = QueryExpr.mkSelect(MultiKind.createAll(), null, SelectList.EMPTY.add(SelectItem.create(
+				SelectItemBody.mkColAlias("v", ColumnItem.createExpr(SqlExpr.createConstant(SqlConstant.createStringValue("a")))), SqlDataType.createString())), null, null, null);
+			SelectStmt stmt = SelectStmt.create(QueryExpr.mkSelect(MultiKind.createAll(), null, SelectList.EMPTY.add(SelectItem.create(SelectItemBody.mkColAlias("x",
+				ColumnItem.createExpr(SqlExpr.mkScalarFunc("UPPER", SqlExprs.EMPTY.add(SqlExpr.mkScalarSubquery(inner))))), SqlDataType.createString())), null, null, null), null);
+			SelectStmt res = genrap.odl_sql.engine.impl.virtualdriver.helpers.ConstStmtExecutor.execute(new genrap.odl_sql.engine.impl.virtualdriver.helpers.CachedSQLDriver(
+				genrap.ui.host.dotnet.sqldriver.oranative.DummyOracleNativeDriver.create()), NamedParams.EMPTY, stmt);
+			SqlExpr arg = res.getQueryExpr().asSelect().getSelectList().get(0).getItem().asColAlias().getExpr().asExpr().asScalarFunc().getArgs().get(0);
+			Assert.True(arg.isConstant(), arg.ToString());
+		}
 	}
 }

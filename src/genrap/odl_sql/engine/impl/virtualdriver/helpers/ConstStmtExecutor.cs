@@ -138,9 +138,14 @@ public class ConstStmtExecutor
     {
         SqlExpr result;
         // Leaf expressions cannot hold a subquery, so they are returned as they are.
-        if (expr.isConstant() || expr.isColumn() || expr.isParam() || expr.isScalarFunc() || expr.isKeyword() || expr.isExprWithKeyword())
+        if (expr.isConstant() || expr.isColumn() || expr.isParam() || expr.isKeyword() || expr.isExprWithKeyword())
         {
             result = expr;
+        }
+        else if (expr.isScalarFunc())
+        {
+            ScalarFunction func = expr.asScalarFunc();
+            result = SqlExpr.createScalarFunc(func.setArgs(this.execute(func.getArgs())));
         }
         else if (expr.isCast())
         {
