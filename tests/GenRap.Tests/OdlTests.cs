@@ -54,6 +54,38 @@ namespace GenRap.Tests
 			Assert.Equal("SELECT t1.cust_id, t1.cust_name\n  FROM Customers t1", sql);
 		}
 
+		// A filtered entity in a union keeps every filter of its core: a branch over customers filtered both by
+		// id and by name selects with both conditions, not the first one alone.
+		[Fact]
+		public void aFilteredEntityInAUnionKeepsAllItsFilters()
+		{
+			RecAttrType attrs = RecAttrType.EMPTY.put("id", FieldAttrType.create(DataType.createInteger(), false))
+				.put("name", FieldAttrType.create(DataType.createString(), true));
+			AttrsSQLMapping columns = AttrsSQLMapping.EMPTY.put("id", AttrSQLMapping.create("cust_id", "int", null))
+				.put("name", AttrSQLMapping.create("cust_name", "varchar", null));
+			ERSchema er = ERSchema.create(EntityDefs.EMPTY.put("Customer", Entity.create(attrs, false)).put("Ann", Entity.create(attrs, false)),
+				RelationshipDefs.EMPTY, FunctionDefs.EMPTY);
+			Mapping mapping = Mapping.mkSql(EntitiesSQLMapping.EMPTY
+				.put("Customer", EntitySQLMapping.create(SQLTableDef.createSqlTableName("Customers"), columns, PKColumns.EMPTY, false, genrap.odl.intf.types.erschema.SQLTableDriver.createDefault()))
+				.put("Ann", EntitySQLMapping.create(SQLTableDef.mkEntWithFilter("Ann", BaseEntFilter.create("Customer",
+					ValueExpr.createConstVal(TypedValue.create("true", DataType.createBoolean())))), columns, PKColumns.EMPTY, false, genrap.odl.intf.types.erschema.SQLTableDriver.createDefault())),
+				RelsSQLMapping.EMPTY, FunctionMapping.EMPTY);
+			CExprs filters = CExprs.EMPTY
+				.add(CExpr.mkValEq(CExpr.mkAttr(0, "r1", AttrRef.create("id"), SqlDataType.createInteger()), CExpr.createConst(TypedSqlValue.create("1", SqlDataType.createInteger()))))
+				.add(CExpr.mkValEq(CExpr.mkAttr(0, "r1", AttrRef.create("name"), SqlDataType.createString()), CExpr.createConst(TypedSqlValue.create("Ann", SqlDataType.createString()))));
+			Core core = Core.create(CTables.EMPTY.add(CTable.create("r1", EntityRef.create("Customer"), CTableSource.mkDbTable(EntityKind.createEnt(EntityRef.create("Customer")),
+				"t1", DbTableKind.createAll(), Columns.EMPTY, false, true), CTableDeps.EMPTY, false)), CValues.EMPTY, filters, false, null, CoreAggrExts.EMPTY, CSimpleAggrExprs.EMPTY);
+			UnionEntity union = UnionEntity.create(EntityRef.create("All"), CTables.EMPTY.add(CTable.create("r0", EntityRef.create("Ann"),
+				CTableSource.mkDbTable(EntityKind.createFilteredEntityCore(core), "t1", DbTableKind.createAll(), Columns.EMPTY, false, true), CTableDeps.EMPTY, false)));
+
+			TableExpr table = new genrap.odl_sql.engine.planner.common.UnionHelper(union, SqlFormatType.createOdbc(), ODDLSchema.create(er, mapping),
+				new VParamArgs(RSQueryValueParams.EMPTY, RSQueryArgs.EMPTY), SqlSpecialResults.EMPTY, Cores.EMPTY)
+				.getUnionTableExpr(UnionEnt.create("All", false, UnionRelatedEnts.EMPTY.add(UnionRelatedEnt.create("Ann", UnionRelatedCols.EMPTY.put(UnionRelatedCol.create("id", "id"))))));
+			string sql = SqlStmtFormatter.getSqlString(table.asDerivedTable(), SqlFormatType.createOdbc());
+			Assert.Contains("cust_id", sql);
+			Assert.Contains("cust_name", sql);
+		}
+
 		// The XML source's schema is walked from the root element the XSD declares last: ZennoRio's shipped
 		// ds.xsd gives the designer its clients, invoices, items and products as entities.
 		[Fact]

@@ -166,8 +166,9 @@ namespace genrap.odl_sql.engine.planner.common
 			string tableAlias = dbTable.getTableAlias();
 			SelectList selectList = getSelectList(ent.getName(), cols.getAll(), tableAlias);
 			JoinCond join = CoreSqlProducer.getJoin(oddl, selectList, core, cs, formatType, vpArgs, sqlSpecials);
-			// Only the first predicate of the where list is used.
-			return QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, selectList, toFromClause(join.getFrom()), getWhere(core, join).get(0), null));
+			// All predicates of the where list are joined by AND; with none the branch has no WHERE.
+			PredicateList where = getWhere(core, join);
+			return QueryExpr.createSelect(QuerySpec.create(MultiKind.createAll(), null, selectList, toFromClause(join.getFrom()), where.size() == 0 ? null : Predicate.createConjunction(where), null));
 		}
 		private CTable tryGetTblRef(CTables cTables, string name)
 		{
