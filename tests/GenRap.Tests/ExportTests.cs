@@ -89,6 +89,21 @@ namespace GenRap.Tests
 			Assert.Contains("(" + glyphs("Hello") + ") Tj", inflateStreams(pdf));
 		}
 
+		// A PDF exported with passwords is encrypted by the standard handler with a 128-bit key (revision 3).
+		[Fact]
+		public void aPdfWithPasswordsIsEncryptedWithA128BitKey()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "genrap-export-" + Guid.NewGuid().ToString("N") + ".pdf");
+			PagesGeneratorProxy pgProxy = proxy();
+			genrap.pdfgenerator.errors.PDFReturnCode res = new genrap.pdfgenerator.elements.PageablePDFGenerator(pgProxy, layOut(pgProxy, "Hello PDF"), new string[] { FONTS })
+				.generate(file, genrap.pdfgenerator.types.PDFOptions.create("owner", "user", true, false, false, false));
+			string pdf = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(file));
+			File.Delete(file);
+			Assert.True(res.isOk());
+			Assert.Contains("/Filter /Standard\n", pdf);
+			Assert.Contains("/R 3\n/V 2\n/Length 128\n", pdf);
+		}
+
 		// Arabic text is laid out in its joined forms: lam and alef become the one lam-alef glyph.
 		[Fact]
 		public void arabicTextIsExportedInItsJoinedForms()

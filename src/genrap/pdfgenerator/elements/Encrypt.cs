@@ -20,7 +20,7 @@ namespace genrap.pdfgenerator.elements
 			g.append(refNum + " 0 obj\n");
 			g.append(
 				"<</Filter /Standard\n" + "/P " + encr.getFlags() + "\n"
-				+ "/R 2\n" + "/V 1\n" + "/O ("
+				+ "/R 3\n" + "/V 2\n" + "/Length 128\n" + "/O ("
 				);
 			// O and U are raw bytes, escaped so they fit inside a literal string.
 			TextUtils.writeEscapedBytes(encr.getEntryO(), g);

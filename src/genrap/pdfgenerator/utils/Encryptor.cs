@@ -82,7 +82,9 @@ public class Encryptor {
 	
 	private readonly MessageDigest md5;
 	
-	private const int RC4_KEY_SIZE = 5;
+	private const int RC4_KEY_SIZE = 16;
+	private const int MD5_ROUNDS = 50;
+	private const int RC4_ROUNDS = 20;
 	private const int OBJ_NO_SIZE = 3;
 	private const int OBJ_GEN_SIZE = 2;
 	private const int RC4_S_SIZE = 256;
@@ -125,11 +127,38 @@ public class Encryptor {
 	private sbyte[] computeEntryO() {
 		md5.reset();
 		sbyte[] bb = md5.digest(paddedOwner);
-		return processRC4(bb, RC4_KEY_SIZE, paddedUser);
+		for (int i = 0; i < MD5_ROUNDS; i++) {
+			bb = md5.digest(bb);
+		}
+		return processRC4Rounds(bb, paddedUser);
 	}
 
+	/// <summary>
+	/// The first 16 bytes are the padding string's and the id's digest, encrypted; the other 16 are
+	/// zero, as a reader compares only the first 16.
+	/// </summary>
 	private sbyte[] computeEntryU() {
-		return processRC4(encKey, RC4_KEY_SIZE, PADDING);
+		md5.reset();
+		md5.update(PADDING);
+		sbyte[] bb = processRC4Rounds(encKey, md5.digest(id));
+		sbyte[] result = new sbyte[PADDING.Length];
+		java.lang.System.arraycopy(bb, 0, result, 0, bb.Length);
+		return result;
+	}
+
+	/// <summary>
+	/// RC4 with the key, then again with the key's bytes xor'ed with 1, 2 and so on up to 19.
+	/// </summary>
+	private sbyte[] processRC4Rounds(sbyte[] key, sbyte[] pt) {
+		sbyte[] res = pt;
+		sbyte[] k = new sbyte[RC4_KEY_SIZE];
+		for (int i = 0; i < RC4_ROUNDS; i++) {
+			for (int j = 0; j < RC4_KEY_SIZE; j++) {
+				k[j] = (sbyte)(key[j] ^ i);
+			}
+			res = processRC4(k, RC4_KEY_SIZE, res);
+		}
+		return res;
 	}
 
 	private sbyte[] computeEncKey() {
@@ -139,6 +168,9 @@ public class Encryptor {
 		md5.update(getLowOrderBytes(flags, 4));
 		md5.update(id);
 		sbyte[] tmp = md5.digest();
+		for (int i = 0; i < MD5_ROUNDS; i++) {
+			tmp = md5.digest(tmp);
+		}
 		sbyte[] result = new sbyte[RC4_KEY_SIZE];
 		java.lang.System.arraycopy(tmp, 0, result, 0, RC4_KEY_SIZE);
 		return result;
@@ -161,8 +193,10 @@ public class Encryptor {
 		
 		md5.update(c2);
 		c2 = md5.digest();
-		sbyte[] ss = new sbyte[RC4_KEY_SIZE + OBJ_NO_SIZE + OBJ_GEN_SIZE];
-		java.lang.System.arraycopy(c2, 0, ss, 0, RC4_KEY_SIZE + OBJ_NO_SIZE + OBJ_GEN_SIZE);
+		// The key is 5 bytes longer than the document's, but no longer than the digest.
+		int size = java.lang.Math.min(RC4_KEY_SIZE + OBJ_NO_SIZE + OBJ_GEN_SIZE, c2.Length);
+		sbyte[] ss = new sbyte[size];
+		java.lang.System.arraycopy(c2, 0, ss, 0, size);
 		return ss;
 	}
 
