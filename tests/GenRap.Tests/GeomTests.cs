@@ -100,6 +100,38 @@ namespace GenRap.Tests
 			Assert.Equal(3, table.getRows().get(1).getCells().size());
 		}
 
+		// The odd (L) or even (G) parity of each left-half digit of an EAN-13 barcode, read from its bars:
+		// an L pattern has an odd count of dark modules, a G pattern an even one.
+		private static string ean13Parity(string text)
+		{
+			RSBarcode barcode = RSBarcode.create(Expr.create("e", ExprKind.createError("")), RSBarcodeType.createEan13(),
+				genrap.reportschema.@base.LengthHelper.createMm(40), genrap.reportschema.@base.LengthHelper.createMm(30), genrap.reportschema.@base.Color.createColor("#000000"));
+			genrap.geom.geom_doc.BarcodeCodes codes = genrap.geom.barcode.BarcodeProcessor.createBarcodeRgn(0, 0, 1600, 1200, 0, barcode,
+				genrap.geom.data.types.DataString.create(text, genrap.geom.data.types.DataStringKind.createNormal()), false,
+				new TextMetrics(new FixedFontMS()), genrap.reportschema.@base.Color.createColor("#FFFFFF")).getBarcodeCodeBlock().getBarcodeCodes();
+			string parity = "";
+			// Code 0 is the start guard; codes 1 to 6 are the left half's digits.
+			for (int i = 1; i <= 6; i++)
+			{
+				int dark = 0;
+				for (int j = 0; j < codes.get(i).getBarcodeLines().size(); j++)
+					if (codes.get(i).getBarcodeLines().get(j).getIsColor()) dark++;
+				parity += dark % 2 == 1 ? "L" : "G";
+			}
+			return parity;
+		}
+
+		// The first digit of an EAN-13 number is drawn by the parities of the left half, by the standard
+		// table, so a scanner reads 5901234123457 (and each other first digit) back.
+		[Fact]
+		public void anEan13BarcodesLeftHalfEncodesItsFirstDigit()
+		{
+			Assert.Equal("LGGLLG", ean13Parity("5901234123457"));
+			string[] table = { "LLLLLL", "LLGLGG", "LLGGLG", "LLGGGL", "LGLLGG", "LGGLLG", "LGGGLG", "LGLGLG", "LGLGGL", "LGGLGL" };
+			for (int d = 0; d < 10; d++)
+				Assert.Equal(table[d], ean13Parity(d + "901234123457"));
+		}
+
 		// A date field with a date format shows its date in the format's calendar: 20 March 2024 is the
 		// first day of the Persian year 1403.
 		[Fact]
