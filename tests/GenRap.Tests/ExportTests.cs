@@ -17,9 +17,9 @@ namespace GenRap.Tests
 
 		// A report with one paragraph of text in a TrueType font, laid out by the program's own page
 		// generation over the TrueType metrics of the font folder, as the designer hands it to the exports.
-		private static PageablePrintDoc layOut(PagesGeneratorProxy pgProxy, string text)
+		private static PageablePrintDoc layOut(PagesGeneratorProxy pgProxy, string text, string family = "DejaVu Sans")
 		{
-			RSFont font = RSFont.create("DejaVu Sans", LengthHelper.createPt(12), LengthHelper.createPt(0), Color.createColor("#000000"),
+			RSFont font = RSFont.create(family, LengthHelper.createPt(12), LengthHelper.createPt(0), Color.createColor("#000000"),
 				Color.createTransparent(), false, false, Strike.createNone(), SubSup.createNone(), Underline.createNone(), Shade.createNone());
 			RSBorderLine none = RSBorderLine.createNone();
 			RSPar par = RSPar.create(font, RSHTabPosArray.EMPTY, RSMargin.create(LengthHelper.createCm(0), LengthHelper.createCm(0), LengthHelper.createCm(0), LengthHelper.createCm(0)),
@@ -132,6 +132,22 @@ namespace GenRap.Tests
 			Assert.Contains("/FontType 42", ps);
 			Assert.Contains("(" + glyphs("Hello") + ") show", ps);
 			Assert.Contains("showpage", ps);
+		}
+
+		// A TrueType font that lacks tables the font program copies (DejaVu Math TeX Gyre has no fpgm or
+		// prep) is still embedded in the PostScript file, without the missing tables.
+		[Fact]
+		public void aFontWithoutHintingTablesIsExportedToPostScript()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "genrap-export-" + Guid.NewGuid().ToString("N") + ".ps");
+			PagesGeneratorProxy pgProxy = proxy();
+			genrap.psgenerator.errors.PSReturnCode res = new genrap.psgenerator.impl.PageablePSGeneratorImpl(pgProxy, layOut(pgProxy, "Hello PS", "DejaVu Math TeX Gyre"),
+				genrap.psgenerator.conf.PSGenConfig.create(false, false, genrap.psgenerator.conf.PSGradientType.createShades())).generateTo(file);
+			string ps = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(file));
+			File.Delete(file);
+			Assert.True(res.isOk());
+			Assert.Contains("/FontType 42", ps);
+			Assert.Contains("/sfnts [", ps);
 		}
 
 		// A chart's dashed outline (a path) is dashed as a drawn line is, dash before gap, in both exports; its

@@ -337,9 +337,13 @@ namespace genrap.psgenerator.fonts.ttf
             bufferBuilder.append("~>\n");
             for (var i = 0; i < tBodys.Length; i++)
             {
-                bufferBuilder.append("<~");
                 ByteArrayContainer container = tBodys[i];
-                Err.errN(container);
+                // A table missing from the source font has no body to write.
+                if (container == null)
+                {
+                    continue;
+                }
+                bufferBuilder.append("<~");
                 bufferBuilder.append(TextUtils.addLB(ASCII85Encoder.encode(container), 180));
                 bufferBuilder.append("~>\n");
             }
@@ -357,9 +361,13 @@ namespace genrap.psgenerator.fonts.ttf
             bufferBuilder.append("~>\ndeflatedToString\n");
             for (var i = 0; i < tBodys.Length; i++)
             {
-                bufferBuilder.append("<~");
                 ByteArrayContainer container = tBodys[i];
-                Err.errN(container);
+                // A table missing from the source font has no body to write.
+                if (container == null)
+                {
+                    continue;
+                }
+                bufferBuilder.append("<~");
                 bufferBuilder.append(TextUtils.addLB(
                     ASCII85Encoder.getDeflatedASCII85Stream(container), 
                     180));
