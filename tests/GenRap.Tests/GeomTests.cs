@@ -142,5 +142,14 @@ namespace GenRap.Tests
 			ExprFormatKind persian = ExprFormatKind.mkDatetime("dd.mm.rrrr HH:MM", CalendarKind.createPersian(), NumberFormat.createEuropean());
 			Assert.Equal("01.01.1403 10:30", genrap.geom.exprformatter.ExprFormatter.create(false).format(ds, persian));
 		}
+
+		// A formula's remainder of decimals is exact: 0.3 mod 0.1 is 0, and a value with more digits than
+		// a double holds keeps them.
+		[Fact]
+		public void aDecimalRemainderIsExact()
+		{
+			Assert.Equal("0", genrap.odl_common.ArithmeticComputer.computeMod("0.3", "0.1", genrap.odl.intf.types.datatypes.DataType.createDecimal()).asString());
+			Assert.Equal("7.89", genrap.odl_common.ArithmeticComputer.computeMod("12345678901234567.89", "10", genrap.odl.intf.types.datatypes.DataType.createDecimal()).asString());
+		}
 	}
 }

@@ -268,9 +268,9 @@ namespace ocean.common
 		///</summary>
 		public static BigNum mod(BigNum n1,BigNum n2)
 		{
-			double x=decimal.ToDouble(n1.value);
-			double y=decimal.ToDouble(n2.value);
-			BigNum result=BigNum.fromDouble((x-y*java.lang.Math.floor(x/y)));
+			decimal x=n1.value;
+			decimal y=n2.value;
+			BigNum result=new BigNum(x-y*decimal.Floor(decimal.Divide(x,y)));
 			return result;
 		}
 
