@@ -89,7 +89,8 @@ namespace GenRap.Tests
 			Assert.Contains("(" + glyphs("Hello") + ") Tj", inflateStreams(pdf));
 		}
 
-		// A PDF exported with passwords is encrypted by the standard handler with a 128-bit key (revision 3).
+		// A PDF exported with passwords is encrypted by the standard handler with a 128-bit key (revision 3), and
+		// grants what it granted before: printing only, at full quality.
 		[Fact]
 		public void aPdfWithPasswordsIsEncryptedWithA128BitKey()
 		{
@@ -102,6 +103,7 @@ namespace GenRap.Tests
 			Assert.True(res.isOk());
 			Assert.Contains("/Filter /Standard\n", pdf);
 			Assert.Contains("/R 3\n/V 2\n/Length 128\n", pdf);
+			Assert.Contains("/P -1852\n", pdf);
 		}
 
 		// Arabic text is laid out in its joined forms: lam and alef become the one lam-alef glyph.

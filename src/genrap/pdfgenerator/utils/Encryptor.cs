@@ -95,6 +95,11 @@ public class Encryptor {
 	private const int FLAG_MODIFY_CONT = 8;
 	private const int FLAG_COPY = 16;
 	private const int FLAG_MODIFY_ANNOT = 32;
+	// Revision 3 grants these apart from the four above; each follows the one that granted it in revision 2.
+	private const int FLAG_FILL_FORMS = 256;
+	private const int FLAG_COPY_ACCESSIBLE = 512;
+	private const int FLAG_ASSEMBLE = 1024;
+	private const int FLAG_PRINT_HIGH = 2048;
 	private static readonly sbyte[] PADDING = new sbyte[] {40, -65, 78, 94, 78, 117, -118, 65, 100, 0, 78, 86, -1, -6, 1, 8, 46, 46, 0, -74, -48, 104, 62, -128, 47, 12, -87, -2, 100, 83, 105, 122};
 	
 	private readonly int flags;
@@ -238,22 +243,22 @@ public class Encryptor {
 	}
 
 	private static int computeFlags(bool flPrint, bool flModifyCont, bool flCopy, bool flModifyAnnot) {
-		int flags = -64;
+		int flags = -64 - FLAG_FILL_FORMS - FLAG_COPY_ACCESSIBLE - FLAG_ASSEMBLE - FLAG_PRINT_HIGH;
 		
 		if (flPrint) {
-			flags += FLAG_PRINT;
+			flags += FLAG_PRINT + FLAG_PRINT_HIGH;
 		}
 		
 		if (flModifyCont) {
-			flags += FLAG_MODIFY_CONT;
+			flags += FLAG_MODIFY_CONT + FLAG_ASSEMBLE;
 		}
 		
 		if (flCopy) {
-			flags += FLAG_COPY;
+			flags += FLAG_COPY + FLAG_COPY_ACCESSIBLE;
 		}
 		
 		if (flModifyAnnot) {
-			flags += FLAG_MODIFY_ANNOT;
+			flags += FLAG_MODIFY_ANNOT + FLAG_FILL_FORMS;
 		}
 		return flags;
 	}
