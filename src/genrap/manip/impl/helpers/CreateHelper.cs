@@ -60,7 +60,7 @@ namespace genrap.manip.impl.helpers
             return result;
         }
 
-        private static RSCell createEmptyCell() {
+        public static RSCell createEmptyCell() {
             RSCell cell = RSCell.create(RSVAlign.createTop(), null, createEmptyContent(), BackgroundStyle
                     .createSolidFill(defaultBgColor));
             return cell;

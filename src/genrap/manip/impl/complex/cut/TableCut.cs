@@ -19,8 +19,7 @@ namespace genrap.manip.impl.complex.cut
     /// </summary>
     public class TableCut
     {
-        private static readonly RSTableCellOption EMPTY_TABLE_CELL = RSTableCellOption.createTableCell(RSTableCell.create(1, 1,
-            RSCell.create(RSVAlign.createTop(), null, ContentHelper.createEmpty(), BackgroundStyle.createSolidFill(genrap.reportschema.@base.Color.createTransparent()))));
+        private static readonly RSTableCellOption EMPTY_TABLE_CELL = RSTableCellOption.createTableCell(RSTableCell.create(1, 1, CreateHelper.createEmptyCell()));
 
         /// <summary>
         /// Picks the cut kind from the normalized rectangle: whole table, then block of cells when
