@@ -111,11 +111,11 @@ public class /*module*/ EditHelper {
 	}
 	
 	/// <summary>
-	/// The time part follows the current culture's long time pattern, so the output is not
-	/// culture-neutral.
+	/// Formats with the invariant culture, so the output is an xs:dateTime (yyyy-MM-ddTHH:mm:ss)
+	/// whatever the current culture's calendar, clock or time separator.
 	/// </summary>
 	public static string toXMLString(DateTime t) {
-		return t.ToString("yyyy-MM-dd") + "T" + t.ToString("T");
+		return t.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture);
 	}
 
 	public static string notNull(String vOrNull, String defVal) {

@@ -85,5 +85,25 @@ namespace GenRap.Tests
 				Assert.Equal("8", ((WF.TextBox)typeof(ItemEditForm).GetField("vatBox", priv).GetValue(form)).Text);
 			}
 		}
+
+		// An invoice date goes into the data set as an xs:dateTime whatever the current culture: a 12-hour clock
+		// (en-US), a '.' time separator (fi-FI) or another calendar (th-TH) must not leak into it.
+		[Fact]
+		public void anInvoiceDateIsAnXmlDateTimeInAnyCulture()
+		{
+			CultureInfo saved = CultureInfo.CurrentCulture;
+			try
+			{
+				foreach (string name in new string[] { "en-US", "fi-FI", "th-TH" })
+				{
+					System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+					Assert.Equal("2007-01-15T13:05:09", EditHelper.toXMLString(new DateTime(2007, 1, 15, 13, 5, 9)));
+				}
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+			}
+		}
 	}
 }
