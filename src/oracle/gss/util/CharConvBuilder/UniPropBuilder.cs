@@ -200,13 +200,13 @@ namespace oracle.gss.util.CharConvBuilder
 		}
 
 		/// <summary>
-		/// Shared by all instances and built once. The surrogate names all map to 15, and
-		/// LOWERCASE_LETTER and OTHER_LETTER both map to 19.
+		/// Shared by all instances and built once. The surrogate names all map to 15; every other
+		/// name has a code of its own.
 		/// </summary>
 		private Hashtable createMappingTable()
 		{
 			Hashtable nameMapping = new Hashtable(50);
-			nameMapping.put("LOWERCASE_LETTER", new java.lang.Integer(19));
+			nameMapping.put("LOWERCASE_LETTER", new java.lang.Integer(1));
 			nameMapping.put("UPPERCASE_LETTER", new java.lang.Integer(2));
 			nameMapping.put("TITLECASE_LETTER", new java.lang.Integer(3));
 			nameMapping.put("NON_SPACING_MARK", new java.lang.Integer(4));
