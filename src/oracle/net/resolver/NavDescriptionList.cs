@@ -26,11 +26,11 @@ namespace oracle.net.resolver
 
 			// Tries descriptions one after another; when execute fails, the options are cleared
 			// and the next description is tried, until one gives an option or all are used.
+			// The order is drawn once, so with load balancing descProcessed walks one permutation
+			// and each description is tried at most once.
+			activeChildren = setActiveChildren(children, failover, loadBalance);
 			do 
 			{
-				// With load balancing the order is reshuffled on each pass, so descProcessed
-				// indexes a new permutation every time.
-				activeChildren = setActiveChildren(children, failover, loadBalance);
 				((NavSchemaObject) activeChildren.elementAt(descProcessed)).navigate(cs, data);
 
 				try
