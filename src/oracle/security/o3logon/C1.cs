@@ -187,16 +187,17 @@ namespace oracle.security.o3logon
 			
 			sbyte[] keyBytes = new sbyte[keySize];
 			{
-				// These eight bytes are the fixed starting key of the first pass. The hash depends
-				// on each of them, so no entry can change without changing every stored hash.
-				keyBytes[0] = (System.SByte) unchecked((sbyte) (0));
-				keyBytes[1] = (System.SByte) unchecked((sbyte) (0));
-				keyBytes[2] = (System.SByte) unchecked((sbyte) (0));
-				keyBytes[3] = (System.SByte) unchecked((sbyte) (0));
-				keyBytes[4] = (System.SByte) unchecked((sbyte) (0));
-				keyBytes[5] = (System.SByte) unchecked((sbyte) (0));
-				keyBytes[6] = (System.SByte) unchecked((sbyte) (0));
-				keyBytes[7] = (System.SByte) unchecked((sbyte) (0));
+				// These eight bytes are the fixed starting key of the first pass, 0x0123456789ABCDEF.
+				// The hash depends on each of them, so no entry can change without changing every
+				// stored hash.
+				keyBytes[0] = (System.SByte) unchecked((sbyte) (1));
+				keyBytes[1] = (System.SByte) unchecked((sbyte) (35));
+				keyBytes[2] = (System.SByte) unchecked((sbyte) (69));
+				keyBytes[3] = (System.SByte) unchecked((sbyte) (103));
+				keyBytes[4] = (System.SByte) unchecked((sbyte) (- 119));
+				keyBytes[5] = (System.SByte) unchecked((sbyte) (- 85));
+				keyBytes[6] = (System.SByte) unchecked((sbyte) (- 51));
+				keyBytes[7] = (System.SByte) unchecked((sbyte) (- 17));
 				sbyte[] initialKey = keyBytes;
 				
 				C0 cipher;
