@@ -40,17 +40,12 @@ namespace genrap.ui.brireRelmpLib.dotnet.gdi  {
 		}
 		
 		/// <summary>
-		/// This also updates the last colour, so a following setSolidColor with the same colour
-		/// skips SelectObject.
+		/// This leaves the last colour alone, because the brush is not selected into any DC here.
 		/// </summary>
 		public IntPtr createBrush(String color) { 
 			IntPtr ret;
 			lock(sync) { 
-				if (color != lastColor) { 
-					lastColor = color;
-					lastBrush = cacheBrush(color);
-				}
-				ret = lastBrush;
+				ret = cacheBrush(color);
 			}
 			return ret;
 		}
