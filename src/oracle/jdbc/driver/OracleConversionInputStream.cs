@@ -285,7 +285,7 @@ namespace oracle.jdbc.driver
 					{
 						// New bytes are read behind the carried remainder, so a character split
 						// across reads is rejoined before conversion.
-						nBytes = istream.read(convbuf, numUnconvertedBytes, i - numUnconvertedBytes);
+						nBytes = istream.read(convbuf, numUnconvertedBytes, System.Math.Min(i, convbuf.Length - numUnconvertedBytes));
 						if (OracleLog.TRACE)
 						{
 							OracleLog.print(this, 1, 32, OracleLog.bytesToPrintableForm("Read " + nBytes + " bytes into convbuf", convbuf, nBytes));
@@ -307,9 +307,10 @@ namespace oracle.jdbc.driver
 					}
 					else
 					{
+						// Only the new bytes count toward max_size; the remainder was counted when it was read
+						total_size += nBytes;
 						// Consider the unconverted remainder in the last read
 						nBytes += numUnconvertedBytes;
-						total_size += nBytes;
 					}
 
 					if (nBytes <= 0)
