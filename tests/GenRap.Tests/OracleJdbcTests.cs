@@ -1,0 +1,21 @@
+using System;
+using Xunit;
+
+namespace GenRap.Tests
+{
+	// The Oracle JDBC driver kept in src/oracle/jdbc: error states and connection constants.
+	public class OracleJdbcTests
+	{
+		// Server errors 1001-1003 (invalid cursor, fetch out of sequence) are the invalid cursor state,
+		// not the wider 1000-1099 range's generic state.
+		[Fact]
+		public void cursorErrorsMapToInvalidCursorState()
+		{
+			Assert.Equal("24000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1001));
+			Assert.Equal("24000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1002));
+			Assert.Equal("24000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1003));
+			Assert.Equal("72000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1000));
+			Assert.Equal("72000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1004));
+		}
+	}
+}
