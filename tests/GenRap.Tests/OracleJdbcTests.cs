@@ -17,5 +17,16 @@ namespace GenRap.Tests
 			Assert.Equal("72000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1000));
 			Assert.Equal("72000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1004));
 		}
+
+		// The other narrow ranges inside wider ones: 2091-2092 (transaction rolled back) and 6511 (cursor already open).
+		[Fact]
+		public void narrowRangesInsideWiderOnesGiveTheirOwnState()
+		{
+			Assert.Equal("40000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(2091));
+			Assert.Equal("40000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(2092));
+			Assert.Equal("42000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(2093));
+			Assert.Equal("24000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(6511));
+			Assert.Equal("65000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(6510));
+		}
 	}
 }
