@@ -6,6 +6,15 @@ namespace GenRap.Tests
 	// The Oracle JDBC driver kept in src/oracle/jdbc: error states and connection constants.
 	public class OracleJdbcTests
 	{
+		// The data-size property is named and valued as OracleDriver.connect and OracleConnection.setDataSizeUnits read it.
+		[Fact]
+		public void dataSizeUnitsConstantsAreTheDriversPropertyAndValues()
+		{
+			Assert.Equal("dataSizeUnits", oracle.jdbc.OracleConnection.dataSizeUnitsPropertyName);
+			Assert.Equal("ClientBytes", oracle.jdbc.OracleConnection.dataSizeBytes);
+			Assert.Equal("ServerBytes", oracle.jdbc.OracleConnection.dataSizeChars);
+		}
+
 		// Server errors 1001-1003 (invalid cursor, fetch out of sequence) are the invalid cursor state,
 		// not the wider 1000-1099 range's generic state.
 		[Fact]

@@ -26,9 +26,9 @@ namespace oracle.jdbc
         /// Property name and its two allowed values selecting whether data sizes are counted in
         /// bytes or in characters.
         /// </summary>
-        public static readonly string dataSizeUnitsPropertyName;
-        public static readonly string dataSizeBytes;
-        public static readonly string dataSizeChars;
+        public static readonly string dataSizeUnitsPropertyName = "dataSizeUnits";
+        public static readonly string dataSizeBytes = "ClientBytes";
+        public static readonly string dataSizeChars = "ServerBytes";
         /// <summary>
         /// Negative marker meaning no cache size has been set, kept apart from zero, which is a
         /// valid size.
