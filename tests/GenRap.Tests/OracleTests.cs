@@ -3,7 +3,7 @@ using Xunit;
 
 namespace GenRap.Tests
 {
-	// The Oracle thin driver kept in src/oracle: connect descriptors, protocol and logon pieces.
+	// The Oracle thin driver kept in src/oracle: connect descriptors and error states.
 	public class OracleTests
 	{
 		// A description that adds no option and so fails to connect; counts how often it is tried.
@@ -30,6 +30,22 @@ namespace GenRap.Tests
 			list.navigate(new oracle.net.nt.ConnStrategy(new java.util.Properties()), new java.lang.StringBuffer());
 			foreach (FailingDescription description in descriptions)
 				Assert.Equal(1, description.tried);
+		}
+
+		// Server errors in a narrow range inside a wider one get the narrow range's state: 1001-1003 (invalid
+		// cursor) and 6511 (cursor already open) 24000, 2091-2092 (transaction rolled back) 40000; their
+		// neighbours keep the wider range's.
+		[Fact]
+		public void serverErrorsInANarrowRangeGetItsOwnState()
+		{
+			Assert.Equal("24000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1001));
+			Assert.Equal("24000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1003));
+			Assert.Equal("72000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1000));
+			Assert.Equal("72000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(1004));
+			Assert.Equal("40000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(2091));
+			Assert.Equal("42000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(2093));
+			Assert.Equal("24000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(6511));
+			Assert.Equal("65000", oracle.jdbc.dbaccess.DBError.ErrorToSQLState(6510));
 		}
 	}
 }
